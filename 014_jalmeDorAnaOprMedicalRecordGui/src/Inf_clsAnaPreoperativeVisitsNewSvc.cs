@@ -1,0 +1,21 @@
+using System;
+using System.Runtime;
+
+namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
+{
+    /// <summary>
+    /// Write side of the new preoperative visit contract. Its reads are in
+    /// Inf_clsAnaPreoperativeVisitsQueryNewSvc.
+    /// </summary>
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ana.Opr.MedicalRecord.Svc.dll", "jalmeDor.Ana.Opr.MedicalRecord.Svc.clsAnaPreoperativeVisitsNewSvc")]
+    public interface Inf_clsAnaPreoperativeVisitsNewSvc
+    {
+        Int64 m_lngAddNewRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngDeleteRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngModifyRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        /// <summary>
+        /// Keyed by patient id and open date. No record object is passed.
+        /// </summary>
+        Int64 m_lngUpdateStatus(string p_strPatientID, DateTime p_dtmOpenDate, int p_intStatus, string p_strOperatorID, string p_strHjalririaId);
+    }
+}

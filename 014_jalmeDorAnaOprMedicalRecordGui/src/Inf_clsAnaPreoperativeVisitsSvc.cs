@@ -1,0 +1,21 @@
+using System;
+using System.Runtime;
+
+namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
+{
+    /// <summary>
+    /// Write contract paired with Inf_clsAnaPreoperativeVisitsQuerySvc. Delete takes the whole
+    /// record object.
+    /// </summary>
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ana.Opr.MedicalRecord.Svc.dll", "jalmeDor.Ana.Opr.MedicalRecord.Svc.clsAnaPreoperativeVisitsSvc")]
+    public interface Inf_clsAnaPreoperativeVisitsSvc
+    {
+        Int64 m_lngAddNewRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngDeleteRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngModifyRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        /// <summary>
+        /// Status update finds the record by patient id and open date.
+        /// </summary>
+        Int64 m_lngUpdateStatus(string p_strPatientID, DateTime p_dtmOpenDate, int p_intStatus, string p_strOperatorID, string p_strHjalririaId);
+    }
+}

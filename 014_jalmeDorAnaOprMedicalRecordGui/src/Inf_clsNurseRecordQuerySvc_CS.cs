@@ -1,0 +1,31 @@
+using System;
+using System.Data;
+using System.Runtime;
+
+namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
+{
+    /// <summary>
+    /// Same members as Inf_clsNurseRecordQuerySvc, bound to the _CS service type. Choosing one
+    /// contract or the other picks the server class.
+    /// </summary>
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ana.Opr.MedicalRecord.Svc.dll", "jalmeDor.Ana.Opr.MedicalRecord.Svc.clsNurseRecordQuerySvc_CS")]
+    public interface Inf_clsNurseRecordQuerySvc_CS
+    {
+        Int64 m_lngQueryApplicationInfo(jalmeDor.Ana.ValueObject.clsQueryApplication_VO p_objQueryVO, out jalmeDor.Ana.ValueObject.clsNurseRecord p_objVOt, out DataTable p_dtResult, string p_strHjalririaId);
+        Int64 m_lngQueryPreoperAnaInfo(int p_intAnaID, out jalmeDor.Ana.ValueObject.clsNurseRecord p_objResult, out jalmeDor.Emr.ValueObject.clsEmrSigns_VO[] p_objSignArr, string p_strHjalririaId);
+        Int64 m_lngGetRecordTimeListByPatientID(string p_strPatientID, out System.Collections.Generic.List<jalmeDor.Ana.ValueObject.clsRecordContentBase> p_lstRecordContent, string p_strHjalririaId);
+        Int64 m_lngGetRecordContentByPatientID(string p_strPatientID, DateTime p_dtmOpenDate, out jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngGetAllEmployeeInfo(out DataTable p_dtResult, string p_strHjalririaId);
+        /// <summary>
+        /// Three tables come back together: the result, its parameters and its events, in that out
+        /// order.
+        /// </summary>
+        Int64 m_lngGetRecordInfo(int p_intAnaID, out System.Data.DataTable dtRsult, out System.Data.DataTable dtRsultParam, out System.Data.DataTable dtRsultEvent, string p_strHjalririaId);
+        /// <summary>
+        /// Keyed by AnaID alone, as are the two lookups after it.
+        /// </summary>
+        Int64 m_lngGetAllBoold(int p_intAnaID, out DataTable p_dtResult, string p_strHjalririaId);
+        Int64 m_lngGetAllUrine(int p_intAnaID, out DataTable p_dtResult, string p_strHjalririaId);
+        Int64 m_lngGetAfterOprationName(int p_intAnaID, out DataTable p_dtResult, string p_strHjalririaId);
+    }
+}

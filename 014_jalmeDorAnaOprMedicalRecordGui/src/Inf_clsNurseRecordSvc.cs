@@ -1,0 +1,20 @@
+using System;
+using System.Runtime;
+
+namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
+{
+    /// <summary>
+    /// Write side for nurse records. Add, delete and modify all take the whole record content.
+    /// </summary>
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ana.Opr.MedicalRecord.Svc.dll", "jalmeDor.Ana.Opr.MedicalRecord.Svc.clsNurseRecordSvc")]
+    public interface Inf_clsNurseRecordSvc
+    {
+        Int64 m_lngAddNewRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngDeleteRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        Int64 m_lngModifyRecord(jalmeDor.Ana.ValueObject.clsRecordContentBase p_objRecordContent, string p_strHjalririaId);
+        /// <summary>
+        /// Status is set by patient id and open date.
+        /// </summary>
+        Int64 m_lngUpdateStatus(string p_strPatientID, DateTime p_dtmOpenDate, int p_intStatus, string p_strOperatorID, string p_strHjalririaId);
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using jalmeDor;
+using System.Data;
+using System.Security.Principal;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Pub.Utility;
+using jalmeDor.Base.MiddleTier;
+
+namespace jalmeDor.CommunityModule_ChronicDiseasesServer
+{
+    [Transaction(TransactionOption.Required)]
+    [ObjectPooling(true)]
+    public class clsCoronaryServ : clsMiddleTierBase
+    {
+
+        /// <summary>
+        /// 获取冠心病常用的系统字典
+        /// </summary>
+        /// <param name="p_objPrincipal"></param>
+        /// <param name="p_strKindArr"></param>
+        /// <param name="p_dtResult"></param>
+        /// <returns></returns>
+         public Int64 m_lngGetChdRecordDict(IPrincipal p_objPrincipal, string[] p_strKindArr, out DataTable p_dtResult)
+         {
+             p_dtResult = null;
+             Int64 m_lngRes = 0;
+             // With no kind given, 0 is returned and the table stays null; the privilege check is
+             // not reached.
+             if (p_strKindArr == null || p_strKindArr.Length <= 0)
+             {
+                 return m_lngRes;
+             }
+
+             // Ordering uses the numeric value of dictid, so "2" precedes "10"; entries with
+             // dictid '0' are excluded.
+             string strSql = @"select a.jxcode_chr,
+       a.wbcode_chr,
+       a.pycode_chr,
+       a.dictname_vchr,
+       a.dictid_chr,
+       a.dictkind_chr,
+       a.dictseqid_chr,
+       a.dictdefinecode_vchr
+  from t_aid_dict a
+ where dictid_chr != '0'
+   and a.dictkind_chr = ?
+ order by a.dictkind_chr, to_number(dictid_chr)";
+             try
+             {
+                 m_lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "clsCoronaryServ", "m_lngGetChdRecordDict");
+                 if (m_lngRes <= 0)
+                 {
+                     return m_lngRes;
+                 }
+                 clsHRPTableService objHRPSvc = new clsHRPTableService();
+                 IDataParameter[] objKeys = null;
+
+                 objHRPSvc.CreateDatabaseParameter(1, out objKeys);
+                 // Only the first element is bound to the placeholder; other kinds in the array
+                 // are never read.
+                 objKeys[0].Value = p_strKindArr[0];
+                 m_lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtResult,
+                                                                     objKeys);
+             }
+             catch (Exception ex)
+             {
+                 // The error is logged and swallowed, so the method returns normally with whatever
+                 // code was set last.
+                 clsLogText objLogger = new clsLogText();
+
+                 objLogger.LogError(ex);
+             }
+             p_strKindArr = null;
+             return m_lngRes;
+         }
+
+    }
+}

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using jalmeDor.Base.Gui;
+using jalmeDor.CommunitySystemVO;
+using System.Windows.Forms;
+using jalmeDor.Base.Global.Info;
+
+namespace jalmeDor.CommunityModule
+{
+    /// <summary>
+    /// 双向转诊记录 转出 控制层
+    /// </summary>
+    internal class clsCtl_TransferDiagnosisOutRecord:clsController_Base
+    {
+        /// <summary>
+        /// Only the constructor taking a view sets this. Every method using the date combo box
+        /// depends on it.
+        /// </summary>
+        private ctlTransferDiagnosisOut m_objView;//双向转诊记录 转出 界面显示
+        private clsDcl_TransferDiagnosisRecord m_objDomain;//双向转诊记录 业务层
+        /// <summary>
+        /// 记录列表
+        /// </summary>
+        internal List<clsTransferDiagnosisOut_VO> m_lstVO;
+        internal System.Data.DataTable m_dtEmployee;
+
+        /// <summary>
+        /// 双向转诊记录 转出 控制层 构造函数
+        /// </summary>
+        public clsCtl_TransferDiagnosisOutRecord()
+            : base()
+        {
+            this.m_objDomain = new clsDcl_TransferDiagnosisRecord();
+            // m_lstVO and the date combo box stay index-aligned: combo item i is the record date
+            // of m_lstVO[i]. Inserts, removals and selection all rely on this.
+            this.m_lstVO = new List<clsTransferDiagnosisOut_VO>();
+        }
+        public clsCtl_TransferDiagnosisOutRecord(ctlTransferDiagnosisOut p_objView):this()
+        {
+            m_objView = p_objView;
+        }
+        /// <summary>
+        /// 获取双向转诊记录 转出 记录
+        /// </summary>
+        /// <param name="p_strInhabitantCode">档案编号</param>
+        public void m_mthGetTransferDiagnosisOutRecord(string p_strInhabitantCode)
+        {
+            // An empty code returns with nothing loaded and no message.
+            if (string.IsNullOrEmpty(p_strInhabitantCode))
+                return;
+            clsTransferDiagnosisOut_VO[] objVOArr;
+            if (this.m_objDomain.m_lngGetTransferDiagnosisOutRecords(p_strInhabitantCode, out objVOArr) > 0)
+            {
+                if (objVOArr != null && objVOArr.Length > 0)
+                {
+                    // Loaded records are added after any entries already present. The list and
+                    // combo box are not cleared first.
+                    this.m_lstVO.AddRange(objVOArr);
+                    for (int i = 0; i < objVOArr.Length; i++)
+                    {
+                        this.m_objView.m_cboZZRQLB.Items.Add(objVOArr[i].m_dtmRECORDDATE_DAT.ToString("yyyy-MM-dd"));
+                    }
+                    this.m_objView.m_cboZZRQLB.SelectedIndex = 0;
+                }
+            }
+            else
+            {
+                MessageBox.Show("获取数据失败！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        /// <summary>
+        /// 记录输入页添加记录
+        /// </summary>
+        /// <param name="p_objVO">双向转诊记录VO</param>
+        public void m_mthAddTransferDiagnosisOutRecord(clsTransferDiagnosisOut_VO p_objVO)
+        {
+            if (p_objVO == null) return;
+            int lngRes = 0;
+            // Saves only. The list and combo box are left as they are.
+            if (this.m_objDomain.m_lngSaveTransferDiagnosisOutRecord (p_objVO, out lngRes) > 0)
+            {
+                return;
+            }
+            MessageBox.Show("保存失败！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+        /// <summary>
+        /// 保存双向转诊记录 转出 记录
+        /// </summary>
+        /// <param name="p_intSaveType">保存类型：1-添加;2-修改</param>
+        internal void m_mthSave(int p_intSaveType)
+        {
+            long result = 0;
+            clsTransferDiagnosisOut_VO objVO = new clsTransferDiagnosisOut_VO();
+            m_objView.m_mthGetVOFromView(ref objVO);
+            if (p_intSaveType == 1)
+            {
+                //保存
+                result = this.m_objDomain.m_lngSaveTransferDiagnosisOutRecord(objVO, out objVO.m_intSEQID_INT);
+                // The out argument has already put the new key into objVO, so the list entry below
+                // can be updated or deleted later.
+                if (result > 0)
+                {
+                    //1).刷新界面列表
+                    if (this.m_lstVO.Count == 0)
+                    {
+                        this.m_lstVO.Add(objVO);
+                        this.m_objView.m_cboZZRQLB.Items.Add(objVO.m_dtmRECORDDATE_DAT.ToString("yyyy-MM-dd"));
+                        this.m_objView.m_cboZZRQLB.SelectedIndex = 0;
+                    }
+                    else
+                    {
+                        // Keeps newest-first order by date, ignoring time. The new record is
+                        // placed before the first entry with an earlier date, or last if none is
+                        // earlier. Example: 05-10, 05-03, 05-01 plus a new 05-03 gives index 2.
+                        int index = this.m_lstVO.Count;
+                        for (int i = 0; i < this.m_lstVO.Count; i++)
+                        {
+                            if (objVO.m_dtmRECORDDATE_DAT.Date > this.m_lstVO[i].m_dtmRECORDDATE_DAT.Date)
+                            {
+                                index = i;
+                                break;
+                            }
+                        }
+                        this.m_lstVO.Insert(index, objVO);
+                        // The combo box gets the same index so it stays aligned with the list.
+                        this.m_objView.m_cboZZRQLB.Items.Insert(index, objVO.m_dtmRECORDDATE_DAT.ToString("yyyy-MM-dd"));
+                        this.m_objView.m_cboZZRQLB.SelectedIndex = index;
+                    }
+                    MessageBox.Show("保存成功！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    string strPatientId;
+                    strPatientId = "0000001";
+                    strPatientId = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR.Trim();
+                    // Writes a usage entry for the resident's record with the logged-in employee
+                    // number. The result is ignored.
+                    clsDcl_InhabitantHealthRecord objInhdbl = new clsDcl_InhabitantHealthRecord();
+                    objInhdbl.m_lngInsertArchivesUtilizationRatio(objVO.m_strINHABITANTCODE_CHR, strPatientId);
+                }
+                else
+                {
+                    MessageBox.Show("保存失败！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            else
+            {
+                //更新
+                result = this.m_objDomain.m_lngUpdateTransferDiagnosisOutRecord(objVO);
+                if (result > 0)
+                {
+                    // Replaces the entry at the selected index, which assumes the edited record is
+                    // the selected one. Combo text and ordering are not changed, even if the date
+                    // was edited.
+                    this.m_lstVO[this.m_objView.m_cboZZRQLB.SelectedIndex] = objVO;
+                    this.m_objView.m_objCurrentRecordContent = objVO;
+                    MessageBox.Show("更新成功！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    string strPatientId;
+                    strPatientId = "0000001";
+                    strPatientId = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR.Trim();
+                    clsDcl_InhabitantHealthRecord objInhdbl = new clsDcl_InhabitantHealthRecord();
+                    objInhdbl.m_lngInsertArchivesUtilizationRatio(objVO.m_strINHABITANTCODE_CHR, strPatientId);
+                }
+                else
+                {
+                    MessageBox.Show("更新失败！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 删除双向转诊记录 转出 记录
+        /// </summary>
+        /// <param name="p_intSeqID">记录主键</param>
+        /// <param name="p_strDeleteDoctorID">记录编码</param>
+        internal void m_mthDel(int p_intSeqID, string p_strDeleteDoctorID)
+        {
+            // A key of zero or less has no saved record behind it, so the user is not asked.
+            if (p_intSeqID <= 0)
+                return;
+            // No is the default button, so Enter alone does not delete.
+            if (MessageBox.Show("确实要删除【" + this.m_objView.m_cboZZRQLB.Text + "】的双向转诊(转出)单吗？", "删除确认", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                return;
+            long result = this.m_objDomain.m_lngDelTransferDiagnosisOutRecord(p_intSeqID, p_strDeleteDoctorID);
+            if (result > 0)
+            {
+                // The list is trimmed first, while SelectedIndex still names the entry. Removing
+                // the combo item shifts SelectedIndex.
+                this.m_lstVO.RemoveAt(this.m_objView.m_cboZZRQLB.SelectedIndex);
+                this.m_objView.m_cboZZRQLB.Items.RemoveAt(this.m_objView.m_cboZZRQLB.SelectedIndex);
+                // Shows the first remaining record, or clears the form when none is left.
+                if (this.m_objView.m_cboZZRQLB.Items.Count > 0)
+                    this.m_objView.m_cboZZRQLB.SelectedIndex = 0;
+                else
+                {
+                    this.m_objView.m_mthClear();
+                }
+                MessageBox.Show("删除成功！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("删除失败！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// 获取服务器时间
+        /// </summary>
+        internal DateTime m_dtmGetServerTime()
+        {
+            return this.m_objDomain.m_lngGetServerTime();
+        }
+        /// <summary>
+        /// 转诊日期列表选择项变化
+        /// </summary>
+        internal void m_mthTransferDateIndexChange()
+        {
+            // Skips when there is no selection, or when the combo box holds more items than the
+            // list.
+            if (this.m_lstVO == null || this.m_objView.m_cboZZRQLB.SelectedIndex < 0 || this.m_lstVO.Count <= this.m_objView.m_cboZZRQLB.SelectedIndex)
+                return;
+            clsTransferDiagnosisOut_VO objVO = this.m_lstVO[this.m_objView.m_cboZZRQLB.SelectedIndex];
+            this.m_objView.m_mthSetVOToView(objVO);
+        }
+        /// <summary>
+        /// 获取员工列表
+        /// </summary>
+        internal void m_lngGetEmployee()
+        {
+            // A failure only shows a message; m_dtEmployee is left as the call set it.
+            if (this.m_objDomain.m_lngGetEmployee(out this.m_dtEmployee) <= 0)
+                MessageBox.Show("获取员工信息失败！", "双向转诊记录(转出)", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace jalmeDor.Emr.ValueObject
+{
+    using System;
+
+    /// <summary>
+    /// Coronary heart nursing row. The fifteen numbered columns, six custom items and SPECIAL each
+    /// use _VCHR, _RIGHT and _XML fields. Unlike the other nurse records here, all of them start
+    /// null, not empty.
+    /// </summary>
+    [Serializable]
+    public class clsCoronaryHeartNursing_VO : clsTrackRecordContent
+    {
+        /// <summary>
+        /// Fields are listed in string order, so COLOMN10 to COLOMN15 come before COLOMN2. The
+        /// spelling COLOMN is part of each field name and of the serialized form.
+        /// </summary>
+        public string m_strCOLOMN1_RIGHT;
+        public string m_strCOLOMN1_VCHR;
+        public string m_strCOLOMN1_XML;
+        public string m_strCOLOMN10_RIGHT;
+        public string m_strCOLOMN10_VCHR;
+        public string m_strCOLOMN10_XML;
+        public string m_strCOLOMN11_RIGHT;
+        public string m_strCOLOMN11_VCHR;
+        public string m_strCOLOMN11_XML;
+        public string m_strCOLOMN12_RIGHT;
+        public string m_strCOLOMN12_VCHR;
+        public string m_strCOLOMN12_XML;
+        public string m_strCOLOMN13_RIGHT;
+        public string m_strCOLOMN13_VCHR;
+        public string m_strCOLOMN13_XML;
+        public string m_strCOLOMN14_RIGHT;
+        public string m_strCOLOMN14_VCHR;
+        public string m_strCOLOMN14_XML;
+        public string m_strCOLOMN15_RIGHT;
+        public string m_strCOLOMN15_VCHR;
+        public string m_strCOLOMN15_XML;
+        public string m_strCOLOMN2_RIGHT;
+        public string m_strCOLOMN2_VCHR;
+        public string m_strCOLOMN2_XML;
+        public string m_strCOLOMN3_RIGHT;
+        public string m_strCOLOMN3_VCHR;
+        public string m_strCOLOMN3_XML;
+        public string m_strCOLOMN4_RIGHT;
+        public string m_strCOLOMN4_VCHR;
+        public string m_strCOLOMN4_XML;
+        public string m_strCOLOMN5_RIGHT;
+        public string m_strCOLOMN5_VCHR;
+        public string m_strCOLOMN5_XML;
+        public string m_strCOLOMN6_RIGHT;
+        public string m_strCOLOMN6_VCHR;
+        public string m_strCOLOMN6_XML;
+        public string m_strCOLOMN7_RIGHT;
+        public string m_strCOLOMN7_VCHR;
+        public string m_strCOLOMN7_XML;
+        public string m_strCOLOMN8_RIGHT;
+        public string m_strCOLOMN8_VCHR;
+        public string m_strCOLOMN8_XML;
+        public string m_strCOLOMN9_RIGHT;
+        public string m_strCOLOMN9_VCHR;
+        public string m_strCOLOMN9_XML;
+        /// <summary>
+        /// Only the custom items carry a _NAME field alongside their value triplet.
+        /// </summary>
+        public string m_strCUSTOM1_NAME;
+        public string m_strCUSTOM1_RIGHT;
+        public string m_strCUSTOM1_VCHR;
+        public string m_strCUSTOM1_XML;
+        public string m_strCUSTOM2_NAME;
+        public string m_strCUSTOM2_RIGHT;
+        public string m_strCUSTOM2_VCHR;
+        public string m_strCUSTOM2_XML;
+        public string m_strCUSTOM3_NAME;
+        public string m_strCUSTOM3_RIGHT;
+        public string m_strCUSTOM3_VCHR;
+        public string m_strCUSTOM3_XML;
+        public string m_strCUSTOM4_NAME;
+        public string m_strCUSTOM4_RIGHT;
+        public string m_strCUSTOM4_VCHR;
+        public string m_strCUSTOM4_XML;
+        public string m_strCUSTOM5_NAME;
+        public string m_strCUSTOM5_RIGHT;
+        public string m_strCUSTOM5_VCHR;
+        public string m_strCUSTOM5_XML;
+        public string m_strCUSTOM6_NAME;
+        public string m_strCUSTOM6_RIGHT;
+        public string m_strCUSTOM6_VCHR;
+        public string m_strCUSTOM6_XML;
+        public string m_strSPECIAL_RIGHT;
+        public string m_strSPECIAL_VCHR;
+        public string m_strSPECIAL_XML;
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace jalmeDor.Ris.ValueObject
+{
+    /// <summary>
+    /// 报告状态
+    /// </summary>
+    public enum RISREPORT : int
+    {
+        /// <summary>
+        /// A default int of 0 reads as SAVE; APPLY has to be set explicitly as -1.
+        /// </summary>
+        [Description("申请")]
+        APPLY = -1,
+        [Description("保存")]
+        SAVE = 0,
+        [Description("提交")]
+        COMMIT = 1,
+        [Description("审核")]
+        AUDIT = 2,
+        [Description("退审")]
+        RETRIAL = 3
+    }
+}

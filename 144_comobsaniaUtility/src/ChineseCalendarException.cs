@@ -1,0 +1,15 @@
+using System;
+
+namespace com.obsania.Utility
+{
+
+	public class ChineseCalendarException : Exception
+	{
+		public ChineseCalendarException(string msg):base(msg)
+		{
+
+		}
+
+	}
+
+}

@@ -1,0 +1,28 @@
+using System;
+using jalmeDor.Base.ValueObject;
+
+namespace Mkt.Tool.ValueObject
+{
+    /// <summary>
+    /// 促销方式
+    /// </summary>
+    [Serializable]
+    public class clsDiscountWayVO : clsJALMEDOR_BaseVO
+    {
+        /// <summary>
+        /// 促销方式
+        /// </summary>
+        public clsDiscountWayVO()
+            : base()
+        {
+            m_strName_vchr = "";
+            m_strDescpt = "";
+            m_strHjalririaID = "";
+            // m_strIsOpend and m_strOpdUsed hold text, not bool, and both start as empty strings.
+            m_strIsOpend="";
+            m_strOpdUsed = "";
+        }
+        #region Attrs
+        #endregion
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using jalmeDor.Base.ValueObject;
+
+namespace Mkt.Tool.ValueObject
+{
+    #region 我的收藏
+
+    /// <summary>
+    /// Binary serialization of this record also needs clsJALMEDOR_BaseVO to be serializable.
+    /// </summary>
+    [Serializable]
+    public class clsMyCollectVO : clsJALMEDOR_BaseVO
+    {
+        /// <summary>
+        /// Text fields start as empty strings, not null.
+        /// </summary>
+        public clsMyCollectVO()
+            : base()
+        {
+            m_strID_vchr = "";
+            m_strTitle_vchr = "";
+            m_strDescpt_vchr = "";
+            m_strUrl_vchr = "";
+            m_strOwnerid_vchr = "";
+            m_strCatagoryid_vchr = "";
+            m_strCatagoryname_vchr = "";
+            m_strExtidentify_vchr = "";
+        }
+    }
+
+    #endregion
+}

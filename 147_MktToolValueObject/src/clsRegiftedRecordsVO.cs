@@ -1,0 +1,24 @@
+using System;
+using jalmeDor.Base.ValueObject;
+
+namespace Mkt.Tool.ValueObject
+{
+    #region 转赠积分记录 clsRegiftedRecordsVO
+
+    [Serializable]
+    public class clsRegiftedRecordsVO : clsJALMEDOR_BaseVO
+    {
+        /// <summary>
+        /// Sets the ID and source fields to empty strings before any use.
+        /// </summary>
+        public clsRegiftedRecordsVO()
+            : base()
+        {
+            m_strID_vchr = "";
+            m_strSourceid_vchr = "";
+            m_strSourceowner_vchr = "";
+        }
+    }
+
+    #endregion
+}

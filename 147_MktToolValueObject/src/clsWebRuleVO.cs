@@ -1,0 +1,21 @@
+using System;
+using jalmeDor.Base.ValueObject;
+namespace Mkt.Tool.ValueObject
+{
+    /// <summary>
+    /// 积分规则类
+    /// </summary>
+    [Serializable]
+    public class clsWebRuleVO : clsJALMEDOR_BaseVO
+    {
+        public clsWebRuleVO()
+            : base()
+        {
+            // Only the rule name is given a default in this constructor.
+            m_strRulename = "";
+
+
+
+        }
+    }
+}

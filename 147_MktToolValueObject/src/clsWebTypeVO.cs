@@ -1,0 +1,32 @@
+using System;
+using jalmeDor.Base.ValueObject;
+namespace Mkt.Tool.ValueObject
+{
+    #region 积分商城分类
+    ///'******************************************************************
+    ///' 类名：clsWebType
+    ///'   
+    ///'   clsJALMEDOR_BaseVO 文件,定义了所有VO对象基类
+    /// <summary>
+    /// 分类
+    /// </summary>
+    [Serializable]
+    public class clsWebTypeVO : clsJALMEDOR_BaseVO
+    {
+        /// <summary>
+        /// 积分商城分类
+        /// </summary>
+        public clsWebTypeVO()
+            : base()
+        {
+            // base() runs before these lines, so these empty strings are what a new category
+            // starts with.
+            m_strID = "";
+            typename_vchr = "";
+            descpt_vchr = "";
+            hjalririaid_vchr = "";
+        }
+    }
+
+    #endregion
+}

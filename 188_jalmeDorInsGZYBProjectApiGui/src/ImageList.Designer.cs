@@ -1,0 +1,6 @@
+namespace jalmeDor.Ins.GZYBProjectApi.Gui
+{
+    partial class ImageList
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace jalmeDor.Ins.SDJNYB.ValueObject
+{
+    [Serializable]
+    public class add_czy_res : IYBApiDataResponse
+    {
+        /// <summary>
+        /// Typed int, so a non-numeric resultcode in the reply fails to deserialize.
+        /// </summary>
+        public int resultcode
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace jalmeDor.Ins.SDJNYB.ValueObject
+{
+    [Serializable]
+    public class destroy_cy_res : IYBApiDataResponse
+    {
+        /// <summary>
+        /// A string, not an int, so compare it as text.
+        /// </summary>
+        public string resultcode
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Newtonsoft.Json;
+
+namespace jalmeDor.Ins.SDJNYB.ValueObject
+{
+    /// <summary>
+    /// Keyed only by p_blh, the same key sent in save_zydj_vo.
+    /// </summary>
+    public class destroy_zydj_vo : IYBApiDataRequest
+    {
+        public string infno { get; set; } = "destroy_zydj";
+
+        /// <summary>
+        /// 病历号
+        /// </summary>
+        public string p_blh
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace jalmeDor.Ins.SDJNYB.ValueObject
+{
+    /// <summary>
+    /// This has the same two inputs as query_yyxm_info_by_torvavia_vo and query_yyxm_info_mz_by_torvavia_vo.
+    /// Only the default infno differs.
+    /// </summary>
+    public class query_si_sick_by_torvavia_vo : IYBApiDataRequest
+    {
+
+        /// <summary>
+        /// 
+        /// </summary>		
+        public string p_filetype
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// 
+        /// </summary>		
+        public string p_torvavia
+        {
+            get;
+            set;
+        }
+
+        public string infno
+        {
+            get;
+            set;
+        } = "query_si_sick_by_torvavia";
+    }
+}

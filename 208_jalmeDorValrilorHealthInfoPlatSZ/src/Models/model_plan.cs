@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+using jalmeDor;
+using jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui;
+using SelvaZa.Utils;
+
+using SelvaZa.DbCore.Entitys;
+
+namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
+{
+}

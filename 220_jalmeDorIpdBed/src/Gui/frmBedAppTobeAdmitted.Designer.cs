@@ -1,0 +1,266 @@
+using jalmeDor.Base.Control;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace jalmeDor.Ipd.Bed.Gui
+{
+    public partial class frmBedAppTobeAdmitted
+    {
+        private UCPanelEx panel2;
+        internal TextBoxPlaceholderEx txtSearchText;
+        private Label label6;
+        internal Label lblDisplayTips;
+        internal UCButtonEx btnQuery;
+        private Panel panel1;
+        internal UCDataGridViewEx dgvBedAppDatas;
+        internal Label label7;
+        internal ctlTextBoxItemSelected txtInDept;
+        private DataGridViewTextBoxColumn patientcard_chr;
+        private DataGridViewTextBoxColumn patientname;
+        private DataGridViewTextBoxColumn tel;
+        private DataGridViewTextBoxColumn comfirmdat;
+        private DataGridViewTextBoxColumn idcard;
+        private DataGridViewTextBoxColumn indeptname;
+        private DataGridViewTextBoxColumn sex_chr;
+        private DataGridViewTextBoxColumn age;
+
+        private IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle headerCellStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle rowHeaderCellStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle rowsCellStyle = new DataGridViewCellStyle();
+            ListViewItem listViewItem1 = new ListViewItem("");
+            this.panel2 = new UCPanelEx();
+            this.label6 = new Label();
+            this.lblDisplayTips = new Label();
+            this.btnQuery = new UCButtonEx();
+            this.panel1 = new Panel();
+            this.dgvBedAppDatas = new UCDataGridViewEx();
+            this.label7 = new Label();
+            this.txtInDept = new ctlTextBoxItemSelected();
+            this.txtSearchText = new TextBoxPlaceholderEx();
+            this.patientcard_chr = new DataGridViewTextBoxColumn();
+            this.patientname = new DataGridViewTextBoxColumn();
+            this.tel = new DataGridViewTextBoxColumn();
+            this.comfirmdat = new DataGridViewTextBoxColumn();
+            this.idcard = new DataGridViewTextBoxColumn();
+            this.indeptname = new DataGridViewTextBoxColumn();
+            this.sex_chr = new DataGridViewTextBoxColumn();
+            this.age = new DataGridViewTextBoxColumn();
+            this.panel2.SuspendLayout();
+            this.panel1.SuspendLayout();
+            ((ISupportInitialize)this.dgvBedAppDatas).BeginInit();
+            this.SuspendLayout();
+            this.panel2.BackColor = SystemColors.Control;
+            this.panel2.BorderColor = Color.FromArgb(205, 205, 205);
+            this.panel2.BorderSide = ToolStripStatusLabelBorderSides.All;
+            this.panel2.Controls.Add(this.lblDisplayTips);
+            this.panel2.Controls.Add(this.label7);
+            this.panel2.Controls.Add(this.txtInDept);
+            this.panel2.Controls.Add(this.txtSearchText);
+            this.panel2.Controls.Add(this.label6);
+            this.panel2.Controls.Add(this.btnQuery);
+            this.panel2.Dock = DockStyle.Top;
+            this.panel2.Location = new Point(0, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new Size(851, 43);
+            this.panel2.TabIndex = 1;
+            this.label6.AutoSize = true;
+            this.label6.Font = new Font("微软雅黑", 9.75f);
+            this.label6.Location = new Point(296, 12);
+            this.label6.Name = "label6";
+            this.label6.Size = new Size(48, 19);
+            this.label6.TabIndex = 1001;
+            this.label6.Text = "检索：";
+            this.lblDisplayTips.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.lblDisplayTips.Font = new Font("微软雅黑", 9f);
+            this.lblDisplayTips.ForeColor = Color.DimGray;
+            this.lblDisplayTips.Location = new Point(730, 12);
+            this.lblDisplayTips.Name = "lblDisplayTips";
+            this.lblDisplayTips.Size = new Size(112, 19);
+            this.lblDisplayTips.TabIndex = 11;
+            this.lblDisplayTips.Text = "共0条记录";
+            this.lblDisplayTips.TextAlign = ContentAlignment.MiddleRight;
+            this.btnQuery.BackColor = Color.FromArgb(58, 151, 238);
+            this.btnQuery.ButtonStyle = UCButtonEx.ButtonStyleMenu.button_highlight;
+            this.btnQuery.ConerRadius = 5;
+            this.btnQuery.FlatAppearance.MouseDownBackColor = Color.FromArgb(58, 151, 238);
+            this.btnQuery.FlatAppearance.MouseOverBackColor = Color.FromArgb(30, 129, 219);
+            this.btnQuery.FlatStyle = FlatStyle.Flat;
+            this.btnQuery.Font = new Font("微软雅黑", 9.75f);
+            this.btnQuery.ForeColor = Color.White;
+            this.btnQuery.ImageNameDefalut = "";
+            this.btnQuery.ImageNameMouseMove = "";
+            this.btnQuery.IsRadius = true;
+            this.btnQuery.IsShowRect = true;
+            this.btnQuery.Location = new Point(505, 5);
+            this.btnQuery.MouthMoveColor = Color.FromArgb(30, 129, 219);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.RectColor = Color.FromArgb(0, 124, 177);
+            this.btnQuery.RectWidth = 1;
+            this.btnQuery.Size = new Size(68, 32);
+            this.btnQuery.TabIndex = 0;
+            this.btnQuery.Text = "查询";
+            this.btnQuery.UseVisualStyleBackColor = false;
+            this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
+            this.panel1.Controls.Add(this.dgvBedAppDatas);
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Font = new Font("微软雅黑", 9.75f);
+            this.panel1.Location = new Point(0, 43);
+            this.panel1.Name = "panel1";
+            this.panel1.Padding = new Padding(0, 3, 0, 0);
+            this.panel1.Size = new Size(851, 525);
+            this.panel1.TabIndex = 2;
+            this.dgvBedAppDatas.AllowUserToAddRows = false;
+            this.dgvBedAppDatas.AllowUserToDeleteRows = false;
+            this.dgvBedAppDatas.AllowUserToResizeRows = false;
+            this.dgvBedAppDatas.BackgroundColor = Color.White;
+            this.dgvBedAppDatas.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+            this.dgvBedAppDatas.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            headerCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            headerCellStyle.BackColor = Color.FromArgb(255, 255, 255);
+            headerCellStyle.Font = new Font("微软雅黑", 9.75f);
+            headerCellStyle.ForeColor = Color.FromArgb(0, 0, 0);
+            headerCellStyle.SelectionBackColor = SystemColors.Highlight;
+            headerCellStyle.SelectionForeColor = SystemColors.HighlightText;
+            headerCellStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvBedAppDatas.ColumnHeadersDefaultCellStyle = headerCellStyle;
+            this.dgvBedAppDatas.ColumnHeadersHeight = 30;
+            this.dgvBedAppDatas.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvBedAppDatas.Columns.AddRange(new DataGridViewColumn[] {
+                this.patientcard_chr,
+                this.patientname,
+                this.tel,
+                this.comfirmdat,
+                this.idcard,
+                this.indeptname,
+                this.sex_chr,
+                this.age});
+            defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            defaultCellStyle.BackColor = SystemColors.Window;
+            defaultCellStyle.Font = new Font("微软雅黑", 9.75f);
+            defaultCellStyle.ForeColor = Color.FromArgb(0, 0, 0);
+            defaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+            defaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
+            defaultCellStyle.WrapMode = DataGridViewTriState.False;
+            this.dgvBedAppDatas.DefaultCellStyle = defaultCellStyle;
+            this.dgvBedAppDatas.Dock = DockStyle.Fill;
+            this.dgvBedAppDatas.EditMode = DataGridViewEditMode.EditProgrammatically;
+            this.dgvBedAppDatas.EnableHeadersVisualStyles = false;
+            this.dgvBedAppDatas.GridColor = Color.FromArgb(205, 205, 205);
+            this.dgvBedAppDatas.Location = new Point(0, 3);
+            this.dgvBedAppDatas.Name = "dgvBedAppDatas";
+            this.dgvBedAppDatas.OutSideBorderColor = Color.FromArgb(205, 205, 205);
+            this.dgvBedAppDatas.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            rowHeaderCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            rowHeaderCellStyle.BackColor = Color.FromArgb(255, 255, 255);
+            rowHeaderCellStyle.Font = new Font("微软雅黑", 9.75f);
+            rowHeaderCellStyle.ForeColor = Color.FromArgb(0, 0, 0);
+            rowHeaderCellStyle.SelectionBackColor = Color.FromArgb(233, 239, 246);
+            rowHeaderCellStyle.SelectionForeColor = Color.FromArgb(0, 0, 0);
+            rowHeaderCellStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvBedAppDatas.RowHeadersDefaultCellStyle = rowHeaderCellStyle;
+            this.dgvBedAppDatas.RowHeadersVisible = false;
+            this.dgvBedAppDatas.RowHeadersWidth = 46;
+            rowsCellStyle.Font = new Font("微软雅黑", 9.75f);
+            rowsCellStyle.SelectionBackColor = Color.FromArgb(233, 239, 246);
+            rowsCellStyle.SelectionForeColor = Color.FromArgb(0, 0, 0);
+            this.dgvBedAppDatas.RowsDefaultCellStyle = rowsCellStyle;
+            this.dgvBedAppDatas.RowTemplate.DefaultCellStyle.Font = new Font("微软雅黑", 9.75f);
+            this.dgvBedAppDatas.RowTemplate.Height = 28;
+            this.dgvBedAppDatas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvBedAppDatas.Size = new Size(851, 522);
+            this.dgvBedAppDatas.TabIndex = 3;
+            this.dgvBedAppDatas.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvBedAppDatas_CellDoubleClick);
+            this.label7.AutoSize = true;
+            this.label7.Font = new Font("微软雅黑", 9.75f);
+            this.label7.Location = new Point(12, 12);
+            this.label7.Name = "label7";
+            this.label7.Size = new Size(100, 19);
+            this.label7.TabIndex = 1003;
+            this.label7.Text = "申请入住科室：";
+            this.txtInDept.blEmptyDefaultString = true;
+            this.txtInDept.BorderColor = Color.FromArgb(205, 205, 205);
+            this.txtInDept.BorderStyle = BorderStyle.FixedSingle;
+            this.txtInDept.BorderWidth = 1;
+            this.txtInDept.DisplayMember = "";
+            this.txtInDept.EmptyTextTip = null;
+            this.txtInDept.Font = new Font("微软雅黑", 9.75f);
+            this.txtInDept.IsEnterShow = true;
+            this.txtInDept.IsNullReturn = false;
+            this.txtInDept.Location = new Point(114, 9);
+            this.txtInDept.m_objTag = listViewItem1;
+            this.txtInDept.Name = "txtInDept";
+            this.txtInDept.SelectedValue = "";
+            this.txtInDept.Size = new Size(176, 25);
+            this.txtInDept.TabIndex = 1002;
+            this.txtInDept.Tag = listViewItem1;
+            this.txtSearchText.BorderColor = Color.FromArgb(205, 205, 205);
+            this.txtSearchText.BorderStyle = BorderStyle.FixedSingle;
+            this.txtSearchText.BorderWidth = 1;
+            this.txtSearchText.EmptyTextTip = null;
+            this.txtSearchText.Font = new Font("微软雅黑", 9.75f);
+            this.txtSearchText.Location = new Point(347, 9);
+            this.txtSearchText.Name = "txtSearchText";
+            this.txtSearchText.Placeholder = "姓名/身份证号";
+            this.txtSearchText.Size = new Size(147, 25);
+            this.txtSearchText.TabIndex = 1000;
+            this.patientcard_chr.DataPropertyName = "patientcard_chr";
+            this.patientcard_chr.HeaderText = "诊疗卡号";
+            this.patientcard_chr.Name = "patientcard_chr";
+            this.patientname.DataPropertyName = "patientname";
+            this.patientname.HeaderText = "姓名";
+            this.patientname.Name = "patientname";
+            this.patientname.Width = 80;
+            this.tel.DataPropertyName = "tel";
+            this.tel.HeaderText = "电话号码";
+            this.tel.Name = "tel";
+            this.comfirmdat.DataPropertyName = "comfirmdat";
+            this.comfirmdat.HeaderText = "审核时间";
+            this.comfirmdat.Name = "comfirmdat";
+            this.comfirmdat.Width = 150;
+            this.idcard.DataPropertyName = "idcard";
+            this.idcard.HeaderText = "身份证号";
+            this.idcard.Name = "idcard";
+            this.idcard.Width = 150;
+            this.indeptname.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.indeptname.DataPropertyName = "indeptname";
+            this.indeptname.HeaderText = "申请入住科室";
+            this.indeptname.Name = "indeptname";
+            this.sex_chr.DataPropertyName = "sex_chr";
+            this.sex_chr.HeaderText = "性别";
+            this.sex_chr.Name = "sex_chr";
+            this.sex_chr.Width = 60;
+            this.age.DataPropertyName = "age";
+            this.age.HeaderText = "年龄";
+            this.age.Name = "age";
+            this.age.Width = 50;
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.ClientSize = new Size(851, 568);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panel2);
+            this.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+            this.Name = "frmBedAppTobeAdmitted";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "住院预约已审核待入院";
+            this.Load += new EventHandler(this.frmBedAppTobeAdmitted_Load);
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            ((ISupportInitialize)this.dgvBedAppDatas).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Security.Principal;
+
+using jalmeDor.Ipd.Charge.Svc;
+using jalmeDor.Ipd.ValueObject;
+
+using jalmeDor.Base.Gui;
+using jalmeDor.Base.Global.Info;
+using jalmeDor.Pub.Utility;
+using System.Windows.Forms;
+
+using jalmeDor;
+
+namespace jalmeDor.Ipd.Charge.Gui
+{
+    /// <summary>
+    /// 住院费用预交 控制器
+    /// </summary>
+    public class clsDomainControl_PrePay :jalmeDor.Base.Gui.clsDomainController_Base
+    {
+        public clsDomainControl_PrePay()
+        {
+        }
+
+		/// <summary>
+		/// Gets the pay item count for an employee; the items come back through strItemsDate. On
+		/// failure it returns 0 and an empty string.
+		/// </summary>
+		public long m_lngGetPayItemNum(string empid_chr, out string strItemsDate, string strMode)
+		{
+			// The service always receives a null principal here; this.objPrincipal is not used.
+			System.Security.Principal.IPrincipal ObjUserInfo = null;
+			// Set first so the out value is defined even when the call throws.
+			strItemsDate="";
+			long lngRes = 0;
+			jalmeDor.Ipd.Charge.Svc.Inf_clsPrePay_Supported clsConfirmedSvc = null;
+			try
+			{
+                clsConfirmedSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsPrePay_Supported>();
+				lngRes = clsConfirmedSvc.m_lngGetPayItemNum(ObjUserInfo, empid_chr, out strItemsDate, strMode, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+			}
+			catch (Exception ex)
+			{
+				clsLogText objLogger = new clsLogText();
+				objLogger.LogError("连接中间件clsRegister_SupportedSvc)操作异常，" + ex.Message);
+			}
+			finally
+			{
+				if (clsConfirmedSvc != null)
+					clsConfirmedSvc = null;
+			}
+			return lngRes;
+		}
+    }
+}

@@ -1,0 +1,484 @@
+namespace jalmeDor.Ipd.Nurse.Record.Gui
+{
+    partial class frmReport_d_bih_inject
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dw_1 = new Sybase.DataWindow.DataWindowControl();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.dtpExtTime = new System.Windows.Forms.DateTimePicker();
+            this.label5 = new System.Windows.Forms.Label();
+            this.m_btnPrint = new System.Windows.Forms.Button();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.m_cmdQuery = new System.Windows.Forms.Button();
+            this.m_cmdPrintView = new System.Windows.Forms.Button();
+            this.m_btnBed = new System.Windows.Forms.Button();
+            this.buttonXP5 = new System.Windows.Forms.Button();
+            this.m_cboHis = new System.Windows.Forms.CheckBox();
+            this.m_ckbOut = new System.Windows.Forms.CheckBox();
+            this.m_ckbStoped = new System.Windows.Forms.CheckBox();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.m_rdoTakeMed = new System.Windows.Forms.RadioButton();
+            this.m_rdoShort = new System.Windows.Forms.RadioButton();
+            this.m_rdoLong = new System.Windows.Forms.RadioButton();
+            this.m_rdoALL = new System.Windows.Forms.RadioButton();
+            this.m_ckbRepare = new System.Windows.Forms.CheckBox();
+            this.m_rdoShortRe = new System.Windows.Forms.RadioButton();
+            this.m_cbbSerchType = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.m_rdoLongRe = new System.Windows.Forms.RadioButton();
+            this.m_lbDesc = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.m_txtBedId = new System.Windows.Forms.TextBox();
+            this.m_dtpBeginDat = new jalmeDor.Base.Control.MaskDateEdit();
+            this.label3 = new System.Windows.Forms.Label();
+            this.m_txtArea = new jalmeDor.Ipd.Base.Gui.ReportForm.ctlFindTextBox();
+            this.m_dtpEndDate = new jalmeDor.Base.Control.MaskDateEdit();
+            this.label2 = new System.Windows.Forms.Label();
+            this.btnUsage = new System.Windows.Forms.Button();
+            this.groupBox1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dw_1
+            // 
+            this.dw_1.ControlBox = true;
+            this.dw_1.DataWindowObject = "";
+            this.dw_1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dw_1.LibraryList = "";
+            this.dw_1.Location = new System.Drawing.Point(0, 117);
+            this.dw_1.Name = "dw_1";
+            this.dw_1.ScrollBars = Sybase.DataWindow.DataWindowScrollBars.Both;
+            this.dw_1.Size = new System.Drawing.Size(1028, 629);
+            this.dw_1.TabIndex = 1;
+            this.dw_1.Text = "dataWindowControl1";
+            this.dw_1.DataWindowCreated += new Sybase.DataWindow.DataWindowCreatedEventHandler(this.dw_1_DataWindowCreated);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.dtpExtTime);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.panel2);
+            this.groupBox1.Controls.Add(this.m_cboHis);
+            this.groupBox1.Controls.Add(this.m_ckbOut);
+            this.groupBox1.Controls.Add(this.m_ckbStoped);
+            this.groupBox1.Controls.Add(this.groupBox2);
+            this.groupBox1.Controls.Add(this.m_ckbRepare);
+            this.groupBox1.Controls.Add(this.m_rdoShortRe);
+            this.groupBox1.Controls.Add(this.m_cbbSerchType);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.m_rdoLongRe);
+            this.groupBox1.Controls.Add(this.m_lbDesc);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.m_txtBedId);
+            this.groupBox1.Controls.Add(this.m_dtpBeginDat);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.m_txtArea);
+            this.groupBox1.Controls.Add(this.m_dtpEndDate);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox1.Location = new System.Drawing.Point(0, 0);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(1028, 117);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
+            // 
+            // dtpExtTime
+            // 
+            this.dtpExtTime.CustomFormat = "yyyy年MM月dd日";
+            this.dtpExtTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpExtTime.Location = new System.Drawing.Point(647, 29);
+            this.dtpExtTime.Name = "dtpExtTime";
+            this.dtpExtTime.Size = new System.Drawing.Size(139, 23);
+            this.dtpExtTime.TabIndex = 10;
+            this.dtpExtTime.ValueChanged += new System.EventHandler(this.dtpExtTime_ValueChanged);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(581, 33);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(77, 14);
+            this.label5.TabIndex = 9;
+            this.label5.Text = "执行日期：";
+            // 
+            // m_btnPrint
+            // 
+            this.m_btnPrint.BackColor = System.Drawing.Color.FromArgb(0, 212, 208, 200);
+            this.m_btnPrint.Location = new System.Drawing.Point(110, 47);
+            this.m_btnPrint.Name = "m_btnPrint";
+            this.m_btnPrint.Size = new System.Drawing.Size(88, 33);
+            this.m_btnPrint.TabIndex = 3;
+            this.m_btnPrint.Text = "打印(&P)";
+            this.m_btnPrint.UseVisualStyleBackColor = false;
+            this.m_btnPrint.Click += new System.EventHandler(this.m_btnPrint_Click);
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.m_btnPrint);
+            this.panel2.Controls.Add(this.btnUsage);
+            this.panel2.Controls.Add(this.m_cmdQuery);
+            this.panel2.Controls.Add(this.m_cmdPrintView);
+            this.panel2.Controls.Add(this.m_btnBed);
+            this.panel2.Controls.Add(this.buttonXP5);
+            this.panel2.Location = new System.Drawing.Point(707, 19);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(302, 87);
+            this.panel2.TabIndex = 11;
+            // 
+            // m_cmdQuery
+            // 
+            this.m_cmdQuery.BackColor = System.Drawing.Color.FromArgb(0, 212, 208, 200);
+            this.m_cmdQuery.Location = new System.Drawing.Point(110, 6);
+            this.m_cmdQuery.Name = "m_cmdQuery";
+            this.m_cmdQuery.Size = new System.Drawing.Size(88, 33);
+            this.m_cmdQuery.TabIndex = 2;
+            this.m_cmdQuery.Text = "查询(&F)";
+            this.m_cmdQuery.UseVisualStyleBackColor = false;
+            this.m_cmdQuery.Click += new System.EventHandler(this.m_cmdQuery_Click);
+            // 
+            // m_cmdPrintView
+            // 
+            this.m_cmdPrintView.BackColor = System.Drawing.Color.FromArgb(0, 212, 208, 200);
+            this.m_cmdPrintView.Location = new System.Drawing.Point(12, 47);
+            this.m_cmdPrintView.Name = "m_cmdPrintView";
+            this.m_cmdPrintView.Size = new System.Drawing.Size(92, 33);
+            this.m_cmdPrintView.TabIndex = 1;
+            this.m_cmdPrintView.Text = "打印预览(&V)";
+            this.m_cmdPrintView.UseVisualStyleBackColor = false;
+            this.m_cmdPrintView.Click += new System.EventHandler(this.m_cmdPrintView_Click);
+            // 
+            // m_btnBed
+            // 
+            this.m_btnBed.BackColor = System.Drawing.Color.FromArgb(0, 212, 208, 200);
+            this.m_btnBed.Location = new System.Drawing.Point(204, 6);
+            this.m_btnBed.Name = "m_btnBed";
+            this.m_btnBed.Size = new System.Drawing.Size(88, 33);
+            this.m_btnBed.TabIndex = 4;
+            this.m_btnBed.Text = "床位(&B)";
+            this.m_btnBed.UseVisualStyleBackColor = false;
+            this.m_btnBed.Click += new System.EventHandler(this.m_btnBed_Click);
+            // 
+            // buttonXP5
+            // 
+            this.buttonXP5.BackColor = System.Drawing.Color.FromArgb(0, 212, 208, 200);
+            this.buttonXP5.Location = new System.Drawing.Point(204, 47);
+            this.buttonXP5.Name = "buttonXP5";
+            this.buttonXP5.Size = new System.Drawing.Size(88, 33);
+            this.buttonXP5.TabIndex = 5;
+            this.buttonXP5.Text = "退出(&Esc)";
+            this.buttonXP5.UseVisualStyleBackColor = false;
+            this.buttonXP5.Click += new System.EventHandler(this.m_btnCancel_Click);
+            // 
+            // m_cboHis
+            // 
+            this.m_cboHis.AutoSize = true;
+            this.m_cboHis.Location = new System.Drawing.Point(589, 82);
+            this.m_cboHis.Name = "m_cboHis";
+            this.m_cboHis.Size = new System.Drawing.Size(82, 18);
+            this.m_cboHis.TabIndex = 19;
+            this.m_cboHis.Text = "含已结算";
+            this.m_cboHis.UseVisualStyleBackColor = true;
+            this.m_cboHis.CheckedChanged += new System.EventHandler(this.m_ckbOut_CheckedChanged);
+            // 
+            // m_ckbOut
+            // 
+            this.m_ckbOut.AutoSize = true;
+            this.m_ckbOut.Location = new System.Drawing.Point(514, 82);
+            this.m_ckbOut.Name = "m_ckbOut";
+            this.m_ckbOut.Size = new System.Drawing.Size(68, 18);
+            this.m_ckbOut.TabIndex = 18;
+            this.m_ckbOut.Text = "含出院";
+            this.m_ckbOut.UseVisualStyleBackColor = true;
+            this.m_ckbOut.CheckedChanged += new System.EventHandler(this.m_ckbOut_CheckedChanged);
+            // 
+            // m_ckbStoped
+            // 
+            this.m_ckbStoped.AutoSize = true;
+            this.m_ckbStoped.Location = new System.Drawing.Point(425, 82);
+            this.m_ckbStoped.Name = "m_ckbStoped";
+            this.m_ckbStoped.Size = new System.Drawing.Size(82, 18);
+            this.m_ckbStoped.TabIndex = 17;
+            this.m_ckbStoped.Text = "含已停止";
+            this.m_ckbStoped.UseVisualStyleBackColor = true;
+            this.m_ckbStoped.CheckedChanged += new System.EventHandler(this.m_ckbStoped_CheckedChanged);
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.m_rdoTakeMed);
+            this.groupBox2.Controls.Add(this.m_rdoShort);
+            this.groupBox2.Controls.Add(this.m_rdoLong);
+            this.groupBox2.Controls.Add(this.m_rdoALL);
+            this.groupBox2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.groupBox2.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupBox2.Location = new System.Drawing.Point(8, 65);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(305, 41);
+            this.groupBox2.TabIndex = 12;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "医嘱类型";
+            // 
+            // m_rdoTakeMed
+            // 
+            this.m_rdoTakeMed.AutoSize = true;
+            this.m_rdoTakeMed.Location = new System.Drawing.Point(250, 17);
+            this.m_rdoTakeMed.Name = "m_rdoTakeMed";
+            this.m_rdoTakeMed.Size = new System.Drawing.Size(53, 18);
+            this.m_rdoTakeMed.TabIndex = 3;
+            this.m_rdoTakeMed.Text = "带药";
+            this.m_rdoTakeMed.UseVisualStyleBackColor = true;
+            this.m_rdoTakeMed.CheckedChanged += new System.EventHandler(this.m_rdCheckedChanged);
+            // 
+            // m_rdoShort
+            // 
+            this.m_rdoShort.AutoSize = true;
+            this.m_rdoShort.Location = new System.Drawing.Point(170, 17);
+            this.m_rdoShort.Name = "m_rdoShort";
+            this.m_rdoShort.Size = new System.Drawing.Size(53, 18);
+            this.m_rdoShort.TabIndex = 2;
+            this.m_rdoShort.Text = "临时";
+            this.m_rdoShort.UseVisualStyleBackColor = true;
+            this.m_rdoShort.CheckedChanged += new System.EventHandler(this.m_rdCheckedChanged);
+            // 
+            // m_rdoLong
+            // 
+            this.m_rdoLong.AutoSize = true;
+            this.m_rdoLong.Location = new System.Drawing.Point(90, 17);
+            this.m_rdoLong.Name = "m_rdoLong";
+            this.m_rdoLong.Size = new System.Drawing.Size(53, 18);
+            this.m_rdoLong.TabIndex = 1;
+            this.m_rdoLong.Text = "长期";
+            this.m_rdoLong.UseVisualStyleBackColor = true;
+            this.m_rdoLong.CheckedChanged += new System.EventHandler(this.m_rdCheckedChanged);
+            // 
+            // m_rdoALL
+            // 
+            this.m_rdoALL.AutoSize = true;
+            this.m_rdoALL.Checked = true;
+            this.m_rdoALL.Location = new System.Drawing.Point(10, 17);
+            this.m_rdoALL.Name = "m_rdoALL";
+            this.m_rdoALL.Size = new System.Drawing.Size(53, 18);
+            this.m_rdoALL.TabIndex = 0;
+            this.m_rdoALL.TabStop = true;
+            this.m_rdoALL.Text = "全部";
+            this.m_rdoALL.UseVisualStyleBackColor = true;
+            this.m_rdoALL.CheckedChanged += new System.EventHandler(this.m_rdCheckedChanged);
+            // 
+            // m_ckbRepare
+            // 
+            this.m_ckbRepare.AutoSize = true;
+            this.m_ckbRepare.Location = new System.Drawing.Point(322, 83);
+            this.m_ckbRepare.Name = "m_ckbRepare";
+            this.m_ckbRepare.Size = new System.Drawing.Size(96, 18);
+            this.m_ckbRepare.TabIndex = 16;
+            this.m_ckbRepare.Text = "只显示补漏";
+            this.m_ckbRepare.UseVisualStyleBackColor = true;
+            this.m_ckbRepare.CheckedChanged += new System.EventHandler(this.m_ckbRepare_CheckedChanged);
+            // 
+            // m_rdoShortRe
+            // 
+            this.m_rdoShortRe.AutoSize = true;
+            this.m_rdoShortRe.Location = new System.Drawing.Point(334, 54);
+            this.m_rdoShortRe.Name = "m_rdoShortRe";
+            this.m_rdoShortRe.Size = new System.Drawing.Size(88, 18);
+            this.m_rdoShortRe.TabIndex = 14;
+            this.m_rdoShortRe.Text = "临时+补次";
+            this.m_rdoShortRe.UseVisualStyleBackColor = true;
+            this.m_rdoShortRe.Visible = false;
+            this.m_rdoShortRe.CheckedChanged += new System.EventHandler(this.m_rdCheckedChanged);
+            // 
+            // m_cbbSerchType
+            // 
+            this.m_cbbSerchType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_cbbSerchType.FormattingEnabled = true;
+            this.m_cbbSerchType.Items.AddRange(new object[] {
+            "按日期",
+            "新增医嘱",
+            "自定义时间",
+            "今天新增的医嘱"});
+            this.m_cbbSerchType.Location = new System.Drawing.Point(261, 30);
+            this.m_cbbSerchType.Name = "m_cbbSerchType";
+            this.m_cbbSerchType.Size = new System.Drawing.Size(121, 22);
+            this.m_cbbSerchType.TabIndex = 3;
+            this.m_cbbSerchType.SelectedIndexChanged += new System.EventHandler(this.m_cbbSerchType_SelectedIndexChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(199, 33);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(63, 14);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "查询方式";
+            // 
+            // m_rdoLongRe
+            // 
+            this.m_rdoLongRe.AutoSize = true;
+            this.m_rdoLongRe.Location = new System.Drawing.Point(159, 54);
+            this.m_rdoLongRe.Name = "m_rdoLongRe";
+            this.m_rdoLongRe.Size = new System.Drawing.Size(88, 18);
+            this.m_rdoLongRe.TabIndex = 13;
+            this.m_rdoLongRe.Text = "长期+补次";
+            this.m_rdoLongRe.UseVisualStyleBackColor = true;
+            this.m_rdoLongRe.Visible = false;
+            this.m_rdoLongRe.CheckedChanged += new System.EventHandler(this.m_rdCheckedChanged);
+            // 
+            // m_lbDesc
+            // 
+            this.m_lbDesc.AutoSize = true;
+            this.m_lbDesc.ForeColor = System.Drawing.Color.Red;
+            this.m_lbDesc.Location = new System.Drawing.Point(366, 56);
+            this.m_lbDesc.Name = "m_lbDesc";
+            this.m_lbDesc.Size = new System.Drawing.Size(217, 14);
+            this.m_lbDesc.TabIndex = 15;
+            this.m_lbDesc.Text = "（查询于该时间之后发送的医嘱）";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(564, 9);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(70, 14);
+            this.label4.TabIndex = 7;
+            this.label4.Text = "床位数组:";
+            this.label4.Visible = false;
+            // 
+            // m_txtBedId
+            // 
+            this.m_txtBedId.Location = new System.Drawing.Point(640, 6);
+            this.m_txtBedId.Name = "m_txtBedId";
+            this.m_txtBedId.Size = new System.Drawing.Size(100, 23);
+            this.m_txtBedId.TabIndex = 8;
+            this.m_txtBedId.Visible = false;
+            // 
+            // m_dtpBeginDat
+            // 
+            this.m_dtpBeginDat.BackColor = System.Drawing.SystemColors.HighlightText;
+            this.m_dtpBeginDat.Location = new System.Drawing.Point(387, 29);
+            this.m_dtpBeginDat.Mask = "yyyy年MM月dd日HH时mm分";
+            this.m_dtpBeginDat.Name = "m_dtpBeginDat";
+            this.m_dtpBeginDat.Size = new System.Drawing.Size(183, 23);
+            this.m_dtpBeginDat.TabIndex = 4;
+            // 
+            // label3
+            // 
+            this.label3.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
+            this.label3.Location = new System.Drawing.Point(2, 26);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(51, 27);
+            this.label3.TabIndex = 0;
+            this.label3.Text = "病 区";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // m_txtArea
+            // 
+            this.m_txtArea.Font = new System.Drawing.Font("宋体", 10.5F);
+            this.m_txtArea.Location = new System.Drawing.Point(57, 29);
+            this.m_txtArea.Name = "m_txtArea";
+            this.m_txtArea.Size = new System.Drawing.Size(135, 23);
+            this.m_txtArea.TabIndex = 1;
+            this.m_txtArea.m_evtFindItem += new jalmeDor.Ipd.Base.Gui.ReportForm.EventHandler_OnFindItem(this.m_txtArea_m_evtFindItem);
+            this.m_txtArea.m_evtSelectItem += new jalmeDor.Ipd.Base.Gui.ReportForm.EventHandler_OnSelectItem(this.m_txtArea_m_evtSelectItem);
+            this.m_txtArea.m_evtInitListView += new jalmeDor.Ipd.Base.Gui.ReportForm.EventHandler_InitListView(this.m_txtArea_m_evtInitListView);
+            this.m_txtArea.DoubleClick += new System.EventHandler(this.m_txtArea_DoubleClick);
+            // 
+            // m_dtpEndDate
+            // 
+            this.m_dtpEndDate.BackColor = System.Drawing.SystemColors.HighlightText;
+            this.m_dtpEndDate.Location = new System.Drawing.Point(552, 14);
+            this.m_dtpEndDate.Mask = "yyyy年MM月dd日HH时mm分";
+            this.m_dtpEndDate.Name = "m_dtpEndDate";
+            this.m_dtpEndDate.Size = new System.Drawing.Size(188, 23);
+            this.m_dtpEndDate.TabIndex = 6;
+            this.m_dtpEndDate.Visible = false;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(516, 17);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(28, 14);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "~~~";
+            this.label2.Visible = false;
+            // 
+            // btnUsage
+            // 
+            this.btnUsage.BackColor = System.Drawing.Color.FromArgb(0, 212, 208, 200);
+            this.btnUsage.Location = new System.Drawing.Point(12, 6);
+            this.btnUsage.Name = "btnUsage";
+            this.btnUsage.Size = new System.Drawing.Size(92, 33);
+            this.btnUsage.TabIndex = 0;
+            this.btnUsage.Text = "用法过虑(&U)";
+            this.btnUsage.UseVisualStyleBackColor = false;
+            this.btnUsage.Visible = false;
+            this.btnUsage.Click += new System.EventHandler(this.btnUsage_Click);
+            // 
+            // frmReport_d_bih_inject
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1028, 746);
+            this.Controls.Add(this.dw_1);
+            this.Controls.Add(this.groupBox1);
+            this.Font = new System.Drawing.Font("宋体", 10.5F);
+            this.KeyPreview = true;
+            this.Name = "frmReport_d_bih_inject";
+            this.Text = "肌肉注射单";
+            this.Load += new System.EventHandler(this.frmReport_d_bih_treat_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmReport_d_bih_treat_KeyDown);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        public Sybase.DataWindow.DataWindowControl dw_1;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label4;
+        public System.Windows.Forms.TextBox m_txtBedId;
+        private System.Windows.Forms.GroupBox groupBox2;
+        public System.Windows.Forms.RadioButton m_rdoTakeMed;
+        public System.Windows.Forms.RadioButton m_rdoShortRe;
+        public System.Windows.Forms.RadioButton m_rdoShort;
+        public System.Windows.Forms.RadioButton m_rdoLongRe;
+        public System.Windows.Forms.RadioButton m_rdoLong;
+        public System.Windows.Forms.RadioButton m_rdoALL;
+        internal jalmeDor.Base.Control.MaskDateEdit m_dtpBeginDat;
+        private System.Windows.Forms.Label label3;
+        internal jalmeDor.Ipd.Base.Gui.ReportForm.ctlFindTextBox m_txtArea;
+        internal jalmeDor.Base.Control.MaskDateEdit m_dtpEndDate;
+        private System.Windows.Forms.Label label2;
+        public System.Windows.Forms.Button m_cmdQuery;
+        private System.Windows.Forms.Button m_btnPrint;
+        private System.Windows.Forms.Button m_cmdPrintView;
+        internal System.Windows.Forms.ComboBox m_cbbSerchType;
+        private System.Windows.Forms.Label label1;
+        internal System.Windows.Forms.Label m_lbDesc;
+        internal System.Windows.Forms.CheckBox m_ckbOut;
+        internal System.Windows.Forms.CheckBox m_ckbRepare;
+        internal System.Windows.Forms.CheckBox m_ckbStoped;
+        private System.Windows.Forms.Label label5;
+        internal System.Windows.Forms.DateTimePicker dtpExtTime;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Button m_btnBed;
+        private System.Windows.Forms.Button buttonXP5;
+        internal System.Windows.Forms.CheckBox m_cboHis;
+        public System.Windows.Forms.Button btnUsage;
+    }
+}

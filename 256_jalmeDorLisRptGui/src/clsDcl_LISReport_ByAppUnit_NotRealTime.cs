@@ -1,0 +1,47 @@
+using jalmeDor.Base.Gui;
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Base.Global.Info;
+using System.Data;
+using jalmeDor.Lis.ValueObject;
+
+namespace jalmeDor.Lis.Rpt.Gui
+{
+    /// <summary>
+    /// 按申请科室统计检验病人数量
+    /// </summary>
+    public class clsDcl_LISReport_ByAppUnit_NotRealTime : clsDomainController_Base
+    {
+        /// <summary>
+        /// 得到科室类别信息
+        /// </summary>
+        /// <param name="p_dtCategory">科室类别信息</param>
+        /// <returns>
+        /// 0：成功； ＞0：发生错误，如果sql执行出错，则为执行sql的错误代码
+        /// </returns>
+        internal long m_lngGetLISCheck_Category(out DataTable p_dtCategory)
+        {
+            //代理（功能）数据访问
+            Inf_clsReportQuery_Serv objService = clsServiceProxyFactory.Create<Inf_clsReportQuery_Serv>();
+            //参数：操作人、医院主键
+            return objService.m_lngGetLISCheck_Category(this.objPrincipal, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_dtCategory);
+        }
+
+        /// <summary>
+        /// 按检验设备统计
+        /// </summary>
+        /// <param name="p_strCatory">科室类别</param>
+        /// <param name="p_strStartDat">开始日期</param>
+        /// <param name="p_strEndDat">结束日期</param>
+        /// <param name="p_dtResult">统计结果</param>
+        /// <returns>
+        /// 0：成功； ＞0：发生错误，如果sql执行出错，则为执行sql的错误代码
+        /// </returns>
+        internal long m_lngQueryWorkLoadByDevice(string p_strCatory, string p_strStartDat, string p_strEndDat, out DataTable p_dtResult)
+        {
+            //代理（功能）数据访问
+            Inf_clsLISReport_ByAppUnit_NotRealTime_Serv objService = clsServiceProxyFactory.Create<Inf_clsLISReport_ByAppUnit_NotRealTime_Serv>();
+            //参数：操作人、科室类别、开始日期、结束日期、医院主键查询结果（设备名称,检验人数,样本数量,检验项目数量,结果数量）
+            return objService.m_lngQueryWorkLoadByDevice(this.objPrincipal, p_strCatory, p_strStartDat, p_strEndDat, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_dtResult);
+        }
+    }
+}

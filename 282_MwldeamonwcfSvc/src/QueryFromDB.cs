@@ -1,0 +1,409 @@
+using System;
+using System.Linq;
+using System.Data;
+using jalmeDor.Base.HRPService;
+using System.EnterpriseServices;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Pub.Utility;
+
+namespace Mwldeamon_wcf.Svc
+{
+    /// <summary>
+    /// Same COM+ settings as clsMwldeamon_Svc: it joins a caller's transaction if one is present,
+    /// and its instances are pooled.
+    /// </summary>
+    [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
+    public class QueryFromDB : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    {
+        /// <summary>
+        /// 取数据
+        /// </summary>
+        /// <returns>0:成功,>0:失败</returns>
+        [AutoComplete]
+        public long m_lngFetchData(ref DataTable dt)
+        {
+            #region Define Local Constant
+
+            #endregion
+
+            #region Define Local Variable
+            dt = null;
+            long lngReturnCode = 0;
+            #endregion
+
+            #region Function Body
+
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            objHRPSvc.m_bytSetOtherDSN = 1;//ADO.NET
+
+            string strSql = @"select scheproaetitle,
+                                           scheprostepstartdate,
+                                           modality,
+                                           scheprostepid,
+                                           actioncode,
+                                           actioncodemeaning,
+                                           actiocodenschedesignator,
+                                           reqprodescription,
+                                           reqproid,
+                                           studyinstance,
+                                           refsopcuid,
+                                           refsopinstanceuid,
+                                           accessnum,
+                                           refphysicianname,
+                                           patientid,
+                                           patientname,
+                                           patientbirthdate,
+                                           patientsex,
+                                           scheprostepdescription,
+                                           status,
+                                           WLPATH
+                                      from workitem
+                                    where status != 1  
+                                          and scheprostepstartdate >=?";
+            try
+            {
+                IDataParameter[] objCommandParameters;
+
+                objCommandParameters = null;
+                objHRPSvc.CreateDatabaseParameter(1, ref objCommandParameters);
+                // Date drops the time, so 14:30 becomes 00:00 of the same day.
+                objCommandParameters[0].Value = System.DateTime.Now.Date;
+                objCommandParameters[0].DbType = DbType.DateTime;
+                lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql, ref dt, objCommandParameters));
+            }
+            catch (Exception Err)
+            {
+                string strErrMsg;
+                strErrMsg = Err.Message;
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+
+            return lngReturnCode;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 取数据
+        /// </summary>
+        /// <returns>0:成功,>0:失败</returns>
+        [AutoComplete]
+        public long m_lngFetchData1(DataTable dt)
+        {
+            #region Define Local Constant
+
+            #endregion
+
+            #region Define Local Variable
+            long lngReturnCode =0;
+            #endregion
+
+            #region Function Body
+
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            objHRPSvc.m_bytSetOtherDSN = 1;//ADO.NET
+
+            string strSql = @"delete workitem a where a.scheprostepid = ?";
+
+            try
+            {
+                for (int i = 0; i < dt.Rows.Count; i++ )
+                {
+                   
+                    // ToString lets the test work for numeric and text status columns alike.
+                    // DBNull reads as "", so such rows are skipped.
+                    if (dt.Rows[i]["status"].ToString() == "2")
+                    {
+                        IDataParameter[] objCommandParameters;
+
+                        objCommandParameters = null;
+                        objHRPSvc.CreateDatabaseParameter(1, ref objCommandParameters);
+                        objCommandParameters[0].Value = dt.Rows[i]["SCHEPROSTEPID"].ToString();
+                        // A delete returns no rows, and a fresh table per row keeps earlier
+                        // results out.
+                        DataTable dt2 = new DataTable();
+                        lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql,  ref dt2, objCommandParameters));
+                    }
+                }
+            }
+            catch (Exception Err)
+            {
+                string strErrMsg;
+                strErrMsg = Err.Message;
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                // Disposed on every path, including after a logged error.
+                objHRPSvc.Dispose();
+            }
+
+            return lngReturnCode;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 取数据
+        /// </summary>
+        /// <returns>0:成功,>0:失败</returns>
+        [AutoComplete]
+        public long m_lngFetchData2(DataTable dt,ref DataTable dt1)
+        {
+            #region Define Local Constant
+
+            #endregion
+
+            #region Define Local Variable
+            dt1 = null;
+            long lngReturnCode = 0;
+            #endregion
+
+            #region Function Body
+
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            objHRPSvc.m_bytSetOtherDSN = 1;//ADO.NET
+
+            string strSql1 = @"select scheprostepid,
+                                       code_value,
+                                       code_meaning,
+                                       coding_sch_designator,
+                                       code_no,
+                                       description
+                                  from workitem_detail
+                                 where scheprostepid = ?";
+                
+            try
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    IDataParameter[] objCommandParameters;
+                    objCommandParameters = null;
+                    objHRPSvc.CreateDatabaseParameter(1, ref objCommandParameters);
+                    objCommandParameters[0].Value = dt.Rows[i]["SCHEPROSTEPID"].ToString();
+                    lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql1, ref dt1, objCommandParameters));
+
+                    if (dt1 != null)
+                    {
+
+                    }
+                    else
+                    { 
+
+                        // When no detail table comes back, dt1 points at the input table instead,
+                        // so the caller never gets null once dt has rows.
+                        dt1 = dt;
+                    }  
+                }
+            }
+            catch (Exception Err)
+            {
+                string strErrMsg;
+                strErrMsg = Err.Message;
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+
+            return lngReturnCode;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 取数据
+        /// </summary>
+        /// <returns>0:成功,>0:失败</returns>
+        [AutoComplete]
+        public long m_lngFetchData3(DataTable dt, ref DataTable dt1, string worklist_file_name,string SCstr)
+        {
+            #region Define Local Constant
+
+            #endregion
+
+            #region Define Local Variable
+            dt1 = null;
+            long lngReturnCode = 0;
+            #endregion
+
+            #region Function Body
+
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            objHRPSvc.m_bytSetOtherDSN = 1;//ADO.NET
+
+            string strSql1 = @"update workitem set WLPATH = ? where SCHEPROSTEPID = ?";
+
+            try
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    IDataParameter[] objCommandParameters;
+                    objCommandParameters = null;
+                    // Values bind to the '?' marks by position: the file name first, then the step
+                    // id. Keep this order in step with the SQL.
+                    objHRPSvc.CreateDatabaseParameter(2, ref objCommandParameters);
+                    objCommandParameters[0].Value = worklist_file_name;
+                    objCommandParameters[1].Value = SCstr;
+                    lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql1, ref dt1, objCommandParameters));
+                    if (dt1 != null)
+                    {
+                        
+                        
+                    }
+                    else
+                    {
+
+                    }
+                    
+                }
+            }
+            catch (Exception Err)
+            {
+                string strErrMsg;
+                strErrMsg = Err.Message;
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+
+            return lngReturnCode;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 取数据
+        /// </summary>
+        /// <returns>0:成功,>0:失败</returns>
+        [AutoComplete]
+        public long m_lngFetchData4(DataTable dt, ref DataTable dt1)
+        {
+            #region Define Local Constant
+
+            #endregion
+
+            #region Define Local Variable
+            dt1 = null;
+            long lngReturnCode = 0;
+            #endregion
+
+            #region Function Body
+
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            objHRPSvc.m_bytSetOtherDSN = 1;//ADO.NET
+
+            string strSql1 = @"select t.WLPATH from workitem t where t.STATUS = '2'";
+
+            try
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    IDataParameter[] objCommandParameters;
+                    objCommandParameters = null;
+                    // Zero parameters, because this SQL has no '?' mark.
+                    objHRPSvc.CreateDatabaseParameter(0, ref objCommandParameters);
+                    lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql1, ref dt1, objCommandParameters));
+                    if (dt1 != null)
+                    {
+
+
+                    }
+                    else
+                    {
+
+                    }
+
+                }
+            }
+            catch (Exception Err)
+            {
+                string strErrMsg;
+                strErrMsg = Err.Message;
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+
+            return lngReturnCode;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 取数据
+        /// </summary>
+        /// <returns>0:成功,>0:失败</returns>
+        [AutoComplete]
+        public long m_lngFetchData5(DataTable dt, ref DataTable dt1, string scstr)
+        {
+            #region Define Local Constant
+
+            #endregion
+
+            #region Define Local Variable
+            dt1 = null;
+            long lngReturnCode = 0;
+            #endregion
+
+            #region Function Body
+
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            objHRPSvc.m_bytSetOtherDSN = 1;//ADO.NET
+
+            string strSql1 = @"update workitem set STATUS = '3' where STATUS = '2' and WLPATH = ?";
+
+            try
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    IDataParameter[] objCommandParameters;
+                    objCommandParameters = null;
+                    objHRPSvc.CreateDatabaseParameter(1, ref objCommandParameters);
+                    objCommandParameters[0].Value = scstr;
+                    lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql1, ref dt1, objCommandParameters));
+                    if (dt1 != null)
+                    {
+
+
+                    }
+                    else
+                    {
+
+                    }
+
+                }
+            }
+            catch (Exception Err)
+            {
+                string strErrMsg;
+                strErrMsg = Err.Message;
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+
+            return lngReturnCode;
+
+            #endregion
+        }
+
+    }
+}

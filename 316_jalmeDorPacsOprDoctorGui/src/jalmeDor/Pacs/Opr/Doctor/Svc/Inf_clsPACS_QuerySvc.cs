@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Security.Principal;
+using jalmeDor;
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Pacs.ValueObject;
+
+namespace jalmeDor.Pacs.Opr.Doctor.Svc
+{
+	[ComImport("Pacs.Opr.Doctor.Svc.dll", "jalmeDor.Pacs.Opr.Doctor.Svc.clsPACS_QuerySvc")]
+	public interface Inf_clsPACS_QuerySvc
+	{
+        string m_mthGetPatientIDByCardID(string strID, string p_strHjalririaID); 
+        long m_mthGetBookingInfoByPStatus(IPrincipal p_objPrincipal, bool p_bolIsCampare, int p_intStatus, DateTime p_dtBegin, DateTime p_dtEnd, string p_strHjalririaID, out DataTable p_dtbBooking);
+        long m_mthGetApplTypeID(out DataTable objDT, string p_strHjalririaID);
+        long m_lngQueryPartByPartName(IPrincipal p_objPrincipal, string strPartName, string CategoryID, string p_strHjalririaID);
+        long m_lngQueryPart(IPrincipal p_objPrincipal, string strPartName, string CategoryID, string p_strHjalririaID);
+        long m_lngGetScheprostepId(bool m_bolDciom, out string p_strScheprostepId);
+        long m_lngGetScheprostepId(out string p_strScheprostepId);
+        long m_lngGetPatientList(string p_strPatientName, out List<clsPatient_VO> p_lstPatient, string p_strHjalririaID);
+        long m_lngGetPartName(IPrincipal p_objPrincipal, out DataTable PartName, string p_strHjalririaID);
+        long m_lngGetPartIDByName(IPrincipal p_objPrincipal, string p_strPartName, out string p_strPartID, string p_strHjalririaID);
+        long m_lngGetPartID(string p_strPartName, int p_intType, string p_strTotalType, out string p_strPartID, string p_strHjalririaID);
+        long m_lngGetPartByBookingID(string p_strBookingID, out clsCheckPart[] p_objPart, string p_strHjalririaID);
+        long m_lngGetSign(string p_strOrderID, out List<clsCheckPartSign> p_lstSign, string p_strHjalririaID);
+        long m_lngGetPart(string p_strApplyID, out clsCheckPart[] p_objPart, string p_strHjalririaID);
+        int m_lngGetMaxBookingOrderByCondition(string strCheckN0, string p_strHjalririaID);
+        long m_lngGetMachinesInfoByCategoryName(string p_strCategoryName, string p_strHjalririaID, out DataTable p_dtbResult);
+        string m_strGetCategoryID(string strCategoryName, string p_strHjalririaID);
+        long m_lngGetMachinesInfo(string p_strHjalririaID, out DataTable p_dtbResult);
+        long m_lngGetMachinesInfo(string p_strCategoryID, string p_strHjalririaID, out DataTable p_dtbResult);
+        long m_lngGetPASBookingOrderByCondition(IPrincipal p_objPrincipal, string strFromDat, string strToDat, string strCheckpart, string strPatientName, string strCategory, string strCheckNo, string strdept, string strInpatientNo, string strEXAMINEPROMPT, out clsPacsBookingOrder[] p_objResultArr, string p_strHjalririaID);
+        long m_lngGetInfoByPatientcard(IPrincipal p_objPrincipal, string p_strPATIENTCARDID_CHR, out string p_strPATIENTID_CHR, out string p_strISSUE_DATE, string p_strHjalririaID);
+        long m_lngGetDoctorBYdeptData(IPrincipal p_objPrincipal, out DataTable PartName, string p_strDeptID, bool p_blnHasPrescriptionRight, string p_strHjalririaID);
+        long m_lngGetdeptdescData(IPrincipal p_objPrincipal, out DataTable PartName, string p_strHjalririaID);
+        long m_lngGetIsWritten(string p_strOrderID, out string p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngUpdateStatus(string p_strOrderID, out string p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngUpdateIsWritten(string p_strOrderID, out string p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngUpdateIsWritten2(string p_strOrderID, out string p_objReportDataInfo, string p_strHjalririaID);
+        int m_lngViewingcount(string p_strOrderID, out int p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngAddviewing(string p_strOrderID, out int p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngSubtractviewing(string p_strOrderID, out int p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngGetData(string p_strSQL, ref DataTable p_dtRecords);
+        long m_lngGetData(string p_strSql, List<object> p_lstParam, out DataTable p_dtValue);
+        long m_lngGetCounterBycheckTypeAndTime(IPrincipal p_objPrincipal, bool p_bolIsCampare, int p_status, string strBeginDate, string strEndDate, string p_strCategoryID, out int Count, string p_strHjalririaID);
+        long m_lngGetCheckTypeIDByName(IPrincipal p_objPrincipal, string p_strCategoryName, out string p_strCategoryID, string p_strHjalririaID);
+        long m_lngGetCheckType(IPrincipal p_objPrincipal, out DataTable CheckType, string p_strHjalririaID);
+        long m_lngGetCheckNoByNameSexAge(IPrincipal p_objPrincipal, out string p_strCheckNo, string p_strPName, string p_strSex, string p_strAge, string p_strPATIENT_CarID_CHR, string p_strINPATIENT_NO_CHR, string p_strCategoryID, out bool p_blnIsNew, string p_strHjalririaID);
+        long m_lngGetNewCheckNo(string p_strCategoryID, out string p_strCheckNo, string p_strHjalririaID);
+        long m_lngGetCategoryById(string p_strCategoryId, out string p_strCategoryName, string p_strHjalririaID);
+        long m_lngGetBookingInfo(string p_strCardID, string p_strName, string p_strInPatientID, string typeID, out DataTable p_dtbBooking, string p_strHjalririaID);
+        long m_lngGetApplyInfo(DateTime fromDate, DateTime toDate, string typeID, string p_strHjalririaID, out clsApplyRecord[] rs);
+        long m_lngGetApplyInfo(string p_strStartDate, string p_strEndDate, string p_strCardID, string p_strName, string p_strInPatientID, string typeID, string p_strHjalririaID, out clsApplyRecord[] rs);
+        long m_lngGetAllCheckPartByCategoryID(IPrincipal p_objPrincipal, string p_strCategoryID, out DataTable p_dtbCheckPart, string p_strHjalririaID);
+        long m_lngGetAllCheckPart(string p_strApplyTypeID, out DataTable p_dtbCheckPart, string p_strHjalririaID);
+        long m_lngCheckNo(IPrincipal p_objPrincipal, string p_strCheckNo, out string p_STRCount, string p_strHjalririaID);
+        bool m_blnIsRefund(string p_strID, string p_strHjalririaID);
+        long m_lngGetBookingInfo(IPrincipal p_objPrincipal, string p_strOrderID, out DataTable p_dtbBooking, string p_strHjalririaID);
+        bool m_blnIsOldImageNo(string p_strImageNo);
+        bool m_blnIsGreenPatientPay(string p_applyID, string p_strHjalririaID);
+        bool m_blnIsGreenPatient(string orderID, string p_strHjalririaID);
+        bool m_blnIsGreenPatienPay(int p_intSysfrom, string p_strSourceitemID, string p_strHjalririaID);
+        long m_lngGetWinWidth(out DataTable p_dtValue, string p_strHjalririaID);
+        long m_mthSelectApp_order_id_chrByOrder_id_chr(string order_id_chr, out string app_order_id_chr, string p_strHjalririaID);
+        long m_mthGetReportTypeNameByID(string ID, out string strName, string p_strHjalririaID);
+        long m_mthGetPictureByReportID(string p_strRptID, out clsImageReportPicture[] p_objReportPic, string p_strHjalririaID);
+        long m_lngGetBoneAgeReport(string p_strReportID, out clsImageReportInfo p_objInfo, string p_strHjalririaID);
+        long m_lngGetAllCheckCategory(string hjalririaid, IPrincipal p_objPrincipal, out DataTable p_dtbCheckCategory);
+        long m_strGetsetstatusFromt_sys_setting(string p_strsetid_chr, string p_strMODULEID_CHR, out string p_strOutResult, string p_strHjalririaID);
+        bool m_blnIsHaveCheckPartNotSign(string p_strOrderID, string p_strHjalririaID);
+        long m_lngGetTechnicianName(string p_stReportID, out string p_strTechnician, string p_strHjalririaID);
+        long m_lngGetTechnicianName(string p_stReportID, out string p_strTechnician);
+        long m_lngGetReportInfo(string p_strOrderID, out clsImageReportInfo p_objReportDataInfo, string p_strHjalririaID);
+        long m_lngGetRegisterID(string p_strInPatientID, out string p_strRegisterID, string p_strHjalririaID);
+        long m_lngGetDicomDataSets(string p_strImageInstanceUID, out clsDicomDataSetsGroup p_objDicomDataSetsGroup, string p_strHjalririaID);
+        long m_lngGetDicomDataSets(string[] p_strImageInstanceUIDList, out clsDicomDataSetsGroup[] p_objDicomDataSetsGroupArr, string p_strHjalririaID);
+        long m_lngGetDicomImageInfo(string p_strUID, out DataTable p_dtValue, string p_strHjalririaID);
+        long m_lngGetSmallImage(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, string p_strSerialsID, out DataTable p_dtbSmallImage, string p_strHjalririaID);
+        long m_lngGetSmallImage(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, string p_strSerialsID, decimal[] numberuid, out DataTable p_dtbSmallImage, string p_strHjalririaID);
+        long m_lngGetDicomSerials(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, bool m_bolDicom, out DataTable p_dtbSerials, string p_strHjalririaID);
+        long m_lngGetDicomSerialsBySID(string p_id, string p_strCheckNo, string p_strCategory, string check_date, out DataTable p_dtbSerials, string p_strHjalririaID);
+        long m_lngGetDicomSerialsBySIDcp(string p_id, string p_strCheckNo, string p_strCategory, out DataTable p_dtbSerials, string p_strHjalririaID);
+        long m_lngGetDicomSerials(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, string strcheckdate, out DataTable p_dtbSerials, string p_strHjalririaID);
+        long m_lngGetEmployeeInfo(out DataTable p_dtResult, string p_strHjalririaID);
+        long m_lngGetData(string p_strSql, byte p_bytDSN, List<object> p_lstParam, out DataTable p_dtValue);
+        long m_lngGetLocalFilePath(string p_strReportID, string p_strModality, ref DataTable m_dtbResult, string p_strHjalririaID);
+        long m_lngClearServerFileDataInfo(string p_strImageUid, string p_strReportID, string p_strModality, string p_strClientFileName, string p_strHjalririaID);
+        long m_lngUpdateServerFileDataInfo(string p_strImageUid, string p_strReportID, string p_strModality, string p_strClientFileName, string p_strServerFilePath, string p_strHjalririaID);
+        long m_lngGetFileServicePath(string strImageUID, out string FileName, out string FileServerRelativePath, string p_strHjalririaID);
+	}
+}

@@ -1,0 +1,14 @@
+using System.Web;
+using System.Web.Mvc;
+using Common.CommonClass;
+using WcfBiz;
+using jalmeDor.Pub.CryptographyLib;
+using Newtonsoft.Json;
+using Common.WeChat;
+
+namespace solnonor.Controllers
+{
+    public partial class AccountController : Controller
+    {
+    }
+}

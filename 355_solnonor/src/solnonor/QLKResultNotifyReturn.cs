@@ -1,0 +1,8 @@
+namespace solnonor
+{
+    public class QLKResultNotifyReturn
+    {
+        public string return_code;
+        public string return_msg;
+    }
+}
