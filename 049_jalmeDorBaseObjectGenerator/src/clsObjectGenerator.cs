@@ -47,6 +47,16 @@ namespace jalmeDor.Base.ObjectGenerator
         }
         
         /// <summary>
+        /// 根据类型创建对象
+        /// </summary>
+        /// <param name="p_objType"></param>
+        /// <returns></returns>
+        public static object objCreatorObjectByType(Type p_objType)
+        {
+            return Activator.CreateInstance(p_objType);
+        }
+
+        /// <summary>
         /// 打乱顺序，随机输出。
         /// </summary>
         /// <param name="n"></param>

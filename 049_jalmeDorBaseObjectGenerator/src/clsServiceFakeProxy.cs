@@ -24,8 +24,8 @@ namespace jalmeDor.Base.ObjectGenerator
 
 		public override IMessage Invoke(IMessage msg)
 		{
-			//根据配置文件获取对象在服务器端绑定的地址等，调用并访问工厂模式类,动态获得在服务器端绑定的地址
-			InfInvoker channel = clsServiceProxyFactory.Create<InfInvoker>(clsServiceProxyFactory.m_mthLoadConfig());
+			//中间层在本进程内执行
+			InfInvoker channel = new clsComInvoker();
 
 			IMethodCallMessage msgCall = (IMethodCallMessage)msg;
 			//包含有方法名/参数/参数类型的方法消息

@@ -1,0 +1,38 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace jalmeDor.Base.ObjectGenerator
+{
+    /// <summary>
+    /// 类名:clsComInvoker
+    /// 功能描述: InfInvoker的实现，在本进程内执行中间层程序集中的组件方法
+    /// </summary>
+    public class clsComInvoker : InfInvoker
+    {
+        /// <summary>
+        /// 执行程序集中的Com组件方法，并返回值
+        /// </summary>
+        public object objInvokeCom(out byte[] bytParamsOut, string strAssemblyName, string strClassName, string strMethodName, byte[] bytParamsIn, string[] tParamsTypes)
+        {
+            Assembly objAssembly = Assembly.LoadFrom(Application.StartupPath + "\\" + strAssemblyName);
+            Type objType = objAssembly.GetType(strClassName, true);
+
+            Type[] arrTypes = new Type[tParamsTypes == null ? 0 : tParamsTypes.Length];
+            for (int i = 0; i < arrTypes.Length; i++)
+            {
+                arrTypes[i] = Type.GetType(tParamsTypes[i], true);
+            }
+            MethodInfo objMethod = objType.GetMethod(strMethodName, arrTypes);
+            if (objMethod == null)
+            {
+                throw new MissingMethodException(strClassName, strMethodName);
+            }
+
+            object[] objParams = clsWcfParamsUtil.DeserializeObject(bytParamsIn) as object[];
+            object objRet = objMethod.Invoke(Activator.CreateInstance(objType), objParams);
+            bytParamsOut = clsWcfParamsUtil.SerializeObject(objParams);
+            return objRet;
+        }
+    }
+}
