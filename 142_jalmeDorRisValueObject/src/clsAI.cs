@@ -1,5 +1,4 @@
 using System;
-using jalmeDor.Base.Common;
 using jalmeDor.Base.ValueObject;
 
 namespace jalmeDor.Ris.ValueObject

@@ -1,6 +1,5 @@
 using System;
 
-using jalmeDor.Base.Common;
 using jalmeDor.Base.ValueObject;
 
 namespace jalmeDor.Ris.ValueObject

@@ -1,7 +1,6 @@
 using System;
 using jalmeDor;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Common;
 namespace jalmeDor.Ris.ValueObject
 {
     /// <summary>

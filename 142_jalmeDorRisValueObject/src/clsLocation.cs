@@ -1,5 +1,4 @@
 using System;
-using jalmeDor.Base.Common;
 
 namespace jalmeDor.Ris.ValueObject
 {
