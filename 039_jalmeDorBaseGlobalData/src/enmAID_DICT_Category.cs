@@ -100,7 +100,9 @@ namespace jalmeDor.Base.Global.Data
         gz39,
         gzsy,
         lormedex,
-        sollavio
+        sollavio,
+        DorleRio,
+        GalreMex
     }
     [Serializable]
     public enum enmDeriveVersion

@@ -1,7 +1,7 @@
 namespace jalmeDor.Pub.Utility
 {
     using jalmeDor.Base.Global;
-    using jalmeDor.Base.Global.Info;
+    using jalmeDor.Base.Global.Data;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -504,16 +504,18 @@ namespace jalmeDor.Pub.Utility
             Image image = null;
             try
             {
-                if (!string.IsNullOrEmpty(clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress))
+                // Base.Global.Info.dll references this assembly, so clsGlobalValueTool.m_OblGlobalHjalriria is read by reflection.
+                clsGlobalHjalririaVO objHjalriria = (clsGlobalHjalririaVO)System.Reflection.Assembly.LoadFrom(Application.StartupPath + @"\Base.Global.Info.dll").GetType("jalmeDor.Base.Global.Info.clsGlobalValueTool").GetField("m_OblGlobalHjalriria").GetValue(null);
+                if (!string.IsNullOrEmpty(objHjalriria.m_strLogoAddress))
                 {
                     if (!Directory.Exists(strLogoPath))
                     {
                         Directory.CreateDirectory(strLogoPath);
                     }
-                    int length = clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress.LastIndexOf('/');
+                    int length = objHjalriria.m_strLogoAddress.LastIndexOf('/');
                     if (length > 0)
                     {
-                        string str = clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress.Substring(length + 1).Trim();
+                        string str = objHjalriria.m_strLogoAddress.Substring(length + 1).Trim();
                         string[] files = Directory.GetFiles(strLogoPath);
                         bool flag = false;
                         if ((files != null) && (files.Length > 0))
@@ -536,7 +538,7 @@ namespace jalmeDor.Pub.Utility
                         {
                             try
                             {
-                                DownLoadLogo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress, p_strLogoName);
+                                DownLoadLogo(objHjalriria.m_strLogoAddress, p_strLogoName);
                             }
                             catch (Exception exception)
                             {

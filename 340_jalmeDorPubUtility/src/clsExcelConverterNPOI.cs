@@ -159,7 +159,7 @@ namespace jalmeDor.Pub.Utility
                                     {
                                         switch (row.GetCell(j2).CellType)
                                         {
-                                            case NPOI.SS.UserModel.CellType.STRING:
+                                            case NPOI.SS.UserModel.CellType.String:
                                                 string str = row.GetCell(j2).StringCellValue;
 
                                                 if (str != null && str.Length > 0)
@@ -173,7 +173,7 @@ namespace jalmeDor.Pub.Utility
                                                     dataRow[j2] = null;
                                                 }
                                                 break;
-                                            case NPOI.SS.UserModel.CellType.NUMERIC:
+                                            case NPOI.SS.UserModel.CellType.Numeric:
                                                 if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(row.GetCell(j2)))
                                                 {
                                                     // Date-formatted numbers are Excel serial days with
@@ -186,19 +186,19 @@ namespace jalmeDor.Pub.Utility
                                                     dataRow[j2] = Convert.ToDouble(row.GetCell(j2).NumericCellValue);
                                                 }
                                                 break;
-                                            case NPOI.SS.UserModel.CellType.BOOLEAN:
+                                            case NPOI.SS.UserModel.CellType.Boolean:
                                                 dataRow[j2] = Convert.ToString(row.GetCell(j2).BooleanCellValue);
                                                 break;
-                                            case NPOI.SS.UserModel.CellType.ERROR:
+                                            case NPOI.SS.UserModel.CellType.Error:
                                                 dataRow[j2] = NPOI.SS.Formula.Eval.ErrorEval.GetText(row.GetCell(j2).ErrorCellValue);
                                                 break;
-                                            case NPOI.SS.UserModel.CellType.FORMULA:
+                                            case NPOI.SS.UserModel.CellType.Formula:
                                                 // Uses the cached formula result without evaluating.
                                                 // Date formatting is not checked here, so a date
                                                 // result arrives as its serial number.
                                                 switch (row.GetCell(j2).CachedFormulaResultType)
                                                 {
-                                                    case NPOI.SS.UserModel.CellType.STRING:
+                                                    case NPOI.SS.UserModel.CellType.String:
                                                         string text = row.GetCell(j2).StringCellValue;
                                                         if (text != null && text.Length > 0)
                                                         {
@@ -209,13 +209,13 @@ namespace jalmeDor.Pub.Utility
                                                             dataRow[j2] = null;
                                                         }
                                                         break;
-                                                    case NPOI.SS.UserModel.CellType.NUMERIC:
+                                                    case NPOI.SS.UserModel.CellType.Numeric:
                                                         dataRow[j2] = Convert.ToString(row.GetCell(j2).NumericCellValue);
                                                         break;
-                                                    case NPOI.SS.UserModel.CellType.BOOLEAN:
+                                                    case NPOI.SS.UserModel.CellType.Boolean:
                                                         dataRow[j2] = Convert.ToString(row.GetCell(j2).BooleanCellValue);
                                                         break;
-                                                    case NPOI.SS.UserModel.CellType.ERROR:
+                                                    case NPOI.SS.UserModel.CellType.Error:
                                                         dataRow[j2] = NPOI.SS.Formula.Eval.ErrorEval.GetText(row.GetCell(j2).ErrorCellValue);
                                                         break;
                                                     default:

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Diagnostics;
 using jalmeDor;
-using jalmeDor.Base.Global.Info;
+using jalmeDor.Base.Global.Data;
 using jalmeDor.Pub.LogEventService;
 using System.EnterpriseServices;
 
@@ -212,12 +212,15 @@ namespace jalmeDor.Pub.Utility
                     object obj = ass.CreateInstance("jalmeDor.Base.Global.Info.clsGlobalValueTool");
                     Type t = obj.GetType();
                     MethodInfo m = t.GetMethod("m_lngClientLogError");
+                    // Base.Global.Info.dll references this assembly, so clsGlobalValueTool's statics are read through t.
+                    clsGlobalHjalririaVO objHjalriria = t.GetField("m_OblGlobalHjalriria").GetValue(null) as clsGlobalHjalririaVO;
+                    clsLoginInfo objLoginInfo = t.GetField("m_ObjGlobalLoginInfo").GetValue(null) as clsLoginInfo;
                     // If the hjalriria or login info is null, its field is left empty rather than
                     // throwing. Only the remote report gets this header.
                     object objResult = m.Invoke(obj, new object[] { "[Client Error]" + Environment.NewLine +
-                        "HjalririaID:" + (clsGlobalValueTool.m_OblGlobalHjalriria   ==null? "" :clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) + "(" + (clsGlobalValueTool.m_OblGlobalHjalriria == null ? "" : clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR) + ")" + Environment.NewLine +
-                        "LoginNO:" + (clsGlobalValueTool.m_ObjGlobalLoginInfo == null?"":clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpNo) + Environment.NewLine +
-                        "IP:" + clsGlobalValueTool.m_strGetIPAddress() + Environment.NewLine +
+                        "HjalririaID:" + (objHjalriria   ==null? "" :objHjalriria.m_strHJALRIRIAID_CHR) + "(" + (objHjalriria == null ? "" : objHjalriria.m_strHJALRIRIA_NAME_CHR) + ")" + Environment.NewLine +
+                        "LoginNO:" + (objLoginInfo == null?"":objLoginInfo.m_strEmpNo) + Environment.NewLine +
+                        "IP:" + t.GetMethod("m_strGetIPAddress").Invoke(null, null) + Environment.NewLine +
                         "Error Message:" + p_strMessage + Environment.NewLine
                     });
                 }

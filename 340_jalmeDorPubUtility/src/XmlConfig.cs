@@ -1,0 +1,29 @@
+namespace jalmeDor.Pub.Utility
+{
+    /// <summary>
+    /// 配置文件类型，clsXmlReader.GetConfigPath 把它映射到程序目录下 XmlConfig 文件夹中的文件
+    /// </summary>
+    public enum XmlConfig
+    {
+        /// <summary>
+        /// XmlConfig\PrintSetting.xml
+        /// </summary>
+        PrintConfig,
+        /// <summary>
+        /// XmlConfig\ScreenSetting.xml
+        /// </summary>
+        ScreenConfig,
+        /// <summary>
+        /// XmlConfig\SpecialSetting.xml
+        /// </summary>
+        SpecialConfig,
+        /// <summary>
+        /// XmlConfig\RemainSetting.xml
+        /// </summary>
+        RemainConfig,
+        /// <summary>
+        /// XmlConfig\MedStoreSetting.xml
+        /// </summary>
+        MedStoreConfig
+    }
+}
