@@ -112,7 +112,7 @@ namespace jalmeDor.Base.Control
             g.DrawString(this.Text, this.Font, BrushForeColor, rect, sf);
 
             //增加一个√
-            g.DrawImage(Resources.提交, this.Width - 28, 3, 22, 22);
+            g.DrawImage(Properties.Resources.提交, this.Width - 28, 3, 22, 22);
 
         }
 

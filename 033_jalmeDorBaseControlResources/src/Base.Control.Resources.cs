@@ -9,7 +9,7 @@ namespace jalmeDor.Base.Control.Resources
         /// <summary>
         /// Null when no resource has this name or it isn't an image.
         /// </summary>
-        public static Image getImage(string name) { return Resources.ResourceManager.GetObject(name) as Image; }
+        public static Image getImage(string name) { return Properties.Resources.ResourceManager.GetObject(name) as Image; }
 
         public static Icon getIcon(string name) { return Icon.FromHandle(new Bitmap(ResourceExtensions.getImage(name)).GetHicon()); }
     }
