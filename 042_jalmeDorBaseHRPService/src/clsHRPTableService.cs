@@ -76,6 +76,16 @@ namespace jalmeDor.Base.HRPService {
             bytOleDb = 5,
             none = 0xff
         }
+        /// <summary>
+        /// 数据库类型常量(与bytDatabase_Selector比较), 取值同enumDatabase_Selector
+        /// </summary>
+        public static class DataBaseType {
+            public const byte ADO_NETClient = (byte)enumDatabase_Selector.bytSQL_Server;
+            public const byte OralceClient = (byte)enumDatabase_Selector.bytOracle;
+            public const byte Sybase = (byte)enumDatabase_Selector.bytSybase;
+            public const byte IBMDB2 = (byte)enumDatabase_Selector.bytDB2;
+            public const byte MySql = 6;    //enumDatabase_Selector中无MySql
+        }
         private string m_strDSN = "";
         private byte m_bytDatabase_Selector = 0xFF;
         private byte bytDatabase;
