@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using jalmeDor.Base.HRPService;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// The data layer as the middle tier uses it: clsHRPTableService on the Oracle selector,
+    /// through the Oracle client to the local database.
+    /// </summary>
+    public class DataLayerTests
+    {
+        [Fact]
+        public void OracleDateLiteralIsReadBackByTheDatabase()
+        {
+            DateTime dtm = new DateTime(2024, 2, 29, 13, 5, 9);
+            string strLiteral = clsDatabaseSQLConvert.s_strGetSQLDateTimeFormat(dtm);
+            Assert.Equal("to_date('2024-02-29 13:05:09','yyyy-mm-dd hh24:mi:ss')", strLiteral);
+
+            DataTable dt = null;
+            long lngRes = new clsHRPTableService().lngGetDataTableWithoutParameters("select " + strLiteral + " d from dual", ref dt);
+            Assert.Equal(1, lngRes);
+            Assert.Equal(dtm, Convert.ToDateTime(dt.Rows[0]["d"]));
+        }
+
+        [Fact]
+        public void QuestionMarkParametersAreBoundInOrder()
+        {
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            IDataParameter[] objParams;
+            objHRPSvc.CreateDatabaseParameter(2, out objParams);
+            objParams[0].Value = "O'Brien";
+            objParams[1].Value = 7;
+            DataTable dt = null;
+            long lngRes = objHRPSvc.lngGetDataTableWithParameters("select ? a, ? + 1 b from dual", ref dt, objParams);
+            Assert.Equal(1, lngRes);
+            Assert.Equal("O'Brien", dt.Rows[0]["a"].ToString());
+            Assert.Equal(8, Convert.ToInt32(dt.Rows[0]["b"]));
+        }
+
+        [Fact]
+        public void FailingSqlReachesTheCaller()
+        {
+            DataTable dt = null;
+            Assert.ThrowsAny<Exception>(() => new clsHRPTableService().lngGetDataTableWithoutParameters("select no_such_column from dual", ref dt));
+        }
+    }
+}
