@@ -1,0 +1,317 @@
+-- jalmeDor database schema (PostgreSQL 15 + orafce), loaded by db/load.sh into database jalmedor.
+-- Only the tables and columns that the program's SQL reads and writes, named as that SQL names them
+-- (login, main window and their middle tier: Base.Global.Svc, Base.HRPService). Oracle NUMBER
+-- columns are numeric, DATE columns timestamp, CHAR/VARCHAR2 columns varchar.
+-- Re-running is harmless: every object is created only when it is missing.
+
+-- The database's search_path puts orafce's schema oracle first; the tables belong in public.
+set search_path = public, oracle, pg_catalog;
+
+-- 医院
+create table if not exists t_bse_hjalririainfo (
+    hjalririaid_chr         varchar(10)  not null primary key,
+    hjalriria_name_chr      varchar(100),
+    hjalriria_realname_chr  varchar(100),
+    hjalriria_no_chr        varchar(20),
+    address_vchr            varchar(200),
+    phone_number_chr        varchar(30),
+    phone_number2_chr       varchar(30),
+    zip_chr                 varchar(10),
+    memo_vchr               varchar(500),
+    shortcode_vchr          varchar(20),
+    agencyid                varchar(50),
+    isbranchcourts_int      numeric(1)   default 0,
+    parent_hjalririaid_chr  varchar(10),
+    status_int              numeric(1)   default 1
+);
+
+-- 医院的衍生版本
+create table if not exists t_bse_deriveversion (
+    hjalririaid_chr          varchar(10) not null,
+    deriveverorder_int       numeric(5)  not null,
+    parentvershortcode_vchr  varchar(20),
+    derivevershortcode_vchr  varchar(20),
+    primary key (hjalririaid_chr, deriveverorder_int)
+);
+
+-- 员工
+create table if not exists t_bse_employee (
+    empid_chr                       varchar(10)  not null,
+    hjalririaid_chr                 varchar(10)  not null,
+    empno_chr                       varchar(20)  not null,
+    lastname_vchr                   varchar(50),
+    begindate_dat                   timestamp,
+    empidcard_chr                   varchar(20),
+    pycode_chr                      varchar(20),
+    wbcode_vchr                     varchar(20),
+    sex_chr                         varchar(10),
+    educationallevel_chr            varchar(20),
+    maritalstatus_chr               varchar(20),
+    technicalrank_chr               varchar(50),
+    technicallevel_chr              varchar(20),
+    languageability_vchr            varchar(100),
+    birthdate_dat                   timestamp,
+    officephone_vchr                varchar(30),
+    homephone_vchr                  varchar(30),
+    mobile_vchr                     varchar(30),
+    officeaddress_vchr              varchar(200),
+    officezip_chr                   varchar(10),
+    homeaddress_vchr                varchar(200),
+    homezip_chr                     varchar(10),
+    email_vchr                      varchar(100),
+    contactname_vchr                varchar(50),
+    contactphone_vchr               varchar(30),
+    remark_vchr                     varchar(500),
+    status_int                      numeric(1)   default 1,
+    deactivate_dat                  timestamp,
+    shortname_chr                   varchar(20),
+    operatorid_chr                  varchar(10),
+    hasprescriptionright_chr        varchar(1),
+    haspsychosisprescriptionright_  varchar(1),
+    hasopiateprescriptionright_chr  varchar(1),
+    isexpert_chr                    varchar(1),
+    expertfee_mny                   numeric(12,2),
+    isexternalexpert_chr            varchar(1),
+    ancestoraddr_vchar              varchar(100),
+    experience_vchr                 varchar(1000),
+    psw_chr                         varchar(50),
+    deptcode_chr                    varchar(20),
+    extendid_vchr                   varchar(50),
+    isemployee_int                  numeric(1),
+    employeeidentity_int            numeric(2),
+    reservationno_vchr              varchar(20),
+    primary key (empid_chr, hjalririaid_chr)
+);
+
+-- 科室
+create table if not exists t_bse_deptdesc (
+    deptid_chr                 varchar(10) not null,
+    hjalririaid_chr            varchar(10) not null,
+    deptname_vchr              varchar(100),
+    shortno_chr                varchar(20),
+    pycode_chr                 varchar(20),
+    wbcode_chr                 varchar(20),
+    code_vchr                  varchar(20),
+    category_int               numeric(2),
+    attributeid                varchar(10),
+    parentid                   varchar(10),
+    inpatientoroutpatient_int  numeric(1),
+    address_vchr               varchar(200),
+    extendid_vchr              varchar(50),
+    status_int                 numeric(1) default 1,
+    putmed_int                 numeric(1),
+    primary key (deptid_chr, hjalririaid_chr)
+);
+
+-- 员工所属科室
+create table if not exists t_bse_deptemp (
+    empid_chr                   varchar(10) not null,
+    deptid_chr                  varchar(10) not null,
+    hjalririaid_chr             varchar(10) not null,
+    default_dept_int            numeric(1) default 0,
+    default_inpatient_dept_int  numeric(1) default 0,
+    default_nursing_unit_int    numeric(1) default 0,
+    primary key (empid_chr, deptid_chr, hjalririaid_chr)
+);
+
+-- 用户组
+create table if not exists t_bse_groupdesc (
+    groupid_chr      varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    groupname_vchr   varchar(100),
+    usercode_chr     varchar(20),
+    sort_int         numeric(5),
+    memo_vchr        varchar(200),
+    primary key (groupid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_bse_groupemp (
+    empid_chr        varchar(10) not null,
+    groupid_chr      varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    end_dat          timestamp
+);
+
+-- 角色
+create table if not exists t_sys_role (
+    roleid_chr       varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    name_vchr        varchar(100),
+    desc_vchr        varchar(200),
+    deptid_chr       varchar(10),
+    primary key (roleid_chr, hjalririaid_chr)
+);
+
+-- 员工-角色
+create table if not exists t_sys_emprolemap (
+    mapid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    empid_chr        varchar(10) not null,
+    roleid_chr       varchar(10) not null,
+    primary key (mapid_chr, hjalririaid_chr)
+);
+
+-- 角色-模块
+create table if not exists t_sys_rolemodulemap (
+    roleid_chr       varchar(10) not null,
+    moduleid_chr     varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (roleid_chr, moduleid_chr, hjalririaid_chr)
+);
+
+-- 模块(主窗口菜单): dllname_vchr 程序集, classname_vchr 类全名, oprname_vchr 调用的方法,
+-- isframe_int 1 为MDI子窗口, parentid_chr 为空的是顶层菜单
+create table if not exists t_sys_module (
+    moduleid_chr        varchar(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    name_vchr           varchar(100),
+    dllname_vchr        varchar(200),
+    classname_vchr      varchar(200),
+    oprname_vchr        varchar(100),
+    oprtype_int         numeric(2)   default 0,
+    isshowshortcut_int  numeric(1)   default 0,
+    isframe_int         numeric(1)   default 0,
+    ordernum_int        numeric(5)   default 0,
+    isvisual_int        numeric(1)   default 1,
+    parentid_chr        varchar(10),
+    isdynamic           numeric(1)   default 0,
+    desc_vchr           varchar(200),
+    imagename_vchr      varchar(50),
+    primary key (moduleid_chr, hjalririaid_chr)
+);
+
+-- 主窗口工具栏按钮
+create table if not exists t_sys_toolbar (
+    toolbarid_chr   varchar(10) not null primary key,
+    text_vchr       varchar(100),
+    oprname_vchr    varchar(100),
+    dllname_vchr    varchar(200),
+    classname_vchr  varchar(200),
+    imageidx_int    numeric(5),
+    ordernum_int    numeric(5),
+    oprtype_int     numeric(2)
+);
+
+-- 报表(SRD)所在PBL目录
+create table if not exists t_sys_pblsource (
+    srdname_vchr     varchar(100) not null,
+    hjalririaid_chr  varchar(10)  not null,
+    pblpath_vchr     varchar(200),
+    primary key (srdname_vchr, hjalririaid_chr)
+);
+
+-- 登录日志
+create sequence if not exists seq_sys_log;
+
+create table if not exists t_sys_log (
+    idx_int          numeric(18)  not null primary key,
+    macname_vchr     varchar(100),
+    mac_vchr         varchar(100),
+    logtime_dat      timestamp,
+    exittime_dat     timestamp,
+    rolid_chr        varchar(10),
+    empid_chr        varchar(10),
+    hjalririaid_chr  varchar(10)
+);
+
+-- 系统设置
+create table if not exists t_sys_setting (
+    setid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    setstatus_int    numeric(5),
+    primary key (setid_chr, hjalririaid_chr)
+);
+
+-- 系统参数
+create table if not exists t_bse_sysparm (
+    parmcode_chr     varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    parmvalue_vchr   varchar(500),
+    status_int       numeric(1) default 1,
+    primary key (parmcode_chr, hjalririaid_chr)
+);
+
+-- 系统配置
+create table if not exists t_sys_config (
+    type_vchr        varchar(50)  not null,
+    code_vchr        varchar(50)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    value_vchr       varchar(1000),
+    status_int       numeric(1) default 1,
+    primary key (type_vchr, code_vchr, hjalririaid_chr)
+);
+
+-- 登录档案(客户端配置)
+create table if not exists t_bse_loginfile (
+    moduleid_chr     varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    name_vchr        varchar(100),
+    value_vchr       varchar(500),
+    parentid_chr     varchar(20),
+    parentpath_vchr  varchar(500),
+    primary key (moduleid_chr, hjalririaid_chr)
+);
+
+-- 公用字典: dictid_chr = '0' 的行是字典种类
+create table if not exists t_aid_dict (
+    dictseqid_chr        varchar(10) not null,
+    hjalririaid_chr      varchar(10) not null,
+    dictkind_chr         varchar(10),
+    dictid_chr           varchar(10),
+    dictname_vchr        varchar(100),
+    jxcode_chr           varchar(20),
+    wbcode_chr           varchar(20),
+    pycode_chr           varchar(20),
+    dictdefinecode_vchr  varchar(20),
+    primary key (dictseqid_chr, hjalririaid_chr)
+);
+
+-- 共享字典
+create table if not exists t_cs_dict (
+    dictseqid_chr        varchar(10) not null,
+    hjalririaid_chr      varchar(10) not null,
+    dictkind_chr         varchar(10),
+    dictcode_vchr        varchar(20),
+    dictname_vchr        varchar(100),
+    jxcode_chr           varchar(20),
+    wbcode_chr           varchar(20),
+    pycode_chr           varchar(20),
+    dictdefinecode_vchr  varchar(20),
+    standardcode_vchr    varchar(20),
+    status_int           numeric(1) default 1,
+    primary key (dictseqid_chr, hjalririaid_chr)
+);
+
+-- 结算卡种类
+create table if not exists t_bse_paycardtype (
+    paycardtype_int   numeric(5)  not null,
+    hjalririaid_chr   varchar(10) not null,
+    paycarddesc_vchr  varchar(100),
+    primary key (paycardtype_int, hjalririaid_chr)
+);
+
+-- 病人
+create table if not exists t_bse_patient (
+    patientid_chr    varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    idcard_chr       varchar(30),
+    primary key (patientid_chr, hjalririaid_chr)
+);
+
+-- 病人就诊卡
+create table if not exists t_bse_patientcard (
+    patientcardid_chr  varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    patientid_chr      varchar(20),
+    status_int         numeric(1) default 1,
+    primary key (patientcardid_chr, hjalririaid_chr)
+);
+
+-- 病人的结算卡(额外的卡)
+create table if not exists t_bse_patientcardtype (
+    patientid_chr    varchar(20) not null,
+    paycardtype_int  numeric(5)  not null,
+    hjalririaid_chr  varchar(10) not null,
+    paycardno_vchr   varchar(50),
+    primary key (patientid_chr, paycardtype_int, hjalririaid_chr)
+);

@@ -1,0 +1,50 @@
+-- jalmeDor seed data, loaded by db/load.sh after schema.sql: what a new installation needs to log in
+-- and open the screens. Login: employee number admin, password 123 (hospital 0000001).
+-- Rows that are already there are kept (on conflict do nothing), so re-running is harmless.
+
+-- 医院 (shortcode_vchr is the hospital's version, a member name of enmHjalriria)
+insert into t_bse_hjalririainfo
+    (hjalririaid_chr, hjalriria_name_chr, hjalriria_realname_chr, hjalriria_no_chr, shortcode_vchr, isbranchcourts_int, status_int)
+values
+    ('0000001', '示范医院', '示范医院', '0000001', 'talrara', 0, 1)
+on conflict do nothing;
+
+-- 系统管理员 (登录: admin / 123)
+insert into t_bse_employee
+    (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, psw_chr, status_int, begindate_dat, isemployee_int, employeeidentity_int)
+values
+    ('0000001', '0000001', 'admin', '系统管理员', '123', 1, timestamp '2020-01-01 00:00:00', 1, 1)
+on conflict do nothing;
+
+-- 管理员角色 (roleid 0000001 = clsRole_VO.s_strAdminRoleID)
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr)
+values ('0000001', '0000001', '系统管理员', '拥有全部模块')
+on conflict do nothing;
+
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
+values ('0000001', '0000001', '0000001', '0000001')
+on conflict do nothing;
+
+-- 主窗口菜单模块
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1000', '0000001', '系统管理', null, null, null, 0, 0, 0, 1, 1, null, 0, '系统管理'),
+    ('1001', '0000001', '员工管理', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmEmployeeManage', 'Show',
+     0, 0, 1, 1, 1, '1000', 0, '员工资料维护'),
+    ('1002', '0000001', '角色权限管理', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmRoleManage', 'Show',
+     0, 0, 1, 2, 1, '1000', 0, '角色及其模块权限维护')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1000', '0000001'),
+    ('0000001', '1001', '0000001'),
+    ('0000001', '1002', '0000001')
+on conflict do nothing;
+
+-- 系统设置: 0098 PC客户端自检 (0 不自检, 即不启动更新程序)
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int)
+values ('0098', '0000001', 0)
+on conflict do nothing;
