@@ -1,0 +1,15 @@
+using System;
+using jalmeDor.Base.ValueObject;
+
+namespace jalmeDor.Ipd.ValueObject
+{
+    /// <summary>
+    /// 单位
+    /// </summary>
+    [Serializable]
+    public class clsUnit_VO : clsJALMEDOR_BaseVO
+    {
+        public string m_strUnitID = null;
+        public string m_strUnitName = null;
+    }
+}
