@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using System.Xml;
-using Microsoft.Data.Odbc;
+using System.Data.Odbc;
 using com.obsania.Utility;
 namespace com.obsania.jalmeDor.middletier.DataService
 {
@@ -12,7 +12,7 @@ namespace com.obsania.jalmeDor.middletier.DataService
   /// log.txt in the folder given by clsLogText. Working methods return 1 and pass errors back to
   /// the caller after logging them.
   /// </summary>
-  public class clsDataService_ODBC : IDataService
+  public class clsDataService_ODBC : IDataService.IDataService
   {
 
     /// <summary>
@@ -437,7 +437,7 @@ namespace com.obsania.jalmeDor.middletier.DataService
     /// Wraps the procedure name in ODBC call escape syntax, with one ? marker per array element. No
     /// parameters gives "{ CALL p }"; three give "{ CALL p(? ,? ,?  )}".
     /// </summary>
-    long IDataService.lngExecuteProc(string strDSN, string strProcName, IDataParameter[] arrParams)
+    long IDataService.IDataService.lngExecuteProc(string strDSN, string strProcName, IDataParameter[] arrParams)
     {
       OdbcCommand odbccmdSQL = null;
       string strSQL = strProcName;

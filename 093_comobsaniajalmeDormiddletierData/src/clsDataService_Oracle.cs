@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Xml;
-using Microsoft.Data.Odbc;
+using System.Data.Odbc;
 using Oracle.DataAccess;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
@@ -13,7 +13,7 @@ using com.obsania.Utility;
 namespace com.obsania.jalmeDor.middletier.DataService
 {
 	/// <summary>Oracle 相關的 DataService</summary>
-	public class clsDataService_Oracle : IDataService
+	public class clsDataService_Oracle : IDataService.IDataService
 	{
 		/// <summary>
 		/// Executes an SQL statement with a supplied parameter array and loads the Resultset into a DataTable which is returned.
@@ -524,7 +524,7 @@ namespace com.obsania.jalmeDor.middletier.DataService
 			return 1;
 		}
 
-        long IDataService.lngExecuteProc(string strDSN, string strProcName, IDataParameter[] arrParams)
+        long IDataService.IDataService.lngExecuteProc(string strDSN, string strProcName, IDataParameter[] arrParams)
         {
             //在Oracle的実行用ODP.Net技術規格により、MTAとて、
             // スレッドの場合に動作します。デフォルトのSTA用のシングルスレッドを利用する時、

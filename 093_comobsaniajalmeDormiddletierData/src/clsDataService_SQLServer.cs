@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using IDataService;
+using com.obsania.IDataService;
 using System.Xml;
 using System.Data.SqlClient;
 using System.Data.Odbc;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 using System.Data.SqlClient;
-using Microsoft.Data.Odbc;
+using System.Data.Odbc;
 using Oracle.DataAccess.Client;
 using System.Text;
 
@@ -13,10 +13,12 @@ using System.Collections.Generic;
 using com.obsania.jalmeDor.middletier.DataService;
 
 using com.obsania.jalmeDor.ValueObject;
+using CryptographyLib = jalmeDor.Pub.CryptographyLib;
 
 
 namespace com.obsania.jalmeDor.middletier.HRPService
 {
+	using IDataService = com.obsania.IDataService.IDataService;
 
 
 	public class clsHRPTableService
@@ -149,10 +151,10 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = strbytSQL_ServerGDCASE;
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytGDCASE", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytGDCASE", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytGDCASE", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strDBase = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytGDCASE", "database", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytGDCASE", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytGDCASE", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytGDCASE", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strDBase = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytGDCASE", "database", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=" + strDBase + ";User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerGDCASE = dSN;
@@ -179,9 +181,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = strbytSQL_ServerGDCASE;
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=hisys65;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerGDCASE = dSN;
@@ -206,9 +208,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = "server=192.168.1.18;database=his_cis;User ID=hiscis;password=<password>;Enlist=false";
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=his_cis;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerGDCASE = dSN;
@@ -234,9 +236,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = "server=192.168.1.54;database=hisys65;User ID=sa;password=<password>;Enlist=false";
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=hisys65;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerGDCASE = dSN;
@@ -261,9 +263,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = "server=192.168.1.54;database=his_cis;User ID=sa;password=<password>;Enlist=false";
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=his_cis;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerGDCASE = dSN;
@@ -288,9 +290,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = "server=192.168.1.18;database=hisys65;User ID=sa;password=<password>;Enlist=false";
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=hisys65;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerGDCASE = dSN;
@@ -317,9 +319,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         dSN = strbytSQL_ServerLIS;
                     else
                     {
-                        string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytLIS", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytLIS", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                        string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytLIS", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytLIS", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytLIS", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                        string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytLIS", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=lis2002;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
                         strbytSQL_ServerLIS = dSN;
@@ -387,7 +389,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 			string strResult = null;
 
             if(s_intIsCheckedCfg == -1)
-                s_intIsCheckedCfg = CryptographyLib.clsTextTool.s_blnCheckConfigExists() ? 1 : 0;
+                s_intIsCheckedCfg = CryptographyLib.clsSecurityFileTool.s_blnCheckConfigExists() ? 1 : 0;
 
 
             CryptographyLib.clsSymmetricAlgorithm _objClsSymmetricAlgorithm = new CryptographyLib.clsSymmetricAlgorithm();
@@ -408,9 +410,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 							}
 							else
 							{
-								string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","strbytDB2","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.DB2);
+								string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","strbytDB2","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.DB2);
 					
-								string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","strbytDB2","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.DB2);
+								string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","strbytDB2","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.DB2);
 								string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 								strResult = "Database=jalmedor;UID="+strUID+";PWD="+dPWD;
 								strbytDB2 = strResult;
@@ -431,9 +433,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                 }
                                 else
                                 {
-                                    string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytJalmeDor", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+                                    string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytJalmeDor", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 
-                                    string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytJalmeDor", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+                                    string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytJalmeDor", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                                     strResult = "DSN=HRPGZNO1;DATABASE=HRPGZNO1;UID=" + strUID + ";PWD=" + dPWD;
                                     strbytODBCbytJalmeDor = strResult;
@@ -452,8 +454,8 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "DSN=dicom;UID="+strUID+";PWD="+dPWD;
 									strbytODBCbytPACS = strResult;
@@ -474,10 +476,10 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytGDCASE","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytGDCASE","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 					
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytGDCASE","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
-									string strDBase = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytGDCASE","database",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytGDCASE","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strDBase = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytGDCASE","database",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "DSN=JALMEDOR_BA;DATABASE="+strDBase+";UID="+strUID+";PWD="+dPWD;
 									strbytODBCbytGDCASE = strResult;
@@ -497,9 +499,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                 }
                                 else
                                 {
-                                    string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+                                    string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 
-                                    string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTong", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+                                    string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                                     strResult = "DSN=JALMEDOR_Urumqi;DATABASE=his_cis;UID=" + strUID + ";PWD=" + dPWD;
                                     strbytODBCbytGDCASE = strResult;
@@ -520,9 +522,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                 }
                                 else
                                 {
-                                    string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+                                    string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 
-                                    string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+                                    string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                                     strResult = "DSN=JALMEDOR_UrumqiBA;DATABASE=hisys65;UID=" + strUID + ";PWD=" + dPWD;
                                     strbytODBCbytGDCASE = strResult;
@@ -544,11 +546,11 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","byPathologyReport","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","byPathologyReport","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 					
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","byPathologyReport","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","byPathologyReport","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
-									string strDbq = CryptographyLib.clsTextTool.s_strReadSecurityString("","byPathologyReport","Dbq",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
+									string strDbq = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","byPathologyReport","Dbq",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 									strResult = "Driver={Microsoft Access Driver (*.mdb)};"+"UID="+strUID+";PWD="+dPWD+";Dbq="+strDbq+";";
 									strbytODBCbytGDCASE = strResult;
 								}
@@ -574,9 +576,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytJalmeDor","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytJalmeDor","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 					
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytJalmeDor","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytJalmeDor","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source=jalmedor";
 									strbytOracleJalmeDor = strResult;
@@ -596,8 +598,8 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source=dicom;enlist=false";
 									strbytOraclePACS = strResult;
@@ -617,9 +619,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytUltraSound","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytUltraSound","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytUltraSound","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytUltraSound","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytUltraSound","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytUltraSound","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source="+strServername+";enlist=false";
 									strbytOracleUltraSound = strResult;
@@ -639,9 +641,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytReport","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytReport","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytReport","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytReport","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytReport","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytReport","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source="+strServername+";enlist=false";
 									strbytOracleReport = strResult;
@@ -661,9 +663,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytStorage","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytStorage","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytStorage","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytStorage","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytStorage","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytStorage","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source="+strServername+";enlist=false";
 									strbytOracleStorage = strResult;
@@ -683,9 +685,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                 }
                                 else
                                 {
-                                    string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytLIS", "servername", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-                                    string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytLIS", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-                                    string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytLIS", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+                                    string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytLIS", "servername", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+                                    string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytLIS", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+                                    string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytLIS", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                                     strResult = "User Id=" + strUID + ";Password=" + dPWD + ";Data Source=" + strServername + ";enlist=false";
                                     strbytOracleLIS = strResult;
@@ -705,9 +707,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytMed","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytMed","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytMed","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytMed","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytMed","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytMed","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source="+strServername+";enlist=false";
 									strbytOracleMed = strResult;
@@ -727,9 +729,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytDrug","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytDrug","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytDrug","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytDrug","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytDrug","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytDrug","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source="+strServername+";enlist=false";
 									strbytOracleDrug = strResult;
@@ -749,9 +751,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServername = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytSync","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytSync","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytSync","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strServername = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytSync","servername",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytSync","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytSync","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Oracle);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "User Id="+strUID+";Password="+dPWD+";Data Source="+strServername+";";
 									strbytOracleSync = strResult;
@@ -779,10 +781,10 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServer=CryptographyLib.clsTextTool.s_strReadSecurityString("","bytJalmeDor","server",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strServer=CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytJalmeDor","server",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
 					
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytJalmeDor","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytJalmeDor","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytJalmeDor","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytJalmeDor","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 
 									strResult = "server="+strServer+";database=HRPGZNO1;User ID="+strUID+";password="+dPWD+";Enlist=false";
@@ -803,10 +805,10 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 								}
 								else
 								{
-									string strServer=CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","server",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-									string strDBase = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","database",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-									string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-									string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("","bytPACS","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strServer=CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","server",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strDBase = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","database",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","userid",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+									string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","bytPACS","password",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									strResult = "server="+strServer+";database="+strDBase+";User ID="+strUID+";password="+dPWD+";Enlist=false";
 									strbytSQL_ServerPACS = strResult;
@@ -826,11 +828,11 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                 }
                                 else
                                 {
-                                    string strServer = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytYZ_LIS", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                                    string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytYZ_LIS", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
 
-                                    string strUID = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytYZ_LIS", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                                    string strPWD = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytYZ_LIS", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
-                                    string strDbase = CryptographyLib.clsTextTool.s_strReadSecurityString("", "bytYZ_LIS", "database", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                                    string strUID = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytYZ_LIS", "userid", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                                    string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytYZ_LIS", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
+                                    string strDbase = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytYZ_LIS", "database", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
 
                                     strResult = "server=" + strServer + ";database=" + strDbase + ";User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";

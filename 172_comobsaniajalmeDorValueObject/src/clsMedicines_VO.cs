@@ -6,10 +6,10 @@ namespace com.obsania.jalmeDor.ValueObject
     /// clsMedicines 的摘要说明。
     /// </summary>
     [Serializable]
-    public class clsMedicines_VO : clsJALMEDOR_BaseVO
+    public class clsMedicine_VO : clsJALMEDOR_BaseVO
     {
         /// <roseuid>4673FC041F2B</roseuid>
-        public clsMedicines_VO()
+        public clsMedicine_VO()
         {
         }
         /// <summary>

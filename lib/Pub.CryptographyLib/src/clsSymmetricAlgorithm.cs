@@ -31,7 +31,9 @@ namespace jalmeDor.Pub.CryptographyLib
             Rijndael,
             /// <summary>同Rijndael</summary>
             Rjindal,
-            enmSymBlowfish
+            enmSymBlowfish,
+            /// <summary>同Rijndael</summary>
+            aes
         }
 
         /// <summary>
@@ -48,7 +50,15 @@ namespace jalmeDor.Pub.CryptographyLib
             /// <summary>以DES密文保存</summary>
             enmDES,
             /// <summary>以AES(Rijndael)密文保存</summary>
-            enmAES
+            enmAES,
+            /// <summary>原文(Oracle连接的项)</summary>
+            Oracle,
+            /// <summary>原文(ODBC连接的项)</summary>
+            ODBC,
+            /// <summary>原文(DB2连接的项)</summary>
+            DB2,
+            /// <summary>原文(SQL Server连接的项)</summary>
+            Database
         }
 
         /// <summary>
@@ -156,6 +166,7 @@ namespace jalmeDor.Pub.CryptographyLib
                     return new DesEdeEngine();
                 case enmSymmetricAlgorithmType.Rijndael:
                 case enmSymmetricAlgorithmType.Rjindal:
+                case enmSymmetricAlgorithmType.aes:
                     return new AesEngine();
                 case enmSymmetricAlgorithmType.enmSymBlowfish:
                     return new BlowfishEngine();

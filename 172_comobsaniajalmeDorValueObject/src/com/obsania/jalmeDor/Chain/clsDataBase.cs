@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using com.obsania.jalmeDor.ValueObject;
+using jalmeDor.Base.ValueObject;
 
 namespace com.obsania.jalmeDor.Chain
 {
