@@ -315,3 +315,209 @@ create table if not exists t_bse_patientcardtype (
     paycardno_vchr   varchar(50),
     primary key (patientid_chr, paycardtype_int, hjalririaid_chr)
 );
+
+-- ---------------------------------------------------------------------------------------------
+-- Base administration screens and their middle tier (Base.BaseInfo.Svc)
+
+-- 员工: 补充列
+alter table t_bse_employee add column if not exists firstname_vchr  varchar(50);
+alter table t_bse_employee add column if not exists digitalsign_dta bytea;
+alter table t_bse_employee add column if not exists ghrule_vchr     varchar(200);
+
+-- 员工签名/指纹
+create table if not exists t_bse_empsign (
+    empid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    sign_grp         bytea,
+    fingerprint_grp  bytea,
+    fingerprint_dta  bytea,
+    primary key (empid_chr, hjalririaid_chr)
+);
+
+-- 员工所属科室: 补充列
+alter table t_bse_deptemp add column if not exists begin_dat       timestamp(0);
+alter table t_bse_deptemp add column if not exists end_dat         timestamp(0);
+alter table t_bse_deptemp add column if not exists operatorid_chr  varchar(10);
+alter table t_bse_deptemp add column if not exists empkind_chr     varchar(10);
+
+-- 医生处方权限页
+create table if not exists t_opr_defrecipetabpage (
+    empid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    purview_chr      varchar(100)
+);
+
+-- 科室: 补充列
+alter table t_bse_deptdesc add column if not exists modify_dat              timestamp(0);
+alter table t_bse_deptdesc add column if not exists createdate_dat          timestamp(0);
+alter table t_bse_deptdesc add column if not exists deactivate_dat          timestamp(0);
+alter table t_bse_deptdesc add column if not exists operatorid_chr          varchar(10);
+alter table t_bse_deptdesc add column if not exists usercode_vchr           varchar(20);
+alter table t_bse_deptdesc add column if not exists stdbed_count_int        numeric(5);
+alter table t_bse_deptdesc add column if not exists briefintroduction_vchr  varchar(1000);
+
+-- 科室属性
+create table if not exists t_bse_deptattribute (
+    id               varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    name_vchr        varchar(100),
+    des_vchr         varchar(200),
+    code_vchr        varchar(20),
+    primary key (id, hjalririaid_chr)
+);
+
+-- 科室类型
+create table if not exists t_aid_depttype (
+    code             varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    name             varchar(100),
+    primary key (code, hjalririaid_chr)
+);
+
+-- 科室报表顺序 (新增科室时写入)
+create table if not exists t_opr_rptorder (
+    deptid_chr       varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    ordercode_vchr   varchar(10)
+);
+
+-- 收费类别执行科室 (新增科室时按列序写入: groupid_chr, deptid_chr, hjalririaid_chr)
+create table if not exists t_bse_chargecatexecdept (
+    groupid_chr      varchar(10) not null,
+    deptid_chr       varchar(10),
+    hjalririaid_chr  varchar(10)
+);
+
+-- 床位 (病区床位数统计)
+create table if not exists t_bse_bed (
+    areaid_chr       varchar(10),
+    hjalririaid_chr  varchar(10)
+);
+
+-- 数据表痕迹保留表 (clsRecordMarkWriter)
+create table if not exists t_sys_recordmark (
+    tablename_vchr     varchar(100),
+    tableseqid_chr     varchar(50),
+    operatorid_chr     varchar(10),
+    operatorname_chr   varchar(50),
+    operate_dat        timestamp(0),
+    type_int           numeric(2),
+    seq_int            numeric(2),
+    recorddetail_vchr  varchar(4000),
+    hjalriria_id_chr   varchar(10),
+    device_id_vchr     varchar(100)
+);
+
+-- 医院: 补充列
+alter table t_bse_hjalririainfo add column if not exists longlatitude       varchar(30);
+alter table t_bse_hjalririainfo add column if not exists latitude           varchar(30);
+alter table t_bse_hjalririainfo add column if not exists logoimage          varchar(500);
+alter table t_bse_hjalririainfo add column if not exists hjalririaimage     varchar(500);
+alter table t_bse_hjalririainfo add column if not exists countryid_vchr     varchar(20);
+alter table t_bse_hjalririainfo add column if not exists countryname_vchr   varchar(100);
+alter table t_bse_hjalririainfo add column if not exists provinceid_vchr    varchar(20);
+alter table t_bse_hjalririainfo add column if not exists provincename_vchr  varchar(100);
+alter table t_bse_hjalririainfo add column if not exists cityid_vchr        varchar(20);
+alter table t_bse_hjalririainfo add column if not exists cityname_vchr      varchar(100);
+alter table t_bse_hjalririainfo add column if not exists countyid_vchr      varchar(20);
+alter table t_bse_hjalririainfo add column if not exists countyname_vchr    varchar(100);
+alter table t_bse_hjalririainfo add column if not exists townid_vchr        varchar(20);
+alter table t_bse_hjalririainfo add column if not exists townname_vchr      varchar(100);
+alter table t_bse_hjalririainfo add column if not exists wechatqrcode_vchr  varchar(500);
+
+-- 医院特色专科
+create sequence if not exists seq_hos_specialty;
+
+create table if not exists t_web_hjalriria_specialty (
+    id_vchr          varchar(20) not null primary key,
+    hjalririaid_chr  varchar(10),
+    specialty_vchr   varchar(10),
+    createtime       varchar(30)
+);
+
+-- 地区字典(医院地址选择): 市、县、街道
+create table if not exists t_aid_city (
+    code_vchr    varchar(20) not null primary key,
+    name_vchr    varchar(100),
+    py_vchr      varchar(20),
+    leadid_vchr  varchar(20)
+);
+
+create table if not exists t_aid_country (
+    code_vchr    varchar(20) not null primary key,
+    name_vchr    varchar(100),
+    py_vchr      varchar(20),
+    leadid_vchr  varchar(20)
+);
+
+create table if not exists t_aid_town (
+    code_vchr      varchar(20) not null primary key,
+    name_vchr      varchar(100),
+    py_vchr        varchar(20),
+    parentid_vchr  varchar(20)
+);
+
+-- 角色: 补充列
+alter table t_sys_emprolemap    add column if not exists typeid_chr varchar(10);
+alter table t_sys_rolemodulemap add column if not exists mapid_chr  varchar(10);
+
+-- 角色病区权限
+create table if not exists t_bse_arearight (
+    roleid           varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    rightary         varchar(4000)
+);
+
+-- 模块授权(员工)
+create table if not exists t_sys_moduletrust (
+    trustid_chr      varchar(10) not null,
+    moduleid_chr     varchar(10),
+    empid_chr        varchar(10),
+    hjalririaid_chr  varchar(10)
+);
+
+-- 公告
+create sequence if not exists seq_opr_message;
+
+create table if not exists t_opr_message (
+    seqid              numeric(18) not null,
+    hjalririaid_chr    varchar(10) not null,
+    messagetitle_vchr  varchar(200),
+    message_vchr       varchar(4000),
+    usedflag_chr       varchar(1),
+    startdate_dat      timestamp(0),
+    enddate_dat        timestamp(0),
+    primary key (seqid, hjalririaid_chr)
+);
+
+create table if not exists t_opr_message_role (
+    seqid            numeric(18) not null,
+    roleid_chr       varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null
+);
+
+-- 错误日志
+create table if not exists t_sys_errorlog (
+    logid_chr        varchar(20) not null,
+    hjalririaid_chr  varchar(10),
+    errmodule_vchr   varchar(200),
+    errevent_vchr    varchar(200),
+    errlineno_int    numeric(10),
+    errmessage_vchr  varchar(4000),
+    errclass_vchr    varchar(200),
+    errtime_dtm      timestamp(0),
+    errcomputer_chr  varchar(100),
+    errip_chr        varchar(50),
+    errdeptid_chr    varchar(10),
+    erruserid_chr    varchar(10),
+    moduleid_chr     varchar(10)
+);
+
+-- 员工所在科室名称(逗号分隔), 员工列表用 (Oracle函数 f_getempdeptnames)
+create or replace function f_getempdeptnames(p_empid varchar, p_hjalririaid varchar) returns varchar
+language sql stable as $$
+    select string_agg(d.deptname_vchr, ',' order by d.deptname_vchr)
+      from t_bse_deptemp e
+      join t_bse_deptdesc d on d.deptid_chr = e.deptid_chr and d.hjalririaid_chr = e.hjalririaid_chr
+     where e.empid_chr = p_empid and e.hjalririaid_chr = p_hjalririaid
+$$;

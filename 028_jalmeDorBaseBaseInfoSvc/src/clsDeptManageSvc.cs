@@ -621,6 +621,72 @@ namespace jalmeDor.Base.BaseInfo.Svc
         }
         #endregion
 
+        #region 6.1 检查科室名称是否重复
+        /// <summary>
+        /// 检查科室名称是否重复(新增科室时)
+        /// </summary>
+        /// <param name="p_objPrincipal">用户</param>
+        /// <param name="p_strHjalririaID">医院ID</param>
+        /// <param name="p_strName">科室名称</param>
+        /// <returns>不重复返回1，重复返回-1，查询失败返回查询结果</returns>
+        [AutoComplete()]
+        public long m_lngIfTheNameExist(IPrincipal p_objPrincipal, string p_strHjalririaID, string p_strName)
+        {
+            return m_lngIfTheNameExist(p_objPrincipal, p_strHjalririaID, p_strName, null);
+        }
+
+        /// <summary>
+        /// 检查科室名称是否重复(修改科室时, 不比较科室本身)
+        /// </summary>
+        /// <param name="p_objPrincipal">用户</param>
+        /// <param name="p_strHjalririaID">医院ID</param>
+        /// <param name="p_strName">科室名称</param>
+        /// <param name="p_strID">科室ID(为null时不排除)</param>
+        /// <returns>不重复返回1，重复返回-1，查询失败返回查询结果</returns>
+        [AutoComplete()]
+        public long m_lngIfTheNameExist(IPrincipal p_objPrincipal, string p_strHjalririaID, string p_strName, string p_strID)
+        {
+            long lngRes = -2;
+            string strSql = @"select 1
+                                from t_bse_deptdesc a
+                               where a.deptname_vchr = ?
+                                 and a.hjalririaid_chr = ?";
+            if (p_strID != null)
+            {
+                strSql += " and a.deptid_chr <> ?";
+            }
+            clsHRPTableService objHRPTable = new clsHRPTableService();
+            try
+            {
+                DataTable tbResult = new DataTable();
+                IDataParameter[] objValueParams = null;
+                objHRPTable.CreateDatabaseParameter(p_strID != null ? 3 : 2, ref objValueParams);
+                objValueParams[0].Value = p_strName.Trim();
+                objValueParams[1].Value = p_strHjalririaID;
+                if (p_strID != null)
+                {
+                    objValueParams[2].Value = p_strID;
+                }
+                lngRes = objHRPTable.lngGetDataTableWithParameters(strSql, ref tbResult, objValueParams);
+                if (lngRes > 0 && tbResult != null && tbResult.Rows.Count > 0)
+                {
+                    lngRes = -1;
+                }
+            }
+            catch (Exception objEx)
+            {
+                clsLogText objLogTxt = new clsLogText();
+                objLogTxt.LogError(objEx);
+            }
+            finally
+            {
+                objHRPTable.Dispose();
+                objHRPTable = null;
+            }
+            return lngRes;
+        }
+        #endregion
+
         #region 7.0 根据科室ID查询相应的子科室信息的数目
         /// <summary>
         /// 根据科室ID查询相应的子科室信息的数目
@@ -713,10 +779,11 @@ namespace jalmeDor.Base.BaseInfo.Svc
         /// </summary>
         /// <param name="p_strDeptid_chr">科室ID</param>
         /// <param name="p_strHjalririaID">医院ID</param>
+        /// <param name="status">状态(界面传入：0 启用，1 停用)</param>
         /// <param name="p_blnExists">输出参数(true 存在启用状态的子科室,false 不存在启用状态的子科室)</param>
         /// <returns>long</returns>
         [AutoComplete]
-        public long m_lngStatNoStopChildDeptNumberByDeptID(string p_strDeptid_chr, string p_strHjalririaID, out bool p_blnExists)
+        public long m_lngStatNoStopChildDeptNumberByDeptID(string p_strDeptid_chr, string p_strHjalririaID, decimal status, out bool p_blnExists)
         {
             // Starts as true and is cleared only after a successful query finds no rows. A failed
             // or erroring query therefore never reports that no active child exists.

@@ -447,6 +447,40 @@ namespace jalmeDor.Base.BaseInfo.Svc {
         }
 
         /// <summary>
+        ///  通过员工编码获取人员信息，并取该员工的挂号规则(t_bse_employee.ghrule_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpByID(IPrincipal p_objPrincipal, string p_strID, string p_strHjalririaID, out jalmeDor.Base.ValueObject.clsEmployee_VO p_objResult, out string p_strGhRule) {
+            p_strGhRule = string.Empty;
+            long lngRes = m_lngGetEmpByID(p_objPrincipal, p_strID, p_strHjalririaID, out p_objResult);
+            if (lngRes <= 0) {
+                return lngRes;
+            }
+            string p_strSQL = "select ghrule_vchr from t_bse_employee where empid_chr = ? and hjalririaid_chr = ?";
+            clsHRPTableService objHRPServ = new clsHRPTableService();
+            try {
+                IDataParameter[] p_idrsSqlParameters = null;
+                objHRPServ.CreateDatabaseParameter(2, ref p_idrsSqlParameters);
+                p_idrsSqlParameters[0].Value = p_strID;
+                p_idrsSqlParameters[1].Value = p_strHjalririaID;
+                DataTable dtbResult = new DataTable();
+                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSQL, ref dtbResult, p_idrsSqlParameters);
+                if (lngRes > 0 && dtbResult.Rows.Count > 0) {
+                    p_strGhRule = dtbResult.Rows[0]["ghrule_vchr"].ToString();
+                }
+            }
+            catch (Exception objEx) {
+                clsLogText objLogText = new clsLogText();
+                objLogText.LogError(objEx);
+            }
+            finally {
+                objHRPServ.Dispose();
+                objHRPServ = null;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         ///  通过员工编码获取角色关系表的列表，t_sys_emprolemap
         /// </summary>
         [AutoComplete]

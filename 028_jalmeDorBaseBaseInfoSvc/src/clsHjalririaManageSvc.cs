@@ -121,6 +121,41 @@ namespace jalmeDor.Base.BaseInfo.Svc
         }
 
         /// <summary>
+        /// 查询地区字典(国家、省、市、县、街道)
+        /// </summary>
+        /// <param name="strTableName">字典表名(别名t), 如t_aid_dict、t_aid_city</param>
+        /// <param name="p_strContion">以别名t书写的where/order by子句, 由调用方给出</param>
+        /// <param name="p_dtbResult">结果</param>
+        /// <returns></returns>
+        [AutoComplete]
+        public long m_lngGetCityInfo(string strTableName, string p_strContion, out DataTable p_dtbResult)
+        {
+            long lngRes = -1;
+            p_dtbResult = new DataTable();
+            clsHRPTableService objHRPService = null;
+            try
+            {
+                objHRPService = new clsHRPTableService();
+                String p_strSQL = "select t.* from " + strTableName + " t " + p_strContion;
+                lngRes = objHRPService.lngGetDataTableWithoutParameters(p_strSQL, out p_dtbResult);
+            }
+            catch (Exception ex)
+            {
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(ex);
+            }
+            finally
+            {
+                if (objHRPService != null)
+                {
+                    objHRPService.Dispose();
+                    objHRPService = null;
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 获取所有的医院
         /// </summary>
         /// <param name="p_strHjalririaId"></param>

@@ -288,6 +288,107 @@ namespace jalmeDor.Base.BaseInfo.Svc
         }
 
         /// <summary>
+        /// 新增医院信息(含地址、机构编码、微信二维码), 先按m_lngAddHjalririaInfo新增, 再写地址等信息
+        /// </summary>
+        /// <returns>同m_lngAddHjalririaInfo(98、99未新增)</returns>
+        [AutoComplete]
+        public long m_lngAddHjalririaInfoWithAddress(string p_strHosp_ShowName, string p_strHosp_Address, string p_strHosp_Longitude,
+            string p_strHosp_Latitude, string p_strHosp_Logo, string p_strHosp_Photo, string p_strHosp_PhoneNumber, string p_strHosp_PhoneNumber2,
+            string p_strHosp_Zip, string p_strHosp_Memo, string p_strHosp_No,
+            string p_strHosp_RealName, int p_intHosp_IsBranchcourts, string p_strPyCode, string p_strOpEmpId, out string p_strHosp_Id, string p_strPARENT_HJALRIRIAID_CHR,
+            string CountryID, string CountryName, string ProvinceID, string ProvinceName, string CityID, string CityName, string XianID, string XianName,
+            string StreetID, string StreetName, string AGENCYID, string p_strHosp_Wechatqrcode)
+        {
+            long lngRes = m_lngAddHjalririaInfo(p_strHosp_ShowName, p_strHosp_Address, p_strHosp_Longitude, p_strHosp_Latitude, p_strHosp_Logo, p_strHosp_Photo,
+                p_strHosp_PhoneNumber, p_strHosp_PhoneNumber2, p_strHosp_Zip, p_strHosp_Memo, p_strHosp_No, p_strHosp_RealName, p_intHosp_IsBranchcourts,
+                p_strPyCode, p_strOpEmpId, out p_strHosp_Id, p_strPARENT_HJALRIRIAID_CHR);
+            // 98、99时医院未新增, p_strHosp_Id为空
+            if (lngRes > 0 && p_strHosp_Id != "")
+            {
+                lngRes = m_lngUpdateHjalririaAddress(p_strHosp_Id, CountryID, CountryName, ProvinceID, ProvinceName, CityID, CityName, XianID, XianName,
+                    StreetID, StreetName, AGENCYID, p_strHosp_Wechatqrcode);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 更新医院信息(含地址、机构编码、微信二维码), 先按m_lngUpdateHjalririaInfo更新, 再写地址等信息
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateHjalririaInfoWithAddress(string p_strHosp_ShowName, string p_strHosp_Address, string p_strHosp_Longitude,
+            string p_strHosp_Latitude, string p_strHosp_Logo, string p_strHosp_Photo, string p_strHosp_PhoneNumber, string p_strHosp_PhoneNumber2,
+            string p_strHosp_Zip, string p_strHosp_Memo, string p_strHosp_No, string p_strHosp_RealName, int p_intHosp_IsBranchcourts, string p_strPyCode,
+            string p_strHosp_Id, string p_strParentHosID,
+            string CountryID, string CountryName, string ProvinceID, string ProvinceName, string CityID, string CityName, string XianID, string XianName,
+            string StreetID, string StreetName, string AGENCYID, string p_strHosp_Wechatqrcode)
+        {
+            long lngRes = m_lngUpdateHjalririaInfo(p_strHosp_ShowName, p_strHosp_Address, p_strHosp_Longitude, p_strHosp_Latitude, p_strHosp_Logo, p_strHosp_Photo,
+                p_strHosp_PhoneNumber, p_strHosp_PhoneNumber2, p_strHosp_Zip, p_strHosp_Memo, p_strHosp_No, p_strHosp_RealName, p_intHosp_IsBranchcourts,
+                p_strPyCode, p_strHosp_Id, p_strParentHosID);
+            if (lngRes > 0)
+            {
+                lngRes = m_lngUpdateHjalririaAddress(p_strHosp_Id, CountryID, CountryName, ProvinceID, ProvinceName, CityID, CityName, XianID, XianName,
+                    StreetID, StreetName, AGENCYID, p_strHosp_Wechatqrcode);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 写医院的地址(国家、省、市、县、街道)、机构编码与微信二维码
+        /// </summary>
+        private long m_lngUpdateHjalririaAddress(string p_strHosp_Id, string CountryID, string CountryName, string ProvinceID, string ProvinceName,
+            string CityID, string CityName, string XianID, string XianName, string StreetID, string StreetName, string AGENCYID, string p_strHosp_Wechatqrcode)
+        {
+            long lngRes = 0;
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            try
+            {
+                string strSql = @"update t_bse_hjalririainfo
+                                     set countryid_vchr    = ?,
+                                         countryname_vchr  = ?,
+                                         provinceid_vchr   = ?,
+                                         provincename_vchr = ?,
+                                         cityid_vchr       = ?,
+                                         cityname_vchr     = ?,
+                                         countyid_vchr     = ?,
+                                         countyname_vchr   = ?,
+                                         townid_vchr       = ?,
+                                         townname_vchr     = ?,
+                                         agencyid          = ?,
+                                         wechatqrcode_vchr = ?
+                                   where hjalririaid_chr = ?";
+                System.Data.IDataParameter[] objParamsInput = null;
+                objHRPSvc.CreateDatabaseParameter(13, out objParamsInput);
+                objParamsInput[0].Value = CountryID;
+                objParamsInput[1].Value = CountryName;
+                objParamsInput[2].Value = ProvinceID;
+                objParamsInput[3].Value = ProvinceName;
+                objParamsInput[4].Value = CityID;
+                objParamsInput[5].Value = CityName;
+                objParamsInput[6].Value = XianID;
+                objParamsInput[7].Value = XianName;
+                objParamsInput[8].Value = StreetID;
+                objParamsInput[9].Value = StreetName;
+                objParamsInput[10].Value = AGENCYID;
+                objParamsInput[11].Value = p_strHosp_Wechatqrcode;
+                objParamsInput[12].Value = p_strHosp_Id;
+                long lngRowsAffected = -1;
+                lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRowsAffected, objParamsInput);
+            }
+            catch (Exception ex)
+            {
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(ex);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+                objHRPSvc = null;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 删除医院信息
         /// </summary>
         /// <param name="p_strHosp_Id">医院编号</param>

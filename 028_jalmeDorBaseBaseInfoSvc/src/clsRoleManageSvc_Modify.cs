@@ -173,6 +173,15 @@ namespace jalmeDor.Base.BaseInfo.Svc
         }
 
         /// <summary>
+        /// 删除角色(界面传入操作员ID的形式), 同m_lngRemoveRole(strRoleID, p_strHjalririaID)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRemoveRole(string strRoleID, string p_strEmpId, string p_strHjalririaID)
+        {
+            return m_lngRemoveRole(strRoleID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// Makes the role's module set equal to arrModule. Modules that are only in the current set
         /// are deleted, modules that are only in arrModule are inserted, and modules in both are
         /// left alone. All deletes run before any insert.

@@ -962,6 +962,24 @@ namespace jalmeDor.Base.Dict.Svc
             return m_lngInResult;
         }
 
+        /// <summary>
+        /// 批量更改收费项目类别(逐个按m_mthChangeCat更改, 遇失败即止)
+        /// </summary>
+        [AutoComplete]
+        public long m_mthChangeCat(IPrincipal p_objPrincipal, System.Collections.Generic.List<string> p_lstID, string strType, String p_strHjalririaID)
+        {
+            long m_lngInResult = 0;
+            foreach (string strID in p_lstID)
+            {
+                m_lngInResult = m_mthChangeCat(p_objPrincipal, strID, strType, p_strHjalririaID);
+                if (m_lngInResult <= 0)
+                {
+                    break;
+                }
+            }
+            return m_lngInResult;
+        }
+
         [AutoComplete]
         public long m_lngUpdateOrderDicByChargeItemId(IPrincipal p_objPrincipal, clsBaseChargeItem_VO clsVO, String p_strHjalririaID)
         {

@@ -71,6 +71,56 @@ namespace jalmeDor.Base.Rpt.Svc
             return lngRes;
         }
         /// <summary>
+        /// 根据登录医院ID，查询该医院及其分院信息(同Base.BaseInfo.Svc.clsHjalririaManageSvc.m_lngGetHjalririaInfo)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHjalririaInfo(string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            p_dtbResult = null;
+            long lngRes = 0;
+            string strSQL = @"select t.hjalriria_name_chr,
+                                   t.address_vchr,
+                                   t.longlatitude,
+                                   t.latitude,
+                                   t.logoimage,
+                                   t.hjalririaimage,
+                                   t.phone_number_chr,
+                                   t.phone_number2_chr,
+                                   t.zip_chr,
+                                   t.memo_vchr,
+                                   t.hjalriria_no_chr,
+                                   t.hjalririaid_chr,
+                                   t.hjalriria_realname_chr,
+                                   t.isbranchcourts_int
+                              from t_bse_hjalririainfo t
+                             where t.hjalririaid_chr in
+                             ( select hjalririaid_chr from t_bse_hjalririainfo b 
+                              where b.parent_hjalririaid_chr=?
+                             ) or t.hjalririaid_chr=?
+                           order by t.isbranchcourts_int, t.hjalririaid_chr";
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            try
+            {
+                IDataParameter[] objParams = null;
+                objHRPSvc.CreateDatabaseParameter(2, out objParams);
+                objParams[0].Value = p_strHjalririaID;
+                objParams[1].Value = p_strHjalririaID;
+                lngRes = objHRPSvc.lngGetDataTableWithParameters(strSQL, out p_dtbResult, objParams);
+            }
+            catch (Exception objEx)
+            {
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(objEx);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+                objHRPSvc = null;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// Lists every report of one hjalriria. No rows or a non-positive status give an empty
         /// array. Only an exception leaves objResult null.
         /// </summary>
