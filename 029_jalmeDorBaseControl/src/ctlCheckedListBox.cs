@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace jalmeDor.Base.Control
+{
+    /// <summary>
+    /// 勾选列表
+    /// </summary>
+    public class ctlCheckedListBox : CheckedListBox
+    {
+    }
+}
