@@ -521,3 +521,23 @@ language sql stable as $$
       join t_bse_deptdesc d on d.deptid_chr = e.deptid_chr and d.hjalririaid_chr = e.hjalririaid_chr
      where e.empid_chr = p_empid and e.hjalririaid_chr = p_hjalririaid
 $$;
+
+-- ---------------------------------------------------------------------------------------------
+-- Laboratory instrument results (lib/Lis.Opr.Device.Gui writes them; 253 reads them)
+create table if not exists lis_device_test_result (
+    idx_int                      bigserial primary key,
+    device_id_chr                varchar(20),
+    check_dat                    timestamp,
+    device_sample_id_chr         varchar(50),
+    device_check_item_name_vchr  varchar(100),
+    result_vchr                  varchar(200),
+    unit_vchr                    varchar(50),
+    refrange_vchr                varchar(100),
+    min_val_dec                  numeric,
+    max_val_dec                  numeric,
+    abnormal_flag_cha            varchar(10),
+    pstatus_int                  integer default 0,
+    is_graph_result_num          numeric default 0,
+    graph_format_name_vchr       varchar(50),
+    graph_img                    bytea
+);

@@ -60,7 +60,7 @@ namespace jalmeDor.Lis.Device.Interface
                 m_mthSend(strACK);
             }
             int lngContentIndex = 0;
-            string[] strTempStrArr = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, ref lngContentIndex);
+            string[] strTempStrArr = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, out lngContentIndex);
 
             // With a zero index nothing is trimmed, so a partial message stays buffered for the
             // next call.

@@ -24,7 +24,7 @@ namespace jalmeDor.Lis.Device.Interface
             }
             int l_intLen = 0;
             string[] l_arrstrMsg = null;
-            l_arrstrMsg = m_strGetIntactData(m_strData_Holder, this.m_strSTX, this.m_strETX, ref l_intLen);
+            l_arrstrMsg = m_strGetIntactData(m_strData_Holder, this.m_strSTX, this.m_strETX, out l_intLen);
 
             string l_strSampleNumber = null;
             string l_strRawData = null;

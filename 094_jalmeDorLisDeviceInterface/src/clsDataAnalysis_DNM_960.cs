@@ -24,7 +24,7 @@ namespace jalmeDor.Lis.Device.Interface
             long m_lngRes = 0;
             DataTable dtResults = null;
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + m_strDSN + ";User Id=;Password=;";
-            m_lngRes = this.objDataSvc.lngGetDataTable(this.m_strAUTOQuerySQL, strConn, true, out dtResults);
+            m_lngRes = this.objDataSvc.lngGetDataTable(this.m_strAUTOQuerySQL, strConn, true, ref dtResults);
             if (m_lngRes <= 0)
             {
                 return m_lngRes;
@@ -92,7 +92,7 @@ namespace jalmeDor.Lis.Device.Interface
                 {
                     strUpdateSql = "update 病人 set 备注='结果已发送到his' where 样本编号='" + sd.Replace("'", "''") + "'";
                     long lngAffectRows = 0;
-                    m_lngRes = this.objDataSvc.lngExecuteSQL(strUpdateSql,strConn, out lngAffectRows);
+                    m_lngRes = this.objDataSvc.lngExecuteSQL(strUpdateSql,strConn, ref lngAffectRows);
                 }
             }
 

@@ -40,7 +40,7 @@ namespace jalmeDor.Lis.Device.Interface
                 string[] m_strComingArr = null;
 
                 //提取获得的数据
-                m_strComingArr = this.m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, ref m_intReceiveIndex);
+                m_strComingArr = this.m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, out m_intReceiveIndex);
 
                 string strMessageID = null;
                 string strMessageBody = null;

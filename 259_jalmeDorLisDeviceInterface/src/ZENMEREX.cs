@@ -32,7 +32,7 @@ namespace jalmeDor.Lis.Device.Interface
             {
                 int intMatchLocation = 0;
                 string[] m_strIntactContent1 = null;
-                m_strIntactContent1 = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, ref intMatchLocation);
+                m_strIntactContent1 = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, out intMatchLocation);
                 if (intMatchLocation > 0)
                 {
                     // Only the characters the helper consumed are removed. An incomplete trailing

@@ -5,7 +5,6 @@ using System.Text;
 
 using jalmeDor.Lis.Opr.Device.Gui;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Lis.ValueObject.Base;
 using jalmeDor.Pub.Utility;
 using System.IO;
 using System.Globalization;

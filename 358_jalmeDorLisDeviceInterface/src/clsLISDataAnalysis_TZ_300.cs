@@ -36,7 +36,7 @@ namespace jalmeDor.Lis.Device.Interface
 
             // intDivide comes back as the number of leading characters consumed. Zero means no
             // complete report yet, so the buffer is kept whole.
-            strGet = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, ref intDivide);
+            strGet = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, out intDivide);
 
             if (intDivide > 0)
             {

@@ -29,7 +29,7 @@ namespace jalmeDor.Lis.Device.Interface
 
             int intCharIndex_DataRemainder = 0;
             
-            string[] strQueryResultArr = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, ref intCharIndex_DataRemainder);
+            string[] strQueryResultArr = m_strGetIntactData(m_strData_Holder, m_strSTX, m_strETX, out intCharIndex_DataRemainder);
             // The buffer is cut only when the index is positive. At zero the whole buffer is kept
             // for the next call and nothing is returned.
             if (intCharIndex_DataRemainder > 0)

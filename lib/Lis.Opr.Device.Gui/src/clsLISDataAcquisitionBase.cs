@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.IO.Ports;
 using System.Text;
+using System.Threading;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Pub.Utility;
@@ -72,8 +73,11 @@ namespace jalmeDor.Lis.Opr.Device.Gui
             {
                 m_mthClose();
                 m_objSerialPort = m_objCreateSerialPort(objConfig);
-                m_objSerialPort.DataReceived += new SerialDataReceivedEventHandler(m_mthSerialPort_DataReceived);
                 m_objSerialPort.Open();
+                // A reading thread rather than the DataReceived event, which Mono does not raise.
+                Thread thrRead = new Thread(new ParameterizedThreadStart(m_mthSerialReadLoop));
+                thrRead.IsBackground = true;
+                thrRead.Start(m_objSerialPort);
                 return 1;
             }
             catch (Exception objEx)
@@ -92,7 +96,6 @@ namespace jalmeDor.Lis.Opr.Device.Gui
             {
                 try
                 {
-                    m_objSerialPort.DataReceived -= new SerialDataReceivedEventHandler(m_mthSerialPort_DataReceived);
                     if (m_objSerialPort.IsOpen)
                     {
                         m_objSerialPort.Close();
@@ -160,17 +163,49 @@ namespace jalmeDor.Lis.Opr.Device.Gui
             return objPort;
         }
 
-        private void m_mthSerialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        private void m_mthSerialReadLoop(object p_objPort)
         {
-            try
+            SerialPort objPort = (SerialPort)p_objPort;
+            Decoder objDecoder = objPort.Encoding.GetDecoder();
+            byte[] bytBuffer = new byte[4096];
+            char[] chrBuffer = new char[objPort.Encoding.GetMaxCharCount(bytBuffer.Length)];
+            while (objPort.IsOpen)
             {
-                SerialPort objPort = (SerialPort)sender;
-                string strData = objPort.ReadExisting();
-                m_mthDataArrived(strData);
-            }
-            catch (Exception objEx)
-            {
-                m_objBaseLogger.LogError(objEx);
+                int intRead = 0;
+                try
+                {
+                    intRead = objPort.BaseStream.Read(bytBuffer, 0, bytBuffer.Length);
+                }
+                catch (TimeoutException)
+                {
+                    continue;
+                }
+                catch (Exception objEx)
+                {
+                    if (objPort.IsOpen)
+                    {
+                        m_objBaseLogger.LogError(objEx);
+                    }
+                    break;
+                }
+                if (intRead <= 0)
+                {
+                    Thread.Sleep(50);
+                    continue;
+                }
+                int intChars = objDecoder.GetChars(bytBuffer, 0, intRead, chrBuffer, 0);
+                if (intChars == 0)
+                {
+                    continue;
+                }
+                try
+                {
+                    m_mthDataArrived(new string(chrBuffer, 0, intChars));
+                }
+                catch (Exception objEx)
+                {
+                    m_objBaseLogger.LogError(objEx);
+                }
             }
         }
 
