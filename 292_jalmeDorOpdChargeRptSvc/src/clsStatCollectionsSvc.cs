@@ -2355,7 +2355,7 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
                                 drNew["colxm"] = dr["lastname_vchr"].ToString().Trim();
                                 int age = 0;
                                 // Age is computed against the current time, not the invoice date.
-                                drNew["colnl"] = clsCalculateAge.s_strCalAge(dr["birth_dat"].ToString(), DateTime.Now, enmHjalriria.Default, ref age);
+                                drNew["colnl"] = clsCalculateAge.s_strCalAge(dr["birth_dat"].ToString(), DateTime.Now, enmHjalriria.Default, out age);
                                 // Without a department from the employee lookup, each patient's
                                 // department is looked up in dtbSource, default department first.
                                 if (string.IsNullOrEmpty(strDeptName) == true)

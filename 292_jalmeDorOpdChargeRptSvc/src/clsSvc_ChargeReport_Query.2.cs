@@ -15,9 +15,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
     /// Pooled instances are reused between calls. Every method keeps its state in locals, so
     /// nothing carries over from one call to the next.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Supported)]
-    public class clsSvc_ChargeReport_Query : clsMiddleTierBase
+    public partial class clsSvc_ChargeReport_Query : clsMiddleTierBase
     {
         /// <summary>
         /// 按时间查询发票总额，发票数量，微机打印单张数

@@ -10,8 +10,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
     /// This is a COM+ pooled component. With TransactionOption.Supported it joins the caller's
     /// transaction when there is one and runs without one otherwise. Every query here only reads.
     /// </summary>
-    [ObjectPooling(true), Transaction(TransactionOption.Supported)]
-    public class clsSvc_ChargeReport_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSvc_ChargeReport_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
 
         /// <summary>

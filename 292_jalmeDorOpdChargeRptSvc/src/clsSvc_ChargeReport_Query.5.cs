@@ -7,7 +7,6 @@ using System.Security.Principal;
 using jalmeDor;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Opd.ValueObject.Charge.Rpt.Dbo;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Opd.Charge.Rpt.Svc

@@ -15,9 +15,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
     /// Methods return the status from the last data call, or -1 when the caller lacks the
     /// privilege. Results come back through out DataTables.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Supported)]
-    public class clsSvc_ChargeReport_Query : clsMiddleTierBase
+    public partial class clsSvc_ChargeReport_Query : clsMiddleTierBase
     {
         /// <summary>
         /// 【新增】门诊报表（交易报表-应收款报表）

@@ -6,7 +6,6 @@ using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Opd.ValueObject;
-using jalmeDor.Pub.IComponents;
 using jalmeDor.Pub.Utility;
 using System.Text;
 

@@ -4,18 +4,14 @@ using System.Security.Principal;
 namespace jalmeDor.Opd.Charge.Svc
 {
 	using System.EnterpriseServices;
-	using jalmeDor.Opd.Charge.Ins;
-	using jalmeDor.Opd.Charge.Vo;
 	using jalmeDor.Base.MiddleTier;
 	using jalmeDor.Base.HRPService;
-	using jalmeDor.Base.Public.ValueObject;
 	using jalmeDor.Opd.ValueObject;
 	using jalmeDor.Lis.ValueObject;
 	using jalmeDor.Ris.ValueObject;
 	using jalmeDor.Pacs.ValueObject;
 	using jalmeDor.Ins.ValueObject;
 	using jalmeDor.Med.ValueObject;
-	using jalmeDor.Med.Pharmacy.SvcProvider;
 	using jalmeDor.Opd.Pharmacy;
     using jalmeDor.Pub.Utility;
 
@@ -61,7 +57,7 @@ namespace jalmeDor.Opd.Charge.Svc
 				bool blnIsGreenRecipe = false;
 				// The green-recipe check takes p_strHjalririaId, while every filter in the query
 				// below binds p_strHjalririaID.
-				m_lngCheckGreenRecipe(p_strHjalririaId,RecID,out blnIsGreenRecipe);
+				m_lngCheckGreenRecipe(p_strHjalririaId,RecID,ref blnIsGreenRecipe);
 				if(blnIsGreenRecipe)
 				{
 					tableName = "T_OPR_OUTPATIENTTESTRECIPEDE";
@@ -330,7 +326,7 @@ namespace jalmeDor.Opd.Charge.Svc
 			else
 			{
 				bool blnIsGreenRecipe = false;
-				m_lngCheckGreenRecipe(p_strHjalririaId,RecID,out blnIsGreenRecipe);
+				m_lngCheckGreenRecipe(p_strHjalririaId,RecID,ref blnIsGreenRecipe);
 				if(blnIsGreenRecipe)
 				{
 					tableName = "T_OPR_OUTPATIENTOPSRECIPEDE";

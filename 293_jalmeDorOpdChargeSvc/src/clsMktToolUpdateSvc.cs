@@ -8,7 +8,6 @@ using System.Data;
 
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Base.GlobalData;
 
 namespace jalmeDor.Opd.Charge.Svc
 {

@@ -11,12 +11,12 @@ using jalmeDor.Ris.ValueObject;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Ins.ValueObject;
-using jalmeDor.Mkt.Tool.ValueObject;
-using jalmeDor.Ris.ValueObject.Others;
+using Mkt.Tool.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
 using jalmeDor.Med.ValueObject;
+using clsChargeItemEXType_VO = jalmeDor.Opd.ValueObject.clsChargeItemEXType_VO;
 
 
 namespace jalmeDor.Opd.Charge.Svc

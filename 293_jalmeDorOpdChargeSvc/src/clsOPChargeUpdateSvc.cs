@@ -591,7 +591,7 @@ values
                             
                             try
                             {
-                                bool blnCharge = objLisInterface.m_blnUpdateChargeStatus(obj, LisPatientType.OutPatient, enmHjalriria.FCPEOPLEHOSITAL, p_strHjalririaId, ref error);
+                                bool blnCharge = objLisInterface.m_blnUpdateChargeStatus(obj, LisPatientType.Outpatient, enmHjalriria.FCPEOPLEHOSITAL, p_strHjalririaId, ref error);
                                 objLisInterface = null;
 
                                 if (!blnCharge)
@@ -1756,7 +1756,7 @@ values
 
                         // A negative result or any exception from the stock service aborts the
                         // whole charge with -2.
-                        long lngResSvc = m_ObjUpdateAvailableStorageSvc.m_lngDeductAvailableStorageByMZ(objUpdateAvailableStorageInf, ref m_strOutStockList, p_strHjalririaId);
+                        long lngResSvc = m_ObjUpdateAvailableStorageSvc.m_lngDeductAvailableStorageByMZ(objUpdateAvailableStorageInf, out m_strOutStockList, p_strHjalririaId);
 
                         if (lngResSvc < 0)
                         {

@@ -11,10 +11,9 @@ using jalmeDor.Ris.ValueObject;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Pacs.ValueObject;
-using jalmeDor.Mkt.Tool.ValueObject;
+using Mkt.Tool.ValueObject;
 using jalmeDor.Opd.Pharmacy.Utility;
 
-using Med.Pharmacy.Extra.SvcProvider;
 namespace jalmeDor.Opd.Charge.Svc
 {
     /// <summary>

@@ -18,9 +18,7 @@ namespace jalmeDor.Opd.Charge.Svc
     ///		功能:查询门诊收费数据
     /// </para>
     /// </summary> 
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
-    public class clsSvc_OPCharge_Query : clsMiddleTierBase
+    public partial class clsSvc_OPCharge_Query : clsMiddleTierBase
     {
         /// <summary>
         /// 根据项目ID查找支付方式的比例

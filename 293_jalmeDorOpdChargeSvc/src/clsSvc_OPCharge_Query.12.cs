@@ -6,7 +6,7 @@ using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Opd.ValueObject;
-using jalmeDor.Mkt.Tool.ValueObject;
+using Mkt.Tool.ValueObject;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Opd.Pharmacy.Utility;
@@ -679,7 +679,7 @@ namespace jalmeDor.Opd.Charge.Svc
             long lngRes = 0;
             p_objMedStoreVO = null;
             clsSvc_StorageReduct m_objComFunc = new clsSvc_StorageReduct();
-            lngRes = m_objComFunc.m_lngGetMedStoreWin(p_strPatientID, p_strMedStoreID, p_strRecipeType, p_strHjalririaID, ref p_objMedStoreVO);
+            lngRes = m_objComFunc.m_lngGetMedStoreWin(p_strPatientID, p_strMedStoreID, p_strRecipeType, p_strHjalririaID, out p_objMedStoreVO);
             return lngRes;
         }
 

@@ -4,7 +4,6 @@ using System.Security.Principal;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor;
-using jalmeDor.WebSys;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.Global.Data;
@@ -256,7 +255,7 @@ namespace jalmeDor.Opd.Charge.Svc
 					// replaces both the caller's column and the value filtered above, while
 					// strdrugstorewhere keeps what was set earlier.
 					if ( QueryColname != "itemid_chr" )
-						m_mthGetType( ID, out QueryColname );
+						m_mthGetType( ID, ref QueryColname );
 					
 					strSQL = @"select    a.itemid_chr, a.itemname_vchr, a.itemspec_vchr, a.itemengname_vchr,
                                          b.deptprep_int, a.usageid_chr, c.usagename_vchr, a.dosageunit_chr,
@@ -458,7 +457,7 @@ namespace jalmeDor.Opd.Charge.Svc
             // strType is spliced into the SQL and the ORDER BY. Unless it is itemid_chr,
             // m_mthGetType replaces it with a column chosen from ID.
             if ( strType != "itemid_chr" )
-                m_mthGetType( ID, out strType );
+                m_mthGetType( ID, ref strType );
 				
             clsHRPTableService htsIncome = new clsHRPTableService();
 			string strSQL;

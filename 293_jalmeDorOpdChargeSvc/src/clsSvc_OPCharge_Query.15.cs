@@ -18,8 +18,7 @@ namespace jalmeDor.Opd.Charge.Svc
 	///   Description: 门诊收费查询Middletier类
 	/// </summary>	
 	///*********************类请求开始********************///
-	[Transaction(TransactionOption.Supported),ObjectPooling(true)]
-	public class clsSvc_OPCharge_Query : clsMiddleTierBase
+	public partial class clsSvc_OPCharge_Query : clsMiddleTierBase
 	{
 		[AutoComplete]
 		public long m_mthFindOtherChargeByID(IPrincipal p_objPrincipal,string strType, 

@@ -13,9 +13,7 @@ namespace jalmeDor.Opd.Charge.Svc
 	/// shown keep all their state in locals, so a pooled instance carries nothing from one call to
 	/// the next.
 	/// </summary>
-	[Transaction(TransactionOption.Supported)]
-	[ObjectPooling(Enabled=true)]
-	public class clsSvc_OPCharge_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+	public partial class clsSvc_OPCharge_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
 	{
         /// <summary>
         /// 判定出诊药品是否被允许划价

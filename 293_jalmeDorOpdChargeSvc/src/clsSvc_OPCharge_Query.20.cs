@@ -5,7 +5,6 @@ using System.Runtime.Remoting;
 using System.Data;
 
 using jalmeDor;
-using jalmeDor.Base.Error;
 using jalmeDor.Base.Global;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.MiddleTier;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using jalmeDor.Pub.Utility;
 using System.Data;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Interface.MiddleTier.Server;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
 

@@ -15,12 +15,10 @@ using System.Data.SqlClient;
 using System.EnterpriseServices;
 using System.Text;
 using System.Collections.Generic;
-using jalmeDor.Base.HISGlobal.Model;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.ValueObject;
-using Pub_Class;
 
 #endregion
 

@@ -17,9 +17,7 @@ namespace jalmeDor.Opd.Charge.Svc
     /// <summary>
     /// clsSvc_OPCharge_Query 门诊收费查询
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
-    public class clsSvc_OPCharge_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSvc_OPCharge_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
 
         /// <summary>

@@ -5,8 +5,6 @@ using System.Security.Principal;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
-using IF.MedSvc.Upload;
-using jalmeDor.Pharmacy.Utility;
 
 
 namespace jalmeDor.Opd.Charge.Svc

@@ -8,8 +8,6 @@ using jalmeDor.Pub.Utility;
 
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Base.MiddleTier.clsStaticTables;
-using jalmeDor.Base.MiddleTier.clsBaseClass;
 namespace jalmeDor.Opd.Charge.Svc
 {
     /// <summary>

@@ -18,7 +18,7 @@ namespace jalmeDor.Opd.Charge.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsSvc_OPCharge_Query : clsMiddleTierBase
+    public partial class clsSvc_OPCharge_Query : clsMiddleTierBase
     {
         /// <summary>
         /// 根据费用类型标记查找数据

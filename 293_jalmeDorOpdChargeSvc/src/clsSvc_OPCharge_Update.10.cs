@@ -668,7 +668,7 @@ and a.hjalririaid_chr=?";
                         objInfChargStatusVO.m_strINVOICENO = Invoice_VOArr[0].m_strINVOICENO_VCHR;
                         try
                         {
-                            bool p_blnRes = objMidLis.m_blnUpdateChargeStatus(objInfChargStatusVO, LisPatientType.outpatient, m_enmHosptial, p_strHjalririaId, ref p_strErrInf);
+                            bool p_blnRes = objMidLis.m_blnUpdateChargeStatus(objInfChargStatusVO, LisPatientType.Outpatient, m_enmHosptial, p_strHjalririaId, ref p_strErrInf);
                             objMidLis = null;
                             if (!p_blnRes)
                             {
@@ -2134,7 +2134,7 @@ and a.hjalririaid_chr=?";
                                 if (blnTheoryStorClosed)
                                 {
                                     result = VMUpdate.m_lngDeductAvailableStorageByMZ(objStorageInfVOs,
-                                                                            ref strError, p_strHjalririaId);
+                                                                            out strError, p_strHjalririaId);
 
                                     if (result < 0)
                                     {
@@ -2145,7 +2145,7 @@ and a.hjalririaid_chr=?";
                                 else
                                 {
                                     result = VMUpdate.m_lngDeductAllStorageByMZ(objStorageInfVOs,
-                                                                             ref strError, p_strHjalririaId);
+                                                                             out strError, p_strHjalririaId);
                                     if (result < 0)
                                     {
                                         EnterpriseServices.ContextUtil.SetAbort();

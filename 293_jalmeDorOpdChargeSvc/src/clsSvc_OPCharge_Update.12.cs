@@ -506,7 +506,7 @@ values
                         bool blnRes = false;
                         try
                         {
-                            blnRes = objLisInt.m_blnUpdateChargeStatus(objLisChargeVO, LisPatientType.OP, p_enmHjalriria, p_strHjalririaId, ref strApplyId);
+                            blnRes = objLisInt.m_blnUpdateChargeStatus(objLisChargeVO, LisPatientType.Outpatient, p_enmHjalriria, p_strHjalririaId, ref strApplyId);
                             objLisInt = null;
                             // A false result marks the transaction for rollback and returns -100.
                             // An exception from the same call is swallowed by the empty catch and
@@ -1623,7 +1623,7 @@ values
                         if (blnDeductTheoryStore)
                         {
                             lngUpdateStore = m_objService.m_lngDeductAvailableStorageByMZ(Str_UPSTOInf_BasicDED,
-                         ref strRetVal, p_strHjalririaId);
+                         out strRetVal, p_strHjalririaId);
                             if (lngUpdateStore < 0)
                             {
                                 ContextUtil.SetAbort();
@@ -1633,7 +1633,7 @@ values
                         else
                         {
                             lngUpdateStore = m_objService.m_lngDeductAllStorageByMZ(Str_UPSTOInf_BasicDED,
-                                                     ref strRetVal, p_strHjalririaId);
+                                                     out strRetVal, p_strHjalririaId);
                             if (lngUpdateStore < 0)
                             {
                                 ContextUtil.SetAbort();

@@ -13,8 +13,7 @@ namespace jalmeDor.Opd.Charge.Svc
     /// Pooled COM+ object that runs in a transaction, and AutoComplete votes on return; because
     /// errors are caught below, the method always returns normally.
     /// </summary>
-    [ObjectPooling(true), Transaction(TransactionOption.Required)]
-    public class clsSvc_OPCharge_Update : clsMiddleTierBase
+    public partial class clsSvc_OPCharge_Update : clsMiddleTierBase
     {
         #region 获取项目分类
         /// <summary>

@@ -7,17 +7,11 @@ using System.Xml.XPath;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Pub.GraphReportMap;
-using jalmeDor.Pub.GraphReport;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Med.GOSHIS.Pub.BusinessProcess.DAO;
-using jalmeDor.Med.GOSHIS.Pub.BusinessProcess.VO;
 using jalmeDor.Opd.ValueObject;
 namespace jalmeDor.Opd.Charge.Svc
 {
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(true)]
-    public class clsSvc_OPCharge_Update : clsMiddleTierBase
+    public partial class clsSvc_OPCharge_Update : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngAddVipBank_CostLog(string p_strPatientID, bool p_blnIsReutrn, decimal p_decCharge, string p_strCreatorID, string p_strHjalririaID)

@@ -6,7 +6,6 @@ using System.Security.Principal;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.ValueObject.Person;
 using jalmeDor.Opd.ValueObject;
 
 using jalmeDor.Base.HRPService;
@@ -15,7 +14,7 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Ins.ValueObject;
-using jalmeDor.Mkt.Tool.ValueObject;
+using Mkt.Tool.ValueObject;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
 using jalmeDor.Opd.Pharmacy.Utility;

@@ -7,9 +7,8 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Mt.Interface.Server;
-using jalmeDor.Mkt.Tool.ValueObject;
+using Mkt.Tool.ValueObject;
 using jalmeDor.Pacs.ValueObject;
-using Opd.Pharmacy.Utility;
 using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
 using jalmeDor.Base.HRPService;
 
@@ -230,7 +229,7 @@ values
                     {
                         // Tells the lab service that this prescription is charged, as an
                         // outpatient (MZ) patient.
-                        isLis = MyLisSvc.m_blnUpdateChargeStatus(objInfo, LisPatientType.MZ, p_enmHjalriria, p_strHjalririaId, out str);
+                        isLis = MyLisSvc.m_blnUpdateChargeStatus(objInfo, LisPatientType.Outpatient, p_enmHjalriria, p_strHjalririaId, ref str);
                     }
                     // A lab failure for any one prescription aborts the whole transaction. This
                     // includes the headers and relation rows already written in earlier
@@ -457,7 +456,7 @@ values
                                 values
                                   (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?)";
 
-                    enmParasTypes = new DbType[]{DbType.String, DbType.String, DbType.String, DbType.String,DbType.String,
+                    DbType[] enmParasTypes = new DbType[]{DbType.String, DbType.String, DbType.String, DbType.String,DbType.String,
 														 DbType.Decimal, DbType.Decimal, DbType.Decimal, DbType.String, 
                                                          DbType.String, DbType.String, DbType.Decimal, DbType.Decimal, 
 														 DbType.Decimal, DbType.Decimal, DbType.String, DbType.String, 
@@ -465,7 +464,7 @@ values
                                                         };
 
 
-                    arrParamsValues = new object[19][];
+                    object[][] arrParamsValues = new object[19][];
                     for (int i = 0; i < arrParamsValues.Length; i++)
                     {
                         arrParamsValues[i] = new object[RecipeDetail_VOArr.Length];

@@ -16,6 +16,7 @@ using jalmeDor.Lis.ValueObject ;
 using jalmeDor.Pacs.ValueObject ;
 using jalmeDor.Ris.ValueObject ;
 using jalmeDor.Mt.Interface.Server;
+using clsAppUnitOrderdicID_VO = jalmeDor.Lis.ValueObject.clsAppUnitOrderdicID_VO;
 namespace jalmeDor.Opd.Charge.Svc
 {
     public partial class clsSvc_OPCharge_Update:clsMiddleTierBase
@@ -353,7 +354,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                 bool b = false;
                                 if (objLisInterface != null)
                                 {
-                                    b = objLisInterface.m_blnBounceOrder(p_strOperID, data.Rows[i][0].ToString().Trim(), string.Empty/*医技医嘱ID*/, p_enmHjalriria, p_strHjalririaId, out objAppUnitOrderdicIDs, out strMessageText);
+                                    b = objLisInterface.m_blnBounceOrder(p_strOperID, data.Rows[i][0].ToString().Trim(), string.Empty/*医技医嘱ID*/, p_enmHjalriria, p_strHjalririaId, ref objAppUnitOrderdicIDs, out strMessageText);
                                 }
                                 if (!b)
                                 {

@@ -24,7 +24,6 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Opd.Charge.Svc
 {
-    [Transaction(TransactionOption.Required), ObjectPooling(true)]
     public partial class clsSvc_OPCharge_Update : clsMiddleTierBase
     {
 
@@ -393,7 +392,7 @@ namespace jalmeDor.Opd.Charge.Svc
                         objInfChargeStatusVo.m_strINVOICENO = Invoice_VOArr[0].m_strINVOICENO_VCHR;
                         try
                         {
-                            bool blnTag = objLisIface.m_blnUpdateChargeStatus(objInfChargeStatusVo, LisPatientType.OutPatientType, p_enmHjalriria, p_strHjalririaId, ref strResult);
+                            bool blnTag = objLisIface.m_blnUpdateChargeStatus(objInfChargeStatusVo, LisPatientType.Outpatient, p_enmHjalriria, p_strHjalririaId, ref strResult);
                             objLisIface = null;
                             if (!blnTag)
                             {

@@ -11,6 +11,7 @@ using jalmeDor.Opd.ValueObject;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ris.ValueObject;
+using clsPatient_VO = jalmeDor.Opd.ValueObject.clsPatient_VO;
 
 namespace jalmeDor.Opd.Charge.Svc
 {

@@ -3,11 +3,9 @@ using System.Collections;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor;
-using jalmeDor.Global.Data;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.ValueObject.Users;
 using jalmeDor.Opd.ValueObject;
 
 using jalmeDor.Med.Pharmacy.Extra.SvcProvider;

@@ -6,7 +6,7 @@ namespace jalmeDor.Opd.Charge.Svc
     using jalmeDor.Lis.ValueObject;
     using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
     using jalmeDor.Med.ValueObject;
-    using jalmeDor.Mkt.Tool.ValueObject;
+    using Mkt.Tool.ValueObject;
     using jalmeDor.Opd.ValueObject;
     using jalmeDor.Pacs.ValueObject;
     using jalmeDor.Pub.Utility;

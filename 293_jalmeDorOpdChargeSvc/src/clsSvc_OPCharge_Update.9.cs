@@ -22,8 +22,6 @@ namespace jalmeDor.Opd.Charge.Svc
     /// <summary>
     /// 门诊收费更新事物处理类
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Required)]
     public partial class clsSvc_OPCharge_Update : clsMiddleTierBase
     {
         /// <summary>
@@ -89,7 +87,7 @@ namespace jalmeDor.Opd.Charge.Svc
                         // the returned one only when the send succeeds. On failure the caller's
                         // array is left as it was.
                         bool blnRes_One = jalmeDorLisInfSrv.m_blnCreateApplication(m_objLisPatVO, ref objLisItemArr_One, p_enmHjalriria,
-                            p_strHjalririaId, out  strMsg_One);
+                            p_strHjalririaId, ref  strMsg_One);
                         jalmeDorLisInfSrv = null;
                         if (blnRes_One)
                         {
@@ -700,8 +698,8 @@ values
                         // number is reported for every recipe.
                         try
                         {
-                            bool IControLisInterfaceRes = objLis.m_blnUpdateChargeStatus(objInfChargeStatus, LisPatientType.OPCharge, p_enmHjalriria, p_strHjalririaId,
-                               out  strIControLisMsg);
+                            bool IControLisInterfaceRes = objLis.m_blnUpdateChargeStatus(objInfChargeStatus, LisPatientType.Outpatient, p_enmHjalriria, p_strHjalririaId,
+                               ref  strIControLisMsg);
                             objLis = null;
                             if (IControLisInterfaceRes == false)
                             {

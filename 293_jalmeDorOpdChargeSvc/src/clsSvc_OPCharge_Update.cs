@@ -41,7 +41,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 DataTable tblChargeno = new DataTable();
                 clsSvc_OPCharge_Query objQuery = new clsSvc_OPCharge_Query();
                 // A result of zero or less skips every step and is returned unchanged.
-                lngRes = objQuery.m_lngFindChargenoBYInvoiceno( OrgInvoNo, 1, p_strHjalririaID, out tblChargeno );
+                lngRes = objQuery.m_lngFindChargenoBYInvoiceno( OrgInvoNo, 1, p_strHjalririaID, ref tblChargeno );
 
                 if ( lngRes > 0 )
                 {
@@ -119,20 +119,20 @@ namespace jalmeDor.Opd.Charge.Svc
                     if ( strSplit.Equals( "1" ) )
                     {
                         DataTable tblInvoiceno = new DataTable();
-                        objQuery.m_mthFindInvoicenoBYChargeno( strChargeno, p_strHjalririaID, out tblInvoiceno );
+                        objQuery.m_mthFindInvoicenoBYChargeno( strChargeno, p_strHjalririaID, ref tblInvoiceno );
                         DataTable tblSub = new DataTable();
                         for ( int edao = 0; edao < tblInvoiceno.Rows.Count; edao++ )
                         {
-                            objQuery.m_mthFindSeqidBYInvoiceno( tblInvoiceno.Rows[ edao ][ "invoiceno_vchr" ].ToString(), 1, p_strHjalririaID, out tblSub );
+                            objQuery.m_mthFindSeqidBYInvoiceno( tblInvoiceno.Rows[ edao ][ "invoiceno_vchr" ].ToString(), 1, p_strHjalririaID, ref tblSub );
                             // Only the first row's seq id is taken for each invoice.
                             strSeqID = tblSub.Rows[ 0 ][ "seqid_chr" ].ToString();
-                            lngRes = m_lngReturnTicket( null, intNo, strChargeno, strSeqID, OperID, p_strHjalririaID, out strInvoiceno, ReturnType, ReturnPayModeArr, p_enmHjalriria );
+                            lngRes = m_lngReturnTicket( null, intNo, strChargeno, strSeqID, OperID, p_strHjalririaID, ref strInvoiceno, ReturnType, ReturnPayModeArr, p_enmHjalriria );
                             intNo += 1;
                         }
                     }
                     else
                     {
-                        lngRes = m_lngReturnTicket( null, 0, strChargeno, strSeqID, OperID, p_strHjalririaID, out strInvoiceno, ReturnType, ReturnPayModeArr, p_enmHjalriria );
+                        lngRes = m_lngReturnTicket( null, 0, strChargeno, strSeqID, OperID, p_strHjalririaID, ref strInvoiceno, ReturnType, ReturnPayModeArr, p_enmHjalriria );
                     }
 
                     // A negative result aborts the transaction, so no flags are changed and no

@@ -14,7 +14,6 @@ using jalmeDor.Med.ValueObject;
 
 using jalmeDor.Pacs.ValueObject;
 
-using jalmeDor.Opd.Pharmacy.UTIL;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.Global.Data;
 
@@ -1688,7 +1687,7 @@ and t.billrowno_int=? and t.hjalririaid_chr = ?";
                                             // m_lngAddAvailableStorageByMZ. A negative result
                                             // aborts with -2.
                                             if (isSpecialmodel) {
-                                                lngTemp = clsUpdateStorage.m_lngAddAvailableStorageByMZ(p_objDS_UpdateStorageInf_VOArr, ref p_strMsg, p_strHjalririaId);
+                                                lngTemp = clsUpdateStorage.m_lngAddAvailableStorageByMZ(p_objDS_UpdateStorageInf_VOArr, out p_strMsg, p_strHjalririaId);
                                                 //增加理论库存，不设置业务类型
                                                 if (lngTemp < 0) {
                                                     ContextUtil.SetAbort();
@@ -1697,7 +1696,7 @@ and t.billrowno_int=? and t.hjalririaid_chr = ?";
                                                 }
                                             }
                                             else {
-                                                lngTemp = clsUpdateStorage.m_lngAddAllStorageByMZ(p_objDS_UpdateStorageInf_VOArr, ref p_strMsg, p_strHjalririaId);
+                                                lngTemp = clsUpdateStorage.m_lngAddAllStorageByMZ(p_objDS_UpdateStorageInf_VOArr, out p_strMsg, p_strHjalririaId);
                                                 //增加理论库存，不设置业务类型
                                                 if (lngTemp < 0) {
                                                     ContextUtil.SetAbort();
@@ -1790,17 +1789,17 @@ and t.billrowno_int=? and t.hjalririaid_chr = ?";
                                     }
                                 }
                                 if (blnAvailableOnly) {
-                                    lngDeduct = objDeductStorage.m_lngDeductAvailableStorageByMZ(objMergeArr, ref strDeductMsg, p_strHjalririaId);
+                                    lngDeduct = objDeductStorage.m_lngDeductAvailableStorageByMZ(objMergeArr, out strDeductMsg, p_strHjalririaId);
                                 }
                                 else {
-                                    lngDeduct = objDeductStorage.m_lngDeductAllStorageByMZ(objMergeArr, ref strDeductMsg, p_strHjalririaId);
+                                    lngDeduct = objDeductStorage.m_lngDeductAllStorageByMZ(objMergeArr, out strDeductMsg, p_strHjalririaId);
                                 }
                             }
                             else if (blnAvailableOnly) {
-                                lngDeduct = objDeductStorage.m_lngDeductAvailableStorageByMZ(objDeductStorageArr, ref strDeductMsg, p_strHjalririaId);
+                                lngDeduct = objDeductStorage.m_lngDeductAvailableStorageByMZ(objDeductStorageArr, out strDeductMsg, p_strHjalririaId);
                             }
                             else {
-                                lngDeduct = objDeductStorage.m_lngDeductAllStorageByMZ(objDeductStorageArr, ref strDeductMsg, p_strHjalririaId);
+                                lngDeduct = objDeductStorage.m_lngDeductAllStorageByMZ(objDeductStorageArr, out strDeductMsg, p_strHjalririaId);
                             }
                             // A negative result from either deduct call aborts with -2.
                             if (lngDeduct < 0) {

@@ -15,6 +15,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
     [ObjectPooling(true)]
     public class clsSvc_ChargeInvoicePrinter_CP : clsMiddleTierBase
     {
+        private clsHRPTableService objHRPSvc = new clsHRPTableService();
        
         /// <summary>
         /// 医保CP 通过发票号或单据号获取发票信息

@@ -17,6 +17,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
     [ObjectPooling(true)]
     public class clsSvc_ChargeInvoicePrinter_Common : clsMiddleTierBase
     {
+        private clsHRPTableService objHRPSvc = new clsHRPTableService();
 
         /// <summary>
         /// 一般方法 获取默认费用类别

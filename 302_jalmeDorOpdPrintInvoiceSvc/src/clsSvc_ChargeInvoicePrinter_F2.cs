@@ -13,6 +13,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
     [ObjectPooling(true)]
     public class clsSvc_ChargeInvoicePrinter_F2 : clsMiddleTierBase
     {
+        private clsHRPTableService objHRPSvc = new clsHRPTableService();
 
         #region 门诊处方发票查询
 

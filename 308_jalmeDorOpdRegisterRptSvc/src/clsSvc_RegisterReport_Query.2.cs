@@ -9,10 +9,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Opd.Register.Rpt.Svc
 {
-    [ObjectPooling(true),
-    Transaction(TransactionOption.Supported)
-    ]
-    public class clsSvc_RegisterReport_Query : clsMiddleTierBase
+    public partial class clsSvc_RegisterReport_Query : clsMiddleTierBase
     {
         /// <summary>
         /// 检查是否结账

@@ -10,8 +10,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
     /// <summary>
     /// clsSvc_RegisterReport_Query
     /// </summary>
-    [ObjectPooling(true), Transaction(TransactionOption.Supported)]
-    public class clsSvc_RegisterReport_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSvc_RegisterReport_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// 统计--出纳挂号员

@@ -11,9 +11,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
     /// 类名：clsSvc_RegisterReport_Query
     /// 描述：挂号工作量统计查询
     /// </summary>
-    [System.EnterpriseServices.ObjectPooling(true)]
-    [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Supported)]
-    public class clsSvc_RegisterReport_Query : clsMiddleTierBase
+    public partial class clsSvc_RegisterReport_Query : clsMiddleTierBase
     {
         public long m_lngGetDayCheckCollect(string strStart,
                                              string strEnd,

@@ -13,9 +13,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
     /// leaves it. Every method here catches its own exceptions, so a failed query still returns
     /// normally.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Supported)]
-    public class clsSvc_RegisterReport_Query : clsMiddleTierBase
+    public partial class clsSvc_RegisterReport_Query : clsMiddleTierBase
     {
         /// <summary>
         /// 病人挂号统计表(按科室)

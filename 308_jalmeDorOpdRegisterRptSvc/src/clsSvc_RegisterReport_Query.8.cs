@@ -16,9 +16,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
     /// [AutoComplete] a call always returns normally and never votes to abort the surrounding
     /// transaction.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Supported)]
-    public class clsSvc_RegisterReport_Query : clsMiddleTierBase
+    public partial class clsSvc_RegisterReport_Query : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngGetChargeNoBalanceEmpList(List<string> p_lstEmpIds, string p_strEndDate, string p_strHjalririaID, out DataTable p_dtbNoBalanceList)

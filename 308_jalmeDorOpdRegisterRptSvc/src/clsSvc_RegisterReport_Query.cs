@@ -13,7 +13,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
     /// clsSvc_RegisterReport_Query 的摘要说明。
     /// </summary>
     [ObjectPooling(true), Transaction(TransactionOption.Supported)]
-    public class clsSvc_RegisterReport_Query : clsMiddleTierBase
+    public partial class clsSvc_RegisterReport_Query : clsMiddleTierBase
     {
         /// <summary>
         /// Instances are pooled by COM+ and join the caller's transaction when one exists.

@@ -10,6 +10,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Opd.Register.Svc
 {
+    using Base = jalmeDor.Base;
     /// <summary>
     /// clsChargeCheckSvc 的摘要说明。
     /// </summary>

@@ -14,7 +14,6 @@ namespace jalmeDor.Opd.Register.Svc
     /// 类 <c>clsRegisterSvc</c> 实现 门诊挂号与门诊看诊（门诊挂号导诊的就诊状态在这里改） 建立挂号记录  建立挂号收费记录 建立挂号明细记录  的数据库存取。
     /// </summary>
     //*******************************************************************
-    [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
     public partial class clsRegister_SupportedSvc : clsMiddleTierBase
     {
         /// <summary>

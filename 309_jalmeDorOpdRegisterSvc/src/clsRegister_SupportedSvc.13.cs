@@ -17,8 +17,7 @@ namespace jalmeDor.Opd.Register.Svc
 	/// COM+ joins the caller's transaction when there is one and runs without one otherwise. Pooled
 	/// instances are reused across calls, so no per-call state is kept in fields.
 	/// </summary>
-	[Transaction(TransactionOption.Supported), ObjectPooling( Enabled=true )]
-	public class clsRegister_SupportedSvc : clsMiddleTierBase
+	public partial class clsRegister_SupportedSvc : clsMiddleTierBase
 	{
 		/// <summary>
 		/// AutoComplete commits the COM+ context when the method returns normally and aborts it if

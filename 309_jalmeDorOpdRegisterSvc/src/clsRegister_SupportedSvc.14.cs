@@ -9,12 +9,10 @@ using jalmeDor.Base.HRPService;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.MessageSender.Utility;
-using Pub = jalmeDor.Pub.Utility; 
 namespace jalmeDor.Opd.Register.Svc
 {
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(Enabled=true)]
-    public class clsRegister_SupportedSvc :clsMiddleTierBase
+    using Pub = jalmeDor.Pub.Utility; 
+    public partial class clsRegister_SupportedSvc :clsMiddleTierBase
     {
         #region 日报报表
         /// <summary>

@@ -13,8 +13,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// <summary>
 	/// 用于提供挂号相关的辅助方法
 	/// </summary>
-    [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
-    public class clsRegister_SupportedSvc: clsMiddleTierBase
+    public partial class clsRegister_SupportedSvc: clsMiddleTierBase
 	{
         /// <summary>
         /// 通过指定医院ID和就诊卡ID查询就诊卡是否已使用

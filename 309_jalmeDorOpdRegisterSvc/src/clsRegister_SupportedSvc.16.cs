@@ -21,10 +21,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// Pooled COM+ component that joins the caller's transaction when there is one and runs without
     /// one otherwise. Instances are reused, so every method keeps its state in locals.
     /// </summary>
-    [ObjectPooling(Enabled = true)]
-    [Transaction(TransactionOption.Supported)]
-
-    public class clsRegister_SupportedSvc : clsMiddleTierBase
+    public partial class clsRegister_SupportedSvc : clsMiddleTierBase
     {
         /// <summary>
         /// With AutoComplete the transaction vote is cast when the method returns. Every method

@@ -15,8 +15,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// With Supported, a call joins the caller's transaction when one exists. [AutoComplete]
     /// commits the vote on normal return and aborts it on an exception.
     /// </summary>
-    [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
-    public class clsRegister_SupportedSvc : clsMiddleTierBase
+    public partial class clsRegister_SupportedSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 根据病历号和日期查询当日挂号信息

@@ -20,9 +20,7 @@ namespace jalmeDor.Opd.Register.Svc
     
     
 
-    [Transaction(TransactionOption.Supported),
-    ObjectPooling(Enabled = true)]
-    public class clsRegister_SupportedSvc : clsMiddleTierBase
+    public partial class clsRegister_SupportedSvc : clsMiddleTierBase
     {
         #region 根据条件查询挂号信息
         /// <summary>

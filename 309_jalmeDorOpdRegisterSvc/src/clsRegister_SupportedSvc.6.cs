@@ -17,8 +17,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// without one otherwise. Pooled instances are reused across calls, so per-call state lives in
     /// locals only.
     /// </summary>
-    [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
-    public class clsRegister_SupportedSvc : clsMiddleTierBase
+    public partial class clsRegister_SupportedSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 查询医生效绩报表

@@ -13,8 +13,7 @@ namespace jalmeDor.Opd.Register.Svc
 	/// <summary>
 	///有价挂号站点服务
 	/// </summary>
-	[ObjectPooling(Enabled = true), Transaction(TransactionOption.Supported)]
-	public class clsRegister_SupportedSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+	public partial class clsRegister_SupportedSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
 	{
 		[AutoComplete]
 		public long m_lngGetRegisterStatData(IPrincipal p_objPrincipal, string p_strOperatorId, string p_strStartDate, string p_strEndDate, string p_strHjalririaID, out DataTable p_dtbResult)

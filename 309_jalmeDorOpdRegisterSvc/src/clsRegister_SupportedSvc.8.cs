@@ -15,9 +15,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// section catches and logs its own exceptions, so one failing section does not stop the later
     /// ones.
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(Enabled = true)]
-    public class clsRegister_SupportedSvc : clsMiddleTierBase
+    public partial class clsRegister_SupportedSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 获取挂号员签退时挂号信息

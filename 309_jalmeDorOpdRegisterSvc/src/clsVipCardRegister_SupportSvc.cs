@@ -7,7 +7,7 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Opd.Base.SVC;
+using jalmeDor.Opd.Base.Svc;
 /*
  * 功能：vip卡登记-支持层
  * 时间：2011-11-11

@@ -8,7 +8,7 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Opd.Base.SVC;
+using jalmeDor.Opd.Base.Svc;
 /*
  * 功能：VIP卡登记-操作层
  * 时间：2011-10-11
