@@ -541,3 +541,44 @@ create table if not exists lis_device_test_result (
     graph_format_name_vchr       varchar(50),
     graph_img                    bytea
 );
+
+-- ---------------------------------------------------------------------------------------------
+-- Oracle's implicit conversions that the program's SQL relies on (PostgreSQL makes none of them):
+-- a character value compared with, added to or subtracted from a number is converted to a number
+-- ('' counts as NULL, as in Oracle; other non-numbers fail as in Oracle), and a number matched with
+-- LIKE is converted to text. Operators in schema public; re-running is harmless.
+do $$
+declare
+    r record;
+begin
+    for r in select * from (values ('=', 'eq'), ('<>', 'ne'), ('<', 'lt'), ('<=', 'le'), ('>', 'gt'), ('>=', 'ge'),
+                                   ('+', 'add'), ('-', 'sub')) v(op, nm) loop
+        execute format('create or replace function public.ora_%s_tn(text, numeric) returns %s language sql immutable strict as %L',
+            r.nm, case when r.nm in ('add', 'sub') then 'numeric' else 'boolean' end, 'select nullif($1, '''')::numeric ' || r.op || ' $2');
+        execute format('create or replace function public.ora_%s_nt(numeric, text) returns %s language sql immutable strict as %L',
+            r.nm, case when r.nm in ('add', 'sub') then 'numeric' else 'boolean' end, 'select $1 ' || r.op || ' nullif($2, '''')::numeric');
+        if not exists (select 1 from pg_operator where oprname = r.op and oprleft = 'text'::regtype and oprright = 'numeric'::regtype) then
+            execute format('create operator public.%s (leftarg = text, rightarg = numeric, function = public.ora_%s_tn)', r.op, r.nm);
+        end if;
+        if not exists (select 1 from pg_operator where oprname = r.op and oprleft = 'numeric'::regtype and oprright = 'text'::regtype) then
+            execute format('create operator public.%s (leftarg = numeric, rightarg = text, function = public.ora_%s_nt)', r.op, r.nm);
+        end if;
+    end loop;
+end $$;
+-- to_char(sysdate, 'yyyy') - to_char(birth_dat, 'yyyy')
+create or replace function public.ora_sub_tt(text, text) returns numeric language sql immutable strict
+    as 'select nullif($1, '''')::numeric - nullif($2, '''')::numeric';
+do $$ begin
+    if not exists (select 1 from pg_operator where oprname = '-' and oprleft = 'text'::regtype and oprright = 'text'::regtype) then
+        create operator public.- (leftarg = text, rightarg = text, function = public.ora_sub_tt);
+    end if;
+end $$;
+-- numeric_col like '1%' / not like
+create or replace function public.ora_like_nt(numeric, text) returns boolean language sql immutable strict as 'select $1::text like $2';
+create or replace function public.ora_notlike_nt(numeric, text) returns boolean language sql immutable strict as 'select $1::text not like $2';
+do $$ begin
+    if not exists (select 1 from pg_operator where oprname = '~~' and oprleft = 'numeric'::regtype and oprright = 'text'::regtype) then
+        create operator public.~~ (leftarg = numeric, rightarg = text, function = public.ora_like_nt);
+        create operator public.!~~ (leftarg = numeric, rightarg = text, function = public.ora_notlike_nt);
+    end if;
+end $$;
