@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
-using ExtendCardSupporter;
+using static jalmeDor.Base.Global.Info.ExtendCardSupporter;
 using System.Reflection;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;

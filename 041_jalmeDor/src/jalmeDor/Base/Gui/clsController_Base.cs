@@ -4,6 +4,7 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Pub.Utility;
 using System.Windows.Forms;
 using jalmeDor.Base.Global.Info ;
+using com.obsania.Utility;
 
 namespace jalmeDor.Base.Gui
 {
