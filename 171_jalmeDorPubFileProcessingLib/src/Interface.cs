@@ -55,7 +55,7 @@ namespace jalmeDor.Pub.FileProcessingLib
         /// <param name="objectKey">上传文件Object全路径(例如：fldTest/image_20160808160523.png)</param>
         /// <param name="filePath">上传文件的本地全路径名(例如：D://Temp//image_20160808160523.png)</param>
         /// <param name="errorMsg">如果失败则为错误信息</param>
-        bool PutObject(string objectKey, string filePath, out string errorMsg);
+        bool PutObject(string objectKey, string filePath, ref string errorMsg);
 
         /// <summary>
         /// 下载一个桶中对象(文件)
@@ -63,7 +63,7 @@ namespace jalmeDor.Pub.FileProcessingLib
         /// <param name="objectKey">下载文件在桶中Object全路径</param>
         /// <param name="deskFilePath">下载保存文件Object以本地保存的全路径名</param>
         /// <param name="errorMsg">如果失败则为错误信息</param>
-        bool DownLoadObject(string objectKey, string deskFilePath, out string errorMsg);
+        bool DownLoadObject(string objectKey, string deskFilePath, ref string errorMsg);
 
         /// <summary>
         /// 删除桶中Object

@@ -71,9 +71,10 @@ namespace Teldetra.PrintToPdf
             // Unicode encoding with the font always embedded so Chinese text renders on readers
             // that lack this font.
             var xStyle = new XPdfFontOptions(PdfFontEncoding.Unicode, PdfFontEmbedding.Always);
-            m_fntBig = new XFont(pfc.Families[0], 16, XFontStyle.Regular, xStyle);
-            m_fntNormal = new XFont(pfc.Families[0], 11, XFontStyle.Regular, xStyle);
-            m_fntSmall = new XFont(pfc.Families[0], 9, XFontStyle.Regular, xStyle);
+            clsPrivateFontResolver.s_mthAddFontFile(pfc.Families[0].Name, strFilePath4PFC);
+            m_fntBig = new XFont(pfc.Families[0].Name, 16, XFontStyleEx.Regular, xStyle);
+            m_fntNormal = new XFont(pfc.Families[0].Name, 11, XFontStyleEx.Regular, xStyle);
+            m_fntSmall = new XFont(pfc.Families[0].Name, 9, XFontStyleEx.Regular, xStyle);
 
             var strFilePath4Template = Path.Combine(p_strCWD, @"PacsEmpty.pdf");
 

@@ -84,7 +84,7 @@ namespace jalmeDor.Pub.Barcode
         /// <summary>
         /// EAN-128 条码（Code128 的扩展版，支持应用标识符 AI 格式化数据）
         /// </summary>
-        EAN_128 = 12,
+        EAN128 = 12,
         /// <summary>
         /// 国际标准连续性期刊编号
         /// </summary>

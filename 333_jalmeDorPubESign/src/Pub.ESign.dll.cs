@@ -386,7 +386,7 @@ namespace jalmeDor.Pub.ESign
 			return intRel;
 		}
 
-		public long GetSpecifyCert(out clsSignCert_VO ReturnCert)
+		public long GetSpecifyCert(ref clsSignCert_VO ReturnCert)
 		{
 			long intRel = 0;
 			ReturnCert = new clsSignCert_VO();

@@ -119,7 +119,7 @@ namespace jalmeDor.Pub.FingerPrint
 		/// Returns -1 if the sensor won't open or any scan fails all its tries, and then both outs
 		/// are null.
 		/// </summary>
-		public long GetFingerPrint(out byte[] bytes, out Image	img)
+		public long GetFingerPrint(ref byte[] bytes, ref Image	img)
 		{
 			frmFingerPrint frm = new frmFingerPrint();
 			frm.Text = frm.Text + " - " + "指纹采集";

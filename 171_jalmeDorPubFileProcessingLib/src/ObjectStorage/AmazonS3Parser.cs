@@ -43,7 +43,7 @@ namespace jalmeDor.Pub.FileProcessingLib.ObjectStorage
         /// <summary>
         /// 上传一个桶中对象
         /// </summary>
-        public bool PutObject(string objectKey, string filePath, out string errorMsg)
+        public bool PutObject(string objectKey, string filePath, ref string errorMsg)
         {
             // Returns true only when the S3 call returns without throwing; errorMsg stays empty on
             // success.
@@ -78,7 +78,7 @@ namespace jalmeDor.Pub.FileProcessingLib.ObjectStorage
             return success;
         }
 
-        public bool DownLoadObject(string objectKey, string deskFilePath, out string errorMsg)
+        public bool DownLoadObject(string objectKey, string deskFilePath, ref string errorMsg)
         {
             bool success = false;
             errorMsg = string.Empty;
