@@ -415,7 +415,7 @@ namespace jalmeDor.Base.MainForm
         /// <summary>
         /// 获取有效的Dll路径
         /// </summary>
-        private string m_strGetValidPath(string strPath)
+        internal static string m_strGetValidPath(string strPath)
         {
             // Tried in order: the path as given, the same path relative to the current directory,
             // then the application folder. Returns null when none exists, which is why callers
@@ -663,7 +663,7 @@ namespace jalmeDor.Base.MainForm
         /// <summary>
         /// opened Form Closing MDI 不关闭窗口。
         /// </summary>
-        private void MdiChildForm_FormClosing(object p_objForm, CancelEventArgs p_objArg)
+        internal static void MdiChildForm_FormClosing(object p_objForm, CancelEventArgs p_objArg)
         {
             // This form's closing is left untouched.
             if (p_objForm.GetType().FullName == "jalmeDor.CommunitySystem.frmCommunitySystem_Main")
@@ -900,7 +900,7 @@ namespace jalmeDor.Base.MainForm
             clsGlobalValueTool objGlobalValueTool = new clsGlobalValueTool();
             clsToolbar_Button_VO[] objToolbar_Button = null;
 
-            objGlobalValueTool.m_mthGetToolBar(ref objToolbar_Button);
+            objGlobalValueTool.m_mthGetToolBar(out objToolbar_Button);
 
             if (objToolbar_Button != null)
             {
@@ -1006,7 +1006,7 @@ namespace jalmeDor.Base.MainForm
 
             // An active base child that is not NoEMR handles the operation through its controller,
             // with the child as argument. Otherwise a parameterless method on clsEdit is used.
-            if ((objMDI_Child != null) && (objMDI_Child.m_EnmFormType != enmFormType.NoEMR))
+            if ((objMDI_Child != null) && (objMDI_Child.m_EnmFormType != FormType.NoEMR))
             {
                 jalmeDor.Base.Gui.clsController_Base objController = objMDI_Child.objController;
                 if (objController == null) return;

@@ -5,7 +5,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.MainForm.Properties;
 using jalmeDor.Base.ValueObject;
 using MagicLibrary;
-using Pub.Utility;
+using jalmeDor.Pub.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -107,6 +107,7 @@ namespace jalmeDor.Base.MainForm
 		public frmEditorNavegate()
 		{
 			this.InitializeComponent();
+			this.dicMoudlesTwo = new Dictionary<clsModule, List<MaterialFlatButton>>();
 		}
 		private void materialFlatButton5_EnabledChanged(object sender, EventArgs e)
 		{
@@ -126,6 +127,7 @@ namespace jalmeDor.Base.MainForm
 		private void frmEditorNavegate_Load(object sender, EventArgs e)
 		{
 			base.WindowState = FormWindowState.Maximized;
+			this.m_mthInitMnu();
 		}
 		public void m_mthInit()
 		{
