@@ -430,7 +430,7 @@ namespace jalmeDor.Base.MainForm
             // "护理表单" gets the custom form list.
             foreach (ToolStripItem item in m_mnuMain.Items)
             {
-                if (item.Text.EndsWith("护理表单"))
+                if (item.Text != null && item.Text.EndsWith("护理表单")) // Mono's MDI window items have no Text
                 {
                     this.CreateCustomFormList(item);
                 }
@@ -740,7 +740,7 @@ namespace jalmeDor.Base.MainForm
                 this.m_sbpLoginUser.Text = @"当前用户:" + clsGlobalValueTool.m_ObjGlobalEmployee.m_strLASTNAME_VCHR;
                 foreach (ToolStripItem item in m_mnuMain.Items)
                 {
-                    if (item.Text.EndsWith("护理表单"))
+                    if (item.Text != null && item.Text.EndsWith("护理表单"))
                     {
                         this.CreateCustomFormList(item);
                     }
@@ -920,8 +920,9 @@ namespace jalmeDor.Base.MainForm
         #region handle menu
         private void m_mnuMain_ItemAdded(object sender, ToolStripItemEventArgs e)
         {
-            // Any item added with empty Text is hidden rather than removed.
-            if (e.Item.Text.Length == 0)
+            // Any item added with empty Text is hidden rather than removed (Mono's MDI window
+            // items come with no Text at all).
+            if (string.IsNullOrEmpty(e.Item.Text))
             {
                 e.Item.Visible = false;
             }
