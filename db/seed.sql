@@ -48,3 +48,22 @@ on conflict do nothing;
 insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int)
 values ('0098', '0000001', 0)
 on conflict do nothing;
+
+-- 系统工具菜单 (025, 038, 051, 052)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1200', '0000001', '系统工具', null, null, null, 0, 0, 0, 12, 1, null, 0, '系统工具'),
+    ('1201', '0000001', '自动日结管理器', 'Base.Autotasking.Gui.dll', 'jalmeDor.Base.Autotasking.Gui.frmAutotasking', 'Show', 0, 0, 1, 1, 1, '1200', 0, '门诊挂号/收费、住院收费自动日结'),
+    ('1202', '0000001', '数据关系维护', 'Base.GeneralInterface.dll', 'jalmeDor.Base.GeneralInterface.Viewer.frmDataStructConfig', 'Show', 0, 0, 1, 2, 1, '1200', 0, '通用接口字段对应'),
+    ('1203', '0000001', '消息设置', 'Base.RabbitMQMessage.Gui.dll', 'jalmeDor.Base.RabbitMQMessage.Gui.frmMQMessageSetting', 'Show', 0, 0, 1, 3, 1, '1200', 0, '消息类别、订阅、界面对应'),
+    ('1204', '0000001', '发送消息', 'Base.RabbitMQMessage.Gui.dll', 'jalmeDor.Base.RabbitMQMessage.Gui.frmMQSendMessage', 'Show', 0, 0, 1, 4, 1, '1200', 0, '按消息类别广播'),
+    ('1205', '0000001', '批注设置', 'Base.RecordMark.Gui.dll', 'jalmeDor.Base.RecordMark.Gui.frmRemarkSetting', 'Show', 0, 0, 1, 5, 1, '1200', 0, '批注设置')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1200', '0000001'), ('0000001', '1201', '0000001'), ('0000001', '1202', '0000001'),
+    ('0000001', '1203', '0000001'), ('0000001', '1204', '0000001'), ('0000001', '1205', '0000001')
+on conflict do nothing;

@@ -84,9 +84,14 @@ namespace jalmeDor.Base.Autotasking.Gui
                     taskNodes.AppendChild(item);
                 }
 
-                // The staff list starts empty, and no HjalririaID element is written here.
+                // The staff list starts empty. HjalririaID records the logged-in hjalriria, which
+                // m_objGetTaskList reads back from its Value attribute.
                 item = doc.CreateElement("EmpList");
                 item.SetAttribute("Text", "日结人ID列表");
+                jobsNode.AppendChild(item);
+
+                item = doc.CreateElement("HjalririaID");
+                item.SetAttribute("Value", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 jobsNode.AppendChild(item);
 
                 doc.Save(m_strFilePath);

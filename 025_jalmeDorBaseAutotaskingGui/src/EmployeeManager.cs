@@ -20,7 +20,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             {
                 objQuery = clsServiceProxyFactory.Create<Inf_clsDoctorInceptPatientQuerySvc>();
 
-                objQuery.m_lngGetAllEmployee(null, ref dtbResult, strHJALRIRIAID);
+                objQuery.m_lngGetAllEmployee(null, out dtbResult, strHJALRIRIAID);
             }
             catch (System.Exception error)
             {

@@ -14,7 +14,7 @@ namespace jalmeDor.Base.Autotasking.Gui
     using jalmeDor.Base.ObjectGenerator;
     using jalmeDor.Opd.Register.Rpt.Gui;
     using jalmeDor.Opd.Charge.Rpt.Gui;
-    using Ipd.Charge.Rpt.Svc;
+    using global::Ipd.Charge.Rpt.Svc;
     using jalmeDor.Base.Global.Data;
 
     /// <summary>
@@ -374,6 +374,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             // A missing or empty operator list ends the run before any service call.
             // RunWorkerCompleted still fires and restores the tab.
             if (strEmpIdList == null || strEmpIdList.Count == 0) return;
+            this.bgwOpdRegReck.ReportProgress(0);   //显示"正在做...", 停用开关, 直到 RunWorkerCompleted
 
             //现在时间
             DateTime dtmDateTimeNow = DateTime.Now;
@@ -392,7 +393,7 @@ namespace jalmeDor.Base.Autotasking.Gui
                 objRegisterReportQuery = clsServiceProxyFactory.Create<Inf_clsSvc_RegisterReport_Query>();
                 // If the query throws, the error is logged and the table stays null, so no
                 // operator is closed in this run.
-                objRegisterReportQuery.m_lngGetChargeNoBalanceEmpList(strEmpIdList, strDate, this.strHJALRIRIAID, ref dtblOpdRegisterEmpList);
+                objRegisterReportQuery.m_lngGetChargeNoBalanceEmpList(strEmpIdList, strDate, this.strHJALRIRIAID, out dtblOpdRegisterEmpList);
             }
             catch (Exception ex)
             {
@@ -426,7 +427,7 @@ namespace jalmeDor.Base.Autotasking.Gui
                         objRegisterReportUpdate = clsServiceProxyFactory.Create<Inf_clsSvc_RegisterReport_Update>();
 
                         string strNote = "";
-                        objRegisterReportUpdate.m_lngCheckOut(false, strEmpID, strBalanceTime, strHjalririaID, ref strNote);
+                        objRegisterReportUpdate.m_lngCheckOut(false, strEmpID, strBalanceTime, strHjalririaID, out strNote);
                     }
                     catch (Exception ex)
                     {
@@ -498,6 +499,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             //获取需要日结的操作员ID列表
             List<string> strEmpIdList = this.m_strGetEmpIdList();
             if (strEmpIdList == null || strEmpIdList.Count == 0) return;
+            this.bgwOpdBalance.ReportProgress(0);   //显示"正在做...", 停用开关, 直到 RunWorkerCompleted
 
             //现在时间
             DateTime dtmDateTimeNow = DateTime.Now;
@@ -514,7 +516,7 @@ namespace jalmeDor.Base.Autotasking.Gui
                 objReportQuery = clsServiceProxyFactory.Create<Inf_clsSvc_ChargeReport_Query>();
                 // This query takes no hjalriria ID. Each row still carries hjalririaid_chr, and that
                 // value is used for the close.
-                objReportQuery.m_lngGetChargeNoBalanceEmpList(strEmpIdList, strDate, ref dtblOPDayReckoningEmpList);
+                objReportQuery.m_lngGetChargeNoBalanceEmpList(strEmpIdList, strDate, out dtblOPDayReckoningEmpList);
             }
             catch (Exception ex)
             {
@@ -612,6 +614,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             //获取需要日结的操作员ID列表
             List<string> strEmpIdList = this.m_strGetEmpIdList();
             if (strEmpIdList == null || strEmpIdList.Count == 0) return;
+            this.bgwIpdBalance.ReportProgress(0);   //显示"正在做...", 停用开关, 直到 RunWorkerCompleted
 
             //现在时间
             DateTime dtmDateTimeNow = DateTime.Now;
@@ -622,11 +625,11 @@ namespace jalmeDor.Base.Autotasking.Gui
 
             DataTable dtbReckoningEmpList = null;
             
-            Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpQuerySvc objReckoningEmpSvc = null;
+            global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpQuerySvc objReckoningEmpSvc = null;
             try
             {
                 objReckoningEmpSvc = clsServiceProxyFactory.Create<Inf_clsReckoningEmpQuerySvc>();
-                objReckoningEmpSvc.m_lngGetChargeNoBalanceEmpList(null, strEmpIdList, strDate, ref dtbReckoningEmpList, this.strHJALRIRIAID);
+                objReckoningEmpSvc.m_lngGetChargeNoBalanceEmpList(null, strEmpIdList, strDate, out dtbReckoningEmpList, this.strHJALRIRIAID);
             }
             catch (Exception ex)
             {
@@ -651,7 +654,7 @@ namespace jalmeDor.Base.Autotasking.Gui
                     string strBalanceTime = Convert.ToDateTime(strDate).ToString("yyyy-MM-dd HH:mm:ss");
 
 
-                    Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpSvc objReckoningEmp = null;
+                    global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpSvc objReckoningEmp = null;
                     try
                     {
                         objReckoningEmp = clsServiceProxyFactory.Create<Inf_clsReckoningEmpSvc>();
@@ -1010,6 +1013,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             this.lblTitle.TabIndex = 0x19;
             this.lblTitle.TextAlign = ContentAlignment.MiddleLeft;
             this.bgwOpdBalance.DoWork += new DoWorkEventHandler(this.bgwOpdBalance_DoWork);
+            this.bgwOpdBalance.WorkerReportsProgress = true;
             this.bgwOpdBalance.ProgressChanged += new ProgressChangedEventHandler(this.bgwOpdBalance_ProgressChanged);
             this.bgwOpdBalance.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwOpdBalance_RunWorkerCompleted);
             this.tmrOpdBalance.Enabled = true;
@@ -1019,6 +1023,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             this.tmrCurrent.Interval = 0x3e8;
             this.tmrCurrent.Tick += new EventHandler(this.tmrCurrent_Tick);
             this.bgwOpdRegReck.DoWork += new DoWorkEventHandler(this.bgwOpdRegReck_DoWork);
+            this.bgwOpdRegReck.WorkerReportsProgress = true;
             this.bgwOpdRegReck.ProgressChanged += new ProgressChangedEventHandler(this.bgwOpdRegReck_ProgressChanged);
             this.bgwOpdRegReck.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwOpdRegReck_RunWorkerCompleted);
             this.tmrOpdRegReck.Enabled = true;
@@ -1032,6 +1037,7 @@ namespace jalmeDor.Base.Autotasking.Gui
             this.tmrIpdBalance.Interval = 0x3e8;
             this.tmrIpdBalance.Tick += new EventHandler(this.tmrIpdBalance_Tick);
             this.bgwIpdBalance.DoWork += new DoWorkEventHandler(this.bgwIpdBalance_DoWork);
+            this.bgwIpdBalance.WorkerReportsProgress = true;
             this.bgwIpdBalance.ProgressChanged += new ProgressChangedEventHandler(this.bgwIpdBalance_ProgressChanged);
             this.bgwIpdBalance.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwIpdBalance_RunWorkerCompleted);
             base.AutoScaleDimensions = new SizeF(7f, 17f);

@@ -48,6 +48,8 @@ namespace P2PTcpReceiverLib {
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(3)]
 		public virtual extern int SetIPFilter([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string machine_ip);
+
+		public virtual extern event _DP2PTcpReceiverEvents_OnParamEventHandler OnParam;
 	}
 	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch), System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("8DB3FEC9-137C-4DB6-8196-CCAB268C089D"), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 	public interface _DP2PTcpReceiver {

@@ -40,6 +40,12 @@ namespace CRWLib
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("BAD78A27-3B06-4770-9360-5BBF63A2673E")]
     public interface _DCRW
     {
+        [DispId(1)]
+        string Flag { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(2)]
+        string Data { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(3)]
         int Run();
     }
@@ -50,6 +56,14 @@ namespace CRWLib
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), Guid("5B57AC49-2FB9-4E38-B561-DF4EE7C9ACF6"), ComSourceInterfaces("CRWLib._DCRWEvents\0\0")]
     public class CRWClass : _DCRW, CRW, _DCRWEvents_Event
     {
+        [DispId(1)]
+        public virtual extern string Flag { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(2)]
+        public virtual extern string Data { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern event _DCRWEvents_RunLoadEventHandler RunLoad;
+
         /// <summary>
         /// DispId must stay 3 to match _DCRW.Run, because dispatch calls are routed by this id, not
         /// by name.

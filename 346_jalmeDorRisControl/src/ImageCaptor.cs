@@ -45,6 +45,7 @@ namespace jalmeDor.Ris.Control
         {
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Resize += new System.EventHandler(this.ImageCaptor_Resize);
         }
         #endregion
         /// <summary>

@@ -5,6 +5,7 @@ using System.Data;
 using jalmeDor.Base.GeneralInterface;
 using jalmeDor.Base.GeneralInterface.Controller;
 using jalmeDor.Base.GeneralInterface.GeneralUtil;
+using jalmeDor.Pub.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using jalmeDor.Ins.ValueObject;

@@ -129,7 +129,8 @@ namespace jalmeDor.Base.GeneralInterface
                     dtb_Head = cls_DataTableConvertUtil.m_CompareTab(dtb_Head, dtb_Basedt);
                 }
             }
-            string strJson = cls_TableToJson.DataTableToJsonList(dtb_Head, 0, lstStr.ToArray());
+            // With no head table (callers that pass only base data), the merged base is sent.
+            string strJson = cls_TableToJson.DataTableToJsonList(dtb_Head ?? dtb_Basedt, 0, lstStr.ToArray());
             return HttpPost.HttpPostFuncUtf8(m_strUrl, m_strContentType, strJson, m_strRequestMethod, m_IntTimeOut);
         }
 

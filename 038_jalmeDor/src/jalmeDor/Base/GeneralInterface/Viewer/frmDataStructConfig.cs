@@ -191,12 +191,14 @@ namespace jalmeDor.Base.GeneralInterface.Viewer
             // 
             // dgvDataStruct
             // 
-            this.dgvDataStruct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvDataStruct.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvDataStruct.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.HisStruct,
             this.PlatformStruct,
             this.colDesc});
+            // Set after the columns are added: Mono's DataGridView auto-sizes each column as it is
+            // added and fails while the new-row placeholder has fewer cells than columns.
+            this.dgvDataStruct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvDataStruct.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvDataStruct.Location = new System.Drawing.Point(329, 0);
             this.dgvDataStruct.Name = "dgvDataStruct";
