@@ -67,3 +67,29 @@ values
     ('0000001', '1200', '0000001'), ('0000001', '1201', '0000001'), ('0000001', '1202', '0000001'),
     ('0000001', '1203', '0000001'), ('0000001', '1204', '0000001'), ('0000001', '1205', '0000001')
 on conflict do nothing;
+
+-- 系统管理: 基础资料维护 (027)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1003', '0000001', '部门维护', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmDeptManage', 'Show', 0, 0, 1, 3, 1, '1000', 0, '部门(科室)维护'),
+    ('1004', '0000001', '医院基本信息', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmHjalririaManage', 'Show', 0, 0, 1, 4, 1, '1000', 0, '医院基本信息维护'),
+    ('1005', '0000001', '医院菜单挂接', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmHjalririaMoudle', 'Show', 0, 0, 1, 5, 1, '1000', 0, '医院菜单挂接'),
+    ('1006', '0000001', '类型字典维护', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmTypeDict', 'Show', 0, 0, 1, 6, 1, '1000', 0, '类型字典维护'),
+    ('1007', '0000001', '专业组维护', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmOperationGroup', 'Show', 0, 0, 1, 7, 1, '1000', 0, '专业组维护'),
+    ('1008', '0000001', '系统公告信息维护', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmMsgManage', 'Show', 0, 0, 1, 8, 1, '1000', 0, '系统公告'),
+    ('1009', '0000001', '实习生管理', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmJackarooManage', 'Show', 0, 0, 1, 9, 1, '1000', 0, '实习生管理'),
+    ('1010', '0000001', '本机参数设置', 'Base.BaseInfo.Gui.dll', 'jalmeDor.Base.BaseInfo.Gui.frmSysLocalParam', 'Show', 0, 0, 1, 10, 1, '1000', 0, '本机参数')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1003', '0000001'), ('0000001', '1004', '0000001'), ('0000001', '1005', '0000001'), ('0000001', '1006', '0000001'),
+    ('0000001', '1007', '0000001'), ('0000001', '1008', '0000001'), ('0000001', '1009', '0000001'), ('0000001', '1010', '0000001')
+on conflict do nothing;
+
+-- 医院的根部门
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, shortno_chr, code_vchr, parentid, status_int, category_int, inpatientoroutpatient_int)
+values ('0000001', '0000001', '示范医院', '0000001', '01', '0', 1, 0, 0)
+on conflict do nothing;

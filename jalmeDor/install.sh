@@ -1,11 +1,13 @@
 #!/usr/bin/env bash
 # Installs what jalmeDor needs to build, run and test on Debian, where it is missing:
-# Mono and libgdiplus (run), Xvfb (a display), PostgreSQL 15 with orafce (the database).
+# Mono and libgdiplus (run), Xvfb (a display), PostgreSQL 15 with orafce (the database), and the
+# Wubi 86 table (rime-data-wubi) that clsCreateChinaCode reads.
 set -euo pipefail
 need=()
 command -v mono >/dev/null || need+=(mono-complete)
 [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || ls /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need+=(libgdiplus)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+[ -e /usr/share/rime-data/wubi86.dict.yaml ] || need+=(rime-data-wubi)
 command -v pg_ctlcluster >/dev/null && [ -d /usr/lib/postgresql/15/bin ] || need+=(postgresql)
 [ -e /usr/share/postgresql/15/extension/orafce.control ] || need+=(postgresql-15-orafce)
 if [ ${#need[@]} -gt 0 ]; then

@@ -10,8 +10,6 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Control;
 using System.Collections.Generic;
 using System.IO;
-using jalmeDor.Pub.FingerPrint;
-using jalmeDor.Pub.ESign;
 
 namespace jalmeDor.Base.BaseInfo.Gui
 {

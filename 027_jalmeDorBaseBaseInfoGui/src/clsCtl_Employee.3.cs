@@ -11,6 +11,7 @@ using System.IO;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 using System.Text;
+using WaitForm = jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Base.BaseInfo.Gui
 {

@@ -41,13 +41,13 @@ namespace jalmeDor.Base.BaseInfo.Gui
 				return;
 			}
 		    lngRes = 0;
-		    if (((jalmeDor.frmEmployeeManage)m_objViewer).m_lsvRole.SelectedItems.Count > 0)
+		    if (((frmEmployeeManage)m_objViewer).m_lsvRole.SelectedItems.Count > 0)
 		    {
 		        jalmeDor.Pub.Utility.WaitForm.WaittingUI.WaittingForWork((o) =>
 		        {
 		            // Each role is deleted through its own proxy. A failure is only logged, and
 		            // the loop goes on with the next role.
-		            foreach (ListViewItem item in ((jalmeDor.frmEmployeeManage)m_objViewer).m_lsvRole.SelectedItems)
+		            foreach (ListViewItem item in ((frmEmployeeManage)m_objViewer).m_lsvRole.SelectedItems)
 		            {
 		                Inf_clsEmployeeManageSvc_Modify objEmployeeManageSvc_Modify = null;
 		                try
@@ -75,7 +75,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 
 		        // This indexes SelectedItems[0], so an employee row must be selected when roles
 		        // are deleted.
-		        fillrolelistview(((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvEmployee.SelectedItems[0].Text);
+		        fillrolelistview(((frmEmployeeManage) m_objViewer).m_lsvEmployee.SelectedItems[0].Text);
 		    }
 		}
 
@@ -92,7 +92,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 			try
 			{
 				objEmployeeManageSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
-				objEmployeeManageSvc.m_lngGetCountByEmpNo(((jalmeDor.frmEmployeeManage)m_objViewer).txt_empno.Text.Trim(), ((jalmeDor.frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, ref intNum);
+				objEmployeeManageSvc.m_lngGetCountByEmpNo(((frmEmployeeManage)m_objViewer).txt_empno.Text.Trim(), ((frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, ref intNum);
 			}
 			catch (Exception objEx)
 			{
@@ -112,9 +112,9 @@ namespace jalmeDor.Base.BaseInfo.Gui
 			// match counts.
 			if (intNum > 0)
 			{
-				if (((jalmeDor.frmEmployeeManage)m_objViewer).txt_empno.Tag != null)
+				if (((frmEmployeeManage)m_objViewer).txt_empno.Tag != null)
 				{
-					if (((jalmeDor.frmEmployeeManage)m_objViewer).txt_empno.Text.Trim() != ((jalmeDor.frmEmployeeManage)m_objViewer).txt_empno.Tag.ToString().Trim())
+					if (((frmEmployeeManage)m_objViewer).txt_empno.Text.Trim() != ((frmEmployeeManage)m_objViewer).txt_empno.Tag.ToString().Trim())
 					{
 						blnResult = true;
 					}
@@ -140,7 +140,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 			try
 			{
 				objEmployeeManageSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
-				objEmployeeManageSvc.m_lngGetCountByEmpName(((jalmeDor.frmEmployeeManage)m_objViewer).txt_lastname.Text.Trim(), ((jalmeDor.frmEmployeeManage) m_objViewer).m_strCurrentHjalririaID, ref intNum);
+				objEmployeeManageSvc.m_lngGetCountByEmpName(((frmEmployeeManage)m_objViewer).txt_lastname.Text.Trim(), ((frmEmployeeManage) m_objViewer).m_strCurrentHjalririaID, ref intNum);
 			}
 			catch (Exception objEx)
 			{
@@ -170,16 +170,16 @@ namespace jalmeDor.Base.BaseInfo.Gui
 		//添加员工组成员
 		public void AddListGroupEmp()
 		{
-			((jalmeDor.frmEmployeeManage)m_objViewer).m_lsvGroupEmp.Items.Clear();
+			((frmEmployeeManage)m_objViewer).m_lsvGroupEmp.Items.Clear();
 			System.Data.DataTable dtbGroupEmp = null;
 
 		    long lngRes = 0;
-		    string strEmpID = ((jalmeDor.frmEmployeeManage) m_objViewer).lbl_Id.Text.Trim();
+		    string strEmpID = ((frmEmployeeManage) m_objViewer).lbl_Id.Text.Trim();
 		    Inf_clsEmployeeManageSvc objEmployeeManageSvc = null;
 			try
 			{
 				objEmployeeManageSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
-				lngRes = objEmployeeManageSvc.m_lngGetGroupEmp(strEmpID,((jalmeDor.frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID , out dtbGroupEmp);
+				lngRes = objEmployeeManageSvc.m_lngGetGroupEmp(strEmpID,((frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID , out dtbGroupEmp);
 
 			}
 			catch (Exception objEx)
@@ -204,7 +204,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 					lvwItem.SubItems.Add(dtbGroupEmp.Rows[i]["memo_vchr"].ToString().Trim());
 					// DelGroupEmp reads empid_chr and groupid_chr from this DataRow.
 					lvwItem.Tag = dtbGroupEmp.Rows[i];
-					((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroupEmp.Items.Add(lvwItem);
+					((frmEmployeeManage) m_objViewer).m_lsvGroupEmp.Items.Add(lvwItem);
 				}
 			}
 		}
@@ -216,25 +216,25 @@ namespace jalmeDor.Base.BaseInfo.Gui
 		{
 			// objResult is never null, even when false is returned.
 			objResult = new clsT_BSE_GROUPEMP();
-			if (((jalmeDor.frmEmployeeManage)m_objViewer).lbl_Id.Text.Trim() == "")
+			if (((frmEmployeeManage)m_objViewer).lbl_Id.Text.Trim() == "")
 			{
 				return false;
 			}
 			// The Tag holds the group ID chosen from the group list. Text typed without picking
 			// leaves it null or empty and stops the add.
-			if (((jalmeDor.frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag == null || ((jalmeDor.frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag.ToString() == string.Empty)
+			if (((frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag == null || ((frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag.ToString() == string.Empty)
 			{
 				return false;
 			}
 
 		    int intNum = -1;
-		    String strEmpID = ((jalmeDor.frmEmployeeManage) m_objViewer).lbl_Id.Text.Trim();
+		    String strEmpID = ((frmEmployeeManage) m_objViewer).lbl_Id.Text.Trim();
 		    long lngRes = 0;
 		    Inf_clsEmployeeManageSvc objEmployeeManageSvc = null;
 			try
 			{
 				objEmployeeManageSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
-				lngRes = objEmployeeManageSvc.m_lngGetCountInGroupEmpByEmpID(strEmpID, ((jalmeDor.frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, out intNum);
+				lngRes = objEmployeeManageSvc.m_lngGetCountInGroupEmpByEmpID(strEmpID, ((frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, out intNum);
 
 			}
 			catch (Exception objEx)
@@ -257,10 +257,10 @@ namespace jalmeDor.Base.BaseInfo.Gui
 				return false;
 			}
 			objResult.m_strBEGIN_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-			objResult.m_strEMPID_CHR = ((jalmeDor.frmEmployeeManage)m_objViewer).lbl_Id.Text.Trim();
-			objResult.m_strGROUPID_CHR = ((jalmeDor.frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag.ToString();
-			objResult.m_strOPERATORID_CHR = ((jalmeDor.frmEmployeeManage) m_objViewer).LoginInfo.m_strEmpID;
-		    objResult.m_strHjalririaId_CHR = ((jalmeDor.frmEmployeeManage) m_objViewer).m_strCurrentHjalririaID;
+			objResult.m_strEMPID_CHR = ((frmEmployeeManage)m_objViewer).lbl_Id.Text.Trim();
+			objResult.m_strGROUPID_CHR = ((frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag.ToString();
+			objResult.m_strOPERATORID_CHR = ((frmEmployeeManage) m_objViewer).LoginInfo.m_strEmpID;
+		    objResult.m_strHjalririaId_CHR = ((frmEmployeeManage) m_objViewer).m_strCurrentHjalririaID;
 			return true;
 		}
 
@@ -281,7 +281,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 			try
             {
                 objEmployeeManageSvcModify = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc_Modify>();
-                lngRes = objEmployeeManageSvcModify.m_lngAddNewGroupEmp(null, out strServerNote, objGroupEmp,((jalmeDor.frmEmployeeManage)m_objViewer).LoginInfo.m_strEmpID);
+                lngRes = objEmployeeManageSvcModify.m_lngAddNewGroupEmp(null, out strServerNote, objGroupEmp,((frmEmployeeManage)m_objViewer).LoginInfo.m_strEmpID);
 
 
 
@@ -302,8 +302,8 @@ namespace jalmeDor.Base.BaseInfo.Gui
 			{
 				MessageBox.Show("成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				AddListGroupEmp();
-				((jalmeDor.frmEmployeeManage)m_objViewer).m_txtFindGroup.Text = "";
-				((jalmeDor.frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag = "";
+				((frmEmployeeManage)m_objViewer).m_txtFindGroup.Text = "";
+				((frmEmployeeManage)m_objViewer).m_txtFindGroup.Tag = "";
 			}
 			else
 			{
@@ -315,17 +315,17 @@ namespace jalmeDor.Base.BaseInfo.Gui
 		//描述：删除人员组调配明细记录
 		public void DelGroupEmp()
 		{
-			if (((jalmeDor.frmEmployeeManage)m_objViewer).m_lsvGroupEmp.SelectedItems.Count > 0)
+			if (((frmEmployeeManage)m_objViewer).m_lsvGroupEmp.SelectedItems.Count > 0)
 			{
 				long lngRes = 0;
 				// Only the first selected row is deleted.
-				string iEmpID = ((DataRow) ((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroupEmp.SelectedItems[0].Tag)["empid_chr"].ToString().Trim();
-				string iGroupID = ((DataRow) ((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroupEmp.SelectedItems[0].Tag)["groupid_chr"].ToString().Trim();
+				string iEmpID = ((DataRow) ((frmEmployeeManage) m_objViewer).m_lsvGroupEmp.SelectedItems[0].Tag)["empid_chr"].ToString().Trim();
+				string iGroupID = ((DataRow) ((frmEmployeeManage) m_objViewer).m_lsvGroupEmp.SelectedItems[0].Tag)["groupid_chr"].ToString().Trim();
                 Inf_clsEmployeeManageSvc_Modify objEmployeeManageSvcModify = null;
 				try
 				{
                     objEmployeeManageSvcModify = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc_Modify>();
-                    lngRes = objEmployeeManageSvcModify.m_lngResDelGroupEmp(iEmpID, iGroupID, ((jalmeDor.frmEmployeeManage) m_objViewer).LoginInfo.m_strEmpID, ((jalmeDor.frmEmployeeManage) m_objViewer).m_strCurrentHjalririaID);
+                    lngRes = objEmployeeManageSvcModify.m_lngResDelGroupEmp(iEmpID, iGroupID, ((frmEmployeeManage) m_objViewer).LoginInfo.m_strEmpID, ((frmEmployeeManage) m_objViewer).m_strCurrentHjalririaID);
 
 
 
@@ -360,13 +360,13 @@ namespace jalmeDor.Base.BaseInfo.Gui
 		//描述：填充组列表窗口
 		public void fillGroup()
 		{
-			((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroup.Items.Clear();
+			((frmEmployeeManage) m_objViewer).m_lsvGroup.Items.Clear();
 			long lngRes = 0;
 			Inf_clsEmployeeManageSvc objEmployeeManageSvc = null;
 			try
 			{
 				objEmployeeManageSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
-				lngRes = objEmployeeManageSvc.m_lngGetGroup(null, ((jalmeDor.frmEmployeeManage)m_objViewer).m_txtFindGroup.Text.Trim(), ((jalmeDor.frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, out m_dtbGroup);
+				lngRes = objEmployeeManageSvc.m_lngGetGroup(null, ((frmEmployeeManage)m_objViewer).m_txtFindGroup.Text.Trim(), ((frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, out m_dtbGroup);
 			}
 			catch (Exception objEx)
 			{
@@ -389,11 +389,11 @@ namespace jalmeDor.Base.BaseInfo.Gui
 					ListViewItem lvwItem = new ListViewItem(dr["groupname_vchr"].ToString());
 					lvwItem.SubItems.Add(dr["groupname_vchr"].ToString());
 					lvwItem.Tag = dr;
-					((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroup.Items.Add(lvwItem);
+					((frmEmployeeManage) m_objViewer).m_lsvGroup.Items.Add(lvwItem);
 				}
 		    }
-		    ((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroup.Visible = true;
-		    ((jalmeDor.frmEmployeeManage) m_objViewer).m_lsvGroup.Focus();
+		    ((frmEmployeeManage) m_objViewer).m_lsvGroup.Visible = true;
+		    ((frmEmployeeManage) m_objViewer).m_lsvGroup.Focus();
 		}
 
 		/// <summary>
@@ -426,11 +426,11 @@ namespace jalmeDor.Base.BaseInfo.Gui
 		    DataTable dt = new DataTable();
 		    long intRes = 0;
 		    Inf_clsEmployeeManageSvc objEmployeeManageSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
-            intRes = objEmployeeManageSvc.m_dtEmployee(null,((jalmeDor.frmEmployeeManage)m_objViewer).lbl_Id.Text,((jalmeDor.frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, out dt, "1");//1表示查询出来的不是空值
+            intRes = objEmployeeManageSvc.m_dtEmployee(null,((frmEmployeeManage)m_objViewer).lbl_Id.Text,((frmEmployeeManage)m_objViewer).m_strCurrentHjalririaID, out dt, "1");//1表示查询出来的不是空值
 
             // The title check runs after the service query. The query is made even when the upload
             // is refused.
-            if (!(((jalmeDor.frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("医师") || ((jalmeDor.frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("药师")))
+            if (!(((frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("医师") || ((frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("药师")))
             {
                 MessageBox.Show("医师或药师职称的才可以选择上传");
                 return;
@@ -449,9 +449,9 @@ namespace jalmeDor.Base.BaseInfo.Gui
            {
                // Both tests run in order. A title containing both words ends with "2". For
                // example, "主任医师" gives "1" and "主任药师" gives "2".
-               if (((jalmeDor.frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("医师"))
+               if (((frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("医师"))
                    dt.Rows[i]["BKA633"] = "1";
-               if (((jalmeDor.frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("药师"))
+               if (((frmEmployeeManage)m_objViewer).cbo_technicalrank.Text.Trim().Contains("药师"))
                    dt.Rows[i]["BKA633"] = "2";
                 // In these seven columns, -1 is sent as an empty string. Any other value passes
                 // through unchanged.
@@ -503,7 +503,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                string bkc320 = jhjojo["transBody"]["outputlist"][0]["bkc320"].ToString();
 
                //iCare员工编码
-               string iempno = ((jalmeDor.frmEmployeeManage)m_objViewer).lbl_Id.Text.ToString().Trim();
+               string iempno = ((frmEmployeeManage)m_objViewer).lbl_Id.Text.ToString().Trim();
                long lngRes = -1;
                Inf_clsEmployeeManageSvc objEmployeeManageSvcc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
                //医生主键

@@ -6,7 +6,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using Newtonsoft.Json;
-using jalmeDor.Pub.ESign.Gui.Control;
 using Newtonsoft.Json.Linq;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.BaseInfo.Gui;
@@ -226,7 +225,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             Assembly obj = Assembly.LoadFrom(Application.StartupPath + "\\Base.TableColumnExtend.Gui.dll");
             Type type = obj.GetType("Base.TableColumnExtend.Gui.Viewer.frmTabColumnExtendUsing");
             dynamic myForm = Activator.CreateInstance(type, new object[] { strTableEng, m_objViewer.lbl_Id.Text, false });
-            myForm.Text = ((Control)m_objViewer).Text + " -- 扩展信息";
+            myForm.Text = ((System.Windows.Forms.Control)m_objViewer).Text + " -- 扩展信息";
             myForm.ShowDialog();
         }
     }

@@ -17,9 +17,8 @@ namespace jalmeDor.Base.BaseInfo.Gui
     /// Controller for the staff management screen; every method reads its input straight from the
     /// bound form's controls.
     /// </summary>
-    public class clsCtl_Employee : jalmeDor.Base.Gui.clsController_Base
+    public partial class clsCtl_Employee : jalmeDor.Base.Gui.clsController_Base
     {
-        private frmEmployeeManage m_objViewer;
         /// <summary>
         /// 医执人员信息上传
         /// </summary>

@@ -8,11 +8,9 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Control;
 using System.Data;
 using System.Windows.Forms;
-using jalmeDor.Pub.FingerPrint.Gui;
 using jalmeDor.Pub.Utility;
 using System.Reflection;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.ValueObject.BaseInfo;
 
 namespace jalmeDor.Base.BaseInfo.Gui
 {

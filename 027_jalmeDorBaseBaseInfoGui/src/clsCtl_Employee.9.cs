@@ -7,8 +7,6 @@ using System.Reflection;
 using Newtonsoft.Json;
 
 using jalmeDor.Base.Gui;
-using jalmeDor.Pub.ESign;
-using jalmeDor.Pub.FingerPrint;
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;
 

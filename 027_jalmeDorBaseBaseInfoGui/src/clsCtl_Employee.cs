@@ -209,7 +209,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             clsDictTool m_objTool = new clsDictTool();
             // m_objDict is reused by ref for each dictionary kind. Every loop is guarded against a
             // null or empty result.
-            m_objTool.m_mthGetAID_DICT_InfoArr(10, ref m_objDict);
+            m_objTool.m_mthGetAID_DICT_InfoArr(10, out m_objDict);
 
             if (m_objDict != null && m_objDict.Length != 0)
             {
@@ -219,7 +219,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 }
             }
 
-            m_objTool.m_mthGetAID_DICT_InfoArr(5, ref m_objDict);
+            m_objTool.m_mthGetAID_DICT_InfoArr(5, out m_objDict);
 
             if (m_objDict != null && m_objDict.Length != 0)
             {
@@ -229,7 +229,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 }
             }
 
-            m_objTool.m_mthGetAID_DICT_InfoArr(29, ref m_objDict);
+            m_objTool.m_mthGetAID_DICT_InfoArr(29, out m_objDict);
             if (m_objDict != null && m_objDict.Length != 0)
             {
                 for (int m_intIndex = 0; m_intIndex < m_objDict.Length; m_intIndex++)
@@ -238,7 +238,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 }
             }
 
-            m_objTool.m_mthGetAID_DICT_InfoArr(21, ref m_objDict);
+            m_objTool.m_mthGetAID_DICT_InfoArr(21, out m_objDict);
             if (m_objDict != null && m_objDict.Length != 0)
             {
                 // TechItemArr is parallel to cbo_technicalrank's items: index i in the combo maps

@@ -9,7 +9,6 @@ using System.IO;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Global.Transaction;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ValueObject;
@@ -668,7 +667,6 @@ order by t.dictid_chr asc", "3",  clsGlobalValueTool.m_OblGlobalHjalriria.m_strH
             string strTownID = dtrDetail["TOWNID_VCHR"].ToString();
             string strTownName = dtrDetail["TOWNNAME_VCHR"].ToString().Trim();
 
-            m_blnIsNew = false;
             if (m_blnIsNew)
             {
                 string hjalririaId = string.Empty;

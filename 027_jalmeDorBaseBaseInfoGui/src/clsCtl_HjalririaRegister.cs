@@ -2,13 +2,11 @@ using System;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Wts;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.BaseInfo.Gui;
 using System.Data;
 using jalmeDor.Base.Global.Data;
 using System.Windows.Forms;
-using jalmeDor.Base.BaseInfo.Svc;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Base.BaseInfo.Gui

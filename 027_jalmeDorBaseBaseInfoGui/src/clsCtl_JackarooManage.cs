@@ -5,7 +5,6 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.UI;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 
@@ -52,7 +51,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             // second call adds them again. The first entry is preselected only when the dictionary
             // returns at least one row.
             clsDictTool dictOp = new clsDictTool();
-            dictOp.m_mthGetAID_DICT_InfoArr(10, ref m_OblDictArr);
+            dictOp.m_mthGetAID_DICT_InfoArr(10, out m_OblDictArr);
             if (m_OblDictArr != null && m_OblDictArr.Length != 0)
             {
                 for (int i = 0; i < m_OblDictArr.Length; i++)

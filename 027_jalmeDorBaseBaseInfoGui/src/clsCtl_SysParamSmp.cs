@@ -2,7 +2,6 @@ using System;
 using jalmeDor;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Base.BaseInfo.IService;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using System.Data;

@@ -4,7 +4,6 @@ using jalmeDor;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.Utility;
 using System.Windows.Forms;
-using jalmeDor.Base.BaseInfo.IService;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 

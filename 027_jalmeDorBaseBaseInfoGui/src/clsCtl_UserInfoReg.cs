@@ -120,7 +120,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             //填充职称
             clsAIDDICT_VO[] objDictArr = null;
             clsDictTool objTool = new clsDictTool();
-            objTool.m_mthGetAID_DICT_InfoArr(21, ref objDictArr);
+            objTool.m_mthGetAID_DICT_InfoArr(21, out objDictArr);
             // When the dictionary returns nothing, TechItemArr keeps its old value and the combo
             // stays empty. addItem then leaves the technical level unset.
             if (objDictArr != null && objDictArr.Length != 0)

@@ -4,13 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Manage;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using jalmeDor.Base.Control;
-using Base.Global.Data;
-using jalmeDor.Base.BaseInfo.DataObject;
-using jalmeDor.Base.Global.Info.Manage; 
 
 namespace jalmeDor.Base.BaseInfo.Gui
 {

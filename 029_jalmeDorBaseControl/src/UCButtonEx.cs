@@ -160,7 +160,11 @@ namespace jalmeDor.Base.Control
         {
             WhiteStyle,
             BlueStyle,
-            DefaultStyle
+            DefaultStyle,
+            // 设计器代码中的另一套名称
+            Normal = WhiteStyle,
+            Primary = BlueStyle,
+            ImageButton = DefaultStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

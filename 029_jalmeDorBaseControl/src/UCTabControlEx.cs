@@ -388,7 +388,7 @@ namespace jalmeDor.Base.Control
             {
                 img = this.ImageList.Images[this.TabPages[index].ImageIndex];
             }
-            else if (this.TabPages[index].ImageKey.Trim().Length > 0 && this.ImageList != null)
+            else if (!string.IsNullOrEmpty(this.TabPages[index].ImageKey) && this.ImageList != null) // Mono leaves ImageKey null
             {
                 img = this.ImageList.Images[this.TabPages[index].ImageKey];
             }

@@ -12,7 +12,7 @@ using Oracle.DataAccess.Client;
 using IBM.Data.DB2;
 using CryptographyLib = jalmeDor.Pub.CryptographyLib;
 namespace jalmeDor.Base.HRPService {
-    public class clsHRPTableService {
+    public class clsHRPTableService : IDisposable {
         private const string KEY = "<symmetric-key>";
         private const jalmeDor.Pub.CryptographyLib.clsSymmetricAlgorithm.enmSymmetricAlgorithmType symmetricAlgorithmType = jalmeDor.Pub.CryptographyLib.clsSymmetricAlgorithm.enmSymmetricAlgorithmType.enmSymBlowfish;
 

@@ -9,6 +9,14 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsCashCardDeleteVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID;
+        public string m_strUserID;
+        public string m_strHjalririaID;
+        public decimal m_decAmount;
+        public string m_strOperID;
+        #endregion
+
         public clsCashCardDeleteVO()
             : base()
         {

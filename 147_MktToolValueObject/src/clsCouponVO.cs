@@ -9,6 +9,17 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsCouponVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID;
+        public string m_strTitle;
+        public string m_strCouponType;
+        public string m_strQrcodeurl;
+        public string m_strHjalririaID;
+        public int m_intAllowdonation;
+        public int m_intGetfree;
+        public int m_intSaveacount;
+        #endregion
+
         /// <summary>
         /// 卡卷
         /// </summary>

@@ -9,6 +9,13 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsCouponrelVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strUserid_vchr;
+        public string m_strCouponid_vchr;
+        public decimal m_decTempUseMoney;
+        public int m_intRelid_int;
+        #endregion
+
         /// <summary>
         /// User and coupon IDs start empty, so an unset link holds no null.
         /// </summary>

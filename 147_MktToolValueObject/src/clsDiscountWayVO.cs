@@ -9,6 +9,17 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsDiscountWayVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strName_vchr;
+        public string m_strDescpt;
+        public string m_strHjalririaID;
+        public string m_strIsOpend;
+        public string m_strOpdUsed;
+        public decimal m_decDownlimit;
+        public decimal m_decUplimit;
+        public int m_intID;
+        #endregion
+
         /// <summary>
         /// 促销方式
         /// </summary>

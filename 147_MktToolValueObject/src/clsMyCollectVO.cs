@@ -11,6 +11,17 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsMyCollectVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID_vchr;
+        public string m_strTitle_vchr;
+        public string m_strDescpt_vchr;
+        public string m_strUrl_vchr;
+        public string m_strOwnerid_vchr;
+        public string m_strCatagoryid_vchr;
+        public string m_strCatagoryname_vchr;
+        public string m_strExtidentify_vchr;
+        #endregion
+
         /// <summary>
         /// Text fields start as empty strings, not null.
         /// </summary>

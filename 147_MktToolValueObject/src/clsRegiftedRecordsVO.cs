@@ -8,6 +8,12 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsRegiftedRecordsVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID_vchr;
+        public string m_strSourceid_vchr;
+        public string m_strSourceowner_vchr;
+        #endregion
+
         /// <summary>
         /// Sets the ID and source fields to empty strings before any use.
         /// </summary>

@@ -10,6 +10,15 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsUserAccountVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public decimal m_decTotalAccount;
+        public decimal m_decTotalPoints;
+        public decimal m_decUseAccount;
+        public decimal m_decUsePoints;
+        public string m_strHjalririaID;
+        public string m_strUserID;
+        #endregion
+
         /// <summary>
         /// Adds no defaults beyond those that base() and the language supply.
         /// </summary>

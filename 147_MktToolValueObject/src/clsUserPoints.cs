@@ -9,6 +9,12 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsUserPoints : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID;
+        public string m_strUserTaskID;
+        public string m_strUserid;
+        #endregion
+
         /// <summary>
         /// 用户积分
         /// </summary>

@@ -14,6 +14,12 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsUsertaskRecordVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID;
+        public string m_strTaskID;
+        public string m_strUserid;
+        #endregion
+
         /// <summary>
         /// A completed-task record starts with an empty ID, task ID and user ID, so none of them is
         /// null.

@@ -8,6 +8,10 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsWebRuleVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strRulename;
+        #endregion
+
         public clsWebRuleVO()
             : base()
         {

@@ -13,6 +13,13 @@ namespace Mkt.Tool.ValueObject
     [Serializable]
     public class clsWebTypeVO : clsJALMEDOR_BaseVO
     {
+        #region 数据成员
+        public string m_strID;
+        public string typename_vchr;
+        public string descpt_vchr;
+        public string hjalririaid_vchr;
+        #endregion
+
         /// <summary>
         /// 积分商城分类
         /// </summary>

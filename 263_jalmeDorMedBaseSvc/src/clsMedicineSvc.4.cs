@@ -17,9 +17,7 @@ namespace jalmeDor.Med.Base.Svc
     ///                     负责与客户端进行交互，对业务模块的操作是一个受事务支持的操作。      
     /// </summary>
     /// 
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(Enabled = true)]
-    public class clsMedicineSvc : clsMiddleTierBase
+    public partial class clsMedicineSvc : clsMiddleTierBase
     {
 
         /// 根据药品的源编码获得药品的收费项目编码.

@@ -16,9 +16,7 @@ namespace jalmeDor.Med.Base.Svc
     /// The class requires a COM+ transaction and is pooled. Every method catches its own
     /// exceptions, so an error is only logged and the caller learns of it through the return value.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(Enabled=true)]
-    public class clsMedicineSvc : clsMiddleTierBase
+    public partial class clsMedicineSvc : clsMiddleTierBase
     {
         #region Medicine 药品类型设置及类型检验项目设置
         [AutoComplete]

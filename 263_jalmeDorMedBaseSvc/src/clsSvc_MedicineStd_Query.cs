@@ -8,9 +8,8 @@ using jalmeDor;
 using jalmeDor.Med.ValueObject; 
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Base.RecordMarkUtility; 
+using jalmeDor.Base.RecordMark.Utility;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Config;
 using System.Collections.Generic;
 
 namespace jalmeDor.Med.Base.Svc

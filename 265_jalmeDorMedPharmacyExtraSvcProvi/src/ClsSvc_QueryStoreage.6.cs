@@ -13,7 +13,7 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
     /// call creates its own clsHRPTableService. Every method logs its exceptions instead of
     /// rethrowing them.
     /// </summary>
-    public class clsSvc_QueryStoreage
+    public partial class clsSvc_QueryStoreage
     {
         //第二次获取已占用库存价格接口
         /// <summary>

@@ -17,7 +17,7 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
         /// 药房-药库-新增
         /// </summary>
     
-   public class clsSvc_QueryStoreage
+   public partial class clsSvc_QueryStoreage
    {
        #region 药品基本信息
        /// <summary>

@@ -24,7 +24,7 @@ namespace jalmeDor.Mt.Interface.Client
             clsLisInfAppInfo_VO p_objAppMainInfo,            
             ref clsLIsInfApplyItem_VO[] p_objAppItemArr, 
             enmHjalriria p_enumHjalriria,
-            out string p_strErrorMsg)
+            ref string p_strErrorMsg)
         {
             // Every method in this class follows one pattern: a new clsHISLis for each call, its
             // result passed straight back, and any exception logged by LogDetailError and turned
@@ -36,12 +36,12 @@ namespace jalmeDor.Mt.Interface.Client
             try
             {
                 clsHISLis objLisJalmeDor = new clsHISLis();
-                // Unlike the other methods, the error message goes by ref here, so the callee
-                // starts from the null set above. The item array is also by ref: the callee may
+                // The caller passes the error message by ref; the callee sets it as an out value.
+                // The item array is by ref: the callee may
                 // replace it, and the caller keeps whatever it holds when the call returns or
                 // throws.
                 blnRes = objLisJalmeDor.m_blnCreateApplication(p_objAppMainInfo,                 
-                    ref p_objAppItemArr, p_enumHjalriria, ref p_strErrorMsg
+                    ref p_objAppItemArr, p_enumHjalriria, out p_strErrorMsg
                     );
                 
             }
@@ -207,7 +207,7 @@ namespace jalmeDor.Mt.Interface.Client
             string p_strNewOrderID,
             enmHjalriria p_enumHjalriria,
             ref clsAppUnitOrderdicID_VO[] p_objAppOrderdicVOArr,
-            out string p_strErrorMsg)
+            ref string p_strErrorMsg)
         {
             // The order-detail array is by ref and may be changed or replaced by the callee. It
             // carries the items to be checked when moving from the old request number to the new
@@ -314,7 +314,7 @@ namespace jalmeDor.Mt.Interface.Client
         /// <returns>操作是否成功</returns>
         public bool m_blnPrintApplBarCodeByInvoiceNO(string p_strInvoiceNo,
             enmHjalriria p_enumHjalriria,
-            out string p_strErrorMsg)
+            ref string p_strErrorMsg)
         {
             p_strErrorMsg = null;
             bool blnRes = false;
@@ -345,7 +345,7 @@ namespace jalmeDor.Mt.Interface.Client
         /// <returns>操作是否成功</returns>
         public bool m_blnPrintApplBarcode(string[] p_strApplicationIDArr,
             enmHjalriria p_enumHjalriria,
-            out string p_strErrorMsg)
+            ref string p_strErrorMsg)
         {
             p_strErrorMsg = null;
             bool blnRes = false;
@@ -490,7 +490,7 @@ namespace jalmeDor.Mt.Interface.Client
             }
             return strResult;
         }
-        public long m_lngSelectOGTT_AppId(string p_strApplyId,out string[] p_strLisApplIDArr, enmHjalriria p_enumHjalriria)
+        public long m_lngSelectOGTT_AppId(string p_strApplyId,ref string[] p_strLisApplIDArr, enmHjalriria p_enumHjalriria)
         {
             // Returns the callee's code unchanged. An exception gives 0 with a null array, so
             // callers must check the array before indexing it.

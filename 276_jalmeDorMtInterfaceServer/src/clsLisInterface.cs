@@ -25,7 +25,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_objAppItemArr">申请单明细</param>
         /// <param name="p_strErrorMsg">错误信息</param>
         public bool m_blnCreateApplication(clsLisInfAppInfo_VO p_objAppMainInfo, ref clsLIsInfApplyItem_VO[] p_objAppItemArr,
-        enmHjalriria p_enumHjalriria, out string p_strErrorMsg)
+        enmHjalriria p_enumHjalriria, string p_strHjalririaID, ref string p_strErrorMsg)
         {
             // Out parameters get a value before the try because the catch path returns without the
             // service assigning them. After an exception the caller gets false and a null message,
@@ -37,7 +37,7 @@ namespace jalmeDor.Mt.Interface.Server
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
                 // The item array is passed by ref, so any replacement or change the service makes
                 // to it comes back to the caller.
-                l_blnResult = objServ.m_blnCreateApplication(p_objAppMainInfo, ref p_objAppItemArr, p_enumHjalriria, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnCreateApplication(p_objAppMainInfo, ref p_objAppItemArr, p_enumHjalriria, p_strHjalririaID, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -58,7 +58,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_strErrorMsg">错误信息</param>
         /// <returns>是否执行成功</returns>
         public bool m_blnCanInvalidApplication(clsInfInvalidApplication_VO p_objApplVO, enmHjalriria p_enumHjalriria,
-        out bool p_blnCanInvalid, out string p_strErrorMsg)
+        string p_strHjalririaID, out bool p_blnCanInvalid, out string p_strErrorMsg)
         {
             // The return value reports only whether the check ran. p_blnCanInvalid carries the
             // answer and stays false if the service throws before setting it.
@@ -70,7 +70,7 @@ namespace jalmeDor.Mt.Interface.Server
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
                 // The service takes the out flag before the hjalriria enum, which is the reverse of
                 // this method's parameter order.
-                l_blnResult = objServ.m_blnCanInvalidApplication(p_objApplVO, out p_blnCanInvalid, p_enumHjalriria, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnCanInvalidApplication(p_objApplVO, out p_blnCanInvalid, p_enumHjalriria, p_strHjalririaID, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -87,14 +87,14 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_objApplVO">作废信息</param>
         /// <param name="p_enumHjalriria">医院枚举</param>
         /// <param name="p_strErrorMsg">错误信息</param>
-        public bool m_blnInvalidApplication(clsInfInvalidApplication_VO p_objApplVO, enmHjalriria p_enumHjalriria, out string p_strErrorMsg)
+        public bool m_blnInvalidApplication(clsInfInvalidApplication_VO p_objApplVO, enmHjalriria p_enumHjalriria, string p_strHjalririaID, out string p_strErrorMsg)
         {
             p_strErrorMsg = null;
             bool l_blnResult = false;
             try
             {
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
-                l_blnResult = objServ.m_blnInvalidApplication(p_objApplVO, p_enumHjalriria, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnInvalidApplication(p_objApplVO, p_enumHjalriria, p_strHjalririaID, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -119,7 +119,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_strErrorMsg">错误信息</param>
         /// <returns>是否执行成功</returns>
         public bool m_blnBounceOrder(string p_strOperatorID, string p_strOleOrderID, string p_strNewOrderID,
-        enmHjalriria p_enumHjalriria, ref clsAppUnitOrderdicID_VO[] p_objAppOrderdicVOArr, out string p_strErrorMsg)
+        enmHjalriria p_enumHjalriria, string p_strHjalririaID, ref clsAppUnitOrderdicID_VO[] p_objAppOrderdicVOArr, out string p_strErrorMsg)
         {
             p_strErrorMsg = null;
             bool l_blnResult = false;
@@ -128,7 +128,7 @@ namespace jalmeDor.Mt.Interface.Server
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
                 // The order array goes by ref, so whatever the service writes into it is what the
                 // caller receives.
-                l_blnResult = objServ.m_blnBounceOrder(p_strOperatorID, p_strOleOrderID, p_strNewOrderID, p_enumHjalriria, ref p_objAppOrderdicVOArr, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnBounceOrder(p_strOperatorID, p_strOleOrderID, p_strNewOrderID, p_enumHjalriria, p_strHjalririaID, ref p_objAppOrderdicVOArr, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -151,7 +151,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_strErrorMsg">错误信息</param>
         /// <returns>是否执行成功</returns>
         public bool m_blnUpdateChargeStatus(clsInfChargeStatus_VO p_objChargeStatusVO, LisPatientType p_objPatientType,
-        enmHjalriria p_enumHjalriria, out string p_strErrorMsg)
+        enmHjalriria p_enumHjalriria, string p_strHjalririaID, ref string p_strErrorMsg)
         {
             // This overload handles a single charge record.
             p_strErrorMsg = null;
@@ -159,7 +159,7 @@ namespace jalmeDor.Mt.Interface.Server
             try
             {
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
-                l_blnResult = objServ.m_blnUpdateChargeStatus(p_objChargeStatusVO, p_objPatientType, p_enumHjalriria, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnUpdateChargeStatus(p_objChargeStatusVO, p_objPatientType, p_enumHjalriria, p_strHjalririaID, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -179,7 +179,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_strErrorMsg">错误信息</param>
         /// <returns>是否执行成功</returns>
         public bool m_blnUpdateChargeStatus(clsInfChargeStatus_VO[] p_objChargeStatusArr,
-        LisPatientType p_objPatientType, enmHjalriria p_enumHjalriria, out string p_strErrorMsg)
+        LisPatientType p_objPatientType, enmHjalriria p_enumHjalriria, string p_strHjalririaID, ref string p_strErrorMsg)
         {
             // This overload handles a batch of charge records in one call, with the same patient
             // type and hjalriria for the whole array.
@@ -188,7 +188,7 @@ namespace jalmeDor.Mt.Interface.Server
             try
             {
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
-                l_blnResult = objServ.m_blnUpdateChargeStatus(p_objChargeStatusArr, p_objPatientType, p_enumHjalriria, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnUpdateChargeStatus(p_objChargeStatusArr, p_objPatientType, p_enumHjalriria, p_strHjalririaID, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -209,7 +209,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_strErrorMsg">错误信息</param>
         /// <returns>是否执行成功</returns>
         public bool m_blnCanInvalidApplicationByExcuteID(clsInfInvalidOrder_VO p_objApplOrderVO,
-        enmHjalriria p_enumHjalriria, out bool p_blnCanInvalid, out string p_strErrorMsg)
+        enmHjalriria p_enumHjalriria, string p_strHjalririaID, out bool p_blnCanInvalid, out string p_strErrorMsg)
         {
             // This has the same contract as the whole-application check. True means the check ran,
             // and p_blnCanInvalid holds the answer. The flag stays false unless the service sets
@@ -222,7 +222,7 @@ namespace jalmeDor.Mt.Interface.Server
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
                 // As in the whole-application check, the service's argument order differs from
                 // this method's: here the enum comes before the out flag.
-                l_blnResult = objServ.m_blnCanInvalidApplicationByExcuteID(p_objApplOrderVO, p_enumHjalriria, out p_blnCanInvalid, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnCanInvalidApplicationByExcuteID(p_objApplOrderVO, p_enumHjalriria, p_strHjalririaID, out p_blnCanInvalid, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -240,14 +240,14 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_enumHjalriria">医院枚举</param>
         /// <param name="p_strErrorMsg">错误信息</param>
         public bool m_blnInvalidApplicationByExcuteID(clsInfInvalidOrder_VO p_objApplOrderVO,
-        enmHjalriria p_enumHjalriria, out string p_strErrorMsg)
+        enmHjalriria p_enumHjalriria, string p_strHjalririaID, out string p_strErrorMsg)
         {
             p_strErrorMsg = null;
             bool l_blnResult = false;
             try
             {
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
-                l_blnResult = objServ.m_blnInvalidApplicationByExcuteID(p_objApplOrderVO, p_enumHjalriria, ref p_strErrorMsg);
+                l_blnResult = objServ.m_blnInvalidApplicationByExcuteID(p_objApplOrderVO, p_enumHjalriria, p_strHjalririaID, out p_strErrorMsg);
             }
             catch (Exception objEx)
             {
@@ -269,7 +269,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_enumHjalriria">医院</param>
         /// <param name="p_objResultArr">返回检查网关的检验列表对象数组</param>
         public bool m_blnGetPatientReport(string p_strInPatientNO, string p_strInHjalririaDate,
-        string p_strOutHjalririaDate, enmHjalriria p_enumHjalriria, out clsLISPatientCheckResultInfoVO[] p_objResultArr)
+        string p_strOutHjalririaDate, enmHjalriria p_enumHjalriria, string p_strHjalririaID, out clsLISPatientCheckResultInfoVO[] p_objResultArr)
         {
             // The array is null on failure, so callers should check the return value before
             // reading it. Both dates are forwarded as the strings given, so they must already be
@@ -280,7 +280,7 @@ namespace jalmeDor.Mt.Interface.Server
             {
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
                 l_blnResult = objServ.m_blnGetPatientReport(p_strInPatientNO, p_strInHjalririaDate, p_strOutHjalririaDate,
-                p_enumHjalriria, out p_objResultArr);
+                p_strHjalririaID, p_enumHjalriria, out p_objResultArr);
             }
             catch (Exception objEx)
             {
@@ -300,7 +300,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// <param name="p_strRegNo">体检登记号</param>
         /// <param name="p_enumHjalriria">医院</param>
         /// <param name="p_ResultArr">返回检验结果</param>
-        public bool m_blnGetPEReportData(string p_strRegNo, string p_strApplyID, enmHjalriria p_enumHjalriria, out clsPEItemResult_VO[] p_ResultArr)
+        public bool m_blnGetPEReportData(string p_strRegNo, string p_strApplyID, enmHjalriria p_enumHjalriria, string p_strHjalririaID, out clsPEItemResult_VO[] p_ResultArr)
         {
             // The results stay null unless the service assigns them. p_strApplyID is forwarded as
             // given, alongside the registration number.
@@ -309,7 +309,7 @@ namespace jalmeDor.Mt.Interface.Server
             try
             {
                 clsHISLis_Serv objServ = new clsHISLis_Serv();
-                l_blnResult = objServ.m_blnGetPEReportData(p_strRegNo, p_strApplyID, p_enumHjalriria, out p_ResultArr);
+                l_blnResult = objServ.m_blnGetPEReportData(p_strRegNo, p_strApplyID, p_enumHjalriria, p_strHjalririaID, out p_ResultArr);
             }
             catch (Exception objEx)
             {
@@ -327,7 +327,7 @@ namespace jalmeDor.Mt.Interface.Server
         /// </summary>
         /// <param name="p_strListOrderName">检查名字列表：key为逗号分隔的applyid，value为检查名称字符串</param>
         public bool m_blnIsAllSendLisOrder(clsInfChargeStatus_VO[] p_ArrInfChargeStatus, enmHjalriria p_enumHjalriria,
-        out clsInfChargeStatus_VO[] p_OrderID, LisPatientType p_objPatientType, out string p_strErrorMsg, string p_strListOrderName)
+        string p_strHjalririaID, out clsInfChargeStatus_VO[] p_OrderID, LisPatientType p_objPatientType, out string p_strErrorMsg, string p_strListOrderName)
         {
             // Unlike the other methods, this one starts the message as an empty string rather than
             // null. A caller here cannot use null to tell whether a message was set. p_OrderID
@@ -341,8 +341,8 @@ namespace jalmeDor.Mt.Interface.Server
                 // p_strListOrderName is forwarded as given; this method does not parse its
                 // comma-separated keys. The patient type is passed through so the service can
                 // decide per record.
-                l_blnResult = objServ.m_blnIsAllSendLisOrder(p_ArrInfChargeStatus, p_enumHjalriria,
-                out p_OrderID, p_objPatientType, ref p_strErrorMsg, p_strListOrderName);
+                l_blnResult = objServ.m_blnIsAllSendLisOrder(p_ArrInfChargeStatus, p_enumHjalriria, p_strHjalririaID,
+                out p_OrderID, p_objPatientType, out p_strErrorMsg, p_strListOrderName);
             }
             catch (Exception objEx)
             {

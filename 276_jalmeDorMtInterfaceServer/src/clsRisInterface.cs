@@ -33,16 +33,35 @@ namespace jalmeDor.Mt.Interface.Server
             return l_lngRes;
         }
 
+        /// <summary>
+        /// 停单（接口类型2）：只按申请方申请单ID和类型停单，客户端 clsRisInterface.m_lngCancel(string, int) 经代理调用。
+        /// </summary>
+        public long m_lngCancel(string p_strSourceItemID, int p_intSourceType)
+        {
+            long l_lngRes = 0;
+            try
+            {
+                clsDispatch_Service dispatch_Service = new clsDispatch_Service();
+                l_lngRes = dispatch_Service.m_lngCancel(p_strSourceItemID, p_intSourceType);
+            }
+            catch (Exception ex)
+            {
+                clsLogText l_ObjErr = new clsLogText();
+                l_ObjErr.LogDetailError(ex, true);//写详细的错误日志
+            }
+
+            return l_lngRes;
+        }
+
         public long m_lngGetStatus(string p_strApplyID, string p_strOrderDicID, string p_strSerialID, out int p_intStatus)
         {
-            // An out parameter must be assigned before it can be passed on by ref. The caller sees
-            // -1 if the service throws before setting the status.
+            // The caller sees -1 if the service throws before setting the status.
             p_intStatus = -1;
             long l_lngRes = 0;
             try
             {
                 clsDispatch_Service dispatch_Service = new clsDispatch_Service();
-                l_lngRes = dispatch_Service.m_lngGetStatus(p_strApplyID, p_strOrderDicID, p_strSerialID ,ref p_intStatus);
+                l_lngRes = dispatch_Service.m_lngGetStatus(p_strApplyID, p_strOrderDicID, p_strSerialID ,out p_intStatus);
             }
             catch (Exception ex)
             {
@@ -58,13 +77,13 @@ namespace jalmeDor.Mt.Interface.Server
             // This is built outside the try, so an exception while constructing the service
             // reaches the caller rather than the log.
             clsDispatch_Service l_Dispatch = new clsDispatch_Service();
-            // This exists only because the service takes the message by ref. The message is not
+            // This exists only because the service returns the message through an out parameter. The message is not
             // handed back to the caller, who gets only the return code.
             string p_strErrMsg = null;
             long l_lngRes = 0;
             try
             {
-                l_lngRes = l_Dispatch.m_lngSend(ref p_lstApply, ref p_strErrMsg);
+                l_lngRes = l_Dispatch.m_lngSend(ref p_lstApply, out p_strErrMsg);
             }
             catch (Exception ex)
             {
@@ -104,7 +123,7 @@ namespace jalmeDor.Mt.Interface.Server
             try
             {
                 clsRequisition_QuerySvc requisition_QuerySvc = new clsRequisition_QuerySvc();
-                l_lngRes = requisition_QuerySvc.m_lngGetApplyList(p_strSourceItemID, ref p_lstApply);
+                l_lngRes = requisition_QuerySvc.m_lngGetApplyList(p_strSourceItemID, out p_lstApply);
             }
             catch (Exception ex)
             {

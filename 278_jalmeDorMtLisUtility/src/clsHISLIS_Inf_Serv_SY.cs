@@ -136,7 +136,7 @@ values
                     aoValues[5][j] = p_objAppMainInfo.m_strBedNO;                //床位号
                     // For inpatients pat_zyh holds the inpatient ID, for everyone else the
                     // registration ID. The void and charge updates later match on this column.
-                    if (p_objAppMainInfo.m_enuPatientType == LisPatientType.InPatient)
+                    if (p_objAppMainInfo.m_enuPatientType == LisPatientType.Inpatient)
                     {
                         aoValues[6][j] = p_objAppMainInfo.m_strInPatientID;      //门诊住院号
                     }
@@ -170,7 +170,7 @@ values
                     aoValues[18][j] = p_objAppMainInfo.m_intEMERGENCY_INT;       //加急标示
                     // pat_type receives these two literals exactly as written. Code that filters
                     // on them must use the same strings.
-                    if (p_objAppMainInfo.m_enuPatientType == LisPatientType.InPatient)
+                    if (p_objAppMainInfo.m_enuPatientType == LisPatientType.Inpatient)
                         aoValues[19][j] = "HIS-ZY";
                     else
                         aoValues[19][j] = "HIS_MZ";
@@ -603,10 +603,10 @@ values
                 // maps to 4.
                 switch (p_objPatientType)
                 {
-                    case LisPatientType.InPatient:
+                    case LisPatientType.Inpatient:
                         strSysFrom_int = "2";
                         break;
-                    case LisPatientType.OutPatient:
+                    case LisPatientType.Outpatient:
                         strSysFrom_int = "1";
                         break;
                     default:

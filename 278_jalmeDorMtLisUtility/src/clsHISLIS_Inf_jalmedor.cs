@@ -188,7 +188,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 //开启合并申请单功能
                 if ((p_strHjalririaID == "0000572" ||
                     p_strHjalririaID == "0000912") &&  //指定医院门诊合并所有项目申请单
-                    p_objAppMainInfo.m_enuPatientType == LisPatientType.Out)
+                    p_objAppMainInfo.m_enuPatientType == LisPatientType.Outpatient)
                 {
                     clsLIsInfApplyItem_VO[] oldItemArr = p_objAppItemArr;
                     clsLIsInfApplyItem_VO[] newItemArr = null;
@@ -462,44 +462,44 @@ namespace jalmeDor.Mt.Lis.Utility
                 // message, and the result is true.
                 switch (flag)
                 {
-                    // Cancellable when the sample status is notsend, NewApply, WaitForGather or
-                    // Stop. Only Gathered and Receipt get a message, and any other status leaves
+                    // Cancellable when the sample status is InitialStatus, Invalid or HistoryRecord
+                    // (stopped). Only Collected and Acceptance get a message, and any other status leaves
                     // the message null.
                     case 0:
                         {
                             //新申请单状态0  已停止-1    等待采集1  已经采集2
-                            if (!(enuSampleStatus != LisSampleStatus.notsend &&
-                                enuSampleStatus != LisSampleStatus.NewApply &&
-                                enuSampleStatus != LisSampleStatus.WaitForGather) ||
+                            if (!(enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.Invalid &&
+                                enuSampleStatus != LisSampleStatus.InitialStatus) ||
                                 //标本停止
-                                enuSampleStatus == LisSampleStatus.Stop)//标本停止
+                                enuSampleStatus == LisSampleStatus.HistoryRecord)//标本停止
                             {
                                 p_blnCanInvalid = true;
                             }
                             else
                             {
                                 p_blnCanInvalid = false;
-                                if (enuSampleStatus == LisSampleStatus.Gathered)
+                                if (enuSampleStatus == LisSampleStatus.Collected)
                                 {
                                     p_strErrorMsg = "样本已采集!";
                                 }
-                                else if (enuSampleStatus == LisSampleStatus.Receipt)
+                                else if (enuSampleStatus == LisSampleStatus.Acceptance)
                                 {
                                     p_strErrorMsg = "样本已核收!";
                                 }
                             }
                         }
                         break;
-                    // Cancellable for notsend, NewApply, WaitForGather, Stop, Gathered and
-                    // Receipt.
+                    // Cancellable for InitialStatus, Invalid, HistoryRecord, Collected and
+                    // Acceptance.
                     case 1:
                         {
-                            if (!(enuSampleStatus != LisSampleStatus.notsend &&
-                                enuSampleStatus != LisSampleStatus.NewApply &&
-                                enuSampleStatus != LisSampleStatus.WaitForGather &&
-                                enuSampleStatus != LisSampleStatus.Stop &&
-                                enuSampleStatus != LisSampleStatus.Gathered) ||
-                                enuSampleStatus == LisSampleStatus.Receipt)
+                            if (!(enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.Invalid &&
+                                enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.HistoryRecord &&
+                                enuSampleStatus != LisSampleStatus.Collected) ||
+                                enuSampleStatus == LisSampleStatus.Acceptance)
                             {
                                 p_blnCanInvalid = true;
                             }
@@ -510,14 +510,14 @@ namespace jalmeDor.Mt.Lis.Utility
                             }
                         }
                         break;
-                    // Cancellable for notsend, NewApply, WaitForGather, Stop and Gathered.
+                    // Cancellable for InitialStatus, Invalid, HistoryRecord and Collected.
                     case 2:
                         {
-                            if (!(enuSampleStatus != LisSampleStatus.notsend &&
-                                enuSampleStatus != LisSampleStatus.NewApply &&
-                                enuSampleStatus != LisSampleStatus.WaitForGather &&
-                                enuSampleStatus != LisSampleStatus.Stop) ||
-                                enuSampleStatus == LisSampleStatus.Gathered)
+                            if (!(enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.Invalid &&
+                                enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.HistoryRecord) ||
+                                enuSampleStatus == LisSampleStatus.Collected)
                             {
                                 p_blnCanInvalid = true;
                             }
@@ -796,22 +796,22 @@ namespace jalmeDor.Mt.Lis.Utility
                     case 0:
                         {
                             //新申请单状态0  已停止-1    等待采集1  已经采集2
-                            if (!(enuSampleStatus != LisSampleStatus.notsend &&
-                                enuSampleStatus != LisSampleStatus.NewApply &&
-                                enuSampleStatus != LisSampleStatus.WaitForGather) ||
+                            if (!(enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.Invalid &&
+                                enuSampleStatus != LisSampleStatus.InitialStatus) ||
                                 //标本停止
-                                enuSampleStatus == LisSampleStatus.Stop)//标本停止
+                                enuSampleStatus == LisSampleStatus.HistoryRecord)//标本停止
                             {
                                 p_blnCanInvalid = true;
                             }
                             else
                             {
                                 p_blnCanInvalid = false;
-                                if (enuSampleStatus == LisSampleStatus.Gathered)
+                                if (enuSampleStatus == LisSampleStatus.Collected)
                                 {
                                     p_strErrorMsg = "样本已采集!";
                                 }
-                                else if (enuSampleStatus == LisSampleStatus.Receipt)
+                                else if (enuSampleStatus == LisSampleStatus.Acceptance)
                                 {
                                     p_strErrorMsg = "样本已核收!";
                                 }
@@ -820,12 +820,12 @@ namespace jalmeDor.Mt.Lis.Utility
                         break;
                     case 1:
                         {
-                            if (!(enuSampleStatus != LisSampleStatus.notsend &&
-                                enuSampleStatus != LisSampleStatus.NewApply &&
-                                enuSampleStatus != LisSampleStatus.WaitForGather &&
-                                enuSampleStatus != LisSampleStatus.Stop &&
-                                enuSampleStatus != LisSampleStatus.Gathered) ||
-                                enuSampleStatus == LisSampleStatus.Receipt)
+                            if (!(enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.Invalid &&
+                                enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.HistoryRecord &&
+                                enuSampleStatus != LisSampleStatus.Collected) ||
+                                enuSampleStatus == LisSampleStatus.Acceptance)
                             {
                                 p_blnCanInvalid = true;
                             }
@@ -838,11 +838,11 @@ namespace jalmeDor.Mt.Lis.Utility
                         break;
                     case 2:
                         {
-                            if (!(enuSampleStatus != LisSampleStatus.notsend &&
-                                enuSampleStatus != LisSampleStatus.NewApply &&
-                                enuSampleStatus != LisSampleStatus.WaitForGather &&
-                                enuSampleStatus != LisSampleStatus.Stop) ||
-                                enuSampleStatus == LisSampleStatus.Gathered)
+                            if (!(enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.Invalid &&
+                                enuSampleStatus != LisSampleStatus.InitialStatus &&
+                                enuSampleStatus != LisSampleStatus.HistoryRecord) ||
+                                enuSampleStatus == LisSampleStatus.Collected)
                             {
                                 p_blnCanInvalid = true;
                             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Base.Public;
 using jalmeDor;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Pub.Utility;

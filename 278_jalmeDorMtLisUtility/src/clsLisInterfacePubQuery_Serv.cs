@@ -308,8 +308,8 @@ namespace jalmeDor.Mt.Lis.Utility
         {
             // These defaults are what the caller gets when no row matches, the input is empty, or
             // the query fails.
-            p_enuReportStatus = LisReportStatus.SaveToDB;
-            p_enuSampleStatus = LisSampleStatus.SaveToDB;
+            p_enuReportStatus = LisReportStatus.Invalid;
+            p_enuSampleStatus = LisSampleStatus.Invalid;
             long returnValue = 0;
             if (string.IsNullOrEmpty(p_strApplicationID))
                 return returnValue;
@@ -383,8 +383,8 @@ namespace jalmeDor.Mt.Lis.Utility
         public long m_lngGetReportAndSampleStatusByOrderExcudeID(IPrincipal p_objPrincipal, string p_strOrderExcuteID,
           out LisReportStatus p_enuReportStatus, out LisSampleStatus p_enuSampleStatus, string p_strHjalririaID)
         {
-            p_enuReportStatus = LisReportStatus.SaveToDB;
-            p_enuSampleStatus = LisSampleStatus.SaveToDB;
+            p_enuReportStatus = LisReportStatus.Invalid;
+            p_enuSampleStatus = LisSampleStatus.Invalid;
             long returnValue = 0;
             if (string.IsNullOrEmpty(p_strOrderExcuteID))
                 return returnValue;
@@ -740,9 +740,9 @@ namespace jalmeDor.Mt.Lis.Utility
                     p_objLisAppInfo.m_strSUMMARY_VCHR = dr["summary_vchr"].ToString().Trim();
                     p_objLisAppInfo.m_strApp_PRINTED_DATE = dr["printed_date"] != DBNull.Value ? Convert.ToDateTime(dr["printed_date"].ToString()).ToString("yyyy-MM-dd HH:mm:ss") : "";
                     int.TryParse(dr["printed_num"].ToString(), out p_objLisAppInfo.m_intPRINTED_NUM);
-                    // The status is set to Charged for every application found; no status column
+                    // The status is set to HasSend for every application found; no status column
                     // is read for it.
-                    p_objLisAppInfo.m_enuAppStatus = LisAppStatus.Charged;
+                    p_objLisAppInfo.m_enuAppStatus = LisAppStatus.HasSend;
                     p_strSampleID = dr["sample_id_chr"].ToString().Trim();
                     p_strSampleCheckContent = dr["samplecheck_content"].ToString().Trim();
                     p_strSampleChargeInfo = dr["sample_charge_info"].ToString().Trim();
@@ -992,7 +992,7 @@ namespace jalmeDor.Mt.Lis.Utility
                     {
                         dr = dtTemp.Rows[i];
                         p_objResultArr[i] = new clsLISPatientCheckResultInfoVO();
-                        p_objResultArr[i].m_objApp = new clsLisApplMainVO();
+                        p_objResultArr[i].m_objApp = new jalmeDor.Lis.ValueObject.clsLisApplMainVO();
                         p_objResultArr[i].m_objApp.m_strCheckContent = dr["check_content_vchr"].ToString().Trim();
                         p_objResultArr[i].m_objApp.m_strAPPLICATION_ID = dr["application_id_chr"].ToString().Trim();
                         p_objResultArr[i].m_objApp.m_strAppl_Dat = dr["appl_dat"].ToString().Trim();

@@ -382,8 +382,8 @@ confirm_dat
                 string dateNow = objHRPSql.m_mthGetDateCurrentTimeByDataBase().ToString("yyyy-MM-dd HH:mm:ss");
 
                 clsLISAppInfo_VO p_objLisInfo = new clsLISAppInfo_VO();
-                // The application starts in new_Availd status.
-                p_objLisInfo.m_enuAppStatus = LisAppStatus.new_Availd; 
+                // The application starts in InitialStatus status.
+                p_objLisInfo.m_enuAppStatus = LisAppStatus.InitialStatus; 
                 p_objLisInfo.m_intEMERGENCY_INT = p_objAppMain.m_intEMERGENCY_INT;
                 p_objLisInfo.m_intPRINTED_NUM = 0;
                 p_objLisInfo.m_strApp_PRINTED_DATE = "";
@@ -399,7 +399,7 @@ confirm_dat
                  
                 clsLISAppReportInfo_VO  p_objLISAppReportInfo = new clsLISAppReportInfo_VO();
                 // 初始报告状态
-                p_objLISAppReportInfo.m_enuReportStatus = LisReportStatus.Register;
+                p_objLISAppReportInfo.m_enuReportStatus = LisReportStatus.InitialStatus;
                 p_objLISAppReportInfo.m_intREPORT_PRINT_CHR = 0;
                 p_objLISAppReportInfo.m_strMODIFY_DAT = dateNow;
                 p_objLISAppReportInfo.m_strOPERATOR_ID_CHR = p_objAppMain.m_strOperatorID;
@@ -419,7 +419,7 @@ confirm_dat
                 // 患者类型（门诊，住院，体检）
                 p_objSampleInfo.m_enuPatientType = p_objAppMain.m_enuPatientType;
                 // 标本状态（收样）
-                p_objSampleInfo.m_enuSampleStatus = LisSampleStatus.Accept;
+                p_objSampleInfo.m_enuSampleStatus = LisSampleStatus.Acceptance;
 
                 p_objSampleInfo.m_intEMERGENCY_INT = p_objAppMain.m_intEMERGENCY_INT;
                 p_objSampleInfo.m_intFORM_INT = p_objAppMain.m_intFORM_INT;
@@ -480,7 +480,7 @@ confirm_dat
 
                 p_objLisAppLightVO = new clsLisApplLight_VO();
                 p_objLisAppLightVO.m_intReportPrint = 0;
-                p_objLisAppLightVO.m_enuReportStatus = LisReportStatus.Register;
+                p_objLisAppLightVO.m_enuReportStatus = LisReportStatus.InitialStatus;
                 p_objLisAppLightVO.m_strAppAcceptDate = p_objSampleInfo.m_strACCEPT_DAT;
                 p_objLisAppLightVO.m_strApplicationID = p_objLisInfo.m_strAPPLICATION_ID_CHR;
                 p_objLisAppLightVO.m_strBarCode = p_objSampleInfo.m_strBARCODE_VCHR;
@@ -803,16 +803,16 @@ confirm_dat
                                 {
                                     case 1:
                                         // 标本状态（收样）
-                                        p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.Accept;
+                                        p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.Acceptance;
                                         p_objLisSampleInfo.m_strACCEPT_DAT = dateNow;
                                         break;
                                     case 2:
                                         // 标本状态（采样）
-                                        p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.SampleIn;
+                                        p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.Collected;
                                         break;
                                     default:
                                         // 标本状态（生成）
-                                        p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.New;
+                                        p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.InitialStatus;
                                         break;
                                 }
 
@@ -937,7 +937,7 @@ confirm_dat
                                     objApplyItemUnit = p_objSampleUnit.m_lstApplArr[i1];
 
                                     clsLISAppInfo_VO p_objLisInfo = new clsLISAppInfo_VO();
-                                    p_objLisInfo.m_enuAppStatus = LisAppStatus.new_Availd;
+                                    p_objLisInfo.m_enuAppStatus = LisAppStatus.InitialStatus;
 
                                     blnIsEmer = false;
                                     for (int i2 = 0; i2 < objApplyItemUnit.m_lstApplUnit.Count; i2++)
@@ -1008,7 +1008,7 @@ confirm_dat
 
                                     clsLISAppReportInfo_VO p_objLISAppReportInfo = new clsLISAppReportInfo_VO();
                                     // 初始报告状态
-                                    p_objLISAppReportInfo.m_enuReportStatus = LisReportStatus.Register;
+                                    p_objLISAppReportInfo.m_enuReportStatus = LisReportStatus.InitialStatus;
                                     p_objLISAppReportInfo.m_intREPORT_PRINT_CHR = 0;
                                     p_objLISAppReportInfo.m_strMODIFY_DAT = dateNow;
                                     p_objLISAppReportInfo.m_strOPERATOR_ID_CHR = p_objAppMainInfo.m_strOperatorID;
@@ -1133,16 +1133,16 @@ confirm_dat
                     {
                         case 1:
                             // 标本状态（收样）
-                            p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.Accept;
+                            p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.Acceptance;
                             p_objLisSampleInfo.m_strACCEPT_DAT = dateNow;
                             break;
                         case 2:
                             // 标本状态（采样）
-                            p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.SampleIn;
+                            p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.Collected;
                             break;
                         default:
                             // 标本状态（生成）
-                            p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.New;
+                            p_objLisSampleInfo.m_enuSampleStatus = LisSampleStatus.InitialStatus;
                             break;
                     }
 
@@ -1252,7 +1252,7 @@ confirm_dat
                         objApplyItemUnit = p_objSampleUnit.m_lstApplArr[i1];
 
                         clsLISAppInfo_VO p_objLisInfo = new clsLISAppInfo_VO();
-                        p_objLisInfo.m_enuAppStatus = LisAppStatus.new_Availd;
+                        p_objLisInfo.m_enuAppStatus = LisAppStatus.InitialStatus;
 
                         blnIsEmer = false;
                         for (int i2 = 0; i2 < objApplyItemUnit.m_lstApplUnit.Count; i2++)
@@ -1323,7 +1323,7 @@ confirm_dat
 
                         clsLISAppReportInfo_VO p_objLISAppReportInfo = new clsLISAppReportInfo_VO();
                         // 初始报告状态
-                        p_objLISAppReportInfo.m_enuReportStatus = LisReportStatus.Register;
+                        p_objLISAppReportInfo.m_enuReportStatus = LisReportStatus.InitialStatus;
                         p_objLISAppReportInfo.m_intREPORT_PRINT_CHR = 0;
                         p_objLISAppReportInfo.m_strMODIFY_DAT = dateNow;
                         p_objLISAppReportInfo.m_strOPERATOR_ID_CHR = p_objAppMainInfo.m_strOperatorID;
@@ -3392,26 +3392,26 @@ values
                 return 0;
             }
           
-            LisSampleStatus enmSampleStatus = LisSampleStatus.New;
+            LisSampleStatus enmSampleStatus = LisSampleStatus.InitialStatus;
             bool blnIsOGTT = false;
 
             clsHRPTableService objHRPSql = new clsHRPTableService();
             string strPrintSettingValue = objHRPSql.m_strGetSysSettingValue("4002", p_strHjalririaID);
             string strNoPrintSettingValue = objHRPSql.m_strGetSysSettingValue("4003", p_strHjalririaID);//继续执行是否打印参数设置参数，2010-07-15 多种标本打印
 
-            // Setting 4002 picks the status of copied samples: "1" gives Accept, "2" gives
-            // SampleIn, and any other value gives New. This matches the numeric flow in
+            // Setting 4002 picks the status of copied samples: "1" gives Acceptance, "2" gives
+            // Collected, and any other value gives InitialStatus. This matches the numeric flow in
             // m_lngCreateApplication.
             switch(strPrintSettingValue)
             {
                 case "1":
-                    enmSampleStatus = LisSampleStatus.Accept;
+                    enmSampleStatus = LisSampleStatus.Acceptance;
                     break ;
                 case "2":
-                    enmSampleStatus = LisSampleStatus.SampleIn;
+                    enmSampleStatus = LisSampleStatus.Collected;
                     break ;
                 default:
-                    enmSampleStatus = LisSampleStatus.New;
+                    enmSampleStatus = LisSampleStatus.InitialStatus;
                     break;
             }
 

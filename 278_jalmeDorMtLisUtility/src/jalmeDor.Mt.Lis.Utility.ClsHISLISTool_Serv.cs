@@ -71,7 +71,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 // The exception is logged but not rethrown. lngRes keeps its last value, which may
                 // already be positive.
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             finally
             {

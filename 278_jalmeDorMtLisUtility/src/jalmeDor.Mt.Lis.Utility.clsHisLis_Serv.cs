@@ -38,7 +38,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 p_strErrorMsg = "创建检验申请单失败！ \r\n" + exp.Message;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
 
                 blnRes = false;
             }
@@ -86,7 +86,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
 
             return blnRes;
@@ -123,7 +123,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
 
             return blnRes;
@@ -165,7 +165,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 p_strErrorMsg = "作废\\重建相关检验申请单失败！" + exp.Message;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
 
             return blnRes;
@@ -198,7 +198,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             return blnRes;
         }
@@ -238,7 +238,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             return blnRes;
         }
@@ -285,7 +285,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
 
             return blnRes;
@@ -324,7 +324,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 p_strErrorMsg = "作废医嘱对应检验申请单失败！" + "\r\n" + exp.Message;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             return blnRes;
         }
@@ -363,7 +363,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             return blnRes;
         }
@@ -394,7 +394,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             return blnRes;
         }
@@ -430,7 +430,7 @@ namespace jalmeDor.Mt.Lis.Utility
                 blnRes = false;
 
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(exp);
+                objLogger.LogDetailError(exp, false);
             }
             return blnRes;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using jalmeDor.Base.HRPService;
+using jalmeDor;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Pub.Utility;

@@ -4,6 +4,7 @@ using System.Data;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
+using jalmeDor;
 
 namespace Mwldeamon_wcf.Svc
 {

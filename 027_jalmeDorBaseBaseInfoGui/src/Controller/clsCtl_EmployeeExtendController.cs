@@ -4,13 +4,11 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Util;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Wts.Proxy;
  
 
 namespace jalmeDor.Base.BaseInfo.Gui.Controller
@@ -347,7 +345,7 @@ namespace jalmeDor.Base.BaseInfo.Gui.Controller
             lngRes = objEmpExtend.m_lngUpdateOrInsert(m_objViewer.strEmpId,objEmpVO);
             if (lngRes > 0)
             {
-                MessageBoxEx.Show("保存成功！");
+                jalmeDor.Base.Control.UCMessageBoxEx.Show("保存成功！");
             }
 
         }
@@ -383,7 +381,7 @@ namespace jalmeDor.Base.BaseInfo.Gui.Controller
         /// Returns true when the control's text is empty and marks it with senderName. Otherwise it
         /// clears any earlier mark. A combo showing its blank row counts as empty.
         /// </summary>
-        public bool m_mthTextItemIsEmty(Control senderID, string senderName)
+        public bool m_mthTextItemIsEmty(System.Windows.Forms.Control senderID, string senderName)
         {
             bool isempty = false;
             if (string.IsNullOrEmpty(senderID.Text))

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 
 using jalmeDor;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Gui.Domain;
+using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Gui;
 using System.Windows.Forms;

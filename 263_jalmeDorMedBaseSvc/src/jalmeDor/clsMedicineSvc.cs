@@ -13,7 +13,6 @@ using jalmeDor;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Base.MiddleTier.Common;
 #endregion
 
 namespace jalmeDor
