@@ -582,3 +582,185 @@ do $$ begin
         create operator public.!~~ (leftarg = numeric, rightarg = text, function = public.ora_notlike_nt);
     end if;
 end $$;
+
+-- ---------------------------------------------------------------------------------------------
+-- 基础字典(036 Base.Dict.Gui)各界面加载时查询而 schema.sql 中没有的表(列取自 037 服务的SQL)
+create table if not exists t_bse_bih_orderdic (
+    orderdicid_chr             varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    name_chr                   varchar(200),
+    des_vchr                   varchar(500),
+    usercode_chr               varchar(50),
+    wbcode_chr                 varchar(50),
+    pycode_chr                 varchar(50),
+    ordercateid_chr            varchar(20),
+    itemid_chr                 varchar(20),
+    nullitemuseunit_chr        varchar(20),
+    nullitemdosetypeid_chr     varchar(20),
+    engname_vchr               varchar(200),
+    commname_vchr              varchar(200),
+    status_int                 numeric(1) default 1,
+    isdedicated                numeric(1) default 0,
+    deleted_int                numeric(1) default 0,
+    primary key (orderdicid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_aid_bih_orderdic_charge (
+    ocmapid_chr                varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    orderdicid_chr             varchar(20),
+    itemid_chr                 varchar(20),
+    qty_int                    numeric(12,4),
+    type_int                   numeric(2),
+    usescope_int               numeric(1) default 0,
+    continueusetype_int        numeric(1) default 0,
+    continuefreqid_chr         varchar(20),
+    plusflag_int               numeric(1) default 0,
+    executeflag_int            numeric(1) default 0,
+    executedeptid_chr          varchar(20),
+    inureflag_int              numeric(1) default 0,
+    deleted_int                numeric(1) default 0,
+    primary key (ocmapid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_bse_bih_orderdic_execdept (
+    hjalririaid_chr            varchar(10) not null,
+    orderdicid_chr             varchar(20) not null,
+    execdeptid_chr             varchar(20) not null,
+    flag_int                   numeric(1) not null
+);
+
+create table if not exists t_bse_chargeitem (
+    itemid_chr                 varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    itemname_vchr              varchar(200),
+    itemcode_vchr              varchar(50),
+    itemsrcid_vchr             varchar(50),
+    itemsrctype_int            numeric(2),
+    itemspec_vchr              varchar(200),
+    itemunit_chr               varchar(20),
+    itemopunit_chr             varchar(20),
+    itemipunit_chr             varchar(20),
+    itemprice_mny              numeric(14,4),
+    packqty_dec                numeric(12,4),
+    dosage_dec                 numeric(12,4),
+    dosageunit_chr             varchar(20),
+    ifstop_int                 numeric(1) default 0,
+    ipchargeflg_int            numeric(1) default 0,
+    deleted_int                numeric(1) default 0,
+    primary key (itemid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_aid_bih_ordercate (
+    ordercateid_chr            varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    name_chr                   varchar(100),
+    usercode_vchr              varchar(50),
+    des_vchr                   varchar(200),
+    appendviewtype_int         numeric(2),
+    autoshow_int               numeric(2),
+    changetype_int             numeric(2),
+    classname_vchr             varchar(200),
+    createchargetype           numeric(2),
+    dllname_vchr               varchar(200),
+    dosageviewtype             numeric(2),
+    exappendfirsttime_int      numeric(2),
+    feqviewtype                numeric(2),
+    isattach_int               numeric(2),
+    iscontrolmoney             numeric(2),
+    opradd_vchr                varchar(200),
+    oprupd_vchr                varchar(200),
+    orderselect_int            numeric(2),
+    orderseq_int               numeric(4),
+    qtyviewtype_int            numeric(2),
+    sameorder_int              numeric(2),
+    sourcetable_vchr           varchar(100),
+    tablepk_vchr               varchar(100),
+    usageviewtype              numeric(2),
+    viewname_vchr              varchar(100),
+    primary key (ordercateid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_bse_bih_specordercate (
+    hjalririaid_chr            varchar(10) not null primary key,
+    ischeckmed                 numeric(1),
+    iscontrlmoneyactived       numeric(1),
+    ishosnumatuo               numeric(1),
+    isorderexclude             numeric(1),
+    leaverange_int             numeric(4),
+    seq_int                    numeric(4),
+    autochargeitemtype         varchar(20),
+    bedchargecate              varchar(20),
+    confreqid_chr              varchar(20),
+    eatdiccate                 varchar(20),
+    freqid_chr                 varchar(20),
+    nursecate                  varchar(20),
+    ordercateid_leave_chr      varchar(20),
+    ordercateid_medicine_chr   varchar(20),
+    ordercateid_transfer_chr   varchar(20),
+    usageid_chr                varchar(20),
+    ordercateid_lis_chr        varchar(20),
+    mid_medicine_chr           varchar(20),
+    ordercateid_cmh_vchr       varchar(100)
+);
+
+create table if not exists t_bse_usagetype (
+    usageid_chr                varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    usagename_vchr             varchar(100),
+    usercode_chr               varchar(50),
+    pycode_vchr                varchar(50),
+    wbcode_vchr                varchar(50),
+    primary key (usageid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_aid_recipefreq (
+    freqid_chr                 varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    freqname_chr               varchar(100),
+    usercode_chr               varchar(50),
+    primary key (freqid_chr, hjalririaid_chr)
+);
+
+create table if not exists ar_apply_typelist (
+    typeid                     numeric(10) not null,
+    hjalririaid_chr            varchar(10) not null,
+    typetext                   varchar(100),
+    primary key (typeid, hjalririaid_chr)
+);
+
+create table if not exists ar_apply_partlist (
+    partid                     numeric(10) not null,
+    hjalririaid_chr            varchar(10) not null,
+    partname                   varchar(100),
+    assistcode_chr             varchar(50),
+    pycode_vchr                varchar(50),
+    deleted                    numeric(1) default 0,
+    primary key (partid, hjalririaid_chr)
+);
+
+create table if not exists t_aid_lis_apply_unit (
+    apply_unit_id_chr          varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    apply_unit_name_vchr       varchar(100),
+    py_code_chr                varchar(50),
+    wb_code_chr                varchar(50),
+    primary key (apply_unit_id_chr, hjalririaid_chr)
+);
+
+create table if not exists t_aid_lis_sampletype (
+    sample_type_id_chr         varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    sample_type_desc_vchr      varchar(100),
+    pycode_chr                 varchar(50),
+    primary key (sample_type_id_chr, hjalririaid_chr)
+);
+
+create table if not exists t_aid_dtallergicmed (
+    medcode_vchr               varchar(50) not null,
+    hjalririaid_chr            varchar(10) not null,
+    medname_vchr               varchar(200),
+    pycode_vchr                varchar(50),
+    deleted_int                numeric(1) default 0,
+    primary key (medcode_vchr, hjalririaid_chr)
+);

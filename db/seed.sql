@@ -93,3 +93,22 @@ on conflict do nothing;
 insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, shortno_chr, code_vchr, parentid, status_int, category_int, inpatientoroutpatient_int)
 values ('0000001', '0000001', '示范医院', '0000001', '01', '0', 1, 0, 0)
 on conflict do nothing;
+
+-- 基础字典 (036)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1100', '0000001', '基础字典', null, null, null, 0, 0, 0, 11, 1, null, 0, '基础字典 / 报表'),
+    ('1101', '0000001', '诊疗项目维护', 'Base.Dict.Gui.dll', 'jalmeDor.Base.Dict.Gui.frmOrderdic', 'Show', 0, 0, 1, 1, 1, '1100', 0, '诊疗项目维护'),
+    ('1102', '0000001', '诊疗项目别名管理', 'Base.Dict.Gui.dll', 'jalmeDor.Base.Dict.Gui.frmAliasOrder', 'Show', 0, 0, 1, 2, 1, '1100', 0, '诊疗项目别名管理'),
+    ('1103', '0000001', '药物过敏字典维护', 'Base.Dict.Gui.dll', 'jalmeDor.Base.Dict.Gui.frmAidDtallergicMed', 'Show', 0, 0, 1, 3, 1, '1100', 0, '药物过敏字典维护'),
+    ('1104', '0000001', '申请单元配置', 'Base.Dict.Gui.dll', 'jalmeDor.Base.Dict.Gui.frmApplyTypeConfig', 'Show', 0, 0, 1, 4, 1, '1100', 0, '申请单元配置'),
+    ('1105', '0000001', 'LoginFile导入数据库', 'Base.Dict.Gui.dll', 'jalmeDor.Base.Dict.Gui.frmLoginFile', 'Show', 0, 0, 1, 5, 1, '1100', 0, 'LoginFile导入数据库')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1100', '0000001'), ('0000001', '1101', '0000001'), ('0000001', '1102', '0000001'),
+    ('0000001', '1103', '0000001'), ('0000001', '1104', '0000001'), ('0000001', '1105', '0000001')
+on conflict do nothing;

@@ -164,7 +164,9 @@ namespace jalmeDor.Base.Control
             // 设计器代码中的另一套名称
             Normal = WhiteStyle,
             Primary = BlueStyle,
-            ImageButton = DefaultStyle
+            ImageButton = DefaultStyle,
+            Nomal = WhiteStyle,
+            Menu = DefaultStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

@@ -89,7 +89,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		private DataTable m_dtbNewControls;
 		private clsPbreportVO m_objReport;
 
-		private Control m_Control = null;
+		private System.Windows.Forms.Control m_Control = null;
 		private int currentX;
 		private int currentY;
 
@@ -229,9 +229,9 @@ namespace jalmeDor.Base.CustomReport.Gui
 	        m_panDesignContainer.Controls.Clear();
 	        m_dtbControls.Rows.Clear();
 
-	        Control[] t_objContainers = new Control[p_objResultArr.Length];
+	        System.Windows.Forms.Control[] t_objContainers = new System.Windows.Forms.Control[p_objResultArr.Length];
 	        int intRet = -1;
-	        Control c;
+	        System.Windows.Forms.Control c;
 
 	        foreach (clsPbreport_ctlVO v in p_objResultArr)
 	        {
@@ -350,7 +350,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		/// <param name="e"></param>
 		private void m_mthAddControl(System.Windows.Forms.MouseEventArgs e)
 		{
-            Control c =null;
+            System.Windows.Forms.Control c =null;
 			this.m_panDesignContainer.Cursor = Cursors.Default;
 			clsPbreport_ctlVO one = new clsPbreport_ctlVO();
 			switch(m_controlType)
@@ -440,7 +440,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		/// <returns></returns>
 		private int m_intFindControl(int ret)
 		{
-			foreach( Control one in m_panDesignContainer.Controls)
+			foreach( System.Windows.Forms.Control one in m_panDesignContainer.Controls)
 			{
 				switch(m_controlType)
 				{
@@ -510,7 +510,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		/// 选中时在控件的四周出现虚线框
 		/// </summary>
 		/// <param name="sender"></param>
-		private void m_mthDrawRectangle(Control sender)
+		private void m_mthDrawRectangle(System.Windows.Forms.Control sender)
 		{
 			//四周画虚线
 			g.Clear(SystemColors.Control);
@@ -600,7 +600,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		{
 			tempX = e.X;
 			tempY = e.Y;
-			Control c = (Control)sender;
+			System.Windows.Forms.Control c = (System.Windows.Forms.Control)sender;
 			tempwith = c.Size.Width;
 			temHeight = c.Size.Height;
 	       
@@ -615,7 +615,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		/// <param name="e"></param>
 		private void Control_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			Control c = (Control)sender;
+			System.Windows.Forms.Control c = (System.Windows.Forms.Control)sender;
 			
 			if(e.Button==MouseButtons.Left)
 			{
@@ -692,7 +692,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		/// <param name="e"></param>
 		private void Control_MouseUp(object sender,MouseEventArgs e)
 		{
-			m_mthDrawRectangle((Control)sender);
+			m_mthDrawRectangle((System.Windows.Forms.Control)sender);
 		}
 
 		/// <summary>
@@ -702,7 +702,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		/// <param name="e"></param>
 		private void Control_MouseLeave(object sender,EventArgs e)
 		{
-			((Control)sender).Cursor = Cursors.SizeAll; 
+			((System.Windows.Forms.Control)sender).Cursor = Cursors.SizeAll; 
 		}
 
 		/// <summary>
@@ -809,7 +809,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 					this.m_objReport.m_intTEXTPERCENT_VCHR=(int)e.ChangedItem.Value;
                     System.Type thisType;
                     PropertyInfo pinfo;
-                    foreach (Control c in m_panDesignContainer.Controls)
+                    foreach (System.Windows.Forms.Control c in m_panDesignContainer.Controls)
 					{
                         thisType = c.GetType();
                         if (thisType.FullName == "com.obsania.jalmeDor.gui.HIS.Utility.UCtlDwPrtPreview")
@@ -823,7 +823,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 					this.m_objReport.m_intPAGEPERCENT_VCHR=(int)e.ChangedItem.Value;
                     System.Type thisType1;
                     PropertyInfo pinfo1;
-                    foreach (Control c in m_panDesignContainer.Controls)
+                    foreach (System.Windows.Forms.Control c in m_panDesignContainer.Controls)
 					{
                         thisType1 = c.GetType();
                         if (thisType1.FullName == "com.obsania.jalmeDor.gui.HIS.Utility.UCtlDwPrtPreview")
@@ -1075,7 +1075,7 @@ namespace jalmeDor.Base.CustomReport.Gui
                 clsPbreport_ctlVO objTipo;
 
                 //记录画布控件
-                foreach (Control one in m_panDesignContainer.Controls)
+                foreach (System.Windows.Forms.Control one in m_panDesignContainer.Controls)
                 {
                     objTipo = (clsPbreport_ctlVO)one.Tag;
                     if (objTipo.m_intSEQ_INT < 1)
@@ -1112,7 +1112,7 @@ namespace jalmeDor.Base.CustomReport.Gui
                 }
                 else
                 {
-                    foreach (Control one in m_panDesignContainer.Controls)
+                    foreach (System.Windows.Forms.Control one in m_panDesignContainer.Controls)
                     {
                         objTipo = (clsPbreport_ctlVO)one.Tag;
                         if (objTipo.m_intSEQ_INT >= 1)
@@ -1283,7 +1283,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		{
 			int intRet=0;
 			p_objControlArr = new clsPbreport_ctlVO[m_panDesignContainer.Controls.Count];
-			foreach(Control objControl in m_panDesignContainer.Controls)
+			foreach(System.Windows.Forms.Control objControl in m_panDesignContainer.Controls)
 			{
                 clsPbreport_ctlVO objTipo = (clsPbreport_ctlVO)objControl.Tag;
                 objTipo.m_intCTLORDER_INT = objControl.TabIndex;

@@ -114,9 +114,9 @@ namespace jalmeDor.Base.CustomReport.Gui
         public void m_mthAddControl(clsPbreport_ctlVO[] p_objResultArr)
         {
             this.Text = m_objReportVO.m_strREPORTNAME_VCHR;
-            Control[] control = new Control[p_objResultArr.Length];
+            System.Windows.Forms.Control[] control = new System.Windows.Forms.Control[p_objResultArr.Length];
             Int32 intIndex = -1;
-            Control objControl = null;
+            System.Windows.Forms.Control objControl = null;
             foreach (clsPbreport_ctlVO objCtlInfo in p_objResultArr)
             {
                 switch (objCtlInfo.m_strCTLCLASSNAME_VCHR)
@@ -285,7 +285,7 @@ namespace jalmeDor.Base.CustomReport.Gui
             m_strSQL = m_objReportVO.m_strSQLDESC_VCHR;
 
             //遍历Control控件，获取需要修改或替换的条件
-            foreach (Control controlItem in this.Controls)
+            foreach (System.Windows.Forms.Control controlItem in this.Controls)
             {
                 if ((controlItem is ctlTextBoxItemSelected))
                 {
@@ -406,7 +406,7 @@ namespace jalmeDor.Base.CustomReport.Gui
                 {
                     String value1 = "";
                     String value2 = "";
-                    foreach (Control item in this.Controls)
+                    foreach (System.Windows.Forms.Control item in this.Controls)
                     {
                         if (item is DateTimePicker)
                         {

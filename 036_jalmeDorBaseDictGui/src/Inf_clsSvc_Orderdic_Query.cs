@@ -1,6 +1,6 @@
 namespace jalmeDor.Base.Dict.Gui {
 	using System.Data;
-	using DataWindow;
+	using Sybase.DataWindow;
 	using System.Security.Principal;
 	using jalmeDor.Base.ObjectGenerator;
 	using jalmeDor.Base.ValueObject;
