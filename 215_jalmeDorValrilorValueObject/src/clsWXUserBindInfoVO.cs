@@ -11,6 +11,8 @@ namespace jalmeDor.Valrilor.ValueObject
         public string m_strName = string.Empty;
         public string m_strSex = string.Empty;
         public string m_strWXID = string.Empty;
+        public string m_strIDCard = string.Empty;
+        public string m_strAddress = string.Empty;
         /// <summary>
         /// -1 marks a status never set, so zero is a real value.
         /// </summary>

@@ -16,6 +16,9 @@ using System.Collections;
 using System.Data;
 using System.Collections.Generic;
 using jalmeDor.Pub.Utility;
+using clsPatient_VO = jalmeDor.Opd.ValueObject.clsPatient_VO;
+using clsclsPatientIdxVO = jalmeDor.Base.ValueObject.clsclsPatientIdxVO;
+using clsPatientCardVO = jalmeDor.Base.ValueObject.clsPatientCardVO;
 
 
 #endregion

@@ -4,23 +4,15 @@ using System.IO;
 using System.Collections;
 using System.Data.SqlClient;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Connection;
 using System.Collections.Generic;
-using jalmeDor.PublicMethod.IntegralBusiness;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Opd.ValueObject;
-using jalmeDor.Opd.Charge.Wcf.Inf;
 using jalmeDor.Opd.Charge.Gui;
 
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Opd.Operation.Gui;
 using jalmeDor.Valrilor.WebInvoking.Gui;
-using jalmeDor.Valrilor.Base.Wcf.Inter;
-using jalmeDor.Opd.QMedOrder.Gui;
 
-using jalmeDor.OP.Prt.Gui;
-using jalmeDor.ValueObject;
 using jalmeDor.Pub.Utility;
 
 

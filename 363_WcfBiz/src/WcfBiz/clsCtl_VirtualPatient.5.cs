@@ -1,9 +1,7 @@
 using jalmeDor;
 using System;
 using System.Collections;
-using Opd.Gui;
 using System.Data;
-using Lis.ValueObject;
 using System.Windows.Forms;
 using jalmeDor.Pub;
 using System.Collections.Generic;
@@ -13,14 +11,11 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
-using weixin.utility;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.HRPService.Gui;
 using System.Security.Principal;
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Pub.CryptographyLib.DataConvert;
 
 namespace WcfBiz
 {
@@ -28,13 +23,8 @@ namespace WcfBiz
     /// Works out outpatient charge breakdowns, drug windows, stock deduction and imaging requests,
     /// and saves orders and reads registrations through middleware services.
     /// </summary>
-    public class clsCtl_VirtualPatient
+    public partial class clsCtl_VirtualPatient
     {
-        /// <summary>
-        /// The account id is written as the phone column of saved orders and passed to the
-        /// order-save and bound-card calls.
-        /// </summary>
-        private string m_strAccountId;
         #region  私有方法
         /// <summary>
         /// Builds one row per charge item with untyped columns. Total is the rounded line amount,

@@ -8,7 +8,6 @@ using jalmeDor.Opd.ValueObject;
 using jalmeDor.Valrilor.WebInvoking.Gui;
 using jalmeDor.Base.PatientReport.Gui;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Opd.Doctor.Gui;
 
 namespace WcfBiz
 {

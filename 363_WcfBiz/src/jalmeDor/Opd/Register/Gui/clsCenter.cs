@@ -3,6 +3,10 @@ using System.Data;
 using System.Security.Principal;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Opd.ValueObject;
+using clsclsPatientIdxVO = jalmeDor.Base.ValueObject.clsclsPatientIdxVO;
+using clsPatientCardVO = jalmeDor.Base.ValueObject.clsPatientCardVO;
+using clsPatientPayTypeVO = jalmeDor.Ipd.ValueObject.clsPatientPayTypeVO;
+using clsDict_VO = jalmeDor.Ipd.ValueObject.clsDict_VO;
 
 namespace jalmeDor.Opd.Register.Gui
 {

@@ -2,8 +2,6 @@ using System.Security.Principal;
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Global.ValueObject;
-using jalmeDor.Base.Global.Utility;
 
 namespace jalmeDor.Valrilor.WebInvoking.Gui
 {
