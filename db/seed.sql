@@ -112,3 +112,24 @@ values
     ('0000001', '1100', '0000001'), ('0000001', '1101', '0000001'), ('0000001', '1102', '0000001'),
     ('0000001', '1103', '0000001'), ('0000001', '1104', '0000001'), ('0000001', '1105', '0000001')
 on conflict do nothing;
+
+-- 公共工具 (332, 339)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1300', '0000001', '公共工具', null, null, null, 0, 0, 0, 13, 1, null, 0, '公共工具'),
+    ('1301', '0000001', '检验检查图谱', 'Pub.DictionaryTool.Gui.dll', 'jalmeDor.Pub.DictionaryTool.Gui.frmAtlasForCheckLab', 'Show', 0, 0, 1, 1, 1, '1300', 0, '检验检查图谱'),
+    ('1302', '0000001', '病历元素字典', 'Pub.DictionaryTool.Gui.dll', 'jalmeDor.Pub.DictionaryTool.Gui.frmCaseElementDict', 'Show', 0, 0, 1, 2, 1, '1300', 0, '病历元素字典'),
+    ('1303', '0000001', '病历项目类型字典', 'Pub.DictionaryTool.Gui.dll', 'jalmeDor.Pub.DictionaryTool.Gui.frmCaseItemTypeDict', 'Show', 0, 0, 1, 3, 1, '1300', 0, '病历项目类型字典'),
+    ('1304', '0000001', '医院感染标准', 'Pub.DictionaryTool.Gui.dll', 'jalmeDor.Pub.DictionaryTool.Gui.frmHjalririaInfectionStandard', 'Show', 0, 0, 1, 4, 1, '1300', 0, '医院感染标准'),
+    ('1305', '0000001', '疾病描述', 'Pub.DictionaryTool.Gui.dll', 'jalmeDor.Pub.DictionaryTool.Gui.frmIllnessDesc', 'Show', 0, 0, 1, 5, 1, '1300', 0, '疾病描述'),
+    ('1306', '0000001', '病症对照', 'Pub.DictionaryTool.Gui.dll', 'jalmeDor.Pub.DictionaryTool.Gui.frmIssnessSymptomParallelism', 'Show', 0, 0, 1, 6, 1, '1300', 0, '病症对照'),
+    ('1307', '0000001', '模板维护', 'Pub.Template.Gui.dll', 'jalmeDor.Pub.Template.Gui.clsTemplateClient', 'm_mthEMRShowManageTemplate', 0, 0, 0, 7, 1, '1300', 0, '模板维护')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1300', '0000001'), ('0000001', '1301', '0000001'), ('0000001', '1302', '0000001'), ('0000001', '1303', '0000001'),
+    ('0000001', '1304', '0000001'), ('0000001', '1305', '0000001'), ('0000001', '1306', '0000001'), ('0000001', '1307', '0000001')
+on conflict do nothing;

@@ -166,7 +166,11 @@ namespace jalmeDor.Base.Control
             Primary = BlueStyle,
             ImageButton = DefaultStyle,
             Nomal = WhiteStyle,
-            Menu = DefaultStyle
+            Menu = DefaultStyle,
+            White = WhiteStyle,
+            Blue = BlueStyle,
+            阴影及背景,
+            TextllWithFrame_Style
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

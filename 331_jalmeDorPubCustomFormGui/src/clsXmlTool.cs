@@ -1041,7 +1041,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             /// <param name="p_strNewXml"></param>
             public static void s_strGetRightandSuper(string oldText, string oldXml, out string p_strNewText,out string p_strNewXml) 
             {
-                clsPrintRichTextContext superContext = new clsPrintRichTextContext(Color.Blue, new Font("", 11f));
+                jalmeDor.Base.Control.clsPrintRichTextContext superContext = new jalmeDor.Base.Control.clsPrintRichTextContext(Color.Blue, new Font("", 11f));
                 superContext.m_mthGetSuperText(oldText, oldXml, out p_strNewText, out p_strNewXml);
             }
 

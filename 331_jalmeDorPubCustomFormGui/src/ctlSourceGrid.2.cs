@@ -8,7 +8,7 @@ using SourceGrid;
 
 namespace jalmeDor.Pub.CustomForm.Gui
 {
-    public partial class ctlSourceGrid : SourceGrid.Grid, jalmeDor.Base.Control.infPublicFuntion
+    public partial class ctlSourceGrid : SourceGrid.Grid, infPublicFuntion
     {
         #region 表格大小随窗体大小修改
         void ctlSourceGrid_SizeChanged(object sender, EventArgs e)

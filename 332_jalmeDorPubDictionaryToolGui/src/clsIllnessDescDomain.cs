@@ -6,20 +6,11 @@ using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Gui;
-using jalmeDor.Pub.Utility.ServiceInterface;
 using System.Runtime.Serialization.Json;
 using System.IO;
-using jalmeDor.Pub.Utility.ValueObject;
-using jalmeDor.Pub.Utility.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Gui.Event;
-using jalmeDor.Pub.DictionaryTool.ServiceInterface;
-using jalmeDor.Pub.Utility.Control;
-using jalmeDor.Pub.DictionaryTool.Gui.EndemicManager.ValueObject;
-using jalmeDor.Pub.Utility.Gui.ValueObject;
-using jalmeDor.Pub.Utility.Gui.Remoting;
 
 namespace jalmeDor.Pub.DictionaryTool.Gui
 {

@@ -8,7 +8,6 @@ using jalmeDor.Base.ValueObject;
 using jalmeDor.Base;
 using jalmeDor.Base.Global;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Base.Main.Utility;
 namespace jalmeDor.Pub.DictionaryTool.Gui
 {
     public class frmAtlasForCheckLabMessage : System.Windows.Forms.Form

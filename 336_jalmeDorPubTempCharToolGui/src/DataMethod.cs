@@ -8,7 +8,6 @@ using System.Drawing;
 using SourceGrid;
 using System.Xml;
 using System.Windows.Forms;
-using jalmeDor.Pub.TempCharTool.ValueObject.Common;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Pub.Utility;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using DevAge.Drawing;
-using DevAge.Drawing.BasicElements;
 using DevAge.Drawing.VisualElements;
 using SourceGrid;
 using SourceGrid.Cells.Editors;

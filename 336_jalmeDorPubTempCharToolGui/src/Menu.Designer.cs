@@ -1,4 +1,3 @@
-using Base.Control;
 
 namespace jalmeDor.Pub.TempCharTool.Gui
 {

@@ -1,6 +1,3 @@
-using Base.Control;
-using Base.PatientReport.Gui;
-using Pub.TempCharTool.ValueObject;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

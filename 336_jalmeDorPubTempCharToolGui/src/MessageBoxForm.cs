@@ -1,4 +1,3 @@
-using Base.Control;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -11,9 +11,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
 
-using Base.PatientReport.Gui.clsPatientReport;
-using Base.PatientReport.Gui.Report;
-using Base.PatientReport.Gui.Print;
 
 using jalmeDor.Pub.TempCharTool.ValueObject;
 using jalmeDor.Pub.Utility;

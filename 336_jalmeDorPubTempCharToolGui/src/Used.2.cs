@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
-using Emr.ValueObject;
 using System.Xml.Serialization;
 using jalmeDor.Pub.TempCharTool.ValueObject;
 using DevAge.Drawing;

@@ -11,15 +11,12 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.TempCharTool.ValueObject;
 using jalmeDor.Pub.TempCharTool.Dom;
-using jalmeDor.Base.PatientReport.Gui;
-using ValueObject;
 using jalmeDor.Emr.ValueObject;
 using System.IO;
 using SourceGrid;
 using SourceGrid.Cells;
 using SourceGrid.Cells.Views;
 using DevAge.Drawing;
-using jalmeDor.Base.Global.Bll;
 
 namespace jalmeDor.Pub.TempCharTool.Gui {
     public partial class Used : System.Windows.Forms.Form {
@@ -396,8 +393,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
                 areaList = value;
             }
         }
-        private List<jalmeDor.Base.Gui.ctlComboBox.Item> CboSelectArea = new List<jalmeDor.Base.Gui.ctlComboBox.Item>();
-        private List<jalmeDor.Base.Gui.ctlComboBox.Item> CboPatient = new List<jalmeDor.Base.Gui.ctlComboBox.Item>();
+        private List<ctlComboBox.Item> CboSelectArea = new List<ctlComboBox.Item>();
+        private List<ctlComboBox.Item> CboPatient = new List<ctlComboBox.Item>();
         #region 保存体温单数据
         private bool IsResult = true;
         #endregion

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base;
-using jalmeDor.Base.PatientReport.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;

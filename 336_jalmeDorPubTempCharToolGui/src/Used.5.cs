@@ -13,9 +13,7 @@ using SourceGrid;
 using SourceGrid.Cells;
 using DevAge.Windows.Forms;
 using DevAge.Drawing;
-using Daltelor.Base.PatientReport;
 
-using Pub.TempCharTool.ValueObject;
 #endregion
 
 #region 命名空间预留

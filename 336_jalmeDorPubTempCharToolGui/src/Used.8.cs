@@ -5,16 +5,13 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Virtual;
 using SourceGrid.Cells.Views;
-using SourceGrid.Conditions;
 using SourceGrid.Selection;
-using SourceGrid.Cells.DataModels;
 
 
 using System;
 using System.Windows.Forms;
 using jalmeDor;
 using DevAge.Drawing;
-using SourceGrid.Condition;
 
 using System.IO;
 
@@ -25,18 +22,14 @@ using System.Data;
 using System.Drawing.Drawing2D;
 
 
-using Base.Bll.DictionaryData;
-using Base.PatientReport.Gui;
 using System.Xml.Serialization;
 using System.Linq;
 using jalmeDor.Base.ObjectGenerator;
 
 using jalmeDor.Pub.TempCharTool.ValueObject;
 
-using Pub.Utility;
 using System.Runtime;
 
-using Base.ValueObject;
 namespace jalmeDor.Pub.TempCharTool.Gui
 {
     public partial class Used : Form

@@ -1,8 +1,5 @@
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Setting;
-using jalmeDor.Base.ObjectGenerator.DUMs;
-using jalmeDor.Base.PatientReport.Gui;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.TempCharTool.Gui.CustomCtl;
 using jalmeDor.Pub.TempCharTool.ValueObject;
@@ -12,8 +9,6 @@ using SourceGrid.Cells;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
 using SourceGrid.Cells.Virtual;
-using SourceGrid.Conditions;
-using SourceGrid.DataGridConversion;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -90,7 +85,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         public ToolStripButton toolStripButtonCenter;
         public ToolStripButton toolStripButtonRight;
         public ToolStripSplitButton toolStripSplitButtonForegroundColor;
-        public CheckBox ckbOnlyDisplayData;
+        public System.Windows.Forms.CheckBox ckbOnlyDisplayData;
         public ctlTabControls ctlTabControls1;
         private MyPanel tabPage1;
         private ctlCustomButton btnAddThing;

@@ -15,7 +15,6 @@ using System.Linq;
 using jalmeDor.Pub.TempCharTool.ValueObject;
 using Pub.TempCharTool.Svc;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Pub.TempCharTool.Domain;
 using jalmeDor.Base.Global.Info;
 using GridInfo = jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.GridInfo;
 using CellInfo = jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.CellInfo;

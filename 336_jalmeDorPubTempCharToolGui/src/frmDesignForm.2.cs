@@ -27,10 +27,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
 
         }
 
-        List<Control> lstTxtTime = new List<Control>();
 
-        List<string> FormMainID = new List<string>();
-        List<string> BConfigID = new List<string>();
 
         private void frmDesignForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -343,7 +340,6 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             }
 
         }
-        List<clsTempCharData.OneBCell> bigCellConfig;
         public List<clsTempCharData.OneBCell> BigCellConfig
         {
             set
@@ -387,7 +383,6 @@ namespace jalmeDor.Pub.TempCharTool.Gui
 
         }
 
-        List<clsTempCharData.ScaleYS> scaleYsall;
         public List<clsTempCharData.ScaleYS> ScaleYsAll
         {
             set

@@ -11,7 +11,6 @@ using SourceGrid.Cells.Views;
 using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Models;
 using DevAge.Drawing;
-using DevAge.ComponentModel;
 
 namespace jalmeDor.Pub.TempCharTool.Gui
 {

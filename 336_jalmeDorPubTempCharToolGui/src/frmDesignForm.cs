@@ -7,12 +7,9 @@ using System.Drawing.Imaging;
 using jalmeDor.Pub.TempCharTool.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;
-using Base.Global.Data;
 using System.Threading;
 using jalmeDor.Base.Gui;
-using Emr.ValueObject;
 using SourceGrid;
-using Pub.Utility;
 namespace jalmeDor.Pub.TempCharTool.Gui
 {	
     /// <summary>

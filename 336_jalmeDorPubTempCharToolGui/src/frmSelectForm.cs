@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Pub.TempCharTool.Gui;
 using Pub.TempCharTool.Svc;
-using jalmeDor.Pub.TempCharTool.Common;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Drawing;

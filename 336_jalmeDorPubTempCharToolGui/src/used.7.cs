@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Emr.ValueObject;
 using jalmeDor.Pub.TempCharTool.ValueObject;
 using SourceGrid;
 using SourceGrid.Cells;

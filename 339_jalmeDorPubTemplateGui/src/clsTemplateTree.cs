@@ -6,7 +6,6 @@ using System.Collections;
 using System.Resources;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.Pub;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 
