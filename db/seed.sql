@@ -133,3 +133,43 @@ values
     ('0000001', '1300', '0000001'), ('0000001', '1301', '0000001'), ('0000001', '1302', '0000001'), ('0000001', '1303', '0000001'),
     ('0000001', '1304', '0000001'), ('0000001', '1305', '0000001'), ('0000001', '1306', '0000001'), ('0000001', '1307', '0000001')
 on conflict do nothing;
+
+-- 体检 (322-327)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2400', '0000001', '体检', null, null, null, 0, 0, 0, 24, 1, null, 0, '体检'),
+    ('2401', '0000001', '体检仪器设备管理', 'Pe.Device.Gui.dll', 'jalmeDor.Pe.Device.Gui.frmDeviceDicManage', 'Show', 0, 0, 1, 1, 1, '2400', 0, '体检仪器设备管理'),
+    ('2402', '0000001', '体检仪器采集工作台', 'Pe.Device.Gui.dll', 'jalmeDor.Pe.Device.Gui.frmPeInstrumentConsole', 'Show', 0, 0, 1, 2, 1, '2400', 0, '体检仪器采集工作台'),
+    ('2403', '0000001', '体检结果文档管理', 'Pe.Device.Gui.dll', 'jalmeDor.Pe.Device.Gui.frmDoucmentManage', 'Show', 0, 0, 1, 3, 1, '2400', 0, '体检结果文档管理'),
+    ('2404', '0000001', '体检单位', 'Pe.Dict.Misc.Gui.dll', 'jalmeDor.Pe.Dict.Misc.Gui.frmEnterprise', 'Show', 0, 0, 1, 4, 1, '2400', 0, '体检单位'),
+    ('2405', '0000001', '职业工种', 'Pe.Dict.Misc.Gui.dll', 'jalmeDor.Pe.Dict.Misc.Gui.frmWorkType', 'Show', 0, 0, 1, 5, 1, '2400', 0, '职业工种'),
+    ('2406', '0000001', '体检项目维护', 'Pe.Dict.Project.Item.Gui.dll', 'jalmeDor.Pe.Dict.Project.Item.Gui.frmItem', 'Show', 0, 0, 1, 6, 1, '2400', 0, '体检项目维护'),
+    ('2407', '0000001', '体检项目与检验参数对照', 'Pe.Dict.Project.Item.Gui.dll', 'jalmeDor.Pe.Dict.Project.Item.Gui.frmDefLisItem', 'Show', 0, 0, 1, 7, 1, '2400', 0, '体检项目与检验参数对照'),
+    ('2408', '0000001', '体检套餐一览', 'Pe.Dict.Project.Gui.dll', 'jalmeDor.Pe.Dict.Project.Gui.frmItemSeriesList', 'Show', 0, 0, 1, 8, 1, '2400', 0, '体检套餐一览'),
+    ('2409', '0000001', '体检单元维护', 'Pe.Dict.Project.Gui.dll', 'jalmeDor.Pe.Dict.Project.Gui.frmUnitItem', 'Show', 0, 0, 1, 9, 1, '2400', 0, '体检单元维护'),
+    ('2410', '0000001', '体检疾病字典', 'Pe.Dict.Report.Gui.dll', 'jalmeDor.Pe.Dict.Report.Gui.frmPeDisease', 'Show', 0, 0, 1, 10, 1, '2400', 0, '体检疾病字典'),
+    ('2411', '0000001', '疾病建议字典', 'Pe.Dict.Report.Gui.dll', 'jalmeDor.Pe.Dict.Report.Gui.frmPeSuggestion', 'Show', 0, 0, 1, 11, 1, '2400', 0, '疾病建议字典'),
+    ('2412', '0000001', '项目常见结果维护', 'Pe.Dict.Report.Gui.dll', 'jalmeDor.Pe.Dict.Report.Gui.frmItemResult', 'Show', 0, 0, 1, 12, 1, '2400', 0, '项目常见结果维护'),
+    ('2413', '0000001', '诊断公式维护', 'Pe.Dict.Report.Gui.dll', 'jalmeDor.Pe.Dict.Report.Gui.frmFormula', 'Show', 0, 0, 1, 13, 1, '2400', 0, '诊断公式维护'),
+    ('2414', '0000001', '体检报告定义', 'Pe.Dict.Report.Gui.dll', 'jalmeDor.Pe.Dict.Report.Gui.frmReportDefinition', 'Show', 0, 0, 1, 14, 1, '2400', 0, '体检报告定义'),
+    ('2415', '0000001', '结论模板', 'Pe.Dict.Report.Gui.dll', 'jalmeDor.Pe.Dict.Report.Gui.frmResultTemplate', 'Show', 0, 0, 1, 15, 1, '2400', 0, '结论模板'),
+    ('2416', '0000001', '体检报告打印', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmReport', 'Show', 0, 0, 1, 16, 1, '2400', 0, '体检报告打印'),
+    ('2417', '0000001', '参检人员团体报告', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_Report', 'm_mthShow(00000)', 0, 0, 1, 17, 1, '2400', 0, '参检人员团体报告'),
+    ('2418', '0000001', '参检人员年龄分布', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_Report', 'm_mthShow(00001)', 0, 0, 1, 18, 1, '2400', 0, '参检人员年龄分布'),
+    ('2419', '0000001', '参检人员异常检出', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_Report', 'm_mthShow(00002)', 0, 0, 1, 19, 1, '2400', 0, '参检人员异常检出'),
+    ('2420', '0000001', '参检人员疾病信息', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_Report', 'm_mthShow(00003)', 0, 0, 1, 20, 1, '2400', 0, '参检人员疾病信息'),
+    ('2421', '0000001', '参检人员历史对比', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_Report', 'm_mthShow(00004)', 0, 0, 1, 21, 1, '2400', 0, '参检人员历史对比'),
+    ('2422', '0000001', '体检疾病统计', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_DiseaseStatisticsReport', 'Show', 0, 0, 1, 22, 1, '2400', 0, '体检疾病统计'),
+    ('2423', '0000001', '单病种统计', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_DiseaseStaSingleReport', 'Show', 0, 0, 1, 23, 1, '2400', 0, '单病种统计'),
+    ('2424', '0000001', '工种疾病统计', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_DiseaseStaSingleWorkReport', 'Show', 0, 0, 1, 24, 1, '2400', 0, '工种疾病统计'),
+    ('2425', '0000001', '招工体检人员统计', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPE_RecruitmentExamReport', 'Show', 0, 0, 1, 25, 1, '2400', 0, '招工体检人员统计'),
+    ('2426', '0000001', '个人体检汇总', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmPersonGatherReport', 'Show', 0, 0, 1, 26, 1, '2400', 0, '个人体检汇总'),
+    ('2427', '0000001', '体检情况登记表', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmRptPersonalRecord', 'Show', 0, 0, 1, 27, 1, '2400', 0, '体检情况登记表'),
+    ('2428', '0000001', '体检疾患名单汇总统计', 'Pe.Rpt.Gui.dll', 'jalmeDor.Pe.Rpt.Gui.frmRptDiseaseStatistics', 'Show', 0, 0, 1, 28, 1, '2400', 0, '体检疾患名单汇总统计')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '2400' and '2428' and hjalririaid_chr = '0000001'
+on conflict do nothing;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using PinkieControls;
 
 using jalmeDor;
+using jalmeDor.Pe.Dict.Project.Gui;
 namespace jalmeDor.Pe.Dict.Report.Gui
 {
     public class clsCtl_PEDisease : jalmeDor.Base.Gui.clsController_Base

@@ -20,7 +20,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
             // The -1 is always replaced by the service's result. The table goes by ref, so the
             // caller's instance may be filled or replaced.
             long lngRes = -1;
-            global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc__Item pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc__Item>();
+            global::Pe.Dict.Project.Item.Svc.Inf_clsPeTransSupported_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Project.Item.Svc.Inf_clsPeTransSupported_Svc>();
             lngRes = pe.m_lngGetTableCheckList(ref p_dtCheckList, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             pe = null;
 

@@ -1,6 +1,5 @@
 using System.Data;
 using jalmeDor;
-using jalmeDor.Base.Global.Information;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Control;

@@ -5,8 +5,6 @@ using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Logic;
-using jalmeDor.Base.Login.Logic;
 using jalmeDor.Base.Global.Info;
 
 

@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
-using jalmeDor.Pe.Rpt.Dcl;
 using Excel=Microsoft.Office.Interop.Excel;
 using Word=Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
-using DataFox.Gui;
-using jalmeDor.Base.Service;
 
 namespace jalmeDor.Pe.Rpt.Gui
 {

@@ -5,10 +5,7 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Logic;
-using jalmeDor.Base.Login.Logic;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Pe.Vo;
 using Pe.Rpt.Svc;
 using jalmeDor.Base.ObjectGenerator;
 

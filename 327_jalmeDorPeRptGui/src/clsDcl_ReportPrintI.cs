@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Text;
-using Pe.Bil.Gui;
 using Base.Gui;
 using Pe.Rpt.Svc;
 using jalmeDor.Pe.ValueObject;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using jalmeDor;
-using Of.Pe.Pub;
 
 using Sybase.DataWindow;
 using jalmeDor.Pe.ValueObject;

@@ -786,7 +786,12 @@ namespace jalmeDor.Pe.ValueObject
         /// <summary>
         /// 个人类json
         /// </summary>
-        TypePerSon
+        TypePerSon,
+        A4,
+        A4BanMian,
+        B4,
+        PersonalReport,
+        GATHER
     }
     #endregion
     /// <summary>

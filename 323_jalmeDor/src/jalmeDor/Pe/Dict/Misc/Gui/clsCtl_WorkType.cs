@@ -6,7 +6,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Pe.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pe.ValueObject.TransferControl;
 using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Pe.Dict.Misc.Gui

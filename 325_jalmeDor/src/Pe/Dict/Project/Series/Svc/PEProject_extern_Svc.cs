@@ -106,6 +106,10 @@ namespace Pe.Dict.Project.Series.Svc
         /// </summary>
         long lngUpdateDisease(clsPEDiseaseAudittion_VO p_objValues, string p_strDeaCode, string p_strHjalririaID);// added Param HjalririaID
         long m_lngDelete(string p_strDeacode, string p_strHjalririaID);// added Param HjalririaID
+        /// <summary>
+        /// 疾病类别 (categoryid_vchr, categoryname_vchr), 疾病树的顶层节点
+        /// </summary>
+        long m_lngGetDiseaseTopNode(out DataTable p_dtbCategory, string p_strHjalririaID);
 
         #endregion
     }

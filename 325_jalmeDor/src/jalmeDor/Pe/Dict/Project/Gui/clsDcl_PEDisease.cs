@@ -77,6 +77,15 @@ namespace jalmeDor.Pe.Dict.Project.Gui
         }
 
         /// <summary>
+        /// 疾病类别 (categoryid_vchr, categoryname_vchr), 作疾病树的顶层节点
+        /// </summary>
+        public long m_lngGetDiseaseTopNode(out DataTable p_dtbCategory)
+        {
+            Inf_clsPEDisease_Svc m_objSvc = clsServiceProxyFactory.Create<Inf_clsPEDisease_Svc>();
+            return m_objSvc.m_lngGetDiseaseTopNode(out p_dtbCategory, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
+
+        /// <summary>
         ///  查询检查定义
         /// </summary>
         /// <param name="dt">检查诊断内容诊断字典</param>

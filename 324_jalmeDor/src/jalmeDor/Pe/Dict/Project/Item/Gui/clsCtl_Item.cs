@@ -1349,7 +1349,7 @@ namespace jalmeDor.Pe.Dict.Project.Item.Gui
             }
             catch (Exception err)
             {
-                (new clsLogText().LogError(err.ToString()));
+                (new clsLogText()).LogError(err.ToString());
             }
         }
 
