@@ -764,3 +764,33 @@ create table if not exists t_aid_dtallergicmed (
     deleted_int                numeric(1) default 0,
     primary key (medcode_vchr, hjalririaid_chr)
 );
+
+-- ---------------------------------------------------------------------------------------------
+-- Inpatient beds (219 Ipd.Bed.Dict.Svc, 216 Ipd.Base.Gui)
+alter table t_bse_bed add column if not exists bedid_chr varchar(10);
+alter table t_bse_bed add column if not exists code_chr varchar(20);
+alter table t_bse_bed add column if not exists status_int numeric(2);
+alter table t_bse_bed add column if not exists rate_mny numeric(14,4);
+alter table t_bse_bed add column if not exists sex_int numeric(1);
+alter table t_bse_bed add column if not exists category_int numeric(2);
+alter table t_bse_bed add column if not exists airrate_mny numeric(14,4);
+alter table t_bse_bed add column if not exists chargeitemid_chr varchar(20);
+alter table t_bse_bed add column if not exists airchargeflg_int numeric(1);
+alter table t_bse_bed add column if not exists airchargeitemid_chr varchar(20);
+alter table t_bse_bed add column if not exists extendid_vchr varchar(50);
+alter table t_bse_bed add column if not exists bihregisterid_chr varchar(20);
+alter table t_bse_bed add column if not exists creatorid_chr varchar(10);
+alter table t_bse_bed add column if not exists creat_dat timestamp(0);
+alter table t_bse_bed add column if not exists cancelerid_chr varchar(10);
+alter table t_bse_bed add column if not exists cancel_dat timestamp(0);
+alter table t_bse_bed add column if not exists bed_no numeric(6);
+alter table t_bse_bed add column if not exists defaultdeptid_vchr varchar(10);
+alter table t_bse_bed add column if not exists nurseunitid_vchr varchar(10);
+create sequence if not exists seq_bse_bed;
+create table if not exists t_bse_bed_attach (seq_int numeric(18) not null, hjalririaid_chr varchar(10) not null, bedid_chr varchar(10), itemid_chr varchar(20), chargeflag_int numeric(1), ifstop_int numeric(1) default 0, createby_chr varchar(10), createdate_dat timestamp(0), modifyby_chr varchar(10), modifydate_dat timestamp(0), primary key (seq_int, hjalririaid_chr));
+create sequence if not exists seq_bse_bedattach;
+create table if not exists t_bse_nurseunit_dept_ref (nurseunitid_chr varchar(10) not null, deptid_chr varchar(10) not null, hjalririaid_chr varchar(10) not null, primary key (nurseunitid_chr, deptid_chr, hjalririaid_chr));
+alter table t_bse_chargeitem add column if not exists itempycode_chr varchar(50);
+alter table t_bse_chargeitem add column if not exists itemwbcode_chr varchar(50);
+alter table t_bse_chargeitem add column if not exists itemipinvtype_chr varchar(10);
+alter table t_bse_deptdesc add column if not exists expertdeptflag_int numeric(1) default 0;

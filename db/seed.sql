@@ -173,3 +173,18 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '2400' and '2428' and hjalririaid_chr = '0000001'
 on conflict do nothing;
+
+-- 住院基础 (218, 220)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1600', '0000001', '住院基础', null, null, null, 0, 0, 0, 16, 1, null, 0, '住院基础'),
+    ('1601', '0000001', '病区床位管理', 'Ipd.Bed.Dict.Gui.dll', 'jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedManage', 'Show', 0, 0, 1, 1, 1, '1600', 0, '病区床位维护'),
+    ('1602', '0000001', '住院预约管理', 'Ipd.Bed.Gui.dll', 'jalmeDor.Ipd.Bed.Gui.frmBedAppointment', 'Show', 0, 0, 1, 2, 1, '1600', 0, '床位预约审核、无床预约、紧急申请'),
+    ('1603', '0000001', '住院预约已审核待入院', 'Ipd.Bed.Gui.dll', 'jalmeDor.Ipd.Bed.Gui.frmBedAppTobeAdmitted', 'Show', 0, 0, 1, 3, 1, '1600', 0, '已审核待入院')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '1600' and '1603' and hjalririaid_chr = '0000001'
+on conflict do nothing;

@@ -170,7 +170,14 @@ namespace jalmeDor.Base.Control
             White = WhiteStyle,
             Blue = BlueStyle,
             阴影及背景,
-            TextllWithFrame_Style
+            TextllWithFrame_Style,
+            ModuleButton = DefaultStyle,
+            button_defalut = WhiteStyle,
+            button_highlight = BlueStyle,
+            Default = DefaultStyle,
+            CutOff = DefaultStyle,
+            ButtonBlue = BlueStyle,
+            ButtonNormal = WhiteStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

@@ -161,7 +161,7 @@ namespace jalmeDor.Ipd.Base.Svc
             catch (Exception objEx)
             {
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(objEx);
+                objLogger.LogDetailError(objEx, false);
             }
             return lngRes;
         }
@@ -221,7 +221,7 @@ namespace jalmeDor.Ipd.Base.Svc
             catch (Exception objEx)
             {
                 clsLogText objLogger = new clsLogText();
-                objLogger.LogDetailError(objEx);
+                objLogger.LogDetailError(objEx, false);
             }
             return lngRes;
         }

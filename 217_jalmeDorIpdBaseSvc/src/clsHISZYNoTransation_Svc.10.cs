@@ -802,7 +802,7 @@ namespace jalmeDor.Ipd.Base.Svc
                     clsDataSetHelper _objClsDstHelper = new clsDataSetHelper();
                     // The join with t_bse_deptemp can return the same department more than once.
                     // Rows are made distinct on ID, name and code, then ordered by department ID.
-                    _dtbResult = _objClsDstHelper.SelectDistinct("DeptInfo", _dtbResult, "", "deptid_chr", "deptname_vchr", "code_vchr");
+                    _dtbResult = _objClsDstHelper.SelectDistinct("DeptInfo", _dtbResult, "", new string[] { "deptid_chr", "deptname_vchr", "code_vchr" });
                     _objClsDstHelper.Dispose();
                     _objClsDstHelper = null;
                     DataRow[] _dtRowAArr = _dtbResult.Select("", "deptid_chr asc");

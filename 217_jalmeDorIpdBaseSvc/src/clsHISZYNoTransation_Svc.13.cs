@@ -13,8 +13,6 @@ namespace jalmeDor.Ipd.Base.Svc
 {
     
 
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
     public partial class clsHISZYNoTransation_Svc : clsMiddleTierBase
     {
 

@@ -15,9 +15,7 @@ namespace jalmeDor.Ipd.Base.Svc
     /// otherwise. Pooled instances are reused across calls, so each method keeps its state in
     /// locals only.
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(Enabled = true)]
-    public class clsHISZYNoTransation_Svc : clsMiddleTierBase
+    public partial class clsHISZYNoTransation_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// Exceptions inside the try block are caught and logged, so they never reach AutoComplete

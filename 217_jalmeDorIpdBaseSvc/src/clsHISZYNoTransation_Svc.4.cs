@@ -738,6 +738,15 @@ and a.hjalririaid_chr='" + strHjalririaID + @"' and b.hjalririaid_chr='" + strHj
         }
 
         /// <summary>
+        /// 费用查询(针对婴儿): 婴儿的登记ID按住院登记(type 1)查费用, p_intSearchType 同 m_lngGetChargeInfoByID 的 searchType
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetChargeInfoByIDForBaby(IPrincipal p_objPrincipal, String p_strRegisterID, int p_intSearchType, out DataTable p_dtbCharge, String p_strHjalririaID)
+        {
+            return this.m_lngGetChargeInfoByID(p_objPrincipal, p_strRegisterID, 1, p_intSearchType, out p_dtbCharge, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 费用查询(针对婴儿，因为婴儿的费用展现形式有所不同)
         /// </summary>
         /// <param name="p_objPrincipal">安全标识</param>

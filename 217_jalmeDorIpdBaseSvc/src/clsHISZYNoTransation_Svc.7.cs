@@ -15,9 +15,7 @@ namespace jalmeDor.Ipd.Base.Svc
     /// Methods marked AutoComplete vote on the COM+ transaction when they return. Supported means a
     /// method joins a caller's transaction if there is one, but never starts its own.
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
-    public class clsHISZYNoTransation_Svc : clsMiddleTierBase
+    public partial class clsHISZYNoTransation_Svc : clsMiddleTierBase
     {
 
         /// <summary>

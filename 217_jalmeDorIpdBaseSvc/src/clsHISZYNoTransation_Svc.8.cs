@@ -6,7 +6,6 @@ using System.EnterpriseServices;
 using System.Data;
 using System.Reflection;
 using jalmeDor;
-using Ipd;
 using System.Security.Principal;
 
 using jalmeDor.Pub.Utility;

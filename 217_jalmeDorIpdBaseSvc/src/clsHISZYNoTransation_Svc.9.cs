@@ -15,9 +15,7 @@ namespace jalmeDor.Ipd.Base.Svc
     /// otherwise. Pooled instances are reused between calls, so each method keeps its working state
     /// in locals.
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
-    public class clsHISZYNoTransation_Svc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsHISZYNoTransation_Svc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
 
         #region XG

@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Base.Svc {
     /// 此类方法不需要事务
     /// </summary>
     [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
-    public class clsHISZYNoTransation_Svc : clsMiddleTierBase {
+    public partial class clsHISZYNoTransation_Svc : clsMiddleTierBase {
         /// <summary>
         /// 将拼入SQL字符串常量的值中的单引号转义
         /// </summary>

@@ -980,6 +980,50 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
 
             return lngRes;
         }
+
+        /// <summary>
+        /// 取本院在用床位总数 (停用的床位 status_int = 5 不计)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedTotalNum(IPrincipal p_objPrincipal, string p_strHjalririaID, out string strBedTotalNum)
+        {
+            long lngRes = 0;
+            strBedTotalNum = string.Empty;
+            lngRes = base.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Bed.Dict.Svc.clsHisNurseUnitBedSearchSvc", "m_lngGetBedTotalNum");
+            if (lngRes < 0)
+            {
+                return -1;
+            }
+
+            string strSql = @"select count(a.bedid_chr) as bedtotal
+                                from t_bse_bed a
+                               where a.status_int <> 5
+                                 and a.hjalririaid_chr = ?";
+            try
+            {
+                DataTable dtbResult = null;
+                clsHRPTableService objSvc = new clsHRPTableService();
+                IDataParameter[] objParams = null;
+                objSvc.CreateDatabaseParameter(1, ref objParams);
+                objParams[0].Value = p_strHjalririaID;
+
+                lngRes = objSvc.lngGetDataTableWithParameters(strSql, ref dtbResult, objParams);
+                if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
+                {
+                    strBedTotalNum = dtbResult.Rows[0]["bedtotal"].ToString();
+                }
+
+                objSvc.Dispose();
+                objSvc = null;
+            }
+            catch (Exception objEx)
+            {
+                clsLogText objLogger = new clsLogText();
+                objLogger.LogError(objEx);
+            }
+
+            return lngRes;
+        }
     }
 
 }

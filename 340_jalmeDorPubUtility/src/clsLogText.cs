@@ -177,6 +177,14 @@ namespace jalmeDor.Pub.Utility
             return blnReturn;
         }
 
+        /// <summary>
+        /// 记录异常的详细信息(不抛出异常)
+        /// </summary>
+        public bool LogDetailError(Exception objEx)
+        {
+            return LogDetailError(objEx, false);
+        }
+
         public bool LogDetailError(Exception objEx, bool p_blnIsThrowException)
         {
             bool blnReturn = false;

@@ -17,8 +17,13 @@ using System.Windows.Forms;
 
 namespace Sybase.DataWindow
 {
-    public class DataStore : Component
+    public class DataStore : Component, ISupportInitialize
     {
+        // The designer brackets its settings with BeginInit/EndInit; nothing is deferred here.
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private readonly DataTable m_dtbData = new DataTable("data");
         private DataTable m_dtbFiltered;
         private readonly Dictionary<string, string> m_dicAttributes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

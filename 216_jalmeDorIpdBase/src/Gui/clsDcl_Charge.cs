@@ -171,8 +171,7 @@ namespace jalmeDor.Ipd.Base.Gui
         /// <returns></returns>
         public long m_lngGetGroupEmp(string EmpID, out DataTable dt)
         {
-            // dt starts as null and is sent to the service in that state, because the employee
-            // service takes it by ref rather than out.
+            // dt is null when the call fails.
             dt = null;
             long returnValue = 0;
 
@@ -183,7 +182,7 @@ namespace jalmeDor.Ipd.Base.Gui
                 bllFacade = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Base.BaseInfo.Gui.Inf_clsEmployeeManageSvc>();
                 // Unlike the Ipd services used elsewhere in this class, this employee service
                 // receives no principal. Its hjalriria ID comes before the table argument.
-                returnValue = bllFacade.m_lngGetGroupEmp(EmpID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, ref dt);
+                returnValue = bllFacade.m_lngGetGroupEmp(EmpID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dt);
             }
             catch (Exception ex)
             {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Ins.ValueObject;
 
 namespace jalmeDor.Ipd.Base.Svc
 {
@@ -331,6 +332,40 @@ namespace jalmeDor.Ipd.Base.Svc
         /// <summary>
         /// 检查病人预交金单号是否已存在
         /// </summary>
-        long m_blnCheckPrepayBillNo_Placeholder_Unused();
+        bool m_blnCheckPrepayBillNo(IPrincipal p_objPrincipal, string CurrNo, int Uptype, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取得医保病人预交金可退金额
+        /// </summary>
+        long m_lngGetYbPrepayCanTjMoney_Obdatix(IPrincipal p_objPrincipal, string p_strRegisterId, string p_strPayTypeId, decimal p_decPrepayMoney, out decimal p_decYbPrepayCanTjMoney, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取得可以使用的虚拟定金
+        /// </summary>
+        long m_lngGetCanUseVirtualPrepay(IPrincipal p_objPrincipal, string RegisterId, out DataTable p_dtbVirtualPrepay, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取得存储重大医保病种类别
+        /// </summary>
+        long m_lngGetCWDYbCblb_Obdatix(IPrincipal p_objPrincipal, string p_strRegisterId, string p_strPayTypeId, out string p_strCblb, string p_strHjalririaID);
+
+        string m_strGetXHLReply_gy(IPrincipal p_objPrincipal, string strRegisterid, string p_strHjalririaID);
+
+        string m_strGetDisease_gy(IPrincipal p_objPrincipal, string strRegisterid, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取得病人状态
+        /// </summary>
+        long m_lngStatusByRegID(IPrincipal p_objPrincipal, string p_strRegID, out DataTable p_dtbData, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取得病人状态 (返回状态值)
+        /// </summary>
+        int m_lngGetPatientinfoByNO(IPrincipal p_objPrincipal, string p_strRegID, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取得付款方式 (不带 IPrincipal)
+        /// </summary>
+        long m_lngGetPayType(int p_intPayType, out DataTable dt);
     }
 }

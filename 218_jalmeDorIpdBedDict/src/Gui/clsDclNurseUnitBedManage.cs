@@ -7,8 +7,6 @@ using System.Data;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Bed.Dict.Gui;
-using jalmeDor.Ipd.Bed.Dict.Gui.BedManage;
-using jalmeDor.Ipd.Bed.Dict.Gui.NurseUnitBedManage;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;

@@ -3,6 +3,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.Bed.Svc;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
+using ObjectGenerator = jalmeDor.Base.ObjectGenerator;
 using System;
 using System.Data;
 using System.Collections.Generic;
