@@ -188,3 +188,16 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '1600' and '1603' and hjalririaid_chr = '0000001'
 on conflict do nothing;
+
+-- 对外接口 (211)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2500', '0000001', '对外接口', null, null, null, 0, 0, 0, 25, 1, null, 0, '对外接口'),
+    ('2501', '0000001', '理疗设备绑定管理', 'Valrilor.PhysioTech.Gui.dll', 'Valrilor.PhysioTech.Gui.frmDeviceBindManager', 'Show', 0, 0, 1, 1, 1, '2500', 0, '理疗设备绑定')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '2500', '0000001'), ('0000001', '2501', '0000001')
+on conflict do nothing;

@@ -13,5 +13,10 @@ namespace jalmeDor.Valrilor.SymeRex.ValueObject
         {
 
         }
+
+        public string msg_rsp_code { get; set; }
+        public string msg_rsp_desc { get; set; }
+        public string tranID { get; set; }
+        public string remark { get; set; }
     }
 }

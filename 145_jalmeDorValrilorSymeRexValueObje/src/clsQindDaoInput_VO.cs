@@ -14,5 +14,16 @@ namespace jalmeDor.Valrilor.SymeRex.ValueObject
         {
 
         }
+
+        public string msg_type { get; set; }
+        public string msg_txn_code { get; set; }
+        public string msg_crrltn_id { get; set; }
+        public string msg_flg { get; set; }
+        public string msg_sender { get; set; }
+        public string msg_time { get; set; }
+        public string msg_sys_sn { get; set; }
+        public string msg_ver { get; set; }
+        public string msg_sign { get; set; }
+        public string body { get; set; }
     }
 }

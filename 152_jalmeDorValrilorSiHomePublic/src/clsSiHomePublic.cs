@@ -64,6 +64,15 @@ namespace jalmeDor.Valrilor.SiHomePublic
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 调用显示器（主窗体按实例、两个参数调用）
+        /// </summary>
+        public int callSiHome(string option, string strXML)
+        {
+            string strErrorMessage;
+            return callSiHome(option, strXML, out strErrorMessage);
+        }
         #endregion
     }
 }

@@ -4,6 +4,7 @@ using System.Xml;
 using System.Data;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ObjectGenerator;
+using Basic;
 
 namespace jalmeDor.Valrilor.FollowUpWebService.Ctl
 {
