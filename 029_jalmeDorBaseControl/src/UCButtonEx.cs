@@ -177,7 +177,9 @@ namespace jalmeDor.Base.Control
             Default = DefaultStyle,
             CutOff = DefaultStyle,
             ButtonBlue = BlueStyle,
-            ButtonNormal = WhiteStyle
+            ButtonNormal = WhiteStyle,
+            ExitEx = WhiteStyle,
+            Search = BlueStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

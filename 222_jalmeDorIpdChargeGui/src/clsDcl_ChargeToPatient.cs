@@ -10,6 +10,7 @@ using jalmeDor.Ipd.Charge.Svc;
 using jalmeDor.Ipd.Base.Svc;
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
+using Inf_clsCommonQuery = jalmeDor.Ipd.Charge.Svc.Inf_clsCommonQuery;
 
 namespace jalmeDor.Ipd.Charge.Gui
 {

@@ -11,6 +11,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
+using Inf_clsCommonQuery = jalmeDor.Ipd.Charge.Svc.Inf_clsCommonQuery;
 
 namespace jalmeDor.Ipd.Charge.Gui
 {

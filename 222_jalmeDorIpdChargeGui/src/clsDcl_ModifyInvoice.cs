@@ -35,7 +35,7 @@ namespace jalmeDor.Ipd.Charge.Gui {
                 svcCharge = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsCharge>();
                 // The current hjalriria's ID from the global settings is sent with every call.
                 // Results are therefore scoped to the hjalriria this client is logged into.
-                lngRes = svcCharge.m_lngGetOutpatientinv(this.objPrincipal, p_strBeginNO, p_strEndNO, out p_dtbInoice, intType, UID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = svcCharge.m_lngGetOutpatientinv(this.objPrincipal, p_strBeginNO, p_strEndNO, ref p_dtbInoice, intType, UID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex) {
                 clsLogText objLogger = new clsLogText();
@@ -106,7 +106,7 @@ namespace jalmeDor.Ipd.Charge.Gui {
             Inf_clsCharge svcCharge = null;
             try {
                 svcCharge = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsCharge>();
-                lngRes = svcCharge.m_lngGetModificationLog(this.objPrincipal, p_strBeginNO, p_strEndNO, out p_dtbInoice, intType, UID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = svcCharge.m_lngGetModificationLog(this.objPrincipal, p_strBeginNO, p_strEndNO, ref p_dtbInoice, intType, UID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex) {
                 clsLogText objLogger = new clsLogText();

@@ -9,7 +9,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Charge.Assist;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.ObjectGenerator.Attribute;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ipd.Charge.Gui

@@ -2,14 +2,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Utility.Cryptograph;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
-using jalmeDor.Base.Login.ValueObject;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Pub.Print.Domain;
 
 using Sybase.DataWindow;
 using jalmeDor.Ipd.Base.Gui;

@@ -5,9 +5,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Login.Svc;
 using jalmeDor.Ipd.Base.Svc;
-using jalmeDor.Base.Service;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
 
@@ -21,7 +19,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
     {
         private frmRptChargeICU m_objViewer;
 
-        public override void Set_GUI_Apperance(Base.Gui.frmMDI_Child_Base frmMDI_Child_Base_in)
+        public override void Set_GUI_Apperance(jalmeDor.Base.Gui.frmMDI_Child_Base frmMDI_Child_Base_in)
         {
             base.Set_GUI_Apperance(frmMDI_Child_Base_in);
 

@@ -3,12 +3,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Utility.Cryptograph;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Login.ValueObject;
 using jalmeDor.Base.Global.Info;
 
 using Sybase.DataWindow;

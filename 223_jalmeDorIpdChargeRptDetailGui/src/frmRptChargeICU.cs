@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui {
         internal System.Windows.Forms.ComboBox m_cboStatus;
         internal System.Windows.Forms.DateTimePicker m_dtpEndTime;
         internal System.Windows.Forms.DateTimePicker m_dtpStratTime;
-        internal Base.Control.ctlTextBoxItemSelected m_txtAreaid_chr;
+        internal jalmeDor.Base.Control.ctlTextBoxItemSelected m_txtAreaid_chr;
         internal Sybase.DataWindow.DataWindowControl dwResult;
         private System.Windows.Forms.Panel panel1;
         internal PinkieControls.ButtonXP m_cmdPrintView;

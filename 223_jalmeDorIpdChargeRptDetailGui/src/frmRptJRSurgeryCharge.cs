@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PinkieControls;
-using Emr.Control;
 using jalmeDor;
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
 {

@@ -11,9 +11,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
 {
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
-    public class clsStatCollectionsSvc : clsMiddleTierBase
+    public partial class clsStatCollectionsSvc : clsMiddleTierBase
     {
         /// <summary>
         /// AutoComplete votes to commit when the method returns normally. Exceptions in the try

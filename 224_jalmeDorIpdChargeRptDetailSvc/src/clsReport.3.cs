@@ -12,8 +12,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
     /// <summary>
     /// The class is pooled under COM+ and joins a caller's transaction only if one exists.
     /// </summary>
-    [Transaction(TransactionOption.Supported), ObjectPooling(true)]
-    public class clsReport : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsReport : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// p_strRptType 0 filters on admission date and 1 on discharge date. Any other value leaves

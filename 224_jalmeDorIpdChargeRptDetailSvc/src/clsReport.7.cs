@@ -11,9 +11,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
 {
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(Enabled = true)]
-    public class clsReport: clsMiddleTierBase
+    public partial class clsReport: clsMiddleTierBase
     {
         /// <summary>
         ///  取得手术室费用明细数据源

@@ -17,9 +17,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
     /// Pooled COM+ component; with AutoComplete the transaction vote follows whether the method
     /// returns normally or throws.
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
-    public class clsReport : clsMiddleTierBase
+    public partial class clsReport : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngGetAccountPay(IPrincipal p_objPrincipal, string SelectHjalririaID, DateTime beginDate, DateTime endDate, out DataTable p_dtResult,string p_strHjalririaID,int p_intInHosStatus)

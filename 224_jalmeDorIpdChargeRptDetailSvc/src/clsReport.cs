@@ -18,7 +18,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsReport : clsMiddleTierBase
+    public partial class clsReport : clsMiddleTierBase
     {
         /// <summary>
         /// 按收费类别统计计算机通用格式报表

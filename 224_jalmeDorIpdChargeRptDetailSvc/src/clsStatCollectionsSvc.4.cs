@@ -8,6 +8,7 @@ using jalmeDor;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.Utility;
+using clsBrithdayToAge = jalmeDor.Lis.ValueObject.clsBrithdayToAge;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
 {

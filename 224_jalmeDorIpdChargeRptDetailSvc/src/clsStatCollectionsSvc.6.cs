@@ -14,10 +14,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
 {
     # region Class clsStatCollectionsSvc
     //事务服务
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(true)]
     //中间层基础类
-    public class clsStatCollectionsSvc : clsMiddleTierBase
+    public partial class clsStatCollectionsSvc : clsMiddleTierBase
     {
         #region Function m_lngGetInvoiceByDate
         //按时间统计

@@ -1,5 +1,4 @@
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Ipd.Charge.ValueObject.PatientCharge;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
 using System;
@@ -16,9 +15,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
     /// Supported joins a caller's COM+ transaction when there is one. With pooling, instances are
     /// reused across calls, so no state may be kept in fields between calls.
     /// </summary>
-    [Transaction(TransactionOption.Supported)]
-    [ObjectPooling(Enabled=true)]
-    public class clsReport : clsMiddleTierBase
+    public partial class clsReport : clsMiddleTierBase
     {
         /// <summary>
         /// 查询欠费病人列表

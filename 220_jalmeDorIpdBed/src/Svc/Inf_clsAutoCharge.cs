@@ -11,5 +11,7 @@ namespace jalmeDor.Ipd.Bed.Svc
     public interface Inf_clsAutoCharge
     {
         Int64 AutoChargeContinueItem(IPrincipal p_objPrincipal, string FeeDate, string OperID, string RegID, string p_strHjalririaID);
+        long GetDayAccountsInfo(IPrincipal p_objPrincipal, out System.Data.DataTable dt, string p_strHjalririaID);
+        string GetDayAccountsMaxDate(IPrincipal p_objPrincipal, string RegID, string p_strHjalririaID);
     }
 }

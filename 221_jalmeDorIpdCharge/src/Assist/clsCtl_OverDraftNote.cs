@@ -3,7 +3,6 @@ using Sybase.DataWindow;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ipd.Gui;
 using jalmeDor.Pub.PrintPreview;
 
 namespace jalmeDor.Ipd.Charge.Assist

@@ -8,6 +8,11 @@ using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ipd.Charge.Svc;
 using jalmeDor.Ipd.Base.Svc;
+using clsGTCharge_VO = jalmeDor.Ins.ValueObject.clsGTCharge_VO;
+using clsYBCharge_VO = jalmeDor.Ins.ValueObject.clsYBCharge_VO;
+using clsBihInvoiceCat_VO = jalmeDor.Opd.ValueObject.clsBihInvoiceCat_VO;
+using Inf_clsCommonQuery = jalmeDor.Ipd.Charge.Svc.Inf_clsCommonQuery;
+using Inf_clsAutoCharge = jalmeDor.Ipd.Bed.Svc.Inf_clsAutoCharge;
 
 
 namespace jalmeDor.Ipd.Charge.Assist
@@ -3688,9 +3693,7 @@ namespace jalmeDor.Ipd.Charge.Assist
         /// <returns></returns>
         public long m_lngGetLisOrderCateID(out string m_strLisOrderCateID)
         {
-            // Required because the service takes this value by ref below, and C# needs a ref
-            // argument to be definitely assigned before the call. If the call throws, the caller
-            // gets this null back.
+            // If the call throws, the caller gets this null back.
             m_strLisOrderCateID = null;
             long Result = 0;
 
@@ -3698,9 +3701,9 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                // Whatever the service writes into the ref argument is what the caller receives. A
+                // Whatever the service writes into the out argument is what the caller receives. A
                 // null after a call that returned normally means the service left it unset.
-                Result = Svc.m_lngGetLisOrderCateID(this.objPrincipal, ref m_strLisOrderCateID,
+                Result = Svc.m_lngGetLisOrderCateID(this.objPrincipal, out m_strLisOrderCateID,
                     jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }

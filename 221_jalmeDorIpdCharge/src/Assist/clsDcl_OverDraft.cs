@@ -21,7 +21,7 @@ namespace jalmeDor.Ipd.Charge.Assist
     {
         public long m_lngGetOverDraftInfo(string p_strDeptID, string p_strInpatientId, int p_intInStatu, out clsOverDraftVO[] p_objOverDraftArr)
         {
-            // The out value must be assigned before it can be passed by ref. It stays null if the
+            // The out value stays null if the
             // proxy cannot be created.
             p_objOverDraftArr = null;
             long lngRes = 0;
@@ -29,7 +29,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetOverDraftInfo(this.objPrincipal, p_strDeptID, p_strInpatientId, p_intInStatu, ref p_objOverDraftArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetOverDraftInfo(this.objPrincipal, p_strDeptID, p_strInpatientId, p_intInStatu, out p_objOverDraftArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {
@@ -59,7 +59,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetCost(this.objPrincipal, p_strRegisterID, p_decPrepay, ref p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetCost(this.objPrincipal, p_strRegisterID, p_decPrepay, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {
@@ -82,7 +82,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetDeptInfo(this.objPrincipal, p_strFindCode, p_strEmpID, ref p_objAreaArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetDeptInfo(this.objPrincipal, p_strFindCode, p_strEmpID, out p_objAreaArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {
@@ -112,7 +112,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetOverDraftHistory(objPrincipal, p_strRegisterID, ref p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetOverDraftHistory(objPrincipal, p_strRegisterID, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {
@@ -175,7 +175,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetOverDraftHistory(objPrincipal, p_strID, p_strInPatientId, ref p_objOverDraftArr, p_intFlags, ref p_strDeptName, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetOverDraftHistory(objPrincipal, p_strID, p_strInPatientId, out p_objOverDraftArr, p_intFlags, out p_strDeptName, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {
@@ -198,7 +198,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetAllDeptInfo(objPrincipal, ref p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetAllDeptInfo(objPrincipal, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {
@@ -222,7 +222,7 @@ namespace jalmeDor.Ipd.Charge.Assist
             try
             {
                 objInpatient_Svc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                lngRes = objInpatient_Svc.m_lngGetDeptPayTypeOverDraftSet(objPrincipal, p_strDeptId, ref p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInpatient_Svc.m_lngGetDeptPayTypeOverDraftSet(objPrincipal, p_strDeptId, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objException)
             {

@@ -8,6 +8,8 @@ using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 using System.Runtime.InteropServices;
 using jalmeDor.Base.Global.Data;
+using clsGTCharge_VO = jalmeDor.Ins.ValueObject.clsGTCharge_VO;
+using clsBihInvoiceCat_VO = jalmeDor.Opd.ValueObject.clsBihInvoiceCat_VO;
 
 namespace jalmeDor.Ipd.Charge.Svc
 {

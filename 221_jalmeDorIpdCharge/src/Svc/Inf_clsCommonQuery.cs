@@ -516,7 +516,7 @@ namespace jalmeDor.Ipd.Charge.Svc
         //获取特殊患者
         long m_lngGetGTChaegeInfo(IPrincipal p_objPrincipal,
                                         string p_strRegisterId,
-                                        out ValueObject.clsGTCharge_VO p_objChargeVO,
+                                        out jalmeDor.Ins.ValueObject.clsGTCharge_VO p_objChargeVO,
                                         string p_strHjalririaID);
 
         //挂账类型
