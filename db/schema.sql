@@ -794,3 +794,76 @@ alter table t_bse_chargeitem add column if not exists itempycode_chr varchar(50)
 alter table t_bse_chargeitem add column if not exists itemwbcode_chr varchar(50);
 alter table t_bse_chargeitem add column if not exists itemipinvtype_chr varchar(10);
 alter table t_bse_deptdesc add column if not exists expertdeptflag_int numeric(1) default 0;
+
+-- ---------------------------------------------------------------------------------------------
+set search_path = public, oracle, pg_catalog;
+
+-- 门诊挂号
+create table if not exists t_opr_patientregister (
+    registerid_chr    varchar(18)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    registerno_chr    varchar(20),
+    patientid_chr     varchar(20),
+    registerdate_dat  timestamp,
+    diagdept_chr      varchar(10),
+    diagdoctor_chr    varchar(10),
+    paytypeid_chr     varchar(10),
+    registeremp_chr   varchar(10),
+    invno_chr         varchar(30),
+    flag_int          numeric(2)   default 0,
+    returnemp_chr     varchar(10),
+    returndate_dat    timestamp,
+    recorddate_dat    timestamp,
+    isregcert_int     numeric(1)   default 0,
+    balance_dat       timestamp,
+    balanceemp_chr    varchar(10),
+    recno_vchr        varchar(30),
+    primary key (registerid_chr, hjalririaid_chr)
+);
+
+-- 门诊挂号费用明细
+create table if not exists t_opr_patientregdetail (
+    registerid_chr   varchar(18)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    chargeid_chr     varchar(10)  not null,
+    payment_mny      numeric(12,2),
+    discount_dec     numeric(6,4) default 1,
+    paytype_int      numeric(2),
+    primary key (registerid_chr, chargeid_chr, hjalririaid_chr)
+);
+
+-- 病人身份(费用类别)
+create table if not exists t_bse_patientpaytype (
+    paytypeid_chr      varchar(10)  not null,
+    hjalririaid_chr    varchar(10)  not null,
+    paytypename_vchr   varchar(50),
+    primary key (paytypeid_chr, hjalririaid_chr)
+);
+
+-- 病人索引
+create table if not exists t_bse_patientidx (
+    patientid_chr    varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    primary key (patientid_chr, hjalririaid_chr)
+);
+
+alter table t_bse_patient add column if not exists lastname_vchr varchar(50);
+
+-- 发票重打记录
+create table if not exists t_opr_invoicerepeatprint (
+    seqid_chr           varchar(18)  not null,
+    type_chr            varchar(2)   not null,
+    repprninvono_vchr   varchar(30)  not null,
+    printemp_chr        varchar(10),
+    primary key (seqid_chr, type_chr, repprninvono_vchr)
+);
+
+-- 中间层同步消息队列(Opd.Base.Svc clsSvc_DataBaseMessageSender、Base.MessageSender.Utility clsAppointmentMessageSender 写入)
+create sequence if not exists seq_mid_msg;
+create table if not exists t_mid_msg (
+    msgid_int      numeric(18)   not null primary key,
+    msgtype_chr    varchar(20),
+    optype_int     numeric(4),
+    msgvalue_vchr  varchar(200),
+    createdate_dat timestamp
+);

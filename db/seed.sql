@@ -201,3 +201,31 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values ('0000001', '2500', '0000001'), ('0000001', '2501', '0000001')
 on conflict do nothing;
+
+-- 门诊挂号菜单 (285, 304, 307)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2100', '0000001', '门诊挂号', null, null, null, 0, 0, 0, 21, 1, null, 0, '门诊挂号'),
+    ('2101', '0000001', '挂号结帐', 'Opd.Register.Rpt.Gui.dll', 'jalmeDor.Opd.Register.Rpt.Gui.frmCheckOutRegReport2', 'm_mthShow(1)',
+     0, 0, 1, 1, 1, '2100', 0, '挂号员本人挂号结帐'),
+    ('2102', '0000001', '挂号结帐审计', 'Opd.Register.Rpt.Gui.dll', 'jalmeDor.Opd.Register.Rpt.Gui.frmCheckOutRegReport2', 'm_mthShow(2)',
+     0, 0, 1, 2, 1, '2100', 0, '按挂号员查询挂号结帐(单据审计)'),
+    ('2103', '0000001', '挂号费用统计报表', 'Opd.Register.Rpt.Gui.dll', 'jalmeDor.Opd.Register.Rpt.Gui.frmRptRegisterFeeStat_Obdatix', 'Show',
+     0, 0, 1, 3, 1, '2100', 0, '按科室或医生统计挂号费'),
+    ('2104', '0000001', '限额维护', 'Opd.Register.Dict.Gui.dll', 'jalmeDor.Opd.Register.Dict.Gui.frmProChargesQuota', 'Show',
+     0, 0, 1, 4, 1, '2100', 0, '限额费用定义'),
+    ('2105', '0000001', '街道信息维护', 'Opd.Register.Dict.Gui.dll', 'jalmeDor.Opd.Register.Dict.Gui.frmRegStreetInfo', 'Show',
+     0, 0, 1, 5, 1, '2100', 0, '挂号街道字典')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2100', '0000001'),
+    ('0000001', '2101', '0000001'),
+    ('0000001', '2102', '0000001'),
+    ('0000001', '2103', '0000001'),
+    ('0000001', '2104', '0000001'),
+    ('0000001', '2105', '0000001')
+on conflict do nothing;

@@ -179,7 +179,8 @@ namespace jalmeDor.Base.Control
             ButtonBlue = BlueStyle,
             ButtonNormal = WhiteStyle,
             ExitEx = WhiteStyle,
-            Search = BlueStyle
+            Search = BlueStyle,
+            Style1 = WhiteStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

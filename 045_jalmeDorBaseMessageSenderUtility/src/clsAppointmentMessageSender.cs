@@ -8,6 +8,21 @@ namespace jalmeDor.Base.MessageSender.Utility
 {
     public class clsAppointmentMessageSender 
     {
+        /// <summary>
+        /// 消息操作类型
+        /// </summary>
+        public enum jalmeDorMessageType
+        {
+            /// <summary>
+            /// 登记(新建病人)
+            /// </summary>
+            SelfRegister = 1,
+            /// <summary>
+            /// 病人资料修改
+            /// </summary>
+            PersonModify = 5
+        }
+
         public long m_lngAddMessage(string p_strMsgType, int p_intOpType, string p_strMsgValue, string p_strHjalririaID)
         {
             long lngRes = 0;

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace jalmeDor.Opd.Base.Gui
 {
-    public class UCProgressBar : ProgressBar
+    public class UCProgressBar : System.Windows.Forms.ProgressBar
     {
         private SolidBrush brushBack = null;
         private SolidBrush brushValue = null;

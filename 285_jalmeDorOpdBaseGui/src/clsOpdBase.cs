@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
-using jalmeDor.Base.Control.Control;
 
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
@@ -13,7 +12,6 @@ using jalmeDor.Opd.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Pub.Utility.OperationCsw;
 namespace jalmeDor.Opd.Base.Gui
 {
     /// <summary>

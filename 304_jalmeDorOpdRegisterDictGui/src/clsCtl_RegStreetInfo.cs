@@ -30,7 +30,7 @@ namespace jalmeDor.Opd.Register.Dict.Gui
         {
             m_objDomain = new clsDomainControl_RegDefine();    
         }
-        public override void Set_GUI_Apperance(Base.Gui.frmMDI_Child_Base frmMDI_Child_Base_in)
+        public override void Set_GUI_Apperance(jalmeDor.Base.Gui.frmMDI_Child_Base frmMDI_Child_Base_in)
         {
             base.Set_GUI_Apperance(frmMDI_Child_Base_in);
             m_objViewer = (frmRegStreetInfo)frmMDI_Child_Base_in;

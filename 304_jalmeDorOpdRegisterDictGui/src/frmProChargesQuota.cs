@@ -99,7 +99,7 @@ namespace jalmeDor.Opd.Register.Dict.Gui
             if (e.KeyCode == Keys.Return)
             {
                 // Enter toggles the focused checkbox by setting Checked directly.
-                Control tempControl = this.ActiveControl;
+                System.Windows.Forms.Control tempControl = this.ActiveControl;
                 if(tempControl is CheckBox)
                 {
                     (tempControl as CheckBox).Checked = !(tempControl as CheckBox).Checked;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using jalmeDor;
 using jalmeDor.Opd.Base.Gui;
+using ProgressBar = jalmeDor.Opd.Base.Gui.ProgressBar;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;

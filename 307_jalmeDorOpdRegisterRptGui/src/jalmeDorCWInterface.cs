@@ -146,7 +146,7 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
         long m_lngCheckOut(String OperID, string p_strRecTime, String strHjalririaId, string p_strHjalririaID, out string CheckDate);
         long m_lngCheckOut(bool p_blnRecDateIdDbSysDate, String OperID, string p_strRecTime, String strHjalririaId, out string CheckDate);
         long m_lngCheckOut_obdatix(String OperID, string p_strRecTime, String strHjalririaId, out String CheckDate);
-        long m_lngCheckOut_GxgyNew(String OperID, string p_strRecTime, String strHjalririaId, out string CheckDate);
+        long m_lngCheckOut_ZenderoNew(String OperID, string p_strRecTime, String strHjalririaId, out string CheckDate);
     }
     /// <summary>
     /// Bound to a different class in the same assembly than the query and update contracts above.

@@ -16,5 +16,35 @@ namespace SourceLibrary.Windows.Forms
 			get { return m_objErrorProvider; }
 			set { m_objErrorProvider = value; }
 		}
+
+		/// <summary>
+		/// 离开时校验输入
+		/// </summary>
+		public bool EnableAutoValidation { get; set; }
+
+		/// <summary>
+		/// 回车时校验输入
+		/// </summary>
+		public bool EnableEnterKeyValidate { get; set; }
+
+		/// <summary>
+		/// Esc 撤销输入
+		/// </summary>
+		public bool EnableEscapeKeyUndo { get; set; }
+
+		/// <summary>
+		/// 输入无效时恢复上一个有效值
+		/// </summary>
+		public bool EnableLastValidValue { get; set; }
+
+		/// <summary>
+		/// 输入无效时 ErrorProvider 显示的文字
+		/// </summary>
+		public string ErrorProviderMessage { get; set; }
+
+		/// <summary>
+		/// 校验后按格式重写文字
+		/// </summary>
+		public bool ForceFormatText { get; set; }
 	}
 }
