@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using jalmeDor.Base.AutoUpdate.Gui;
+using jalmeDor.Lis.ValueObject;
+using jalmeDor.Mt.Lis.Utility;
+using jalmeDor.Opd.Base.Gui;
+using jalmeDor.Pe.Rpt.Gui;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the module parts that run without a window and without a missing middle tier.
+    /// </summary>
+    public class ModuleJobTests
+    {
+        [Fact]
+        public void LisApplicationIsRefusedWithoutHeaderOrPatient()
+        {
+            clsLIS_MergeAppUnit objMerge = new clsLIS_MergeAppUnit();
+            string strMsg;
+            List<clsLIsInfApplyItem_VO> lstItems;
+            Assert.False(objMerge.m_blnCheckApplInfo(null, new clsLIsInfApplyItem_VO[0], out strMsg, out lstItems));
+            Assert.Equal("申请单信息为空！", strMsg);
+            Assert.False(objMerge.m_blnCheckApplInfo(new clsLisInfAppInfo_VO { m_strPATIENTID = "" }, new clsLIsInfApplyItem_VO[0], out strMsg, out lstItems));
+            Assert.Equal("病人的维一编号为空！", strMsg);
+        }
+
+        [Fact]
+        public void OutpatientInvoiceNumbersStepWithinTheirPrefix()
+        {
+            clsOpdInvoice objInvoice = new clsOpdInvoice();
+            Assert.Equal("AB00001235", objInvoice.m_strNextInvoiceNo("AB00001234"));
+            Assert.Equal("AB00001233", objInvoice.m_strLastInvoiceNo("AB00001234"));
+            Assert.True(clsOpdInvoice.m_blnIsOverInvoRange("AB00000200", "AB00000100", "AB00000199"));
+            Assert.False(clsOpdInvoice.m_blnIsOverInvoRange("AB00000150", "AB00000100", "AB00000199"));
+        }
+
+        [Fact]
+        public void ExamineesAreCountedByAgeBandAndSex()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("sex_chr");
+            dt.Columns.Add("patage_vchr");
+            dt.Rows.Add("男", "5");
+            dt.Rows.Add("女", "25");
+            dt.Rows.Add("男", "25");
+            dt.Rows.Add("女", "abc");
+            DataTable dtResult = new clsCtl_PatientAgeDistribution().m_dtbSetPatientAgeDistributionTable(dt);
+            Assert.Equal(12, dtResult.Rows.Count);
+            Assert.Equal("0∽9岁,1,0,1,50,0,25", string.Join(",", dtResult.Rows[0].ItemArray.Select(o => Convert.ToString(o))));
+            Assert.Equal("20∽29岁,1,1,2,50,50,50", string.Join(",", dtResult.Rows[2].ItemArray.Select(o => Convert.ToString(o))));
+            Assert.Equal("未知年龄,0,1,1,0,50,25", string.Join(",", dtResult.Rows[11].ItemArray.Select(o => Convert.ToString(o))));
+        }
+
+        [Fact]
+        public void UpdateFileHashIsTheMd5BytesInDecimal()
+        {
+            string strFile = Path.Combine(Path.GetTempPath(), "jalmeDor_hash.txt");
+            File.WriteAllText(strFile, "abc");
+            Assert.Equal("14418015260210791762141506312540225127114", HashHelper.strGetHashValue(strFile));
+            Assert.Null(HashHelper.strGetHashValue(strFile + ".missing"));
+        }
+    }
+}
