@@ -229,3 +229,19 @@ values
     ('0000001', '2104', '0000001'),
     ('0000001', '2105', '0000001')
 on conflict do nothing;
+
+-- 住院医生护士 (227, 229)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1700', '0000001', '住院医生护士', null, null, null, 0, 0, 0, 17, 1, null, 0, '住院医生护士'),
+    ('1701', '0000001', '医嘱嘱托字典维护', 'Ipd.Doctor.Dict.Gui.dll', 'jalmeDor.Ipd.Doctor.Dict.Gui.frmOrderDesc', 'Show', 0, 0, 1, 1, 1, '1700', 0, '医嘱嘱托字典维护'),
+    ('1702', '0000001', '诊疗项目组套维护', 'Ipd.Doctor.Dict.Gui.dll', 'jalmeDor.Ipd.Doctor.Dict.Gui.frmGroupManager', 'Show', 0, 0, 1, 2, 1, '1700', 0, '诊疗项目组套维护'),
+    ('1703', '0000001', '基础数据初始化', 'Ipd.Doctor.Dict.Gui.dll', 'jalmeDor.Ipd.Doctor.Dict.Gui.frmHisChargeItemMaintenance', 'Show', 0, 0, 1, 3, 1, '1700', 0, '基础数据初始化'),
+    ('1705', '0000001', '超过指定天数特殊病人统计', 'Ipd.Doctor.Rpt.Gui.dll', 'Ipd.Doctor.Rpt.Gui.frmRYSJTS', 'm_mthShow(1)', 0, 0, 1, 5, 1, '1700', 0, '超过指定天数特殊病人统计报表')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '1700' and '1705' and hjalririaid_chr = '0000001'
+on conflict do nothing;

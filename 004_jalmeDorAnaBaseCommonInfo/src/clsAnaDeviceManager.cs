@@ -1,14 +1,7 @@
 using System.Data;
 using jalmeDor;
-using Com.Obsania.GUI_Base;
 using com.obsania.Utility;
-using com.obsania.Component;
 using jalmeDor.Base.Global.Info;
-using Com.Obsania.Iemr.Component;
-using com.obsania.jalmeDor.middletier.HIS;
-using com.obsania.jalmeDor.gui.LIS;
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.jalmeDor.gui.RIS_PACS;
 using com.obsania.jalmeDor.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 

@@ -2,15 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using jalmeDor;
-using Com.Obsania.GUI_Base;
 using com.obsania.Utility;
-using com.obsania.Component;
 using jalmeDor.Base.Global.Info;
-using Com.Obsania.Iemr.Component;
-using com.obsania.jalmeDor.middletier.HIS;
-using com.obsania.jalmeDor.gui.LIS;
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.jalmeDor.gui.RIS_PACS;
 using com.obsania.jalmeDor.ValueObject;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
@@ -183,7 +176,7 @@ namespace jalmeDor.Ana.Base.CommonInfo
             {
                 // Exceptions are logged and swallowed. The caller gets the code set before the
                 // failure and a null employee.
-                clsLogText objLogger = new clsLogText();
+                Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
                 objLogger.LogError(e);
             }
 
@@ -243,7 +236,7 @@ namespace jalmeDor.Ana.Base.CommonInfo
             }
             catch (Exception e)
             {
-                clsLogText objLogger = new clsLogText();
+                Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
                 objLogger.LogError(e);
             }
 

@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using jalmeDor;
-using Com.Obsania.GUI_Base;
 using com.obsania.Utility;
-using com.obsania.jalmeDor;
 using com.obsania.jalmeDor.ValueObject;
-using com.obsania.jalmeDor.gui.PatientChargeMgr;
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.jalmeDor.middletier.HIS;
 using jalmeDor.Emr.ValueObject;
-using com.obsania.Component;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
@@ -61,7 +55,7 @@ namespace jalmeDor.Ana.Base.CommonInfo
                 // On an exception the caller gets an empty VO rather than null. The return value
                 // is whatever the service had already returned, or 0 if the call itself threw.
                 p_objInbedPatient = new clsEmrInBedPatient_VO(); 
-                clsLogText objLogger = new clsLogText();
+                Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
                 objLogger.LogError(exp);
             }
             return s_lngResult;
@@ -216,11 +210,11 @@ namespace jalmeDor.Ana.Base.CommonInfo
             if (row[10] != System.DBNull.Value)
             {
                 p_objPatient.m_datInPatientDate = Convert.ToDateTime(row[10]);
-                p_objPatient.m_strAge = clsCalculateAge.s_strCalAge(p_objPatient.m_datBirthDate.ToString(), p_objPatient.m_datInPatientDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, ref intSuitAge);
+                p_objPatient.m_strAge = clsCalculateAge.s_strCalAge(p_objPatient.m_datBirthDate.ToString(), p_objPatient.m_datInPatientDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out intSuitAge);
             }
             else
             {
-                p_objPatient.m_strAge =clsCalculateAge.s_strCalAge(p_objPatient.m_datBirthDate.ToString(), DateTime.Now, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, ref intSuitAge);
+                p_objPatient.m_strAge =clsCalculateAge.s_strCalAge(p_objPatient.m_datBirthDate.ToString(), DateTime.Now, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out intSuitAge);
             }
             if (row[11] != System.DBNull.Value)
             { p_objPatient.m_strRegisterID = row[11].ToString().Trim(); }

@@ -8,7 +8,6 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.Template.Gui;
-using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Ana.ValueObject;
 
 #endregion

@@ -1,5 +1,4 @@
 using System;
-using Base.Nurse.Report.PrintDocument;
 using Base.Nurse.Report.Component.Bands;
 using System.Collections;
 using System.Windows.Forms;
@@ -526,12 +525,12 @@ namespace Base.Nurse.Report
 			System.CodeDom.Compiler.ICodeCompiler compiler = (new Microsoft.CSharp.CSharpCodeProvider()).CreateCompiler();
 			System.CodeDom.Compiler.CompilerParameters cp = new System.CodeDom.Compiler.CompilerParameters();
 
-			cp.ReferencedAssemblies.Add("system.dll");
+			cp.ReferencedAssemblies.Add("System.dll");
 			cp.ReferencedAssemblies.Add("System.Data.dll");
 			cp.ReferencedAssemblies.Add("System.Design.dll");
 			cp.ReferencedAssemblies.Add("System.Drawing.dll");
 			cp.ReferencedAssemblies.Add("System.Drawing.Design.dll");
-			cp.ReferencedAssemblies.Add("System.XML.dll");
+			cp.ReferencedAssemblies.Add("System.Xml.dll");
 			cp.ReferencedAssemblies.Add("System.Windows.Forms.dll");
 			System.Reflection.Assembly ass = System.Reflection.Assembly.GetAssembly(typeof(Parse));
 			// The host assembly is referenced so generated code can use Report, Page and
@@ -603,7 +602,7 @@ namespace Base.Nurse.Report
 		/// its script is empty. Exceptions thrown inside the script reach the caller wrapped by
 		/// reflection.
 		/// </summary>
-		public void Call(string method,object[] o)
+		public void Call(string method,params object[] o)
 		{
 			if(_Compiled != null)
 			{

@@ -15,8 +15,9 @@ namespace jalmeDor.Base.ObjectGenerator
         /// </summary>
         public object objInvokeCom(out byte[] bytParamsOut, string strAssemblyName, string strClassName, string strMethodName, byte[] bytParamsIn, string[] tParamsTypes)
         {
-            Assembly objAssembly = Assembly.LoadFrom(Application.StartupPath + "\\" + strAssemblyName);
-            Type objType = objAssembly.GetType(strClassName, true);
+            // Names are matched as Windows matches file names: surrounding blanks do not count.
+            Assembly objAssembly = Assembly.LoadFrom(Application.StartupPath + "\\" + strAssemblyName.Trim());
+            Type objType = objAssembly.GetType(strClassName.Trim(), true);
 
             Type[] arrTypes = new Type[tParamsTypes == null ? 0 : tParamsTypes.Length];
             for (int i = 0; i < arrTypes.Length; i++)

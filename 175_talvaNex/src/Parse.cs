@@ -502,12 +502,12 @@ namespace talvaNex
 			System.CodeDom.Compiler.ICodeCompiler compiler = new Microsoft.CSharp.CSharpCodeProvider().CreateCompiler();
 			System.CodeDom.Compiler.CompilerParameters param = new System.CodeDom.Compiler.CompilerParameters();
 
-			param.ReferencedAssemblies.Add("system.dll");
+			param.ReferencedAssemblies.Add("System.dll");
 			param.ReferencedAssemblies.Add("System.Data.dll");
 			param.ReferencedAssemblies.Add("System.Design.dll");
 			param.ReferencedAssemblies.Add("System.Drawing.dll");
 			param.ReferencedAssemblies.Add("System.Drawing.Design.dll");
-			param.ReferencedAssemblies.Add("System.XML.dll");
+			param.ReferencedAssemblies.Add("System.Xml.dll");
 			param.ReferencedAssemblies.Add("System.Windows.Forms.dll");
 			System.Reflection.Assembly assuserDll = System.Reflection.Assembly.GetAssembly( typeof(Parse) );
 			param.ReferencedAssemblies.Add( assuserDll.Location );
@@ -565,7 +565,7 @@ namespace talvaNex
 			property.SetValue( this._Compiled , this.fReport , new object[]{} );
 		}
 
-		public void Call( string method , object[] o )
+		public void Call( string method , params object[] o )
 		{
 			if( this._Compiled != null )
 			{

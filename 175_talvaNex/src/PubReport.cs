@@ -49,7 +49,7 @@ namespace talvaNex
             talvaNex.Report curReport = new Report();
             curReport.ParseError += this.ParseError;
             // Only an exact "0" turns print marks off. Any other value, or null, turns them on.
-            string m_strIsPrintIncMark = jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysSettingValue("3012");
+            string m_strIsPrintIncMark = jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysSettingValue("3012", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             if (m_strIsPrintIncMark == "0")
             {
                 curReport.m_blnIsPrintMark = false;
@@ -169,7 +169,7 @@ namespace talvaNex
 
             talvaNex.Report curReport = new Report();
             curReport.ParseError += this.ParseError;
-            string m_strIsPrintIncMark = jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysSettingValue("3012");
+            string m_strIsPrintIncMark = jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysSettingValue("3012", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             if (m_strIsPrintIncMark == "0")
             {
                 curReport.m_blnIsPrintMark = false;

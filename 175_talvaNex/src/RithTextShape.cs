@@ -150,7 +150,7 @@ namespace talvaNex
                 Rectangle myRec = new Rectangle(Left + BorderWidth, top + BorderWidth, this.Width - BorderWidth * 2, this.Height - BorderWidth * 2);
 
                 // resInt receives the rendered height. It is not used when printing.
-                objSub.m_blnPrintAllBySimSun(this.Font.Size, myRec, printPage.getCurGraphics(),ref resInt,false);
+                objSub.m_blnPrintAllBySimSun(this.Font.Size, myRec, printPage.getCurGraphics(),out resInt,false);
             }
         }
 
@@ -187,7 +187,7 @@ namespace talvaNex
             Image bmp = new System.Drawing.Bitmap(myRec.Width, myRec.Height);
             Graphics g = System.Drawing.Graphics.FromImage(bmp);
 
-            objSub.m_blnPrintAllBySimSun(this.Font.Size, myRec, g, ref resInt,false);
+            objSub.m_blnPrintAllBySimSun(this.Font.Size, myRec, g, out resInt,false);
 
             // Positive when the text needs more room than the shape and negative when it needs
             // less. For example, resInt 130 with Height 100 gives 30.

@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Interface.Svc
         /// <returns></returns>
         public long m_lngIpdCancelCharge(string p_strOrderId
                                         , string p_strActiveorId
-                                        , int intFlag)//intFlag=1:执行医嘱-->取消签字医嘱；intFlag=2:病人结账-->取消病人结账
+                                        , int intFlag, string p_strHjalririaID)//intFlag=1:执行医嘱-->取消签字医嘱；intFlag=2:病人结账-->取消病人结账
         {
             // Return codes match m_lngIpdVerifyCharge: -99 for a malformed parameter 0050 and -1
             // after a logged exception.
@@ -29,7 +29,7 @@ namespace jalmeDor.Ipd.Interface.Svc
             try
             {
                 objHRPSvc = new clsHRPTableService();
-                string m_strParavalue = objHRPSvc.m_strGetSysParaValue("0050");
+                string m_strParavalue = objHRPSvc.m_strGetSysParaValue("0050", p_strHjalririaID);
                 string[] m_sval = null;//格式パータ形式：CC;DD
 
                 // Flags map to the parts as in m_lngIpdVerifyCharge. Flag 1 takes the second part

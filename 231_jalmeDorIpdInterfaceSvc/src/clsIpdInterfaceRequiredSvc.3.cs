@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Interface.Svc
         /// <param name="PatientID"></param>
         /// <param name="table"></param>
         /// <returns></returns>
-        public long m_lngGetJianChaByPatientID(string PatientID, string Registerid, out DataTable table)
+        public long m_lngGetJianChaByPatientID(string PatientID, string Registerid, out DataTable table, string p_strHjalririaID)
         {
             // Returns the result of lngGetDataTableWithParameters. The out table holds only rows
             // where both the patient ID and the registration ID match.

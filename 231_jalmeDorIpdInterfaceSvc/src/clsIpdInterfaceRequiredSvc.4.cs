@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Interface.Svc
         /// <param name="PatientID"></param>
         /// <param name="table"></param>
         /// <returns></returns>
-        public long m_lngGetLisByPatientID(string PatientID, string Registerid, out DataTable table)
+        public long m_lngGetLisByPatientID(string PatientID, string Registerid, out DataTable table, string p_strHjalririaID)
         {
             long returnValue = -1;
 

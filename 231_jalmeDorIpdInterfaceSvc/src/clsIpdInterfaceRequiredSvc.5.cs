@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Interface.Svc
         /// <param name="SQH"></param>
         /// <param name="table"></param>
         /// <returns></returns>
-        public long m_lngGetLisBySQH(string SQH, out DataTable table)
+        public long m_lngGetLisBySQH(string SQH, out DataTable table, string p_strHjalririaID)
         {
             long returnValue = -1;
 

@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Interface.Svc
         /// <returns></returns>
         public long m_lngIpdVerifyCharge(string p_strOrderId
                                         , string p_strActiveorId
-                                        , int intFlag)//intFlag=1:执行医嘱签字；intFlag=2:病人结账确认
+                                        , int intFlag, string p_strHjalririaID)//intFlag=1:执行医嘱签字；intFlag=2:病人结账确认
         {
             // Returns -99 when parameter 0050 has fewer than two ';'-separated parts. Returns -1
             // if anything throws, because the error is only logged and not rethrown. Otherwise it
@@ -31,7 +31,7 @@ namespace jalmeDor.Ipd.Interface.Svc
             {
                 //从系统参数表取得费用大类（执行医嘱签字；病人结账确认）
                 objHRPSvc = new clsHRPTableService();
-                string m_strParavalue = objHRPSvc.m_strGetSysParaValue("0050");
+                string m_strParavalue = objHRPSvc.m_strGetSysParaValue("0050", p_strHjalririaID);
                 string[] m_sval = null;//格式パータ形式：CC;DD
 
                 // With the CC;DD format, flag 1 reads the second part and flag 2 the first, and

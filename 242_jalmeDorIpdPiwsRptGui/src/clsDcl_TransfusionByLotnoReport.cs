@@ -114,14 +114,14 @@ namespace jalmeDor.Ipd.Piws.Rpt.Gui
         internal long m_lngGetNurseUnitInfo(out DataTable p_dtbUnit)
         {
             long m_lngRes = 0;
-            // The table is passed by ref and starts as null; the service call is expected to fill
+            // The table starts as null; the service call is expected to fill
             // it.
             p_dtbUnit = null;
             Inf_clsBIHNoTransation m_objSvc = null;
             try
             {
                 m_objSvc = clsServiceProxyFactory.Create<Inf_clsBIHNoTransation>();
-                m_lngRes = m_objSvc.m_lngGetAllArea(objPrincipal, ref p_dtbUnit, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = m_objSvc.m_lngGetAllArea(objPrincipal, out p_dtbUnit, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception exp)
             {

@@ -5,6 +5,7 @@ using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
 using System.Data;
 using jalmeDor.Pub.Utility;
+using jalmeDor;
 
 namespace WpfContronLibSvc
 {

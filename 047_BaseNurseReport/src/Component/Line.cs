@@ -1,4 +1,3 @@
-using Base.Control;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -6,7 +5,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using System.ComponentModel;
 using Base.Nurse.Report.Designer;
-using Pub.PrintPreview;
 
 namespace Base.Nurse.Report.Component {
 	[Description("String.Line"), Category("String.ReportComponent"), DefaultProperty("Caption")]

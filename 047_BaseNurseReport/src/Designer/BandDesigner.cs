@@ -1,6 +1,7 @@
 namespace Base.Nurse.Report.Designer
 {
     using Base.Nurse.Report;
+    using Base.Nurse.Report.Component.Bands;
     using System;
     using System.Collections;
     using System.ComponentModel;

@@ -106,20 +106,21 @@ namespace talvaNex.Component
 
 		#region Public members
 		/// <summary>
-		/// Same diagonals as OnPaint, offset by Left and Top into page coordinates. Keep both
-		/// methods in step.
+		/// Same diagonals as OnPaint, offset by Left and the printed top (Top - bandTop + printTop)
+		/// into page coordinates. Keep both methods in step.
 		/// </summary>
 		public override void DoPrint(IPrintPage printPage, int printTop, int bandTop)
 		{
 			base.DoPrint (printPage, printTop, bandTop);
 
 			Pen   pen1 = new Pen(this.BorderColor, 1f);
+			int top = this.Top - bandTop + printTop;
 			
 			if(this.drawForwardslashBorder)
-				printPage.DrawLine(pen1, this.Left, this.Top, this.Left + this.Width, this.Top + this.Height);
+				printPage.DrawLine(pen1, this.Left, top, this.Left + this.Width, top + this.Height);
 
 			if(this.drawBackslashBorder)
-				printPage.DrawLine(pen1, this.Left + this.Width, this.Top, this.Left, this.Top + this.Height);
+				printPage.DrawLine(pen1, this.Left + this.Width, top, this.Left, top + this.Height);
 		}
 		/// <summary>
 		/// Printing always uses Caption.

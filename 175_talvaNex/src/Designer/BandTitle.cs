@@ -1,4 +1,5 @@
 namespace talvaNex.Designer {
+	using talvaNex.Component.Bands;
 	/// <summary>
 	/// This is the tab caption above a band. It lives in the band's grandparent so it can sit
 	/// outside the band's bounds.

@@ -16,7 +16,7 @@ namespace talvaNex.Designer
 		private ISelectionService selectionService = null;
 		private IDesignerOptionService designerOptionService = null;
 		private IComponentChangeService componentChangeService = null;
-		private talvaNex.Component.Page fPage = null;
+		private talvaNex.Page fPage = null;
 		private DesignerView m_view = null;
 	
 		public PageDesigner()
@@ -30,8 +30,8 @@ namespace talvaNex.Designer
 			designerOptionService = (IDesignerOptionService) this.Component.Site.GetService(typeof(IDesignerOptionService));
 			componentChangeService = (IComponentChangeService) this.Component.Site.GetService(typeof(IComponentChangeService));
 			componentChangeService.ComponentAdded += new ComponentEventHandler(OnComponentAdded);
-			if (this.Control is talvaNex.Component.Page)
-				fPage = (talvaNex.Component.Page)this.Control;
+			if (this.Control is talvaNex.Page)
+				fPage = (talvaNex.Page)this.Control;
 			// The initial grid spacing comes from the shared Windows Forms designer options. The
 			// cast assumes that option is present.
 			this.GridSize = (Size) this.designerOptionService.GetOptionValue("WindowsFormsDesigner\\General", "GridSize");

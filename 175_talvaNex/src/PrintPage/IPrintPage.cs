@@ -10,7 +10,7 @@ namespace talvaNex.PrintPage
 	/// <summary>
 	/// 打印上下文.
 	/// </summary>
-	public interface IPrintPage
+	public interface IPrintPage : talvaNex.IPrintPage
 	{		
 		/// <summary>
 		/// 获取总页数.

@@ -285,9 +285,8 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
             try
             {
                 inf_clsGroupManagerSvc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-                // The service takes p_objAreaArr by ref, so it must be assigned before the call.
-                // It goes in as null, and the service's value comes back in it.
-                num = inf_clsGroupManagerSvc.m_lngGetDeptInfo(objPrincipal, p_strFindCode, p_strEmpID, ref p_objAreaArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                // The service's value comes back in p_objAreaArr.
+                num = inf_clsGroupManagerSvc.m_lngGetDeptInfo(objPrincipal, p_strFindCode, p_strEmpID, out p_objAreaArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception exception)
             {

@@ -28,7 +28,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
             this.c_NO = new System.Windows.Forms.ColumnHeader();
             this.c_Name = new System.Windows.Forms.ColumnHeader();
             this.m_txtOrderName = new jalmeDor.Base.Control.ctlTextBoxItemSelected();
-            this.m_dtvGroupDetail = new MyDataGridView();
+            this.m_dtvGroupDetail = new jalmeDor.Base.Dict.Gui.MyDataGridView();
             this.dtv_RecipeNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtv_ExecuteType = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.dtv_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -966,7 +966,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
         private System.Windows.Forms.GroupBox groupBox2;
         public System.Windows.Forms.Button m_cmdGroupFresh;
         internal System.Windows.Forms.DataGridView m_dgvGroupList;
-        public MyDataGridView m_dtvGroupDetail;
+        public jalmeDor.Base.Dict.Gui.MyDataGridView m_dtvGroupDetail;
         private System.Windows.Forms.Button button1;
         public System.Windows.Forms.ComboBox seachClass;
         private System.Windows.Forms.Label label8;

@@ -9,7 +9,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
     /// The attribute names the assembly and implementing class for this contract; keep both strings
     /// in step with the service.
     /// </summary>
-    [Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsAidRecipefreqSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsAidRecipefreqSvc")]
     public interface Inf_clsAidRecipefreqSvc
     {
         long m_lngGetAidRecipefreqByFindString(IPrincipal p_objPrincipal, string p_strText, out clsT_aid_recipefreq_VO[] p_objResultArr, string p_strHjalririaID);

@@ -5,7 +5,7 @@ using jalmeDor;
 namespace jalmeDor.Ipd.Nurse.Dict.Svc
 {
     /// Class clsNurseunitDeptRelSvc
-    [Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsNurseunitDeptRelSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsNurseunitDeptRelSvc")]
     public interface Inf_clsNurseunitDeptRelSvc
     {
 

@@ -13,7 +13,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
     /// GetOrderPerformCate and GetAllDept reuse names from Inf_clsOcDeptMapSvc but are bound to a
     /// different implementing class.
     /// </summary>
-    [Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsOcDeptDefaultSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsOcDeptDefaultSvc")]
     public interface Inf_clsOcDeptDefaultSvc
     {
         /// <summary>

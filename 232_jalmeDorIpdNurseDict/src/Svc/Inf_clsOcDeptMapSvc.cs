@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
     /// a new category comes back only through the out parameter. RemoveOcDeptMaping has two
     /// overloads: by sequence alone, or by sequence with ClacArea and order category.
     /// </summary>
-    [Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsOcDeptMapSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Nurse.Dict.Svc.dll", "jalmeDor.Ipd.Nurse.Dict.Svc.clsOcDeptMapSvc")]
     public interface Inf_clsOcDeptMapSvc
     {
         /// <summary>

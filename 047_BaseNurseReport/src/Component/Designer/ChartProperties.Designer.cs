@@ -60,7 +60,7 @@ namespace Base.Nurse.Report.Component.Designer
         private System.Windows.Forms.Label label13;
         private Panel panel1;
         private PictureBox pictureBox1;
-        private Label label14;
+        private System.Windows.Forms.Label label14;
         private PictureBox picClose;
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace Base.Nurse.Report.Component.Designer
 
             MyItem aItem = (MyItem)this.comboBoxChartPalette.Items[e.Index];
 
-            Image img = aItem.Img;        // 先获得一个Image
+            System.Drawing.Image img = aItem.Img;        // 先获得一个Image
             Rectangle imageRectangle = new Rectangle(12, e.Bounds.Y, 237, 20);
             e.Graphics.DrawImage(img, imageRectangle);         // 画图
 
@@ -966,10 +966,10 @@ namespace Base.Nurse.Report.Component.Designer
 
         public class MyItem
         {
-            public Image Img;
+            public System.Drawing.Image Img;
             private string Text;
 
-            public MyItem(string text, Image img)
+            public MyItem(string text, System.Drawing.Image img)
             {
                 this.Text = text;
                 this.Img = img;

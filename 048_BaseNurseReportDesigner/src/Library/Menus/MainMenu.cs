@@ -136,7 +136,7 @@ namespace Base.Nurse.Report.Designer.Library.Menus
                                 // 0x40046. Shift and Ctrl are not read here, so Alt+Shift+F is
                                 // looked up as Alt+F.
                                 Shortcut shortcut2 =
-                                unchecked((Shortcut)(((int)Shortcut.Alt) + msg.WParam.ToInt32()));
+                                unchecked((Shortcut)(((int)Keys.Alt) + msg.WParam.ToInt32()));
                                 //生成主菜单快捷键
                                 if (GenerateShortcut(shortcut2, MainMenuItems.MenuCommands)) return true;
                             }

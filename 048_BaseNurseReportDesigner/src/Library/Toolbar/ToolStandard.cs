@@ -367,7 +367,7 @@ namespace Base.Nurse.Report.Designer.Library.Toolbar
 	/// Ordered button list of one toolbar. Every change raises an event that the toolbar uses to
 	/// lay out again.
 	/// </summary>
-	public class Buttons : Component
+	public class Buttons : System.ComponentModel.Component
 	{
 		private ArrayList fList = new System.Collections.ArrayList();
 		public event EventHandler OnAdded = null;

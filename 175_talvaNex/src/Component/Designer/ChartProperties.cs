@@ -12,10 +12,10 @@ namespace talvaNex.Component.Designer
 	public class ChartProperties : System.Windows.Forms.Form
 	{
 		#region Instance Variables
-Label label1;
+System.Windows.Forms.Label label1;
 		ColorDialog colorDialog1;
 		Button button1;
-		Label label2;
+		System.Windows.Forms.Label label2;
 		GroupBox groupBox1;
 		CheckBox checkDisplayX;
 		CheckBox checkDisplayY;

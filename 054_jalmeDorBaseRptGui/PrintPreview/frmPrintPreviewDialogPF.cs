@@ -1,0 +1,51 @@
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace jalmeDor.Pub.PrintPreview
+{
+    /// <summary>
+    /// 报表打印预览(按页数预览打印文档)；带保存参数时不显示，而把每页保存为图片
+    /// </summary>
+    public class frmPrintPreviewDialogPF : PrintPreviewDialog
+    {
+        private readonly int m_intPageCount;
+
+        /// <param name="p_intPageCount">总页数</param>
+        /// <param name="p_objDocument">打印文档</param>
+        public frmPrintPreviewDialogPF(int p_intPageCount, PrintDocument p_objDocument)
+        {
+            m_intPageCount = p_intPageCount;
+            this.Document = p_objDocument;
+            this.WindowState = FormWindowState.Maximized;
+        }
+
+        /// <summary>
+        /// 把每页保存为图片：p_strPath 加页号和扩展名 p_strType 为文件名(如 ...\报告_1.png)
+        /// </summary>
+        /// <param name="p_intDateType">图片保存的日期类型(由配置 CustomReport.xml 给出)</param>
+        /// <param name="p_intDay">保存天数(由配置给出)</param>
+        public frmPrintPreviewDialogPF(int p_intPageCount, PrintDocument p_objDocument, int p_intDateType, int p_intDay, string p_strPath, string p_strType)
+            : this(p_intPageCount, p_objDocument)
+        {
+            PreviewPrintController objController = new PreviewPrintController();
+            PrintController objOld = p_objDocument.PrintController;
+            p_objDocument.PrintController = objController;
+            p_objDocument.Print();
+            p_objDocument.PrintController = objOld;
+
+            string strType = string.IsNullOrEmpty(p_strType) ? "png" : p_strType.TrimStart('.');
+            string strDir = Path.GetDirectoryName(p_strPath);
+            if (!string.IsNullOrEmpty(strDir))
+            {
+                Directory.CreateDirectory(strDir);
+            }
+            PreviewPageInfo[] arrPages = objController.GetPreviewPageInfo();
+            for (int i = 0; i < arrPages.Length && i < m_intPageCount; i++)
+            {
+                arrPages[i].Image.Save(p_strPath + "_" + (i + 1) + "." + strType, ImageFormat.Png);
+            }
+        }
+    }
+}
