@@ -439,7 +439,7 @@ namespace jalmeDor.CommunityModule_HealthEducationSVC
             try
             {
 
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_healtheducation", ref lngGetSeq);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_healtheducation", out lngGetSeq);
                 // This return is inside the try, so the finally block still runs.
                 if (lngRes <= 0) return lngRes;
                 clsHRPTableService objHRPSvc = new clsHRPTableService();
@@ -757,7 +757,7 @@ namespace jalmeDor.CommunityModule_HealthEducationSVC
             try
             {
 
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_healtheduca_eidttype", ref lngGetSeq);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_healtheduca_eidttype", out lngGetSeq);
                 if (lngRes <= 0) return lngRes;
                 clsHRPTableService objHRPSvc = new clsHRPTableService();
                 IDataParameter[] objParams = null;
@@ -1107,7 +1107,7 @@ set a.status_int = 0,
 
             try
             {
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_healtheduca_eidtsign", ref lngGetSeq);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_healtheduca_eidtsign", out lngGetSeq);
                 if (lngRes <= 0) return lngRes;
 
                 clsHRPTableService objHRPSvc = new clsHRPTableService();

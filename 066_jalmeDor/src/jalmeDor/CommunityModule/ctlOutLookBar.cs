@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Drawing2D;
+using jalmeDor.Base.Control;
 
 namespace jalmeDor.CommunityModule
 {
