@@ -245,3 +245,26 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '1700' and '1705' and hjalririaid_chr = '0000001'
 on conflict do nothing;
+
+-- 检验报告 (256), 影像 (348), 电子病历 (119)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1850', '0000001', '检验报告', null, null, null, 0, 0, 0, 18, 1, null, 0, '检验报告'),
+    ('1852', '0000001', '检验相关报表', 'Lis.Rpt.Gui.dll', 'jalmeDor.Lis.Rpt.Gui.frmLISReports', 'Show', 0, 0, 1, 2, 1, '1850', 0, '工作量统计'),
+    ('1853', '0000001', '检验相关报表(非实时)', 'Lis.Rpt.Gui.dll', 'jalmeDor.Lis.Rpt.Gui.frmLISReport_NotRealTime', 'Show', 0, 0, 1, 3, 1, '1850', 0, '工作量统计(非实时)'),
+    ('1854', '0000001', '专业组工作量统计', 'Lis.Rpt.Gui.dll', 'jalmeDor.Lis.Rpt.Gui.frmLISReport_CustomGroup', 'Show', 0, 0, 1, 4, 1, '1850', 0, '专业组统计'),
+    ('1855', '0000001', '申请单元工作量统计', 'Lis.Rpt.Gui.dll', 'jalmeDor.Lis.Rpt.Gui.frmLISReport_ByAppUnit_NotRealTime', 'Show', 0, 0, 1, 5, 1, '1850', 0, '按申请单元统计'),
+    ('1858', '0000001', '药敏学术统计', 'Lis.Rpt.Gui.dll', 'jalmeDor.Lis.Rpt.Gui.frmLis_BacterialReport', 'Show', 0, 0, 1, 8, 1, '1850', 0, '药敏统计'),
+    ('2300', '0000001', '影像', null, null, null, 0, 0, 0, 23, 1, null, 0, '影像'),
+    ('2301', '0000001', '心电监听', 'Ris.Opr.ECG.Gui.dll', 'jalmeDor.Ris.Opr.ECG.Gui.frmECGMonitor', 'Show', 0, 0, 1, 1, 1, '2300', 0, '心电监听'),
+    ('1500', '0000001', '电子病历', null, null, null, 0, 0, 0, 15, 1, null, 0, '电子病历'),
+    ('1501', '0000001', '电子病历设置', 'Emr.ModuleConfig.Gui.dll', 'jalmeDor.Emr.ModuleConfig.Gui.frmMain', 'Show', 0, 0, 1, 1, 1, '1500', 0, '病历模块、表单、打印设置'),
+    ('1502', '0000001', '病历项目配置', 'Emr.ModuleConfig.Gui.dll', 'jalmeDor.Emr.ModuleConfig.Gui.frmConfigCaseItem', 'Show', 0, 0, 1, 2, 1, '1500', 0, '病历项目配置')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+select '0000001', moduleid_chr, '0000001' from t_sys_module
+ where hjalririaid_chr = '0000001' and (moduleid_chr between '1850' and '1858' or moduleid_chr between '2300' and '2301' or moduleid_chr between '1500' and '1502')
+on conflict do nothing;

@@ -47,6 +47,14 @@ namespace jalmeDor.Pub.PrintPreview
             m_dwcPreview.SetFullState(p_dsSource.GetFullState());
         }
 
+        /// <summary>
+        /// 打印DataStore，带调用者的打印参数(调用者传false和空的参数列表，预览与上一构造函数相同)
+        /// </summary>
+        public frmPrintDialog(DataStore p_dsSource, bool p_blnOption, System.Collections.ArrayList p_arlPrintArgument)
+            : this(p_dsSource)
+        {
+        }
+
         private void InitializeComponent()
         {
             m_pnlTool = new Panel { Dock = DockStyle.Top, Height = 40 };

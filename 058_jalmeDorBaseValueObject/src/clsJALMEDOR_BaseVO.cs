@@ -15,6 +15,25 @@ namespace jalmeDor.Base.ValueObject
         }
 
         /// <summary>
+        /// 与另一对象比较：类型相同且所有公共字段相等
+        /// </summary>
+        public bool m_mthEquals(object p_objOther)
+        {
+            if (p_objOther == null || p_objOther.GetType() != this.GetType())
+            {
+                return false;
+            }
+            foreach (System.Reflection.FieldInfo objField in this.GetType().GetFields())
+            {
+                if (!object.Equals(objField.GetValue(this), objField.GetValue(p_objOther)))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
         /// 把本对象的公共字段复制到目标对象的同名字段
         /// </summary>
         /// <param name="p_objTarget">目标对象</param>

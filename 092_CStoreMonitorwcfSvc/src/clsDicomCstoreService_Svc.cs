@@ -6,6 +6,7 @@ using CStoreMonitor.ValueObject;
 using jalmeDor.Base.HRPService;
 using System.Data;
 using jalmeDor.Pub.Utility;
+using jalmeDor;
 using System.Reflection;
 using System.Xml;
 

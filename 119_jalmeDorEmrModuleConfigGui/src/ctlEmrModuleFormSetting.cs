@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using jalmeDor.Emr.ValueObject.Emr;
 using jalmeDor.Base.ValueObject.SystemModule;
-using jalmeDor.Base.Controller;
 
 namespace jalmeDor.Emr.ModuleConfig.Gui
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using jalmeDor.Base.BaseInfo.Sub;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.ValueObject;

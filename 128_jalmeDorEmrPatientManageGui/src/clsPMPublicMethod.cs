@@ -11,7 +11,7 @@ using jalmeDor.Emr.PatientManage.Gui;
 using jalmeDor.Emr.IWcf;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Emr.WPFUCExplorer;
+// (jalmeDor.Emr.WPFUCExplorer: no part declares this namespace and nothing here uses it; the WPF explorer is Emr.WPFUCExplorer, 131)
 using jalmeDor.Base.ObjectGenerator;
 
 namespace jalmeDor.Emr.PatientManage.Gui

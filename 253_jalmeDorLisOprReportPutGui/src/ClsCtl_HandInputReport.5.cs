@@ -10,7 +10,6 @@ using jalmeDor.Base.Login;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Pe.Gui.Opr;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.Control.Gui;
@@ -347,9 +346,9 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 m_objLISInfoVO.m_objSampleInfo.m_mthCopyTo(objSampleVO);
                 objSampleVO.m_enuPatientType = objAppMain.m_enuPatientType;
                 // A registered sample advances to checked on save. Other statuses are kept.
-                if (objSampleVO.m_enuSampleStatus == LisSampleStatus.已登记)
+                if (objSampleVO.m_enuSampleStatus == LisSampleStatus.Acceptance)
                 {
-                    objSampleVO.m_enuSampleStatus = LisSampleStatus.已检验;
+                    objSampleVO.m_enuSampleStatus = LisSampleStatus.ProcessingResult;
                 }
                 objSampleVO.m_intEMERGENCY_INT = objAppMain.m_intEMERGENCY_INT;
                 objSampleVO.m_intSPECIAL_INT = objAppMain.m_intSPECIAL_INT;
@@ -566,8 +565,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     {
                         bool blnShowAllItem = false;
                         // Returned or revoked reports are reloaded with all items shown.
-                        if (m_objLISInfoVO.m_enuReportStatus == LisReportStatus.打回 
-                            || m_objLISInfoVO.m_enuReportStatus == LisReportStatus.撤消)
+                        if (m_objLISInfoVO.m_enuReportStatus == LisReportStatus.SampleRollBack 
+                            || m_objLISInfoVO.m_enuReportStatus == LisReportStatus.CommitAndCancel)
                         {
                             blnShowAllItem = true;
                         }

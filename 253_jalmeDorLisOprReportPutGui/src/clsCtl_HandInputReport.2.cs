@@ -7,7 +7,6 @@ using System.Data;
 using jalmeDor.Pub.Utility;
 using Microsoft.VisualBasic;
 using jalmeDor.Lis.Base.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui
@@ -423,14 +422,14 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         /// <param name="p_dtItemResult">检验项目结果数据表</param>
         internal void m_mthSetDefaultValue(DataTable p_dtItemResult)
         {
-            // Defaults are only filled while the report is in LisReportStatus.登记 or 提交. Rows that
+            // Defaults are only filled while the report is in LisReportStatus.InitialStatus or ProcessingResult. Rows that
             // already have a result keep it.
             if (this.m_objLISInfoVO == null)
             {
                 return;
             }
-            if (m_objLISInfoVO.m_enuReportStatus != LisReportStatus.登记
-                && m_objLISInfoVO.m_enuReportStatus != LisReportStatus.提交)
+            if (m_objLISInfoVO.m_enuReportStatus != LisReportStatus.InitialStatus
+                && m_objLISInfoVO.m_enuReportStatus != LisReportStatus.ProcessingResult)
             {
                 return;
             }
@@ -936,7 +935,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             switch (clsPreferenceReportInput.m_intAutoCoverageLisResult)
             {
                 case 0://仪器无结果时
-                    if (p_enuLisReportStatus == LisReportStatus.登记)
+                    if (p_enuLisReportStatus == LisReportStatus.InitialStatus)
                     {
                         blnForceSet = true;
                     }

@@ -23,11 +23,11 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 bool hasLocked = true;
                 // Reliable results are loaded without the device-lock check. Confirmed results
                 // follow the preference below, and every other status keeps the check.
-                if(this.m_objLISInfoVO.m_enuReportStatus == Lis.ValueObject.LisReportStatus.Reliable)
+                if(this.m_objLISInfoVO.m_enuReportStatus == Lis.ValueObject.LisReportStatus.HistoryRecord)
                 {
                     hasLocked = false;
                 }
-                if (this.m_objLISInfoVO.m_enuReportStatus == Lis.ValueObject.LisReportStatus.Confirmed)
+                if (this.m_objLISInfoVO.m_enuReportStatus == Lis.ValueObject.LisReportStatus.Commited)
                 {
                     // 0 loads confirmed results without the lock check. Any other value keeps it.
                     if (clsPreferenceReportInput.m_intAutoCoverageLisResult == 0)
@@ -198,7 +198,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         {
                             // For preliminary reports, matching is redone only when some existing
                             // group's check category is in m_dictAutoChefck_Category.
-                            if (this.m_objLISInfoVO.m_enuReportStatus == Lis.ValueObject.LisReportStatus.Preliminary)
+                            if (this.m_objLISInfoVO.m_enuReportStatus == Lis.ValueObject.LisReportStatus.ProcessingResult)
                             {
                                 bool isMatchSpecify = false;
                                 foreach (Lis.ValueObject.clsLISAppUnitInfo_VO appUnitInfo in this.m_objLISInfoVO.m_lstAppUnitInfo)
@@ -560,7 +560,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         break;
                     case 2:
                         //單張檢驗申請時，自動匹配的動作。
-                        state = this.m_objAutoMatchAlgorithm.m_lngCalculateMatchApplyUnit(p_strDeviceID, p_dtDevResult, ref p_objAppUnitArr);
+                        state = this.m_objAutoMatchAlgorithm.m_lngCalculateMatchApplyUnit(p_strDeviceID, p_dtDevResult, out p_objAppUnitArr);
 
                         string tempID = "";
                         List<string> lstID = new List<string>();

@@ -504,7 +504,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             if (p_objLisOprInfo == null)
                 return false;
 
-            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Confirmed)
+            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Commited)
             {
                 if (clsPreferenceReportInput.m_intModifyPatientInfo <= 0)
                     return false;
@@ -522,7 +522,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             if (p_objLisOprInfo == null)
                 return false;
 
-            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Confirmed)
+            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Commited)
             {
                 if (clsPreferenceReportInput.m_intModifyCheckResult <= 0)
                     return false;
@@ -546,7 +546,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             if (!blnTemp)
                 return false;
 
-            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Reported || p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Receieved)
+            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.ProcessingResult || p_objLisOprInfo.m_enuReportStatus == LisReportStatus.InitialStatus)
             {
                 return true;
             }
@@ -622,7 +622,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             {
                 return false;
             }
-            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Reported || p_objLisOprInfo.m_enuReportStatus == LisReportStatus.Receieved)
+            if (p_objLisOprInfo.m_enuReportStatus == LisReportStatus.ProcessingResult || p_objLisOprInfo.m_enuReportStatus == LisReportStatus.InitialStatus)
             {
                 return true;
             }

@@ -7,14 +7,10 @@ using System.Drawing;
 using System.Linq;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Lis.Base.Gui.Dialog;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Lis.ValueObject.ReportPut;
-using jalmeDor.Lis.ValueObject.ReportPut.Using;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pe.ValueObject;
-using jalmeDor.Lis.Dict.Gui;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui
 {
@@ -55,11 +51,11 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             }
             // The first save with results moves the report from NotReport to Report. Editing an
             // already checked report also records the operator as the one who changed it.
-            if (objAppReportVONew.m_enuReportStatus == LisReportStatus.NotReport)
+            if (objAppReportVONew.m_enuReportStatus == LisReportStatus.InitialStatus)
             {
-                objAppReportVONew.m_enuReportStatus = LisReportStatus.Report;//有结果就变成报告
+                objAppReportVONew.m_enuReportStatus = LisReportStatus.ProcessingResult;//有结果就变成报告
             }
-            if (objAppReportVONew.m_enuReportStatus == LisReportStatus.Checked)
+            if (objAppReportVONew.m_enuReportStatus == LisReportStatus.Commited)
             {
                 objAppReportVONew.m_strCHANGESINFOEMPID_CHR = strOperatorID;
             }
@@ -321,7 +317,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 
             // A report still in NotReport status always counts as changed, so the first save sends
             // all rows regardless of their flags.
-            if (m_objLISInfoVO.m_objAppReportInfo.m_enuReportStatus == LisReportStatus.NotReport)//申请状态
+            if (m_objLISInfoVO.m_objAppReportInfo.m_enuReportStatus == LisReportStatus.InitialStatus)//申请状态
             {
                 booHaveChange = true;
             }

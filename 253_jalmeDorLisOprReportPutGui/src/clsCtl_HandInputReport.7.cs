@@ -37,7 +37,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 strOperator = m_objViewer.LoginInfo.m_strEmpID;
             
             //获取此检验中报告的状态
-            LisReportStatus m_enuRptStatus = LisReportStatus.NotCommit;
+            LisReportStatus m_enuRptStatus = LisReportStatus.InitialStatus;
             // The status is read again from the database instead of from the list row, so a report
             // that was confirmed elsewhere after the list was loaded is still refused.
             long m_lngRes = m_objDomain.m_lngQueryLisReportStatus(m_objLISInfoVO.m_strAPPLICATION_ID, out m_enuRptStatus);
@@ -47,7 +47,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 return;
             }
             //判断此报告是否已经被审核了
-            if (m_enuRptStatus == LisReportStatus.Confirm)
+            if (m_enuRptStatus == LisReportStatus.Commited)
             {
                 MessageBox.Show("审核失败！此报告已被审核，请刷新！", m_strMessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -66,7 +66,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         clsLisApplLight_VO m_objAppTab = (clsLisApplLight_VO)m_domSelected.Cells["colTag"].Value;
                         if (m_objLISInfoVO.m_strAPPLICATION_ID != m_objAppTab.m_strApplicationID)
                         {
-                            if (m_objAppTab.m_enuReportStatus != LisReportStatus.AlreadyInput)
+                            if (m_objAppTab.m_enuReportStatus != LisReportStatus.ProcessingResult)
                             {
                                 MessageBox.Show("审核失败！选择审核列表中含有未处理结果的检验或者已经被审核！", m_strMessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
@@ -94,7 +94,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 {
                     m_objRptInfo.m_strCUSTOM_GROUP_ID_CHR = clsPreferenceReportInput.m_strLISCustomGroupID;
                 }
-                m_objRptInfo.m_enuReportStatus = LisReportStatus.Confirm;
+                m_objRptInfo.m_enuReportStatus = LisReportStatus.Commited;
                 m_objRptInfo.m_strOPERATOR_ID_CHR = strOperator;
                 m_objRptInfo.m_strCONFIRMER_ID_CHR = strConfirmer;
                 clsLISAppInfo_VO m_objAppInfo = null;
@@ -326,7 +326,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                                 clsLisApplLight_VO m_objAppTab = (clsLisApplLight_VO)m_domSelected.Cells["colTag"].Value;
                                 if (m_objAppTab.m_strApplicationID != m_objLISInfoVO.m_strAPPLICATION_ID)
                                 {
-                                    if (m_objAppTab.m_enuReportStatus != LisReportStatus.AlreadyInput)
+                                    if (m_objAppTab.m_enuReportStatus != LisReportStatus.ProcessingResult)
                                     {
                                         // The current report is already confirmed at this point.
                                         // Returning here leaves the other selected reports
@@ -361,7 +361,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                             {
                                 DataGridViewRow m_domSelected = ((DataGridView)m_objViewer.m_dtgReportList).SelectedRows[i];
                                 clsLisApplLight_VO m_objAppTab = (clsLisApplLight_VO)m_domSelected.Cells["colTag"].Value;
-                                m_objAppTab.m_enuReportStatus = LisReportStatus.Confirm;
+                                m_objAppTab.m_enuReportStatus = LisReportStatus.Commited;
                                 m_domSelected.Cells["colTag"].Value = m_objAppTab;
                                 m_domSelected.Cells["colStatus"].Value = "√";
 
@@ -428,7 +428,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         clsLisApplLight_VO m_objAppInfoTag = (clsLisApplLight_VO)m_domRow.Cells["colTag"].Value;
                         if (m_objAppInfoTag != null)
                         {
-                            m_objAppInfoTag.m_enuReportStatus = LisReportStatus.Confirm;
+                            m_objAppInfoTag.m_enuReportStatus = LisReportStatus.Commited;
                             m_domRow.Cells["colTag"].Value = m_objAppInfoTag;
                             m_domRow.Cells["colStatus"].Value = "√";
                             m_objViewer.m_txtAuditingStatus.Text = "已审核";
@@ -498,7 +498,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             if (string.IsNullOrEmpty(strOperator))
                 strOperator = m_objViewer.LoginInfo.m_strEmpID;
             //获取此检验中报告的状态
-            LisReportStatus m_enuRptStatus = LisReportStatus.NotCommit;
+            LisReportStatus m_enuRptStatus = LisReportStatus.InitialStatus;
             // The status is read again from the database, so a report that is no longer confirmed
             // is refused.
             long m_lngRes = m_objDomain.m_lngQueryLisReportStatus(m_objLISInfoVO.m_strAPPLICATION_ID, out m_enuRptStatus);
@@ -508,7 +508,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 return;
             }
             //判断此报告是否已经被审核了
-            if (m_enuRptStatus != LisReportStatus.Confirm)
+            if (m_enuRptStatus != LisReportStatus.Commited)
             {
                 MessageBox.Show("取消审核失败！此报告未被审核，请刷新！", m_strMessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -529,7 +529,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     m_objRptInfo.m_strCUSTOM_GROUP_ID_CHR = clsPreferenceReportInput.m_strLISCustomGroupID;
                 }
                 // Undo puts the report back to AlreadyInput.
-                m_objRptInfo.m_enuReportStatus = LisReportStatus.AlreadyInput;
+                m_objRptInfo.m_enuReportStatus = LisReportStatus.ProcessingResult;
                 m_objRptInfo.m_strOPERATOR_ID_CHR = strOperator;
                 m_objRptInfo.m_strCONFIRMER_ID_CHR = strConfirmer;
                 
@@ -574,7 +574,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     }
                     // The cached status is set here so that m_mthSetUI below sees the unconfirmed
                     // state.
-                    m_objLISInfoVO.m_enuReportStatus = LisReportStatus.AlreadyInput;
+                    m_objLISInfoVO.m_enuReportStatus = LisReportStatus.ProcessingResult;
                     
                     //锁定检验录入
                     for (int i = 0; i < m_dtbResult.Rows.Count; i++)
@@ -624,7 +624,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     clsLisApplLight_VO m_objAppInfoTag = (clsLisApplLight_VO)m_domRow.Cells["colTag"].Value;
                     if (m_objAppInfoTag != null)
                     {
-                        m_objAppInfoTag.m_enuReportStatus = LisReportStatus.AlreadyInput;
+                        m_objAppInfoTag.m_enuReportStatus = LisReportStatus.ProcessingResult;
                         m_domRow.Cells["colTag"].Value = m_objAppInfoTag;
                         m_domRow.Cells["colStatus"].Value = "";
                         m_objViewer.m_txtAuditingStatus.Text = "未审核";

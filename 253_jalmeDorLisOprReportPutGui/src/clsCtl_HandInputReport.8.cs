@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using jalmeDor;
 
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.Control.Gui;
 using jalmeDor.Base.Control;
@@ -305,7 +304,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         /// <param name="p_strEmpID"></param>
         /// <param name="p_objPatientVO"></param>
         /// <returns></returns>
-        public long m_lngAssociatedPatient(string p_strApplcationID, string p_strEmpID, clsPatient_VO p_objPatientVO)
+        public long m_lngAssociatedPatient(string p_strApplcationID, string p_strEmpID, jalmeDor.Lis.ValueObject.clsPatient_VO p_objPatientVO)
         {
             long lngRes = 0;
 
@@ -372,7 +371,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             switch (clsPreferenceReportInput.m_intAutoCoverageLisResult)
             {
                 case 0:
-                    if (m_objLISInfoVO.m_enuReportStatus == LisReportStatus.Saved)
+                    if (m_objLISInfoVO.m_enuReportStatus == LisReportStatus.ProcessingResult)
                     {
                         boolFlag = true;
                     }
@@ -383,7 +382,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     break;
 
                 case 1:
-                    if (m_objLISInfoVO.m_enuReportStatus != LisReportStatus.Checked)
+                    if (m_objLISInfoVO.m_enuReportStatus != LisReportStatus.Commited)
                     {
                         boolFlag = true;
                     }
@@ -412,7 +411,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         /// <param name="p_strPatientCard"></param>
         /// <param name="p_objPatientVO"></param>
         /// <returns></returns>
-        public long m_lngQueyPatintInfo(string p_strPatientCard, out clsPatient_VO p_objPatientVO)
+        public long m_lngQueyPatintInfo(string p_strPatientCard, out jalmeDor.Lis.ValueObject.clsPatient_VO p_objPatientVO)
         {
             long lngRes = 0;
             lngRes = m_objDomain.m_lngQueyPatintInfo(p_strPatientCard, out p_objPatientVO);
@@ -461,23 +460,23 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             // their own message.
             switch (enmStatus)
             {
-                case LisSampleStatus.Receipted:
-                case LisSampleStatus.Resulted:
-                case LisSampleStatus.Reviewed:
+                case LisSampleStatus.Acceptance:
+                case LisSampleStatus.ProcessingResult:
+                case LisSampleStatus.Commited:
                     //提示该标本已核收过或已出报告
                     UCMessageBoxEx.Show("该标本已核收", null, null);
                     return false;
             }
             switch ((int)enmStatus)
             {
-                case (int)LisSampleStatus.Deleted:
+                case (int)LisSampleStatus.SampleRollBack:
                     //提示该标本已作废
                     UCMessageBoxEx.Show("该标本已回退或已作废", null, null);
                     return false;
             }
             switch (enmStatus)
             {
-                case LisSampleStatus.Inputed:
+                case LisSampleStatus.InitialStatus:
                     //提示该标本尚未采集
                     UCMessageBoxEx.Show("该标本尚未采集，请先采集", null, null);
                     return false;

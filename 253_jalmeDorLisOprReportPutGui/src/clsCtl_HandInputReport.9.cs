@@ -2,7 +2,6 @@ using jalmeDor.Lis.ValueObject;
 using System;
 using System.IO;
 using jalmeDor.Base.Control;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Lis.Base.Logic.Gui;
 using jalmeDor.Pub.Utility;
 using System.Windows.Forms;
@@ -49,18 +48,18 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 
             // Check-in, collected and accepted all count as already accepted, so the same sample
             // is never accepted twice.
-            if (emLisSampleStatus == LisSampleStatus.LSS_CheckIn || emLisSampleStatus == LisSampleStatus.LSS_Collect ||
-                   emLisSampleStatus == LisSampleStatus.LSS_AcceptSample)
+            if (emLisSampleStatus == LisSampleStatus.ProcessingResult || emLisSampleStatus == LisSampleStatus.Commited ||
+                   emLisSampleStatus == LisSampleStatus.Acceptance)
             {
                 UCMessageBoxEx.Show("该标本已核收");
                 return;
             }
-            else if (emLisSampleStatus == LisSampleStatus.LSS_Refuse)
+            else if (emLisSampleStatus == LisSampleStatus.SampleRollBack)
             {
                 UCMessageBoxEx.Show("该标本已回退或已作废");
                 return;
             }
-            else if (emLisSampleStatus == LisSampleStatus.LSS_NotCollect)
+            else if (emLisSampleStatus == LisSampleStatus.InitialStatus)
             {
                 UCMessageBoxEx.Show("该标本尚未采集，请先采集");
                 return;

@@ -10,16 +10,12 @@ using jalmeDor.Base.Control;
 
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Lis.Control.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.Print.Tool.Gui;
 using System.Collections;
-using jalmeDor.Lis.ValueObject.Enum;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Login;
-using jalmeDor.Object;
 using System.Reflection;
-using jalmeDor.Pub.ValueObject;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui
 {
@@ -127,7 +123,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         internal string m_strMessageBoxTitle = "jalmeDor-整合报告处理";
         internal string m_strMessageDataErr = "操作失败!";
 
-        private object objInterface = null;
+        private dynamic objInterface = null;
         /// <summary>
         /// Field initializers run before the constructor body. If this file is missing from the
         /// startup folder, LoadFrom throws and the controller cannot be created.

@@ -1,7 +1,6 @@
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Base.Gui;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui

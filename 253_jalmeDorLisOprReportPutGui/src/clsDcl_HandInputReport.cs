@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using jalmeDor;
 using Lis.Base.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;

@@ -6,7 +6,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Lis.Base.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui

@@ -4,12 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Template;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Base.Domain;
-using jalmeDor.Base.Logic;
 using jalmeDor.Lis.Base.Logic;
-using jalmeDor.Lis.Ctl.Gui;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui
 {

@@ -6,19 +6,12 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.Control.Gui;
-using jalmeDor.Lis.Dict.Gui;
-using jalmeDor.Lis.Dict.Gui.Lis_Set_Common_Maintain;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Lis.Opr.Gui;
 using jalmeDor.Pub.Template.Gui;
-using jalmeDor.Base.Gui.Library;
 using System.Security.Cryptography;
 using jalmeDor.Lis.Print.Tool.Gui;
-using jalmeDor.Base.Gui.Library.common;
 using System.Linq;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Base.Control.Downtime;
-using jalmeDor.Base.Logic.Gui;
 
 
 namespace jalmeDor.Lis.Opr.ReportPut.Gui
@@ -151,8 +144,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 // follows the one in the row above. The first row gets none. The form then
                 // switches straight into modify mode so the number can be edited and saved.
                 if (
-                    (objAppLinfo.m_enuReportStatus == LisReportStatus.Registed
-                    || objAppLinfo.m_enuReportStatus == LisReportStatus.Exec)
+                    (objAppLinfo.m_enuReportStatus == LisReportStatus.InitialStatus
+                    || objAppLinfo.m_enuReportStatus == LisReportStatus.ProcessingResult)
                     && string.IsNullOrEmpty(objAppLinfo.m_strCheckFrom_NO))
                 {
                     if (this.m_dtgReportList.SelectedRows[0].Index >= 1)
@@ -227,7 +220,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             p_dgvrCurrentRow.Cells[this.colCheckNO.Name].Value = p_objAppLight.m_strForm_no_chr;
             p_dgvrCurrentRow.Cells[this.colPatientName.Name].Value = p_objAppLight.m_strPatientName;
             p_dgvrCurrentRow.Cells[this.colStatus.Name].Value =
-                p_objAppLight.m_enuReportStatus == LisReportStatus.Check ? "√" : "";
+                p_objAppLight.m_enuReportStatus == LisReportStatus.Commited ? "√" : "";
             p_dgvrCurrentRow.Cells[this.colPrintStatus.Name].Value =
                 p_objAppLight.m_intReportPrint > 0 ? "√" : "";
 
@@ -274,7 +267,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     clsLisCommon objCommon = new clsLisCommon();
                     DateTime dtmTemp = DateTime.Now;
                     long lngRes = 0;
-                    lngRes = objCommon.m_mthGetDateTime(ref dtmTemp);
+                    lngRes = objCommon.m_mthGetDateTime(out dtmTemp);
                     m_dtBirthDay.Value = dtmTemp;
                 }
             }
@@ -347,7 +340,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 {
                     // None clears the patient type. Other values are selected by their integer
                     // value, and a value not in the list clears it as well.
-                    case LisPatientType.None:
+                    case LisPatientType.Unknown:
                         {
                             m_cboPatientType.SelectedItem = null;
                             break;
@@ -434,7 +427,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             }
 
             //未完成显示单元小结
-            if (p_objApp.m_enuReportStatus == LisReportStatus.Registed)
+            if (p_objApp.m_enuReportStatus == LisReportStatus.InitialStatus)
             {
                 if (p_objApp.m_lstAppUnitInfo != null && p_objApp.m_lstAppUnitInfo.Count > 0)
                 {
@@ -476,7 +469,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 m_rtbAnnotation.m_mthSetNewText(p_objApp.m_objAppReportInfo.m_strANNOTATION_VCHR, p_objApp.m_objAppReportInfo.m_strXML_ANNOTATION_VCHR);
             }
 
-            if (p_objApp.m_enuReportStatus == LisReportStatus.Check)
+            if (p_objApp.m_enuReportStatus == LisReportStatus.Commited)
             {
                 m_txtAuditingStatus.Text = "已审核";
             }
@@ -487,7 +480,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         /// </summary>
         internal void m_mthSetmnuDelAppUnit(int p_intFORM_INT, LisReportStatus p_emuReportStatus,List<clsLISAppUnitInfo_VO> p_lstAppUnitInfo, DataTable m_dtLISAppResult)
         {
-            if (p_intFORM_INT == 1 && p_emuReportStatus != LisReportStatus.Check)
+            if (p_intFORM_INT == 1 && p_emuReportStatus != LisReportStatus.Commited)
             {
                 if (null != p_lstAppUnitInfo && p_lstAppUnitInfo.Count > 0)
                 {

@@ -13,10 +13,8 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.Base.Logic.Gui;
 using jalmeDor.Lis.Control.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pe.Opr.Gui;
 namespace jalmeDor.Lis.Opr.ReportPut.Gui
 {
     public partial class frmHandInputReport : frmMDI_Child_Base
@@ -54,7 +52,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 clsLisCommon objCommon = new clsLisCommon();
                 long lngRes = 0;
                 DateTime dtmNow = DateTime.Now;
-                lngRes = objCommon.m_mthGetDateTime(ref dtmNow);
+                lngRes = objCommon.m_mthGetDateTime(out dtmNow);
                 try
                 {
                     // DateTime.Parse uses the current culture. An unparsable birth date falls back
@@ -131,7 +129,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 
         private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 28 && Control.ModifierKeys == Keys.Control)
+            if (e.KeyChar == 28 && System.Windows.Forms.Control.ModifierKeys == Keys.Control)
             {
                 m_frmValue.m_mthFoucsItem();
             }
@@ -185,7 +183,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         //发送消息
         private void m_btnSendMessage_Click(object sender, EventArgs e)
         {
-            frmSendMessage objfrmSend = new frmSendMessage();
+            jalmeDor.Base.RabbitMQMessage.Gui.frmMQSendMessage objfrmSend = new jalmeDor.Base.RabbitMQMessage.Gui.frmMQSendMessage();
             objfrmSend.ShowDialog();
         }
 
@@ -451,7 +449,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 myListView.Sorting = SortOrder.Ascending;
                 blnAscending = true;
             }
-            myListView.ListViewItemSorter = new ListViewItemComparer(e.Column, blnAscending, myListView);
+            myListView.ListViewItemSorter = new jalmeDor.Lis.Base.Gui.ListViewItemComparer(e.Column, blnAscending, myListView);
             myListView.Sort();
         }
 
@@ -550,7 +548,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             {
                 m_btnVoid.Enabled = true;
                 //状态为收费和分组，可以进行所有的操作
-                if (p_enuReportStatus == LisReportStatus.Charged || p_enuReportStatus == LisReportStatus.Grouped)
+                if (p_enuReportStatus == LisReportStatus.InitialStatus || p_enuReportStatus == LisReportStatus.ProcessingResult)
                 {
                     m_palReportInfo.Enabled = true;
                     m_rtbCheckSummary.m_BlnReadOnly = false;
@@ -572,7 +570,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         m_dtpAcceptDate.Enabled = false;
                     m_btnUndoConfirmReport.Enabled = false;
                 }
-                else if (p_enuReportStatus == LisReportStatus.Confirmed)
+                else if (p_enuReportStatus == LisReportStatus.Commited)
                 {
                     m_palReportInfo.Enabled = false;
                     m_rtbCheckSummary.m_BlnReadOnly = true;
@@ -623,7 +621,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             }
             else if (p_intForm_int == 1)
             {
-                if (p_enuReportStatus == LisReportStatus.Charged || p_enuReportStatus == LisReportStatus.Grouped)
+                if (p_enuReportStatus == LisReportStatus.InitialStatus || p_enuReportStatus == LisReportStatus.ProcessingResult)
                 {
                     m_palReportInfo.Enabled = true;
                     m_rtbCheckSummary.m_BlnReadOnly = false;
@@ -656,7 +654,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         m_dtpAcceptDate.Enabled = false;
 
                 }
-                else if (p_enuReportStatus == LisReportStatus.Confirmed)
+                else if (p_enuReportStatus == LisReportStatus.Commited)
                 {
                     m_palReportInfo.Enabled = false;
                     m_rtbCheckSummary.m_BlnReadOnly = true;
@@ -757,7 +755,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             // their previous state.
             m_btnAddDeviceSample.Enabled = false;
             m_btnDeleteDeviceSample.Enabled = false;
-            if (p_enuReportStatus == LisReportStatus.Charged || p_enuReportStatus == LisReportStatus.Grouped)
+            if (p_enuReportStatus == LisReportStatus.InitialStatus || p_enuReportStatus == LisReportStatus.ProcessingResult)
             {
                 m_btnAddDeviceSample.Enabled = true;
                 if (m_tabControlSample.TabCount > 0)

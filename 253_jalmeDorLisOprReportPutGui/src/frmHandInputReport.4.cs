@@ -10,10 +10,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Pe.Opr.Gui;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Print.Tool.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Pub.Template.Gui;
 using System.Data;
 using System.Configuration;
@@ -355,7 +352,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 string p_strConfirmerName = null;
                 // Only audited orders can be voided here; for any other status the click does
                 // nothing.
-                if (objTemp.m_enuReportStatus == LisReportStatus.审核)
+                if (objTemp.m_enuReportStatus == LisReportStatus.Commited)
                 {
                     //验证操作者密码
                     frmVerifyEmpByPwd p_objEmpPwd = new jalmeDor.Base.Login.frmVerifyEmpByPwd();
@@ -504,12 +501,12 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 }
                 catch
                 {
-                    lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                    lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
                 }
             }
             else
             {
-                lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
             }
 
             string strAgeTemp = clsCalculateAge.m_strCalAge(p_strDateTimeValue, objAgeReferenceDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
@@ -551,7 +548,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     }
                     catch
                     {
-                        lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                        lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
                         m_intStatus = 3;
                         this.m_dtBirthDay.Value = objAgeReferenceDate;
                         m_intStatus = 0;
@@ -573,12 +570,12 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         }
                         catch
                         {
-                            lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                            lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
                         }
                     }
                     else
                     {
-                        lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                        lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
                     }
                     // Flag 3 makes m_dtBirthDay_ValueChanged return, so setting the birthday does
                     // not rewrite the age text that triggered it.
@@ -628,12 +625,12 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     }
                     catch
                     {
-                        lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                        lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
                     }
                 }
                 else
                 {
-                    lngRes = objCommon.m_mthGetDateTime(ref objAgeReferenceDate);
+                    lngRes = objCommon.m_mthGetDateTime(out objAgeReferenceDate);
                 }
 
                 // The age counts back from the reference date in the chosen unit. An unknown unit,

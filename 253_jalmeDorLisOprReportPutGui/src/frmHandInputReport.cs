@@ -132,7 +132,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             // m_mthGetDateTime does not overwrite it.
             DateTime dtmCurrent = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             long lngRes = 0;
-            lngRes = objCommon.m_mthGetDateTime(ref dtmCurrent);
+            lngRes = objCommon.m_mthGetDateTime(out dtmCurrent);
 
 			m_dtBirthDay.Value = dtmCurrent;
 			m_intStatus = 0;
@@ -142,7 +142,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 			m_palBaseInfoInput.Enabled = true;
 			m_txtCheckNO.Enabled = true;
 			m_txtPatientCard.Enabled = true;
-            foreach (Control ctl in m_lstCtlEnable)
+            foreach (System.Windows.Forms.Control ctl in m_lstCtlEnable)
             {
                 ctl.Enabled = true;
             }
@@ -460,9 +460,9 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 			this.m_mthRelation2View(p_objRelation);
             // Bindings can be edited only for these three report statuses; all other statuses lock
             // the binding controls.
-            if (p_emuReportStatus == LisReportStatus.e_ApplicationYes
-                || p_emuReportStatus == LisReportStatus.e_CollectionYes
-                || p_emuReportStatus == LisReportStatus.e_CheckYes)
+            if (p_emuReportStatus == LisReportStatus.InitialStatus
+                || p_emuReportStatus == LisReportStatus.ProcessingResult
+                || p_emuReportStatus == LisReportStatus.Commited)
 			{
                 // An unsaved relation opens for input; a confirmed one is read-only until Modify
                 // is pressed, and only a confirmed one allows imports.
@@ -583,8 +583,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 			}
 			
 			//这可能会导致解绑的情况下新增样本...
-			if (p_enuReportStauts == LisReportStatus.e_ApplicationYes
-				|| p_enuReportStauts == LisReportStatus.e_CollectionYes)
+			if (p_enuReportStauts == LisReportStatus.InitialStatus
+				|| p_enuReportStauts == LisReportStatus.ProcessingResult)
 			{
 				// Adding and deleting samples is allowed only for these two statuses, a narrower
 				// set than m_mthSetRelation uses for editing; delete also needs at least one

@@ -98,6 +98,18 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// unfinished step is retried on the next page.
         /// </summary>
         internal int m_intCurrentPrintType = 1;//当前打印内容类型    1：打印抬头及项目信息   2：打印图形检验项目信息   3：打印实验室提示    4：打印附注 5：页尾信息（包括提示、医生信息等）
+
+        /// <summary>
+        /// m_intCurrentPrintType 的取值
+        /// </summary>
+        public enum enmPrintContentType
+        {
+            ItemResult = 1,
+            ImgItemResult = 2,
+            Summary = 3,
+            Annotation = 4,
+            finish = 5
+        }
         /// <summary>
         /// Shared by the result-row and image loops. It is reset to 0 whenever the print type moves
         /// on, so images always start at index 0.
@@ -437,7 +449,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 {
                     string l_strPath = Application.StartupPath + "\\Logo";
                     string l_strLogopath = clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress;
-                    l_img = clsCommon.m_mthGetLogo(l_strPath, ref m_strLogoName);
+                    l_img = clsCommon.m_mthGetLogo(l_strPath, out m_strLogoName);
                 }
                 
             }
@@ -447,7 +459,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             }
 
 
-            clsLogger.Info("获取Logo名:{0}", m_strLogoName);                      
+            clsLogger.Info(string.Format("获取Logo名:{0}", m_strLogoName));                      
             if (l_img == null) return;
 
             clsPrintImage l_objPrintImage = null;

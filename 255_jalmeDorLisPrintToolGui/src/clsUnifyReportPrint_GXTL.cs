@@ -7,16 +7,6 @@ using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.Forms;
-using jalmeDor.Pub.Utility.Tools;
-using jalmeDor.Base.ObjectGenerator.PubForm;
-using jalmeDor.Base.Common.Object;
-using jalmeDor.Base.Global.Data.FormConfiger;
-using jalmeDor.Base.Class.Machine;
-using jalmeDor.Base.Class.Machine.BackUpStruct;
-using jalmeDor.Lis.ValueObject.Lis;
-using jalmeDor.Lis.Print.Tool.Gui.BarCode;
-using Pub.Barcode;
 
 namespace jalmeDor.Lis.Print.Tool.Gui
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Drawing;
 using jalmeDor.Pub.PrintPreview;
 using System.Data;
-using Pub.Utility;
 using jalmeDor;
 
 

@@ -20,7 +20,6 @@ using jalmeDor.Lis.ValueObject;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Pub.PrintPreview;
-using DataWindow;
 
 namespace jalmeDor.Lis.Print.Tool.Gui
 {
@@ -128,7 +127,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 {
                     String strPath = Application.StartupPath + "\\Logo";
                     String strLogoAddress = clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress;
-                    l_imgLogo = clsCommon.m_mthGetLogo(strPath, ref m_strLogoName);
+                    l_imgLogo = clsCommon.m_mthGetLogo(strPath, out m_strLogoName);
                 }
             }
             catch (Exception ex)

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.Lis.PrintTool;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.Lis.Print.Tool.Gui

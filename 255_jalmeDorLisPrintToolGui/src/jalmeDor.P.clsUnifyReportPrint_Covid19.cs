@@ -6,7 +6,6 @@ using Sybase.DataWindow;
 using jalmeDor;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Lis.ValueObject;
-using BarcodeLib;
 using jalmeDor.Lis.Print.Tool.Gui;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Base.Global.Info;

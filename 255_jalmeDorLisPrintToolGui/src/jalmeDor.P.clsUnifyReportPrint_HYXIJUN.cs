@@ -7,7 +7,6 @@ using System.Drawing;
 using jalmeDor;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Lis.ValueObject;
-using BarcodeLib;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Control;
 

@@ -1,7 +1,6 @@
 using System.Security.Principal;
 using System.Data;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Lis.ValueObject.Gui;
 using jalmeDor.Base.ObjectGenerator;
 
 namespace jalmeDor.Lis.Rpt.Gui

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Security.Principal;
-using jalmeDor.Lis.ValueObject.Gui;
 using jalmeDor.Base.ObjectGenerator;
 
 namespace jalmeDor.Lis.Rpt.Gui

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Security.Principal;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Lis.ValueObject.Gui;
 using jalmeDor.Base.ObjectGenerator;
 
 namespace jalmeDor.Lis.Rpt.Gui

@@ -2,7 +2,6 @@ using System.Data;
 using System.Security.Principal;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Global.Data.Gui;
 
 namespace jalmeDor.Lis.Rpt.Gui
 {

@@ -88,7 +88,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             try
             {
                 //仪器统计
-                if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_仪器)
+                if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByDevice)
                 {
                     // Only the device report type is handled. Other types leave the grid and the
                     // message untouched.

@@ -84,10 +84,10 @@ namespace jalmeDor.Lis.Rpt.Gui
                 {
                     //按检验工作量统计
 
-                    case enuLISReportType.AppUnitWorkLoad_CustomGroup://按检验工作量统计 
+                    case enuLISReportType.enuWorkLoadAppUnitByCustomGroup://按检验工作量统计 
                         m_mthAppUnitWorkLoad_CustomGroup(m_objViewer.m_dwControl, CatoryID, CatoryName, startdate, enddate);
                         break;
-                    case enuLISReportType.WorkGroupTotal://按检验类别统计 
+                    case enuLISReportType.enuWorkLoadByCutomGroup://按检验类别统计 
                         m_mthWorkGoupTotal(m_objViewer.m_dwControl, CatoryID, CatoryName, startdate, enddate);
                         break;
 

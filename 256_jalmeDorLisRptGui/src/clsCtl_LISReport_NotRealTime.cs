@@ -85,27 +85,27 @@ namespace jalmeDor.Lis.Rpt.Gui
                 switch (m_objViewer.m_objCurrentReportType.m_enuReportType)
                 {
                     //按送检单位查询工作量
-                    case enuLISReportType.WorkLoadByCommitorID:
+                    case enuLISReportType.enuWorkLoadByCommitorID:
                         m_mthQueryWorkLoadByCommitorID(m_objViewer.m_dwControl, strCatoryID, strCatoryName, strStartDate, strEndDat);
                         break;                    
                     //按送检医生查询工作量
-                    case enuLISReportType.WorkLoadByAppDoctor:
+                    case enuLISReportType.enuWorkLoadByAppDoctor:
                         m_mthQueryWorkLoadByAppDoctor(m_objViewer.m_dwControl, strCatoryID, strCatoryName, strStartDate, strEndDat);
                         break;                    
                     //按送检科室查询工作量
-                    case enuLISReportType.WorkLoadByAppDept:
+                    case enuLISReportType.enuWorkLoadByAppDept:
                         m_mthQueryWorkLoadByAppDept(m_objViewer.m_dwControl, strCatoryID, strCatoryName, strStartDate, strEndDat);
                         break;                    
                     //按设备查询工作量
-                    case enuLISReportType.WorkLoadByDevice:
+                    case enuLISReportType.enuWorkLoadByDevice:
                         m_mthQueryWorkLoadByDevice(m_objViewer.m_dwControl, strCatoryID, strCatoryName, strStartDate, strEndDat);
                         break;                    
                     //按结果查询工作量
-                    case enuLISReportType.WorkLoadByCheckResult:
+                    case enuLISReportType.enuWorkLoadByCheckResult:
                         m_mthQueryWorkLoadByCheckResult(m_objViewer.m_dwControl, strCatoryID, strCatoryName, strStartDate, strEndDat);
                         break;                    
                     //按检验项目查询工作量
-                    case enuLISReportType.WorkLoadByCheckItem:
+                    case enuLISReportType.enuWorkLoadByCheckItem:
                         m_mthQueryWorkLoadByCheckItem(m_objViewer.m_dwControl, strCatoryID, strCatoryName, strStartDate, strEndDat);
                         break;                 
                     //其他

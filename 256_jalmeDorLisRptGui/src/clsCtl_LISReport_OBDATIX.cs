@@ -139,42 +139,42 @@ namespace jalmeDor.Lis.Rpt.Gui
             try
             {
                 //按送检科室统计
-                if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_送检科室)
+                if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByCommitorID)
                 {
                     m_mthQueryWorkLoadByCommitorID(m_objViewer.m_dwControl, strCheckCategoryID, strCatoryName, strStartDate, strItemID, strItemName, strEndDate);
                 }
 
                 //按开单医生统计
-                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_申请医生)
+                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByAppDoctor)
                 {
                     m_mthQueryWorkLoadByAppDoctor(m_objViewer.m_dwControl, strCheckCategoryID, strCatoryName, strStartDate, strItemID, strItemName, strEndDate);
                 }
 
                 //按开单科室统计
-                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_申请科室)
+                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByAppDept)
                 {
                     m_mthQueryWorkLoadByAppDept(m_objViewer.m_dwControl, strCheckCategoryID, strCatoryName, strStartDate, strItemID, strItemName, strEndDate);
                 }
 
                 //仪器统计
-                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_仪器)
+                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByDevice)
                 {
                     m_mthQueryWorkLoadByDevice(m_objViewer.m_dwControl, strCheckCategoryID, strCatoryName, strStartDate, strItemID, strItemName, strEndDate);
                 }
 
                 //检验结果统计
-                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_检验结果)
+                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByCheckResult)
                 {
                     m_mthQueryWorkLoadByCheckResult(m_objViewer.m_dwControl, strCheckCategoryID, strCatoryName, strStartDate, strItemID, strItemName, strEndDate);
                 }
 
                 //按检验项目统计
-                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_检验项目)
+                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByCheckItem)
                 {
                     m_mthQueryWorkLoadByCheckItem(m_objViewer.m_dwControl, strCheckCategoryID, strCatoryName, strStartDate, strItemID, strItemName, strEndDate);
                 }
 
-                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.类别_标本情况统计)
+                else if (m_objViewer.m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWOrkLoadBySampleInfo)
                 {
                     // The sample report takes no check item filter, so the item ID and name are
                     // not passed.

@@ -85,31 +85,31 @@ namespace jalmeDor.Lis.Rpt.Gui
                 // A report type not listed here leaves the DataWindow and the message untouched.
                 switch (this.m_objViewer.m_objCurrentReportType.m_enuReportType)
                 {
-                    case enuLISReportType.WorkLoadByCommitorID:
+                    case enuLISReportType.enuWorkLoadByCommitorID:
                         this.m_mthQueryWorkLoadByCommitorID(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
 
-                    case enuLISReportType.WorkLoadByAppDoctor:
+                    case enuLISReportType.enuWorkLoadByAppDoctor:
                         this.m_mthQueryWorkLoadByAppDoctor(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
 
-                    case enuLISReportType.WorkLoadByAppDept:
+                    case enuLISReportType.enuWorkLoadByAppDept:
                         this.m_mthQueryWorkLoadByAppDept(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
 
-                    case enuLISReportType.WorkLoadByDevice:
+                    case enuLISReportType.enuWorkLoadByDevice:
                         this.m_mthQueryWorkLoadByDevice(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
 
-                    case enuLISReportType.WorkLoadByCheckResult:
+                    case enuLISReportType.enuWorkLoadByCheckResult:
                         this.m_mthQueryWorkLoadByCheckResult(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
 
-                    case enuLISReportType.WorkLoadByCheckItem:
+                    case enuLISReportType.enuWorkLoadByCheckItem:
                         this.m_mthQueryWorkLoadByCheckItem(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
 
-                    case enuLISReportType.WorkLoadBySampleInfo:
+                    case enuLISReportType.enuWOrkLoadBySampleInfo:
                         this.m_mthQueryWorkLoadBySampleInfo(this.m_objViewer.m_dwControl, strCatoryID, text, p_strStartDat, p_strEndDat);
                         break;
                 }

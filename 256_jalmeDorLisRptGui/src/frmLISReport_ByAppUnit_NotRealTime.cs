@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Lis.Control.Gui;
 
 namespace jalmeDor.Lis.Rpt.Gui
 {
@@ -90,7 +89,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             clsLISReport_VO objReportType = new clsLISReport_VO();
             objReportType = new clsLISReport_VO();
             objReportType.m_strReportName = "仪器工作量统计";
-            objReportType.m_enuReportType = enuLISReportType.WorlLoadByDevice;
+            objReportType.m_enuReportType = enuLISReportType.enuWorkLoadByDevice;
             m_lstReportType.Add(objReportType);
             #endregion
             if (m_lstReportType.Count > 0)
@@ -164,7 +163,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                 m_dwControl.LibraryList = "";
                 return;
             }
-            if (m_objCurrentReportType.m_enuReportType == enuLISReportType.WorlLoadByDevice)
+            if (m_objCurrentReportType.m_enuReportType == enuLISReportType.enuWorkLoadByDevice)
             {
                 m_mthSetPanel(this.m_pnlCondition);
                 m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");

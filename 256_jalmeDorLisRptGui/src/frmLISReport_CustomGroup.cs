@@ -9,19 +9,9 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Rpt.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.ObjectGenerator.ObjectGeneratorList;
-using jalmeDor.Base.Control.ControlBase;
-using jalmeDor.Base.Control.SelectorBase;
-using jalmeDor.Base.Control.VerifyCodeSource;
 
-using jalmeDor.Lis.Control.Gui;
 
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.ControlBase;
-using jalmeDor.Base.Gui.SelectorBase;
-using jalmeDor.Base.ErrorHandling;
-using jalmeDor.Base.ErrorHandling.ErrorObject;
-using jalmeDor.Base.Utility.Tools;
 using Sybase.DataWindow;
 
 namespace jalmeDor.Lis.Rpt.Gui
@@ -104,11 +94,11 @@ namespace jalmeDor.Lis.Rpt.Gui
             m_lstReportType = new List<clsLISReport_VO>();
 
             clsLISReport_VO objRptType = new clsLISReport_VO();
-            objRptType.m_strReportName = "申请单元工作量统计"; objRptType.m_enuReportType = enuLISReportType.AppUnitWorkload_CustomGroup;
+            objRptType.m_strReportName = "申请单元工作量统计"; objRptType.m_enuReportType = enuLISReportType.enuWorkLoadAppUnitByCustomGroup;
             m_lstReportType.Add(objRptType);
 
             objRptType = new clsLISReport_VO();
-            objRptType.m_strReportName = "专业组工作量统计"; objRptType.m_enuReportType = enuLISReportType.WorkloadByDep_CustomGroup;
+            objRptType.m_strReportName = "专业组工作量统计"; objRptType.m_enuReportType = enuLISReportType.enuWorkLoadByCutomGroup;
             m_lstReportType.Add(objRptType);
 
          
@@ -328,7 +318,7 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             switch (this.m_objCurrentReportType.m_enuReportType)
             {
-                case enuLISReportType.AppUnitWorkload_CustomGroup:  //申请单元统计
+                case enuLISReportType.enuWorkLoadAppUnitByCustomGroup:  //申请单元统计
 
                     m_mthSetPanel(m_pnlCondition);
                     // The library list is set before the object name, because the object is looked
@@ -341,7 +331,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                   
                     break;
 
-                case enuLISReportType.WorkloadByDep_CustomGroup:    //专业组统计
+                case enuLISReportType.enuWorkLoadByCutomGroup:    //专业组统计
                     m_mthSetPanel(m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbycustomgroup";

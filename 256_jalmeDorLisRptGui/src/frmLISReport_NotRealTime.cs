@@ -145,34 +145,34 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             clsLISReport_VO objTemp = new clsLISReport_VO();
             objTemp.m_strReportName = "工作量统计";
-            objTemp.m_enuReportType = enuLISReportType.WorkLoadByCommitOrg;
+            objTemp.m_enuReportType = enuLISReportType.enuWorkLoadByCommitorID;
             this.m_lstReportType.Add(objTemp);
 
             objTemp = new clsLISReport_VO();
             objTemp.m_strReportName = "申请医生工作量统计";
-            objTemp.m_enuReportType = enuLISReportType.WorkLoadByCommitDoctor;
+            objTemp.m_enuReportType = enuLISReportType.enuWorkLoadByAppDoctor;
             this.m_lstReportType.Add(objTemp);
 
 
             objTemp = new clsLISReport_VO();
             objTemp.m_strReportName = "申请科室工作量统计";
-            objTemp.m_enuReportType = enuLISReportType.WorkLoadByCommitDept;
+            objTemp.m_enuReportType = enuLISReportType.enuWorkLoadByAppDept;
             this.m_lstReportType.Add(objTemp);
 
 
             objTemp = new clsLISReport_VO();
             objTemp.m_strReportName = "项目工作量统计";
-            objTemp.m_enuReportType = enuLISReportType.WorkLoadByCheckItem;
+            objTemp.m_enuReportType = enuLISReportType.enuWorkLoadByCheckItem;
             this.m_lstReportType.Add(objTemp);
 
             objTemp = new clsLISReport_VO();
             objTemp.m_strReportName = "项目结果统计";
-            objTemp.m_enuReportType = enuLISReportType.CheckItemResult;
+            objTemp.m_enuReportType = enuLISReportType.enuWorkLoadByCheckResult;
             this.m_lstReportType.Add(objTemp);
 
             objTemp = new clsLISReport_VO();
             objTemp.m_strReportName = "仪器工作量统计";
-            objTemp.m_enuReportType = enuLISReportType.WorkLoadByDevice;
+            objTemp.m_enuReportType = enuLISReportType.enuWorkLoadByDevice;
             this.m_lstReportType.Add(objTemp);
  
             if (this.m_lstReportType.Count > 0)
@@ -385,7 +385,7 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             switch (this.m_objCurrentReportType.m_enuReportType)
             {
-                case enuLISReportType.WorkLoadByCommitOrg:
+                case enuLISReportType.enuWorkLoadByCommitorID:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     // LibraryList is assigned before DataWindowObject, since the object is looked
                     // up in the listed libraries.
@@ -397,7 +397,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     break;
 
-                case enuLISReportType.WorkLoadByCommitDoctor:
+                case enuLISReportType.enuWorkLoadByAppDoctor:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbyappdoctor";
@@ -406,7 +406,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     break;
 
-                case enuLISReportType.WorkLoadByCommitDept:
+                case enuLISReportType.enuWorkLoadByAppDept:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbyappdept";
@@ -414,7 +414,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     break;
 
-                case enuLISReportType.WorkLoadByCheckItem:
+                case enuLISReportType.enuWorkLoadByCheckItem:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbycheckitem";
@@ -422,7 +422,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     break;
 
-                case enuLISReportType.CheckItemResult:
+                case enuLISReportType.enuWorkLoadByCheckResult:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbycheckresult";
@@ -430,7 +430,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     break;
 
-                case enuLISReportType.WorkLoadByDevice:
+                case enuLISReportType.enuWorkLoadByDevice:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbydevice";

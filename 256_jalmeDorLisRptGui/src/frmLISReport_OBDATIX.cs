@@ -94,37 +94,37 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             clsLISReport_VO objReport = new clsLISReport_VO();
             objReport.m_strReportName ="工作量统计";
-            objReport.m_enuReportType =enuLISReportType.enuLISWokLoadStatistic;
+            objReport.m_enuReportType =enuLISReportType.enuWorkLoadByCommitorID;
             this.m_lstReportType.Add(objReport);
 
             objReport = new clsLISReport_VO();
             objReport.m_strReportName ="申请医生工作量统计";
-            objReport.m_enuReportType =enuLISReportType.enuLISDrReport;
+            objReport.m_enuReportType =enuLISReportType.enuWorkLoadByAppDoctor;
             this.m_lstReportType.Add(objReport);
 
             objReport = new clsLISReport_VO();
             objReport.m_strReportName = "申请科室工作量统计";
-            objReport.m_enuReportType = enuLISReportType.enuByAppDeptAppCount;
+            objReport.m_enuReportType = enuLISReportType.enuWorkLoadByAppDept;
             this.m_lstReportType.Add(objReport);
 
             objReport = new clsLISReport_VO();
             objReport.m_strReportName = "项目工作量统计";
-            objReport.m_enuReportType = enuLISReportType.enuByAppChkItem;
+            objReport.m_enuReportType = enuLISReportType.enuWorkLoadByCheckItem;
             this.m_lstReportType.Add(objReport);
 
             objReport = new clsLISReport_VO();
             objReport.m_strReportName = "项目结果统计";
-            objReport.m_enuReportType = enuLISReportType.enuChkResultReport;
+            objReport.m_enuReportType = enuLISReportType.enuWorkLoadByCheckResult;
             this.m_lstReportType.Add(objReport);
 
             objReport = new clsLISReport_VO();
             objReport.m_strReportName = "仪器工作量统计";
-            objReport.m_enuReportType = enuLISReportType.enuChkDevReport;
+            objReport.m_enuReportType = enuLISReportType.enuWorkLoadByDevice;
             this.m_lstReportType.Add(objReport);
 
             objReport = new clsLISReport_VO();
             objReport.m_strReportName = "检验样本信息情况统计";
-            objReport.m_enuReportType = enuLISReportType.enuLISSampleInfoReport;
+            objReport.m_enuReportType = enuLISReportType.enuWOrkLoadBySampleInfo;
             this.m_lstReportType.Add(objReport);
 
             if (this.m_lstReportType.Count > 0)
@@ -201,7 +201,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             // currently loaded.
             switch (this.m_objCurrentReportType.m_enuReportType)
             {
-                case enuLISReportType.enuLISWokLoadStatistic:
+                case enuLISReportType.enuWorkLoadByCommitorID:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbycommitorid";
@@ -209,7 +209,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     //医院名称
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     break;
-                case enuLISReportType.enuLISDrReport:
+                case enuLISReportType.enuWorkLoadByAppDoctor:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbyappdoctor";
@@ -219,7 +219,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
 
                     break;
-                case enuLISReportType.enuByAppDeptAppCount://申请科室工作量统计
+                case enuLISReportType.enuWorkLoadByAppDept://申请科室工作量统计
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = System.Windows.Forms.Application.StartupPath + "pb_new.pbl";
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
@@ -229,7 +229,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
 
                     break;
-                case enuLISReportType.enuByAppChkItem:
+                case enuLISReportType.enuWorkLoadByCheckItem:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbycheckitem";
@@ -238,7 +238,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
                     
                     break;
-                case enuLISReportType.enuChkResultReport:
+                case enuLISReportType.enuWorkLoadByCheckResult:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbycheckresult";
@@ -247,7 +247,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
 
                     break;
-                case enuLISReportType.enuChkDevReport:
+                case enuLISReportType.enuWorkLoadByDevice:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_workloadbydevice";
@@ -256,7 +256,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     this.m_dwControl.Modify("t_hjalriria.text = '" + this.m_objController.m_strHjalriRiaName + "'");
 
                     break;
-                case enuLISReportType.enuLISSampleInfoReport:
+                case enuLISReportType.enuWOrkLoadBySampleInfo:
                     this.m_mthSetPanel(this.m_pnlCondition);
                     this.m_dwControl.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     this.m_dwControl.DataWindowObject = "d_lis_sampleinfo_report";

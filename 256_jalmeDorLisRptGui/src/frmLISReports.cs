@@ -75,33 +75,33 @@ namespace jalmeDor.Lis.Rpt.Gui
             m_lstReportType = new List<jalmeDor.Lis.ValueObject.clsLISReport_VO>();
             jalmeDor.Lis.ValueObject.clsLISReport_VO l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "工作量统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.CommitDoctorWorkload;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByCommitorID;
             m_lstReportType.Add(l_objReport);
             l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "申请医生工作量统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.AppointDoctorWorkload;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByAppDoctor;
             m_lstReportType.Add(l_objReport);
             l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "申请科室工作量统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.AppointDepartWorkload;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByAppDept;
             m_lstReportType.Add(l_objReport);
             l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "项目工作量统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.CheckItemWorkload;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByCheckItem;
             m_lstReportType.Add(l_objReport);
             l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "项目结果统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.CheckResultWorkload;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByCheckResult;
             m_lstReportType.Add(l_objReport);
 
             l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "仪器工作量统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.DeviceWorkload;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByDevice;
             m_lstReportType.Add(l_objReport);
 
             l_objReport = new jalmeDor.Lis.ValueObject.clsLISReport_VO();
             l_objReport.m_strReportName = "检验样本信息情况统计";
-            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.SampleInfo;
+            l_objReport.m_enuReportType = jalmeDor.Lis.ValueObject.enuLISReportType.enuWOrkLoadBySampleInfo;
             m_lstReportType.Add(l_objReport);
 
 
@@ -165,7 +165,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             }
             switch (m_objCurrentReportType.m_enuReportType)
             {
-                case jalmeDor.Lis.ValueObject.enuLISReportType.CommitDoctorWorkload:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByCommitorID:
                     m_mthSetPanel(m_pnlCondition);
                     // LibraryList is set before DataWindowObject because the object is looked up
                     // in the libraries listed.
@@ -175,38 +175,38 @@ namespace jalmeDor.Lis.Rpt.Gui
                     // as literal text of t_hjalriria.
                     m_dwControl.Modify("t_hjalriria.text = '" + m_objController.m_strHjalriRiaName+"'");
                     break;
-                case jalmeDor.Lis.ValueObject.enuLISReportType.AppointDoctorWorkload:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByAppDoctor:
                     m_mthSetPanel(m_pnlCondition);
                     m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     m_dwControl.DataWindowObject = "d_lis_workloadbyappdoctor";
                     m_dwControl.Modify("t_hjalriria.text = '" + m_objController.m_strHjalriRiaName + "'");
                     break;
-                case jalmeDor.Lis.ValueObject.enuLISReportType.AppointDepartWorkload:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByAppDept:
                     m_mthSetPanel(m_pnlCondition);
                     m_dwControl.LibraryList = System.Windows.Forms.Application.StartupPath + "pb_new.pbl";
                     m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     m_dwControl.DataWindowObject = "d_lis_workloadbyappdept";
                     m_dwControl.Modify("t_hjalriria.text = '" + m_objController.m_strHjalriRiaName + "'");
                     break;
-                case jalmeDor.Lis.ValueObject.enuLISReportType.CheckItemWorkload:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByCheckItem:
                     m_mthSetPanel(m_pnlCondition);
                     m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     m_dwControl.DataWindowObject = "d_lis_workloadbycheckitem";
                     m_dwControl.Modify("t_hjalriria.text = '" + m_objController.m_strHjalriRiaName + "'");
                     break;
-                case jalmeDor.Lis.ValueObject.enuLISReportType.CheckResultWorkload:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByCheckResult:
                     m_mthSetPanel(m_pnlCondition);
                     m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     m_dwControl.DataWindowObject = "d_lis_workloadbycheckresult";
                     m_dwControl.Modify("t_hjalriria.text = '" + m_objController.m_strHjalriRiaName + "'");
                     break;
-                case jalmeDor.Lis.ValueObject.enuLISReportType.DeviceWorkload:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWorkLoadByDevice:
                     m_mthSetPanel(m_pnlCondition);
                     m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     m_dwControl.DataWindowObject = "d_lis_workloadbydevice";
                     m_dwControl.Modify("t_hjalriria.text = '" + m_objController.m_strHjalriRiaName + "'");
                     break;
-                case jalmeDor.Lis.ValueObject.enuLISReportType.SampleInfo:
+                case jalmeDor.Lis.ValueObject.enuLISReportType.enuWOrkLoadBySampleInfo:
                     m_mthSetPanel(m_pnlCondition);
                     m_dwControl.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("lis");
                     m_dwControl.DataWindowObject = "d_lis_sampleinfo_report";

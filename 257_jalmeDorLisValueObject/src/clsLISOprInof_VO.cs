@@ -14,6 +14,7 @@ namespace jalmeDor.Lis.ValueObject
     [Serializable]
     public class clsLISOprInof_VO : clsJALMEDOR_BaseVO
     {
+        public string m_strAppDoctorTrueName;
         /// <summary>
         /// Reads and writes the form number on m_objAppInfo.
         /// </summary>

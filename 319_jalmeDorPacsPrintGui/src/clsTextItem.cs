@@ -32,6 +32,14 @@ namespace jalmeDor.Pacs.Print.Gui
 			m_fltContentUnderLineLength = fltContentUnderLineLength;
 		}
 
+		/// <summary>
+		/// 不画下划线的文本项 (下划线长度为0)
+		/// </summary>
+		public clsTextItem(System.Drawing.Font objFont, System.Drawing.PointF objPosition, System.Drawing.Brush objBrush, string strCaption, string strContent)
+			: this(objFont, objPosition, objBrush, strCaption, strContent, 0)
+		{
+		}
+
 		public clsTextItem(System.Drawing.Font objCaptionFont, System.Drawing.Font objContentFont, System.Drawing.PointF objPosition, System.Drawing.Brush objBrush, string strCaption, string strContent, float fltContentUnderLineLength)
 		{
 			

@@ -1,4 +1,3 @@
-using Base.BaseError;
 using jalmeDor.Ris.ValueObject;
 using System.Security.Principal;
 using jalmeDor;

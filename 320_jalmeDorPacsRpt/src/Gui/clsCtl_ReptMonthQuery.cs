@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using System.Data;
 using Sybase.DataWindow;
 using jalmeDor;
-using DataWindow;
 using jalmeDor.Pacs.Rpt.Gui;
 using jalmeDor.Pacs.Rpt.Svc;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using System.IO;
-using Pub.Class;
 
 namespace jalmeDor.Pacs.Rpt.Gui
 {

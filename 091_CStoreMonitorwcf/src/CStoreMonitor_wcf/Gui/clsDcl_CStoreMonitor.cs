@@ -133,7 +133,7 @@ namespace CStoreMonitor_wcf.Gui
             {
                 //动态代理生成操作对象
                 obj_Proxy = clsServiceProxyFactory.Create<Inf_clsDicomCstoreService_Svc>();
-                lngRes = obj_Proxy.m_lngUpdateWorkItemStatus(p_strPacsID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj_Proxy.UpdateStatus(p_strPacsID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
