@@ -268,3 +268,24 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 select '0000001', moduleid_chr, '0000001' from t_sys_module
  where hjalririaid_chr = '0000001' and (moduleid_chr between '1850' and '1858' or moduleid_chr between '2300' and '2301' or moduleid_chr between '1500' and '1502')
 on conflict do nothing;
+
+-- 检验 (251, 252, 254, 253)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1800', '0000001', '检验', null, null, null, 0, 0, 0, 18, 1, null, 0, '检验(LIS)'),
+    ('1801', '0000001', '标本采集', 'Lis.Opr.Collect.Gui.dll', 'jalmeDor.Lis.Opr.Collect.Gui.frmSampleCollection', 'Show', 0, 0, 1, 1, 1, '1800', 0, '标本采集、条码绑定'),
+    ('1802', '0000001', '住院标本采集', 'Lis.Opr.Collect.Gui.dll', 'jalmeDor.Lis.Opr.Collect.Gui.frmBIHSampleCollection', 'Show', 0, 0, 1, 2, 1, '1800', 0, '住院标本采集、外送登记'),
+    ('1803', '0000001', '标本入库', 'Lis.Opr.Collect.Gui.dll', 'jalmeDor.Lis.Opr.Collect.Gui.frmLisSampleInventory', 'Show', 0, 0, 1, 3, 1, '1800', 0, '标本库存条码'),
+    ('1804', '0000001', '标本核收', 'Lis.Opr.SampleRec.Gui.dll', 'jalmeDor.Lis.Opr.SampleRec.Gui.frmSampleReceive', 'Show', 0, 0, 1, 4, 1, '1800', 0, '标本核收、回退'),
+    ('1805', '0000001', '拆分条码', 'Lis.Opr.SampleRec.Gui.dll', 'jalmeDor.Lis.Opr.SampleRec.Gui.frmSplitBarcode', 'Show', 0, 0, 1, 5, 1, '1800', 0, '按申请单元拆分条码'),
+    ('1806', '0000001', '外送机构维护', 'Lis.Opr.KHLisManage.Gui.dll', 'Lis.Opr.KHLisManage.Gui.frmManageOrganization', 'Show', 0, 0, 1, 6, 1, '1800', 0, '外送机构及其项目'),
+    ('1807', '0000001', '标本外送统计', 'Lis.Opr.KHLisManage.Gui.dll', 'Lis.Opr.KHLisManage.Gui.frmLisKHOrgReport', 'Show', 0, 0, 1, 7, 1, '1800', 0, '检验标本外送统计报表'),
+    ('1851', '0000001', '检验报告处理', 'Lis.Opr.ReportPut.Gui.dll', 'jalmeDor.Lis.Opr.ReportPut.Gui.frmHandInputReport', 'Show', 0, 0, 1, 1, 1, '1850', 0, '检验报告录入、审核、打印')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+select '0000001', moduleid_chr, '0000001' from t_sys_module
+ where hjalririaid_chr = '0000001' and (moduleid_chr between '1800' and '1807' or moduleid_chr = '1851')
+on conflict do nothing;

@@ -6,8 +6,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Gui.PublicAttribute;
-using jalmeDor.Base.Global.Data.ConstValue;
 
 namespace jalmeDor.Lis.Control.Gui
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using jalmeDor.Lis.Control.Domain;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Base.Control.Domain;
 using jalmeDor.Base.Gui;
 
 namespace jalmeDor.Lis.Control.Gui
@@ -59,6 +58,14 @@ namespace jalmeDor.Lis.Control.Gui
         {
             this.Clear();
             this.Tag = null;
+        }
+
+        /// <summary>
+        /// 显示已保存的内容（住院号、床号），不查询病人
+        /// </summary>
+        public void m_mthSetContent(string p_strContent)
+        {
+            this.Text = p_strContent;
         }
 
         #region 方法

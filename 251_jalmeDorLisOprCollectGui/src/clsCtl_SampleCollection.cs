@@ -9,7 +9,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Lis.Base.Gui;
 using jalmeDor.Lis.Print.Tool.Gui;
-using jalmeDor.Lis.Dict.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Lis.Control.Gui;
@@ -341,10 +340,10 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
                         dr["barcode_vchr"] = strBarcode;
 
                         //如果状态还是未采样，则改为已采样
-                        if (intStatus == LisSampleStatus.SAMPLESAVE_NOT_COLLECT ||
-                            intStatus == LisSampleStatus.NOT_COLLECT)
+                        if (intStatus == LisSampleStatus.InitialStatus ||
+                            intStatus == LisSampleStatus.Invalid)
                         {
-                            dr["status_int"] = (int)LisSampleStatus.SAMPLESAVE_COLLECTED;
+                            dr["status_int"] = (int)LisSampleStatus.Collected;
                         }
 
                         // AcceptChanges runs on the whole table, so these edits stop counting as
@@ -436,7 +435,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
             LisSampleStatus intStatus = (LisSampleStatus)Convert.ToInt32(dgr.Cells["m_colStatus"].Value.ToString());
 
             //采集
-            if (intStatus == LisSampleStatus.SAMPLESAVE_NOT_COLLECT)
+            if (intStatus == LisSampleStatus.InitialStatus)
             {
                 long lngRes = 0;
                 string strSamplingDate = m_objViewer.m_dtpSamplingDate.Value.ToString("yyyy-MM-dd HH:mm:ss");
@@ -452,7 +451,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
                     //修改内存中的datatable
                     DataRow dr = ((DataRowView)dgr.DataBoundItem).Row;
                     dr["collect_status"] = "已采样";
-                    dr["status_int"] = (int)LisSampleStatus.SAMPLESAVE_COLLECTED;
+                    dr["status_int"] = (int)LisSampleStatus.Collected;
 
                     m_objViewer.blnChanged = true;
                 }
@@ -506,11 +505,11 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
             LisSampleStatus intStatus = (LisSampleStatus)Convert.ToInt32(dgr.Cells["m_colStatus"].Value.ToString());
 
             // With a non-zero collect type and a row not yet marked "打印", the status sent is
-            // forced to SAMPLESAVE_NOT_COLLECT. On success the row is set to printed, "已采样" and
-            // SAMPLESAVE_COLLECTED either way.
+            // forced to InitialStatus. On success the row is set to printed, "已采样" and
+            // Collected either way.
             if (m_objViewer.intCollectType != 0 && dgr.Cells["m_colIsPrint"].Value.ToString() != "打印")
             {
-                intStatus = LisSampleStatus.SAMPLESAVE_NOT_COLLECT;
+                intStatus = LisSampleStatus.InitialStatus;
             }
 
             long lngRes = 0;
@@ -531,7 +530,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
                 //采样状态
                 dr["collect_status"] = "已采样";
                 //显示状态
-                dr["status_int"] = (int)LisSampleStatus.SAMPLESAVE_COLLECTED;
+                dr["status_int"] = (int)LisSampleStatus.Collected;
 
                 m_objViewer.blnChanged = true;
             }
@@ -660,7 +659,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
                 //当前状态
                 LisSampleStatus intStatus = (LisSampleStatus)Convert.ToInt32(dgr.Cells["m_colStatus"].Value.ToString());
                 //取消采集
-                if (intStatus == LisSampleStatus.SAMPLESAVE_COLLECTED)
+                if (intStatus == LisSampleStatus.Collected)
                 {
                     long lngRes = 0;
                     lngRes = m_objDomain.m_lngCancelCollect(strSampleID, m_objViewer.m_strLoginID, strPhysiological);

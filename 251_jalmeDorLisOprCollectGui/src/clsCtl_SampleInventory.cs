@@ -206,7 +206,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
                 clsBarcodeMaker makebarcode = new clsBarcodeMaker();
 
                 //生成条码，生成的文件存放在程序运行目录下；文件名赋给变量
-                makebarcode.CreateBarcodeBMP(this.m_strInvenBarcode, ref strFileName);
+                makebarcode.CreateBarcodeBMP(this.m_strInvenBarcode, out strFileName);
 
                 makebarcode = null;
 

@@ -1,6 +1,7 @@
 using System;
 using jalmeDor;
 using jalmeDor.Base.ObjectGenerator;
+using ObjectGenerator = jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Lis.ValueObject;
 using System.Data;
 using jalmeDor.Base.Global.Info;

@@ -1,5 +1,6 @@
 using jalmeDor;
 using jalmeDor.Base.ObjectGenerator;
+using ObjectGenerator = jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Lis.ValueObject;
 using System.Data;
 using jalmeDor.Base.Global.Info;

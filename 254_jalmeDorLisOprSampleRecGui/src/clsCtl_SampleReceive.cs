@@ -14,7 +14,7 @@ using Sybase.DataWindow;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Lis.Print.Tool.Gui;
-using jalmeDor.Base.Control.ctlTextBoxItemSelected;
+using static jalmeDor.Base.Control.ctlTextBoxItemSelected;
 
 namespace jalmeDor.Lis.Opr.SampleRec.Gui
 {
@@ -222,15 +222,15 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             item.SubItems.Add(p_objSampleInfo.m_strCheckContent);
             switch (p_objSampleInfo.m_enuPatientType)
             {
-                case LisPatientType.InPatient:
+                case LisPatientType.Inpatient:
                     item.SubItems.Add("住院");
                     break;
 
-                case LisPatientType.OutPatient:
+                case LisPatientType.Outpatient:
                     item.SubItems.Add("门诊");
                     break;
 
-                case LisPatientType.PhysicalExam:
+                case LisPatientType.PEpatient:
                     item.SubItems.Add("体检");
                     break;
 
@@ -317,8 +317,8 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             clsSampleInfo objSampleInfo = (clsSampleInfo)(m_objViewer.m_txtBarCode.Tag);
             if (objSampleInfo == null) { return; }
             long intRes = 0;
-            LisSampleStatus sampleStatus = LisSampleStatus.OK;
-            LisReportStatus reStatus = LisReportStatus.OK;
+            LisSampleStatus sampleStatus = LisSampleStatus.InitialStatus;
+            LisReportStatus reStatus = LisReportStatus.InitialStatus;
             bool blnCharged = false;
             intRes = m_objDomain.m_QuerySampleStatus(objSampleInfo.m_strSampleID, out sampleStatus, out reStatus, out blnCharged, out strAppID);
             //指定医院不校验收费状态
@@ -333,19 +333,19 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
 
             // Any of these statuses means the sample has already been accepted, so accepting it
             // again is refused.
-            if (sampleStatus == LisSampleStatus.ReceDone ||
-                sampleStatus == LisSampleStatus.ReportAdited ||
-                sampleStatus == LisSampleStatus.ReportApproved)
+            if (sampleStatus == LisSampleStatus.Acceptance ||
+                sampleStatus == LisSampleStatus.ProcessingResult ||
+                sampleStatus == LisSampleStatus.Commited)
             {
                 m_mthShowMessage("该标本已核收");
                 return;
             }
-            if (sampleStatus == LisSampleStatus.OutOfService)
+            if (sampleStatus == LisSampleStatus.SampleRollBack)
             {
                 m_mthShowMessage("该标本已回退或已作废");
                 return;
             }
-            if (sampleStatus == LisSampleStatus.CollectionWaitting)
+            if (sampleStatus == LisSampleStatus.InitialStatus)
             {
                 m_mthShowMessage("该标本尚未采集，请先采集");
                 return;
@@ -445,8 +445,8 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
         {
             if (p_objSampleInfo == null) { return; }
             long intRes = 0;
-            LisSampleStatus sampleStatus = LisSampleStatus.OK;
-            LisReportStatus reStatus = LisReportStatus.OK;
+            LisSampleStatus sampleStatus = LisSampleStatus.InitialStatus;
+            LisReportStatus reStatus = LisReportStatus.InitialStatus;
             bool blnCharged = false;
             string appId = null;
             intRes = m_objDomain.m_QuerySampleStatus(p_objSampleInfo.m_strSampleID, out sampleStatus, out reStatus, out blnCharged, out appId);
@@ -459,19 +459,19 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
                     return;
                 }
             }
-            if (sampleStatus == LisSampleStatus.ReceDone ||
-                sampleStatus == LisSampleStatus.ReportAdited ||
-                sampleStatus == LisSampleStatus.ReportApproved)
+            if (sampleStatus == LisSampleStatus.Acceptance ||
+                sampleStatus == LisSampleStatus.ProcessingResult ||
+                sampleStatus == LisSampleStatus.Commited)
             {
                 m_mthShowMessage("该标本已核收");
                 return;
             }
-            if (sampleStatus == LisSampleStatus.OutOfService)
+            if (sampleStatus == LisSampleStatus.SampleRollBack)
             {
                 m_mthShowMessage("该标本已回退或已作废");
                 return;
             }
-            if (sampleStatus == LisSampleStatus.CollectionWaitting)
+            if (sampleStatus == LisSampleStatus.InitialStatus)
             {
                 m_mthShowMessage("该标本尚未采集，请先采集");
                 return;
@@ -520,15 +520,15 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             clsSampleInfo p_objSampleInfo = (clsSampleInfo)(m_objViewer.m_txtBarCode.Tag);
             if (p_objSampleInfo == null) { return; }
             long intRes = 0;
-            LisSampleStatus sampleStatus = LisSampleStatus.OK;
-            LisReportStatus reStatus = LisReportStatus.OK;
+            LisSampleStatus sampleStatus = LisSampleStatus.InitialStatus;
+            LisReportStatus reStatus = LisReportStatus.InitialStatus;
             bool blnCharged = false;
             intRes = m_objDomain.m_QuerySampleStatus(p_objSampleInfo.m_strSampleID, out sampleStatus, out reStatus, out blnCharged);
-            // Only samples in ReceDone can be undone. OutOfService gets a message; every other
+            // Only samples in Acceptance can be undone. SampleRollBack gets a message; every other
             // status returns silently.
-            if (sampleStatus != LisSampleStatus.ReceDone)
+            if (sampleStatus != LisSampleStatus.Acceptance)
             {
-                if (sampleStatus == LisSampleStatus.OutOfService)
+                if (sampleStatus == LisSampleStatus.SampleRollBack)
                 {
                     MessageBox.Show("该标本已回退", "回退标本提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -539,14 +539,14 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
                 }
             }
             // A sample with any result, or an out-of-service report, cannot be undone.
-            if (reStatus == LisReportStatus.ResultPart || reStatus == LisReportStatus.AllCheck ||
-                reStatus == LisReportStatus.OutOfService)
+            if (reStatus == LisReportStatus.ProcessingResult || reStatus == LisReportStatus.Commited ||
+                reStatus == LisReportStatus.SampleRollBack)
             {
                 MessageBox.Show("该标本已有结果，不能回退", "回退标本提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // Source item ids are sent only for inpatients; other patient types pass null.
-            intRes = m_objDomain.m_lngSampleBack(p_objSampleInfo.m_strSampleID, m_objViewer.m_strReceiveDoctorID, p_objSampleInfo.m_enuPatientType == LisPatientType.InPatient ? p_objSampleInfo.m_strSourceitemidArr : null);
+            intRes = m_objDomain.m_lngSampleBack(p_objSampleInfo.m_strSampleID, m_objViewer.m_strReceiveDoctorID, p_objSampleInfo.m_enuPatientType == LisPatientType.Inpatient ? p_objSampleInfo.m_strSourceitemidArr : null);
             if (intRes > 0)
             {
                 // Removes every list row for this sample id, matched on the sample object in the
@@ -612,13 +612,13 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             // pay status below.
             switch (objSampleInfo.m_enuPatientType)
             {
-                case LisPatientType.InPatient:
+                case LisPatientType.Inpatient:
                     m_objViewer.m_txtPatientType.Text = "住院";
                     break;
-                case LisPatientType.OutPatient:
+                case LisPatientType.Outpatient:
                     m_objViewer.m_txtPatientType.Text = "门诊";
                     break;
-                case LisPatientType.PhysicalExam:
+                case LisPatientType.PEpatient:
                     m_objViewer.m_txtPatientType.Text = "体检";
                     break;
                 default:

@@ -80,11 +80,11 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             string p_strBarcode = this.m_objViewer.m_txtBarcode.Text;
             if (!string.IsNullOrEmpty(p_strBarcode))
             {
-                LisSampleStatus g_SampleStatus = LisSampleStatus.g_SampleStatus;
+                LisSampleStatus g_SampleStatus = LisSampleStatus.InitialStatus;
                 long lngRes = this.m_objDomain.m_lngQuerySampleStatus(p_strBarcode, out g_SampleStatus);
                 // Only the result status refuses the split. Every other status goes on to build
                 // the groups.
-                if (g_SampleStatus == LisSampleStatus.g_ResultStatus)
+                if (g_SampleStatus == LisSampleStatus.ProcessingResult)
                 {
                     clsMessageBox.Show("该条码已出结果，不能拆分");
                 }

@@ -27,9 +27,9 @@ namespace jalmeDor.Lis.Base.Gui
 		#region private
 		private static bool m_blnHasInitBarcodeParm=false;
 		/// <summary>
-		/// Stays NotSet when the setting is empty, because the switch below is skipped.
+		/// Stays None when the setting is empty, because the switch below is skipped.
 		/// </summary>
-		private static BarcodeXStyle m_BarcodeStyle=BarcodeXStyle.NotSet ;		
+		private static BarcodeXStyle m_BarcodeStyle=BarcodeXStyle.None ;		
 		private static string m_strBarcodeParm;
 		/// <summary>
 		/// 读取参数6006并转化成条码格式
