@@ -15,6 +15,7 @@ namespace jalmeDor.Tests
     /// <summary>
     /// Jobs of the module parts that run without a window and without a missing middle tier.
     /// </summary>
+    [Collection("GlobalLogin")]
     public class ModuleJobTests
     {
         [Fact]
@@ -32,6 +33,11 @@ namespace jalmeDor.Tests
         [Fact]
         public void OutpatientInvoiceNumbersStepWithinTheirPrefix()
         {
+            // The invoice settings are the logged-in hospital's.
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
             clsOpdInvoice objInvoice = new clsOpdInvoice();
             Assert.Equal("AB00001235", objInvoice.m_strNextInvoiceNo("AB00001234"));
             Assert.Equal("AB00001233", objInvoice.m_strLastInvoiceNo("AB00001234"));
