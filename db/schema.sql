@@ -867,3 +867,63 @@ create table if not exists t_mid_msg (
     msgvalue_vchr  varchar(200),
     createdate_dat timestamp
 );
+
+-- ---------------------------------------------------------------------------------------------
+-- 医生对应科室 (291 门诊经济核算/医生绩效/充值卡报表: 装载时取科室列表; 292 clsSvc_OutpBillIncome_req_CP 也按医生关联)
+create table if not exists t_bse_doctorvsdept (
+    docotorid_chr    varchar(10) not null,
+    deptid_chr       varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (docotorid_chr, deptid_chr, hjalririaid_chr)
+);
+
+-- 门诊处方主表 (289 frmOPUnionRecipe 装载: 病人待收费处方)
+create table if not exists t_opr_outpatientrecipe (
+    outpatrecipeid_chr  varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    registerid_chr      varchar(18),
+    patientid_chr       varchar(20),
+    casehisid_chr       varchar(20),
+    diagdr_chr          varchar(10),
+    paytypeid_chr       varchar(10),
+    pstauts_int         numeric(2),
+    recipeflag_int      numeric(2),
+    greenflag_int       numeric(1),
+    recorddate_dat      timestamp,
+    primary key (outpatrecipeid_chr, hjalririaid_chr)
+);
+
+-- 门诊病历 (同上: 诊断)
+create table if not exists t_opr_outpatientcasehis (
+    casehisid_chr    varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    diag_vchr        varchar(1000),
+    status_int       numeric(1),
+    primary key (casehisid_chr, hjalririaid_chr)
+);
+
+-- 门诊发票退费申请 (289 frmOpChargeReturnApply 装载)
+create table if not exists t_opr_invoicereturnapply (
+    applyid_chr           varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    invoiceno_vchr        varchar(30),
+    needcomfirmtimes_int  numeric(2),
+    havecomfirmtimes_int  numeric(2),
+    remark_vchr           varchar(500),
+    operempid_chr         varchar(10),
+    operdate_dat          timestamp,
+    totalmoney_mny        numeric(12,2),
+    primary key (applyid_chr, hjalririaid_chr)
+);
+
+-- 门诊发票退费审核 (同上: 有申请时读审核记录)
+create table if not exists t_opr_invoicereturncomfirm (
+    applyid_chr       varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    comfirmtimes_int  numeric(2)  not null,
+    result_int        numeric(1),
+    remark_vchr       varchar(500),
+    operempid_chr     varchar(10),
+    operdate_dat      timestamp,
+    primary key (applyid_chr, comfirmtimes_int, hjalririaid_chr)
+);

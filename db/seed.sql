@@ -55,7 +55,6 @@ insert into t_sys_module
      oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
 values
     ('1200', '0000001', '系统工具', null, null, null, 0, 0, 0, 12, 1, null, 0, '系统工具'),
-    ('1201', '0000001', '自动日结管理器', 'Base.Autotasking.Gui.dll', 'jalmeDor.Base.Autotasking.Gui.frmAutotasking', 'Show', 0, 0, 1, 1, 1, '1200', 0, '门诊挂号/收费、住院收费自动日结'),
     ('1202', '0000001', '数据关系维护', 'Base.GeneralInterface.dll', 'jalmeDor.Base.GeneralInterface.Viewer.frmDataStructConfig', 'Show', 0, 0, 1, 2, 1, '1200', 0, '通用接口字段对应'),
     ('1203', '0000001', '消息设置', 'Base.RabbitMQMessage.Gui.dll', 'jalmeDor.Base.RabbitMQMessage.Gui.frmMQMessageSetting', 'Show', 0, 0, 1, 3, 1, '1200', 0, '消息类别、订阅、界面对应'),
     ('1204', '0000001', '发送消息', 'Base.RabbitMQMessage.Gui.dll', 'jalmeDor.Base.RabbitMQMessage.Gui.frmMQSendMessage', 'Show', 0, 0, 1, 4, 1, '1200', 0, '按消息类别广播'),
@@ -64,7 +63,7 @@ on conflict do nothing;
 
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
-    ('0000001', '1200', '0000001'), ('0000001', '1201', '0000001'), ('0000001', '1202', '0000001'),
+    ('0000001', '1200', '0000001'), ('0000001', '1202', '0000001'),
     ('0000001', '1203', '0000001'), ('0000001', '1204', '0000001'), ('0000001', '1205', '0000001')
 on conflict do nothing;
 
@@ -288,4 +287,71 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 select '0000001', moduleid_chr, '0000001' from t_sys_module
  where hjalririaid_chr = '0000001' and (moduleid_chr between '1800' and '1807' or moduleid_chr = '1851')
+on conflict do nothing;
+
+-- 门诊收费 (288, 291)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2150', '0000001', '门诊收费', null, null, null, 0, 0, 0, 21, 1, null, 0, '门诊收费 / 报表'),
+    ('2151', '0000001', '用法过滤设置', 'Opd.Charge.Dict.Gui.dll', 'jalmeDor.Opd.Charge.Dict.Gui.frmUsaFilter', 'Show', 0, 0, 1, 1, 1, '2150', 0, '用法过滤设置'),
+    ('2152', '0000001', '门诊收费员交款报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmReckoningChargeDept_obdatix', 'Show', 0, 0, 1, 2, 1, '2150', 0, '门诊收费员交款报表'),
+    ('2153', '0000001', '收费员资金日报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmCashDailyReport', 'Show', 0, 0, 1, 3, 1, '2150', 0, '收费员资金日报表'),
+    ('2154', '0000001', '阶段发票统计', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmInvoiceStat_cp', 'Show', 0, 0, 1, 4, 1, '2150', 0, '阶段发票统计'),
+    ('2155', '0000001', '发票阶段统计', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmInvoiceStatDetail', 'Show', 0, 0, 1, 5, 1, '2150', 0, '发票阶段统计'),
+    ('2156', '0000001', '门诊费用分类核算报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmOPChargeReport', 'Show', 0, 0, 1, 6, 1, '2150', 0, '门诊费用分类核算报表'),
+    ('2157', '0000001', '门诊经济核算报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmRptGYOutpbillIncome', 'Show', 0, 0, 1, 7, 1, '2150', 0, '门诊经济核算报表'),
+    ('2158', '0000001', '门诊经济核算报表(按科室)', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmRptGYOutpbillIncome_CP', 'Show', 0, 0, 1, 8, 1, '2150', 0, '门诊经济核算报表(按科室)'),
+    ('2159', '0000001', '医生门诊收入绩效明细表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmRptDoctorShare', 'Show', 0, 0, 1, 9, 1, '2150', 0, '医生门诊收入绩效明细表'),
+    ('2161', '0000001', '全院医生用药比例表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmDrugRatioForDoctors', 'Show', 0, 0, 1, 11, 1, '2150', 0, '全院医生用药比例表'),
+    ('2162', '0000001', '门诊医生处方用药比例统计报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmDoctorUseMedicineReport', 'Show', 0, 0, 1, 12, 1, '2150', 0, '门诊医生处方用药比例统计报表'),
+    ('2163', '0000001', '门诊医生处方用药比例', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmDoctorRecipeUseDrugScale_ZALROZO', 'Show', 0, 0, 1, 13, 1, '2150', 0, '门诊医生处方用药比例'),
+    ('2164', '0000001', '诊疗项目统计（单项）', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmDiagItemStatRpt', 'Show', 0, 0, 1, 14, 1, '2150', 0, '诊疗项目统计（单项）'),
+    ('2165', '0000001', '门诊医生诊疗人次分类表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmOutpatientCountSort', 'Show', 0, 0, 1, 15, 1, '2150', 0, '门诊医生诊疗人次分类表'),
+    ('2166', '0000001', '门诊明细分类报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmOutpatientSortDetail', 'Show', 0, 0, 1, 16, 1, '2150', 0, '门诊明细分类报表'),
+    ('2167', '0000001', '门诊专家专科医生工作量统计报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmMZExpertSpecialWorkRpt', 'Show', 0, 0, 1, 17, 1, '2150', 0, '门诊专家专科医生工作量统计报表'),
+    ('2168', '0000001', '门诊护理工作量报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmMZNurseWorkload', 'Show', 0, 0, 1, 18, 1, '2150', 0, '门诊护理工作量报表'),
+    ('2169', '0000001', '记账病人门诊费用明细报表（按单位汇总）', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmAcctFeeDetailCompany', 'Show', 0, 0, 1, 19, 1, '2150', 0, '记账病人门诊费用明细报表（按单位汇总）'),
+    ('2170', '0000001', '门诊慢病医保费用明细报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmMbybStat_Gy', 'Show', 0, 0, 1, 20, 1, '2150', 0, '门诊慢病医保费用明细报表'),
+    ('2171', '0000001', '社区、职工医保报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmCommunityMBalanceDetail', 'Show', 0, 0, 1, 21, 1, '2150', 0, '社区、职工医保报表'),
+    ('2172', '0000001', '门诊病人优惠明细报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmPrivilegeDetail', 'Show', 0, 0, 1, 22, 1, '2150', 0, '门诊病人优惠明细报表'),
+    ('2173', '0000001', '疫苗统计明细', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmBacterinStatDetail', 'Show', 0, 0, 1, 23, 1, '2150', 0, '疫苗统计明细'),
+    ('2174', '0000001', '社区家庭医疗服务统计表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmFamilyPracticeServiceRep_SOLLAVIO', 'Show', 0, 0, 1, 24, 1, '2150', 0, '社区家庭医疗服务统计表'),
+    ('2175', '0000001', '卫生院工作报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmHealthCenterWorkloadRpt_ZALROZO', 'Show', 0, 0, 1, 25, 1, '2150', 0, '卫生院工作报表'),
+    ('2176', '0000001', '银行卡绑定报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmOpBankCardBind', 'Show', 0, 0, 1, 26, 1, '2150', 0, '银行卡绑定报表'),
+    ('2177', '0000001', '充值卡销售报表', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmRechargeCard', 'Show', 0, 0, 1, 27, 1, '2150', 0, '充值卡销售报表')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2150', '0000001'),
+    ('0000001', '2151', '0000001'),
+    ('0000001', '2152', '0000001'),
+    ('0000001', '2153', '0000001'),
+    ('0000001', '2154', '0000001'),
+    ('0000001', '2155', '0000001'),
+    ('0000001', '2156', '0000001'),
+    ('0000001', '2157', '0000001'),
+    ('0000001', '2158', '0000001'),
+    ('0000001', '2159', '0000001'),
+    ('0000001', '2160', '0000001'),
+    ('0000001', '2161', '0000001'),
+    ('0000001', '2162', '0000001'),
+    ('0000001', '2163', '0000001'),
+    ('0000001', '2164', '0000001'),
+    ('0000001', '2165', '0000001'),
+    ('0000001', '2166', '0000001'),
+    ('0000001', '2167', '0000001'),
+    ('0000001', '2168', '0000001'),
+    ('0000001', '2169', '0000001'),
+    ('0000001', '2170', '0000001'),
+    ('0000001', '2171', '0000001'),
+    ('0000001', '2172', '0000001'),
+    ('0000001', '2173', '0000001'),
+    ('0000001', '2174', '0000001'),
+    ('0000001', '2175', '0000001'),
+    ('0000001', '2176', '0000001'),
+    ('0000001', '2177', '0000001'),
+    ('0000001', '2178', '0000001')
 on conflict do nothing;

@@ -180,7 +180,9 @@ namespace jalmeDor.Base.Control
             ButtonNormal = WhiteStyle,
             ExitEx = WhiteStyle,
             Search = BlueStyle,
-            Style1 = WhiteStyle
+            Style1 = WhiteStyle,
+            矩形 = WhiteStyle,
+            中 = WhiteStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

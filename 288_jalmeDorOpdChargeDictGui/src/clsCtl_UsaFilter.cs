@@ -8,7 +8,6 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Opd.Gui;
 using SourceLibrary;
 using jalmeDor.Opd.ValueObject;
 

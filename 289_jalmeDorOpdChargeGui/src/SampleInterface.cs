@@ -6,12 +6,12 @@ using System.Security.Principal;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Control;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Pacs.ValueObject;
+using clsPatient_VO = jalmeDor.Opd.ValueObject.clsPatient_VO;
 
 namespace jalmeDor.Opd.Charge.Gui
 {

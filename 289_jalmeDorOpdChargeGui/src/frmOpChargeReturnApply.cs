@@ -9,7 +9,7 @@ using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Opd.Charge.Gui
 {
-    public partial class frmOpChargeReturnApply : Base.Gui.frmMDI_Child_Base
+    public partial class frmOpChargeReturnApply : jalmeDor.Base.Gui.frmMDI_Child_Base
     {
         private decimal m_decInvoTotalMny = 0;  //当前选中发票的总金额，申请退费时判断是否需要二审
         private decimal m_decMinTotalMny_RS = 0;     //门诊人事收款员限额：小于此值仅一级审核，大于此值需二级审核

@@ -3,13 +3,11 @@ using jalmeDor;
 using jalmeDor.Base;
 using jalmeDor.Base.Global;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Global.Facade;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Control;
 using System.Data;
-using DataWindow;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 

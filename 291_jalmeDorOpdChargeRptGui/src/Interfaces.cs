@@ -331,7 +331,7 @@ string[] p_strGfTypeIdArr, string p_strChargeEmpId, string p_strHjalririaID, out
         /// Takes no hjalriria id. p_blRes is ref and must be assigned before the call.
         /// </summary>
         long m_lngCheckModifyRecord(DateTime p_InvNoBeginTime, string[] p_strTargetInvNO, ref bool p_blRes);
-        long m_lngDayReckoning(string p_strHjalririaId, string EmpID,bool IsRec, List<string> RecTimeArr, string RptID,out DataTable dtCharge , out DataTable dtInvoice , out DataTable dtPayment ,out DataTable dtChargeCat, out DataTable dtChargeCat2,out DataTable dtPayType);
+        long m_lngDayReckoning(string p_strHjalririaId, string EmpID,bool IsRec, List<string> RecTimeArr, string RptID,out DataTable dtCharge , out DataTable dtInvoice , out DataTable dtPayment ,out DataTable dtChargeCat, out DataTable dtChargeCat2);
         /// <summary>
         /// The three leading strings are ref, so the caller must assign them before the call, and
         /// the method may overwrite them. Unlike m_lngDayReckoning, this takes no hjalriria id.

@@ -2975,7 +2975,7 @@ where cc.doctorid_chr = aa.doctorid_chr(+)
                         // The reshaping is chosen by the viewer's radio buttons, not by the
                         // str_index the SQL was built from. The checked button must match the
                         // report that was queried, or the column names used below will not exist.
-                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "execdept_name", "tolfee_mny",ref lstAddColName);
+                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "execdept_name", "tolfee_mny",out lstAddColName);
                         dtSourceSql = datasetHelper.m_dtbMergerGroup(dtSourceSql, "dept_name", lstAddColName, true);
                         // Renamed only after the merge, which looks the column up by its SQL name.
                         dtSourceSql.Columns["dept_name"].ColumnName = "开单科室-执行科室(—)";
@@ -2984,7 +2984,7 @@ where cc.doctorid_chr = aa.doctorid_chr(+)
                     {
                         // The renames below expect the department-by-group columns deptid_chr,
                         // zfs, yptolfee_mny, percent_yp and alltotalsum_mny.
-                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "groupname_chr", "tolfee_mny", ref lstAddColName);
+                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "groupname_chr", "tolfee_mny", out lstAddColName);
                         dtSourceSql = datasetHelper.m_dtbMergerGroup(dtSourceSql, "deptid_chr", lstAddColName, true);
                         // Columns.Remove throws ArgumentException when no column has that name,
                         // and the catch then returns false. The merged table for this report must
@@ -3014,7 +3014,7 @@ where cc.doctorid_chr = aa.doctorid_chr(+)
                         DataView dv_6 = dtSourceSql.DefaultView;
                         dv_6.Sort = "deptid_chr, lastname_vchr ASC";
                         dtSourceSql = dv_6.ToTable();
-                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "groupname_chr", "tolfee_mny", ref lstAddColName);
+                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "groupname_chr", "tolfee_mny", out lstAddColName);
                         dtSourceSql = datasetHelper.m_dtbMergerGroup(dtSourceSql, "deptid_chr", lstAddColName, true);
                         dtSourceSql.Columns.Remove("合计");
                         dtSourceSql.Columns["deptid_chr"].ColumnName = "开单科室";
@@ -3036,7 +3036,7 @@ where cc.doctorid_chr = aa.doctorid_chr(+)
                         dv_6.Sort = "deptid_chr, lastname_vchr ASC";
                         dtSourceSql = dv_6.ToTable();
 
-                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "groupname_chr", "tolfee_mny", ref lstAddColName);
+                        dtSourceSql = datasetHelper.m_dtRowConversionColumn(dtSourceSql, "groupname_chr", "tolfee_mny", out lstAddColName);
                         dtSourceSql = datasetHelper.m_dtbMergerGroup(dtSourceSql, "deptid_chr", lstAddColName, true);
                         dtSourceSql.Columns.Remove("合计");
                         dtSourceSql.Columns["deptid_chr"].ColumnName = "开单科室";

@@ -4,7 +4,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using Sybase.DataWindow;
-using Inf_Reports;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.Base.Gui;
 

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using DataWindow;
 
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Global.Interface;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Base.Global.Facade;
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 
@@ -66,7 +63,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 this.m_objViewer.m_txtAREAID.Visible = true;
                 DataTable result = null;
                 clsOpdBase lcls_OpdBase = new clsOpdBase();
-                lcls_OpdBase.m_lngGetOpDept(this.m_objViewer.LoginInfo.m_strHjalririaId, ref result);
+                lcls_OpdBase.m_lngGetOpDept(this.m_objViewer.LoginInfo.m_strHjalririaId, out result);
 
                 jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn[] dataColumn;
                 dataColumn = new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn[4];

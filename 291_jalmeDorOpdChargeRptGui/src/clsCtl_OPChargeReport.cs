@@ -98,7 +98,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             }
             // The query button is found by name and disabled here; the continuation enables it
             // again on both outcomes.
-            foreach (Control c in this.m_objViewer.pnlQueryBox.Controls)
+            foreach (System.Windows.Forms.Control c in this.m_objViewer.pnlQueryBox.Controls)
             {
                 if (c.Name == "btnQuery")
                     c.Enabled = false;
@@ -129,7 +129,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 else
                 {
                     m_objViewer.m_lblLoading.Visible = false;
-                    foreach (Control c in this.m_objViewer.pnlQueryBox.Controls)
+                    foreach (System.Windows.Forms.Control c in this.m_objViewer.pnlQueryBox.Controls)
                     {
                         if (c.Name == "btnQuery")
                             c.Enabled = true;
@@ -139,7 +139,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 // Runs after either branch, so the flag, label and button are always restored.
                 this.isLoading = false;
                 m_objViewer.m_lblLoading.Visible = false;
-                foreach (Control c in this.m_objViewer.pnlQueryBox.Controls)
+                foreach (System.Windows.Forms.Control c in this.m_objViewer.pnlQueryBox.Controls)
                 {
                     if (c.Name == "btnQuery")
                         c.Enabled = true;

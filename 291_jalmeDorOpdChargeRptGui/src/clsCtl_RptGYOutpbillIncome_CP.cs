@@ -36,9 +36,6 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
         internal string m_strRptID4_sql = string.Empty;
         public clsCtl_RptGYOutpbillIncome_CP()
         {
-            // A form exists from construction, so m_objViewer is never null before
-            // Set_GUI_Apperance supplies the shown one.
-            m_objViewer = new frmRptGYOutpbillIncome_CP();
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     // case.
                     res = query.m_lngDayReckoning(p_strHjalririaId, EmpID, IsRec, RecTimeArr, RptID,
                                                   out dt_LBIH_INVOICERECENT, out dt_LBIH_INVORPT,
-                                                  out dt_PayDetail, out dt_ChargeType, out dt_CatDetail, out dtLoveHjalririaPayType);
+                                                  out dt_PayDetail, out dt_ChargeType, out dt_CatDetail);
                 }
                 catch (Exception e)
                 {

@@ -421,7 +421,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             dw.Refresh();
 
             // The log records the label of the branch that ran, together with the exact SQL sent.
-            clsOpdPublic.m_mthWriteSQLLog(str_log, strSQL);
+            jalmeDor.Opd.Base.Gui.clsOpdPublic.m_mthWriteSQLLog(str_log, strSQL);
         }
 
         private static string m_mthEscapeSql(string p_strValue)

@@ -8,7 +8,6 @@ using Sybase.DataWindow;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Rpt.Gui;
-using jalmeDor.Base.Gui.Service;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Data;
@@ -333,7 +332,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     // written one after the other with the same title and header layout.
                     if (m_objViewer.isCheckOutSum == 0)
                     {
-                        clsExcelExporter.m_mthExportPtDwToExcel(m_objViewer.DataWindowControl);
+                        jalmeDor.Base.Rpt.Gui.clsExcelExporter.m_mthExportPtDwToExcel(m_objViewer.DataWindowControl);
                     }
                     else
                     {
@@ -350,8 +349,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                         int conthigth = 20;
                         string[] colright = { "0", "R" };
 
-                        clsExcelExporter.m_mthExportRptDwChildToExcel(m_objViewer.DataWindowControl.GetChild("dw_1"), title, headername1, HeadHeight, headleft, headcont, headcenter1, conthigth, colright, null, null, 0, "");
-                        clsExcelExporter.m_mthExportRptDwChildToExcel(m_objViewer.DataWindowControl.GetChild("dw_2"), title, headername1, HeadHeight, headleft, headcont, headcenter1, conthigth, colright, null, null, 0, "");
+                        jalmeDor.Base.Rpt.Gui.clsExcelExporter.m_mthExportRptDwChildToExcel(m_objViewer.DataWindowControl.GetChild("dw_1"), title, headername1, HeadHeight, headleft, headcont, headcenter1, conthigth, colright, null, null, 0, "");
+                        jalmeDor.Base.Rpt.Gui.clsExcelExporter.m_mthExportRptDwChildToExcel(m_objViewer.DataWindowControl.GetChild("dw_2"), title, headername1, HeadHeight, headleft, headcont, headcenter1, conthigth, colright, null, null, 0, "");
                         return;
                     }
                 }

@@ -329,8 +329,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
         private System.Windows.Forms.RadioButton rdDept;
         private System.Windows.Forms.RadioButton rbexecDept;
         private System.Windows.Forms.Label label1;
-        private Base.Rpt.Gui.ctlHjalririaSelected ctlHospSelected;
-        private Base.Control.ctlTextBoxItemSelected ctlStatItem;
+        private jalmeDor.Base.Rpt.Gui.ctlHjalririaSelected ctlHospSelected;
+        private jalmeDor.Base.Control.ctlTextBoxItemSelected ctlStatItem;
         internal System.Windows.Forms.LinkLabel btnChooseExecDept;
         internal System.Windows.Forms.LinkLabel btnChooseDept;
     }

@@ -270,7 +270,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 return;
             }
-            ProgressBar.Show("系统提示", "正在查询数据，请稍候...");
+            jalmeDor.Opd.Base.Gui.ProgressBar.Show("系统提示", "正在查询数据，请稍候...");
             try
             {
                 // These strings only fill the date label. The service receives the DateTime values
@@ -344,7 +344,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 // This also runs after the early return for a missing item, so the progress box
                 // always closes.
-                ProgressBar.Hide();
+                jalmeDor.Opd.Base.Gui.ProgressBar.Hide();
             }
         }
     }

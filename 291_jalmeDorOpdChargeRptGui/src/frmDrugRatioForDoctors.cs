@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Rpt.Gui;
-using jalmeDor.Base.Login.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Opd.Base.Gui;
 

@@ -13,7 +13,6 @@ using jalmeDor.Med.ValueObject;
 
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Opd.Base.Gui;
-using jalmeDor.Base.Global.SystemMenuService;
 
 namespace jalmeDor.Opd.Charge.Rpt.Gui
 {

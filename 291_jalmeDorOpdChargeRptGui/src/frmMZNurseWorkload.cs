@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Rpt.Gui;
-using jalmeDor.Base.Login.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Opd.Base.Gui;
-using jalmeDor.Opd.Print.Bill.Gui;
 
 namespace jalmeDor.Opd.Charge.Rpt.Gui
 {

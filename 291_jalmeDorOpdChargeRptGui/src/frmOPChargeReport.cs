@@ -7,7 +7,6 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Login;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Med.Control;
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Pub.Utility;
 

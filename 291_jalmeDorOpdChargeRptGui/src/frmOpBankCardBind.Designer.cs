@@ -5,7 +5,6 @@ using System.Resources;
 
 using jalmeDor;
 using jalmeDor.Opd.Charge.Rpt.Gui;
-using jalmeDor.Opd.Charge.Rpt.Gui.Controller;
 using jalmeDor.Opd.Control;
 using System.Data.SqlClient;
 using jalmeDor.Opd.Base.Gui;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using jalmeDor;
 using Sybase.DataWindow;
-using jalmeDor.Opd.ValueObject.Vo;
 
 namespace jalmeDor.Opd.Charge.Rpt.Gui {
 	/// <summary>

@@ -6,7 +6,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using jalmeDor.Opd.Base.Gui;
-using jalmeDor.Opd.Base.ValueObject;
 using PinkieControls;
 using jalmeDor.Base.ObjectGenerator;
 using ProgressBar = jalmeDor.Opd.Base.Gui.ProgressBar;
@@ -62,6 +61,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
         public override void CreateController()
         {
             objController = new clsCtl_RptGYOutpbillIncome_CP();
+            objController.Set_GUI_Apperance(this);
         }
         public void m_mthShow(string ParmVal, string p_intColumn1, string p_intColumn2, string p_intColumn3, string p_intAddNum1, string p_intAddNum2, string p_intAddNum3)
         {

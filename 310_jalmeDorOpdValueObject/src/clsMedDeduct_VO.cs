@@ -15,6 +15,7 @@ namespace jalmeDor.Opd.ValueObject
         /// </summary>
         public string RecipeID = "";
         public int ChargeType;
+        public static class enmChargeType { public const int OutCharge = 0; public const int InCharge = 1; public const int MidCharge = 2; }
         /// <summary>
         /// 序号
         /// </summary>

@@ -61,6 +61,7 @@ namespace jalmeDor.Opd.ValueObject
         /// 开单人
         /// </summary>
         public string OperEmp = "";
+        public string OperID = "";//operatedept_chr
                  /// <summary>
         /// 开单时间
         /// </summary>

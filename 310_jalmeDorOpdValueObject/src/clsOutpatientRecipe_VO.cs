@@ -118,6 +118,7 @@ namespace jalmeDor.Opd.ValueObject
         /// </summary>
         public int opfurtherdiagflag = 0;//是否续方  0，不是 1是
         public int intArchtakeflag = 0;//是否归档处方 0,不是，1是 
+        public int IsManualCorrectionFlag = 0;//manualcorrectionflag_int
         public int m_intGreenRecipe = 0;//处方类型 1普通处方 2 绿色处方
         public bool m_blnWmIsUse = false;//是否有外购药
         public string strMedsendwininfo = "";//发药窗口信息
