@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.CommunityModule.Controls;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystem;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityModule.CheckSchemes;
 
 namespace jalmeDor.CommunityModule
 {

@@ -1,9 +1,7 @@
 using System.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Global.Error;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Global.Const;
 using jalmeDor.CommunitySystemVO;
 using CommunityModule_ChronicDiseasesServer_IWcf;
 using CommunityModule_CheckSchemeServer;

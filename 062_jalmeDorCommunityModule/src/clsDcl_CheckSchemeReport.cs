@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Error;
 using jalmeDor.CommunitySystemVO;
 using CommunityModule_CheckSchemeServer;
 using jalmeDor.Base.ObjectGenerator;

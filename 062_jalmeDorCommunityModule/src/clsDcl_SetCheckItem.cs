@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Error;
 using CommunityModule_CheckSchemeServer;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ObjectGenerator;

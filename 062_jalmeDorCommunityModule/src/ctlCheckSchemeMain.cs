@@ -9,7 +9,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.CommunitySystem;
 using System.Drawing.Printing;
 using jalmeDor.Ehr.Control;
-using jalmeDor.Base.GlobalVO;
 
 
 namespace jalmeDor.CommunityModule

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using jalmeDor.CommunityModule.CommunityModule_CheckScheme;
 using jalmeDor.CommunitySystemVO;
 namespace jalmeDor.CommunityModule
 {

@@ -1,14 +1,14 @@
 using System;
 using jalmeDor;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_ChronicDiseasesServer_IWcf;
+using CommunityModule_ChronicDiseasesServer_IWcf;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 using Ehr.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.CommunitySystem_ServIWcf;
+using CommunitySystem_ServIWcf;
 using CommunityModule.ModuleVariable;
 using CommunityModule.CommunityVariable;
 

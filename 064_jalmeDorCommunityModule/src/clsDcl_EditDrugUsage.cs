@@ -1,11 +1,11 @@
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule_ChronicDiseasesServer_IWcf;
+using CommunityModule_ChronicDiseasesServer_IWcf;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.CommunityModule_ChronicDiseasesServer;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.CommunitySystem_ServIWcf;
+using CommunitySystem_ServIWcf;
 namespace jalmeDor.CommunityModule
 {
     /// <summary>

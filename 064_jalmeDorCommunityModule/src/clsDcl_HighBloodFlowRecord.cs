@@ -1,11 +1,11 @@
 using jalmeDor.Base.Gui;
 
-using jalmeDor.CommunityModule_ChronicDiseasesServer_IWcf;
+using CommunityModule_ChronicDiseasesServer_IWcf;
 using jalmeDor.CommunityModule_ChronicDiseasesServer;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ObjectGenerator;
 using System.Data;
-using jalmeDor.CommunitySystem_ServIWcf;
+using CommunitySystem_ServIWcf;
 using jalmeDor.Base.Global.Info;
 using CommunityModule.CommunityVariable;
  

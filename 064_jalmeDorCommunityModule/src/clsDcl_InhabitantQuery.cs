@@ -1,10 +1,10 @@
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 using jalmeDor.Base; 
 
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystem_ServIWcf;
+using CommunitySystem_ServIWcf;
 using jalmeDor.Base.Global.Info;
 using CommunityModule.CommunityVariable;
  

@@ -1,5 +1,5 @@
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule_ChronicDiseasesServer_IWcf; 
+using CommunityModule_ChronicDiseasesServer_IWcf; 
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ObjectGenerator;
 

@@ -335,7 +335,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 				// The sequence is taken before anything is written, so one number serves both the
 				// main row and its history row. If the record is null or a date fails to parse
 				// further down, this number is used up and no row is written.
-				lngRes=clsPublicRecordServ.m_lngGetSequence(p_objPrincipal,"seq_cs_public",ref intSEQ);
+				lngRes=clsPublicRecordServ.m_lngGetSequence(p_objPrincipal,"seq_cs_public",out intSEQ);
 				// This return is inside try, so the finally block still runs.
 				if (lngRes <=0) return lngRes;
 				p_lngMainSeqId=intSEQ;

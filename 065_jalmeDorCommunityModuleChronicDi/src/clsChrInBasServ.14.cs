@@ -168,7 +168,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             try
             {
                 //得到seqid
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_gxbeditdrug", ref lngValue);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_gxbeditdrug", out lngValue);
                 // If the sequence cannot be read, nothing is inserted and the failure code is
                 // returned; the finally block still runs.
                 if (lngRes <= 0) return lngRes;
@@ -474,7 +474,7 @@ set a.status_int = 0,modify_dat = sysdate
             try
             {
                 //得到seqid
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_zleditdrug", ref lngValue);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_zleditdrug", out lngValue);
                 // If the sequence cannot be read, neither the entry nor the history row is
                 // written.
                 if (lngRes <= 0) return lngRes;

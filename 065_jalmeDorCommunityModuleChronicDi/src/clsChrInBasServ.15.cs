@@ -13,9 +13,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
     /// commits when a method returns normally. Each method catches and logs its own exceptions, so
     /// callers learn of a failure only through the return value, never through an exception.
     /// </summary>
-    [ObjectPooling(Enabled = true)]
-    [Transaction(TransactionOption.Required)]
-    public class clsChrInBasServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsChrInBasServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// 脑卒中护士随访表-编辑页面-用药记录-新增

@@ -16,9 +16,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
     /// it only when an exception leaves the method. Callers learn of failure only from the returned
     /// code.
     /// </summary>
-    [ObjectPooling(Enabled=true)]
-    [Transaction(TransactionOption.Required)]
-    public class clsChrInBasServ: jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsChrInBasServ: jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         #region 高血压随访
 
@@ -91,7 +89,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 int intSeqNo = 0;
                 // Ids come from the shared sequence "seq_cs_public". The same value keys both the
                 // visit row and its history row, so the two share seqid_int.
-                m_lngRes = CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref intSeqNo);
+                m_lngRes = CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out intSeqNo);
                 if (m_lngRes <= 0)
                 {
                     return m_lngRes;

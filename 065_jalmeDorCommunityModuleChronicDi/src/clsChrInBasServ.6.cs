@@ -4,11 +4,8 @@ using System.EnterpriseServices;
 using System.Data;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Base.VO;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Pub.SystemDef;
 using jalmeDor.Pub.Utility;
-using jalmeDor.CommunityModuleVO;
 using jalmeDor.CommunitySystemVO;
 namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 {
@@ -16,9 +13,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
     /// District 居民基本信息维护Com+类
     /// Version: 1.0
     /// </summary>
-    [ObjectPooling(Enabled=true)]
-    [Transaction( TransactionOption.Required)]
-    public class clsChrInBasServ :  clsMiddleTierBase
+    public partial class clsChrInBasServ :  clsMiddleTierBase
     {
         /// <summary>
         /// Returns one hypertension visit record for a resident on a given visit date. The result

@@ -16,8 +16,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
     /// votes it complete when the method returns without an exception escaping, and aborts it if
     /// one escapes.
     /// </summary>
-    [Transaction(TransactionOption.Required), ObjectPooling(Enabled = true)]
-    public class clsChrInBasServ : clsMiddleTierBase
+    public partial class clsChrInBasServ : clsMiddleTierBase
     {     
         [AutoComplete()] 
         public long m_lngInsertTNBVisitRecord(IPrincipal p_objPrincipal, jalmeDor.CommunitySystemVO.clsTNBVisitRecordVO p_objRecord, out long p_lngMainSeqId)
@@ -98,7 +97,7 @@ values
                 Int32 intSeqid = 0;
 
                 //获取序列
-                lngRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref intSeqid);
+                lngRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out intSeqid);
                 if (lngRes <= 0)
                 {
                     return lngRes;

@@ -120,7 +120,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 int p_lngMainSeqIdTem = 0;
                 // One value from the shared sequence seq_cs_public keys both the record row and
                 // its history row, so the two rows share a seqid_int.
-                returnValue = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref p_lngMainSeqIdTem);
+                returnValue = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out p_lngMainSeqIdTem);
                 if (returnValue <= 0L)
                 {
                     return returnValue;

@@ -18,7 +18,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
     /// reused between calls, so all per-call state is kept in locals.
     /// </summary>
     [ObjectPooling(Enabled = true), Transaction(TransactionOption.Required)]
-    public class clsChrInBasServ : clsMiddleTierBase
+    public partial class clsChrInBasServ : clsMiddleTierBase
     {
         /// <summary>
         /// Looks up one resident by resident code in t_cs_inhabitantrecord_new. Name, birth date,

@@ -315,7 +315,7 @@ values
 
                 // Seq
                 long lngNewSeq = 0;
-                lngRes = clsPublicRecordServ.m_lngGetSequence(objPrincipal, ref lngNewSeq);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(objPrincipal, out lngNewSeq);
 
                 if (lngRes <= 0)
                 {

@@ -40,7 +40,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                                                 values(?,?,?,?,?,1,?)";
                 objTableService = new Base.HRPService.clsHRPTableService();
                 objParameterArr = null;
-                lngRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, ref p_lngSeqId);
+                lngRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, out p_lngSeqId);
                 if (lngRes <= 0) return lngRes;
                 objTableService.CreateDatabaseParameter(6, ref objParameterArr);
                 objParameterArr[0].Value = p_lngSeqId;
@@ -272,7 +272,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
    status_int)
 values
   (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-                lngRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, ref p_lngSeqId);
+                lngRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, out p_lngSeqId);
                 if (lngRes <= 0) return lngRes;
                 objTableService = new Base.HRPService.clsHRPTableService();
                 objParameterArr = null;

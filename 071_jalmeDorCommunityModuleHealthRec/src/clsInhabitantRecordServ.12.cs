@@ -7,16 +7,13 @@ using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystem_Serv;
 namespace jalmeDor.CommunityModule_HealthRecordSVC
 {
     /// <summary>
     /// Each call runs inside a COM+ transaction, joining the caller's or starting one, and
     /// instances are pooled. The method therefore keeps all per-call state in locals.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(true)]
-    public class clsInhabitantRecordServ : clsMiddleTierBase
+    public partial class clsInhabitantRecordServ : clsMiddleTierBase
     {
         //外部访问入口
         //获得健康检查保健记录

@@ -19,8 +19,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     /// method returns and aborts only if an exception leaves it. The catch below keeps exceptions
     /// from leaving, so failed calls still return normally.
     /// </summary>
-    [Transaction(TransactionOption.Required), ObjectPooling(true)]
-    public class clsInhabitantRecordServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsInhabitantRecordServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// 根据给定的体检日期，获得某居民的体检记录。

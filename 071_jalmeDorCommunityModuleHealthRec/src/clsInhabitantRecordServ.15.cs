@@ -7,7 +7,6 @@ using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Util;
 using jalmeDor.CommunitySystemService;
 using jalmeDor.CommunitySystemVO;
 
@@ -69,7 +68,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 				IDataParameter[] ipars = null;
 
 				//换取序列作为记录编号
-				lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, ref p_lngSeqId);
+				lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, out p_lngSeqId);
 				// The number is drawn before either insert because both rows carry it as
 				// seqid_int. If drawing fails, nothing has been written yet.
 				if(lngRes <= 0)

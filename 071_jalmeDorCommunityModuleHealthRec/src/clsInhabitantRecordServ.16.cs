@@ -15,9 +15,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     /// ObjectPooling reuses instances across calls, so the method keeps all its state in locals and
     /// none in fields.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(Enabled=true)]
-    public class clsInhabitantRecordServ:clsMiddleTierBase
+    public partial class clsInhabitantRecordServ:clsMiddleTierBase
     {
         /// <summary>
         /// Updates one check-up record by seqid_int, then writes a copy of it to

@@ -213,7 +213,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             try
             {
                 int iFlag = 0;
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref iFlag);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out iFlag);
                 if (lngRes <= 0)
                 {
                     return lngRes;

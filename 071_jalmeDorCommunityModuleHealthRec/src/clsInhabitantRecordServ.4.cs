@@ -17,8 +17,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     /// new one. ObjectPooling reuses instances between calls, so no per-call state may be kept in
     /// fields.
     /// </summary>
-    [Transaction(TransactionOption.Required), ObjectPooling(true)]
-    public class clsInhabitantRecordServ : clsMiddleTierBase
+    public partial class clsInhabitantRecordServ : clsMiddleTierBase
     {
         /// <summary>
         /// 2010-08-12新增修改

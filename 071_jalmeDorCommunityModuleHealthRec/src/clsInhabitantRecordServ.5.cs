@@ -17,9 +17,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 	/// COM+ runs every call in a transaction, creating one if the caller has none. Pooled instances
 	/// are reused across calls, so per-call data is kept in locals and never in fields.
 	/// </summary>
-	[Transaction(TransactionOption.Required)]
-	[ObjectPooling(true)]
-	public class clsInhabitantRecordServ: clsMiddleTierBase
+	public partial class clsInhabitantRecordServ: clsMiddleTierBase
     {
         /// <summary>
         /// Writes the resident's personal details to t_bse_patient, then updates

@@ -18,9 +18,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     /// signal. A value above 0 means success. A value of 0 or below means the input was rejected,
     /// the call was not permitted, or a step failed.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(true)]
-    public class clsInhabitantRecordServ : clsMiddleTierBase
+    public partial class clsInhabitantRecordServ : clsMiddleTierBase
     {
         /// <summary>
         /// 获取所有慢病列表

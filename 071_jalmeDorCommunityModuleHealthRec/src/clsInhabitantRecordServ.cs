@@ -13,7 +13,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     ///  机构居民档案服务
     /// </summary>
     [Transaction(TransactionOption.Required), ObjectPooling(true)]
-    public class clsInhabitantRecordServ : clsMiddleTierBase
+    public partial class clsInhabitantRecordServ : clsMiddleTierBase
     {
         /// <summary>
         ///  获取指定家庭编码的居民档案信息.

@@ -1873,6 +1873,43 @@ select
         }
 
         /// <summary>
+        /// 取指定医院的所有员工信息
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllEmp(string p_strHjalririaId, out DataTable p_dtbValue)
+        {
+            long lngRes = 0;
+            p_dtbValue = null;
+            clsHRPTableService objSelectSvr = new clsHRPTableService();
+            try
+            {
+                DataTable m_dtbValue = new DataTable();
+                string strSql = @"select pycode_chr, lastname_vchr, empid_chr, empno_chr, sex_chr
+  from t_bse_employee
+ where status_int = 1
+   and hjalririaid_chr = ?
+ order by empid_chr";
+                IDataParameter[] objParam = null;
+                objSelectSvr.CreateDatabaseParameter(1, out objParam);
+                objParam[0].Value = p_strHjalririaId;
+                lngRes = objSelectSvr.lngGetDataTableWithParameters(strSql, out m_dtbValue, objParam);
+                objSelectSvr.Dispose();
+                objSelectSvr = null;
+                if (lngRes > 0 && m_dtbValue.Rows.Count > 0)
+                {
+                    p_dtbValue = m_dtbValue;
+                }
+            }
+            catch (Exception exc)
+            {
+                clsLogText objLogText = new clsLogText();
+                objLogText.LogError(exc);
+                objLogText = null;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 下拉窗体中的社区中心信息
         /// </summary>
         [AutoComplete]

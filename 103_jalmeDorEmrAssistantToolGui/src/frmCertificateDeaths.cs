@@ -174,7 +174,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
             string strName = string.Empty;
             string strCode = string.Empty;
             // Both boxes stay unchanged when the lookup dialog is cancelled.
-            if (frmTemp.ShowAndReturnCodeAndName(ref strName, ref strCode))
+            if (frmTemp.ShowAndReturnCodeAndName(out strName, out strCode))
             {
                 p_txtName.Text = strName;
                 p_txtCode.Text = strCode;
@@ -751,6 +751,101 @@ namespace jalmeDor.Emr.AssistantTool.Gui
 
         }
 
+        /// <summary>
+        /// 由界面生成要保存的证明书记录 (m_lngSearch 填界面的逆过程)
+        /// </summary>
+        private clsCertificateDeaths_VO m_lngSave()
+        {
+            clsCertificateDeaths_VO objInfo = new clsCertificateDeaths_VO();
+            if (strPatientId != "")
+            {
+                objInfo.strregister = strPatientId;
+            }
+            else if (clsGlobalValueTool.s_objGlobalPatient != null)
+            {
+                objInfo.strregister = clsGlobalValueTool.s_objGlobalPatient.m_strRegisterID;
+            }
+            objInfo.strname = this.m_txtDeathName.Text;
+            if (this.m_radSex1.Checked) objInfo.strsex = "1";
+            if (this.m_radSex2.Checked) objInfo.strsex = "2";
+            if (this.m_radSex3.Checked) objInfo.strsex = "3";
+            if (this.m_radFemale1.Checked) objInfo.strfemail = "1";
+            if (this.m_radFemale2.Checked) objInfo.strfemail = "2";
+            if (this.m_radFemale3.Checked) objInfo.strfemail = "3";
+            if (this.m_radFemale4.Checked) objInfo.strfemail = "4";
+            if (this.m_radFemale5.Checked) objInfo.strfemail = "5";
+            objInfo.strrace = this.m_txtRace.Text;
+            objInfo.strocception = this.m_txtOcception.Text;
+            objInfo.stridcard = this.m_txtID.Text;
+            objInfo.strsourceaddress = this.m_txtSourceHome.Text;
+            objInfo.strnowaddress = this.m_txtNowHome.Text;
+            if (this.m_radMarrage1.Checked) objInfo.strmarriage = "1";
+            if (this.m_radMarrage2.Checked) objInfo.strmarriage = "2";
+            if (this.m_radMarrage3.Checked) objInfo.strmarriage = "3";
+            if (this.m_radMarrage4.Checked) objInfo.strmarriage = "4";
+            if (this.m_radMarrage5.Checked) objInfo.strmarriage = "5";
+            if (this.m_radCulture1.Checked) objInfo.strculture = "1";
+            if (this.m_radCulture2.Checked) objInfo.strculture = "2";
+            if (this.m_radCulture3.Checked) objInfo.strculture = "3";
+            if (this.m_radCulture4.Checked) objInfo.strculture = "4";
+            if (this.m_radCulture5.Checked) objInfo.strculture = "5";
+            objInfo.strcompany = this.m_txtCompany.Text;
+            objInfo.strborndate = this.m_dtpBorn.Text;
+            objInfo.strdeathdate = this.m_dtpDeath.Text;
+            objInfo.strage = this.m_txtAge.Text;
+            if (this.m_radDeathAddress1.Checked) objInfo.strdeathaddress = "1";
+            if (this.m_radDeathAddress2.Checked) objInfo.strdeathaddress = "2";
+            if (this.m_radDeathAddress3.Checked) objInfo.strdeathaddress = "3";
+            if (this.m_radDeathAddress4.Checked) objInfo.strdeathaddress = "4";
+            if (this.m_radDeathAddress5.Checked) objInfo.strdeathaddress = "5";
+            if (this.m_radDeathAddress6.Checked) objInfo.strdeathaddress = "6";
+            objInfo.strrelationname = this.m_txtRelationMan.Text;
+            objInfo.strrelationphone = this.m_txtRelationPhone.Text;
+            objInfo.strrelationaddress = this.m_txtRelationAddress.Text;
+            objInfo.stricdname1 = this.m_txtICDName1.Text;
+            objInfo.stricdname2 = this.m_txtICDName2.Text;
+            objInfo.stricdname3 = this.m_txtICDName3.Text;
+            objInfo.stricdname4 = this.m_txtICDName4.Text;
+            objInfo.stricdname5 = this.m_txtICDName5.Text;
+            objInfo.stricdname6 = this.m_txtICDName6.Text;
+            objInfo.stricdcode1 = this.m_txtICDCode1.Text;
+            objInfo.stricdcode2 = this.m_txtICDCode2.Text;
+            objInfo.stricdcode3 = this.m_txtICDCode3.Text;
+            objInfo.stricdcode4 = this.m_txtICDCode4.Text;
+            objInfo.stricdcode5 = this.m_txtICDCode5.Text;
+            objInfo.stricdcode6 = this.m_txtICDCode6.Text;
+            objInfo.stricdtime1 = this.m_txtDeathTime1.Text;
+            objInfo.stricdtime2 = this.m_txtDeathTime2.Text;
+            objInfo.stricdtime3 = this.m_txtDeathTime3.Text;
+            objInfo.stricdtime4 = this.m_txtDeathTime4.Text;
+            objInfo.stricdtime5 = this.m_txtDeathTime5.Text;
+            objInfo.stricdtime6 = this.m_dptDC7.Text;
+            if (this.m_radDigonsedw1.Checked) objInfo.strdigonsedw = "1";
+            if (this.m_radDigonsedw2.Checked) objInfo.strdigonsedw = "2";
+            if (this.m_radDigonsedw3.Checked) objInfo.strdigonsedw = "3";
+            if (this.m_radDigonsedw4.Checked) objInfo.strdigonsedw = "4";
+            if (this.m_radDigonsedw5.Checked) objInfo.strdigonsedw = "5";
+            if (this.m_radDigonsedw6.Checked) objInfo.strdigonsedw = "6";
+            if (this.m_radDigonsedw7.Checked) objInfo.strdigonsedw = "7";
+            if (this.m_radDigonseej1.Checked) objInfo.strdigonseyj = "1";
+            if (this.m_radDigonseej2.Checked) objInfo.strdigonseyj = "2";
+            if (this.m_radDigonseej3.Checked) objInfo.strdigonseyj = "3";
+            if (this.m_radDigonseej4.Checked) objInfo.strdigonseyj = "4";
+            if (this.m_radDigonseej5.Checked) objInfo.strdigonseyj = "5";
+            if (this.m_radDigonseej6.Checked) objInfo.strdigonseyj = "6";
+            if (this.m_radDigonseej7.Checked) objInfo.strdigonseyj = "7";
+            objInfo.strinpatient = this.m_txtInHjalririaID.Text;
+            objInfo.strwritereportdate = this.m_dtpWriteReport.Text;
+            objInfo.strremark = this.m_txtRemark.Text;
+            objInfo.strdiseasesource = this.m_txtDiseaseSource.Text;
+            objInfo.strdcrecord = m_strGetXML(this.m_lsvIntakeInfo, "DCRecord");
+            string strUserIDList = string.Empty;
+            string strUserNameList = string.Empty;
+            this.m_mthGetSignArr(new System.Windows.Forms.Control[] { lsvSign }, ref objInfo.objSignerArr, ref strUserIDList, ref strUserNameList);
+            objInfo.strdoctorsginname = strUserNameList;
+            return objInfo;
+        }
+
         private void m_cmdOK_Click(object sender, EventArgs e)
         {
             if (isAddNew)
@@ -800,7 +895,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
         }
         #endregion
         #region 签名
-        protected void m_mthGetSignArr(Control[] p_ctlSigners, ref clsEmrSigns_VO[] p_objSignerArr, ref string p_strUserIDList, ref string p_strUserNameList)
+        protected void m_mthGetSignArr(System.Windows.Forms.Control[] p_ctlSigners, ref clsEmrSigns_VO[] p_objSignerArr, ref string p_strUserIDList, ref string p_strUserNameList)
         {
             if (p_ctlSigners == null)
             {

@@ -7,7 +7,6 @@ using jalmeDor.Base.ValueObject;
 using System.Reflection;
 using jalmeDor.Base.Control;
 using System.Drawing.Design;
-using jalmeDor.Base.ValueObject.Common;
 
 namespace jalmeDor.Emr.Control
 {
@@ -222,7 +221,7 @@ namespace jalmeDor.Emr.Control
 
         #region 属性
         [Category("病历元素控件参数")]
-        [EditorAttribute(typeof(clsCaseElementEditor), typeof(UITypeEditor))]
+        [EditorAttribute("jalmeDor.Pub.CustomForm.Gui.clsCaseElementEditor, Pub.CustomForm.Gui", typeof(UITypeEditor))]
         public clsCaseElementMain 病历元素
         {
             get

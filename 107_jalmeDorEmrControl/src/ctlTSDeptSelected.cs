@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
+using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Emr.Control
 {

@@ -10,7 +10,6 @@ using jalmeDor.Emr.IWcf;
 using System.Reflection;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Gui;
 
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult
 {

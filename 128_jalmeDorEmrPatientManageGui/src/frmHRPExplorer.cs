@@ -1288,7 +1288,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 
 		private void m_mthInit()
 		{
-			clsViewSortController listviewsort = new clsViewSortController();
+			jalmeDor.Emr.ModuleConfig.Gui.clsSortTool listviewsort = new jalmeDor.Emr.ModuleConfig.Gui.clsSortTool();
 	
 			listviewsort.m_mthSetListViewSortable(this.lsvExplorerMid);
 		}
@@ -1909,7 +1909,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				int intMouthValue = 0;
 				p_objEmrInBedPatient_VO.m_strAGELONG_CHR =  jalmeDor.Pub.Utility.clsCalculateAge.s_strCalAge(
                     p_objEmrInBedPatient_VO.m_strBIRTH_DAT, p_objEmrInBedPatient_VO.m_dtmHISInDate, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, 
-                    ref intMouthValue); 
+                    out intMouthValue); 
 			}			
 			objGlobalPatientBaseInfo.m_strAge = p_objEmrInBedPatient_VO.m_strAGELONG_CHR;
 			objGlobalPatientBaseInfo.m_strBedID = p_objEmrInBedPatient_VO.m_strBEDID_CHR;

@@ -24,5 +24,21 @@ namespace jalmeDor.Emr.ValueObject
         public string m_strBEDID_CHR;
         public string m_strCHARGEITEMID_CHR;
         public string m_strCODE_CHR;
+        /// <summary>病区名称</summary>
+        public string m_strAREANAME_VCHR;
+        /// <summary>床位状态: 有在床病人为 有患者, 否则 空床</summary>
+        public enmBedState m_enmBedState
+        {
+            get { return this.m_objInbedPatient != null ? enmBedState.有患者 : enmBedState.空床; }
+        }
+    }
+
+    /// <summary>
+    /// 床位状态
+    /// </summary>
+    public enum enmBedState
+    {
+        空床,
+        有患者,
     }
 }

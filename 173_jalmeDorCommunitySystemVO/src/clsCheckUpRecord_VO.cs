@@ -59,6 +59,17 @@ namespace jalmeDor.CommunitySystemVO
         public string m_strCL_CHR = string.Empty;
         public int m_intSSYR_INT = 0;
         public int m_intSZYR_INT = 0;
+        //统计项(查询别名 ZXZFWC LXZY SYZY YNYZY JJZY YJZY JDZY GRZYLB LLJKLX TNBSJCZD)
+        public int m_intZXZFWC_INT = 0;
+        public int m_intLXZY_INT = 0;
+        public int m_intSYZY_INT = 0;
+        public int m_intYNYZY_INT = 0;
+        public int m_intJJZY_INT = 0;
+        public int m_intYJZY_INT = 0;
+        public int m_intJDZY_INT = 0;
+        public int m_intGRZYLB_INT = 0;
+        public int m_intLLJKLX_INT = 0;
+        public int m_intTNBSJCZD_INT = 0;
         public string m_strQUEC1_VCHR = string.Empty;
         public string m_strQUEC2_VCHR = string.Empty;
         public string m_strQUEC3_VCHR = string.Empty;

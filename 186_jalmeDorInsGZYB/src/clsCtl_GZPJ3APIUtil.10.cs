@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 
 
-using Opd.ValueObject;
+using jalmeDor.Opd.ValueObject;
 using jalmeDor;
-using Base.ValueObject;
+using jalmeDor.Base.ValueObject;
 using Base.Gui;
-using Base.Global.Data;
+using jalmeDor.Base.Global.Data;
 
 using Ins.ValueObject;
 using System.Windows.Forms;
-using Base.Global.Info;
-using Base.ObjectGenerator;
+using jalmeDor.Base.Global.Info;
+using jalmeDor.Base.ObjectGenerator;
 namespace jalmeDor.Ins.GZYB
 {
     public partial class clsCtl_GZPJ3APIUtil

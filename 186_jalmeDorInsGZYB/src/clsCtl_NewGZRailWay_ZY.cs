@@ -879,7 +879,7 @@ namespace jalmeDor.Ins.GZYB
                                             // All other fields are copied from the refund item;
                                             // only money, the platform serial and the dosage
                                             // differ.
-                                            objTemp.m_mthTreeCopyTo(voTemp);
+                                            objTemp.m_mthCopyTo(voTemp);
                                             if ((decFYCount - decFYPTCount) <= decSendMny)
                                             {
                                                 // A row with no more room than the refund still

@@ -10,7 +10,7 @@ namespace jalmeDor.Ins.BRIRALIA.Gui
         internal jalmeDor.Base.Control.UCButtonEx bt_Refresh;
         internal Label label5;
         internal Label label3;
-        internal jalmeDor.Base.Control.exComboBox m_cmbType;
+        internal jalmeDor.Opd.Control.exComboBox m_cmbType;
         internal TextBox m_txtContent;
         private jalmeDor.Base.Control.UCButtonEx btnAdd;
         private jalmeDor.Base.Control.UCButtonEx btnDelete;
@@ -156,7 +156,7 @@ namespace jalmeDor.Ins.BRIRALIA.Gui
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmYBMatchCode));
             this.m_txtContent = new TextBox();
-            this.m_cmbType = new jalmeDor.Base.Control.exComboBox();
+            this.m_cmbType = new jalmeDor.Opd.Control.exComboBox();
             this.bt_Refresh = new jalmeDor.Base.Control.UCButtonEx();
             this.label5 = new Label();
             this.label3 = new Label();

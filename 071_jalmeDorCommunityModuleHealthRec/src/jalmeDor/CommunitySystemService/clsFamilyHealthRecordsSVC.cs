@@ -91,7 +91,7 @@ namespace jalmeDor.CommunitySystemService
                     clsTableService.CreateDatabaseParameter(24, ref objPar);
 
                     int intID = 0;
-                    lngReturn = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_familyrecords", ref intID);
+                    lngReturn = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_familyrecords", out intID);
                     if (lngReturn <= 0) { return lngReturn; }
                     objPar[0].Value = intID;
                     string strID=null;

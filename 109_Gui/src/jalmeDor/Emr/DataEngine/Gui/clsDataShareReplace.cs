@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.DataManager;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 namespace jalmeDor.Emr.DataEngine.Gui
@@ -119,6 +118,14 @@ namespace jalmeDor.Emr.DataEngine.Gui
         /// </summary>
         /// <param name="p_strRegisterID"></param>
         /// <param name="p_strContent"></param>
+        /// <summary>
+        /// 替换数据(按病人对象): 以病人的登记号替换
+        /// </summary>
+        internal static void s_mthReplaceDataShareValue(clsEmrPatient_VO p_objPatient, ref string p_strContent)
+        {
+            s_mthReplaceDataShareValue(p_objPatient == null ? null : p_objPatient.m_strREGISTERID_CHR, ref p_strContent);
+        }
+
         internal static void s_mthReplaceDataShareValue(string p_strRegisterID, ref string p_strContent)
         {
             // Fills every tag in one template text for one registration. Known titles are handled
