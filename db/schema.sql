@@ -927,3 +927,74 @@ create table if not exists t_opr_invoicereturncomfirm (
     operdate_dat      timestamp,
     primary key (applyid_chr, comfirmtimes_int, hjalririaid_chr)
 );
+
+-- RIS 申请确认登记 (347, svc/Ris.Opr.Confim.Svc)
+create table if not exists t_bse_pacs_check_part (
+    part_id_chr       varchar(10) not null,
+    part_name_vchr    varchar(100),
+    category_id_chr   varchar(10),
+    hjalririaid_chr   varchar(10),
+    primary key (part_id_chr)
+);
+create table if not exists t_bse_dicom_equipment (
+    equipmentid_chr            varchar(10) not null,
+    stationname_vchr           varchar(64),
+    modality_chr               varchar(16),
+    manufacturer_vchr          varchar(64),
+    manufacturermodelname_vchr varchar(64),
+    deviceserialnumber_vchr    varchar(64),
+    softwareversions_vchr      varchar(64),
+    institutionname_vchr       varchar(100),
+    institutionaddress_vchr    varchar(200),
+    institutionaldeptname_vchr varchar(100),
+    primary key (equipmentid_chr)
+);
+alter table t_bse_patient add column if not exists sex_chr varchar(10);
+alter table t_bse_patient add column if not exists birth_dat timestamp;
+alter table t_bse_patient add column if not exists inpatientid_chr varchar(20);
+alter table t_bse_patient add column if not exists homephone_vchr varchar(30);
+alter table t_bse_patient add column if not exists homeaddress_vchr varchar(200);
+
+-- RIS 申请单 (279 clsApplyForm, svc/Mt.Ris.Svc, 280)
+create table if not exists ar_common_apply (
+    applyid          varchar(20) primary key,
+    reportid         varchar(20),
+    deposit          varchar(20),
+    balance          varchar(20),
+    applydate        date,
+    checkno          varchar(30),
+    clinicno         varchar(30),
+    bihno            varchar(30),
+    name             varchar(50),
+    sex              varchar(10),
+    age              varchar(20),
+    department       varchar(100),
+    area             varchar(100),
+    bedno            varchar(20),
+    tel              varchar(50),
+    address          varchar(200),
+    summary          varchar(2000),
+    diagnose         varchar(1000),
+    diagnosepart     varchar(500),
+    diagnoseaim      varchar(500),
+    doctorname       varchar(50),
+    doctorno         varchar(20),
+    finishdate       date,
+    chargedetail     varchar(2000),
+    extrano          varchar(30),
+    cardno           varchar(30),
+    deleted          numeric(1) default 0,
+    whodeletes       varchar(20),
+    deleteddate      date,
+    applytitle       varchar(100),
+    typeid           varchar(10),
+    submitted        numeric(1) default 0,
+    chargestatus_int numeric(2) default 0,
+    deptid_chr       varchar(10),
+    areaid_chr       varchar(10),
+    doctorid_chr     varchar(10),
+    status_int       numeric(2) default 0,
+    patientid_chr    varchar(20),
+    hjalririaid_chr  varchar(10),
+    execdeptid       varchar(10)
+);

@@ -355,3 +355,47 @@ values
     ('0000001', '2177', '0000001'),
     ('0000001', '2178', '0000001')
 on conflict do nothing;
+
+-- 电子病历: 病人一览, 作废记录, 死亡证明, 数据共享, 会诊通知 (103, 109, 111, 128)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1510', '0000001', '病人一览', 'Emr.PatientManage.Gui.dll', 'jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer', 'Show', 0, 0, 1, 10, 1, '1500', 0, '病区/科室床位与病人'),
+    ('1511', '0000001', '作废记录查询', 'Emr.AssistantTool.Gui.dll', 'jalmeDor.Emr.AssistantTool.Gui.frmInactiveView', 'Show', 0, 0, 1, 11, 1, '1500', 0, '作废记录查询'),
+    ('1512', '0000001', '居民死亡医学证明书', 'Emr.AssistantTool.Gui.dll', 'jalmeDor.Emr.AssistantTool.Gui.frmCertificateDeaths', 'Show', 0, 0, 1, 12, 1, '1500', 0, '死亡证明书'),
+    ('1513', '0000001', '数据共享工具', 'Emr.DataEngine.Gui.dll', 'jalmeDor.Emr.DataEngine.Gui.frmDataShareTool', 'Show', 0, 0, 1, 13, 1, '1500', 0, '病历数据共享'),
+    ('1514', '0000001', '会诊通知', 'Emr.Doctor.Intohjalriria.Gui.Consult.dll', 'jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult.frmConsultationSearch', 'm_mthOpenThis(0)', 0, 0, 1, 14, 1, '1500', 0, '未处理会诊申请'),
+    ('2310', '0000001', '预约登记', 'Ris.Opr.Confim.Gui.dll', 'jalmeDor.Ris.Opr.Confim.Gui.frmPreRegistration', 'Show', 0, 0, 1, 10, 1, '2300', 0, '检查申请确认登记')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1510', '0000001'),
+    ('0000001', '1511', '0000001'),
+    ('0000001', '1512', '0000001'),
+    ('0000001', '1513', '0000001'),
+    ('0000001', '1514', '0000001'),
+    ('0000001', '2310', '0000001')
+on conflict do nothing;
+
+-- 药库药房, 接口中间件 (262, 277, 281)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2000', '0000001', '药库药房', null, null, null, 0, 0, 0, 20, 1, null, 0, '药库药房'),
+    ('2001', '0000001', '药品别名管理', 'Med.Base.Gui.dll', 'jalmeDor.Med.Base.Gui.frmAlias', 'Show', 0, 0, 1, 1, 1, '2000', 0, '药品别名'),
+    ('2050', '0000001', '接口中间件', null, null, null, 0, 0, 0, 21, 1, null, 0, '接口中间件'),
+    ('2051', '0000001', 'Worklist成像设备工作列表', 'Mwldeamon_wcf.Gui.dll', 'Mwldeamon_wcf.Gui.Viewer.frmMwldeamon', 'Show', 0, 0, 1, 1, 1, '2050', 0, 'DICOM worklist'),
+    ('2052', '0000001', '检验条码打印(第三方)', 'Mt.Lis.Gui.dll', 'jalmeDor.Mt.Lis.Gui.clsInfLisBarCode', 'm_mthShow', 0, 0, 1, 2, 1, '2050', 0, 'LoginFile ThirdLisPath')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2000', '0000001'),
+    ('0000001', '2001', '0000001'),
+    ('0000001', '2050', '0000001'),
+    ('0000001', '2051', '0000001'),
+    ('0000001', '2052', '0000001')
+on conflict do nothing;

@@ -1,3 +1,5 @@
+using jalmeDor.Base.Control;
+
 namespace jalmeDor.Ana.Control.Gui
 {
     /// <summary>

@@ -8,7 +8,6 @@ using jalmeDor;
 
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.ValueObject;
-using Service;
 using jalmeDor.Ana.ValueObject;
 
 namespace jalmeDor.Ana.Control.Gui

@@ -3,7 +3,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 
 using jalmeDor.Base.ObjectGenerator;
-using Service;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ana.Base.CommonInfo;
 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using DynamicUI.Emr.ValueObject;
+using jalmeDor.Emr.ValueObject;
 using Sybase.DataWindow;
 using jalmeDor;
 

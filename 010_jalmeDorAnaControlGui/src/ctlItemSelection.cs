@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using jalmeDor;
+using jalmeDor.Base.Control;
 
 namespace jalmeDor.Ana.Control.Gui
 {

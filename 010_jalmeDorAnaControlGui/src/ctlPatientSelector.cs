@@ -128,7 +128,7 @@ namespace jalmeDor.Ana.Control.Gui
                         if (clsDBConnectionManager.IsDBAvailable)
                         {
                             DataTable pObjTableResult = null;
-                            clsDepartmentManager.s_lngGetDeptBedInfo(this.m_txtDept.Tag.ToString(), ref pObjTableResult);
+                            clsDepartmentManager.s_lngGetDeptBedInfo(this.m_txtDept.Tag.ToString(), out pObjTableResult);
                             if (pObjTableResult != null)
                             {
                                 this.m_txtBed.DataSource = pObjTableResult;
@@ -180,7 +180,7 @@ namespace jalmeDor.Ana.Control.Gui
                 if (clsDBConnectionManager.IsDBAvailable)
                 {
                     DataTable pObjTableResult = null;
-                    clsDepartmentManager.s_lngGetDeptBedInfo(this.m_txtDept.Tag.ToString(), ref pObjTableResult);
+                    clsDepartmentManager.s_lngGetDeptBedInfo(this.m_txtDept.Tag.ToString(), out pObjTableResult);
                     if (pObjTableResult != null)
                     {
                         this.m_txtBed.DataSource = pObjTableResult;
@@ -197,7 +197,7 @@ namespace jalmeDor.Ana.Control.Gui
             if (clsDBConnectionManager.IsDBAvailable)
             {
                 DataTable pObjTableResult = null;
-                clsDepartmentManager.s_lngGetAllDepartmentInfo(ref pObjTableResult);
+                clsDepartmentManager.s_lngGetAllDepartmentInfo(out pObjTableResult);
                 this.m_txtDept.DataSource = pObjTableResult;
             }
             // The flag is set whether or not the database was reachable, so the department query
@@ -228,11 +228,11 @@ namespace jalmeDor.Ana.Control.Gui
             clsGlobalPatientBaseInfo_VO objPatient = null;
             if (!string.IsNullOrEmpty(this.m_txtCardID.Text))
             {
-                clsAnePatientManager.m_lngGetPatientByCardID(this.m_txtCardID.Text, ref objPatient);
+                clsAnePatientManager.m_lngGetPatientByCardID(this.m_txtCardID.Text, out objPatient);
             }
             else if (!string.IsNullOrEmpty(this.m_txtInPatientID.Text))
             {
-                clsAnePatientManager.m_lngGetPatientByInPatientID(this.m_txtInPatientID.Text, ref objPatient);
+                clsAnePatientManager.m_lngGetPatientByInPatientID(this.m_txtInPatientID.Text, out objPatient);
             }
             else
             {
@@ -414,7 +414,7 @@ namespace jalmeDor.Ana.Control.Gui
                 if (!string.IsNullOrEmpty(this.m_txtCardID.Text))
                 {
                     this.m_txtCardID.Text = clsPatientCardTool.m_strGetPatientCard(this.m_txtCardID.Text);
-                    clsAnePatientManager.m_lngGetPatientByCardID(this.m_txtCardID.Text, ref objPatient);
+                    clsAnePatientManager.m_lngGetPatientByCardID(this.m_txtCardID.Text, out objPatient);
                 }
                 this.m_mthSetPatient(objPatient);
                 if (this.m_ctlNext != null)
@@ -445,7 +445,7 @@ namespace jalmeDor.Ana.Control.Gui
                 clsGlobalPatientBaseInfo_VO objPatient = null;
                 if (!string.IsNullOrEmpty(this.m_txtInPatientID.Text))
                 {
-                    clsAnePatientManager.m_lngGetPatientByInPatientID(this.m_txtInPatientID.Text, ref objPatient);
+                    clsAnePatientManager.m_lngGetPatientByInPatientID(this.m_txtInPatientID.Text, out objPatient);
                 }
                 else
                 {

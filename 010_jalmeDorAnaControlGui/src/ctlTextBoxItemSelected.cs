@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.ComponentModel;
 using jalmeDor;
+using jalmeDor.Base.Control;
 
 namespace jalmeDor.Ana.Control.Gui
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Med.ValueObject;
-using jalmeDor.Med.Base.Gui.WcfInterface.Inf_Med_Base_Svc;
+using static jalmeDor.Med.Base.Gui.WcfInterface.Inf_Med_Base_Svc;
 
 namespace jalmeDor.Med.Base.Gui
 {

@@ -2,7 +2,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using jalmeDor.Med.ValueObject;
-using jalmeDor.Med.Base.Gui.WcfInterface.Inf_Med_Base_Svc;
+using static jalmeDor.Med.Base.Gui.WcfInterface.Inf_Med_Base_Svc;
 using jalmeDor.Base.Global.Info;
 
 

@@ -2,7 +2,7 @@ using System.Data;
 using jalmeDor.Med.Base.Gui;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Med.Base.Gui.WcfInterface.Inf_Med_Base_Svc;
+using static jalmeDor.Med.Base.Gui.WcfInterface.Inf_Med_Base_Svc;
 
 namespace jalmeDor.Med.Control
 {

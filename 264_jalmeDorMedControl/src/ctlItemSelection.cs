@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
+using jalmeDor.Base.Control;
 
 namespace jalmeDor.Med.Control
 {

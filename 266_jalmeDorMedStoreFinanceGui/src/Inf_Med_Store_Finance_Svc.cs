@@ -6,6 +6,9 @@ using System.Security.Principal;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
+using clsMS_TotalAccountVO = com.obsania.jalmeDor.ValueObject.clsMS_TotalAccountVO;
+using clsMS_AccountPeriodVO = com.obsania.jalmeDor.ValueObject.clsMS_AccountPeriodVO;
+using clsMS_Account = com.obsania.jalmeDor.ValueObject.clsMS_Account;
 
 namespace jalmeDor.Med.Store.Finance.Gui
 {

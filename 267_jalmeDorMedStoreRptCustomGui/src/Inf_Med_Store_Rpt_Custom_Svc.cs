@@ -7,6 +7,9 @@ using jalmeDor.Base.ObjectGenerator;
 
 
 using jalmeDor.Med.ValueObject;
+using clsMS_TotalAccountVO = com.obsania.jalmeDor.ValueObject.clsMS_TotalAccountVO;
+using clsMS_AccountPeriodVO = com.obsania.jalmeDor.ValueObject.clsMS_AccountPeriodVO;
+using clsMS_Account = com.obsania.jalmeDor.ValueObject.clsMS_Account;
 
 namespace jalmeDor.Med.Store.Rpt.Custom.Gui
 {

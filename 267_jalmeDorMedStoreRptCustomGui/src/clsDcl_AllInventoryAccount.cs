@@ -7,7 +7,7 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Rpt.Gui;
 using jalmeDor.Med.Store.Rpt.Custom.Gui;
-using Inf_Med_Store_Rpt_Custom_Svc;
+using static jalmeDor.Med.Store.Rpt.Custom.Gui.Inf_Med_Store_Rpt_Custom_Svc;
 
 namespace jalmeDor.Med.Store.Rpt.Custom.Gui
 {

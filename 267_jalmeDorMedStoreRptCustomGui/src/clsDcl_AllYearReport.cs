@@ -1,5 +1,5 @@
 using jalmeDor.Med.Store.Rpt.Custom.Gui;
-using Inf_Med_Store_Rpt_Custom_Svc;
+using static jalmeDor.Med.Store.Rpt.Custom.Gui.Inf_Med_Store_Rpt_Custom_Svc;
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;

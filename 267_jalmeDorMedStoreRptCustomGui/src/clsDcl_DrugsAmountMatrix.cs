@@ -3,7 +3,7 @@ using System.Data;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
-using Inf_Med_Store_Rpt_Custom_Svc;
+using static jalmeDor.Med.Store.Rpt.Custom.Gui.Inf_Med_Store_Rpt_Custom_Svc;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 

@@ -1,7 +1,7 @@
 using System;
 using jalmeDor.Base.Gui;
 using System.Data;
-using Inf_Med_Store_Rpt_Custom_Svc;
+using static jalmeDor.Med.Store.Rpt.Custom.Gui.Inf_Med_Store_Rpt_Custom_Svc;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 

@@ -6,7 +6,7 @@ using jalmeDor;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using Inf_Med_Store_Rpt_Custom_Svc;
+using static jalmeDor.Med.Store.Rpt.Custom.Gui.Inf_Med_Store_Rpt_Custom_Svc;
 
 namespace jalmeDor.Med.Store.Rpt.Custom.Gui
 {

@@ -4,6 +4,10 @@ using System.Collections.Generic;
 using jalmeDor.Med.ValueObject;
 using System.Security.Principal;
 using jalmeDor.Base.ObjectGenerator;
+using clsMS_TotalAccountVO = com.obsania.jalmeDor.ValueObject.clsMS_TotalAccountVO;
+using clsMS_AccountPeriodVO = com.obsania.jalmeDor.ValueObject.clsMS_AccountPeriodVO;
+using clsMS_Account = com.obsania.jalmeDor.ValueObject.clsMS_Account;
+using clsDS_AccountPeriodVO = com.obsania.jalmeDor.ValueObject.clsDS_AccountPeriodVO;
 namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
 {
     /// <summary>

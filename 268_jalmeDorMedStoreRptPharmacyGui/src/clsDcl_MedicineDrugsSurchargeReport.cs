@@ -1,5 +1,5 @@
 using System;
-using Inf_Med_Store_Rpt_Pharmacy_Svc;
+using static jalmeDor.Med.Store.Rpt.Pharmacy.Gui.Inf_Med_Store_Rpt_Pharmacy_Svc;
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Gui;

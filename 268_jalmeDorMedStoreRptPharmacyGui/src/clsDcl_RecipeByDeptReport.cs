@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using jalmeDor.Base.Gui;
-using Inf_Med_Store_Rpt_Pharmacy_Svc;
+using static jalmeDor.Med.Store.Rpt.Pharmacy.Gui.Inf_Med_Store_Rpt_Pharmacy_Svc;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 

@@ -2,7 +2,7 @@ using System;
 using jalmeDor.Base.Gui;
 using System.Data;
 using jalmeDor.Base.Global.Info;
-using Inf_Med_Store_Rpt_Pharmacy_Svc;
+using static jalmeDor.Med.Store.Rpt.Pharmacy.Gui.Inf_Med_Store_Rpt_Pharmacy_Svc;
 using jalmeDor.Base.ObjectGenerator;
 
 namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui

@@ -3,7 +3,7 @@ using jalmeDor.Base.Gui;
 using System.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
-using Inf_Med_Store_Rpt_Pharmacy_Svc;
+using static jalmeDor.Med.Store.Rpt.Pharmacy.Gui.Inf_Med_Store_Rpt_Pharmacy_Svc;
 
 namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
 {

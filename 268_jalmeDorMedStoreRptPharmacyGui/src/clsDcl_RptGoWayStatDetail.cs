@@ -22,7 +22,7 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Tools;
 using jalmeDor.Base.ObjectGenerator;
 
-using Inf_Med_Store_Rpt_Pharmacy_Svc;
+using static jalmeDor.Med.Store.Rpt.Pharmacy.Gui.Inf_Med_Store_Rpt_Pharmacy_Svc;
 using jalmeDor.Base.Gui;
 
 

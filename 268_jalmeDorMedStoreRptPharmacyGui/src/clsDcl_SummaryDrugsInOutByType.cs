@@ -18,7 +18,7 @@ using Ins.RENLERA.Gui;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Base.Gui;
 
-using Inf_Med_Store_Rpt_Pharmacy_Svc;
+using static jalmeDor.Med.Store.Rpt.Pharmacy.Gui.Inf_Med_Store_Rpt_Pharmacy_Svc;
 
 
 

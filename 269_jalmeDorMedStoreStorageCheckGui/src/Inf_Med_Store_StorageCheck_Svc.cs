@@ -5,6 +5,7 @@ using System.Data;
 using System.Security.Principal;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
+using clsMS_StorageDetail = com.obsania.jalmeDor.ValueObject.clsMS_StorageDetail;
 
 namespace jalmeDor.Med.Store.StorageCheck.Gui
 {

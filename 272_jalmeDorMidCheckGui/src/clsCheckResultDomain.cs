@@ -5,6 +5,7 @@ using jalmeDor.Mid.CheckValueObject;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ris.ValueObject;
+using clsEMR_CheckInterfaceVO = jalmeDor.Mid.CheckValueObject.clsEMR_CheckInterfaceVO;
 using System;
 using System.Collections.Generic;
 using System.Security.Principal;

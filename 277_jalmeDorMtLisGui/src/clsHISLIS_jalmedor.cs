@@ -521,7 +521,7 @@ namespace jalmeDor.Mt.Lis.Gui
         long m_lngUpdateChargeStatus(clsInfChargeStatus_VO[] p_objChargeArr, LisPatientType p_objPatientType);
         long m_lngInvalidApplicationByExcuteID(string p_strOrderExcuteID, string p_strOperatorID);
         long m_lngGetResultInfo(string p_strInPatientNO, string p_strInHjalririaDate, string p_strOutHjalririaDate, out clsLISPatientCheckResultInfoVO[] p_objResultArr);
-        clsLisApplMainVO m_objConstructAppMainVO(System.Data.DataRow p_objRow);
+        jalmeDor.Lis.ValueObject.clsLisApplMainVO m_objConstructAppMainVO(System.Data.DataRow p_objRow);
         clsCheckResult_VO m_objConstructCheckResultVO(System.Data.DataRow p_objRow);
         bool m_blnIsAllSendLisOrder(System.Security.Principal.IPrincipal p_objPrincipal, clsInfChargeStatus_VO[] p_ArrInfChargeStatus, Base.Global.Data.enmHjalriria p_enumHjalriria, out clsInfChargeStatus_VO[] p_OrderID, LisPatientType p_objPatientType, out string p_strErrorMsg, string p_strListOrderName);
 

@@ -12,7 +12,6 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Ris.Print.Gui;
 
 namespace jalmeDor.Mt.Ris.Gui
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using jalmeDor;
-using RegionMaster.Controls;
 
 namespace jalmeDor.Pacs.Control.Dicom.Gui
 {

@@ -3,7 +3,6 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Pub.Class;
     using Pacs.ValueObject;
     
     /// <summary>

@@ -9,13 +9,10 @@ using AxVBoxLib;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Pacs.Control.Dicom_Ex;
 using System.Threading;
-using Dicom.Imaging;
-using Pacs.ValueObject;
-using System.Windows.Interop;
+using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
-using Base.Global.Info;
+using jalmeDor.Base.Global.Info;
 namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using jalmeDor.Pacs.Control.Dicom.Gui.DicomPrint;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

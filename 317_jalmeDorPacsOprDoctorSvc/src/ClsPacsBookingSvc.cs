@@ -15,13 +15,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
     public class clsPacsBookingSvc : clsMiddleTierBase
     {
         [AutoComplete()]
-        public string m_strGetCheckPartID(string strCategoryID, string strCheckPartName)
+        public string m_strGetCheckPartID(string strCategoryID, string strCheckPartName, string p_strHjalririaID)
         {
             string getCheckPartID = null;
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                getCheckPartID = objToBll.m_strGetCheckPartID(strCategoryID, strCheckPartName);
+                getCheckPartID = objToBll.m_strGetCheckPartID(strCategoryID, strCheckPartName, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -35,14 +35,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             return getCheckPartID;
         }
         [AutoComplete()]
-        public long m_lngUpdateSTATUS_INTbyAPPLYID(string p_strAPPLYID, string p_strSTATUS_INT)
+        public long m_lngUpdateSTATUS_INTbyAPPLYID(string p_strAPPLYID, string p_strSTATUS_INT, string p_strHjalririaID)
         {
             long lngRes = 0;
             
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngUpdateSTATUS_INTbyAPPLYID(p_strAPPLYID, p_strSTATUS_INT);
+                lngRes = objToBll.m_lngUpdateSTATUS_INTbyAPPLYID(p_strAPPLYID, p_strSTATUS_INT, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -58,14 +58,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
 
 
         [AutoComplete()]
-        public long m_lngUpdateCheckNo(string p_strCategoryID, ref string p_strCheckNo)
+        public long m_lngUpdateCheckNo(string p_strCategoryID, ref string p_strCheckNo, string p_strHjalririaID)
         {
             long lngRes = 0;
 
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngUpdateCheckNo(p_strCategoryID, ref p_strCheckNo);
+                lngRes = objToBll.m_lngUpdateCheckNo(p_strCategoryID, ref p_strCheckNo, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -80,13 +80,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngUpdateBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, bool m_bolWorkList)
+        public long m_lngUpdateBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, bool m_bolWorkList, string p_strHjalririaID)
         {
             long lngRes = 0;
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngUpdateBookingInfo(p_objPrincipal, p_objBookingOrderVO, p_objItem, p_strPart,m_bolWorkList);
+                lngRes = objToBll.m_lngUpdateBookingInfo(p_objPrincipal, p_objBookingOrderVO, p_objItem, p_strPart,m_bolWorkList, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -101,13 +101,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngUpdateBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart)
+        public long m_lngUpdateBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, string p_strHjalririaID)
         {
             long lngRes = 0;
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngUpdateBookingInfo(p_objPrincipal, p_objBookingOrderVO, p_objItem, p_strPart);
+                lngRes = objToBll.m_lngUpdateBookingInfo(p_objPrincipal, p_objBookingOrderVO, p_objItem, p_strPart, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -124,13 +124,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
 
         //更新workitem
         [AutoComplete()]
-        public long m_lngModifyWorkItem(clsWorkItem p_objWorkItem)
+        public long m_lngModifyWorkItem(clsWorkItem p_objWorkItem, string p_strHjalririaID)
         {
             long lngRes = 0;
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngModifyWorkItem(p_objWorkItem);
+                lngRes = objToBll.m_lngModifyWorkItem(p_objWorkItem, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -151,7 +151,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         /// <returns></returns>
         [AutoComplete()]
         public long m_lngModifycheckPart(System.Security.Principal.IPrincipal p_objPrincipal, string strPartID
-                                            , string strPartName)
+                                            , string strPartName, string p_strHjalririaID)
         {
            
             long lngRes = 0;
@@ -159,7 +159,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngModifycheckPart(p_objPrincipal,strPartID,strPartName);
+                lngRes = objToBll.m_lngModifycheckPart(p_objPrincipal,strPartID,strPartName, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -173,14 +173,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             return lngRes;
         }
 
-        public long m_lngImageFinish(string p_strScheprostepID,string p_strOrderID, bool m_bolDicom)
+        public long m_lngImageFinish(string p_strScheprostepID,string p_strOrderID, bool m_bolDicom, string p_strHjalririaID)
         {
             long lngRes = 0;
 
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngImageFinish(p_strScheprostepID, p_strOrderID, m_bolDicom);
+                lngRes = objToBll.m_lngImageFinish(p_strScheprostepID, p_strOrderID, m_bolDicom, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -195,13 +195,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
 
-        public long m_lngImageFinish(string p_strScheprostepID, string p_strOrderID)
+        public long m_lngImageFinish(string p_strScheprostepID, string p_strOrderID, string p_strHjalririaID)
         {
             long lngRes = 0;
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngImageFinish(p_strScheprostepID, p_strOrderID);
+                lngRes = objToBll.m_lngImageFinish(p_strScheprostepID, p_strOrderID, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -221,7 +221,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         /// <param name="strPartID"></param>
         /// <returns></returns>
         [AutoComplete()]
-        public long m_lngDelPart(System.Security.Principal.IPrincipal p_objPrincipal, string strPartID)
+        public long m_lngDelPart(System.Security.Principal.IPrincipal p_objPrincipal, string strPartID, string p_strHjalririaID)
         {
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Pacs.Opr.Doctor.Svc.clsPacsBookingSvc", "m_lngDelPart");
@@ -229,7 +229,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngDelPart(p_objPrincipal, strPartID);
+                lngRes = objToBll.m_lngDelPart(p_objPrincipal, strPartID, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -243,14 +243,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
         //delete scheprostep worklist
         [AutoComplete()]
-        public long m_lngDeleteWorkItem(string p_strScheprostepId)
+        public long m_lngDeleteWorkItem(string p_strScheprostepId, string p_strHjalririaID)
         {
             long lngRes = 0;
 
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngDeleteWorkItem(p_strScheprostepId);
+                lngRes = objToBll.m_lngDeleteWorkItem(p_strScheprostepId, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -264,7 +264,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngDelBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, string p_strOrderID, string strModify,string p_strScheprostepId)
+        public long m_lngDelBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, string p_strOrderID, string strModify,string p_strScheprostepId, string p_strHjalririaID)
         {
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Pacs.Opr.Doctor.Svc.clsPacsBookingSvc", "m_lngDelBookingInfo");
@@ -272,7 +272,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngDelBookingInfo(p_objPrincipal, p_strOrderID, strModify, p_strScheprostepId );
+                lngRes = objToBll.m_lngDelBookingInfo(p_objPrincipal, p_strOrderID, strModify, p_strScheprostepId , p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -288,7 +288,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         [AutoComplete()]
         public long m_lngAddNewPart(System.Security.Principal.IPrincipal p_objPrincipal
                                         , string strCATEGORY_ID_CHR
-                                        , string strPART_NAME_VCHR)
+                                        , string strPART_NAME_VCHR, string p_strHjalririaID)
         {
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Pacs.Opr.Doctor.Svc.clsPacsBookingSvc", "m_lngAddNewPart");
@@ -296,7 +296,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngAddNewPart(p_objPrincipal,strCATEGORY_ID_CHR,strPART_NAME_VCHR);
+                lngRes = objToBll.m_lngAddNewPart(p_objPrincipal,strCATEGORY_ID_CHR,strPART_NAME_VCHR, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -311,7 +311,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngAddNewBooking(System.Security.Principal.IPrincipal p_objPrincipal, ref clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, bool m_bolWorkList)
+        public long m_lngAddNewBooking(System.Security.Principal.IPrincipal p_objPrincipal, ref clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, bool m_bolWorkList, string p_strHjalririaID)
         {
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Pacs.Opr.Doctor.Svc.clsPacsBookingSvc", "m_lngAddNewBooking");
@@ -319,7 +319,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                 lngRes = objToBll.m_lngAddNewBooking(p_objPrincipal, ref p_objBookingOrderVO, p_objItem, p_strPart, m_bolWorkList);
+                 lngRes = objToBll.m_lngAddNewBooking(p_objPrincipal, ref p_objBookingOrderVO, p_objItem, p_strPart, m_bolWorkList, p_strHjalririaID);
                          
             }
             catch (Exception exp)
@@ -333,7 +333,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             return lngRes; 
         }
         [AutoComplete()]
-        public long m_lngAddNewBooking(System.Security.Principal.IPrincipal p_objPrincipal, ref clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart)
+        public long m_lngAddNewBooking(System.Security.Principal.IPrincipal p_objPrincipal, ref clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, string p_strHjalririaID)
         {
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Pacs.Opr.Doctor.Svc.clsPacsBookingSvc", "m_lngAddNewBooking");
@@ -341,7 +341,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-               lngRes = objToBll.m_lngAddNewBooking(p_objPrincipal, ref p_objBookingOrderVO, p_objItem, p_strPart);
+               lngRes = objToBll.m_lngAddNewBooking(p_objPrincipal, ref p_objBookingOrderVO, p_objItem, p_strPart, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -363,7 +363,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         /// <param name="p_intPSTATUS_INT"></param>
         /// <returns></returns>
         [AutoComplete()]
-        public long m_lngUpdatePSTATUS_INTbyORDER_ID(System.Security.Principal.IPrincipal p_objPrincipal, string p_strORDER_ID ,int p_intPSTATUS_INT)
+        public long m_lngUpdatePSTATUS_INTbyORDER_ID(System.Security.Principal.IPrincipal p_objPrincipal, string p_strORDER_ID ,int p_intPSTATUS_INT, string p_strHjalririaID)
         {
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Pacs.Opr.Doctor.Svc.clsPacsBookingSvc", "m_lngUpdatePSTATUS_INTbyORDER_ID");
@@ -372,7 +372,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPacsPbulicModfiySvc objToBll = new clsPacsPbulicModfiySvc();
             try
             {
-                lngRes = objToBll.m_lngUpdatePSTATUS_INTbyORDER_ID(p_objPrincipal, p_strORDER_ID, p_intPSTATUS_INT);
+                lngRes = objToBll.m_lngUpdatePSTATUS_INTbyORDER_ID(p_objPrincipal, p_strORDER_ID, p_intPSTATUS_INT, p_strHjalririaID);
             }
             catch (Exception exp)
             {
@@ -386,7 +386,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngAddNewWinWidth(string p_strName, string p_strWinWidth)
+        public long m_lngAddNewWinWidth(string p_strName, string p_strWinWidth, string p_strHjalririaID)
         {
             if (string.IsNullOrEmpty(p_strName))
                 return -1;
@@ -397,12 +397,12 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 int count = 0;
                 clsPACS_PbulicQuerySvc objToQueryBll = new clsPACS_PbulicQuerySvc();
-                objToQueryBll.m_lngGetWinWidthCount(p_strName, ref count);
+                objToQueryBll.m_lngGetWinWidthCount(p_strName, out count, p_strHjalririaID);
                 if (count == 0)
                 {
                     IDataParameter[] objDataParams = null;
                     strSQL = "insert into t_bse_pacs_winwidth values (?,?,?)";
-                    string newId = objHRPSvc.m_strGetNewID("t_bse_pacs_winwidth", "ID_CHR", 3, "");
+                    string newId = objHRPSvc.m_strGetNewID("t_bse_pacs_winwidth", "ID_CHR", 3);
                     newId = newId.Trim();
                     objHRPSvc.CreateDatabaseParameter(3, out objDataParams);
                     objDataParams[0].Value = newId;
@@ -413,7 +413,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 }
                 else if (count > 0)
                 {
-                    m_lngModifyWinWidth(p_strName, p_strWinWidth);
+                    m_lngModifyWinWidth(p_strName, p_strWinWidth, p_strHjalririaID);
                 }
             }
             catch (Exception exp)
@@ -429,7 +429,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngModifyWinWidth(string p_strName, string p_strWinWidth)
+        public long m_lngModifyWinWidth(string p_strName, string p_strWinWidth, string p_strHjalririaID)
         {
             string strSQL = "update t_bse_pacs_winwidth set width_vchr=? where name_vchr=?";
             jalmeDor.Base.HRPService.clsHRPTableService objHRPSvc = new clsHRPTableService();
@@ -457,7 +457,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngDeleteWinWidth(string p_strName)
+        public long m_lngDeleteWinWidth(string p_strName, string p_strHjalririaID)
         {
             string strSQL = "delete from t_bse_pacs_winwidth where name_vchr=?";
             jalmeDor.Base.HRPService.clsHRPTableService objHRPSvc = new clsHRPTableService();
@@ -503,7 +503,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         }
 
         [AutoComplete()]
-        public long m_lngUpdateOrderImagePrintStatus(string p_strBookIDs, int p_intStatus)
+        public long m_lngUpdateOrderImagePrintStatus(string p_strBookIDs, int p_intStatus, string p_strHjalririaID)
         {
             long lngRes = 0;
             clsHRPTableService objHRPSvc = new clsHRPTableService();

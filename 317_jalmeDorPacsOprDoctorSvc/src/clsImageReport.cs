@@ -1416,12 +1416,12 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             clsPACS_PbulicQuerySvc objClsOne = new clsPACS_PbulicQuerySvc();
             System.Data.DataTable dtbResult = new System.Data.DataTable();
             clsPacsBookingOrder objClsTwo = null;
-            lngRes = objClsOne.m_lngGetVOFromORDER_ID_CHR(p_strOrderID, p_strMODIFY_DAT, out objClsTwo);
+            lngRes = objClsOne.m_lngGetVOFromORDER_ID_CHR(p_strOrderID, p_strMODIFY_DAT, out objClsTwo, p_strHjalririaID);
             if (lngRes > 0 && objClsTwo != null)
             {
                 clsHRPTableService objHRPServ = new clsHRPTableService();
                 clsPacsPbulicModfiySvc objClsThree = new clsPacsPbulicModfiySvc();
-                lngRes = objClsThree.m_lngGetBookingID(ref objClsTwo.m_strORDER_ID_CHR);
+                lngRes = objClsThree.m_lngGetBookingID(out objClsTwo.m_strORDER_ID_CHR);
                 p_strOrderIDNew = objClsTwo.m_strORDER_ID_CHR;
                 objClsTwo.m_strMODIFY_DAT = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 p_strMODIFY_DATNew = objClsTwo.m_strMODIFY_DAT;

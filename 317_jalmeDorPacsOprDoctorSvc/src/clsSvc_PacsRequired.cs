@@ -32,7 +32,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             /// SQL字符串
             string strSQL = @"insert into t_bse_pacs_winwidth (id_chr, name_vchr, width_vchr, hjalririaid_chr) values (?, ?, ?, ?)";
             /// 数据库表操作部件
-            Base.HRPService.clsHRPTableService clsTableSvc = null;
+            jalmeDor.Base.HRPService.clsHRPTableService clsTableSvc = null;
             /// 数据库参数
             IDataParameter[] objParams = null;
             #endregion
@@ -46,7 +46,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
 
             try
             {
-                clsTableSvc = new Base.HRPService.clsHRPTableService();
+                clsTableSvc = new jalmeDor.Base.HRPService.clsHRPTableService();
                 /// 获取新ID
                 string strID = clsTableSvc.m_strGetNewID( "t_bse_pacs_winwidth", "ID_CHR", 3 ).Trim();
 
@@ -102,14 +102,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             /// SQL字符串
             string strSQL = "update t_bse_pacs_winwidth set width_vchr = ? where name_vchr = ? and hjalririaid_chr = ?";
             /// 数据库表操作部件
-            Base.HRPService.clsHRPTableService clsTableSvc = null;
+            jalmeDor.Base.HRPService.clsHRPTableService clsTableSvc = null;
             /// 数据库参数
             IDataParameter[] objParams = null;
             #endregion
 
             try
             {
-                clsTableSvc = new Base.HRPService.clsHRPTableService();
+                clsTableSvc = new jalmeDor.Base.HRPService.clsHRPTableService();
                 /// 构造数据库参数
                 clsTableSvc.CreateDatabaseParameter( 3, out objParams );
                 /// 设置参数值
@@ -158,14 +158,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             /// SQL字符串
             string strSQL = "delete from t_bse_pacs_winwidth where name_vchr = ? and hjalririaid_chr = ?";
             /// 数据库表操作部件
-            Base.HRPService.clsHRPTableService clsTableSvc = null;
+            jalmeDor.Base.HRPService.clsHRPTableService clsTableSvc = null;
             /// 数据库参数
             IDataParameter[] objParams = null;
             #endregion
 
             try
             {
-                clsTableSvc = new Base.HRPService.clsHRPTableService();
+                clsTableSvc = new jalmeDor.Base.HRPService.clsHRPTableService();
                 /// 构造数据库参数
                 clsTableSvc.CreateDatabaseParameter( 2, out objParams );
                 /// 设置参数值

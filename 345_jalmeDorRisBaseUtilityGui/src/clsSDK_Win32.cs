@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using jalmeDor.Ris.Base.Utility.Business;
-using jalmeDor.Ris.Base.Utility.Data;
-using Emgu.CV;
-using jalmeDor.Ris.ValueObject.Base;
 using Bitmap = System.Drawing.Bitmap;
 using Image = System.Drawing.Image;
 

@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Security.Permissions;
 using System.Windows.Forms;
+using jalmeDor.Ris.Control;
 namespace jalmeDor.Ris.Base.Utility.Gui
 {
     public class clsUcl_OKCardCaptureBox : UserControl
@@ -333,7 +334,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
             {
                 // This switch is process-wide and static. It turns off the cross-thread check for
                 // every control in the application, not just this one.
-                Control.CheckForIllegalCrossThreadCalls = false;//该设置为了解决控价在自身线程外的使用不危害最终程序执行。
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;//该设置为了解决控价在自身线程外的使用不危害最终程序执行。
 
                 TotalNo = 0;
                 InitializeComponent();
@@ -352,7 +353,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         {
             try
             {
-                Control.CheckForIllegalCrossThreadCalls = false;//该设置为了解决控价在自身线程外的使用不危害最终程序执行。
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;//该设置为了解决控价在自身线程外的使用不危害最终程序执行。
 
                 TotalNo = 0;
                 InitializeComponent();

@@ -33,7 +33,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// </summary>
         /// <param name="ctl">指定控件</param>
         /// <param name="strMsg">显示提示信息</param>
-        public void m_mthShowByControl(Control ctl,String strMsg)
+        public void m_mthShowByControl(System.Windows.Forms.Control ctl,String strMsg)
         {
             this.showMsg = strMsg;
             // ctl must have a parent, because Location is in parent coordinates.
@@ -51,7 +51,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
             paintForm(this, m_strMsg, m_floTension);
         }
 
-        private void paintForm(Control sender, string message, float tension)
+        private void paintForm(System.Windows.Forms.Control sender, string message, float tension)
         {
             Graphics g = sender.CreateGraphics();
             GraphicsPath path = new GraphicsPath();

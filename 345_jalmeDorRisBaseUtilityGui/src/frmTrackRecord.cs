@@ -392,14 +392,14 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// without blocking the capture loop. Before the handle exists, the image is set directly.
         /// Controls other than a PictureBox are ignored.
         /// </summary>
-        public void m_objControlInvoke(Control p_objControl, Image p_objImage)
+        public void m_objControlInvoke(System.Windows.Forms.Control p_objControl, Image p_objImage)
         {
             if (p_objControl is PictureBox)
             {
                 // The call re-enters this method on the UI thread, where InvokeRequired is false.
                 if (p_objControl.InvokeRequired && p_objControl.IsHandleCreated)
                 {
-                    p_objControl.BeginInvoke(new Action<Control, Image>(m_objControlInvoke), p_objControl, p_objImage);
+                    p_objControl.BeginInvoke(new Action<System.Windows.Forms.Control, Image>(m_objControlInvoke), p_objControl, p_objImage);
                     return;
                 }
                 ((PictureBox)p_objControl).Image = p_objImage;
@@ -941,7 +941,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         {
             // This reads the cursor position now, not the MouseEventArgs location. The picture box
             // must hold an image, or the Width read below throws.
-            Point p = this.m_pboImage.PointToClient(Control.MousePosition);
+            Point p = this.m_pboImage.PointToClient(System.Windows.Forms.Control.MousePosition);
             Point p_new;
             p_new = new Point();
 

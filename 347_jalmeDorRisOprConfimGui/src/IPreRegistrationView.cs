@@ -92,6 +92,11 @@ namespace jalmeDor.Ris.Opr.Confim.Gui
         /// </summary>
         string m_StrOtherID { get; set; }
 
+        /// <summary>
+        /// 检查类型(设备类型), 逗号分隔
+        /// </summary>
+        string m_StrModalities { get; set; }
+
         #endregion
 
         #region 事件

@@ -74,7 +74,7 @@ namespace jalmeDor.Ris.Opr.Confim.Gui
         /// </summary>
         /// <param name="p_intTypeID">处理类型名</param>
         /// <returns>handler对象</returns>
-        jalmeDor.Ris.Base.Gui.infApplyHandler objGetHandler(string p_intTypeID);
+        jalmeDor.Mt.Ris.Utility.infApplyHandler objGetHandler(string p_intTypeID);
 
         /// <summary>调用权限检查</summary>
         /// <param name="p_objPrincipal">用户权限类型</param>

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace AxVBoxLib
 {
-    public class AxVBox : Control, ISupportInitialize
+    public partial class AxVBox : Control, ISupportInitialize
     {
         /// <summary>
         /// Win32 MK_CONTROL: Ctrl held during a mouse message.

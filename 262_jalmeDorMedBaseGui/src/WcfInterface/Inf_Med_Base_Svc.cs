@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
 using jalmeDor.Med.ValueObject;
+using clsImpExpType_VO = com.obsania.jalmeDor.ValueObject.clsImpExpType_VO;
+using clsMedStorageOrd_VO = com.obsania.jalmeDor.ValueObject.clsMedStorageOrd_VO;
 
 namespace jalmeDor.Med.Base.Gui.WcfInterface
 {

@@ -1,4 +1,3 @@
-using Pinkie.Imaging.DicomImaging;
 
 namespace jalmeDor
 {
