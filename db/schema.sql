@@ -998,3 +998,27 @@ create table if not exists ar_common_apply (
     hjalririaid_chr  varchar(10),
     execdeptid       varchar(10)
 );
+
+-- 门诊药房发药窗口与叫号屏 (298, svc/Opd.Pharmacy.Svc)
+create table if not exists t_bse_medstorewin (
+    windowid_chr     varchar(10) not null,
+    medstoreid_chr   varchar(10),
+    windowname_vchr  varchar(50),
+    windowtype_int   numeric(1) default 0,
+    workstatus_int   numeric(1) default 1,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (windowid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_recipesend (
+    sid_int          numeric(18) not null,
+    patientid_chr    varchar(20),
+    createdate_chr   varchar(10),
+    medstoreid_chr   varchar(10),
+    sendwindowid_chr varchar(10),
+    pstatus_int      numeric(2),
+    called_int       numeric(1) default 0,
+    currentcall_int  numeric(1) default 0,
+    orderno_int      numeric(10),
+    hjalririaid_chr  varchar(10) not null,
+    primary key (sid_int, hjalririaid_chr)
+);

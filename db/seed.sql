@@ -399,3 +399,47 @@ values
     ('0000001', '2051', '0000001'),
     ('0000001', '2052', '0000001')
 on conflict do nothing;
+
+-- 手术麻醉 (008, 012, 015, 018); 0301 is itself an MDI container, so it is not opened as a child (isframe 0)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0300', '0000001', '手术麻醉', null, null, null, 0, 0, 0, 3, 1, null, 0, '手术麻醉'),
+    ('0301', '0000001', '手术麻醉系统', 'Ana.Base.MainForm.dll', 'jalmeDor.Ana.Base.MainForm.frmMain', 'Show', 0, 0, 0, 1, 1, '0300', 0, '麻醉主窗口'),
+    ('0302', '0000001', '手术申请', 'Ana.Requisition.Gui.dll', 'jalmeDor.Ana.Requisition.Gui.frmRequisitionManager', 'Show', 0, 0, 1, 2, 1, '0300', 0, '手术申请'),
+    ('0303', '0000001', '科室备高资耗材设置', 'Ana.Requisition.Gui.dll', 'jalmeDor.Ana.Requisition.Gui.frmHighCapital', 'Show', 0, 0, 1, 3, 1, '0300', 0, '高值耗材'),
+    ('0304', '0000001', '手术麻醉基础信息维护', 'Ana.Dict.Gui.dll', 'jalmeDor.Ana.Dict.Gui.frmAnaBaseInfo', 'Show', 0, 0, 1, 4, 1, '0300', 0, '基础信息'),
+    ('0305', '0000001', '药品类别管理', 'Ana.Dict.Gui.dll', 'jalmeDor.Ana.Dict.Gui.frmAnaCategoryManager', 'Show', 0, 0, 1, 5, 1, '0300', 0, '药品类别'),
+    ('0306', '0000001', '麻醉事件定义', 'Ana.Dict.Gui.dll', 'jalmeDor.Ana.Dict.Gui.frmAnaEventInit', 'Show', 0, 0, 1, 6, 1, '0300', 0, '麻醉事件'),
+    ('0307', '0000001', '恢复室床位信息', 'Ana.Dict.Gui.dll', 'jalmeDor.Ana.Dict.Gui.frmPACUBedInfo', 'Show', 0, 0, 1, 7, 1, '0300', 0, 'PACU床位'),
+    ('0308', '0000001', '报表统计', 'Ana.Rpt.Gui.dll', 'jalmeDor.Ana.Rpt.Gui.frmAnaRecordReport', 'Show', 0, 0, 1, 8, 1, '0300', 0, '麻醉记录报表'),
+    ('2200', '0000001', '门诊医生药房', null, null, null, 0, 0, 0, 22, 1, null, 0, '门诊医生药房'),
+    ('2201', '0000001', '门诊工作日志', 'Opd.Doctor.Rpt.Gui.dll', 'jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog', 'm_mthShow(0)', 0, 0, 1, 1, 1, '2200', 0, '门诊工作日志'),
+    ('2202', '0000001', '门诊工作日报', 'Opd.Doctor.Rpt.Gui.dll', 'jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog', 'Show', 0, 0, 1, 2, 1, '2200', 0, '门诊工作日报'),
+    ('2203', '0000001', '门诊工作日报(3y)', 'Opd.Doctor.Rpt.Gui.dll', 'jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog_3y', 'Show', 0, 0, 1, 3, 1, '2200', 0, '门诊工作日报'),
+    ('2204', '0000001', '处方集中打印', 'Opd.Pharmacy.Gui.dll', 'jalmeDor.Opd.Pharmacy.Gui.frmRecipeBatchPrint', 'm_mthShow(0)', 0, 0, 1, 4, 1, '2200', 0, '处方集中打印窗口')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '0300', '0000001'),
+    ('0000001', '0301', '0000001'),
+    ('0000001', '0302', '0000001'),
+    ('0000001', '0303', '0000001'),
+    ('0000001', '0304', '0000001'),
+    ('0000001', '0305', '0000001'),
+    ('0000001', '0306', '0000001'),
+    ('0000001', '0307', '0000001'),
+    ('0000001', '0308', '0000001'),
+    ('0000001', '2200', '0000001'),
+    ('0000001', '2201', '0000001'),
+    ('0000001', '2202', '0000001'),
+    ('0000001', '2203', '0000001'),
+    ('0000001', '2204', '0000001')
+on conflict do nothing;
+
+-- 系统设置: 6005 麻醉导航栏 (frmMain 读取为整数)
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int)
+values ('6005', '0000001', 1)
+on conflict do nothing;

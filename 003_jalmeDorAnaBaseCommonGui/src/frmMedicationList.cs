@@ -33,7 +33,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
 
         private string m_strType = "";
 
-        public Control Input
+        public System.Windows.Forms.Control Input
         {
             set
             {

@@ -165,7 +165,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
         /// 获取药品信息
         /// </summary>
         /// <param name="p_objControl"></param>
-        private void m_mthGetText(Control p_objControl)
+        private void m_mthGetText(System.Windows.Forms.Control p_objControl)
         {
             // Depth-first walk in Controls order, so names come out category by category, left to
             // right, row by row.
@@ -180,7 +180,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
             }
             else
             {
-                foreach (Control objControl in p_objControl.Controls)
+                foreach (System.Windows.Forms.Control objControl in p_objControl.Controls)
                 {
                     m_mthGetText(objControl);
                 }

@@ -142,7 +142,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
 
             // The menu is passed by ref and may be replaced. It is attached only when it is
             // non-null and has items.
-            clsEmrMenuBuilder.s_mthGetMenu(ref m_cmsEMRMenu);
+            clsEmrMenuBuilder.s_mthGetMenu(out m_cmsEMRMenu);
 
 			if (m_cmsEMRMenu != null && m_cmsEMRMenu.Items.Count > 0)
 			{

@@ -2,8 +2,6 @@ namespace jalmeDor.Ana.Base.Gui
 {
     using jalmeDor.Emr.ValueObject;
     using jalmeDor.Ana.ValueObject;
-    using jalmeDor.Ana.ViewInterface;
-    using jalmeDor.Base.Global.Data.Interface;
     using jalmeDor.Base.ObjectGenerator;
     using jalmeDor.Base.ValueObject;
     /// <summary>

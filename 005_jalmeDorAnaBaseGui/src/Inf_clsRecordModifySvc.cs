@@ -3,7 +3,6 @@ using System;
 namespace jalmeDor.Ana.Base.Gui
 {
     using jalmeDor.Ana.ValueObject;
-    using jalmeDor.Ana.ViewInterface;
     using jalmeDor.Base.ObjectGenerator;
     /// <summary>
     /// Inf_clsRecordModifySvc 的摘要说明。

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace jalmeDor.Ana.Base.Gui
 {
     using jalmeDor.Ana.ValueObject;
-    using jalmeDor.Ana.ViewInterface;
     using jalmeDor.Base.ObjectGenerator;
     /// <summary>
     /// Inf_clsRecordQuerySvc 的摘要说明。

@@ -5,7 +5,6 @@ namespace jalmeDor.Ana.Base.Gui
 {
     using jalmeDor.Emr.ValueObject;
     using jalmeDor.Ana.ValueObject;
-    using jalmeDor.Ana.ViewInterface;
     using jalmeDor.Base.ObjectGenerator;
     /// <summary>
     /// Inf_clsRequisitionModifySvc 的摘要说明。

@@ -5,8 +5,6 @@ using jalmeDor.Ana.ValueObject;
 namespace jalmeDor.Ana.Base.Gui
 {
     using jalmeDor.Emr.ValueObject;
-    using jalmeDor.Ana.ViewInterface;
-    using jalmeDor.Base.Global.Data.Interface;
     using jalmeDor.Base.ObjectGenerator;
     /// <summary>
     /// Inf_clsRequisitionSvc 的摘要说明。

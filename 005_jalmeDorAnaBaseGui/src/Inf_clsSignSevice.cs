@@ -4,7 +4,6 @@ using jalmeDor.Emr.ValueObject;
 
 namespace jalmeDor.Ana.Base.Gui
 {
-    using jalmeDor.Ana.ViewInterface;
     using jalmeDor.Base.ObjectGenerator;
     /// <summary>
     /// Inf_clsSignSevice 的摘要说明。

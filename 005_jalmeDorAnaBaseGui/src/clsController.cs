@@ -64,7 +64,7 @@ namespace jalmeDor.Ana.Base.Gui
                     // patient's birth date.
                     objList.SubItems.Add(clsCalculateAge.s_strCalAge(operation.m_objRequisition.m_dtmInPatientDate.ToString(), 
                                           operation.m_objPatient.m_datBirthDate,
-                                          clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, ref i));
+                                          clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out i));
                     objList.SubItems.Add(operation.m_objPatient.m_strDaptName);
                     objList.SubItems.Add(operation.m_objRequisition.m_dtmOperationDate.ToString());
                     objList.SubItems.Add(operation.m_objRequisition.m_strOperationName);

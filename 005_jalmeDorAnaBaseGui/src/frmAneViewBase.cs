@@ -44,7 +44,7 @@ namespace jalmeDor.Ana.Base.Gui
         /// </summary>
         protected int m_intAnaesthesiaID = -1;
 
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
         protected TreeView m_trvRecordDate;
 
         #region 构造函数
@@ -112,7 +112,7 @@ namespace jalmeDor.Ana.Base.Gui
             if ((m_objCurrentPatient == null) || (m_objCurrentPatient.m_strPatientID != p_objOperation.m_objPatient.m_strPatientID))
             {
                 clsGlobalPatientBaseInfo_VO l_objPatient = null;
-                clsAnePatientManager.m_lngGetPatientByID(p_objOperation.m_objPatient.m_strPatientID, ref l_objPatient);
+                clsAnePatientManager.m_lngGetPatientByID(p_objOperation.m_objPatient.m_strPatientID, out l_objPatient);
 
                 this.m_mthSetPatient(l_objPatient);
             }
@@ -503,7 +503,7 @@ namespace jalmeDor.Ana.Base.Gui
         /// <summary>
         /// 为这些控件的键盘事件，加入一个回车转向TAB的功能。如果在这些控件中点击回车，控件可以自动跳到下一个
         /// </summary>
-        protected void m_mthSetJumpControls(Control[] p_Controls)
+        protected void m_mthSetJumpControls(System.Windows.Forms.Control[] p_Controls)
         {
             // Each call adds another handler. Registering a control twice makes one Enter send two
             // Tabs.
@@ -531,7 +531,7 @@ namespace jalmeDor.Ana.Base.Gui
 
         public virtual void Copy()
         {
-            Control l_Control = base.ActiveControl;
+            System.Windows.Forms.Control l_Control = base.ActiveControl;
 
             // Matching is by exact full type name, so subclasses of these controls fall through to
             // the default case.
@@ -563,7 +563,7 @@ namespace jalmeDor.Ana.Base.Gui
 
         public virtual void Cut()
         {
-            Control l_Control = base.ActiveControl;
+            System.Windows.Forms.Control l_Control = base.ActiveControl;
             // Cut and Paste do nothing for control types not listed.
             switch (l_Control.GetType().FullName)
             {
@@ -601,7 +601,7 @@ namespace jalmeDor.Ana.Base.Gui
 
         public virtual void Paste()
         {
-            Control l_Control = base.ActiveControl;
+            System.Windows.Forms.Control l_Control = base.ActiveControl;
             switch (l_Control.GetType().FullName)
             {
                 case "jalmeDor.Base.Control.ctlRichTextBox":
@@ -677,9 +677,9 @@ namespace jalmeDor.Ana.Base.Gui
             }
         }
 
-        private void m_mthGetControl(Control.ControlCollection p_Control, ref List<jalmeDor.Ana.ValueObject.clsCorrPateVO> p_lstCorrPate)
+        private void m_mthGetControl(System.Windows.Forms.Control.ControlCollection p_Control, ref List<jalmeDor.Ana.ValueObject.clsCorrPateVO> p_lstCorrPate)
         {
-            foreach (Control l_obj in p_Control)
+            foreach (System.Windows.Forms.Control l_obj in p_Control)
             {
                 // Only leaf controls are collected. A control with children is searched
                 // recursively but never recorded itself.

@@ -36,7 +36,7 @@ namespace jalmeDor.Ana.Base.Gui
         /// A ListView passes only with at least one item; any other control passes only with
         /// non-empty Text.
         /// </summary>
-        protected virtual bool m_blnValidate(Control p_ctl)
+        protected virtual bool m_blnValidate(System.Windows.Forms.Control p_ctl)
         {
             bool blnValidate;
 
@@ -126,10 +126,10 @@ namespace jalmeDor.Ana.Base.Gui
         /// <summary>
         /// This applies to the control and every descendant.
         /// </summary>
-        protected virtual void m_mthSetControlEnbale(Control p_ctl, bool p_blnEnable)
+        protected virtual void m_mthSetControlEnbale(System.Windows.Forms.Control p_ctl, bool p_blnEnable)
         {
             p_ctl.Enabled = p_blnEnable;
-            foreach (Control ctl in p_ctl.Controls)
+            foreach (System.Windows.Forms.Control ctl in p_ctl.Controls)
             {
                 this.m_mthSetControlEnbale(ctl, p_blnEnable);
             }

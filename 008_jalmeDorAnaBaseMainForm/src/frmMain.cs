@@ -374,7 +374,7 @@ namespace jalmeDor.Ana.Base.MainForm
         private void m_mthShowChildForm(ButtonClickedEventArgs e)
         {
             string strNameSpace;
-            clsAnaModuleInfo objedtValue = e.ModuleInfo;
+            clsAnaModuleInfo objedtValue = e.Module;
             if (objedtValue == null)
             {
                 return;

@@ -264,6 +264,11 @@ namespace jalmeDor.Ana.Base.MainForm
         }
         private readonly clsAnaModuleInfo _module;
 
+        /// <summary>
+        /// 模块窗口的图标；为空时窗口保留自己的图标
+        /// </summary>
+        public System.Drawing.Icon Icon { get; set; }
+
         public ButtonClickedEventArgs(clsAnaModuleInfo p_Module)
         {
             _module = p_Module;

@@ -33,7 +33,7 @@ namespace jalmeDor.Ana.Control.Gui
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.gradientPanel1 = new jalmeDor.GradientPanel();
+            this.gradientPanel1 = new jalmeDor.Med.Control.GradientPanel();
             this.m_cbxShowZero = new System.Windows.Forms.CheckBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.m_btnRefresh = new System.Windows.Forms.Button();
@@ -471,7 +471,7 @@ namespace jalmeDor.Ana.Control.Gui
         private System.Windows.Forms.TextBox m_txtSearch;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         public System.Windows.Forms.Button m_btnRefresh;
-        private GradientPanel gradientPanel1;
+        private jalmeDor.Med.Control.GradientPanel gradientPanel1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.BindingNavigator bindingNavigator1;
         private System.Windows.Forms.ToolStripLabel bindingNavigatorCountItem;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using jalmeDor.Ana.Control.Trend.Utility;
 
 using jalmeDor.Ana.Base.Utility;
 using jalmeDor.Ana.Control.Trend;

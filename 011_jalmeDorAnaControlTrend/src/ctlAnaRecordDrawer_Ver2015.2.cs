@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Global.Info;
-using jalmeDor.Global.Data;
 
 namespace jalmeDor.Ana.Control.Trend
 {

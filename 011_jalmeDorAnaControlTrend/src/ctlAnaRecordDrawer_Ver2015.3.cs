@@ -4,8 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Ana.Logic;
-using jalmeDor.Ana.BaseUtil;
 
 namespace jalmeDor.Ana.Control.Trend
 {

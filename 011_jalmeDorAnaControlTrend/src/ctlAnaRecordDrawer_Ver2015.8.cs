@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using jalmeDor;
-using jalmeDor.Ana.Utility;
 using jalmeDor.Ana.ValueObject;
 
 namespace jalmeDor.Ana.Control.Trend

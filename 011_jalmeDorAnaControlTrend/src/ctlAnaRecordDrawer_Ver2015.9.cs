@@ -3,8 +3,6 @@ using System.Drawing;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Ana.Base.Utility;
 using System.Collections;
-using jalmeDor.Ana.Utility;
-using jalmeDor.Base.Global.Information;
 using jalmeDor.Base.Global.Data;
 
 namespace jalmeDor.Ana.Control.Trend
@@ -14,7 +12,7 @@ namespace jalmeDor.Ana.Control.Trend
     /// curves, the bands for events, drugs, fluids and recycling, then the remarks and the event
     /// list.
     /// </summary>
-    internal class ctlAnaRecordDrawer_Ver2015 : ctlAnaRecordDrawerBase
+    internal partial class ctlAnaRecordDrawer_Ver2015 : ctlAnaRecordDrawerBase
     {
         /// <summary>
         /// ptOrigin is the top-left of the page area, and intGridSize is the width of one time cell

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Ana.BaseClass;
 using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Ana.Control.Trend
@@ -196,68 +195,6 @@ namespace jalmeDor.Ana.Control.Trend
         private decimal _dmlUrineOut = 0;
         private clsParamTypeInfo _objSelectParm;
         #endregion
-        public override int m_IntAllContinueDrugsHeight
-        {
-            get
-            {
-                // One row is added for the continuous-drug title line, so an empty drug list still
-                // takes one row.
-                return m_intEachContinueDrugHeight * (m_arlContinueDrugsName.Count + 1);
-            }
-        }
-        public override int m_IntTotalDrugsAreaHeight
-        {
-            get
-            {
-                return m_intTotalDrugsAreaHeight;
-            }
-            set
-            {
-                m_intTotalDrugsAreaHeight = value;
-            }
-        }
-        public override int m_IntSingleDrugHeight
-        {
-            get
-            {
-                return m_intSingleDrugHeight;
-            }
-            set
-            {
-                m_intSingleDrugHeight = value;
-            }
-        }
-        public override int m_IntSupplyLiquidHeight
-        {
-            get
-            {
-                return m_intSupplyLiquidHeight;
-            }
-            set
-            {
-                m_intSupplyLiquidHeight = value;
-            }
-        }
-        public override int m_IntRecycleOutBodyHeight
-        {
-            get
-            {
-                return m_intRecycleOutBodyHeight;
-            }
-            set
-            {
-                m_intRecycleOutBodyHeight = value;
-            }
-        }
-        private int m_IntExtendMonitorHeight
-        {
-            get
-            {
-                // 22 px for the header, one extended-monitor title row, and one drug-height row
-                // per extended-monitor item.
-                return 22 + m_intARowExtendMonitorHeight + m_lstEMA.Count * m_intEachContinueDrugHeight;
-            }
-        }
         private bool m_blnIsEventUseImage
         {
             get

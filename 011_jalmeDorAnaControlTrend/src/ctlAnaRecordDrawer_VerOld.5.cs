@@ -6,7 +6,6 @@ using System.Drawing;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.Global.Info;
 
-using jalmeDor.Base.Global.ActionCode;
 using jalmeDor.Ana.Base.Utility;
 
 using jalmeDor.Pub.Utility;

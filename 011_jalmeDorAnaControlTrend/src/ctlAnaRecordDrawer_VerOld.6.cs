@@ -3,9 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using jalmeDor.Ana.Control.Trend.Res;
 using jalmeDor.Ana.ValueObject;
-using baseFinger = jalmeDor.Global.Launch.Finger;
 
 namespace jalmeDor.Ana.Control.Trend
 {

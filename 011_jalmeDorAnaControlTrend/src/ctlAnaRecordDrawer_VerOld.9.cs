@@ -13,7 +13,7 @@ namespace jalmeDor.Ana.Control.Trend
     /// events, drugs, fluids, bypass, urine, ventilation, CVP, intake/output and the annotations
     /// footer. All positions are relative to ptOrigin.
     /// </summary>
-    internal class ctlAnaRecordDrawer_VerOld : ctlAnaRecordDrawerBase
+    internal partial class ctlAnaRecordDrawer_VerOld : ctlAnaRecordDrawerBase
     {
         #region IAnaRecordDrawer 成员
 

@@ -940,7 +940,7 @@ namespace jalmeDor.Ana.Control.Trend
         /// drawer reports.
         /// </summary>
         [Browsable(false)]
-        public Control m_ctlBinded
+        public System.Windows.Forms.Control m_ctlBinded
         {
             get { return _picDrawer.m_ctlBinded; }
         }

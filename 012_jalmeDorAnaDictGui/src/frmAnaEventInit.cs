@@ -236,7 +236,7 @@ namespace jalmeDor.Ana.Dict.Gui
 			m_imgPic.Images.Clear();
 
 			//取得图片数据
-			clsEventDomain.GetInstance().m_mthGetAllEventImage(out m_objImageArr);
+			clsEventDomain.GetInstance().m_mthGetAllEventImage(ref m_objImageArr);
 
 			clsCtl_AnaEvent objCtl_AnaEvent = new clsCtl_AnaEvent();
 			ListViewItem item;
@@ -894,7 +894,7 @@ namespace jalmeDor.Ana.Dict.Gui
 		//取得已经分类事件
 		private long m_lngGetAllClassifiedEvent(ref clsImage[] objOfImage)
 		{
-			clsEventDomain.GetInstance().m_mthGetAllClassifiedEvent(out objOfImage);
+			clsEventDomain.GetInstance().m_mthGetAllClassifiedEvent(ref objOfImage);
 			// Always reports success.
 			return 1;
 		}
@@ -904,7 +904,7 @@ namespace jalmeDor.Ana.Dict.Gui
 		{
 			// The cache is reset before the unclassified read but not before the classified one.
 			clsEventDomain.GetInstance().m_mthReset();
-			clsEventDomain.GetInstance().m_mthGetAllUnclassifiedEvent(out objImage);
+			clsEventDomain.GetInstance().m_mthGetAllUnclassifiedEvent(ref objImage);
 			return  1;
 		}
 

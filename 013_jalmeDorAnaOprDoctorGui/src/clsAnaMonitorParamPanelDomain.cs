@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor.Ana.Base.Interface;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ana.Base.Info;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.Gui;

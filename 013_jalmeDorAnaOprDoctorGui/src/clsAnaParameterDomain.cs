@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
-using jalmeDor.Ana.Base.Info;
 using jalmeDor.Base.Global.Info;
 using System.Data;
-using jalmeDor.Base.Utility;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ana.Base.Interface;
 using jalmeDor.Ana.Base.CommonInfo;
 using System.IO;
-using jalmeDor.Ana.Base.Gui.Interface;
 
 
 namespace jalmeDor.Ana.Opr.Doctor.Gui

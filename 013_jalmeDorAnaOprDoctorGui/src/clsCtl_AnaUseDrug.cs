@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Ana.Service;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;

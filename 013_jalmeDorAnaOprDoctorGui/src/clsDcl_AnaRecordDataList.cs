@@ -4,7 +4,6 @@ using System.Data;
 
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Monitor;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;

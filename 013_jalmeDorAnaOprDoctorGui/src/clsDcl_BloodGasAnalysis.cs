@@ -2,7 +2,6 @@ using System;
 
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Monitor;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.Global.Info;

@@ -10,7 +10,6 @@ using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Receiver;
 
 
 namespace jalmeDor.Ana.Opr.Doctor.Gui

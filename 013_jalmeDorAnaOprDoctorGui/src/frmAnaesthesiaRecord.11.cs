@@ -10,13 +10,10 @@ using System.Xml.Serialization;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.Control.Common;
 using jalmeDor.Ana.Control.Gui;
-using jalmeDor.Ana.Control.Receiver;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Base.Gui;
-using jalmeDor.Dict.Gui;
-using jalmeDor.Dict.ValueObject;
 using jalmeDor.Emr.ValueObject;
 
 
@@ -879,7 +876,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // 
             this.m_txtOperationName.AccessibleDescription = "手术名称";
             this.m_txtOperationName.AccessibleName = "0";
-            this.m_txtOperationName.Alignment = jalmeDor.Ana.Control.MultiInputBox.ListAlignment.left;
+            this.m_txtOperationName.Alignment = jalmeDor.Ana.Control.MultiInputBox.ListAlignment.Left;
             this.m_txtOperationName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
             this.m_txtOperationName.BackColor = System.Drawing.SystemColors.Window;
@@ -898,7 +895,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // m_txtPreOperationName
             // 
             this.m_txtPreOperationName.AccessibleName = "0";
-            this.m_txtPreOperationName.Alignment = jalmeDor.Ana.Control.MultiInputBox.ListAlignment.left;
+            this.m_txtPreOperationName.Alignment = jalmeDor.Ana.Control.MultiInputBox.ListAlignment.Left;
             this.m_txtPreOperationName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
             this.m_txtPreOperationName.BackColor = System.Drawing.SystemColors.Window;
@@ -917,7 +914,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // 
             this.m_txtAfterDiagnose.AccessibleDescription = "术后诊断";
             this.m_txtAfterDiagnose.AccessibleName = "0";
-            this.m_txtAfterDiagnose.Alignment = jalmeDor.Ana.Control.MultiInputBox.ListAlignment.left;
+            this.m_txtAfterDiagnose.Alignment = jalmeDor.Ana.Control.MultiInputBox.ListAlignment.Left;
             this.m_txtAfterDiagnose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
             this.m_txtAfterDiagnose.BackColor = System.Drawing.SystemColors.Window;

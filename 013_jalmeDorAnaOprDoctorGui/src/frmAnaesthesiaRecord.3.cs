@@ -4,24 +4,17 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.VO;
-using jalmeDor.Utility;
-using jalmeDor.Employee.Utility;
 
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.Base.Utility;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Ana.Trend.Print;
-using jalmeDor.Ana.ShiftPlan;
-using jalmeDor.Ana.ShiftPlan.Gui.DataConfig;
 
 using jalmeDor.Emr.ValueObject;
 
 using jalmeDor.Base.Control;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Monitor.SC9000;
 using jalmeDor.Base.Control.Monitor;
 using jalmeDor.Base.Global.Data;
 

@@ -14,7 +14,6 @@ using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.Control.Monitor;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Opr.Scheduling.Gui;
 using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Pub.Utility;
 using System.Data;

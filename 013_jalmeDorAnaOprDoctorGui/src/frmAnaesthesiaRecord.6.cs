@@ -8,7 +8,6 @@ using jalmeDor.Ana.Base;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Ana.Base.CommonInfo;
-using jalmeDor.Ana.Base.Exception;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Info;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.IO;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Ana.Base.InterFace;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.Base.Utility;
 using jalmeDor.Ana.Control.Gui;

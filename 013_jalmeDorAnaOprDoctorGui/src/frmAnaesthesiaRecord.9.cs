@@ -19,15 +19,11 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
     using jalmeDor.Ana.Base.Utility;
     using jalmeDor.Ana.ValueObject;
     using jalmeDor.Base.Control.Receiver;
-    using jalmeDor.Base.Gui.Controls;
-    using jalmeDor.Base.Gui.Interface;
     using jalmeDor.Base.Global.Data;
     using jalmeDor.Base.Global.Info;
     using jalmeDor.Base.ObjectGenerator;
-    using jalmeDor.Base.Utility;
     using jalmeDor.Base.ValueObject;
     using jalmeDor.Emr.ValueObject;
-    using jalmeDor.Pub.Control.Waveform;
     using jalmeDor.Pub.Utility;
     using jalmeDor.Base.Control.Monitor;
 

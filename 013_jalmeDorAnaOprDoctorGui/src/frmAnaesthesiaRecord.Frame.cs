@@ -7,17 +7,10 @@ using jalmeDor.Ana.Base.Gui;
 using SizeGripStyle=System.Windows.Forms.SizeGripStyle;
 using jalmeDor.Ana.Base.Interface;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Ana.ValueObject.UI;
-using jalmeDor.Ana.ValueObject.UI.Monitor;
 using jalmeDor.Pub.Utility;
 using System.Net.Sockets;
-using jalmeDor.Ana.ValueObject.Trend;
-using jalmeDor.Ana.ValueObject.UI.PreAnaesthesia;
-using jalmeDor.Ana.ValueObject.UI.PostAnaesthesia;
 using jalmeDor.Ana.Base.Common.Gui;
-using jalmeDor.Ana.ValueObject.UI.FluidMonitor;
 using jalmeDor.Base.Control.Receiver;
-using jalmeDor.Base.ValueObject.SQL;
 namespace jalmeDor.Ana.Opr.Doctor.Gui
 {    
     public partial class frmAnaesthesiaRecord : frmAneViewBase

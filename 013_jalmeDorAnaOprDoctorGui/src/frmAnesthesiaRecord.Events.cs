@@ -4,23 +4,16 @@ using System.Drawing;
 using jalmeDor.Pub.Utility;
 
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.SqlHelper;
 
-using jalmeDor.Opr.ValueObject;
 
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Ana.Control;
-using jalmeDor.Ana.Control.Comm;
-using jalmeDor.Ana.Base.Result;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.Base.Common.Gui;
 using jalmeDor.Ana.Base.Utility;
 using jalmeDor.Ana.Print.Tool;
-using jalmeDor.Base.ValueObject.RuleResult.BDO;
 
-using jalmeDor.Base.Control.Gui;
-using jalmeDor.Pri.CommInfo;
 
 namespace jalmeDor.Ana.Opr.Doctor.Gui {
     public partial class frmAnaesthesiaRecord {

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using jalmeDor.Pub.Global;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ana.Opr.Scheduling.Gui;
-using jalmeDor.Ana.Form;
 using jalmeDor.Base.Control;
 using jalmeDor.Ana.Base.Gui;
 using System.IO;
@@ -18,7 +16,6 @@ using jalmeDor.Ana.Base.Common;
 using jalmeDor.Ana.Base.Common.Gui;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.ValueObject;
-using jalmeDor.Base.Interface;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 

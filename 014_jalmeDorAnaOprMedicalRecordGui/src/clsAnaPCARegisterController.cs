@@ -5,7 +5,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Ana.Base.Utility;
-using jalmeDor.Ana.Tool.Print;
 using jalmeDor.Base.Global.Data;
 namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 {

@@ -5,7 +5,6 @@ using System.Runtime.Remoting;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using jalmeDor;
-using jalmeDor.Base.CommonInfo;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ana.ValueObject;
 using System.Data;

@@ -15,7 +15,6 @@ using jalmeDor.Ana.Control.Gui;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Pub.Print;
 using jalmeDor.Pub.Utility;
 using DataWindow;
 

@@ -8,13 +8,11 @@ using jalmeDor;
 
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.Base.Utility;
-using jalmeDor.Ana.EMR.IO;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.Base.Common.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 
-using jalmeDor.Ana.Service;
 using jalmeDor.Ana.Control;
 
 namespace jalmeDor.Ana.Opr.MedicalRecord.Gui

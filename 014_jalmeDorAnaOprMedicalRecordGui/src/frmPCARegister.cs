@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Interface;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Ana.Base.Gui;
-using jalmeDor.Ana.Tool.Print;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Ana.Base.Interface;
 using jalmeDor.Ana.Base.Utility;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using jalmeDor.Ana.Requisition.Domain;
 using jalmeDor.Ana.Control;
-using jalmeDor.Global.Common.Info;
 using jalmeDor.Base.Global.Info;
 namespace jalmeDor.Ana.Requisition.Gui
 {

@@ -4,13 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Public.Utility;
-using jalmeDor.Ana.RequisitionService.Common;
-using jalmeDor.Ana.RequisitionService.Common.ValueObject;
-using jalmeDor.Ana.RequisitionService.RequisitionManagement;
-using jalmeDor.Ana.Requisition.Domain;
-using jalmeDor.Ana.CommonInfo;
-using jalmeDor.Ana.RequisitionService.Common.BusinessEntity;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ana.Control;
 namespace jalmeDor.Ana.Requisition.Gui

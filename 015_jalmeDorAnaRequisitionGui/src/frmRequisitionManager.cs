@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using jalmeDor.Ana.Control.Docking;
 using jalmeDor.Ana.Control;
 using System.IO;
-using jalmeDor.Ana.Opr.Requisition.Gui;
 using System.Windows.Forms;
 using jalmeDor.Ana.Opr.Scheduling.Gui;
 using jalmeDor.Base.ObjectGenerator;
@@ -254,7 +253,7 @@ namespace jalmeDor.Ana.Requisition.Gui
             }
 
             clsOperation p_objOperation = p_objCurrentRow.Tag as clsOperation;
-            frmRequisition p_objCreateOperation = new frmRequisition();
+            frmOperationNotification p_objCreateOperation = new frmOperationNotification();
             p_objCreateOperation.m_blnInitCurrentPatient = true;
             p_objCreateOperation.m_mthSetOperation(p_objOperation);
             p_objCreateOperation.ShowDialog();
@@ -480,7 +479,7 @@ namespace jalmeDor.Ana.Requisition.Gui
         private void m_cmdNew_Click(object sender, EventArgs e)
         {
 
-            frmRequisition p_objCreateOperation = new frmRequisition();
+            frmOperationNotification p_objCreateOperation = new frmOperationNotification();
             p_objCreateOperation.m_blnInitCurrentPatient = false;
             //新建要弹出一个空白表单，不需要自动选中行。自动选择行在用户选择了记录后再刷新录入界面时使用
             p_objCreateOperation.AutoSelectRecord = false;

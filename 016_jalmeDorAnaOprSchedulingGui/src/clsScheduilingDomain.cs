@@ -6,7 +6,6 @@ using jalmeDor.Ana.ValueObject;
 
 using jalmeDor.Base.Global.Info;
 
-using jalmeDor.Ana.WA.ValueObject;
 
 using jalmeDor.Ana.Base.CommonInfo;
 using System.Data;

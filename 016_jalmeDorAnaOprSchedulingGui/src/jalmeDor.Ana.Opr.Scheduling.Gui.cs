@@ -7,16 +7,6 @@ using jalmeDor.Ana.Base.Interface;
 
 namespace jalmeDor.Ana.Opr.Scheduling.Gui
 {
-    #region clsSpecialPlanEmpCollection
-    public class clsSpecialPlanEmpCollection
-    {
-        public clsRelation_AnaEmpDutyLineValue m_objLineOne;
-        public clsRelation_AnaEmpDutyLineValue m_objLineTwo;
-
-        //專存是假日，則會取星顯二的員工，要用到星期日。
-        public clsRelation_AnaEmpDutyLineValue m_objLineTwo_Sunday;
-    }
-    #endregion
 
     #region clsAnaEmpShiftToListView
     public class clsAnaEmpShiftToListView

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 
-using jalmeDor.Ana.Rpt.Interface.Result;
-using jalmeDor.Ana.Rpt.Interface.Udc;
 
 
 namespace jalmeDor.Ana.Rpt.Gui

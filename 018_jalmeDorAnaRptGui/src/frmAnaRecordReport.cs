@@ -14,7 +14,6 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ana.Control.Docking;
 
 
-using jalmeDor.Ana.Rpt.Info;
 
 
 namespace jalmeDor.Ana.Rpt.Gui

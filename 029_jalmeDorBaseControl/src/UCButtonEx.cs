@@ -182,7 +182,10 @@ namespace jalmeDor.Base.Control
             Search = BlueStyle,
             Style1 = WhiteStyle,
             矩形 = WhiteStyle,
-            中 = WhiteStyle
+            中 = WhiteStyle,
+            ButtonLineTB = WhiteStyle,
+            ButtonRect = WhiteStyle,
+            ButtonImage = DefaultStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Text;
 
 using jalmeDor;
-using jalmeDor.Opd.BaseSource.Gui;
+//using jalmeDor.Opd.BaseSource.Gui;
 
 using SpeechLib;
 

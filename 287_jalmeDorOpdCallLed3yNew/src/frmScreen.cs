@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Controls;
+//using jalmeDor.Base.Gui.Controls;
 using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Opd.Call.Led_3y_New

@@ -47,7 +47,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             else
             {
                 clsOpdBase objOPdBase = new clsOpdBase();
-                objOPdBase.m_lngGetOpDept(m_objViewer.LoginInfo.m_strHjalririaId, ref dt);
+                objOPdBase.m_lngGetOpDept(m_objViewer.LoginInfo.m_strHjalririaId, out dt);
             }
             ctlTextBoxItemSelected.TextBoxFilterColumn[] columns = new ctlTextBoxItemSelected.TextBoxFilterColumn[4];
             columns[0] = new ctlTextBoxItemSelected.TextBoxFilterColumn("deptid_chr", "ID", 0);
@@ -76,7 +76,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 try
                 {
                     objSvcQuery = clsServiceProxyFactory.Create<Inf_clsSvc_DoctorReport_Query>();
-                    objSvcQuery.m_lngGetOpdDept(m_objViewer.LoginInfo.m_strHjalririaId, out dt);
+                    objSvcQuery.m_lngGetOpDept(m_objViewer.LoginInfo.m_strHjalririaId, out dt);
                 }
                 catch (Exception objEx)
                 {
@@ -91,7 +91,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             else
             {
                 clsOpdBase objOPdBase = new clsOpdBase();
-                objOPdBase.m_lngGetOpDept(m_objViewer.LoginInfo.m_strHjalririaId, ref dt);
+                objOPdBase.m_lngGetOpDept(m_objViewer.LoginInfo.m_strHjalririaId, out dt);
             }
             ctlTextBoxItemSelected.TextBoxFilterColumn[] columns = new ctlTextBoxItemSelected.TextBoxFilterColumn[4];
             columns[0] = new ctlTextBoxItemSelected.TextBoxFilterColumn("deptid_chr", "ID", 0);
@@ -125,7 +125,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             DataTable dt = null;
             
             clsOpdBase objOPdBase = new clsOpdBase();
-            objOPdBase.m_lngGetOPDoctor(m_objViewer.LoginInfo.m_strHjalririaId, "", ref dt);
+            objOPdBase.m_lngGetOPDoctor(m_objViewer.LoginInfo.m_strHjalririaId, "", out dt);
             
             ctlTextBoxItemSelected.TextBoxFilterColumn[] columns = new ctlTextBoxItemSelected.TextBoxFilterColumn[4];
             columns[0] = new ctlTextBoxItemSelected.TextBoxFilterColumn("empid_chr", "ID", 0);

@@ -8,7 +8,7 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Opd.Base.Gui;
-using Base.Control;
+using jalmeDor.Base.Control;
 using System.Windows.Forms;
 using System.Data;
 using jalmeDor.Base.Global.Info;

@@ -36,7 +36,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             System.Data.DataTable dtbResult1 = null;
             try
             {
-                objService = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
+                objService = clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
                 // The service filter uses the global hjalriria id. The m_strHjalririaId parameter
                 // only feeds the report title.
                 lnbRESULT = objService.m_lngGetTreatItems(strBeginDate, strEndDate, strItemID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbResult);
@@ -192,7 +192,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 dwRep.Modify("t_title.text='" + clsOpdPublic.m_strGetHjalririaName(m_strHjalririaId) + "治疗工作量统计报表'");
                 dwRep.Modify("t_date.text='统计时间:" + strBeginDate + " 00:00:00 - " + strEndDate + " 23:59:59'");
 
-                objService = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
+                objService = clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
                 // Same as m_mthQueryWorkReport, plus the strEmpID filter.
                 lnbRESULT = objService.m_lngGetTreatItems_sollavio(strBeginDate, strEndDate, strItemID, strEmpID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbResult );
 
@@ -250,7 +250,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             Inf_clsWorkReport_Svc objService = null;
             try
             {
-                objService = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
+                objService = clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
                 lngRes = objService.m_lngGetItems(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtResult);
             }
             catch (System.Exception ex)
@@ -277,7 +277,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             Inf_clsWorkReport_Svc objService = null;
             try
             {
-                objService = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
+                objService = clsServiceProxyFactory.Create<Inf_clsWorkReport_Svc>();
                 lngRes = objService.m_lngGetOrderdic(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtResult);
             }
             catch (System.Exception ex)

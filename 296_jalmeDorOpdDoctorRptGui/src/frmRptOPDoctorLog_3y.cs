@@ -69,10 +69,10 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
         private void m_mthBindDeptData()
         {
             System.Data.DataTable dtbDeptList = null;
-            Emr.Service.Inf_clsSvc_DoctorReport_Query EmrReportService = null;
+            Inf_clsSvc_DoctorReport_Query EmrReportService = null;
             try
             {
-                EmrReportService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Emr.Service.Inf_clsSvc_DoctorReport_Query>();
+                EmrReportService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_DoctorReport_Query>();
                 // If this call throws, the error is only logged. dtbDeptList stays null and the
                 // picker below is still bound to it.
                 EmrReportService.m_lngGetOpDept(this.LoginInfo.m_strHjalririaId, out dtbDeptList);

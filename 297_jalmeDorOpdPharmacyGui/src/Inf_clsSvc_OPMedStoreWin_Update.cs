@@ -6,6 +6,8 @@ using System.Security.Principal;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Med.ValueObject;
+using clsReutrnMed = jalmeDor.Opd.ValueObject.clsReutrnMed;
+using clsReutrnMedEntry = jalmeDor.Opd.ValueObject.clsReutrnMedEntry;
 using jalmeDor.Base.ValueObject;
 
 namespace jalmeDor.Opd.Pharmacy.Gui

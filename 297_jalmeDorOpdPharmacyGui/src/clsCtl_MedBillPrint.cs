@@ -702,7 +702,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 
                     string blackBarCodepath = "";
                     clsCreateBarcode objBar = new clsCreateBarcode();
-                    objBar.CreateBarcodeBMP(strBarcode, BarcodeXStyle.Code39, ref blackBarCodepath);
+                    objBar.CreateBarcodeBMP(strBarcode, BarcodeXStyle.Code39, out blackBarCodepath);
                     objBar = null;
 
                     ds.Modify("p_barcode.filename = '" + blackBarCodepath + "'");
@@ -771,7 +771,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 
                     // If the client configuration gives an empty printer name, the control keeps
                     // its current printer.
-                    string stemp = Convert.ToString(clsXmlReader.m_mthNodeKeyValue("Main.Printer.SendMedicine", "PrinterName", XmlConfig.XmlFileClient, true));
+                    string stemp = Convert.ToString(clsXmlReader.m_mthNodeKeyValue("Main.Printer.SendMedicine", "PrinterName", XmlConfig.PrintConfig, true));
                     if (stemp != "")
                     {
                         ds.PrintProperties.PrinterName = stemp;
@@ -805,7 +805,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 
                 string blackBarCodepath = "";
                 clsCreateBarcode objBar = new clsCreateBarcode();
-                objBar.CreateBarcodeBMP(strBarcode, BarcodeXStyle.Code39, ref blackBarCodepath);
+                objBar.CreateBarcodeBMP(strBarcode, BarcodeXStyle.Code39, out blackBarCodepath);
                 objBar = null;
 
                 ds.Modify("p_barcode.filename = '" + blackBarCodepath + "'");
@@ -817,7 +817,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 ds.Modify("t_ypzs.text='" + itmcout.ToString() + "种'");//药品种类
                 ds.Modify("t_fyck.text='" + m_strMedSendWininfo + "'");//发药窗口
                 ds.Modify("t_py.text='" + vo.strDosageName + "'");//配药
-                string ste = Convert.ToString(clsXmlReader.m_mthNodeKeyValue("Main.Printer.SendMedicine", "PrinterName", XmlConfig.XmlFileClient, true));
+                string ste = Convert.ToString(clsXmlReader.m_mthNodeKeyValue("Main.Printer.SendMedicine", "PrinterName", XmlConfig.PrintConfig, true));
                 if (ste != "")
                 {
                     ds.PrintProperties.PrinterName = ste;
@@ -964,7 +964,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 }
 
                 // The configured printer is set on ds only; ds3 prints to its own default.
-                string _InjectName = Convert.ToString(clsXmlReader.m_mthNodeKeyValue("Main.Printer.xunshiPatientPrinter", "PrinterName", XmlConfig.XmlFileClient, true));
+                string _InjectName = Convert.ToString(clsXmlReader.m_mthNodeKeyValue("Main.Printer.xunshiPatientPrinter", "PrinterName", XmlConfig.PrintConfig, true));
                 if (_InjectName != "")
                 {
                     ds.PrintProperties.PrinterName = _InjectName;

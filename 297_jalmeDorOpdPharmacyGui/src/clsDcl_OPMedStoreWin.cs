@@ -9,6 +9,8 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Med.ValueObject;
+using clsReutrnMed = jalmeDor.Opd.ValueObject.clsReutrnMed;
+using clsReutrnMedEntry = jalmeDor.Opd.ValueObject.clsReutrnMedEntry;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Base.ValueObject;
 

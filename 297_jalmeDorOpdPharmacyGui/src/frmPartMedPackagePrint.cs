@@ -7,7 +7,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
     /// 药剂处方发药窗口
     /// 用于发药给患者时,选择需要打印的药袋
     /// </summary>
-    public partial class frmPartMedPackagePrint : Base.Gui.frmMDI_Ixdelio_lorbeTo
+    public partial class frmPartMedPackagePrint : jalmeDor.Base.Gui.frmMDI_Ixdelio_lorbeTo
     {
         /// <summary>
         /// 是否汇总

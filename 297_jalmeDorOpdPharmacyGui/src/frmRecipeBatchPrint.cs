@@ -129,7 +129,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
            // This restores the recipe-type choice saved by frmRecipeBatchPrint_FormClosing. A
            // missing or non-numeric value leaves index 0. The stored number must lie in 0–6, the
            // range of the seven items, or assigning SelectedIndex throws.
-           string strValue = clsXmlReader.m_mthNodeKeyValue("Main.register", "RecipeType_RP");
+           string strValue = clsXmlReader.m_mthNodeKeyValue("Main.register", "RecipeType_RP", XmlConfig.PrintConfig, false);
            int intIndex = 0;
            int.TryParse(strValue, out intIndex);
            m_cboRecipeType.SelectedIndex = intIndex;
@@ -209,8 +209,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             else
             {
                 clsOpdBase clsOpd = new clsOpdBase();
-                clsOpd.m_lngGetOpDept(this.LoginInfo.m_strHjalririaId, ref dtDept);
-                clsOpd.m_lngGetOPDoctor(this.LoginInfo.m_strHjalririaId, "", ref dtDoc);
+                clsOpd.m_lngGetOpDept(this.LoginInfo.m_strHjalririaId, out dtDept);
+                clsOpd.m_lngGetOPDoctor(this.LoginInfo.m_strHjalririaId, "", out dtDoc);
                 clsOpd = null;
             }
              
@@ -441,8 +441,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     #region 打印
                     clsOpdBase clsOpd = new clsOpdBase();
                     clsOpd.m_lngGetAllRecipePrintData(strPrintedRecipeId,
-                                                       ref objPrintRecipeVO,
-                                                       ref objRecipeTypeVO,
+                                                       out objPrintRecipeVO,
+                                                       out objRecipeTypeVO,
                                                        clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
                     clsOpd = null;
 
@@ -507,8 +507,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 
             clsOpdBase clsOpd = new clsOpdBase();
             clsOpd.m_lngGetAllRecipePrintData(strPrintedRecipeId,
-                                               ref objPrintRecipeVO,
-                                               ref objRecipeTypeVO,
+                                               out objPrintRecipeVO,
+                                               out objRecipeTypeVO,
                                                clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
             clsOpd = null;
 
@@ -565,7 +565,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         private void frmRecipeBatchPrint_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The saved index is read back from "RecipeType_RP" in frmRecipePrint_Load.
-            jalmeDor.Opd.Base.Gui.LocalSetting.m_blnWriteXML_InnerText("RecipeType_RP", this.m_cboRecipeType.SelectedIndex.ToString());
+            jalmeDor.Pub.Utility.clsXmlReader.m_mthModdfyKeyValue("Main.register", "RecipeType_RP", XmlConfig.PrintConfig, false, this.m_cboRecipeType.SelectedIndex.ToString());
         }
         #endregion
 
@@ -624,12 +624,12 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         private void mniFindCM_Click(object sender, EventArgs e)
         {
             //中药房
-            this.m_mthGetPrintData(jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.CMedicinestore", "value", XmlConfig.WorkstationXml,true));
+            this.m_mthGetPrintData(jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.CMedicinestore", "value", XmlConfig.MedStoreConfig,true));
         }
         private void mniFindWM_Click(object sender, EventArgs e)
         {
             //西药房
-            this.m_mthGetPrintData(jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.WMedicinestore", "value", XmlConfig.WorkstationXml,true));
+            this.m_mthGetPrintData(jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.WMedicinestore", "value", XmlConfig.MedStoreConfig,true));
         }
         private void mniFindAll_Click(object sender, EventArgs e)
         {

@@ -9,9 +9,9 @@ using jalmeDor;
 
 
 using jalmeDor.Base.Gui;
-using jalmeDor.BaseType;
+//using jalmeDor.BaseType;
 using jalmeDor.Base;
-using jalmeDor.Utility;
+//using jalmeDor.Utility;
 
 
 namespace jalmeDor.Opd.Pharmacy.Led._mitetec

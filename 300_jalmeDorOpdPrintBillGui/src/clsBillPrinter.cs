@@ -1312,8 +1312,8 @@ namespace jalmeDor.Opd.Print.Bill.Gui
                                                 p_dwc.SetItemString(lngInsertRow, "name", dr["itemname_vchr"].ToString().Trim() + "(" + dr["itemspec_vchr"].ToString().Trim() + ")");
                                             }
                                             p_dwc.SetItemString(lngInsertRow, "unit", dr["dosageunit_chr"].ToString().Trim());
-                                            decimal price = 0;
-                                            decimal count = 0;
+                                            price = 0;
+                                            count = 0;
                                             decimal.TryParse(dr["itemprice_mny"].ToString().Trim(), out price);
                                             if (strstatus == "2") //退费状态
                                                 p_dwc.SetItemDecimal(lngInsertRow, "price", -price);
@@ -1702,8 +1702,8 @@ namespace jalmeDor.Opd.Print.Bill.Gui
             string strItems = string.Join(",", p_lstItem);
             p_dwc.Modify("t_item.text='" + strItems + "'");
 
-            // The printer comes from the VALRILOR config node, not from a parameter.
-            string strPrinterName = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.NurseCureBillPrinterName", "value", jalmeDor.Pub.Utility.XmlConfig.VALRILORConfig, true);
+            // The printer comes from the print config node, not from a parameter.
+            string strPrinterName = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.NurseCureBillPrinterName", "value", jalmeDor.Pub.Utility.XmlConfig.PrintConfig, true);
 
             p_dwc.PrintProperties.PrinterName = strPrinterName;
             p_dwc.Print();
@@ -1771,7 +1771,7 @@ namespace jalmeDor.Opd.Print.Bill.Gui
                 Microsoft.Office.Interop.Excel.Workbooks books = excelApplication.Workbooks;
                 Microsoft.Office.Interop.Excel.Workbook book = books.Add(fileName);
                 //选中第一张工作表
-                Microsoft.Office.Interop.Excel.Worksheet MySheet = book.Worksheets[1];
+                Microsoft.Office.Interop.Excel.Worksheet MySheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Worksheets[1];
                 MySheet.Columns.EntireColumn.AutoFit();
 
                 book.Saved = true;

@@ -265,7 +265,7 @@ namespace jalmeDor.Opd.Print.Recipe
                         }
                         else
                         {
-                            ds.SetItemString(row, "yf", item.m_strDosage + item.m_strUnit + "/次," + item.m_strUsage + "," + item.m_strFreqCode);
+                            ds.SetItemString(row, "yf", item.m_strDosage + item.m_strUnit + "/次," + item.m_strUsage + "," + item.m_strFrequency);
                         }
                     }
                     ds.SetItemString(row, "xxyf", item.m_strUsageDetail);
@@ -689,7 +689,7 @@ namespace jalmeDor.Opd.Print.Recipe
             string _strprintName = string.Empty;
             // Reads the printer name from the application config. Callers treat an empty result as
             // "keep the default printer".
-            _strprintName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.mcsAppConfig, true);
+            _strprintName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.PrintConfig, true);
             return _strprintName;
         }
 

@@ -858,7 +858,7 @@ namespace jalmeDor.Opd.Print.Recipe
         private string m_strGetPrinterName()
         {
             string _strPrinterName = string.Empty;
-            _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.XmlConfig, true);
+            _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.PrintConfig, true);
             return _strPrinterName;
         }
     }

@@ -1116,7 +1116,7 @@ namespace jalmeDor.Opd.Print.Recipe
             printerName = clsXmlReader.m_mthNodeKeyValue(
                 "Main.register.NurseRecipePrinterName",
                 "value",
-                XmlConfig.ModuleConfig,
+                XmlConfig.PrintConfig,
                 true);
             // An empty name from the module config leaves each template's own printer setting in
             // place.

@@ -652,7 +652,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 {
                     // The printer name comes from the local config file. When it is empty, the
                     // store keeps its default printer.
-                    string print = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.BIN, true);
+                    string print = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.PrintConfig, true);
                     if (print != string.Empty)
                     {
                         m_dsoDataStoreStyle.PrintProperties.PrinterName = print;

@@ -353,7 +353,7 @@ namespace jalmeDor.Opd.Print.Recipe
 
             // The configured value is a '+'-separated list of recipe type codes with spaces
             // ignored. Example: "1 + 3" matches types "1" and "3" exactly.
-            string strPrintRecipeType = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.RecipeType", "value");
+            string strPrintRecipeType = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.RecipeType", "value", jalmeDor.Pub.Utility.XmlConfig.PrintConfig, true);
             if (!string.IsNullOrEmpty(strPrintRecipeType))
             {
                 strPrintRecipeType = strPrintRecipeType.Replace(" ", "");
@@ -365,12 +365,12 @@ namespace jalmeDor.Opd.Print.Recipe
                     // Once a type matches, the aid printer name is used even if it is empty. The
                     // nurse printer is then not consulted.
                     blnEmpty = false;
-                    strPrinterName = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.PrinterName", "value");
+                    strPrinterName = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.PrinterName", "value", jalmeDor.Pub.Utility.XmlConfig.PrintConfig, true);
                 }
             }
             if (blnEmpty)
             {
-                strPrinterName = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value");
+                strPrinterName = jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", jalmeDor.Pub.Utility.XmlConfig.PrintConfig, true);
             }
             // An empty result means the default printer is kept.
             return strPrinterName;

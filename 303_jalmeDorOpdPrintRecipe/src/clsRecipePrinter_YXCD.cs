@@ -431,7 +431,7 @@ namespace jalmeDor.Opd.Print.Recipe
             bool _blnIsNurseRecipe = true;
             // The recipe-type setting is a '+'-separated list with spaces removed, so "1 + 3"
             // matches the types "1" and "3" exactly.
-            string _cfstr = clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.RecipeType", "value", XmlConfig.Config, true);
+            string _cfstr = clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.RecipeType", "value", XmlConfig.PrintConfig, true);
             if (!string.IsNullOrEmpty(_cfstr))
             {
                 _cfstr = _cfstr.Replace(" ", "");
@@ -442,12 +442,12 @@ namespace jalmeDor.Opd.Print.Recipe
                 if (_cflist.Contains(p_strRecipeType))
                 {
                     _blnIsNurseRecipe = false;
-                    _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.PrinterName", "value", XmlConfig.Config, true);
+                    _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.AidPrinter.PrinterName", "value", XmlConfig.PrintConfig, true);
                 }
             }
             if (_blnIsNurseRecipe)
             {
-                _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.Config, true);
+                _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.PrintConfig, true);
             }
             return _strPrinterName;
 

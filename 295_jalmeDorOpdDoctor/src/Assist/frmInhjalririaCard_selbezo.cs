@@ -1517,7 +1517,7 @@ namespace jalmeDor.Opd.Doctor.Assist
             DataTable dtSource = new DataTable();
             clsEmployeeVO[] empVo = null;
             // Filters by the doctor box's current text in upper case.
-            if ((new clsOpdBase().m_lngGetOPDoctor(base.LoginInfo.m_strHjalririaId, this.m_txtOutPatientDoctor.Text.ToString().Trim().ToUpper(), ref empVo) > 0L) && (empVo != null) && (empVo.Length != 0))
+            if ((new clsOpdBase().m_lngGetOPDoctor(base.LoginInfo.m_strHjalririaId, this.m_txtOutPatientDoctor.Text.ToString().Trim().ToUpper(), out empVo) > 0L) && (empVo != null) && (empVo.Length != 0))
             {
                 dtSource.Columns.Add("编号\t");
                 dtSource.Columns.Add("医生\t");

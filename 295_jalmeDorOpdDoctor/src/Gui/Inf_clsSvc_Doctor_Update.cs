@@ -8,6 +8,8 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
+using clsPatient_VO = jalmeDor.Opd.ValueObject.clsPatient_VO;
+using clsOutpatientTestRecipeDe_VO = jalmeDor.Opd.ValueObject.clsOutpatientTestRecipeDe_VO;
 
 
 namespace jalmeDor.Opd.Doctor.Gui

@@ -149,7 +149,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             // If the GD printer returns null, nothing is printed and no message is shown.
             if (lstTextValueArr != null)
             {
-                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
                 clsOpdPublic.m_mthBillPrint(_libName, _strDataWinObject, _strPrinterName, lstTextValueArr, false, false);
             }
         }
@@ -167,7 +167,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             // A null list prints nothing and raises no message.
             if (lstTextValueArr != null)
             {
-                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
                 clsOpdPublic.m_mthBillPrint(_libName, _strDataWinObject, _strPrinterName, lstTextValueArr, false, false);
             }
         }
@@ -233,7 +233,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                     = new clsChargeInvoicePrinter_Obdatix(_emnHjalririaFlag, _strHjalririaName);
                 _obdatixPrinter.RepeatNo = _strRepeatNo;
 
-                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
                 if (p_blnIsPreview)
                 {
                     _obdatixPrinter.m_mthBillPreview(p_strInvoNo, p_blnIsChargeNo, _strPrinterName, p_objPreviewDwc);
@@ -316,7 +316,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                         clsChargeInvoicePrinter_DALBERIA _dalberiaPrinter
                             = new clsChargeInvoicePrinter_DALBERIA(_emnHjalririaFlag, _strHjalririaName);
 
-                        string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                        string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
                         if (p_blnIsPreview)
                         {
                             // _svcRegDataTable is null here if the registration lookup failed, and
@@ -343,7 +343,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                     clsChargeInvoicePrinter_DALBERIA _dalberiaPrinter
                             = new clsChargeInvoicePrinter_DALBERIA(_emnHjalririaFlag, _strHjalririaName);
 
-                    string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                    string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
                     if (p_blnIsPreview)
                     {
                         _dalberiaPrinter.m_mthBillPreview(p_strInvoNo, p_blnIsChargeNo, _strPrinterName, p_objPreviewDwc);
@@ -359,7 +359,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 clsChargeInvoicePrinter_WELDALIN _weldalinPrinter
                          = new clsChargeInvoicePrinter_WELDALIN(_emnHjalririaFlag, _strHjalririaName);
 
-                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
 
                 // The WELDALIN printer handles both preview and print in one method, selected by
                 // p_blnIsPreview.
@@ -370,7 +370,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 clsChargeInvoicePrinter_draletix _zsPrinter
                          = new clsChargeInvoicePrinter_draletix(_emnHjalririaFlag, _strHjalririaName);
 
-                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
 
                 // The setting-1600 printer also handles both preview and print through
                 // p_blnIsPreview.
@@ -1058,7 +1058,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 // already printed. In either case nothing more happens here.
                 if (lstTextValueArr != null)
                 {
-                    string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter");
+                    string _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.OPCharge.OpInvoicePrinter", "value", XmlConfig.PrintConfig, true);
                     if (p_blnIsPreview)
                     {
                         // In preview with no control given, nothing is shown and no error is

@@ -8,7 +8,7 @@ using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
 using System.Data;
-using jalmeDor.Base.Login.Info;
+//using jalmeDor.Base.Login.Info;
 using Opd.Print.Invoice.Gui;
 using Sybase.DataWindow;
 
@@ -2509,7 +2509,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                     LibraryList = clsGlobalValueTool.s_strGetDataWindowLibraryDynamic("opd.invoice", m_str_OBJECT_PRINT);
                     // The printer name is read from the application XML entry
                     // Main.register.OpRegBillPrinter.
-                    String Value = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.App, true);
+                    String Value = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
 
                     // Both dialog flags are passed as false here.
                     clsOpdPublic.m_mthBillPrint(LibraryList, m_str_OBJECT_PRINT, Value, lstOutParam, false, false);
@@ -2771,7 +2771,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 }
 
                 // The printer is taken from the same XML entry as the other print path.
-                String Value = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.App, true);
+                String Value = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
                 clsOpdPublic.m_mthBillPrint(LibraryList, m_str_OBJECT_PRINT, Value, lstOutParam, false, false);
 
             }

@@ -174,7 +174,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
 
               //调用收费的配置文件
               string strConfigPath = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value"
-                                                                       , XmlConfig.Charge, true);
+                                                                       , XmlConfig.PrintConfig, true);
 
               // Resolves the library that holds the template, shared by the preview control and
               // the print DataStore.

@@ -165,7 +165,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
 
 
                 // The printer name used for printing comes from this configuration key.
-                string strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Binging, true);
+                string strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
 
                 string strObjectLibrary = clsGlobalValueTool.s_strGetDataWindowLibraryDynamic("ipd.invoice", m_str_OBJECT_PRINT);
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using jalmeDor.Opd.Base.Gui;
-using jalmeDor.Opd.Base.Interface;
+//using jalmeDor.Opd.Base.Interface;
 
 using System.Data;
 
@@ -11,7 +11,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.Print.Invoice.Gui;
 using Opd.Print.Invoice.Gui;
-using jalmeDor.Opd.Base.Entity;
+//using jalmeDor.Opd.Base.Entity;
 
 namespace jalmeDor.Opd.Print.Invoice.Gui
 {
@@ -151,7 +151,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             }
             // The printer name is read from the OpRegBillPrinter setting in the client
             // configuration.
-            string strPrinter = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Nodekey, true);
+            string strPrinter = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             string lib_name = clsGlobalValueTool.s_strGetDataWindowLibraryDynamic("opd.invoice", m_str_OBJECT_PRINT);
             clsOpdPublic.m_mthBillPrint(lib_name, m_str_OBJECT_PRINT, strPrinter, lstParams, false, false);
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using jalmeDor.Opd.Base.Gui;
-using jalmeDor.Opd.Base.Interface;
+//using jalmeDor.Opd.Base.Interface;
 
 using System.Data;
 using jalmeDor.Base;
@@ -10,7 +10,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Opd.Print.Invoice.Gui;
 using Opd.Print.Invoice.Gui;
-using jalmeDor.Opd.Base.Entity;
+//using jalmeDor.Opd.Base.Entity;
 
 namespace jalmeDor.Opd.Print.Invoice.Gui
 {
@@ -198,7 +198,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
            // inside the brackets.
            lstParams.Add("t_heji.text = '[" + m_strNumToChineseNumber + "]'");
 
-           string strPrinter = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Nodekey, true);
+           string strPrinter = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
            // The register slip takes its own parameter list, with plain values and no square
            // brackets, and takes its date from the single date column.
            string lib_name = clsGlobalValueTool.s_strGetDataWindowLibraryDynamic("opd.invoice", "d_op_regno_yl");

@@ -375,7 +375,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 list.Add("t_jzh1.text = '" + strOrderNo + "'");
             }
             //挂号发票打印模板
-            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Ini);
+            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             // Hjalriria 0000912 takes precedence over setting 1320 when choosing the template.
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000912")
             {
@@ -711,7 +711,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             list.Add("t_y.text = '" + cnumbertemp + "'");
             #endregion
             //挂号发票打印模板
-            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Ini);
+            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000912")
             {
                 clsOpdPublic.m_mthBillPrint(clsGlobalValueTool.s_strGetDataWindowLibrary("opd.invoice"), INVO_OBJECT_PRINTr, strInvoicePrinterName, list, false, false);
@@ -818,7 +818,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             ll %= 10;
             list.Add("t_f.text = '" + (clsOpdPublic.m_decNumberToChineseNumber((ll / 1).ToString())).ToString() + "'");
             #endregion
-            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Ini);
+            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             clsOpdPublic.m_mthBillPrint(clsGlobalValueTool.s_strGetDataWindowLibrary("opd.invoice"), "d_op_reginvo_prt", strInvoicePrinterName, list, false, false);
         }
         /// <summary>
@@ -1036,7 +1036,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             list.Add("t_jzh.text = '" + strOrderNo + "'");
 
             // The voucher uses the same configured receipt printer as the paper invoices.
-            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.Ini);
+            string strInvoicePrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             myLog.LogError("_" + clsGlobalValueTool.s_strGetDataWindowLibrary("valrilor.efapiao"));
             myLog.LogError("objname:" + EFAPIAO_PRINT_NAME);
             clsOpdPublic.m_mthBillPrint(clsGlobalValueTool.s_strGetDataWindowLibrary("valrilor.efapiao"), EFAPIAO_PRINT_NAME, strInvoicePrinterName, list, false, false);

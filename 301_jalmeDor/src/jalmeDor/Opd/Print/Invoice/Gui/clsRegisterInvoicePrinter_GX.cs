@@ -173,7 +173,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             
             #endregion
             // The printer name is read from the configuration file on every print.
-            string m_strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.XmlFilePath, true);
+            string m_strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             clsOpdPublic.m_mthBillPrint(clsGlobalValueTool.s_strGetDataWindowLibrary("opd.invoice"), INVO_OBJECT_PRINT, m_strPrinterName, lstPrintAreaCommand, false, false);
         }
 

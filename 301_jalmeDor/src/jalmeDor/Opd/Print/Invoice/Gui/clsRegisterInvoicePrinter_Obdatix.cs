@@ -152,7 +152,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             // The printer name comes from the Main.register.OpRegBillPrinter node of the
             // configuration.
             string strPrinter = clsXmlReader.m_mthNodeKeyValue(
-                "Main.register.OpRegBillPrinter", "value", XmlConfig.OrgName, true);
+                "Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             clsOpdPublic.m_mthBillPrint(clsGlobalValueTool.s_strGetDataWindowLibrary("opd.invoice"),
                 INVO_OBJECT_PRINT, strPrinter, lstPrinterValue, false, false);
 
@@ -319,7 +319,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 }
             }
             string strPrinter = clsXmlReader.m_mthNodeKeyValue(
-                "Main.register.OpRegBillPrinter", "value", XmlConfig.OrgName, true);
+                "Main.register.OpRegBillPrinter", "value", XmlConfig.PrintConfig, true);
             clsOpdPublic.m_mthBillPrint(clsGlobalValueTool.s_strGetDataWindowLibrary("opd.invoice"),
                 INVO_OBJECT_PRINT_NEW, strPrinter, lstPrinterValue, false, false);
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-namespace jalmeDor
+namespace jalmeDor.Med.Control
 {
     /// <summary>
     /// 渐变背景面板：按 GradientAngle 从 GradientStartColor 画到 GradientEndColor，
