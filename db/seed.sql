@@ -443,3 +443,54 @@ on conflict do nothing;
 insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int)
 values ('6005', '0000001', 1)
 on conflict do nothing;
+
+-- 系统自动日结 (025); 住院报表 (225, 241); 住院护士字典与报表, 病人报表, 药房报表 (232, 235, 237, 240)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1201', '0000001', '系统自动日结', 'Base.Autotasking.Gui.dll', 'jalmeDor.Base.Autotasking.Gui.frmAutotasking', 'Show', 0, 0, 1, 1, 1, '1200', 0, '系统自动日结管理器'),
+    ('1610', '0000001', '配置费汇总查询', 'Ipd.Piws.Gui.dll', 'jalmeDor.Ipd.Piws.Gui.frmConfigureChargeQuery', 'ShowThis', 0, 0, 1, 10, 1, '1600', 0, '配置费汇总查询'),
+    ('1611', '0000001', '市公费医疗汇总报表', 'Ipd.Charge.Rpt.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCollectSocializedMedicine', 'Show', 0, 0, 1, 11, 1, '1600', 0, '市公费医疗汇总报表'),
+    ('1612', '0000001', '区公费医疗汇总报表', 'Ipd.Charge.Rpt.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Gui.frmRptAreaCollectSocializedMedicine', 'Show', 0, 0, 1, 12, 1, '1600', 0, '区公费医疗汇总报表'),
+    ('1613', '0000001', '市公费医疗报表', 'Ipd.Charge.Rpt.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCitySocializedMedicine', 'Show', 0, 0, 1, 13, 1, '1600', 0, '市公费医疗报表'),
+    ('1614', '0000001', '公费医保住院报销明细', 'Ipd.Charge.Rpt.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Gui.frmRptProvinceCollectSocializedMedicine', 'Show', 0, 0, 1, 14, 1, '1600', 0, '公费医保人员住院医药费报销明细表'),
+    ('1615', '0000001', '住院费用分类核算报表', 'Ipd.Charge.Rpt.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Gui.frmRptInHisBillIncome', 'Show', 0, 0, 1, 15, 1, '1600', 0, '住院费用分类核算报表'),
+    ('1710', '0000001', '执行时间设置', 'Ipd.Nurse.Dict.Gui.dll', 'jalmeDor.Ipd.Nurse.Dict.Gui.frmExeTimeSetting', 'Show', 0, 0, 1, 10, 1, '1700', 0, '执行时间设置'),
+    ('1711', '0000001', '开单科室默认执行地点', 'Ipd.Nurse.Dict.Gui.dll', 'jalmeDor.Ipd.Nurse.Dict.Gui.frmOcDeptDefault', 'Show', 0, 0, 1, 11, 1, '1700', 0, '开单科室医嘱类型默认执行地点维护'),
+    ('1712', '0000001', '动态日报科室管理', 'Ipd.Nurse.Dict.Gui.dll', 'jalmeDor.Ipd.Nurse.Dict.Gui.frmBIHDeptManage', 'Show', 0, 0, 1, 12, 1, '1700', 0, '住院病人动态日报科室管理'),
+    ('1713', '0000001', '医嘱颜色设置', 'Ipd.Nurse.Dict.Gui.dll', 'jalmeDor.Ipd.Nurse.Dict.Gui.frmOrderColorConfig', 'Show', 0, 0, 1, 13, 1, '1700', 0, '医嘱颜色设置'),
+    ('1714', '0000001', '静脉滴注单', 'Ipd.Nurse.Rpt.Gui.dll', 'jalmeDor.Ipd.Nurse.Rpt.Gui.frmReportMaterial', 'Show', 0, 0, 1, 14, 1, '1700', 0, '静脉滴注单'),
+    ('1715', '0000001', '确认记账单', 'Ipd.Nurse.Rpt.Gui.dll', 'jalmeDor.Ipd.Nurse.Rpt.Gui.frmReport_d_bih_charge_zj', 'Show', 0, 0, 1, 15, 1, '1700', 0, '确认记账单'),
+    ('1716', '0000001', '病区手术单', 'Ipd.Nurse.Rpt.Gui.dll', 'jalmeDor.Ipd.Nurse.Rpt.Gui.frmReport_d_bih_operation', 'Show', 0, 0, 1, 16, 1, '1700', 0, '病区手术单'),
+    ('1717', '0000001', '确认收费单', 'Ipd.Nurse.Rpt.Gui.dll', 'jalmeDor.Ipd.Nurse.Rpt.Gui.frmReport_d_bih_charge_sf', 'Show', 0, 0, 1, 17, 1, '1700', 0, '确认收费单'),
+    ('1718', '0000001', '病区工作日志', 'Ipd.Nurse.Rpt.Gui.dll', 'jalmeDor.Ipd.Nurse.Rpt.Gui.frmReport_d_bih_tranferDeptlist', 'Show', 0, 0, 1, 18, 1, '1700', 0, '病区工作日志'),
+    ('1719', '0000001', '医务科医嘱查询', 'Ipd.Nurse.Rpt.Gui.dll', 'jalmeDor.Ipd.Nurse.Rpt.Gui.frmOrderSelectMedicalServices', 'Show', 0, 0, 1, 19, 1, '1700', 0, '医务科医嘱查询'),
+    ('1720', '0000001', '入院病人一览表', 'Ipd.Patient.Rpt.Gui.dll', 'jalmeDor.Ipd.Patient.Rpt.Gui.frmInPatientList', 'Show', 0, 0, 1, 20, 1, '1700', 0, '入院病人一览表'),
+    ('1721', '0000001', '血液透析患者汇总表', 'Ipd.Patient.Rpt.Gui.dll', 'jalmeDor.Ipd.Patient.Rpt.Gui.frmHemodialysisReport', 'Show', 0, 0, 1, 21, 1, '1700', 0, '血液透析患者汇总表'),
+    ('1722', '0000001', '科室摆药统计', 'Ipd.Pharmacy.Rpt.Gui.dll', 'jalmeDor.Ipd.Pharmacy.Rpt.Gui.frmPutMedQuery', 'Show', 0, 0, 1, 22, 1, '1700', 0, '科室摆药统计')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1201', '0000001'),
+    ('0000001', '1610', '0000001'),
+    ('0000001', '1611', '0000001'),
+    ('0000001', '1612', '0000001'),
+    ('0000001', '1613', '0000001'),
+    ('0000001', '1614', '0000001'),
+    ('0000001', '1615', '0000001'),
+    ('0000001', '1710', '0000001'),
+    ('0000001', '1711', '0000001'),
+    ('0000001', '1712', '0000001'),
+    ('0000001', '1713', '0000001'),
+    ('0000001', '1714', '0000001'),
+    ('0000001', '1715', '0000001'),
+    ('0000001', '1716', '0000001'),
+    ('0000001', '1717', '0000001'),
+    ('0000001', '1718', '0000001'),
+    ('0000001', '1719', '0000001'),
+    ('0000001', '1720', '0000001'),
+    ('0000001', '1721', '0000001'),
+    ('0000001', '1722', '0000001')
+on conflict do nothing;

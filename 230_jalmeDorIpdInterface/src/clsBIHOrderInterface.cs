@@ -229,7 +229,7 @@ namespace jalmeDor.Ipd.Interface
             try
             {
                 registerSvc = clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBihRegisterSvc>();
-                m_lngRes = registerSvc.m_lngGetPatientInfobyRegisterID(new clsPrincipal_VO(), Registerid, out p_dtbResult, p_strHjalririaId);
+                m_lngRes = registerSvc.m_lngGetPatientInfobyRegisterID(new clsPrincipal_VO(), Registerid, ref p_dtbResult, p_strHjalririaId);
             }
             catch (Exception exp)
             {

@@ -1,5 +1,4 @@
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Util;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 

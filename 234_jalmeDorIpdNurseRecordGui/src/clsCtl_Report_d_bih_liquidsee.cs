@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.ObjectGenerator.Utility.Config;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Pub.PrintPreview;

@@ -5,7 +5,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
-using DataWindow;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Pub.Utility;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
-using jalmeDor.Ipd.BED;
 
 namespace jalmeDor.Ipd.Nurse.Record.Gui
 {

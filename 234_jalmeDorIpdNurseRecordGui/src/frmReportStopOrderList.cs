@@ -6,7 +6,6 @@ using System.Collections;
 using Sybase.DataWindow;
 
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.FuncLib;
 using jalmeDor.Base.Global.Info;
 
 using jalmeDor.Base.Control;

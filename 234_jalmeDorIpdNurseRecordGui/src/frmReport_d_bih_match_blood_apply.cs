@@ -10,7 +10,6 @@ using jalmeDor.Base.Control;
 using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Base.Global.Info;
 using Sybase.DataWindow;
-using jalmeDor.Pub.PrintPreview.DataWindow;
 using System.Data;
 
 #endregion

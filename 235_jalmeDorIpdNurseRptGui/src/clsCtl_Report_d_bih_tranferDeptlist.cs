@@ -200,7 +200,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
 			clsOutHjalriria_VO[] objOutHjalririaArr; // 出院人数记录
 
 			//获取查询结果
-			m_objManage.m_lngGetDeptTransferInformation(strDoctorGroupID, m_dtBeginDate, this.m_lstYBPayType, out objTransferRecord, out objBeInhjalririaArr, out objTransferInArr, out objTransferOutArr, out objOutHjalririaArr);
+			m_objManage.m_lngGetDeptTransferInformation(strDoctorGroupID, m_dtBeginDate, this.m_lstYBPayType, out objTransferRecord, out objBeInhjalririaArr, out objTransferInArr, out objOutHjalririaArr);
 
             // The report is cleared before binding so a new query does not add to rows left from
             // the previous ward or date.

@@ -188,14 +188,14 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             // fails, the caller still gets null, not an empty list.
             p_lstObjLendBedArr = null;
             Int64 lngRes = 0;
-            jalmeDor.Ipd.Patient.Gui.Inf_clsCommonQuery sevic = null;
+            jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery sevic = null;
             try
             {
                 // This query goes to the common query service, not the report service used by the
                 // save, edit and delete methods.
-                sevic = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsCommonQuery>();
+                sevic = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
 
-                lngRes = sevic.m_lngSelectLendBedInfo(objPrincipal, p_strDeptID, p_strStartDate, p_strEndDate, ref p_lstObjLendBedArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = sevic.m_lngSelectLendBedInfo(objPrincipal, p_strDeptID, p_strStartDate, p_strEndDate, out p_lstObjLendBedArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (System.Exception objEx)
             {

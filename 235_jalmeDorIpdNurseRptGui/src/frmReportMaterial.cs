@@ -6,7 +6,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Ipd.Base.Gui;
 using System.Windows.Forms;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Patient.Gui;
 using jalmeDor.Ipd.ValueObject;
 namespace jalmeDor.Ipd.Nurse.Rpt.Gui
 {

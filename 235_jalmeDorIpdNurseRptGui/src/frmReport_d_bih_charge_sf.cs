@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Sybase.DataWindow;
 using PinkieControls;
 using jalmeDor;
+using jalmeDor.Ipd.Base.Gui;
 
 namespace jalmeDor.Ipd.Nurse.Rpt.Gui
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Sybase.DataWindow;
 using jalmeDor;
+using jalmeDor.Ipd.Base.Gui;
 using PinkieControls;
 
 /// <summary>

@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using jalmeDor;
+using jalmeDor.Ipd.Base.Gui;
 
 namespace jalmeDor.Ipd.Nurse.Rpt.Gui
 {

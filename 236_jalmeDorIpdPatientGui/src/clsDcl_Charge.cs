@@ -1,12 +1,11 @@
 using System;
 using System.Data;
-using com.obsania.ElecHealthCode;
-using com.obsania.ElecHealthCode.Gui;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
+using jalmeDor.Ipd.Base.Svc;
 
 namespace jalmeDor.Ipd.Patient.Gui
 {

@@ -42,7 +42,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 // The hjalriria ID is read from the global hjalriria object at call time. If that
                 // object is not set, the exception is caught below and the method returns 0 with
                 // dtbResult still null.
-                m_lngRes = objService.m_lngGetPatientInfoByCondition(objPrincipal, QueryCondition, out dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.m_lngGetPatientInfoByCondition(objPrincipal, QueryCondition, out dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                 // A null table or one with zero rows is returned as it is, with nothing to
                 // decrypt.
@@ -65,7 +65,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                                         // Only values that isEncrypt accepts are passed to
                                         // Decrypt. Plain numbers already in the table come back
                                         // unchanged.
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                         {
                                             // The decrypted text replaces the cell, so the caller
                                             // receives plain numbers. The value is trimmed before
@@ -73,7 +73,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                                             // rows already processed stay decrypted and later rows
                                             // stay encrypted, while m_lngRes still holds the
                                             // service result.
-                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -86,9 +86,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -105,9 +105,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
+                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
                                         }
                                     }
 
@@ -158,7 +158,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.m_lngGetPatientCharge(objPrincipal, p_QueryCondition, out p_dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.m_lngGetPatientCharge(objPrincipal, p_QueryCondition, out p_dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -217,7 +217,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.m_lngGetPatientCharge_zhifei(objPrincipal, p_QueryCondition, p_str, out p_dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.m_lngGetPatientCharge_zhifei(objPrincipal, p_QueryCondition, p_str, out p_dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -250,7 +250,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.m_lngGetMainDoctor(objPrincipal, strFilter, out p_objRecordArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.m_lngGetMainDoctor(objPrincipal, strFilter, out p_objRecordArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 if (p_objRecordArr != null)
                 {
                     if (p_objRecordArr.Length > 0)
@@ -263,26 +263,26 @@ namespace jalmeDor.Ipd.Patient.Gui
                             // service result.
                             if (!string.IsNullOrEmpty(p_objRecordArr[i].m_strHOMEPHONE_VCHR.Trim()))
                             {
-                                if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(p_objRecordArr[i].m_strHOMEPHONE_VCHR.Trim()))
+                                if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(p_objRecordArr[i].m_strHOMEPHONE_VCHR.Trim()))
                                 {
                                     // The decrypted value is written back into the returned
                                     // object, so the caller's array holds plain numbers. Each of
                                     // the three phone fields is tested and decrypted on its own.
-                                    p_objRecordArr[i].m_strHOMEPHONE_VCHR = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(p_objRecordArr[i].m_strHOMEPHONE_VCHR.Trim());
+                                    p_objRecordArr[i].m_strHOMEPHONE_VCHR = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(p_objRecordArr[i].m_strHOMEPHONE_VCHR.Trim());
                                 }
                             }
                             if (!string.IsNullOrEmpty(p_objRecordArr[i].m_strOFFICEPHONE_VCHR.Trim()))
                             {
-                                if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(p_objRecordArr[i].m_strOFFICEPHONE_VCHR.Trim()))
+                                if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(p_objRecordArr[i].m_strOFFICEPHONE_VCHR.Trim()))
                                 {
-                                    p_objRecordArr[i].m_strOFFICEPHONE_VCHR = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(p_objRecordArr[i].m_strOFFICEPHONE_VCHR.Trim());
+                                    p_objRecordArr[i].m_strOFFICEPHONE_VCHR = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(p_objRecordArr[i].m_strOFFICEPHONE_VCHR.Trim());
                                 }
                             }
                             if (!string.IsNullOrEmpty(p_objRecordArr[i].m_strMOBILE_VCHR.Trim()))
                             {
-                                if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(p_objRecordArr[i].m_strMOBILE_VCHR.Trim()))
+                                if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(p_objRecordArr[i].m_strMOBILE_VCHR.Trim()))
                                 {
-                                    p_objRecordArr[i].m_strMOBILE_VCHR = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(p_objRecordArr[i].m_strMOBILE_VCHR.Trim());
+                                    p_objRecordArr[i].m_strMOBILE_VCHR = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(p_objRecordArr[i].m_strMOBILE_VCHR.Trim());
                                 }
                             }
 
@@ -320,7 +320,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.m_lngRptInvoiceEntry2(objPrincipal,p_strRegisterID, out p_dtbReulst, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.m_lngRptInvoiceEntry2(objPrincipal,p_strRegisterID, out p_dtbReulst, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -358,7 +358,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.GetPatientInfoByCondition(objPrincipal, p_hospFlag,QueryCondition, out dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.GetPatientInfoByCondition(objPrincipal, p_hospFlag,QueryCondition, out dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                 if (dtbResult != null)
                 {
@@ -372,9 +372,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -387,9 +387,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -404,9 +404,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
+                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
                                         }
                                     }
 
@@ -453,7 +453,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.GetPatientInfoByCondition_gy(objPrincipal, p_hospFlag, QueryCondition, out dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.GetPatientInfoByCondition_gy(objPrincipal, p_hospFlag, QueryCondition, out dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                 if (dtbResult != null)
                 {
@@ -467,9 +467,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -482,9 +482,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -498,9 +498,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
+                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
                                         }
                                     }
 
@@ -547,7 +547,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.GetPatientInfoByCondition_gyxlh(objPrincipal,p_hospFlag, QueryCondition, out dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.GetPatientInfoByCondition_gyxlh(objPrincipal,p_hospFlag, QueryCondition, out dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                 if (dtbResult != null)
                 {
@@ -561,9 +561,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["homephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["homephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -576,9 +576,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
+                                            dtbResult.Rows[i]["officephone_vchr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["officephone_vchr"].ToString().Trim());
                                         }
                                     }
 
@@ -592,9 +592,9 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 {
                                     if (!string.IsNullOrEmpty(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                     {
-                                        if (jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
+                                        if (jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.isEncrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim()))
                                         {
-                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Ipd.Patient.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
+                                            dtbResult.Rows[i]["mobile_chr"] = jalmeDor.Base.Dict.Gui.Controller.clsEncryptCommon.Decrypt(dtbResult.Rows[i]["mobile_chr"].ToString().Trim());
                                         }
                                     }
 
@@ -640,7 +640,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.GetSysparmInfo_gy(objPrincipal, numstr, out roleId, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.GetSysparmInfo_gy(objPrincipal, numstr, out roleId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 
             }
             catch (Exception objEx)
@@ -675,7 +675,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.GetEmprolemapInfo_gy(objPrincipal, strEmpID, strRoleId, out blnhasid, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.GetEmprolemapInfo_gy(objPrincipal, strEmpID, strRoleId, out blnhasid, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -712,7 +712,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             {
                 // The save goes to Inf_clsBihLeaHosSvc, not the service the query methods use.
                 objService = clsServiceProxyFactory.Create<Inf_clsBihLeaHosSvc>();
-                m_lngRes = objService.SaveXLHReply_gy(objPrincipal, strRegisterid, strPatientName,strInhjalririaNo, strEmpID, intOpreatValue, strBkMsg, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.SaveXLHReply_gy(objPrincipal, strRegisterid, strPatientName,strInhjalririaNo, strEmpID, intOpreatValue, strBkMsg, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -749,7 +749,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 objService = clsServiceProxyFactory.Create<Inf_clsBihLeaHosSvc>();
                 // The whole DataTable goes to the service in one call. On exception the method
                 // returns 0 and gives no sign of which rows were saved.
-                m_lngRes = objService.SaveXLHReplyMult_gy(objPrincipal, dt, strEmpID, strBkMsg, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.SaveXLHReplyMult_gy(objPrincipal, dt, strEmpID, strBkMsg, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -791,7 +791,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 // Most of these arguments are strings, so a reordered list still compiles but
                 // sends values to the wrong fields. Keep the order of the service signature.
                 m_lngRes = objService.SaveDiseaseReplay(objPrincipal, strRegisterID, strDiseaseID, strDiseaseName, 
-                    strTypeid_chr, type_mode,strEmpID, strBakmsg, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    strTypeid_chr, type_mode,strEmpID, strBakmsg, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -828,7 +828,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 // The service method is named m_lngPacsPatientInfo. The department ID comes after
                 // the out table in its signature, and the hjalriria ID comes last.
                 lngRes = objService.m_lngPacsPatientInfo(objPrincipal, dtStart, dtEnd, flag, m_strzyh, m_strCardno,
-                    m_strName, out dtResult, m_strDepartmentID,Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    m_strName, out dtResult, m_strDepartmentID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception err)
             {
@@ -859,7 +859,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsPacsPatientQueryModifySvc>();
-                lngRes = objService.m_lngUpdatePatientStatus(objPrincipal, p_registerid,p_orderid,p_dtCreatdat,Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objService.m_lngUpdatePatientStatus(objPrincipal, p_registerid,p_orderid,p_dtCreatdat,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception err)
             {
@@ -894,7 +894,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.GetDt30and60(objPrincipal, p_DateTime1,p_DateTime2, state,out p_dtResult,Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.GetDt30and60(objPrincipal, p_DateTime1,p_DateTime2, state,out p_dtResult,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -929,7 +929,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             try
             {
                 objService = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
-                m_lngRes = objService.m_lngGetPatientIdChange(objPrincipal, register_str, out p_Result,Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = objService.m_lngGetPatientIdChange(objPrincipal, register_str, out p_Result,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -965,7 +965,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 Svc = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
                 // The list of diagnoses is sent as given. This method does no check for null or
                 // empty.
-                m_lngRes = Svc.m_lngGetDiagnoseICD10(objPrincipal, listDiagnose,out p_strICD10, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = Svc.m_lngGetDiagnoseICD10(objPrincipal, listDiagnose,out p_strICD10, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)
@@ -1002,7 +1002,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 Svc = clsServiceProxyFactory.Create<Inf_clsHISBeInHjalririaNoTransation_Svc>();
                 // No principal is passed to this call, unlike the other queries on the same
                 // service.
-                m_lngRes = Svc.m_lngGetOutDiagList(p_strRegisterID, out p_lstDiag, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                m_lngRes = Svc.m_lngGetOutDiagList(p_strRegisterID, out p_lstDiag, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception objEx)

@@ -6,7 +6,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ipd.Patient.Gui.Controller;
+using jalmeDor.Base.Dict.Gui.Controller;
 namespace jalmeDor.Ipd.Patient.Gui
 {
     /// <summary>

@@ -96,9 +96,9 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                    this.m_objViewer.m_dtwReport.SetItemString(intRow, "inpatientid_chr", row["inpatientid_chr"].ToString());
                    this.m_objViewer.m_dtwReport.SetItemString(intRow, "inpatientcount_int", row["inpatientcount_int"].ToString());
                    this.m_objViewer.m_dtwReport.SetItemString(intRow, "lastname_vchr", row["lastname_vchr"].ToString());
-                   // intMonths is passed by ref and overwritten on every row. Only the returned
+                   // intMonths is passed as out and overwritten on every row. Only the returned
                    // string is displayed.
-                   string strAge = clsCalculateAge.s_strCalAge(row["birth_dat"].ToString(),Convert.ToDateTime(row["inpatient_dat"]),clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,ref intMonths);
+                   string strAge = clsCalculateAge.s_strCalAge(row["birth_dat"].ToString(),Convert.ToDateTime(row["inpatient_dat"]),clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,out intMonths);
                    this.m_objViewer.m_dtwReport.SetItemString(intRow, "age", strAge);
                    this.m_objViewer.m_dtwReport.SetItemString(intRow, "sex_chr", row["sex_chr"].ToString());
                    this.m_objViewer.m_dtwReport.SetItemString(intRow, "idcard_chr", row["idcard_chr"].ToString());

@@ -62,7 +62,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 try
                 {
                     objInf_clsCommonQuery = clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
-                    objInf_clsCommonQuery.m_lngGetDeptArea(this.objPrincipal, ref dtbReturn, 3, Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    objInf_clsCommonQuery.m_lngGetDeptArea(this.objPrincipal, out dtbReturn, 3, Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
                 catch (Exception ex)
                 {
@@ -268,7 +268,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 m_objViewer.m_dsResult.Modify("t_hjalririaname.text='" + Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR + "'");
                 m_objViewer.m_dsResult.Modify("t_Date.text='" + m_objViewer.m_dtpStarDate.Value.ToString("yyyy-MM-dd") + " 00:00:00  至 " + m_objViewer.m_dtpEndDate.Value.ToString("yyyy-MM-dd") + " 23:59:59'");
 
-                clsExcelExporter.m_mthExportPtDwToExcel(m_objViewer.m_dsResult);
+                jalmeDor.Base.Rpt.Gui.clsExcelExporter.m_mthExportPtDwToExcel(m_objViewer.m_dsResult);
                 m_objViewer.m_dsResult.Dispose();
             }
             catch (Exception ex)

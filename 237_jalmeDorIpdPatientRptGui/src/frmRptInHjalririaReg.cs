@@ -1,9 +1,9 @@
 namespace jalmeDor.Ipd.Patient.Rpt.Gui
 {
-    using Base.Control;
-    using Base.Global.Info;
-    using Base.ObjectGenerator;
-    using Base.ValueObject;
+    using jalmeDor.Base.Control;
+    using jalmeDor.Base.Global.Info;
+    using jalmeDor.Base.ObjectGenerator;
+    using jalmeDor.Base.ValueObject;
     using PinkieControls;
     using Sybase.DataWindow;
     using System;

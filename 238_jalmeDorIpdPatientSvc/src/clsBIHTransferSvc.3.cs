@@ -17,9 +17,7 @@ namespace jalmeDor.Ipd.Patient.Svc
     /// ContextUtil.SetAbort dooms every write made in the current transaction, even if the method
     /// keeps running afterwards.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Required)]
-    public class clsBIHTransferSvc : clsMiddleTierBase
+    public partial class clsBIHTransferSvc : clsMiddleTierBase
     {
         #region 转科管理
         /// <summary>

@@ -12,8 +12,6 @@ using jalmeDor.Ipd.Base.Svc;
 
 namespace jalmeDor.Ipd.Patient.Svc
 {
-    [ObjectPooling(Enabled = true)]
-    [Transaction(TransactionOption.Required)]
     public partial class clsBIHTransferSvc : clsMiddleTierBase
     {
         #region 信息转移
@@ -82,10 +80,10 @@ namespace jalmeDor.Ipd.Patient.Svc
                 objParams[30].Value = p_objRecord.m_intSTATUS_INT;
                 // These four fields live only on clsPatientVO. A record of any other runtime type
                 // throws InvalidCastException here, before the update.
-                objParams[31].Value = ((clsPatientVO)p_objRecord).m_strGOVCARD_CHR;
-                objParams[32].Value = ((clsPatientVO)p_objRecord).m_strBLOODTYPE_CHR;
-                objParams[33].Value = ((clsPatientVO)p_objRecord).m_intIFALLERGIC_INT;
-                objParams[34].Value = ((clsPatientVO)p_objRecord).m_strALLERGICDESC_VCHR;
+                objParams[31].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strGOVCARD_CHR;
+                objParams[32].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strBLOODTYPE_CHR;
+                objParams[33].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_intIFALLERGIC_INT;
+                objParams[34].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strALLERGICDESC_VCHR;
                 objParams[35].Value = p_objRecord.m_decInsuredMoney;
                 objParams[36].Value = p_objRecord.m_decInsuredPayMoney;
                 objParams[37].Value = p_objRecord.m_decInsuredPayTime;

@@ -13,8 +13,6 @@ using jalmeDor.Ipd.ValueObject;
 
 namespace jalmeDor.Ipd.Patient.Svc
 {
-	[ObjectPooling(true)]
-	[Transaction(TransactionOption.Required)]
 	public partial class clsBIHTransferSvc : clsMiddleTierBase
 	{
 		#region 修改病人信息

@@ -9,9 +9,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ipd.Patient.Svc
 {
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(true)]
-    public class clsBIHTransferSvc : clsMiddleTierBase
+    public partial class clsBIHTransferSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 获取医院唯一号

@@ -488,15 +488,15 @@ namespace jalmeDor.Ipd.Patient.Svc
                 {
                     if (p_intAutoInPatientID == 1)
                     {
-                        clsBeINpatientNOSvc l_svcBieinsvc = new clsBeINpatientNOSvc();
+                        clsBeINpatientNOSvc l_svcBeINpatientNOSvc = new clsBeINpatientNOSvc();
                         int intIDCH;
                         string strIDCH, strNo;
                         if (p_intInPatientType == 1 || p_intInPatientType == 3)
                         {
-                            lngRes = l_svcBieinsvc.m_lngGetBigPatientIDNor(p_objPrincipal, out strIDCH, out strNo, out intIDCH, p_strHjalririaID);
+                            lngRes = l_svcBeINpatientNOSvc.m_lngGetBigPatientIDNor(p_objPrincipal, out strIDCH, out strNo, out intIDCH, p_strHjalririaID);
                             if (lngRes > 0)
                             {
-                                lngRes = l_svcBieinsvc.m_lngAddBigIDTableMax(p_objPrincipal, p_intInPatientType, strIDCH, strNo, intIDCH, p_strHjalririaID);
+                                lngRes = l_svcBeINpatientNOSvc.m_lngAddBigIDTableMax(p_objPrincipal, p_intInPatientType, strIDCH, strNo, intIDCH, p_strHjalririaID);
                                 if (lngRes > 0)
                                 {
                                     p_strInPatientID = strNo;
@@ -513,10 +513,10 @@ namespace jalmeDor.Ipd.Patient.Svc
                         }
                         else
                         {
-                            lngRes = l_svcBieinsvc.m_lngGetBigPatientIDOth(p_objPrincipal, out strIDCH, out strNo, out intIDCH, p_strHjalririaID);
+                            lngRes = l_svcBeINpatientNOSvc.m_lngGetBigPatientIDOth(p_objPrincipal, out strIDCH, out strNo, out intIDCH, p_strHjalririaID);
                             if (lngRes > 0)
                             {
-                                lngRes = l_svcBieinsvc.m_lngAddBigIDTableMax(p_objPrincipal, p_intInPatientType, strIDCH, strNo, intIDCH, p_strHjalririaID);
+                                lngRes = l_svcBeINpatientNOSvc.m_lngAddBigIDTableMax(p_objPrincipal, p_intInPatientType, strIDCH, strNo, intIDCH, p_strHjalririaID);
                                 if (lngRes > 0)
                                 {
                                     p_strInPatientTemp = strNo;
@@ -536,7 +536,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                     if (p_intAutoInPatientID == 1 || p_intAutoInPatientID == 2)
                     {
                         //检查住院号是否唯一
-                        clsBeINpatientNOSvc l_svcBieinsvc = new clsBeINpatientNOSvc();
+                        clsBeINpatientNOSvc l_svcBeINpatientNOSvc = new clsBeINpatientNOSvc();
                         bool blnHave = false;
                         string strtmOP;
                         if (p_intInPatientType == 2)//留观
@@ -548,7 +548,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                             strtmOP = p_strInPatientID;
                         }
 
-                        lngRes = l_svcBieinsvc.m_lngCheckInputNoHave(p_objPrincipal, strtmOP, out blnHave, p_strHjalririaID);//住院报存的是住院号，留观报存的是临时住院号
+                        lngRes = l_svcBeINpatientNOSvc.m_lngCheckInputNoHave(p_objPrincipal, strtmOP, out blnHave, p_strHjalririaID);//住院报存的是住院号，留观报存的是临时住院号
                         if (blnHave == false)
                         {
                             break;

@@ -619,13 +619,5 @@ left join t_opr_bih_replyyb_gy gyxlh  on a.registerid_chr = gyxlh.registerid_chr
 
             return lngRes;
         }
-
-        /// <summary>
-        /// 转义SQL文本中的单引号
-        /// </summary>
-        private static string m_strEscapeSqlText(string p_strValue)
-        {
-            return p_strValue == null ? null : p_strValue.Replace("'", "''");
-        }
     }
 }

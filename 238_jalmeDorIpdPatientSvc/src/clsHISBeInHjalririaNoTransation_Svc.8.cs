@@ -18,9 +18,7 @@ namespace jalmeDor.Ipd.Patient.Svc
     /// logs its own exceptions, so it returns normally and votes to commit even after a failed
     /// query.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Supported)]
-    public class clsHISBeInHjalririaNoTransation_Svc : clsMiddleTierBase
+    public partial class clsHISBeInHjalririaNoTransation_Svc : clsMiddleTierBase
     {
         [AutoComplete()]
         public long m_lngGetParentIdByDeptId(System.Security.Principal.IPrincipal p_objPrincipal, string p_strDeptID, out string p_strParentId,string p_strHjalririaID)

@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Patient.Svc
     /// </summary>
     [ObjectPooling(true)]
     [Transaction(TransactionOption.Supported)]
-    public class clsHISBeInHjalririaNoTransation_Svc : clsMiddleTierBase
+    public partial class clsHISBeInHjalririaNoTransation_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 构造函数.

@@ -176,11 +176,11 @@ namespace jalmeDor.Ipd.Patient.Svc
                 // These fields exist only on clsPatientVO, so the record passed in must be that
                 // type. Otherwise the cast throws, the outer catch logs it, and no row is
                 // inserted.
-                objParams[37].Value = ((clsPatientVO)p_objRecord).m_strGOVCARD_CHR;
-                objParams[38].Value = ((clsPatientVO)p_objRecord).m_strBLOODTYPE_CHR;
-                objParams[39].Value = ((clsPatientVO)p_objRecord).m_intIFALLERGIC_INT;
-                objParams[40].Value = ((clsPatientVO)p_objRecord).m_strALLERGICDESC_VCHR;
-                objParams[41].Value = ((clsPatientVO)p_objRecord).m_strDIFFICULTY_VCHR;
+                objParams[37].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strGOVCARD_CHR;
+                objParams[38].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strBLOODTYPE_CHR;
+                objParams[39].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_intIFALLERGIC_INT;
+                objParams[40].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strALLERGICDESC_VCHR;
+                objParams[41].Value = ((jalmeDor.Base.ValueObject.clsPatientVO)p_objRecord).m_strDIFFICULTY_VCHR;
                 objParams[42].Value = p_objRecord.m_strDistrict;
                 try
                 {
@@ -1170,14 +1170,14 @@ order by paytypeid_chr";
                     {
                         p_objResultArr[i].m_strMODIFY_DAT = Convert.ToDateTime(dtbResult.Rows[i]["MODIFY_DAT"]).ToString("yyyy-MM-dd HH:mm:ss").Trim();
                     }
-                    ((clsPatientVO)p_objResultArr[i]).m_strGOVCARD_CHR = dtbResult.Rows[i]["GOVCARD_CHR"].ToString();
-                    ((clsPatientVO)p_objResultArr[i]).m_strBLOODTYPE_CHR = dtbResult.Rows[i]["BLOODTYPE_CHR"].ToString();
+                    ((jalmeDor.Base.ValueObject.clsPatientVO)p_objResultArr[i]).m_strGOVCARD_CHR = dtbResult.Rows[i]["GOVCARD_CHR"].ToString();
+                    ((jalmeDor.Base.ValueObject.clsPatientVO)p_objResultArr[i]).m_strBLOODTYPE_CHR = dtbResult.Rows[i]["BLOODTYPE_CHR"].ToString();
                     // A null IFALLERGIC_INT keeps the default. The text columns just above are
                     // read without a null check, and DBNull becomes an empty string.
                     if (dtbResult.Rows[i]["IFALLERGIC_INT"] != Convert.DBNull)
-                        ((clsPatientVO)p_objResultArr[i]).m_intIFALLERGIC_INT =
+                        ((jalmeDor.Base.ValueObject.clsPatientVO)p_objResultArr[i]).m_intIFALLERGIC_INT =
                             Convert.ToInt16(dtbResult.Rows[i]["IFALLERGIC_INT"].ToString());
-                    ((clsPatientVO)p_objResultArr[i]).m_strALLERGICDESC_VCHR =
+                    ((jalmeDor.Base.ValueObject.clsPatientVO)p_objResultArr[i]).m_strALLERGICDESC_VCHR =
                         dtbResult.Rows[i]["ALLERGICDESC_VCHR"].ToString();
                     if (dtbResult.Rows[i]["PAYTYPEID_CHR"] != Convert.DBNull)
                     {
@@ -1185,7 +1185,7 @@ order by paytypeid_chr";
                     }
                     if (dtbResult.Rows[i]["DIFFICULTY_VCHR"] != Convert.DBNull)
                     {
-                        ((clsPatientVO)p_objResultArr[i]).m_strDIFFICULTY_VCHR = dtbResult.Rows[i]["DIFFICULTY_VCHR"].ToString().Trim();
+                        ((jalmeDor.Base.ValueObject.clsPatientVO)p_objResultArr[i]).m_strDIFFICULTY_VCHR = dtbResult.Rows[i]["DIFFICULTY_VCHR"].ToString().Trim();
                     }
                     if (dtbResult.Rows[i]["INSURANCEID_VCHR"] != Convert.DBNull)
                     {
@@ -1218,7 +1218,7 @@ order by paytypeid_chr";
                     {
                         if (dtbResult.Rows[i]["PAYTYPENAME_VCHR"] != Convert.DBNull)
                         {
-                            ((clsPatientVO)p_objResultArr[i]).strPatType = dtbResult.Rows[i]["PAYTYPENAME_VCHR"].ToString().Trim();
+                            ((jalmeDor.Base.ValueObject.clsPatientVO)p_objResultArr[i]).strPatType = dtbResult.Rows[i]["PAYTYPENAME_VCHR"].ToString().Trim();
                         }
                     }
                     catch { }

@@ -5,7 +5,6 @@ using System.Security;
 using System.Security.Principal;
 using jalmeDor;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Base.BaseManage.ValueObject;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.Base.Svc;

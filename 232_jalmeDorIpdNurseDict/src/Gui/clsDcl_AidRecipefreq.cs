@@ -31,7 +31,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc>();
 
-                lngRes = dclService.m_lngGetAidRecipefreqByFindString(this.objPrincipal, p_strText, out p_objResultArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetAidRecipefreqByFindString(this.objPrincipal, p_strText, out p_objResultArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -65,7 +65,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc>();
 
-                lngRes = dclService.m_lngGetAidRecipefreqByFindString(this.objPrincipal, p_strText, out dtbResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetAidRecipefreqByFindString(this.objPrincipal, p_strText, out dtbResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -97,7 +97,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc>();
 
-                lngRes = dclService.m_lngGetAidRecipefreqByID(this.objPrincipal, p_strID, out p_objResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetAidRecipefreqByID(this.objPrincipal, p_strID, out p_objResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -129,7 +129,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc>();
 
-                lngRes = dclService.m_lngAddNewAidRecipefreq(this.objPrincipal, out p_strRecordID, p_objRecord, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngAddNewAidRecipefreq(this.objPrincipal, out p_strRecordID, p_objRecord, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -160,7 +160,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc>();
 
-                lngRes = dclService.m_lngModifyAidRecipefreq(this.objPrincipal, p_strID, p_objRecord, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngModifyAidRecipefreq(this.objPrincipal, p_strID, p_objRecord, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -192,7 +192,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsAidRecipefreqSvc>();
 
-                lngRes = dclService.m_lngDeleteAidRecipefreq(this.objPrincipal, p_strID, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngDeleteAidRecipefreq(this.objPrincipal, p_strID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {

@@ -20,7 +20,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
             // the transactional one.
             Ipd.Nurse.Dict.Svc.Inf_clsNurseDictNoTransaction_SVC clsNurseDictNoTransaction = (Ipd.Nurse.Dict.Svc.Inf_clsNurseDictNoTransaction_SVC)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseDictNoTransaction_SVC>();
 
-            long lngRes = clsNurseDictNoTransaction.m_lngGetSysDeptInfo(this.objPrincipal, out p_objSysDeptArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            long lngRes = clsNurseDictNoTransaction.m_lngGetSysDeptInfo(this.objPrincipal, out p_objSysDeptArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             return lngRes;
         }
@@ -29,7 +29,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
         {
             Ipd.Nurse.Dict.Svc.Inf_clsNurseDictNoTransaction_SVC clsNurseDictNoTransaction = (Ipd.Nurse.Dict.Svc.Inf_clsNurseDictNoTransaction_SVC)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseDictNoTransaction_SVC>();
 
-            long lngRes = clsNurseDictNoTransaction.m_lngGetConfigDeptTree(this.objPrincipal, out p_objConfigDeptInfoArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            long lngRes = clsNurseDictNoTransaction.m_lngGetConfigDeptTree(this.objPrincipal, out p_objConfigDeptInfoArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             return lngRes;
         }
@@ -41,7 +41,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
         {
             Ipd.Nurse.Dict.Svc.Inf_clsNurseDictTransaction_SVC clsNurseDictTransaction = (Ipd.Nurse.Dict.Svc.Inf_clsNurseDictTransaction_SVC)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseDictTransaction_SVC>();
 
-            long lngRes = clsNurseDictTransaction.m_lngAddConfigDeptInfo(this.objPrincipal, p_objConfigDeptInfo, p_intUpdateFlags, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            long lngRes = clsNurseDictTransaction.m_lngAddConfigDeptInfo(this.objPrincipal, p_objConfigDeptInfo, p_intUpdateFlags, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             return lngRes;
         }
@@ -50,7 +50,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
         {
             Ipd.Nurse.Dict.Svc.Inf_clsNurseDictTransaction_SVC clsNurseDictTransaction = (Ipd.Nurse.Dict.Svc.Inf_clsNurseDictTransaction_SVC)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseDictTransaction_SVC>();
 
-            long lngRes = clsNurseDictTransaction.m_lngDelConfigDeptInfo(this.objPrincipal, p_strSeq, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            long lngRes = clsNurseDictTransaction.m_lngDelConfigDeptInfo(this.objPrincipal, p_strSeq, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             return lngRes;
         }

@@ -32,7 +32,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
 
                 // The service's return code is handed back unchanged; the rows arrive only through
                 // the out parameter.
-                lngRes = dclService.m_lngGetAllDept(this.objPrincipal, out p_dtResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetAllDept(this.objPrincipal, out p_dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -72,7 +72,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc>();
 
-                lngRes = dclService.m_lngGetDeptCode(this.objPrincipal, p_sysCode, p_parmCode, out strRst, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetDeptCode(this.objPrincipal, p_sysCode, p_parmCode, out strRst, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -103,7 +103,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc>();
 
-                lngRes = dclService.m_lngGetAllNurseunitDeptMaping(this.objPrincipal, out p_dtResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetAllNurseunitDeptMaping(this.objPrincipal, out p_dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -137,7 +137,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 // The service takes the arguments in another order: out sequence first, then unit,
                 // department, operator and machine last. All are strings, so a swapped pair
                 // compiles without warning.
-                lngRes = dclService.m_lngAddNurseunitDeptMaping(this.objPrincipal, out p_strSeq, p_strNurseunitId, p_strDeptId, p_strOperatorId, p_strMachine, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);                
+                lngRes = dclService.m_lngAddNurseunitDeptMaping(this.objPrincipal, out p_strSeq, p_strNurseunitId, p_strDeptId, p_strOperatorId, p_strMachine, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);                
             }
             catch (Exception objEx)
             {
@@ -167,7 +167,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
 
                 // Table name, field name and lookup value go to the service unchanged; this
                 // wrapper does no checking of them.
-                lngRes = dclService.m_lngGetOneRecordTimestampByX(this.objPrincipal, p_tableName, p_fieldName, p_findId, out p_dtResult, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngGetOneRecordTimestampByX(this.objPrincipal, p_tableName, p_fieldName, p_findId, out p_dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -199,7 +199,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc>();
 
-                lngRes = dclService.m_lngRemoveNurseunitDeptMaping(this.objPrincipal, p_strSeq, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngRemoveNurseunitDeptMaping(this.objPrincipal, p_strSeq, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -232,7 +232,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 //获得服务端代理
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc>();
 
-                lngRes = dclService.m_lngRemoveNurseunitDeptMaping(this.objPrincipal, p_strSeq, p_strDeptId, p_strNurseunitId, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngRemoveNurseunitDeptMaping(this.objPrincipal, p_strSeq, p_strDeptId, p_strNurseunitId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -266,7 +266,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 dclService = (Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc)jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Nurse.Dict.Svc.Inf_clsNurseunitDeptRelSvc>();
 
                 // Both strings go through unchanged; no check for empty values is done here.
-                lngRes = dclService.m_lngUpdateMachine(this.objPrincipal, p_strUnitID, p_strMachine, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = dclService.m_lngUpdateMachine(this.objPrincipal, p_strUnitID, p_strMachine, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {

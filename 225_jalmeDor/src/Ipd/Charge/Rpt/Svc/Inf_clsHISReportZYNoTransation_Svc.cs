@@ -26,7 +26,7 @@ namespace Ipd.Charge.Rpt.Svc
         /// Both arguments are ref. The caller must assign them before the call, and the callee may
         /// replace either one.
         /// </summary>
-        System.Int64 m_lngGetGroupInComeByDoctor(IPrincipal p_objPrincipal, ref clsGroupInComeByDoctorOrArea_VO objvalue_Param, ref System.Data.DataTable dtbResult, string p_strHjalririaID);
+        System.Int64 m_lngGetGroupInComeByDoctor(IPrincipal p_objPrincipal, ref com.obsania.jalmeDor.ValueObject.clsGroupInComeByDoctorOrArea_VO objvalue_Param, ref System.Data.DataTable dtbResult, string p_strHjalririaID);
         System.Int64 m_lngFindArea(IPrincipal p_objPrincipal, String strCode, out clsBIHArea[] arrArea,string p_strHjalririaID);
         System.Int64 m_lngGetPayTypeInfo(IPrincipal p_objPrincipal, out DataTable dt,string p_strHjalririaID);
         /// <summary>
@@ -228,7 +228,7 @@ namespace Ipd.Charge.Rpt.Svc
         System.Int64 m_lngHemodialysisReport(IPrincipal p_objPrincipal, string p_strBeginYear, string p_strEndYear, string p_strBeginDate, string p_strEndDate, int p_intDateType, int p_intDiagnoseType, out DataTable p_dtbResult, string p_strHjalririaID);
 
         //月底医师医嘱统计统计报表
-        System.Int64 m_lngGetOPChargeDoctor(IPrincipal p_objPrincipal, out Dictionary<string, clsDoctorMedChargeRatio> p_gdicOPDoctorCharge, string p_strBeginDate, string p_strEndDate, List<string> p_glsOPMedCateID, List<string> p_glsIPMedCateID, string p_strHjalririaID);
+        System.Int64 m_lngGetOPChargeDoctor(IPrincipal p_objPrincipal, out Dictionary<string, jalmeDor.Opd.ValueObject.clsDoctorMedChargeRatio> p_gdicOPDoctorCharge, string p_strBeginDate, string p_strEndDate, List<string> p_glsOPMedCateID, List<string> p_glsIPMedCateID, string p_strHjalririaID);
         /// <summary>
         /// The dictionary is an out argument, so the callee creates it. The caller supplies only
         /// the doctor ID list.

@@ -56,8 +56,8 @@ namespace Ipd.Charge.Rpt.Svc
 			/// <summary>
 			/// This has an overload that adds a department ID.
 			/// </summary>
-			long m_lngTrialBalanceByPatientRegID(IPrincipal p_objPrincipal, string p_strRegesterID, out jalmeDor.Ipd.ValueObject.clsYBPatientChargeInfo_VO p_objYBChargeInfo, string p_strHjalririaID);
-			long m_lngTrialBalanceByPatientRegID(IPrincipal p_objPrincipal, string p_strRegesterID, string p_strDeptID, out jalmeDor.Ipd.ValueObject.clsYBPatientChargeInfo_VO p_objYBChargeInfo, string p_strHjalririaID);
+			long m_lngTrialBalanceByPatientRegID(IPrincipal p_objPrincipal, string p_strRegesterID, out jalmeDor.Ins.ValueObject.clsYBPatientChargeInfo_VO p_objYBChargeInfo, string p_strHjalririaID);
+			long m_lngTrialBalanceByPatientRegID(IPrincipal p_objPrincipal, string p_strRegesterID, string p_strDeptID, out jalmeDor.Ins.ValueObject.clsYBPatientChargeInfo_VO p_objYBChargeInfo, string p_strHjalririaID);
 			/// <summary>
 			/// Both outputs use value objects from the Ins namespace, not Ipd.
 			/// </summary>

@@ -1,5 +1,4 @@
 using System.Security.Principal;
-using ValueObject;
 using System.Data;
 
 namespace Ipd.Pharmacy.Rpt.Svc

@@ -1,6 +1,5 @@
 using System.Security.Principal;
 using System.Data;
-using ValueObject;
 using System;
 
 namespace Ipd.Pharmacy.Rpt.Svc

@@ -1,6 +1,5 @@
 using System;
 using System.Security.Principal;
-using ValueObject;
 using System.Data;
 
 namespace Ipd.Pharmacy.Rpt.Svc

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Data;
 using System.Security.Principal;
-using ValueObject;
 using System.Collections.Generic;
 using System;
 

@@ -212,7 +212,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                             DateTime.TryParse(dtbResult.Rows[i]["入院时间"].ToString(), out StartTime);
                                             if (dtbResult.Rows[i]["出院时间"] != DBNull.Value)
                                                 DateTime.TryParse(dtbResult.Rows[i]["出院时间"].ToString(), out EndTime);
-                                            clsGlobalValueTool.m_mthGetInHjalririaDays(StartTime, EndTime, ref day, ref hour, ref minute);
+                                            clsGlobalValueTool.m_mthGetInHjalririaDays(StartTime, EndTime, out day, out hour, out minute);
                                             // A negative day count is stored as 1. Zero stays 0.
                                             dtbResult.Rows[i]["住院天数"] = (day <0? 1 : day);
                                         }

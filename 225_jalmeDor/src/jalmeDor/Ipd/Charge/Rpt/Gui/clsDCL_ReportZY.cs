@@ -9,7 +9,6 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Rpt.Std;
 using Ipd.Charge.Rpt.Svc;
 
 
@@ -42,7 +41,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         #endregion
 
         #region 收入业绩业绩分析按医生查询
-        public long m_lngGetGroupInComeByDoctor(ref clsGroupInComeByDoctorOrArea_VO objvalue_Param, ref DataTable dtbResult)
+        public long m_lngGetGroupInComeByDoctor(ref com.obsania.jalmeDor.ValueObject.clsGroupInComeByDoctorOrArea_VO objvalue_Param, ref DataTable dtbResult)
         {
             long lngRes = 0;
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
@@ -55,7 +54,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         #endregion
 
         #region 收入业绩业绩分析按病区查询
-        public long m_lngGetGroupInComeByArea(ref clsGroupInComeByDoctorOrArea_VO objvalue_Param, ref DataTable dtbResult)
+        public long m_lngGetGroupInComeByArea(ref com.obsania.jalmeDor.ValueObject.clsGroupInComeByDoctorOrArea_VO objvalue_Param, ref DataTable dtbResult)
         {
             long lngRes = 0;
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
@@ -996,7 +995,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         /// <param name="p_glsOPMedCateID">门诊类目数组</param>
         /// <param name="p_glsIPMedCateID">住院类目数组</param>
         /// <returns></returns>
-        public long m_lngGetOPChargeDoctor(out Dictionary<string, clsDoctorMedChargeRatio> p_gdicOPDoctorCharge, string p_strBeginDate, string p_strEndDate, List<string> p_glsOPMedCateID, List<string> p_glsIPMedCateID)
+        public long m_lngGetOPChargeDoctor(out Dictionary<string, jalmeDor.Opd.ValueObject.clsDoctorMedChargeRatio> p_gdicOPDoctorCharge, string p_strBeginDate, string p_strEndDate, List<string> p_glsOPMedCateID, List<string> p_glsIPMedCateID)
         {
             Inf_clsHISReportZYNoTransation_Svc m_objRpt = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
             // The output dictionary is the first parameter, ahead of the inputs, in both this

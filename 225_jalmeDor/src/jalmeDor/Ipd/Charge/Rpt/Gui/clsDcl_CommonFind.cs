@@ -75,7 +75,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 try
                 {
                     objSvc = clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
-                    ret = objSvc.m_lngGetPatientinfo(objPrincipal,SqlWhereZY,Status, IsIncludeMZ, SqlWhereMZ,CommonQueryDate_VO, ref dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    ret = objSvc.m_lngGetPatientinfo(objPrincipal,SqlWhereZY,Status, IsIncludeMZ, SqlWhereMZ,CommonQueryDate_VO, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
                 catch (Exception ex)
                 {

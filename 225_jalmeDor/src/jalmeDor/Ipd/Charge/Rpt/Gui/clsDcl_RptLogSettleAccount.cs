@@ -3,7 +3,6 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
     using jalmeDor.Base.Gui;
     using jalmeDor.Base.ObjectGenerator;
     using jalmeDor.Base.ValueObject;
-    using jalmeDor.Base.Wts;
     using global::Ipd.Charge.Rpt.Svc;
     using jalmeDor.Pub.Utility;
     using System;

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using jalmeDor;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Ins.ValueObject;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ipd.Patient.Gui;
 using Ipd.Charge.Rpt.Svc;
-using jalmeDor.Ipd.Print.Invoice.Gui;
 using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Gui

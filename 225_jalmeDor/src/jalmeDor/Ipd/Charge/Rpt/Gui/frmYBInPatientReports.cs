@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Global.Info;
 using jalmeDor;
 using System.Data;
-using jalmeDor.Ipd.Base.Info;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Gui
 {

@@ -9,7 +9,6 @@ using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Rpt.Gui;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ipd.Print.Invoice.Gui;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Ipd.ValueObject;
 

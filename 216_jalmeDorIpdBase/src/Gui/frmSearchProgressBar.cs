@@ -1,0 +1,19 @@
+using jalmeDor.Pub.Utility;
+
+namespace jalmeDor.Ipd.Base.Gui
+{
+    /// <summary>
+    /// 住院查询进度提示窗：Pub.Utility 的 frmQueryProgressBar，m_mthShowWindow 显示标题和提示文字(不阻塞调用者)，完成后调用者关闭
+    /// </summary>
+    public class frmSearchProgressBar : frmQueryProgressBar
+    {
+        /// <summary>
+        /// 更新提示内容
+        /// </summary>
+        /// <param name="p_strContent">提示内容</param>
+        public void m_mthSetContent(string p_strContent)
+        {
+            this.m_mthShowWindow(this.Text, p_strContent);
+        }
+    }
+}

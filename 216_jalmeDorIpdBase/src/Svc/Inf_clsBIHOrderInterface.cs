@@ -1,0 +1,45 @@
+using System.Data;
+using System.Security.Principal;
+
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Ipd.ValueObject;
+
+namespace jalmeDor.Ipd.Base.Svc
+{
+    /// <summary>
+    /// 住院医嘱对外接口中间件(出院带药、在院信息、医嘱查询、长嘱是否停止、未执行医嘱)
+    /// </summary>
+    [ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsBIHOrderInterface")]
+    public interface Inf_clsBIHOrderInterface
+    {
+        /// <summary>
+        /// 取病人的出院带药医嘱
+        /// </summary>
+        long m_lngGetOutOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out DataTable p_dtOutOrder, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取病人的在院信息
+        /// </summary>
+        long m_lngGetBeInHjalririaInfo(IPrincipal p_objPrincipal, string p_strPatientID, out DataTable p_dtbResult, string p_strHjalririaID);
+
+        /// <summary>
+        /// 按入院登记号取医嘱
+        /// </summary>
+        long GetOrderByRegisterId(IPrincipal p_objPrincipal, string p_strRegisterID, out clsBIHOrder[] p_arrOrder, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取医嘱分类(出院带药)
+        /// </summary>
+        long m_lngGetAidOrderCate(IPrincipal p_objPrincipal, string p_strText, out clsT_aid_bih_ordercate_VO[] p_objResultArr, string p_strHjalririaID);
+
+        /// <summary>
+        /// 是否有未停的长期医嘱(结果在 p_blnHave)
+        /// </summary>
+        long m_lngGetNotStopLongOrderByRegisterID(IPrincipal p_objPrincipal, string p_strRegisterID, out bool p_blnHave, string p_strHjalririaID);
+
+        /// <summary>
+        /// 未执行医嘱的条数和明细
+        /// </summary>
+        long m_lngGetNotExecuteOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out int p_intCount, out DataTable p_dtbResult, string p_strHjalririaID);
+    }
+}
