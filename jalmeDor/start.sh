@@ -7,5 +7,7 @@ bash jalmeDor/install.sh
 bash db/start.sh
 dotnet build jalmeDor.sln -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
+# The program's dates and texts follow a Chinese (zh-CN) system culture, as on the clients it was written for.
+export LANG=zh_CN.UTF-8
 cd bin
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono jalmeDor.exe; else exec mono jalmeDor.exe; fi

@@ -7,7 +7,7 @@ bash db/start.sh
 dotnet build jalmeDor.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 cp -u "$runner"/xunit.* bin/
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=zh_CN.UTF-8
 run=(mono bin/xunit.console.exe bin/jalmeDor.Tests.dll -xml bin/TestResults.xml -noshadow -parallel none)
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
 set +e; "${run[@]}"; rc=$?; set -e
