@@ -1022,3 +1022,29 @@ create table if not exists t_opr_recipesend (
     hjalririaid_chr  varchar(10) not null,
     primary key (sid_int, hjalririaid_chr)
 );
+
+-- 电子健康卡 (205, svc/Valrilor.ElecHealthCode.Svc)
+create table if not exists t_opr_elechealthcode_bind (
+    patientid_chr    varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    erhccardno_vchr  varchar(100),
+    empi_vchr        varchar(100),
+    qrcode_vchr      varchar(500),
+    binddate_dat     timestamp(0),
+    primary key (patientid_chr, hjalririaid_chr)
+);
+create table if not exists t_bse_elechealth_terminal (
+    terminalcode         varchar(50) not null,
+    hjalririaid_chr      varchar(10) not null,
+    terminalname         varchar(100),
+    terminaltype         varchar(50),
+    serialnumber         varchar(100),
+    departmentcode       varchar(20),
+    departmentname       varchar(100),
+    installationpositior varchar(200),
+    remark               varchar(500),
+    terminalunit         varchar(100),
+    machinename          varchar(100),
+    terminalmodelnum     varchar(100),
+    primary key (terminalcode, hjalririaid_chr)
+);

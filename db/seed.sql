@@ -494,3 +494,18 @@ values
     ('0000001', '1721', '0000001'),
     ('0000001', '1722', '0000001')
 on conflict do nothing;
+
+-- 对外接口: 发票信息上报 (212), 电子健康卡设置 (205)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2510', '0000001', '发票信息上报', 'Valrilor.SymeRex.Gui.dll', 'jalmeDor.Valrilor.SymeRex.Gui.frmInvoiceReport', 'Show', 0, 0, 1, 2, 1, '2500', 0, '发票信息上报(青岛)'),
+    ('2511', '0000001', '电子健康卡设置', 'Valrilor.ElecHealthCode.Gui.dll', 'jalmeDor.Valrilor.ElecHealthCode.Gui.frmElecHealthCodeConfig', 'Show', 0, 0, 1, 3, 1, '2500', 0, '电子健康卡接口参数与终端注册')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2510', '0000001'),
+    ('0000001', '2511', '0000001')
+on conflict do nothing;

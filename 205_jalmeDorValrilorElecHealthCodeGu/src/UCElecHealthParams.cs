@@ -1,4 +1,3 @@
-using jalmeDor.CommonDataView.Base.BingTao;
 using System;
 using System.Data;
 using System.Linq;

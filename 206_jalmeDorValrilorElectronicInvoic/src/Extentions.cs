@@ -35,5 +35,29 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
 
 
         #endregion
+
+        #region ToDecimal / ToDateTime
+
+        /// <summary>
+        /// 转为 decimal：null、DBNull 或空串为 0
+        /// </summary>
+        public static decimal ToDecimal(this object obj)
+        {
+            if (obj == null || obj is DBNull || string.IsNullOrWhiteSpace(obj.ToString()))
+            {
+                return 0;
+            }
+            return Convert.ToDecimal(obj);
+        }
+
+        /// <summary>
+        /// 转为 DateTime
+        /// </summary>
+        public static DateTime ToDateTime(this object obj)
+        {
+            return Convert.ToDateTime(obj);
+        }
+
+        #endregion
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using jalmeDor.Valrilor.SymeRex.ValueObject;
 using System.Collections;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 using System.Data;
 using Newtonsoft.Json.Linq;
 using System.Timers;
