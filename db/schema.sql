@@ -1048,3 +1048,33 @@ create table if not exists t_bse_elechealth_terminal (
     terminalmodelnum     varchar(100),
     primary key (terminalcode, hjalririaid_chr)
 );
+
+-- 病历审核: 审核组, 组员, 科室审核流程 (105, svc/Emr.CheckRoom.Svc)
+create table if not exists t_emr_reviewgroup (
+    groupid_chr      varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    name_vchr        varchar(100),
+    remark_vchr      varchar(200),
+    level_int        numeric(2) default 0,
+    primary key (groupid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_reviewgrouprel (
+    relid_chr        varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    groupid_chr      varchar(20) not null,
+    empid_chr        varchar(10) not null,
+    primary key (relid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_reviewflow (
+    reviewflowid_chr varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    deptid_chr       varchar(10),
+    fstgroupid_chr   varchar(20),
+    secgroupid_chr   varchar(20),
+    thdgroupid_chr   varchar(20),
+    remark_vchr      varchar(200),
+    primary key (reviewflowid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_reviewgroup;
+create sequence if not exists seq_emr_reviewgrouprel;
+create sequence if not exists seq_emr_reviewflow;

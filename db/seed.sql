@@ -509,3 +509,18 @@ values
     ('0000001', '2510', '0000001'),
     ('0000001', '2511', '0000001')
 on conflict do nothing;
+
+-- 电子病历: 审核用户设置, 审核流程设置 (105; WPF content, which Mono cannot show)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1550', '0000001', '审核用户设置', 'Emr.CheckRoom.Gui.dll', 'Emr.CheckRoom.Gui.frmEmrUserGroupRelation', 'Show', 0, 0, 1, 50, 1, '1500', 0, '病历审核医师组与组员'),
+    ('1551', '0000001', '审核流程设置', 'Emr.CheckRoom.Gui.dll', 'Emr.CheckRoom.Gui.frmEmrReviewFlow', 'Show', 0, 0, 1, 51, 1, '1500', 0, '科室病历审核流程')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1550', '0000001'),
+    ('0000001', '1551', '0000001')
+on conflict do nothing;

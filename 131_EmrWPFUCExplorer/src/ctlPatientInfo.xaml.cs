@@ -6,13 +6,11 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using jalmeDor;
-using jalmeDor.Base.ValueObject.Enum;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject.SystemModule;
-using jalmeDor.Base.ValueObject.SystemManager;
-using jalmeDor.Base.Global.ValueObject;
 using jalmeDor.Emr.ValueObject;
+using jalmeDor.Emr.PatientManage.Gui;
 
 namespace Emr.WPFUCExplorer
 {
