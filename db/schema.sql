@@ -1078,3 +1078,36 @@ create table if not exists t_emr_reviewflow (
 create sequence if not exists seq_emr_reviewgroup;
 create sequence if not exists seq_emr_reviewgrouprel;
 create sequence if not exists seq_emr_reviewflow;
+
+-- 自定义报表 (034, svc/Base.CustomReport.Svc)
+create table if not exists pbreport_category (
+    seq_int          numeric(10) not null primary key,
+    catename_vchr    varchar(50),
+    parentseq_int    numeric(10) default 0
+);
+create table if not exists pbreport (
+    seq_int          numeric(10) not null primary key,
+    reportname_vchr  varchar(100),
+    pblpath_vchr     varchar(500),
+    pblname_vchr     varchar(100),
+    dwobjname_vchr   varchar(100),
+    sqldesc_vchr     varchar(4000),
+    cateseq_int      numeric(10),
+    textpercent_vchr numeric(5) default 100,
+    pagepercent_vchr numeric(5) default 100,
+    needruler_int    numeric(1) default 1
+);
+create table if not exists pbreport_ctl (
+    seq_int           numeric(10) not null primary key,
+    report_int        numeric(10) not null,
+    ctlorder_int      numeric(5),
+    ctlclassname_vchr varchar(100),
+    ctlname_vchr      varchar(100),
+    location_vchr     varchar(50),
+    size_vchr         varchar(50),
+    text_vchr         varchar(500),
+    value_vchr        varchar(500)
+);
+-- 病人报告查询 (050, svc/Base.PatientReport.Svc)
+alter table t_bse_patient add column if not exists govcard_chr varchar(50);
+alter table t_bse_patient add column if not exists difficulty_vchr varchar(100);

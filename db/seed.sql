@@ -524,3 +524,18 @@ values
     ('0000001', '1550', '0000001'),
     ('0000001', '1551', '0000001')
 on conflict do nothing;
+
+-- 系统管理: 自定义报表设计 (034), 病人报告查询 (050; its EMR view is WPF, which Mono cannot show)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1011', '0000001', '自定义报表设计', 'Base.CustomReport.Gui.dll', 'jalmeDor.Base.CustomReport.Gui.frmDesignForm', 'Show', 0, 0, 1, 11, 1, '1000', 0, '自定义报表设计'),
+    ('1012', '0000001', '病人报告查询', 'Base.PatientReport.Gui.dll', 'jalmeDor.Base.PatientReport.Gui.frmShowReports', 'Show', 0, 0, 1, 12, 1, '1000', 0, '病人报告查询')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1011', '0000001'),
+    ('0000001', '1012', '0000001')
+on conflict do nothing;

@@ -31,6 +31,7 @@ using System.Diagnostics;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Linq;
+using clsRISImageInfo = jalmeDor.Ris.ValueObject.clsRISImageInfo;
 namespace jalmeDor.Base.PatientReport.Gui
 {
     public class clsCtl_ShowReports : clsController_Base
@@ -243,7 +244,7 @@ namespace jalmeDor.Base.PatientReport.Gui
                     if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.qualaria
                         || clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.quavafen)
                     {
-                        jalmeDor.Ehr.Allcase.Print.clsInitEHRModule objInitEHRModule = new jalmeDor.Ehr.Allcase.Print.clsInitEHRModule();
+                        dynamic objInitEHRModule = Assembly.LoadFrom(Application.StartupPath + "\\Ehr.Allcase.Print.dll").CreateInstance("jalmeDor.Ehr.Allcase.Print.clsInitEHRModule");
                         objInitEHRModule.ObjParam = parm;
                         clsDataBase objBase = (clsDataBase)arList[arList.Count - 1];
                         objInitEHRModule.m_mthAddToNodes(ref arList, objBase);
@@ -1220,7 +1221,7 @@ namespace jalmeDor.Base.PatientReport.Gui
         public void m_mthRefreshPrintView()
         {
             m_lstPrintImageID = new List<string>();
-            foreach (Control item in m_objViewer.pnlImageList.Controls)
+            foreach (System.Windows.Forms.Control item in m_objViewer.pnlImageList.Controls)
             {
 
                 if (item is CheckBox)
@@ -1324,7 +1325,7 @@ namespace jalmeDor.Base.PatientReport.Gui
                     // value makes int.Parse throw into the outer catch, which shows the message.
                     if (!string.IsNullOrWhiteSpace(m_strImageFormOSS) && m_strImageFormOSS != "0")
                     {
-                        ObjectStorage = GARROTRAObjectStorageTool.Create(int.Parse(m_strImageFormOSS), null);
+                        ObjectStorage = GARROTRAObjectStorageTool.Create(int.Parse(m_strImageFormOSS));
                     }
 
                     // index and imageCount advance before the skip checks, so "picN" names keep

@@ -48,7 +48,7 @@ namespace jalmeDor.Base.PatientReport.Gui
                 if (strInfectionFlag == "1")
                 {
                     //调用数据接口
-                    Inf_clsShowReportsSvc Inf_clsShowReportsSvc = clsServiceProxyFactory.Create<Inf_clsShowReportsSvc>();
+                    jalmeDor.Base.PatientReport.Gui.Inf_clsShowReportsSvc Inf_clsShowReportsSvc = clsServiceProxyFactory.Create<jalmeDor.Base.PatientReport.Gui.Inf_clsShowReportsSvc>();
                     lngRes = Inf_clsShowReportsSvc.m_lngGet3rdLisInfo(objP.strPatientID, p_strHjalririaId, out objOutDT, 6);
                 }
                 else
