@@ -539,3 +539,20 @@ values
     ('0000001', '1011', '0000001'),
     ('0000001', '1012', '0000001')
 on conflict do nothing;
+
+-- 健康档案: 慢病报告卡 (097)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1450', '0000001', '健康档案', null, null, null, 0, 0, 0, 15, 1, null, 0, '健康档案'),
+    ('1451', '0000001', '慢病报告卡', 'Ehr.ChronicDiseases.Gui.dll', 'jalmeDor.Ehr.ChronicDiseases.Gui.frmChronicDiseasesReportcard', 'Show', 0, 0, 1, 1, 1, '1450', 0, '慢病报告卡'),
+    ('1452', '0000001', '慢病报告卡查询', 'Ehr.ChronicDiseases.Gui.dll', 'jalmeDor.Ehr.ChronicDiseases.Gui.frmChronicReportView', 'Show', 0, 0, 1, 2, 1, '1450', 0, '慢病报告卡查询')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1450', '0000001'),
+    ('0000001', '1451', '0000001'),
+    ('0000001', '1452', '0000001')
+on conflict do nothing;

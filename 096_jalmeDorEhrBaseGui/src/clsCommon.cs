@@ -42,7 +42,7 @@ namespace jalmeDor.Ehr.Base.Gui
         /// dictseqid_chr,dictname_vchr,dictkind_chr
         ///</param>
         /// <returns></returns>
-        public static string m_strGetDictIDByName(DataTable p_dt, string p_strName, string p_strKind,string [] p_strfieldArr)
+        public static string m_strGetDictIDByName(DataTable p_dt, string p_strName, string p_strKind,string [] p_strfieldArr = null)
         {
             // A missing table, name or kind yields an empty string, as does a lookup with no
             // match.
@@ -454,7 +454,7 @@ namespace jalmeDor.Ehr.Base.Gui
         /// <param name="p_objActiveControl">当前焦点</param>
         /// <param name="p_objKeyData">键值</param>
         /// <param name="p_objKeys">需要屏蔽的键值</param>
-        public static void m_mthProcessCmdKey(Control p_objActiveControl,Keys p_objKeyData,Keys[] p_objKeys)
+        public static void m_mthProcessCmdKey(Control p_objActiveControl,Keys p_objKeyData,params Keys[] p_objKeys)
         {
             bool blnKey = false;
             

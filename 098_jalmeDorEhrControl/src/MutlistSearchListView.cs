@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Ehr.Base.Svc;
+using jalmeDor.Ehr.Base.Gui;
 
 namespace jalmeDor.Ehr.Control
 {
@@ -12,9 +12,9 @@ namespace jalmeDor.Ehr.Control
 
         public long m_lngGetData(string p_strSQL, out DataTable dtbtest)
         {
-            clsCommonQuery l_dclCommonQuery = (clsCommonQuery)clsObjectGenerator.objCreatorObjectByType(typeof(clsCommonQuery));
+            Inf_clsCommonQuery l_dclCommonQuery = clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
             // Runs the query under the shared principal and returns the service's result code.
-            return l_dclCommonQuery.m_lngGetData(clsShare.s_objPrincipal, p_strSQL, out dtbtest);
+            return l_dclCommonQuery.m_lngGetData(this.objPrincipal, p_strSQL, out dtbtest);
         }
 
         /// <summary>

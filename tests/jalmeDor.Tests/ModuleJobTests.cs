@@ -8,6 +8,8 @@ using jalmeDor.Lis.ValueObject;
 using jalmeDor.Mt.Lis.Utility;
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Pe.Rpt.Gui;
+using jalmeDor.Valrilor.ElectronicInvoice;
+using jalmeDor.Valrilor.ElectronicInvoice.ValueObject;
 using Xunit;
 
 namespace jalmeDor.Tests
@@ -69,6 +71,31 @@ namespace jalmeDor.Tests
             File.WriteAllText(strFile, "abc");
             Assert.Equal("14418015260210791762141506312540225127114", HashHelper.strGetHashValue(strFile));
             Assert.Null(HashHelper.strGetHashValue(strFile + ".missing"));
+        }
+
+        [Fact]
+        public void ElectronicInvoicePayerIsAnOrganisationOnlyForAValidCreditCode()
+        {
+            Assert.Equal("2", ConvertUtil.PayerType("91350100M000100Y43"));
+            Assert.Equal("1", ConvertUtil.PayerType("91350100M000100Y44"));
+            Assert.Equal("1", ConvertUtil.PayerType("440101199001011234"));
+            Assert.Equal("1", ConvertUtil.PayerType(null));
+        }
+
+        [Fact]
+        public void ElectronicInvoiceRefundLinesAreNettedIntoChargeLines()
+        {
+            List<chargeDetail> lstDetail = new List<chargeDetail>
+            {
+                new chargeDetail { chargeCode = "A", number = 2, amt = 10.00m, selfAmt = 10.00m },
+                new chargeDetail { chargeCode = "A", number = 1, amt = -3.00m, selfAmt = -3.00m },
+                new chargeDetail { chargeCode = "B", number = 1, amt = -1.00m, selfAmt = -1.00m }
+            };
+            List<chargeDetail> lstResult = ConvertUtil.ReCalcRounding(lstDetail);
+            Assert.Single(lstResult);
+            Assert.Equal(6.00m, lstResult[0].amt);
+            Assert.Equal(3.0000m, lstResult[0].std);
+            Assert.Empty(ConvertUtil.ReCalcRounding(new List<chargeDetail> { new chargeDetail { number = 1, amt = -2m } }));
         }
     }
 }

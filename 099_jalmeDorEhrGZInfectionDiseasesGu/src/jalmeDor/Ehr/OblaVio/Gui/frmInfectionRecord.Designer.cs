@@ -1,4 +1,4 @@
-namespace jalmeDor.Ehr.OblaVio.Gui
+namespace jalmeDor.Ehr.GZInfectionDiseases.Gui
 {
     partial class frmInfectionRecord
     {
