@@ -87,7 +87,7 @@ namespace Common.WeChat
                             // devlogPsw and sEncodingAESKey all read the same base-config row but
                             // do not share the result. Only the returned table decides what
                             // happens next.
-                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(out objDT, m_strHjalririaID);
                             // Only a null or empty table falls back to web.config. A row whose
                             // token column is DBNull yields "" and stops there. When several rows
                             // come back, only the first is read.
@@ -149,7 +149,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _devlopID = objDT.Rows[0]["appid"] == DBNull.Value ? "" : objDT.Rows[0]["appid"].ToString(); //微信公众平台需要开发者ID
@@ -215,7 +215,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _devlogPsw = objDT.Rows[0]["appsecret"] == DBNull.Value ? "" : objDT.Rows[0]["appsecret"].ToString(); //微信公众平台需要开发者密钥
@@ -285,7 +285,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatBaseConfigByHjalririaID(out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _sEncodingAESKey = objDT.Rows[0]["encodingaeskey"] == DBNull.Value ? "" : objDT.Rows[0]["encodingaeskey"].ToString(); //微信公众平台需要EncodingAESKey
@@ -354,7 +354,7 @@ namespace Common.WeChat
                             System.Data.DataTable objDT = null;
                             // The first argument selects the template. If no row comes back for
                             // it, the value is taken from web.config instead.
-                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_OpdCharge", ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_OpdCharge", out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _strJiaoFeiChengGongID = objDT.Rows[0]["templateid_vchr"] == DBNull.Value ? "" : objDT.Rows[0]["templateid_vchr"].ToString();
@@ -404,7 +404,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_BuyCard", ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_BuyCard", out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _strBuyCardSendInfo = objDT.Rows[0]["templateid_vchr"] == DBNull.Value ? "" : objDT.Rows[0]["templateid_vchr"].ToString();
@@ -452,7 +452,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_OpdRefund", ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_OpdRefund", out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _strOpdRefundSendInfo = objDT.Rows[0]["templateid_vchr"] == DBNull.Value ? "" : objDT.Rows[0]["templateid_vchr"].ToString();
@@ -503,7 +503,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_GuaHao", ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_GuaHao", out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _strGuaHaoSendInfo = objDT.Rows[0]["templateid_vchr"] == DBNull.Value ? "" : objDT.Rows[0]["templateid_vchr"].ToString();
@@ -554,7 +554,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_ShiPinTongFenvelio", ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_ShiPinTongFenvelio", out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _strShiPinSendInfo = objDT.Rows[0]["templateid_vchr"] == DBNull.Value ? "" : objDT.Rows[0]["templateid_vchr"].ToString();
@@ -602,7 +602,7 @@ namespace Common.WeChat
                                 m_objDomain = new WcfBiz.clsCtl_HjalririaConfig();
                             }
                             System.Data.DataTable objDT = null;
-                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_CancelRegister", ref objDT, m_strHjalririaID);
+                            long lngRes = m_objDomain.m_lngGetWechatTemplateByHjalririaID("TemplateId_CancelRegister", out objDT, m_strHjalririaID);
                             if (objDT != null && objDT.Rows.Count > 0)
                             {
                                 _strCancelRegisterSendInfo = objDT.Rows[0]["templateid_vchr"] == DBNull.Value ? "" : objDT.Rows[0]["templateid_vchr"].ToString();

@@ -377,7 +377,7 @@ namespace Common.WeChat
 
                 clsCtl_HjalririaConfig objclsCtl_HjalririaConfig = new clsCtl_HjalririaConfig();
                 DataTable dt = null;
-                long lngRes = objclsCtl_HjalririaConfig.m_lngGetWechatToken(ref dt);
+                long lngRes = objclsCtl_HjalririaConfig.m_lngGetWechatToken(out dt);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     try
@@ -504,7 +504,7 @@ namespace Common.WeChat
                             && !string.IsNullOrWhiteSpace(strHjalririaID) && strHjalririaID != "0")
                         {
                             string strHjalririaName = "";
-                            objclsCtl_HjalririaConfig.m_lngGetHjalririaNameByHjalririaID(ref strHjalririaName, strHjalririaID);
+                            objclsCtl_HjalririaConfig.m_lngGetHjalririaNameByHjalririaID(out strHjalririaName, strHjalririaID);
 
                             if (!string.IsNullOrWhiteSpace(strHjalririaName))
                             {
@@ -512,7 +512,7 @@ namespace Common.WeChat
                                 nodeEventKey.AppendChild(xmlDoc.CreateCDataSection
                                     (string.Format("qrscene_hsid={0}&hsname={1}", strHjalririaID, strHjalririaName)));
 
-                                string strRes = wxcommon.ConvertXmlToString(xmlDoc);
+                                sMsg = wxcommon.ConvertXmlToString(xmlDoc);
                             }
 
                         }

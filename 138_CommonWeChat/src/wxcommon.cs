@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using System.Data;
 using WcfBiz;
 using jalmeDor.Pub.CryptographyLib;
+using WxPayAPI;
 
 namespace Common.WeChat
 {

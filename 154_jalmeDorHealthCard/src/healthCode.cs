@@ -8,7 +8,7 @@ using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Channels;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Pub.Utility;
+using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.HealthCard
 {

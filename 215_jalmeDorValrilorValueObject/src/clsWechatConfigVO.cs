@@ -11,5 +11,6 @@ namespace jalmeDor.Valrilor.ValueObject
         public string m_strMchID = "";
         public string m_strMchKey = "";
         public string m_strPayNotifyUrl = "";
+        public string m_strSSLCert = "";
     }
 }

@@ -265,7 +265,7 @@ namespace WxPayAPI
                             // Success needs both a positive return and a non-null object. Anything
                             // the call wrote through the ref argument on failure is replaced by
                             // the web.config values in the else branch.
-                            if (m_objDomain.m_lngGetWechatConfigByHjalririaID(ref _WeChatConfig, m_strHjalririaID) > 0
+                            if (m_objDomain.m_lngGetWechatConfigByHjalririaID(out _WeChatConfig, m_strHjalririaID) > 0
                                 && _WeChatConfig != null)
                             {
                                 wxcommon.m_mthWriteLog(string.Format("[来自数据库][WechatConfig][HjalririaID][{0}]{1}", m_strHjalririaID, _WeChatConfig.m_strHjalririaID), wxcommon.m_strLogFileName("WxPayConfigCustom"));
@@ -380,7 +380,7 @@ namespace WxPayAPI
                                 m_objDomain = new clsCtl_HjalririaConfig();
                             }
 
-                            if (m_objDomain.m_lngGetWechatIDConfigByHjalririaID(ref _WechatIDConfig, m_strHjalririaID) > 0
+                            if (m_objDomain.m_lngGetWechatIDConfigByHjalririaID(out _WechatIDConfig, m_strHjalririaID) > 0
                                 && _WechatIDConfig != null)
                             {
                                 wxcommon.m_mthWriteLog(string.Format("[来自数据库][WechatIDConfig][HjalririaID][{0}]{1}", m_strHjalririaID, _WechatIDConfig.m_strHjalririaID), wxcommon.m_strLogFileName("WxPayConfigCustom"));

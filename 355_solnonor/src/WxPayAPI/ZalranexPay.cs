@@ -396,7 +396,7 @@ namespace WxPayAPI
                         data.SetValue("pay_type", (int)pay_type);
                 }
                 else
-                    data.SetValue("pay_type", (int)Pay_Type.自费);
+                    data.SetValue("pay_type", (int)Pay_Type.现金);
                 data.SetValue("city_id", city_id);
                 data.SetValue("insurance_fee", insurance_fee);
                 data.SetValue("user_card_type", (int)user_card_type);

@@ -61,7 +61,7 @@ namespace WxPayAPI
                     {
                         if (!string.IsNullOrWhiteSpace(m_strHjalririaID))
                         {
-                            if (new WcfBiz.clsCtl_HjalririaConfig().m_lngGetWechatBaseConfigByHjalririaID(ref _p_dtResult, m_strHjalririaID) > 0)
+                            if (new WcfBiz.clsCtl_HjalririaConfig().m_lngGetWechatBaseConfigByHjalririaID(out _p_dtResult, m_strHjalririaID) > 0)
                             {
                                 if (_p_dtResult != null && _p_dtResult.Rows.Count == 1)
                                 {

@@ -87,7 +87,7 @@ namespace solnonor
                 WcfBiz.clsCtl_HjalririaConfig objHjalririaConfigCtl = new WcfBiz.clsCtl_HjalririaConfig();
                 DataTable dtb = null;
 
-                objHjalririaConfigCtl.m_lngGetHjalririaIDFromWechatBaseConfig(ref dtb);
+                objHjalririaConfigCtl.m_lngGetHjalririaIDFromWechatBaseConfig(out dtb);
                 if (dtb != null && dtb.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dtb.Rows)

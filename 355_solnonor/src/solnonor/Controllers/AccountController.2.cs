@@ -52,7 +52,7 @@ namespace solnonor.Controllers
             }
             WcfBiz.clsCtl_PatientManager m_objPatManager = new WcfBiz.clsCtl_PatientManager(accountId, phoneNo);
             DataTable dtList = null;
-            m_objPatManager.m_lngGetBindCardListInOwner(ref dtList);
+            m_objPatManager.m_lngGetBindCardListInOwner(out dtList);
 
             ViewBag.dtCardHjalririaList = dtList;
             return View();
@@ -277,12 +277,12 @@ namespace solnonor.Controllers
                     string strAccountId = HttpContext.Request.Cookies["accountId"].Value;
                     string strCardNo = "", strPatId = "";
                     clsCtl_Personal m_objPersionCtlObj = new clsCtl_Personal(strAccountId);
-                    m_objPersionCtlObj.m_lngGetDefaultPatient(ref strPatId, ref strCardNo);
+                    m_objPersionCtlObj.m_lngGetDefaultPatient(out strPatId, out strCardNo);
                     if (strCardNo != "")
                     {
                         string backMessge = "";
                         clsCtl_PatientManager m_objPatientManager = new clsCtl_PatientManager(strAccountId);
-                        m_objPatientManager.m_lngGetMyPatientCardId(strCardNo, login_hjalriria, ref backMessge);
+                        m_objPatientManager.m_lngGetMyPatientCardId(strCardNo, login_hjalriria, out backMessge);
                     }
                     else
                     {

@@ -68,7 +68,7 @@ namespace solnonor.Controllers
                     string strAccountID = "";
 
                     //验证手机号是否已注册
-                    lngRes = objAccount.CheckPhone(register_phone, ref strMessage, ref strAccountID);
+                    lngRes = objAccount.CheckPhone(register_phone, out strMessage, out strAccountID);
 
                     wxcommon.WriteLog("AjaxRegister() Test [register_phone] 验证手机号:" + register_phone, "RegisterTest");
                     wxcommon.WriteLog("AjaxRegister() Test [strMessage] 验证手机号:" + strMessage, "RegisterTest");
@@ -84,7 +84,7 @@ namespace solnonor.Controllers
 
                         if (!CheckGlobalPhoneNumber(register_phone))
                         {
-                            lngRes = objAccount.m_lngGetSMSCode(strAccountID, "REG", register_vcode, ref p_strMessage);
+                            lngRes = objAccount.m_lngGetSMSCode(strAccountID, "REG", register_vcode, out p_strMessage);
                             wxcommon.WriteLog("AjaxRegister() Test [p_strMessage] 验证验证码:" + p_strMessage, "RegisterTest");
                             wxcommon.WriteLog("AjaxRegister() Test [lngRes] 验证验证码:" + lngRes, "RegisterTest");
                         }
@@ -233,7 +233,7 @@ namespace solnonor.Controllers
 
 
                         WcfBiz.clsCtl_Personal objPersonal = new WcfBiz.clsCtl_Personal(strRegisterAccountID);
-                        objPersonal.m_lngGetDefaultPatient(ref strPatientID, ref strPatientCardID);
+                        objPersonal.m_lngGetDefaultPatient(out strPatientID, out strPatientCardID);
 
 
                         if (strPatientCardID != "")
@@ -241,7 +241,7 @@ namespace solnonor.Controllers
                             string strMessageOut = "";
 
                             WcfBiz.clsCtl_PatientManager objPManaer = new WcfBiz.clsCtl_PatientManager(strRegisterAccountID);
-                            objPManaer.m_lngGetMyPatientCardId(strPatientCardID, strInputRerationHjalririaID, ref strMessageOut);
+                            objPManaer.m_lngGetMyPatientCardId(strPatientCardID, strInputRerationHjalririaID, out strMessageOut);
                         }
                         else
                         {
@@ -288,7 +288,7 @@ namespace solnonor.Controllers
 
             wxcommon.WriteLog("AjaxCheckPhone() Test [_phone] Request" + _phone, "AccountTest");
 
-            lngRes = objAccount.CheckPhone(_phone, ref strMessage, ref strAccountID);
+            lngRes = objAccount.CheckPhone(_phone, out strMessage, out strAccountID);
 
             wxcommon.WriteLog("AjaxCheckPhone() Test [strMessage] select" + strMessage, "AccountTest");
             wxcommon.WriteLog("AjaxCheckPhone() Test [strAccountID] select" + strAccountID, "AccountTest");
@@ -302,7 +302,7 @@ namespace solnonor.Controllers
                     objResult = new { result = 1, msg = strMessage, p_CheckPhoneNumber = s_CheckPhoneNumber };
                     break;
                 case 2:
-                    lngRes = objAccount.CreateWXBindInfoByPhone(_phone, ref strAccountID);
+                    lngRes = objAccount.CreateWXBindInfoByPhone(_phone, out strAccountID);
                     wxcommon.WriteLog("AjaxCheckPhone() 预注册 strAccountID" + strAccountID, "AccountTest");
 
                     objResult = new { result = 0, msg = strMessage, p_CheckPhoneNumber = s_CheckPhoneNumber };
@@ -335,7 +335,7 @@ namespace solnonor.Controllers
 
             wxcommon.WriteLog("AjaxCheckPhoneWithoutRegister() Test [_phone] Request" + _phone, "AccountTest");
 
-            lngRes = objAccount.CheckPhone(_phone, ref strMessage, ref strAccountID);
+            lngRes = objAccount.CheckPhone(_phone, out strMessage, out strAccountID);
 
             wxcommon.WriteLog("AjaxCheckPhoneWithoutRegister() Test [strMessage] select" + strMessage, "AccountTest");
             wxcommon.WriteLog("AjaxCheckPhoneWithoutRegister() Test [strAccountID] select" + strAccountID, "AccountTest");
@@ -379,12 +379,12 @@ namespace solnonor.Controllers
 
             //验证手机号是否已注册
             WcfBiz.clsCtl_Account objAccount = new WcfBiz.clsCtl_Account();
-            objAccount.CheckPhone(phone, ref strMessage, ref strAccountID);
+            objAccount.CheckPhone(phone, out strMessage, out strAccountID);
 
             wxcommon.WriteLog("AjaxResetPassword() strAccountId: " + strAccountID, "Account");
             wxcommon.WriteLog("AjaxResetPassword() strMessage: " + phone, "Account");
 
-            long lngGetSMSCode = objAccount.m_lngGetSMSCode(strAccountID, "FLP", vcode, ref p_strMessage);
+            long lngGetSMSCode = objAccount.m_lngGetSMSCode(strAccountID, "FLP", vcode, out p_strMessage);
 
             wxcommon.WriteLog("AjaxResetPassword() p_strMessage: " + p_strMessage, "Account");
 
@@ -481,7 +481,7 @@ namespace solnonor.Controllers
             long lngGetSMSCode;
 
             WcfBiz.clsCtl_Account objAccount = new WcfBiz.clsCtl_Account();
-            lngGetSMSCode = objAccount.m_lngGetSMSCode(strAccountIdCookies, "MPP", vcode, ref p_strMessage);
+            lngGetSMSCode = objAccount.m_lngGetSMSCode(strAccountIdCookies, "MPP", vcode, out p_strMessage);
 
             if (lngGetSMSCode > 0)
             {
@@ -600,7 +600,7 @@ namespace solnonor.Controllers
 
                     //先判断当前医院ID是否存在
                     string strHjalririaName = "";
-                    long lngServerRes = new WcfBiz.clsCtl_HjalririaConfig().m_lngGetHjalririaNameByHjalririaID(ref strHjalririaName, strHjalririaID);
+                    long lngServerRes = new WcfBiz.clsCtl_HjalririaConfig().m_lngGetHjalririaNameByHjalririaID(out strHjalririaName, strHjalririaID);
 
                     if (lngServerRes > 0 && !string.IsNullOrWhiteSpace(strHjalririaName))
                     {

@@ -12,7 +12,7 @@ using jalmeDor.Opd.ValueObject;
 
 namespace solnonor.Controllers
 {
-    public class AppointmentController : Controller
+    public partial class AppointmentController : Controller
     {
         /// <summary>
         /// 预约挂号首页
@@ -98,7 +98,7 @@ namespace solnonor.Controllers
                     {
                         DataTable dtableAccountId = new DataTable();
                         WcfBiz.clsCtl_Personal objPerson = new WcfBiz.clsCtl_Personal(accountId.Value);
-                        objPerson.m_lngGetOpenId(accountId.Value, userAppId, ref dtableAccountId);
+                        objPerson.m_lngGetOpenId(accountId.Value, userAppId, out dtableAccountId);
                         if (dtableAccountId.Rows.Count == 0)
                         {
                             string openid = string.Empty;
@@ -216,7 +216,7 @@ namespace solnonor.Controllers
                     ViewBag.customhjalririaid = strSetCustomHjalririaConfig;
                     DataTable dtableTmp = new DataTable();
                     clsCtl_HjalririaConfig m_ctlHjalririaConfig = new clsCtl_HjalririaConfig();
-                    m_ctlHjalririaConfig.m_lngGetHjalririaAndChild(strSetCustomHjalririaConfig, ref dtableTmp);
+                    m_ctlHjalririaConfig.m_lngGetHjalririaAndChild(strSetCustomHjalririaConfig, out dtableTmp);
                     if (dtableTmp != null && dtableTmp.Rows.Count == 1)
                     {
                         ViewBag.CustomHis = strSetCustomHjalririaConfig;
@@ -261,7 +261,7 @@ namespace solnonor.Controllers
                 if (!string.IsNullOrEmpty(qrydeptid))
                 {
                     string strDeptName = string.Empty;
-                    new clsCtl_HjalririaConfig().m_lngGetDeptNameByDeptId(qrydeptid, ref strDeptName);
+                    new clsCtl_HjalririaConfig().m_lngGetDeptNameByDeptId(qrydeptid, out strDeptName);
                     ViewBag.deptid = qrydeptid;
                     ViewBag.deptName = strDeptName;
                 }

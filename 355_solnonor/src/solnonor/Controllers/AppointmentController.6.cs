@@ -8,7 +8,7 @@ using jalmeDor.Opd.ValueObject;
 using solnonor.Attributes;
 namespace solnonor.Controllers
 {
-    public class AppointmentController : Controller
+    public partial class AppointmentController : Controller
     {
         //付款返回方法
         [Authentication]
@@ -51,7 +51,7 @@ namespace solnonor.Controllers
                     string strDoctorPlanId = objDataRow["doctorscheduleid_vchr"] == DBNull.Value ? "" : objDataRow["doctorscheduleid_vchr"].ToString();
                     string strPatientCardId = "";
                     clsCtl_PatientManager clsCtl = new clsCtl_PatientManager(strAccountId);
-                    lngRes = clsCtl.m_lngGetMyPatientCardId(strVPId, strHjalririaID, ref strPatientCardId);
+                    lngRes = clsCtl.m_lngGetMyPatientCardId(strVPId, strHjalririaID, out strPatientCardId);
                     wxcommon.m_mthWriteLog(string.Format("[Log][RegisterResult][strPayStatus]{0} ", strPayStatus), "", "");
                     wxcommon.m_mthWriteLog(string.Format("[Log][RegisterResult][strRegisterNO]{0} ", strRegisterNO), "", "");
                     wxcommon.m_mthWriteLog(string.Format("[Log][RegisterResult][strVPId]{0} ", strVPId), "", "");

@@ -13,7 +13,7 @@ namespace solnonor.Controllers
     /// <summary>
     /// 预约检查控制器
     /// </summary>
-    public class AppointmentController : Controller
+    public partial class AppointmentController : Controller
     {
 
         #region 医生简介调用

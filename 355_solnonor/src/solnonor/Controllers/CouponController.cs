@@ -43,7 +43,7 @@ namespace solnonor.Controllers
             string strDefaultPatient = "";
             ViewBag.IsSetDefualt = true;
             string strPatientName = "";
-            ctl_p.m_lngGetDefaultPatient(ref strPatientName, ref strDefaultPatient);
+            ctl_p.m_lngGetDefaultPatient(out strPatientName, out strDefaultPatient);
             if (strDefaultPatient != "")
             {
                 Response.Cookies["defaultpatient"].Value = strDefaultPatient;
@@ -59,7 +59,7 @@ namespace solnonor.Controllers
             string strHjalririaName = "";
             DataTable dtDefualtHjalririaCouponList = null;
             DataTable dtOtherHjalririaCouponList = null;
-            ctl_p.m_lngLoadHjalririaCoupon(strDefaultPatient, strHjalririaId, ref strHjalririaName, ref dtDefualtHjalririaCouponList, ref dtOtherHjalririaCouponList);
+            ctl_p.m_lngLoadHjalririaCoupon(strDefaultPatient, strHjalririaId, out strHjalririaName, out dtDefualtHjalririaCouponList, out dtOtherHjalririaCouponList);
 
             //筛选出用户第一次就诊医院的优惠券
             clsCtl_VirtualPatient ctlVP = new clsCtl_VirtualPatient(accountId);
@@ -94,15 +94,15 @@ namespace solnonor.Controllers
 
             //获取默认就诊人ID
             string strDefaultPatient = "";
-            ctl_p.m_lngGetDefaultPatient(ref strPatientName, ref strDefaultPatient);
+            ctl_p.m_lngGetDefaultPatient(out strPatientName, out strDefaultPatient);
 
             var result = new object();
             DataTable dtHjalririaCoupon = null;
-            if (ctl_p.m_lngLoadHjalririaCoupon(strDefaultPatient, strHjalririaId, ref dtHjalririaCoupon) > 0)
+            if (ctl_p.m_lngLoadHjalririaCoupon(strDefaultPatient, strHjalririaId, out dtHjalririaCoupon) > 0)
             {
                 //获取默认就诊人信息
                 strDefaultPatient = "";
-                ctl_p.m_lngGetDefaultPatient(ref strPatientName, ref strDefaultPatient);
+                ctl_p.m_lngGetDefaultPatient(out strPatientName, out strDefaultPatient);
                 //筛选出用户第一次就诊医院的优惠券
                 clsCtl_VirtualPatient ctlVP = new clsCtl_VirtualPatient(accountId);
                 bool isFirstVisit;
@@ -317,7 +317,7 @@ namespace solnonor.Controllers
             wxcommon.WriteLog("CouponController.Index() Test [strAccountId] Request" + accountId, "CouponTest");
 
             clsCtl_Personal ctl_p = new clsCtl_Personal(accountId);
-            ctl_p.m_lngGetDefaultPatient(ref strPatientName, ref strDefaultPatient);
+            ctl_p.m_lngGetDefaultPatient(out strPatientName, out strDefaultPatient);
             if (strDefaultPatient != "")
             {
                 Response.Cookies["defaultpatient"].Value = strDefaultPatient;
@@ -339,7 +339,7 @@ namespace solnonor.Controllers
             //获取优惠券信息
             DataTable dt = null;
             code = Common.DES.DESEncrypt(code.ToUpper());
-            if (ctl_p.m_lngLoadCouponByShareCode(code, strHjalririaId, ref dt) > 0)
+            if (ctl_p.m_lngLoadCouponByShareCode(code, strHjalririaId, out dt) > 0)
             {
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -350,7 +350,7 @@ namespace solnonor.Controllers
                         {
                             string strmycloudcardexid = "";
                             clsCtl_PatientManager patient = new clsCtl_PatientManager(accountId);
-                            if (patient.m_lngGetMyPatientCardId(strDefaultPatient, strHjalririaId, ref strmycloudcardexid) < 1 || string.IsNullOrEmpty(strmycloudcardexid))
+                            if (patient.m_lngGetMyPatientCardId(strDefaultPatient, strHjalririaId, out strmycloudcardexid) < 1 || string.IsNullOrEmpty(strmycloudcardexid))
                             {
                                 wxcommon.WriteLog("AjaxGetCouponByCode() Test [m_lngGetMyPatientCardId] 领取失败-E", "CouponTest");
                                 result = new
@@ -449,7 +449,7 @@ namespace solnonor.Controllers
             string strVPId = null;
             string strPatientName = null;
             clsCtl_Personal ctlP = new clsCtl_Personal(strAccountId);
-            ctlP.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+            ctlP.m_lngGetDefaultPatient(out strPatientName, out strVPId);
 
             if (!string.IsNullOrEmpty(strVPId))
             {
@@ -496,7 +496,7 @@ namespace solnonor.Controllers
 
             //获取优惠券实体
             DataTable dtCoupon = null;
-            if (ctlP.m_lngGetCouponData(strCouponId, strHjalririaId, ref dtCoupon) < 1)
+            if (ctlP.m_lngGetCouponData(strCouponId, strHjalririaId, out dtCoupon) < 1)
             {
                 json = new
                 {
@@ -574,7 +574,7 @@ namespace solnonor.Controllers
             //领取优惠券
             string strMyCloudCardId = "";
             clsCtl_PatientManager patient = new clsCtl_PatientManager(strAccountId);
-            if (patient.m_lngGetMyPatientCardId(strVPId, strHjalririaId, ref strMyCloudCardId) < 1 || string.IsNullOrEmpty(strMyCloudCardId))
+            if (patient.m_lngGetMyPatientCardId(strVPId, strHjalririaId, out strMyCloudCardId) < 1 || string.IsNullOrEmpty(strMyCloudCardId))
             {
                 wxcommon.WriteLog("AjaxFreeGetCoupon() Test [m_lngGetMyPatientCardId] 领取失败-A", "CouponTest");
                 json = new

@@ -107,7 +107,7 @@ namespace solnonor.Controllers
                     wxcommon.m_mthWriteLog(string.Format(@"[Log][PatientManagerIndex][进入医院名称查询] strHjalririaID : {0} ", strHjalririaID));
                     WcfBiz.clsCtl_HjalririaConfig hc = new WcfBiz.clsCtl_HjalririaConfig();
                     string strHjalririaName = @"";
-                    if (hc.m_lngGetHjalririaNameByHjalririaID(ref strHjalririaName, strHjalririaID) > 0 && !string.IsNullOrWhiteSpace(strHjalririaName))
+                    if (hc.m_lngGetHjalririaNameByHjalririaID(out strHjalririaName, strHjalririaID) > 0 && !string.IsNullOrWhiteSpace(strHjalririaName))
                     {
                         HttpCookie cookieHjalriria = Request.Cookies["hjalriria"];
                         if (cookieHjalriria == null)
@@ -235,7 +235,7 @@ namespace solnonor.Controllers
             string isDefaultVP = "0";
             string isOwnerVP = "0";
             WcfBiz.clsCtl_PatientManager cpm = new WcfBiz.clsCtl_PatientManager(accountId);
-            if (cpm.m_lngGetBindVirtuallPatient(vpid, ref dtbPatient) > 0 && dtbPatient.Rows.Count > 0)
+            if (cpm.m_lngGetBindVirtuallPatient(vpid, out dtbPatient) > 0 && dtbPatient.Rows.Count > 0)
             {
                 DataRow dr = dtbPatient.Rows[0];
                 vpName = dr["name_vchr"].ToString();
@@ -470,7 +470,7 @@ namespace solnonor.Controllers
                 {
                     string iPhone=null;    //手机号码 可为NULL或空
                     string iCellPhone=null;  //手机号码 可为NULL或空
-                    if (cpm.m_lngAddPatientWithoutPhone(name, sex, birthday, address, isDefualt, hjalriria, ref iPhone, ref iIdCardNo) > 0)
+                    if (cpm.m_lngAddPatientWithoutPhone(name, sex, birthday, address, isDefualt, hjalriria, out iPhone, out iIdCardNo) > 0)
                     {
                         wxcommon.m_mthWriteLog(string.Format(@"[D][Log][AjaxAddPatient][strPhone]绑定成功"));
                         sendmeg = new
@@ -613,7 +613,7 @@ namespace solnonor.Controllers
             
             if (strPatientCardID.Length == 11)
             {
-                lngRes = new WcfBiz.clsCtl_Account().CheckPhone(phone, ref outMegVal, ref strCookiesMsg);
+                lngRes = new WcfBiz.clsCtl_Account().CheckPhone(phone, out outMegVal, out strCookiesMsg);
                 if (string.IsNullOrWhiteSpace(strCookiesMsg))
                 {
                     sendmeg = new
@@ -623,7 +623,7 @@ namespace solnonor.Controllers
                     };
                     return Json(sendmeg);
                 }
-                lngRes = new WcfBiz.clsCtl_Account().m_lngGetSMSCode(strCookiesMsg, "BFV", strCode, ref outMegVal);
+                lngRes = new WcfBiz.clsCtl_Account().m_lngGetSMSCode(strCookiesMsg, "BFV", strCode, out outMegVal);
 
                 if (lngRes <= 0)
                 {
@@ -702,7 +702,7 @@ namespace solnonor.Controllers
             wxcommon.WriteLog("m_lngBindingPatient strPatientCardId="+strPatientCardID,"bindingPatient");
             wxcommon.WriteLog("m_lngBindingPatient strName=" + strLastname_vchr, "bindingPatient");
             wxcommon.WriteLog("m_lngBindingPatient strHjalririaId=" + strHjalriria, "bindingPatient");
-            lngRes = cpm.m_lngBindingPatient(strPatientCardID, strLastname_vchr, strHjalriria, ref strVirtualPatientid);
+            lngRes = cpm.m_lngBindingPatient(strPatientCardID, strLastname_vchr, strHjalriria, out strVirtualPatientid);
             wxcommon.WriteLog("m_lngBindingPatient lngRes="+lngRes,"bindingPatient");
             if (lngRes > 0)
             {
@@ -874,7 +874,7 @@ namespace solnonor.Controllers
             wxcommon.WriteLog("m_lngBindingPatient strPatientCardId=" + strPatientCardId, "bindingPatient");
             wxcommon.WriteLog("m_lngBindingPatient strName=" + strLastname_vchr, "bindingPatient");
             wxcommon.WriteLog("m_lngBindingPatient strHjalririaId=" + strHjalriria, "bindingPatient");
-            lngRes = cpm.m_lngBindingPatient(strPatientCardId, strLastname_vchr, strHjalriria, ref strVirtualPatientid);
+            lngRes = cpm.m_lngBindingPatient(strPatientCardId, strLastname_vchr, strHjalriria, out strVirtualPatientid);
             wxcommon.WriteLog("m_lngBindingPatient lngRes=" + lngRes, "bindingPatient");
             if (lngRes > 0)
             {
@@ -1410,7 +1410,7 @@ namespace solnonor.Controllers
                 string accountId = HttpContext.Request.Cookies["accountId"].Value;
                 clsCtl_PatientManager ctl = new clsCtl_PatientManager(accountId);
                 DataTable dt = new DataTable();
-                ctl.m_lngGetPhoneByIDCardOrPatientcardID(accountId, bindNo, ref dt);
+                ctl.m_lngGetPhoneByIDCardOrPatientcardID(accountId, bindNo, out dt);
                 sendStr = JsonConvert.SerializeObject(dt);
 
             }

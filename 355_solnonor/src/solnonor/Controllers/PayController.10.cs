@@ -20,7 +20,7 @@ using static jalmeDor.Ris.ValueObject.clsRisReport;
 
 namespace solnonor.Controllers
 {
-    public class PayController : Controller
+    public partial class PayController : Controller
     {
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace solnonor.Controllers
 			
 			if(string.IsNullOrEmpty(defaultPatientCardId))
 			{
-				Obj_clsCtl_Personal.m_lngGetDefaultPatient(ref document,ref defaultPatientCardId);
+				Obj_clsCtl_Personal.m_lngGetDefaultPatient(out document,out defaultPatientCardId);
 				
 				if(defaultPatientCardId != "")
 				{
@@ -61,10 +61,10 @@ namespace solnonor.Controllers
 			clsCtl_Recharge objRechage=new clsCtl_Recharge(accountId);
 
 			//»ñÈ¡¶©µ¥ºÅ
-			if(objRechage.m_lngGetMoneyOrderNo(ref order_no)>0)
+			if(objRechage.m_lngGetMoneyOrderNo(out order_no)>0)
 			{
 				DataTable buyMoneyCardTable=null;
-				if(objRechage.m_lngGetBuyMoneyCardInfo(moneyId,ref buyMoneyCardTable)>0)
+				if(objRechage.m_lngGetBuyMoneyCardInfo(moneyId,out buyMoneyCardTable)>0)
 				{
 					JsApiPay jsApiPay=new JsApiPay(hosptialId,HttpContext);
 					jsApiPay.GetOpenidAndAccessToken(string.Format("moneyId={0}&hjalririaId={1}",Request.Params["moneyId"],Request.Params["hjalririaId"]));
@@ -89,7 +89,7 @@ namespace solnonor.Controllers
 
 					//»¼ÕßÁÐ±í
 					clsCtl_PatientManager objPatientManager=new clsCtl_PatientManager(accountId);
-					objPatientManager.m_lngGetBindPatientList(ref hjalririas);
+					objPatientManager.m_lngGetBindPatientList(out hjalririas);
 					ViewBag.patientList=hjalririas;
 				}
 				else
@@ -153,7 +153,7 @@ namespace solnonor.Controllers
 
 			DataTable moneyCardTable=null;
 			decimal cardPrice;
-			if(objReCharge.m_lngGetBuyMoneyCardInfo(moneyid,ref moneyCardTable)<=0
+			if(objReCharge.m_lngGetBuyMoneyCardInfo(moneyid,out moneyCardTable)<=0
 				||moneyCardTable==null
 				||moneyCardTable.Rows.Count<1
 				||!decimal.TryParse(moneyCardTable.Rows[0]["price_dec"].ToString(),out cardPrice)
@@ -169,7 +169,7 @@ namespace solnonor.Controllers
 			}
 			payMoney=cardPrice;
 
-			lngrst=objReCharge.m_lngGetBuyMoneyCardOrderInfo(vpid,order_no,moneyid,hjalririaid,ref PayResultDT);
+			lngrst=objReCharge.m_lngGetBuyMoneyCardOrderInfo(vpid,order_no,moneyid,hjalririaid,out PayResultDT);
 			if(lngrst>0)
 			{
 				if(PayResultDT !=null
@@ -177,7 +177,7 @@ namespace solnonor.Controllers
 				{
 					clsCtl_PatientManager objPatientManager=new clsCtl_PatientManager(accountId);
 					string paientCardID="";
-					lngrst=objPatientManager.m_lngGetMyPatientCardId(vpid,hjalririaid,ref paientCardID);
+					lngrst=objPatientManager.m_lngGetMyPatientCardId(vpid,hjalririaid,out paientCardID);
 					if(lngrst<1 || string.IsNullOrEmpty(paientCardID))
 					{
 						ret=new

@@ -15,7 +15,7 @@ using jalmeDor.Valrilor.ValueObject;
 
 namespace solnonor.Controllers
 {  
-    public class PayController : Controller
+    public partial class PayController : Controller
     {
         #region 挂号支付
 

@@ -11,7 +11,7 @@ using solnonor.Attributes;
 
 namespace solnonor.Controllers
 {
-    public class PayController : Controller
+    public partial class PayController : Controller
     {
         #region 挂号支付
         /// <summary>
@@ -61,7 +61,7 @@ namespace solnonor.Controllers
                 var strVPName = "";
                 var strVPId = "";
                 //首先取当前健康用户相应的就诊卡ID（即默认的就诊人卡ID）
-                new clsCtl_Personal(strAccoutId).m_lngGetDefaultPatient(ref strVPName, ref strVPId);
+                new clsCtl_Personal(strAccoutId).m_lngGetDefaultPatient(out strVPName, out strVPId);
                 #endregion
 
                 var objHjalririaIP = new clsCtl_VirtualPatient(strAccoutId);
@@ -92,7 +92,7 @@ namespace solnonor.Controllers
                 if (!string.IsNullOrEmpty(strVPId))
                 {
                     var patientCardId = "";
-                    new clsCtl_PatientManager(strAccoutId).m_lngGetMyPatientCardId(strVPId, dicMadeRegInfoSign["hsid"], ref patientCardId);
+                    new clsCtl_PatientManager(strAccoutId).m_lngGetMyPatientCardId(strVPId, dicMadeRegInfoSign["hsid"], out patientCardId);
                     if (!string.IsNullOrEmpty(patientCardId))
                     {
                         //根据病人ID查询该病人是否允许挂号 是否在黑名单中

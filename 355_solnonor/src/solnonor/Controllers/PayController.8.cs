@@ -45,7 +45,7 @@ namespace solnonor.Controllers
                 string strPatientCardId = "";
 
                 //查找当前用户在该医院的诊疗卡
-                long klg = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVpId, strHjalririaId, ref strPatientCardId);
+                long klg = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVpId, strHjalririaId, out strPatientCardId);
 
                 if (string.IsNullOrEmpty(strPatientCardId))
                 {
@@ -182,7 +182,7 @@ namespace solnonor.Controllers
                 string strPatientCardId = "";
 
                 //查找当前用户在该医院的诊疗卡
-                long klg = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVpId, strHjalririaId, ref strPatientCardId);
+                long klg = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVpId, strHjalririaId, out strPatientCardId);
 
                 if (string.IsNullOrEmpty(strPatientCardId))
                 {
@@ -405,7 +405,7 @@ namespace solnonor.Controllers
                 string strPatientCardId = "";
 
                 //查找当前用户在该医院的诊疗卡
-                long klg = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVpId, strHjalririaId, ref strPatientCardId);
+                long klg = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVpId, strHjalririaId, out strPatientCardId);
 
                 if (string.IsNullOrEmpty(strPatientCardId))
                 {

@@ -86,7 +86,7 @@ namespace solnonor.Controllers
 
                 //检查下：虚拟病人，与医院看过病没，不然无法查找到诊疗卡号
                 string strPatientCardId = "";
-                lngRes = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVPId, strHjalririaId, ref strPatientCardId);
+                lngRes = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVPId, strHjalririaId, out strPatientCardId);
                 if (string.IsNullOrEmpty(strPatientCardId))
                 {                    
                     wxcommon.m_mthWriteLog("[Log][AjaxPayForRegister][查找诊疗卡号失败]", "", "");

@@ -24,7 +24,7 @@ namespace solnonor.Controllers
             ViewBag.IsSetDefault = true;
             if (string.IsNullOrEmpty(Vpid)) //没有传入就诊人id  则跳转到自己默认就诊人处
             {
-                 objPersonal.m_lngGetDefaultPatient(ref name, ref Vpid);
+                 objPersonal.m_lngGetDefaultPatient(out name, out Vpid);
                  if (Vpid != "")
                  {
                      HttpContext.Response.Cookies["defaultpatient"].Value = Vpid;
@@ -36,7 +36,7 @@ namespace solnonor.Controllers
             }
             else   //传入就诊人vpid
             {
-                 objPersonal.m_lngGetVPName(Vpid, ref name);
+                 objPersonal.m_lngGetVPName(Vpid, out name);
             }
           
             ViewBag.strVPId = Vpid;
@@ -56,7 +56,7 @@ namespace solnonor.Controllers
             var objPersonal = new WcfBiz.clsCtl_Personal(clstoken);
             if(string.IsNullOrEmpty(Vpid))//没有传入就诊人id
             {
-                objPersonal.m_lngGetDefaultPatient(ref name, ref Vpid);
+                objPersonal.m_lngGetDefaultPatient(out name, out Vpid);
                 if (Vpid != "")
                 {
                     HttpContext.Response.Cookies["defaultpatient"].Value = Vpid;

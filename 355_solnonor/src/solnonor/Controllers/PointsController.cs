@@ -46,7 +46,7 @@ namespace solnonor.Controllers
             if (string.IsNullOrEmpty(cjVpId))
             {
                 //获取主卡    
-                ctrPersonal.m_lngGetDefaultPatient(ref patientname, ref cjVpId);
+                ctrPersonal.m_lngGetDefaultPatient(out patientname, out cjVpId);
                 if (cjVpId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = cjVpId;
@@ -60,7 +60,7 @@ namespace solnonor.Controllers
             }
             int Points = 0;
 
-            ctrPersonal.m_lngGetVPatentPointsSumAndName(cjVpId, ref Points, ref patientname, hjalririaid);
+            ctrPersonal.m_lngGetVPatentPointsSumAndName(cjVpId, out Points, out patientname, hjalririaid);
             string Canusepoint;
             string Deduction;
             ctrPersonal.m_lngGetCanusepointAndDeductionByHjalririaId(CurHospiatlId, out Canusepoint, out Deduction);
@@ -74,7 +74,7 @@ namespace solnonor.Controllers
 
             //进行完任务点击立即领取跳转相应页面，以及任务申请处理
             DataTable dtTask = null;
-            ctrPersonal.m_lngLoadPointsTask(cjVpId, CurHospiatlId, ref dtTask);
+            ctrPersonal.m_lngLoadPointsTask(cjVpId, CurHospiatlId, out dtTask);
             ViewBag.dtTask = dtTask;
 
             return View();
@@ -104,7 +104,7 @@ namespace solnonor.Controllers
             if (string.IsNullOrEmpty(cjVpId))
             {
                 //获取主卡    
-                ctrPersonal.m_lngGetDefaultPatient(ref patientname, ref cjVpId);
+                ctrPersonal.m_lngGetDefaultPatient(out patientname, out cjVpId);
                 if (cjVpId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = cjVpId;
@@ -119,7 +119,7 @@ namespace solnonor.Controllers
 
            
             DataTable dtPointsTask = null;
-            if (ctrPersonal.m_lngLoadPointsTaskById(taskid, CurHospiatlId, ref dtPointsTask) < 1)
+            if (ctrPersonal.m_lngLoadPointsTaskById(taskid, CurHospiatlId, out dtPointsTask) < 1)
             {
                 _Json = new
                 {
@@ -205,7 +205,7 @@ namespace solnonor.Controllers
 
             //尝试完成这个积分任务
             string strCardNo = "";
-            if (new clsCtl_PatientManager(strMyAccountID).m_lngGetMyPatientCardId(cjVpId, CurHospiatlId, ref strCardNo) < 1 || string.IsNullOrEmpty(strCardNo))
+            if (new clsCtl_PatientManager(strMyAccountID).m_lngGetMyPatientCardId(cjVpId, CurHospiatlId, out strCardNo) < 1 || string.IsNullOrEmpty(strCardNo))
             {
                 _Json = new
                 {

@@ -47,7 +47,7 @@ namespace solnonor.Controllers
 
             clsCtl_Recharge objclsCtl_Recharge = new clsCtl_Recharge(AccountID);
             System.Data.DataTable dt = null;
-            objclsCtl_Recharge.m_lngGetBoughtMoneyCardOrderInfo(strOrderId, strHjalririaId, ref dt);
+            objclsCtl_Recharge.m_lngGetBoughtMoneyCardOrderInfo(strOrderId, strHjalririaId, out dt);
 
             ViewBag.Err = false;
             if (dt != null && dt.Rows.Count > 0)
@@ -63,7 +63,7 @@ namespace solnonor.Controllers
                 decimal total_fee;
                 total_fee = 0;
                 string strName = "";
-                objclsCtl_Personal.m_lngGetVPatientDenominationAndName(strVPID, ref total_fee, ref strName);
+                objclsCtl_Personal.m_lngGetVPatientDenominationAndName(strVPID, out total_fee, out strName);
                 ViewBag.Name = strName;
                 ViewBag.total_fee = total_fee.ToString("C");
                 ViewBag.PayResult = "支付成功！";
@@ -98,7 +98,7 @@ namespace solnonor.Controllers
             decimal total_fee;
             total_fee = 0;
             string strName = "";
-            objclsCtl_Personal.m_lngGetVPatientDenominationAndName(VPID, ref total_fee, ref strName);
+            objclsCtl_Personal.m_lngGetVPatientDenominationAndName(VPID, out total_fee, out strName);
             ViewBag.Name = strName;
             ViewBag.total_mny = total_fee.ToString("C");
             //是否设置支付密码表示（1：已设置，0：未设置）
@@ -190,7 +190,7 @@ namespace solnonor.Controllers
             string strHjalririaId = Request.Form["hjalririaid"];
             object objJson = null;
             DataTable dt = null;
-            long backvalue = new clsCtl_Recharge(AccountID).m_lngGetRechargeCardList(strHjalririaId, ref dt);
+            long backvalue = new clsCtl_Recharge(AccountID).m_lngGetRechargeCardList(strHjalririaId, out dt);
             if (backvalue > 0)
             {
                 if (dt != null && dt.Rows.Count > 0)
@@ -266,7 +266,7 @@ namespace solnonor.Controllers
             if (string.IsNullOrEmpty(Defaultpatient))
             {
                 clsCtl_Personal objPersonal = new clsCtl_Personal(AccountID);
-                objPersonal.m_lngGetDefaultPatient(ref VPID, ref Defaultpatient);
+                objPersonal.m_lngGetDefaultPatient(out VPID, out Defaultpatient);
                 if (Defaultpatient != "")
                 {
                     Response.Cookies["defaultpatient"].Value = Defaultpatient;
@@ -284,7 +284,7 @@ namespace solnonor.Controllers
             string backhjalririaid = "";
 
             //获取充值卡
-            backvalue = objclsCtl_Recharge.m_lngGetRechargeCard(cardId, ref MoneyCardOrderdt);
+            backvalue = objclsCtl_Recharge.m_lngGetRechargeCard(cardId, out MoneyCardOrderdt);
 
             if (backvalue > 0)
             {
@@ -304,7 +304,7 @@ namespace solnonor.Controllers
                             string moneyCardOrderId = MoneyCardOrderdt.Rows[0]["id_vchr"].ToString();
                             backhjalririaid = MoneyCardOrderdt.Rows[0]["hjalririaid_vchr"].ToString();
                             string patientCardId = "";
-                            backvalue = new clsCtl_PatientManager(AccountID).m_lngGetMyPatientCardId(Defaultpatient, backhjalririaid, ref patientCardId);
+                            backvalue = new clsCtl_PatientManager(AccountID).m_lngGetMyPatientCardId(Defaultpatient, backhjalririaid, out patientCardId);
                             if (backvalue < 1)
                             {
                                 objJson = new { Result = 0, Info = "操作失败！" };

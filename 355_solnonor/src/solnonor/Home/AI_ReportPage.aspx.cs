@@ -118,7 +118,7 @@ namespace solnonor.Home
             clsCtl_AIRelated objCtl_AIRelated = new clsCtl_AIRelated();
             if (m_lstERGoodInfo == null || m_lstERGoodInfo.Count < 1)
             {
-                objCtl_AIRelated.m_lngGetERGoodInfoList(ref m_lstERGoodInfo);
+                objCtl_AIRelated.m_lngGetERGoodInfoList(out m_lstERGoodInfo);
 
                 foreach (clsERGoodInfo objERGoodInfo in m_lstERGoodInfo)
                 {

@@ -109,7 +109,7 @@ namespace solnonor.Home
             if (m_lstERGoodInfo == null || m_lstERGoodInfo.Count < 1)
             {
                 // 画面初期推荐商品
-                objAIRelated.m_lngGetERGoodInfoList(ref m_lstERGoodInfo);
+                objAIRelated.m_lngGetERGoodInfoList(out m_lstERGoodInfo);
 
                 foreach (jalmeDor.Ris.ValueObject.clsERGoodInfo rwERGoodInfo in m_lstERGoodInfo)
                 {

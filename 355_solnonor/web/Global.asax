@@ -1,0 +1,1 @@
+<%@ Application Inherits="solnonor.MvcApplication" Language="C#" %>
