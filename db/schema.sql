@@ -1111,3 +1111,18 @@ create table if not exists pbreport_ctl (
 -- 病人报告查询 (050, svc/Base.PatientReport.Svc)
 alter table t_bse_patient add column if not exists govcard_chr varchar(50);
 alter table t_bse_patient add column if not exists difficulty_vchr varchar(100);
+
+-- 社区系统: 导航模块图标, 下拉常用语, 模块设置 (079-086)
+create table if not exists t_cs_communityformimage (
+    moduleid_chr     varchar(10) primary key,
+    imageindex_int   numeric(5),
+    modify_dat       date
+);
+create table if not exists t_cs_comboboxvalue (
+    hjalririaid_chr  varchar(10) not null,
+    deptid_chr       varchar(20),
+    typeid_chr       varchar(100),
+    itemid_chr       varchar(100),
+    itemcontent_vchr varchar(500)
+);
+alter table t_sys_setting add column if not exists moduleid_chr varchar(10);

@@ -556,3 +556,22 @@ values
     ('0000001', '1451', '0000001'),
     ('0000001', '1452', '0000001')
 on conflict do nothing;
+
+-- 社区系统 (079-085)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0650', '0000001', '社区系统', null, null, null, 0, 0, 0, 7, 1, null, 0, '社区系统'),
+    ('0651', '0000001', '社区卫生服务系统', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'Show', 0, 0, 1, 1, 1, '0650', 0, '社区主界面'),
+    ('0652', '0000001', '社区模块图标设置', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunityIcon', 'Show', 0, 0, 1, 2, 1, '0650', 0, '导航模块图标'),
+    ('0653', '0000001', '居民查询', 'CommunityModule_InhabitantQuery.dll', 'jalmeDor.CommunityModule.frmInhabitantQuery', 'Show', 0, 0, 1, 3, 1, '0650', 0, '居民查询')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '0650', '0000001'),
+    ('0000001', '0651', '0000001'),
+    ('0000001', '0652', '0000001'),
+    ('0000001', '0653', '0000001')
+on conflict do nothing;

@@ -28,6 +28,11 @@ namespace jalmeDor.Pub.PrintPreview
         protected ComboBox m_cboZoom;
 
         /// <summary>
+        /// 是否已打印(点了打印且打印成功)
+        /// </summary>
+        public bool blnPrint = false;
+
+        /// <summary>
         /// 打印数据窗控件
         /// </summary>
         public frmPrintDialog(DataWindowControl p_dwcSource)
@@ -125,6 +130,7 @@ namespace jalmeDor.Pub.PrintPreview
             try
             {
                 m_mthPrint();
+                blnPrint = true;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

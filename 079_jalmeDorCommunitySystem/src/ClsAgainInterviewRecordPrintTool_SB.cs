@@ -7,12 +7,9 @@ using jalmeDor;
 using jalmeDor.CommunitySystemVO;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using jalmeDor.CommunitySystemUI;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystem;
 using jalmeDor.Base.Control; 
-using jalmeDor.JalmeDorSystem;
-using jalmeDor.JalmeDorSystem.Class;
 
 namespace jalmeDor.CommunitySystem
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemIWcfService;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.CommunitySystem

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Data;
 using jalmeDor.Base.Control;
 using System.Data;
 using jalmeDor.CommunitySystemVO;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
 
-using com.obsania.jalmeDor.gui.HIS;
 using com.obsania.Utility;
 using
 System.Windows.Forms ;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using jalmeDor;
 using jalmeDor.Base.Control;
-using jalmeDorData_CS;
 
 namespace jalmeDor.CommunitySystem
 {

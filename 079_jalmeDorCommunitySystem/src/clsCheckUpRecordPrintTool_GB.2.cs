@@ -2,7 +2,6 @@ using System;
 using jalmeDor;
 using System.Drawing;
 using System.Drawing.Printing;
-using com.obsania.jalmeDor.ValueObject;
 using jalmeDor.CommunitySystem;
 
 namespace jalmeDor.CommunitySystem

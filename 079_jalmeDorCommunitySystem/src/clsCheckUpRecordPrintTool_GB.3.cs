@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using jalmeDor;
-using jalmeDorData;
 
 namespace jalmeDor.CommunitySystem
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Windows;
 using jalmeDor;
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 

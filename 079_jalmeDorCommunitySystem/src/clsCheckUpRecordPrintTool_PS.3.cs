@@ -2,8 +2,6 @@
 
 using System.Drawing;
 using System.Drawing.Printing;
-using com.obsania.GUI_Template;
-using com.obsania.controls;
 
 
 #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor;
-using com.obsania.jalmeDor.gui.HIS;
 
 namespace jalmeDor.CommunitySystem
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityHealthClientCacheService;
-using jalmeDor.CommunityHealthService;
 
 namespace jalmeDor.CommunitySystem {
   public partial class clsCheckUpRecordPrintTool_PS : infPrintTool {

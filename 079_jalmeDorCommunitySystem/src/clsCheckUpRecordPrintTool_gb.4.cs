@@ -1,4 +1,3 @@
-using jalmeDor.CommunitySystem.InfPub;
 using System.Drawing;
 using System.Drawing.Printing;
 using Base.Gui;

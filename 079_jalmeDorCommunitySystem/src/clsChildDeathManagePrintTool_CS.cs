@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDorData;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Control;
 

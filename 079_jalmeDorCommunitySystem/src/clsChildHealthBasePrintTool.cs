@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using System.Drawing;
 using jalmeDor.Base.Gui;
-using jalmeDor.Emr.control;
 using System.Drawing.Printing;
 using jalmeDor.CommunitySystemVO;
 namespace jalmeDor.CommunitySystem

@@ -3,7 +3,6 @@ using jalmeDor;
 using jalmeDor.CommunitySystemVO;
 using System.Drawing.Printing;
 using System.Drawing;
-using jalmeDor.CommunitySystemBLL;
 
 namespace jalmeDor.CommunitySystem
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystem.BLLCommand;
 
 namespace jalmeDor.CommunitySystem
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor;
-using evveTra.Core.Entity;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.CommunitySystem

@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommonClassLib;
-using jalmeDor.DataAccess.BaseData;
 namespace jalmeDor.CommunitySystem
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System;
 using System.Drawing.Printing;
 using System.Drawing;
 using jalmeDor.Base.Control;
-using jalmeDorEMR.Print;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystemVO;
 

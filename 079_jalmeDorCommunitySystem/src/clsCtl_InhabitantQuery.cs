@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ValueObject.SystemModule;
+using jalmeDor.CommunityModule;
 
 namespace jalmeDor.CommunitySystem
 {

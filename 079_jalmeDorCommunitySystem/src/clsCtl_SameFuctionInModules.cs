@@ -1,4 +1,3 @@
-using jalmeDor.Base.Main;
 using System.Windows.Forms;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.CommunitySystemVO;

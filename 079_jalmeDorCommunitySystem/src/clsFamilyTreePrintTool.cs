@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemBLL;
 using System.Drawing;
 using jalmeDor.Base.Control;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using jalmeDor.Base.GuiHelper;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Base.Control;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using jalmeDor.CommunitySystemVO;
 using System.Drawing;
 using System.Drawing.Printing;
-using jalmeDor.Emr.Base;
 
 namespace jalmeDor.CommunitySystem
 {

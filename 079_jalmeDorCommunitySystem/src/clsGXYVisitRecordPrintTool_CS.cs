@@ -4,8 +4,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystemVO;
 using System.Collections.Generic;
-using jalmeDor.Lis.BaseInterface.Service;
-using jalmeDor.Base.DataProcess;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.CommunitySystem

@@ -183,7 +183,7 @@ namespace jalmeDor.CommunitySystem
             sizSize = e.Graphics.MeasureString("个人基本信息表", this.m_fotTitleFont);
             // The title is centred near x 413, about the middle of the 40 to 787 frame. For a
             // title 150 wide: 30 + 343 - 75 = 298, plus LeftX 40 gives x 338.
-            intX = (int)(enmRectangleInfo.TopY + 343 - sizSize.Width / 2);
+            intX = (int)((int)enmRectangleInfo.TopY + 343 - sizSize.Width / 2);
             e.Graphics.DrawString("个人基本信息表", this.m_fotTitleFont, this.m_slbBrush, (int)enmRectangleInfo.LeftX + intX, intYPosition);
 
             intYPosition += 50;

@@ -6,9 +6,7 @@ using System.Drawing.Printing;
 using System.Xml.XPath;
 
 using jalmeDor;
-using com.obsania.jalmeDor.gui.HIS;
 using jalmeDor.CommunitySystemVO;
-using com.obsania.jalmeDor.gui.SS;
 using jalmeDor.CommunitySystem;
 
 namespace jalmeDor.CommunitySystem

@@ -1,9 +1,6 @@
 using System;
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Control;
-using jalmeDor.CommunityBLL;
-using DE = jalmeDor.Base.Control.DataExtractor_CS;
 using System.Windows.Forms;
 
 namespace jalmeDor.CommunitySystem

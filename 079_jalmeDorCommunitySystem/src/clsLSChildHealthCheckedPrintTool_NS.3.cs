@@ -4,8 +4,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Worker;
-using jalmeDor.jalmeDorData.CS;
 
 namespace jalmeDor.CommunitySystem
 {

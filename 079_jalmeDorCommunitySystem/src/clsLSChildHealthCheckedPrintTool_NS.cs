@@ -1,8 +1,6 @@
 namespace jalmeDor.CommunitySystem
 {
     using Base.Gui;
-    using Base.Sys;
-    using Base.Util;
     using jalmeDor.CommunitySystemVO;
     using System.CodeDom.Compiler;
     using System.ComponentModel.Design;

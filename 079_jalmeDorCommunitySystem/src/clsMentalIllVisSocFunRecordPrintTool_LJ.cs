@@ -5,11 +5,9 @@ using System.Drawing.Printing;
 
 using jalmeDor;
 
-using jalmeDorData;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Control;
 
-using jalmeDor.SystemFrame;
 using jalmeDor.Base.Global;
 using jalmeDor.Base.Global.Data;
 namespace jalmeDor.CommunitySystem

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using jalmeDor.CommunitySystemWcf;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.PubTemplate;
 using System.Windows.Forms;
 using jalmeDor.Base.ValueObject;
 namespace jalmeDor.CommunitySystem

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemHisBD.cls_VisitRecord;
-using jalmeDor.Emr.IWcf.Service;
-using jalmeDor.Emr.IWcf.VO;
-using jalmeDor.Global;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing;

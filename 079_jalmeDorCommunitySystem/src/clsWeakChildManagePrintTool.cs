@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemBS;
 using System.Windows.Forms;
-using jalmeDor.CommunitySystemCommon;
 using System.Drawing.Printing;
 using System.Drawing;
-using jalmeDor.BaseVO;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.CommunitySystem

@@ -10,6 +10,7 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using System.Xml;
+using jalmeDor.Pub.PrintPreview;
 
 namespace jalmeDor.CommunitySystem
 {

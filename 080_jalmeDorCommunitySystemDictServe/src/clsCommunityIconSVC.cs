@@ -43,7 +43,7 @@ connect by prior t.moduleid_chr = t.parentid_chr
             {
                 string strRootModuleID = string.Empty;
                 clsCommunitySystem_MainServ objMain = new clsCommunitySystem_MainServ();
-                lngRes = objMain.m_lngGetRootMoudleID(p_objPrincipal, ref strRootModuleID);
+                lngRes = objMain.m_lngGetRootMoudleID(p_objPrincipal, out strRootModuleID);
                 objMain = null;
 
                 // Without a root id there is nothing to start the tree from, so the call returns
@@ -115,7 +115,7 @@ connect by prior t.moduleid_chr = t.parentid_chr
             {
                 string strRootModuleID = string.Empty;
                 clsCommunitySystem_MainServ objMain = new clsCommunitySystem_MainServ();
-                lngRes = objMain.m_lngGetRootMoudleID(p_objPrincipal, ref strRootModuleID);
+                lngRes = objMain.m_lngGetRootMoudleID(p_objPrincipal, out strRootModuleID);
                 objMain = null;
 
                 if (string.IsNullOrEmpty(strRootModuleID))

@@ -12,7 +12,6 @@ using System.Reflection;
 using jalmeDor.Base.Gui;
 using System.Windows.Forms;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.ValueObject.OpdModuleVo;
 
 namespace jalmeDor.CommunitySystem
 {

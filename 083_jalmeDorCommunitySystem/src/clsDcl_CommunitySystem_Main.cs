@@ -76,7 +76,7 @@ namespace jalmeDor.CommunitySystem
         /// </summary>
         internal long m_lngGetDictSet(out System.Data.DataTable m_dtDictSet)
         {
-            global::Ehr.Base.SvcIWcf.Inf_clsCommonQuery m_CTLCommonQuery = Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Ehr.Base.SvcIWcf.Inf_clsCommonQuery>();
+            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ m_CTLCommonQuery = Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             // The dictionary type IDs are fixed here. One query returns all four in a single
             // DataTable.
             return m_CTLCommonQuery.m_lngGetDictInfo(objPrincipal, new int[]{12,135,30,29},out m_dtDictSet);

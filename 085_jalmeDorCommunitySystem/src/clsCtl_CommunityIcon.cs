@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.PublicInterfaceProxy;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ValueObject;
 using System.Drawing;

@@ -4,7 +4,6 @@ using jalmeDor;
 using jalmeDor.Base.Gui;
 
 using jalmeDor.Base.ValueObject;
-using jalmeDor.PublicInterfaceProxy;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.CommunitySystem 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Ctl;
-using jalmeDor.Base.Vo;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 

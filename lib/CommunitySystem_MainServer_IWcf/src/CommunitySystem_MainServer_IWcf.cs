@@ -30,8 +30,8 @@ namespace CommunitySystem_MainServer_IWcf
         long m_lngGetFormInfo(out DataTable p_dtResult);
         long m_lngGetGetInfectious(DateTime BeginDate, DateTime EndDate, bool MonitorFlag, string p_strBZ, out DataTable p_dtResult);
         long m_lngGetNavigationOutLookBarMoudleNodes(System.Security.Principal.IPrincipal p_objPrincipal, string p_strLoginID, out jalmeDor.CommunitySystemVO.clsEmrModuleNode_VO p_objModuleNode);
-        long m_lngGetOutLookBarMoudleNodes(System.Security.Principal.IPrincipal p_objPrincipal, string p_strLoginID, out clsEmrModuleNode_VO p_objModuleNode);
-        long m_lngGetOutLookBarMoudleNodes_H(System.Security.Principal.IPrincipal p_objPrincipal, string p_strLoginID, out clsEmrModuleNode_VO p_objModuleNode, string p_strHjalririaId);
+        long m_lngGetOutLookBarMoudleNodes(System.Security.Principal.IPrincipal p_objPrincipal, string p_strLoginID, out jalmeDor.Base.ValueObject.SystemModule.clsEmrModuleNode_VO p_objModuleNode);
+        long m_lngGetOutLookBarMoudleNodes_H(System.Security.Principal.IPrincipal p_objPrincipal, string p_strLoginID, out jalmeDor.Base.ValueObject.SystemModule.clsEmrModuleNode_VO p_objModuleNode, string p_strHjalririaId);
         long m_lngModifyFormInfo(jalmeDor.CommunitySystemVO.clsTemplateRelation_VO p_objVO);
         long m_lngSaveFormElement(jalmeDor.CommunitySystemVO.clsTemplateControlInfo_VO[] p_objItems);
     }
@@ -93,5 +93,16 @@ namespace CommunitySystem_MainServer_IWcf
         long m_lngSavePageMentCheckedStatic(IPrincipal p_objPrincipal, jalmeDor.CommunitySystemVO.clsPagementCheckedStatic_VO p_objRecord);
         long m_lngStatChildLessThanSevenAge(IPrincipal p_objPrincipal,out DataTable[] p_dataTable);
         long m_mthGetChildReportByMonth(IPrincipal p_objPrincipal, string p_strStartDat,string p_strEndDat, out jalmeDor.CommunitySystemVO.clsChildReportByMonth_VO p_objResult);
+    }
+    /// <summary>
+    /// clsComboBoxServ 的服务契约(社区界面下拉框常用语)：由 clsServiceProxyFactory 在本进程内调用 CommunitySystem_MainServer.dll 中的 jalmeDor.CommunitySystem_MainServer.clsComboBoxServ
+    /// </summary>
+    [ComImport("CommunitySystem_MainServer.dll", "jalmeDor.CommunitySystem_MainServer.clsComboBoxServ")]
+    public interface Inf_clsComboBoxServ
+    {
+        long m_lngGetAllItemByTypeId(IPrincipal p_objPrincipal, string p_strHjalririaID, string p_strDeptID, string p_strTypeID, out jalmeDor.Base.ValueObject.clsComboBoxValue[] p_objValueArr);
+        long m_lngAddItemToDB(IPrincipal p_objPrincipal, string p_strHjalririaID, jalmeDor.Base.ValueObject.clsComboBoxValue p_objValue);
+        long m_lngModifyItem(IPrincipal p_objPrincipal, string p_strHjalririaID, jalmeDor.Base.ValueObject.clsComboBoxValue p_objOldValue, string p_strNewItemContent);
+        long m_lngDeleteItem(IPrincipal p_objPrincipal, string p_strHjalririaID, jalmeDor.Base.ValueObject.clsComboBoxValue p_objValue);
     }
 }
