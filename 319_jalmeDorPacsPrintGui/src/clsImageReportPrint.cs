@@ -10,6 +10,7 @@ using jalmeDor.Base.Control;
 using System.Xml;
 using jalmeDor.Base.Global;
 using System.Collections.Generic;
+using jalmeDor.Pub.CustomForm.Gui;
 
 namespace jalmeDor.Pacs.Print.Gui
 {
