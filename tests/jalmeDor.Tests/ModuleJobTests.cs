@@ -7,6 +7,7 @@ using jalmeDor.Base.AutoUpdate.Gui;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Mt.Lis.Utility;
 using jalmeDor.Opd.Base.Gui;
+using jalmeDor.Pacs.Print.Gui;
 using jalmeDor.Pe.Rpt.Gui;
 using jalmeDor.Valrilor.ElectronicInvoice;
 using jalmeDor.Valrilor.ElectronicInvoice.ValueObject;
@@ -96,6 +97,21 @@ namespace jalmeDor.Tests
             Assert.Equal(6.00m, lstResult[0].amt);
             Assert.Equal(3.0000m, lstResult[0].std);
             Assert.Empty(ConvertUtil.ReCalcRounding(new List<chargeDetail> { new chargeDetail { number = 1, amt = -2m } }));
+        }
+
+        [Fact]
+        public void ImageReportTextIsSplitByPrintWidthWithChineseCountingDouble()
+        {
+            Assert.Equal("ab中", clsImageReportPrint.s_strGetFirstString("ab中文", 4));
+            Assert.Equal(new[] { "ab中", "文cd" }, clsImageReportPrint.s_lstSplitString("ab中文cd", 4).ToArray());
+            Assert.Empty(clsImageReportPrint.s_lstSplitString("", 4));
+        }
+
+        [Fact]
+        public void ImageReportPicturesKeepTheirProportionInTheirCell()
+        {
+            Assert.Equal(0.5f, clsImageReportPrintSet.m_fltGetScaleRate(new System.Drawing.SizeF(200, 100), new System.Drawing.SizeF(100, 100)));
+            Assert.Equal(0.5f, clsImageReportPrintSet.m_fltGetScaleRate(new System.Drawing.SizeF(100, 200), new System.Drawing.SizeF(100, 100)));
         }
     }
 }
