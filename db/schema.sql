@@ -1126,3 +1126,31 @@ create table if not exists t_cs_comboboxvalue (
     itemcontent_vchr varchar(500)
 );
 alter table t_sys_setting add column if not exists moduleid_chr varchar(10);
+
+-- 社区专项: 传染病统计 (073, 074)
+create table if not exists t_cs_inhabitantrecord (
+    inhabitantcode_chr varchar(20) primary key,
+    hjalririaid_chr    varchar(10),
+    status_int         numeric(1) default 1,
+    moveout_int        numeric(1) default 1,
+    death_int          numeric(1) default 1,
+    familycode_chr     varchar(20),
+    communitycode_chr  varchar(20),
+    birthdate_dat      date
+);
+create table if not exists t_cs_infectionreport (
+    seqid_int                  numeric(18) primary key,
+    hjalririaid_chr            varchar(10),
+    status_int                 numeric(1) default 1,
+    examinedate_dat            date,
+    infectiontype_int          varchar(10),
+    infectioncontent_int       varchar(10),
+    infectionnode_int          varchar(10),
+    birthdate_dat              date,
+    patientaddressvillage_vchr varchar(200)
+);
+create table if not exists t_cs_infectioncon (
+    bacseqid_int     numeric(18),
+    hjalririaid_chr  varchar(10)
+);
+alter table t_cs_dict add column if not exists pestiferouspath_int numeric(2);

@@ -575,3 +575,80 @@ values
     ('0000001', '0652', '0000001'),
     ('0000001', '0653', '0000001')
 on conflict do nothing;
+
+-- 社区专项: 传染病统计图 (073); 社区管理系统: the community main window's navigation root, found by name (084)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0660', '0000001', '社区管理系统', null, null, null, 0, 0, 0, 4, 1, '0650', 0, '社区导航根'),
+    ('0700', '0000001', '社区专项', null, null, null, 0, 0, 0, 8, 1, null, 0, '社区专项'),
+    ('0701', '0000001', '传染病统计图', 'CommunityModule_InfMenagement.dll', 'jalmeDor.CommunityModule.frmInfectionReportBrowser', 'Show', 0, 0, 1, 1, 1, '0700', 0, '传染病发病数/率/年龄/构成/比较/区域统计图')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '0660', '0000001'),
+    ('0000001', '0700', '0000001'),
+    ('0000001', '0701', '0000001')
+on conflict do nothing;
+
+-- 门诊预约查询 (284), 候诊叫号屏 (286; a top-level screen of its own)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2110', '0000001', '门诊预约查询', 'Opd.Appointment.Gui.dll', 'jalmeDor.Opd.Appointment.Gui.frmAppointmentQuery', 'Show', 0, 0, 1, 10, 1, '2100', 0, '预约查询/预约登记/取号'),
+    ('2210', '0000001', '候诊叫号屏', 'Opd.Call.Led.Gui.dll', 'jalmeDor.Opd.Call.Led.Gui.frmLCDScreen_3y', 'Show', 0, 0, 0, 10, 1, '2200', 0, '诊区候诊叫号显示屏(独立窗口)')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2110', '0000001'),
+    ('0000001', '2210', '0000001')
+on conflict do nothing;
+
+-- 住院护士: 执行单, 医嘱一览, 输血单, 医嘱打印 (233, 234)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1730', '0000001', '病区总执行单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_exec_bill', 'Show', 0, 0, 1, 30, 1, '1700', 0, '病区总执行单'),
+    ('1731', '0000001', '滴注贴瓶单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_droptie', 'Show', 0, 0, 1, 31, 1, '1700', 0, '滴注贴瓶单'),
+    ('1732', '0000001', '病区检查单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_check', 'Show', 0, 0, 1, 32, 1, '1700', 0, '病区检查单'),
+    ('1733', '0000001', '肌肉注射单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_inject', 'Show', 0, 0, 1, 33, 1, '1700', 0, '肌肉注射单'),
+    ('1734', '0000001', '静脉推注单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_mainline', 'Show', 0, 0, 1, 34, 1, '1700', 0, '静脉推注单'),
+    ('1735', '0000001', '病区服药单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_medicine', 'Show', 0, 0, 1, 35, 1, '1700', 0, '病区服药单'),
+    ('1736', '0000001', '病区治疗护理单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_treat', 'Show', 0, 0, 1, 36, 1, '1700', 0, '病区治疗护理单'),
+    ('1737', '0000001', '病区饮食单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_eat', 'Show', 0, 0, 1, 37, 1, '1700', 0, '病区饮食单'),
+    ('1738', '0000001', '静脉滴注执行单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_driopping', 'Show', 0, 0, 1, 38, 1, '1700', 0, '静脉滴注单'),
+    ('1739', '0000001', '滴注巡视卡(简明)', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_liquidsee', 'Show', 0, 0, 1, 39, 1, '1700', 0, '滴注巡视卡(简明)'),
+    ('1740', '0000001', '滴注巡视卡(详细)', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_liquidseedetail', 'Show', 0, 0, 1, 40, 1, '1700', 0, '滴注巡视卡(详细)'),
+    ('1741', '0000001', '病区新开医嘱一览表', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReportNewOrderList', 'Show', 0, 0, 1, 41, 1, '1700', 0, '病区新开医嘱一览表'),
+    ('1742', '0000001', '病区停止医嘱一览表', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReportStopOrderList', 'Show', 0, 0, 1, 42, 1, '1700', 0, '病区停止医嘱一览表'),
+    ('1743', '0000001', '病区作废医嘱一览表', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReportVoidOrderList', 'Show', 0, 0, 1, 43, 1, '1700', 0, '病区作废医嘱一览表'),
+    ('1744', '0000001', '输血三联单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_blood_three_three_apply', 'Show', 0, 0, 1, 44, 1, '1700', 0, '输血三联单'),
+    ('1745', '0000001', '配血申请单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_match_blood_apply', 'Show', 0, 0, 1, 45, 1, '1700', 0, '配血申请单'),
+    ('1746', '0000001', '医嘱批量打印', 'Ipd.Nurse.Gui.dll', 'jalmeDor.Ipd.Nurse.Gui.frmOrdersPrint', 'Show', 0, 0, 1, 46, 1, '1700', 0, '医嘱批量打印')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1730', '0000001'),
+    ('0000001', '1731', '0000001'),
+    ('0000001', '1732', '0000001'),
+    ('0000001', '1733', '0000001'),
+    ('0000001', '1734', '0000001'),
+    ('0000001', '1735', '0000001'),
+    ('0000001', '1736', '0000001'),
+    ('0000001', '1737', '0000001'),
+    ('0000001', '1738', '0000001'),
+    ('0000001', '1739', '0000001'),
+    ('0000001', '1740', '0000001'),
+    ('0000001', '1741', '0000001'),
+    ('0000001', '1742', '0000001'),
+    ('0000001', '1743', '0000001'),
+    ('0000001', '1744', '0000001'),
+    ('0000001', '1745', '0000001'),
+    ('0000001', '1746', '0000001')
+on conflict do nothing;

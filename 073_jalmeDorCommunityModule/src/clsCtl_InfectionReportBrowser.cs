@@ -10,12 +10,8 @@ using System.Windows.Forms;
 
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Control.CHealth;
-using jalmeDor.Ehr.Base.Forms.Controllers;
 using ZedGraph;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.Emr.OperationVO;
 
 using ControlLibrary;
 
@@ -51,7 +47,7 @@ namespace jalmeDor.CommunityModule
             : base()
         {
             this.m_objDomain = new clsDcl_InfectionReportBrowser();
-            this._m_emuSelectReportType = ReportType.NULL;
+            this._m_emuSelectReportType = ReportType.Node;
             // Chart type 0 draws no series until the view sets 1 (line), 2 (bar) or 3 (pie).
             this._m_iChartType = 0;
             // Statistics type 1 groups the rate report by year, and 2 groups it by month.
@@ -91,12 +87,12 @@ namespace jalmeDor.CommunityModule
         internal void m_mthInitReportType()
         {
             clsInfReportType_VO[] objReportArr=new clsInfReportType_VO[]{
-                new clsInfReportType_VO("传染病发病数分布图",ReportType.Infectious_Category),
-                new clsInfReportType_VO("传染病发病率",ReportType.Infectious_Ratio),
-                new clsInfReportType_VO("传染病患者年龄分布图",ReportType.Infectious_Age),
-                new clsInfReportType_VO("传染病发病数分类构成",ReportType.Infectious_Constitution),
-                new clsInfReportType_VO("传染病报告发病数与上月比较",ReportType.Infectious_Compare),
-                new clsInfReportType_VO("传染病区域发病数比较",ReportType.Infectious_Address)
+                new clsInfReportType_VO("传染病发病数分布图",ReportType.InfReportByMonth),
+                new clsInfReportType_VO("传染病发病率",ReportType.InfReportRace),
+                new clsInfReportType_VO("传染病患者年龄分布图",ReportType.InfReportAgeDistribution),
+                new clsInfReportType_VO("传染病发病数分类构成",ReportType.InfReportByStruct),
+                new clsInfReportType_VO("传染病报告发病数与上月比较",ReportType.InfReportByCompare),
+                new clsInfReportType_VO("传染病区域发病数比较",ReportType.InfReportByAddress)
                 };
             if (objReportArr != null)
             {
@@ -218,26 +214,26 @@ namespace jalmeDor.CommunityModule
             this.m_dtStaticResult = null;
             switch (this._m_emuSelectReportType)
             {
-                case ReportType.Infectious_Category:       //传染病发病数分布图
+                case ReportType.InfReportByMonth:       //传染病发病数分布图
                     this.m_mthGetStaticReportByMonth(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByMonth(Convert.ToDateTime(p_strStartDat), Convert.ToDateTime(p_strEndDat), p_objParamsArr,
                         this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Ratio:       //传染病发病率分布图
+                case ReportType.InfReportRace:       //传染病发病率分布图
                     this.m_mthGetStaticReportByMonth(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByRace(Convert.ToDateTime(p_strStartDat), Convert.ToDateTime(p_strEndDat), p_objParamsArr,
                         this.m_dtStaticResult, ref this.m_lstPlanarLine,this._m_iStaticsType, this._m_iTotalMan);
                      break;
-                case ReportType.Infectious_Age:               //传染病年龄分布图
+                case ReportType.InfReportAgeDistribution:               //传染病年龄分布图
                     this.m_mthGetStaticsReportByAge(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByAgeDistribution(Convert.ToDateTime(p_strStartDat), Convert.ToDateTime(p_strEndDat), p_objParamsArr,
                         this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Constitution:               //传染病分类构成图
+                case ReportType.InfReportByStruct:               //传染病分类构成图
                     this.m_mthGetStaticReportByStruct(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByStruct(this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Compare:               //传染病发病数上期比较图
+                case ReportType.InfReportByCompare:               //传染病发病数上期比较图
                     this.m_mthGetStaticReportByMonth(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByCompare(Convert.ToDateTime(p_strStartDat), p_objParamsArr, this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
@@ -297,30 +293,30 @@ namespace jalmeDor.CommunityModule
             this.m_dtStaticResult = null;
             switch (this._m_emuSelectReportType)
             {
-                case ReportType.Infectious_Category:       //传染病发病数分布图
+                case ReportType.InfReportByMonth:       //传染病发病数分布图
                     this.m_mthGetStaticReportByMonth(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByMonth(Convert.ToDateTime(p_strStartDat), Convert.ToDateTime(p_strEndDat), p_objParamsArr,
                         this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Ratio:       //传染病发病率分布图
+                case ReportType.InfReportRace:       //传染病发病率分布图
                     this.m_mthGetStaticReportByMonth(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByRace(Convert.ToDateTime(p_strStartDat), Convert.ToDateTime(p_strEndDat), p_objParamsArr,
                         this.m_dtStaticResult, ref this.m_lstPlanarLine, this._m_iStaticsType, this._m_iTotalMan);
                     break;
-                case ReportType.Infectious_Age:               //传染病年龄分布图
+                case ReportType.InfReportAgeDistribution:               //传染病年龄分布图
                     this.m_mthGetStaticsReportByAge(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByAgeDistribution(Convert.ToDateTime(p_strStartDat), Convert.ToDateTime(p_strEndDat), p_objParamsArr,
                         this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Constitution:               //传染病分类构成图
+                case ReportType.InfReportByStruct:               //传染病分类构成图
                     this.m_mthGetStaticReportByStruct(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByStruct(this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Compare:               //传染病发病数上期比较图
+                case ReportType.InfReportByCompare:               //传染病发病数上期比较图
                     this.m_mthGetStaticReportByMonth(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByCompare(Convert.ToDateTime(p_strStartDat), p_objParamsArr, this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
-                case ReportType.Infectious_Address:               //传染病发病区域构成图
+                case ReportType.InfReportByAddress:               //传染病发病区域构成图
                     this.m_mthGetStaticReportByAddress(p_strStartDat, p_strEndDat, p_objParamsArr, out this.m_dtStaticResult);
                     this.m_mthChangeReportByAddress(this.m_dtStaticResult, ref this.m_lstPlanarLine);
                     break;
@@ -831,26 +827,26 @@ namespace jalmeDor.CommunityModule
         internal void m_mthCreateChart(ZedGraphControl p_zedGraph, clsPlanarTitle p_objTitle, clsPlanarTitle p_objXTitle,
             clsPlanarTitle p_objYTitle, List<clsNewPlanarLine> p_lstPLList, int p_intChartType, ReportType p_emuReportType)
         {
-            // ReportType.NULL matches no case, so the freshly emptied pane is left as is.
+            // ReportType.Node matches no case, so the freshly emptied pane is left as is.
             if (p_zedGraph == null) return;
             switch (p_emuReportType)
             {
-                case ReportType.Infectious_Category:       //传染病发病数分布图
+                case ReportType.InfReportByMonth:       //传染病发病数分布图
                     this.m_mthCreateChartByMonth(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle, p_lstPLList, p_intChartType);
                     break;
-                case ReportType.Infectious_Ratio:       //传染病发病率分布图
+                case ReportType.InfReportRace:       //传染病发病率分布图
                     this.m_mthCreateChartByRace(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle, p_lstPLList, p_intChartType);
                     break;
-                case ReportType.Infectious_Age:               //传染病年龄分布图
+                case ReportType.InfReportAgeDistribution:               //传染病年龄分布图
                     this.m_mthCreateChartByAgeDistribution(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle, p_lstPLList, p_intChartType);
                     break;
-                case ReportType.Infectious_Constitution:               //传染病分类构成图
+                case ReportType.InfReportByStruct:               //传染病分类构成图
                     this.m_mthCreateChartByStruct(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle, p_lstPLList, p_intChartType);
                     break;
-                case ReportType.Infectious_Compare:               //传染病发病数上期比较图
+                case ReportType.InfReportByCompare:               //传染病发病数上期比较图
                     this.m_mthCreateChartByCompare(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle, p_lstPLList, p_intChartType);
                     break;
-                case ReportType.Infectious_Address:               //传染病发病区域构成图
+                case ReportType.InfReportByAddress:               //传染病发病区域构成图
                     this.m_mthCreateChartByAddress(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle, p_lstPLList, p_intChartType);
                     break;
             }
@@ -861,8 +857,8 @@ namespace jalmeDor.CommunityModule
             if (p_zedGraph == null) return;
             GraphPane objGhPane = this.m_ghpInitChartPane(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle);
             objGhPane.XAxis.Type = AxisType.Text;
-            objGhPane.XAxis.TitleFontSpec.Size = 11f;
-            objGhPane.XAxis.ScaleFontSpec.Size = 9f;
+            objGhPane.XAxis.Title.FontSpec.Size = 11f;
+            objGhPane.XAxis.Scale.FontSpec.Size = 9f;
             if (p_lstPLList != null && p_lstPLList.Count > 0)
             {
                 double[] dblValueArr = null;
@@ -892,7 +888,7 @@ namespace jalmeDor.CommunityModule
                         // The X labels come from the first series only. All series are expected to
                         // share its label list, which holds for the per-year lines of 12 months.
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 2:
                         objBarItem = null;
@@ -907,11 +903,11 @@ namespace jalmeDor.CommunityModule
                             objBarItem.Bar.Fill = new Fill(objPL.m_clrColor,Color.White,objPL.m_clrColor);
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                 }
             }
-            objGhPane.PaneFill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
+            objGhPane.Fill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }
@@ -921,8 +917,8 @@ namespace jalmeDor.CommunityModule
             if (p_zedGraph == null) return;
             GraphPane objGhPane = this.m_ghpInitChartPane(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle);
             objGhPane.XAxis.Type = AxisType.Text;
-            objGhPane.XAxis.TitleFontSpec.Size = 11f;
-            objGhPane.XAxis.ScaleFontSpec.Size = 9f;
+            objGhPane.XAxis.Title.FontSpec.Size = 11f;
+            objGhPane.XAxis.Scale.FontSpec.Size = 9f;
             if (p_lstPLList != null && p_lstPLList.Count > 0)
             {
                 double[] dblValueArr = null;
@@ -946,7 +942,7 @@ namespace jalmeDor.CommunityModule
                             objLineItem.Symbol.Size = 7.0f;
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 2:
                         objBarItem = null;
@@ -961,11 +957,11 @@ namespace jalmeDor.CommunityModule
                             objBarItem.Bar.Fill = new Fill(objPL.m_clrColor,Color.White,objPL.m_clrColor);
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                 }
             }
-            objGhPane.PaneFill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
+            objGhPane.Fill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }
@@ -975,8 +971,8 @@ namespace jalmeDor.CommunityModule
             if (p_zedGraph == null) return;
             GraphPane objGhPane = this.m_ghpInitChartPane(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle);
             objGhPane.XAxis.Type = AxisType.Text;
-            objGhPane.XAxis.TitleFontSpec.Size = 11f;
-            objGhPane.XAxis.ScaleFontSpec.Size = 9f;
+            objGhPane.XAxis.Title.FontSpec.Size = 11f;
+            objGhPane.XAxis.Scale.FontSpec.Size = 9f;
             if (p_lstPLList != null && p_lstPLList.Count > 0)
             {
                 double[] dblValueArr = null;
@@ -1003,7 +999,7 @@ namespace jalmeDor.CommunityModule
                             objLineItem.Symbol.Size = 7.0f;
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 2:
                         objBarItem = null;
@@ -1018,7 +1014,7 @@ namespace jalmeDor.CommunityModule
                             objBarItem.Bar.Fill = new Fill(objPL.m_clrColor,Color.White,objPL.m_clrColor);
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 3:
                         objPieItem = null;
@@ -1047,7 +1043,7 @@ namespace jalmeDor.CommunityModule
                         break;
                 }
             }
-            objGhPane.PaneFill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
+            objGhPane.Fill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }
@@ -1057,8 +1053,8 @@ namespace jalmeDor.CommunityModule
             if (p_zedGraph == null) return;
             GraphPane objGhPane = this.m_ghpInitChartPane(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle);
             objGhPane.XAxis.Type = AxisType.Text;
-            objGhPane.XAxis.ScaleFontSpec.Size = 9f;
-            objGhPane.XAxis.TitleFontSpec.Size = 11f;
+            objGhPane.XAxis.Scale.FontSpec.Size = 9f;
+            objGhPane.XAxis.Title.FontSpec.Size = 11f;
             if (p_lstPLList != null && p_lstPLList.Count > 0)
             {
                 double[] dblValueArr = new double[p_lstPLList.Count];
@@ -1083,7 +1079,7 @@ namespace jalmeDor.CommunityModule
                         objLineItem.Line.Width = 1.5f;
                         objLineItem.Symbol.Fill = new Fill(Color.Red);
                         objLineItem.Symbol.Size = 7.0f;
-                        objGhPane.XAxis.TextLabels = strDesValueArr;
+                        objGhPane.XAxis.Scale.TextLabels = strDesValueArr;
                         break;
                     case 2:
                         for (int i = 0; i < p_lstPLList.Count; i++)
@@ -1094,7 +1090,7 @@ namespace jalmeDor.CommunityModule
                         objBarItem = null;
                         objBarItem = objGhPane.AddBar("分类发病数", null, dblValueArr, p_lstPLList[0].m_clrColor);
                         objBarItem.Bar.Fill = new Fill(p_lstPLList[0].m_clrColor, Color.White, p_lstPLList[0].m_clrColor);
-                        objGhPane.XAxis.TextLabels = strDesValueArr;
+                        objGhPane.XAxis.Scale.TextLabels = strDesValueArr;
                         break;
                     case 3:
                         objPieItem = null;
@@ -1117,7 +1113,7 @@ namespace jalmeDor.CommunityModule
                         break;
                 }
             }
-            objGhPane.PaneFill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
+            objGhPane.Fill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }
@@ -1128,13 +1124,13 @@ namespace jalmeDor.CommunityModule
             objGhPane.YAxis.Type = AxisType.Text;
             // The comparison chart is drawn sideways. Categories run down the Y axis as text, and
             // the values are passed as X, so bars grow horizontally from zero.
-            objGhPane.BarBase = BarBase.Y;
+            objGhPane.BarSettings.Base = BarBase.Y;
             // The zero line separates increases from decreases, since the change values can be
             // negative.
-            objGhPane.XAxis.IsZeroLine = true;
+            objGhPane.XAxis.MajorGrid.IsZeroLine = true;
             objGhPane.YAxis.CrossAuto = true;
-            objGhPane.YAxis.ScaleFontSpec.Size = 8f;
-            objGhPane.YAxis.TitleFontSpec.Size = 11f;
+            objGhPane.YAxis.Scale.FontSpec.Size = 8f;
+            objGhPane.YAxis.Title.FontSpec.Size = 11f;
             if (p_lstPLList != null && p_lstPLList.Count > 0)
             {
                 double[] dblValueArr = null;
@@ -1161,7 +1157,7 @@ namespace jalmeDor.CommunityModule
                             objLineItem.Symbol.Size = 7.0f;
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.YAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.YAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 2:
                         objBarItem = null;
@@ -1177,11 +1173,11 @@ namespace jalmeDor.CommunityModule
                             objBarItem.Bar.Fill = new Fill(objPL.m_clrColor, Color.White, objPL.m_clrColor, 90f);
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.YAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.YAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                 }
             }
-            objGhPane.PaneFill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
+            objGhPane.Fill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }
@@ -1190,8 +1186,8 @@ namespace jalmeDor.CommunityModule
         {
             GraphPane objGhPane = this.m_ghpInitChartPane(p_zedGraph, p_objTitle, p_objXTitle, p_objYTitle);
             objGhPane.XAxis.Type = AxisType.Text;
-            objGhPane.XAxis.ScaleFontSpec.Size = 9f;
-            objGhPane.XAxis.TitleFontSpec.Size = 11f;
+            objGhPane.XAxis.Scale.FontSpec.Size = 9f;
+            objGhPane.XAxis.Title.FontSpec.Size = 11f;
             if (p_lstPLList != null && p_lstPLList.Count > 0)
             {
                 double[] dblValueArr = null;
@@ -1223,7 +1219,7 @@ namespace jalmeDor.CommunityModule
                             objLineItem.Symbol.Size = 7.0f;
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 2:
                         objBarItem = null;
@@ -1238,7 +1234,7 @@ namespace jalmeDor.CommunityModule
                             objBarItem.Bar.Fill = new Fill(objPL.m_clrColor,Color.White,objPL.m_clrColor);
                         }
                         if (p_lstPLList[0].m_lstDesValue != null)
-                            objGhPane.XAxis.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
+                            objGhPane.XAxis.Scale.TextLabels = p_lstPLList[0].m_lstDesValue.ToArray();
                         break;
                     case 3:
                         objPieItem = null;
@@ -1261,7 +1257,7 @@ namespace jalmeDor.CommunityModule
                         break;
                 }
             }
-            objGhPane.PaneFill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
+            objGhPane.Fill = new Fill(Color.White, Color.FromArgb(255, Color.ForestGreen), 45f);
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }
@@ -1272,45 +1268,45 @@ namespace jalmeDor.CommunityModule
             // A fresh pane replaces the control's pane on every draw, keeping only its rectangle
             // and current titles. Without this, settings from the previous report would leak into
             // the next chart, such as the comparison chart's text Y axis and horizontal bar base.
-            objGhPane = new GraphPane(objGhPane.PaneRect, objGhPane.Title, objGhPane.XAxis.Title, objGhPane.YAxis.Title);//每次都重新初始化GraphPane
+            objGhPane = new GraphPane(objGhPane.Rect, objGhPane.Title.Text, objGhPane.XAxis.Title.Text, objGhPane.YAxis.Title.Text);//每次都重新初始化GraphPane
             // The returned pane is already attached to the control. Callers can therefore call
             // AxisChange and Refresh on the control and affect this pane.
             p_zedGraph.GraphPane = objGhPane;
             //清除上次ZedGraph显示的信息
             objGhPane.CurveList.Clear();
-            objGhPane.GraphItemList.Clear();
+            objGhPane.GraphObjList.Clear();
             //标题
-            objGhPane.Title = p_objTitle.m_strText;
-            objGhPane.FontSpec.FontColor = p_objTitle.m_clrColor;
-            objGhPane.FontSpec.Family = p_objTitle.m_fntFont.FontFamily.Name;
-            objGhPane.FontSpec.IsBold = true;
-            objGhPane.FontSpec.Size = p_objTitle.m_fntFont.Size;
+            objGhPane.Title.Text = p_objTitle.m_strText;
+            objGhPane.Title.FontSpec.FontColor = p_objTitle.m_clrColor;
+            objGhPane.Title.FontSpec.Family = p_objTitle.m_fntFont.FontFamily.Name;
+            objGhPane.Title.FontSpec.IsBold = true;
+            objGhPane.Title.FontSpec.Size = p_objTitle.m_fntFont.Size;
             //横坐标
-            objGhPane.XAxis.Title = p_objXTitle.m_strText;
-            objGhPane.XAxis.TitleFontSpec.FontColor = p_objXTitle.m_clrColor;
-            objGhPane.XAxis.TitleFontSpec.Family = p_objXTitle.m_fntFont.FontFamily.Name;
+            objGhPane.XAxis.Title.Text = p_objXTitle.m_strText;
+            objGhPane.XAxis.Title.FontSpec.FontColor = p_objXTitle.m_clrColor;
+            objGhPane.XAxis.Title.FontSpec.Family = p_objXTitle.m_fntFont.FontFamily.Name;
             // Callers override the axis font sizes after this method returns. Any size set here
             // for an axis a caller changes will not show.
-            objGhPane.XAxis.TitleFontSpec.Size = p_objXTitle.m_fntFont.Size;
-            objGhPane.XAxis.TitleFontSpec.IsBold = false;
+            objGhPane.XAxis.Title.FontSpec.Size = p_objXTitle.m_fntFont.Size;
+            objGhPane.XAxis.Title.FontSpec.IsBold = false;
             //纵坐标
-            objGhPane.YAxis.Title = p_objYTitle.m_strText;
-            objGhPane.YAxis.TitleFontSpec.FontColor = p_objYTitle.m_clrColor;
-            objGhPane.YAxis.TitleFontSpec.Family = p_objYTitle.m_fntFont.FontFamily.Name;
-            objGhPane.YAxis.TitleFontSpec.Size = p_objYTitle.m_fntFont.Size;
-            objGhPane.YAxis.TitleFontSpec.IsBold = false;
+            objGhPane.YAxis.Title.Text = p_objYTitle.m_strText;
+            objGhPane.YAxis.Title.FontSpec.FontColor = p_objYTitle.m_clrColor;
+            objGhPane.YAxis.Title.FontSpec.Family = p_objYTitle.m_fntFont.FontFamily.Name;
+            objGhPane.YAxis.Title.FontSpec.Size = p_objYTitle.m_fntFont.Size;
+            objGhPane.YAxis.Title.FontSpec.IsBold = false;
             //自适应范围
-            objGhPane.XAxis.MinAuto = true;
-            objGhPane.XAxis.MaxAuto = true;
-            objGhPane.YAxis.MinAuto = true;
-            objGhPane.YAxis.MaxAuto = true;
+            objGhPane.XAxis.Scale.MinAuto = true;
+            objGhPane.XAxis.Scale.MaxAuto = true;
+            objGhPane.YAxis.Scale.MinAuto = true;
+            objGhPane.YAxis.Scale.MaxAuto = true;
             //显示网格
-            objGhPane.XAxis.IsShowMinorGrid = true;
-            objGhPane.YAxis.IsShowMinorGrid = true;
+            objGhPane.XAxis.MinorGrid.IsVisible = true;
+            objGhPane.YAxis.MinorGrid.IsVisible = true;
             //图例位置
             objGhPane.Legend.Position = LegendPos.Top;
             //背景
-            objGhPane.AxisFill = new Fill(Color.White, Color.FromArgb(255, 255, 166), 90f);
+            objGhPane.Chart.Fill = new Fill(Color.White, Color.FromArgb(255, 255, 166), 90f);
             return objGhPane;
         }
         #endregion

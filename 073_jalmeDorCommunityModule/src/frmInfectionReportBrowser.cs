@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule.Controls;
 using jalmeDor.CommunitySystemVO;
 
 namespace jalmeDor.CommunityModule
@@ -131,9 +130,9 @@ namespace jalmeDor.CommunityModule
 
             switch (m_objController._m_emuSelectReportType)
             {
-                case ReportType.传染病发病数:
-                case ReportType.传染病年龄性别分布:
-                case ReportType.传染病构成统计:
+                case ReportType.InfReportByMonth:
+                case ReportType.InfReportAgeDistribution:
+                case ReportType.InfReportByStruct:
                     // Only these report types validate the date order. The compare and regional
                     // types go through with no checks.
                     if (dtpStartDat.Value > dtpEndDat.Value)
@@ -143,7 +142,7 @@ namespace jalmeDor.CommunityModule
                         return blnReturnVal;
                     }
                     break;
-                case ReportType.传染病发病率:
+                case ReportType.InfReportRace:
                     if (dtpStartDat.Value > dtpEndDat.Value)
                     {
                         blnReturnVal = true;
@@ -232,7 +231,7 @@ namespace jalmeDor.CommunityModule
         {
             switch (p_emuReportType)
             {
-                case ReportType.传染病发病数:
+                case ReportType.InfReportByMonth:
                     gboCondition.Controls.Add(pnlTime);
                     gboCondition.Controls.Add(pnlPictureType);
                     m_objController._m_objXTitle.m_strText = "月份";
@@ -244,7 +243,7 @@ namespace jalmeDor.CommunityModule
                     dtpEndDat.Value = DateTime.Now;
                     rdbBarType.Checked = true;                  
                     break;
-                case ReportType.传染病发病率:
+                case ReportType.InfReportRace:
                     gboCondition.Controls.Add(pnlTime);
                     gboCondition.Controls.Add(pnlPictureType);
                     gboCondition.Controls.Add(pnlRace);
@@ -275,7 +274,7 @@ namespace jalmeDor.CommunityModule
                     if (m_objController._m_iTotalMan > 0)
                         txtTotalMan.Text = m_objController._m_iTotalMan.ToString();
                     break;
-                case ReportType.传染病年龄性别分布:
+                case ReportType.InfReportAgeDistribution:
                     gboCondition.Controls.Add(pnlTime);
                     gboCondition.Controls.Add(pnlPictureType);
                     m_objController._m_objXTitle.m_strText = "年龄组（岁）";
@@ -286,7 +285,7 @@ namespace jalmeDor.CommunityModule
                     dtpEndDat.Value = DateTime.Now;
                     rdbBarType.Checked = true;                    
                     break;
-                case ReportType.传染病构成统计:
+                case ReportType.InfReportByStruct:
                     gboCondition.Controls.Add(pnlTime);
                     gboCondition.Controls.Add(pnlPictureType);
                     m_objController._m_objXTitle.m_strText = "分类";
@@ -297,7 +296,7 @@ namespace jalmeDor.CommunityModule
                     dtpEndDat.Value = DateTime.Now;
                     rdbPieType.Checked = true;
                     break;
-                case ReportType.传染病发病数与上月比较:                    
+                case ReportType.InfReportByCompare:                    
                     // pnlTime is not added for this type, so the compare panel takes its place in
                     // the group box.
                     pnlCompare.Location = pnlTime.Location;
@@ -308,7 +307,7 @@ namespace jalmeDor.CommunityModule
                     dtpCompare.Value = DateTime.Now;
                     rdbBarType.Checked = true;                   
                     break;
-                case ReportType.区域传染病统计比较:
+                case ReportType.InfReportByAddress:
                     gboCondition.Controls.Add(pnlTime);
                     gboCondition.Controls.Add(pnlPictureType);                 
                     m_objController._m_objXTitle.m_strText = "村居委会";
@@ -334,7 +333,7 @@ namespace jalmeDor.CommunityModule
             StringBuilder sbTitle = new StringBuilder(128);
             switch (p_emuReportType)
             {
-                case ReportType.传染病发病数:
+                case ReportType.InfReportByMonth:
                     strStartDat = dtpStartDat.Text;
                     // The end date is parsed from the picker's text, not its Value. The custom
                     // format drops the day, so the parsed date is the first of the chosen month.
@@ -360,7 +359,7 @@ namespace jalmeDor.CommunityModule
                     }                    
                     sbTitle.Append("发病数分布图");
                     break;
-                case ReportType.传染病发病率:
+                case ReportType.InfReportRace:
                     strStartDat = dtpStartDat.Text;
                     // TryParse writes 0 into _m_iTotalMan when the text does not parse. The
                     // KeyPress filter only lets digits in, and MaxLength 9 keeps the value at or
@@ -380,19 +379,19 @@ namespace jalmeDor.CommunityModule
                     sbTitle.Append(dtpStartDat.Text).Append("至").Append(dtpEndDat.Text);
                     sbTitle.Append("传染病病发率");
                     break;
-                case ReportType.传染病年龄性别分布:
+                case ReportType.InfReportAgeDistribution:
                     strStartDat = dtpStartDat.Text;
                     strEndDat = Convert.ToDateTime(dtpEndDat.Text).AddMonths(1).AddSeconds(-1).ToString();
                     sbTitle.Append(dtpStartDat.Text).Append("至").Append(dtpEndDat.Text);
                     sbTitle.Append("传染病患者年龄分布");
                     break;
-                case ReportType.传染病构成统计:
+                case ReportType.InfReportByStruct:
                     strStartDat = dtpStartDat.Text;
                     strEndDat = Convert.ToDateTime(dtpEndDat.Text).AddMonths(1).AddSeconds(-1).ToString();
                     sbTitle.Append(dtpStartDat.Text).Append("至").Append(dtpEndDat.Text);
                     sbTitle.Append("传染病发病数分类构成");
                     break;
-                case ReportType.传染病发病数与上月比较:                    
+                case ReportType.InfReportByCompare:                    
                     // The range covers the previous month and the chosen month together.
                     // "2024年03月" gives 2024-02-01 00:00:00 through 2024-03-31 23:59:59. Both ends
                     // use an explicit format instead of the default ToString().
@@ -400,7 +399,7 @@ namespace jalmeDor.CommunityModule
                     strEndDat = Convert.ToDateTime(dtpCompare.Text).AddMonths(1).AddSeconds(-1).ToString("yyyy年MM月dd日 HH:mm:ss");                   
                     sbTitle.Append(dtpCompare.Text).Append("传染病发病数与上月比较(%)");
                     break;
-                case ReportType.区域传染病统计比较:
+                case ReportType.InfReportByAddress:
                     strStartDat = dtpStartDat.Text;
                     strEndDat = Convert.ToDateTime(dtpEndDat.Text).AddMonths(1).AddSeconds(-1).ToString();                    
                     sbTitle.Append(dtpStartDat.Text).Append("至").Append(dtpEndDat.Text);

@@ -5,9 +5,7 @@ using System.Drawing;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.CommunitySystemBLL;
 using jalmeDor.Base.Gui;
-using jalmeDor.Ehr.Client.Control;
 
 
 namespace jalmeDor.CommunityModule

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor;
-using com.obsania.jalmeDor.gui.Community;
 
 namespace jalmeDor.CommunityModule
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule.App.CommunityModule.ProxyFactory;
-using jalmeDor.CommunityModule.ClogicProxy;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global;
 using jalmeDor.Base.Global.Info;

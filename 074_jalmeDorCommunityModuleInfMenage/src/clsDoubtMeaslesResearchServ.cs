@@ -4,7 +4,6 @@ using System.Data;
 using System.Security.Principal;
 using jalmeDor;
 using jalmeDor.Base.HRPService;
-using jalmeDorData_CS;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Pub.Utility;

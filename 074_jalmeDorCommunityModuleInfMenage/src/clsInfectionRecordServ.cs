@@ -4,9 +4,7 @@ using System.Text;
 using jalmeDor;
 using System.Data;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.BasicInfo;
 using System.EnterpriseServices;
-using jalmeDor.HumanResource;
 namespace jalmeDor.CommunityModule_InfMenagementServer
 {
     /// <summary>

@@ -6,8 +6,6 @@ using jalmeDor;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
-using jalmeDor.KernelComponents;
-using jalmeDor.KernelComponents.KernelVO;
 using System.Data;
 using jalmeDor.Base.MiddleTier;
 

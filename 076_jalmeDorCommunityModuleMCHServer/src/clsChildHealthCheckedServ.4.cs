@@ -14,8 +14,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// Transaction Required runs each call in the caller's COM+ transaction or in a new one. Pooled
     /// instances are reused across callers, so per-call data lives in locals and never in fields.
     /// </summary>
-    [Transaction(TransactionOption.Required), ObjectPoolingAttribute(true)]
-    public class clsChildHealthCheckedServ : clsMiddleTierBase
+    public partial class clsChildHealthCheckedServ : clsMiddleTierBase
     {
         /// <summary>
         /// Overwrites every listed column of the checkup row found by m_lngSeqId and writes no

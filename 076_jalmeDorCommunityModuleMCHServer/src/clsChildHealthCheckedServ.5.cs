@@ -62,7 +62,7 @@ values
                 int intSeqId = 0;
                 // The id is taken from seq_cs_public before either insert, so the main row and its
                 // history row share one seqid_int.
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrivilege, "seq_cs_public", ref intSeqId);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrivilege, "seq_cs_public", out intSeqId);
                 if (lngRes <= 0) return lngRes;
                 // The caller receives the id as soon as the sequence call succeeds, even if a
                 // later insert fails, so the return value must be checked as well.
@@ -497,7 +497,7 @@ values
                 int intSeqId = 0;
                 // The id is drawn before either insert so the vaccination row and its history row
                 // carry the same seqid_int.
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref intSeqId);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out intSeqId);
                 if (lngRes <= 0) return lngRes;
                 // As in the lab insert, the id is returned once the sequence succeeds, independent
                 // of the insert results that follow.

@@ -11,7 +11,6 @@ using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.CommunityModule_MCHServer
 {
-    [TransactionAttribute(TransactionOption.Required), ObjectPoolingAttribute(true)]
     public partial class clsChildHealthCheckedServ : clsMiddleTierBase
     {
         /// <summary>

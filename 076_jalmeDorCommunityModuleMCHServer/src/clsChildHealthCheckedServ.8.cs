@@ -11,9 +11,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// per-call state must therefore be local to the method, because pooled instances are reused
     /// between callers.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(true)]
-    public class clsChildHealthCheckedServ: jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsChildHealthCheckedServ: jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         
 

@@ -20,7 +20,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(Enabled = true)]
-    public class clsChildHealthCheckedServ:clsMiddleTierBase
+    public partial class clsChildHealthCheckedServ:clsMiddleTierBase
     {
         /// <summary>
         /// 获取满足条件的儿童(家医签约)

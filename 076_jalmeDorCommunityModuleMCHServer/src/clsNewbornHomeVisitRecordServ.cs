@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using jalmeDor;
-using jalmeDorData;
 using jalmeDor.Base.HRPService;
 using System.Security.Principal;
 using System.EnterpriseServices;

@@ -65,7 +65,7 @@ namespace jalmeDor.CommunityModule_MCHServer
 values
   (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?)";
                 //批量获取序列
-                lngRes = clsPublicRecordServ.m_lngGetSequenceArr(p_objPrincipal, "seq_cs_public", p_objRecordArr.Length, ref p_lngSeqIdArr);
+                lngRes = clsPublicRecordServ.m_lngGetSequenceArr(p_objPrincipal, "seq_cs_public", p_objRecordArr.Length, out p_lngSeqIdArr);
                 // One id is fetched per record in a single call. p_lngSeqIdArr[i] becomes the key
                 // of p_objRecordArr[i] and is returned to the caller.
                 if (lngRes <= 0)
@@ -197,7 +197,7 @@ values
 values
   (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?)";
                 //获取序列
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref p_lngSeqId);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out p_lngSeqId);
                 if (lngRes <= 0)
                 {
                     return lngRes;

@@ -8,9 +8,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// <summary>
     ///  模块描述：妇幼-孕妇管理-新接口
     /// </summary>
-    [System.EnterpriseServices.ObjectPooling(true)]
-    [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Required)]
-    public class clsPregnantManageNewServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsPregnantManageNewServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         ///  插入当前孕妇信息
@@ -88,7 +86,7 @@ values
    ?, ?, ?)";
                 // The id comes from the shared sequence before the row is built, so the same value
                 // is written to seqid_int and returned through p_lngSeqId.
-                lngCheckPrivilegeRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref p_lngSeqId);
+                lngCheckPrivilegeRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out p_lngSeqId);
                 if (lngCheckPrivilegeRes <= 0)
                 {
                     return lngCheckPrivilegeRes;
@@ -506,7 +504,7 @@ values
                 // One call reserves as many ids from the shared sequence as there are records.
                 // They are fetched before any row is written, so the ids can be returned to the
                 // caller.
-                lngCheckPrivilegeRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequenceArr(p_objPrincipal, "seq_cs_public", p_objRecordArr.Length, ref p_lngSeqIdArr);
+                lngCheckPrivilegeRes = jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequenceArr(p_objPrincipal, "seq_cs_public", p_objRecordArr.Length, out p_lngSeqIdArr);
                 if (lngCheckPrivilegeRes <= 0)
                 {
                     return lngCheckPrivilegeRes;

@@ -82,7 +82,7 @@ values
                 // Takes one id per record from the shared sequence before any row is written. The
                 // out array is therefore already set even when the save below returns <= 0 or
                 // throws, so callers must check the return value before using the ids.
-                m_lngRes = clsPublicRecordServ.m_lngGetSequenceArr(p_objPrincipal, "seq_cs_public", p_objRecordArr.Length, ref p_lngSeqIdArr);
+                m_lngRes = clsPublicRecordServ.m_lngGetSequenceArr(p_objPrincipal, "seq_cs_public", p_objRecordArr.Length, out p_lngSeqIdArr);
                 if (m_lngRes <= 0)
                 {
                     return m_lngRes;
@@ -601,7 +601,7 @@ values
 
                 // Takes one id from the same shared sequence used by the other tables here. On
                 // failure the id is not used and nothing is inserted.
-                m_lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref p_lngSeqId);
+                m_lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out p_lngSeqId);
 
                 if (m_lngRes <= 0)
                 {
@@ -938,7 +938,7 @@ values
 
                 // Takes the id from the shared sequence. If this fails, nothing is inserted and
                 // p_lngSeqId is not meaningful.
-                m_lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref p_lngSeqId);
+                m_lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out p_lngSeqId);
 
                 if (m_lngRes <= 0)
                 {

@@ -6,7 +6,6 @@ using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Pub.Utility;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemServ;
 
 namespace jalmeDor.CommunityModule_MCHServer
 {

@@ -7,7 +7,6 @@ using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
-using jalmeDor.HRP_DBVO;
 using jalmeDor.CommunitySystemVO;
 
 

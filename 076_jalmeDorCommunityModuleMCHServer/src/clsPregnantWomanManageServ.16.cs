@@ -42,7 +42,7 @@ namespace jalmeDor.CommunityModule_MCHServer
 				#region 1、获取记录的SeqID。
 				// The same sequence value becomes seqid_int in both the main and the history
 				// table, which links the two rows.
-				lngRes=jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal,"seq_cs_firstinterviewrecord",ref p_lngSeqID);
+				lngRes=jalmeDor.CommunitySystemService.clsPublicRecordServ.m_lngGetSequence(p_objPrincipal,"seq_cs_firstinterviewrecord", out p_lngSeqID);
 				// Nothing is written unless the call succeeded and a positive ID came back.
 				if(lngRes<=0 || p_lngSeqID<=0) return lngRes; 
 				#endregion

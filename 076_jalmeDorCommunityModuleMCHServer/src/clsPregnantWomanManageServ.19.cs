@@ -17,9 +17,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// would carry over between calls; all state here lives in locals. Every method runs inside a
     /// transaction.
     /// </summary>
-    [ObjectPooling(true)]
-    [Transaction(TransactionOption.Required)]
-    public class clsPregnantWomanManageServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsPregnantWomanManageServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// Inserts one antenatal follow-up record and a matching history row under the same new
@@ -56,7 +54,7 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 // One id from seq_cs_againinterviewrecord keys both the record and its history
                 // row, which is what ties the two together.
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_againinterviewrecord", ref p_lngSeqID);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_againinterviewrecord", out p_lngSeqID);
                 // A call that reports success but yields an id of zero or less is still treated as
                 // failure, so no row is written with an invalid key.
                 if (lngRes <= 0 || p_lngSeqID <= 0)
@@ -416,7 +414,7 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 // A separate sequence from the antenatal records, so ids of the two record kinds
                 // can overlap.
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_postpartuminterview", ref p_lngSeqID);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_postpartuminterview", out p_lngSeqID);
                 if (lngRes <= 0 || p_lngSeqID <= 0)
                 {
                     return lngRes;

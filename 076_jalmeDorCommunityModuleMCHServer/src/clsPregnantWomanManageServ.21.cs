@@ -68,7 +68,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 // Both record kinds draw their key from the same sequence,
                 // seq_cs_pregnantwomanmanage. The one key is then written to the main row and to
                 // its history row, which is what links the two.
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_pregnantwomanmanage", ref p_lngSeqID);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_pregnantwomanmanage", out p_lngSeqID);
                 // A key of zero or less counts as a failure even when the call reports success, so
                 // no row is written without a positive key.
                 if ((lngRes <= 0) || (p_lngSeqID <= 0))
@@ -306,7 +306,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 #region 申请主键
                 // This shares its sequence with delivery records, so the two tables take keys from
                 // one series.
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_pregnantwomanmanage", ref p_lngSeqID);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_pregnantwomanmanage", out p_lngSeqID);
                 if ((lngRes <= 0) || (p_lngSeqID <= 0))
                 {
                     return lngRes;

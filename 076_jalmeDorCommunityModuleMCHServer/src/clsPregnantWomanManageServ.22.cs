@@ -9,7 +9,6 @@ using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
 
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.jalmeDorData;
 namespace jalmeDor.CommunityModule_MCHServer
 {
     public partial class clsPregnantWomanManageServ : clsMiddleTierBase

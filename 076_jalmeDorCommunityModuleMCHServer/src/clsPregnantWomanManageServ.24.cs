@@ -14,9 +14,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// Pooled and run in a required COM+ transaction; the class keeps no per-call state, so pooled
     /// instances can be shared between callers.
     /// </summary>
-    [System.EnterpriseServices.ObjectPooling(true)]
-    [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Required)]
-    public class clsPregnantWomanManageServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsPregnantWomanManageServ : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// AutoComplete votes to commit when the method returns and to abort only if an exception

@@ -7,10 +7,8 @@ using jalmeDor.Base;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
-using jalmeDor.BaseVO;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
-using jalmeDor.IDAO;
 
 namespace jalmeDor.CommunityModule_MCHServer
 {

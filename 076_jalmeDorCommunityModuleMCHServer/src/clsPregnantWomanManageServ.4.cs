@@ -14,9 +14,7 @@ namespace jalmeDor.CommunityModule_MCHServer
 	/// caller's transaction or starting one. With AutoComplete, a method votes to commit when it
 	/// returns normally and to abort when an exception escapes it.
 	/// </summary>
-	[ObjectPooling(true)]
-	[Transaction(TransactionOption.Required)]
-	public class clsPregnantWomanManageServ : clsMiddleTierBase
+	public partial class clsPregnantWomanManageServ : clsMiddleTierBase
 	{
 		/// <summary>
 		/// Updates the first prenatal checkup identified by m_intSEQID_INT, then copies the

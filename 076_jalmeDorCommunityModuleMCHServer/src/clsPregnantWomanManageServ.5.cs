@@ -14,8 +14,7 @@ namespace jalmeDor.CommunityModule_MCHServer
     /// <summary>
     ///孕产期管理服务
     /// </summary>
-    [ObjectPooling(true), Transaction(TransactionOption.Required)]
-    public class clsPregnantWomanManageServ : clsMiddleTierBase
+    public partial class clsPregnantWomanManageServ : clsMiddleTierBase
     {
         /// <summary>
         /// 添加产前检查表

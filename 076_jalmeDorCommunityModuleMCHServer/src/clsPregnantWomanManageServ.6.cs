@@ -11,9 +11,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.CommunityModule_MCHServer
 {
-    [System.EnterpriseServices.ObjectPooling(true)]
-    [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Required)]
-    public class clsPregnantWomanManageServ : clsMiddleTierBase
+    public partial class clsPregnantWomanManageServ : clsMiddleTierBase
     {
         /// <summary>
         /// 修改产后42天访视

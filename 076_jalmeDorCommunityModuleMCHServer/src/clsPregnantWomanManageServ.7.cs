@@ -174,7 +174,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 IDataParameter[] objParams = null;
                 objHRPServ.CreateDatabaseParameter(23, ref objParams);
 
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref p_intSeqid);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out p_intSeqid);
                 if (lngRes <= 0)
                     return lngRes;
                 objParams[0].Value = p_intSeqid;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Gui;
 using System.Windows.Forms;
-using jalmeDor.CommunityModule.Dcl.MentalIllness;
 using System.Data;
 
 namespace jalmeDor.CommunityModule

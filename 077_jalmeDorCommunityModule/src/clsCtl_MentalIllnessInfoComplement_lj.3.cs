@@ -12,7 +12,7 @@ namespace jalmeDor.CommunityModule
     /// clsMentalIllnessInfoLJ_VO. m_objView must be set before any method here runs, because every
     /// step reads its controls directly.
     /// </summary>
-    public class clsCtl_MentalIllnessInfoComplement_lj : jalmeDor.Base.Gui.clsController_Base
+    public partial class clsCtl_MentalIllnessInfoComplement_lj : jalmeDor.Base.Gui.clsController_Base
     {
         internal jalmeDor.CommunityModule.ctlMentalIllnessInfoComplement_lj m_objView;
         /// <summary>

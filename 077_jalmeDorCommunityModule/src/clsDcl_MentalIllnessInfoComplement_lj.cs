@@ -6,8 +6,6 @@ using jalmeDor.Base.Global.Info;
 using CommunitySystem_ServIWcf;
 using System.Data;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.OperationSupportSystemVO;
-using jalmeDor.CommunityModule_HealthRecordVO;
 using CommunityModule_HealthRecordSVC_IWcf;
 
 namespace jalmeDor.CommunityModule

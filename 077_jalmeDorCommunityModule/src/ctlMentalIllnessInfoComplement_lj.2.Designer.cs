@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommunityModule_Controls;
 
 namespace jalmeDor.CommunityModule
 {
@@ -20,9 +19,9 @@ namespace jalmeDor.CommunityModule
 		private System.Windows.Forms.TextBox txtOrderliesPC;
 		private System.Windows.Forms.TextBox txtOrderliesPhone;
 		private System.Windows.Forms.TextBox txtOrderliesName;
-        private DataControl.ComboBoxDropList cboOrderliesAddr;
+        private jalmeDor.Base.Control.ctlComboBox cboOrderliesAddr;
 		private jalmeDor.Base.Control.ctlMaskedDateTimePicker dtpFristDate;
-		private DataControl.ComboBoxDropList cboRelation;
+		private jalmeDor.Base.Control.ctlComboBox cboRelation;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.Label label19;
@@ -38,7 +37,7 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.Panel panel11;
         private System.Windows.Forms.Panel panel15;
         private System.Windows.Forms.Label label75;
-        private DataControl.ComboBoxDropList cbo_SFJD_JL;
+        private jalmeDor.Base.Control.ctlComboBox cbo_SFJD_JL;
         private System.Windows.Forms.RadioButton rdb_SFJD_Y;
         private System.Windows.Forms.Label label73;
         private System.Windows.Forms.RadioButton rdb_SFJD_N;
@@ -59,8 +58,8 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.RadioButton rdb_YWZL_ZY;
         private System.Windows.Forms.RadioButton rdb_YWZL_SQ;
         private System.Windows.Forms.RadioButton rdb_YWZL_JTBC;
-        private DataControl.ComboBoxDropList cbo_YWZL_ZLXG;
-        private DataControl.ComboBoxDropList cbo_YWZL_YWMC;
+        private jalmeDor.Base.Control.ctlComboBox cbo_YWZL_ZLXG;
+        private jalmeDor.Base.Control.ctlComboBox cbo_YWZL_YWMC;
         private System.Windows.Forms.Label label52;
         private System.Windows.Forms.Label label50;
         private System.Windows.Forms.Label label49;
@@ -70,8 +69,8 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.RadioButton rdb_JZS_Positive;
         private System.Windows.Forms.Label label45;
         private System.Windows.Forms.Label label44;
-        private DataControl.ComboBoxDropList cbo_JZS_YHZGX;
-        private DataControl.ComboBoxDropList cbo_JZS_JBMC;
+        private jalmeDor.Base.Control.ctlComboBox cbo_JZS_YHZGX;
+        private jalmeDor.Base.Control.ctlComboBox cbo_JZS_JBMC;
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.Label label47;
         private System.Windows.Forms.Label label48;
@@ -84,7 +83,7 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.CheckBox chk_ZDFL_QTJBSZJSZA;
         private System.Windows.Forms.CheckBox chk_ZDFL_ChildrenJSZA;
         private System.Windows.Forms.CheckBox chk_ZDFL_JSHXWZSZJSZA;
-        private DataControl.ComboBoxDropList cbo_ZDFL_QT;
+        private jalmeDor.Base.Control.ctlComboBox cbo_ZDFL_QT;
 
 		#region 组件设计器生成的代码
 		/// <summary>

@@ -5,7 +5,6 @@ using jalmeDor;
 using System.Windows.Forms.VisualStyles;
 using VisualStyleElement = System.Windows.Forms.VisualStyles.VisualStyleElement;
 using VisualStyleRenderer = System.Windows.Forms.VisualStyles.VisualStyleRenderer;
-using jalmeDor.Emr.IWcf;
 using jalmeDor.CommunitySystem;
 
 namespace jalmeDor.CommunityModule

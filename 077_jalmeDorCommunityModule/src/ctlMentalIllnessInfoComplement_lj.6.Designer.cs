@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.CommunitySystem;
-using jalmeDor.Ehr.Common;
-using jalmeDor.Ehr.ValueObject;
-using jalmeDor.Ehr.BLL;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
-using jalmeDor.Ehr.ExtensionMethods;
-using jalmeDor.Ehr.Control;
 
 namespace jalmeDor.CommunityModule
 {

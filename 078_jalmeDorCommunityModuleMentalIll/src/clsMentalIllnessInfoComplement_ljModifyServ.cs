@@ -5,7 +5,6 @@ using System.EnterpriseServices;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.HRPData;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
 using jalmeDor.CommunitySystemService;
@@ -474,7 +473,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             try
             {
                 //取序列号作为SEQID
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref lngSeqid);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out lngSeqid);
                 // A failed sequence call ends the method before any insert, with p_lngSeqid still
                 // 0.
                 if (lngRes <= 0) return lngRes;
@@ -641,7 +640,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             try
             {
                 //取序列号作为SEQID
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref lngSeqid);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out lngSeqid);
                 // A failed sequence call ends the method before any insert, with p_lngSeqid still
                 // 0.
                 if (lngRes <= 0) return lngRes;
@@ -827,7 +826,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             try
             {
                 //取序列号作为SEQID
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", ref lngSeqid);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out lngSeqid);
                 // A failed sequence call ends the method before any insert, with p_lngSeqID still
                 // 0.
                 if (lngRes <= 0) return lngRes;
@@ -1056,7 +1055,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
                 
 
                 //取序列号作为SEQID
-                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "SEQ_CS_MentalIllEditDrug", ref lngSeqid);
+                lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "SEQ_CS_MentalIllEditDrug", out lngSeqid);
                 if (lngRes <= 0) return lngRes;
 
                 clsHRPTableService svcTable = new clsHRPTableService();

@@ -139,6 +139,57 @@ namespace jalmeDor.CommunitySystemService
             return lngRes;
         }
 
+        /// <summary>
+        /// 取本院的社区字典(同上, 只取 hjalririaid_chr 为 p_strHjalririaId 的字典项)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDictInfo(System.Security.Principal.IPrincipal p_objPrincipal, int[] p_intKindArr, string p_strHjalririaId, out DataTable p_dtResult)
+        {
+            p_dtResult = null;
+            long lngRes = 0;
+            if (p_intKindArr == null || p_intKindArr.Length <= 0)
+                return lngRes;
+
+            try
+            {
+                lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "clsPublicRecordServ", "m_lngGetDictInfo");
+                if (lngRes <= 0)
+                    return lngRes;
+
+                string strReplace = @"start with t.dictkind_chr = ?";
+                for (int i = 1; i < p_intKindArr.Length; i++)
+                {
+                    strReplace += " or t.dictkind_chr = ?";
+                }
+                string strSQL = @"select distinct t.dictseqid_chr,
+       t.pycode_chr,
+       t.dictname_vchr,
+       t.dictkind_chr,
+       t.dictdefinecode_vchr
+  from t_cs_dict t
+ where t.status_int=1
+   and t.hjalririaid_chr = ?
+  connect by prior t.dictseqid_chr = t.dictkind_chr 
+  " + strReplace + @" order by dictkind_chr,dictdefinecode_vchr";
+                clsHRPTableService objMySvr = new clsHRPTableService();
+                IDataParameter[] objDataParameter = null;
+                objMySvr.CreateDatabaseParameter(p_intKindArr.Length + 1, out objDataParameter);
+                objDataParameter[0].Value = p_strHjalririaId;
+                for (int i = 0; i < p_intKindArr.Length; i++)
+                {
+                    objDataParameter[i + 1].Value = p_intKindArr[i];
+                }
+                lngRes = objMySvr.lngGetDataTableWithParameters(strSQL, out p_dtResult, objDataParameter);
+                objMySvr.Dispose();
+            }
+            catch (Exception exc)
+            {
+                clsLogText objLogText = new clsLogText();
+                objLogText.LogError(exc);
+            }
+            return lngRes;
+        }
+
         public long m_lngGetChronicInfo(System.Security.Principal.IPrincipal p_objPrincipal, int p_intKind, out DataTable p_dtResult)
         {
             p_dtResult = null;

@@ -656,7 +656,7 @@ namespace jalmeDor {
                     /// 保存铁路计费信息
                     /// </summary>
                     [System.EnterpriseServices.AutoComplete()]
-                    public long m_lngSaveGTChargeInfo(System.Security.Principal.IPrincipal p_objPrincipal, jalmeDor.Ipd.ValueObject.clsGTCharge_VO p_objChargeVo, string p_strHjalririaID) {
+                    public long m_lngSaveGTChargeInfo(System.Security.Principal.IPrincipal p_objPrincipal, jalmeDor.Ins.ValueObject.clsGTCharge_VO p_objChargeVo, string p_strHjalririaID) {
                         long lngRes = 0;
                         long lngAffected = 0;
                         // This service is used only to read the current time from the database, so

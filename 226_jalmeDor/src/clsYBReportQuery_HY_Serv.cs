@@ -18,7 +18,7 @@ namespace jalmeDor
         /// </summary>
         [Transaction(TransactionOption.Supported)]
         [ObjectPooling(Enabled = true)]
-        public class clsYBReportQuery_HY_Serv : Base.MiddleTier.clsMiddleTierBase
+        public class clsYBReportQuery_HY_Serv : jalmeDor.Base.MiddleTier.clsMiddleTierBase
         {
             /// <summary>
             /// Return codes: 0 when an input is missing or nothing was found, -1 when the privilege
@@ -92,7 +92,7 @@ namespace jalmeDor
                 {
                     return lngRes;
                 }
-                Base.HRPService.clsHRPTableService objHRPServ = null;
+                jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = null;
                 lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsYBReportQuery_HY_Serv", "m_lngQueryInPatientInfo");
                 if (lngRes < 0)
                 {
@@ -133,7 +133,7 @@ namespace jalmeDor
                                      inner join t_bse_patientpaytype d on d.paytypeid_chr = b.paytypeid_chr
                                                                       and d.isusing_num = 1 and d.hjalririaid_chr = ? 
                                      where a.registerid_chr = ? and a.hjalririaid_chr = ? ";
-                    objHRPServ = new Base.HRPService.clsHRPTableService();
+                    objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
                     IDataParameter[] objParams = null;
                     // The placeholders are positional. The four join conditions take the hjalriria
                     // ID, the fifth takes the register ID and the sixth the hjalriria ID again.
@@ -171,7 +171,7 @@ namespace jalmeDor
                 {
                     return lngRes;
                 }
-                Base.HRPService.clsHRPTableService objHRPServ = null;
+                jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = null;
                 lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsYBReportQuery_HY_Serv", "m_lngQueryYBSettingInfo");
                 if (lngRes < 0)
                 {
@@ -197,7 +197,7 @@ namespace jalmeDor
                         strSql += " or a.paytypeid_chr = ?";
                     }
                     strSql += ")";
-                    objHRPServ = new Base.HRPService.clsHRPTableService();
+                    objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
                     IDataParameter[] objParams = null;
                     // Index 0 is the hjalriria ID because its placeholder comes first. Pay type i
                     // goes to index i + 1.
@@ -231,7 +231,7 @@ namespace jalmeDor
                 {
                     return lngRes;
                 }
-                Base.HRPService.clsHRPTableService objHRPServ = null;
+                jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = null;
                 lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsYBReportQuery_HY_Serv", "m_lngQueryYBFliedHY");
                 if (lngRes < 0)
                 {
@@ -270,7 +270,7 @@ namespace jalmeDor
  where a.chargeflag_int = 1
        and a.hjalririaid_chr = ? 
    and a.registerid_chr = ?";
-                    objHRPServ = new Base.HRPService.clsHRPTableService();
+                    objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
                     IDataParameter[] objParams = null;
                     // The order is hjalriria ID three times, for the charge join, the employee join
                     // and the settlement table, followed by the register ID.
@@ -379,7 +379,7 @@ namespace jalmeDor
                 {
                     return lngRes;
                 }
-                Base.HRPService.clsHRPTableService objHRPServ = null;
+                jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = null;
                 lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsYBReportQuery_HY_Serv", "m_lngQueryYBDetialHY");
                 if (lngRes < 0)
                 {
@@ -419,7 +419,7 @@ namespace jalmeDor
   from t_opr_bih_ybtrial_hy
  where registerid_chr = ?
    and chargeflag_int = 1 and hjalririaid_chr = ? ";
-                    objHRPServ = new Base.HRPService.clsHRPTableService();
+                    objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
                     IDataParameter[] objParams = null;
                     // Unlike the other queries, the register ID binds first here and the hjalriria
                     // ID second, matching the placeholder order in this SQL.
@@ -556,7 +556,7 @@ namespace jalmeDor
                 {
                     return lngRes;
                 }
-                Base.HRPService.clsHRPTableService objHRPServ = null;
+                jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = null;
                 lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsYBReportQuery_HY_Serv", "m_lngQueryRecentInHosRegisterID");
                 if (lngRes < 0)
                 {
@@ -581,7 +581,7 @@ namespace jalmeDor
                                              where a.registerid_chr = b.registerid_chr)
                                        and a.inpatientid_chr = ? and a.hjalririaid_chr = ? ";
                     IDataParameter[] objParams = null;
-                    objHRPServ = new Base.HRPService.clsHRPTableService();
+                    objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
                     // The first placeholder is in the grouping subquery, the second is the
                     // inpatient number and the third filters the outer table.
                     objHRPServ.CreateDatabaseParameter(3, ref objParams);
@@ -619,7 +619,7 @@ namespace jalmeDor
                 {
                     return lngRes;
                 }
-                Base.HRPService.clsHRPTableService objHRPServ = null;
+                jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = null;
                 lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsYBReportQuery_HY_Serv", "m_lngQuerySelfCostChargeInfo");
                 if (lngRes < 0)
                 {
@@ -677,7 +677,7 @@ namespace jalmeDor
                                      where times > 0
                                        and discount_dec < 100";
                     IDataParameter[] objParams = null;
-                    objHRPServ = new Base.HRPService.clsHRPTableService();
+                    objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
                     // The register ID binds first. The hjalriria ID follows for the charge,
                     // register and insurance item tables, in that order.
                     objHRPServ.CreateDatabaseParameter(4, ref objParams);

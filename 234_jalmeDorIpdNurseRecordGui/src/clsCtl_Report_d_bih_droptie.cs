@@ -543,7 +543,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 }
                 else
                 {
-                    string strPrintName = Convert.ToString(clsXmlReader.m_mthNodeKeyValue(@"Main.Printer.tiepenPatientPrinter", "PrinterName", XmlConfig.AppConfigXmlDoc, true));
+                    string strPrintName = Convert.ToString(clsXmlReader.m_mthNodeKeyValue(@"Main.Printer.tiepenPatientPrinter", "PrinterName", XmlConfig.PrintConfig, true));
 
                     m_objViewer.dw_1.PrintProperties.PrinterName = strPrintName;
                     m_objViewer.dw_1.Print(false, false);

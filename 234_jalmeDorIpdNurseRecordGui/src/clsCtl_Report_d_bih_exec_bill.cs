@@ -409,7 +409,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             try
             {
                 objProxyBase = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsBIHNoTransation>();
-                objProxyBase.m_lngGetAllNurseUnit(objPrincipal, ref dtbData, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objProxyBase.m_lngGetAllNurseUnit(objPrincipal, out dtbData, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -441,7 +441,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             {
                 //医嘱子类
                 jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery objProxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
-                objProxy.m_lngGetOrderCate(objPrincipal, ref p_dtbCode, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objProxy.m_lngGetOrderCate(objPrincipal, out p_dtbCode, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
@@ -858,7 +858,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 return;
             }
 
-            jalmeDor.Base.Control.frmDataFilter frmFilter = new Base.Control.frmDataFilter();
+            jalmeDor.Base.Control.frmDataFilter frmFilter = new jalmeDor.Base.Control.frmDataFilter();
             frmFilter.StartPosition = FormStartPosition.CenterScreen;
             try
             {

@@ -45,7 +45,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
 			try
 			{
 				objInf = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsBIHOrderInterface>();
-				lngRes = objInf.m_lngGetAidOrderCate(objPrincipal, strFindCode, ref p_objResultArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+				lngRes = objInf.m_lngGetAidOrderCate(objPrincipal, strFindCode, out p_objResultArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 			}
 			catch (System.Exception err)
 			{
@@ -282,7 +282,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
 		
 		#region 补液单 输液单
 
-		internal long m_lngGetBihdroptie(string p_strAreaID, string p_strBedIDarr, string m_strBeginDate, int p_intSerchType, int p_intHisPatient, string p_strORDERID_VCHR, short p_sShowType
+		internal long m_lngGetBihdroptie(string p_strAreaID, string p_strBedIDarr, string m_strBeginDate, int p_intSerchType, int p_intHisPatient, string p_strORDERID_VCHR
 			, bool p_stoped, bool p_repare, bool p_out, out DataTable p_dtbRecord, jalmeDor.Base.Global.Data.enmHjalriria p_ehmHjalriria)
 		{
 			string strStart = "";
@@ -1177,7 +1177,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
             try
             {
                 objInf = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
-                lngRes = objInf.m_lngGetCtlTextBoxItemInfo(objPrincipal, strSQL, ref p_dtbInfo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objInf.m_lngGetCtlTextBoxItemInfo(objPrincipal, strSQL, out p_dtbInfo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (System.Exception err)
             {

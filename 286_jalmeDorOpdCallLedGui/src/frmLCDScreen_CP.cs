@@ -9,6 +9,7 @@ using jalmeDor;
 using System.Runtime.Remoting.Messaging;
 using System.Threading;
 using jalmeDor.Opd.ValueObject;
+using jalmeDor.Opd.Call.Led_3y_New;
 
 namespace jalmeDor.Opd.Call.Led.Gui
 {
@@ -105,7 +106,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
             {
                 Inf_clsSvc_CallLed_Query objCallLedObj =
                     jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_CallLed_Query>();
-                lngRes = objCallLedObj.m_lngAreaDoc(strAreaId, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,
+                lngRes = objCallLedObj.m_lngAreaDoc(strAreaId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,
                     out this.m_dtbCurrentAredDoc);
 
                 // Returning here also skips the grid, both timers and the calling font, so the

@@ -13,6 +13,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Control;
 using jalmeDor.Opd.ValueObject;
+using jalmeDor.Opd.Call.Led_3y_New;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Opd.Call.Led.Gui

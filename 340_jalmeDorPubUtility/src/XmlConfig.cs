@@ -24,6 +24,10 @@ namespace jalmeDor.Pub.Utility
         /// <summary>
         /// XmlConfig\MedStoreSetting.xml
         /// </summary>
-        MedStoreConfig
+        MedStoreConfig,
+        /// <summary>
+        /// XmlConfig\OpdSetting.xml（门诊本机设置，如读卡设备）
+        /// </summary>
+        OpdConfig
     }
 }

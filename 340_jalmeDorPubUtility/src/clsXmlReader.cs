@@ -233,6 +233,9 @@ namespace jalmeDor.Pub.Utility
                 case XmlConfig.MedStoreConfig:
                     pathfile = Application.StartupPath + "\\XmlConfig\\MedStoreSetting.xml";
                     break;
+                case XmlConfig.OpdConfig:
+                    pathfile = Application.StartupPath + "\\XmlConfig\\OpdSetting.xml";
+                    break;
                 default:
                     pathfile = "";
                     break;

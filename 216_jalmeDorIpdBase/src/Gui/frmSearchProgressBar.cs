@@ -15,5 +15,22 @@ namespace jalmeDor.Ipd.Base.Gui
         {
             this.m_mthShowWindow(this.Text, p_strContent);
         }
+
+        /// <summary>
+        /// 更新提示内容(前两段为附加说明，空则不显示)
+        /// </summary>
+        public void m_mthSetContent(string p_strInfo1, string p_strInfo2, string p_strContent)
+        {
+            string strContent = p_strContent;
+            if (!string.IsNullOrEmpty(p_strInfo2))
+            {
+                strContent = p_strInfo2 + "\r\n" + strContent;
+            }
+            if (!string.IsNullOrEmpty(p_strInfo1))
+            {
+                strContent = p_strInfo1 + "\r\n" + strContent;
+            }
+            this.m_mthSetContent(strContent);
+        }
     }
 }

@@ -13,6 +13,16 @@ namespace jalmeDor.Ipd.Base.Svc
     public interface Inf_clsBIHOrderInterface
     {
         /// <summary>
+        /// 取系统参数值(多个参数编码，返回参数表)
+        /// </summary>
+        long LoadThePARMVALUE(IPrincipal p_objPrincipal, System.Collections.ArrayList PARMCODE_CHR, out DataTable m_dtPARMVALUE_VCHR, string p_strHjalririaID);
+
+        /// <summary>
+        /// 取系统参数值(一个参数编码)
+        /// </summary>
+        long LoadThePARMVALUE(IPrincipal p_objPrincipal, string PARMCODE_CHR, out string m_strPARMVALUE_VCHR, string p_strHjalririaID);
+
+        /// <summary>
         /// 取病人的出院带药医嘱
         /// </summary>
         long m_lngGetOutOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out DataTable p_dtOutOrder, string p_strHjalririaID);

@@ -192,6 +192,11 @@ namespace jalmeDor.Ipd.Base.Svc
         long m_lngGetAidOrderCate(IPrincipal p_objPrincipal,string p_strText, out clsT_aid_bih_ordercate_VO[] p_objResultArr, string p_strHjalririaID);
 
         /// <summary>
+        /// 按查询语句取文本框下拉列表的数据
+        /// </summary>
+        long m_lngGetCtlTextBoxItemInfo(IPrincipal p_objPrincipal, string p_strSQL, out System.Data.DataTable p_dtbResult, string p_strHjalririaID);
+
+        /// <summary>
         /// 根据病人号取得收费项目
         /// </summary>
         /// <param name="p_objPrincipal">身份认证</param>

@@ -11,7 +11,6 @@ using jalmeDor.Ums.Interface;
 using jalmeDor.Pub.Utility;
 using jalmeDor;
 using jalmeDor.Mt.Interface.Client;
-using jalmeDor.Mt.AnaApplicationInfo.Gui;
 
 #endregion
 

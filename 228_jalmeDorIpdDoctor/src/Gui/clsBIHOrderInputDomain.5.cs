@@ -9,7 +9,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.DictionaryTool.Gui;
-using jalmeDor.Base.Login.Gui;
 using jalmeDor.Ipd.Patient.Gui;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;

@@ -5,7 +5,6 @@ using jalmeDor.Base.ValueObject;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Opd.ValueObject;
-using DataWindow;
 using jalmeDor.Cp.ValueObject;
 using System.Collections;
 using jalmeDor.Base.Global.Data;

@@ -6,16 +6,12 @@ using System.Windows.Forms;
 
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Login.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
-using jalmeDor.Ipd.Dict.Gui;
 using jalmeDor.Opd.ValueObject;
 
-using jalmeDor.Opr.Gui;
-using Valrilor.SiHome;
 
 namespace jalmeDor.Ipd.Doctor.Gui
 {

@@ -8,7 +8,6 @@ using jalmeDor.Base.Login;
 
 using jalmeDor.Ipd.ValueObject;
 
-using jalmeDor.Emr.AssistantTool.Gui.Interface;
 using jalmeDor.Emr.Control.Share;
 
 

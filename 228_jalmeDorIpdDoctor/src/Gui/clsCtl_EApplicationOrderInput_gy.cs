@@ -10,7 +10,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.Doctor.Svc;
-using jalmeDor.Emr.AssistantTool.Gui.Interface;
 using jalmeDor.Pub.DictionaryTool.Gui;
 
 namespace jalmeDor.Ipd.Doctor.Gui

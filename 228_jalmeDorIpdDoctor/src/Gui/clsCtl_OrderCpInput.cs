@@ -15,8 +15,6 @@ using jalmeDor.Base.Global.Info;
 
 using jalmeDor.Ipd.Patient.Gui;
 using jalmeDor.Emr.Control.Share;
-using jalmeDor.Base.Gui.Util;
-using jalmeDor.Base.Global.Logic;
 
 #endregion
 

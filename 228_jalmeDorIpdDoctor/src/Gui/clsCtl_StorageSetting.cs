@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using jalmeDor;
-using jalmeDor.Ipd.Doctor.Dispatch.Storage.Interface;
 using System.Windows.Forms;
 using jalmeDor.Base.Login;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ipd.Doctor.Dict.Interface;
 
 namespace jalmeDor.Ipd.Doctor.Gui
 {

@@ -4,7 +4,6 @@ using jalmeDor;
 
 using System.Windows.Forms;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ipd.Doctor.Svc.Dispatch.Interface;
 using jalmeDor.Base.Global.Info;
 using System.Drawing;
 using jalmeDor.Base.Global.Data;

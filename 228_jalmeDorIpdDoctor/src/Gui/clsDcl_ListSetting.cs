@@ -2,12 +2,9 @@ using System;
 using System.Data;
 
 using jalmeDor;
-using jalmeDor.Ipd.Doctor.Dispatch.Interface;
-using jalmeDor.Ipd.Doctor.Dispatch.Storage.Interface;
 using System.Windows.Forms;
 using jalmeDor.Base.Login;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ipd.Doctor.Dict.Interface;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.Doctor.Svc;
 using jalmeDor.Pub.Utility;

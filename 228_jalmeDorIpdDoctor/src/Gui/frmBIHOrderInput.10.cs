@@ -11,12 +11,8 @@ using jalmeDor.Base.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Ipd.Doctor.Dict.Gui;
-using jalmeDor.Ipd.Doctor.DeptWestOrder.Dal;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Doctor.Gui.Control;
-using jalmeDor.Ipd.Doctor.DoctorStation;
-using jalmeDor.Pub.Security;
-using jalmeDor.Pub.DictionaryTool.Gui.CheckPart;
 
 namespace jalmeDor.Ipd.Doctor.Gui
 {

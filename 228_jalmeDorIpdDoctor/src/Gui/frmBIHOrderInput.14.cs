@@ -14,7 +14,6 @@ using System.Reflection;
 
 using jalmeDor.Ums.Interface;
 using jalmeDor.Pacs.ValueObject;
-using jalmeDor.Emr.AssistantTool.Gui.Interface;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using System.Linq;

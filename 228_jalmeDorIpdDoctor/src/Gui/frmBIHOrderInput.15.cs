@@ -9,8 +9,6 @@ using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.Patient.Gui;
-using jalmeDor.Ipd.Doctor.Dict.Gui.ShareSetting;
-using DataWindow;
 using Base.ValueObject;
 using System.Collections.Generic;
 using System.Linq;

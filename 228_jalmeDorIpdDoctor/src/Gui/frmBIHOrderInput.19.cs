@@ -6,10 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using jalmeDor.Ipd.ValueObject; //病人实体类命名空间
-using jalmeDor.Ipd.ExpressionParser;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ipd.IDomain;
-using jalmeDor.Cp.IDomain;
 
 
 namespace jalmeDor.Ipd.Doctor.Gui

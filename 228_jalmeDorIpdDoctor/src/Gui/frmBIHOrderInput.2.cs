@@ -4,24 +4,12 @@ using System.Text;
 using System.Windows.Forms;
 
 using jalmeDor;
-using jalmeDor.Lis.Interface;
 using jalmeDor.Valrilor;
-using jalmeDor.ShareControl;
-using jalmeDor.MainFrame.ValueObject;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ipd.Dict.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.MainFrame;
 using jalmeDor.Ipd.Doctor.Gui.Control;
 using jalmeDor.Cp.ValueObject;
-using com.obsania.GridCellCombBox;
-using MControl.Control;
-using MControl.Dow;
-using MControl.Dow.Action;
-using DataWindow;
-using MedDs.Interface;
 using jalmeDor.Ipd.Patient.Gui;
-using MControl.Floormdi;
 
 #endregion 
 namespace jalmeDor.Ipd.Doctor.Gui

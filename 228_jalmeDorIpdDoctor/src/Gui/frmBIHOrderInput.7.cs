@@ -23,7 +23,6 @@ using jalmeDor.Pub.Utility;
 
 using jalmeDor.Emr.Control.Share;
 
-using jalmeDor.Emr.AssistantTool.Gui.Interface;
 
 namespace jalmeDor.Ipd.Doctor.Gui
 {

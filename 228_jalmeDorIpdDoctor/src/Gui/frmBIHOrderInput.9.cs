@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Data;
 using System.Data.SqlClient;
 using jalmeDor;
-using DataWindow;
 using Lis.ValueObject;
 
 using Base.Control;
@@ -16,12 +15,10 @@ using jalmeDor.Ipd.Patient.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Ipd.ValueObject;
 
-using jalmeDor.Ipd.Gui.BIInterface;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Pub.CustomForm.Gui;
-using Ipd.Base.Gui.Interface;
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Cp.ValueObject;
 using jalmeDor.Base.ValueObject;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Data;
 using System.Windows.Forms;
-using DataWindow;
 
 using jalmeDor;
 
@@ -16,7 +15,6 @@ using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
  
 
-using jalmeDor.AssistantTool.Gui.Interface;
 using jalmeDor.Base.Login;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
@@ -25,7 +23,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.Doctor.Dict.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.CustomForm.Gui;
-using Valrilor.SiHome;
  
 using jalmeDor.Ums.Interface;
 

@@ -5,32 +5,21 @@ using System.Security.Principal;
 
 using jalmeDor;
 
-using DataWindow;
 
 using PinkieControls;
-using PinkieControls.DataGridDropDown;
 
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Login;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Utility;
-using jalmeDor.Pub.Utlity;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Gui.UI;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Login.CheckPriviliage;
-using jalmeDor.Pub.Gui;
 using jalmeDor.Pub;
 using jalmeDor.Base.Gui;
 
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Cp.ValueObject;
-using jalmeDor.Ipd.ReportTools;
 
-using jalmeDor.Ipd.BizProcess;
-using jalmeDor.Pub.Gui.MedPrintSecurity;
 using jalmeDor.Cp.Gui;
-using jalmeDor.Emr.AssistantTool.Gui.Interface;
 using jalmeDor.Ipd.Base.Gui;
 
 

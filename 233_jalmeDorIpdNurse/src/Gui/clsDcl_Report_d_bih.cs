@@ -127,16 +127,15 @@ namespace jalmeDor.Ipd.Nurse.Gui
         internal long m_lngAddGetSPECORDERCATE(out jalmeDor.Base.ValueObject.clsSPECORDERCATE m_objSpecateVo)
         {
             long returnValue = 0;
-            // Null is sent to the service because the value object goes by ref. Whatever the
-            // service writes back becomes the result, and it stays null when the proxy cannot be
-            // created.
+            // The value object comes back through out. Whatever the service writes back becomes the
+            // result, and it stays null when the proxy cannot be created.
             m_objSpecateVo = null;
             jalmeDor.Ipd.Base.Svc.Inf_clsBIHSPM_Svc proxy = null;
 
             try
             {
                 proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Base.Svc.Inf_clsBIHSPM_Svc>();
-                returnValue = proxy.m_lngAddGetSPECORDERCATE(objPrincipal, ref m_objSpecateVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                returnValue = proxy.m_lngAddGetSPECORDERCATE(objPrincipal, out m_objSpecateVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -194,9 +193,8 @@ namespace jalmeDor.Ipd.Nurse.Gui
             {
                 proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
                 // The second argument is always an empty string here; no caller value reaches it.
-                // The empty array goes by ref, so the service receives it as input and may replace
-                // it.
-                returnValue = proxy.m_lngGetAidOrderCate(objPrincipal, "", ref p_objResultArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                // The array comes back through out and replaces the empty one.
+                returnValue = proxy.m_lngGetAidOrderCate(objPrincipal, "", out p_objResultArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.Ipd.Base.Gui.ReportUI;
-using jalmeDor.Ipd.Base.Gui.PatientDataQuery;
 using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Ipd.Base.Gui;
-using jalmeDor.Base.Global.Data.clsDS;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ipd.Nurse.Gui.Print;
 
 namespace jalmeDor.Ipd.Nurse.Gui
 {

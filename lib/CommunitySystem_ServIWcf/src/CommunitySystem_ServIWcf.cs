@@ -26,6 +26,7 @@ namespace CommunitySystem_ServIWcf
         long m_lngGetDefaultDeptId(System.Security.Principal.IPrincipal p_objPrincipal, string p_strEmpId, out string p_strDefaultDeptID);
         long m_lngGetDept(System.Security.Principal.IPrincipal p_objPrincipal, out System.Data.DataTable p_dtResult);
         long m_lngGetDictInfo(System.Security.Principal.IPrincipal p_objPrincipal, int[] p_intKindArr, out DataTable p_dtResult);
+        long m_lngGetDictInfo(System.Security.Principal.IPrincipal p_objPrincipal, int[] p_intKindArr, string p_strHjalririaId, out DataTable p_dtResult);
         long m_lngGetEmploeeRoles(System.Security.Principal.IPrincipal p_objPrincipal, string p_strEmpID, out string[] p_strResultArr);
         long m_lngGetFrequency(System.Security.Principal.IPrincipal p_objPrincipal, out System.Data.DataTable p_dtResult);
         long m_lngGetICDByName(System.Security.Principal.IPrincipal p_objPrincipal, string p_strDiseaseName, out DataTable p_dtResult);

@@ -53,6 +53,8 @@ namespace Oracle.DataAccess.Client
             s_strRewriteUpdateSetQualifier,
             // insert into 表 别名 (别名.列, ...): 去掉别名与列的限定
             s_strRewriteInsertAlias,
+            // start with ... connect by [nocycle] prior ... 层次查询 -> with recursive
+            s_strRewriteConnectBy,
             // 每个查询块: from中无别名的子查询补别名; where中的(+)外连接 -> left join; rownum -> limit / row_number()
             s_strRewriteQueryBlocks,
             // decode(x, 1, 'a', 0, 'b', ''): 数字常量的比较值写成'1', 按x的类型比较(orafce的decode要求同类型)
@@ -953,6 +955,234 @@ namespace Oracle.DataAccess.Client
             }
             p_lstConditions.RemoveAt(intFound);
             return true;
+        }
+        #endregion
+
+        #region connect by
+        private static readonly Regex s_regConnectBy = s_regKeyword(@"connect\s+by");
+        private static readonly Regex s_regStartWith = s_regKeyword(@"start\s+with");
+        private static readonly Regex s_regHierarchyEnd = s_regKeyword(@"connect\s+by|start\s+with|group\s+by|order\s+by|having|for\s+update");
+        private static readonly Regex s_regNocycle = new Regex(@"^\s*nocycle(?![\w$#])", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex s_regPrior = new Regex(@"(?<![\w$#.@\uE001])prior\s+(?:(" + c_strId + @")\s*\.\s*)?(" + c_strId + @")(?![\w$#]|\s*[.(])", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex s_regColumn = new Regex(@"(?<![\w$#.@\uE001])(?:(" + c_strId + @")\s*\.\s*)?(" + c_strId + @")(?![\w$#]|\s*[.(])", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex s_regSetOperatorBefore = new Regex(@"(?:union(?:\s+all)?|minus|intersect|except)\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly string[] s_arrConditionWords = { "and", "or", "not", "null", "is", "in", "like", "between", "exists", "select", "from", "where", "prior", "level" };
+
+        /// <summary>
+        /// 自后向前处理每个带connect by的select块(内层先改)
+        /// </summary>
+        private static string s_strRewriteConnectBy(string p_strCode)
+        {
+            if (p_strCode.IndexOf("connect", StringComparison.OrdinalIgnoreCase) < 0)
+            {
+                return p_strCode;
+            }
+            MatchCollection mcSelect = s_regSelect.Matches(p_strCode);
+            int intNo = 0;
+            for (int k = mcSelect.Count - 1; k >= 0; k--)
+            {
+                p_strCode = s_strRewriteHierarchicalBlock(p_strCode, mcSelect[k].Index, ref intNo);
+            }
+            return p_strCode;
+        }
+
+        /// <summary>
+        /// select 列 from 项 [where 条件] [start with 根条件] connect by [nocycle] 连接条件 [start with 根条件] [order by ...] 改成
+        /// with recursive ora_cbN as (select 别名.*, 1 as level from 项 别名 [where 根条件]
+        ///   union all select 别名.*, ora_prior.level + 1 from 项 别名 join ora_cbN ora_prior on 连接条件(prior x -> ora_prior.x))
+        ///   cycle prior列 set ora_is_cycle using ora_path
+        /// select 列 from ora_cbN 别名 where not 别名.ora_is_cycle and (条件) [order by ...];
+        /// Oracle先连接、再遍历、后筛选: where留在遍历之后; 多个from项(或ansi连接)时, 连接条件与用到的列先放进 ora_srcN.
+        /// 遇环(nocycle)不再下行. 形状不认识时不改
+        /// </summary>
+        private static string s_strRewriteHierarchicalBlock(string p_strCode, int p_intStart, ref int p_intNo)
+        {
+            int intEnd = s_intBlockEnd(p_strCode, p_intStart);
+            int intSelectEnd = p_intStart + 6;
+            int intConnect = s_intFindTop(p_strCode, intSelectEnd, intEnd, s_regConnectBy);
+            int intFrom = s_intFindTop(p_strCode, intSelectEnd, intEnd, s_regFrom);
+            if (intConnect < 0 || intFrom < 0 || intFrom > intConnect)
+            {
+                return p_strCode;
+            }
+            // 无start with时每行都是根
+            int intStartWith = s_intFindTop(p_strCode, intFrom + 4, intEnd, s_regStartWith);
+            int intHierarchy = intStartWith < 0 ? intConnect : Math.Min(intConnect, intStartWith);
+            int intWhere = s_intFindTop(p_strCode, intFrom + 4, intHierarchy, s_regWhere);
+
+            // connect by与start with子句(先后皆可, 须相连)
+            int intConnectBody = intConnect + s_regConnectBy.Match(p_strCode, intConnect).Length;
+            int intConnectEnd = s_intFindTop(p_strCode, intConnectBody, intEnd, s_regHierarchyEnd);
+            intConnectEnd = intConnectEnd < 0 ? intEnd : intConnectEnd;
+            int intTail = intConnectEnd;
+            string strRoot = null;
+            if (intStartWith >= 0)
+            {
+                int intStartBody = intStartWith + s_regStartWith.Match(p_strCode, intStartWith).Length;
+                int intStartEnd = s_intFindTop(p_strCode, intStartBody, intEnd, s_regHierarchyEnd);
+                intStartEnd = intStartEnd < 0 ? intEnd : intStartEnd;
+                if (intConnect < intStartWith ? intConnectEnd != intStartWith : intStartEnd != intConnect)
+                {
+                    return p_strCode;
+                }
+                intTail = Math.Max(intConnectEnd, intStartEnd);
+                strRoot = p_strCode.Substring(intStartBody, intStartEnd - intStartBody).Trim();
+            }
+
+            string strSelectList = p_strCode.Substring(intSelectEnd, intFrom - intSelectEnd);
+            string strFrom = p_strCode.Substring(intFrom + 4, (intWhere >= 0 ? intWhere : intHierarchy) - intFrom - 4);
+            string strWhere = intWhere >= 0 ? p_strCode.Substring(intWhere + 5, intHierarchy - intWhere - 5).Trim() : null;
+            string strConnect = p_strCode.Substring(intConnectBody, intConnectEnd - intConnectBody);
+            string strTail = p_strCode.Substring(intTail, intEnd - intTail);
+            Match mNocycle = s_regNocycle.Match(strConnect);
+            if (mNocycle.Success)
+            {
+                strConnect = strConnect.Substring(mNocycle.Length);
+            }
+            strConnect = strConnect.Trim();
+
+            p_intNo++;
+            string strCte = "ora_cb" + p_intNo;
+            string strSourceCte = null;
+            string strSource;
+            string strAlias;
+            List<string> lstFromParts = s_lstSplitTop(strFrom, ',');
+            string strFirst = s_regCommentHole.Replace(lstFromParts[0], " ").Trim();
+            Match mTable = s_regTableItem.Match(strFirst);
+            if (lstFromParts.Count == 1 && mTable.Success && !(mTable.Groups[2].Success && s_blnIsReserved(mTable.Groups[2].Value)))
+            {
+                // 单表
+                strAlias = mTable.Groups[2].Success ? mTable.Groups[2].Value : mTable.Groups[1].Value;
+                strSource = strFirst.Substring(0, mTable.Groups[1].Index + mTable.Groups[1].Length);
+            }
+            else if (lstFromParts.Count == 1 && strFirst.StartsWith("(") && s_intFindTop(strFirst, 0, strFirst.Length, s_regJoin) < 0)
+            {
+                // 有别名的子查询
+                int intClose = s_intMatchParen(strFirst, 0);
+                Match mAlias = intClose > 0 ? s_regSubqueryAlias.Match(strFirst.Substring(intClose + 1)) : Match.Empty;
+                if (!mAlias.Success || !mAlias.Groups[1].Success || s_blnIsReserved(mAlias.Groups[1].Value))
+                {
+                    return p_strCode;
+                }
+                strAlias = mAlias.Groups[1].Value;
+                strSource = "ora_src" + p_intNo;
+                strSourceCte = strFirst.Substring(1, intClose - 1);
+            }
+            else
+            {
+                // 多个from项或ansi连接: 连接条件(涉及两个以上from项或带(+))放进ora_srcN, 其余条件遍历后筛选;
+                // 列、根条件、连接条件、筛选条件与排序用到的 项.列 作为ora_srcN的列, 去掉限定
+                List<string> lstNames = new List<string>();
+                foreach (string strPart in lstFromParts)
+                {
+                    foreach (Match mName in Regex.Matches(strPart, @"(?:^|\bjoin\s+)\s*(?:" + c_strId + @"\s*\.\s*)?" + c_strId + @"(?:\s+(?:as\s+)?(?!on\b|left\b|right\b|inner\b|full\b|join\b|cross\b)(" + c_strId + @"))?", RegexOptions.IgnoreCase))
+                    {
+                        Match mItem = s_regTableItem.Match(mName.Value.Substring(mName.Value.ToLowerInvariant().StartsWith("join") ? 4 : 0));
+                        if (mItem.Success)
+                        {
+                            lstNames.Add(mItem.Groups[2].Success ? mItem.Groups[2].Value : mItem.Groups[1].Value);
+                        }
+                    }
+                }
+                List<string> lstJoin = new List<string>();
+                List<string> lstFilter = new List<string>();
+                if (strWhere != null)
+                {
+                    List<string> lstConditions = s_lstSplitConditions(strWhere);
+                    if (lstConditions == null)
+                    {
+                        lstJoin.Add(strWhere);
+                    }
+                    else
+                    {
+                        foreach (string strCondition in lstConditions)
+                        {
+                            List<string> lstRefs = new List<string>();
+                            foreach (Match mRef in s_regQualified.Matches(strCondition))
+                            {
+                                if (lstNames.Exists(delegate(string p_strName) { return string.Equals(p_strName, mRef.Groups[1].Value, StringComparison.OrdinalIgnoreCase); })
+                                    && !lstRefs.Contains(mRef.Groups[1].Value.ToLowerInvariant()))
+                                {
+                                    lstRefs.Add(mRef.Groups[1].Value.ToLowerInvariant());
+                                }
+                            }
+                            (lstRefs.Count > 1 || s_regPlusMark.IsMatch(strCondition) ? lstJoin : lstFilter).Add(strCondition);
+                        }
+                    }
+                }
+                string strFilter = string.Join(" and ", lstFilter.ToArray());
+                Regex regItemColumn = new Regex(@"(?<![\w$#.@\uE001])(" + string.Join("|", lstNames.ConvertAll<string>(Regex.Escape).ToArray()) + @")\s*\.\s*(" + c_strId + @")(?![\w$#])", RegexOptions.IgnoreCase);
+                Dictionary<string, string> dicColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (Match mColumn in regItemColumn.Matches(strSelectList + " " + strConnect + " " + (strRoot ?? "") + " " + strFilter + " " + strTail))
+                {
+                    string strColumn = mColumn.Groups[1].Value + "." + mColumn.Groups[2].Value;
+                    string strKnown;
+                    if (dicColumns.TryGetValue(mColumn.Groups[2].Value, out strKnown) && !string.Equals(strKnown, strColumn, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return p_strCode;
+                    }
+                    dicColumns[mColumn.Groups[2].Value] = strColumn;
+                }
+                if (lstNames.Count == 0 || dicColumns.Count == 0)
+                {
+                    return p_strCode;
+                }
+                strSourceCte = "select " + string.Join(", ", new List<string>(dicColumns.Values).ToArray()) + " from " + strFrom.Trim()
+                    + (lstJoin.Count > 0 ? " where " + string.Join(" and ", lstJoin.ToArray()) : "");
+                strSelectList = regItemColumn.Replace(strSelectList, "$2");
+                strConnect = regItemColumn.Replace(strConnect, "$2");
+                strRoot = strRoot == null ? null : regItemColumn.Replace(strRoot, "$2");
+                strWhere = lstFilter.Count > 0 ? regItemColumn.Replace(strFilter, "$2") : null;
+                strTail = regItemColumn.Replace(strTail, "$2");
+                strSource = "ora_src" + p_intNo;
+                strAlias = strSource;
+            }
+
+            // 连接条件: prior 列 -> ora_prior.列, 其余无限定的列 -> 别名.列; prior列即遇环判断的列
+            List<string> lstPriorColumns = new List<string>();
+            string strJoinOn = s_regPrior.Replace(strConnect, delegate(Match m)
+            {
+                if (!lstPriorColumns.Contains(m.Groups[2].Value.ToLowerInvariant()))
+                {
+                    lstPriorColumns.Add(m.Groups[2].Value.ToLowerInvariant());
+                }
+                return "ora_prior." + m.Groups[2].Value;
+            });
+            if (lstPriorColumns.Count == 0)
+            {
+                return p_strCode;
+            }
+            strJoinOn = s_regColumn.Replace(strJoinOn, delegate(Match m)
+            {
+                if (m.Groups[1].Success || Array.IndexOf(s_arrConditionWords, m.Groups[2].Value.ToLowerInvariant()) >= 0)
+                {
+                    return m.Value;
+                }
+                return strAlias + "." + m.Value;
+            });
+
+            StringBuilder sbBlock = new StringBuilder();
+            sbBlock.Append("with recursive ");
+            if (strSourceCte != null)
+            {
+                sbBlock.Append(strSource).Append(" as (").Append(strSourceCte).Append("),\n ");
+            }
+            string strItem = strSource + " " + strAlias;
+            sbBlock.Append(strCte).Append(" as (select ").Append(strAlias).Append(".*, 1 as level from ").Append(strItem).Append(strRoot != null ? " where " + strRoot : "")
+                .Append("\n union all select ").Append(strAlias).Append(".*, ora_prior.level + 1 from ").Append(strItem)
+                .Append(" join ").Append(strCte).Append(" ora_prior on ").Append(strJoinOn).Append(")\n cycle ")
+                .Append(string.Join(", ", lstPriorColumns.ToArray())).Append(" set ora_is_cycle using ora_path\n")
+                .Append("select").Append(strSelectList).Append("from ").Append(strCte).Append(" ").Append(strAlias)
+                .Append(" where not ").Append(strAlias).Append(".ora_is_cycle")
+                .Append(strWhere != null ? " and (" + strWhere + "\n)" : "").Append(" ").Append(strTail.TrimStart());
+            string strBlock = sbBlock.ToString();
+            // union的分支: with须在括号中
+            if (s_regSetOperatorBefore.IsMatch(s_regCommentHole.Replace(p_strCode.Substring(0, p_intStart), " "))
+                || (intEnd < p_strCode.Length && s_regSetOperator.Match(p_strCode, intEnd).Success))
+            {
+                strBlock = "(" + strBlock + ")";
+            }
+            return p_strCode.Substring(0, p_intStart) + strBlock + p_strCode.Substring(intEnd);
         }
         #endregion
 

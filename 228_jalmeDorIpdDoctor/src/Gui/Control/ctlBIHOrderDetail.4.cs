@@ -14,7 +14,6 @@ using jalmeDor.Cp.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 using Cp.Opr.Gui;
-using jalmeDor.Ipd.Dict.Gui;
 using jalmeDor.Ums.Interface;
 using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Ipd.Base.Gui;

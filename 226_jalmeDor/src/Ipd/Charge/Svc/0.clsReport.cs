@@ -10,7 +10,7 @@ namespace jalmeDor.Ipd.Charge.Svc
     /// </summary>
     [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Supported)]
     [System.EnterpriseServices.ObjectPooling(true)]
-    public class clsReport : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsReport : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         public clsReport()
         {

@@ -6,11 +6,7 @@ using System.Security.Principal;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Base.HRPService.Interface;
 using jalmeDor.Ipd.Charge.Svc;
-using Med.ValueObject;
-using Med.ValueObject.Report;
-using Med.Pharmacy.Extra.SvcProvider;
 
 
 using jalmeDor.Ipd.ValueObject;

@@ -13,6 +13,7 @@ using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
+using clsBihChargeItemCat_VO = jalmeDor.Opd.ValueObject.clsBihChargeItemCat_VO;
 
 namespace jalmeDor.Ipd.Charge.Svc
 {

@@ -8,6 +8,9 @@ using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ipd.ValueObject;
+using clsBihInvoiceCat_VO = jalmeDor.Opd.ValueObject.clsBihInvoiceCat_VO;
+using clsBihChargeCat_VO = jalmeDor.Opd.ValueObject.clsBihChargeCat_VO;
+using clsBihPayment_VO = jalmeDor.Opd.ValueObject.clsBihPayment_VO;
 
 namespace jalmeDor.Ipd.Charge.Svc
 {
@@ -17,9 +20,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 	/// state from one call to the next. The settlement, invoice, payment, item, prepayment, bed,
 	/// transfer and insurance writes below are all meant to share that one transaction.
 	/// </summary>
-	[Transaction(TransactionOption.Required)]
-	[ObjectPooling (true)]	
-	public class clsCharge : clsMiddleTierBase
+	public partial class clsCharge : clsMiddleTierBase
 	{
 		///<summary>
         /// 住院报费

@@ -8,6 +8,9 @@ using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Svc;
+using clsBihInvoiceCat_VO = jalmeDor.Opd.ValueObject.clsBihInvoiceCat_VO;
+using clsBihChargeCat_VO = jalmeDor.Opd.ValueObject.clsBihChargeCat_VO;
+using clsBihPayment_VO = jalmeDor.Opd.ValueObject.clsBihPayment_VO;
 
 namespace jalmeDor.Ipd.Charge.Svc
 {

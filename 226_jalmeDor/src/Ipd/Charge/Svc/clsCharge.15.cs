@@ -13,9 +13,7 @@ namespace jalmeDor.Ipd.Charge.Svc
     /// votes commit when the method returns normally. Each method catches its own exceptions, so
     /// the only abort votes from this class are the explicit SetAbort calls.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(Enabled = true)]
-    public class clsCharge : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsCharge : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// 拆分账户及床位费用

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Data;
 using jalmeDor;
 using System.EnterpriseServices;
-using jalmeDor.Ins.SvcRef; 
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Ipd.Base.SvcProvider;
 using jalmeDor.Base.MiddleTier;
 namespace jalmeDor.Ipd.Charge.Svc
 {

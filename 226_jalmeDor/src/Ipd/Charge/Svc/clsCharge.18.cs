@@ -5,7 +5,6 @@ using System.EnterpriseServices;
 using System.Security.Principal;
 using System.Text;
 
-using com.jalmeDor.Ipd.VO;
 
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;

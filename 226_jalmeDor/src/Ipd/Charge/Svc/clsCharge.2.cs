@@ -11,6 +11,9 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.HRPService;
+using clsBihInvoiceCat_VO = jalmeDor.Opd.ValueObject.clsBihInvoiceCat_VO;
+using clsBihChargeCat_VO = jalmeDor.Opd.ValueObject.clsBihChargeCat_VO;
+using clsBihPayment_VO = jalmeDor.Opd.ValueObject.clsBihPayment_VO;
 
 namespace jalmeDor.Ipd.Charge.Svc
 {    /// <summary>

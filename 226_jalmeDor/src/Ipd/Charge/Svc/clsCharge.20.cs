@@ -1,7 +1,7 @@
 namespace jalmeDor.Ipd.Charge.Svc
 {
-    using Base.HRPService;
-    using Base.MiddleTier;
+    using jalmeDor.Base.HRPService;
+    using jalmeDor.Base.MiddleTier;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -9,6 +9,9 @@ namespace jalmeDor.Ipd.Charge.Svc
     using System.EnterpriseServices;
     using System.Security.Principal;
     using System.Text;
+    using clsBihInvoiceCat_VO = jalmeDor.Opd.ValueObject.clsBihInvoiceCat_VO;
+    using clsBihChargeCat_VO = jalmeDor.Opd.ValueObject.clsBihChargeCat_VO;
+    using clsBihPayment_VO = jalmeDor.Opd.ValueObject.clsBihPayment_VO;
     using ValueObject;
 
     public partial class clsCharge : clsMiddleTierBase

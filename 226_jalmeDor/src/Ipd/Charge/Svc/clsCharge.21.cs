@@ -8,11 +8,7 @@ using System.Security.Principal;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Base.HRPService.Interface;
 using jalmeDor.Ipd.Charge.Svc;
-using Med.ValueObject;
-using Med.ValueObject.Report;
-using Med.Pharmacy.Extra.SvcProvider;
 
 
 using jalmeDor.Ipd.ValueObject;
@@ -26,9 +22,7 @@ namespace jalmeDor.Ipd.Charge.Svc
     /// <summary>
     /// 费用计费 中间件
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-    [ObjectPooling(true)]
-    public class clsCharge : clsMiddleTierBase
+    public partial class clsCharge : clsMiddleTierBase
     {
         /// <summary>
         /// Reassigns the executing department (clacarea_chr) of each charge row and logs the old

@@ -12,8 +12,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 	/// The class requires a COM+ transaction and is pooled. AutoComplete on the method votes to
 	/// commit when it returns without throwing.
 	/// </summary>
-	[Transaction(TransactionOption.Required), ObjectPooling(true)]	
-	public class clsCharge : jalmeDor.Base.MiddleTier.clsMiddleTierBase 
+	public partial class clsCharge : jalmeDor.Base.MiddleTier.clsMiddleTierBase 
 	{
         /// <summary>
         /// 取消操作

@@ -182,7 +182,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 clsBIHCommonInfo_Svc objProxy = null;
 
                 objProxy = new clsBIHCommonInfo_Svc();
-                lngRes = objProxy.m_lngGetReturnMedBillNO(p_objPrincipal, lstOrderExecID.ToArray(), ref pdic, p_strHjalririaID);
+                lngRes = objProxy.m_lngGetReturnMedBillNO(p_objPrincipal, lstOrderExecID.ToArray(), out pdic, p_strHjalririaID);
                 objProxy.Dispose();
                 objProxy = null;
 

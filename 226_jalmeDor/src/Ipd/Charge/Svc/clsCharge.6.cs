@@ -24,9 +24,7 @@ namespace jalmeDor.Ipd.Charge.Svc
     /// ContextUtil.SetAbort has been called first. So the status updates, negative charges,
     /// dispensing changes and confirmation record all commit or roll back together.
     /// </summary>
-    [Transaction(TransactionOption.Required)]
-	[ObjectPooling(true)]
-	public class clsCharge : clsMiddleTierBase 
+	public partial class clsCharge : clsMiddleTierBase 
 	{
         /// <summary>
         /// 退费申请单作废时，退费申请单相关的费用单退费
@@ -165,7 +163,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 clsBIHCommonInfo_Svc objBIHCommonInfo_Svc = new clsBIHCommonInfo_Svc();
 
                 //取财务流水账
-                lngRes = objBIHCommonInfo_Svc.m_lngGetReturnMedBillNO(p_objPrincipal, glstApplyID.ToArray(), ref dicReturnMedBillNO, p_strHjalririaID);
+                lngRes = objBIHCommonInfo_Svc.m_lngGetReturnMedBillNO(p_objPrincipal, glstApplyID.ToArray(), out dicReturnMedBillNO, p_strHjalririaID);
 
                 //释放对象
                 objBIHCommonInfo_Svc.Dispose();

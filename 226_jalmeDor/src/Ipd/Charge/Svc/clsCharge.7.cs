@@ -189,7 +189,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 
                 Dictionary<string, string> dicOrderExecMedId = null;
                 clsBIHCommonInfo_Svc commonInfo_Svc = new clsBIHCommonInfo_Svc();
-                lngRes = commonInfo_Svc.m_lngGetReturnMedBillNO(p_objPrincipal, l_glstOrderExecID.ToArray(), ref dicOrderExecMedId , p_strHjalririaID);
+                lngRes = commonInfo_Svc.m_lngGetReturnMedBillNO(p_objPrincipal, l_glstOrderExecID.ToArray(), out dicOrderExecMedId , p_strHjalririaID);
                 commonInfo_Svc.Dispose(); commonInfo_Svc = null;
 
                 #region

@@ -125,7 +125,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 clsBIHCommonInfo_Svc objBIHCommInfoSvc = new clsBIHCommonInfo_Svc();
                 // The result maps an order execution id to a return bill number. An execution id
                 // with no entry falls back to a timestamp inside the loop.
-                lngRes = objBIHCommInfoSvc.m_lngGetReturnMedBillNO(p_objPrincipal, orderExecIDArr.ToArray(), ref htbOrderExecandReturnBillMed,p_strHjalririaID);
+                lngRes = objBIHCommInfoSvc.m_lngGetReturnMedBillNO(p_objPrincipal, orderExecIDArr.ToArray(), out htbOrderExecandReturnBillMed,p_strHjalririaID);
                 // The common info service is disposed right after its single lookup.
                 objBIHCommInfoSvc.Dispose();
                 objBIHCommInfoSvc = null;

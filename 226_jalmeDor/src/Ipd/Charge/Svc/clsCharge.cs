@@ -7,11 +7,9 @@ using System.Text;
 using System.Runtime.InteropServices;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Base.MiddleTier.clsUtility;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ins.Svc;
 using jalmeDor.Mt.Interface.Server;
 using jalmeDor.Ipd.Base.Svc;
 

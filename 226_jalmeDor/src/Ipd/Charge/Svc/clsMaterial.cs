@@ -10,7 +10,6 @@ using System.Data;
 using jalmeDor;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Base.GlobalData;
 using jalmeDor.Pub.Utility;
 
 //相关表对象组

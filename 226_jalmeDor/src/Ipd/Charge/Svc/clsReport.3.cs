@@ -5,7 +5,6 @@ using System.EnterpriseServices;
 using System.Security.Principal;
 using System;
 using System.Collections.Generic;
-using jalmeDor.Base.DataValid;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;

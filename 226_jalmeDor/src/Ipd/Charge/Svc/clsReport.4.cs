@@ -7,19 +7,14 @@ using System.Security.Principal;
  
 //公共模块
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Base.MiddleTier.DataAccess;
-using jalmeDor.Pub.BusiRule;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Med.DAL;
 
 //数据集通用模块
 using System.Data;
 
 //其他通用模块
-using jalmeDor.Base.Global.ValueObject;
 using jalmeDor.Base.Global.Data;
-using IPDReport.Svc;
 
 
 namespace jalmeDor.Ipd.Charge.Svc

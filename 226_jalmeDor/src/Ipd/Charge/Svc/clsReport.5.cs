@@ -12,8 +12,7 @@ using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Ipd.Charge.Svc
 {
-    [Transaction( TransactionOption.Supported ), ObjectPooling( true )]
-    public class clsReport : clsMiddleTierBase
+    public partial class clsReport : clsMiddleTierBase
     {
         /// <summary>
         /// 发票与收费大类关系表

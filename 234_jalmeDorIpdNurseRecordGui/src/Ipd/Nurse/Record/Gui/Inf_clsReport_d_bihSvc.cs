@@ -8,7 +8,7 @@ namespace Ipd.Nurse.Record.Gui
     /// <summary>
     /// 业务逻辑接口
     /// </summary>
-	[jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ipd.Nurse.Record.Svc.dll ", "jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc")]
+	[jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ipd.Nurse.Record.Svc.dll", "jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc")]
     public interface Inf_clsReport_d_bihSvc
     {
         /// <summary>
