@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using jalmeDor.Base.HRPService;
 using Xunit;
 
@@ -44,6 +45,23 @@ namespace jalmeDor.Tests
         {
             DataTable dt = null;
             Assert.ThrowsAny<Exception>(() => new clsHRPTableService().lngGetDataTableWithoutParameters("select no_such_column from dual", ref dt));
+        }
+
+        [Fact]
+        public void HierarchicalQueriesWalkTheTreeFromTheirStart()
+        {
+            // The menu tree as the community navigation reads it: Oracle START WITH / CONNECT BY PRIOR.
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            IDataParameter[] objParams;
+            objHRPSvc.CreateDatabaseParameter(1, out objParams);
+            objParams[0].Value = "0650";
+            DataTable dt = null;
+            long lngRes = objHRPSvc.lngGetDataTableWithParameters(@"select level lv, t.moduleid_chr from t_sys_module t
+ where t.hjalririaid_chr = '0000001' and t.moduleid_chr <> '0652'
+ start with t.moduleid_chr = ? connect by prior t.moduleid_chr = t.parentid_chr order by t.moduleid_chr", ref dt, objParams);
+            Assert.Equal(1, lngRes);
+            Assert.Equal(new[] { "1:0650", "2:0651", "2:0653", "2:0660" },
+                dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["lv"]) + ":" + r["moduleid_chr"].ToString().Trim()).ToArray());
         }
     }
 }
