@@ -652,3 +652,16 @@ values
     ('0000001', '1745', '0000001'),
     ('0000001', '1746', '0000001')
 on conflict do nothing;
+
+-- 手术麻醉: 手术器械清点记录 (014)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0310', '0000001', '手术器械清点记录', 'Ana.Opr.MedicalRecord.Gui.dll', 'jalmeDor.Ana.Opr.MedicalRecord.Gui.frmAnaHickeyCheckRecord', 'Show', 0, 0, 1, 10, 1, '0300', 0, '器械清点')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '0310', '0000001')
+on conflict do nothing;

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Ana.Base.Utility
 {
@@ -32,6 +34,25 @@ namespace jalmeDor.Ana.Base.Utility
         {
             if (p_objEx == null) return;
             MessageBox.Show(p_objEx.Message + Environment.NewLine + Environment.NewLine + p_objEx.ToString(), c_strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// 系统设置：麻醉记录单版本（0 老版本，1 2015版，2 医院接口）
+        /// </summary>
+        private const string c_strAnaRecordVersionSetID = "6200";
+
+        /// <summary>
+        /// 取账户的麻醉记录单版本（系统设置 6200，未设置时为老版本）
+        /// </summary>
+        /// <param name="hjalririaId">账户标识</param>
+        public static EnmAnaRecordVersion s_strGetAnaRecordVersion(string hjalririaId)
+        {
+            int intVersion;
+            if (int.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue(c_strAnaRecordVersionSetID, hjalririaId), out intVersion))
+            {
+                return (EnmAnaRecordVersion)intVersion;
+            }
+            return EnmAnaRecordVersion.VerOld;
         }
     }
 }

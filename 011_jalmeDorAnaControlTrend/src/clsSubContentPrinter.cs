@@ -51,6 +51,11 @@ namespace jalmeDor.Ana.Control.Trend
         protected const int c_intQuarter = 18;
 
         /// <summary>
+        /// 附记栏每行的列数
+        /// </summary>
+        protected int m_intColumnNumber = 4;
+
+        /// <summary>
         /// Each printer starts with its own empty detail; printers that are to show record data
         /// need it replaced.
         /// </summary>

@@ -517,12 +517,12 @@ namespace jalmeDor.Ana.Control.Trend
 		public override void m_mthUseMouseClick()
 		{
 			// Each call adds another subscription, so calls should pair with m_mthStopMouseClick.
-			base.E_MouseHandler += new MouseEventHandler(ctlAnaesthesiaRecord_E_MouseHandler);
+			this.E_MouseHandler += new MouseEventHandler(ctlAnaesthesiaRecord_E_MouseHandler);
 		}
 
 		public override void m_mthStopMouseClick()
 		{
-			base.E_MouseHandler -= new MouseEventHandler(ctlAnaesthesiaRecord_E_MouseHandler);
+			this.E_MouseHandler -= new MouseEventHandler(ctlAnaesthesiaRecord_E_MouseHandler);
 		}
 
 		// 在经典版本里使用此进入修改

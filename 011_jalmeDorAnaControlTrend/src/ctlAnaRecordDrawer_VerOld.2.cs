@@ -661,7 +661,7 @@ namespace jalmeDor.Ana.Control.Trend
                     {
                         m_penValueLine.Color = objDataInfo.m_clrSymbol;
                         //SpO2和CVP单独处理
-                        if (objDataInfo.m_strName_eng.Trim().ToLower() == this.c_strSpO2.ToLower())
+                        if (objDataInfo.m_strName_eng.Trim().ToLower() == c_strSpO2.ToLower())
                         {
                         }
                         else if (objDataInfo.m_strName_eng.Trim().ToLower() == "CVP".ToLower())

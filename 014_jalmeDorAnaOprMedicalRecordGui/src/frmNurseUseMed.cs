@@ -20,7 +20,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         /// <summary>
         /// 输入外部的text控件
         /// </summary>
-        public Control Input
+        public System.Windows.Forms.Control Input
         {
             set
             {
@@ -31,7 +31,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         /// <summary>
         /// 外部的TEXT控件
         /// </summary>
-        private Control m_ctlInput;
+        private System.Windows.Forms.Control m_ctlInput;
 
         private ColumnHeader InputQTY;
 

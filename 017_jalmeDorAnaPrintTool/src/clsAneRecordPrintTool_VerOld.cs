@@ -2,11 +2,8 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Security.Permissions;
 
-using Pub.Utility;
 
-using Emr.ValueObject;
 
-using DataWindow;
 
 using jalmeDor.Ana.Control.Trend;
 using jalmeDor.Ana.ValueObject;

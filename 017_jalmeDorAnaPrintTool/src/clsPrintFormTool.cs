@@ -563,8 +563,8 @@ namespace jalmeDor.Ana.Print.Tool
             // partly drawn.
             try
             {
-                Base.Control.clsPrintRichTextContext objPrintItem =
-                    new Base.Control.clsPrintRichTextContext(
+                jalmeDor.Base.Control.clsPrintRichTextContext objPrintItem =
+                    new jalmeDor.Base.Control.clsPrintRichTextContext(
                     Color.Black,
                     p_objItem.m_objFont);
                 objPrintItem.m_mthSetContextWithCorrectBefore(p_objItem.m_strContent, p_objItem.m_strContentXml, DateTime.Parse("1900-01-01"), false);

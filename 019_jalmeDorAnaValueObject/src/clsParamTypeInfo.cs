@@ -120,6 +120,25 @@ namespace jalmeDor.Ana.ValueObject
     public class clsParamValueInfo : IComparable
     {
         /// <summary>
+        /// 数据符号类型（与 m_intParamType 比较）
+        /// </summary>
+        public enum en_ParamType
+        {
+            /// <summary>描绘符号</summary>
+            DrawnCurve = 0,
+            /// <summary>字母</summary>
+            milk = 3,
+            /// <summary>体温</summary>
+            Logograph = 4,
+            /// <summary>血压</summary>
+            Cross = 5,
+            /// <summary>ST</summary>
+            ST = 6,
+            /// <summary>字符</summary>
+            String = 7
+        }
+
+        /// <summary>
         /// 该点所属相对坐标轴中的分钟数（决定是否有刻度）
         /// </summary>
         public float m_intMinutes;

@@ -53,7 +53,15 @@ namespace jalmeDor.Ana.ValueObject
         /// <summary>
         /// 回收记录
         /// </summary>
-        RecycleOutBody=4
+        RecycleOutBody=4,
+        /// <summary>
+        /// 麻醉事件（同 Ana_Event）
+        /// </summary>
+        AnaEvent = Ana_Event,
+        /// <summary>
+        /// 持续用药（同 ContinueDrug）
+        /// </summary>
+        ContinueDrugs = ContinueDrug
     }
 
     /// <summary>
@@ -145,7 +153,39 @@ namespace jalmeDor.Ana.ValueObject
         /// <summary>
         /// 输液中
         /// </summary>
-        In_Liquid = 3
+        In_Liquid = 3,
+        /// <summary>
+        /// 一次性用药
+        /// </summary>
+        SingleDrug = 4,
+        /// <summary>
+        /// 持续用药
+        /// </summary>
+        ContinueDrug = 5,
+        /// <summary>
+        /// 补液
+        /// </summary>
+        SupplyLiquid = 6,
+        /// <summary>
+        /// 滴注（持续用药，同 ContinueDrug）
+        /// </summary>
+        Drop = ContinueDrug,
+        /// <summary>
+        /// 一次性用药（同 SingleDrug）
+        /// </summary>
+        OtTp_Once = SingleDrug,
+        /// <summary>
+        /// 持续用药（同 ContinueDrug）
+        /// </summary>
+        OtTp_Continue = ContinueDrug,
+        /// <summary>
+        /// 补液（同 SupplyLiquid）
+        /// </summary>
+        OtTp_SupplyLiquid = SupplyLiquid,
+        /// <summary>
+        /// 补液（同 SupplyLiquid）
+        /// </summary>
+        SuppleLiquid = SupplyLiquid
     }
 
     /// <summary>
@@ -328,6 +368,91 @@ namespace jalmeDor.Ana.ValueObject
         /// <summary>
         /// 新版本（2015版）。
         /// </summary>
-        Ver2015 = 1
+        Ver2015 = 1,
+
+        /// <summary>
+        /// 新版本（2015版，同 Ver2015）。
+        /// </summary>
+        Version_2015 = Ver2015,
+
+        /// <summary>
+        /// 数据库架构3.0（2015版打印，同 Ver2015）。
+        /// </summary>
+        iCare麻醉记录单数据库架构升级程序3_0 = Ver2015,
+
+        /// <summary>
+        /// 老版本记录单，医院接口自定义显示间隔。
+        /// </summary>
+        TelmeLor_WithoutKoala = 2
+    }
+
+    /// <summary>
+    /// 趋势参数点的描绘符号类型（与 clsParamTypeInfo.m_intParamType 比较）
+    /// </summary>
+    public enum enDepict
+    {
+        /// <summary>
+        /// 分类符号（●▲∧∨×等）
+        /// </summary>
+        DepictItemCategory = 0,
+        /// <summary>
+        /// 三角
+        /// </summary>
+        Triangle = 1,
+        /// <summary>
+        /// 曲线
+        /// </summary>
+        Curve = 2,
+        /// <summary>
+        /// 反贝塞尔（仿体外循环曲线标记）
+        /// </summary>
+        ReverseBazier = 3,
+        /// <summary>
+        /// 贝塞尔（体温）
+        /// </summary>
+        Bazier = 4,
+        /// <summary>
+        /// 方框（血压）
+        /// </summary>
+        Square = 5,
+        /// <summary>
+        /// 圆环（字母）
+        /// </summary>
+        Ring = 6,
+        /// <summary>
+        /// 倒三角
+        /// </summary>
+        ReverseTriangle = 7,
+        /// <summary>
+        /// 字符
+        /// </summary>
+        DepictItemChat = 13
+    }
+
+    /// <summary>
+    /// 编号的编排样式
+    /// </summary>
+    public enum EnmTagNOStyle
+    {
+        /// <summary>
+        /// 竖起来的圆 ⑴
+        /// </summary>
+        e_Type1 = 1,
+        /// <summary>
+        /// &lt;1&gt;
+        /// </summary>
+        e_Type2 = 2,
+        /// <summary>
+        /// 圆圈 ①
+        /// </summary>
+        e_Type3 = 3,
+        /// <summary>
+        /// 带点 ⒈
+        /// </summary>
+        e_Type4 = 4,
+        /// <summary>
+        /// 1)
+        /// </summary>
+        e_Type5 = 5
     }
 }

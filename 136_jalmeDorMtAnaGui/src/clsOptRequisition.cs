@@ -9,7 +9,7 @@ namespace  jalmeDor.Mt.Ana.Gui
         /// </summary>
         public static DialogResult s_mthShowRequisitionForm()
         {
-            jalmeDor.Ana.Requisition.Gui.frmRequisition  l_frmRequisition = new jalmeDor.Ana.Requisition.Gui.frmRequisition();
+            jalmeDor.Ana.Opr.Scheduling.Gui.frmOperationNotification  l_frmRequisition = new jalmeDor.Ana.Opr.Scheduling.Gui.frmOperationNotification();
             l_frmRequisition.m_blnInitCurrentPatient = true;
 
             // Blocks until the form closes.
@@ -30,10 +30,13 @@ namespace  jalmeDor.Mt.Ana.Gui
                 return DialogResult.Cancel;
             }
 
-            jalmeDor.Ana.Requisition.Gui.frmRequisition l_frmRequisition = new jalmeDor.Ana.Requisition.Gui.frmRequisition(p_strInPatientID);
-            // Set false here, unlike the parameterless overload, since the inpatient number goes
-            // to the constructor.
+            jalmeDor.Ana.Opr.Scheduling.Gui.frmOperationNotification l_frmRequisition = new jalmeDor.Ana.Opr.Scheduling.Gui.frmOperationNotification();
+            // Set false here, unlike the parameterless overload, since the patient is found by the
+            // inpatient number.
             l_frmRequisition.m_blnInitCurrentPatient = false;     
+            jalmeDor.Base.Global.Data.clsGlobalPatientBaseInfo_VO l_objPatient;
+            jalmeDor.Ana.Base.CommonInfo.clsAnePatientManager.m_lngGetPatientByInPatientID(p_strInPatientID, out l_objPatient);
+            l_frmRequisition.m_mthSetPatient(l_objPatient);
 
             return l_frmRequisition.ShowDialog();
         }
