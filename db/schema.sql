@@ -1154,3 +1154,33 @@ create table if not exists t_cs_infectioncon (
     hjalririaid_chr  varchar(10)
 );
 alter table t_cs_dict add column if not exists pestiferouspath_int numeric(2);
+
+-- 医保目录对照 (198 Ins.BRIRALIA.Gui clsCtl_YBMatchCode)
+create table if not exists t_ins_brir_matchcode (
+    itemid_chr                 varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    ybmatchcodenum_vchr        varchar(50),
+    ake002                     varchar(200),
+    ake003                     varchar(20),
+    ake114                     varchar(50),
+    medicinepreptypename_vchr  varchar(50),
+    pdcarea_vchr               varchar(100),
+    remarkstatus               numeric(1) default 0,
+    primary key (itemid_chr, hjalririaid_chr)
+);
+
+-- 医保入院登记 (185 Ins.PRIRORIX.Gui clsCtl_RegiserControler)
+create table if not exists t_ins_prir_register (
+    registerid_chr             varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    ybregno_vchr               varchar(50),
+    aac001_vchr                varchar(50),
+    aac002_vchr                varchar(30),
+    ybregdate_dat              timestamp(0),
+    status_int                 numeric(1) default 0,
+    reginfo_vchr               varchar(4000),
+    identinfo_vchr             varchar(4000),
+    operatorno_chr             varchar(20),
+    opdate_dat                 timestamp(0),
+    primary key (registerid_chr, hjalririaid_chr)
+);

@@ -665,3 +665,22 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
     ('0000001', '0310', '0000001')
 on conflict do nothing;
+
+-- 医保接口: 入院登记 (185), 目录对照, 结算信息管理 (198)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1900', '0000001', '医保接口', null, null, null, 0, 0, 0, 19, 1, null, 0, '医保接口'),
+    ('1910', '0000001', '医保入院登记', 'Ins.PRIRORIX.Gui.dll', 'Ins.PRIRORIX.Gui.frmRegiser', 'Show', 0, 0, 1, 1, 1, '1900', 0, '医保入院登记'),
+    ('1911', '0000001', '目录对照信息', 'Ins.BRIRALIA.Gui.dll', 'jalmeDor.Ins.BRIRALIA.Gui.frmYBMatchCode', 'Show', 0, 0, 1, 2, 1, '1900', 0, '医保目录对照上传'),
+    ('1912', '0000001', '医保结算信息管理', 'Ins.BRIRALIA.Gui.dll', 'jalmeDor.Ins.BRIRALIA.Gui.frmQueryYBCharge', 'Show', 0, 0, 1, 3, 1, '1900', 0, '结算查询/两定结算')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1900', '0000001'),
+    ('0000001', '1910', '0000001'),
+    ('0000001', '1911', '0000001'),
+    ('0000001', '1912', '0000001')
+on conflict do nothing;

@@ -185,7 +185,9 @@ namespace jalmeDor.Base.Control
             中 = WhiteStyle,
             ButtonLineTB = WhiteStyle,
             ButtonRect = WhiteStyle,
-            ButtonImage = DefaultStyle
+            ButtonImage = DefaultStyle,
+            InPutDefault = WhiteStyle,
+            ButtonOne = BlueStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

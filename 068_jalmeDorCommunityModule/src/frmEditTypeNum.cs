@@ -310,7 +310,7 @@ namespace jalmeDor.CommunityModule
         {
             // Choices must be loaded before the controls are walked, because the walk fills each
             // combo box from m_cboValueArr. Loading uses the logged-in user's department.
-            m_objDomain.m_lngGetAllItemByTypeId(Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, m_objcurrentUser.m_strDepartmentID, this.Name, ref m_cboValueArr);
+            m_objDomain.m_lngGetAllItemByTypeId(Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, m_objcurrentUser.m_strDepartmentID, this.Name, out m_cboValueArr);
             m_mthSetRichTemplateInContainer(this);
         }
 

@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using jalmeDor.Ins.ValueObject;
+using Newtonsoft.Json.Linq;
+
+namespace Ins.PRIRORIX.Gui.InsPublic
+{
+    /// <summary>
+    /// 医保公共程序(地区 "027"): Ins.Interface 按名称加载, 医保结算.
+    /// 交易经 clsPRIRORIXYBClient 发往医保前置机; 交易失败即不结算(返回-1).
+    /// </summary>
+    public class clsInsPRIRORIXPubliccs
+    {
+        private clsPRIRORIXYBClient m_objClient = new clsPRIRORIXYBClient();
+
+        /// <summary>
+        /// 医保结算
+        /// </summary>
+        public long m_lngInsPRIRORIX_Charge(clsInsPatient_VO p_objInsPatientVO, clsInsOutCharge_VO p_objInsOutChargeVO, ArrayList p_arrChargeFee, out clsInsChargeReturn_VO p_objInsChargeRetrunVO)
+        {
+            p_objInsChargeRetrunVO = null;
+            JObject objInput = new JObject();
+            objInput["psn_no"] = p_objInsPatientVO == null ? "" : p_objInsPatientVO.m_strYBNO;
+            objInput["certno"] = p_objInsPatientVO == null ? "" : p_objInsPatientVO.m_strIDCardNO;
+            objInput["psn_name"] = p_objInsPatientVO == null ? "" : p_objInsPatientVO.m_strName;
+            objInput["mdtrt_id"] = p_objInsOutChargeVO.m_strRegisterID;
+            objInput["invoice_no"] = p_objInsOutChargeVO.m_strInvoiceNO;
+            objInput["recipe_no"] = p_objInsOutChargeVO.m_strRecipeID;
+            objInput["medfee_sumamt"] = p_objInsOutChargeVO.m_decTotalMny;
+            JArray arrFee = new JArray();
+            if (p_arrChargeFee != null)
+            {
+                foreach (object objFee in p_arrChargeFee)
+                {
+                    arrFee.Add(JObject.FromObject(objFee));
+                }
+            }
+            objInput["feedetail"] = arrFee;
+
+            JToken objOut;
+            string strErr;
+            if (m_objClient.m_lngCall("2304", objInput, out objOut, out strErr) < 0 || objOut == null)
+            {
+                MessageBox.Show(strErr, "医保结算", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return -1;
+            }
+            p_objInsChargeRetrunVO = new clsInsChargeReturn_VO();
+            p_objInsChargeRetrunVO.m_blnFlag = true;
+            p_objInsChargeRetrunVO.m_decTotalMny = objOut.Value<decimal?>("medfee_sumamt") ?? p_objInsOutChargeVO.m_decTotalMny;
+            p_objInsChargeRetrunVO.m_decAcctMny = objOut.Value<decimal?>("acct_pay") ?? 0;
+            p_objInsChargeRetrunVO.m_fund_pay_sumamt = objOut.Value<decimal?>("fund_pay_sumamt") ?? 0;
+            p_objInsChargeRetrunVO.m_decSubMny = p_objInsChargeRetrunVO.m_fund_pay_sumamt;
+            p_objInsChargeRetrunVO.m_inscp_scp_amt = objOut.Value<decimal?>("inscp_scp_amt") ?? 0;
+            p_objInsChargeRetrunVO.m_strTransNO = objOut.Value<string>("setl_id") ?? "";
+            p_objInsChargeRetrunVO.m_strYBBillNO = objOut.Value<string>("setl_id") ?? "";
+            p_objInsChargeRetrunVO.m_strZFJE = Convert.ToString(objOut.Value<decimal?>("psn_cash_pay") ?? 0);
+            return 1;
+        }
+    }
+}
