@@ -13,7 +13,6 @@ using jalmeDor.CommunitySystemVO;
 
 using jalmeDor.CommunityModule_HealthRecordSVC;
 using jalmeDor.CommunityModule_HealthEducationSVC;
-using jalmeDor.CommunityModule_HandicappedSVC;
 using jalmeDor.CommunityModule_MCHServer;
 
 using jalmeDor.CommunityModule_ChronicDiseasesServer;
@@ -187,7 +186,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 clsVisitRecordDrugVO[] objTNBVisitRecordDrugArr = null;
                 // Drug rows are keyed by the sequence id of the visit record found just above, so
                 // this lookup must stay after that one succeeds.
-                lngErr = this.objServ2.m_lngGetTNBVisitRecordEidtDrug(null, m_strInhabitantCode, objTNBVisitRecord.m_lngSEQID_INT.ToString(), out objTNBVisitRecordDrugArr);
+                lngErr = this.objServ2.m_lngGetTNBVisitRecordEidtDrug(null, m_strInhabitantCode, objTNBVisitRecord.m_lngSEQID_INT.ToString(), ref objTNBVisitRecordDrugArr);
                 // Only a result code of zero or less counts as failure. A null or empty drug array
                 // is accepted and yields an empty list.
                 if (lngErr <= 0)
@@ -478,7 +477,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             clsVisitRecordDrugVO[] objZLVisitRecordDrugArr = null;
             // Drug rows are keyed by the sequence id of the record found above, so this lookup
             // must follow that one.
-            lngErr = this.objServ2.m_lngGetZLVisitRecordEidtDrug(null, m_strInhabitantCode, objZLVisitRecord.m_lngSEQID_INT.ToString(), out objZLVisitRecordDrugArr);
+            lngErr = this.objServ2.m_lngGetZLVisitRecordEidtDrug(null, m_strInhabitantCode, objZLVisitRecord.m_lngSEQID_INT.ToString(), ref objZLVisitRecordDrugArr);
             // A null or empty drug result is not a failure and yields an empty list.
             if (lngErr <= 0)
             {
@@ -673,7 +672,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             clsVisitRecordDrugVO[] objGXBVisitRecordDrugArr = null;
             // This depends on the sequence id of the record loaded just above.
-            lngErr = this.objServ2.m_lngGetGXBVisitRecordEidtDrug(null, m_strInhabitantCode, objGXBVisitRecord.m_lngSEQID_INT.ToString(), out objGXBVisitRecordDrugArr);
+            lngErr = this.objServ2.m_lngGetGXBVisitRecordEidtDrug(null, m_strInhabitantCode, objGXBVisitRecord.m_lngSEQID_INT.ToString(), ref objGXBVisitRecordDrugArr);
             // Only a result code of zero or less is a failure. An empty drug array prints an empty
             // list.
             if (lngErr <= 0)
@@ -866,7 +865,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
             clsVisitRecordDrugVO[] objNCZVisitRecordDrugArr = null;
             // This depends on the sequence id of the record loaded just above.
-            lngErr = this.objServ2.m_lngGetNCZVisitRecordEidtDrug(null, m_strInhabitantCode, objNCZVisitRecord.m_lngSEQID_INT.ToString(), out objNCZVisitRecordDrugArr);
+            lngErr = this.objServ2.m_lngGetNCZVisitRecordEidtDrug(null, m_strInhabitantCode, objNCZVisitRecord.m_lngSEQID_INT.ToString(), ref objNCZVisitRecordDrugArr);
             // Only a result code of zero or less is a failure. An empty drug array prints an empty
             // list.
             if (lngErr <= 0)

@@ -441,7 +441,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             System.Data.DataTable dtbAntenatalCheck = new System.Data.DataTable();
-            lngRes = this.objServ2.lngGetAntepartumcheck(out dtbAntenatalCheck, m_strInhabitantCode, i);
+            lngRes = this.objServ2.lngGetAntepartumcheck(ref dtbAntenatalCheck, m_strInhabitantCode, i);
             if (lngRes <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("获取产前复诊记录失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -729,7 +729,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             System.Data.DataTable dtbPostPartum = new System.Data.DataTable();
             // Keyed by resident code and the initial-check ID, so the visits shown belong to the
             // chosen pregnancy.
-            lngRes = this.objServ2.lngGetPostpartuminterview(out dtbPostPartum, m_strInhabitantCode, i);
+            lngRes = this.objServ2.lngGetPostpartuminterview(ref dtbPostPartum, m_strInhabitantCode, i);
             if (lngRes <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("获取产妇产后访视记录失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

@@ -54,11 +54,11 @@ namespace jalmeDor.Ehr.Allcase.Print
             // organization, which the entry labels need.
             if (m_blnQF)
             {
-                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref p_strCreateOrgan);
+                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out p_strCreateOrgan);
             }
             else
             {
-                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // A failure code or an empty inhabitant code leaves the list unassigned here.
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
@@ -107,7 +107,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             clsInhabitantRecord_VO objInfo = null;
             // Depends on m_strInhabitantCode, which only m_mthGetMainData sets, so the list must
             // be loaded before any print run.
-            long _lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objInfo);
+            long _lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objInfo);
             if (_lngRes <= 0 || objInfo == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -115,7 +115,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 return;
             }
             clsMentalIllnessInfo_VO objMInFoVO = null;
-            _lngRes = objServ1.m_lngGetMentalIllnessInfoComplementRecorde(null, m_strInhabitantCode, ref objMInFoVO);
+            _lngRes = objServ1.m_lngGetMentalIllnessInfoComplementRecorde(null, m_strInhabitantCode, out objMInFoVO);
             // A null supplement record ends printing silently, with no message. It is checked
             // before the result code, so "no supplement info" is not reported as an error.
             if (objMInFoVO == null)
@@ -203,18 +203,18 @@ namespace jalmeDor.Ehr.Allcase.Print
             long _lngRes = 0;
             if (m_blnQF)
             {
-                _lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref p_strCreateOrgan);
+                _lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out p_strCreateOrgan);
             }
             else
             {
-                _lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                _lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // Visits are listed only for a resolved inhabitant; otherwise nothing is assigned.
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取随访记录
                 string[] _strArr = null;
-                _lngRes = objServ2.m_lngGetJSBVisitDateList(null, m_strInhabitantCode, ref _strArr);
+                _lngRes = objServ2.m_lngGetJSBVisitDateList(null, m_strInhabitantCode, out _strArr);
                 // A failure code, null or empty date list leaves nothing assigned, so no visit
                 // entries are built.
                 if (_lngRes > 0 && _strArr != null && _strArr.Length > 0)
@@ -258,7 +258,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             base.m_mthBeginPrint(objMD, pdc);
             //得到患者信息
             clsInhabitantRecord_VO _objReInfo = null;
-            long _lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref _objReInfo);
+            long _lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out _objReInfo);
             if (_lngRes <= 0 || _objReInfo == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -271,7 +271,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // service gets the bare visit date back. For example, "2012-05-01(总院)" becomes
             // "2012-05-01". This relies on the date text itself never containing "(".
             int _intIndex = objMD.strCreatDate.IndexOf("(");
-            _lngRes = objServ2.m_lngGetMentalIllnessVisitRecordByVisitDate(null, m_strInhabitantCode, (_intIndex>=0)?objMD.strCreatDate.Remove(_intIndex):objMD.strCreatDate, ref _objMIVisiti);
+            _lngRes = objServ2.m_lngGetMentalIllnessVisitRecordByVisitDate(null, m_strInhabitantCode, (_intIndex>=0)?objMD.strCreatDate.Remove(_intIndex):objMD.strCreatDate, out _objMIVisiti);
 
             if (_lngRes <= 0 || _objMIVisiti == null)
             {
@@ -391,11 +391,11 @@ namespace jalmeDor.Ehr.Allcase.Print
             long _lngRes = 0;
             if (m_blnQF)
             {
-                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref p_strCreateOrgan);
+                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out p_strCreateOrgan);
             }
             else
             {
-                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
 
             // Check-ups are listed only for a resolved inhabitant; otherwise nothing is assigned.
@@ -403,7 +403,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 //获取体检记录
                 string[] _strArr = null;
-                _lngRes = objServ.m_lngGetCheckUpDateList(null, m_strInhabitantCode, ref _strArr);
+                _lngRes = objServ.m_lngGetCheckUpDateList(null, m_strInhabitantCode, out _strArr);
                 if (_lngRes > 0 && _strArr != null && _strArr.Length > 0)
                 {
                     this._objDataArr = new clsMainData_VO[_strArr.Length];
@@ -443,7 +443,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             base.m_mthBeginPrint(objMD, pdc);
             //得到患者信息
             clsInhabitantRecord_VO _objReInfo = null;
-            long _lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref _objReInfo);
+            long _lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out _objReInfo);
             if (_lngRes <= 0 || _objReInfo == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -458,7 +458,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // Same suffix stripping as for visit records: only the text before the first "(" is
             // sent as the check-up date.
             int _intIndex = objMD.strCreatDate.IndexOf("(");
-            _lngRes = objServ.m_lngGetCheckUpRecordByCheckUpDate(null, m_strInhabitantCode, (_intIndex>=0)?objMD.strCreatDate.Remove(_intIndex):objMD.strCreatDate, ref objCheckUpRecord, ref _objHosArr, ref _objFamArr, ref _objMedArr, ref _objVacArr);
+            _lngRes = objServ.m_lngGetCheckUpRecordByCheckUpDate(null, m_strInhabitantCode, (_intIndex>=0)?objMD.strCreatDate.Remove(_intIndex):objMD.strCreatDate, out objCheckUpRecord, out _objHosArr, out _objFamArr, out _objMedArr, out _objVacArr);
             // The four lists are rebuilt on each run, so histories from a previously printed
             // check-up do not carry over. Empty lists, never null, are handed to the print tool.
             if (_lngRes > 0)
@@ -579,18 +579,18 @@ namespace jalmeDor.Ehr.Allcase.Print
             long _lngRes = 0;
             if (m_blnQF)
             {
-                _lngRes  = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref p_strCreateOrgan);
+                _lngRes  = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out p_strCreateOrgan);
             }
             else
             {
-                _lngRes=objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                _lngRes=objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // Sessions are listed only for a resolved inhabitant; otherwise nothing is assigned.
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取健康宣教记录
                 string[] _strArr = null;
-                _lngRes = objServ1.m_lngGetHealthEdcationDateList(null, m_strInhabitantCode, ref _strArr);
+                _lngRes = objServ1.m_lngGetHealthEdcationDateList(null, m_strInhabitantCode, out _strArr);
                 if (_lngRes > 0 && _strArr != null && _strArr.Length > 0)
                 {
                     this._objDataArr = new clsMainData_VO[_strArr.Length];
@@ -636,7 +636,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // The label shown in the list may carry an organization suffix; the lookup uses only
             // the part before "(".
             int _intIndex = objMD.strCreatDate.IndexOf("(");
-            long _lngRes = objServ1.m_lngGetHealthEdcationRecordsByDate(null, m_strInhabitantCode, (_intIndex>=0)?objMD.strCreatDate.Remove(_intIndex):objMD.strCreatDate, ref _objHealthEducationInfo);
+            long _lngRes = objServ1.m_lngGetHealthEdcationRecordsByDate(null, m_strInhabitantCode, (_intIndex>=0)?objMD.strCreatDate.Remove(_intIndex):objMD.strCreatDate, out _objHealthEducationInfo);
             if (_lngRes > 0 && _objHealthEducationInfo != null)
             {
                 clsHealthEducation_EidttypeVO[] objTypePubArr = null;

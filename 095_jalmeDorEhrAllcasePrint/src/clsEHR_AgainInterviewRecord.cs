@@ -146,7 +146,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                     DataTable dtblD = null;
                     // The first column of each row is read as a pregnancy number. Rows are listed
                     // in the order the table returns them.
-                    lngRes = objServ2.lngGetPregnancynoGB(out dtblD,m_strInhabitantCode);
+                    lngRes = objServ2.lngGetPregnancynoGB(ref dtblD,m_strInhabitantCode);
                     if (lngRes > 0 && dtblD != null && dtblD.Rows.Count  > 0)
                     {
                         int length = dtblD.Rows.Count;

@@ -14,7 +14,6 @@ using jalmeDor.CommunityModule_MCHServer;
 using jalmeDor.CommunityModule_ChronicDiseasesServer; 
 using jalmeDor.CommunityModule_MentalIllnessSVC; 
 using jalmeDor.CommunityModule_HealthEducationSVC; 
-using jalmeDor.CommunityModule_HandicappedSVC; 
 
 namespace jalmeDor.Ehr.Allcase.Print 
 { 

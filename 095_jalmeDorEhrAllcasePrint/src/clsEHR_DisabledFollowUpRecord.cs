@@ -7,17 +7,12 @@ using jalmeDor.CommunityModule_HandicappedManagementSVC;
 using jalmeDor.CommunityModule_HealthRecordSVC;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using jalmeDor.CommunityModule_HealthRecordSVC.VO;
-using jalmeDor.Base.PatientReport.BLL.PrintDateSoure._2._4._2.CommunitySystem_Serv.ServiceProcess.HealthRecord;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.CommunitySystem.Page.Pub;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.CommunityModule_ChronicDiseasesServer;
 using jalmeDor.CommunityModule_MentalIllnessSVC;
 using jalmeDor.CommunityModule_MCHServer;
-using jalmeDor.CommunityModule_MCHServer.PregnantWomanMaintainServ;
-using jalmeDor.CommunityModule_ChildrenHealthSVC;
 using jalmeDor.CommunityModule_HealthEducationSVC;
 namespace jalmeDor.Ehr.Allcase.Print
 {
@@ -119,9 +114,9 @@ namespace jalmeDor.Ehr.Allcase.Print
                 // Leaves blnPrint false, so m_mthPrintPage draws nothing for this job.
                 return;
             }
-            jalmeDor.CommunitySystemVO.clsDisabledFollowUpRecord_VO[] objDisabledFollowUpRecord;
+            jalmeDor.CommunitySystemVO.clsDisabledFollowUpRecord_VO[] objDisabledFollowUpRecord = null;
 
-            lngRes = this.objServ2.m_lngGetHistoryFollowUpRecord(null, m_strInhabitantCode, out objDisabledFollowUpRecord);
+            lngRes = this.objServ2.m_lngGetHistoryFollowUpRecord(null, m_strInhabitantCode, ref objDisabledFollowUpRecord);
             if (lngRes > 0)
             {
                 if (objDisabledFollowUpRecord != null && objDisabledFollowUpRecord.Length > 0)

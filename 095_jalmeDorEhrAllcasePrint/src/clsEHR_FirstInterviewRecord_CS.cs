@@ -54,11 +54,11 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 // Only this lookup also returns the health record ID that carries the hjalriria
                 // name. In the other mode that ID stays empty and no branch tag is added.
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref m_str电子健康档案ID);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out m_str电子健康档案ID);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // An empty code counts as no resident found. In that case no entries are built, and
             // _objDataArr is not assigned here.
@@ -66,7 +66,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 string[] strDateList = null;
 
-                lngRes = objServ2.m_lngGetFirstInterviewCheckDateList(null, m_strInhabitantCode, ref strDateList);
+                lngRes = objServ2.m_lngGetFirstInterviewCheckDateList(null, m_strInhabitantCode, out strDateList);
                 if (lngRes > 0 && strDateList != null && strDateList.Length > 0)
                 {
                     // There is one entry per check date, in the order the service returns them.
@@ -128,7 +128,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             //获取居民信息VO
             clsInhabitantRecord_VO objInhabitant = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objInhabitant);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objInhabitant);
             // Returning with the flag false makes m_mthPrintPage skip both the tool's drawing and
             // the base page.
             if (lngRes <= 0 || objInhabitant == null)
@@ -148,7 +148,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // so IndexOf returns -1 and the text passes through unchanged. This depends on the
             // date text never containing "(" itself.
             int m_int = objMD.strCreatDate.IndexOf("(");//原格式：2013-04-03(总院)
-            lngRes = objServ2.m_lngGetFirstInterviewRecordByCheckDate(null, m_strInhabitantCode, m_int >= 0 ? objMD.strCreatDate.Remove(m_int) : objMD.strCreatDate, ref objCentent);
+            lngRes = objServ2.m_lngGetFirstInterviewRecordByCheckDate(null, m_strInhabitantCode, m_int >= 0 ? objMD.strCreatDate.Remove(m_int) : objMD.strCreatDate, out objCentent);
             if (lngRes <= 0 || objCentent == null)
             {
                 MessageBox.Show("获取产前初诊记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -228,11 +228,11 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref m_str电子健康档案ID);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out m_str电子健康档案ID);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
@@ -287,7 +287,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             //上面获取居民编码
             //获取居民信息VO
             clsInhabitantRecord_VO objInhabitant = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objInhabitant);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objInhabitant);
             if (lngRes <= 0 || objInhabitant == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -301,7 +301,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             // strRemark holds the bare value stored by m_mthGetMainData rather than the display
             // text. A non-numeric value makes Convert.ToInt32 throw a FormatException.
-            lngRes = objServ2.m_lngGetAgainInterviewRecordSB(null, m_strInhabitantCode, Convert.ToInt32(objMD.strRemark), ref objCentent);
+            lngRes = objServ2.m_lngGetAgainInterviewRecordSB(null, m_strInhabitantCode, Convert.ToInt32(objMD.strRemark), out objCentent);
             if (lngRes > 0)
             {
                 if (objCentent != null && objCentent.Length > 0)
@@ -385,17 +385,17 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref m_str电子健康档案ID);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out m_str电子健康档案ID);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateList = null;
 
-                lngRes = objServ2.m_lngGetPostpartumInterviewCheckDateList(null, m_strInhabitantCode, ref strDateList);
+                lngRes = objServ2.m_lngGetPostpartumInterviewCheckDateList(null, m_strInhabitantCode, out strDateList);
                 if (lngRes > 0 && strDateList != null && strDateList.Length > 0)
                 {
                     _objDataArr = new clsMainData_VO[strDateList.Length];
@@ -448,7 +448,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             //上面获取居民编码
             //获取居民信息VO
             clsInhabitantRecord_VO objInhabitant = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objInhabitant);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objInhabitant);
             if (lngRes <= 0 || objInhabitant == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -460,7 +460,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // The branch tag is stripped as in clsEHR_FirstInterviewRecord_CS, so the lookup
             // receives only the date.
             int m_int = objMD.strCreatDate.IndexOf("(");//原格式：2013-04-03(总院)
-            lngRes = objServ2.m_lngGetPostpartumInterviewRecordGBByCheckDate(null, m_strInhabitantCode, m_int >= 0 ? objMD.strCreatDate.Remove(m_int) : objMD.strCreatDate, ref objCentent);
+            lngRes = objServ2.m_lngGetPostpartumInterviewRecordGBByCheckDate(null, m_strInhabitantCode, m_int >= 0 ? objMD.strCreatDate.Remove(m_int) : objMD.strCreatDate, out objCentent);
             if (lngRes <= 0 || objCentent == null)
             {
                 MessageBox.Show("获取产后访视记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -600,17 +600,17 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref m_str电子健康档案ID);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out m_str电子健康档案ID);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取随访日期
                 string[] strVisitDateList = null;
-                lngRes = objServ2.m_lngGetGXYVisitDateList(null, m_strInhabitantCode, ref strVisitDateList);
+                lngRes = objServ2.m_lngGetGXYVisitDateList(null, m_strInhabitantCode, out strVisitDateList);
                 if (lngRes > 0 && strVisitDateList != null && strVisitDateList.Length > 0)
                 {
                     _objDataArr = new clsMainData_VO[strVisitDateList.Length];
@@ -662,7 +662,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             //获取居民信息VO
             clsInhabitantRecord_VO objInhabitant = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objInhabitant);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objInhabitant);
             if (lngRes <= 0 || objInhabitant == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -675,7 +675,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 clsGXYVisitRecordVO objCentent = null;
                 // The branch tag is stripped so the visit can be found by its bare date.
                 int m_int = objMD.strCreatDate.IndexOf("(");//原格式：2013-04-03(总院)
-                lngRes = objServ2.m_lngGetGXYVisitRecordByVisitDate(null, m_strInhabitantCode, m_int >= 0 ? objMD.strCreatDate.Remove(m_int) : objMD.strCreatDate, ref objCentent);
+                lngRes = objServ2.m_lngGetGXYVisitRecordByVisitDate(null, m_strInhabitantCode, m_int >= 0 ? objMD.strCreatDate.Remove(m_int) : objMD.strCreatDate, out objCentent);
                 if (lngRes <= 0 || objCentent == null)
                 {
                     MessageBox.Show("获取高血压随访记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -714,14 +714,14 @@ namespace jalmeDor.Ehr.Allcase.Print
                 clsGXYVisitRecordVO[] objCentent = null;
                 // This format loads every visit and every drug of the resident, so the date of the
                 // selected entry is not used.
-                if (objServ2.m_lngGetGXYVisitRecord(null, m_strInhabitantCode, ref objCentent) > 0)
+                if (objServ2.m_lngGetGXYVisitRecord(null, m_strInhabitantCode, out objCentent) > 0)
                 {
                     if (objCentent != null && objCentent.Length > 0)
                     {
                         clsVisitRecordDrugVO[] objAllCentent = null;
                         // A failed drug lookup stops printing even though the visits themselves
                         // loaded.
-                        if (objServ2.m_lngGetAllGXYVisitRecordDrug(null, m_strInhabitantCode, ref objAllCentent) <= 0)
+                        if (objServ2.m_lngGetAllGXYVisitRecordDrug(null, m_strInhabitantCode, out objAllCentent) <= 0)
                         {
                             MessageBox.Show("获取高血压随访用药记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             blnPrint = false;
@@ -750,12 +750,12 @@ namespace jalmeDor.Ehr.Allcase.Print
                 clsGXYVisitRecordVO[] objCentent = null;
                 // Like format "2", this prints all visits and all drugs of the resident regardless
                 // of the selected entry.
-                if (objServ2.m_lngGetGXYVisitRecord(null, m_strInhabitantCode, ref objCentent) > 0)
+                if (objServ2.m_lngGetGXYVisitRecord(null, m_strInhabitantCode, out objCentent) > 0)
                 {
                     if (objCentent != null && objCentent.Length > 0)
                     {
                         clsVisitRecordDrugVO[] objAllCentent = null;
-                        if (objServ2.m_lngGetAllGXYVisitRecordDrug(null, m_strInhabitantCode, ref objAllCentent) <= 0)
+                        if (objServ2.m_lngGetAllGXYVisitRecordDrug(null, m_strInhabitantCode, out objAllCentent) <= 0)
                         {
                             MessageBox.Show("获取高血压随访用药记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             blnPrint = false;

@@ -52,16 +52,16 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref strHjalriria);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out strHjalriria);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             string[] p_arrCreateDate = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
-                lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, ref p_arrCreateDate);
+                lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
                 if (lngRes > 0 && p_arrCreateDate != null && p_arrCreateDate.Length > 0)
                 {
                     _objDataArr = new clsMainData_VO[p_arrCreateDate.Length];
@@ -107,7 +107,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             base.m_mthBeginPrint(objMD, pdc);
 
             clsInhabitantRecord_VO objResult = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objResult);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objResult);
             if (lngRes <= 0 || objResult == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -126,7 +126,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             clsPregnantMain_VO p_objPregnantMainVo = null;
             System.Data.DataTable p_dtPregnantVisit = null;
             lngRes = objServ3.m_lngGetPregManageMain(null, m_strInhabitantCode, p_intGestationNo,
-                ref p_objPregnantMainVo, ref p_dtPregnantVisit);
+                out p_objPregnantMainVo, out p_dtPregnantVisit);
             // Only the main record is required. The visit table goes to the print tool as
             // returned, without a check for null or empty.
             if (lngRes <= 0 || p_objPregnantMainVo == null)

@@ -65,11 +65,11 @@ namespace jalmeDor.Ehr.Allcase.Print
             // strHjalririaName stays empty.
             if (m_blnQF)
             {
-                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref strHjalririaName);
+                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out strHjalririaName);
             }
             else
             {
-                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // If the lookup fails or the code is empty, no entry is built here and _objDataArr
             // keeps its earlier value when the base call runs.
@@ -129,7 +129,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             long l = 1;
             // l starts at 1 and is overwritten by this setting. It chooses which set of history
             // queries runs below and is passed to the default layout.
-            long lngRes = objServ1.m_lngGetSystemFunctionSettingOutStatus(null, ref l, "1710", "0017");
+            long lngRes = objServ1.m_lngGetSystemFunctionSettingOutStatus(null, out l, "1710", "0017");
             // Every fetch below follows the same rule: on failure it shows an error, clears
             // blnPrint and returns before the print tool is set up.
             if (lngRes <= 0)
@@ -138,7 +138,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 blnPrint = false;
                 return;
             }
-            lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objValue);
+            lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objValue);
             if (lngRes <= 0 || objValue == null)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民信息失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -146,7 +146,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 return;
             }
 
-            lngRes = objServ.m_lngGetMenHabit(null, m_strInhabitantCode, ref objHabitValue);
+            lngRes = objServ.m_lngGetMenHabit(null, m_strInhabitantCode, out objHabitValue);
             if (lngRes <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民生活习惯失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -154,7 +154,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 return;
             }
 
-            lngRes = objServ.m_lngGetAllergic(null, m_strInhabitantCode, ref objAllergicValue);
+            lngRes = objServ.m_lngGetAllergic(null, m_strInhabitantCode, out objAllergicValue);
             if (lngRes <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民过敏史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -162,7 +162,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 return;
             }
 
-            lngRes = objServ.m_lngGetMemberDisease(null, m_strInhabitantCode, ref objDiseaseHistoryValue);
+            lngRes = objServ.m_lngGetMemberDisease(null, m_strInhabitantCode, out objDiseaseHistoryValue);
             if (lngRes <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民疾病史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -170,7 +170,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 return;
             }
 
-            lngRes = objServ.m_lngGetWoundHistory(null, m_strInhabitantCode, ref objWoundHistoryValue);
+            lngRes = objServ.m_lngGetWoundHistory(null, m_strInhabitantCode, out objWoundHistoryValue);
             if (lngRes <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民外伤史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -186,7 +186,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 if (objMD != null)
                 {
-                    lngRes = objServ.m_lngGetFamilyHistory(null, objMD.strID, ref strHjalririaName);
+                    lngRes = objServ.m_lngGetFamilyHistory(null, objMD.strID, out strHjalririaName);
                     if (lngRes <= 0)
                     {
                         System.Windows.Forms.MessageBox.Show("获取居民家族史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -194,7 +194,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                         return;
                     }
 
-                    lngRes = objServ.m_lngGetOperationOrBloodHistory(objMD.strID, ref objOperationHistoryValue, ref objBloodHistoryValue);
+                    lngRes = objServ.m_lngGetOperationOrBloodHistory(objMD.strID, out objOperationHistoryValue, out objBloodHistoryValue);
                     if (lngRes <= 0)
                     {
                         System.Windows.Forms.MessageBox.Show("获取居民手术史、输血史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -205,7 +205,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
             else
             {
-                lngRes = objServ.m_lngGetOperationHistory(null, m_strInhabitantCode, ref objOperationHistoryValue);
+                lngRes = objServ.m_lngGetOperationHistory(null, m_strInhabitantCode, out objOperationHistoryValue);
                 if (lngRes <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show("获取居民手术史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -213,7 +213,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                     return;
                 }
 
-                lngRes = objServ.m_lngGetBloodHistory(null, m_strInhabitantCode, ref objBloodHistoryValue);
+                lngRes = objServ.m_lngGetBloodHistory(null, m_strInhabitantCode, out objBloodHistoryValue);
                 if (lngRes <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show("获取居民输血史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -221,7 +221,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                     return;
                 }
                 //家族病史
-                lngRes = objServ.m_lngGetFamilyDiseases(null, m_strInhabitantCode, ref objFamilyHistoryValue);
+                lngRes = objServ.m_lngGetFamilyDiseases(null, m_strInhabitantCode, out objFamilyHistoryValue);
                 if (lngRes <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show("获取居民家族史失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);

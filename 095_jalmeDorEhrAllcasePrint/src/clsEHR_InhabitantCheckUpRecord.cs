@@ -58,16 +58,16 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref strHjalririaName);
+                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out strHjalririaName);
             }
             else
             {
-                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateArr = null;
-                lngRes = objServ.m_lngGetCheckUpDateList(null, m_strInhabitantCode, ref strDateArr);
+                lngRes = objServ.m_lngGetCheckUpDateList(null, m_strInhabitantCode, out strDateArr);
                 // A failed or empty date list builds no entries.
                 if (lngRes > 0 && strDateArr != null && strDateArr.Length > 0)
                 {
@@ -112,7 +112,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             blnPrint = true;
             base.m_mthBeginPrint(objMD, pdc);
             clsInhabitantRecord_VO objValue = null;
-            long lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objValue);
+            long lngRes = objServ.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objValue);
             if (lngRes <= 0 || objValue == null)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民信息失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -127,7 +127,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // Strips the hjalriria label added in m_mthGetMainData; an unlabelled entry is used as
             // it is.
             int index = objMD.strCreatDate.IndexOf("(");
-            lngRes = objServ.m_lngGetCheckUpRecordByCheckUpDate(null, m_strInhabitantCode, index >= 0 ? objMD.strCreatDate.Remove(index) : objMD.strCreatDate, ref objCheckValue, ref objInhosValue, ref objFamilyBedValue, ref objMainUseMedValue, ref objUnLayOutValue);
+            lngRes = objServ.m_lngGetCheckUpRecordByCheckUpDate(null, m_strInhabitantCode, index >= 0 ? objMD.strCreatDate.Remove(index) : objMD.strCreatDate, out objCheckValue, out objInhosValue, out objFamilyBedValue, out objMainUseMedValue, out objUnLayOutValue);
             if (lngRes > 0)
             {
                 // All four lists are replaced on every successful fetch, so nothing carries over

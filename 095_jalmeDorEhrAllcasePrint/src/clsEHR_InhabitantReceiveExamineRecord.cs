@@ -42,16 +42,16 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref strHjalririaName);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out strHjalririaName);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateArr = null;
-                lngRes = objServ2.m_lngGetReceiveExamineDateList(null, m_strInhabitantCode, ref strDateArr);
+                lngRes = objServ2.m_lngGetReceiveExamineDateList(null, m_strInhabitantCode, out strDateArr);
                 if (lngRes > 0 && strDateArr != null && strDateArr.Length > 0)
                 {
                     this._objDataArr = new clsMainData_VO[strDateArr.Length];
@@ -94,7 +94,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // objMD must be non-null, because it is dereferenced below.
             base.m_mthBeginPrint(objMD, pdc);
             clsInhabitantRecord_VO objValue = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objValue);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objValue);
             if (lngRes <= 0 || objValue == null)
             {
                 System.Windows.Forms.MessageBox.Show("获取居民信息失败！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -104,7 +104,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             clsReceiveExamineRecord objReceiveValue = null;
             // Removes the hjalriria label to get the date key used by the record query.
             int index = objMD.strCreatDate.IndexOf("(");
-            lngRes = objServ2.m_lngGetReceiveExamineRecordByDate(null, m_strInhabitantCode, index >= 0 ? objMD.strCreatDate.Remove(index) : objMD.strCreatDate, ref objReceiveValue);
+            lngRes = objServ2.m_lngGetReceiveExamineRecordByDate(null, m_strInhabitantCode, index >= 0 ? objMD.strCreatDate.Remove(index) : objMD.strCreatDate, out objReceiveValue);
             // On either failure the tool is left unset and m_mthPrintPage draws nothing.
             if (lngRes <= 0 || objReceiveValue == null)
             {

@@ -52,17 +52,17 @@ namespace jalmeDor.Ehr.Allcase.Print
             long lngRes = 0;
             if (m_blnQF)
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode, ref strHjalriria);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode, out strHjalriria);
             }
             else
             {
-                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, ref m_strInhabitantCode);
+                lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
            
             string[] p_arrCreateDate = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
-                lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, ref p_arrCreateDate);
+                lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
                 if (lngRes > 0 && p_arrCreateDate != null && p_arrCreateDate.Length > 0)
                 {
                     _objDataArr = new clsMainData_VO[p_arrCreateDate.Length];
@@ -110,7 +110,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             base.m_mthBeginPrint(objMD, pdc);
 
             clsInhabitantRecord_VO objResult = null;
-            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, ref objResult);
+            long lngRes = objServ1.m_lngGetInhabitantRecord(null, m_strInhabitantCode, out objResult);
             if (lngRes <= 0 || objResult == null)
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -126,7 +126,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             int p_intPipe = objMD.strCreatDate.IndexOf("(");
             int p_intGestationNo = Convert.ToInt32(p_intPipe >= 0 ?
                 objMD.strCreatDate.Remove(p_intPipe).Remove(0, 2) : objMD.strCreatDate.Remove(0, 2));
-            lngRes = objServ2.m_lngGetBeforeBirthCheckIDByPregnancyNo(null, m_strInhabitantCode, p_intGestationNo, ref intCheckID);
+            lngRes = objServ2.m_lngGetBeforeBirthCheckIDByPregnancyNo(null, m_strInhabitantCode, p_intGestationNo, out intCheckID);
             if (lngRes <= 0)
             {
                 MessageBox.Show("获取产前初诊ID失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -137,7 +137,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             #region 获取新生儿产后访视记录
             System.Data.DataTable dtResult = new System.Data.DataTable();
-            lngRes = objServ2.m_mthInitBabyDgv(null, m_strInhabitantCode, intCheckID, ref dtResult);
+            lngRes = objServ2.m_mthInitBabyDgv(null, m_strInhabitantCode, intCheckID, out dtResult);
             if (lngRes <= 0)
             {
                 MessageBox.Show("获取新生儿产后访视记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

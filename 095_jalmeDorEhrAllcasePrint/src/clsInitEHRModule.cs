@@ -44,14 +44,14 @@ namespace jalmeDor.Ehr.Allcase.Print
             bool blnQF = false;
             // blnQF is true only when parameter "9012" is exactly "1". Any other value, including
             // empty or null, leaves it false. The flag is passed to every section built below.
-            string strQFPara = clsGlobalParameterSettingTool.s_strGetSysParameterValue("9012");
+            string strQFPara = clsGlobalParameterSettingTool.s_strGetSysParameterValue("9012", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             if (strQFPara == "1")
             {
                 blnQF = true;
             }
 
             //儿保医生
-            string strChildDoctorID = clsGlobalParameterSettingTool.s_strGetSysSettingValue("1703");
+            string strChildDoctorID = clsGlobalParameterSettingTool.s_strGetSysSettingValue("1703", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
 
             /*基本信息*/

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.ValueObject;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.PrintPreview;

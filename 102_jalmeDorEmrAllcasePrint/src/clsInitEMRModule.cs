@@ -298,7 +298,7 @@ namespace jalmeDor.Emr.Allcase.Print
        typetext,
        orderseq_int,
        deleted
-  from ar_apply_typelist t where t.hjalririaid_chr='" + (strHjalririaID == null ? null : strHjalririaID.Replace("'", "''")) + "'", ref dtbTemp);
+  from ar_apply_typelist t where t.hjalririaid_chr='" + (strHjalririaID == null ? null : strHjalririaID.Replace("'", "''")) + "'", out dtbTemp);
 
             // No rows gives null, not an empty array.
             if (dtbTemp.Rows.Count < 1)

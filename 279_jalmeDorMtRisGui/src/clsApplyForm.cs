@@ -61,6 +61,20 @@ namespace jalmeDor.Mt.Ris.Gui
             }
         }
 
+        /// <summary>
+        /// 读出申请单, 供调用方的打印文档逐页调用 printDoc_PrintPage (全病历打印: 102 clsEMR_ApplyType*)
+        /// </summary>
+        public void PrintPreviewInvoke(string p_strApplyID)
+        {
+            m_objApply = string.IsNullOrEmpty(p_strApplyID) ? null : new clsDataQuery().objGetVO(p_strApplyID);
+        }
+
+        public void printDoc_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            if (m_objApply != null)
+                m_mthPrintPage(sender, e);
+        }
+
         private PrintDocument m_objCreateDocument(string p_strApplyID)
         {
             if (string.IsNullOrEmpty(p_strApplyID))
