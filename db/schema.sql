@@ -167,7 +167,7 @@ create table if not exists t_sys_module (
     name_vchr           varchar(100),
     dllname_vchr        varchar(200),
     classname_vchr      varchar(200),
-    oprname_vchr        varchar(100),
+    oprname_vchr        varchar(200),
     oprtype_int         numeric(2)   default 0,
     isshowshortcut_int  numeric(1)   default 0,
     isframe_int         numeric(1)   default 0,
@@ -1184,3 +1184,34 @@ create table if not exists t_ins_prir_register (
     opdate_dat                 timestamp(0),
     primary key (registerid_chr, hjalririaid_chr)
 );
+
+-- 社区卫生: 体检计划 (062, 063)
+create table if not exists t_cs_checkscheme (
+    checkschemeid_chr varchar(20) not null primary key,
+    addresscode_vchr  varchar(20),
+    startdate_dat     timestamp,
+    enddate_dat       timestamp,
+    notifydate_dat    timestamp,
+    checkaddress_vchr varchar(200),
+    checkedtype_chr   varchar(10),
+    doctorid_chr      varchar(10),
+    remark_vchr       varchar(500),
+    status_int        numeric(1) default 1
+);
+create table if not exists t_cs_checkschemetype (
+    checktype_chr      varchar(10) not null primary key,
+    checktypename_vchr varchar(100),
+    remark_vchr        varchar(500),
+    status_int         numeric(1) default 1
+);
+create table if not exists t_cs_community (
+    communitycode_chr    varchar(20) not null primary key,
+    communityname_vchr   varchar(100),
+    parentcommunity_chr  varchar(20),
+    regionalismcode_vchr varchar(20),
+    postalcode_chr       varchar(10),
+    status_int           numeric(1) default 1
+);
+
+-- a module row's method may carry its arguments (m_mthShowModule(dll,class))
+alter table t_sys_module alter column oprname_vchr type varchar(200);

@@ -684,3 +684,28 @@ values
     ('0000001', '1911', '0000001'),
     ('0000001', '1912', '0000001')
 on conflict do nothing;
+
+-- 社区卫生: 体检计划 (062), 儿童计免 (072); each row opens its page in the community main window
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0600', '0000001', '社区卫生', null, null, null, 0, 0, 0, 6, 1, null, 0, '社区卫生'),
+    ('0601', '0000001', '体检计划', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_CheckScheme.dll,jalmeDor.CommunityModule.ctlCheckSchemeMain)', 0, 0, 1, 1, 1, '0600', 0, '体检计划'),
+    ('0602', '0000001', '体检结果录入', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_CheckScheme.dll,jalmeDor.CommunityModule.ctlCheckSchemeImport)', 0, 0, 1, 2, 1, '0600', 0, '体检结果录入'),
+    ('0603', '0000001', '体检计划打印', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_CheckScheme.dll,jalmeDor.CommunityModule.ctlCheckSchemeReport)', 0, 0, 1, 3, 1, '0600', 0, '计划总表/体检通知单'),
+    ('0604', '0000001', '计免儿童综合查询', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_ChildInoculate.dll,jalmeDor.CommunityModule.ctlInoculateIntegrateSelect)', 0, 0, 1, 4, 1, '0600', 0, '计免儿童综合查询'),
+    ('0605', '0000001', '儿童计免关联', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_ChildInoculate.dll,jalmeDor.CommunityModule.ctlAssociateChild)', 0, 0, 1, 5, 1, '0600', 0, '儿童计免关联'),
+    ('0606', '0000001', '儿童接种信息', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_ChildInoculate.dll,jalmeDor.CommunityModule.ctlChildInoculateInfo)', 0, 0, 1, 6, 1, '0600', 0, '儿童接种信息')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '0600', '0000001'),
+    ('0000001', '0601', '0000001'),
+    ('0000001', '0602', '0000001'),
+    ('0000001', '0603', '0000001'),
+    ('0000001', '0604', '0000001'),
+    ('0000001', '0605', '0000001'),
+    ('0000001', '0606', '0000001')
+on conflict do nothing;

@@ -3,7 +3,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule_MCHServerIWcf;
+using CommunityModule_MCHServerIWcf;
 using jalmeDor.CommunitySystemVO;
 
 namespace jalmeDor.CommunityModule

@@ -282,5 +282,32 @@ namespace jalmeDor.CommunitySystem
             }
         }
         #endregion
+
+        #region 行号
+        /// <summary>
+        /// 在DataGridView的行头显示行号(从1起)
+        /// </summary>
+        public void m_mthDataGridViewRowPostPaint(DataGridView p_dgvData)
+        {
+            if (p_dgvData == null)
+            {
+                return;
+            }
+            p_dgvData.RowPostPaint += new DataGridViewRowPostPaintEventHandler(m_mthDataGridView_RowPostPaint);
+        }
+
+        private static void m_mthDataGridView_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            DataGridView objDgv = sender as DataGridView;
+            if (objDgv == null)
+            {
+                return;
+            }
+            System.Drawing.Rectangle objRect = new System.Drawing.Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y,
+                objDgv.RowHeadersWidth - 4, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), objDgv.RowHeadersDefaultCellStyle.Font, objRect,
+                objDgv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+        }
+        #endregion
     }
 }

@@ -202,6 +202,8 @@ namespace jalmeDor.CommunitySystem
         /// <param name="p_strClassName">界面类的完整名称(实现 IWorkItem)</param>
         public void m_mthShowModule(string p_strDllName, string p_strClassName)
         {
+            // 菜单行直接打开模块时, 社区主窗口本身也要显示
+            if (!this.Visible) this.Show();
             string strName = p_strClassName.Substring(p_strClassName.LastIndexOf('.') + 1);
             IWorkItem objItem = m_iwiFind(strName);
             if (objItem == null)

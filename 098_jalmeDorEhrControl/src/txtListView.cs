@@ -1478,6 +1478,13 @@ namespace jalmeDor.Ehr.Control
 				}
 			}
 		}
+		/// <summary>
+		/// 用新的数据表替换列表的数据源(如保存、删除后重新取的数据)
+		/// </summary>
+		public void m_mthReGetDataSource(DataTable p_dtbSource)
+		{
+			this.m_mthSetData(p_dtbSource);
+		}
 		private void m_mthSetData(DataTable p_dtbSource)
 		{
 			if (p_dtbSource!=null)
