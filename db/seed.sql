@@ -685,12 +685,13 @@ values
     ('0000001', '1912', '0000001')
 on conflict do nothing;
 
--- 社区卫生: 体检计划 (062), 儿童计免 (072); each row opens its page in the community main window
+-- 社区卫生: 体检计划 (062), 儿童计免 (072); each row opens its page in the community main window. The group sits
+-- under the community navigation root 社区管理系统, so the community window's navigation bar lists it too
 insert into t_sys_module
     (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
      oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
 values
-    ('0600', '0000001', '社区卫生', null, null, null, 0, 0, 0, 6, 1, null, 0, '社区卫生'),
+    ('0600', '0000001', '社区卫生', null, null, null, 0, 0, 0, 6, 1, '0660', 0, '社区卫生'),
     ('0601', '0000001', '体检计划', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_CheckScheme.dll,jalmeDor.CommunityModule.ctlCheckSchemeMain)', 0, 0, 1, 1, 1, '0600', 0, '体检计划'),
     ('0602', '0000001', '体检结果录入', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_CheckScheme.dll,jalmeDor.CommunityModule.ctlCheckSchemeImport)', 0, 0, 1, 2, 1, '0600', 0, '体检结果录入'),
     ('0603', '0000001', '体检计划打印', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_CheckScheme.dll,jalmeDor.CommunityModule.ctlCheckSchemeReport)', 0, 0, 1, 3, 1, '0600', 0, '计划总表/体检通知单'),
