@@ -1215,3 +1215,9 @@ create table if not exists t_cs_community (
 
 -- a module row's method may carry its arguments (m_mthShowModule(dll,class))
 alter table t_sys_module alter column oprname_vchr type varchar(200);
+
+-- 多音字对照 (282 QueryFromDB.m_lngGetDuoyinzi, read by the worklist's pinyin conversion)
+create table if not exists t_bse_duoyinzi (
+    duoyinzi         varchar(10) not null primary key,
+    tongyinzi        varchar(10) not null
+);

@@ -21,7 +21,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData(ref DataTable dt)
+        public long m_lngFetchData(ref DataTable dt, string p_strHjalririaID)
         {
             #region Define Local Constant
 
@@ -94,7 +94,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData1(DataTable dt)
+        public long m_lngFetchData1(DataTable dt, string p_strHjalririaID)
         {
             #region Define Local Constant
 
@@ -155,7 +155,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData2(DataTable dt,ref DataTable dt1)
+        public long m_lngFetchData2(DataTable dt,ref DataTable dt1, string p_strHjalririaID)
         {
             #region Define Local Constant
 
@@ -225,7 +225,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData3(DataTable dt, ref DataTable dt1, string worklist_file_name,string SCstr)
+        public long m_lngFetchData3(DataTable dt, ref DataTable dt1, string worklist_file_name,string SCstr, string p_strHjalririaID)
         {
             #region Define Local Constant
 
@@ -289,7 +289,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData4(DataTable dt, ref DataTable dt1)
+        public long m_lngFetchData4(DataTable dt, ref DataTable dt1, string p_strHjalririaID)
         {
             #region Define Local Constant
 
@@ -350,7 +350,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData5(DataTable dt, ref DataTable dt1, string scstr)
+        public long m_lngFetchData5(DataTable dt, ref DataTable dt1, string scstr, string p_strHjalririaID)
         {
             #region Define Local Constant
 
@@ -406,5 +406,65 @@ namespace Mwldeamon_wcf.Svc
             #endregion
         }
 
+        /// <summary>
+        /// 取病人信息(出生日期)
+        /// </summary>
+        /// <returns>1:成功,其他:失败</returns>
+        [AutoComplete]
+        public long m_lngGetPatientInfo(string p_strPatientID, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            p_dtbResult = null;
+            long lngReturnCode = 0;
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            string strSql = @"select a.patientid_chr, a.birth_dat
+                                from t_bse_patient a
+                               where a.patientid_chr = ?
+                                 and a.hjalririaid_chr = ?";
+            try
+            {
+                IDataParameter[] objCommandParameters = null;
+                objHRPSvc.CreateDatabaseParameter(2, ref objCommandParameters);
+                objCommandParameters[0].Value = p_strPatientID;
+                objCommandParameters[1].Value = p_strHjalririaID;
+                lngReturnCode = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbResult, objCommandParameters);
+            }
+            catch (Exception Err)
+            {
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+            return lngReturnCode;
+        }
+
+        /// <summary>
+        /// 取多音字及其同音字(拼音转换时以同音字代替多音字)
+        /// </summary>
+        /// <returns>1:成功,其他:失败</returns>
+        [AutoComplete]
+        public long m_lngGetDuoyinzi(string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            p_dtbResult = null;
+            long lngReturnCode = 0;
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            string strSql = @"select t.duoyinzi, t.tongyinzi from t_bse_duoyinzi t";
+            try
+            {
+                lngReturnCode = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbResult);
+            }
+            catch (Exception Err)
+            {
+                clsLogText objLog = new clsLogText();
+                objLog.LogError(Err);
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+            return lngReturnCode;
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace Mwldeamon_wcf.Svc
         /// </summary>
         /// <returns>0:成功,>0:失败</returns>
         [AutoComplete]
-        public long m_lngFetchData(DataTable dt,DataTable dt1)
+        public long m_lngFetchData(out DataTable dt,out DataTable dt1, string p_strHjalririaID)
         {
             #region Define Local Constant
 

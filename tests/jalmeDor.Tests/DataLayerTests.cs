@@ -57,10 +57,11 @@ namespace jalmeDor.Tests
             objParams[0].Value = "0650";
             DataTable dt = null;
             long lngRes = objHRPSvc.lngGetDataTableWithParameters(@"select level lv, t.moduleid_chr from t_sys_module t
- where t.hjalririaid_chr = '0000001' and t.moduleid_chr <> '0652'
+ where t.hjalririaid_chr = '0000001' and t.moduleid_chr in ('0650', '0651', '0600')
  start with t.moduleid_chr = ? connect by prior t.moduleid_chr = t.parentid_chr order by t.moduleid_chr", ref dt, objParams);
             Assert.Equal(1, lngRes);
-            Assert.Equal(new[] { "1:0650", "2:0651", "2:0653", "2:0660" },
+            // The filter applies after the walk: 社区卫生 (0600) is reached through 社区管理系统 (0660), which it drops.
+            Assert.Equal(new[] { "3:0600", "1:0650", "2:0651" },
                 dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["lv"]) + ":" + r["moduleid_chr"].ToString().Trim()).ToArray());
         }
     }
