@@ -378,7 +378,7 @@ namespace jalmeDor.Mid.Check.Gui {
                                 // When no report is found, objReturn stays null. The following
                                 // line then throws, the catch below logs it, and the caller gets
                                 // an empty list.
-                                objWebRptQuerySvr.m_lngGetReport(p_strReportId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, ref objReturn);
+                                objWebRptQuerySvr.m_lngGetReport(p_strReportId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out objReturn);
                                 jalmeDor.Ris.Base.Utility.Gui.clsImageFileManager objFileManager = new jalmeDor.Ris.Base.Utility.Gui.clsImageFileManager();
                                 List<Image> lstExamImage = null;
                                 List<jalmeDor.Ris.ValueObject.clsRISImageInfo> lstExamInfo = null;
@@ -421,7 +421,7 @@ namespace jalmeDor.Mid.Check.Gui {
                             break;
                         case 2:
                             jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery objSvc1 = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery>();
-                            objSvc1.m_lngGetaReportImage(p_strReportId,  jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, ref p_lstImgs);
+                            objSvc1.m_lngGetaReportImage(p_strReportId,  jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_lstImgs);
                             break;
                     }
 
@@ -469,7 +469,7 @@ namespace jalmeDor.Mid.Check.Gui {
                             break;
                         case 2:
                             jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery objSvc1 = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery>();
-                            objSvc1.m_lngGetaReportImage(p_strReportId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, ref p_lstImgs);
+                            objSvc1.m_lngGetaReportImage(p_strReportId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_lstImgs);
                             break;
                         default:
                             break;

@@ -35,5 +35,42 @@ namespace jalmeDor.Ris.Base.Utility.Gui
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 取报告 p_strReportID 在设备类型 p_strModality 下的图像记录及其本地图像：
+        /// p_lstImage 与 p_lstImageInfo 逐项对应，本地文件不存在或无法加载的记录对应 null
+        /// </summary>
+        public long m_lngGetImage(string p_strReportID, string p_strModality, ref List<System.Drawing.Image> p_lstImage, ref List<clsRISImageInfo> p_lstImageInfo)
+        {
+            List<clsRISImageInfo> lstImageInfo = null;
+            long lngRes = this.m_lngRecordImage(p_strReportID, p_strModality, ref lstImageInfo);
+            if (lngRes > 0 && lstImageInfo != null)
+            {
+                List<System.Drawing.Image> lstImage = new List<System.Drawing.Image>();
+                foreach (clsRISImageInfo objInfo in lstImageInfo)
+                {
+                    System.Drawing.Image objImage = null;
+                    try
+                    {
+                        if (objInfo != null && !string.IsNullOrEmpty(objInfo.m_strFileName) && System.IO.File.Exists(objInfo.m_strFileName))
+                        {
+                            using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.m_strFileName)))
+                            using (System.Drawing.Image imgTmp = System.Drawing.Image.FromStream(ms))
+                            {
+                                objImage = new System.Drawing.Bitmap(imgTmp);
+                            }
+                        }
+                    }
+                    catch (Exception objEx)
+                    {
+                        new clsLogText().LogError(objEx);
+                    }
+                    lstImage.Add(objImage);
+                }
+                p_lstImage = lstImage;
+                p_lstImageInfo = lstImageInfo;
+            }
+            return lngRes;
+        }
     }
 }

@@ -113,5 +113,13 @@ namespace jalmeDor.Tests
             Assert.Equal(0.5f, clsImageReportPrintSet.m_fltGetScaleRate(new System.Drawing.SizeF(200, 100), new System.Drawing.SizeF(100, 100)));
             Assert.Equal(0.5f, clsImageReportPrintSet.m_fltGetScaleRate(new System.Drawing.SizeF(100, 200), new System.Drawing.SizeF(100, 100)));
         }
+
+        [Fact]
+        public void WorklistPatientNamesAreWrittenInPinyin()
+        {
+            // The worklist daemon writes the patient's name in pinyin; its polyphonic-character
+            // table comes from the middle tier (empty here, so each character keeps its usual reading).
+            Assert.Equal("ZhangSanFeng", Mwldeamon_wcf.Gui.PinYinConvert.GetPinyin("张三丰"));
+        }
     }
 }

@@ -18,6 +18,7 @@ namespace jalmeDor.Emr.IWcf
     {
         long m_lngGetCheckContent(string p_strHjalririaID, string p_strRegisterID, string p_strCardID, string p_strHjalririaIDForQuery, ref clsEMR_CheckInterfaceVO[] p_objCheckContentArr);
         long m_lngGetCheckImgFormPacs(string p_strHjalririaID, string p_strImgID, ref byte[] p_imgPic);
+        long m_lngGetCheckImgLst(string p_strHjalririaID, string p_strReportID, ref List<object> p_lstImgs);
     }
 
     /// <summary>
