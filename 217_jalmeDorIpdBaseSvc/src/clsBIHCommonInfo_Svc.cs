@@ -15,7 +15,7 @@ namespace jalmeDor.Ipd.Base.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsBIHCommonInfo_Svc : clsMiddleTierBase
+    public partial class clsBIHCommonInfo_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 构造函数

@@ -21,6 +21,12 @@ namespace Ipd.ValueObject{
         public decimal m_dmlPERCENT_INT=0;
         public decimal m_dmlPERCENTADDI_INT=0;
         public decimal m_dmlTOTALMNY_INT=0;
+        public string m_strREGISTERID_CHR = "";
+        public string m_strCHARGENO_CHR = "";
+        public string m_strOPERDATE_DAT = "";
+        public string m_strOPEREMP_CHR = "";
+        public string m_strChargeDate = "";
+        public string m_strChargeEmp = "";
     }
     #endregion
 
@@ -55,6 +61,9 @@ namespace Ipd.ValueObject{
         public decimal m_decYBTRIAL_CGDTSJCF_INT=0;
         public decimal m_decYBTRIAL_CGDTSZLF_INT=0;
         public decimal m_decYBTRIAL_QTZF_INT=0;
+        public string m_strREGISTERID_CHR = "";
+        public string m_strCHARGENO_CHR = "";
+        public string m_strOPEREMP_CHR = "";
     }
     #endregion
 }}

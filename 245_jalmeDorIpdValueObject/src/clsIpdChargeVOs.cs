@@ -21,6 +21,18 @@ namespace jalmeDor.Ipd.ValueObject
         public decimal m_intPreferential;
         public int m_intIsMepay;
         public int m_intSplitFlag;
+        /// <summary>日结账本ID(t_opr_bih_dayaccount.dayaccountid_chr)</summary>
+        public string m_strDayAccountID;
+        /// <summary>收费状态(2 未收费)</summary>
+        public int m_intPStatus;
+        /// <summary>t_opr_bih_patientcharge.chargebyitem</summary>
+        public string chargebyitem;
+        /// <summary>t_opr_bih_patientcharge.shenpi</summary>
+        public string shenpi;
+        /// <summary>t_opr_bih_patientcharge.teshucailiao</summary>
+        public string teshucailiao;
+        /// <summary>新特药审批标识(t_opr_bih_patientcharge.jialeishenpi)</summary>
+        public string strJialeiShenpi;
     }
 
     /// <summary>

@@ -319,7 +319,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 if (lngRes > 0)
                 {
                     string strPharmacySID = "";
-                    lngRes = m_lngGenPatientChargeByDir(p_objPrincipal, null, PatientChargeArr, 7, out strPharmacySID, p_strHjalririaID); //保存费用项目到数据库中
+                    lngRes = m_lngGenPatientChargeByDir(p_objPrincipal, null, PatientChargeArr, 7, ref strPharmacySID, p_strHjalririaID); //保存费用项目到数据库中
                     if (lngRes > 0)
                     {
                         strSql = @"update t_opr_bih_patientcharge

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.EnterpriseServices;
+using System.Security.Principal;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Pub.Utility;
+
+namespace jalmeDor.Ipd.Charge.Svc
+{
+    /// <summary>
+    /// 住院收费公共查询中间件(Inf_clsCommonQuery: [ComImport("Ipd.Charge.Svc.dll", "jalmeDor.Ipd.Charge.Svc.clsCommonQuery")])。
+    /// 只含被调用的方法：clsCharge.CreatePutMedDetailByDptType 取病人未生效的费用明细。
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsCommonQuery : clsMiddleTierBase
+    {
+        public clsCommonQuery()
+        {
+        }
+
+        #region 电子台账
+        /// <summary>
+        /// 根据登记号获取当前病人最新的医嘱数据(耗材部门类型 1)
+        /// </summary>
+        [AutoComplete]
+        public long GetCDRecipeDetailByRegisterId(IPrincipal p_objPrincipal, string p_strRegisterId,
+            out clsT_Bih_Opr_Putmeddetail_VO[] p_objResultArr, string p_strHjalririaID)
+        {
+            p_objResultArr = new clsT_Bih_Opr_Putmeddetail_VO[0];
+            long lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsCommonQuery", "GetCDRecipeDetailByRegisterId");
+            if (lngRes < 0)
+            {
+                return -1;
+            }
+            return m_lngQueryRecipeDetail(p_strRegisterId, out p_objResultArr, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 根据登记号获取当前病人最新的医嘱数据(非描写)
+        /// </summary>
+        [AutoComplete]
+        public long GetRecipeDetailByRegisterId(IPrincipal p_objPrincipal, string p_strRegisterId,
+            out clsT_Bih_Opr_Putmeddetail_VO[] p_objResultArr, string p_strHjalririaID)
+        {
+            p_objResultArr = new clsT_Bih_Opr_Putmeddetail_VO[0];
+            long lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsCommonQuery", "GetRecipeDetailByRegisterId");
+            if (lngRes < 0)
+            {
+                return -1;
+            }
+            return m_lngQueryRecipeDetail(p_strRegisterId, out p_objResultArr, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人(登记号)有效而未生效(active_dat 为空)的费用，带医嘱的剂量、用法、频次及收费项目来源。
+        /// </summary>
+        private long m_lngQueryRecipeDetail(string p_strRegisterId, out clsT_Bih_Opr_Putmeddetail_VO[] p_objResultArr, string p_strHjalririaID)
+        {
+            p_objResultArr = new clsT_Bih_Opr_Putmeddetail_VO[0];
+            long lngRes = -1;
+            try
+            {
+                string strSql = @"select a.pchargeid_chr, a.patientid_chr, a.registerid_chr, a.orderid_chr,
+                                         a.orderexecid_chr, a.orderexectype_int, a.curareaid_chr, a.curbedid_chr,
+                                         a.chargeitemid_chr, a.chargeitemname_chr, a.unit_vchr, a.unitprice_dec,
+                                         a.amount_dec, a.isrich_int, a.needconfirm_int, a.activatetype_int,
+                                         b.itemsrcid_vchr, b.itemsrctype_int,
+                                         c.recipeno_int, c.dosage_dec, c.dosageunit_chr, c.dosetypeid_chr,
+                                         c.execfreqid_chr, c.medicnetype_int, c.putmedtype_int
+                                    from t_opr_bih_patientcharge a
+                                    left join t_bse_chargeitem b
+                                      on b.itemid_chr = a.chargeitemid_chr
+                                     and b.hjalririaid_chr = a.hjalririaid_chr
+                                    left join t_opr_bih_order c
+                                      on c.orderid_chr = a.orderid_chr
+                                     and c.hjalririaid_chr = a.hjalririaid_chr
+                                   where a.registerid_chr = ?
+                                     and a.status_int = 1
+                                     and a.active_dat is null
+                                     and a.hjalririaid_chr = ?
+                                   order by a.pchargeid_chr";
+                clsHRPTableService objHRPSvc = new clsHRPTableService();
+                IDataParameter[] objParams = null;
+                objHRPSvc.CreateDatabaseParameter(2, out objParams);
+                objParams[0].Value = p_strRegisterId;
+                objParams[1].Value = p_strHjalririaID;
+                DataTable dtbResult = null;
+                lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out dtbResult, objParams);
+                objHRPSvc.Dispose();
+                if (lngRes > 0 && dtbResult != null)
+                {
+                    List<clsT_Bih_Opr_Putmeddetail_VO> lstResult = new List<clsT_Bih_Opr_Putmeddetail_VO>();
+                    foreach (DataRow dr in dtbResult.Rows)
+                    {
+                        clsT_Bih_Opr_Putmeddetail_VO objVO = new clsT_Bih_Opr_Putmeddetail_VO();
+                        objVO.m_strPCHARGEID_CHR = dr["pchargeid_chr"].ToString();
+                        objVO.m_strPAIENTID_CHR = dr["patientid_chr"].ToString();
+                        objVO.m_strREGISTERID_CHR = dr["registerid_chr"].ToString();
+                        objVO.m_strORDERID_CHR = dr["orderid_chr"].ToString();
+                        objVO.m_strORDEREXECID_CHR = dr["orderexecid_chr"].ToString();
+                        objVO.m_intORDEREXECTYPE_INT = m_intToInt(dr["orderexectype_int"]);
+                        objVO.m_strAREAID_CHR = dr["curareaid_chr"].ToString();
+                        objVO.m_strBedID = dr["curbedid_chr"].ToString();
+                        objVO.m_strCHARGEITEMID_CHR = dr["chargeitemid_chr"].ToString();
+                        objVO.m_strMEDNAME_VCHR = dr["chargeitemname_chr"].ToString();
+                        objVO.m_strUNIT_VCHR = dr["unit_vchr"].ToString();
+                        objVO.m_dblUNITPRICE_MNY = m_dblToDouble(dr["unitprice_dec"]);
+                        objVO.m_dblGET_DEC = m_dblToDouble(dr["amount_dec"]);
+                        objVO.m_intISRICH_INT = m_intToInt(dr["isrich_int"]);
+                        objVO.m_intNEEDCONFIRM_INT = m_intToInt(dr["needconfirm_int"]);
+                        objVO.m_intACTIVATETYPE_INT = m_intToInt(dr["activatetype_int"]);
+                        objVO.m_strMEDID_CHR = dr["itemsrcid_vchr"].ToString();
+                        objVO.m_intITEMSRCTYPE_INT = m_intToInt(dr["itemsrctype_int"]);
+                        objVO.m_intRECIPENO_INT = m_intToInt(dr["recipeno_int"]);
+                        objVO.m_dblDOSAGE_DEC = m_dblToDouble(dr["dosage_dec"]);
+                        objVO.m_strDOSAGEUNIT_VCHR = dr["dosageunit_chr"].ToString();
+                        objVO.m_strDOSETYPEID_CHR = dr["dosetypeid_chr"].ToString();
+                        objVO.m_strEXECFREQID_CHR = dr["execfreqid_chr"].ToString();
+                        objVO.m_intMEDICNETYPE_INT = m_intToInt(dr["medicnetype_int"]);
+                        objVO.m_intPUTMEDTYPE_INT = m_intToInt(dr["putmedtype_int"]);
+                        lstResult.Add(objVO);
+                    }
+                    p_objResultArr = lstResult.ToArray();
+                }
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                clsLogText objLogger = new clsLogText();
+                objLogger.LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        private static int m_intToInt(object p_objValue)
+        {
+            int intValue = 0;
+            if (p_objValue != null && p_objValue != DBNull.Value)
+            {
+                int.TryParse(Convert.ToDecimal(p_objValue).ToString("0"), out intValue);
+            }
+            return intValue;
+        }
+
+        private static double m_dblToDouble(object p_objValue)
+        {
+            return (p_objValue == null || p_objValue == DBNull.Value) ? 0 : Convert.ToDouble(p_objValue);
+        }
+        #endregion
+    }
+}
