@@ -172,23 +172,7 @@ namespace jalmeDor.CommunitySystem
         /// </summary>
         public static string m_strBirthDay2Age(DateTime p_dtmBirthday)
         {
-            string strAge = string.Empty;
-            int intDays = (DateTime.Now - p_dtmBirthday).Days;
-            if (intDays <= 0)
-            {
-                return strAge;
-            }
-            int intYears = intDays / 365;
-            int intMonths = (intDays % 365) / 30;
-            if (intYears > 0)
-            {
-                strAge = intYears.ToString() + "岁";
-            }
-            if (intMonths > 0)
-            {
-                strAge += intMonths.ToString() + "个月";
-            }
-            return strAge;
+            return jalmeDor.Ehr.Base.Gui.clsCommon.m_strBirthDay2Age(p_dtmBirthday);
         }
         #endregion
 
@@ -201,24 +185,11 @@ namespace jalmeDor.CommunitySystem
         /// <param name="p_objKeys">当作Tab的键</param>
         public static void m_mthProcessCmdKey(Control p_objActiveControl, Keys p_objKeyData, Keys[] p_objKeys)
         {
-            if (p_objActiveControl == null || p_objKeys == null)
+            if (p_objKeys == null)
             {
                 return;
             }
-            bool blnKey = Array.IndexOf(p_objKeys, p_objKeyData) >= 0;
-            switch (p_objActiveControl.GetType().Name)
-            {
-                case "txtListView":
-                case "ctlMaskedDateTimePicker_EnterKeyAsTab":
-                case "ctlComboBoxWithTreeView":
-                    break;
-                default:
-                    if (blnKey)
-                    {
-                        SendKeys.Send("{TAB}");
-                    }
-                    break;
-            }
+            jalmeDor.Ehr.Base.Gui.clsCommon.m_mthProcessCmdKey(p_objActiveControl, p_objKeyData, p_objKeys);
         }
 
         /// <summary>
