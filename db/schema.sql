@@ -1221,3 +1221,18 @@ create table if not exists t_bse_duoyinzi (
     duoyinzi         varchar(10) not null primary key,
     tongyinzi        varchar(10) not null
 );
+
+-- 临床路径报表查询条件集合 (089 Cp.Rpt.Svc clsEditXMLInformationSvc)
+create table if not exists t_cp_subreport (
+    sequence_vchr     varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    name_vchr         varchar(100),
+    reportid_vchr     varchar(20),
+    serial_vchr       varchar(20),
+    condition_vchr    varchar(4000),
+    conditionlist_vchr varchar(4000),
+    modifyuserid_chr  varchar(10),
+    modifydate_dat    timestamp,
+    primary key (sequence_vchr, hjalririaid_chr)
+);
+create sequence if not exists seq_cp_subreport;

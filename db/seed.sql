@@ -710,3 +710,14 @@ values
     ('0000001', '0605', '0000001'),
     ('0000001', '0606', '0000001')
 on conflict do nothing;
+
+-- 临床路径 (089)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1470', '0000001', '临床路径', null, null, null, 0, 0, 0, 14, 1, null, 0, '临床路径'),
+    ('1471', '0000001', '临床路径报表设计器', 'Cp.Rpt.Gui.dll', 'Cp.Rpt.Gui.frmCpReportDesigner', 'Show', 0, 0, 1, 1, 1, '1470', 0, '临床路径生成简易报表设计器')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1470', '0000001'),
+    ('0000001', '1471', '0000001')
+on conflict do nothing;

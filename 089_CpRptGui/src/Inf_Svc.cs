@@ -21,6 +21,10 @@ namespace Cp.Rpt.Gui
         long m_lngGetSubReportByRrportId(string p_strRportId, string p_strname, out List<clsSubRport_VO> p_LisSubRpt, string p_strHjalririaID);
         long m_lngGetSubReportBySeq(string p_strSubRptSeq, out clsSubRport_VO p_objSubRpt, string p_strHjalririaID);
         long m_lngGetDataType(string[] p_tabName, out List<clsRptData_VO[]> p_lstRptDate, string p_strHjalririaID);
+        // 保存报表定义(frmEditXMLInformation)、保存/删除查询条件集合(clsCtl_XMLController)
+        long m_lngSaveReportInfo(clsReports_VO p_objReport, out string p_strReportId, string p_strHjalririaID);
+        long m_lngSaveSubReport(clsSubRport_VO p_objSubRpt, out string p_strSubRptSeq, string p_strHjalririaID);
+        long m_lngDelSubReport(string p_strSubRptSeq, string p_strHjalririaID);
         
     }
 }
