@@ -721,3 +721,12 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '1470', '0000001'),
     ('0000001', '1471', '0000001')
 on conflict do nothing;
+
+-- 住院药房摆药 (239; the medstore id goes to m_mthShow)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1760', '0000001', '住院药房摆药', 'Ipd.Pharmacy.Gui.dll', 'jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage', 'm_mthShow(0003)', 0, 0, 1, 60, 1, '1700', 0, '住院中心药房摆药、瓶贴、退药')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1760', '0000001')
+on conflict do nothing;

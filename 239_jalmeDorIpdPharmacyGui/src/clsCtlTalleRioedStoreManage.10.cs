@@ -5,29 +5,23 @@ using jalmeDor;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Ipd.Domain;
 using jalmeDor.Pub.PrintPreview;
 using System.Data;
 using jalmeDor.Med.ValueObject;
-using jalmeDor.Med.UI;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using System.Collections;
 
 namespace jalmeDor.Ipd.Pharmacy.Gui
 {
-    public class clsCtlTalleRioedStoreManage : clsController_Base
+    public partial class clsCtlTalleRioedStoreManage : clsController_Base
     {
         // 获取界面对象
-        internal frmTalleRioedStoreManage m_objViewer;
         // 获取域控制对象
-        internal clsDclTalleRioedStoreManage m_objDomain;
 
-        internal List<clsUsagTypeInfo> objList;
         /// <summary>
         /// 0 表示完成TreeView初始化
         /// </summary>
-        internal int m_intInitTreeView;
 
         /// <summary>
         /// TreeView初始化

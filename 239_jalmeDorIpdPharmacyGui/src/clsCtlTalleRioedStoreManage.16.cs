@@ -7,14 +7,11 @@ using jalmeDor;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Med.ValueObject;
-using jalmeDor.Ums.Interface.AppPart;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Control;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Ipd.Base.Gui;
-using jalmeDor.Emr.Control;
-using EMREntity = jalmeDor.Emr.Control.Entity;
 
 namespace jalmeDor.Ipd.Pharmacy.Gui
 {
@@ -23,27 +20,19 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
     /// DataWindow m_objViewer.dwobjDs, so each one reloads the report object and resets it before
     /// filling rows.
     /// </summary>
-    public class clsCtlTalleRioedStoreManage : jalmeDor.Base.Gui.clsController_Base
+    public partial class clsCtlTalleRioedStoreManage : jalmeDor.Base.Gui.clsController_Base
     {
         #region 变量
-        internal frmTalleRioedStoreManage m_objViewer = null;
-        internal clsDclTalleRioedStoreManage m_objDomain = null;
-        private jalmeDor.Pub.PrintPreview.frmPrintDialog objPrintPreview;
         /// <summary>
         /// Read once when the controller is built, so a change to Pharmacy.xml takes effect only in
         /// a new instance. "1" sends the fallback path to the preview dialog; any other value
         /// prints directly.
         /// </summary>
-        private string strPrintPreview = jalmeDor.Pub.Utility.clsXmlConfig.m_strReadAll("Pharmacy.xml", "PrintPreview");
-        private frmPutMedPrint m_frmPrint;
         /// <summary>
         /// This flag and m_blnShowSelect are overwritten from the printer setting before each
         /// print, so they carry no meaning between calls.
         /// </summary>
-        private bool m_blnShowPreview = false;
-        private bool m_blnShowSelect = false;
         //判断同一页面上数据是否属于同一个病人
-        private static string strID;
         #endregion
 
         #region 打印

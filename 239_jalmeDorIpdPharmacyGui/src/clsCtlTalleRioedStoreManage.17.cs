@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using DataWindow;
 using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
@@ -9,7 +8,6 @@ using jalmeDor.Base.Gui;
 using System.Windows.Forms;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Pub.PrintPreview.Gui;
 
 namespace jalmeDor.Ipd.Pharmacy.Gui
 {
@@ -66,7 +64,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             if (m_objViewer.m_strPutMedBillStyle == "1")
             {
                 v_dtbPutMedicine.Columns.Add("diagnose_vchr", typeof(string));
-                if (p_blnSort) m_objPutMedDetailList.Sort(this.m_intCompareRackidForHY);
+                if (p_blnSort) m_objPutMedDetailList.Sort(m_intCompareRackidForHY);
             }
             // Only beiLong_Hjalriria gets medcode. Every write to it sits under the same hjalriria
             // check, because DataRow throws ArgumentException for a column the table lacks.

@@ -6,7 +6,6 @@ using System.Drawing;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
-using DataWindow;
 
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Med.ValueObject;

@@ -4,15 +4,10 @@ using System.Windows.Forms;
 using jalmeDor;
 using System.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Query;
-using jalmeDor.Base.Global.Msgbox;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.Viewer;
-using jalmeDor.Base.Global.Print;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Print;
 using jalmeDor.Ipd.Pharmacy.Gui.Properties;
 
 namespace jalmeDor.Ipd.Pharmacy.Gui

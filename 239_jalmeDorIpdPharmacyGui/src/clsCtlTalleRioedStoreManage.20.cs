@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using jalmeDor;
 using System.Data;
 
-using jalmeDor.Pharmacy.Class;
-using jalmeDor.Pharmacy.Gui;
 
 #endregion
 

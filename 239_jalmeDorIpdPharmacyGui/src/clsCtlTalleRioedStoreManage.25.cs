@@ -5,16 +5,9 @@ using jalmeDor;
 using System.Collections.Generic;
 using System.Collections;
 using Base.Gui;
-using Emr.Control;
-using Base.Global;
-using DataWindow;
-using Pub.PrintPreview;
-using Pub.Class;
-using Base.Bll;
 using System.Linq;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
-using Base.Control;
 
 namespace jalmeDor.Ipd.Pharmacy.Gui
 {

@@ -8,9 +8,7 @@ using jalmeDor.Med.ValueObject;
 using jalmeDor.Base.Login;
 using jalmeDor.Pub.Utility;
 using Sybase.DataWindow;
-using jalmeDor.Base.Global.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.Control;
 using System.Drawing;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Ums.Interface;
@@ -22,39 +20,16 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
     /// Controller for the central drug store screen. It reads from and writes back to the viewer's
     /// grids and tree, and passes database work to the domain object.
     /// </summary>
-    public class clsCtlTalleRioedStoreManage : clsController_Base
+    public partial class clsCtlTalleRioedStoreManage : clsController_Base
     {
-        internal jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage m_objViewer;
-        internal jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage m_objDomain;
         /// <summary>
         /// Reused on every call of m_mthreturnMedPrint, so it holds the print name of the last
         /// medicine looked up.
         /// </summary>
-        private string strPrintName = null;//药品打印名称
-        private frmPutMedPrint m_frmPrint = null;//药品配药打印单
         /// <summary>
         /// Released and set to null by m_mthDisposed.
         /// </summary>
-        internal DataTable m_dtUnPutMedDetail = null; //未摆药明细数据集
         #region 药品标签
-        internal ControlBottleMark ctlBottleMarkA = null;
-        internal ControlBottleMark ctlBottleMarkB = null;
-        internal ControlBottleMark ctlBottleMarkC = null;
-        internal ControlBottleMark ctlBottleMarkD = null;
-        internal ControlBottleMark ctlBottleMarkE = null;
-        internal ControlBottleMark ctlBottleMarkF = null;
-        internal ControlBottleMark ctlBottleMarkG = null;
-        internal ControlBottleMark ctlBottleMarkH = null;
-        internal ControlBottleMark ctlBottleMarkI = null;
-        internal ControlBottleMark ctlBottleMarkA1 = null;
-        internal ControlBottleMark ctlBottleMarkB1 = null;
-        internal ControlBottleMark ctlBottleMarkC1 = null;
-        internal ControlBottleMark ctlBottleMarkD1 = null;
-        internal ControlBottleMark ctlBottleMarkE1 = null;
-        internal ControlBottleMark ctlBottleMarkF1 = null;
-        internal ControlBottleMark ctlBottleMarkG1 = null;
-        internal ControlBottleMark ctlBottleMarkH1 = null;
-        internal ControlBottleMark ctlBottleMarkI1 = null;
         #endregion
         #region 打印药品摆药退药单
         /// <summary>

@@ -9,7 +9,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.Control;
 using jalmeDor.Ums.Interface;
 using jalmeDor.Pub.Utility;
 
@@ -519,7 +518,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui {
                             rows = null;
                         }
                         string strXml_Req = null;
-                        jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthEnd(ref strXml_Req);
+                        jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthEnd(out strXml_Req);
                         if (!string.IsNullOrEmpty(strXml_Req))
                         {
                             sbParams.Append(strXml_Req);
@@ -561,7 +560,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui {
                     }
 
                     string strXml_Req = null;
-                    jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthEnd(ref strXml_Req);
+                    jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthEnd(out strXml_Req);
                     if (!string.IsNullOrEmpty(strXml_Req))
                     {
                         sbParams.Append(strXml_Req);

@@ -2,7 +2,6 @@ using System;
 using jalmeDor.Base.Gui;
 using System.Windows.Forms;
 using System.Data;
-using jalmeDor.Ipd.Pharmacy.Dcl;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.PrintPreview;

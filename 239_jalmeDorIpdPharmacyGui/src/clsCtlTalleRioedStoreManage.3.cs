@@ -7,7 +7,6 @@ using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Emr.Control;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Med.ValueObject;

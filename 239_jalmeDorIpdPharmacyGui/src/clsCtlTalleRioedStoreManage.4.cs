@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Med.ValueObject;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Login.Domain;
-using jalmeDor.Base.Login.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.Control;
 using jalmeDor.Base.Control;
 using jalmeDor.Pub.Utility;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
-using Ums.Interface.Class;
 using System.Reflection;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Med.ValueObject;

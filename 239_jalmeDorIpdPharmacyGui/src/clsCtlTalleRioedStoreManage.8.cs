@@ -14,9 +14,7 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Pub;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Ums.InterFace.OFace;
 using jalmeDor.Base.Control;
-using jalmeDor.Ums.Interface.ValueObject;
 
 namespace jalmeDor.Ipd.Pharmacy.Gui
 {

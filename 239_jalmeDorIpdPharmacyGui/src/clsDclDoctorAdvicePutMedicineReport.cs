@@ -87,7 +87,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui {
             try {
                 _objclient = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsBIHSPM_Svc>();
 
-                _lngRes = _objclient.m_lngAddGetSPECORDERCATE(objPrincipal, ref m_objSpecateVo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                _lngRes = _objclient.m_lngAddGetSPECORDERCATE(objPrincipal, out m_objSpecateVo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             } catch (Exception ex) {
                 clsLogText _objLogger = new clsLogText();
                 _objLogger.LogError("连接中间件(clsBIHSPM_Svc.m_lngAddGetSPECORDERCATE)操作异常，" + ex.ToString());

@@ -167,9 +167,9 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             jalmeDor.Ipd.Pharmacy.Svc.Inf_clsTalleRioedStoreManageSupportedSvc p_objSvc = null;
             try
             {
-                p_objSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Pharmacy.Svc.Inf_clsTalleRioedStoreManageSupportedSvc>();
+                p_objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Ipd.Pharmacy.Svc.Inf_clsTalleRioedStoreManageSupportedSvc>();
                 lngRes = p_objSvc.GetMedStoreInfById(objPrincipal, medStoreId, out medStoreVo,
-                    Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception ex)

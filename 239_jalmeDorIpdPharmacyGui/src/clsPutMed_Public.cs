@@ -82,7 +82,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             frm.Location = p;
             frm.Show();
         }
-        public static void m_mthShowWarning(exComboBox txtBox, string strWaring)
+        public static void m_mthShowWarning(jalmeDor.Opd.Control.exComboBox txtBox, string strWaring)
         {
             frmWarning frm = new frmWarning();
             frm.m_GetWaring = strWaring;

@@ -76,7 +76,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             }
             string strOrganizationID = string.Empty;
 
-            clsGlobalEmployeeVO objEmpInfo = m_objTool.m_objGetEmployeeInfo(p_strEmpNO, p_strEmpPwd, ref strOrganizationID);
+            clsGlobalEmployeeVO objEmpInfo = m_objTool.m_objGetEmployeeInfo(p_strEmpNO, p_strEmpPwd, out strOrganizationID);
             if (null != objEmpInfo)
             {
                 // A matching employee is accepted only when the returned organization ID is

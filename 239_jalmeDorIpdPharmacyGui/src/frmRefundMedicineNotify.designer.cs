@@ -331,7 +331,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         internal System.Windows.Forms.BindingNavigator ToolTripBar;
         internal System.Windows.Forms.ToolStripButton m_btnRefresh;
         internal System.Windows.Forms.ToolStripButton m_btnMinwindow;
-        internal Base.Control.ctlDataGridView_EnterAsTab m_dgvNotifyDetail;
+        internal jalmeDor.Base.Control.ctlDataGridView_EnterAsTab m_dgvNotifyDetail;
         internal System.Windows.Forms.ToolStripSeparator toolStripSeparator30;
         internal System.Windows.Forms.NotifyIcon notifyIcon;
         internal System.Windows.Forms.ContextMenuStrip contextMenuStrip;

@@ -28,6 +28,10 @@ namespace jalmeDor.Pub.Utility
         /// <summary>
         /// XmlConfig\OpdSetting.xml（门诊本机设置，如读卡设备）
         /// </summary>
-        OpdConfig
+        OpdConfig,
+        /// <summary>
+        /// XmlConfig\UserSetting.xml（本机用户设置，如住院药房各单据打印机）
+        /// </summary>
+        User
     }
 }

@@ -236,6 +236,9 @@ namespace jalmeDor.Pub.Utility
                 case XmlConfig.OpdConfig:
                     pathfile = Application.StartupPath + "\\XmlConfig\\OpdSetting.xml";
                     break;
+                case XmlConfig.User:
+                    pathfile = Application.StartupPath + "\\XmlConfig\\UserSetting.xml";
+                    break;
                 default:
                     pathfile = "";
                     break;

@@ -359,11 +359,11 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 int.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1113", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out InvoiceStyleInt);
                 if (InvoiceStyleInt == 2)
                 {
-                    clsPBNetPrint.BillPrint_JS(PrinterName, "d_bih_prebill_js", al, false, false);
+                    clsInviocePrint.BillPrint_JS(PrinterName, "d_bih_prebill_js", al, false, false);
                 }
                 else
                 {
-                    clsPBNetPrint.BillPrint(PrinterName, "d_bih_prebill", al, false, false);
+                    clsInviocePrint.BillPrint(PrinterName, "d_bih_prebill", al, false, false);
                 }
                 clsBIHPublic.XMLFile = XMLFileBK;
             }
@@ -378,9 +378,9 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
         public static void m_mthPreviewInvoiceBill(string ChargeNo, string RepNo, DataWindowControl DWC, int Scope, string HjalririaName)
         {
             ArrayList[] alAl;
-            clsPBNetPrint.m_mthGetInvoiceContent(ChargeNo, RepNo, Scope, HjalririaName, out alAl);   //内容ArrayList[0],添加前缀ArrayList[1]
-            clsPBNetPrint.m_mthClearInvoiceBill(DWC, Scope);
-            clsPBNetPrint.BillPreview(DWC, alAl[0]);
+            clsInviocePrint.m_mthGetInvoiceContent(ChargeNo, RepNo, Scope, HjalririaName, out alAl);   //内容ArrayList[0],添加前缀ArrayList[1]
+            clsInviocePrint.m_mthClearInvoiceBill(DWC, Scope);
+            clsInviocePrint.BillPreview(DWC, alAl[0]);
         }
 
         /// <summary>
@@ -949,7 +949,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
             al.Add("t_gfylzh.text = '" + dr["txtgfylzh"].ToString().Trim() + "'");
             al.Add("t_gfgzdw.text = '" + dr["txtgfgzdw"].ToString().Trim() + "'");
             al.Add("t_hostname.text = '" + dr["txtHjalriria"].ToString().Trim() + "'");
-            clsPBNetPrint.BillPrint(clsBIHPublic.m_strReadXML("register", "OpRegBillPrinter", "AnyOne"), "d_op_regbill_prt", al, false, false);
+            clsInviocePrint.BillPrint(clsBIHPublic.m_strReadXML("register", "OpRegBillPrinter", "AnyOne"), "d_op_regbill_prt", al, false, false);
         }
     }
 }

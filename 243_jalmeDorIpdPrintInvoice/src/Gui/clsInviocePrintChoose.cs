@@ -40,7 +40,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
             switch (m_intInviocePrintType)
             {
                 case 0:
-                    clsPBNetPrint.m_mthPrintInvoiceBill(ChargeNo, RepNo, Scope, HjalririaName);
+                    clsInviocePrint.m_mthPrintInvoiceBill(ChargeNo, RepNo, Scope, HjalririaName);
                     break;
 
                 case 1:
@@ -95,7 +95,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 switch (m_intInviocePrintType)
                 {
                     case 0:
-                        clsPBNetPrint.m_mthPreviewInvoiceBill(ChargeNo, RepNo, DWC, Scope, HjalririaName);
+                        clsInviocePrint.m_mthPreviewInvoiceBill(ChargeNo, RepNo, DWC, Scope, HjalririaName);
                         break;
 
                     case 1:
@@ -125,7 +125,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
             switch (m_intInviocePrintType)
             {
                 case 0:
-                    clsPBNetPrint.m_mthPrintPrepayBill(PrePayID, RepNo);
+                    clsInviocePrint.m_mthPrintPrepayBill(PrePayID, RepNo);
                     break;
 
                 case 1:
@@ -135,7 +135,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 // Unlike invoices, an unknown prepayment code still prints through the default
                 // routine.
                 default:
-                    clsPBNetPrint.m_mthPrintPrepayBill(PrePayID, RepNo);
+                    clsInviocePrint.m_mthPrintPrepayBill(PrePayID, RepNo);
                     break;
             }
         }

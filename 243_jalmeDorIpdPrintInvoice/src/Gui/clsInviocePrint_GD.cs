@@ -118,12 +118,12 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 // The operator's name is printed at ZSZLYFYY, at hjalriria ids 0000912 and 0000925,
                 // when parameter 1000 is '025', or when setting 1330 is '1'. Every other site gets
                 // the employee number.
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.ZSZLYFYY ||
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.ZSZLYFYY ||
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000912")
                 {
                     Prepay.Add("operator_no.text = '" + dr["oprationname"].ToString() + "'");
                 }
-                else if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.ZSZLYFYY ||
+                else if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.ZSZLYFYY ||
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000925")
                 {
                     Prepay.Add("operator_no.text = '" + dr["oprationname"].ToString() + "'");
@@ -200,7 +200,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                     Prepay.Add("transact_type.text = '冲单'");
 
                 }
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.ZSZLYFYY)
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.ZSZLYFYY)
                 {
                     // With a reprint number, that number is printed as the receipt number and the
                     // original deposit number is shown in brackets.
@@ -571,7 +571,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 }
                 else if (chargeClass == "2" || chargeClass == "6")
                 {
-                    if (chargeClass == "6" && clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.ZSZLYFYY)
+                    if (chargeClass == "6" && clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.ZSZLYFYY)
                     {
                         TextValueArr[0].Add("t_chargetype.text='呆账补交'");
                     }
@@ -590,7 +590,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 // At GZ_YXYY, discharge and bad-debt settlements (classes 2, 3, 6) print the
                 // recorded discharge date. Every other class prints the earliest and latest dates
                 // from dtblOwe instead.
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.GZ_YXYY)
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.GZ_YXYY)
                 {
                     //呆账补交，出院结算，呆账结算 打印更改时间未结算时间
                     if (chargeClass == "2" || chargeClass == "3" || chargeClass == "6")
@@ -668,7 +668,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
 
                 //特殊大写处理的医院
                 string strRMB = string.Empty;
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.ZSZLYFYY)
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.ZSZLYFYY)
                 {
                     // At ZSZLYFYY the part of the amount at or above 100000000 fen (one million
                     // yuan) is spelled out separately. Its digits are taken from the lowest up,
@@ -1237,7 +1237,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 }
 
                 //补充医保支付
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.ZSZLYFYY)
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.ZSZLYFYY)
                 {
                     TextValueArr[0].Add("t_bcyltczf1.text = '补充1支付：" + startus + clsCommon.ConvertObjToDecimal(dtbl.Rows[0]["bcyltczf1"]).ToString("0.00") + "'");
                     TextValueArr[0].Add("t_bcyltczf2.text = '补充2支付：" + startus + clsCommon.ConvertObjToDecimal(dtbl.Rows[0]["bcyltczf2"]).ToString("0.00") + "'");

@@ -1,6 +1,4 @@
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ins.RENLERA.Gui;
-using jalmeDor.Ins.RENLERA.Gui.Controller;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Pub.Utility;
@@ -22,7 +20,6 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
     class clsPrintChargeBill
     {
 
-        clsDcl_InsYB YBContrl = new clsDcl_InsYB();
         clsDcl_InviocePrint objPrePay = new clsDcl_InviocePrint();
         /// <summary>
         /// 打印医保业务单据

@@ -16,6 +16,10 @@ namespace jalmeDor.Med.ValueObject
         public string m_strRegisterid = string.Empty;
         public string m_strRelateRegisterid = string.Empty;
         public string m_strReqid = string.Empty;
+        /// <summary>
+        /// 组号 (key of the failed-group list in clsCtlTalleRioedStoreManage.m_mthPutMedicineByAllRecords)
+        /// </summary>
+        public string m_strGroupid = string.Empty;
         public List<string> objPutMedicineDetailidList = new List<string>();
         public List<clsPutMedicineDetailVo> objPutMedicineDetailList = new List<clsPutMedicineDetailVo>();
         #endregion
