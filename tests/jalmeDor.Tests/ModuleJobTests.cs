@@ -121,5 +121,19 @@ namespace jalmeDor.Tests
             // table comes from the middle tier (empty here, so each character keeps its usual reading).
             Assert.Equal("ZhangSanFeng", Mwldeamon_wcf.Gui.PinYinConvert.GetPinyin("张三丰"));
         }
+
+        [Fact]
+        public void ClinicalPathwayReportQueryAppliesItsConditionsAsParameters()
+        {
+            // Conditions as clsCtl_XMLController builds them: join word, field, type, comparison, value(s).
+            global::Cp.Rpt.Gui.Inf_clsRptXMLSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Cp.Rpt.Gui.Inf_clsRptXMLSvc>();
+            DataTable dt;
+            Assert.Equal(1, objSvc.m_lngGetData("select empno_chr, lastname_vchr, begindate_dat from t_bse_employee",
+                new List<string> { "AND\tempno_chr\tVARCHAR2\t内容是\tadmin", "AND\tbegindate_dat\tDATE\t时间段\t2020-01-01\t2020-01-01" }, out dt));
+            Assert.Equal("系统管理员", dt.Rows.Cast<DataRow>().Single()["lastname_vchr"].ToString());
+            Assert.Equal(1, objSvc.m_lngGetData("select empno_chr from t_bse_employee",
+                new List<string> { "AND\tempno_chr\tVARCHAR2\t内容是\tadmin' or '1'='1" }, out dt));
+            Assert.Empty(dt.Rows);
+        }
     }
 }
