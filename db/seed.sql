@@ -730,3 +730,18 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1760', '0000001')
 on conflict do nothing;
+
+-- 社区卫生: 慢病管理 (064), 重性精神疾病患者管理 (077)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('0607', '0000001', '慢病管理', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_ChronicDiseases.dll,jalmeDor.CommunityModule.ctlChronicManageMain)', 0, 0, 1, 7, 1, '0600', 0, '慢病管理系统'),
+    ('0608', '0000001', '慢性病管理', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_ChronicDiseases.dll,jalmeDor.CommunityModule.ctlChronicDiseasesManageMain)', 0, 0, 1, 8, 1, '0600', 0, '慢性病管理系统'),
+    ('0609', '0000001', '慢病病种维护', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_ChronicDiseases.dll,jalmeDor.CommunityModule.ctlChronicDiseaseVindicate)', 0, 0, 1, 9, 1, '0600', 0, '慢病病种维护'),
+    ('0640', '0000001', '重性精神疾病患者管理', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_MentalIllness.dll,jalmeDor.CommunityModule.ctlMentalIllnessInfoComplement_lj)', 0, 0, 1, 40, 1, '0600', 0, '精神疾病患者信息补充')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '0607', '0000001'),
+    ('0000001', '0608', '0000001'),
+    ('0000001', '0609', '0000001'),
+    ('0000001', '0640', '0000001')
+on conflict do nothing;

@@ -3649,44 +3649,44 @@ namespace jalmeDor.CommunityModule
                                         double p_dblLowLimit, double p_dblUpperLimit)
         {
             ZedGraph.GraphPane gp1 = p_zedGraph.GraphPane;
-            gp1.Title = "";
-            gp1.XAxis.Title = "";
-            gp1.YAxis.Title = "";
+            gp1.Title.Text = "";
+            gp1.XAxis.Title.Text = "";
+            gp1.YAxis.Title.Text = "";
             // Curves and text labels are cleared on every call, so the chart shows only the lines
             // passed in.
             gp1.CurveList.Clear();
-            gp1.GraphItemList.Clear();
-            gp1.Title = p_objTitle.m_strText;
-            gp1.FontSpec.FontColor = p_objTitle.m_clrColor;
-            gp1.FontSpec.Family = p_objTitle.m_fntFont.FontFamily.Name;
-            gp1.FontSpec.IsBold = true;
-            gp1.FontSpec.Size = p_objTitle.m_fntFont.Size;
+            gp1.GraphObjList.Clear();
+            gp1.Title.Text = p_objTitle.m_strText;
+            gp1.Title.FontSpec.FontColor = p_objTitle.m_clrColor;
+            gp1.Title.FontSpec.Family = p_objTitle.m_fntFont.FontFamily.Name;
+            gp1.Title.FontSpec.IsBold = true;
+            gp1.Title.FontSpec.Size = p_objTitle.m_fntFont.Size;
 
-            gp1.XAxis.Title = p_objXTitle.m_strText;
-            gp1.XAxis.TitleFontSpec.FontColor = p_objXTitle.m_clrColor;
-            gp1.XAxis.TitleFontSpec.Family = p_objXTitle.m_fntFont.FontFamily.Name;
-            gp1.XAxis.TitleFontSpec.Size = p_objXTitle.m_fntFont.Size;
-            gp1.XAxis.TitleFontSpec.IsBold = false;
+            gp1.XAxis.Title.Text = p_objXTitle.m_strText;
+            gp1.XAxis.Title.FontSpec.FontColor = p_objXTitle.m_clrColor;
+            gp1.XAxis.Title.FontSpec.Family = p_objXTitle.m_fntFont.FontFamily.Name;
+            gp1.XAxis.Title.FontSpec.Size = p_objXTitle.m_fntFont.Size;
+            gp1.XAxis.Title.FontSpec.IsBold = false;
             // With a text axis the x positions are ordinal. The labels come from the first line
             // only, so all lines are expected to share its labels.
             gp1.XAxis.Type = ZedGraph.AxisType.Text;
 
-            gp1.YAxis.Title = p_objYTitle.m_strText;
-            gp1.YAxis.TitleFontSpec.FontColor = p_objYTitle.m_clrColor;
-            gp1.YAxis.TitleFontSpec.Family = p_objYTitle.m_fntFont.FontFamily.Name;
-            gp1.YAxis.TitleFontSpec.Size = p_objYTitle.m_fntFont.Size;
-            gp1.YAxis.TitleFontSpec.IsBold = false;
-            gp1.XAxis.MinAuto = true;
-            gp1.XAxis.MaxAuto = true;
-            gp1.YAxis.MinAuto = true;
-            gp1.YAxis.MaxAuto = true;
-            gp1.XAxis.IsShowMinorGrid = true;
-            gp1.YAxis.IsShowMinorGrid = true;
+            gp1.YAxis.Title.Text = p_objYTitle.m_strText;
+            gp1.YAxis.Title.FontSpec.FontColor = p_objYTitle.m_clrColor;
+            gp1.YAxis.Title.FontSpec.Family = p_objYTitle.m_fntFont.FontFamily.Name;
+            gp1.YAxis.Title.FontSpec.Size = p_objYTitle.m_fntFont.Size;
+            gp1.YAxis.Title.FontSpec.IsBold = false;
+            gp1.XAxis.Scale.MinAuto = true;
+            gp1.XAxis.Scale.MaxAuto = true;
+            gp1.YAxis.Scale.MinAuto = true;
+            gp1.YAxis.Scale.MaxAuto = true;
+            gp1.XAxis.MinorGrid.IsVisible = true;
+            gp1.YAxis.MinorGrid.IsVisible = true;
             ZedGraph.LineItem curve = null;
             if (p_dblYList != null && p_dblYList.Count > 0)
             {
                 gp1.Legend.IsVisible = true;
-                ZedGraph.TextItem textItem = null;
+                ZedGraph.TextObj textItem = null;
                 ZedGraph.PointPair point = null;
                 double[] dblYArr = null;
                 foreach (ControlLibrary.clsNewPlanarLine line in p_dblYList)
@@ -3707,16 +3707,16 @@ namespace jalmeDor.CommunityModule
                         point = curve.Points[i];
                         // Each point gets its value with two decimals, placed one unit above the
                         // point and tilted 40 degrees.
-                        textItem = new ZedGraph.TextItem(point.Y.ToString("f2"), Convert.ToSingle(point.X), Convert.ToSingle(point.Y + 1), ZedGraph.CoordType.AxisXYScale, ZedGraph.AlignH.Left, ZedGraph.AlignV.Center);
-                        textItem.ZOrder = ZedGraph.ZOrder.G_BehindAll; //设置提示绘制的位置
+                        textItem = new ZedGraph.TextObj(point.Y.ToString("f2"), Convert.ToSingle(point.X), Convert.ToSingle(point.Y + 1), ZedGraph.CoordType.AxisXYScale, ZedGraph.AlignH.Left, ZedGraph.AlignV.Center);
+                        textItem.ZOrder = ZedGraph.ZOrder.H_BehindAll; //设置提示绘制的位置
                         textItem.FontSpec.Border.IsVisible = false;
                         textItem.FontSpec.Fill.IsVisible = false; //text没有背景
                         textItem.FontSpec.Angle = 40f; //设置文字倾斜效果
-                        gp1.GraphItemList.Add(textItem);
+                        gp1.GraphObjList.Add(textItem);
                     }
                 }
                 if (p_dblYList[0].m_lstDesValue != null)
-                    gp1.XAxis.TextLabels = p_dblYList[0].m_lstDesValue.ToArray();
+                    gp1.XAxis.Scale.TextLabels = p_dblYList[0].m_lstDesValue.ToArray();
             }
             /*添加限制点*/
             if (p_blnIsNeedLimit)
@@ -3724,30 +3724,30 @@ namespace jalmeDor.CommunityModule
                 ZedGraph.PointPairList limitList = null;
                 // A limit line is drawn only when the current y range reaches past that limit. It
                 // runs from XAxis.Min to XAxis.Max.
-                if (gp1.YAxis.Min < p_dblLowLimit)
+                if (gp1.YAxis.Scale.Min < p_dblLowLimit)
                 {
                     limitList = new ZedGraph.PointPairList();
-                    limitList.Add(gp1.XAxis.Min, p_dblLowLimit);
-                    limitList.Add(gp1.XAxis.Max, p_dblLowLimit);
+                    limitList.Add(gp1.XAxis.Scale.Min, p_dblLowLimit);
+                    limitList.Add(gp1.XAxis.Scale.Max, p_dblLowLimit);
                     curve = gp1.AddCurve("", limitList, Color.Blue, ZedGraph.SymbolType.None);
                     curve.Line.Style = System.Drawing.Drawing2D.DashStyle.DashDotDot;
                     curve.Line.Width = 1;
                 }
 
-                if (gp1.YAxis.Max > p_dblUpperLimit)
+                if (gp1.YAxis.Scale.Max > p_dblUpperLimit)
                 {
                     limitList = new ZedGraph.PointPairList();
-                    limitList.Add(gp1.XAxis.Min, p_dblUpperLimit);
-                    limitList.Add(gp1.XAxis.Max, p_dblUpperLimit);
+                    limitList.Add(gp1.XAxis.Scale.Min, p_dblUpperLimit);
+                    limitList.Add(gp1.XAxis.Scale.Max, p_dblUpperLimit);
                     curve = gp1.AddCurve("", limitList, Color.Red, ZedGraph.SymbolType.None);
                     curve.Line.Style = System.Drawing.Drawing2D.DashStyle.DashDotDot;
                     curve.Line.Width = 1;
                 }
             }
             // 设置背景色
-            gp1.PaneFill = new ZedGraph.Fill(Color.White,
+            gp1.Fill = new ZedGraph.Fill(Color.White,
                 Color.FromArgb(255, Color.ForestGreen), 45.0f);
-            gp1.AxisChange(Graphics.FromImage(gp1.Image));
+            gp1.AxisChange(Graphics.FromImage(gp1.GetImage()));
             p_zedGraph.AxisChange();
             p_zedGraph.Refresh();
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using jalmeDor.CommunitySystemDcl;
 using System.Data;
-using DataWindow;
 using jalmeDor.CommunitySystemVO;
 using System.Windows.Forms;
 using Sybase.DataWindow;

@@ -6,11 +6,8 @@ using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
 using CommunityModule_HealthRecordSVC_IWcf;
-using Ehr.Control;
 using jalmeDor.Base.Global.Info;
 using CommunitySystem_ServIWcf;
-using CommunityModule.ModuleVariable;
-using CommunityModule.CommunityVariable;
 
 namespace jalmeDor.CommunityModule
 {

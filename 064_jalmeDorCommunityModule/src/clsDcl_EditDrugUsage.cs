@@ -1,7 +1,6 @@
 using jalmeDor.Base.Gui;
 using CommunityModule_ChronicDiseasesServer_IWcf;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_ChronicDiseasesServer;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
 using jalmeDor.Base.Global.Info;

@@ -1,13 +1,11 @@
 using jalmeDor.Base.Gui;
 
 using CommunityModule_ChronicDiseasesServer_IWcf;
-using jalmeDor.CommunityModule_ChronicDiseasesServer;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ObjectGenerator;
 using System.Data;
 using CommunitySystem_ServIWcf;
 using jalmeDor.Base.Global.Info;
-using CommunityModule.CommunityVariable;
  
 namespace jalmeDor.CommunityModule
 {

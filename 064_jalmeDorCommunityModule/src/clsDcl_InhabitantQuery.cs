@@ -6,7 +6,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using CommunitySystem_ServIWcf;
 using jalmeDor.Base.Global.Info;
-using CommunityModule.CommunityVariable;
  
 
 namespace jalmeDor.CommunityModule

@@ -1,12 +1,10 @@
 using jalmeDor.Base.Gui;
 using CommunityModule_ChronicDiseasesServer_IWcf;
+using CommunityModule_InfMenagementServer_IWcf;
 using System.Data;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_ChronicDiseasesSVC;
-using jalmeDor.CommunityModule_InfMenagementServer_IWcf;
 using jalmeDor.Base.Global.Info;
-using CommunityModule.CommunityVariable;
 
 namespace jalmeDor.CommunityModule
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
 using jalmeDor.Ehr.Control;
-using com.obsania.GraphicFactory;
 
 namespace jalmeDor.CommunityModule
 {

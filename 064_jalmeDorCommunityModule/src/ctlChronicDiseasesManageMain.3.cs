@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunityModule.bllCommunity;
-using jalmeDor.jalmeDorData;
 using jalmeDor.Ehr.Control;
 
 namespace jalmeDor.CommunityModule

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.CommunitySystem;
-using jalmeDor.DataWindow;
 
 namespace jalmeDor.CommunityModule
 {

@@ -7,7 +7,6 @@ using jalmeDor.CommunitySystem;
 using jalmeDor.Ehr.Base.Gui;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Emr.IWcf;
 
 
 namespace jalmeDor.CommunityModule

@@ -6,7 +6,6 @@ using System.Resources;
 
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityModule.Controllers;
 #endregion
 
 namespace jalmeDor.CommunityModule

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
-using CommunityModule.Controls;
-using DataWindow;
 using jalmeDor;
 using jalmeDor.CommunityModule;
-using com.obsania.jalmeDor.FileManager;
 
 namespace jalmeDor.CommunityModule
 {

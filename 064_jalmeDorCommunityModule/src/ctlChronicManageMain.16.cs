@@ -6,15 +6,8 @@ using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global;
-using jalmeDor.Global.Data;
-using jalmeDor.Base.Global.Util;
 using jalmeDor.Ehr.Control;
-using jalmeDor.Global.Data;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunityModule.Data;
-using CommunityModule.Reports;
-using jalmeDor.Global.Info;
-using CommunityModule_EmrAdmin;
 
 namespace jalmeDor.CommunityModule
 {

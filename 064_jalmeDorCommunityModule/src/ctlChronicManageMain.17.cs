@@ -4,18 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
-using jalmeDor.BaseInfo;
-using jalmeDor.CommBusinessObject;
 using jalmeDor.Base.Control;
-using jalmeDor.RuleEngines;
-using jalmeDor.UiBinary;
-using jalmeDor.Base.Info;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Ehr.BaseGui;
-using jalmeDor.Emr.IWcf;
-using jalmeDor.Ehr.Global.Data;
-using jalmeDor.CommunityModule.ChronicDiseases;
 
 namespace jalmeDor.CommunityModule
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.CommunitySystem;
-using jalmeDor.ShareModule;
-using jalmeDor.Doctor.EMR;
 namespace jalmeDor.CommunityModule
 {
     public partial class ctlChronicManageMain : ctlCSBaseControl, IWorkItem

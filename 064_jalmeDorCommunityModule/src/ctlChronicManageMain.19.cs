@@ -1,16 +1,7 @@
 using System;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
-using Base.Global;
 using Base.Gui;
-using Base.Bll;
-using Base.Control;
-using Base.Opp;
-using Base.Util;
-using Base.Sam.OppBackgroundUpdate;
-using Base.Sys;
-using Base.Om;
-using jalmeDor.Global;
 
 namespace jalmeDor.CommunityModule
 {

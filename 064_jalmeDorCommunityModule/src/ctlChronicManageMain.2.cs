@@ -7,7 +7,6 @@ using jalmeDor;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Info;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;
 namespace jalmeDor.CommunityModule

@@ -4,12 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using ControlLibrary;
 using jalmeDor;
-using jalmeDor.Base.Global.Category;
-using jalmeDor.Com.ReportUtil;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.JalmeDorData;
 using ZedGraph;
 using jalmeDor.Base.Global.Data;
 

@@ -5,22 +5,10 @@ using System.Xml.Serialization;
 
 using System.Resources;
 
-using jalmeDor.CommunitySystem.InfoMgr;
 using jalmeDor.CommunitySystem;
 using jalmeDor.Base.Global;
-using jalmeDor.Base.Global.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Global.Message;
-using jalmeDor.Base.Global.Persistency;
-using jalmeDor.Base.Global.Reflection;
-using jalmeDor.Base.Global.Util;
-using jalmeDor.CommunitySystemInfoMgr;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.jalmeDorData;
-using jalmeDor.CommunityModule.HealthRecord;
-using jalmeDor.CommunityModule.Insured.VO;
-using Ehr.Base.Gui;
-using Base.Global;
 
 
 namespace jalmeDor.CommunityModule

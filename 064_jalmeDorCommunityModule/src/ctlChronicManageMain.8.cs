@@ -3,16 +3,8 @@ using System.Text;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.LocalServiceInterface;
-using jalmeDor.BLL;
 using jalmeDor.Base.Global.Info;
 using ZedGraph;
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.jalmeDor.middletier.WSEMREditDrug;
-using com.obsania.emr.Service.ServiceClient.eKB;
-using com.obsania.emrBLL.bll.HIS;
-using com.obsania.jalmeDor.middletier;
-using com.obsania.emrlocalservice;
 
 namespace jalmeDor.CommunityModule
 {

@@ -14,12 +14,12 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.TextBox m_txtCheckOther;
         private System.Windows.Forms.TextBox m_txtDiagnose;
         private System.Windows.Forms.TabPage m_tabpApprices;
-        private jalmeDor.CommunitySystem.ctlCSZedGraph m_zedGraph;
+        private ZedGraph.ZedGraphControl m_zedGraph;
         private System.Windows.Forms.GroupBox m_gboHBGradedPic;
         private System.Windows.Forms.GroupBox m_gboHBGradedYear;
         private System.Windows.Forms.TextBox m_txtDgvSyndrome;
         private System.Windows.Forms.Button m_cmdSaveImage;
-        private System.Windows.Forms.ComboBox m_cboHistoryGreadYear;
+        internal System.Windows.Forms.ComboBox m_cboHistoryGreadYear;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.ComboBox m_cboGradeByYear;
         private System.Windows.Forms.Label label153;
@@ -28,7 +28,7 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.Label label151;
         private System.Windows.Forms.Label label150;
         private System.Windows.Forms.Label label149;
-        private System.Windows.Forms.TabPage m_tabPageCRBRS;
+        internal System.Windows.Forms.TabPage m_tabPageCRBRS;
         private System.Windows.Forms.GroupBox m_grbMain;
         private System.Windows.Forms.GroupBox m_gboCerUnease;
         private System.Windows.Forms.RadioButton m_rdbCerUnease1;
@@ -78,7 +78,7 @@ namespace jalmeDor.CommunityModule
         private System.Windows.Forms.RadioButton m_rdbCerWash0;
         private System.Windows.Forms.RadioButton m_rdbCerWash4;
         private System.Windows.Forms.Panel panel107;
-        private jalmeDor.CommunitySystem.ctlCSDataGridView m_dgvCheckResult;
+        private System.Windows.Forms.DataGridView m_dgvCheckResult;
         private System.Windows.Forms.DataGridViewTextBoxColumn m_colOrder;
         private System.Windows.Forms.DataGridViewTextBoxColumn m_colCheckItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn m_colCheckResult;

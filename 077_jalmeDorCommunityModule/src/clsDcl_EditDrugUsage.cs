@@ -44,10 +44,9 @@ namespace jalmeDor.CommunityModule
         {
             long lngRes = 0;
             Inf_clsMentalIllnessInfoComplementServ objRecord = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplementServ>();
-            // The caller's ref array is passed on as out, so whatever it held before is replaced
-            // by the service result.
+            // The caller's array is handed on by ref; the service replaces it with its result.
             lngRes = objRecord.m_lngGetVisitRecordEidtDrug(objPrincipal, p_strInhabitantCode, p_strDrugSeqID,
-                out p_objGetRecordArr);
+                ref p_objGetRecordArr);
             return lngRes;
         }
 

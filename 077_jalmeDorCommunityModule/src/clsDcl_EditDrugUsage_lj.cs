@@ -72,9 +72,9 @@ namespace jalmeDor.CommunityModule
         {
             long lngRes = 0;
             Inf_clsMentalIllnessInfoComplement_ljSelectServ m_inf_objData = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplement_ljSelectServ>();
-            // The ref array is passed as out, so the caller's previous array is replaced.
+            // The ref array is handed on to the service, which replaces it with its result.
             lngRes = m_inf_objData.m_lngGetEmeTreRecordDrug(objPrincipal, p_strInhabitantCode, p_strDrugSeqID, 
-                out p_objEmeTreRecordDrugArr);
+                ref p_objEmeTreRecordDrugArr);
             return lngRes;
         }
 

@@ -102,10 +102,9 @@ namespace jalmeDor.CommunityModule
 		{
 			long lngRes = 0;
 			Inf_clsMentalIllnessInfoComplementServ m_inf_objData = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplementServ>();
-			// The ref array goes to the service as out, so the caller's previous contents are
-			// replaced.
+			// The ref array is handed on to the service, which replaces it with its result.
 			lngRes = m_inf_objData.m_lngGetMentalIllnessVisitRecord(objPrincipal, p_strInhabitantCode, 
-				out p_objVisitRecord);
+				ref p_objVisitRecord);
 			return lngRes;
 		}
 

@@ -65,10 +65,9 @@ namespace jalmeDor.CommunityModule
        {
            long returnValue = 0;
            Inf_clsMentalIllnessInfoComplement_ljSelectServ objService = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplement_ljSelectServ>();
-           // The caller's table is passed on as an out argument, so whatever it held before is
-           // discarded and replaced by what the service assigns. The ref on this method never
-           // merges into existing rows.
-           returnValue = objService.m_lngGetMentalIllnessInfoComplementRecorde_lj(this.objPrincipal, p_strInhabitantCode, out p_dtbResult);
+           // The caller's table is handed on by ref and replaced by what the service assigns; it
+           // never merges into existing rows.
+           returnValue = objService.m_lngGetMentalIllnessInfoComplementRecorde_lj(this.objPrincipal, p_strInhabitantCode, ref p_dtbResult);
            return returnValue;
        }
 
@@ -128,9 +127,9 @@ namespace jalmeDor.CommunityModule
        {
            long returnValue = 0;
            Inf_clsMentalIllnessInfoComplement_ljSelectServ objService = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplement_ljSelectServ>();
-           // As with the details table, the incoming array is replaced by the service's out value
-           // and never appended to.
-           returnValue = objService.m_lngGetMentalIllnessVisitRecord_lj(this.objPrincipal, p_strInhabitantCode, out p_objVisitRecord);
+           // As with the details table, the incoming array is handed on by ref and replaced by the
+           // service's result.
+           returnValue = objService.m_lngGetMentalIllnessVisitRecord_lj(this.objPrincipal, p_strInhabitantCode, ref p_objVisitRecord);
            return returnValue;
        }
 
@@ -237,7 +236,7 @@ namespace jalmeDor.CommunityModule
            long returnValue = 0;
            Inf_clsMentalIllnessInfoComplement_ljSelectServ objService = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplement_ljSelectServ>();
            // Replaces the caller's array, as in the other get methods.
-           returnValue = objService.m_lngGetMentalIllnessEmeTreRecord(this.objPrincipal, p_strInhabitantCode, out p_objEmeTreRecord);
+           returnValue = objService.m_lngGetMentalIllnessEmeTreRecord(this.objPrincipal, p_strInhabitantCode, ref p_objEmeTreRecord);
            return returnValue;
        }
        #endregion
@@ -297,7 +296,7 @@ namespace jalmeDor.CommunityModule
         {
             long returnValue = 0;
             Inf_clsMentalIllnessInfoComplement_ljSelectServ objService = clsServiceProxyFactory.Create<Inf_clsMentalIllnessInfoComplement_ljSelectServ>();
-            returnValue = objService.m_lngGetMentalIllnessVisSocFunRecord(this.objPrincipal, p_strInhabitantCode, out p_VisSocFun);
+            returnValue = objService.m_lngGetMentalIllnessVisSocFunRecord(this.objPrincipal, p_strInhabitantCode, ref p_VisSocFun);
             return returnValue;
         }
 

@@ -18,7 +18,7 @@ namespace jalmeDor.CommunityModule
         {
             this.txtLV_SFSHGN_NDKFPGR.Size = new System.Drawing.Size(136, 23);
             this.txtLV_SFSHGN_NDKFPGR.TabIndex = 4;
-            this.txtLV_SFSHGN_NDKFPGR.GetListDataSource += new txtListView.EventExecuteGetDataMethod(txtLV_SFSHGN_NDKFPGR_GetListDataSource);
+            this.txtLV_SFSHGN_NDKFPGR.GetListDataSource += new jalmeDor.Ehr.Control.txtListView.EventExecuteGetDataMethod(txtLV_SFSHGN_NDKFPGR_GetListDataSource);
             // 
             // txt_SFSHGN_NDKFPGYJ
             // 

@@ -8,7 +8,7 @@ namespace jalmeDor.CommunitySystem
     /// 社区系统公用控制类: 按dll名和类名反射创建对象、调用方法(模块之间不直接引用, 如主窗体 frmCommunitySystem_Main 的 m_mthShowIWorkItem),
     /// 数据转换、年龄计算、回车跳转控件等
     /// </summary>
-    public class clsCtl_Public
+    public partial class clsCtl_Public
     {
         #region 反射
         /// <summary>

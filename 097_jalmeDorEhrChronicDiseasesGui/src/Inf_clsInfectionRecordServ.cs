@@ -19,5 +19,15 @@ namespace jalmeDor.Ehr.InfectionDiseases.Gui
 		/// 获取疾病与别名,用于查询是否已经上报过
 		/// </summary>
 		long m_lngGetInfectionAlias(IPrincipal p_objPrincipal, long[] p_lngInfectionIDArr, string p_strHjalririaId, out clsInfectionAlias_VO[] p_objRecordArr);
+
+		/// <summary>
+		/// 保存(新增)传染病报告卡 (frmInfectionRecord)
+		/// </summary>
+		long m_lngSaveReport(IPrincipal p_objPrincipal, clsInfectionRecord_VO p_objRecord, string p_strHjalririaId, out long p_lngSeqId);
+
+		/// <summary>
+		/// 修改传染病报告卡 (frmInfectionRecord)
+		/// </summary>
+		long m_lngUpdateReport(IPrincipal p_objPrincipal, clsInfectionRecord_VO p_objRecord, string p_strHjalririaId);
 	}
 }

@@ -97,6 +97,12 @@ namespace jalmeDor.Ehr.Control
 			CENTER=CenterBottom,
 			Centre=CenterBottom,
 			bottom_center=CenterBottom,
+			左下对齐=LeftBottom,
+			下对齐=LeftBottom,
+			左右对齐=LeftBottom,
+			向下=LeftBottom,
+			左上对齐=LeftTop,
+			_1=LeftTop,
 		}
 		/// <summary>
 		/// fromListView searches the rows already in the list. fromDataSouse filters the local
@@ -149,6 +155,7 @@ namespace jalmeDor.Ehr.Control
 			Pinying=fromDataSouse,
 			SearchAsYouTyping=fromDataSouse,
 			StartWith=fromDataSouse,
+			开始模糊匹配=fromDataSouse,
 			Word=fromDataSouse,
 			all=fromDataSouse,
 			dtLocal=fromDataSouse,
@@ -166,6 +173,10 @@ namespace jalmeDor.Ehr.Control
 			segmentationLocal=fromDataSouse,
 			selectCombine=fromDataSouse,
 			startWith=fromDataSouse,
+			快速模式_异步提取数据=fromDataSouse,
+			左页为关键字=fromDataSouse,
+			关键字查询=fromDataSouse,
+			_2=fromDataBase,
 		}
 		public enum selectPoint
 		{

@@ -3,13 +3,9 @@ using System.Text;
 using System.Data;
 using System.Transactions;
 using jalmeDor.CommunityModule.Viewer;
-using jalmeDor.CommunityModule.BlankModality;
 using jalmeDor.CommunityModule.Domain;
-using jalmeDor.CommunityModule.FixedCodeMapping;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunityModule.CommunityModuleServer_IWcf;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityAssistance;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
@@ -102,9 +98,9 @@ namespace jalmeDor.CommunityModule.Controller
                     MessageBox.Show("请选择结束时间！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                DateTime dtTime1, dtTime2;
-                clsCtl_Public.m_mthConvert(m_objView.m_dtpStartDate.Text, out dtTime1);
-                clsCtl_Public.m_mthConvert(m_objView.m_dtpEndDate.Text, out dtTime2);
+                DateTime dtTime1 = DateTime.MinValue, dtTime2 = DateTime.MinValue;
+                clsCtl_Public.m_mthConvert(m_objView.m_dtpStartDate.Text, ref dtTime1);
+                clsCtl_Public.m_mthConvert(m_objView.m_dtpEndDate.Text, ref dtTime2);
                 if (s_bldFilter.Length > 0)
                 {
                     s_bldFilter.Append(" and ");

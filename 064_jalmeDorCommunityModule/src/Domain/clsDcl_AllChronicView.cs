@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using jalmeDor;
-using jalmeDor.CommunityModule.BlankModality;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunityModule.CommunityModuleServer_IWcf;
 using jalmeDor.CommunitySystemVO;
 using CommunityModule_ChronicDiseasesServer_IWcf;
 using CommunitySystem_ServIWcf;

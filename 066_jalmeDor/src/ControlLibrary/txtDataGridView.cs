@@ -49,7 +49,12 @@ namespace ControlLibrary
             LeftTop = 0,
             LeftButtom = 1,
             RightTop = 2,
-            RightButtom = 3
+            RightButtom = 3,
+            // 各界面设计器所用的别名
+            Left = LeftButtom,
+            Right = RightButtom,
+            左下对齐 = LeftButtom,
+            BOTTOM_LEFT = LeftButtom
         }
 
         private enumDgvAlign _m_dgvAlign = enumDgvAlign.LeftButtom;

@@ -322,4 +322,28 @@ namespace CommunityModule_HealthRecordSVC_IWcf
         long m_lngInsertCommunityDetail(IPrincipal p_objPrincipal, clsCommunityDetail_VO p_objVO,out long p_lngSeqid);
         long m_lngUpdateCommunityDetail(IPrincipal p_objPrincipal, clsCommunityDetail_VO p_objVO);
     }
+    /// <summary>
+    /// clsCommunityRecordServ 的服务契约(社区档案 t_cs_community)：由 clsServiceProxyFactory 在本进程内调用 CommunityModule_HealthRecordSVC.dll 中的 jalmeDor.CommunityModule_HealthRecordSVC.clsCommunityRecordServ
+    /// (no file held the interface; written from its callers in CommunityModule_HealthRecord)
+    /// </summary>
+    [ComImport("CommunityModule_HealthRecordSVC.dll", "jalmeDor.CommunityModule_HealthRecordSVC.clsCommunityRecordServ")]
+    public interface Inf_clsCommunityRecordServ
+    {
+        long m_lngGetCommunityRecordByCode(IPrincipal p_objPrincipal, string p_strCode, out clsCommunityBaseInfo_VO p_objVO);
+        long m_lngUpdateCommunityRecord(IPrincipal p_objPrincipal, clsCommunityBaseInfo_VO p_objVO);
+        long m_lngGetCSFullNameByCSCode(string p_strCSCode, out string p_strCSFullName);
+        long m_lngGetHisCommunityRecord(IPrincipal p_objPrincipal, out string[] p_strRecordArr);
+    }
+    /// <summary>
+    /// clsComboBoxService 的服务契约(健康档案界面下拉框常用语, 按科室/界面/下拉框取)：由 clsServiceProxyFactory 在本进程内调用 CommunityModule_HealthRecordSVC.dll 中的 jalmeDor.CommunityModule_HealthRecordSVC.clsComboBoxService
+    /// (no file held the interface; written from its caller clsDcl_ComboBoxDomain in CommunityModule_HealthRecord)
+    /// </summary>
+    [ComImport("CommunityModule_HealthRecordSVC.dll", "jalmeDor.CommunityModule_HealthRecordSVC.clsComboBoxService")]
+    public interface Inf_clsComboBoxService
+    {
+        long m_lngGetAllItem(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strDeptID, string p_strTypeID, string p_strItemID, out jalmeDor.Base.ValueObject.clsComboBoxValue[] p_objValueArr);
+        long m_lngAddItemToDB(string p_strHjalririaID, IPrincipal p_objPrincipal, jalmeDor.Base.ValueObject.clsComboBoxValue p_objValue);
+        long m_lngModifyItem(string p_strHjalririaID, IPrincipal p_objPrincipal, jalmeDor.Base.ValueObject.clsComboBoxValue p_objOldValue, string p_strNewItemContent);
+        long m_lngDeleteItem(string p_strHjalririaID, IPrincipal p_objPrincipal, jalmeDor.Base.ValueObject.clsComboBoxValue p_objValue);
+    }
 }

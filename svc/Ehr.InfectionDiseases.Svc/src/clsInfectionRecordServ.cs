@@ -38,5 +38,23 @@ namespace jalmeDor.Ehr.InfectionDiseases.Svc
             p_objRecordArr = clsVOCopy.m_objCopyArr<EhrVO.clsInfectionAlias_VO>(objRecordArr);
             return lngRes;
         }
+
+        /// <summary>
+        /// 保存(新增)传染病报告卡
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveReport(IPrincipal p_objPrincipal, EhrVO.clsInfectionRecord_VO p_objRecord, string p_strHjalririaId, out long p_lngSeqId)
+        {
+            return new Srv.clsInfectionRecordServ().m_lngSaveReport(p_objPrincipal, clsVOCopy.m_objCopy<Cs.clsInfectionRecord_VO>(p_objRecord), out p_lngSeqId, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 修改传染病报告卡
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateReport(IPrincipal p_objPrincipal, EhrVO.clsInfectionRecord_VO p_objRecord, string p_strHjalririaId)
+        {
+            return new Srv.clsInfectionRecordServ().m_lngUpdateReport(p_objPrincipal, clsVOCopy.m_objCopy<Cs.clsInfectionRecord_VO>(p_objRecord), p_strHjalririaId);
+        }
     }
 }
