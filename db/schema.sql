@@ -1736,3 +1736,13 @@ alter table t_bse_patient add column if not exists contactpersonlastname_vchr va
 alter table t_bse_patient add column if not exists contactpersonphone_vchr varchar(50);
 alter table t_bse_patient add column if not exists bloodtype_chr varchar(10);
 alter table t_bse_patient add column if not exists status_int numeric(2) default 1;
+
+-- 社区卫生: 健康档案 (070 首页统计, 071 clsCommunityRecordServ)
+create table if not exists t_cs_familyrecord (seqid_int numeric(18) primary key, familycode_chr varchar(20), communitycode_chr varchar(20), status_int numeric(1) default 1);
+create table if not exists t_cs_checkuprecord (seqid_int numeric(18) primary key, inhabitantcode_chr varchar(20), checkupdate_dat date, status_int numeric(1) default 1);
+alter table t_cs_community add column if not exists seqid_int numeric(18), add column if not exists communitylevel_int numeric(2),
+  add column if not exists geographyaddress_vchr varchar(200), add column if not exists currentcs_int numeric(1), add column if not exists communityfullname_vchr varchar(200),
+  add column if not exists communityarea_float numeric(12,2), add column if not exists familycount_int numeric(10), add column if not exists countryfamilycount_int numeric(10),
+  add column if not exists totalpeople_int numeric(10), add column if not exists constantpeople_int numeric(10), add column if not exists countrypeople_int numeric(10),
+  add column if not exists constantman_int numeric(10), add column if not exists constantwoman_int numeric(10), add column if not exists constantenfant_int numeric(10),
+  add column if not exists constantenfantyear_int numeric(10), add column if not exists constantrearwoman_int numeric(10), add column if not exists constantsixtypeople_int numeric(10);

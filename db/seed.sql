@@ -745,3 +745,19 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '0609', '0000001'),
     ('0000001', '0640', '0000001')
 on conflict do nothing;
+
+-- 社区卫生: 健康档案 (070)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('0615', '0000001', '健康档案首页', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlCommunitySystem_HomePage)', 0, 0, 1, 15, 1, '0600', 0, '医生每日提醒站'),
+    ('0616', '0000001', '居民健康档案列表', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlInhabitantHealthRecordsList)', 0, 0, 1, 16, 1, '0600', 0, '居民健康档案列表'),
+    ('0617', '0000001', '双向转诊(回转)', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlTransferDiagnosisIn)', 0, 0, 1, 17, 1, '0600', 0, '双向转诊(回转)单'),
+    ('0618', '0000001', '双向转诊(转出)', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlTransferDiagnosisOut)', 0, 0, 1, 18, 1, '0600', 0, '双向转诊(转出)单'),
+    ('0619', '0000001', '社区居民统计图表', 'CommunityModule_HealthRecord.dll', 'jalmeDor.CommunityModule.frmInhabitantStatistics', 'Show', 0, 0, 1, 19, 1, '0600', 0, '人口金字塔/人口变动/乡镇基本情况'),
+    ('0620', '0000001', '接诊记录', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlReceiveExamineRecord)', 0, 0, 1, 20, 1, '0600', 0, '接诊记录'),
+    ('0621', '0000001', '会诊记录', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlConsultationRecord)', 0, 0, 1, 21, 1, '0600', 0, '会诊记录')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '0615', '0000001'), ('0000001', '0616', '0000001'), ('0000001', '0617', '0000001'), ('0000001', '0618', '0000001'),
+    ('0000001', '0619', '0000001'), ('0000001', '0620', '0000001'), ('0000001', '0621', '0000001')
+on conflict do nothing;

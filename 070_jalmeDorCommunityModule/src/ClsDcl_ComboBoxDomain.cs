@@ -6,10 +6,9 @@ namespace jalmeDor.CommunityModule
     using jalmeDor.Base.Global.Info;
     using jalmeDor.Base.ObjectGenerator;
     using jalmeDor.Base.ValueObject;
-    using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
-    using jalmeDor.CommunitySystem_ServIWcf;
+    using CommunityModule_HealthRecordSVC_IWcf;
+    using CommunitySystem_ServIWcf;
     using jalmeDor.CommunitySystemVO;
-    using jalmeDor.Emr.IWcf;
     using System.Security.Principal;
 
     /// <summary>

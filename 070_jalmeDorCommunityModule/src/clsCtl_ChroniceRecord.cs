@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.ShareFunction;
 using jalmeDor.CommunitySystemVO;
 
 namespace jalmeDor.CommunityModule

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Emr.ValueObject;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.CommunitySystem;
 

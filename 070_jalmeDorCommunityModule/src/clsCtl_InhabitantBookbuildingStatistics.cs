@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.util.CodingTranfer;
 using Sybase.DataWindow;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.LogAndException;
 using jalmeDor.CommunitySystem;
 
 

@@ -13,7 +13,7 @@ namespace jalmeDor.CommunityModule
     using jalmeDor.CommunitySystemVO;
     using jalmeDor.Ehr.Base.Gui;
     using Sybase.DataWindow;
-    using Sybase.DataWindow.PrintProperties;
+    using static Sybase.DataWindow.PrintProperties;
     using ZedGraph;
 
     /// <summary>
@@ -94,19 +94,19 @@ namespace jalmeDor.CommunityModule
             if ((p_dtbSource != null) && (p_dtbSource.Rows.Count != 0))
             {
                 GraphPane graphPane = this.m_objView.m_zedGraph.GraphPane;
-                graphPane.Title = "社区人口金字塔";
-                graphPane.XAxis.Title = "人口百分比";
-                graphPane.XAxis.IsZeroLine = true;
-                graphPane.YAxis.Title = "年龄段";
+                graphPane.Title.Text = "社区人口金字塔";
+                graphPane.XAxis.Title.Text = "人口百分比";
+                graphPane.XAxis.MajorGrid.IsZeroLine = true;
+                graphPane.YAxis.Title.Text = "年龄段";
                 graphPane.YAxis.CrossAuto = true;
-                graphPane.YAxis.IsTicsBetweenLabels = true;
+                graphPane.YAxis.MajorTic.IsBetweenLabels = true;
                 graphPane.YAxis.Type = AxisType.Ordinal;
                 graphPane.Legend.Position = LegendPos.InsideTopRight;
                 // BarBase.Y lays the bars horizontally along the age axis. Overlay draws both
                 // series at the same age position, and they stay apart because one side is
                 // negative and the other positive.
-                graphPane.BarBase = BarBase.Y;
-                graphPane.BarType = BarType.Overlay;
+                graphPane.BarSettings.Base = BarBase.Y;
+                graphPane.BarSettings.Type = BarType.Overlay;
                 string[] textLabels = new string[] { "0～4", "5～9", "10～14", "15～19", "20～24", "25～29", "30～34", "35～39", "40～44", "45～49", "50～54", "55～59", "60～64", "65～69", "70～74", "75～79", "80～84", "85～89", "90～94", "95～99" };
                 int index = 0;
                 // There are twenty slots, one per five-year band in textLabels. A source with more
@@ -130,16 +130,16 @@ namespace jalmeDor.CommunityModule
                 item.Bar.Fill = new Fill(Color.Blue, Color.White, Color.Blue, 90f);
                 BarItem item2 = graphPane.AddBar("女", y, null, Color.Green);
                 item2.Bar.Fill = new Fill(Color.Green, Color.White, Color.Green, 90f);
-                graphPane.YAxis.IsTicsBetweenLabels = true;
-                graphPane.YAxis.TextLabels = textLabels;
+                graphPane.YAxis.MajorTic.IsBetweenLabels = true;
+                graphPane.YAxis.Scale.TextLabels = textLabels;
                 // The axis type is set again after the bars are added. The Text type set here is
                 // the one in effect, so the Y axis shows textLabels, one per bar position.
                 graphPane.YAxis.Type = AxisType.Text;
-                graphPane.AxisFill = new Fill(Color.White, Color.FromArgb(0xff, 0xff, 0xa6), 90f);
-                graphPane.PaneFill = new Fill(Color.FromArgb(250, 250, 0xff));
+                graphPane.Chart.Fill = new Fill(Color.White, Color.FromArgb(0xff, 0xff, 0xa6), 90f);
+                graphPane.Fill = new Fill(Color.FromArgb(250, 250, 0xff));
                 // AxisChange recomputes the axis ranges from the bars just added. Without it the
                 // scale keeps its earlier range.
-                graphPane.AxisChange(Graphics.FromImage(graphPane.Image));
+                graphPane.AxisChange(Graphics.FromImage(graphPane.GetImage()));
                 this.m_objView.m_zedGraph.Visible = true;
             }
         }

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.String;
 
 
 namespace jalmeDor.CommunityModule

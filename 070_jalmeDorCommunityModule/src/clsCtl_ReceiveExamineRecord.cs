@@ -4,7 +4,6 @@ using jalmeDor.CommunitySystemVO;
 using System.Windows.Forms;
 using System;
 using System.Data;
-using jalmeDor.CommunityDcl;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 

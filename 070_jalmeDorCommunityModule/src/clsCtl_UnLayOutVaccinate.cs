@@ -5,8 +5,6 @@ using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Gui;
 using System.Windows.Forms;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Gui.DataCheck;
-using jalmeDor.Base.Sys;
 using jalmeDor.Base.Global;
 namespace jalmeDor.CommunityModule
 {

@@ -1,11 +1,8 @@
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Control;
 
 using System.Windows.Forms;
-using jalmeDor.Base.Sys;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Gui.DataCheck;
 
 namespace jalmeDor.CommunityModule
 {

@@ -3,7 +3,7 @@ namespace jalmeDor.CommunityModule
     using jalmeDor;
     using jalmeDor.Base.Gui;
     using jalmeDor.Base.ObjectGenerator;
-    using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+    using CommunityModule_HealthRecordSVC_IWcf;
     using jalmeDor.CommunitySystemVO;
 
     /// <summary>

@@ -3,8 +3,8 @@ namespace jalmeDor.CommunityModule
     using jalmeDor;
     using jalmeDor.Base.Gui;
     using jalmeDor.Base.ObjectGenerator;
-    using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
-    using jalmeDor.CommunitySystem_ServIWcf;
+    using CommunityModule_HealthRecordSVC_IWcf;
+    using CommunitySystem_ServIWcf;
     using jalmeDor.CommunitySystemVO;
     using System.Data;
 

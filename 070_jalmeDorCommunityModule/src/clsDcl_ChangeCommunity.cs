@@ -3,7 +3,7 @@ namespace jalmeDor.CommunityModule
     using jalmeDor;
     using jalmeDor.Base.Gui;
     using jalmeDor.Base.ObjectGenerator;
-    using jalmeDor.CommunitySystem_ServIWcf;
+    using CommunitySystem_ServIWcf;
     using jalmeDor.CommunitySystemVO;
 
     /// <summary>

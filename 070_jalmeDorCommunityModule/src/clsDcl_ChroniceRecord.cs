@@ -3,7 +3,7 @@ namespace jalmeDor.CommunityModule
     using jalmeDor;
     using jalmeDor.Base.Gui;
     using jalmeDor.Base.ObjectGenerator;
-    using jalmeDor.CommunityModule_ChronicDiseasesServer_IWcf;
+    using CommunityModule_ChronicDiseasesServer_IWcf;
     using jalmeDor.CommunitySystemVO;
 
     /// <summary>

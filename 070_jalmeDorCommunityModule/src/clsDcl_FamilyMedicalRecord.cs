@@ -3,7 +3,6 @@ using System;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.HISPlatform.SystemManager.Login;
 
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;

@@ -1,6 +1,6 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 
 namespace jalmeDor.CommunityModule
 {

@@ -1,14 +1,13 @@
 using System;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.CommunityModule_MCHServerIWcf;
-using jalmeDor.Base.HISPlatform.SystemManager.Login;
-using jalmeDor.CommunitySystem_ServIWcf;
-using jalmeDor.CommunityModule_CheckSchemeServer;
+using CommunityModule_MCHServerIWcf;
+using CommunitySystem_ServIWcf;
+using CommunityModule_CheckSchemeServer;
 
 namespace jalmeDor.CommunityModule
 {

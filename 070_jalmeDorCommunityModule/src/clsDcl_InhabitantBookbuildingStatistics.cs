@@ -1,9 +1,8 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 using System.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.HISPlatform.SystemManager.Login;
 
 namespace jalmeDor.CommunityModule
 {

@@ -1,5 +1,5 @@
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;
 

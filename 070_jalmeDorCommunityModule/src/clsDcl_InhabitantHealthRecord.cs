@@ -831,9 +831,9 @@ namespace jalmeDor.CommunityModule
         {
             long res = 0;
             CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ objService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            // dtbIsExist is handed to the service as an out argument. Any table the caller passes
+            // dtbIsExist is handed to the service by ref. Any table the caller passes
             // in is replaced by the service's result.
-            res = objService.m_lngGetIdCard(objPrincipal, p_strIdCard, out dtbIsExist);
+            res = objService.m_lngGetIdCard(objPrincipal, p_strIdCard, ref dtbIsExist);
             return res;
         }
 

@@ -2,7 +2,6 @@ using jalmeDor;
 using jalmeDor.CommunitySystemVO;
 using CommunityModule_HealthRecordSVC_IWcf;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunitySystemGui;
 
 namespace jalmeDor.CommunityModule
 {

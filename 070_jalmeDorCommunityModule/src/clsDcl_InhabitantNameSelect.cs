@@ -11,7 +11,7 @@ namespace jalmeDor.CommunityModule
         {
             long lngRes = 0;
             CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyHealthRecordsSVC objClass = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyHealthRecordsSVC>();
-            lngRes = objClass.m_lngGetMembersByNameOrCode(objPrincipal, p_strNameOrId, out p_dtbInhabitantRecords);
+            lngRes = objClass.m_lngGetMembersByNameOrCode(objPrincipal, p_strNameOrId, ref p_dtbInhabitantRecords);
             return lngRes;
         }
 

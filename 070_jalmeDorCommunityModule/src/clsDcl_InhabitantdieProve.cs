@@ -1,13 +1,12 @@
 using System;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
 using System.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.HISPlatform.SystemManager.Login;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityModule_MCHServerIWcf;
-using jalmeDor.CommunitySystem_ServIWcf;
+using CommunityModule_MCHServerIWcf;
+using CommunitySystem_ServIWcf;
 
 namespace jalmeDor.CommunityModule
 {

@@ -4,7 +4,6 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using CommunitySystem_ServIWcf;
-using jalmeDor.emr.IWcf;
 using jalmeDor.Base.Global.Info;
 namespace jalmeDor.CommunityModule
 {

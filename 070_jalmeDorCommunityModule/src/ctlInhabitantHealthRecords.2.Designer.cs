@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using jalmeDor.Base.Global.Info;
-using jalmeDor.MCH.HealthCheck;
 using jalmeDor.Base.Global.Data;
-using Pub.Utility;
 
 namespace jalmeDor.CommunityModule
 {

@@ -7,11 +7,6 @@ using jalmeDor.Ehr.Control;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunityModule;
 using com.obsania.Utility;
-using com.obsania.GUI_Base;
-using com.obsania.CSPublicDatabase;
-using com.obsania.GUI_CSQuery;
-using zhCN;
-using PublicInterface;
 
 namespace jalmeDor.CommunityModule
 {

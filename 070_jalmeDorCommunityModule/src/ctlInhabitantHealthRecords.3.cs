@@ -7,14 +7,9 @@ using System.Windows.Forms;
 
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using DataWindow;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Tool;
-using jalmeDor.Base.DataAccess;
-using jalmeDor.Base.Gui.Extend.various;
-using jalmeDor.Emr.IWcf;
 
 namespace jalmeDor.CommunityModule
 {

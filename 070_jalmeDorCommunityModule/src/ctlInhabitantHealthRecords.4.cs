@@ -4,21 +4,14 @@ using System.Data;
 using System.Windows.Forms;
 
 using jalmeDor;
-using jalmeDor.CommunityModule.uiInhabitantHealthRecords;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunitySystemBusiness;
-using jalmeDor.CommunitySystemBusiness.DictionaryServicesReference;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.IWcf;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Base.ValueObject;
-using PublicControl.Plugin;
-using DataModule.Utility;
-using DictionaryServices.Client;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 namespace jalmeDor.CommunityModule

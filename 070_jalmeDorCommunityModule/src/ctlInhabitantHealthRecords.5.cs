@@ -3,12 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemComponent;
-using jalmeDor.SystemClient;
-using jalmeDor.ValueObject;
-using jalmeDor.SystemComponent;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Component;
 
 namespace jalmeDor.CommunityModule
 {

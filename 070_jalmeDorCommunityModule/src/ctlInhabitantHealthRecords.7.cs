@@ -3,19 +3,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.InhabitantManage;
 using System.Drawing.Drawing2D;
 using jalmeDor.CommunityModule.Properties;
-using Emr.ValueObject;
-using jalmeDor.Common;
-using Base.ValueObject.Payment;
-using Base.ValueObject;
-using jalmeDor.Emr.IWcf.Inhabitant;
-using Base.Client;
-using jwzlClass;
-using Base.Control;
-using Base.Gui.Util;
-using Ehr.Service.Base;
 
 namespace jalmeDor.CommunityModule
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using jalmeDor.Ehr.Control;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunitySystem.Interface;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.CommunitySystemVO;

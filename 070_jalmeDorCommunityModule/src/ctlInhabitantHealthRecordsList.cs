@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
 using System.Drawing.Printing;
-using jalmeDor.PatientReport;
 namespace jalmeDor.CommunityModule
 {
     public partial class ctlInhabitantHealthRecordsList : ctlCSBaseControl, IWorkItem

@@ -5,8 +5,6 @@ using System.Drawing;
 
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityModule.ChronicDiseases;
-using jalmeDor.CommunityModule.ChronicDiseases.Gui;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Control;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using jalmeDor.CommunityModule.BSComm;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Ehr.Control;

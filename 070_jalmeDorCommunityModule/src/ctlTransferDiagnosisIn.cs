@@ -7,7 +7,6 @@ using jalmeDor;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.PrintTool.Pub.Gui.ctlBaseControl;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ehr.Base.Gui;
 using jalmeDor.Ehr.Control;

@@ -1,11 +1,8 @@
 using System.Data;
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.Base.Sys.VO;
 using jalmeDor.Base.Gui;
 using System.Windows.Forms;
-using jalmeDor.Base.Gui.DataCheck;
-using jalmeDor.Base.Gui.Control;
 using jalmeDor.CommunityModule.Domain;
 namespace jalmeDor.CommunityModule
 {

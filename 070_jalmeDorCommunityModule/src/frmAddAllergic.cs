@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using jalmeDor.CommunityModule.Controller.HealthRecord;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ValueObject;
@@ -229,7 +228,7 @@ namespace jalmeDor.CommunityModule
             // Stock phrases are keyed by hjalriria, the user's department and this form's Name.
             // This must run before the control walk below, because filling each combo box reads
             // m_cboValueArr.
-            m_objDomain.m_lngGetAllItemByTypeId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,m_objcurrentUser.m_strDepartmentID,this.Name, ref m_cboValueArr);
+            m_objDomain.m_lngGetAllItemByTypeId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,m_objcurrentUser.m_strDepartmentID,this.Name, out m_cboValueArr);
             m_mthSetRichTemplateInContainer(this);
         }
 

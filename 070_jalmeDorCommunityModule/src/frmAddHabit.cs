@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Domain;
-using jalmeDor.Base.Gui.Service;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.PatientReport.Gui.Domain;
-using jalmeDor.Base.PatientReport.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.CommunitySystem;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Emr;
-using jalmeDor.Emr.WCF.Client;
 
 
 namespace jalmeDor.CommunityModule
@@ -268,7 +263,7 @@ namespace jalmeDor.CommunityModule
         private void frmAddHabit_Load(object sender, EventArgs e)
         {
             //1.获取当前界面所有下拉菜单的值。
-            m_objDomain.m_lngGetAllItemByTypeId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, m_objcurrentUser.m_strDepartmentID,this.Name, ref m_cboValueArr);
+            m_objDomain.m_lngGetAllItemByTypeId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, m_objcurrentUser.m_strDepartmentID,this.Name, out m_cboValueArr);
             //2.绑定到指定的combobox其他菜单项。
             this.m_mthSetRichTemplateInContainer(this);
         }

@@ -8,18 +8,11 @@ using System.Windows.Forms;
 using jalmeDor;
 using System.Drawing.Drawing2D;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.jalmedorDomanLogic;
-using MilaRex.DSSqlHelper;
-using jalmeDor.clsJalmedorCommon;
-using MilaRex.Core;
-using MilaRex.Service;
 using jalmeDor;
 using System.Xml.Serialization;
 using jalmeDor;
 using jalmeDor.Ehr.Control;
-using MilaRex.Service;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemVO.Common;
 
 namespace jalmeDor.CommunityModule
 {

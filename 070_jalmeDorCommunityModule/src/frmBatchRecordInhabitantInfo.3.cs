@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 using ControlLibrary;
-using jalmeDor.Base.BusinessFacade.Gui;
 
 namespace jalmeDor.CommunityModule            //居民批量录入基本信息
 {

@@ -342,7 +342,7 @@ namespace jalmeDor.CommunityModule
 
         private void frmBloodHistoryRecord_Load(object sender, EventArgs e)
         {
-            this.m_objDomain.m_lngGetAllItemByTypeId(Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.m_objcurrentUser.m_strDepartmentID, this.Name, ref this.m_cboValueArr);
+            this.m_objDomain.m_lngGetAllItemByTypeId(Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.m_objcurrentUser.m_strDepartmentID, this.Name, out this.m_cboValueArr);
             this.m_mthSetRichTemplateInContainer(this);
             // Mode 1 turns the third column and the remark label into "place". The address box
             // takes the hidden remark box's position and starts with the hjalriria name. Any other

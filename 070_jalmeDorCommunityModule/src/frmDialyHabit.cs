@@ -4,11 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityModule.VO;
-using jalmeDor.Base.PatientReport.Gui;
 
 
-using jalmeDor.CommunityModule.VO.CKD;
 namespace jalmeDor.CommunityModule
 {
     #region 【代码说明】

@@ -9,8 +9,6 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 
 using jalmeDor.CommunityModule;
-using jalmeDor.Base.Gui.Authorize;
-using jalmeDor.Base.Control.ProgressBar;
 using jalmeDor.CommunitySystemVO;
 #endregion
 namespace jalmeDor.CommunityModule

@@ -4,9 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Pub.CustomForm.Gui;
-using Emr.ValueObject;
-using jalmeDor.Base.Global.Info.Common;
 using jalmeDor.CommunitySystemVO;
 
 namespace jalmeDor.CommunityModule

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemBLL;
 using jalmeDor.Base.Global.Data;
 using jalmeDor;
 namespace jalmeDor.CommunityModule

@@ -9,7 +9,6 @@ using jalmeDor;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global;
-using jalmeDor.CommunityModule.HealthRecord;
 
 namespace jalmeDor.CommunityModule
 {

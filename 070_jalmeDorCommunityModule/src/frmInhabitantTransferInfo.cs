@@ -3,15 +3,10 @@ using System.Windows.Forms;
 
 using jalmeDor;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.Emr.IWcf;
 
 using System.Drawing;
 
-using jalmeDorData_CS;
 using System.Collections.Generic;
-using jalmeDor.Base.PatientReport.Gui;
-using Ehr.Control;
-using Base.Global.Data;
 
 namespace jalmeDor.CommunityModule
 {

@@ -6,26 +6,12 @@ using System.Drawing.Printing;
 using System.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ehr.Control;
-using jalmeDor.ObjectGenerator;
-using jalmeDor.DictServer.Gui;
-using jalmeDor.Base.Gui.Util;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystemVO.chronicDisease;
-using jalmeDor.CommunitySystemIBLL;
-using jalmeDor.CommunitySystemIBLL.chronicDisease;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.CommunityModule.chronicDisease.Localization;
-using jalmeDor.Base.Gui.Controls;
-using jalmeDor.Base.Gui.Report;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.CommunityModule.GUI.mch;
 using System.Collections.Generic;
-using IWCF.Kbai.Base.ValueObject;
-using jalmeDor.CommunitySystemVO.chronicDisease.JM;
-using jalmeDor.Base.Global.Print;
 using System.Collections.Generic ;
-using Emr.ValueObject ;
 namespace jalmeDor.CommunityModule
 {
     public partial class frmMainUseMedicine : frmMDI_Child_Base

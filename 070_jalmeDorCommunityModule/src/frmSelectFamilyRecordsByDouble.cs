@@ -6,14 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using Base.Control;
-using Base.Util.EntityControl;
-using Base.ValueObject;
-using Base.Class;
-using Base.Public;
-using Base.Service;
-using jalmeDor.jalmeDor.Base.ValueObject;
-using jalmeDor.Emr.IWcf;
 
 namespace jalmeDor.CommunityModule
 {

@@ -5,13 +5,7 @@ using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.BaseGlobal.Data;
-using jalmeDor.BaseGlobal.Info;
-using jalmeDor.Emr.ValueObject.EmrMPI;
-using jalmeDor.Base.ObjectGenerator.Info;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.PatientReport.Gui;
-using jalmeDor.BaseGlobal.Data.BusinessRule;
 
 namespace jalmeDor.CommunityModule
 {

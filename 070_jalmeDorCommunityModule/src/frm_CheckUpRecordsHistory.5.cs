@@ -4,7 +4,6 @@ namespace jalmeDor.CommunityModule
     using jalmeDor.Base.Control;
     using jalmeDor.Base.Gui;
     using jalmeDor.Ehr.Control;
-    using jalmeDor.Emr.IWcf;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -4,10 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using Emr.ValueObject;
-using jalmeDor.Global.Data;
-using jalmeDor.Global.Info;
-using jalmeDor.Control;
 
 namespace jalmeDor.CommunityModule
 {

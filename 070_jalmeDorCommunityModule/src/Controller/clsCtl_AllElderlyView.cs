@@ -5,21 +5,15 @@ using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.PatientReport.Gui;
-using jalmeDor.Base.Gui.Enum;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunityModule.Viewer;
-using jalmeDor.Util.FormControlsConvert.Common;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommonForm.Transfer;
-using jalmeDor.Util.FormControlsConvert;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Base.Global.Data;
 
 using jalmeDor.CommunityModule.Domain;
 using jalmeDor.Base.ValueObject;
 using System.Drawing.Printing;
-using jalmeDor.Base.User;
 
 
 namespace jalmeDor.CommunityModule.Controller

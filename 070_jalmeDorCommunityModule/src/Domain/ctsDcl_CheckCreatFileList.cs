@@ -1,7 +1,6 @@
 using System.Data;
 
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule.HealthRecord;
 using jalmeDor.CommunitySystem;
 
 namespace jalmeDor.CommunityModule.Domain

@@ -7,8 +7,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Emr.IWcf;
-using jalmeDor.CommunityModule.DictServer;
 
 namespace jalmeDor.CommunityModule.Viewer
 {
