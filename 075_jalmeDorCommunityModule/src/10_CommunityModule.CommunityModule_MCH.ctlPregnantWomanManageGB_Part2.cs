@@ -4,24 +4,16 @@ using System.Windows.Forms;
 using jalmeDor;
 
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Global.Constants;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.ErrorProvider;
-using jalmeDor.Base.Global.Log;
-using jalmeDor.Base.Global.Message;
-using jalmeDor.Base.Global.Tool;
 
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Emr.IWcf;
 
 using jalmeDor.CommunitySystem;
 
-using jalmeDor.Data;
 using jalmeDor.CommunitySystemVO;
 
-using jalmeDor.DataWindow;
 
 
 namespace jalmeDor.CommunityModule

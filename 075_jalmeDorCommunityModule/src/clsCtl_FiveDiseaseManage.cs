@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Manage;
 using jalmeDor.Base.Global;
 
 namespace jalmeDor.CommunityModule

@@ -3,7 +3,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Manage;
 using jalmeDor.Base.Global;
 
 namespace jalmeDor.CommunityModule

@@ -10,10 +10,7 @@ using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.CommunitySystem;
-using jalmeDor.DataAccess;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Data.WorkQueue;
-using jalmeDor.Ehr.IWCF;
 #endregion
 namespace jalmeDor.CommunityModule 
 {

@@ -1,10 +1,9 @@
 using System.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.CommunityModule_MCHServerIWcf;
+using CommunityModule_MCHServerIWcf;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunitySystem_ServIWcf;
+using CommunitySystem_ServIWcf;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.ControlPublicRes;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 

@@ -2,9 +2,9 @@ using System.Data;
 using jalmeDor;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.CommunityModule.CommunityModule_MCHServerIWcf;
-using jalmeDor.CommunitySystem.CommunitySystem_ServIWcf;
-using jalmeDor.CommunityModule.CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_HealthRecordSVC_IWcf;
+using CommunityModule_MCHServerIWcf;
+using CommunitySystem_ServIWcf;
 
 namespace jalmeDor.CommunityModule
 {

@@ -1,6 +1,6 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
-using CommunitySystemVO;
+using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ObjectGenerator;
 using System.Data;
 using jalmeDor.Base.Global.Info;

@@ -5,16 +5,13 @@ using System.Data;
 using jalmeDor;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.SqlDrive.Common;
 
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Ultility;
 using jalmeDor.Base.Control;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Exceptions;
 
 namespace jalmeDor.CommunityModule
 {

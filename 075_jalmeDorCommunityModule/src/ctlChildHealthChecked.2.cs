@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using jalmeDor;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunitySystemCommunicationFactory;
-using jalmeDor.CommunitySystemMagneticCard;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Info;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunityControls;
 
 namespace jalmeDor.CommunityModule
 {

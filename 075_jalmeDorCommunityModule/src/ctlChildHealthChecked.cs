@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.Emr.Core.BLL;
-using jalmeDor.Emr.Core.BLL.WCF;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 

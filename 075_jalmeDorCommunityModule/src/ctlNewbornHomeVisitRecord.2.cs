@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.Base.Security;
 
 
 namespace jalmeDor.CommunityModule

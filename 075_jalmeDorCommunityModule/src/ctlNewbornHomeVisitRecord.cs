@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using jalmeDor;
 using jalmeDor.CommunitySystem;
-using Base.Component;
-using Base.Biz;
 using jalmeDor.Base.Control;
 namespace jalmeDor.CommunityModule
 {

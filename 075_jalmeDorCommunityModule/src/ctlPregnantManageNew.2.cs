@@ -6,8 +6,6 @@ using jalmeDor.CommunitySystemVO;
 using jalmeDor.Ehr.Control;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Control;
-using CommunityModule_HealthRecord.BusinessControler;
-using CommunityModule_HealthRecord;
 
 
 namespace jalmeDor.CommunityModule

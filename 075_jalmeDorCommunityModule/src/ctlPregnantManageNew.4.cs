@@ -7,10 +7,9 @@ namespace jalmeDor.CommunityModule
     using System.Windows.Forms;
     using jalmeDor;
     using jalmeDor.CommunitySystem;
-    using DataWindow;
+    using Sybase.DataWindow;
     using ZedGraph;
     using System.Drawing.Drawing2D;
-    using jalmeDor.HealthRecord;
 
     #endregion
     partial class ctlPregnantManageNew

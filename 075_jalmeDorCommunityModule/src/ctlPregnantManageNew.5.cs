@@ -4,14 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using jalmeDor;
-using jalmeDor.CommunitySystem.DataSys.Dao;
-using jalmeDor.CommunitySystem.EntObj;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunityModule.BL;
-using jalmeDor.CommunitySDC;
-using jalmeDor.CommunitySystem.BLL;
-using jalmeDor.CommunitySystem.DataSys.BLL;
-using DataWindow;
+using Sybase.DataWindow;
 namespace jalmeDor.CommunityModule
 {   
     public partial class ctlPregnantManageNew : ctlCSBaseControl,IWorkItem

@@ -8,17 +8,12 @@ using jalmeDor.Base.Gui;
 using System.ServiceModel;
 using jalmeDor.Ehr.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using CommunityModule.ServiceReference1;
-using DataWindow;
-using CommunityModule_Controls;
+using Sybase.DataWindow;
 using jalmeDor.Base.Global.Info;
 using ZedGraph;
 using System.Drawing.Imaging;
 using System.Drawing;
 using jalmeDor.Base.Control;
-using jalmeDor.Mch.IWcf;
-using jalmeDor.Ehr.Control.txtListView;
-using jalmeDor.CommunityModule.ServiceReference1;
 
 namespace jalmeDor.CommunityModule
 {

@@ -77,7 +77,6 @@ namespace jalmeDor.CommunityModule
 
         private infPrintTool objPrintTool;
 
-        private IContainer components = null;
 
         private Panel panel13;
         internal TextBox m_txtInhabitantID;

@@ -4,14 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using jalmeDor;
-using jalmeDor.Emr.IWcf;
 
 using jalmeDor.CommunitySystem;
 
-using jalmeDor.CommunityModule.jalmeDorData;
 using jalmeDor.CommunitySystemVO;
-using jalmeDor.Base.IWcf;
-using jalmeDor.CommunityModule.CommunityModule_HealthRecord;
 
 namespace jalmeDor.CommunityModule
 {

@@ -1,5 +1,4 @@
 using jalmeDor.CommunityModule;
-using jalmeDor.ShareFunction;
 using System;
 using System.Windows.Forms;
 namespace jalmeDor.CommunityModule

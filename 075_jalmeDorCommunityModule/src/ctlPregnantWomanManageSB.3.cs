@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using jalmeDor.CommunityModule.CommunityQuery;
-using jalmeDor.ClientIWcf;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;

@@ -7,7 +7,6 @@ using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Control.Controls;
 
 
 namespace jalmeDor.CommunityModule

@@ -1,13 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using jalmeDor.CommunityModule.BusinessController;
-using jalmeDor.CommunityModule.BusinessController.MCH;
-using jalmeDor.CommunityModule.Controls;
-using jalmeDor.CommunityModuleVO.Constant;
-using jalmeDor.Emr.IWcf.CommunityModule.MCH;
-using jalmeDor.Emr.WcfClient.CommunityModule.MCH;
-using CommunityModuleDefaultValue = jalmeDor.CommunityModule.BusinessController.CommunityModuleDefaultValue;
 using jalmeDor.Base.Global.Info;
 using System.Text.RegularExpressions;
 

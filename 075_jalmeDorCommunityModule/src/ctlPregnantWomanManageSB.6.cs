@@ -9,13 +9,9 @@ using System.Windows.Forms;
 using jalmeDor.CommunitySystem;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Base.ValueObject;
-using ucAnamnesisHistory;
-using ucPhysicalExaminationHistory;
-using ucAuxiliaryInspectionResult;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
-using ShareControl.CommonClass;
 
 namespace jalmeDor.CommunityModule
 {

@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
-using jalmeDor.Base.Control.InfraCruatureControls;
-using jalmeDor.Base.Global.Data.Access;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Object.DataAccessObject.Infrastructure.InhabitantDao;
-using jalmeDor.Base.Object.DataTransferObject.Infrastructure.Inhabitant;
-using jalmeDor.Base.Object.ValueObject.Infrastructure.Inhabitant;
 using jalmeDor.CommunitySystem;
-using jalmeDor.CommunitySystemDAO;
 using jalmeDor.CommunitySystemVO;
 using jalmeDor.Ehr.Control;
-using jalmeDor.Ehr.IWcf;
 
 namespace jalmeDor.CommunityModule
 {

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using jalmeDor;
 using jalmeDor.CommunitySystem;
-using DataWindow;
-using DataWindow.Function;
+using Sybase.DataWindow;
 using jalmeDor.Base.Control;
 using jalmeDor.Ehr.Control;
 using ZedGraph;
-using jalmeDor.Emr.IWcf;
 
 namespace jalmeDor.CommunityModule
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Gui.Util;
 
 namespace jalmeDor.CommunityModule
 {

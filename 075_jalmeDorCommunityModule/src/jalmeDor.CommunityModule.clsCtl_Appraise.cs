@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using jalmeDor.CommunitySystemUiSvc.DclBase.ClassBase;
 using jalmeDor.CommunitySystemVO;
 
 namespace jalmeDor.CommunityModule

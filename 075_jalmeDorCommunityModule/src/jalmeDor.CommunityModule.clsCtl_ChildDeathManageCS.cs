@@ -1,5 +1,4 @@
 using System;
-using jalmeDor.CommunitySystemUiSvc.DclBase.ClassBase;
 using jalmeDor.CommunitySystemVO;
 using System.Data;
 using System.Windows.Forms;

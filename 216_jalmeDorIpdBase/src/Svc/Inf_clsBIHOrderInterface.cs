@@ -51,5 +51,20 @@ namespace jalmeDor.Ipd.Base.Svc
         /// 未执行医嘱的条数和明细
         /// </summary>
         long m_lngGetNotExecuteOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out int p_intCount, out DataTable p_dtbResult, string p_strHjalririaID);
+
+        /// <summary>
+        /// 未停止医嘱的条数 (医嘱录入：出院/转科前检查)
+        /// </summary>
+        long m_lngGetNotStopOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out int p_intCount, string p_strHjalririaID);
+
+        /// <summary>
+        /// 重排病人医嘱序号
+        /// </summary>
+        long m_lngReSortOrderNO(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHjalririaID);
+
+        /// <summary>
+        /// 停止并审核病人的全部医嘱 (经办人ID、经办人)
+        /// </summary>
+        long m_lngStopANDAuditingOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHandlersID, string p_strHandlers, string p_strHjalririaID);
     }
 }

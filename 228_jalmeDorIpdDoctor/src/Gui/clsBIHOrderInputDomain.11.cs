@@ -15,13 +15,12 @@ namespace jalmeDor.Ipd.Doctor.Gui
     /// Controller for the inpatient order-entry form. Most methods create a data-layer object, make
     /// one call, dispose it and return the data layer's long result unchanged.
     /// </summary>
-    public class clsBIHOrderInputDomain : jalmeDor.Base.Gui.clsDomainController_Base
+    public partial class clsBIHOrderInputDomain : jalmeDor.Base.Gui.clsDomainController_Base
     {
         /// <summary>
         /// The methods that read the patient, the login or the order grid all go through this form,
         /// so it must be set before they are called.
         /// </summary>
-        frmBIHOrderInput m_frmInput;
         #region 入院开医嘱调用后台业务处理类函数
         internal long m_lngGetOutOrder(ArrayList arrOutOrder, out clsBIHOrder[] p_objVOArr)
         {

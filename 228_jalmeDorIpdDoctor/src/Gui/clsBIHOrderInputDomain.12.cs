@@ -3,7 +3,6 @@ using System.Data;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Doctor.Svc;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Ipd.Doctor.Gui.UI.BIH医嘱.医嘱开立.药品;
 
 namespace jalmeDor.Ipd.Doctor.Gui
 {
@@ -14,7 +13,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
     /// 注意：本类在使用过程中不使用事务，
     /// DataSetHelper的属性和方法都没有加事务直接执行的，
     /// </summary>
-    public partial class clsBIHOrderInputDomain : Base.Gui.clsDomainController_Base
+    public partial class clsBIHOrderInputDomain : jalmeDor.Base.Gui.clsDomainController_Base
     {
         public class clsOtherBillInfo
         {

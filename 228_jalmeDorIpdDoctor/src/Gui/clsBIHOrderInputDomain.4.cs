@@ -13,17 +13,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
     /// Controller for the order input screen. It holds the input window and the object that talks
     /// to the server, and here it fills grid rows.
     /// </summary>
-    public class clsBIHOrderInputDomain : jalmeDor.Base.Gui.clsDomainController_Base
+    public partial class clsBIHOrderInputDomain : jalmeDor.Base.Gui.clsDomainController_Base
     {
         #region 内部变量
-        /// <summary>
-        /// 医嘱输入：窗口
-        /// </summary>
-        private frmBIHOrderInput m_frmInput;
-        /// <summary>
-        /// 医嘱输入：处理与服务端交互
-        /// </summary>
-        private clsDcl_InputOrder m_objInputOrder;
 
 
  

@@ -174,9 +174,9 @@ namespace jalmeDor.Ipd.Doctor.Gui {
                             clsBSEUsageType u = m_objViewer.m_objOrderDetail.GetUsageVoByUsageID(p_objGroupOrder.m_strDosetypeID);
                             // The rules apply in order: the two hjalriria-specific checks first,
                             // then m_intAttachType. Only the first matching branch sets the count.
-                            if (Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.quarefen && u.m_intPUTMED_INT == 1) {
+                            if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.quarefen && u.m_intPUTMED_INT == 1) {
                                 p_objGroupOrder.m_intATTACHTIMES_INT = 0;
-                            } else if (Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.valdelor && isdoctor == 1) {
+                            } else if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.valdelor && isdoctor == 1) {
                                 p_objGroupOrder.m_intATTACHTIMES_INT = p_objGroupOrder.m_intFreqTime;
                             } else {
                                 if (m_objViewer.m_intAttachType == 0) {

@@ -23,7 +23,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         }
 
         // 设置病种分类GUI
-        public override void Set_GUI_Apperance(Base.Gui.frmMDI_Child_Base frmMDI_Child_Base_in)
+        public override void Set_GUI_Apperance(jalmeDor.Base.Gui.frmMDI_Child_Base frmMDI_Child_Base_in)
         {
             base.Set_GUI_Apperance(frmMDI_Child_Base_in);
             // Throws InvalidCastException if any other child form is passed.

@@ -84,7 +84,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         /// <param name="p_dtnStorageName">药房名称存储</param>
         private void m_mthFillListView(Dictionary<int, List<string>> p_dtnConfig,Dictionary<string,string> p_dtnStorageName)
         {
-            Control.ControlCollection cllControls = m_objViewer.m_pnlLsv.Controls;
+            System.Windows.Forms.Control.ControlCollection cllControls = m_objViewer.m_pnlLsv.Controls;
             ListViewItem[] objItems = null;
             List<string> lstStorageId = null;
             string strId = string.Empty;
@@ -113,7 +113,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             // wraps within 10 to 15. For example, seven items in all get 10, 11, 12, 13, 14, 15,
             // 10.
             intImageIndex = 10;//图片索引从10开始，到15
-            foreach (Control ctlCol in cllControls)
+            foreach (System.Windows.Forms.Control ctlCol in cllControls)
             {
                 if (ctlCol is ListView)
                 {

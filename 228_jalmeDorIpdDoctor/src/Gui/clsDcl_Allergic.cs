@@ -24,9 +24,9 @@ namespace jalmeDor.Ipd.Doctor.Gui {
             Svc.Inf_clsBIHOrderServiceNoTransation_Svc objBIHOrderSvc = null;
             try {
                 // A proxy is created per call; none is kept on the instance between calls.
-                objBIHOrderSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderServiceNoTransation_Svc>();
+                objBIHOrderSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderServiceNoTransation_Svc>();
                 lngRes = objBIHOrderSvc.m_lngGetAllergicInfo(objPrincipal,
-                    p_strPatientID, out p_objAllergicVOArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    p_strPatientID, out p_objAllergicVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception exqd){
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
@@ -51,8 +51,8 @@ namespace jalmeDor.Ipd.Doctor.Gui {
 
             Svc.Inf_clsBIHOrderServiceNoTransation_Svc objBIHOrderSvc = null;
             try {
-                objBIHOrderSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderServiceNoTransation_Svc>();
-                lngRes = objBIHOrderSvc.m_lngGetMedicineInfo(objPrincipal,p_strFindCondition, out p_objMedicineVOArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objBIHOrderSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderServiceNoTransation_Svc>();
+                lngRes = objBIHOrderSvc.m_lngGetMedicineInfo(objPrincipal,p_strFindCondition, out p_objMedicineVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
            catch (Exception exqd){
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
@@ -78,8 +78,8 @@ namespace jalmeDor.Ipd.Doctor.Gui {
 
             Svc.Inf_clsBIHOrderServiceNoTransation_Svc objBIHOrderSvc = null;
             try {
-                objBIHOrderSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderServiceNoTransation_Svc>();
-                lngRes = objBIHOrderSvc.m_lngGetMedicineInfoByOrderID(objPrincipal,p_strOrderID, out p_objMedicineVO, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objBIHOrderSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderServiceNoTransation_Svc>();
+                lngRes = objBIHOrderSvc.m_lngGetMedicineInfoByOrderID(objPrincipal,p_strOrderID, out p_objMedicineVO, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
            catch (Exception exqd){
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
@@ -104,9 +104,9 @@ namespace jalmeDor.Ipd.Doctor.Gui {
             // use the NoTransation one.
             Svc.Inf_clsBIHOrderService objBIHOrderSvc = null;
             try {
-                objBIHOrderSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderService>();
+                objBIHOrderSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderService>();
                 lngRes = objBIHOrderSvc.m_lngSaveAllergicInfo(objPrincipal,
-                    p_objAllergicVO, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    p_objAllergicVO, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
            catch (Exception exqd){
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
@@ -132,9 +132,9 @@ namespace jalmeDor.Ipd.Doctor.Gui {
 
             Svc.Inf_clsBIHOrderService objBIHOrderSvc = null;
             try {
-                objBIHOrderSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderService>();
+                objBIHOrderSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Svc.Inf_clsBIHOrderService>();
                 lngRes = objBIHOrderSvc.m_lngDelAllergicInfo(objPrincipal,
-                    p_strPatientID, p_dtmCreateDate, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    p_strPatientID, p_dtmCreateDate, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception exqd) {
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();

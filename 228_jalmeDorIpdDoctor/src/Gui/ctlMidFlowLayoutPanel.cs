@@ -15,8 +15,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
             int contralWidths = 0;
             if (this.Controls.Count > 0)
             {
-                Control firstControl = null;
-                foreach (Control control in this.Controls)
+                System.Windows.Forms.Control firstControl = null;
+                foreach (System.Windows.Forms.Control control in this.Controls)
                 {
                     if (control.Visible)
                     {

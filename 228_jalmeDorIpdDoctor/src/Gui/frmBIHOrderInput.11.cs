@@ -179,7 +179,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     #region 临床路径停嘱调用
 
 
-                    Ums.clsClinicalPath clsCP = new Ums.clsClinicalPath();
+                    jalmeDor.Ums.Interface.clsClinicalPath clsCP = new jalmeDor.Ums.Interface.clsClinicalPath();
                     string resultHXStopOrder = clsCP.m_LoaderStopOrderFrm(base.LoginInfo.m_strEmpID,
                         this.m_ctlPatient.m_objPatient.m_strRegisterID,
                         this.m_ctlPatient.m_objPatient.m_intInTimes.ToString(),

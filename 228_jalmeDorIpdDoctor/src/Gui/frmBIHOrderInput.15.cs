@@ -9,12 +9,12 @@ using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.Patient.Gui;
-using Base.ValueObject;
+using jalmeDor.Base.ValueObject;
 using System.Collections.Generic;
 using System.Linq;
 using jalmeDor.Ums.Interface;
-using Ins.ValueObject;
-using Ins.Interface;
+using jalmeDor.Ins.ValueObject;
+using jalmeDor.Ins.Interface;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.Ipd.Doctor.Gui

@@ -18,7 +18,6 @@ using System.Data;
 using jalmeDor.Opd.ValueObject;
 using System.Reflection;
 using jalmeDor.Lis.ValueObject;
-using jalmeDor.Cp.Opr.Gui;
 
 namespace jalmeDor.Ipd.Doctor.Gui
 {

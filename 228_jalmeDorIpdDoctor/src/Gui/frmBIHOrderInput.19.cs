@@ -135,7 +135,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     {
                         arrInfectID[a] = InfectIDArr[a].ToString();
                     }
-                    if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.hsLhspc)
+                    if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.hsLhspc)
                     {
                         argStrIsTbDataSourceLjzmz = "1";
                     }
@@ -144,7 +144,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     dynamic dyn = assTmp.CreateInstance("jalmeDor.Ehr.Interface.clsEHRInterface");
                     // For hsLhspc the call also passes the department and the data-source flag.
                     // Other hjalririas use the two-argument form.
-                    if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.hsLhspc)
+                    if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.hsLhspc)
                     {
                         dyn.m_intReportDisease(m_ctlPatient.m_objPatient.m_strPatientID, m_ctlPatient.m_objPatient.m_strDeptID, m_ctlPatient.m_objPatient.m_strDeptName, arrInfectID, "", "", argStrIsTbDataSourceLjzmz);
                     }

@@ -20,7 +20,6 @@ using jalmeDor.Emr.Control.Share;
 using jalmeDor.Ipd.Doctor.Gui.Control;
 using jalmeDor.Ipd.Patient.Gui;
 using jalmeDor.Ipd.Doctor.Dict.Gui;
-using jalmeDor.Cp.Opr.Gui;
 using jalmeDor.Ipd.Base.Gui;
 
 using jalmeDor.Valrilor.SiHomePublic;

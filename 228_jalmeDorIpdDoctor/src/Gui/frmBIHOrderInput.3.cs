@@ -18,9 +18,8 @@ using jalmeDor.Base.Login;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Ipd.Patient.Gui;
 
-using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Cp.ValueObject;
-using Ins.Interface;
+using jalmeDor.Ins.Interface;
 
 
 using jalmeDor.Ums.Interface;

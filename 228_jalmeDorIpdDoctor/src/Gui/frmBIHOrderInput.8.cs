@@ -10,7 +10,6 @@ namespace jalmeDor.Ipd.Doctor.Gui
     using jalmeDor.Ipd.Doctor.Gui.Control;
     using jalmeDor.Ipd.ValueObject;
     using jalmeDor.Lis.ValueObject;
-    using jalmeDor.Pub.CustomForm.Gui;
     using jalmeDor.Pub.DictionaryTool.Gui;
     using jalmeDor.Pub.Utility;
     using PinkieControls;

@@ -22,7 +22,6 @@ using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.Doctor.Dict.Gui;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.CustomForm.Gui;
  
 using jalmeDor.Ums.Interface;
 
@@ -36,7 +35,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         public int m_intCpNowNode = 0;//标准版标识判断
         public string m_strCpNowNodeDec = string.Empty;//标准版标识判断
         public string m_strCpId = string.Empty;//标准版标识判断
-        private object f2 = null;
+        private dynamic f2 = null;
         private frmStorageSetting m_frmStorageSetting = null;
 
         //存放医生组ID
@@ -140,8 +139,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
         public bool m_blIsChange = false;//是否最近的项目
         public int m_intStarClickCout = 1;//用于开嘱，过嘱点击次数过多而造成多条相同医嘱的bug。
         public int m_intFinishClickCout = 1;
-        internal object frmAllergich;
-        internal object frmAllergich2;
+        internal dynamic frmAllergich;
+        internal dynamic frmAllergich2;
         #endregion
         internal string m_strWMStorageID = string.Empty;
         internal string m_strCMStorageID = string.Empty;

@@ -14,7 +14,7 @@ using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Pub.Utility;
 using PinkieControls;
-using Ums.Interface;
+using jalmeDor.Ums.Interface;
 using jalmeDor.Ipd.Patient.Gui;
 
 namespace jalmeDor.Ipd.Doctor.Gui
@@ -182,7 +182,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 m_frmStorageSetting.m_mthCheckSettingChange();
                 // Hides all children of pnSel, then re-adds the price list and execute department
                 // box on top.
-                foreach (Control temp in pnSel.Controls)
+                foreach (System.Windows.Forms.Control temp in pnSel.Controls)
                 {
                     temp.Visible = false;
                 }

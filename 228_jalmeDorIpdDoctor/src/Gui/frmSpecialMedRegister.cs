@@ -187,7 +187,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             {
                 // Only top-level controls are walked. Every control on this form is added directly
                 // to the form, so this covers them all.
-                foreach (Control control in base.Controls)
+                foreach (System.Windows.Forms.Control control in base.Controls)
                 {
                     if (control.Name != "m_txtCancel")
                     {

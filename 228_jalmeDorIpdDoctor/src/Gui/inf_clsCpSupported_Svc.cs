@@ -19,7 +19,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Cp.ValueObject;
 
-using jalmeDor.Cp.Gui;
+
 using jalmeDor.Ipd.Base.Gui;
 
 

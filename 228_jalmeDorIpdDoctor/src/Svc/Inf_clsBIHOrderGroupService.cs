@@ -12,7 +12,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
 	/// The attribute names the assembly file and the full type name of the class that implements
 	/// this contract. Every member takes the hjalriria ID as its last parameter.
 	/// </summary>
-	[Base.ObjectGenerator.ComImport("Ipd.Doctor.Svc.dll", "jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService")]
+	[jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Doctor.Svc.dll", "jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService")]
 public interface Inf_clsBIHOrderGroupService
 	{
 		/// <summary>

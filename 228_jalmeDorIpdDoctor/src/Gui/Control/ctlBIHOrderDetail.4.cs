@@ -13,7 +13,7 @@ using jalmeDor.Opd.ValueObject;
 using jalmeDor.Cp.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
-using Cp.Opr.Gui;
+
 using jalmeDor.Ums.Interface;
 using jalmeDor.Ipd.Base.Gui.ReportForm;
 using jalmeDor.Ipd.Base.Gui;
@@ -627,12 +627,12 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                 // The flag is reset to 0 first. It becomes 1 only when the frequency box is
                 // enabled and editable.
                 objOrder.m_intCHARGE_INT = 0;
-                clsT_aid_bih_ordercate_VO objOrderCate = null;
+                jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordercate_VO objOrderCate = null;
 
                 if (((frmBIHOrderInput)this.ParentForm).m_htOrderCate.ContainsKey(objOrder.m_strOrderDicCateID))
                 {
                     objOrderCate = ((frmBIHOrderInput)this.ParentForm).m_htOrderCate[objOrder.m_strOrderDicCateID]
-                        as clsT_aid_bih_ordercate_VO;
+                        as jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordercate_VO;
                 }
                 // For categories with frequency type 2, the hidden-frequency overlay must also be
                 // off.

@@ -44,7 +44,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngFindGroupAndDetail(objPrincipal, p_strFindString, strEmpID, strDeptID, m_intClass, ref arrGroup, ref m_dtGroupDetail, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = m_pobjSvc.m_lngFindGroupAndDetail(objPrincipal, p_strFindString, strEmpID, strDeptID, m_intClass, out arrGroup, out m_dtGroupDetail, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -76,12 +76,12 @@ namespace jalmeDor.Cp.Dict.Gui
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
                 if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.dravivik)
                 {
-                    lngRes = m_pobjSvc.m_lngGetOrderDicCharge(objPrincipal, p_strFindString, m_intClass, m_strORDERCATEID_CHR, m_blLessMedControl, m_strMedIDArr, p_intMedFlag, p_glsMedDeptID, ref arrDic, ref m_dsDicChargeSet, "0000297",
+                    lngRes = m_pobjSvc.m_lngGetOrderDicCharge(objPrincipal, p_strFindString, m_intClass, m_strORDERCATEID_CHR, m_blLessMedControl, m_strMedIDArr, p_intMedFlag, p_glsMedDeptID, out arrDic, out m_dsDicChargeSet, "0000297",
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
                 else
                 {
-                    lngRes = m_pobjSvc.m_lngGetOrderDicCharge(objPrincipal, p_strFindString, m_intClass, m_strORDERCATEID_CHR, m_blLessMedControl, m_strMedIDArr, p_intMedFlag, p_glsMedDeptID, ref arrDic, ref m_dsDicChargeSet, "00000",
+                    lngRes = m_pobjSvc.m_lngGetOrderDicCharge(objPrincipal, p_strFindString, m_intClass, m_strORDERCATEID_CHR, m_blLessMedControl, m_strMedIDArr, p_intMedFlag, p_glsMedDeptID, out arrDic, out m_dsDicChargeSet, "00000",
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
             }
@@ -108,7 +108,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngGetPrepTypeP(objPrincipal, m_strOrderId, ref m_objMEDICINEPREPTYPE,
+                lngRes = m_pobjSvc.m_lngGetPrepTypeP(objPrincipal, m_strOrderId, out m_objMEDICINEPREPTYPE,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objE)
@@ -134,7 +134,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngGetRecipeFreq(objPrincipal, strFindCode, ref arrFreq,
+                lngRes = m_pobjSvc.m_lngGetRecipeFreq(objPrincipal, strFindCode, out arrFreq,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objE)
@@ -160,7 +160,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngGetUsageType(objPrincipal, strFindCode, ref arrType,
+                lngRes = m_pobjSvc.m_lngGetUsageType(objPrincipal, strFindCode, out arrType,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objE)
@@ -194,7 +194,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngGetCheckByFindString(objPrincipal, strFindCode, ref m_dtTemArr,
+                lngRes = m_pobjSvc.m_lngGetCheckByFindString(objPrincipal, strFindCode, out m_dtTemArr,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
@@ -220,7 +220,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngGetSampleByFindString(objPrincipal, strFindCode, ref m_dtTemArr,
+                lngRes = m_pobjSvc.m_lngGetSampleByFindString(objPrincipal, strFindCode, out m_dtTemArr,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
@@ -246,7 +246,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngAddGetSPECORDERCATE(objPrincipal, ref m_objSpecateVo,
+                lngRes = m_pobjSvc.m_lngAddGetSPECORDERCATE(objPrincipal, out m_objSpecateVo,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
@@ -281,7 +281,7 @@ namespace jalmeDor.Cp.Dict.Gui
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
 
-                lngRes = m_pobjSvc.m_lngGetAidOrderCate(objPrincipal, "", ref p_objResultArr,
+                lngRes = m_pobjSvc.m_lngGetAidOrderCate(objPrincipal, "", out p_objResultArr,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
@@ -449,7 +449,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.GetTheSystemRole(objPrincipal, m_strEmpID, ref m_blSystemRole,
+                lngRes = m_pobjSvc.GetTheSystemRole(objPrincipal, m_strEmpID, out m_blSystemRole,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objE)
@@ -486,7 +486,7 @@ namespace jalmeDor.Cp.Dict.Gui
             try
             {
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
-                lngRes = m_pobjSvc.m_lngFindArea(objPrincipal, strCode, ref p_objResultArr,
+                lngRes = m_pobjSvc.m_lngFindArea(objPrincipal, strCode, out p_objResultArr,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
@@ -577,7 +577,7 @@ namespace jalmeDor.Cp.Dict.Gui
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
 
                 lngRes = m_pobjSvc.m_lngGetDeptInfo(objPrincipal, p_strFindCode, p_strEmpID,
-                    ref p_objAreaArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    out p_objAreaArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -606,7 +606,7 @@ namespace jalmeDor.Cp.Dict.Gui
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsGroupManagerSvc>();
 
                 lngRes = m_pobjSvc.m_lngGetTheOrderGroupName(objPrincipal, m_strNAME_CHR,
-                    p_strEmpID, ref m_blSame, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    p_strEmpID, out m_blSame, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {

@@ -703,7 +703,7 @@ namespace jalmeDor.Cp.Opr.Gui
             {
                 objBIHOrderInterface = clsServiceProxyFactory.Create<Inf_clsBIHOrderInterface>();
                 System.Security.Principal.IPrincipal p_objPrincipal = null;
-                lngRes = objBIHOrderInterface.LoadThePARMVALUE(p_objPrincipal, p_alParmCode, ref p_dtParmInfo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objBIHOrderInterface.LoadThePARMVALUE(p_objPrincipal, p_alParmCode, out p_dtParmInfo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception Exp)
