@@ -1746,3 +1746,426 @@ alter table t_cs_community add column if not exists seqid_int numeric(18), add c
   add column if not exists totalpeople_int numeric(10), add column if not exists constantpeople_int numeric(10), add column if not exists countrypeople_int numeric(10),
   add column if not exists constantman_int numeric(10), add column if not exists constantwoman_int numeric(10), add column if not exists constantenfant_int numeric(10),
   add column if not exists constantenfantyear_int numeric(10), add column if not exists constantrearwoman_int numeric(10), add column if not exists constantsixtypeople_int numeric(10);
+
+-- 社区传染病管理 (073 CommunityModule_InfMenagement, 074 CommunityModule_InfMenagementServer;
+-- EHR 传染病报告卡 via svc/Ehr.InfectionDiseases.Svc -> 074). Columns as 074's SQL names them.
+-- Re-runnable: create table if not exists + add column if not exists (other parts may create some of these tables first).
+set search_path = public, oracle, pg_catalog;
+
+-- t_bse_patient: m_lngGetInfectionPatientInfo
+alter table t_bse_patient add column if not exists modify_dat timestamp;
+alter table t_bse_patient add column if not exists officeaddress_vchr varchar(500);
+
+-- t_cs_chronicdiseasereport: m_lngGetDiseaseTypeAndICD
+create table if not exists t_cs_chronicdiseasereport (
+    entity_vchr varchar(500)
+);
+alter table t_cs_chronicdiseasereport add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_chronicdiseasereport add column if not exists patientid_chr varchar(50);
+alter table t_cs_chronicdiseasereport add column if not exists status_int numeric;
+
+-- t_cs_doubthivesreport: m_lngDelAdditionRecords, m_lngSaveDoubtRecords, m_lngSelectDoubtRecordByIdAndDate, m_lngUpdateDoubtRecords
+create table if not exists t_cs_doubthivesreport (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_doubthivesreport add column if not exists addresscode_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists addressin_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists birthday_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists casesortresult_int numeric;
+alter table t_cs_doubthivesreport add column if not exists cellfusechange_int numeric;
+alter table t_cs_doubthivesreport add column if not exists city_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists collectblooddate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists collectdatesec_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists collectdatevirus_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists county_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists eruptiondate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists feverdate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists fromprovice_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists genecheckresult_int numeric;
+alter table t_cs_doubthivesreport add column if not exists highresulthives_int numeric;
+alter table t_cs_doubthivesreport add column if not exists highresulthivessec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists highresultmeasles_int numeric;
+alter table t_cs_doubthivesreport add column if not exists highresultmeaslessec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists hivescode_int numeric;
+alter table t_cs_doubthivesreport add column if not exists hivesendreporddate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists hivesviruscheck_int numeric;
+alter table t_cs_doubthivesreport add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_doubthivesreport add column if not exists immunityfrom_int numeric;
+alter table t_cs_doubthivesreport add column if not exists inoculatecount_int numeric;
+alter table t_cs_doubthivesreport add column if not exists isburst_int numeric;
+alter table t_cs_doubthivesreport add column if not exists iscollect_int numeric;
+alter table t_cs_doubthivesreport add column if not exists iscollectblood_int numeric;
+alter table t_cs_doubthivesreport add column if not exists iscollectsecbolld_int numeric;
+alter table t_cs_doubthivesreport add column if not exists iscollectvirus_int numeric;
+alter table t_cs_doubthivesreport add column if not exists isconjuctivitis_int numeric;
+alter table t_cs_doubthivesreport add column if not exists iscough_int numeric;
+alter table t_cs_doubthivesreport add column if not exists isdead_int numeric;
+alter table t_cs_doubthivesreport add column if not exists isfloating_int numeric;
+alter table t_cs_doubthivesreport add column if not exists isinoculability_int numeric;
+alter table t_cs_doubthivesreport add column if not exists iskata_int numeric;
+alter table t_cs_doubthivesreport add column if not exists issendhigh_int numeric;
+alter table t_cs_doubthivesreport add column if not exists issendhighsec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists issendhighvirus_int numeric;
+alter table t_cs_doubthivesreport add column if not exists lablevel_int numeric;
+alter table t_cs_doubthivesreport add column if not exists lablevelsec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists lablevelvirus_int numeric;
+alter table t_cs_doubthivesreport add column if not exists labreportresultdate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists labresultreporter_chr varchar(50);
+alter table t_cs_doubthivesreport add column if not exists lastinculatedate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists measlesendreportdate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists modifydate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists modifyid_chr varchar(50);
+alter table t_cs_doubthivesreport add column if not exists patientid_chr varchar(50);
+alter table t_cs_doubthivesreport add column if not exists patientname_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists patientsex_int numeric;
+alter table t_cs_doubthivesreport add column if not exists province_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists realage_int numeric;
+alter table t_cs_doubthivesreport add column if not exists realageunit_int numeric;
+alter table t_cs_doubthivesreport add column if not exists receiveblooddate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists receiveblooddatesec_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists receiveblooddatevirus_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists recodecode_int numeric;
+alter table t_cs_doubthivesreport add column if not exists recorddate1_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists recorddate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists recordorgan_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists relationname_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists reportdate_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists reporter_chr varchar(50);
+alter table t_cs_doubthivesreport add column if not exists resulthives_int numeric;
+alter table t_cs_doubthivesreport add column if not exists resulthivessec_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists resulthivessec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists resultmeasles_int numeric;
+alter table t_cs_doubthivesreport add column if not exists resultmeaslessec_dat timestamp;
+alter table t_cs_doubthivesreport add column if not exists resultmeaslessec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists samplecollector_chr varchar(50);
+alter table t_cs_doubthivesreport add column if not exists samplestatu_int numeric;
+alter table t_cs_doubthivesreport add column if not exists samplestatusec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists samplestatuvirus_int numeric;
+alter table t_cs_doubthivesreport add column if not exists sampletype_int numeric;
+alter table t_cs_doubthivesreport add column if not exists status_int numeric;
+alter table t_cs_doubthivesreport add column if not exists town_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists village_vchr varchar(500);
+alter table t_cs_doubthivesreport add column if not exists virussepararetype_int numeric;
+alter table t_cs_doubthivesreport add column if not exists whichlablevel_int numeric;
+alter table t_cs_doubthivesreport add column if not exists whichlableversec_int numeric;
+alter table t_cs_doubthivesreport add column if not exists whichlablevervirus_int numeric;
+alter table t_cs_doubthivesreport add column if not exists whyisdebarcase_int numeric;
+alter table t_cs_doubthivesreport add column if not exists whyisdiagnosecase_int numeric;
+
+-- t_cs_infectalias: m_lngDelInfectionAlias, m_lngGetAllDiseaseTypeAndICD, m_lngGetDiseaseTypeAndICD, m_lngGetInfectionAlias, m_lngSaveInfectionAlias
+create table if not exists t_cs_infectalias (
+    aliasname varchar(200)
+);
+alter table t_cs_infectalias add column if not exists diseasetype varchar(20);
+alter table t_cs_infectalias add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_infectalias add column if not exists infectionid numeric(18);
+
+-- t_cs_infectioncon: m_lngGetInfectionByIdAndDat, m_lngGetInfectionRecordsByEmployeeId, m_lngSaveCommitID, m_lngUpdateCommitID
+alter table t_cs_infectioncon add column if not exists preseqid_int numeric;
+
+-- t_cs_infectionconfig: m_lngDeleteListConfig, m_lngGetInfectionConfig, m_lngInsertInfecConfig, m_lngSelectInfecConfig, m_lngUpdateInfecConfig
+create table if not exists t_cs_infectionconfig (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_infectionconfig add column if not exists dllname_vchr varchar(500);
+alter table t_cs_infectionconfig add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_infectionconfig add column if not exists infectiontypeid_int numeric;
+alter table t_cs_infectionconfig add column if not exists methodname_vchr varchar(500);
+alter table t_cs_infectionconfig add column if not exists modify_dat timestamp;
+alter table t_cs_infectionconfig add column if not exists namespace_vchr varchar(500);
+alter table t_cs_infectionconfig add column if not exists operaname_vchr varchar(500);
+alter table t_cs_infectionconfig add column if not exists oprorder_int numeric;
+alter table t_cs_infectionconfig add column if not exists oprtype_int numeric;
+alter table t_cs_infectionconfig add column if not exists status_int numeric;
+
+-- t_cs_infectionreport: m_lngAuditingReport, m_lngChearchDoubtRecord, m_lngCorrectReport, m_lngCurrentReport, m_lngGetDiseaseTypeAndICD, m_lngGetDoubtRecord, m_lngGetDoubtRecordByArr, m_lngGetFirstRecordDate ...
+alter table t_cs_infectionreport add column if not exists backcard_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists correctdate_dat timestamp;
+alter table t_cs_infectionreport add column if not exists correctreportid_int numeric;
+alter table t_cs_infectionreport add column if not exists deptid varchar(20);
+alter table t_cs_infectionreport add column if not exists deptname varchar(100);
+alter table t_cs_infectionreport add column if not exists deseaseicd_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists diedate_dat timestamp;
+alter table t_cs_infectionreport add column if not exists hosptiallinkphone_vchar varchar(500);
+alter table t_cs_infectionreport add column if not exists idcard_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists illdate_dat timestamp;
+alter table t_cs_infectionreport add column if not exists illname_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists illtype1_int numeric;
+alter table t_cs_infectionreport add column if not exists illtype2_int numeric;
+alter table t_cs_infectionreport add column if not exists modifydate_dat timestamp;
+alter table t_cs_infectionreport add column if not exists modifyid_chr varchar(50);
+alter table t_cs_infectionreport add column if not exists opfurtherdiag_int numeric;
+alter table t_cs_infectionreport add column if not exists patientaddresscity_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientaddresscounty_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientaddressprovice_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientaddressroad_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientaddresstown_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientbeyond_int numeric;
+alter table t_cs_infectionreport add column if not exists patientcareer_int numeric;
+alter table t_cs_infectionreport add column if not exists patientid_chr varchar(50);
+alter table t_cs_infectionreport add column if not exists patientlinkphone_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientname_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientparentname_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists patientsex_int numeric;
+alter table t_cs_infectionreport add column if not exists recorddate_dat timestamp;
+alter table t_cs_infectionreport add column if not exists remark_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists repordorganize_vchr varchar(500);
+alter table t_cs_infectionreport add column if not exists reportcode_chr varchar(50);
+alter table t_cs_infectionreport add column if not exists reportdate_dat timestamp;
+alter table t_cs_infectionreport add column if not exists reportdoctor_chr varchar(50);
+alter table t_cs_infectionreport add column if not exists reporthaschecked_int numeric;
+alter table t_cs_infectionreport add column if not exists reporttype_int numeric;
+alter table t_cs_infectionreport add column if not exists workplace_vchr varchar(500);
+
+-- t_cs_infectionstd: m_lngDelAdditionRecords, m_lngGetStdVoByPatientIdAndRecordDate, m_lngSaveSTDRecords, m_lngUpdateSTDRecords
+create table if not exists t_cs_infectionstd (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_infectionstd add column if not exists birthday_dat timestamp;
+alter table t_cs_infectionstd add column if not exists culturetype_int numeric;
+alter table t_cs_infectionstd add column if not exists examinedate_dat timestamp;
+alter table t_cs_infectionstd add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_infectionstd add column if not exists illdate_dat timestamp;
+alter table t_cs_infectionstd add column if not exists illin_int numeric;
+alter table t_cs_infectionstd add column if not exists isprovicehere_int numeric;
+alter table t_cs_infectionstd add column if not exists kidparentname_vchr varchar(500);
+alter table t_cs_infectionstd add column if not exists mainexamineby_int numeric;
+alter table t_cs_infectionstd add column if not exists marrystatu_int numeric;
+alter table t_cs_infectionstd add column if not exists modifydate_dat timestamp;
+alter table t_cs_infectionstd add column if not exists modifyid_chr varchar(50);
+alter table t_cs_infectionstd add column if not exists patientid_chr varchar(50);
+alter table t_cs_infectionstd add column if not exists patientname_vchr varchar(500);
+alter table t_cs_infectionstd add column if not exists patientsex_int numeric;
+alter table t_cs_infectionstd add column if not exists realage_int numeric;
+alter table t_cs_infectionstd add column if not exists realageunit_int numeric;
+alter table t_cs_infectionstd add column if not exists recorddate_dat timestamp;
+alter table t_cs_infectionstd add column if not exists reportdate_dat timestamp;
+alter table t_cs_infectionstd add column if not exists reportor_chr varchar(50);
+alter table t_cs_infectionstd add column if not exists reportorg_vchr varchar(500);
+alter table t_cs_infectionstd add column if not exists sickcomefrom_int numeric;
+alter table t_cs_infectionstd add column if not exists status_int numeric;
+alter table t_cs_infectionstd add column if not exists stdtype_int numeric;
+alter table t_cs_infectionstd add column if not exists townorstreet_vchr varchar(500);
+alter table t_cs_infectionstd add column if not exists virustype_int numeric;
+alter table t_cs_infectionstd add column if not exists worktype_int numeric;
+
+-- t_cs_neonataltetanusuncertainq: m_lngGetStdVoByPatientIdAndRecordDate, m_lngSaveReport, m_lngUpdateJawRecords
+create table if not exists t_cs_neonataltetanusuncertainq (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_neonataltetanusuncertainq add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists listno_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists modifydate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists modifyid_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1acaseno_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1bcaseregtype_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1ccasereglocus_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1dnowfamilyadress_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1esickchildsex_int numeric;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1fbirthdate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1gbirthplace_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1hsickchildname_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1icountyincept_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1icoursepopulation_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1ifamilydetaladress_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1iparentname_name varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt1istreetincept_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2amatherage_int numeric;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2aplanbearing_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2binoculationcard_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2bmatherinoculation_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2cinoculationdate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2cinoculationnumb_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2dchecknumb_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2dmothercheck_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt2mothercheck_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3amilkcry_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3amuscletic_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3anomilkfood_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3asickchildaccouche_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3asicknodate_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3cseedoc_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3dfistcheckdate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3ebeinhosp_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3ehospunitlevel_int numeric;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3fdiagnose_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3gdeath_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3gdeathdate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3hanalogycase_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt3icasenumb_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4aneonatetetanus_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4bresearchdate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4cspeakername_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4dspeakerunit_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4espeakdate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4fresearchname_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4gresearchpost_int numeric;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt4gresearchworkplace_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt5acountyincept_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists nt5bprovinceincept_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists patientid_chr varchar(50);
+alter table t_cs_neonataltetanusuncertainq add column if not exists recorddate_dat timestamp;
+alter table t_cs_neonataltetanusuncertainq add column if not exists recordpartment_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists recordwrit_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists status_int numeric;
+alter table t_cs_neonataltetanusuncertainq add column if not exists tabdepartment_vchr varchar(500);
+alter table t_cs_neonataltetanusuncertainq add column if not exists writeunit_vchr varchar(500);
+
+-- t_cs_notinfectionrecord: m_lngGetUnReportInfection, m_lngQueryHasUnReportRecord, m_lngSaveNotInfectionRecord
+create table if not exists t_cs_notinfectionrecord (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_notinfectionrecord add column if not exists diagnoses_vchr varchar(500);
+alter table t_cs_notinfectionrecord add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_notinfectionrecord add column if not exists infectionid_int numeric;
+alter table t_cs_notinfectionrecord add column if not exists patientid_chr varchar(50);
+alter table t_cs_notinfectionrecord add column if not exists recorddate_dat timestamp;
+alter table t_cs_notinfectionrecord add column if not exists reportdoctor_chr varchar(50);
+alter table t_cs_notinfectionrecord add column if not exists status_int numeric;
+
+-- t_cs_singlevirushepatitis: m_lngDelAdditionRecords, m_lngGetResearchVoByPatientRecordDate, m_lngSaveVirusHepatitisResearch, m_lngUpdateVirusHepatitisResearch
+create table if not exists t_cs_singlevirushepatitis (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_singlevirushepatitis add column if not exists afp_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists afterreporttypecase_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists alt_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists aorgcompare_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists atherhavevirus_vchr varchar(500);
+alter table t_cs_singlevirushepatitis add column if not exists auditingname_vchr varchar(500);
+alter table t_cs_singlevirushepatitis add column if not exists birthday_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists bloodserumdown_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists casecode_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists caselastsort_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists checkblooddate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists checkdate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists checkername_vchr varchar(500);
+alter table t_cs_singlevirushepatitis add column if not exists checkorgani_vchr varchar(500);
+alter table t_cs_singlevirushepatitis add column if not exists checkorgtype_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists checkresult_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists citycheckfighthavigm_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists citycheckfighthbcigm_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists citycheckhbsagresult_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists collectdate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists educatelevel_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists evepaytransfusion_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists everacupuncture_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists evercuretooth_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists everendoscopiccure_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists everoperation_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists eversameinoculator_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists evertransfusion_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists fallilldate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists familysameshaver_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists familysametoothbrush_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists fighthavigm_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists fighthbc_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists fighthbcigm_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists fighthbe_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists fighthbs_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists firstinoculabilitytime_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists globinhoist_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists havehurtbeauty_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists hbeag_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists hbsag_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists hbvdna_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists ifhbsag_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists inoculabilitynum_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isbigspleen_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isbrothersisterhavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists iscollectbloodbydoc_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isdislikeoil_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isfamilyhavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isfatherhavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists ishighvein_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isicterus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isinappetency_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isinoculabilitysec_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isisinoculability_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists islassitude_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isliverache_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isloverhavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists ismatherhavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isnausea_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists isspider_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists issuehavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists marrystatu_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists matehavevirus_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists modifydate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists modifyid_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists oftengohaircut_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists oftengotub_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists patientid_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists patientlivetype_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists patientname_vchr varchar(500);
+alter table t_cs_singlevirushepatitis add column if not exists patientnation_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists patientsex_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists patientworktype_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists placechangeill_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists reasonofnoinoculability_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists recorddate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists reportorganicountycode_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists reportorganilevel_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists reportorganitype_chr varchar(50);
+alter table t_cs_singlevirushepatitis add column if not exists secondinoculabilitytime_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists sendchedkdate_dat timestamp;
+alter table t_cs_singlevirushepatitis add column if not exists status_int numeric;
+alter table t_cs_singlevirushepatitis add column if not exists thirdinoculabilitytime_dat timestamp;
+
+-- t_cs_virushepatitis: m_lngDelAdditionRecords, m_lngSaveVirusRepord, m_lngSelectVirusReport, m_lngUpdateVirusRepord
+create table if not exists t_cs_virushepatitis (
+    seqid_int numeric(18) not null primary key
+);
+alter table t_cs_virushepatitis add column if not exists casecode_chr varchar(50);
+alter table t_cs_virushepatitis add column if not exists city_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists county_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists fallilldate_dat timestamp;
+alter table t_cs_virushepatitis add column if not exists hjalririaid_chr varchar(50);
+alter table t_cs_virushepatitis add column if not exists modifydate_dat timestamp;
+alter table t_cs_virushepatitis add column if not exists modifyid_chr varchar(50);
+alter table t_cs_virushepatitis add column if not exists patientbirthday_dat timestamp;
+alter table t_cs_virushepatitis add column if not exists patientid_chr varchar(50);
+alter table t_cs_virushepatitis add column if not exists patientidentitycode_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists patientname_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists patientsex_int numeric;
+alter table t_cs_virushepatitis add column if not exists provice_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists recorddate_dat timestamp;
+alter table t_cs_virushepatitis add column if not exists reportdate_dat timestamp;
+alter table t_cs_virushepatitis add column if not exists reportor_chr varchar(50);
+alter table t_cs_virushepatitis add column if not exists reportoraddresscode_chr varchar(50);
+alter table t_cs_virushepatitis add column if not exists reportorganilevel_int numeric;
+alter table t_cs_virushepatitis add column if not exists reportorganitype_int numeric;
+alter table t_cs_virushepatitis add column if not exists reporttype_int numeric;
+alter table t_cs_virushepatitis add column if not exists status_int numeric;
+alter table t_cs_virushepatitis add column if not exists town_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists village_vchr varchar(500);
+alter table t_cs_virushepatitis add column if not exists worktype_int numeric;
+
+-- getseq(序列名, 个数): clsHRPTableService.m_lngGetSequences(name, n, out long[]) sends "select getseq(?,n) from dual"
+-- and takes the returned value as the last of n consecutive numbers (074 m_lngInsertInfectionICDCode, m_lngInsertInfecConfig).
+create or replace function getseq(p_seqname text, p_count integer) returns numeric language plpgsql as $$
+declare
+    v_first numeric;
+begin
+    v_first := nextval(p_seqname::regclass);
+    if p_count > 1 then
+        perform setval(p_seqname::regclass, (v_first + p_count - 1)::bigint);
+    end if;
+    return v_first + greatest(p_count, 1) - 1;
+end
+$$;
+
+-- 电子病历护理记录 (lib/Emr.Base.Gui clsDiseaseTrackDomain / clsRecordsDomain -> svc/Emr.Record.Svc): 每种记录的每个版本一行
+create table if not exists t_emr_trackrecord (
+    hjalririaid_chr    varchar(10)  not null,
+    recordtype_int     numeric(5)   not null,
+    registerid_chr     varchar(20)  not null,
+    opendate_dat       timestamp(0) not null,
+    modifydate_dat     timestamp    not null,
+    createuserid_chr   varchar(20),
+    modifyuserid_chr   varchar(20),
+    firstprintdate_dat timestamp,
+    status_int         numeric(1)   default 0,
+    content_txt        text
+);

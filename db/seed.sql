@@ -761,3 +761,27 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '0615', '0000001'), ('0000001', '0616', '0000001'), ('0000001', '0617', '0000001'), ('0000001', '0618', '0000001'),
     ('0000001', '0619', '0000001'), ('0000001', '0620', '0000001'), ('0000001', '0621', '0000001')
 on conflict do nothing;
+
+-- 传染病分类字典 (t_cs_dict 树, 根 dictkind_chr '30'): 0701 传染病统计图的病种树 (080 m_lngGetSelectKindDict(30)),
+-- 报告卡的 infectiontype_int / infectioncontent_int / infectionnode_int 取其 dictseqid_chr
+insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vchr, dictname_vchr, pycode_chr, status_int, pestiferouspath_int) values
+    ('31',    '0000001', '30',   '31',    '甲类传染病', 'JLCRB', 1, null),
+    ('32',    '0000001', '30',   '32',    '乙类传染病', 'YLCRB', 1, null),
+    ('33',    '0000001', '30',   '33',    '丙类传染病', 'BLCRB', 1, null),
+    ('1001',  '0000001', '31',   '1001',  '霍乱',       'HL',    1, 2),
+    ('1011',  '0000001', '32',   '1011',  '病毒性肝炎', 'BDXGY', 1, 2),
+    ('10111', '0000001', '1011', '10111', '甲型肝炎',   'JXGY',  1, 2),
+    ('10112', '0000001', '1011', '10112', '乙型肝炎',   'YXGY',  1, 3),
+    ('1021',  '0000001', '33',   '1021',  '流行性感冒', 'LXXGM', 1, 1)
+on conflict do nothing;
+
+-- 电子病历护理记录 (121-123)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1520', '0000001', '爱婴区产妇护理记录表', 'Emr.Nurse.Baby.Gui.dll', 'jalmeDor.Emr.Nurse.Baby.Gui.frmBabyTakecareGN_gy', 'Show', 0, 0, 1, 20, 1, '1500', 0, '爱婴区产妇护理记录'),
+    ('1521', '0000001', '儿科住院病人入院评估', 'Emr.Nurse.Evaluate.Gui.dll', 'jalmeDor.Emr.Nurse.Evaluate.Gui.frmChildInpatienteValuate', 'Show', 0, 0, 1, 21, 1, '1500', 0, '儿科入院评估单'),
+    ('1522', '0000001', '皮肤情况跟踪表', 'Emr.Nurse.MiscRecord.Gui.dll', 'jalmeDor.Emr.Nurse.MiscRecord.Gui.frmEMR_SkinStationFollow', 'Show', 0, 0, 1, 22, 1, '1500', 0, '皮肤情况跟踪')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1520', '0000001'), ('0000001', '1521', '0000001'), ('0000001', '1522', '0000001')
+on conflict do nothing;

@@ -153,6 +153,36 @@ namespace jalmeDor.Ana.Print.Tool
         }
 
         /// <summary>
+        /// 打印信息: 设置时交给每一行(各行按自己的需要取用)
+        /// </summary>
+        public object m_ObjPrintLineInfo
+        {
+            get { return m_objPrintLineInfo; }
+            set
+            {
+                m_objPrintLineInfo = value;
+                foreach (clsPrintLineBase objLine in m_objPrintLineArr)
+                {
+                    if (objLine != null)
+                    {
+                        objLine.m_ObjPrintLineInfo = value;
+                    }
+                }
+            }
+        }
+        private object m_objPrintLineInfo;
+
+        /// <summary>
+        /// 记录的首次打印时间
+        /// </summary>
+        public DateTime m_DtmFirstPrintTime
+        {
+            get { return m_dtmFirstPrintTime; }
+            set { m_dtmFirstPrintTime = value; }
+        }
+        private DateTime m_dtmFirstPrintTime = DateTime.MinValue;
+
+        /// <summary>
         /// 签名栏
         /// </summary>
         public clsPrintRecordSign m_ObjPrintSign

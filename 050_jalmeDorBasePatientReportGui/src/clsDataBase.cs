@@ -66,6 +66,7 @@ namespace jalmeDor.Base.PatientReport.Gui
         public string BillName
         {
             get { return strBillName; }
+            set { strBillName = value; }
         }
 
         public string ParentNodeName

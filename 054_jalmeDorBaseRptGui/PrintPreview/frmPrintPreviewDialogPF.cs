@@ -12,6 +12,23 @@ namespace jalmeDor.Pub.PrintPreview
     {
         private readonly int m_intPageCount;
 
+        /// <summary>
+        /// 续打: 从第 m_intContinuePage 页之后接着打印(医嘱单等), 此前的页只打内容不打表格
+        /// </summary>
+        public bool m_blnContinuePrint;
+        /// <summary>
+        /// 续打的起始页(已打到的页)
+        /// </summary>
+        public int m_intContinuePage;
+
+        /// <summary>
+        /// 无打印文档的预览(只用其续打设置)
+        /// </summary>
+        public frmPrintPreviewDialogPF()
+        {
+            this.WindowState = FormWindowState.Maximized;
+        }
+
         /// <param name="p_intPageCount">总页数</param>
         /// <param name="p_objDocument">打印文档</param>
         public frmPrintPreviewDialogPF(int p_intPageCount, PrintDocument p_objDocument)

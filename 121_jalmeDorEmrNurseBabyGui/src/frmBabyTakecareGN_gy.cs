@@ -138,7 +138,7 @@ namespace jalmeDor.Emr.Nurse.Baby.Gui
                 this.strUserNameList = "";
                 // m_mthGetSignArr fills the signer array and both lists by ref from the controls
                 // given, here only txtSign. The lists are emptied just before so they start blank.
-                this.m_mthGetSignArr(new Control[] { txtSign }, ref objContent.objSignerArr, ref this.strUserIDList, ref this.strUserNameList);
+                this.m_mthGetSignArr(new System.Windows.Forms.Control[] { txtSign }, ref objContent.objSignerArr, ref this.strUserIDList, ref this.strUserNameList);
             }
             catch (Exception ex)
             {
@@ -213,7 +213,7 @@ namespace jalmeDor.Emr.Nurse.Baby.Gui
         protected override void m_mthInitJump(clsJumpControl p_objJump)
         {
             // Return moves focus through the fields in this order, ending at the signer box.
-            p_objJump = new clsJumpControl(this, new Control[]{m_txtT
+            p_objJump = new clsJumpControl(this, new System.Windows.Forms.Control[]{m_txtT
                                                               ,m_txtHR
                                                               ,m_txtR 
                                                               ,m_txtFeedTime

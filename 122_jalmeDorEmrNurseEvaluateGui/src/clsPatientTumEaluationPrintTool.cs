@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using jalmeDor.Emr.ValueObject;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.ObjectGenerator;

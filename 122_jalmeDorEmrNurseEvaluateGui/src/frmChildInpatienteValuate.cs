@@ -6,7 +6,6 @@ using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.ValueObject;
 using MagicLibrary;
-using jalmeDor.Emr.Base.ObjectGenerator;
 
 namespace jalmeDor.Emr.Nurse.Evaluate.Gui
 {

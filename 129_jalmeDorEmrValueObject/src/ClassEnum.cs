@@ -169,12 +169,15 @@ namespace jalmeDor.Emr.ValueObject
 		EMR_GestationDiabetesCure			= 192,    // 妊娠糖尿病分娩及治疗单
 		frmBeforeOperationSummary_solreto	= 193,    // 三院手术病例术前小结
 		frmChildInpatienteValuate			= 194,    // 3岁儿童住院病情评估表
+		GENERALINPATIENTVALUATE = frmChildInpatienteValuate,    // 儿科住院病人入院评估(122 的名称)
 		frmEmergencyCaseHistory				= 195,    // 急诊就诊病史
 		frmNurseFileEaluation				= 196,    // 护理资料评估单表
 		frmSubSpecialNurseRecord			= 197,    // 辅助科室专科护理记录
 		frmSkinStationFollow				= 198,    // 皮肤空场随访记录表
+		SkinStationFollow = frmSkinStationFollow,    // 皮肤情况跟踪表(123 的名称)
 		frmEMR_MicroBooldSugarDetect		= 199,    // 床边血糖检测表
 		frmPatientTumEaluation = 200,		// 患者情绪评估记录单
+		PatientTumEaluation = frmPatientTumEaluation,    // 患者情绪评估记录单(122 的名称)
 		frmIntensiveTend_solreto       = 201,		// 3院重症监护记录
 		EMR_OperationRecord_3Y       = 202,	    // 3院术后评估记录
 		frmMaternityInPEvaluate      = 203,		// 产房护理入室评估单
@@ -184,6 +187,7 @@ namespace jalmeDor.Emr.ValueObject
 		frmBadyHealthAdjEaluation    = 207, // 出院健康教育评估
 		frmChemotherapyRecord    = 208, // 呼吸内科化学治疗
 		babyTakecare = 209,/*新生儿入室记录2015-08-17*/
+		LyBirthBabyCare = babyTakecare,    // 爱婴区产妇护理记录表 BABYTAKECARERECORD_GY(121 的名称)
 		waitlay = 210,/*待产记录*/
 		BadyIllnessCricsRecord_GD = 211,/*月子防疾记录*/
 		BreastMilkFeeding = 212,/*手术病例*/

@@ -368,6 +368,10 @@ namespace jalmeDor.Emr.ValueObject
         /// 造口观察记录单
         /// </summary>
         frmSkinStationFollow = 198,
+        /// <summary>
+        /// 皮肤情况跟踪表(123 的名称)
+        /// </summary>
+        SkinStationFollow = frmSkinStationFollow,
 
         /// <summary>
         /// 动态血糖监测记录

@@ -221,7 +221,8 @@ namespace Oracle.DataAccess.Client
                 case NpgsqlDbType.Numeric: objParam.Value = s_objConvert(objValue, typeof(decimal)); break;
                 case NpgsqlDbType.Double: objParam.Value = s_objConvert(objValue, typeof(double)); break;
                 case NpgsqlDbType.Real: objParam.Value = s_objConvert(objValue, typeof(float)); break;
-                default: objParam.Value = objValue; break;
+                // Oracle 的空串即 NULL
+                default: objParam.Value = objValue is string && ((string)objValue).Length == 0 ? (object)DBNull.Value : objValue; break;
             }
             return objParam;
         }
