@@ -135,5 +135,43 @@ namespace jalmeDor.Tests
                 new List<string> { "AND\tempno_chr\tVARCHAR2\t内容是\tadmin' or '1'='1" }, out dt));
             Assert.Empty(dt.Rows);
         }
+
+        [Fact]
+        public void NurseTrackRecordIsSavedModifiedAndReadBack()
+        {
+            // A record is found again by register id and open date; a modification replaces its content.
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+            string strRegisterID = "T" + DateTime.Now.Ticks.ToString().Substring(8);
+            DateTime dtmOpen = new DateTime(2026, 12, 14, 10, 0, 0);
+            jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objDomain = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.SkinStationFollow);
+            jalmeDor.Emr.ValueObject.clsEMR_SkinStationFollowValue objValue = new jalmeDor.Emr.ValueObject.clsEMR_SkinStationFollowValue
+            {
+                m_strRegisterID = strRegisterID, m_dtmOpenDate = dtmOpen, m_dtmCreateDate = dtmOpen, m_dtmModifyDate = dtmOpen, m_strPRESSBODY_RIGHT = "骶尾部"
+            };
+            Assert.Equal(1, objDomain.m_lngAddNewRecord(objValue));
+            objValue.m_strPRESSBODY_RIGHT = "足跟";
+            objValue.m_dtmModifyDate = dtmOpen.AddHours(1);
+            Assert.Equal(1, objDomain.m_lngModifyRecord(objValue));
+            jalmeDor.Emr.ValueObject.clsTrackRecordContent objRead = null;
+            Assert.True(objDomain.m_lngGetRecordContent(strRegisterID, "2026-12-14 10:00:00", ref objRead) > 0);
+            Assert.Equal("足跟", ((jalmeDor.Emr.ValueObject.clsEMR_SkinStationFollowValue)objRead).m_strPRESSBODY_RIGHT);
+        }
+
+        [Fact]
+        public void InfectionReportCardIsSavedThroughTheEhrServiceToTheCommunityServer()
+        {
+            jalmeDor.Ehr.ValueObject.clsInfectionRecord_VO objRecord = new jalmeDor.Ehr.ValueObject.clsInfectionRecord_VO
+            {
+                m_strPatientName_vchr = "测试", m_intPatientSex_int = 1, m_dtmBirthday_dat = new DateTime(1990, 1, 1)
+            };
+            long lngSeqId;
+            long lngRes = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ehr.InfectionDiseases.Gui.Inf_clsInfectionRecordServ>()
+                .m_lngSaveReport(null, objRecord, "0000001", out lngSeqId);
+            Assert.Equal(1, lngRes);
+            Assert.True(lngSeqId > 0);
+        }
     }
 }
