@@ -31,7 +31,19 @@ namespace jalmeDor.Base.ObjectGenerator
             }
 
             object[] objParams = clsWcfParamsUtil.DeserializeObject(bytParamsIn) as object[];
-            object objRet = objMethod.Invoke(Activator.CreateInstance(objType), objParams);
+            object objRet;
+            try
+            {
+                objRet = objMethod.Invoke(Activator.CreateInstance(objType), objParams);
+            }
+            catch (TargetInvocationException objEx) when (objEx.InnerException is NotImplementedException
+                && objEx.InnerException.TargetSite != null
+                && (objEx.InnerException.TargetSite.DeclaringType.FullName == "System.EnterpriseServices.ContextUtil" || objEx.InnerException.TargetSite.DeclaringType.Assembly == objAssembly))
+            {
+                // Mono 未实现 COM+ 的 ContextUtil.SetAbort (其异常可能内联在调用它的中间层方法中):
+                // 中间层方法在 catch 中已记下失败并调用它, 按失败(-1)返回
+                objRet = objMethod.ReturnType == typeof(long) ? (object)-1L : objMethod.ReturnType == typeof(int) ? (object)(-1) : null;
+            }
             bytParamsOut = clsWcfParamsUtil.SerializeObject(objParams);
             return objRet;
         }
