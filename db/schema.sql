@@ -2169,3 +2169,51 @@ create table if not exists t_emr_trackrecord (
     status_int         numeric(1)   default 0,
     content_txt        text
 );
+
+-- 社区卫生: 健康宣教 (068 页面, 069 CommunityModule_HealthEducationSVC)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_cs_healtheducation (
+    seqid_int                  numeric(18),
+    status_int                 numeric(2),
+    activitytime_dat           timestamp,
+    activityaddr_vchr          varchar(500),
+    activitytype_vchr          varchar(500),
+    organizers_vchr            varchar(500),
+    partner_vchr               varchar(500),
+    joininnum_vchr             varchar(50),
+    promotionalproducts_vchr   varchar(1000),
+    activitytheme_vchr         varchar(500),
+    educator_vchr              varchar(500),
+    activitysummary_vchr       varchar(4000),
+    activitycomment_vchr       varchar(4000),
+    activityarchives_chr       varchar(10),
+    activityarchivesqt_vchr    varchar(500),
+    recorddate_dat             timestamp,
+    recorderid_vchr            varchar(50),
+    activitmainpiont_vchr      varchar(4000),
+    modify_dat                 timestamp
+);
+create sequence if not exists seq_cs_healtheducation;
+create table if not exists t_cs_healtheducation_eidttype (
+    seqid_int                  numeric(18),
+    seqedit_int                numeric(18),
+    status_int                 numeric(2),
+    recordet_dat               timestamp,
+    recorderid_vchr            varchar(50),
+    modifeid_vchr              varchar(50),
+    type_vchr                  varchar(200),
+    number_vchr                varchar(50)
+);
+create sequence if not exists seq_cs_healtheduca_eidttype;
+create table if not exists t_cs_healtheducation_eidtsign (
+    seqid_int                  numeric(18),
+    seqedit_int                numeric(18),
+    status_int                 numeric(2),
+    recordet_dat               timestamp,
+    recorderid_vchr            varchar(50),
+    modifeid_vchr              varchar(50),
+    patientid_chr              varchar(50),
+    patientname_vchr           varchar(100),
+    inhabitantcode_chr         varchar(50)
+);
+create sequence if not exists seq_cs_healtheduca_eidtsign;

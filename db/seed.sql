@@ -785,3 +785,12 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1520', '0000001'), ('0000001', '1521', '0000001'), ('0000001', '1522', '0000001')
 on conflict do nothing;
+
+-- 社区卫生: 健康宣教 (068)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('0610', '0000001', '健康宣教', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthEducation.dll,jalmeDor.CommunityModule.ctlHealthEducation)', 0, 0, 1, 10, 1, '0600', 0, '健康宣教')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '0610', '0000001')
+on conflict do nothing;
