@@ -173,5 +173,23 @@ namespace jalmeDor.Tests
             Assert.Equal(1, lngRes);
             Assert.True(lngSeqId > 0);
         }
+
+        [Fact]
+        public void HealthEducationRecordIsFoundByThemeUntilDeleted()
+        {
+            // Flag 3 of the advanced query filters by theme; a deleted record no longer matches. The page saves with status 1.
+            CommunityModule_HealthEducationSVCIWcf.Inf_clsHealthEdcationServ objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthEducationSVCIWcf.Inf_clsHealthEdcationServ>();
+            string strTheme = "控烟" + DateTime.Now.Ticks;
+            long lngSeqId;
+            Assert.True(objSvc.m_lngAddHealthEdcation(null, new jalmeDor.CommunitySystemVO.clsHealthEducation_VO { m_intstatus_int = 1, m_stractivitytheme_vchr = strTheme, m_stractivitytype_vchr = "讲座" }, out lngSeqId) > 0);
+            jalmeDor.CommunitySystemVO.clsHealthEducation_VO[] objArr = null;
+            DateTime dtmNow = DateTime.Now;
+            Assert.True(objSvc.m_lngGetHealthEdcationInfo(null, "3", dtmNow, dtmNow, dtmNow, dtmNow, strTheme, "", "", ref objArr) > 0);
+            Assert.Equal(lngSeqId, objArr.Single().m_lngseqid_int);
+            Assert.True(objSvc.m_lngDeleteHealthEdcation(null, lngSeqId) > 0);
+            objArr = null;
+            objSvc.m_lngGetHealthEdcationInfo(null, "3", dtmNow, dtmNow, dtmNow, dtmNow, strTheme, "", "", ref objArr);
+            Assert.True(objArr == null || objArr.Length == 0);
+        }
     }
 }
