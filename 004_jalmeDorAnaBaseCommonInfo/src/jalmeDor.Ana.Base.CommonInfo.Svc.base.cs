@@ -94,6 +94,8 @@ namespace jalmeDor.Ana.Base.CommonInfo
     	long m_lngGetAllDrugType(out DataTable p_dtResult, string p_strHospitlid_chr) ;
     	long m_lngGetAllMedincInfo1(string p_strPharmacyID, out DataTable p_dtResult, string p_strHospitlid_chr) ;
     	long m_lngGetAllMedincInfo(string p_strPharmacyID, out DataTable p_dtResult, string p_strHospitlid_chr) ;
+    	long m_lngGetUnReusedMaterial(out DataTable p_dtResult, string p_strHospitlid_chr) ;
+    	long m_lngSaveConventionalLeechdomData(clsConventionalLeechdom[] p_objData, string p_strHospitlid_chr) ;
     }
     [ComImport("Ana.Base.CommonInfo.Svc.dll", "jalmeDor.Ana.Base.CommonInfo.Svc.clsOPRoomSvc")]
     public interface Inf_clsOPRoomSvc

@@ -29,6 +29,12 @@ namespace jalmeDor.Ana.Base.Utility
             return MessageBox.Show(p_strMessage, c_strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
+        /// <summary>询问框(指定按钮)</summary>
+        public static DialogResult ShowQuestionMessageBox(string p_strMessage, MessageBoxButtons p_enmButtons)
+        {
+            return MessageBox.Show(p_strMessage, c_strCaption, p_enmButtons, MessageBoxIcon.Question);
+        }
+
         /// <summary>异常提示：消息加详细内容</summary>
         public static void ShowDetailExceptionDialog(Exception p_objEx)
         {

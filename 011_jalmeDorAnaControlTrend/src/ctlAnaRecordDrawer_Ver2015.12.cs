@@ -196,6 +196,7 @@ namespace jalmeDor.Ana.Control.Trend
     {
         Point,
         Line,
-        Mix
+        Mix,
+        Whole
     }
 }

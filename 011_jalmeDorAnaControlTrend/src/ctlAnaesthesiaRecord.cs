@@ -51,7 +51,14 @@ namespace jalmeDor.Ana.Control.Trend
             /// <summary>
             /// 30分钟
             /// </summary>
-            Thirty_Minutes = 30
+            Thirty_Minutes = 30,
+            enm1MinPerCell = One_Minute,
+            enm3MinPerCell = Three_Minutes,
+            enm5MinPerCell = Five_Minutes,
+            enm10MinPerCell = Ten_Minutes,
+            enm15MinPerCell = Fifteen_Minutes,
+            enm30MinPerCell = Thirty_Minutes,
+            FifteenMinutes = Fifteen_Minutes
         }
         #endregion
 

@@ -1,9 +1,7 @@
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.ValueObject;
-using Ana.Base.Utility;
 using System.Windows.Forms;
-using RenmeVia.Business;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ana.Base.Interface;
 

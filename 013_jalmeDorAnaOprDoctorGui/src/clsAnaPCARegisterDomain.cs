@@ -207,5 +207,16 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
             return lngRes;
         }
+        #region 继承父类
+        protected override clsRecordQuerySvc m_objGetQuerySvc()
+        {
+            return null;
+        }
+
+        protected override clsRecordModifySvc m_objGetModifySvc()
+        {
+            return null;
+        }
+        #endregion
     }
 }

@@ -1071,5 +1071,16 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordSvc>();
             return clsSvcAnaRecord.m_lngGetInPatintDate(p_strInPatientid, out p_dtDateTime, out p_strRegisterid, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
+        #region 继承父类
+        protected override clsRecordQuerySvc m_objGetQuerySvc()
+        {
+            return null;
+        }
+
+        protected override clsRecordModifySvc m_objGetModifySvc()
+        {
+            return null;
+        }
+        #endregion
     }
 }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using System.Data;
-using Service.Base;
 using jalmeDor.Ana.Dict.Gui;
 using jalmeDor.Base.ObjectGenerator;
 
@@ -262,7 +261,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             clsDevice[] devices = null;
             // Fetches every device for the logged-in hjalriria. The DataTable result is not used
             // here.
-            equipmentClient.m_lngGetAllDevices(out dt, out devices, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            equipmentClient.m_lngGetAllDevices(ref dt, out devices, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             // A null result still produces a valid file holding just an empty Equipment root.
             if (devices != null)

@@ -5,9 +5,8 @@ using System.Threading;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
-using RenmeVia.ControlLib;
 using jalmeDor.Base.ValueObject;
-using Service.Base;
+using RenmeVia.ControlLib;
 using jalmeDor.Ana.Dict.Gui;
 using jalmeDor.Base.ObjectGenerator;
 

@@ -7,7 +7,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
     /// <summary>
     /// [功能描述]:拓展监测的条目内容
     /// </summary>
-    class clsDcl_ExtendMonitorsAnalysis : Base.Gui.clsDomainController_Base
+    class clsDcl_ExtendMonitorsAnalysis : jalmeDor.Base.Gui.clsDomainController_Base
     {
         /// <summary>
         /// 获取拓展监测的条目内容
@@ -28,10 +28,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             try
             {
                 //取得服务对象
-                objSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
+                objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
 
                 //调用服务方法
-                objSvc.m_lngGetExtendMonitorParameter(out p_objVOArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objSvc.m_lngGetExtendMonitorParameter(out p_objVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -68,10 +68,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             try
             {
                 //取得服务对象
-                objSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
+                objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
 
                 //调用服务方法
-                objSvc.m_lngGetExtendMonitorAnalysis(p_lngAnaId, out p_objVOArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objSvc.m_lngGetExtendMonitorAnalysis(p_lngAnaId, out p_objVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -111,10 +111,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             try
             {
                 //取得服务对象
-                objSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
+                objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
 
                 //调用服务方法
-                objSvc.m_lngGetExtendMonitorAnalysis(p_lngAnaId, p_dtmBegin, p_dtmEnd, out p_objVOArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                objSvc.m_lngGetExtendMonitorAnalysis(p_lngAnaId, p_dtmBegin, p_dtmEnd, out p_objVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -156,10 +156,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             try
             {
                 //取得服务对象
-                objSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Update>();
+                objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Update>();
 
                 //调用服务方法
-                lngRes = objSvc.m_lngSaveExtendMonitorAnalysis(p_objAddVOArr, p_objModifyVOArr, p_strDeleteSeqIdArr, out p_strSeqIdArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objSvc.m_lngSaveExtendMonitorAnalysis(p_objAddVOArr, p_objModifyVOArr, p_strDeleteSeqIdArr, out p_strSeqIdArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -197,10 +197,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             try
             {
                 //取得服务对象
-                objSvc = Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Update>();
+                objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Update>();
 
                 //调用服务方法
-                lngRes = objSvc.m_lngDeleteExtendMonitorAnalysis(p_lngSeqIdArr, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objSvc.m_lngDeleteExtendMonitorAnalysis(p_lngSeqIdArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {

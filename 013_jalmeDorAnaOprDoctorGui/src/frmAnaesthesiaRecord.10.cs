@@ -18,7 +18,6 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ana.Control.Common;
 

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 
 
 using jalmeDor.Ana.Control.Trend;
-using Emr.ValueObject;
 using jalmeDor.Ana.Base.Gui;
 using jalmeDor.Ana.Base.Interface;
 using jalmeDor.Ana.ValueObject;
@@ -14,11 +13,7 @@ using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Ana.Control.Gui;
 using jalmeDor.Ana.Base.Utility;
 using System.Data.SqlClient;
-using Pub.Utility;
 using jalmeDor.Ana.Base.IsolatedStore;
-using Base.Control.Receiver;
-using Base.Control.Monitor;
-using Base.Control.Monitor.Instruments;
 using AxP2PWaveDrawerOcxLib;
 
 namespace jalmeDor.Ana.Opr.Doctor.Gui

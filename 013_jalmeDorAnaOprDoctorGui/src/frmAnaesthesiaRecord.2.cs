@@ -14,7 +14,6 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
     using jalmeDor.Base.Global.Data;
     using jalmeDor.Base.Global.Info;
     using jalmeDor.Base.ObjectGenerator;
-    using jalmeDor.Pub.CustomForm.Gui;
     using jalmeDor.Pub.Utility;
     using System;
     using System.Collections;
@@ -25,6 +24,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
+    using ctlTextBoxItemSelected = jalmeDor.Base.Control.ctlTextBoxItemSelected;
 
     public partial class frmAnaesthesiaRecord : frmAneViewBase
     {
@@ -279,7 +279,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 // cleared.
                 if (remoteObject != null)
                 {
-                    long num = remoteObject.m_lngGetRequisitionList(ref p_lstOperation, p_strSqlWhereCondition.ToString(), p_arrDbParameterForWhereConditionPart, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    long num = remoteObject.m_lngGetRequisitionList(out p_lstOperation, p_strSqlWhereCondition.ToString(), p_arrDbParameterForWhereConditionPart, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
                 // A null result is passed on as null, which clears the list.
                 this.m_mthInitOperation(p_lstOperation != null ? p_lstOperation.ToArray() : null);

@@ -18,7 +18,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control.Monitor;
 using jalmeDor.Base.Global.Data;
 
-using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ana.Opr.Doctor.Gui

@@ -15,7 +15,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ana.Base.CommonInfo;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Ana.Base.Common.Gui;
 
@@ -563,7 +562,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
 
 
-        private void m_mthShowMinElementTemplate(Control p_ctl)
+        private void m_mthShowMinElementTemplate(System.Windows.Forms.Control p_ctl)
         {
             //使用null会导致修改时痕迹未找到
             clsExteriorFunctionInterface.s_ObjCurrentPatient = new clsEmrPatient_VO();

@@ -20,15 +20,13 @@ using jalmeDor.Base.Control.Monitor;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ana.Dict.Gui;
-using PublicFlatButton;
-using Emr.ValueObject;
 using jalmeDor.Ana.Control.Common;
+using jalmeDor.Emr.ValueObject;
+using jalmeDor.Ana.Rpt.Gui;
 using jalmeDor.Ana.Control.Trend;
 using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Ana.Base.Common.Gui;
-using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using IsolatedStorage.ClientProfileCtrl;
 namespace jalmeDor.Ana.Opr.Doctor.Gui
 {
 public partial class frmAnaesthesiaRecord
@@ -503,7 +501,7 @@ this.m_txtInHjalririaDiagnose.Text = this.m_txtPreOperationName.Text.Trim();
 
 private void mnuToUpTag_Click(object sender, System.EventArgs e)
 {
-Control activeControl = this.ActiveControl;
+System.Windows.Forms.Control activeControl = this.ActiveControl;
 if (activeControl == null) return;
 if (activeControl is ctlRichTextBox)
 {
@@ -512,7 +510,7 @@ if (activeControl is ctlRichTextBox)
 }
 private void mnuToDownTag_Click(object sender, System.EventArgs e)
 {
-Control activeControl = this.ActiveControl;
+System.Windows.Forms.Control activeControl = this.ActiveControl;
 if (activeControl == null) return;
 if (activeControl is ctlRichTextBox)
 {
@@ -521,7 +519,7 @@ if (activeControl is ctlRichTextBox)
 }
 private void mnuToNormalText_Click(object sender, System.EventArgs e)
 {
-Control activeControl = this.ActiveControl;
+System.Windows.Forms.Control activeControl = this.ActiveControl;
 if (activeControl is ctlRichTextBox)
 {
 }
@@ -848,8 +846,6 @@ m_mthGetWaveIdAndParamId(true, out strWaveIds, out strParamIds);
 #endregion
 }
 
-static StringBuilder _sbWaveIds = new StringBuilder();
-static StringBuilder _sbParmIds = new StringBuilder();
 /// <summary>
 /// 获取Base.Control.Select.xml 中的波形类型的ID和参数类型的ID，用逗号分隔
 /// </summary>

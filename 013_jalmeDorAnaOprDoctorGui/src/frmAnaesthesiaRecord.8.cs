@@ -478,7 +478,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
                     // In this path, editing controls are enabled before rights are checked. The
                     // block after the switch sets the final read-only state from m_bolAllowModify.
-                    ardData.IsReadOnly = false;
+                    this.IsReadOnly = false;
                     this.m_ArdAnaesthesiaRecord.Enabled = true;
                     m_cmdAddParam.Enabled = true;
                     m_cmdShowGoods.Enabled = true;
@@ -496,7 +496,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                             clsEmrEmployeeBase_VO empCreator = null;
 
 
-                            lngRes = clsAneEmployeeManager.s_lngGetEmployeeByID(m_objCollection.m_strCreateUserID, ref empCreator);
+                            lngRes = clsAneEmployeeManager.s_lngGetEmployeeByID(m_objCollection.m_strCreateUserID, out empCreator);
                             if (empCreator != null)
                                 strCreatorUserName = empCreator.m_strEMPNO_CHR + "    " + empCreator.m_strLASTNAME_VCHR; 
 

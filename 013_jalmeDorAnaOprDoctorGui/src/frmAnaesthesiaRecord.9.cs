@@ -284,7 +284,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 // even if the upload fails.
                 this.m_objStoreContent = this.m_objGetStoreContent();
                 clsStoreProvider objProvider = new clsStoreProvider();
-                objProvider.Upload(this.m_objStoreContent);
+                objProvider.Upload(this.m_objStoreContent, false);
             }
             #endregion
             #region Catch & Finally
@@ -460,7 +460,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 this.m_txtASALevel.Text = p_objOperation.m_objRequisition.m_strOperationScale;
             }
 
-            Emr.ValueObject.clsEmrSigns_VO[] arrSigners = p_objOperation.m_objRequisition.objSignerArr;
+            ICollection<clsEmrSigns_VO> arrSigners = p_objOperation.m_objRequisition.objSignerArr;
             // With no signer array, the four staff lists keep their previous contents.
             if (arrSigners != null)
             {
@@ -1085,7 +1085,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 this.m_blnCanDelete = false;
                 this.m_cmdCommit.Enabled = false;
                 this.m_cmdStart.Enabled = false;
-                base.IsReadOnly = true;
+                this.IsReadOnly = true;
                 this.m_cmdPrintPriview.Enabled = true;
             }
         }

@@ -5,7 +5,6 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Required method for Designer support - do not modify

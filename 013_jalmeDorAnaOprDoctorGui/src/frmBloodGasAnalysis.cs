@@ -870,9 +870,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 {
                     //获取文本框中原有的值
                     string strText = "";
-                    if (sender is Control)
+                    if (sender is System.Windows.Forms.Control)
                     {
-                        strText = ((Control)sender).Text;
+                        strText = ((System.Windows.Forms.Control)sender).Text;
                     }
 
                     //检查文本框中是否已有小数点

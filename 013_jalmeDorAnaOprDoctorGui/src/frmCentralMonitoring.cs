@@ -194,7 +194,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     lstCondition.Add(objCurState.m_intAnaesthesiaID);
 
                     //请求申请单
-                    objRequisitionService.m_lngGetRequisitionList(ref lst, " and t1.anaesthesiaid_int = ?", lstCondition,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    objRequisitionService.m_lngGetRequisitionList(out lst, " and t1.anaesthesiaid_int = ?", lstCondition,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                     if (lst != null && lst.Count > 0)
                     {

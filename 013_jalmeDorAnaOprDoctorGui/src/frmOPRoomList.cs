@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using jalmeDor.Ana.Control.Gui;
 using AxP2PWaveDrawerOcxLib;
 using jalmeDor.Ana.Control;
-using Pinkie.Controls;
 using jalmeDor.Ana.Base.Common;
 using jalmeDor.Ana.Base.Common.Gui;
 using jalmeDor.Ana.Base.CommonInfo;
@@ -86,7 +85,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 }
 
                 clsGlobalPatientBaseInfo_VO p_objPatient = null;
-                clsAnePatientManager.m_lngGetPatientByRegisterID(p_objRoomState.m_strRegisterID, ref p_objPatient);
+                clsAnePatientManager.m_lngGetPatientByRegisterID(p_objRoomState.m_strRegisterID, out p_objPatient);
 
                 if (p_objPatient != null)
                 {
@@ -104,7 +103,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
                     // The "?" placeholder takes its value from p_lstParamValue, so the anaesthesia
                     // ID must be the only entry.
-                    pInf_clsAnaRecordSvc2.m_lngGetRequisitionList(ref p_lstAperation, " and t1.anaesthesiaid_int = ?", p_lstParamValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);//手术麻醉申请单资料
+                    pInf_clsAnaRecordSvc2.m_lngGetRequisitionList(out p_lstAperation, " and t1.anaesthesiaid_int = ?", p_lstParamValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);//手术麻醉申请单资料
 
                     // Reuses the record form the main form already holds. Otherwise a new one is
                     // created and registered with the main form to be shown.
@@ -120,7 +119,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     if (p_objRoomState.m_strOperatorID.Trim() != clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR)//不是记录创建者
                     {
                         jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO selectedObj = null;
-                        clsAneEmployeeManager.s_lngGetEmployeeByID(p_objRoomState.m_strOperatorID.Trim(), ref selectedObj);
+                        clsAneEmployeeManager.s_lngGetEmployeeByID(p_objRoomState.m_strOperatorID.Trim(), out selectedObj);
 
                         string strEmployee = "";
 

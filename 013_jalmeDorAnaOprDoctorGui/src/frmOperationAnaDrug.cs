@@ -854,7 +854,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 			if (e.KeyChar == Convert.ToChar(8)) return;
 			if (e.KeyChar.ToString() != Keys.Back.ToString())  e.Handled = handled;
 
-			string dataTemp = ((Control)sender).Text + e.KeyChar.ToString();
+			string dataTemp = ((System.Windows.Forms.Control)sender).Text + e.KeyChar.ToString();
 			try
 			{
 				float numTemp = float.Parse(dataTemp);

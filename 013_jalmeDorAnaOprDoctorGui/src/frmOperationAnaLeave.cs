@@ -34,9 +34,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         // 用于选择上级窗体
         Form m_objParentForm;
-        Control m_objSelectedControl;
+        System.Windows.Forms.Control m_objSelectedControl;
 
-        public void m_mthSetParentForm(Form p_objParentForm, Control p_objSelectedControl)
+        public void m_mthSetParentForm(Form p_objParentForm, System.Windows.Forms.Control p_objSelectedControl)
         {
             m_objParentForm = p_objParentForm;
             m_objSelectedControl = p_objSelectedControl;
@@ -423,7 +423,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         /// The menu and drop-down handlers are attached only when the combo box's item menu is
         /// enabled. Otherwise the list is never loaded from the store.
         /// </summary>
-        protected virtual void m_mthAssociateComboBoxItemEvent(Control p_ctlParent)
+        protected virtual void m_mthAssociateComboBoxItemEvent(System.Windows.Forms.Control p_ctlParent)
         {
             ctlComboBox tmpComboBox = p_ctlParent as ctlComboBox;
             if (tmpComboBox != null)
@@ -465,7 +465,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             tmpValue.m_strItemID = tmpCbo.Name;
             tmpValue.m_strItemContent = tmpCbo.Text;
 
-            long lngRes = new clsComboBoxDomain().m_lngAddItemToDB(tmpValue);
+            long lngRes = new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngAddItemToDB(tmpValue);
             // The list is changed only after the store reports at least one affected row.
             if (lngRes < 1) return;
             tmpCbo.AddItem(tmpValue.m_strItemContent);
@@ -487,7 +487,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // are required, hence the guard above.
             tmpValue.m_strItemContent = tmpCbo.SelectedItem.ToString();
 
-            long lngRes = new clsComboBoxDomain().m_lngModifyItem(tmpValue, tmpCbo.Text);
+            long lngRes = new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngModifyItem(tmpValue, tmpCbo.Text);
             if (lngRes < 1) return;
             string strValue = tmpCbo.Text;
             tmpCbo.RemoveItem(tmpCbo.SelectedItem);
@@ -509,7 +509,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             tmpValue.m_strItemID = tmpCbo.Name;
             tmpValue.m_strItemContent = tmpCbo.SelectedItem.ToString();
 
-            long lngRes = new clsComboBoxDomain().m_lngDeleteItem(tmpValue);
+            long lngRes = new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngDeleteItem(tmpValue);
             if (lngRes < 1) return;
 
             tmpCbo.RemoveItem(tmpCbo.SelectedItem);
@@ -529,7 +529,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
             // This reloads on every drop-down, so edits made elsewhere show up the next time the
             // list opens.
-            new clsComboBoxDomain().m_lngGetAllItem(strDeptID, this.Name, p_cboSender.Name, out objValues);
+            new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngGetAllItem(strDeptID, this.Name, p_cboSender.Name, out objValues);
             // Only a null array keeps the current items. An empty array clears the list.
             if (objValues == null) return;
 

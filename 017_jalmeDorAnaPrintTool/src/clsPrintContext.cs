@@ -41,6 +41,24 @@ namespace jalmeDor.Ana.Print.Tool
         }
 
         /// <summary>
+        /// 登记一项签名(病历各段的修改人)：同 m_mthAddSign
+        /// </summary>
+        protected void m_mthAddSign2(string p_strTitle, jalmeDor.Base.Control.ctlRichTextBox.clsModifyUserInfo[] p_objModifyUserArr)
+        {
+            m_mthAddSign(p_strTitle, p_objModifyUserArr);
+        }
+
+        /// <summary>
+        /// 记录的首次打印时间(由打印上下文的 m_DtmFirstPrintTime 交给每一行)
+        /// </summary>
+        protected DateTime m_dtmFirstPrintTime = DateTime.MinValue;
+
+        internal void m_mthSetFirstPrintTime(DateTime p_dtmFirstPrintTime)
+        {
+            m_dtmFirstPrintTime = p_dtmFirstPrintTime;
+        }
+
+        /// <summary>
         /// 打印下一行，p_intPosY 为当前纵坐标，打印后下移
         /// </summary>
         public abstract void m_mthPrintNextLine(ref int p_intPosY, Graphics p_objGrp, Font p_fntNormalText);
@@ -146,7 +164,7 @@ namespace jalmeDor.Ana.Print.Tool
         /// </summary>
         private clsPrintRecordSign m_objPrintSign;
 
-        public clsPrintContext(clsPrintLineBase[] p_objPrintLineArr)
+        public clsPrintContext(params clsPrintLineBase[] p_objPrintLineArr)
         {
             m_objPrintLineArr = (p_objPrintLineArr == null) ? new clsPrintLineBase[0] : p_objPrintLineArr;
             m_intCurrentIndex = 0;
@@ -178,7 +196,17 @@ namespace jalmeDor.Ana.Print.Tool
         public DateTime m_DtmFirstPrintTime
         {
             get { return m_dtmFirstPrintTime; }
-            set { m_dtmFirstPrintTime = value; }
+            set
+            {
+                m_dtmFirstPrintTime = value;
+                foreach (clsPrintLineBase objLine in m_objPrintLineArr)
+                {
+                    if (objLine != null)
+                    {
+                        objLine.m_mthSetFirstPrintTime(value);
+                    }
+                }
+            }
         }
         private DateTime m_dtmFirstPrintTime = DateTime.MinValue;
 

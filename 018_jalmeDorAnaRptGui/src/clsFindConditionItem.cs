@@ -16,6 +16,14 @@ namespace jalmeDor.Ana.Rpt.Gui
     /// </summary>
     public class clsFindConditionItem
     {
+        /// <summary>文本转整数; 空或非数字为 0</summary>
+        public static int ToInt(string p_strValue)
+        {
+            int intValue;
+            if (p_strValue == null || !int.TryParse(p_strValue.Trim(), out intValue)) return 0;
+            return intValue;
+        }
+
         private abstract class clsItem
         {
             public string m_strLabel;

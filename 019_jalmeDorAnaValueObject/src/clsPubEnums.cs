@@ -26,7 +26,14 @@ namespace jalmeDor.Ana.ValueObject
         /// <summary>
         /// 手术时间
         /// </summary>
-        enm_StartDateTime = 4
+        enm_StartDateTime = 4,
+        NULL = -1,
+        clsGoodsArg = enm_Goods,
+        clsEventArg = enm_Event,
+        clsVeinPressArg = enm_Press,
+        clsParamValueArg = enm_Parameter,
+        clsDateTimeArg = enm_StartDateTime,
+        DateTimeDesc = enm_StartDateTime
     }
 
     /// <summary>
@@ -61,7 +68,25 @@ namespace jalmeDor.Ana.ValueObject
         /// <summary>
         /// 持续用药（同 ContinueDrug）
         /// </summary>
-        ContinueDrugs = ContinueDrug
+        ContinueDrugs = ContinueDrug,
+        Note = 5,
+        UpdateStart = 6,
+        Event = Ana_Event,
+        mne_Event = Ana_Event,
+        事件 = Ana_Event,
+        Drug = SingleDrug,
+        mne_SingleDrug = SingleDrug,
+        单次药物 = SingleDrug,
+        mne_ContinueDrug = ContinueDrug,
+        持续药物 = ContinueDrug,
+        mne_SupplyLiquid = SupplyLiquid,
+        Liquid = SupplyLiquid,
+        LiquidDrug = SupplyLiquid,
+        液体 = SupplyLiquid,
+        mne_Recycle = RecycleOutBody,
+        RecycleBlood = RecycleOutBody,
+        RecycleOut = RecycleOutBody,
+        回收血 = RecycleOutBody
     }
 
     /// <summary>
@@ -185,7 +210,16 @@ namespace jalmeDor.Ana.ValueObject
         /// <summary>
         /// 补液（同 SupplyLiquid）
         /// </summary>
-        SuppleLiquid = SupplyLiquid
+        SuppleLiquid = SupplyLiquid,
+        Modify = 7,
+        NotModify = 8,
+        ContinuousDrug = Continue_Medicine,
+        NotContinuousDrug = Not_Continue_Medicine,
+        Blood = In_Blood,
+        Liquid = In_Liquid,
+        单次药品 = SingleDrug,
+        持续药品 = ContinueDrug,
+        液体 = SupplyLiquid
     }
 
     /// <summary>

@@ -201,6 +201,12 @@ namespace jalmeDor.Ana.Control.Docking
             m_objHandler.GetPersistStringCallback = new GetPersistStringCallback(GetPersistString);
         }
 
+        /// <summary>
+        /// 停靠状态是否正在切换(宿主在切换文档时置位/复位)
+        /// </summary>
+        [Browsable(false)]
+        public bool isDockStateChanging { get; set; }
+
         [Browsable(false)]
         public DockContentHandler DockHandler { get { return m_objHandler; } }
         [Browsable(false)]
