@@ -191,5 +191,14 @@ namespace jalmeDor.Tests
             objSvc.m_lngGetHealthEdcationInfo(null, "3", dtmNow, dtmNow, dtmNow, dtmNow, strTheme, "", "", ref objArr);
             Assert.True(objArr == null || objArr.Length == 0);
         }
+
+        [Fact]
+        public void AnaesthesiaParameterIntervalIsCountedInSeconds()
+        {
+            // The record places batch-entered parameters at begin time + interval, the interval in the chosen unit.
+            Assert.Equal(300m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.m_decGetSecondValue(5, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.EnmAnaParamInputUnit.Minute));
+            Assert.Equal(5400m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.m_decGetSecondValue(1.5m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.EnmAnaParamInputUnit.Hour));
+            Assert.Equal(7m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.m_decGetSecondValue(7, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.EnmAnaParamInputUnit.Second));
+        }
     }
 }
