@@ -27,6 +27,81 @@ namespace jalmeDor.Pub.PrintPreview
         public frmPrintPreviewDialogPF()
         {
             this.WindowState = FormWindowState.Maximized;
+            // 无打印文档时由本窗体的打印文档打印, 各页经 m_evt* 事件交给调用者绘制
+            PrintDocument objDocument = new PrintDocument();
+            objDocument.BeginPrint += new PrintEventHandler(m_mthDocument_BeginPrint);
+            objDocument.EndPrint += new PrintEventHandler(m_mthDocument_EndPrint);
+            objDocument.PrintPage += new PrintPageEventHandler(m_mthDocument_PrintPage);
+            this.Document = objDocument;
+        }
+
+        /// <summary>
+        /// 开始打印(预览或打印)
+        /// </summary>
+        public event PrintEventHandler m_evtBeginPrint;
+        /// <summary>
+        /// 结束打印
+        /// </summary>
+        public event PrintEventHandler m_evtEndPrint;
+        /// <summary>
+        /// 打印一页的内容(在 m_evtPrintFrame 之后)
+        /// </summary>
+        public event PrintPageEventHandler m_evtPrintContent;
+        /// <summary>
+        /// 打印一页的表格/页头
+        /// </summary>
+        public event PrintPageEventHandler m_evtPrintFrame;
+
+        /// <summary>
+        /// 打印方式: 1 为普通打印(逐页), 其他为单双页打印
+        /// </summary>
+        public int M_intPrintType
+        {
+            get { return m_intPrintType; }
+            set { m_intPrintType = value; }
+        }
+        private int m_intPrintType = 1;
+
+        /// <summary>
+        /// 页码(Maximum 为上次打印的总页数)
+        /// </summary>
+        public NumericUpDown m_nudView = new NumericUpDown();
+
+        private int m_intPrintedPages;
+
+        private void m_mthDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            m_intPrintedPages = 0;
+            if (m_evtBeginPrint != null)
+            {
+                m_evtBeginPrint(this, e);
+            }
+        }
+
+        private void m_mthDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            m_intPrintedPages++;
+            if (m_evtPrintFrame != null)
+            {
+                m_evtPrintFrame(this, e);
+            }
+            if (m_evtPrintContent != null)
+            {
+                m_evtPrintContent(this, e);
+            }
+        }
+
+        private void m_mthDocument_EndPrint(object sender, PrintEventArgs e)
+        {
+            if (m_intPrintedPages > 0)
+            {
+                m_nudView.Minimum = 1;
+                m_nudView.Maximum = m_intPrintedPages;
+            }
+            if (m_evtEndPrint != null)
+            {
+                m_evtEndPrint(this, e);
+            }
         }
 
         /// <param name="p_intPageCount">总页数</param>

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Info;
 
@@ -39,7 +40,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         private bool m_blnIsFromDataSource = true;
 
         private bool m_blnWantInit = true;
-        private jalmeDor.Emr.Base.Gui.clsPrintContext m_objPrintLineContext;
+        private jalmeDor.Ana.Print.Tool.clsPrintContext m_objPrintLineContext;
         private jalmeDor.Emr.ValueObject.clsPrintInfo_CaseDiscussContent m_objPrintInfo;
         private jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain m_objRecordsDomain;
 
@@ -134,7 +135,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                this.m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.PreOpDis);
+                this.m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.CaseDiscuss);
                 clsTrackRecordContent objPatientDetail = new clsTrackRecordContent();
                 // The record is found by register ID plus the create date formatted to the second.
                 // Milliseconds do not take part in the match.
@@ -481,7 +482,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             PrintWidth = 657,
             PrintWidth2 = 710
         }
-        private abstract class clsPrintInPatientCaseInfo : jalmeDor.Emr.Base.Gui.clsPrintLineBase
+        private abstract class clsPrintInPatientCaseInfo : jalmeDor.Ana.Print.Tool.clsPrintLineBase
         {
             //基础
             protected jalmeDor.Emr.ValueObject.clsCaseDiscussContent_gy m_objContent;

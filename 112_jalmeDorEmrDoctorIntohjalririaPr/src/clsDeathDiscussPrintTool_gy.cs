@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
@@ -171,7 +172,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             else
             {
                 m_objRecordsDomain =
-                    new clsDiseaseTrackDomain(enmDiseaseTrackType.DeadCaseDiscussRecord);
+                    new clsDiseaseTrackDomain(enmDiseaseTrackType.DeadCaseDiscuss);
                 long lngRes = this.m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref TrackRecordContent);
 
                 // A result of zero or less stops here, before the record is stored and before the

@@ -2,8 +2,9 @@ using System;
 using System.Text;
 
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using System.Drawing;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 
@@ -11,7 +12,6 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Emr.ValueObject;
 
-using jalmeDor.Emr.Base.Gui.Consult;
 
 using System.Drawing.Printing;
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
@@ -262,7 +262,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                this.m_objRecordsDomain = new clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.DeadDiscuss);
+                this.m_objRecordsDomain = new clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.DeadCaseDiscuss);
                 long l_lngRes = this.m_objRecordsDomain.m_lngGetRecordContent(this.m_strRegisterID, this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref l_objRecordContent);
                 // When the record cannot be read, the method returns before the print context is
                 // built.

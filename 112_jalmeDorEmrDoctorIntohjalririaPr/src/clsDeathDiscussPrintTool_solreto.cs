@@ -5,6 +5,7 @@ using System.Text;
 
 using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Data;
@@ -296,7 +297,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.Dead_Case_Discuss_Type);
+                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.DeadCaseDiscuss);
                 // The open date formatted as "yyyy-MM-dd HH:mm:ss" is part of the record key.
                 // m_mthEndPrint formats it the same way for the update, so both must stay in step.
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecord);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Control;
@@ -188,7 +189,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 				clsTrackRecordContent objRecord = new clsTrackRecordContent();
 				// The open date in this format is the record key. m_mthEndPrint uses the same
 				// format when it saves the first print date.
-				long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), out objRecord);
+				long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecord);
 				// On a failed read this returns before m_mthSetPrintValue, so the print context
 				// and the line content are not rebuilt.
 				if (lngRes <= 0)

@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 
 using jalmeDor.Base.Global;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;
 

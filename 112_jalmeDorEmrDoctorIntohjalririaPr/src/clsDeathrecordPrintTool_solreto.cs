@@ -1,5 +1,6 @@
 using System;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using jalmeDor.Base.Control;
@@ -841,7 +842,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     // changes are added as extra signers under this section's label. With marks
                     // off, the text is loaded by m_mthSetContextWithAllCorrect and no signers are
                     // added.
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strMAINDESCRIPTION,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strMAINDESCRIPTIONXML,
@@ -932,7 +933,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         this.m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strINHJALRIRIAINSTANCE,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strINHJALRIRIAINSTANCEXML,
@@ -1014,7 +1015,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         this.m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strINHJALRIRIADIAGNOSE1,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strINHJALRIRIADIAGNOSE1XML,
@@ -1095,7 +1096,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         this.m_blnHaveMoreLine = false;
                         return;
                     }
-                     if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                     if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strDIAGNOSECORUSE,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strDIAGNOSECORUSEXML,
@@ -1176,7 +1177,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         this.m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strOUTHJALRIRIAINSTANCE,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strOUTHJALRIRIAINSTANCEXML,
@@ -1258,7 +1259,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         this.m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strOUTHJALRIRIADIAGNOSE1,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strOUTHJALRIRIADIAGNOSE1XML,
@@ -1343,7 +1344,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         this.m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsEMR_OutHjalririaIn24HoursPrintToolCS.m_blnIsPrintMark)
                     {
                         this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent == null ? "" : this.m_objContent.m_strOUTHJALRIRIAADVICE1,
                             this.m_objContent == null ? "<root />" : this.m_objContent.m_strOUTHJALRIRIAADVICE1XML,

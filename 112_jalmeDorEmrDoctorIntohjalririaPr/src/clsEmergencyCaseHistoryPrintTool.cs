@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 
 using jalmeDor.Base.Control;
@@ -141,7 +142,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.JZGCS);
+                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.frmEmergencyCaseHistory);
                 // The open date, formatted to the second, is part of the record key. m_mthEndPrint
                 // formats it the same way so the update reaches the same record. The read is keyed
                 // by register ID, while the guard above tests the inpatient ID.

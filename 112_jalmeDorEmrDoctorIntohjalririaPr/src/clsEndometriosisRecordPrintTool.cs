@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.PatientManage.Gui;
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.IWcf;
@@ -113,7 +114,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.住院转院记录单);
+                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.GYCreditRecord);
 
                 // The register ID and the open date formatted to the second together identify the
                 // record.

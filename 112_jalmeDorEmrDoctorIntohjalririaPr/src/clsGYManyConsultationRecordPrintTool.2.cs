@@ -7,6 +7,7 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print

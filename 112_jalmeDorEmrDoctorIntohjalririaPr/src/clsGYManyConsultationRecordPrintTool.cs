@@ -8,6 +8,7 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 
@@ -269,7 +270,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.CLINICAL);
+                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.GYManyConsultationRecord);
                 // The open date is sent as "yyyy-MM-dd HH:mm:ss", so it is matched to the second.
                 // m_mthEndPrint formats it the same way for the update, and the two formats must
                 // stay equal.

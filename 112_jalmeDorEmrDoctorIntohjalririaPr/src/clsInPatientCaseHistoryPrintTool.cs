@@ -1,6 +1,7 @@
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 {
     using jalmeDor.Base.Control;
+    using jalmeDor.Ana.Print.Tool;
     using jalmeDor.Base.Global.Info;
     using jalmeDor.Emr.Base.Gui;
     using jalmeDor.Emr.Doctor.Intohjalriria.Gui;

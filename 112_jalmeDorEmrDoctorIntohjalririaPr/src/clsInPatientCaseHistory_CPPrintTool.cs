@@ -8,6 +8,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
     using System.IO;
 
     using jalmeDor.Base.Control;
+    using jalmeDor.Ana.Print.Tool;
     using jalmeDor.Pub.PrintPreview;
     using VO = jalmeDor.Emr.ValueObject;
     using jalmeDor.Emr.Base.Gui;

@@ -1,14 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using PureReadingMedicalRec = jalmeDor.Emr.Doctor.Intohjalriria.Gui.frmInPatientCaseHistory_EyeSZPreView;
 using ValueObject = jalmeDor.Emr.ValueObject;
 using Base = jalmeDor.Base.Gui;
-using Result = jalmeDor.Emr.ValueObject.Results;
-using Data = jalmeDor.Emr.PatientManage.Gui.BaseInfoSvr;
 using jalmeDor;
 using jalmeDor.Base.Control;
-using jalmeDor.PatientManage.BLL;
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 {
     public partial class clsInPatientCaseHistory_EyeSZPrintTool:jalmeDor.Emr.Base.Gui.infPrintRecord

@@ -2,7 +2,6 @@ using System;
 using jalmeDor.Emr.Base.Gui;
 using System.Drawing.Printing;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Base.Global;
 using jalmeDor.Base.Global.Data;
 using System.Drawing;
 using jalmeDor.Emr.Control;

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Drawing;
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.ObjectGenerator;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Global.Data;

@@ -1,6 +1,4 @@
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Emr.Base.ValueObject;
-using jalmeDor.Emr.Doctor.Intohjalriria.ValueObject;
 
 using System.Drawing.Printing;
 using System.Windows.Forms;

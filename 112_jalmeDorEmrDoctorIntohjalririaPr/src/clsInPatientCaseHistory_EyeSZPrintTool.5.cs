@@ -2,7 +2,6 @@ using jalmeDor.Emr.Base.Gui;
 using System.Drawing;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using System.Windows.Forms;
-using PrintPreview;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print

@@ -3,14 +3,8 @@ using System.Drawing.Printing; //打印注意引用System.Drawing命名空间下
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Base.Gui;
 using System.Windows.Forms;
-using jalmeDor.Emr.Doctor.Notes.Gui;
-using jalmeDor.Emr.Patient.Gui;
-using jalmeDor.Emr.Doctor.Notes.Gui.Consult;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Doctor.ValueObject;
-using jalmeDor.Emr.Base.Global;
 using jalmeDor.Emr.Control;
-using jalmeDor.Emr.Doctor.IntoHjalriria.Gui;
 
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 {

@@ -2,12 +2,7 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Doctor.Intohjalriria.Gui;
-using jalmeDor.Doctor.Intohjalriria.Gui.Consult;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.PatientManage.Gui.Controls.Control;
-using jalmeDor.Emr.PatientManage.Gui.Controls.Control.EMR;
-using Pub.PrintPreview;
 
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 {

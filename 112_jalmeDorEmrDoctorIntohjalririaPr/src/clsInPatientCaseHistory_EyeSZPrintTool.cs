@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult;
 using jalmeDor.Emr.ValueObject;
@@ -161,6 +162,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
         #region Consteant definition
         const int m_intRecBaseX = 30;
+        /// <summary>
+        /// 打印行高
+        /// </summary>
+        const int LINE_HEIGHT = 25;
         
         #endregion
 
@@ -1000,7 +1005,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         /// <summary>
         /// 公共内容
         /// </summary>
-        private abstract partial class clsPrintInPatientCaseInfo : jalmeDor.Emr.Base.Gui.clsPrintLineBase
+        private abstract partial class clsPrintInPatientCaseInfo : jalmeDor.Ana.Print.Tool.clsPrintLineBase
         {
             protected jalmeDor.Emr.ValueObject.clsInPatientCaseHistoryContent m_objContent;//当前住院病历
             protected jalmeDor.Emr.ValueObject.clsPrintInfo_InPatientCaseHistory m_objPrintInfo;//打印信息

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;

@@ -7,6 +7,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
     using System.Drawing;
 
     using jalmeDor.Base.Control;
+    using jalmeDor.Ana.Print.Tool;
     using jalmeDor.Emr.ValueObject;
     using jalmeDor.Emr.Base.Gui;
 

@@ -168,7 +168,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 					// every section. With marks, edits after m_dtmFirstPrintTime are shown and
 					// their editors go to m_mthAddSign2 under the section label. Without marks,
 					// the text is laid out with all corrections applied.
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
 							this.m_objContent == null ? "" : this.m_objContent.m_strMainDescriptionAll,
@@ -253,7 +253,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 						this.m_blnHaveMoreLine = false;
 						return;
 					}
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
 							this.m_objContent == null ? "" : this.m_objContent.m_strCurrentStatusXAll,
@@ -340,7 +340,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 						this.m_blnHaveMoreLine = false;
 						return;
 					}
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
 							this.m_objContent == null ? "" : this.m_objContent.m_strBeforetimeStatusAll,
@@ -421,7 +421,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 						this.m_blnHaveMoreLine = false;
 						return;
 					}
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
 							this.m_objContent == null ? "" : this.m_objContent.m_strOwnHistoryAll,
@@ -502,7 +502,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 						this.m_blnHaveMoreLine = false;
 						return;
 					}
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
 							this.m_objContent == null ? "" : this.m_objContent.m_strMarriageHistoryAll,
@@ -612,7 +612,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 						this.m_blnHaveMoreLine = false;
 						return;
 					}
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						// m_objContent is known to be non-null here, so true is passed directly.
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
@@ -693,7 +693,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 						this.m_blnHaveMoreLine = false;
 						return;
 					}
-					if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark == true)
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
 					{
 						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(
 							this.m_objContent == null ? "" : this.m_objContent.m_strFamilyHistoryAll,
@@ -744,7 +744,62 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 		#region "//--实验室检查相关信息--"
 		private partial class clsPrintInPatientLabStatus : clsPrintInPatientCaseInfo
 		{
+			private clsPrintRichTextContext m_objPrintContext = new clsPrintRichTextContext(Color.Black, new Font("",10));
+			private Font m_fotSmallFont = new Font("SimSun", 12);
+			/// <summary>
+			/// 是否第一次打印
+			/// </summary>
+			private bool m_blnIsFirstPrint = true;
 			private int m_intTimes;
+			public override void m_mthPrintNextLine(ref int p_intPosY, Graphics p_objGrp, Font p_fntNormalText)
+			{
+				if (this.m_objContent == null || this.m_objContent.m_strLabCheck == "")
+				{
+					this.m_blnHaveMoreLine = false;
+					return;
+				}
+
+				if (this.m_blnIsFirstPrint == true)
+				{
+					//打印辅助检查的标识
+					p_objGrp.DrawString("辅助检查：", m_fotSmallFont, Brushes.Black, m_intRecBaseX - 10, p_intPosY);
+					if (this.m_objContent.m_strLabCheckAll.Length == 0)
+					{
+						this.m_blnHaveMoreLine = false;
+						return;
+					}
+					if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark == true)
+					{
+						this.m_objPrintContext.m_mthSetContextWithCorrectBefore(this.m_objContent.m_strLabCheckAll, this.m_objContent.m_strLabCheckXML, m_dtmFirstPrintTime, true);
+						m_mthAddSign2("辅助检查：", m_objPrintContext.m_ObjModifyUserArr);
+					}
+					else
+					{
+						this.m_objPrintContext.m_mthSetContextWithAllCorrect(this.m_objContent.m_strLabCheckAll, this.m_objContent.m_strLabCheckXML);
+					}
+					this.m_blnIsFirstPrint = false;
+				}
+
+				if (this.m_objPrintContext.m_BlnHaveNextLine() == true)
+				{
+					//	打印辅助检查的信息
+					if (this.m_intTimes == 0)
+						this.m_objPrintContext.m_mthPrintLine(622, m_intRecBaseX + 75, p_intPosY, p_objGrp);
+					else
+						this.m_objPrintContext.m_mthPrintLine(657, m_intRecBaseX + 60, p_intPosY, p_objGrp);
+					p_intPosY += 25;
+					this.m_intTimes += 1;
+				}
+				this.m_blnHaveMoreLine = this.m_objPrintContext.m_BlnHaveNextLine();
+			}
+
+			public override void m_mthReset()
+			{
+				this.m_objPrintContext.m_mthRestartPrint();
+				this.m_blnIsFirstPrint = true;
+				this.m_blnHaveMoreLine = true;
+				this.m_intTimes = 0;
+			}
 		}
 		#endregion
 

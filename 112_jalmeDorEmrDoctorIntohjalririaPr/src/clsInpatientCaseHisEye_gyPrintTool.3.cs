@@ -1,12 +1,7 @@
 using jalmeDor.Base.Global.Info;
-using jalmeDor.ObjectGenerator;
 using System.Drawing;
 using System.Drawing.Printing;
-using jalmeDor.Pub.Global;
-using jalmeDor.Emr.PatientManage.Gui.Print;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Doctor.Intohjalriria.Gui.入院记录;
-using jalmeDor.Emr.Doctor.Consult.Gui.会诊医嘱单;
 using jalmeDor.Base.Global.Data;
 
 namespace jalmeDor.Emr.Doctor.Intohjalriria.Print

@@ -20,6 +20,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             private Pen m_pens = new Pen(Color.Black);
             private bool m_blnIsFirstOutPrint = true;
             private bool m_blnIsFirstPrint = true;
+            /// <summary>
+            /// 本次要打印的表格行(0 为标题行)
+            /// </summary>
+            private int i = 0;
 
             /// <summary>
             /// Only the text context and the more-line flag are restored here. The first-print
@@ -333,7 +337,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             // the users who modified the text are passed to m_mthAddSign2 under
                             // the same label. Otherwise the text is loaded through
                             // m_mthSetContextWithAllCorrect and no signatures are added.
-                            if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                            if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark)
                             {
                                 this.m_objPrintContext.m_mthSetContextWithCorrectBefore((base.m_objContent == null) ? "" : base.m_objContent.m_strDiagnoseOK, (base.m_objContent == null) ? "<root />" : base.m_objContent.m_strDiagnosetxtXML, this.m_dtmFirstPrintTime, base.m_objContent != null);
                                 base.m_mthAddSign2("确认诊断：", this.m_objPrintContext.m_ObjModifyUserArr);
@@ -370,7 +374,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 this.m_blnHaveMoreLine = false;
                                 return;
                             }
-                            if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                            if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark)
                             {
                                 this.m_objPrintContext.m_mthSetContextWithCorrectBefore((base.m_objContent == null) ? "" : base.m_objContent.m_strDiagnoseOK, (base.m_objContent == null) ? "<root />" : base.m_objContent.m_strDiagnosetxtXML, this.m_dtmFirstPrintTime, base.m_objContent != null);
                                 base.m_mthAddSign2("诊断：", this.m_objPrintContext.m_ObjModifyUserArr);
@@ -593,7 +597,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             this.m_blnHaveMoreLine = false;
                             return;
                         }
-                        if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                        if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark)
                         {
                             this.m_objPrintContext.m_mthSetContextWithCorrectBefore((base.m_objContent == null) ? "" : base.m_objContent.m_strModifyDiagnoseAll, (base.m_objContent == null) ? "<root />" : base.m_objContent.m_strModifyDiagnoseXML, this.m_dtmFirstPrintTime, base.m_objContent != null);
                             base.m_mthAddSign2("修正诊断：", this.m_objPrintContext.m_ObjModifyUserArr);
@@ -711,7 +715,6 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
         private partial class clsPringAddDiagnose : clsInpatientCaseHisEye_gyPrintTool.clsPrintInPatientCaseInfo
         {
-            private int m_intTimes;
         }
     }
 }

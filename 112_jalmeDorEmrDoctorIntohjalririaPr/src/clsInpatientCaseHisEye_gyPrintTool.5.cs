@@ -107,7 +107,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         /// 打印住院病历最后诊断
         /// 站桩式
         /// </summary>
-        private class clsPringAddDiagnose : clsPrintInPatientCaseInfo
+        private partial class clsPringAddDiagnose : clsPrintInPatientCaseInfo
         {
             clsPrintRichTextContext m_objPrintContext = new clsPrintRichTextContext(Color.Black, new System.Drawing.Font("", 10));
             Font m_fotSmallFont = new Font("SimSun", 12);
@@ -174,7 +174,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     // The static flag chooses the revision-marked layout. That layout also adds
                     // the modifying users to the signature list under this heading. Without the
                     // flag, all corrections are applied and only the final text prints.
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark)
                     {
                         // m_objContent was checked at entry, so the content branch of each
                         // conditional is always the one taken here.
@@ -359,7 +359,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     }
                     // The revision-marked layout also adds modifying users to the signature under
                     // "补充诊断：".
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHisEye_gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore(m_objContent == null ? "" : this.m_objContent.m_strBuChongALL, this.m_objContent == null ? "<root />" : this.m_objContent.m_strBuChongXML, this.m_dtmFirstPrintTime, this.m_objContent == null ? false : true);
                         m_mthAddSign2("补充诊断：", m_objPrintContext.m_ObjModifyUserArr);

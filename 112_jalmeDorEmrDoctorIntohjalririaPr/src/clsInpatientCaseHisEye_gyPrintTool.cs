@@ -1,5 +1,6 @@
 using System;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing;

@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using jalmeDor;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.Base;
@@ -857,7 +858,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 // signer entries print technical rank and name.
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -866,7 +867,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
@@ -969,7 +970,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             {
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -978,7 +979,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
@@ -1043,7 +1044,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     // With marks on, the context receives the first print time, and its modifying
                     // users are passed to m_mthAddSign2 under this label. Otherwise the context is
                     // filled through m_mthSetContextWithAllCorrect and no signatures are added.
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strMainDescriptionAll, (m_objContent == null) ? "<root />" : m_objContent.m_strMainDescriptionXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("主诉：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1130,7 +1131,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strAgoStatusALL, (m_objContent == null) ? "<root />" : m_objContent.m_strAgoStatusXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("现病史：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1216,7 +1217,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strCurrentStatusXAll, (m_objContent == null) ? "<root />" : m_objContent.m_strCurrentStatusXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("现病史：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1307,7 +1308,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strBeforetimeStatusAll, (m_objContent == null) ? "<root />" : m_objContent.m_strBeforetimeStatusXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("既往史：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1394,7 +1395,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strOwnHistoryAll, (m_objContent == null) ? "<root />" : m_objContent.m_strOwnHistoryXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("个人史：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1479,7 +1480,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strMarriageHistoryAll, (m_objContent == null) ? "<root />" : m_objContent.m_strMarriageHistoryXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("婚姻史：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1604,7 +1605,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore(m_objContent.m_strCatameniaHistoryAll, m_objContent.m_strCatameniaHistoryXML, m_dtmFirstPrintTime, true);
                         m_mthAddSign2("月经生育史", m_objPrintContext.m_ObjModifyUserArr);
@@ -1683,7 +1684,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strFamilyHistoryAll, (m_objContent == null) ? "<root />" : m_objContent.m_strFamilyHistoryXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("家族史：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1776,7 +1777,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strLabCheckAll, (m_objContent == null) ? "<root />" : m_objContent.m_strLabCheckXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("辅助检查：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1889,7 +1890,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strTemperatureAll, (m_objContent == null) ? "<root />" : m_objContent.m_strTemperatureXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("体温：", m_objPrintContext.m_ObjModifyUserArr);
@@ -1974,7 +1975,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strPulseAll, (m_objContent == null) ? "<root />" : m_objContent.m_strPulseXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("脉搏：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2058,7 +2059,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strBreathAll, (m_objContent == null) ? "<root />" : m_objContent.m_strBreathXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("呼吸：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2135,7 +2136,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     p_objGrp.DrawString("体重(Kg)：", m_fotSmallFont, Brushes.Black, m_intRecBaseX + 570, p_intPosY);
                     if (m_objContent != null)
                     {
-                        if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                        if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                         {
                             m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strWeightAll, (m_objContent == null) ? "<root />" : m_objContent.m_strWeightXML, m_dtmFirstPrintTime, (m_objContent != null));
                             m_mthAddSign2("体重：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2228,7 +2229,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strMedicalAll, (m_objContent == null) ? "<root />" : m_objContent.m_strMedicalXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("体格检查内容：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2329,7 +2330,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strProfessionalCheckAll, (m_objContent == null) ? "<root />" : m_objContent.m_strProfessionalCheckXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("专科检查：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2451,7 +2452,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strPrimaryDiagnoseAll, (m_objContent == null) ? "<root />" : m_objContent.m_strPrimaryDiagnoseXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("初步诊断：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2508,7 +2509,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             {
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -2517,7 +2518,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
@@ -2627,7 +2628,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             m_blnHaveMoreLine = false;
                             return;
                         }
-                        if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                        if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                         {
                             m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strDiagnoseOK, (m_objContent == null) ? "<root />" : m_objContent.m_strDiagnosetxtXML, m_dtmFirstPrintTime, (m_objContent != null));
                             m_mthAddSign2("确认诊断：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2662,7 +2663,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             m_blnHaveMoreLine = false;
                             return;
                         }
-                        if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                        if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                         {
                             m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strDiagnoseOK, (m_objContent == null) ? "<root />" : m_objContent.m_strDiagnosetxtXML, m_dtmFirstPrintTime, (m_objContent != null));
                             m_mthAddSign2("诊断：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2758,7 +2759,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             {
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -2767,7 +2768,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
@@ -2876,7 +2877,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strModifyDiagnoseAll, (m_objContent == null) ? "<root />" : m_objContent.m_strModifyDiagnoseXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("修正诊断：", m_objPrintContext.m_ObjModifyUserArr);
@@ -2927,7 +2928,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             {
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strModifyDiagnoseDoctorID, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strModifyDiagnoseDoctorID, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -2936,7 +2937,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strModifyDiagnoseDoctorID, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strModifyDiagnoseDoctorID, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
@@ -3046,7 +3047,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strAddDiagnoseALL, (m_objContent == null) ? "<root />" : m_objContent.m_strAddDiagnoseXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("最后诊断：", m_objPrintContext.m_ObjModifyUserArr);
@@ -3097,7 +3098,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             {
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -3106,7 +3107,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
@@ -3210,7 +3211,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                         m_blnHaveMoreLine = false;
                         return;
                     }
-                    if (clsInPatientCaseHistory_F2PrintTool.m_blnIsPrintMark)
+                    if (clsInpatientCaseHistory_F2gyPrintTool.m_blnIsPrintMark)
                     {
                         m_objPrintContext.m_mthSetContextWithCorrectBefore((m_objContent == null) ? "" : m_objContent.m_strBuChongALL, (m_objContent == null) ? "<root />" : m_objContent.m_strBuChongXML, m_dtmFirstPrintTime, (m_objContent != null));
                         m_mthAddSign2("补充诊断：", m_objPrintContext.m_ObjModifyUserArr);
@@ -3263,7 +3264,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             {
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                                objHelp.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, out oblEmployee);
+                                objHelp.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, ref oblEmployee);
                                 strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
@@ -3272,7 +3273,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             //如果没有更新签名信息，则用病历对象签名ID对应的人员名字
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
-                            objHelp.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, out oblEmployee);
+                            objHelp.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, ref oblEmployee);
                             strEmpName = oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)

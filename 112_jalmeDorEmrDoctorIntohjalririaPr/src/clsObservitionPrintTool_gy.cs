@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
@@ -339,7 +340,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
             else
             {
-                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.Observation);
+                m_objRecordsDomain = new clsDiseaseTrackDomain(enmDiseaseTrackType.OBSERVATION);
                 // The open date is formatted as "yyyy-MM-dd HH:mm:ss" both here and in
                 // m_mthEndPrint. The first-print update must find the same record that was read
                 // here.

@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;

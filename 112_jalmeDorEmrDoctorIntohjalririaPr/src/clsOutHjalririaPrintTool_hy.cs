@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using jalmeDor.Base.Global.Data; 
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.ValueObject; 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Base.Gui;
+using jalmeDor.Ana.Print.Tool;
 using jalmeDor.Emr.Doctor.Intohjalriria.Gui;
 using jalmeDor.Emr.PatientManage.Gui;
 using jalmeDor.Emr.ValueObject;
@@ -405,7 +406,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 m_objRecordsDomain = new clsOutHjalririaDomain();
                 long lngGetResult = m_objRecordsDomain.m_lngGetRecordContent(this.m_strRegisterID,
                                                                              this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"),
-                                                                             out objTrackRecordContent);
+                                                                             ref objTrackRecordContent);
                 // On a failed or empty load this returns before the print line context is built,
                 // so m_mthSetPrintContent has not run for this instance.
                 if (lngGetResult <= 0)

@@ -71,6 +71,15 @@ namespace jalmeDor.Emr.Base.Gui
         }
 
         /// <summary>
+        /// 按员工号取员工(取不到时 p_objEmp 为 null). 返回值 &gt; 0 为取到
+        /// </summary>
+        public long m_lngGetEmpByNO(string p_strEmpNo, ref clsEmrEmployeeBase_VO p_objEmp)
+        {
+            p_objEmp = s_objGetEmrEmployee(p_strEmpNo);
+            return p_objEmp == null ? 0 : 1;
+        }
+
+        /// <summary>
         /// 按员工号取员工(登录者直接取全局员工, 其余经全局数据中间层)
         /// </summary>
         public static clsEmrEmployeeBase_VO s_objGetEmrEmployee(string p_strEmpNo)

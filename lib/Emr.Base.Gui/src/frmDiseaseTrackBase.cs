@@ -161,6 +161,32 @@ namespace jalmeDor.Emr.Base.Gui
         protected virtual void m_mthInitSignDataXML(clsTrackRecordContent p_objContent)
         {
         }
+
+        /// <summary>
+        /// 取病人某记录时间的记录内容(默认经本窗体的 Domain 取)
+        /// </summary>
+        public virtual clsTrackRecordContent m_objGetRecordContent(clsEmrPatientSessionInfo_VO p_objSelectedPatient, string p_strOpenDate)
+        {
+            clsDiseaseTrackDomain objDomain = m_objGetDiseaseTrackDomain();
+            if (objDomain == null || p_objSelectedPatient == null)
+            {
+                return null;
+            }
+            clsTrackRecordContent objContent = null;
+            objDomain.m_lngGetRecordContent(p_objSelectedPatient.m_strRegisterId, p_strOpenDate, ref objContent);
+            return objContent;
+        }
+
+        /// <summary>
+        /// 当前记录(内容与记录时间)
+        /// </summary>
+        public virtual clsDiseaseTrackInfo m_objGetDiseaseTrackInfo()
+        {
+            clsDiseaseTrackInfo objInfo = new clsDiseaseTrackInfo();
+            objInfo.m_ObjRecordContent = m_objCurrentContent;
+            objInfo.m_DtmRecordTime = m_dtpCreateDate.Value;
+            return objInfo;
+        }
         #endregion
 
         /// <summary>

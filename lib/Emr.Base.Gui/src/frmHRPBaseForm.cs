@@ -132,6 +132,13 @@ namespace jalmeDor.Emr.Base.Gui
         {
             get { return string.Empty; }
         }
+
+        /// <summary>
+        /// 保存(工具栏"保存"; 默认无操作, 记录窗体重写)
+        /// </summary>
+        protected virtual void m_mthSave()
+        {
+        }
         #endregion
 
         #region 富文本框与签名
@@ -287,13 +294,22 @@ namespace jalmeDor.Emr.Base.Gui
         /// </summary>
         public void m_mthPrint()
         {
+            m_lngSubPrint();
+        }
+
+        /// <summary>
+        /// 打印: 默认取打印工具(m_objGetPrintTool)设置内容后开始打印; 以报表打印的窗体重写
+        /// </summary>
+        protected virtual long m_lngSubPrint()
+        {
             m_objPrintTool = m_objGetPrintTool();
             if (m_objPrintTool == null)
             {
-                return;
+                return 0;
             }
             m_mthSetPrintContent(m_objPrintTool);
             m_mthStartPrint();
+            return 1;
         }
 
         /// <summary>

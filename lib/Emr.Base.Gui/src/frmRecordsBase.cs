@@ -208,7 +208,7 @@ namespace jalmeDor.Emr.Base.Gui
         /// <summary>
         /// 换住院会话(或重新载入): 清空后取全部记录, 逐条转成行加入表格
         /// </summary>
-        protected void m_mthPerformSessionChanged(clsEmrPatientSessionInfo_VO p_objSession, int p_intIndex)
+        protected virtual void m_mthPerformSessionChanged(clsEmrPatientSessionInfo_VO p_objSession, int p_intIndex)
         {
             m_ObjCurrentEmrPatientSession = p_objSession;
             if (m_objRecordsDomain == null)
@@ -274,7 +274,7 @@ namespace jalmeDor.Emr.Base.Gui
         /// <summary>
         /// 新增一条记录: 打开该类记录的子窗体
         /// </summary>
-        protected void m_mthAddNewRecord(int p_intRecordType)
+        protected virtual void m_mthAddNewRecord(int p_intRecordType)
         {
             if (m_ObjCurrentEmrPatient == null)
             {
@@ -305,6 +305,50 @@ namespace jalmeDor.Emr.Base.Gui
             {
                 m_mthHandleSubFormClosedWithYes(p_frmSubForm);
             }
+        }
+
+        /// <summary>
+        /// 刚删除了最后一条记录: 空表时不再自动新增
+        /// </summary>
+        protected bool m_blnIfNewDeletedRecord = false;
+
+        /// <summary>
+        /// 空表时可自动打开新增子窗体
+        /// </summary>
+        protected bool m_blnCanShowNewForm = true;
+
+        /// <summary>
+        /// 记录按 clsTransDataInfo 自身的比较排序
+        /// </summary>
+        protected void m_mthSortTransData(ref clsTransDataInfo[] p_objTansDataInfoArr)
+        {
+            if (p_objTansDataInfoArr == null)
+            {
+                return;
+            }
+            System.Collections.ArrayList lstTransDataInfo = new System.Collections.ArrayList(p_objTansDataInfoArr);
+            lstTransDataInfo.Sort();
+            p_objTansDataInfoArr = (clsTransDataInfo[])lstTransDataInfo.ToArray(typeof(clsTransDataInfo));
+        }
+
+        /// <summary>
+        /// 只设定当前病人(不重新载入记录)
+        /// </summary>
+        protected void m_mthOnlySetPatientInfo(clsEmrPatient_VO p_objPatient)
+        {
+            m_ObjCurrentEmrPatient = p_objPatient;
+        }
+
+        /// <summary>
+        /// 病人无记录时自动打开新增(即"新增记录"菜单)
+        /// </summary>
+        protected void m_mthAutoAddNewRecord()
+        {
+            if (m_ObjCurrentEmrPatient == null || !m_blnCanShowNewForm)
+            {
+                return;
+            }
+            mniAppend.PerformClick();
         }
 
         private void mniPrint_Click(object sender, EventArgs e)
