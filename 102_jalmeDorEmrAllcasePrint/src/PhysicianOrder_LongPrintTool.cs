@@ -310,7 +310,7 @@ namespace jalmeDor.Emr.Allcase.Print
                 dynamic infHISorder = oblInAs.CreateInstance("jalmeDor.Ipd.Interface.clsBIHOrderInterface"); 
                 // arrOrder is filled through the out parameter and later converted by
                 // m_mthInitPrintContent.
-                infHISorder.GetOrderByRegisterId(objPatient.m_strREGISTERID_CHR, out arrOrder);
+                infHISorder.GetOrderByRegisterId(objPatient.m_strREGISTERID_CHR, m_strHjalririaID, out arrOrder);
             }
             catch (Exception err)
             {

@@ -384,7 +384,7 @@ namespace jalmeDor.Emr.Allcase.Print
 
                 dynamic objControlWindow = asm.CreateInstance("jalmeDor.Ipd.Interface.clsBIHOrderInterface");
 
-                objControlWindow.GetOrderByRegisterId(objPatient.m_strREGISTERID_CHR, out arrOrder);
+                objControlWindow.GetOrderByRegisterId(objPatient.m_strREGISTERID_CHR, m_strHjalririaID, out arrOrder);
 
             }
             catch (Exception ex)
