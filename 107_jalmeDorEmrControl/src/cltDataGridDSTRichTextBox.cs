@@ -16,6 +16,14 @@ namespace jalmeDor.Emr.Control
         /// 修改痕迹XML
         /// </summary>
         public string m_strDSTXml;
+        /// <summary>
+        /// 文本颜色(未设为 Color.Empty 时按列的前景色)
+        /// </summary>
+        public Color m_clrTextColor = Color.Empty;
+        /// <summary>
+        /// 是否属于带修改痕迹的小结行
+        /// </summary>
+        public bool m_blnUnderDST = false;
 
         public override string ToString()
         {
@@ -31,6 +39,22 @@ namespace jalmeDor.Emr.Control
         private Font m_fntText;
         private bool m_blnGobleSet = false;
         private bool m_blnUnderLineDST = true;
+        private jalmeDor.Base.Control.ctlRichTextBox m_rtbBase = null;
+
+        /// <summary>
+        /// 列的编辑富文本框(列只读, 其只读等设置随列)
+        /// </summary>
+        public jalmeDor.Base.Control.ctlRichTextBox m_RtbBase
+        {
+            get
+            {
+                if (m_rtbBase == null)
+                {
+                    m_rtbBase = new jalmeDor.Base.Control.ctlRichTextBox();
+                }
+                return m_rtbBase;
+            }
+        }
 
         public cltDataGridDSTRichTextBox()
         {
@@ -88,7 +112,17 @@ namespace jalmeDor.Emr.Control
                 {
                     sf.FormatFlags |= StringFormatFlags.DirectionRightToLeft;
                 }
-                g.DrawString(strText, fnt, foreBrush, bounds, sf);
+                if (objDST != null && !objDST.m_clrTextColor.IsEmpty)
+                {
+                    using (Brush brText = new SolidBrush(objDST.m_clrTextColor))
+                    {
+                        g.DrawString(strText, fnt, brText, bounds, sf);
+                    }
+                }
+                else
+                {
+                    g.DrawString(strText, fnt, foreBrush, bounds, sf);
+                }
             }
         }
     }

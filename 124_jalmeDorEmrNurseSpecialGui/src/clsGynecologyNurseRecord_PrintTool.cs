@@ -9,7 +9,7 @@ using jalmeDor;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Base.Nurse.Report;
+using Base.Nurse.Report;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.Control;

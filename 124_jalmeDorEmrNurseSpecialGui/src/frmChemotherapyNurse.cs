@@ -10,7 +10,7 @@ using jalmeDor.Emr.ValueObject;
 
 using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 using jalmeDor.Emr.IWcf.EmrWcfLibrary;
 
 namespace jalmeDor.Emr.Nurse.Special.Gui

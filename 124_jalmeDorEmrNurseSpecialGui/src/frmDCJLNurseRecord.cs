@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Control;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using Emr.Nurse.Special.Gui;

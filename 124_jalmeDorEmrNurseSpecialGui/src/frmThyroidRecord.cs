@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.Control;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 using System.Diagnostics;
 
 using jalmeDor.Base.Global.Info;

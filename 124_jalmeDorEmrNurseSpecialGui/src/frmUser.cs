@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Control;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 using System.ComponentModel;
 using jalmeDor.Base.Global.Info;
 using Base.Nurse.Report;

@@ -18,6 +18,7 @@ using jalmeDor.Base.ObjectGenerator;
 using Emr.Nurse.Special.Gui;
 namespace jalmeDor.Emr.Nurse.Special.Gui
 {
+    using Control = System.Windows.Forms.Control;
     /// <summary>
     /// Record dialog whose fields are created from the form's XML layout. The control dictionaries
     /// map each field to a column in row 0 of p_dtResultForDataTable1, 2 or 3, and loading and

@@ -7,7 +7,7 @@ using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Base.Global.Data.Domain;
 using jalmeDor.Emr.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 
 using System.Windows.Forms;
 namespace jalmeDor.Emr.Nurse.Special.Gui

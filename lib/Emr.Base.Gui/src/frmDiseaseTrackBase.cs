@@ -254,6 +254,19 @@ namespace jalmeDor.Emr.Base.Gui
         /// <summary>
         /// 保存: 取界面内容, 补上病人与记录时间, 新建或修改记录. 返回值 &gt; 0 为成功
         /// </summary>
+        /// <summary>
+        /// 以新增方式打开
+        /// </summary>
+        public bool m_blnIsAddNew = false;
+
+        /// <summary>
+        /// 新增记录: 设定病人, 清空界面
+        /// </summary>
+        public void m_mthSetDiseaseTrackInfoForAddNew(clsEmrPatient_VO p_objPatient)
+        {
+            m_mthSetDiseaseTrackInfo(p_objPatient, DateTime.MinValue);
+        }
+
         public long m_lngSave()
         {
             if (m_ObjCurrentEmrPatient == null)
