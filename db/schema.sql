@@ -2633,3 +2633,58 @@ create table if not exists ipcasehistory_historycontent (inpatientid varchar, in
 alter table ipcasehistory_historycontent add column if not exists inpatientid varchar, add column if not exists inpatientdate timestamp, add column if not exists opendate timestamp, add column if not exists lastmodifydate timestamp, add column if not exists familyhistory varchar;
 create table if not exists patientbaseinfo (inpatientid varchar, patientid varchar, firstname varchar, idcard varchar, sex varchar, married varchar, birth timestamp, times numeric);
 alter table patientbaseinfo add column if not exists inpatientid varchar, add column if not exists patientid varchar, add column if not exists firstname varchar, add column if not exists idcard varchar, add column if not exists sex varchar, add column if not exists married varchar, add column if not exists birth timestamp, add column if not exists times numeric;
+
+-- 医保: 本机药品上传 (199 -> svc/Ins.BRIRALIA.Svc)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ms_medicinestoreroomset (medicineroomid varchar(20) not null, hjalririaid_chr varchar(10) not null, medicineroomname varchar(100), primary key (medicineroomid, hjalririaid_chr));
+create table if not exists t_ms_storage_detail (seriesid_int numeric(18) not null, hjalririaid_chr varchar(10) not null, primary key (seriesid_int, hjalririaid_chr));
+alter table t_ms_storage_detail add column if not exists storageid_chr varchar(20), add column if not exists medicineid_chr varchar(20), add column if not exists medicinename_vchr varchar(200), add column if not exists medspec_vchr varchar(100), add column if not exists instoragedate_dat timestamp, add column if not exists instoragegross_int numeric(18,4), add column if not exists iprealgross_int numeric(18,4);
+alter table t_bse_medicine add column if not exists insuranceid_vchr varchar(50), add column if not exists productorid_chr varchar(20), add column if not exists packqty_dec numeric(12,4);
+
+-- 检查检验互认 检查记录上传 (191 Ins.MutualAndRecognition.PacsRis.Gui -> svc/Ins.MutualAndRecognition.PacsRis.Svc)
+create table if not exists t_opr_pacs_booking_order (order_id_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, primary key (order_id_chr, hjalririaid_chr));
+alter table t_opr_pacs_booking_order add column if not exists app_order_id_chr varchar(20), add column if not exists orderdicid_chr varchar(20),
+  add column if not exists reportid varchar(20), add column if not exists category_id_chr varchar(20), add column if not exists patient_id_chr varchar(20),
+  add column if not exists patient_name_vchr varchar(50), add column if not exists patient_no_chr varchar(20), add column if not exists sex_chr varchar(10),
+  add column if not exists age_chr varchar(20), add column if not exists bedno_chr varchar(20), add column if not exists dept_id_chr varchar(20),
+  add column if not exists dept_name_vchr varchar(100), add column if not exists doctor_name_vchr varchar(50), add column if not exists inpatient_no_chr varchar(20),
+  add column if not exists order_no_vchr varchar(50), add column if not exists part_vchr varchar(200), add column if not exists check_date_dat timestamp,
+  add column if not exists clinicdianose_vchr varchar(500), add column if not exists techdoctor_id_chr varchar(20), add column if not exists techdoctor_name_vchr varchar(50),
+  add column if not exists scheprostepid_chr varchar(20), add column if not exists pstatus_int numeric(2);
+create table if not exists imagereport (reportid varchar(20) not null, hjalririaid_chr varchar(10) not null, primary key (reportid, hjalririaid_chr));
+alter table imagereport add column if not exists modifydate timestamp, add column if not exists patientsex varchar(10), add column if not exists patientage varchar(20),
+  add column if not exists requestofficeid varchar(20), add column if not exists requestofficename varchar(100), add column if not exists inhjalririano varchar(20),
+  add column if not exists bedno varchar(20), add column if not exists clinicexamine varchar(1000), add column if not exists examinename varchar(200),
+  add column if not exists examinedesc varchar(4000), add column if not exists examinedescxml text, add column if not exists examineprompt varchar(4000),
+  add column if not exists examinepromptxml text, add column if not exists reportdate timestamp, add column if not exists reportdoctorid varchar(20),
+  add column if not exists reportdoctorname varchar(50), add column if not exists status numeric(2), add column if not exists xrayno varchar(20),
+  add column if not exists mrino varchar(20), add column if not exists layerthickness varchar(20), add column if not exists layerdistance varchar(20),
+  add column if not exists reporttype varchar(20), add column if not exists requestreportid varchar(20), add column if not exists aduitdoctorid varchar(20),
+  add column if not exists aduitdoctorname varchar(50), add column if not exists aduitdate timestamp, add column if not exists piclayout varchar(20),
+  add column if not exists ctno varchar(20), add column if not exists pstatus numeric(2), add column if not exists imaging_seq_chr varchar(20),
+  add column if not exists positive_int numeric(1), add column if not exists oprdoctorid_chr varchar(20), add column if not exists oprdoctorname_chr varchar(50),
+  add column if not exists exampledoc_int numeric(1), add column if not exists subreporttype_int numeric(2);
+create table if not exists t_bse_pacs_check_category (category_id_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, category_name_vchr varchar(100), primary key (category_id_chr, hjalririaid_chr));
+create table if not exists t_bse_pacs_machine (machine_id_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, primary key (machine_id_chr, hjalririaid_chr));
+alter table t_bse_pacs_machine add column if not exists machine_name_vhar varchar(100), add column if not exists machine_applytype_id varchar(20),
+  add column if not exists category_id_chr varchar(20), add column if not exists short_name_chr varchar(50), add column if not exists ae_title_chr varchar(50),
+  add column if not exists orderbyid numeric(5);
+create table if not exists series (seriesuid varchar(100) not null primary key);
+alter table series add column if not exists studyuid varchar(100), add column if not exists seriesnumber varchar(20), add column if not exists seriesdescription varchar(200),
+  add column if not exists studydate timestamp, add column if not exists studytime timestamp, add column if not exists loadstatus numeric(2),
+  add column if not exists modality varchar(20), add column if not exists patientid varchar(50), add column if not exists hjalririaid_chr varchar(10);
+create table if not exists pacs_largeimages (largeimg_id_chr varchar(50) not null primary key);
+alter table pacs_largeimages add column if not exists hjalriria_id_chr varchar(10), add column if not exists patient_id_chr varchar(20), add column if not exists report_id_chr varchar(20),
+  add column if not exists modality_chr varchar(20), add column if not exists studyuid_chr varchar(100), add column if not exists seriesuid_chr varchar(100),
+  add column if not exists filename_vchr varchar(200), add column if not exists fullpathname_vchr varchar(500), add column if not exists relpathname_vchr varchar(500),
+  add column if not exists create_dat timestamp, add column if not exists modify_dat timestamp, add column if not exists status_int numeric(2),
+  add column if not exists motherboard_vchr varchar(100), add column if not exists series_from_ip_vchr varchar(50);
+alter table t_bse_patient add column if not exists lastname_vchr varchar(50), add column if not exists sex_chr varchar(10), add column if not exists birth_dat timestamp,
+  add column if not exists cardtype_chr varchar(10);
+create table if not exists t_ins_hr_itemrelation (itemcode_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null, itemname_vchr varchar(200),
+  platitemcode_vchr varchar(50), platitemname_vchr varchar(200), primary key (itemcode_vchr, hjalririaid_chr));
+create table if not exists t_ins_hr_pacsupload (jch_chr varchar(100) not null, jcjlid_chr varchar(100) not null, application_id_chr varchar(20) not null,
+  uploadempid_chr varchar(20), uploadempname_chr varchar(50), uploadtime_dat timestamp, hjalririaid_chr varchar(10) not null);
+create table if not exists t_ins_hr_dicomupload (jch_chr varchar(100), jcjlid_chr varchar(200), application_id_chr varchar(20), studyuid_vchr varchar(100),
+  seriesuid_vchr varchar(100), filename_vchr varchar(200), filefullpath_vchr varchar(500), filerefpath_vchr varchar(500), uploadempid_chr varchar(20),
+  uploadempname_chr varchar(50), uploadtime_dat timestamp, hjalririaid_chr varchar(10));

@@ -794,3 +794,13 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '0610', '0000001')
 on conflict do nothing;
+
+-- 医保接口: 本机药品上传 (199), 检查记录上传(互认) (191)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1920', '0000001', '本机药品上传', 'Ins.BRIRALIA.UploadMedStoreData.dll', 'jalmeDor.Ins.BRIRALIA.UploadMedStoreData.frmUploadMedStoreData', 'Show', 0, 0, 1, 4, 1, '1900', 0, '本机药品进销存上传医保'),
+    ('1921', '0000001', '检查记录上传(互认)', 'Ins.MutualAndRecognition.PacsRis.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui.frmPacsRecordUpload', 'Show', 0, 0, 1, 5, 1, '1900', 0, '检查检验互认平台检查记录上传')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1920', '0000001'), ('0000001', '1921', '0000001')
+on conflict do nothing;

@@ -9,6 +9,7 @@ using jalmeDor.Ins.MutualAndRecognition.Common.Common;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.ValueObject;
 using jalmeDor.Ins.MutualAndRecognition.ValueObject;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 
 
 namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui

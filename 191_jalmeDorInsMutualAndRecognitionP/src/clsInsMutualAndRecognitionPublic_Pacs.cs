@@ -5,6 +5,7 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Ins.MutualAndRecognition.Common;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.ValueObject;
 using jalmeDor.Ins.MutualAndRecognition.Common.Common;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 

@@ -77,5 +77,30 @@ namespace jalmeDor.Ins.BRIRALIA.Gui
             }
             return 1;
         }
+
+        /// <summary>
+        /// 通用交易(控制参数 control 与业务参数 input 均为 XML 串): 本机药品上传(U0019)等按名称调用.
+        /// 成功返回1, 输出串/包数/标志由医保前置机返回; 失败返回-1, 输出串为错误信息.
+        /// </summary>
+        public long m_lngCallYBInfterfaceExt_d(string p_strInfNo, string p_strControl, string p_strInput, ref string p_strOutput,
+            ref int p_intPackageCount, ref string p_strInflag, string p_strHjalririaID)
+        {
+            JObject objInput = new JObject();
+            objInput["control"] = p_strControl;
+            objInput["input"] = p_strInput;
+            objInput["hjalririaid"] = p_strHjalririaID;
+            JToken objOut;
+            string strErr;
+            if (m_objClient.m_lngCall(p_strInfNo, objInput, out objOut, out strErr) < 0)
+            {
+                p_strOutput = strErr;
+                return -1;
+            }
+            JObject objOutObj = objOut as JObject;
+            p_strOutput = objOutObj == null ? (objOut == null ? string.Empty : objOut.ToString()) : (objOutObj.Value<string>("output") ?? objOutObj.ToString());
+            p_intPackageCount = objOutObj == null ? 0 : (objOutObj.Value<int?>("packagecount") ?? 0);
+            p_strInflag = objOutObj == null ? string.Empty : (objOutObj.Value<string>("inflag") ?? string.Empty);
+            return 1;
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
+using jalmeDor.Pub.Utility.WaitForm;
 using System.Windows.Forms;
 
 namespace Ins.GDTraceCode
