@@ -2688,3 +2688,26 @@ create table if not exists t_ins_hr_pacsupload (jch_chr varchar(100) not null, j
 create table if not exists t_ins_hr_dicomupload (jch_chr varchar(100), jcjlid_chr varchar(200), application_id_chr varchar(20), studyuid_vchr varchar(100),
   seriesuid_vchr varchar(100), filename_vchr varchar(200), filefullpath_vchr varchar(500), filerefpath_vchr varchar(500), uploadempid_chr varchar(20),
   uploadempname_chr varchar(50), uploadtime_dat timestamp, hjalririaid_chr varchar(10));
+
+-- 手术麻醉系统(008 frmMain / frmNaviBar)导航模块表, read by svc/Ana.Base.CommonInfo.Svc clsSystemInfoSvc.
+-- parentid_int 0 = 一级模块 (导航按钮, type_int 0), else 二级 (菜单项, type_int 1) of that parent.
+-- status_int 1 = 有效. method_vchr: method frmMain.m_mthSetCurrentForm calls on the created form ("Show" docks a DockContent
+-- as a document tab; "ShowDialog" opens a plain Form / frmMDI_Child_Base as a modal window).
+-- The database's search_path puts orafce's schema oracle first; the table belongs in public.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_module (
+    moduleid_int      numeric(10)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    parentid_int      numeric(10)  default 0,
+    captionname_vchr  varchar(100),
+    assembly_vchr     varchar(200),
+    classname_vchr    varchar(200),
+    method_vchr       varchar(100),
+    iconindex_int     numeric(5)   default -1,
+    status_int        numeric(1)   default 1,
+    type_int          numeric(1)   default 0,
+    displaytype_int   numeric(1)   default 0,
+    ordernum_int      numeric(5)   default 0,
+    primary key (moduleid_int, hjalririaid_chr)
+);
+

@@ -420,6 +420,13 @@ namespace jalmeDor.Ana.Control.Docking
         internal void m_mthShow(DockContentHandler h, DockState state)
         {
             if (state == DockState.Unknown) state = DockState.Document;
+            if (h.m_objPanel == this && h.m_enmState == state && h.m_tabPage != null && h.m_tabPage.Parent is TabControl)
+            {
+                // 已在本面板的同一位置: 只选中它 (重新放入新页会让窗体再次 Load)
+                m_mthSelect((TabControl)h.m_tabPage.Parent, h.m_tabPage);
+                m_mthSetActive(h.Content);
+                return;
+            }
             m_mthDetach(h);
             Form frm = h.Form;
             if (h.m_objPanel != this)
