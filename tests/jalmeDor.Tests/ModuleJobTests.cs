@@ -200,5 +200,15 @@ namespace jalmeDor.Tests
             Assert.Equal(5400m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.m_decGetSecondValue(1.5m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.EnmAnaParamInputUnit.Hour));
             Assert.Equal(7m, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.m_decGetSecondValue(7, jalmeDor.Ana.Opr.Doctor.Gui.clsAnaParamInputUnit.EnmAnaParamInputUnit.Second));
         }
+
+        [Fact]
+        public void AnaesthesiaNavigationListsOnlyActiveModulesWithTheirScreens()
+        {
+            // The anaesthesia main window's bar asks for the modules; switched-off ones stay off it.
+            jalmeDor.Ana.ValueObject.clsAnaModuleInfo[] objModules = null;
+            Assert.Equal(1, jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ana.Base.CommonInfo.Inf_clsSystemInfoSvc>().m_lngGetModuleInfo(ref objModules, "0000001"));
+            Assert.Contains(objModules, m => m.m_strAssembly == "Ana.Opr.Doctor.Gui.dll" && m.m_strClassName == "jalmeDor.Ana.Opr.Doctor.Gui.frmAnaesthesiaRecord");
+            Assert.DoesNotContain(objModules, m => m.m_strClassName == "jalmeDor.Ana.Opr.Doctor.Gui.frmPalinesthesia");
+        }
     }
 }
