@@ -824,3 +824,19 @@ insert into t_ana_module (moduleid_int, hjalririaid_chr, parentid_int, captionna
  (4,   '0000001', 0, '统计报表', null, null, null, 0, 4, 1),
  (401, '0000001', 4, '麻醉记录报表', 'Ana.Rpt.Gui.dll', 'jalmeDor.Ana.Rpt.Gui.frmAnaRecordReport', 'Show', 1, 1, 1)
 on conflict do nothing;
+
+-- 医保接口: GALLAREL (200)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1922', '0000001', '病案首页信息上传', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmMedicalRecordFrontSheet', 'Show', 0, 0, 1, 6, 1, '1900', 0, '病案首页上传医保'),
+    ('1923', '0000001', '医保业务信息查询', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmBusinessInfo', 'Show', 0, 0, 1, 7, 1, '1900', 0, '医保中心业务信息查询'),
+    ('1924', '0000001', '医疗费用疑点申诉', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmCostAppeal', 'Show', 0, 0, 1, 8, 1, '1900', 0, '医疗费用疑点与申诉反馈'),
+    ('1925', '0000001', '医保登录', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmLoading', 'Show', 0, 0, 1, 9, 1, '1900', 0, '医保中心登录取会话号'),
+    ('1926', '0000001', '医保费用清单查询', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmChargeQuery', 'Show', 0, 0, 1, 10, 1, '1900', 0, '医院端/医保中心费用清单'),
+    ('1927', '0000001', '医保信息通知', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmInfoNotify', 'Show', 0, 0, 1, 11, 1, '1900', 0, '就诊信息通知/累计/基金查询'),
+    ('1928', '0000001', '医保结算明细', 'Ins.GALLAREL.Gui.dll', 'jalmeDor.Ins.GALLAREL.Gui.frmYB_ChargeDetail', 'Show', 0, 0, 1, 12, 1, '1900', 0, '医保预结算/结算/撤销')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1922', '0000001'), ('0000001', '1923', '0000001'), ('0000001', '1924', '0000001'), ('0000001', '1925', '0000001'),
+    ('0000001', '1926', '0000001'), ('0000001', '1927', '0000001'), ('0000001', '1928', '0000001')
+on conflict do nothing;

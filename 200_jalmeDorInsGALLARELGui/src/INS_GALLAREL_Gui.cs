@@ -10,6 +10,7 @@ using System.Security.Principal;
 using jalmeDor;
 using jalmeDor.Ins.ValueObject;
 using Ins.ValueObject;
+using Base.GeneralInterface.VO;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;

@@ -5,6 +5,8 @@ using jalmeDor.Base.Global.Info;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 namespace jalmeDor.Ins.GALLAREL.Gui
 {
     /// <summary>
@@ -58,7 +60,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             v1.akb020 = ybInterface.GetOrganCode();
             v1.aaz218 = m_objViewer.m_strJYDJH;
             v1.bka438 = "2";
-            Waitting.WaittingForWork((o) =>
+            WaittingUI.WaittingForWork((o) =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(v1);
                 if (result.IsSuccess)
@@ -126,7 +128,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             vo_zfjsxx.aaz218 = m_objViewer.m_strJYDJH;
             vo_zfjsxx.bka046 = clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpNo;
             vo_zfjsxx.bka047 = clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpName;
-            Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(vo_zfjsxx);
                 if (result.IsSuccess)
@@ -217,7 +219,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             v1.aaz218 = m_objViewer.m_strJYDJH;
             v1.akb020 = ybInterface.GetOrganCode();
             v1.function_id = "bizh120107";
-            Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
                 {
                     OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(v1);
                     if (result.IsSuccess)
@@ -256,7 +258,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             v1.aaz218 = strJYDJH;
             v1.akb020 = ybInterface.GetOrganCode();
             v1.function_id = "bizh120107";
-            Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(v1);
                 if (result.IsSuccess)

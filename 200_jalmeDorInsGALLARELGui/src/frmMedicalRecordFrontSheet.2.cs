@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Rpt.Gui;
-using Ins.GALLAREL.Gui.Controller;
+using jalmeDor.Ins.GALLAREL.Gui.Controller;
 using jalmeDor.Pub.Utility.WaitForm;
 using System.Windows.Forms;
 

@@ -17,7 +17,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
         /// created when the sender or the values are null or empty. p_intType picks the column
         /// copied back: 0 for ID, 1 for NAME.
         /// </summary>
-        public clsAssisInputList(Control p_ctlSender, string[,] p_strValueArr, int p_intType, Point p_potLocation)
+        public clsAssisInputList(System.Windows.Forms.Control p_ctlSender, string[,] p_strValueArr, int p_intType, Point p_potLocation)
         {
             if (p_ctlSender == null || p_strValueArr == null || p_strValueArr.Length == 0)
             {
@@ -77,7 +77,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             ListView lsvList = sender as ListView;
             if (lsvList.SelectedItems.Count > 0)
             {
-                Control ctlSender = lsvList.Tag as Control;
+                System.Windows.Forms.Control ctlSender = lsvList.Tag as System.Windows.Forms.Control;
                 if (ctlSender == null)
                 {
                     return;
@@ -105,7 +105,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     // on.
                     if (lsvList.Items.Count > 0 && lsvList.TopItem.Selected)
                     {
-                        Control ctlSender = lsvList.Tag as Control;
+                        System.Windows.Forms.Control ctlSender = lsvList.Tag as System.Windows.Forms.Control;
                         if (ctlSender != null)
                         {
                             ctlSender.Focus();
@@ -120,7 +120,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
         /// </summary>
         private void m_lstItemList_Leave(object sender, EventArgs e)
         {
-            ((Control)sender).Visible = false;
+            ((System.Windows.Forms.Control)sender).Visible = false;
         }
     }
 }

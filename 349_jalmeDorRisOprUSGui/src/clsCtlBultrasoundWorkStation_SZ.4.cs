@@ -22,7 +22,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
     /// <summary>
     /// 超声报告输入控制器子类
     /// </summary>
-    public class clsCtlBultrasoundWorkStation_SZ : clsController_Base
+    public partial class clsCtlBultrasoundWorkStation_SZ : clsController_Base
     {
         /// <summary>
         /// 超声报告输入类对象

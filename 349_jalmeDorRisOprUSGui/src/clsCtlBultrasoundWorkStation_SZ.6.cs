@@ -20,9 +20,8 @@ namespace jalmeDor.Ris.Opr.US.Gui
     /// Controller for the ultrasound workstation form. It forwards data requests to the domain
     /// object and pushes the results into the viewer controls.
     /// </summary>
-    public class clsCtlBultrasoundWorkStation_SZ:clsController_Base
+    public partial class clsCtlBultrasoundWorkStation_SZ:clsController_Base
     {
-        private frmBultrasoundWorkStation_SZ m_objViewer;
         private clsDomain_BultrasoundWorkStation m_objDomain;
 
         /// <summary>
@@ -34,7 +33,6 @@ namespace jalmeDor.Ris.Opr.US.Gui
         /// <summary>
         /// Images whose files are deleted from disk when they are removed.
         /// </summary>
-        public List<clsRISImageInfo> m_lstImage;
         /// <summary>
         /// Images that are only dropped from the list when removed; their files are left on disk.
         /// </summary>

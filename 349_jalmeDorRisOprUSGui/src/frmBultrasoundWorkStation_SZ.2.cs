@@ -652,7 +652,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
         /// Opens the text template dialog for a control. Templates are identified by this form's
         /// Name and the control's Name, and tied to the logged-in employee.
         /// </summary>
-        private void m_mthCustomForm(Control p_ctlSource)
+        private void m_mthCustomForm(System.Windows.Forms.Control p_ctlSource)
         {
             try
             {
@@ -674,8 +674,8 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 // The assistant input pops up 200 pixels above the control. The point is taken
                 // relative to m_tbpImageProcess, converted to screen coordinates, then to this
                 // form's client coordinates.
-                clsCtlPathologyAssistentInput objCtlPAI = new clsCtlPathologyAssistentInput(sender as Control,
-                    this.PointToClient(m_tbpImageProcess.PointToScreen(new Point((sender as Control).Left, (sender as Control).Top - 200))));
+                clsCtlPathologyAssistentInput objCtlPAI = new clsCtlPathologyAssistentInput(sender as System.Windows.Forms.Control,
+                    this.PointToClient(m_tbpImageProcess.PointToScreen(new Point((sender as System.Windows.Forms.Control).Left, (sender as System.Windows.Forms.Control).Top - 200))));
                 objCtlPAI.m_mthSetDetail(5);
             }
         }

@@ -672,7 +672,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
         private void m_lblDelete_Click(object sender, EventArgs e)
         {
-            Control lb = sender as Control;
+            System.Windows.Forms.Control lb = sender as System.Windows.Forms.Control;
             // The label Tag holds the image key as an integer. A non-numeric Tag throws from
             // Convert.ToInt32, and that exception is not caught here.
             if (lb.Tag != null)

@@ -244,7 +244,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     {
                         // Control.MousePosition is in screen coordinates, so the menu opens at the
                         // cursor and not relative to the list.
-                        contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
+                        contextMenuStrip1.Show(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y);
                     }
                 }
             }

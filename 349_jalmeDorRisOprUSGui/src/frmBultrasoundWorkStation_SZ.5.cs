@@ -677,7 +677,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             }
 
         }
-        public void m_mthSetTips(Control p_objControl, string p_strMessage)
+        public void m_mthSetTips(System.Windows.Forms.Control p_objControl, string p_strMessage)
         {
             try
             {

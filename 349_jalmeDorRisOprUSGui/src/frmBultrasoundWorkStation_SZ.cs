@@ -392,7 +392,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         #region 退审查询原因菜单，根据退审原因确定是否能取消当前申请单登记或取消全部登记
                         // The row is found a second time from the current cursor position. It is
                         // used for the returned-group checks and the record ID.
-                        Point pm = lsvFinishList.PointToClient(Control.MousePosition);
+                        Point pm = lsvFinishList.PointToClient(System.Windows.Forms.Control.MousePosition);
                         ListViewItem currentItem = lsvFinishList.GetItemAt(pm.X, pm.Y);
                         ListViewGroup retrialGroup = lsvFinishList.Groups["RetrialList"];
                         #endregion
@@ -477,7 +477,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     //解决某些情况下点击列表的右下角项不能触发ListView项失去焦点时触发LostFocus事件
                 else if (e.Button == MouseButtons.Left)
                 {
-                    Point pm = lsvFinishList.PointToClient(Control.MousePosition);
+                    Point pm = lsvFinishList.PointToClient(System.Windows.Forms.Control.MousePosition);
                     ListViewItem currentItem = lsvFinishList.GetItemAt(pm.X, pm.Y);
                     if (currentItem != null)
                     {
@@ -527,7 +527,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                                 }
                                 else if (item.Name == "CanelRegister")
                                 {
-                                    Point pm = lsvRegisterList.PointToClient(Control.MousePosition);
+                                    Point pm = lsvRegisterList.PointToClient(System.Windows.Forms.Control.MousePosition);
                                     ListViewItem currentItem = lsvRegisterList.GetItemAt(pm.X, pm.Y);
                                     item.Text = "取消客户当前申请单登记";
                                     if (currentItem != null && currentItem.SubItems.Count > 6)
@@ -543,7 +543,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                                 }
                                 else if (item.Name == "CanelAllRegister")
                                 {
-                                    Point pm = lsvRegisterList.PointToClient(Control.MousePosition);
+                                    Point pm = lsvRegisterList.PointToClient(System.Windows.Forms.Control.MousePosition);
                                     ListViewItem currentItem = lsvRegisterList.GetItemAt(pm.X, pm.Y);
                                     if (currentItem != null && currentItem.SubItems.Count > 3)
                                     {
@@ -563,7 +563,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     //解决某些情况下点击列表的右下角项不能触发ListView项失去焦点时触发LostFocus事件
                 else if (e.Button == MouseButtons.Left)
                 {
-                    Point pm = lsvRegisterList.PointToClient(Control.MousePosition);
+                    Point pm = lsvRegisterList.PointToClient(System.Windows.Forms.Control.MousePosition);
                     ListViewItem currentItem = lsvRegisterList.GetItemAt(pm.X, pm.Y);
                     if (currentItem != null)
                     {
@@ -630,7 +630,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     //解决某些情况下点击列表的右下角项不能触发ListView项失去焦点时触发LostFocus事件
                 else if (e.Button == MouseButtons.Left)
                 {
-                    Point pm = lsvApplyList.PointToClient(Control.MousePosition);
+                    Point pm = lsvApplyList.PointToClient(System.Windows.Forms.Control.MousePosition);
                     ListViewItem currentItem = lsvApplyList.GetItemAt(pm.X, pm.Y);
                     if (currentItem != null)
                     {

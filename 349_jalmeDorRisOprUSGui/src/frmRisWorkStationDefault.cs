@@ -9,7 +9,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
     /// Settings form for a doctor's defaults. Every handler passes work to the controller and logs
     /// any exception instead of showing it.
     /// </summary>
-    public class frmRisWorkStationDefault : jalmeDor.Base.Gui.frmMDI_Child_Base
+    public partial class frmRisWorkStationDefault : jalmeDor.Base.Gui.frmMDI_Child_Base
     {
         // 是否处于编辑状态 true 编辑状态  false 空闲状态
         private bool m_blnIsEdit;

@@ -616,7 +616,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             clsImageFileManager imageFileTool = new clsImageFileManager();
             System.Collections.Generic.List<Image> lstImage = null;
             List<clsRISImageInfo> ImageInfoVO = null;
-            long lngRes = imageFileTool.m_lngGetImage(m_objReport.m_strReportID, "US", out lstImage, out ImageInfoVO);
+            long lngRes = imageFileTool.m_lngGetImage(m_objReport.m_strReportID, "US", ref lstImage, ref ImageInfoVO);
             if (ImageInfoVO != null && ImageInfoVO.Count > 0)
             {
                 for (int i = 0; i < ImageInfoVO.Count; i++)

@@ -721,7 +721,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
 
             List<Image> lstRISImage = null;
             List<clsRISImageInfo> lstRISImageInfo = null;
-            long lngRes = objImageFileManager.m_lngGetImage(this.m_objViewer.m_strReportID, "US", out lstRISImage, out lstRISImageInfo);
+            long lngRes = objImageFileManager.m_lngGetImage(this.m_objViewer.m_strReportID, "US", ref lstRISImage, ref lstRISImageInfo);
 
             Action<List<clsRISImageInfo>> action = downloadPic;
             // downloadPic runs on a thread-pool thread, so every UI access inside it goes through

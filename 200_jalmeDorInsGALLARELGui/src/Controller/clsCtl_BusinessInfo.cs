@@ -4,6 +4,8 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 namespace jalmeDor.Ins.GALLAREL.Gui.Controller
 {
     /// <summary>
@@ -83,7 +85,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
 
                 // The call runs inside WaittingForWork. Results and warnings go back through
                 // Context.Send so that the grid and message box are touched on the UI thread.
-                Base.Gui.Waitting.WaittingForWork(o =>
+                WaittingUI.WaittingForWork(o =>
                 {
                     OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(bizh120102, "bizinfo");
                     if (result.IsSuccess)

@@ -2,6 +2,8 @@ using jalmeDor.Base.Gui;
 using System.Data;
 using System.Windows.Forms;
 
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 namespace jalmeDor.Ins.GALLAREL.Gui.Controller
 {
     /// <summary>
@@ -65,7 +67,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             // The index plus one is sent: 0 gives "1" (unsettled) and 1 gives "2" (settled).
             bizh120113.Secfalg = (m_objViewer.cmb_Data.SelectedIndex + 1).ToString();
             bizh120113.aac002 = m_objViewer.strIDCard;
-            Base.Gui.Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(bizh120113, "FeeDetailTable");
                 if (result.IsSuccess)

@@ -4,6 +4,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 namespace jalmeDor.Ins.GALLAREL.Gui.Controller
 {
     /// <summary>
@@ -72,7 +74,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             modelVO.aae140 = m_objViewer.m_cmbInsurance.SelectedValue?.ToString();
             modelVO.aka130 = m_objViewer.m_cmbService.SelectedValue?.ToString();
             OperateResult<DataTable> result = new OperateResult<DataTable>();
-            Base.Gui.Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 result = ybInterface.YB_DT_Invoke(modelVO);
             }, null, "正在调用接口获取业务数据，请稍候...");
@@ -109,7 +111,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             // selection.
             modelVO.aaz218 = m_objViewer.m_gridBussiness.SelectedRows[0].Cells["就医登记号"].Value?.ToString();
             OperateResult<DataTable> result = new OperateResult<DataTable>();
-            Base.Gui.Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 result = ybInterface.YB_DT_Invoke(modelVO);
             }, null, "正在调用医疗费用业务疑点接口，请稍候...", m_objViewer);
@@ -162,7 +164,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
                 // The feedback text is trimmed, and an empty text is still sent.
                 modelVO.ape138 = m_objViewer.m_textFeedback.Text.Trim();
                 OperateResult<DataTable> result = new OperateResult<DataTable>();
-                Base.Gui.Waitting.WaittingForWork(o =>
+                WaittingUI.WaittingForWork(o =>
                 {
                     result = ybInterface.YB_DT_Invoke(modelVO);
                 }, null, "正在调用医疗费用申诉反馈接口，请稍候...", m_objViewer);

@@ -1,12 +1,13 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.ValueObject.Constant;
 using System;
 using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 namespace jalmeDor.Ins.GALLAREL.Gui.Controller
 {
     /// <summary>
@@ -52,6 +53,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
                 return;
             }
             m_objViewer.textJYDJH.Text = dt.Rows[0]["aaz218"].ToString();
+            strJYDJH = m_objViewer.textJYDJH.Text;
             // Item order sets the codes sent by m_thSendInfo. bka601 is the index plus one, so
             // 上传号源 = 1 through 取消费用信息 = 5.
             m_objViewer.cmbCommand.Items.Add("上传号源");
@@ -112,8 +114,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             inputXml.AppendLine("<session_id>" + sessionid + "</session_id>");
             inputXml.AppendLine("<function_id>bizh410003</function_id>");
             inputXml.AppendLine("<akb020>" + akb020 + "</akb020>");//医疗机构编码
-            // aaz218 comes from the public field strJYDJH, set by the caller, not from the
-            // textJYDJH box filled in m_thInit.
+            // aaz218 comes from the public field strJYDJH, set from the registration in m_thInit.
             inputXml.AppendLine("<aaz218>" + this.strJYDJH + "</aaz218>");//交易登记号
             inputXml.AppendLine("<aac002>" + this.m_objViewer.textBZNum.Text + "</aac002>");//身份证号
             inputXml.AppendLine("<bka006>" + m_objViewer.comboBox1.DisplayMember + "</bka006>");
@@ -160,7 +161,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             modelVO.baa027 = m_objViewer.textOverAll.Text;
             modelVO.aae001 = m_objViewer.textBox2.Text;
             modelVO.aae140 = m_objViewer.cboXZBM.SelectedValue?.ToString();
-            Base.Gui.Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(modelVO,"list");
                 if (result.IsSuccess)
@@ -196,7 +197,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             modelVO.aae030 = m_objViewer.m_timeStart.Value.ToString("yyyyMMdd");
             modelVO.aae031 = m_objViewer.m_timeStop.Value.ToString("yyyyMMdd");
             modelVO.aae140 = m_objViewer.cboXZBM2.SelectedValue?.ToString();
-            Base.Gui.Waitting.WaittingForWork(o =>
+            WaittingUI.WaittingForWork(o =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(modelVO,"fundstatus");
                 if (result.IsSuccess)

@@ -5,6 +5,7 @@ using jalmeDor.Base.Gui;
 using System.Windows.Forms;
 using System.Data;
 
+using jalmeDor.Pub.ReadCard;
 namespace jalmeDor.Ins.GALLAREL.Gui.Controller
 {
     internal class clsCtl_Loading : clsController_Base
