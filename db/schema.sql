@@ -2711,3 +2711,27 @@ create table if not exists t_ana_module (
     primary key (moduleid_int, hjalririaid_chr)
 );
 
+
+-- 社区卫生服务各表的序列 (063-086 的代码按名取号)
+set search_path = public, oracle, pg_catalog;
+create sequence if not exists seq_cs_againinterviewrecord;
+create sequence if not exists seq_cs_childrenhealthmanage;
+create sequence if not exists seq_cs_consultationrecord;
+create sequence if not exists seq_cs_familyrecords;
+create sequence if not exists seq_cs_firstinterviewrecord;
+create sequence if not exists seq_cs_form;
+create sequence if not exists seq_cs_gxbeditdrug;
+create sequence if not exists seq_cs_gxyeditdrug;
+create sequence if not exists seq_cs_handicapped_register;
+create sequence if not exists seq_cs_inhabitantrecords;
+create sequence if not exists seq_cs_mentalilleditdrug;
+create sequence if not exists seq_cs_nczeditdrug;
+create sequence if not exists seq_cs_postpartum;
+create sequence if not exists seq_cs_postpartuminterview;
+create sequence if not exists seq_cs_pregnantwomanmanage;
+create sequence if not exists seq_cs_receiveexaminerecord;
+create sequence if not exists seq_cs_tnbeditdrug;
+create sequence if not exists seq_cs_transferdiagnosis;
+create sequence if not exists seq_cs_zleditdrug;
+-- 会诊记录的新增不写 status_int, 列表只取 status_int = 1 的行
+alter table t_cs_consultationrecord alter column status_int set default 1;
