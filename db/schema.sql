@@ -2735,3 +2735,158 @@ create sequence if not exists seq_cs_transferdiagnosis;
 create sequence if not exists seq_cs_zleditdrug;
 -- 会诊记录的新增不写 status_int, 列表只取 status_int = 1 的行
 alter table t_cs_consultationrecord alter column status_int set default 1;
+
+-- READY-W (wave3 helper W, issue 7): tables read by the loads of menu rows 0304-0307 (Ana.Dict.Gui).
+-- No file of the tree names these tables: plain names after the columns the screens read (t_ana_*, hjalririaid_chr as t_ana_module).
+-- No seed rows: every screen opens with these dictionaries empty.
+-- The database's search_path puts orafce's schema oracle first; the tables belong in public.
+set search_path = public, oracle, pg_catalog;
+
+-- ASA分级 (frmAnaBaseInfo, Ana.Dict.Svc clsAnaBaseInfoQuerySvc.m_lngGetAllAsaInfo)
+create table if not exists t_ana_asaleval (
+    asa_id            varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    asaname_vchr      varchar(100),
+    asaleval_chr      varchar(10),
+    status_int        numeric(2)   default 1,
+    primary key (asa_id, hjalririaid_chr)
+);
+
+-- 通用事件 (frmAnaBaseInfo m_lngGetAllEventInfo; frmAnaEventInit via Ana.Base.CommonInfo.Svc clsBaseInfoSvc.m_lngGetCustomEventInfo)
+create table if not exists t_ana_customevent (
+    event_id_chr      varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    eventname         varchar(100),
+    eventcodename     varchar(50),
+    status_int        numeric(2)   default 1,
+    primary key (event_id_chr, hjalririaid_chr)
+);
+
+-- 医师类别 (frmAnaBaseInfo m_lngGetAllDoctorType; the name is the key)
+create table if not exists t_ana_doctortype (
+    doctortype        varchar(50)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    status_int        numeric(2)   default 1,
+    primary key (doctortype, hjalririaid_chr)
+);
+
+-- 麻醉病历单位 (frmAnaBaseInfo m_lngGetAllBseUnit)
+create table if not exists t_ana_bseunit (
+    unitid_chr        varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    unitname          varchar(50),
+    status_int        numeric(2)   default 1,
+    primary key (unitid_chr, hjalririaid_chr)
+);
+
+-- 麻醉药物分类 (frmAnaCategoryManager, Ana.Base.CommonInfo.Svc clsMedicineService.m_lstGetCategory)
+create table if not exists t_ana_drugcategory (
+    categoryid_chr    varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    categoryname_vchr varchar(100),
+    categorytype_vchr varchar(20),
+    primary key (categoryid_chr, hjalririaid_chr)
+);
+
+-- 术中事件分类 (frmAnaEventInit, clsEventSvc.m_lngGetAllAnaEventType; event_typeid_p = parent type)
+create table if not exists t_ana_eventtype (
+    event_typeid      varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    event_typeid_p    varchar(20),
+    event_typename    varchar(100),
+    iscommontype_int  numeric(1)   default 0,
+    primary key (event_typeid, hjalririaid_chr)
+);
+
+-- 术中事件及图标 (frmAnaEventInit, clsEventSvc.m_lngGetAllImageItem; event_typeid null = 未分类, event_id_chr = t_ana_customevent)
+create table if not exists t_ana_eventimage (
+    event_id          varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    event_desc        varchar(100),
+    event_flag        varchar(10),
+    event_image       bytea,
+    event_image_s     bytea,
+    event_typeid      varchar(20),
+    event_id_chr      varchar(20),
+    ismust_int        numeric(1)   default 0,
+    primary key (event_id, hjalririaid_chr)
+);
+
+-- 麻醉设备 (frmPACUBedInfo, Ana.Dict.Svc clsEquipmentQuerySvc.m_lngGetAllDevices; typeid_chr 0001 监护仪, 0002 呼吸机)
+create table if not exists t_ana_device (
+    deviceid_chr      varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    typeid_chr        varchar(10),
+    typename_vchr     varchar(50),
+    number_vchr       varchar(50),
+    modelid_chr       varchar(20),
+    modelname_vchr    varchar(100),
+    driver_vchr       varchar(100),
+    interfacetype_vchr varchar(10),
+    ip_vchr           varchar(50),
+    port_vchr         varchar(10),
+    localport_vchr    varchar(10),
+    com_vchr          varchar(10),
+    baudrate_vchr     varchar(10),
+    databit_vchr      varchar(10),
+    paritybit_vchr    varchar(10),
+    stopbit_vchr      varchar(10),
+    manufacturer_vchr varchar(100),
+    devicename_vchr   varchar(100),
+    status_int        numeric(2)   default 1,
+    primary key (deviceid_chr, hjalririaid_chr)
+);
+
+-- READY-X: tables read by the anaesthesia requisition screens' loads (0302 frmRequisitionManager, 0303 frmHighCapital)
+-- and by the EMR module menu that frmOperationGrid builds (Emr.ModuleConfig.Svc clsConfigService). Oracle-compatible types.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_module (
+    moduleid_chr       varchar(20)  not null,
+    hjalririaid_chr    varchar(10)  not null,
+    modulename_vchr    varchar(100),
+    description_vchr   varchar(200),
+    displaytype_int    numeric(2),
+    imageindex_int     numeric(4),
+    parentid_chr       varchar(20),
+    powercode_int      numeric(4),
+    formid_chr         varchar(20),
+    status_int         numeric(1) default 1,
+    index_int          numeric(4),
+    ismenuitem_int     numeric(1) default 1,
+    primary key (moduleid_chr, hjalririaid_chr)
+);
+create table if not exists t_ana_requisition (
+    registerid_chr     varchar(20)  not null,
+    opendate_dat       timestamp(0) not null,
+    hjalririaid_chr    varchar(10)  not null,
+    patientid_chr      varchar(20),
+    inpatientid_chr    varchar(20),
+    status_int         numeric(2) default 0,
+    deptid_chr         varchar(10),
+    patientname_vchr   varchar(50),
+    sex_vchr           varchar(10),
+    age_vchr           varchar(20),
+    bedno_vchr         varchar(20),
+    diagnose_vchr      varchar(500),
+    operationname_vchr varchar(500),
+    anamode_vchr       varchar(100),
+    operationdate_dat  timestamp(0),
+    applydate_dat      timestamp(0),
+    roomid_chr         varchar(10),
+    sequence_vchr      varchar(10),
+    emergency_int      numeric(1) default 0,
+    remark_vchr        varchar(500),
+    signsequence_int   numeric(18),
+    primary key (registerid_chr, opendate_dat, hjalririaid_chr)
+);
+create table if not exists t_ana_highcapital (
+    deptid_vchr          varchar(10)  not null,
+    highcaptial_vchr     varchar(200) not null,
+    hjalririaid_chr      varchar(10)  not null,
+    highcaptialcode_vchr varchar(50),
+    empid_chr            varchar(10),
+    createdate_dat       timestamp(0),
+    primary key (deptid_vchr, highcaptial_vchr, hjalririaid_chr)
+);
+-- gui_control (db/schema.sql) is read per hospital by 120's clsEMRElementConfigSvc and Pub.Template.Svc's clsTemplateSvc
+alter table gui_control add column if not exists hjalririaid_chr varchar(10);

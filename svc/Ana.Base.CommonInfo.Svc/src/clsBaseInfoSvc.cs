@@ -1,0 +1,45 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Pub.Utility;
+
+namespace jalmeDor.Ana.Base.CommonInfo.Svc
+{
+    /// <summary>
+    /// 麻醉基础信息(004 clsAnaBaseInfo): 通用事件 t_ana_customevent
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsBaseInfoSvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 取本院在用的通用事件
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCustomEventInfo(out DataTable p_dtResult, string p_strhjalririaid_chr)
+        {
+            p_dtResult = null;
+            long lngRes = 0;
+            try
+            {
+                string strSql = @"select event_id_chr, eventname, eventcodename
+  from t_ana_customevent
+ where hjalririaid_chr = ? and status_int = 1
+ order by event_id_chr";
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] aprmParms = null;
+                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
+                aprmParms[0].Value = p_strhjalririaid_chr;
+                lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref p_dtResult, aprmParms);
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+    }
+}

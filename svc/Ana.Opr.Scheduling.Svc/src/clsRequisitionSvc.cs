@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.EnterpriseServices;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Pub.Utility;
+
+namespace jalmeDor.Ana.Opr.Scheduling.Svc
+{
+    /// <summary>
+    /// 手术申请查询(Inf_clsRequisitionSvc): 申请单表 t_ana_requisition, 科室高值耗材表 t_ana_highcapital
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsRequisitionSvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 按条件取手术申请列表: p_strCondition 以 and 开头、用 ? 占位, 其中 [operationdate] 指手术日期列, t1 为申请单表
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRequisitionList(out List<clsOperation> p_lstOperation, string p_strCondition, List<object> p_lstValues, string p_strHjalririaId)
+        {
+            long lngRes = 0;
+            p_lstOperation = new List<clsOperation>();
+            try
+            {
+                string strSql = @"select t1.registerid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
+       t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, t1.bedno_vchr,
+       t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
+       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int
+  from t_ana_requisition t1
+  left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
+ where t1.hjalririaid_chr = ? " + (p_strCondition ?? string.Empty).Replace("[operationdate]", "t1.operationdate_dat") + @"
+ order by t1.operationdate_dat, t1.sequence_vchr";
+                int intCount = p_lstValues == null ? 0 : p_lstValues.Count;
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] aprmParms = null;
+                objHRPServ.CreateDatabaseParameter(1 + intCount, out aprmParms);
+                aprmParms[0].Value = p_strHjalririaId;
+                for (int i = 0; i < intCount; i++)
+                {
+                    aprmParms[i + 1].Value = p_lstValues[i];
+                }
+                DataTable dtbValue = null;
+                lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref dtbValue, aprmParms);
+                if (lngRes > 0 && dtbValue != null)
+                {
+                    foreach (DataRow dr in dtbValue.Rows)
+                    {
+                        clsOperation objOperation = new clsOperation();
+                        clsOperationRequisition objReq = objOperation.m_objRequisition;
+                        objReq.m_strRegisterID = dr["registerid_chr"].ToString();
+                        objReq.m_strPatientID = dr["patientid_chr"].ToString();
+                        objReq.m_strInPatientID = dr["inpatientid_chr"].ToString();
+                        objReq.m_dtmOpenDate = s_dtmValue(dr["opendate_dat"]);
+                        objReq.m_intStatus = s_intValue(dr["status_int"]);
+                        objReq.m_strDeptID = dr["deptid_chr"].ToString();
+                        objReq.m_strAppDeptName = dr["deptname_vchr"].ToString();
+                        objReq.m_strPatientname_vchr = dr["patientname_vchr"].ToString();
+                        objReq.m_strSex_vchr = dr["sex_vchr"].ToString();
+                        objReq.m_strAge_vchr = dr["age_vchr"].ToString();
+                        objReq.m_strBedno_vchr = dr["bedno_vchr"].ToString();
+                        objReq.m_strDiagnose = dr["diagnose_vchr"].ToString();
+                        objReq.m_strOperationName = dr["operationname_vchr"].ToString();
+                        objReq.m_strAnaMode = dr["anamode_vchr"].ToString();
+                        objReq.m_dtmOperationDate = s_dtmValue(dr["operationdate_dat"]);
+                        objReq.m_dtmApplyOperationDate = s_dtmValue(dr["applydate_dat"]);
+                        objReq.m_strOperationRoomID = dr["roomid_chr"].ToString();
+                        objReq.m_strSequence = dr["sequence_vchr"].ToString();
+                        objReq.m_intEmergency = s_intValue(dr["emergency_int"]);
+                        objReq.m_strRemark = dr["remark_vchr"].ToString();
+                        objReq.m_intSignSequence = dr["signsequence_int"] == DBNull.Value ? 0 : Convert.ToInt64(dr["signsequence_int"]);
+                        objOperation.m_intStatus = objReq.m_intStatus;
+                        objOperation.m_intRequisitionStatus = objReq.m_intStatus;
+                        objOperation.m_objRoom.m_strRoomID = objReq.m_strOperationRoomID;
+                        p_lstOperation.Add(objOperation);
+                    }
+                }
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取全部有效科室: 列 科室名称、科室ID、拼音码
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptInfo(out DataTable p_dtbDept, string p_strHjalririaId)
+        {
+            long lngRes = 0;
+            p_dtbDept = null;
+            try
+            {
+                string strSql = @"select deptname_vchr as ""科室名称"", deptid_chr as ""科室ID"", pycode_chr as ""拼音码""
+  from t_bse_deptdesc
+ where hjalririaid_chr = ? and status_int = 1
+ order by deptid_chr";
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] aprmParms = null;
+                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
+                aprmParms[0].Value = p_strHjalririaId;
+                lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref p_dtbDept, aprmParms);
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取科室备用的高值耗材: 科室ID、耗材名称为空时不按其过滤(名称按包含查)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHighCapital(string p_strDeptID, string p_strCapitalName, out DataTable p_dtbHighCapital, string p_strHjalririaId)
+        {
+            long lngRes = 0;
+            p_dtbHighCapital = null;
+            try
+            {
+                string strSql = @"select t1.deptid_vchr, t2.deptname_vchr, t1.highcaptial_vchr, t1.highcaptialcode_vchr
+  from t_ana_highcapital t1
+  left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_vchr and t2.hjalririaid_chr = t1.hjalririaid_chr
+ where t1.hjalririaid_chr = ?";
+                List<object> lstValue = new List<object>();
+                lstValue.Add(p_strHjalririaId);
+                if (!string.IsNullOrEmpty(p_strDeptID))
+                {
+                    strSql += " and t1.deptid_vchr = ?";
+                    lstValue.Add(p_strDeptID);
+                }
+                if (!string.IsNullOrEmpty(p_strCapitalName))
+                {
+                    strSql += " and t1.highcaptial_vchr like ?";
+                    lstValue.Add("%" + p_strCapitalName + "%");
+                }
+                strSql += " order by t1.deptid_vchr, t1.highcaptial_vchr";
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] aprmParms = null;
+                objHRPServ.CreateDatabaseParameter(lstValue.Count, out aprmParms);
+                for (int i = 0; i < lstValue.Count; i++)
+                {
+                    aprmParms[i].Value = lstValue[i];
+                }
+                lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref p_dtbHighCapital, aprmParms);
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        private static int s_intValue(object p_objValue)
+        {
+            return p_objValue == null || p_objValue == DBNull.Value ? 0 : Convert.ToInt32(p_objValue);
+        }
+
+        private static DateTime s_dtmValue(object p_objValue)
+        {
+            return p_objValue == null || p_objValue == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(p_objValue);
+        }
+    }
+}
