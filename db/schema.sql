@@ -2890,3 +2890,123 @@ create table if not exists t_ana_highcapital (
 );
 -- gui_control (db/schema.sql) is read per hospital by 120's clsEMRElementConfigSvc and Pub.Template.Svc's clsTemplateSvc
 alter table gui_control add column if not exists hjalririaid_chr varchar(10);
+
+set search_path = public, oracle, pg_catalog;
+-- Y4: tables the loads of Pe.Dict.Misc.Gui frmEnterprise and Pe.Dict.Report.Gui frmPeDisease, frmPeSuggestion, frmFormula,
+-- frmReportDefinition, frmResultTemplate read (svc/Pe.Dict.*.Svc). Names from the tree: t_pe_itemseries, t_pe_item (302/327 SQL),
+-- t_bse_lis_check_item (278 SQL); plain names chosen here: t_pe_enterprise, t_pe_disease, t_pe_diseasecategory,
+-- t_pe_deasuggestion, t_pe_formula, t_pe_report, t_pe_resulttemplate. Columns as the screens' code names them.
+
+create table if not exists t_pe_enterprise (
+    entcode_chr        varchar(20)  not null,
+    hjalririaid_chr    varchar(10)  not null,
+    entname_vchr       varchar(200),
+    pycode_vchr        varchar(50),
+    wbcode_vchr        varchar(50),
+    tel_vchr           varchar(50),
+    fax_vchr           varchar(50),
+    addr_vchr          varchar(200),
+    postcode_vchr      varchar(20),
+    lncclass_chr       varchar(2),
+    workopers_vchr     varchar(20),
+    operbank_vchr      varchar(100),
+    bankaccount_vchr   varchar(50),
+    dutyoper_vchr      varchar(50),
+    note_vchr          varchar(500),
+    patientcardid_chr  varchar(20),
+    primary key (entcode_chr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_itemseries (
+    sercode_chr      varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    sername_vchr     varchar(100),
+    classcode_chr    varchar(10),
+    price_dec        numeric(12,2),
+    discount_dec     numeric(12,2),
+    primary key (sercode_chr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_diseasecategory (
+    categoryid_vchr    varchar(20)  not null,
+    hjalririaid_chr    varchar(10)  not null,
+    categoryname_vchr  varchar(100),
+    primary key (categoryid_vchr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_deasuggestion (
+    deasuggestioncode_vchr  varchar(20)  not null,
+    hjalririaid_chr         varchar(10)  not null,
+    deasuggestion_vchr      varchar(2000),
+    status_int              numeric(2) default 1,
+    primary key (deasuggestioncode_vchr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_disease (
+    deacode_vchr            varchar(20)  not null,
+    hjalririaid_chr         varchar(10)  not null,
+    deaname_vchr            varchar(200),
+    deadescription_vchr     varchar(2000),
+    deasuggestioncode_vchr  varchar(20),
+    pycode_vchr             varchar(50),
+    wbcode_vchr             varchar(50),
+    note_vchr               varchar(500),
+    disporder_int           numeric(6) default 0,
+    status_int              numeric(2) default 1,
+    categoryid_vchr         varchar(20),
+    itemcode_vchr           varchar(20),
+    type_int                numeric(2) default 1,
+    primary key (deacode_vchr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_formula (
+    forcode_vchr         varchar(20)  not null,
+    hjalririaid_chr      varchar(10)  not null,
+    forname_vchr         varchar(200),
+    fordescription_vchr  varchar(500),
+    forcontent_vchr      varchar(4000),
+    deacode_vchr         varchar(20),
+    pycode_vchr          varchar(50),
+    wbcode_vchr          varchar(50),
+    note_vchr            varchar(500),
+    status_int           numeric(2) default 1,
+    primary key (forcode_vchr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_item (
+    itemid_chr       varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    itemcode_vchr    varchar(20),
+    itemname_vchr    varchar(200),
+    deptid_chr       varchar(20),
+    itemunit_vchr    varchar(20),
+    pycode_vchr      varchar(50),
+    wbcode_vchr      varchar(50),
+    resulttype_int   numeric(2) default 0,
+    primary key (itemid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_bse_lis_check_item (
+    check_item_id_chr     varchar(20)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    check_item_name_vchr  varchar(200),
+    itemprice_mny         numeric(12,2),
+    primary key (check_item_id_chr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_report (
+    reportid_chr     varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    reportname_vchr  varchar(100),
+    reportobj_vchr   varchar(200),
+    status_int       numeric(2) default 1,
+    primary key (reportid_chr, hjalririaid_chr)
+);
+
+create table if not exists t_pe_resulttemplate (
+    ctcode_chr       varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    ctname_vchr      varchar(100),
+    ctcontent_vchr   varchar(4000),
+    primary key (ctcode_chr, hjalririaid_chr)
+);

@@ -1,0 +1,33 @@
+using System.Data;
+using System.EnterpriseServices;
+using jalmeDor.Base.MiddleTier;
+
+namespace jalmeDor.Pe.Dict.Project.Series.Svc
+{
+    /// <summary>
+    /// 体检项目/系列的查询支持(326 frmPeDisease 的疾病公式): 诊断公式 t_pe_formula, 按本院(hjalririaid_chr)取
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsPeTransSupported_Svc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 全部诊断公式(界面按 deacode_vchr 过滤出所选疾病的公式)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetFormula(ref DataTable dtResult, string p_strHjalririaID)
+        {
+            DataTable dtbResult = null;
+            long lngRes = clsPeSeriesQuery.s_lngQuery(@"select forcode_vchr, forname_vchr, forcontent_vchr, fordescription_vchr, deacode_vchr,
+       pycode_vchr, wbcode_vchr, note_vchr, status_int
+  from t_pe_formula
+ where hjalririaid_chr = ?
+ order by forcode_vchr", p_strHjalririaID, out dtbResult);
+            if (lngRes > 0 && dtbResult != null)
+            {
+                dtResult = dtbResult;
+            }
+            return lngRes;
+        }
+    }
+}
