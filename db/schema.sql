@@ -3010,3 +3010,153 @@ create table if not exists t_pe_resulttemplate (
     ctcontent_vchr   varchar(4000),
     primary key (ctcode_chr, hjalririaid_chr)
 );
+
+set search_path = public, oracle, pg_catalog;
+
+-- Pub.DictionaryTool.Svc (332 frmAtlasForCheckLab): 检验图谱类型/条目 (names from 332 clsAtlasForCheckLabDomain m_strGetID(..., "LIBRARY_KNOTYPEFCL"/"LIBRARY_KNOITEMFCL"))
+create table if not exists library_knotypefcl (
+    atlastypeid      varchar(5)   not null,
+    atlastypename    varchar(100),
+    begindate        date,
+    parentdeptid     varchar(5),
+    nodeflag         varchar(1),
+    operatorid       varchar(10),
+    hjalririaid_chr  varchar(10),
+    primary key (atlastypeid)
+);
+create table if not exists library_knoitemfcl (
+    atlasitemid      varchar(5)   not null,
+    atlastypeid      varchar(5),
+    atlasitemname    varchar(100),
+    begindate        date,
+    remark           varchar(500),
+    operatorid       varchar(10),
+    hjalririaid_chr  varchar(10),
+    primary key (atlasitemid)
+);
+
+-- 332 frmHjalririaInfectionStandard: 医院感染诊断标准 (names/columns from 332 clsICDDomainControl SQL)
+create table if not exists hjalririainfectionstandard (
+    infection_id     numeric(18)  not null,
+    infection_name   varchar(200),
+    infection_path   varchar(200),
+    infection_desc   varchar(20),
+    parentid_int     numeric(18),
+    primary key (infection_id)
+);
+create table if not exists hjalririainfectionexplain (
+    infection_id         numeric(18) not null,
+    clinic_diagnoses     varchar(4000),
+    pathogeny_diagnoses  varchar(4000),
+    explain_vchr         varchar(4000),
+    primary key (infection_id)
+);
+-- plain name (the tree names no table): employees who manage the infection standards (clsHjalririaInfectionServ.m_blnIsManager)
+create table if not exists hjalririainfectionmanager (
+    empid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (empid_chr, hjalririaid_chr)
+);
+
+-- 332 frmIllnessDesc / frmIssnessSymptomParallelism: 症状字典, 疾病-症状对照, 疾病常识 (names/columns from 332 clsIllnessQueryDomain/clsIllnessDescDomain SQL)
+create table if not exists illnesssymptom (
+    symptom_id       numeric(18)  not null,
+    name             varchar(100),
+    hjalririaid_chr  varchar(10),
+    primary key (symptom_id)
+);
+create table if not exists illnesssymptomrelation (
+    icd_id      numeric(18) not null,
+    symptom_id  numeric(18) not null,
+    primary key (icd_id, symptom_id)
+);
+create table if not exists illnessdesc (
+    icd_id            numeric(18) not null,
+    illnesssummarize  varchar(4000),
+    clinicbehave      varchar(4000),
+    curemethod        varchar(4000),
+    preventmeasure    varchar(4000),
+    primary key (icd_id)
+);
+
+-- Pub.Template.Svc (339 clsTemplateClient.m_mthEMRShowManageTemplate -> frmManageTemplate): 表单树.
+-- gui_info is named by 172 clsGUI_InfoValue ("VO:GUI_INFO": form_id, form_desc) and 331 m_lngSaveGUI_Info(formID, formDesc, hjalririaID);
+-- id_int/parentid_int (plain names) carry the tree that 339 clsForm.m_intID/m_intParentID build.
+create table if not exists gui_info (
+    form_id          varchar(100) not null,
+    form_desc        varchar(200),
+    hjalririaid_chr  varchar(10)
+);
+alter table gui_info add column if not exists form_id varchar(100), add column if not exists form_desc varchar(200),
+    add column if not exists hjalririaid_chr varchar(10), add column if not exists id_int numeric(10), add column if not exists parentid_int numeric(10) default 0;
+-- templateset: name/columns from 350 clsBultrasoundWorkStationQuerySvc (ts.set_id, set_name, form_id, employee_id, visiblity_level, ...)
+create table if not exists templateset (
+    set_id           varchar(20) not null,
+    set_name         varchar(200),
+    form_id          varchar(100),
+    employee_id      varchar(10),
+    visiblity_level  numeric(1),
+    start_date       timestamp(0),
+    end_date         timestamp(0),
+    keyword          varchar(200),
+    keyword_type     varchar(20),
+    keyword_py       varchar(100),
+    order_no         numeric(10),
+    hjalririaid_chr  varchar(10),
+    primary key (set_id)
+);
+
+set search_path = public, oracle, pg_catalog;
+
+-- 收费项目类别(flag_int 1 门诊发票, 4 住院发票...); columns as the tree's SQL reads them (309, 217, 238). Read by
+-- Ipd.Doctor.Dict.Svc clsMainTenaceSvc.GetBEDCHARGECATE (flag_int 4).
+create table if not exists t_bse_chargeitemextype (
+    typeid_chr                 varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    typename_vchr              varchar(100),
+    flag_int                   numeric(2) not null,
+    usercode_chr               varchar(50),
+    sortcode_int               numeric(6),
+    govtopcharge_mny           numeric(14,4),
+    emrcat_vchr                varchar(50),
+    primary key (typeid_chr, flag_int, hjalririaid_chr)
+);
+
+-- 住院医嘱参数: frmHisChargeItemMaintenance reads/saves PACS and material order categories too (VO m_strORDERCATEID_PACS_CHR/_CL_VCHR).
+alter table t_bse_bih_specordercate add column if not exists ordercateid_pacs_chr varchar(20);
+alter table t_bse_bih_specordercate add column if not exists ordercateid_cl_vchr varchar(100);
+
+-- 医嘱颜色配置: name and columns from 217 clsBIHNoTransation.m_lngGetOrderColorConfig.
+create table if not exists t_bse_bih_ordercolorconfig (
+    hjalririaid_chr            varchar(10) not null,
+    executetype_int            numeric(2) not null,
+    status_int                 numeric(2) not null,
+    rcolor_int                 numeric(3) default 0,
+    gcolor_int                 numeric(3) default 0,
+    bcolor_int                 numeric(3) default 0,
+    primary key (hjalririaid_chr, executetype_int, status_int)
+);
+
+-- 频率+用法的执行时间 (frmExeTimeSetting, VO clsExeTimeSetting_VO): the tree names no table; plain name.
+create table if not exists t_aid_bih_usagefreqexetime (
+    hjalririaid_chr            varchar(10) not null,
+    freqid_chr                 varchar(20) not null,
+    usageid_chr                varchar(20) not null,
+    exetime_vchr               varchar(200),
+    primary key (hjalririaid_chr, freqid_chr, usageid_chr)
+);
+
+-- 住院病人动态日报科室树 (frmBIHDeptManage, VO clsConfigDeptInfo): the tree names no table; plain name.
+-- seq_vchr is the node key, parentid_vchr the parent's seq_vchr; sysdept_int 1 = linked t_bse_deptdesc department.
+create table if not exists t_bse_bih_rptdeptconfig (
+    hjalririaid_chr            varchar(10) not null,
+    seq_vchr                   varchar(20) not null,
+    deptid_chr                 varchar(10),
+    deptname_vchr              varchar(100),
+    parentid_vchr              varchar(20),
+    level_int                  numeric(2) default 1,
+    bednum_int                 numeric(6) default 0,
+    visible_int                numeric(1) default 1,
+    sysdept_int                numeric(1) default 0,
+    primary key (hjalririaid_chr, seq_vchr)
+);

@@ -14,7 +14,7 @@ namespace jalmeDor.Pub.Template.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsTemplateSvc : clsMiddleTierBase
+    public partial class clsTemplateSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 取窗体(FormID 为窗体 Name)下可用模板的控件, 按 order_no 排序
