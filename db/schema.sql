@@ -3160,3 +3160,173 @@ create table if not exists t_bse_bih_rptdeptconfig (
     sysdept_int                numeric(1) default 0,
     primary key (hjalririaid_chr, seq_vchr)
 );
+
+set search_path = public, oracle, pg_catalog;
+
+-- LIS 检验类别 (256 Lis.Rpt.Svc clsReportQuery_Serv.m_lngGetLISCheck_Category); plain name, no SQL in the tree names it
+create table if not exists t_bse_lis_check_category (
+    check_category_id_chr      varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    check_category_desc_vchr   varchar(100),
+    primary key (check_category_id_chr, hjalririaid_chr)
+);
+
+-- LIS 自定义组 (clsCustomGroup_VO; clsReportQuery_Serv.m_lngGetAllCustomGroup); plain name
+create table if not exists t_bse_lis_custom_group (
+    custom_group_id_chr        varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    cutom_group_name_chr       varchar(100),
+    status_int                 numeric(1) default 0,
+    primary key (custom_group_id_chr, hjalririaid_chr)
+);
+
+-- 标本类型停用标志 (1 停用), read by 278 clsLisInterfacePubQuery_Serv and clsQueryLisDictServ.m_lngGetAllEnableSampleType
+alter table t_aid_lis_sampletype add column if not exists status_int numeric(1) default 0;
+
+-- LIS 检验仪器 (clsLisDevice_VO; 253 Lis.Opr.ReportPut.Svc clsLisQuerySvc.m_lngGetAllDevice); plain name, no SQL in the tree names it
+create table if not exists t_bse_lis_device (
+    deviceid_chr                   varchar(20)  not null,
+    hjalririaid_chr                varchar(10)  not null,
+    device_code_vchr               varchar(20),
+    devicename_vchr                varchar(100),
+    begindate_dat                  timestamp,
+    enddate_dat                    timestamp,
+    place_vchr                     varchar(100),
+    deptid_chr                     varchar(20),
+    dataacquisitioncomputerip_chr  varchar(50),
+    isdatatrans_int                numeric(1) default 0,
+    deviceip_vchr                  varchar(50),
+    checktypeid_chr                varchar(10),
+    comno_chr                      varchar(10),
+    primary key (deviceid_chr, hjalririaid_chr)
+);
+
+-- 标本性状, per sample type (clsLisQuerySvc.m_lngGetInputReportInitInfo; 253 filters it by sample_type_id_chr); plain name
+create table if not exists t_aid_lis_samplecharacter (
+    character_id_chr           varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    sample_type_id_chr         varchar(20),
+    character_desc_vchr        varchar(100),
+    characterord_int           numeric(5) default 0,
+    primary key (character_id_chr, hjalririaid_chr)
+);
+
+-- 检验项目参考值: table named by 257 clsLisCheckItemRef_VO (对应表LIS_CHECK_ITEM_REF); columns as 253's filter reads them
+create table if not exists lis_check_item_ref (
+    check_item_id_chr          varchar(20)  not null,
+    seq_int                    numeric(5)   not null,
+    hjalririaid_chr            varchar(10)  not null,
+    sample_type_id_chr         varchar(20),
+    sex_vchr                   varchar(10),
+    from_age_int               numeric(5),
+    to_age_int                 numeric(5),
+    min_val_vchr               varchar(50),
+    max_val_vchr               varchar(50),
+    ref_value_range_vchr       varchar(200),
+    begintime                  varchar(10),
+    endtime                    varchar(10),
+    primary key (check_item_id_chr, seq_int, hjalririaid_chr)
+);
+
+-- 仪器与申请单元对应: table named by 257 clsLisCheckAppUnit (对应表LIS_CHECK_APPUNIT)
+create table if not exists lis_check_appunit (
+    deviceid_chr               varchar(20)  not null,
+    apply_unit_id_chr          varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    isdefault_chr              varchar(1) default '0',
+    primary key (deviceid_chr, apply_unit_id_chr, hjalririaid_chr)
+);
+
+-- 申请单元标本类型 (tree SQL: g.sample_type_id_chr from t_aid_lis_apply_unit)
+alter table t_aid_lis_apply_unit add column if not exists sample_type_id_chr varchar(20);
+
+-- 申请单元明细 (278 SQL: apply_unit_id_chr, check_item_id_chr, print_seq_int, is_print_chr)
+create table if not exists t_aid_lis_apply_unit_detail (
+    apply_unit_id_chr          varchar(20)  not null,
+    check_item_id_chr          varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    print_seq_int              numeric(5) default 0,
+    is_print_chr               varchar(1) default '1',
+    primary key (apply_unit_id_chr, check_item_id_chr, hjalririaid_chr)
+);
+
+-- 仪器项目名与检验项目对应; plain name
+create table if not exists t_bse_lis_device_check_item (
+    deviceid_chr                 varchar(20)  not null,
+    check_item_id_chr            varchar(20)  not null,
+    hjalririaid_chr              varchar(10)  not null,
+    device_check_item_name_vchr  varchar(100),
+    primary key (deviceid_chr, check_item_id_chr, hjalririaid_chr)
+);
+
+-- 检验默认值模板: table named by 257 clsLisDefaultValueTemplate (对应表LIS_DEFAULTVALUE_TEMPLATE)
+create table if not exists lis_defaultvalue_template (
+    check_category_id_chr      varchar(20)  not null,
+    sample_type_id_chr         varchar(20)  not null,
+    check_item_id_chr          varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    value_vchr                 varchar(200),
+    primary key (check_category_id_chr, sample_type_id_chr, check_item_id_chr, hjalririaid_chr)
+);
+
+-- 检验项目字典 (also in READY-Y4.sql with its first four columns); columns the result table reads
+create table if not exists t_bse_lis_check_item (
+    check_item_id_chr     varchar(20)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    check_item_name_vchr  varchar(200),
+    itemprice_mny         numeric(12,2),
+    primary key (check_item_id_chr, hjalririaid_chr)
+);
+alter table t_bse_lis_check_item add column if not exists check_category_id_chr varchar(20);
+alter table t_bse_lis_check_item add column if not exists is_age_related_chr varchar(1);
+alter table t_bse_lis_check_item add column if not exists is_sex_related_chr varchar(1);
+alter table t_bse_lis_check_item add column if not exists is_sample_related_chr varchar(1);
+alter table t_bse_lis_check_item add column if not exists is_time_related_chr varchar(1);
+alter table t_bse_lis_check_item add column if not exists min_val_dec numeric(18,4);
+alter table t_bse_lis_check_item add column if not exists max_val_dec numeric(18,4);
+alter table t_bse_lis_check_item add column if not exists ref_value_range_vchr varchar(200);
+alter table t_bse_lis_check_item add column if not exists alarm_up_val_vchr varchar(50);
+alter table t_bse_lis_check_item add column if not exists alarm_low_val_vchr varchar(50);
+alter table t_bse_lis_check_item add column if not exists is_calculated_chr varchar(1);
+alter table t_bse_lis_check_item add column if not exists formula_vchr varchar(500);
+
+-- 申请单检验项目 (278 insert: these columns)
+create table if not exists t_opr_lis_app_check_item (
+    application_id_chr         varchar(20)  not null,
+    apply_unit_id_chr          varchar(20)  not null,
+    check_item_id_chr          varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    unit_print_seq_int         numeric(5),
+    item_print_seq_int         numeric(5),
+    is_print_chr               varchar(1),
+    itemprice_mny              numeric(12,2),
+    primary key (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr)
+);
+
+-- 检验结果 (278 SQL names the first columns; the rest are those 253's result grid reads)
+create table if not exists t_opr_lis_check_result (
+    application_id_chr            varchar(20)  not null,
+    apply_unit_id_chr             varchar(20)  not null,
+    check_item_id_chr             varchar(20)  not null,
+    hjalririaid_chr               varchar(10)  not null,
+    modify_dat                    timestamp    not null default localtimestamp,
+    status_int                    numeric(2) default 1,
+    check_item_name_vchr          varchar(200),
+    check_item_english_name_vchr  varchar(100),
+    result_vchr                   varchar(200),
+    result2_vchr                  varchar(200),
+    raw_result_vchr               varchar(200),
+    unit_vchr                     varchar(50),
+    refrange_vchr                 varchar(200),
+    min_val_dec                   numeric(18,4),
+    max_val_dec                   numeric(18,4),
+    abnormal_flag_chr             varchar(10),
+    resulttype_chr                varchar(2),
+    deviceid_chr                  varchar(20),
+    device_check_item_name_vchr   varchar(100),
+    is_graph_result_num           numeric(1) default 0,
+    graph_format_name_vchr        varchar(50),
+    idx_int                       numeric(5),
+    test_methods_vchr             varchar(100),
+    primary key (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, modify_dat)
+);
