@@ -3330,3 +3330,27 @@ create table if not exists t_opr_lis_check_result (
     test_methods_vchr             varchar(100),
     primary key (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, modify_dat)
 );
+
+set search_path = public, oracle, pg_catalog;
+-- READY-Z1 (wave3 helper Z1, issue 7): tables the saves of menu row 0307 (012 frmPACUBedInfo, Ana.Dict.Svc clsPACUBedModifySvc) write.
+-- No file of the tree names them: plain names after the clsPACUBed / clsDevice fields (t_ana_* as READY-W).
+-- The other saves (0304-0306) write the READY-W tables and need nothing more.
+
+-- 复苏室床位 (clsPACUBed: m_strBedID, m_strBedName, m_strMachineID, m_intIDFlag 0 IP地址 1 机器名 2 MAC)
+create table if not exists t_ana_pacubed (
+    bedid_chr         varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    bedname_vchr      varchar(100),
+    machineid_vchr    varchar(100),
+    idflag_int        numeric(2)   default 0,
+    primary key (bedid_chr, hjalririaid_chr)
+);
+
+-- 床位所配设备 (clsPACUBed.m_lstDevice: 监护仪 0001 / 呼吸机 0002, deviceid_chr = t_ana_device)
+create table if not exists t_ana_pacubeddevice (
+    bedid_chr         varchar(20)  not null,
+    deviceid_chr      varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    typeid_chr        varchar(10),
+    primary key (bedid_chr, deviceid_chr, hjalririaid_chr)
+);
