@@ -51,27 +51,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                     {
                         clsOperation objOperation = new clsOperation();
                         clsOperationRequisition objReq = objOperation.m_objRequisition;
-                        objReq.m_strRegisterID = dr["registerid_chr"].ToString();
-                        objReq.m_strPatientID = dr["patientid_chr"].ToString();
-                        objReq.m_strInPatientID = dr["inpatientid_chr"].ToString();
-                        objReq.m_dtmOpenDate = s_dtmValue(dr["opendate_dat"]);
-                        objReq.m_intStatus = s_intValue(dr["status_int"]);
-                        objReq.m_strDeptID = dr["deptid_chr"].ToString();
-                        objReq.m_strAppDeptName = dr["deptname_vchr"].ToString();
-                        objReq.m_strPatientname_vchr = dr["patientname_vchr"].ToString();
-                        objReq.m_strSex_vchr = dr["sex_vchr"].ToString();
-                        objReq.m_strAge_vchr = dr["age_vchr"].ToString();
-                        objReq.m_strBedno_vchr = dr["bedno_vchr"].ToString();
-                        objReq.m_strDiagnose = dr["diagnose_vchr"].ToString();
-                        objReq.m_strOperationName = dr["operationname_vchr"].ToString();
-                        objReq.m_strAnaMode = dr["anamode_vchr"].ToString();
-                        objReq.m_dtmOperationDate = s_dtmValue(dr["operationdate_dat"]);
-                        objReq.m_dtmApplyOperationDate = s_dtmValue(dr["applydate_dat"]);
-                        objReq.m_strOperationRoomID = dr["roomid_chr"].ToString();
-                        objReq.m_strSequence = dr["sequence_vchr"].ToString();
-                        objReq.m_intEmergency = s_intValue(dr["emergency_int"]);
-                        objReq.m_strRemark = dr["remark_vchr"].ToString();
-                        objReq.m_intSignSequence = dr["signsequence_int"] == DBNull.Value ? 0 : Convert.ToInt64(dr["signsequence_int"]);
+                        s_mthFillRequisition(dr, objReq);
                         objOperation.m_intStatus = objReq.m_intStatus;
                         objOperation.m_intRequisitionStatus = objReq.m_intStatus;
                         objOperation.m_objRoom.m_strRoomID = objReq.m_strOperationRoomID;
@@ -157,6 +137,101 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 取病人的手术申请单列表(按开单时间)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecordTimeListByPatientID(string p_strPatientID, out List<clsRecordContentBase> p_lstRecordContent, string p_strHjalririaId)
+        {
+            p_lstRecordContent = new List<clsRecordContentBase>();
+            DataTable dtbValue = null;
+            long lngRes = m_lngGetPatientRequisition(" and t1.patientid_chr = ? order by t1.opendate_dat", out dtbValue, p_strHjalririaId, p_strPatientID);
+            if (lngRes > 0 && dtbValue != null)
+            {
+                foreach (DataRow dr in dtbValue.Rows)
+                {
+                    clsOperationRequisition objReq = new clsOperationRequisition();
+                    s_mthFillRequisition(dr, objReq);
+                    p_lstRecordContent.Add(objReq);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取病人某开单时间的手术申请单
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecordContentByPatientID(string p_strPatientID, DateTime p_dtmOpenDate, out clsRecordContentBase p_objRecordContent, string p_strHjalririaId)
+        {
+            p_objRecordContent = null;
+            DataTable dtbValue = null;
+            long lngRes = m_lngGetPatientRequisition(" and t1.patientid_chr = ? and t1.opendate_dat = ?", out dtbValue, p_strHjalririaId, p_strPatientID, p_dtmOpenDate);
+            if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0)
+            {
+                clsOperationRequisition objReq = new clsOperationRequisition();
+                s_mthFillRequisition(dtbValue.Rows[0], objReq);
+                p_objRecordContent = objReq;
+            }
+            return lngRes;
+        }
+
+        private long m_lngGetPatientRequisition(string p_strCondition, out DataTable p_dtbValue, string p_strHjalririaId, params object[] p_objValues)
+        {
+            long lngRes = 0;
+            p_dtbValue = null;
+            try
+            {
+                string strSql = @"select t1.registerid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
+       t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, t1.bedno_vchr,
+       t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
+       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int
+  from t_ana_requisition t1
+  left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
+ where t1.hjalririaid_chr = ?" + p_strCondition;
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] aprmParms = null;
+                objHRPServ.CreateDatabaseParameter(1 + p_objValues.Length, out aprmParms);
+                aprmParms[0].Value = p_strHjalririaId;
+                for (int i = 0; i < p_objValues.Length; i++)
+                {
+                    aprmParms[i + 1].Value = p_objValues[i];
+                }
+                lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref p_dtbValue, aprmParms);
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        private static void s_mthFillRequisition(DataRow dr, clsOperationRequisition objReq)
+        {
+            objReq.m_strRegisterID = dr["registerid_chr"].ToString();
+            objReq.m_strPatientID = dr["patientid_chr"].ToString();
+            objReq.m_strInPatientID = dr["inpatientid_chr"].ToString();
+            objReq.m_dtmOpenDate = s_dtmValue(dr["opendate_dat"]);
+            objReq.m_intStatus = s_intValue(dr["status_int"]);
+            objReq.m_strDeptID = dr["deptid_chr"].ToString();
+            objReq.m_strAppDeptName = dr["deptname_vchr"].ToString();
+            objReq.m_strPatientname_vchr = dr["patientname_vchr"].ToString();
+            objReq.m_strSex_vchr = dr["sex_vchr"].ToString();
+            objReq.m_strAge_vchr = dr["age_vchr"].ToString();
+            objReq.m_strBedno_vchr = dr["bedno_vchr"].ToString();
+            objReq.m_strDiagnose = dr["diagnose_vchr"].ToString();
+            objReq.m_strOperationName = dr["operationname_vchr"].ToString();
+            objReq.m_strAnaMode = dr["anamode_vchr"].ToString();
+            objReq.m_dtmOperationDate = s_dtmValue(dr["operationdate_dat"]);
+            objReq.m_dtmApplyOperationDate = s_dtmValue(dr["applydate_dat"]);
+            objReq.m_strOperationRoomID = dr["roomid_chr"].ToString();
+            objReq.m_strSequence = dr["sequence_vchr"].ToString();
+            objReq.m_intEmergency = s_intValue(dr["emergency_int"]);
+            objReq.m_strRemark = dr["remark_vchr"].ToString();
+            objReq.m_intSignSequence = dr["signsequence_int"] == DBNull.Value ? 0 : Convert.ToInt64(dr["signsequence_int"]);
         }
 
         private static int s_intValue(object p_objValue)
