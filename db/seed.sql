@@ -806,9 +806,8 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
 on conflict do nothing;
 
 -- 手术麻醉系统导航模块 (008 frmNaviBar <- svc/Ana.Base.CommonInfo.Svc)
--- Rows 103 (frmPalinesthesia: 023's AxP2PWaveDrawerOcx is an AxHost, Mono throws NotSupportedException in CreateHandle and the window
--- then hangs) and 201 (frmOperationNotification: 016 embeds no frmOperationNotification.resources, InitializeComponent throws)
--- are seeded with status_int 0 (无效): the bar leaves them out until those parts run here; set status_int 1 then.
+-- Row 103 (frmPalinesthesia: 023's AxP2PWaveDrawerOcx is an AxHost, Mono throws NotSupportedException in CreateHandle and the window
+-- then hangs) is seeded with status_int 0 (无效): the bar leaves it out until that control runs here; set status_int 1 then.
 insert into t_ana_module (moduleid_int, hjalririaid_chr, parentid_int, captionname_vchr, assembly_vchr, classname_vchr, method_vchr, type_int, ordernum_int, status_int) values
  (1,   '0000001', 0, '麻醉管理', null, null, null, 0, 1, 1),
  (101, '0000001', 1, '麻醉记录单', 'Ana.Opr.Doctor.Gui.dll', 'jalmeDor.Ana.Opr.Doctor.Gui.frmAnaesthesiaRecord', 'Show', 1, 1, 1),
@@ -817,7 +816,7 @@ insert into t_ana_module (moduleid_int, hjalririaid_chr, parentid_int, captionna
  (104, '0000001', 1, '手术间', 'Ana.Opr.Doctor.Gui.dll', 'jalmeDor.Ana.Opr.Doctor.Gui.frmOPRoomList', 'ShowDialog', 1, 4, 1),
  (105, '0000001', 1, '麻醉记录数据', 'Ana.Opr.Doctor.Gui.dll', 'jalmeDor.Ana.Opr.Doctor.Gui.frmAnaRecordDataList', 'ShowDialog', 1, 5, 1),
  (2,   '0000001', 0, '手术排班', null, null, null, 0, 2, 1),
- (201, '0000001', 2, '手术通知', 'Ana.Opr.Scheduling.Gui.dll', 'jalmeDor.Ana.Opr.Scheduling.Gui.frmOperationNotification', 'Show', 1, 1, 0),
+ (201, '0000001', 2, '手术通知', 'Ana.Opr.Scheduling.Gui.dll', 'jalmeDor.Ana.Opr.Scheduling.Gui.frmOperationNotification', 'Show', 1, 1, 1),
  (203, '0000001', 2, '手术申请', 'Ana.Requisition.Gui.dll', 'jalmeDor.Ana.Requisition.Gui.frmRequisitionManager', 'ShowDialog', 1, 2, 1),
  (3,   '0000001', 0, '麻醉文书', null, null, null, 0, 3, 1),
  (302, '0000001', 3, '手术器械清点记录', 'Ana.Opr.MedicalRecord.Gui.dll', 'jalmeDor.Ana.Opr.MedicalRecord.Gui.frmAnaHickeyCheckRecord', 'Show', 1, 1, 1),
