@@ -549,10 +549,13 @@ namespace jalmeDor.Base.MainForm
                         ((frmMDI_Child_Base)frm_Main_Child_Form).m_strOprName = objModule.m_strOprName.Trim();
                     }
                     //需要登录信息的模块(iLoginInfo, 可写的 LoginInfo)由主窗体交给它
-                    PropertyInfo piLoginInfo = frm_Main_Child_Form.GetType().GetProperty("LoginInfo");
-                    if (frm_Main_Child_Form is iLoginInfo && piLoginInfo != null && piLoginInfo.CanWrite)
+                    if (frm_Main_Child_Form is iLoginInfo)
                     {
-                        piLoginInfo.SetValue(frm_Main_Child_Form, clsGlobalValueTool.m_ObjGlobalLoginInfo, null);
+                        PropertyInfo piLoginInfo = frm_Main_Child_Form.GetType().GetProperty("LoginInfo");
+                        if (piLoginInfo != null && piLoginInfo.CanWrite)
+                        {
+                            piLoginInfo.SetValue(frm_Main_Child_Form, clsGlobalValueTool.m_ObjGlobalLoginInfo, null);
+                        }
                     }
                     //"壹站通"需要置顶
                     if (frm_Main_Child_Form is frmMDI_Ixdelio_lorbeTo)
