@@ -21,6 +21,15 @@ namespace jalmeDor.Tests
     [Collection("GlobalLogin")]
     public class ModuleJobTests
     {
+        /// <summary>Logs in as the seeded admin, as the login screen does, so the code reads the logged-in hospital.</summary>
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
         [Fact]
         public void LisApplicationIsRefusedWithoutHeaderOrPatient()
         {
@@ -37,10 +46,7 @@ namespace jalmeDor.Tests
         public void OutpatientInvoiceNumbersStepWithinTheirPrefix()
         {
             // The invoice settings are the logged-in hospital's.
-            string strHjalririaID;
-            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
-            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
-            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+            s_mthLoginAsAdmin();
             clsOpdInvoice objInvoice = new clsOpdInvoice();
             Assert.Equal("AB00001235", objInvoice.m_strNextInvoiceNo("AB00001234"));
             Assert.Equal("AB00001233", objInvoice.m_strLastInvoiceNo("AB00001234"));
@@ -140,10 +146,7 @@ namespace jalmeDor.Tests
         public void NurseTrackRecordIsSavedModifiedAndReadBack()
         {
             // A record is found again by register id and open date; a modification replaces its content.
-            string strHjalririaID;
-            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
-            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
-            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+            s_mthLoginAsAdmin();
             string strRegisterID = "T" + DateTime.Now.Ticks.ToString().Substring(8);
             DateTime dtmOpen = new DateTime(2026, 12, 14, 10, 0, 0);
             jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objDomain = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.SkinStationFollow);
