@@ -26,14 +26,14 @@ namespace jalmeDor.EmrEditor.Controls
     }
 
     /// <summary>打印设置（续打等）。</summary>
-    public class PrintCase
+    public partial class PrintCase
     {
         public int m_intPageFrom;
         public int m_intPageTo;
     }
 
     /// <summary>病历编辑器：按 XAML 载入文档。</summary>
-    public class Editor : BaseEditor
+    public partial class Editor : BaseEditor
     {
         public EditorStatus m_enmStatus = EditorStatus.Edit;
 

@@ -25,7 +25,7 @@ namespace jalmeDor.EmrEditor.Core
     /// 编辑器工具栏命令：插件继承它，编辑器把 Command 绑定到自身 (CommandBinding)，
     /// 执行时 sender 为编辑器 (BaseEditor)。
     /// </summary>
-    public abstract class CommandBase
+    public abstract partial class CommandBase
     {
         /// <summary>命令的种类（工具栏分组）。</summary>
         public enum CommandType
@@ -75,7 +75,7 @@ namespace jalmeDor.EmrEditor.Core
     /// <summary>
     /// 编辑器宿主：一个 RichTextBoxEx（TextBox）装 FlowDocument（Document）。
     /// </summary>
-    public class BaseEditor : UserControl
+    public partial class BaseEditor : UserControl
     {
         private RichTextBoxEx m_rtbText;
 
@@ -111,7 +111,7 @@ namespace jalmeDor.EmrEditor.Core
     }
 
     /// <summary>编辑器的 RichTextBox：fresh() 按纸张大小给文档分页，分页结果供打印/预览 (PageInfo)。</summary>
-    public class RichTextBoxEx : RichTextBox
+    public partial class RichTextBoxEx : RichTextBox
     {
         public int PageCount;
         public List<List<ContainerVisual>> PageVisuals = new List<List<ContainerVisual>>();
@@ -184,7 +184,7 @@ namespace jalmeDor.EmrEditor.Core
     }
 
     /// <summary>分页显示的 RichTextBoxEx；IsOpenRender 时未填写的文本域以颜色标出。</summary>
-    public class RichTextBoxPagination : RichTextBoxEx
+    public partial class RichTextBoxPagination : RichTextBoxEx
     {
         public bool IsOpenRender;
     }

@@ -16,7 +16,7 @@ using System.Windows.Controls.Primitives;
 
 namespace jalmeDor.EmrEditor.Elements
 {
-    public class FlowDocumentExt : FlowDocument
+    public partial class FlowDocumentExt : FlowDocument
     {
         public DocumentPaginator DocumentPaginator
         {
@@ -25,13 +25,13 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>纸张大小（96 dpi）。</summary>
-    public static class PageSize
+    public static partial class PageSize
     {
         public static readonly Size A4 = new Size(793.7, 1122.5);
     }
 
     /// <summary>只给出 PageRange（从 1 起）之内各页的分页器。</summary>
-    public class PageRangeDocumentPaginator : DocumentPaginator
+    public partial class PageRangeDocumentPaginator : DocumentPaginator
     {
         private DocumentPaginator m_objPaginator;
         private int m_intStart;
@@ -66,30 +66,30 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>文档中的节（封面、封底等）。</summary>
-    public class SectionExt : Section
+    public partial class SectionExt : Section
     {
         public SectionExtType m_stypSectionType { get; set; }
     }
 
     /// <summary>页眉页脚的基类。</summary>
-    public class PageHeaderFooter : Section
+    public partial class PageHeaderFooter : Section
     {
     }
 
-    public class PageHeader : PageHeaderFooter
+    public partial class PageHeader : PageHeaderFooter
     {
     }
 
-    public class PageFooter : PageHeaderFooter
+    public partial class PageFooter : PageHeaderFooter
     {
     }
 
-    public class ParagraphExt : Paragraph
+    public partial class ParagraphExt : Paragraph
     {
     }
 
     /// <summary>文本域：显示在 Child (TextBlock) 中；文字等于域名 (m_strBlockName) 时为未填写。</summary>
-    public class TextBlockExt : InlineUIContainer
+    public partial class TextBlockExt : InlineUIContainer
     {
         public string m_strBlockName { get; set; }
 
@@ -112,17 +112,17 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>签名域。</summary>
-    public class EmrSignBlock : TextBlockExt
+    public partial class EmrSignBlock : TextBlockExt
     {
     }
 
     /// <summary>公式。</summary>
-    public class EquationEditor : Image
+    public partial class EquationEditor : Image
     {
     }
 
     /// <summary>逻辑树工具。</summary>
-    public static class TreeHelper
+    public static partial class TreeHelper
     {
         /// <summary>按逻辑树查找 p_objParent 之下所有 T 类型的元素（深度优先）。</summary>
         public static IEnumerable<T> FindChildren<T>(this DependencyObject p_objParent) where T : DependencyObject
@@ -151,7 +151,7 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>分页结果：每页的可视元素与纸张大小（RichTextBoxEx.fresh 填写）。</summary>
-    public class PageInfo
+    public partial class PageInfo
     {
         public FlowDocument Document;
         public Thickness Padding;
@@ -209,7 +209,7 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>内存中的 XPS 文档（预览、打印用）。</summary>
-    public class XpsDocumentExt : XpsDocument
+    public partial class XpsDocumentExt : XpsDocument
     {
         private XpsDocumentExt(Package p_objPackage, string p_strUri)
             : base(p_objPackage, CompressionOption.NotCompressed, p_strUri)
@@ -230,7 +230,7 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>文档与 XPS 的转换。</summary>
-    public static class XamlHelper
+    public static partial class XamlHelper
     {
         public static XpsDocumentExt ConvertToXpsDocument(PageInfo p_objPageInfo)
         {
@@ -254,7 +254,7 @@ namespace jalmeDor.EmrEditor.Elements
     }
 
     /// <summary>病历打印：把编辑器 (BaseEditor) 的文档分页后送打印机。</summary>
-    public static class CasePrintHelper
+    public static partial class CasePrintHelper
     {
         public static void PreDataForPrint(object sender, bool p_blnPreview, bool p_blnShowDialog, object p_objArg1, object p_objArg2, object p_objArg3, object p_objArg4)
         {
