@@ -582,6 +582,8 @@ do $$ begin
         create operator public.!~~ (leftarg = numeric, rightarg = text, function = public.ora_notlike_nt);
     end if;
 end $$;
+-- to_char of a character value returns it unchanged (Oracle); PostgreSQL has no to_char(text)
+create or replace function public.to_char(text) returns text language sql immutable strict as 'select $1';
 
 -- ---------------------------------------------------------------------------------------------
 -- 基础字典(036 Base.Dict.Gui)各界面加载时查询而 schema.sql 中没有的表(列取自 037 服务的SQL)
@@ -3354,3 +3356,26 @@ create table if not exists t_ana_pacubeddevice (
     typeid_chr        varchar(10),
     primary key (bedid_chr, deviceid_chr, hjalririaid_chr)
 );
+
+-- 318 影像检查预约登记 (Pacs.Opr.Register.Gui -> svc/Pacs.Opr.Register.Svc, svc/Pacs.Base.Svc): tables and columns its load, lists,
+set search_path = public, oracle, pg_catalog;
+-- registration, technician sign and cancel read and write that db/schema.sql lacks
+create table if not exists t_ris_module (moduleid_chr varchar(10) not null primary key, name_chr varchar(50), modality_chr varchar(200));
+create table if not exists t_ris_modality (modalityname_chr varchar(20) not null primary key, comment_chr varchar(50), checktype_chr varchar(20));
+alter table t_bse_pacs_check_category add column if not exists order_no_name_vchr varchar(20);
+alter table t_bse_pacs_check_part add column if not exists part_id varchar(10), add column if not exists category_id varchar(10);
+alter table t_opr_pacs_booking_order add column if not exists modify_dat timestamp, add column if not exists part_id_chr varchar(20),
+  add column if not exists seq_order_int numeric(10), add column if not exists check_flag_int numeric(2), add column if not exists remark_vchr varchar(500),
+  add column if not exists app_order_flag_int numeric(2), add column if not exists operator_id_chr varchar(20), add column if not exists doctor_id_chr varchar(20),
+  add column if not exists studyuid varchar(100), add column if not exists exposal_times numeric(5), add column if not exists machine_id varchar(20),
+  add column if not exists execdeptid varchar(20), add column if not exists seqcheckno_chr varchar(50),
+  add column if not exists nurse_name_chr varchar(50), add column if not exists nurse_id_chr varchar(20), add column if not exists report_type_int numeric(2);
+create sequence if not exists seq_booking_id;
+alter table ar_common_apply add column if not exists pepatientid_chr varchar(20);
+create table if not exists t_opr_attachrelation (attarelaid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, primary key (attarelaid_chr, hjalririaid_chr));
+alter table t_opr_attachrelation add column if not exists sysfrom_int numeric(2), add column if not exists attachtype_int numeric(2),
+  add column if not exists sourceitemid_vchr varchar(50), add column if not exists attachid_vchr varchar(50), add column if not exists urgency_int numeric(2),
+  add column if not exists status_int numeric(2), add column if not exists applystatus_int numeric(2), add column if not exists serialid_chr varchar(20);
+create table if not exists t_opr_pacs_deptorder (deptid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, deptorder_int numeric(5), primary key (deptid_chr, hjalririaid_chr));
+create table if not exists t_ris_techniciansign (order_id_chr varchar(20) not null, checkpart_chr varchar(200), technicianid_chr varchar(20),
+  technicianname_chr varchar(50), checkpartid_chr varchar(20), serialid_chr varchar(20), hjalririaid_chr varchar(10));

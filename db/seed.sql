@@ -839,3 +839,12 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '1922', '0000001'), ('0000001', '1923', '0000001'), ('0000001', '1924', '0000001'), ('0000001', '1925', '0000001'),
     ('0000001', '1926', '0000001'), ('0000001', '1927', '0000001'), ('0000001', '1928', '0000001')
 on conflict do nothing;
+
+-- menu: 影像 / 影像检查预约登记
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2330', '0000001', '影像检查预约登记', 'Pacs.Opr.Register.Gui.dll', 'jalmeDor.Pacs.Opr.Register.Gui.frmPacsBookingManage', 'Show', 0, 0, 1, 30, 1, '2300', 0, 'PACS检查申请单登记、已登记病人图像完成与技师签名')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2330', '0000001') on conflict do nothing;

@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using jalmeDor.Pacs.Opr.Register;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pacs.Base.Gui;
+using jalmeDor.CommunitySystem;
 
 namespace jalmeDor.Pacs.Opr.Register.Gui
 {

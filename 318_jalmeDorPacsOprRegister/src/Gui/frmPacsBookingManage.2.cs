@@ -1,19 +1,14 @@
 using System;
 using System.Data;
-using Base.DB;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using ObjectGenerator;
 using jalmeDor.Pacs.Control.Gui;
-using Base.ObjectGenerator;
-using Base.Global.Info;
 using jalmeDor.Pacs.Control;
 using jalmeDor.Pacs.ValueObject;
-using jalmeDor.Pacs.ValueObject.EMR;
 using jalmeDor.Pacs.Base.Gui;
 
 namespace jalmeDor.Pacs.Opr.Register.Gui

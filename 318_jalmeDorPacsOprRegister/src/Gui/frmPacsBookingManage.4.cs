@@ -12,6 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Reflection;
 using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Ris.Opr.Confim.Gui;
 
 namespace jalmeDor.Pacs.Opr.Register.Gui
 {

@@ -548,9 +548,8 @@ namespace jalmeDor.Pacs.Opr.Register.Gui
             string strModalityID = string.Empty;
             string strModalityName = string.Empty;
 
-            // This needs a nonempty type list, because arrType is still null here when strOutType2
-            // came back empty.
-            foreach (var strType in arrType)
+            // With no module types configured arrType stays null and no type is added (as in the main form).
+            foreach (var strType in arrType ?? new string[0])
             {
                 queryProxy.m_lngGetModalityInfo(strType, ref strModalityID, ref strModalityName, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 // Dictionary.Add throws on a duplicate key, so the same modality ID returned twice
