@@ -848,3 +848,23 @@ values
     ('2330', '0000001', '影像检查预约登记', 'Pacs.Opr.Register.Gui.dll', 'jalmeDor.Pacs.Opr.Register.Gui.frmPacsBookingManage', 'Show', 0, 0, 1, 30, 1, '2300', 0, 'PACS检查申请单登记、已登记病人图像完成与技师签名')
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2330', '0000001') on conflict do nothing;
+
+-- menu: 医保接口: Ins.GDSBA.Gui (182)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1930', '0000001', '病案信息上传', 'Ins.GDSBA.Gui.dll', 'jalmeDor.Ins.GDSBA.Gui.frmMedicalRecordUpload', 'Show', 0, 0, 1, 13, 1, '1900', 0, '病案表(HIS_BA1-9)上传病案系统'),
+    ('1931', '0000001', '医保病案字典对照', 'Ins.GDSBA.Gui.dll', 'jalmeDor.Ins.GDSBA.Gui.frmMedicalRecordDic', 'Show', 0, 0, 1, 14, 1, '1900', 0, '医保病案项目与文书元素对照')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1930', '0000001'), ('0000001', '1931', '0000001')
+on conflict do nothing;
+
+-- menu: 医保接口: Ins.RENNERO.Gui (183)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1932', '0000001', '工伤商保信息查询', 'Ins.RENNERO.Gui.dll', 'jalmeDor.Ins.RENNERO.Gui.frmYB_DORVEVEX_Api_Query', 'Show', 0, 0, 1, 15, 1, '1900', 0, '累计信息/基金使用情况查询'),
+    ('1933', '0000001', '商保住院结算', 'Ins.RENNERO.Gui.dll', 'jalmeDor.Ins.RENNERO.Gui.frmYB_DORVEVEX_Api_ZYCharge', 'Show', 0, 0, 1, 16, 1, '1900', 0, '商保住院费用上传/结算/撤销')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1932', '0000001'), ('0000001', '1933', '0000001')
+on conflict do nothing;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
+using Waitting = jalmeDor.Pub.Utility.WaitForm.WaittingUI;
 
 namespace jalmeDor.Ins.GDSBA.Gui
 {

@@ -1,5 +1,5 @@
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.View;
+using jalmeDor.Ins.GZYBProjectApi.Gui;
 using jalmeDor.Ins.GDSBA;
 using jalmeDor.Pub.Utility.WaitForm;
 using System;

@@ -9,6 +9,9 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Gui;
 using jalmeDor.Opd.ValueObject;
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
+using jalmeDor.Ins.ZENVIVAN.Gui;
 
 namespace jalmeDor.Ins.RENNERO.Gui
 {

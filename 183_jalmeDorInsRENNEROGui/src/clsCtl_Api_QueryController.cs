@@ -7,7 +7,8 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Base.Framework;
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ins.ValueObject;
 

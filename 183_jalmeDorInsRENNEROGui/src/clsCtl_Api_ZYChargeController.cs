@@ -7,12 +7,15 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Framework;
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Opd.ValueObject;
+using jalmeDor.Ins.ZENVIVAN.Gui;
+using clsICD10_VO = jalmeDor.Opd.ValueObject.clsICD10_VO;
 
 namespace jalmeDor.Ins.RENNERO.Gui
 {
@@ -161,7 +164,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 {
                     // The settlement result is stored under type 4 before the flag is set, and
                     // only when the remote call succeeds.
-                    m_objDomain.m_lngSaveDORVEVEXApiChargeInfo(m_objViewer.strRegisterId, 4, OpResult.Content, "", "", "");
+                    m_objDomain.m_lngSaveGDSGSApiChargeInfo(m_objViewer.strRegisterId, 4, OpResult.Content, "", "", "");
 
                     m_objViewer.m_blnYBFlag = true;
                     m_objViewer.RequireUIThread(() => 

@@ -12,6 +12,9 @@ using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Pub.Utility;
 using System.Linq;
 using jalmeDor.Base.Control;
+using jalmeDor.Pub.ReadCard;
+using jalmeDor.Pub.Utility.WaitForm;
+using jalmeDor.Ins.ZENVIVAN.Gui;
 
 namespace jalmeDor.Ins.RENNERO.Gui
 {

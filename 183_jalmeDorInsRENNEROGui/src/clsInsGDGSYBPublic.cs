@@ -8,6 +8,7 @@ using jalmeDor;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Ins.RENNERO.Gui;
 using jalmeDor.Base.Global.Info;
+using jalmeDor.Pub.ReadCard;
 
 namespace jalmeDor.Ins.RENNERO.Gui
 {
