@@ -3379,3 +3379,61 @@ alter table t_opr_attachrelation add column if not exists sysfrom_int numeric(2)
 create table if not exists t_opr_pacs_deptorder (deptid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, deptorder_int numeric(5), primary key (deptid_chr, hjalririaid_chr));
 create table if not exists t_ris_techniciansign (order_id_chr varchar(20) not null, checkpart_chr varchar(200), technicianid_chr varchar(20),
   technicianname_chr varchar(50), checkpartid_chr varchar(20), serialid_chr varchar(20), hjalririaid_chr varchar(10));
+
+-- 药品追溯码 (184 Ins.GDTraceCode -> svc/Ins.GDTraceCode.Svc); columns as Svc_Query/Svc_Update name them. Re-runnable.
+set search_path = public, oracle, pg_catalog;
+create sequence if not exists seq_ins_zsm;
+
+-- 发药/退药追溯码: 一行一个码; outpatrecipeid_chr 为调用方的处方/发药明细ID (住院药房为 putmeddetailid_chr)
+create table if not exists t_ins_zsm_sale (
+    serno_int           numeric(18)  not null primary key,
+    hjalririaid_chr     varchar(10)  not null,
+    outpatrecipeid_chr  varchar(30),
+    medicineid_chr      varchar(20),
+    sourcecode_vchr     varchar(50),
+    isrefund_int        numeric(1)   default 0,
+    patname_vchr        varchar(50),
+    medicinename_vchr   varchar(200),
+    medspec_vchr        varchar(100),
+    amount_dec          numeric(12,4),
+    unit_vchr           varchar(20),
+    ybcode_vchr         varchar(50),
+    operid_chr          varchar(20),
+    opername_vchr       varchar(50),
+    create_dat          timestamp,
+    uploadstate_int     numeric(1)   default 0,
+    upload_dat          timestamp,
+    uploadmsg_vchr      varchar(1000)
+);
+create index if not exists ix_ins_zsm_sale_recipe on t_ins_zsm_sale (outpatrecipeid_chr, hjalririaid_chr);
+create index if not exists ix_ins_zsm_sale_code on t_ins_zsm_sale (sourcecode_vchr, hjalririaid_chr);
+
+-- 出入库追溯码: 一次出入库一个药品一行, sourcecodes_clob 逗号分隔
+create table if not exists t_ins_zsm_inout (
+    serno_int           numeric(18)  not null primary key,
+    hjalririaid_chr     varchar(10)  not null,
+    medicineid_chr      varchar(20),
+    optype_chr          varchar(10),
+    seriesid_chr        varchar(30),
+    instoragebillid_chr varchar(30),
+    sourcecodes_clob    text,
+    operid_chr          varchar(20),
+    opername_vchr       varchar(50),
+    create_dat          timestamp,
+    uploadstate_int     numeric(1)   default 0,
+    upload_dat          timestamp,
+    uploadmsg_vchr      varchar(1000)
+);
+
+-- 追溯码字典: 追溯码前7位(药品标识码) -> 本院药品
+create table if not exists t_ins_zsm_dic (
+    codepre7_chr        varchar(7)   not null,
+    hjalririaid_chr     varchar(10)  not null,
+    medicineid_chr      varchar(20),
+    ybcode_vchr         varchar(50),
+    medicinename_vchr   varchar(200),
+    medspec_vchr        varchar(100),
+    productor_vchr      varchar(200),
+    modify_dat          timestamp,
+    primary key (codepre7_chr, hjalririaid_chr)
+);

@@ -868,3 +868,28 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1932', '0000001'), ('0000001', '1933', '0000001')
 on conflict do nothing;
+
+-- 184 药品追溯码
+-- seed: 9701 药品溯源 开启, 参数 9701 = 启用追溯码的药房ID('|' 分隔; 0003 住院药房, as READY-239)
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('9701', '0000001', 1) on conflict do nothing;
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int) values ('9701', '0000001', '0003|', 1) on conflict do nothing;
+
+-- seed: 医保追溯码平台 (not rebuilt): URL points at this machine; nothing answers there, calls report the failure
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('GZYBAPI',  'URL', '0000001', 'http://127.0.0.1:8093/gzprd/', 1),
+    ('GDSYBAPI', 'URL', '0000001', 'http://127.0.0.1:8093/prd/', 1)
+on conflict do nothing;
+
+-- menu: 追溯码菜单集 (clsTraceCodeInterface static methods; oprname passes YBType GZS 市 / GDS 省)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1940', '0000001', '追溯码上传信息采集', 'Ins.GDTraceCode.dll', 'Ins.GDTraceCode.clsTraceCodeInterface', 'Open3505(GZS)', 0, 0, 1, 40, 1, '1900', 0, '药品追溯码 3505 销售上传'),
+    ('1941', '0000001', '追溯码数据上传', 'Ins.GDTraceCode.dll', 'Ins.GDTraceCode.clsTraceCodeInterface', 'OpenUpload(GZS)', 0, 0, 1, 41, 1, '1900', 0, '药品追溯码 3501/3502 出入库上传'),
+    ('1942', '0000001', '追溯码药品信息下载', 'Ins.GDTraceCode.dll', 'Ins.GDTraceCode.clsTraceCodeInterface', 'Open3513(GZS)', 0, 0, 1, 42, 1, '1900', 0, '药品追溯码 3513 药品信息下载'),
+    ('1943', '0000001', '追溯码数据浏览', 'Ins.GDTraceCode.dll', 'Ins.GDTraceCode.clsTraceCodeInterface', 'OpenCJ003(GZS)', 0, 0, 1, 43, 1, '1900', 0, '药品追溯码数据浏览')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1940', '0000001'), ('0000001', '1941', '0000001'), ('0000001', '1942', '0000001'), ('0000001', '1943', '0000001')
+on conflict do nothing;

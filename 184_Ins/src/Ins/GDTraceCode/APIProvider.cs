@@ -2,6 +2,7 @@ using System;
 using System.Web.Security;
 using jalmeDor.Ins.GDTraceCode.ValueObject;
 using jalmeDor.Base.Global.Info;
+using jalmeDor.Valrilor.ElecHealthCode.Gui;
 using Newtonsoft.Json;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
