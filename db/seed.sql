@@ -893,3 +893,18 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1940', '0000001'), ('0000001', '1941', '0000001'), ('0000001', '1942', '0000001'), ('0000001', '1943', '0000001')
 on conflict do nothing;
+
+-- menu: 电子病历: 病历字典配置 (115 Emr.EditorSet.Gui: EmrEditorSet hosts the WPF setup screens of the EMR editor dictionaries
+-- (documents, paragraphs, text blocks, time limits, relations, ICD10, grading, data standards); WPF content, which Mono cannot show).
+-- The same row also enables the ten editor-setup buttons of the home/EMR navigation screens (044 frmNavegate/frmEditorNavegate map this class name).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1539', '0000001', '病历字典配置', 'Emr.EditorSet.Gui.dll', 'Emr.EditorSet.Gui.EmrEditorSet', 'ShowDialog', 0, 0, 1, 39, 1, '1500', 0, '病历文书、段落、语句块、时限、关系、诊断、评分、数据标准设置')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1539', '0000001')
+on conflict do nothing;

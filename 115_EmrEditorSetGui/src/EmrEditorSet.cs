@@ -17,7 +17,17 @@ namespace Emr.EditorSet.Gui
             EmrEditorSetWpf editorSetWpf = new EmrEditorSetWpf();
             // Each call builds a new WPF tree and swaps it into the host.
             this.ctlEleHost.Child = editorSetWpf;
+            editorSetWpf.InterfaceSelect(m_strModuleName);
             base.Show();
+        }
+
+        /// <summary>
+        /// 主窗体按所点按钮的文字选页 (反射调用，先于 ShowDialog)：记下，ShowDialog 建好界面后选中该页
+        /// </summary>
+        private string m_strModuleName;
+        public void InterfaceSelect(string p_strModuleName)
+        {
+            m_strModuleName = p_strModuleName;
         }
 
         /// <summary>

@@ -22,6 +22,13 @@ namespace Emr.EditorSet.Gui
         DateTimeText = 4,              //日期时间（包括年月日时分秒）
         [Description("病历元素")]
         Others = 5,
+        /// <summary>
+        /// Element and DropList are other names of Others (病历元素, chosen from a drop list).
+        /// </summary>
+        [Description("病历元素")]
+        Element = Others,
+        [Description("病历元素")]
+        DropList = Others,
         [Description("诊断")]
         Diagnosis = 6,                 //诊断值的输入框
         [Description("科室列表")]

@@ -8,8 +8,6 @@ using jalmeDor.Base.ObjectGenerator;
 using System.Security.Principal;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
-using EmrControlToEdit;
-using jalmeDor.EmrEditor.Gui.DiagnosisICD10EditSet;
 namespace Emr.EditorSet.Gui
 {
     /// <summary>

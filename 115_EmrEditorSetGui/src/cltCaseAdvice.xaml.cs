@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using System.ComponentModel;
 using System.Windows.Interop;
 using Emr.EditorSet.Gui.Domain;
-using Emr.ValueObject;
 
 using jalmeDor.EmrEditor.Elements;
 using Emr.EditorValueObject;

@@ -1,4 +1,3 @@
-using MilaRex.Service;
 using Emr.EditorValueObject;
 using System;
 using System.Collections.ObjectModel;

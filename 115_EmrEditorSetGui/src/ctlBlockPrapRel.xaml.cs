@@ -10,7 +10,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 using EmrControl;
-using Emr.ValueObject;
 using Emr.EditorValueObject;
 using System.Collections.ObjectModel;
 using jalmeDor.Emr.IWcf;

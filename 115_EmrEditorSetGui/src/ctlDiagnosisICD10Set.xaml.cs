@@ -9,10 +9,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using jalmeDor;
-using Emr.ValueObject;
 using Emr.EditorValueObject;
-using Base.Global;
-using Pub.Class;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using jalmeDor.Pub.DictionaryTool.Gui;
@@ -295,7 +292,7 @@ namespace Emr.EditorSet.Gui
            clsShowICD10QueryForm ICD = new clsShowICD10QueryForm();
            string strName = string.Empty;
            string pstrCode = string.Empty;
-           if (!ICD.ShowAndReturnCodeAndName(ref strName, ref pstrCode))
+           if (!ICD.ShowAndReturnCodeAndName(out strName, out pstrCode))
            {
                return;
            }

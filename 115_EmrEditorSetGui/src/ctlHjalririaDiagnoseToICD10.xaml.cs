@@ -64,7 +64,7 @@ namespace Emr.EditorSet.Gui
                 string p_strICDCode = string.Empty;
                 // An ICD-10 lookup on F9. When p_intICDCode is 0, only the ICD-10 boxes are
                 // filled; any other value also fills the hjalriria diagnosis boxes.
-                if (!frmIcd10.ShowAndReturnCodeAndName(ref p_intICDCode, ref p_strHosDiagName, ref p_strHosDiagCode, ref p_strICDName, ref p_strICDCode))
+                if (!frmIcd10.ShowAndReturnCodeAndName(out p_intICDCode, out p_strHosDiagName, out p_strHosDiagCode, out p_strICDName, out p_strICDCode))
                 {
                     return;
                 }

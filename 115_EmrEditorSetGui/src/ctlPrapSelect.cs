@@ -6,8 +6,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
-using Emr.ValueObject;
-using Pub.Class;
 using Emr.EditorValueObject;
 
 using jalmeDor;

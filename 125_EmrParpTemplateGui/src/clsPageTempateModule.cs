@@ -3,12 +3,10 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Media.Animation;
 using Emr.EditorSet.Gui;
-using jalmeDor.Base.Global.Logic;
 
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.EmrEditor.Elements;
-using Emr.EditorSet.Gui.Controls;
 using Emr.ParpTemplateVO;
 
 namespace Emr.ParpTemplate.Gui

@@ -12,6 +12,7 @@ using System.Windows.Media;
 using Emr.EditorSet.Gui;
 using Emr.EditorValueObject;
 using jalmeDor.EmrEditor.Elements;
+using TextBlockExtType = jalmeDor.EmrEditor.Elements.TextBlockExtType;
 using Emr.ParpTemplateVO;
 using jalmeDor.Base.Global.Info;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using EmrControl;
-using jalmeDor.EmrEditor.Editor;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -8,9 +7,8 @@ using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Markup;
 using jalmeDor.Base.Global.Info;
-using Emr.EditorTool.ClobToVarCharServ;
-using jalmeDor.EmrEditor.Data;
 using Base.ResourceDic;
+using Compression = jalmeDor.Pub.TempCharTool.ValueObject.Compression;
 
 namespace Emr.ParpTemplate.Gui
 {

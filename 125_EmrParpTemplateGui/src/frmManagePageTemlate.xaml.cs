@@ -283,7 +283,7 @@ namespace Emr.ParpTemplate.Gui
 
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
-            frmAddPageTemplate objFrm = new frmAddPageTemplate();
+            frmEditPageTemplate objFrm = new frmEditPageTemplate();
             objFrm.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
             objFrm.ShowDialog();
         }

@@ -340,7 +340,7 @@ namespace Emr.ParpTemplate.Gui
 
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
-            frmAddPageTemplate wn = new frmAddPageTemplate();
+            frmEditPageTemplate wn = new frmEditPageTemplate();
             wn.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             wn.ShowDialog();
         }

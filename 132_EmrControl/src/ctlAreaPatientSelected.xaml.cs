@@ -700,7 +700,7 @@ namespace EmrControl
                 // Age is computed against the HIS admission date, not today. If that date did not
                 // parse, 1900-01-01 is used as the reference date. The same string fills both the
                 // short and the long age.
-                string bestAge = clsCalculateAge.s_strCalAge(objBedVO.m_objInbedPatient.m_strBIRTH_DAT, objBedVO.m_objInbedPatient.m_dtmHISInDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, ref Age);
+                string bestAge = clsCalculateAge.s_strCalAge(objBedVO.m_objInbedPatient.m_strBIRTH_DAT, objBedVO.m_objInbedPatient.m_dtmHISInDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out Age);
                 objBedVO.m_objInbedPatient.m_strAGESHORT_CHR = bestAge;
                 objBedVO.m_objInbedPatient.m_strAGELONG_CHR = bestAge;
                 objBedVO.m_objInbedPatient.m_intAge = Age;

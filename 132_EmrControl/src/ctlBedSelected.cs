@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Data;
+using jalmeDor.Base.Control;
 using jalmeDor.Emr.ValueObject;
 
 namespace EmrControl

@@ -126,7 +126,7 @@ namespace EmrControl
                 // The same text fills both the short and long age fields.
                 Int32 iAge = 0;
                 string strAge = clsCalculateAge.s_strCalAge(objItem.m_objInbedPatient.m_strBIRTH_DAT, objItem.m_objInbedPatient.m_dtmHISInDate,
-                    clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, ref iAge);
+                    clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out iAge);
 
                 objItem.m_objInbedPatient.m_strAGESHORT_CHR = strAge;
                 objItem.m_objInbedPatient.m_strAGELONG_CHR = strAge;

@@ -44,7 +44,7 @@ namespace EmrControl
         /// <summary>
         /// busy指示器
         /// </summary>
-        public jalmeDor.Base.Gui.BusyIndicator m_bidBusy { get; set; }
+        public BusyIndicator m_bidBusy { get; set; }
 
         /// <summary>
         /// 每次下拉菜单点击的时候重置选择的科室

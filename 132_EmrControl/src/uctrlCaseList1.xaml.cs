@@ -16,8 +16,6 @@ using EmrControl.TabControl;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.EmrEditor.Elements;
-using Emr.ValueObject;
-using EmrControl.TabControl.ExTabControl;
 
 namespace EmrControl
 {
@@ -1657,7 +1655,11 @@ namespace EmrControl
             /// <summary>
             /// 语句块节点
             /// </summary>
-            Block=4
+            Block=4,
+            /// <summary>
+            /// 文书节点 (同 CaseTemplate)
+            /// </summary>
+            Case = CaseTemplate
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using jalmeDor;
 using Emr.EditorValueObject;
 using jalmeDor.Base.Global.Info;
-using Emr.EditorSet.Gui.Service;
 
 namespace Emr.EditorSet.Gui.Domain
 {

@@ -1,7 +1,6 @@
 using Emr.CheckRoom.VO;
 using Emr.EditorTool.Svc;
 using Emr.EditorToolValueObject;
-using Emr.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Pub.Utility;

@@ -16,7 +16,7 @@ namespace EmrControl.Domain
     /// <summary>
     /// clsHjalririaManagerDomain类的床位视图数据处理
     /// </summary>
-    public class clsHjalririaManagerDomain : clsDomainController_Base
+    public partial class clsHjalririaManagerDomain : clsDomainController_Base
     {
         /// <summary>
         /// 根据住院记录获得床位信息和数量信息(我的床位历史病例)

@@ -34,6 +34,11 @@ namespace jalmeDor.Emr.Base.Gui
         public static int m_intEmrCanModifyTime = 6;
 
         /// <summary>
+        /// 电子病历当前病人(插入检查/检验结果、段落模板取病人字段时用; 编辑器没有登记号时取它的登记号)
+        /// </summary>
+        public static clsEmrPatientBaseInfo_VO m_objGlobalPatient { get; set; }
+
+        /// <summary>
         /// 把登录者设为默认签名人: 文本框显示职称+姓名, Tag 为该员工(clsEmrEmployeeBase_VO)
         /// </summary>
         public static void m_mthSetDefaulEmployee(System.Windows.Forms.Control p_ctl)

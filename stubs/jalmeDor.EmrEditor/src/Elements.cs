@@ -62,7 +62,13 @@ namespace jalmeDor.EmrEditor.Elements
         Cover,
         FrontCover,
         BackFirst,
-        BackCover
+        BackCover,
+        // 子模块、封面、封底 (114 frmCaseChildList)；正文节、子病程 (116)
+        SingleData,
+        Coverage,
+        Rearwall,
+        Section,
+        SubBoutOfCourse
     }
 
     /// <summary>文档中的节（封面、封底等）。</summary>

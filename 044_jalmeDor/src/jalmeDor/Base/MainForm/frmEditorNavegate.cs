@@ -347,7 +347,7 @@ namespace jalmeDor.Base.MainForm
 						{
 							clsModule.m_strModuleName
 						});
-						method = type.GetMethod("ShowDialog");
+						method = type.GetMethod("ShowDialog", Type.EmptyTypes);
 						object dialogResult = method.Invoke(obj, null);
 					}
 					else

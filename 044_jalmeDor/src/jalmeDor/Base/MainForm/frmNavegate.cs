@@ -568,7 +568,7 @@ namespace jalmeDor.Base.MainForm
                         objModule.m_strModuleName = (sender as MaterialFlatButton).Text;
                         object re = mth.Invoke(ass, new string[] { objModule.m_strModuleName });
 
-                        mth = typ.GetMethod("ShowDialog");
+                        mth = typ.GetMethod("ShowDialog", Type.EmptyTypes);
                         re = mth.Invoke(ass, null);
                     }
                     else
