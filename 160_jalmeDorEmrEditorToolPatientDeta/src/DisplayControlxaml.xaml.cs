@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using ValueObject;
+using static jalmeDor.Emr.EditorTool.PatientDetailView.ValueObject;
 
 namespace jalmeDor.Emr.EditorTool.PatientDetailView
 {

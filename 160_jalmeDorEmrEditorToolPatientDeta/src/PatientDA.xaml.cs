@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using ValueObject;
+using static jalmeDor.Emr.EditorTool.PatientDetailView.ValueObject;
 
 namespace jalmeDor.Emr.EditorTool.PatientDetailView
 {

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using System.Data;
-using jalmeDor.Base.Global.Tool;
 
 namespace jalmeDor.Emr.EditorTool.PatientDetailView
 {
