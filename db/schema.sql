@@ -3437,3 +3437,47 @@ create table if not exists t_ins_zsm_dic (
     modify_dat          timestamp,
     primary key (codepre7_chr, hjalririaid_chr)
 );
+
+-- 099 传染病报告卡(广州) (Ehr.GZInfectionDiseases.Gui + svc/Ehr.GZInfectionDiseases.Svc): schema
+-- The database's search_path puts orafce's schema oracle first; the tables belong in public.
+set search_path = public, oracle, pg_catalog;
+-- 地区 (省市区街道选择): id_vchr 行政区划代码 (省 440000, 市 440100, 区 440103, 街道 440103001), parentid_vchr 上一级 ('0' = 省)
+create table if not exists t_gz_region (
+    id_vchr        varchar(12) not null primary key,
+    code_vchr      varchar(12),
+    name_vchr      varchar(100),
+    parentid_vchr  varchar(12)
+);
+-- 传染病报告卡
+create sequence if not exists seq_gz_infectionreport;
+create table if not exists t_gz_infectionreport (
+    seqid_int numeric(18) not null primary key, hjalririaid_chr varchar(10), infectionname_vchr varchar(200), createdate_dat timestamp, modifydate_dat timestamp,
+    activity_type_code_chr varchar(10), patientid_chr varchar(20), registerid_chr varchar(20), deptid varchar(20), deptname varchar(100),
+    modifyid_chr varchar(10), modifyname_vchr varchar(50), reporthaschecked_int numeric(1), status_int numeric(1),
+    deseaseicd_vchr varchar(20), illtype1_int numeric(2), illtype2_int numeric(4), birthdate_dat timestamp, realage_chr varchar(10), realageunit_chr varchar(2),
+    diedate_dat timestamp, examinedate_dat timestamp, illdate_dat timestamp, reportdate_dat timestamp,
+    infectiontype_int numeric(10), infectioncontent_int numeric(10), infectionnode_int numeric(10),
+    patientbeyond_int numeric(2), patientcareer_int varchar(10), patientsex_int numeric(1), reporttype_int numeric(1),
+    backcard_vchr varchar(200), hosptiallinkphone_vchar varchar(50), idcard_vchr varchar(30), illname_vchr varchar(200),
+    patientaddresscity_vchr varchar(12), patientaddresscounty_vchr varchar(12), patientaddressprovice_vchr varchar(12), patientaddressroad_vchr varchar(200),
+    patientaddresstown_vchr varchar(12), patientaddressvillage_vchr varchar(200), patientlinkphone_vchr varchar(50), patientname_vchr varchar(50),
+    patientparentname_vchr varchar(50), remark_vchr varchar(500), repordorganize_vchr varchar(200), infectionreportcode_chr varchar(50),
+    reportdoctor_chr varchar(10), reportdoctorname_vchr varchar(50), workplace_vchr varchar(200),
+    ganrantujing_vchr varchar(10), ganrantujingqt_vchr varchar(200), jiechufangshi_vchr varchar(10), jiechufangshiqt_vchr varchar(200),
+    zss_zhushqirs_vchr varchar(20), fhyx_feihunxxw_vchr varchar(20), nn_tongxingxxw_vchr varchar(20), shengzhidaoyyt_vchr varchar(10),
+    xb_shiyanshijg_vchr varchar(10), hbsag_dat varchar(10), ygzhengzhuang_dat timestamp, ygzhengzhuang_wu_vchr varchar(2), ygalt_vchr varchar(20),
+    hgcigm1jg_vchr varchar(10), ganchuanjg_vchr varchar(10), hbs_vchr varchar(10), qinmijiechuzz_vchr varchar(10), shouzhizhuangtai_vchr varchar(10),
+    shouzhijigou_vchr varchar(10), xinguanbeizhu_vchr varchar(1000), shurubinglilx_vchr varchar(10), orflabct_vchr varchar(20), nct_vchr varchar(20),
+    shurulaiyuandi_vchr varchar(10), shurulaiyuandiqt_vchr varchar(200), education_vchr varchar(10), jcybly_vchr varchar(10), jcyblyqt_vchr varchar(200),
+    linchuangyanzhongcd_vchr varchar(10), xingbingshi_vchr varchar(10), maritalstatus_vchr varchar(10), ethnicity_vchr varchar(2), ethnicityqt_vchr varchar(50),
+    jcyxrq_vchr varchar(20), jcyxrqdw_vchr varchar(200), szkbshiyanshijg_vchr varchar(10), qtchangdaobd_vchr varchar(200), szkbzhongzheng_vchr varchar(2)
+);
+-- 传染病上传记录 (frmUploadHis)
+create table if not exists t_gz_infection_uploadhis (
+    id_vchr varchar(100), infname_vchr varchar(100), issuccess_int numeric(1), uploadmsg_vchr varchar(4000), taskvojson_vchr text,
+    timerange_start_vchr varchar(20), timerange_end_vchr varchar(20), createtime_dat timestamp, hjalririaid_chr varchar(10)
+);
+-- 上传数据的字典对照 (本院代码 -> 平台代码/名称)
+create table if not exists t_gz_infection_typemap (
+    typename_vchr varchar(50), compcode_chr varchar(50), infcompcode_chr varchar(50), infcompname_chr varchar(200), hjalririaid_chr varchar(10)
+);

@@ -908,3 +908,36 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
     ('0000001', '1539', '0000001')
 on conflict do nothing;
+
+-- 099 传染病报告卡(广州)
+-- 传染病报告平台: 地址指向本机 (平台不重建; 连不上时上传记录为失败)
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('GZINFAPI', 'URL', '0000001', 'http://127.0.0.1:8094/infection/', 1),
+    ('GZINFAPI', 'ORGANCODE', '0000001', '', 1),
+    ('GZINFAPI', 'ORGANNAME', '0000001', '', 1)
+on conflict do nothing;
+insert into t_gz_region (id_vchr, code_vchr, name_vchr, parentid_vchr) values
+    ('440000', '440000', '广东省', '0'),
+    ('440100', '440100', '广州市', '440000'),
+    ('440103', '440103', '荔湾区', '440100'),
+    ('440104', '440104', '越秀区', '440100'),
+    ('440103001', '440103001', '沙面街道', '440103'),
+    ('440103002', '440103002', '岭南街道', '440103'),
+    ('440104001', '440104001', '洪桥街道', '440104')
+on conflict do nothing;
+-- 传染病 ICD (病种对应ICD, 对应 t_cs_dict 传染病分类种子)
+insert into t_cs_infectionicd (seqid_int, infectiondesease_int, icdcode_vchr, status_int, icdname_vchr, hjalririaid_chr) values
+    (990001, 1001, 'A00', 1, '霍乱', '0000001'),
+    (990002, 10111, 'B15', 1, '甲型病毒性肝炎', '0000001'),
+    (990003, 10112, 'B16', 1, '急性乙型病毒性肝炎', '0000001'),
+    (990004, 1021, 'J11', 1, '流行性感冒', '0000001')
+on conflict do nothing;
+-- 菜单: 健康档案 (1450) 下
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1453', '0000001', '传染病报告卡', 'Ehr.GZInfectionDiseases.Gui.dll', 'jalmeDor.Ehr.GZInfectionDiseases.Gui.frmInfectionRecord', 'Show', 0, 0, 1, 3, 1, '1450', 0, '传染病报告卡(广州)'),
+    ('1454', '0000001', '传染病上传记录', 'Ehr.GZInfectionDiseases.Gui.dll', 'jalmeDor.Ehr.GZInfectionDiseases.Gui.frmUploadHis', 'Show', 0, 0, 1, 4, 1, '1450', 0, '传染病报告平台上传记录/重传')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1453', '0000001'), ('0000001', '1454', '0000001')
+on conflict do nothing;

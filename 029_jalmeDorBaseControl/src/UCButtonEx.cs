@@ -187,7 +187,9 @@ namespace jalmeDor.Base.Control
             ButtonRect = WhiteStyle,
             ButtonImage = DefaultStyle,
             InPutDefault = WhiteStyle,
-            ButtonOne = BlueStyle
+            ButtonOne = BlueStyle,
+            FourColor = BlueStyle,
+            TwoColor = WhiteStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

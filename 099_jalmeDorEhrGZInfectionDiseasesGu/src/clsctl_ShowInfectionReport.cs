@@ -265,7 +265,7 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Gui
                 {
                     // nian and xingbie are filled through ref. Only nian is read afterwards; the
                     // sex cell above comes from PATIENTSEX_INT.
-                    clsCommon.m_blnIdentityCardChecking(this.dtInfPrint.Rows[0]["IDCARD_VCHR"].ToString(), ref nian, ref xingbie);
+                    clsCommon.m_blnIdentityCardChecking(this.dtInfPrint.Rows[0]["IDCARD_VCHR"].ToString(), out nian, out xingbie);
                 }
                 // If the check leaves nian empty, no age is computed and the cell stays blank.
                 if (!string.IsNullOrEmpty(nian))

@@ -7,7 +7,6 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Ehr.GZInfectionDiseases.ValueObject;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Base.Global.Info;
-using Pub.Utility;
 
 namespace jalmeDor.Ehr.GZInfectionDiseases.Gui
 {

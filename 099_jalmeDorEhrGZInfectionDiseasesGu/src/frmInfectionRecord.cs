@@ -8,16 +8,9 @@ using Newtonsoft.Json;
 using jalmeDor;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.ResourceManager;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Control;
-using Pub.Utility;
-using Base.Gui;
-using Base.Control;
-using Ehr.GZInfectionDiseases.ValueObject;
 using jalmeDor.Ehr.GZInfectionDiseases.ValueObject;
-using Base.Control.Extension;
-using Base.Global.Data;
 
 namespace jalmeDor.Ehr.GZInfectionDiseases.Gui
 {

@@ -1,6 +1,8 @@
 using jalmeDor.Ehr.GZInfectionDiseases.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.Utility.WaitForm;
+using jalmeDor.Ins.GDSBA.Gui;
+using jalmeDor.Ins.GZYBProjectApi.Gui;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
