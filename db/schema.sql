@@ -3481,3 +3481,35 @@ create table if not exists t_gz_infection_uploadhis (
 create table if not exists t_gz_infection_typemap (
     typename_vchr varchar(50), compcode_chr varchar(50), infcompcode_chr varchar(50), infcompname_chr varchar(200), hjalririaid_chr varchar(10)
 );
+
+-- 190 检查检验互认
+-- 检查检验互认 (190 Ins.MutualAndRecognition.Gui -> svc/Ins.MutualAndRecognition.Svc)
+set search_path = public, oracle, pg_catalog;
+-- 项目对照: 类型 1 诊疗项目(检验类别) 2 检验项目 3 检查项目 4 标本 5 人员类别 (191's PACS rows keep it null)
+alter table t_ins_hr_itemrelation add column if not exists itemtype_chr varchar(2);
+-- 迁移(上传)记录: 类型 1 检验记录 2 患者 3 科室 4 医务人员 5 工作站数量 6 每日活跃工作站; result_int 0 失败 1 成功 2 无对照
+create table if not exists t_ins_hr_uploadhis (hisid_vchr varchar(100) not null, type_chr varchar(2) not null, hjalririaid_chr varchar(10) not null,
+  empid_chr varchar(20), empname_vchr varchar(50), result_int numeric(2), response_vchr varchar(4000), upload_dat timestamp default localtimestamp,
+  primary key (hisid_vchr, type_chr, hjalririaid_chr));
+-- 平台字典(如 No_Recognition 不互认原因)
+create table if not exists t_ins_hr_dict (type_vchr varchar(50) not null, code_vchr varchar(50) not null, hjalririaid_chr varchar(10) not null,
+  name_vchr varchar(200), primary key (type_vchr, code_vchr, hjalririaid_chr));
+insert into t_ins_hr_dict (type_vchr, code_vchr, hjalririaid_chr, name_vchr) values
+  ('No_Recognition', '1', '0000001', '病情变化'), ('No_Recognition', '2', '0000001', '检查检验结果与病情不符'),
+  ('No_Recognition', '3', '0000001', '超出互认有效期'), ('No_Recognition', '9', '0000001', '其他')
+on conflict do nothing;
+-- 查询到的患者检验检查记录(门诊/住院医生站)
+create table if not exists t_ins_hr_inspection (jcjyjlid_vchr varchar(100) not null, patientid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  source_int numeric(1), jcjylx_chr varchar(2), jcjyjg_dm_vchr varchar(50), jbxx_vchr varchar(200), jcsj_dat timestamp, jcjyxm_dm_vchr varchar(50),
+  jcjyxm_mc_vchr varchar(200), bgrq_vchr varchar(30), patientname_vchr varchar(50), idcard_chr varchar(30), patientcardid_chr varchar(30),
+  registerid_chr varchar(20), doctorid_chr varchar(20), record_dat timestamp default localtimestamp,
+  primary key (jcjyjlid_vchr, patientid_chr, hjalririaid_chr));
+-- 查看过的检查/检验详情
+create table if not exists t_ins_hr_inspectiondetail (jljd_vchr varchar(100) not null, jcjylx_chr varchar(2) not null, hjalririaid_chr varchar(10) not null,
+  xm_dm_vchr varchar(50), xm_mc_vchr varchar(200), bgyy_bm_vchr varchar(50), bgyy_mc_vchr varchar(200), bgrq_vchr varchar(30), bgwj_vchr varchar(200),
+  jch_vchr varchar(100), record_dat timestamp default localtimestamp, primary key (jljd_vchr, jcjylx_chr, hjalririaid_chr));
+-- 互认结果
+create table if not exists t_ins_hr_recognition (jljd_vchr varchar(100) not null, patientid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  source_int numeric(1), xmlb_chr varchar(2), hrjg_dm_chr varchar(2), hrjg_mc_vchr varchar(20), bhryy_dm_vchr varchar(20), bhryy_mc_vchr varchar(200),
+  isread_chr varchar(2), cfdm_chr varchar(10), doctorid_chr varchar(20), doctorname_vchr varchar(50), hrrq_vchr varchar(30),
+  record_dat timestamp default localtimestamp, primary key (jljd_vchr, patientid_chr, hjalririaid_chr));

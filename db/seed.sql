@@ -941,3 +941,22 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1453', '0000001'), ('0000001', '1454', '0000001')
 on conflict do nothing;
+
+-- 检查检验互认 (190 Ins.MutualAndRecognition.Gui): module rows 1950-1956 under 1900 医保接口
+set search_path = public, oracle, pg_catalog;
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1950', '0000001', '检验记录上传(互认)', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmLisRecordUpload', 'Show', 0, 0, 1, 50, 1, '1900', 0, '检查检验互认平台检验记录上传'),
+    ('1951', '0000001', '患者信息上传(互认)', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmPatientUpload', 'Show', 0, 0, 1, 51, 1, '1900', 0, '检查检验互认平台患者信息上传'),
+    ('1952', '0000001', '科室信息上传(互认)', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmDeptUpload', 'Show', 0, 0, 1, 52, 1, '1900', 0, '检查检验互认平台科室信息上传'),
+    ('1953', '0000001', '医务人员信息上传(互认)', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmEmpUpload', 'Show', 0, 0, 1, 53, 1, '1900', 0, '检查检验互认平台医务人员信息上传'),
+    ('1954', '0000001', '每日活跃工作站上传(互认)', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmDayWorkstationUpload', 'Show', 0, 0, 1, 54, 1, '1900', 0, '检查检验互认平台每日活跃工作站上传'),
+    ('1955', '0000001', '工作站数量上传(互认)', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmWorkstationCountUpload', 'Show', 0, 0, 1, 55, 1, '1900', 0, '检查检验互认平台工作站数量上传'),
+    ('1956', '0000001', '互认平台字典查询', 'Ins.MutualAndRecognition.Gui.dll', 'jalmeDor.Ins.MutualAndRecognition.Gui.frmDictionaryManage', 'Show', 0, 0, 1, 56, 1, '1900', 0, '检查检验互认平台字典查询')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1950', '0000001'), ('0000001', '1951', '0000001'), ('0000001', '1952', '0000001'), ('0000001', '1953', '0000001'),
+    ('0000001', '1954', '0000001'), ('0000001', '1955', '0000001'), ('0000001', '1956', '0000001')
+on conflict do nothing;

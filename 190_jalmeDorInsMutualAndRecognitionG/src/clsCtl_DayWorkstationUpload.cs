@@ -2,6 +2,7 @@ using jalmeDor.Ins.MutualAndRecognition.Common.Common;
 using jalmeDor.Ins.MutualAndRecognition.Gui.DomainController;
 using jalmeDor.Ins.MutualAndRecognition.ValueObject;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 using System;
 using System.Collections.Generic;
 using System.Data;

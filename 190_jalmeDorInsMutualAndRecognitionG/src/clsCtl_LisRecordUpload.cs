@@ -64,7 +64,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
             DataTable dtResult=null;
             // The query and the unit fill run inside the wait dialog's work callback. dtResult is
             // bound to the grid only after that callback has returned.
-            Common.Common.WaittingUI.WaittingForWork(o =>
+            Pub.Utility.WaitForm.WaittingUI.WaittingForWork(o =>
             {
                 o.UpdateMessage("正在查询数据，请稍后...");
                 var objDal = new DomainController.clsDcl_MulRecognitionRecord();
@@ -188,7 +188,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
 
 
 
-            Common.Common.WaittingUI.WaittingForWork(o =>
+            Pub.Utility.WaitForm.WaittingUI.WaittingForWork(o =>
             {
                 o.UpdateMessage("正在查询数据，请稍后...");
                 var objDal = new jalmeDor.Lis.Opr.ReportPut.Gui.clsDcl_ReportQuery();
@@ -389,7 +389,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                         int intAge = 0;
                         // Age is taken from the birth date up to APPL_DAT. Without a birth date,
                         // MODIFY_DAT stands in for it.
-                        jalmeDor.Ins.MutualAndRecognition.Common.Common.UtilHelper.s_strCalAge(rowApplyUnit["birth_dat"] == System.DBNull.Value ? dtModifyDate.ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToDateTime(rowApplyUnit["birth_dat"]).ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(rowApplyUnit["APPL_DAT"]), ref intAge);
+                        jalmeDor.Ins.MutualAndRecognition.Common.Common.UtilHelper.s_strCalAge(rowApplyUnit["birth_dat"] == System.DBNull.Value ? dtModifyDate.ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToDateTime(rowApplyUnit["birth_dat"]).ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(rowApplyUnit["APPL_DAT"]), out intAge);
                         request.NL = intAge.ToString();
                         request.NLDW_DM = "";
                         request.NLDM = "";

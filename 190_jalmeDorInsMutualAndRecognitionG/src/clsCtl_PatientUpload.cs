@@ -6,6 +6,7 @@ using jalmeDor.Ins.MutualAndRecognition.ValueObject;
 using jalmeDor.Ins.MutualAndRecognition.Common.Common;
 using System.Data;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Ins.MutualAndRecognition.Gui
 {

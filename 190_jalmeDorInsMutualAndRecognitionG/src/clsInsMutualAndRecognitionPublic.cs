@@ -10,6 +10,7 @@ using jalmeDor.Ins.MutualAndRecognition.Gui.DomainController;
 using jalmeDor.Ins.MutualAndRecognition.Gui.Viewer;
 using jalmeDor.Ins.MutualAndRecognition.ValueObject;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Ipd.ValueObject;

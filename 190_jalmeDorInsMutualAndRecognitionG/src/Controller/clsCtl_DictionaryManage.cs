@@ -1,10 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using jalmeDor.Ins.ExamineAndRemind.Gui;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Forms;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Ins.MutualAndRecognition.ValueObject;
 using jalmeDor.Ins.MutualAndRecognition.Common.Common;
 using jalmeDor.Ins.MutualAndRecognition.Gui.DomainController;

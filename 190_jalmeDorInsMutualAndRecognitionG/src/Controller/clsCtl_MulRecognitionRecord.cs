@@ -12,7 +12,7 @@ using jalmeDor.Ins.MutualAndRecognition.Common;
 using jalmeDor.Ins.MutualAndRecognition.ValueObject;
 using jalmeDor.Opd.Base.Gui;
 using jalmeDor.Ipd.ValueObject;
-using static jalmeDor.Ins.MutualAndRecognition.Common.Common.WaittingUI;
+using static jalmeDor.Pub.Utility.WaitForm.WaittingUI;
 namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
 {
     /// <summary>

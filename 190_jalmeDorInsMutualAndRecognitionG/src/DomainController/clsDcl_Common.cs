@@ -30,10 +30,10 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.DomainController
             p_dtConfig = null;
             long lngRes = 0;
 
-            Ins.MutualAndRecognition.Common.Inf_clsInMutualAndRecognition svcMR = null;
+            Inf_clsInMutualAndRecognition svcMR = null;
             try
             {
-                svcMR = clsServiceProxyFactory.Create<Ins.MutualAndRecognition.Common.Inf_clsInMutualAndRecognition>();
+                svcMR = clsServiceProxyFactory.Create<Inf_clsInMutualAndRecognition>();
                 // A comma-separated list such as "1,4" is passed to the service whole, without
                 // being split here.
                 lngRes = svcMR.m_lngGetYBConfig(p_strTypes, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_dtConfig);
@@ -65,10 +65,10 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.DomainController
             p_dtDictItems = null;
             long lngRes = 0;
 
-            Ins.MutualAndRecognition.Common.Inf_clsInMutualAndRecognition svcMR = null;
+            Inf_clsInMutualAndRecognition svcMR = null;
             try
             {
-                svcMR = clsServiceProxyFactory.Create<Ins.MutualAndRecognition.Common.Inf_clsInMutualAndRecognition>();
+                svcMR = clsServiceProxyFactory.Create<Inf_clsInMutualAndRecognition>();
                 lngRes = svcMR.m_lngGetYBDictItems(p_strType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_dtDictItems);
             }
             catch (Exception exp)

@@ -82,6 +82,26 @@ namespace jalmeDor.Ins.MutualAndRecognition.Common.Common
                 return new ResponseYBApiData<TResponse> { CODE = -1, MESSAGE = "互认平台接口调用失败: " + ex.Message };
             }
         }
+
+        /// <summary>
+        /// 下载文件接口: 入参 JSON POST 到 平台地址/接口名, 返回内容(文件字节)放在 DATA; 失败时 CODE = -1
+        /// </summary>
+        public ResponseYBApiData<byte[]> ExcuteDownLoad<TRequest>(TRequest p_objRequest)
+        {
+            try
+            {
+                using (WebClient objClient = new WebClient())
+                {
+                    objClient.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    byte[] bytData = objClient.UploadData(m_strBaseUrl.TrimEnd('/') + "/" + m_strMethodName, "POST", Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(p_objRequest)));
+                    return new ResponseYBApiData<byte[]> { CODE = 1, DATA = bytData };
+                }
+            }
+            catch (Exception ex)
+            {
+                return new ResponseYBApiData<byte[]> { CODE = -1, MESSAGE = "互认平台接口调用失败: " + ex.Message };
+            }
+        }
     }
 
     /// <summary>
@@ -92,12 +112,5 @@ namespace jalmeDor.Ins.MutualAndRecognition.Common.Common
         public int CODE { get; set; }
         public string MESSAGE { get; set; }
         public T DATA { get; set; }
-    }
-
-    /// <summary>
-    /// 检查记录上传/撤销与检查详情接口的返回内容
-    /// </summary>
-    public class ResponseWithJCDetails
-    {
     }
 }
