@@ -960,3 +960,23 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '1950', '0000001'), ('0000001', '1951', '0000001'), ('0000001', '1952', '0000001'), ('0000001', '1953', '0000001'),
     ('0000001', '1954', '0000001'), ('0000001', '1955', '0000001'), ('0000001', '1956', '0000001')
 on conflict do nothing;
+
+-- menu: 妇幼保健 (075): module rows 0622-0629 for CommunityModule_MCH.dll pages (parent 0600).
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr, oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+('0622','0000001','孕产妇管理','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlPregnantManageNew)',0,0,1,22,1,'0600',0,'孕产妇管理(建卡、产前检查、分娩、产后访视)'),
+('0623','0000001','孕产妇保健管理(国标)','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlPregnantWomanManageGB)',0,0,1,23,1,'0600',0,'孕产妇保健管理(国标)'),
+('0624','0000001','孕产妇保健管理(省标)','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlPregnantWomanManageSB)',0,0,1,24,1,'0600',0,'孕产妇保健管理(省标)'),
+('0625','0000001','儿童健康检查','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlChildHealthChecked)',0,0,1,25,1,'0600',0,'儿童健康检查'),
+('0626','0000001','儿童保健系统管理','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlChildHealthManage)',0,0,1,26,1,'0600',0,'儿童保健系统管理手册'),
+('0627','0000001','儿童死亡管理','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlChildDeathManageCS)',0,0,1,27,1,'0600',0,'儿童死亡管理'),
+('0628','0000001','妇女特殊保健','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlWomenSpecialHealthEdit)',0,0,1,28,1,'0600',0,'妇女特殊保健')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+('0000001','0622','0000001'),('0000001','0623','0000001'),('0000001','0624','0000001'),('0000001','0625','0000001'),
+('0000001','0626','0000001'),('0000001','0627','0000001'),('0000001','0628','0000001')
+on conflict do nothing;
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr, oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+('0629','0000001','新生儿家庭访视','CommunitySystem_Main.dll','jalmeDor.CommunitySystem.frmCommunitySystem_Main','m_mthShowModule(CommunityModule_MCH.dll,jalmeDor.CommunityModule.ctlNewbornHomeVisitRecord)',0,0,1,29,1,'0600',0,'新生儿家庭访视记录、儿童健康检查')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001','0629','0000001')
+on conflict do nothing;

@@ -110,7 +110,7 @@ namespace jalmeDor.CommunityModule
 
                 if (m_objDomain.m_lngUpdateChildHealthChecked(objTemp) > 0)
                 {
-                    objTemp.m_mthClone(m_objHealthChecked);
+                    objTemp.m_mthCopyTo(m_objHealthChecked);
                     MessageBox.Show("保存成功", "儿童健康检查", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }

@@ -22,7 +22,7 @@ namespace jalmeDor.CommunityModule
         {
             // Dictionary rows are limited to the current hjalriria. Its ID is read from the global
             // hjalriria info at call time.
-            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ Server = clsServiceProxyFactory.Create<jalmeDor.CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
+            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ Server = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             return Server.m_lngGetDictInfo(this.objPrincipal, p_intKindArr,
                 jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_dtResult);
         }
@@ -30,7 +30,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngGetEmployee(out DataTable p_dtbSource)
         {
             long lngRes = 0;
-            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ Server = clsServiceProxyFactory.Create<jalmeDor.CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
+            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ Server = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             // This call passes no principal, so the employee list is scoped only by the current
             // hjalriria ID.
             lngRes = Server.m_lngGetAllEmp(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,
@@ -202,7 +202,7 @@ namespace jalmeDor.CommunityModule
         /// <returns></returns>
         internal long m_lngGetSystemFunctionSettingOutStatus(string p_strID1, string p_strID2, out long p_lngValue)
         {
-            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ Server = clsServiceProxyFactory.Create<jalmeDor.CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
+            CommunitySystem_ServIWcf.Inf_clsPublicRecordServ Server = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             // The service takes the out value before the two IDs, which is the reverse of this
             // wrapper's parameter order.
             return Server.m_lngGetSystemFunctionSettingOutStatus(objPrincipal, out p_lngValue, p_strID1, p_strID2);

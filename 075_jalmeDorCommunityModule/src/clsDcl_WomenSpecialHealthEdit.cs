@@ -33,9 +33,8 @@ namespace jalmeDor.CommunityModule
         {
             long lngRes = 0;
             Inf_clsWomenHealthServ m = clsServiceProxyFactory.Create<Inf_clsWomenHealthServ>();
-            // The service assigns this as an out argument, so the table the caller passed by ref
-            // is replaced, not filled.
-            lngRes = m.m_lngSelectBaseInfo(objPrincipal, p_strInhabitantID, out p_objDtResult);
+            // The service takes the table by ref and may replace it.
+            lngRes = m.m_lngSelectBaseInfo(objPrincipal, p_strInhabitantID, ref p_objDtResult);
             return lngRes;
         }
 

@@ -642,13 +642,13 @@ namespace jalmeDor.CommunityModule
             i_objCtl_Public.m_mthSetControlHighLight(this, Color.Moccasin);
             i_objCtl_Public.m_mthSetRightButtonCancleChecked(this);
             // These boxes accept only unsigned whole numbers.
-            i_objCtl_Public.m_mthSetSignlessInteger(m_txtZFNL, m_txtPregCount, m_txtBirthCount, m_txtSG, m_txtCQFZ_GDGD, m_txtCQFZ_FW, m_txtCQFZ_TXL);
+            i_objCtl_Public.m_mthSetSignlessInteger(new TextBoxBase[] { m_txtZFNL, m_txtPregCount, m_txtBirthCount, m_txtSG, m_txtCQFZ_GDGD, m_txtCQFZ_FW, m_txtCQFZ_TXL });
             // These boxes accept unsigned decimals, so values with a fractional part can be
             // entered.
-            i_objCtl_Public.m_mthSetSignlessFloat(m_txtTZ, m_txtTZZS, m_txtCQFZ_TZ, m_txtCHFS_TW);
+            i_objCtl_Public.m_mthSetSignlessFloat(new TextBoxBase[] { m_txtTZ, m_txtTZZS, m_txtCQFZ_TZ, m_txtCHFS_TW });
             // Text templates are attached only to these rich text boxes. The other rich text boxes
             // on the pages get none.
-            m_mthSetTemplate(m_txtCQFZ_ZS, m_txtCQFZ_QTJC, m_txtCHFS_YBJKZK, m_txtCHFS_YBXLZK, m_txtCHFS_QT, m_txtCH42_YBJKZK, m_txtCH42_YBXLZK, m_txtCH42_QT);
+            m_mthSetTemplate(new System.Windows.Forms.Control[] { m_txtCQFZ_ZS, m_txtCQFZ_QTJC, m_txtCHFS_YBJKZK, m_txtCHFS_YBXLZK, m_txtCHFS_QT, m_txtCH42_YBJKZK, m_txtCH42_YBXLZK, m_txtCH42_QT });
 
             // Each column maps a header to a staff field, employee number and last name, so the
             // doctor lists show those two values for each staff member.

@@ -797,7 +797,7 @@ namespace jalmeDor.CommunityModule
             // Stored items are keyed by department "9999", this control's Name and the combo's
             // Name. Renaming either one detaches the saved items. The list is re-read on every
             // drop-down.
-            new clsDcl_ComboBoxDomain().m_lngGetAllItem("9999", this.Name, p_cboSender.Name, ref p_objResultArr);
+            new clsDcl_ComboBoxDomain().m_lngGetAllItem("9999", this.Name, p_cboSender.Name, out p_objResultArr);
             // A null result keeps the current items. Blank entries are skipped below.
             if (p_objResultArr == null)
                 return;

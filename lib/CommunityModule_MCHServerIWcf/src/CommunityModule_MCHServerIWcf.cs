@@ -235,6 +235,10 @@ namespace CommunityModule_MCHServerIWcf
         long m_lngUpdatePostpartuminterview(clsPostpartuminterview_VO p_objVO);
         long m_lngUpdatePostpartumInterviewRecordGB(IPrincipal p_objPrincipal, clsPostpartuminterviewGB_VO p_objRecord);
         long m_lngUpdatePostpartumInterviewRecordSB(IPrincipal p_objPrincipal, clsPostpartuminterviewGB_VO p_objRecord);
+        long lngGetPregnancynoGB(ref DataTable p_dtResult, string p_strInhabitantCode);
+        long lngInsertPostpartuminterviewGB(IPrincipal p_objPrincipal, clsPostpartuminterviewGB_VO p_objRecord, out long p_lngSeqID);
+        long lngInsertPostpartuminterviewSB(IPrincipal p_objPrincipal, clsPostpartuminterviewGB_VO p_objRecord, out long p_lngSeqID);
+        long lngInsertPostpartum42InterviewGB(IPrincipal p_objPrincipal, clsPostpartuminterview42GB_VO p_objRecord, out long p_lngSeqID);
         long m_lngUpdatePregnancyhistory(clsPregnancyhistory_VO p_objRecord);
         long m_lngUpdatePrenatalHealth(IPrincipal p_objPrincipal, clsPrenatalHealthVO p_objRecord);
         long m_mth42BabyView(IPrincipal p_objPrincipal, string p_strID, int p_intID, out DataTable p_objDT);
