@@ -3513,3 +3513,10 @@ create table if not exists t_ins_hr_recognition (jljd_vchr varchar(100) not null
   source_int numeric(1), xmlb_chr varchar(2), hrjg_dm_chr varchar(2), hrjg_mc_vchr varchar(20), bhryy_dm_vchr varchar(20), bhryy_mc_vchr varchar(200),
   isread_chr varchar(2), cfdm_chr varchar(10), doctorid_chr varchar(20), doctorname_vchr varchar(50), hrrq_vchr varchar(30),
   record_dat timestamp default localtimestamp, primary key (jljd_vchr, patientid_chr, hjalririaid_chr));
+
+-- 130 Emr.WpfControlLib: tables/columns the panels' middle tier (364 WpfContronLibSvc.dll, in the sln) reads and db/schema.sql lacks.
+set search_path = public, oracle, pg_catalog;
+-- ctlPatAllergiclist -> clsCaseAllergicSvc.m_lngGetCaseAllergic
+alter table inhjalririamainrecord_content add column if not exists sensitive varchar, add column if not exists hjalririaid_chr varchar;
+-- ucOrder (system setting 9300 = '1') -> clsCaseOrderSimpleSvc.m_lngGetCaseOrderSimples
+create table if not exists t_emr_order (orderid varchar, executetype_int numeric, ordercontent_chr varchar, status_int numeric, executestartdat_dat timestamp, registerid_chr varchar, hjalririaid_chr varchar);

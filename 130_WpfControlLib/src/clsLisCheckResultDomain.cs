@@ -75,7 +75,7 @@ namespace WpfControlLib
             try
             {
                 lobjSvc = clsServiceProxyFactory.Create<WpfContronLibSvc.Inf_clsLisCheckResultSvc>();
-                ll_Rslt = lobjSvc.m_lngGetLabItemInfo(p_strApplyId, out p_dtbLibMSubArr);
+                ll_Rslt = lobjSvc.m_lngGetLabItemInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strApplyId, out p_dtbLibMSubArr);
                 lobjSvc = null;
 
             }

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using jalmeDor.Mid.Check.Gui;
 using jalmeDor.Mid.LisValueObject;
-using jalmeDor.Mid.BaseValueObject;
-using jalmeDor.Mid.RequisitionValueObject;
 using System.Collections.ObjectModel;
 
 

@@ -26,7 +26,7 @@ namespace WpfControlLib
         private void m_mthLoadDataJY(string strRegisterID, string p_strPatientId)
         {
             jalmeDor.Mid.LisValueObject.clsLisCheckResultMainVO[] m_aryJY = null;
-            m_objDomainJY.m_mthGetMainLisCheckResults(strRegisterID, p_strPatientId, ref m_aryJY);
+            m_objDomainJY.m_mthGetMainLisCheckResults(strRegisterID, p_strPatientId, out m_aryJY);
             if (m_aryJY != null && m_aryJY.Length > 0)
             {
                 ObservableCollection<clsLisCheckResultMainModuel> lstResult = new ObservableCollection<clsLisCheckResultMainModuel>();
@@ -87,7 +87,7 @@ namespace WpfControlLib
                 ObservableCollection<clsLisCheckResultItemsModuel> lstResult = new ObservableCollection<clsLisCheckResultItemsModuel>();
                 jalmeDor.Mid.LisValueObject.clsLisCheckResultItemsVO[] aryCheckMain = null;
                 // Result items are looked up by the report's apply ID, not by its own ID.
-                m_objDomainJY.m_mthGetSubCheckItems(item.m_strApplyId, ref aryCheckMain);
+                m_objDomainJY.m_mthGetSubCheckItems(item.m_strApplyId, out aryCheckMain);
                 if (aryCheckMain != null && aryCheckMain.Length > 0)
                 {
                     for (int i = 0; i < aryCheckMain.Length; i++)

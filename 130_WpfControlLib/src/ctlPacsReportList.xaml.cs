@@ -72,7 +72,7 @@ namespace WpfControlLib
             this.strRegisterID = p_strRegisterID;
             this.m_strInPatientId = p_strCardId;
             jalmeDor.Mid.Check.Gui.clsEMR_CheckInterfaceModel[] lstModel = null;
-            long lonRes = m_objDomain.m_mthGetCheckResults(p_strRegisterID, p_strPatientId, p_strCardId, ref lstModel);
+            long lonRes = m_objDomain.m_mthGetCheckResults(p_strRegisterID, p_strPatientId, p_strCardId, out lstModel);
             ObservableCollection<clsCheckItem> lstCheckItem = new ObservableCollection<clsCheckItem>();
             if (lstModel != null)
             {
@@ -162,7 +162,7 @@ namespace WpfControlLib
             // doesn't start a second worker.
             lstOrderId.Add(strOrderId);
             List<object> lstImage = new List<object>();
-            m_objDomain.m_lngGetCheckImgList(this.m_strReportId, ref lstImage, this.m_intCurrentDataType);
+            m_objDomain.m_lngGetCheckImgList(this.m_strReportId, out lstImage, this.m_intCurrentDataType);
             ObservableCollection<clsImage> lstBitmapImage = new ObservableCollection<clsImage>();
             // The conversion runs on the UI thread, so the BitmapFrames belong to the same thread
             // as the Image elements that bind to them.

@@ -5,7 +5,6 @@ using System.Data;
 using System.Xml;
 using jalmeDor;
 using System.Data.SqlClient;
-using System.Windows.Utilities.ControlEdit.Editors;
 using System.Windows.Markup;
 using System.IO;
 using System.Windows.Documents;

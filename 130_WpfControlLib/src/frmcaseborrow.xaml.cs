@@ -8,7 +8,6 @@ using System.Collections.ObjectModel;
 using Emr.EditorToolValueObject;
 using WpfControlLib.DataDomain;
 using jalmeDor;
-using jalmeDor.Emr.EditorTool.PatientDetailView;
 namespace WpfControlLib
 {
     public partial class frmCaseBorrow : EmrControl.WpfWinBase

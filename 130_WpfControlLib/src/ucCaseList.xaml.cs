@@ -5,7 +5,6 @@ using jalmeDor.Base.Global.Info;
 using System.Collections.ObjectModel;
 using jalmeDor.Pub.Utility;
 using System.Data;
-using Emr.Editor;
 using System.Windows.Controls;
 using System.Windows;
 using jalmeDor.Base.Control;

@@ -7,7 +7,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Control;
 using System.Windows.Forms;
-using jalmeDor.General.Share.Info;
 using System.Collections.Generic;
 using Emr.EditorToolValueObject;
 

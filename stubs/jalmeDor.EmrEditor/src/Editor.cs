@@ -128,6 +128,16 @@ namespace jalmeDor.EmrEditor.Controls
     /// <summary>签名项（签名域中的一个签名）。</summary>
     public partial class clsEmrSignModuel
     {
+        public string m_strEmpID;
+        public string m_strEmpName;
+        /// <summary>职称</summary>
+        public string m_strTechnicalLevel;
+        public DateTime m_dtmSignDate;
+
+        public override string ToString()
+        {
+            return m_strEmpName;
+        }
     }
 
     /// <summary>签名的显示方式。</summary>

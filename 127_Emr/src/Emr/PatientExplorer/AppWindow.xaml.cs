@@ -21,6 +21,7 @@ using System.Reflection;
 using jalmeDor;
 using PatientHelper;
 using EmrControl;
+using EmrControl.Domain;
 using WpfControlLib;
 using jalmeDor.Pub.Utility;
 

@@ -284,7 +284,8 @@ namespace Emr.PatientExplorer
             // Only case nodes open an editor. Other node types and null selections are ignored.
             if (e != null && e.m_enmNodeType == EmrControl.enmNodeType.Case)
             {
-                Emr.Editor.frmEditor frm = new Editor.frmEditor();
+                // 编辑器 (Emr.EditorTool.dll) 引用本部件，这里按名创建，同 WpfControlLib 取 clsEditorDomain 的做法
+                dynamic frm = System.Reflection.Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + "\\Emr.EditorTool.dll").CreateInstance("Emr.Editor.frmEditor", true);
                 frm.m_mthShowCase(e.ContentID);
             }
         }

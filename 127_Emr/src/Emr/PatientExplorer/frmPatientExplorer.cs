@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EmrModuleMenu;
 
 namespace Emr.PatientExplorer
 {
