@@ -2,7 +2,6 @@ using System;
 using System.Windows.Data;
 using System.Windows;
 using System.Windows.Controls;
-using jalmeDor.Pub.Utility.TreeList;
 using EmrControl;
 using jalmeDor.Emr.ValueObject;
 

@@ -11,12 +11,13 @@ using System.Windows.Markup;
 using System.IO;
 using System.Windows;
 using jalmeDor.Pub.Utility;
-using Emr.ValueObject;
 using System.Data;
 using jalmeDor.EmrEditor.Controls;
 using Emr.EditorValueObject;
 using jalmeDor.EmrEditor.Elements;
 using jalmeDor.Emr.IWcf;
+using jalmeDor.Emr.ValueObject;
+using clsCaseElementItemVO = Emr.EditorToolValueObject.clsCaseElementItemVO;
 
 namespace Emr.Editor
 {

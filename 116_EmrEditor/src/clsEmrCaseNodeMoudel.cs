@@ -2,7 +2,6 @@ using Emr.EditorSet.Gui;
 using Emr.EditorToolValueObject;
 using System.Windows.Forms;
 using jalmeDor;
-using Emr.PatientExplorer;
 
 namespace Emr.Editor
 {

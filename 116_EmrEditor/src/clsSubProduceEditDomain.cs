@@ -15,6 +15,7 @@ using Emr.EditorValueObject;
 using jalmeDor.Emr.ValueObject;
 using System.Data;
 using System.Security.Principal;
+using clsCaseElementItemVO = Emr.EditorToolValueObject.clsCaseElementItemVO;
 
 namespace Emr.Editor
 {

@@ -267,7 +267,7 @@ namespace Emr.Editor
             try
             {
                 m_DclRunModeEditorSrv = clsServiceProxyFactory.Create<Inf_clsRunModeEditorSvc>();
-                lngRes = m_DclRunModeEditorSrv.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,p_strBlockId, ref p_objElementsArr);
+                lngRes = m_DclRunModeEditorSrv.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,p_strBlockId, out p_objElementsArr);
             }
             catch (Exception e)
             {
@@ -425,7 +425,7 @@ namespace Emr.Editor
                 if (!string.IsNullOrEmpty(p_strCaseTemplateId))
                 {
                     m_objDclEditorManageService = clsServiceProxyFactory.Create<Inf_clsDesignModeEditorSvc>();
-                    m_objDclEditorManageService.m_objGetCaseTemplateById(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,p_strCaseTemplateId, ref p_objEmrCaseTemplateHead);
+                    m_objDclEditorManageService.m_objGetCaseTemplateById(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,p_strCaseTemplateId, out p_objEmrCaseTemplateHead);
                 }
             }
             catch (Exception e)

@@ -9,7 +9,6 @@ using jalmeDor.Base.Global;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.ValueObject;
 using Emr.EditorToolValueObject;
-using Emr.Base.Gui;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using System.Data;

@@ -18,6 +18,7 @@ using Emr.EditorToolValueObject;
 using System.Collections.ObjectModel;
 using EmrControl.CaseGrade;
 using EmrControl;
+using enmDeptAttributeType = EmrControl.enmDeptAttributeType;
 
 namespace Emr.Editor
 {

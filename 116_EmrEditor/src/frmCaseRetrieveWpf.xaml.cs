@@ -20,7 +20,6 @@ using jalmeDor.Base.ValueObject;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.Doctor.FirstPage.Gui;
 using jalmeDor.Emr.EditorTool;
-using jalmeDor.Emr.Nurse.TempChart.Gui;
 using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Pub.TempCharTool.Gui;
@@ -28,6 +27,9 @@ using jalmeDor.Pub.Utility;
 using Emr.EditorSet.Gui;
 using Emr.EditorToolValueObject;
 using EmrControl;
+using enmDeptAttributeType = EmrControl.enmDeptAttributeType;
+using enumParagraphType = Emr.EditorToolValueObject.enumParagraphType;
+using clsCaseElementItemVO = Emr.EditorToolValueObject.clsCaseElementItemVO;
 using jalmeDor.EmrEditor.Controls;
 using jalmeDor.EmrEditor.Elements;
 using Emr.EditorValueObject;
@@ -2023,7 +2025,7 @@ namespace Emr.Editor
                 var a = new clsShowICD10QueryForm();
                 string code = string.Empty;
                 string name = string.Empty;
-                if (!a.ShowAndReturnCodeAndName(ref code, ref name))
+                if (!a.ShowAndReturnCodeAndName(out code, out name))
                 {
                     return;
                 }

@@ -1,16 +1,9 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using jalmeDor.Pub.Domain;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Plug.CustomForm;
-using jalmeDor.Plug.CustomForm.Utility;
 using EmrControl;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Nurse;
-using jalmeDor.Emr.BLL;
-using jalmeDor.Emr.PatientExplorer;
-using jalmeDor.Pub.Utility.TreeList;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using System.Data;

@@ -1,10 +1,8 @@
 using EmrControl;
 using EmrControl.Domain;
-using EmrControl.Gloable;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Pub.Domain;
 using jalmeDor.Pub.Utility;
 using System;
 using System.Collections.Generic;

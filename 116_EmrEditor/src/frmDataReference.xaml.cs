@@ -18,15 +18,16 @@ using jalmeDor.Emr.ValueObject;
 using Emr.EditorValueObject;
 using Emr.EditorToolValueObject;
 using EmrControl;
-using Ipd.ValueObject;
+using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Mid.Check.Gui;
-using WpfControlLib.ucOrder;
 using WpfContronLibSvc;
+using static WpfControlLib.ucOrder;
 using Sis.InPatientPortal.Control.Svc;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Mid.LisValueObject;
+using jalmeDor;
 
 
 namespace Emr.Editor
@@ -814,7 +815,7 @@ namespace Emr.Editor
             lstResultDet = new ObservableCollection<clsLisCheckResultMainModuel>();
             //检验子项目
             clsLisCheckResultItemsVO[] objResultDet = null;
-            _objDomain.m_mthGetSubCheckItems(objModuel.m_strApplyId, ref objResultDet);
+            _objDomain.m_mthGetSubCheckItems(objModuel.m_strApplyId, out objResultDet);
             if (objResultDet != null && objResultDet.Length > 0)
             {
                 //检验子项目添加到明细
@@ -912,7 +913,7 @@ namespace Emr.Editor
                                      // The element text is the image key for the exam domain. If
                                      // no bytes come back, nothing is drawn and the pairing is
                                      // unchanged.
-                                     ret = m_objDomainJC.m_lngGetCheckImg(xmlTextReader.ReadString(), ref by);
+                                     ret = m_objDomainJC.m_lngGetCheckImg(xmlTextReader.ReadString(), out by);
                                      if (by != null)
                                      {
                                          num2++;

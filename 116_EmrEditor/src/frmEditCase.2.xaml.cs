@@ -10,65 +10,24 @@ using System.Windows.Media;
 
 
 using jalmeDor.EmrEditor.Core;
-using jalmeDor.EmrEditor.Core.Enum;
 using jalmeDor.EmrEditor.Controls;
 using jalmeDor.EmrEditor.Elements;
 using jalmeDor.EmrEditor.ImageExt;
-using jalmeDor.EmrEditor.Document;
 
 using jalmeDor.Pub.DictionaryTool;
-using jalmeDor.Pub.Record;
-using jalmeDor.Pub.HomePageRemind;
-using jalmeDor.Pub.TempChart;
 
-using Emr.Editor.Quality;
-using Emr.Editor.Reference;
-using Emr.Editor.Datagram;
-using Basic.Base;
-using Emr.EditorTool.VO;
-using Emr.EditorValueObject.NewDomainObjects;
 using Emr.EditorValueObject;
-using Emr.Check;
 
 using jalmeDor.EmrEditor.Plug;
 using jalmeDor.EmrEditor.Plug.Preview;
 using jalmeDor.EmrEditor.Plug.Print;
-using PrintWithaSidebar;
-using Emr.Editor.EditorHelper;
 using System.Windows.Markup;
-using jalmeDor.EmrEditor.Plug.PrintClick;
-using Pub.Class;
-using Basic.Domain;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Utility.Component;
 
-using Emr.EditorTool.VO.DictionaryVO;
 
-using Mid.Check.Gui;
-using Mid.CheckValueObject;
-using Emr.Editor.Core;
-using Emr.PublicForm;
-using DrectionView;
-using Mapping.Domain;
-using Ipd.ValueObject;
+using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using Pub.TempCharTool.Gui;
-using Emr.PatientInfo.VO;
-using jalmeDor.Pub.Domain.Base;
-using Pub.CustomForm.Gui;
-using Emr.Ctrl.Base.Gui;
-using Emr.Nurse.TempChart.Gui;
-using Emr.TempChart.VO;
-using Emr.Base.Gui;
-using Emr.Check.Domain;
-using Emr.Editor.FilterSilentContext;
- using Emr.Editor.Attributes;
-using Emr.Core.Domain.Base;
-using jalmeDor.EmrEditor.Print;
-using jalmeDor.EmrEditor.ToolsClass.Compress;
-using Emr.Editor.Events;
-using Emr.Editor.FilterSilentContext.ApprenticeArgumentsFilter;
 
 namespace Emr.Editor {
     /// <summary>

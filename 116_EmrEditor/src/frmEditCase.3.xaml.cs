@@ -6,21 +6,19 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using jalmeDor.EmrEditor.Elements;
-using jalmeDor.EmrEditor.Commands;
 using jalmeDor.EmrEditor.Controls;
 using System.Windows.Interop;
 using jalmeDor.Pub.DictionaryTool.Gui;
-using jalmeDor.Pub.CustomForm.Gui;
 using System.Windows.Threading;
 using Emr.EditorValueObject;
 using jalmeDor.Emr.EditorTool.PatientDetailView;
 using jalmeDor.EmrEditor.Core;
+using Emr.EditorModule;
 using Emr.EditorToolValueObject;
 using System.ComponentModel;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using Base.ObjectGenerator;
 
 namespace Emr.Editor
 {
@@ -428,14 +426,14 @@ namespace Emr.Editor
             // cast gives null and this line throws.
             if ((p_delSetDiagnosis.Target as jalmeDor.EmrEditor.Elements.TextBlockExt).m_strMutiSelect == "1")
             {
-                if (queryForm.ShowAndReturnCodeAndName(ref strDiagnosisID, ref strDiagnosisName) == false)
+                if (queryForm.ShowAndReturnCodeAndName(out strDiagnosisID, out strDiagnosisName) == false)
                 {
                     return;
                 }
             }
             else
             {
-                if (queryForm.ShowAndReturnCodeAndNameMutiSelectMode(ref strDiagnosisID, ref strDiagnosisName) == false)
+                if (queryForm.ShowAndReturnCodeAndNameMutiSelectMode(out strDiagnosisID, out strDiagnosisName) == false)
                 {
                     return;
                 }
@@ -494,7 +492,7 @@ namespace Emr.Editor
             clsShowICD10_CHNQueryForm queryForm = new clsShowICD10_CHNQueryForm();
             string strDiagnosisID = string.Empty;
             string strDiagnosisName = string.Empty;
-            if (queryForm.ShowAndReturnCodeAndName(ref strDiagnosisID, ref strDiagnosisName) == false)
+            if (queryForm.ShowAndReturnCodeAndName(out strDiagnosisID, out strDiagnosisName) == false)
             {
                 return;
             }
@@ -552,14 +550,14 @@ namespace Emr.Editor
             // throws.
             if ((p_delSetDiagnosis.Target as jalmeDor.EmrEditor.Elements.TextBlockExt).m_strMutiSelect == "1")
             {
-                if (queryForm.ShowAndReturnCodeAndName(ref strDiagnosisID, ref strDiagnosisName) == false)
+                if (queryForm.ShowAndReturnCodeAndName(out strDiagnosisID, out strDiagnosisName) == false)
                 {
                     return;
                 }
             }
             else
             {
-                if (queryForm.ShowAndReturnCodeAndNameMutiSelectMode(ref strDiagnosisID, ref strDiagnosisName) == false)
+                if (queryForm.ShowAndReturnCodeAndNameMutiSelectMode(out strDiagnosisID, out strDiagnosisName) == false)
                 {
                     return;
                 }
@@ -613,7 +611,7 @@ namespace Emr.Editor
             string strDiagnosisID = string.Empty;
             string strDiagnosisName = string.Empty;
             //ICD10多选时，可以创建多个诊断块。
-            if (queryForm.ShowAndReturnCodeAndNameMutiSelectMode(ref strDiagnosisID, ref strDiagnosisName) == false)
+            if (queryForm.ShowAndReturnCodeAndNameMutiSelectMode(out strDiagnosisID, out strDiagnosisName) == false)
             {
                 return;
             }

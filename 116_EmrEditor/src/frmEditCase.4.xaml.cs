@@ -16,7 +16,7 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.EmrEditor.Elements;
 using jalmeDor.EmrEditor.Core;
 using jalmeDor.Mid.CheckValueObject;
-using Ipd.ValueObject;
+using jalmeDor.Ipd.ValueObject;
 
 namespace Emr.Editor
 {
@@ -626,7 +626,7 @@ namespace Emr.Editor
                 if (oSenderTextBlock.m_strMutiSelect == "1")
                 {
                     //单选
-                    if (!oDictionary.ShowAndReturnCodeAndName(ref strChinName, ref strCode))
+                    if (!oDictionary.ShowAndReturnCodeAndName(out strChinName, out strCode))
                     {
                         e.Cancel = true;
                         return;
@@ -635,7 +635,7 @@ namespace Emr.Editor
                 else
                 {
                     //多选
-                    if (!oDictionary.ShowAndReturnCodeAndNameMutiSelectMode(ref strChinName, ref strCode))
+                    if (!oDictionary.ShowAndReturnCodeAndNameMutiSelectMode(out strChinName, out strCode))
                     {
                         e.Cancel = true;
                         return;

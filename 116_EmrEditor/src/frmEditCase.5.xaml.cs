@@ -9,15 +9,9 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using jalmeDor;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.Plug.FormLibrary;
-using jalmeDor.EmrEditor.Commands;
 using jalmeDor.EmrEditor.Controls;
 using jalmeDor.EmrEditor.Core;
-using jalmeDor.EmrEditor.Dictionary;
-using jalmeDor.EmrEditor.ExtObjects;
 using jalmeDor.EmrEditor.Elements;
-using jalmeDor.EmrEditor.Exts;
-using jalmeDor.EmrEditor.Styles;
 using jalmeDor.Pub.Utility;
 using jalmeDor.EmrEditor.ImageExt;
 using jalmeDor.Emr.EditorTool.PatientDetailView;
@@ -333,8 +327,8 @@ namespace Emr.Editor
             this.editor.TextBox.IsReadOnly = true;
             this.editor.TextBox.Background = new SolidColorBrush(Color.FromRgb(242, 242, 242));
             //使病历文档置为只读
-            List<Control> lstControl = TreeHelper.FindChildren<Control>(this.editor.Document).ToList();
-            foreach (Control s in lstControl)
+            List<System.Windows.Controls.Control> lstControl = TreeHelper.FindChildren<System.Windows.Controls.Control>(this.editor.Document).ToList();
+            foreach (System.Windows.Controls.Control s in lstControl)
             {
                 s.IsEnabled = false;
             }

@@ -15,13 +15,9 @@ using System.Windows.Markup;
 using jalmeDor.EmrEditor.Plug.PrintPreview;
 using Emr.EditorValueObject;
 using jalmeDor.Emr.IWcf;
-using jalmeDor.Check.FrmQCConfirm;
-using Emr.Nurse.TempChart.Gui;
 using jalmeDor.EmrEditor.Plug.Print;
-using Pub.TempCharTool.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.EmrEditor.ImageExt;
-using Emr.PatientExplorer;
 using Emr.CheckRoom.VO;
 using jalmeDor.Emr.EditorTool.PatientDetailView;
 

@@ -8,26 +8,19 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using jalmeDor.Emr.IWcf;
 using System.Data;
-using Pub.Utility.Server.GlobalCache;
 using jalmeDor.EmrEditor.Elements;
 using Emr.EditorValueObject;
-using jalmeDor.EmrEditor.Commands;
 using jalmeDor.EmrEditor.Controls;
 using jalmeDor.EmrEditor.Core;
 using jalmeDor.EmrEditor.Plug.Print;
 using jalmeDor.EmrEditor.Plug.PrintPreview;
-using Pub.CryptographyLib;
 using Emr.Editor;
 using Emr.CheckRoom.VO;
-using Mid.Check.Voh;
 using Emr.EditorToolValueObject;
-using Emr.Base.Gui;
-using Pub.CustomForm.WPF;
 using System.Collections;//引入发送自定义病历的命名空间
 using jalmeDor.Base.Global.Info;
-using Ipd.ValueObject;
+using jalmeDor.Ipd.ValueObject;
 using System.Windows.Markup;
-using Emr.AssistantTool;
 using System.Xml;
 
 namespace Emr.Editor

@@ -13,13 +13,11 @@ using System.Windows.Threading;
 using jalmeDor.EmrEditor.Core;
 using jalmeDor.EmrEditor.Core.clsdelegate;
 using Emr.EditorToolValueObject;
-using jalmeDor.EmrEditor.Commands;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
 using System.Windows.Documents;
 using jalmeDor.EmrEditor.Elements;
 using Emr.EditorTool.Svc;
-using Mid.Check.Gui;
 
 namespace Emr.Editor
 {

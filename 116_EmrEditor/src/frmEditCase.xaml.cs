@@ -11,41 +11,27 @@ using System.Data;
 using System.Windows.Threading;
 
 using jalmeDor.EmrEditor.ImageExt;
-using jalmeDor.WfCore;
 using jalmeDor.Pub.Utility;
 using jalmeDor.EmrEditor.Elements;
 using jalmeDor.EmrEditor.Controls;
-using jalmeDor.EmrEditor.Templet;
-using Emr.EditorService;
 using Emr.EditorValueObject;
 using EmrControl;
-using EmrControl.DataChooser;
-using jalmeDor.Emr.OutPatient.Gui;
-using jalmeDor.Emr.Ward.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.EmrEditor.Core;
-using jalmeDor.EmrEditor.Commands;
-using jalmeDor.Pub.TempCharTool.Gui;
 using jalmeDor.Pub.CryptographyLib;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.EmrEditor.Templet.Property;
 using System.IO;
 using jalmeDor.Emr.Base.Gui;
 using System.Xml.Serialization;
 using jalmeDor.Emr.ValueObject;
 using System.Windows.Forms;
 using Emr.EditorModule;
-using EmrEditor.Commands;
 using Emr.ParpTemplate.Gui;
 using System.Windows.Media;
 using System.Data.SqlClient;
 using Emr.Editor;
-using jalmeDor.Pub.CustomForm.Gui;
 using Emr.CheckRoom.VO;
-using jalmeDor.EmrEditor.Commands.Library;
-using System.Windows.Ink.SimpleInkExampleGallery;
-using Emr.PatientExplorer;
 
 namespace Emr.Editor
 {

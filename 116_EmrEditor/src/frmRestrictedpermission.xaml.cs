@@ -5,7 +5,6 @@ using System.Net.Security;
 using System.Text.RegularExpressions;
 using Emr.EditorToolValueObject;
 using jalmeDor;
-using Emr.PatientExplorer;
 using Emr.EditorSet.Gui;
 using Emr.EditorValueObject;
 

@@ -8,14 +8,8 @@ using System.Windows.Media.Animation;
 using System.ComponentModel;
 
 using EmrControl;
-using jalmeDor.Emr.ParpTemplate.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor;
-using jalmeDor.Emr.EditorBusinessLogic;
-using Pub.Encode;
-using Pub.EditorComponent;
-using jalmeDor.Base.Global.Enums;
-using Pub.Utility;
 using Emr.ParpTemplateVO;
 
 namespace Emr.Editor

@@ -114,7 +114,7 @@ namespace Emr.Editor
             jalmeDor.Base.Global.Info.clsGlobalValueTool v_objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
             // A null result means the number and password did not match. The hjalriria ID is passed
             // by ref, so the call may replace the shared global value.
-            jalmeDor.Base.Global.Data.clsGlobalEmployeeVO v_ouEmpInfo = v_objTool.m_objGetEmployeeInfo(this.txtUserName.Text.Trim(), this.txtPassword.Password, ref jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            jalmeDor.Base.Global.Data.clsGlobalEmployeeVO v_ouEmpInfo = v_objTool.m_objGetEmployeeInfo(this.txtUserName.Text.Trim(), this.txtPassword.Password, out jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             p_IsPass = v_ouEmpInfo != null;
             if (!p_IsPass)
             {

@@ -5,6 +5,8 @@ namespace jalmeDor.Mid.Check.Gui {
     /// 检验报告主记录的显示行（WPF 表格按属性生成列）：由 clsLisCheckResultMainVO 填入，日期为显示用文本
     /// </summary>
     public class clsLisCheckResultMainModuel {
+        /// <summary>是否勾选（数据引用窗口 116 frmDataReference 的复选框绑定它）</summary>
+        public bool isCheck { get; set; }
         public int m_intSTATUS_INT { get; set; }
         /// <summary>数据来源</summary>
         public int m_intDataSource { get; set; }
