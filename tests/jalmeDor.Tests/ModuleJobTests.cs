@@ -213,5 +213,50 @@ namespace jalmeDor.Tests
             Assert.Contains(objModules, m => m.m_strAssembly == "Ana.Opr.Doctor.Gui.dll" && m.m_strClassName == "jalmeDor.Ana.Opr.Doctor.Gui.frmAnaesthesiaRecord");
             Assert.DoesNotContain(objModules, m => m.m_strClassName == "jalmeDor.Ana.Opr.Doctor.Gui.frmPalinesthesia");
         }
+
+        [Fact]
+        public void PacsRegistrationIsListedAsWaitingUntilCancelled()
+        {
+            // 318's registration dialog saves a booking as waiting (status 1); the booking list shows it until the registration is cancelled.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pacs.Opr.Register.Gui.clsDomainControlPacsBooking objDomain = new jalmeDor.Pacs.Opr.Register.Gui.clsDomainControlPacsBooking();
+            string strName = "P" + DateTime.Now.Ticks.ToString().Substring(8);
+            jalmeDor.Pacs.ValueObject.clsPacsBookingOrder objOrder = new jalmeDor.Pacs.ValueObject.clsPacsBookingOrder
+            {
+                m_strPATIENT_NAME_VCHR = strName, m_strCATEGORY_ID_CHR = "01", m_intPSTATUS_INT = 1, m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            Assert.True(objDomain.m_lngAddNewBooking(ref objOrder, new jalmeDor.Pacs.ValueObject.clsWorkItem(), "胸部", "") > 0);
+            Func<string[]> listWaiting = () =>
+            {
+                DataTable dtBooking;
+                objDomain.m_mthGetBookingInfoByPStatus(false, 1, DateTime.Today, DateTime.Today.AddDays(1), "0000001", out dtBooking, null);
+                return dtBooking.Rows.Cast<DataRow>().Select(r => r["patient_name_vchr"].ToString()).ToArray();
+            };
+            Assert.Contains(strName, listWaiting());
+            Assert.True(objDomain.m_lngCancelPacsRegister(new List<jalmeDor.Pacs.ValueObject.clsPacsBookingOrder> { objOrder }) > 0);
+            Assert.DoesNotContain(strName, listWaiting());
+        }
+
+        [Fact]
+        public void DispensedTraceCodeCountsAsUsedUntilItsRecipeRefundsIt()
+        {
+            // 239's dispensing saves the scanned drug trace codes through 184; a code stays used until the same recipe line is refunded.
+            s_mthLoginAsAdmin();
+            string strTicks = DateTime.Now.Ticks.ToString();
+            string strCode = "8" + strTicks.PadLeft(19, '0').Substring(strTicks.PadLeft(19, '0').Length - 19);
+            DataTable dtCodes = new DataTable();
+            dtCodes.Columns.Add("outpatrecipeid_chr");
+            dtCodes.Columns.Add("medicineid_chr");
+            dtCodes.Columns.Add("sourcecode_vchr");
+            dtCodes.Rows.Add("R" + strTicks.Substring(8), "M1", strCode);
+            global::Ins.GDTraceCode.clsDcl_Common objDcl = new global::Ins.GDTraceCode.clsDcl_Common();
+            Assert.True(objDcl.m_lngAddZSMSale(dtCodes, false) > 0);
+            DataTable dtUsed;
+            objDcl.m_lngGetUsedCodeCount(new List<string> { strCode }, out dtUsed);
+            Assert.Equal("1", dtUsed.Rows.Cast<DataRow>().Single()["usedcount_int"].ToString());
+            Assert.True(objDcl.m_lngAddZSMSale(dtCodes, true) > 0);
+            objDcl.m_lngGetUsedCodeCount(new List<string> { strCode }, out dtUsed);
+            Assert.Empty(dtUsed.Rows.Cast<DataRow>());
+        }
     }
 }
