@@ -37,7 +37,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
         public EventHandler<MouseEventArgs> DoubleClickEvent;
 
         public ctlViewBox viewBox;
-        public ctlViewBoxCompare viewBoxCompare;
+        public Dicom_Ex.Gui.ctlViewBoxCompare viewBoxCompare;
 
         public const int MAXCELLCOUNT = 25;//显示图像数量
 
@@ -721,7 +721,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                     this.blnSyn = false;
                 }
 
-                Current.m_lastPoint = new Point(e.x, e.y);
+                m_currentInfo.m_lastPoint = new Point(e.x, e.y);
             }
 
             if (e.button.Equals((short)1))
@@ -748,7 +748,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                     string sText = axViewBox.GetShapeMarkText(this.Current.m_activeCellIndex, this.Current.m_activeShapeIndex);
                     if (!string.IsNullOrEmpty(sText))
                     {
-                        Current.m_activeShapeIndex = shapeIndex;
+                        m_currentInfo.m_activeShapeIndex = shapeIndex;
                         Point p = new Point(e.x, e.y);
                         m_TextMenu.Show(this.PointToScreen(p).X, this.PointToScreen(p).Y);
                     }
@@ -759,8 +759,8 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             // The operator and shape type are reset after every button release. A sticky tool
             // therefore serves one drag only, and its label is cleared below. Double-status labels
             // keep their state.
-            Current.m_operator = VbShapeOperator.NONE;
-            Current.m_shapeType = VbShapeType.NONE;
+            m_currentInfo.m_operator = VbShapeOperator.NONE;
+            m_currentInfo.m_shapeType = VbShapeType.NONE;
             foreach(System.Windows.Forms.Control con in m_tlpTool.Controls)
             {
                 ctlVbLabel ctr = con as ctlVbLabel;

@@ -9,7 +9,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
     {
         public ctlViewBox viewBox;
 
-        public ctlViewBoxCompare viewBoxCompare;
+        public Dicom_Ex.Gui.ctlViewBoxCompare viewBoxCompare;
 
         /// <summary>
         /// Set to true only by the compare constructor. Every click handler branches on it to
@@ -41,7 +41,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
         /// Compare mode: every layout and font change goes to both axViewBox and axViewBoxCompare
         /// of the compare view box.
         /// </summary>
-        public frmLayout(ctlViewBoxCompare p_ctlVBoxCompare)
+        public frmLayout(Dicom_Ex.Gui.ctlViewBoxCompare p_ctlVBoxCompare)
         {
             InitializeComponent();
             this.viewBoxCompare = p_ctlVBoxCompare;

@@ -7,6 +7,7 @@ using System.Collections;
 using Microsoft;
 using com.obsania.Utility;
 using AxVBoxLib;
+using jalmeDor.Pacs.Control.Dicom.Gui.DicomPrint;
 
 namespace jalmeDor.Pacs.Control.Dicom.Gui
 {

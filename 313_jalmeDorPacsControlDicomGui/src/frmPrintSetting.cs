@@ -6,6 +6,7 @@ using System.IO;
 using System.Xml;
 using System.Reflection;
 using com.obsania.Utility;
+using jalmeDor.Pacs.Control.Dicom.Gui.DicomPrint;
 
 
 namespace jalmeDor.Pacs.Control.Dicom.Gui

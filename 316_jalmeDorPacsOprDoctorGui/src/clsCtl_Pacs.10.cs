@@ -16,13 +16,10 @@ using jalmeDor.Pacs.Base.Gui;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Opr.File.Gui;
 using jalmeDor.Pacs.Print.Gui;
 using System.ServiceModel;
 using jalmeDor.Pub.FileProcessingLib;
-using jalmeDor.Pacs.Opr.Doctor.Gui.Dict;
 using jalmeDor.Pub.Template.Gui;
-using jalmeDor.Base.Gui.Code;
 
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {

@@ -8,7 +8,6 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
     using jalmeDor.Pacs.Control.Gui;
     using jalmeDor.Pacs.ValueObject;
     using jalmeDor.Pacs.Print.Gui;
-    using jalmeDor.Pacs.Opr.File.Gui;
     using System;
     using System.Collections;
     using System.Collections.Generic;

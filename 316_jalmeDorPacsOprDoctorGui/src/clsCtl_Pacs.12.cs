@@ -15,7 +15,6 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
     using jalmeDor.Pub.FileProcessingLib;
     using jalmeDor.Base.Login;
     using jalmeDor.Pacs.Base.Gui;
-    using jalmeDor.Pacs.Opr.Doctor.Gui.FileManager;
     using System.Text;
     using System.Security.Cryptography;
     using jalmeDor.Pacs.Control.Gui;

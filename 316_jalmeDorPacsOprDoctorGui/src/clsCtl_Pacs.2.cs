@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.PacsRis.Gui;
-using jalmeDor.Print.Gui;
 using jalmeDor.Pacs.ValueObject;
-using jalmeDor.Base.Information;
-using jalmeDor.Pacs.Opr.File.Gui;
-using jalmeDor.Template.Gui;
 using jalmeDor;
 using jalmeDor.Pacs.Opr.Doctor.Gui;
 

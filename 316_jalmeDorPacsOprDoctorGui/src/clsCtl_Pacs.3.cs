@@ -10,7 +10,7 @@ using System.Drawing;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Control.ctlRichTextBox;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
@@ -18,9 +18,7 @@ using jalmeDor.Pacs.Opr.Doctor.Svc;
 using jalmeDor.Base.Global;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Resource;
 using jalmeDor.Pacs.Control.Gui;
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Pub.FileProcessingLib;
 using jalmeDor.Pacs.Base.Gui;
 

@@ -1,4 +1,5 @@
 using System;
+using jalmeDor.Base.Login;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -14,20 +15,14 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Pacs.Print.Gui;
-using jalmeDor.Pacs.Opr.Doctor.Gui.BodyPart;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.Pub.CustomForm.Gui;
-using jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc;
-using jalmeDor.Pacs.Base.Gui.Svc;
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
 using System.Threading;
 using jalmeDor.Pub.FileProcessingLib;
-using Base.Login;
 using System.Linq;
 using System.Security.Cryptography;
-using jalmeDor.Pacs.Opr.Doctor.Gui.FileManager;
 
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {

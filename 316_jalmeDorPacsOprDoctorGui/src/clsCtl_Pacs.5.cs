@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Gui.Unit;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
@@ -14,7 +13,6 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
 using jalmeDor.Pub.FileProcessingLib;
 using System.ServiceModel;
-using jalmeDor.Pacs.Opr.Doctor.Gui.FileManager;
 using System.Drawing;
 using jalmeDor.Base.Global.Data;
 

@@ -1,39 +1,25 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using jalmeDor.Pub.FileProcessingLib.DAL;
 using System.Drawing;
 using jalmeDor.Base.Control;
-using jalmeDor.Base.Control.ctlRichTextBox;
-using jalmeDor.Base.Global.Comp.Svc;
 using jalmeDor.Base.Global.Data;
+using static jalmeDor.Base.Control.ctlRichTextBox;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Login.Info;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Utility;
-using jalmeDor.Base.Utility.CommonForms;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pacs.Base.Gui;
-using jalmeDor.Pacs.Base.Info;
 using jalmeDor.Pacs.Base.Svc;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
 using jalmeDor.Pacs.Control.Gui;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
 using jalmeDor.Pacs.Print.Gui;
-using jalmeDor.Pacs.PubObject.Info;
 using jalmeDor.Pacs.ValueObject;
-using jalmeDor.Pub.Report.Info;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.Pub.CustomForm.Gui;
-using jalmeDor.Pacs.Opr.File.Gui;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using jalmeDor.Ins.PacsRisProxy;
-using jalmeDor.MedicalRecord.Gui;
-using jalmeDor.Ins.Insurance.YbUtil;
-using jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc;
-using jalmeDor.Ins.YiBao.Gui;
 
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {

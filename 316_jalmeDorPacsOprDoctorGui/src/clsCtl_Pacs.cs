@@ -5,32 +5,20 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
-using Rendatec.JalmeDorSystem.COMM;
 
 using jalmeDor.Pacs.ValueObject;
-using jalmeDor.Pacs.Svc;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global;
 using jalmeDor.Pacs.Control.Gui;
-using jalmeDor.Base.WaitDialog;
-using jalmeDor.jalmeDorEMR.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Ris.Gui;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
 using jalmeDor.Pacs.Print.Gui;
-using jalmeDor.Pacs.ValueObject.Dic;
-using jalmeDor.Base.Global.Data.DB;
-using jalmeDor.Pub.FileProcessing.Gui;
 using System.Drawing.Drawing2D;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Pacs.Opr.File.Gui;
 using System.Reflection;
-using jalmeDor.MutualAndRecognition.PacsRis.Gui;
 using jalmeDor.Pacs.Control.Dicom_Ex;
-using jalmeDor.Pub.SZInterface.DataControl;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
-using jalmeDor.Emr.DBUtility;
 namespace jalmeDor.Pacs.Opr.Doctor.Gui {
     public partial class clsCtl_Pacs : clsController_Base {
 

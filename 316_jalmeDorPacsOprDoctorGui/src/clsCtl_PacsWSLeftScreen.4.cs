@@ -15,6 +15,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using System.Reflection;
 using Pacs.Control.Gui;
 using System.Drawing;
+using static jalmeDor.Base.Gui.clsBasePublicFunc;
 
     public partial class clsCtl_PacsWSLeftScreen:clsController_Base
     {

@@ -1,4 +1,5 @@
 using System;
+using jalmeDor.Pacs.Print.Gui;
 using System.Data;
 using System.Windows.Forms;
 //windows.base.gui
@@ -16,13 +17,11 @@ using jalmeDor.Pacs.Control.Gui;
 //pubkit.utility
 using jalmeDor.Pub.Utility;
 //pacs.opr.file
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Pacs.Print.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Pacs.Opr.Doctor.Svc;

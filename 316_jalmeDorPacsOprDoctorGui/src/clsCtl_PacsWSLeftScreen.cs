@@ -1,24 +1,19 @@
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.ThirdLibrary;
 using jalmeDor.Base.Login;
 using jalmeDor.Pacs.Control.Gui;
-using jalmeDor.Pacs.ControlClass;
-using jalmeDor.Pacs.Domain;
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Pacs.Print.Gui;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.Pub.Utility;
 using System;
+using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Drawing.Imaging;
-using jalmeDor.Pacs.Opr.Doctor.Gui.Properties;
 using jalmeDor.Pub.FileProcessingLib;
 using jalmeDor.Base.Global.Info;
-using Ins.MutualAndRecognition.PacsRis.Gui;
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {
     public partial class clsCtl_PacsWSLeftScreen : clsController_Base

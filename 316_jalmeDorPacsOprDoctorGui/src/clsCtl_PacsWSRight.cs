@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Control.Controls;
 using jalmeDor.Pacs.Control.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.ObjectGenerator;

@@ -841,7 +841,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // UID and derives the local series folder from it. That folder goes into the box Tag
             // and into the matching SerialsInfo, which is then marked switchable. Every control in
             // the panel is treated as a PictureBox. A box with no matching file keeps its UID Tag.
-            Control.ControlCollection cc = m_objViewer.panel_Series.Controls;
+            System.Windows.Forms.Control.ControlCollection cc = m_objViewer.panel_Series.Controls;
             foreach (object childControl in cc)
             {
                 PictureBox pb = childControl as PictureBox;
@@ -1035,7 +1035,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         {
             // Puts the image into the first box whose Tag is still blank; when every box is taken,
             // nothing changes. The Tag gets the .dcm path so a click opens the full image.
-            Control.ControlCollection cc = m_objViewer.panel_ImageControl.Controls;
+            System.Windows.Forms.Control.ControlCollection cc = m_objViewer.panel_ImageControl.Controls;
             if (cc != null && cc.Count > 0)
             {
                 int intControlCount = cc.Count;
@@ -1068,7 +1068,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         {
             // Fills the boxes in order from the list and resets the rest to a blank gray image
             // with an empty Tag. This way no image from the previous series stays clickable.
-            Control.ControlCollection cc = m_objViewer.panel_ImageControl.Controls;
+            System.Windows.Forms.Control.ControlCollection cc = m_objViewer.panel_ImageControl.Controls;
             if (cc != null && cc.Count > 0)
             {
                 int intControlCount = cc.Count;
@@ -1112,7 +1112,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // Pages the thumbnail strip of a series forwards or backwards. The current page is
             // found through the first box, whose Tag holds the .dcm path of the image it shows.
             // The panel must hold at least one box, because cc[0] throws on an empty panel.
-            Control.ControlCollection cc = m_objViewer.panel_ImageControl.Controls;
+            System.Windows.Forms.Control.ControlCollection cc = m_objViewer.panel_ImageControl.Controls;
             int intOriCount = cc.Count - 1;   // 原有缩略图控件数量
 
             PictureBox pbFirst = cc[0] as PictureBox;
@@ -1185,7 +1185,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 Image image = null;
                 int intCount = 0;
 				int intJpgMaxCnt = lstJpgPath.Count;
-				foreach (Control cont in cc)
+				foreach (System.Windows.Forms.Control cont in cc)
 				{
 					// Boxes beyond the number of paths in the window keep their previous image and
 					// Tag.

@@ -124,7 +124,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             System.Collections.Generic.List<object> lstParam = new System.Collections.Generic.List<object>();
             lstParam.Add(p_strParam);
 
-            Inf_clsPACS_QuerySvc sv = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsPACS_QuerySvc>();
+            Inf_clsPACS_QuerySvc sv = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsPACS_QuerySvc>();
             sv.m_lngGetData(strSql, lstParam, out dt);
 
             return dt;

@@ -12,7 +12,6 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pacs.Opr.Doctor.Gui;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
 using jalmeDor.Pacs.Print.Gui;
-using jalmeDor.Pacs.Opr.Doctor.Gui.PacsScreen;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 
 

@@ -5,13 +5,11 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using AxVBOXVETLib;
 
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Login;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.UserControls;
 using jalmeDor.Pacs.Control.Gui;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
 using jalmeDor.Pacs.Print.Gui;
@@ -20,14 +18,12 @@ using jalmeDor.Pub.FileProcessingLib;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 using System.Reflection;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
 using System.ServiceModel;
 
-using clsCtl_Pacs = jalmeDor.Pacs.Control.Gui.clsCtl_Pacs_ReportNew;
 using jalmeDor.Pub.Template.Gui;
 using System.Data.SqlClient;
 namespace jalmeDor.Pacs.Opr.Doctor.Gui

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using jalmeDor.Base.Gui;
 using jalmeDor;
-using jalmeDor.Pub.Log;
 
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {

@@ -9,11 +9,9 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.Pacs.Opr.Doctor.Gui;
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pacs.Print.Gui;
 using jalmeDor.Pacs.Base.Gui;
-using jalmeDor.Base.Login.Gui;
 using System.Data;
 using jalmeDor.Pub.Utility;
 using System.Collections.Generic;
@@ -23,7 +21,6 @@ using Svc = jalmeDor.Pacs.Opr.Doctor.Svc;
 using jalmeDor.Pacs.Opr.Doctor.Svc;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Pacs.Control.Dicom_Ex.Gui.Svc;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
 using System.Reflection;
 
@@ -597,11 +594,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         ///影像工作站初始化是，注册左工作站内各个控件的数据是否被更改事件
         /// </summary>
         /// <param name="p_ctl"></param>
-        private void m_mthSetIsChange(Control p_ctl)
+        private void m_mthSetIsChange(System.Windows.Forms.Control p_ctl)
         {
             // Only direct children are scanned. Text boxes and check boxes nested in inner panels
             // get no change handler unless their panel is passed in separately.
-            foreach (Control ctl in p_ctl.Controls)
+            foreach (System.Windows.Forms.Control ctl in p_ctl.Controls)
             {
                 if (ctl is TextBoxBase)
                 {

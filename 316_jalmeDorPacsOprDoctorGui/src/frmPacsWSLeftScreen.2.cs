@@ -1,13 +1,8 @@
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {
-    using Base.Control;
-    using Base.Global.Data;
-    using Base.Global.Info;
     using Base.Gui;
-    using Base.ObjectGenerator;
     using Microsoft.CSharp.RuntimeBinder;
     using Pacs.Base.Gui;
-    using Pacs.Base.Gui.UsedControl.DataRecordSet;
     using Pacs.Control.Dicom_Ex.Gui;
     using Pacs.Control.Gui;
     using Pacs.Opr.Doctor.Svc;
@@ -15,6 +10,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
     using Pacs.ValueObject;
     using Pub.Utility;
     using System;
+    using jalmeDor.Base.Control;
+    using jalmeDor.Base.Global.Data;
+    using jalmeDor.Base.Global.Info;
+    using jalmeDor.Base.ObjectGenerator;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
@@ -23,7 +22,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
     using System.Reflection;
     using System.Windows.Forms;
 
-    public partial class frmPacsWSLeftScreen : frmMDI_Child_Base
+    public partial class frmPacsWSLeftScreen : jalmeDor.Base.Gui.frmMDI_Child_Base
     {
         private void m_dgvPatientInfo_CellClick(object sender, DataGridViewCellEventArgs e)
         {

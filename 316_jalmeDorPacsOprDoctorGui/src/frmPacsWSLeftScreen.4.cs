@@ -30,7 +30,6 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Pub.FileProcessingLib;
 namespace jalmeDor.Pacs.Opr.Doctor.Gui
 {

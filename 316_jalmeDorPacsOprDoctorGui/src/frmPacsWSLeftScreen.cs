@@ -14,7 +14,6 @@ using jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui;
 using jalmeDor.Pacs.Base.Gui;
 using jalmeDor.Pacs.Control.Dicom_Ex.Gui;
 using jalmeDor.Pacs.Control.Gui;
-using jalmeDor.Pacs.Opr.File.Gui;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Pub.Template.Gui;

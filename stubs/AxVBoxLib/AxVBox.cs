@@ -96,12 +96,13 @@ namespace AxVBoxLib
         }
 
         /// <summary>
-        /// 从流中加入一幅影像 (the object the service returned for it).
+        /// 从流中加入一幅影像 (the object the service returned for it); returns its index.
         /// </summary>
-        public void AddImageFromStream(object objStream)
+        public int AddImageFromStream(object objStream)
         {
             m_lstImage.Add(objStream);
             this.Invalidate();
+            return m_lstImage.Count - 1;
         }
 
         public uint GetImageCount()
