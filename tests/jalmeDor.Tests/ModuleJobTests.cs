@@ -226,15 +226,16 @@ namespace jalmeDor.Tests
                 m_strPATIENT_NAME_VCHR = strName, m_strCATEGORY_ID_CHR = "01", m_intPSTATUS_INT = 1, m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
             };
             Assert.True(objDomain.m_lngAddNewBooking(ref objOrder, new jalmeDor.Pacs.ValueObject.clsWorkItem(), "胸部", "") > 0);
-            Func<string[]> listWaiting = () =>
+            Func<DataRow[]> listWaiting = () =>
             {
                 DataTable dtBooking;
                 objDomain.m_mthGetBookingInfoByPStatus(false, 1, DateTime.Today, DateTime.Today.AddDays(1), "0000001", out dtBooking, null);
-                return dtBooking.Rows.Cast<DataRow>().Select(r => r["patient_name_vchr"].ToString()).ToArray();
+                return dtBooking.Rows.Cast<DataRow>().Where(r => r["patient_name_vchr"].ToString() == strName).ToArray();
             };
-            Assert.Contains(strName, listWaiting());
+            // The list screen cancels with the row's own modification time, as the delete checks it.
+            objOrder.m_strMODIFY_DAT = Convert.ToDateTime(listWaiting().Single()["modify_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
             Assert.True(objDomain.m_lngCancelPacsRegister(new List<jalmeDor.Pacs.ValueObject.clsPacsBookingOrder> { objOrder }) > 0);
-            Assert.DoesNotContain(strName, listWaiting());
+            Assert.Empty(listWaiting());
         }
 
         [Fact]
