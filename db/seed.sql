@@ -980,3 +980,13 @@ insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001','0629','0000001')
 on conflict do nothing;
+
+-- menu: 医保接口: Ins.RENLERA.Gui (196), Ins.CPPJ3YB.Gui (177)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1970', '0000001', '医保备案信息查询', 'Ins.RENLERA.Gui.dll', 'jalmeDor.Ins.RENLERA.Gui.frmRemarkSearch', 'Show', 0, 0, 1, 70, 1, '1900', 0, '医保备案信息查询/撤销/导出'),
+    ('1971', '0000001', '东莞PJ3医保住院费用上传', 'Ins.CPPJ3YB.Gui.dll', 'jalmeDor.Ins.CPPJ3YB.Gui.frmYB_GZCity_PJ3_Main', 'Show', 0, 0, 1, 71, 1, '1900', 0, '住院费用明细上传前置机/医保出院登记')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1970', '0000001'), ('0000001', '1971', '0000001')
+on conflict do nothing;

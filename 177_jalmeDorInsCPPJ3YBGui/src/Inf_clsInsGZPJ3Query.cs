@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Security.Principal;
 using jalmeDor.Base.ObjectGenerator;
-using Ins.ValueObject;
+using jalmeDor.Ins.ValueObject;
 
 namespace jalmeDor.Ins.CPPJ3YB.Gui
 {

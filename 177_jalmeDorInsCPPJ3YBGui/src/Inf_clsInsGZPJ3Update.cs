@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Security.Principal;
 using jalmeDor.Base.ObjectGenerator;
-using Ins.ValueObject;
+using jalmeDor.Ins.ValueObject;
 namespace jalmeDor.Ins.CPPJ3YB.Gui
 {
     /// <summary>

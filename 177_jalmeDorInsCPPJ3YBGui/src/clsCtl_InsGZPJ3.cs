@@ -12,7 +12,7 @@ using System.Data;
 using jalmeDor.Pub.Utility;
 using Newtonsoft.Json.Linq;
 using System;
-using Ins.ValueObject;
+using jalmeDor.Ins.ValueObject;
 
 namespace jalmeDor.Ins.CPPJ3YB.Gui
 {
@@ -104,7 +104,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
                 JObject objResult = JObject.Parse(saveRes);
                 // Only "00000000" counts as success. Any other code is shown together with its
                 // message.
-                if (objResult["tranReturnCode"].ToString() == "00000000")
+                if (objResult["transReturnCode"].ToString() == "00000000")
                 {
                     // A failed serial-record insert is only logged, and the registration is still
                     // reported as successful.
@@ -117,7 +117,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
                 }
                 else
                 {
-                    MessageBox.Show(objResult["tranReturnCode"].ToString() + ":" + objResult["tranReturnMessage"].ToString());
+                    MessageBox.Show(objResult["transReturnCode"].ToString() + ":" + objResult["transReturnMessage"].ToString());
                 }
             }
             else

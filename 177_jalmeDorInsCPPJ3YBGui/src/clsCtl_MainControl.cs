@@ -13,10 +13,11 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
     using System.Drawing;
     using System.Windows.Forms;
     using Newtonsoft.Json.Linq;
-    using global::Ins.ValueObject;
+    using Ins.ValueObject;
     using System.Linq;
     using Opd.ValueObject;
     using Ipd.Base.Gui;
+    using clsDepartmentVO = jalmeDor.Ipd.ValueObject.clsDepartmentVO;
 
     /// <summary>
     /// Controller for the inpatient insurance charge form: it loads charge rows, totals them by
