@@ -990,3 +990,13 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1970', '0000001'), ('0000001', '1971', '0000001')
 on conflict do nothing;
+
+-- menu: 电子病历: 三测表（体温单）设计 (336 Pub.TempCharTool.Gui)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1560', '0000001', '三测表设计', 'Pub.TempCharTool.Gui.dll', 'jalmeDor.Pub.TempCharTool.Gui.frmDesignForm', 'Show', 0, 0, 1, 60, 1, '1500', 0, '体温单表格、刻度、时间设计')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1560', '0000001')
+on conflict do nothing;

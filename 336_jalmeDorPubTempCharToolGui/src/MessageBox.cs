@@ -15,5 +15,12 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             MessageBoxForm messageBoxForm = new MessageBoxForm(message);
             messageBoxForm.ShowDialog();
         }
+        /// <summary>
+        /// 需要用户选择（是/否/取消）的提示，返回所选按钮
+        /// </summary>
+        public static System.Windows.Forms.DialogResult Show(string message, string title, System.Windows.Forms.MessageBoxButtons buttons)
+        {
+            return System.Windows.Forms.MessageBox.Show(message, title, buttons);
+        }
     }
 }

@@ -479,7 +479,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
             }
         }
 
-        public static TeampChatReportDataBase GetReportPrintDataBase(string p_strPatientId,string p_strHjalririaId,string p_strFormId) {
+        public static jalmeDor.Base.PatientReport.Gui.TempChatReportDataBase GetReportPrintDataBase(string p_strPatientId,string p_strHjalririaId,string p_strFormId) {
             return null;
         }
     }

@@ -366,7 +366,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                 // Grid rows 1 to TimeCount map to Value indexes 0 to TimeCount-1.
                                 for (int i = 1; i < scaleX[ctlTabControls1.SelectedIndex].TimeCount + 1; i++)
                                 {
-                                    RichTextBox box = new RichTextBox();
+                                    System.Windows.Forms.RichTextBox box = new System.Windows.Forms.RichTextBox();
 
                                     // A stored value equal to the scale's minimum is shown as a
                                     // blank cell.

@@ -323,7 +323,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                     System.Windows.Forms.RichTextBox t = new System.Windows.Forms.RichTextBox();
                                     // A stored value equal to the scale's minimum is shown as a
                                     // blank cell.
-                                    if (item.Value[j - 1] != this.getMinValue(item.ScaleID, scaleYS, ctlTabControls1.SelectedIndex))
+                                    if (item.Value[j - 1] != getMinValue(item.ScaleID, scaleYS, ctlTabControls1.SelectedIndex))
                                     {
                                         t.Text = item.Value[j - 1].ToString();
                                     }
@@ -514,7 +514,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                 for (int j = 1; j < scaleX[ctlTabControls1.SelectedIndex].TimeCount + 1; j++)
                                 {
                                     System.Windows.Forms.RichTextBox t = new System.Windows.Forms.RichTextBox();
-                                    if (item.Value[j - 1] != this.getMinValue(item.ScaleID, scaleYS, ctlTabControls1.SelectedIndex))
+                                    if (item.Value[j - 1] != getMinValue(item.ScaleID, scaleYS, ctlTabControls1.SelectedIndex))
                                     {
                                         t.Text = item.Value[j - 1].ToString();
                                     }

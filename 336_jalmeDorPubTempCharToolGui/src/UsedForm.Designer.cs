@@ -73,7 +73,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             this.ctl_pnlMain = new jalmeDor.Pub.TempCharTool.Gui.ctlCustomPanel();
             this.lblInport = new System.Windows.Forms.Label();
             this.lblExport = new System.Windows.Forms.Label();
-            this.ctlTabControls1 = new jalmeDor.Pub.TempCharTool.Gui.ctlTabControls();
+            this.ctlTabControls1 = new jalmeDor.Base.Control.ctlTabControls();
             this.tabPage1 = new jalmeDor.Pub.TempCharTool.Gui.MyPanel(this.components);
             this.MainGrid = new jalmeDor.Pub.TempCharTool.Gui.TestGrid(this.components);
             this.ctl_pnlForPatientRecord.SuspendLayout();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using jalmeDor.Pub.TempCharTool.ValueObject;
 using jalmeDor;
 using jalmeDor.Pub.TempCharTool.Gui;
 using Pub.TempCharTool.Svc;

@@ -166,6 +166,51 @@ namespace jalmeDor.Pub.TempCharTool.Gui
     }
 
     /// <summary>
+    /// 日期选择面板上的日/年/月按钮：NeedClickFontColor 时按下期间文字为白色
+    /// </summary>
+    public class ctlCustomDateTimePickPanelButton : ctlCustomButton
+    {
+        private Color m_clrFore;
+        public bool NeedClickFontColor = false;
+
+        protected override void OnMouseDown(MouseEventArgs mevent)
+        {
+            if (NeedClickFontColor) { m_clrFore = ForeColor; ForeColor = Color.White; }
+            base.OnMouseDown(mevent);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs mevent)
+        {
+            if (NeedClickFontColor && !m_clrFore.IsEmpty) ForeColor = m_clrFore;
+            base.OnMouseUp(mevent);
+        }
+    }
+
+    /// <summary>
+    /// 日期选择面板上的“日”按钮（Name 为该日的日期文字）
+    /// </summary>
+    public class ctlCustomDayTimePickDateButton : ctlCustomDateTimePickPanelButton
+    {
+        public ctlCustomDayTimePickDateButton() { Size = new Size(28, 19); }
+    }
+
+    /// <summary>
+    /// 日期选择面板上的“年”按钮
+    /// </summary>
+    public class ctlCustomDateTimePickYearsButton : ctlCustomDateTimePickPanelButton
+    {
+        public ctlCustomDateTimePickYearsButton() { Size = new Size(46, 46); }
+    }
+
+    /// <summary>
+    /// 日期选择面板上的“月”按钮
+    /// </summary>
+    public class ctlCustomDateTimePickMonthButtom : ctlCustomDateTimePickPanelButton
+    {
+        public ctlCustomDateTimePickMonthButtom() { Size = new Size(46, 46); }
+    }
+
+    /// <summary>
     /// 日期选择控件上的年/月/日切换按钮，IsSelected 时以按下色显示
     /// </summary>
     public class ctlCustomDateTimePickTimeButton : ctlCustomButton
@@ -331,7 +376,20 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         public bool IsMain { get { return m_blnIsMain; } set { m_blnIsMain = value; Invalidate(); } }
         /// <summary>效果：0 普通，1 标题渐变</summary>
         public int EffectsMode { get { return m_intEffectsMode; } set { m_intEffectsMode = value; Invalidate(); } }
+        private bool m_blnEffectsStatus = false;
+        /// <summary>是否已展开（调用方先把面板放到展开/收起的位置，再调用 effect 切换）</summary>
+        public bool EffectsStatus { get { return m_blnEffectsStatus; } }
         #endregion
+
+        /// <summary>
+        /// 切换面板的展开/收起状态
+        /// </summary>
+        public void effect(ctlCustomPanel p_pnl)
+        {
+            p_pnl.m_blnEffectsStatus = !p_pnl.m_blnEffectsStatus;
+            p_pnl.BringToFront();
+            p_pnl.Invalidate();
+        }
 
         private void m_mthUpdatePadding()
         {

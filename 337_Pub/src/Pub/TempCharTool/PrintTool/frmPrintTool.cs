@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor.Pub.TempCharTool.Gui;
+using jalmeDor;
 using System.Xml;
 
 namespace Pub.TempCharTool.PrintTool
