@@ -1000,3 +1000,16 @@ values
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1560', '0000001')
 on conflict do nothing;
+
+-- menu: 电子病历: 打开通用表单 (114 Emr.EditorModule: frmOpenForm lists the form templates and patients, then opens frmEditor; WPF content, which Mono cannot show)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1536', '0000001', '通用表单', 'Emr.EditorModule.dll', 'Emr.EditorModule.frmOpenForm', 'Show', 0, 0, 0, 36, 1, '1500', 0, '选择表单模板与病人，打开电子病历录入器')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1536', '0000001')
+on conflict do nothing;

@@ -1,5 +1,4 @@
 using System;
-using jalmeDor.EmrEditor.EmrElement;
 using jalmeDor.EmrEditor.Core;
 using Emr.EditorToolValueObject;
 using System.Windows.Threading;
@@ -11,7 +10,7 @@ namespace Emr.EditorModule
     /// <summary>
     /// 记录入病历的时间
     /// </summary>
-    public class clsCreateDate : Emr.EditorSet.Gui.clsModuelBase
+    public class clsCreateDate : EmrControl.clsModuelBase
     {
         #region "变量"
 

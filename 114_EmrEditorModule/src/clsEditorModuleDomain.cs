@@ -1,6 +1,5 @@
 using System.Text;
 using System.Windows.Documents;
-using Emr.Base.Gui;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
@@ -20,6 +19,7 @@ using jalmeDor.Emr.ValueObject;
 using System.Collections.Generic;
 using System;
 using jalmeDor.Emr.IWcf;
+using clsCaseElementItemVO = Emr.EditorValueObject.clsCaseElementItemVO;
 using Svc = Emr.EditorTool.Svc;
 using EmrSvc = Emr.EditorModule.Svc;
 using System.IO;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Documents;
 using jalmeDor.EmrEditor.Elements;
-using jalmeDor.EmrEditor.Elements.BaseDataType;
 using System.Windows.Markup;
 
 namespace Emr.EditorModule

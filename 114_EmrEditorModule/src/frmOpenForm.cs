@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
-using Pub.Class;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 

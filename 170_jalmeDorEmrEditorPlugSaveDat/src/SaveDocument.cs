@@ -199,7 +199,7 @@ namespace jalmeDor.EmrEditor.Plug.SaveDat
                             return;
                         }
 
-                        var editCase = TreeHelper.TryFindParent<Emr.Editor.frmEditCase>(saveEditor);
+                        var editCase = TreeHelper.TryFindParent<global::Emr.Editor.frmEditCase>(saveEditor);
 
                         if (editCase != null)
                         {

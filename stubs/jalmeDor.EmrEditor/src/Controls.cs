@@ -10,19 +10,12 @@ using jalmeDor.EmrEditor.Core;
 
 namespace jalmeDor.EmrEditor.Controls
 {
-    /// <summary>编辑器状态。</summary>
-    public enum EditorStatus
-    {
-        Edit,
-        ReadOnly,
-        Print
-    }
-
-    /// <summary>文档保存格式。</summary>
+    /// <summary>文档保存格式（Server：存到服务端/本地备份的 XAML 文本）。</summary>
     public enum EditorSaveMode
     {
         XML,
-        Binary
+        Binary,
+        Server
     }
 
     /// <summary>打印设置（续打等）。</summary>
@@ -41,7 +34,7 @@ namespace jalmeDor.EmrEditor.Controls
         public void m_mthLoad(string p_strXaml, EditorStatus p_enmStatus, object p_objTag, EditorSaveMode p_enmSaveMode, string[] p_strArgs)
         {
             m_enmStatus = p_enmStatus;
-            m_blnEnEdit = p_enmStatus == EditorStatus.Edit;
+            m_blnEnEdit = p_enmStatus == EditorStatus.Edit || p_enmStatus == EditorStatus.Add;
             this.TextBox.IsReadOnly = !m_blnEnEdit;
             if (!string.IsNullOrEmpty(p_strXaml))
             {

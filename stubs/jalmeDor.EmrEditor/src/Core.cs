@@ -13,6 +13,15 @@ using System.Windows.Input;
 
 namespace jalmeDor.EmrEditor.Core
 {
+    /// <summary>编辑器状态（Add：新建病历/病程，可编辑）。</summary>
+    public enum EditorStatus
+    {
+        Edit,
+        ReadOnly,
+        Print,
+        Add
+    }
+
     /// <summary>编辑器模式。</summary>
     public enum EditorMode
     {

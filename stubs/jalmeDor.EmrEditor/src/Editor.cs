@@ -236,9 +236,9 @@ namespace jalmeDor.EmrEditor.Controls
         }
 
         /// <summary>
-        /// 向宿主取段落 p_strParid 的段落模板。宿主的处理方法 (116 frmEditCase.editor_m_evtGetParTempData) 的输出类型是
-        /// Emr.ParpTemplate.Gui.clsParagraphTemplateModule[]：那个程序集在本替身之上（125 -> 115 -> 132 -> 本替身），
-        /// 本替身无法引用它，这里只能用 object[]。
+        /// 向宿主取段落 p_strParid 的段落模板。宿主 (116 frmEditCase.editor_m_evtGetParTempData) 给出的元素是
+        /// Emr.ParpTemplate.Gui.clsParagraphTemplateModule：那个程序集在本替身之上（125 -> 115 -> 132 -> 本替身），
+        /// 本替身无法引用它，所以输出参数是 object[]（116 的处理方法按此声明）。
         /// </summary>
         public delegate void GetParTempData(string p_strParid, out object[] p_objParaTemplateArr);
         public event GetParTempData m_evtGetParTempData;
