@@ -1013,3 +1013,43 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
     ('0000001', '1536', '0000001')
 on conflict do nothing;
+
+-- menu: 电子病历: 病人浏览 (127 Emr.PatientExplorer: frmPatientExplorer is a WinForms frmMDI_Child_Base that hosts the WPF AppWindow in an
+-- ElementHost; WPF content, which Mono cannot show). The same class name enables the home navigation's 病人临床资料 button (044 frmNavegate).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1533', '0000001', '病人浏览', 'Emr.PatientExplorer.dll', 'Emr.PatientExplorer.frmPatientExplorer', 'Show', 0, 0, 1, 33, 1, '1500', 0, '病人临床资料浏览：病历、医嘱、检验、检查、体征')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1533', '0000001')
+on conflict do nothing;
+
+-- menu: 电子病历: 116 Emr.EditorTool (namespace Emr.Editor). Each row opens a WinForms host (Form / frmMDI_Child_Base with an ElementHost)
+-- whose WPF page Mono cannot show; frmConsultationReply is itself a WPF Window. The class names also enable the matching buttons of
+-- the navigation screens (044 frmNavegate / frmEditorNavegate map them).
+-- 病历检索 (Emr.Editor.frmCaseRetrieve) has no row: frmCaseRetrieve/frmCaseRetrieveWpf are left out of the build (see READY-116).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1542', '0000001', '录入病历', 'Emr.EditorTool.dll', 'Emr.Editor.frmClinicalCare', 'Show', 0, 0, 1, 42, 1, '1500', 0, '临床医疗业务：病人门户、病历录入与编辑'),
+    ('1543', '0000001', '设计病历模板', 'Emr.EditorTool.dll', 'Emr.Editor.frmDesignModeEditor', 'm_mthShow', 0, 0, 1, 43, 1, '1500', 0, '病历模板设计与提交审核'),
+    ('1544', '0000001', '审核病历模板', 'Emr.EditorTool.dll', 'Emr.Editor.frmCaseVerify', 'Show', 0, 0, 1, 44, 1, '1500', 0, '病历模板审核'),
+    ('1545', '0000001', '病历归档', 'Emr.EditorTool.dll', 'Emr.Editor.frmCaseArchiving', 'm_mthShow', 0, 0, 1, 45, 1, '1500', 0, '出院病历归档与取消归档'),
+    ('1534', '0000001', '电子病历评分', 'Emr.EditorTool.dll', 'Emr.Editor.frmCaseGrade', 'Show', 0, 0, 1, 34, 1, '1500', 0, '病历质量评分'),
+    ('1535', '0000001', '会诊管理', 'Emr.EditorTool.dll', 'Emr.Editor.frmConsultationReply', 'm_mthShow', 0, 0, 1, 35, 1, '1500', 0, '会诊申请的回复与查看')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1542', '0000001'),
+    ('0000001', '1543', '0000001'),
+    ('0000001', '1544', '0000001'),
+    ('0000001', '1545', '0000001'),
+    ('0000001', '1534', '0000001'),
+    ('0000001', '1535', '0000001')
+on conflict do nothing;

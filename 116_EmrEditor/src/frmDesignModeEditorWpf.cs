@@ -5,6 +5,7 @@ using System.Windows.Markup;
 using EmrControl;
 using Emr.EditorToolValueObject;
 using jalmeDor.EmrEditor.Controls;
+using jalmeDor.EmrEditor.Core;
 
 namespace Emr.Editor
 {

@@ -639,7 +639,7 @@ namespace Emr.Editor
 
         #region
 
-        private void editor_m_evtGetParTempData(string p_strParid, out Emr.ParpTemplate.Gui.clsParagraphTemplateModule[] objParaTemplateArr)
+        private void editor_m_evtGetParTempData(string p_strParid, out object[] objParaTemplateArr)
         {
             objParaTemplateArr = null;
             var objDomain = new Emr.ParpTemplate.Gui.clsParagraphTemplateDomain();

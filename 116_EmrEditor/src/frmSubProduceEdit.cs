@@ -5,6 +5,7 @@ using System.Windows.Markup;
 using Emr.EditorToolValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.EmrEditor.Controls;
+using jalmeDor.EmrEditor.Core;
 
 namespace Emr.Editor
 {
