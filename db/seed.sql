@@ -1053,3 +1053,15 @@ values
     ('0000001', '1534', '0000001'),
     ('0000001', '1535', '0000001')
 on conflict do nothing;
+
+-- menu: 医保接口: Ins.ZENVIVAN.Gui (181)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1980', '0000001', '沈阳医保信息查询', 'Ins.ZENVIVAN.Gui.dll', 'jalmeDor.Ins.ZENVIVAN.Gui.frmYBInfoQuery_SYDYB', 'Show', 0, 0, 1, 30, 1, '1900', 0, '参保/结算/登记信息查询'),
+    ('1981', '0000001', '沈阳医保月度申报', 'Ins.ZENVIVAN.Gui.dll', 'jalmeDor.Ins.ZENVIVAN.Gui.frmYBDeclare_SYDYB', 'Show', 0, 0, 1, 31, 1, '1900', 0, '月度结算申报'),
+    ('1982', '0000001', '分值付费数据上传', 'Ins.ZENVIVAN.Gui.dll', 'jalmeDor.Ins.ZENVIVAN.Gui.frmScorePayDataUpload', 'Show', 0, 0, 1, 32, 1, '1900', 0, '医师信息/结算清单上传'),
+    ('1983', '0000001', '阳光用药明细上传', 'Ins.ZENVIVAN.Gui.dll', 'jalmeDor.Ins.ZENVIVAN.Gui.frmSunshineMedPay', 'Show', 0, 0, 1, 33, 1, '1900', 0, '住院明细上传/撤销/导出')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1980', '0000001'), ('0000001', '1981', '0000001'), ('0000001', '1982', '0000001'), ('0000001', '1983', '0000001')
+on conflict do nothing;

@@ -102,7 +102,7 @@ document.oncontextmenu=stop;
         /// </summary>
         /// <param name="dicSource"></param>
         /// <returns></returns>
-        public static string ConvertToHtmlforOneMasterDetail(NameValueCollection dicSource, int columnCount, DataSet dsTable)
+        public static string ConvertToHtmlforOneMasterDetail(NameValueCollection dicSource, int columnCount, DataSet dsTable = null)
         {
             // columnCount must be above zero, because ConvertToHtmlByDic divides by it. dicSource
             // must not be null.

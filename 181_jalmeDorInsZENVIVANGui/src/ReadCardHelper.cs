@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
+using jalmeDor.Pub.ReadCard;
 
 namespace jalmeDor.Ins.ZENVIVAN.Gui
 {

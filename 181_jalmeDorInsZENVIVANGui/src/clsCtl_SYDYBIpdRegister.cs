@@ -3,7 +3,6 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Ins.ZENVIVAN.Gui.Helper;
 using jalmeDor.Ins.ZENVIVAN.Gui.Models;
 using jalmeDor.Ipd.Patient.Gui;
 using jalmeDor.Pub.Utility;

@@ -3,6 +3,7 @@ using jalmeDor.Ins.ZENVIVAN.Gui.EnumObj;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.Utility.WaitForm;
+using jalmeDor.Base.Global.Info;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -538,7 +539,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             XM = dr["lastname"].ToString(),
                             XB = !string.IsNullOrWhiteSpace(dr["sex"].ToString()) ? (dr["sex"].ToString() == "男" ? "1" : "0") : "9",
                             CSRQ = dr["birth_dat"].ToString(),
-                            NL_S = clsCalculateAge.m_intCalAge(dr["birth_dat"].ToString(), Convert.ToDateTime(dr["jzrq"].ToString())).ToString(),
+                            NL_S = clsCalculateAge.m_intCalAge(dr["birth_dat"].ToString(), Convert.ToDateTime(dr["jzrq"].ToString()), clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria).ToString(),
                             NL_BZZS = "",
                             GJ = "156",
                             MZ = "01",

@@ -13,17 +13,12 @@ using System.Text.RegularExpressions;
 using System.Text;
 using jalmeDor;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.clsPublicClass.Gui;
-using jalmeDor.Pub.Gui;
 using jalmeDor.Ins.ValueObject;
-using jalmeDor.Ins.YBInterface;
-using jalmeDor.Ins.YBJK.Gui;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Base.Gui.ControlTool;
 #endregion
 namespace jalmeDor.Ins.ZENVIVAN.Gui
 {

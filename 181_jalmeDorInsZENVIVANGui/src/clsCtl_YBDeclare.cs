@@ -10,6 +10,7 @@ using Sybase.DataWindow;
 using System.Data;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ins.ZENVIVAN.Gui.Models;
+using jalmeDor.Pub.ReadCard;
 
 namespace jalmeDor.Ins.ZENVIVAN.Gui
 {

@@ -1,10 +1,7 @@
-using MilaRex.Service;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Ins.ZENVIVAN.Gui.Models;
-using jalmeDor.Pub.DictionaryTool.Gui.common;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Utility.Extensions;
 using jalmeDor.Pub.Utility.WaitForm;
 using System;
 using System.Collections.Specialized;

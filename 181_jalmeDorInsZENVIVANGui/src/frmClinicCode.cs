@@ -149,7 +149,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui {
             // Neither control is added to this form. They only exist for the lookup call.
             Panel m_pnlICD = new Panel();
             TextBox txtBaseBox = new TextBox();
-            objICD.ShowAndReturnCodeAndName(txtBaseBox, m_pnlICD, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpNo, ref ICDCol);
+            objICD.ShowAndReturnCodeAndName(txtBaseBox, m_pnlICD, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpNo, out ICDCol);
 
             // When several entries come back, only the first is taken.
             if (ICDCol != null && ICDCol.Length > 0) {
