@@ -1065,3 +1065,18 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1980', '0000001'), ('0000001', '1981', '0000001'), ('0000001', '1982', '0000001'), ('0000001', '1983', '0000001')
 on conflict do nothing;
+
+-- menu: 电子病历: 病区床位浏览 (104 Emr.BedView.Gui: frmBedExplorer is a WinForms frmMDI_Child_Base that hosts the WPF frmBedExplorerWpf in an
+-- ElementHost; WPF content, which Mono cannot show). The same class name enables the navigation screens' 病区床位浏览 button btnBQCWLL
+-- (044 frmNavegate / frmEditorNavegate).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1546', '0000001', '病区床位浏览', 'Emr.BedView.Gui.dll', 'Emr.BedView.Gui.frmBedExplorer', 'Show', 0, 0, 1, 46, 1, '1500', 0, '病区/科室在床病人浏览, 右键打开病历')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1546', '0000001')
+on conflict do nothing;

@@ -4,13 +4,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Domain;
+using EmrControl.Domain;
 using jalmeDor.Base.Global.Info;
 using System.Media;
 using System.Windows.Media.Animation;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Emr.WcfClient;
-using Emr.Doctor.FirstPage.Gui;
+using EmrControl;
 
 namespace Emr.BedView.Gui
 {

@@ -23,6 +23,7 @@ namespace jalmeDor.Emr.IWcf
         long m_lngGetDeptByEmp(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID, bool p_blnJustInPatient, out DataTable p_dtbDept);
         long m_lngGetDeptByEmp(string p_strHjalririaID, bool p_blnBA, IPrincipal p_objPrincipal, out DataTable p_dtbDept);
         long m_lngGetAreaByDocID(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID, out DataTable p_dtbDept);
+        bool m_blnDoctorIsOnDuty(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID);
         long m_lngGetDocGroupInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID, out DataTable p_dtbGroup);
         bool m_blnCheckIfCanSetBedDept(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strDeptOrAreaID);
         long m_lngGetInBedInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strAreaID, bool p_blnJustInBed, out DataTable p_dtbBeds);
