@@ -189,7 +189,8 @@ namespace jalmeDor.Base.Control
             InPutDefault = WhiteStyle,
             ButtonOne = BlueStyle,
             FourColor = BlueStyle,
-            TwoColor = WhiteStyle
+            TwoColor = WhiteStyle,
+            None = DefaultStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

@@ -62,6 +62,15 @@ namespace jalmeDor.Base.Login
             this.m_strRoleName = p_strRoleName;
         }
 
+        /// <summary>
+        /// 工号框是否可改(可换人验证)
+        /// </summary>
+        public bool m_BlnChangeEmpEnabled
+        {
+            get { return txtUserName.Enabled; }
+            set { txtUserName.Enabled = value; }
+        }
+
         public string m_StrEmpID
         {
             get { return m_strEmpID; }

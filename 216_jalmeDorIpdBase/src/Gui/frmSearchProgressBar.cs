@@ -7,6 +7,19 @@ namespace jalmeDor.Ipd.Base.Gui
     /// </summary>
     public class frmSearchProgressBar : frmQueryProgressBar
     {
+        /// <summary>标题(调用方直接写 Text)</summary>
+        public System.Windows.Forms.Label lblTile;
+        /// <summary>提示内容(调用方直接写 Text)</summary>
+        public System.Windows.Forms.Label lblContent;
+
+        public frmSearchProgressBar()
+        {
+            lblContent = new System.Windows.Forms.Label { Dock = System.Windows.Forms.DockStyle.Top, Height = 24, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+            lblTile = new System.Windows.Forms.Label { Dock = System.Windows.Forms.DockStyle.Top, Height = 24, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+            this.Controls.Add(lblContent);
+            this.Controls.Add(lblTile);
+        }
+
         /// <summary>
         /// 更新提示内容
         /// </summary>

@@ -587,6 +587,27 @@ namespace jalmeDor.Ipd.Doctor.Gui
             return objSvc.m_lngOutHjalriria(objPrincipal, p_strRegisterID, intflag, out p_blnOutHjalriria, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
+        /// <summary>Inf_clsBIHOrderService.m_lngModifyOrderSQD: 修改医嘱并发送检验申请单; p_blnSend 为申请单是否发出</summary>
+        public long m_lngModifyOrderSendSQD(clsBIHOrder objOrder, clsBIHOrder[] arrOrder, clsBIHPatientInfo objPatient, ref ArrayList SendCheckArr, out ArrayList m_arrLisOrders, out bool p_blnSend, out string strErrorMsg)
+        {
+            Inf_clsBIHOrderService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderService>();
+            return objSvc.m_lngModifyOrderSQD(objPrincipal, objOrder, arrOrder, objPatient, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, clsGlobalValueTool.m_ObjGlobalLoginInfo, ref SendCheckArr, out m_arrLisOrders, out p_blnSend, out strErrorMsg, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
+
+        /// <summary>Inf_clsBIHOrderService.m_lngGetGroupMedicineStocks: 组套中药品的库存</summary>
+        public long m_lngGetMedicineStocks(string p_strGroupID, string[] p_strOrderDicIdArr, out DataTable p_dtbMedicineStocks)
+        {
+            Inf_clsBIHOrderService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderService>();
+            return objSvc.m_lngGetGroupMedicineStocks(objPrincipal, p_strGroupID, p_strOrderDicIdArr, out p_dtbMedicineStocks, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
+
+        /// <summary>Inf_clsBIHOrderGroupService.m_lngFindGroup_apply: 按医嘱类别查申请单用的组套</summary>
+        public long m_lngFindGroup_apply(string p_strFindString, string p_strOrderCateId, string strDeptID, int m_intClass, out clsBIHOrderGroup[] arrGroup)
+        {
+            Inf_clsBIHOrderGroupService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderGroupService>();
+            return objSvc.m_lngFindGroup_apply(objPrincipal, p_strFindString, p_strOrderCateId, strDeptID, m_intClass, out arrGroup, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
+
         /// <summary>Inf_clsBIHOrderService.m_lngPostOrder</summary>
         public long m_lngDclPostOrder(clsBIHOrder[] arrOrder, string strDoctorID, string strDoctorName)
         {

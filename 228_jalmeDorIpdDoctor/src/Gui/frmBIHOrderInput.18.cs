@@ -82,7 +82,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 {
                     if (objProxyCp.m_blnJudgePatientInCp(m_ctlPatient.m_objPatient.m_strRegisterID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR))
                     {
-                        long lngRes = objProxyCp.m_lngCpGetAllInfoByRegisterId(m_ctlPatient.m_objPatient.m_strRegisterID, ref objcpInfo, ref dtbCpNode, ref dtbOrderDefault, ref dtbOrderAll, ref dtbOrderDefault1, ref dtbLowCpId, ref dtbIpdSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                        long lngRes = objProxyCp.m_lngCpGetAllInfoByRegisterId(m_ctlPatient.m_objPatient.m_strRegisterID, out objcpInfo, out dtbCpNode, out dtbOrderDefault, out dtbOrderAll, out dtbOrderDefault1, out dtbLowCpId, out dtbIpdSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                         if ((objcpInfo != null) && (dtbCpNode != null))
                         {

@@ -280,7 +280,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         strInitXML.Append("</Params>");
         string strResult = string.Empty;
         //病人初始化
-        intret = clsSiHomePublic.callSiHome("InitPatient", strInitXML.ToString(), ref strResult);
+        intret = clsSiHomePublic.callSiHome("InitPatient", strInitXML.ToString(), out strResult);
         // A failure is shown only when the service returns text; a negative code with an empty
         // result passes silently.
         if (intret < 0)

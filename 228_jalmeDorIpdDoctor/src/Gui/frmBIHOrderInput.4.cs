@@ -47,7 +47,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 sbXmlParams.Append("</Doctor>");
                 sbXmlParams.Append("</Params>");
                 string strReturn = string.Empty;
-                int intRes = jalmeDor.Valrilor.SiHomePublic.clsSiHomePublic.callSiHome("InitInterface", sbXmlParams.ToString(), ref strReturn);
+                int intRes = jalmeDor.Valrilor.SiHomePublic.clsSiHomePublic.callSiHome("InitInterface", sbXmlParams.ToString(), out strReturn);
                 // Only a negative result that carries a message is shown. A failure with an empty
                 // message is silent, and the form opens either way.
                 if (intRes < 0 && !String.IsNullOrEmpty(strReturn))
@@ -86,7 +86,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 string strReturn = string.Empty;
                 // The result and the return text are ignored, so a failed Dispose gives no
                 // feedback.
-                int intRes = jalmeDor.Valrilor.SiHomePublic.clsSiHomePublic.callSiHome("Dispose", sbXmlParams.ToString(), ref strReturn);
+                int intRes = jalmeDor.Valrilor.SiHomePublic.clsSiHomePublic.callSiHome("Dispose", sbXmlParams.ToString(), out strReturn);
             }
         }
 
@@ -884,7 +884,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                         clsShowICD10QueryForm icd10query = new clsShowICD10QueryForm();
                         clsICDCollection_VO[] uIpdIcdBaseArr = null;
                         icd10query.IsUseInMZ = true;
-                        icd10query.ShowAndReturnCodeAndName(m_ctlPatient.m_txtDiagnose, m_ctlPatient.m_palIcdCode, this.LoginInfo.m_strEmpNo, ref uIpdIcdBaseArr);
+                        icd10query.ShowAndReturnCodeAndName(m_ctlPatient.m_txtDiagnose, m_ctlPatient.m_palIcdCode, this.LoginInfo.m_strEmpNo, out uIpdIcdBaseArr);
                         // If the picker returns null, the previous diagnoses and text stay as they
                         // were.
                         if (uIpdIcdBaseArr != null)

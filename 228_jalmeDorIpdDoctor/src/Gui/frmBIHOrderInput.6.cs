@@ -287,13 +287,13 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
                     long result = director.m_lngCpGetAllInfoByRegisterId(
                         this.m_ctlPatient.m_objPatient.m_strRegisterID,
-                        ref dtRecordNow,
-                        ref dtRecordEnd,
-                        ref dtTaskInput,
-                        ref dtCpInfo,
-                        ref dtRecordChangeDept,
-                        ref dtRecordStop,
-                        ref dtRecordCancleToDept,
+                        out dtRecordNow,
+                        out dtRecordEnd,
+                        out dtTaskInput,
+                        out dtCpInfo,
+                        out dtRecordChangeDept,
+                        out dtRecordStop,
+                        out dtRecordCancleToDept,
                         jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
                     if (dtRecordNow != null && dtRecordEnd != null)

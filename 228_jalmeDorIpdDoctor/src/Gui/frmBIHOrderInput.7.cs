@@ -638,7 +638,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 }
             }
 
-            jalmeDor.Ipd.Doctor.Svc.Inf_clsBIHOrderService objDomain = clsGenerator.CreateObject(typeof(jalmeDor.Ipd.Doctor.Svc.Inf_clsBIHOrderService)) as jalmeDor.Ipd.Doctor.Svc.Inf_clsBIHOrderService;
+            jalmeDor.Ipd.Doctor.Svc.Inf_clsBIHOrderService objDomain = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Doctor.Svc.Inf_clsBIHOrderService>();
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.BJFYS)//只能开一个等级护理
             {
                 string strOrderDicID = (this.m_ctlOrderDetail.m_txtOrderName.Tag as clsBIHOrderDic).m_strOrderDicID; //获取医嘱定义ID

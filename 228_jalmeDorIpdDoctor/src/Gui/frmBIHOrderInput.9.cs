@@ -22,6 +22,7 @@ using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Cp.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.CustomForm.Gui;
 
 
 namespace jalmeDor.Ipd.Doctor.Gui

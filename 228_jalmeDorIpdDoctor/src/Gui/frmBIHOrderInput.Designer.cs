@@ -9,6 +9,15 @@ namespace jalmeDor.Ipd.Doctor.Gui
         {
             this.components = new System.ComponentModel.Container();
             this.panel3 = new System.Windows.Forms.Panel();
+            this.m_ctlPatient = new jalmeDor.Ipd.Doctor.Gui.ctlBIHPatientInfo();
+            this.ctlPass = new jalmeDor.Ipd.Doctor.Gui.ctlPassGrid();
+            this.ctmPass = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.pnLeftTabs = new System.Windows.Forms.Panel();
+            this.lblLeft = new jalmeDor.Ipd.Doctor.Gui.ctlTabLabel();
+            this.lblBoard = new jalmeDor.Ipd.Doctor.Gui.ctlTabLabel();
+            this.lblStorageSetting = new jalmeDor.Ipd.Doctor.Gui.ctlTabLabel();
+            this.lbePriceInfo = new jalmeDor.Ipd.Doctor.Gui.ctlTabLabel();
+            this.lblCp = new jalmeDor.Ipd.Doctor.Gui.ctlTabLabel();
             this.pnTabs = new System.Windows.Forms.Panel();
             this.m_imgBackAlert = new System.Windows.Forms.PictureBox();
             this.m_imgNoMedicineAlert = new System.Windows.Forms.PictureBox();
@@ -645,6 +654,11 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.Controls.Add(this.m_gpbExeDept);
             this.Controls.Add(this.m_lsvToolTip);
             this.Controls.Add(this.m_dtvOrder);
+            // ctlPass: 合理用药结果列, 在医嘱列表左侧, 行与医嘱列表一一对应
+            this.ctlPass.Name = "ctlPass";
+            this.ctlPass.Dock = System.Windows.Forms.DockStyle.Left;
+            this.ctlPass.Visible = false;
+            this.Controls.Add(this.ctlPass);
             this.groupBox5.Controls.Add(this.txtInput);
             this.groupBox5.Controls.Add(this.m_cmdChgView);
             this.groupBox5.Controls.Add(this.m_txtCREATEAREA);
@@ -680,7 +694,39 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.panel4.Controls.Add(this.m_ctlOrderDetail);
             this.Controls.Add(this.panel4);
             this.panel5.Controls.Add(this.pnCpBar);
-            this.Controls.Add(this.pnSel);
+            // 左侧竖排页签(pnLeftTabs)与其右边的选择面板(pnSel)同在 panel5 中: 打开面板时 panel5 加宽
+            this.pnLeftTabs.Name = "pnLeftTabs";
+            this.pnLeftTabs.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnLeftTabs.Width = 26;
+            this.lblLeft.Name = "lblLeft";
+            this.lblLeft.TabText = "病人列表";
+            this.lblLeft.Location = new System.Drawing.Point(1, 2);
+            this.lblBoard.Name = "lblBoard";
+            this.lblBoard.TabText = "医嘱板";
+            this.lblBoard.Location = new System.Drawing.Point(1, 94);
+            this.lblStorageSetting.Name = "lblStorageSetting";
+            this.lblStorageSetting.TabText = "药房设置";
+            this.lblStorageSetting.Location = new System.Drawing.Point(1, 186);
+            this.lbePriceInfo.Name = "lbePriceInfo";
+            this.lbePriceInfo.TabText = "价格信息";
+            this.lbePriceInfo.Location = new System.Drawing.Point(1, 278);
+            this.lblCp.Name = "lblCp";
+            this.lblCp.TabText = "临床路径";
+            this.lblCp.Location = new System.Drawing.Point(1, 370);
+            this.lblCp.Visible = false;
+            this.lblLeft.Click += this.lblLeft_Click;
+            this.lblBoard.Click += this.lblBoard_Click;
+            this.lblStorageSetting.Click += this.lblStorageSetting_Click;
+            this.lbePriceInfo.Click += this.lbePriceInfo_Click;
+            this.lblCp.Click += this.lblCp_Click;
+            this.pnLeftTabs.Controls.Add(this.lblCp);
+            this.pnLeftTabs.Controls.Add(this.lbePriceInfo);
+            this.pnLeftTabs.Controls.Add(this.lblStorageSetting);
+            this.pnLeftTabs.Controls.Add(this.lblBoard);
+            this.pnLeftTabs.Controls.Add(this.lblLeft);
+            this.pnSel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Controls.Add(this.pnSel);
+            this.panel5.Controls.Add(this.pnLeftTabs);
             this.Controls.Add(this.pnFenge);
             this.Controls.Add(this.panel5);
             this.pnTabs.Controls.Add(this.lbl_yibaolimit);
@@ -695,6 +741,13 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.pnTabs.Controls.Add(this.m_imgNoMedicineAlert);
             this.pnTabs.Controls.Add(this.m_imgBackAlert);
             this.panel3.Controls.Add(this.pnTabs);
+            // m_ctlPatient (a direct child of the form: other screens find it by name)
+            this.m_ctlPatient.Name = "m_ctlPatient";
+            this.m_ctlPatient.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_ctlPatient.Height = 64;
+            this.m_ctlPatient.m_evtPatientChanged += this.ctlBIHPatientInfo1_m_evtPatientChanged;
+            this.m_ctlPatient.m_evtPatientFromBedAdmin += this.m_ctlPatient_m_evtPatientFromBedAdmin;
+            this.Controls.Add(this.m_ctlPatient);
             this.Controls.Add(this.panel3);
             this.btn4YSXZZ.Click += this.btn4YSXZZ_Click;
             this.btnUploadOrder.Click += this.btnUploadOrder_Click;
@@ -751,7 +804,6 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.m_cmdSub.Click += this.m_cmdSub_Click;
             this.m_cmdToCommit.Click += this.m_cmdToCommit_Click;
             this.m_ctxGridMenu.Popup += this.m_ctxGridMenu_Popup;
-            this.m_ctxGridMenu.Popup += this.m_ctxGridMenu_Popup;
             this.m_ctxOtherBill.Popup += this.m_ctxOtherBill_Popup;
             this.m_dtvOrder.CellContentClick += this.m_dtvOrder_CellContentClick;
             this.m_dtvOrder.ColumnHeaderMouseClick += this.m_dtvOrder_ColumnHeaderMouseClick;
@@ -800,6 +852,15 @@ namespace jalmeDor.Ipd.Doctor.Gui
         }
 
         internal System.Windows.Forms.Panel panel3;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlBIHPatientInfo m_ctlPatient;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlPassGrid ctlPass;
+        internal System.Windows.Forms.ContextMenuStrip ctmPass;
+        internal System.Windows.Forms.Panel pnLeftTabs;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlTabLabel lblLeft;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlTabLabel lblBoard;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlTabLabel lblStorageSetting;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlTabLabel lbePriceInfo;
+        internal jalmeDor.Ipd.Doctor.Gui.ctlTabLabel lblCp;
         internal System.Windows.Forms.Panel pnTabs;
         internal System.Windows.Forms.PictureBox m_imgBackAlert;
         internal System.Windows.Forms.PictureBox m_imgNoMedicineAlert;

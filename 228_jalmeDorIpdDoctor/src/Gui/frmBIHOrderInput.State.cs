@@ -30,5 +30,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
         internal frmSpecialMedRegister frmSMR = null;
         /// <summary>病人 ICD10 诊断</summary>
         internal ArrayList obj_ICD10 = null;
+        /// <summary>临床路径面板: 即 f2 (参数 1150 为 1 时按名称从 Cp.Opr.Gui.dll 建立的 frmListCp)</summary>
+        private dynamic m_frmCp { get { return f2; } }
+        /// <summary>临床路径面板(同 m_frmCp)</summary>
+        private dynamic m_frmClinicalPath { get { return f2; } }
     }
 }

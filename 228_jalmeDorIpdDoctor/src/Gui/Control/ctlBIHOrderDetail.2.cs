@@ -60,12 +60,12 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                         strInsuranceId = dtInsurance.Rows[0]["insuranceid_chr"].ToString();
                     }
 
-                    objinfomation.m_lngGetSelfPaymentRatio(intInsType, strInsuranceId, ref dtbl);
+                    objinfomation.m_lngGetSelfPaymentRatio(intInsType, strInsuranceId, out dtbl);
                 }
                 else if (arrItemCodePayTypes.Contains(strPayTypeId))
                 {
                     intInsType = 0;
-                    objinfomation.m_lngGetSelfPaymentRatio(intInsType, strItemCode, ref dtbl);
+                    objinfomation.m_lngGetSelfPaymentRatio(intInsType, strItemCode, out dtbl);
                 }
                 if (dtbl != null)
                 {
