@@ -3520,3 +3520,153 @@ set search_path = public, oracle, pg_catalog;
 alter table inhjalririamainrecord_content add column if not exists sensitive varchar, add column if not exists hjalririaid_chr varchar;
 -- ucOrder (system setting 9300 = '1') -> clsCaseOrderSimpleSvc.m_lngGetCaseOrderSimples
 create table if not exists t_emr_order (orderid varchar, executetype_int numeric, ordercontent_chr varchar, status_int numeric, executestartdat_dat timestamp, registerid_chr varchar, hjalririaid_chr varchar);
+
+set search_path = public, oracle, pg_catalog;
+-- 188 国家医保(广州) Ins.GZYBProjectApi: 医保字典、国家标准编码对照、交易日志、参保地区划
+create table if not exists t_ins_gzyb_dict (
+    type_vchr         varchar(50)  not null,
+    ybdictcode_chr    varchar(50)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    ybdictname_chr    varchar(200),
+    primary key (type_vchr, ybdictcode_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_gzyb_empnational (
+    empid_chr         varchar(10)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    nationalcode_chr  varchar(50),
+    nationalname_chr  varchar(100),
+    primary key (empid_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_gzyb_deptnational (
+    deptid_chr        varchar(10)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    nationalcode_chr  varchar(50),
+    nationalname_chr  varchar(100),
+    primary key (deptid_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_gzyb_httplog (
+    infno_vchr        varchar(20),
+    url_vchr          varchar(500),
+    msgid_vchr        varchar(50),
+    label_vchr        varchar(500),
+    hostname_vchr     varchar(100),
+    hostmac_vchr      varchar(50),
+    hostip_vchr       varchar(50),
+    hjalririaid_chr   varchar(10),
+    log_dat           timestamp(0)
+);
+create table if not exists t_ins_gzyb_psninsuplc (
+    idcard_chr        varchar(30)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    insuplc_admdvs    varchar(20),
+    modify_dat        timestamp(0),
+    primary key (idcard_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_gzyb_register (
+    registerid_chr    varchar(20)  not null,
+    jydjh_vchr        varchar(50)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    aac001            varchar(50),
+    bka006            varchar(20),
+    aka130            varchar(20),
+    akc193            varchar(50),
+    akc193_dec        varchar(200),
+    aae011            varchar(50),
+    bka015            varchar(200),
+    recipeno_chr      varchar(30),
+    insuplc_admdvs    varchar(20),
+    pstatus_int       numeric(2),
+    oprecord_dat      timestamp(0),
+    primary key (registerid_chr, jydjh_vchr, hjalririaid_chr)
+);
+create table if not exists t_ins_gzyb_charge (
+    id_chr            varchar(30)  not null,
+    type_int          numeric(1),
+    hjalririaid_chr   varchar(10)  not null,
+    mdtrt_id          varchar(50),
+    setl_id           varchar(50)  not null,
+    psn_no            varchar(50),
+    insuplc_admdvs    varchar(20),
+    medfee_sumamt     numeric(14,2),
+    psn_cash_pay      numeric(14,2),
+    acct_pay          numeric(14,2),
+    fund_pay_sumamt   numeric(14,2),
+    setl_time         varchar(30),
+    status_int        numeric(1),
+    primary key (id_chr, setl_id, hjalririaid_chr)
+);
+
+set search_path = public, oracle, pg_catalog;
+-- 201 公务员/优惠/职工随员 Ins.SYNEVAN: 人员登记
+create table if not exists t_ins_gwj_person (
+    sfzh_chr         varchar(30)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    xm_vchr          varchar(50),
+    xb_chr           varchar(10),
+    dwmc_vchr        varchar(150),
+    ybcb_int         numeric(4),
+    dbcb_int         numeric(4),
+    lxcb_int         numeric(4),
+    zglb_int         numeric(4),
+    dh_vchr          varchar(30),
+    dlxm_vchr        varchar(50),
+    dlsfhm_chr       varchar(30),
+    dldh_vchr        varchar(30),
+    isby_int         numeric(2),
+    je_dec           numeric(14,2),
+    ljje_dec         numeric(14,2),
+    rowid_vchr       varchar(40),
+    operator_chr     varchar(10),
+    createdate_dat   timestamp(0),
+    primary key (sfzh_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_yh_person (
+    idcard_chr       varchar(30)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    name_vchr        varchar(50),
+    sex_chr          varchar(10),
+    dwmc_vchr        varchar(150),
+    dh_vchr          varchar(30),
+    ybcb_int         numeric(4),
+    dbcb_int         numeric(4),
+    lxcb_int         numeric(4),
+    zglb_int         numeric(4),
+    isby_int         numeric(2),
+    createdate_dat   timestamp(0),
+    primary key (idcard_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_zjsy_person (
+    idcard_chr       varchar(30)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    name_vchr        varchar(50),
+    sex_chr          varchar(10),
+    dwmc_vchr        varchar(150),
+    dh_vchr          varchar(30),
+    ybcb_int         numeric(4),
+    dbcb_int         numeric(4),
+    lxcb_int         numeric(4),
+    zglb_int         numeric(4),
+    isby_int         numeric(2),
+    createdate_dat   timestamp(0),
+    primary key (idcard_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_gwj_present (
+    zglb_int         numeric(4)   not null,
+    bz_int           numeric(4)   not null,
+    dwmc_vchr        varchar(150) not null,
+    hjalririaid_chr  varchar(10)  not null,
+    scale_dec        numeric(10,2),
+    xe_dec           numeric(14,2),
+    primary key (zglb_int, bz_int, dwmc_vchr, hjalririaid_chr)
+);
+create table if not exists t_ins_gwj_charge (
+    invoiceno_vchr   varchar(30)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    sfzh_chr         varchar(30),
+    insuranceid_vchr varchar(50),
+    gwjflag_int      numeric(4),
+    yh_dec           numeric(14,2),
+    status_int       numeric(1),
+    createdate_dat   timestamp(0),
+    primary key (invoiceno_vchr, hjalririaid_chr)
+);

@@ -1080,3 +1080,30 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
     ('0000001', '1546', '0000001')
 on conflict do nothing;
+
+-- menu: 医保接口: 国家医保(广州) 188 Ins.GZYBProjectApi.Gui
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1960', '0000001', '国家医保住院管理', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmYBIpdManage', 'Show', 0, 0, 1, 60, 1, '1900', 0, '国家医保住院费用上传/结算/出院'),
+    ('1961', '0000001', '国家医保住院登记', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmYBIpdRegister', 'Show', 0, 0, 1, 61, 1, '1900', 0, '国家医保入院办理'),
+    ('1962', '0000001', '国家医保病案首页上传', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmMedicalRecordUpload', 'Show', 0, 0, 1, 62, 1, '1900', 0, '病案首页/电子病历上传(4401/4701)'),
+    ('1963', '0000001', '国家标准编码对照', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmNationalStandard', 'Show', 0, 0, 1, 63, 1, '1900', 0, '科室/人员国家标准编码对照'),
+    ('1964', '0000001', '国家医保目录下载', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmYBCatalogDownload', 'Show', 0, 0, 1, 64, 1, '1900', 0, '医保目录对照信息下载(5163)'),
+    ('1965', '0000001', '国家医保客服', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmYBCustomerService', 'Show', 0, 0, 1, 65, 1, '1900', 0, '电子票据上传(4861)'),
+    ('1966', '0000001', '国家医保结算数据同步', 'Ins.GZYBProjectApi.Gui.dll', 'jalmeDor.Ins.GZYBProjectApi.Gui.frmYBDataSync', 'Show', 0, 0, 1, 66, 1, '1900', 0, '结算记录与医保中心同步')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1960', '0000001'), ('0000001', '1961', '0000001'), ('0000001', '1962', '0000001'), ('0000001', '1963', '0000001'),
+    ('0000001', '1964', '0000001'), ('0000001', '1965', '0000001'), ('0000001', '1966', '0000001')
+on conflict do nothing;
+
+-- menu: 医保接口: 公务员/优惠/职工随员登记查询 201 Ins.SYNEVAN.Gui
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1967', '0000001', '公务员登记查询', 'Ins.SYNEVAN.Gui.dll', 'jalmeDor.Ins.SYNEVAN.Gui.frmRegisterQuery', 'Show', 0, 0, 1, 67, 1, '1900', 0, '公务员登记人员查询/累计金额'),
+    ('1968', '0000001', '优惠人员登记查询', 'Ins.SYNEVAN.Gui.dll', 'jalmeDor.Ins.SYNEVAN.Gui.frmYHRegisterQuery', 'Show', 0, 0, 1, 68, 1, '1900', 0, '优惠人员登记/查询'),
+    ('1969', '0000001', '职工随员登记查询', 'Ins.SYNEVAN.Gui.dll', 'jalmeDor.Ins.SYNEVAN.Gui.frmZJSYRegisterQuery', 'Show', 0, 0, 1, 69, 1, '1900', 0, '职工随员登记/查询')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1967', '0000001'), ('0000001', '1968', '0000001'), ('0000001', '1969', '0000001')
+on conflict do nothing;

@@ -11,14 +11,11 @@ using jalmeDor.Ins.ValueObject;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Pub.DictionaryTool.Gui.MedicalDataDic;
-using jalmeDor.Ins.Base;
-using jalmeDor.Ipd.Charge.Gui;
 using jalmeDor.Ins.GZYBProjectApi.ValueObject;
 using System.Drawing;
-using jalmeDor.Base.Gui.Svc;
 using jalmeDor.Ipd.ValueObject;
 using Newtonsoft.Json;
+using clsDepartmentVO = jalmeDor.Opd.ValueObject.clsDepartmentVO;
 
 namespace jalmeDor.Ins.GZYBProjectApi.Gui
 {
@@ -1153,7 +1150,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             if (m_objViewer.ucPatientInfo.BihPatient_VO != null)
             {
                 // Only the form is opened here; no patient or visit data is passed to it.
-                frmLeaveCharge form = new frmLeaveCharge();
+                // 出院结算窗是 Ipd.Charge.Gui.dll 的 jalmeDor.Ipd.Charge.Gui.frmLeaveCharge (按名载入, 同主窗体的模块打开方式)
+                frmMDI_Child_Base form = (frmMDI_Child_Base)System.Reflection.Assembly.LoadFrom(Application.StartupPath + "\\Ipd.Charge.Gui.dll").CreateInstance("jalmeDor.Ipd.Charge.Gui.frmLeaveCharge");
                 form.Show_MDI_Child(m_objViewer.ParentForm);
             }
         }

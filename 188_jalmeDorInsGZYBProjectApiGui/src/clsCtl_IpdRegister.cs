@@ -65,17 +65,17 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             // Checks stop at the first missing value, so only one warning is shown per click.
             if (string.IsNullOrWhiteSpace(m_objViewer.ucSelectYLLB.SelectItemCode))
             {
-                jalmeDor.Base.Gui.UtilHelper.ShowWarn("医疗类别不能为空");
+                UtilHelper.ShowWarn("医疗类别不能为空");
                 return;
             }
             if (string.IsNullOrWhiteSpace(m_objViewer.ucSelectXZLB.SelectItemCode))
             {
-                jalmeDor.Base.Gui.UtilHelper.ShowWarn("待遇类别不能为空");
+                UtilHelper.ShowWarn("待遇类别不能为空");
                 return;
             }
             if (string.IsNullOrWhiteSpace(m_objViewer.UserData.ICDCode))
             {
-                jalmeDor.Base.Gui.UtilHelper.ShowWarn("医保诊断不能为空");
+                UtilHelper.ShowWarn("医保诊断不能为空");
                 return;
             }
 
@@ -119,7 +119,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             // supplies both atddr_no and dise_dor_no below.
             if (m_objViewer.BihPatient_VO.DoctorID.IsNullOrEmpty())
             {
-                jalmeDor.Base.Gui.UtilHelper.ShowWarn("主治医师为空");
+                UtilHelper.ShowWarn("主治医师为空");
                 return;
             }
 

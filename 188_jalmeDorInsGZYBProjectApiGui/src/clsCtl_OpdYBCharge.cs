@@ -7,20 +7,14 @@ using System.Windows.Forms;
 
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.DataWindow_Ctl;
 using jalmeDor.Ins.GZYBProjectApi.Gui;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Ins.GZYBProjectApi.ValueObject;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.Form;
-using jalmeDor.Ins.ParControl.GZYBProject;
 using jalmeDor.Pub.DictionaryTool.Gui;
-using jalmeDor.Ins.Gui;
 using jalmeDor.Base.Control;
 using System.Drawing;
-using jalmeDor.Ins.GZYBProjectApi.ValueObject.Event;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Ins.GZYBProjectApi.BusinessLogic;
 
 namespace jalmeDor.Ins.GZYBProjectApi.Gui
 {
@@ -410,9 +404,9 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             request2201.mdtrtinfo.ipt_otp_no = m_objViewer.UserData.RecipeID;
             request2201.mdtrtinfo.dept_code = drwRecipe["diagdept_chr"].ToString();// 挂号科室编码
             request2201.mdtrtinfo.dept_name = drwRecipe["deptname_vchr"].ToString();
-            request2201.mdtrtinfo.atddr_no = jalmeDor.Pub.DictionaryTool.Gui.EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Code;
-            request2201.mdtrtinfo.dr_name = jalmeDor.Pub.DictionaryTool.Gui.EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Name;
-            request2201.mdtrtinfo.caty = jalmeDor.Pub.DictionaryTool.Gui.DeptNationalStaManage.Instance[drwRecipe["diagdept_chr"].ToString()].Code;
+            request2201.mdtrtinfo.atddr_no = EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Code;
+            request2201.mdtrtinfo.dr_name = EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Name;
+            request2201.mdtrtinfo.caty = DeptNationalStaManage.Instance[drwRecipe["diagdept_chr"].ToString()].Code;
             request2201.agnterinfo = new RequestApi2201_agnterinfo_Vo();
             // Agent fields are filled only when the agent option is checked; otherwise an empty
             // agent object is sent.
@@ -475,8 +469,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                     diag_code = diseInfos[i].dise_code, // 诊断代码
                     diag_name = diseInfos[i].dise_name,// 诊断名称
                     diag_dept = drwRecipe["diagdept_chr"].ToString(),// 诊断科室
-                        dise_dor_no = jalmeDor.Pub.DictionaryTool.Gui.EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Code,// 诊断医师代码
-                        dise_dor_name = jalmeDor.Pub.DictionaryTool.Gui.EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Name,// 诊断医师姓名
+                        dise_dor_no = EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Code,// 诊断医师代码
+                        dise_dor_name = EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Name,// 诊断医师姓名
                         diag_time = dtmBegintime.ToString("yyyy-MM-dd HH:mm:ss"),// 诊断时间
                     vali_flag = "1",// 有效标志
                     maindiag_flag = diseInfos[i].maindiag_flag// 主诊断标志
@@ -626,8 +620,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                 #region YB_OPD_2204_上传费用明细 医师相关
                 feedtl.bilg_dept_codg = drwRecipe["diagdept_chr"].ToString(); // 开单科室编码
                 feedtl.bilg_dept_name = drwRecipe["deptname_vchr"].ToString(); //开单科室名称
-                feedtl.bilg_dr_codg = jalmeDor.Pub.DictionaryTool.Gui.EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Code; // 开单医师编码
-                feedtl.bilg_dr_name = jalmeDor.Pub.DictionaryTool.Gui.EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Name; // 开单医师姓名
+                feedtl.bilg_dr_codg = EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Code; // 开单医师编码
+                feedtl.bilg_dr_name = EmpNationalStaManage.Instance[drwRecipe["diagdr_chr"].ToString()].Name; // 开单医师姓名
 
                 feedtl.acord_dept_codg = "";// 与就诊相同科室
                 feedtl.acord_dept_name = "";

@@ -1,6 +1,5 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Ins.GZYBProjectApi.ValueObject;
-using Pub.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;

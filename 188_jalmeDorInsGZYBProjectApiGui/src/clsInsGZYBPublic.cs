@@ -5,11 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ins.Base;
 using jalmeDor.Ins.GZYBProjectApi.ValueObject;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Pub.DictionaryTool.Gui;
-using jalmeDor.Pub.DictionaryTool.Lib;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ins.GZYBProjectApi.Gui;
 

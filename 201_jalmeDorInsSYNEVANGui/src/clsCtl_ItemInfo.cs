@@ -144,7 +144,7 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
             // lngMatch is always 0 here, so the search always runs and always passes match mode 0.
             if (lngMatch == 0)
             {
-                lngRes = this.objInsMain.m_mthFindBaseChargeItem(lstCatID, m_objViewer.m_txtContent.Text.Trim(), lngMatch, out dtItems);
+                lngRes = this.objInsMain.m_mthFindBaseChargeItem(lstCatID, m_objViewer.m_txtContent.Text.Trim(), (int)lngMatch, out dtItems);
             }
 
             // When the lookup reports 0 or less, the grid keeps its previous data source.

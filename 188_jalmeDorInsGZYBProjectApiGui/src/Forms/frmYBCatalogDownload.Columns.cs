@@ -1,0 +1,12 @@
+// frmYBCatalogDownload 各表格的列: 按控制器按名所用的列写出.
+using System.Windows.Forms;
+
+namespace jalmeDor.Ins.GZYBProjectApi.Gui
+{
+    partial class frmYBCatalogDownload
+    {
+        private void m_mthAddColumns()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+
+namespace jalmeDor.Ins.GZYBProjectApi.Gui
+{
+    partial class frmYBCustomerService
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.ClientSize = new System.Drawing.Size(1000, 650);
+            m_mthAddControls();
+            m_mthAddColumns();
+            this.Text = "医保客服";
+            this.ResumeLayout(false);
+        }
+    }
+}

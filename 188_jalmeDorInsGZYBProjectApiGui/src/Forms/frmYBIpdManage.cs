@@ -1,0 +1,24 @@
+// 国家医保住院管理: 窗体按其控制器 clsCtl_IpdManage 所用的控件与成员写出(原窗体设计文件缺失).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using jalmeDor.Base.Gui;
+
+namespace jalmeDor.Ins.GZYBProjectApi.Gui
+{
+    public partial class frmYBIpdManage : frmMDI_Child_Base
+    {
+        public frmYBIpdManage()
+        {
+            InitializeComponent();
+        }
+
+        public override void CreateController()
+        {
+            objController = new clsCtl_IpdManage();
+            objController.Set_GUI_Apperance(this);
+        }
+    }
+}

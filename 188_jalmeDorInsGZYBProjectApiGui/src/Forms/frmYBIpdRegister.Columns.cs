@@ -1,0 +1,12 @@
+// frmYBIpdRegister 各表格的列: 按控制器按名所用的列写出.
+using System.Windows.Forms;
+
+namespace jalmeDor.Ins.GZYBProjectApi.Gui
+{
+    partial class frmYBIpdRegister
+    {
+        private void m_mthAddColumns()
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace jalmeDor.Ins.SYNEVAN.Gui
+{
+    partial class frmItemInfo
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.ClientSize = new System.Drawing.Size(1000, 650);
+            m_mthAddControls();
+            m_mthAddColumns();
+            m_mthAddEvents();
+            this.Text = "项目信息";
+            this.ResumeLayout(false);
+        }
+    }
+}
