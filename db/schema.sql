@@ -3670,3 +3670,181 @@ create table if not exists t_ins_gwj_charge (
     createdate_dat   timestamp(0),
     primary key (invoiceno_vchr, hjalririaid_chr)
 );
+
+set search_path = public, oracle, pg_catalog;
+-- 三测表(体温单) middle tier svc/Pub.TempCharTool.Svc: tables the chart design, patients' chart records and events use
+create sequence if not exists seq_tempchar;
+
+-- 三测表主表及分页 (parentid_chr 为首页ID, pagemark_int 页号; savexml 为表格 XML 的 UTF-16 字节)
+create table if not exists t_tempchar_mainform (
+    tempcharmainformid_chr    varchar(20) not null,
+    hjalririaid_chr           varchar(10) not null,
+    tempcharname_chr          varchar(100),
+    columncount_int           numeric(6),
+    rowcount_int              numeric(6),
+    defaultheight_int         numeric(6),
+    defaultwidth_int          numeric(6),
+    drawstartcell_chr         varchar(20),
+    onebcellid_chr            varchar(20),
+    parentid_chr              varchar(20),
+    pagemark_int              numeric(4) default 0,
+    addthingsfuction_int      numeric(2) default 0,
+    openfastdownfunction_int  numeric(2) default 0,
+    isthingslandscape         numeric(1) default 0,
+    savexml                   bytea,
+    status_int                numeric(1) default 0,
+    create_dat                timestamp(0),
+    operatorid_chr            varchar(10),
+    modify_dat                timestamp(0),
+    delemp_chr                varchar(10),
+    del_dat                   timestamp(0),
+    primary key (tempcharmainformid_chr, hjalririaid_chr)
+);
+
+-- 大格子设置
+create table if not exists t_tempchar_bcell (
+    onebcellid_chr      varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    rowspan_int         numeric(6),
+    columnsspan_int     numeric(6),
+    containrows_int     numeric(6),
+    containcolumns_int  numeric(6),
+    operatorid_chr      varchar(10),
+    modify_dat          timestamp(0),
+    primary key (onebcellid_chr, hjalririaid_chr)
+);
+
+-- 刻度(纵坐标)及其灯设置
+create table if not exists t_tempchar_scale (
+    scaleid_chr             varchar(20) not null,
+    tempcharmainformid_chr  varchar(20) not null,
+    hjalririaid_chr         varchar(10) not null,
+    sort_int                numeric(4),
+    scalename_chr           varchar(100),
+    scaletype_int           numeric(4),
+    scalevalue_flt          numeric,
+    scalestart_flt          numeric,
+    marktype_int            numeric(4),
+    linecolor_chr           varchar(50),
+    lampscale               varchar(50),
+    lampcontent             varchar(200),
+    lampdrawmark            numeric(4) default 0,
+    operatorid_chr          varchar(10),
+    modify_dat              timestamp(0),
+    primary key (scaleid_chr, hjalririaid_chr)
+);
+
+-- 时间格子
+create table if not exists t_tempchar_timecell (
+    timecellid_chr          varchar(20) not null,
+    tempcharmainformid_chr  varchar(20) not null,
+    hjalririaid_chr         varchar(10) not null,
+    columnsindex_int        numeric(6),
+    rowsindex_int           numeric(6),
+    timecelltype_int        numeric(4),
+    operatorid_chr          varchar(10),
+    modify_dat              timestamp(0),
+    primary key (timecellid_chr, hjalririaid_chr)
+);
+
+-- 时间点(表单的; registerid_chr/record_dat 有值时为某病人某天的)
+create table if not exists t_tempchar_timeconfig (
+    timeconfigid_chr        varchar(20) not null,
+    tempcharmainformid_chr  varchar(20) not null,
+    hjalririaid_chr         varchar(10) not null,
+    serialnumber_int        numeric(4) not null,
+    timehour_chr            varchar(10),
+    record_dat              timestamp(0),
+    registerid_chr          varchar(20),
+    operatorid_chr          varchar(10),
+    modify_dat              timestamp(0)
+);
+create index if not exists idx_tempchar_timeconfig on t_tempchar_timeconfig (tempcharmainformid_chr, hjalririaid_chr);
+
+-- 单元格绑定(病人信息显示)
+create table if not exists t_tempchar_bindingset (
+    tempcharmainformid_chr  varchar(20) not null,
+    hjalririaid_chr         varchar(10) not null,
+    row_int                 numeric(6) not null,
+    column_int              numeric(6) not null,
+    index_int               numeric(4) not null,
+    firstdisplay_chr        varchar(200),
+    seconddisplaytype_int   numeric(4),
+    primary key (tempcharmainformid_chr, hjalririaid_chr, row_int, column_int, index_int)
+);
+
+-- 本院默认三测表
+create table if not exists t_tempchar_defaultform (
+    hjalririaid_chr         varchar(10) not null primary key,
+    tempcharmainformid_chr  varchar(20),
+    tempcharname_chr        varchar(100)
+);
+
+-- 病人体温单记录(住院登记 + 表单)
+create table if not exists t_tempchar_patient (
+    tempcharpatientrecordid_chr  varchar(20) not null,
+    hjalririaid_chr              varchar(10) not null,
+    registerid_chr               varchar(20),
+    tempcharmainformid_chr       varchar(20),
+    create_dat                   timestamp(0),
+    primary key (tempcharpatientrecordid_chr, hjalririaid_chr)
+);
+
+-- 病人每天的三测数据 (datas_xml: OneDayData 的 XML)
+create table if not exists t_tempchar_dayrecord (
+    tempcharpatientrecordid_chr  varchar(20) not null,
+    hjalririaid_chr              varchar(10) not null,
+    record_dat                   timestamp(0) not null,
+    datas_xml                    text,
+    operatorid_chr               varchar(10),
+    modify_dat                   timestamp(0),
+    primary key (tempcharpatientrecordid_chr, hjalririaid_chr, record_dat)
+);
+
+-- 病人事件(入院、手术...)
+create table if not exists t_tempchar_things (
+    id_vchr                      varchar(20) not null,
+    hjalririaid_chr              varchar(10) not null,
+    tempcharmainformid_chr       varchar(20),
+    tempcharpatientrecordid_chr  varchar(20),
+    startdate_dat                timestamp(0),
+    enddate_dat                  timestamp(0),
+    type_vchr                    varchar(50),
+    content_vchr                 varchar(500),
+    empid_chr                    varchar(10),
+    modify_dat                   timestamp(0),
+    status_int                   numeric(1) default 0,
+    primary key (id_vchr, hjalririaid_chr)
+);
+
+-- 事件类型(按配置集, 如 三测)
+create table if not exists t_tempchar_status (
+    configset_vchr   varchar(50) not null,
+    hjalririaid_chr  varchar(10) not null,
+    name             varchar(50) not null,
+    showtype         numeric(4) default 0,
+    sort_int         numeric(4),
+    primary key (configset_vchr, hjalririaid_chr, name)
+);
+
+-- 病人每天的生命体征概况 (items_xml: 该天 Items 的 XML)
+create table if not exists t_tempchar_publicdata (
+    registerid_chr          varchar(20) not null,
+    tempcharmainformid_chr  varchar(20) not null,
+    formname_vchr           varchar(100),
+    record_dat              timestamp(0) not null,
+    hjalririaid_chr         varchar(10) not null,
+    items_xml               text,
+    modify_dat              timestamp(0),
+    primary key (registerid_chr, tempcharmainformid_chr, record_dat, hjalririaid_chr)
+);
+
+-- 住院登记: 三测表的病区病人查询用到的列 (as the Ipd code names them)
+alter table t_opr_bih_register add column if not exists hjalririaid_chr varchar(10);
+alter table t_opr_bih_register add column if not exists deptid_chr varchar(10);
+alter table t_opr_bih_register add column if not exists areaid_chr varchar(10);
+alter table t_opr_bih_register add column if not exists bedid_chr varchar(10);
+alter table t_opr_bih_register add column if not exists pstatus_int numeric(2);
+alter table t_opr_bih_register add column if not exists diagnose_vchr varchar(500);
+alter table t_opr_bih_register add column if not exists mzdiagnose_vchr varchar(500);
+alter table t_opr_bih_register add column if not exists outdiagnose_vchr varchar(500);

@@ -1107,3 +1107,20 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1967', '0000001'), ('0000001', '1968', '0000001'), ('0000001', '1969', '0000001')
 on conflict do nothing;
+
+-- menu: 电子病历: 三测表、三测批量录入、三测录入 (336 Pub.TempCharTool.Gui; middle tier svc/Pub.TempCharTool.Svc); 1560 already kept
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1561', '0000001', '三测表', 'Pub.TempCharTool.Gui.dll', 'jalmeDor.Pub.TempCharTool.Gui.DataMethod', 'OpenGrid', 0, 0, 0, 61, 1, '1500', 0, '选择三测表后录入与查看体温单'),
+    ('1562', '0000001', '三测批量录入', 'Pub.TempCharTool.Gui.dll', 'jalmeDor.Pub.TempCharTool.Gui.frmRecordInfoByManyPatient', 'Show', 0, 0, 1, 62, 1, '1500', 0, '按病区录入多个病人的三测数据'),
+    ('1563', '0000001', '三测录入', 'Pub.TempCharTool.Gui.dll', 'jalmeDor.Pub.TempCharTool.Gui.frmInputPatientInfoWithoutDisplay', 'Show', 0, 0, 1, 63, 1, '1500', 0, '录入单个病人当天的三测数据')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1561', '0000001'),
+    ('0000001', '1562', '0000001'),
+    ('0000001', '1563', '0000001')
+on conflict do nothing;

@@ -97,7 +97,11 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             Columns[0].Width = 110;
             m_mthPut(0, 0, new SourceGrid.Cells.Header("时间"), c_intRowUnit, 1);
             for (int j = 0; j < cols; j++)
-                m_mthPut(0, j + 1, new SourceGrid.Cells.Header(j < m_lstManyScale.Count ? m_lstManyScale[j].ScaleName : ""), c_intRowUnit, 1);
+            {
+                // 标题只占第 0 行; 其下 1..c_intRowUnit-1 行为不可编辑的录入格, 调用方按 [row>=1, col>=1] 遍历时都取到 EditCell
+                m_mthPut(0, j + 1, new SourceGrid.Cells.Header(j < m_lstManyScale.Count ? m_lstManyScale[j].ScaleName : ""), 1, 1);
+                m_mthPut(1, j + 1, m_objNewEditCell(false), c_intRowUnit - 1, 1);
+            }
             for (int i = 1; i <= m_lstTimeCount.Count; i++)
             {
                 m_mthPut(i * c_intRowUnit, 0, new SourceGrid.Cells.Header(m_lstTimeCount[i - 1].ToString() + "时"), c_intRowUnit, 1);
