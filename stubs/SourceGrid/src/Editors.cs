@@ -56,6 +56,8 @@ namespace SourceGrid.Cells.Editors
                 return m_objControl;
             }
         }
+        /// <summary>The editor control if it has been created, else null.</summary>
+        public Control mControl { get { return m_objControl; } }
         public bool IsEditing { get { return m_blnEditing; } }
         public CellContext EditCellContext { get { return m_ctxEditing; } }
 
@@ -83,7 +85,8 @@ namespace SourceGrid.Cells.Editors
         public RichTextBox() : base(typeof(DevAge.Windows.Forms.RichText)) { }
         public RichTextBox(GridVirtual grid) : this() { m_objGrid = grid; }
 
-        public DevAge.Windows.Forms.DevAgeRichTextBox Control_RichTextBox { get { return (DevAge.Windows.Forms.DevAgeRichTextBox)Control; } }
+        public new DevAge.Windows.Forms.DevAgeRichTextBox Control { get { return (DevAge.Windows.Forms.DevAgeRichTextBox)base.Control; } }
+        public DevAge.Windows.Forms.DevAgeRichTextBox Control_RichTextBox { get { return (DevAge.Windows.Forms.DevAgeRichTextBox)base.Control; } }
 
         protected override Control CreateControl()
         {

@@ -67,6 +67,8 @@ namespace SourceGrid
         public int RowsCount { get { return m_objRows.Count; } set { m_objRows.SetCount(value); } }
         public int ColumnsCount { get { return m_objColumns.Count; } set { m_objColumns.SetCount(value); } }
         public int FixedRows { get; set; }
+        /// <summary>The fixed rows that exist (no more than the rows there are).</summary>
+        public int ActualFixedRows { get { return Math.Min(FixedRows, RowsCount); } }
         public int FixedColumns { get; set; }
 
         public GridSelectionMode SelectionMode
