@@ -3848,3 +3848,15 @@ alter table t_opr_bih_register add column if not exists pstatus_int numeric(2);
 alter table t_opr_bih_register add column if not exists diagnose_vchr varchar(500);
 alter table t_opr_bih_register add column if not exists mzdiagnose_vchr varchar(500);
 alter table t_opr_bih_register add column if not exists outdiagnose_vchr varchar(500);
+
+set search_path = public, oracle, pg_catalog;
+-- 316 Pacs.Opr.Doctor.Gui: columns the doctor workstation's record query (317 clsSvc_PacsQuery.m_lngGetPacsRptRecord / ...ByOrderID) reads
+alter table t_opr_pacs_booking_order add column if not exists imageprinted_int numeric(1);
+alter table imagereport add column if not exists patientid varchar(20), add column if not exists patientname varchar(50),
+    add column if not exists examinedate timestamp, add column if not exists order_no_chr varchar(30),
+    add column if not exists order_id_chr varchar(20), add column if not exists isprinted_int numeric(1);
+-- 312 clsPACS_PbulicQuerySvc.m_lngGetAllCheckPart (部位列表 of the workstation's load) reads typeid and wbcode_vchr
+alter table ar_apply_partlist add column if not exists typeid numeric(10), add column if not exists wbcode_vchr varchar(50);
+
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_his_checkrequisition (admissiondiagnosis_vchr varchar, casesummary_vchr varchar, createdate_dat timestamp, createuserid varchar, deactiveddate timestamp, deactivedoperatorid varchar, historyresult_vchr varchar, orderid_chr varchar, physexam_vchr varchar, recorddate_dat timestamp, registerid_chr varchar, status numeric, studyrequestmemo_vchr varchar);

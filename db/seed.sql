@@ -1124,3 +1124,25 @@ values
     ('0000001', '1562', '0000001'),
     ('0000001', '1563', '0000001')
 on conflict do nothing;
+
+-- menu: 公共: 自定义表单设计器 (331 Pub.CustomForm.Gui)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1565', '0000001', '自定义表单设计', 'Pub.CustomForm.Gui.dll', 'jalmeDor.Pub.CustomForm.Gui.frmUserDefinedEditor', 'Show', 0, 0, 1, 65, 1, '1500', 0, '自定义表单设计器')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1565', '0000001')
+on conflict do nothing;
+
+-- menu: 影像 / 影像诊断工作站 (316 Pacs.Opr.Doctor.Gui; 044 frmNavegate maps this class to its 影像报告 buttons, 050 opens it by name)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2335', '0000001', '影像诊断工作站', 'Pacs.Opr.Doctor.Gui.dll', 'jalmeDor.Pacs.Opr.Doctor.Gui.frmPacsWSLeftScreen', 'Show', 0, 0, 1, 35, 1, '2300', 0, 'PACS医生工作站: 检查列表、影像序列、报告录入/审核/打印')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2335', '0000001') on conflict do nothing;

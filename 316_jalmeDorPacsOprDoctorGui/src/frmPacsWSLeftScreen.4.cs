@@ -44,9 +44,9 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // swallowed, so a failed cut leaves the text unchanged.
             try
             {
-                if (this.ActiveControl is ctlRichTextBox)
+                if (this.ActiveControl is jalmeDor.Base.Control.ctlRichTextBox)
                 {
-                    ((ctlRichTextBox)this.ActiveControl).Cut();
+                    ((jalmeDor.Base.Control.ctlRichTextBox)this.ActiveControl).Cut();
                 }
             }
             catch{ }
@@ -59,9 +59,9 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // Same rule as cut: a paste that fails or has no rich text target does nothing.
             try
             {
-                if (this.ActiveControl is ctlRichTextBox)
+                if (this.ActiveControl is jalmeDor.Base.Control.ctlRichTextBox)
                 {
-                  ((ctlRichTextBox)this.ActiveControl).Paste();
+                  ((jalmeDor.Base.Control.ctlRichTextBox)this.ActiveControl).Paste();
                 }
             }
             catch { }
@@ -73,9 +73,9 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         {
             try
             {
-                if (this.ActiveControl is ctlRichTextBox)
+                if (this.ActiveControl is jalmeDor.Base.Control.ctlRichTextBox)
                 {
-                   ((ctlRichTextBox)this.ActiveControl).m_mthSetSelectionScript(0);
+                   ((jalmeDor.Base.Control.ctlRichTextBox)this.ActiveControl).m_mthSetSelectionScript(0);
                 }
             }
             catch { }
@@ -92,9 +92,9 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         {
             try
             {
-                if (this.ActiveControl is ctlRichTextBox)
+                if (this.ActiveControl is jalmeDor.Base.Control.ctlRichTextBox)
                 {
-                    ((ctlRichTextBox)this.ActiveControl).m_mthSetSelectionScript(1);
+                    ((jalmeDor.Base.Control.ctlRichTextBox)this.ActiveControl).m_mthSetSelectionScript(1);
                 }
             }
             catch { }

@@ -347,10 +347,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             }
             else
             {
-                ProgressBar.Show("提示", "无新归档数据，不需重新加载");
+                jalmeDor.Opd.Base.Gui.ProgressBar.Show("提示", "无新归档数据，不需重新加载");
                 // Keeps the notice up for 2 seconds. The UI thread is blocked during that time.
                 Thread.Sleep(2000);
-                ProgressBar.Hide();
+                jalmeDor.Opd.Base.Gui.ProgressBar.Hide();
             }
         }
 

@@ -2227,6 +2227,15 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
 
 
 
+        /// <summary>
+        /// 按院区的检查部位(316 诊断工作站以此形式调用): 交给 312 clsPACS_PbulicQuerySvc
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllCheckPart(String p_strApplyTypeID, out DataTable p_dtbCheckPart, string p_strHjalririaID)
+        {
+            return new jalmeDor.Pacs.Base.Common.clsPACS_PbulicQuerySvc().m_lngGetAllCheckPart(p_strApplyTypeID, out p_dtbCheckPart, p_strHjalririaID);
+        }
+
         [AutoComplete]
         public long m_lngGetAllCheckPart(String p_strApplyTypeID, out DataTable p_dtbCheckPart)
         {

@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 
 namespace jalmeDor.Pub.CustomForm.Gui
 {
-    public class ctlPainter : ctlPaintContainer, infPublicFuntion
+    public partial class ctlPainter : ctlPaintContainer, infPublicFuntion
     {
 
         /// <summary>

@@ -29,5 +29,6 @@ namespace jalmeDor.Pub.CustomForm.Gui
  public interface Inf_clsTempCharSvc
  {
   long m_lngGetAreaByEmp(string p_strHjalririaID,System.Security.Principal.IPrincipal p_objPrincipal,string p_strEmpID,bool p_blnJustInPatient,out DataTable p_dtbValue);
+  long m_lngGetTempCharDataByPatientSequence(string p_strPatientSequence,out DataTable p_TempCharData,string p_strHjalririaID);
  }
 }

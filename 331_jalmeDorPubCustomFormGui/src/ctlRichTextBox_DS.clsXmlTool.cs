@@ -6,27 +6,12 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Resources;
 using System.Xml;
-using Base.ValueObject;
 using com.obsania.Utility;
 using jalmeDor;
-using s=jalmeDor.INFORMATION;
-using com.obsania.jalmeDor.Template.Gui;
-using com.obsania.jalmeDor.Template;
-using com.obsania.jalmeDor.FindItemForm.Gui;
-using com.obsania.GUI_Model;
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.jalmeDor.Comm;
-using com.obsania.Emr.ValueObject;
-using com.obsania.jalmeDor.IWcf;
-using com.obsania.jalmeDor.Emr.Signature.Gui;
-using com.obsania.jalmeDor.PrintPreview;
-using com.obsania.Emr.ExternalDataProvider;
-using com.obsania.Emr.Control;
-using com.obsania.Emr.EmrOperation;
 
 namespace jalmeDor.Pub.CustomForm.Gui
 {
-    public partial class ctlRichTextBox_DS : System.Windows.Forms.RichTextBox, infPublicFuntion
+    public partial class ctlRichTextBox_DS : jalmeDor.Base.Control.ctlRichTextBox, infPublicFuntion
     {
         /// <summary>
         /// 将xml转换为标记模板

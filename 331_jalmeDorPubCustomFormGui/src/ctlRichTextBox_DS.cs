@@ -12,7 +12,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
     /// <summary>
     /// 病历本地片段元素编辑
     /// </summary>
-    public partial class ctlRichTextBox_DS : RichTextBox, infPublicFuntion
+    public partial class ctlRichTextBox_DS : jalmeDor.Base.Control.ctlRichTextBox, infPublicFuntion
     {
         protected override void OnClick(EventArgs e)
         {

@@ -86,7 +86,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         public int getHeight()
         {
             int height = 0;
-            foreach (RowInfo row in this.Rows)
+            foreach (SourceGrid.RowInfo row in this.Rows)
             {
                 height = height + row.Height;
             }
@@ -100,7 +100,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         public int getWidth()
         {
             int width = 0;
-            foreach (ColumnInfo col in this.Columns)
+            foreach (SourceGrid.ColumnInfo col in this.Columns)
             {
                 width = width + col.Width;
             }

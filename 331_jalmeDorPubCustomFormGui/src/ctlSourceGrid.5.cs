@@ -6,17 +6,11 @@ using System.Drawing;
 using jalmeDor;
 using DevAge.Windows.Forms;
 using SourceGrid.Cells.Controllers;
-using jin.ADT;
-using Emr.ValueObject;
-using Base.ValueObject;
-using Base.ValueObject.Defined;
 using System.IO;
 using System.Xml.Serialization;
 using SourceGrid.Cells;
 using DevAge.Drawing;
 using SourceGrid.Cells.Views;
-using DevAge.ComponentModel.Validator;
-using SourceGrid.Conditions;
 
 
 namespace jalmeDor.Pub.CustomForm.Gui

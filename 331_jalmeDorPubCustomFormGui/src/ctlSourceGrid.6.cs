@@ -24,7 +24,14 @@ namespace jalmeDor.Pub.CustomForm.Gui
             public List<RowInfo> Rows = new List<RowInfo>();
             public List<ColumnInfo> Columns = new List<ColumnInfo>();
             public List<CellCancel> CellCollection = new List<CellCancel>();
-         
+            /// <summary>
+            /// Status 的取值(见 CancelGrid): 添加行的步骤撤销时删去所加的行, 粘贴(及合并、拆分)的步骤撤销时换回所存的单元格
+            /// </summary>
+            public static class ActionDefine
+            {
+                public const int 添加 = 1;
+                public const int 粘贴 = 5;
+            }
         }
 
         public class RowInfo

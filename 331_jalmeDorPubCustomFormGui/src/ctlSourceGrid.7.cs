@@ -14,15 +14,10 @@ using DevAge.Windows.Forms;
 
 using jalmeDor;
 
-using Emr.ValueObject;
-using jalmeDor.Base.MacSeting.VO;
-using jalmeDor.Pub.Template.VO;
 
 using SourceGrid;
 using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
-using jalmeDor.Pub.PrivilegeManage.VO;
-using jalmeDor.Pub.Template.BLL;
 
 
 using RichTextBox = System.Windows.Forms.RichTextBox;
@@ -717,6 +712,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             [Serializable]
             public enum CellType
             {
+                空 = 0,
                 OnlyRead = 1,
                 ReadAndWrite = 2,
                 Item = 3,

@@ -10,7 +10,6 @@ using SourceGrid.Cells.Virtual;
 using SourceGrid.Cells.Views;
 using System.Collections.Generic;
 using System.Text;
-using jalmeDor.Pub.CustomForm.Gui.forBaseOperation;
 using System.Runtime.InteropServices;
 
 

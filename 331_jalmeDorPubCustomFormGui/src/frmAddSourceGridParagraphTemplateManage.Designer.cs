@@ -1,4 +1,3 @@
-using jalmeDor.Pub.Control;
 using jalmeDor.Emr.Control;
 
 namespace jalmeDor.Pub.CustomForm.Gui

@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Pub.Control;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.Emr.Control;
 using jalmeDor.Emr.Base.Gui;
-using Cell = SourceGrid.Cell;
 
 
 namespace jalmeDor.Pub.CustomForm.Gui
@@ -163,13 +161,13 @@ namespace jalmeDor.Pub.CustomForm.Gui
         private DataTable m_mthLoadDeptData()
         {
             long lngRes = 0;
-            jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2 obj = null;
+            Inf_clsDefaultValueService2 obj = null;
             // Starts as an empty table. If the service call throws before the out parameter is
             // assigned, the caller gets zero rows and clears the combo box text.
             DataTable dtbDept = new DataTable();
             try
             {
-                obj = clsServiceProxyFactory.Create<jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2>();
+                obj = clsServiceProxyFactory.Create<Inf_clsDefaultValueService2>();
                 lngRes = obj.m_lngGetComboboxlateSG(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR, out dtbDept);
             }
             catch (Exception objEx)
@@ -197,11 +195,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
         private DataTable m_mthLoadTemplateData()
         {
             long lngRes = 0;
-            jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2 obj = null;
+            Inf_clsDefaultValueService2 obj = null;
             DataTable dtbTemplate = new DataTable();
             try
             {
-                obj = clsServiceProxyFactory.Create<jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2>();
+                obj = clsServiceProxyFactory.Create<Inf_clsDefaultValueService2>();
                 lngRes = obj.m_lngGetParagraphManageSG(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,m_strClsFormname, out dtbTemplate);
             }
             catch (Exception objEx)
@@ -233,13 +231,13 @@ namespace jalmeDor.Pub.CustomForm.Gui
         public void AddparagraphManage()
         {
             long lngRes = 0;
-            jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2 obj = null;
+            Inf_clsDefaultValueService2 obj = null;
 
             try
             {
                 if ((m_strClsFormname !="")&&(m_strClsFormname !=null))
                 {
-                    obj = clsServiceProxyFactory.Create<jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2>();
+                    obj = clsServiceProxyFactory.Create<Inf_clsDefaultValueService2>();
                     lngRes = obj.m_lngAddParagraphTemplateSG(m_strParagraphId, m_strDept, m_strClsFormname, m_strContent, m_strCreator, m_strDescription, m_strHjalririaid);
 
                 }
@@ -273,13 +271,13 @@ namespace jalmeDor.Pub.CustomForm.Gui
         public void UpdateparagraphManage()
         {
             long lngRes = 0;
-            jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2 obj = null;
+            Inf_clsDefaultValueService2 obj = null;
            
             try
             {
                 if ((m_strClsFormname != "") && (m_strClsFormname != null))
                 {
-                    obj = clsServiceProxyFactory.Create<jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2>();
+                    obj = clsServiceProxyFactory.Create<Inf_clsDefaultValueService2>();
                     // The argument order differs from m_lngAddParagraphTemplateSG, so keep each
                     // value in its own slot when editing this call.
                     lngRes = obj.m_lngUpdateParagraphTemplateSG(m_strIDVchr, m_strCreator, m_strDept, m_strContent, m_strDescription,m_strParagraphId,m_strClsFormname,m_strHjalririaid);
@@ -376,10 +374,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
         {
             DataTable dataTable = new DataTable();
             long lngRes = 0;
-            jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2 obj = null;
+            Inf_clsDefaultValueService2 obj = null;
             try
             {
-                obj = clsServiceProxyFactory.Create<jalmeDor.Base.Global.Data.Inf_clsDefaultValueService2>();
+                obj = clsServiceProxyFactory.Create<Inf_clsDefaultValueService2>();
                 // Same service call and arguments as m_mthLoadDeptData.
                 lngRes = obj.m_lngGetComboboxlateSG(
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR, out dataTable);

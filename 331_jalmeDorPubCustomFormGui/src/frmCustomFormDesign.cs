@@ -1,5 +1,6 @@
 #region 名字空间
 using System;
+using jalmeDor.Properties;
 using System.Drawing;
 using System.Collections;
 using System.ComponentModel;

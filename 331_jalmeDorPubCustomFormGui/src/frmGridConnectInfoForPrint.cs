@@ -8,7 +8,6 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Template.BLL;
 using jalmeDor.Pub.Template;
 using System.Xml;
 using SourceGrid.Cells.Editors;

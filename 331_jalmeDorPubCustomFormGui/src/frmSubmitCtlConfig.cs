@@ -7,7 +7,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.CustomForm.Set;
 namespace jalmeDor.Pub.CustomForm.Gui
 {
 	/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using jalmeDor.Properties;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -8,11 +9,7 @@ using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.EmrEditor.Core;
-using jalmeDor.Pub.CustomForm.Set;
-using jalmeDor.Pub.ValueObject;
 using jalmeDor.Pub.Template.Gui;
-using SCBizLogicLayer1;
-using Emr.ValueObject;
 
 namespace jalmeDor.Pub.CustomForm.Gui
 {

@@ -1,4 +1,5 @@
 using System;
+using jalmeDor.Properties;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -650,7 +651,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             cutCopyObj.selectColumns = 1;
             cutCopyObj.SelectRows = 1;
             cutCopyObj.startCell = SelectGrid[SelectGrid.RowsCount - 1, 0] as ctlSourceGrid.REsizableCell;
-            int tempSize = (cutCopyObj.startCell as SourceGrid.Cells.Cell).CellHeight;
+            int tempSize = (cutCopyObj.startCell as ctlSourceGrid.REsizableCell).CellHeight;
             PositionCollection pasteAtCell = new PositionCollection();
             pasteAtCell.Add(new Position(SelectGrid.RowsCount - 1, 0));
             CopyRows(cutCopyObj, pasteAtCell);

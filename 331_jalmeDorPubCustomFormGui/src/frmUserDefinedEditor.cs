@@ -10,32 +10,10 @@ using System.ComponentModel.Design;
 using jalmeDor;
 using jalmeDor.Base.Gui;
 using com.obsania.Utility;
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.Utility.UndoRedo;
 using com.obsania.jalmeDor.ValueObject;
-using com.obsania.jalmeDor.ToolLib;
-using com.obsania.GUI_PrintPreview;
-using com.obsania.jalmeDor.Service;
-using CL = com.obsania.jalmeDor.ValueObject.CL;
-using sCtlDrawEllipse;
 using jalmeDor.EmrEditor.Core;
 
-using Udm_EditorCtl_ControlDllInterFace;
-using jalmeDorEditor3.Template.DataMapping;
-using sCtlDrawLine;
-using sCtlDrawRectangle;
-using sCtlDrawGroupBox;
-using self_elementPlugInDll;
-using sCtlDrawPointer;
-using Emr.EPRTemplate;
-using Base.Global.Data;
-using Pub.Template.Gui;
-using Jalmedor.Editor;
-using sCtlDrawRadio;
-using sCtlDrawTreeview;
-using Photo;
 using SourceGrid;
-using jalmeDor.Emr.Service;
 
 
 

@@ -7,6 +7,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Login;
 
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Emr.AssistantTool.Gui.Interface;
 
 using jalmeDor.Emr.Control.Share;
 

@@ -8,6 +8,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Base.Login;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Emr.AssistantTool.Gui.Interface;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.Doctor.Svc;
 using jalmeDor.Pub.DictionaryTool.Gui;
