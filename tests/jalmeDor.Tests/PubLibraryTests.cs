@@ -55,5 +55,15 @@ namespace jalmeDor.Tests
             Assert.False(objResult.IsSuccess);
             Assert.Equal("没有该类型的读卡器，请检查相关配置", objResult.ErrorMessage);
         }
+
+        [Fact]
+        public void TemperatureChartHourFallsIntoTheFirstSlotNotBelowIt()
+        {
+            // The chart marks an event in the time slot of its hour: the first slot not below it, the last slot for later hours.
+            System.Collections.Generic.List<int> lstSlots = new System.Collections.Generic.List<int> { 2, 6, 10, 14, 18, 22 };
+            Assert.Equal(2, jalmeDor.Pub.TempCharTool.Gui.DataMethod.GetPositionIndex(lstSlots, 10));
+            Assert.Equal(3, jalmeDor.Pub.TempCharTool.Gui.DataMethod.GetPositionIndex(lstSlots, 11));
+            Assert.Equal(5, jalmeDor.Pub.TempCharTool.Gui.DataMethod.GetPositionIndex(lstSlots, 23));
+        }
     }
 }
