@@ -3860,3 +3860,10 @@ alter table ar_apply_partlist add column if not exists typeid numeric(10), add c
 
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_his_checkrequisition (admissiondiagnosis_vchr varchar, casesummary_vchr varchar, createdate_dat timestamp, createuserid varchar, deactiveddate timestamp, deactivedoperatorid varchar, historyresult_vchr varchar, orderid_chr varchar, physexam_vchr varchar, recorddate_dat timestamp, registerid_chr varchar, status numeric, studyrequestmemo_vchr varchar);
+
+set search_path = public, oracle, pg_catalog;
+-- 178 Ins.VELVOLIX (东莞医保) middle tier svc/Ins.VELVOLIX.Svc
+create table if not exists public.t_ins_dgcs_dic (dictype_vchr varchar(20), code_vchr varchar(50), name_vchr varchar(200), pycode_vchr varchar(50),
+    jsyblb_vchr varchar(10), yjsyblb_vchr varchar(10), zsjsyblb_vchr varchar(10), hjalririaid_chr varchar(20));
+create table if not exists public.t_ins_dgcs_zycydj (registerid_chr varchar(20), jzjlh_vchr varchar(50), gmsfhm_vchr varchar(30), shbzh_vchr varchar(30),
+    xm_vchr varchar(50), sylb_vchr varchar(10), ztjsbz_vchr varchar(10), hjalririaid_chr varchar(20));

@@ -1146,3 +1146,17 @@ values
     ('2335', '0000001', '影像诊断工作站', 'Pacs.Opr.Doctor.Gui.dll', 'jalmeDor.Pacs.Opr.Doctor.Gui.frmPacsWSLeftScreen', 'Show', 0, 0, 1, 35, 1, '2300', 0, 'PACS医生工作站: 检查列表、影像序列、报告录入/审核/打印')
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2335', '0000001') on conflict do nothing;
+
+-- menu: 医保接口: Ins.VELVOLIX.Gui (178, 东莞医保)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1934', '0000001', '东莞医保住院费用上传', 'Ins.VELVOLIX.Gui.dll', 'jalmeDor.Ins.VELVOLIX.frmYBCommSendWindow', 'Show', 0, 0, 1, 34, 1, '1900', 0, '东莞医保住院费用明细上传'),
+    ('1935', '0000001', '东莞医保信息查询', 'Ins.VELVOLIX.Gui.dll', 'jalmeDor.Ins.VELVOLIX.frmWHYBQuery', 'Show', 0, 0, 1, 35, 1, '1900', 0, '参保人/就诊/生育信息查询'),
+    ('1936', '0000001', '东莞医保病案首页上传', 'Ins.VELVOLIX.Gui.dll', 'jalmeDor.Ins.VELVOLIX.frmMedicalRecordFrontSheet', 'Show', 0, 0, 1, 36, 1, '1900', 0, '病案首页上传医保'),
+    ('1937', '0000001', '东莞医保病案首页(公共)', 'Ins.VELVOLIX.Gui.dll', 'jalmeDor.Ins.VELVOLIX.frmMedicalRecordFrontSheetPub', 'Show', 0, 0, 1, 37, 1, '1900', 0, '病案首页上传医保(公共)'),
+    ('1938', '0000001', '东莞医保病案字典对照', 'Ins.VELVOLIX.Gui.dll', 'jalmeDor.Ins.VELVOLIX.frmMedicalRecordDic', 'Show', 0, 0, 1, 38, 1, '1900', 0, '医保病案字典与病案首页元素对照')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1934', '0000001'), ('0000001', '1935', '0000001'), ('0000001', '1936', '0000001'),
+    ('0000001', '1937', '0000001'), ('0000001', '1938', '0000001')
+on conflict do nothing;

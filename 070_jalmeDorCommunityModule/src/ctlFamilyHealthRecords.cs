@@ -2043,7 +2043,7 @@ namespace jalmeDor.CommunityModule
 
             lngResult = myservice.m_lngGetAllergic(null,
                                              m_VOInhabitantRecord.m_strINHABITANTCODE_CHR,
-                                                    ref m_AllergicRecord);
+                                                    out m_AllergicRecord);
             if (lngResult <= 0)
             {
                 MessageBox.Show("获取居民过敏史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2051,13 +2051,13 @@ namespace jalmeDor.CommunityModule
             }
             lngResult = myservice.m_lngGetMemberDisease(null,
                                              m_VOInhabitantRecord.m_strINHABITANTCODE_CHR,
-                                                    ref m_MedicalHistory);
+                                                    out m_MedicalHistory);
             if (lngResult <= 0)
             {
                 MessageBox.Show("获取居民疾病史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            lngResult = myservice.m_lngGetWoundHistory(null, m_VOInhabitantRecord.m_strINHABITANTCODE_CHR, ref m_WoundHistory);
+            lngResult = myservice.m_lngGetWoundHistory(null, m_VOInhabitantRecord.m_strINHABITANTCODE_CHR, out m_WoundHistory);
             if (lngResult <= 0)
             {
                 MessageBox.Show("获取居民外伤史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2067,15 +2067,15 @@ namespace jalmeDor.CommunityModule
             {
                 lngResult = myservice.m_lngGetFamilyHistory(null,
                                                             m_VOInhabitantRecord.m_strPATIENTID_CHR,
-                                                           ref strModel);
+                                                           out strModel);
                 if (lngResult <= 0)
                 {
                     MessageBox.Show("获取居民家族史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 lngResult = myservice.m_lngGetOperationOrBloodHistory(m_VOInhabitantRecord.m_strPATIENTID_CHR,
-                                          ref m_OperationHistory,
-                                                ref m_BloodHistory);
+                                          out m_OperationHistory,
+                                                out m_BloodHistory);
                 if (lngResult <= 0)
                 {
                     MessageBox.Show("获取居民手术史、输血史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2086,7 +2086,7 @@ namespace jalmeDor.CommunityModule
             {
                 lngResult = myservice.m_lngGetOperationHistory(null,
                                                 m_VOInhabitantRecord.m_strINHABITANTCODE_CHR,
-                                                    ref m_OperationHistory);
+                                                    out m_OperationHistory);
                 if (lngResult <= 0)
                 {
                     MessageBox.Show("获取居民手术史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2095,7 +2095,7 @@ namespace jalmeDor.CommunityModule
 
                 lngResult = myservice.m_lngGetBloodHistory(null,
                                                 m_VOInhabitantRecord.m_strINHABITANTCODE_CHR,
-                                                     ref m_BloodHistory);
+                                                     out m_BloodHistory);
                 if (lngResult <= 0)
                 {
                     MessageBox.Show("获取居民输血史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2103,7 +2103,7 @@ namespace jalmeDor.CommunityModule
                 }
                 lngResult = myservice.m_lngGetFamilyDiseases(null,
                                                              m_VOInhabitantRecord.m_strINHABITANTCODE_CHR,
-                                                    ref cls_FamilyMedical_VOS);
+                                                    out cls_FamilyMedical_VOS);
                 if (lngResult <= 0)
                 {
                     MessageBox.Show("获取居民家族史失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -5,6 +5,7 @@ using jalmeDor.Base.Gui;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Ins.VELVOLIX
 {

@@ -1203,7 +1203,7 @@ namespace jalmeDor.Ins.VELVOLIX
                         objDgmzjsVo.XM, objDgmzjsVo.SHBZH, hLxid, "101", out listCbrinfo);
                     if (listCbrinfo != null && listCbrinfo.Count > 0)
                     {
-                        this.m_objViewer.lblGRZHYE.Text = listCbrinfo[0].GRZHYE;
+                        this.m_objViewer.lblGRZHYE.Text = listCbrinfo[0].PersonalAccountBalance;
                     }
                 }
                 // On failure, registration stays enabled so it can be retried. No message is shown

@@ -290,7 +290,7 @@ namespace jalmeDor.Ins.VELVOLIX
                 {
                     // Only the first returned record's balance is shown. The preview later parses
                     // this text as the personal-account balance.
-                    m_objViewer.lblGRZHYE.Text = lstCbrInfo[0].GRZHYE;
+                    m_objViewer.lblGRZHYE.Text = lstCbrInfo[0].PersonalAccountBalance;
                 }
             }
         }

@@ -5,6 +5,7 @@ using System.Data;
 using jalmeDor;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
+using ObjectGenerator = jalmeDor.Base.ObjectGenerator;
 using System.Windows.Forms;
 
 namespace jalmeDor.Ins.VELVOLIX
@@ -126,7 +127,7 @@ namespace jalmeDor.Ins.VELVOLIX
                 // The log entry is written first, then the message is shown with the exception
                 // attached.
                 new Pub.Utility.clsLogText().LogError(ex);
-                Pub.Utility.MessageBoxEx.Show(ex.Message, "系统提示", ex, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxEx.Show(ex.Message, "系统提示", ex, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 lngRes = -1;
             }
             finally

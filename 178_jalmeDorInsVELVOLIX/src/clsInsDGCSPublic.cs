@@ -15,6 +15,7 @@ using jalmeDor.Ins.ValueObject;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Pub.Utility;
+using clsPatient_VO = jalmeDor.Base.ValueObject.clsPatient_VO;
 
 namespace jalmeDor.Ins.VELVOLIX
 {
@@ -182,12 +183,12 @@ namespace jalmeDor.Ins.VELVOLIX
 				return -1;
 			frmYBChargeZY frm = new frmYBChargeZY();
 			frm.decTotal = objDgmzVariableVo.decTotal;
-			frm.strJslx = objDgmzVariableVo.strJslx;
+			frm.strJslx = objDgmzVariableVo.SettlementType;
 			frm.strInvNo = objDgmzVariableVo.strInvoiceNO;
 			frm.strEmpNo = objDgmzVariableVo.strEmpNo;
 			frm.strRegisterId = objDgmzVariableVo.strRegisterId;
-			frm.strJSQSRQ = objDgmzVariableVo.strJSQSRQ;
-			frm.strJSZZRQ = objDgmzVariableVo.strJSZZRQ;
+			frm.strJSQSRQ = objDgmzVariableVo.SettlementStartDate;
+			frm.strJSZZRQ = objDgmzVariableVo.SettlementEndDate;
 			if (frm.ShowDialog() == DialogResult.OK)
 			{
 				objDgybta.decTotal = frm.decTotal;
@@ -616,8 +617,8 @@ namespace jalmeDor.Ins.VELVOLIX
 					lngRes = clsYBPublic_cs.m_lngFun182001(objWHYBinfo, objDgextra, ref strDwmc, ref strxtjgdm);
 					if (lngRes > 0)
 					{
-						objReturn.XTJGDM = strxtjgdm;
-						objReturn.DWMC = strDwmc;
+						objReturn.SystemInstitutionCode = strxtjgdm;
+						objReturn.EmployerName = strDwmc;
 						// The code returned by 182001 is stored in both CBDTCQBM and XTJGDM before
 						// the register record is saved.
 						objWHYBinfo.CBDTCQBM = strxtjgdm;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Ins.VELVOLIX
 {

@@ -4,6 +4,7 @@ using System.Data;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ins.RENLERA.Gui.Controller;
 using jalmeDor.Pub.Utility;
+using jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Ins.VELVOLIX
 {

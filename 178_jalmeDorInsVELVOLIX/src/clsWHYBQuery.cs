@@ -2,14 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Ins.Base;
-using jalmeDor.Pub.DataBase;
-using jalmeDor.Base.DataBase;
 using System.Data.SqlClient;
-using jalmeDor.Utility;
 using System.Collections.Generic;
 
 namespace jalmeDor.Ins.VELVOLIX
@@ -102,12 +98,12 @@ namespace jalmeDor.Ins.VELVOLIX
                     foreach (clsPersonalInfo_VO objItem in lst_PersonalInfo)
                     {
                         dr_PersonalInfo = dt_PersonalInfo.NewRow();
-                        dr_PersonalInfo["医院编号"] = objItem.YYBH;
-                        dr_PersonalInfo["公民身份号码"] = objItem.GMSFHM;
-                        dr_PersonalInfo["社会保障卡号"] = objItem.ZKBH;
-                        dr_PersonalInfo["就诊记录号"] = objItem.JZJLH;
-                        dr_PersonalInfo["住院号"] = objItem.ZYH;
-                        dr_PersonalInfo["就诊类别"] = objItem.JZLB;
+                        dr_PersonalInfo["医院编号"] = objItem.HjalririaCode;
+                        dr_PersonalInfo["公民身份号码"] = objItem.IdCardNumber;
+                        dr_PersonalInfo["社会保障卡号"] = objItem.CardNumber;
+                        dr_PersonalInfo["就诊记录号"] = objItem.VisitRecordNumber;
+                        dr_PersonalInfo["住院号"] = objItem.AdmissionNumber;
+                        dr_PersonalInfo["就诊类别"] = objItem.VisitType;
                         // Each date has its own try block, so a bad admission date does not
                         // prevent the discharge date from being reformatted.
                         try
@@ -118,36 +114,36 @@ namespace jalmeDor.Ins.VELVOLIX
                             // never aborts the table. A null value does not throw;
                             // Convert.ToDateTime turns it into DateTime.MinValue, which shows as
                             // "00010101".
-                            dr_PersonalInfo["入院日期"] = Convert.ToDateTime(objItem.RYRQ).ToString("yyyyMMdd");
+                            dr_PersonalInfo["入院日期"] = Convert.ToDateTime(objItem.AdmissionDate).ToString("yyyyMMdd");
                         }
                         catch
                         {
-                            dr_PersonalInfo["入院日期"] = objItem.RYRQ;
+                            dr_PersonalInfo["入院日期"] = objItem.AdmissionDate;
                         }
-                        dr_PersonalInfo["入院主要诊断"] = objItem.RYZD;
-                        dr_PersonalInfo["入院次要诊断"] = objItem.RYZD1;
-                        dr_PersonalInfo["入院ICD10编码"] = objItem.RYZDGJDM;
+                        dr_PersonalInfo["入院主要诊断"] = objItem.AdmissionDiagnosis;
+                        dr_PersonalInfo["入院次要诊断"] = objItem.AdmissionDiagnosis1;
+                        dr_PersonalInfo["入院ICD10编码"] = objItem.AdmissionDiagnosisIcdCode;
                         try
                         {
-                            dr_PersonalInfo["出院日期"] = Convert.ToDateTime(objItem.CYRQ).ToString("yyyyMMdd");
+                            dr_PersonalInfo["出院日期"] = Convert.ToDateTime(objItem.DischargeDate).ToString("yyyyMMdd");
                         }
                         catch
                         {
-                            dr_PersonalInfo["出院日期"] = objItem.CYRQ;
+                            dr_PersonalInfo["出院日期"] = objItem.DischargeDate;
                         }
-                        dr_PersonalInfo["出院主要诊断"] = objItem.CYZD;
-                        dr_PersonalInfo["出院次要诊断"] = objItem.CYZD1;
-                        dr_PersonalInfo["出院ICD10编码"] = objItem.CYZDGJDM;
+                        dr_PersonalInfo["出院主要诊断"] = objItem.DischargeDiagnosis;
+                        dr_PersonalInfo["出院次要诊断"] = objItem.DischargeDiagnosis1;
+                        dr_PersonalInfo["出院ICD10编码"] = objItem.DischargeDiagnosisIcdCode;
                         // The leaving flag is mapped here by hand rather than through
                         // HelperTools.toConvertDic: 1, 2 and 9 become text and any other code is
                         // shown unchanged. This overwrites objItem.CYBZ, so the list no longer
                         // holds the raw code after this loop.
-                        if (objItem.CYBZ == "1") { objItem.CYBZ = "在院"; }
-                        else if (objItem.CYBZ == "2") { objItem.CYBZ = "出院"; }
-                        else if (objItem.CYBZ == "9") { objItem.CYBZ = "取消住院"; }
-                        dr_PersonalInfo["出院标志"] = objItem.CYBZ;
-                        dr_PersonalInfo["入院科室"] = objItem.BQDM;
-                        dr_PersonalInfo["出院科室"] = objItem.CYBQDM;
+                        if (objItem.DischargeFlag == "1") { objItem.DischargeFlag = "在院"; }
+                        else if (objItem.DischargeFlag == "2") { objItem.DischargeFlag = "出院"; }
+                        else if (objItem.DischargeFlag == "9") { objItem.DischargeFlag = "取消住院"; }
+                        dr_PersonalInfo["出院标志"] = objItem.DischargeFlag;
+                        dr_PersonalInfo["入院科室"] = objItem.WardCode;
+                        dr_PersonalInfo["出院科室"] = objItem.DischargeWardCode;
                         dt_PersonalInfo.Rows.Add(dr_PersonalInfo);
                     }
 
@@ -208,34 +204,34 @@ namespace jalmeDor.Ins.VELVOLIX
                     foreach (clsCBRInfo_VO objItem in lst_CBRInfo)
                     {
                         dr_CBRInfo = dt_CBRInfo.NewRow();
-                        dr_CBRInfo["公民身份号码"] = objItem.GMSFHM;
-                        dr_CBRInfo["社会保障卡号"] = objItem.ZKBH;
-                        dr_CBRInfo["医疗参保日期"] = objItem.ZYYILCBRQ;
-                        dr_CBRInfo["社保机构"] = objItem.XTJGDM;
-                        dr_CBRInfo["单位名称"] = objItem.DWMC;
-                        dr_CBRInfo["出生日期"] = objItem.CSRQ;
-                        dr_CBRInfo["姓名"] = objItem.XM;
+                        dr_CBRInfo["公民身份号码"] = objItem.IdCardNumber;
+                        dr_CBRInfo["社会保障卡号"] = objItem.CardNumber;
+                        dr_CBRInfo["医疗参保日期"] = objItem.HjalririaInsuredDate;
+                        dr_CBRInfo["社保机构"] = objItem.SystemInstitutionCode;
+                        dr_CBRInfo["单位名称"] = objItem.EmployerName;
+                        dr_CBRInfo["出生日期"] = objItem.BirthDate;
+                        dr_CBRInfo["姓名"] = objItem.Name;
                         // Coded fields are turned into display text through
                         // HelperTools.toConvertDic. The second argument names the code table, and
                         // the three insurance status columns share the "CBZT" table.
-                        dr_CBRInfo["性别"] = HelperTools.toConvertDic(objItem.XB, "XB");
-                        dr_CBRInfo["人员类别"] = HelperTools.toConvertDic(objItem.RYLB, "RYLB");
-                        dr_CBRInfo["职工类别"] = HelperTools.toConvertDic(objItem.ZGLB, "ZGLB");
-                        dr_CBRInfo["公务员类别"] = HelperTools.toConvertDic(objItem.GWYLB, "GWYLB");
-                        dr_CBRInfo["参保方式"] = HelperTools.toConvertDic(objItem.JBYILCBFS, "JBYILCBFS");
-                        dr_CBRInfo["基本医疗参保状态"] = HelperTools.toConvertDic(objItem.YBYLCBZT, "CBZT");
-                        dr_CBRInfo["生育参保状态"] = HelperTools.toConvertDic(objItem.BCYLCBZT, "CBZT");
-                        dr_CBRInfo["工伤参保状"] = HelperTools.toConvertDic(objItem.GSCBZT, "CBZT");
-                        dr_CBRInfo["年度医疗费用"] = objItem.NDYLFY;
-                        dr_CBRInfo["年度住院费用"] = objItem.NDZYFY;
-                        dr_CBRInfo["个人帐户余额"] = objItem.GRZHYE;
-                        dr_CBRInfo["年度住院次数"] = objItem.NDZYCS;
-                        dr_CBRInfo["特门可报金额"] = objItem.TMKBJE;
-                        dr_CBRInfo["特门已支付金额"] = objItem.TMYZFJE;
-                        dr_CBRInfo["职保重症享受标志"] = HelperTools.toConvertDic(objItem.ZBZZXSBZ, "XSBZ");
-                        dr_CBRInfo["职保重症病种代码"] = HelperTools.toConvertDic(objItem.ZBZZBZDM, "XSBZ");
-                        dr_CBRInfo["居保重症享受标志"] = HelperTools.toConvertDic(objItem.JBZZXSBZ, "XSBZ");
-                        dr_CBRInfo["居保重症病种代码"] = objItem.JBZZBZDM;
+                        dr_CBRInfo["性别"] = HelperTools.toConvertDic(objItem.Gender, "XB");
+                        dr_CBRInfo["人员类别"] = HelperTools.toConvertDic(objItem.AdmissionCategory, "RYLB");
+                        dr_CBRInfo["职工类别"] = HelperTools.toConvertDic(objItem.EmployeeCategory, "ZGLB");
+                        dr_CBRInfo["公务员类别"] = HelperTools.toConvertDic(objItem.OfficialCategory, "GWYLB");
+                        dr_CBRInfo["参保方式"] = HelperTools.toConvertDic(objItem.BasicMedicalInsuranceMode, "JBYILCBFS");
+                        dr_CBRInfo["基本医疗参保状态"] = HelperTools.toConvertDic(objItem.MedicalInsuranceStatus, "CBZT");
+                        dr_CBRInfo["生育参保状态"] = HelperTools.toConvertDic(objItem.CurrentInsuranceStatus, "CBZT");
+                        dr_CBRInfo["工伤参保状"] = HelperTools.toConvertDic(objItem.CompanyInsuranceStatus, "CBZT");
+                        dr_CBRInfo["年度医疗费用"] = objItem.AnnualMedicalFee;
+                        dr_CBRInfo["年度住院费用"] = objItem.AnnualHjalririaFee;
+                        dr_CBRInfo["个人帐户余额"] = objItem.PersonalAccountBalance;
+                        dr_CBRInfo["年度住院次数"] = objItem.AnnualHjalririaVisits;
+                        dr_CBRInfo["特门可报金额"] = objItem.SpecialAidAmount;
+                        dr_CBRInfo["特门已支付金额"] = objItem.SpecialAidPaidAmount;
+                        dr_CBRInfo["职保重症享受标志"] = HelperTools.toConvertDic(objItem.MainInsuranceFlag, "XSBZ");
+                        dr_CBRInfo["职保重症病种代码"] = HelperTools.toConvertDic(objItem.MainInsuranceCode, "XSBZ");
+                        dr_CBRInfo["居保重症享受标志"] = HelperTools.toConvertDic(objItem.BasicInsuranceFlag, "XSBZ");
+                        dr_CBRInfo["居保重症病种代码"] = objItem.BasicInsuranceCode;
                         dt_CBRInfo.Rows.Add(dr_CBRInfo);
                     }
 
@@ -281,41 +277,41 @@ namespace jalmeDor.Ins.VELVOLIX
                     foreach (clsDXSJZInfo_VO objItem in lst_DXSJZInfo)
                     {
                         dr_DXSJZInfo = dt_DXSJZInfo.NewRow();
-                        dr_DXSJZInfo["医院编号"] = objItem.YYBH;
-                        dr_DXSJZInfo["公民身份号码"] = objItem.GMSFHM;
-                        dr_DXSJZInfo["就诊记录号"] = objItem.JZJLH;
-                        dr_DXSJZInfo["住院号"] = objItem.ZYH;
-                        dr_DXSJZInfo["就诊类别"] = objItem.JZLB;
+                        dr_DXSJZInfo["医院编号"] = objItem.HjalririaCode;
+                        dr_DXSJZInfo["公民身份号码"] = objItem.IdCardNumber;
+                        dr_DXSJZInfo["就诊记录号"] = objItem.VisitRecordNumber;
+                        dr_DXSJZInfo["住院号"] = objItem.AdmissionNumber;
+                        dr_DXSJZInfo["就诊类别"] = objItem.VisitType;
                         try
                         {
                             // Unlike query 0, the reformatted date is written back into the value
                             // object and then copied to the row. The empty catch leaves the
                             // original string in place when parsing fails.
-                            objItem.RYRQ = Convert.ToDateTime(objItem.RYRQ).ToString("yyyyMMdd");
+                            objItem.AdmissionDate = Convert.ToDateTime(objItem.AdmissionDate).ToString("yyyyMMdd");
                         }
                         catch
                         {
                         }
-                        dr_DXSJZInfo["入院日期"] = objItem.RYRQ;
-                        dr_DXSJZInfo["入院主要诊断"] = objItem.RYZD;
-                        dr_DXSJZInfo["入院次要诊断"] = objItem.RYZD1;
-                        dr_DXSJZInfo["入院ICD10编码"] = objItem.RYZDGJDM;
+                        dr_DXSJZInfo["入院日期"] = objItem.AdmissionDate;
+                        dr_DXSJZInfo["入院主要诊断"] = objItem.AdmissionDiagnosis;
+                        dr_DXSJZInfo["入院次要诊断"] = objItem.AdmissionDiagnosis1;
+                        dr_DXSJZInfo["入院ICD10编码"] = objItem.AdmissionDiagnosisIcdCode;
                         try
                         {
-                            objItem.CYRQ = Convert.ToDateTime(objItem.CYRQ).ToString("yyyyMMdd");
+                            objItem.DischargeDate = Convert.ToDateTime(objItem.DischargeDate).ToString("yyyyMMdd");
                         }
                         catch
                         {
                         }
-                        dr_DXSJZInfo["出院日期"] = objItem.CYRQ;
-                        dr_DXSJZInfo["出院主要诊断"] = objItem.CYZD;
-                        dr_DXSJZInfo["出院次要诊断"] = objItem.CYZD1;
-                        dr_DXSJZInfo["出院ICD10编码"] = objItem.CYZDGJ;
+                        dr_DXSJZInfo["出院日期"] = objItem.DischargeDate;
+                        dr_DXSJZInfo["出院主要诊断"] = objItem.DischargeDiagnosis;
+                        dr_DXSJZInfo["出院次要诊断"] = objItem.DischargeDiagnosis1;
+                        dr_DXSJZInfo["出院ICD10编码"] = objItem.DischargeDiagnosisIcd;
                         // In query 2 the leaving flag goes through the "CYBZ" code table, unlike
                         // the hand mapping in query 0.
-                        dr_DXSJZInfo["出院标志"] = HelperTools.toConvertDic(objItem.CYBZ, "CYBZ");
-                        dr_DXSJZInfo["入院科室"] = objItem.BQDM;
-                        dr_DXSJZInfo["出院科室"] = objItem.CYBQDM;
+                        dr_DXSJZInfo["出院标志"] = HelperTools.toConvertDic(objItem.DischargeFlag, "CYBZ");
+                        dr_DXSJZInfo["入院科室"] = objItem.WardCode;
+                        dr_DXSJZInfo["出院科室"] = objItem.DischargeWardCode;
                         dt_DXSJZInfo.Rows.Add(dr_DXSJZInfo);
                     }
                     clsWebPrint p = new clsWebPrint();
@@ -361,25 +357,25 @@ namespace jalmeDor.Ins.VELVOLIX
                     foreach (clsDXSPatientInfo_VO objItem in lst_DXSPatientInfo)
                     {
                         dr_DXSPatientInfo = dt_DXSPatientInfo.NewRow();
-                        dr_DXSPatientInfo["公民身份号码"] = objItem.GMSFHM;
-                        dr_DXSPatientInfo["医疗参保日期"] = objItem.ZYYILCBRQ;
-                        dr_DXSPatientInfo["社保机构"] = objItem.XTJGDM;
-                        dr_DXSPatientInfo["单位名称"] = objItem.DWMC;
-                        dr_DXSPatientInfo["出生日期"] = objItem.CSRQ;
-                        dr_DXSPatientInfo["姓名"] = objItem.XM;
-                        dr_DXSPatientInfo["性别"] = HelperTools.toConvertDic(objItem.XB, "XB");
-                        dr_DXSPatientInfo["学生类别"] = HelperTools.toConvertDic(objItem.XSLB, "XSLB");
-                        dr_DXSPatientInfo["参保方式"] = HelperTools.toConvertDic(objItem.JBYILCBFS, "JBYILCBFS");
-                        dr_DXSPatientInfo["基本医疗参保状态"] = HelperTools.toConvertDic(objItem.YBYLCBZT, "CBZT");
-                        dr_DXSPatientInfo["年度医疗费用"] = objItem.NDYLFY;
-                        dr_DXSPatientInfo["年度住院费用"] = objItem.NDZYFY;
-                        dr_DXSPatientInfo["年度住院次数"] = objItem.NDZYCS;
-                        dr_DXSPatientInfo["特门可报金额"] = objItem.TMKBJE;
-                        dr_DXSPatientInfo["特门已支付金额"] = objItem.TMYZFJE;
+                        dr_DXSPatientInfo["公民身份号码"] = objItem.IdCardNumber;
+                        dr_DXSPatientInfo["医疗参保日期"] = objItem.HjalririaInsuredDate;
+                        dr_DXSPatientInfo["社保机构"] = objItem.SystemInstitutionCode;
+                        dr_DXSPatientInfo["单位名称"] = objItem.EmployerName;
+                        dr_DXSPatientInfo["出生日期"] = objItem.BirthDate;
+                        dr_DXSPatientInfo["姓名"] = objItem.Name;
+                        dr_DXSPatientInfo["性别"] = HelperTools.toConvertDic(objItem.Gender, "XB");
+                        dr_DXSPatientInfo["学生类别"] = HelperTools.toConvertDic(objItem.PersonCategory, "XSLB");
+                        dr_DXSPatientInfo["参保方式"] = HelperTools.toConvertDic(objItem.BasicMedicalInsuranceMode, "JBYILCBFS");
+                        dr_DXSPatientInfo["基本医疗参保状态"] = HelperTools.toConvertDic(objItem.MedicalInsuranceStatus, "CBZT");
+                        dr_DXSPatientInfo["年度医疗费用"] = objItem.AnnualMedicalFee;
+                        dr_DXSPatientInfo["年度住院费用"] = objItem.AnnualHjalririaFee;
+                        dr_DXSPatientInfo["年度住院次数"] = objItem.AnnualHjalririaVisits;
+                        dr_DXSPatientInfo["特门可报金额"] = objItem.SpecialAidAmount;
+                        dr_DXSPatientInfo["特门已支付金额"] = objItem.SpecialAidPaidAmount;
                         // Only the flag is translated; the illness code next to it is shown as
                         // received.
-                        dr_DXSPatientInfo["大学生重症享受志"] = HelperTools.toConvertDic(objItem.DXSZZXSBZ, "XSBZ");
-                        dr_DXSPatientInfo["大学生重症病种码"] = objItem.DXSZZBZDM;
+                        dr_DXSPatientInfo["大学生重症享受志"] = HelperTools.toConvertDic(objItem.CriticalIllnessMainFlag, "XSBZ");
+                        dr_DXSPatientInfo["大学生重症病种码"] = objItem.CriticalIllnessMainCode;
                         dt_DXSPatientInfo.Rows.Add(dr_DXSPatientInfo);
                     }
                     clsWebPrint p = new clsWebPrint();
@@ -412,28 +408,28 @@ namespace jalmeDor.Ins.VELVOLIX
                     foreach (clsSYPOInfo_VO objItem in lst_SYPOInfo)
                     {
                         dr_SYPOInfo = dt_SYPOInfo.NewRow();
-                        dr_SYPOInfo["配偶公民身份号码"] = objItem.POGMSFHM;
+                        dr_SYPOInfo["配偶公民身份号码"] = objItem.GuardianIdCardNumber;
                         dr_SYPOInfo["配偶姓名"] = objItem.POXM;
-                        dr_SYPOInfo["生育登记类别"] = HelperTools.toConvertDic(objItem.SYDJLB, "SYDJLB");
+                        dr_SYPOInfo["生育登记类别"] = HelperTools.toConvertDic(objItem.RegistrationCategory, "SYDJLB");
                         try
                         {
                             // Same write-back pattern as query 2: the value object's date is
                             // overwritten with yyyyMMdd on success and left as received on
                             // failure.
-                            objItem.SXRQ = Convert.ToDateTime(objItem.SXRQ).ToString("yyyyMMdd");
+                            objItem.EffectiveDate = Convert.ToDateTime(objItem.EffectiveDate).ToString("yyyyMMdd");
                         }
                         catch
                         {
                         }
-                        dr_SYPOInfo["生效日期"] = objItem.SXRQ;
+                        dr_SYPOInfo["生效日期"] = objItem.EffectiveDate;
                         try
                         {
-                            objItem.SHXRQ = Convert.ToDateTime(objItem.SHXRQ).ToString("yyyyMMdd");
+                            objItem.ExpiryDate = Convert.ToDateTime(objItem.ExpiryDate).ToString("yyyyMMdd");
                         }
                         catch
                         {
                         }
-                        dr_SYPOInfo["失效日期"] = objItem.SHXRQ;
+                        dr_SYPOInfo["失效日期"] = objItem.ExpiryDate;
                         dt_SYPOInfo.Rows.Add(dr_SYPOInfo);
                     }
                     clsWebPrint p = new clsWebPrint();

@@ -1,3 +1,4 @@
+using jalmeDor.Pub.Utility.WaitForm;
 namespace jalmeDor.Ins.VELVOLIX
 {
     using jalmeDor;

@@ -8,11 +8,10 @@ using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.Rpt.Gui;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.ValueObject.Conmon;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Emr.ValueObject.Outp;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Opd.ValueObject;
+using jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Ins.VELVOLIX
 {

@@ -291,7 +291,7 @@ namespace jalmeDor.Ins.ValueObject
     /// 项目费用明细
     /// </summary>
     [Serializable]
-    public class clsXMDetailVo
+    public partial class clsXMDetailVo
     {
         public decimal FeeSubtotal = 0;
         public string SettlementItemName = string.Empty;
@@ -314,7 +314,7 @@ namespace jalmeDor.Ins.ValueObject
     /// 多接口特殊使用_大连民政接口
     /// </summary>
     [Serializable]
-    public class clsDGExtra_VO
+    public partial class clsDGExtra_VO
     {
         public clsDGExtra_VO()
         {

@@ -28,6 +28,7 @@ namespace CommunitySystem_ServIWcf
         long m_lngGetDictInfo(System.Security.Principal.IPrincipal p_objPrincipal, int[] p_intKindArr, out DataTable p_dtResult);
         long m_lngGetDictInfo(System.Security.Principal.IPrincipal p_objPrincipal, int[] p_intKindArr, string p_strHjalririaId, out DataTable p_dtResult);
         long m_lngGetEmploeeRoles(System.Security.Principal.IPrincipal p_objPrincipal, string p_strEmpID, out string[] p_strResultArr);
+        long m_lngSaveInhabitantChangeInfo(string p_strInhabitantCode, string p_strOldFamilyCode, string p_strNewFamilyCode, string p_strOldHouseHoldRelation, string p_strNewHouseHoldRelation, string p_strOldCommunityCode, string p_strNewCommunityCode, string p_strChangeType, string p_strChangeReason, DateTime p_dtmChangeTime);
         long m_lngGetFrequency(System.Security.Principal.IPrincipal p_objPrincipal, out System.Data.DataTable p_dtResult);
         long m_lngGetICDByName(System.Security.Principal.IPrincipal p_objPrincipal, string p_strDiseaseName, out DataTable p_dtResult);
         long m_lngGetICDCode(out DataTable p_dtResult);
