@@ -3867,3 +3867,12 @@ create table if not exists public.t_ins_dgcs_dic (dictype_vchr varchar(20), code
     jsyblb_vchr varchar(10), yjsyblb_vchr varchar(10), zsjsyblb_vchr varchar(10), hjalririaid_chr varchar(20));
 create table if not exists public.t_ins_dgcs_zycydj (registerid_chr varchar(20), jzjlh_vchr varchar(50), gmsfhm_vchr varchar(30), shbzh_vchr varchar(30),
     xm_vchr varchar(50), sylb_vchr varchar(10), ztjsbz_vchr varchar(10), hjalririaid_chr varchar(20));
+
+set search_path = public, oracle, pg_catalog;
+-- 194 Ins.SDJNYB.Gui / svc/Ins.SDJNYB.Svc: 科室医保备案状态
+create table if not exists t_ins_sdjnyb_deptupload (
+    deptid_chr        varchar(10) not null,
+    hjalririaid_chr   varchar(10) not null,
+    uploadstatus_int  numeric(1) default 0,
+    primary key (deptid_chr, hjalririaid_chr)
+);

@@ -1160,3 +1160,26 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '1934', '0000001'), ('0000001', '1935', '0000001'), ('0000001', '1936', '0000001'),
     ('0000001', '1937', '0000001'), ('0000001', '1938', '0000001')
 on conflict do nothing;
+
+-- 194 Ins.SDJNYB.Gui (济南医保): 医保客户服务 / 目录对照 / 住院管理, 市医保与省直医保两个入口
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1944', '0000001', '济南医保客户服务', 'Ins.SDJNYB.Gui.dll', 'jalmeDor.Ins.SDJNYB.Gui.frmYBCustomerManage', 'Show', 0, 0, 1, 44, 1, '1900', 0, '济南市医保综合查询/目录/备案/对账'),
+    ('1945', '0000001', '济南省直医保客户服务', 'Ins.SDJNYB.Gui.dll', 'jalmeDor.Ins.SDJNYB.Gui.frmYBCustomerManage', 'ShowShengFenvelio', 0, 0, 1, 45, 1, '1900', 0, '济南省直医保综合查询/目录/备案/对账'),
+    ('1946', '0000001', '济南医保目录对照', 'Ins.SDJNYB.Gui.dll', 'jalmeDor.Ins.SDJNYB.Gui.frmYBCatalogMatch', 'Show', 0, 0, 1, 46, 1, '1900', 0, '院内收费项目上传济南医保并对照'),
+    ('1947', '0000001', '济南省直医保目录对照', 'Ins.SDJNYB.Gui.dll', 'jalmeDor.Ins.SDJNYB.Gui.frmYBCatalogMatch', 'ShowShengFenvelio', 0, 0, 1, 47, 1, '1900', 0, '院内收费项目上传省直医保并对照'),
+    ('1948', '0000001', '济南医保住院管理', 'Ins.SDJNYB.Gui.dll', 'jalmeDor.Ins.SDJNYB.Gui.frmYBIpdManage', 'Show', 0, 0, 1, 48, 1, '1900', 0, '济南医保住院费用上传/结算/打印'),
+    ('1949', '0000001', '济南省直医保住院管理', 'Ins.SDJNYB.Gui.dll', 'jalmeDor.Ins.SDJNYB.Gui.frmYBIpdManage', 'ShowShengFenvelio', 0, 0, 1, 49, 1, '1900', 0, '省直医保住院费用上传/结算/打印')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1944', '0000001'), ('0000001', '1945', '0000001'), ('0000001', '1946', '0000001'),
+    ('0000001', '1947', '0000001'), ('0000001', '1948', '0000001'), ('0000001', '1949', '0000001')
+on conflict do nothing;
+-- 济南医保接口配置 (YBProvider / YBProjectApiProvider): the insurance centre is not rebuilt, the URL points at this machine
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('JNFDYBAPI', 'URL', '0000001', 'http://127.0.0.1:8094/jnyb/', 1),
+    ('JNFDShengFenvelioYBAPI', 'URL', '0000001', 'http://127.0.0.1:8094/jnsyb/', 1)
+on conflict do nothing;

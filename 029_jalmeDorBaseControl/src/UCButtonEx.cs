@@ -176,6 +176,7 @@ namespace jalmeDor.Base.Control
             button_highlight = BlueStyle,
             Default = DefaultStyle,
             CutOff = DefaultStyle,
+            ImageText = DefaultStyle,
             ButtonBlue = BlueStyle,
             ButtonNormal = WhiteStyle,
             ExitEx = WhiteStyle,
@@ -190,7 +191,15 @@ namespace jalmeDor.Base.Control
             ButtonOne = BlueStyle,
             FourColor = BlueStyle,
             TwoColor = WhiteStyle,
-            None = DefaultStyle
+            None = DefaultStyle,
+            // 194 Ins.SDJNYB.Gui 设计器代码中的名称
+            NoClickStyle = DefaultStyle,
+            Flat = DefaultStyle,
+            RectButton = WhiteStyle,
+            NormalButton = WhiteStyle,
+            Cancel = WhiteStyle,
+            RedColor = BlueStyle,
+            ClickChangeColor = BlueStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

@@ -6,7 +6,7 @@ using System.Data;
 using jalmeDor.Ins.ExamineAndRemind.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Ins.SDJNYB.Gui.Common;
+// using jalmeDor.Ins.SDJNYB.Gui.Common; (no part of the tree holds this namespace)
 
 namespace jalmeDor.Ins.SDJNYB.Gui
 {
@@ -85,7 +85,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             Api4101ADataUploadData.dtbNationalDept = dtDept;
         }
         //UploadData
-        public long UploadData(DataRow dr, Action<settlelist4101_vo, Object> actionError, Action<settlelist4101_vo, DataRow> printAction)
+        public long UploadData(DataRow dr, Action<settlelist4101_vo, Object> actionError, Action<settlelist4101_vo, DataRow> printAction = null)
         {
             // UploadData builds one settlement list from dr. With printAction set, it only hands
             // the list and row to printAction and returns 1, with nothing submitted or saved.

@@ -1,6 +1,6 @@
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
-using jalmeDor.Ins.SDJNYB.Action;
+// using jalmeDor.Ins.SDJNYB.Action; (no part of the tree holds this namespace)
 using jalmeDor.Ins.SDJNYB.ValueObject;
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Pub.Utility;
@@ -438,7 +438,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                         // zfbl must be a number under the current culture. An empty or non-numeric
                         // cell throws, and since the save happens only after the loop, nothing is
                         // saved.
-                        paymentRatioVo.zfbl = double.Parse(row["zfbl"].ToString());
+                        paymentRatioVo.SelfPayRatio = double.Parse(row["zfbl"].ToString());
                         paymentRatioVo.sm = row["sm"].ToString();
                         // An empty qsrq becomes DateTime.MinValue and an empty zzrq becomes
                         // DateTime.MaxValue, so the range is open at that end. Catalogue 0 uses
@@ -446,25 +446,25 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                         // any other text throws.
                         if (string.IsNullOrWhiteSpace(row["qsrq"].ToString()))
                         {
-                            paymentRatioVo.qsrq = DateTime.MinValue;
+                            paymentRatioVo.StartDate = DateTime.MinValue;
                         }
                         else
                         {
                             if (cmbDZ.SelectedIndex == 0)
-                                paymentRatioVo.qsrq = DateTime.ParseExact(row["qsrq"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
+                                paymentRatioVo.StartDate = DateTime.ParseExact(row["qsrq"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
                             else
-                                paymentRatioVo.qsrq = DateTime.ParseExact(row["qsrq"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
+                                paymentRatioVo.StartDate = DateTime.ParseExact(row["qsrq"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
                         }
                         if (string.IsNullOrWhiteSpace(row["zzrq"].ToString()))
                         {
-                            paymentRatioVo.zzrq = DateTime.MaxValue;
+                            paymentRatioVo.EndDate = DateTime.MaxValue;
                         }
                         else
                         {
                             if (cmbDZ.SelectedIndex == 0)
-                                paymentRatioVo.zzrq = DateTime.ParseExact(row["zzrq"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
+                                paymentRatioVo.EndDate = DateTime.ParseExact(row["zzrq"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
                             else
-                                paymentRatioVo.zzrq = DateTime.ParseExact(row["zzrq"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
+                                paymentRatioVo.EndDate = DateTime.ParseExact(row["zzrq"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
                         }
                         paymentRatioVo.ylxmbm = row["ylxmbm"].ToString();
                         paymentRatioVo.gg = row["gg"].ToString();
@@ -481,11 +481,11 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                         // date with a time to the second.
                         if (string.IsNullOrWhiteSpace(row["gxsj"].ToString()))
                         {
-                            paymentRatioVo.gxsj = DateTime.MaxValue;
+                            paymentRatioVo.UpdateTime = DateTime.MaxValue;
                         }
                         else
                         {
-                            paymentRatioVo.gxsj = DateTime.ParseExact(row["gxsj"].ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
+                            paymentRatioVo.UpdateTime = DateTime.ParseExact(row["gxsj"].ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
                         }
                         paymentRatioVo.ypbz = row["ypbz"].ToString();
                         paymentRatioVo.xzbz = row["xzbz"].ToString();
@@ -589,11 +589,11 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                                 clsSDSelfPaymentRatio_VO paymentRatioVo = new clsSDSelfPaymentRatio_VO();
                                 paymentRatioVo.yyxmbm = row["医院项目编码"].ToString();
                                 paymentRatioVo.yyxmmc = row["医院项目名称"].ToString();
-                                paymentRatioVo.zfbl = double.Parse(row["自付比例"].ToString());
+                                paymentRatioVo.SelfPayRatio = double.Parse(row["自付比例"].ToString());
                                 paymentRatioVo.sm = row["自付比例说明"].ToString();
                                 if (string.IsNullOrWhiteSpace(row["起始日期"].ToString()))
                                 {
-                                    paymentRatioVo.qsrq = DateTime.MinValue;
+                                    paymentRatioVo.StartDate = DateTime.MinValue;
                                 }
                                 else
                                 {
@@ -601,20 +601,20 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                                     // otherwise eight digits are expected. An empty cell becomes
                                     // an open-ended MinValue or MaxValue, as in btnUpdate_Click.
                                     if (row["起始日期"].ToString().IndexOf("-") > 0)
-                                        paymentRatioVo.qsrq = DateTime.ParseExact(row["起始日期"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
+                                        paymentRatioVo.StartDate = DateTime.ParseExact(row["起始日期"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
                                     else
-                                        paymentRatioVo.qsrq = DateTime.ParseExact(row["起始日期"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
+                                        paymentRatioVo.StartDate = DateTime.ParseExact(row["起始日期"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
                                 }
                                 if (string.IsNullOrWhiteSpace(row["终止日期"].ToString()))
                                 {
-                                    paymentRatioVo.zzrq = DateTime.MaxValue;
+                                    paymentRatioVo.EndDate = DateTime.MaxValue;
                                 }
                                 else
                                 {
                                     if (row["终止日期"].ToString().IndexOf("-") > 0)
-                                        paymentRatioVo.zzrq = DateTime.ParseExact(row["终止日期"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
+                                        paymentRatioVo.EndDate = DateTime.ParseExact(row["终止日期"].ToString(), "yyyy-MM-dd", System.Globalization.CultureInfo.CurrentCulture);
                                     else
-                                        paymentRatioVo.zzrq = DateTime.ParseExact(row["终止日期"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
+                                        paymentRatioVo.EndDate = DateTime.ParseExact(row["终止日期"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
                                 }
                                 paymentRatioVo.ylxmbm = row["医疗项目编码"].ToString();
                                 paymentRatioVo.gg = row["规格"].ToString();
@@ -628,11 +628,11 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                                 double.TryParse(row["包含数量"].ToString(), out paymentRatioVo.bzsl);
                                 if (string.IsNullOrWhiteSpace(row["更新时间"].ToString()))
                                 {
-                                    paymentRatioVo.gxsj = DateTime.MaxValue;
+                                    paymentRatioVo.UpdateTime = DateTime.MaxValue;
                                 }
                                 else
                                 {
-                                    paymentRatioVo.gxsj = DateTime.ParseExact(row["更新时间"].ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
+                                    paymentRatioVo.UpdateTime = DateTime.ParseExact(row["更新时间"].ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
                                 }
                                 // The import always uses "2"/"1", whatever ybEnum is. It also
                                 // leaves sbjglx and syrylb unset.

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Ins.ExamineAndRemind.LogicDeal;
-using jalmeDor.Ins.SDJNYB.LogicDeal;
+// using jalmeDor.Ins.ExamineAndRemind.LogicDeal; (no part of the tree holds this namespace)
+// using jalmeDor.Ins.SDJNYB.LogicDeal; (no part of the tree holds this namespace)
 using jalmeDor.Ins.SDJNYB.ValueObject;
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Pub.Utility;

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Ins.SDJNYB.ValueObject;
-using jalmeDor.Ins.SDJNYB.Bll;
-using Business.Ins.SDJNYBLib;
-using Business.CALRARIA.SDJNYBLib.LiaoCheng.ValueObject;
+// using jalmeDor.Ins.SDJNYB.Bll; (no part of the tree holds this namespace)
+// using Business.Ins.SDJNYBLib; (no part of the tree holds this namespace)
+// using Business.CALRARIA.SDJNYBLib.LiaoCheng.ValueObject; (no part of the tree holds this namespace)
 
 namespace jalmeDor.Ins.SDJNYB.Gui
 {

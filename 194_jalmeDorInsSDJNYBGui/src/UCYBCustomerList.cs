@@ -8,14 +8,14 @@ using jalmeDor.Base.Control;
 using jalmeDor.Pub.Utility;
 using Newtonsoft.Json.Linq;
 using jalmeDor.Ins.ExamineAndRemind.ValueObject;
-using jalmeDor.Charge.Gui;
+// using jalmeDor.Charge.Gui; (no part of the tree holds this namespace)
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Ins.SDJNYB.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.Global.Data;
-using Ins.SDJNYB.DCL.InputYBData;
-using Interop.cressWSDLLLib;
+// using Ins.SDJNYB.DCL.InputYBData; (no part of the tree holds this namespace)
+// using Interop.cressWSDLLLib; (no part of the tree holds this namespace)
 using System.Collections.Concurrent;
 
 namespace jalmeDor.Ins.SDJNYB.Gui

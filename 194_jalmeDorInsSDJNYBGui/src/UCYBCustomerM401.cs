@@ -1,7 +1,7 @@
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ins.SDJNYB.ValueObject;
-using jalmeDor.Pub.Utility.ControlHelper;
+// using jalmeDor.Pub.Utility.ControlHelper; (no part of the tree holds this namespace)
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,6 +12,8 @@ using System.Data;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Text;
+using IYBApiDataRequest = jalmeDor.Ins.ExamineAndRemind.ValueObject.IYBApiDataRequest;
+using IYBApiDataResponse = jalmeDor.Ins.ExamineAndRemind.ValueObject.IYBApiDataResponse;
 
 namespace jalmeDor.Ins.SDJNYB.Gui
 {

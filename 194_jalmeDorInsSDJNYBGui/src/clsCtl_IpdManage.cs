@@ -1,13 +1,13 @@
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
-using jalmeDor.Ins.Base;
-using jalmeDor.Ins.SDJNYB.Gui.Helper;
+// using jalmeDor.Ins.Base; (no part of the tree holds this namespace)
+// using jalmeDor.Ins.SDJNYB.Gui.Helper; (no part of the tree holds this namespace)
 using jalmeDor.Ins.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Ipd.Charge.Gui;
 using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Ipd.ValueObject.Enum;
+// using jalmeDor.Ipd.ValueObject.Enum; (no part of the tree holds this namespace)
 using jalmeDor.Pub.Utility;
 using System;
 using System.Collections.Generic;
@@ -21,10 +21,10 @@ using jalmeDor.Ins.SDJNYB.ValueObject;
 using jalmeDor.Ins.ExamineAndRemind.ValueObject;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using jalmeDor.Ins.SDJNYB.Gui.Service.ComputerDictionary;
+// using jalmeDor.Ins.SDJNYB.Gui.Service.ComputerDictionary; (no part of the tree holds this namespace)
 using System.Collections.Concurrent;
 using O2S.Components.PDFRender4NET;
-using jalmeDor.Pub.Utility.Helper;
+// using jalmeDor.Pub.Utility.Helper; (no part of the tree holds this namespace)
 using System.IO;
 
 namespace jalmeDor.Ins.SDJNYB.Gui
@@ -1532,7 +1532,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
         {
             if (m_objViewer.ucPatientInfo.BihPatient_VO != null)
             {
-                frmMidCharge midcharge = new frmMidCharge();
+                // 中途结算窗是 Ipd.Charge.Gui.dll 的 jalmeDor.Ipd.Charge.Gui.frmMidCharge (按名载入, 同主窗体的模块打开方式)
+                frmMDI_Child_Base midcharge = (frmMDI_Child_Base)System.Reflection.Assembly.LoadFrom(Application.StartupPath + "\\Ipd.Charge.Gui.dll").CreateInstance("jalmeDor.Ipd.Charge.Gui.frmMidCharge");
 
                 midcharge.Show_MDI_Child(m_objViewer.ParentForm);
             }
@@ -1705,7 +1706,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
         {
             if (m_objViewer.ucPatientInfo.BihPatient_VO != null)
             {
-                frmLeaveCharge leave = new frmLeaveCharge();
+                // 出院结算窗是 Ipd.Charge.Gui.dll 的 jalmeDor.Ipd.Charge.Gui.frmLeaveCharge (按名载入, 同主窗体的模块打开方式)
+                frmMDI_Child_Base leave = (frmMDI_Child_Base)System.Reflection.Assembly.LoadFrom(Application.StartupPath + "\\Ipd.Charge.Gui.dll").CreateInstance("jalmeDor.Ipd.Charge.Gui.frmLeaveCharge");
 
                 leave.Show_MDI_Child(m_objViewer.ParentForm);
 

@@ -5,8 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ins.SDJNYB.ValueObject;
-using Ins.Base;
-using Ins.Base.Extension;
+// using Ins.Base; (no part of the tree holds this namespace)
+// using Ins.Base.Extension; (no part of the tree holds this namespace)
 using System.Linq;
 
 namespace jalmeDor.Ins.SDJNYB.Gui

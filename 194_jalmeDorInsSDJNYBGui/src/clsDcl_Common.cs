@@ -1536,9 +1536,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             {
                 svc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create
                     <jalmeDor.Ipd.Base.Svc.Inf_clsHISZYNoTransation_Svc>();
-                // dt is null going in, so any table must be created by the service. It is set to
-                // null first because a ref argument must be definitely assigned before the call.
-                lngRes = svc.m_lngGetEmployee(objPrincipal, ref dt,
+                // The table is created by the service (out parameter).
+                lngRes = svc.m_lngGetEmployee(objPrincipal, out dt,
                     globalTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception error)
@@ -1563,7 +1562,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                     <jalmeDor.Ipd.Base.Svc.Inf_clsHISZYNoTransation_Svc>();
                 // As with the table overload, the dictionary starts as null and must be created by
                 // the service for the caller to get one.
-                lngRes = svc.m_lngGetEmployee(objPrincipal, ref m_DicEmployee,
+                lngRes = svc.m_lngGetEmployee(objPrincipal, out m_DicEmployee,
                     globalTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception error)
@@ -1588,7 +1587,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                     <jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
                 // Flag is passed unchanged. dt starts as null and is sent by ref, so the table
                 // comes only from the service.
-                lngRes = svc.m_lngGetDeptArea(objPrincipal, ref dt, Flag, globalTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = svc.m_lngGetDeptArea(objPrincipal, out dt, Flag, globalTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception error)
             {
@@ -1612,7 +1611,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                     <jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
                 // This is the dictionary form of the area lookup. It uses the same Flag and also
                 // starts from null.
-                lngRes = svc.m_lngGetDeptArea(objPrincipal, ref m_DicDeptArea, Flag, globalTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = svc.m_lngGetDeptArea(objPrincipal, out m_DicDeptArea, Flag, globalTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception error)
             {

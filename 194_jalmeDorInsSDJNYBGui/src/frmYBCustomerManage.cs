@@ -1,6 +1,7 @@
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ins.SDJNYB.Gui.Properties;
+using jalmeDor.Ins.QUADERO.Gui;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

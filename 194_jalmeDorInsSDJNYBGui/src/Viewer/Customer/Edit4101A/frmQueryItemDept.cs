@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.UI.UI_Util;
+// using jalmeDor.Base.Gui.UI.UI_Util; (no part of the tree holds this namespace)
 using System.Data;
 
 namespace jalmeDor.Ins.SDJNYB.Gui.Viewer.Customer.Edit4101A

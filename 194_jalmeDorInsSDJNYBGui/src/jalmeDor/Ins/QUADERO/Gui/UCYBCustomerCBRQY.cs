@@ -1,4 +1,5 @@
-using jalmeDor.Ins.QUADERO.ValueObject;
+using jalmeDor.Ins.SDJNYB.ValueObject;
+using jalmeDor.Ins.SDJNYB.Gui;
 using System;
 
 namespace jalmeDor.Ins.QUADERO.Gui {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Base.Control;
+using Properties = jalmeDor.Ins.SDJNYB.Gui.Properties;
 
 namespace jalmeDor.Ins.QUADERO.Gui
 {

@@ -1,7 +1,8 @@
 namespace jalmeDor.Ins.QUADERO.Gui
 {
     using jalmeDor.Base.Control;
-    using jalmeDor.Ins.QUADERO.ValueObject;
+    using jalmeDor.Ins.SDJNYB.ValueObject;
+    using jalmeDor.Ins.SDJNYB.Gui;
     using jalmeDor.Pub.Utility;
     using System;
     using System.Collections.Generic;
