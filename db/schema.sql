@@ -3876,3 +3876,160 @@ create table if not exists t_ins_sdjnyb_deptupload (
     uploadstatus_int  numeric(1) default 0,
     primary key (deptid_chr, hjalririaid_chr)
 );
+
+-- 202 Ins.GALRETIA
+set search_path = public, oracle, pg_catalog;
+-- GALRETIA 医保本院数据 (svc/Ins.GALRETIA.Svc clsYBGALRETIASvc, 202 Ins.GALRETIA.Gui)
+-- 医保字典(m_thGetDICTable: 类别 JZLB/XZLX/ZYYY/BZLB/MLLX 的 code, name)
+create table if not exists t_ins_galretia_dict (
+    type_vchr        varchar(20) not null,
+    code_vchr        varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    name_vchr        varchar(100),
+    primary key (type_vchr, code_vchr, hjalririaid_chr)
+);
+-- 住院医保登记(clsGALRIRAZydj_VO 各字段同名列)
+create table if not exists t_ins_galretia_zydj (
+    registerid_chr   varchar(20) not null,
+    jzjlh_vchr       varchar(50),
+    hjalririaid_chr  varchar(10) not null,
+    md_vchr          varchar(500),
+    status_int       numeric(2) default 1,
+    ph_vchr          varchar(50),
+    jsywh_vchr       varchar(50),
+    zyksmc_vchr      varchar(100),
+    bedid_chr        varchar(20),
+    doctorname_vchr  varchar(50),
+    gmsfhm varchar(200),
+    grcbh varchar(200),
+    yybh varchar(200),
+    zyh varchar(200),
+    zyks varchar(200),
+    doctor varchar(200),
+    cwh varchar(200),
+    ryrq varchar(200),
+    xzlb varchar(200),
+    jzlb varchar(200),
+    ryzd varchar(200),
+    jsffbz varchar(200),
+    wsbz varchar(200),
+    ssrq varchar(200),
+    ybdy varchar(200),
+    sfzy varchar(200),
+    zryy varchar(200),
+    shbzh varchar(200),
+    cbdtcqbm varchar(200),
+    bfzyzt varchar(200),
+    cyks varchar(200),
+    yycyks varchar(200),
+    cyrq varchar(200),
+    sbbz varchar(200),
+    rydyzdby varchar(200),
+    xtjgdm varchar(200),
+    xm varchar(200),
+    ryzd1 varchar(200),
+    ryzdgjdm varchar(200),
+    yumoney varchar(200),
+    rylb varchar(200),
+    cyzd varchar(200),
+    cyzd1 varchar(200),
+    cyzdgjdm varchar(200),
+    cyqk varchar(200),
+    ryqk varchar(200),
+    zwyy varchar(200),
+    sfsnzy varchar(200),
+    zylx varchar(200),
+    zyyy varchar(200),
+    snzzdjh varchar(200),
+    pasm varchar(200),
+    createdate_dat   timestamp(0)
+);
+-- 住院医保结算(clsGALRIRAZyjsfh_VO 各字段同名列)
+create table if not exists t_ins_galretia_zyjs (
+    registerid_chr   varchar(20),
+    jzjlh_vchr       varchar(50),
+    invoiceno_vchr   varchar(50),
+    chargeno_vchr    varchar(50),
+    type_int         numeric(4),
+    hjalririaid_chr  varchar(10) not null,
+    status_int       numeric(2) default 1,
+    jsywh varchar(200),
+    ylfyze varchar(200),
+    gzzfuje varchar(200),
+    gzzfeje varchar(200),
+    tczfje varchar(200),
+    gwytczf varchar(200),
+    xjzfuje varchar(200),
+    xjzfeje varchar(200),
+    dejsbz varchar(200),
+    jsqzytced varchar(200),
+    jsrq varchar(200),
+    xzlx varchar(200),
+    rylb varchar(200),
+    bcyltczf varchar(200),
+    jbylbz varchar(200),
+    bcxsbz varchar(200),
+    gwyxsbz varchar(200),
+    dbtczf varchar(200),
+    dbdxlb varchar(200),
+    mzdbtczf varchar(200),
+    mzdbljje varchar(200),
+    yfdxlb varchar(200),
+    mzyftczf varchar(200),
+    mzyfljje varchar(200),
+    jzlb varchar(200),
+    createdate_dat   timestamp(0)
+);
+-- 门诊医保结算(clsZSTHZMzjsfh_VO 各字段同名列)
+create table if not exists t_ins_galretia_mzjs (
+    recipeid_vchr    varchar(500),
+    patientid_chr    varchar(20),
+    grsxh            varchar(50),
+    posresult_vchr   varchar(1000),
+    payresult_int    numeric(4),
+    invoiceno_vchr   varchar(50),
+    hjalririaid_chr  varchar(10) not null,
+    status_int       numeric(2) default 1,
+    jzjlh varchar(200),
+    jsywh varchar(200),
+    ylfyze varchar(200),
+    gzzfuje varchar(200),
+    gzzfeje varchar(200),
+    tczfje varchar(200),
+    gwytczf varchar(200),
+    xjzfuje varchar(200),
+    xjzfeje varchar(200),
+    jsrq varchar(200),
+    rylb varchar(200),
+    bcyltczf varchar(200),
+    jzlb varchar(200),
+    cwyy varchar(200),
+    yfdxlb varchar(200),
+    mzyftczf varchar(200),
+    mzyfljje varchar(200),
+    dbdxlb varchar(200),
+    mzdbtczf varchar(200),
+    mzdbljje varchar(200),
+    dbtczf varchar(200),
+    createdate_dat   timestamp(0)
+);
+-- POS 刷卡记录
+create table if not exists t_ins_galretia_pos (
+    invoiceno_vchr   varchar(50),
+    posinfo_vchr     varchar(1000),
+    type_int         numeric(4),
+    hjalririaid_chr  varchar(10) not null,
+    status_int       numeric(2) default 1,
+    createdate_dat   timestamp(0)
+);
+-- 收费项目与医保目录对照
+create table if not exists t_ins_galretia_matchcode (
+    itemid_chr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    ybcode_vchr      varchar(50),
+    ybname_vchr      varchar(200),
+    status_int       numeric(2),
+    primary key (itemid_chr, hjalririaid_chr)
+);
+-- 收费项目类别(目录对照按类别筛选)
+alter table t_bse_chargeitem add column if not exists itemcatid_chr varchar(10);

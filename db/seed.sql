@@ -1183,3 +1183,43 @@ insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, sta
     ('JNFDYBAPI', 'URL', '0000001', 'http://127.0.0.1:8094/jnyb/', 1),
     ('JNFDShengFenvelioYBAPI', 'URL', '0000001', 'http://127.0.0.1:8094/jnsyb/', 1)
 on conflict do nothing;
+
+-- 医保接口 GALRETIA (202 Ins.GALRETIA.Gui): 接口配置(clsYBPublic.toGetYbConfig 读 t_sys_config type 'GALRETIA'), 医保前置机指向本机
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('GALRETIA', 'GALRETIA-svrIPMZ', '0000001', '127.0.0.1', 1),
+    ('GALRETIA', 'GALRETIA-svrPortMZ', '0000001', '9100', 1),
+    ('GALRETIA', 'GALRETIA-hsBH', '0000001', '', 1),
+    ('GALRETIA', 'GALRETIA-odbcNameMZ', '0000001', '', 1),
+    ('GALRETIA', 'GALRETIA-dbNameMZ', '0000001', '', 1),
+    ('GALRETIA', 'GALRETIA-usernameMZ', '0000001', '', 1),
+    ('GALRETIA', 'GALRETIA-passwdMZ', '0000001', '', 1),
+    ('GALRETIA', 'hsBH', '0000001', '', 1),
+    ('GALRETIA', 'DGCSMZYB-YYBHMZ', '0000001', '', 1),
+    ('GALRETIA', 'DGCSMZYB-USERNAMEMZ', '0000001', '', 1),
+    ('GALRETIA', 'DGCSMZYB-PASSWORDMZ', '0000001', '', 1),
+    ('GALRETIA', 'DGCSMZYB-PASSWORDZY', '0000001', '', 1)
+on conflict do nothing;
+
+-- menu: 医保接口: Ins.GALRETIA.Gui (202)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1991', '0000001', '医保目录对照(GALRETIA)', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmYBMatchCode', 'Show', 0, 0, 1, 91, 1, '1900', 0, '收费项目与医保目录对照'),
+    ('1993', '0000001', '医保诊断修改', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmICDModify', 'Show', 0, 0, 1, 93, 1, '1900', 0, '医保结算诊断修改/汇总确认'),
+    ('1994', '0000001', '医保信息查询(GALRETIA)', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmInfoNotify', 'Show', 0, 0, 1, 94, 1, '1900', 0, '医保人员/结算信息查询')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1991', '0000001'), ('0000001', '1993', '0000001'), ('0000001', '1994', '0000001')
+on conflict do nothing;
+-- GALRETIA 医保字典(clsDcl_YB.m_thGetDICTable 的类别), 表见 READY-202.schema.sql
+insert into t_ins_galretia_dict (type_vchr, code_vchr, hjalririaid_chr, name_vchr) values
+    ('JZLB', '21', '0000001', '普通住院'), ('JZLB', '22', '0000001', '转诊住院'),
+    ('XZLX', '1', '0000001', '职工医保'), ('XZLX', '2', '0000001', '居民医保'),
+    ('ZYYY', '1', '0000001', '医疗条件所限'), ('ZYYY', '2', '0000001', '其他'),
+    ('BZLB', '1', '0000001', '普通病种'),
+    ('MLLX', '1', '0000001', '药品'), ('MLLX', '2', '0000001', '诊疗项目'), ('MLLX', '3', '0000001', '医用耗材')
+on conflict do nothing;
+-- Held back (not applied): 1990 frmDownLoadYBCode '医保三大目录下载' and 1992 frmMonthPayment '医保月结算' call the insurer's
+-- native bridge HNHISBridge.dll (clsYBPublic.m_lngInitialize / Release) in Load/FormClosing; under Mono the DllNotFoundException
+-- in FormClosing ends the menucheck process. Rows, when the bridge is present:
+-- ('1990', '0000001', '医保三大目录下载', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmDownLoadYBCode', 'Show', 0, 0, 1, 90, 1, '1900', 0, '医保三大目录查询/导出'),
+-- ('1992', '0000001', '医保月结算', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmMonthPayment', 'Show', 0, 0, 1, 92, 1, '1900', 0, '医保月结/对账')

@@ -15,7 +15,6 @@ using jalmeDor.Opd.ValueObject;
 using jalmeDor.Ins.GALRETIA.Dcl;
 using jalmeDor.Pub.Utility;
 using System.Management;
-using DataWindow;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace jalmeDor.Ins.GALRETIA.Gui

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Data.Tool;
 using jalmeDor.Base.Global.Info;
 using System.Data;
-using Pub.BRANOLOR;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.Ins.GALRETIA.Gui
@@ -60,7 +58,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             string strZYSPH = string.Empty;
             // The local record is updated only when the insurer call returns a positive result. On
             // failure nothing is saved and no message is shown.
-            if (Pub.BRANOLOR.clsYBPublic.m_lngFun2040(this.m_objViewer.GALRIRAVo, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID, out strZYSPH) > 0L)
+            if (clsYBPublic.m_lngFun2040(this.m_objViewer.GALRIRAVo, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID, out strZYSPH) > 0L)
             {
                 System.Windows.Forms.MessageBox.Show("医保转院登记成功 ", "系统提示");
                 this.objDomain.m_lngUpdateYBZYOutRegInfo(this.m_objViewer.strRegisterId, this.m_objViewer.strJYDJH, this.m_objViewer.GALRIRAVo);
@@ -68,7 +66,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         }
         public void m_mthTurnOutReg()
         {
-            if (Pub.BRANOLOR.clsYBPublic.m_lngFun2010(this.m_objViewer.strJYDJH) > 0L)
+            if (clsYBPublic.m_lngFun2010(this.m_objViewer.strJYDJH) > 0L)
             {
                 System.Windows.Forms.MessageBox.Show("医保出院登记撤销成功 ", "系统提示");
                 // Local status "0" is written only after the insurer accepts the cancellation.

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Data.Tool;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ipd.ValueObject;
-using DataWindow;
 
 
 namespace jalmeDor.Ins.GALRETIA.Gui
@@ -190,7 +188,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             // The operation code is "1" for add, "2" for modify and "3" for withdraw. After an add
             // or modify the local marker is set to 2, and after a withdraw to 3, keyed by
             // colykd125.
-            if (Pub.BRANOLOR.clsYBPublic.m_lngFun2021(this.m_objViewer.m_ItemInfo.CurrentRow, "1", out error) > 0)
+            if (clsYBPublic.m_lngFun2021(this.m_objViewer.m_ItemInfo.CurrentRow, "1", out error) > 0)
             {
                 this.objInsMain.m_lngUpdateYBMacthCodeNo(2, this.m_objViewer.m_ItemInfo.CurrentRow.Cells["colykd125"].Value.ToString());
                 System.Windows.Forms.MessageBox.Show("新增成功");
@@ -207,7 +205,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         public void m_mthModifyItem()
         {
             string error;
-            if (Pub.BRANOLOR.clsYBPublic.m_lngFun2021(this.m_objViewer.m_ItemInfo.CurrentRow, "2", out error) > 0)
+            if (clsYBPublic.m_lngFun2021(this.m_objViewer.m_ItemInfo.CurrentRow, "2", out error) > 0)
             {
                 this.objInsMain.m_lngUpdateYBMacthCodeNo(2, this.m_objViewer.m_ItemInfo.CurrentRow.Cells["colykd125"].Value.ToString());
                 System.Windows.Forms.MessageBox.Show("修改成功");
@@ -223,7 +221,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         public void m_mthStopUseItem()
         {
             string error;
-            if (Pub.BRANOLOR.clsYBPublic.m_lngFun2021(this.m_objViewer.m_ItemInfo.CurrentRow, "3", out error) > 0)
+            if (clsYBPublic.m_lngFun2021(this.m_objViewer.m_ItemInfo.CurrentRow, "3", out error) > 0)
             {
                 this.objInsMain.m_lngUpdateYBMacthCodeNo(3, this.m_objViewer.m_ItemInfo.CurrentRow.Cells["colykd125"].Value.ToString());
                 System.Windows.Forms.MessageBox.Show("对码删除成功");
@@ -249,11 +247,11 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             // type queries 2025 with only the row.
             if (type == 0)
             {
-                res = Pub.BRANOLOR.clsYBPublic.m_lngFun2022(dr, this.m_objViewer.cboType.SelectedValue.ToString(), (this.m_objViewer.ucComboBoxEx1.SelectedIndex + 1).ToString(), out dt);
+                res = clsYBPublic.m_lngFun2022(dr, this.m_objViewer.cboType.SelectedValue.ToString(), (this.m_objViewer.ucComboBoxEx1.SelectedIndex + 1).ToString(), out dt);
             }
             else
             {
-                res = Pub.BRANOLOR.clsYBPublic.m_lngFun2025(dr, out dt);
+                res = clsYBPublic.m_lngFun2025(dr, out dt);
             }
 
             if (res > 0 && dt.Rows.Count > 0)

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Global.Data.Tool;
 using jalmeDor.Base.Global.Info;
 using System.Data;
-using Pub.BRANOLOR;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.Ins.GALRETIA.Gui
@@ -145,7 +143,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             // dialog's work delegate.
             Waitting.WaittingForWork(delegate(Waitting.WaittingForWorkObject o)
             {
-                if (Pub.BRANOLOR.clsYBPublic.m_lngFun2046(this.m_objViewer.GALRIRAVo, out strJSSXH) > 0L)
+                if (clsYBPublic.m_lngFun2046(this.m_objViewer.GALRIRAVo, out strJSSXH) > 0L)
                 {
                     // The number returned by 2046 is kept as the discharge registration number. It
                     // also goes into the VO as the referral number saved below.
@@ -161,7 +159,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         {
             Waitting.WaittingForWork(delegate(Waitting.WaittingForWorkObject o)
             {
-                if (Pub.BRANOLOR.clsYBPublic.m_lngFun2010(this.m_objViewer.strJYDJH) > 0L)
+                if (clsYBPublic.m_lngFun2010(this.m_objViewer.strJYDJH) > 0L)
                 {
                     System.Windows.Forms.MessageBox.Show("医保出院登记撤销成功 ", "系统提示");
                     // Local status returns to "0" only after the insurer confirms the
@@ -182,7 +180,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             string strZYSPH = string.Empty;
             Waitting.WaittingForWork(delegate(Waitting.WaittingForWorkObject o)
             {
-                if (Pub.BRANOLOR.clsYBPublic.m_lngFun2040(this.m_objViewer.GALRIRAVo, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID, out strZYSPH) > 0L)
+                if (clsYBPublic.m_lngFun2040(this.m_objViewer.GALRIRAVo, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID, out strZYSPH) > 0L)
                 {
                     System.Windows.Forms.MessageBox.Show("医保转院登记成功 ", "系统提示");
                     this.objDomain.m_lngUpdateYBZYOutRegInfo(this.m_objViewer.strRegisterId, this.m_objViewer.strJYDJH, this.m_objViewer.GALRIRAVo);
@@ -212,7 +210,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             {
                 // Unlike the other submissions, a successful amendment writes nothing to the local
                 // database.
-                if (Pub.BRANOLOR.clsYBPublic.m_lngFun2053(this.m_objViewer.GALRIRAVo, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID) > 0L)
+                if (clsYBPublic.m_lngFun2053(this.m_objViewer.GALRIRAVo, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID) > 0L)
                 {
                     System.Windows.Forms.MessageBox.Show("市内转诊修改成功 ", "系统提示");
                 }

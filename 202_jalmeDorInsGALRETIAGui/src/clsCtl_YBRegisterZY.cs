@@ -10,7 +10,7 @@ using jalmeDor.Pub.Utility;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using jalmeDor.Base.ObjectGenerator;
-using Waitting;
+using static jalmeDor.Pub.Utility.WaitForm.WaittingUI;
 namespace jalmeDor.Ins.GALRETIA.Gui
 {
     /// <summary>

@@ -9,7 +9,7 @@ using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ins.GALRETIA.Gui
 {
-    public class clsYBPublic
+    public partial class clsYBPublic
     {
 
         #region - DLL调用-
@@ -20,8 +20,6 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// must keep the library's spelling "CreateInstace". Renaming it breaks binding at the
         /// first call. Every other import here takes the handle this returns.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern IntPtr CreateInstace();
         #endregion
 
         #region 设置功能入参的赋值方法
@@ -29,18 +27,12 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// Strings use the default DllImport marshalling, which is ANSI, so Chinese text passes
         /// through the system code page.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern int SetParam(IntPtr pDataHandle, string paramName, string paramValue);
         #endregion
 
         #region 插入数据集的方法
-        [DllImport("HNHISBridge.dll")]
-        public static extern int InsertDataSet(IntPtr pDataHandle);
         #endregion
 
         #region 插入行的方法
-        [DllImport("HNHISBridge.dll")]
-        public static extern int InsertRow(IntPtr pDataHandle);
         #endregion
 
         #region 设置字段值的方法
@@ -49,19 +41,13 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// SetField writes into the row opened by the last InsertRow. It must come after InsertRow
         /// and before EndRow for that row.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern int SetField(IntPtr pDataHandle, string fieldName, string fieldValue);
         #endregion
 
         #region 结束行的方法
 
-        [DllImport("HNHISBridge.dll")]
-        public static extern int EndRow(IntPtr pDataHandle, int rowID);
         #endregion
 
         #region 结束数据集的方法
-        [DllImport("HNHISBridge.dll")]
-        public static extern int EndDataSet(IntPtr pDataHandle, string name);
         #endregion
 
         #region 运行动态库的方法 成功则返回1 失败则返回-1 同时需要检查返回值FHZ
@@ -69,8 +55,6 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// The int result is not used anywhere in this class. Success is judged only from the FHZ
         /// parameter read after the run.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern int RunInstance(IntPtr pDataHandle);
         #endregion
 
         #region 获取返回值中参数值的方法:作用是读取动态库运行后返回的JSON数据里的指定的参数值
@@ -78,18 +62,12 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// The bridge writes at most nMaxValueLenth characters into paramValue. Every caller passes
         /// a 1024-capacity StringBuilder with 1024, and the two numbers must stay equal.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern int GetParam(IntPtr pDataHandle, string paramName, StringBuilder paramValue, int nMaxValueLenth);
         #endregion
 
         #region 返回值的定位方法：作用是定位返回集的定位方法 比如:查询处方的时候 返回函数结果集为：“ZYCFXMDRML”、“ZYCFXMMX” 则此处定位 ZYCFXMMX ，需要取患者姓名则此处先定位 ZYCFXMDRML 成功返回>0的值 表示获取到了当前结果集的行数
-        [DllImport("HNHISBridge.dll")]
-        public static extern int LocateDataSet(IntPtr pDataHandle, string Name);
         #endregion
 
         #region 定位到某返回集后：获取当前返回集的行数 
-        [DllImport("HNHISBridge.dll")]
-        public static extern int GetRowSize(IntPtr pDataHandle);
         #endregion
 
         #region 定位到某返回集后：获取当前返回集的下一行方法
@@ -97,21 +75,15 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// Field reads always return the current row, so this must be called once per row after its
         /// fields are read.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern int NextRow(IntPtr pDataHandle);
         #endregion
 
         #region 读取返回集字段值的方法
         /// <summary>
         /// This reads from whichever result set was last located with LocateDataSet.
         /// </summary>
-        [DllImport("HNHISBridge.dll")]
-        public static extern int GetFieldValue(IntPtr pDataHandle, string name, StringBuilder value, int nMaxValueLenth);
         #endregion
 
         #region  清理该动态库实例
-        [DllImport("HNHISBridge.dll")]
-        public static extern int DestroyInstance(IntPtr pDataHandle);
         #endregion
 
         #endregion

@@ -6,10 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Ins.ValueObject;
-using jalmeDor.Pub.AppContext;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Debug;
-using DataWindow;
 
 
 namespace jalmeDor.Ins.GALRETIA.Gui

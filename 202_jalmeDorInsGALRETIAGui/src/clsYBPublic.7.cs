@@ -22,58 +22,30 @@ namespace jalmeDor.Ins.GALRETIA.Gui
     /// sets FN to the function code, runs it, reads the FHZ result and destroys the instance. FHZ
     /// "1" means success; any other value, including empty, is a failure.
     /// </summary>
-    public class clsYBPublic
+    public partial class clsYBPublic
     {
 
         /// <summary>
         /// All imports share the ANSI character set and the StdCall convention, and strings go out
         /// as LPStr. Text crosses the bridge in the process ANSI code page, not as UTF-16.
         /// </summary>
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern IntPtr CreateInstace();//调用医保公用方法
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]  //设置参数
-        public static extern int SetParam(IntPtr pDataHandle, [MarshalAs(UnmanagedType.LPStr)]String paramName, [MarshalAs(UnmanagedType.LPStr)]String paramValue);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int InsertDataSet(IntPtr pDataHandle);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int InsertRow(IntPtr pDataHandle);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int SetField(IntPtr pDataHandle, [MarshalAs(UnmanagedType.LPStr)]String fieldName, [MarshalAs(UnmanagedType.LPStr)]String fieldValue);//设置字段值
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int EndRow(IntPtr pDataHandle, int rowID);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int EndDataSet(IntPtr pDataHandle, [MarshalAs(UnmanagedType.LPStr)]string name);//DataSet name
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int RunInstance(IntPtr pDataHandle);//执行
 
         /// <summary>
         /// The caller owns the StringBuilder buffer. nMaxValueLenth should not exceed its capacity;
         /// every call here passes 1024 with a 1024-capacity builder.
         /// </summary>
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int GetParam(IntPtr pDataHandle, [MarshalAs(UnmanagedType.LPStr)]String paramName, StringBuilder paramValue, int nMaxValueLenth);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int LocateDataSet(IntPtr pDataHandle, [MarshalAs(UnmanagedType.LPStr)] string Name);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]         
-        public static extern int GetRowSize(IntPtr pDataHandle);//获取 dataset 的 RowSize
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]          
-        public static extern int NextRow(IntPtr pDataHandle);//获取当前数据集下一行数据
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int GetFieldValue(IntPtr pDataHandle, [MarshalAs(UnmanagedType.LPStr)]String name, StringBuilder value, int nMaxValueLenth);
 
-        [DllImport("HNHISBridge.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]         
-        public static extern int DestroyInstance(IntPtr pDataHandle);
 
 
 

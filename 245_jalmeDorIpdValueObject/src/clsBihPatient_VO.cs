@@ -23,6 +23,7 @@ namespace jalmeDor.Ipd.ValueObject
 		public string InHjalririaDate = "";//入院日期
 		public string OutHjalririaDate = "";//出院日期
 		public string InDiagnos = "";//入院诊断
+		public string m_strDIAGNOSEID_CHR = "";//入院诊断ICD编码
 		public string Diagnose = "";//诊断
 		public string AreaID = "";//病区ID
 		public string AreaName = "";//病区名称
