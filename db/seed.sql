@@ -1223,3 +1223,18 @@ on conflict do nothing;
 -- in FormClosing ends the menucheck process. Rows, when the bridge is present:
 -- ('1990', '0000001', '医保三大目录下载', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmDownLoadYBCode', 'Show', 0, 0, 1, 90, 1, '1900', 0, '医保三大目录查询/导出'),
 -- ('1992', '0000001', '医保月结算', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmMonthPayment', 'Show', 0, 0, 1, 92, 1, '1900', 0, '医保月结/对账')
+
+-- 临床路径: 路径维护, 变异字典 (087 Cp.Dict.Gui)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1472', '0000001', '临床路径维护', 'Cp.Dict.Gui.dll', 'jalmeDor.Cp.Dict.Gui.frmCPMainInfo', 'Show', 0, 0, 1, 2, 1, '1470', 0, '临床路径字典: 按科室维护路径、阶段及医嘱'),
+    ('1473', '0000001', '临床路径变异字典', 'Cp.Dict.Gui.dll', 'jalmeDor.Cp.Dict.Gui.frmCPBasicDictSetting', 'Show', 0, 0, 1, 3, 1, '1470', 0, '变异原因、变异影响、路径结果与说明字典')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1472', '0000001'),
+    ('0000001', '1473', '0000001')
+on conflict do nothing;

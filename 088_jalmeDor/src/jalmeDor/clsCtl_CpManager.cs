@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Diagnostics;
 using jalmeDor;
 
 namespace jalmeDor
 {
+    using Excel = Microsoft.Office.Interop.Excel;
     namespace Cp.Opr.Gui
     {
         /// <summary>

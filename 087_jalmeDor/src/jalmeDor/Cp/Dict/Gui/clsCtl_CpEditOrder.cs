@@ -14,6 +14,7 @@ using jalmeDor.Cp.ValueObject;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.CustomForm.Gui;
 using jalmeDor.Pub.TempCharTool.Gui;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 
 namespace jalmeDor.Cp.Dict.Gui
@@ -2841,12 +2842,12 @@ namespace jalmeDor.Cp.Dict.Gui
             //护理表单
             clsCustom_SubmitValue[] m_objResultVObackForm = null; //存放新的护理表单
             clsCFPublicMethod m_objCFapi = new clsCFPublicMethod(); //调用护理表单接口方法
-            long lngRes = m_objCFapi.m_lngGetSubmitFormsEmpCanSee(clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR, ref m_objResultVObackForm);
+            long lngRes = m_objCFapi.m_lngGetSubmitFormsEmpCanSee(clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR, out m_objResultVObackForm);
 
             //三测表
             global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc m_objApi = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>(); //调用三测单接口
             DataTable dt = null;
-            lngRes = m_objApi.m_lngGetAllMainForm(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, ref dt); //三测表
+            lngRes = m_objApi.m_lngGetAllMainForm(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dt); //三测表
 
 
             

@@ -12,12 +12,11 @@ using jalmeDor.Ipd.Doctor.Dict.Svc;
 using jalmeDor.Cp.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Cp.Dict.Gui.BasicInfo;
-using jalmeDor.Cp.Dict.Gui.Quert;
 using jalmeDor.Base.Gui;
 using jalmeDor.Ipd.Base.Svc;
 using System.EnterpriseServices;
 using jalmeDor.Ipd.Doctor.Svc;
+using Inf_clsDoctorAdviceSvc = jalmeDor.Ipd.Doctor.Dict.Svc.Inf_clsDoctorAdviceSvc;
 
 namespace jalmeDor.Cp.Dict.Gui
 {
@@ -381,7 +380,7 @@ namespace jalmeDor.Cp.Dict.Gui
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderServiceNoTransation_Svc>();
 
                 lngRes = m_pobjSvc.m_lngGetExeTimeSetting(objPrincipal, p_strFreqID,
-                    p_strUsageID, ref p_strExeTime,
+                    p_strUsageID, out p_strExeTime,
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
@@ -421,7 +420,7 @@ namespace jalmeDor.Cp.Dict.Gui
                 m_pobjSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderServiceNoTransation_Svc>();
 
                 lngRes = m_pobjSvc.m_lngGetUserSetting(objPrincipal, p_strEmpID,
-                    ref p_objUserSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    out p_objUserSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objE)
             {

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Cp.Dict;
-using jalmeDor.Cp.Dict.OPR_Interface;
 using jalmeDor.Pub.Utility;
-using Cp.Dict.OPR_Interface;
-using jalmeDor.Opr.Gui;
 
 namespace jalmeDor.Cp.Dict.Gui
 {

@@ -9,8 +9,8 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 
 using jalmeDor.Base.ValueObject;
-using jalmeDor.IPDoctor.Dict.Gui;
-using jalmeDor.IPDoctor.Gui; 
+using jalmeDor.Ipd.Doctor.Dict.Gui;
+using jalmeDor.Ipd.Doctor.Gui; 
 namespace jalmeDor.Cp.Dict.Gui
 {
     public partial class frmCPMainInfo : frmMDI_Child_Base

@@ -35,7 +35,7 @@ namespace jalmeDor.Cp.Dict.Gui
             m_objController = new clsCtl_CpEditOrder_Dalvaria();
             // The controller is kept both typed, for the handlers here, and as the base controller
             // the appearance setup uses.
-            this.objController = m_objController as jalmeDor.Base.Gui.objControllerBase;
+            this.objController = m_objController as jalmeDor.Base.Gui.clsController_Base;
 
             this.objController.Set_GUI_Apperance(this);
         }

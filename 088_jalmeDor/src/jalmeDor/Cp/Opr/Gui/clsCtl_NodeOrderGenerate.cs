@@ -1487,7 +1487,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 Ipd.Base.Svc.Inf_clsBIHSPM_Svc objService2 = null;
                 objService2 = clsServiceProxyFactory.Create<Ipd.Base.Svc.Inf_clsBIHSPM_Svc>();
                 System.Security.Principal.IPrincipal p_objPrincipal = null;
-                lngRes = objService2.m_strGetSpecordercateBySP(p_objPrincipal, ref this.m_objSpecateVo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objService2.m_strGetSpecordercateBySP(p_objPrincipal, out this.m_objSpecateVo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 lngRes = objService.m_lngGetUserSetting(clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID, out objUserSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 // Without a user setting the three pharmacy IDs stay empty. Every medicine then
                 // routes to an empty pharmacy and skips the stock checks.

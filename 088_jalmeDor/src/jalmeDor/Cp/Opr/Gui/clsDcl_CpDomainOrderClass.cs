@@ -130,7 +130,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 objLayer = clsServiceProxyFactory.Create<Inf_clsCpDictQuerySvc>();
                 // Unlike the other calls here, this one passes no principal, only the employee ID
                 // and the hjalriria ID.
-                lngRes = objLayer.m_lngSeachKS(p_strEmpID, ref p_objResultArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objLayer.m_lngSeachKS(p_strEmpID, out p_objResultArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (System.Exception objEx)
             {
