@@ -4033,3 +4033,30 @@ create table if not exists t_ins_galretia_matchcode (
 );
 -- 收费项目类别(目录对照按类别筛选)
 alter table t_bse_chargeitem add column if not exists itemcatid_chr varchar(10);
+
+set search_path = public, oracle, pg_catalog;
+-- 住院医生个人药房设置(Ipd.Doctor.Svc clsBIHOrderServiceNoTransation_Svc.m_lngGetUserSetting; 228 frmStorageSetting)
+create table if not exists t_bse_bih_storageusersetting (
+    empid_chr          varchar(10) not null,
+    hjalririaid_chr    varchar(10) not null,
+    wmstorageid_chr    varchar(20),
+    cmstorageid_chr    varchar(20),
+    ivdstorageid_chr   varchar(20),
+    clstorageid_chr    varchar(20),
+    primary key (empid_chr, hjalririaid_chr)
+);
+-- 药房(库房)名称: 228 frmStorageSetting 的药房列表(clsBIHOrderServiceNoTransation_Svc.m_lngGetSysStorageConfig)
+create table if not exists t_bse_medstore (
+    medstoreid_chr     varchar(10) not null,
+    hjalririaid_chr    varchar(10) not null,
+    medstorename_vchr  varchar(100),
+    deptid_chr         varchar(20),
+    primary key (medstoreid_chr, hjalririaid_chr)
+);
+-- 住院医嘱可用药房配置: bihstoragetype_int 1 西药 2 中药 3 输液 4 材料; areaid_chr 空为各病区通用
+create table if not exists t_bse_bih_storagelistconfig (
+    seq_int             numeric(10) not null primary key,
+    bihstoragetype_int  numeric(2),
+    medstorageid_chr    varchar(10),
+    areaid_chr          varchar(20)
+);

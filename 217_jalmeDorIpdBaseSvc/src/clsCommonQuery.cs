@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Security.Principal;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Pub.Utility;
+
+namespace jalmeDor.Ipd.Base.Svc
+{
+    /// <summary>
+    /// 住院公共查询(216 Inf_clsCommonQuery, [ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsCommonQuery")]):
+    /// 医嘱录入 frmBIHOrderInput 装入时调用的医嘱类别查询
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsCommonQuery : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 医嘱类别: 名称或助记码含 p_strText(空串为全部), 按 orderseq_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAidOrderCate(IPrincipal p_objPrincipal, string p_strText, out clsT_aid_bih_ordercate_VO[] p_objResultArr, string p_strHjalririaID)
+        {
+            p_objResultArr = new clsT_aid_bih_ordercate_VO[0];
+            long lngRes = -1;
+            DataTable dtbResult = null;
+            try
+            {
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] aprmParms = null;
+                objHRPServ.CreateDatabaseParameter(3, out aprmParms);
+                string strText = "%" + (p_strText == null ? "" : p_strText.Trim().ToLower()) + "%";
+                aprmParms[0].Value = strText;
+                aprmParms[1].Value = strText;
+                aprmParms[2].Value = p_strHjalririaID;
+                lngRes = objHRPServ.lngGetDataTableWithParameters(@"select a.ordercateid_chr, a.name_chr, a.des_vchr, a.sourcetable_vchr, a.tablepk_vchr,
+       a.dllname_vchr, a.classname_vchr, a.opradd_vchr, a.oprupd_vchr, a.isattach_int, a.viewname_vchr,
+       a.usageviewtype, a.dosageviewtype, a.createchargetype, a.iscontrolmoney, a.feqviewtype,
+       a.appendviewtype_int, a.qtyviewtype_int, a.orderseq_int, a.usercode_vchr, a.autoshow_int,
+       a.orderselect_int, a.sameorder_int, a.changetype_int, a.exappendfirsttime_int
+  from t_aid_bih_ordercate a
+ where (lower(nvl(a.name_chr, ' ')) like ? or lower(nvl(a.usercode_vchr, ' ')) like ?)
+   and a.hjalririaid_chr = ?
+ order by a.orderseq_int", ref dtbResult, aprmParms);
+                if (lngRes > 0 && dtbResult != null)
+                {
+                    p_objResultArr = new clsT_aid_bih_ordercate_VO[dtbResult.Rows.Count];
+                    for (int i = 0; i < dtbResult.Rows.Count; i++)
+                    {
+                        DataRow dr = dtbResult.Rows[i];
+                        clsT_aid_bih_ordercate_VO objVO = new clsT_aid_bih_ordercate_VO();
+                        objVO.m_strORDERCATEID_CHR = dr["ordercateid_chr"].ToString().Trim();
+                        objVO.m_strNAME_CHR = dr["name_chr"].ToString().Trim();
+                        objVO.m_strDES_VCHR = dr["des_vchr"].ToString().Trim();
+                        objVO.m_strSOURCETABLE_VCHR = dr["sourcetable_vchr"].ToString().Trim();
+                        objVO.m_strTABLEPK_VCHR = dr["tablepk_vchr"].ToString().Trim();
+                        objVO.m_strDLLNAME_VCHR = dr["dllname_vchr"].ToString().Trim();
+                        objVO.m_strCLASSNAME_VCHR = dr["classname_vchr"].ToString().Trim();
+                        objVO.m_strOPRADD_VCHR = dr["opradd_vchr"].ToString().Trim();
+                        objVO.m_strOPRUPD_VCHR = dr["oprupd_vchr"].ToString().Trim();
+                        objVO.m_strVIEWNAME_VCHR = dr["viewname_vchr"].ToString().Trim();
+                        objVO.m_strUSERCODE_VCHR = dr["usercode_vchr"].ToString().Trim();
+                        objVO.m_intISATTACH_INT = s_intGet(dr["isattach_int"]);
+                        objVO.m_intExecuFrenquenceType = s_intGet(dr["feqviewtype"]);
+                        objVO.m_intUSAGEVIEWTYPE = s_intGet(dr["usageviewtype"]);
+                        objVO.m_intDOSAGEVIEWTYPE = s_intGet(dr["dosageviewtype"]);
+                        objVO.m_intChargeType = s_intGet(dr["createchargetype"]);
+                        objVO.isControlMoney = s_intGet(dr["iscontrolmoney"]);
+                        objVO.m_intAPPENDVIEWTYPE_INT = s_intGet(dr["appendviewtype_int"]);
+                        objVO.m_intQTYVIEWTYPE_INT = s_intGet(dr["qtyviewtype_int"]);
+                        objVO.m_intORDERSEQ_INT = s_intGet(dr["orderseq_int"]);
+                        objVO.m_intAUTOSHOW_INT = s_intGet(dr["autoshow_int"]);
+                        objVO.m_intORDERSELECT_INT = s_intGet(dr["orderselect_int"]);
+                        objVO.m_intSAMEORDER_INT = s_intGet(dr["sameorder_int"]);
+                        objVO.m_intCHANGETYPE_INT = s_intGet(dr["changetype_int"]);
+                        objVO.m_intExAppendFirstTime_int = s_intGet(dr["exappendfirsttime_int"]);
+                        p_objResultArr[i] = objVO;
+                    }
+                }
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        private static int s_intGet(object p_objValue)
+        {
+            return (p_objValue == null || p_objValue == DBNull.Value || p_objValue.ToString().Trim() == "") ? 0 : Convert.ToInt32(p_objValue);
+        }
+    }
+}
