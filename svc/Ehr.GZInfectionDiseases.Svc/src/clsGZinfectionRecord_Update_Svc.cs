@@ -12,7 +12,7 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsGZinfectionRecord_Update_Svc : clsGZInfectionSvcBase
+    public class clsGZinfectionRecord_Update_Svc : jalmeDor.Valrilor.ElecHealthCode.Svc.clsSvc_ElecHealthCodeBase
     {
         /// <summary>
         /// 报卡列 -> 值

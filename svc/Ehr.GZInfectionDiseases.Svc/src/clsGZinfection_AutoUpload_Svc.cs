@@ -12,7 +12,7 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsGZinfection_AutoUpload_Query_Svc : clsGZInfectionSvcBase
+    public class clsGZinfection_AutoUpload_Query_Svc : jalmeDor.Valrilor.ElecHealthCode.Svc.clsSvc_ElecHealthCodeBase
     {
         /// <summary>
         /// 接口配置 (code_vchr, value_vchr)
@@ -88,7 +88,7 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsGZinfection_AutoUpload_Update_Svc : clsGZInfectionSvcBase
+    public class clsGZinfection_AutoUpload_Update_Svc : jalmeDor.Valrilor.ElecHealthCode.Svc.clsSvc_ElecHealthCodeBase
     {
         [AutoComplete]
         public long m_lngAddUploadHis(string p_strIDValue, int p_intSuccess, string p_strUploadMsg, string p_strHjalririaID, clsTaskVO p_objTaskVo, DateTime p_datDataRangeStart, DateTime p_datDataRangeEnd)

@@ -11,7 +11,7 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsInfectionRecordSvc : clsGZInfectionSvcBase
+    public class clsInfectionRecordSvc : jalmeDor.Valrilor.ElecHealthCode.Svc.clsSvc_ElecHealthCodeBase
     {
         [AutoComplete]
         public long m_lngGetAllProvince(out DataTable p_dtbProvince)

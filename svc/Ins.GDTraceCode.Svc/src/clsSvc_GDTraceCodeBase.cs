@@ -3,89 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 
-using jalmeDor.Base.HRPService;
-using jalmeDor.Base.MiddleTier;
-using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ins.GDTraceCode.Svc
 {
     /// <summary>
-    /// 追溯码中间件公共查询/执行(带参数)
+    /// 追溯码中间件公共: 参数化查询/执行在电子健康卡中间件的基类, 这里加 in 列表与按列取值
     /// </summary>
-    public class clsSvc_GDTraceCodeBase : clsMiddleTierBase
+    public class clsSvc_GDTraceCodeBase : jalmeDor.Valrilor.ElecHealthCode.Svc.clsSvc_ElecHealthCodeBase
     {
-        /// <summary>
-        /// 执行带参数的查询
-        /// </summary>
-        protected long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params object[] p_objParamArr)
-        {
-            long lngRes = 0;
-            p_dtbResult = null;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParamArr = null;
-                objHRPSvc.CreateDatabaseParameter(p_objParamArr.Length, out objParamArr);
-                for (int i = 0; i < p_objParamArr.Length; i++)
-                {
-                    objParamArr[i].Value = p_objParamArr[i] ?? DBNull.Value;
-                }
-                DataTable dtbResult = new DataTable();
-                lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref dtbResult, objParamArr);
-                p_dtbResult = dtbResult;
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
-            }
-            return lngRes;
-        }
-
-        /// <summary>
-        /// 执行带参数的增删改，返回值 &gt;0 成功
-        /// </summary>
-        protected long m_lngExecute(string p_strSQL, params object[] p_objParamArr)
-        {
-            long lngRes = 0;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParamArr = null;
-                objHRPSvc.CreateDatabaseParameter(p_objParamArr.Length, out objParamArr);
-                for (int i = 0; i < p_objParamArr.Length; i++)
-                {
-                    objParamArr[i].Value = p_objParamArr[i] ?? DBNull.Value;
-                }
-                long lngAffected = 0;
-                lngRes = objHRPSvc.lngExecuteParameterSQL(p_strSQL, ref lngAffected, objParamArr);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
-            }
-            return lngRes;
-        }
-
         /// <summary>
         /// in 列表的参数占位符 "?, ?, ?"，值追加到 p_lstParam
         /// </summary>
