@@ -1238,3 +1238,16 @@ values
     ('0000001', '1472', '0000001'),
     ('0000001', '1473', '0000001')
 on conflict do nothing;
+
+-- menu: 住院医生护士 / 医嘱录入 (228 Ipd.Doctor.Gui)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1761', '0000001', '医嘱录入', 'Ipd.Doctor.Gui.dll', 'jalmeDor.Ipd.Doctor.Gui.frmBIHOrderInput', 'Show', 0, 0, 1, 61, 1, '1700', 0, '住院医生医嘱录入')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1761', '0000001')
+on conflict do nothing;

@@ -240,7 +240,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             // pnSel
             this.pnSel.Name = "pnSel";
             this.pnSel.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pnSel.Width = 0;
+            this.pnSel.Width = 450;
             this.pnSel.Visible = false;
             // pnCpBar
             this.pnCpBar.Name = "pnCpBar";
@@ -724,7 +724,6 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.pnLeftTabs.Controls.Add(this.lblStorageSetting);
             this.pnLeftTabs.Controls.Add(this.lblBoard);
             this.pnLeftTabs.Controls.Add(this.lblLeft);
-            this.pnSel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel5.Controls.Add(this.pnSel);
             this.panel5.Controls.Add(this.pnLeftTabs);
             this.Controls.Add(this.pnFenge);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Security.Principal;
 using System.EnterpriseServices;
@@ -55,6 +56,26 @@ namespace jalmeDor.Ipd.Doctor.Svc
                 objSpc.m_intISHOSNUMATUO = clsIpdDoctorQuery.s_intGet(dr["ishosnumatuo"]);
                 objSpc.m_intISORDEREXCLUDE = clsIpdDoctorQuery.s_intGet(dr["isorderexclude"]);
                 objSpc.m_intSEQ_INT = clsIpdDoctorQuery.s_intGet(dr["seq_int"]);
+            }
+            return lngRes;
+        }
+            /// <summary>
+        /// 静脉滴注(IVD)单条医嘱的用法: 长嘱、临嘱各取一个系统参数(t_bse_sysparm), 参数值为以 ; 分隔的用法ID
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetIVDdefUsage(IPrincipal p_objPrincipal, string strLong, string strTemp, out List<string> m_glsLongUsage, out List<string> m_glsTempUsage, string p_strHjalririaID)
+        {
+            m_glsLongUsage = new List<string>();
+            m_glsTempUsage = new List<string>();
+            DataTable dtbResult;
+            long lngRes = clsIpdDoctorQuery.s_lngQuery("select parmcode_chr, parmvalue_vchr from t_bse_sysparm where hjalririaid_chr = ? and parmcode_chr in (?, ?)", out dtbResult, p_strHjalririaID, strLong, strTemp);
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                List<string> glsUsage = dr["parmcode_chr"].ToString().Trim() == strLong ? m_glsLongUsage : m_glsTempUsage;
+                foreach (string strUsage in dr["parmvalue_vchr"].ToString().Split(';'))
+                {
+                    if (strUsage.Trim() != "") glsUsage.Add(strUsage.Trim());
+                }
             }
             return lngRes;
         }
