@@ -33,7 +33,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui.Interface
                                     from t_emr_his_checkrequisition a
                                    where a.registerid_chr = ?
                                    order by a.createdate_dat desc";
-                m_lngQuery(strSQL, out dtResult, p_strRegisterID);
+                clsParameterSqlTool.s_lngQuery(strSQL, out dtResult, p_strRegisterID);
                 if (dtResult != null && dtResult.Rows.Count > 0)
                 {
                     string strIllness = dtResult.Rows[0]["casesummary_vchr"].ToString().Trim();
@@ -50,7 +50,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui.Interface
                 if (string.IsNullOrEmpty(p_strInDiagnosis))
                 {
                     strSQL = @"select r.diagnose_vchr from t_opr_bih_register r where r.registerid_chr = ?";
-                    m_lngQuery(strSQL, out dtResult, p_strRegisterID);
+                    clsParameterSqlTool.s_lngQuery(strSQL, out dtResult, p_strRegisterID);
                     if (dtResult != null && dtResult.Rows.Count > 0)
                     {
                         p_strInDiagnosis = dtResult.Rows[0]["diagnose_vchr"].ToString().Trim();
@@ -83,7 +83,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui.Interface
                                    where a.registerid_chr = ?
                                      and a.orderid_chr = ?
                                    order by a.createdate_dat desc";
-                m_lngQuery(strSQL, out dtResult, p_strRegisterID, p_strOrderID);
+                clsParameterSqlTool.s_lngQuery(strSQL, out dtResult, p_strRegisterID, p_strOrderID);
                 if (dtResult != null && dtResult.Rows.Count > 0)
                 {
                     DataRow drRow = dtResult.Rows[0];
@@ -153,20 +153,5 @@ namespace jalmeDor.Emr.AssistantTool.Gui.Interface
             return true;
         }
         #endregion
-
-        private long m_lngQuery(string p_strSQL, out DataTable p_dtResult, params object[] p_objValues)
-        {
-            p_dtResult = null;
-            using (clsHRPTableService objSvc = new clsHRPTableService())
-            {
-                IDataParameter[] objParams = null;
-                objSvc.CreateDatabaseParameter(p_objValues.Length, out objParams);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    objParams[i].Value = p_objValues[i];
-                }
-                return objSvc.lngGetDataTableWithParameters(p_strSQL, ref p_dtResult, objParams);
-            }
-        }
     }
 }

@@ -21,12 +21,12 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
         [AutoComplete]
         public long m_lngGetAllImageItem(ref DataTable p_dtValue, string p_strHospitlid_chr)
         {
-            return s_lngQuery(@"select a.event_id, a.event_desc, a.event_flag, a.event_image, a.event_image_s, a.event_typeid,
+            return clsParameterSqlTool.s_lngQuery(@"select a.event_id, a.event_desc, a.event_flag, a.event_image, a.event_image_s, a.event_typeid,
        a.event_id_chr, b.eventcodename, a.ismust_int
   from t_ana_eventimage a
   left join t_ana_customevent b on b.event_id_chr = a.event_id_chr and b.hjalririaid_chr = a.hjalririaid_chr
  where a.hjalririaid_chr = ?
- order by a.event_id", p_strHospitlid_chr, ref p_dtValue);
+ order by a.event_id", out p_dtValue, p_strHospitlid_chr);
         }
 
         /// <summary>
@@ -35,29 +35,10 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
         [AutoComplete]
         public long m_lngGetAllAnaEventType(ref DataTable p_dtRecord, string p_strHospitlid_chr)
         {
-            return s_lngQuery(@"select event_typeid, event_typeid_p, event_typename, iscommontype_int
+            return clsParameterSqlTool.s_lngQuery(@"select event_typeid, event_typeid_p, event_typename, iscommontype_int
   from t_ana_eventtype
  where hjalririaid_chr = ?
- order by event_typeid", p_strHospitlid_chr, ref p_dtRecord);
-        }
-
-        private static long s_lngQuery(string p_strSql, string p_strHospitlid_chr, ref DataTable p_dtResult)
-        {
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHospitlid_chr;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtResult, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
+ order by event_typeid", out p_dtRecord, p_strHospitlid_chr);
         }
     }
 }

@@ -21,10 +21,10 @@ namespace jalmeDor.Ana.Dict.Svc
         [AutoComplete]
         public long m_lngGetAllAsaInfo(out DataTable p_dtResult, string p_strHospitlid_chr)
         {
-            return s_lngQuery(@"select asa_id, asaname_vchr, asaleval_chr, status_int
+            return clsParameterSqlTool.s_lngQuery(@"select asa_id, asaname_vchr, asaleval_chr, status_int
   from t_ana_asaleval
  where hjalririaid_chr = ?
- order by asa_id", p_strHospitlid_chr, out p_dtResult);
+ order by asa_id", out p_dtResult, p_strHospitlid_chr);
         }
 
         /// <summary>
@@ -33,10 +33,10 @@ namespace jalmeDor.Ana.Dict.Svc
         [AutoComplete]
         public long m_lngGetAllEventInfo(out DataTable p_dtResult, string p_strHospitlid_chr)
         {
-            return s_lngQuery(@"select event_id_chr, eventname, eventcodename, status_int
+            return clsParameterSqlTool.s_lngQuery(@"select event_id_chr, eventname, eventcodename, status_int
   from t_ana_customevent
  where hjalririaid_chr = ?
- order by event_id_chr", p_strHospitlid_chr, out p_dtResult);
+ order by event_id_chr", out p_dtResult, p_strHospitlid_chr);
         }
 
         /// <summary>
@@ -45,10 +45,10 @@ namespace jalmeDor.Ana.Dict.Svc
         [AutoComplete]
         public long m_lngGetAllDoctorType(out DataTable p_dtResult, string p_strHospitlid_chr)
         {
-            return s_lngQuery(@"select doctortype, status_int
+            return clsParameterSqlTool.s_lngQuery(@"select doctortype, status_int
   from t_ana_doctortype
  where hjalririaid_chr = ?
- order by doctortype", p_strHospitlid_chr, out p_dtResult);
+ order by doctortype", out p_dtResult, p_strHospitlid_chr);
         }
 
         /// <summary>
@@ -57,30 +57,10 @@ namespace jalmeDor.Ana.Dict.Svc
         [AutoComplete]
         public long m_lngGetAllBseUnit(out DataTable p_dtResult, string p_strHospitlid_chr)
         {
-            return s_lngQuery(@"select unitid_chr, unitname, status_int
+            return clsParameterSqlTool.s_lngQuery(@"select unitid_chr, unitname, status_int
   from t_ana_bseunit
  where hjalririaid_chr = ?
- order by unitid_chr", p_strHospitlid_chr, out p_dtResult);
-        }
-
-        private static long s_lngQuery(string p_strSql, string p_strHospitlid_chr, out DataTable p_dtResult)
-        {
-            p_dtResult = null;
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHospitlid_chr;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtResult, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
+ order by unitid_chr", out p_dtResult, p_strHospitlid_chr);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using jalmeDor.Base.HRPService;
-using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ana.Dict.Svc
 {
@@ -15,29 +14,9 @@ namespace jalmeDor.Ana.Dict.Svc
         /// </summary>
         internal static long s_lngExecute(string p_strSql, params object[] p_objValues)
         {
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(p_objValues.Length, out aprmParms);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    aprmParms[i].Value = p_objValues[i] == null ? (object)DBNull.Value : p_objValues[i];
-                }
-                long lngAffected = 0;
-                lngRes = objHRPServ.lngExecuteParameterSQL(p_strSql, ref lngAffected, aprmParms);
-                if (lngRes > 0)
-                {
-                    lngRes = lngAffected;
-                }
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(p_strSql, out lngAffected, p_objValues);
+            return lngRes > 0 ? lngAffected : lngRes;
         }
 
         /// <summary>
@@ -47,12 +26,8 @@ namespace jalmeDor.Ana.Dict.Svc
         {
             string strSql = "select nvl(max(to_number(" + p_strColumn + ")),0) + 1 as nextid from " + p_strTable
                 + " where hjalririaid_chr = ?";
-            clsHRPTableService objHRPServ = new clsHRPTableService();
-            IDataParameter[] aprmParms = null;
-            objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-            aprmParms[0].Value = p_strHospitlid_chr;
-            DataTable dtbValue = null;
-            long lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref dtbValue, aprmParms);
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSql, out dtbValue, p_strHospitlid_chr);
             long lngNext = 1;
             if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0 && dtbValue.Rows[0][0] != DBNull.Value)
             {

@@ -38,10 +38,10 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                 objReq.m_strRegisterID = string.IsNullOrEmpty(objReq.m_strInPatientID) ? objReq.m_strPatientID : objReq.m_strInPatientID;
             }
             long lngAff = 0;
-            return m_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
        status_int, deptid_chr, patientname_vchr, sex_vchr, age_vchr, bedno_vchr, diagnose_vchr, operationname_vchr,
        anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lngAff, m_objRequisitionValues(objReq, p_strHjalririaId));
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, m_objRequisitionValues(objReq, p_strHjalririaId));
         }
 
         /// <summary>
@@ -67,16 +67,16 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lng
             objUpdate[objValues.Length - 2] = objValues[1];
             objUpdate[objValues.Length - 1] = objValues[2];
             long lngAff = 0;
-            long lngRes = m_lngExecute(@"update t_ana_requisition set patientid_chr = ?, inpatientid_chr = ?, status_int = ?, deptid_chr = ?,
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_ana_requisition set patientid_chr = ?, inpatientid_chr = ?, status_int = ?, deptid_chr = ?,
        patientname_vchr = ?, sex_vchr = ?, age_vchr = ?, bedno_vchr = ?, diagnose_vchr = ?, operationname_vchr = ?, anamode_vchr = ?,
        operationdate_dat = ?, applydate_dat = ?, roomid_chr = ?, sequence_vchr = ?, emergency_int = ?, remark_vchr = ?, signsequence_int = ?
- where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", ref lngAff, objUpdate);
+ where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", out lngAff, objUpdate);
             if (lngRes > 0 && lngAff == 0)
             {
-                lngRes = m_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
        status_int, deptid_chr, patientname_vchr, sex_vchr, age_vchr, bedno_vchr, diagnose_vchr, operationname_vchr,
        anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lngAff, objValues);
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, objValues);
             }
             return lngRes;
         }
@@ -92,7 +92,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lng
                 return -1;
             }
             long lngAff = 0;
-            return m_lngExecute("delete from t_ana_requisition where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", ref lngAff,
+            return clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", out lngAff,
                 p_objRecordContent.m_strRegisterID, p_objRecordContent.m_dtmOpenDate, p_strHjalririaId);
         }
 
@@ -103,7 +103,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lng
         public long m_lngUpdateStatus(string p_strPatientID, DateTime p_dtmOpenDate, int p_intStatus, string p_strOperatorID, string p_strHjalririaId)
         {
             long lngAff = 0;
-            return m_lngExecute("update t_ana_requisition set status_int = ? where patientid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", ref lngAff,
+            return clsParameterSqlTool.s_lngExecute("update t_ana_requisition set status_int = ? where patientid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", out lngAff,
                 p_intStatus, p_strPatientID, p_dtmOpenDate, p_strHjalririaId);
         }
 
@@ -121,7 +121,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lng
             foreach (clsOperationRequisition objReq in p_lstOperation)
             {
                 long lngAff = 0;
-                lngRes = m_lngExecute("update t_ana_requisition set status_int = 1 where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", ref lngAff,
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_ana_requisition set status_int = 1 where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", out lngAff,
                     objReq.m_strRegisterID, objReq.m_dtmOpenDate, p_strHjalririaId);
                 if (lngRes <= 0)
                 {
@@ -159,8 +159,8 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", ref lng
             foreach (string[] strDept in p_lsltDeptid)
             {
                 long lngAff = 0;
-                lngRes = m_lngExecute(@"insert into t_ana_highcapital (deptid_vchr, highcaptial_vchr, hjalririaid_chr, highcaptialcode_vchr, empid_chr, createdate_dat)
-values (?, ?, ?, ?, ?, ?)", ref lngAff, strDept[0], p_strCaptial, p_strHjalririaId, p_strCaptialCode, p_steEmpid, dtmNow);
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_highcapital (deptid_vchr, highcaptial_vchr, hjalririaid_chr, highcaptialcode_vchr, empid_chr, createdate_dat)
+values (?, ?, ?, ?, ?, ?)", out lngAff, strDept[0], p_strCaptial, p_strHjalririaId, p_strCaptialCode, p_steEmpid, dtmNow);
                 if (lngRes <= 0)
                 {
                     break;
@@ -176,8 +176,8 @@ values (?, ?, ?, ?, ?, ?)", ref lngAff, strDept[0], p_strCaptial, p_strHjalriria
         public long m_lngModdifyHighCaptial(string p_strDeptid_New, string p_strCaptial_New, string p_strEmpdi_New, string p_strDeptid, string p_strCaptial, string p_strHjalririaId)
         {
             long lngAff = 0;
-            return m_lngExecute(@"update t_ana_highcapital set deptid_vchr = ?, highcaptial_vchr = ?, empid_chr = ?
- where deptid_vchr = ? and highcaptial_vchr = ? and hjalririaid_chr = ?", ref lngAff,
+            return clsParameterSqlTool.s_lngExecute(@"update t_ana_highcapital set deptid_vchr = ?, highcaptial_vchr = ?, empid_chr = ?
+ where deptid_vchr = ? and highcaptial_vchr = ? and hjalririaid_chr = ?", out lngAff,
                 p_strDeptid_New, p_strCaptial_New, p_strEmpdi_New, p_strDeptid, p_strCaptial, p_strHjalririaId);
         }
 
@@ -188,32 +188,10 @@ values (?, ?, ?, ?, ?, ?)", ref lngAff, strDept[0], p_strCaptial, p_strHjalriria
         public long m_lngDelHighCapital(string p_strDeptid, string p_strCaptial, string p_strHjalririaId)
         {
             long lngAff = 0;
-            return m_lngExecute("delete from t_ana_highcapital where deptid_vchr = ? and highcaptial_vchr = ? and hjalririaid_chr = ?", ref lngAff,
+            return clsParameterSqlTool.s_lngExecute("delete from t_ana_highcapital where deptid_vchr = ? and highcaptial_vchr = ? and hjalririaid_chr = ?", out lngAff,
                 p_strDeptid, p_strCaptial, p_strHjalririaId);
         }
         #endregion
-
-        private long m_lngExecute(string p_strSql, ref long p_lngAffected, params object[] p_objValues)
-        {
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(p_objValues.Length, out aprmParms);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    aprmParms[i].Value = p_objValues[i] == null ? DBNull.Value : p_objValues[i];
-                }
-                lngRes = objHRPServ.lngExecuteParameterSQL(p_strSql, ref p_lngAffected, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
-        }
 
         private static object s_objDate(DateTime p_dtmValue)
         {

@@ -86,7 +86,7 @@ namespace jalmeDor.Base.Global.Svc
                                and dictid_chr <> '0'
                                and hjalririaid_chr = ?
                              order by dictid_chr";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strDictKind, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strDictKind, p_strHjalririaID);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace jalmeDor.Base.Global.Svc
                              where dictid_chr <> '0'
                                and hjalririaid_chr = ?
                              order by dictkind_chr, dictid_chr";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
         }
 
         /// <summary>
@@ -121,44 +121,7 @@ namespace jalmeDor.Base.Global.Svc
                                where status_int = 1
                                  and hjalririaid_chr = ?
                                order by dictkind_chr, dictseqid_chr";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
-        }
-
-        /// <summary>
-        /// 执行带字符串参数的查询
-        /// </summary>
-        private long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params string[] p_strParamArr)
-        {
-            long lngRes = 0;
-            p_dtbResult = null;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParamArr = null;
-                objHRPSvc.CreateDatabaseParameter(p_strParamArr.Length, out objParamArr);
-                for (int i = 0; i < p_strParamArr.Length; i++)
-                {
-                    objParamArr[i].Value = p_strParamArr[i];
-                }
-                DataTable dtbResult = new DataTable();
-                lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref dtbResult, objParamArr);
-                p_dtbResult = dtbResult;
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
-            }
-            return lngRes;
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
         }
     }
 }

@@ -123,7 +123,7 @@ namespace jalmeDor.Base.Global.Svc
                                 from t_bse_hjalririainfo t
                                where t.hjalririaid_chr = ?";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strHjalririaID);
             if (lngRes <= 0 || dtbResult == null)
             {
                 return lngRes;
@@ -162,7 +162,7 @@ namespace jalmeDor.Base.Global.Svc
                          from t_bse_deriveversion
                         where hjalririaid_chr = ?
                         order by deriveverorder_int";
-            lngRes = m_lngQuery(strSQL, out dtbResult, p_strHjalririaID);
+            lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 foreach (DataRow objVerRow in dtbResult.Rows)
@@ -193,7 +193,7 @@ namespace jalmeDor.Base.Global.Svc
                                where t.hjalririaid_chr = ?
                                   or t.parent_hjalririaid_chr = ?
                                order by t.isbranchcourts_int, t.hjalririaid_chr";
-            return m_lngQuery(strSQL, out dtResult, p_strHosParentID, p_strHosParentID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out dtResult, p_strHosParentID, p_strHosParentID);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace jalmeDor.Base.Global.Svc
                                  and e.psw_chr = ?
                                  and e.status_int = 1
                                order by h.isbranchcourts_int, h.hjalririaid_chr";
-            return m_lngQuery(strSQL, out dtResult, EmpNo, Psw);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out dtResult, EmpNo, Psw);
         }
         #endregion
 
@@ -269,7 +269,7 @@ namespace jalmeDor.Base.Global.Svc
                                  and a.status_int = 1
                                  and a.hjalririaid_chr = ?";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strEmpNo, p_strPassword, p_strHjalririaId);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strEmpNo, p_strPassword, p_strHjalririaId);
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
             {
                 p_blnIsRight = true;
@@ -289,7 +289,7 @@ namespace jalmeDor.Base.Global.Svc
                                where a.empno_chr = ?
                                  and a.hjalririaid_chr = ?";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strEmpNo, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strEmpNo, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
             {
                 p_strName = dtbResult.Rows[0]["lastname_vchr"].ToString().Trim();
@@ -305,7 +305,7 @@ namespace jalmeDor.Base.Global.Svc
         {
             string strSQL = "select count(1) as cnt from t_bse_employee a where a.empno_chr = ?";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, EmpNo);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, EmpNo);
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
             {
                 count = Convert.ToInt32(dtbResult.Rows[0]["cnt"]);
@@ -352,7 +352,7 @@ namespace jalmeDor.Base.Global.Svc
                                  and b.hjalririaid_chr = ?
                                order by b.roleid_chr";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strEmpID, p_strHjalririaID, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strEmpID, p_strHjalririaID, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 p_objRole = new clsGlobalRoleVO[dtbResult.Rows.Count];
@@ -389,7 +389,7 @@ namespace jalmeDor.Base.Global.Svc
                                  and a.end_dat is null
                                order by b.sort_int, b.groupid_chr";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strEmpID, p_strHjalririaID, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strEmpID, p_strHjalririaID, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 p_objGroup = new clsGlobalGroupVO[dtbResult.Rows.Count];
@@ -454,7 +454,7 @@ namespace jalmeDor.Base.Global.Svc
                                  and d.hjalririaid_chr = ?
                                order by d.shortno_chr, d.deptid_chr";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strEmpID, p_strHjalririaID, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strEmpID, p_strHjalririaID, p_strHjalririaID);
             if (lngRes <= 0 || dtbResult == null)
             {
                 return lngRes;
@@ -526,7 +526,7 @@ namespace jalmeDor.Base.Global.Svc
             p_dtbLoginFile = new DataTable();
 
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(p_strSQL, out dtbResult, p_strParamArr);
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSQL, out dtbResult, p_strParamArr);
             if (lngRes <= 0 || dtbResult == null)
             {
                 return lngRes;
@@ -639,7 +639,7 @@ namespace jalmeDor.Base.Global.Svc
                                 from t_bse_loginfile
                                where hjalririaid_chr = ?";
             DataTable dtbLoginFile = null;
-            if (m_lngQuery(strSQL, out dtbLoginFile, strHjalririaID) > 0 && dtbLoginFile != null)
+            if (clsParameterSqlTool.s_lngQuery(strSQL, out dtbLoginFile, strHjalririaID) > 0 && dtbLoginFile != null)
             {
                 p_dtbLoginFile = dtbLoginFile;
             }
@@ -686,7 +686,7 @@ namespace jalmeDor.Base.Global.Svc
         {
             arrModule = null;
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(p_strSQL, out dtbResult, p_strParamArr);
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSQL, out dtbResult, p_strParamArr);
             if (lngRes > 0 && dtbResult != null)
             {
                 arrModule = new clsModule[dtbResult.Rows.Count];
@@ -731,7 +731,7 @@ namespace jalmeDor.Base.Global.Svc
                                 from t_sys_toolbar
                                order by ordernum_int, toolbarid_chr";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult);
             if (lngRes > 0 && dtbResult != null)
             {
                 objToolbar_Buttons = new clsToolbar_Button_VO[dtbResult.Rows.Count];
@@ -764,7 +764,7 @@ namespace jalmeDor.Base.Global.Svc
                                where srdname_vchr = ?
                                  and hjalririaid_chr = ?";
             DataTable dtbResult = null;
-            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strSrdName, strHjalririaId);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbResult, p_strSrdName, strHjalririaId);
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
             {
                 strPath = dtbResult.Rows[0]["pblpath_vchr"].ToString().Trim();
@@ -785,7 +785,7 @@ namespace jalmeDor.Base.Global.Svc
                                 from t_bse_paycardtype t
                                where t.hjalririaid_chr = ?
                                order by t.paycardtype_int";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
         }
 
         /// <summary>
@@ -879,49 +879,6 @@ namespace jalmeDor.Base.Global.Svc
         }
 
         #region 工具
-        /// <summary>
-        /// 执行带字符串参数的查询
-        /// </summary>
-        private long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params string[] p_strParamArr)
-        {
-            long lngRes = 0;
-            p_dtbResult = null;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                DataTable dtbResult = new DataTable();
-                if (p_strParamArr == null || p_strParamArr.Length == 0)
-                {
-                    lngRes = objHRPSvc.lngGetDataTableWithoutParameters(p_strSQL, ref dtbResult);
-                }
-                else
-                {
-                    IDataParameter[] objParamArr = null;
-                    objHRPSvc.CreateDatabaseParameter(p_strParamArr.Length, out objParamArr);
-                    for (int i = 0; i < p_strParamArr.Length; i++)
-                    {
-                        objParamArr[i].Value = p_strParamArr[i];
-                    }
-                    lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref dtbResult, objParamArr);
-                }
-                p_dtbResult = dtbResult;
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
-            }
-            return lngRes;
-        }
 
         private static DateTime m_dtmToDate(object p_objValue)
         {

@@ -31,7 +31,7 @@ namespace jalmeDor.Base.Global.Svc
                                 from t_bse_sysparm
                                where status_int = 1
                                  and hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtbValue, p_strHjalririaId);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbValue, p_strHjalririaId);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace jalmeDor.Base.Global.Svc
             string strSQL = @"select setid_chr, setstatus_int
                                 from t_sys_setting
                                where hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtbValue, p_strHjalririaId);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbValue, p_strHjalririaId);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace jalmeDor.Base.Global.Svc
                                where parmcode_chr = ?
                                  and status_int = 1
                                  and hjalririaid_chr = ?";
-            long lngRes = m_lngQuery(strSQL, out dtbValue, p_strID, p_strHjalririaId);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbValue, p_strID, p_strHjalririaId);
             if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0)
             {
                 p_strValue = dtbValue.Rows[0]["parmvalue_vchr"].ToString();
@@ -79,7 +79,7 @@ namespace jalmeDor.Base.Global.Svc
                                 from t_sys_setting
                                where setid_chr = ?
                                  and hjalririaid_chr = ?";
-            long lngRes = m_lngQuery(strSQL, out dtbValue, p_strID, p_strHjalririaId);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbValue, p_strID, p_strHjalririaId);
             if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0)
             {
                 p_strValue = dtbValue.Rows[0]["setstatus_int"].ToString();
@@ -105,47 +105,10 @@ namespace jalmeDor.Base.Global.Svc
                                  and code_vchr = ?
                                  and status_int = 1
                                  and hjalririaid_chr = ?";
-            long lngRes = m_lngQuery(strSQL, out dtbValue, p_strType, p_strCode, p_strHjalririaId);
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dtbValue, p_strType, p_strCode, p_strHjalririaId);
             if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0)
             {
                 p_strValue = dtbValue.Rows[0]["value_vchr"].ToString().Trim();
-            }
-            return lngRes;
-        }
-
-        /// <summary>
-        /// 执行带字符串参数的查询
-        /// </summary>
-        private long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params string[] p_strParamArr)
-        {
-            long lngRes = 0;
-            p_dtbResult = null;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParamArr = null;
-                objHRPSvc.CreateDatabaseParameter(p_strParamArr.Length, out objParamArr);
-                for (int i = 0; i < p_strParamArr.Length; i++)
-                {
-                    objParamArr[i].Value = p_strParamArr[i];
-                }
-                DataTable dtbResult = new DataTable();
-                lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref dtbResult, objParamArr);
-                p_dtbResult = dtbResult;
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
             }
             return lngRes;
         }

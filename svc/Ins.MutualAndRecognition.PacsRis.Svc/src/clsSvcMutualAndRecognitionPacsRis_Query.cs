@@ -13,36 +13,6 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
     [Transaction(TransactionOption.Supported)]
     public class clsSvcMutualAndRecognitionPacsRis_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
-        /// <summary>
-        /// 按参数执行查询
-        /// </summary>
-        private long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params object[] p_objValues)
-        {
-            long lngRes = 0;
-            p_dtbResult = new DataTable();
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParam = null;
-                objHRPSvc.CreateDatabaseParameter(p_objValues.Length, out objParam);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    objParam[i].Value = p_objValues[i];
-                }
-                lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref p_dtbResult, objParam);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null) objHRPSvc.Dispose();
-            }
-            return lngRes;
-        }
 
         /// <summary>
         /// 根据检查单ID获取检查报告
@@ -66,7 +36,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                 left join t_bse_pacs_check_category bpcc on bpcc.category_id_chr = topbo.category_id_chr and bpcc.hjalririaid_chr = topbo.hjalririaid_chr
                                where topbo.order_id_chr = ?
                                  and topbo.hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtResult, p_strOrderID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtResult, p_strOrderID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -81,7 +51,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                 from t_bse_patient p
                                where p.patientid_chr = ?
                                  and p.hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtResult, p_strPatientID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtResult, p_strPatientID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -98,7 +68,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                  and s.patientid = ?
                                  and s.hjalririaid_chr = ?
                                order by s.seriesnumber";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strCategory == null ? string.Empty : p_strCategory, p_strPatientID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strCategory == null ? string.Empty : p_strCategory, p_strPatientID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -117,7 +87,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                where l.patient_id_chr = ?
                                  and l.report_id_chr = ?
                                  and l.hjalriria_id_chr = ?";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strPatientID, p_strReportID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strPatientID, p_strReportID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -133,7 +103,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                 from t_bse_pacs_machine m
                                where m.hjalririaid_chr = ?
                                order by m.category_id_chr, m.machine_id_chr";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strHjalririaID);
         }
 
         /// <summary>
@@ -149,7 +119,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                where topbo.order_id_chr = ?
                                  and topbo.patient_id_chr = ?
                                  and topbo.hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strOrderID, p_strPatientID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strOrderID, p_strPatientID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -163,7 +133,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                 from t_ins_hr_itemrelation r
                                where r.itemcode_vchr = ?
                                  and r.hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strOrderdicid, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strOrderdicid, p_strHjalririaID);
         }
 
         /// <summary>
@@ -178,7 +148,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                 from t_ins_hr_pacsupload u
                                where u.application_id_chr = ?
                                  and u.hjalririaid_chr = ?";
-            return m_lngQuery(strSQL, out p_dtbResult, p_strApplyID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strApplyID, p_strHjalririaID);
         }
     }
 }

@@ -13,36 +13,6 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
     [Transaction(TransactionOption.Supported)]
     public class clsSvcMutualAndRecognitionPacsRis_Update : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
-        /// <summary>
-        /// 按参数执行更新
-        /// </summary>
-        private long m_lngExecute(string p_strSQL, params object[] p_objValues)
-        {
-            long lngRes = 0;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParam = null;
-                objHRPSvc.CreateDatabaseParameter(p_objValues.Length, out objParam);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    objParam[i].Value = p_objValues[i];
-                }
-                long lngAffects = 0;
-                lngRes = objHRPSvc.lngExecuteParameterSQL(p_strSQL, ref lngAffects, objParam);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null) objHRPSvc.Dispose();
-            }
-            return lngRes;
-        }
 
         /// <summary>
         /// 记录已上传的检查记录
@@ -54,7 +24,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
             string strSQL = @"insert into t_ins_hr_pacsupload
                                 (jch_chr, jcjlid_chr, application_id_chr, uploadempid_chr, uploadempname_chr, uploadtime_dat, hjalririaid_chr)
                               values (?, ?, ?, ?, ?, sysdate, ?)";
-            return m_lngExecute(strSQL, p_strJCH, p_strJCJLID, p_strAppID, p_strEmpID, p_strEmpName, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute(strSQL, p_strJCH, p_strJCJLID, p_strAppID, p_strEmpID, p_strEmpName, p_strHjalririaID);
         }
 
         /// <summary>
@@ -66,7 +36,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
         {
             string strSQL = @"delete from t_ins_hr_pacsupload
                                where jch_chr = ? and jcjlid_chr = ? and application_id_chr = ? and hjalririaid_chr = ?";
-            return m_lngExecute(strSQL, p_strJCH, p_strJCJLID, p_strAppID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute(strSQL, p_strJCH, p_strJCJLID, p_strAppID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -81,7 +51,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
                                 (jch_chr, jcjlid_chr, application_id_chr, studyuid_vchr, seriesuid_vchr, filename_vchr, filefullpath_vchr,
                                  filerefpath_vchr, uploadempid_chr, uploadempname_chr, uploadtime_dat, hjalririaid_chr)
                               values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, ?)";
-            return m_lngExecute(strSQL, p_strJCH, p_strJCJLID, p_strAppID, p_strStudyuid, p_strSeriesuid, p_strFileName,
+            return clsParameterSqlTool.s_lngExecute(strSQL, p_strJCH, p_strJCJLID, p_strAppID, p_strStudyuid, p_strSeriesuid, p_strFileName,
                 p_strFilefullpath, p_strFilerefpath, p_strEmpID, p_strEmpName, p_strHjalririaID);
         }
     }

@@ -15,36 +15,6 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
     [Transaction(TransactionOption.Supported)]
     public class clsSvc_MutualAndRecognition_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
-        /// <summary>
-        /// 按参数执行查询
-        /// </summary>
-        private long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params object[] p_objValues)
-        {
-            long lngRes = 0;
-            p_dtbResult = new DataTable();
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParam = null;
-                objHRPSvc.CreateDatabaseParameter(p_objValues.Length, out objParam);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    objParam[i].Value = p_objValues[i] ?? (object)DBNull.Value;
-                }
-                lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref p_dtbResult, objParam);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null) objHRPSvc.Dispose();
-            }
-            return lngRes;
-        }
 
         /// <summary>
         /// 查询结果第一行第一列(无则空串)
@@ -52,7 +22,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
         private long m_lngQueryValue(string p_strSQL, out string p_strValue, params object[] p_objValues)
         {
             DataTable dt;
-            long lngRes = m_lngQuery(p_strSQL, out dt, p_objValues);
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSQL, out dt, p_objValues);
             p_strValue = (dt != null && dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value) ? dt.Rows[0][0].ToString() : string.Empty;
             return lngRes;
         }
@@ -104,7 +74,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             string strLike = m_strLike(p_strKeyword);
             List<object> lstValues = new List<object> { p_strHjalririaID, strLike, strLike, strLike, p_strDataStart, p_strDataEnd, p_strDataStart, p_strDataEnd, p_strDataStart, p_strDataEnd };
             if (p_intUploadState == 1 || p_intUploadState == 2) lstValues.Add(p_strHjalririaID);
-            return m_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
         }
 
         /// <summary>
@@ -126,7 +96,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             string strLike = m_strLike(p_strKeyword);
             List<object> lstValues = new List<object> { p_strHjalririaID, strLike, strLike };
             if (p_intUploadState == 1 || p_intUploadState == 2) lstValues.Add(p_strHjalririaID);
-            return m_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
         }
 
         /// <summary>
@@ -149,7 +119,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             string strLike = m_strLike(p_strKeyword);
             List<object> lstValues = new List<object> { p_strHjalririaID, strLike, strLike, strLike };
             if (p_intUploadState == 1 || p_intUploadState == 2) lstValues.Add(p_strHjalririaID);
-            return m_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
         }
 
         /// <summary>
@@ -175,7 +145,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             string strLike = m_strLike(p_strKeyword);
             List<object> lstValues = new List<object> { p_strHjalririaID, p_strHjalririaID, p_strDataStart, p_strDataEnd, strLike, strLike };
             if (p_intUploadState == 1 || p_intUploadState == 2) lstValues.Add(p_strHjalririaID);
-            return m_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, lstValues.ToArray());
         }
 
         /// <summary>
@@ -192,8 +162,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
                             + (string.IsNullOrEmpty(p_strHisID) ? string.Empty : " and h.hisid_vchr = ?") + @"
                                order by h.upload_dat desc";
             if (string.IsNullOrEmpty(p_strHisID))
-                return m_lngQuery(strSQL, out p_out_dtResult, p_strType, p_strHjalririaID);
-            return m_lngQuery(strSQL, out p_out_dtResult, p_strType, p_strHjalririaID, p_strHisID);
+                return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, p_strType, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, p_strType, p_strHjalririaID, p_strHisID);
         }
         #endregion
 
@@ -210,8 +180,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
                                  and r.hjalririaid_chr = ?"
                             + (string.IsNullOrEmpty(p_strItemCode) ? string.Empty : " and r.itemcode_vchr = ?");
             if (string.IsNullOrEmpty(p_strItemCode))
-                return m_lngQuery(strSQL, out p_out_dtResult, p_strItemType, p_strHjalririaID);
-            return m_lngQuery(strSQL, out p_out_dtResult, p_strItemType, p_strHjalririaID, p_strItemCode);
+                return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, p_strItemType, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_out_dtResult, p_strItemType, p_strHjalririaID, p_strItemCode);
         }
 
         /// <summary>
@@ -225,7 +195,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
                                where d.type_vchr = ?
                                  and d.hjalririaid_chr = ?
                                order by d.code_vchr";
-            return m_lngQuery(strSQL, out dtDictItems, p_strType, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(strSQL, out dtDictItems, p_strType, p_strHjalririaID);
         }
 
         /// <summary>
@@ -302,7 +272,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
                                    where (r.itemcode_vchr = ? or r.itemname_vchr = ?)
                                      and r.hjalririaid_chr = ?
                                      and r.platitemcode_vchr is not null";
-                lngRes = m_lngQuery(strSQL, out dt, strFind.Trim(), strFind.Trim(), p_strHjalririaID);
+                lngRes = clsParameterSqlTool.s_lngQuery(strSQL, out dt, strFind.Trim(), strFind.Trim(), p_strHjalririaID);
                 if (lngRes < 0)
                     return lngRes;
                 foreach (DataRow dr in dt.Rows)

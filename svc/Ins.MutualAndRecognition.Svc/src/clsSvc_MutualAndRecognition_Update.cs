@@ -15,36 +15,6 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
     [Transaction(TransactionOption.Supported)]
     public class clsSvc_MutualAndRecognition_Update : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
-        /// <summary>
-        /// 按参数执行更新
-        /// </summary>
-        private long m_lngExecute(string p_strSQL, params object[] p_objValues)
-        {
-            long lngRes = 0;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParam = null;
-                objHRPSvc.CreateDatabaseParameter(p_objValues.Length, out objParam);
-                for (int i = 0; i < p_objValues.Length; i++)
-                {
-                    objParam[i].Value = p_objValues[i] ?? (object)DBNull.Value;
-                }
-                long lngAffects = 0;
-                lngRes = objHRPSvc.lngExecuteParameterSQL(p_strSQL, ref lngAffects, objParam);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null) objHRPSvc.Dispose();
-            }
-            return lngRes;
-        }
 
         /// <summary>
         /// 平台时间(缺省值时为空)
@@ -68,7 +38,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
                               values (?, ?, ?, ?, ?, ?, ?, sysdate)";
             string strResponse = p_strResponse ?? string.Empty;
             if (strResponse.Length > 4000) strResponse = strResponse.Substring(0, 4000);
-            return m_lngExecute(strSQL, p_strHisID, p_strType, p_strHjalririaID, p_strEmpID, p_strEmpName, p_intResult, strResponse);
+            return clsParameterSqlTool.s_lngExecute(strSQL, p_strHisID, p_strType, p_strHjalririaID, p_strEmpID, p_strEmpName, p_intResult, strResponse);
         }
 
         /// <summary>
@@ -78,7 +48,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
         public long m_lngDeleteUploadHis(string p_strHisID, string p_strType, string p_strHjalririaID)
         {
             string strSQL = @"delete from t_ins_hr_uploadhis where hisid_vchr = ? and type_chr = ? and hjalririaid_chr = ?";
-            return m_lngExecute(strSQL, p_strHisID, p_strType, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute(strSQL, p_strHisID, p_strType, p_strHjalririaID);
         }
         #endregion
 
@@ -96,11 +66,11 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             {
                 if (item == null || string.IsNullOrEmpty(item.JCJYJLID))
                     continue;
-                lngRes = m_lngExecute("delete from t_ins_hr_inspection where jcjyjlid_vchr = ? and patientid_chr = ? and hjalririaid_chr = ?",
+                lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ins_hr_inspection where jcjyjlid_vchr = ? and patientid_chr = ? and hjalririaid_chr = ?",
                     item.JCJYJLID, p_strPatientID, p_strHjalririaID);
                 if (lngRes < 0)
                     return lngRes;
-                lngRes = m_lngExecute(@"insert into t_ins_hr_inspection (jcjyjlid_vchr, patientid_chr, hjalririaid_chr, source_int, jcjylx_chr, jcjyjg_dm_vchr, jbxx_vchr,
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ins_hr_inspection (jcjyjlid_vchr, patientid_chr, hjalririaid_chr, source_int, jcjylx_chr, jcjyjg_dm_vchr, jbxx_vchr,
                                                jcsj_dat, jcjyxm_dm_vchr, jcjyxm_mc_vchr, bgrq_vchr, patientname_vchr, idcard_chr, patientcardid_chr, registerid_chr, doctorid_chr, record_dat)
                                         values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
                     item.JCJYJLID, p_strPatientID, p_strHjalririaID, p_intSource, item.JCJYLX, item.JCJYJG_DM, item.JBXX,
@@ -144,10 +114,10 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             if (string.IsNullOrEmpty(p_strJLID))
                 return 0;
             string strLX = p_strLX ?? string.Empty;
-            long lngRes = m_lngExecute("delete from t_ins_hr_inspectiondetail where jljd_vchr = ? and jcjylx_chr = ? and hjalririaid_chr = ?", p_strJLID, strLX, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ins_hr_inspectiondetail where jljd_vchr = ? and jcjylx_chr = ? and hjalririaid_chr = ?", p_strJLID, strLX, p_strHjalririaID);
             if (lngRes < 0)
                 return lngRes;
-            return m_lngExecute(@"insert into t_ins_hr_inspectiondetail (jljd_vchr, jcjylx_chr, hjalririaid_chr, xm_dm_vchr, xm_mc_vchr, bgyy_bm_vchr, bgyy_mc_vchr,
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_ins_hr_inspectiondetail (jljd_vchr, jcjylx_chr, hjalririaid_chr, xm_dm_vchr, xm_mc_vchr, bgyy_bm_vchr, bgyy_mc_vchr,
                                          bgrq_vchr, bgwj_vchr, jch_vchr, record_dat)
                                   values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
                 p_strJLID, strLX, p_strHjalririaID, p_strXmDm, p_strXmMc, p_strBgyyBm, p_strBgyyMc, p_strBgrq, p_strBgwj, p_strJch);
@@ -198,10 +168,10 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
             {
                 if (string.IsNullOrEmpty(arrRow[0]))
                     continue;
-                lngRes = m_lngExecute("delete from t_ins_hr_recognition where jljd_vchr = ? and patientid_chr = ? and hjalririaid_chr = ?", arrRow[0], p_strPatientID, p_strHjalririaID);
+                lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ins_hr_recognition where jljd_vchr = ? and patientid_chr = ? and hjalririaid_chr = ?", arrRow[0], p_strPatientID, p_strHjalririaID);
                 if (lngRes < 0)
                     return lngRes;
-                lngRes = m_lngExecute(@"insert into t_ins_hr_recognition (jljd_vchr, patientid_chr, hjalririaid_chr, source_int, xmlb_chr, hrjg_dm_chr, hrjg_mc_vchr,
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ins_hr_recognition (jljd_vchr, patientid_chr, hjalririaid_chr, source_int, xmlb_chr, hrjg_dm_chr, hrjg_mc_vchr,
                                                bhryy_dm_vchr, bhryy_mc_vchr, isread_chr, cfdm_chr, doctorid_chr, doctorname_vchr, hrrq_vchr, record_dat)
                                         values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
                     arrRow[0], p_strPatientID, p_strHjalririaID, p_intSource, p_strXmlb, arrRow[1], arrRow[2], arrRow[3], arrRow[4], p_strIsRead,

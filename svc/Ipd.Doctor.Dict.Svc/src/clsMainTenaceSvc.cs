@@ -24,7 +24,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long GetBEDCHARGECATE(IPrincipal p_objPrincipal, out DataTable dtResult, string p_strHjalririaID)
         {
-            return s_lngQuery(@"select typeid_chr, typename_vchr, flag_int, usercode_chr, sortcode_int
+            return clsParameterSqlTool.s_lngQuery(@"select typeid_chr, typename_vchr, flag_int, usercode_chr, sortcode_int
   from t_bse_chargeitemextype
  where flag_int = 4
    and hjalririaid_chr = ?
@@ -37,7 +37,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long GetFREQID_CHR(IPrincipal p_objPrincipal, out DataTable dtResult, string p_strHjalririaID)
         {
-            return s_lngQuery(@"select freqid_chr, freqname_chr, usercode_chr
+            return clsParameterSqlTool.s_lngQuery(@"select freqid_chr, freqname_chr, usercode_chr
   from t_aid_recipefreq
  where hjalririaid_chr = ?
  order by usercode_chr, freqid_chr", out dtResult, p_strHjalririaID);
@@ -49,7 +49,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long GetEATDICCATE(IPrincipal p_objPrincipal, out DataTable dtResult, string p_strHjalririaID)
         {
-            return s_lngQuery(@"select ordercateid_chr, name_chr, des_vchr, usercode_vchr, orderseq_int
+            return clsParameterSqlTool.s_lngQuery(@"select ordercateid_chr, name_chr, des_vchr, usercode_vchr, orderseq_int
   from t_aid_bih_ordercate
  where hjalririaid_chr = ?
  order by orderseq_int, ordercateid_chr", out dtResult, p_strHjalririaID);
@@ -61,7 +61,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long GetUsageType(IPrincipal p_objPrincipal, out DataTable dtResult, string p_strHjalririaID)
         {
-            return s_lngQuery(@"select usageid_chr, usagename_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select usageid_chr, usagename_vchr
   from t_bse_usagetype
  where hjalririaid_chr = ?
  order by usercode_chr", out dtResult, p_strHjalririaID);
@@ -76,7 +76,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         {
             intResult = 0;
             DataTable dtbResult;
-            long lngRes = s_lngQuery(@"select ishosnumatuo from t_bse_bih_specordercate where hjalririaid_chr = ?", out dtbResult, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select ishosnumatuo from t_bse_bih_specordercate where hjalririaid_chr = ?", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0 && dtbResult.Rows[0][0] != DBNull.Value)
             {
                 intResult = Convert.ToInt32(dtbResult.Rows[0][0]);
@@ -119,35 +119,14 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long m_lngGetSpChargeItemIDType(out DataTable dtbResult, string p_strHjalririaID)
         {
-            long lngRes = s_lngQuery(@"select bedchargecate, eatdiccate, nursecate, autochargeitemtype, freqid_chr, confreqid_chr,
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select bedchargecate, eatdiccate, nursecate, autochargeitemtype, freqid_chr, confreqid_chr,
        ordercateid_leave_chr, ordercateid_transfer_chr, ordercateid_medicine_chr, mid_medicine_chr,
        ordercateid_lis_chr, ordercateid_pacs_chr, ordercateid_cl_vchr, ordercateid_cmh_vchr, usageid_chr,
        leaverange_int, ischeckmed, iscontrlmoneyactived, ishosnumatuo, isorderexclude, seq_int
   from t_bse_bih_specordercate
  where hjalririaid_chr = ?", out dtbResult, p_strHjalririaID);
-            if (dtbResult == null) dtbResult = new DataTable();
             return lngRes;
         }
         #endregion
-
-        private static long s_lngQuery(string p_strSql, out DataTable p_dtResult, string p_strHjalririaID)
-        {
-            p_dtResult = null;
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHjalririaID;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtResult, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
-        }
     }
 }

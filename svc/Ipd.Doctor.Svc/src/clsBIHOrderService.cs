@@ -3,6 +3,7 @@ using System.Data;
 using System.Security.Principal;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Ipd.Doctor.Svc
 {
@@ -21,7 +22,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
         {
             m_blAcess = false;
             DataTable dtbResult;
-            long lngRes = clsIpdDoctorQuery.s_lngQuery(@"select empid_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select empid_chr
   from t_bse_employee
  where empid_chr = ?
    and hjalririaid_chr = ?
@@ -37,7 +38,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
         [AutoComplete]
         public long m_lngGetDoctorRecipePurview(string DoctID, string p_strHjalririaID, out DataTable dt)
         {
-            return clsIpdDoctorQuery.s_lngQuery(@"select a.empid_chr, a.purview_chr
+            return clsParameterSqlTool.s_lngQuery(@"select a.empid_chr, a.purview_chr
   from t_opr_defrecipetabpage a
  where a.empid_chr = ?
    and a.hjalririaid_chr = ?", out dt, DoctID, p_strHjalririaID);

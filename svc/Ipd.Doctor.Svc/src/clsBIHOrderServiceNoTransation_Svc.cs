@@ -5,6 +5,7 @@ using System.Security.Principal;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Ipd.Doctor.Svc
 {
@@ -23,7 +24,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
         {
             p_objUserSetting = null;
             DataTable dtbResult;
-            long lngRes = clsIpdDoctorQuery.s_lngQuery(@"select empid_chr, wmstorageid_chr, cmstorageid_chr, ivdstorageid_chr, clstorageid_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select empid_chr, wmstorageid_chr, cmstorageid_chr, ivdstorageid_chr, clstorageid_chr
   from t_bse_bih_storageusersetting
  where empid_chr = ?
    and hjalririaid_chr = ?", out dtbResult, p_strEmpID, p_strHjalririaID);
@@ -62,7 +63,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
             p_dtnStorageDefTypes = new Dictionary<string, int>();
             p_dtnStorageDefDept = new Dictionary<string, string>();
             DataTable dtbResult;
-            long lngRes = clsIpdDoctorQuery.s_lngQuery(@"select a.bihstoragetype_int, a.medstorageid_chr, b.medstorename_vchr, b.deptid_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select a.bihstoragetype_int, a.medstorageid_chr, b.medstorename_vchr, b.deptid_chr
   from t_bse_bih_storagelistconfig a
   left join t_bse_medstore b on b.medstoreid_chr = a.medstorageid_chr
  where (a.areaid_chr is null or a.areaid_chr = ?)

@@ -5,6 +5,7 @@ using System.Security.Principal;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.ValueObject;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Ipd.Doctor.Svc
 {
@@ -23,7 +24,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
         {
             objSpc = new clsSPECORDERCATE();
             DataTable dtbResult;
-            long lngRes = clsIpdDoctorQuery.s_lngQuery(@"select a.bedchargecate, a.eatdiccate, a.nursecate, a.autochargeitemtype, a.freqid_chr,
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select a.bedchargecate, a.eatdiccate, a.nursecate, a.autochargeitemtype, a.freqid_chr,
        b.freqname_chr, a.confreqid_chr, a.ordercateid_leave_chr, a.ordercateid_transfer_chr,
        a.ordercateid_medicine_chr, a.mid_medicine_chr, a.ordercateid_lis_chr, a.ordercateid_pacs_chr,
        a.ordercateid_cl_vchr, a.ordercateid_cmh_vchr, a.usageid_chr, a.leaverange_int, a.ischeckmed,
@@ -68,7 +69,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
             m_glsLongUsage = new List<string>();
             m_glsTempUsage = new List<string>();
             DataTable dtbResult;
-            long lngRes = clsIpdDoctorQuery.s_lngQuery("select parmcode_chr, parmvalue_vchr from t_bse_sysparm where hjalririaid_chr = ? and parmcode_chr in (?, ?)", out dtbResult, p_strHjalririaID, strLong, strTemp);
+            long lngRes = clsParameterSqlTool.s_lngQuery("select parmcode_chr, parmvalue_vchr from t_bse_sysparm where hjalririaid_chr = ? and parmcode_chr in (?, ?)", out dtbResult, p_strHjalririaID, strLong, strTemp);
             foreach (DataRow dr in dtbResult.Rows)
             {
                 List<string> glsUsage = dr["parmcode_chr"].ToString().Trim() == strLong ? m_glsLongUsage : m_glsTempUsage;

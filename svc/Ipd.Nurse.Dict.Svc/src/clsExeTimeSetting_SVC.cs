@@ -24,7 +24,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
         public long m_lngGetAllExecuteFreq(IPrincipal p_objPrincipal, out clsExeTimeSettingFreq_VO[] p_objFreqVOArr, string p_strHjalririaID)
         {
             DataTable dtbResult;
-            long lngRes = clsNurseDictQuery.s_lngQuery(@"select freqid_chr, freqname_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select freqid_chr, freqname_chr
   from t_aid_recipefreq
  where hjalririaid_chr = ?
  order by usercode_chr, freqid_chr", out dtbResult, p_strHjalririaID);
@@ -46,7 +46,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
         public long m_lngGetAllUsageType(IPrincipal p_objPrincipal, out clsExeTimeSettingUsage_VO[] p_objUsageVOArr, string p_strHjalririaID)
         {
             DataTable dtbResult;
-            long lngRes = clsNurseDictQuery.s_lngQuery(@"select usageid_chr, usagename_vchr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select usageid_chr, usagename_vchr
   from t_bse_usagetype
  where hjalririaid_chr = ?
  order by usercode_chr, usageid_chr", out dtbResult, p_strHjalririaID);

@@ -4,6 +4,7 @@ using System.Security.Principal;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Ipd.Nurse.Dict.Svc
 {
@@ -23,7 +24,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
         {
             p_objColorResultArr = null;
             DataTable dtbResult;
-            long lngRes = clsNurseDictQuery.s_lngQuery(@"select rcolor_int, gcolor_int, bcolor_int, executetype_int, status_int
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select rcolor_int, gcolor_int, bcolor_int, executetype_int, status_int
   from t_bse_bih_ordercolorconfig
  where hjalririaid_chr = ?", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)

@@ -1,6 +1,7 @@
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Lis.Base.Svc
 {
@@ -17,7 +18,7 @@ namespace jalmeDor.Lis.Base.Svc
         [AutoComplete]
         public long m_lngGetDeptMentInfo(string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return clsQueryHelper.s_lngQuery(@"select deptid_chr, deptname_vchr, pycode_chr, wbcode_chr, code_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, pycode_chr, wbcode_chr, code_vchr
   from t_bse_deptdesc
  where hjalririaid_chr = ? and status_int = 1
  order by code_vchr", out p_dtResult, p_strHjalririaID);
@@ -29,7 +30,7 @@ namespace jalmeDor.Lis.Base.Svc
         [AutoComplete]
         public long m_lngGetAllEmployee(string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return clsQueryHelper.s_lngQuery(@"select empid_chr, empno_chr, lastname_vchr, pycode_chr, wbcode_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select empid_chr, empno_chr, lastname_vchr, pycode_chr, wbcode_vchr
   from t_bse_employee
  where hjalririaid_chr = ? and status_int = 1
  order by empno_chr", out p_dtResult, p_strHjalririaID);

@@ -1,6 +1,7 @@
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Svc
 {
@@ -19,7 +20,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         [AutoComplete]
         public long m_lngGetCheckResultTable(string p_strAppID, string p_strOringinDate, bool p_blnRealResult, string p_strHjalririaID, out DataTable p_dtbResultList)
         {
-            return clsQueryHelper.s_lngQuery(@"select r.application_id_chr, r.apply_unit_id_chr, r.check_item_id_chr, r.check_item_name_vchr,
+            return clsParameterSqlTool.s_lngQuery(@"select r.application_id_chr, r.apply_unit_id_chr, r.check_item_id_chr, r.check_item_name_vchr,
        r.check_item_english_name_vchr, r.result_vchr, r.result2_vchr, r.raw_result_vchr, r.unit_vchr as item_unit_chr,
        r.refrange_vchr, r.min_val_dec, r.max_val_dec, r.abnormal_flag_chr, r.resulttype_chr, r.deviceid_chr,
        r.device_check_item_name_vchr, r.is_graph_result_num, r.graph_format_name_vchr, r.idx_int, r.test_methods_vchr,

@@ -4,6 +4,7 @@ using System.EnterpriseServices;
 using System.Security.Principal;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Lis.ValueObject;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Svc
 {
@@ -24,7 +25,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         {
             p_objLisDeviceListVO = null;
             DataTable dtbDevice = null;
-            long lngRes = clsQueryHelper.s_lngQuery(@"select deviceid_chr, device_code_vchr, devicename_vchr, begindate_dat, enddate_dat, place_vchr,
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deviceid_chr, device_code_vchr, devicename_vchr, begindate_dat, enddate_dat, place_vchr,
        deptid_chr, dataacquisitioncomputerip_chr, isdatatrans_int, deviceip_vchr, checktypeid_chr, comno_chr
   from t_bse_lis_device
  where hjalririaid_chr = ?
@@ -63,7 +64,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         {
             p_dtAllCheckCategory = null;
             p_dtAllAppUnit = null;
-            long lngRes = clsQueryHelper.s_lngQuery(@"select character_id_chr, sample_type_id_chr, character_desc_vchr, characterord_int
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select character_id_chr, sample_type_id_chr, character_desc_vchr, characterord_int
   from t_aid_lis_samplecharacter
  where hjalririaid_chr = ?
  order by characterord_int", out p_dtAllSampleStatus, p_strHjalririaID);
@@ -71,7 +72,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
             {
                 return lngRes;
             }
-            lngRes = clsQueryHelper.s_lngQuery(@"select check_category_id_chr, check_category_desc_vchr
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select check_category_id_chr, check_category_desc_vchr
   from t_bse_lis_check_category
  where hjalririaid_chr = ?
  order by check_category_id_chr", out p_dtAllCheckCategory, p_strHjalririaID);
@@ -79,7 +80,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
             {
                 return lngRes;
             }
-            return clsQueryHelper.s_lngQuery(@"select apply_unit_id_chr, apply_unit_name_vchr, py_code_chr, wb_code_chr
+            return clsParameterSqlTool.s_lngQuery(@"select apply_unit_id_chr, apply_unit_name_vchr, py_code_chr, wb_code_chr
   from t_aid_lis_apply_unit
  where hjalririaid_chr = ?
  order by apply_unit_id_chr", out p_dtAllAppUnit, p_strHjalririaID);
@@ -91,7 +92,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         [AutoComplete]
         public long m_lngQueryLisItemRefValue(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtItemRefValue)
         {
-            return clsQueryHelper.s_lngQuery(@"select check_item_id_chr, sample_type_id_chr, sex_vchr, from_age_int, to_age_int,
+            return clsParameterSqlTool.s_lngQuery(@"select check_item_id_chr, sample_type_id_chr, sex_vchr, from_age_int, to_age_int,
        min_val_vchr, max_val_vchr, ref_value_range_vchr, begintime, endtime, seq_int
   from lis_check_item_ref
  where hjalririaid_chr = ?
@@ -107,7 +108,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
             p_dsDeviceUnitInfo = null;
             DataTable dtbApplyUnit = null;
             DataTable dtbUnitDetail = null;
-            long lngRes = clsQueryHelper.s_lngQuery(@"select a.deviceid_chr, a.apply_unit_id_chr, b.apply_unit_name_vchr, b.sample_type_id_chr, a.isdefault_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select a.deviceid_chr, a.apply_unit_id_chr, b.apply_unit_name_vchr, b.sample_type_id_chr, a.isdefault_chr
   from lis_check_appunit a
  inner join t_aid_lis_apply_unit b on b.apply_unit_id_chr = a.apply_unit_id_chr and b.hjalririaid_chr = a.hjalririaid_chr
  where a.hjalririaid_chr = ?
@@ -116,7 +117,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
             {
                 return lngRes;
             }
-            lngRes = clsQueryHelper.s_lngQuery(@"select a.deviceid_chr, b.apply_unit_id_chr, b.check_item_id_chr, c.device_check_item_name_vchr
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select a.deviceid_chr, b.apply_unit_id_chr, b.check_item_id_chr, c.device_check_item_name_vchr
   from lis_check_appunit a
  inner join t_aid_lis_apply_unit_detail b on b.apply_unit_id_chr = a.apply_unit_id_chr and b.hjalririaid_chr = a.hjalririaid_chr
   left join t_bse_lis_device_check_item c on c.deviceid_chr = a.deviceid_chr and c.check_item_id_chr = b.check_item_id_chr
@@ -141,7 +142,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         [AutoComplete]
         public long m_lngQueryDefaultValueTemplate(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtDefaultValueTemplate)
         {
-            return clsQueryHelper.s_lngQuery(@"select check_category_id_chr, sample_type_id_chr, check_item_id_chr, value_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select check_category_id_chr, sample_type_id_chr, check_item_id_chr, value_vchr
   from lis_defaultvalue_template
  where hjalririaid_chr = ?", out p_dtDefaultValueTemplate, p_strHjalririaID);
         }
@@ -152,7 +153,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         [AutoComplete]
         public long m_lngQueryAppEmpDeptMap(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return clsQueryHelper.s_lngQuery(@"select empid_chr, deptid_chr, default_dept_int
+            return clsParameterSqlTool.s_lngQuery(@"select empid_chr, deptid_chr, default_dept_int
   from t_bse_deptemp
  where hjalririaid_chr = ?
  order by empid_chr, default_dept_int desc", out p_dtResult, p_strHjalririaID);

@@ -2,6 +2,7 @@ using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Lis.Opr.ReportPut.Svc
 {
@@ -18,7 +19,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         [AutoComplete]
         public long m_lngGetAllEnableSampleType(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtbAllSampleType)
         {
-            return clsQueryHelper.s_lngQuery(@"select sample_type_id_chr, sample_type_desc_vchr, pycode_chr
+            return clsParameterSqlTool.s_lngQuery(@"select sample_type_id_chr, sample_type_desc_vchr, pycode_chr
   from t_aid_lis_sampletype
  where hjalririaid_chr = ? and nvl(status_int, 0) <> 1
  order by sample_type_id_chr", out p_dtbAllSampleType, p_strHjalririaID);

@@ -2,6 +2,7 @@ using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Lis.Rpt.Svc
 {
@@ -19,7 +20,7 @@ namespace jalmeDor.Lis.Rpt.Svc
         [AutoComplete]
         public long m_lngGetLISCheck_Category(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtCategory)
         {
-            return clsQueryHelper.s_lngQuery(@"select check_category_id_chr, check_category_desc_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select check_category_id_chr, check_category_desc_vchr
   from t_bse_lis_check_category
  where hjalririaid_chr = ?
  order by check_category_id_chr", out p_dtCategory, p_strHjalririaID);
@@ -31,7 +32,7 @@ namespace jalmeDor.Lis.Rpt.Svc
         [AutoComplete]
         public long m_lngGetAllCustomGroup(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return clsQueryHelper.s_lngQuery(@"select custom_group_id_chr, cutom_group_name_chr
+            return clsParameterSqlTool.s_lngQuery(@"select custom_group_id_chr, cutom_group_name_chr
   from t_bse_lis_custom_group
  where hjalririaid_chr = ?
  order by custom_group_id_chr", out p_dtResult, p_strHjalririaID);
@@ -43,7 +44,7 @@ namespace jalmeDor.Lis.Rpt.Svc
         [AutoComplete]
         public long m_lngGetHjalririaName(string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return clsQueryHelper.s_lngQuery(@"select hjalririaid_chr, hjalriria_name_chr
+            return clsParameterSqlTool.s_lngQuery(@"select hjalririaid_chr, hjalriria_name_chr
   from t_bse_hjalririainfo
  where hjalririaid_chr = ?
  order by hjalririaid_chr", out p_dtResult, p_strHjalririaID);

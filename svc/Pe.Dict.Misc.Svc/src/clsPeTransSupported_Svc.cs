@@ -24,11 +24,11 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
         {
             p_objVOArr = new clsEnt_VO[0];
             DataTable dtbResult = null;
-            long lngRes = s_lngQuery(@"select entcode_chr, entname_vchr, pycode_vchr, wbcode_vchr, tel_vchr, fax_vchr, addr_vchr, postcode_vchr,
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select entcode_chr, entname_vchr, pycode_vchr, wbcode_vchr, tel_vchr, fax_vchr, addr_vchr, postcode_vchr,
        lncclass_chr, workopers_vchr, operbank_vchr, bankaccount_vchr, dutyoper_vchr, note_vchr, patientcardid_chr
   from t_pe_enterprise
  where hjalririaid_chr = ?
- order by entcode_chr", p_strHjalririaID, out dtbResult);
+ order by entcode_chr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 List<clsEnt_VO> lstVO = new List<clsEnt_VO>();
@@ -65,10 +65,10 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
         {
             p_objVOArr_Series = new clsEnt_Series[0];
             DataTable dtbResult = null;
-            long lngRes = s_lngQuery(@"select sercode_chr, sername_vchr, classcode_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select sercode_chr, sername_vchr, classcode_chr
   from t_pe_itemseries
  where hjalririaid_chr = ?
- order by sercode_chr", p_strHjalririaID, out dtbResult);
+ order by sercode_chr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 List<clsEnt_Series> lstVO = new List<clsEnt_Series>();
@@ -81,26 +81,6 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
                     lstVO.Add(objVO);
                 }
                 p_objVOArr_Series = lstVO.ToArray();
-            }
-            return lngRes;
-        }
-
-        private static long s_lngQuery(string p_strSql, string p_strHjalririaID, out DataTable p_dtResult)
-        {
-            p_dtResult = null;
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHjalririaID;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtResult, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
             }
             return lngRes;
         }

@@ -25,7 +25,7 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
         {
             p_objValuesArr = new clsPEDiseaseAudittion_VO[0];
             DataTable dtbResult = null;
-            long lngRes = clsPeSeriesQuery.s_lngQuery(@"select a.deacode_vchr, a.deaname_vchr, a.deadescription_vchr, a.deasuggestioncode_vchr,
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select a.deacode_vchr, a.deaname_vchr, a.deadescription_vchr, a.deasuggestioncode_vchr,
        b.deasuggestion_vchr, a.pycode_vchr, a.wbcode_vchr, a.note_vchr, a.disporder_int, a.status_int,
        a.categoryid_vchr, c.categoryname_vchr, a.itemcode_vchr, a.type_int
   from t_pe_disease a
@@ -36,7 +36,7 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
     on a.categoryid_vchr = c.categoryid_vchr
    and a.hjalririaid_chr = c.hjalririaid_chr
  where a.hjalririaid_chr = ?
- order by a.categoryid_vchr, a.disporder_int, a.deacode_vchr", p_strHjalririaID, out dtbResult);
+ order by a.categoryid_vchr, a.disporder_int, a.deacode_vchr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 List<clsPEDiseaseAudittion_VO> lstVO = new List<clsPEDiseaseAudittion_VO>();
@@ -71,10 +71,10 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
         public long m_lngGetDiseaseDT(ref DataTable dt, string p_strHjalririaID)
         {
             DataTable dtbResult = null;
-            long lngRes = clsPeSeriesQuery.s_lngQuery(@"select deacode_vchr, deaname_vchr, pycode_vchr, wbcode_vchr, categoryid_vchr, status_int
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deacode_vchr, deaname_vchr, pycode_vchr, wbcode_vchr, categoryid_vchr, status_int
   from t_pe_disease
  where hjalririaid_chr = ?
- order by deacode_vchr", p_strHjalririaID, out dtbResult);
+ order by deacode_vchr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 dt = dtbResult;
@@ -89,10 +89,10 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
         public DataTable dtbGetDeasuggestion(string p_strHjalririaID)
         {
             DataTable dtbResult = null;
-            clsPeSeriesQuery.s_lngQuery(@"select deasuggestioncode_vchr, deasuggestion_vchr
+            clsParameterSqlTool.s_lngQuery(@"select deasuggestioncode_vchr, deasuggestion_vchr
   from t_pe_deasuggestion
  where hjalririaid_chr = ?
- order by deasuggestioncode_vchr", p_strHjalririaID, out dtbResult);
+ order by deasuggestioncode_vchr", out dtbResult, p_strHjalririaID);
             return dtbResult;
         }
 
@@ -102,36 +102,10 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
         [AutoComplete]
         public long m_lngGetDiseaseTopNode(out DataTable p_dtbCategory, string p_strHjalririaID)
         {
-            return clsPeSeriesQuery.s_lngQuery(@"select categoryid_vchr, categoryname_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select categoryid_vchr, categoryname_vchr
   from t_pe_diseasecategory
  where hjalririaid_chr = ?
- order by categoryid_vchr", p_strHjalririaID, out p_dtbCategory);
-        }
-    }
-
-    /// <summary>
-    /// 按本院ID的单参数查询
-    /// </summary>
-    internal static class clsPeSeriesQuery
-    {
-        internal static long s_lngQuery(string p_strSql, string p_strHjalririaID, out DataTable p_dtResult)
-        {
-            p_dtResult = null;
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHjalririaID;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtResult, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
+ order by categoryid_vchr", out p_dtbCategory, p_strHjalririaID);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Pe.Dict.Project.Series.Svc
 {
@@ -18,11 +19,11 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
         public long m_lngGetFormula(ref DataTable dtResult, string p_strHjalririaID)
         {
             DataTable dtbResult = null;
-            long lngRes = clsPeSeriesQuery.s_lngQuery(@"select forcode_vchr, forname_vchr, forcontent_vchr, fordescription_vchr, deacode_vchr,
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select forcode_vchr, forname_vchr, forcontent_vchr, fordescription_vchr, deacode_vchr,
        pycode_vchr, wbcode_vchr, note_vchr, status_int
   from t_pe_formula
  where hjalririaid_chr = ?
- order by forcode_vchr", p_strHjalririaID, out dtbResult);
+ order by forcode_vchr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 dtResult = dtbResult;

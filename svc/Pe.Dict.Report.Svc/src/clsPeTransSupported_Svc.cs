@@ -24,10 +24,10 @@ namespace jalmeDor.Pe.Dict.Report.Svc
         [AutoComplete]
         public long m_lngGetSuggestion(out DataTable p_dtbSuggestion, string p_strHjalririaID)
         {
-            return s_lngQuery(@"select deasuggestioncode_vchr, deasuggestion_vchr, status_int
+            return clsParameterSqlTool.s_lngQuery(@"select deasuggestioncode_vchr, deasuggestion_vchr, status_int
   from t_pe_deasuggestion
  where hjalririaid_chr = ?
- order by deasuggestioncode_vchr", p_strHjalririaID, out p_dtbSuggestion);
+ order by deasuggestioncode_vchr", out p_dtbSuggestion, p_strHjalririaID);
         }
         #endregion
 
@@ -43,10 +43,10 @@ namespace jalmeDor.Pe.Dict.Report.Svc
             p_dtDisease = null;
 
             DataTable dtbItem = null;
-            long lngRes = s_lngQuery(@"select itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr, itemunit_vchr, pycode_vchr, wbcode_vchr, resulttype_int
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr, itemunit_vchr, pycode_vchr, wbcode_vchr, resulttype_int
   from t_pe_item
  where hjalririaid_chr = ?
- order by itemcode_vchr, itemid_chr", p_strHjalririaID, out dtbItem);
+ order by itemcode_vchr, itemid_chr", out dtbItem, p_strHjalririaID);
             if (lngRes <= 0 || dtbItem == null)
                 return lngRes;
             List<clsItem_VO> lstItem = new List<clsItem_VO>();
@@ -65,11 +65,11 @@ namespace jalmeDor.Pe.Dict.Report.Svc
             }
 
             DataTable dtbFormula = null;
-            lngRes = s_lngQuery(@"select forcode_vchr, forname_vchr, fordescription_vchr, forcontent_vchr, deacode_vchr,
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select forcode_vchr, forname_vchr, fordescription_vchr, forcontent_vchr, deacode_vchr,
        pycode_vchr, wbcode_vchr, note_vchr, status_int
   from t_pe_formula
  where hjalririaid_chr = ?
- order by forcode_vchr", p_strHjalririaID, out dtbFormula);
+ order by forcode_vchr", out dtbFormula, p_strHjalririaID);
             if (lngRes <= 0 || dtbFormula == null)
                 return lngRes;
             List<clsPEFormula_VO> lstFormula = new List<clsPEFormula_VO>();
@@ -88,10 +88,10 @@ namespace jalmeDor.Pe.Dict.Report.Svc
                 lstFormula.Add(objFormula);
             }
 
-            lngRes = s_lngQuery(@"select deacode_vchr, deaname_vchr, pycode_vchr, wbcode_vchr
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select deacode_vchr, deaname_vchr, pycode_vchr, wbcode_vchr
   from t_pe_disease
  where hjalririaid_chr = ?
- order by deacode_vchr", p_strHjalririaID, out p_dtDisease);
+ order by deacode_vchr", out p_dtDisease, p_strHjalririaID);
             if (lngRes > 0)
             {
                 p_objItemArr = lstItem.ToArray();
@@ -110,10 +110,10 @@ namespace jalmeDor.Pe.Dict.Report.Svc
         {
             p_objVOArr = new clsPEReport_VO[0];
             DataTable dtbResult = null;
-            long lngRes = s_lngQuery(@"select reportid_chr, reportname_vchr, reportobj_vchr, status_int
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select reportid_chr, reportname_vchr, reportobj_vchr, status_int
   from t_pe_report
  where hjalririaid_chr = ?
- order by reportid_chr", p_strHjalririaID, out dtbResult);
+ order by reportid_chr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 List<clsPEReport_VO> lstVO = new List<clsPEReport_VO>();
@@ -141,10 +141,10 @@ namespace jalmeDor.Pe.Dict.Report.Svc
         {
             p_objVOArr = new clsResultTemplate_VO[0];
             DataTable dtbResult = null;
-            long lngRes = s_lngQuery(@"select ctcode_chr, ctname_vchr, ctcontent_vchr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select ctcode_chr, ctname_vchr, ctcontent_vchr
   from t_pe_resulttemplate
  where hjalririaid_chr = ?
- order by ctcode_chr", p_strHjalririaID, out dtbResult);
+ order by ctcode_chr", out dtbResult, p_strHjalririaID);
             if (lngRes > 0 && dtbResult != null)
             {
                 List<clsResultTemplate_VO> lstVO = new List<clsResultTemplate_VO>();
@@ -161,25 +161,5 @@ namespace jalmeDor.Pe.Dict.Report.Svc
             return lngRes;
         }
         #endregion
-
-        private static long s_lngQuery(string p_strSql, string p_strHjalririaID, out DataTable p_dtResult)
-        {
-            p_dtResult = null;
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHjalririaID;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtResult, aprmParms);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
-        }
     }
 }

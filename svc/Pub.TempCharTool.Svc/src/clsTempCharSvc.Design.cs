@@ -4,6 +4,7 @@ using System.Data;
 using System.EnterpriseServices;
 using System.Text;
 using jalmeDor.Pub.TempCharTool.ValueObject;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Pub.TempCharTool.Svc
 {
@@ -23,7 +24,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetAllMainForm(string p_strHjalririaID, out DataTable dt)
         {
-            return m_lngQuery(@"select t.tempcharmainformid_chr, t.tempcharname_chr, t.onebcellid_chr
+            return clsParameterSqlTool.s_lngQuery(@"select t.tempcharmainformid_chr, t.tempcharname_chr, t.onebcellid_chr
   from t_tempchar_mainform t
  where t.hjalririaid_chr = ? and t.parentid_chr is null and t.status_int = 0
  order by t.tempcharmainformid_chr", out dt, p_strHjalririaID);
@@ -35,7 +36,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetMainForm(string p_strTempCharMainFormID, string p_strHjalririaID, out DataTable dt)
         {
-            return m_lngQuery("select " + c_strMainFormColumns + @"
+            return clsParameterSqlTool.s_lngQuery("select " + c_strMainFormColumns + @"
   from t_tempchar_mainform t
  where t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ?", out dt, p_strTempCharMainFormID, p_strHjalririaID);
         }
@@ -46,7 +47,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetPageForm(string p_strTempCharMainFormID, string p_strHjalririaID, out DataTable dt)
         {
-            return m_lngQuery(@"select t.tempcharmainformid_chr, t.pagemark_int, t.onebcellid_chr
+            return clsParameterSqlTool.s_lngQuery(@"select t.tempcharmainformid_chr, t.pagemark_int, t.onebcellid_chr
   from t_tempchar_mainform t
  where t.parentid_chr = ? and t.hjalririaid_chr = ? and t.status_int = 0
  order by t.pagemark_int", out dt, p_strTempCharMainFormID, p_strHjalririaID);
@@ -62,7 +63,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
             try
             {
                 string strID = m_strNewID();
-                m_lngExecute(@"insert into t_tempchar_mainform
+                clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_mainform
   (tempcharmainformid_chr, hjalririaid_chr, tempcharname_chr, columncount_int, rowcount_int, defaultheight_int, defaultwidth_int,
    drawstartcell_chr, onebcellid_chr, parentid_chr, pagemark_int, addthingsfuction_int, openfastdownfunction_int, isthingslandscape,
    savexml, status_int, create_dat)
@@ -89,7 +90,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, sysdate)",
         {
             try
             {
-                m_lngExecute(@"update t_tempchar_mainform
+                clsParameterSqlTool.s_lngExecute(@"update t_tempchar_mainform
    set tempcharname_chr = ?, columncount_int = ?, rowcount_int = ?, defaultheight_int = ?, defaultwidth_int = ?,
        drawstartcell_chr = ?, onebcellid_chr = ?, parentid_chr = ?, pagemark_int = ?, addthingsfuction_int = ?,
        openfastdownfunction_int = ?, isthingslandscape = ?, savexml = ?, operatorid_chr = ?, modify_dat = sysdate
@@ -115,7 +116,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, sysdate)",
         {
             try
             {
-                m_lngExecute(@"update t_tempchar_mainform
+                clsParameterSqlTool.s_lngExecute(@"update t_tempchar_mainform
    set status_int = 1, delemp_chr = ?, del_dat = sysdate
  where (tempcharmainformid_chr = ? or parentid_chr = ?) and hjalririaid_chr = ?",
                     p_strDelEmpID, p_strTempCharMainFormID, p_strTempCharMainFormID, p_strHjalririaID);
@@ -136,7 +137,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, sysdate)",
             try
             {
                 string strID = m_strNewID();
-                m_lngExecute(@"insert into t_tempchar_bcell
+                clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_bcell
   (onebcellid_chr, hjalririaid_chr, rowspan_int, columnsspan_int, containrows_int, containcolumns_int, operatorid_chr, modify_dat)
 values (?, ?, ?, ?, ?, ?, ?, sysdate)",
                     strID, p_strHjalririaID, p_BCell.RowsSpan, p_BCell.ColumnsSpan, p_BCell.ContainRows, p_BCell.ContainColumns, p_strDelEmpID);
@@ -154,7 +155,7 @@ values (?, ?, ?, ?, ?, ?, ?, sysdate)",
         {
             try
             {
-                m_lngExecute(@"update t_tempchar_bcell
+                clsParameterSqlTool.s_lngExecute(@"update t_tempchar_bcell
    set rowspan_int = ?, columnsspan_int = ?, containrows_int = ?, containcolumns_int = ?, operatorid_chr = ?, modify_dat = sysdate
  where onebcellid_chr = ? and hjalririaid_chr = ?",
                     p_BCell.RowsSpan, p_BCell.ColumnsSpan, p_BCell.ContainRows, p_BCell.ContainColumns, p_strDelEmpID, BcellInfoID, p_strHjalririaID);
@@ -169,7 +170,7 @@ values (?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetBcellInfo(string BCellInfoID, string p_strHjalririaID, out DataTable Data)
         {
-            return m_lngQuery(@"select t.onebcellid_chr, t.rowspan_int, t.columnsspan_int, t.containrows_int, t.containcolumns_int
+            return clsParameterSqlTool.s_lngQuery(@"select t.onebcellid_chr, t.rowspan_int, t.columnsspan_int, t.containrows_int, t.containcolumns_int
   from t_tempchar_bcell t
  where t.onebcellid_chr = ? and t.hjalririaid_chr = ?", out Data, BCellInfoID, p_strHjalririaID);
         }
@@ -191,13 +192,13 @@ values (?, ?, ?, ?, ?, ?, ?, sysdate)",
             ScaleFinfoID = p_Scale;
             try
             {
-                m_lngExecute("delete from t_tempchar_scale where tempcharmainformid_chr = ? and hjalririaid_chr = ?", p_strTempChatMainFormID, p_strHjalririaID);
+                clsParameterSqlTool.s_lngExecute("delete from t_tempchar_scale where tempcharmainformid_chr = ? and hjalririaid_chr = ?", p_strTempChatMainFormID, p_strHjalririaID);
                 if (p_Scale == null) return 1;
                 for (int i = 0; i < p_Scale.ScaleYs.Count; i++)
                 {
                     clsTempCharData.ScaleY objScale = p_Scale.ScaleYs[i];
                     if (string.IsNullOrEmpty(objScale.ScaleID)) objScale.ScaleID = m_strNewID();
-                    m_lngExecute(@"insert into t_tempchar_scale
+                    clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_scale
   (scaleid_chr, tempcharmainformid_chr, hjalririaid_chr, sort_int, scalename_chr, scaletype_int, scalevalue_flt, scalestart_flt,
    marktype_int, linecolor_chr, lampscale, lampcontent, lampdrawmark, operatorid_chr, modify_dat)
 values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
@@ -216,7 +217,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetScaleInfo(string p_strTempChatMainFormID, string p_strHjalririaID, out DataTable Data)
         {
-            return m_lngQuery(@"select t.scaleid_chr, t.scalename_chr, t.scaletype_int, t.scalevalue_flt, t.scalestart_flt, t.marktype_int,
+            return clsParameterSqlTool.s_lngQuery(@"select t.scaleid_chr, t.scalename_chr, t.scaletype_int, t.scalevalue_flt, t.scalestart_flt, t.marktype_int,
        t.linecolor_chr, t.lampscale, t.lampcontent, t.lampdrawmark
   from t_tempchar_scale t
  where t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ?
@@ -226,7 +227,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetSScaleInfo(string p_strtScaleID, string p_strHjalririaID, out DataTable Data)
         {
-            return m_lngQuery(@"select t.scaleid_chr, t.scalename_chr, t.scaletype_int, t.scalevalue_flt, t.scalestart_flt, t.marktype_int,
+            return clsParameterSqlTool.s_lngQuery(@"select t.scaleid_chr, t.scalename_chr, t.scaletype_int, t.scalevalue_flt, t.scalestart_flt, t.marktype_int,
        t.linecolor_chr, t.lampscale, t.lampcontent, t.lampdrawmark
   from t_tempchar_scale t
  where t.scaleid_chr = ? and t.hjalririaid_chr = ?", out Data, p_strtScaleID, p_strHjalririaID);
@@ -241,11 +242,11 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
             try
             {
                 if (type == 1)
-                    m_lngExecute(@"update t_tempchar_scale set lampscale = ?, lampcontent = ?, lampdrawmark = ?
+                    clsParameterSqlTool.s_lngExecute(@"update t_tempchar_scale set lampscale = ?, lampcontent = ?, lampdrawmark = ?
  where scaleid_chr = ? and tempcharmainformid_chr = ? and hjalririaid_chr = ?",
                         p_LampInfo.ScaleValue, p_LampInfo.LampContent, p_LampInfo.LampDrawMark, p_LampInfo.ScaleID, p_strTempChatMainFormID, p_strHjalririaID);
                 else
-                    m_lngExecute(@"update t_tempchar_scale set lampscale = null, lampcontent = null, lampdrawmark = 0
+                    clsParameterSqlTool.s_lngExecute(@"update t_tempchar_scale set lampscale = null, lampcontent = null, lampdrawmark = 0
  where scaleid_chr = ? and tempcharmainformid_chr = ? and hjalririaid_chr = ?",
                         p_LampInfo.ScaleID, p_strTempChatMainFormID, p_strHjalririaID);
                 return 1;
@@ -267,12 +268,12 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
             TimeCellID = p_Scale;
             try
             {
-                m_lngExecute("delete from t_tempchar_timecell where tempcharmainformid_chr = ? and hjalririaid_chr = ?", p_strTempChatMainFormID, p_strHjalririaID);
+                clsParameterSqlTool.s_lngExecute("delete from t_tempchar_timecell where tempcharmainformid_chr = ? and hjalririaid_chr = ?", p_strTempChatMainFormID, p_strHjalririaID);
                 if (p_Scale == null) return 1;
                 foreach (clsTempCharData.TimeCell objCell in p_Scale.timeCell)
                 {
                     if (string.IsNullOrEmpty(objCell.TimeCellID)) objCell.TimeCellID = m_strNewID();
-                    m_lngExecute(@"insert into t_tempchar_timecell
+                    clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_timecell
   (timecellid_chr, tempcharmainformid_chr, hjalririaid_chr, columnsindex_int, rowsindex_int, timecelltype_int, operatorid_chr, modify_dat)
 values (?, ?, ?, ?, ?, ?, ?, sysdate)",
                         objCell.TimeCellID, p_strTempChatMainFormID, p_strHjalririaID, objCell.column, objCell.row, objCell.TimeCellType, p_strDelEmpID);
@@ -288,7 +289,7 @@ values (?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetTimeCell(string p_strTempChatMainFormID, string p_strHjalririaID, out DataTable Data)
         {
-            return m_lngQuery(@"select t.timecellid_chr, t.columnsindex_int, t.rowsindex_int, t.timecelltype_int
+            return clsParameterSqlTool.s_lngQuery(@"select t.timecellid_chr, t.columnsindex_int, t.rowsindex_int, t.timecelltype_int
   from t_tempchar_timecell t
  where t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ?
  order by t.rowsindex_int, t.columnsindex_int", out Data, p_strTempChatMainFormID, p_strHjalririaID);
@@ -303,7 +304,7 @@ values (?, ?, ?, ?, ?, ?, ?, sysdate)",
             TimeConfigID = string.Empty;
             try
             {
-                m_lngExecute(@"delete from t_tempchar_timeconfig
+                clsParameterSqlTool.s_lngExecute(@"delete from t_tempchar_timeconfig
  where tempcharmainformid_chr = ? and hjalririaid_chr = ? and registerid_chr is null", p_strTempChatMainFormID, p_strHjalririaID);
                 string strID = m_strNewID();
                 m_mthInsertTimeConfig(strID, p_strhour, p_strTempChatMainFormID, null, null, p_strHjalririaID, p_strDelEmpID);
@@ -321,7 +322,7 @@ values (?, ?, ?, ?, ?, ?, ?, sysdate)",
             if (p_strhour == null) return;
             for (int i = 0; i < p_strhour.Length; i++)
             {
-                m_lngExecute(@"insert into t_tempchar_timeconfig
+                clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_timeconfig
   (timeconfigid_chr, tempcharmainformid_chr, hjalririaid_chr, serialnumber_int, timehour_chr, record_dat, registerid_chr, operatorid_chr, modify_dat)
 values (?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
                     p_strID, p_strFormID, p_strHjalririaID, i, p_strhour[i], p_objDate, p_strRegisterID, p_strEmpID);
@@ -331,7 +332,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetTimeConfig(string p_strTempChatMainFormID, string p_strHjalririaID, out DataTable Data)
         {
-            return m_lngQuery(@"select t.timeconfigid_chr, t.serialnumber_int, t.timehour_chr
+            return clsParameterSqlTool.s_lngQuery(@"select t.timeconfigid_chr, t.serialnumber_int, t.timehour_chr
   from t_tempchar_timeconfig t
  where t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ? and t.registerid_chr is null
  order by t.serialnumber_int", out Data, p_strTempChatMainFormID, p_strHjalririaID);
@@ -343,7 +344,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetTimeConfigByDate(string p_strTempChatMainFormID, DateTime tDate, string RegesterID, string p_strHjalririaID, out DataTable Data)
         {
-            return m_lngQuery(@"select t.timeconfigid_chr, t.serialnumber_int, t.timehour_chr
+            return clsParameterSqlTool.s_lngQuery(@"select t.timeconfigid_chr, t.serialnumber_int, t.timehour_chr
   from t_tempchar_timeconfig t
  where t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ? and t.registerid_chr = ? and t.record_dat = ?
  order by t.serialnumber_int", out Data, p_strTempChatMainFormID, p_strHjalririaID, RegesterID, tDate.Date);
@@ -355,7 +356,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
             TimeConfigID = string.Empty;
             try
             {
-                m_lngExecute(@"delete from t_tempchar_timeconfig
+                clsParameterSqlTool.s_lngExecute(@"delete from t_tempchar_timeconfig
  where tempcharmainformid_chr = ? and hjalririaid_chr = ? and registerid_chr = ? and record_dat = ?",
                     p_strTempChatMainFormID, p_strHjalririaID, RegesterID, tDate.Date);
                 string strID = m_strNewID();
@@ -374,7 +375,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
         [AutoComplete]
         public long m_lngGetBindingSet(string TempcharMainID, string p_strHjalririaID, out DataTable SetInfo)
         {
-            return m_lngQuery(@"select t.row_int, t.column_int, t.index_int, t.firstdisplay_chr, t.seconddisplaytype_int
+            return clsParameterSqlTool.s_lngQuery(@"select t.row_int, t.column_int, t.index_int, t.firstdisplay_chr, t.seconddisplaytype_int
   from t_tempchar_bindingset t
  where t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ?
  order by t.row_int, t.column_int, t.index_int", out SetInfo, TempcharMainID, p_strHjalririaID);
@@ -388,7 +389,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
                 int intCount = FirstDisplays == null ? 0 : FirstDisplays.Count;
                 for (int i = 0; i < intCount; i++)
                 {
-                    m_lngExecute(@"insert into t_tempchar_bindingset
+                    clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_bindingset
   (tempcharmainformid_chr, hjalririaid_chr, row_int, column_int, index_int, firstdisplay_chr, seconddisplaytype_int)
 values (?, ?, ?, ?, ?, ?, ?)",
                         TempcharMainID, p_strHjalririaID, rowIndex, columnIndex, i, FirstDisplays[i],
@@ -411,9 +412,9 @@ values (?, ?, ?, ?, ?, ?, ?)",
             try
             {
                 if (isAllDel)
-                    m_lngExecute("delete from t_tempchar_bindingset where tempcharmainformid_chr = ? and hjalririaid_chr = ?", TempcharMainID, p_strHjalririaID);
+                    clsParameterSqlTool.s_lngExecute("delete from t_tempchar_bindingset where tempcharmainformid_chr = ? and hjalririaid_chr = ?", TempcharMainID, p_strHjalririaID);
                 else
-                    m_lngExecute("delete from t_tempchar_bindingset where tempcharmainformid_chr = ? and hjalririaid_chr = ? and row_int = ? and column_int = ?",
+                    clsParameterSqlTool.s_lngExecute("delete from t_tempchar_bindingset where tempcharmainformid_chr = ? and hjalririaid_chr = ? and row_int = ? and column_int = ?",
                         TempcharMainID, p_strHjalririaID, rowIndex, columnIndex);
                 return 1;
             }
@@ -434,7 +435,7 @@ values (?, ?, ?, ?, ?, ?, ?)",
             p_strformid = string.Empty;
             p_strformname = string.Empty;
             DataTable dt;
-            long lngRes = m_lngQuery(@"select t.tempcharmainformid_chr, t.tempcharname_chr
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.tempcharmainformid_chr, t.tempcharname_chr
   from t_tempchar_defaultform t, t_tempchar_mainform m
  where t.hjalririaid_chr = ? and m.tempcharmainformid_chr = t.tempcharmainformid_chr
    and m.hjalririaid_chr = t.hjalririaid_chr and m.status_int = 0", out dt, HjalririaID);
@@ -451,8 +452,8 @@ values (?, ?, ?, ?, ?, ?, ?)",
         {
             try
             {
-                m_lngExecute("delete from t_tempchar_defaultform where hjalririaid_chr = ?", HjalririaID);
-                m_lngExecute("insert into t_tempchar_defaultform (hjalririaid_chr, tempcharmainformid_chr, tempcharname_chr) values (?, ?, ?)",
+                clsParameterSqlTool.s_lngExecute("delete from t_tempchar_defaultform where hjalririaid_chr = ?", HjalririaID);
+                clsParameterSqlTool.s_lngExecute("insert into t_tempchar_defaultform (hjalririaid_chr, tempcharmainformid_chr, tempcharname_chr) values (?, ?, ?)",
                     HjalririaID, p_strformid, p_strformname);
                 return 1;
             }

@@ -5,6 +5,7 @@ using System.EnterpriseServices;
 using System.IO;
 using System.Xml.Serialization;
 using jalmeDor.Pub.TempCharTool.ValueObject;
+using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Pub.TempCharTool.Svc
 {
@@ -36,7 +37,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetAreaByEmp(string p_strHjalririaID, System.Security.Principal.IPrincipal p_objPrincipal, string p_strEmpID, bool p_blnJustInPatient, out DataTable p_dtbValue)
         {
-            return m_lngQuery(@"select distinct a.deptid_chr, a.deptname_vchr, a.code_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select distinct a.deptid_chr, a.deptname_vchr, a.code_vchr
   from t_bse_deptemp e, t_bse_deptdesc d, t_bse_deptdesc a
  where e.empid_chr = ? and e.hjalririaid_chr = ?
    and d.deptid_chr = e.deptid_chr and d.hjalririaid_chr = e.hjalririaid_chr
@@ -52,7 +53,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetSpecialMinPatinetInfoByDeptID(string p_strHjalririaID, System.Security.Principal.IPrincipal p_objPrincipal, string p_strID, out DataTable p_dtbValue)
         {
-            return m_lngQuery(c_strPatientSelect + c_strPatientFrom + @"
+            return clsParameterSqlTool.s_lngQuery(c_strPatientSelect + c_strPatientFrom + @"
  where r.hjalririaid_chr = ? and r.areaid_chr = ? and r.pstatus_int in (1, 2)
  order by b.bed_no", out p_dtbValue, p_strHjalririaID, p_strID);
         }
@@ -63,7 +64,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetPatinetInfoByRegesterID(string p_strHjalririaID, System.Security.Principal.IPrincipal p_objPrincipal, string p_strID, out DataTable p_dtbValue)
         {
-            return m_lngQuery(c_strPatientSelect + @",
+            return clsParameterSqlTool.s_lngQuery(c_strPatientSelect + @",
        (select min(tp.tempcharpatientrecordid_chr) from t_tempchar_patient tp
          where tp.registerid_chr = r.registerid_chr and tp.hjalririaid_chr = r.hjalririaid_chr) tempcharpatientrecordid_chr" + c_strPatientFrom + @"
  where r.hjalririaid_chr = ? and r.registerid_chr = ?", out p_dtbValue, p_strHjalririaID, p_strID);
@@ -76,7 +77,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_lngGetAllAreaPatientOneDayRecord(string FormID, string AreaID, bool IsInHosp, string p_strHjalririaID, DateTime RecordDate, out DataTable AllOneDayData)
         {
-            return m_lngQuery(c_strPatientSelect + @", x.tempcharpatientrecordid_chr, x.datas_xml" + c_strPatientFrom + @"
+            return clsParameterSqlTool.s_lngQuery(c_strPatientSelect + @", x.tempcharpatientrecordid_chr, x.datas_xml" + c_strPatientFrom + @"
   left join (select tp.registerid_chr, tp.tempcharpatientrecordid_chr, dr.datas_xml
                from t_tempchar_patient tp, t_tempchar_dayrecord dr
               where tp.tempcharmainformid_chr = ? and tp.hjalririaid_chr = ?
@@ -95,7 +96,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
         [AutoComplete]
         public long m_GetPatient(string p_strPatientSequence, string p_strTempcharFormID, string p_strHjalririaID, out DataTable p_dtPatientInfo)
         {
-            return m_lngQuery(@"select t.tempcharpatientrecordid_chr, t.registerid_chr, t.tempcharmainformid_chr, t.create_dat
+            return clsParameterSqlTool.s_lngQuery(@"select t.tempcharpatientrecordid_chr, t.registerid_chr, t.tempcharmainformid_chr, t.create_dat
   from t_tempchar_patient t
  where t.registerid_chr = ? and t.tempcharmainformid_chr = ? and t.hjalririaid_chr = ?
  order by t.tempcharpatientrecordid_chr", out p_dtPatientInfo, p_strPatientSequence, p_strTempcharFormID, p_strHjalririaID);
@@ -118,7 +119,7 @@ namespace jalmeDor.Pub.TempCharTool.Svc
                     return 1;
                 }
                 string strID = m_strNewID();
-                m_lngExecute(@"insert into t_tempchar_patient (tempcharpatientrecordid_chr, hjalririaid_chr, registerid_chr, tempcharmainformid_chr, create_dat)
+                clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_patient (tempcharpatientrecordid_chr, hjalririaid_chr, registerid_chr, tempcharmainformid_chr, create_dat)
 values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_strTempcharFormID);
                 PatientID = strID;
                 return 1;
@@ -135,7 +136,7 @@ values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_
         [AutoComplete]
         public long m_longGetAllRecordByPatientRecordID(out DataTable alldayRecord, string p_strTempCharPatientRecordID, string p_strHjalririaID)
         {
-            return m_lngQuery(@"select d.tempcharpatientrecordid_chr, p.tempcharmainformid_chr, p.registerid_chr, d.record_dat, d.datas_xml
+            return clsParameterSqlTool.s_lngQuery(@"select d.tempcharpatientrecordid_chr, p.tempcharmainformid_chr, p.registerid_chr, d.record_dat, d.datas_xml
   from t_tempchar_dayrecord d, t_tempchar_patient p
  where d.tempcharpatientrecordid_chr = ? and d.hjalririaid_chr = ?
    and p.tempcharpatientrecordid_chr = d.tempcharpatientrecordid_chr and p.hjalririaid_chr = d.hjalririaid_chr
@@ -154,7 +155,7 @@ values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_
         [AutoComplete]
         public long m_longGetFirstRecordByPatientRecordID(out DataTable alldayRecord, string p_strTempCharPatientRecordID, string p_strHjalririaID, int p_intRowNum)
         {
-            return m_lngQuery(@"select x.tempcharpatientrecordid_chr, x.tempcharmainformid_chr, x.registerid_chr, x.record_dat, x.datas_xml
+            return clsParameterSqlTool.s_lngQuery(@"select x.tempcharpatientrecordid_chr, x.tempcharmainformid_chr, x.registerid_chr, x.record_dat, x.datas_xml
   from (select d.tempcharpatientrecordid_chr, p.tempcharmainformid_chr, p.registerid_chr, d.record_dat, d.datas_xml,
                row_number() over (order by d.record_dat desc) rn
           from t_tempchar_dayrecord d, t_tempchar_patient p
@@ -172,7 +173,7 @@ values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_
             OneDayData = null;
             HasData = false;
             DataTable dt;
-            long lngRes = m_lngQuery(@"select d.datas_xml
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select d.datas_xml
   from t_tempchar_dayrecord d
  where d.tempcharpatientrecordid_chr = ? and d.hjalririaid_chr = ? and d.record_dat = ?", out dt, p_strTempCharPatientRecordID, p_strHjalririaID, RecordDate.Date);
             if (lngRes > 0 && dt.Rows.Count > 0)
@@ -209,7 +210,7 @@ values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_
             try
             {
                 DateTime dtmDay = Convert.ToDateTime(OneDayData.Date).Date;
-                m_lngExecute("delete from t_tempchar_dayrecord where tempcharpatientrecordid_chr = ? and hjalririaid_chr = ? and record_dat = ?",
+                clsParameterSqlTool.s_lngExecute("delete from t_tempchar_dayrecord where tempcharpatientrecordid_chr = ? and hjalririaid_chr = ? and record_dat = ?",
                     p_strTempCharPatientRecordID, p_strHjalririaID, dtmDay);
                 m_mthInsertDay(OneDayData, p_strTempCharPatientRecordID, p_strHjalririaID, p_strDelEmpID);
                 return 1;
@@ -228,7 +229,7 @@ values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_
         {
             try
             {
-                m_lngExecute("delete from t_tempchar_dayrecord where tempcharpatientrecordid_chr = ? and hjalririaid_chr = ? and record_dat = ?",
+                clsParameterSqlTool.s_lngExecute("delete from t_tempchar_dayrecord where tempcharpatientrecordid_chr = ? and hjalririaid_chr = ? and record_dat = ?",
                     p_strTempCharPatientRecordID, p_strHjalririaID, Convert.ToDateTime(date).Date);
                 return 1;
             }
@@ -240,7 +241,7 @@ values (?, ?, ?, ?, sysdate)", strID, p_strHjalririaID, p_strPatientSequence, p_
 
         private void m_mthInsertDay(clsTempCharData.OneDayData p_objDay, string p_strRecordID, string p_strHjalririaID, string p_strEmpID)
         {
-            m_lngExecute(@"insert into t_tempchar_dayrecord (tempcharpatientrecordid_chr, hjalririaid_chr, record_dat, datas_xml, operatorid_chr, modify_dat)
+            clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_dayrecord (tempcharpatientrecordid_chr, hjalririaid_chr, record_dat, datas_xml, operatorid_chr, modify_dat)
 values (?, ?, ?, ?, ?, sysdate)", p_strRecordID, p_strHjalririaID, Convert.ToDateTime(p_objDay.Date).Date, m_strSerialize(p_objDay), p_strEmpID);
         }
 
@@ -275,7 +276,7 @@ values (?, ?, ?, ?, ?, sysdate)", p_strRecordID, p_strHjalririaID, Convert.ToDat
         [AutoComplete]
         public long m_lngGetTempCharDataByPatientSequence(string p_strPatientSequence, out DataTable p_TempCharData, string p_strHjalririaID)
         {
-            return m_lngQuery(@"select p.tempcharpatientrecordid_chr, p.tempcharmainformid_chr, p.registerid_chr, d.record_dat, d.datas_xml
+            return clsParameterSqlTool.s_lngQuery(@"select p.tempcharpatientrecordid_chr, p.tempcharmainformid_chr, p.registerid_chr, d.record_dat, d.datas_xml
   from t_tempchar_patient p, t_tempchar_dayrecord d
  where p.registerid_chr = ? and p.hjalririaid_chr = ?
    and d.tempcharpatientrecordid_chr = p.tempcharpatientrecordid_chr and d.hjalririaid_chr = p.hjalririaid_chr
@@ -290,7 +291,7 @@ values (?, ?, ?, ?, ?, sysdate)", p_strRecordID, p_strHjalririaID, Convert.ToDat
         [AutoComplete]
         public long m_GetHISTime(string p_strRegister, string p_strHjalririaID, out DataTable p_dtTimeInfo)
         {
-            return m_lngQuery(@"select '入院' typename, r.inpatient_dat postdate_dat
+            return clsParameterSqlTool.s_lngQuery(@"select '入院' typename, r.inpatient_dat postdate_dat
   from t_opr_bih_register r
  where r.registerid_chr = ? and r.hjalririaid_chr = ? and r.inpatient_dat is not null
 union all
@@ -303,7 +304,7 @@ select '出院' typename, l.outhjalriria_dat postdate_dat
         [AutoComplete]
         public long m_lngGetPatientThings(string HjalririaID, string p_strformid, string p_strRecord, out DataTable dt)
         {
-            return m_lngQuery(@"select t.id_vchr, t.type_vchr, t.content_vchr, t.startdate_dat, t.enddate_dat
+            return clsParameterSqlTool.s_lngQuery(@"select t.id_vchr, t.type_vchr, t.content_vchr, t.startdate_dat, t.enddate_dat
   from t_tempchar_things t
  where t.hjalririaid_chr = ? and t.tempcharmainformid_chr = ? and t.tempcharpatientrecordid_chr = ? and t.status_int = 0
  order by t.startdate_dat", out dt, HjalririaID, p_strformid, p_strRecord);
@@ -314,7 +315,7 @@ select '出院' typename, l.outhjalriria_dat postdate_dat
         {
             try
             {
-                m_lngExecute(@"insert into t_tempchar_things
+                clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_things
   (id_vchr, hjalririaid_chr, tempcharmainformid_chr, tempcharpatientrecordid_chr, startdate_dat, enddate_dat, type_vchr, content_vchr, empid_chr, modify_dat, status_int)
 values (?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0)", m_strNewID(), HjalririaID, p_strformid, p_strRecord, dtStart, dtEnd, p_strType, p_strContent, p_strEmpId);
                 return 1;
@@ -330,7 +331,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0)", m_strNewID(), HjalririaID, p_st
         {
             try
             {
-                m_lngExecute(@"update t_tempchar_things
+                clsParameterSqlTool.s_lngExecute(@"update t_tempchar_things
    set tempcharpatientrecordid_chr = ?, startdate_dat = ?, enddate_dat = ?, type_vchr = ?, content_vchr = ?, tempcharmainformid_chr = ?, empid_chr = ?, modify_dat = sysdate
  where id_vchr = ? and hjalririaid_chr = ?", p_strRecord, dtStart, dtEnd, p_strType, p_strContent, p_strformid, p_strEmpId, p_strId, HjalririaID);
                 return 1;
@@ -346,7 +347,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0)", m_strNewID(), HjalririaID, p_st
         {
             try
             {
-                m_lngExecute("update t_tempchar_things set status_int = 1, empid_chr = ?, modify_dat = sysdate where id_vchr = ? and hjalririaid_chr = ?",
+                clsParameterSqlTool.s_lngExecute("update t_tempchar_things set status_int = 1, empid_chr = ?, modify_dat = sysdate where id_vchr = ? and hjalririaid_chr = ?",
                     p_strEmpId, p_strId, HjalririaID);
                 return 1;
             }
@@ -375,7 +376,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0)", m_strNewID(), HjalririaID, p_st
         [AutoComplete]
         public long m_lngGetPatientStatus_New(string ConfigSetStr, string HjalririaID, out DataTable AllStatus)
         {
-            return m_lngQuery(@"select t.name, t.showtype
+            return clsParameterSqlTool.s_lngQuery(@"select t.name, t.showtype
   from t_tempchar_status t
  where t.configset_vchr = ? and t.hjalririaid_chr = ?
  order by t.sort_int", out AllStatus, ConfigSetStr, HjalririaID);
@@ -395,10 +396,10 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0)", m_strNewID(), HjalririaID, p_st
                 foreach (TempChatDaysInfoVO objDay in m_PatientData)
                 {
                     if (objDay == null) continue;
-                    m_lngExecute(@"delete from t_tempchar_publicdata
+                    clsParameterSqlTool.s_lngExecute(@"delete from t_tempchar_publicdata
  where registerid_chr = ? and tempcharmainformid_chr = ? and record_dat = ? and hjalririaid_chr = ?",
                         objDay.RegesterID, objDay.FormID, objDay.RecordDate.Date, p_strHjalririaID);
-                    m_lngExecute(@"insert into t_tempchar_publicdata (registerid_chr, tempcharmainformid_chr, formname_vchr, record_dat, hjalririaid_chr, items_xml, modify_dat)
+                    clsParameterSqlTool.s_lngExecute(@"insert into t_tempchar_publicdata (registerid_chr, tempcharmainformid_chr, formname_vchr, record_dat, hjalririaid_chr, items_xml, modify_dat)
 values (?, ?, ?, ?, ?, ?, sysdate)", objDay.RegesterID, objDay.FormID, objDay.FormName, objDay.RecordDate.Date, p_strHjalririaID,
                         m_strSerialize(objDay.Items ?? new List<Item>()));
                 }

@@ -20,58 +20,6 @@ namespace jalmeDor.Pub.TempCharTool.Svc
     public partial class clsTempCharSvc : clsMiddleTierBase
     {
         #region 辅助方法
-        /// <summary>
-        /// 参数化查询, null 作为 DBNull
-        /// </summary>
-        private long m_lngQuery(string p_strSql, out DataTable p_dtbValue, params object[] p_objValues)
-        {
-            p_dtbValue = new DataTable();
-            long lngRes = 0;
-            try
-            {
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                DataTable dtbValue = null;
-                if (p_objValues.Length == 0)
-                {
-                    lngRes = objHRPServ.lngGetDataTableWithoutParameters(p_strSql, ref dtbValue);
-                }
-                else
-                {
-                    IDataParameter[] aprmParms = null;
-                    objHRPServ.CreateDatabaseParameter(p_objValues.Length, out aprmParms);
-                    for (int i = 0; i < p_objValues.Length; i++)
-                    {
-                        aprmParms[i].Value = p_objValues[i] ?? DBNull.Value;
-                    }
-                    lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref dtbValue, aprmParms);
-                }
-                if (dtbValue != null) p_dtbValue = dtbValue;
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            return lngRes;
-        }
-
-        /// <summary>
-        /// 参数化执行, null 作为 DBNull
-        /// </summary>
-        private long m_lngExecute(string p_strSql, params object[] p_objValues)
-        {
-            clsHRPTableService objHRPServ = new clsHRPTableService();
-            IDataParameter[] aprmParms = null;
-            objHRPServ.CreateDatabaseParameter(p_objValues.Length, out aprmParms);
-            for (int i = 0; i < p_objValues.Length; i++)
-            {
-                aprmParms[i].Value = p_objValues[i] ?? DBNull.Value;
-            }
-            long lngAffected = 0;
-            long lngRes = objHRPServ.lngExecuteParameterSQL(p_strSql, ref lngAffected, aprmParms);
-            if (lngRes <= 0) throw new Exception("执行失败: " + p_strSql);
-            return lngRes;
-        }
 
         /// <summary>
         /// 新编号 (序列 seq_tempchar)

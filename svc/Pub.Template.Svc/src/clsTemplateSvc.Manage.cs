@@ -47,7 +47,7 @@ namespace jalmeDor.Pub.Template.Svc
   from t_bse_deptdesc t
  where t.deptid_chr = ? and t.hjalririaid_chr = ?";
                 DataTable dtbValue = null;
-                lngRes = m_lngQuery(strSql, ref dtbValue, p_strDeptID, p_strHjalririaID);
+                lngRes = clsParameterSqlTool.s_lngQuery(strSql, out dtbValue, p_strDeptID, p_strHjalririaID);
                 if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0)
                 {
                     p_strWardID = dtbValue.Rows[0]["wardid"].ToString().Trim();
@@ -78,7 +78,7 @@ namespace jalmeDor.Pub.Template.Svc
    and t.status_int = 1
  order by t.code_vchr";
                 DataTable dtbValue = null;
-                lngRes = m_lngQuery(strSql, ref dtbValue, p_strWardID, p_strWardID, p_strHjalririaID);
+                lngRes = clsParameterSqlTool.s_lngQuery(strSql, out dtbValue, p_strWardID, p_strWardID, p_strHjalririaID);
                 if (lngRes > 0 && dtbValue != null)
                 {
                     List<clsDepartment> lstDept = new List<clsDepartment>();
@@ -135,7 +135,7 @@ namespace jalmeDor.Pub.Template.Svc
             try
             {
                 DataTable dtbValue = null;
-                lngRes = m_lngQuery(p_strSql, ref dtbValue, p_objValues);
+                lngRes = clsParameterSqlTool.s_lngQuery(p_strSql, out dtbValue, p_objValues);
                 if (lngRes > 0 && dtbValue != null)
                 {
                     List<clsForm> lstForm = new List<clsForm>();
@@ -165,7 +165,7 @@ namespace jalmeDor.Pub.Template.Svc
             try
             {
                 DataTable dtbValue = null;
-                long lngRes = m_lngQuery(p_strSql, ref dtbValue, p_objValues);
+                long lngRes = clsParameterSqlTool.s_lngQuery(p_strSql, out dtbValue, p_objValues);
                 if (lngRes > 0 && dtbValue != null && dtbValue.Rows.Count > 0)
                 {
                     strRes = dtbValue.Rows[0][0].ToString().Trim();
@@ -176,18 +176,6 @@ namespace jalmeDor.Pub.Template.Svc
                 new clsLogText().LogError(objEx);
             }
             return strRes;
-        }
-
-        private long m_lngQuery(string p_strSql, ref DataTable p_dtbValue, params object[] p_objValues)
-        {
-            clsHRPTableService objHRPServ = new clsHRPTableService();
-            IDataParameter[] aprmParms = null;
-            objHRPServ.CreateDatabaseParameter(p_objValues.Length, out aprmParms);
-            for (int i = 0; i < p_objValues.Length; i++)
-            {
-                aprmParms[i].Value = p_objValues[i];
-            }
-            return objHRPServ.lngGetDataTableWithParameters(p_strSql, ref p_dtbValue, aprmParms);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Data;
 
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
-using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Valrilor.ElecHealthCode.Svc
 {
@@ -17,36 +16,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Svc
         /// </summary>
         protected long m_lngQuery(string p_strSQL, out DataTable p_dtbResult, params object[] p_objParamArr)
         {
-            long lngRes = 0;
-            p_dtbResult = null;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParamArr = null;
-                objHRPSvc.CreateDatabaseParameter(p_objParamArr.Length, out objParamArr);
-                for (int i = 0; i < p_objParamArr.Length; i++)
-                {
-                    objParamArr[i].Value = p_objParamArr[i] ?? DBNull.Value;
-                }
-                DataTable dtbResult = new DataTable();
-                lngRes = objHRPSvc.lngGetDataTableWithParameters(p_strSQL, ref dtbResult, objParamArr);
-                p_dtbResult = dtbResult;
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
-            }
-            return lngRes;
+            return clsParameterSqlTool.s_lngQuery(p_strSQL, out p_dtbResult, p_objParamArr);
         }
 
         /// <summary>
@@ -54,34 +24,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Svc
         /// </summary>
         protected long m_lngExecute(string p_strSQL, params object[] p_objParamArr)
         {
-            long lngRes = 0;
-            clsHRPTableService objHRPSvc = null;
-            try
-            {
-                objHRPSvc = new clsHRPTableService();
-                IDataParameter[] objParamArr = null;
-                objHRPSvc.CreateDatabaseParameter(p_objParamArr.Length, out objParamArr);
-                for (int i = 0; i < p_objParamArr.Length; i++)
-                {
-                    objParamArr[i].Value = p_objParamArr[i] ?? DBNull.Value;
-                }
-                long lngAffected = 0;
-                lngRes = objHRPSvc.lngExecuteParameterSQL(p_strSQL, ref lngAffected, objParamArr);
-            }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
-            finally
-            {
-                if (objHRPSvc != null)
-                {
-                    objHRPSvc.Dispose();
-                    objHRPSvc = null;
-                }
-            }
-            return lngRes;
+            return clsParameterSqlTool.s_lngExecute(p_strSQL, p_objParamArr);
         }
 
         protected static string m_strValue(DataRow p_dr, string p_strColumn)
