@@ -4060,3 +4060,25 @@ create table if not exists t_bse_bih_storagelistconfig (
     medstorageid_chr    varchar(10),
     areaid_chr          varchar(20)
 );
+
+-- 186 Ins.GZYB.Gui: tables the joined screens' loads read (铁路医保住院费用上传 1974: business/treatment types, centre statistics types)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_opr_bih_gzrailwaybiztype (
+    biztypecode_vchr   varchar(10)  not null,
+    treatypecode_vchr  varchar(10)  not null,
+    typename_vchr      varchar(100),
+    sort_int           numeric(4),
+    flag_int           numeric(1)   default 0,
+    isuse_int          numeric(1)   default 1,
+    hjalririaid_chr    varchar(10)  not null,
+    primary key (biztypecode_vchr, treatypecode_vchr, flag_int, hjalririaid_chr)
+);
+create table if not exists t_opr_bih_gzrailwaychargetype (
+    histypecode        varchar(20)  not null,
+    histypename        varchar(100),
+    centertyecode      varchar(20),
+    centertyename      varchar(100),
+    flag_int           numeric(1)   default 0,
+    hjalririaid_chr    varchar(10)  not null,
+    primary key (histypecode, flag_int, hjalririaid_chr)
+);

@@ -1251,3 +1251,58 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
     ('0000001', '1761', '0000001')
 on conflict do nothing;
+
+-- 医保接口: Ins.GZYB.Gui (186), 广州市医保/PJ3/广铁医保; 参数读 t_sys_config (clsInsGZYBPublic.m_mthGetYBConnectPara, PJ3 控制器),
+-- 医保中心不重建: 交换库、PJ3 与铁路医保接口地址指向本机, 无应答时界面报告失败
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('GUANGZHOU.GY3', 'HjalririaNO', '0000001', '', 1),
+    ('GUANGZHOU.GY3', 'ServerName', '0000001', '127.0.0.1', 1),
+    ('GUANGZHOU.GY3', 'DataBase', '0000001', 'gzyb', 1),
+    ('GUANGZHOU.GY3', 'LogID', '0000001', '', 1),
+    ('GUANGZHOU.GY3', 'LogPassWord', '0000001', '', 1),
+    ('XXGGUANGZHOU.GY3', 'XXGHjalririaNO', '0000001', '', 1),
+    ('XXGGUANGZHOU.GY3', 'XXGServerName', '0000001', '127.0.0.1', 1),
+    ('XXGGUANGZHOU.GY3', 'XXGDataBase', '0000001', 'gzyb', 1),
+    ('XXGGUANGZHOU.GY3', 'XXGLogID', '0000001', '', 1),
+    ('XXGGUANGZHOU.GY3', 'XXGLogPassWord', '0000001', '', 1),
+    ('ZLGUANGZHOU.GY3', 'ZLHjalririaNO', '0000001', '', 1),
+    ('ZLGUANGZHOU.GY3', 'ZLServerName', '0000001', '127.0.0.1', 1),
+    ('ZLGUANGZHOU.GY3', 'ZLDataBase', '0000001', 'gzyb', 1),
+    ('ZLGUANGZHOU.GY3', 'ZLLogID', '0000001', '', 1),
+    ('ZLGUANGZHOU.GY3', 'ZLLogPassWord', '0000001', '', 1),
+    ('ZGGUANGZHOU.GY3', 'HjalririaNOZG', '0000001', '', 1),
+    ('ZGGUANGZHOU.GY3', 'ServerNameZG', '0000001', '127.0.0.1', 1),
+    ('ZGGUANGZHOU.GY3', 'DataBaseZG', '0000001', 'gzyb', 1),
+    ('ZGGUANGZHOU.GY3', 'LogIDZG', '0000001', '', 1),
+    ('ZGGUANGZHOU.GY3', 'LogPassWordZG', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Center_ID', '0000001', '620013', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Center_Name', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Hosp_ID', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Hosp_Name', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Server', '0000001', '127.0.0.1', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Port', '0000001', '9101', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Servlet', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Staff_ID', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Staff_PWD', '0000001', '', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Icd_Flag', '0000001', '0', 1),
+    ('GUANGZHOURAILWAY.GY3', 'Com1', '0000001', '1', 1),
+    ('GUANGZHOU.PJ3.MZ', 'center_id', '0000001', '', 1),
+    ('GUANGZHOU.PJ3.MZ', 'hosp_id', '0000001', '', 1),
+    ('GUANGZHOU.PJ3.MZ', 'server', '0000001', '127.0.0.1', 1),
+    ('GUANGZHOU.PJ3.MZ', 'port', '0000001', '9102', 1),
+    ('GUANGZHOU.PJ3.MZ', 'servlet', '0000001', '', 1),
+    ('GUANGZHOU.PJ3.MZ', 'staff_id', '0000001', '', 1),
+    ('GUANGZHOU.PJ3.MZ', 'staff_pwd', '0000001', '', 1),
+    ('GUANGZHOU.PJ3.MZ', 'ICCard_CommNo', '0000001', '1', 1)
+on conflict do nothing;
+
+-- menu: 医保接口: Ins.GZYB.Gui (186)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1972', '0000001', 'PJ3医保收费日志', 'Ins.GZYB.Gui.dll', 'jalmeDor.Ins.GZYB.frmYB_GZCity_PJ3API_Log', 'Show', 0, 0, 1, 72, 1, '1900', 0, '广州市医保PJ3门诊收费/退费记录查询'),
+    ('1973', '0000001', '广州医保未结算病人', 'Ins.GZYB.Gui.dll', 'jalmeDor.Ins.GZYB.frmNoChargeOfGZYB', 'Show', 0, 0, 1, 73, 1, '1900', 0, '医保中心已结算、HIS未结算的住院病人'),
+    ('1974', '0000001', '铁路医保住院费用上传', 'Ins.GZYB.Gui.dll', 'jalmeDor.Ins.GZYB.frmYB_NewGZRailway_ZY_Main', 'Show', 0, 0, 1, 74, 1, '1900', 0, '新铁路医保住院费用上传/删除')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1972', '0000001'), ('0000001', '1973', '0000001'), ('0000001', '1974', '0000001')
+on conflict do nothing;

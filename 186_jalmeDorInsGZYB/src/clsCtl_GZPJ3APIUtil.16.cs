@@ -574,13 +574,5 @@ namespace jalmeDor.Ins.GZYB
             return 1;
         }
 
-        #region 变量
-
-        /// <summary>
-        /// Static, so one message is shared by every instance of this class. Each failure
-        /// overwrites it, and the LogErr calls above log whatever the latest reader left here.
-        /// </summary>
-        public static string m_strCurErrMsg = "";
-        #endregion
     }
 }

@@ -6,6 +6,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Ins.Base;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Ins.ValueObject;
 using System.Data;
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Pub.Utility;

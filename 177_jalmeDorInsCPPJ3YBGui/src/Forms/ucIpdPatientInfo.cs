@@ -59,6 +59,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
         public DataTable dtDayAccountDetial
         {
             get { return m_dtbDayAccountDetial; }
+            set { m_dtbDayAccountDetial = value; }
         }
 
         private void m_txtRegisterID_KeyDown(object sender, KeyEventArgs e)

@@ -1,9 +1,10 @@
 using System;
+using System.Collections.Generic;
 
 namespace jalmeDor.Ins.Base
 {
     /// <summary>
-    /// 医保公共函数（金额转换、舍入、读 Ins.Config.xml）
+    /// 医保公共函数（金额转换、舍入、读 Ins.Config.xml、分隔串拆分）
     /// </summary>
     public class clsInsPublic
     {
@@ -29,6 +30,22 @@ namespace jalmeDor.Ins.Base
         public static string s_strReadXML(string p_strXMLPath, string p_strParentNode, string p_strChildNode, string p_strKey, string p_strAttribute)
         {
             return jalmeDor.Ins.RENNERO.Gui.XmlReader.s_strReadXML(p_strXMLPath, p_strParentNode, p_strChildNode, p_strKey, p_strAttribute);
+        }
+
+        /// <summary>
+        /// 按分隔符拆分系统参数值（去空项），如 "0036" 的医保身份类型 ID 列表
+        /// </summary>
+        public static List<string> s_lstGettoken(string p_str, char p_chrSign)
+        {
+            List<string> lst = new List<string>();
+            if (string.IsNullOrEmpty(p_str))
+                return lst;
+            foreach (string s in p_str.Split(p_chrSign))
+            {
+                if (s.Trim() != string.Empty)
+                    lst.Add(s.Trim());
+            }
+            return lst;
         }
     }
 }
