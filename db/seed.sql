@@ -1306,3 +1306,25 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1972', '0000001'), ('0000001', '1973', '0000001'), ('0000001', '1974', '0000001')
 on conflict do nothing;
+
+-- 210 Valrilor.NucleicAcidReport.Gui: 新冠核酸检测平台地址(Convid19Provider 读 t_sys_config NUCLEICACID.URL; 平台不重建, 指向本机, 连不上时报告失败)
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('NUCLEICACID', 'URL', '0000001', 'http://127.0.0.1:8096/covid19/', 1)
+on conflict do nothing;
+
+-- 213 Valrilor.UmsPlatPlatform.Gui: 平台数据采集/上报(病案首页、接口设置、数据查询与上传、录入模板、报表)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2520', '0000001', '平台接口设置', 'Valrilor.UmsPlatPlatform.Gui.dll', 'jalmeDor.Valrilor.UmsPlatPlatform.Gui.frmPlatInterfaceSetting', 'Show', 0, 0, 1, 20, 1, '2500', 0, '上报平台接口的输出列、SQL与查询条件'),
+    ('2521', '0000001', '平台数据查询', 'Valrilor.UmsPlatPlatform.Gui.dll', 'jalmeDor.Valrilor.UmsPlatPlatform.Gui.frmPlatDataQuery', 'Show', 0, 0, 1, 21, 1, '2500', 0, '按接口查询数据并导出CSV/Excel/DBF或上传'),
+    ('2522', '0000001', '平台数据采集上传', 'Valrilor.UmsPlatPlatform.Gui.dll', 'jalmeDor.Valrilor.UmsPlatPlatform.Gui.frmPlatDataUpload', 'Show', 0, 0, 1, 22, 1, '2500', 0, '勾选接口按时间段(或每天定时)上传到平台库'),
+    ('2523', '0000001', '录入模板基础信息', 'Valrilor.UmsPlatPlatform.Gui.dll', 'jalmeDor.Valrilor.UmsPlatPlatform.Gui.frmInputTemplateBaseInfo', 'Show', 0, 0, 1, 23, 1, '2500', 0, '按录入模板录入数据元'),
+    ('2524', '0000001', '平台报表管理', 'Valrilor.UmsPlatPlatform.Gui.dll', 'jalmeDor.Valrilor.UmsPlatPlatform.Gui.frmReportManage', 'Show', 0, 0, 1, 24, 1, '2500', 0, '平台报表查询与打印'),
+    ('2525', '0000001', '病案首页数据采集', 'Valrilor.UmsPlatPlatform.Gui.dll', 'jalmeDor.Valrilor.UmsPlatPlatform.Gui.Viewer.frmMedicalRecord', 'Show', 0, 0, 1, 25, 1, '2500', 0, '病案首页主表、出院诊断、手术的读取与保存')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '2520', '0000001'), ('0000001', '2521', '0000001'), ('0000001', '2522', '0000001'),
+    ('0000001', '2523', '0000001'), ('0000001', '2524', '0000001'), ('0000001', '2525', '0000001')
+on conflict do nothing;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
+using jalmeDor.Pub.Utility.WaitForm;
 
 namespace jalmeDor.Valrilor.NucleicAcidReport.Gui
 {

@@ -1,4 +1,5 @@
 using System;
+using EnumHttpVerb = jalmeDor.Valrilor.ElectronicInvoice.EnumHttpVerb;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Web;
@@ -133,7 +134,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             if (result == null)
             {
                 result = new ResponseResult<T>();
-                result.code = ResultStatus.error;
+                result.code = ResultStatus.Error;
                 result.message = responseResult;
             }
             return result;

@@ -66,9 +66,9 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             if (c == null) return;
             Rectangle r = GetCellDisplayRectangle(CurrentCell.ColumnIndex, CurrentCell.RowIndex, false);
             // Plain text and numbers are typed straight into the cell, so they get no popup.
-            if (c.CellType == DataElmentEnum.NormalCharOrNum) return;
+            if (c.CellType == DataElmentEnum.Text) return;
             //下拉单选框初始话
-            if (c.CellType == DataElmentEnum.SigleSelect)
+            if (c.CellType == DataElmentEnum.ListBox)
             {
                 coboboxSelectForm = new OptionSelectionForm(c);
                 popupCombobox = new Popup(coboboxSelectForm);
@@ -94,7 +94,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                     GetSelectedItem(coboboxSelectForm?.SelectedItem);
                 };
             }
-            else if (c.CellType == DataElmentEnum.TimeSelection || c.CellType == DataElmentEnum.DateSelection || c.CellType == DataElmentEnum.DateTimeSelection)
+            else if (c.CellType == DataElmentEnum.Time || c.CellType == DataElmentEnum.Date || c.CellType == DataElmentEnum.DateTime)
             {
                 dateSelectForm = new OptionSelectDateTime(c);
                 popupCombobox = new Popup(dateSelectForm);
@@ -105,7 +105,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                         GetSelectedDateText(dateSelectForm.SelectDateText);
                 };
             }
-            else if (c.CellType == DataElmentEnum.MultiSelect)
+            else if (c.CellType == DataElmentEnum.MultiListBox)
             {
             }
 
@@ -289,7 +289,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                         // Value cells whose type is not plain text are made read-only so they
                         // can't be typed into, and the picker button is docked inside them. This
                         // only happens after BindGridConfig has set IsDisplayByConfig.
-                        if (this.CurrentCell != null && IsDisplayByConfig && ((ProDataGridCellAdvConfig)this.CurrentCell.Tag)?.CellType != DataElmentEnum.NormalCharOrNum)
+                        if (this.CurrentCell != null && IsDisplayByConfig && ((ProDataGridCellAdvConfig)this.CurrentCell.Tag)?.CellType != DataElmentEnum.Text)
                         {
                             this.CurrentCell.ReadOnly = true;
                             Rectangle r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
@@ -398,7 +398,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             }
             // For a non-plain-text value cell, a double-click opens its picker by running the same
             // path as the button.
-            if (this.CurrentCell != null && IsDisplayByConfig && ((ProDataGridCellAdvConfig)this.CurrentCell.Tag)?.CellType != DataElmentEnum.NormalCharOrNum)
+            if (this.CurrentCell != null && IsDisplayByConfig && ((ProDataGridCellAdvConfig)this.CurrentCell.Tag)?.CellType != DataElmentEnum.Text)
             {
                 btn.PerformClick();
             }
@@ -416,7 +416,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             {
                 switch (cell.CellType)
                 {
-                    case DataElmentEnum.NormalCharOrNum:
+                    case DataElmentEnum.Text:
                         {
                             // Only plain-text cells copy typed text back into config.Value here.
                             // Picker results are written to the config by GetSelectedItem and

@@ -1,6 +1,7 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain;
 using jalmeDor.Valrilor.UmsPlatPlatform.Utils;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using Newtonsoft.Json;
 using System.Collections.Generic;
@@ -8,8 +9,6 @@ using System.Data;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Windows.Forms;
-using jalmeDor.Base.Info;
-using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain.EntLib;
 
 namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
 {

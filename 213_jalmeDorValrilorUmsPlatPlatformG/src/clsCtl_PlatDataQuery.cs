@@ -7,6 +7,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Valrilor.UmsPlatPlatform.Utils;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common;
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using System.Data;
@@ -38,7 +39,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             m_objViewer.dtpEnd.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
 
             ResponseResult<InterfaceInfo_Vo> res0 = m_objSvc.m_lngGetInterfaceInfoDetail(m_objViewer.interfaceId);
-            if (res0.code != ResultStatus.OK)
+            if (res0.code != ResultStatus.Success)
             {
                 MessageUtil.ShowWarn(res0.message);
                 return;
@@ -46,7 +47,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             this.m_objViewer.Text = res0.data.Data.InterfaceName;
             this.interfaceInfo_Vo = res0.data;
             ResponseResult<List<InterfacePlatInfo_Vo>> res1 = m_objSvc.m_lngGetPlatInfo(interfaceInfo_Vo.Data.PlatId);
-            if (res1.code != ResultStatus.OK)
+            if (res1.code != ResultStatus.Success)
             {
                 MessageUtil.ShowWarn(res1.message);
                 return;
@@ -238,7 +239,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                 // they finish.
                 o.Context.Send((object t) =>
                 {
-                    if (res0.code != ResultStatus.OK)
+                    if (res0.code != ResultStatus.Success)
                     {
                         MessageUtil.ShowWarn(res0.message);
                         return;

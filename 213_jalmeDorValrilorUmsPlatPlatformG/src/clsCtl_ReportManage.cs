@@ -1,7 +1,5 @@
 using jalmeDor.Base.Gui;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain;
-using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain.EntLib;
-using jalmeDor.Valrilor.UmsPlatPlatform.Gui.httputils;
 using jalmeDor.Valrilor.UmsPlatPlatform.Utils;
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using Microsoft.Win32;
@@ -13,7 +11,6 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static System.Net.WebRequestMethods;
-using static jalmeDor.Valrilor.UmsPlatPlatform.Utils.GeneratePdfUtil;
 
 namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
 {

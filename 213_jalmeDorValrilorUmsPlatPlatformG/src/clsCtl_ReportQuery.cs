@@ -6,10 +6,12 @@ using System.Linq;
 using System.Windows.Forms;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain;
 using jalmeDor.Valrilor.UmsPlatPlatform.Utils;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using jalmeDor.Base.Gui;
 using System.Drawing.Printing;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common;
+using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Controller;
 
 namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
 {

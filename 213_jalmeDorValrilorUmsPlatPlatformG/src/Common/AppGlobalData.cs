@@ -1,6 +1,7 @@
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using jalmeDor.Pub.Utility;
 using System;
+using EnumHttpVerb = jalmeDor.Valrilor.ElectronicInvoice.EnumHttpVerb;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;

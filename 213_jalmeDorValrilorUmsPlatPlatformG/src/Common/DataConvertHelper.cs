@@ -389,7 +389,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                     else
                     {
                         ResponseResult<List<InterfaceDictItem_Vo>> result = objSvc.m_lngGetInterfaceDictInfoDetail(dictId);
-                        if (result.code == ResultStatus.Sucess)
+                        if (result.code == ResultStatus.Success)
                         {
                             itmes = result.data;
                             dicItemCache.Add(dictId, result.data);
@@ -410,7 +410,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                                 {
                                     ResponseResult<DataTable> dtResult =
                                         objSvc.m_lngGetDataBySql(strsql, new QueryParameters());//根据Sql语句去查询
-                                    if (dtResult.code == ResultStatus.Sucess)
+                                    if (dtResult.code == ResultStatus.Success)
                                     {
                                         if (dtResult.data?.Rows.Count > 0)
                                         {
@@ -436,7 +436,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                                 {
                                     ResponseResult<DataTable> dtResult =
                                         objSvc.m_lngGetDataBySql(strsql, new QueryParameters());//根据Sql语句去查询
-                                    if (dtResult.code == ResultStatus.Sucess)
+                                    if (dtResult.code == ResultStatus.Success)
                                     {
                                         if (dtResult.data?.Rows.Count > 0)
                                         {

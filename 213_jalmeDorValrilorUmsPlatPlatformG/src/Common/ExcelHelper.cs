@@ -99,7 +99,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                     if (hasColumnTitle)
                     {
                         XSSFCellStyle headStyle = (XSSFCellStyle)workbook.CreateCellStyle();
-                        headStyle.Alignment = HorizontalAlignment.Center;
+                        headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                         XSSFFont font = (XSSFFont)workbook.CreateFont();
                         font.FontHeightInPoints = 10; font.Boldweight = 700;
                         headStyle.SetFont(font);

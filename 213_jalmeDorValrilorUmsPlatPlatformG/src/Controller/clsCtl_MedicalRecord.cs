@@ -2,6 +2,7 @@ using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Viewer;
 using jalmeDor.Valrilor.UmsPlatPlatform.Utils;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using System;
 using System.Collections.Generic;

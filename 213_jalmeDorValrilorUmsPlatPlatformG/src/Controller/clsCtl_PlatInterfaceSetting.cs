@@ -6,6 +6,7 @@ using jalmeDor.Base.Gui;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common;
 using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Domain;
 using jalmeDor.Valrilor.UmsPlatPlatform.Utils;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 
 namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Controller
