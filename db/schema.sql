@@ -4082,3 +4082,22 @@ create table if not exists t_opr_bih_gzrailwaychargetype (
     hjalririaid_chr    varchar(10)  not null,
     primary key (histypecode, flag_int, hjalririaid_chr)
 );
+
+set search_path = public, oracle, pg_catalog;
+-- 医保智能监管 本地医保字典 (179 Ins.ExamineAndRemind.Gui frmDictionaryManage / UCYBDictItemSelect -> svc/Ins.ExamineAndRemind.Svc)
+create table if not exists yb_dictionary (
+    dmbh             varchar(50)  not null,
+    code             varchar(50),
+    content          varchar(500),
+    hjalririaid_chr  varchar(10)  not null
+);
+-- 药品出入库类型 (179 frmYBMedStoreDataUpdate 出入库类型下拉; flag_int 0 入库 1 出库); 265 的查询也读此表
+create table if not exists t_aid_impexptype (
+    typecode_vchr    varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    typename_vchr    varchar(100),
+    flag_int         numeric(1) default 0,
+    storgeflag_int   numeric(1) default 0,
+    status_int       numeric(1) default 1,
+    primary key (typecode_vchr, hjalririaid_chr)
+);

@@ -1328,3 +1328,15 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '2520', '0000001'), ('0000001', '2521', '0000001'), ('0000001', '2522', '0000001'),
     ('0000001', '2523', '0000001'), ('0000001', '2524', '0000001'), ('0000001', '2525', '0000001')
 on conflict do nothing;
+
+-- menu: 医保接口: Ins.ExamineAndRemind.Gui (179)
+insert into t_sys_module (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr) values
+    ('1984', '0000001', '医保进销存数据上传', 'Ins.ExamineAndRemind.Gui.dll', 'jalmeDor.Ins.ExamineAndRemind.Gui.frmYBMedStoreDataUpdate', 'Show', 0, 0, 1, 34, 1, '1900', 0, '药品采购/库存/销售等 35xx 上传与删除'),
+    ('1985', '0000001', '医保进销存数据上传(省直)', 'Ins.ExamineAndRemind.Gui.dll', 'jalmeDor.Ins.ExamineAndRemind.Gui.frmYBMedStoreDataUpdate', 'ShowShengFenvelio', 0, 0, 1, 35, 1, '1900', 0, '省直医保 35xx 上传与删除'),
+    ('1986', '0000001', '医保智能监管字典管理', 'Ins.ExamineAndRemind.Gui.dll', 'jalmeDor.Ins.ExamineAndRemind.Gui.frmDictionaryManage', 'Show', 0, 0, 1, 36, 1, '1900', 0, '字典(1961)/门慢门特病种(1360)下载与保存'),
+    ('1987', '0000001', '医保智能监管字典管理(省直)', 'Ins.ExamineAndRemind.Gui.dll', 'jalmeDor.Ins.ExamineAndRemind.Gui.frmDictionaryManage', 'ShowShengFenvelio', 0, 0, 1, 37, 1, '1900', 0, '省直医保字典下载与保存')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '1984', '0000001'), ('0000001', '1985', '0000001'), ('0000001', '1986', '0000001'), ('0000001', '1987', '0000001')
+on conflict do nothing;

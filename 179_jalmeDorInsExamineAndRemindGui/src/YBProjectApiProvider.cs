@@ -491,7 +491,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                     ContentType = "application/json",
                     Method = "post",
                     Postdata = strInput,
-                    ResultType = ResultType.Byte
+                    ResultType = global::ResultType.Byte
                 };
 
                 string Nonce = GetNonce();

@@ -1,8 +1,6 @@
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ins.ExamineAndRemind.Gui.Common;
-using jalmeDor.Ins.ExamineAndRemind.Gui.Instance.Provider.ExamineAndRemind;
 using jalmeDor.Ins.ExamineAndRemind.Gui.Viewer;
-using jalmeDor.Ins.ExamineAndRemind.Interface;
 using jalmeDor.Ins.ExamineAndRemind.ValueObject;
 using jalmeDor.Ins.ExamineAndRemind.ValueObject.APISetRemind;
 using jalmeDor.Pub.Utility;
@@ -14,7 +12,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using jalmeDor.Opd.Base.Gui.CtlFactory;
 
 namespace jalmeDor.Ins.ExamineAndRemind.Gui
 {

@@ -5,11 +5,9 @@ using System.Data;
 using jalmeDor;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Control;
 
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.Control.Global;
 using System.Windows.Forms;
 using jalmeDor.Ins.ExamineAndRemind.ValueObject;
 

@@ -189,7 +189,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                 jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10QueryForm mForm = new jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10QueryForm();
                 mForm.IsUseInMZ = true;
                 Panel mPanel = new Panel();
-                mForm.ShowAndReturnCodeAndName(this.txtRYCYZD, mPanel, this.LoginInfo.m_strEmpNo, ref MyArr);
+                mForm.ShowAndReturnCodeAndName(this.txtRYCYZD, mPanel, this.LoginInfo.m_strEmpNo, out MyArr);
                 
                 if (MyArr != null && MyArr.Length > 0)
                 {

@@ -35,6 +35,9 @@ namespace jalmeDor.Opd.Base.Gui
         /// <summary>病人ID</summary>
         public string PatientID { get; set; }
 
+        /// <summary>病人身份(费用类别)ID (179 医保审核提醒据此选医保类别)</summary>
+        public string PayTypeID { get; set; }
+
         /// <summary>就诊卡号</summary>
         public string PatientCardID
         {
