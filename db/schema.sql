@@ -4101,3 +4101,156 @@ create table if not exists t_aid_impexptype (
     status_int       numeric(1) default 1,
     primary key (typecode_vchr, hjalririaid_chr)
 );
+
+-- 208 Valrilor.HealthInfoPlat.SZ (深圳健康信息平台 护理平台) middle tier svc/Valrilor.HealthInfoPlat.SZ.Svc
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_szplat_template (
+    tempid        numeric(10) not null primary key,
+    tempname      varchar(100),
+    parenttempid  numeric(10) default 0,
+    temptype      varchar(20),
+    tablename     varchar(60)
+);
+create table if not exists t_szplat_dataelement (
+    deid          numeric(10) not null primary key,
+    code          varchar(50),
+    dename        varchar(100),
+    define        varchar(500),
+    columnname    varchar(60),
+    detype        varchar(10),
+    deformat      varchar(50),
+    unit          varchar(20),
+    domainid      numeric(10),
+    deprotype     varchar(20),
+    defaultvalue  varchar(200),
+    required_int  numeric(1) default 0
+);
+create table if not exists t_szplat_tempelement (
+    tempid        numeric(10) not null,
+    deid          numeric(10) not null,
+    sortid        numeric(10),
+    primary key (tempid, deid)
+);
+create table if not exists t_szplat_domain (
+    domainid      numeric(10) not null primary key,
+    code          varchar(50),
+    name          varchar(100)
+);
+create table if not exists t_szplat_domainitem (
+    domainid      numeric(10) not null,
+    code          varchar(50) not null,
+    name          varchar(100),
+    py            varchar(50),
+    primary key (domainid, code)
+);
+create table if not exists t_szplat_record (
+    seqid            numeric(12) not null primary key,
+    registerid_chr   varchar(18),
+    tempid           numeric(10),
+    record_dat       timestamp,
+    upload_int       numeric(1) default 0,
+    upload_dat       timestamp,
+    hjalririaid_chr  varchar(10)
+);
+create table if not exists t_szplat_recorddetail (
+    seqid             numeric(12) not null,
+    deid              numeric(10) not null,
+    value_vchr        varchar(1000),
+    domainvalue_vchr  varchar(500),
+    primary key (seqid, deid)
+);
+create table if not exists t_szplat_deptmapping (
+    deptid_chr       varchar(10) not null,
+    wjwksdm          varchar(30),
+    wjwksmc          varchar(100),
+    ybjksdm          varchar(30),
+    ybjksmc          varchar(100),
+    hjalririaid_chr  varchar(10) not null,
+    primary key (deptid_chr, hjalririaid_chr)
+);
+create table if not exists t_szplat_medmapping (
+    medicineid_chr   varchar(20) not null,
+    gjycbm           varchar(30),
+    ybmlbm           varchar(30),
+    ybypmc           varchar(120),
+    ypspwybsdm       varchar(30),
+    ypspwybsmc       varchar(120),
+    hjalririaid_chr  varchar(10) not null,
+    primary key (medicineid_chr, hjalririaid_chr)
+);
+create table if not exists t_szplat_itemmapping (
+    itemid_chr       varchar(20) not null,
+    wjsfdm           varchar(30),
+    wjsfmc           varchar(120),
+    ybsfxmbm         varchar(30),
+    ybsfxmmc         varchar(120),
+    hjalririaid_chr  varchar(10) not null,
+    primary key (itemid_chr, hjalririaid_chr)
+);
+create table if not exists t_szplat_basecode (
+    typecode  varchar(20) not null,
+    code      varchar(30) not null,
+    name      varchar(100),
+    primary key (typecode, code)
+);
+
+-- Stand-in for the SZ platform's front database (the real server can't be had): schema szplat in the local DB,
+-- reached by 208 frmPlatDataUpload through bin/HealthInfoPlatSZ.ini ConnStr; tables for the dictionary/mapping uploads.
+create schema if not exists szplat;
+create table if not exists szplat.tb_dic_department (
+    newid serial primary key,
+    yljgdm varchar(200),
+    yyksdm varchar(200),
+    yyksmc varchar(200),
+    ksbqbm varchar(200),
+    ksbqmc varchar(200),
+    ksjc varchar(200),
+    ksjb varchar(200),
+    sjksdm varchar(200),
+    ksxz varchar(200),
+    ksfldm varchar(200),
+    sm varchar(200),
+    ywscsj timestamp,
+    sjscsj timestamp,
+    xgbz varchar(200),
+    ylyl1 varchar(200),
+    ylyl2 varchar(200),
+    push_time timestamp,
+    push_date timestamp
+);
+create table if not exists szplat.tb_dic_ksdzzd (
+    newid serial primary key,
+    yljgdm varchar(200),
+    ynksdm varchar(200),
+    ynksmc varchar(200),
+    wjwksdm varchar(200),
+    wjwksmc varchar(200),
+    ybjksdm varchar(200),
+    ybjksmc varchar(200),
+    xgbz varchar(200),
+    sjshcsj timestamp,
+    sjscsj timestamp,
+    ylyl1 varchar(200),
+    ylyl2 varchar(200),
+    push_time timestamp,
+    push_date timestamp
+);
+create table if not exists szplat.tb_dic_ypdzzd (
+    newid serial primary key,
+    yljgdm varchar(200),
+    ynypdm varchar(200),
+    ypmc varchar(200),
+    yplx varchar(200),
+    ybmlbm varchar(200),
+    ybypmc varchar(200),
+    gjycbm varchar(200),
+    ypspwybsdm varchar(200),
+    ypspwybsmc varchar(200),
+    xgbz varchar(200),
+    sjshcsj timestamp,
+    sjscsj timestamp,
+    ylyl1 varchar(200),
+    ylyl2 varchar(200),
+    push_time timestamp,
+    push_date timestamp
+);

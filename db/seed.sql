@@ -1340,3 +1340,21 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1984', '0000001'), ('0000001', '1985', '0000001'), ('0000001', '1986', '0000001'), ('0000001', '1987', '0000001')
 on conflict do nothing;
+
+-- 208 Valrilor.HealthInfoPlat.SZ.Gui (深圳健康信息平台 护理平台): 模板维护 / 护理病历录入 / 平台数据上传(四种上传类型)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2512', '0000001', '护理表单模板维护', 'Valrilor.HealthInfoPlat.SZ.Gui.dll', 'jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.frmTemplate', 'Show', 0, 0, 1, 12, 1, '2500', 0, '深圳健康信息平台护理表单模板与数据元'),
+    ('2513', '0000001', '护理病历录入', 'Valrilor.HealthInfoPlat.SZ.Gui.dll', 'jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.frmInputTemplate', 'Show', 0, 0, 1, 13, 1, '2500', 0, '深圳健康信息平台护理病历录入'),
+    ('2514', '0000001', '平台数据上传(护理记录)', 'Valrilor.HealthInfoPlat.SZ.Gui.dll', 'jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.frmPlatDataUpload', 'm_mthShow(0)', 0, 0, 1, 14, 1, '2500', 0, '深圳健康信息平台护理记录上传'),
+    ('2515', '0000001', '平台数据上传(字典)', 'Valrilor.HealthInfoPlat.SZ.Gui.dll', 'jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.frmPlatDataUpload', 'm_mthShow(1)', 0, 0, 1, 15, 1, '2500', 0, '深圳健康信息平台字典上传'),
+    ('2516', '0000001', '平台数据上传(对照表)', 'Valrilor.HealthInfoPlat.SZ.Gui.dll', 'jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.frmPlatDataUpload', 'm_mthShow(2)', 0, 0, 1, 16, 1, '2500', 0, '深圳健康信息平台科室/药品/诊疗对照与上传'),
+    ('2517', '0000001', '平台数据上传(门诊就诊)', 'Valrilor.HealthInfoPlat.SZ.Gui.dll', 'jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.frmPlatDataUpload', 'm_mthShow(3)', 0, 0, 1, 17, 1, '2500', 0, '深圳健康信息平台门诊就诊记录上传')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2512', '0000001'), ('0000001', '2513', '0000001'), ('0000001', '2514', '0000001'),
+    ('0000001', '2515', '0000001'), ('0000001', '2516', '0000001'), ('0000001', '2517', '0000001')
+on conflict do nothing;

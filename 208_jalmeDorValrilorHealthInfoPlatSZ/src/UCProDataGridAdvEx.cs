@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using jalmeDor.Valrilor.HealthInfoPlat.SZ.ValueObject;
 using jalmeDor.Valrilor.HealthInfoPlat.SZ.Util;
+using PopupControl;
 
 namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui
 {
@@ -175,9 +176,21 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui
             }
 
         }
+        // Under Mono, DrawCell's btn.Visible change repaints the grid at once (Control.Update), inside
+        // this paint; the nested paint is skipped, since the running one paints every cell.
+        bool m_blnPainting = false;
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            if (m_blnPainting) return;
+            m_blnPainting = true;
+            try
+            {
+                base.OnPaint(e);
+            }
+            finally
+            {
+                m_blnPainting = false;
+            }
             ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, _outBorderColor, ButtonBorderStyle.Solid);
         }
 
@@ -409,7 +422,9 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui
             // same as clicking the button.
             if (CurrentCell != null && IsDisplayByConfig && ((ProDataGridCellAdvConfig)CurrentCell.Tag) != null && ((ProDataGridCellAdvConfig)CurrentCell.Tag).CellType != DataElmentEnum.Text)
             {
-                btn.PerformClick();
+                // Btn_Click directly: Mono paints every cell on each repaint, so the last non-current
+                // cell hides btn again and PerformClick on a hidden button does nothing.
+                Btn_Click(btn, EventArgs.Empty);
             }
             base.OnCellDoubleClick(e);
         }

@@ -5,6 +5,7 @@ using jalmeDor;
 using System.Windows.Forms;
 using System.Data;
 using jalmeDor.Valrilor.HealthInfoPlat.SZ.Util;
+using jalmeDor.Pub.Utility.WaitForm;
 using jalmeDor.Valrilor.HealthInfoPlat.SZ.ValueObject;
 
 namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui

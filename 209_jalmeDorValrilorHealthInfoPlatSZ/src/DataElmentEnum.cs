@@ -26,6 +26,19 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.ValueObject
         /// </summary>
         DateTime = 3,
         Date = 4,
-        Time = 5
+        Time = 5,
+        // 208 (Valrilor.HealthInfoPlat.SZ.Gui) names the same cell types under its own words: the grid's
+        // (Option, MultiOption, YMDDate, HMDate, HMSDate) and the element type codes (S, RS, MS, D, T, DT).
+        S = Text,
+        Option = ListBox,
+        RS = ListBox,
+        MultiOption = MultiListBox,
+        MS = MultiListBox,
+        HMSDate = DateTime,
+        DT = DateTime,
+        YMDDate = Date,
+        D = Date,
+        HMDate = Time,
+        T = Time
     }
 }

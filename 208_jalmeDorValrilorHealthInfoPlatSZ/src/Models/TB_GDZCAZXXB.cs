@@ -1,6 +1,5 @@
 using System;
 using SelvaZa.DbCore.Entitys;
-using SelvaZa.DbCore.Utils;
 
 namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 {

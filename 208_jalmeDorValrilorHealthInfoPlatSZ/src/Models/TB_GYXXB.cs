@@ -1,7 +1,5 @@
 using System;
-using SelvaZa.DbCore.CodeGen.BaseDto;
 using SelvaZa.DbCore.Entitys;
-using SelvaZa.DbCore.CodeGen;
 namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 
 using SelvaZa.DbCore;
 using SelvaZa.DbCore.Entitys;
-using Pub.Class;
 
 namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 {

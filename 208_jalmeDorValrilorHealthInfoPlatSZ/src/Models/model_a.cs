@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 using jalmeDor;
 using jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui;
-using SelvaZa.Utils;
 
 using SelvaZa.DbCore.Entitys;
 

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using jalmeDor;
 using jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui;
-using SelvaZa.Utils;
 
 using SelvaZa.DbCore.Entitys;
 
