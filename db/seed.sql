@@ -1218,11 +1218,21 @@ insert into t_ins_galretia_dict (type_vchr, code_vchr, hjalririaid_chr, name_vch
     ('BZLB', '1', '0000001', '普通病种'),
     ('MLLX', '1', '0000001', '药品'), ('MLLX', '2', '0000001', '诊疗项目'), ('MLLX', '3', '0000001', '医用耗材')
 on conflict do nothing;
--- Held back (not applied): 1990 frmDownLoadYBCode '医保三大目录下载' and 1992 frmMonthPayment '医保月结算' call the insurer's
--- native bridge HNHISBridge.dll (clsYBPublic.m_lngInitialize / Release) in Load/FormClosing; under Mono the DllNotFoundException
--- in FormClosing ends the menucheck process. Rows, when the bridge is present:
--- ('1990', '0000001', '医保三大目录下载', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmDownLoadYBCode', 'Show', 0, 0, 1, 90, 1, '1900', 0, '医保三大目录查询/导出'),
--- ('1992', '0000001', '医保月结算', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmMonthPayment', 'Show', 0, 0, 1, 92, 1, '1900', 0, '医保月结/对账')
+-- 1990 and 1992 open the insurer's native bridge HNHISBridge.dll in Load (stubs/HNHISBridge stands in: it reports that no
+-- front machine is connected)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1990', '0000001', '医保三大目录下载', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmDownLoadYBCode', 'Show', 0, 0, 1, 90, 1, '1900', 0, '医保三大目录查询/导出'),
+    ('1992', '0000001', '医保月结算', 'Ins.GALRETIA.Gui.dll', 'jalmeDor.Ins.GALRETIA.Gui.frmMonthPayment', 'Show', 0, 0, 1, 92, 1, '1900', 0, '医保月结/对账')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1990', '0000001'),
+    ('0000001', '1992', '0000001')
+on conflict do nothing;
 
 -- 临床路径: 路径维护, 变异字典 (087 Cp.Dict.Gui)
 insert into t_sys_module
