@@ -259,5 +259,72 @@ namespace jalmeDor.Tests
             objDcl.m_lngGetUsedCodeCount(new List<string> { strCode }, out dtUsed);
             Assert.Empty(dtUsed.Rows.Cast<DataRow>());
         }
+    
+
+        [Fact]
+        public void IvdUsagesOfLongAndTemporaryOrdersComeFromTheirParameters()
+        {
+            // 228's order entry loads, as it opens, the usages that make a long or a temporary order an IVD order: system parameters 3010 and 3011, ';'-separated.
+            s_mthLoginAsAdmin();
+            foreach (string[] strParm in new[] { new[] { "3010", "u01;u02;" }, new[] { "3011", "u03" } })
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_sysparm where parmcode_chr = ? and hjalririaid_chr = ?", strParm[0], "0000001");
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr) values (?, ?, ?)", strParm[0], "0000001", strParm[1]) > 0);
+            }
+            List<string> lstLong, lstTemp;
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain(null).m_lngGetIVDdefUsage("3010", "3011", out lstLong, out lstTemp) > 0);
+            Assert.Equal(new[] { "u01", "u02" }, lstLong);
+            Assert.Equal(new[] { "u03" }, lstTemp);
+        }
+
+        [Fact]
+        public void InsuranceDictionaryItemsAreListedByTypeUntilTheTypeIsDeleted()
+        {
+            // 179's dictionary screen saves a downloaded dictionary; its item pickers list a type's items in code order; deleting the type empties them.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ins.ExamineAndRemind.Gui.clsDcl_Common objDcl = new jalmeDor.Ins.ExamineAndRemind.Gui.clsDcl_Common();
+            string strType = "T" + DateTime.Now.Ticks;
+            DataTable dtSource = new DataTable();
+            dtSource.Columns.Add("dmbh");
+            dtSource.Columns.Add("code");
+            dtSource.Columns.Add("content");
+            dtSource.Rows.Add(strType, "12", "门诊慢特病");
+            dtSource.Rows.Add(strType, "11", "普通门诊");
+            Assert.True(objDcl.m_lngSaveDictory(dtSource) > 0);
+            DataTable dtItems;
+            Assert.True(objDcl.m_lngGetYBDictItems(strType, out dtItems) > 0);
+            Assert.Equal(new[] { "11", "12" }, dtItems.Rows.Cast<DataRow>().Select(r => r["code"].ToString()).ToArray());
+            Assert.True(objDcl.m_lngDeleteYBDictory(strType) > 0);
+            objDcl.m_lngGetYBDictItems(strType, out dtItems);
+            Assert.Equal(0, dtItems.Rows.Count);
+        }
+
+        [Fact]
+        public void PlatformDataIsExportedAsADbfFileInItsColumnLayout()
+        {
+            // 213's data query exports the rows it shows as dBASE: VARCHAR(n) as text of n, NUMBER(p,s) as a number with s decimals, GBK text.
+            List<jalmeDor.Valrilor.UmsPlatPlatform.Vo.InterfaceInfoColumn_Vo> lstColumns = new List<jalmeDor.Valrilor.UmsPlatPlatform.Vo.InterfaceInfoColumn_Vo>
+            {
+                new jalmeDor.Valrilor.UmsPlatPlatform.Vo.InterfaceInfoColumn_Vo { ColumnName = "NAME", ColumnType = "VARCHAR(10)" },
+                new jalmeDor.Valrilor.UmsPlatPlatform.Vo.InterfaceInfoColumn_Vo { ColumnName = "AMT", ColumnType = "NUMBER(10,2)" }
+            };
+            DataTable dtData = new DataTable();
+            dtData.Columns.Add("NAME");
+            dtData.Columns.Add("AMT");
+            dtData.Rows.Add("张三", "12.5");
+            dtData.Rows.Add("李四", "");
+            string strFile = Path.Combine(Path.GetTempPath(), "plat" + Guid.NewGuid().ToString("N") + ".dbf");
+            Type typHelper = typeof(jalmeDor.Valrilor.UmsPlatPlatform.Gui.frmPlatDataQuery).Assembly.GetType("jalmeDor.Valrilor.UmsPlatPlatform.Gui.DBFExportHelper");
+            Assert.True((bool)typHelper.GetMethod("ExportDBF").Invoke(Activator.CreateInstance(typHelper), new object[] { strFile, lstColumns, dtData }));
+            using (DotNetDBF.DBFReader objReader = new DotNetDBF.DBFReader(File.OpenRead(strFile)))
+            {
+                objReader.CharEncoding = System.Text.Encoding.GetEncoding(936);
+                Assert.Equal(new[] { "NAME C10.0", "AMT N10.2" }, objReader.Fields.Select(f => f.Name + " " + (char)f.DataType + f.FieldLength + "." + f.DecimalCount).ToArray());
+                Assert.Equal(new object[] { "张三", 12.50m }, objReader.NextRecord());
+                Assert.Equal(new object[] { "李四", null }, objReader.NextRecord());
+                Assert.Null(objReader.NextRecord());
+            }
+            File.Delete(strFile);
+        }
     }
 }
