@@ -4254,3 +4254,34 @@ create table if not exists szplat.tb_dic_ypdzzd (
     push_time timestamp,
     push_date timestamp
 );
+
+set search_path = public, oracle, pg_catalog;
+
+-- 门诊医生排班 (svc/Opd.Register.Dict.Svc clsOPDoctorPlanQuerySvc.m_lngGetPlanByday; 309 clsRegisterSvc reads/updates optimes_int)
+create table if not exists t_opr_opdoctorplan (
+    opdrplanid_chr      varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    plandate_dat        date,
+    planperiod_chr      varchar(20),
+    starttime_chr       varchar(10),
+    endtime_chr         varchar(10),
+    opdcotor_chr        varchar(10),
+    opdept_chr          varchar(10),
+    registertypeid_chr  varchar(10),
+    maxdiagtimes_int    numeric(6),
+    optimes_int         numeric(6),
+    opaddress_vchr      varchar(200),
+    status_int          numeric(2),
+    recordemp_chr       varchar(10),
+    recorddate_dat      timestamp,
+    primary key (opdrplanid_chr, hjalririaid_chr)
+);
+
+-- 挂号类型 (joined for its name by the plan query; 309 reads it too)
+create table if not exists t_bse_registertype (
+    registertypeid_chr    varchar(10)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    registertypename_vchr varchar(100),
+    isusing_num           numeric(1) default 1,
+    primary key (registertypeid_chr, hjalririaid_chr)
+);

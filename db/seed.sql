@@ -1368,3 +1368,20 @@ values
     ('0000001', '2512', '0000001'), ('0000001', '2513', '0000001'), ('0000001', '2514', '0000001'),
     ('0000001', '2515', '0000001'), ('0000001', '2516', '0000001'), ('0000001', '2517', '0000001')
 on conflict do nothing;
+
+-- 门诊挂号 (305 Opd.Register.Gui): 病人登记、门诊挂号、病人情况
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2111', '0000001', '病人登记', 'Opd.Register.Gui.dll', 'jalmeDor.Opd.Register.Gui.frmPatient', 'Show', 0, 0, 1, 11, 1, '2100', 0, '门诊病人档案登记/修改/查询'),
+    ('2112', '0000001', '门诊挂号', 'Opd.Register.Gui.dll', 'jalmeDor.Opd.Register.Gui.frmRegister', 'Show', 0, 0, 1, 12, 1, '2100', 0, '门诊病人挂号'),
+    ('2115', '0000001', '病人情况', 'Opd.Register.Gui.dll', 'jalmeDor.Opd.Register.Gui.frmPatientCase', 'Show', 0, 0, 1, 15, 1, '2100', 0, '按科室统计病人就诊情况')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '2111', '0000001'),
+    ('0000001', '2112', '0000001'),
+    ('0000001', '2115', '0000001')
+on conflict do nothing;

@@ -218,6 +218,30 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
             return blSuccess;
         }
         /// <summary>
+        /// 重置电子健康卡二维码：成功时返回带新二维码的结果，失败提示后返回 null
+        /// </summary>
+        public ResetVmcardInfoResponse_Vo ResetVmcardInfo(ResetVmcardInfoRequest_Vo resetVmcard, string patientId)
+        {
+            ResetVmcardInfoResponse_Vo result = null;
+            WaittingUI.WaittingForWork((WaittingUI.WaittingForWorkObject o) =>
+            {
+                resetVmcard.idCode = provider.encrypt(resetVmcard.idCode);
+                HealthCodeResponseData<ResetVmcardInfoResponse_Vo> responseReset = provider.Excute<ResetVmcardInfoRequest_Vo, ResetVmcardInfoResponse_Vo>(resetVmcard);
+                if (responseReset.returnCode != 0)
+                {
+                    o.Context.Send(new SendOrPostCallback((t) =>
+                    {
+                        UtilHelper.ShowWarn("电子健康码重置接口失败：" + responseReset.returnDesc);
+                    }), null);
+                }
+                else
+                {
+                    result = responseReset.datas;
+                }
+            }, null, "请稍候", "正在调用电子健康码重置接口...");
+            return result;
+        }
+        /// <summary>
         ///扫码二维码
         /// </summary>
         /// <param name="qrcode"></param>

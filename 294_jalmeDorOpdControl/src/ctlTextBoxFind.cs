@@ -60,6 +60,10 @@ namespace jalmeDor.Opd.Control
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public DataTable m_GetDataTable
         {
+            get
+            {
+                return m_dtbSource;
+            }
             set
             {
                 m_dtbSource = value == null ? null : value.Copy();

@@ -420,7 +420,7 @@ namespace jalmeDor.Opd.Register.Gui
             // The validation pattern is read from configuration only once, on the first call.
             if (strInvoiceExpression.Trim() == string.Empty)
             {
-                strInvoiceExpression = clsXmlReader.m_mthNodeKeyValue("Main.register", "InvoiceExpression", XmlConfig.OP, false);
+                strInvoiceExpression = clsXmlReader.m_mthNodeKeyValue("Main.register", "InvoiceExpression", XmlConfig.OpdConfig, false);
             }
         }
 

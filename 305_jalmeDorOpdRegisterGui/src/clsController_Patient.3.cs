@@ -88,7 +88,7 @@ namespace jalmeDor.Opd.Register.Gui
             if (m_objViewer.lsvPatientA.SelectedItems.Count > 0)
             {
                 //病人ID非空，以病人ID修改
-                if (!string.IsNullOrEmpty(((Control)m_objViewer.txtPatientid).Text))
+                if (!string.IsNullOrEmpty(((System.Windows.Forms.Control)m_objViewer.txtPatientid).Text))
                 {
                     // Column 1 shows the patient ID, or the mobile number when the ID box is
                     // empty.

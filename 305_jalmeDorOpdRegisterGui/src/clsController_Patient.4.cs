@@ -36,7 +36,7 @@ namespace jalmeDor.Opd.Register.Gui
         /// Set the Listview information.
         /// </summary>
         public void SetListview(IPrincipal p_objPrincipal,
-            clsPatient_VO objPatienVO, clsclsPatientIdxVO objPatienIdxVO, clsPatientCardVO objPatienCardVO)
+            jalmeDor.Opd.ValueObject.clsPatient_VO objPatienVO, jalmeDor.Opd.ValueObject.clsclsPatientIdxVO objPatienIdxVO, jalmeDor.Opd.ValueObject.clsPatientCardVO objPatienCardVO)
         {
             // Sub-items are added in a fixed order that must match the columns of lsvPatientA.
             // Every branch below adds exactly one sub-item, even if blank, so later columns stay
@@ -173,7 +173,7 @@ namespace jalmeDor.Opd.Register.Gui
         /// 填充每个TextBox
         /// </summary>
         /// <param name="objPatienVO"></param>
-        public void m_mthFillTextBox(clsPatient_VO objPatienVO)
+        public void m_mthFillTextBox(jalmeDor.Opd.ValueObject.clsPatient_VO objPatienVO)
         {
             m_objViewer.m_blnFlag = true;
             // 先判断病人号是否为空，若不空，则填充文本框，否则不再执行
@@ -414,7 +414,7 @@ namespace jalmeDor.Opd.Register.Gui
         /// Get the information of IDCard
         /// </summary>
         /// <param name="p_IDCard"></param>
-        public void m_IDCardFillTextBox(clsPatient_VO p_IDCard)
+        public void m_IDCardFillTextBox(jalmeDor.Opd.ValueObject.clsPatient_VO p_IDCard)
         {
             // Only name, race, address and ID number are taken from the card. Other form fields
             // keep their current values.

@@ -136,7 +136,7 @@ namespace jalmeDor.Opd.Register.Gui
             IPrincipal objPriNciple = null;
             if (objTable.Rows.Count > 0)
             {
-                clsPatient_VO[] objPatient = null;
+                jalmeDor.Opd.ValueObject.clsPatient_VO[] objPatient = null;
                 long lngRes = 0;
 
 
@@ -209,7 +209,7 @@ namespace jalmeDor.Opd.Register.Gui
             {
                 //从所有医院中查找，可能转过来了，取历史的数据。
                 Inf_clsPatientSvc objAllPatientSvc = null;
-                clsPatient_VO[] objAllPatient;
+                jalmeDor.Opd.ValueObject.clsPatient_VO[] objAllPatient;
                 try
                 {
                     objAllPatientSvc = clsServiceProxyFactory.Create<Inf_clsPatientSvc>();
@@ -231,7 +231,7 @@ namespace jalmeDor.Opd.Register.Gui
                         frmAllHjalririaPatient frmAllPatient = new frmAllHjalririaPatient();
                        for( int i=0;i<objAllPatient.Length;i++)
                         {
-                            clsPatient_VO objTem = objAllPatient[i];
+                            jalmeDor.Opd.ValueObject.clsPatient_VO objTem = objAllPatient[i];
                             ListViewItem item = new ListViewItem(objTem.m_strHjalririaID);
                             item.SubItems.Add(objTem.m_strLASTNAME_VCHR);
                             item.SubItems.Add(objTem.m_strSEX_CHR);

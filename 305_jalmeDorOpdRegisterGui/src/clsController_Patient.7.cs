@@ -610,7 +610,7 @@ namespace jalmeDor.Opd.Register.Gui
             m_dtbDict = null;
             clsDictTool objDict = new clsDictTool();
             // Loads dictionary category 4 into m_dtbDict. Any earlier content is dropped first.
-            objDict.m_mthGetAID_DICT_InfoList(4, ref m_dtbDict);
+            objDict.m_mthGetAID_DICT_InfoList(4, out m_dtbDict);
         }
 
         public void m_csmthInitPublicDICT()
@@ -619,7 +619,7 @@ namespace jalmeDor.Opd.Register.Gui
             clsDictTool objDict = new clsDictTool();
             // Loads every dictionary kind into m_csdtbDict at once. m_mthGetSelectedcsDict later
             // filters this cached table by kind instead of querying again.
-            objDict.m_mthGetALLAID_csDICT_InfoArr(ref m_csdtbDict);
+            objDict.m_mthGetALLAID_csDICT_InfoArr(out m_csdtbDict);
         }
 
 
@@ -629,7 +629,7 @@ namespace jalmeDor.Opd.Register.Gui
             DataTable dtTmp = null;
 
             clsDictTool objDict = new clsDictTool();
-            objDict.m_mthGetAID_DICT_InfoList(p_intCat, ref dtTmp);
+            objDict.m_mthGetAID_DICT_InfoList(p_intCat, out dtTmp);
             // The array has one entry per dictionary row. Every field is trimmed, so padded char
             // columns arrive without trailing spaces.
             objCats = new clsAIDDICT_VO[dtTmp.Rows.Count];
@@ -699,7 +699,7 @@ namespace jalmeDor.Opd.Register.Gui
 
                 string strBirth = "";
                 int intSex = 0;
-                bool blTmp = clsCommon.m_blnIdentityCardChecking(strCard,ref strBirth,ref intSex);
+                bool blTmp = clsCommon.m_blnIdentityCardChecking(strCard,out strBirth,out intSex);
 
                 var arrBirth = strBirth.Split('-');                
                 // A number that fails the ID card check is still accepted when it is a valid

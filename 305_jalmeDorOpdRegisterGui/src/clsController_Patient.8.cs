@@ -447,7 +447,7 @@ namespace jalmeDor.Opd.Register.Gui
                         clsInsInterface objCQSY = new clsInsInterface();
                         // The recharge document number is always empty here; only the ID number
                         // varies.
-                        intMsg = objCQSY.m_lngGZYBMZGetRegisterInfo(p_strReChargeDocNo, p_strIDCard, 1, ref objYBInfo);
+                        intMsg = objCQSY.m_lngGZYBMZGetRegisterInfo(p_strReChargeDocNo, p_strIDCard, 1, out objYBInfo);
                         if (intMsg < 0)
                         {
                             MessageBox.Show("连接医保系统信息失败，请联系管理员。", "门诊登记", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -474,7 +474,7 @@ namespace jalmeDor.Opd.Register.Gui
         /// 使用身份证号码，查询是否存在相同的身份证号，提示，并返回匹配的病人信息
         /// </summary>
         /// <param name="PatientIDInfo">读卡得到的病人信息</param>
-        public void m_lngGetIDCardPatientInfo(clsPatient_VO PatientIDInfo)
+        public void m_lngGetIDCardPatientInfo(jalmeDor.Opd.ValueObject.clsPatient_VO PatientIDInfo)
         {
             Int64 intMsg = 0;
 
@@ -741,7 +741,7 @@ namespace jalmeDor.Opd.Register.Gui
 
 
             clsInsInterface obgInterface = new clsInsInterface();
-            if (obgInterface.m_blnReadYbCard(m_strType, ref p_strCardCode, ref p_intRecLen))
+            if (obgInterface.m_blnReadYbCard(m_strType, out p_strCardCode, out p_intRecLen))
             {
                 if (p_strCardCode != "")
                 {
@@ -836,7 +836,7 @@ namespace jalmeDor.Opd.Register.Gui
                         DataTable dtinf = null;
                         // Without an HIS record the form is filled from the card's own data. Its
                         // columns carry Chinese names that must match exactly.
-                        if (obgInterface.m_blnGetYbPatInfo(m_strType, p_strCardCode, p_intRecLen, ref dtinf))
+                        if (obgInterface.m_blnGetYbPatInfo(m_strType, p_strCardCode, p_intRecLen, out dtinf))
                         {
                             if (dtinf != null && dtinf.Rows.Count > 0)
                             {

@@ -285,7 +285,7 @@ namespace jalmeDor.Opd.Register.Gui
                 errcode = clsManager.m_lngSearchCardStatus(strHjalririaId,
                            strDeptCode, strOperatorCode, strOperatorName,
                            operationdate, operationtime,
-                         cardtype, m_objViewer.txtPatientCardNo.Text.Trim(), ref errInfo, ref cardstatus);
+                         cardtype, m_objViewer.txtPatientCardNo.Text.Trim(), out errInfo, out cardstatus);
 
                 // Continue only when the status query returned a positive result, a status object
                 // came back, and its code is neither "3" nor "10". Otherwise return with the list
@@ -298,7 +298,7 @@ namespace jalmeDor.Opd.Register.Gui
                     cardtype, atcode, indexname, strHjalririaId,
           strDeptCode, strOperatorCode, strOperatorName,
           operationdate, operationtime,
-          ref errInfo, ref card);
+          out errInfo, out card);
             }
             else if (p_intPara == 2)
             {
@@ -306,7 +306,7 @@ namespace jalmeDor.Opd.Register.Gui
                        idcardtype, atcode, indexname, strHjalririaId,
              strDeptCode, strOperatorCode, strOperatorName,
              operationdate, operationtime,
-             ref errInfo, ref card);
+             out errInfo, out card);
             }
 
 
@@ -590,7 +590,7 @@ namespace jalmeDor.Opd.Register.Gui
                     m_objViewer.txtName.Text, gender,
                     Convert.ToDateTime(m_objViewer.txtBirthDay.Text.Trim()), m_objViewer.txtHomeAddress.Text.Trim(), "", "",
                     "", "", "", "", "", "", "",
-                    "", "", "", m_objViewer.txtChangeCardReason.Text, "", ref errInfo);
+                    "", "", "", m_objViewer.txtChangeCardReason.Text, "", out errInfo);
 
                 if (lngRes < 0)
                 {
@@ -681,7 +681,7 @@ namespace jalmeDor.Opd.Register.Gui
                 m_objViewer.txtName.Text, gender,
                 Convert.ToDateTime(m_objViewer.txtBirthDay.Text.Trim()), m_objViewer.txtHomeAddress.Text.Trim(), nationality,
                 race, maritalstatus, occupation, homephone, mobilephonenumber, email, contactpersonname, contactpersonphone,
-                contactpersonrelation, workcompany, workphone, m_objViewer.txtChangeCardReason.Text, "", ref errInfo);
+                contactpersonrelation, workcompany, workphone, m_objViewer.txtChangeCardReason.Text, "", out errInfo);
                 }
             }
             
@@ -749,7 +749,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(), m_objViewer.txtHjalririaId.Text.Trim(), "0",
                 "", "", m_objViewer.txtLostCardPerson.Text, m_objViewer.txtLostCardReason.Text,
-                "", ref errInfo);
+                "", out errInfo);
             if (lngRes < 0)
             {
                 MessageBox.Show("健康卡挂失失败!");
@@ -830,7 +830,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(), m_objViewer.txtVerfyNO.Text.Trim(),
                 m_objViewer.txtHjalririaId.Text.Trim(), "0", "", "", m_objViewer.txtUnLostCardPerson.Text,
-                m_objViewer.txtLostCardReason.Text, "", ref errInfo);
+                m_objViewer.txtLostCardReason.Text, "", out errInfo);
 
             if (lngRes < 0)
             {
@@ -902,7 +902,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strDeptCode,
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(), m_objViewer.txtHjalririaId.Text.Trim(), "0",
-                "", "", m_objViewer.txtLockCardPerson.Text, m_objViewer.txtLockReason.Text, "", ref errInfo);
+                "", "", m_objViewer.txtLockCardPerson.Text, m_objViewer.txtLockReason.Text, "", out errInfo);
             if (lngRes < 0)
             {
                 MessageBox.Show("健康卡锁卡失败!");
@@ -970,7 +970,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strDeptCode,
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(), m_objViewer.txtHjalririaId.Text.Trim(), "0",
-                "", "", m_objViewer.txtUnLockPerson.Text, m_objViewer.txtUnLockReason.Text, "", ref errInfo);
+                "", "", m_objViewer.txtUnLockPerson.Text, m_objViewer.txtUnLockReason.Text, "", out errInfo);
 
             if (lngRes < 0)
             {
@@ -1038,7 +1038,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strDeptCode,
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(), m_objViewer.txtHjalririaId.Text.Trim(), "0",
-                "", "", m_objViewer.txtCancelCardPerson.Text, m_objViewer.txtCancelCardReason.Text, "", ref errInfo);
+                "", "", m_objViewer.txtCancelCardPerson.Text, m_objViewer.txtCancelCardReason.Text, "", out errInfo);
             if (lngRes < 0)
             {
                 MessageBox.Show("健康卡销卡失败!");
@@ -1109,7 +1109,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strDeptCode,
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(),"",
-                m_objViewer.txtHjalririaId.Text.Trim(), "0","正常", m_objViewer.txtOldPassword.Text.Trim(), ref errInfo);
+                m_objViewer.txtHjalririaId.Text.Trim(), "0","正常", m_objViewer.txtOldPassword.Text.Trim(), out errInfo);
             if (lngRes < 0)
             {
                 MessageBox.Show("健康卡密码验证失败！");
@@ -1126,7 +1126,7 @@ namespace jalmeDor.Opd.Register.Gui
                     strOperatorCode, strOperatorName, operationdate, operationtime,
                     cardtype, m_objViewer.txtCardNo.Text.Trim(), "",
                     m_objViewer.txtHjalririaId.Text.Trim(), "0", "正常", m_objViewer.txtOldPassword.Text.Trim(),
-                    m_objViewer.txtNewPassword.Text.Trim(), ref errInfo);
+                    m_objViewer.txtNewPassword.Text.Trim(), out errInfo);
                 if (lngRes < 0)
                 {
                     MessageBox.Show("健康卡修改密码失败！");
@@ -1188,7 +1188,7 @@ namespace jalmeDor.Opd.Register.Gui
                 strOperatorCode, strOperatorName, operationdate, operationtime,
                 cardtype, m_objViewer.txtCardNo.Text.Trim(), "",
                 m_objViewer.txtHjalririaId.Text.Trim(), "0", "正常",
-                "", m_objViewer.txtResetNewPwd.Text.Trim(), ref errInfo);
+                "", m_objViewer.txtResetNewPwd.Text.Trim(), out errInfo);
             if (lngRes < 0)
             {
                 MessageBox.Show("健康卡重置密码失败！");

@@ -435,7 +435,7 @@ namespace jalmeDor.Opd.Register.Gui
             return lngRes;
         }
 
-        public long m_lngWaitRegJumpQueue(List<clsWaitDiagList_VO> p_arryWaitReg)
+        public long m_lngWaitRegJumpQueue(List<com.obsania.jalmeDor.ValueObject.clsWaitDiagList_VO> p_arryWaitReg)
         {
             long lngRes = 0;
 

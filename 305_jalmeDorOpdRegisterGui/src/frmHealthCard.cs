@@ -1653,7 +1653,7 @@ namespace jalmeDor.Opd.Register.Gui
 		{
             // The controller is bound to this form through Set_GUI_Apperance. Every handler below
             // casts objController to clsCtl_HealthCardControl.
-            objController = new jalmeDor.Opd.Register.Interface.clsCtl_HealthCardControl();
+            objController = new jalmeDor.Opd.Register.Gui.clsCtl_HealthCardControl();
 			objController.Set_GUI_Apperance(this);
 		}
         #region 事件

@@ -338,13 +338,13 @@ namespace jalmeDor.Opd.Register.Gui
             m_blnInputYBNo = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0070", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1";
 
             //读写器自动设定 
-            string p_strCardStationName = clsXmlReader.m_mthNodeKeyValue(@"Main.register.SJECardWorkStationName", "value", XmlConfig.APPPATH, true);
+            string p_strCardStationName = clsXmlReader.m_mthNodeKeyValue(@"Main.register.SJECardWorkStationName", "value", XmlConfig.OpdConfig, true);
             if (p_strCardStationName != string.Empty)
             {
                 if (p_strCardStationName == clsOpdPublic.m_strGetHostName())
                 {
                     this.chkUseRWDevice.Checked = true;
-                    string p_strCOM = clsXmlReader.m_mthNodeKeyValue(@"Main.register.SJECardCom", "value", XmlConfig.APPPATH, true);
+                    string p_strCOM = clsXmlReader.m_mthNodeKeyValue(@"Main.register.SJECardCom", "value", XmlConfig.OpdConfig, true);
                     if (p_strCOM != string.Empty)
                     {
                         this.txtCom.Text = p_strCOM;
@@ -353,7 +353,7 @@ namespace jalmeDor.Opd.Register.Gui
                     {
                         this.txtCom.Text = "1";
                     }
-                    string p_strTrack = clsXmlReader.m_mthNodeKeyValue(@"Main.register.SJECardTrack", "value", XmlConfig.APPPATH, true);
+                    string p_strTrack = clsXmlReader.m_mthNodeKeyValue(@"Main.register.SJECardTrack", "value", XmlConfig.OpdConfig, true);
                     if (p_strTrack != string.Empty)
                     {
                         this.txtTrack.Text = p_strTrack;

@@ -249,7 +249,7 @@ namespace jalmeDor.Opd.Register.Gui
         {
         }
 
-        private bool m_blnInArea(Control c1, Control c2)
+        private bool m_blnInArea(System.Windows.Forms.Control c1, System.Windows.Forms.Control c2)
         {
             if (m_blnInAre(Cursor.Position, c1.Location.X, c1.Location.Y, c1.Height, c1.Width)
                 || m_blnInAre(Cursor.Position, c2.Location.X, c2.Location.Y, c2.Height, c2.Width))
@@ -642,11 +642,11 @@ namespace jalmeDor.Opd.Register.Gui
                 // doctor search.
                 if (this.txtSource.Tag != null)
                 {
-                    lngRes = m_vboObjectSrvMtn.m_lngGetOPDoctorList(null, "", this.txtOperatorid.Text.Trim(), this.txtSource.Tag.ToString(), "", ref objEmployeeVOs,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    lngRes = m_vboObjectSrvMtn.m_lngGetOPDoctorList(null, "", this.txtOperatorid.Text.Trim(), this.txtSource.Tag.ToString(), "", out objEmployeeVOs,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
                 else
                 {
-                    lngRes = m_vboObjectSrvMtn.m_lngGetOPDoctorList(null, "", this.txtOperatorid.Text.Trim(), "", "", ref objEmployeeVOs,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    lngRes = m_vboObjectSrvMtn.m_lngGetOPDoctorList(null, "", this.txtOperatorid.Text.Trim(), "", "", out objEmployeeVOs,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 }
             }
             catch (Exception objEx)
@@ -756,7 +756,7 @@ namespace jalmeDor.Opd.Register.Gui
             try
             {
                 m_vboObjectSrvMtn = (Inf_clsSvc_PatientBasicInfo_Query)clsServiceProxyFactory.Create<Inf_clsSvc_PatientBasicInfo_Query>();
-                lngRes = m_vboObjectSrvMtn.m_lngGetOPDeptListByDate(null, "1", this.txtSource.Text.Trim() + "%", ref objResultArr,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = m_vboObjectSrvMtn.m_lngGetOPDeptListByDate(null, "1", this.txtSource.Text.Trim() + "%", out objResultArr,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {

@@ -53,9 +53,9 @@ namespace jalmeDor.Opd.Register.Gui
                 strPatientid = "0000000000" + txtPatientid.Text;
                 txtPatientid.Text = strPatientid.Substring(strPatientid.Length - 10);
             }
-            clsPatient_VO PatientVO = null;
-            clsclsPatientIdxVO PatientIdxVO = null;
-            clsPatientCardVO CardVO = null;
+            jalmeDor.Opd.ValueObject.clsPatient_VO PatientVO = null;
+            jalmeDor.Opd.ValueObject.clsclsPatientIdxVO PatientIdxVO = null;
+            jalmeDor.Opd.ValueObject.clsPatientCardVO CardVO = null;
             // Never assigned here, so both controller calls receive a null principal.
             IPrincipal iptUser = null;
             // IsNullOrEmpty lets a name of only spaces through; the trimmed check under code 5

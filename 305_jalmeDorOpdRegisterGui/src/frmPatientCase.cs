@@ -89,7 +89,7 @@ namespace jalmeDor.Opd.Register.Gui
                     return;
                 }
                 clsDomainControl_Register objVTDMControl = new clsDomainControl_Register();
-                string strHjalririaId = Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+                string strHjalririaId = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
                 string strDeptname = cobSection.Text.Trim();
                 string strDeptid = "";
 
@@ -201,10 +201,10 @@ namespace jalmeDor.Opd.Register.Gui
                 clsDomainControl_Register m_objDomainControl = new clsDomainControl_Register();
                 DataTable m_dtbSection = new DataTable();
 
-                string strHjalririaID = Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
-                string strDepartmentID = Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strDepartmentID;
+                string strHjalririaID = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+                string strDepartmentID = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strDepartmentID;
 
-                Base.Global.Data.clsGlobalRoleVO[] objomDepartmentVO = Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_objRole;
+                jalmeDor.Base.Global.Data.clsGlobalRoleVO[] objomDepartmentVO = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_objRole;
                 bool sss = false;
                 foreach (var kkk in objomDepartmentVO)
                 {

@@ -258,7 +258,7 @@ namespace jalmeDor.Opd.Register.Gui
                 StringBuilder cardnumber = new StringBuilder();
                 // Only a return of 4 counts as an existing card; cardnumber then holds its number.
                 // Any other value goes on to create.
-                long lngHadCard = HealthCardManager.m_lngGetHadcard(HealthCard, ref upload_key, ref cardnumber);
+                long lngHadCard = HealthCardManager.m_lngGetHadcard(HealthCard, out upload_key, out cardnumber);
                 if (lngHadCard == 4)
                 {
                     System.Windows.Forms.MessageBox.Show("已存在健康卡，卡号为："+cardnumber);
@@ -288,7 +288,7 @@ namespace jalmeDor.Opd.Register.Gui
                 string username = OutHealthCard.unitcode + "_001";
                 // OutHealthCard is passed by ref and receives the service's card data. "0" is the
                 // same card type used by the other modes.
-                lngRes = HealthCardManager.m_lngGetPatientinfo(OutHealthCard.unitcode, m_strDepartmentID, username, "<service-password>", "0", txtVIPCard.Text.Trim(), ref OutHealthCard);
+                lngRes = HealthCardManager.m_lngGetPatientinfo(OutHealthCard.unitcode, m_strDepartmentID, username, "<service-password>", "0", txtVIPCard.Text.Trim(), out OutHealthCard);
                 PatientCard = txtVIPCard.Text.Trim();
             }
             else if (Healthflag == 3)

@@ -26,6 +26,7 @@ namespace jalmeDor.Opd.ValueObject
         public string m_strRegisterName_vchr = "";              //注册人
         public string m_strModifyName_vchr = "";                //修改人
         public string m_strERHCQrCode = "";                     //电子健康卡二维码
+        public string m_strERHCCardNo = "";                     //电子健康卡编码
 
         /// <summary>
         /// 把本对象的全部字段复制到目标对象

@@ -1,0 +1,105 @@
+using System;
+using System.Windows.Forms;
+
+namespace jalmeDor.Opd.Register.Gui
+{
+    /// <summary>
+    /// 门诊挂号（HY）：界面事件交给 clsControlRegister_HY——载入时填下拉框、取当前发票号、排班并清空；
+    /// 卡号框回车查病人；挂号类型/科室/医生框回车在 m_lvItem 中列出候选、在列表中回车或双击选中；【保存】挂号。
+    /// </summary>
+    public partial class frmRegister_HY
+    {
+        private clsControlRegister_HY m_objRegController
+        {
+            get { return (clsControlRegister_HY)this.objController; }
+        }
+
+        private void frmRegister_HY_Load(object sender, EventArgs e)
+        {
+            m_objRegController.m_FillComboBox();
+            m_objRegController.m_mthGetCurrentInvoiceNo();
+            m_objRegController.m_FillDoctorPlan();
+            m_objRegController.m_Clear(sender);
+            this.m_txtCard.Focus();
+        }
+
+        protected void m_txtCard_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+                return;
+            string strDepName;
+            string strDoctorName;
+            int intRegisterTime;
+            m_objRegController.m_FindPat(out strDepName, out strDoctorName, out intRegisterTime);
+        }
+
+        private void m_txtItem_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                m_objRegController.m_GetlvwItem(this.m_lvItem);
+                this.m_lvItem.BringToFront();
+            }
+            else if (e.KeyCode == Keys.Down && this.m_lvItem.Items.Count > 0)
+            {
+                m_objRegController.m_txtFocus(this.m_lvItem);
+            }
+        }
+
+        private void m_lvItem_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                m_objRegController.m_lvwItemClick(this.m_lvItem);
+        }
+
+        private void m_lvItem_DoubleClick(object sender, EventArgs e)
+        {
+            m_objRegController.m_lvwItemClick(this.m_lvItem);
+        }
+
+        private void m_btnSave_Click(object sender, EventArgs e)
+        {
+            if (m_objRegController.m_lngAddRegister() > 0)
+                m_objRegController.m_Clear(sender);
+        }
+
+        private void m_mthWireEvents()
+        {
+            this.Load += this.frmRegister_HY_Load;
+            this.m_txtCard.KeyDown += this.m_txtCard_KeyDown;
+            this.m_txtPatType.KeyDown += this.m_txtItem_KeyDown;
+            this.m_txtRegType.KeyDown += this.m_txtItem_KeyDown;
+            this.m_txtDept.KeyDown += this.m_txtItem_KeyDown;
+            this.m_txtDoc.KeyDown += this.m_txtItem_KeyDown;
+            this.m_lvItem.KeyDown += this.m_lvItem_KeyDown;
+            this.m_lvItem.DoubleClick += this.m_lvItem_DoubleClick;
+            this.m_btnSave.Click += this.m_btnSave_Click;
+        }
+    }
+
+    /// <summary>
+    /// 门诊挂号：主窗口（导航页"病人挂号"、菜单）按类名打开的挂号界面，即 HY 挂号界面；
+    /// 从病人登记界面打开时带着病人的卡号/手机号（m_strPatientPhoneNum），载入后据此查出病人。
+    /// </summary>
+    public class frmRegister : frmRegister_HY
+    {
+        /// <summary>病人登记界面传来的卡号（或手机号）</summary>
+        public string m_strPatientPhoneNum = string.Empty;
+
+        public frmRegister()
+        {
+            this.Name = "frmRegister";
+            this.Text = "门诊挂号";
+            this.Load += this.frmRegister_Load;
+        }
+
+        private void frmRegister_Load(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(m_strPatientPhoneNum))
+                return;
+            this.m_txtCard.Text = m_strPatientPhoneNum;
+            this.m_txtCard.Focus();
+            m_txtCard_KeyDown(this.m_txtCard, new KeyEventArgs(Keys.Enter));
+        }
+    }
+}

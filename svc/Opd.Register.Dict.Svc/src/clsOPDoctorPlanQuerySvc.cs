@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Security.Principal;
+using jalmeDor.Base.Global.Data;
+using jalmeDor.Opd.ValueObject;
+using jalmeDor.Valrilor.ElecHealthCode.Svc;
+
+namespace jalmeDor.Opd.Register.Dict.Svc
+{
+    /// <summary>
+    /// 门诊医生排班查询（t_opr_opdoctorplan）
+    /// </summary>
+    public class clsOPDoctorPlanQuerySvc : clsSvc_ElecHealthCodeBase
+    {
+        /// <summary>
+        /// 某天的全部医生排班，带医生、科室、挂号类型的名称，按时段、科室、医生排序
+        /// </summary>
+        /// <param name="p_strDate">日期 yyyy-MM-dd（或可被解析的日期串）</param>
+        /// <param name="strHjalririaId">院区</param>
+        /// <param name="p_strHjalririaID">医院</param>
+        public long m_lngGetPlanByday(IPrincipal p_objPrincipal, string p_strDate, string strHjalririaId, string p_strHjalririaID, enmHjalriria p_enmHjalriria, out clsOPDoctorPlan_VO[] p_objResult)
+        {
+            p_objResult = new clsOPDoctorPlan_VO[0];
+            string strDate = Convert.ToDateTime(p_strDate).ToString("yyyy-MM-dd");
+            string strSQL = @"select t.opdrplanid_chr, to_char(t.plandate_dat, 'yyyy-mm-dd') as plandate, t.planperiod_chr,
+                                     t.starttime_chr, t.endtime_chr, t.maxdiagtimes_int, t.optimes_int, t.opaddress_vchr,
+                                     t.status_int, t.recordemp_chr, to_char(t.recorddate_dat, 'yyyy-mm-dd hh24:mi:ss') as recorddate,
+                                     t.opdcotor_chr, e.empno_chr, e.lastname_vchr,
+                                     t.opdept_chr, d.deptname_vchr,
+                                     t.registertypeid_chr, r.registertypename_vchr
+                                from t_opr_opdoctorplan t
+                                left join t_bse_employee e on e.empid_chr = t.opdcotor_chr and e.hjalririaid_chr = t.hjalririaid_chr
+                                left join t_bse_deptdesc d on d.deptid_chr = t.opdept_chr and d.hjalririaid_chr = t.hjalririaid_chr
+                                left join t_bse_registertype r on r.registertypeid_chr = t.registertypeid_chr and r.hjalririaid_chr = t.hjalririaid_chr
+                               where t.plandate_dat = to_date(?, 'yyyy-mm-dd')
+                                 and t.hjalririaid_chr = ?
+                               order by t.planperiod_chr, t.opdept_chr, t.opdcotor_chr";
+            DataTable dtbResult;
+            long lngRes = m_lngQuery(strSQL, out dtbResult, strDate, p_strHjalririaID);
+            if (lngRes <= 0 || dtbResult == null)
+                return lngRes;
+            List<clsOPDoctorPlan_VO> lstPlan = new List<clsOPDoctorPlan_VO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                clsOPDoctorPlan_VO objPlan = new clsOPDoctorPlan_VO();
+                objPlan.m_strOPDrPlanID = m_strText(dr, "opdrplanid_chr");
+                objPlan.m_strPlanDate = m_strText(dr, "plandate");
+                objPlan.m_strPlanPeriod = m_strText(dr, "planperiod_chr");
+                objPlan.m_strStartTime = m_strText(dr, "starttime_chr");
+                objPlan.m_strEndTime = m_strText(dr, "endtime_chr");
+                int intMax;
+                int.TryParse(m_strText(dr, "maxdiagtimes_int"), out intMax);
+                objPlan.m_intMaxDiagTimes = intMax;
+                objPlan.m_strOPTIMES = m_strText(dr, "optimes_int");
+                objPlan.m_strOPAddress = m_strText(dr, "opaddress_vchr");
+                int intStatus;
+                int.TryParse(m_strText(dr, "status_int"), out intStatus);
+                objPlan.m_intStatus = intStatus;
+                objPlan.m_objRecordDate = m_strText(dr, "recorddate");
+                objPlan.m_objRecordEmp = new clsEmployeeVO();
+                objPlan.m_objRecordEmp.strEmpID = m_strText(dr, "recordemp_chr");
+                objPlan.m_objOPDoctor = new clsEmployeeVO();
+                objPlan.m_objOPDoctor.strEmpID = m_strText(dr, "opdcotor_chr");
+                objPlan.m_objOPDoctor.strEmpNO = m_strText(dr, "empno_chr");
+                objPlan.m_objOPDoctor.strLastName = m_strText(dr, "lastname_vchr");
+                objPlan.m_objOPDept = new clsDepartmentVO();
+                objPlan.m_objOPDept.strDeptID = m_strText(dr, "opdept_chr");
+                objPlan.m_objOPDept.strDeptName = m_strText(dr, "deptname_vchr");
+                objPlan.m_objRegisterType = new clsRegisterType_VO();
+                objPlan.m_objRegisterType.m_strRegisterTypeID = m_strText(dr, "registertypeid_chr");
+                objPlan.m_objRegisterType.m_strRegisterTypeName = m_strText(dr, "registertypename_vchr");
+                lstPlan.Add(objPlan);
+            }
+            p_objResult = lstPlan.ToArray();
+            return lngRes;
+        }
+
+        private static string m_strText(DataRow p_dr, string p_strColumn)
+        {
+            return m_strValue(p_dr, p_strColumn) ?? string.Empty;
+        }
+    }
+}
