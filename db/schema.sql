@@ -4285,3 +4285,19 @@ create table if not exists t_bse_registertype (
     isusing_num           numeric(1) default 1,
     primary key (registertypeid_chr, hjalririaid_chr)
 );
+
+-- READY-070c (wave 5, issue 9): the Oracle dictionary view that 070's 综合查询 column setup reads (071 clsInhabitantRecordServ.m_lngGetTabelName:
+-- "select table_name,column_name,comments from user_col_comments where lower(table_name) in (...)"), in its plainest PostgreSQL form:
+-- the columns of this database's own tables with their comments, names in upper case as Oracle's dictionary gives them.
+set search_path = public, oracle, pg_catalog;
+create or replace view user_col_comments as
+select upper(c.relname)::varchar(128) as table_name,
+       upper(a.attname)::varchar(128) as column_name,
+       col_description(c.oid, a.attnum)::varchar(4000) as comments
+  from pg_class c
+  join pg_namespace n on n.oid = c.relnamespace
+  join pg_attribute a on a.attrelid = c.oid
+ where n.nspname = 'public'
+   and c.relkind in ('r', 'v')
+   and a.attnum > 0
+   and not a.attisdropped;

@@ -1385,3 +1385,16 @@ values
     ('0000001', '2112', '0000001'),
     ('0000001', '2115', '0000001')
 on conflict do nothing;
+
+-- menu: 社区卫生 / 居民健康档案 (070 ctlInhabitantHealthRecords, shown in the community window)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0630', '0000001', '居民健康档案', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlInhabitantHealthRecords)', 0, 0, 1, 30, 1, '0600', 0, '居民健康档案')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '0630', '0000001')
+on conflict do nothing;

@@ -194,12 +194,12 @@ namespace jalmeDor.CommunityModule
             }
             else if (p_objVO != null)
             {
-                ctlChildDeathManage manage = (ctlChildDeathManage) this.m_objPublic.m_mthInvokeMethodWithReflection("CommunitySystem_Main.dll", "jalmeDor.CommunitySystem.frmCommunitySystem_Main", "m_iwiReturnOpenModule", new object[] { "ctlChildDeathManage", this.m_objView.FindForm() });
+                ctlChildDeathManageCS manage = (ctlChildDeathManageCS) this.m_objPublic.m_mthInvokeMethodWithReflection("CommunitySystem_Main.dll", "jalmeDor.CommunitySystem.frmCommunitySystem_Main", "m_iwiReturnOpenModule", new object[] { "ctlChildDeathManage", this.m_objView.FindForm() });
                 if (manage == null)
                 {
-                    manage = new ctlChildDeathManage();
+                    manage = new ctlChildDeathManageCS();
                 }
-                manage.m_ObjBaseInfo = p_objVO;
+                manage.m_strCurrentInhabitantID = p_objVO.m_strInhabitantID;
                 this.m_objPublic.m_mthInvokeMethodWithReflection("CommunitySystem_Main.dll", "jalmeDor.CommunitySystem.frmCommunitySystem_Main", "m_mthShowIWorkItem", new object[] { manage, this.m_objView.FindForm() });
             }
         }
@@ -282,10 +282,10 @@ namespace jalmeDor.CommunityModule
             }
             else if (p_objVO != null)
             {
-                ctlPregnantWomanManage manage = (ctlPregnantWomanManage) this.m_objPublic.m_mthInvokeMethodWithReflection("CommunitySystem_Main.dll", "jalmeDor.CommunitySystem.frmCommunitySystem_Main", "m_iwiReturnOpenModule", new object[] { "ctlPregnantWomanManage", this.m_objView.FindForm() });
+                ctlPregnantManageNew manage = (ctlPregnantManageNew) this.m_objPublic.m_mthInvokeMethodWithReflection("CommunitySystem_Main.dll", "jalmeDor.CommunitySystem.frmCommunitySystem_Main", "m_iwiReturnOpenModule", new object[] { "ctlPregnantManageNew", this.m_objView.FindForm() });
                 if (manage == null)
                 {
-                    manage = new ctlPregnantWomanManage();
+                    manage = new ctlPregnantManageNew();
                 }
                 manage.M_objInhabitantBase = p_objVO;
                 this.m_objPublic.m_mthInvokeMethodWithReflection("CommunitySystem_Main.dll", "jalmeDor.CommunitySystem.frmCommunitySystem_Main", "m_mthShowIWorkItem", new object[] { manage, this.m_objView.FindForm() });

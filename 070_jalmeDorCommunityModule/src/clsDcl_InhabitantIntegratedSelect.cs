@@ -21,14 +21,14 @@ namespace jalmeDor.CommunityModule
         {
             long lngRes = 0;
             Inf_clsInhabitantRecordsSVC objClass = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsInhabitantRecordsSVC>();
-            lngRes = objClass.m_lngGetMedicineUseStyle(objPrincipal, p_strMedicineUseName, out p_strMedicineUseId);
+            lngRes = objClass.m_lngGetMedicineUseStyle(objPrincipal, p_strMedicineUseName, ref p_strMedicineUseId);
             return lngRes;
         }
 
         internal void m_lngSelectInhabitantRecords(ref DataTable p_dtbInhabitantRecord, string p_strSQL)
         {
             Inf_clsInhabitantRecordsSVC objClass = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsInhabitantRecordsSVC>();
-            objClass.m_lngSelectInhabitantRecords(objPrincipal, p_strSQL, out p_dtbInhabitantRecord);
+            objClass.m_lngSelectInhabitantRecords(objPrincipal, p_strSQL, ref p_dtbInhabitantRecord);
         }
 
 

@@ -9,7 +9,8 @@ namespace jalmeDor.CommunityModule
     /// The designer parts InitializeComponentPart2 and InitializeComponentPart6 that no file held: Part2 puts each declared
     /// control that no other part places into its container (the container it follows in declaration order: column headers
     /// into the list view before them, menu items into the context menu before them, tab pages into the tab control before
-    /// them), names it, and gives the option controls their names as text; Part6, once every part has run, lays the controls
+    /// them), names it, and gives the option controls their names as text, the list settings of the txtListView boxes it places
+    /// and the handlers no part hooked up; Part6, once every part has run, lays the controls
     /// that no part positions out in rows below the placed ones and lets each container grow to hold them.
     /// </summary>
     public partial class ctlInhabitantHealthRecords
@@ -504,6 +505,77 @@ namespace jalmeDor.CommunityModule
             this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
             this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
             this.dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
+            //
+            // The list settings of the four txtListView boxes that only this part places (their m_mthInitListView needs the
+            // search fields), as the other parts set them for the boxes of the same kind: the dictionary boxes as m_txtListNation,
+            // the community box as the level boxes m_txtListAdd, the resident box from what its handlers read.
+            //
+            this.m_txtListSex.findDataMode = jalmeDor.Ehr.Control.txtListView.findMode.BeginWith;
+            this.m_txtListSex.m_blnFocuseShow = true;
+            this.m_txtListSex.m_BlnSendTabSelectOK = true;
+            this.m_txtListSex.m_intDelayTime = 100;
+            this.m_txtListSex.m_intPageRows = 10;
+            this.m_txtListSex.m_listViewSize = new System.Drawing.Point(200, 120);
+            this.m_txtListSex.m_strFieldsArr = new string[] { "dictdefinecode_vchr", "dictname_vchr", "pycode_chr" };
+            this.m_txtListSex.m_strSaveField = "dictseqid_chr";
+            this.m_txtListSex.m_strShowField = "dictname_vchr";
+            this.m_txtListSex.GetListDataSource += new jalmeDor.Ehr.Control.txtListView.EventExecuteGetDataMethod(this.m_txtListSex_GetListDataSource);
+            this.m_txtListSex.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_txtListSex_KeyDown);
+            this.m_txtListReHousehold.findDataMode = jalmeDor.Ehr.Control.txtListView.findMode.BeginWith;
+            this.m_txtListReHousehold.m_blnFocuseShow = true;
+            this.m_txtListReHousehold.m_BlnSendTabSelectOK = true;
+            this.m_txtListReHousehold.m_intDelayTime = 100;
+            this.m_txtListReHousehold.m_intPageRows = 10;
+            this.m_txtListReHousehold.m_listViewSize = new System.Drawing.Point(200, 120);
+            this.m_txtListReHousehold.m_strFieldsArr = new string[] { "dictdefinecode_vchr", "dictname_vchr", "pycode_chr" };
+            this.m_txtListReHousehold.m_strSaveField = "dictseqid_chr";
+            this.m_txtListReHousehold.m_strShowField = "dictname_vchr";
+            this.m_txtListReHousehold.GetListDataSource += new jalmeDor.Ehr.Control.txtListView.EventExecuteGetDataMethod(this.m_txtListReHousehold_GetListDataSource);
+            this.m_txtBelongToCS.findDataMode = jalmeDor.Ehr.Control.txtListView.findMode.segmentationLocal;
+            this.m_txtBelongToCS.m_blnFocuseShow = true;
+            this.m_txtBelongToCS.m_intDelayTime = 100;
+            this.m_txtBelongToCS.m_intPageRows = 10;
+            this.m_txtBelongToCS.m_listViewSize = new System.Drawing.Point(260, 200);
+            this.m_txtBelongToCS.m_strFieldsArr = new string[] { "communityname_vchr" };
+            this.m_txtBelongToCS.m_strSaveField = "communitycode_chr";
+            this.m_txtBelongToCS.m_strShowField = "communityname_vchr";
+            this.m_txtBelongToCS.GetListDataSource += new jalmeDor.Ehr.Control.txtListView.EventExecuteGetDataMethod(this.m_txtListBelongToCS_GetListDataSource);
+            this.m_txtBelongToCS.ItemPreSelected += new jalmeDor.Ehr.Control.txtListView.EventItemPreSelected(this.m_txtList_ItemPreSelected);
+            this.m_txtBelongToCS.ItemSelectedOK += new jalmeDor.Ehr.Control.txtListView.EventItemSelectedOK(this.m_txtListBelongToCS_ItemSelectedOK);
+            this.m_txtInhabitantCode.findDataMode = jalmeDor.Ehr.Control.txtListView.findMode.segmentationLocal;
+            this.m_txtInhabitantCode.m_blnFocuseShow = true;
+            this.m_txtInhabitantCode.m_intDelayTime = 100;
+            this.m_txtInhabitantCode.m_intPageRows = 10;
+            this.m_txtInhabitantCode.m_listViewSize = new System.Drawing.Point(260, 200);
+            this.m_txtInhabitantCode.m_strFieldsArr = new string[] { "inhabitantcode_chr", "inhabitantname_vchr" };
+            this.m_txtInhabitantCode.m_strSaveField = "inhabitantcode_chr";
+            this.m_txtInhabitantCode.m_strShowField = "inhabitantcode_chr";
+            this.m_txtInhabitantCode.GetListDataSource += new jalmeDor.Ehr.Control.txtListView.EventExecuteGetDataMethod(this.m_txtMemberCode_GetListDataSource);
+            this.m_txtInhabitantCode.ItemSelectedOK += new jalmeDor.Ehr.Control.txtListView.EventItemSelectedOK(this.m_txtMemberCode_ItemSelectedOK);
+            //
+            // The handlers in the page's files that no part hooks up (their controls declared; the part that hooked them is
+            // this missing one).
+            //
+            this.Load += new System.EventHandler(this.ctlInhabitantHealthRecords_Load);
+            this.m_chkIsLocal.CheckedChanged += new System.EventHandler(this.m_chkIsLocal_CheckedChanged);
+            this.m_chkMoveOut.CheckedChanged += new System.EventHandler(this.m_chkMoveOut_CheckedChanged);
+            this.m_chkMoveOut.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_chkMoveOut_KeyDown);
+            this.m_cmdAddAllergic.Click += new System.EventHandler(this.m_cmdAddAllergic_Click);
+            this.m_cmdSaveAllergic.Click += new System.EventHandler(this.m_cmdSaveAllergic_Click);
+            this.m_cmdMianQuestion.Click += new System.EventHandler(this.m_cmdMianQuestion_Click);
+            this.m_dtpBirthDat.Leave += new System.EventHandler(this.m_dtpBirthDat_Leave);
+            this.m_dtpBirthDat.TextChanged += new System.EventHandler(this.m_dtpBirthDat_TextChanged);
+            this.m_dtpMoveOutDat.TextChanged += new System.EventHandler(this.m_dtpMoveOutDat_TextChanged);
+            this.m_dtpYJZK.MaskInputRejected += new System.Windows.Forms.MaskInputRejectedEventHandler(this.m_dtpYJZK_MaskInputRejected);
+            this.m_dtpEJZK.MaskInputRejected += new System.Windows.Forms.MaskInputRejectedEventHandler(this.m_dtpEJZK_MaskInputRejected);
+            this.m_listAllergic.DoubleClick += new System.EventHandler(this.m_listAllergic_DoubleClick);
+            this.m_listAllergic.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_listAllergic_MouseClick);
+            this.m_txtAddressDoorPlate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_txtAddressDoorPlate_KeyDown);
+            this.m_txtAddressHamlet.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_txtAddressHamlet_KeyDown);
+            this.m_txtIDCard.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_txtIDCard_KeyPress);
+            this.m_txtIDCard.Leave += new System.EventHandler(this.m_txtIDCard_Leave);
+            this.m_txtName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_txtName_KeyDown);
+            this.xpButton1.Click += new System.EventHandler(this.xpButton1_Click);
         }
 
         private void InitializeComponentPart6()
