@@ -1398,3 +1398,47 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values
     ('0000001', '0630', '0000001')
 on conflict do nothing;
+
+-- 临床路径执行 (088 Cp.Opr.Gui): 临床路径管理, 医嘱分类维护, 临床路径统计报表
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1474', '0000001', '临床路径管理', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmCpManager', 'Show', 0, 0, 1, 4, 1, '1470', 0, '按病区床位查看病人路径: 入径、生成医嘱、变异、护理/诊疗记录、退出路径、下一阶段'),
+    ('1475', '0000001', '临床路径医嘱分类', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmOrderClass', 'Show', 0, 0, 1, 5, 1, '1470', 0, '临床路径医嘱分类维护'),
+    ('1476', '0000001', '临床路径平均住院日统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpAvg_day', 'Show', 0, 0, 1, 6, 1, '1470', 0, '临床路径统计报表'),
+    ('1477', '0000001', '临床路径变异统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpChange', 'Show', 0, 0, 1, 7, 1, '1470', 0, '临床路径统计报表'),
+    ('1478', '0000001', '临床路径费用统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpChargedStat', 'Show', 0, 0, 1, 8, 1, '1470', 0, '临床路径统计报表'),
+    ('1479', '0000001', '临床路径治愈率统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpCureRate', 'Show', 0, 0, 1, 9, 1, '1470', 0, '临床路径统计报表')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1474', '0000001'),
+    ('0000001', '1475', '0000001'),
+    ('0000001', '1476', '0000001'),
+    ('0000001', '1477', '0000001'),
+    ('0000001', '1478', '0000001'),
+    ('0000001', '1479', '0000001')
+on conflict do nothing;
+
+-- 088's other report screens
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1480', '0000001', '临床路径死亡率统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpDeathPercent', 'Show', 0, 0, 1, 10, 1, '1470', 0, '临床路径统计报表'),
+    ('1481', '0000001', '临床路径退出统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpDropOut', 'Show', 0, 0, 1, 11, 1, '1470', 0, '临床路径统计报表'),
+    ('1482', '0000001', '临床路径出院并发症统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpOutComplication', 'Show', 0, 0, 1, 12, 1, '1470', 0, '临床路径统计报表'),
+    ('1483', '0000001', '临床路径出院情况统计', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmRptCpOutInfo', 'Show', 0, 0, 1, 13, 1, '1470', 0, '临床路径统计报表'),
+    ('1484', '0000001', '单病种月报表', 'Cp.Opr.Gui.dll', 'jalmeDor.Cp.Opr.Gui.frmSingleDiseaseRptMonth', 'Show', 0, 0, 1, 14, 1, '1470', 0, '临床路径统计报表')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1480', '0000001'),
+    ('0000001', '1481', '0000001'),
+    ('0000001', '1482', '0000001'),
+    ('0000001', '1483', '0000001'),
+    ('0000001', '1484', '0000001')
+on conflict do nothing;

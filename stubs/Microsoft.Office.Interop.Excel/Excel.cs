@@ -24,6 +24,45 @@ namespace Microsoft.Office.Interop.Excel
         xlValidAlertStop = 1
     }
 
+    public enum XlBorderWeight
+    {
+        xlHairline = 1,
+        xlThin = 2,
+        xlMedium = -4138,
+        xlThick = 4
+    }
+
+    public enum XlBordersIndex
+    {
+        xlDiagonalDown = 5,
+        xlDiagonalUp = 6,
+        xlEdgeLeft = 7,
+        xlEdgeTop = 8,
+        xlEdgeBottom = 9,
+        xlEdgeRight = 10,
+        xlInsideVertical = 11,
+        xlInsideHorizontal = 12
+    }
+
+    public enum XlColorIndex
+    {
+        xlColorIndexAutomatic = -4105,
+        xlColorIndexNone = -4142
+    }
+
+    public enum XlHAlign
+    {
+        xlHAlignCenter = -4108,
+        xlHAlignLeft = -4131,
+        xlHAlignRight = -4152
+    }
+
+    public enum XlLineStyle
+    {
+        xlContinuous = 1,
+        xlLineStyleNone = -4142
+    }
+
     /// <summary>
     /// The Excel application. Excel is not installed: the constructor throws COMException
     /// REGDB_E_CLASSNOTREG, as creating the COM class does on a machine without Excel.
@@ -44,11 +83,22 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
+    /// <summary>
+    /// The creatable Excel application class; like Application, it throws because Excel is not installed.
+    /// </summary>
+    public class ApplicationClass : Application
+    {
+    }
+
     public class Workbooks
     {
         public Workbook Add(object Template)
         {
             return new Workbook();
+        }
+
+        public void Close()
+        {
         }
     }
 
@@ -127,5 +177,75 @@ namespace Microsoft.Office.Interop.Excel
         {
             return null;
         }
+
+        private readonly Font m_objFont = new Font();
+        private readonly Borders m_objBorders = new Borders();
+
+        public object HorizontalAlignment { get; set; }
+
+        public Font Font
+        {
+            get { return m_objFont; }
+        }
+
+        public Borders Borders
+        {
+            get { return m_objBorders; }
+        }
+
+        /// <summary>
+        /// Sets the four edge borders of the range.
+        /// </summary>
+        public object BorderAround(object LineStyle, XlBorderWeight Weight, XlColorIndex ColorIndex, object Color)
+        {
+            foreach (XlBordersIndex enmEdge in new XlBordersIndex[] { XlBordersIndex.xlEdgeLeft, XlBordersIndex.xlEdgeTop, XlBordersIndex.xlEdgeBottom, XlBordersIndex.xlEdgeRight })
+            {
+                m_objBorders[enmEdge].LineStyle = LineStyle;
+                m_objBorders[enmEdge].Weight = Weight;
+                m_objBorders[enmEdge].ColorIndex = ColorIndex;
+                m_objBorders[enmEdge].Color = Color;
+            }
+            return true;
+        }
+    }
+
+    public class Font
+    {
+        public object Bold { get; set; }
+
+        public object Size { get; set; }
+    }
+
+    /// <summary>
+    /// The borders of a range, one per XlBordersIndex.
+    /// </summary>
+    public class Borders
+    {
+        private readonly Dictionary<XlBordersIndex, Border> m_dicBorders = new Dictionary<XlBordersIndex, Border>();
+
+        public Border this[XlBordersIndex Index]
+        {
+            get
+            {
+                Border objBorder;
+                if (!m_dicBorders.TryGetValue(Index, out objBorder))
+                {
+                    objBorder = new Border();
+                    m_dicBorders[Index] = objBorder;
+                }
+                return objBorder;
+            }
+        }
+    }
+
+    public class Border
+    {
+        public object LineStyle { get; set; }
+
+        public object Weight { get; set; }
+
+        public object ColorIndex { get; set; }
+
+        public object Color { get; set; }
     }
 }

@@ -56,6 +56,17 @@ namespace jalmeDor.Emr.Signature.Gui
             m_mthBind(p_ctlCall, p_ctlTarget, p_blnVerify, null);
         }
 
+        /// <summary>
+        /// 构造多个签名控件: 第 i 个按钮签到第 i 个签名框
+        /// </summary>
+        public void m_mthBindEmployeeSign(Control[] p_ctlCalls, Control[] p_ctlTargets, int[] p_intTypes, bool[] p_blnVerifys)
+        {
+            for (int i = 0; i < p_ctlCalls.Length; i++)
+            {
+                m_mthBindEmployeeSign(p_ctlCalls[i], p_ctlTargets[i], p_intTypes[i], p_blnVerifys[i]);
+            }
+        }
+
         private void m_mthBind(Control p_ctlCall, Control p_ctlTarget, bool p_blnVerify, string p_strEmployeeID)
         {
             if (p_ctlCall == null || p_ctlTarget == null) return;

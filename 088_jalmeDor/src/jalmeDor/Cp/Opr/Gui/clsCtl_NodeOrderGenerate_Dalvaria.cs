@@ -906,7 +906,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetLisExcDeptList(ref  dtLisExtDeptList, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetLisExcDeptList(out dtLisExtDeptList, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception)
@@ -946,7 +946,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetLisTypeList(strExcDeptCode, ref dtLisType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetLisTypeList(strExcDeptCode, out dtLisType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception)
@@ -993,7 +993,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
                 // dtLisDicItem is replaced here, so m_lsvClinic_item_dictByFilter filters the
                 // items of the chosen type.
-                lngRes = obj.m_lngGetLisDicItemByLisType(strLisType, ref objItemArr, ref dtLisDicItem, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetLisDicItemByLisType(strLisType, out objItemArr, out dtLisDicItem, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception)
@@ -1029,7 +1029,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetLisSamp(strExcDeptCode, ref  dtLisSamp, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetLisSamp(strExcDeptCode, out dtLisSamp, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception)
@@ -1073,7 +1073,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetGroupItemDList(strExcDeptCode, strLisType, ref dtbGroupDList, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetGroupItemDList(strExcDeptCode, strLisType, out dtbGroupDList, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception)
@@ -1107,7 +1107,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
                 // dtLisDicItem is replaced with the group's items, so the filter then works on
                 // these.
-                lngRes = obj.m_lngGetGroupItemDictByID(strGroupCode, ref objItemArr, ref dtLisDicItem, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetGroupItemDictByID(strGroupCode, out objItemArr, out dtLisDicItem, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception)
@@ -1257,7 +1257,7 @@ namespace jalmeDor.Cp.Opr.Gui
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
 
-                lngRes = obj.m_lngGetLisItemByCpNode(m_objViewer.m_strCpId, m_objViewer.m_intNowNode, ref dtLis, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetLisItemByCpNode(m_objViewer.m_strCpId, m_objViewer.m_intNowNode, out dtLis, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -1784,7 +1784,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetCheckType(ref  dtCheckType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetCheckType(out dtCheckType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception ex)
@@ -1816,7 +1816,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetCheckDept(ref dtCheckDept, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetCheckDept(out dtCheckDept, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception ex)
@@ -1872,7 +1872,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetCheckTypeSub(strClassCode, ref dtCheckTypeSub, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetCheckTypeSub(strClassCode, out dtCheckTypeSub, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception ex)
@@ -1924,7 +1924,7 @@ namespace jalmeDor.Cp.Opr.Gui
             try
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
-                lngRes = obj.m_lngGetCheckItemDict(strCheckType, strCheckTypeSub, ref objItemArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetCheckItemDict(strCheckType, strCheckTypeSub, out objItemArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             catch (Exception ex)
@@ -1963,7 +1963,7 @@ namespace jalmeDor.Cp.Opr.Gui
             {
                 obj = clsServiceProxyFactory.Create<Inf_clsCpDictSupportedSvc_Dalvaria>();
 
-                lngRes = obj.m_lngGetCheckItemByCpNode(m_objViewer.m_strCpId, m_objViewer.m_intNowNode, ref dtLis, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = obj.m_lngGetCheckItemByCpNode(m_objViewer.m_strCpId, m_objViewer.m_intNowNode, out dtLis, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -2370,12 +2370,12 @@ namespace jalmeDor.Cp.Opr.Gui
         public void m_mthInitPatientInfo()
         {
             string str_EmployeeID = string.Empty;
-            String strASSEMBLY_NAME = "EMR_BEDExplorer_GUI";
+            String strASSEMBLY_NAME = "Emr.PatientManage.Gui";
             // The assembly is loaded outside the try, so a missing assembly throws to the caller.
             Assembly aPlugInAsm = System.Reflection.Assembly.Load(strASSEMBLY_NAME);
             foreach (Type aType in aPlugInAsm.GetTypes())
             {
-                if (aType.FullName == "com.obsania.emr.BEDExplorer.frmHRPExplorer")
+                if (aType.FullName == "jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer")
                 {
                     FieldInfo[] aTableName = aType.GetFields(System.Reflection.BindingFlags.Instance |  BindingFlags.Public | BindingFlags.NonPublic);
                     foreach (FieldInfo aField in aTableName)
