@@ -7,7 +7,6 @@ using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.BaseCommonFunction;
 using jalmeDor.Emr.IWcf;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui

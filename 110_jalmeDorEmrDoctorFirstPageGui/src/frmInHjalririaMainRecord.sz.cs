@@ -377,7 +377,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             // The sign XML read below is prepared from the collection here, so this call must
             // follow the four assignments above and come before m_lngSign.
-            base.m_mthInitSignDataXML(m_objCollection);
+            this.m_mthInitSignDataXML(m_objCollection);
             clsEmrDigitalSign_VO objMySignInfo = new clsEmrDigitalSign_VO();
             objMySignInfo.m_strFORMID_VCHR = this.Name;
             // The signed record id is the trimmed register id, a hyphen, then the open date
@@ -526,7 +526,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             objColl.m_objDiagnosisArr = objDiagnosisArr;
             objColl.m_objOperationArr = objOperationArr;
 
-            base.m_mthInitSignDataXML(objColl);
+            this.m_mthInitSignDataXML(objColl);
             clsEmrDigitalSign_VO objMySignInfo = new clsEmrDigitalSign_VO();
             objMySignInfo.m_strFORMID_VCHR = this.Name;
             objMySignInfo.m_strFORMRECORDID_VCHR = m_ObjCurrentEmrPatientSession.m_strRegisterId.Trim() + "-" + objColl.m_objMain.m_strOpenDate;

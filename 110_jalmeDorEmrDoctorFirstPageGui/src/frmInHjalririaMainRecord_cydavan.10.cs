@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.Control;
-using jalmeDor.Emr.Control.Print;
 using jalmeDor.Emr.Signature.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Pub.DictionaryTool.Gui;
@@ -19,7 +18,6 @@ using jalmeDor.Base.Global.Info;
 
 #endregion
 
-using jalmeDor.IWcf;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
@@ -722,7 +720,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// Datagrid有很多鼠标按键事件，取值较为困难。估计自行编写，还是不添加的好
         /// </remarks>
         /// <param name="p_ctlControl"> </param>
-        private void m_mthSetControlEvent(Control p_ctlControl)
+        private void m_mthSetControlEvent(System.Windows.Forms.Control p_ctlControl)
         {
             // Types are matched by exact runtime name. A control derived from Button under another
             // name is not skipped, and "Lable" matches only a type spelled that way.
@@ -747,7 +745,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 return;
             }
 
-            foreach (Control l_ctlChildControl in p_ctlControl.Controls)
+            foreach (System.Windows.Forms.Control l_ctlChildControl in p_ctlControl.Controls)
             {
                 // In the child loop ctlTimePicker is skipped outright, so a nested one gets no
                 // handler at all, unlike one passed in at the top.

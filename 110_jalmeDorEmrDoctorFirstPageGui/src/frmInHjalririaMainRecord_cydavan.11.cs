@@ -461,7 +461,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
         #endregion
 
-        protected override void m_mthAssociateComboBoxItemEvent(Control p_ctlParent)
+        protected override void m_mthAssociateComboBoxItemEvent(System.Windows.Forms.Control p_ctlParent)
         {
         }
 
@@ -672,7 +672,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             jalmeDor.Pub.DictionaryTool.Gui.clsShowAnaesthesiaQueryForm objShow = new jalmeDor.Pub.DictionaryTool.Gui.clsShowAnaesthesiaQueryForm();
             string strID = string.Empty;
             string strValue = string.Empty;
-            if (objShow.ShowAndReturnCodeAndName(ref strID, ref strValue))
+            if (objShow.ShowAndReturnCodeAndName(out strID, out strValue))
             {
                 // A current index equal to Rows.Count is the grid's empty append row. For example,
                 // with 3 rows and index 3 a new row is added instead of overwriting. Columns are
@@ -743,7 +743,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10QueryForm objShow = new jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10QueryForm();
             string strID = string.Empty;
             string strValue = string.Empty;
-            if (objShow.ShowAndReturnCodeAndName(ref strID, ref strValue))
+            if (objShow.ShowAndReturnCodeAndName(out strID, out strValue))
             {
                 if (p_dgICD.CurrentRowIndex < objTable.Rows.Count)
                 {
@@ -776,7 +776,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             string strID = string.Empty;
             string strValue = string.Empty;
-            if (objShow.ShowAndReturnCodeAndName(ref strID, ref strValue))
+            if (objShow.ShowAndReturnCodeAndName(out strID, out strValue))
             {
                 if (p_dgICD.CurrentRowIndex < objTable.Rows.Count)
                 {
@@ -809,7 +809,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10_CHNQueryForm objShow = new jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10_CHNQueryForm();
             string strID = string.Empty;
             string strValue = string.Empty;
-            if (objShow.ShowAndReturnCodeAndName(ref strID, ref strValue))
+            if (objShow.ShowAndReturnCodeAndName(out strID, out strValue))
             {
                 if (p_dgICD.CurrentRowIndex < objTable.Rows.Count)
                 {
@@ -839,7 +839,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10_CHNQueryForm objShow = new jalmeDor.Pub.DictionaryTool.Gui.clsShowICD10_CHNQueryForm();
             string strID = string.Empty;
             string strValue = string.Empty;
-            if (objShow.ShowAndReturnCodeAndName(ref strID, ref strValue))
+            if (objShow.ShowAndReturnCodeAndName(out strID, out strValue))
             {
                 p_txtName.Text = strValue;
                 // Here the code box is optional and only the name is required.
@@ -865,7 +865,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             string strID = string.Empty;
             string strValue = string.Empty;
-            if (objShow.ShowAndReturnCodeAndName(ref strID, ref strValue))
+            if (objShow.ShowAndReturnCodeAndName(out strID, out strValue))
             {
                 p_txtName.Text = strValue;
                 p_txtCode.Text = strID;

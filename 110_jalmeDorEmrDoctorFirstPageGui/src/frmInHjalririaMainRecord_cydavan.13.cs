@@ -6,13 +6,11 @@ using System.Data;
 using jalmeDor;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Base.Gui.FileManagement;
 using System.Drawing.Imaging;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.IWcf;
-using ProxyFactory = jalmeDor.Emr.IWcf.ProxyFactory;
 using jalmeDor.Base.Control;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui

@@ -39,8 +39,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // and a flag, so all four must keep the same length and order. Only the
             // m_cmdSign/m_txtSign pair gets true.
             m_objSign.m_mthBindEmployeeSign(
-            new Control[] { m_cmdAttendInForAdvancesStudyDt, m_cmdQCNurse, m_cmdCoder, m_cmdDoctor, m_cmdSign, m_cmdDirectorDt, m_cmdSubDirectorDt, m_cmdQCDt, m_cmdDt, m_cmdRespNurse, m_cmdInHjalririaDt, m_cmdIntern },
-            new Control[] { txtAttendInForAdvancesStudyDt, txtQCNurse, txtCoder, txtDoctor, m_txtSign, txtDirectorDt, txtSubDirectorDt, txtQCDt, txtDt, txtRespNurse, txtInHjalririaDt, txtIntern },
+            new System.Windows.Forms.Control[] { m_cmdAttendInForAdvancesStudyDt, m_cmdQCNurse, m_cmdCoder, m_cmdDoctor, m_cmdSign, m_cmdDirectorDt, m_cmdSubDirectorDt, m_cmdQCDt, m_cmdDt, m_cmdRespNurse, m_cmdInHjalririaDt, m_cmdIntern },
+            new System.Windows.Forms.Control[] { txtAttendInForAdvancesStudyDt, txtQCNurse, txtCoder, txtDoctor, m_txtSign, txtDirectorDt, txtSubDirectorDt, txtQCDt, txtDt, txtRespNurse, txtInHjalririaDt, txtIntern },
             new int[] { 1, 2, 1, 1, 1, 1, 1, 1, 1, 2, 1, 1 },
             new bool[] { false, false, false, false, true, false, false, false, false, false, false, false });
 

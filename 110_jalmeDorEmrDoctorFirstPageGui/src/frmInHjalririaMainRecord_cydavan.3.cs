@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Base.Gui.Classes;
 using jalmeDor.Emr.Control;
-using jalmeDor.Emr.Doctor.FirstPage.Gui.ClassFiles;
 using jalmeDor.Emr.IWcf;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.ValueObject.ClinicalPath;
-using Win7ColBoolTblBase;
-using Pub.Utility;
-using BaseCtrlWin7;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Base.Gui.Client;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Control.Windows.Forms;
-using jalmeDor.Emr.Control.Windows.Forms.UserControls;
 using jalmeDor.Base.Global.Info;
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

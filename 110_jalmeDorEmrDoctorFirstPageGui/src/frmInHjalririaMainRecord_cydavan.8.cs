@@ -12,7 +12,6 @@ using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Emr.Signature.Gui;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.Gui;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

@@ -3,21 +3,17 @@ using jalmeDor.Emr.Base.Gui;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing.Printing;
-using jalmeDor.Emr.Control.Print;
 using jalmeDor.Emr.Control;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Pub.DictionaryTool;
-using jalmeDor.IWcf;
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
     public partial class frmInHjalririaMainRecord_cydavan
     {
         #region 私有字段
 
-        private PrintDocument m_pdcPrintDocument;
-        private MethodInfo m_objMi;
         #endregion 私有字段
 
 

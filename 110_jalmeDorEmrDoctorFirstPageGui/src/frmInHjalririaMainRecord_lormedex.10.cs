@@ -22,7 +22,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		/// 为控件及其子控件注册键盘事件
 		/// </summary>
 		/// <param name="p_ctlControl"></param>
-		private void m_mthSetControlEvent(Control p_ctlControl)
+		private void m_mthSetControlEvent(System.Windows.Forms.Control p_ctlControl)
 		{
 			// Controls are matched by runtime type name, not by type. A subclass with a different
 			// name is not excluded by these tests.
@@ -42,7 +42,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			if (p_ctlControl.HasChildren && m_strControlName != "DataGrid" && m_strControlName != "DateTimePicker"
 				&& m_strControlName != "ctlComboBox" && m_strControlName != "ctlTimePicker")
 			{
-				foreach (Control m_ctlChild in p_ctlControl.Controls)
+				foreach (System.Windows.Forms.Control m_ctlChild in p_ctlControl.Controls)
 				{
 					string m_strChildName = m_ctlChild.GetType().Name;
 					// A child ctlTimePicker is skipped entirely and gets no handler.
@@ -409,7 +409,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		/// 遍历控件树设置Rich文本框的属性
 		/// </summary>
 		/// <param name="p_ctlControl"></param>
-		protected void m_mthSetRichTextBoxAttribInControl(Control p_ctlControl)
+		protected void m_mthSetRichTextBoxAttribInControl(System.Windows.Forms.Control p_ctlControl)
 		{
 
 			if (p_ctlControl.GetType().Name == "ctlRichTextBox")
@@ -418,7 +418,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			}
 			if (p_ctlControl.HasChildren && p_ctlControl.GetType().Name != "DataGrid")
 			{
-				foreach (Control m_ctlChild in p_ctlControl.Controls)
+				foreach (System.Windows.Forms.Control m_ctlChild in p_ctlControl.Controls)
 				{
 					this.m_mthSetRichTextBoxAttribInControl(m_ctlChild);
 				}
@@ -438,7 +438,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		}
 		#endregion
 		#endregion
-		private void m_mthSetRichTextModifyColor(Control p_ctlControl, Color p_clrColor)
+		private void m_mthSetRichTextModifyColor(System.Windows.Forms.Control p_ctlControl, Color p_clrColor)
 		{
 			string m_strControlName = p_ctlControl.GetType().Name;
 			if (m_strControlName == "ctlRichTextBox")
@@ -447,13 +447,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			}
 			if (p_ctlControl.HasChildren && m_strControlName != "DataGrid")
 			{
-				foreach (Control m_ctlChild in p_ctlControl.Controls)
+				foreach (System.Windows.Forms.Control m_ctlChild in p_ctlControl.Controls)
 				{
 					this.m_mthSetRichTextModifyColor(m_ctlChild, p_clrColor);
 				}
 			}
 		}
-		private void m_mthSetRichTextCanModifyLast(Control p_ctlControl, bool p_blnCanModifyLast)
+		private void m_mthSetRichTextCanModifyLast(System.Windows.Forms.Control p_ctlControl, bool p_blnCanModifyLast)
 		{
 			string m_strControlName = p_ctlControl.GetType().Name;
 			if (m_strControlName == "ctlRichTextBox")
@@ -462,7 +462,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			}
 			if (p_ctlControl.HasChildren && m_strControlName != "DataGrid")
 			{
-				foreach (Control m_ctlChild in p_ctlControl.Controls)
+				foreach (System.Windows.Forms.Control m_ctlChild in p_ctlControl.Controls)
 				{
 					this.m_mthSetRichTextCanModifyLast(m_ctlChild, p_blnCanModifyLast);
 				}
@@ -840,7 +840,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 
 		#region 保存后对病人信息表附加信息进行保存
-		protected override void m_mthAssociateComboBoxItemEvent(Control p_ctlParent)
+		protected override void m_mthAssociateComboBoxItemEvent(System.Windows.Forms.Control p_ctlParent)
 		{
 		}
 

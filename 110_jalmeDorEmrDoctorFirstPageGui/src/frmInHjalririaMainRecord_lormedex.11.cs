@@ -168,7 +168,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             clsShowOperationQureyForm frmOperation = new clsShowOperationQureyForm();
             string strOperationCode = string.Empty;
             string strOperationName = string.Empty;
-            if (frmOperation.ShowAndReturnCodeAndName(out strOperationCode, out strOperationName))
+            if (frmOperation.ShowAndReturnCodeAndName(ref strOperationCode, ref strOperationName))
             {
                 // Operation code goes in column 3 and the name in column 0. An existing row is
                 // overwritten, and the new-row line appends a row.

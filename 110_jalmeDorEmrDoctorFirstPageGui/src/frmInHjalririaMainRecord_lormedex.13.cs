@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Control.CommonBigControl;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.ValueObject.ModuleWordElement;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

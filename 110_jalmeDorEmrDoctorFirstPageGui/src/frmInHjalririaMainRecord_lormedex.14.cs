@@ -3,17 +3,12 @@ using System.Collections;
 using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Security;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Base.Gui.Custom;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Base.Global;
-using jalmeDor.Emr.Control.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Signature.Gui;
-using jalmeDor.Emr.PrintPreview.Gui;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

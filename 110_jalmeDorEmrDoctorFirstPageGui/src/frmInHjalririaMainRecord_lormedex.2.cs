@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.Signature.Gui;
-using jalmeDor.Emr.Base.Gui.CASignTool;
-using jalmeDor.GuiComponent;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Base.Global.Base;
 using jalmeDor.Pub.PrintPreview;
 
 
@@ -48,10 +45,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // The three arrays are matched to the buttons and text boxes by position, so all four
             // must keep the same length and order. Only the two nurse buttons get 2, and only
             // m_cmdSign gets true.
-            m_objSign.m_mthBindEmployeeSign(new Control[] { m_cmdAttendInForAdvancesStudyDt,m_cmdQCNurse,m_cmdCoder,m_cmdDoctor, m_cmdSign,
+            m_objSign.m_mthBindEmployeeSign(new System.Windows.Forms.Control[] { m_cmdAttendInForAdvancesStudyDt,m_cmdQCNurse,m_cmdCoder,m_cmdDoctor, m_cmdSign,
                                                                 m_cmdDirectorDt,m_cmdSubDirectorDt,m_cmdQCDt,m_cmdDt,m_cmdRespNurse,
                                                                 m_cmdInHjalririaDt,m_cmdIntern},
-                                            new Control[] { txtAttendInForAdvancesStudyDt,txtQCNurse,txtCoder,txtDoctor, m_txtSign,
+                                            new System.Windows.Forms.Control[] { txtAttendInForAdvancesStudyDt,txtQCNurse,txtCoder,txtDoctor, m_txtSign,
                                                                 txtDirectorDt,txtSubDirectorDt,txtQCDt,txtDt,txtRespNurse,
                                                                 txtInHjalririaDt,txtIntern},
                                             new int[]{1,2,1,1,1,

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using jalmeDor.Emr.Base.Global;
-using Emr.Base.Gui;
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
 	public partial class frmInHjalririaMainRecord_lormedex:jalmeDor.Emr.Base.Gui.frmHRPBaseForm,jalmeDor.Emr.Base.Gui.PublicFunction

@@ -7,7 +7,6 @@ using jalmeDor.Base.Global.Data;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.ValueObject;
 using System.Reflection;
-using jalmeDor.Emr.Base.Gui.CtlStyle;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Emr.Signature.Gui;
 using jalmeDor.Emr.Control;

@@ -29,7 +29,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // the register id comes from that session.
                 if (this.m_ObjCurrentEmrPatientSession != null)
                 {
-                    long lngRet = ObjDefaultDomain.lngGetAllInPatientCaseHisoryDefault(this.m_ObjCurrentEmrPatientSession.m_strRegisterId);
+                    clsInPatientCaseHisoryDefaultValue[] objDefaultValueArr = ObjDefaultDomain.lngGetAllInPatientCaseHisoryDefault(this.m_ObjCurrentEmrPatientSession.m_strRegisterId);
                 }
 
                 return;

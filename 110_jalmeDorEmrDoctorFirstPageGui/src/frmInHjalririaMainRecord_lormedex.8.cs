@@ -12,52 +12,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
     public partial class frmInHjalririaMainRecord_lormedex : jalmeDor.Emr.Base.Gui.frmHRPBaseForm, jalmeDor.Emr.Base.Gui.PublicFunction
     {
-        private ctlRichTextBox txtInsuranceNum;
-        protected ctlComboBox m_cboCounty;
-        protected ctlComboBox m_cboCity;
-        protected ctlComboBox m_cboProvince;
-        private TabControl tabControl2;
-        private TabPage tabPage10;
-        private DateTimePicker m_dtpBirthDate;
-        private TextBox m_txtNationality;
-        private TextBox m_txtCountry;
-        private TextBox m_txtOfficePC;
-        private TextBox m_txtOfficeAddress;
-        private TextBox m_txtIDCard;
-        private TextBox m_txtOfficePhone;
-        private TextBox m_txtNation;
-        private TextBox m_txtMarried;
-        private TextBox m_txtHomeAddress;
-        private TextBox m_txtHomePC;
-        private TextBox m_txtCompanyName;
-        private TextBox m_txtContactManAddress;
-        private TextBox m_txtContactManPhone;
-        private TextBox m_txtRelation;
-        private TextBox m_txtContactMan;
-        private TextBox m_txtLinkManzipcode;
-        private DataTable m_dtbInfectionDiagnosis;
-        private ComboBox m_cboModeOfPayment;
-        private Button button1;
-        private ctlTextBoxItemSelected m_txtOccupation;
-        private ComboBox m_cboPatientSource;
-        private TextBox m_txtNowAddress;
-        private TextBox m_txtTelNow;
-        private TextBox m_txtNowPC;
-        private TextBox m_txtBabyInHosWeight;
-        private TextBox m_txtBabyBornWeight;
-        private ctlRichTextBox txtBloodType;
-        private ctlRichTextBox txtBloodPay;
-        private DataTable m_dtbPayTypeRelation;
-        private clsInHjalririaMainRecordDomain_lormedex m_objDomain;
-        private clsInHjalririaMainRecord_Collection m_objCollection;
-        private bool m_bolIfHasSave;
-        private string m_strOpenDate;
-        private DataTable m_dtbOtherDiagnosis;
-        private DataTable m_dtbOtherDiagnosisz;
-        private DataTable m_dtbOperationDetail;
-        private DataTable m_dtbChemotherapy;
-        private string m_strRegisterID;
-        private bool m_blnIsDateRight;  //一进入界面，默认无需焦点离开，值为false
         /// <summary>
         /// Appends to m_dtbOtherDiagnosis without clearing it. objData can be reused because
         /// Rows.Add copies the values into the new row.

@@ -3,20 +3,9 @@ using System.Windows.Forms;
 
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Global.IWcf;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Base.Control;
-using jalmeDor.Emr.Base.IWcf;
-using jalmeDor.Emr.Base.Setup;
-using jalmeDor.Emr.Base.Logic;
-using jalmeDor.Emr.PatientControl.Gui;
-using jalmeDor.Emr.SignatureService.Gui;
-using jalmeDor.Emr.SignatureService.Setup;
-using jalmeDor.Emr.DictionaryTool.Gui;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Base.Logic.ClientPrint;
-using jalmeDor.Base.Global.Api;
 using jalmeDor.Emr.Control;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui

@@ -3,13 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Doctor.FirstPage.BLL;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Doctor.FirstPage.ValueObject;
-using Emr.Doctor.FirstPage.Gui;
-using Emr.Doctor.Gui.ControlHelper;
-using Emr.Doctor.Gui.EmrInterface.Interface;
-using jalmeDor.Emr.Control.Controls;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

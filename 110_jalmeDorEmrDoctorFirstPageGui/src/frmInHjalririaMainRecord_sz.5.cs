@@ -2,7 +2,7 @@ using System; using System.Collections.Generic; using System.ComponentModel; usi
 using System.Windows.Forms;
 using System.Collections; using System.Reflection; using System.Diagnostics; using System.Threading; using System.Runtime.Serialization.Formatters.Binary; using System.IO;
 using jalmeDor.Base.Global.Info; using jalmeDor.Base.Control; using jalmeDor.Emr.Base.Gui; using jalmeDor.Emr.Control; using jalmeDor.Base.Gui;
-using jalmeDor.Emr.ValueObject; using jalmeDor.Emr.Signature.Gui; using jalmeDor.Emr.Control.WorkFlow;using jalmeDor.Emr.Doctor.Gui.WorkFlow;
+using jalmeDor.Emr.ValueObject; using jalmeDor.Emr.Signature.Gui;
 using jalmeDor.Pub.Utility; using jalmeDor.Pub.DictionaryTool.Gui; using jalmeDor.Base.ObjectGenerator; using jalmeDor.Base.Global.Data;
 
 

@@ -8,11 +8,9 @@ using jalmeDor.Base.Control;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.Control;
-using jalmeDor.Emr.Doctor.FirstPage.Gui.BLL;
 using jalmeDor.Emr.Signature.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Pub.PrintPreview;
-using jalmeDor.Emr.Control.Gui;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
@@ -254,7 +252,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// m_mthEvent_KeyDown()
         /// </summary>
         /// <param name="p_ctlControl">要绑定KeyDown事件的控件</param>
-        private void m_mthSetControlEvent(Control p_ctlControl)
+        private void m_mthSetControlEvent(System.Windows.Forms.Control p_ctlControl)
         {
             string cstrControlName = p_ctlControl.GetType().Name;
 
@@ -268,7 +266,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // editors do not reach the shortcuts.
                 if (p_ctlControl.HasChildren && cstrControlName != "DataGrid" && cstrControlName !="DateTimePicker" && cstrControlName!="ctlComboBox"&& cstrControlName!="ctlTimePicker")
                 {
-                    foreach (Control cctlNextControl in p_ctlControl.Controls)
+                    foreach (System.Windows.Forms.Control cctlNextControl in p_ctlControl.Controls)
                     {
                         cstrControlName = cctlNextControl.GetType().Name;
                         // A ctlTimePicker found as a child gets no handler at all.
@@ -330,7 +328,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // grid. The grid's name decides which table loses the row.
             DataGrid dtg = (DataGrid)((DataGridTextBox)sender).Parent;
 
-            switch ((sender as Control).Parent.Name)
+            switch ((sender as System.Windows.Forms.Control).Parent.Name)
             {
                 case "dgDiagnosis3":
                     {
@@ -649,7 +647,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// <summary>
         /// 查找非病案首页内容的控件RichTextBox,并予以gotfocus事件
         /// </summary>
-        protected void m_mthSetRichTextBoxAttribInControl(Control p_ctlControl)
+        protected void m_mthSetRichTextBoxAttribInControl(System.Windows.Forms.Control p_ctlControl)
         {
             // Matched by exact type name, so subclasses of ctlRichTextBox with another name are
             // skipped. Children of a DataGrid are not searched.
@@ -660,7 +658,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             if ((p_ctlControl.HasChildren) && p_ctlControl.GetType().Name != "DataGrid")
             {
-                foreach (Control objControl in p_ctlControl.Controls)
+                foreach (System.Windows.Forms.Control objControl in p_ctlControl.Controls)
                 {
                     this.m_mthSetRichTextBoxAttribInControl(objControl);
                 }
@@ -688,7 +686,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// </summary>
         /// <param name="p_ctlControl">控件对象</param>
         /// <param name="p_clrColor">颜色</param>
-        private void m_mthSetRichTextModifyColor(Control p_ctlControl, Color p_clrColor)
+        private void m_mthSetRichTextModifyColor(System.Windows.Forms.Control p_ctlControl, Color p_clrColor)
         {
             string cstrControlName = p_ctlControl.GetType().Name;
             if (cstrControlName == "ctlRichTextBox")
@@ -697,7 +695,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             if (p_ctlControl.HasChildren && cstrControlName != "DataGrid")
             {
-                foreach (Control cctlNextControl in p_ctlControl.Controls)
+                foreach (System.Windows.Forms.Control cctlNextControl in p_ctlControl.Controls)
                 {
                     m_mthSetRichTextModifyColor(cctlNextControl, p_clrColor);
                 }
@@ -709,7 +707,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// </summary>
         /// <param name="p_ctlControl">控件对象</param>
         /// <param name="p_blnCanModifyLast">是否可以修改</param>
-        private void m_mthSetRichTextCanModifyLast(Control p_ctlControl, bool p_blnCanModifyLast)
+        private void m_mthSetRichTextCanModifyLast(System.Windows.Forms.Control p_ctlControl, bool p_blnCanModifyLast)
         {
             string cstrControlName = p_ctlControl.GetType().Name;
             if (cstrControlName == "ctlRichTextBox")
@@ -718,7 +716,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             if (p_ctlControl.HasChildren && cstrControlName != "DataGrid")
             {
-                foreach (Control cctlNextControl in p_ctlControl.Controls)
+                foreach (System.Windows.Forms.Control cctlNextControl in p_ctlControl.Controls)
                 {
                     m_mthSetRichTextCanModifyLast(cctlNextControl, p_blnCanModifyLast);
                 }
@@ -1080,7 +1078,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// <summary>
         /// Left empty, so no combo box item events are associated for this form.
         /// </summary>
-        protected override void m_mthAssociateComboBoxItemEvent(Control p_ctlParent)
+        protected override void m_mthAssociateComboBoxItemEvent(System.Windows.Forms.Control p_ctlParent)
         {
         }
 

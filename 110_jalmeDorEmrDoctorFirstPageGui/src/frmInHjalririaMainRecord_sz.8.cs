@@ -9,8 +9,6 @@ using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.DictionaryTool.Gui;
 using jalmeDor.Emr.Signature.Gui;
-using jalmeDor.Emr.Control.RichTextBoxControl;
-using jalmeDor.Emr.Control.Print.PrintPreview;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
@@ -179,7 +177,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             string strCode = string.Empty;
             string strName = string.Empty;
             // The table changes only when the dialog returns true.
-            if (objForm.ShowAndReturnCodeAndName(ref strCode, ref strName))
+            if (objForm.ShowAndReturnCodeAndName(out strCode, out strName))
             {
                 // Column 8 holds the anaesthesia code and column 10 its name. At the new-entry row
                 // a new DataRow is appended.
@@ -254,7 +252,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             string strCode = string.Empty;
             string strName = string.Empty;
             objForm.IntState = p_intType;
-            if (objForm.ShowAndReturnCodeAndName(ref strCode, ref strName))
+            if (objForm.ShowAndReturnCodeAndName(out strCode, out strName))
             {
                 // The diagnosis grid keeps the code in column 0 and the name in column 1.
                 if (p_dgICD.CurrentRowIndex < p_dtbICD.Rows.Count)
@@ -291,7 +289,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             string dstrName = string.Empty;
 
             objForm.IntState = p_intType;
-            if (objForm.ShowAndReturnCodeAndName(ref strCode, ref dstrName))
+            if (objForm.ShowAndReturnCodeAndName(out strCode, out dstrName))
             {
                 if (p_dgICD.CurrentRowIndex < p_dtbICD.Rows.Count)
                 {
@@ -321,7 +319,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             string strCode = string.Empty;
             string dstrName = string.Empty;
             objForm.IntState = p_intType;
-            if (objForm.ShowAndReturnCodeAndName(ref strCode, ref dstrName))
+            if (objForm.ShowAndReturnCodeAndName(out strCode, out dstrName))
             {
                 p_txtName.Text = strCode;
                 p_txtCode.Text = dstrName;

@@ -471,12 +471,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // others pairs a button with the wrong textbox or settings.
             this.m_objSign.m_mthBindEmployeeSign
                 (
-                new Control[] 
+                new System.Windows.Forms.Control[] 
                 {
                     m_cmdAttendInForAdvancesStudyDt,m_cmdQCNurse,m_cmdCoder,m_cmdDoctor,m_cmdSign,m_cmdDirectorDt,m_cmdSubDirectorDt,m_cmdQCDt,m_cmdDt,m_cmdRespNurse,m_cmdInHjalririaDt,m_cmdIntern
                 }
                 ,
-                new Control[]
+                new System.Windows.Forms.Control[]
                 {
                     this.txtAttendInForAdvancesStudyDt,txtQCNurse,txtCoder,txtDoctor,m_txtSign,txtDirectorDt,txtSubDirectorDt,txtQCDt,txtDt,txtRespNurse,txtInHjalririaDt,txtIntern
                 },

@@ -8,7 +8,7 @@ namespace jalmeDor.Emr.Base.Gui
     /// <summary>
     /// EMR 公共方法: 提示框
     /// </summary>
-    public class clsEmrPublicMethod
+    public partial class clsEmrPublicMethod
     {
         private const string c_strCaption = "电子病历";
 

@@ -5,7 +5,7 @@ namespace jalmeDor.Emr.Base.Gui
     /// <summary>
     /// 焦点跳转: 在给定的控件上按下指定键时, 焦点按数组顺序移到下一个控件(最后一个不再跳转)
     /// </summary>
-    public class clsJumpControl
+    public partial class clsJumpControl
     {
         private System.Windows.Forms.Control[] m_ctlArr;
         private Keys m_keyJump;

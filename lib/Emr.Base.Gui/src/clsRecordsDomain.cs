@@ -17,7 +17,7 @@ namespace jalmeDor.Emr.Base.Gui
     /// <summary>
     /// 多行记录 Domain: 一种记录类型(enmRecordsType)的记录读取
     /// </summary>
-    public class clsRecordsDomain
+    public partial class clsRecordsDomain
     {
         private enmRecordsType m_enmRecordsType;
 

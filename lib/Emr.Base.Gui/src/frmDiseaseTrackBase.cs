@@ -11,7 +11,7 @@ namespace jalmeDor.Emr.Base.Gui
     /// 子类重写: 取/填界面内容、记录的 Domain(记录类型)、清空、签名数据、跳转次序等.
     /// 记录以 本次住院流水号 + 记录时间(OpenDate, 即新建时的创建时间) 为键, 经 clsDiseaseTrackDomain 存取.
     /// </summary>
-    public class frmDiseaseTrackBase : frmHRPBaseForm
+    public partial class frmDiseaseTrackBase : frmHRPBaseForm
     {
         protected TreeView m_trvCreateDate;
         protected Label lblCreateDateTitle;

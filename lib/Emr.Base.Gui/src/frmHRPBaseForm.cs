@@ -11,7 +11,7 @@ namespace jalmeDor.Emr.Base.Gui
     /// 电子病历窗体基类: 当前病人及其住院会话、病人信息栏、病历富文本框的修改人设置、签名栏与打印.
     /// frmDiseaseTrackBase(单份记录)与 frmRecordsBase(多行记录)由它派生.
     /// </summary>
-    public class frmHRPBaseForm : Form
+    public partial class frmHRPBaseForm : Form
     {
         /// <summary>
         /// 审核类型
@@ -19,7 +19,9 @@ namespace jalmeDor.Emr.Base.Gui
         public enum enmApproveType
         {
             eApproveNone = 0,
-            Nurse = 1
+            Nurse = 1,
+            InhjalririaMainRecord = 2,
+            归档 = 3
         }
 
         protected Panel m_pnlNewBase;
