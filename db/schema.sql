@@ -4301,3 +4301,14 @@ select upper(c.relname)::varchar(128) as table_name,
    and c.relkind in ('r', 'v')
    and a.attnum > 0
    and not a.attisdropped;
+
+set search_path = public, oracle, pg_catalog;
+-- 记录单空白行 (lib/Emr.Base.Gui clsDiseaseTrackAddBlankDomain -> svc/Emr.Nurse.Special.Svc clsDiseaseTrackAddBlankServ):
+-- 病人某份记录(记录时间 opendate_dat)前预留的空行数, 124 的各专科护理记录列表载入时读
+create table if not exists t_emr_trackrecordblank (
+    hjalririaid_chr    varchar(10)  not null,
+    registerid_chr     varchar(20)  not null,
+    recordtype_int     numeric(5),
+    opendate_dat       timestamp(0) not null,
+    blankcount_int     numeric(5)   default 1
+);

@@ -1380,7 +1380,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                         // The special notes are split into display lines and matching XML pieces
                         // with a limit of 38. Entry iii of lstHelpArr belongs to record iii.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecialRightXml, strSpecialXml, 38, ref strRightText1, ref strRightXML);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecialRightXml, strSpecialXml, 38, out strRightText1, out strRightXML);
 
 
                         strValue[0] = strRightText1;

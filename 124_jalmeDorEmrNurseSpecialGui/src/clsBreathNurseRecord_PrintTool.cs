@@ -175,9 +175,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.BreathNurseRecord);
             long l_lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId,
                                                                  0,
-                                                                 out m_objPrintInfo.m_objTransDataArr,
-                                                                 out m_objPrintInfo.m_dtmFirstPrintDateArr,
-                                                                 out m_objPrintInfo.m_blnIsFirstPrintArr);
+                                                                 ref m_objPrintInfo.m_objTransDataArr,
+                                                                 ref m_objPrintInfo.m_dtmFirstPrintDateArr,
+                                                                 ref m_objPrintInfo.m_blnIsFirstPrintArr);
             if (l_lngRes <= 0)
             {
                 return;
@@ -1403,7 +1403,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // The note text and its XML are split into printable pieces with a limit
                         // of 24, one piece per printed line. Text and XML stay paired at the same
                         // index.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(l_strSPECIAL_TEXT, l_strSPECIAL_XML, 24, ref l_strSplitTextArr, ref l_strSplitXmlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(l_strSPECIAL_TEXT, l_strSPECIAL_XML, 24, out l_strSplitTextArr, out l_strSplitXmlArr);
                         l_objDetail[0] = l_strSplitTextArr;
                         l_objDetail[1] = l_strSplitXmlArr;
                         l_objDetail[2] = l_strSplitTextArr.Length;

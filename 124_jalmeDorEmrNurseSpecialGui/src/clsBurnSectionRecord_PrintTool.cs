@@ -1442,7 +1442,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         object[] objspecial = new object[3];
                         strRight = objTempValue.m_strSPECIAL_RIGHT;
                         strXmlRight = objTempValue.m_strSPECIAL_XML;
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strRight, strXmlRight, 24, ref _arrData, ref _arrXML);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strRight, strXmlRight, 24, out _arrData, out _arrXML);
                         objspecial[0] = _arrData;
                         objspecial[1] = _arrXML;
                         objspecial[2] = _arrData.Length;

@@ -207,7 +207,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
             if (m_objPrintInfo.m_strInPatentID == "") {
                 return;
             }
-            m_objRecordsDomain = new clsRecordsDomain((enmRecordsType)EmrRecordType.骨科护理记录);
+            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.CHHZNurseInfo);
             // The record array, first-print dates and first-print flags are filled by ref into
             // m_objPrintInfo, aligned by index. A count of zero or less ends loading here.
             long lngInfoCount = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, ref m_objPrintInfo.m_objTransDataArr, ref m_objPrintInfo.m_dtmFirstPrintDateArr, ref m_objPrintInfo.m_blnIsFirstPrintArr);
@@ -1099,7 +1099,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
 
                     if (objCurrent.m_dtmCreateDate != DateTime.MinValue) {
                         objRowArr[0] = objCurrent.m_dtmRecordDate;//记录时间
-                        objRowArr[1] = enmRecordsType.骨科护理记录;
+                        objRowArr[1] = enmRecordsType.CHHZNurseInfo;
                         objRowArr[2] = objCurrent.m_dtmOpenDate;//开始时间
                         objRowArr[3] = objCurrent.m_dtmModifyDate;//修改日期
                         objRowArr[30] = objCurrent.m_strCreateUserID;//创建者ID

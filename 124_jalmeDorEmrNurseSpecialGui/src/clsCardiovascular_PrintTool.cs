@@ -1971,7 +1971,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // of 12. Each resulting piece becomes one row of the notes column, so the
                         // piece count helps set how many rows the record needs. One entry is added
                         // per record, merged ones included.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(p_strContent, p_strContentXml, 12, ref p_strTempArr, ref p_strTempXMlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(p_strContent, p_strContentXml, 12, out p_strTempArr, out p_strTempXMlArr);
 
                         objItemRecord[0] = p_strTempArr;
                         objItemRecord[1] = p_strTempXMlArr;

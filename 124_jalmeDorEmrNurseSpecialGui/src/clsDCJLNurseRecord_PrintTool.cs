@@ -350,7 +350,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 return;
             }
 
-            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.OrthopedicsNurseRecord);
+            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.DCJLNurseRecord);
             // A result of 0 or less leaves m_blnWantInit true, so the next m_objGetPrintInfo call
             // tries again.
             if (m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, 
@@ -1455,7 +1455,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         // Each record's special-notes text is split (limit 28) into text and XML
                         // line arrays. Every line becomes one grid row, in column 30.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strSp_Right, strSp_Xml, 28, ref strCaseTextArr, ref strCaseXmlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strSp_Right, strSp_Xml, 28, out strCaseTextArr, out strCaseXmlArr);
                         objRow[0] = strCaseTextArr;
                         objRow[1] = strCaseXmlArr;
                         objRow[2] = strCaseTextArr.Length;
@@ -1530,7 +1530,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         objAll[0] = objCurrent.m_dtmRecordDate;
                         // Slots 0 to 3 carry keys and timestamps that the grid does not draw.
                         // Drawing starts at slot 4.
-                        objAll[1] = (int)enmRecordsType.OrthopedicsNurseRecord;
+                        objAll[1] = (int)enmRecordsType.DCJLNurseRecord;
                         objAll[2] = objCurrent.m_dtmOpenDate;
                         objAll[3] = objCurrent.m_dtmModifyDate;
                         // This ID is a placeholder in the notes slot. The first notes line

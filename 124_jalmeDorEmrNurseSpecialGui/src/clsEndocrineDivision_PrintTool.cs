@@ -9,7 +9,6 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Emr.Control;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Base.Control;
-using jalmeDor.Emr.Gui.Pub;
 using System.Collections.Generic;
 using System.Xml;
 using jalmeDor.Pub.PrintPreview;
@@ -128,7 +127,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
             // The trans data, first-print dates and first-print flags come back as parallel
             // arrays. m_mthEndPrint relies on those shared indexes.
-            long intRowsAffected = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, out   m_objPrintInfo.m_objTransDataArr, out   m_objPrintInfo.m_dtmFirstPrintDateArr, out   m_objPrintInfo.m_blnIsFirstPrintArr);
+            long intRowsAffected = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, ref   m_objPrintInfo.m_objTransDataArr, ref   m_objPrintInfo.m_dtmFirstPrintDateArr, ref   m_objPrintInfo.m_blnIsFirstPrintArr);
 
             // No rows also leaves m_blnWantInit true.
             if (intRowsAffected <= 0)

@@ -124,7 +124,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 return;
             }
-            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.Special);
+            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.FACIALSECCO);
             // Data is fetched by register ID, not by inpatient ID.
             long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, ref m_objPrintInfo.m_objTransDataArr, ref m_objPrintInfo.m_dtmFirstPrintDateArr, ref m_objPrintInfo.m_blnIsFirstPrintArr);
             // A non-positive result leaves m_blnWantInit true, so the next m_objGetPrintInfo tries
@@ -1124,7 +1124,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Splits each record's special-notes text and its XML into parallel line
                         // arrays with a width of 38. Every line later becomes its own grid row
                         // under the notes column.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strRecord, strSignXml, 38, ref strTextArr, ref strXmlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strRecord, strSignXml, 38, out strTextArr, out strXmlArr);
 
                         objRecordDetail[0] = strTextArr;
                         objRecordDetail[1] = strXmlArr;
@@ -1207,7 +1207,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     {
                         //记录时间
                         objValue[0] = ((clsTrackRecordContent)objCurrent).m_dtmRecordDate;
-                        objValue[1] = (int)enmRecordsType.Special;
+                        objValue[1] = (int)enmRecordsType.FACIALSECCO;
                         //记录开单时间
                         objValue[2] = ((clsTrackRecordContent)objCurrent).m_dtmOpenDate;
                         //记录修改时间

@@ -624,7 +624,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // 文档业务。
             m_objRecordsDomain = new Emr.Base.Gui.clsRecordsDomain(Emr.ValueObject.enmRecordsType.GastroenterologyNurseRecord);
             // 读取打印信息。
-            long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, out m_objPrintInfo.m_objTransDataArr, out m_objPrintInfo.m_dtmFirstPrintDateArr, out m_objPrintInfo.m_blnIsFirstPrintArr);
+            long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, ref m_objPrintInfo.m_objTransDataArr, ref m_objPrintInfo.m_dtmFirstPrintDateArr, ref m_objPrintInfo.m_blnIsFirstPrintArr);
             // 操作失败。
             if (lngRes <= 0)
             {

@@ -1419,7 +1419,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                         // The note text and its XML are split into parallel line arrays at width
                         // 24; each line becomes its own row in column 28.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecialRight, strSpecialXml, 24, ref strTempSpilitLine, ref strTempSpilitXml);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecialRight, strSpecialXml, 24, out strTempSpilitLine, out strTempSpilitXml);
 
                         objArr[0] = strTempSpilitLine;
                         objArr[1] = strTempSpilitXml;

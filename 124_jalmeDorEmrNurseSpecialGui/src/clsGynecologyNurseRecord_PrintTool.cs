@@ -999,7 +999,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Each record's special note is split into parallel text and XML arrays
                         // with 24 as the length argument. Every piece becomes one printed row in
                         // column 29.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecial_right, strSpecila_xml, 24, ref strTxtArr, ref strXmlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecial_right, strSpecila_xml, 24, out strTxtArr, out strXmlArr);
                         objXMLSign[0] = strTxtArr;
                         objXMLSign[1] = strXmlArr;
                         objXMLSign[2] = strTxtArr.Length;

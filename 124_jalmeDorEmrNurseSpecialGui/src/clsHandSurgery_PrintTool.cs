@@ -1313,7 +1313,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                        
                         //处理特殊情况记录
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strData, strXml, 24, ref strDataValue, ref strXMLValue);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strData, strXml, 24, out strDataValue, out strXMLValue);
                         // The note text and its XML are split with the limit 24 into index-aligned
                         // arrays. Each piece becomes one printed row, so a long note makes a
                         // version span several grid rows.

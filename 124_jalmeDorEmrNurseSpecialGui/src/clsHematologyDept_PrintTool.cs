@@ -991,7 +991,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Splits the special note into line pieces. Each piece becomes slot 30 of
                         // its own row, so the 28 passed here sets how many rows a note takes. One
                         // entry [text lines, xml lines, line count] is queued per record.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecial, strSpecialXml, 28, ref strCurrentCaseTextArr, ref strCurrentCaseXmlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecial, strSpecialXml, 28, out strCurrentCaseTextArr, out strCurrentCaseXmlArr);
 
                         objTempDetailValue[0] = strCurrentCaseTextArr;
                         objTempDetailValue[1] = strCurrentCaseXmlArr;

@@ -326,7 +326,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.NeurologistRecord);
 
             long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0,
-                out m_objPrintInfo.m_objTransDataArr, out m_objPrintInfo.m_dtmFirstPrintDateArr, out m_objPrintInfo.m_blnIsFirstPrintArr);
+                ref m_objPrintInfo.m_objTransDataArr, ref m_objPrintInfo.m_dtmFirstPrintDateArr, ref m_objPrintInfo.m_blnIsFirstPrintArr);
             // When loading fails, m_blnWantInit stays true, so the next m_objGetPrintInfo tries
             // again.
             if (lngRes <= 0)

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.Emr.Base.Gui.clsEmrRecord;
-using jalmeDor.Emr.Control.wcfNatureEditor;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Control;
@@ -253,7 +251,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
             // Records are loaded for this registration ID, along with the parallel arrays of
             // first-print dates and first-print flags.
-            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.NursingOrthopedicsRecord);
+            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.YeSpecialNurseRecord);
             long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0,
                 ref m_objPrintInfo.m_objTransDataArr, ref m_objPrintInfo.m_dtmFirstPrintDateArr,
                 ref m_objPrintInfo.m_blnIsFirstPrintArr);
@@ -1441,7 +1439,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // The special-situation text and its markup are split into parallel line
                         // arrays, with 28 as the width argument. Each resulting line becomes one
                         // printed row further down.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strRight, strXml, 28, ref strCurrentCaseTextArr, ref strCurrentCaseXmlArr);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strRight, strXml, 28, out strCurrentCaseTextArr, out strCurrentCaseXmlArr);
                         objArrTemp[0] = strCurrentCaseTextArr;
                         objArrTemp[1] = strCurrentCaseXmlArr;
                         // An arlXmlDetail entry is {text lines, markup lines, line count}. There

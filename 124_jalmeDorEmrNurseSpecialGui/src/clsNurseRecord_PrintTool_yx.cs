@@ -266,7 +266,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             if (m_objPrintInfo.m_strInPatentID == "")
                 return;
 
-            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.NurseRecord);
+            m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.NurseRecord_YX);
             // Fills the records, the first-print dates and the first-print flags in one call. The
             // domain instance created above is kept because m_mthEndPrint uses it to store
             // first-print dates.
@@ -1396,7 +1396,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
 
                         ctlRichTextBox.m_mthSplitXmlByBytes(strRecordContent, strXMLInfo, cint_RecordStringBytes,
-                                    ref strCaseTextArr, ref strCaseXmlArr);
+                                    out strCaseTextArr, out strCaseXmlArr);
 
                         strXMLRow[0] = strCaseTextArr;
                         strXMLRow[1] = strCaseXmlArr;
@@ -1487,7 +1487,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (objCurrent.m_dtmCreateDate != DateTime.MinValue)
                     {
                         obj[(int)enmNurseRecordDataSourceItemDefination_YX.RecordDate] = objCurrent.m_dtmRecordDate;
-                        obj[(int)enmNurseRecordDataSourceItemDefination_YX.RecordType] = (int)enmRecordsType.NurseRecord;
+                        obj[(int)enmNurseRecordDataSourceItemDefination_YX.RecordType] = (int)enmRecordsType.NurseRecord_YX;
                         obj[(int)enmNurseRecordDataSourceItemDefination_YX.DateOpen] = objCurrent.m_dtmOpenDate;
                         obj[(int)enmNurseRecordDataSourceItemDefination_YX.DateModify] = objCurrent.m_dtmModifyDate;
 

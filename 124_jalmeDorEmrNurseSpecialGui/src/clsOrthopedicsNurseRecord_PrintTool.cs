@@ -2065,7 +2065,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         string[] strCaseXml = null;
                         // Splits the notes text and its XML into parallel line arrays, passing 28
                         // as the split size. Every resulting line becomes one printed row.
-                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(seleqRight, speciaRight, 28, ref strCaseCol, ref strCaseXml);
+                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(seleqRight, speciaRight, 28, out strCaseCol, out strCaseXml);
 
                         // Slot 0 holds the lines, 1 their XML and 2 the line count. The detail
                         // loop below reads slot 0 and 1 by position.

@@ -1132,7 +1132,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // bytes), and each line becomes one grid row. Slot 0 holds the text lines,
                         // slot 1 the matching XML pieces and slot 2 their count. Exactly one entry
                         // is added per record, in record order.
-                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(strObjective, strSubject, 28, ref strObjectiveTextArr, ref strObjectiveXmlArr);
+                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(strObjective, strSubject, 28, out strObjectiveTextArr, out strObjectiveXmlArr);
                         objCurrentArr[0] = strObjectiveTextArr;
                         objCurrentArr[1] = strObjectiveXmlArr;
                         objCurrentArr[2] = strObjectiveTextArr.Length;

@@ -1371,8 +1371,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         ctlRichTextBox.m_mthSplitXmlByBytes(m_strTemp
                                                             , m_strXML
                                                             , 22
-                                                            , ref strCurrentCaseTextArr
-                                                            , ref strCurrentCaseXmlArr);
+                                                            , out strCurrentCaseTextArr
+                                                            , out strCurrentCaseXmlArr);
 
                         p_objItems[0] = strCurrentCaseTextArr;
                         p_objItems[1] = strCurrentCaseXmlArr;

@@ -162,7 +162,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 return;
             }
             m_objRecordsDomain = new clsRecordsDomain(enmRecordsType.Special_Thoracic_Surgeons);
-            long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, out m_objPrintInfo.m_objTransDataArr, out m_objPrintInfo.m_dtmFirstPrintDateArr, out m_objPrintInfo.m_blnIsFirstPrintArr);
+            long lngRes = m_objRecordsDomain.m_lngGetPrintInfo(m_objPrintInfo.m_StrRegisterId, 0, ref m_objPrintInfo.m_objTransDataArr, ref m_objPrintInfo.m_dtmFirstPrintDateArr, ref m_objPrintInfo.m_blnIsFirstPrintArr);
             // A non-positive result means nothing was loaded. m_objPrintInfo keeps whatever the
             // out parameters received.
             if (lngRes <= 0)

@@ -286,9 +286,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             long lngRes = this.m_objRecordsDomain.m_lngGetPrintInfo(
                 this.m_objPrintInfo.m_StrRegisterId,
                 0,
-                out this.m_objPrintInfo.m_objTransDataArr,
-                out this.m_objPrintInfo.m_dtmFirstPrintDateArr,
-                out this.m_objPrintInfo.m_blnIsFirstPrintArr);
+                ref this.m_objPrintInfo.m_objTransDataArr,
+                ref this.m_objPrintInfo.m_dtmFirstPrintDateArr,
+                ref this.m_objPrintInfo.m_blnIsFirstPrintArr);
 
             // On failure m_blnWantInit stays true, so m_objGetPrintInfo retries the load on its
             // next call.

@@ -736,7 +736,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Splits the special notes into lines of at most 38 bytes, keeping each
                         // line's DST XML beside it. Each line becomes its own grid row, so a long
                         // note spreads over several rows under one record.
-                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(special_VCHR, special_XML, 38, ref strTextArr, ref strXmlArr);
+                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(special_VCHR, special_XML, 38, out strTextArr, out strXmlArr);
                         objSpecialArr[0] = strTextArr;
                         objSpecialArr[1] = strXmlArr;
                         // Slot 0 holds the text lines, slot 1 the XML lines and slot 2 the line
@@ -1446,7 +1446,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     return;
                 }
                 clsTransDataInfo[] transDataInfoArr = null;
-                long indexName = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref transDataInfoArr);
+                long indexName = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out transDataInfoArr);
                 // A result of 0 or less, or no data, leaves the sheet cleared, and no blank record
                 // is added automatically.
                 if (indexName <= 0 || transDataInfoArr == null)
@@ -1461,7 +1461,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                 clsDiseaseTrackAddBlankDomain bBook = new clsDiseaseTrackAddBlankDomain();
                 DataTable DataBook = null;
-                bBook.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref DataBook);
+                bBook.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out DataBook);
                 object[][] propRecordsArr;
                 for (int j3 = 0; j3 < transDataInfoArr.Length; j3++)
                 {

@@ -11,7 +11,6 @@ using jalmeDor.Emr.ValueObject;
 using jalmeDor;
 using jalmeDor.Emr.Base.Gui;
 using static jalmeDor.Base.Control.ctlRichTextBox;
-using jalmeDor.Emr.IWcf.EmrWcfLibrary;
 
 namespace jalmeDor.Emr.Nurse.Special.Gui
 {

@@ -732,7 +732,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // spans more rows. Changing the 38 passed here changes how the note is
                         // divided and so how many rows a record takes.
                         ctlRichTextBox.m_mthSplitXmlByBytes(l_strDetailArr, l_strXmlArr, 38,
-                            ref lc_strDetailArr, ref lc_strXmlArr);
+                            out lc_strDetailArr, out lc_strXmlArr);
                         // Each entry is {text pieces, markup pieces, piece count}, kept in the
                         // same order as m_objRecordArr.
                         l_objDetail[0] = lc_strDetailArr;
@@ -1659,7 +1659,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }
                 long l_lngErrorCode;
                 clsTransDataInfo[] p_objResultArr = null;
-                l_lngErrorCode = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref p_objResultArr);
+                l_lngErrorCode = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out p_objResultArr);
                 // A failed or empty read leaves the grid empty with no message.
                 if (l_lngErrorCode <= 0 || p_objResultArr == null) return;
 
@@ -1668,7 +1668,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 base.m_mthSortTransData(ref p_objResultArr);
                 clsDiseaseTrackAddBlankDomain l_objDomain = new clsDiseaseTrackAddBlankDomain();
                 DataTable l_objBlankRecords = null;
-                l_objDomain.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref l_objBlankRecords);
+                l_objDomain.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out l_objBlankRecords);
                 for (int i = 0; i < p_objResultArr.Length; i++)
                 {
                     /***********************************************

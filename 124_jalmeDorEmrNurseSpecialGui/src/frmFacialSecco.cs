@@ -709,7 +709,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // The special-situation text is split into pieces at a width of 38.
                             // Each piece becomes its own grid row, so one record can span several
                             // rows. Index 2 keeps the piece count.
-                            ctlRichTextBox.m_mthSplitXmlByBytes(m_strTempRecordText, m_strTempRecordXML, 38, ref m_strArrayText, ref m_strArrayXml);
+                            ctlRichTextBox.m_mthSplitXmlByBytes(m_strTempRecordText, m_strTempRecordXML, 38, out m_strArrayText, out m_strArrayXml);
                             m_objRecorderInfo[0] = m_strArrayText;
                             m_objRecorderInfo[1] = m_strArrayXml;
                             m_objRecorderInfo[2] = m_strArrayText.Length;
@@ -1489,7 +1489,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 clsTransDataInfo[] m_objTransDataInfoArr = null;
 
                 //获取数据列表
-                long m_lngReturn = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref m_objTransDataInfoArr);
+                long m_lngReturn = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out m_objTransDataInfoArr);
                 // A return code of 0 or less ends loading with nothing shown and no message.
                 if (m_lngReturn <= 0)
                 {
@@ -1506,7 +1506,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                 clsDiseaseTrackAddBlankDomain clsdiseasedomain = new clsDiseaseTrackAddBlankDomain();
                 DataTable dt = null;
-                clsdiseasedomain.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref dt);
+                clsdiseasedomain.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out dt);
 
                 for (int m_intTransDataInfoIndex = 0; m_intTransDataInfoIndex < m_objTransDataInfoArr.Length; m_intTransDataInfoIndex++)
                 {

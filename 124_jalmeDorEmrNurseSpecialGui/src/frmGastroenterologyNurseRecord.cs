@@ -443,7 +443,7 @@ using Emr.Nurse.Special.Gui;
                         // The special-situation text and its XML are split at a width of 38 bytes.
                         // Each entry holds the lines at [0], their XML at [1] and the line count
                         // at [2], one entry per record in array order.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(tempChrReceiveDate, tempChrContent, 38, ref arySplitStrings, ref arySplitStringsXmls);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(tempChrReceiveDate, tempChrContent, 38, out arySplitStrings, out arySplitStringsXmls);
                         tempObjarry[0] = arySplitStrings;
                         tempObjarry[1] = arySplitStringsXmls;
                         tempObjarry[2] = arySplitStrings.Length;
@@ -1484,8 +1484,7 @@ using Emr.Nurse.Special.Gui;
 
                 clsTransDataInfo[] aryTransData = null;
                 long lngRes = m_objRecordsDomain.
-                    m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId,
-                    ref aryTransData);
+                    m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out aryTransData);
                 // A failed read or no data leaves the sheet empty, and in that case no new record
                 // is auto-added.
                 if (lngRes <= 0 || aryTransData == null)
@@ -1500,7 +1499,7 @@ using Emr.Nurse.Special.Gui;
                     clsDiseaseTrackAddBlankDomain();
                 DataTable dt = null;
                 objAddBlankDomain.m_lngGetBlankRecordContent
-                    (m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref dt);
+                    (m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out dt);
                 for (int i = 0; i < aryTransData.Length; i++)
                 {
                     if (dt != null && dt.Rows.Count > 0)

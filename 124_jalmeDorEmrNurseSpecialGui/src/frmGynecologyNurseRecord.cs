@@ -374,7 +374,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             m_strCustomColumn2 = objvalueifo.m_strCUSTOM2_NAME;
                             m_mthSetCustomColumnName();
                         }
-                        ctlRichTextBox.m_mthSplitXmlByBytes(str, strxml, 38, ref name1, ref name2);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(str, strxml, 38, out name1, out name2);
                         objValueArrcss[0] = name1;
                         objValueArrcss[1] = name2;
                         // name1 must come back from the split as a non-null array.
@@ -1301,7 +1301,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 //1取病人的所有文书记录
                 clsTransDataInfo[] arrTransData = null;
                 long lngRes;
-                lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref arrTransData);
+                lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out arrTransData);
                 // A non-positive result or a null array leaves the grid empty. It also returns
                 // before the automatic new record below.
                 if (lngRes <= 0 || arrTransData == null)
@@ -1315,7 +1315,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 DataTable dtbblank = null;
                 // The blank-row definitions for this stay may come back null; that case is handled
                 // below.
-                svrddd.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref dtbblank);
+                svrddd.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out dtbblank);
                 //4设置各项文书的显示数据
                 for (int i = 0; i < arrTransData.Length; i++)
                 {

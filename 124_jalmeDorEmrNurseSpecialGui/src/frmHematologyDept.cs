@@ -385,7 +385,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // The special note is cut by byte length with a limit of 38. Each piece,
                         // paired with its matching XML piece, later fills the SPECIAL cell of one
                         // grid row. Slot 2 keeps the piece count.
-                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(strSpecialDesc, strSpecialXML, 38, ref strSpecialDescArr, ref strSpecialXMLArr);
+                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(strSpecialDesc, strSpecialXML, 38, out strSpecialDescArr, out strSpecialXMLArr);
                         strItemArr[0] = strSpecialDescArr;
                         strItemArr[1] = strSpecialXMLArr;
                         strItemArr[2] = strSpecialDescArr.Length;
@@ -1415,7 +1415,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 jalmeDor.Emr.ValueObject.clsTransDataInfo[] objTransDataInfoArr = null;
 
                 // Nothing is shown when the call reports failure or returns no data.
-                lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref objTransDataInfoArr);
+                lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out objTransDataInfoArr);
                 if (!(lngRes > 0 && objTransDataInfoArr != null))
                 {
                     return;
@@ -1427,7 +1427,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 //获取空白的RecordDetail表
                 jalmeDor.Emr.Base.Gui.clsDiseaseTrackAddBlankDomain objAddBlankRecord = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackAddBlankDomain();
                 DataTable m_dttBlank = null;
-                objAddBlankRecord.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref m_dttBlank);
+                objAddBlankRecord.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out m_dttBlank);
 
                 #region 显示病历记录初始化
 

@@ -1070,7 +1070,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }
 
                 //按医嘱执行单进行排序（新版本的按计划执行时间排序）
-                this.m_mthSortTransData(out p_objTransDataInfoArrAll);
+                this.m_mthSortTransData(ref p_objTransDataInfoArrAll);
 
                 clsDiseaseTrackAddBlankDomain blankDomain = new clsDiseaseTrackAddBlankDomain();
                 DataTable sign;

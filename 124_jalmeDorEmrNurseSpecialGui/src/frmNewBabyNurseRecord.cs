@@ -707,7 +707,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						// units each. Each piece becomes one grid row. If the split returns a null
 						// text array, the Length below throws, and the outer catch turns that into
 						// a message and a null return.
-						ctlRichTextBox.m_mthSplitXmlByBytes(strDSTText,strDSTXml,38,ref strShowedTextArr,ref strShowedXmlArr);
+						ctlRichTextBox.m_mthSplitXmlByBytes(strDSTText,strDSTXml,38,out strShowedTextArr,out strShowedXmlArr);
 						objSpecialArr[0] = strShowedTextArr;
 						objSpecialArr[1] = strShowedXmlArr;
 						objSpecialArr[2] = strShowedTextArr.Length;
@@ -1715,7 +1715,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 					return ;
 				}
 				clsTransDataInfo[] objData = null;
-				long lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId,ref objData);
+				long lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out objData);
 				// A failed or empty fetch leaves the sheet empty, and no new record is added
 				// automatically.
 				if (lngRes <= 0 || objData==null)
@@ -1727,7 +1727,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
 				clsDiseaseTrackAddBlankDomain bll = new clsDiseaseTrackAddBlankDomain();
 				DataTable dtAddBlank = null;
-				bll.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR ,ref dtAddBlank);
+				bll.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR , out dtAddBlank);
 
                 for (int i = 0; i < objData.Length; i++)
                 {

@@ -555,7 +555,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (base.m_blnCanShowRecordContent())
                     {
                         clsTransDataInfo[] infoArray = null;
-                        long num = base.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref infoArray);
+                        long num = base.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out infoArray);
                         if ((num > 0L) && (infoArray != null))
                         {
                             // Records are sorted before loading, and the date and time suppression
@@ -564,7 +564,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             DataTable p_dtbContent = null;
                             // p_dtbContent may stay null or empty. Then no blank rows are inserted
                             // and every record loads as usual.
-                            new clsDiseaseTrackAddBlankDomain().m_lngGetBlankRecordContent(base.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref p_dtbContent);
+                            new clsDiseaseTrackAddBlankDomain().m_lngGetBlankRecordContent(base.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out p_dtbContent);
                             for (int i = 0; i < infoArray.Length; i++)
                             {
                                 object[] values;
@@ -825,7 +825,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Splits the SPECIAL text and its XML in step, using a byte width of 0x26
                         // (38). Each piece becomes its own grid row below the record, so a note
                         // split into 3 pieces takes 3 rows. objArray2[2] keeps that piece count.
-                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(item, xmlContent, 0x26, ref strArray, ref strArray2);
+                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(item, xmlContent, 0x26, out strArray, out strArray2);
                         objArray[0] = strArray;
                         objArray[1] = strArray2;
                         objArray[2] = strArray.Length;

@@ -429,7 +429,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                             this.m_mthSetCustomColumnName();
                         }
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strDetail, strDetailDSTXml, 38, ref tempStrArray, ref tempXmlArray);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strDetail, strDetailDSTXml, 38, out tempStrArray, out tempXmlArray);
                         objDetailCol[0] = tempStrArray;
                         objDetailCol[1] = tempXmlArray;
                         objDetailCol[2] = tempStrArray.Length;
@@ -1442,7 +1442,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     return;
                 }
                 #region 根据注册Id获取主记录 
-                lngRes = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref objTransDataInfoArr);                
+                lngRes = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out objTransDataInfoArr);                
                 // A failed or empty lookup leaves the sheet empty and skips the auto-added record
                 // below.
                 if (lngRes <= 0 || objTransDataInfoArr == null)
@@ -1456,7 +1456,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                 #region 获取空行记录
                 clsDiseaseTrackAddBlankDomain addBlankRecord = new clsDiseaseTrackAddBlankDomain();
-                addBlankRecord.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref objBlankDataTable);
+                addBlankRecord.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out objBlankDataTable);
                 #endregion
                 
                 Object[][] objValueArr;

@@ -349,7 +349,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						// The special note is cut into pieces of 38 by bytes, each with its
 						// matching DST XML. objSpecialArr holds [0] texts, [1] XML and [2] the
 						// piece count. Each piece later becomes its own grid row.
-						jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(m_strSPECIAL_TEMP ,m_strSpecialXml , 38 ,  ref strSplitTextArr , ref strSplitXmlArr);
+						jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(m_strSPECIAL_TEMP ,m_strSpecialXml , 38 ,  out strSplitTextArr , out strSplitXmlArr);
 						objSpecialArr[0] = strSplitTextArr;
 						objSpecialArr[1] = strSplitXmlArr;
 						objSpecialArr[2] = strSplitTextArr.Length;
@@ -1129,14 +1129,14 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 					return;
 				}
 				ValueObject.clsTransDataInfo[] objTempArr = null;
-				long lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId , ref objTempArr);
+				long lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId , out objTempArr);
 
 				if(lngRes > 0 && objTempArr != null)
 				{
 					this.m_mthSortTransData(ref objTempArr);
 					jalmeDor.Emr.Base.Gui.clsDiseaseTrackAddBlankDomain objBlank = new clsDiseaseTrackAddBlankDomain();
 					DataTable dtbBlank = null;
-					objBlank.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR , ref dtbBlank);
+					objBlank.m_lngGetBlankRecordContent(this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR , out dtbBlank);
 
 					for(int i = 0 ; i < objTempArr.Length ; i++)	//各个病程
 					{

@@ -388,7 +388,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // using 38 as the per-line limit passed to the splitter. The arrays are
                         // kept per record in objsplitList and read back line by line when rows are
                         // emitted.
-                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(stringView, stringselect, 38, ref strSplitView, ref strSplitXml);
+                        jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(stringView, stringselect, 38, out strSplitView, out strSplitXml);
                         splitObj[0] = strSplitView;
                         splitObj[1] = strSplitXml;
                         splitObj[2] = strSplitView.Length;
@@ -1390,7 +1390,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     return;
                 }
                 clsTransDataInfo[] _objDataArr = null;
-                long _lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref _objDataArr);
+                long _lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out _objDataArr);
                 if (_lngRes <= 0 || _objDataArr == null)
                 {
                     return;
@@ -1401,7 +1401,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                 clsDiseaseTrackAddBlankDomain _objDomain = new clsDiseaseTrackAddBlankDomain();
                 DataTable _dtbBlankRecord = null;
-                _objDomain.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref _dtbBlankRecord);
+                _objDomain.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out _dtbBlankRecord);
 
                 object[][] _objResultArr;
                 for (int i = 0; i < _objDataArr.Length; i++)

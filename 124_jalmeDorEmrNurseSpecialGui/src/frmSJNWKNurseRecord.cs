@@ -548,7 +548,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Splits the special-situation note into lines by a width of 38 bytes,
                         // keeping text and markup lines in step. Entries are added in record order
                         // and taken in the row loop by intSpecialIndex.
-                        clsXmlTool.m_mthSplitXmlByBytes(strText, strXml, 38, ref strTextArr, ref strXmlArr);
+                        clsXmlTool.m_mthSplitXmlByBytes(strText, strXml, 38, out strTextArr, out strXmlArr);
                         objSpecial[0] = strTextArr;
                         objSpecial[1] = strXmlArr;
                         // Slot layout: 0 holds the text lines, 1 the matching markup lines, 2 the
@@ -1340,7 +1340,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     else
                     {
                         clsTransDataInfo[] objTransDataArr = null;
-                        long lngRes = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, ref objTransDataArr);
+                        long lngRes = this.m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out objTransDataArr);
                         // A service result of 0 or less, or no data, leaves the grid empty.
                         if (lngRes <= 0L || objTransDataArr == null)
                         {
@@ -1354,7 +1354,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             base.m_mthSortTransData(ref objTransDataArr);
                             clsDiseaseTrackAddBlankDomain objBlankDomain = new clsDiseaseTrackAddBlankDomain();
                             DataTable dtbBlank = null;
-                            objBlankDomain.m_lngGetBlankRecordContent(base.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, ref dtbBlank);
+                            objBlankDomain.m_lngGetBlankRecordContent(base.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out dtbBlank);
                             for (int i = 0; i < objTransDataArr.Length; i++)
                             {
                                 if (dtbBlank != null && dtbBlank.Rows.Count > 0)

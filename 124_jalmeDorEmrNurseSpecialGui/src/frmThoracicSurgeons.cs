@@ -330,7 +330,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // The special-situation text is cut into pieces with 38 as the width
                         // argument. Each piece becomes the SPECIAL cell of its own grid row, and
                         // text and XML pieces pair up by index.
-                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecial, strSpecialXml, 38, ref strMergeText, ref strMergeXml);
+                        ctlRichTextBox.m_mthSplitXmlByBytes(strSpecial, strSpecialXml, 38, out strMergeText, out strMergeXml);
 						objRetValue[0] = strMergeText;
 						objRetValue[1] = strMergeXml;
 						objRetValue[2] = strMergeText.Length;
@@ -1134,7 +1134,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 				}
 				#region 加载记录
 				clsTransDataInfo[] objTransDataInfoArr = null;
-				long lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId,ref objTransDataInfoArr);
+				long lngRes = m_objRecordsDomain.m_lngGetTransDataInfoArr(p_objSelectedSession.m_strRegisterId, out objTransDataInfoArr);
 				// A failed or empty read returns before the auto-add below, so no new row is
 				// created.
 				if(lngRes <= 0 || objTransDataInfoArr == null)
@@ -1150,7 +1150,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
 				//列出所有空白记录:将空白记录加载到datatable中
 				clsDiseaseTrackAddBlankDomain objBlankDomain = new clsDiseaseTrackAddBlankDomain();
-				objBlankDomain.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR,ref dtBlank);
+				objBlankDomain.m_lngGetBlankRecordContent(m_ObjCurrentEmrPatient.m_strREGISTERID_CHR, out dtBlank);
 
 			
 				for(int i=0;i<objTransDataInfoArr.Length;i++)

@@ -17,7 +17,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
     /// <summary>
     /// frmUser 的摘要说明。
     /// </summary>
-    public class frmUser : jalmeDor.Emr.Base.Gui.frmRecordsBase
+    public partial class frmUser : jalmeDor.Emr.Base.Gui.frmRecordsBase
     {
         private System.Windows.Forms.DataGridTextBoxColumn clmRecordDateofDay;
 

@@ -7,13 +7,11 @@ using System.Text;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.ControlTool;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Pub.PrintPreview;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Emr.Signature.Gui;
 using jalmeDor.Base.Global.Info;
-using jalmeDor.Emr.Signature.Gui.Services.IClient;
 using jalmeDor.Base.ObjectGenerator;
 using Emr.Nurse.Special.Gui;
 namespace jalmeDor.Emr.Nurse.Special.Gui
@@ -24,7 +22,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
     /// map each field to a column in row 0 of p_dtResultForDataTable1, 2 or 3, and loading and
     /// saving both walk them.
     /// </summary>
-    public class frmUser_Con : frmDiseaseTrackBase
+    public partial class frmUser_Con : frmDiseaseTrackBase
     {
 
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Base.Global.Data.Domain;
 using jalmeDor.Emr.Control;
 using jalmeDor.Base.Global.Info;
 using static jalmeDor.Base.Control.ctlRichTextBox;

@@ -289,6 +289,39 @@ namespace jalmeDor.Emr.ValueObject
         /// are not used by this enum.
         /// </summary>
         HemoptysisRecord                    = 351,      // 咯血护理记录
+        // 124 Emr.Nurse.Special.Gui 各专科护理记录窗体使用的名称(与其 enmRecordsType 同值, 使列表与记录窗体存取同一类记录)
+        AbdominalAneurysmRecord_CSRJL = AbdominalAneurysmRecord_3y,
+        AnorectalNurseRecord = AnorectalNurseRecord_CP,
+        clsBreathNurseRecord_VO = BreathNurseRecord_CP,
+        CHHZNurseInfo = CHHZNurseRecord_CP,
+        ChemotherapyNursingRecord = ChemotherapyNurse,
+        DCJLNurseRecord = DCJLNurseRecord_CP,
+        FACIALSECCO = FacialSecco,
+        GastNurse = GastNurse_3y,
+        GastroenterologyNurseRecord = GastroenterologyNurseRecord_CP,
+        GeneralSurgeryNurseRecord = GeneralSurgeryNurseRecord_CP,
+        GynecologyNursingRecord = GynecologyNurseRecord_CP,
+        HematologyDept_Con = HematologyDept,
+        呼吸科护理记录 = HemoptysisRecord,
+        MSMMARYGLANDRECORD = MsmmaryglandRecord_3y,
+        Special = NeuroLogist,
+        YeSpecialNurseRecord = NewBabyNurseRecord_CP,
+        NewbornNurseRecord = NewbornNurseRecord_CP,
+        ConObliterans = Obliterans_Con,
+        NurseSpecialOrthopedicsRecord = OrthopedicsNurseRecord_CP,
+        Nurse_Pediatricsnurse_Record = PaediatricsNurseRecord_CP,
+        RENALMEDICINERECORD = RenalMedicine,
+        ORTHOPEDICS_NURSERECORD_DETAIL = SJNWKNurseRecord_CP,
+        产妇产后访视记录单 = ThyroidRecord_3y,
+        护理记录 = User_3y,
+        UserConsent = User_3y,
+        VaricosityRecord = VaricosityRecord_3y,
+        VeinRecord = VeinRecord_3y,
+        VesselShrinkRecord = VesselShrinkRecord_3y,
+        // 列表中空白记录/入出院标记行的类型(护理文书空白)
+        BLANK = NursingWritingBlank,
+        BLANKRECORD = NursingWritingBlank,
+        EnterOutPatientInHjalriria = NursingWritingBlank,
     }
 	
 	/// <summary>
