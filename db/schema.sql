@@ -4312,3 +4312,125 @@ create table if not exists t_emr_trackrecordblank (
     opendate_dat       timestamp(0) not null,
     blankcount_int     numeric(5)   default 1
 );
+
+set search_path = public, oracle, pg_catalog;
+-- 超声工作站 (349 Ris.Opr.US.Gui) load reads, names/columns as 350 clsBultrasoundWorkStationQuerySvc's SQL gives them.
+-- 超声医师常用设置 (默认科室、检查部位、性别、采集模式)
+create table if not exists t_ris_workstationdefault (
+    empid_vchr          varchar(10) not null,
+    empno_vchr          varchar(20),
+    empname_vchr        varchar(50),
+    deptid_vchr         varchar(20),
+    deptname_vchr       varchar(100),
+    defaultpart_vchr    varchar(1000),
+    defaultsex_vchr     varchar(2),
+    modify_date         timestamp(0),
+    videocardindex_int  numeric(4),
+    videocardname_vchr  varchar(100),
+    hjalririaid_chr     varchar(10) not null,
+    primary key (empid_vchr, hjalririaid_chr)
+);
+-- 医技仪器 / 检查室 (category_int 2: 超声)
+create table if not exists t_bse_yj_machine (
+    category_id_chr     varchar(20) not null,
+    machine_name_vhar   varchar(100),
+    pycode_chr          varchar(50),
+    deptid_chr          varchar(20),
+    category_int        numeric(2),
+    hjalririaid_chr     varchar(10) not null,
+    primary key (category_id_chr, hjalririaid_chr)
+);
+create table if not exists t_bse_yj_checkroomlist (
+    category_id_chr     varchar(20) not null,
+    checkroom_name_vhar varchar(100),
+    pycode_chr          varchar(50),
+    deptid_chr          varchar(20),
+    category_int        numeric(2),
+    hjalririaid_chr     varchar(10) not null,
+    primary key (category_id_chr, hjalririaid_chr)
+);
+-- BI-RADS 分级 and the parts that take one
+create table if not exists t_ris_bi_radstype (
+    index_int           numeric(4) not null,
+    level_vchr          varchar(50),
+    status_int          numeric(1) default 0,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (index_int, hjalririaid_chr)
+);
+alter table ar_apply_partlist add column if not exists biradsstatus_int numeric(1) default 0;
+-- 模板 items of a template set, department visibility, template tree paths (templateset is in schema.sql)
+create table if not exists template_item (
+    template_id         varchar(20) not null,
+    content             varchar(4000),
+    contentxml          text,
+    templateset_id      varchar(20),
+    form_id             varchar(100),
+    control_id          varchar(100),
+    order_no            numeric(10),
+    hjalririaid_chr     varchar(10),
+    primary key (template_id)
+);
+create table if not exists templateset_dept (
+    set_id              varchar(20) not null,
+    department_id       varchar(20) not null,
+    primary key (set_id, department_id)
+);
+create table if not exists template_path (
+    fullpath            varchar(500) not null,
+    order_no            numeric(10),
+    primary key (fullpath)
+);
+-- 超声报告
+create table if not exists t_ris_us_report (
+    reportid_chr            varchar(20) not null,
+    otherid_chr             varchar(30),
+    checkdate_dat           timestamp(0),
+    checkroom_chr           varchar(100),
+    applyid_chr             varchar(30),
+    applydepartment_chr     varchar(100),
+    applydeptid_chr         varchar(20),
+    applydoctor_chr         varchar(50),
+    applydoctorid_chr       varchar(10),
+    applydate_dat           timestamp(0),
+    applypurpose_chr        varchar(500),
+    sourcetype_chr          varchar(20),
+    patientcardid_chr       varchar(30),
+    patientid_chr           varchar(20),
+    inpatientid_chr         varchar(20),
+    inhjalririanumber_chr   varchar(20),
+    bedno_chr               varchar(20),
+    patientname_chr         varchar(50),
+    gender_chr              varchar(10),
+    age_chr                 varchar(20),
+    address_chr             varchar(200),
+    telephone_chr           varchar(50),
+    checkpart_chr           varchar(500),
+    previoushistory_chr     varchar(1000),
+    clinicaldiagnosis_chr   varchar(1000),
+    operationfindings_chr   varchar(1000),
+    remark_chr              varchar(1000),
+    chargedetail_chr        varchar(1000),
+    ultrasoundfindings_chr  text,
+    ultrasoundprompts_chr   text,
+    heartsetting_int        numeric(4),
+    heartnumber_int         numeric(4),
+    positivenumber_int      numeric(4),
+    reportdoctorid_chr      varchar(10),
+    reportdoctor_chr        varchar(50),
+    reportdate_dat          timestamp(0),
+    status_int              numeric(2) default 0,
+    area_chr                varchar(100),
+    m_modelsetting_chr      varchar(1000),
+    b_modelsetting_chr      varchar(1000),
+    functionsetting_chr     varchar(1000),
+    dopplersetting_chr      varchar(1000),
+    retrialreason_vchr      varchar(1000),
+    hjalririaid_chr         varchar(10) not null,
+    primary key (reportid_chr)
+);
+-- 可用于智能分析的显卡 (m_lngGetVideoCardData: the workstation's analysis switch, the defaults screen's capture list)
+create table if not exists t_ris_videocardrecord (
+    videoprocessor_vchr  varchar(200) not null,
+    manufacturer_vchr    varchar(200),
+    primary key (videoprocessor_vchr)
+);

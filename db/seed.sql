@@ -1511,3 +1511,23 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '1599', '0000001'),
     ('0000001', '1569', '0000001')
 on conflict do nothing;
+
+-- menu: 影像 / 超声工作站 (349 Ris.Opr.US.Gui; 272 clsLisInterface also opens frmBultrasoundWorkStation_SZ by name)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2340', '0000001', '超声工作站', 'Ris.Opr.US.Gui.dll', 'jalmeDor.Ris.Opr.US.Gui.frmBultrasoundWorkStation_SZ', 'Show', 0, 0, 1, 40, 1, '2300', 0, '超声工作站: 申请/登记/完成列表、图像采集、报告录入/提交/审核/打印'),
+    ('2341', '0000001', '超声医师常用设置', 'Ris.Opr.US.Gui.dll', 'jalmeDor.Ris.Opr.US.Gui.frmRisWorkStationDefault', 'Show', 0, 0, 1, 41, 1, '2300', 0, '超声医师默认科室、检查部位、性别、采集模式')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2340', '0000001') on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2341', '0000001') on conflict do nothing;
+
+-- menu: 影像 / 超声工作站(无采集卡) (351 Ris.Opr.US_NoCaptor.Gui)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2342', '0000001', '超声工作站(无采集卡)', 'Ris.Opr.US_NoCaptor.Gui.dll', 'jalmeDor.Ris.Opr.US_NoCaptor.Gui.frmBultrasoundWorkStation', 'Show', 0, 0, 1, 42, 1, '2300', 0, '无采集卡超声工作站: 登记、报告、八格图像、心脏测量、打印')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2342', '0000001') on conflict do nothing;

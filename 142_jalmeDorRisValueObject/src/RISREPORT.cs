@@ -19,6 +19,14 @@ namespace jalmeDor.Ris.ValueObject
         [Description("审核")]
         AUDIT = 2,
         [Description("退审")]
-        RETRIAL = 3
+        RETRIAL = 3,
+        // Names the ultrasound workstation (349) uses for the same states; Revert (撤回: saved again after a commit,
+        // awaiting audit) has no number of its own above.
+        New = SAVE,
+        Commit = COMMIT,
+        Audit = AUDIT,
+        Retrial = RETRIAL,
+        [Description("撤回")]
+        Revert = 4
     }
 }

@@ -10,7 +10,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
     /// <summary>
     /// 报告图像管理：通过图像服务（Inf_clsFileService）取报告的图像记录。
     /// </summary>
-    public class clsImageFileManager
+    public partial class clsImageFileManager
     {
         /// <summary>
         /// 取报告 p_strReportID 在设备类型 p_strModality（如 "US"）下的图像记录（当前登录医院）

@@ -5,8 +5,6 @@ using System.Linq;
 using jalmeDor;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Ris.BaseData.Gui;
-using jalmeDor.Ris.Control.DataAccess;
 using jalmeDor.Pub.Utility;
 using System.Drawing;
 using System.Drawing.Printing;

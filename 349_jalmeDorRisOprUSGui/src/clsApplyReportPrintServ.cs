@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using jalmeDor;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Ris.Control.DataAccess;
-using jalmeDor.Ris.BaseData.Gui;
 using jalmeDor.Pub.Utility;
 using System.Drawing.Printing;
 using System.Windows.Forms;

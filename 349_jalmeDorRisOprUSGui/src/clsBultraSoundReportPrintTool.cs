@@ -632,7 +632,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             List<clsRISImageInfo> objLstImageInfo = null;
 
             //实时检索原报告中需要打印的图片
-            objFileManager.m_lngGetImage(this.m_objReport.m_strReportID, clsLogonInfoUS_VO.OwnedBy, ref objLstImages, ref objLstImageInfo); ;
+            objFileManager.m_lngGetImage(this.m_objReport.m_strReportID, "US", ref objLstImages, ref objLstImageInfo); ;
             // Only images whose UID is in m_LstPrintImageID are kept, in the order the file
             // manager returns them. A null list keeps none, and images that fail to download are
             // skipped.
@@ -807,7 +807,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         {
                             Directory.CreateDirectory(sSavePathTemp);
                         }
-                        ObjectStorage.DownLoadObject(p_objItem.m_strFileServerRelativePath, sLocalFilePath, out outInfo);
+                        ObjectStorage.DownLoadObject(p_objItem.m_strFileServerRelativePath, sLocalFilePath, ref outInfo);
                     }
                     else
                     {

@@ -112,7 +112,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         clsRISImageInfo objImgInfoThum = null;
                         if (m_temp != null)
                         {
-                            Image _image = this.m_mthByteToImage(m_temp);
+                            Image _image = clsCtlBultrasoundWorkStation_SZ.m_mthByteToImage(m_temp);
                             if (_image != null)
                             {
                                 //保存数据库
@@ -183,7 +183,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
                         if (_bCaptrue != null)
                         {
-                            Image _image = this.m_mthByteToImage(_bCaptrue);
+                            Image _image = clsCtlBultrasoundWorkStation_SZ.m_mthByteToImage(_bCaptrue);
                             if (_image != null)
                             {
                                 //保存数据库
@@ -283,7 +283,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
                     if (_bCaptrue != null)
                     {
-                        Image _image = this.m_mthByteToImage(_bCaptrue);
+                        Image _image = clsCtlBultrasoundWorkStation_SZ.m_mthByteToImage(_bCaptrue);
                         if (_image != null)
                         {
                             Image tempImage = _image;

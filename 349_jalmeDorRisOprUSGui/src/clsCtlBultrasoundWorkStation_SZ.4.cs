@@ -9,7 +9,6 @@ using System.Collections;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Ris.Base.Utility.Gui;
 using jalmeDor.Pacs.Control.Dicom.Gui;
-using jalmeDor.Ris.Print.Gui;
 
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;

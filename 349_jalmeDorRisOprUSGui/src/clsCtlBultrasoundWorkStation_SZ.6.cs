@@ -73,7 +73,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         _objLogText.LogError(string.Format("正在保存图片记录[{0}/{1}]", (i + 1).ToString(), lstWaitUploadImageInfo.Count.ToString()));
                         if (frmProgressBar != null)
                         {
-                            frmProgressBar.m_mthSetContent("保存图片记录", "正在保存", string.Format("待上传的图片记录[{0}/{1}]", (i + 1).ToString(), lstWaitUploadImageInfo.Count.ToString()));
+                            frmProgressBar.m_mthShowWindow("保存图片记录", "正在保存" + string.Format("待上传的图片记录[{0}/{1}]", (i + 1).ToString(), lstWaitUploadImageInfo.Count.ToString()));
                         }
                     }
                 }

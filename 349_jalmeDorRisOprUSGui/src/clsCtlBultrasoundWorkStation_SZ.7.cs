@@ -17,7 +17,6 @@ using jalmeDor.Ris.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Control;
-using jalmeDor.Ris.Opr.US.Gui.App_Codes;
 
 using System.ServiceModel;
 
@@ -26,7 +25,6 @@ using System.Drawing.Drawing2D;
 
 using jalmeDor.Base.Global.Info;
 
-using jalmeDor.Ris.Print.Gui;
 using System.Threading.Tasks;
 using jalmeDor.Pub.FileProcessingLib;
 using System.Linq;

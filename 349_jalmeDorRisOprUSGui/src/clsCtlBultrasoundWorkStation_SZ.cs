@@ -7,9 +7,7 @@ using System.ServiceModel;
 
 using jalmeDor;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Base.Utility.Gui;
 using jalmeDor.Ris.ValueObject;
-using jalmeDor.RisDomain;
 using jalmeDor.Pacs.Control.Dicom.Gui;
 using jalmeDor.Pub.Template.Gui;
 using jalmeDor.Base.Gui;

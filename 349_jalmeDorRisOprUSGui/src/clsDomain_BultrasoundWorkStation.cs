@@ -9,18 +9,14 @@ using System.Windows.Forms;
 
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Utility;
 using jalmeDor.Base.Global.Data;
 
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Control.GlobalWithForm;
 using jalmeDor.Base.Global.Info;
 
 using jalmeDor.Pub.FileProcessingLib;
-using jalmeDor.Ris.Print.Gui;
-using jalmeDor.Base.Gui.Domain;
 
 
 

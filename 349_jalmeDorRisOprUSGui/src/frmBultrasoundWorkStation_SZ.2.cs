@@ -656,9 +656,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
         {
             try
             {
-                frmTextTemplate objCustomForm = new frmTextTemplate(p_ctlSource);
-                objCustomForm.m_mthInitilizeTemplateInfo(this.Name, p_ctlSource.Name);
-                objCustomForm.getEmpID = LoginInfo.m_strEmpID;
+                frmTextTemplate objCustomForm = new frmTextTemplate(p_ctlSource, this.Name, p_ctlSource.Name, 0, DateTime.Now);
                 objCustomForm.ShowDialog();
             }
             catch (Exception objEx)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -8,13 +8,9 @@ using jalmeDor;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
-using jalmeDor.Global.Info.GlobalVariableService;
 using jalmeDor.Pub.FileProcessingLib;
 using jalmeDor.Pub.Utility;
-using jalmeDor.Pub.Utility.Log;
 using jalmeDor.Ris.Base.Utility.Gui;
-using jalmeDor.Ris.Opr.US.Print;
-using jalmeDor.Ris.Print.Gui;
 using jalmeDor.Ris.ValueObject;
 using System.Data;
 using PrintDocument = System.Drawing.Printing.PrintDocument;
@@ -626,7 +622,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     // attempted.
                     if (m_objDXCaptureView.BoxStatus == 1)
                     {
-                        MessageTip.ShowWarning("已成功启动采集连接", 500, null, false);
+                        MessageTip.ShowWarning(this, "已成功启动采集连接", 500);
                         return;
                     }
                     // A CameraPort of -1 means no port is known, and the restart is skipped.

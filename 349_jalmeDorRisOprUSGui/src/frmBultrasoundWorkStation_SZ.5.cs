@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.Ris.Control.Gui;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
@@ -17,7 +16,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Emr.EditorModule;
 using jalmeDor.Pacs.Control.Dicom.Gui;
-using Pub.CustomForm.Gui;
+using jalmeDor.Pub.CustomForm.Gui;
 using System.Threading.Tasks;
 using Microsoft.CSharp.RuntimeBinder;
 
@@ -575,7 +574,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 DateTime dtSysDate = new clsGetCurrentTime().m_dtmDateTimeNowFromDB();
                 if (strIDCard.Length == 15 || strIDCard.Length == 18)
                 {
-                    if (!string.IsNullOrEmpty(strIDCard) && !clsCommon.m_blnIdentityCardChecking(strIDCard, ref strBirth, ref intSex))
+                    if (!string.IsNullOrEmpty(strIDCard) && !clsCommon.m_blnIdentityCardChecking(strIDCard, out strBirth, out intSex))
                     {
                         m_mthSetTips(this.m_txtIDCard, "身份证号输入不正确，请重新输入。");
                         m_txtIDCard.Clear();

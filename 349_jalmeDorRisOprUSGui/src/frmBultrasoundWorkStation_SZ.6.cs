@@ -396,7 +396,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
             // The list is replaced only when the service returns rows. Otherwise the existing
             // items stay. Only rows whose businesscode_chr is "002" are used.
-            if (objFileService.m_lngGetIntervalComboBoxInfo(m_strHjalririaID, ref dtbTemp) > 0 && dtbTemp.Rows.Count > 0)
+            if (objFileService.m_lngGetIntervalComboBoxInfo(m_strHjalririaID, out dtbTemp) > 0 && dtbTemp.Rows.Count > 0)
             {
                 m_cboAnalysisInterval.Items.Clear();
                 foreach (DataRow drvTmpRow in dtbTemp.Rows)
@@ -411,7 +411,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             // second call.
             dtbTemp.Clear();
             int iTmpInterval = 0;
-            if (objFileService.m_lngGetIntervalInfoByEmpId(m_strEmpID, m_strHjalririaID, ref dtbTemp) > 0 && dtbTemp != null && dtbTemp.Rows.Count > 0)
+            if (objFileService.m_lngGetIntervalInfoByEmpId(m_strEmpID, m_strHjalririaID, out dtbTemp) > 0 && dtbTemp != null && dtbTemp.Rows.Count > 0)
             {
                 foreach (DataRow drvTmpRow in dtbTemp.Rows)
                 {

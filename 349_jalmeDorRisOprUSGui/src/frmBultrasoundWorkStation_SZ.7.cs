@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using jalmeDor;
-using com.obsania.jalmeDor.gui.Image;
 using com.obsania.jalmeDor.ValueObject;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.FileProcessingLib;
 using jalmeDor.Pacs.Control.Dicom.Gui;
-using com.obsania.ctlImageBrowser.Gui;
 
 namespace jalmeDor.Ris.Opr.US.Gui
 {

@@ -331,5 +331,34 @@ namespace jalmeDor.Ris.Opr.US.Gui
         internal System.Windows.Forms.DataGridViewTextBoxColumn videocardindex_s;
         internal System.Windows.Forms.DataGridViewTextBoxColumn videocardname;
         internal System.Windows.Forms.DataGridViewTextBoxColumn videocardname_s;
+        internal System.Windows.Forms.ColumnHeader 序号1;
+        internal System.Windows.Forms.ColumnHeader 类别1;
+        internal System.Windows.Forms.ColumnHeader 申请号1;
+        internal System.Windows.Forms.ColumnHeader 姓名1;
+        internal System.Windows.Forms.ColumnHeader 性别1;
+        internal System.Windows.Forms.ColumnHeader 年龄1;
+        internal System.Windows.Forms.ColumnHeader 申请日期;
+        internal System.Windows.Forms.ColumnHeader 诊疗卡号;
+        internal System.Windows.Forms.ColumnHeader 住院号;
+        internal System.Windows.Forms.ColumnHeader 电话;
+        internal System.Windows.Forms.ColumnHeader 家庭地址;
+        internal System.Windows.Forms.ColumnHeader 检查部位1;
+        internal System.Windows.Forms.ColumnHeader 类别2;
+        internal System.Windows.Forms.ColumnHeader 超声号2;
+        internal System.Windows.Forms.ColumnHeader 姓名2;
+        internal System.Windows.Forms.ColumnHeader 性别2;
+        internal System.Windows.Forms.ColumnHeader 年龄2;
+        internal System.Windows.Forms.ColumnHeader 检查部位2;
+        internal System.Windows.Forms.ColumnHeader 类别3;
+        internal System.Windows.Forms.ColumnHeader 超声号3;
+        internal System.Windows.Forms.ColumnHeader 姓名3;
+        internal System.Windows.Forms.ColumnHeader 性别3;
+        internal System.Windows.Forms.ColumnHeader 年龄3;
+        internal System.Windows.Forms.ColumnHeader 检查部位3;
+        internal System.Windows.Forms.ToolStripMenuItem 删除ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 查看大图ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 有效区域修改toolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 新建报告单ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 新建诊疗卡ToolStripMenuItem;
     }
 }

@@ -10,10 +10,10 @@ using jalmeDor;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ObjectGenerator;
-using jalmeDor.Base.Global.Const;
 
 using jalmeDor.Ris.Base.Utility.Gui;
 using jalmeDor.Ris.ValueObject;
+using jalmeDor.Ris.Opr.US.Gui;
 
 namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
 {
@@ -609,7 +609,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
 
 
 
-            Inf_clsBUSQuerySvc BUSQuerysvc = clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+            Inf_clsBultrasoundWorkStationQuerySvc BUSQuerysvc = clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
             BUSQuerysvc.m_lngGetReport(m_StrPatientID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out m_objReport);
 
             if (m_objReport == null) return;

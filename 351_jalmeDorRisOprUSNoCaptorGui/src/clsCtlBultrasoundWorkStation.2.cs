@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Runtime.Remoting;
 using System.Collections;
 using jalmeDor;
-using jalmeDor.Ris.Print.Gui;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Pub.Utility;
@@ -20,8 +19,8 @@ using jalmeDor.Ris.Control;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Ris.Opr.US_NoCaptor.Gui;
 using jalmeDor.Pub.FileProcessingLib;
-using iCaPubMg = jalmeDor.Base.Gui.PublicMg;
 using PublicMg = jalmeDor.Ris.Base.Utility.Gui.clsPublic;
+using jalmeDor.Ris.Opr.US.Gui;
 
 namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
 {
@@ -305,7 +304,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
           where sendstatus = 1
           and recordid = ?";  
 
-                Inf_clsBUSQuerySvc _obj = clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+                Inf_clsBultrasoundWorkStationQuerySvc _obj = clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
                 // The "?" placeholders are bound by position from the object array.
                 _obj.m_lngGetDataByParmArr(_strSql, ref _dtbResult, new object[] { m_strEditRecodid }, true);
 
@@ -335,7 +334,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
    where tb.controlid = 'm_txtBultraSoundID'
    and tb.ctl_content = ?";
 
-            Inf_clsBUSQuerySvc _obj = clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+            Inf_clsBultrasoundWorkStationQuerySvc _obj = clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
             // Only the input is trimmed here, and the stored ctl_content is compared as it is.
             _obj.m_lngGetDataByParmArr(_strSql, ref _dtbResult, new object[] { p_strID.Trim() }, true);
 
@@ -373,7 +372,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
         public int m_lngCheckMaxPathologyID(string p_strRECORDID, string p_strctl_content)
         {
             DataTable _dtbResult = null;
-            Inf_clsBUSQuerySvc _objSvcBusSilver = clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+            Inf_clsBultrasoundWorkStationQuerySvc _objSvcBusSilver = clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
             // Counts rows of this one record that already hold the number. Only the stored value
             // is trimmed, so callers should pass a trimmed number.
             string _strSql = @"   select count (*) nums
@@ -440,7 +439,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             _strSql = @"select distinct b.patientid_chr
             from ar_common_apply a, t_bse_patientcard b
             where a.cardno = b.patientcardid_chr and a.applyid = ?";
-            Inf_clsBUSQuerySvc _obj = clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+            Inf_clsBultrasoundWorkStationQuerySvc _obj = clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
             Int64 lngRes = _obj.m_lngGetDataByParmArr(_strSql, ref _dtbResult, _tmpArr, false);
 
             // The patient id stays empty when the query result is not positive or no row matches.
@@ -538,7 +537,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             string Location = "";
             // Only the returned image is used; Location is filled by the call but not read
             // afterwards.
-            Image _imgLogo = clsCommon.m_mthGetLogo(Application.StartupPath + "\\Logo", ref Location);
+            Image _imgLogo = clsCommon.m_mthGetLogo(Application.StartupPath + "\\Logo", out Location);
             objImage = _imgLogo;
 
             m_objBultraSoundVo = new jalmeDor.Ris.ValueObject.clsBultraSoundVO();

@@ -11,6 +11,8 @@ using jalmeDor.Ris.Base.Utility.Gui;
 using System.Drawing;
 using System.Drawing.Printing;
 using jalmeDor.Base.Control;
+using jalmeDor.Ris.Opr.US.Gui;
+using jalmeDor.Pub.CustomForm.Gui;
 
 namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
 {
@@ -24,14 +26,14 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
         {
             // The report title comes from the XML settings for the currently selected language.
             clsPublic m_clsPublicComponent = new clsPublic();
-            m_strReportTitle = m_clsPublicComponent.m_strReadXML("Pathology", "BUltraSoundHtmlPrintTitle", SystemEnvironment.g_strSelectedLanguage);
+            m_strReportTitle = m_clsPublicComponent.m_strReadXML("Pathology", "BUltraSoundHtmlPrintTitle", "AnyOne");
             m_strHjalririaName = "";
             // Hjalriria info is fetched once and kept in clsGlobalValueTool. Later calls reuse the
             // cached value.
             if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria == null)
             {
                 clsPublic objPublic = new clsPublic();
-                clsHjalriria_JalmeDorVO objHjalririaVo = null;
+                clsGlobalHjalririaVO objHjalririaVo = null;
                 int intRes = Const.RESULT_ERROR;
                 string m_strInfo;
 

@@ -5,18 +5,16 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using System.Windows;
 using System.Windows.Forms;
 
 using jalmeDor.Base.Gui;
 using jalmeDor.Pub.FileProcessingLib;
 using jalmeDor.Ris.ValueObject;
-using jalmeDor.Ris.Print.Gui;
 using jalmeDor.Pacs.Control.Dicom.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
-using jalmeDor.Base.Gui.Controls.PinkieControls;
+using jalmeDor.Ris.Opr.US.Gui;
 
 #endregion 
 
@@ -291,7 +289,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             // visibility is left unchanged in that case.
             m_objViewer.m_lsvCheckPartList.Items.Clear();
             DataTable dtblResult = new DataTable();
-            Inf_clsBUSQuerySvc objChecksvc = clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+            Inf_clsBultrasoundWorkStationQuerySvc objChecksvc = clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
             // Passed unchanged as the second query argument.
             String m_strSqlCase = "3, 4, 14, 23";
             // Text ending in "+" sends an empty pattern instead of the typed text. The empty check

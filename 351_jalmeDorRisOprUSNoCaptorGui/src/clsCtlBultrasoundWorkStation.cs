@@ -10,6 +10,7 @@ using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ris.ValueObject;
 using jalmeDor.Ris.Base.Utility.Gui;
+using jalmeDor.Ris.Opr.US.Gui;
 
 namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
 {
@@ -145,7 +146,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             out List<clsUltraSoundReport> p_lstReport)
         {
             p_lstReport = null;
-            Inf_clsBUSQuerySvc jalmedorService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsBUSQuerySvc>();
+            Inf_clsBultrasoundWorkStationQuerySvc jalmedorService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>();
             if (jalmedorService == null)
             {
                 MessageBox.Show("获取中间件失败，请联系管理员重新注册中间件");
