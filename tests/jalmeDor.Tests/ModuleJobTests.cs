@@ -326,5 +326,26 @@ namespace jalmeDor.Tests
             }
             File.Delete(strFile);
         }
+    
+
+        [Fact]
+        public void SpecialNursingRecordsTakeTheCustomColumnNameTheirListSets()
+        {
+            // 124's hand-surgery list renames a custom column for the patient's records through its Modify service; its records then read back under that name.
+            s_mthLoginAsAdmin();
+            string strRegisterID = "S" + DateTime.Now.Ticks.ToString().Substring(8);
+            DateTime dtmOpen = new DateTime(2026, 12, 14, 9, 0, 0);
+            Assert.Equal(1, new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.HandSurgery).m_lngAddNewRecord(new jalmeDor.Emr.ValueObject.clsHandSurgeryVO
+            {
+                m_strRegisterID = strRegisterID, m_dtmOpenDate = dtmOpen, m_dtmCreateDate = dtmOpen, m_dtmModifyDate = dtmOpen, m_strCUSTOM1_VCHR = "36.5"
+            }));
+            Assert.Equal(1, jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Emr.Nurse.Special.Gui.Inf_clsHandSurgery_Service_Modify>()
+                .m_lngSetCustomColumnName("0000001", strRegisterID, "CUSTOM1_NAME", "体温"));
+            jalmeDor.Emr.ValueObject.clsTransDataInfo[] objArr;
+            Assert.True(new jalmeDor.Emr.Base.Gui.clsRecordsDomain(jalmeDor.Emr.ValueObject.enmRecordsType.HandSurgery).m_lngGetTransDataInfoArr(strRegisterID, out objArr) > 0);
+            jalmeDor.Emr.ValueObject.clsHandSurgeryVO objRead = (jalmeDor.Emr.ValueObject.clsHandSurgeryVO)objArr.Single().m_objRecordContent;
+            Assert.Equal("体温", objRead.m_strCUSTOM1_NAME);
+            Assert.Equal("36.5", objRead.m_strCUSTOM1_VCHR);
+        }
     }
 }
