@@ -347,5 +347,25 @@ namespace jalmeDor.Tests
             Assert.Equal("体温", objRead.m_strCUSTOM1_NAME);
             Assert.Equal("36.5", objRead.m_strCUSTOM1_VCHR);
         }
+    
+
+        [Fact]
+        public void RegistrationListsTheDoctorsPlannedForTheDayWithTheirNames()
+        {
+            // 305's registration screen offers the day's doctor plans, each with its doctor's name; a plan of another day is not offered.
+            s_mthLoginAsAdmin();
+            string strPlan = "P" + DateTime.Now.Ticks.ToString().Substring(8);
+            foreach (string[] strRow in new[] { new[] { strPlan + "A", "2031-01-06" }, new[] { strPlan + "B", "2031-01-07" } })
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, opdcotor_chr, maxdiagtimes_int, status_int)
+values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strRow[1], "上午", "0000001", 30, 1) > 0);
+            }
+            jalmeDor.Opd.ValueObject.clsOPDoctorPlan_VO[] objPlanArr;
+            Assert.True(new jalmeDor.Opd.Register.Gui.clsDomainControl_Register().m_lngGetTodayPlanByDate("2031-01-06", "0000001", out objPlanArr) > 0);
+            jalmeDor.Opd.ValueObject.clsOPDoctorPlan_VO objPlan = objPlanArr.Single(p => p.m_strOPDrPlanID.StartsWith(strPlan));
+            Assert.Equal(strPlan + "A", objPlan.m_strOPDrPlanID);
+            Assert.Equal("系统管理员", objPlan.m_objOPDoctor.strLastName);
+            Assert.Equal(30, objPlan.m_intMaxDiagTimes);
+        }
     }
 }
