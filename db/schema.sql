@@ -4434,3 +4434,74 @@ create table if not exists t_ris_videocardrecord (
     manufacturer_vchr    varchar(200),
     primary key (videoprocessor_vchr)
 );
+
+set search_path = public, oracle, pg_catalog;
+-- 超声工作站的写中间层 (350 Ris.Opr.US.Svc: clsBultrasoundWorkStationSvc, clsBultrasoundWorkStationQuerySvc.2.cs).
+-- Needs the tables of /work/tools/READY-349.schema.sql (t_ris_us_report, t_ris_workstationdefault, ...) first.
+-- 报告ID
+create sequence if not exists seq_ris_usreportid;
+-- the save also writes the executing department of the report (clsUltraSoundReport.m_strExecDeptID)
+alter table t_ris_us_report add column if not exists execdeptid_chr varchar(20);
+-- 报告的 BI-RADS 分级 (349 m_lngGetReportBI_RADS reads; m_lngAddReportBI_RADS / m_lngEditReportBI_RADS write)
+create table if not exists t_ris_bi_radsreport (
+    reportid_chr        varchar(20) not null,
+    patientid_chr       varchar(20),
+    leftbi_rads_vchr    varchar(50),
+    rightbi_rads_vchr   varchar(50),
+    status_int          numeric(1) default 0,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (reportid_chr, hjalririaid_chr)
+);
+-- 采集图像的有效区域, 每台机器一行 (m_lngSaveCropArea writes, m_lngGetRectCropArea reads validrect_vchr "x;y;宽;高")
+create table if not exists t_ris_croparea (
+    macaddress_vchr     varchar(50) not null,
+    validrect_vchr      varchar(100),
+    modifyuserid_chr    varchar(10),
+    modifyusername_vchr varchar(50),
+    modify_dat          timestamp(0),
+    hjalririaid_chr     varchar(10) not null,
+    primary key (macaddress_vchr, hjalririaid_chr)
+);
+-- 体检登记 (the ultrasound report reads join them for the 体检号 regno_chr: m_lngGetReportInfoByRptID, the report and apply
+-- lists, m_lngGetPeRegisterInfo); only the columns 350's SQL names
+create table if not exists t_pe_register (
+    regno_chr           varchar(20) not null,
+    patientid_chr       varchar(20),
+    regstatus_int       numeric(2) default 0,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (regno_chr, hjalririaid_chr)
+);
+create table if not exists t_pe_record (
+    regno_chr           varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (regno_chr, hjalririaid_chr)
+);
+create table if not exists t_pe_reciperecord (
+    outpatrecipeid_chr  varchar(20) not null,
+    regno_chr           varchar(20),
+    hjalririaid_chr     varchar(10) not null,
+    primary key (outpatrecipeid_chr, hjalririaid_chr)
+);
+-- 住院登记: the patient look-ups of 350 (m_lngGetPatientByPatientId / ByCardID / ByInPatID) read the admission count
+alter table t_opr_bih_register add column if not exists inpatientcount_int numeric(4);
+-- RIS 报告图像记录 (svc/Ris.Base.Utility.Svc clsFileService writes/reads; 350's m_lngGetLocalFilePath* read it too)
+create table if not exists t_ris_image (
+    imageuid_vchr               varchar(50) not null,
+    reportid_vchr               varchar(20),
+    modality_vchr               varchar(10),
+    filename_vchr               varchar(500),
+    fileserverrelativepath_vchr varchar(500),
+    guidname_chr                varchar(50),
+    pcmacaddress_vchr           varchar(50),
+    pcserialid_vchr             varchar(50),
+    capturetype_int             numeric(2) default 1,
+    uploadstatus_int            numeric(2) default 0,
+    dateutc_vchr                varchar(30),
+    imagetype_int               numeric(2) default 0,
+    ispositive_int              numeric(1) default 1,
+    isvalid_int                 numeric(1) default 1,
+    status_int                  numeric(1) default 1,
+    createdate_dat              timestamp(0),
+    hjalririaid_chr             varchar(10) not null,
+    primary key (imageuid_vchr, hjalririaid_chr)
+);

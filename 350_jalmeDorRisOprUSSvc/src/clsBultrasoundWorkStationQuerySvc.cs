@@ -24,7 +24,7 @@ namespace jalmeDor.Ris.Opr.US.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsBultrasoundWorkStationQuerySvc : clsMiddleTierBase
+    public partial class clsBultrasoundWorkStationQuerySvc : clsMiddleTierBase
     {
         private const string c_strGetTemplateBySetID = @"select   a.template_id, a.content, a.contentxml, a.templateset_id, a.form_id,
          a.control_id, a.order_no, b.control_desc
