@@ -367,5 +367,29 @@ values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strR
             Assert.Equal("系统管理员", objPlan.m_objOPDoctor.strLastName);
             Assert.Equal(30, objPlan.m_intMaxDiagTimes);
         }
+    
+
+        [Fact]
+        public void UltrasoundReportIsListedAsNewUntilAuditedThenAsAudited()
+        {
+            // 349's workstation creates a report for today's examination; it is listed among today's new reports until it is audited, then among the audited ones.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation objDomain = new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation();
+            string strReportID;
+            Assert.True(objDomain.m_lngCreateNewReport(new jalmeDor.Ris.ValueObject.clsUltraSoundReport
+            {
+                m_strPatientName = "测试", m_strCheckPart = "肝胆脾", m_dtmCheckDate = DateTime.Now, m_dtmReportDate = DateTime.Now
+            }, out strReportID) > 0);
+            Func<jalmeDor.Ris.ValueObject.RISREPORT, bool> blnListed = enmStatus =>
+            {
+                List<jalmeDor.Ris.ValueObject.clsUltraSoundReport> lstReport;
+                objDomain.m_lngGetReportList((int)enmStatus, 1, out lstReport);
+                return lstReport != null && lstReport.Any(r => r.m_strReportID == strReportID);
+            };
+            Assert.True(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.SAVE));
+            Assert.True(objDomain.m_lngAuditBSReport(strReportID) > 0);
+            Assert.False(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.SAVE));
+            Assert.True(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.AUDIT));
+        }
     }
 }
