@@ -4505,3 +4505,178 @@ create table if not exists t_ris_image (
     hjalririaid_chr             varchar(10) not null,
     primary key (imageuid_vchr, hjalririaid_chr)
 );
+
+-- Tables for the new insurance middle tiers svc/Ins.GDSBA.Svc, svc/Ins.RENNERO.Svc, svc/Ins.CPPJ3YB.Svc, svc/Ins.ZENVIVAN.Svc
+-- (see /work/tools/READY-INSSVC). Where no file of the tree names a table, the name follows the VO / column names the callers read.
+set search_path = public, oracle, pg_catalog;
+
+-- Ins.GDSBA.Svc: 病案分类 = t_bse_sysparm row GDSBACASE (parmdesc_vchr names / parmvalue_vchr codes, ';'-separated)
+alter table t_bse_sysparm add column if not exists parmdesc_vchr varchar(500);
+-- 医保病案项目字典
+create table if not exists t_ins_gdsba_dic (
+  code_vchr        varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  name_vchr        varchar(200),
+  caseid_chr       varchar(20),
+  modify_dat       timestamp(0),
+  primary key (code_vchr, hjalririaid_chr)
+);
+-- 医保病案项目与文书元素对照 (caseid_chr null = 不分文书; the Oracle-dialect client sends '' as null)
+create table if not exists t_ins_gdsba_relation (
+  code_vchr        varchar(50)  not null,
+  caseid_chr       varchar(20),
+  hjalririaid_chr  varchar(10)  not null,
+  elementid_vchr   varchar(50),
+  type_int         numeric(2),
+  modify_dat       timestamp(0)
+);
+create index if not exists idx_ins_gdsba_relation on t_ins_gdsba_relation (code_vchr, hjalririaid_chr);
+-- 文书(病案首页等)及其元素
+create table if not exists t_ins_gdsba_emrcase (
+  caseid_chr       varchar(20)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  casetype_chr     varchar(20),
+  casename_vchr    varchar(200),
+  status_int       numeric(1) default 1,
+  primary key (caseid_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_gdsba_emrelement (
+  caseid_chr       varchar(20)  not null,
+  blockid_vchr     varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  blockname_vchr   varchar(200),
+  primary key (caseid_chr, blockid_vchr, hjalririaid_chr)
+);
+-- 病案上传标志 (按住院登记、文书、病案表 HIS_BA1..HIS_BA9)
+create table if not exists t_ins_gdsba_upload (
+  registerid_chr   varchar(20)  not null,
+  caseid_chr       varchar(20),
+  tablename_vchr   varchar(20)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  zyh_vchr         varchar(30),
+  status_int       numeric(1),
+  uploader_chr     varchar(10),
+  upload_dat       timestamp(0),
+  canceler_chr     varchar(10),
+  cancel_dat       timestamp(0)
+);
+create index if not exists idx_ins_gdsba_upload on t_ins_gdsba_upload (registerid_chr, hjalririaid_chr);
+
+-- Ins.RENNERO.Svc: 住院医保(工伤/商保)登记; columns are the centre's field names the screens read
+create table if not exists t_ins_rennero_register (
+  registerid_chr   varchar(20)  not null,
+  aaz218           varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  aac001           varchar(50),
+  aka130           varchar(20),
+  aka130_dec       varchar(100),
+  bka006           varchar(20),
+  bka006_dec       varchar(100),
+  bka026           varchar(30),
+  bka026_dec       varchar(200),
+  bka019           varchar(20),
+  bka023           varchar(20),
+  baa027           varchar(20),
+  bkf002           varchar(50),
+  bkf003           varchar(50),
+  bkf004           varchar(10),
+  bkf005           varchar(10),
+  bkf006           varchar(10),
+  bka031           varchar(30),
+  bka031_dec       varchar(200),
+  bka043           varchar(500),
+  status_int       numeric(2),
+  oprecord_dat     timestamp(0),
+  primary key (registerid_chr, aaz218, hjalririaid_chr)
+);
+
+-- Ins.CPPJ3YB.Svc: 东莞PJ3住院医保登记 (the table 226 clsCPYB_Query_Serv.m_blnCheckPJ3 reads; status_int 1 已登记, 2 已出院)
+create table if not exists t_ins_register_pj3 (
+  registerid_chr   varchar(20)  not null,
+  jydjh            varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  yybh             varchar(30),
+  zyh              varchar(30),
+  gmsfhm           varchar(30),
+  status_int       numeric(2),
+  register_dat     timestamp(0),
+  outhis_dat       timestamp(0),
+  primary key (registerid_chr, jydjh, hjalririaid_chr)
+);
+
+-- Ins.ZENVIVAN.Svc (沈阳医保): 字典 (type_vchr YBCBD 参保地 / XZLB 险种类别 / ZJLX 证件类型 / JSXMFL 结算项目分类 ...)
+create table if not exists t_ins_sydyb_dic (
+  type_vchr        varchar(20)  not null,
+  insdeptcode_vchr varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  insdeptname_vchr varchar(200),
+  status_int       numeric(1) default 1,
+  primary key (type_vchr, insdeptcode_vchr, hjalririaid_chr)
+);
+-- 医保入院登记 (centre field names: aab299 就医地, aab301 参保地, aac002 身份证号, aac043 证件类型, aac044 证件号, aac003 姓名, ykc700 就诊登记号)
+create table if not exists t_ins_sydyb_register (
+  registerid_chr   varchar(20)  not null,
+  ykc700           varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  inpatientid_chr  varchar(30),
+  aac003           varchar(50),
+  aab299           varchar(20),
+  aab301           varchar(20),
+  aac002           varchar(30),
+  aac043           varchar(10),
+  aac044           varchar(30),
+  status_int       numeric(2),
+  oprecord_dat     timestamp(0),
+  primary key (registerid_chr, ykc700, hjalririaid_chr)
+);
+-- 医保结算 (ykc618 结算流水号, akc194 结算日期, akc264 医疗费总额, ykc624/ykc630/ykc635 各项支付, sfks_chr 结算类别, yblx_chr 险种,
+-- scbz_int 阳光用药/分值付费上传标志)
+create table if not exists t_ins_sydyb_charge (
+  registerid_chr   varchar(20)  not null,
+  ykc618           varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  inpatientid_chr  varchar(30),
+  ykc700           varchar(50),
+  aac003           varchar(50),
+  aab301           varchar(20),
+  aac002           varchar(30),
+  aac043           varchar(10),
+  aac044           varchar(30),
+  akc194           timestamp(0),
+  yzz021           varchar(50),
+  akc264           numeric(14,2),
+  ykc624           numeric(14,2),
+  ykc630           numeric(14,2),
+  ykc635           numeric(14,2),
+  sfks_chr         varchar(10),
+  yblx_chr         varchar(10),
+  invono_vchr      varchar(30),
+  status_int       numeric(2),
+  scbz_int         numeric(1) default 0,
+  scrq_dat         timestamp(0),
+  primary key (registerid_chr, ykc618, hjalririaid_chr)
+);
+-- 分值付费医师备案信息 (columns as the upload reads them; upload_int 1 已上传)
+create table if not exists t_ins_sydyb_doctor (
+  empid_chr        varchar(10)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  ysbm varchar(50), zylb varchar(20), zyzglb varchar(20), zyzgsj varchar(20), zyzsh varchar(50), zyzssj varchar(20),
+  zydd varchar(100), zyfw varchar(100), zyjszc varchar(50), zyjszg varchar(50), zyjszgsj varchar(20), zgzs varchar(50),
+  zgzssj varchar(20), gwzt varchar(10), sfld varchar(10), kscj varchar(50), cxdakf varchar(20), cxdaklb varchar(20),
+  zjlnwg varchar(200), lxsj varchar(20), yycssj varchar(20), yycsyj varchar(200), jbjgshsj varchar(20), jbjgshyj varchar(200),
+  shzt varchar(10), bz varchar(500),
+  upload_int       numeric(1) default 0,
+  primary key (empid_chr, hjalririaid_chr)
+);
+-- 阳光用药上传日志 (fields of Inf_clsSunshineMedSvc.m_logSaveYGloadByKey)
+create table if not exists t_ins_ygload_log (
+  keyvalue_chr     varchar(50)  not null,
+  hjalririaid_chr  varchar(10)  not null,
+  code_chr         varchar(20),
+  recode_chr       varchar(20),
+  result_chr       varchar(200),
+  msg_chr          varchar(1000),
+  input_vchr       text,
+  extendresult_chr varchar(1000),
+  create_dat       timestamp(0)
+);

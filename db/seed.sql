@@ -1531,3 +1531,10 @@ values
     ('2342', '0000001', '超声工作站(无采集卡)', 'Ris.Opr.US_NoCaptor.Gui.dll', 'jalmeDor.Ris.Opr.US_NoCaptor.Gui.frmBultrasoundWorkStation', 'Show', 0, 0, 1, 42, 1, '2300', 0, '无采集卡超声工作站: 登记、报告、八格图像、心脏测量、打印')
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2342', '0000001') on conflict do nothing;
+
+-- Seed for svc/Ins.GDSBA.Svc (row 1931 医保病案字典对照 only fills its lists once a 病案分类 row exists):
+-- 病案分类 names in parmdesc_vchr, codes in parmvalue_vchr, ';'-separated and paired by position (t_ins_gdsba_emrcase.casetype_chr = code).
+set search_path = public, oracle, pg_catalog;
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, parmdesc_vchr, status_int)
+select 'GDSBACASE', '0000001', '1', '病案首页', 1
+ where not exists (select 1 from t_bse_sysparm where parmcode_chr = 'GDSBACASE' and hjalririaid_chr = '0000001');
