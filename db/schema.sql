@@ -4680,3 +4680,219 @@ create table if not exists t_ins_ygload_log (
   extendresult_chr varchar(1000),
   create_dat       timestamp(0)
 );
+
+-- 临床路径中间层 Cp.Dict.Svc / Cp.Opr.Svc 的表 (svc/Cp.Dict.Svc, svc/Cp.Opr.Svc). No file of the tree names these tables:
+-- plain names after the VO fields and the columns the screens read.
+set search_path = public, oracle, pg_catalog;
+
+-- 路径 (clsCpDict_VO)
+create table if not exists t_cp_main (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpcode_vchr        varchar(50),
+    cpname_vchr        varchar(200),
+    pycode_vchr        varchar(50),
+    wbcode_vchr        varchar(50),
+    deptid_chr         varchar(10),
+    icd10_vchr         varchar(50),
+    diag_vchr          varchar(200),
+    cpdec_vchr         varchar(1000),
+    minday_int         numeric(4) default 0,
+    maxday_int         numeric(4) default 0,
+    cpnodecount_int    numeric(4) default 0,
+    standardcost_mny   numeric(12,2) default 0,
+    outstandard_vchr   varchar(1000),
+    kzq_vchr           varchar(100),
+    satisfaction_vchr  varchar(100),
+    creatorid_chr      varchar(10),
+    createdate_dat     timestamp,
+    isused_int         numeric(1) default 1,
+    suittarget_vchr    varchar(1000),
+    primary key (cpid_vchr, hjalririaid_chr)
+);
+
+-- 路径阶段 (clsCpNodeInfo)
+create table if not exists t_cp_node (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    node_int           numeric(4) not null,
+    nodedec_vchr       varchar(200),
+    minday_int         numeric(4) default 0,
+    maxday_int         numeric(4) default 0,
+    primary key (cpid_vchr, hjalririaid_chr, node_int)
+);
+
+-- 进入/完成标准, 诊断别名 (clsCpDictInFull_VO, clsCpDictOutFull_VO, clsCpAlias_VO)
+create table if not exists t_cp_infull (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    seq_int            numeric(4) not null,
+    icdcode_vchr       varchar(50),
+    icdname_vchr       varchar(200),
+    primary key (cpid_vchr, hjalririaid_chr, seq_int)
+);
+create table if not exists t_cp_outfull (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    seq_int            numeric(4) not null,
+    outfull_vchr       varchar(1000),
+    primary key (cpid_vchr, hjalririaid_chr, seq_int)
+);
+create table if not exists t_cp_alias (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    aliasseq_vchr      varchar(20) not null,
+    diagalias_vchr     varchar(200),
+    primary key (cpid_vchr, hjalririaid_chr, aliasseq_vchr)
+);
+
+-- 阶段诊疗/护理/病历 (clsCpTreatDic_VO, clsCpNurseDic_VO, clsCpEmrDic_VO)
+create table if not exists t_cp_treat (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    treatnodeno_int    numeric(4) not null,
+    seq_int            numeric(4) not null,
+    treatments_vchr    varchar(500),
+    primary key (cpid_vchr, hjalririaid_chr, treatnodeno_int, seq_int)
+);
+create table if not exists t_cp_nurse (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    nursenodeno_int    numeric(4) not null,
+    seq_int            numeric(4) not null,
+    nurse_vchr         varchar(500),
+    primary key (cpid_vchr, hjalririaid_chr, nursenodeno_int, seq_int)
+);
+create table if not exists t_cp_emr (
+    cpid_vchr          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    emrnodeno_int      numeric(4) not null,
+    emrid_vchr         varchar(50) not null,
+    emrname_vchr       varchar(200),
+    emrtype_int        numeric(2),
+    casetype_vchr      varchar(50),
+    primary key (cpid_vchr, hjalririaid_chr, emrnodeno_int, emrid_vchr)
+);
+
+-- 阶段医嘱 (clsCpOrderDict_VO)
+create table if not exists t_cp_order (
+    orderseq_vchr      varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    ordernodeno_int    numeric(4) not null,
+    recipeno_int       numeric(6),
+    executetype_int    numeric(2),
+    orderdicid_chr     varchar(20),
+    name_vchr          varchar(200),
+    dosage_dec         numeric(14,4),
+    dosageunit_chr     varchar(20),
+    use_dec            numeric(14,4),
+    get_dec            numeric(14,4),
+    getunit_chr        varchar(20),
+    freqid_chr         varchar(20),
+    dosetype_chr       varchar(100),
+    usageid_chr        varchar(20),
+    sampleid_vchr      varchar(20),
+    partid_vchr        varchar(20),
+    isneedfeel         numeric(1) default 0,
+    ratetype_int       numeric(1) default 0,
+    outgetmeddays_int  numeric(4) default 0,
+    attachtimes_int    numeric(4) default 0,
+    exetimes_vchr      varchar(200),
+    remark_vchr        varchar(500),
+    cnid_chr           varchar(20),
+    explain_chr        varchar(200),
+    ifparentid_int     numeric(1) default 0,
+    oneuse_dec         numeric(14,4),
+    dosagerate_dec     numeric(14,4) default 1,
+    ipnoqtyflag_int    numeric(1) default 0,
+    primary key (orderseq_vchr, hjalririaid_chr)
+);
+
+-- 变异字典 (frmCPBasicDictSetting: clsCpVariaType_VO, clsCpVariaEffect_VO, 路径结果, 说明)
+create table if not exists t_cp_variatype (
+    variatypeid_vchr   varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    variatypename_vchr varchar(200),
+    variatypecode_vchr varchar(50),
+    variatypeclass_int numeric(2),
+    primary key (variatypeid_vchr, hjalririaid_chr)
+);
+create table if not exists t_cp_variaeffect (
+    variationid_vchr   varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    variaeffect_vchr   varchar(200),
+    variaeffcode_vchr  varchar(50),
+    primary key (variationid_vchr, hjalririaid_chr)
+);
+create table if not exists t_cp_result (
+    resultid_vchr      varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    resultdes_vchr     varchar(200),
+    resultcode_vchr    varchar(50),
+    primary key (resultid_vchr, hjalririaid_chr)
+);
+create table if not exists t_cp_explain (
+    explainid_vchr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    explaindes_vchr    varchar(200),
+    explaincode_vchr   varchar(50),
+    primary key (explainid_vchr, hjalririaid_chr)
+);
+
+-- 医嘱分类 (088 frmOrderClass: clsCpOrderClass_VO; 087 阶段医嘱的 cnid_chr / classname_chr)
+create table if not exists t_cp_orderclass (
+    cnid_chr           varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    classname_chr      varchar(100),
+    code_vchr          varchar(50),
+    pycode_chr         varchar(50),
+    wbcode_chr         varchar(50),
+    isvalid_int        numeric(1) default 1,
+    remarks_vchr       varchar(500),
+    deptid_chr         varchar(10),
+    primary key (cnid_chr, hjalririaid_chr)
+);
+
+-- 病人路径 (clsCpPatient_VO; 088 入径 frmCpListForManagerFormIn / frmListCp, 满意度)
+create table if not exists t_opr_cp_patient (
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    patientid_chr      varchar(20),
+    doctorid_chr       varchar(10),
+    deptid_chr         varchar(10),
+    incp_dat           timestamp,
+    outcp_dat          timestamp,
+    isvariation_int    numeric(1) default 0,
+    isdropout_int      numeric(1) default 0,
+    icd10_vchr         varchar(50),
+    icd10name_vchr     varchar(200),
+    satisfaction_vchr  varchar(50),
+    primary key (registerid_chr, hjalririaid_chr, cpid_vchr)
+);
+
+-- 路径执行过程(各阶段进入时间; clsCpExecuteProcess_VO)
+create table if not exists t_opr_cp_executeprocess (
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    node_int           numeric(4) not null,
+    nowflag_int        numeric(1) default 0,
+    indate_dat         timestamp,
+    doctorid_chr       varchar(10),
+    primary key (registerid_chr, hjalririaid_chr, cpid_vchr, node_int)
+);
+
+-- 阶段医嘱生成记录(阶段 -> 病人医嘱; 进入下一阶段前的未执行医嘱提示)
+create table if not exists t_opr_cp_nodeordergene (
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    cpnodeno_int       numeric(4) not null,
+    orderid_chr        varchar(20) not null,
+    primary key (registerid_chr, hjalririaid_chr, cpid_vchr, cpnodeno_int, orderid_chr)
+);
+
+-- 住院医嘱的状态(进入下一阶段前列出本路径未执行医嘱: m_lngGetOrderStatus 读 status_int); db/schema.sql 的 t_opr_bih_order 尚无此列
+alter table t_opr_bih_order add column if not exists status_int numeric(2);

@@ -1538,3 +1538,9 @@ set search_path = public, oracle, pg_catalog;
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, parmdesc_vchr, status_int)
 select 'GDSBACASE', '0000001', '1', '病案首页', 1
  where not exists (select 1 from t_bse_sysparm where parmcode_chr = 'GDSBACASE' and hjalririaid_chr = '0000001');
+
+-- 临床路径中间层的种子行: 只有代码按固定编码读取的一行
+set search_path = public, oracle, pg_catalog;
+-- 系统设置 1153 (088 clsCtl_CpManager.m_mthInitFrm 以 Convert.ToInt32 读取; 0 = 各阶段都列出病历/护理表单/三测表, 非 0 = 只列当前阶段).
+-- 无此行时取值为空串, Convert.ToInt32 抛错, 点选病人即报 "初始化临床路径信息失败"
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1153', '0000001', 0) on conflict do nothing;

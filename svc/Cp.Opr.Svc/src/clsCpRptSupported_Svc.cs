@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+
+namespace jalmeDor.Cp.Opr.Svc
+{
+    /// <summary>
+    /// 临床路径报表(088 Inf_clsCpRptSupported_Svc): 由病人路径记录(t_opr_cp_patient)能得出的三张 —— 平均住院日、退出路径、出径信息.
+    /// 时间为 "yyyy-MM-dd HH:mm:ss" 串; 路径ID 为空时取全部路径
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsCpRptSupported_Svc : clsMiddleTierBase
+    {
+        private const string c_strPatientFrom = @"
+  from t_opr_cp_patient p
+  join t_cp_main c on c.cpid_vchr = p.cpid_vchr and c.hjalririaid_chr = p.hjalririaid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = p.deptid_chr and d.hjalririaid_chr = p.hjalririaid_chr
+  left join t_opr_bih_register r on r.registerid_chr = p.registerid_chr and r.hjalririaid_chr = p.hjalririaid_chr
+  left join t_bse_patient b on b.patientid_chr = r.patientid_chr and b.hjalririaid_chr = p.hjalririaid_chr
+  left join t_bse_employee e on e.empid_chr = p.doctorid_chr and e.hjalririaid_chr = p.hjalririaid_chr
+  left join t_opr_bih_leave l on l.registerid_chr = p.registerid_chr
+ where p.hjalririaid_chr = ?
+   and (nullif(cast(? as varchar), '') is null or p.cpid_vchr = ?)";
+
+        /// <summary>
+        /// 完成路径病人的平均在径天数, 按科室、出径月份: deptname_vchr, months, days
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpAvg_dayData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr, to_char(p.outcp_dat, 'yyyy-mm') months,
+       round(avg(cast(p.outcp_dat as date) - cast(p.incp_dat as date)), 1) days" + c_strPatientFrom + @"
+   and nvl(p.isdropout_int, 0) = 0
+   and p.outcp_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ group by d.deptname_vchr, to_char(p.outcp_dat, 'yyyy-mm')
+ order by d.deptname_vchr, months", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
+
+        /// <summary>
+        /// 退出路径的病人: deptname_vchr, doctorname, inpatientid_chr, patientname, cpname_vchr, cpoutdate_dat
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpDropOutData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr, e.lastname_vchr doctorname, r.inpatientid_chr, b.lastname_vchr patientname,
+       c.cpname_vchr, to_char(p.outcp_dat, 'yyyy-mm-dd hh24:mi:ss') cpoutdate_dat" + c_strPatientFrom + @"
+   and nvl(p.isdropout_int, 0) = 1
+   and p.outcp_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ order by p.outcp_dat", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
+
+        /// <summary>
+        /// 期间入径的病人及出径情况: deptname_vchr, lastname_vchr, inpatient_dat, outhjalriria_dat, cpname_vchr, dropout(是/否), finished(是/否)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpOutInfoData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr, b.lastname_vchr, to_char(r.inpatient_dat, 'yyyy-mm-dd') inpatient_dat,
+       to_char(l.outhjalriria_dat, 'yyyy-mm-dd') outhjalriria_dat, c.cpname_vchr,
+       case when nvl(p.isdropout_int, 0) = 1 then '是' else '否' end dropout,
+       case when nvl(p.isdropout_int, 0) = 0 and p.outcp_dat is not null then '是' else '否' end finished" + c_strPatientFrom + @"
+   and p.incp_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ order by p.incp_dat", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
+    }
+}

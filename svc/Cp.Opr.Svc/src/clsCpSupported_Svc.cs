@@ -1,0 +1,158 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+using System.Security.Principal;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Cp.ValueObject;
+using jalmeDor.Ipd.ValueObject;
+
+namespace jalmeDor.Cp.Opr.Svc
+{
+    /// <summary>
+    /// 临床路径执行查询(088 Inf_clsCpSupported_Svc): 临床路径管理(frmCpManager)的病区、科室、床位病人(交 238 Ipd.Patient.Svc),
+    /// 病人所在路径及各阶段内容, 满意度, 是否已入径
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsCpSupported_Svc : clsMiddleTierBase
+    {
+        #region 病区、科室、床位
+        /// <summary>
+        /// 全部科室: deptid_chr, code_vchr, pycode_chr, deptname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllArea(out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, code_vchr, pycode_chr, wbcode_chr, deptname_vchr
+  from t_bse_deptdesc
+ where hjalririaid_chr = ?
+   and nvl(status_int, 1) = 1
+ order by code_vchr, deptid_chr", out dtResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 员工可见的病区(同住院病人管理)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAreaList(string p_strEmpID, out clsAreaInfoVO[] p_objResultArr, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngGetAreaList(null, p_strEmpID, out p_objResultArr, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区下的科室
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetShortDeptList(string p_strNurseunitId, out clsDeptBaseInfoVO[] p_objDeptBaseInfoVOArr, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngGetShortDeptList(null, p_strNurseunitId, out p_objDeptBaseInfoVOArr, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区的床位及在床病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedInfoByArearID(string p_strAreaID, out clsBedManageVO[] p_objResultArr, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngGetBedInfoByArearID(null, p_strAreaID, out p_objResultArr, p_strHjalririaID);
+        }
+        #endregion
+
+        #region 病人路径
+        /// <summary>
+        /// 病人当前所在(未退出, 最近入径)的路径
+        /// </summary>
+        internal static long s_lngGetPatientCp(string p_strRegisterId, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select p.registerid_chr, p.cpid_vchr, p.incp_dat, p.doctorid_chr, p.deptid_chr, p.satisfaction_vchr,
+       c.cpname_vchr, c.cpnodecount_int, nvl(p.icd10_vchr, c.icd10_vchr) icdcode_vchr, nvl(p.icd10name_vchr, c.diag_vchr) diagnose_vchr,
+       c.minday_int, c.maxday_int
+  from t_opr_cp_patient p
+  join t_cp_main c on c.cpid_vchr = p.cpid_vchr and c.hjalririaid_chr = p.hjalririaid_chr
+ where p.registerid_chr = ?
+   and p.hjalririaid_chr = ?
+   and nvl(p.isdropout_int, 0) = 0
+ order by p.incp_dat desc", out p_dtbResult, p_strRegisterId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人是否已在路径中
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnJudgePatientInCp(string p_strRegisterId, string p_strHjalririaID)
+        {
+            DataTable dtb;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select registerid_chr from t_opr_cp_patient
+ where registerid_chr = ? and hjalririaid_chr = ? and nvl(isdropout_int, 0) = 0 and outcp_dat is null", out dtb, p_strRegisterId, p_strHjalririaID);
+            return lngRes > 0 && dtb.Rows.Count > 0;
+        }
+
+        /// <summary>
+        /// 病人所在路径的全部信息: 路径(cpid_vchr, cpname_vchr, icdcode_vchr, diagnose_vchr, cpnodecount_int), 当前阶段(node_int),
+        /// 各阶段的医嘱、诊疗、护理、阶段说明、病历
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCpGetAllInfoByRegisterId(string strRegisterID, out DataTable dtBasicInfo, out DataTable dtNowNode, out DataTable dtOrder, out DataTable dtTreat, out DataTable dtNurse, out DataTable dtNodeInfo, out DataTable dtEmr, string p_strHjalririaID)
+        {
+            dtNowNode = new DataTable();
+            dtOrder = new DataTable();
+            dtTreat = new DataTable();
+            dtNurse = new DataTable();
+            dtNodeInfo = new DataTable();
+            dtEmr = new DataTable();
+            long lngRes = s_lngGetPatientCp(strRegisterID, out dtBasicInfo, p_strHjalririaID);
+            if (lngRes < 0 || dtBasicInfo.Rows.Count == 0) return lngRes;
+            string strCpId = dtBasicInfo.Rows[0]["cpid_vchr"].ToString();
+
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select node_int, indate_dat, nowflag_int, doctorid_chr
+  from t_opr_cp_executeprocess
+ where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ?
+ order by node_int desc", out dtNowNode, strRegisterID, strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select o.ordernodeno_int, o.executetype_int, o.name_vchr, o.use_dec, o.dosageunit_chr useunit_chr, f.freqname_chr,
+       o.orderdicid_chr, o.recipeno_int, o.orderseq_vchr
+  from t_cp_order o
+  left join t_aid_recipefreq f on f.freqid_chr = o.freqid_chr and f.hjalririaid_chr = o.hjalririaid_chr
+ where o.cpid_vchr = ? and o.hjalririaid_chr = ?
+ order by o.ordernodeno_int, o.recipeno_int, o.orderseq_vchr", out dtOrder, strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select treatnodeno_int, treatments_vchr from t_cp_treat where cpid_vchr = ? and hjalririaid_chr = ? order by treatnodeno_int, seq_int", out dtTreat, strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select nursenodeno_int, nurse_vchr from t_cp_nurse where cpid_vchr = ? and hjalririaid_chr = ? order by nursenodeno_int, seq_int", out dtNurse, strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select node_int, nodedec_vchr, minday_int, maxday_int from t_cp_node where cpid_vchr = ? and hjalririaid_chr = ? order by node_int", out dtNodeInfo, strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            return clsParameterSqlTool.s_lngQuery(@"select emrnodeno_int, emrid_vchr, emrname_vchr, emrtype_int from t_cp_emr where cpid_vchr = ? and hjalririaid_chr = ? order by emrnodeno_int, emrtype_int", out dtEmr, strCpId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人(所在路径)的满意度
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCpGetSatiscation(string m_strRegisterId, out string m_strSatisfaction, string p_strHjalririaID)
+        {
+            m_strSatisfaction = string.Empty;
+            DataTable dtb;
+            long lngRes = s_lngGetPatientCp(m_strRegisterId, out dtb, p_strHjalririaID);
+            if (lngRes > 0 && dtb.Rows.Count > 0)
+            {
+                m_strSatisfaction = dtb.Rows[0]["satisfaction_vchr"].ToString();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 保存病人(所在路径)的满意度 objPatienVO.m_strSatisfaction
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveSatisfaction(IPrincipal p_objPrincipal, string m_strRegisterId, clsCpDict_VO objPatienVO, string p_strHjalririaID)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_cp_patient set satisfaction_vchr = ?
+ where registerid_chr = ? and hjalririaid_chr = ? and nvl(isdropout_int, 0) = 0", out lngAffected, objPatienVO.m_strSatisfaction, m_strRegisterId, p_strHjalririaID);
+            return lngRes < 0 ? lngRes : lngAffected;
+        }
+        #endregion
+    }
+}
