@@ -391,5 +391,34 @@ values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strR
             Assert.False(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.SAVE));
             Assert.True(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.AUDIT));
         }
+    
+
+        [Fact]
+        public void ClinicalPathwayIsSavedWithItsStagesAndReadBackInStageOrder()
+        {
+            // 087's pathway editor saves a pathway with its stages through the dictionary service; reading it back gives its name and its stages in order.
+            s_mthLoginAsAdmin();
+            string strName = "路径" + DateTime.Now.Ticks.ToString().Substring(8);
+            string strCpId = string.Empty;
+            jalmeDor.Cp.ValueObject.clsCpNodeInfo[] objNodeArr =
+            {
+                new jalmeDor.Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 2, m_strCpNodeDes = "手术日", m_intMinDay = 1, m_intMaxDay = 1 },
+                new jalmeDor.Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天", m_intMinDay = 1, m_intMaxDay = 2 }
+            };
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>().m_lngAddNewCp(
+                new jalmeDor.Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = strName, m_intMinday_int = 5, m_intMaxday_int = 7, m_intNodeCount = 2 },
+                new jalmeDor.Cp.ValueObject.clsCpDictInFull_VO[0], new jalmeDor.Cp.ValueObject.clsCpDictOutFull_VO[0], objNodeArr,
+                new jalmeDor.Cp.ValueObject.clsCpAlias_VO[0], ref strCpId, "0000001") > 0);
+            Assert.NotEqual(string.Empty, strCpId);
+            jalmeDor.Cp.ValueObject.clsCpDict_VO objRead;
+            jalmeDor.Cp.ValueObject.clsCpDictOutFull_VO[] objOutArr;
+            jalmeDor.Cp.ValueObject.clsCpDictInFull_VO[] objInArr;
+            jalmeDor.Cp.ValueObject.clsCpAlias_VO[] objAliasArr;
+            DataTable dtNode;
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictQuerySvc>().m_lngGetCpBasicRelationInfo(
+                strCpId, out objRead, out objOutArr, out objInArr, out objAliasArr, out dtNode, "0000001") > 0);
+            Assert.Equal(strName, objRead.m_strNAME_CHR);
+            Assert.Equal(new[] { "入院第1天", "手术日" }, dtNode.Rows.Cast<DataRow>().Select(r => r["nodedec_vchr"].ToString()).ToArray());
+        }
     }
 }
