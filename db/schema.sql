@@ -4896,3 +4896,114 @@ create table if not exists t_opr_cp_nodeordergene (
 
 -- 住院医嘱的状态(进入下一阶段前列出本路径未执行医嘱: m_lngGetOrderStatus 读 status_int); db/schema.sql 的 t_opr_bih_order 尚无此列
 alter table t_opr_bih_order add column if not exists status_int numeric(2);
+
+-- 住院药房摆药 (239 frmTalleRioedStoreManage, svc/Ipd.Pharmacy.Svc): 待摆药/已摆药明细与摆药单
+set search_path = public, oracle, pg_catalog;
+
+-- 摆药明细: 列同 226 Ipd.Charge.Svc (clsCharge) 的 insert into t_bih_opr_putmeddetail; 末尾几列为摆药界面读的明细属性(无文件给出来源, 按列名)
+create table if not exists t_bih_opr_putmeddetail (
+    putmeddetailid_chr          varchar(18) not null,
+    areaid_chr                  varchar(20),
+    paientid_chr                varchar(20),
+    registerid_chr              varchar(20),
+    orderid_chr                 varchar(20),
+    orderexecid_chr             varchar(20),
+    orderexectype_int           numeric(2),
+    recipeno_int                numeric(10),
+    dosage_dec                  numeric(18,4),
+    dosageunit_vchr             varchar(20),
+    chargeitemid_chr            varchar(20),
+    medid_chr                   varchar(20),
+    medname_vchr                varchar(200),
+    isrich_int                  numeric(1),
+    dosetypeid_chr              varchar(20),
+    execfreqid_chr              varchar(20),
+    exectimes_int               numeric(4),
+    execdays_int                numeric(4),
+    unitprice_mny               numeric(18,4),
+    unit_vchr                   varchar(20),
+    get_dec                     numeric(18,4),
+    pchargeid_chr               varchar(20),
+    creator_chr                 varchar(20),
+    create_dat                  timestamp(0),
+    isput_int                   numeric(1) default 0,
+    puttype_int                 numeric(2),
+    putmedreqid_chr             varchar(18),
+    exectime_vchr               varchar(100),
+    pubdate_dat                 timestamp(0),
+    needconfirm_int             numeric(1),
+    activatetype_int            numeric(2),
+    isrecruit_int               numeric(1) default 0,
+    areaseq_int                 numeric(4) default 0,
+    outgetmeddays_int           numeric(4),
+    medstoreid_chr              varchar(20),
+    medicnetype_int             numeric(2),
+    putmedtype_int              numeric(2),
+    bedid_chr                   varchar(20),
+    repare_int                  numeric(1),
+    putmedmsg_vchr              varchar(200),
+    seriesid_vchr               varchar(200),
+    ipavailablegross_vchr       varchar(200),
+    examreturnmed_int           numeric(1),
+    examreturnmed_dat           timestamp(0),
+    status_int                  numeric(2) default 0,
+    nurserexecorder_dat         timestamp(0),
+    nurserexecbillno_chr        varchar(20),
+    dsseriesid_vchr             varchar(200),
+    iprealgross_vchr            varchar(200),
+    doctorid_chr                varchar(20),
+    originalputmeddetailid_chr  varchar(18),
+    deptid_chr                  varchar(20),
+    refundcount_dec             numeric(18,4),
+    returnmedbillno             varchar(30),
+    returnmedbillno2            varchar(30),
+    hjalririaid_chr             varchar(10) not null,
+    groupno_int                 numeric(6),
+    isurgent_int                numeric(1) default 0,
+    isproblem_int               numeric(1) default 0,
+    ischeckmed_int              numeric(1) default 0,
+    pauseflg_int                numeric(1) default 0,
+    pausereason_vchr            varchar(200),
+    attachtimes_int             numeric(4) default 0,
+    putdate_dat                 timestamp(0),
+    putoperatorid_chr           varchar(20),
+    primary key (putmeddetailid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_putmeddetail;
+
+-- 摆药单: 列名按 172 clsT_Bih_Opr_PutMedReq_VO
+create table if not exists t_bih_opr_putmedreq (
+    putmedreqid_chr     varchar(18) not null,
+    areaid_chr          varchar(20),
+    medstoreid_chr      varchar(20),
+    puttype_int         numeric(2),
+    pstatus_int         numeric(2) default 0,
+    status_int          numeric(2) default 0,
+    creator_chr         varchar(20),
+    create_dat          timestamp(0),
+    deactivator_chr     varchar(20),
+    deactivate_dat      timestamp(0),
+    finish_dat          timestamp(0),
+    printnumber_int     numeric(4) default 0,
+    des_vchr            varchar(200),
+    hjalririaid_chr     varchar(10) not null,
+    primary key (putmedreqid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_putmedreq;
+
+-- 医嘱执行类型对应用法 (摆药界面的用法分类; 列名按 clsCtlTalleRioedStoreManage.m_mthInitialOrderExecType 读的列)
+create table if not exists t_bse_orderexectypeusage (
+    seriesid_int        numeric(6) not null,
+    orderexecname_vchr  varchar(50) not null,
+    usageid_chr         varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (seriesid_int, usageid_chr, hjalririaid_chr)
+);
+
+-- 药品字典里摆药界面读的列(其它部件的 SQL 以这些名字读 t_bse_medicine)
+alter table t_bse_medicine add column if not exists medspec_vchr varchar(100);
+alter table t_bse_medicine add column if not exists ipunit_chr varchar(20);
+alter table t_bse_medicine add column if not exists opunit_chr varchar(20);
+alter table t_bse_medicine add column if not exists ipchargeflg_int numeric(1) default 0;
+alter table t_bse_medicine add column if not exists assistcode_chr varchar(30);
+alter table t_bse_medicine add column if not exists isanaesthesia_chr char(1) default 'F';

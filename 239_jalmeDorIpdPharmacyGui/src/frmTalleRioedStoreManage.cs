@@ -136,15 +136,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             frmRefundMedNotify = new frmRefundMedicineNotify();
             frmRefundMedNotify.m_objController = m_objController;
 
+            // 用法分类由控制器排在固定项(全部/取药/特药/手术药品)之后: it reads objList[SelectedIndex - 4].
             m_objController.m_mthInitialOrderExecType();
-            // 用法分类排在固定项(全部/取药/特药/手术药品)之后: the controller reads objList[SelectedIndex - 4].
-            foreach (clsUsagTypeInfo objUsageType in m_objController.objList)
-            {
-                m_cboOrderExeType.Items.Add(objUsageType.m_strOrderName);
-            }
             m_objController.m_mthInitialDeptInfo();
             m_objController.m_mthInitialNurserUnit();
             m_objController.m_mthInitialBottleMarkControl();
+            // 打开即列出各病区的未摆药明细
+            m_objController.m_mthQueryUnPutMedDetailInfo("Root", true, false, null);
         }
 
         /// <summary>
