@@ -420,5 +420,35 @@ values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strR
             Assert.Equal(strName, objRead.m_strNAME_CHR);
             Assert.Equal(new[] { "入院第1天", "手术日" }, dtNode.Rows.Cast<DataRow>().Select(r => r["nodedec_vchr"].ToString()).ToArray());
         }
+    
+
+        [Fact]
+        public void PendingMedicineLineIsDispensedOnceUnderItsRequest()
+        {
+            // 239's dispensing lists a ward's pending medicine lines for its pharmacy; dispensing a line under a new request lists it as dispensed under that request, and it cannot be dispensed twice.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(8);
+            string strStore = "S" + strKey, strDetail = "D" + strKey;
+            Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail (putmeddetailid_chr, hjalririaid_chr, medstoreid_chr, areaid_chr, create_dat, isput_int, status_int)
+values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.Now) > 0);
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+            Func<DataRow> objLine = () =>
+            {
+                DataTable dtLines;
+                objDcl.m_lngGetUnputmedDetailByNurserUnit("", strStore, "", DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1), "1", out dtLines);
+                return dtLines.Rows.Cast<DataRow>().Single(r => r["putmeddetailid_chr"].ToString() == strDetail);
+            };
+            Assert.Equal("0", objLine()["isput_int"].ToString());
+            string strReqID, strSetting;
+            DateTime dtmCreate;
+            Assert.True(objDcl.m_lngInsertPutMedReq("TW1", "0000001", 1, strStore, out strReqID, out dtmCreate, out strSetting) > 0);
+            jalmeDor.Med.ValueObject.clsPutMedicineGroupVo objGroup = new jalmeDor.Med.ValueObject.clsPutMedicineGroupVo { m_strReqid = strReqID };
+            objGroup.objPutMedicineDetailList.Add(new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strPutMedDetailid = strDetail });
+            System.Collections.Hashtable hstPay = new System.Collections.Hashtable();
+            Assert.Equal(1, objDcl.m_lngDoPutMedicineByDetailid("0000001", "1", "0", "", "1", "0", "", ref objGroup, ref hstPay, 0));
+            Assert.Equal("1", objLine()["isput_int"].ToString());
+            Assert.Equal(strReqID, objLine()["putmedreqid_chr"].ToString());
+            Assert.Equal(-1, objDcl.m_lngDoPutMedicineByDetailid("0000001", "1", "0", "", "1", "0", "", ref objGroup, ref hstPay, 0));
+        }
     }
 }
