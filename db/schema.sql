@@ -5007,3 +5007,32 @@ alter table t_bse_medicine add column if not exists opunit_chr varchar(20);
 alter table t_bse_medicine add column if not exists ipchargeflg_int numeric(1) default 0;
 alter table t_bse_medicine add column if not exists assistcode_chr varchar(30);
 alter table t_bse_medicine add column if not exists isanaesthesia_chr char(1) default 'F';
+
+-- 228 医嘱录入 (row 1761) middle tier svc/Ipd.Doctor.Svc: patient list/header, order board, new order save.
+set search_path = public, oracle, pg_catalog;
+-- 住院医嘱: the columns clsIpdOrderSql (svc/Ipd.Doctor.Svc) reads and writes
+alter table t_opr_bih_order add column if not exists hjalririaid_chr varchar, add column if not exists ordercateid_chr varchar,
+  add column if not exists executetype_int numeric, add column if not exists recipeno_int numeric, add column if not exists recipeno2_int numeric,
+  add column if not exists spec_vchr varchar, add column if not exists execfreqid_chr varchar, add column if not exists freqtime_int numeric,
+  add column if not exists freqdays_int numeric, add column if not exists exectime_vchr varchar, add column if not exists use_dec numeric,
+  add column if not exists useunit_chr varchar, add column if not exists get_dec numeric, add column if not exists getunit_chr varchar,
+  add column if not exists dosetypeid_chr varchar, add column if not exists startdate_dat timestamp, add column if not exists finishdate_dat timestamp,
+  add column if not exists status_int numeric, add column if not exists isrich_int numeric, add column if not exists createareaid_chr varchar,
+  add column if not exists execdeptid_chr varchar, add column if not exists entrust_vchr varchar, add column if not exists parentid_chr varchar,
+  add column if not exists ifparentid_int numeric, add column if not exists creatorid_chr varchar, add column if not exists creator_chr varchar,
+  add column if not exists createdate_dat timestamp, add column if not exists posterid_chr varchar, add column if not exists poster_chr varchar,
+  add column if not exists postdate_dat timestamp, add column if not exists executorid_chr varchar, add column if not exists executor_chr varchar,
+  add column if not exists stoperid_chr varchar, add column if not exists stoper_chr varchar, add column if not exists stopdate_dat timestamp,
+  add column if not exists doctorid_chr varchar, add column if not exists doctor_vchr varchar, add column if not exists doctorgroupid_chr varchar,
+  add column if not exists curareaid_chr varchar, add column if not exists curbedid_chr varchar, add column if not exists chargedoctorgroupid_chr varchar,
+  add column if not exists outgetmeddays_int numeric, add column if not exists repare_int numeric, add column if not exists ratetype_int numeric,
+  add column if not exists isneedfeel_int numeric, add column if not exists sampleid_vchr varchar, add column if not exists partid_vchr varchar,
+  add column if not exists dosage_rate_dec numeric;
+create sequence if not exists seq_bih_orderid;
+-- 用药频率: 每周期次数、周期天数 (m_lngGetRecipeFreq)
+alter table t_aid_recipefreq add column if not exists times_int numeric, add column if not exists days_int numeric;
+-- 入院登记: 主管医生 (医生的病人列表) 和费别
+alter table t_opr_bih_register add column if not exists casedoctor_chr varchar, add column if not exists paytypeid_chr varchar;
+-- 入院登记明细: 病人姓名、性别、出生日期 (238's SQL names them; the patient reads fall back to t_bse_patient)
+create table if not exists t_opr_bih_registerdetail (registerid_chr varchar, hjalririaid_chr varchar, lastname_vchr varchar, sex_chr varchar, birth_dat timestamp);
+alter table t_opr_bih_registerdetail add column if not exists registerid_chr varchar, add column if not exists hjalririaid_chr varchar, add column if not exists lastname_vchr varchar, add column if not exists sex_chr varchar, add column if not exists birth_dat timestamp;

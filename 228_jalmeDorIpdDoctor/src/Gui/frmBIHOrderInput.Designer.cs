@@ -101,6 +101,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.dtv_REMARK = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ZalranexTypeName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtv_ybcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colContainYBLimitItem = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dtv_Dosage = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.viewname_vchr = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.d_dtvCPclassname = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtv_isclinical = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -429,7 +431,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.m_dtvOrder.RowHeadersWidth = 24;
             this.m_dtvOrder.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.m_dtvOrder.ContextMenu = this.m_ctxGridMenu;
-            this.m_dtvOrder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtv_NO, this.dtv_ExecuteType, this.dtv_RecipeNo, this.dtv_StartDate, this.dtv_Name, this.dtv_Get, this.dtv_Freq, this.dtv_UseType, this.dtv_method, this.dtv_Sum, this.ATTACHTIMES_INT, this.RATETYPE_INT, this.dtv_DOCTOR_VCHR, this.dtv_DOCTOR_SIGN, this.dtv_ExecDate, this.dtv_Executor, this.dtv_FinishDate, this.dtv_Stoper, this.dtv_ChangedDate, this.dtv_ChangedID, this.dtv_DELETE_DAT, this.dtv_DELETERNAME_VCHR, this.m_dtPOSTDATE_DAT, this.m_dtvSENDBACKER_CHR, this.dtv_REMARK, this.ZalranexTypeName, this.dtv_ybcode, this.viewname_vchr, this.d_dtvCPclassname, this.dtv_isclinical, this.STATUS_INT, this.CREATOR_CHR, this.CREATEDATE_DAT, this.ASSESSORFOREXEC_CHR, this.ASSESSORFORSTOP_CHR });
+            this.m_dtvOrder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtv_NO, this.dtv_ExecuteType, this.dtv_RecipeNo, this.dtv_StartDate, this.dtv_Name, this.dtv_Get, this.dtv_Freq, this.dtv_UseType, this.dtv_method, this.dtv_Sum, this.ATTACHTIMES_INT, this.RATETYPE_INT, this.dtv_DOCTOR_VCHR, this.dtv_DOCTOR_SIGN, this.dtv_ExecDate, this.dtv_Executor, this.dtv_FinishDate, this.dtv_Stoper, this.dtv_ChangedDate, this.dtv_ChangedID, this.dtv_DELETE_DAT, this.dtv_DELETERNAME_VCHR, this.m_dtPOSTDATE_DAT, this.m_dtvSENDBACKER_CHR, this.dtv_REMARK, this.ZalranexTypeName, this.dtv_ybcode, this.colContainYBLimitItem, this.dtv_Dosage, this.viewname_vchr, this.d_dtvCPclassname, this.dtv_isclinical, this.STATUS_INT, this.CREATOR_CHR, this.CREATEDATE_DAT, this.ASSESSORFOREXEC_CHR, this.ASSESSORFORSTOP_CHR });
             this.dtv_NO.Name = "dtv_NO";
             this.dtv_NO.HeaderText = "序号";
             this.dtv_NO.Width = 40;
@@ -538,6 +540,14 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.dtv_ybcode.HeaderText = "医保编码";
             this.dtv_ybcode.Width = 80;
             this.dtv_ybcode.ReadOnly = true;
+            this.colContainYBLimitItem.Name = "colContainYBLimitItem";
+            this.colContainYBLimitItem.HeaderText = "医保限制";
+            this.colContainYBLimitItem.Width = 60;
+            this.colContainYBLimitItem.ReadOnly = true;
+            this.dtv_Dosage.Name = "dtv_Dosage";
+            this.dtv_Dosage.HeaderText = "剂量";
+            this.dtv_Dosage.Width = 60;
+            this.dtv_Dosage.ReadOnly = true;
             this.viewname_vchr.Name = "viewname_vchr";
             this.viewname_vchr.HeaderText = "类别";
             this.viewname_vchr.Width = 70;
@@ -943,6 +953,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
         internal System.Windows.Forms.DataGridViewTextBoxColumn dtv_REMARK;
         internal System.Windows.Forms.DataGridViewTextBoxColumn ZalranexTypeName;
         internal System.Windows.Forms.DataGridViewTextBoxColumn dtv_ybcode;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn colContainYBLimitItem;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn dtv_Dosage;
         internal System.Windows.Forms.DataGridViewTextBoxColumn viewname_vchr;
         internal System.Windows.Forms.DataGridViewTextBoxColumn d_dtvCPclassname;
         internal System.Windows.Forms.DataGridViewTextBoxColumn dtv_isclinical;

@@ -12,7 +12,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsBIHOrderService : clsMiddleTierBase
+    public partial class clsBIHOrderService : clsMiddleTierBase
     {
         /// <summary>
         /// 是否可以修改医嘱: 本院在职(status_int 1)且有处方权(hasprescriptionright_chr '1')的职员

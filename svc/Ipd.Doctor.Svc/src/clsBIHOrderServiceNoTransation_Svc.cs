@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
-    public class clsBIHOrderServiceNoTransation_Svc : clsMiddleTierBase
+    public partial class clsBIHOrderServiceNoTransation_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 获取用户药房设置(t_bse_bih_storageusersetting); 用户未设置时为 null
