@@ -450,5 +450,32 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
             Assert.Equal(strReqID, objLine()["putmedreqid_chr"].ToString());
             Assert.Equal(-1, objDcl.m_lngDoPutMedicineByDetailid("0000001", "1", "0", "", "1", "0", "", ref objGroup, ref hstPay, 0));
         }
+    
+
+        [Fact]
+        public void NewOrdersAreNumberedInTurnAndFilteredAsLongOrTemporaryOnTheBoard()
+        {
+            // 228's order entry saves a patient's new long and temporary orders with the next recipe numbers; its board filters show each kind apart.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.ValueObject.clsBIHPatientInfo objPatient = new jalmeDor.Ipd.ValueObject.clsBIHPatientInfo { m_strRegisterID = "R" + DateTime.Now.Ticks.ToString().Substring(8) };
+            jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder objDcl = new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder();
+            string strOrderID;
+            foreach (int intExecuteType in new[] { 1, 2 })
+            {
+                Assert.True(objDcl.m_lngDclAddNewOrder(out strOrderID, new jalmeDor.Ipd.ValueObject.clsBIHOrder { m_strName = intExecuteType == 1 ? "一级护理" : "血常规", m_intExecuteType = intExecuteType, m_strCreatorID = "0000001", m_intIFPARENTID_INT = 1 },
+                    jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, objPatient) > 0);
+                Assert.NotEqual(string.Empty, strOrderID);
+            }
+            Func<int, jalmeDor.Ipd.ValueObject.clsBIHOrder[]> objBoard = intFilter =>
+            {
+                int intCount, intMaxNo, intBack, intOutHis, intNoDrug;
+                jalmeDor.Ipd.ValueObject.clsBIHOrder[] objArr;
+                objDcl.m_lngDclGetOrderByPatientAndState2(objPatient.m_strRegisterID, "0000001", false, intFilter, 0, out intCount, out intMaxNo, out intBack, out intOutHis, out objArr, false, out intNoDrug);
+                return objArr;
+            };
+            Assert.Equal(new[] { 1, 2 }, objBoard(0).Select(o => o.m_intRecipenNo).OrderBy(n => n).ToArray());
+            Assert.Equal("一级护理", objBoard(1).Single().m_strName);
+            Assert.Equal("血常规", objBoard(2).Single().m_strName);
+        }
     }
 }
