@@ -5036,3 +5036,17 @@ alter table t_opr_bih_register add column if not exists casedoctor_chr varchar, 
 -- 入院登记明细: 病人姓名、性别、出生日期 (238's SQL names them; the patient reads fall back to t_bse_patient)
 create table if not exists t_opr_bih_registerdetail (registerid_chr varchar, hjalririaid_chr varchar, lastname_vchr varchar, sex_chr varchar, birth_dat timestamp);
 alter table t_opr_bih_registerdetail add column if not exists registerid_chr varchar, add column if not exists hjalririaid_chr varchar, add column if not exists lastname_vchr varchar, add column if not exists sex_chr varchar, add column if not exists birth_dat timestamp;
+
+-- READY-IPDORDER2 (wave5 P): 228 医嘱录入 药品医嘱的药房库存查核与医嘱名称查找 (svc/Ipd.Doctor.Svc clsOrderExec_Supported_Svc)
+-- 药房库存明细: drugstoreid_chr = 药房的所属科室 t_bse_medstore.deptid_chr (as 265's SQL joins them); ipavailablegross_num 住院可用量(住院单位)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ds_storage_detail (
+    seriesid_int          numeric(18) not null,
+    hjalririaid_chr       varchar(10) not null,
+    drugstoreid_chr       varchar(20),
+    medicineid_chr        varchar(20),
+    ipavailablegross_num  numeric(18,4) default 0,
+    canprovide_int        numeric(1) default 1,
+    status                numeric(1) default 1,
+    primary key (seriesid_int, hjalririaid_chr)
+);

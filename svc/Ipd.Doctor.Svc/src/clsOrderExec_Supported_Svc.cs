@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsOrderExec_Supported_Svc : clsMiddleTierBase
+    public partial class clsOrderExec_Supported_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 本院住院医嘱参数(t_bse_bih_specordercate), 频次名称取自 t_aid_recipefreq; 无行时为空参数
