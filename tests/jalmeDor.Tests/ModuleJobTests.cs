@@ -477,5 +477,35 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
             Assert.Equal("一级护理", objBoard(1).Single().m_strName);
             Assert.Equal("血常规", objBoard(2).Single().m_strName);
         }
+    
+
+        [Fact]
+        public void MedicineOrderPassesTheStockCheckOnlyWhileItsPharmacyHoldsEnough()
+        {
+            // 228 checks a medicine order against the available stock of the doctor's pharmacy before saving it; the pharmacy's department executes it.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(10);
+            string strStore = "S" + strKey, strDept = "D" + strKey, strMedicine = "M" + strKey, strItem = "C" + strKey, strOrderDic = "O" + strKey;
+            foreach (object[] objRow in new[]
+            {
+                new object[] { "insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, deptid_chr) values (?, ?, ?)", strStore, "0000001", strDept },
+                new object[] { "insert into t_bse_medicine (medicineid_chr, hjalririaid_chr) values (?, ?)", strMedicine, "0000001" },
+                new object[] { "insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemsrcid_vchr) values (?, ?, ?)", strItem, "0000001", strMedicine },
+                new object[] { "insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, itemid_chr) values (?, ?, ?)", strOrderDic, "0000001", strItem },
+                new object[] { "insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, ipavailablegross_num, status, canprovide_int) values (?, ?, ?, ?, 60, 1, 1)", long.Parse(strKey), "0000001", strDept, strMedicine },
+                new object[] { "insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, ipavailablegross_num, status, canprovide_int) values (?, ?, ?, ?, 40, 1, 1)", long.Parse(strKey) + 1, "0000001", strDept, strMedicine }
+            })
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute((string)objRow[0], objRow.Skip(1).ToArray()) > 0);
+            }
+            jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain objDomain = new jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain(null);
+            bool blnEnough;
+            string strExecDept;
+            objDomain.m_lngGetMedStoreByDoctorWorkStation(strStore, strOrderDic, 100m, out blnEnough, out strExecDept);
+            Assert.True(blnEnough);
+            Assert.Equal(strDept, strExecDept);
+            objDomain.m_lngGetMedStoreByDoctorWorkStation(strStore, strOrderDic, 101m, out blnEnough, out strExecDept);
+            Assert.False(blnEnough);
+        }
     }
 }
