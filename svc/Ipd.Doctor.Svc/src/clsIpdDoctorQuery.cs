@@ -15,5 +15,21 @@ namespace jalmeDor.Ipd.Doctor.Svc
         {
             return (p_objValue == null || p_objValue == DBNull.Value || p_objValue.ToString().Trim() == "") ? 0 : Convert.ToInt32(p_objValue);
         }
+
+        /// <summary>
+        /// 文本列取去空格的串, 空值为 ""
+        /// </summary>
+        internal static string s_str(DataRow dr, string p_strColumn)
+        {
+            return dr[p_strColumn] == DBNull.Value ? "" : dr[p_strColumn].ToString().Trim();
+        }
+
+        /// <summary>
+        /// 数值列取 decimal, 空值为 0
+        /// </summary>
+        internal static decimal s_dml(DataRow dr, string p_strColumn)
+        {
+            return dr[p_strColumn] == DBNull.Value ? 0 : Convert.ToDecimal(dr[p_strColumn]);
+        }
     }
 }

@@ -36,16 +36,6 @@ namespace jalmeDor.Ipd.Doctor.Svc
    and nvl(a.deleted_int, 0) = 0
    and nvl(ci.ifstop_int, 0) = 0";
 
-        private static string s_str(DataRow dr, string p_strColumn)
-        {
-            return dr[p_strColumn] == DBNull.Value ? "" : dr[p_strColumn].ToString().Trim();
-        }
-
-        private static decimal s_dml(DataRow dr, string p_strColumn)
-        {
-            return dr[p_strColumn] == DBNull.Value ? 0 : Convert.ToDecimal(dr[p_strColumn]);
-        }
-
         private static string s_strFirst(params string[] p_arrValue)
         {
             foreach (string strValue in p_arrValue)
@@ -61,35 +51,35 @@ namespace jalmeDor.Ipd.Doctor.Svc
         internal static clsBIHOrderDic s_objOrderDic(DataRow dr)
         {
             clsBIHOrderDic objDic = new clsBIHOrderDic();
-            objDic.m_strOrderDicID = s_str(dr, "orderdicid_chr");
-            objDic.m_strName = s_str(dr, "name_chr");
-            objDic.m_strDesc = s_str(dr, "des_vchr");
-            objDic.m_strUserCode = s_str(dr, "usercode_chr");
-            objDic.m_strWBCode = s_str(dr, "wbcode_chr");
-            objDic.m_strPYCode = s_str(dr, "pycode_chr");
-            objDic.m_strOrderCateID = s_str(dr, "ordercateid_chr");
-            objDic.m_strChargeItemID = s_str(dr, "itemid_chr");
-            objDic.m_strITEMCOMMNAME_VCHR = s_str(dr, "commname_vchr");
+            objDic.m_strOrderDicID = clsIpdDoctorQuery.s_str(dr, "orderdicid_chr");
+            objDic.m_strName = clsIpdDoctorQuery.s_str(dr, "name_chr");
+            objDic.m_strDesc = clsIpdDoctorQuery.s_str(dr, "des_vchr");
+            objDic.m_strUserCode = clsIpdDoctorQuery.s_str(dr, "usercode_chr");
+            objDic.m_strWBCode = clsIpdDoctorQuery.s_str(dr, "wbcode_chr");
+            objDic.m_strPYCode = clsIpdDoctorQuery.s_str(dr, "pycode_chr");
+            objDic.m_strOrderCateID = clsIpdDoctorQuery.s_str(dr, "ordercateid_chr");
+            objDic.m_strChargeItemID = clsIpdDoctorQuery.s_str(dr, "itemid_chr");
+            objDic.m_strITEMCOMMNAME_VCHR = clsIpdDoctorQuery.s_str(dr, "commname_vchr");
             objDic.m_intSTATUS_INT = dr["status_int"] == DBNull.Value ? 1 : clsIpdDoctorQuery.s_intGet(dr["status_int"]);
             objDic.m_intITEMSRCTYPE_INT = clsIpdDoctorQuery.s_intGet(dr["itemsrctype_int"]);
-            objDic.m_strMEDICINEID_CHR = s_str(dr, "medicineid_chr");
-            objDic.m_strSpec = s_strFirst(s_str(dr, "medspec_vchr"), s_str(dr, "itemspec_vchr"));
-            objDic.m_dmlPrice = s_dml(dr, "itemprice_mny");
-            objDic.m_strITEMUNIT_CHR = s_strFirst(s_str(dr, "itemipunit_chr"), s_str(dr, "ipunit_chr"), s_str(dr, "itemunit_chr"), s_str(dr, "nullitemuseunit_chr"));
-            objDic.m_strITEMOPUNIT_CHR = s_str(dr, "itemopunit_chr");
-            objDic.m_strDosageUnit = s_strFirst(s_str(dr, "meddosageunit_chr"), s_str(dr, "dosageunit_chr"));
-            decimal dmlRate = dr["meddosage_dec"] != DBNull.Value ? s_dml(dr, "meddosage_dec") : s_dml(dr, "dosage_dec");
+            objDic.m_strMEDICINEID_CHR = clsIpdDoctorQuery.s_str(dr, "medicineid_chr");
+            objDic.m_strSpec = s_strFirst(clsIpdDoctorQuery.s_str(dr, "medspec_vchr"), clsIpdDoctorQuery.s_str(dr, "itemspec_vchr"));
+            objDic.m_dmlPrice = clsIpdDoctorQuery.s_dml(dr, "itemprice_mny");
+            objDic.m_strITEMUNIT_CHR = s_strFirst(clsIpdDoctorQuery.s_str(dr, "itemipunit_chr"), clsIpdDoctorQuery.s_str(dr, "ipunit_chr"), clsIpdDoctorQuery.s_str(dr, "itemunit_chr"), clsIpdDoctorQuery.s_str(dr, "nullitemuseunit_chr"));
+            objDic.m_strITEMOPUNIT_CHR = clsIpdDoctorQuery.s_str(dr, "itemopunit_chr");
+            objDic.m_strDosageUnit = s_strFirst(clsIpdDoctorQuery.s_str(dr, "meddosageunit_chr"), clsIpdDoctorQuery.s_str(dr, "dosageunit_chr"));
+            decimal dmlRate = dr["meddosage_dec"] != DBNull.Value ? clsIpdDoctorQuery.s_dml(dr, "meddosage_dec") : clsIpdDoctorQuery.s_dml(dr, "dosage_dec");
             objDic.m_dmlDosageRate = dmlRate > 0 ? dmlRate : 1;
             objDic.m_decADULTDOSAGE_DEC = dmlRate;
-            objDic.m_strUseUnit = s_strFirst(s_str(dr, "ipunit_chr"), s_str(dr, "itemipunit_chr"), s_str(dr, "itemunit_chr"));
-            objDic.m_dmlPACKQTY_DEC = dr["medpackqty_dec"] != DBNull.Value ? s_dml(dr, "medpackqty_dec") : s_dml(dr, "packqty_dec");
+            objDic.m_strUseUnit = s_strFirst(clsIpdDoctorQuery.s_str(dr, "ipunit_chr"), clsIpdDoctorQuery.s_str(dr, "itemipunit_chr"), clsIpdDoctorQuery.s_str(dr, "itemunit_chr"));
+            objDic.m_dmlPACKQTY_DEC = dr["medpackqty_dec"] != DBNull.Value ? clsIpdDoctorQuery.s_dml(dr, "medpackqty_dec") : clsIpdDoctorQuery.s_dml(dr, "packqty_dec");
             objDic.m_intIPCHARGEFLG_INT = dr["medipchargeflg_int"] != DBNull.Value ? clsIpdDoctorQuery.s_intGet(dr["medipchargeflg_int"]) : clsIpdDoctorQuery.s_intGet(dr["ipchargeflg_int"]);
-            objDic.m_strUsageID_chr = s_strFirst(s_str(dr, "itemusageid_chr"), s_str(dr, "medusageid_chr"));
-            objDic.m_strUsageName = s_str(dr, "usagename_vchr");
-            objDic.m_strFREQID_CHR = s_str(dr, "itemfreqid_chr");
-            objDic.m_strFreqname_chr = s_str(dr, "freqname_chr");
-            objDic.m_strDEPTID_CHR = s_str(dr, "execdeptid_chr");
-            objDic.m_blnIsAnaesthesia = s_str(dr, "isanaesthesia_chr") == "1";
+            objDic.m_strUsageID_chr = s_strFirst(clsIpdDoctorQuery.s_str(dr, "itemusageid_chr"), clsIpdDoctorQuery.s_str(dr, "medusageid_chr"));
+            objDic.m_strUsageName = clsIpdDoctorQuery.s_str(dr, "usagename_vchr");
+            objDic.m_strFREQID_CHR = clsIpdDoctorQuery.s_str(dr, "itemfreqid_chr");
+            objDic.m_strFreqname_chr = clsIpdDoctorQuery.s_str(dr, "freqname_chr");
+            objDic.m_strDEPTID_CHR = clsIpdDoctorQuery.s_str(dr, "execdeptid_chr");
+            objDic.m_blnIsAnaesthesia = clsIpdDoctorQuery.s_str(dr, "isanaesthesia_chr") == "1";
             return objDic;
         }
 
@@ -106,7 +96,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
                 if (!dicName.ContainsKey(objDic.m_strDEPTID_CHR))
                 {
                     clsParameterSqlTool.s_lngQuery("select deptname_vchr from t_bse_deptdesc where deptid_chr = ? and hjalririaid_chr = ?", out dtbResult, objDic.m_strDEPTID_CHR, p_strHjalririaID);
-                    dicName[objDic.m_strDEPTID_CHR] = dtbResult.Rows.Count > 0 ? s_str(dtbResult.Rows[0], "deptname_vchr") : "";
+                    dicName[objDic.m_strDEPTID_CHR] = dtbResult.Rows.Count > 0 ? clsIpdDoctorQuery.s_str(dtbResult.Rows[0], "deptname_vchr") : "";
                 }
                 objDic.m_strDEPTNAME_VCHR = dicName[objDic.m_strDEPTID_CHR];
                 objDic.m_strExecDept = objDic.m_strDEPTNAME_VCHR;
@@ -128,7 +118,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
    and a.hjalririaid_chr = ?", out dtbResult, p_strOrderDicID, p_strHjalririaID);
             if (lngRes > 0 && dtbResult.Rows.Count > 0)
             {
-                p_strMedicineID = s_str(dtbResult.Rows[0], "medicineid_chr");
+                p_strMedicineID = clsIpdDoctorQuery.s_str(dtbResult.Rows[0], "medicineid_chr");
             }
             return lngRes;
         }
@@ -144,7 +134,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
             DataTable dtbResult;
             long lngRes = clsParameterSqlTool.s_lngQuery("select deptid_chr from t_bse_medstore where medstoreid_chr = ? and hjalririaid_chr = ?", out dtbResult, p_strMedStoreID, p_strHjalririaID);
             if (lngRes <= 0 || dtbResult.Rows.Count == 0) return lngRes;
-            p_strDeptID = s_str(dtbResult.Rows[0], "deptid_chr");
+            p_strDeptID = clsIpdDoctorQuery.s_str(dtbResult.Rows[0], "deptid_chr");
             if (p_lstMedicineID == null || p_lstMedicineID.Count == 0) return lngRes;
 
             List<object> lstValue = new List<object>();
@@ -168,7 +158,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
             {
                 foreach (DataRow dr in dtbResult.Rows)
                 {
-                    p_dicGross[s_str(dr, "medicineid_chr")] = s_dml(dr, "gross");
+                    p_dicGross[clsIpdDoctorQuery.s_str(dr, "medicineid_chr")] = clsIpdDoctorQuery.s_dml(dr, "gross");
                 }
             }
             return lngRes;

@@ -45,16 +45,6 @@ values
    ?, ?, ?, ?, ?, ?, ?,
    ?, ?, ?, ?, ?, ?, ?, ?)";
 
-        private static string s_str(DataRow dr, string p_strColumn)
-        {
-            return dr[p_strColumn] == DBNull.Value ? "" : dr[p_strColumn].ToString().Trim();
-        }
-
-        private static decimal s_dml(DataRow dr, string p_strColumn)
-        {
-            return dr[p_strColumn] == DBNull.Value ? 0 : Convert.ToDecimal(dr[p_strColumn]);
-        }
-
         private static DateTime s_dtm(DataRow dr, string p_strColumn)
         {
             return dr[p_strColumn] == DBNull.Value ? clsBIHOrder.m_dtNullDate : Convert.ToDateTime(dr[p_strColumn]);
@@ -71,68 +61,68 @@ values
         internal static clsBIHOrder s_objOrder(DataRow dr)
         {
             clsBIHOrder objOrder = new clsBIHOrder();
-            objOrder.m_strOrderID = s_str(dr, "orderid_chr");
-            objOrder.m_strOrderDicID = s_str(dr, "orderdicid_chr");
-            objOrder.m_strOrderDicCateID = s_str(dr, "ordercateid_chr");
-            objOrder.m_strRegisterID = s_str(dr, "registerid_chr");
-            objOrder.m_strPatientID = s_str(dr, "patientid_chr");
+            objOrder.m_strOrderID = clsIpdDoctorQuery.s_str(dr, "orderid_chr");
+            objOrder.m_strOrderDicID = clsIpdDoctorQuery.s_str(dr, "orderdicid_chr");
+            objOrder.m_strOrderDicCateID = clsIpdDoctorQuery.s_str(dr, "ordercateid_chr");
+            objOrder.m_strRegisterID = clsIpdDoctorQuery.s_str(dr, "registerid_chr");
+            objOrder.m_strPatientID = clsIpdDoctorQuery.s_str(dr, "patientid_chr");
             objOrder.m_intExecuteType = clsIpdDoctorQuery.s_intGet(dr["executetype_int"]);
             objOrder.m_intRecipenNo = clsIpdDoctorQuery.s_intGet(dr["recipeno_int"]);
             objOrder.m_intRecipenNo2 = clsIpdDoctorQuery.s_intGet(dr["recipeno2_int"]);
-            objOrder.m_strName = s_str(dr, "name_vchr");
-            objOrder.m_strSpec = s_str(dr, "spec_vchr");
-            objOrder.m_strExecFreqID = s_str(dr, "execfreqid_chr");
-            objOrder.m_strExecFreqName = s_str(dr, "execfreqname_chr");
+            objOrder.m_strName = clsIpdDoctorQuery.s_str(dr, "name_vchr");
+            objOrder.m_strSpec = clsIpdDoctorQuery.s_str(dr, "spec_vchr");
+            objOrder.m_strExecFreqID = clsIpdDoctorQuery.s_str(dr, "execfreqid_chr");
+            objOrder.m_strExecFreqName = clsIpdDoctorQuery.s_str(dr, "execfreqname_chr");
             objOrder.m_intFreqTime = clsIpdDoctorQuery.s_intGet(dr["freqtime_int"]);
             objOrder.m_intFreqDays = clsIpdDoctorQuery.s_intGet(dr["freqdays_int"]);
-            objOrder.m_strEXECTIME_VCHR = s_str(dr, "exectime_vchr");
-            objOrder.m_dmlDosage = s_dml(dr, "dosage_dec");
-            objOrder.m_strDosageUnit = s_str(dr, "dosageunit_chr");
-            objOrder.m_dmlUse = s_dml(dr, "use_dec");
-            objOrder.m_strUseunit = s_str(dr, "useunit_chr");
-            objOrder.m_dmlGet = s_dml(dr, "get_dec");
-            objOrder.m_strGetunit = s_str(dr, "getunit_chr");
-            objOrder.m_strDosetypeID = s_str(dr, "dosetypeid_chr");
-            objOrder.m_strDosetypeName = s_str(dr, "dosetypename_chr");
+            objOrder.m_strEXECTIME_VCHR = clsIpdDoctorQuery.s_str(dr, "exectime_vchr");
+            objOrder.m_dmlDosage = clsIpdDoctorQuery.s_dml(dr, "dosage_dec");
+            objOrder.m_strDosageUnit = clsIpdDoctorQuery.s_str(dr, "dosageunit_chr");
+            objOrder.m_dmlUse = clsIpdDoctorQuery.s_dml(dr, "use_dec");
+            objOrder.m_strUseunit = clsIpdDoctorQuery.s_str(dr, "useunit_chr");
+            objOrder.m_dmlGet = clsIpdDoctorQuery.s_dml(dr, "get_dec");
+            objOrder.m_strGetunit = clsIpdDoctorQuery.s_str(dr, "getunit_chr");
+            objOrder.m_strDosetypeID = clsIpdDoctorQuery.s_str(dr, "dosetypeid_chr");
+            objOrder.m_strDosetypeName = clsIpdDoctorQuery.s_str(dr, "dosetypename_chr");
             objOrder.m_dtStartDate = s_dtm(dr, "startdate_dat");
             objOrder.m_dtFinishDate = s_dtm(dr, "finishdate_dat");
             objOrder.m_intStatus = clsIpdDoctorQuery.s_intGet(dr["status_int"]);
             objOrder.m_intIsRich = clsIpdDoctorQuery.s_intGet(dr["isrich_int"]);
-            objOrder.m_strCREATEAREA_ID = s_str(dr, "createareaid_chr");
-            objOrder.m_strCREATEAREA_Name = s_str(dr, "createareaname");
-            objOrder.m_strExecDeptID = s_str(dr, "execdeptid_chr");
-            objOrder.m_strExecDeptName = s_str(dr, "execdeptname");
-            objOrder.m_strEntrust = s_str(dr, "entrust_vchr");
-            objOrder.m_strParentID = s_str(dr, "parentid_chr");
+            objOrder.m_strCREATEAREA_ID = clsIpdDoctorQuery.s_str(dr, "createareaid_chr");
+            objOrder.m_strCREATEAREA_Name = clsIpdDoctorQuery.s_str(dr, "createareaname");
+            objOrder.m_strExecDeptID = clsIpdDoctorQuery.s_str(dr, "execdeptid_chr");
+            objOrder.m_strExecDeptName = clsIpdDoctorQuery.s_str(dr, "execdeptname");
+            objOrder.m_strEntrust = clsIpdDoctorQuery.s_str(dr, "entrust_vchr");
+            objOrder.m_strParentID = clsIpdDoctorQuery.s_str(dr, "parentid_chr");
             objOrder.m_intIFPARENTID_INT = clsIpdDoctorQuery.s_intGet(dr["ifparentid_int"]);
-            objOrder.m_strCreatorID = s_str(dr, "creatorid_chr");
-            objOrder.m_strCreator = s_str(dr, "creator_chr");
+            objOrder.m_strCreatorID = clsIpdDoctorQuery.s_str(dr, "creatorid_chr");
+            objOrder.m_strCreator = clsIpdDoctorQuery.s_str(dr, "creator_chr");
             objOrder.m_dtCreatedate = s_dtm(dr, "createdate_dat");
-            objOrder.m_strPosterId = s_str(dr, "posterid_chr");
-            objOrder.m_strPoster = s_str(dr, "poster_chr");
+            objOrder.m_strPosterId = clsIpdDoctorQuery.s_str(dr, "posterid_chr");
+            objOrder.m_strPoster = clsIpdDoctorQuery.s_str(dr, "poster_chr");
             objOrder.m_dtPostdate = s_dtm(dr, "postdate_dat");
-            objOrder.m_strExecutorID = s_str(dr, "executorid_chr");
-            objOrder.m_strExecutor = s_str(dr, "executor_chr");
+            objOrder.m_strExecutorID = clsIpdDoctorQuery.s_str(dr, "executorid_chr");
+            objOrder.m_strExecutor = clsIpdDoctorQuery.s_str(dr, "executor_chr");
             objOrder.m_dtExecutedate = s_dtm(dr, "executedate_dat");
-            objOrder.m_strStoperID = s_str(dr, "stoperid_chr");
-            objOrder.m_strStoper = s_str(dr, "stoper_chr");
+            objOrder.m_strStoperID = clsIpdDoctorQuery.s_str(dr, "stoperid_chr");
+            objOrder.m_strStoper = clsIpdDoctorQuery.s_str(dr, "stoper_chr");
             objOrder.m_dtStopdate = s_dtm(dr, "stopdate_dat");
-            objOrder.m_strDOCTORID_CHR = s_str(dr, "doctorid_chr");
-            objOrder.m_strDOCTOR_VCHR = s_str(dr, "doctor_vchr");
-            objOrder.m_strDOCTORGROUPID_CHR = s_str(dr, "doctorgroupid_chr");
-            objOrder.m_strCURAREAID_CHR = s_str(dr, "curareaid_chr");
-            objOrder.m_strCURAREAName = s_str(dr, "curareaname");
-            objOrder.m_strCURBEDID_CHR = s_str(dr, "curbedid_chr");
-            objOrder.m_strCURBEDName = s_str(dr, "curbedname");
-            objOrder.m_strREMARK_VCHR = s_str(dr, "remark_vchr");
-            objOrder.m_strCHARGEDOCTORGROUPID = s_str(dr, "chargedoctorgroupid_chr");
+            objOrder.m_strDOCTORID_CHR = clsIpdDoctorQuery.s_str(dr, "doctorid_chr");
+            objOrder.m_strDOCTOR_VCHR = clsIpdDoctorQuery.s_str(dr, "doctor_vchr");
+            objOrder.m_strDOCTORGROUPID_CHR = clsIpdDoctorQuery.s_str(dr, "doctorgroupid_chr");
+            objOrder.m_strCURAREAID_CHR = clsIpdDoctorQuery.s_str(dr, "curareaid_chr");
+            objOrder.m_strCURAREAName = clsIpdDoctorQuery.s_str(dr, "curareaname");
+            objOrder.m_strCURBEDID_CHR = clsIpdDoctorQuery.s_str(dr, "curbedid_chr");
+            objOrder.m_strCURBEDName = clsIpdDoctorQuery.s_str(dr, "curbedname");
+            objOrder.m_strREMARK_VCHR = clsIpdDoctorQuery.s_str(dr, "remark_vchr");
+            objOrder.m_strCHARGEDOCTORGROUPID = clsIpdDoctorQuery.s_str(dr, "chargedoctorgroupid_chr");
             objOrder.m_intOUTGETMEDDAYS_INT = clsIpdDoctorQuery.s_intGet(dr["outgetmeddays_int"]);
             objOrder.m_intIsRepare = clsIpdDoctorQuery.s_intGet(dr["repare_int"]);
             objOrder.m_intRateType = clsIpdDoctorQuery.s_intGet(dr["ratetype_int"]);
             objOrder.m_intISNEEDFEEL = clsIpdDoctorQuery.s_intGet(dr["isneedfeel_int"]);
-            objOrder.m_strSAMPLEID_VCHR = s_str(dr, "sampleid_vchr");
-            objOrder.m_strPARTID_VCHR = s_str(dr, "partid_vchr");
-            if (dr["dosage_rate_dec"] != DBNull.Value) objOrder.m_dmlDosageRate = s_dml(dr, "dosage_rate_dec");
+            objOrder.m_strSAMPLEID_VCHR = clsIpdDoctorQuery.s_str(dr, "sampleid_vchr");
+            objOrder.m_strPARTID_VCHR = clsIpdDoctorQuery.s_str(dr, "partid_vchr");
+            if (dr["dosage_rate_dec"] != DBNull.Value) objOrder.m_dmlDosageRate = clsIpdDoctorQuery.s_dml(dr, "dosage_rate_dec");
             // 限制级用药审批: 本库不记录, 医嘱均为非限制级(-1, 医嘱板不写限制级三列)
             objOrder.msstate = "-1";
             return objOrder;
