@@ -5050,3 +5050,1322 @@ create table if not exists t_ds_storage_detail (
     status                numeric(1) default 1,
     primary key (seriesid_int, hjalririaid_chr)
 );
+
+
+-- LIS-41 (issue 41): the laboratory job's own tables: 检验申请单, 标本, 申请单与标本, 申请单元, 报告, 仪器样本对应.
+-- t_opr_lis_application, t_opr_lis_sample, t_opr_lis_app_report and t_opr_lis_app_sample_relation take the columns of
+-- 278's inserts; the rest are plain names after the value objects (clsLISAppDeviceRelation_VO) and the screens' grids.
+create sequence if not exists seq_lis_applicationid;
+create sequence if not exists seq_lis_sampleid;
+create table if not exists t_opr_lis_application (
+    application_id_chr         varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    modify_dat                 timestamp default localtimestamp,
+    operator_id_chr            varchar(20),
+    oringin_dat                timestamp,
+    form_no_chr                varchar(30),
+    emergency_int              numeric(1) default 0,
+    check_content_vchr         varchar(500),
+    charge_info_vchr           varchar(500),
+    orderunitrelation_vchr     varchar(500),
+    sample_type_id_chr         varchar(20),
+    app_samplestatus           varchar(20),
+    summary_vchr               varchar(500),
+    printed_num                numeric(5) default 0,
+    printed_date               timestamp,
+    pstatus_int                numeric(2) default 1,
+    execdeptid                 varchar(20),
+    charge_status_int          numeric(1) default 0,
+    primary key (application_id_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_sample (
+    sample_id_chr              varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    modify_dat                 timestamp default localtimestamp,
+    operator_id_chr            varchar(20),
+    barcode_vchr               varchar(30),
+    sample_type_id_chr         varchar(20),
+    samplestate_vchr           varchar(100),
+    appl_dat                   timestamp,
+    appl_empid_chr             varchar(20),
+    appl_deptid_chr            varchar(20),
+    collector_id_chr           varchar(20),
+    sampling_date_dat          timestamp,
+    acceptor_id_chr            varchar(20),
+    accept_dat                 timestamp,
+    checker_id_chr             varchar(20),
+    check_date_dat             timestamp,
+    confirmer_id_chr           varchar(20),
+    confirm_dat                timestamp,
+    qcsampleid_chr             varchar(20),
+    samplekind_chr             varchar(10),
+    patientid_chr              varchar(20),
+    patientcardid_chr          varchar(30),
+    inpatientid_chr            varchar(30),
+    pepatientid_chr            varchar(30),
+    patient_name_vchr          varchar(100),
+    sex_chr                    varchar(10),
+    age_chr                    varchar(20),
+    patient_type_chr           varchar(2),
+    bedno_chr                  varchar(20),
+    diagnose_vchr              varchar(500),
+    icd_vchr                   varchar(50),
+    emergency_int              numeric(1) default 0,
+    special_int                numeric(1) default 0,
+    form_int                   numeric(2) default 0,
+    print_num                  numeric(5) default 0,
+    print_dat                  timestamp,
+    status_int                 numeric(2) default 1,
+    sampleback_empid_chr       varchar(20),
+    sampleback_dat             timestamp,
+    changesinfoempid_chr       varchar(20),
+    birthday_dat               timestamp,
+    agereference_dat           timestamp,
+    check_content_vchr         varchar(500),
+    charge_info_vchr           varchar(500),
+    doubleblind_int            numeric(1) default 0,
+    execdeptid                 varchar(20),
+    physiologicalid_vchr       varchar(20),
+    check_no_chr               varchar(30),
+    primary key (sample_id_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_app_sample_relation (
+    application_id_chr         varchar(20)  not null,
+    sample_id_chr              varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    primary key (application_id_chr, sample_id_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_app_apply_unit (
+    application_id_chr         varchar(20)  not null,
+    apply_unit_id_chr          varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    primary key (application_id_chr, apply_unit_id_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_app_report (
+    application_id_chr         varchar(20)  not null,
+    report_group_id_chr        varchar(20)  not null default '0',
+    hjalririaid_chr            varchar(10)  not null,
+    modify_dat                 timestamp default localtimestamp,
+    operator_id_chr            varchar(20),
+    reportor_id_chr            varchar(20),
+    report_dat                 timestamp,
+    confirmer_id_chr           varchar(20),
+    confirm_dat                timestamp,
+    summary_vchr               varchar(2000),
+    xml_summary_vchr           text,
+    annotation_vchr            varchar(2000),
+    xml_annotation_vchr        text,
+    report_print_chr           numeric(5) default 0,
+    report_print_dat           timestamp,
+    status_int                 numeric(2) default 1,
+    custom_group_id_chr        varchar(20),
+    primary key (application_id_chr, report_group_id_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_app_device_relation (
+    application_id_chr         varchar(20)  not null,
+    deviceid_chr               varchar(20)  not null,
+    device_sampleid_chr        varchar(50)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    check_dat                  timestamp,
+    import_req_int             bigint,
+    status_int                 numeric(2) default 1,
+    primary key (application_id_chr, deviceid_chr, device_sampleid_chr, hjalririaid_chr)
+);
+alter table t_bse_lis_check_item add column if not exists unit_vchr varchar(50);
+alter table t_bse_lis_check_item add column if not exists check_item_english_name_vchr varchar(100);
+
+-- 住院申请与住院预约 (220 frmBedAppointment / frmBedAppTobeAdmitted, svc/Ipd.Bed.Svc clsBedAppointmentSvc; 238 读写其中的申请列)
+create table if not exists t_opr_inhjalririaapply (
+    applyid_chr            varchar(20) not null,
+    hjalririaid_chr        varchar(10) not null,
+    patientid_chr          varchar(20),
+    patientcard_chr        varchar(50),
+    inhjalririadeptid_chr  varchar(10),
+    deptname_vchr          varchar(100),
+    opdoctorid_chr         varchar(10),
+    opdoctorname_vhcr      varchar(50),
+    opdiag_vchr            varchar(500),
+    illness_int            numeric(2),
+    apply_dat              timestamp(0),
+    registerflag_int       numeric(1) default 0,
+    inpatient_dat          timestamp(0),
+    patientname_vchr       varchar(50),
+    sex_chr                varchar(10),
+    idcard_chr             varchar(30),
+    tel_vchr               varchar(30),
+    birth_dat              timestamp(0),
+    isurgent_int           numeric(1) default 0,
+    isbedless_int          numeric(1) default 0,
+    comfirm_int            numeric(1) default 0,
+    comfirmer_chr          varchar(10),
+    comfirm_dat            timestamp(0),
+    memo_vchr              varchar(500),
+    primary key (applyid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_inhjalririaapply;
+
+-- 部门维护 (027) converts a department's modify date and bed count when it reads one (clsDeptManageSvc.m_lngGetDeptBuyID).
+alter table t_bse_deptdesc alter column modify_dat set default current_timestamp(0);
+alter table t_bse_deptdesc alter column stdbed_count_int set default 0;
+
+-- 药品别名 (262 frmAlias, 263 clsAlias_Svc / clsAlias_SupportedSvc)
+alter table t_bse_medicine add column if not exists deleted_int numeric(1) default 0;
+create table if not exists t_bse_itemalias_drug (
+    itemid_chr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    itemcode_vchr    varchar(50),
+    itemname_vchr    varchar(200) not null,
+    pycode_vchr      varchar(50),
+    wbcode_vchr      varchar(50),
+    usercode_vchr    varchar(50),
+    opcode_vchr      varchar(50),
+    flag_int         numeric(2) default 1,
+    status_int       numeric(2) default 1,
+    aliasflag_int    numeric(2) default 0,
+    productorid_chr  varchar(100),
+    printname_vchr   varchar(200),
+    printflag_int    numeric(1) default 0,
+    deleted_int      numeric(1) default 0
+);
+
+-- IPD-40 (issue 40): the ward's order check and execution (233 clsDcl_OrderNurseConfirm / clsCtl_AutoOrderExecute over svc/Ipd.Nurse.Svc).
+-- The nurse who checks an order (审核, status 1 -> 5) and one who sends it back (退回, status 7) are kept on the order (clsBIHOrder's names);
+-- its charge lines (t_opr_bih_orderchargedept, written with the order from its dictionary item) are what execution charges;
+-- each execution is one t_opr_bih_orderexecute row, its charges t_opr_bih_patientcharge rows, its medicines t_bih_opr_putmeddetail rows.
+alter table t_opr_bih_order add column if not exists assessoridforexec_chr varchar(20), add column if not exists assessorforexec_chr varchar(50),
+    add column if not exists assessorforexec_dat timestamp, add column if not exists backreason_vchr varchar(200),
+    add column if not exists sendbackid_chr varchar(20), add column if not exists sendbacker_chr varchar(50), add column if not exists sendback_dat timestamp,
+    add column if not exists attachtimes_int numeric(5) default 0;
+create sequence if not exists seq_orderchargedept;
+alter table t_opr_bih_orderchargedept add column if not exists seq_int varchar(18), add column if not exists hjalririaid_chr varchar(10),
+    add column if not exists orderdicid_chr varchar(20), add column if not exists chargeitemid_chr varchar(20), add column if not exists chargeitemname_chr varchar(100),
+    add column if not exists spec_vchr varchar(100), add column if not exists unit_vchr varchar(20), add column if not exists amount_dec numeric(12,4),
+    add column if not exists unitprice_dec numeric(12,4), add column if not exists clacarea_chr varchar(20), add column if not exists createarea_chr varchar(20),
+    add column if not exists creatorid_chr varchar(20), add column if not exists createdate_dat timestamp, add column if not exists flag_int numeric(2) default 0,
+    add column if not exists itemsrcid_vchr varchar(20), add column if not exists itemsrctype_int numeric(2), add column if not exists dosage_dec numeric(12,4),
+    add column if not exists dosageunit_chr varchar(20), add column if not exists singleamount_dec numeric(12,4), add column if not exists itemipinvtype_chr varchar(20),
+    add column if not exists ipchargeflg_int numeric(2) default 0;
+create sequence if not exists seq_orderexecid;
+create table if not exists t_opr_bih_orderexecute (
+    orderexecid_chr   varchar(18) not null,
+    hjalririaid_chr   varchar(10) not null,
+    orderid_chr       varchar(20),
+    creatorid_chr     varchar(20),
+    creator_chr       varchar(50),
+    createdate_dat    timestamp,
+    executedate_vchr  varchar(100),
+    executetime_int   numeric(5),
+    executedays_int   numeric(5),
+    ischarge_int      numeric(1) default 0,
+    isincept_int      numeric(1) default 0,
+    isfirst_int       numeric(1) default 0,
+    isrecruit_int     numeric(1) default 0,
+    status_int        numeric(2) default 1,
+    needconfirm_int   numeric(1) default 0,
+    exeareaid_chr     varchar(20),
+    exebedid_chr      varchar(20),
+    repare_int        numeric(1) default 0,
+    serialno_int      numeric(5) default 0,
+    autoid_vchr       varchar(20),
+    primary key (orderexecid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_pchargeid;
+create table if not exists t_opr_bih_patientcharge (
+    pchargeid_chr      varchar(18) not null,
+    hjalririaid_chr    varchar(10) not null,
+    primary key (pchargeid_chr, hjalririaid_chr)
+);
+alter table t_opr_bih_patientcharge add column if not exists patientid_chr varchar(20), add column if not exists registerid_chr varchar(20),
+    add column if not exists orderid_chr varchar(20), add column if not exists orderexectype_int numeric(2), add column if not exists orderexecid_chr varchar(18),
+    add column if not exists clacarea_chr varchar(20), add column if not exists createarea_chr varchar(20), add column if not exists calccateid_chr varchar(20),
+    add column if not exists invcateid_chr varchar(20), add column if not exists chargeitemid_chr varchar(20), add column if not exists chargeitemname_chr varchar(100),
+    add column if not exists unit_vchr varchar(20), add column if not exists unitprice_dec numeric(12,4), add column if not exists amount_dec numeric(12,4),
+    add column if not exists discount_dec numeric(6,2), add column if not exists ismepay_int numeric(1), add column if not exists createtype_int numeric(2),
+    add column if not exists creator_chr varchar(20), add column if not exists create_dat timestamp, add column if not exists status_int numeric(2),
+    add column if not exists pstatus_int numeric(2), add column if not exists activator_chr varchar(20), add column if not exists activatetype_int numeric(2),
+    add column if not exists isrich_int numeric(1), add column if not exists curareaid_chr varchar(20), add column if not exists curbedid_chr varchar(20),
+    add column if not exists doctorid_chr varchar(20), add column if not exists doctor_vchr varchar(50), add column if not exists doctorgroupid_chr varchar(20),
+    add column if not exists needconfirm_int numeric(1), add column if not exists spec_vchr varchar(100), add column if not exists chargedoctorid_chr varchar(20),
+    add column if not exists chargedoctor_vchr varchar(50), add column if not exists chargedoctorgroupid_chr varchar(20), add column if not exists totalmoney_dec numeric(12,2);
+
+set search_path = public, oracle, pg_catalog;
+-- 316 影像诊断工作站 (317 clsSvc_PacsRequired / clsImageReport): report numbers and the report's pictures (PNG and its Base64 text)
+create sequence if not exists seq_imagereportid;
+create table if not exists imagereport_picture (pictureid varchar(20) not null primary key, reportid varchar(20), indexno numeric(5), picdata bytea,
+  picturedata_clob text, pictureflag numeric(2), hjalririaid_chr varchar(10));
+
+-- 员工管理 (027): the employee list shows each employee's insurance doctor code and registration status.
+alter table t_bse_employee add column if not exists ins_code_chr varchar(50);
+alter table t_bse_employee add column if not exists ins_status   varchar(20);
+
+-- 药库药房公用查询 (svc/Med.Store.StorageCheck.Svc clsMS_Public_Supported_SVC, 269/267/268 clsDcl_Public)
+create table if not exists t_aid_medicinetype (
+    medicinetypeid_chr     varchar(10) not null,
+    hjalririaid_chr        varchar(10) not null,
+    medicinetypename_vchr  varchar(100),
+    primary key (medicinetypeid_chr, hjalririaid_chr)
+);
+create table if not exists t_aid_medicinepreptype (
+    medicinepreptype_chr       varchar(10) not null,
+    hjalririaid_chr            varchar(10) not null,
+    medicinepreptypename_vchr  varchar(100),
+    flaga_int                  numeric(2) default 0,
+    pieceflag_int              numeric(2) default 0,
+    primary key (medicinepreptype_chr, hjalririaid_chr)
+);
+-- 药库账务明细 (平账: status_int 0 未审核, 1 已审核)
+create table if not exists t_ms_account_detail (
+    seriesid_int     numeric(18) not null,
+    hjalririaid_chr  varchar(10) not null,
+    storageid_chr    varchar(20),
+    medicineid_chr   varchar(20),
+    chittyid_vchr    varchar(50),
+    amount_int       numeric(18,4),
+    status_int       numeric(2) default 0,
+    primary key (seriesid_int, hjalririaid_chr)
+);
+alter table t_ms_storage_detail add column if not exists realgross_int numeric(18,4) default 0;
+alter table t_ms_storage_detail add column if not exists status numeric(1) default 1;
+alter table t_ms_storage_detail add column if not exists canprovide numeric(1) default 1;
+alter table t_ms_storage_detail add column if not exists instorageid_vchr varchar(50);
+alter table t_ms_storage_detail add column if not exists lotno_vchr varchar(50);
+alter table t_ms_storage_detail add column if not exists validperiod_dat timestamp;
+alter table t_ms_storage_detail add column if not exists opunit_vchr varchar(20);
+alter table t_ms_storage_detail add column if not exists retailprice_int numeric(18,4);
+alter table t_ms_storage_detail add column if not exists callprice_int numeric(18,4);
+alter table t_bse_medicine add column if not exists ispoison_chr char(1) default 'F';
+alter table t_bse_medicine add column if not exists limitunitprice_mny numeric(14,4);
+alter table t_bse_medicine add column if not exists unitprice_mny numeric(14,4);
+alter table t_bse_medicine add column if not exists tradeprice_mny numeric(14,4);
+alter table t_bse_medicine add column if not exists opchargeflg_int numeric(1) default 0;
+alter table t_bse_medicine add column if not exists govpriceflag_int numeric(1) default 0;
+alter table t_bse_medicine add column if not exists pricingtype_int numeric(1) default 0;
+alter table t_bse_medstore add column if not exists medstoretype_int numeric(2);
+alter table t_bse_medstore add column if not exists medicnetype_int numeric(2);
+alter table t_bse_medstore add column if not exists urgence_int numeric(1) default 0;
+
+-- 药房台账 (265 clsSVC_UpdateStorage 发药/退药时写; svc/Med.Store.Rpt.Pharmacy.Svc 进销存读): type_int 1 入账(退药), 2 出账(发药)
+create sequence if not exists seq_ds_recipeaccount_detail;
+create sequence if not exists seq_ds_putmedaccount_detail;
+create table if not exists t_ds_recipeaccount_detail (
+    seriesid_int numeric(18) not null, hjalririaid_chr varchar(10) not null,
+    medicineid_chr varchar(20), medicinename_vchr varchar(200), medicinetypeid_chr varchar(10), medspec_vchr varchar(100),
+    drugstoreid_int varchar(20), lotno_vchr varchar(50), validperiod_dat timestamp,
+    ipretailprice_int numeric(18,4), opretailprice_int numeric(18,4), ipunit_chr varchar(20), ipamount_int numeric(18,4),
+    opamount_int numeric(18,4), opunit_chr varchar(20), ipoldgross_int numeric(18,4), opoldgross_int numeric(18,4),
+    type_int numeric(2), state_int numeric(2), isend_int numeric(1) default 0, endipamount_int numeric(18,4), endopamount_int numeric(18,4),
+    endipretailprice_int numeric(18,4), endopretailprice_int numeric(18,4), inaccountid_chr varchar(30), inaccountdate_dat timestamp,
+    accountid_chr varchar(30), productorid_chr varchar(100), operatedate_dat timestamp, outpatrecipeid_chr varchar(30),
+    medseriesid_int numeric(18), operatorid_chr varchar(20), ipavaigross_int numeric(18,4), opavaigross_int numeric(18,4),
+    deptid_chr varchar(20), ipalloldgross_int numeric(18,4), opalloldgross_int numeric(18,4),
+    primary key (seriesid_int, hjalririaid_chr)
+);
+create table if not exists t_ds_putmedaccount_detail (
+    seriesid_int numeric(18) not null, hjalririaid_chr varchar(10) not null,
+    medicineid_chr varchar(20), medicinename_vchr varchar(200), medicinetypeid_chr varchar(10), medspec_vchr varchar(100),
+    packqty_dec numeric(12,4), drugstoreid_int varchar(20), lotno_vchr varchar(50), validperiod_dat timestamp,
+    ipretailprice_int numeric(18,4), opretailprice_int numeric(18,4), ipunit_chr varchar(20), ipamount_int numeric(18,4),
+    opamount_int numeric(18,4), opunit_chr varchar(20), ipoldgross_int numeric(18,4), opoldgross_int numeric(18,4),
+    type_int numeric(2), state_int numeric(2), isend_int numeric(1) default 0, endipamount_int numeric(18,4), endopamount_int numeric(18,4),
+    endipretailprice_int numeric(18,4), endopretailprice_int numeric(18,4), inaccountid_chr varchar(30), inaccountdate_dat timestamp,
+    accountid_chr varchar(30), productorid_chr varchar(100), operatedate_dat timestamp, putmeddetailid_chr varchar(30),
+    medseriesid_int numeric(18), operatorid_chr varchar(20), ipavaigross_int numeric(18,4), opavaigross_int numeric(18,4),
+    deptid_chr varchar(20), ipalloldgross_int numeric(18,4), opalloldgross_int numeric(18,4),
+    primary key (seriesid_int, hjalririaid_chr)
+);
+alter table t_ds_storage_detail add column if not exists medicinename_vchr varchar(200);
+alter table t_ds_storage_detail add column if not exists medspec_vchr varchar(100);
+alter table t_ds_storage_detail add column if not exists productorid_chr varchar(100);
+alter table t_ds_storage_detail add column if not exists lotno_vchr varchar(50);
+alter table t_ds_storage_detail add column if not exists validperiod_dat timestamp;
+alter table t_ds_storage_detail add column if not exists opunit_chr varchar(20);
+alter table t_ds_storage_detail add column if not exists ipunit_chr varchar(20);
+alter table t_ds_storage_detail add column if not exists oprealgross_int numeric(18,4) default 0;
+alter table t_ds_storage_detail add column if not exists iprealgross_int numeric(18,4) default 0;
+alter table t_ds_storage_detail add column if not exists opavailablegross_num numeric(18,4) default 0;
+alter table t_ds_storage_detail add column if not exists opretailprice_int numeric(18,4);
+alter table t_ds_storage_detail add column if not exists ipretailprice_int numeric(18,4);
+
+
+-- LIS-41: 报告类型 (clsLisReportGroupInfo_VO; svc/Lis.Print.Tool.Svc clsLisReportPrintQuery_Serv.m_lngGetReportGroupList): the print tool
+-- (dll and class) a report is printed with, its title, paper (cm) and fonts ("字体-大小-样式"); plain name after the VO's fields
+create table if not exists t_aid_lis_report_group (
+    report_group_id_chr        varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    report_group_name_vchr     varchar(100),
+    print_title_vchr           varchar(200),
+    printdll_vchr              varchar(100),
+    printclass_vchr            varchar(200),
+    useddatawindow_chr         varchar(1) default '0',
+    isdefault_group_chr        varchar(1) default '0',
+    paperwidth_int             numeric(6,2),
+    paperheight_int            numeric(6,2),
+    leftmargin_int             numeric(6,2) default 0,
+    rightmargin_int            numeric(6,2) default 0,
+    tolmargin_int              numeric(6,2) default 0,
+    bottommargin_int           numeric(6,2) default 0,
+    reporttitlefont_vchr       varchar(50),
+    elmenttitlefont_vchr       varchar(50),
+    elmentfont_vchr            varchar(50),
+    itemtitlefont_vchr         varchar(50),
+    itemfont_vchr              varchar(50),
+    status_int                 numeric(1) default 0,
+    primary key (report_group_id_chr, hjalririaid_chr)
+);
+
+set search_path = public, oracle, pg_catalog;
+-- 体检报告打印 (327 frmReport -> svc/Pe.Rpt.Svc): the examinee's registration (unit, work type, age, date), the exam record with its
+-- conclusion, the item results (t_pe_record_entry, as 327 clsCtl_Report's SQL joins it), the registered item groups, the group summaries
+-- (小结) and the work types; names from 312/327 SQL where they name them (t_pe_itemgroup, t_pe_patientitem, t_pe_record_entry), plain otherwise
+alter table t_pe_register add column if not exists regdate_dat timestamp, add column if not exists entcode_chr varchar(20),
+  add column if not exists entgroupcode_chr varchar(20), add column if not exists wtcode_chr varchar(20), add column if not exists patage_vchr varchar(20);
+alter table t_pe_record add column if not exists recordid_int numeric(18), add column if not exists audition_vchr varchar(4000),
+  add column if not exists suggestion_vchr varchar(4000), add column if not exists auditorid_chr varchar(20), add column if not exists auditor_vchr varchar(50),
+  add column if not exists audidate_dat timestamp;
+alter table t_pe_item add column if not exists boldflag_chr varchar(1);
+create table if not exists t_pe_record_entry (recordid_int numeric(18) not null, itemid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  groupcode_chr varchar(20), deptid_chr varchar(20), result_vchr varchar(1000), reflower_vchr varchar(50), refupper_vchr varchar(50), hint_vchr varchar(10),
+  diporder_int numeric(6), resultdoctid_chr varchar(20), resultdate_dat timestamp, primary key (recordid_int, itemid_chr, hjalririaid_chr));
+create table if not exists t_pe_itemgroup (groupcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, groupname_vchr varchar(100),
+  deptid_chr varchar(20), ordericid varchar(20), primary key (groupcode_chr, hjalririaid_chr));
+create table if not exists t_pe_patientitem (regno_chr varchar(20) not null, itemcode_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  primary key (regno_chr, itemcode_vchr, hjalririaid_chr));
+create table if not exists t_pe_summary (regno_chr varchar(20) not null, itemcode_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  deptid_chr varchar(20), itemrecord_chr varchar(2000), type_int numeric(2), primary key (regno_chr, itemcode_vchr, hjalririaid_chr));
+create table if not exists t_pe_worktype (wtcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, wtname_vchr varchar(100),
+  primary key (wtcode_chr, hjalririaid_chr));
+
+-- LIS-41: 报告类型的每行图片数 (clsLisReportGroupInfo_VO.m_intImgCountByRow; the print tool divides by it)
+alter table t_aid_lis_report_group add column if not exists imgcountbyrow_int numeric(2) default 2;
+
+-- LIS-41: 检验项目的结果类型 (a new result takes its item's type; 2 公式, 3 图形; the report prints the others as rows)
+alter table t_bse_lis_check_item add column if not exists resulttype_chr varchar(2) default '1';
+
+-- 药库药房报表的字典 (svc/Med.Store.StorageCheck.Svc clsMS_Public_Supported_SVC)
+create table if not exists t_bse_vendor (
+    vendorid_chr      varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    vendorname_vchr   varchar(200),
+    usercode_chr      varchar(30),
+    pycode_chr        varchar(50),
+    wbcode_chr        varchar(50),
+    vendoralias_vchr  varchar(200),
+    vendortype_int    numeric(2) default 1,
+    primary key (vendorid_chr, hjalririaid_chr)
+);
+create table if not exists t_ms_medicinetypeset (
+    medicinetypesetid_int     numeric(10) not null,
+    hjalririaid_chr           varchar(10) not null,
+    medicinetypesetname_vchr  varchar(100),
+    medicinetypeid_chr        varchar(10) not null,
+    primary key (medicinetypesetid_int, medicinetypeid_chr, hjalririaid_chr)
+);
+create table if not exists t_bse_medicinesort (
+    msortcode_vchr   varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    msortname_vchr   varchar(100),
+    primary key (msortcode_vchr, hjalririaid_chr)
+);
+alter table t_bse_medicine add column if not exists medicinepreptype_chr varchar(10);
+
+-- opd45 (issue 45): outpatient patient registration and registration (305 over Opd.Register.Svc / Opd.Register.Dict.Svc)
+set search_path = public, oracle, pg_catalog;
+-- outpatient registration (305, Opd.Register.Svc): the patient pay types the registration screens list
+alter table t_bse_patientpaytype add column if not exists memo_vchr varchar(100);
+alter table t_bse_patientpaytype add column if not exists paylimit_mny numeric(18,2) default 0;
+alter table t_bse_patientpaytype add column if not exists payflag_dec numeric(2) default 0;
+alter table t_bse_patientpaytype add column if not exists paypercent_dec numeric(10,4) default 100;
+alter table t_bse_patientpaytype add column if not exists paytypeno_vchr varchar(20);
+alter table t_bse_patientpaytype add column if not exists isusing_num numeric(2) default 1;
+alter table t_bse_patientpaytype add column if not exists copayid_chr varchar(10);
+alter table t_bse_patientpaytype add column if not exists chargepercent_dec numeric(10,4) default 100;
+alter table t_bse_patientpaytype add column if not exists internalflag_int numeric(2) default 0;
+alter table t_bse_patientpaytype add column if not exists coalitionrecipeflag_int numeric(2) default 0;
+alter table t_bse_patientpaytype add column if not exists bihlimitrate_dec numeric(10,4) default 0;
+-- the patient, its index and card columns that the registration's patient save and read-back write and read
+alter table t_bse_patient add column if not exists extendid_vchr varchar(100);
+alter table t_bse_patient add column if not exists govorgcode_chr varchar(50);
+alter table t_bse_patient add column if not exists idcarauthororg_chr varchar(50);
+alter table t_bse_patient add column if not exists inpatienttempid_vchr varchar(100);
+alter table t_bse_patient add column if not exists isvip_int numeric;
+alter table t_bse_patient add column if not exists opdpatientsources_chr varchar(50);
+alter table t_bse_patient add column if not exists opfurtherdiag_int numeric;
+alter table t_bse_patient add column if not exists opfurtherdiagdate_dat timestamp;
+alter table t_bse_patient add column if not exists opfurtherdiagdoct_chr varchar(50);
+alter table t_bse_patient add column if not exists optimes_int numeric;
+alter table t_bse_patient add column if not exists patientsources_vchr varchar(100);
+alter table t_bse_patient add column if not exists registertypeid varchar(100);
+alter table t_bse_patient add column if not exists streetinfoid_chr varchar(50);
+alter table t_bse_patientcard add column if not exists cellphone_chr varchar(50);
+alter table t_bse_patientcard add column if not exists originalstatus_int numeric;
+alter table t_bse_patientcardtype add column if not exists cardpsw varchar(100);
+alter table t_bse_patientcardtype add column if not exists modify_dat timestamp;
+alter table t_bse_patientcardtype add column if not exists paycardstatus_int numeric;
+alter table t_bse_patientidx add column if not exists cellphone_chr varchar(50);
+alter table t_bse_patientidx add column if not exists chargeid_chr varchar(50);
+alter table t_bse_patientidx add column if not exists registerid_chr varchar(50);
+alter table t_opr_patientregdetail add column if not exists name_vchr varchar(100);
+alter table t_opr_patientregdetail add column if not exists patientid_chr varchar(50);
+alter table t_opr_patientregister add column if not exists bespeakdate_dat timestamp;
+alter table t_opr_patientregister add column if not exists clinicname_vchr varchar(100);
+alter table t_opr_patientregister add column if not exists confirmdate_dat timestamp;
+alter table t_opr_patientregister add column if not exists confirmemp_chr varchar(50);
+alter table t_opr_patientregister add column if not exists datespace varchar(100);
+alter table t_opr_patientregister add column if not exists diagpay_mny numeric;
+alter table t_opr_patientregister add column if not exists expertdept_chr varchar(50);
+alter table t_opr_patientregister add column if not exists isfavourable_int numeric;
+alter table t_opr_patientregister add column if not exists isnurseregister_int numeric;
+alter table t_opr_patientregister add column if not exists isselfhelp varchar(100);
+alter table t_opr_patientregister add column if not exists isvouchers_int numeric;
+alter table t_opr_patientregister add column if not exists lastbalance_dat timestamp;
+alter table t_opr_patientregister add column if not exists patientcardid_chr varchar(50);
+alter table t_opr_patientregister add column if not exists paytype_int numeric;
+alter table t_opr_patientregister add column if not exists planperiod_chr varchar(50);
+alter table t_opr_patientregister add column if not exists printemp_chr varchar(50);
+alter table t_opr_patientregister add column if not exists pstatus_int numeric;
+alter table t_opr_patientregister add column if not exists registerpay_mny numeric;
+alter table t_opr_patientregister add column if not exists registertypeid_chr varchar(50);
+alter table t_opr_patientregister add column if not exists repprninvono_vchr varchar(100);
+alter table t_opr_patientregister add column if not exists reserveid_chr varchar(50);
+alter table t_opr_patientregister add column if not exists reservetime_dat timestamp;
+alter table t_opr_patientregister add column if not exists seqid_chr varchar(50);
+alter table t_opr_patientregister add column if not exists takedoctor_chr varchar(50);
+alter table t_opr_patientregister add column if not exists type_chr varchar(50);
+create sequence if not exists seq_patientidxid;
+create sequence if not exists seq_oppateintregister;
+create sequence if not exists seq_waitdiaglistid;
+-- the patient's fingerprint and photo (305's patient entry reads them with the patient)
+create table if not exists t_bse_patientsign (
+    patientid_chr    varchar(20) not null,
+    hjalririaid_chr  varchar(10),
+    fingerprint_grp  bytea,
+    fingerprint_dta  timestamp,
+    patientpic_grp   bytea
+);
+-- a patient's identity numbers per pay type (insurance numbers; 305's patient entry reads and writes them)
+create table if not exists t_bse_patientidentityno (
+    patientid_chr    varchar(20) not null,
+    paytypeid_chr    varchar(10) not null,
+    idno_vchr        varchar(50),
+    hjalririaid_chr  varchar(10)
+);
+-- outpatient registration (305): register types, the register charge kinds and each type's fee per pay type
+alter table t_bse_registertype add column if not exists registertypeno_vchr varchar(20);
+alter table t_bse_registertype add column if not exists memo_vchr varchar(100);
+alter table t_bse_registertype add column if not exists isdoctor_num numeric(2) default 0;
+alter table t_bse_registertype add column if not exists urgency_int numeric(2) default 0;
+create table if not exists t_bse_registerchargetype (
+    chargeid_chr      varchar(10)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    chargename_chr    varchar(50),
+    memo_vchr         varchar(100),
+    isusing_num       numeric(1) default 1,
+    primary key (chargeid_chr, hjalririaid_chr)
+);
+create table if not exists t_bse_registerdetail (
+    registertypeid_chr varchar(10) not null,
+    chargeid_chr       varchar(10) not null,
+    paytypeid_chr      varchar(10) not null,
+    hjalririaid_chr    varchar(10) not null,
+    payment_mny        numeric(12,2) default 0,
+    discount_dec       numeric(6,4) default 1,
+    primary key (registertypeid_chr, chargeid_chr, paytypeid_chr, hjalririaid_chr)
+);
+-- the waiting list a registration joins (the doctor's call and the charge screens read it)
+create table if not exists t_opr_waitdiaglist (
+    waitdiaglistid_chr varchar(18) not null,
+    hjalririaid_chr    varchar(10),
+    registerid_chr     varchar(18),
+    waitdiagdept_chr   varchar(10),
+    waitdiagdr_chr     varchar(10),
+    order_int          numeric(6),
+    registerdate_dat   timestamp,
+    pstatus_int        numeric(2),
+    registerop_vchr    varchar(10),
+    sort_int           numeric(6),
+    iscall_int         numeric(2) default 0,
+    islate_int         numeric(2) default 0,
+    isprior_int        numeric(2) default 0,
+    callpatdocid_chr   varchar(10),
+    primary key (waitdiaglistid_chr)
+);
+
+-- LIS-41: 检验项目的报告名 (253 saves a result under its item's rptno_chr, the name the report prints)
+alter table t_bse_lis_check_item add column if not exists rptno_chr varchar(200);
+
+-- LIS-41: the instrument class of a device row (clsLIS_Equip_Base.strData_Analysis_DLL / strData_Analysis_Namespace), by which the
+-- acquisition host (stubs/Lis.AcquisitionHost stands in for it) loads the instrument
+alter table t_bse_lis_device add column if not exists data_analysis_dll_vchr varchar(100);
+alter table t_bse_lis_device add column if not exists data_analysis_namespace_vchr varchar(200);
+
+-- 住院转科/转床记录与明细 (226 clsCharge.m_lngReckoning 出院结算时写入, svc/Ipd.Patient.Rpt.Svc 入院病人一览表的入院科室); 出院结算改写的登记与出院列
+create table if not exists t_opr_bih_transfer (
+    transferid_chr     varchar(12) not null,
+    hjalririaid_chr    varchar(10) not null,
+    registerid_chr     varchar(20),
+    type_int           numeric(2),
+    sourcedeptid_chr   varchar(10),
+    sourceareaid_chr   varchar(10),
+    sourcebedid_chr    varchar(10),
+    targetdeptid_chr   varchar(10),
+    targetareaid_chr   varchar(10),
+    targetbedid_chr    varchar(10),
+    des_vchr           varchar(200),
+    operatorid_chr     varchar(10),
+    modify_dat         timestamp(0),
+    primary key (transferid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_bih_transferdetail (
+    transferid_vchr    varchar(12) not null,
+    hjalririaid_chr    varchar(10) not null,
+    registerid_vchr    varchar(20),
+    type_int           numeric(2),
+    operator_vchr      varchar(10),
+    operatedate_dat    timestamp(0),
+    sourcedeptid_vchr  varchar(10),
+    sourceareaid_vchr  varchar(10),
+    sourcebedid_vchr   varchar(10),
+    targetdeptid_vchr  varchar(10),
+    targetareaid_vchr  varchar(10),
+    targetbedid_vchr   varchar(10),
+    assigndate_dat     timestamp(0),
+    des_vchr           varchar(200),
+    primary key (transferid_vchr, hjalririaid_chr)
+);
+create sequence if not exists seq_opr_bih_transfer;
+alter table t_opr_bih_register add column if not exists feestatus_int numeric(2);
+alter table t_opr_bih_register add column if not exists operatorid_chr varchar(10);
+alter table t_opr_bih_leave add column if not exists hjalririaid_chr varchar(10);
+alter table t_opr_bih_leave add column if not exists status_int numeric(1);
+alter table t_opr_bih_leave add column if not exists pstatus_int numeric(2);
+alter table t_opr_bih_leave add column if not exists operatorid_chr varchar(10);
+alter table t_opr_bih_leave add column if not exists modify_dat timestamp(0);
+alter table t_opr_bih_leave add column if not exists outdeptid_chr varchar(10);
+alter table t_opr_bih_leave add column if not exists outbedid_chr varchar(10);
+
+set search_path = public, oracle, pg_catalog;
+-- 体检项目维护 (324 frmItem -> svc/Pe.Dict.Project.Item.Svc): the item's fields as clsItem_VO names them, and the items each new item's
+-- diagnosis formulas use (t_pe_formula_entry, plain name)
+alter table t_pe_item add column if not exists reflower_vchr varchar(50), add column if not exists refupper_vchr varchar(50),
+  add column if not exists refresult_vchr varchar(200), add column if not exists hintlower_vchr varchar(20), add column if not exists hintupper_vchr varchar(20),
+  add column if not exists sex_chr varchar(1), add column if not exists imagename_vchr varchar(100), add column if not exists disporder_int numeric(6),
+  add column if not exists sefdefcode_vchr varchar(50), add column if not exists instflag_chr varchar(1), add column if not exists repclustype_chr varchar(20),
+  add column if not exists recflag_chr varchar(1), add column if not exists prtflag_chr varchar(1), add column if not exists imageflag_chr varchar(1),
+  add column if not exists chargeflag_chr varchar(1), add column if not exists price_dec numeric(12,2), add column if not exists peflag_chr varchar(1),
+  add column if not exists commname_vchr varchar(200);
+create table if not exists t_pe_formula_entry (forcode_vchr varchar(20) not null, itemid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  flag_chr varchar(1), primary key (forcode_vchr, itemid_chr, hjalririaid_chr));
+
+set search_path = public, oracle, pg_catalog;
+-- 体检项目维护 (324): new items' abnormal-result conclusions take their codes from this sequence (svc/Pe.Dict.Project.Item.Svc m_strGetMaxDeaCode)
+create sequence if not exists seq_pe_deacode;
+
+-- 住院结算 (226 clsCharge 结算写入; svc/Ipd.Charge.Rpt.Svc 公费医疗报表按结算时间与费别读出) 与公费医疗区域 (238 clsPatientSvc.m_lngGetDistrict)
+create table if not exists t_opr_bih_charge (
+    chargeno_chr     varchar(30) not null,
+    hjalririaid_chr  varchar(10) not null,
+    registerid_chr   varchar(20),
+    paytypeid_chr    varchar(10),
+    patienttype_chr  varchar(10),
+    totalsum_mny     numeric(14,2),
+    sbsum_mny        numeric(14,2),
+    acctsum_mny      numeric(14,2),
+    discar_mny       numeric(14,2),
+    operemp_chr      varchar(10),
+    operdate_dat     timestamp(0),
+    recflag_int      numeric(1),
+    recemp_chr       varchar(10),
+    recdate_dat      timestamp(0),
+    class_int        numeric(2),
+    type_int         numeric(2),
+    status_int       numeric(2),
+    billno_int       varchar(30),
+    areaid_chr       varchar(10),
+    primary key (chargeno_chr, hjalririaid_chr)
+);
+create table if not exists t_aid_prochargesquota (
+    pcqcode_vchr     varchar(20) not null,
+    pcqname_vchr     varchar(100),
+    quotamoney_dec   numeric(14,2),
+    flag_int         numeric(1),
+    status_int       numeric(1),
+    primary key (pcqcode_vchr)
+);
+
+-- 门诊发药: 发药队列所含处方 (299 写), 收费时的扣库明细 (293 写); svc/Med.Pharmacy.Svc 按队列号读
+create table if not exists t_opr_recipesendentry (
+    sid_int             numeric(18) not null,
+    outpatrecipeid_chr  varchar(30) not null,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (sid_int, outpatrecipeid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_recipededuct (
+    outpatrecipeid_chr  varchar(30) not null,
+    medseriesid_int     numeric(18),
+    drugstoreid_chr     varchar(20),
+    medicineid_chr      varchar(20),
+    lotno_vchr          varchar(50),
+    chargetype_int      numeric(2),
+    opamount_dec        numeric(18,4),
+    ipamount_dec        numeric(18,4),
+    rowno_vchr          varchar(20),
+    storagerackid_chr   varchar(20),
+    midamount_dec       numeric(18,4),
+    hjalririaid_chr     varchar(10) not null
+);
+
+-- opd45: the doctor's take-over records of a registration (the registration fee report names the taking doctor from them;
+-- rowid stands for Oracle's row address, which that report's query compares)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_opr_takediagrec (
+    hjalririaid_chr   varchar(10),
+    registerid_chr    varchar(18),
+    takediagdept_chr  varchar(10),
+    rowid             varchar(18)
+);
+alter table t_opr_takediagrec add column if not exists takediagdr_chr varchar(10);
+-- a registration is recorded when it is inserted (the registration reports select by recorddate_dat, which the register insert leaves to the table)
+alter table t_opr_patientregister alter column recorddate_dat set default localtimestamp;
+
+set search_path = public, oracle, pg_catalog;
+-- 职业工种 (323 frmWorkType -> svc/Pe.Dict.Misc.Svc): the work types' pinyin and wubi codes
+alter table t_pe_worktype add column if not exists pycode_vchr varchar(50), add column if not exists wbcode_vchr varchar(50);
+
+
+-- LIS-41: 外送机构 (252 frmManageOrganization, clsOrg), its items (clsOrgItem) and the samples sent to it (251 住院标本采集 m_lngSaveOrg,
+-- 252 标本外送统计); plain names after the grids' columns
+create sequence if not exists seq_lis_kh_org;
+create table if not exists t_lis_kh_org (
+    orgid_vchr                 varchar(20)  not null,
+    hjalririaid_vchr           varchar(10)  not null,
+    org_name_vchr              varchar(100),
+    comment_vchr               varchar(500),
+    state_int                  numeric(1) default 1,
+    primary key (orgid_vchr, hjalririaid_vchr)
+);
+create table if not exists t_lis_kh_orgitem (
+    orgid_vchr                 varchar(20)  not null,
+    itemid_vchr                varchar(20)  not null,
+    hjalririaid_vchr           varchar(10)  not null,
+    item_name_vchr             varchar(200),
+    item_price_vchr            varchar(20),
+    primary key (orgid_vchr, itemid_vchr, hjalririaid_vchr)
+);
+create table if not exists t_lis_kh_orgsample (
+    orgid_vchr                 varchar(20)  not null,
+    sample_id_chr              varchar(20)  not null,
+    hjalririaid_vchr           varchar(10)  not null,
+    send_dat                   timestamp default localtimestamp,
+    primary key (sample_id_chr, hjalririaid_vchr)
+);
+
+-- 自定义表单 (331 界面设计器, svc/Pub.CustomForm.Svc): forms (submit_int 0 saved by their designer, 1 submitted; visible_level_int
+-- 0 personal, 1 public, 2 the departments in t_custom_formdept), each page's layout, and form categories.
+create table if not exists t_custom_form (
+    formid_int         numeric(10) not null,
+    hjalririaid_chr    varchar(10) not null,
+    formname_vchr      varchar(200),
+    empid_chr          varchar(20),
+    submit_int         numeric(1) default 0,
+    visible_level_int  numeric(1) default 0,
+    status_int         numeric(1) default 0,
+    position_int       numeric(5) default 0,
+    typeid_int         numeric(10),
+    deactivedid_chr    varchar(20),
+    deactived_dat      timestamp(0),
+    primary key (formid_int, hjalririaid_chr)
+);
+create table if not exists t_custom_formpage (
+    formid_int          numeric(10) not null,
+    hjalririaid_chr     varchar(10) not null,
+    page_int            numeric(5)  not null,
+    configuration_vchr  text,
+    primary key (formid_int, hjalririaid_chr, page_int)
+);
+create table if not exists t_custom_formdept (
+    formid_int       numeric(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    deptid_chr       varchar(10) not null
+);
+create table if not exists t_custom_formtype (
+    typeid_int       numeric(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    parentid_int     numeric(10),
+    typename_vchr    varchar(100),
+    createid_chr     varchar(20),
+    primary key (typeid_int, hjalririaid_chr)
+);
+
+-- 门诊收费 (289 frmOPCharge / frmOPReckoning over Opd.Charge.Svc, Opd.Base.Svc): the recipe a patient is charged for
+-- (t_opr_outpatientrecipe and its six detail tables, as the charge service reads them), the charge, invoice, payment and
+-- recipe-relation rows its settlement writes, the pay modes (t_bse_paytype) and each cashier's current invoice number.
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_outpatientrecipe add column if not exists createdate_dat timestamp;
+alter table t_opr_outpatientrecipe add column if not exists diagdept_chr varchar;
+alter table t_opr_outpatientrecipe add column if not exists recordemp_chr varchar;
+alter table t_opr_outpatientrecipe add column if not exists archtakeflag_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists outpatrecipeno_vchr varchar;
+alter table t_opr_outpatientrecipe add column if not exists opfurtherdiag_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists groupid_chr varchar;
+alter table t_opr_outpatientrecipe add column if not exists type_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists confirm_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists confirmdesc_vchr varchar;
+alter table t_opr_outpatientrecipe add column if not exists createtype_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists deptmed_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists recipeorgdate_dat timestamp;
+alter table t_opr_outpatientrecipe add column if not exists wmisused_int numeric;
+create table if not exists t_opr_bih_operinvonorecord (hjalririaid_chr varchar(10));
+alter table t_opr_bih_operinvonorecord add column if not exists invono_vchr varchar;
+alter table t_opr_bih_operinvonorecord add column if not exists operid_chr varchar;
+alter table t_opr_bih_operinvonorecord add column if not exists type_int numeric;
+create table if not exists t_opr_outpatient_orderdic (hjalririaid_chr varchar(10));
+alter table t_opr_outpatient_orderdic add column if not exists orderdicid_chr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists sampleid_vchr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists checkpartid_vchr varchar;
+alter table t_bse_bih_orderdic add column if not exists opexecdept_chr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists orderid_int numeric;
+alter table t_opr_outpatient_orderdic add column if not exists tableindex_int numeric;
+alter table t_opr_outpatient_orderdic add column if not exists orderque_int numeric;
+alter table t_opr_outpatient_orderdic add column if not exists orderdicname_vchr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists spec_vchr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists qty_dec numeric;
+alter table t_opr_outpatient_orderdic add column if not exists attachid_vchr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists pricemny_dec numeric;
+alter table t_opr_outpatient_orderdic add column if not exists totalmny_dec numeric;
+alter table t_opr_outpatient_orderdic add column if not exists attachorderid_vchr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists attachorderbasenum_dec numeric;
+alter table t_opr_outpatient_orderdic add column if not exists usageid_chr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists quickflag_int numeric;
+alter table t_bse_bih_orderdic add column if not exists lisapplyunitid_chr varchar;
+alter table t_bse_bih_orderdic add column if not exists applytypeid_chr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists sbbasemny_dec numeric;
+alter table t_opr_outpatient_orderdic add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatient_orderdic add column if not exists billrowno_int numeric;
+alter table t_opr_outpatient_orderdic add column if not exists desc_vchr varchar;
+create table if not exists t_opr_packagerecipe (hjalririaid_chr varchar(10));
+create table if not exists t_opr_packagerecipedetail (hjalririaid_chr varchar(10));
+alter table t_opr_packagerecipedetail add column if not exists discount_plan_num numeric;
+alter table t_opr_packagerecipe add column if not exists packagedetailid_vchr varchar;
+alter table t_opr_packagerecipedetail add column if not exists packagedetailid_vchr varchar;
+alter table t_opr_packagerecipe add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_packagerecipedetail add column if not exists itemid_vchr varchar;
+alter table t_opr_outpatientrecipe add column if not exists package_type_int numeric;
+create table if not exists t_opr_opch_icd10 (hjalririaid_chr varchar(10));
+alter table t_opr_opch_icd10 add column if not exists icdcode_vchr varchar;
+alter table t_opr_opch_icd10 add column if not exists icdname_vchr varchar;
+alter table t_opr_opch_icd10 add column if not exists casehisid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists itemid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists unitid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists tolqty_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists unitprice_mny numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists tolprice_mny numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists rowno_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists usageid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists freqid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists qty_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists days_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists itemspec_vchr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists rowno_vchr2 varchar;
+alter table t_bse_chargeitem add column if not exists insuranceid_chr varchar;
+alter table t_bse_chargeitem add column if not exists selfdefine_int numeric;
+alter table t_bse_chargeitem add column if not exists opchargeflg_int numeric;
+alter table t_bse_chargeitem add column if not exists itemopcalctype_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists discount_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists hypetest_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists attachparentid_vchr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists attachitembasenum_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists usageparentid_vchr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists usageitembasenum_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists deptmed_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists billrowno_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists unittype_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists unitscale_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists inhjalririausetimes_dec numeric;
+alter table t_bse_chargeitem add column if not exists ybself_scale varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists ispatientmed_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists hjalririaid_chr varchar;
+create table if not exists t_opr_outpatientcmrecipede (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientcmrecipede add column if not exists itemid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists unitid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists min_qty_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists unitprice_mny numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists tolprice_mny numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists rowno_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists usageid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists sumusage_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists rowno_vchr2 varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists times_int numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists discount_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists usagedetail_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists attachparentid_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists attachitembasenum_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists usageparentid_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists usageitembasenum_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists deptmed_int numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists billrowno_int numeric;
+create table if not exists t_opr_outpatientchkrecipede (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientchkrecipede add column if not exists itemid_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists itemunit_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists qty_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists price_mny numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists tolprice_mny numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists rowno_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists itemname_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists itemspec_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists discount_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists attachid_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists itemusagedetail_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists attachparentid_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists attachitembasenum_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists usageparentid_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists usageitembasenum_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists deptmed_int numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists orderid_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists orderbasenum_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists billrowno_int numeric;
+create table if not exists t_opr_outpatienttestrecipede (hjalririaid_chr varchar(10));
+alter table t_opr_outpatienttestrecipede add column if not exists itemid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists itemunit_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists qty_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists price_mny numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists tolprice_mny numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists rowno_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists usageid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists itemname_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists itemspec_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists discount_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists attachid_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists itemusagedetail_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists attachparentid_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists attachitembasenum_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists usageparentid_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists usageitembasenum_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists deptmed_int numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists orderid_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists orderbasenum_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists billrowno_int numeric;
+create table if not exists t_opr_outpatientothrecipede (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientothrecipede add column if not exists itemid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists itemunit_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists qty_dec numeric;
+alter table t_opr_outpatientothrecipede add column if not exists unitprice_mny numeric;
+alter table t_opr_outpatientothrecipede add column if not exists tolprice_mny numeric;
+alter table t_opr_outpatientothrecipede add column if not exists rowno_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists itemname_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists itemspec_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists discount_dec numeric;
+alter table t_opr_outpatientothrecipede add column if not exists attachid_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists itemusagedetail_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists attachparentid_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists attachitembasenum_dec numeric;
+alter table t_opr_outpatientothrecipede add column if not exists usageparentid_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists usageitembasenum_dec numeric;
+alter table t_opr_outpatientothrecipede add column if not exists deptmed_int numeric;
+alter table t_opr_outpatientothrecipede add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists billrowno_int numeric;
+alter table t_opr_outpatientothrecipede add column if not exists defaultchargeitem_int numeric;
+create table if not exists t_opr_outpatientopsrecipede (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientopsrecipede add column if not exists itemid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists itemunit_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists qty_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists price_mny numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists tolprice_mny numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists rowno_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists usageid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists itemname_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists itemspec_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists discount_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists attachid_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists itemusagedetail_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists attachparentid_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists attachitembasenum_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists usageparentid_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists usageitembasenum_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists deptmed_int numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists orderid_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists orderbasenum_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists execdeptid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists execdeptname_vchr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists billrowno_int numeric;
+create table if not exists t_bse_paytype (paytypeid_vchr varchar(10) not null primary key, paytype_vchr varchar(50), status_int numeric(1) default 1);
+create table if not exists t_opr_outpatientrecipeinv (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientrecipeinv add column if not exists invoiceno_vchr varchar;
+create table if not exists t_opr_reciperelation (hjalririaid_chr varchar(10));
+alter table t_opr_reciperelation add column if not exists seqid varchar;
+alter table t_opr_reciperelation add column if not exists outpatrecipeid_chr varchar;
+create table if not exists t_opr_takediagrec (hjalririaid_chr varchar(10));
+alter table t_opr_takediagrec add column if not exists registerid_chr varchar;
+alter table t_opr_takediagrec add column if not exists takediagdept_chr varchar;
+alter table t_opr_takediagrec add column if not exists rowid varchar;
+alter table t_opr_reciperelation add column if not exists chargeno_chr varchar;
+alter table t_opr_reciperelation add column if not exists mcflag_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists rowid varchar;
+alter table t_opr_outpatientrecipe add column if not exists barcode_chr varchar;
+alter table t_opr_outpatientrecipe add column if not exists ishjalririarecipe varchar;
+alter table t_opr_outpatientrecipe add column if not exists paymentpointtime_dat timestamp;
+alter table t_opr_outpatientrecipe add column if not exists operatedept_chr varchar;
+alter table t_opr_outpatientrecipe add column if not exists manualcorrectionflag_int numeric;
+alter table t_opr_outpatientrecipe add column if not exists sysdate timestamp;
+alter table t_opr_outpatientrecipe add column if not exists b varchar;
+create table if not exists t_opr_medrecipesend (hjalririaid_chr varchar(10));
+alter table t_opr_medrecipesend add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_medrecipesend add column if not exists recipetype_int numeric;
+alter table t_opr_medrecipesend add column if not exists medstoreid_chr varchar;
+alter table t_opr_medrecipesend add column if not exists windowid_chr varchar;
+alter table t_opr_medrecipesend add column if not exists pstatus_int numeric;
+alter table t_opr_medrecipesend add column if not exists senddate_dat timestamp;
+alter table t_opr_medrecipesend add column if not exists sendemp_chr varchar;
+alter table t_opr_medrecipesend add column if not exists sendwindowid varchar;
+create table if not exists t_opr_oprecipeitemde (hjalririaid_chr varchar(10));
+alter table t_opr_oprecipeitemde add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_oprecipeitemde add column if not exists itemid_chr varchar;
+alter table t_opr_oprecipeitemde add column if not exists qty_dec numeric;
+alter table t_opr_oprecipeitemde add column if not exists unitid_chr varchar;
+alter table t_opr_oprecipeitemde add column if not exists price_mny numeric;
+alter table t_opr_oprecipeitemde add column if not exists tolprice_mny numeric;
+alter table t_opr_oprecipeitemde add column if not exists discount_dec numeric;
+alter table t_opr_oprecipeitemde add column if not exists recipetype_int numeric;
+alter table t_opr_oprecipeitemde add column if not exists execdeptid_chr varchar;
+alter table t_opr_oprecipeitemde add column if not exists billrowno_int numeric;
+alter table t_opr_oprecipeitemde add column if not exists unittype_int numeric;
+alter table t_opr_oprecipeitemde add column if not exists unitscale_dec numeric;
+alter table t_opr_oprecipeitemde add column if not exists ispatientmed_int numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists outpatrecipedeid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists medstoreid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists windowid_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists showtype_chr varchar;
+alter table t_opr_outpatientpwmrecipede add column if not exists base_discount_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists marketing_discount_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists outpatrecipedeid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists medstoreid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists windowid_chr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists qty_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists itemname_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists itemspec_vchr varchar;
+alter table t_opr_outpatientcmrecipede add column if not exists base_discount_dec numeric;
+alter table t_opr_outpatientcmrecipede add column if not exists marketing_discount_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists outpatrecipedeid_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists medstoreid_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists windowid_chr varchar;
+alter table t_opr_outpatientchkrecipede add column if not exists base_discount_dec numeric;
+alter table t_opr_outpatientchkrecipede add column if not exists marketing_discount_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists outpatrecipedeid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists medstoreid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists windowid_chr varchar;
+alter table t_opr_outpatienttestrecipede add column if not exists base_discount_dec numeric;
+alter table t_opr_outpatienttestrecipede add column if not exists marketing_discount_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists outpatrecipedeid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists medstoreid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists windowid_chr varchar;
+alter table t_opr_outpatientopsrecipede add column if not exists base_discount_dec numeric;
+alter table t_opr_outpatientopsrecipede add column if not exists marketing_discount_dec numeric;
+alter table t_opr_outpatientothrecipede add column if not exists unitid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists outpatrecipedeid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists medstoreid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists windowid_chr varchar;
+alter table t_opr_outpatientothrecipede add column if not exists base_discount_dec numeric;
+alter table t_opr_outpatientothrecipede add column if not exists marketing_discount_dec numeric;
+create table if not exists t_opr_charge (hjalririaid_chr varchar(10));
+alter table t_opr_charge add column if not exists chargeno_chr varchar;
+alter table t_opr_charge add column if not exists patientid_chr varchar;
+alter table t_opr_charge add column if not exists paytypeid_chr varchar;
+alter table t_opr_charge add column if not exists totalsum_mny numeric;
+alter table t_opr_charge add column if not exists sbsum_mny numeric;
+alter table t_opr_charge add column if not exists acctsum_mny numeric;
+alter table t_opr_charge add column if not exists operemp_chr varchar;
+alter table t_opr_charge add column if not exists operdate_dat timestamp;
+alter table t_opr_charge add column if not exists recflag_int numeric;
+alter table t_opr_charge add column if not exists recemp_chr varchar;
+alter table t_opr_charge add column if not exists recdate_dat timestamp;
+alter table t_opr_charge add column if not exists type_int numeric;
+alter table t_opr_charge add column if not exists status_int numeric;
+alter table t_opr_charge add column if not exists doctorid_chr varchar;
+alter table t_opr_charge add column if not exists deptid_chr varchar;
+alter table t_opr_charge add column if not exists groupid_chr varchar;
+alter table t_opr_charge add column if not exists ybtype_vchr varchar;
+alter table t_opr_charge add column if not exists loveheartacctsum_mny numeric;
+alter table t_opr_charge add column if not exists arrearagesum_mny numeric;
+alter table t_opr_charge add column if not exists flag_int numeric;
+alter table t_opr_charge add column if not exists sysdate timestamp;
+create table if not exists t_opr_chargedefinv (hjalririaid_chr varchar(10));
+alter table t_opr_chargedefinv add column if not exists chargeno_chr varchar;
+alter table t_opr_chargedefinv add column if not exists invoiceno_vchr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists invdate_dat timestamp;
+alter table t_opr_outpatientrecipeinv add column if not exists acctsum_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists sbsum_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists opremp_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists recordemp_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists recorddate_dat timestamp;
+alter table t_opr_outpatientrecipeinv add column if not exists status_int numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists seqid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists totalsum_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists paytype_int numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists patientid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists patientname_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists deptid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists deptname_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists doctorid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists doctorname_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists confirmemp_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists paytypeid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists internalflag_int numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists baseseqid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists groupid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists confirmdeptid_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists split_int numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists medsendwininfo_vchr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists loveheartacctsum_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists freemedicalno_vchr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists yhqdk_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists jfdk_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists zkdk_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists yjdk_mny numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists card_mny numeric;
+create table if not exists t_opr_outpatientrecipeinvde (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientrecipeinvde add column if not exists itemcatid_chr varchar;
+alter table t_opr_outpatientrecipeinvde add column if not exists tolfee_mny numeric;
+alter table t_opr_outpatientrecipeinvde add column if not exists invoiceno_vchr varchar;
+alter table t_opr_outpatientrecipeinvde add column if not exists seqid_chr varchar;
+alter table t_opr_outpatientrecipeinvde add column if not exists sbsum_mny numeric;
+create table if not exists t_opr_outpatientrecipesumde (hjalririaid_chr varchar(10));
+alter table t_opr_outpatientrecipesumde add column if not exists itemcatid_chr varchar;
+alter table t_opr_outpatientrecipesumde add column if not exists tolfee_mny numeric;
+alter table t_opr_outpatientrecipesumde add column if not exists invoiceno_vchr varchar;
+alter table t_opr_outpatientrecipesumde add column if not exists seqid_chr varchar;
+alter table t_opr_outpatientrecipesumde add column if not exists sbsum_mny numeric;
+alter table t_opr_outpatientrecipesumde add column if not exists chargeno_chr varchar;
+alter table t_opr_outpatientrecipesumde add column if not exists deptid_chr varchar;
+alter table t_opr_outpatientrecipesumde add column if not exists loveheartacctsum_mny numeric;
+create table if not exists t_opr_payment (hjalririaid_chr varchar(10));
+alter table t_opr_payment add column if not exists chargeno_vchr varchar;
+alter table t_opr_payment add column if not exists paytype_int numeric;
+alter table t_opr_payment add column if not exists paycardtype_int numeric;
+alter table t_opr_payment add column if not exists paycardno_vchr varchar;
+alter table t_opr_payment add column if not exists paysum_mny numeric;
+alter table t_opr_payment add column if not exists refusum_mny numeric;
+create table if not exists t_opr_chargecat_plus (hjalririaid_chr varchar(10));
+alter table t_opr_chargecat_plus add column if not exists chargeno_chr varchar;
+alter table t_opr_chargecat_plus add column if not exists itemcatid_chr varchar;
+alter table t_opr_chargecat_plus add column if not exists totalsum_mny numeric;
+alter table t_opr_chargecat_plus add column if not exists acctsum_mny numeric;
+alter table t_opr_chargecat_plus add column if not exists medoverstepflag_int numeric;
+create sequence if not exists seq_barcode;
+create sequence if not exists seq_recipeid;
+create table if not exists t_mid_lis_appinfo (hjalririaid_chr varchar(10));
+alter table t_mid_lis_appinfo add column if not exists sourceitemid_vchr varchar;
+alter table t_mid_lis_appinfo add column if not exists status_int numeric;
+alter table t_mid_lis_appinfo add column if not exists charges_int numeric;
+alter table t_opr_bih_operinvonorecord add column if not exists usedate_dat timestamp;
+create table if not exists t_bse_defchargecat (hjalririaid_chr varchar(10));
+alter table t_bse_defchargecat add column if not exists scope_chr varchar;
+alter table t_bse_defchargecat add column if not exists catid_chr varchar;
+alter table t_bse_defchargecat add column if not exists catname_vchr varchar;
+alter table t_bse_defchargecat add column if not exists type_int numeric;
+alter table t_bse_defchargecat add column if not exists compexp_vchr varchar;
+alter table t_bse_defchargecat add column if not exists dispctl_vchr varchar;
+alter table t_bse_defchargecat add column if not exists prtclt_vchr varchar;
+alter table t_bse_defchargecat add column if not exists status_int numeric;
+alter table t_bse_defchargecat add column if not exists prtlabelflag_int numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists balanceemp_chr varchar;
+alter table t_opr_outpatientrecipeinv add column if not exists balance_dat timestamp;
+alter table t_opr_outpatientrecipeinv add column if not exists balanceflag_int numeric;
+
+set search_path = public, oracle, pg_catalog;
+-- 体检单位 (323 frmEnterprise -> svc/Pe.Dict.Misc.Svc): the examination series each unit chooses, and its default one (plain name)
+create table if not exists t_pe_entseries (entcode_chr varchar(20) not null, sercode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  classcode_int numeric(4), defaultflag_int numeric(1), primary key (entcode_chr, sercode_chr, hjalririaid_chr));
+
+-- 报表分组 (055 报表分组维护写入; 224 与 svc/Ipd.Charge.Rpt.Svc 的住院报表按分组汇总费用: 分组含的核算分类 typeid_chr = 费用的 calccateid_chr)
+create table if not exists t_aid_rpt_def (
+    rptid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    rptname_chr      varchar(100),
+    flag_int         numeric(2),
+    primary key (rptid_chr, hjalririaid_chr)
+);
+create table if not exists t_aid_rpt_gop_def (
+    rptid_chr        varchar(10) not null,
+    groupid_chr      varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    groupname_chr    varchar(100),
+    type_vchr        varchar(20),
+    primary key (rptid_chr, groupid_chr, hjalririaid_chr)
+);
+create table if not exists t_aid_rpt_gop_rla (
+    rptid_chr        varchar(10) not null,
+    groupid_chr      varchar(10) not null,
+    typeid_chr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    flag_int         numeric(2),
+    primary key (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr)
+);
+
+
+-- LIS-41: 标本入库 (251 frmLisSampleInventory): a storage batch with its barcode and the samples in it (clsSample_Inventory_VO);
+-- status_int 1 once 254's 批量核收 has received the sample; plain names after the grids' columns
+create sequence if not exists seq_lis_inventory;
+create table if not exists t_opr_lis_sample_inventory (
+    inven_barcode_vchr         varchar(30)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    operator_id_chr            varchar(20),
+    creat_date                 timestamp default localtimestamp,
+    primary key (inven_barcode_vchr, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_sample_inventory_detail (
+    inven_barcode_vchr         varchar(30)  not null,
+    sample_barcode_vchr        varchar(30)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    patient_name_vchr          varchar(100),
+    status_int                 numeric(1) default 0,
+    primary key (inven_barcode_vchr, sample_barcode_vchr, hjalririaid_chr)
+);
+
+
+-- ana34 (issue 34): 手术间 (Ana.Base.CommonInfo.Svc clsOPRoomSvc; idflag_int: 院区, 3 = 三号院区), the signers of a requisition
+-- (t_ana_sign, named by 224's SQL: sequenceid_int = t_ana_requisition.signsequence_int, tag_chr = the sign's control name), the
+-- anaesthesia ID each requisition carries (clsOperation.m_intAnasthesiaID, the key of its anaesthesia record).
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_oproom (
+    roomid_chr        varchar(10)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    roomname_vchr     varchar(50),
+    machineid_chr     varchar(50),
+    idflag_int        numeric(2)   default 0,
+    status_int        numeric(1)   default 1,
+    primary key (roomid_chr, hjalririaid_chr)
+);
+create table if not exists t_ana_sign (
+    sequenceid_int    numeric(18)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    tag_chr           varchar(50)  not null,
+    employeeid_chr    varchar(10)  not null,
+    employeename_chr  varchar(50),
+    primary key (sequenceid_int, hjalririaid_chr, tag_chr, employeeid_chr)
+);
+create sequence if not exists seq_ana_sign;
+create sequence if not exists seq_ana_anaesthesiaid;
+alter table t_ana_requisition add column if not exists anaesthesiaid_int numeric(10);
+
+
+-- LIS-41: 申请单与仪器样本 under the name and columns 278's SQL gives it (t_opr_lis_device_relation; hjalririaid_chr added for the
+-- screens' queries); it replaces the plain-named t_opr_lis_app_device_relation above
+create table if not exists t_opr_lis_device_relation (
+    application_id_chr         varchar(20)  not null,
+    deviceid_chr               varchar(20)  not null,
+    device_sampleid_chr        varchar(50)  not null,
+    check_dat                  timestamp,
+    status_int                 numeric(2) default 1,
+    seq_id_device_chr          varchar(20),
+    import_req_int             bigint,
+    hjalririaid_chr            varchar(10),
+    primary key (application_id_chr, deviceid_chr, device_sampleid_chr)
+);
+drop table if exists t_opr_lis_app_device_relation;
+
+
+-- ana34: the anaesthesia record and its collection setting (clsAnaesthesiaRecord, clsParamSetting), kept whole per anaesthesia ID as the
+-- value object's binary serialization in base64 (recordtype_vchr: its class name); the current state of each operating room
+-- (clsAna_OpRoom_CurrentStateValue); the monitor parameters the record's curves and manual input use (m_lngQueryAnaParm).
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_recordcontent (
+    anaesthesiaid_int   numeric(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    recordtype_vchr     varchar(50)  not null,
+    patientid_chr       varchar(20),
+    registerid_chr      varchar(20),
+    opendate_dat        timestamp(0),
+    createdate_dat      timestamp(0),
+    enddate_dat         timestamp(0),
+    status_int          numeric(2)   default 0,
+    createuserid_chr    varchar(10),
+    content_txt         text,
+    primary key (anaesthesiaid_int, hjalririaid_chr, recordtype_vchr)
+);
+create table if not exists t_ana_oproomstate (
+    roomid_chr          varchar(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    anaesthesiaid_int   numeric(10),
+    status_int          numeric(2)   default 0,
+    patientid_chr       varchar(20),
+    inpatientid_chr     varchar(20),
+    inpatientdate_dat   timestamp(0),
+    registerid_chr      varchar(20),
+    opendate_dat        timestamp(0),
+    createdate_dat      timestamp(0),
+    operatorid_chr      varchar(10),
+    monitorip_vchr      varchar(50),
+    autorr_int          numeric(2),
+    primary key (roomid_chr, hjalririaid_chr)
+);
+create table if not exists t_ana_monitorparam (
+    param_id            varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    paramchinesedesc    varchar(50),
+    paramenglishdesc    varchar(50),
+    shortdesc           varchar(20),
+    paramcolor          varchar(20),
+    maxscale            numeric(6),
+    minscale            numeric(6),
+    status_int          numeric(1)   default 1,
+    primary key (param_id, hjalririaid_chr)
+);
+
+-- ana34: 手术名称字典 (Ana.Base.CommonInfo.Svc clsAssistDicService.m_lngGetOperationName: the operation-name boxes of 016 and 013)
+create table if not exists t_ana_operationdict (
+    operationid_chr     varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    operationname_vchr  varchar(200),
+    pycode_chr          varchar(50),
+    status_int          numeric(1)   default 1,
+    primary key (operationid_chr, hjalririaid_chr)
+);
+
+-- 病历元素字典 / 病历项目类型 (332, svc/Pub.DictionaryTool.Svc clsCaseElementDictServ): elements, each element's allowed values (seq_id is
+-- the element's), and case item categories (parentid_int 0) with their items.
+create table if not exists t_bse_caseelement (
+    seq_id              numeric(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    elementname_vchr    varchar(100),
+    de_vchr             varchar(50),
+    elementdefine_vchr  varchar(500),
+    emr_de_vchr         varchar(50),
+    datatye_vchr        varchar(20),
+    status_int          numeric(1) default 1,
+    canmodify_int       numeric(1) default 0,
+    primary key (seq_id, hjalririaid_chr)
+);
+create table if not exists t_bse_caseelementvalue (
+    seq_id           numeric(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    valuename_vchr   varchar(200),
+    valuecode_vchr   varchar(50),
+    valuepy_vchr     varchar(50),
+    status_int       numeric(1) default 1
+);
+create table if not exists t_bse_caseitemdict (
+    itemno_int       numeric(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    itemname_chr     varchar(100),
+    itemnamepy_chr   varchar(50),
+    type_int         numeric(2),
+    parentid_int     numeric(10) default 0,
+    status_int       numeric(1) default 1,
+    primary key (itemno_int, hjalririaid_chr)
+);

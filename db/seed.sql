@@ -1544,3 +1544,430 @@ set search_path = public, oracle, pg_catalog;
 -- 系统设置 1153 (088 clsCtl_CpManager.m_mthInitFrm 以 Convert.ToInt32 读取; 0 = 各阶段都列出病历/护理表单/三测表, 非 0 = 只列当前阶段).
 -- 无此行时取值为空串, Convert.ToInt32 抛错, 点选病人即报 "初始化临床路径信息失败"
 insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1153', '0000001', 0) on conflict do nothing;
+
+-- 部门维护 (027): the hospital's root department is read with its modify date and bed count (clsDeptManageSvc.m_lngGetDeptBuyID
+-- converts both), and departments take one of these attributes (科室 and 病区 fill the bed count, 科室 the 摆药 flag).
+update t_bse_deptdesc set modify_dat = timestamp '2020-01-01 00:00:00', createdate_dat = timestamp '2020-01-01 00:00:00', stdbed_count_int = 0
+ where deptid_chr = '0000001' and hjalririaid_chr = '0000001' and modify_dat is null;
+insert into t_bse_deptattribute (id, hjalririaid_chr, name_vchr, code_vchr)
+values ('0000001', '0000001', '部门', '01'), ('0000002', '0000001', '科室', '02'), ('0000003', '0000001', '病区', '03')
+on conflict do nothing;
+
+
+-- LIS-41 (issue 41): what the laboratory job needs on day one: a sample type, a check category, an application unit
+-- (肝功能二项) with its two check items, an instrument whose item names map to them, and one outpatient application
+-- (张三) with its sample, not yet collected, dated the day the database is loaded.
+insert into t_aid_lis_sampletype (sample_type_id_chr, hjalririaid_chr, sample_type_desc_vchr, pycode_chr, status_int) values
+    ('01', '0000001', '血清', 'XQ', 0) on conflict do nothing;
+insert into t_bse_lis_check_category (check_category_id_chr, hjalririaid_chr, check_category_desc_vchr) values
+    ('01', '0000001', '生化') on conflict do nothing;
+insert into t_aid_lis_apply_unit (apply_unit_id_chr, hjalririaid_chr, apply_unit_name_vchr, py_code_chr, wb_code_chr, sample_type_id_chr) values
+    ('0001', '0000001', '肝功能二项', 'GGNEX', '', '01') on conflict do nothing;
+insert into t_bse_lis_check_item (check_item_id_chr, hjalririaid_chr, check_item_name_vchr, check_item_english_name_vchr, itemprice_mny,
+    check_category_id_chr, unit_vchr, min_val_dec, max_val_dec, ref_value_range_vchr, is_age_related_chr, is_sex_related_chr,
+    is_sample_related_chr, is_time_related_chr, is_calculated_chr) values
+    ('000001', '0000001', '谷丙转氨酶', 'ALT', 10, '01', 'U/L', 0, 40, '0-40', '0', '0', '0', '0', '0'),
+    ('000002', '0000001', '谷草转氨酶', 'AST', 10, '01', 'U/L', 0, 40, '0-40', '0', '0', '0', '0', '0') on conflict do nothing;
+insert into t_aid_lis_apply_unit_detail (apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, print_seq_int, is_print_chr) values
+    ('0001', '000001', '0000001', 1, '1'), ('0001', '000002', '0000001', 2, '1') on conflict do nothing;
+insert into t_bse_lis_device (deviceid_chr, hjalririaid_chr, device_code_vchr, devicename_vchr, deptid_chr, isdatatrans_int, checktypeid_chr, comno_chr) values
+    ('LX7860', '0000001', '01', '生化分析仪 LX-7860', '0000001', 1, '01', '') on conflict do nothing;
+insert into t_bse_lis_device_check_item (deviceid_chr, check_item_id_chr, hjalririaid_chr, device_check_item_name_vchr) values
+    ('LX7860', '000001', '0000001', 'ALT'), ('LX7860', '000002', '0000001', 'AST') on conflict do nothing;
+insert into lis_check_appunit (deviceid_chr, apply_unit_id_chr, hjalririaid_chr, isdefault_chr) values
+    ('LX7860', '0001', '0000001', '1') on conflict do nothing;
+insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, operator_id_chr, oringin_dat, form_no_chr, emergency_int,
+    check_content_vchr, charge_info_vchr, sample_type_id_chr, pstatus_int, execdeptid, charge_status_int) values
+    ('000000000000000001', '0000001', '0000001', localtimestamp, '1', 0, '肝功能二项', '肝功能二项', '01', 1, '0000001', 1) on conflict do nothing;
+insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, operator_id_chr, sample_type_id_chr, appl_dat, appl_empid_chr, appl_deptid_chr,
+    patientid_chr, patientcardid_chr, patient_name_vchr, sex_chr, age_chr, patient_type_chr, birthday_dat, check_content_vchr,
+    charge_info_vchr, status_int, execdeptid) values
+    ('0000000001', '0000001', '0000001', '01', localtimestamp, '0000001', '0000001', '0000000001', '0000000001', '张三', '男', '45岁', '2',
+    date '1981-05-01', '肝功能二项', '肝功能二项', 1, '0000001') on conflict do nothing;
+insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values
+    ('000000000000000001', '0000000001', '0000001') on conflict do nothing;
+insert into t_opr_lis_app_apply_unit (application_id_chr, apply_unit_id_chr, hjalririaid_chr) values
+    ('000000000000000001', '0001', '0000001') on conflict do nothing;
+insert into t_opr_lis_app_check_item (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_int,
+    item_print_seq_int, is_print_chr, itemprice_mny) values
+    ('000000000000000001', '0001', '000001', '0000001', 1, 1, '1', 10),
+    ('000000000000000001', '0001', '000002', '0000001', 1, 2, '1', 10) on conflict do nothing;
+insert into t_opr_lis_app_report (application_id_chr, report_group_id_chr, hjalririaid_chr, operator_id_chr, status_int, report_print_chr) values
+    ('000000000000000001', '0', '0000001', '0000001', 1, 0) on conflict do nothing;
+select setval('seq_lis_applicationid', greatest(nextval('seq_lis_applicationid'), 100));
+select setval('seq_lis_sampleid', greatest(nextval('seq_lis_sampleid'), 100));
+
+-- 住院基础 (220, 218): 心内科与心内科病区, 病区三张空床, 一位门诊申请入院的病人 (申请日为装库当日, 住院预约管理按当日查询)
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, code_vchr, usercode_vchr, category_int, attributeid, parentid,
+    inpatientoroutpatient_int, expertdeptflag_int, putmed_int, status_int, stdbed_count_int)
+values
+    ('0000391', '0000001', '心内科', 'XNK', '391', '391', 0, '0000002', '0000001', 1, 0, 0, 1, 3),
+    ('0000392', '0000001', '心内科病区', 'XNKBQ', '392', '392', 0, '0000003', '0000001', 1, 0, 0, 1, 3)
+on conflict do nothing;
+insert into t_bse_nurseunit_dept_ref (nurseunitid_chr, deptid_chr, hjalririaid_chr) values ('0000392', '0000391', '0000001') on conflict do nothing;
+insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, nurseunitid_vchr, defaultdeptid_vchr, code_chr, bed_no, status_int, sex_int, category_int, rate_mny,
+    airrate_mny, airchargeflg_int, creatorid_chr, creat_dat)
+select v.bedid, '0000001', null, '0000392', '0000391', v.code, v.no, 1, 3, 1, 30, 0, 0, '0000001', timestamp '2020-01-01 00:00:00'
+  from (values ('0000391', '01', 1), ('0000392', '02', 2), ('0000393', '03', 3)) v(bedid, code, no)
+ where not exists (select 1 from t_bse_bed b where b.bedid_chr = v.bedid and b.hjalririaid_chr = '0000001');
+insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, idcard_chr, homephone_vchr, status_int)
+values ('0000039001', '0000001', '李四', '男', date '1970-03-05', '110101197003050011', '13800000391', 1)
+on conflict do nothing;
+insert into t_opr_inhjalririaapply (applyid_chr, hjalririaid_chr, patientid_chr, patientcard_chr, inhjalririadeptid_chr, deptname_vchr,
+    opdoctorid_chr, opdoctorname_vhcr, opdiag_vchr, illness_int, apply_dat, registerflag_int, isurgent_int, isbedless_int, comfirm_int)
+values ('00000000000000000391', '0000001', '0000039001', '0000039001', '0000391', '心内科', '0000001', '系统管理员', '社区获得性肺炎', 1,
+    localtimestamp(0), 0, 0, 0, 0)
+on conflict do nothing;
+
+select setval('seq_bse_bed', greatest(nextval('seq_bse_bed'), 1000));
+select setval('seq_inhjalririaapply', greatest(nextval('seq_inhjalririaapply'), 1000));
+
+-- 收费执行科室分组: a new department takes the next group number (max + 1), so the hospital's root department holds the first.
+insert into t_bse_chargecatexecdept (groupid_chr, deptid_chr, hjalririaid_chr)
+select '0001', '0000001', '0000001'
+ where not exists (select 1 from t_bse_chargecatexecdept where groupid_chr = '0001');
+
+-- 药库药房 (262 药品别名): 一种西药 (类型 1), 它的收费项目和通用名别名; 别名界面的药品列表由已有别名的药品组成
+insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, pycode_chr, wbcode_chr, medspec_vchr,
+    productorid_chr, opunit_chr, ipunit_chr, packqty_dec, dosage_dec, dosageunit_chr, ifstop_int, deleted_int)
+values ('M043000001', '0000001', '阿莫西林胶囊', '1', 'AMXLJN', 'BAAE', '0.25g*24粒', '广州白云山制药', '盒', '粒', 24, 0.25, 'g', 0, 0)
+on conflict do nothing;
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrcid_vchr, itemsrctype_int, itemspec_vchr,
+    itemunit_chr, itemopunit_chr, itemipunit_chr, itemprice_mny, packqty_dec, ifstop_int, deleted_int, itempycode_chr)
+values ('I043000001', '0000001', '阿莫西林胶囊', 'Y043001', 'M043000001', 1, '0.25g*24粒', '盒', '盒', '粒', 12.5, 24, 0, 0, 'AMXLJN')
+on conflict do nothing;
+insert into t_bse_itemalias_drug (itemid_chr, hjalririaid_chr, itemcode_vchr, itemname_vchr, pycode_vchr, wbcode_vchr, usercode_vchr,
+    flag_int, status_int, aliasflag_int, productorid_chr, printname_vchr, printflag_int, deleted_int)
+select 'I043000001', '0000001', 'Y043001', '阿莫西林胶囊', 'AMXLJN', 'BAAE', 'Y043001', 1, 1, 2, '广州白云山制药', null, 0, 0
+ where not exists (select 1 from t_bse_itemalias_drug where itemid_chr = 'I043000001' and itemname_vchr = '阿莫西林胶囊');
+
+-- IPD-40 (issue 40): what the ward's order jobs need on a new installation: a clinical department with its ward and the ward
+-- pharmacy (medicine store 0003, which 住院药房摆药 row 1760 opens), one bed with a patient in it under the administrator as doctor,
+-- the order categories and the special-category setting that execution reads (西药 medicine, 检验 lab, 护理 nursing, 膳食 diet),
+-- a frequency, a usage (with its dispensing usage group), and one medicine order item with its charge item and stock.
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, shortno_chr, code_vchr, pycode_chr, parentid, status_int, category_int, attributeid, inpatientoroutpatient_int)
+values ('0000101', '0000001', '内科', '0000101', '101', 'NK', '0000001', 1, 0, '0000002', 1),
+       ('0000102', '0000001', '内科病区', '0000102', '102', 'NKBQ', '0000001', 1, 0, '0000003', 1),
+       ('0000103', '0000001', '住院药房', '0000103', '103', 'ZYYF', '0000001', 1, 0, '0000001', 1)
+on conflict do nothing;
+insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, medstorename_vchr, deptid_chr) values ('0003', '0000001', '住院药房', '0000103') on conflict do nothing;
+insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr, status_int)
+values ('0000000101', '0000001', '张三', '男', timestamp '1970-05-01 00:00:00', '2020000101', 1) on conflict do nothing;
+insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, code_chr, bed_no, status_int, bihregisterid_chr)
+select '0000101', '0000001', '0000102', '01', 1, 2, '000000000101'
+ where not exists (select 1 from t_bse_bed where bedid_chr = '0000101' and hjalririaid_chr = '0000001');
+insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, casedoctor_chr, inpatientcount_int, diagnose_vchr)
+select '000000000101', '0000001', '0000000101', '2020000101', timestamp '2020-01-01 09:00:00', 1, 1, '0000101', '0000102', '0000101', '0000001', 1, '肺炎'
+ where not exists (select 1 from t_opr_bih_register where registerid_chr = '000000000101' and hjalririaid_chr = '0000001');
+insert into t_aid_bih_ordercate (ordercateid_chr, hjalririaid_chr, name_chr, orderseq_int)
+values ('0000001', '0000001', '西药', 1), ('0000002', '0000001', '检验', 2), ('0000003', '0000001', '护理', 3), ('0000004', '0000001', '膳食', 4), ('0000005', '0000001', '治疗', 5)
+on conflict do nothing;
+insert into t_aid_recipefreq (freqid_chr, hjalririaid_chr, freqname_chr, usercode_chr, times_int, days_int)
+values ('0001', '0000001', '每日一次', 'qd', 1, 1), ('0002', '0000001', '每日三次', 'tid', 3, 1), ('0009', '0000001', '不执行', 'st0', 1, 1)
+on conflict do nothing;
+insert into t_bse_usagetype (usageid_chr, hjalririaid_chr, usagename_vchr, usercode_chr, pycode_vchr) values ('0001', '0000001', '口服', 'po', 'KF') on conflict do nothing;
+insert into t_bse_orderexectypeusage (seriesid_int, usageid_chr, hjalririaid_chr, orderexecname_vchr) values (1, '0001', '0000001', '口服') on conflict do nothing;
+insert into t_bse_bih_specordercate (hjalririaid_chr, ordercateid_medicine_chr, mid_medicine_chr, ordercateid_lis_chr, nursecate, eatdiccate, confreqid_chr, freqid_chr, usageid_chr)
+values ('0000001', '0000001', '0000001', '0000002', '0000003', '0000004', '0009', '0001', '0001') on conflict do nothing;
+insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medspec_vchr, dosage_dec, dosageunit_chr, ipunit_chr, opunit_chr, packqty_dec, ipchargeflg_int, usageid_chr, pycode_chr, medicinetypeid_chr, ifstop_int)
+values ('0000101', '0000001', '阿莫西林胶囊', '0.25g*24粒', 0.25, 'g', '粒', '盒', 24, 0, '0001', 'AMXLJN', '1', 0) on conflict do nothing;
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrcid_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, packqty_dec, dosage_dec, dosageunit_chr, ipchargeflg_int, ifstop_int, itempycode_chr, usageid_chr, freqid_chr)
+values ('0000101', '0000001', '阿莫西林胶囊', '101', '0000101', 1, '0.25g*24粒', '粒', '粒', 0.5, 24, 0.25, 'g', 0, 0, 'AMXLJN', '0001', '0002') on conflict do nothing;
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
+values ('0000101', '0000001', '阿莫西林胶囊', '101', 'AMXLJN', '0000001', '0000101', 1, 0) on conflict do nothing;
+insert into t_bse_bih_orderdic_execdept (hjalririaid_chr, orderdicid_chr, execdeptid_chr, flag_int)
+select '0000001', '0000101', '0000103', 0
+ where not exists (select 1 from t_bse_bih_orderdic_execdept where orderdicid_chr = '0000101' and hjalririaid_chr = '0000001');
+insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, ipavailablegross_num, canprovide_int, status)
+values (101, '0000001', '0000103', '0000101', 1000, 1, 1) on conflict do nothing;
+
+-- 影像 (318 登记, 316 诊断工作站): check types (316 reads CT '0000' and DR '0003' numbers by these IDs), their parts, one room each,
+-- and the 影像审核 role the workstation's audit asks of the auditing doctor (given to admin)
+insert into t_bse_pacs_check_category (category_id_chr, hjalririaid_chr, category_name_vchr, order_no_name_vchr)
+values ('0000', '0000001', 'CT', 'CT'), ('0003', '0000001', 'DR', 'DR') on conflict do nothing;
+insert into t_bse_pacs_check_part (part_id_chr, part_name_vchr, category_id_chr, hjalririaid_chr, part_id, category_id)
+values ('P0001', '胸部正位', '0003', '0000001', 'P0001', '0003'), ('P0002', '头颅平扫', '0000', '0000001', 'P0002', '0000') on conflict do nothing;
+insert into t_bse_pacs_machine (machine_id_chr, hjalririaid_chr, machine_name_vhar, machine_applytype_id, category_id_chr, short_name_chr, ae_title_chr, orderbyid)
+values ('M001', '0000001', 'DR机房一', '0003', '0003', 'DR1', 'DR01', 1), ('M002', '0000001', 'CT机房一', '0000', '0000', 'CT1', 'CT01', 2) on conflict do nothing;
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0000042', '0000001', '影像审核', '影像报告审核') on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0000042', '0000001', '0000001', '0000042') on conflict do nothing;
+
+-- 员工管理 (027) fills its sex, marital status, education and technical rank lists from these dictionaries (t_aid_dict kinds 10, 5, 29, 21);
+-- an employee's technical level is the rank's define code.
+insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, pycode_chr, wbcode_chr, dictdefinecode_vchr)
+values
+    ('1001', '0000001', '10', '1', '男', 'N', 'L', '1'), ('1002', '0000001', '10', '2', '女', 'N', 'V', '2'),
+    ('0501', '0000001', '5', '1', '未婚', 'WH', 'FV', '1'), ('0502', '0000001', '5', '2', '已婚', 'YH', 'NV', '2'),
+    ('2901', '0000001', '29', '1', '本科', 'BK', 'SO', '1'), ('2902', '0000001', '29', '2', '硕士研究生', 'SSYJS', 'DFDP', '2'),
+    ('2101', '0000001', '21', '1', '主任医师', 'ZRYS', 'YWAJ', '11'), ('2102', '0000001', '21', '2', '主治医师', 'ZZYS', 'YIAJ', '13'),
+    ('2103', '0000001', '21', '3', '医师', 'YS', 'AJ', '14'), ('2104', '0000001', '21', '4', '护士', 'HS', 'RF', '24')
+on conflict do nothing;
+
+-- 药库药房字典: 药品类型 (别名界面按 5010 缺省取类型 1,2,3), 剂型, 一个西药库和它的库存, 药库管理与主管院长角色
+insert into t_aid_medicinetype (medicinetypeid_chr, hjalririaid_chr, medicinetypename_vchr)
+values ('1', '0000001', '西药'), ('2', '0000001', '中成药'), ('3', '0000001', '中草药')
+on conflict do nothing;
+insert into t_aid_medicinepreptype (medicinepreptype_chr, hjalririaid_chr, medicinepreptypename_vchr, flaga_int, pieceflag_int)
+values ('01', '0000001', '片剂', 0, 1), ('02', '0000001', '胶囊', 0, 1), ('03', '0000001', '注射剂', 1, 0)
+on conflict do nothing;
+update t_bse_medicine set unitprice_mny = 12.5, tradeprice_mny = 10, opchargeflg_int = 0, ipchargeflg_int = 1, assistcode_chr = 'Y043001'
+ where medicineid_chr = 'M043000001' and hjalririaid_chr = '0000001' and unitprice_mny is null;
+insert into t_ms_medicinestoreroomset (medicineroomid, hjalririaid_chr, medicineroomname) values ('0043', '0000001', '西药库') on conflict do nothing;
+insert into t_ms_storage_detail (seriesid_int, hjalririaid_chr, storageid_chr, medicineid_chr, medicinename_vchr, medspec_vchr, instoragedate_dat,
+    instoragegross_int, iprealgross_int, realgross_int, status, canprovide, instorageid_vchr, lotno_vchr, validperiod_dat, opunit_vchr, retailprice_int, callprice_int)
+values (4300001, '0000001', '0043', 'M043000001', '阿莫西林胶囊', '0.25g*24粒', timestamp '2026-01-05 09:00:00', 200, 4800, 200, 1, 1,
+    'RK043000001', 'L20260101', timestamp '2028-01-01 00:00:00', '盒', 12.5, 10)
+on conflict do nothing;
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr)
+values ('0000043', '0000001', '药库管理', '药库入库、盘点、平账'), ('0000044', '0000001', '主管院长', '药库单据审批')
+on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
+select v.mapid, '0000001', '0000001', v.roleid from (values ('0000043', '0000043'), ('0000044', '0000044')) v(mapid, roleid)
+ where not exists (select 1 from t_sys_emprolemap m where m.empid_chr = '0000001' and m.roleid_chr = v.roleid);
+
+-- IPD-40: the nurse's order check (医嘱核对, 233 frmOrderNurseConfirm; the home navigation's 医嘱核对 button opens this class) and the
+-- ward's automatic order execution (自动执行医嘱, 233 frmAutoExeOrder: at its two set times it executes the checked orders of every ward).
+-- The administrator belongs to the ward 内科病区; execution reads settings 1076 (1: a medicine order's charges are active as it is
+-- executed) and 1127 (0: no infusion-usage charge split), which it parses as numbers.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1762', '0000001', '医嘱核对', 'Ipd.Nurse.Gui.dll', 'jalmeDor.Ipd.Nurse.Gui.frmOrderNurseConfirm', 'Show', 0, 0, 1, 62, 1, '1700', 0, '护士审核、退回医生提交的医嘱'),
+    ('1763', '0000001', '自动执行医嘱', 'Ipd.Nurse.Gui.dll', 'jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder', 'Show', 0, 0, 1, 63, 1, '1700', 0, '定时执行各病区已审核的医嘱')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1762', '0000001'), ('0000001', '1763', '0000001')
+on conflict do nothing;
+insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_inpatient_dept_int)
+select '0000001', '0000102', '0000001', 1
+ where not exists (select 1 from t_bse_deptemp where empid_chr = '0000001' and deptid_chr = '0000102' and hjalririaid_chr = '0000001');
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1076', '0000001', 1), ('1127', '0000001', 0) on conflict do nothing;
+
+-- 员工管理 (027): adding or removing an employee's roles needs the role named 维护员工隶属角色 (clsCtl_Employee.m_mthCheckCanAccess); the administrator holds it.
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr)
+values ('0000033', '0000001', '维护员工隶属角色', '可为员工增删角色')
+on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
+values ('0000033', '0000001', '0000001', '0000033')
+on conflict do nothing;
+
+-- 药房 (268 药房药品进销存报表): 门诊西药房(所属科室 0000431), 它的阿莫西林库存 48 盒, 台账里发药 3 盒(出账)与退药 1 盒(入账), 菜单行 2002
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, code_vchr, usercode_vchr, category_int, attributeid, parentid,
+    inpatientoroutpatient_int, expertdeptflag_int, putmed_int, status_int)
+values ('0000431', '0000001', '门诊西药房', 'MZXYF', '431', '431', 0, '0000002', '0000001', 0, 0, 0, 1)
+on conflict do nothing;
+insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, medstorename_vchr, deptid_chr, medstoretype_int, medicnetype_int, urgence_int)
+values ('0043', '0000001', '门诊西药房', '0000431', 1, 1, 0)
+on conflict do nothing;
+insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, medicinename_vchr, medspec_vchr, productorid_chr,
+    lotno_vchr, validperiod_dat, opunit_chr, ipunit_chr, oprealgross_int, iprealgross_int, opavailablegross_num, ipavailablegross_num,
+    opretailprice_int, ipretailprice_int, canprovide_int, status)
+values (4300001, '0000001', '0000431', 'M043000001', '阿莫西林胶囊', '0.25g*24粒', '广州白云山制药', 'L20260101', timestamp '2028-01-01 00:00:00',
+    '盒', '粒', 48, 1152, 48, 1152, 12.5, 0.5208, 1, 1)
+on conflict do nothing;
+insert into t_ds_recipeaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, medicinename_vchr, medicinetypeid_chr, medspec_vchr, drugstoreid_int,
+    lotno_vchr, ipretailprice_int, opretailprice_int, ipunit_chr, ipamount_int, opamount_int, opunit_chr, type_int, state_int, isend_int,
+    operatedate_dat, outpatrecipeid_chr, medseriesid_int, operatorid_chr, deptid_chr)
+values (4300001, '0000001', 'M043000001', '阿莫西林胶囊', '1', '0.25g*24粒', '0000431', 'L20260101', 0.5208, 12.5, '粒', 72, 3, '盒', 2, 1, 0,
+        timestamp '2026-01-10 10:00:00', 'R043000001', 4300001, '0000001', '0000391'),
+       (4300002, '0000001', 'M043000001', '阿莫西林胶囊', '1', '0.25g*24粒', '0000431', 'L20260101', 0.5208, 12.5, '粒', 24, 1, '盒', 1, 1, 0,
+        timestamp '2026-01-11 10:00:00', 'R043000001', 4300001, '0000001', '0000391')
+on conflict do nothing;
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values ('2002', '0000001', '药房药品进销存报表', 'Med.Store.Rpt.Pharmacy.Gui.dll', 'jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMedPurchaseSellStock',
+        'm_mthShowid(0043)', 0, 0, 1, 2, 1, '2000', 0, '门诊西药房进销存')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2002', '0000001') on conflict do nothing;
+
+-- IPD-40: the ward pharmacy is the medicine store that 医嘱录入 (228) offers for western medicine and infusions, and the administrator's own choice.
+insert into t_bse_bih_storagelistconfig (seq_int, bihstoragetype_int, medstorageid_chr, areaid_chr) values (101, 1, '0003', null), (102, 3, '0003', null) on conflict do nothing;
+insert into t_bse_bih_storageusersetting (empid_chr, hjalririaid_chr, wmstorageid_chr, ivdstorageid_chr) values ('0000001', '0000001', '0003', '0003') on conflict do nothing;
+
+
+-- LIS-41: the default report type: printed by 255's clsUnifyReportPrint on A4
+insert into t_aid_lis_report_group (report_group_id_chr, hjalririaid_chr, report_group_name_vchr, print_title_vchr, printdll_vchr, printclass_vchr,
+    useddatawindow_chr, isdefault_group_chr, paperwidth_int, paperheight_int, leftmargin_int, rightmargin_int, tolmargin_int, bottommargin_int,
+    reporttitlefont_vchr, elmenttitlefont_vchr, elmentfont_vchr, itemtitlefont_vchr, itemfont_vchr) values
+    ('0', '0000001', '通用报告', '示范医院检验报告单', 'Lis.Print.Tool.Gui.dll', 'jalmeDor.Lis.Print.Tool.Gui.clsUnifyReportPrint', '0', '1',
+    21, 29.7, 1.5, 1.5, 1.5, 1.5, '宋体-16-粗体', '宋体-10-粗体', '宋体-10-常规', '宋体-10-粗体', '宋体-10-常规') on conflict do nothing;
+
+-- 体检 (327 体检报告打印): the report's group summaries need setting 1411 (print department/doctor remarks, off); items and an item
+-- group (血常规, 内科), a unit and a work type. No screen of the tree registers examinees or enters their results (the registration and
+-- result-entry screens are in no part), so one examinee (李四, 体检号 202612150001) is registered with his results and summaries.
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1411', '0000001', 0) on conflict do nothing;
+insert into t_pe_itemgroup (groupcode_chr, hjalririaid_chr, groupname_vchr, deptid_chr) values ('G001', '0000001', '血常规', null), ('G002', '0000001', '内科', null)
+on conflict do nothing;
+insert into t_pe_item (itemid_chr, hjalririaid_chr, itemcode_vchr, itemname_vchr, itemunit_vchr, resulttype_int, boldflag_chr)
+values ('I001', '0000001', '001', '白细胞计数', '10^9/L', 0, '0'), ('I002', '0000001', '002', '血红蛋白', 'g/L', 0, '0'),
+       ('I003', '0000001', '003', '心肺听诊', null, 1, '0') on conflict do nothing;
+insert into t_pe_enterprise (entcode_chr, hjalririaid_chr, entname_vchr) values ('E001', '0000001', '示范单位') on conflict do nothing;
+insert into t_pe_worktype (wtcode_chr, hjalririaid_chr, wtname_vchr) values ('W001', '0000001', '行政') on conflict do nothing;
+insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values ('0000039001', '0000001', '0000039001', 1) on conflict do nothing;
+insert into t_pe_register (regno_chr, hjalririaid_chr, patientid_chr, regstatus_int, regdate_dat, entcode_chr, wtcode_chr, patage_vchr)
+values ('202612150001', '0000001', '0000039001', 2, timestamp '2026-12-15 08:00:00', 'E001', 'W001', '56岁') on conflict do nothing;
+insert into t_pe_patientitem (regno_chr, itemcode_vchr, hjalririaid_chr) values ('202612150001', 'G001', '0000001'), ('202612150001', 'G002', '0000001')
+on conflict do nothing;
+insert into t_pe_record (regno_chr, hjalririaid_chr, recordid_int) values ('202612150001', '0000001', 1) on conflict do nothing;
+insert into t_pe_record_entry (recordid_int, itemid_chr, hjalririaid_chr, groupcode_chr, result_vchr, reflower_vchr, refupper_vchr, hint_vchr, diporder_int,
+  resultdoctid_chr, resultdate_dat)
+values (1, 'I001', '0000001', 'G001', '11.2', '4.0', '10.0', 'H', 1, '0000001', timestamp '2026-12-15 10:00:00'),
+       (1, 'I002', '0000001', 'G001', '140', '120', '160', null, 2, '0000001', timestamp '2026-12-15 10:00:00'),
+       (1, 'I003', '0000001', 'G002', '心肺未见异常', null, null, null, 1, '0000001', timestamp '2026-12-15 10:30:00') on conflict do nothing;
+insert into t_pe_summary (regno_chr, itemcode_vchr, hjalririaid_chr, itemrecord_chr) values ('202612150001', 'G001', '0000001', '白细胞计数偏高'),
+       ('202612150001', 'G002', '0000001', '未见异常') on conflict do nothing;
+
+-- IPD-40: the administrator is the seeded patient's doctor, so it holds the prescription right that 医嘱录入 (228) requires to enter orders.
+update t_bse_employee set hasprescriptionright_chr = '1' where empid_chr = '0000001' and hjalririaid_chr = '0000001' and hasprescriptionright_chr is null;
+
+-- 角色权限管理 (027) lists the roles of the department chosen in its tree: the administrator's roles belong to the hospital's root department.
+update t_sys_role set deptid_chr = '0000001' where roleid_chr in ('0000001', '0000033') and hjalririaid_chr = '0000001' and deptid_chr is null;
+
+-- outpatient registration (305): the pay type a new patient gets, and the sex and marital status dictionaries of its entry form
+insert into t_bse_patientpaytype (paytypeid_chr, hjalririaid_chr, paytypename_vchr, paytypeno_vchr, payflag_dec, isusing_num) values
+  ('0001', '0000001', '自费', '01', 0, 1) on conflict do nothing;
+insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, pycode_chr, wbcode_chr, dictdefinecode_vchr) values
+  ('1001', '0000001', '10', '1', '男', 'n', 'l', '1'),
+  ('1002', '0000001', '10', '2', '女', 'n', 'v', '2'),
+  ('0501', '0000001', '5', '1', '未婚', 'wh', 'fv', '1'),
+  ('0502', '0000001', '5', '2', '已婚', 'yh', 'nv', '2'),
+  ('0503', '0000001', '5', '9', '其他', 'qt', 'aw', '9') on conflict do nothing;
+-- outpatient registration (305): an outpatient department with the administrator as its doctor, the ordinary register type and its fees
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, shortno_chr, pycode_chr, category_int, attributeid, inpatientoroutpatient_int, status_int) values
+  ('0000201', '0000001', '门诊内科', '201', 'mznk', 0, '0000002', 0, 1) on conflict do nothing;
+insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_dept_int) values ('0000001', '0000201', '0000001', 0) on conflict do nothing;
+insert into t_bse_registertype (registertypeid_chr, hjalririaid_chr, registertypename_vchr, registertypeno_vchr, isusing_num) values
+  ('0001', '0000001', '普通', '01', 1) on conflict do nothing;
+insert into t_bse_registerchargetype (chargeid_chr, hjalririaid_chr, chargename_chr, isusing_num) values
+  ('001', '0000001', '挂号费', 1), ('002', '0000001', '诊金', 1) on conflict do nothing;
+insert into t_bse_registerdetail (registertypeid_chr, chargeid_chr, paytypeid_chr, hjalririaid_chr, payment_mny, discount_dec) values
+  ('0001', '001', '0001', '0000001', 1.00, 1), ('0001', '002', '0001', '0000001', 5.00, 1) on conflict do nothing;
+-- the administrator's outpatient plan in 门诊内科 for the day the database is loaded (registration lists the departments and doctors planned for its date)
+insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, starttime_chr, endtime_chr, opdcotor_chr, opdept_chr, registertypeid_chr, maxdiagtimes_int, status_int)
+select 'P' || to_char(current_date, 'yyyymmdd') || p.code, '0000001', current_date, p.period, p.starttime, p.endtime, '0000001', '0000201', '0001', 50, 1
+  from (values ('A', '上午', '08:00', '12:00'), ('B', '下午', '14:00', '17:30')) as p(code, period, starttime, endtime)
+on conflict do nothing;
+
+-- LIS-41: report names of the seeded check items
+update t_bse_lis_check_item set rptno_chr = check_item_name_vchr where rptno_chr is null and check_item_id_chr in ('000001', '000002') and hjalririaid_chr = '0000001';
+
+-- LIS-41: the seeded analyser's instrument class (261, a result-file instrument)
+update t_bse_lis_device set data_analysis_dll_vchr = 'Lis.Device.Interface.LX_7860.dll', data_analysis_namespace_vchr = 'jalmeDor.Lis.Device.Interface.clsDataAnalysis_LX_7860'
+ where deviceid_chr = 'LX7860' and hjalririaid_chr = '0000001' and data_analysis_dll_vchr is null;
+
+-- 类型字典维护 (027): each dictionary kind has a header row with dictid_chr '0' that names it; the screen's tree lists these kinds.
+insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, pycode_chr, wbcode_chr)
+values
+    ('0500', '0000001', '5', '0', '婚姻状况', 'HYZK', 'VLUS'), ('1000', '0000001', '10', '0', '性别', 'XB', 'NK'),
+    ('2100', '0000001', '21', '0', '职称', 'ZC', 'BT'), ('2900', '0000001', '29', '0', '学历', 'XL', 'IA')
+on conflict do nothing;
+
+-- 体检项目维护 (324) lists items under their department: the seeded items belong to 内科, enabled, received, printed, PE items
+update t_pe_item set deptid_chr = '0000101', sex_chr = '0', instflag_chr = '1', recflag_chr = '1', prtflag_chr = '1', peflag_chr = '1',
+  commname_vchr = itemname_vchr, disporder_int = to_number(itemcode_vchr)
+ where itemid_chr in ('I001', 'I002', 'I003') and hjalririaid_chr = '0000001' and deptid_chr is null;
+
+-- 药房类型 (t_bse_medstore.medstoretype_int: 1 门诊, 2 住院): 住院药房 0003 是住院药房
+update t_bse_medstore set medstoretype_int = 2 where medstoreid_chr = '0003' and hjalririaid_chr = '0000001' and medstoretype_int is null;
+
+-- 药物过敏字典维护 (036): the screen enables saving only while its list holds a row, so a new installation starts with one allergy source.
+insert into t_aid_dtallergicmed (medcode_vchr, hjalririaid_chr, medname_vchr, pycode_vchr, deleted_int)
+values ('0001', '0000001', '青霉素', 'QMS', 0)
+on conflict do nothing;
+
+-- 公费医疗报表 (225 rows 1611-1613): 费别 市公费医疗 (系统参数 3045 为报表的费别, ';' 分隔) 与行政区
+insert into t_bse_patientpaytype (paytypeid_chr, hjalririaid_chr, paytypename_vchr, paytypeno_vchr) values ('0391', '0000001', '市公费医疗', '0391') on conflict do nothing;
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
+values ('3045', '0000001', '0391', 1, '住院公费医疗报表统计的费别(;分隔)') on conflict do nothing;
+insert into t_aid_prochargesquota (pcqcode_vchr, pcqname_vchr, quotamoney_dec, flag_int, status_int)
+values ('039101', '越秀区', 0, 1, 1), ('039102', '海珠区', 0, 1, 1) on conflict do nothing;
+
+-- IPD-40: 内科病区 is the administrator's default ward (the nursing record screens, 234, preselect it).
+update t_bse_deptemp set default_nursing_unit_int = 1 where empid_chr = '0000001' and deptid_chr = '0000102' and hjalririaid_chr = '0000001' and default_nursing_unit_int is null;
+
+update t_bse_deptemp set default_nursing_unit_int = 1 where empid_chr = '0000001' and deptid_chr = '0000102' and hjalririaid_chr = '0000001' and nvl(default_nursing_unit_int, 0) <> 1;
+
+-- LIS-41: an inpatient application (李四, bed 01) for 住院标本采集, not yet collected
+insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, operator_id_chr, oringin_dat, form_no_chr, emergency_int,
+    check_content_vchr, charge_info_vchr, sample_type_id_chr, pstatus_int, execdeptid, charge_status_int) values
+    ('000000000000000002', '0000001', '0000001', localtimestamp, '2', 0, '肝功能二项', '肝功能二项', '01', 1, '0000001', 1) on conflict do nothing;
+insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, operator_id_chr, sample_type_id_chr, appl_dat, appl_empid_chr, appl_deptid_chr,
+    patientid_chr, patientcardid_chr, inpatientid_chr, patient_name_vchr, sex_chr, age_chr, patient_type_chr, bedno_chr, birthday_dat,
+    check_content_vchr, charge_info_vchr, status_int, execdeptid) values
+    ('0000000002', '0000001', '0000001', '01', localtimestamp, '0000001', '0000001', '0000000002', '0000000002', 'ZY0001', '李四', '女', '60岁',
+    '1', '01', date '1966-03-01', '肝功能二项', '肝功能二项', 1, '0000001') on conflict do nothing;
+insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values
+    ('000000000000000002', '0000000002', '0000001') on conflict do nothing;
+insert into t_opr_lis_app_apply_unit (application_id_chr, apply_unit_id_chr, hjalririaid_chr) values
+    ('000000000000000002', '0001', '0000001') on conflict do nothing;
+insert into t_opr_lis_app_check_item (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_int,
+    item_print_seq_int, is_print_chr, itemprice_mny) values
+    ('000000000000000002', '0001', '000001', '0000001', 1, 1, '1', 10),
+    ('000000000000000002', '0001', '000002', '0000001', 1, 2, '1', 10) on conflict do nothing;
+insert into t_opr_lis_app_report (application_id_chr, report_group_id_chr, hjalririaid_chr, operator_id_chr, status_int, report_print_chr) values
+    ('000000000000000002', '0', '0000001', '0000001', 1, 0) on conflict do nothing;
+
+-- 门诊收费 (289 frmOPCharge): the screen's row under 门诊收费, the pay modes the settlement screen offers, and the outpatient
+-- invoice (flag 0) and accounting (flag 1) category of the seeded medicine, so that a doctor's recipe for it can be charged.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2160', '0000001', '门诊收费', 'Opd.Charge.Gui.dll', 'jalmeDor.Opd.Charge.Gui.frmOPCharge', 'Show', 0, 0, 1, 0, 1, '2150', 0, '门诊病人处方收费、结算、发票')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2160', '0000001') on conflict do nothing;
+insert into t_bse_paytype (paytypeid_vchr, paytype_vchr, status_int) values ('1', '1.现金', 1), ('2', '2.银行卡', 1), ('3', '3.支票', 1) on conflict do nothing;
+insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int)
+values ('0001', '0000001', '西药费', 0, 1), ('0001', '0000001', '西药费', 1, 1)
+on conflict do nothing;
+update t_bse_chargeitem set itemopinvtype_chr = '0001', itemopcalctype_chr = '0001'
+ where itemid_chr = '0000101' and hjalririaid_chr = '0000001' and itemopinvtype_chr is null;
+
+-- 体检单位 (323) offers the examination series (套餐) to choose for a unit: one series
+insert into t_pe_itemseries (sercode_chr, hjalririaid_chr, sername_vchr, classcode_chr, price_dec, discount_dec)
+values ('S001', '0000001', '入职体检套餐', '1', 120, 1) on conflict do nothing;
+
+-- 公费医保住院报销明细 (225 row 1614): 它的启动参数为报表 0391 与费别 0391 (m_mthShow(报表, 费别以*分隔)); 报表 0391 的七个费用分组
+-- (中药、西药、中成药、检查、治疗、化验、床位, 界面按分组号 001-007 取), 西药含核算分类 0001 西药费
+insert into t_aid_rpt_def (rptid_chr, hjalririaid_chr, rptname_chr, flag_int) values ('0391', '0000001', '公费医保住院报销明细', 2) on conflict do nothing;
+insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr)
+values ('0391', '001', '0000001', '中药'), ('0391', '002', '0000001', '西药'), ('0391', '003', '0000001', '中成药'), ('0391', '004', '0000001', '检查费'),
+       ('0391', '005', '0000001', '治疗费'), ('0391', '006', '0000001', '化验费'), ('0391', '007', '0000001', '床位费')
+on conflict do nothing;
+insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr, flag_int) values ('0391', '002', '0001', '0000001', 2) on conflict do nothing;
+update t_sys_module set oprname_vchr = 'm_mthShow(0391,0391)' where moduleid_chr = '1614' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+
+
+-- ana34 (issue 34): 手术麻醉 — 麻醉科 and 手术室 (settings 4001/4002 that 004 clsAneEmployeeManager reads), an anaesthetist,
+-- two operating rooms.
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int)
+values ('0000301', '0000001', '麻醉科', 'MZK', 1), ('0000302', '0000001', '手术室', 'SSS', 1)
+on conflict do nothing;
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
+values ('4001', '0000001', '0000301', 1), ('4002', '0000001', '0000302', 1)
+on conflict do nothing;
+insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, pycode_chr, psw_chr, technicallevel_chr, status_int, isemployee_int)
+values ('0000301', '0000001', 'mz01', '麻醉医生', 'MZYS', '123', '51', 1, 1)
+on conflict do nothing;
+insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_dept_int, default_inpatient_dept_int, default_nursing_unit_int)
+values ('0000301', '0000301', '0000001', 1, 0, 0), ('0000001', '0000301', '0000001', 0, 0, 0)
+on conflict do nothing;
+insert into t_ana_oproom (roomid_chr, hjalririaid_chr, roomname_vchr, machineid_chr, idflag_int, status_int)
+values ('01', '0000001', '第一手术间', '127.0.0.1', 0, 1), ('02', '0000001', '第二手术间', '127.0.0.1', 0, 1)
+on conflict do nothing;
+
+
+-- ana34: 监护参数 (the anaesthesia record's curves; values come from the monitor, here entered by hand)
+insert into t_ana_monitorparam (param_id, hjalririaid_chr, paramchinesedesc, paramenglishdesc, shortdesc, paramcolor, maxscale, minscale, status_int)
+values ('HR', '0000001', '心率', 'Heart Rate', 'HR', 'Red', 200, 0, 1),
+       ('SPO2', '0000001', '血氧饱和度', 'SpO2', 'SpO2', 'Blue', 100, 0, 1),
+       ('NIBPS', '0000001', '无创收缩压', 'NIBP Sys', 'NIBP-S', 'Green', 250, 0, 1),
+       ('NIBPD', '0000001', '无创舒张压', 'NIBP Dia', 'NIBP-D', 'Green', 250, 0, 1),
+       ('RR', '0000001', '呼吸频率', 'Resp Rate', 'RR', 'Black', 60, 0, 1)
+on conflict do nothing;
+
+insert into t_ana_operationdict (operationid_chr, hjalririaid_chr, operationname_vchr, pycode_chr, status_int)
+values ('47.09', '0000001', '阑尾切除术', 'LWQCS', 1), ('51.23', '0000001', '腹腔镜下胆囊切除术', 'FQJXDNQCS', 1)
+on conflict do nothing;

@@ -83,6 +83,27 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         private void m_dgAnaApplInfo_SelectionChanged(object sender, EventArgs e)
         {
             m_objController.m_mthSetApplInfo();
+            // 选中申请的手术(按其麻醉ID)作为当前手术, 双击开始采集时即用它, 与选中记录树节点时相同
+            if (m_dgAnaApplInfo.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            System.Data.DataRow dr = ((System.Data.DataRowView)m_dgAnaApplInfo.SelectedRows[0].DataBoundItem).Row;
+            if (dr["anaid_int"] == DBNull.Value)
+            {
+                return;
+            }
+            clsAnaesthesiaRecord objRecord = null;
+            clsOperation objOperation = null;
+            jalmeDor.Emr.ValueObject.clsEmrSigns_VO[] objSigns = null;
+            Inf_clsAnaesthesiaRecordSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordSvc>();
+            if (objSvc.m_lngQueryAnaInfo(Convert.ToInt32(dr["anaid_int"]), out objRecord, out objOperation, out objSigns, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) > 0 && objOperation != null)
+            {
+                m_intAnaesthesiaID = objOperation.m_intAnasthesiaID;
+                m_objCurrentOperation = objOperation;
+                m_mthSetOperationRoom(objOperation.m_objRoom);
+                m_mthSetOperationContent(objOperation);
+            }
         }
 
         private void m_txtPateintQueryCard_KeyDown(object sender, KeyEventArgs e)

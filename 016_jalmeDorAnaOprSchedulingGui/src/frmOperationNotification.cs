@@ -726,13 +726,13 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
             m_txtOperationRoom.Tag = objRequisition.m_strOperationRoomID;
             // An approval date still at its default value counts as not yet approved, and the
             // applied operation date is shown in its place.
-            if (objRequisition.m_dtApproval_date.ToString() == "0001-01-01 0:00:00")
+            if (objRequisition.m_dtApproval_date == DateTime.MinValue)
             {
-                this.m_dtpApprolDate.Text = objRequisition.m_dtmApplyOperationDate.ToString();
+                this.m_dtpApprolDate.Value = objRequisition.m_dtmApplyOperationDate;
             }
             else
             {
-                this.m_dtpApprolDate.Text = objRequisition.m_dtApproval_date.ToString(); 
+                this.m_dtpApprolDate.Value = objRequisition.m_dtApproval_date; 
             }
             // A stopped record always shows "停手术" as its remark, and the stored remark is not
             // displayed.

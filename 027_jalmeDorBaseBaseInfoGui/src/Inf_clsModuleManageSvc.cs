@@ -5,7 +5,7 @@ using System.Security.Principal;
 
 namespace jalmeDor.Base.BaseInfo.Gui
 {
-    [ComImport("Base.BaseInfo.Svc.dll", "jalmeDor.Base.BaseInfo.Svc.clsModuleManageSvc")]
+    [ComImport("Base.BaseInfo.Svc.dll", "jalmeDor.Base.BaseInfo.Svc.clsRoleManageSvc")]
     public interface Inf_clsModuleManageSvc
     {
         long m_lngGetAllSysModule(string p_strHjalririaID, out clsModule[] arrModule);

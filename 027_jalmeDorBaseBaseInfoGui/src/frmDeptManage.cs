@@ -169,7 +169,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             this.btnYBUpload.Width = 120;
             pnlButtons.Dock = DockStyle.Bottom;
             pnlButtons.FlowDirection = FlowDirection.RightToLeft;
-            pnlButtons.Height = 46;
+            pnlButtons.Height = 84;
             pnlButtons.Padding = new Padding(6);
             pnlButtons.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnExit, this.btnExtend, this.btnYBUpload, this.btnStop, this.btn_del, this.btn_save });
             // 

@@ -327,7 +327,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             this.dtp_birthDate.Format = DateTimePickerFormat.Short;
             this.dtp_beginDate.Format = DateTimePickerFormat.Short;
             this.chk_status.AutoSize = true;
-            this.chk_status.Text = "在职";
+            this.chk_status.Text = "离职";
             this.chkEMPLOYEEIDENTITY.AutoSize = true;
             this.chkEMPLOYEEIDENTITY.Text = "非本院员工";
             this.chk_manageRight.AutoSize = true;

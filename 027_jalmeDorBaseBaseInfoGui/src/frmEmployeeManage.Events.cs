@@ -90,6 +90,16 @@ namespace jalmeDor.Base.BaseInfo.Gui
 
         private void btn_saveItem_Click(object sender, EventArgs e)
         {
+            if (this.txt_empno.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("员工工号不能为空！");
+                return;
+            }
+            if (Controller.isExistEmpNo())
+            {
+                MessageBox.Show("此工号已存在,请重新输入!");
+                return;
+            }
             if (this.rdo_addStatus.Checked)
                 Controller.addItem();
             else

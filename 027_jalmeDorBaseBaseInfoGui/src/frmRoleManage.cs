@@ -146,7 +146,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             this.m_tvwDept.BackColor = System.Drawing.Color.White;
             this.m_tvwDept.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.m_tvwDept.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_tvwDept.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll;
+            this.m_tvwDept.DrawMode = System.Windows.Forms.TreeViewDrawMode.Normal;
             this.m_tvwDept.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_tvwDept.FullRowSelect = true;
             this.m_tvwDept.HideSelection = false;

@@ -49,7 +49,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 paramSource[4].Value = p_objRecord.m_intINPATIENTOROUTPATIENT_INT;
                 paramSource[5].Value = p_objRecord.m_strOPERATORID_CHR;
                 paramSource[6].Value = p_objRecord.m_strADDRESS_VCHR;
-                paramSource[7].Value = p_objRecord.m_strCODE_VCHR;
+                paramSource[7].Value = p_objRecord.m_strSHORTNO_CHR;
                 paramSource[8].Value = p_objRecord.m_strPYCODE_CHR;
                 paramSource[9].Value = p_objRecord.m_strATTRIBUTEID;
                 paramSource[10].Value = p_objRecord.m_strPARENTID;

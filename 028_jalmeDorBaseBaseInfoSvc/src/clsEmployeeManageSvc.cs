@@ -222,7 +222,7 @@ namespace jalmeDor.Base.BaseInfo.Svc {
             long lngRes = 0;
             p_dtbEmployee = null;
             string p_strSQL = "select a.empid_chr, a.lastname_vchr, a.empno_chr, a.pycode_chr,a.technicalrank_chr,f_getempdeptnames(a.empid_chr,a.hjalririaid_chr) deptname_vchr,\r\n" +
-                        "decode(a.status_int,1,'在职',0,'离职','')  stauts\r\n" +
+                        "decode(a.status_int,1,'在职',0,'离职','')  stauts, a.ins_code_chr, a.ins_status\r\n" +
                     "from t_bse_employee a\r\n" +
                     "where a.status_int = 1\r\n"+
                     "and a.hjalririaid_chr = ?";
@@ -874,7 +874,7 @@ namespace jalmeDor.Base.BaseInfo.Svc {
                                "e.empno_chr,\r\n" +
                                "e.employeeidentity_int,\r\n" +
                                "e.reservationno_vchr,\r\n" +
-                               "e.wbcode_vchr,c.deptname_vchr, decode(e.status_int,1,'在职',0,'离职','') stauts\r\n" +
+                               "e.wbcode_vchr,c.deptname_vchr, decode(e.status_int,1,'在职',0,'离职','') stauts, e.ins_code_chr, e.ins_status\r\n" +
                           "from t_bse_deptemp m, t_bse_employee e,t_bse_deptdesc c\r\n" +
                          "where m.empid_chr = e.empid_chr\r\n" +
                            "and m.deptid_chr = ?\r\n"+
@@ -970,6 +970,7 @@ namespace jalmeDor.Base.BaseInfo.Svc {
                                "d.putmed_int,\r\n" +
                                "m.default_dept_int,\r\n" +
                                "m.default_inpatient_dept_int,\r\n" +
+                               "m.default_nursing_unit_int,\r\n" +
                                "m.hjalririaid_chr\r\n" +
                           "from t_bse_deptemp m, t_bse_deptdesc d\r\n" +
                          "where m.deptid_chr = d.deptid_chr\r\n"+

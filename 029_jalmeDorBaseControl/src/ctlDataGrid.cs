@@ -97,6 +97,15 @@ namespace jalmeDor.Base.Control
             set { m_dtbData.Rows[p_intRow][p_intCol] = value ?? DBNull.Value; }
         }
 
+        /// <summary>
+        /// 单元格的值, 按列名 (ColumnName)
+        /// </summary>
+        public object this[int p_intRow, string p_strColName]
+        {
+            get { return m_dtbData.Rows[p_intRow][p_strColName]; }
+            set { m_dtbData.Rows[p_intRow][p_strColName] = value ?? DBNull.Value; }
+        }
+
         [Browsable(false)]
         public DataGridCell CurrentCell
         {
@@ -234,6 +243,8 @@ namespace jalmeDor.Base.Control
         public void m_mthSetDataTable(DataTable p_dtbSource)
         {
             m_dtgMain.m_mthCancelEditing();
+            // Unbound while loading and bound again after: Mono's DataGrid does not lay out rows that a bound table gains.
+            m_dtgMain.DataSource = null;
             m_dtbData.BeginLoadData();
             m_dtbData.Rows.Clear();
             if (p_dtbSource != null)
@@ -252,6 +263,7 @@ namespace jalmeDor.Base.Control
                 }
             }
             m_dtbData.EndLoadData();
+            m_mthBindData();
         }
 
         /// <summary>

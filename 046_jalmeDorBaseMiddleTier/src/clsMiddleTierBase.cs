@@ -84,6 +84,14 @@ namespace jalmeDor.Base.MiddleTier
         }
 
         /// <summary>
+        /// 释放对象: 进程内调用不经 COM+, 没有要交还的上下文 (Mono 的 ServicedComponent.Dispose 未实现)
+        /// </summary>
+        public new void Dispose()
+        {
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
         /// 获取生存期服务对象
         /// </summary>
         /// <returns></returns>

@@ -24,7 +24,7 @@ namespace jalmeDor.Ins.Interface
         /// <param name="p_objInsChargeRetrunVO">门诊/住院结算返回值</param>
         /// <param name="intMZZY">门诊或住院(1)门诊 (2)住院 (3)体检</param>
         /// <returns></returns>
-        public long m_lngInsCharge(String strYBCity, string strPayType, clsInsPatient_VO p_objInsPatientVO, clsInsOutCharge_VO p_objInsOutChargeVO, object p_objInsChargeFee, out clsInsChargeReturn_VO p_objInsChargeRetrunVO,Int32 intMZZY)
+        public long m_lngInsCharge(String strYBCity, string strPayType, clsInsPatient_VO p_objInsPatientVO, clsInsOutCharge_VO p_objInsOutChargeVO, object p_objInsChargeFee, ref clsInsChargeReturn_VO p_objInsChargeRetrunVO,Int32 intMZZY)
         {
             // -1 is the result whenever the region code matches no case or the visit type has no
             // branch in the chosen region. Otherwise the module's return code is passed through

@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Base.Svc
 {
     /// <summary>
     /// 住院公共查询(216 Inf_clsCommonQuery, [ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsCommonQuery")]):
-    /// 医嘱录入 frmBIHOrderInput 装入时调用的医嘱类别查询
+    /// 医嘱录入 frmBIHOrderInput 装入时调用的医嘱类别查询; 入院病人一览表(237)的科室与病区; 床位病人列表(216 frmBedPatientList)的病区床位
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -86,6 +86,39 @@ namespace jalmeDor.Ipd.Base.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 在用的科室与病区: Flag 1 科室(attributeid 0000002), 2 病区(护理单元, 0000003), 其他为两者; 按编码
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptArea(IPrincipal p_objPrincipal, out DataTable dt, int Flag, string p_strHjalririaID)
+        {
+            string strAttribute = Flag == 1 ? " and a.attributeid = '0000002'" : Flag == 2 ? " and a.attributeid = '0000003'" : " and a.attributeid in ('0000002', '0000003')";
+            return clsParameterSqlTool.s_lngQuery(@"select a.deptid_chr, a.code_vchr, a.pycode_chr, a.deptname_vchr, a.attributeid
+  from t_bse_deptdesc a
+ where a.hjalririaid_chr = ?
+   and nvl(a.status_int, 1) = 1" + strAttribute + @"
+ order by a.code_vchr, a.deptid_chr", out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区(护理单元)的床位, 停用(5)的除外, 按床号顺序; status 0 为全部, 否则只取该状态(1 空床, 2 占用); 占床病人的登记、住院号与姓名
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedinfoByNurseUnit(IPrincipal p_objPrincipal, string NurseUnit, int status, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select b.bedid_chr, b.code_chr, b.bed_no, b.status_int, b.bihregisterid_chr, r.registerid_chr, r.patientid_chr,
+       r.inpatientid_chr, nvl(d.lastname_vchr, p.lastname_vchr) as lastname_vchr
+  from t_bse_bed b
+  left join t_opr_bih_register r on r.registerid_chr = b.bihregisterid_chr and r.hjalririaid_chr = b.hjalririaid_chr
+  left join t_opr_bih_registerdetail d on d.registerid_chr = r.registerid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+ where nvl(b.nurseunitid_vchr, b.areaid_chr) = ?
+   and b.hjalririaid_chr = ?
+   and nvl(b.status_int, 1) <> 5
+   and (? = 0 or b.status_int = ?)
+ order by b.bed_no, b.code_chr", out dt, NurseUnit, p_strHjalririaID, status, status);
         }
 
         private static int s_intGet(object p_objValue)

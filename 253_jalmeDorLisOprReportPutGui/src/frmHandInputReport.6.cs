@@ -213,6 +213,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             m_frmValue.evtValueReturn += new dlgValueReturnEventHandler(m_frmValue_evtValueReturn);
             m_frmValue.evtDefaultValueChange += new dlgDefaultValueChangeEventHandler(m_frmValue_evtDefaultValueChange);
 
+            m_objController.m_strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
             m_objController.m_mthInit();
             if (m_objController.m_dtbResult != null)
             {

@@ -12,5 +12,9 @@ namespace jalmeDor.Lis.ValueObject
         public string m_strAreaID = "";
         public string m_strAreaName = "";
         public string code = "";
+        public override string ToString()
+        {
+            return m_strAreaName;
+        }
     }
 }

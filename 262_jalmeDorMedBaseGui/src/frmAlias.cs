@@ -430,7 +430,7 @@ namespace jalmeDor.Med.Base.Gui
                 // The colour is reset to black first, because rows keep their style and a row at
                 // the same index may now hold a different entry.
                 this.dtgAliasList.Rows[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
-                if (this.dtgAliasList.Rows[i].Cells["ColumnAliFlag"].Value.ToString() == "药品名")
+                if (Convert.ToString(this.dtgAliasList.Rows[i].Cells["ColumnAliFlag"].Value) == "药品名")
                 {
                     this.dtgAliasList.Rows[i].DefaultCellStyle.ForeColor = SystemColors.HotTrack;
                 }

@@ -378,7 +378,7 @@ namespace jalmeDor.Opd.Base.Gui
         /// <param name="ID">学历或者职称Id(需判断职称类型(对应REL_OPDOCTORGOV))</param>
         /// <param name="decQuota"></param>
         /// <returns></returns>
-        public long m_lngGetQuota(int p_intType, string ID, string p_strTechnicalRank, out decimal decQuota)
+        public long m_lngGetQuota(int p_intType, string ID, string p_strTechnicalRank, ref decimal decQuota)
         {
             long lngRes = 0;
             // A failed call leaves the quota at 0 with result code 0. This is the same quota value
@@ -550,7 +550,7 @@ namespace jalmeDor.Opd.Base.Gui
         /// <param name="objType_VO">处方类型VO类</param>
         /// <param name="p_enmHjalriria">医院类型枚举</param>
         /// <returns></returns>
-        public long m_lngGetAllRecipePrintData(string strRecipedeID, out clsOutpatientPrintRecipe_VO obj_VO, out clsRecipeType_VO objType_VO, enmHjalriria p_enmHjalriria)
+        public long m_lngGetAllRecipePrintData(string strRecipedeID, ref clsOutpatientPrintRecipe_VO obj_VO, ref clsRecipeType_VO objType_VO, enmHjalriria p_enmHjalriria)
         {
             long lngRes = 0;
             // Both outputs start as null. A call that throws before the service assigns them

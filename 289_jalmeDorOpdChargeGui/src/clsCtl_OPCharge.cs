@@ -31,7 +31,7 @@ namespace jalmeDor.Opd.Charge.Gui {
             }
             String patientCardID = m_objViewer.m_PatientBasicInfo.RegisterID.Trim();
             // The prescription-type combo's Tag must be set, or ToString throws.
-            string strRecipeType = ((Control)m_objViewer.m_cmbRecipeType).Tag.ToString();
+            string strRecipeType = ((System.Windows.Forms.Control)m_objViewer.m_cmbRecipeType).Tag.ToString();
             string strTechRank = "";
             if(m_objViewer.m_PatientBasicInfo.DoctTechnicalRank.Trim() != "") {
                 strTechRank = m_objViewer.m_PatientBasicInfo.DoctTechnicalRank;

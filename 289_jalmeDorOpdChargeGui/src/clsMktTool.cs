@@ -31,10 +31,9 @@ namespace jalmeDor.Opd.Charge.Gui
         long m_lngGetRefund(string p_strHjalririaID, out DataTable p_dtResult);
         long m_lngGetPsword(string p_strHjalririaID, string p_strUserID, out DataTable p_dtResult);
         /// <summary>
-        /// Unlike the other queries, this one takes the out table first and the hjalriria ID last,
-        /// so its argument order cannot be copied from them.
+        /// Unlike the other queries, this one takes no hjalriria ID: the pay types are shared.
         /// </summary>
-        long m_lngGetPayType(out DataTable p_dtResult, string p_strHosptialId);
+        long m_lngGetPayType(out DataTable p_dtResult);
         long m_lngGetFirstComput(string p_strHjalririaID, string p_strUserID, out DataTable p_dtResult); 
         
     }

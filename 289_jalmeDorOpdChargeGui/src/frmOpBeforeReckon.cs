@@ -70,11 +70,11 @@ namespace jalmeDor.Opd.Charge.Gui
         Panel pnlQDJM;
         Label label10;
         Button btnUseCard;
-        internal jalmeDor.Opd.ValueObject.clsYBConnectParm_VO YBConnParm
+        internal jalmeDor.Ins.ValueObject.clsYBConnectParm_VO YBConnParm
         {
             set
             {
-                ((clsCtl_OPReckoningNew)this.objController).YBConnParm_VO = value;
+                ((clsCtl_OPReckoning)this.objController).YBConnParm_VO = value;
             }
         }//医保接口参数
 

@@ -81,6 +81,18 @@ namespace jalmeDor.Opd.Control
                 m_blnSetting = true;
                 this.Text = value;
                 m_blnSetting = false;
+                // 写入的文字是候选表某行的第 isTxt 列时, Tag 取该行第 isValuse 列
+                if (m_dtbSource != null && m_intTxt < m_dtbSource.Columns.Count && m_intValuse < m_dtbSource.Columns.Count)
+                {
+                    foreach (DataRow dr in m_dtbSource.Rows)
+                    {
+                        if (dr[m_intTxt].ToString().Trim() == (value ?? string.Empty).Trim())
+                        {
+                            this.Tag = dr[m_intValuse].ToString().Trim();
+                            break;
+                        }
+                    }
+                }
             }
         }
 

@@ -289,12 +289,12 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         {
             clsOpdBase objBase = new clsOpdBase();
             //项目分类
-            long rtnLng = objBase.m_lngFindChargeItemEXTypeListByFlag("2", ref objResult);
+            long rtnLng = objBase.m_lngFindChargeItemEXTypeListByFlag("2", out objResult);
             if (rtnLng < 0)
             {
                 MessageBox.Show("加载项目分类失败!", "ixlavex", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            rtnLng = objBase.m_lngRelationInfo(ref dt_RelationInfo);
+            rtnLng = objBase.m_lngRelationInfo(out dt_RelationInfo);
             if (rtnLng < 0)
             {
                 MessageBox.Show("加载关系表失败!", "ixlavex", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -461,7 +461,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 //重新计算特殊项目
                 m_mthComputeQty();
 
-                ((Control)m_objViewer.m_dgvAfterChangeMedicine).Focus();
+                ((System.Windows.Forms.Control)m_objViewer.m_dgvAfterChangeMedicine).Focus();
                 if (((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).CurrentCell != null)
                 {
                     ((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).CurrentCell = ((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).Rows[((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).CurrentCell.RowIndex + 1].Cells[0];

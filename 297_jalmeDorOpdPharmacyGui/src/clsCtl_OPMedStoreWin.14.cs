@@ -82,7 +82,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         {
             // The numeric up-down value is saved under the shared "AnyOne" key, so every user on
             // this machine gets it.
-            LocalSetting.m_blnWriteXML(@"Main\register\MedStoreRefreshTime", "AnyOne", "value",
+            jalmeDor.Opd.Register.Gui.LocalSetting.m_blnWriteXML(@"Main\register\MedStoreRefreshTime", "AnyOne", "value",
                 m_objViewer.m_nudRefershTime.Value.ToString(), false);
         }
 

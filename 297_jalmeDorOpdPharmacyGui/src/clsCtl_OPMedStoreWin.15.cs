@@ -46,7 +46,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 objMain.Modify("xb.text='" + m_strEscapeModifyValue(m_objSeleRow.m_strSEX_CHR) + "'");
                 // Age and department come from the first recipe in m_objRecipeList, which must not
                 // be empty; an empty list throws and printing ends silently.
-                objMain.Modify("nl.text='" + m_strEscapeModifyValue(jalmeDor.Pub.Utility.clsCalculateAge.m_strCalAge(m_objSeleRow.m_datBIRTH_DAT.ToString(),m_objSeleRow.m_objRecipeList[0].m_datRECORDDATE_DAT, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria)) + "'");
+                objMain.Modify("nl.text='" + m_strEscapeModifyValue(jalmeDor.Pub.Utility.clsCalculateAge.m_strCalAge(m_objSeleRow.m_datBIRTH_DAT.ToString(),m_objSeleRow.m_objRecipeList[0].m_datRECORDDATE_DAT, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria)) + "'");
                 objMain.Modify("kb.text='" + m_strEscapeModifyValue(m_objSeleRow.m_objRecipeList[0].m_strDiagDept) + "'");
                 objMain.Modify("py.text='" + m_strEscapeModifyValue(m_strEmpNo) + "'");
                 for (int intI = 0; intI < m_objViewer.m_lsvMedicineDetail.Items.Count; intI++)
@@ -140,8 +140,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             // && binds tighter than ||, so this reads (PLAHjalriria and west medicine selected) or
             // (GMUHjalriria and m_strPrintTHD is "1"); every other case prints the plain slip in
             // the else branch.
-            if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.PLAHjalriria && m_objViewer.rdbWest.Checked == true
-            || ((jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.GMUHjalriria) && m_objViewer.m_strPrintTHD == "1"))
+            if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.PLAHjalriria && m_objViewer.rdbWest.Checked == true
+            || ((jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.GMUHjalriria) && m_objViewer.m_strPrintTHD == "1"))
             {
                 // Only the first row's sid_int is used, so the table must hold at least one row.
                 // objItemsVO is filled by this call, and an empty result stops printing.
@@ -168,7 +168,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 else
                     p_strPrintType = "MAT";
                 //药袋
-                if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.GMUHjalriria)
+                if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.GMUHjalriria)
                 {
                     pl = true;
                     objItems = m_getPrintData(dtItemDe, m_objMedDeductList, out dblMoney, ref patMan, out _doubleFeeChangeAmount);
@@ -180,7 +180,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 if (objItems == null)
                     return;
                 //医院给的客户端程序暂时把中药票据打成西药类型的兼容处理
-                if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.GMUHjalriria)
+                if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.GMUHjalriria)
                 {
                     // Only the first item's m_strMedType decides the switch to the WM layout.
                     if (m_objViewer.rdbChina.Checked == true && objItems[0].m_strMedType == "2")
@@ -223,7 +223,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 string p_strFyck = string.Empty;
                 string drugroom = string.Empty;
                 m_objDomain.m_lngGetMedSendWininfo(0, m_objRecipeTable.Rows[0]["sid_int"].ToString(), out p_strFyck, out drugroom);
-                if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.PLAHjalriria || jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.NHCheJiang)
+                if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.PLAHjalriria || jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.NHCheJiang)
                 {
                     clsCtl_MedBillPrint.m_mthPrintSendMedBill(p_strPrintType, objVO, true, p_strFyck);
                 }
@@ -270,7 +270,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             }
             else
             {
-                   if (m_objViewer.m_strPrintTHD == "1" && Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.GMUHjalriria)
+                   if (m_objViewer.m_strPrintTHD == "1" && jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.GMUHjalriria)
                     {   //药品信息
                         jalmeDor.Opd.ValueObject.clsReportSendWeldeLiot_VO patMan = m_GetTitMana(m_objSeleRow);
                         if (m_objViewer.m_lsvOpRecDetail.Items.Count <= 0)
@@ -602,7 +602,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             bool blnSendYJ = false;
             // On PLAHjalriria3 the dispensed list is never locked; the branch below carries the
             // reason.
-            if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == Base.Global.Data.enmHjalriria.PLAHjalriria3)
+            if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.PLAHjalriria3)
             {
                 blnSendYJ = true;
             }

@@ -21,30 +21,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 {
     public partial class clsCtl_OPMedStoreWin : clsController_Base
     {
-       public object m_objfrmSmallScreen;
-        #region 窗口变量
-        internal jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin m_objViewer = null;
-
-        #endregion
-
-        #region  字段
-
-        private clsDcl_OPMedStoreWin m_objDomain;
-
-        internal bool m_blnIsAutoPrintHavePY = false;//适应诊间
-        private DataTable dtbResult;
-        public List<jalmeDor.Opd.ValueObject.clsMedStorePatientListInfo> m_objPatientList;
-        private string m_strPrintSendMedBill = "";//是否需要打印发药标签0：自动打印；1：手动打印
-        private bool m_blnPrintSendMedBill = false;//是否打印发药标签 
-        private int intPatent = 0;
-        private bool blFrist;
-        private bool isAutoPrint = false;
-        public clsMedStorePatientListInfo m_objSeleRow = null; //选中患者记录行;
-        private DataTable Dutydt;
-        string barbarismWinID = "";
-        string barbarismStorageID = "";
-        private DataTable dtbMatResult;
-        #endregion
+        // 窗口变量与字段: 同 clsCtl_OPMedStoreWin.cs 中的声明
 
         #region  实现 jalmeDor.Base.Gui.clsController_Base 类的方法
         public void m_mthGetPatientQueue()//患者队列

@@ -43,7 +43,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     // The operator's ID is replaced first, so the treat and send employees and the
                     // fee list built below all carry this operator.
                     m_objOperator.strEmpID = employee;
-                    vo.m_objWindow = new clsOPMedStoreWin_VO();
+                    vo.m_objWindow = new jalmeDor.Opd.ValueObject.clsOPMedStoreWin_VO();
                     vo.m_objWindow.m_strWindowID = barbarismWinID;
                     vo.m_objTreatEmp = m_objOperator;
                     vo.m_objSendEmp = m_objOperator;

@@ -611,7 +611,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// (dispensed list). Any other tab does nothing. objItems, not the list, decides whether
         /// there is anything to print.
         /// </summary>
-        public void m_lngPrint(Control sender)
+        public void m_lngPrint(System.Windows.Forms.Control sender)
         {
             if(m_objViewer.tab.SelectedIndex == 0)
             {
@@ -676,7 +676,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         }
 
         //打印取药通知单
-        public void m_lngPrintTreatTip(Control sender)
+        public void m_lngPrintTreatTip(System.Windows.Forms.Control sender)
         {
             // Uses the same selection and objItems checks as m_lngPrint, but for the pickup notice
             // preview.

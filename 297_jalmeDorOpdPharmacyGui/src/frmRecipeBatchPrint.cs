@@ -441,8 +441,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     #region 打印
                     clsOpdBase clsOpd = new clsOpdBase();
                     clsOpd.m_lngGetAllRecipePrintData(strPrintedRecipeId,
-                                                       out objPrintRecipeVO,
-                                                       out objRecipeTypeVO,
+                                                       ref objPrintRecipeVO,
+                                                       ref objRecipeTypeVO,
                                                        clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
                     clsOpd = null;
 
@@ -507,8 +507,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 
             clsOpdBase clsOpd = new clsOpdBase();
             clsOpd.m_lngGetAllRecipePrintData(strPrintedRecipeId,
-                                               out objPrintRecipeVO,
-                                               out objRecipeTypeVO,
+                                               ref objPrintRecipeVO,
+                                               ref objRecipeTypeVO,
                                                clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
             clsOpd = null;
 

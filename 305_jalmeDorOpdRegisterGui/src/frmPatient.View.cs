@@ -12,7 +12,7 @@ namespace jalmeDor.Opd.Register.Gui
         internal float FontSize;
         internal clsOldPatient_VO OldPatient_VO;
         internal int PatientDetailHeight;
-        internal string Pid;
+        internal string Pid = "";
         internal int UserFlag;
         internal jalmeDor.Opd.ValueObject.clsPatient_VO _PatientInfo;
         internal System.Collections.Generic.List<string> _lstMustInputs;
@@ -46,9 +46,9 @@ namespace jalmeDor.Opd.Register.Gui
         internal System.Windows.Forms.ComboBox comIFALLERGIC;
         internal System.ComponentModel.IContainer components;
         internal int count;
-        internal System.Windows.Forms.DateTimePicker dtpFirstDate;
-        internal System.Windows.Forms.DateTimePicker dtpFromDat;
-        internal System.Windows.Forms.DateTimePicker dtpToDat;
+        internal ctlTextDatePicker dtpFirstDate;
+        internal ctlTextDatePicker dtpFromDat;
+        internal ctlTextDatePicker dtpToDat;
         internal int first;
         internal System.Windows.Forms.GroupBox gpbParticular;
         internal System.Windows.Forms.GroupBox grbPatient;
@@ -87,7 +87,7 @@ namespace jalmeDor.Opd.Register.Gui
         internal System.Windows.Forms.ComboBox m_cobQry;
         internal jalmeDor.Opd.Control.ctlTextBoxFind m_cobStreetInfo;
         internal System.Windows.Forms.DataGridView m_dtgPatient;
-        internal System.Windows.Forms.DateTimePicker m_dtpBirthDate;
+        internal ctlTextDatePicker m_dtpBirthDate;
         internal System.Collections.Generic.List<string> m_hasGZGfPayTypeID;
         internal int m_intFlag;
         internal long m_lngIsSavePatientOnly;
@@ -172,6 +172,20 @@ namespace jalmeDor.Opd.Register.Gui
         public frmPatient()
         {
             InitializeComponent();
+            // the pickers' lists come from the dictionaries, as the controller's loaders fill them
+            objController.m_mthInitPublicDICT();
+            objController.m_lngGetSex();
+            objController.m_lngGetMarried();
+            objController.m_GetPatientPayType();
+            objController.m_lngGetPaytype();
+            objController.m_lngGetPatientNationality();
+            objController.m_lngGetPatientRace();
+            objController.m_lngGetPatientNativeplace();
+            objController.m_lngGetPatienttxtOccupation();
+            objController.m_lngGetPatientRelation();
+            objController.m_lngGetIDcard();
+            objController.m_lngGetPatientSource();
+            objController.m_lngGetRegistertype();
         }
 
         public override void CreateController()
@@ -212,9 +226,9 @@ namespace jalmeDor.Opd.Register.Gui
             this.cobRegisterTypeID = new jalmeDor.Opd.Control.ctlTextBoxFind();
             this.comBloodType = new System.Windows.Forms.ComboBox();
             this.comIFALLERGIC = new System.Windows.Forms.ComboBox();
-            this.dtpFirstDate = new System.Windows.Forms.DateTimePicker();
-            this.dtpFromDat = new System.Windows.Forms.DateTimePicker();
-            this.dtpToDat = new System.Windows.Forms.DateTimePicker();
+            this.dtpFirstDate = new ctlTextDatePicker();
+            this.dtpFromDat = new ctlTextDatePicker();
+            this.dtpToDat = new ctlTextDatePicker();
             this.gpbParticular = new System.Windows.Forms.GroupBox();
             this.grbPatient = new System.Windows.Forms.GroupBox();
             this.labGovOrgCode = new System.Windows.Forms.Label();
@@ -245,7 +259,7 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_cobQry = new System.Windows.Forms.ComboBox();
             this.m_cobStreetInfo = new jalmeDor.Opd.Control.ctlTextBoxFind();
             this.m_dtgPatient = new System.Windows.Forms.DataGridView();
-            this.m_dtpBirthDate = new System.Windows.Forms.DateTimePicker();
+            this.m_dtpBirthDate = new ctlTextDatePicker();
             this.m_lsvAllplan = new System.Windows.Forms.ListView();
             this.m_lsvDistrict = new System.Windows.Forms.ListView();
             this.m_objSave = new System.Windows.Forms.SaveFileDialog();
@@ -349,7 +363,7 @@ namespace jalmeDor.Opd.Register.Gui
             this.btnSave.Name = "btnSave";
             this.btnSave.Location = new System.Drawing.Point(252, 72);
             this.btnSave.Size = new System.Drawing.Size(220, 24);
-            this.btnSave.Text = "btnSave";
+            this.btnSave.Text = "保存 F2";
             this.Controls.Add(this.btnSave);
             this.buttonXP4.Name = "buttonXP4";
             this.buttonXP4.Location = new System.Drawing.Point(492, 72);
@@ -359,6 +373,8 @@ namespace jalmeDor.Opd.Register.Gui
             this.cboIsemployee.Name = "cboIsemployee";
             this.cboIsemployee.Location = new System.Drawing.Point(732, 72);
             this.cboIsemployee.Size = new System.Drawing.Size(220, 24);
+            this.cboIsemployee.Items.AddRange(new object[] { "是", "否" });
+            this.cboIsemployee.SelectedIndex = 1;
             this.Controls.Add(this.cboIsemployee);
             this.cboPatientSource.Name = "cboPatientSource";
             this.cboPatientSource.Location = new System.Drawing.Point(12, 102);
@@ -399,15 +415,19 @@ namespace jalmeDor.Opd.Register.Gui
             this.cobPaytypeid.Name = "cobPaytypeid";
             this.cobPaytypeid.Location = new System.Drawing.Point(12, 162);
             this.cobPaytypeid.Size = new System.Drawing.Size(220, 24);
+            this.cobPaytypeid.isTxt = 1;
+            this.cobPaytypeid.isValuse = 2;
             this.Controls.Add(this.cobPaytypeid);
             this.cobRegisterTypeID.Name = "cobRegisterTypeID";
             this.cobRegisterTypeID.Location = new System.Drawing.Point(252, 162);
             this.cobRegisterTypeID.Size = new System.Drawing.Size(220, 24);
             this.Controls.Add(this.cobRegisterTypeID);
+            this.comBloodType.Items.AddRange(new object[] { "", "A型", "B型", "AB型", "O型", "未知" });
             this.comBloodType.Name = "comBloodType";
             this.comBloodType.Location = new System.Drawing.Point(492, 162);
             this.comBloodType.Size = new System.Drawing.Size(220, 24);
             this.Controls.Add(this.comBloodType);
+            this.comIFALLERGIC.Items.AddRange(new object[] { "", "有", "未发现", "不知道" });
             this.comIFALLERGIC.Name = "comIFALLERGIC";
             this.comIFALLERGIC.Location = new System.Drawing.Point(732, 162);
             this.comIFALLERGIC.Size = new System.Drawing.Size(220, 24);
@@ -845,6 +865,18 @@ namespace jalmeDor.Opd.Register.Gui
             this.Name = "frmPatient";
             this.Text = "病人登记";
             this.ResumeLayout(false);
+        }
+    }
+
+    /// <summary>
+    /// 出生日期框: 像 Windows 的 DateTimePicker 一样, Text 接受任何能解析的日期文本 (Mono 的只接受当前显示格式)
+    /// </summary>
+    internal class ctlTextDatePicker : System.Windows.Forms.DateTimePicker
+    {
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? System.DateTime.Now : System.DateTime.Parse(value); }
         }
     }
 }

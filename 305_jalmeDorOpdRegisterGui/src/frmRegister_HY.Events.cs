@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace jalmeDor.Opd.Register.Gui
 {
     /// <summary>
-    /// 门诊挂号（HY）：界面事件交给 clsControlRegister_HY——载入时填下拉框、取当前发票号、排班并清空；
-    /// 卡号框回车查病人；挂号类型/科室/医生框回车在 m_lvItem 中列出候选、在列表中回车或双击选中；【保存】挂号。
+    /// 门诊挂号（HY）：界面事件交给 clsControlRegister_HY——载入时填下拉框、取挂号费用规则、当前发票号、排班并清空；
+    /// 卡号框回车查病人；病人类型/挂号类型/科室/医生框回车在各自的候选列表中列出候选、在列表中回车或双击选中，
+    /// 双击排班列表（m_lvItem）按该排班挂号；【保存】挂号。
     /// </summary>
     public partial class frmRegister_HY
     {
@@ -17,6 +18,7 @@ namespace jalmeDor.Opd.Register.Gui
         private void frmRegister_HY_Load(object sender, EventArgs e)
         {
             m_objRegController.m_FillComboBox();
+            m_objRegController.m_GetPay();
             m_objRegController.m_mthGetCurrentInvoiceNo();
             m_objRegController.m_FillDoctorPlan();
             m_objRegController.m_Clear(sender);
@@ -33,28 +35,44 @@ namespace jalmeDor.Opd.Register.Gui
             m_objRegController.m_FindPat(out strDepName, out strDoctorName, out intRegisterTime);
         }
 
+        /// <summary>挂号类型/科室/医生/病人类型框各自的候选列表（m_GetlvwItem 按当前框填它）</summary>
+        private ListView m_lsvItemsOf(object sender)
+        {
+            if (sender == this.m_txtPatType) return this.m_lsvAllpay;
+            if (sender == this.m_txtRegType) return this.m_lsvAllregtype;
+            if (sender == this.m_txtDept) return this.m_lsvAlldept;
+            return this.m_lsvAlldoc;
+        }
+
         private void m_txtItem_KeyDown(object sender, KeyEventArgs e)
         {
+            ListView lsv = m_lsvItemsOf(sender);
             if (e.KeyCode == Keys.Enter)
             {
-                m_objRegController.m_GetlvwItem(this.m_lvItem);
-                this.m_lvItem.BringToFront();
+                m_objRegController.m_GetlvwItem(lsv);
+                lsv.BringToFront();
             }
-            else if (e.KeyCode == Keys.Down && this.m_lvItem.Items.Count > 0)
+            else if (e.KeyCode == Keys.Down && lsv.Items.Count > 0)
             {
-                m_objRegController.m_txtFocus(this.m_lvItem);
+                m_objRegController.m_txtFocus(lsv);
             }
         }
 
-        private void m_lvItem_KeyDown(object sender, KeyEventArgs e)
+        private void m_lsvItems_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
-                m_objRegController.m_lvwItemClick(this.m_lvItem);
+                m_objRegController.m_lvwItemClick((ListView)sender);
         }
 
+        private void m_lsvItems_DoubleClick(object sender, EventArgs e)
+        {
+            m_objRegController.m_lvwItemClick((ListView)sender);
+        }
+
+        /// <summary>排班列表中选中一条排班：按它的科室、医生、时段挂号</summary>
         private void m_lvItem_DoubleClick(object sender, EventArgs e)
         {
-            m_objRegController.m_lvwItemClick(this.m_lvItem);
+            m_objRegController.m_SelectPlan();
         }
 
         private void m_btnSave_Click(object sender, EventArgs e)
@@ -71,8 +89,12 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_txtRegType.KeyDown += this.m_txtItem_KeyDown;
             this.m_txtDept.KeyDown += this.m_txtItem_KeyDown;
             this.m_txtDoc.KeyDown += this.m_txtItem_KeyDown;
-            this.m_lvItem.KeyDown += this.m_lvItem_KeyDown;
             this.m_lvItem.DoubleClick += this.m_lvItem_DoubleClick;
+            foreach (ListView lsv in new ListView[] { this.m_lsvAllpay, this.m_lsvAllregtype, this.m_lsvAlldept, this.m_lsvAlldoc })
+            {
+                lsv.KeyDown += this.m_lsvItems_KeyDown;
+                lsv.DoubleClick += this.m_lsvItems_DoubleClick;
+            }
             this.m_btnSave.Click += this.m_btnSave_Click;
         }
     }

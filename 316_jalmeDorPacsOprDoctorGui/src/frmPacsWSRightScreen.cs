@@ -59,7 +59,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         public ConcurrentQueue<DicomWithIdx> Queue4DicomDst;
         public Dictionary<string, ConcurrentQueue<DicomWithIdx>> DicQueue4DicomSrcInSeries;
 
-        public List<DicomWithIdx> List4DicomUnzip;
+        public List<DicomWithIdx> List4DicomUnzip = new List<DicomWithIdx>();
         public Dictionary<string, List<DicomWithIdx>> DicList4DicomUnzipInSeries;
 
         // 大内存载入缩略预览图，并等待延时加载

@@ -1513,6 +1513,15 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         #endregion
 
         #region 更新打印状态值
+        /// <summary>
+        /// 316 工作站打印后按当前医院调用
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdatePrintStatus(string p_strREPORTID, int p_status, string p_strHjalririaID)
+        {
+            return m_lngUpdatePrintStatus(p_strREPORTID, p_status);
+        }
+
         [AutoComplete]
         public long m_lngUpdatePrintStatus(string p_strREPORTID, int p_status)
         {

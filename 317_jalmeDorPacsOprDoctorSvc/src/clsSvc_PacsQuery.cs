@@ -873,5 +873,84 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
 
             return lngRes;
         }
+
+        #region 报告图片、系统参数、病人、互认上传状态、按登记号检索 (316 影像诊断工作站)
+        /// <summary>
+        /// 报告的图片(Base64 文本), 按序号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetReportImages(string p_strReportID, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select pictureid as pictureid_vchr, picturedata_clob, indexno
+  from imagereport_picture
+ where reportid = ? and hjalririaid_chr = ?
+ order by indexno", out p_dtbResult, p_strReportID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 取启用的系统参数值(t_bse_sysparm), 无则为空串
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSysPublicParaValue(string p_strParmCode, string p_strHjalririaId, out string p_strParmValue)
+        {
+            p_strParmValue = string.Empty;
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select t.parmvalue_vchr from t_bse_sysparm t where t.parmcode_chr = ? and t.hjalririaid_chr = ? and t.status_int = 1",
+                out dtbResult, p_strParmCode, p_strHjalririaId);
+            if (lngRes > 0 && dtbResult.Rows.Count > 0)
+            {
+                p_strParmValue = dtbResult.Rows[0]["parmvalue_vchr"].ToString();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 按诊疗卡号取病人ID(312 的按卡取病人)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientPacsIdByCard(string p_strPatientCardNo, out string p_strPatientid, string p_strHjalririaID)
+        {
+            p_strPatientid = new jalmeDor.Pacs.Base.Common.clsPACS_PbulicQuerySvc().m_mthGetPatientIDByCardID(p_strPatientCardNo, p_strHjalririaID);
+            return 1;
+        }
+
+        /// <summary>
+        /// 病人的检查记录是否已上传互认平台(该病人登记单的申请单在 t_ins_hr_pacsupload 中)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPaceRecordUploadStatus(string p_strPatientID, out DataTable p_dtbResult, out bool p_isUploaded, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select u.jch_chr, u.jcjlid_chr, u.application_id_chr, u.uploadempname_chr, u.uploadtime_dat
+  from t_ins_hr_pacsupload u
+ where u.hjalririaid_chr = ?
+   and u.application_id_chr in (select b.app_order_id_chr from t_opr_pacs_booking_order b where b.patient_id_chr = ? and b.hjalririaid_chr = ?)",
+                out p_dtbResult, p_strHjalririaID, p_strPatientID, p_strHjalririaID);
+            p_isUploaded = lngRes > 0 && p_dtbResult.Rows.Count > 0;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 按登记号(检查号)取登记单
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRegDataWithRegNO(string p_strRegNO, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select * from t_opr_pacs_booking_order where order_no_vchr = ? and hjalririaid_chr = ? and pstatus_int <> -1",
+                out p_dtbResult, p_strRegNO, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按登记号(检查号)检索报告记录: 列同 m_lngGetPacsRptRecord, 不限检查日期
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPacsRptRecordByRegNO(string p_strRegNO, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            clsPatientInfoQuery objQuery = new clsPatientInfoQuery();
+            objQuery.m_strImageNO = p_strRegNO;
+            objQuery.m_intCheckFlag = 99;
+            objQuery.m_intPatientFrom = 99;
+            return m_lngGetPacsRptRecord(objQuery, false, out p_dtbResult, p_strHjalririaID);
+        }
+        #endregion
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 
 using jalmeDor;
+using jalmeDor.Pacs.ValueObject;
 
 namespace jalmeDor.Pacs.Opr.Doctor.Svc
 {
@@ -195,6 +196,143 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             }
             /// 返回函数值
             return lngRes;
+        }
+        #endregion
+
+        #region 报告录入、提交、审核、退审/作废 (316 影像诊断工作站)
+
+        /// <summary>
+        /// 新增报告: 写入 imagereport(状态 0 保存)并把报告号记到登记单(clsImageReport 的新增)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddReportData(clsImageReportInfo p_objInfo, out string p_strReportID, string p_strHjalririaID)
+        {
+            p_objInfo.m_dtModifyDate = DateTime.Now;
+            return new clsImageReport().m_mthAddReportInfoWithHjalririaid(p_objInfo, out p_strReportID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 修改报告内容(clsImageReport 的修改)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEditReportData(clsImageReportInfo p_objInfo, string p_strHjalririaID)
+        {
+            p_objInfo.m_dtModifyDate = DateTime.Now;
+            return new clsImageReport().m_lngModifyReportInfo(null, p_objInfo);
+        }
+
+        /// <summary>
+        /// 提交报告: 状态 1 待审
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSubmitReportData(string p_strReportID, string p_strHjalririaID)
+        {
+            return m_lngEditReportStatusByReportID(p_strReportID, 1, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 审核报告: 记审核医师与时间, 状态 2; 登记单与申请单置为已完成(clsImageReport 的审核)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAduitReportData(string p_strReportID, string p_strOrderID, string p_strAduitDocID, string p_strAduitDocName, string p_strHjalririaID)
+        {
+            clsImageReportInfo objInfo = new clsImageReportInfo();
+            objInfo.m_strReportID = p_strReportID;
+            objInfo.m_strOrderID = p_strOrderID;
+            objInfo.m_strAduitDoctorID = p_strAduitDocID;
+            objInfo.m_strAduitDoctorName = p_strAduitDocName;
+            objInfo.m_dtAduitDate = DateTime.Now;
+            objInfo.m_strStatus = 2;
+            return new clsImageReport().m_lngAuditing(objInfo);
+        }
+
+        /// <summary>
+        /// 已审核报告改状态(4 退审)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEditAduitedReportStatus(string p_strReportID, int p_intReportStatus, string p_strHjalririaID)
+        {
+            return m_lngEditReportStatusByReportID(p_strReportID, p_intReportStatus, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按报告号改报告状态(0 保存 1 待审 2 审核 3 作废 4 退审)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEditReportStatusByReportID(string p_strReportID, int p_intStatus, string p_strHjalririaID)
+        {
+            long lngAffected;
+            long lngRes = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update imagereport set status = ?, modifydate = ? where reportid = ? and hjalririaid_chr = ?",
+                out lngAffected, p_intStatus, DateTime.Now, p_strReportID, p_strHjalririaID);
+            return lngRes > 0 && lngAffected > 0 ? lngAffected : -1;
+        }
+
+        /// <summary>
+        /// 复用作废的报告: 复制登记单并以当前内容新建报告(clsImageReport 的复用)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngReuseReportData(clsImageReportInfo p_objInfo, out string p_strOrderID, out string p_strReportID, string p_strHjalririaID)
+        {
+            string strModifyNew;
+            DataTable dtbOrder;
+            p_strOrderID = p_strReportID = string.Empty;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select modify_dat from t_opr_pacs_booking_order where order_id_chr = ? and hjalririaid_chr = ?",
+                out dtbOrder, p_objInfo.m_strOrderID, p_strHjalririaID);
+            if (dtbOrder.Rows.Count == 0)
+            {
+                return -1;
+            }
+            string strModify = Convert.ToDateTime(dtbOrder.Rows[0]["modify_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
+            return new clsImageReport().m_lngReuseImageReport(null, out p_strReportID, p_objInfo, out p_strOrderID, p_objInfo.m_strOrderID, strModify, out strModifyNew, p_strHjalririaID);
+        }
+        #endregion
+
+        #region 报告图片及其来源 DICOM 影像
+        /// <summary>
+        /// 保存报告图片(PNG 与其 Base64 文本), 返回新图片号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveReportImages(clsImageReportPicture p_objPic, out string p_strPrctureID, string p_strHjalririaID)
+        {
+            p_strPrctureID = string.Empty;
+            jalmeDor.Base.HRPService.clsHRPTableService objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
+            string strID = objHRPServ.m_strGetNewID("imagereport_picture", "pictureid", 7).Trim();
+            long lngRes = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport_picture (pictureid, reportid, indexno, picdata, picturedata_clob, pictureflag, hjalririaid_chr)
+values (?, ?, (select nvl(max(indexno), 0) + 1 from imagereport_picture where reportid = ?), ?, ?, ?, ?)",
+                strID, p_objPic.m_strReportID, p_objPic.m_strReportID, p_objPic.m_objByteArr, p_objPic.m_strPictureData, p_objPic.m_intPictureFlag, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                p_strPrctureID = strID;
+            }
+            return lngRes;
+        }
+
+        [AutoComplete]
+        public long m_lngDeleteReportImages(string p_strReportID, string p_strPrctureID, string p_strHjalririaID)
+        {
+            return jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport_picture where reportid = ? and pictureid = ? and hjalririaid_chr = ?",
+                p_strReportID, p_strPrctureID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 报告图片取自的 DICOM 影像(PACS_LARGEIMAGES, 以图片号为键)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveReportDicoms(clsImageReportDicom p_objDicomReport, string p_strHjalririaID)
+        {
+            clsImageReportDicom d = p_objDicomReport;
+            return jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into pacs_largeimages (largeimg_id_chr, hjalriria_id_chr, patient_id_chr, report_id_chr, modality_chr,
+       studyuid_chr, seriesuid_chr, filename_vchr, fullpathname_vchr, relpathname_vchr, create_dat, modify_dat, status_int, motherboard_vchr, series_from_ip_vchr)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                d.m_strPictureID, p_strHjalririaID, d.m_strPatientID, d.m_strReportID, d.m_strModality, d.m_strStudyuid, d.m_strSeriesuid, d.m_strFileName,
+                d.m_strFileFullPath, d.m_strFileRelPath, DateTime.Now, DateTime.Now, d.m_intStatus, d.m_strMotherboard, d.m_strFromIP);
+        }
+
+        [AutoComplete]
+        public long m_lngDeleteReportDicoms(string p_strReportID, string p_strPrctureID, string p_strHjalririaID)
+        {
+            return jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from pacs_largeimages where report_id_chr = ? and largeimg_id_chr = ? and hjalriria_id_chr = ?",
+                p_strReportID, p_strPrctureID, p_strHjalririaID);
         }
         #endregion
 

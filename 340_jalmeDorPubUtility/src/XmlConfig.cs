@@ -32,6 +32,14 @@ namespace jalmeDor.Pub.Utility
         /// <summary>
         /// XmlConfig\UserSetting.xml（本机用户设置，如住院药房各单据打印机）
         /// </summary>
-        User
+        User,
+        /// <summary>
+        /// 程序目录下的 LoginFile.xml（本机客户端设置，根节点 Main）
+        /// </summary>
+        App,
+        /// <summary>
+        /// 同 App：程序目录下的客户端设置文件
+        /// </summary>
+        XmlLayoutConfigType_FROM_EXEDIRECTORY_CHR
     }
 }

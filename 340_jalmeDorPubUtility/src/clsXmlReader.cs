@@ -118,6 +118,14 @@ namespace jalmeDor.Pub.Utility
         /// 获取节点的key值
         /// </summary>
         /// <returns></returns>
+        /// <summary>
+        /// 客户端设置文件（LoginFile.xml）中节点的属性值
+        /// </summary>
+        public static string m_mthNodeKeyValue(string xPath, string strKey)
+        {
+            return m_mthNodeKeyValue(xPath, strKey, XmlConfig.App, true);
+        }
+
         public static string m_mthNodeKeyValue(string xPath, string strKey, XmlConfig Config, bool blAttributes)
         {
             // xPath is dot-separated and resolved by m_mthGetNode. blAttributes selects attribute
@@ -238,6 +246,10 @@ namespace jalmeDor.Pub.Utility
                     break;
                 case XmlConfig.User:
                     pathfile = Application.StartupPath + "\\XmlConfig\\UserSetting.xml";
+                    break;
+                case XmlConfig.App:
+                case XmlConfig.XmlLayoutConfigType_FROM_EXEDIRECTORY_CHR:
+                    pathfile = Application.StartupPath + "\\LoginFile.xml";
                     break;
                 default:
                     pathfile = "";

@@ -146,10 +146,10 @@ namespace jalmeDor.Ipd.Bed.Gui
         internal void CheckBedAppData(DataGridViewCellEventArgs e)
         {
             // Column 0 is the check column. A null value counts as unchecked, so the first click
-            // sets it to "T".
+            // sets it to "T". Mono's check box cell commits its own click as True rather than the column's TrueValue.
             if (e.RowIndex > -1 && e.ColumnIndex == 0)
             {
-                if (m_objViewer.dgvBedAppDatas.Rows[e.RowIndex].Cells["colCheck"].Value?.ToString() == "T")
+                if (m_objViewer.dgvBedAppDatas.Rows[e.RowIndex].Cells["colCheck"].Value?.ToString() is string strCheck && (strCheck == "T" || strCheck == "True"))
                     m_objViewer.dgvBedAppDatas.Rows[e.RowIndex].Cells["colCheck"].Value = "F";
                 else
                     m_objViewer.dgvBedAppDatas.Rows[e.RowIndex].Cells["colCheck"].Value = "T";
@@ -192,7 +192,7 @@ namespace jalmeDor.Ipd.Bed.Gui
         public List<DataGridViewRow> GetCheckRows()
         {
             return (from DataGridViewRow p in m_objViewer.dgvBedAppDatas.Rows
-                    where p.Cells["colCheck"].Value?.ToString() == "T"
+                    where p.Cells["colCheck"].Value?.ToString() == "T" || p.Cells["colCheck"].Value?.ToString() == "True"
                     select p).ToList();
         }
 

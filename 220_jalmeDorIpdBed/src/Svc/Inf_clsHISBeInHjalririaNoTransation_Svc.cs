@@ -15,7 +15,7 @@ namespace jalmeDor.Ipd.Bed.Svc
     /// m_dtGetCurrentDateTime takes p_strHjalririaID. Most members return a long status and hand
     /// their results back through out parameters.
     /// </summary>
-    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Bed.Svc.dll", "jalmeDor.Ipd.Bed.Svc.clsHISBeInHjalririaNoTransation_Svc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Patient.Svc.dll", "jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc")]
     public interface Inf_clsHISBeInHjalririaNoTransation_Svc
     {
         long GetUsageType(IPrincipal p_objPrincipal, out DataTable dtResult, string p_strHjalririaID);

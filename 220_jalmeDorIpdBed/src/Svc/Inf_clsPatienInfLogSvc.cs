@@ -7,7 +7,7 @@ using jalmeDor;
 
 namespace jalmeDor.Ipd.Bed.Svc
 {
-    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Bed.Svc.dll", "jalmeDor.Ipd.Bed.Svc.clsPatienInfLogSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Patient.Svc.dll", "jalmeDor.Ipd.Patient.Svc.clsPatienInfLogSvc")]
     public interface Inf_clsPatienInfLogSvc
     {
 

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace jalmeDor.Ipd.Bed.Svc
 {
-    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Bed.Svc.dll", "jalmeDor.Ipd.Bed.Svc.clsPrepayQuerySvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Charge.Rpt.Detail.Svc.dll", "jalmeDor.Ipd.Charge.Rpt.Detail.Svc.clsHISReportZy_Supported_Svc")]
     public interface Inf_clsPrepayQuerySvc
     {
         long GetPrepayInfoBy(IPrincipal p_objPrincipal, string p_strCondition, out DataTable p_dtResult, string p_strHjalririaID);

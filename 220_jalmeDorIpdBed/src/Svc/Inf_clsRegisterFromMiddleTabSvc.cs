@@ -8,7 +8,7 @@ namespace jalmeDor.Ipd.Bed.Svc
     /// The attribute names the assembly and the full class name that back this contract. Both
     /// strings have to follow that class if it is renamed or moved.
     /// </summary>
-    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Bed.Svc.dll", "jalmeDor.Ipd.Bed.Svc.clsRegisterFromMiddleTabSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsRegisterFromMiddleTabSvc")]
     public interface Inf_clsRegisterFromMiddleTabSvc
     {
         /// <summary>

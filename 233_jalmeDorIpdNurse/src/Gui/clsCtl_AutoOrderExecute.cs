@@ -17,6 +17,7 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Mt.Interface.Client;
 using jalmeDor.Lis.ValueObject;
 using jalmeDor.Emr.ValueObject;
+using clsORDERCHARGEDEPT_VO = jalmeDor.Ipd.ValueObject.clsORDERCHARGEDEPT_VO;
 
 namespace jalmeDor.Ipd.Nurse.Gui
 {
@@ -264,7 +265,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             try
             {
                 SPMSvc = clsServiceProxyFactory.Create<Inf_clsBIHSPM_Svc>();
-                SPMSvc.m_lngAddGetSPECORDERCATE(this.objPrincipal, ref m_objSpecateVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                SPMSvc.m_lngAddGetSPECORDERCATE(this.objPrincipal, out m_objSpecateVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
@@ -1978,7 +1979,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 
             objLMVO.m_strInPatientID = CommitArrItem[0].m_strINPATIENTID_CHR;
             objLMVO.m_strPatientCardID = CommitArrItem[0].m_strPATIENTCARDID_CHR;
-            objLMVO.m_enuPatientType = LisPatientType.住院病人;
+            objLMVO.m_enuPatientType = LisPatientType.Inpatient;
             objLMVO.m_strRegisterID = CommitArrItem[0].m_strRegisterID;
             objLMVO.m_strPatientName = CommitArrItem[0].m_strPatientName;
             objLMVO.m_strSex = CommitArrItem[0].m_strsex_chr;

@@ -5,13 +5,9 @@ using System.Data.SqlClient;
 
 using jalmeDor;
 using jalmeDor.Base.Gui;
-using jalmeDor.Base.Gui.Report;
 
-using Base.Control;
-using Base.Login.main;
-using Base.Global.Data;
-using Base.Global.Info;
-using Base.Global.GInfo;
+using jalmeDor.Base.Global.Data;
+using jalmeDor.Base.Global.Info;
 
 namespace jalmeDor.Ipd.Nurse.Gui
 {

@@ -206,7 +206,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         {
             string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
             clsCustom_UnSubmitValue objValue = new clsCustom_UnSubmitValue();
-            objValue.m_strEmployeeID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
+            objValue.m_strEmployeeID = clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpNo;
             objValue.m_objPagesArr = m_objGetPages();
             objValue.m_strFormName = m_strCurFormName;
             if (m_blnIsNew || string.IsNullOrEmpty(m_strCurFormName))

@@ -384,7 +384,8 @@ namespace Oracle.DataAccess.Client
         private static readonly Regex s_regQualified = new Regex(@"(?<![\w$#.\uE001])(" + c_strId + @")\s*\.\s*[\p{L}_]", RegexOptions.Compiled);
         private static readonly Regex s_regTableItem = new Regex(@"^\s*(?:" + c_strId + @"\s*\.\s*)?(" + c_strId + @")(?:\s+(?:as\s+)?(" + c_strId + @"))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex s_regSubqueryAlias = new Regex(@"^\s*(?:(?:as\s+)?(" + c_strId + @"))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-        private static readonly Regex s_regRownumSelect = new Regex(@"(?<![\w$#.\uE001])rownum(?![\w$#]|\s*\()", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex s_regRownumSelect = new Regex(@"(?<![\w$#.\uE001""])rownum(?![\w$#]|\s*\()", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex s_regRownumItem = new Regex(@"(?<![\w$#.\uE001])rownum(?=\s*(,|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex s_regRownumFilter = new Regex(@"^\s*rownum\s*(<=|<|=)\s*(\d+|@p\d+)\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex s_regAnd = s_regKeyword("and");
         private static readonly Regex s_regOr = s_regKeyword("or");
@@ -525,7 +526,9 @@ namespace Oracle.DataAccess.Client
             }
 
             // 选择列表中的伪列rownum -> row_number() over ()
-            string strNewSelectList = s_strReplaceTop(strSelectList, s_regRownumSelect, "row_number() over ()");
+            // 不带别名的选择项rownum, 列名仍是rownum (Oracle的列名)
+            string strNewSelectList = s_strReplaceTop(strSelectList, s_regRownumItem, "row_number() over () as \"rownum\"");
+            strNewSelectList = s_strReplaceTop(strNewSelectList, s_regRownumSelect, "row_number() over ()");
             if (strNewSelectList != strSelectList)
             {
                 strSelectList = strNewSelectList;

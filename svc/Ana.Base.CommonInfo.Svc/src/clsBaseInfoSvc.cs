@@ -41,5 +41,29 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             }
             return lngRes;
         }
-    }
+    
+        /// <summary>
+        /// 取有效手术间(roomid_chr, roomname_chr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllOperationRoomInfo(out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select roomid_chr, roomname_vchr as roomname_chr, machineid_chr
+  from t_ana_oproom
+ where hjalririaid_chr = ? and status_int = 1
+ order by roomid_chr", out p_dtResult, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 取在用监护参数(参数选择表)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllParmInfo(out DataTable p_dtResult, string p_strhjalririaid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select param_id, paramchinesedesc, paramenglishdesc, shortdesc, paramcolor, maxscale, minscale
+  from t_ana_monitorparam
+ where hjalririaid_chr = ? and status_int = 1
+ order by param_id", out p_dtResult, p_strhjalririaid_chr);
+        }
+}
 }

@@ -44,5 +44,18 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             }
             return lngRes;
         }
-    }
+    
+        /// <summary>
+        /// 取本院在职员工(员工选择框: ID、工号、姓名、拼音码、五笔码)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllEmpoyeeInfo(out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select empid_chr, empno_chr, lastname_vchr, pycode_chr, wbcode_vchr, technicalrank_chr,
+       psw_chr, technicallevel_chr, status_int
+  from t_bse_employee
+ where hjalririaid_chr = ? and status_int = 1
+ order by empno_chr", out p_dtResult, p_strHospitlid_chr);
+        }
+}
 }

@@ -24,6 +24,12 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
         [AutoComplete]
         public long m_lngAddNewRecord(clsRecordContentBase p_objRecordContent, string p_strHjalririaId)
         {
+            // 麻醉记录(013 clsAnaesthesiaRecordDomain 经基类 clsRecordDomain 交到此服务)按麻醉ID整体存放
+            if (p_objRecordContent is clsAnaesthesiaRecord)
+            {
+                clsAnaesthesiaRecord objRecord = (clsAnaesthesiaRecord)p_objRecordContent;
+                return clsAnaRecordStore.s_lngSave(objRecord, objRecord.m_dtmCollectionEndDate == DateTime.MinValue ? 0 : 1, objRecord.m_dtmCollectionEndDate, p_strHjalririaId);
+            }
             clsOperationRequisition objReq = p_objRecordContent as clsOperationRequisition;
             if (objReq == null)
             {
@@ -38,10 +44,14 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                 objReq.m_strRegisterID = string.IsNullOrEmpty(objReq.m_strInPatientID) ? objReq.m_strPatientID : objReq.m_strInPatientID;
             }
             long lngAff = 0;
+            if (m_lngSaveSigns(objReq, p_strHjalririaId) <= 0)
+            {
+                return -1;
+            }
             return clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
        status_int, deptid_chr, patientname_vchr, sex_vchr, age_vchr, bedno_vchr, diagnose_vchr, operationname_vchr,
-       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, m_objRequisitionValues(objReq, p_strHjalririaId));
+       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int, anaesthesiaid_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, m_objRequisitionValues(objReq, p_strHjalririaId));
         }
 
         /// <summary>
@@ -50,6 +60,10 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lng
         [AutoComplete]
         public long m_lngModifyRecord(clsRecordContentBase p_objRecordContent, string p_strHjalririaId)
         {
+            if (p_objRecordContent is clsAnaesthesiaRecord)
+            {
+                return m_lngAddNewRecord(p_objRecordContent, p_strHjalririaId);
+            }
             clsOperationRequisition objReq = p_objRecordContent as clsOperationRequisition;
             if (objReq == null)
             {
@@ -59,24 +73,30 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lng
             {
                 return m_lngAddNewRecord(objReq, p_strHjalririaId);
             }
+            if (m_lngSaveSigns(objReq, p_strHjalririaId) <= 0)
+            {
+                return -1;
+            }
             object[] objValues = m_objRequisitionValues(objReq, p_strHjalririaId);
             // 更新列依次为 patientid_chr .. signsequence_int, 之后为主键
             object[] objUpdate = new object[objValues.Length];
-            Array.Copy(objValues, 3, objUpdate, 0, objValues.Length - 3);
+            Array.Copy(objValues, 3, objUpdate, 0, objValues.Length - 4);
+            objUpdate[objValues.Length - 4] = objValues[objValues.Length - 1];
             objUpdate[objValues.Length - 3] = objValues[0];
             objUpdate[objValues.Length - 2] = objValues[1];
             objUpdate[objValues.Length - 1] = objValues[2];
             long lngAff = 0;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_ana_requisition set patientid_chr = ?, inpatientid_chr = ?, status_int = ?, deptid_chr = ?,
        patientname_vchr = ?, sex_vchr = ?, age_vchr = ?, bedno_vchr = ?, diagnose_vchr = ?, operationname_vchr = ?, anamode_vchr = ?,
-       operationdate_dat = ?, applydate_dat = ?, roomid_chr = ?, sequence_vchr = ?, emergency_int = ?, remark_vchr = ?, signsequence_int = ?
+       operationdate_dat = ?, applydate_dat = ?, roomid_chr = ?, sequence_vchr = ?, emergency_int = ?, remark_vchr = ?, signsequence_int = ?,
+       anaesthesiaid_int = nvl(anaesthesiaid_int, ?)
  where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", out lngAff, objUpdate);
             if (lngRes > 0 && lngAff == 0)
             {
                 lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
        status_int, deptid_chr, patientname_vchr, sex_vchr, age_vchr, bedno_vchr, diagnose_vchr, operationname_vchr,
-       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, objValues);
+       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int, anaesthesiaid_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, objValues);
             }
             return lngRes;
         }
@@ -132,6 +152,30 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lng
             return lngRes;
         }
 
+        /// <summary>
+        /// 取消提交: 状态回到已保存(0)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUnCommit(List<clsOperationRequisition> p_lstOperation, string p_strOperatorID, string p_strHjalririaId)
+        {
+            long lngRes = 1;
+            if (p_lstOperation == null)
+            {
+                return -1;
+            }
+            foreach (clsOperationRequisition objReq in p_lstOperation)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_ana_requisition set status_int = 0 where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?",
+                    objReq.m_strRegisterID, objReq.m_dtmOpenDate, p_strHjalririaId);
+                if (lngRes <= 0)
+                {
+                    break;
+                }
+                objReq.m_intStatus = 0;
+            }
+            return lngRes;
+        }
+
         private static object[] m_objRequisitionValues(clsOperationRequisition p_objReq, string p_strHjalririaId)
         {
             return new object[] {
@@ -139,7 +183,56 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lng
                 p_objReq.m_intStatus, p_objReq.m_strDeptID, p_objReq.m_strPatientname_vchr, p_objReq.m_strSex_vchr, p_objReq.m_strAge_vchr,
                 p_objReq.m_strBedno_vchr, p_objReq.m_strDiagnose, p_objReq.m_strOperationName, p_objReq.m_strAnaMode,
                 s_objDate(p_objReq.m_dtmOperationDate), s_objDate(p_objReq.m_dtmApplyOperationDate), p_objReq.m_strOperationRoomID,
-                p_objReq.m_strSequence, p_objReq.m_intEmergency, p_objReq.m_strRemark, p_objReq.m_intSignSequence };
+                p_objReq.m_strSequence, p_objReq.m_intEmergency, p_objReq.m_strRemark, p_objReq.m_intSignSequence, p_objReq.m_intAnaesthesiaID };
+        }
+
+        /// <summary>
+        /// 存申请单的签名者: 无签名序号时取新号(seq_ana_sign), 该序号下原有签名换为当前的; 无麻醉ID时取新号(seq_ana_anaesthesiaid)
+        /// </summary>
+        private static long m_lngSaveSigns(clsOperationRequisition p_objReq, string p_strHjalririaId)
+        {
+            long lngRes = 1;
+            DataTable dtbSeq = null;
+            if (p_objReq.m_intAnaesthesiaID <= 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery("select seq_ana_anaesthesiaid.nextval as seqid from dual", out dtbSeq);
+                if (lngRes <= 0 || dtbSeq.Rows.Count == 0)
+                {
+                    return -1;
+                }
+                p_objReq.m_intAnaesthesiaID = Convert.ToInt32(dtbSeq.Rows[0][0]);
+            }
+            if (p_objReq.objSignerArr == null)
+            {
+                return lngRes;
+            }
+            if (p_objReq.m_intSignSequence <= 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery("select seq_ana_sign.nextval as seqid from dual", out dtbSeq);
+                if (lngRes <= 0 || dtbSeq.Rows.Count == 0)
+                {
+                    return -1;
+                }
+                p_objReq.m_intSignSequence = Convert.ToInt64(dtbSeq.Rows[0][0]);
+            }
+            lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ana_sign where sequenceid_int = ? and hjalririaid_chr = ?", p_objReq.m_intSignSequence, p_strHjalririaId);
+            foreach (jalmeDor.Emr.ValueObject.clsEmrSigns_VO objSign in p_objReq.objSignerArr)
+            {
+                if (lngRes <= 0)
+                {
+                    break;
+                }
+                if (objSign == null || objSign.objEmployee == null || string.IsNullOrEmpty(objSign.objEmployee.m_strEMPID_CHR))
+                {
+                    continue;
+                }
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_sign (sequenceid_int, hjalririaid_chr, tag_chr, employeeid_chr, employeename_chr)
+select ?, ?, ?, ?, ? from dual
+ where not exists (select 1 from t_ana_sign where sequenceid_int = ? and hjalririaid_chr = ? and tag_chr = ? and employeeid_chr = ?)",
+                    p_objReq.m_intSignSequence, p_strHjalririaId, objSign.controlName, objSign.objEmployee.m_strEMPID_CHR, objSign.objEmployee.m_strLASTNAME_VCHR,
+                    p_objReq.m_intSignSequence, p_strHjalririaId, objSign.controlName, objSign.objEmployee.m_strEMPID_CHR);
+            }
+            return lngRes;
         }
         #endregion
 

@@ -26,12 +26,19 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             p_lstOperation = new List<clsOperation>();
             try
             {
-                string strSql = @"select t1.registerid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
-       t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, t1.bedno_vchr,
+                string strSql = @"select t1.registerid_chr, t1.hjalririaid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
+       t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
-       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int
+       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
+       t3.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
+       (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
+         where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr) as operationstatus_int
   from t_ana_requisition t1
   left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_ana_oproom t3 on t3.roomid_chr = t1.roomid_chr and t3.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = t1.patientid_chr and p.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_opr_bih_register r on r.registerid_chr = t1.registerid_chr and r.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
  where t1.hjalririaid_chr = ? " + (p_strCondition ?? string.Empty).Replace("[operationdate]", "t1.operationdate_dat") + @"
  order by t1.operationdate_dat, t1.sequence_vchr";
                 int intCount = p_lstValues == null ? 0 : p_lstValues.Count;
@@ -52,9 +59,19 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                         clsOperation objOperation = new clsOperation();
                         clsOperationRequisition objReq = objOperation.m_objRequisition;
                         s_mthFillRequisition(dr, objReq);
-                        objOperation.m_intStatus = objReq.m_intStatus;
+                        objOperation.m_intAnasthesiaID = objReq.m_intAnaesthesiaID;
+                        // 手术状态: 0 术前(无麻醉记录), 1 术中(已开始采集), 2 术后(采集已结束); 013/003 以其为手术管理器的面板序号
+                        objOperation.m_intStatus = s_intValue(dr["operationstatus_int"]);
                         objOperation.m_intRequisitionStatus = objReq.m_intStatus;
                         objOperation.m_objRoom.m_strRoomID = objReq.m_strOperationRoomID;
+                        objOperation.m_objRoom.m_strRoomName = objReq.m_strOperationRoomName;
+                        objOperation.m_objPatient.m_strPatientID = objReq.m_strPatientID;
+                        objOperation.m_objPatient.m_strInPatientID = objReq.m_strInPatientID;
+                        objOperation.m_objPatient.m_strRegisterID = objReq.m_strRegisterID;
+                        objOperation.m_objPatient.m_strName = objReq.m_strPatientname_vchr;
+                        objOperation.m_objPatient.m_strSex = objReq.m_strSex_vchr;
+                        objOperation.m_objPatient.m_strBedName = objReq.m_strBedno_vchr;
+                        objOperation.m_objPatient.m_strDeptID = objReq.m_strDeptID;
                         p_lstOperation.Add(objOperation);
                     }
                 }
@@ -65,6 +82,18 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 取手术间某日已排(未停)的手术台数: 一行一列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetNum(string p_strRoomID, DateTime p_dtmOperationDate, out DataTable p_dtbRoomNum, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select count(*) as num
+  from t_ana_requisition
+ where roomid_chr = ? and operationdate_dat >= ? and operationdate_dat < ? and status_int <> -1 and hjalririaid_chr = ?", out p_dtbRoomNum,
+                p_strRoomID, p_dtmOperationDate.Date, p_dtmOperationDate.Date < DateTime.MaxValue.Date ? p_dtmOperationDate.Date.AddDays(1) : DateTime.MaxValue, p_strHjalririaId);
         }
 
         /// <summary>
@@ -184,12 +213,19 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             p_dtbValue = null;
             try
             {
-                string strSql = @"select t1.registerid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
-       t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, t1.bedno_vchr,
+                string strSql = @"select t1.registerid_chr, t1.hjalririaid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
+       t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
-       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int
+       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
+       t3.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
+       (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
+         where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr) as operationstatus_int
   from t_ana_requisition t1
   left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_ana_oproom t3 on t3.roomid_chr = t1.roomid_chr and t3.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = t1.patientid_chr and p.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_opr_bih_register r on r.registerid_chr = t1.registerid_chr and r.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
  where t1.hjalririaid_chr = ?" + p_strCondition;
                 clsHRPTableService objHRPServ = new clsHRPTableService();
                 IDataParameter[] aprmParms = null;
@@ -218,8 +254,11 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             objReq.m_intStatus = s_intValue(dr["status_int"]);
             objReq.m_strDeptID = dr["deptid_chr"].ToString();
             objReq.m_strAppDeptName = dr["deptname_vchr"].ToString();
-            objReq.m_strPatientname_vchr = dr["patientname_vchr"].ToString();
-            objReq.m_strSex_vchr = dr["sex_vchr"].ToString();
+            // 申请单未存病人姓名、性别时取病人表的
+            objReq.m_strPatientname_vchr = dr["patientname_vchr"] == DBNull.Value ? dr["name_vchr"].ToString() : dr["patientname_vchr"].ToString();
+            objReq.m_strSex_vchr = dr["sex_vchr"] == DBNull.Value ? dr["sex_chr"].ToString() : dr["sex_vchr"].ToString();
+            objReq.m_strOperationRoomName = dr["roomname_vchr"].ToString();
+            objReq.m_intAnaesthesiaID = s_intValue(dr["anaesthesiaid_int"]);
             objReq.m_strAge_vchr = dr["age_vchr"].ToString();
             objReq.m_strBedno_vchr = dr["bedno_vchr"].ToString();
             objReq.m_strDiagnose = dr["diagnose_vchr"].ToString();
@@ -232,6 +271,35 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             objReq.m_intEmergency = s_intValue(dr["emergency_int"]);
             objReq.m_strRemark = dr["remark_vchr"].ToString();
             objReq.m_intSignSequence = dr["signsequence_int"] == DBNull.Value ? 0 : Convert.ToInt64(dr["signsequence_int"]);
+            objReq.objSignerArr = s_lstGetSigns(objReq.m_intSignSequence, dr["hjalririaid_chr"].ToString());
+        }
+
+        /// <summary>
+        /// 取签名序号下的签名者(t_ana_sign, tag_chr 为签名控件名)
+        /// </summary>
+        internal static List<jalmeDor.Emr.ValueObject.clsEmrSigns_VO> s_lstGetSigns(long p_lngSequence, string p_strHjalririaId)
+        {
+            List<jalmeDor.Emr.ValueObject.clsEmrSigns_VO> lstSign = new List<jalmeDor.Emr.ValueObject.clsEmrSigns_VO>();
+            if (p_lngSequence <= 0)
+            {
+                return lstSign;
+            }
+            DataTable dtbSign = null;
+            clsParameterSqlTool.s_lngQuery(@"select t.tag_chr, t.employeeid_chr, t.employeename_chr, e.empno_chr
+  from t_ana_sign t
+  left join t_bse_employee e on e.empid_chr = t.employeeid_chr and e.hjalririaid_chr = t.hjalririaid_chr
+ where t.sequenceid_int = ? and t.hjalririaid_chr = ?", out dtbSign, p_lngSequence, p_strHjalririaId);
+            foreach (DataRow dr in dtbSign.Rows)
+            {
+                jalmeDor.Emr.ValueObject.clsEmrSigns_VO objSign = new jalmeDor.Emr.ValueObject.clsEmrSigns_VO();
+                objSign.controlName = dr["tag_chr"].ToString();
+                objSign.objEmployee = new jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO();
+                objSign.objEmployee.m_strEMPID_CHR = dr["employeeid_chr"].ToString();
+                objSign.objEmployee.m_strLASTNAME_VCHR = dr["employeename_chr"].ToString();
+                objSign.objEmployee.m_strEMPNO_CHR = dr["empno_chr"].ToString();
+                lstSign.Add(objSign);
+            }
+            return lstSign;
         }
 
         private static int s_intValue(object p_objValue)

@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
     public partial class clsBIHOrderService
     {
         /// <summary>
-        /// 新增一条医嘱: 新医嘱ID取自序列 seq_bih_orderid; 登记号、病人、当前病区床位未给时取自病人;
+        /// 新增一条医嘱(及其计费项目): 新医嘱ID取自序列 seq_bih_orderid; 登记号、病人、当前病区床位未给时取自病人;
         /// 方号未给时取该病人的下一个方号; 开立时间未给时为当前时间
         /// </summary>
         [AutoComplete]
@@ -71,6 +71,10 @@ namespace jalmeDor.Ipd.Doctor.Svc
             }
             p_objRecord.m_strOrderID = strOrderID;
             lngRes = clsParameterSqlTool.s_lngExecute(clsIpdOrderSql.c_strOrderInsert, clsIpdOrderSql.s_objInsertValues(p_objRecord, p_strHjalririaID));
+            if (lngRes > 0 && !string.IsNullOrEmpty(p_objRecord.m_strOrderDicID))
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(clsIpdOrderSql.c_strChargeDeptInsert, clsIpdOrderSql.s_objChargeDeptValues(p_objRecord, p_strHjalririaID));
+            }
             if (lngRes > 0)
             {
                 p_strRecordID = strOrderID;

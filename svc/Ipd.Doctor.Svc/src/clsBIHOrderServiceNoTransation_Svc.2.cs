@@ -18,7 +18,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
         /// <summary>
         /// 在院病人(入院登记 status_int 1, pstatus_int 0 待入床 1 在床 2 预出院 4)的查询: 病区、床位、科室、主管医生、费别
         /// </summary>
-        private const string c_strPatientSql = @"select r.registerid_chr, r.patientid_chr, r.inpatientid_chr, r.areaid_chr, ar.deptname_vchr as areaname,
+        internal const string c_strPatientSql = @"select r.registerid_chr, r.patientid_chr, r.inpatientid_chr, r.areaid_chr, ar.deptname_vchr as areaname,
        r.bedid_chr, b.code_chr as bedname, r.deptid_chr, dp.deptname_vchr as deptname, r.pstatus_int, r.inpatient_dat,
        r.diagnose_vchr, r.mzdiagnose_vchr, r.inpatientcount_int, r.casedoctor_chr, e.lastname_vchr as doctorname, e.empno_chr as doctorno,
        r.paytypeid_chr, pt.paytypename_vchr, nvl(d.lastname_vchr, p.lastname_vchr) as patientname,
@@ -34,9 +34,9 @@ namespace jalmeDor.Ipd.Doctor.Svc
  where r.status_int = 1
    and r.hjalririaid_chr = ?";
 
-        private const string c_strInHospital = " and r.pstatus_int in (0, 1, 2, 4)";
+        internal const string c_strInHospital = " and r.pstatus_int in (0, 1, 2, 4)";
 
-        private static clsBIHPatientInfo s_objPatient(DataRow dr)
+        internal static clsBIHPatientInfo s_objPatient(DataRow dr)
         {
             clsBIHPatientInfo objPatient = new clsBIHPatientInfo();
             objPatient.m_strRegisterID = dr["registerid_chr"].ToString().Trim();
@@ -97,6 +97,17 @@ namespace jalmeDor.Ipd.Doctor.Svc
                 objPatient = s_objPatient(dtbResult.Rows[0]);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 病人是否已离床(入院登记不是在院状态: 出院或登记已作废); 无此登记时也算离床
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnIsLeaveBed(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHjalririaID)
+        {
+            clsBIHPatientInfo objPatient;
+            m_lngGetOnePatient(c_strInHospital + " and r.registerid_chr = ?", out objPatient, p_strHjalririaID, p_strRegisterID == null ? "" : p_strRegisterID.Trim());
+            return objPatient == null;
         }
 
         /// <summary>

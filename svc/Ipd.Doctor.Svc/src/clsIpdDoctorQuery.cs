@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.Runtime.CompilerServices;
+
+// the ward's order check and execution (svc/Ipd.Nurse.Svc) read orders and patients with this dll's SQL
+[assembly: InternalsVisibleTo("Ipd.Nurse.Svc")]
 
 namespace jalmeDor.Ipd.Doctor.Svc
 {

@@ -45,6 +45,32 @@ values
    ?, ?, ?, ?, ?, ?, ?,
    ?, ?, ?, ?, ?, ?, ?, ?)";
 
+        /// <summary>
+        /// 新医嘱的计费项目(t_opr_bih_orderchargedept): 医嘱字典的收费项目一行(flag_int 0 主收费项目), 数量为领量,
+        /// 计费地点为执行科室(药品为药房所属科室, 摆药时按它分药房), 药品(itemsrctype_int 1)需摆药(poflag_int 1)
+        /// </summary>
+        internal const string c_strChargeDeptInsert = @"insert into t_opr_bih_orderchargedept
+  (seq_int, orderid_chr, orderdicid_chr, chargeitemid_chr, chargeitemname_chr, spec_vchr, unit_vchr, amount_dec, unitprice_dec,
+   clacarea_chr, createarea_chr, creatorid_chr, createdate_dat, flag_int, poflag_int, itemsrcid_vchr, itemsrctype_int,
+   dosage_dec, dosageunit_chr, singleamount_dec, itemipinvtype_chr, ipchargeflg_int, hjalririaid_chr)
+select lpad(to_char(seq_orderchargedept.nextval), 18, '0'), ?, d.orderdicid_chr, ci.itemid_chr, ci.itemname_vchr, ci.itemspec_vchr,
+       nvl(ci.itemipunit_chr, ci.itemunit_chr), ?, nvl(ci.itemprice_mny, 0), ?, ?, ?, sysdate, 0,
+       case when ci.itemsrctype_int = 1 then 1 else 0 end, ci.itemsrcid_vchr, ci.itemsrctype_int,
+       ?, ?, ?, ci.itemipinvtype_chr, nvl(ci.ipchargeflg_int, 0), d.hjalririaid_chr
+  from t_bse_bih_orderdic d
+  join t_bse_chargeitem ci on ci.itemid_chr = d.itemid_chr and ci.hjalririaid_chr = d.hjalririaid_chr
+ where d.orderdicid_chr = ?
+   and d.hjalririaid_chr = ?";
+
+        /// <summary>
+        /// c_strChargeDeptInsert 的参数值; 领量未填时为 1
+        /// </summary>
+        internal static object[] s_objChargeDeptValues(clsBIHOrder o, string p_strHjalririaID)
+        {
+            return new object[] { o.m_strOrderID, o.m_dmlGet > 0 ? o.m_dmlGet : 1m, o.m_strExecDeptID, o.m_strCREATEAREA_ID, o.m_strCreatorID,
+                o.m_dmlDosage, o.m_strDosageUnit, o.m_dmlUse, o.m_strOrderDicID, p_strHjalririaID };
+        }
+
         private static DateTime s_dtm(DataRow dr, string p_strColumn)
         {
             return dr[p_strColumn] == DBNull.Value ? clsBIHOrder.m_dtNullDate : Convert.ToDateTime(dr[p_strColumn]);
@@ -61,6 +87,15 @@ values
         internal static clsBIHOrder s_objOrder(DataRow dr)
         {
             clsBIHOrder objOrder = new clsBIHOrder();
+            s_mthFillOrder(dr, objOrder);
+            return objOrder;
+        }
+
+        /// <summary>
+        /// c_strOrderSelect 的一行填入医嘱(或其子类: 待提交、可执行的医嘱)
+        /// </summary>
+        internal static void s_mthFillOrder(DataRow dr, clsBIHOrder objOrder)
+        {
             objOrder.m_strOrderID = clsIpdDoctorQuery.s_str(dr, "orderid_chr");
             objOrder.m_strOrderDicID = clsIpdDoctorQuery.s_str(dr, "orderdicid_chr");
             objOrder.m_strOrderDicCateID = clsIpdDoctorQuery.s_str(dr, "ordercateid_chr");
@@ -125,7 +160,6 @@ values
             if (dr["dosage_rate_dec"] != DBNull.Value) objOrder.m_dmlDosageRate = clsIpdDoctorQuery.s_dml(dr, "dosage_rate_dec");
             // 限制级用药审批: 本库不记录, 医嘱均为非限制级(-1, 医嘱板不写限制级三列)
             objOrder.msstate = "-1";
-            return objOrder;
         }
 
         /// <summary>

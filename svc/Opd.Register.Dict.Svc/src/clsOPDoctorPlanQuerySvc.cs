@@ -76,6 +76,114 @@ namespace jalmeDor.Opd.Register.Dict.Svc
             return lngRes;
         }
 
+        /// <summary>
+        /// 在用的挂号类型，按编号排序 (挂号界面的挂号类型列表)
+        /// </summary>
+        public long m_lngGetRegType(IPrincipal p_objPrincipal, string p_strHjalririaID, out clsRegisterType_VO[] objResult)
+        {
+            objResult = new clsRegisterType_VO[0];
+            string strSQL = @"select a.registertypeid_chr, a.registertypename_vchr, a.registertypeno_vchr, a.isdoctor_num, a.urgency_int
+                                from t_bse_registertype a
+                               where a.isusing_num = 1 and a.hjalririaid_chr = ?
+                               order by a.registertypeno_vchr";
+            DataTable dtbResult;
+            long lngRes = m_lngQuery(strSQL, out dtbResult, p_strHjalririaID);
+            if (lngRes <= 0 || dtbResult == null)
+                return lngRes;
+            List<clsRegisterType_VO> lstType = new List<clsRegisterType_VO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                clsRegisterType_VO objType = new clsRegisterType_VO();
+                objType.m_strRegisterTypeID = m_strText(dr, "registertypeid_chr");
+                objType.m_strRegisterTypeName = m_strText(dr, "registertypename_vchr");
+                objType.m_strRegisterTypeNo = m_strText(dr, "registertypeno_vchr");
+                decimal.TryParse(m_strText(dr, "isdoctor_num"), out objType.m_decRegPay);
+                int.TryParse(m_strText(dr, "urgency_int"), out objType.m_intUrgency);
+                lstType.Add(objType);
+            }
+            objResult = lstType.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 某天（及时段，空为全天）有医生排班的门诊科室；不给日期时为全部门诊科室
+        /// </summary>
+        public long m_lngGetOPDeptList(IPrincipal p_objPrincipal, string date, string strPerio, string strHjalririaId, out clsDepartmentVO[] objDep)
+        {
+            objDep = new clsDepartmentVO[0];
+            DataTable dtbResult;
+            long lngRes;
+            if (string.IsNullOrEmpty(date))
+            {
+                lngRes = m_lngQuery(@"select d.deptid_chr, d.deptname_vchr, d.shortno_chr, d.pycode_chr, d.address_vchr
+                                        from t_bse_deptdesc d
+                                       where d.category_int = 0 and d.inpatientoroutpatient_int = 0
+                                         and (d.attributeid = '0000002' or d.attributeid = '0000001')
+                                         and d.hjalririaid_chr = ?
+                                       order by d.shortno_chr", out dtbResult, strHjalririaId);
+            }
+            else
+            {
+                string strSQL = @"select distinct d.deptid_chr, d.deptname_vchr, d.shortno_chr, d.pycode_chr, d.address_vchr
+                                    from t_opr_opdoctorplan t, t_bse_deptdesc d
+                                   where d.deptid_chr = t.opdept_chr and d.hjalririaid_chr = t.hjalririaid_chr
+                                     and t.plandate_dat = to_date(?, 'yyyy-mm-dd')
+                                     and t.hjalririaid_chr = ?" + (string.IsNullOrEmpty(strPerio) ? "" : " and t.planperiod_chr = ?") + @"
+                                   order by d.shortno_chr";
+                string strDate = Convert.ToDateTime(date).ToString("yyyy-MM-dd");
+                lngRes = string.IsNullOrEmpty(strPerio) ? m_lngQuery(strSQL, out dtbResult, strDate, strHjalririaId)
+                                                        : m_lngQuery(strSQL, out dtbResult, strDate, strHjalririaId, strPerio);
+            }
+            if (lngRes <= 0 || dtbResult == null)
+                return lngRes;
+            List<clsDepartmentVO> lstDept = new List<clsDepartmentVO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                clsDepartmentVO objDept = new clsDepartmentVO();
+                objDept.strDeptID = m_strText(dr, "deptid_chr");
+                objDept.strDeptName = m_strText(dr, "deptname_vchr");
+                objDept.strShortNo = m_strText(dr, "shortno_chr");
+                objDept.strPYCode = m_strText(dr, "pycode_chr");
+                objDept.strAddress = m_strText(dr, "address_vchr");
+                lstDept.Add(objDept);
+            }
+            objDep = lstDept.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 可挂号的门诊医生（科室 strDepID 为空时全部门诊科室），带所在科室
+        /// </summary>
+        public long m_lngGetOPDoctorListForReg(IPrincipal p_objPrincipal, string strDepID, string strHjalririaId, string p_strHjalririaID, out clsEmployeeVO[] objDoctor)
+        {
+            objDoctor = new clsEmployeeVO[0];
+            string strSQL = @"select e.empid_chr, e.empno_chr, e.lastname_vchr, e.pycode_chr, de.deptid_chr
+                                from t_bse_employee e, t_bse_deptemp de, t_bse_deptdesc d
+                               where de.empid_chr = e.empid_chr and de.hjalririaid_chr = e.hjalririaid_chr
+                                 and d.deptid_chr = de.deptid_chr and d.hjalririaid_chr = de.hjalririaid_chr
+                                 and d.inpatientoroutpatient_int = 0 and e.status_int = 1
+                                 and e.hjalririaid_chr = ?" + (string.IsNullOrEmpty(strDepID) ? "" : " and de.deptid_chr = ?") + @"
+                               order by e.empno_chr";
+            DataTable dtbResult;
+            long lngRes = string.IsNullOrEmpty(strDepID) ? m_lngQuery(strSQL, out dtbResult, p_strHjalririaID)
+                                                         : m_lngQuery(strSQL, out dtbResult, p_strHjalririaID, strDepID);
+            if (lngRes <= 0 || dtbResult == null)
+                return lngRes;
+            List<clsEmployeeVO> lstDoctor = new List<clsEmployeeVO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                clsEmployeeVO objEmp = new clsEmployeeVO();
+                objEmp.strEmpID = m_strText(dr, "empid_chr");
+                objEmp.strEmpNO = m_strText(dr, "empno_chr");
+                objEmp.strLastName = objEmp.strName = m_strText(dr, "lastname_vchr");
+                objEmp.strPYCode = m_strText(dr, "pycode_chr");
+                objEmp.strDEPTID_CHR = m_strText(dr, "deptid_chr");
+                lstDoctor.Add(objEmp);
+            }
+            objDoctor = lstDoctor.ToArray();
+            return lngRes;
+        }
+
         private static string m_strText(DataRow p_dr, string p_strColumn)
         {
             return m_strValue(p_dr, p_strColumn) ?? string.Empty;

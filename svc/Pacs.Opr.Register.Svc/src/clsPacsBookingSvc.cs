@@ -84,6 +84,21 @@ namespace jalmeDor.Pacs.Opr.Register.Svc
             return m_objBll.m_lngDelPart(p_objPrincipal, strPartID, p_strHjalririaID);
         }
 
+        [AutoComplete]
+        public long m_lngUpdateBookingInfo_SZ(IPrincipal p_objPrincipal, clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, bool blnWorklist, string p_strHjalririaID)
+        {
+            return m_objBll.m_lngUpdateBookingInfo_SZ(p_objPrincipal, p_objBookingOrderVO, p_objItem, p_strPart, blnWorklist, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 删除登记(修改时间须与库中一致); p_strEmpID 为操作员, 删除本身不记它
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDelBookingInfo(IPrincipal p_objPrincipal, string p_strOrderID, string strModify, string p_strScheprostepId, string p_strEmpID, string p_strHjalririaID)
+        {
+            return m_objBll.m_lngDelBookingInfo(p_objPrincipal, p_strOrderID, strModify, p_strScheprostepId, p_strHjalririaID);
+        }
+
         /// <summary>
         /// 取消登记: 删除各登记(连同工作清单), 其申请单恢复为未登记(状态 0)
         /// </summary>

@@ -10,7 +10,8 @@ using jalmeDor.Pub.Utility;
 namespace jalmeDor.Pe.Dict.Misc.Svc
 {
     /// <summary>
-    /// 体检单位维护的查询(323 frmEnterprise): 体检单位 t_pe_enterprise, 体检系列 t_pe_itemseries, 均按本院(hjalririaid_chr)取
+    /// 体检单位维护的查询(323 frmEnterprise): 体检单位 t_pe_enterprise, 体检系列 t_pe_itemseries; 职业工种(frmWorkType) t_pe_worktype;
+    /// 均按本院(hjalririaid_chr)取
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -82,6 +83,60 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
                 }
                 p_objVOArr_Series = lstVO.ToArray();
             }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 职业工种(t_pe_worktype), 按编号
+        /// </summary>
+        [AutoComplete]
+        public long m_mthInitalwt(out WorkType_VO[] objwtArr, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select wtcode_chr, wtname_vchr, pycode_vchr, wbcode_vchr from t_pe_worktype where hjalririaid_chr = ? order by wtcode_chr",
+                out dtbResult, p_strHjalririaID);
+            List<WorkType_VO> lstWorkType = new List<WorkType_VO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                lstWorkType.Add(new WorkType_VO { wtcode = dr["wtcode_chr"].ToString().Trim(), wtname = dr["wtname_vchr"].ToString().Trim(),
+                    pycode = dr["pycode_vchr"].ToString().Trim(), wbcode = dr["wbcode_vchr"].ToString().Trim() });
+            }
+            objwtArr = lstWorkType.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 最大的数字工种编号, 没有时为 "0"
+        /// </summary>
+        [AutoComplete]
+        public string m_mthMaxNo(string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery(@"select max(to_number(wtcode_chr)) from t_pe_worktype
+ where hjalririaid_chr = ? and length(wtcode_chr) > 0 and nvl(length(translate(wtcode_chr, 'x0123456789', 'x')), 0) = 0", out dtbResult, p_strHjalririaID);
+            return dtbResult.Rows.Count == 0 || dtbResult.Rows[0][0] == DBNull.Value ? "0" : dtbResult.Rows[0][0].ToString();
+        }
+
+        /// <summary>
+        /// 单位所选的体检系列(t_pe_entseries), 连同系列名称
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEntseries(out clsEnt_Entry[] p_objVOArr_Entry, string p_strEntcode, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select e.entcode_chr, e.sercode_chr, e.classcode_int, e.defaultflag_int, s.sername_vchr
+  from t_pe_entseries e
+  left join t_pe_itemseries s on s.sercode_chr = e.sercode_chr and s.hjalririaid_chr = e.hjalririaid_chr
+ where e.entcode_chr = ? and e.hjalririaid_chr = ?
+ order by e.sercode_chr", out dtbResult, p_strEntcode, p_strHjalririaID);
+            List<clsEnt_Entry> lstEntry = new List<clsEnt_Entry>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                lstEntry.Add(new clsEnt_Entry { m_strEntcode = dr["entcode_chr"].ToString().Trim(), m_strSercode = dr["sercode_chr"].ToString().Trim(),
+                    m_intClasscode = dr["classcode_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["classcode_int"]),
+                    m_intDefaultflag = dr["defaultflag_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["defaultflag_int"]), m_strSerName = dr["sername_vchr"].ToString().Trim() });
+            }
+            p_objVOArr_Entry = lstEntry.ToArray();
             return lngRes;
         }
     }

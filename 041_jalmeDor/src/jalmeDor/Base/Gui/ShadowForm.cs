@@ -55,6 +55,15 @@ namespace jalmeDor.Base.Gui
             }
         }
 
+        /// <summary>
+        /// Mono's X11 driver neither cuts the ring out (Region) nor blends it (Opacity): there the shadow would cover
+        /// its form, so it is not shown.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value && Type.GetType("Mono.Runtime") == null);
+        }
+
         private void m_frmMain_BoundsChanged(object sender, EventArgs e)
         {
             m_mthFollowMain();

@@ -13,7 +13,7 @@ namespace Ipd.Charge.Rpt.Svc
     /// <summary>
     /// Methods here take the hjalriria ID last, with the two exceptions noted below.
     /// </summary>
-    [ComImport("Ipd.Charge.Rpt.Svc.dll", "jalmeDor.Ipd.Charge.Rpt.Svc.clsHISReportZy_Supported_Svc")]
+    [ComImport("Ipd.Charge.Rpt.Detail.Svc.dll", "jalmeDor.Ipd.Charge.Rpt.Detail.Svc.clsHISReportZy_Supported_Svc")]
     public interface Inf_clsHISReportZy_Supported_Svc
     {
         #region 统计

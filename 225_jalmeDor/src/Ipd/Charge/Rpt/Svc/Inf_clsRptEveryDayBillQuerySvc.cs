@@ -8,7 +8,7 @@ namespace Ipd.Charge.Rpt.Svc
         /// The implementing assembly and class are given only as strings, which the compiler never
         /// checks, so renaming either must be copied here by hand.
         /// </summary>
-        [ComImport("Ipd.Charge.Rpt.Svc.dll", "jalmeDor.Ipd.Charge.Rpt.Svc.clsRptEveryDayBillQuerySvc")]
+        [ComImport("Ipd.Charge.Svc.dll", "jalmeDor.Ipd.Charge.Svc.clsReport")]
         public interface Inf_clsRptEveryDayBillQuerySvc
         {
 			/// <summary>

@@ -3,7 +3,7 @@ using System.Security.Principal;
 using System.Data;
 namespace Ipd.Charge.Rpt.Svc
 {
-        [ComImport("Ipd.Charge.Rpt.Svc.dll", "jalmeDor.Ipd.Charge.Rpt.Svc.clsRptQugongfeiMZZYSvc")]
+        [ComImport("Ipd.Patient.Svc.dll", "jalmeDor.Ipd.Patient.Svc.clsPatientSvc")]
         public interface Inf_clsRptQugongfeiMZZYSvc
         {
 			/// <summary>

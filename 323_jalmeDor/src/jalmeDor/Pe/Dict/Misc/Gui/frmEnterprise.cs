@@ -118,10 +118,15 @@ namespace jalmeDor.Pe.Dict.Misc.Gui
 
         private void dgvSeries_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // 勾选立即提交, 保存时读到的是当前勾选
+            // 勾选立即提交, 保存时读到的是当前勾选 ("T"/"F"; Mono 的勾选格提交的是 bool, 不换成 TrueValue/FalseValue)
             if (e.RowIndex >= 0 && e.ColumnIndex <= 1)
             {
                 this.dgvSeries.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                DataGridViewCell objCell = this.dgvSeries.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                if (objCell.Value is bool)
+                {
+                    objCell.Value = (bool)objCell.Value ? "T" : "F";
+                }
             }
         }
 

@@ -1,0 +1,57 @@
+using System;
+using System.EnterpriseServices;
+using jalmeDor.Ana.Opr.Scheduling.Svc;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+
+namespace jalmeDor.Ana.Opr.Doctor.Svc
+{
+    /// <summary>
+    /// 麻醉采集设置修改(Inf_clsAnaParamSettingModifySvc): 设置存于 t_ana_recordcontent, 手术间当前状态 t_ana_oproomstate
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsAnaParamSettingModifySvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 存开始采集时的设置(病人、手术间、监护仪、开始时间)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSavePatientSettingService(clsParamSetting p_objSetting, string p_strHjalririaId)
+        {
+            if (p_objSetting == null || p_objSetting.m_intAnaesthesiaID <= 0)
+            {
+                return -1;
+            }
+            return clsAnaRecordStore.s_lngSave(p_objSetting, 0, DateTime.MinValue, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 更新手术间当前状态(状态1: 监护中)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateOperationRoomState(clsAna_OpRoom_CurrentStateValue p_objState, string p_strHjalririaId)
+        {
+            if (p_objState == null || string.IsNullOrEmpty(p_objState.m_strRoom_ID))
+            {
+                return -1;
+            }
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ana_oproomstate where roomid_chr = ? and hjalririaid_chr = ?", p_objState.m_strRoom_ID, p_strHjalririaId);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_ana_oproomstate (roomid_chr, hjalririaid_chr, anaesthesiaid_int, status_int, patientid_chr, inpatientid_chr,
+       inpatientdate_dat, registerid_chr, opendate_dat, createdate_dat, operatorid_chr, monitorip_vchr, autorr_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objState.m_strRoom_ID, p_strHjalririaId, p_objState.m_intAnaesthesiaID, p_objState.m_intStatus,
+                p_objState.m_strPatientID, p_objState.m_strInPatientID, s_objDate(p_objState.m_dtmInPatientDate), p_objState.m_strRegisterID,
+                s_objDate(p_objState.m_dtmOpenDate), s_objDate(p_objState.m_dtmCreateDate), p_objState.m_strOperatorID, p_objState.m_strMonitor_IP, p_objState.m_intAutoRR);
+        }
+
+        private static object s_objDate(DateTime p_dtmValue)
+        {
+            return p_dtmValue == DateTime.MinValue ? (object)DBNull.Value : p_dtmValue;
+        }
+    }
+}

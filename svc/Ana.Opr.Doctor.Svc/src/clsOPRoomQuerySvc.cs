@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+
+namespace jalmeDor.Ana.Opr.Doctor.Svc
+{
+    /// <summary>
+    /// 手术间当前状态查询(Inf_clsOPRoomQuerySvc): t_ana_oproomstate
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsOPRoomQuerySvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 取手术间当前状态: 手术间未开过手术时为 null
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOperationRoomState(string p_strRoomID, out clsAna_OpRoom_CurrentStateValue p_objState, string p_strHjalririaId)
+        {
+            p_objState = null;
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.*, r.roomname_vchr
+  from t_ana_oproomstate t
+  left join t_ana_oproom r on r.roomid_chr = t.roomid_chr and r.hjalririaid_chr = t.hjalririaid_chr
+ where t.roomid_chr = ? and t.hjalririaid_chr = ?", out dtbValue, p_strRoomID, p_strHjalririaId);
+            if (lngRes > 0 && dtbValue.Rows.Count > 0)
+            {
+                DataRow dr = dtbValue.Rows[0];
+                p_objState = new clsAna_OpRoom_CurrentStateValue();
+                p_objState.m_strRoom_ID = dr["roomid_chr"].ToString();
+                p_objState.m_strRoomName = dr["roomname_vchr"].ToString();
+                p_objState.m_intAnaesthesiaID = dr["anaesthesiaid_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["anaesthesiaid_int"]);
+                p_objState.m_intStatus = dr["status_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["status_int"]);
+                p_objState.m_strPatientID = dr["patientid_chr"].ToString();
+                p_objState.m_strInPatientID = dr["inpatientid_chr"].ToString();
+                p_objState.m_strRegisterID = dr["registerid_chr"].ToString();
+                p_objState.m_dtmInPatientDate = dr["inpatientdate_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["inpatientdate_dat"]);
+                p_objState.m_dtmOpenDate = dr["opendate_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["opendate_dat"]);
+                p_objState.m_dtmCreateDate = dr["createdate_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["createdate_dat"]);
+                p_objState.m_strOperatorID = dr["operatorid_chr"].ToString();
+                p_objState.m_strMonitor_IP = dr["monitorip_vchr"].ToString();
+                p_objState.m_intAutoRR = dr["autorr_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["autorr_int"]);
+            }
+            return lngRes;
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Lis.ValueObject;
+
+namespace jalmeDor.Lis.Opr.Collect.Svc
+{
+    /// <summary>
+    /// 标本采集(251 Inf_clsSampleCollection_Serv): 绑定条码、采集、取消采集、急诊标志、条码打印,写 t_opr_lis_sample。
+    /// 标本状态 status_int 为 LisSampleStatus: 1 未采集, 2 已采集, 3 已核收
+    /// </summary>
+    [Transaction(TransactionOption.Required)]
+    [ObjectPooling(true)]
+    public class clsSampleCollection_Serv : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 绑定条码;未采集(或无效)的标本同时记为已采集
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateBarcode(string p_strBarCode, string p_strSampleID, string p_strCollectId, string p_strCollectDate, string p_strHjalririaID, LisSampleStatus p_enuSampleStatus)
+        {
+            if (p_enuSampleStatus == LisSampleStatus.InitialStatus || p_enuSampleStatus == LisSampleStatus.Invalid)
+            {
+                return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample
+   set barcode_vchr = ?, collector_id_chr = ?, sampling_date_dat = ?, status_int = ?, modify_dat = localtimestamp
+ where sample_id_chr = ? and hjalririaid_chr = ?", p_strBarCode, p_strCollectId, Convert.ToDateTime(p_strCollectDate), (int)LisSampleStatus.Collected, p_strSampleID, p_strHjalririaID);
+            }
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample set barcode_vchr = ?, modify_dat = localtimestamp
+ where sample_id_chr = ? and hjalririaid_chr = ?", p_strBarCode, p_strSampleID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 急诊标志
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateEmergency(string p_strSampleID, int p_intEmergency, string p_strOperatorID, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample set emergency_int = ?, operator_id_chr = ?, modify_dat = localtimestamp
+ where sample_id_chr = ? and hjalririaid_chr = ?", p_intEmergency, p_strOperatorID, p_strSampleID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 采集一个未采集的标本:采样人、采样时间、生理情况
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateCollect(string p_strSampleId, string p_strCollectID, string p_strCollectDate, string p_strHjalririaID, LisSampleStatus p_enuSampleStatus, string strPhysiologicalid)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample
+   set collector_id_chr = ?, sampling_date_dat = ?, physiologicalid_vchr = ?, status_int = ?, modify_dat = localtimestamp
+ where sample_id_chr = ? and hjalririaid_chr = ? and status_int = ?", out lngAffected, p_strCollectID, Convert.ToDateTime(p_strCollectDate), strPhysiologicalid,
+                (int)LisSampleStatus.Collected, p_strSampleId, p_strHjalririaID, (int)LisSampleStatus.InitialStatus);
+            return lngRes > 0 && lngAffected > 0 ? 1 : lngRes > 0 ? 0 : lngRes;
+        }
+
+        /// <summary>
+        /// 打印条码后:打印次数加一;按未采集状态提交的标本同时记为已采集
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdatePrintApp(string p_strSampleID, string p_strEmpID, string p_strCollectDate, string p_strHjalririaID, LisSampleStatus p_objSampleStatus)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample set print_num = coalesce(print_num, 0) + 1, print_dat = localtimestamp
+ where sample_id_chr = ? and hjalririaid_chr = ?", p_strSampleID, p_strHjalririaID);
+            if (lngRes > 0 && (p_objSampleStatus == LisSampleStatus.InitialStatus || p_objSampleStatus == LisSampleStatus.Invalid))
+            {
+                lngRes = m_lngUpdateCollect(p_strSampleID, p_strEmpID, p_strCollectDate, p_strHjalririaID, p_objSampleStatus, null);
+                lngRes = lngRes < 0 ? lngRes : 1;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 条码补打:打印次数加一
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRebindBarcode(string p_strSampleID, string p_strOperatorid, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample set print_num = coalesce(print_num, 0) + 1, print_dat = localtimestamp, operator_id_chr = ?
+ where sample_id_chr = ? and hjalririaid_chr = ? and barcode_vchr is not null", p_strOperatorid, p_strSampleID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 取消采集:已采集而未核收的标本回到未采集
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCancelCollect(List<string> p_lstSampleID, string p_strOperatorID, string p_strHjalririaID)
+        {
+            long lngRes = 0;
+            foreach (string strSampleID in p_lstSampleID)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample
+   set collector_id_chr = null, sampling_date_dat = null, status_int = ?, operator_id_chr = ?, modify_dat = localtimestamp
+ where sample_id_chr = ? and hjalririaid_chr = ? and status_int = ?", (int)LisSampleStatus.InitialStatus, p_strOperatorID, strSampleID, p_strHjalririaID, (int)LisSampleStatus.Collected);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.EnterpriseServices;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Lis.ValueObject;
+
+namespace jalmeDor.Lis.Opr.ReportPut.Svc
+{
+    /// <summary>
+    /// 手工录入报告的保存(253 Inf_clsHandInputReport_Serv): 报告 t_opr_lis_app_report(状态 LisReportStatus: 1 初始 2 已录入 3 已审核),
+    /// 检验结果 t_opr_lis_check_result(新结果 status_int 1, 被替换的置 0), 标本状态 t_opr_lis_sample(5 已录入 6 已审核)
+    /// </summary>
+    [Transaction(TransactionOption.Required)]
+    [ObjectPooling(true)]
+    public class clsHandInputReport_Serv : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 保存(p_blnIsConfirm 为 false)或审核(true)一张临床申请单的报告与改变了的结果
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveLisReportAndCheckResult(string p_strApplicationID, bool p_blnIsConfirm, string p_strHjalririaID, clsLISAppInfo_VO p_objAppInfo, clsLISAppReportInfo_VO p_objReportInfo, clsLISCheckResult_VO[] p_objLisResultArr, clsLISAppDeviceRelation_VO[] p_objDevRelationArr, bool p_blnCritical)
+        {
+            long lngRes = 1;
+            if (p_objLisResultArr != null)
+            {
+                foreach (clsLISCheckResult_VO objResult in p_objLisResultArr)
+                {
+                    lngRes = m_lngSaveResult(p_strApplicationID, p_strHjalririaID, objResult);
+                    if (lngRes <= 0)
+                    {
+                        throw new Exception("保存检验结果失败: " + objResult.m_strCHECK_ITEM_ID_CHR);
+                    }
+                }
+            }
+            LisReportStatus enuStatus = p_blnIsConfirm ? LisReportStatus.Commited : LisReportStatus.ProcessingResult;
+            if (p_objReportInfo != null)
+            {
+                string strOperator = p_objReportInfo.m_strOPERATOR_ID_CHR;
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_app_report
+   set modify_dat = localtimestamp, operator_id_chr = ?, reportor_id_chr = nvl(reportor_id_chr, ?), report_dat = nvl(report_dat, localtimestamp),
+       summary_vchr = ?, xml_summary_vchr = ?, annotation_vchr = ?, xml_annotation_vchr = ?, status_int = ?,
+       confirmer_id_chr = case when ? = 3 then ? else confirmer_id_chr end, confirm_dat = case when ? = 3 then localtimestamp else confirm_dat end
+ where application_id_chr = ? and hjalririaid_chr = ?", strOperator, strOperator, p_objReportInfo.m_strSUMMARY_VCHR, p_objReportInfo.m_strXML_SUMMARY_VCHR,
+                    p_objReportInfo.m_strANNOTATION_VCHR, p_objReportInfo.m_strXML_ANNOTATION_VCHR, (int)enuStatus, (int)enuStatus,
+                    string.IsNullOrEmpty(p_objReportInfo.m_strCONFIRMER_ID_CHR) ? strOperator : p_objReportInfo.m_strCONFIRMER_ID_CHR, (int)enuStatus,
+                    p_strApplicationID, p_strHjalririaID);
+            }
+            else
+            {
+                lngRes = m_lngSetStatus(p_strApplicationID, p_strHjalririaID, enuStatus);
+            }
+            if (lngRes > 0)
+            {
+                lngRes = m_lngSetSampleStatus(p_strApplicationID, p_strHjalririaID, p_blnIsConfirm ? LisSampleStatus.Commited : LisSampleStatus.ProcessingResult);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 一个项目的新结果:旧的当前结果置 0,新结果置 1
+        /// </summary>
+        private static long m_lngSaveResult(string p_strApplicationID, string p_strHjalririaID, clsLISCheckResult_VO p_objResult)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_check_result set status_int = 0
+ where application_id_chr = ? and apply_unit_id_chr = ? and check_item_id_chr = ? and hjalririaid_chr = ? and status_int = 1",
+                p_strApplicationID, p_objResult.m_strAPPLY_UNIT_ID_CHR, p_objResult.m_strCHECK_ITEM_ID_CHR, p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            decimal decMin, decMax;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_check_result
+  (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, modify_dat, status_int, check_item_name_vchr,
+   check_item_english_name_vchr, result_vchr, result2_vchr, raw_result_vchr, unit_vchr, refrange_vchr, min_val_dec, max_val_dec,
+   abnormal_flag_chr, resulttype_chr, deviceid_chr, device_check_item_name_vchr, graph_format_name_vchr, test_methods_vchr)
+values (?, ?, ?, ?, clock_timestamp(), 1, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                p_strApplicationID, p_objResult.m_strAPPLY_UNIT_ID_CHR, p_objResult.m_strCHECK_ITEM_ID_CHR, p_strHjalririaID,
+                p_objResult.m_strCHECK_ITEM_NAME_VCHR, p_objResult.m_strCHECK_ITEM_ENGLISH_NAME_VCHR, p_objResult.m_strRESULT_VCHR,
+                p_objResult.m_strRESULT2_VCHR, p_objResult.m_strDevice_Result_Vchr, p_objResult.m_strUNIT_VCHR, p_objResult.m_strREFRANGE_VCHR,
+                decimal.TryParse(p_objResult.m_strMIN_VAL_DEC, out decMin) ? (object)decMin : null,
+                decimal.TryParse(p_objResult.m_strMAX_VAL_DEC, out decMax) ? (object)decMax : null,
+                p_objResult.m_strABNORMAL_FLAG_CHR, p_objResult.m_strRESULT_TYPE, null, p_objResult.m_strDevice_check_item_id_chr,
+                p_objResult.m_strGRAPH_FORMAT_NAME_VCHR, p_objResult.m_strCHECKMETHOD_NAME_VCHR);
+        }
+
+        private static long m_lngSetStatus(string p_strApplicationID, string p_strHjalririaID, LisReportStatus p_enuStatus)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_app_report
+   set status_int = ?, modify_dat = localtimestamp,
+       confirmer_id_chr = case when ? = 3 then confirmer_id_chr end, confirm_dat = case when ? = 3 then localtimestamp end
+ where application_id_chr = ? and hjalririaid_chr = ?", (int)p_enuStatus, (int)p_enuStatus, (int)p_enuStatus, p_strApplicationID, p_strHjalririaID);
+        }
+
+        private static long m_lngSetSampleStatus(string p_strApplicationID, string p_strHjalririaID, LisSampleStatus p_enuStatus)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample set status_int = ?, modify_dat = localtimestamp
+ where sample_id_chr in (select sample_id_chr from t_opr_lis_app_sample_relation where application_id_chr = ? and hjalririaid_chr = ?)
+   and hjalririaid_chr = ? and status_int >= 3", (int)p_enuStatus, p_strApplicationID, p_strHjalririaID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 审核已录入的多张报告
+        /// </summary>
+        [AutoComplete]
+        public long m_lngToExamineLisReport(string[] p_strApplicationID, string p_strHjalririaID, clsLISAppDeviceRelation_VO[][] p_objDevRelationArr)
+        {
+            long lngRes = 1;
+            foreach (string strAppID in p_strApplicationID)
+            {
+                if (string.IsNullOrEmpty(strAppID))
+                {
+                    continue;
+                }
+                lngRes = m_lngSetStatus(strAppID, p_strHjalririaID, LisReportStatus.Commited);
+                if (lngRes > 0)
+                {
+                    lngRes = m_lngSetSampleStatus(strAppID, p_strHjalririaID, LisSampleStatus.Commited);
+                }
+                if (lngRes <= 0)
+                {
+                    throw new Exception("审核失败: " + strAppID);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取消审核:报告回到已录入
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUndoLisReport(string p_strApplicationID, string p_strHjalririaID, clsLISAppDeviceRelation_VO[] p_objDevRelationArr, clsLISAppReportInfo_VO p_objReportInfo)
+        {
+            long lngRes = m_lngSetStatus(p_strApplicationID, p_strHjalririaID, LisReportStatus.ProcessingResult);
+            if (lngRes > 0)
+            {
+                lngRes = m_lngSetSampleStatus(p_strApplicationID, p_strHjalririaID, LisSampleStatus.ProcessingResult);
+            }
+            return lngRes;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
+
+namespace jalmeDor.Opd.Base.Svc
+{
+    /// <summary>
+    /// 业务层：门诊发票号查询
+    /// 调用者: Opd.Base.Gui (clsOpdInvoice: 收费员当前发票号、发票号是否已用)
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(Enabled = true)]
+    public class clsSvc_Invoice_Query : clsMiddleTierBase
+    {
+        public clsSvc_Invoice_Query()
+            : base()
+        {
+            this.strObjectName = "clsSvc_Invoice_Query";
+        }
+
+        /// <summary>
+        /// 收费员上次用到的发票号 (按发票类型); 没有记录时为空
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOperInvoNO(string p_strOpEmpId, int p_intType, string p_strHjalririaID, out string p_strInvoNo)
+        {
+            p_strInvoNo = "";
+            DataTable dtResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select a.invono_vchr from t_opr_bih_operinvonorecord a where a.operid_chr = ? and a.type_int = ? and a.hjalririaid_chr = ?",
+                out dtResult, p_strOpEmpId, p_intType, p_strHjalririaID);
+            if (lngRes > 0 && dtResult.Rows.Count > 0)
+            {
+                p_strInvoNo = dtResult.Rows[0]["invono_vchr"].ToString().Trim();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 发票号已开过 (门诊发票表有此号) 时返回 true
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnCheckInvoice(string strInvoiceNo, string p_strHjalririaID)
+        {
+            DataTable dtResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select a.invoiceno_vchr from t_opr_outpatientrecipeinv a where a.invoiceno_vchr = ? and a.hjalririaid_chr = ?",
+                out dtResult, strInvoiceNo, p_strHjalririaID);
+            return lngRes > 0 && dtResult.Rows.Count > 0;
+        }
+    }
+}
