@@ -6369,3 +6369,250 @@ create table if not exists t_bse_caseitemdict (
     status_int       numeric(1) default 1,
     primary key (itemno_int, hjalririaid_chr)
 );
+
+
+-- LIS-41: 报告组明细 (278 SQL: apply_unit_id_chr, report_group_id_chr, print_seq_int), through which a new application's units bring
+-- their check items (253 新增申请 over 278's clsLisInterfacePub_Serv.m_lngAppAddNewWithoutMerge)
+create table if not exists t_aid_lis_report_group_detail (
+    report_group_id_chr        varchar(20)  not null,
+    apply_unit_id_chr          varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    print_seq_int              numeric(5) default 0,
+    primary key (report_group_id_chr, apply_unit_id_chr, hjalririaid_chr)
+);
+
+-- 申请单元配置 (036, svc 037 m_lngGetApplyList / m_lngEditModalityData): request types are listed in their order, and a device type keeps
+-- the comma-separated ids of its request types.
+alter table ar_apply_typelist add column if not exists orderseq_int numeric(5) default 0;
+alter table ar_apply_typelist add column if not exists deleted numeric(1) default 0;
+alter table t_ris_modality alter column checktype_chr type varchar(200);
+
+-- 消息设置 / 发送消息 (051, svc/Base.RabbitMQMessage.Svc): message types with the event that raises them, their subscribers
+-- (type_int 1 employee, 2 role) and the screens matched to a type.
+create table if not exists t_mq_msgevent (
+    event_type_int  numeric(5) not null primary key,
+    event_dec_chr   varchar(100)
+);
+create table if not exists t_mq_msgtype (
+    msg_type_id_chr          varchar(20) not null primary key,
+    msg_type_name_chr        varchar(100),
+    msg_type_default_chr     varchar(500),
+    msg_type_expirydate_chr  varchar(20),
+    msg_type_eventtype_int   numeric(5),
+    status_int               numeric(1) default 1,
+    operator_chr             varchar(20),
+    record_dat               timestamp(0)
+);
+create table if not exists t_mq_msgsubscribe (
+    msg_type_id_chr  varchar(20) not null,
+    subscribe_chr    varchar(20) not null,
+    type_int         numeric(1),
+    hjalririaid_chr  varchar(10) not null
+);
+create table if not exists t_mq_msguimatch (
+    msg_ui_code_chr  varchar(100) not null,
+    msg_ui_dec_chr   varchar(200),
+    msg_type_id_chr  varchar(20),
+    hjalririaid_chr  varchar(10) not null
+);
+
+-- ana34: 按年龄的控制呼吸频率 (Ana.Opr.Doctor.Svc clsAnaGasControlService.m_lngGetGasInfoByPatient; clsAnaGasValue)
+create table if not exists t_ana_gascontrol (
+    typeid_chr          varchar(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    typedesc_vchr       varchar(50),
+    age_low_int         numeric(3),
+    age_high_int        numeric(3),
+    times_int           numeric(3),
+    primary key (typeid_chr, hjalririaid_chr)
+);
+
+set search_path = public, oracle, pg_catalog;
+-- 体检仪器设备管理 (322 frmDeviceDicManage -> svc/Pe.Device.Svc): the instruments' FTP result folders, columns as the screen reads them (plain table name)
+create table if not exists t_pe_deviceinfo (id_vchr varchar(20) not null primary key, creatorid_vchr varchar(20), createdate_dat timestamp,
+  modifyid_vchr varchar(20), modifydate_dat timestamp, ftpip_vchr varchar(50), ftpport_int numeric(6), ftploginname_vchr varchar(50),
+  ftppassword_vchr varchar(50), ftpinterval_int numeric(6), collectioncomputername_vchr varchar(100), uploadinterval_int numeric(6),
+  devicename_vchar varchar(100), devicetype_vchr varchar(20), devicetypename_vchr varchar(50), filetype_vchr varchar(20), hjalririaid_chr varchar(10),
+  status_int numeric(1) default 0);
+
+-- IPD-40: 医嘱嘱托字典 (227 frmOrderDesc over svc/Ipd.Doctor.Dict.Svc clsOrderdesc): no file names the table; its columns follow clsOrderdescVO.
+create sequence if not exists seq_orderdescid;
+create table if not exists t_bse_bih_orderdesc (
+    descid_chr       varchar(18) not null,
+    hjalririaid_chr  varchar(10) not null,
+    desc_vchr        varchar(200),
+    usercode_chr     varchar(20),
+    wbcode_chr       varchar(20),
+    pycode_chr       varchar(20),
+    empid_chr        varchar(20),
+    createdate_dat   timestamp,
+    status_int       numeric(1) default 1,
+    deleterid_chr    varchar(20),
+    deletedate_dat   timestamp,
+    primary key (descid_chr, hjalririaid_chr)
+);
+
+-- ana34: the items recorded on an anaesthesia record (urine, drugs, ventilation, blood gas, extended monitoring), each kept whole as its
+-- value object (base64 binary serialization) under the record's anaesthesia ID and its kind; the intra-operative events with their
+-- event dictionary entry (t_ana_eventimage).
+create sequence if not exists seq_ana_recorditem;
+create table if not exists t_ana_recorditem (
+    seq_int             numeric(18)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    anaesthesiaid_int   numeric(10),
+    itemtype_vchr       varchar(30),
+    itemdate_dat        timestamp(0),
+    content_txt         text,
+    primary key (seq_int, hjalririaid_chr)
+);
+create sequence if not exists seq_ana_eventrecord;
+create table if not exists t_ana_eventrecord (
+    seq_event_id        numeric(18)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    anaid_int           numeric(10),
+    event_id            varchar(20),
+    event_desc          varchar(200),
+    event_flag          varchar(10),
+    inpatientid         varchar(20),
+    inpatientdate       timestamp(0),
+    opendate            timestamp(0),
+    eventdate           timestamp(0),
+    operate_date        timestamp(0),
+    modifydate          timestamp(0),
+    modifyuserid        varchar(10),
+    status              numeric(2)   default 0,
+    primary key (seq_event_id, hjalririaid_chr)
+);
+
+-- 门诊退费 (289 frmOPChargeReturn): the invoice read-back and the refund (returned-medicine rows, the refund's note and register no).
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_opr_returnmed (hjalririaid_chr varchar(10));
+create table if not exists t_opr_returnmed_entry (hjalririaid_chr varchar(10));
+alter table t_opr_returnmed add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_returnmed_entry add column if not exists itemid_chr varchar;
+alter table t_opr_returnmed_entry add column if not exists itemname_vchr varchar;
+alter table t_opr_returnmed_entry add column if not exists price_dec numeric;
+alter table t_opr_returnmed_entry add column if not exists billrowno_int numeric;
+alter table t_opr_returnmed_entry add column if not exists orgamout_dec numeric;
+alter table t_opr_returnmed_entry add column if not exists retamout_dec numeric;
+alter table t_opr_returnmed_entry add column if not exists outpatrecipeid_chr varchar;
+alter table t_opr_returnmed add column if not exists status_int numeric;
+alter table t_opr_outpatientrecipeinv add column if not exists regno_chr varchar;
+alter table t_opr_charge add column if not exists note_vchr varchar;
+
+-- ana34: 出血量 of an anaesthesia record (Ana.Opr.Doctor.Svc clsAnaBloodOutSetQuerySvc / clsAnaBloodOutSetSvc)
+create table if not exists t_ana_bloodout (
+    anaesthesiaid_int   numeric(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    bloodcount_dec      numeric(10,2),
+    primary key (anaesthesiaid_int, hjalririaid_chr)
+);
+
+-- 自定义表单 (331 frmPrintSet): each submitted form's print file and parameters, keyed by "frmCustomForm_" + form number.
+create table if not exists t_custom_printset (
+    appform_id         varchar(50) not null primary key,
+    filename_vchr      varchar(200),
+    parameterxml_vchr  text
+);
+
+-- ana34: 麻醉记录的流水号与麻醉编号 (clsAnaesthesiaRecordSvc.m_strCreateFlowNo / m_strCreateAnaNumber)
+create sequence if not exists seq_ana_flowno;
+create sequence if not exists seq_ana_ananumber;
+
+set search_path = public, oracle, pg_catalog;
+-- 体检项目与检验参数对照 (324 frmDefLisItem -> svc/Pe.Dict.Project.Item.Svc): the LIS check items' columns its list reads, and the mapping
+-- of PE items to LIS check items (plain name)
+alter table t_bse_lis_check_item add column if not exists pycode_chr varchar(50), add column if not exists wbcode_chr varchar(50),
+  add column if not exists sampletype_vchr varchar(100), add column if not exists clinic_meaning_vchr varchar(1000);
+create table if not exists t_pe_deflisitem (peitemid_chr varchar(20) not null, lisitemid_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  primary key (peitemid_chr, lisitemid_vchr, hjalririaid_chr));
+
+-- ana34: 麻醉记录报表的数据 (ana_record_report, the table 018 frmAnaRecordReport selects from; one row per anaesthesia record, written by
+-- Ana.Opr.Doctor.Svc clsAnaesthesiaRecordModifySvc.m_lngInsertRptRecord from clsAna_Record_ReportValue; columns as 018's conditions name them)
+create table if not exists ana_record_report (
+    anaesthesiaid_int   numeric(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    inpatientid         varchar(20),
+    inpatientdate       timestamp(0),
+    opendate            timestamp(0),
+    begindate           timestamp(0),
+    enddate             timestamp(0),
+    officename          varchar(100),
+    area                varchar(100),
+    roomno              varchar(20),
+    inhjalririano       varchar(20),
+    ananumber           varchar(20),
+    flowno              varchar(20),
+    patientname         varchar(50),
+    sex                 varchar(10),
+    age                 varchar(20),
+    bloodtype           varchar(10),
+    bedno               numeric(6),
+    stature             numeric(8,2),
+    weight              numeric(8,2),
+    pre_diagnose        varchar(500),
+    pre_operationname   varchar(500),
+    after_diagnose      varchar(500),
+    after_operationname varchar(500),
+    asalevel            numeric(2),
+    asalevelemergency   numeric(1),
+    anaplane            varchar(200),
+    anamode             varchar(200),
+    pre_anadrug         varchar(500),
+    temperature         numeric(6,2),
+    sbp                 numeric(6,2),
+    dbp                 numeric(6,2),
+    pulse               numeric(6,2),
+    breath              numeric(6,2),
+    bodystate           varchar(200),
+    inducement          varchar(500),
+    inducementdrug      varchar(500),
+    keepdrug            varchar(500),
+    anadoctor           varchar(200),
+    operdoctor          varchar(200),
+    nurse               varchar(200),
+    innumber            numeric(10,2),
+    outnumber           numeric(10,2),
+    singledrug          varchar(2000),
+    continuedrug        varchar(2000),
+    liquiddrug          varchar(2000),
+    anaevents           varchar(2000),
+    primary key (anaesthesiaid_int, hjalririaid_chr)
+);
+
+-- opd45: the outpatient pharmacy window (297 frmOPMedStoreWin over svc/Opd.Pharmacy.Svc): the pharmacy's kind, the send's
+-- windows, people and times, the recipe types and each operator's one-key dispensers
+set search_path = public, oracle, pg_catalog;
+alter table t_bse_medstore add column if not exists medstoretype_int numeric(2) default 1;
+alter table t_opr_recipesend add column if not exists serno_chr varchar(10);
+alter table t_opr_recipesend add column if not exists windowid_chr varchar(10);
+alter table t_opr_recipesend add column if not exists autoprint_int numeric(2) default 0;
+alter table t_opr_recipesend add column if not exists recorddate_dat timestamp;
+alter table t_opr_recipesend add column if not exists treatemp_chr varchar(10);
+alter table t_opr_recipesend add column if not exists treatdate_dat timestamp;
+alter table t_opr_recipesend add column if not exists sendemp_chr varchar(10);
+alter table t_opr_recipesend add column if not exists senddate_dat timestamp;
+alter table t_opr_recipesend add column if not exists returnemp_chr varchar(10);
+alter table t_opr_recipesend add column if not exists returndate_dat timestamp;
+alter table t_opr_outpatientrecipe add column if not exists createdate_dat timestamp;
+alter table t_opr_outpatientrecipe add column if not exists diagdept_chr varchar(10);
+alter table t_opr_outpatientrecipe add column if not exists type_int numeric;
+create table if not exists t_bse_recipetype (
+    type_int         numeric(4)  not null,
+    hjalririaid_chr  varchar(10) not null,
+    typename_vchr    varchar(50),
+    r_int            numeric(3),
+    g_int            numeric(3),
+    b_int            numeric(3),
+    remark_vchr      varchar(100),
+    primary key (type_int, hjalririaid_chr)
+);
+create table if not exists t_opr_onekeysendmedicine (
+    loginid_chr           varchar(10) not null,
+    send_seqno_int        numeric(2)  not null,
+    hjalririaid_chr       varchar(10) not null,
+    sendmed_empid_vchr    varchar(10),
+    sendmed_empno_vchr    varchar(20),
+    sendmed_empname_vchr  varchar(50),
+    primary key (loginid_chr, send_seqno_int, hjalririaid_chr)
+);

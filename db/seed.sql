@@ -1971,3 +1971,56 @@ on conflict do nothing;
 insert into t_ana_operationdict (operationid_chr, hjalririaid_chr, operationname_vchr, pycode_chr, status_int)
 values ('47.09', '0000001', '阑尾切除术', 'LWQCS', 1), ('51.23', '0000001', '腹腔镜下胆囊切除术', 'FQJXDNQCS', 1)
 on conflict do nothing;
+
+-- LIS-41: the seeded application unit prints in the default report group
+insert into t_aid_lis_report_group_detail (report_group_id_chr, apply_unit_id_chr, hjalririaid_chr, print_seq_int) values
+    ('0', '0001', '0000001', 1) on conflict do nothing;
+
+-- 申请单元配置 (036): the request types and device types a new installation assigns to each other.
+insert into ar_apply_typelist (typeid, hjalririaid_chr, typetext, orderseq_int, deleted)
+values (1, '0000001', '放射检查申请', 1, 0), (2, '0000001', '超声检查申请', 2, 0), (3, '0000001', '心电图检查申请', 3, 0)
+on conflict do nothing;
+insert into t_ris_modality (modalityname_chr, comment_chr, checktype_chr)
+values ('CT', 'CT', ''), ('US', '超声', ''), ('ECG', '心电图', '')
+on conflict do nothing;
+
+-- 消息设置 (051): a message type is raised by an event; a new installation has the manual one that 发送消息 uses.
+insert into t_mq_msgevent (event_type_int, event_dec_chr) values (1, '手工发送') on conflict do nothing;
+
+insert into t_ana_gascontrol (typeid_chr, hjalririaid_chr, typedesc_vchr, age_low_int, age_high_int, times_int)
+values ('01', '0000001', '婴儿', 0, 1, 30), ('02', '0000001', '幼儿', 2, 3, 26), ('03', '0000001', '儿童', 4, 8, 24),
+       ('04', '0000001', '少年', 9, 14, 22), ('05', '0000001', '成人', 15, 200, 20)
+on conflict do nothing;
+
+-- 体检仪器设备管理/结果文档管理 (322): the instrument types (system parameter 7020, "code::name" joined by "##")
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
+values ('7020', '0000001', '01::心电图机##02::骨密度仪##03::肺功能仪', 1, '体检仪器类别') on conflict do nothing;
+
+-- 门诊收费: flag 2 is the outpatient invoice category that the refund screen's invoice read-back joins the items on.
+insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int)
+values ('0001', '0000001', '西药费', 2, 1)
+on conflict do nothing;
+
+-- 体检疾病字典 (326) groups conclusions by category; 体检项目维护 (324) files each new item's 偏高/偏低/异常 conclusions under category '00'
+insert into t_pe_diseasecategory (categoryid_vchr, hjalririaid_chr, categoryname_vchr) values ('00', '0000001', '项目异常') on conflict do nothing;
+
+-- LIS-41: one professional group (专业组) for 253's 专业组登录 and the group workload report
+insert into t_bse_lis_custom_group (custom_group_id_chr, hjalririaid_chr, cutom_group_name_chr, status_int) values
+    ('01', '0000001', '生化组', 0) on conflict do nothing;
+
+-- opd45: the outpatient western pharmacy (0043) has a dispensing window, and its 配药 and 发药 windows open from 门诊医生药房
+-- (the navigation map's 门诊药房 西药房 button opens the 配药 one)
+insert into t_bse_medstorewin (windowid_chr, medstoreid_chr, windowname_vchr, windowtype_int, workstatus_int, hjalririaid_chr) values
+  ('0001', '0043', '1号窗口', 0, 1, '0000001') on conflict do nothing;
+insert into t_bse_recipetype (type_int, hjalririaid_chr, typename_vchr, r_int, g_int, b_int) values
+  (1, '0000001', '普通', 255, 255, 255) on conflict do nothing;
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2205', '0000001', '西药房配药', 'Opd.Pharmacy.Gui.dll', 'jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin', 'm_mthShow(1,0043)', 0, 0, 1, 5, 1, '2200', 0, '门诊西药房配药窗口'),
+    ('2206', '0000001', '西药房发药', 'Opd.Pharmacy.Gui.dll', 'jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin', 'm_mthShow(2,0043)', 0, 0, 1, 6, 1, '2200', 0, '门诊西药房发药窗口')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '2205', '0000001'), ('0000001', '2206', '0000001')
+on conflict do nothing;

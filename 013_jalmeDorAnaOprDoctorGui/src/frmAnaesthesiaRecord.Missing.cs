@@ -83,7 +83,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         private void m_dgAnaApplInfo_SelectionChanged(object sender, EventArgs e)
         {
             m_objController.m_mthSetApplInfo();
-            // 选中申请的手术(按其麻醉ID)作为当前手术, 双击开始采集时即用它, 与选中记录树节点时相同
+            // 选中申请的手术(按其麻醉ID)加载为当前手术, 与手术列表 m_lsvOperation 选中时相同
             if (m_dgAnaApplInfo.SelectedRows.Count == 0)
             {
                 return;
@@ -99,10 +99,11 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             Inf_clsAnaesthesiaRecordSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordSvc>();
             if (objSvc.m_lngQueryAnaInfo(Convert.ToInt32(dr["anaid_int"]), out objRecord, out objOperation, out objSigns, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) > 0 && objOperation != null)
             {
-                m_intAnaesthesiaID = objOperation.m_intAnasthesiaID;
-                m_objCurrentOperation = objOperation;
-                m_mthSetOperationRoom(objOperation.m_objRoom);
-                m_mthSetOperationContent(objOperation);
+                this.m_intAnaesthesiaID = 0;
+                this.m_objCurrentOperation = null;
+                this.m_mthSetOperation(objOperation);
+                this.m_blnCreateNew = false;
+                this.m_mthSetOperationRoom(objOperation.m_objRoom);
             }
         }
 

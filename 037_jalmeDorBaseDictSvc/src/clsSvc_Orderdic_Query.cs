@@ -2563,5 +2563,26 @@ namespace jalmeDor.Base.Dict.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 业务设备(设备类型)及各自对应的申请单类型: modalityname_chr, comment_chr, checktype_chr(逗号分隔的类型ID)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetModalityData(out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select modalityname_chr, comment_chr, checktype_chr from t_ris_modality order by modalityname_chr", out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 申请单类型: typeid, typetext, orderseq_int, 及由界面填写的 modalityname_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetApplyList(out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select to_char(typeid) as typeid, typetext, orderseq_int, cast(null as varchar(20)) as modalityname_chr
+  from ar_apply_typelist
+ where deleted = 0 and hjalririaid_chr = ?
+ order by orderseq_int", out p_dtbResult, p_strHjalririaID);
+        }
     }
 }

@@ -1290,5 +1290,14 @@ namespace jalmeDor.Base.Dict.Svc
             return lngRes;
         }
         #endregion
+
+        /// <summary>
+        /// 设备类型对应的申请单类型(逗号分隔的类型ID)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEditModalityData(string p_strModality, string p_strApplyList, string p_strHospiatlID)
+        {
+            return jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_ris_modality set checktype_chr = ? where modalityname_chr = ?", p_strApplyList, p_strModality);
+        }
     }
 }

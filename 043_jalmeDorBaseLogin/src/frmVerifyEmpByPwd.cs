@@ -86,6 +86,12 @@ namespace jalmeDor.Base.Login
             get { return this.txtUserName.Text.Trim(); }
         }
 
+        /// <summary>输入的密码 (退费核对微信支付时用)</summary>
+        public string PsWrod
+        {
+            get { return txtPassword.Text; }
+        }
+
         public bool m_BlnIsPass
         {
             get { return m_blnIsPass; }

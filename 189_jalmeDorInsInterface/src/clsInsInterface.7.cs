@@ -109,7 +109,7 @@ namespace jalmeDor.Ins.Interface
         /// <param name="p_blnRes">检查结果</param>
 
         /// <returns>医保城市标识为空时返回-1</returns>
-        public long m_blnInsYbIsNotReutrn(string p_strYBCity,int intMZZY, string p_strInvo, out Boolean p_blnRes)
+        public long m_blnInsYbIsNotReutrn(string p_strYBCity,int intMZZY, string p_strInvo, ref Boolean p_blnRes)
         {
             p_blnRes = false;
             long res = -1;

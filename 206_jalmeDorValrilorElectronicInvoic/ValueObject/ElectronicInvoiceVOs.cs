@@ -325,6 +325,13 @@ namespace jalmeDor.Valrilor.ElectronicInvoice.ValueObject
     }
 
     /// <summary>
+    /// 电子票据冲红返回 (writeOffEBill): the refund screen (289 frmOPChargeReturn) only checks that the call succeeded.
+    /// </summary>
+    public class WriteOffEBillResponse : IElectronicInvoiceResponse
+    {
+    }
+
+    /// <summary>
     /// 获取纸质票据号（getPaperBillNo）
     /// </summary>
     public class PaperBillNo : IElectronicInvoiceRequest

@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Base.Svc
 {
     /// <summary>
     /// 住院医嘱对外接口中间件(216 Inf_clsBIHOrderInterface, [ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsBIHOrderInterface")]):
-    /// 医嘱录入 frmBIHOrderInput 装入时调用的系统参数查询
+    /// 医嘱录入 frmBIHOrderInput 装入时调用的系统参数查询; 病区医嘱一览表(234)的医嘱类别检索
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -53,6 +53,15 @@ namespace jalmeDor.Ipd.Base.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 医嘱类别检索(病区医嘱一览表的医嘱类别框): 与住院公共查询的同名方法相同
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAidOrderCate(IPrincipal p_objPrincipal, string p_strText, out jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordercate_VO[] p_objResultArr, string p_strHjalririaID)
+        {
+            return new clsCommonQuery().m_lngGetAidOrderCate(p_objPrincipal, p_strText, out p_objResultArr, p_strHjalririaID);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Base.Svc
 {
     /// <summary>
     /// 住院公共查询(216 Inf_clsCommonQuery, [ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsCommonQuery")]):
-    /// 医嘱录入 frmBIHOrderInput 装入时调用的医嘱类别查询; 入院病人一览表(237)的科室与病区; 床位病人列表(216 frmBedPatientList)的病区床位
+    /// 医嘱录入 frmBIHOrderInput 装入时调用的医嘱类别查询; 入院病人一览表(237)的科室与病区; 床位病人列表(216 frmBedPatientList)的病区床位; 病区总执行单(234)的医嘱子类
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -119,6 +119,18 @@ namespace jalmeDor.Ipd.Base.Svc
    and nvl(b.status_int, 1) <> 5
    and (? = 0 or b.status_int = ?)
  order by b.bed_no, b.code_chr", out dt, NurseUnit, p_strHjalririaID, status, status);
+        }
+
+        /// <summary>
+        /// 医嘱类型(医嘱子类): ordercateid_chr, name_chr 在前, 按 orderseq_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderCate(IPrincipal p_objPrincipal, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.ordercateid_chr, a.name_chr, a.usercode_vchr, a.des_vchr, a.orderseq_int
+  from t_aid_bih_ordercate a
+ where a.hjalririaid_chr = ?
+ order by a.orderseq_int, a.ordercateid_chr", out dt, p_strHjalririaID);
         }
 
         private static int s_intGet(object p_objValue)

@@ -514,7 +514,7 @@ confirm_dat
                     objHRPSql = new clsHRPTableService();
                     objHRPSql.CreateDatabaseParameter(p_objAppUnitArr.Length + 2, ref objParam);
                     objParam[0].Value = p_objLisInfo.m_strAPPLICATION_ID_CHR;
-                    objParam[1].Value = TuiHjalririaID;
+                    objParam[1].Value = p_strHjalririaId;
 
                     for (int i = 0; i < p_objAppUnitArr.Length; i++)
                     {

@@ -79,7 +79,7 @@ namespace jalmeDor.Opd.Charge.Gui
         }
 
         /// <summary>
-        /// 按发票分类汇总 (clsBihInvoiceCat_VO), 分类名取自收费类别表 (t_bse_chargeitemextype, flag 0)
+        /// 按发票分类汇总 (clsBihInvoiceCat_VO), 分类名取自收费类别表 (t_bse_chargeitemextype, flag 2: 门诊发票分类)
         /// </summary>
         public int m_intGetInvoCatDet(out ArrayList p_objCatArr)
         {
@@ -87,7 +87,7 @@ namespace jalmeDor.Opd.Charge.Gui
             DataTable dtCat = null;
             try
             {
-                clsServiceProxyFactory.Create<Inf_clsSvc_OPCharge_Query>().m_lngGetChargeItemCat(0, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtCat);
+                clsServiceProxyFactory.Create<Inf_clsSvc_OPCharge_Query>().m_lngGetChargeItemCat(2, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtCat);
             }
             catch (Exception e)
             {

@@ -475,7 +475,7 @@ namespace jalmeDor.Opd.Charge.Gui
         /// <summary>
         /// 结账后: p_strInvoiceNo 为结算界面算出的下一张发票号; 记下本收费员刚用过的那张, 界面显示下一张
         /// </summary>
-        private void m_mthSaveInvoiceNO(string p_strInvoiceNo)
+        internal void m_mthSaveInvoiceNO(string p_strInvoiceNo)
         {
             if (p_strInvoiceNo.Trim() == "")
             {

@@ -29,7 +29,7 @@ namespace jalmeDor.Opd.Charge.Gui
         /// <summary>
         /// Runs one call on a new proxy of T; a failed connection is logged and gives the value the caller set before.
         /// </summary>
-        private static void m_mthCall<T>(Action<T> p_objCall) where T : class
+        internal static void m_mthCall<T>(Action<T> p_objCall) where T : class
         {
             try
             {

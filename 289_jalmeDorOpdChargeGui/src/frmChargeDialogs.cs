@@ -171,8 +171,17 @@ namespace jalmeDor.Opd.Charge.Gui
     /// Plain stand-in: every card transaction answers that it did not go through, so a card payment is refused and
     /// cash settles.
     /// </summary>
-    internal static class clsCtl_YB
+    internal class clsCtl_YB
     {
+        /// <summary>
+        /// 收费号的银行卡交易记录: 没有终端, 也就没有记录
+        /// </summary>
+        internal long m_lngGetICBCPayInfo(int p_intType, string p_strChargeNo, out clsYYTVO_ICBC p_objResult)
+        {
+            p_objResult = null;
+            return 0;
+        }
+
         internal static bool m_blnYYT_ICBC_NEW(IntPtr p_ptrHandle, decimal p_decMoney, string p_strCardNo, string p_strEmpNo, string p_strEmpID, string p_strJsh, string p_strIP, out clsYYTVO_ICBC p_objResult, bool p_blnShow)
         {
             p_objResult = null;
@@ -218,41 +227,36 @@ namespace jalmeDor.Opd.Charge.Gui
             get { return clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR; }
         }
 
-        private static Inf_clsMktToolQuerySvc Query
-        {
-            get { return clsServiceProxyFactory.Create<Inf_clsMktToolQuerySvc>(); }
-        }
-
         public long m_lngGetSpecTasks(out Mkt.Tool.ValueObject.clsPointTaskVO p_objTask)
         {
-            p_objTask = null;
-            try { return Query.m_lngGetTasks(HosID, out p_objTask); }
-            catch (Exception e) { new clsLogText().LogError("连接中间件Inf_clsMktToolQuerySvc操作异常，" + e.Message); }
-            return 0;
+            long lngRes = 0; Mkt.Tool.ValueObject.clsPointTaskVO vo = null;
+            clsDcl_OPCharge.m_mthCall<Inf_clsMktToolQuerySvc>(s => lngRes = s.m_lngGetTasks(HosID, out vo));
+            p_objTask = vo;
+            return lngRes;
         }
 
         public long m_lngGetCanRetChargedCard(string p_strUserID, out DataTable p_dtResult)
         {
-            p_dtResult = null;
-            try { return Query.m_lngGetCanRetChargedCard(HosID, p_strUserID, out p_dtResult); }
-            catch (Exception e) { new clsLogText().LogError("连接中间件Inf_clsMktToolQuerySvc操作异常，" + e.Message); }
-            return 0;
+            long lngRes = 0; DataTable dt = null;
+            clsDcl_OPCharge.m_mthCall<Inf_clsMktToolQuerySvc>(s => lngRes = s.m_lngGetCanRetChargedCard(HosID, p_strUserID, out dt));
+            p_dtResult = dt;
+            return lngRes;
         }
 
         public long m_lngGetCouponRel(string p_strUserID, out DataTable p_dtResult)
         {
-            p_dtResult = null;
-            try { return Query.m_lngGetCouponRel(HosID, p_strUserID, out p_dtResult); }
-            catch (Exception e) { new clsLogText().LogError("连接中间件Inf_clsMktToolQuerySvc操作异常，" + e.Message); }
-            return 0;
+            long lngRes = 0; DataTable dt = null;
+            clsDcl_OPCharge.m_mthCall<Inf_clsMktToolQuerySvc>(s => lngRes = s.m_lngGetCouponRel(HosID, p_strUserID, out dt));
+            p_dtResult = dt;
+            return lngRes;
         }
 
         public long m_lngGetCanUsePoints(string p_strUserID, out Mkt.Tool.ValueObject.clsUserAccountVO p_objResult)
         {
-            p_objResult = null;
-            try { return Query.m_lngGetCanUsePoints(HosID, p_strUserID, out p_objResult); }
-            catch (Exception e) { new clsLogText().LogError("连接中间件Inf_clsMktToolQuerySvc操作异常，" + e.Message); }
-            return 0;
+            long lngRes = 0; Mkt.Tool.ValueObject.clsUserAccountVO vo = null;
+            clsDcl_OPCharge.m_mthCall<Inf_clsMktToolQuerySvc>(s => lngRes = s.m_lngGetCanUsePoints(HosID, p_strUserID, out vo));
+            p_objResult = vo;
+            return lngRes;
         }
     }
 }

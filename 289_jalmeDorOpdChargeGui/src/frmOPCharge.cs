@@ -180,7 +180,8 @@ namespace jalmeDor.Opd.Charge.Gui
 
         private void btnReturn_Click(object sender, EventArgs e)
         {
-            // REFUND-TODO
+            frmOPChargeReturn frm = new frmOPChargeReturn(this);
+            frm.ShowDialog();
         }
 
         internal void ctlDataGrid1_m_evtCurrentCellChanged(object sender, EventArgs e)

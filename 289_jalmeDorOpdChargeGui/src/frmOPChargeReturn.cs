@@ -24,6 +24,7 @@ using jalmeDor.Opd.Print.Bill.Gui;
 using jalmeDor.Opd.Print.Invoice.Gui;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Pacs.ValueObject;
+using clsOutpatientTestRecipeDe_VO = jalmeDor.Pacs.ValueObject.clsOutpatientTestRecipeDe_VO;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.Utility.WaitForm;
 using Newtonsoft.Json;

@@ -83,6 +83,7 @@ namespace jalmeDor.Opd.Charge.Gui
         internal string PartReturnOrgInvoNo = "";
         internal bool PartReturnFlag = false;
         internal decimal PartReturnOrgSbSum = 0;
+        internal decimal PartReturnOrgTotalSum = 0;
         internal System.Data.DataTable dtOrgPayment = new System.Data.DataTable();
         internal Hashtable m_hasLisApp = new Hashtable();
         internal Hashtable m_hasOldContainDrugRec = new Hashtable();

@@ -146,7 +146,8 @@ namespace jalmeDor.Ipd.Bed.Gui
         internal void CheckBedAppData(DataGridViewCellEventArgs e)
         {
             // Column 0 is the check column. A null value counts as unchecked, so the first click
-            // sets it to "T". Mono's check box cell commits its own click as True rather than the column's TrueValue.
+            // sets it to "T". Mono's check box cell commits its own click as True, not as the
+            // column's TrueValue, so True counts as checked too.
             if (e.RowIndex > -1 && e.ColumnIndex == 0)
             {
                 if (m_objViewer.dgvBedAppDatas.Rows[e.RowIndex].Cells["colCheck"].Value?.ToString() is string strCheck && (strCheck == "T" || strCheck == "True"))

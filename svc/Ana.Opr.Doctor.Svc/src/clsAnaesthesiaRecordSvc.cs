@@ -134,5 +134,58 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 取全部在用监护参数(值对象)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMonitorAllParam(out jalmeDor.Base.ValueObject.clsEquipmentParameterValue[] p_objInfoArr, string p_strHjalririaId)
+        {
+            DataTable dtbParam;
+            long lngRes = m_lngQueryAnaParm(out dtbParam, p_strHjalririaId);
+            List<jalmeDor.Base.ValueObject.clsEquipmentParameterValue> lstParam = new List<jalmeDor.Base.ValueObject.clsEquipmentParameterValue>();
+            foreach (DataRow dr in dtbParam.Rows)
+            {
+                jalmeDor.Base.ValueObject.clsEquipmentParameterValue objParam = new jalmeDor.Base.ValueObject.clsEquipmentParameterValue();
+                objParam.m_strParam_ID = dr["param_id"].ToString();
+                objParam.m_strParamChineseDesc = dr["paramchinesedesc"].ToString();
+                objParam.m_strParamEnglishDesc = dr["paramenglishdesc"].ToString();
+                objParam.m_strShortDesc = dr["shortdesc"].ToString();
+                objParam.m_strParamColor = dr["paramcolor"].ToString();
+                objParam.m_fltMaxScale = dr["maxscale"] == DBNull.Value ? 0 : Convert.ToSingle(dr["maxscale"]);
+                objParam.m_fltMinScale = dr["minscale"] == DBNull.Value ? 0 : Convert.ToSingle(dr["minscale"]);
+                lstParam.Add(objParam);
+            }
+            p_objInfoArr = lstParam.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取新流水号(8位); 失败时为空串
+        /// </summary>
+        [AutoComplete]
+        public string m_strCreateFlowNo(string p_strHjalririaId)
+        {
+            return s_strNextNumber("select lpad(to_char(seq_ana_flowno.nextval), 8, '0') from dual");
+        }
+
+        /// <summary>
+        /// 取新麻醉编号(年份加5位序号); 失败时为空串
+        /// </summary>
+        [AutoComplete]
+        public string m_strCreateAnaNumber(string p_strHjalririaId)
+        {
+            return s_strNextNumber("select to_char(sysdate, 'yyyy') || lpad(to_char(seq_ana_ananumber.nextval), 5, '0') from dual");
+        }
+
+        private static string s_strNextNumber(string p_strSql)
+        {
+            DataTable dtbValue;
+            if (clsParameterSqlTool.s_lngQuery(p_strSql, out dtbValue) > 0 && dtbValue.Rows.Count > 0)
+            {
+                return dtbValue.Rows[0][0].ToString();
+            }
+            return string.Empty;
+        }
 }
 }

@@ -18,12 +18,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
         /// </summary>
         public static long s_lngSave(clsRecordContentBase p_objContent, int p_intEndFlag, DateTime p_dtmEndDate, string p_strHjalririaId)
         {
-            string strContent;
-            using (MemoryStream ms = new MemoryStream())
-            {
-                new BinaryFormatter().Serialize(ms, p_objContent);
-                strContent = Convert.ToBase64String(ms.ToArray());
-            }
+            string strContent = s_strSerialize(p_objContent);
             string strType = p_objContent.GetType().Name;
             long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ana_recordcontent where anaesthesiaid_int = ? and hjalririaid_chr = ? and recordtype_vchr = ?",
                 p_objContent.m_intAnaesthesiaID, p_strHjalririaId, strType);
@@ -55,6 +50,69 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objContent.m_intAnaesthesiaID, p_st
                 }
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 记录项(t_ana_recorditem): 同一麻醉ID、同类、同时间的项替换为新内容, 返回其序号
+        /// </summary>
+        public static long s_lngSaveItem(int p_intAnaesthesiaID, string p_strType, DateTime p_dtmItemDate, object p_objItem, string p_strHjalririaId)
+        {
+            long lngRes = s_lngDeleteItem(p_intAnaesthesiaID, p_strType, p_dtmItemDate, p_strHjalririaId);
+            DataTable dtbSeq;
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery("select seq_ana_recorditem.nextval as seqid from dual", out dtbSeq);
+                if (lngRes <= 0 || dtbSeq.Rows.Count == 0)
+                {
+                    return -1;
+                }
+                long lngSeq = Convert.ToInt64(dtbSeq.Rows[0][0]);
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_recorditem (seq_int, hjalririaid_chr, anaesthesiaid_int, itemtype_vchr, itemdate_dat, content_txt)
+values (?, ?, ?, ?, ?, ?)", lngSeq, p_strHjalririaId, p_intAnaesthesiaID, p_strType, s_objDate(p_dtmItemDate), s_strSerialize(p_objItem));
+                if (lngRes > 0)
+                {
+                    lngRes = lngSeq;
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 删记录项(麻醉ID、类、时间)
+        /// </summary>
+        public static long s_lngDeleteItem(int p_intAnaesthesiaID, string p_strType, DateTime p_dtmItemDate, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute("delete from t_ana_recorditem where anaesthesiaid_int = ? and itemtype_vchr = ? and itemdate_dat = ? and hjalririaid_chr = ?",
+                p_intAnaesthesiaID, p_strType, s_objDate(p_dtmItemDate), p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 取麻醉ID某类的全部记录项(按时间)
+        /// </summary>
+        public static long s_lngGetItems<T>(int p_intAnaesthesiaID, string p_strType, out T[] p_objItemArr, string p_strHjalririaId)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select content_txt from t_ana_recorditem
+ where anaesthesiaid_int = ? and itemtype_vchr = ? and hjalririaid_chr = ? order by itemdate_dat, seq_int", out dtbValue, p_intAnaesthesiaID, p_strType, p_strHjalririaId);
+            System.Collections.Generic.List<T> lstItem = new System.Collections.Generic.List<T>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(dr[0].ToString())))
+                {
+                    lstItem.Add((T)new BinaryFormatter().Deserialize(ms));
+                }
+            }
+            p_objItemArr = lstItem.ToArray();
+            return lngRes;
+        }
+
+        private static string s_strSerialize(object p_objValue)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, p_objValue);
+                return Convert.ToBase64String(ms.ToArray());
+            }
         }
 
         private static object s_objDate(DateTime p_dtmValue)

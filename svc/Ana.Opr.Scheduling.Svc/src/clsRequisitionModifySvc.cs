@@ -28,7 +28,8 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             if (p_objRecordContent is clsAnaesthesiaRecord)
             {
                 clsAnaesthesiaRecord objRecord = (clsAnaesthesiaRecord)p_objRecordContent;
-                return clsAnaRecordStore.s_lngSave(objRecord, objRecord.m_dtmCollectionEndDate == DateTime.MinValue ? 0 : 1, objRecord.m_dtmCollectionEndDate, p_strHjalririaId);
+                // 采集结束时间早于 1900-01-02 (未结束时为 DateTime.MinValue 或 1900-01-01) 即未结束
+                return clsAnaRecordStore.s_lngSave(objRecord, objRecord.m_dtmCollectionEndDate > new DateTime(1900, 1, 2) ? 1 : 0, objRecord.m_dtmCollectionEndDate, p_strHjalririaId);
             }
             clsOperationRequisition objReq = p_objRecordContent as clsOperationRequisition;
             if (objReq == null)

@@ -98,5 +98,37 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 保存频率+用法的执行时间: 已有的改, 没有的加
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveExeTimeSetting(clsExeTimeSetting_VO[] p_objExeTimeVOArr, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            if (p_objExeTimeVOArr == null)
+            {
+                return lngRes;
+            }
+            foreach (clsExeTimeSetting_VO objSetting in p_objExeTimeVOArr)
+            {
+                long lngAffected;
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_aid_bih_usagefreqexetime
+   set exetime_vchr = ?
+ where hjalririaid_chr = ?
+   and freqid_chr = ?
+   and usageid_chr = ?", out lngAffected, objSetting.m_strExeTime, p_strHjalririaID, objSetting.m_strFreqID, objSetting.m_strUsageID);
+                if (lngRes > 0 && lngAffected == 0)
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_aid_bih_usagefreqexetime (hjalririaid_chr, freqid_chr, usageid_chr, exetime_vchr)
+values (?, ?, ?, ?)", p_strHjalririaID, objSetting.m_strFreqID, objSetting.m_strUsageID, objSetting.m_strExeTime);
+                }
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
+        }
     }
 }

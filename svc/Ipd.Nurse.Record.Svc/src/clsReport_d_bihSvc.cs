@@ -6,6 +6,10 @@ using System.Security.Principal;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
+using System.Runtime.CompilerServices;
+
+// 病区护理报表(svc/Ipd.Nurse.Rpt.Svc)按同样的床位条件取数
+[assembly: InternalsVisibleTo("Ipd.Nurse.Rpt.Svc")]
 
 namespace jalmeDor.Ipd.Nurse.Record.Svc
 {
@@ -36,7 +40,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
         /// <summary>
         /// 床位条件: 床位ID表("id1,id2" 或 "'id1','id2'")为空时不按床位
         /// </summary>
-        private static string s_strBedCondition(string p_strBedIDarr, List<object> p_lstValue)
+        internal static string s_strBedCondition(string p_strBedIDarr, List<object> p_lstValue)
         {
             if (string.IsNullOrEmpty(p_strBedIDarr) || p_strBedIDarr.Trim().Length == 0)
             {

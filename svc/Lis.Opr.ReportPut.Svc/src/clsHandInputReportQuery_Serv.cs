@@ -251,7 +251,10 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
             objInfo.m_objAppReportInfo = objReport;
 
             DataTable dtbUnit;
-            lngRes = clsParameterSqlTool.s_lngQuery(@"select w.apply_unit_id_chr, u.apply_unit_name_vchr, u.sample_type_id_chr
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select w.apply_unit_id_chr, u.apply_unit_name_vchr, u.sample_type_id_chr,
+       (select min(c.check_category_id_chr) from t_aid_lis_apply_unit_detail d
+          join t_bse_lis_check_item c on c.check_item_id_chr = d.check_item_id_chr and c.hjalririaid_chr = d.hjalririaid_chr
+         where d.apply_unit_id_chr = w.apply_unit_id_chr and d.hjalririaid_chr = w.hjalririaid_chr) as check_category_id_chr
   from t_opr_lis_app_apply_unit w
   left join t_aid_lis_apply_unit u on u.apply_unit_id_chr = w.apply_unit_id_chr and u.hjalririaid_chr = w.hjalririaid_chr
  where w.application_id_chr = ? and w.hjalririaid_chr = ?", out dtbUnit, p_strApplicationID, p_strHjalririaID);
@@ -263,6 +266,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
                 objUnit.m_strAPPLY_UNIT_NAME_VCHR = drUnit["apply_unit_name_vchr"].ToString().Trim();
                 objUnit.m_strSampleTypeID = drUnit["sample_type_id_chr"].ToString().Trim();
                 objUnit.m_strReportGroupID = objReport.m_strREPORT_GROUP_ID_CHR;
+                objUnit.m_strCheck_Category = drUnit["check_category_id_chr"].ToString().Trim();
                 objInfo.m_lstAppUnitInfo.Add(objUnit);
             }
             clsLISAppDeviceRelation_VO[] objRelationArr;
@@ -383,6 +387,40 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
   join t_opr_lis_device_relation v on v.deviceid_chr = t.device_id_chr and v.device_sampleid_chr = t.device_sample_id_chr and v.hjalririaid_chr = m.hjalririaid_chr
  where v.application_id_chr = ? and v.hjalririaid_chr = ? and v.status_int = 1
  order by t.idx_int", out p_dtDevResult, p_strApplicationID, p_strHjalririaID);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 审核者
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryConfimerID(string p_strApplicationID, string p_strHjalririaID, out string p_strEmpID)
+        {
+            p_strEmpID = null;
+            DataTable dtbEmp;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select confirmer_id_chr from t_opr_lis_app_report where application_id_chr = ? and hjalririaid_chr = ?", out dtbEmp, p_strApplicationID, p_strHjalririaID);
+            if (lngRes > 0 && dtbEmp.Rows.Count > 0)
+            {
+                p_strEmpID = dtbEmp.Rows[0][0].ToString().Trim();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 仪器在检验日的下一个样本号: 当日已绑定的最大数字样本号加一
+        /// </summary>
+        [AutoComplete]
+        public long m_lngLISSample(string p_strDeviceID, DateTime dtCheckDate, string p_strHjalririaID, out string LISSampleNo)
+        {
+            LISSampleNo = "1";
+            DataTable dtbNo;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select max(to_number(device_sampleid_chr)) from t_opr_lis_device_relation
+ where deviceid_chr = ? and hjalririaid_chr = ? and check_dat >= ? and check_dat < ? and device_sampleid_chr ~ '^[0-9]+$'", out dtbNo,
+                p_strDeviceID, p_strHjalririaID, dtCheckDate.Date, dtCheckDate.Date.AddDays(1));
+            if (lngRes > 0 && dtbNo.Rows.Count > 0 && dtbNo.Rows[0][0] != DBNull.Value)
+            {
+                LISSampleNo = (Convert.ToInt64(dtbNo.Rows[0][0]) + 1).ToString();
             }
             return lngRes;
         }

@@ -39,11 +39,12 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
                 lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_app_report
    set modify_dat = localtimestamp, operator_id_chr = ?, reportor_id_chr = nvl(reportor_id_chr, ?), report_dat = nvl(report_dat, localtimestamp),
        summary_vchr = ?, xml_summary_vchr = ?, annotation_vchr = ?, xml_annotation_vchr = ?, status_int = ?,
-       confirmer_id_chr = case when ? = 3 then ? else confirmer_id_chr end, confirm_dat = case when ? = 3 then localtimestamp else confirm_dat end
+       confirmer_id_chr = case when ? = 3 then ? else confirmer_id_chr end, confirm_dat = case when ? = 3 then localtimestamp else confirm_dat end,
+       custom_group_id_chr = coalesce(nullif(?, ''), custom_group_id_chr)
  where application_id_chr = ? and hjalririaid_chr = ?", strOperator, strOperator, p_objReportInfo.m_strSUMMARY_VCHR, p_objReportInfo.m_strXML_SUMMARY_VCHR,
                     p_objReportInfo.m_strANNOTATION_VCHR, p_objReportInfo.m_strXML_ANNOTATION_VCHR, (int)enuStatus, (int)enuStatus,
                     string.IsNullOrEmpty(p_objReportInfo.m_strCONFIRMER_ID_CHR) ? strOperator : p_objReportInfo.m_strCONFIRMER_ID_CHR, (int)enuStatus,
-                    p_strApplicationID, p_strHjalririaID);
+                    p_objReportInfo.m_strCUSTOM_GROUP_ID_CHR ?? "", p_strApplicationID, p_strHjalririaID);
             }
             else
             {
@@ -134,6 +135,66 @@ values (?, ?, ?, ?, clock_timestamp(), 1, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,
             if (lngRes > 0)
             {
                 lngRes = m_lngSetSampleStatus(p_strApplicationID, p_strHjalririaID, LisSampleStatus.ProcessingResult);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 作废已审核的报告: 报告与申请单置为无效
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateLoseValidity(string p_strApplicationID, string p_strEmpID, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_opr_lis_app_report set status_int = ?, operator_id_chr = ?, modify_dat = localtimestamp where application_id_chr = ? and hjalririaid_chr = ?",
+                (int)LisReportStatus.Invalid, p_strEmpID, p_strApplicationID, p_strHjalririaID);
+            return lngRes <= 0 ? lngRes : clsParameterSqlTool.s_lngExecute("update t_opr_lis_application set pstatus_int = 0, operator_id_chr = ? where application_id_chr = ? and hjalririaid_chr = ?",
+                p_strEmpID, p_strApplicationID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 修改申请单: 改了的申请单(检验内容、标本类型、急诊、备注)、标本的病人信息、报告备注与解释;
+        /// p_blnNeedUpdateDevRelation 时申请单的仪器样本换为所给的。p_objAppTraces 与 p_enuReportStatus 不参与
+        /// </summary>
+        [AutoComplete]
+        public long m_lngModifyLISAppInfo(string p_strAPPLICATION_ID_CHR, string p_strHjalririaID, clsLISAppInfo_VO p_objAppInfo, clsLISSampleInfo_VO p_objSampleInfo, clsLISAppReportInfo_VO p_objReportInof, bool p_blnNeedUpdateDevRelation, clsLISAppDeviceRelation_VO[] p_objAppDevRelationArr, clsLISAppUnitTRACES_VO p_objAppTraces, LisReportStatus p_enuReportStatus)
+        {
+            long lngRes = 1;
+            if (p_objAppInfo != null)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_application
+   set check_content_vchr = ?, sample_type_id_chr = ?, emergency_int = ?, summary_vchr = ?, app_samplestatus = ?, form_no_chr = ?,
+       operator_id_chr = ?, modify_dat = localtimestamp
+ where application_id_chr = ? and hjalririaid_chr = ?", p_objAppInfo.m_strCHECK_CONTENT_VCHR, p_objAppInfo.m_strSAMPLE_TYPE_ID_CHR, p_objAppInfo.m_intEMERGENCY_INT,
+                    p_objAppInfo.m_strSUMMARY_VCHR, p_objAppInfo.m_strAPP_SAMPLESTATUS, p_objAppInfo.m_strFORM_NO_CHR, p_objAppInfo.m_strOPERATOR_ID_CHR, p_strAPPLICATION_ID_CHR, p_strHjalririaID);
+            }
+            if (lngRes > 0 && p_objSampleInfo != null)
+            {
+                DateTime dtmBirth;
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample
+   set patient_name_vchr = ?, sex_chr = ?, age_chr = ?, birthday_dat = ?, patient_type_chr = ?, patientcardid_chr = ?, inpatientid_chr = ?,
+       bedno_chr = ?, appl_deptid_chr = ?, appl_empid_chr = ?, diagnose_vchr = ?, emergency_int = ?, special_int = ?, sample_type_id_chr = ?,
+       samplestate_vchr = ?, changesinfoempid_chr = ?, modify_dat = localtimestamp
+ where sample_id_chr in (select sample_id_chr from t_opr_lis_app_sample_relation where application_id_chr = ? and hjalririaid_chr = ?) and hjalririaid_chr = ?",
+                    p_objSampleInfo.m_strPATIENT_NAME_VCHR, p_objSampleInfo.m_strSEX_CHR, p_objSampleInfo.m_strAGE_CHR,
+                    DateTime.TryParse(p_objSampleInfo.m_strBirthDate, out dtmBirth) ? (object)dtmBirth : null, ((int)p_objSampleInfo.m_enuPatientType).ToString(),
+                    p_objSampleInfo.m_strPATIENTCARDID_CHR, p_objSampleInfo.m_strINPATIENTID_CHR, p_objSampleInfo.m_strBEDNO_CHR, p_objSampleInfo.m_strAPPL_DEPTID_CHR,
+                    p_objSampleInfo.m_strAPPL_EMPID_CHR, p_objSampleInfo.m_strDIAGNOSE_VCHR, p_objSampleInfo.m_intEMERGENCY_INT, p_objSampleInfo.m_intSPECIAL_INT,
+                    p_objSampleInfo.m_strSAMPLE_TYPE_ID_CHR, p_objSampleInfo.m_strSAMPLESTATE_VCHR, p_objSampleInfo.m_strCHANGESINFOEMPID_CHR,
+                    p_strAPPLICATION_ID_CHR, p_strHjalririaID, p_strHjalririaID);
+            }
+            if (lngRes > 0 && p_objReportInof != null)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_app_report set summary_vchr = ?, annotation_vchr = ?, operator_id_chr = ?, modify_dat = localtimestamp
+ where application_id_chr = ? and hjalririaid_chr = ?", p_objReportInof.m_strSUMMARY_VCHR, p_objReportInof.m_strANNOTATION_VCHR, p_objReportInof.m_strOPERATOR_ID_CHR,
+                    p_strAPPLICATION_ID_CHR, p_strHjalririaID);
+            }
+            if (lngRes > 0 && p_blnNeedUpdateDevRelation)
+            {
+                lngRes = new clsLIS_Svc().m_lngUpdateAppDevRelationInfo(p_strAPPLICATION_ID_CHR, p_strHjalririaID, p_objAppDevRelationArr);
+            }
+            if (lngRes <= 0)
+            {
+                throw new Exception("修改申请单失败: " + p_strAPPLICATION_ID_CHR);
             }
             return lngRes;
         }

@@ -49,5 +49,41 @@ namespace jalmeDor.Lis.Rpt.Svc
  where hjalririaid_chr = ?
  order by hjalririaid_chr", out p_dtResult, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 获取所有标本类型
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllSampleType(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable dtbAllSampleType)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select sample_type_id_chr, sample_type_desc_vchr, pycode_chr
+  from t_aid_lis_sampletype
+ where hjalririaid_chr = ?
+ order by sample_type_id_chr", out dtbAllSampleType, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 科研统计用的检验项目
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllCheckItemArr(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtbResultArr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select check_item_id_chr, check_item_name_vchr, check_item_english_name_vchr, check_category_id_chr, unit_vchr
+  from t_bse_lis_check_item
+ where hjalririaid_chr = ?
+ order by check_item_id_chr", out p_dtbResultArr, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 本院在职员工
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllEmployee(string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select empid_chr, empno_chr, lastname_vchr, pycode_chr
+  from t_bse_employee
+ where hjalririaid_chr = ? and status_int = 1
+ order by empno_chr", out p_dtResult, p_strHjalririaID);
+        }
     }
 }

@@ -18,35 +18,56 @@ namespace jalmeDor.Pe.Dict.Project.Item.Svc
     public class clsPeTransSupported_Svc : clsMiddleTierBase
     {
         /// <summary>
-        /// 类型检查结果表: 全部检验项目 (check_item_id_chr, check_item_name_vchr)
+        /// 检验项目(t_bse_lis_check_item): 编号、名称、单位、报告序号、拼音/五笔码、标本类型、临床意义
         /// </summary>
         [AutoComplete]
         public long m_lngGetTableCheckList(ref DataTable p_dtCheckList, string p_strHjalririaID)
         {
-            long lngRes = 0;
-            try
-            {
-                string strSql = @"select check_item_id_chr, check_item_name_vchr
+            return clsParameterSqlTool.s_lngQuery(@"select check_item_id_chr, check_item_name_vchr, unit_vchr as unit_chr, rptno_chr, pycode_chr, wbcode_chr, sampletype_vchr,
+       clinic_meaning_vchr
   from t_bse_lis_check_item
  where hjalririaid_chr = ?
- order by check_item_id_chr";
-                DataTable dtbResult = null;
-                clsHRPTableService objHRPServ = new clsHRPTableService();
-                IDataParameter[] aprmParms = null;
-                objHRPServ.CreateDatabaseParameter(1, out aprmParms);
-                aprmParms[0].Value = p_strHjalririaID;
-                lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref dtbResult, aprmParms);
-                if (lngRes > 0 && dtbResult != null)
+ order by check_item_id_chr", out p_dtCheckList, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 可对照检验参数的体检项目(ID、代码、名称、科室名称; 对照按列序取第 4 列为科室); 系统参数 7017 给出科室(以 , ; 分隔)时只取这些科室的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetTableItemlist(string p_strSysparm, ref DataTable p_dtItemList, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select i.itemid_chr, i.itemcode_vchr, i.itemname_vchr, d.deptname_vchr, i.deptid_chr
+  from t_pe_item i
+  left join t_bse_deptdesc d on d.deptid_chr = i.deptid_chr and d.hjalririaid_chr = i.hjalririaid_chr
+ where i.hjalririaid_chr = ?
+ order by i.deptid_chr, i.disporder_int, i.itemcode_vchr", out dtbResult, p_strHjalririaID);
+            List<string> lstDept = new List<string>((p_strSysparm ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries));
+            for (int i = dtbResult.Rows.Count - 1; lstDept.Count > 0 && i >= 0; i--)
+            {
+                if (!lstDept.Contains(dtbResult.Rows[i]["deptid_chr"].ToString()))
                 {
-                    p_dtCheckList = dtbResult;
+                    dtbResult.Rows.RemoveAt(i);
                 }
             }
-            catch (Exception objEx)
-            {
-                lngRes = -1;
-                new clsLogText().LogError(objEx);
-            }
+            p_dtItemList = dtbResult;
             return lngRes;
+        }
+
+        /// <summary>
+        /// 体检项目与检验参数的对照(t_pe_deflisitem)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetTableDefLisItem(ref DataTable p_dtDefLisItem, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr, i.itemcode_vchr, i.itemname_vchr as peitemname_vchr, f.lisitemid_vchr, c.check_item_name_vchr as lisitemname_vchr,
+       f.peitemid_chr
+  from t_pe_deflisitem f
+  join t_pe_item i on i.itemid_chr = f.peitemid_chr and i.hjalririaid_chr = f.hjalririaid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = i.deptid_chr and d.hjalririaid_chr = i.hjalririaid_chr
+  left join t_bse_lis_check_item c on c.check_item_id_chr = f.lisitemid_vchr and c.hjalririaid_chr = f.hjalririaid_chr
+ where f.hjalririaid_chr = ?
+ order by i.deptid_chr, i.itemcode_vchr, f.lisitemid_vchr", out p_dtDefLisItem, p_strHjalririaID);
         }
 
         /// <summary>

@@ -107,5 +107,36 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
  where hjalririaid_chr = ?
  order by categoryid_vchr", out p_dtbCategory, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 新增疾病(体检结论)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddNew(clsPEDiseaseAudittion_VO p_objValues, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("insert into t_pe_disease (deacode_vchr, hjalririaid_chr) values (?, ?)", p_objValues.m_strDeaCode, p_strHjalririaID);
+            return lngRes > 0 ? lngUpdateDisease(p_objValues, p_objValues.m_strDeaCode, p_strHjalririaID) : lngRes;
+        }
+
+        /// <summary>
+        /// 修改疾病(编号可改); 无此疾病返回 -1
+        /// </summary>
+        [AutoComplete]
+        public long lngUpdateDisease(clsPEDiseaseAudittion_VO p_objValues, string p_strDeaCode, string p_strHjalririaID)
+        {
+            clsPEDiseaseAudittion_VO d = p_objValues;
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_pe_disease set deacode_vchr = ?, deaname_vchr = ?, deadescription_vchr = ?, deasuggestioncode_vchr = ?, pycode_vchr = ?,
+       wbcode_vchr = ?, note_vchr = ?, disporder_int = ?, status_int = ?, categoryid_vchr = ?
+ where deacode_vchr = ? and hjalririaid_chr = ?", out lngAffected, d.m_strDeaCode, d.m_strDeaName, d.m_strDeaDescription, d.m_strDeaSuggestioncode, d.m_strPycode,
+                d.m_strWbcode, d.m_strNote, d.m_intDisporder, d.m_intStatus, d.m_strCategoryID, p_strDeaCode, p_strHjalririaID);
+            return lngRes > 0 && lngAffected > 0 ? lngAffected : -1;
+        }
+
+        [AutoComplete]
+        public long m_lngDelete(string p_strDeacode, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute("delete from t_pe_disease where deacode_vchr = ? and hjalririaid_chr = ?", p_strDeacode, p_strHjalririaID);
+        }
     }
 }

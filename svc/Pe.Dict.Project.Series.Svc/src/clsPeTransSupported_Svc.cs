@@ -30,5 +30,14 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 新疾病(体检结论)编号, 与体检项目维护新建结论时同一来源
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetMaxDeaCode()
+        {
+            return new jalmeDor.Pe.Dict.Project.Item.Svc.clsPeTransSupported_Svc().m_strGetMaxDeaCode();
+        }
     }
 }

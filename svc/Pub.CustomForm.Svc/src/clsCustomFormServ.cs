@@ -301,3 +301,52 @@ values (?, ?, ?, ?, 1, ?, ?, ?, ?)", intFormID, p_hjalririaID, p_objContent.m_st
         }
     }
 }
+
+namespace jalmeDor.Pub.CustomForm.Svc
+{
+    /// <summary>
+    /// 提交表单时的打印设置(331 frmPrintSet): 每个表单(键 "frmCustomForm_" + 表单号)一个打印文件及参数, t_custom_printset
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsCustomPrintSetServ : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 表单的打印设置; 没有时 p_objData 为 null
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCustomPrintSet(string m_strAppForm_ID, out clsCustom_Print_Set p_objData)
+        {
+            p_objData = null;
+            DataTable dtbSet;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select appform_id, filename_vchr, parameterxml_vchr from t_custom_printset where appform_id = ?", out dtbSet, m_strAppForm_ID);
+            if (dtbSet.Rows.Count > 0)
+            {
+                p_objData = new clsCustom_Print_Set();
+                p_objData.m_strAppForm_ID = dtbSet.Rows[0]["appform_id"].ToString();
+                p_objData.m_strFileName = dtbSet.Rows[0]["filename_vchr"].ToString();
+                p_objData.m_strParameterXML = dtbSet.Rows[0]["parameterxml_vchr"].ToString();
+            }
+            return lngRes;
+        }
+    }
+
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsCustomPrintSetServ_modify : clsMiddleTierBase
+    {
+        [AutoComplete]
+        public long m_lngAddCustomPrintSet(clsCustom_Print_Set p_objData)
+        {
+            return clsParameterSqlTool.s_lngExecute("insert into t_custom_printset (appform_id, filename_vchr, parameterxml_vchr) values (?, ?, ?)",
+                p_objData.m_strAppForm_ID, p_objData.m_strFileName, p_objData.m_strParameterXML);
+        }
+
+        [AutoComplete]
+        public long m_lngUpdateCustomPrintSet(clsCustom_Print_Set p_objData)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_custom_printset set filename_vchr = ?, parameterxml_vchr = ? where appform_id = ?",
+                p_objData.m_strFileName, p_objData.m_strParameterXML, p_objData.m_strAppForm_ID);
+        }
+    }
+}

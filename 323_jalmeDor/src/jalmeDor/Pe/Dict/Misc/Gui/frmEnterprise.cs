@@ -118,15 +118,19 @@ namespace jalmeDor.Pe.Dict.Misc.Gui
 
         private void dgvSeries_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // 勾选立即提交, 保存时读到的是当前勾选 ("T"/"F"; Mono 的勾选格提交的是 bool, 不换成 TrueValue/FalseValue)
+            // 勾选立即提交, 保存时读到的是当前勾选
             if (e.RowIndex >= 0 && e.ColumnIndex <= 1)
             {
                 this.dgvSeries.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                DataGridViewCell objCell = this.dgvSeries.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                if (objCell.Value is bool)
-                {
-                    objCell.Value = (bool)objCell.Value ? "T" : "F";
-                }
+            }
+        }
+
+        private void dgvSeries_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            // 勾选格的值为 "T"/"F" (Mono 的勾选格提交的是 bool, 不换成 TrueValue/FalseValue)
+            if (e.RowIndex >= 0 && e.ColumnIndex <= 1 && this.dgvSeries.Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool)
+            {
+                this.dgvSeries.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (bool)this.dgvSeries.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ? "T" : "F";
             }
         }
 
@@ -297,6 +301,7 @@ namespace jalmeDor.Pe.Dict.Misc.Gui
             this.dgvSeries.RowTemplate.Height = 23;
             this.dgvSeries.TabIndex = 30;
             this.dgvSeries.CellContentClick += new DataGridViewCellEventHandler(this.dgvSeries_CellContentClick);
+            this.dgvSeries.CellValueChanged += new DataGridViewCellEventHandler(this.dgvSeries_CellValueChanged);
             // 
             // splitContainer1
             // 

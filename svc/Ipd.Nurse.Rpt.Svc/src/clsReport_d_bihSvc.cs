@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.EnterpriseServices;
+using System.Security.Principal;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.ValueObject;
+
+namespace jalmeDor.Ipd.Nurse.Rpt.Svc
+{
+    /// <summary>
+    /// 病区护理报表(235 Inf_clsReport_d_bihSvc): 病区查找与确认记账单
+    /// </summary>
+    [Transaction(TransactionOption.NotSupported)]
+    [ObjectPooling(true)]
+    public class clsReport_d_bihSvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 在用的病区(attributeid '0000003'): 编码、拼音码以查找串开头或名称含查找串的; 查找串为空时全部
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindArea(IPrincipal p_objPrincipal, String strCode, out clsBIHArea[] arrArea, string p_strHjalririaID)
+        {
+            arrArea = new clsBIHArea[0];
+            string strFind = strCode == null ? "" : strCode.Trim().ToUpper();
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deptid_chr, code_vchr, deptname_vchr
+  from t_bse_deptdesc
+ where hjalririaid_chr = ?
+   and attributeid = '0000003'
+   and nvl(status_int, 1) = 1
+   and (? = '' or upper(code_vchr) like ? || '%' or upper(pycode_chr) like ? || '%' or deptname_vchr like '%' || ? || '%')
+ order by code_vchr, deptid_chr", out dtbResult, p_strHjalririaID, strFind, strFind, strFind, strFind);
+            if (lngRes > 0)
+            {
+                arrArea = new clsBIHArea[dtbResult.Rows.Count];
+                for (int i = 0; i < arrArea.Length; i++)
+                {
+                    arrArea[i] = new clsBIHArea();
+                    arrArea[i].m_strAreaID = dtbResult.Rows[i]["deptid_chr"].ToString().Trim();
+                    arrArea[i].code = dtbResult.Rows[i]["code_vchr"].ToString().Trim();
+                    arrArea[i].m_strAreaName = dtbResult.Rows[i]["deptname_vchr"].ToString().Trim();
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 确认记账单: 病区病人在时间段内由医嘱执行记入的费用(t_opr_bih_patientcharge), 带医嘱与执行单;
+        /// m_intEXECUTETYPE 非 0 时只取该类医嘱, ISRECRUIT_INT 为 0 或 1 时只取正常或补次的执行;
+        /// NEEDCONFIRM_INT: 0 未确认(有效、未生效), 1 已确认(有效、已生效), 2 已作废, 其他全部. 按床号、方号排列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBihCharge_zj(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strAreaID);
+            lstValue.Add(p_strHjalririaID);
+            lstValue.Add(m_dtBeginDate);
+            lstValue.Add(m_dtEndDate);
+            string strSQL = @"select r.registerid_chr, r.inpatientid_chr, p.lastname_vchr, b.code_chr as bedcode, a.orderid_chr, a.recipeno_int,
+       a.executetype_int, a.name_vchr, c.pchargeid_chr, c.chargeitemid_chr, c.chargeitemname_chr, c.spec_vchr, c.unit_vchr, c.unitprice_dec,
+       c.amount_dec, c.totalmoney_dec, c.create_dat, c.creator_chr, c.status_int, c.pstatus_int, c.needconfirm_int, e.executedate_vchr,
+       nvl(e.isrecruit_int, 0) as isrecruit_int
+  from t_opr_bih_patientcharge c
+  join t_opr_bih_register r on r.registerid_chr = c.registerid_chr and r.hjalririaid_chr = c.hjalririaid_chr
+  join t_opr_bih_order a on a.orderid_chr = c.orderid_chr and a.hjalririaid_chr = c.hjalririaid_chr
+  left join t_opr_bih_orderexecute e on e.orderexecid_chr = c.orderexecid_chr and e.hjalririaid_chr = c.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+ where r.areaid_chr = ?
+   and c.hjalririaid_chr = ?
+   and c.create_dat between ? and ?" + jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strBedCondition(p_strBedIDarr, lstValue);
+            if (m_intEXECUTETYPE != 0)
+            {
+                strSQL += " and a.executetype_int = ?";
+                lstValue.Add(m_intEXECUTETYPE);
+            }
+            if (ISRECRUIT_INT == 0 || ISRECRUIT_INT == 1)
+            {
+                strSQL += " and nvl(e.isrecruit_int, 0) = ?";
+                lstValue.Add(ISRECRUIT_INT);
+            }
+            switch (NEEDCONFIRM_INT)
+            {
+                case 0: strSQL += " and c.status_int = 1 and nvl(c.pstatus_int, 0) = 0"; break;
+                case 1: strSQL += " and c.status_int = 1 and c.pstatus_int = 1"; break;
+                case 2: strSQL += " and c.status_int = 0"; break;
+            }
+            return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, c.create_dat", out p_dtbRecord, lstValue.ToArray());
+        }
+    }
+}
