@@ -6616,3 +6616,166 @@ create table if not exists t_opr_onekeysendmedicine (
     sendmed_empname_vchr  varchar(50),
     primary key (loginid_chr, send_seqno_int, hjalririaid_chr)
 );
+
+-- IPD-40: a usage's dispensing class (clsBSEUsageType.m_intPUTMED_INT; 科室摆药统计 240 tells 针剂 0 from 口服 1 by it).
+alter table t_bse_usagetype add column if not exists putmed_int numeric(1) default 0;
+
+-- 发票阶段统计 (291, row 2155): the invoice statistics read the reprint date of reprinted invoices.
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_invoicerepeatprint add column if not exists printdate_dat timestamp;
+
+set search_path = public, oracle, pg_catalog;
+-- 项目常见结果维护 (326 frmItemResult -> svc/Pe.Dict.Report.Svc): an item's usual results (plain name), keyed by item and number
+create table if not exists t_pe_itemresult (itemid_chr varchar(20) not null, serno_int numeric(6) not null, hjalririaid_chr varchar(10) not null,
+  deptid_chr varchar(20), sumflag_int numeric(1), disporder_int numeric(6), status_int numeric(1), restag_vchr varchar(500), deacode_vchr varchar(20),
+  abnormal_chr varchar(1), primary key (itemid_chr, serno_int, hjalririaid_chr));
+
+-- ana34: 抢救时段 of an anaesthesia record (Ana.Opr.Doctor.Svc clsEmergencyRecordSvc; clsEmergencyRecord)
+create table if not exists t_ana_emergency (
+    aneid_int           numeric(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    startdate_dat       timestamp(0) not null,
+    enddate_dat         timestamp(0),
+    recordinterval_int  numeric(6),
+    viewinterval_int    numeric(6),
+    primary key (aneid_int, hjalririaid_chr, startdate_dat)
+);
+
+-- 门诊预约 (284 frmAppointment / frmAppointmentQuery over svc/Opd.Appointment.Svc; Opd.Register.Svc reads the same rows when a
+-- reserved number is taken): one row a reservation; status 0 预约, 1 已就诊, 2 取消, 5 已取号.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_opr_appointmentregister (
+    reserveid          varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    primary key (reserveid, hjalririaid_chr)
+);
+alter table t_opr_appointmentregister add column if not exists patientid_chr varchar(20), add column if not exists patientcardid_chr varchar(20),
+    add column if not exists patientname varchar(50), add column if not exists patientsex varchar(10), add column if not exists patientbirth_dat timestamp,
+    add column if not exists patientidentity varchar(30), add column if not exists connectphone varchar(30), add column if not exists email varchar(50),
+    add column if not exists address_vchr varchar(200), add column if not exists reservedate timestamp, add column if not exists reserveperiod varchar(20),
+    add column if not exists reservetype varchar(10), add column if not exists reserveno_chr varchar(10), add column if not exists expertid_chr varchar(10),
+    add column if not exists reserveexpert varchar(50), add column if not exists docindept_chr varchar(10), add column if not exists status varchar(2),
+    add column if not exists djuser_chr varchar(10), add column if not exists djdate_dat timestamp, add column if not exists canceldate timestamp,
+    add column if not exists canceluser varchar(10), add column if not exists remark_vchr varchar(200), add column if not exists extendid_vchr varchar(30),
+    add column if not exists companyid_chr varchar(20), add column if not exists ghfee_dec numeric(12,2), add column if not exists zlfee_dec numeric(12,2),
+    add column if not exists reservetime_dat timestamp;
+create sequence if not exists seq_opr_appointment;
+
+-- 患者过敏药物 (040 clsPublic_PatAllergicMed over 293's clsSvc_PatAllergicMed_Qeury/_Excute) and the standard medicines it names
+-- (columns also read by 263 clsSvc_MedicineStd_Query).
+create table if not exists t_bse_medicinestd (
+    medicinestdid_chr     varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    medicinestdname_vchr  varchar(200),
+    medicinestdcatid_chr  varchar(20),
+    aliasen_vchr          varchar(200),
+    pycode_chr            varchar(50),
+    wbcode_chr            varchar(50),
+    userno_chr            varchar(50),
+    primary key (medicinestdid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_patallergicmed (
+    seqid_chr             varchar(20) not null,
+    patientid_chr         varchar(20),
+    allergicmedid_chr     varchar(20),
+    allergicmedstdid_chr  varchar(20),
+    result_int            numeric(2),
+    resultdesc_vchr       varchar(500),
+    modempid_chr          varchar(10),
+    moddatetime_dat       timestamp(0),
+    status_int            numeric(1) default 1,
+    source_int            numeric(2),
+    hjalririaid_chr       varchar(10) not null,
+    primary key (seqid_chr, hjalririaid_chr)
+);
+
+-- 071's new resident writes the patient index without its hospital (one hospital here)
+alter table t_bse_patientidx alter column hjalririaid_chr set default '0000001';
+
+-- ana34: 麻醉方式字典 (Ana.Base.CommonInfo.Svc clsBaseInfoSvc.m_lngGetAnaMode; 016/013 anaesthesia-mode boxes), and the view 018's report
+-- condition form lists them from (v_anamode_desc.modename)
+create table if not exists t_ana_anamode (
+    modeid_chr          varchar(10)  not null primary key,
+    modename_vchr       varchar(100),
+    modify_dat          timestamp(0),
+    operatorid_chr      varchar(10),
+    status_int          numeric(1)   default 1
+);
+create or replace view v_anamode_desc as select modeid_chr as modeid, modename_vchr as modename from t_ana_anamode where status_int = 1;
+
+
+-- LIS-41: 检验结果值模板 (tables named by 257 clsLisTemplateItem_VO / clsLisTemplateDetail_VO: LIS_TEMPLATE_ITEM, LIS_TEMPLATE_DETAIL),
+-- the values 253 offers when a result is typed
+create table if not exists lis_template_item (
+    template_id_chr            varchar(20)  not null,
+    hjalririaid_chr            varchar(10)  not null,
+    template_name_vchr         varchar(100),
+    check_category_id_chr      varchar(20),
+    sample_type_id_chr         varchar(20),
+    check_item_id_chr          varchar(20),
+    summary_vchr               varchar(200),
+    primary key (template_id_chr, hjalririaid_chr)
+);
+create table if not exists lis_template_detail (
+    template_id_chr            varchar(20)  not null,
+    index_int                  numeric(5)   not null,
+    hjalririaid_chr            varchar(10)  not null,
+    seq_int                    numeric(5) default 0,
+    value_vchr                 varchar(200),
+    default_value_flag_int     numeric(1) default 0,
+    primary key (template_id_chr, index_int, hjalririaid_chr)
+);
+
+-- EMR editor (114, 116 over svc/Emr.EditorTool.Svc and svc/Emr.EditorModule.Svc): record templates, each patient's records
+-- (one row a version-less record, keyed by its sequence id; status 1 valid, 10 cancelled; commitflag_int 1 once committed)
+-- and the text-block values saved with a form record. No file names these tables but t_emr_case_block_data.
+create table if not exists t_emr_casetemplate (
+    caseid_chr        varchar(30) not null,
+    hjalririaid_chr   varchar(10) not null,
+    casename_vchr     varchar(100),
+    casexaml_txt      text,
+    casetype_chr      varchar(10),
+    timelimitid_chr   varchar(30),
+    caseparentid_chr  varchar(30),
+    ifconfirm_int     numeric(2) default 0,
+    isnewpage_int     numeric(2) default 0,
+    ismultiple_int    numeric(2) default 0,
+    sortid_int        numeric(6) default 0,
+    deptid_chr        varchar(10),
+    status_int        numeric(2) default 1,
+    primary key (caseid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_case (
+    caseseqid_chr        varchar(30) not null,
+    hjalririaid_chr      varchar(10) not null,
+    registerid_chr       varchar(30),
+    patientid_chr        varchar(30),
+    caseid_chr           varchar(30),
+    casename_vchr        varchar(100),
+    casexaml_txt         text,
+    casetype_chr         varchar(10),
+    timelimitid_chr      varchar(30),
+    status_int           numeric(2) default 1,
+    commitflag_int       numeric(2) default 0,
+    createdate_dat       timestamp,
+    recorddate_dat       timestamp,
+    finishdate_dat       timestamp,
+    createdoctorid_chr   varchar(10),
+    modifiedid_chr       varchar(10),
+    modifydate_dat       timestamp,
+    affiliateddeptid_chr varchar(10),
+    primary key (caseseqid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_case;
+create table if not exists t_emr_case_block_data (
+    caseseqid_chr   varchar(30) not null,
+    hjalririaid_chr varchar(10) not null,
+    registerid_chr  varchar(30),
+    caseid_chr      varchar(30),
+    blockid_chr     varchar(30) not null,
+    blockname_vchr  varchar(100),
+    blockvalue_vchr varchar(4000)
+);
+
+alter table t_emr_case alter column caseseqid_chr type varchar(40);
+alter table t_emr_case_block_data alter column caseseqid_chr type varchar(40);

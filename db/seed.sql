@@ -2024,3 +2024,49 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '2205', '0000001'), ('0000001', '2206', '0000001')
 on conflict do nothing;
+
+-- IPD-40: 口服 is dispensed as oral medicine; 科室摆药统计 (240, row 1722) opens on the ward pharmacy 0003 for western medicine (type 1),
+-- the start parameters its ShowWithParm takes (store, medicine types).
+update t_bse_usagetype set putmed_int = 1 where usageid_chr = '0001' and hjalririaid_chr = '0000001' and nvl(putmed_int, 0) = 0;
+update t_sys_module set oprname_vchr = 'ShowWithParm(0003,1)' where moduleid_chr = '1722' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+
+-- 居民健康档案 (070, row 0630): setting 2502 = the address pickers' parent codes (province;city;county in t_cs_dict, kind 29 = provinces),
+-- the community tree with the current community (t_cs_community.currentcs_int = 1) and its committee
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, syscode_chr, parmdesc_vchr)
+values ('2502', '0000001', '44;4401;440106', 1, '1', '户籍地址默认省;市;区(社区字典编码)') on conflict do nothing;
+insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vchr, dictname_vchr, pycode_chr, dictdefinecode_vchr, status_int) values
+    ('44', '0000001', '29', '44', '广东省', 'GDS', '44', 1),
+    ('4401', '0000001', '44', '4401', '广州市', 'GZS', '4401', 1),
+    ('440106', '0000001', '4401', '440106', '天河区', 'THQ', '440106', 1),
+    ('44010601', '0000001', '440106', '44010601', '天河南街道', 'THNJD', '44010601', 1)
+on conflict do nothing;
+insert into t_cs_community (communitycode_chr, communityname_vchr, parentcommunity_chr, regionalismcode_vchr, postalcode_chr, status_int,
+    seqid_int, communitylevel_int, geographyaddress_vchr, currentcs_int, communityfullname_vchr) values
+    ('01', '天河区', '0', '440106', '510630', 1, 1, 1, '广州市天河区', 0, '广州市天河区'),
+    ('0101', '天河南街道', '01', '440106001', '510630', 1, 2, 2, '广州市天河区天河南街道', 1, '广州市天河区天河南街道'),
+    ('010101', '天河南一居委会', '0101', '440106001001', '510630', 1, 3, 3, '广州市天河区天河南街道天河南一居委会', 0, '广州市天河区天河南街道天河南一居委会')
+on conflict do nothing;
+
+-- IPD-40: 中药 (herbal, counted in 服) is an order category of its own: the earlier row named 西药 for it, so 医嘱录入's board showed a western
+-- medicine as "0服" without its dosage. 西药 shows its dosage, frequency, usage and quantity on the board (t_aid_bih_ordercate view types).
+insert into t_aid_bih_ordercate (ordercateid_chr, hjalririaid_chr, name_chr, orderseq_int) values ('0000006', '0000001', '中药', 6) on conflict do nothing;
+update t_bse_bih_specordercate set mid_medicine_chr = '0000006' where hjalririaid_chr = '0000001' and mid_medicine_chr = '0000001';
+update t_aid_bih_ordercate set feqviewtype = 1, usageviewtype = 1, dosageviewtype = 1, qtyviewtype_int = 1
+ where ordercateid_chr = '0000001' and hjalririaid_chr = '0000001' and dosageviewtype is null;
+
+-- 居民健康档案 (071 m_lngInsertInhabitantRecord): the patient and card number counters it raises, and setting 1716 (18-digit resident codes:
+-- the committee's regionalism code + five digits)
+insert into t_aid_table_sequence_id (table_name_vchr, col_name_vchr, max_sequence_id_chr)
+select 't_bse_patientidx', 'patientid_chr', '5000000000' where not exists (select 1 from t_aid_table_sequence_id where lower(table_name_vchr) = 't_bse_patientidx' and lower(col_name_vchr) = 'patientid_chr');
+insert into t_aid_table_sequence_id (table_name_vchr, col_name_vchr, max_sequence_id_chr)
+select 't_bse_patientcard', 'patientcardid_chr', '5800000000' where not exists (select 1 from t_aid_table_sequence_id where lower(table_name_vchr) = 't_bse_patientcard' and lower(col_name_vchr) = 'patientcardid_chr');
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int, moduleid_chr) values ('1716', '0000001', 1, '0017') on conflict do nothing;
+
+insert into t_ana_anamode (modeid_chr, modename_vchr, status_int)
+values ('01', '全身麻醉', 1), ('02', '椎管内麻醉', 1), ('03', '神经阻滞麻醉', 1), ('04', '局部麻醉', 1)
+on conflict do nothing;
+
+-- EMR editor: one record template (a form with one paragraph and a text block), for the seeded in-ward patient 000000000101.
+insert into t_emr_casetemplate (caseid_chr, hjalririaid_chr, casename_vchr, casexaml_txt, casetype_chr, ifconfirm_int, isnewpage_int, ismultiple_int, sortid_int, status_int)
+values ('EMRT0001', '0000001', '入院记录', '<FlowDocument xmlns="http://schemas.microsoft.com/winfx/2006/xaml/presentation"><Paragraph>主诉：</Paragraph></FlowDocument>', '1', 0, 1, 0, 1, 1)
+on conflict do nothing;

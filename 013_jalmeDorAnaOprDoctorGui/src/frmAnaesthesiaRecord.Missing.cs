@@ -104,6 +104,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 this.m_mthSetOperation(objOperation);
                 this.m_blnCreateNew = false;
                 this.m_mthSetOperationRoom(objOperation.m_objRoom);
+                // 已有麻醉记录时(进行中或已完成), 开始按钮按其结束时间为继续采集或监护回顾, 与选中记录树节点时相同
+                this.m_objCollection = objRecord;
+                this.m_mthSetOperationContent(objOperation);
             }
         }
 

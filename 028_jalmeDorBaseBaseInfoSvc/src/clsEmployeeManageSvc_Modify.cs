@@ -154,6 +154,27 @@ namespace jalmeDor.Base.BaseInfo.Svc
         }
 
         /// <summary>
+        /// 员工加入一个专业组
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddNewGroupEmp(IPrincipal p_objPrincipal, out string p_strRecordID, clsT_BSE_GROUPEMP p_objRecord, string p_strEmpId)
+        {
+            p_strRecordID = string.Empty;
+            return clsParameterSqlTool.s_lngExecute("insert into t_bse_groupemp (empid_chr, groupid_chr, hjalririaid_chr) values (?, ?, ?)",
+                p_objRecord.m_strEMPID_CHR, p_objRecord.m_strGROUPID_CHR, p_objRecord.m_strHjalririaId_CHR);
+        }
+
+        /// <summary>
+        /// 员工退出专业组: 记结束时间(组员只取没有结束时间的)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngResDelGroupEmp(string EmpID, string GroupID, string p_strEmpId, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_bse_groupemp set end_dat = sysdate where empid_chr = ? and groupid_chr = ? and hjalririaid_chr = ? and end_dat is null",
+                EmpID, GroupID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 界面以当前区域格式存的日期文本; 空为 null
         /// </summary>
         private static object s_objDate(string p_strDate)

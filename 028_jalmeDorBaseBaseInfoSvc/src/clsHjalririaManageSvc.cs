@@ -43,7 +43,10 @@ namespace jalmeDor.Base.BaseInfo.Svc
                                    t.hjalriria_no_chr,
                                    t.hjalririaid_chr,
                                    t.hjalriria_realname_chr,
-                                   t.isbranchcourts_int
+                                   t.isbranchcourts_int,
+                                   t.parent_hjalririaid_chr,
+                                   t.countryid_vchr, t.countryname_vchr, t.provinceid_vchr, t.provincename_vchr, t.cityid_vchr, t.cityname_vchr,
+                                   t.countyid_vchr, t.countyname_vchr, t.townid_vchr, t.townname_vchr, t.agencyid, t.wechatqrcode_vchr
                               from t_bse_hjalririainfo t
                              where t.hjalririaid_chr in
                              ( select hjalririaid_chr from t_bse_hjalririainfo b 

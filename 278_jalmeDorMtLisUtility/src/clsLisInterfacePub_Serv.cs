@@ -1970,7 +1970,7 @@ values
                 objHRPSql.CreateDatabaseParameter(3, ref objParams);
                 objParams[0].Value = p_strApplicationID;
                 objParams[1].Value = p_strSampleID;
-                objParams[2].Value = TuiHjalririaID;
+                objParams[2].Value = p_strHjalririaId;
 
                 long lngCount = 0;
                 lngRes = objHRPSql.lngExecuteParameterSQL(strSql, ref lngCount, objParams);

@@ -82,7 +82,7 @@ namespace jalmeDor.Opd.Appointment.Gui
             btnClose.Location = new Point(450, 285);
             this.Controls.Add(btnSave);
             this.Controls.Add(btnClose);
-            this.AcceptButton = btnSave;
+            // no AcceptButton: Enter in the card box looks the patient up (an AcceptButton would take Enter first and save)
             this.CancelButton = btnClose;
 
             txtPatientCard.KeyDown += new KeyEventHandler(txtPatientCard_KeyDown);

@@ -16,6 +16,9 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             InitializeComponent();
             this.m_intSettingCount = 8;
             this.m_intCallUseMode = 0;
+            // 处方发药（按处方列药品），发药时按收费定下的批次扣库
+            this.m_strSecondLevelMode = "0";
+            this.m_strSubtractMode = "1";
             this.m_strArrSpecWindowID = new string[0];
             this.m_nudRefershTime.Minimum = 5;
             this.m_nudRefershTime.Maximum = 600;
@@ -27,9 +30,16 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             this.m_lsvPatientDetial.CheckBoxes = true;
             foreach (ListView lsv in new ListView[] { m_lsvPatientDetial, listViewok, lisvBreak, lstUnprint })
             {
-                foreach (string strColumn in new string[] { "", "流水号", "诊疗卡号", "姓名", "性别", "序号", "时间", "状态" })
+                foreach (string strColumn in new string[] { "姓名", "流水号", "时间", "诊疗卡号", "处方类型", "序号", "来源" })
                     lsv.Columns.Add(strColumn, 70);
                 lsv.SelectedIndexChanged += m_lsvPatient_SelectedIndexChanged;
+            }
+            foreach (string strColumn in new string[] { "处方号", "医生", "科室", "诊断", "姓名", "性别", "年龄", "病人", "药房", "金额", "配送", "电话", "住址", "备药窗口", "发药窗口", "病历号", "审核人", "发药时间" })
+                this.m_lsvOpRecDetail.Columns.Add(strColumn, 80);
+            if (this.m_lsvMedicineDetail.Columns.Count == 0)
+            {
+                foreach (string strColumn in new string[] { "药品", "规格", "剂量", "单位", "厂家", "用法", "频次", "天数", "数量", "单位", "单价", "金额", "医保编码", "备注" })
+                    this.m_lsvMedicineDetail.Columns.Add(strColumn, 70);
             }
             this.btnSendMed.Text = "发药";
             this.btnDosage.Text = "配药";

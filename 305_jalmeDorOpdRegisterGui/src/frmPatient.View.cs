@@ -358,7 +358,7 @@ namespace jalmeDor.Opd.Register.Gui
             this.btnRegister.Name = "btnRegister";
             this.btnRegister.Location = new System.Drawing.Point(12, 72);
             this.btnRegister.Size = new System.Drawing.Size(220, 24);
-            this.btnRegister.Text = "btnRegister";
+            this.btnRegister.Text = "挂号";
             this.Controls.Add(this.btnRegister);
             this.btnSave.Name = "btnSave";
             this.btnSave.Location = new System.Drawing.Point(252, 72);
@@ -536,7 +536,7 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_btnClose.Name = "m_btnClose";
             this.m_btnClose.Location = new System.Drawing.Point(252, 342);
             this.m_btnClose.Size = new System.Drawing.Size(220, 24);
-            this.m_btnClose.Text = "m_btnClose";
+            this.m_btnClose.Text = "关闭";
             this.Controls.Add(this.m_btnClose);
             this.m_cmbAutoGetCardID.Name = "m_cmbAutoGetCardID";
             this.m_cmbAutoGetCardID.Location = new System.Drawing.Point(492, 342);
@@ -760,6 +760,7 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_lsvAllplan.FullRowSelect = true;
             this.Controls.Add(this.m_lsvAllplan);
             this.m_lsvDistrict.Name = "m_lsvDistrict";
+            this.m_lsvDistrict.Visible = false;
             this.m_lsvDistrict.Location = new System.Drawing.Point(12, 2412);
             this.m_lsvDistrict.Size = new System.Drawing.Size(940, 180);
             this.m_lsvDistrict.View = System.Windows.Forms.View.Details;
@@ -823,6 +824,11 @@ namespace jalmeDor.Opd.Register.Gui
             this.txtMobile.Leave += this.txtMobile_Leave;
             this.lbInsuranceID.TextChanged += this.lbInsuranceID_TextChanged;
             this.chkPCardEnable.CheckedChanged += this.chkPCardEnable_CheckedChanged;
+            this.m_cmbAutoGetCardID.CheckedChanged += this.m_cmbAutoGetCardID_CheckedChanged;
+            this.m_btnClose.Click += this.m_btnClose_Click;
+            this.btnRegister.Click += this.btnRegister_Click;
+            this.m_dtgPatient.DoubleClick += this.m_dtgPatient_DoubleClick;
+            this.m_txtFieltValue.KeyPress += this.m_txtFieltValue_KeyPress;
             this.grbPatient.Paint += this.grbPatient_Paint;
             this.tCtPatient.DrawItem += this.tCtPatient_DrawItem_1;
             this.lsvPatientA.DrawColumnHeader += this.lsvPatientA_DrawColumnHeader;

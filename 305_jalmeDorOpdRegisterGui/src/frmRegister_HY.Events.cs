@@ -49,24 +49,37 @@ namespace jalmeDor.Opd.Register.Gui
             ListView lsv = m_lsvItemsOf(sender);
             if (e.KeyCode == Keys.Enter)
             {
+                // 候选列表在框下方弹出，上下键选、回车或双击选中
                 m_objRegController.m_GetlvwItem(lsv);
+                System.Windows.Forms.Control txt = (System.Windows.Forms.Control)sender;
+                lsv.Location = new System.Drawing.Point(txt.Left, txt.Bottom + 2);
+                lsv.Visible = true;
                 lsv.BringToFront();
+                lsv.Focus();
             }
             else if (e.KeyCode == Keys.Down && lsv.Items.Count > 0)
             {
-                m_objRegController.m_txtFocus(lsv);
+                lsv.Focus();
             }
         }
 
         private void m_lsvItems_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
-                m_objRegController.m_lvwItemClick((ListView)sender);
+                m_mthSelectItem((ListView)sender);
+            else if (e.KeyCode == Keys.Escape)
+                m_objRegController.m_txtFocus((ListView)sender);
         }
 
         private void m_lsvItems_DoubleClick(object sender, EventArgs e)
         {
-            m_objRegController.m_lvwItemClick((ListView)sender);
+            m_mthSelectItem((ListView)sender);
+        }
+
+        private void m_mthSelectItem(ListView p_lsv)
+        {
+            m_objRegController.m_lvwItemClick(p_lsv);
+            p_lsv.Visible = false;
         }
 
         /// <summary>排班列表中选中一条排班：按它的科室、医生、时段挂号</summary>

@@ -89,13 +89,21 @@ namespace jalmeDor.Tests
         [Fact]
         public void PharmacyPurchaseSellStockRollsTheLedgerBackFromTheStock()
         {
-            // The seeded outpatient pharmacy (dept 0000431) holds 48 boxes; in January its ledger took 3 out and 1 back in,
+            // A medicine of the outpatient pharmacy (dept 0000431) holds 48 boxes; in January its ledger took 3 out and 1 back in,
             // so January began with 50 and ended with 48. Another medicine type shows nothing.
             s_mthLoginAsAdmin();
+            string strMed = "MT" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, opunit_chr, ipunit_chr, packqty_dec)
+values (?, '0000001', '阿莫西林胶囊', '1', ?, '盒', '粒', 24)", strMed, strMed) > 0);
+            Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, oprealgross_int, iprealgross_int, opretailprice_int, ipretailprice_int, status)
+values (?, '0000001', '0000431', ?, 48, 1152, 12.5, 0.5208, 1)", lngSeries, strMed) > 0);
+            Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_recipeaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, opamount_int, ipamount_int, type_int, operatedate_dat)
+values (?, '0000001', ?, '0000431', 3, 72, 2, ?), (?, '0000001', ?, '0000431', 1, 24, 1, ?)", lngSeries, strMed, new DateTime(2026, 1, 10, 10, 0, 0), lngSeries + 1, strMed, new DateTime(2026, 1, 11, 10, 0, 0)) > 0);
             jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_MedPurchaseSellStock objDomain = new jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_MedPurchaseSellStock();
             DataTable dtResult;
             Assert.True(objDomain.m_lngGetMedPurchaseSellStock("0000431", 1, "1", new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), out dtResult) > 0);
-            DataRow dr = dtResult.Rows.Cast<DataRow>().Single(r => r["medicineid_chr"].ToString() == "M043000001");
+            DataRow dr = dtResult.Rows.Cast<DataRow>().Single(r => r["medicineid_chr"].ToString() == strMed);
             Assert.Equal(new decimal[] { 50, 1, 3, 48 }, new[] { "beginamount", "inamount", "outamount", "endamount" }.Select(c => Convert.ToDecimal(dr[c])).ToArray());
             Assert.Equal(37.5m, Convert.ToDecimal(dr["outsum"]));
             Assert.True(objDomain.m_lngGetMedPurchaseSellStock("0000431", 1, "2", new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), out dtResult) > 0);

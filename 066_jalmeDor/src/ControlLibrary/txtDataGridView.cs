@@ -146,7 +146,9 @@ namespace ControlLibrary
             dgvCheckBoxColumn.TrueValue = true;
             dgvCheckBoxColumn.FalseValue = false;
             dgvCheckBoxColumn.ValueType = typeof(bool);
-            dgvCheckBoxColumn.FlatStyle = FlatStyle.Popup;
+            // Mono's check-box cell refuses Popup (it throws a plain Exception); there the column keeps its standard style.
+            try { dgvCheckBoxColumn.FlatStyle = FlatStyle.Popup; }
+            catch (Exception) { }
             dgvCheckBoxColumn.ReadOnly = false;
             _dataGridView.Columns.Add(dgvCheckBoxColumn);
             /*添加控件原始columns到DataGridView中*/
@@ -556,8 +558,6 @@ namespace ControlLibrary
                 {
                     m_dgvDataSource.Columns.Add("colCheckBox", typeof(bool));
                 }
-                //与数据源绑定数据
-                _dataGridView.DataSource = m_dgvDataSource;
                 // Starts at 1 to skip the tick column. Extra grid columns beyond the given names
                 // keep their DataPropertyName.
                 for (int i = 1; i < _dataGridView.Columns.Count; i++)
@@ -570,6 +570,8 @@ namespace ControlLibrary
                 // Binds the tick column to the table column of the same name, so ticks live in the
                 // DataTable rows.
                 _dataGridView.Columns["colCheckBox"].DataPropertyName = "colCheckBox";
+                //与数据源绑定数据 (after the property names: Mono does not refill bound cells when a DataPropertyName changes)
+                _dataGridView.DataSource = m_dgvDataSource;
 
                 //设置_dataGridView的下拉控件中与文本
                 m_mthSetCheckBoxByText();

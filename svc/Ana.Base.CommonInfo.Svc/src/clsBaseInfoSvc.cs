@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.EnterpriseServices;
+using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Pub.Utility;
@@ -64,6 +66,28 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
   from t_ana_monitorparam
  where hjalririaid_chr = ? and status_int = 1
  order by param_id", out p_dtResult, p_strhjalririaid_chr);
+        }
+
+        /// <summary>
+        /// 取在用的麻醉方式(t_ana_anamode)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAnaMode(out clsAnaModeValue[] p_objResult)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select modeid_chr, modename_vchr, modify_dat, operatorid_chr from t_ana_anamode where status_int = 1 order by modeid_chr", out dtbValue);
+            List<clsAnaModeValue> lstMode = new List<clsAnaModeValue>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                clsAnaModeValue objMode = new clsAnaModeValue();
+                objMode.strModeID = dr["modeid_chr"].ToString();
+                objMode.strModeName = dr["modename_vchr"].ToString();
+                objMode.dtmModifyDate = dr["modify_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["modify_dat"]);
+                objMode.strOperatorID = dr["operatorid_chr"].ToString();
+                lstMode.Add(objMode);
+            }
+            p_objResult = lstMode.ToArray();
+            return lngRes;
         }
 }
 }

@@ -65,5 +65,46 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 
                 p_objInfo.m_strNurse, p_objInfo.m_dmlInNumber, p_objInfo.m_dmlOutNumber, p_objInfo.m_strSingleDrug, p_objInfo.m_strContinueDrug,
                 p_objInfo.m_strLiquidDrug, p_objInfo.m_strAnaEvents);
         }
-    }
+    
+        /// <summary>
+        /// 存监护仪采集的参数值(记录项类 param:参数ID, 以参数时间为键)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddCollectionParamService(clsAna_CollectionEqpParamValue[] p_objICUParameterInfo, clsParamSetting p_objCollectSetting, string p_strHjalririaId)
+        {
+            return s_lngSaveParams("param:", p_objICUParameterInfo, p_objCollectSetting, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 存手工录入的参数值(记录项类 param_manual:参数ID)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddMonitorParam_Manual(clsAna_CollectionEqpParamValue[] p_objParamArr, clsParamSetting p_objSetting, string p_strHjalririaId)
+        {
+            return s_lngSaveParams("param_manual:", p_objParamArr, p_objSetting, p_strHjalririaId);
+        }
+
+        private static long s_lngSaveParams(string p_strTypePrefix, clsAna_CollectionEqpParamValue[] p_objParamArr, clsParamSetting p_objSetting, string p_strHjalririaId)
+        {
+            if (p_objParamArr == null || p_objSetting == null)
+            {
+                return -1;
+            }
+            long lngRes = 1;
+            foreach (clsAna_CollectionEqpParamValue objParam in p_objParamArr)
+            {
+                if (objParam == null)
+                {
+                    continue;
+                }
+                objParam.m_intAnaesthesiaID = p_objSetting.m_intAnaesthesiaID;
+                lngRes = clsAnaRecordStore.s_lngSaveItem(p_objSetting.m_intAnaesthesiaID, p_strTypePrefix + objParam.m_strParamID, objParam.m_dtmParamDate, objParam, p_strHjalririaId);
+                if (lngRes <= 0)
+                {
+                    break;
+                }
+            }
+            return lngRes;
+        }
+}
 }

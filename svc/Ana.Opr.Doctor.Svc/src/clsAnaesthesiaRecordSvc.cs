@@ -187,5 +187,43 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             }
             return string.Empty;
         }
+
+        /// <summary>
+        /// 取麻醉记录起止时间内采集的参数值(各参数按时间)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMonitorParams(int p_intAnaesthesiaID, DateTime p_dtmBeginDate, DateTime p_dtmEndDate, int p_intIntervalSecs, string[] p_strParamIDArr,
+            out clsAna_CollectionEqpParamValue[] p_objParamsArr, bool p_blnIsHistory, string p_strHjalririaId)
+        {
+            return s_lngGetParams("param:", p_intAnaesthesiaID, p_dtmBeginDate, p_dtmEndDate, p_strParamIDArr, out p_objParamsArr, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 取麻醉记录手工录入的参数值
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMonitorParams_Manual(int p_intAnaesthesiaID, string[] p_strParamIDArr, out clsAna_CollectionEqpParamValue[] p_objParamsArr, string p_strHjalririaId)
+        {
+            return s_lngGetParams("param_manual:", p_intAnaesthesiaID, DateTime.MinValue, DateTime.MaxValue, p_strParamIDArr, out p_objParamsArr, p_strHjalririaId);
+        }
+
+        private static long s_lngGetParams(string p_strTypePrefix, int p_intAnaesthesiaID, DateTime p_dtmBeginDate, DateTime p_dtmEndDate, string[] p_strParamIDArr,
+            out clsAna_CollectionEqpParamValue[] p_objParamsArr, string p_strHjalririaId)
+        {
+            List<clsAna_CollectionEqpParamValue> lstParam = new List<clsAna_CollectionEqpParamValue>();
+            long lngRes = 1;
+            foreach (string strParamID in p_strParamIDArr ?? new string[0])
+            {
+                clsAna_CollectionEqpParamValue[] objArr;
+                lngRes = clsAnaRecordStore.s_lngGetItems(p_intAnaesthesiaID, p_strTypePrefix + strParamID, out objArr, p_strHjalririaId);
+                if (lngRes <= 0)
+                {
+                    break;
+                }
+                lstParam.AddRange(Array.FindAll(objArr, p => p.m_dtmParamDate >= p_dtmBeginDate && p.m_dtmParamDate <= p_dtmEndDate));
+            }
+            p_objParamsArr = lstParam.ToArray();
+            return lngRes;
+        }
 }
 }

@@ -21,15 +21,38 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         public long m_lngGetOperationRoomState(string p_strRoomID, out clsAna_OpRoom_CurrentStateValue p_objState, string p_strHjalririaId)
         {
             p_objState = null;
+            clsAna_OpRoom_CurrentStateValue[] objStates;
+            long lngRes = m_lngGetStates(" and t.roomid_chr = ?", out objStates, p_strHjalririaId, p_strRoomID);
+            if (objStates.Length > 0)
+            {
+                p_objState = objStates[0];
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取各手术间当前状态(开过手术的手术间)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOperationRoomState(out clsAna_OpRoom_CurrentStateValue[] p_objStates, string p_strHjalririaId)
+        {
+            return m_lngGetStates("", out p_objStates, p_strHjalririaId);
+        }
+
+        private static long m_lngGetStates(string p_strCondition, out clsAna_OpRoom_CurrentStateValue[] p_objStates, string p_strHjalririaId, params object[] p_objValues)
+        {
+            System.Collections.Generic.List<object> lstValue = new System.Collections.Generic.List<object>();
+            lstValue.Add(p_strHjalririaId);
+            lstValue.AddRange(p_objValues);
             DataTable dtbValue;
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.*, r.roomname_vchr
   from t_ana_oproomstate t
   left join t_ana_oproom r on r.roomid_chr = t.roomid_chr and r.hjalririaid_chr = t.hjalririaid_chr
- where t.roomid_chr = ? and t.hjalririaid_chr = ?", out dtbValue, p_strRoomID, p_strHjalririaId);
-            if (lngRes > 0 && dtbValue.Rows.Count > 0)
+ where t.hjalririaid_chr = ?" + p_strCondition + " order by t.roomid_chr", out dtbValue, lstValue.ToArray());
+            System.Collections.Generic.List<clsAna_OpRoom_CurrentStateValue> lstState = new System.Collections.Generic.List<clsAna_OpRoom_CurrentStateValue>();
+            foreach (DataRow dr in dtbValue.Rows)
             {
-                DataRow dr = dtbValue.Rows[0];
-                p_objState = new clsAna_OpRoom_CurrentStateValue();
+                clsAna_OpRoom_CurrentStateValue p_objState = new clsAna_OpRoom_CurrentStateValue();
                 p_objState.m_strRoom_ID = dr["roomid_chr"].ToString();
                 p_objState.m_strRoomName = dr["roomname_vchr"].ToString();
                 p_objState.m_intAnaesthesiaID = dr["anaesthesiaid_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["anaesthesiaid_int"]);
@@ -43,7 +66,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
                 p_objState.m_strOperatorID = dr["operatorid_chr"].ToString();
                 p_objState.m_strMonitor_IP = dr["monitorip_vchr"].ToString();
                 p_objState.m_intAutoRR = dr["autorr_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["autorr_int"]);
+                lstState.Add(p_objState);
             }
+            p_objStates = lstState.ToArray();
             return lngRes;
         }
     }

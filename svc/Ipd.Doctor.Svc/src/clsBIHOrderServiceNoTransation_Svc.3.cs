@@ -8,7 +8,7 @@ using jalmeDor.Base.HRPService;
 namespace jalmeDor.Ipd.Doctor.Svc
 {
     /// <summary>
-    /// 住院医嘱服务(无事务): 医嘱录入的用法(t_bse_usagetype)查找与频率+用法的执行时间
+    /// 住院医嘱服务(无事务): 医嘱录入的用法(t_bse_usagetype)查找, 频率+用法的执行时间与医嘱颜色
     /// </summary>
     public partial class clsBIHOrderServiceNoTransation_Svc
     {
@@ -84,6 +84,15 @@ namespace jalmeDor.Ipd.Doctor.Svc
                 p_strExeTime = clsIpdDoctorQuery.s_str(dtbResult.Rows[0], "exetime_vchr");
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 医嘱颜色配置(医嘱颜色设置 232 保存的, 由护理字典中间层读取), 医嘱板按它着色
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderColorConfig(IPrincipal p_objPrincipal, out clsOrderColorSetVO[] p_objColorResultArr, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Nurse.Dict.Svc.clsNurseDictNoTransaction_SVC().m_lngGetOrderColorConfig(p_objPrincipal, out p_objColorResultArr, p_strHjalririaID);
         }
     }
 }

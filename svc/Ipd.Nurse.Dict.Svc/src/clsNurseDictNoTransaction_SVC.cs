@@ -45,6 +45,27 @@ namespace jalmeDor.Ipd.Nurse.Dict.Svc
         }
 
         /// <summary>
+        /// 保存一种医嘱(执行类型 + 状态)的颜色: 已有的改, 没有的加
+        /// </summary>
+        [AutoComplete]
+        public long m_lngConfigOrderColor(IPrincipal p_objPrincipal, clsOrderColorSetVO p_objOrderColorVO, string p_strHjalririaID)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_bse_bih_ordercolorconfig
+   set rcolor_int = ?, gcolor_int = ?, bcolor_int = ?
+ where hjalririaid_chr = ?
+   and executetype_int = ?
+   and status_int = ?", out lngAffected, p_objOrderColorVO.m_intR, p_objOrderColorVO.m_intG, p_objOrderColorVO.m_intB,
+                p_strHjalririaID, p_objOrderColorVO.m_intType, p_objOrderColorVO.m_intStatus);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bih_ordercolorconfig (hjalririaid_chr, executetype_int, status_int, rcolor_int, gcolor_int, bcolor_int)
+values (?, ?, ?, ?, ?, ?)", p_strHjalririaID, p_objOrderColorVO.m_intType, p_objOrderColorVO.m_intStatus, p_objOrderColorVO.m_intR, p_objOrderColorVO.m_intG, p_objOrderColorVO.m_intB);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 获得系统科室: 本院在用的住院科室中尚未挂到配置科室树上的
         /// </summary>
         [AutoComplete]

@@ -60,6 +60,25 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
         }
 
         /// <summary>
+        /// 医嘱类(a.executetype_int)与执行单补次(e.isrecruit_int)条件: 医嘱类 0 时不限, 补次为 0 或 1 时只取正常或补次的执行
+        /// </summary>
+        internal static string s_strExecutionCondition(int p_intExecuteType, int p_intIsRecruit, List<object> p_lstValue)
+        {
+            string strCondition = "";
+            if (p_intExecuteType != 0)
+            {
+                strCondition += " and a.executetype_int = ?";
+                p_lstValue.Add(p_intExecuteType);
+            }
+            if (p_intIsRecruit == 0 || p_intIsRecruit == 1)
+            {
+                strCondition += " and nvl(e.isrecruit_int, 0) = ?";
+                p_lstValue.Add(p_intIsRecruit);
+            }
+            return strCondition;
+        }
+
+        /// <summary>
         /// 病区总执行单: 时间段内的医嘱执行单(t_opr_bih_orderexecute), 每张一行, 带医嘱与病人; m_intEXECUTETYPE 非 0 时只取该类医嘱,
         /// ISRECRUIT_INT 为 0 或 1 时只取正常或补次的执行. 按床号、方号排列
         /// </summary>
@@ -76,16 +95,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
                 "  from t_opr_bih_orderexecute e\n  join t_opr_bih_order a on a.orderid_chr = e.orderid_chr and a.hjalririaid_chr = e.hjalririaid_chr\n") + @"
    and e.createdate_dat between ? and ?
    and nvl(e.status_int, 1) = 1" + s_strBedCondition(p_strBedIDarr, lstValue);
-            if (m_intEXECUTETYPE != 0)
-            {
-                strSQL += " and a.executetype_int = ?";
-                lstValue.Add(m_intEXECUTETYPE);
-            }
-            if (ISRECRUIT_INT == 0 || ISRECRUIT_INT == 1)
-            {
-                strSQL += " and nvl(e.isrecruit_int, 0) = ?";
-                lstValue.Add(ISRECRUIT_INT);
-            }
+            strSQL += s_strExecutionCondition(m_intEXECUTETYPE, ISRECRUIT_INT, lstValue);
             return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, e.createdate_dat", out p_dtbRecord, lstValue.ToArray());
         }
 

@@ -22,28 +22,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         [AutoComplete]
         public long m_lngFindArea(IPrincipal p_objPrincipal, String strCode, out clsBIHArea[] arrArea, string p_strHjalririaID)
         {
-            arrArea = new clsBIHArea[0];
-            string strFind = strCode == null ? "" : strCode.Trim().ToUpper();
-            DataTable dtbResult;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deptid_chr, code_vchr, deptname_vchr
-  from t_bse_deptdesc
- where hjalririaid_chr = ?
-   and attributeid = '0000003'
-   and nvl(status_int, 1) = 1
-   and (? = '' or upper(code_vchr) like ? || '%' or upper(pycode_chr) like ? || '%' or deptname_vchr like '%' || ? || '%')
- order by code_vchr, deptid_chr", out dtbResult, p_strHjalririaID, strFind, strFind, strFind, strFind);
-            if (lngRes > 0)
-            {
-                arrArea = new clsBIHArea[dtbResult.Rows.Count];
-                for (int i = 0; i < arrArea.Length; i++)
-                {
-                    arrArea[i] = new clsBIHArea();
-                    arrArea[i].m_strAreaID = dtbResult.Rows[i]["deptid_chr"].ToString().Trim();
-                    arrArea[i].code = dtbResult.Rows[i]["code_vchr"].ToString().Trim();
-                    arrArea[i].m_strAreaName = dtbResult.Rows[i]["deptname_vchr"].ToString().Trim();
-                }
-            }
-            return lngRes;
+            return jalmeDor.Ipd.Nurse.Svc.clsIpdWardOrderSql.s_lngFindArea(strCode, out arrArea, p_strHjalririaID);
         }
 
         /// <summary>
@@ -72,16 +51,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
  where r.areaid_chr = ?
    and c.hjalririaid_chr = ?
    and c.create_dat between ? and ?" + jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strBedCondition(p_strBedIDarr, lstValue);
-            if (m_intEXECUTETYPE != 0)
-            {
-                strSQL += " and a.executetype_int = ?";
-                lstValue.Add(m_intEXECUTETYPE);
-            }
-            if (ISRECRUIT_INT == 0 || ISRECRUIT_INT == 1)
-            {
-                strSQL += " and nvl(e.isrecruit_int, 0) = ?";
-                lstValue.Add(ISRECRUIT_INT);
-            }
+            strSQL += jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strExecutionCondition(m_intEXECUTETYPE, ISRECRUIT_INT, lstValue);
             switch (NEEDCONFIRM_INT)
             {
                 case 0: strSQL += " and c.status_int = 1 and nvl(c.pstatus_int, 0) = 0"; break;

@@ -86,6 +86,15 @@ namespace jalmeDor.Ipd.Nurse.Svc
         }
 
         /// <summary>
+        /// 医嘱颜色配置(医嘱颜色设置 232 保存的, 由护理字典中间层读取)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderColorConfig(IPrincipal p_objPrincipal, out clsOrderColorSetVO[] p_objColorResultArr, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Nurse.Dict.Svc.clsNurseDictNoTransaction_SVC().m_lngGetOrderColorConfig(p_objPrincipal, out p_objColorResultArr, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 医嘱字典的执行科室(t_bse_bih_orderdic_execdept); 无时为空串
         /// </summary>
         [AutoComplete]

@@ -4,6 +4,10 @@ using System.Data;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.Doctor.Svc;
 using jalmeDor.Ipd.ValueObject;
+using System.Runtime.CompilerServices;
+
+// 病区护理报表(svc/Ipd.Nurse.Rpt.Svc)按同样的条件找病区
+[assembly: InternalsVisibleTo("Ipd.Nurse.Rpt.Svc")]
 
 namespace jalmeDor.Ipd.Nurse.Svc
 {
@@ -137,6 +141,35 @@ namespace jalmeDor.Ipd.Nurse.Svc
                         p_dicCharge.Add(objCharge.strOrderID, new List<clsChargeForDisplay>());
                     }
                     p_dicCharge[objCharge.strOrderID].Add(objCharge);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 在用的病区(attributeid '0000003'): 编码、拼音码以查找串开头或名称含查找串的; 查找串为空时全部
+        /// </summary>
+        internal static long s_lngFindArea(string p_strCode, out clsBIHArea[] p_arrArea, string p_strHjalririaID)
+        {
+            p_arrArea = new clsBIHArea[0];
+            string strFind = p_strCode == null ? "" : p_strCode.Trim().ToUpper();
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deptid_chr, code_vchr, deptname_vchr
+  from t_bse_deptdesc
+ where hjalririaid_chr = ?
+   and attributeid = '0000003'
+   and nvl(status_int, 1) = 1
+   and (? = '' or upper(code_vchr) like ? || '%' or upper(pycode_chr) like ? || '%' or deptname_vchr like '%' || ? || '%')
+ order by code_vchr, deptid_chr", out dtbResult, p_strHjalririaID, strFind, strFind, strFind, strFind);
+            if (lngRes > 0)
+            {
+                p_arrArea = new clsBIHArea[dtbResult.Rows.Count];
+                for (int i = 0; i < p_arrArea.Length; i++)
+                {
+                    p_arrArea[i] = new clsBIHArea();
+                    p_arrArea[i].m_strAreaID = dtbResult.Rows[i]["deptid_chr"].ToString().Trim();
+                    p_arrArea[i].code = dtbResult.Rows[i]["code_vchr"].ToString().Trim();
+                    p_arrArea[i].m_strAreaName = dtbResult.Rows[i]["deptname_vchr"].ToString().Trim();
                 }
             }
             return lngRes;

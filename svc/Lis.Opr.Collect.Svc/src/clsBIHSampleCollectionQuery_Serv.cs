@@ -69,6 +69,37 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
         }
 
         /// <summary>
+        /// 申请单是否有效
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetApplicationValid(string applicationId, string p_strHjalririaID, out bool isValid)
+        {
+            isValid = false;
+            DataTable dtbApp;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select pstatus_int from t_opr_lis_application where application_id_chr = ? and hjalririaid_chr = ?", out dtbApp, applicationId, p_strHjalririaID);
+            isValid = lngRes > 0 && dtbApp.Rows.Count > 0 && Convert.ToInt32(dtbApp.Rows[0][0]) > 0;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 本院在职员工
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllEmployee(string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery("select empid_chr, empno_chr, lastname_vchr, pycode_chr from t_bse_employee where hjalririaid_chr = ? and status_int = 1 order by empno_chr", out p_dtResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 本院在用科室
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllDept(string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return new clsSampleCollectionNotTransaction_TORNEVEL_Serv().m_lngGetDeptInfo(p_strHjalririaID, out p_dtResult);
+        }
+
+        /// <summary>
         /// 在用的外送机构
         /// </summary>
         [AutoComplete]
@@ -85,6 +116,35 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
     [ObjectPooling(true)]
     public class clsBIHSampleCollection_Serv : clsMiddleTierBase
     {
+        /// <summary>
+        /// 申请单打印标志: 打印次数加一与打印时间, 或清除
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSetApplPrintedStatus(string[] arrApplicationId, bool isPrinted, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            foreach (string strAppID in arrApplicationId)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(isPrinted
+                    ? "update t_opr_lis_application set printed_num = nvl(printed_num, 0) + 1, printed_date = localtimestamp where application_id_chr = ? and hjalririaid_chr = ?"
+                    : "update t_opr_lis_application set printed_num = 0, printed_date = null where application_id_chr = ? and hjalririaid_chr = ?", strAppID, p_strHjalririaID);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 采集一个未采集的标本(采样时间为当前时间)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateCollected(string p_strSampleID, string p_strOperatorID, string p_strHjalririaID)
+        {
+            return new clsSampleCollection_Serv().m_lngUpdateCollect(p_strSampleID, p_strOperatorID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), p_strHjalririaID, LisSampleStatus.InitialStatus, null);
+        }
+
         /// <summary>
         /// 标本外送到机构(再次登记时改为新机构)
         /// </summary>

@@ -72,6 +72,17 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
         }
 
         /// <summary>
+        /// 条码打印标志: 确认时打印次数加一, 取消时清零
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdatePrint(string p_strSampleId, string p_strOperatorID, bool p_blnPrint, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(p_blnPrint
+                ? "update t_opr_lis_sample set print_num = coalesce(print_num, 0) + 1, print_dat = localtimestamp, operator_id_chr = ? where sample_id_chr = ? and hjalririaid_chr = ?"
+                : "update t_opr_lis_sample set print_num = 0, print_dat = null, operator_id_chr = ? where sample_id_chr = ? and hjalririaid_chr = ?", p_strOperatorID, p_strSampleId, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 条码补打:打印次数加一
         /// </summary>
         [AutoComplete]

@@ -44,7 +44,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
    and e.hjalririaid_chr = ?";
 
         /// <summary>
-        /// 已核收的申请单及其标本、报告
+        /// 已核收(有核收时间)的有效申请单及其标本、报告
         /// </summary>
         private const string c_strAppSelect = @"select a.application_id_chr, a.oringin_dat, a.modify_dat, a.operator_id_chr, a.form_no_chr, a.emergency_int,
        a.check_content_vchr, a.charge_info_vchr, a.orderunitrelation_vchr, a.sample_type_id_chr, a.app_samplestatus, a.summary_vchr,
@@ -62,7 +62,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
   left join t_bse_employee e on e.empid_chr = s.appl_empid_chr and e.hjalririaid_chr = s.hjalririaid_chr
  where a.hjalririaid_chr = ?
    and a.pstatus_int > 0
-   and s.status_int >= 3";
+   and s.status_int > 0 and s.accept_dat is not null";
 
         /// <summary>
         /// 取一张申请单的检验项目及当前检验结果; 申请单号为空时返回空表(界面用其列结构)。
@@ -172,7 +172,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         {
             p_objLISOprInfoVO = null;
             DataTable dtbApp;
-            long lngRes = clsParameterSqlTool.s_lngQuery(c_strAppSelect.Replace("and s.status_int >= 3", "") + " and a.application_id_chr = ?", out dtbApp, p_strHjalririaID, p_strApplicationID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(c_strAppSelect.Replace("and s.status_int > 0 and s.accept_dat is not null", "") + " and a.application_id_chr = ?", out dtbApp, p_strHjalririaID, p_strApplicationID);
             if (lngRes <= 0 || dtbApp.Rows.Count == 0)
             {
                 return lngRes;
@@ -423,6 +423,15 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
                 LISSampleNo = (Convert.ToInt64(dtbNo.Rows[0][0]) + 1).ToString();
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 关联病人时查病人: p_strIdstype 为 LisPatientType, 住院(1)按住院号, 其他按诊疗卡号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngPatientName(string p_strpatientnum, string p_strIdstype, string p_strHjalririaID, out clsPatient_VO objPatientVO)
+        {
+            return clsLisQuerySvc.s_lngGetPatient(p_strIdstype == ((int)LisPatientType.Inpatient).ToString() ? "p.inpatientid_chr" : "c.patientcardid_chr", p_strpatientnum, p_strHjalririaID, out objPatientVO);
         }
     }
 }

@@ -198,5 +198,49 @@ values (?, ?, ?, ?, clock_timestamp(), 1, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 关联病人: 申请单标本的病人换为所给的病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAssociatedPatient(string p_strApplicationID, string p_strEmpID, string p_strHjalririaID, clsPatient_VO p_objPatientVO)
+        {
+            DateTime dtmBirth;
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample
+   set patientid_chr = ?, patientcardid_chr = ?, inpatientid_chr = ?, patient_name_vchr = ?, sex_chr = ?, age_chr = ?, birthday_dat = ?,
+       changesinfoempid_chr = ?, modify_dat = localtimestamp
+ where sample_id_chr in (select sample_id_chr from t_opr_lis_app_sample_relation where application_id_chr = ? and hjalririaid_chr = ?) and hjalririaid_chr = ?",
+                p_objPatientVO.m_strPATIENTID_CHR, p_objPatientVO.m_strPatientCardID, p_objPatientVO.m_strINPATIENTID_CHR, p_objPatientVO.m_strLASTNAME_VCHR,
+                p_objPatientVO.m_strSEX_CHR, p_objPatientVO.m_strAge, DateTime.TryParse(p_objPatientVO.m_strBIRTH_DAT, out dtmBirth) ? (object)dtmBirth : null,
+                p_strEmpID, p_strApplicationID, p_strHjalririaID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 从申请单删除一个申请单元(及其项目与结果), 检验内容改为所给的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDelApplicationAppUnit(string p_strApplicationID, string p_strAppUnitID, string p_strAppCheckContent, string p_strOperatorID, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            foreach (string strTable in new[] { "t_opr_lis_check_result", "t_opr_lis_app_check_item", "t_opr_lis_app_apply_unit" })
+            {
+                lngRes = lngRes <= 0 ? lngRes : clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where application_id_chr = ? and apply_unit_id_chr = ? and hjalririaid_chr = ?",
+                    p_strApplicationID, p_strAppUnitID, p_strHjalririaID);
+            }
+            return lngRes <= 0 ? lngRes : clsParameterSqlTool.s_lngExecute("update t_opr_lis_application set check_content_vchr = ?, operator_id_chr = ? where application_id_chr = ? and hjalririaid_chr = ?",
+                p_strAppCheckContent, p_strOperatorID, p_strApplicationID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 从申请单删除一个检验项目(及其结果)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDelApplicationAppCheckItem(string strApplicationID, string strAppliItemId, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_check_result where application_id_chr = ? and check_item_id_chr = ? and hjalririaid_chr = ?",
+                strApplicationID, strAppliItemId, p_strHjalririaID);
+            return lngRes <= 0 ? lngRes : clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_check_item where application_id_chr = ? and check_item_id_chr = ? and hjalririaid_chr = ?",
+                strApplicationID, strAppliItemId, p_strHjalririaID);
+        }
     }
 }

@@ -80,10 +80,15 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
             {
                 return lngRes;
             }
-            return clsParameterSqlTool.s_lngQuery(@"select apply_unit_id_chr, apply_unit_name_vchr, py_code_chr, wb_code_chr
-  from t_aid_lis_apply_unit
- where hjalririaid_chr = ?
- order by apply_unit_id_chr", out p_dtAllAppUnit, p_strHjalririaID);
+            // The new-application path reads each unit's sample type, report group and check category
+            return clsParameterSqlTool.s_lngQuery(@"select u.apply_unit_id_chr, u.apply_unit_name_vchr, u.py_code_chr, u.wb_code_chr, u.sample_type_id_chr,
+       (select min(g.report_group_id_chr) from t_aid_lis_report_group_detail g where g.apply_unit_id_chr = u.apply_unit_id_chr and g.hjalririaid_chr = u.hjalririaid_chr) as report_group_id_chr,
+       (select min(c.check_category_id_chr) from t_aid_lis_apply_unit_detail d
+          join t_bse_lis_check_item c on c.check_item_id_chr = d.check_item_id_chr and c.hjalririaid_chr = d.hjalririaid_chr
+         where d.apply_unit_id_chr = u.apply_unit_id_chr and d.hjalririaid_chr = u.hjalririaid_chr) as check_category_id_chr
+  from t_aid_lis_apply_unit u
+ where u.hjalririaid_chr = ?
+ order by u.apply_unit_id_chr", out p_dtAllAppUnit, p_strHjalririaID);
         }
 
         /// <summary>
@@ -157,6 +162,50 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
   from t_bse_deptemp
  where hjalririaid_chr = ?
  order by empid_chr, default_dept_int desc", out p_dtResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 本院的标本类型
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQryAllSampleType(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtbAllSampleCharacter)
+        {
+            return new clsQueryLisDictServ().m_lngGetAllEnableSampleType(p_objPrincipal, p_strHjalririaID, out p_dtbAllSampleCharacter);
+        }
+
+        /// <summary>
+        /// 诊疗卡号对应的病人(t_bse_patientcard, t_bse_patient)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueyPatintInfo(string p_strPatientCard, string p_strHjalririaID, out clsPatient_VO p_objPatientVO)
+        {
+            return s_lngGetPatient("c.patientcardid_chr", p_strPatientCard, p_strHjalririaID, out p_objPatientVO);
+        }
+
+        /// <summary>
+        /// 病人: p_strKeyColumn 为本类给出的卡号或住院号列
+        /// </summary>
+        internal static long s_lngGetPatient(string p_strKeyColumn, string p_strKey, string p_strHjalririaID, out clsPatient_VO p_objPatientVO)
+        {
+            p_objPatientVO = null;
+            DataTable dtbPatient;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select p.patientid_chr, p.lastname_vchr, p.sex_chr, p.birth_dat, p.inpatientid_chr, c.patientcardid_chr
+  from t_bse_patient p
+  left join t_bse_patientcard c on c.patientid_chr = p.patientid_chr and c.hjalririaid_chr = p.hjalririaid_chr
+ where " + p_strKeyColumn + " = ? and p.hjalririaid_chr = ?", out dtbPatient, p_strKey, p_strHjalririaID);
+            if (lngRes > 0 && dtbPatient.Rows.Count > 0)
+            {
+                DataRow dr = dtbPatient.Rows[0];
+                p_objPatientVO = new clsPatient_VO();
+                p_objPatientVO.m_strPATIENTID_CHR = dr["patientid_chr"].ToString().Trim();
+                p_objPatientVO.m_strNAME_VCHR = dr["lastname_vchr"].ToString().Trim();
+                p_objPatientVO.m_strLASTNAME_VCHR = p_objPatientVO.m_strNAME_VCHR;
+                p_objPatientVO.m_strSEX_CHR = dr["sex_chr"].ToString().Trim();
+                p_objPatientVO.m_strBIRTH_DAT = dr["birth_dat"] == System.DBNull.Value ? "" : System.Convert.ToDateTime(dr["birth_dat"]).ToString("yyyy-MM-dd");
+                p_objPatientVO.m_strINPATIENTID_CHR = dr["inpatientid_chr"].ToString().Trim();
+                p_objPatientVO.m_strPatientCardID = dr["patientcardid_chr"].ToString().Trim();
+            }
+            return lngRes;
         }
     }
 }

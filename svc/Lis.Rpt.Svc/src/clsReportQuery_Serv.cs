@@ -85,5 +85,40 @@ namespace jalmeDor.Lis.Rpt.Svc
  where hjalririaid_chr = ? and status_int = 1
  order by empno_chr", out p_dtResult, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 病人类型(LisPatientType)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryPatientType(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            p_dtResult = new DataTable();
+            p_dtResult.Columns.Add("patient_type_id_chr");
+            p_dtResult.Columns.Add("patient_type_name_vchr");
+            p_dtResult.Rows.Add("1", "住院");
+            p_dtResult.Rows.Add("2", "门诊");
+            p_dtResult.Rows.Add("3", "体检");
+            return 1;
+        }
+
+        /// <summary>
+        /// 本院的申请单元
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetApplyUnit(IPrincipal p_objPrincipal, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select apply_unit_id_chr, apply_unit_name_vchr, py_code_chr from t_aid_lis_apply_unit
+ where hjalririaid_chr = ? order by apply_unit_id_chr", out p_dtResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 本院在用科室
+        /// </summary>
+        [AutoComplete]
+        public long lngGetDept(string p_strHjalririaID, out DataTable dtbDept)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, pycode_chr, code_vchr from t_bse_deptdesc
+ where hjalririaid_chr = ? and status_int = 1 order by code_vchr", out dtbDept, p_strHjalririaID);
+        }
     }
 }

@@ -166,7 +166,8 @@ namespace jalmeDor.Opd.Pharmacy.Svc
                                                          nvl(de.tolqty_dec, de.qty_dec) as min_qty_dec1, nvl(m.packqty_dec, 1) as packqty_dec, ci.itemopinvtype_chr, '西药' as typename_vchr,
                                                          nvl(de.ispatientmed_int, 0) as ispatientmed_int, nvl(de.inhjalririausetimes_dec, 0) as inhjalririausetimes_dec,
                                                          de.desc_vchr as itemusagedetail_vchr, '' as remark_vchr, '' as pharmacynote_vchr, '' as lotno_vchr,
-                                                         0 as ipamount_dec, 0 as opamount_dec, 0 as midamount_dec, '' as storagerackcode_vchr, '' as storagerackname_vchr, 1 as chargetype_int
+                                                         0 as ipamount_dec, 0 as opamount_dec, 0 as midamount_dec, '' as storagerackcode_vchr, '' as storagerackname_vchr, 1 as chargetype_int,
+                                                         't_opr_outpatientpwmrecipede' as fromtable, 0 as medseriesid_int
                                                     from t_opr_recipesendentry e
                                                     join t_opr_outpatientpwmrecipede de on de.outpatrecipeid_chr = e.outpatrecipeid_chr and de.hjalririaid_chr = e.hjalririaid_chr
                                                     left join t_bse_chargeitem ci on ci.itemid_chr = de.itemid_chr and ci.hjalririaid_chr = de.hjalririaid_chr
@@ -192,6 +193,71 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         public long m_lngGetRecipeDetailByid(IPrincipal p_objPrincipal, int m_intsid, string m_strMedStoreid, string p_strHjalririaID, out DataTable p_dtItemDe)
         {
             return clsParameterSqlTool.s_lngQuery(c_strRecipeItems, out p_dtItemDe, (decimal)m_intsid, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按诊疗卡号、姓名查药房某状态的病人（状态 1 配药窗口列待配药与已配药，2 发药窗口列已配药待发与已发；起止日期为收费日期）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientList(IPrincipal p_objPrincipal, int p_intStatus, string p_strStorageID, string p_strWinID, string p_strCardID,
+            string p_strPatient, string p_strRegNo, string p_strRegDate, string p_endDate, bool isShowReturn, int p_intPatientGreen,
+            out DataTable p_dtbResult, string strDiagDeptID, bool p_blnOther, string p_strNoDiagDeptID, string strDoctor, string p_strHjalririaID)
+        {
+            string strSQL = c_strPatientList.Replace("and a.createdate_chr = ?", "and a.createdate_chr between ? and ?")
+                            + " and a.pstatus_int in " + (p_intStatus == 2 ? "(2, 3)" : "(1, 2)");
+            System.Collections.Generic.List<object> lstParam = new System.Collections.Generic.List<object> { p_strStorageID, p_strHjalririaID, m_strDate(p_strRegDate), m_strDate(p_endDate) };
+            if (!string.IsNullOrEmpty(p_strCardID))
+            {
+                strSQL += " and c.patientcardid_chr = ?";
+                lstParam.Add(p_strCardID);
+            }
+            if (!string.IsNullOrEmpty(p_strPatient))
+            {
+                strSQL += " and p.lastname_vchr like ?";
+                lstParam.Add("%" + p_strPatient + "%");
+            }
+            return clsParameterSqlTool.s_lngQuery(strSQL + " order by a.sid_int", out p_dtbResult, lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 银行卡号（扩展卡号）对应的诊疗卡号；诊疗卡号本身也认
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientCardID(string p_strBankCardNo, string p_strHjalririaID, out DataTable dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select c.patientcardid_chr from t_bse_patientcard c
+                                                     where c.patientcardid_chr = ? and c.hjalririaid_chr = ? and c.status_int > 0", out dtResult, p_strBankCardNo, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 处方所在的一次发药
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSidByRecipeID(IPrincipal p_objPrincipal, string p_strRecipeID, string p_strHjalririaID, out int p_intSid)
+        {
+            p_intSid = 0;
+            DataTable dtbSid;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select max(e.sid_int) from t_opr_recipesendentry e where e.outpatrecipeid_chr = ? and e.hjalririaid_chr = ?",
+                out dtbSid, p_strRecipeID, p_strHjalririaID);
+            if (lngRes > 0 && dtbSid != null && dtbSid.Rows.Count > 0 && dtbSid.Rows[0][0] != DBNull.Value)
+                p_intSid = Convert.ToInt32(dtbSid.Rows[0][0]);
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 处方的发药状态（它所在那次发药的 pstatus_int）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeStatus(IPrincipal p_objPrincipal, string m_strOutPatientRecipeid, string p_strHjalririaID, out int m_intStatus)
+        {
+            m_intStatus = 0;
+            DataTable dtbStatus;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select max(a.pstatus_int) from t_opr_recipesendentry e
+                                                             join t_opr_recipesend a on a.sid_int = e.sid_int and a.hjalririaid_chr = e.hjalririaid_chr
+                                                            where e.outpatrecipeid_chr = ? and e.hjalririaid_chr = ?", out dtbStatus, m_strOutPatientRecipeid, p_strHjalririaID);
+            if (lngRes > 0 && dtbStatus != null && dtbStatus.Rows.Count > 0 && dtbStatus.Rows[0][0] != DBNull.Value)
+                m_intStatus = Convert.ToInt32(dtbStatus.Rows[0][0]);
+            return lngRes;
         }
 
         private static string m_strDate(string p_strDate)
@@ -224,7 +290,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
             p_objResultArr = new clsOutpatientRecipe_VO[0];
             DataTable dtbRecipe;
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.outpatrecipeid_chr, r.diagdr_chr, emp.lastname_vchr as doctorname, r.diagdept_chr, d.deptname_vchr,
-                                                                 r.recorddate_dat, p.homeaddress_vchr, a.senddate_dat,
+                                                                 r.recorddate_dat, p.homeaddress_vchr, p.birth_dat, a.senddate_dat,
                                                                  (select sum(nvl(de.tolprice_mny, 0)) from t_opr_outpatientpwmrecipede de
                                                                    where de.outpatrecipeid_chr = r.outpatrecipeid_chr and de.hjalririaid_chr = r.hjalririaid_chr) as recipemoney
                                                             from t_opr_recipesendentry e
@@ -252,6 +318,8 @@ namespace jalmeDor.Opd.Pharmacy.Svc
                 objRecipe.strDIAG_VCHR = string.Empty;
                 objRecipe.m_strRecordDate = dr["recorddate_dat"].ToString();
                 objRecipe.strHOMEADDRESS_VCHR = dr["homeaddress_vchr"].ToString().Trim();
+                objRecipe.m_objPatient = new clsPatient_VO();
+                objRecipe.m_objPatient.m_strBIRTH_DAT = dr["birth_dat"].ToString();
                 objRecipe.stroutpatrecipeMoney = dr["recipemoney"] == DBNull.Value ? "0" : Convert.ToDecimal(dr["recipemoney"]).ToString("0.00");
                 objRecipe.strSendDATE_DAT = dr["senddate_dat"].ToString();
                 p_objResultArr[i] = objRecipe;
@@ -278,11 +346,12 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         {
             p_strMsg = string.Empty;
             string strTreatEmp = p_objRecord != null && p_objRecord.Length > 0 ? p_objRecord[0].m_strOPERATORID_CHR : null;
+            long lngAffected;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_recipesend
                                                                 set pstatus_int = 2, treatemp_chr = ?, treatdate_dat = sysdate
                                                               where sid_int = ? and hjalririaid_chr = ? and pstatus_int = 1",
-                strTreatEmp ?? string.Empty, (decimal)m_intSID, p_strHjalririaID);
-            if (lngRes <= 0)
+                out lngAffected, strTreatEmp ?? string.Empty, (decimal)m_intSID, p_strHjalririaID);
+            if (lngRes <= 0 || lngAffected <= 0)
             {
                 p_strMsg = "处方不在待配药状态";
                 return -1;
@@ -291,7 +360,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         }
 
         /// <summary>
-        /// 发药: 已配药（2）的一次发药改为已发（3），记下发药人与发药时间；已不是已配药时返回 -1
+        /// 发药: 已配药（2）的一次发药改为已发（3），记下发药人与发药时间，发药时扣库的按批次出库；已不是已配药时返回 -1
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateMedRecipeListByID(IPrincipal p_objPrincipal, string winID, clsMedRecipeSend_VO p_objItem, DataTable dtbStorageDe, string stroageID, string strTOLMNY,
@@ -299,11 +368,28 @@ namespace jalmeDor.Opd.Pharmacy.Svc
             ref jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] m_objOutStorageDetail, string m_strSubtractMode, List<jalmeDor.Base.ValueObject.clsDSEncryption_VO> p_lstEncryptionVO)
         {
             string strSendEmp = p_objItem.m_objSendEmp != null ? p_objItem.m_objSendEmp.strEmpID : (p_objItem.m_objTreatEmp != null ? p_objItem.m_objTreatEmp.strEmpID : null);
+            long lngAffected;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_recipesend
                                                                 set pstatus_int = 3, sendemp_chr = ?, senddate_dat = sysdate
                                                               where sid_int = ? and hjalririaid_chr = ? and pstatus_int = 2",
-                strSendEmp ?? string.Empty, (decimal)p_objItem.m_intSID, p_strHjalririaID);
-            return lngRes > 0 ? lngRes : -1;
+                out lngAffected, strSendEmp ?? string.Empty, (decimal)p_objItem.m_intSID, p_strHjalririaID);
+            if (lngRes <= 0 || lngAffected <= 0)
+                return -1;
+            // 发药时扣库（扣库方式 1）：收费时定下的批次（t_opr_recipededuct）出库
+            if (m_strSubtractMode == "1" && p_objDetail != null)
+            {
+                foreach (jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO objDetail in p_objDetail)
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute(@"update t_ds_storage_detail
+                                                                   set iprealgross_int = iprealgross_int - ?, oprealgross_int = oprealgross_int - ?
+                                                                 where seriesid_int = ? and drugstoreid_chr = ? and medicineid_chr = ? and hjalririaid_chr = ?",
+                        (decimal)objDetail.m_dblIPREALGROSS_INT, (decimal)objDetail.m_dblOPREALGROSS_INT, (decimal)objDetail.m_lngSERIESID_INT,
+                        objDetail.m_strDRUGSTOREID_CHR, objDetail.m_strMEDICINEID_CHR, p_strHjalririaID);
+                    if (lngRes <= 0)
+                        return -1;
+                }
+            }
+            return lngRes;
         }
 
         /// <summary>

@@ -29,6 +29,34 @@ namespace jalmeDor.Pe.Dict.Report.Svc
  where hjalririaid_chr = ?
  order by deasuggestioncode_vchr", out p_dtbSuggestion, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 用此建议的疾病数(一行一列); 大于 0 时界面删除前再问一次
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSuggestionInUse(string p_strSuggestionCode, ref DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select count(*) from t_pe_disease where deasuggestioncode_vchr = ? and hjalririaid_chr = ?",
+                out p_dtbResult, p_strSuggestionCode, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 新疾病建议编号: 本院已有数字编号的最大者加 1, 补足 6 位
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetSgtcode(string p_strHjalririaID)
+        {
+            DataTable dtbCode;
+            clsParameterSqlTool.s_lngQuery("select deasuggestioncode_vchr from t_pe_deasuggestion where hjalririaid_chr = ?", out dtbCode, p_strHjalririaID);
+            long lngMax = 0;
+            foreach (DataRow dr in dtbCode.Rows)
+            {
+                long lngCode;
+                if (long.TryParse(dr[0].ToString().Trim(), out lngCode) && lngCode > lngMax)
+                    lngMax = lngCode;
+            }
+            return (lngMax + 1).ToString().PadLeft(6, '0');
+        }
         #endregion
 
         #region 诊断公式
@@ -159,6 +187,105 @@ namespace jalmeDor.Pe.Dict.Report.Svc
                 p_objVOArr = lstVO.ToArray();
             }
             return lngRes;
+        }
+        #endregion
+
+        #region 项目常见结果(326 frmItemResult): 科室/项目树, 项目的常见结果 t_pe_itemresult
+        /// <summary>
+        /// 科室树: deptid_chr, deptname_vchr, parentid(顶层为 "0"), shortno_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngthInitialTable(ref DataTable p_dtlData, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, nvl(parentid, '0') as parentid, shortno_chr
+  from t_bse_deptdesc
+ where hjalririaid_chr = ? and nvl(status_int, 1) = 1
+ order by deptid_chr", out p_dtlData, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 全部体检项目, 挂到所属科室下: itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr, disporder
+        /// </summary>
+        [AutoComplete]
+        public void m_mthListItem(out DataTable p_dtbAllItem, string p_strHjalririaID)
+        {
+            clsParameterSqlTool.s_lngQuery("select itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr, disporder_int as disporder from t_pe_item where hjalririaid_chr = ?",
+                out p_dtbAllItem, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 有体检项目的科室
+        /// </summary>
+        [AutoComplete]
+        public void m_dtbDist(string p_strHjalririaID, out DataTable dtbDist)
+        {
+            clsParameterSqlTool.s_lngQuery(@"select distinct d.deptid_chr, d.deptname_vchr
+  from t_pe_item i join t_bse_deptdesc d on d.deptid_chr = i.deptid_chr and d.hjalririaid_chr = i.hjalririaid_chr
+ where i.hjalririaid_chr = ?", out dtbDist, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 项目的常见结果, 按显示顺序
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetItemResult(string p_strItemID, out clsItemResult_VO[] p_objResultArr, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select serno_int, sumflag_int, disporder_int, status_int, restag_vchr, deptid_chr, itemid_chr, deacode_vchr, abnormal_chr
+  from t_pe_itemresult
+ where itemid_chr = ? and hjalririaid_chr = ?
+ order by disporder_int, serno_int", out dtbResult, p_strItemID, p_strHjalririaID);
+            List<clsItemResult_VO> lstResult = new List<clsItemResult_VO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                lstResult.Add(new clsItemResult_VO { m_intSerno_int = Convert.ToInt32(dr["serno_int"]), m_intSumflag_int = s_intValue(dr["sumflag_int"]),
+                    m_intDisporder_int = s_intValue(dr["disporder_int"]), m_intStatus = s_intValue(dr["status_int"]), m_strRestag_vchr = dr["restag_vchr"].ToString(),
+                    m_strDeptid_chr = dr["deptid_chr"].ToString(), m_strItemid_chr = dr["itemid_chr"].ToString(), m_strDeacode = dr["deacode_vchr"].ToString(),
+                    m_strAbnormal = dr["abnormal_chr"].ToString() });
+            }
+            p_objResultArr = lstResult.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 项目常见结果的最大显示顺序(无结果时为空串; 界面加 1 作新的)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetResultSequence(clsItemResult_VO p_objResult, out string p_strNewDisporder, string p_strHjalririaID)
+        {
+            return s_lngMax("disporder_int", p_objResult.m_strItemid_chr, p_strHjalririaID, out p_strNewDisporder);
+        }
+
+        /// <summary>
+        /// 项目常见结果的最大序号(无结果时为空串; 界面加 1 作新的)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetResultSerNo(clsItemResult_VO p_objResult, out string p_strNewSerNo, string p_strHjalririaID)
+        {
+            return s_lngMax("serno_int", p_objResult.m_strItemid_chr, p_strHjalririaID, out p_strNewSerNo);
+        }
+
+        private static long s_lngMax(string p_strColumn, string p_strItemID, string p_strHjalririaID, out string p_strNext)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select max(" + p_strColumn + ") from t_pe_itemresult where itemid_chr = ? and hjalririaid_chr = ?",
+                out dtbResult, p_strItemID, p_strHjalririaID);
+            p_strNext = dtbResult.Rows.Count == 0 ? "" : dtbResult.Rows[0][0].ToString();
+            return lngRes;
+        }
+
+        private static int s_intValue(object p_objValue)
+        {
+            return p_objValue == DBNull.Value ? 0 : Convert.ToInt32(p_objValue);
+        }
+
+        /// <summary>
+        /// 全部疾病, 供选常见结果对应的疾病(同体检疾病字典的取法)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDiseaseDT(ref DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Pe.Dict.Project.Series.Svc.clsPEDisease_Svc().m_lngGetDiseaseDT(ref dt, p_strHjalririaID);
         }
         #endregion
     }

@@ -28,12 +28,25 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
         public void m_mthPreview(IWin32Window p_objOwner)
         {
+            PrintPreviewDialog dlg = new PrintPreviewDialog();
+            dlg.Document = m_objDocument();
+            dlg.ShowDialog(p_objOwner);
+        }
+
+        /// <summary>
+        /// 不预览, 直接送默认打印机
+        /// </summary>
+        public void m_mthPrint()
+        {
+            m_objDocument().Print();
+        }
+
+        private PrintDocument m_objDocument()
+        {
             PrintDocument doc = new PrintDocument();
             doc.BeginPrint += delegate { m_intNextLine = 0; };
             doc.PrintPage += new PrintPageEventHandler(m_mthPrintPage);
-            PrintPreviewDialog dlg = new PrintPreviewDialog();
-            dlg.Document = doc;
-            dlg.ShowDialog(p_objOwner);
+            return doc;
         }
 
         private void m_mthPrintPage(object sender, PrintPageEventArgs e)
@@ -100,6 +113,24 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.Load += delegate { m_mthFill(); };
         }
 
+        /// <summary>
+        /// 医嘱批量打印(233 clsCtl_OrdersPrint)用: 另给视图("1" 长期, "2" 临时)与打印内容位置
+        /// </summary>
+        public frmPrintOrder(string p_strRegisterID, DataTable p_dtPatient, Dictionary<string, clsT_aid_bih_ordercate_VO> p_htOrderCate, clsBIHOrder[] p_arrOrder, jalmeDor.Base.ValueObject.clsSPECORDERCATE p_objSpecateVo, string p_strClass, int p_intPosition)
+            : this(p_strRegisterID, p_dtPatient, p_htOrderCate, p_arrOrder, p_objSpecateVo)
+        {
+            m_strClass = p_strClass;
+            m_intPosition = p_intPosition;
+        }
+
+        /// <summary>
+        /// 不显示本窗口, 直接打印医嘱单
+        /// </summary>
+        public void m_PrintListNoView()
+        {
+            m_objPrinter().m_mthPrint();
+        }
+
         private IEnumerable<clsBIHOrder> m_lstOrders()
         {
             return m_arrOrder.Where(o => o != null && o.m_intStatus != -1
@@ -125,7 +156,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
         }
 
-        private void m_cmdPrint_Click(object sender, EventArgs e)
+        private clsTextLinePrinter m_objPrinter()
         {
             List<string> lstHeader = new List<string>();
             if (m_dtPatient != null && m_dtPatient.Rows.Count > 0)
@@ -137,7 +168,12 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
             List<string> lstLine = m_lstOrders().Select(o => string.Join("  ", m_arrGetRow(o))).ToList();
             string strTitle = m_strClass == "1" ? "长期医嘱单" : m_strClass == "2" ? "临时医嘱单" : "医嘱单";
-            new clsTextLinePrinter(strTitle, lstHeader, lstLine).m_mthPreview(this);
+            return new clsTextLinePrinter(strTitle, lstHeader, lstLine);
+        }
+
+        private void m_cmdPrint_Click(object sender, EventArgs e)
+        {
+            m_objPrinter().m_mthPreview(this);
         }
     }
 

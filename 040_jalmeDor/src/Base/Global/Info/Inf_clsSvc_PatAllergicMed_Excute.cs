@@ -9,14 +9,14 @@ namespace jalmeDor.Base.Global.Info
     /// <SUMMARY>
     /// Implements Interface of Library Object: Local
     /// </SUMMARY>
-    [ComImport("Base.Global.Svc.dll", "jalmeDor.Base.Global.Svc.clsSvc_PatAllergicMed_Excute")]
+    [ComImport("Opd.Charge.Svc.dll", "jalmeDor.Opd.Charge.Svc.clsSvc_PatAllergicMed_Excute")]
     public interface Inf_clsSvc_PatAllergicMed_Excute
     {
         /// <summary>
         /// Insert and update both take the whole value object plus the hjalriria ID.
         /// </summary>
-        long m_lngInsertPatAllergicMed(string p_strHjalririaID, clsVO_PatAllergicMed p_objVO);
-        long m_lngUpdatePatAllergicMed(string p_strHjalririaID, clsVO_PatAllergicMed p_objVO);
+        long m_lngInsertPatAllergicMed(clsVO_PatAllergicMed p_objVO, string p_strHjalririaID);
+        long m_lngUpdatePatAllergicMed(clsVO_PatAllergicMed p_objVO, string p_strHjalririaID);
         /// <summary>
         /// Deletes by sequence ID, the value returned by m_lngGetPatAllergicMedSeqId in the query
         /// service.

@@ -9,7 +9,7 @@ namespace jalmeDor.Base.Global.Info
     /// <SUMMARY>
     /// Implements Interface of Library Object: Local
     /// </SUMMARY>
-    [ComImport("Base.Global.Svc.dll", "jalmeDor.Base.Global.Svc.clsSvc_PatAllergicMed_Qeury")]
+    [ComImport("Opd.Charge.Svc.dll", "jalmeDor.Opd.Charge.Svc.clsSvc_PatAllergicMed_Qeury")]
     public interface Inf_clsSvc_PatAllergicMed_Qeury
     {
         long m_lngGetPatAllergicMed(string p_strPatientId, DateTime p_dtInvalidDate, string p_strHjalririaID, out clsVO_PatAllergicMed[] p_objVOArr);

@@ -295,14 +295,14 @@ namespace jalmeDor.Base.Global.Info
                     clsService = (Inf_clsSvc_PatAllergicMed_Excute)clsServiceProxyFactory.Create<Inf_clsSvc_PatAllergicMed_Excute>();
                     if (strSeqId == string.Empty)
                     {
-                        lngRes = clsService.m_lngInsertPatAllergicMed(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objVO);
+                        lngRes = clsService.m_lngInsertPatAllergicMed(p_objVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                     }
                     else
                     {
                         // Writes the found sequence ID into the caller's object, so p_objVO is
                         // changed by this call.
                         p_objVO.m_strSeqId = strSeqId;
-                        lngRes = clsService.m_lngUpdatePatAllergicMed(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objVO);
+                        lngRes = clsService.m_lngUpdatePatAllergicMed(p_objVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                     }
                 }
                 catch (Exception objEx)
@@ -334,7 +334,7 @@ namespace jalmeDor.Base.Global.Info
             try
             {
                 clsService = (Inf_clsSvc_PatAllergicMed_Excute)clsServiceProxyFactory.Create<Inf_clsSvc_PatAllergicMed_Excute>();
-                lngRes = clsService.m_lngUpdatePatAllergicMed(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objVO);
+                lngRes = clsService.m_lngUpdatePatAllergicMed(p_objVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {

@@ -115,7 +115,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
 
             if (m_lngRes > 0 && m_dtbMedStoreInfo.Rows.Count > 0)
             {
-                string m_strFilter = "medstoreid_chr=" + m_strMedStoreid;
+                string m_strFilter = "medstoreid_chr='" + m_strMedStoreid + "'";
                 System.Data.DataRow[] m_drSelect = m_dtbMedStoreInfo.Select(m_strFilter);
                 // Exactly one matching row is needed. Zero or several matches return null.
                 if (m_drSelect != null && m_drSelect.Length == 1)

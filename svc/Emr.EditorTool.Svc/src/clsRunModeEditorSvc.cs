@@ -1,0 +1,82 @@
+using System;
+using System.EnterpriseServices;
+using Emr.EditorToolValueObject;
+using jalmeDor.Base.MiddleTier;
+
+namespace Emr.EditorTool.Svc
+{
+    /// <summary>
+    /// 运行模式编辑器（查询）：病历模板、病人的病历 (116 frmEditCase / clsEditorDomain)
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsRunModeEditorSvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 按病历模板ID取模板（含内容）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseTemplateById(string p_strHjalririaID, string p_strCaseTemplateId, out clsCaseTemplateVO p_objCaseTempVO)
+        {
+            return clsEmrCaseQuery.s_lngGetTemplate(p_strHjalririaID, p_strCaseTemplateId, true, out p_objCaseTempVO);
+        }
+
+        /// <summary>
+        /// 按病历模板ID取模板（不含内容）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseTemplateWithoutXamlById(string p_strHjalririaID, string p_strCaseTemplateId, out clsCaseTemplateVO p_objCaseTemplateVo)
+        {
+            return clsEmrCaseQuery.s_lngGetTemplate(p_strHjalririaID, p_strCaseTemplateId, false, out p_objCaseTemplateVo);
+        }
+
+        /// <summary>
+        /// 病人按某模板写的病历：给了创建时间时取那一份，否则取最早的一份
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseInfo(string p_strHjalririaID, string p_strCaseTemplateId, string p_strRegisterId, DateTime p_dtmCreatDate, out clsCaseInfoVO p_objCaseInfoData)
+        {
+            return m_lngGetCaseInfo(p_strHjalririaID, p_strCaseTemplateId, p_strRegisterId, (DateTime?)p_dtmCreatDate, out p_objCaseInfoData);
+        }
+
+        [AutoComplete]
+        public long m_lngGetCaseInfo(string p_strHjalririaID, string p_strCaseTemplateId, string p_strRegisterId, DateTime? p_dtCreateTime, out clsCaseInfoVO p_objCaseInfoVo)
+        {
+            p_objCaseInfoVo = null;
+            clsCaseInfoVO[] objCaseArr;
+            long lngRes = p_dtCreateTime.HasValue && p_dtCreateTime.Value != DateTime.MinValue
+                ? clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, true, "and caseid_chr = ? and registerid_chr = ? and createdate_dat = ?", out objCaseArr,
+                    p_strCaseTemplateId, p_strRegisterId, p_dtCreateTime.Value)
+                : clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, true, "and caseid_chr = ? and registerid_chr = ?", out objCaseArr,
+                    p_strCaseTemplateId, p_strRegisterId);
+            if (objCaseArr.Length > 0)
+                p_objCaseInfoVo = objCaseArr[0];
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 按病历流水号取病历（含内容）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseInfoByCaseSeqID(string p_strHjalririaID, string p_strCaseSeqId, string p_strRegisterId, out clsCaseInfoVO p_objCaseInfoVo)
+        {
+            p_objCaseInfoVo = null;
+            clsCaseInfoVO[] objCaseArr;
+            long lngRes = clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, true, "and caseseqid_chr = ? and registerid_chr = ?", out objCaseArr,
+                p_strCaseSeqId, p_strRegisterId);
+            if (objCaseArr.Length > 0)
+                p_objCaseInfoVo = objCaseArr[0];
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 病人按某模板写的各份病历（不含内容），按创建时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseInfoListWithoutXaml(string p_strHjalririaID, string p_strCaseTemplateId, string p_strRegisterId, out clsCaseInfoVO[] p_objCaseInfoArr)
+        {
+            return clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, false, "and caseid_chr = ? and registerid_chr = ?", out p_objCaseInfoArr,
+                p_strCaseTemplateId, p_strRegisterId);
+        }
+    }
+}
