@@ -6779,3 +6779,136 @@ create table if not exists t_emr_case_block_data (
 
 alter table t_emr_case alter column caseseqid_chr type varchar(40);
 alter table t_emr_case_block_data alter column caseseqid_chr type varchar(40);
+
+-- ana34: 手术器械 dictionary (010 cltAnaHickey through svc/Ana.Control.Svc: categories t_ana_hickeysort, items t_ana_hickey; an item with no
+-- category is 未分类) and the instrument count sheets of 014 frmAnaHickeyCheckRecord (svc/Ana.Opr.MedicalRecord.Svc: the sheet
+-- t_ana_hickeycheckrecord, its counted items t_ana_operationhickey)
+create table if not exists t_ana_hickeysort (
+    hickeysort_id       varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    hickeysort_name     varchar(100),
+    hickeysort_pid      varchar(20),
+    primary key (hickeysort_id, hjalririaid_chr)
+);
+create table if not exists t_ana_hickey (
+    hickey_id           varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    hickey_name         varchar(100),
+    hickey_key          varchar(50),
+    hickeysort_id       varchar(20),
+    primary key (hickey_id, hjalririaid_chr)
+);
+create sequence if not exists seq_ana_hickeycheckrecord;
+create table if not exists t_ana_hickeycheckrecord (
+    checkrecord_id      varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    inpatientid_chr     varchar(20),
+    inpatient_dat       timestamp(0),
+    register_dat        timestamp(0),
+    modify_dat          timestamp(0),
+    operatclass_vchr    varchar(20),
+    operatet_vchr       varchar(500),
+    status_int          numeric(1)   default 1,
+    primary key (checkrecord_id, hjalririaid_chr)
+);
+create table if not exists t_ana_operationhickey (
+    checkrecord_id      varchar(20)  not null,
+    hickey_id           varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    hickey_name         varchar(100),
+    beforeamount_vchr   varchar(20),
+    associatewith_vchr  varchar(20),
+    ccelombefore_vchr   varchar(20),
+    ccelomafter_vchr    varchar(20),
+    opsafter_vchr       varchar(20),
+    primary key (checkrecord_id, hickey_id, hjalririaid_chr)
+);
+
+-- IPD-40: the nurse who confirms a doctor's stop (status 3 -> 6) is kept on the order (clsBIHOrder's names).
+alter table t_opr_bih_order add column if not exists assessoridforstop_chr varchar(20), add column if not exists assessorforstop_chr varchar(50),
+    add column if not exists assessorforstop_dat timestamp;
+
+-- EMR module configuration (119 over 120's clsConfigService / clsPrintConfigServ): the forms (t_aid_emr_form, its columns as 120's print
+-- queries read them, with the form's own dll and print roles), each form's configured print tool (t_aid_emr_allprintsetting, matched by
+-- class name), the scope of a module (t_emr_modulescope: 2 department, 3 role, 4 employee, as the module's power code) and the
+-- departments that keep a disease-record list (t_emr_diseasedept). t_emr_module.status_int holds the node type (0 module, 1 form,
+-- 2 split bar, 3 record tree) that the settings screen writes.
+create table if not exists t_aid_emr_form (
+    formid_int          numeric(10) not null,
+    hjalririaid_chr     varchar(10) not null,
+    formnamespace_vchr  varchar(200),
+    formname_vchr       varchar(200),
+    dllname_vchr        varchar(200),
+    usageflag_int       numeric(2) default 0,
+    formdesc_vchr       varchar(200),
+    signflag_int        numeric(2) default 0,
+    opraclassname_vchr  varchar(200),
+    opramethodname_vchr varchar(200),
+    issubform           numeric(2) default 0,
+    deactivestate_int   numeric(2) default 0,
+    formstate_int       numeric(2) default 0,
+    printstate_int      numeric(2) default 1,
+    printroles_vchr     varchar(1000),
+    primary key (formid_int, hjalririaid_chr)
+);
+create table if not exists t_aid_emr_allprintsetting (
+    formid_int        numeric(10),
+    hjalririaid_chr   varchar(10) not null,
+    opraclassname     varchar(200) not null,
+    dllname_vchr      varchar(200),
+    printtoolname     varchar(200),
+    printtooldesc     varchar(200),
+    allprintincludeit numeric(2) default 1,
+    allprintsort      numeric(6),
+    ishorizontal      numeric(2) default 1
+);
+create table if not exists t_emr_modulescope (
+    moduleid_chr    varchar(20) not null,
+    hjalririaid_chr varchar(10) not null,
+    scopetype_int   numeric(2) not null,
+    scopeid_chr     varchar(20) not null
+);
+create table if not exists t_emr_diseasedept (
+    hjalririaid_chr varchar(10) not null,
+    deptid_chr      varchar(10) not null,
+    primary key (hjalririaid_chr, deptid_chr)
+);
+
+-- The input fields of a configured form (119's 表单元素 import: t_emr_formelement) and, for the inpatient-record forms, their record type and
+-- its items (t_emr_inpatmedrec_type / _item), as clsInpatMedRec_Type(_Item) carry them.
+create table if not exists t_emr_formelement (
+    typeid_chr        varchar(100) not null,
+    hjalririaid_chr   varchar(10) not null,
+    itemid_chr        varchar(100) not null,
+    itemname_vchr     varchar(200),
+    itemtype_vchr     varchar(100),
+    index_int         numeric(6),
+    cantemplate_int   numeric(1) default 0
+);
+create table if not exists t_emr_inpatmedrec_type (
+    typeid_chr      varchar(100) not null,
+    hjalririaid_chr varchar(10) not null,
+    typename_vchr   varchar(200),
+    primary key (typeid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_inpatmedrec_type_item (
+    typeid_chr        varchar(100) not null,
+    hjalririaid_chr   varchar(10) not null,
+    itemid_chr        varchar(100) not null,
+    itemname_vchr     varchar(200),
+    itemtype_vchr     varchar(100),
+    index_int         numeric(6),
+    cantemplate_int   numeric(1) default 0
+);
+
+-- opd45: the streets that 街道信息维护 (304, 2105) keeps and patients are registered under
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_bse_streetinfo (
+    streetinfoid_chr  varchar(10) not null,
+    hjalririaid_chr   varchar(10) not null,
+    number_chr        varchar(20),
+    position_chr      varchar(100),
+    status_int        numeric(2) default 1,
+    createdate_dat    timestamp,
+    primary key (streetinfoid_chr, hjalririaid_chr)
+);

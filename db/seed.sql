@@ -2070,3 +2070,33 @@ on conflict do nothing;
 insert into t_emr_casetemplate (caseid_chr, hjalririaid_chr, casename_vchr, casexaml_txt, casetype_chr, ifconfirm_int, isnewpage_int, ismultiple_int, sortid_int, status_int)
 values ('EMRT0001', '0000001', '入院记录', '<FlowDocument xmlns="http://schemas.microsoft.com/winfx/2006/xaml/presentation"><Paragraph>主诉：</Paragraph></FlowDocument>', '1', 0, 1, 0, 1, 1)
 on conflict do nothing;
+
+-- ana34: 手术器械 (one category with three items)
+insert into t_ana_hickeysort (hickeysort_id, hjalririaid_chr, hickeysort_name, hickeysort_pid) values ('01', '0000001', '常规器械', '') on conflict do nothing;
+insert into t_ana_hickey (hickey_id, hjalririaid_chr, hickey_name, hickey_key, hickeysort_id)
+values ('0001', '0000001', '纱布', 'SB', '01'), ('0002', '0000001', '缝针', 'FZ', '01'), ('0003', '0000001', '止血钳', 'ZXQ', '01')
+on conflict do nothing;
+
+-- 社区共享字典的种类 (t_cs_dict 树, 根 dictkind_chr '3'; 070 居民健康档案与 097 慢病报告卡 按种类取): 12 性别, 14 民族, 16 文化程度, 17 职业,
+-- 105 最高诊断医院, 113 慢病病种 (其下为诊断或分型)
+insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vchr, dictname_vchr, pycode_chr, dictdefinecode_vchr, status_int) values
+    ('12', '0000001', '3', '12', '性别', 'XB', '12', 1),
+    ('1201', '0000001', '12', '1', '男', 'N', '1', 1),
+    ('1202', '0000001', '12', '2', '女', 'N', '2', 1),
+    ('14', '0000001', '3', '14', '民族', 'MZ', '14', 1),
+    ('1401', '0000001', '14', '01', '汉族', 'HZ', '01', 1),
+    ('16', '0000001', '3', '16', '文化程度', 'WHCD', '16', 1),
+    ('1601', '0000001', '16', '1', '大学', 'DX', '1', 1),
+    ('1602', '0000001', '16', '2', '高中', 'GZ', '2', 1),
+    ('17', '0000001', '3', '17', '职业', 'ZY', '17', 1),
+    ('1701', '0000001', '17', '1', '工人', 'GR', '1', 1),
+    ('1702', '0000001', '17', '2', '离退休人员', 'LTXRY', '2', 1),
+    ('105', '0000001', '3', '105', '最高诊断医院', 'ZGZDYY', '105', 1),
+    ('10501', '0000001', '105', '1', '市级医院', 'SJYY', '1', 1),
+    ('10502', '0000001', '105', '2', '区级医院', 'QJYY', '2', 1),
+    ('113', '0000001', '3', '113', '慢病病种', 'MBBZ', '113', 1),
+    ('11301', '0000001', '113', '1', '高血压', 'GXY', '1', 1),
+    ('11302', '0000001', '113', '2', '糖尿病', 'TNB', '2', 1),
+    ('1130101', '0000001', '11301', '1', '原发性高血压', 'YFXGXY', '1', 1),
+    ('1130201', '0000001', '11302', '1', '2型糖尿病', 'EXTNB', '1', 1)
+on conflict do nothing;

@@ -960,7 +960,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 				}
 			}
 		}
-		private void m_trvRecordDate_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		protected override void m_trvRecordDate_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			this.lsvRecordList.Items.Clear();
 			if(this.m_trvRecordDate.SelectedNode == null)

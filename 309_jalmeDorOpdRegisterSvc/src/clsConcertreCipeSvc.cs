@@ -17,7 +17,7 @@ namespace jalmeDor.Opd.Register.Svc
 	/// whatever already ran. Failure reaches the caller only as the returned long.
 	/// </summary>
 	[ObjectPooling(true),Transaction(TransactionOption.Required)]
-	public class clsConcertreCipeSvc:jalmeDor.Base.MiddleTier.clsMiddleTierBase
+	public partial class clsConcertreCipeSvc:jalmeDor.Base.MiddleTier.clsMiddleTierBase
 	{
 		//增加协定处方
 		[AutoComplete]

@@ -15,7 +15,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// </summary>
     [ObjectPooling(Enabled = true)]
     [Transaction(TransactionOption.Supported)]
-    public class clsPatient_Supported_Svc : clsMiddleTierBase
+    public partial class clsPatient_Supported_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// Lists accounting units. When p_blnIsQuery is false, the other filters are ignored and

@@ -13,7 +13,7 @@ using jalmeDor.Pub.Utility;
 namespace jalmeDor.Ipd.Nurse.Gui
 {
     /// <summary>
-    /// 医嘱核对(frmOrderNurseConfirm)的控制类: 护士所属病区, 病区中医生已提交(1)的医嘱及其金额, 审核与退回
+    /// 医嘱核对(frmOrderNurseConfirm)的控制类: 护士所属病区, 病区中医生已提交(1)或已停止(3)的医嘱及其金额, 审核与退回
     /// </summary>
     public class clsCtl_OrderNurseConfirm : clsController_Base
     {
@@ -21,6 +21,19 @@ namespace jalmeDor.Ipd.Nurse.Gui
         /// 医生已提交、待护士核对的医嘱状态
         /// </summary>
         public const int c_intCommitted = 1;
+
+        /// <summary>
+        /// 医生已停止、待护士审核停止的医嘱状态
+        /// </summary>
+        public const int c_intStopped = 3;
+
+        /// <summary>
+        /// 所选的待审核状态: 提交的医嘱或停止的医嘱
+        /// </summary>
+        private int m_intState
+        {
+            get { return m_objViewer.m_cboState.SelectedIndex == 1 ? c_intStopped : c_intCommitted; }
+        }
 
         private frmOrderNurseConfirm m_objViewer;
         private clsDcl_OrderNurseConfirm m_objManage = new clsDcl_OrderNurseConfirm();
@@ -70,7 +83,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             List<clsBIHCanExecOrder> lstOrder;
             Dictionary<string, List<string>> dicRegOrder;
             Dictionary<string, List<clsChargeForDisplay>> dicCharge;
-            m_objManage.m_lngGetOrderAndChargeByArea(strAreaID, c_intCommitted, 0, out lstOrder, out dicRegOrder, out dicCharge, null);
+            m_objManage.m_lngGetOrderAndChargeByArea(strAreaID, m_intState, 0, out lstOrder, out dicRegOrder, out dicCharge, null);
             if (lstOrder == null)
             {
                 m_objViewer.m_lblCount.Text = "";
@@ -92,7 +105,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     objOrder.m_strCreator, objOrder.m_dtPostdate.ToString("yyyy-MM-dd HH:mm"));
                 m_objViewer.m_dtvOrder.Rows[intRow].Tag = objOrder;
             }
-            m_objViewer.m_lblCount.Text = "待核对医嘱 " + lstOrder.Count + " 条";
+            m_objViewer.m_lblCount.Text = m_objViewer.m_cboState.Text + " " + lstOrder.Count + " 条";
         }
 
         /// <summary>
@@ -113,7 +126,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
         }
 
         /// <summary>
-        /// 审核勾选的医嘱; 未勾选时提示
+        /// 审核勾选的医嘱(提交的审核执行, 停止的审核停止); 未勾选时提示
         /// </summary>
         internal void m_mthConfirm()
         {
@@ -128,7 +141,12 @@ namespace jalmeDor.Ipd.Nurse.Gui
             {
                 arrOrderID.Add(objOrder.m_strOrderID);
             }
-            if (m_objManage.m_lngUpdateBihOrderConfirmer(arrOrderID, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpName) <= 0)
+            string strEmpID = clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID;
+            string strEmpName = clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpName;
+            long lngRes = m_intState == c_intStopped
+                ? m_objManage.m_lngStopBihOrderConfirmer(arrOrderID, strEmpID, strEmpName, new List<clsBihRefCharge_VO>(), new List<clsOrgPChargeAmount>(), new List<string>())
+                : m_objManage.m_lngUpdateBihOrderConfirmer(arrOrderID, strEmpID, strEmpName);
+            if (lngRes <= 0)
             {
                 MessageBox.Show("医嘱审核失败!", "医嘱核对", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -5,12 +5,13 @@ using System.Windows.Forms;
 namespace jalmeDor.Ipd.Nurse.Gui
 {
     /// <summary>
-    /// 医嘱核对: 护士列出病区中医生已提交的医嘱, 勾选后审核(之后可执行)或填写原因退回给医生.
+    /// 医嘱核对: 护士列出病区中医生已提交的医嘱, 勾选后审核(之后可执行)或填写原因退回给医生; 或列出医生停止的医嘱, 审核停止.
     /// 首页导航的 医嘱核对 按钮按本类名打开; 界面由其控制类 clsCtl_OrderNurseConfirm 与 clsDcl_OrderNurseConfirm 的调用写成
     /// </summary>
     public class frmOrderNurseConfirm : jalmeDor.Base.Gui.frmMDI_Child_Base
     {
         internal ComboBox m_cboArea;
+        internal ComboBox m_cboState;
         internal DataGridView m_dtvOrder;
         internal TextBox m_txtBackReason;
         internal Button m_cmdRefresh;
@@ -40,6 +41,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             Label lblArea = new Label();
             Label lblReason = new Label();
             m_cboArea = new ComboBox();
+            m_cboState = new ComboBox();
             m_txtBackReason = new TextBox();
             m_cmdRefresh = new Button();
             m_cmdConfirm = new Button();
@@ -55,6 +57,13 @@ namespace jalmeDor.Ipd.Nurse.Gui
             m_cboArea.Location = new Point(46, 8);
             m_cboArea.Size = new Size(160, 22);
             m_cboArea.SelectedIndexChanged += new EventHandler(m_cboArea_SelectedIndexChanged);
+            m_cboState.Name = "m_cboState";
+            m_cboState.DropDownStyle = ComboBoxStyle.DropDownList;
+            m_cboState.Items.AddRange(new object[] { "待审核医嘱", "待审核停止" });
+            m_cboState.SelectedIndex = 0;
+            m_cboState.Location = new Point(46, 44);
+            m_cboState.Size = new Size(160, 22);
+            m_cboState.SelectedIndexChanged += new EventHandler(m_cboArea_SelectedIndexChanged);
             m_cmdRefresh.Name = "m_cmdRefresh";
             m_cmdRefresh.Text = "刷新(&R)";
             m_cmdRefresh.Location = new Point(216, 6);
@@ -79,8 +88,8 @@ namespace jalmeDor.Ipd.Nurse.Gui
             m_lblCount.Location = new Point(730, 12);
             m_lblCount.Size = new Size(160, 20);
             pnlTop.Dock = DockStyle.Top;
-            pnlTop.Height = 40;
-            pnlTop.Controls.AddRange(new Control[] { lblArea, m_cboArea, m_cmdRefresh, m_cmdConfirm, lblReason, m_txtBackReason, m_cmdBack, m_lblCount });
+            pnlTop.Height = 74;
+            pnlTop.Controls.AddRange(new Control[] { lblArea, m_cboArea, m_cboState, m_cmdRefresh, m_cmdConfirm, lblReason, m_txtBackReason, m_cmdBack, m_lblCount });
 
             m_dtvOrder.Name = "m_dtvOrder";
             m_dtvOrder.Dock = DockStyle.Fill;

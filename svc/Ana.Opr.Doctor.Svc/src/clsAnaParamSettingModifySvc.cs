@@ -45,13 +45,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             return clsParameterSqlTool.s_lngExecute(@"insert into t_ana_oproomstate (roomid_chr, hjalririaid_chr, anaesthesiaid_int, status_int, patientid_chr, inpatientid_chr,
        inpatientdate_dat, registerid_chr, opendate_dat, createdate_dat, operatorid_chr, monitorip_vchr, autorr_int)
 values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objState.m_strRoom_ID, p_strHjalririaId, p_objState.m_intAnaesthesiaID, p_objState.m_intStatus,
-                p_objState.m_strPatientID, p_objState.m_strInPatientID, s_objDate(p_objState.m_dtmInPatientDate), p_objState.m_strRegisterID,
-                s_objDate(p_objState.m_dtmOpenDate), s_objDate(p_objState.m_dtmCreateDate), p_objState.m_strOperatorID, p_objState.m_strMonitor_IP, p_objState.m_intAutoRR);
+                p_objState.m_strPatientID, p_objState.m_strInPatientID, clsAnaRecordStore.s_objDate(p_objState.m_dtmInPatientDate), p_objState.m_strRegisterID,
+                clsAnaRecordStore.s_objDate(p_objState.m_dtmOpenDate), clsAnaRecordStore.s_objDate(p_objState.m_dtmCreateDate), p_objState.m_strOperatorID, p_objState.m_strMonitor_IP, p_objState.m_intAutoRR);
         }
 
-        private static object s_objDate(DateTime p_dtmValue)
-        {
-            return p_dtmValue == DateTime.MinValue ? (object)DBNull.Value : p_dtmValue;
-        }
     }
 }

@@ -115,7 +115,10 @@ values (?, ?, ?, ?, ?, ?)", lngSeq, p_strHjalririaId, p_intAnaesthesiaID, p_strT
             }
         }
 
-        private static object s_objDate(DateTime p_dtmValue)
+        /// <summary>
+        /// 日期参数: DateTime.MinValue 存为空
+        /// </summary>
+        public static object s_objDate(DateTime p_dtmValue)
         {
             return p_dtmValue == DateTime.MinValue ? (object)DBNull.Value : p_dtmValue;
         }

@@ -183,7 +183,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out 
                 p_objReq.m_strRegisterID, p_objReq.m_dtmOpenDate, p_strHjalririaId, p_objReq.m_strPatientID, p_objReq.m_strInPatientID,
                 p_objReq.m_intStatus, p_objReq.m_strDeptID, p_objReq.m_strPatientname_vchr, p_objReq.m_strSex_vchr, p_objReq.m_strAge_vchr,
                 p_objReq.m_strBedno_vchr, p_objReq.m_strDiagnose, p_objReq.m_strOperationName, p_objReq.m_strAnaMode,
-                s_objDate(p_objReq.m_dtmOperationDate), s_objDate(p_objReq.m_dtmApplyOperationDate), p_objReq.m_strOperationRoomID,
+                clsAnaRecordStore.s_objDate(p_objReq.m_dtmOperationDate), clsAnaRecordStore.s_objDate(p_objReq.m_dtmApplyOperationDate), p_objReq.m_strOperationRoomID,
                 p_objReq.m_strSequence, p_objReq.m_intEmergency, p_objReq.m_strRemark, p_objReq.m_intSignSequence, p_objReq.m_intAnaesthesiaID };
         }
 
@@ -287,9 +287,5 @@ values (?, ?, ?, ?, ?, ?)", out lngAff, strDept[0], p_strCaptial, p_strHjalriria
         }
         #endregion
 
-        private static object s_objDate(DateTime p_dtmValue)
-        {
-            return p_dtmValue == DateTime.MinValue ? (object)DBNull.Value : p_dtmValue;
-        }
     }
 }

@@ -79,33 +79,34 @@ namespace jalmeDor.Ehr.Base.Svc
             try
             {
                 System.Text.StringBuilder sbSQL = new System.Text.StringBuilder();
-                sbSQL.Append(@"select dictkind_chr, dictseqid_chr, dictname_vchr, dictcode_vchr, pycode_chr, wbcode_chr,
-       jxcode_chr, dictdefinecode_vchr, standardcode_vchr, hjalririaid_chr
-  from t_cs_dict
- where status_int = 1
-   and dictkind_chr in (");
+                // 每个种类连同其下各级 (省下的市、病种下的诊断: 界面按上一级的 dictseqid_chr 过滤 dictkind_chr)
+                sbSQL.Append(@"select t.dictkind_chr, t.dictseqid_chr, t.dictname_vchr, t.dictcode_vchr, t.pycode_chr, t.wbcode_chr,
+       t.jxcode_chr, t.dictdefinecode_vchr, t.standardcode_vchr, t.hjalririaid_chr
+  from t_cs_dict t
+ where t.status_int = 1");
+                int intParmCount = p_intKindArr.Length;
+                if (p_strHjalririaId != null)
+                {
+                    sbSQL.Append(" and t.hjalririaid_chr = ?");
+                    intParmCount++;
+                }
+                sbSQL.Append(" connect by prior t.dictseqid_chr = t.dictkind_chr start with t.dictkind_chr in (");
                 for (int i = 0; i < p_intKindArr.Length; i++)
                 {
                     sbSQL.Append(i == 0 ? "?" : ", ?");
                 }
-                sbSQL.Append(")");
-                int intParmCount = p_intKindArr.Length;
-                if (p_strHjalririaId != null)
-                {
-                    sbSQL.Append(" and hjalririaid_chr = ?");
-                    intParmCount++;
-                }
-                sbSQL.Append(" order by dictkind_chr, dictseqid_chr");
+                sbSQL.Append(") order by dictkind_chr, dictseqid_chr");
 
                 objHRPServ = new clsHRPTableService();
                 objHRPServ.CreateDatabaseParameter(intParmCount, ref objParmArr);
-                for (int i = 0; i < p_intKindArr.Length; i++)
-                {
-                    objParmArr[i].Value = p_intKindArr[i].ToString();
-                }
+                int intKindStart = p_strHjalririaId != null ? 1 : 0;
                 if (p_strHjalririaId != null)
                 {
-                    objParmArr[p_intKindArr.Length].Value = p_strHjalririaId;
+                    objParmArr[0].Value = p_strHjalririaId;
+                }
+                for (int i = 0; i < p_intKindArr.Length; i++)
+                {
+                    objParmArr[intKindStart + i].Value = p_intKindArr[i].ToString();
                 }
                 lngRes = objHRPServ.lngGetDataTableWithParameters(sbSQL.ToString(), ref p_dtResult, objParmArr);
             }

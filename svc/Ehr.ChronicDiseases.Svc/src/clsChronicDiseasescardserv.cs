@@ -50,5 +50,14 @@ namespace jalmeDor.Ehr.ChronicDiseases.Svc
         {
             return new Srv.clsChronicDiseasescardserv().m_lngGetChronicReport(p_objPrincial, p_strEmpID, out p_dataTable);
         }
+
+        [AutoComplete]
+        public long m_lngQueryHasReport(IPrincipal p_objPrincipal, string p_strPatientId, long[] p_lngDiseaseIDArr, string p_strHjalririaId, out EhrVO.clsChroniccardMin_VO[] p_objRecordArr)
+        {
+            Cs.clsChroniccardMin_VO[] objRecordArr = null;
+            long lngRes = new Srv.clsChronicDiseasescardserv().m_lngQueryHasReport(p_objPrincipal, p_strPatientId, p_lngDiseaseIDArr, out objRecordArr);
+            p_objRecordArr = clsVOCopy.m_objCopyArr<EhrVO.clsChroniccardMin_VO>(objRecordArr);
+            return lngRes;
+        }
     }
 }

@@ -128,5 +128,21 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
             return lngRes;
         }
         #endregion
+
+        /// <summary>
+        /// 住院医嘱参数(t_bse_bih_specordercate)是否已有本院的行: 有时 p_intExist 为 1, 无时为 -1(保存时新增)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCheckExist(IPrincipal p_objPrincipal, out int p_intExist, string p_strHjalririaID)
+        {
+            p_intExist = -1;
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select count(*) as cnt from t_bse_bih_specordercate where hjalririaid_chr = ?", out dtbResult, p_strHjalririaID);
+            if (lngRes > 0 && Convert.ToInt32(dtbResult.Rows[0]["cnt"]) > 0)
+            {
+                p_intExist = 1;
+            }
+            return lngRes;
+        }
     }
 }

@@ -10,7 +10,7 @@ using jalmeDor.Base.HRPService;
 namespace jalmeDor.Ipd.Doctor.Svc
 {
     /// <summary>
-    /// 住院医嘱服务: 医嘱提交(医嘱录入的 提交 -> frmBIHOrderCommit.Find_Order2 / m_cmdCommit_Click)
+    /// 住院医嘱服务: 医嘱提交(医嘱录入的 提交 -> frmBIHOrderCommit.Find_Order2 / m_cmdCommit_Click)与停止(停止 -> m_lngStopOrder)
     /// </summary>
     public partial class clsBIHOrderService
     {
@@ -57,24 +57,38 @@ namespace jalmeDor.Ipd.Doctor.Svc
             {
                 return -1;
             }
-            string[] strMarks = new string[arrOrderID.Length];
-            List<object> lstValue = new List<object>();
-            lstValue.Add(strDoctorID);
-            lstValue.Add(strDoctorName);
-            lstValue.Add(dtPost);
-            lstValue.Add(p_strHjalririaID);
-            for (int i = 0; i < arrOrderID.Length; i++)
-            {
-                strMarks[i] = "?";
-                lstValue.Add(arrOrderID[i]);
-            }
+            List<object> lstValue = new List<object> { strDoctorID, strDoctorName, dtPost, p_strHjalririaID };
+            lstValue.AddRange(arrOrderID);
             long lngAffected;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order
    set status_int = 1, posterid_chr = ?, poster_chr = ?, postdate_dat = ?
  where hjalririaid_chr = ?
    and status_int in (0, 7)
-   and orderid_chr in (" + string.Join(", ", strMarks) + ")", out lngAffected, lstValue.ToArray());
+   and orderid_chr in (" + clsIpdDoctorQuery.s_strMarks(arrOrderID.Length) + ")", out lngAffected, lstValue.ToArray());
             return lngRes > 0 && lngAffected > 0 ? lngRes : -1;
         }
+
+        /// <summary>
+        /// 停止医嘱: 已提交、审核或执行中(1, 5, 2)的置为停止(3), 记停止人、停止时间, 医嘱在 dtmFinish 结束; 一条也未停止时返回 -1.
+        /// 药品停止后的退药调整(p_DicDef)不在此记
+        /// </summary>
+        [AutoComplete]
+        public long m_lngStopOrderByDefTime(IPrincipal p_objPrincipal, string[] p_strStopOrderIDArr, string strDoctorID, string strDoctorName, Dictionary<int, decimal> p_DicDef, DateTime dtmFinish, string p_strHjalririaID)
+        {
+            if (p_strStopOrderIDArr == null || p_strStopOrderIDArr.Length == 0)
+            {
+                return -1;
+            }
+            List<object> lstValue = new List<object> { strDoctorID, strDoctorName, dtmFinish, p_strHjalririaID };
+            lstValue.AddRange(p_strStopOrderIDArr);
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order
+   set status_int = 3, stoperid_chr = ?, stoper_chr = ?, stopdate_dat = sysdate, finishdate_dat = ?
+ where hjalririaid_chr = ?
+   and status_int in (1, 2, 5)
+   and orderid_chr in (" + clsIpdDoctorQuery.s_strMarks(p_strStopOrderIDArr.Length) + ")", out lngAffected, lstValue.ToArray());
+            return lngRes > 0 && lngAffected > 0 ? lngRes : -1;
+        }
+
     }
 }

@@ -94,5 +94,21 @@ namespace jalmeDor.Ipd.Doctor.Svc
         {
             return new jalmeDor.Ipd.Nurse.Dict.Svc.clsNurseDictNoTransaction_SVC().m_lngGetOrderColorConfig(p_objPrincipal, out p_objColorResultArr, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 中间层(数据库)的当前时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCurrentTime(out DateTime dtmCurrent)
+        {
+            dtmCurrent = DateTime.Now;
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select sysdate as now_dat from dual", out dtbResult);
+            if (lngRes > 0 && dtbResult.Rows.Count > 0)
+            {
+                dtmCurrent = Convert.ToDateTime(dtbResult.Rows[0]["now_dat"]);
+            }
+            return lngRes;
+        }
     }
 }

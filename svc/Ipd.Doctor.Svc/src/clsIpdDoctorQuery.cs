@@ -35,5 +35,18 @@ namespace jalmeDor.Ipd.Doctor.Svc
         {
             return dr[p_strColumn] == DBNull.Value ? 0 : Convert.ToDecimal(dr[p_strColumn]);
         }
+
+        /// <summary>
+        /// n 个参数占位 "?, ?, ..."
+        /// </summary>
+        internal static string s_strMarks(int p_intCount)
+        {
+            string[] strMarks = new string[p_intCount];
+            for (int i = 0; i < p_intCount; i++)
+            {
+                strMarks[i] = "?";
+            }
+            return string.Join(", ", strMarks);
+        }
     }
 }

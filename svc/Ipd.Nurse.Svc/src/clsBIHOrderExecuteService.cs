@@ -6,6 +6,7 @@ using System.Security.Principal;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.Doctor.Svc;
 using jalmeDor.Ipd.ValueObject;
 
 namespace jalmeDor.Ipd.Nurse.Svc
@@ -35,7 +36,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select registerid_chr
   from t_opr_bih_register
  where hjalririaid_chr = ?
-   and registerid_chr in (" + clsIpdWardOrderSql.s_strMarks(p_glsRegisterID.Count) + @")
+   and registerid_chr in (" + clsIpdDoctorQuery.s_strMarks(p_glsRegisterID.Count) + @")
    and not (status_int = 1 and pstatus_int in (0, 1, 2, 4))", out dtbResult, lstValue.ToArray());
             if (lngRes > 0)
             {
@@ -65,7 +66,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select orderid_chr, status_int, executetype_int, name_vchr, executedate_dat, finishdate_dat, execdeptid_chr, sysdate as now_dat
   from t_opr_bih_order
  where hjalririaid_chr = ?
-   and orderid_chr in (" + clsIpdWardOrderSql.s_strMarks(m_glstORDERID.Count) + ")", out dtbResult, lstValue.ToArray());
+   and orderid_chr in (" + clsIpdDoctorQuery.s_strMarks(m_glstORDERID.Count) + ")", out dtbResult, lstValue.ToArray());
             if (lngRes > 0)
             {
                 foreach (DataRow dr in dtbResult.Rows)
@@ -117,7 +118,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
         /// 执行医嘱: 每个执行记录一张执行单(t_opr_bih_orderexecute), 其费用记入病人费用(t_opr_bih_patientcharge),
         /// 其药品记为待摆药明细(t_bih_opr_putmeddetail, 未摆, 与所属费用对应: 发药明细的临时ID即费用在执行记录中的序号;
         /// 同一次执行的明细同一执行单号, 即其第一张执行单的ID, 药房按执行时间与单号分组),
-        /// 医嘱置为已执行(2)并记执行人与时间. 护理等级、检验检查接口与库存记录不在此记
+        /// 医嘱置为已执行(2; 停止已审核的仍为 6)并记执行人与时间. 护理等级、检验检查接口与库存记录不在此记
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateBihOrderExecConfirmer(IPrincipal p_objPrincipal, List<clsExecOrderVO> m_glstExecutablePhysicianOrderList, List<clsPatientNurseVO> p_glstNurseVO, Dictionary<int, clsLisInpatientInterface_VO> p_gDicLis, Dictionary<int, clsPacsInpatientInterface_VO> p_gDicPacs, Dictionary<string, clsDsStorageVO> p_dtnStorageVO, enmHjalriria p_enmHjalriria, string p_strHjalririaID, int autoFlag)
@@ -196,10 +197,10 @@ values (lpad(to_char(seq_putmeddetail.nextval), 18, '0'), ?, ?, ?, ?, ?, ?, ?, ?
                     }
                 }
                 lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order
-   set status_int = 2, executorid_chr = ?, executor_chr = ?, executedate_dat = sysdate
+   set status_int = decode(status_int, 6, 6, 2), executorid_chr = ?, executor_chr = ?, executedate_dat = sysdate
  where orderid_chr = ?
    and hjalririaid_chr = ?
-   and status_int in (2, 5)", objExec.CREATORID_CHR, objExec.CREATOR_CHR, objExec.ORDERID_CHR, p_strHjalririaID);
+   and status_int in (2, 5, 6)", objExec.CREATORID_CHR, objExec.CREATOR_CHR, objExec.ORDERID_CHR, p_strHjalririaID);
                 if (lngRes <= 0)
                 {
                     return lngRes;

@@ -91,7 +91,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
   left join t_bse_chargeitem ci on ci.itemid_chr = c.chargeitemid_chr and ci.hjalririaid_chr = c.hjalririaid_chr
   left join t_bse_deptdesc ca on ca.deptid_chr = c.clacarea_chr and ca.hjalririaid_chr = c.hjalririaid_chr
  where c.hjalririaid_chr = ?
-   and c.orderid_chr in (" + s_strMarks(p_lstOrder.Count) + @")
+   and c.orderid_chr in (" + clsIpdDoctorQuery.s_strMarks(p_lstOrder.Count) + @")
  order by c.orderid_chr, c.flag_int, c.seq_int", out dtbResult, lstValue.ToArray());
             if (lngRes > 0)
             {
@@ -175,17 +175,5 @@ namespace jalmeDor.Ipd.Nurse.Svc
             return lngRes;
         }
 
-        /// <summary>
-        /// n 个参数占位 "?, ?, ..."
-        /// </summary>
-        internal static string s_strMarks(int p_intCount)
-        {
-            string[] strMarks = new string[p_intCount];
-            for (int i = 0; i < p_intCount; i++)
-            {
-                strMarks[i] = "?";
-            }
-            return string.Join(", ", strMarks);
-        }
     }
 }

@@ -20,7 +20,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     {
         /// <summary>
         /// 病区今天待执行的医嘱(以登记号为键)及其计费项目(以医嘱ID为键): 已审核未执行过的(5, 首次),
-        /// 和今天以前执行过、未到停止时间的长期医嘱(2); 开始时间未到的不执行
+        /// 和今天以前执行过、未到停止时间的长期医嘱(2, 及停止已审核的 6); 开始时间未到的不执行
         /// </summary>
         [AutoComplete]
         public long m_lngAutoGetExecOrderAndPatientByArea(IPrincipal p_objPrincipal, string p_strAreaID, bool m_blPutMedicineFormDic, List<string> p_lstOrderDicIDFor3053, out Dictionary<string, List<clsBIHCanExecOrder>> p_gDicOrder, out Dictionary<string, List<clsChargeForDisplay>> p_gDicChargeList, string p_strHjalririaID)
@@ -31,7 +31,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
             long lngRes = clsIpdWardOrderSql.s_lngGetWardOrders(p_strAreaID, p_strHjalririaID, @"
    and (a.startdate_dat is null or a.startdate_dat <= sysdate)
    and (a.status_int = 5
-        or (a.status_int = 2 and a.executetype_int = 1 and a.executedate_dat < trunc(sysdate)
+        or (a.status_int in (2, 6) and a.executetype_int = 1 and a.executedate_dat < trunc(sysdate)
             and (a.finishdate_dat is null or a.finishdate_dat > sysdate)))", out lstOrder);
             if (lngRes <= 0)
             {
@@ -66,7 +66,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
             lstValue.Add(p_strHjalririaID);
             lstValue.AddRange(p_lstRegisterID.ToArray());
             DataTable dtbResult;
-            long lngRes = clsParameterSqlTool.s_lngQuery(clsBIHOrderServiceNoTransation_Svc.c_strPatientSql + " and r.registerid_chr in (" + clsIpdWardOrderSql.s_strMarks(p_lstRegisterID.Count) + ")", out dtbResult, lstValue.ToArray());
+            long lngRes = clsParameterSqlTool.s_lngQuery(clsBIHOrderServiceNoTransation_Svc.c_strPatientSql + " and r.registerid_chr in (" + clsIpdDoctorQuery.s_strMarks(p_lstRegisterID.Count) + ")", out dtbResult, lstValue.ToArray());
             if (lngRes > 0)
             {
                 foreach (DataRow dr in dtbResult.Rows)

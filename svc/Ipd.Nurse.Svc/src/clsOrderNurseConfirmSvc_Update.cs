@@ -5,11 +5,13 @@ using System.EnterpriseServices;
 using System.Security.Principal;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.Doctor.Svc;
+using jalmeDor.Ipd.ValueObject;
 
 namespace jalmeDor.Ipd.Nurse.Svc
 {
     /// <summary>
-    /// 医嘱核对(233 Inf_clsOrderNurseConfirmSvc_Update): 护士审核医生提交的医嘱, 或退回给医生
+    /// 医嘱核对(233 Inf_clsOrderNurseConfirmSvc_Update): 护士审核医生提交或停止的医嘱, 或把提交的退回给医生
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
@@ -21,24 +23,38 @@ namespace jalmeDor.Ipd.Nurse.Svc
         [AutoComplete]
         public long m_lngUpdateBihOrderConfirmer(IPrincipal p_objPrincipal, ArrayList m_strORDERID_Arr, string CONFIRMERID_CHR, string CONFIRMER_VCHR, string p_strHjalririaID)
         {
-            if (m_strORDERID_Arr == null || m_strORDERID_Arr.Count == 0)
+            return s_lngConfirm("status_int = 5, assessoridforexec_chr = ?, assessorforexec_chr = ?, assessorforexec_dat = sysdate", 1, m_strORDERID_Arr, CONFIRMERID_CHR, CONFIRMER_VCHR, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 审核停止: 医生停止(3)的置为审核停止(6), 记审核人与时间; 一条也未审核时返回 -1. 停止后的退药(m_glsBihRefCharge 等)不在此记
+        /// </summary>
+        [AutoComplete]
+        public long m_lngStopBihOrderConfirmer(IPrincipal p_objPrincipal, ArrayList m_strORDERID_Arr, string CONFIRMERID_CHR, string CONFIRMER_VCHR, List<clsBihRefCharge_VO> m_glsBihRefCharge, List<clsOrgPChargeAmount> p_glsPChargeAmount, List<string> p_lstOrderDicIDFor3058, string p_strHjalririaID)
+        {
+            return s_lngConfirm("status_int = 6, assessoridforstop_chr = ?, assessorforstop_chr = ?, assessorforstop_dat = sysdate", 3, m_strORDERID_Arr, CONFIRMERID_CHR, CONFIRMER_VCHR, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 把状态为 p_intFromStatus 的所给医嘱按 p_strSet(前两个参数为审核人ID与姓名)改掉; 一条也未改时返回 -1
+        /// </summary>
+        private static long s_lngConfirm(string p_strSet, int p_intFromStatus, ArrayList p_arrOrderID, string p_strConfirmerID, string p_strConfirmer, string p_strHjalririaID)
+        {
+            if (p_arrOrderID == null || p_arrOrderID.Count == 0)
             {
                 return -1;
             }
-            List<object> lstValue = new List<object>();
-            lstValue.Add(CONFIRMERID_CHR);
-            lstValue.Add(CONFIRMER_VCHR);
-            lstValue.Add(p_strHjalririaID);
-            foreach (object objOrderID in m_strORDERID_Arr)
+            List<object> lstValue = new List<object> { p_strConfirmerID, p_strConfirmer, p_strHjalririaID, p_intFromStatus };
+            foreach (object objOrderID in p_arrOrderID)
             {
                 lstValue.Add(objOrderID.ToString());
             }
             long lngAffected;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order
-   set status_int = 5, assessoridforexec_chr = ?, assessorforexec_chr = ?, assessorforexec_dat = sysdate
+   set " + p_strSet + @"
  where hjalririaid_chr = ?
-   and status_int = 1
-   and orderid_chr in (" + clsIpdWardOrderSql.s_strMarks(m_strORDERID_Arr.Count) + ")", out lngAffected, lstValue.ToArray());
+   and status_int = ?
+   and orderid_chr in (" + clsIpdDoctorQuery.s_strMarks(p_arrOrderID.Count) + ")", out lngAffected, lstValue.ToArray());
             return lngRes > 0 && lngAffected > 0 ? lngRes : -1;
         }
 

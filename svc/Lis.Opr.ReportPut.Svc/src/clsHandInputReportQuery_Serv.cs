@@ -84,7 +84,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         }
 
         /// <summary>
-        /// 同 m_lngGetAppInfoByCondition; 有仪器时只查对应到该仪器(及该仪器样本号)的申请单
+        /// 同 m_lngGetAppInfoByCondition; 仪器核收时: 有条码时查该条码的申请单(将要绑定到仪器), 否则查已绑定到该仪器的申请单
         /// </summary>
         [AutoComplete]
         public long m_lngGetAppInfoByCondition_Ext(string p_strHjalririaID, string p_strCustomGroupID, clsLISApplicationSchVO p_objSchVO, bool p_blnAssociated, string p_strDeviceid, string p_strBarCode, out clsLisApplLight_VO[] p_objAppVOArr)
@@ -98,7 +98,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
                 { q.m_strAppCategory, @" and exists (select 1 from t_opr_lis_app_check_item i
    join t_bse_lis_check_item c on c.check_item_id_chr = i.check_item_id_chr and c.hjalririaid_chr = i.hjalririaid_chr
   where i.application_id_chr = a.application_id_chr and i.hjalririaid_chr = a.hjalririaid_chr and c.check_category_id_chr = ?)" },
-                { p_strDeviceid, " and exists (select 1 from t_opr_lis_device_relation v where v.application_id_chr = a.application_id_chr and v.hjalririaid_chr = a.hjalririaid_chr and v.status_int = 1 and v.deviceid_chr = ?" + (string.IsNullOrEmpty(p_strBarCode) ? ")" : " and v.device_sampleid_chr = ?)") } };
+                { string.IsNullOrEmpty(p_strBarCode) ? p_strDeviceid : null, " and exists (select 1 from t_opr_lis_device_relation v where v.application_id_chr = a.application_id_chr and v.hjalririaid_chr = a.hjalririaid_chr and v.status_int = 1 and v.deviceid_chr = ?)" },
+                { p_strBarCode, " and s.barcode_vchr = ?" } };
             for (int i = 0; i < strFilterArr.GetLength(0); i++)
             {
                 if (!string.IsNullOrEmpty(strFilterArr[i, 0]))
@@ -106,10 +107,6 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
                     sbSql.Append(strFilterArr[i, 1]);
                     lstParm.Add(strFilterArr[i, 0]);
                 }
-            }
-            if (!string.IsNullOrEmpty(p_strDeviceid) && !string.IsNullOrEmpty(p_strBarCode))
-            {
-                lstParm.Add(p_strBarCode);
             }
             if (q.m_strApplyUnitIDArr != null && q.m_strApplyUnitIDArr.Length > 0)
             {

@@ -127,6 +127,14 @@ namespace jalmeDor.Pe.Dict.Report.Svc
             }
             return lngRes;
         }
+        /// <summary>
+        /// 新诊断公式编号 "f_序号"(同体检项目维护新增项目时的取法)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetNewFormulaNO(out string p_strNewFormulaID, string p_strHjalririaID)
+        {
+            return new jalmeDor.Pe.Dict.Project.Item.Svc.clsPeTransSupported_Svc().m_lngGetNewFormulaNO(out p_strNewFormulaID, p_strHjalririaID);
+        }
         #endregion
 
         #region 报告定义
