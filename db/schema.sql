@@ -5161,16 +5161,6 @@ create table if not exists t_opr_lis_app_report (
     custom_group_id_chr        varchar(20),
     primary key (application_id_chr, report_group_id_chr, hjalririaid_chr)
 );
-create table if not exists t_opr_lis_app_device_relation (
-    application_id_chr         varchar(20)  not null,
-    deviceid_chr               varchar(20)  not null,
-    device_sampleid_chr        varchar(50)  not null,
-    hjalririaid_chr            varchar(10)  not null,
-    check_dat                  timestamp,
-    import_req_int             bigint,
-    status_int                 numeric(2) default 1,
-    primary key (application_id_chr, deviceid_chr, device_sampleid_chr, hjalririaid_chr)
-);
 alter table t_bse_lis_check_item add column if not exists unit_vchr varchar(50);
 alter table t_bse_lis_check_item add column if not exists check_item_english_name_vchr varchar(100);
 
@@ -6265,7 +6255,7 @@ alter table t_ana_requisition add column if not exists anaesthesiaid_int numeric
 
 
 -- LIS-41: 申请单与仪器样本 under the name and columns 278's SQL gives it (t_opr_lis_device_relation; hjalririaid_chr added for the
--- screens' queries); it replaces the plain-named t_opr_lis_app_device_relation above
+-- screens' queries)
 create table if not exists t_opr_lis_device_relation (
     application_id_chr         varchar(20)  not null,
     deviceid_chr               varchar(20)  not null,
@@ -6277,7 +6267,6 @@ create table if not exists t_opr_lis_device_relation (
     hjalririaid_chr            varchar(10),
     primary key (application_id_chr, deviceid_chr, device_sampleid_chr)
 );
-drop table if exists t_opr_lis_app_device_relation;
 
 
 -- ana34: the anaesthesia record and its collection setting (clsAnaesthesiaRecord, clsParamSetting), kept whole per anaesthesia ID as the
@@ -6912,3 +6901,54 @@ create table if not exists t_bse_streetinfo (
     createdate_dat    timestamp,
     primary key (streetinfoid_chr, hjalririaid_chr)
 );
+
+-- LIS-41: a numeric result's type is 0 (253 computes the abnormal flag of type 0 results against the item's range)
+alter table t_bse_lis_check_item alter column resulttype_chr set default '0';
+
+-- opd45: 限额维护 (304, 2104): a charge quota's amount per technical rank (setting 9007)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_aid_prochargesquota_tech (
+    pcqcode_vchr       varchar(20) not null,
+    flag_int           numeric(2)  not null,
+    technicalrank_chr  varchar(50) not null,
+    hjalririaid_chr    varchar(10) not null,
+    quotamoney_dec     numeric(12,2) default 0,
+    primary key (pcqcode_vchr, flag_int, technicalrank_chr, hjalririaid_chr)
+);
+
+-- 病区床位列表 (238 clsHISBeInHjalririaNoTransation_Svc.m_lngGetBedInfoByArearID, read by 088 临床路径管理 and the ward screens):
+-- the bed flag names, wrapped (包床) beds and the patients' diet/nursing orders it joins
+create table if not exists t_sys_flg_table (
+    tablename_vchr   varchar(50) not null,
+    columnname_vchr  varchar(50) not null,
+    flg_int          numeric(5)  not null,
+    flgname_vchr     varchar(50),
+    primary key (tablename_vchr, columnname_vchr, flg_int)
+);
+create table if not exists t_opr_bih_wrapbed (
+    seq_int          numeric(18),
+    registerid_chr   varchar(18),
+    bedid_chr        varchar(10),
+    hjalririaid_chr  varchar(10) default '0000001'
+);
+create table if not exists t_opr_bih_patientnurse (
+    registerid_chr   varchar(18),
+    orderdicid_chr   varchar(20),
+    type_int         numeric(2),
+    active_int       numeric(1)
+);
+
+alter table t_opr_bih_register add column if not exists mzdoctor_chr varchar(10);
+
+
+set search_path = public, oracle, pg_catalog;
+-- 体检单元维护 (325 frmUnitItem -> svc/Pe.Dict.Project.Series.Svc clsPEUintItem_Svc): units and the item groups (t_pe_itemgroup) each holds; plain names
+create table if not exists t_pe_itemunit (unitcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, unitname_vchr varchar(100),
+  price_mny numeric(12,2) default 0, feeclass_vchr varchar(20), class_int numeric(2) default 0, disporder_int numeric(6) default 0, note_vchr varchar(500),
+  instflag_int numeric(2) default 0, primary key (unitcode_chr, hjalririaid_chr));
+create table if not exists t_pe_itemunit_entry (unitcode_chr varchar(20) not null, groupcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  flag_int numeric(2) default 1, primary key (unitcode_chr, groupcode_chr, hjalririaid_chr));
+
+alter table t_opr_bih_register add column if not exists diagnoseid_chr varchar(20), add column if not exists modify_dat timestamp,
+  add column if not exists nursing_class varchar(20), add column if not exists relateregisterid_chr varchar(18), add column if not exists state_int numeric(2);
+alter table t_opr_bih_registerdetail add column if not exists avoirdupois_int numeric(5), add column if not exists name_vchr varchar(50);

@@ -2100,3 +2100,31 @@ insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vc
     ('1130101', '0000001', '11301', '1', '原发性高血压', 'YFXGXY', '1', 1),
     ('1130201', '0000001', '11302', '1', '2型糖尿病', 'EXTNB', '1', 1)
 on conflict do nothing;
+
+-- LIS-41: the seeded items are numeric (result type 0)
+update t_bse_lis_check_item set resulttype_chr = '0' where check_item_id_chr in ('000001', '000002') and hjalririaid_chr = '0000001' and resulttype_chr = '1';
+
+-- 床位的类别/性别/状态名称 (t_sys_flg_table; 238 的两个床位查询分别写小写与大写列名)
+insert into t_sys_flg_table (tablename_vchr, columnname_vchr, flg_int, flgname_vchr)
+select 't_bse_bed', c.col, v.flg, v.name
+  from (values ('category_int'), ('CATEGORY_INT')) c(col), (values (1, '普通床位'), (2, '加床')) v(flg, name)
+union all
+select 't_bse_bed', c.col, v.flg, v.name
+  from (values ('sex_int'), ('SEX_INT')) c(col), (values (1, '男'), (2, '女'), (3, '不限')) v(flg, name)
+union all
+select 't_bse_bed', c.col, v.flg, v.name
+  from (values ('status_int'), ('STATUS_INT')) c(col), (values (1, '空床'), (2, '占床'), (3, '预约'), (4, '包床'), (5, '停用')) v(flg, name)
+on conflict do nothing;
+
+-- 临床路径管理 (088, row 1474): a bed of 内科病区 with an inpatient of 内科 in it, whom the doctor enters into a pathway and moves through its stages
+insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr, status_int)
+values ('0000000351', '0000001', '李四', '女', timestamp '1965-03-08 00:00:00', '2020000351', 1) on conflict do nothing;
+insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, nurseunitid_vchr, defaultdeptid_vchr, code_chr, bed_no, status_int, sex_int, category_int, bihregisterid_chr)
+select '0000351', '0000001', '0000102', '0000102', '0000101', '02', 2, 2, 3, 1, '000000000351'
+ where not exists (select 1 from t_bse_bed where bedid_chr = '0000351' and hjalririaid_chr = '0000001');
+insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, casedoctor_chr, inpatientcount_int, diagnose_vchr)
+select '000000000351', '0000001', '0000000351', '2020000351', timestamp '2020-01-02 09:00:00', 1, 1, '0000101', '0000102', '0000351', '0000001', 1, '急性阑尾炎'
+ where not exists (select 1 from t_opr_bih_register where registerid_chr = '000000000351' and hjalririaid_chr = '0000001');
+
+-- IPD-40: the special-category row names no skin-test usage (基础数据初始化's 皮试特定收费用法); 口服 was set there by mistake.
+update t_bse_bih_specordercate set usageid_chr = null where hjalririaid_chr = '0000001' and usageid_chr = '0001';

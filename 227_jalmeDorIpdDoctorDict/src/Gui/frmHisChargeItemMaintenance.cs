@@ -1880,7 +1880,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
             vo.m_strORDERCATEID_TRANSFER_CHR = strORDERCATEID_TRANSFER;     //转科医嘱类型, 如出院、长嘱               
             vo.m_intLEAVERANGE_INT = intLEAVERANGE;                         //出院召回期限(天数)                        
             vo.m_strORDERCATEID_MEDICINE_CHR = strORDERCATEID_MEDICINE;     //西药类型
-            vo.m_strCONFREQID_CHR = strCONFREQID;                           //连续性医嘱特定频率                          
+            vo.m_strFREQID_CHR = strFREQID;                                 //临时医嘱特定频率                          
             vo.m_intISCHECKMED_INT = intISCHECKMED;                         //  检查抗生素等特殊药品限制
             vo.m_intISCONTRLMONEYACTIVED_INT = intISCONTRLMONEYACTIVED;     //适当使用预交金
             vo.m_intISHOSNUMATUO_INT = intISHOSNUMATUO;                     //住院号自动生成

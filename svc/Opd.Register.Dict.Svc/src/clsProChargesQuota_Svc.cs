@@ -7,7 +7,7 @@ using jalmeDor.Valrilor.ElecHealthCode.Svc;
 namespace jalmeDor.Opd.Register.Dict.Svc
 {
     /// <summary>
-    /// 限额维护（304 frmProChargesQuota）: 限额费用（t_aid_prochargesquota，病人登记读在用的限额）及按职称的限额（t_aid_prochargesquota_tech）
+    /// 限额维护（304 frmProChargesQuota）: 限额费用（t_aid_prochargesquota，全院一份，病人登记读在用的限额）及按职称的限额（t_aid_prochargesquota_tech）
     /// </summary>
     public class clsProChargesQuota_Svc : clsSvc_ElecHealthCodeBase
     {
@@ -17,8 +17,7 @@ namespace jalmeDor.Opd.Register.Dict.Svc
         public long m_lngGetTablePcqList(string p_strHjalririaID, ref DataTable p_dtPcqList)
         {
             return m_lngQuery(@"select a.pcqcode_vchr, a.pcqname_vchr, a.quotamoney_dec, a.flag_int, a.status_int
-                                  from t_aid_prochargesquota a
-                                 where a.hjalririaid_chr = ?", out p_dtPcqList, p_strHjalririaID);
+                                  from t_aid_prochargesquota a", out p_dtPcqList);
         }
 
         /// <summary>
@@ -27,7 +26,7 @@ namespace jalmeDor.Opd.Register.Dict.Svc
         public bool m_blnQueryPcqByIndex(string p_strPcqCode, int p_intFlag, string p_strHjalririaID)
         {
             DataTable dtbPcq;
-            m_lngQuery("select 1 from t_aid_prochargesquota where pcqcode_vchr = ? and flag_int = ? and hjalririaid_chr = ?", out dtbPcq, p_strPcqCode, (decimal)p_intFlag, p_strHjalririaID);
+            m_lngQuery("select 1 from t_aid_prochargesquota where pcqcode_vchr = ? and flag_int = ?", out dtbPcq, p_strPcqCode, (decimal)p_intFlag);
             return dtbPcq != null && dtbPcq.Rows.Count > 0;
         }
 
@@ -36,9 +35,9 @@ namespace jalmeDor.Opd.Register.Dict.Svc
         /// </summary>
         public long m_lngAddPcq(bool p_blnIsQuotaByTechnicalRank, string p_strHjalririaID, clsProChargesQuota_VO p_objVO, DataTable p_dtbTechnical)
         {
-            long lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_aid_prochargesquota (pcqcode_vchr, pcqname_vchr, quotamoney_dec, flag_int, status_int, hjalririaid_chr)
-                                                              values (?, ?, ?, ?, ?, ?)",
-                p_objVO.m_strPcqCode, p_objVO.m_strPcqName, (decimal)p_objVO.m_fltPcqMoney, (decimal)p_objVO.m_intFlag, (decimal)p_objVO.m_intStatus, p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_aid_prochargesquota (pcqcode_vchr, pcqname_vchr, quotamoney_dec, flag_int, status_int)
+                                                              values (?, ?, ?, ?, ?)",
+                p_objVO.m_strPcqCode, p_objVO.m_strPcqName, (decimal)p_objVO.m_fltPcqMoney, (decimal)p_objVO.m_intFlag, (decimal)p_objVO.m_intStatus);
             if (lngRes > 0 && p_blnIsQuotaByTechnicalRank && p_dtbTechnical != null)
             {
                 foreach (DataRow dr in p_dtbTechnical.Rows)
@@ -60,8 +59,8 @@ namespace jalmeDor.Opd.Register.Dict.Svc
                 clsParameterSqlTool.s_lngExecute("delete from t_aid_prochargesquota_tech where pcqcode_vchr = ? and flag_int = ? and hjalririaid_chr = ?",
                     p_objVO.m_strPcqCode, (decimal)p_objVO.m_intFlag, p_strHjalririaID);
             }
-            return clsParameterSqlTool.s_lngExecute("delete from t_aid_prochargesquota where pcqcode_vchr = ? and flag_int = ? and hjalririaid_chr = ?",
-                p_objVO.m_strPcqCode, (decimal)p_objVO.m_intFlag, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute("delete from t_aid_prochargesquota where pcqcode_vchr = ? and flag_int = ?",
+                p_objVO.m_strPcqCode, (decimal)p_objVO.m_intFlag);
         }
 
         /// <summary>
@@ -71,9 +70,9 @@ namespace jalmeDor.Opd.Register.Dict.Svc
         {
             return clsParameterSqlTool.s_lngExecute(@"update t_aid_prochargesquota
                                                          set pcqcode_vchr = ?, pcqname_vchr = ?, quotamoney_dec = ?, flag_int = ?, status_int = ?
-                                                       where pcqcode_vchr = ? and flag_int = ? and hjalririaid_chr = ?",
+                                                       where pcqcode_vchr = ? and flag_int = ?",
                 p_objVO.m_strPcqCode, p_objVO.m_strPcqName, (decimal)p_objVO.m_fltPcqMoney, (decimal)p_objVO.m_intFlag, (decimal)p_objVO.m_intStatus,
-                p_strPcqCodeOld, (decimal)p_intFlagOld, p_strHjalririaID);
+                p_strPcqCodeOld, (decimal)p_intFlagOld);
         }
 
         /// <summary>

@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Lis.Opr.Collect.Gui;
+using Lis.Opr.KHLisManage.Gui;
+using jalmeDor.Lis.Opr.ReportPut.Gui;
+using jalmeDor.Lis.Opr.Device.Gui;
+using jalmeDor.Lis.Opr.SampleRec.Gui;
+using jalmeDor.Lis.Print.Tool.Gui;
+using jalmeDor.Lis.Rpt.Gui;
+using jalmeDor.Lis.ValueObject;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// The laboratory job (检验): a sample is collected (251), received with its check number (254), its results
+    /// entered and audited in the report screen (253), through the screens' domain classes and the middle tier.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class LaboratoryJobTests
+    {
+        private const string HJ = "0000001";
+
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        /// <summary>
+        /// A new application for the seeded patient and application unit (a copy of the seeded one), not yet collected;
+        /// returns its application id, the sample id being the same number.
+        /// </summary>
+        private static string s_strNewApplication()
+        {
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select nextval('seq_lis_applicationid')", out dt);
+            string strID = dt.Rows[0][0].ToString().PadLeft(18, '0');
+            string strSeed = "000000000000000001";
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, operator_id_chr, oringin_dat, form_no_chr,
+  check_content_vchr, sample_type_id_chr, pstatus_int, charge_status_int)
+select ?, hjalririaid_chr, operator_id_chr, localtimestamp, form_no_chr, check_content_vchr, sample_type_id_chr, 1, 1 from t_opr_lis_application where application_id_chr = ?", strID, strSeed);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, sample_type_id_chr, appl_dat, appl_deptid_chr, patientid_chr,
+  patientcardid_chr, patient_name_vchr, sex_chr, age_chr, patient_type_chr, check_content_vchr, status_int)
+select ?, hjalririaid_chr, sample_type_id_chr, localtimestamp, appl_deptid_chr, patientid_chr, patientcardid_chr, patient_name_vchr, sex_chr, age_chr,
+  patient_type_chr, check_content_vchr, 1 from t_opr_lis_sample where sample_id_chr = '0000000001'", strID);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_sample_relation values (?, ?, ?)", strID, strID, HJ);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_apply_unit values (?, '0001', ?)", strID, HJ);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_app_check_item (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr,
+  unit_print_seq_int, item_print_seq_int, is_print_chr, itemprice_mny)
+select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_int, item_print_seq_int, is_print_chr, itemprice_mny
+  from t_opr_lis_app_check_item where application_id_chr = ?", strID, strSeed);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_report (application_id_chr, report_group_id_chr, hjalririaid_chr, status_int) values (?, '0', ?, 1)", strID, HJ);
+            return strID;
+        }
+
+        [Fact]
+        public void SampleIsCollectedReceivedEnteredAndAudited()
+        {
+            s_mthLoginAsAdmin();
+            string strAppID = s_strNewApplication();
+            string strSampleID = strAppID;
+            string strBarcode = "T" + strAppID.Substring(10);
+            string strNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+
+            // 样本采集: listed among today's uncollected samples, then bound to a barcode, which collects it
+            clsDcl_SampleCollection objCollect = new clsDcl_SampleCollection();
+            DataTable dtList;
+            objCollect.m_lngGetAppAndSampleInfo(new clsQuerySampleCollection { m_strFromDate = DateTime.Today.ToString("yyyy-MM-dd 00:00:00"),
+                m_strToDate = DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), m_strCollectStatus = "0", m_strAcceptStatus = "2" }, HJ, out dtList);
+            Assert.Contains(dtList.Rows.Cast<DataRow>(), r => r["sample_id_chr"].ToString() == strSampleID && r["patient_name_vchr"].ToString() == "张三");
+            Assert.True(objCollect.m_lngUpdateBarcode(strBarcode, strSampleID, "0000001", strNow, LisSampleStatus.InitialStatus) > 0);
+            int intUsed;
+            objCollect.m_lngQueryBarcode("other", strBarcode, out intUsed);
+            Assert.Equal(1, intUsed);
+
+            // 样本签收: the scanned barcode finds the collected, charged sample; accepting it twice is refused
+            clsDcl_SampleReceive objReceive = new clsDcl_SampleReceive();
+            List<clsSampleInfo> lstSample;
+            objReceive.m_lngQuerySampleInfoByBarcode(strBarcode, out lstSample);
+            Assert.Equal(strSampleID, lstSample.Single().m_strSampleID);
+            LisSampleStatus enuSample;
+            LisReportStatus enuReport;
+            bool blnCharged;
+            string strApp;
+            objReceive.m_QuerySampleStatus(strSampleID, out enuSample, out enuReport, out blnCharged, out strApp);
+            Assert.Equal(LisSampleStatus.Collected, enuSample);
+            Assert.True(blnCharged);
+            Assert.Equal(strAppID, strApp);
+            Assert.True(objReceive.m_lngUpdateAccept(strSampleID, strNow, "0000001", null) > 0);
+            Assert.Equal(0, objReceive.m_lngUpdateAccept(strSampleID, strNow, "0000001", null));
+
+            // 检验报告录入: the received application is listed with its two items; results saved, then audited
+            Inf_clsHandInputReportQuery_Serv objQuery = clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>();
+            clsLisApplLight_VO[] objAppArr;
+            objQuery.m_lngGetAppInfoByCondition(HJ, "", new clsLISApplicationSchVO { m_strBarCode = strBarcode,
+                m_strConfirmedDateBegin = DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), m_strConfirmedDateEnd = DateTime.Today.ToString("yyyy-MM-dd 23:59:59") }, false, out objAppArr);
+            Assert.Equal(strAppID, objAppArr.Single().m_strApplicationID);
+            clsLISOprInof_VO objInfo;
+            Assert.True(objQuery.m_lngGetLISInfoByApplicationID(strAppID, null, HJ, out objInfo) > 0);
+            Assert.Equal(new[] { "000001", "000002" }, objInfo.m_dtLISAppResult.Rows.Cast<DataRow>().Select(r => r["check_item_id_chr"].ToString()).ToArray());
+
+            Inf_clsHandInputReport_Serv objSave = clsServiceProxyFactory.Create<Inf_clsHandInputReport_Serv>();
+            DataRow drALT = objInfo.m_dtLISAppResult.Rows[0];
+            clsLISCheckResult_VO objALT = new clsLISCheckResult_VO { m_strAPPLY_UNIT_ID_CHR = "0001", m_strCHECK_ITEM_ID_CHR = "000001", m_strRESULT_VCHR = "35",
+                m_strCHECK_ITEM_NAME_VCHR = drALT["rptno_chr"].ToString(), m_strRESULT_TYPE = drALT["resulttype_chr"].ToString() };
+            objInfo.m_objAppReportInfo.m_strOPERATOR_ID_CHR = "0000001";
+            Assert.True(objSave.m_lngSaveLisReportAndCheckResult(strAppID, false, HJ, null, objInfo.m_objAppReportInfo, new[] { objALT }, null, false) > 0);
+            objALT.m_strRESULT_VCHR = "36";
+            Assert.True(objSave.m_lngSaveLisReportAndCheckResult(strAppID, true, HJ, null, objInfo.m_objAppReportInfo, new[] { objALT }, null, false) > 0);
+            objQuery.m_lngGetLISInfoByApplicationID(strAppID, null, HJ, out objInfo);
+            Assert.Equal(LisReportStatus.Commited, objInfo.m_objAppReportInfo.m_enuReportStatus);
+            Assert.Equal("0000001", objInfo.m_objAppReportInfo.m_strCONFIRMER_ID_CHR);
+            Assert.Equal("36", objInfo.m_dtLISAppResult.Rows[0]["result_vchr"].ToString());
+
+            // 打印: the audited report's head and its one result row reach the print tool
+            clsPrintValuePara objPrint;
+            new clsDcl_LisReportPrint().m_lngGetReportPrintInfo(strAppID, true, HJ, out objPrint);
+            Assert.Equal("张三", objPrint.m_dtbBaseInfo.Rows.Cast<DataRow>().Single()["patient_name_vchr"].ToString());
+            Assert.Equal("谷丙转氨酶=36", string.Join(";", objPrint.m_dtbResult.Rows.Cast<DataRow>().Select(r => r["check_item_name_vchr"] + "=" + r["result_vchr"])));
+
+            // 检验相关报表: the audited report counts in today's workload by department, the end date given as the picker's text
+            DataTable dtWorkLoad;
+            clsServiceProxyFactory.Create<Inf_clsLISReport_Serv>().m_lngQueryWorkLoadByAppDept(null, "", DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.ToString("yyyy-MM-dd"), HJ, out dtWorkLoad);
+            Assert.True(Convert.ToInt32(dtWorkLoad.Rows.Cast<DataRow>().Single(r => r["name_vchr"].ToString() == "示范医院")["result_count"]) >= 1);
+        }
+
+        [Fact]
+        public void InstrumentResultsReachTheReceivedApplication()
+        {
+            s_mthLoginAsAdmin();
+            string strAppID = s_strNewApplication();
+            string strDevSample = strAppID.Substring(12);
+            clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set status_int = 3 where sample_id_chr = ?", strAppID);
+
+            // 样本签收 with check number "01" + instrument sample: device code 01 is the seeded analyser LX7860
+            clsDcl_SampleReceive objReceive = new clsDcl_SampleReceive();
+            string strDeviceID, strSeq;
+            objReceive.m_lngQueryAppID("01", strDevSample, out strDeviceID, out strSeq);
+            Assert.Equal("LX7860", strDeviceID);
+            Assert.True(objReceive.m_lngUpdateCheckNO(strAppID, strDeviceID, strDevSample, strSeq, "01" + strDevSample) > 0);
+
+            // the acquisition host's part: the device row's instrument reads the analyser's result file
+            DataTable dtDevice;
+            clsParameterSqlTool.s_lngQuery("select data_analysis_dll_vchr, data_analysis_namespace_vchr from t_bse_lis_device where deviceid_chr = ?", out dtDevice, strDeviceID);
+            clsLISDataAcquisitionBase_TXT objDevice = (clsLISDataAcquisitionBase_TXT)Assembly.LoadFrom(Application.StartupPath + "\\" + dtDevice.Rows[0][0])
+                .CreateInstance(dtDevice.Rows[0][1].ToString());
+            string strFolder = Path.Combine(Path.GetTempPath(), "jalmeDor_LX7860_" + strDevSample);
+            Directory.CreateDirectory(strFolder);
+            File.WriteAllText(Path.Combine(strFolder, "r1.cdf"), "MSH|^~\\&|LX7860||||20240102083000||ORU^R01\rPID|1||P1\rOBR|1||" + strDevSample + "|\rOBX|1|NM|1|ALT|35|U/L\rOBX|2|NM|2|AST|28|U/L\r");
+            objDevice.m_lngOpen(new clsLIS_Equip_DB_ConfigVO { strLIS_Instrument_ID = strDeviceID, strONLINE_DNS_VCHR = strFolder, strWORK_MODULE_CHR = "00" });
+            Assert.True(objDevice.m_lngWorkByAuto() > 0);
+
+            // 检验报告录入 finds the instrument's results under the application's check items
+            Inf_clsHandInputReportQuery_Serv objQuery = clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>();
+            clsLISAppDeviceRelation_VO[] objRelationArr;
+            DataTable dtDevResult;
+            objQuery.m_lngQueryDevRelationAndDevResult(strAppID, true, HJ, null, out objRelationArr, out dtDevResult);
+            Assert.True(objRelationArr.Single().m_lngImportSeq > 0);
+            Assert.Equal("000001=35;000002=28", string.Join(";", dtDevResult.Rows.Cast<DataRow>().Select(r => r["check_item_id_chr"] + "=" + r["result_vchr"])));
+        }
+
+        [Fact]
+        public void SplitBarcodeMovesTheUnitsToANewSampleAndVoidsTheOld()
+        {
+            s_mthLoginAsAdmin();
+            string strAppID = s_strNewApplication();
+            string strBarcode = "S" + strAppID.Substring(10);
+            clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set barcode_vchr = ?, status_int = 3 where sample_id_chr = ?", strBarcode, strAppID);
+
+            clsSplitBarcodeVO[] objSplitArr = { new clsSplitBarcodeVO { m_strAppUnitIDArr = new[] { "0001" }, m_strCheckContent = "肝功能二项" } };
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsSplitBarcodeSvc>().m_lngSplitBarcode(strBarcode, "0000001", HJ, ref objSplitArr) > 0);
+            DataTable dtUnit;
+            clsServiceProxyFactory.Create<Inf_clsSplitBarcodeQuerySvc>().m_lngQueryAppUnitByBarcode(objSplitArr[0].m_strBarcode, HJ, out dtUnit);
+            Assert.Equal("0001", dtUnit.Rows.Cast<DataRow>().Single()["apply_unit_id_chr"].ToString());
+            LisSampleStatus enuOld;
+            clsServiceProxyFactory.Create<Inf_clsSplitBarcodeQuerySvc>().m_lngQuerySampleStatus(strBarcode, HJ, out enuOld);
+            Assert.Equal(LisSampleStatus.Invalid, enuOld);
+        }
+
+        [Fact]
+        public void StoredBatchIsReceivedSampleBySample()
+        {
+            s_mthLoginAsAdmin();
+            string strBarcode = "K" + s_strNewApplication().Substring(10);
+            string strBatch;
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsLisSampleInventorySvc>().m_lngInsertInventory(null, "0000001", HJ,
+                new[] { new clsSample_Inventory_VO { m_strSample_Barcode_vchr = strBarcode, m_strPatient_Name_vchr = "张三" } }, out strBatch) > 0);
+            Assert.StartsWith("KC", strBatch);
+
+            clsDcl_SampleReceive objReceive = new clsDcl_SampleReceive();
+            DataTable dtBatch;
+            objReceive.m_lngQueyInventoryBarcodeInfo(strBatch, out dtBatch);
+            Assert.Equal("0", dtBatch.Rows.Cast<DataRow>().Single()["status_int"].ToString());
+            objReceive.m_lngUpdateStatus(strBarcode, strBatch);
+            objReceive.m_lngQueyInventoryBarcodeInfo(strBatch, out dtBatch);
+            Assert.Equal("1", dtBatch.Rows[0]["status_int"].ToString());
+        }
+
+        [Fact]
+        public void OutboundSampleCountsForItsOrganisationsItems()
+        {
+            s_mthLoginAsAdmin();
+            string strSampleID = s_strNewApplication();
+            inf_clsManageOrganizationServ objOrgSvc = clsServiceProxyFactory.Create<inf_clsManageOrganizationServ>();
+            clsOrg objOrg = new clsOrg { strOrgid = "", strOrgName = "外送测试" };
+            Assert.True(objOrgSvc.m_lngSaveOrgInfo(ref objOrg, new[] { new clsOrgItem { strItemid = "000001", strItemName = "谷丙转氨酶", strPrice = "10" } }, HJ) > 0);
+            Assert.True(new clsDcl_BIHSampleCollection().m_lngSaveOrg(objOrg.strOrgid, strSampleID, HJ) > 0);
+
+            DataTable dtOrgInfo;
+            objOrgSvc.m_lngGetOrgInfo(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), objOrg.strOrgid, out dtOrgInfo, HJ);
+            DataRow dr = dtOrgInfo.Rows.Cast<DataRow>().Single();
+            Assert.Equal("000001/1/10", dr["itemid_vchr"] + "/" + dr["total"] + "/" + Convert.ToDecimal(dr["amount"]).ToString("0"));
+        }
+    }
+}
