@@ -6952,3 +6952,335 @@ create table if not exists t_pe_itemunit_entry (unitcode_chr varchar(20) not nul
 alter table t_opr_bih_register add column if not exists diagnoseid_chr varchar(20), add column if not exists modify_dat timestamp,
   add column if not exists nursing_class varchar(20), add column if not exists relateregisterid_chr varchar(18), add column if not exists state_int numeric(2);
 alter table t_opr_bih_registerdetail add column if not exists avoirdupois_int numeric(5), add column if not exists name_vchr varchar(50);
+
+-- IPD-40: node keys of the daily-report department tree (动态日报科室管理 232, t_bse_bih_rptdeptconfig.seq_vchr) for new nodes.
+create sequence if not exists seq_rptdeptconfig;
+
+-- The inpatient first page (110 over svc/Emr.Doctor.FirstPage.Svc): one row a first page of a visit (register id + open date), the page
+-- (clsInHjalririaMainRecord_Collection of Emr.ValueObject: main, content, diagnoses, operations, babies, chemotherapy, ICU) kept whole as the
+-- base64 of its binary serialization, as t_emr_trackrecord keeps the nursing records; status_int 0 in use, 9 cancelled (m_strStatus's codes).
+create table if not exists t_emr_inhjalririamainrecord (
+    registerid_chr          varchar(30) not null,
+    hjalririaid_chr         varchar(10) not null,
+    opendate_dat            timestamp not null,
+    status_int              numeric(2) default 0,
+    commitflag_int          numeric(1) default 0,
+    createuserid_chr        varchar(10),
+    lastmodifydate_dat      timestamp,
+    lastmodifyuserid_chr    varchar(10),
+    deactiveddate_dat       timestamp,
+    deactivedoperatorid_chr varchar(10),
+    firstprintdate_dat      timestamp,
+    content_txt             text
+);
+
+-- 门诊医生站保存的西药明细 (svc/Opd.Doctor.Svc clsSvc_Doctor_Update.m_mthSaveDetail1; 收费读它): 是否计量
+alter table t_opr_outpatientpwmrecipede add column if not exists iscalcflag_int numeric;
+
+-- 发票领用号段 (svc/Inv.Manage.Svc; 217 clsChargeSvc 也按类型读): 门诊 t_opr_opinvoiceman (type_int 1 收费 2 挂号), 住院 t_opr_bih_invoiceman (0 收费 1 预交金)
+create table if not exists t_opr_opinvoiceman (
+    appid_chr               varchar(20) not null primary key,
+    invoicenofrom_vchr      varchar(30),
+    invoicenoto_vchr        varchar(30),
+    apply_dat               timestamp,
+    appuserid_chr           varchar(10),
+    operatorid_chr          varchar(10),
+    canceluserid_chr        varchar(10),
+    cancel_dat              timestamp,
+    status_int              numeric(1) default 1,
+    type_int                numeric(2) default 1,
+    hjalririaid_chr         varchar(10)
+);
+create table if not exists t_opr_bih_invoiceman (like t_opr_opinvoiceman including defaults including constraints);
+create sequence if not exists seq_opr_opinvoiceman;
+-- 住院发票 (224 的报表与发票领用检查读号码)
+create table if not exists t_opr_bih_invoice2 (hjalririaid_chr varchar(10));
+alter table t_opr_bih_invoice2 add column if not exists invoiceno_vchr varchar;
+alter table t_opr_bih_invoice2 add column if not exists status_int numeric;
+
+-- IPD-40: 开单科室默认执行地点 (232 frmOcDeptDefault over svc/Ipd.Nurse.Dict.Svc clsOcDeptDefaultSvc): the order execution categories
+-- (263 reads t_aid_bih_orderperformcate), the departments that may execute each (217 reads t_aid_bih_ocdeptlist) and an ordering
+-- department's default one (217 reads t_aid_bih_ocdeptdefault), with the columns those queries name.
+create table if not exists t_aid_bih_orderperformcate (
+    ordercateid_chr     varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    ordercatename_vchr  varchar(50),
+    sort_int            numeric(5),
+    primary key (ordercateid_chr, hjalririaid_chr)
+);
+create table if not exists t_aid_bih_ocdeptlist (
+    ordercateid_chr     varchar(20) not null,
+    clacarea_chr        varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    primary key (ordercateid_chr, clacarea_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_ocdeptdefault;
+create table if not exists t_aid_bih_ocdeptdefault (
+    seq_int             numeric(10) not null,
+    hjalririaid_chr     varchar(10) not null,
+    ordercateid_chr     varchar(20),
+    clacarea_chr        varchar(20),
+    createarea_chr      varchar(20),
+    primary key (seq_int, hjalririaid_chr)
+);
+
+
+set search_path = public, oracle, pg_catalog;
+-- 超声工作站申请列表 (350 m_mthGetBultraSoundApplyList and the apply read-backs) read the examined part off the attach relation
+alter table t_opr_attachrelation add column if not exists diagnosepart_vchr varchar(500);
+
+-- EMR review (105's review list and verify over svc/Emr.CheckRoom.Svc): a committed record of a department with a review flow waits at the
+-- flow's first group; each level's row is kept (status_int 0 waiting, 1 passed, 2 returned with remarks), passing one level queues the next.
+create table if not exists t_emr_reviewverify (
+    caseseqid_chr   varchar(40) not null,
+    hjalririaid_chr varchar(10) not null,
+    caseid_chr      varchar(30),
+    registerid_chr  varchar(30),
+    deptid_chr      varchar(10),
+    reviewlevel_int numeric(1) not null,
+    groupid_chr     varchar(20),
+    status_int      numeric(1) default 0,
+    empid_chr       varchar(10),
+    remarks_vchr    varchar(1000),
+    submitdate_dat  timestamp,
+    reviewdate_dat  timestamp
+);
+
+-- 门诊收费报表 (issue 44): charge item categories read by Opd.Charge.Rpt.Svc (clsDeptOrderdicSvc, clsSvc_ChargeReportAssist_Query);
+-- invoice reprints read by 阶段发票统计 (m_lngGetInvoData: source invoice of a reprint).
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_bse_chargeitemcat (hjalririaid_chr varchar(10));
+alter table t_bse_chargeitemcat add column if not exists itemcatid_chr varchar(10), add column if not exists itemcatname_vchr varchar(50);
+alter table t_opr_invoicerepeatprint add column if not exists sourceinvono_vchr varchar(20), add column if not exists hjalririaid_chr varchar(10);
+
+-- 济南医保 (svc/Ins.SDJNYB.Svc): 本地住院登记 (status 0 入院登记 2 出院登记 3 医保结算 -1 撤销) 与结算 (status_int 1 有效 -1 撤销)
+create table if not exists t_ins_sdjnyb_register (
+    registerid_chr varchar(20), zylsh varchar(50), blh varchar(50), grbh varchar(50), kh varchar(50), xm varchar(50), xb varchar(10),
+    p_yltclb varchar(20), p_xzbz varchar(20), p_rqlb varchar(20), p_ksbm varchar(20), p_jbbm varchar(50), ryzd varchar(200), cyzd varchar(200),
+    sbjgbh varchar(20), qrbz varchar(10), recordday timestamp, status numeric(2) default 0, hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_sdjnyb_charge (
+    registerid_chr varchar(20), recipeid_chr varchar(20), zylsh varchar(50), jshid varchar(50), fph varchar(50), setlday timestamp,
+    zje numeric(14,2), brfdje numeric(14,2), ybfdje numeric(14,2), yyfdje numeric(14,2), ylbzje numeric(14,2), grzhzf numeric(14,2),
+    tczf numeric(14,2), zhzf numeric(14,2), type_int numeric(2), blh varchar(50), kh varchar(50), mzskbz varchar(10),
+    status_int numeric(2) default 1, hjalririaid_chr varchar(10)
+);
+-- 目录自付比例 (type_chr: 市医保 2 住院目录 1 门诊目录, 省直 0 / 3) 与医嘱项目选定的比例
+create table if not exists t_ins_sdjnyb_selfpayratio (
+    yyxmbm varchar(50), yyxmmc varchar(200), zfbl numeric(8,4), sm varchar(200), qsrq timestamp, zzrq timestamp, ylxmbm varchar(50),
+    gg varchar(100), dw varchar(20), ckj varchar(20), jxm varchar(50), scqy varchar(200), cfybz varchar(10), gmpbz varchar(10), zxgg varchar(50),
+    bzsl numeric(12,2), gxsj timestamp, ypbz varchar(10), xzbz varchar(10), sbjglx varchar(10), syrylb varchar(10), type_chr varchar(5),
+    hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_sdjnyb_selfpaydetail (
+    orderid_chr varchar(30), itemid_chr varchar(30), selfpayratio_dec numeric(8,2), sbjglx_chr varchar(20), sfblsm_chr varchar(200),
+    type_int numeric(2), xzbz_chr varchar(10), hjalririaid_chr varchar(10)
+);
+-- 收费项目上传对照, 诊断/计划生育编码对照, 医师备案, 结算清单(4101A)录入项与上传记录, 病案上传状态
+create table if not exists t_ins_sdjnyb_itemmatch (itemid_chr varchar(20), status_int numeric(2), match_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_sdjnyb_icdmatch (
+    kind_int numeric(2), code varchar(50), name varchar(200), ybcode varchar(50), ybname varchar(200), sybcode varchar(50), sybname varchar(200),
+    hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_sdjnyb_docupload (empid_chr varchar(10), hjalririaid_chr varchar(10), uploadstatus_int numeric(2));
+create table if not exists t_ins_sdjnyb_4101a (mdtrt_id varchar(50), key_vchr varchar(100), value_vchr varchar(2000), devalue_vchr varchar(2000), hjalririaid_chr varchar(10));
+create table if not exists t_ins_sdjnyb_setlinfo (setl_id varchar(50), setl_list_id varchar(50), errormsg_vchr varchar(2000), oper_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_sdjnyb_emrupload (registerid_chr varchar(20), status_int numeric(2), oper_dat timestamp, hjalririaid_chr varchar(10));
+-- 医保编码对照 (197 clsInsCodeRelationshipVO; groupid_chr 为医保分组, type_chr DEPT 科室 / DOCTOR 医生), 行政区划
+create table if not exists t_ins_coderelationship (
+    id_chr varchar(20), groupid_chr varchar(10), code_chr varchar(50), codename_vchr varchar(200), type_chr varchar(20), subtype_chr varchar(20),
+    hiscode_chr varchar(20), hiscodename_vchr varchar(200), hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_addresscode (code_chr varchar(20), name_vchr varchar(100), precode_chr varchar(20));
+-- 住院费用的医保上传标志与医保费用流水号 (Ins.SDJNYB.Svc / 187 的住院费用查询读 sendflag_int)
+alter table t_opr_bih_patientcharge add column if not exists sendflag_int numeric default 0;
+alter table t_opr_bih_patientcharge add column if not exists ybfyid_vchr varchar(50);
+
+
+-- IPD-40: a voided order (作废, status_int -1) keeps who voided it and when (医嘱录入 作废; 病区作废医嘱一览表 reads them)
+alter table t_opr_bih_order add column if not exists deleterid_chr varchar(20), add column if not exists deletername_vchr varchar(50),
+  add column if not exists deletedate_dat timestamp;
+
+-- 处方集中打印 (297 frmRecipeBatchPrint over svc/Opd.Pharmacy.Svc clsSvc_RecipePrint_Query/_Update): the recipe's printed flag,
+-- and the send's partly-returned flag that the list reads
+alter table t_opr_outpatientrecipe add column if not exists centerprinted_int numeric;
+alter table t_opr_recipesend add column if not exists partreturnflag_int numeric;
+
+-- 收费员日结 (issue 44, 291 frmRptOPReckoningEmp over Opd.Charge.Rpt.Svc m_lngDayReckoning / m_lngOPDayReckoning): a reprinted
+-- invoice is balanced with the cashier's day (recdate_dat).
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_invoicerepeatprint add column if not exists recdate_dat timestamp;
+
+-- 门诊退费 (issue 44, Opd.Charge.Svc clsSvc_OPCharge_Update.2): a recipe relation row names the charge that replaced it (gchargeno_chr).
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_reciperelation add column if not exists gchargeno_chr varchar(18);
+
+-- 门诊收费员交款报表 / 财务日报 (issue 44, Opd.Charge.Rpt.Svc clsOPCharge_SupportedSvc): the settlements of the city, new city and
+-- rural insurance for outpatient invoices (filled by the insurance interfaces, which are not here; the report reads them empty).
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ins_sybmzcharge (invoiceno_vchr varchar(20), recorddate_dat timestamp, mzorzy_int numeric(1), djjylsh varchar(50), hjalririaid_chr varchar(10));
+alter table t_ins_sybmzcharge add column if not exists delpje numeric(12,2), add column if not exists grmzzhzf numeric(12,2), add column if not exists jtzf numeric(12,2), add column if not exists mzbsje numeric(12,2), add column if not exists mzjzje numeric(12,2), add column if not exists tczhzf numeric(12,2), add column if not exists tsjbzhzf numeric(12,2), add column if not exists xjzf numeric(12,2), add column if not exists zgybgrzhzf numeric(12,2), add column if not exists zgybtczhzf numeric(12,2), add column if not exists zhzf numeric(12,2), add column if not exists zje numeric(12,2);
+create table if not exists t_ins_newszsybmzcharge (invoiceno_vchr varchar(20), recorddate_dat timestamp, mzorzy_int numeric(1), djjylsh varchar(50), hjalririaid_chr varchar(10));
+alter table t_ins_newszsybmzcharge add column if not exists delpje numeric(12,2), add column if not exists grmzzhzf numeric(12,2), add column if not exists jtzf numeric(12,2), add column if not exists mzbsje numeric(12,2), add column if not exists mzjzje numeric(12,2), add column if not exists tczhzf numeric(12,2), add column if not exists tsjbzhzf numeric(12,2), add column if not exists xjzf numeric(12,2), add column if not exists zgybgrzhzf numeric(12,2), add column if not exists zgybtczhzf numeric(12,2), add column if not exists zhzf numeric(12,2), add column if not exists zje numeric(12,2);
+create table if not exists t_ins_szxnhybmzcharge (invoiceno_vchr varchar(20), recorddate_dat timestamp, mzorzy_int numeric(1), djjylsh varchar(50), hjalririaid_chr varchar(10));
+alter table t_ins_szxnhybmzcharge add column if not exists delpje numeric(12,2), add column if not exists grmzzhzf numeric(12,2), add column if not exists jtzf numeric(12,2), add column if not exists mzbsje numeric(12,2), add column if not exists mzjzje numeric(12,2), add column if not exists tczhzf numeric(12,2), add column if not exists tsjbzhzf numeric(12,2), add column if not exists xjzf numeric(12,2), add column if not exists zgybgrzhzf numeric(12,2), add column if not exists zgybtczhzf numeric(12,2), add column if not exists zhzf numeric(12,2), add column if not exists zje numeric(12,2);
+
+-- 居民死亡医学证明书 (103 over svc/Emr.AssistantTool.Svc): one certificate a visit, the certificate (clsCertificateDeaths_VO) kept whole
+-- as the base64 of its binary serialization; status_int 0 in use, 1 deleted.
+create table if not exists t_emr_certificatedeaths (
+    registerid_chr   varchar(30) not null,
+    hjalririaid_chr  varchar(10) not null,
+    status_int       numeric(1) default 0,
+    modifydate_dat   timestamp,
+    content_txt      text
+);
+
+-- Special symbols the EMR editor offers (116 frmSpecialCharacter through 103's clsSpecialSymbolDomain), by type.
+create table if not exists t_emr_specialsymbol (
+    hjalririaid_chr       varchar(10) not null,
+    specialsymboltype_int numeric(4) not null,
+    valueindex_vchr       varchar(10) not null,
+    specialsymbol_vchr    varchar(50),
+    deptid_chr            varchar(10),
+    empid_chr             varchar(10)
+);
+
+-- 门诊退费 (issue 44, Opd.Charge.Svc m_lngReturnTicket): the refund's recipe relation carries the bill number; the lab applications of a
+-- refunded recipe are found through the recipe's test items (t_tmp_outpatienttestrecipede: recipe id -> application attach id).
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_reciperelation add column if not exists billno_chr varchar(20);
+create table if not exists t_tmp_outpatienttestrecipede (outpatrecipeid_chr varchar(20), attachid_vchr varchar(30), hjalririaid_chr varchar(10));
+
+comment on column t_ins_sdjnyb_register.status is '1 入院登记 2 出院登记 3 医保结算 -1 撤销 (194 住院管理按 1/2 撤销登记与出院)';
+
+alter table t_emr_casetemplate add column if not exists businessactivitycode_vchr varchar(30);
+create sequence if not exists seq_emr_casetemplate;
+
+-- ana34: 麻醉药品 of the drug categories (t_ana_drugcategory) that the record's drug dialogs pick from
+-- (Ana.Base.CommonInfo.Svc clsMedicineService.m_lstGetAllCategory), and the routes of administration they offer (clsBaseInfoSvc.m_lngGetGiveDrugRouteArr;
+-- the dosage units are 麻醉病历单位 t_ana_bseunit)
+create table if not exists t_ana_drug (
+    drugid_chr          varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    categoryid_chr      varchar(20),
+    drugname_vchr       varchar(100),
+    englishname_vchr    varchar(100),
+    spec_vchr           varchar(100),
+    unitid_chr          varchar(20),
+    unitname_vchr       varchar(20),
+    usualdosage_vchr    varchar(50),
+    status_int          numeric(1)   default 1,
+    primary key (drugid_chr, hjalririaid_chr)
+);
+create table if not exists t_ana_drugroute (
+    routeid_chr         varchar(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    routename_vchr      varchar(50),
+    primary key (routeid_chr, hjalririaid_chr)
+);
+
+-- Consultation requests of the EMR (111's 会诊 over svc/Emr.Doctor.Intohjalriria.Svc): one row a request (visit + open date), with the columns
+-- its lists search by and the request (clsConsultationCPRecordContent) kept whole; status_int 0 in use, 1 deleted.
+create table if not exists t_emr_consultationcp (
+    registerid_chr          varchar(30) not null,
+    hjalririaid_chr         varchar(10) not null,
+    opendate_dat            timestamp not null,
+    treatid_chr             varchar(30),
+    createdate_dat          timestamp,
+    createuserid_chr        varchar(10),
+    applydeptid_chr         varchar(10),
+    consultationdeptid_chr  varchar(10),
+    consultationdate_dat    timestamp,
+    hasreplied_int          numeric(1) default 0,
+    status_int              numeric(1) default 0,
+    deactiveddate_dat       timestamp,
+    deactivedoperatorid_chr varchar(10),
+    firstprintdate_dat      timestamp,
+    content_txt             text
+);
+
+-- 收费项目用法组 (issue 44; Opd.Charge.Dict.Svc 用法过滤设置, Opd.Charge.Svc clsSvc_OPCharge_Query.5 reads it): the charge items a usage
+-- brings with it (e.g. an injection usage adds its injection fee), outpatient (qty_dec, clinictype_int) and inpatient (bih*) amounts.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_bse_chargeitemusagegroup (
+    usageid_chr          varchar(20) not null,
+    itemid_chr           varchar(20) not null,
+    hjalririaid_chr      varchar(10) not null,
+    rowno_chr            varchar(10),
+    qty_dec              numeric(12,4),
+    clinictype_int       numeric(2),
+    continueusetype_int  numeric(2),
+    mztimesflag_int      numeric(2),
+    execdeptid_chr       varchar(10),
+    execdeptname_vchr    varchar(50),
+    bihqty_dec           numeric(12,4),
+    bihtype_int          numeric(2),
+    bihchargeflag_int    numeric(2),
+    bihexecdeptflag_int  numeric(2),
+    bihexecdeptid_chr    varchar(10),
+    primary key (usageid_chr, itemid_chr, hjalririaid_chr)
+);
+
+-- Paragraph and page templates of the EMR editor (125 over svc/Emr.ParpTemplate.Svc; a page template is added from 116's editor through
+-- Emr.EditorTool.Svc): status_int 0 not reviewed, 1 reviewed, -1 deleted; templatekind_int 0 personal, 1 department.
+create table if not exists t_emr_paragraphtemplate (
+    templateid_chr    varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    paragraphid_chr   varchar(30),
+    parentid_chr      varchar(20),
+    creatorid_chr     varchar(10),
+    deptid_chr        varchar(10),
+    description_vchr  varchar(200),
+    contentxaml_txt   text,
+    createdate_dat    timestamp,
+    status_int        numeric(2) default 0,
+    confirmerid_chr   varchar(10),
+    templatekind_int  numeric(2) default 0,
+    usefrequencies_int numeric(8) default 0,
+    primary key (templateid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_paragraphtemplate;
+create table if not exists t_emr_pagetemplate (
+    templateid_chr    varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    caseid_chr        varchar(30),
+    creatorid_chr     varchar(10),
+    deptid_chr        varchar(10),
+    description_vchr  varchar(200),
+    templatename_vchr varchar(100),
+    casexaml_txt      text,
+    createdate_dat    timestamp,
+    status_int        numeric(2) default 0,
+    confirmerid_chr   varchar(10),
+    templatekind_int  numeric(2) default 0,
+    primary key (templateid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_pagetemplate;
+
+-- The EMR editor's event log (who read, created, changed, printed or voided a record: clsEventInfoVO's operation types).
+create table if not exists t_emr_eventlog (
+    eventid_chr       varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    eventtime_dat     timestamp,
+    creatorid_chr     varchar(10),
+    operationtype_int numeric(2),
+    caseseqid_chr     varchar(40),
+    remarks_vchr      varchar(500)
+);
+create sequence if not exists seq_emr_eventlog;
+
+-- 196 Ins.RENLERA.Svc: 医保交易流水, 门诊医保卡身份, 住院医保结算 (clsJSCharge_VO 各列), POS 刷卡, 门诊明细上传标志
+create table if not exists t_ins_renlera_serial (registerid_chr varchar(20), serialnum_vchr varchar(50), content_vchr text, type_chr varchar(20), oper_dat timestamp, hjalririaid_chr varchar(10));
+create sequence if not exists seq_ins_renlera_mz;
+create table if not exists t_ins_renlera_mzpatient (
+    seq_chr varchar(20), patientid_chr varchar(20), vylzbh varchar(50), patientname varchar(50), gender varchar(10), vshbzhm varchar(50), vxzbz varchar(10),
+    sbjglx varchar(10), ye varchar(20), vye varchar(20), status_int numeric(2), create_dat timestamp, hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_renlera_inppay (
+    registerid_chr varchar(20), akb020 varchar(50), aaz218 varchar(50), akc264 varchar(50), bka831 varchar(50), bka832 varchar(50), bka825 varchar(50),
+    bka826 varchar(50), aka151 varchar(50), bka838 varchar(50), akb067 varchar(50), akb066 varchar(50), bka821 varchar(50), bka839 varchar(50),
+    ake039 varchar(50), ake035 varchar(50), ake026 varchar(50), ake029 varchar(50), bka841 varchar(50), bka842 varchar(50), bka840 varchar(50),
+    status_int numeric(2), oper_dat timestamp, hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_renlera_pos (invoiceno_vchr varchar(30), amt_dec numeric(14,2), pzh_vchr varchar(50), mzflag_int numeric(2), status_int numeric(2), oper_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_renlera_mzsend (outpatrecipeid_chr varchar(30), itemid_chr varchar(30), sendflag_int numeric(2), serial_vchr varchar(50), oper_dat timestamp, hjalririaid_chr varchar(10));

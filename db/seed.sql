@@ -2128,3 +2128,90 @@ select '000000000351', '0000001', '0000000351', '2020000351', timestamp '2020-01
 
 -- IPD-40: the special-category row names no skin-test usage (基础数据初始化's 皮试特定收费用法); 口服 was set there by mistake.
 update t_bse_bih_specordercate set usageid_chr = null where hjalririaid_chr = '0000001' and usageid_chr = '0001';
+
+insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, name_vchr, sex_chr, birth_dat)
+select '000000000351', '0000001', '李四', '李四', '女', timestamp '1965-03-08 00:00:00'
+ where not exists (select 1 from t_opr_bih_registerdetail where registerid_chr = '000000000351');
+
+-- IPD-40: one order execution category (药品) that the ward pharmacy executes, so a department's default place can be set (1711).
+insert into t_aid_bih_orderperformcate (ordercateid_chr, hjalririaid_chr, ordercatename_vchr, sort_int) values ('01', '0000001', '药品', 1) on conflict do nothing;
+insert into t_aid_bih_ocdeptlist (ordercateid_chr, clacarea_chr, hjalririaid_chr) values ('01', '0000103', '0000001') on conflict do nothing;
+
+
+-- 超声工作站 (349 frmBultrasoundWorkStation_SZ, 350 m_mthGetBultraSoundApplyList): 申请列表 shows submitted, unexecuted applications of types
+-- 3/4 (超声, 腔内超声) from the last 8014 days; 8016/8017 are the unpaid/returned display flags it reads alongside (0: off).
+-- One sample application for a new installation: 赵六's abdominal ultrasound, dated the day the database is loaded.
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int)
+values ('8014', '0000001', 3), ('8016', '0000001', 0), ('8017', '0000001', 0)
+on conflict do nothing;
+insert into ar_common_apply (applyid, applydate, name, sex, age, cardno, diagnose, diagnosepart, doctorname, deleted, typeid, submitted, status_int,
+  deptid_chr, hjalririaid_chr)
+values ('9000001', current_date, '赵六', '男', '45岁', '0000039002', '腹痛待查', '肝胆脾胰', '系统管理员', 0, '3', 1, 0, null, '0000001')
+on conflict do nothing;
+insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int, sourceitemid_vchr, attachid_vchr, status_int, diagnosepart_vchr)
+values ('9000001', '0000001', 1, 1, null, '9000001', 0, '肝胆脾胰')
+on conflict do nothing;
+
+-- The sample ultrasound application is charged (attach status 1): with 8016 = 0 the list hides uncharged (status 0) outpatient applications.
+update t_opr_attachrelation set status_int = 1 where attarelaid_chr = '9000001' and hjalririaid_chr = '0000001' and status_int = 0;
+
+-- 门诊医生处方 (svc/Opd.Doctor.Svc) -> 门诊收费 -> 门诊药房: the medicine with stock in 门诊西药房 (I043000001 阿莫西林胶囊, lot of
+-- M043000001 in 0000431) gets the outpatient invoice and accounting category 西药费 too, so that its recipe can be charged and dispensed.
+update t_bse_chargeitem set itemopinvtype_chr = '0001', itemopcalctype_chr = '0001'
+ where itemid_chr = 'I043000001' and hjalririaid_chr = '0000001' and itemopinvtype_chr is null;
+
+
+-- 收费员日结 (291 frmRptOPReckoningEmp): the cashier balances the day's charges; the cashier reports count balanced charges.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2178', '0000001', '收费员日结', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmRptOPReckoningEmp', 'Show', 0, 0, 1, 1, 1, '2150', 0, '门诊收费员日结')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2178', '0000001') on conflict do nothing;
+
+-- EMR record types with a configured print tool (119's clsAssemblyPrintToolCreater creates it by the name set here for the form's class):
+-- 患者情绪评估记录单 prints through 122's clsPatientTumEaluationPrintTool.
+insert into t_aid_emr_form (formid_int, hjalririaid_chr, formnamespace_vchr, formname_vchr, dllname_vchr, formdesc_vchr, formstate_int, printstate_int)
+values (1001, '0000001', 'jalmeDor.Emr.Nurse.Evaluate.Gui', 'frmPatientTumEaluation', 'Emr.Nurse.Evaluate.Gui.dll', '患者情绪评估记录单', 6, 1)
+on conflict do nothing;
+insert into t_aid_emr_allprintsetting (formid_int, hjalririaid_chr, opraclassname, dllname_vchr, printtoolname, printtooldesc, allprintincludeit, allprintsort, ishorizontal)
+select 1001, '0000001', 'frmPatientTumEaluation', 'Emr.Nurse.Evaluate.Gui.dll', 'jalmeDor.Emr.Nurse.Evaluate.Gui.clsPatientTumEaluationPrintTool', '患者情绪评估记录单', 1, 1, 0
+ where not exists (select 1 from t_aid_emr_allprintsetting where opraclassname = 'frmPatientTumEaluation' and hjalririaid_chr = '0000001');
+
+
+-- IPD-40: setting 1023 = 1 turns on 医嘱录入's 作废 button (void an executed order)
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1023', '0000001', 1) on conflict do nothing;
+
+-- The sample ultrasound request's ordering department (内科) and doctor (admin), which the workstation shows as 申请科室/申请医师.
+update ar_common_apply set deptid_chr = '0000101', doctorid_chr = '0000001', doctorname = '系统管理员'
+ where applyid = '9000001' and hjalririaid_chr = '0000001' and deptid_chr is null;
+
+-- 超声工作站 (349) enables 审核 for a user holding a role whose name contains B超审核 (given to admin)
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0004201', '0000001', 'B超审核', '超声报告审核') on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0004201', '0000001', '0000001', '0004201') on conflict do nothing;
+
+-- ana34: a drug category with two anaesthetics, dosage units and routes for the record's drug dialogs
+insert into t_ana_drugcategory (categoryid_chr, hjalririaid_chr, categoryname_vchr, categorytype_vchr) values ('0001', '0000001', '静脉麻醉药', '') on conflict do nothing;
+insert into t_ana_drug (drugid_chr, hjalririaid_chr, categoryid_chr, drugname_vchr, englishname_vchr, spec_vchr, unitid_chr, unitname_vchr, usualdosage_vchr, status_int)
+values ('0001', '0000001', '0001', '丙泊酚', 'Propofol', '200mg/20ml', '01', 'mg', '100', 1),
+       ('0002', '0000001', '0001', '瑞芬太尼', 'Remifentanil', '1mg', '03', 'μg', '50', 1)
+on conflict do nothing;
+insert into t_ana_bseunit (unitid_chr, hjalririaid_chr, unitname, status_int) values ('01', '0000001', 'mg', 1), ('02', '0000001', 'ml', 1), ('03', '0000001', 'μg', 1) on conflict do nothing;
+insert into t_ana_drugroute (routeid_chr, hjalririaid_chr, routename_vchr) values ('01', '0000001', '静脉注射'), ('02', '0000001', '静脉滴注'), ('03', '0000001', '吸入') on conflict do nothing;
+
+-- 门诊药房 (297 frmOPMedStoreWin): the navigation map's 门诊药房 button (044 clsMainFormTool) is enabled only when a menu item's
+-- text holds "门诊药房"; the pharmacy window's rows 西药房配药/西药房发药 (2205/2206) go under a menu 门诊药房 of their own.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2220', '0000001', '门诊药房', null, null, null, 0, 0, 0, 22, 1, null, 0, '门诊药房')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2220', '0000001') on conflict do nothing;
+update t_sys_module set parentid_chr = '2220' where moduleid_chr in ('2205', '2206') and hjalririaid_chr = '0000001' and parentid_chr = '2200';
+
+
+-- IPD-40: a nursing order without charge, 病危 (critical condition notice); 医务科医嘱查询 lists the orders of the critically ill
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
+values ('0000102', '0000001', '病危', '102', 'BW', '0000003', null, 1, 0) on conflict do nothing;

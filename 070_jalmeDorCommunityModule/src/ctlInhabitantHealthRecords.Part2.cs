@@ -344,7 +344,7 @@ namespace jalmeDor.CommunityModule
             this.label72.Name = "label72";
             this.label73.Name = "label73";
             this.panel15.Name = "panel15";
-            this.groupBox10.Controls.Add(this.panel48);
+            this.panel15.Controls.Add(this.panel48);
             this.panel48.Name = "panel48";
             this.panel48.Controls.Add(this.label134);
             this.label134.Name = "label134";
@@ -376,7 +376,7 @@ namespace jalmeDor.CommunityModule
             this.panel48.Controls.Add(this.m_chkIsLocal);
             this.m_chkIsLocal.Name = "m_chkIsLocal";
             this.m_chkIsLocal.Text = "m_chkIsLocal";
-            this.groupBox10.Controls.Add(this.flowLayoutPanel2);
+            this.panel15.Controls.Add(this.flowLayoutPanel2);
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
             this.flowLayoutPanel2.Controls.Add(this.m_txtHomeAddress);
             this.m_txtHomeAddress.Name = "m_txtHomeAddress";
@@ -581,6 +581,13 @@ namespace jalmeDor.CommunityModule
         private void InitializeComponentPart6()
         {
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
+            // The resident's basic information (name, card, belong-to community, sex...) heads the page above the tabs (tabControl2 starts at 125).
+            this.panel15.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel15.Height = 125;
+            this.panel48.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel48.Height = 42;
+            this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel2.BringToFront();
             this.panel1.BringToFront();
             // Rows for the controls that no part positions (in declaration order), below what is placed.
             m_mthLayOutUnplaced(new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>[] {
@@ -601,13 +608,112 @@ namespace jalmeDor.CommunityModule
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.panel28, new System.Windows.Forms.Control[] { this.label127 }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.panel34, new System.Windows.Forms.Control[] { this.pictureBox4, this.label22, this.label94 }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.panel43, new System.Windows.Forms.Control[] { this.label4 }),
-                new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.groupBox10, new System.Windows.Forms.Control[] { this.panel48, this.flowLayoutPanel2 }),
+                new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.panel15, new System.Windows.Forms.Control[] { this.panel48, this.flowLayoutPanel2 }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.panel48, new System.Windows.Forms.Control[] { this.label134, this.pictureBox9, this.pictureBox7, this.ctlMaskedDateTimePicker_EnterKeyAsTab1, this.label132, this.m_txtTreatCode, this.label131, this.label130, this.m_txtPhoneNumber, this.m_txtIDCard, this.label129, this.m_txtName, this.linkLabel2, this.m_chkIsLocal }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.flowLayoutPanel2, new System.Windows.Forms.Control[] { this.m_txtHomeAddress, this.m_chkIsReWihtHIS, this.m_txtListReHousehold, this.m_dtpMoveOutDat, this.label9, this.m_chkMoveOut, this.m_txtBelongToCS, this.label6, this.m_txtInhabitantCode, this.xpButton1, this.label92, this.m_txtListSex, this.label93, this.m_dtpBirthDat, this.label97, this.m_txtResidentCard, this.panel_DATJ, this.panel46 }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.panel46, new System.Windows.Forms.Control[] { this.pictureBox8, this.label13, this.labRecordTotal, this.labYJZKRecord, this.labEJZKRecord, this.labLYL, this.labLRTJCnt, this.labGXYRecord, this.labLRRecord, this.labTNBRecord, this.labTNBTJCnt, this.labGXYVisitCnt, this.labTNBVisitCnt, this.labGXYTJCnt }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.m_pnlScrollBarBgIn, new System.Windows.Forms.Control[] { this.m_scrobScrollBarin, this.listView1 }),
                 new KeyValuePair<System.Windows.Forms.Control, System.Windows.Forms.Control[]>(this.m_pnlScrollBarBg, new System.Windows.Forms.Control[] { this.m_scrobScrollBar }),
             });
+            // The end of InitializeComponent: what it began and suspended is ended and laid out.
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvCheckSchemeHistory)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvCheckResult)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
+            this.toolStrip1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage6.ResumeLayout(false);
+            this.panel12.ResumeLayout(false);
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.panel9.ResumeLayout(false);
+            this.panel23.ResumeLayout(false);
+            this.panel14.ResumeLayout(false);
+            this.panel_GMYW.ResumeLayout(false);
+            this.panel38.ResumeLayout(false);
+            this.CMSGM.ResumeLayout(false);
+            this.panel6.ResumeLayout(false);
+            this.panel10.ResumeLayout(false);
+            this.panel26.ResumeLayout(false);
+            this.panel27.ResumeLayout(false);
+            this.panel_JB.ResumeLayout(false);
+            this.panel39.ResumeLayout(false);
+            this.CMSJB.ResumeLayout(false);
+            this.panel5.ResumeLayout(false);
+            this.panel8.ResumeLayout(false);
+            this.panel33.ResumeLayout(false);
+            this.panel_SS.ResumeLayout(false);
+            this.panel41.ResumeLayout(false);
+            this.panel40.ResumeLayout(false);
+            this.CMCSS.ResumeLayout(false);
+            this.panel28.ResumeLayout(false);
+            this.panel34.ResumeLayout(false);
+            this.panel_WS.ResumeLayout(false);
+            this.panel43.ResumeLayout(false);
+            this.panel42.ResumeLayout(false);
+            this.CMCWS.ResumeLayout(false);
+            this.panel29.ResumeLayout(false);
+            this.panel35.ResumeLayout(false);
+            this.panel44.ResumeLayout(false);
+            this.panel45.ResumeLayout(false);
+            this.CMCSX.ResumeLayout(false);
+            this.panel11.ResumeLayout(false);
+            this.panel31.ResumeLayout(false);
+            this.panel36.ResumeLayout(false);
+            this.panel_JZS.ResumeLayout(false);
+            this.panel37.ResumeLayout(false);
+            this.CMCJZS.ResumeLayout(false);
+            this.panel7.ResumeLayout(false);
+            this.panel13.ResumeLayout(false);
+            this.panel17.ResumeLayout(false);
+            this.panel22.ResumeLayout(false);
+            this.panel21.ResumeLayout(false);
+            this.panel20.ResumeLayout(false);
+            this.panel19.ResumeLayout(false);
+            this.panel18.ResumeLayout(false);
+            this.m_panlPingZhong.ResumeLayout(false);
+            this.m_plnComplete.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.tabPage12.ResumeLayout(false);
+            this.TabControl1.ResumeLayout(false);
+            this.tabPage16.ResumeLayout(false);
+            this.panel16.ResumeLayout(false);
+            this.panel47.ResumeLayout(false);
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage8.ResumeLayout(false);
+            this.groupBox1.ResumeLayout(false);
+            this.contextMenuStrip4.ResumeLayout(false);
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
+            this.tabPage3.ResumeLayout(false);
+            this.tabPage4.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.tabPage5.ResumeLayout(false);
+            this.groupBox8.ResumeLayout(false);
+            this.contextMenuStrip1.ResumeLayout(false);
+            this.tabPage10.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox10.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
+            this.panel15.ResumeLayout(false);
+            this.panel48.ResumeLayout(false);
+            this.panel_DATJ.ResumeLayout(false);
+            this.panel46.ResumeLayout(false);
+            this.m_pnlScrollBarBgIn.ResumeLayout(false);
+            this.contextMenuStrip3.ResumeLayout(false);
+            this.contextMenuStrip2.ResumeLayout(false);
+            this.m_pnlScrollBarBg.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>

@@ -215,6 +215,11 @@ namespace jalmeDor.Opd.Appointment.Gui
             objVO.m_strReserveType = cmbReserveType.SelectedIndex == 1 ? "4" : "6";
             objVO.m_strReserveDocId = cmbExpert.SelectedValue.ToString();
             objVO.m_strReserveDocName = cmbExpert.Text;
+            DataRowView drvExpert = cmbExpert.SelectedItem as DataRowView;
+            if (drvExpert != null && drvExpert.Row.Table.Columns.Contains("opdept_chr"))
+            {
+                objVO.m_strReserveDeptId = drvExpert["opdept_chr"].ToString().Trim();
+            }
             objVO.m_strReserveNo = txtReserveNo.Text.Trim();
             objVO.m_strReserveDocNo = objVO.m_strReserveNo;
             objVO.m_intStatus = 0;

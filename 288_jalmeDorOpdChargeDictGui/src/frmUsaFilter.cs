@@ -34,6 +34,13 @@ namespace jalmeDor.Opd.Charge.Dict.Gui
             // load and the item box must be disabled here.
             this.m_txtItem.Enabled = false;
             this.m_mthTextInit();
+            if (this.m_glstUsage == null)
+            {
+                // Opened from the menu (not by a usage screen that hands its usages in): filter all usages.
+                clsUsageType_VO[] objUsages;
+                this.m_objManage.m_lngGetUsage(out objUsages, string.Empty, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                this.m_glstUsage = new List<clsUsageType_VO>(objUsages ?? new clsUsageType_VO[0]);
+            }
         }
 
         private DataTable dtItemInfo = new DataTable();

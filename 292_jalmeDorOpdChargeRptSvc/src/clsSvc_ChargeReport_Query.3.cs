@@ -84,7 +84,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     // rows with the same record time and total.
                     strSql = @"select distinct a.chargeno_chr, a.paytypeid_chr, a.type_int,
                                    to_char(c.recorddate_dat, 'yyyy-mm-dd hh24:mi:ss') as invotime,
-                                   a.totalsum_mny, a.sbsum_mny, a.acctsum_mny, a.loveheartacctsum_mny
+                                   a.totalsum_mny, a.sbsum_mny, a.acctsum_mny, a.loveheartacctsum_mny, a.arrearagesum_mny
                               from t_opr_charge a ,t_opr_outpatientrecipeinv c, t_opr_chargedefinv b2
                              where a.recflag_int = 1                               
                                and a.status_int = 1
@@ -293,7 +293,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 
                         strSql = @"select a.chargeno_chr, a.paytypeid_chr, a.type_int,
                                    to_char(b1.recorddate_dat, 'yyyy-mm-dd hh24:mi:ss') as invotime,
-                                   a.totalsum_mny, a.sbsum_mny, a.acctsum_mny, a.loveheartacctsum_mny
+                                   a.totalsum_mny, a.sbsum_mny, a.acctsum_mny, a.loveheartacctsum_mny, a.arrearagesum_mny
                               from t_opr_charge a ,t_opr_outpatientrecipeinv b1, t_opr_chargedefinv b2
                                  where a.recflag_int = 0                               
                                    and a.status_int = 1
@@ -487,7 +487,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         // category queries below apply it to the whole charge through strWhere2.
                         strSql = @"select a.chargeno_chr, a.paytypeid_chr, a.type_int,
                                        to_char(b1.recorddate_dat, 'yyyy-mm-dd hh24:mi:ss') as invotime,
-                                       a.totalsum_mny, a.sbsum_mny, a.acctsum_mny, a.loveheartacctsum_mny
+                                       a.totalsum_mny, a.sbsum_mny, a.acctsum_mny, a.loveheartacctsum_mny, a.arrearagesum_mny
                                   from t_opr_charge a, t_opr_outpatientrecipeinv b1, t_opr_chargedefinv b2
                                  where a.recflag_int = 0                               
                                    and a.status_int = 1

@@ -1167,7 +1167,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             this.dtItem.Location = new System.Drawing.Point(0, 0);
             this.dtItem.Name = "dtItem";
             this.dtItem.RowHeadersVisible = false;
-            this.dtItem.RowTemplate.Height = 23;
+            // 27 rather than 23: Mono draws no text in a cell lower than its font's line (the list's 10.5pt font)
+            this.dtItem.RowTemplate.Height = 27;
             this.dtItem.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtItem.ShowCellErrors = false;
             this.dtItem.ShowRowErrors = false;

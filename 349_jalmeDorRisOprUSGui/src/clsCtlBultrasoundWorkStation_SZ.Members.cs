@@ -114,7 +114,36 @@ namespace jalmeDor.Ris.Opr.US.Gui
             m_objViewer.m_txtAddress.Text = objApply.m_strAddress;
             m_objViewer.m_txtCheckPart.Text = objApply.m_strDiagnosepart;
             m_objViewer.m_dtpDeliverDate.Value = objApply.m_dtmApplyDate == DateTime.MinValue ? DateTime.Now : objApply.m_dtmApplyDate;
+            m_mthSetApplyDeptAndDoctor(p_strApplyID);
             return true;
+        }
+
+        /// <summary>
+        /// 申请科室与申请医师 from the request itself (as a saved report shows them in m_mthSetReport); a request without them leaves
+        /// the boxes for the user.
+        /// </summary>
+        private void m_mthSetApplyDeptAndDoctor(string p_strApplyID)
+        {
+            string strSql = @"select a.deptid_chr, d.deptname_vchr, a.doctorid_chr, a.doctorname
+            from ar_common_apply a
+            left join t_bse_deptdesc d on d.deptid_chr = a.deptid_chr
+            where a.applyid = ?";
+            DataTable dtbResult = null;
+            if (m_objDomain.m_lngGetDataByParmArr(strSql, ref dtbResult, new object[] { p_strApplyID }, false) <= 0 || dtbResult == null || dtbResult.Rows.Count == 0)
+                return;
+            DataRow dr = dtbResult.Rows[0];
+            if (!string.IsNullOrEmpty(dr[0].ToString()))
+            {
+                m_objViewer.m_txtDept.SelectedText = dr[1].ToString();
+                m_objViewer.m_txtDept.Tag = dr[0].ToString();
+                m_objViewer.m_txtDept.SelectedValue = dr[0].ToString();
+            }
+            if (!string.IsNullOrEmpty(dr[2].ToString()))
+            {
+                m_objViewer.m_txtApplyDoctor.SelectedText = dr[3].ToString();
+                m_objViewer.m_txtApplyDoctor.Tag = dr[2].ToString();
+                m_objViewer.m_txtApplyDoctor.SelectedValue = dr[2].ToString();
+            }
         }
 
         /// <summary>查到的病人资料写入界面</summary>

@@ -110,6 +110,8 @@ namespace jalmeDor.Ris.Opr.US.Gui
                                         // Name carries the apply ID, so the ListView can find the
                                         // row by key.
                                         liApply.Name = item.m_strApplyID;
+                                        // The request rides on the row: a click loads the patient from its apply ID.
+                                        liApply.Tag = item;
                                         // The sub-item order must match the column order of the
                                         // apply list view.
                                         liApply.SubItems.Add(systemname);//系统来源

@@ -297,9 +297,16 @@ namespace jalmeDor.Ris.Opr.US.Gui
             return objReport;
         }
 
+        /// <summary>
+        /// The request's age (as "45岁" or "45") into the age box: its leading digits, which the save checks as a whole number of
+        /// years; no digits leaves the box empty.
+        /// </summary>
         internal void m_mthSetAge(string p_strAge)
         {
-
+            string strAge = (p_strAge ?? string.Empty).Trim();
+            int intLength = 0;
+            while (intLength < strAge.Length && char.IsDigit(strAge[intLength])) intLength++;
+            this.m_txtAge.Text = strAge.Substring(0, intLength);
         }
 
         /// <summary>

@@ -360,6 +360,8 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 p_ctlContextMenuStrip.MenuItems.Add(muCancelAllCurrentRegister);
 
                 //拷贝
+                // Selecting a request makes it the current item, which the click's load reads.
+                this.lsvApplyList.SelectedIndexChanged += new System.EventHandler(this.lsvApplyList_SelectedIndexChanged);
                 this.lsvApplyList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LsvApplyList_MouseDown);
                 this.lsvRegisterList.MouseDown += new System.Windows.Forms.MouseEventHandler(LsvRegisterList_MouseDown);
                 this.lsvFinishList.MouseDown += new System.Windows.Forms.MouseEventHandler(LsvFinishList_MouseDown);

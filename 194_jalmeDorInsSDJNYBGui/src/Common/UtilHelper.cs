@@ -1,4 +1,4 @@
-// 194 的 UtilHelper: 公共部分即 188 (及其基类 205) 的 UtilHelper; 183 已有的 GetRegStatus / SplitDataTable 交给 183,
+// 194 的 UtilHelper: 公共部分即 188 (及其基类 205) 的 UtilHelper; 183 已有的 SplitDataTable 交给 183,
 // 行转列与按列取表交给 188 的 clsCtl_MedicalRecordUpload, 此处只补 194 另用到的成员.
 using System;
 using System.Collections.Generic;
@@ -34,9 +34,18 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             return DateTime.TryParse(p_strValue, out dtm) ? dtm.ToString(p_strFormat, CultureInfo.InvariantCulture) : p_strValue;
         }
 
+        /// <summary>
+        /// 本地医保登记状态的名称: 1 入院登记, 2 出院登记, 3 医保结算 (住院管理按 Tag "1" 撤销入院登记, "2" 撤销出院)
+        /// </summary>
         public static string GetRegStatus(string pstatus)
         {
-            return jalmeDor.Ins.RENNERO.Gui.UtilHelper.GetRegStatus(pstatus);
+            switch (pstatus)
+            {
+                case "1": return "入院登记";
+                case "2": return "出院登记";
+                case "3": return "医保结算";
+                default: return string.Empty;
+            }
         }
 
         public static DataTable[] SplitDataTable(DataTable originalTab, int rowsNum)

@@ -119,6 +119,11 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                     Postdata = body.ToString(Formatting.None),
                 };
                 strResult = new HttpHelper().GetHtml(item).Html;
+                if (!strResult.TrimStart().StartsWith("{"))
+                {
+                    // 连不上时 HttpHelper 返回的是异常信息而非应答 JSON
+                    throw new Exception(strResult);
+                }
                 R output = JsonConvert.DeserializeObject<R>(strResult);
                 if (output == null)
                 {
@@ -128,10 +133,11 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             }
             catch (Exception ex)
             {
-                R output = new R();
+                // 出参类可另声明 resultcode (如 int 或 string 的同名属性), 故按错误 JSON 反序列化, 让各出参都读到 -1.
+                strResult = JsonConvert.SerializeObject(new ResponseError() { resultcode = -1, resulttext = ex.Message });
+                R output = JsonConvert.DeserializeObject<R>(strResult);
                 output.resultcode = -1;
                 output.resulttext = ex.Message;
-                strResult = JsonConvert.SerializeObject(new ResponseError() { resultcode = -1, resulttext = ex.Message });
                 return output;
             }
         }

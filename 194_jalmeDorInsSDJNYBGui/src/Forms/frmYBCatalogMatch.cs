@@ -62,7 +62,17 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             Button btnQuery = new Button() { Text = "查询", AutoSize = true };
             btnQuery.Click += (s, e) => Controller.m_mthQueryHISChargeItem();
             Button btnMatch = new Button() { Text = "上传对照", AutoSize = true };
-            btnMatch.Click += (s, e) => Controller.m_mthMatchItemConfrim();
+            btnMatch.Click += (s, e) =>
+            {
+                // Mono 的复选框单元格勾选后存 bool 而不存 TrueValue; 换成 "T"/"F", 控制器按 "T" 取选中行.
+                this.dgvHISChargeItems.EndEdit();
+                foreach (DataGridViewRow row in this.dgvHISChargeItems.Rows)
+                {
+                    if (row.Cells[0].Value is bool)
+                        row.Cells[0].Value = (bool)row.Cells[0].Value ? "T" : "F";
+                }
+                Controller.m_mthMatchItemConfrim();
+            };
             Button btnClose = new Button() { Text = "关闭", AutoSize = true };
             btnClose.Click += (s, e) => this.Close();
             flpTop.Controls.Add(new Label() { Text = "类别", AutoSize = true });

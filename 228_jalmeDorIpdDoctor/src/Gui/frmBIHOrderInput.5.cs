@@ -284,10 +284,16 @@ namespace jalmeDor.Ipd.Doctor.Gui
             this.m_mnuRetract.Enabled = false;
             this.m_mnuCommitAll.Enabled = false;
 
-            if (m_objDomain.m_blnExistCurrentOrder())
+            // The order being edited, or else the selected row's order (right-clicking a row selects it without editing it).
+            clsBIHOrder objMenuOrder = this.m_objCurrentOrder;
+            if (objMenuOrder == null && m_dtvOrder.SelectedRows.Count > 0)
             {
-                int intStatus = this.m_objCurrentOrder.m_intStatus;
-                int intOrderType = this.m_objCurrentOrder.m_intExecuteType;
+                objMenuOrder = m_dtvOrder.SelectedRows[0].Tag as clsBIHOrder;
+            }
+            if (m_objDomain.m_blnExistCurrentOrder() && objMenuOrder != null)
+            {
+                int intStatus = objMenuOrder.m_intStatus;
+                int intOrderType = objMenuOrder.m_intExecuteType;
                 switch (intStatus)
                 {
                     // A saved order can be deleted, an abandoned one blanked out, and a committed

@@ -89,5 +89,39 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             p_objResult = lstMode.ToArray();
             return lngRes;
         }
+
+        /// <summary>
+        /// 取给药单位(麻醉病历单位 t_ana_bseunit)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSuggestDosageUnitArr(out clsPublicIDAndName[] p_objResultArr, string p_strHospitlid_chr)
+        {
+            return s_lngGetIDAndNames("select unitid_chr, unitname from t_ana_bseunit where hjalririaid_chr = ? and status_int = 1 order by unitid_chr", out p_objResultArr, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 取给药途径(t_ana_drugroute)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetGiveDrugRouteArr(out clsPublicIDAndName[] p_objResultArr, string p_strHospitlid_chr)
+        {
+            return s_lngGetIDAndNames("select routeid_chr, routename_vchr from t_ana_drugroute where hjalririaid_chr = ? order by routeid_chr", out p_objResultArr, p_strHospitlid_chr);
+        }
+
+        private static long s_lngGetIDAndNames(string p_strSql, out clsPublicIDAndName[] p_objResultArr, string p_strHospitlid_chr)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSql, out dtbValue, p_strHospitlid_chr);
+            List<clsPublicIDAndName> lstValue = new List<clsPublicIDAndName>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                clsPublicIDAndName objValue = new clsPublicIDAndName();
+                objValue.m_strID = dr[0].ToString();
+                objValue.m_strName = dr[1].ToString();
+                lstValue.Add(objValue);
+            }
+            p_objResultArr = lstValue.ToArray();
+            return lngRes;
+        }
 }
 }

@@ -51,11 +51,29 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
         [AutoComplete]
         public long m_lngGetAllEmpoyeeInfo(out DataTable p_dtResult, string p_strHospitlid_chr)
         {
-            return clsParameterSqlTool.s_lngQuery(@"select empid_chr, empno_chr, lastname_vchr, pycode_chr, wbcode_vchr, technicalrank_chr,
-       psw_chr, technicallevel_chr, status_int
-  from t_bse_employee
- where hjalririaid_chr = ? and status_int = 1
- order by empno_chr", out p_dtResult, p_strHospitlid_chr);
+            return clsParameterSqlTool.s_lngQuery(c_strEmployeeSql + " order by empno_chr", out p_dtResult, p_strHospitlid_chr);
         }
+
+        /// <summary>
+        /// 按工号取在职员工
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpByNO(string strEmpNO, out DataTable p_dtbValue, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strEmployeeSql + " and empno_chr = ?", out p_dtbValue, p_strHospitlid_chr, strEmpNO);
+        }
+
+        /// <summary>
+        /// 按员工ID取在职员工
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpByID(string strEmpID, out DataTable p_dtbValue, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strEmployeeSql + " and empid_chr = ?", out p_dtbValue, p_strHospitlid_chr, strEmpID);
+        }
+
+        private const string c_strEmployeeSql = @"select empid_chr, empno_chr, lastname_vchr, pycode_chr, wbcode_vchr, technicalrank_chr, psw_chr, technicallevel_chr, status_int
+  from t_bse_employee
+ where hjalririaid_chr = ? and status_int = 1";
 }
 }

@@ -57,5 +57,49 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             }
             return lngRes;
         }
-    }
+    
+        /// <summary>
+        /// 取药物分类及各分类下在用的麻醉药品(t_ana_drug)
+        /// </summary>
+        [AutoComplete]
+        public long m_lstGetAllCategory(string p_strHospitlid_chr, out clsMedicineCategory[] arr)
+        {
+            List<clsMedicineCategory> lstCategory = new List<clsMedicineCategory>();
+            DataTable dtbCategory;
+            DataTable dtbDrug;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select categoryid_chr, categoryname_vchr, categorytype_vchr from t_ana_drugcategory
+ where hjalririaid_chr = ? order by categoryid_chr", out dtbCategory, p_strHospitlid_chr);
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select drugid_chr, categoryid_chr, drugname_vchr, englishname_vchr, spec_vchr, unitid_chr, unitname_vchr, usualdosage_vchr
+  from t_ana_drug where hjalririaid_chr = ? and status_int = 1 order by drugid_chr", out dtbDrug, p_strHospitlid_chr);
+                foreach (DataRow drCategory in dtbCategory.Rows)
+                {
+                    clsMedicineCategory objCategory = new clsMedicineCategory();
+                    objCategory.m_strID = drCategory["categoryid_chr"].ToString();
+                    objCategory.m_strName = drCategory["categoryname_vchr"].ToString();
+                    objCategory.m_strType = drCategory["categorytype_vchr"].ToString();
+                    List<clsAnaDrugDesc> lstDrug = new List<clsAnaDrugDesc>();
+                    foreach (DataRow dr in dtbDrug.Select("categoryid_chr = '" + objCategory.m_strID.Replace("'", "''") + "'"))
+                    {
+                        clsAnaDrugDesc objDrug = new clsAnaDrugDesc();
+                        objDrug.strDrugID = dr["drugid_chr"].ToString();
+                        objDrug.strCategoryID = objCategory.m_strID;
+                        objDrug.strDrugName = dr["drugname_vchr"].ToString();
+                        objDrug.strEnglishName = dr["englishname_vchr"].ToString();
+                        objDrug.strSpecificationDesc = dr["spec_vchr"].ToString();
+                        objDrug.strUnitID = dr["unitid_chr"].ToString();
+                        objDrug.strUnitName = dr["unitname_vchr"].ToString();
+                        objDrug.strUsualDoseage = dr["usualdosage_vchr"].ToString();
+                        objDrug.intStatus = 1;
+                        lstDrug.Add(objDrug);
+                    }
+                    objCategory.m_lstMedicines = lstDrug.ToArray();
+                    lstCategory.Add(objCategory);
+                }
+            }
+            arr = lstCategory.ToArray();
+            return lngRes;
+        }
+}
 }

@@ -106,5 +106,45 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 改麻醉记录所属手术的申请单(按麻醉ID): 设置页改过的病人、科室、手术间、台次、手术名称、麻醉方式、诊断等
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateAnaApplInfo(clsOperationRequisition p_objOperationInfoVO, string p_strHjalririaId)
+        {
+            clsOperationRequisition objReq = p_objOperationInfoVO;
+            return clsParameterSqlTool.s_lngExecute(@"update t_ana_requisition set inpatientid_chr = ?, deptid_chr = ?, patientid_chr = ?, emergency_int = ?,
+       roomid_chr = ?, operationname_vchr = ?, sequence_vchr = ?, patientname_vchr = ?, sex_vchr = ?, bedno_vchr = ?, age_vchr = ?, anamode_vchr = ?,
+       diagnose_vchr = ?
+ where anaesthesiaid_int = ? and hjalririaid_chr = ?", objReq.m_strInPatientID, objReq.m_strDeptID, objReq.m_strPatientID, objReq.m_intEmergency,
+                objReq.m_strOperationRoomID, objReq.m_strOperationName, objReq.m_strSequence, objReq.m_strPatientname_vchr, objReq.m_strSex_vchr,
+                objReq.m_strBedno_vchr, objReq.m_strAge_vchr, objReq.m_strAnaMode, objReq.m_strDiagnose, objReq.m_intAnaesthesiaID, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 提交(审核)麻醉记录: 记录的状态置为所给值(1 已审核后不可再改)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCommitAnaAppl(int p_intAnaID, int p_intStatus, string p_strOperatorID, string p_strHjalririaId)
+        {
+            clsAnaesthesiaRecord objRecord;
+            long lngRes = clsAnaRecordStore.s_lngGet(p_intAnaID, out objRecord, p_strHjalririaId);
+            if (lngRes <= 0 || objRecord == null)
+            {
+                return -1;
+            }
+            objRecord.m_intStatus = p_intStatus;
+            return clsAnaRecordStore.s_lngSaveRecord(objRecord, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 强制结束手术间上未完成的监护(手术间回到空闲)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCloseOperation(clsAna_OpRoom_CurrentStateValue p_objRoom, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_ana_oproomstate set status_int = 0 where roomid_chr = ? and hjalririaid_chr = ?", p_objRoom.m_strRoom_ID, p_strHjalririaId);
+        }
 }
 }

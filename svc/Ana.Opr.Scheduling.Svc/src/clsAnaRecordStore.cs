@@ -34,6 +34,14 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objContent.m_intAnaesthesiaID, p_st
         }
 
         /// <summary>
+        /// 存麻醉记录: 采集结束时间早于 1900-01-02 (未结束时为 DateTime.MinValue 或 1900-01-01) 即未结束
+        /// </summary>
+        public static long s_lngSaveRecord(clsAnaesthesiaRecord p_objRecord, string p_strHjalririaId)
+        {
+            return s_lngSave(p_objRecord, p_objRecord.m_dtmCollectionEndDate > new DateTime(1900, 1, 2) ? 1 : 0, p_objRecord.m_dtmCollectionEndDate, p_strHjalririaId);
+        }
+
+        /// <summary>
         /// 取内容: 无则为 null
         /// </summary>
         public static long s_lngGet<T>(int p_intAnaesthesiaID, out T p_objContent, string p_strHjalririaId) where T : clsRecordContentBase
@@ -104,6 +112,58 @@ values (?, ?, ?, ?, ?, ?)", lngSeq, p_strHjalririaId, p_intAnaesthesiaID, p_strT
             }
             p_objItemArr = lstItem.ToArray();
             return lngRes;
+        }
+
+        /// <summary>
+        /// 按序号存记录项: 序号为 0 时新增并取新序号, 否则替换该序号的内容与时间; 返回序号
+        /// </summary>
+        public static long s_lngSaveItemBySeq(long p_lngSeq, int p_intAnaesthesiaID, string p_strType, DateTime p_dtmItemDate, object p_objItem, string p_strHjalririaId)
+        {
+            long lngRes;
+            if (p_lngSeq <= 0)
+            {
+                DataTable dtbSeq;
+                lngRes = clsParameterSqlTool.s_lngQuery("select seq_ana_recorditem.nextval as seqid from dual", out dtbSeq);
+                if (lngRes <= 0 || dtbSeq.Rows.Count == 0)
+                {
+                    return -1;
+                }
+                p_lngSeq = Convert.ToInt64(dtbSeq.Rows[0][0]);
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_recorditem (seq_int, hjalririaid_chr, anaesthesiaid_int, itemtype_vchr, itemdate_dat, content_txt)
+values (?, ?, ?, ?, ?, ?)", p_lngSeq, p_strHjalririaId, p_intAnaesthesiaID, p_strType, s_objDate(p_dtmItemDate), s_strSerialize(p_objItem));
+            }
+            else
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_ana_recorditem set itemdate_dat = ?, content_txt = ? where seq_int = ? and hjalririaid_chr = ?",
+                    s_objDate(p_dtmItemDate), s_strSerialize(p_objItem), p_lngSeq, p_strHjalririaId);
+            }
+            return lngRes > 0 ? p_lngSeq : lngRes;
+        }
+
+        /// <summary>
+        /// 按序号取记录项: 无时为默认值
+        /// </summary>
+        public static long s_lngGetItemBySeq<T>(long p_lngSeq, out T p_objItem, string p_strHjalririaId)
+        {
+            p_objItem = default(T);
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select content_txt from t_ana_recorditem where seq_int = ? and hjalririaid_chr = ?", out dtbValue, p_lngSeq, p_strHjalririaId);
+            if (lngRes > 0 && dtbValue.Rows.Count > 0)
+            {
+                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(dtbValue.Rows[0][0].ToString())))
+                {
+                    p_objItem = (T)new BinaryFormatter().Deserialize(ms);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 按序号删记录项
+        /// </summary>
+        public static long s_lngDeleteItemBySeq(long p_lngSeq, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute("delete from t_ana_recorditem where seq_int = ? and hjalririaid_chr = ?", p_lngSeq, p_strHjalririaId);
         }
 
         private static string s_strSerialize(object p_objValue)

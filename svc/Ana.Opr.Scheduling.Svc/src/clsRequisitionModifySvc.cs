@@ -27,9 +27,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             // 麻醉记录(013 clsAnaesthesiaRecordDomain 经基类 clsRecordDomain 交到此服务)按麻醉ID整体存放
             if (p_objRecordContent is clsAnaesthesiaRecord)
             {
-                clsAnaesthesiaRecord objRecord = (clsAnaesthesiaRecord)p_objRecordContent;
-                // 采集结束时间早于 1900-01-02 (未结束时为 DateTime.MinValue 或 1900-01-01) 即未结束
-                return clsAnaRecordStore.s_lngSave(objRecord, objRecord.m_dtmCollectionEndDate > new DateTime(1900, 1, 2) ? 1 : 0, objRecord.m_dtmCollectionEndDate, p_strHjalririaId);
+                return clsAnaRecordStore.s_lngSaveRecord((clsAnaesthesiaRecord)p_objRecordContent, p_strHjalririaId);
             }
             clsOperationRequisition objReq = p_objRecordContent as clsOperationRequisition;
             if (objReq == null)

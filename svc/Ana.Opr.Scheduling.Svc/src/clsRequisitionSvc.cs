@@ -17,7 +17,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
     public class clsRequisitionSvc : clsMiddleTierBase
     {
         /// <summary>
-        /// 按条件取手术申请列表: p_strCondition 以 and 开头、用 ? 占位, 其中 [operationdate] 指手术日期列, t1 为申请单表
+        /// 按条件取手术申请列表: p_strCondition 以 and 开头、用 ? 占位, 其中 [operationdate] 指手术日期列, t1 为申请单表, t4 为手术间表
         /// </summary>
         [AutoComplete]
         public long m_lngGetRequisitionList(out List<clsOperation> p_lstOperation, string p_strCondition, List<object> p_lstValues, string p_strHjalririaId)
@@ -30,12 +30,12 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
        t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
        t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
-       t3.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
+       t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
          where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr) as operationstatus_int
   from t_ana_requisition t1
   left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
-  left join t_ana_oproom t3 on t3.roomid_chr = t1.roomid_chr and t3.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_ana_oproom t4 on t4.roomid_chr = t1.roomid_chr and t4.hjalririaid_chr = t1.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = t1.patientid_chr and p.hjalririaid_chr = t1.hjalririaid_chr
   left join t_opr_bih_register r on r.registerid_chr = t1.registerid_chr and r.hjalririaid_chr = t1.hjalririaid_chr
   left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
@@ -217,12 +217,12 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
        t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
        t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
-       t3.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
+       t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
          where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr) as operationstatus_int
   from t_ana_requisition t1
   left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
-  left join t_ana_oproom t3 on t3.roomid_chr = t1.roomid_chr and t3.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_ana_oproom t4 on t4.roomid_chr = t1.roomid_chr and t4.hjalririaid_chr = t1.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = t1.patientid_chr and p.hjalririaid_chr = t1.hjalririaid_chr
   left join t_opr_bih_register r on r.registerid_chr = t1.registerid_chr and r.hjalririaid_chr = t1.hjalririaid_chr
   left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr

@@ -76,6 +76,51 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Svc
         }
 
         /// <summary>
+        /// 传染病分类字典 (t_cs_dict 传染病分类树, 根 dictkind_chr '30', 各级病种)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetInfectDict(string p_strHjalririaID, out DataTable p_dtbInfectDict)
+        {
+            return m_lngQuery(@"select t.dictseqid_chr as infrcttypedict_chr, t.dictname_vchr as infectdictname_vchr, t.dictkind_chr, t.pestiferouspath_int
+                                  from t_cs_dict t
+                                 where t.hjalririaid_chr = ?
+                                   and t.status_int = 1
+                               connect by prior t.dictseqid_chr = t.dictkind_chr
+                                 start with t.dictkind_chr = '30'", out p_dtbInfectDict, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 报卡列表: 报告日期在 [开始, 结束] 日内、病人姓名以 p_strPatientName 开头的报卡
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetInfectionShowList(string p_strPatientName, string p_strBeginTime, string p_strEndTime, string p_strHjalririaID, out DataTable p_dtbInfShowList)
+        {
+            return m_lngQuery(@"select r.seqid_int, p.lastname_vchr, r.patientid_chr, r.infectionname_vchr, r.deseaseicd_vchr, r.reportdate_dat,
+                                       r.deptname, r.status_int, r.reporthaschecked_int
+                                  from t_gz_infectionreport r
+                                  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+                                 where r.hjalririaid_chr = ?
+                                   and r.reportdate_dat >= to_date(?, 'yyyy-mm-dd')
+                                   and r.reportdate_dat < to_date(?, 'yyyy-mm-dd') + 1
+                                   and nvl(p.lastname_vchr, ' ') like ?
+                                 order by r.reportdate_dat desc, r.seqid_int desc", out p_dtbInfShowList,
+                p_strHjalririaID, p_strBeginTime, p_strEndTime, (p_strPatientName ?? string.Empty) + "%");
+        }
+
+        /// <summary>
+        /// 一张报卡 (frmInfectionRecord(reportId, dtreport) 按列名读回, 病人姓名 lastname_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetInfectionByReportId(string p_strReportId, string p_strHjalririaID, out DataTable p_dtbInfReport)
+        {
+            return m_lngQuery(@"select r.*, p.lastname_vchr
+                                  from t_gz_infectionreport r
+                                  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+                                 where r.seqid_int = ?
+                                   and r.hjalririaid_chr = ?", out p_dtbInfReport, Convert.ToInt64(p_strReportId), p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 传染病 ICD10 字典 (病种对应ICD)
         /// </summary>
         [AutoComplete]

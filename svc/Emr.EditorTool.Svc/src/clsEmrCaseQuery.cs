@@ -16,7 +16,7 @@ namespace Emr.EditorTool.Svc
        affiliateddeptid_chr";
 
         private const string c_strTemplateColumns = @"caseid_chr, hjalririaid_chr, casename_vchr, {0} casexaml_txt, casetype_chr, timelimitid_chr,
-       caseparentid_chr, ifconfirm_int, isnewpage_int, ismultiple_int, sortid_int, deptid_chr";
+       caseparentid_chr, ifconfirm_int, isnewpage_int, ismultiple_int, sortid_int, deptid_chr, businessactivitycode_vchr";
 
         /// <summary>
         /// 病历模板：p_blnXaml 为 false 时不取模板内容
@@ -28,23 +28,45 @@ namespace Emr.EditorTool.Svc
             long lngRes = clsParameterSqlTool.s_lngQuery("select " + string.Format(c_strTemplateColumns, p_blnXaml ? "" : "null")
                 + " from t_emr_casetemplate where caseid_chr = ? and hjalririaid_chr = ? and status_int = 1", out dtbValue, p_strCaseTemplateId, p_strHjalririaID);
             if (lngRes > 0 && dtbValue.Rows.Count > 0)
-            {
-                DataRow dr = dtbValue.Rows[0];
-                p_objTemplate = new clsCaseTemplateVO();
-                p_objTemplate.m_strCaseID = dr["caseid_chr"].ToString();
-                p_objTemplate.m_strHjalririaID = dr["hjalririaid_chr"].ToString();
-                p_objTemplate.m_strCaseName = dr["casename_vchr"].ToString();
-                p_objTemplate.m_strCaseXaml = dr["casexaml_txt"] == DBNull.Value ? null : dr["casexaml_txt"].ToString();
-                p_objTemplate.m_strCaseType = dr["casetype_chr"].ToString();
-                p_objTemplate.m_strTimeLimitID = dr["timelimitid_chr"].ToString();
-                p_objTemplate.m_strCaseParentID = dr["caseparentid_chr"].ToString();
-                p_objTemplate.m_intIfConfirm = s_intValue(dr["ifconfirm_int"]);
-                p_objTemplate.m_blnIsNewPage = s_intValue(dr["isnewpage_int"]) == 1;
-                p_objTemplate.m_blnIsMultiple = s_intValue(dr["ismultiple_int"]) == 1;
-                p_objTemplate.m_intSortID = s_intValue(dr["sortid_int"]);
-                p_objTemplate.m_strTemplateDeptID = dr["deptid_chr"].ToString();
-            }
+                p_objTemplate = s_objTemplate(dtbValue.Rows[0]);
             return lngRes;
+        }
+
+        /// <summary>
+        /// 在用的病历模板 (不含内容), 按排序号: p_strWhere 为另加的条件 (以 and 开头), 其参数跟在医院ID之后
+        /// </summary>
+        public static long s_lngGetTemplates(string p_strHjalririaID, string p_strWhere, out clsCaseTemplateVO[] p_objTemplateArr, params object[] p_objValues)
+        {
+            List<object> lstValues = new List<object>();
+            lstValues.Add(p_strHjalririaID);
+            lstValues.AddRange(p_objValues);
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select " + string.Format(c_strTemplateColumns, "null")
+                + " from t_emr_casetemplate where hjalririaid_chr = ? and status_int = 1 " + p_strWhere + " order by sortid_int, caseid_chr", out dtbValue, lstValues.ToArray());
+            List<clsCaseTemplateVO> lstTemplate = new List<clsCaseTemplateVO>();
+            foreach (DataRow dr in dtbValue.Rows)
+                lstTemplate.Add(s_objTemplate(dr));
+            p_objTemplateArr = lstTemplate.ToArray();
+            return lngRes;
+        }
+
+        private static clsCaseTemplateVO s_objTemplate(DataRow dr)
+        {
+            clsCaseTemplateVO objTemplate = new clsCaseTemplateVO();
+            objTemplate.m_strCaseID = dr["caseid_chr"].ToString();
+            objTemplate.m_strHjalririaID = dr["hjalririaid_chr"].ToString();
+            objTemplate.m_strCaseName = dr["casename_vchr"].ToString();
+            objTemplate.m_strCaseXaml = dr["casexaml_txt"] == DBNull.Value ? null : dr["casexaml_txt"].ToString();
+            objTemplate.m_strCaseType = dr["casetype_chr"].ToString();
+            objTemplate.m_strTimeLimitID = dr["timelimitid_chr"].ToString();
+            objTemplate.m_strCaseParentID = dr["caseparentid_chr"].ToString();
+            objTemplate.m_intIfConfirm = s_intValue(dr["ifconfirm_int"]);
+            objTemplate.m_blnIsNewPage = s_intValue(dr["isnewpage_int"]) == 1;
+            objTemplate.m_blnIsMultiple = s_intValue(dr["ismultiple_int"]) == 1;
+            objTemplate.m_intSortID = s_intValue(dr["sortid_int"]);
+            objTemplate.m_strTemplateDeptID = dr["deptid_chr"].ToString();
+            objTemplate.m_strBusinessActivityCode = dr["businessactivitycode_vchr"].ToString();
+            return objTemplate;
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using jalmeDor.Base.HRPService;
 using System.EnterpriseServices;
 using Emr.EditorToolValueObject;
 using jalmeDor.Base.MiddleTier;
@@ -46,7 +48,10 @@ namespace Emr.EditorTool.Svc
             if (!string.IsNullOrEmpty(p_strEmpId))
                 p_objCaseInfo.m_strMODIFIEDID = p_strEmpId;
             string strCaseSeqID = p_objCaseInfo.m_strCaseSeqID;
-            return clsEmrCaseQuery.s_lngInsertCase(p_strHjalririaID, p_objCaseInfo, null, 1, ref strCaseSeqID);
+            long lngRes = clsEmrCaseQuery.s_lngInsertCase(p_strHjalririaID, p_objCaseInfo, null, 1, ref strCaseSeqID);
+            if (lngRes > 0)
+                lngRes = s_lngQueueReview(p_strHjalririaID, strCaseSeqID, p_objCaseInfo, p_objCaseInfo.m_strAffiliatedDeptID);
+            return lngRes;
         }
 
         /// <summary>
@@ -70,7 +75,28 @@ namespace Emr.EditorTool.Svc
                 return -1;
             if (!string.IsNullOrEmpty(p_strEmpId))
                 p_objCaseInfo.m_strMODIFIEDID = p_strEmpId;
-            return clsEmrCaseQuery.s_lngUpdateCase(p_strHjalririaID, p_objCaseInfo, 1);
+            long lngRes = clsEmrCaseQuery.s_lngUpdateCase(p_strHjalririaID, p_objCaseInfo, 1);
+            if (lngRes > 0)
+                lngRes = s_lngQueueReview(p_strHjalririaID, p_objCaseInfo.m_strCaseSeqID, p_objCaseInfo, p_deptId);
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 提交的病历排到科室审核流程的第一级 (已在等待审核的不再排); 返回 10 为科室的审核流程设置不正确
+        /// </summary>
+        private static long s_lngQueueReview(string p_strHjalririaID, string p_strCaseSeqID, clsCaseInfoVO p_objCaseInfo, string p_strDeptId)
+        {
+            if (string.IsNullOrEmpty(p_strDeptId))
+                return 1;
+            DataTable dtbWaiting;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select count(*) from t_emr_reviewverify where caseseqid_chr = ? and hjalririaid_chr = ? and status_int = 0",
+                out dtbWaiting, p_strCaseSeqID, p_strHjalririaID);
+            if (lngRes <= 0 || Convert.ToInt64(dtbWaiting.Rows[0][0]) > 0)
+                return lngRes;
+            bool blnQueued;
+            lngRes = Emr.CheckRoom.Svc.clsEmrReviewQueue.s_lngQueue(p_strHjalririaID, p_strCaseSeqID, p_objCaseInfo.m_strCaseID, p_objCaseInfo.m_strRegsterID,
+                p_strDeptId, 1, out blnQueued);
+            return lngRes;
         }
 
         /// <summary>
@@ -81,6 +107,55 @@ namespace Emr.EditorTool.Svc
         {
             return clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, false, "and caseid_chr = ? and registerid_chr = ?", out p_objArrVO,
                 p_strCaseID, p_strRegsterID);
+        }
+        /// <summary>
+        /// 作废一份病历 (按病历流水号)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCancelCase(string p_strHjalririaID, string p_strCaseSeqID)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_emr_case set status_int = 10, modifydate_dat = ? where caseseqid_chr = ? and hjalririaid_chr = ? and status_int = 1",
+                DateTime.Now, p_strCaseSeqID, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngDelCaseInfo(string p_strHjalririaID, clsCaseInfoVO p_objCaseInfo)
+        {
+            return m_lngCancelCase(p_strHjalririaID, p_objCaseInfo.m_strCaseSeqID);
+        }
+
+        /// <summary>
+        /// 把病历存为整页模板 (未审核, 个人模板)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddPageTempl(string p_strHjalririaID, clsPageTempl p_objPageTempl)
+        {
+            long lngSeq;
+            long lngRes = new clsHRPTableService().m_lngGetSequences("seq_emr_pagetemplate", out lngSeq);
+            if (lngRes <= 0)
+                return -1;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_emr_pagetemplate
+    (templateid_chr, hjalririaid_chr, caseid_chr, creatorid_chr, deptid_chr, description_vchr, templatename_vchr, casexaml_txt, createdate_dat, status_int, templatekind_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)", lngSeq.ToString("0000000000"), p_strHjalririaID, p_objPageTempl.m_strCaseID, p_objPageTempl.m_strCreator_vchr,
+                p_objPageTempl.m_strDept_vchr, p_objPageTempl.m_strDescription_vchr, p_objPageTempl.m_strTemplateName, p_objPageTempl.m_strCaseXaml,
+                p_objPageTempl.m_dtmcreate_dat == DateTime.MinValue ? DateTime.Now : p_objPageTempl.m_dtmcreate_dat, p_objPageTempl.m_intStatus);
+        }
+
+        /// <summary>
+        /// 记下对病历的一次操作 (阅读、创建、修改、审核、打印、归档、作废)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngInsertEventLog(string p_strHjalririaID, clsEventInfoVO p_objEventInfo)
+        {
+            long lngSeq;
+            long lngRes = new clsHRPTableService().m_lngGetSequences("seq_emr_eventlog", out lngSeq);
+            if (lngRes <= 0)
+                return -1;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_emr_eventlog
+    (eventid_chr, hjalririaid_chr, eventtime_dat, creatorid_chr, operationtype_int, caseseqid_chr, remarks_vchr)
+values (?, ?, ?, ?, ?, ?, ?)", lngSeq.ToString(), p_strHjalririaID,
+                p_objEventInfo.m_dtmEventTime == DateTime.MinValue ? DateTime.Now : p_objEventInfo.m_dtmEventTime, p_objEventInfo.m_strEventCreator,
+                p_objEventInfo.m_intOperationType, p_objEventInfo.m_strCaseSeqId, p_objEventInfo.m_strRemarks);
         }
     }
 }

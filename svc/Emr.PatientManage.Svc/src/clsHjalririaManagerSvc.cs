@@ -13,7 +13,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsHjalririaManagerSvc : clsMiddleTierBase
+    public partial class clsHjalririaManagerSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 取员工所属的病区(部门属性 0000003 = enmDeptAttributeType.病区), p_blnJustInPatient 时仅住院

@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
+using jalmeDor.Ins.ValueObject;
 
 namespace jalmeDor.Ins.CPPJ3YB.Svc
 {
@@ -25,6 +28,35 @@ namespace jalmeDor.Ins.CPPJ3YB.Svc
                                                               where registerid_chr = ? and jydjh = ? and hjalririaid_chr = ? and status_int = 1",
                                                            out lngAffected, DateTime.Now, p_strRegisteId, p_strJYDJH, p_strHjalririaID);
             return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
+
+        /// <summary>
+        /// 医保登记记入本地(status_int 1 已登记): 就医登记号、医院编号、身份证
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddRegister(string p_strHjalririaID, string p_strRegisterID, clsDGPJ3YBghdj_VO p_DGPJ3YBghdjVO)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_ins_register_pj3 (registerid_chr, jydjh, hjalririaid_chr, yybh, gmsfhm, status_int, register_dat)
+                                                      values (?, ?, ?, ?, ?, 1, ?)", p_strRegisterID, p_DGPJ3YBghdjVO.JYDJH, p_strHjalririaID,
+                                                    p_DGPJ3YBghdjVO.YYBH, p_DGPJ3YBghdjVO.strPatientcardID, DateTime.Now);
+        }
+
+        /// <summary>
+        /// 费用上传前置机
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpLoadCharge(string strConnection, clsDGPJ3YBghdj_VO PJ3GHDJVP, ArrayList m_objChargeItemArr)
+        {
+            return clsInsGZPJ3Query.s_lngFrontMachine(strConnection);
+        }
+
+        /// <summary>
+        /// 住院费用明细上传前置机
+        /// </summary>
+        [AutoComplete]
+        public long m_lngChargeDetailUp(string strConnection, List<clsDGPJ3YBCharge_VO> listChargeVO)
+        {
+            return clsInsGZPJ3Query.s_lngFrontMachine(strConnection);
         }
     }
 }

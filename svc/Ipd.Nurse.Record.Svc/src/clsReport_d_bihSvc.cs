@@ -126,5 +126,53 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
             }
             return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, a.orderid_chr", out p_dtbRecord, lstValue.ToArray());
         }
+
+        /// <summary>
+        /// 病区停止医嘱一览表: 医嘱终止时间(finishdate_dat)在时间段内的已停止医嘱(3 停止, 6 审核停止), 带停止人与停止时间;
+        /// m_intEXECUTETYPE 非 0 时只取该类医嘱(补次 ISRECRUIT_INT 只对执行单有意义, 不用). 按床号、方号排列
+        /// </summary>
+        [AutoComplete]
+        public long GetStopOrderList(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strAreaID);
+            lstValue.Add(p_strHjalririaID);
+            lstValue.Add(m_dtBeginDate);
+            lstValue.Add(m_dtEndDate);
+            string strSQL = "select " + c_strOrderColumns.Replace("a.finishdate_dat,", "nvl(a.finishdate_dat, a.stopdate_dat) as finishdate_dat,")
+                + ", a.createdate_dat, a.stoper_chr, a.stopdate_dat, a.assessorforstop_chr, a.assessorforstop_dat" + c_strWardOrderFrom + @"
+   and nvl(a.finishdate_dat, a.stopdate_dat) between ? and ?
+   and a.status_int in (3, 6)" + s_strBedCondition(p_strBedIDarr, lstValue) + s_strExecuteTypeCondition(m_intEXECUTETYPE, lstValue);
+            return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, a.orderid_chr", out p_dtbRecord, lstValue.ToArray());
+        }
+
+        /// <summary>
+        /// 病区作废医嘱一览表: 作废时间(deletedate_dat)在时间段内的作废医嘱(status_int -1), 带作废人; 医嘱类(executetype_int)以文字
+        /// 可改的列给出(界面把 1/2/3 换成 长期/临时/带药); m_intEXECUTETYPE 非 0 时只取该类医嘱. 按床号、方号排列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetVoidOrderList(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime p_dtBeginDate, DateTime p_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strAreaID);
+            lstValue.Add(p_strHjalririaID);
+            lstValue.Add(p_dtBeginDate);
+            lstValue.Add(p_dtEndDate);
+            string strSQL = "select " + c_strOrderColumns.Replace("a.executetype_int,", "to_char(a.executetype_int) as executetype_int,")
+                + ", a.createdate_dat, a.deleterid_chr, a.deletername_vchr, a.deletedate_dat" + c_strWardOrderFrom + @"
+   and a.deletedate_dat between ? and ?
+   and a.status_int = -1" + s_strBedCondition(p_strBedIDarr, lstValue) + s_strExecuteTypeCondition(m_intEXECUTETYPE, lstValue);
+            return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, a.orderid_chr", out p_dtbRecord, lstValue.ToArray());
+        }
+
+        private static string s_strExecuteTypeCondition(int p_intExecuteType, List<object> p_lstValue)
+        {
+            if (p_intExecuteType == 0)
+            {
+                return "";
+            }
+            p_lstValue.Add(p_intExecuteType);
+            return " and a.executetype_int = ?";
+        }
     }
 }

@@ -96,9 +96,12 @@ namespace jalmeDor.Opd.Appointment.Svc
                                      t.reservedate, t.reserveperiod, t.reserveexpert, t.expertid_chr, t.reserveno_chr, t.reservetype, t.status,
                                      t.status as pstatus_int, t.canceldate, t.canceluser, e.lastname_vchr as djuser, e.lastname_vchr,
                                      t.remark_vchr, t.ghfee_dec, t.extendid_vchr, t.reservetime_dat as begin_dat, t.reservetime_dat as end_dat,
-                                     '' as ykyhorder_chr, '' as ykyhusername_chr
+                                     '' as ykyhorder_chr, '' as ykyhusername_chr, t.djdate_dat as djdate, t.reservetime_dat as reservetime,
+                                     t.companyid_chr, t.docindept_chr, d.deptname_vchr, t.address_vchr as patientaddress, t.patientbirth_dat as patientbirth,
+                                     0 as gbfee_dec, '' as registertype, '' as registertypename_vchr
                                 from t_opr_appointmentregister t
                                 left join t_bse_employee e on t.djuser_chr = e.empid_chr and e.hjalririaid_chr = t.hjalririaid_chr
+                                left join t_bse_deptdesc d on t.docindept_chr = d.deptid_chr and d.hjalririaid_chr = t.hjalririaid_chr
                                where t.hjalririaid_chr = ?
                                  and t.reservedate between to_date(?, 'yyyy-mm-dd') and to_date(?, 'yyyy-mm-dd')
                                  {0}

@@ -1,0 +1,129 @@
+using System;
+using System.EnterpriseServices;
+using jalmeDor.Ana.Opr.Scheduling.Svc;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.MiddleTier;
+
+namespace jalmeDor.Ana.Opr.Doctor.Svc
+{
+    /// <summary>
+    /// 麻醉记录的用药: 每次用药为一个记录项(t_ana_recorditem), 类为 drug_single(单次)、drug_continue(持续)、drug_liquid(输液),
+    /// 序号即用药序号 m_intDrugseq
+    /// </summary>
+    internal static class clsAnaDrugStore
+    {
+        internal static long s_lngAdd(string p_strType, ref clsAna_Collection_DrugContentValue p_objDrug, string p_strHjalririaId)
+        {
+            long lngSeq = clsAnaRecordStore.s_lngSaveItemBySeq(0, p_objDrug.m_intAnaid_int, p_strType, s_dtmOf(p_objDrug.m_strOperate_Date), p_objDrug, p_strHjalririaId);
+            if (lngSeq <= 0)
+            {
+                return lngSeq;
+            }
+            // 序号取得后存入用药本身, 读出时即带序号
+            p_objDrug.m_intDrugseq = p_objDrug.m_intSeq_drug = (int)lngSeq;
+            return s_lngModify(p_strType, p_objDrug, p_strHjalririaId);
+        }
+
+        internal static long s_lngModify(string p_strType, clsAna_Collection_DrugContentValue p_objDrug, string p_strHjalririaId)
+        {
+            long lngRes = clsAnaRecordStore.s_lngSaveItemBySeq(p_objDrug.m_intDrugseq, p_objDrug.m_intAnaid_int, p_strType, s_dtmOf(p_objDrug.m_strOperate_Date), p_objDrug, p_strHjalririaId);
+            return lngRes > 0 ? 1 : lngRes;
+        }
+
+        internal static DateTime s_dtmOf(string p_strDate)
+        {
+            DateTime dtmValue;
+            return DateTime.TryParse(p_strDate, out dtmValue) ? dtmValue : DateTime.MinValue;
+        }
+    }
+
+    /// <summary>
+    /// 一类用药的新增与修改(单次用药、输液、持续用药三个服务共用)
+    /// </summary>
+    public abstract class clsAnaDrugTypeSvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 记录项类
+        /// </summary>
+        protected abstract string m_strItemType { get; }
+
+        [AutoComplete]
+        public long m_lngAddDrugContentServ(ref clsAna_Collection_DrugContentValue p_objAnaDrug, string p_strHjalririaId)
+        {
+            return clsAnaDrugStore.s_lngAdd(m_strItemType, ref p_objAnaDrug, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngModifContinueDrug(clsAna_Collection_DrugContentValue p_objAnaDrug, string p_strHjalririaId)
+        {
+            return clsAnaDrugStore.s_lngModify(m_strItemType, p_objAnaDrug, p_strHjalririaId);
+        }
+    }
+
+    /// <summary>
+    /// 单次用药(Inf_clsOperationAnaDrugService)
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsOperationAnaDrugService : clsAnaDrugTypeSvc
+    {
+        protected override string m_strItemType { get { return "drug_single"; } }
+
+        [AutoComplete]
+        public long m_lngDeleteSingleDrugServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
+        {
+            return clsAnaRecordStore.s_lngDeleteItemBySeq(p_objCollectionDrug.m_intDrugseq, p_strHjalririaId);
+        }
+    }
+
+    /// <summary>
+    /// 输液(Inf_clsOperationAnaLiquidService)
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsOperationAnaLiquidService : clsAnaDrugTypeSvc
+    {
+        protected override string m_strItemType { get { return "drug_liquid"; } }
+
+        [AutoComplete]
+        public long m_lngDeleteLiquidDrugServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
+        {
+            return clsAnaRecordStore.s_lngDeleteItemBySeq(p_objCollectionDrug.m_intDrugseq, p_strHjalririaId);
+        }
+    }
+
+    /// <summary>
+    /// 持续用药(Inf_clsAnaContinuesDrugService): 停药时记下停药时间
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsAnaContinuesDrugService : clsAnaDrugTypeSvc
+    {
+        protected override string m_strItemType { get { return "drug_continue"; } }
+
+        [AutoComplete]
+        public long m_lngAddContiuneDrug(ref clsAna_Collection_DrugContentValue p_objAnaDrug, string p_strHjalririaId)
+        {
+            return m_lngAddDrugContentServ(ref p_objAnaDrug, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngStopContinueDrug(int m_intDrugseq, DateTime p_dtStopDate, string p_strHjalririaId)
+        {
+            clsAna_Collection_DrugContentValue objDrug;
+            long lngRes = clsAnaRecordStore.s_lngGetItemBySeq(m_intDrugseq, out objDrug, p_strHjalririaId);
+            if (lngRes <= 0 || objDrug == null)
+            {
+                return -1;
+            }
+            objDrug.m_dtStopDate = p_dtStopDate;
+            return m_lngModifContinueDrug(objDrug, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngDelDrugContentServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
+        {
+            return clsAnaRecordStore.s_lngDeleteItemBySeq(p_objCollectionDrug.m_intDrugseq, p_strHjalririaId);
+        }
+    }
+}

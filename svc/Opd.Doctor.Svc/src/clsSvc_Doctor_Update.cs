@@ -1,0 +1,119 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+using System.Globalization;
+using System.Security.Principal;
+
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Opd.ValueObject;
+
+namespace jalmeDor.Opd.Doctor.Svc
+{
+    /// <summary>
+    /// 业务层：门诊医生站保存处方（处方主表 t_opr_outpatientrecipe，西药明细 t_opr_outpatientpwmrecipede）
+    /// 调用者: 医生工作站（接口 jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update）
+    /// 处方保存后 pstauts_int 为 VO 所给状态（新开 1 未收费），由门诊收费收费（2），门诊药房配药发药
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(Enabled = true)]
+    public class clsSvc_Doctor_Update : clsMiddleTierBase
+    {
+        public clsSvc_Doctor_Update()
+            : base()
+        {
+            this.strObjectName = "clsSvc_Doctor_Update";
+        }
+
+        /// <summary>
+        /// 保存处方主体：处方号为空时新开一张（处方号取当时时刻 yyyyMMddHHmmssffff），否则改它的身份、处方类型与病历号
+        /// blnSaveCash 为假时处方不挂病历
+        /// </summary>
+        [AutoComplete]
+        public long m_mthSaveRecipeMain(IPrincipal p_objPrincipal, clsOutPatientRecipe_VO clsVO, out string p_strID, bool blnSaveCash, string p_strHjalririaID)
+        {
+            p_strID = DateTime.Now.ToString("yyyyMMddHHmmssffff");
+            if (clsVO == null)
+                return -1;
+            if (!blnSaveCash)
+                clsVO.m_strCaseHistoryID = null;
+            else if (string.IsNullOrEmpty(clsVO.m_strCaseHistoryID))
+                clsVO.m_strCaseHistoryID = string.IsNullOrEmpty(clsVO.m_strOutpatRecipeID) ? p_strID : clsVO.m_strOutpatRecipeID;
+            string strRecipeType = string.IsNullOrEmpty(clsVO.m_strRecipeType) ? "0" : clsVO.m_strRecipeType.Trim();
+
+            if (!string.IsNullOrEmpty(clsVO.m_strOutpatRecipeID))
+            {
+                p_strID = clsVO.m_strOutpatRecipeID;
+                return clsParameterSqlTool.s_lngExecute(@"update t_opr_outpatientrecipe
+                                                             set paytypeid_chr = ?, type_int = ?, casehisid_chr = ?, confirmdesc_vchr = ?
+                                                           where outpatrecipeid_chr = ? and hjalririaid_chr = ?",
+                    clsVO.m_strPatientType, s_decNumber(strRecipeType), clsVO.m_strCaseHistoryID, clsVO.m_strConfirmDesc, p_strID, p_strHjalririaID);
+            }
+
+            clsVO.m_strOutpatRecipeID = p_strID;
+            DateTime datNow = DateTime.Now;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe
+                                                          (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, createdate_dat, registerid_chr, diagdr_chr, diagdept_chr,
+                                                           recordemp_chr, recorddate_dat, pstauts_int, paytypeid_chr, casehisid_chr, recipeflag_int, type_int,
+                                                           createtype_int, deptmed_int, opfurtherdiag_int, confirmdesc_vchr, recipeorgdate_dat)
+                                                   values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                p_strID, p_strHjalririaID, clsVO.m_strPatientID, s_datParse(clsVO.m_strCreateDate, datNow), clsVO.m_strRegisterID,
+                clsVO.m_strDoctorID, clsVO.m_strDepID, clsVO.m_strOperatorID, s_datParse(clsVO.m_strRecordDate, datNow), clsVO.m_intPStatus,
+                clsVO.m_strPatientType, clsVO.m_strCaseHistoryID, clsVO.m_intType, s_decNumber(strRecipeType), clsVO.intCreatetype,
+                clsVO.intDeptmed, clsVO.intOpfurtherdiag, clsVO.m_strConfirmDesc, s_datParse(clsVO.m_strRecipeOrgDate, datNow));
+        }
+
+        /// <summary>
+        /// 保存西药明细：处方原有的西药行先删去再按数组重写（行号为空时按顺序 1、2、3…），明细号取 seq_recipeid
+        /// 总量 tolqty_dec（收费与发药的数量）未给时取每次量，金额未给时为单价乘总量
+        /// </summary>
+        [AutoComplete]
+        public long m_mthSaveDetail1(IPrincipal p_objPrincipal, clsOutpatientPWMRecipeDe_VO[] clsVO, string strRecipe, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientpwmrecipede where outpatrecipeid_chr = ? and hjalririaid_chr = ?", strRecipe, p_strHjalririaID);
+            if (lngRes <= 0 || clsVO == null)
+                return lngRes;
+            for (int i = 0; i < clsVO.Length; i++)
+            {
+                clsOutpatientPWMRecipeDe_VO objDe = clsVO[i];
+                if (objDe == null)
+                    continue;
+                string strRowNo = string.IsNullOrEmpty(objDe.m_strRowNo) ? (i + 1).ToString() : objDe.m_strRowNo;
+                string strRowNo2 = string.IsNullOrEmpty(objDe.m_strRowNo2) ? (i + 1).ToString() : objDe.m_strRowNo2;
+                decimal decTolQty = objDe.m_decTolQty != 0 ? objDe.m_decTolQty : objDe.m_decQty;
+                decimal decTolPrice = objDe.m_decTolPrice != 0 ? objDe.m_decTolPrice : Math.Round(objDe.m_decPrice * decTolQty, 2);
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede
+                                                              (outpatrecipedeid_chr, outpatrecipeid_chr, hjalririaid_chr, rowno_chr, rowno_vchr2, itemid_chr, itemname_vchr,
+                                                               itemspec_vchr, unitid_chr, usageid_chr, freqid_chr, qty_dec, unitprice_mny, tolprice_mny, tolqty_dec, days_int,
+                                                               discount_dec, hypetest_int, desc_vchr, usageparentid_vchr, attachparentid_vchr, dosage_dec, dosageunit_chr,
+                                                               attachitembasenum_dec, usageitembasenum_dec, deptmed_int, execdeptid_chr, execdeptname_vchr,
+                                                               unittype_int, unitscale_dec, inhjalririausetimes_dec, iscalcflag_int, ispatientmed_int, medstoreid_chr)
+                                                       select seq_recipeid.nextval, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? from dual",
+                    strRecipe, p_strHjalririaID, strRowNo, strRowNo2, objDe.m_strItemID, objDe.m_strItemname,
+                    objDe.m_strItemspec, objDe.m_strUnit, objDe.m_strUsageID, objDe.m_strFrequency, objDe.m_decQty, objDe.m_decPrice, decTolPrice, decTolQty, objDe.m_decDays,
+                    objDe.m_decDiscount == 0 ? 100m : objDe.m_decDiscount, s_decNumber(objDe.m_strHYPETEST_INT), objDe.m_strDESC_VCHR, objDe.m_strUSAGEPARENTID_VCHR, objDe.m_strATTACHPARENTID_VCHR,
+                    objDe.m_decDosage, objDe.m_strDosageunit, objDe.m_decAttachitembasenum, objDe.m_decUsageitembasenum, objDe.m_intDeptmed, objDe.m_strExecDeptID, objDe.m_strExecDeptName,
+                    s_decNumber(objDe.UnitType), s_decNumber(objDe.UnitScale), objDe.decInHjalririaUseTimes, objDe.m_intIsCalcFlag, objDe.m_intIsPatMed, objDe.m_strMedstoreID);
+                if (lngRes <= 0)
+                    return lngRes;
+            }
+            return lngRes;
+        }
+
+        private static object s_datParse(string p_strDate, DateTime p_datDefault)
+        {
+            DateTime dat;
+            if (!string.IsNullOrEmpty(p_strDate) && DateTime.TryParse(p_strDate, CultureInfo.InvariantCulture, DateTimeStyles.None, out dat))
+                return dat;
+            return p_datDefault;
+        }
+
+        private static object s_decNumber(string p_strValue)
+        {
+            decimal dec;
+            if (!string.IsNullOrEmpty(p_strValue) && decimal.TryParse(p_strValue.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out dec))
+                return dec;
+            return null;
+        }
+    }
+}

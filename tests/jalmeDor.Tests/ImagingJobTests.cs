@@ -1,0 +1,463 @@
+using System;
+using System.Data;
+using System.Linq;
+using jalmeDor.Pe.Dict.Project.Item.Gui;
+using jalmeDor.Pe.Rpt.Gui;
+using jalmeDor.Pe.ValueObject;
+using jalmeDor.Pacs.Opr.Doctor.Gui;
+using jalmeDor.Pacs.Opr.Register.Gui;
+using jalmeDor.Pacs.ValueObject;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the imaging family: PACS registration and diagnosis (318, 316), physical examination (322-328), RIS screens.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class ImagingJobTests
+    {
+        /// <summary>Logs in as the seeded admin, as the login screen does, so the code reads the logged-in hospital.</summary>
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        [Fact]
+        public void PacsReportIsWrittenSubmittedAndAuditedOnItsRegistration()
+        {
+            // 318 registers a DR examination; 316's workstation domain finds it unwritten, then saves, submits and audits its report.
+            s_mthLoginAsAdmin();
+            clsPacsBookingOrder objOrder = new clsPacsBookingOrder
+            {
+                m_strPATIENT_NAME_VCHR = "R" + DateTime.Now.Ticks.ToString().Substring(8), m_strPATIENT_NO_CHR = "C" + DateTime.Now.Ticks.ToString().Substring(9),
+                m_strCATEGORY_ID_CHR = "0003", m_intPSTATUS_INT = 1,
+                m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            Assert.True(new clsDomainControlPacsBooking().m_lngAddNewBooking(ref objOrder, new clsWorkItem(), "胸部正位", "") > 0);
+            clsDcl_PacsScreen objDcl = new clsDcl_PacsScreen();
+            clsImageReportInfo objInfo;
+            objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
+            Assert.Equal(-1, objInfo.m_strStatus);
+            objInfo.m_strExamineDesc = "双肺纹理清晰";
+            string strReportID;
+            Assert.True(objDcl.m_lngAddReportData(objInfo, out strReportID) > 0);
+            Assert.True(objDcl.m_lngSubmitReportData(strReportID) > 0);
+            Assert.True(objDcl.m_lngAduitReportData(strReportID, objOrder.m_strORDER_ID_CHR, "0000001", "系统管理员") > 0);
+            objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
+            Assert.Equal(strReportID, objInfo.m_strReportID);
+            Assert.Equal(2, objInfo.m_strStatus);
+            Assert.Equal("系统管理员", objInfo.m_strAduitDoctorName);
+            Assert.Equal("双肺纹理清晰", objInfo.m_strExamineDesc);
+            // The audited report is then listed among the patient's reports by his card number (315's report list: findings in column 7,
+            // check type in column 13).
+            DataTable dtbReports;
+            jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery>().m_lngGetReport(objOrder.m_strPATIENT_NO_CHR, 3, out dtbReports, "0000001");
+            Assert.Equal("双肺纹理清晰 DR", dtbReports.Rows.Cast<DataRow>().Single()[7] + " " + dtbReports.Rows[0][13]);
+        }
+
+        [Fact]
+        public void PeReportReadsTheExamineesResultsAndKeepsItsConclusion()
+        {
+            // 327's 体检报告打印 finds the seeded examinee by 体检号, reads his item results back and saves the conclusion typed into the report.
+            s_mthLoginAsAdmin();
+            clsDcl_ResultInput objDcl = new clsDcl_ResultInput();
+            DataTable dtbFound;
+            Assert.True(objDcl.m_lngResultByNo("202612150001", 1, out dtbFound) > 0);
+            Assert.Equal("李四", dtbFound.Rows[0]["lastname_vchr"].ToString());
+            string strConclusion = "复查血常规" + DateTime.Now.Ticks;
+            Assert.True(objDcl.m_lngUpdateAudition(new clsPEAudition { m_strRegNo = "202612150001", m_strAudition = strConclusion, m_strAuditorid = "0000001" }) > 0);
+            DataTable dtbPatient, dtbResult;
+            Assert.True(objDcl.m_lngGetReportData("202612150001", out dtbPatient, out dtbResult, "") > 0);
+            Assert.Equal(strConclusion, dtbPatient.Rows[0]["audition_vchr"].ToString());
+            Assert.Equal(new[] { "11.2", "140", "心肺未见异常" }, new[] { dtbResult.Rows[0]["result_vchr"].ToString(), dtbResult.Rows[1]["result_vchr"].ToString(), dtbResult.Rows[2]["result_vchr"].ToString() });
+        }
+
+        [Fact]
+        public void PeReportIsIncompleteWhileARegisteredGroupHasNoResult()
+        {
+            // The report asks before printing when a group the examinee was registered for has no result yet; a saved conclusion needs his record.
+            s_mthLoginAsAdmin();
+            string strRegNo = "9" + DateTime.Now.Ticks.ToString().Substring(7, 11);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_pe_patientitem (regno_chr, itemcode_vchr, hjalririaid_chr) values (?, 'G001', '0000001')", strRegNo);
+            clsDcl_ResultInput objDcl = new clsDcl_ResultInput();
+            Assert.Equal(-1, objDcl.lngFullReportFlag(strRegNo));
+            Assert.Equal(1, objDcl.lngFullReportFlag("202612150001"));
+            Assert.True(objDcl.m_lngUpdateAudition(new clsPEAudition { m_strRegNo = strRegNo, m_strAudition = "x" }) <= 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_patientitem where regno_chr = ?", strRegNo);
+        }
+
+        [Fact]
+        public void PeItemIsAddedWithItsAbnormalConclusionsAndReadBackUnderItsDepartment()
+        {
+            // 324's 体检项目维护 adds a numeric item with its 偏高/偏低 conclusions (each its own code) and formulas; its ID is then taken, it lists
+            // under its department and an edit is read back.
+            s_mthLoginAsAdmin();
+            clsDcl_Item objItemDcl = new clsDcl_Item();
+            clsDcl_Depart objDepart = new clsDcl_Depart();
+            string strID = "98" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            clsItem_VO objItem = new clsItem_VO { m_strItemid_chr = strID, m_strItemcode_vchr = strID, m_strItemname_vchr = "血糖" + strID, m_strDeptid_chr = "0000101",
+                m_strReflower_vchr = "3.9", m_strRefupper_vchr = "6.1", m_intResultType = 1, m_strInstflag_chr = "1", m_strDisporder_chr = "9" };
+            clsItem_VO objExisting;
+            Assert.True(objDepart.m_bolValidateItemID(strID, out objExisting));
+            string strDea1 = objItemDcl.m_strGetMaxDeaCode(), strDea2 = objItemDcl.m_strGetMaxDeaCode(), strFormula;
+            Assert.NotEqual(strDea1, strDea2);
+            objItemDcl.m_lngGetNewFormulaNO(out strFormula);
+            int intFormula = Convert.ToInt32(strFormula.Split('_')[1]);
+            clsPEDiseaseAudittion_VO[] objDeas = { new clsPEDiseaseAudittion_VO { m_strDeaCode = strDea1, m_strDeaName = "血糖偏高" }, new clsPEDiseaseAudittion_VO { m_strDeaCode = strDea2, m_strDeaName = "血糖偏低" } };
+            clsPEFormula_VO[] objFormulas = { new clsPEFormula_VO { m_strFormulaCode = strFormula, m_strDeaCode = strDea1 }, new clsPEFormula_VO { m_strFormulaCode = "f_" + (intFormula + 1), m_strDeaCode = strDea2 } };
+            clsPEFormula_entry_VO[] objEntries = { new clsPEFormula_entry_VO { m_strforcode = strFormula, m_stritemid = strID }, new clsPEFormula_entry_VO { m_strforcode = "f_" + (intFormula + 1), m_stritemid = strID } };
+            Assert.True(objDepart.m_InsertItemInfos(objItem, objDeas, objFormulas, objEntries) > 0);
+            Assert.False(objDepart.m_bolValidateItemID(strID, out objExisting));
+            Assert.Equal("内科", objExisting.m_strDeptName_vchr);
+            DataTable dtbItems;
+            objItemDcl.m_lngGetAllPeItemsByDeptID("0000101", out dtbItems);
+            Assert.Contains(dtbItems.Rows.Cast<DataRow>(), r => r["itemid_chr"].ToString() == strID);
+            objItem.m_strItemunit_vchr = "mmol/L";
+            Assert.True(objDepart.m_lngUpdateItem(strID, objItem) > 0);
+            objDepart.m_GetAllInfosbyItmeName(strID, out objExisting);
+            Assert.Equal(new[] { "mmol/L", "3.9", "6.1", "9" }, new[] { objExisting.m_strItemunit_vchr, objExisting.m_strReflower_vchr, objExisting.m_strRefupper_vchr, objExisting.m_strDisporder_chr });
+            objDepart.m_DeleteItem(strID);
+            Assert.True(objDepart.m_bolValidateItemID(strID, out objExisting));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_formula where deacode_vchr in (?, ?)", strDea1, strDea2);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_disease where deacode_vchr in (?, ?)", strDea1, strDea2);
+        }
+
+        [Fact]
+        public void PeWorkTypeTakesTheNextNumberAndIsListedRenamedAndDeleted()
+        {
+            // 323's 职业工种: 新增 proposes the number after the largest numeric code; the saved work type is listed, renamed and deleted.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Misc.Gui.clsDcl_WorkType objDcl = new jalmeDor.Pe.Dict.Misc.Gui.clsDcl_WorkType();
+            string strCode = (int.Parse(objDcl.m_mthMaxNo()) + 1).ToString().PadLeft(3, '0');
+            Assert.True(objDcl.m_mthAddwt(new WorkType_VO { wtcode = strCode, wtname = "司机" }) > 0);
+            Assert.Equal(strCode.TrimStart('0'), objDcl.m_mthMaxNo());
+            Assert.True(objDcl.m_mthUpdwt(new WorkType_VO { wtcode = strCode, wtname = "驾驶员", pycode = "JSY" }) > 0);
+            WorkType_VO[] objTypes;
+            objDcl.m_mthInitalwt(out objTypes);
+            Assert.Equal("驾驶员", objTypes.Single(t => t.wtcode == strCode).wtname);
+            Assert.True(objDcl.m_mthDelwt(strCode) > 0);
+            Assert.True(objDcl.m_mthUpdwt(new WorkType_VO { wtcode = strCode, wtname = "x" }) <= 0);
+        }
+
+        [Fact]
+        public void PeUnitIsSavedWithItsChosenSeriesWhichAnEditReplaces()
+        {
+            // 323's 体检单位 (through its middle tier, as its internal domain class calls it): a new unit is saved with the series ticked for it;
+            // saving it again with none ticked clears them; deleting removes it.
+            s_mthLoginAsAdmin();
+            global::Pe.Dict.Misc.Svc.Inf_clsPeEnterprise_Svc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Misc.Svc.Inf_clsPeEnterprise_Svc>();
+            global::Pe.Dict.Misc.Svc.Inf_clsPeTransSupported_Svc objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Misc.Svc.Inf_clsPeTransSupported_Svc>();
+            string strCode = "T" + DateTime.Now.Ticks.ToString().Substring(10, 6);
+            clsEnt_VO objUnit = new clsEnt_VO { m_strEntCode = strCode, m_strEntName = "测试单位", m_strLncClass = "5", m_strWorkOpers = "0" };
+            Assert.True(objSvc.m_lngAddData(objUnit, new System.Collections.ArrayList { new clsEnt_Entry { m_strEntcode = strCode, m_strSercode = "S001", m_intClasscode = 1, m_intDefaultflag = 1 } }, "0000001") > 0);
+            clsEnt_Entry[] objEntries;
+            objQuery.m_lngGetEntseries(out objEntries, strCode, "0000001");
+            Assert.Equal("入职体检套餐", objEntries.Single().m_strSerName);
+            Assert.True(objSvc.m_lngUpdateData(strCode, objUnit, new System.Collections.ArrayList(), "0000001") > 0);
+            objQuery.m_lngGetEntseries(out objEntries, strCode, "0000001");
+            Assert.Empty(objEntries);
+            objSvc.m_lngDeleteData(strCode, "0000001");
+            clsEnt_VO[] objUnits;
+            objQuery.m_lngGetData(out objUnits, "0000001");
+            Assert.DoesNotContain(objUnits, u => u.m_strEntCode == strCode);
+        }
+
+        [Fact]
+        public void PeInstrumentIsListedUntilDeletedAndItsFolderTakenOnlyOnce()
+        {
+            // 322's 体检仪器设备管理: an added instrument is listed; a second one on the same FTP folder and file type is taken; the instrument
+            // itself may keep its folder when edited; deleting it takes it off the list and frees the folder.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc objDomain = new jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc();
+            int intPort = 20000 + (int)(DateTime.Now.Ticks % 10000);
+            clsPeDeviceInfoVo objDevice = new clsPeDeviceInfoVo { m_strFtpIp = "127.0.0.1", m_intFtpPort = intPort, m_strFileType = "pdf", m_strDevicename = "ECG-" + intPort,
+                m_strdeviceType = "01", m_strDeviceTypeName = "心电图机", m_strhjalririaId = "0000001" };
+            Assert.True(objDomain.m_lngSaveDeviceInfo(ref objDevice) > 0);
+            bool blnHaved;
+            objDomain.m_lngHavedDeviceInfos("127.0.0.1", intPort, "pdf", out blnHaved);
+            Assert.True(blnHaved);
+            objDomain.m_lngHavedDeviceInfos(objDevice, out blnHaved);
+            Assert.False(blnHaved);
+            DataTable dtbDevices;
+            objDomain.m_lngQueryyAllDeviceInfos(out dtbDevices);
+            Assert.Contains(dtbDevices.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == objDevice.m_strId);
+            Assert.True(objDomain.m_lngDeleteDeviceInfos(objDevice.m_strId) > 0);
+            objDomain.m_lngQueryyAllDeviceInfos(out dtbDevices);
+            Assert.DoesNotContain(dtbDevices.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == objDevice.m_strId);
+            objDomain.m_lngHavedDeviceInfos("127.0.0.1", intPort, "pdf", out blnHaved);
+            Assert.False(blnHaved);
+        }
+
+        [Fact]
+        public void PeConclusionIsAddedUnderItsCategoryRenamedAndDeleted()
+        {
+            // 326's 体检疾病字典: a new conclusion takes a fresh code and is listed under its category; renaming keeps its code; deleting removes it.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Project.Gui.clsDcl_PEDisease objDcl = new jalmeDor.Pe.Dict.Project.Gui.clsDcl_PEDisease();
+            clsPEDiseaseAudittion_VO objDea = new clsPEDiseaseAudittion_VO { m_strDeaCode = objDcl.m_strGetMaxDeaCode(), m_strDeaName = "贫血", m_strCategoryID = "00", m_intStatus = 1 };
+            Assert.True(objDcl.m_lngAddNew(objDea) > 0);
+            objDea.m_strDeaName = "轻度贫血";
+            Assert.True(objDcl.m_lngUpdate(objDea, objDea.m_strDeaCode) > 0);
+            clsPEDiseaseAudittion_VO[] objDeas;
+            objDcl.m_lngGetDiseaselist(out objDeas);
+            Assert.Equal(new[] { "轻度贫血", "项目异常" }, objDeas.Where(d => d.m_strDeaCode == objDea.m_strDeaCode).Select(d => new[] { d.m_strDeaName, d.m_strCategoryName }).Single());
+            Assert.True(objDcl.m_lngDelete(objDea.m_strDeaCode) > 0);
+            Assert.True(objDcl.m_lngUpdate(objDea, objDea.m_strDeaCode) <= 0);
+        }
+
+        [Fact]
+        public void PeSuggestionTakesTheNextCodeAndIsCountedWhileAConclusionUsesIt()
+        {
+            // 326's 疾病建议字典: a new suggestion is numbered one after the largest code; the screen asks again before deleting one a
+            // conclusion uses (the count in row 0, column 0); an edit keeps the code; deleting removes it.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Report.Gui.clsDcl_PESuggestion objDcl = new jalmeDor.Pe.Dict.Report.Gui.clsDcl_PESuggestion();
+            clsPEDiseaseSuggestion_VO objSgt = new clsPEDiseaseSuggestion_VO { m_strDeaSuggestionCode = objDcl.m_strGetSgtcode(), m_strDeaSuggestion = "多饮水, 三月后复查", m_intStatus = 1 };
+            Assert.True(objDcl.lngAddNew(objSgt) > 0);
+            Assert.Equal((long.Parse(objSgt.m_strDeaSuggestionCode) + 1).ToString().PadLeft(6, '0'), objDcl.m_strGetSgtcode());
+            jalmeDor.Pe.Dict.Project.Gui.clsDcl_PEDisease objDea = new jalmeDor.Pe.Dict.Project.Gui.clsDcl_PEDisease();
+            clsPEDiseaseAudittion_VO objUsing = new clsPEDiseaseAudittion_VO { m_strDeaCode = objDea.m_strGetMaxDeaCode(), m_strDeaName = "肾结石", m_strCategoryID = "00", m_strDeaSuggestioncode = objSgt.m_strDeaSuggestionCode, m_intStatus = 1 };
+            Assert.True(objDea.m_lngAddNew(objUsing) > 0);
+            DataTable dtbInUse = null;
+            objDcl.m_GetSuggestionInUse(objSgt.m_strDeaSuggestionCode, ref dtbInUse);
+            Assert.Equal(1, Convert.ToInt32(dtbInUse.Rows[0][0]));
+            objSgt.m_strDeaSuggestion = "多饮水, 一月后复查";
+            objSgt.m_intStatus = 0;
+            Assert.True(objDcl.lngUpdate(objSgt) > 0);
+            DataRow drSgt = objDcl.m_dtbGetSuggestion().Rows.Cast<DataRow>().Single(r => r[0].ToString() == objSgt.m_strDeaSuggestionCode);
+            Assert.Equal(new[] { "多饮水, 一月后复查", "0" }, new[] { drSgt[1].ToString(), drSgt[2].ToString() });
+            Assert.True(objDea.m_lngDelete(objUsing.m_strDeaCode) > 0);
+            Assert.True(objDcl.m_lngDelete(objSgt.m_strDeaSuggestionCode) > 0);
+            Assert.True(objDcl.lngUpdate(objSgt) <= 0);
+        }
+
+        [Fact]
+        public void PeConclusionTemplateMayChangeItsCodeOnEditAndIsDeleted()
+        {
+            // 326's 结论模板: the old code is the key of an edit, so the code itself may change; deleting removes the template.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Report.Gui.clsDcl_ResultTemplate objDcl = new jalmeDor.Pe.Dict.Report.Gui.clsDcl_ResultTemplate();
+            objDcl.m_lngDeleteData("0901");
+            objDcl.m_lngDeleteData("0902");
+            clsResultTemplate_VO objCt = new clsResultTemplate_VO { m_strCtcode = "0901", m_strCtname = "正常", m_strCtcontent = "未见异常。" };
+            Assert.True(objDcl.m_lngAddData(objCt) > 0);
+            clsResultTemplate_VO objEdit = new clsResultTemplate_VO { m_strCtcode = "0902", m_strCtname = "大致正常", m_strCtcontent = "未见明显异常。" };
+            Assert.True(objDcl.m_lngUpdata(objEdit, "0901") > 0);
+            clsResultTemplate_VO[] objCts;
+            objDcl.m_lngGetData(out objCts);
+            Assert.DoesNotContain(objCts, c => c.m_strCtcode == "0901");
+            Assert.Equal(new[] { "大致正常", "未见明显异常。" }, objCts.Where(c => c.m_strCtcode == "0902").Select(c => new[] { c.m_strCtname, c.m_strCtcontent }).Single());
+            Assert.True(objDcl.m_lngDeleteData("0902") > 0);
+            Assert.True(objDcl.m_lngUpdata(objEdit, "0902") <= 0);
+        }
+
+        [Fact]
+        public void PeReportDefinitionIsSavedEditedUnderItsOldNumberAndDeleted()
+        {
+            // 326's 体检报告定义: a definition is saved with its status (the combo's index, 1 开启); an edit is keyed by the old
+            // number, so the number may change; deleting removes it.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Report.Gui.clsDcl_DefReportItem objDcl = new jalmeDor.Pe.Dict.Report.Gui.clsDcl_DefReportItem();
+            objDcl.m_lngDelete("000901");
+            objDcl.m_lngDelete("000902");
+            Assert.True(objDcl.m_lngAddReportDef(new clsPEReport_VO { m_strReportID = "000901", m_strReportName = "个人报告", m_strReportObj = "rptPersonal", m_intStatus = 1 }) > 0);
+            clsPEReport_VO objEdit = new clsPEReport_VO { m_strReportID = "000902", m_strReportName = "个人报告单", m_strReportObj = "rptPersonal", m_intStatus = 0 };
+            Assert.True(objDcl.m_lngUpdateData("000901", objEdit) > 0);
+            clsPEReport_VO[] objReports;
+            objDcl.m_lngGetReportDef(out objReports);
+            Assert.DoesNotContain(objReports, r => r.m_strReportID == "000901");
+            Assert.Equal(new object[] { "个人报告单", 0 }, objReports.Where(r => r.m_strReportID == "000902").Select(r => new object[] { r.m_strReportName, r.m_intStatus }).Single());
+            Assert.True(objDcl.m_lngDelete("000902") > 0);
+            Assert.True(objDcl.m_lngUpdateData("000902", objEdit) <= 0);
+        }
+
+        [Fact]
+        public void PeFormulaTakesTheNextNumberAndKeepsItsItemsUnderAChangedCode()
+        {
+            // 326's 诊断公式维护: 新增 shows the next f_ number; a saved formula is listed with its conclusion; an edit keyed by the old
+            // code may change the code, and the items the formula uses follow it; deleting removes formula and items.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Report.Gui.clsDcl_Formula objDcl = new jalmeDor.Pe.Dict.Report.Gui.clsDcl_Formula();
+            string strCode;
+            objDcl.m_lngGetNewFormulaNO(out strCode);
+            Assert.StartsWith("f_", strCode);
+            clsPEFormula_VO objFormula = new clsPEFormula_VO { m_strFormulaCode = strCode, m_strFormulaName = "血红蛋白偏低", m_strFoumulaContent = "1=1", m_strDeaCode = "", m_intStatus = 1 };
+            Assert.True(objDcl.m_lngAddFormula(objFormula, new System.Collections.ArrayList { "I002" }) > 0);
+            string strNext;
+            objDcl.m_lngGetNewFormulaNO(out strNext);
+            Assert.Equal("f_" + (int.Parse(strCode.Substring(2)) + 1), strNext);
+            objFormula.m_strFormulaCode = strNext;
+            objFormula.m_strFormulaName = "贫血";
+            Assert.True(objDcl.m_lngUpdateFormula(objFormula, new System.Collections.ArrayList { "I002" }, strCode) > 0);
+            clsItem_VO[] objItems;
+            clsPEFormula_VO[] objFormulas;
+            DataTable dtbDisease;
+            objDcl.m_lngGetItemsAndFormulas(out objItems, out objFormulas, out dtbDisease);
+            Assert.DoesNotContain(objFormulas, f => f.m_strFormulaCode == strCode);
+            Assert.Equal("贫血", objFormulas.Single(f => f.m_strFormulaCode == strNext).m_strFormulaName);
+            DataTable dtbEntries;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select itemid_chr from t_pe_formula_entry where forcode_vchr in (?, ?)", out dtbEntries, strCode, strNext);
+            Assert.Equal(new[] { "I002" }, dtbEntries.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.True(objDcl.m_lngDelFormula(strNext) > 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select itemid_chr from t_pe_formula_entry where forcode_vchr = ?", out dtbEntries, strNext);
+            Assert.Equal(0, dtbEntries.Rows.Count);
+        }
+
+        [Fact]
+        public void PeUnitHoldsTheGroupsChosenByNameAndOffersTheRest()
+        {
+            // 325's 体检单元维护: a unit is stored under its code padded to three digits with the groups chosen by name; the groups it
+            // lacks are offered; an edit replaces its groups; deleting removes the unit and its groups.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Project.Gui.clsDcl_UintItem objDcl = new jalmeDor.Pe.Dict.Project.Gui.clsDcl_UintItem();
+            objDcl.m_lngDelItemUnit("091");
+            clsUnitItem_VO objUnit = new clsUnitItem_VO { m_strUnitcode = "091", m_strUnitname = "血液检查", m_decPrice = 25m, m_strFeeclass = "", m_strNote = "", m_intClass = 0, m_intInstflag = 1, m_intDisporder = 1 };
+            objDcl.m_lngAddItemUnit(objUnit);
+            objDcl.m_lngAddItemEntry(new clsUnitEntry_VO { m_strUnitcode = "91", m_strGroupname = "血常规", m_intFlag = 1 });
+            clsUnitEntry_VO[] objEntries;
+            objDcl.m_lngGetItemGroup(out objEntries, "091");
+            Assert.Equal(new[] { "G001" }, objEntries.Select(e => e.m_strGroupcode).ToArray());
+            string[] strOffered;
+            objDcl.m_lngGroupNotSelect(out strOffered, "091");
+            Assert.Contains("内科", strOffered);
+            Assert.DoesNotContain("血常规", strOffered);
+            objUnit.m_strUnitname = "血液与内科";
+            objDcl.m_lngUpdataItemUnit(objUnit, "091");
+            objDcl.m_lngDelAllEntry("091");
+            objDcl.m_lngAddItemEntry(new clsUnitEntry_VO { m_strUnitcode = "091", m_strGroupname = "内科", m_intFlag = 1 });
+            objDcl.m_lngGetItemGroup(out objEntries, "091");
+            Assert.Equal(new[] { "内科" }, objEntries.Select(e => e.m_strGroupname).ToArray());
+            clsUnitItem_VO[] objUnits;
+            objDcl.m_lngGetItemUnit(out objUnits);
+            Assert.Equal(new object[] { "血液与内科", 25m, 1 }, objUnits.Where(u => u.m_strUnitcode == "091").Select(u => new object[] { u.m_strUnitname, u.m_decPrice, u.m_intInstflag }).Single());
+            objDcl.m_lngDelItemUnit("091");
+            objDcl.m_lngGetItemUnit(out objUnits);
+            Assert.DoesNotContain(objUnits, u => u.m_strUnitcode == "091");
+            objDcl.m_lngGetItemGroup(out objEntries, "091");
+            Assert.Empty(objEntries);
+        }
+
+        [Fact]
+        public void UltrasoundRequestIsListedReportedCommittedAndAuditedThenLeavesTheList()
+        {
+            // 349's 超声工作站: a charged abdominal request is on today's request list (the service dates its window with the culture's
+            // short date, which the database reads as yyyy-mm-dd: a Chinese culture, as the program runs) and a click reads it back
+            // by its number; its report is written (the request leaves the list), submitted (1) and audited (2).
+            s_mthLoginAsAdmin();
+            string strApplyID = "8" + DateTime.Now.Ticks.ToString().Substring(8);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, applydate, name, sex, age, cardno, diagnosepart, deleted,
+  typeid, submitted, status_int, deptid_chr, doctorid_chr, doctorname, hjalririaid_chr) values (?, sysdate, '钱七', '女', '30岁', '0000039003', '双肾', 0, '3', 1, 0,
+  '0000101', '0000001', '系统管理员', '0000001')", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
+  attachid_vchr, status_int, diagnosepart_vchr) values (?, '0000001', 1, 1, ?, 1, '双肾')", strApplyID, strApplyID);
+            jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation objDomain = new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation();
+            Assert.Equal(new[] { "钱七", "双肾" }, s_lstUltrasoundRequests(objDomain).Where(a => a.m_strApplyID == strApplyID).Select(a => new[] { a.m_strName, a.m_strDiagnosepart }).Single());
+            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> lstApply;
+            objDomain.m_lngGetApplyDataByApplyID("3, 4", strApplyID, out lstApply);
+            Assert.Equal("0000039003", lstApply.Single().m_strCardNo);
+
+            jalmeDor.Ris.ValueObject.clsUltraSoundReport objReport = new jalmeDor.Ris.ValueObject.clsUltraSoundReport
+            {
+                m_strPatientName = "钱七", m_strSex = "女", m_strAge = "30", m_strPatientCardID = "0000039003", m_strCheckPart = "双肾", m_strApplyID = strApplyID,
+                m_strDeptID = "0000101", m_strDepName = "内科", m_strApplyDoctorID = "0000001", m_strApplyDoctor = "系统管理员",
+                m_dtmCheckDate = DateTime.Now, m_dtmApplyDate = DateTime.Now, m_strUltrasoundFindings = "双肾大小形态正常。"
+            };
+            string strReportID;
+            Assert.True(objDomain.m_lngCreateNewReport(new System.Collections.Generic.List<string> { strApplyID }, objReport, out strReportID) > 0);
+            Assert.DoesNotContain(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationSvc>().m_lngCommit(strReportID, "0000001") > 0);
+            Assert.True(objDomain.m_lngAuditBSReport(strReportID) > 0);
+            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport> lstReport;
+            objDomain.m_lngGetReportInfoByRptID(strReportID, out lstReport);
+            Assert.Equal(new object[] { 2, "双肾大小形态正常。", strApplyID }, lstReport.Select(r => new object[] { r.m_intStatus, r.m_strUltrasoundFindings, r.m_strApplyID }).Single());
+        }
+
+        private static System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> s_lstUltrasoundRequests(jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation p_objDomain)
+        {
+            System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> lstApply;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
+                string strUnPay, strReturn;
+                p_objDomain.m_mthGetBultraSoundApplyList("3, 4", out strUnPay, out strReturn, DateTime.Now.ToShortDateString(), "0000001", out lstApply);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = objCulture;
+            }
+            return lstApply ?? new System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO>();
+        }
+
+        [Fact]
+        public void PeItemLisMappingIsListedWithBothNamesUntilDeleted()
+        {
+            // 324's 体检项目与检验参数对照: the item list gives the department in its fourth column (the mapping row reads it there); a mapping
+            // is listed with the PE item's and the LIS parameter's names until it is deleted.
+            s_mthLoginAsAdmin();
+            clsDcl_DefListItem objDcl = new clsDcl_DefListItem();
+            DataTable dtbItems = null, dtbChecks = null, dtbMapped = null;
+            objDcl.m_lngGetTableItemlist("", ref dtbItems);
+            Assert.Equal("内科", dtbItems.Rows.Cast<DataRow>().First(r => r["itemid_chr"].ToString() == "I002")[3].ToString());
+            objDcl.m_lngGetTableCheckList(ref dtbChecks);
+            string strLisID = dtbChecks.Rows[0]["check_item_id_chr"].ToString();
+            clsPEDeflisitem_VO objMap = new clsPEDeflisitem_VO { peitemid_chr = "I002", lisitemid_vchr = strLisID };
+            objDcl.m_lngDelDefLisItem(objMap);
+            Assert.True(objDcl.m_lngAddDefLisItem(objMap) > 0);
+            objDcl.m_lngGetTableDefLisItem(ref dtbMapped);
+            DataRow drMap = dtbMapped.Rows.Cast<DataRow>().Single(r => r["peitemid_chr"].ToString() == "I002" && r["lisitemid_vchr"].ToString() == strLisID);
+            Assert.Equal(new[] { "血红蛋白", dtbChecks.Rows[0]["check_item_name_vchr"].ToString() }, new[] { drMap["peitemname_vchr"].ToString(), drMap["lisitemname_vchr"].ToString() });
+            Assert.True(objDcl.m_lngDelDefLisItem(objMap) > 0);
+            objDcl.m_lngGetTableDefLisItem(ref dtbMapped);
+            Assert.DoesNotContain(dtbMapped.Rows.Cast<DataRow>(), r => r["peitemid_chr"].ToString() == "I002" && r["lisitemid_vchr"].ToString() == strLisID);
+        }
+
+        [Fact]
+        public void PeUsualResultsAreNumberedAfterTheItemsLargestAndReadBack()
+        {
+            // 326's 项目常见结果维护: the screen numbers a new usual result one after the item's largest number (none yet: empty); saved results
+            // are read back, an edit may renumber one, and deleting removes it.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Report.Gui.clsDcl_ItemResult objDcl = new jalmeDor.Pe.Dict.Report.Gui.clsDcl_ItemResult();
+            string strItem = "R" + DateTime.Now.Ticks.ToString().Substring(10, 8), strSerNo;
+            clsItemResult_VO objResult = new clsItemResult_VO { m_strItemid_chr = strItem, m_intSerno_int = 1, m_intDisporder_int = 1, m_intStatus = 1, m_strRestag_vchr = "未见异常", m_strAbnormal = "0" };
+            objDcl.m_GetSerNo(objResult, out strSerNo);
+            Assert.Equal("", strSerNo);
+            Assert.True(objDcl.m_lngInsertResult(objResult) > 0);
+            objDcl.m_GetSerNo(objResult, out strSerNo);
+            Assert.Equal("1", strSerNo);
+            objResult.m_intSerno_int = 5;
+            objResult.m_strRestag_vchr = "心肺未见异常";
+            Assert.True(objDcl.m_lngUpdateResult(objResult, 1) > 0);
+            clsItemResult_VO[] objResults;
+            objDcl.m_GetResult(strItem, out objResults);
+            Assert.Equal("5 心肺未见异常", objResults.Single().m_intSerno_int + " " + objResults.Single().m_strRestag_vchr);
+            Assert.True(objDcl.m_DeleteResult(objResult) > 0);
+            objDcl.m_GetResult(strItem, out objResults);
+            Assert.Empty(objResults);
+        }
+
+        [Fact]
+        public void PeGatherFindsTheExamineesRecordsByCardOrNumberAndReadsTheirResults()
+        {
+            // 327's 个人体检汇总 (through its middle tier, as its internal domain method calls it): the examinee's examinations are found by card
+            // number (type 1) or 体检号 (type 0), and the first one's results are read with their units for the report.
+            s_mthLoginAsAdmin();
+            global::Pe.Rpt.Svc.Inf_clsPE_GetPatientReport_Svc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Rpt.Svc.Inf_clsPE_GetPatientReport_Svc>();
+            DataTable dtbByCard, dtbByNumber, dtbNone;
+            objSvc.m_mthGetProperRecord(1, "0000039001", out dtbByCard, "0000001");
+            objSvc.m_mthGetProperRecord(0, "202612150001", out dtbByNumber, "0000001");
+            objSvc.m_mthGetProperRecord(0, "0000039001", out dtbNone, "0000001");
+            Assert.Equal("202612150001 李四", dtbByCard.Rows[0]["regno_chr"] + " " + dtbByCard.Rows[0]["lastname_vchr"]);
+            Assert.Equal(dtbByCard.Rows.Count, dtbByNumber.Rows.Count);
+            Assert.Empty(dtbNone.Rows.Cast<DataRow>());
+            DataTable dtbResult = new DataTable(), dtbSummary = new DataTable(), dtbPerson = new DataTable();
+            Assert.True(new clsDcl_PersonGatherReport().m_lngGetReportByRegNo("202612150001", ref dtbResult, ref dtbSummary, ref dtbPerson, "") > 0);
+            Assert.Equal("10^9/L", dtbResult.Rows.Cast<DataRow>().Single(r => r["itemname_vchr"].ToString() == "白细胞计数")["itemunit_vchr"].ToString());
+        }
+    }
+}
