@@ -7284,3 +7284,189 @@ create table if not exists t_ins_renlera_inppay (
 );
 create table if not exists t_ins_renlera_pos (invoiceno_vchr varchar(30), amt_dec numeric(14,2), pzh_vchr varchar(50), mzflag_int numeric(2), status_int numeric(2), oper_dat timestamp, hjalririaid_chr varchar(10));
 create table if not exists t_ins_renlera_mzsend (outpatrecipeid_chr varchar(30), itemid_chr varchar(30), sendflag_int numeric(2), serial_vchr varchar(50), oper_dat timestamp, hjalririaid_chr varchar(10));
+
+-- EMR archiving (116's 病历归档 over svc/Emr.EditorTool.Svc): one row a discharged visit's archive state, as 238's discharge lists read it
+-- (archivedstatus_int: 1 archived by hand, 2 automatically, -1 archiving cancelled; status_int 1 the row in use).
+create table if not exists t_emr_casearchiving (
+    archivedid_int     numeric(12) not null,
+    hjalririaid_chr    varchar(10) not null,
+    registerid_chr     varchar(30) not null,
+    archivedstatus_int numeric(2),
+    archiveddate_dat   timestamp,
+    archiveuser_chr    varchar(10),
+    outhjalriria_dat   timestamp,
+    status_int         numeric(1) default 1,
+    primary key (archivedid_int, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_casearchiving;
+
+-- 东莞医保 (svc/Ins.VELVOLIX.Svc): 本地住院登记 (clsDGZydj_VO 各列; status_int 1 登记 2 出院 3 结算 -1 撤销)
+create table if not exists t_ins_dgcs_zydj (
+    registerid_chr varchar(20), jzjlh_vchr varchar(50), sdywh_vchr varchar(50), jssxh_vchr varchar(50), ph_vchr varchar(50), sent_dat timestamp,
+    status_int numeric(2), createdate_dat timestamp, hjalririaid_chr varchar(10),
+    yybh varchar(50), xtjgdm varchar(50), cbdtcqbm varchar(50), zyh varchar(50), gmsfhm varchar(50), shbzh varchar(50), xm varchar(50), xzlb varchar(20),
+    jzlb varchar(20), zysph varchar(50), ryrq varchar(30), zyks varchar(50), yyryks varchar(50), yycyks varchar(50), cwh varchar(20), ryzd varchar(200),
+    ryzd1 varchar(200), ryzdgjdm varchar(50), rydyzdby varchar(200), bfzyzt varchar(20), fyjsms varchar(20), kdjbz varchar(20), wsbz varchar(20), bz varchar(200)
+);
+-- 医保结算 (mzzy_chr 1 门诊 2 住院; status_int 1 有效 0 已退)
+create table if not exists t_ins_dgcs_charge (
+    registerid_chr varchar(20), invoiceno_vchr varchar(30), mzzy_chr varchar(2), jzjlh_vchr varchar(50), sdywh_vchr varchar(50), cbdtcqbm varchar(50),
+    ylfyze numeric(14,2), tczf numeric(14,2), grzhzf numeric(14,2), xjzf numeric(14,2), fpinfo_vchr varchar(2000), zyh varchar(50),
+    status_int numeric(2), charge_dat timestamp, hjalririaid_chr varchar(10)
+);
+-- 已上传医保的住院费用明细 (clsDGZyxmcs_VO 各列)
+create table if not exists t_ins_dgcs_zyxmcs (
+    registerid_chr varchar(20), send_dat timestamp, hjalririaid_chr varchar(10),
+    cfxmwyh varchar(50), dybz varchar(10), fhxzbz varchar(10), fldm varchar(20), fyrq varchar(30), gwybzbl numeric(8,4), je numeric(14,4), jg numeric(14,4),
+    jzsj varchar(30), mcyl numeric(14,4), xmmc varchar(200), xmxh varchar(50), xzsybz varchar(10), ybxmbm varchar(50), yyxmbm varchar(50), zfeibl numeric(8,4),
+    zfeije numeric(14,4), zyh varchar(50), bz3 varchar(200), cbdtcqbm varchar(50), cjbz varchar(10), cjxmxh varchar(50), grshbzh varchar(50), jzjlh varchar(50),
+    ypgg varchar(100), ypjx varchar(50), ysgh varchar(50)
+);
+create table if not exists t_ins_dgcs_userreg (bglx varchar(10), gmsfhm varchar(50), jbr varchar(50), jbrlx varchar(10), ssks varchar(50), xm varchar(50), yybh varchar(50), hjalririaid_chr varchar(10));
+-- 医保病案首页字典 (按分类 casetype_chr) 与文书元素的对照, 病案首页上传标志
+create table if not exists t_ins_dgcs_basydic (code_vchr varchar(50), dec_vchr varchar(200), casetype_chr varchar(20));
+create table if not exists t_ins_dgcs_relation (casetype_chr varchar(20), code_vchr varchar(50), elementid_vchr varchar(100), hjalririaid_chr varchar(10), modify_dat timestamp);
+create table if not exists t_ins_dgcs_fpupload (registerid_chr varchar(20), jzjlh_vchr varchar(50), status_int numeric(2), isupdate_int numeric(2), upload_dat timestamp, hjalririaid_chr varchar(10));
+alter table t_bse_chargeitem add column if not exists inpinsurancetype_vchr varchar(20);
+
+
+-- WEB-38: 网上预约挂号 (363 WcfBiz clsCtl_Registration over svc/Valrilor.WebInvoking.Svc): a plan's minutes per number, its online
+-- booking hours and whether the web site may book it; the web account's bound patient cards (309 clsPRwebSvc writes them).
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_opdoctorplan add column if not exists timeinterval_vchr varchar(10) default '15';
+alter table t_opr_opdoctorplan add column if not exists onlineview_vchr varchar(50);
+alter table t_opr_opdoctorplan add column if not exists allowappoint_int numeric(1) default 1;
+create table if not exists t_web_userbindcard (
+    phone_vchr             varchar(50)  not null,
+    patientcardid_vchr     varchar(50)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    name_vchr              varchar(100),
+    virtualpersonalid_vchr varchar(50),
+    isdefault              numeric(1)   default 0,
+    createtime             timestamp,
+    primary key (phone_vchr, patientcardid_vchr, hjalririaid_chr)
+);
+
+-- EMR grading (质控评分): grading standards by record type with their items (115 病历字典配置), and each visit's grading with the deduction of
+-- each item (116 电子病历评分), over svc/Emr.EditorTool.Svc.
+create table if not exists t_emr_grade (
+    gradeid_chr      varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    caseid_chr       varchar(30),
+    title_vchr       varchar(200),
+    description_vchr varchar(1000),
+    deductible_int   numeric(1) default 0,
+    score_float      numeric(8,2) default 0,
+    status_int       numeric(1) default 1,
+    primary key (gradeid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_gradeitem (
+    itemid_chr         varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    gradeid_chr        varchar(20) not null,
+    itemtype_int       numeric(2) default 0,
+    deductsscore_float numeric(8,2) default 0,
+    deductgrade_int    numeric(2) default 0,
+    itemdesc_vchr      varchar(1000),
+    status_int         numeric(1) default 1,
+    primary key (itemid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_graderesult (
+    gradedid_chr       varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    registerid_chr     varchar(30),
+    inpatientid_vchr   varchar(30),
+    lastname_vchr      varchar(50),
+    recorderid_chr     varchar(10),
+    deptid_chr         varchar(10),
+    deptname_vchr      varchar(100),
+    areaid_chr         varchar(10),
+    areaname_vchr      varchar(100),
+    changedocid_chr    varchar(10),
+    changedocname_vchr varchar(50),
+    inhjalriria_dat    timestamp,
+    outhjalriria_dat   timestamp,
+    record_dat         timestamp,
+    status_int         numeric(2) default 0,
+    sign_int           numeric(2) default 0,
+    score_float        numeric(8,2) default 0,
+    deductgrade_int    numeric(2) default 0,
+    issuedesc_vchr     varchar(2000),
+    candescore_int     numeric(2) default 0,
+    primary key (gradedid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_graderesultdetail (
+    detailid_chr     varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    gradedid_chr     varchar(20) not null,
+    itemid_chr       varchar(20),
+    realdeduct_float numeric(8,2) default 0,
+    primary key (detailid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_grade;
+
+-- Record-writing time limits (115's 时限 over svc/Emr.EditorTool.Svc): a record type's limit runs from the time in a start table's field
+-- (e.g. t_opr_bih_register.inpatient_dat) for limitvalue_int units; the units (t_emr_timelimitunit) with their length in minutes.
+create table if not exists t_emr_timelimit (
+    timelimitid_chr   varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    timelimitname_vchr varchar(100),
+    starttablename_vchr varchar(60),
+    startfieldname_vchr varchar(60),
+    limitvalue_int    numeric(8),
+    unitcode_chr      varchar(10),
+    status_int        numeric(1) default 1,
+    primary key (timelimitid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_timelimit;
+create table if not exists t_emr_timelimitunit (
+    unitcode_chr  varchar(10) not null primary key,
+    unitname_vchr varchar(20),
+    minutes_int   numeric(8)
+);
+
+-- The EMR element dictionaries (115 病历字典配置 over svc/Emr.EditorTool.Svc): paragraphs, text blocks (the fields a template holds) and the
+-- items a text block offers (t_emr_caseelement); deleteflag_int 1 deleted.
+create table if not exists t_emr_paragraph (
+    paragraphid_chr    varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    paragraphcode_vchr varchar(30),
+    code_vchr          varchar(30),
+    datagroupcode_vchr varchar(30),
+    paragraphname_vchr varchar(100),
+    paragraphtype_int  numeric(2) default 0,
+    isconsistent_int   numeric(1) default 0,
+    content_vchr       varchar(4000),
+    deleteflag_int     numeric(1) default 0,
+    primary key (paragraphid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_textblock (
+    blockid_chr           varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    blockname_vchr        varchar(100),
+    dataelementcode_vchr  varchar(30),
+    maxvalue_dbl          numeric(14,4) default 0,
+    minvalue_dbl          numeric(14,4) default 0,
+    defaultvalue_vchr     varchar(500),
+    ischecknumrange_int   numeric(1) default 0,
+    textblocktype_int     numeric(4) default 0,
+    patientvomember_vchr  varchar(100),
+    caseelementdspmode_int numeric(2) default 0,
+    emrsigntype_int       numeric(2) default 0,
+    sqlcontext_vchr       varchar(4000),
+    sqlparams_vchr        varchar(500),
+    modifyblocks_vchr     varchar(500),
+    isselectblock_vchr    varchar(10),
+    deleteflag_int        numeric(1) default 0,
+    primary key (blockid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_caseelement (
+    itemid_vchr     varchar(20) not null,
+    hjalririaid_chr varchar(10) not null,
+    blockid_vchr    varchar(20) not null,
+    itemname_vchr   varchar(200),
+    valuecode_vchr  varchar(30),
+    iseditable_int  numeric(1) default 0,
+    primary key (itemid_vchr, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_element;

@@ -2215,3 +2215,39 @@ update t_sys_module set parentid_chr = '2220' where moduleid_chr in ('2205', '22
 -- IPD-40: a nursing order without charge, 病危 (critical condition notice); 医务科医嘱查询 lists the orders of the critically ill
 insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
 values ('0000102', '0000001', '病危', '102', 'BW', '0000003', null, 1, 0) on conflict do nothing;
+
+-- 东莞医保病案首页上传字典 (178 病案字典对照 1938 列出, 与文书元素对照; 编码为 178 clsMedicalRecordFrontSheet 按编码转换的项)
+set search_path = public, oracle, pg_catalog;
+insert into t_ins_dgcs_basydic (code_vchr, dec_vchr, casetype_chr)
+select v.code, v.name, '' from (values ('XB', '性别'), ('MZ', '民族'), ('HYZK', '婚姻状况'), ('RYTJ', '入院途径'), ('RYKB', '入院科别'),
+                                      ('CYKB', '出院科别'), ('ZKKB', '转科科别'), ('YLFFFS', '医疗付费方式')) as v(code, name)
+ where not exists (select 1 from t_ins_dgcs_basydic d where d.code_vchr = v.code and d.casetype_chr = '');
+
+-- 居民健康档案 (070): changing a resident's basic information needs the role named 修改居民基本资料 (086 m_blnGetEmploeeRoles); the administrator holds it
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0000035', '0000001', '修改居民基本资料', '社区居民健康档案: 修改居民基本资料') on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0000035', '0000001', '0000001', '0000035') on conflict do nothing;
+
+-- Units of the EMR record-writing time limits.
+insert into t_emr_timelimitunit (unitcode_chr, unitname_vchr, minutes_int) values ('H', '小时', 60), ('D', '天', 1440) on conflict do nothing;
+
+-- 门诊药房: the navigation map's 中药房 button (the drawer's second) opens the outpatient Chinese-medicine pharmacy's 配药 window:
+-- 门诊中药房 (dept 0000441, store 0044, type 2 中药) with one window, and its 配药/发药 rows under 门诊药房
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, code_vchr, usercode_vchr, category_int, attributeid, parentid,
+    inpatientoroutpatient_int, expertdeptflag_int, putmed_int, status_int)
+values ('0000441', '0000001', '门诊中药房', 'MZZYF', '441', '441', 0, '0000002', '0000001', 0, 0, 0, 1)
+on conflict do nothing;
+insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, medstorename_vchr, deptid_chr, medstoretype_int, medicnetype_int, urgence_int)
+values ('0044', '0000001', '门诊中药房', '0000441', 2, 2, 0)
+on conflict do nothing;
+insert into t_bse_medstorewin (windowid_chr, medstoreid_chr, windowname_vchr, windowtype_int, workstatus_int, hjalririaid_chr) values
+  ('0001', '0044', '1号窗口', 0, 1, '0000001') on conflict do nothing;
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2207', '0000001', '中药房配药', 'Opd.Pharmacy.Gui.dll', 'jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin', 'm_mthShow(1,0044)', 0, 0, 1, 7, 1, '2220', 0, '门诊中药房配药窗口'),
+    ('2208', '0000001', '中药房发药', 'Opd.Pharmacy.Gui.dll', 'jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin', 'm_mthShow(2,0044)', 0, 0, 1, 8, 1, '2220', 0, '门诊中药房发药窗口')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
+    ('0000001', '2207', '0000001'), ('0000001', '2208', '0000001')
+on conflict do nothing;

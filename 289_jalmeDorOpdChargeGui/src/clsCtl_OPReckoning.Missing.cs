@@ -67,9 +67,17 @@ namespace jalmeDor.Opd.Charge.Gui
         {
             m_objViewer.MedDeductArr = new ArrayList();
             List<MedDeduct_VO> lstMed = new List<MedDeduct_VO>();
-            foreach (clsRecipeDetail_VO obj in m_objViewer.RecipeDetailArr)
+            foreach (object objDetail in m_objViewer.RecipeDetailArr)
             {
-                if (obj.m_intDoctorFlag == 1 || (obj.strType != "0001" && obj.strType != "0002"))
+                // A partial refund (退费 with 退后数量) settles the quantities kept as charge items (clsOutPatientChargeItem_VO),
+                // not recipe details. Their stock is not taken again here: the recipes charged here are the doctors'
+                // (whose medicines the doctor's station books, m_intDoctorFlag 1, skipped below as well).
+                if (!(objDetail is clsRecipeDetail_VO))
+                {
+                    continue;
+                }
+                clsRecipeDetail_VO obj = objDetail as clsRecipeDetail_VO;
+                if (obj == null || obj.m_intDoctorFlag == 1 || (obj.strType != "0001" && obj.strType != "0002"))
                 {
                     continue;
                 }

@@ -23,6 +23,7 @@ namespace jalmeDor.Opd.ValueObject
         public string m_strTimeInterval;        //每号间隔(分钟)
         public string m_strOnlineView;          //网上预约时段
         public int m_intStatus;                 //状态
+        public int m_intAllowAppoint;           //允许网上预约(1 允许)
         public clsEmployeeVO m_objRecordEmp;    //记录人
         public string m_objRecordDate;          //记录日期
     }

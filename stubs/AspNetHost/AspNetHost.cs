@@ -36,6 +36,9 @@ namespace AspNetHost
             }
 
             RequestHandler objHandler = (RequestHandler)ApplicationHost.CreateApplicationHost(typeof(RequestHandler), "/", strRoot);
+            // The middle-tier dlls that the site's business layer loads in-process (from the program's folder, as
+            // clsComInvoker does) find what they reference there too, as under the site's host a linked bin/ would.
+            objHandler.ResolveFrom(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(strOwnPath)));
             HttpListener objListener = new HttpListener();
             objListener.Prefixes.Add(string.Format("http://{0}:{1}/", strAddress, intPort));
             objListener.Start();
@@ -64,6 +67,15 @@ namespace AspNetHost
     /// </summary>
     public class RequestHandler : MarshalByRefObject
     {
+        public void ResolveFrom(string p_strDir)
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += delegate (object sender, ResolveEventArgs e)
+            {
+                string strFile = System.IO.Path.Combine(p_strDir, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(strFile) ? System.Reflection.Assembly.LoadFrom(strFile) : null;
+            };
+        }
+
         public void Process(ListenerRequest p_objRequest)
         {
             HttpRuntime.ProcessRequest(new ListenerWorkerRequest(p_objRequest));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
-using System.Reflection;
 using System.Text;
 using jalmeDor.Base.ValueObject;
 using jalmeDor.Ins.GDTraceCode.Svc;
@@ -24,41 +23,6 @@ namespace jalmeDor.Ins.GALRETIA.Svc
         {
             this.strObjectName = "clsYBGALRETIASvc";
         }
-
-        #region 公共
-        /// <summary>
-        /// VO 的公共字符串字段: 列名(小写) 与 值
-        /// </summary>
-        private static void m_mthVOColumns(object p_objVO, List<string> p_lstColumn, List<object> p_lstValue)
-        {
-            if (p_objVO == null)
-            {
-                return;
-            }
-            foreach (FieldInfo objField in p_objVO.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (objField.FieldType == typeof(string))
-                {
-                    p_lstColumn.Add(objField.Name.ToLower());
-                    p_lstValue.Add(objField.GetValue(p_objVO));
-                }
-            }
-        }
-
-        /// <summary>
-        /// insert into 表 (列...) values (?...)
-        /// </summary>
-        private long m_lngInsert(string p_strTable, List<string> p_lstColumn, List<object> p_lstValue)
-        {
-            StringBuilder sbMarks = new StringBuilder();
-            for (int i = 0; i < p_lstColumn.Count; i++)
-            {
-                sbMarks.Append(i == 0 ? "?" : ", ?");
-            }
-            string strSQL = "insert into " + p_strTable + " (" + string.Join(", ", p_lstColumn.ToArray()) + ") values (" + sbMarks.ToString() + ")";
-            return m_lngExecute(strSQL, p_lstValue.ToArray());
-        }
-        #endregion
 
         #region 字典
         [AutoComplete]

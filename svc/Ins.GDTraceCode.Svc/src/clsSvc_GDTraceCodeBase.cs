@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Text;
 
 
@@ -63,6 +64,39 @@ namespace jalmeDor.Ins.GDTraceCode.Svc
         {
             DateTime dtm;
             return DateTime.TryParse(p_strTime, out dtm) ? dtm : p_dtmDefault;
+        }
+
+        /// <summary>
+        /// VO 的公共字符串字段(p_blnWithDecimal 时连同 decimal 字段): 列名(小写) 与 值
+        /// </summary>
+        protected static void m_mthVOColumns(object p_objVO, List<string> p_lstColumn, List<object> p_lstValue, bool p_blnWithDecimal = false)
+        {
+            if (p_objVO == null)
+            {
+                return;
+            }
+            foreach (FieldInfo objField in p_objVO.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (objField.FieldType == typeof(string) || (p_blnWithDecimal && objField.FieldType == typeof(decimal)))
+                {
+                    p_lstColumn.Add(objField.Name.ToLower());
+                    p_lstValue.Add(objField.GetValue(p_objVO));
+                }
+            }
+        }
+
+        /// <summary>
+        /// insert into 表 (列...) values (?...)
+        /// </summary>
+        protected long m_lngInsert(string p_strTable, List<string> p_lstColumn, List<object> p_lstValue)
+        {
+            StringBuilder sbMarks = new StringBuilder();
+            for (int i = 0; i < p_lstColumn.Count; i++)
+            {
+                sbMarks.Append(i == 0 ? "?" : ", ?");
+            }
+            string strSQL = "insert into " + p_strTable + " (" + string.Join(", ", p_lstColumn.ToArray()) + ") values (" + sbMarks.ToString() + ")";
+            return m_lngExecute(strSQL, p_lstValue.ToArray());
         }
     }
 }

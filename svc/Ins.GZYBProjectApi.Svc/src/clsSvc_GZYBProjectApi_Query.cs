@@ -10,7 +10,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_GZYBProjectApi_Query : clsSvc_GDTraceCodeBase
+    public partial class clsSvc_GZYBProjectApi_Query : clsSvc_GDTraceCodeBase
     {
         public clsSvc_GZYBProjectApi_Query()
             : base()

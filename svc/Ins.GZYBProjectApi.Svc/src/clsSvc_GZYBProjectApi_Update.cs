@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_GZYBProjectApi_Update : clsSvc_GDTraceCodeBase
+    public partial class clsSvc_GZYBProjectApi_Update : clsSvc_GDTraceCodeBase
     {
         public clsSvc_GZYBProjectApi_Update()
             : base()

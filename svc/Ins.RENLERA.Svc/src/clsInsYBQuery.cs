@@ -217,7 +217,7 @@ namespace jalmeDor.Ins.RENLERA.Svc
         public long m_lngGetBihChargeResultForYB(string p_strRegisterID, string p_strBusinessType, string p_strHjalririaID, out DataTable p_dtbResult)
         {
             return m_lngQuery(@"select * from t_ins_renlera_inppay
-                                 where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and (? = '' or akb067 = ?)
+                                 where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and (coalesce(?, '') = '' or akb067 = ?)
                                  order by oper_dat desc", out p_dtbResult, p_strRegisterID, p_strHjalririaID, p_strBusinessType ?? "", p_strBusinessType ?? "");
         }
 

@@ -149,7 +149,7 @@ namespace jalmeDor.Ins.SDJNYB.Svc
         {
             return m_lngQuery(@"select code, name, ybcode, ybname, sybcode, sybname
                                   from t_ins_sdjnyb_icdmatch
-                                 where kind_int = ? and (? = '' or code = ?) and hjalririaid_chr = ?
+                                 where kind_int = ? and (coalesce(?, '') = '' or code = ?) and hjalririaid_chr = ?
                                  order by code", out p_dtbInfo, p_intKind, p_strCode ?? "", p_strCode ?? "", p_strHjalririaID);
         }
 
@@ -192,7 +192,7 @@ namespace jalmeDor.Ins.SDJNYB.Svc
         {
             return m_lngQuery(@"select code_chr as code, name_vchr as name, precode_chr as precode
                                   from t_ins_addresscode
-                                 where (? = '' or precode_chr = ?) and (? = '' or name_vchr like ?)
+                                 where (coalesce(?, '') = '' or precode_chr = ?) and (coalesce(?, '') = '' or name_vchr like ?)
                                  order by code_chr", out dataSource, preCode ?? "", preCode ?? "", name ?? "", "%" + name + "%");
         }
 
@@ -438,7 +438,7 @@ namespace jalmeDor.Ins.SDJNYB.Svc
         {
             return m_lngQuery(@"select orderid_chr, itemid_chr, selfpayratio_dec, sbjglx_chr, sfblsm_chr, xzbz_chr
                                   from t_ins_sdjnyb_selfpaydetail
-                                 where type_int = ? and hjalririaid_chr = ? and (? = '' or orderid_chr = ?) and (? = '' or itemid_chr = ?)",
+                                 where type_int = ? and hjalririaid_chr = ? and (coalesce(?, '') = '' or orderid_chr = ?) and (coalesce(?, '') = '' or itemid_chr = ?)",
                               out dtbSelfPaymentRatio, type, p_strHjalririaID, orderID ?? "", orderID ?? "", itemID ?? "", itemID ?? "");
         }
         #endregion
@@ -472,7 +472,7 @@ namespace jalmeDor.Ins.SDJNYB.Svc
             return m_lngQuery(@"select registerid_chr, zylsh, jshid, fph, to_char(setlday, 'yyyy-mm-dd hh24:mi:ss') as setlday, zje, brfdje, ybfdje, yyfdje,
                                        ylbzje, grzhzf, tczf, zhzf, type_int, blh
                                   from t_ins_sdjnyb_charge
-                                 where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and (? = '' or zylsh = ?)
+                                 where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and (coalesce(?, '') = '' or zylsh = ?)
                                  order by setlday desc", out dtData, p_strRegisterId, p_strHjalririaID, JYDJH ?? "", JYDJH ?? "");
         }
 
@@ -485,7 +485,7 @@ namespace jalmeDor.Ins.SDJNYB.Svc
             return m_lngQuery(@"select registerid_chr, recipeid_chr, zylsh, jshid, fph, to_char(setlday, 'yyyy-mm-dd hh24:mi:ss') as setlday, zje, brfdje, ybfdje,
                                        yyfdje, ylbzje, grzhzf, tczf, zhzf, type_int, mzskbz
                                   from t_ins_sdjnyb_charge
-                                 where fph = ? and hjalririaid_chr = ? and status_int = 1 and (? = '' or zylsh = ?)", out dtData, p_strInvoiceNO, p_strHjalririaID, JYDJH ?? "", JYDJH ?? "");
+                                 where fph = ? and hjalririaid_chr = ? and status_int = 1 and (coalesce(?, '') = '' or zylsh = ?)", out dtData, p_strInvoiceNO, p_strHjalririaID, JYDJH ?? "", JYDJH ?? "");
         }
 
         /// <summary>
@@ -566,7 +566,7 @@ namespace jalmeDor.Ins.SDJNYB.Svc
             return m_lngQuery(@"select r.registerid_chr, r.inpatientid_chr, r.inpatient_dat, l.outhjalriria_dat, r.mzdiagnose_vchr, r.outdiagnose_vchr
                                   from t_opr_bih_register r
                                  inner join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
-                                 where (? = '' or r.inpatientid_chr = ?) and l.outhjalriria_dat between ? and ? and r.hjalririaid_chr = ?",
+                                 where (coalesce(?, '') = '' or r.inpatientid_chr = ?) and l.outhjalriria_dat between ? and ? and r.hjalririaid_chr = ?",
                               out dtResult, p_strInpatientId ?? "", p_strInpatientId ?? "", m_dtmParse(BeginTime, DateTime.Today), m_dtmParse(EndTime, DateTime.Now), p_strHjalririaID);
         }
 

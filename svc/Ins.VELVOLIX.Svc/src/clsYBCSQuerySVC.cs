@@ -12,7 +12,7 @@ namespace jalmeDor.Ins.VELVOLIX.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsYBCSQuerySVC : clsSvc_GDTraceCodeBase
+    public partial class clsYBCSQuerySVC : clsSvc_GDTraceCodeBase
     {
         public clsYBCSQuerySVC()
             : base()

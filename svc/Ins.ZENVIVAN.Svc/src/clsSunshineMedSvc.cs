@@ -10,7 +10,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
     /// scbz_int 为上传标志)、上传错误信息(t_ins_ygload_log).
     /// </summary>
     [Transaction(TransactionOption.Supported)]
-    public class clsSunshineMedSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSunshineMedSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         public clsSunshineMedSvc()
         {

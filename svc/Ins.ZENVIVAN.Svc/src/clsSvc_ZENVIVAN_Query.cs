@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
     /// 本地医保入院登记(t_ins_sydyb_register)与结算记录(t_ins_sydyb_charge)、分值付费医师(t_bse_employee / t_ins_sydyb_doctor).
     /// </summary>
     [Transaction(TransactionOption.Supported)]
-    public class clsSvc_ZENVIVAN_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSvc_ZENVIVAN_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         public clsSvc_ZENVIVAN_Query()
         {

@@ -31,7 +31,7 @@ namespace jalmeDor.Inv.Manage.Svc
             return clsParameterSqlTool.s_lngQuery(@"select t.appuserid_chr, e.empno_chr, e.lastname_vchr, t.invoicenofrom_vchr, t.invoicenoto_vchr, t.type_int
                                                       from " + s_strTable(p_strClass) + @" t
                                                       left join t_bse_employee e on e.empid_chr = t.appuserid_chr and e.hjalririaid_chr = t.hjalririaid_chr
-                                                     where t.hjalririaid_chr = ? and t.status_int = 1 and (? = '' or t.appuserid_chr = ?)
+                                                     where t.hjalririaid_chr = ? and t.status_int = 1 and (coalesce(?, '') = '' or t.appuserid_chr = ?)
                                                      order by t.apply_dat, t.appid_chr", out p_dtRecord, p_strHjalririaID, p_strEmpId ?? string.Empty, p_strEmpId ?? string.Empty);
         }
 
@@ -77,7 +77,7 @@ namespace jalmeDor.Inv.Manage.Svc
                 return lngRes;
             }
             DataTable dtbResult;
-            lngRes = clsParameterSqlTool.s_lngQuery("select count(*) from " + s_strTable(strType) + @" where hjalririaid_chr = ? and status_int = 1 and appuserid_chr <> ?
+            lngRes = clsParameterSqlTool.s_lngQuery("select count(*) from " + s_strTable(strType) + @" where hjalririaid_chr = ? and status_int = 1 and appuserid_chr <> coalesce(?, ' ')
                                                         and length(invoicenofrom_vchr) = length(?) and invoicenofrom_vchr <= ? and invoicenoto_vchr >= ?",
                                                     out dtbResult, p_strHjalririaID, p_strEmpID ?? string.Empty, p_strMinInvoiceNo, p_strMaxInvoiceNo, p_strMinInvoiceNo);
             if (lngRes < 0)

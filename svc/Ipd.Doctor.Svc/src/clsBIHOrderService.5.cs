@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
     {
         /// <summary>
         /// 作废医嘱: 新开、提交、执行、停止、审核、退回(0, 1, 2, 3, 5, 6, 7)的置为作废(-1), 记作废人与作废时间; 其未摆的摆药明细(isput_int 0)
-        /// 不再摆(status_int -1), 未结的费用(status_int 1, pstatus_int 0/1)作废(status_int 0). 一条也未作废时返回 -1.
+        /// 不再摆(status_int -1), 未结的费用(status_int 1, pstatus_int 0/1)作废(status_int 0), 药已摆出的医嘱除外(其费用留待退药退费). 一条也未作废时返回 -1.
         /// 检验、检查申请单的撤回(p_glstLisInter, p_glstPacsInter)不在此做: 本系统不连外部检验、检查系统
         /// </summary>
         [AutoComplete]
@@ -60,6 +60,8 @@ namespace jalmeDor.Ipd.Doctor.Svc
  where hjalririaid_chr = ?
    and status_int = 1
    and nvl(pstatus_int, 0) in (0, 1)
+   and not exists (select 1 from t_bih_opr_putmeddetail d
+                    where d.orderid_chr = t_opr_bih_patientcharge.orderid_chr and d.hjalririaid_chr = t_opr_bih_patientcharge.hjalririaid_chr and d.isput_int = 1)
    and orderid_chr" + strIn, lstOrder.ToArray());
         }
     }

@@ -134,7 +134,8 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
         }
 
         /// <summary>
-        /// 医嘱分类视图: 按分类的追加次数设置决定追加次数框能否录入
+        /// 医嘱分类视图(OrdercateLogic): 非药品不录剂量、用法(护理、病危等医嘱; 前一条药品医嘱留下的剂量、用法清掉), 按分类的追加次数设置
+        /// 决定追加次数框能否录入
         /// </summary>
         private void OrderCateViewControl(clsBIHOrderDic p_objDic)
         {
@@ -142,7 +143,16 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
             clsT_aid_bih_ordercate_VO objCate;
             if (m_frmParentInput.m_htOrderCate.TryGetValue(p_objDic.m_strOrderCateID, out objCate) && objCate != null)
             {
-                m_txtATTACHTIMES_INT.Enabled = objCate.m_intAPPENDVIEWTYPE_INT == 1;
+                OrdercateLogic(objCate);
+                if (!m_txtDosage.Enabled)
+                {
+                    m_txtDosage.Text = "";
+                }
+                if (!m_txtDosageType.Enabled && string.IsNullOrEmpty(p_objDic.m_strUsageID_chr))
+                {
+                    m_txtDosageType.Text = "";
+                    m_txtDosageType.Tag = null;
+                }
             }
         }
 
@@ -231,7 +241,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
             GetFreqVoByFreqID("");
             foreach (clsAIDRecipeFreq objFreq in m_arrFreq)
             {
-                if (!m_blnMatch(strFindCode, objFreq.m_strFreqID, objFreq.m_strFreqName)) continue;
+                if (!m_blnMatch(strFindCode, objFreq.m_strFreqID, objFreq.m_strUserCode, objFreq.m_strFreqName)) continue;
                 ListViewItem lvi = new ListViewItem(objFreq.m_strFreqID);
                 lvi.SubItems.Add(objFreq.m_strFreqName);
                 lvi.SubItems.Add(objFreq.m_intTimes.ToString());

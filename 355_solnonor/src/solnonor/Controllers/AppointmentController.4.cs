@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using WcfBiz;
-using Emr.ValueObject.ReadPatHistoryMsgLib;
 using jalmeDor.Pub.FileProcessingLib;
 using Common.WeChat;
 

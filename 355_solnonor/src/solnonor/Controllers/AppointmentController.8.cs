@@ -12,9 +12,7 @@ using System.IO;
 using System.Data.OleDb;
 using Newtonsoft.Json;
 using WcfBiz;
-using jalmeDor.Pub.ValueObject;
 using System.Drawing;
-using solnonor.Common;
 
 namespace solnonor.Controllers
 {
@@ -293,7 +291,7 @@ namespace solnonor.Controllers
             string defCarNO = "";
             strMoney = string.Empty;
 
-            ctlPersonal.m_lngGetDefaultPatient(ref defCarID, ref defCarNO);
+            ctlPersonal.m_lngGetDefaultPatient(out defCarID, out defCarNO);
 
             clsCtl_Registration ctl = new clsCtl_Registration(strHjalririaId);
             double regMoney = 0;
@@ -302,7 +300,7 @@ namespace solnonor.Controllers
             if (!string.IsNullOrEmpty(defCarNO))
             {
                 string strCardID = "";
-                new clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardIdNotAdd(defCarNO, strHjalririaId, ref strCardID);
+                new clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardIdNotAdd(defCarNO, strHjalririaId, out strCardID);
                 if (!string.IsNullOrEmpty(strCardID))
                 {
                     TempData["IsAllowed"] = "1";

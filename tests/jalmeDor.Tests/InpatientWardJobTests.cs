@@ -1,0 +1,376 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the inpatient ward (227-244): the doctor's orders checked by the nurse, executed, and dispensed by the ward pharmacy,
+    /// through their controllers and domain classes and the middle tier as the program joins them.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class InpatientWardJobTests
+    {
+        private const string c_strRegisterID = "000000000101";
+        private const string c_strArea = "0000102";
+        private const string c_strPharmacyDept = "0000103";
+
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        private static object s_objCall(object p_objTarget, string p_strMethod, params object[] p_objArgs)
+        {
+            return p_objTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .Single(m => m.Name == p_strMethod && m.GetParameters().Length == p_objArgs.Length).Invoke(p_objTarget, p_objArgs);
+        }
+
+        /// <summary>The seeded patient's new amoxicillin order (temporary unless told, 3 粒, from the ward pharmacy, started a minute ago), submitted by the doctor.</summary>
+        private static string s_strSubmittedOrder(int p_intExecuteType = 2)
+        {
+            jalmeDor.Ipd.ValueObject.clsBIHPatientInfo objPatient = new jalmeDor.Ipd.ValueObject.clsBIHPatientInfo
+            { m_strRegisterID = c_strRegisterID, m_strPatientID = "0000000101", m_strAreaID = c_strArea, m_strBedID = "0000101" };
+            string strOrderID;
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new jalmeDor.Ipd.ValueObject.clsBIHOrder
+            {
+                m_strOrderDicID = "0000101", m_strOrderDicCateID = "0000001", m_strName = "阿莫西林胶囊", m_intExecuteType = p_intExecuteType, m_strCreatorID = "0000001",
+                m_strCreator = "管理员", m_strExecDeptID = c_strPharmacyDept, m_strCREATEAREA_ID = c_strArea, m_dmlGet = 3, m_strGetunit = "粒",
+                m_dmlDosage = 0.75m, m_strDosageUnit = "g", m_strExecFreqID = "0002", m_intFreqTime = 3, m_strDosetypeID = "0001", m_intIFPARENTID_INT = 1,
+                m_dtStartDate = DateTime.Now.AddMinutes(-1)
+            }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, objPatient) > 0);
+            jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit frmCommit = new jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit();
+            frmCommit.Find_Order2("0000001", c_strRegisterID, true);
+            frmCommit.m_cmdCommit_Click(null, null);
+            return strOrderID;
+        }
+
+        private static List<jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder> s_lstWaitingForCheck(jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm p_objDcl, int p_intState = jalmeDor.Ipd.Nurse.Gui.clsCtl_OrderNurseConfirm.c_intCommitted)
+        {
+            List<jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder> lstOrder;
+            Dictionary<string, List<string>> dicRegOrder;
+            Dictionary<string, List<jalmeDor.Ipd.ValueObject.clsChargeForDisplay>> dicCharge;
+            p_objDcl.m_lngGetOrderAndChargeByArea(c_strArea, p_intState, 0, out lstOrder, out dicRegOrder, out dicCharge, null);
+            return lstOrder ?? new List<jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder>();
+        }
+
+        /// <summary>Today's lines of the order that the ward pharmacy lists (239).</summary>
+        private static DataRow[] s_arrPharmacyLines(string p_strOrderID)
+        {
+            DataTable dtLines;
+            new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage().m_lngGetUnputmedDetailByNurserUnit(c_strArea, c_strPharmacyDept, "", DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1), "1", out dtLines);
+            return dtLines.Rows.Cast<DataRow>().Where(r => r["orderid_chr"].ToString() == p_strOrderID).ToArray();
+        }
+
+        [Fact]
+        public void CheckedOrderIsExecutedIntoAPendingLineOfTheWardPharmacy()
+        {
+            // A submitted order waits for the ward nurse's check; once checked, the ward's order execution charges it and leaves its
+            // medicine as an undispensed line of the ward pharmacy (239, 240's statistics), which it does not do twice in one day.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder();
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm();
+            Assert.Contains(strOrderID, s_lstWaitingForCheck(objDcl).Select(o => o.m_strOrderID));
+            Assert.True((long)s_objCall(objDcl, "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员") > 0);
+            Assert.DoesNotContain(strOrderID, s_lstWaitingForCheck(objDcl).Select(o => o.m_strOrderID));
+
+            Func<DataRow[]> objPharmacyLines = () => s_arrPharmacyLines(strOrderID);
+            Assert.Empty(objPharmacyLines());
+            Func<decimal> objUndispensedAmount = () =>
+            {
+                DataTable dtSum;
+                new jalmeDor.Ipd.Pharmacy.Rpt.Gui.clsDcl_TalleRioedStoreReport().GetPutMedDetailByDate(0, DateTime.Today.ToString(), DateTime.Today.AddDays(1).ToString(), 0, c_strPharmacyDept, "1", c_strArea, out dtSum);
+                return dtSum.Rows.Cast<DataRow>().Where(r => r["medicinename_vchr"].ToString() == "阿莫西林胶囊").Sum(r => Convert.ToDecimal(r["amount"]));
+            };
+            decimal decBefore = objUndispensedAmount();
+            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            {
+                Assert.Equal(1, (int)s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer"));
+                Assert.Equal(1, (int)s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer", c_strArea));
+            }
+            DataRow objLine = Assert.Single(objPharmacyLines());
+            Assert.Equal(0, Convert.ToInt32(objLine["isput_int"]));
+            Assert.Equal(3m, Convert.ToDecimal(objLine["get_dec"]));
+            Assert.Equal("阿莫西林胶囊", objLine["medicinename_vchr"].ToString());
+            // 科室摆药统计 (240) counts it among the ward's undispensed amoxicillin.
+            Assert.Equal(decBefore + 3m, objUndispensedAmount());
+        }
+
+        [Fact]
+        public void ExecutedOrderIsReadBackOnTheWardsExecutionBillButNotAsSubmitted()
+        {
+            // 病区总执行单 (234) lists today's executions of the ward with their order; 新开医嘱一览表 lists the ward's new orders by state;
+            // 确认记账单 (235) lists the execution's charge as confirmed, not as unconfirmed.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder();
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm objConfirm = new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm();
+            s_objCall(objConfirm, "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            {
+                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
+            }
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objRecord = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            object[] objArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, 0, 1, 0, null };
+            Assert.True((long)s_objCall(objRecord, "m_lngGetBihExec_Bill", objArgs) > 0);
+            DataRow objExecution = Assert.Single(((DataTable)objArgs[8]).Rows.Cast<DataRow>().Where(r => r["orderid_chr"].ToString() == strOrderID));
+            Assert.Equal("张三", objExecution["lastname_vchr"].ToString());
+            Func<int, bool> objListedInState = intState =>
+            {
+                object[] objNewArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, 0, intState, null };
+                s_objCall(objRecord, "GetNewOrderList", objNewArgs);
+                return ((DataTable)objNewArgs[7]).Rows.Cast<DataRow>().Any(r => r["orderid_chr"].ToString() == strOrderID);
+            };
+            Assert.True(objListedInState(2));
+            Assert.False(objListedInState(1));
+            jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih objReport = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih();
+            Func<int, bool> objCharged = intConfirm =>
+            {
+                object[] objChargeArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, -1, intConfirm, null };
+                s_objCall(objReport, "m_lngGetBihCharge_zj", objChargeArgs);
+                return ((DataTable)objChargeArgs[7]).Rows.Cast<DataRow>().Any(r => r["orderid_chr"].ToString() == strOrderID && Convert.ToDecimal(r["totalmoney_dec"]) == 1.5m);
+            };
+            Assert.True(objCharged(1));
+            Assert.False(objCharged(0));
+        }
+
+        [Fact]
+        public void OrderEntrustPhraseIsListedUntilDeleted()
+        {
+            // 医嘱嘱托字典维护 (227) keeps the doctors' entrust phrases: a saved phrase is listed with its codes, a deleted one is not.
+            s_mthLoginAsAdmin();
+            string strPhrase = "P.C. " + DateTime.Now.Ticks;
+            jalmeDor.Ipd.Doctor.Dict.Gui.clsDclOrderDesc objDcl = new jalmeDor.Ipd.Doctor.Dict.Gui.clsDclOrderDesc();
+            Assert.True(objDcl.InsertOrderdesc(new jalmeDor.Ipd.ValueObject.clsOrderdescVO { strDesc = strPhrase, strUserCode = "PC", strPyCode = "PC", strWbCode = "PC", strEmpID = "0000001" }) > 0);
+            Func<jalmeDor.Ipd.ValueObject.clsOrderdescVO> objListed = () =>
+            {
+                jalmeDor.Ipd.ValueObject.clsOrderdescVO[] objArr;
+                objDcl.GetAllOrderdesc(out objArr);
+                return objArr.SingleOrDefault(o => o.strDesc == strPhrase);
+            };
+            Assert.Equal("PC", objListed().strUserCode);
+            Assert.True(objDcl.DeleteDesc("0000001", objListed().strDescID) > 0);
+            Assert.Null(objListed());
+        }
+
+        [Fact]
+        public void ExecutionTimeSetForAFrequencyAndUsageIsWhatOrderEntryFillsIn()
+        {
+            // 执行时间设置 (232) keeps the execution times of a frequency with a usage; 医嘱录入 (228) fills them into a new order.
+            s_mthLoginAsAdmin();
+            string strTimes = DateTime.Now.Second % 2 == 0 ? "08:00;12:00;18:00" : "07:30;11:30;17:30";
+            Assert.True(new jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_ExeTimeSetting().m_lngSaveExeTimeSetting(new[] {
+                new jalmeDor.Ipd.ValueObject.clsExeTimeSetting_VO { m_strFreqID = "0002", m_strUsageID = "0001", m_strExeTime = strTimes } }) > 0);
+            string strFilled;
+            new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().m_lngGetExeTimeSetting("0002", "0001", out strFilled);
+            Assert.Equal(strTimes, strFilled);
+        }
+
+        [Fact]
+        public void LongStayReportListsTheSeededPatientAsInHospitalNotAsDischarged()
+        {
+            // 超过指定天数特殊病人统计 (229) lists the patients admitted in the chosen range, in hospital or discharged.
+            s_mthLoginAsAdmin();
+            object objDcl = Activator.CreateInstance(typeof(global::Ipd.Doctor.Rpt.Gui.frmRYSJTS).Assembly.GetType("Ipd.Doctor.Rpt.Gui.clsDcl_RYSJTS"), true);
+            Func<int, bool> objListed = intState =>
+            {
+                object[] objArgs = { new DateTime(2019, 12, 1).ToString(), new DateTime(2020, 2, 1).ToString(), intState, null };
+                s_objCall(objDcl, "GetDT", objArgs);
+                return ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Any(r => r["inpatientid_chr"].ToString() == "2020000101");
+            };
+            Assert.True(objListed(1));
+            Assert.False(objListed(0));
+        }
+
+        [Fact]
+        public void OrderSheetsArePrintedForTheWardsPatientsDischargedInThePeriod()
+        {
+            // 医嘱批量打印 (233) lists the ward's patients discharged in the chosen period, with their orders for the order sheets.
+            s_mthLoginAsAdmin();
+            string strRegisterID = "R" + DateTime.Now.Ticks.ToString().Substring(8);
+            foreach (string strSql in new[] {
+                "insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, areaid_chr) values (?, '0000001', '0000000101', ?, sysdate - 3, 1, 3, '0000102')",
+                "insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int, pstatus_int) values (?, '0000001', sysdate, 1, ?)" })
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strRegisterID, strSql.Contains("leave") ? (object)0 : strRegisterID) > 0);
+            }
+            object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Nurse.Gui.frmOrdersPrint).Assembly.GetType("jalmeDor.Ipd.Nurse.Gui.clsDcl_OrdersPrint"), true);
+            Func<DateTime, bool> objListedFrom = dtmStart =>
+            {
+                object[] objArgs = { c_strArea, dtmStart, DateTime.Today.AddDays(1), null };
+                s_objCall(objDcl, "m_lngFindPatientListPrint", objArgs);
+                return ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Any(r => r["registerid_chr"].ToString() == strRegisterID);
+            };
+            Assert.True(objListedFrom(DateTime.Today));
+            Assert.False(objListedFrom(DateTime.Today.AddDays(1)));
+        }
+
+        [Fact]
+        public void OrderColourSetByTheNurseIsWhatTheOrderBoardReads()
+        {
+            // 医嘱颜色设置 (232) keeps a colour per order type and state; the order entry (228) reads it for its board.
+            s_mthLoginAsAdmin();
+            int intRed = DateTime.Now.Second * 4;
+            Assert.True(new jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OrderColorConfig().m_lngConfigOrderColor(
+                new jalmeDor.Ipd.ValueObject.clsOrderColorSetVO { m_intType = 1, m_intStatus = 5, m_intR = intRed, m_intG = 20, m_intB = 30 }) > 0);
+            jalmeDor.Ipd.ValueObject.clsOrderColorSetVO[] objArr;
+            new jalmeDor.Ipd.Doctor.Gui.clsDcl_OrderColorConfig().m_lngGetOrderColorConfig(out objArr);
+            Assert.Equal(intRed, Assert.Single(objArr, o => o.m_intType == 1 && o.m_intStatus == 5).m_intR);
+        }
+
+        [Fact]
+        public void LongOrderStoppedByTheDoctorAndConfirmedIsNoLongerExecuted()
+        {
+            // The doctor stops a checked long order (228 停止) and the nurse confirms the stop (233 医嘱核对, 待审核停止); the ward's
+            // execution passes it over and the pharmacy gets no line for it.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder(1);
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm();
+            s_objCall(objDcl, "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain(null).m_lngStopOrderByDefTime(new[] { strOrderID }, "0000001", "管理员", null, DateTime.Now) > 0);
+            Assert.Contains(strOrderID, s_lstWaitingForCheck(objDcl, jalmeDor.Ipd.Nurse.Gui.clsCtl_OrderNurseConfirm.c_intStopped).Select(o => o.m_strOrderID));
+            Assert.True((long)s_objCall(objDcl, "m_lngStopBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员",
+                new List<jalmeDor.Ipd.ValueObject.clsBihRefCharge_VO>(), new List<jalmeDor.Ipd.ValueObject.clsOrgPChargeAmount>(), new List<string>()) > 0);
+            Assert.DoesNotContain(strOrderID, s_lstWaitingForCheck(objDcl, jalmeDor.Ipd.Nurse.Gui.clsCtl_OrderNurseConfirm.c_intStopped).Select(o => o.m_strOrderID));
+            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            {
+                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
+            }
+            Assert.Empty(s_arrPharmacyLines(strOrderID));
+            // 病区停止医嘱一览表 (234) lists it among the ward's orders stopped today.
+            object[] objStopArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, -1, null };
+            Assert.True((long)s_objCall(new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih(), "GetStopOrderList", objStopArgs) > 0);
+            Assert.Contains(strOrderID, ((DataTable)objStopArgs[6]).Rows.Cast<DataRow>().Select(r => r["orderid_chr"].ToString()));
+        }
+
+        [Fact]
+        public void ExecutedOrderVoidedByTheDoctorLeavesThePharmacyAndIsListedAsVoided()
+        {
+            // The doctor voids an executed temporary order (228 作废): its undispensed line leaves the ward pharmacy, its charge shows
+            // as 已作废 on 确认记账单 (235), and 病区作废医嘱一览表 (234) lists it with who voided it.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder();
+            s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            {
+                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
+            }
+            Assert.Single(s_arrPharmacyLines(strOrderID));
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_CommitOrder().m_lngDclBlankOutOrder(new[] { strOrderID }, "0000001", "管理员", null,
+                new List<string>(), new List<string>(), jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
+            Assert.Empty(s_arrPharmacyLines(strOrderID));
+            Func<int, bool> objCharged = intConfirm =>
+            {
+                object[] objChargeArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, -1, intConfirm, null };
+                s_objCall(new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih(), "m_lngGetBihCharge_zj", objChargeArgs);
+                return ((DataTable)objChargeArgs[7]).Rows.Cast<DataRow>().Any(r => r["orderid_chr"].ToString() == strOrderID);
+            };
+            Assert.True(objCharged(2));
+            Assert.False(objCharged(1));
+            object[] objVoidArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, -1, null };
+            Assert.True((long)s_objCall(new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih(), "m_lngGetVoidOrderList", objVoidArgs) > 0);
+            DataRow objVoided = Assert.Single(((DataTable)objVoidArgs[6]).Rows.Cast<DataRow>().Where(r => r["orderid_chr"].ToString() == strOrderID));
+            Assert.Equal("管理员", objVoided["deletername_vchr"].ToString());
+            Assert.Equal("2", objVoided["executetype_int"].ToString());
+        }
+
+        [Fact]
+        public void CriticalConditionOrderIsWhatTheMedicalAffairsQueryListsAsCritical()
+        {
+            // The doctor orders 病危 for the seeded patient; 医务科医嘱查询 (235) lists it among today's 危重 orders with the patient, not
+            // among the 手术 orders.
+            s_mthLoginAsAdmin();
+            string strOrderID;
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new jalmeDor.Ipd.ValueObject.clsBIHOrder
+            {
+                m_strOrderDicID = "0000102", m_strOrderDicCateID = "0000003", m_strName = "病危", m_intExecuteType = 1, m_strCreatorID = "0000001",
+                m_strCreator = "管理员", m_strExecDeptID = c_strArea, m_strCREATEAREA_ID = c_strArea, m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now
+            }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,
+                new jalmeDor.Ipd.ValueObject.clsBIHPatientInfo { m_strRegisterID = c_strRegisterID, m_strPatientID = "0000000101", m_strAreaID = c_strArea, m_strBedID = "0000101" }) > 0);
+            jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report objReport = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report();
+            Func<string, DataRow[]> objListed = strKind =>
+            {
+                DataTable dtOrders;
+                objReport.m_lngOrderSelectPatientWithCreatDate(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", strKind, out dtOrders);
+                return dtOrders.Rows.Cast<DataRow>().Where(r => r["orderid_chr"].ToString() == strOrderID).ToArray();
+            };
+            Assert.Equal("张三", Assert.Single(objListed("危重"))["lastname_vchr"].ToString());
+            Assert.Empty(objListed("手术"));
+        }
+
+        [Fact]
+        public void SpecialOrderCategoriesSavedOnceAreWhatTheWardReads()
+        {
+            // 基础数据初始化 (227) adds the hospital's special order categories once, then changes them; the ward's screens read them back
+            // (233 through 217). Run under a hospital of its own, so the seeded hospital's categories stay as they are.
+            s_mthLoginAsAdmin();
+            string strSeeded = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR = "H" + DateTime.Now.Ticks.ToString().Substring(9);
+            try
+            {
+                jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_MainTenace objDcl = new jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_MainTenace();
+                Func<int> objExist = () => { int intExist; objDcl.m_lngCheckExist(out intExist); return intExist; };
+                Assert.True(objExist() < 0);
+                Assert.True(objDcl.m_lngInsertSPECORDERCATE(new jalmeDor.Ipd.ValueObject.clsSpecordercateVO { m_strORDERCATEID_MEDICINE_CHR = "0000001", m_strMID_MEDICINE_CHR = "0000006" }) > 0);
+                Assert.True(objExist() > 0);
+                Assert.True(objDcl.m_lngUpdateSPECORDERCATE(new jalmeDor.Ipd.ValueObject.clsSpecordercateVO { m_strORDERCATEID_MEDICINE_CHR = "0000001", m_strMID_MEDICINE_CHR = "0000007" }) > 0);
+                object[] objArgs = { null };
+                s_objCall(Activator.CreateInstance(typeof(jalmeDor.Ipd.Nurse.Gui.frmOrdersPrint).Assembly.GetType("jalmeDor.Ipd.Nurse.Gui.clsDcl_OrdersPrint"), true), "m_lngAddGetSPECORDERCATE", objArgs);
+                Assert.Equal("0000007", ((jalmeDor.Base.ValueObject.clsSPECORDERCATE)objArgs[0]).m_strMID_MEDICINE_CHR);
+            }
+            finally
+            {
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR = strSeeded;
+            }
+        }
+
+        [Fact]
+        public void DailyReportDepartmentIsKeptInTheTreeUntilDeleted()
+        {
+            // 动态日报科室管理 (232) keeps the daily report's department tree: an added department is listed, renamed, then deleted.
+            s_mthLoginAsAdmin();
+            object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_ExeTimeSetting).Assembly.GetType("jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_BIHDeptManage"), true);
+            string strName = "Ward " + DateTime.Now.Ticks;
+            Func<string, jalmeDor.Ipd.ValueObject.clsConfigDeptInfo> objNode = strNodeName =>
+            {
+                object[] objArgs = { null };
+                s_objCall(objDcl, "m_lngGetConfigDeptTree", objArgs);
+                return ((jalmeDor.Ipd.ValueObject.clsConfigDeptInfo[])objArgs[0] ?? new jalmeDor.Ipd.ValueObject.clsConfigDeptInfo[0]).SingleOrDefault(o => o.m_strDeptName == strNodeName);
+            };
+            Assert.True((long)s_objCall(objDcl, "m_lngAddConfigDeptInfo", new jalmeDor.Ipd.ValueObject.clsConfigDeptInfo { m_strDeptName = strName, m_intLevel = 1, m_intBedNum = 30 }, 0) > 0);
+            jalmeDor.Ipd.ValueObject.clsConfigDeptInfo objAdded = objNode(strName);
+            Assert.Equal(30, objAdded.m_intBedNum);
+            objAdded.m_strDeptName = strName + " B";
+            Assert.True((long)s_objCall(objDcl, "m_lngAddConfigDeptInfo", objAdded, 1) > 0);
+            Assert.NotNull(objNode(strName + " B"));
+            Assert.True((long)s_objCall(objDcl, "m_lngDelConfigDeptInfo", objAdded.m_strSeq) > 0);
+            Assert.Null(objNode(strName + " B"));
+        }
+
+        [Fact]
+        public void DefaultExecutionPlaceOfAnOrderingDepartmentIsKeptUntilRemoved()
+        {
+            // 开单科室默认执行地点 (232): 内科's default place for medicine (category 01) is the ward pharmacy until it is removed.
+            s_mthLoginAsAdmin();
+            object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_ExeTimeSetting).Assembly.GetType("jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OcDeptDefault"), true);
+            string strDept = "D" + DateTime.Now.Ticks.ToString().Substring(10);
+            Func<DataRow[]> objDefaults = () =>
+            {
+                object[] objArgs = { strDept, "01", null };
+                s_objCall(objDcl, "GetDefaultPerformDeptBy", objArgs);
+                return ((DataTable)objArgs[2]).Rows.Cast<DataRow>().ToArray();
+            };
+            object[] objCreate = { "01", c_strPharmacyDept, strDept, null };
+            Assert.True((long)s_objCall(objDcl, "CreateOcDeptDefault", objCreate) > 0);
+            Assert.Equal(c_strPharmacyDept, Assert.Single(objDefaults())["clacarea_chr"].ToString());
+            Assert.True((long)s_objCall(objDcl, "RemoveOcDeptDefault", Convert.ToInt32(objCreate[3])) > 0);
+            Assert.Empty(objDefaults());
+        }
+    }
+}
