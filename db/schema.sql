@@ -7470,3 +7470,253 @@ create table if not exists t_emr_caseelement (
     primary key (itemid_vchr, hjalririaid_chr)
 );
 create sequence if not exists seq_emr_element;
+
+-- 沈阳医保 (svc/Ins.ZENVIVAN.Svc): 入院登记的其余资料与出院登记 (dischargtype_int 0 未出院 1 已出院登记); 医保应答整行以 XML 存 content_txt
+alter table t_ins_sydyb_register add column if not exists cbdname_vchr varchar(100);
+alter table t_ins_sydyb_register add column if not exists ryks_chr varchar(20);
+alter table t_ins_sydyb_register add column if not exists zyyy_vchr varchar(200);
+alter table t_ins_sydyb_register add column if not exists bzlx_chr varchar(20);
+alter table t_ins_sydyb_register add column if not exists ksname_vchr varchar(100);
+alter table t_ins_sydyb_register add column if not exists outtransid_vchr varchar(50);
+alter table t_ins_sydyb_register add column if not exists akf002 varchar(20);
+alter table t_ins_sydyb_register add column if not exists akc185 varchar(200);
+alter table t_ins_sydyb_register add column if not exists akc196 varchar(50);
+alter table t_ins_sydyb_register add column if not exists dischargtype_int numeric(1) default 0;
+alter table t_ins_sydyb_register add column if not exists content_txt text;
+alter table t_ins_sydyb_charge add column if not exists transid_vchr varchar(50);
+alter table t_ins_sydyb_charge add column if not exists content_txt text;
+create table if not exists t_ins_sydyb_uploadfee (registerid_chr varchar(20), transid_vchr varchar(50), status_int numeric(2), upload_dat timestamp, content_txt text, hjalririaid_chr varchar(10));
+create table if not exists t_ins_sydyb_monthreport (
+    jsnf varchar(10), jsyf varchar(10), qsrq varchar(30), jzrq varchar(30), jsywh varchar(50), xzlx varchar(20), fzr varchar(50), fkr varchar(50), tbr varchar(50),
+    tbrq varchar(30), sbbs varchar(20), type_chr varchar(20), yzz062 text, transid_vchr text, status_int numeric(2), create_dat timestamp
+);
+create table if not exists t_ins_sydyb_billno (recipeno_chr varchar(30), billno_vchr varchar(50), create_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_sydyb_httplog (transno_vchr varchar(50), empid_chr varchar(10), empno_chr varchar(20), url_vchr varchar(500), data_txt text, log_dat timestamp, hjalririaid_chr varchar(10));
+-- 医保目录 (下载所得; YB_LSJG 零售价, 181 收费按此价上传), 住院入出院诊断编码 (病案首页)
+create table if not exists t_ins_sydyb_insitem (ypbm varchar(50), ypmc varchar(200), yb_lsjg numeric(14,4), xmlb varchar(20), hjalririaid_chr varchar(10));
+create table if not exists t_ins_sydyb_clinic (registerid_chr varchar(20), cliniccode_vchr varchar(50), clinicname_vchr varchar(200), cycliniccode_vchr varchar(50), cyclinicname_vchr varchar(200), modify_dat timestamp);
+alter table t_opr_bih_patientcharge add column if not exists calccateid_chr varchar(10);
+
+-- 珠海医保 (svc/Ins.GALLAREL.Svc): 医保卡登记 (clsInsZHYBCardInfo_VO 各列, aaz218 就医登记号; status_int 1 登记 -1 撤销) 与接口日志
+create table if not exists t_ins_zhyb_register (
+    registerid_chr varchar(20), status_int numeric(2), register_dat timestamp, hjalririaid_chr varchar(10),
+    aac001 varchar(50), aac003 varchar(50), bka004 varchar(50), aac013 varchar(50), bka005 varchar(50), aac002 varchar(50), baa027 varchar(50), aab001 varchar(50),
+    bka008 varchar(200), aae140 varchar(20), bka888 varchar(50), aaa027 varchar(50), aaz267 varchar(50), bka006 varchar(20), bka026 varchar(50), aae030 varchar(30),
+    aae031 varchar(30), ic_reg_permit varchar(50), aaz218 varchar(50), aka130 varchar(20)
+);
+create table if not exists t_ins_zhyb_httplog (
+    machinename_vchr varchar(100), mac_vchr varchar(50), ip_vchr varchar(50), empid_chr varchar(10), empno_chr varchar(20), groupid_chr varchar(20),
+    url_vchr varchar(500), data_txt text, happen_dat timestamp, hjalririaid_chr varchar(10)
+);
+
+-- LIS 质控 (250 ctlQCData and its controllers clsDcl_LISQC_Data / clsDcl_QCLisControl, svc/Lis.Control.Svc): no SQL of the tree
+-- names these tables; plain tables after the fields of 257's QC value objects (clsQC_Batch, clsQC_BatchDetial, clsQC_Data,
+-- clsQCReport, clsLisWorkGroupVO, clsLisConcentrationVO, clsLisVendorVO, clsLisCheckMethodVO). A QC item is an instrument's
+-- item (t_bse_lis_device_check_item, by its check item id).
+create sequence if not exists seq_lis_qc;
+create table if not exists t_bse_lis_workgroup (
+    workgroup_seq_int      numeric(10)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    workgroup_name_vchr    varchar(100),
+    summary_vchr           varchar(200),
+    status_int             numeric(1) default 1,
+    primary key (workgroup_seq_int, hjalririaid_chr)
+);
+create table if not exists t_bse_lis_qc_concentration (
+    concentration_seq_int  numeric(10)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    concentration_vchr     varchar(50),
+    status_int             numeric(1) default 1,
+    primary key (concentration_seq_int, hjalririaid_chr)
+);
+create table if not exists t_bse_lis_vendor (
+    vendor_seq_int         numeric(10)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    vendor_id_chr          varchar(20),
+    vendor_name_vchr       varchar(100),
+    pycode_chr             varchar(50),
+    wbcode_chr             varchar(50),
+    primary key (vendor_seq_int, hjalririaid_chr)
+);
+create table if not exists t_bse_lis_check_method (
+    method_seq_int         numeric(10)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    method_name_vchr       varchar(100),
+    pycode_chr             varchar(50),
+    wbcode_chr             varchar(50),
+    primary key (method_seq_int, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_qc_batch (
+    qcbatch_seq_int        numeric(18)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    workgroup_seq_int      numeric(10),
+    deviceid_chr           varchar(20),
+    qcsample_lotno_vchr    varchar(50),
+    qcsample_source_vchr   varchar(100),
+    qcsample_vendor_vchr   varchar(100),
+    reagent_vchr           varchar(100),
+    reagent_batch_vchr     varchar(50),
+    begin_dat              timestamp,
+    end_dat                timestamp,
+    summary_vchr           varchar(200),
+    sort_num_int           numeric(5) default 0,
+    modify_dat             timestamp default localtimestamp,
+    operator_id_chr        varchar(20),
+    concentration_seq_int  numeric(10),
+    devicesample_id_vchr   varchar(50),
+    status_int             numeric(1) default 1,
+    primary key (qcbatch_seq_int, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_qc_batch_set (
+    qcbatch_seq_int           numeric(18)  not null,
+    deviceid_chr              varchar(20)  not null,
+    device_check_item_id_chr  varchar(20)  not null,
+    hjalririaid_chr           varchar(10)  not null,
+    avg_num                   numeric(18,4),
+    sd_num                    numeric(18,4),
+    cv_num                    numeric(18,4),
+    resultunit_vchr           varchar(50),
+    checkmethod_name_vchr     varchar(100),
+    wavelength_vchr           varchar(50),
+    qcrules_vchr              varchar(200),
+    sort_num_int              numeric(5) default 0,
+    modify_dat                timestamp default localtimestamp,
+    status_int                numeric(1) default 1,
+    concentration_seq_int     numeric(10),
+    primary key (qcbatch_seq_int, deviceid_chr, device_check_item_id_chr, hjalririaid_chr)
+);
+-- status_int: enuQCDataStatus (0 作废, 1 正常, 2 被修改过的可疑值)
+create table if not exists t_opr_lis_qc_data (
+    qcdata_seq_int            numeric(18)  not null,
+    hjalririaid_chr           varchar(10)  not null,
+    qcbatch_seq_int           numeric(18),
+    deviceid_chr              varchar(20),
+    device_check_item_id_chr  varchar(20),
+    qcdata_num                numeric(18,4),
+    qcdate_dat                date,
+    modify_dat                timestamp default localtimestamp,
+    qc_empid_chr              varchar(20),
+    status_int                numeric(1) default 1,
+    primary key (qcdata_seq_int, hjalririaid_chr)
+);
+create table if not exists t_opr_lis_qc_report (
+    qcreport_seq_int          numeric(18)  not null,
+    hjalririaid_chr           varchar(10)  not null,
+    qcbatch_seq_int           numeric(18),
+    deviceid_chr              varchar(20),
+    device_check_item_id_chr  varchar(20),
+    qcstatus_int              numeric(2),
+    unmatchedrule_vchr        varchar(200),
+    reason_vchr               varchar(500),
+    process_vchr              varchar(500),
+    summary_vchr              varchar(500),
+    report_dat                date,
+    reportor_id_chr           varchar(20),
+    status_int                numeric(1) default 1,
+    modify_dat                timestamp default localtimestamp,
+    report_stats_int          numeric(2) default 0,
+    qc_result_num             numeric(18,4),
+    primary key (qcreport_seq_int, hjalririaid_chr)
+);
+
+-- 119's form configuration tables, with the columns 120's element configuration reads and writes: a form's controls bound to case items
+-- (病历项目配置) and a form's record tables with their element columns (表单元素关联).
+create table if not exists t_aid_emr_formcaserelation (
+    formfullname_vchr  varchar(200) not null,
+    hjalririaid_chr    varchar(10) not null,
+    controlname_vchr   varchar(100),
+    casetypename_vchr  varchar(100),
+    caseitemname_vchr  varchar(100),
+    status_int         numeric(1) default 1
+);
+create table if not exists t_emr_element_db_relation (
+    seq                  numeric(12) not null,
+    hjalririaid_chr      varchar(10) not null,
+    tablename_main       varchar(60),
+    validsign_maintable  numeric(4),
+    tablename_sub        varchar(60),
+    validsign_subtable   numeric(4),
+    recordname           varchar(100),
+    recordtime           varchar(60),
+    opraclassname_vchr   varchar(200),
+    maintablevalidcolumn varchar(60),
+    subtablevalidcolumn  varchar(60),
+    imrsplit             varchar(20),
+    primary key (seq, hjalririaid_chr)
+);
+create table if not exists t_emr_element_db_relation_sub (
+    seq_main        numeric(12) not null,
+    hjalririaid_chr varchar(10) not null,
+    elementname     varchar(100),
+    elementcolumn   varchar(60),
+    essential       numeric(1),
+    belongtable     varchar(60)
+);
+create sequence if not exists seq_emr_dbrelation;
+
+-- Relations between record types (115 病历关系 over svc/Emr.EditorTool.Svc): a record of type A needs (or holds) records of type B
+-- (rel_int 1 static, 2 dynamic); the QC of lacking records reads them.
+create table if not exists t_emr_caserelation (
+    caserelationid_chr varchar(40) not null,
+    hjalririaid_chr    varchar(10) not null,
+    caseaid_chr        varchar(30) not null,
+    casebid_chr        varchar(30) not null,
+    rel_int            numeric(2) default 1,
+    primary key (caserelationid_chr, hjalririaid_chr)
+);
+
+
+-- WEB-38: the web site's orders (293 clsSvc_OPCharge_Update writes them; the site's refund reads paystatus_int: 2 paid, -1 refunded)
+create table if not exists t_web_orderinfo (
+    id_vchr                   varchar(50),
+    phone_vchr                varchar(50),
+    virtualpersonalid_vchr    varchar(50),
+    userid_vchr               varchar(50),
+    orderno_vchr              varchar(50)  not null,
+    buytime_dat               timestamp,
+    paytime_dat               timestamp,
+    title_vchr                varchar(200),
+    paymoney_dec              numeric(12,2),
+    hjalririaid_vchr          varchar(10)  not null,
+    paystatus_int             numeric(2),
+    pointsum_int              numeric(10),
+    pointmoney_dec            numeric(12,2),
+    couponlist_vchr           varchar(500),
+    couponmoney_dec           numeric(12,2),
+    usermoneylist_vchr        varchar(500),
+    usermoneymny_dec          numeric(12,2),
+    type_int                  numeric(2),
+    totalmoney_dec            numeric(12,2),
+    discountmoney_dec         numeric(12,2),
+    outpatientrecipelist_vchr varchar(500),
+    chargepoint_dec           numeric(12,2),
+    invoiceno_vchr            varchar(50),
+    wxtransactionid_vchr      varchar(100),
+    wxouttradeno_vchr         varchar(100),
+    weixinopenid_vchr         varchar(100),
+    wxrefundtime_dat          timestamp,
+    primary key (orderno_vchr, hjalririaid_vchr)
+);
+create sequence if not exists seq_orderinfo;
+
+-- 医保智能监管 (svc/Ins.ExamineAndRemind.Svc): 事前提醒 3163/3165 的入参记录与进销存上传记录
+create table if not exists t_ins_examine_record (
+    type_chr varchar(10), id_chr varchar(30), mdtrt_id varchar(50), psn_no varchar(50), patn_name varchar(50), insutype varchar(20), dr_codg varchar(50),
+    dr_name varchar(50), hosp_dept_codg varchar(50), diagnoses_vchr varchar(500), diagnosesid_vchr varchar(200), record_dat timestamp, hjalririaid_chr varchar(10)
+);
+create table if not exists t_ins_examine_upload (seriesid_vchr varchar(50), upload_dat timestamp, hjalririaid_chr varchar(10));
+
+-- Review of record templates (116's 审核病历模板 over svc/Emr.EditorTool.Svc): each submission of a template (ststus, as the screen reads
+-- it: 0 waiting, 1 approved, 2 returned, -1 stopped); an approved template is confirmed (t_emr_casetemplate.ifconfirm_int 1).
+create table if not exists t_emr_casetempverify (
+    rec_id_vchr     varchar(20) not null,
+    hjalririaid_chr varchar(10) not null,
+    caseid_vchr     varchar(30) not null,
+    casexaml_txt    text,
+    ststus          numeric(2) default 0,
+    commitdate_dat  timestamp,
+    verifyid_chr    varchar(10),
+    verifydate_dat  timestamp,
+    remark_vchr     varchar(1000),
+    primary key (rec_id_vchr, hjalririaid_chr)
+);

@@ -2240,7 +2240,7 @@ insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, medstorename_vchr, 
 values ('0044', '0000001', '门诊中药房', '0000441', 2, 2, 0)
 on conflict do nothing;
 insert into t_bse_medstorewin (windowid_chr, medstoreid_chr, windowname_vchr, windowtype_int, workstatus_int, hjalririaid_chr) values
-  ('0001', '0044', '1号窗口', 0, 1, '0000001') on conflict do nothing;
+  ('0002', '0044', '中药1号窗口', 0, 1, '0000001') on conflict do nothing;
 insert into t_sys_module
     (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
      oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
@@ -2251,3 +2251,29 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '2207', '0000001'), ('0000001', '2208', '0000001')
 on conflict do nothing;
+
+-- LIS 质控: a work group, concentration, vendor and method, and one QC batch (lot QC2026, QC sample 9001) of LX-7860 for ALT and AST
+insert into t_bse_lis_workgroup (workgroup_seq_int, hjalririaid_chr, workgroup_name_vchr, status_int) values (1, '0000001', '生化组', 1) on conflict do nothing;
+insert into t_bse_lis_qc_concentration (concentration_seq_int, hjalririaid_chr, concentration_vchr, status_int) values (1, '0000001', '正常值', 1) on conflict do nothing;
+insert into t_bse_lis_vendor (vendor_seq_int, hjalririaid_chr, vendor_id_chr, vendor_name_vchr, pycode_chr) values (1, '0000001', '01', '质控品厂商', 'ZKPCS') on conflict do nothing;
+insert into t_bse_lis_check_method (method_seq_int, hjalririaid_chr, method_name_vchr, pycode_chr) values (1, '0000001', '速率法', 'SLF') on conflict do nothing;
+insert into t_opr_lis_qc_batch (qcbatch_seq_int, hjalririaid_chr, workgroup_seq_int, deviceid_chr, qcsample_lotno_vchr, qcsample_vendor_vchr,
+    begin_dat, end_dat, operator_id_chr, concentration_seq_int, devicesample_id_vchr, status_int) values
+    (1, '0000001', 1, 'LX7860', 'QC2026', '质控品厂商', date '2026-01-01', date '2027-12-31', '0000001', 1, '9001', 1) on conflict do nothing;
+insert into t_opr_lis_qc_batch_set (qcbatch_seq_int, deviceid_chr, device_check_item_id_chr, hjalririaid_chr, avg_num, sd_num, cv_num,
+    resultunit_vchr, checkmethod_name_vchr, qcrules_vchr, sort_num_int, status_int, concentration_seq_int) values
+    (1, 'LX7860', '000001', '0000001', 30, 3, 10, 'U/L', '速率法', '1-3s', 1, 1, 1),
+    (1, 'LX7860', '000002', '0000001', 35, 3.5, 10, 'U/L', '速率法', '1-3s', 2, 1, 1) on conflict do nothing;
+select setval('seq_lis_qc', greatest(100, (select last_value from seq_lis_qc)));
+
+-- 慢病病种 (kind 113) besides 高血压/糖尿病, which 064's 慢病管理 leaves to their own pages
+insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vchr, dictname_vchr, pycode_chr, dictdefinecode_vchr, status_int) values
+    ('11303', '0000001', '113', '3', '冠心病', 'GXB', '3', 1),
+    ('11304', '0000001', '113', '4', '慢性阻塞性肺疾病', 'MXZSXFJB', '4', 1),
+    ('1130301', '0000001', '11303', '1', '稳定型心绞痛', 'WDXXJT', '1', 1)
+on conflict do nothing;
+
+
+-- WEB-38: 网上退款 (355 Pay/WxRefund) asks for an employee holding the 微信退款 role; the administrator holds it.
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0003801', '0000001', '微信退款', '微信支付订单退款') on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0003801', '0000001', '0000001', '0003801') on conflict do nothing;

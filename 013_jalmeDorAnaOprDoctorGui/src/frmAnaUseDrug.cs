@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 using jalmeDor.Ana.ValueObject;
 
@@ -70,6 +70,12 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         private void m_mthInitHost()
         {
+            // The inner forms carry the old AutoScaleBaseSize (7, 16) for 宋体 10.5pt; Mono measures the
+            // substitute font much larger and scaled the entry fields off the bottom of the dialog,
+            // so the designed layout is kept as it is.
+#pragma warning disable 618
+            m_frmInner.AutoScale = false;
+#pragma warning restore 618
             this.Text = m_frmInner.Text;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

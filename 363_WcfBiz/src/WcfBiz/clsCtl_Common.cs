@@ -29,6 +29,48 @@ namespace WcfBiz
             return new jalmeDor.Base.Global.Info.clsGetCurrentTime().m_dtmDateTimeNowFromDB();
         }
 
+        private static jalmeDor.Valrilor.WebInvoking.Gui.Inf_clsValrilorWebInvoking_Query m_objQuery
+        {
+            get { return jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.WebInvoking.Gui.Inf_clsValrilorWebInvoking_Query>(); }
+        }
+
+        /// <summary>
+        /// 按工号、密码验证员工：通过时带回员工ID与所属医院，不通过时员工ID为空
+        /// </summary>
+        public long m_lngGetEmployeeInfo(string p_strEmpNo, string p_strPassword, ref string p_strHjalririaID, ref string p_strEmpID)
+        {
+            jalmeDor.Base.Global.Data.clsGlobalEmployeeVO objEmp = new jalmeDor.Base.Global.Info.clsGlobalValueTool().m_objGetEmployeeInfo(p_strEmpNo, p_strPassword, out p_strHjalririaID);
+            p_strEmpID = objEmp == null ? "" : objEmp.m_strEMPID_CHR;
+            return 1;
+        }
+
+        /// <summary>
+        /// 员工是否有网上退款权限（持有该医院的退款角色）
+        /// </summary>
+        public long m_lngVerifyEmpAuth(string p_strEmpID, string p_strHjalririaID, ref bool p_blnHaveAuthority)
+        {
+            DataTable dtbResult = null;
+            long lngRes = m_objQuery.m_lngVerifyEmpAuth(p_strEmpID, p_strHjalririaID, out dtbResult);
+            p_blnHaveAuthority = lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 网上订单（不论支付状态）
+        /// </summary>
+        public long m_lngGetOrderInfo(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetOrderInfo(p_strOrderNo, p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 已退款订单的退款信息（医院名、微信用户、退款时间）
+        /// </summary>
+        public long m_lngGetWxRefundInfo(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetWxRefundInfo(p_strOrderNo, p_strHjalririaID, out p_dtbResult);
+        }
+
         /// <summary>
         /// 按诊疗卡号取病人（编号、姓名、性别、身份、身份证）；卡不存在时为 null
         /// </summary>

@@ -926,8 +926,8 @@ namespace WcfBiz
                     .Create<jalmeDor.Opd.Charge.Gui.Inf_clsSvc_OPCharge_Update>()
                     .m_lngReckoning_NEW(_hjalririaid, OutPatientRecipe_VOArr, RecipeOrderArr, RecipeDetail_VOArr, MedicineSendArr,
                         CMFs, OPCharge_VO, CalcCatArr, Invoice_VOArr, InvoCatArr, PaymentArr, MedDeductArr,
-                        LisInterfaceArr, PacsInterfaceArr, out ChargeNo, GFChargeCatArr, p_objWMSendArr, p_objCMSendArr, p_blnGreenRecipe,
-                        m_strHjalririaCode, p_enmHjalriria, m_objLisPatVO, ref m_objLisItemArr, m_blnUseCheckInterface, m_objTestItemArr);
+                        LisInterfaceArr, PacsInterfaceArr, ref ChargeNo, GFChargeCatArr, p_objWMSendArr, p_objCMSendArr, p_blnGreenRecipe,
+                        m_strHjalririaCode, p_enmHjalriria, m_objLisPatVO, ref m_objLisItemArr, m_blnUseCheckInterface, m_objTestItemArr, null, 0);
             }
             catch (Exception ex)
             {

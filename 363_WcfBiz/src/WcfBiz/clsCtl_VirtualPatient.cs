@@ -7,6 +7,7 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Opd.ValueObject;
 using jalmeDor.Valrilor.WebInvoking.Gui;
 using jalmeDor.Base.PatientReport.Gui;
+using jalmeDor.Opd.Doctor.Gui;
 using jalmeDor.Pub.Utility;
 
 namespace WcfBiz

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.EnterpriseServices;
 using Emr.EditorToolValueObject;
 using jalmeDor.Base.MiddleTier;
@@ -77,6 +79,30 @@ namespace Emr.EditorTool.Svc
         {
             return clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, false, "and caseid_chr = ? and registerid_chr = ?", out p_objCaseInfoArr,
                 p_strCaseTemplateId, p_strRegisterId);
+        }
+        /// <summary>
+        /// 文本块的可选项目 (116 编辑器的形式)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseElementsByBlockId(string p_strHjalririaID, string p_strBlockId, out clsCaseElementItemVO[] p_objElementsArr)
+        {
+            DataTable dtbValue;
+            long lngRes = clsTextBlockListSvc.s_lngGetElements(p_strHjalririaID, p_strBlockId, out dtbValue);
+            List<clsCaseElementItemVO> lstItem = new List<clsCaseElementItemVO>();
+            foreach (DataRow dr in dtbValue.Rows)
+                lstItem.Add(new clsCaseElementItemVO { m_strITEMID_VCHR = dr["itemid_vchr"].ToString(), m_strItemName_VCHR = dr["itemname_vchr"].ToString(),
+                    m_strBlockID_VCHR = dr["blockid_vchr"].ToString(), m_strCaseEleCode = dr["valuecode_vchr"].ToString(), m_intISEDITABLE = Convert.ToInt32(dr["iseditable_int"]) });
+            p_objElementsArr = lstItem.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 文本块的可选项目 (114 表单编辑器的形式)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseElementsByBlockId(string p_strHjalririaID, string p_strBlockId, out Emr.EditorValueObject.clsCaseElementItemVO[] p_objElementsArr)
+        {
+            return new clsTextBlockListSvc().m_lngGetCaseElementsByBlockId(p_strHjalririaID, p_strBlockId, out p_objElementsArr);
         }
     }
 }

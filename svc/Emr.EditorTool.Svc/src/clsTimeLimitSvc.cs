@@ -180,6 +180,59 @@ values (?, ?, ?, ?, ?, ?, ?, 1)", p_objTimeLimitVO.m_strTimeLimitID, p_strHjalri
         }
 
         /// <summary>
+        /// 这些住院病人已写的病历 (名称含 p_strCaseName, 给了时间段时只看此段内写的) 中, 其关联的病历文书 (静态关系) 尚未写的: 缺写的病历名称
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetLackCase(string p_strHjalririaID, string[] p_strRegisterIdArr, string p_strCaseName, DateTime p_dtmStart, DateTime p_dtmEnd,
+            out clsCaseQuanlityControlVO[] p_objResultArr)
+        {
+            List<clsCaseQuanlityControlVO> lstResult = new List<clsCaseQuanlityControlVO>();
+            long lngRes = 1;
+            for (int i = 0; lngRes > 0 && p_strRegisterIdArr != null && i < p_strRegisterIdArr.Length; i++)
+            {
+                DataTable dtbCase;
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select c.caseid_chr, c.casename_vchr, c.createdate_dat, c.createdoctorid_chr, e.lastname_vchr doctorname,
+       r.deptid_chr, d.deptname_vchr, p.lastname_vchr
+  from t_emr_case c
+  left join t_bse_employee e on e.empid_chr = c.createdoctorid_chr and e.hjalririaid_chr = c.hjalririaid_chr
+  left join t_opr_bih_register r on r.registerid_chr = c.registerid_chr and r.hjalririaid_chr = c.hjalririaid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+ where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1 and c.casename_vchr like ?
+ order by c.createdate_dat", out dtbCase, p_strRegisterIdArr[i], p_strHjalririaID, "%" + (p_strCaseName ?? "") + "%");
+                foreach (DataRow dr in dtbCase.Rows)
+                {
+                    DateTime dtmCreate = Convert.ToDateTime(dr["createdate_dat"]);
+                    if ((p_dtmStart != DateTime.MinValue && dtmCreate < p_dtmStart) || (p_dtmEnd != DateTime.MinValue && dtmCreate > p_dtmEnd))
+                        continue;
+                    Emr.EditorValueObject.clsCaseRelationVO[] objRelationArr;
+                    clsCaseRelationSvc.s_lngGetRelations(p_strHjalririaID, "and r.caseaid_chr = ? and r.rel_int = 1", p_strRegisterIdArr[i], out objRelationArr, dr["caseid_chr"].ToString());
+                    List<string> lstLack = new List<string>();
+                    foreach (Emr.EditorValueObject.clsCaseRelationVO objRelation in objRelationArr)
+                    {
+                        if (objRelation.iCaseBCount == 0)
+                            lstLack.Add(objRelation.m_strCaseBName);
+                    }
+                    if (lstLack.Count == 0)
+                        continue;
+                    clsCaseQuanlityControlVO objResult = new clsCaseQuanlityControlVO();
+                    objResult.m_strCaseID = dr["caseid_chr"].ToString();
+                    objResult.m_strCaseName = dr["casename_vchr"].ToString();
+                    objResult.m_strCaseCreateDate = dtmCreate.ToString("yyyy-MM-dd HH:mm:ss");
+                    objResult.m_strCaseCreatorId = dr["createdoctorid_chr"].ToString();
+                    objResult.m_strCaseCreatorName = dr["doctorname"].ToString();
+                    objResult.m_strDeptId = dr["deptid_chr"].ToString();
+                    objResult.m_strDeptName = dr["deptname_vchr"].ToString();
+                    objResult.m_strPatientName = dr["lastname_vchr"].ToString();
+                    objResult.m_strLackCaseNames = string.Join("、", lstLack.ToArray());
+                    lstResult.Add(objResult);
+                }
+            }
+            p_objResultArr = lstResult.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
         /// 时限的截止时间: 起始表字段的时间 (按住院流水号) 加时限; 起始表、字段须为表名、列名
         /// </summary>
         private static DateTime? s_dtmDeadline(string p_strHjalririaID, string p_strRegisterID, clsTimeLimitVO p_objLimit)

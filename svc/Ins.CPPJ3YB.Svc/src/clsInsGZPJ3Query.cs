@@ -98,7 +98,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Svc
         /// <summary>
         /// 连接医保前置机库; 连不上(前置机不在本机)记日志并返回 -1. 前置机的交换表不在本树, 连上也不交换, 返回 0.
         /// </summary>
-        internal static long s_lngFrontMachine(string p_strConnection)
+        public static long s_lngFrontMachine(string p_strConnection)
         {
             try
             {

@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_ExamineAndRemind_Query : clsSvc_ElecHealthCodeBase
+    public partial class clsSvc_ExamineAndRemind_Query : clsSvc_ElecHealthCodeBase
     {
         public clsSvc_ExamineAndRemind_Query()
             : base()

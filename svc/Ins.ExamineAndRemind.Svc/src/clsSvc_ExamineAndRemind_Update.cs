@@ -10,7 +10,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_ExamineAndRemind_Update : clsSvc_ElecHealthCodeBase
+    public partial class clsSvc_ExamineAndRemind_Update : clsSvc_ElecHealthCodeBase
     {
         public clsSvc_ExamineAndRemind_Update()
             : base()

@@ -155,5 +155,36 @@ namespace jalmeDor.Ins.GDSBA.Svc
             sbSql.Append(" order by r.inpatientid_chr, r.registerid_chr");
             return clsParameterSqlTool.s_lngQuery(sbSql.ToString(), out p_dtbResult, lstValue.ToArray());
         }
+
+        /// <summary>
+        /// 病案表(HIS_BA1..HIS_BA9)上传数据: 所选住院登记的病人与住院资料, 列名取病案系统的字段名(FZYID 住院登记ID, FPRN 住院号, FTIMES 住院次数 ...)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHISBAData(string p_strTableName, string p_strCaseId, string[] p_strRegisterIdArr, string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            if (p_strRegisterIdArr == null || p_strRegisterIdArr.Length == 0)
+            {
+                p_dtbResult = new DataTable();
+                return 1;
+            }
+            List<object> lstValue = new List<object>();
+            StringBuilder sbIn = new StringBuilder();
+            foreach (string strRegisterId in p_strRegisterIdArr)
+            {
+                sbIn.Append(sbIn.Length == 0 ? "?" : ", ?");
+                lstValue.Add(strRegisterId);
+            }
+            lstValue.Add(p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr as FZYID, r.inpatientid_chr as FPRN, r.inpatientcount_int as FTIMES, p.lastname_vchr as FNAME,
+                                                           p.sex_chr as FSEX, p.birth_dat as FBIRTHDAY, p.birthplace_vchr as FBIRTHPLACE, p.idcard_chr as FIDCard,
+                                                           p.nationality_vchr as fcountry, p.race_vchr as fnationality, p.occupation_vchr as FJOB, p.married_chr as FSTATUS,
+                                                           p.employer_vchr as FDWNAME, p.officeaddress_vchr as FDWADDR, r.inpatient_dat as FRYDATE, l.outhjalriria_dat as FCYDATE,
+                                                           d.deptname_vchr as FRYTYKH, r.diagnose_vchr as FRYZD, nvl(l.diagnose_vchr, r.outdiagnose_vchr) as FCYZD
+                                                      from t_opr_bih_register r
+                                                     inner join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+                                                      left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+                                                      left join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
+                                                     where r.registerid_chr in (" + sbIn.ToString() + ") and r.hjalririaid_chr = ?", out p_dtbResult, lstValue.ToArray());
+        }
     }
 }

@@ -286,6 +286,42 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                 out dtResult, p_strPhone);
         }
 
+        /// <summary>
+        /// 员工持有的网上退款角色（角色名 微信退款）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngVerifyEmpAuth(string p_strOprId, string p_strHjalririaId, out DataTable p_dtResult)
+        {
+            return m_lngQuery(@"select r.roleid_chr, r.name_vchr
+                                  from t_sys_emprolemap m, t_sys_role r
+                                 where r.roleid_chr = m.roleid_chr and r.hjalririaid_chr = m.hjalririaid_chr
+                                   and m.empid_chr = ? and m.hjalririaid_chr = ? and r.name_vchr = '微信退款'",
+                out p_dtResult, p_strOprId, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 网上订单，不筛选支付状态（paystatus_int：2 已付，-1 已退款）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderInfo(string p_strOrderno, string p_strHjalririaid, out DataTable p_dtResult)
+        {
+            return m_lngQuery(@"select t.* from t_web_orderinfo t where t.orderno_vchr = ? and t.hjalririaid_vchr = ?",
+                out p_dtResult, p_strOrderno, p_strHjalririaid);
+        }
+
+        /// <summary>
+        /// 订单的退款信息：医院名、下单微信用户、退款时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetWxRefundInfo(string p_strOrderNo, string p_strHjalririaId, out DataTable p_dtResult)
+        {
+            return m_lngQuery(@"select t.orderno_vchr, t.weixinopenid_vchr, t.wxrefundtime_dat, h.hjalriria_name_chr
+                                  from t_web_orderinfo t
+                                  left join t_bse_hjalririainfo h on h.hjalririaid_chr = t.hjalririaid_vchr
+                                 where t.orderno_vchr = ? and t.hjalririaid_vchr = ?",
+                out p_dtResult, p_strOrderNo, p_strHjalririaId);
+        }
+
         private static string m_strText(DataRow p_dr, string p_strColumn)
         {
             return (m_strValue(p_dr, p_strColumn) ?? string.Empty).Trim();

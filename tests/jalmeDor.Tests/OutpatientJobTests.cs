@@ -1,0 +1,336 @@
+using System;
+using System.Data;
+using System.Linq;
+using jalmeDor.Base.Global.Info;
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Opd.Register.Gui;
+using jalmeDor.Opd.ValueObject;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Outpatient registration jobs (305 over Opd.Register.Svc, Opd.Register.Dict.Svc and Opd.Register.Rpt.Svc):
+    /// a patient is registered with a card, the patient is registered to a doctor, and the registration report counts it;
+    /// the doctor's recipe is saved and read back (Opd.Doctor.Svc, as the doctor's interfaces in 295 name it);
+    /// the outpatient pharmacy (297 over Opd.Pharmacy.Svc) prepares and dispenses a charged recipe.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class OutpatientJobTests
+    {
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            clsGlobalValueTool objTool = new clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        /// <summary>A new patient of pay type 自费 with its card, saved as 病人登记 saves it; returns the patient ID.</summary>
+        private static string s_strAddPatient(string p_strCardID, string p_strName)
+        {
+            // the entry form hands over every text field, empty where nothing is typed
+            clsPatient_VO objPatient = s_objBlank(new clsPatient_VO());
+            clsclsPatientIdxVO objIdx = s_objBlank(new clsclsPatientIdxVO());
+            clsPatientCardVO objCard = s_objBlank(new clsPatientCardVO());
+            objPatient.m_strPatientCardID = objCard.m_strPATIENTCARDID_CHR = p_strCardID;
+            objPatient.m_strNAME_VCHR = objIdx.m_strNAME_VCHR = objPatient.m_strLASTNAME_VCHR = objPatient.m_strFIRSTNAME_VCHR = p_strName;
+            objPatient.m_strSEX_CHR = objIdx.m_strSEX_CHR = "男";
+            objPatient.m_strBIRTH_DAT = objIdx.m_strBIRTH_DAT = "1980-05-01";
+            objPatient.m_strPAYTYPEID_CHR = "0001";
+            objPatient.m_intSTATUS_INT = objCard.m_intSTATUS_INT = 1;
+            objPatient.m_strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            objPatient.m_strMODIFY_DAT = DateTime.Now.ToString("yyyy-MM-dd");
+            objPatient.m_strFIRSTDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd");
+            string strMessage, strOther, strCardNo, strPatientID;
+            long lngRes = clsServiceProxyFactory.Create<jalmeDor.BLL.Interfaces.Operation.OpdBase.Inf_clsPatientSvc>().m_lngPatientAffair(null,
+                clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out strMessage, out strOther, objIdx, objPatient, objCard, out strCardNo, out strPatientID);
+            Assert.True(lngRes > 0, "m_lngPatientAffair returned " + lngRes);
+            Assert.Equal(p_strCardID, strCardNo);
+            return strPatientID;
+        }
+
+        private static T s_objBlank<T>(T p_obj)
+        {
+            foreach (System.Reflection.FieldInfo objField in typeof(T).GetFields())
+            {
+                if (objField.FieldType == typeof(string) && objField.GetValue(p_obj) == null)
+                    objField.SetValue(p_obj, string.Empty);
+            }
+            return p_obj;
+        }
+
+        private static string s_strNewCardID()
+        {
+            return "77" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+        }
+
+        [Fact]
+        public void RegisteredPatientIsFoundByItsCard()
+        {
+            s_mthLoginAsAdmin();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "登记测试");
+
+            DataTable dtbPatient;
+            Assert.True(new clsDomainControl_Register().m_lngGetPatientInfoByCardID(strCardID, out dtbPatient) > 0);
+            Assert.Equal(1, dtbPatient.Rows.Count);
+            Assert.Equal("登记测试", dtbPatient.Rows[0]["lastname_vchr"].ToString().Trim());
+            Assert.Equal(strPatientID, dtbPatient.Rows[0]["patientid_chr"].ToString().Trim());
+        }
+
+        [Fact]
+        public void RegistrationToThePlannedDoctorIsCountedByTheFeeReport()
+        {
+            s_mthLoginAsAdmin();
+            clsDomainControl_Register objDomain = new clsDomainControl_Register();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "挂号测试");
+
+            // the lists the registration screen offers: the ordinary type, 门诊内科 and its doctor, the type's fees for 自费
+            clsRegisterType_VO[] arrType;
+            objDomain.m_lngGetRegType(out arrType);
+            Assert.Contains(arrType, t => t.m_strRegisterTypeID == "0001");
+            clsDepartmentVO[] arrDept;
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            objDomain.m_lngGetPlanDep(null, "", strHjalririaID, out arrDept);
+            Assert.Contains(arrDept, d => d.strDeptID == "0000201");
+            jalmeDor.Opd.ValueObject.clsEmployeeVO[] arrDoctor;
+            objDomain.m_lngGetOPDoctorList("0000201", strHjalririaID, out arrDoctor);
+            Assert.Contains(arrDoctor, d => d.strEmpID == "0000001");
+            clsRegisterPay[] arrPay;
+            Assert.True(objDomain.m_lngGetPay(out arrPay) > 0);
+            clsPatientDetail_VO[] arrDetail = arrPay.Where(p => p.m_strPAYTYPEID_CHR == "0001" && p.m_strREGISTERTYPEID_CHR == "0001")
+                .Select(p => new clsPatientDetail_VO { m_strCHARGEID_CHR = p.m_strCHARGEID_CHR, m_dblPAYMENT_MNY = p.m_dblPAYMENT_MNY, m_fltDISCOUNT_DEC = p.m_fltDISCOUNT_DEC }).ToArray();
+            Assert.Equal(2, arrDetail.Length);
+
+            string strBegin = DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+            clsPatientRegister_VO objRegister = new clsPatientRegister_VO();
+            objRegister.m_objDiagDept = new clsDepartmentVO { strDeptID = "0000201", strDeptName = "门诊内科" };
+            objRegister.m_objDiagDoctor = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            objRegister.m_strPayType = new clsPatientType_VO { m_strPayTypeID = "0001" };
+            objRegister.m_strRegisterType = new clsRegisterType_VO { m_strRegisterTypeID = "0001" };
+            objRegister.m_objPatientCard = new clsPatientCard_VO { m_strCardID = strCardID };
+            objRegister.m_objRegisterEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            objRegister.m_strRegisterDate = objRegister.strbespeakDate = DateTime.Now.ToShortDateString();
+            objRegister.m_strRegisterNo = DateTime.Now.ToString("yyyyMMdd");
+            objRegister.m_strPiod = "上午";
+            objRegister.strINVNO_CHR = "0000001";
+            objRegister.m_strHjalririaId = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strRegisterID, strNo, strOrderNo, strCount, strOutCard;
+            long lngRes = objDomain.m_lngAddRegister(objRegister, out strRegisterID, out strNo, out strOrderNo, out strCount, new clsPatient_VO(), 0, strCardID,
+                out strOutCard, arrDetail, "", strPatientID, "", "", "", "", "", clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, "", 0);
+            Assert.True(lngRes > 0, "m_lngAddRegister returned " + lngRes);
+            Assert.False(string.IsNullOrEmpty(strRegisterID));
+
+            // 挂号费用统计报表 by department: the registration is counted under 门诊内科 with its 1.00 register fee and 5.00 diagnosis fee
+            DataTable dtbReport;
+            clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Rpt.Gui.Inf_clsSvc_RegisterReport_Query>().m_lngRptRegisterFeeStat_Obdatix(0, strBegin,
+                DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbReport);
+            DataRow drDept = dtbReport.Rows.Cast<DataRow>().Single(r => r["colksmc"].ToString() == "门诊内科");
+            Assert.Equal(1m, Convert.ToDecimal(drDept["sfcolrc"]));
+            Assert.Equal(1m, Convert.ToDecimal(drDept["sfcolghf"]));
+            Assert.Equal(5m, Convert.ToDecimal(drDept["sfcolzlf"]));
+        }
+    
+        [Fact]
+        public void ChargedRecipeIsPreparedThenDispensedOutOfItsLotOnlyOnceAndListedForPrinting()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "发药测试");
+            decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
+            string strRecipeID = "R" + strCardID;
+
+            // what charging leaves for the pharmacy: the charged recipe with its medicine, and a send waiting at 门诊西药房's 1号窗口
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, diagdept_chr, paytypeid_chr, pstauts_int, type_int, recorddate_dat, createdate_dat)
+                values (?, ?, ?, '0000001', '0000201', '0001', 2, 1, localtimestamp, localtimestamp)", strRecipeID, strHjalririaID, strPatientID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede (outpatrecipeid_chr, hjalririaid_chr, rowno_chr, itemid_chr, itemname_vchr, unitid_chr, unitprice_mny, qty_dec, tolprice_mny, usageid_chr, freqid_chr, days_int, medstoreid_chr)
+                values (?, ?, '1', 'I043000001', '阿莫西林胶囊', '粒', 0.75, 12, 9.00, '0001', '0002', 2, '0043')", strRecipeID, strHjalririaID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_recipesend (sid_int, serno_chr, patientid_chr, createdate_chr, medstoreid_chr, windowid_chr, sendwindowid_chr, pstatus_int, recorddate_dat, hjalririaid_chr)
+                values (?, '0001', ?, ?, '0043', '0001', '0001', 1, localtimestamp, ?)", decSid, strPatientID, DateTime.Now.ToString("yyyy-MM-dd"), strHjalririaID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_recipesendentry (sid_int, outpatrecipeid_chr, hjalririaid_chr) values (?, ?, ?)", decSid, strRecipeID, strHjalririaID);
+
+            jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+            clsStatusWindows_VO objWindow = new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0001" };
+            DataTable dtbQueue;
+            objDomain.m_lngGetPatientListByWinID(objWindow, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
+            DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => Convert.ToDecimal(r["sid_int"]) == decSid);
+            Assert.Equal(strCardID, drSend["patientcardid_chr"].ToString());
+            Assert.Equal(strRecipeID, drSend["outpatrecipeid_chr"].ToString());
+            DataTable dtbItems;
+            objDomain.m_lngGetOPRecipeListByWinAndOpRecAndType((int)decSid, "0043", out dtbItems, 1);
+            Assert.Equal("阿莫西林胶囊", dtbItems.Rows.Cast<DataRow>().Single()["printname_vchr"].ToString());
+
+            // 配药 by the pharmacist, then 发药; a send already dispensed is not dispensed again
+            jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
+            string strMsg;
+            clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
+            Assert.True(objDomain.m_lngDosage(arrTreater, "0001", "0001", (int)decSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) > 0);
+            string strStatus;
+            objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
+            Assert.Equal("2", strStatus);
+
+            // 发药 takes the 12 粒 out of the lot that charging chose (here a lot of 100 粒 of its own)
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, iprealgross_int, oprealgross_int, status)
+                values (?, ?, '0000431', 'M043000001', 100, 4, 1)", decSid, strHjalririaID);
+            jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO[] arrLot = { new jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO {
+                m_lngSERIESID_INT = (long)decSid, m_strDRUGSTOREID_CHR = "0000431", m_strMEDICINEID_CHR = "M043000001", m_dblIPREALGROSS_INT = 12, m_dblOPREALGROSS_INT = 0.5 } };
+            clsMedRecipeSend_VO objSend = new clsMedRecipeSend_VO { m_intSID = (int)decSid, m_strOutpatRecipeID = strRecipeID };
+            objSend.m_objSendEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            Assert.True(objDomain.m_lngUpdateMedRecipeListByID("0001", objSend, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) > 0);
+            objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
+            Assert.Equal("3", strStatus);
+            DataTable dtbLot;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot, decSid, strHjalririaID);
+            Assert.Equal(88m, Convert.ToDecimal(dtbLot.Rows[0][0]));
+            Assert.True(objDomain.m_lngUpdateMedRecipeListByID("0001", objSend, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) < 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot, decSid, strHjalririaID);
+            Assert.Equal(88m, Convert.ToDecimal(dtbLot.Rows[0][0]));
+
+            // 处方集中打印 lists the dispensed recipe (已发药, 未打印) until it is printed
+            var objPrintQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Query>();
+            string strToday = DateTime.Now.ToString("yyyy-MM-dd");
+            DataTable dtbRecipes, dtbSends;
+            objPrintQuery.m_lngGetRecipeList(1, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
+            DataRow drRecipe = dtbRecipes.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+            Assert.Equal("3", drRecipe["medpstatus_int"].ToString());
+            Assert.Equal(strCardID, drRecipe["patientcardid_chr"].ToString());
+            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Update>().m_lngUpdateRecipePrnFlagByArr(strHjalririaID, new System.Collections.Generic.List<string> { strRecipeID }) > 0);
+            objPrintQuery.m_lngGetRecipeList(1, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
+            Assert.DoesNotContain(dtbRecipes.Rows.Cast<DataRow>(), r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+            objPrintQuery.m_lngGetRecipeList(2, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
+            Assert.Contains(dtbRecipes.Rows.Cast<DataRow>(), r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+        }
+    
+        [Fact]
+        public void PatientCaseListsTheDepartmentsChargedPatientsWithTheirSpending()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "情况测试" + strCardID.Substring(6));
+            // a charge of 30.00 in 门诊内科 and its refund of 10.00, as charging writes its invoices
+            foreach (decimal decSum in new decimal[] { 30m, -10m })
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (invoiceno_vchr, seqid_chr, patientid_chr, patientname_chr, deptid_chr, deptname_chr, paytypeid_chr, totalsum_mny, invdate_dat, status_int, hjalririaid_chr)
+                    values (?, ?, ?, '', '0000201', '门诊内科', '0001', ?, localtimestamp, 1, ?)", "T" + strCardID, "S" + strCardID + (decSum > 0 ? "1" : "2"), strPatientID, decSum, strHjalririaID);
+            }
+            clsDomainControl_Register objDomain = new clsDomainControl_Register();
+            bool blnAll;
+            objDomain.IsHavedAll(out blnAll);
+            Assert.True(blnAll);
+            string strFrom = DateTime.Today.ToString(), strTo = DateTime.Today.AddDays(1).AddSeconds(-1).ToString();
+            DataTable dtbCase;
+            objDomain.GetPatientCaseBysection(strFrom, strTo, "0000201", strHjalririaID, out dtbCase);
+            DataRow drPatient = dtbCase.Rows.Cast<DataRow>().Single(r => r["name_vchr"].ToString() == "情况测试" + strCardID.Substring(6));
+            Assert.Equal(20m, Convert.ToDecimal(drPatient["totalsum_mny"]));
+            objDomain.GetPatientCaseBysection(strFrom, strTo, "0000101", strHjalririaID, out dtbCase);
+            Assert.DoesNotContain(dtbCase.Rows.Cast<DataRow>(), r => r["name_vchr"].ToString() == "情况测试" + strCardID.Substring(6));
+        }
+    
+        [Fact]
+        public void StreetIsAddedListedAndStoppedNotDeleted()
+        {
+            s_mthLoginAsAdmin();
+            jalmeDor.Opd.Register.Dict.Gui.clsDomainControl_RegDefine objDomain = new jalmeDor.Opd.Register.Dict.Gui.clsDomainControl_RegDefine();
+            string strName = "测试街道" + DateTime.Now.Ticks.ToString().Substring(8);
+            string strID;
+            Assert.True(objDomain.m_lngDoAddNewStreetInfo(new clsRegStreetInfo_VO { m_strNumber = strName.Substring(4), m_strPosition = strName, m_intStatus = 1, m_dtmCreate = DateTime.Now }, out strID) > 0);
+            Assert.False(string.IsNullOrEmpty(strID));
+            DataTable dtbStreet;
+            objDomain.m_lngGetAllStreetInfo(out dtbStreet);
+            Assert.Equal("1", dtbStreet.Rows.Cast<DataRow>().Single(r => r["streetinfoid_chr"].ToString() == strID)["status_int"].ToString());
+
+            // 停用 keeps the street listed as stopped; 删除 leaves the list
+            objDomain.m_lngIsEditStreetInfo(new clsRegStreetInfo_VO { m_strStreetID = strID, m_intStatus = 0 });
+            objDomain.m_lngGetAllStreetInfo(out dtbStreet);
+            Assert.Equal("0", dtbStreet.Rows.Cast<DataRow>().Single(r => r["streetinfoid_chr"].ToString() == strID)["status_int"].ToString());
+            objDomain.m_lngIsEditStreetInfo(new clsRegStreetInfo_VO { m_strStreetID = strID, m_intStatus = -1 });
+            objDomain.m_lngGetAllStreetInfo(out dtbStreet);
+            Assert.DoesNotContain(dtbStreet.Rows.Cast<DataRow>(), r => r["streetinfoid_chr"].ToString() == strID);
+        }
+    
+        [Fact]
+        public void QuotaIsAddedChangedAndDeletedWithItsRankQuotas()
+        {
+            s_mthLoginAsAdmin();
+            jalmeDor.Opd.Register.Dict.Gui.clsDcl_ProChargesQuota objDomain = new jalmeDor.Opd.Register.Dict.Gui.clsDcl_ProChargesQuota();
+            string strCode = "Q" + DateTime.Now.Ticks.ToString().Substring(9);
+            DataTable dtbRanks = new DataTable();
+            dtbRanks.Columns.Add("technicalrank_chr");
+            dtbRanks.Rows.Add("主治医师");
+            clsProChargesQuota_VO objQuota = new clsProChargesQuota_VO { m_strPcqCode = strCode, m_strPcqName = "门诊限额", m_fltPcqMoney = 100, m_intFlag = 1, m_intStatus = 1 };
+            Assert.True(objDomain.m_lngAddPcq(true, objQuota, dtbRanks) > 0);
+
+            DataTable dtbRankQuota;
+            objDomain.m_lngGetTechYE(strCode, 1, out dtbRankQuota);
+            Assert.Equal(0m, Convert.ToDecimal(dtbRankQuota.Rows.Cast<DataRow>().Single(r => r["technicalrank_chr"].ToString() == "主治医师")["quotamoney_dec"]));
+            dtbRankQuota.Rows[0]["quotamoney_dec"] = 80m;
+            objDomain.m_lngUpdateTechYE(strCode, 1, dtbRankQuota);
+            objDomain.m_lngGetTechYE(strCode, 1, out dtbRankQuota);
+            Assert.Equal(80m, Convert.ToDecimal(dtbRankQuota.Rows[0]["quotamoney_dec"]));
+
+            objQuota.m_fltPcqMoney = 150;
+            objDomain.m_lngUpdatePcq(objQuota, strCode, 1);
+            DataTable dtbQuota = new DataTable();
+            objDomain.m_lngGetTablePcqList(ref dtbQuota);
+            Assert.Equal(150m, Convert.ToDecimal(dtbQuota.Rows.Cast<DataRow>().Single(r => r["pcqcode_vchr"].ToString() == strCode)["quotamoney_dec"]));
+
+            objDomain.m_lngDeletePcq(true, objQuota);
+            objDomain.m_lngGetTablePcqList(ref dtbQuota);
+            Assert.DoesNotContain(dtbQuota.Rows.Cast<DataRow>(), r => r["pcqcode_vchr"].ToString() == strCode);
+            objDomain.m_lngGetTechYE(strCode, 1, out dtbRankQuota);
+            Assert.Equal(0, dtbRankQuota.Rows.Count);
+        }
+
+        [Fact]
+        public void RecipeSavedByTheDoctorIsReadBackWithItsLinesAndListedForThePatient()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strPatientID = s_strAddPatient(s_strNewCardID(), "处方测试");
+            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO();
+            objRecipe.m_strPatientID = strPatientID;
+            objRecipe.m_strDoctorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
+            objRecipe.m_strOperatorID = objRecipe.m_strDoctorID;
+            objRecipe.m_strDepID = "0000201";
+            objRecipe.m_strPatientType = "0001";
+            objRecipe.m_strRecipeType = "1";
+            objRecipe.m_intPStatus = 1;
+            clsOutpatientPWMRecipeDe_VO objLine = new clsOutpatientPWMRecipeDe_VO();
+            objLine.m_strItemID = "I043000001";
+            objLine.m_strItemname = "阿莫西林胶囊";
+            objLine.m_strUnit = "粒";
+            objLine.m_strUsageID = "0001";
+            objLine.m_strFrequency = "0002";
+            objLine.m_strItemspec = "0.25g*24粒";
+            objLine.m_decQty = 2;
+            objLine.m_decTolQty = 12;
+            objLine.m_decPrice = 0.75m;
+            objLine.m_decDays = 2;
+            objLine.m_strExecDeptID = "0000431";
+            objLine.m_strExecDeptName = "门诊西药房";
+
+            var objUpdate = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>();
+            string strRecipeID;
+            Assert.True(objUpdate.m_mthSaveRecipeMain(null, objRecipe, out strRecipeID, false, strHjalririaID) > 0);
+            Assert.True(objUpdate.m_mthSaveDetail1(null, new[] { objLine }, strRecipeID, strHjalririaID) > 0);
+
+            var objQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Query>();
+            DataTable dtbLines;
+            Assert.True(objQuery.m_mthFindRecipeDetail1(null, strRecipeID, false, strHjalririaID, out dtbLines, true, false, 0) > 0);
+            Assert.Equal(1, dtbLines.Rows.Count);
+            Assert.Equal("I043000001", dtbLines.Rows[0]["itemid_chr"].ToString());
+            Assert.Equal(9.00m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
+            Assert.Equal("口服", dtbLines.Rows[0]["usagename_vchr"].ToString());
+
+            DataTable dtbRecipes;
+            Assert.True(objQuery.m_lngFindRecipeOrderByPatientID(strPatientID, strHjalririaID, out dtbRecipes) > 0);
+            Assert.Equal(1, dtbRecipes.Rows.Count);
+            Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
+            Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
+        }
+    }
+}
