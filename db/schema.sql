@@ -7720,3 +7720,262 @@ create table if not exists t_emr_casetempverify (
     remark_vchr     varchar(1000),
     primary key (rec_id_vchr, hjalririaid_chr)
 );
+
+-- Address districts of the first page (110's 省/市/县 drop-downs over svc/Emr.Doctor.FirstPage.Svc): id_int, name_chr as the forms read them.
+create table if not exists t_emr_district (
+    id_int          numeric(10) not null,
+    hjalririaid_chr varchar(10) not null,
+    name_chr        varchar(100),
+    parentid_chr    varchar(10),
+    type_chr        varchar(10),
+    primary key (id_int, hjalririaid_chr)
+);
+create sequence if not exists seq_emr_district;
+
+-- 批注设置 (052 clsRemarkSetting, clsSvc_DigitalSignManager_Query): per form whether it is digitally signed and sealed; no SQL in the tree names it
+create table if not exists t_bse_remarksetting (
+    formid_vchr      varchar(100) not null,
+    hjalririaid_chr  varchar(10)  not null,
+    formname_vchr    varchar(100),
+    needsign_int     numeric(1) default 0,
+    ismark_int       numeric(1) default 0,
+    primary key (formid_vchr, hjalririaid_chr)
+);
+-- a form record's digital signature (clsDSEncryption_VO's fields), read by clsSvc_DigitalSignManager_Query.m_lngGetDigitalSign
+create table if not exists t_bse_digitalsign (
+    signid_int         numeric(18)  not null,
+    hjalririaid_chr    varchar(10)  not null,
+    formid_vchr        varchar(100),
+    formrecordid_vchr  varchar(100),
+    registerid_chr     varchar(20),
+    dsencryption_txt   text,
+    publickey_txt      text,
+    signidid_vchr      varchar(20),
+    signname_vchr      varchar(50),
+    struct_txt         text,
+    description_vchr   text,
+    signdate_dat       timestamp,
+    primary key (signid_int, hjalririaid_chr)
+);
+
+-- 201 Ins.SYNEVAN.Svc: 收费项目的公务员(type_int 1)/优惠(2)自付类别
+create table if not exists t_ins_gwj_zflb (itemid_chr varchar(20), type_int numeric(2), zflb_chr varchar(20), ybcode_vchr varchar(50), modify_dat timestamp, hjalririaid_chr varchar(10));
+
+-- 门诊部分退费 (issue 44, Opd.Charge.Svc): the kept part of a recipe is charged again as a new recipe copied from the old one
+-- (reprintflag copied), and each partly returned item is recorded (t_opr_returnitem: new and original recipe, charged and returned amounts).
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_outpatientrecipe add column if not exists reprintflag numeric(2);
+create table if not exists t_opr_returnitem (
+    outpatrecipeid_chr     varchar(20),
+    orgoutpatrecipeid_chr  varchar(20),
+    itemid_chr             varchar(20),
+    itemname_vchr          varchar(200),
+    orgamout_dec           numeric(12,4),
+    retamout_dec           numeric(12,4),
+    unitid_chr             varchar(20),
+    price_dec              numeric(12,4),
+    rowno_int              numeric(6),
+    dealstockflag_int      numeric(2),
+    hjalririaid_chr        varchar(10)
+);
+-- 门诊护士执行记录 (outpatient nurse execution of a recipe's items; the partial refund copies a recipe's records to the re-charged recipe)
+create sequence if not exists seq_nurseexecuteid;
+create table if not exists t_opr_nurseexecute (
+    seq_int             numeric(18) not null,
+    hjalririaid_chr     varchar(10),
+    business_int        numeric(4),
+    tablename_vchr      varchar(50),
+    outpatrecipeid_chr  varchar(20),
+    rowno_chr           varchar(10),
+    itemid_chr          varchar(20),
+    exectimes_int       numeric(6),
+    operatortype_int    numeric(4),
+    operatorid_chr      varchar(10),
+    exectime_dat        timestamp,
+    systime_dat         timestamp,
+    remark1_vchr        varchar(200),
+    remark2_vchr        varchar(200),
+    status_int          numeric(4),
+    execempid_chr       varchar(10),
+    primary key (seq_int)
+);
+
+-- 数据关系维护 (038, Base.GeneralInterface.Svc): each platform group's functions with the field mapping (datastruct_txt, JSON or XML of
+-- HisStruct/PlatformStruct rows) and the request settings that 038's cls_HttpRequest reads (DATATYPE_INT, REQUESTMETHOD_CHR,
+-- SERVICEADRESS_CHR, CONTENTTYPE_CHR) and clsInsGeneralVO carries; no SQL in the tree names it
+create table if not exists t_bse_generalinterface (
+    groupid_chr           varchar(20)  not null,
+    functionid_chr        varchar(50)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    groupname_vchr        varchar(100),
+    functionname_vchr     varchar(100),
+    interfaceid_chr       varchar(50),
+    datastruct_txt        text,
+    datastructdetail_txt  text,
+    datatype_int          numeric(2) default 0,
+    requestmethod_chr     varchar(10),
+    serviceadress_chr     varchar(500),
+    contenttype_chr       varchar(100),
+    servertype_chr        varchar(10),
+    serveraccount_vchr    varchar(50),
+    serverpassword_vchr   varchar(50),
+    serverport_chr        varchar(10),
+    servername_vchr       varchar(100),
+    primary key (groupid_chr, functionid_chr, hjalririaid_chr)
+);
+-- the general interface's request log (139 clsHttpLogVO)
+create sequence if not exists seq_bse_generalhttplog;
+create table if not exists t_bse_generalhttplog (
+    logid_int         numeric(18) not null primary key,
+    machinename_vchr  varchar(100),
+    mac_vchr          varchar(50),
+    ip_vchr           varchar(50),
+    empid_chr         varchar(10),
+    empno_chr         varchar(20),
+    groupid_chr       varchar(20),
+    url_vchr          varchar(500),
+    data_txt          text,
+    happen_dat        timestamp,
+    hjalririaid_chr   varchar(10)
+);
+
+-- 183 Ins.RENNERO.Svc: 工伤结算 (typefrom_int 1 门诊处方 2 住院; 应答整行 XML), 住院费用的工伤标志
+create table if not exists t_ins_rennero_charge (id_chr varchar(20), typefrom_int numeric(2), biztype_chr varchar(20), treatment_chr varchar(20), indiid_vchr varchar(50),
+    status_int numeric(2), charge_dat timestamp, content_txt text, hjalririaid_chr varchar(10));
+alter table t_opr_bih_patientcharge add column if not exists injuriesflag_chr varchar(10);
+
+
+-- WEB-38: 理疗设备 (211 Valrilor.PhysioTech.Gui over svc/Valrilor.PhysioTech.Svc): devices, their bindings, therapy records and details
+create table if not exists t_physiotech (
+    physiotechid_chr        varchar(20)  not null,
+    hjalririaid_chr         varchar(10)  not null,
+    physiotechserial_chr    varchar(50),
+    physiotech_model_id_chr varchar(50),
+    physiotechname_vchr     varchar(100),
+    place_vchr              varchar(200),
+    deptid_chr              varchar(10),
+    begin_date_dat          date,
+    end_date_dat            date,
+    manufacturer_vchr       varchar(100),
+    primary key (physiotechid_chr, hjalririaid_chr)
+);
+create table if not exists t_physiotech_bind (
+    physiotechid_chr  varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    deviceid_chr      varchar(50)  not null,
+    device_model      varchar(50),
+    devicename_vchr   varchar(100),
+    deptid_chr        varchar(10),
+    place_vchr        varchar(200),
+    begin_date_dat    date,
+    end_date_dat      date,
+    primary key (physiotechid_chr, deviceid_chr, hjalririaid_chr)
+);
+create table if not exists t_physiotech_record (
+    therapyrecordid_chr  varchar(30)  not null,
+    hjalririaid_chr      varchar(10)  not null,
+    physiotechid_chr     varchar(20),
+    patientid_chr        varchar(20),
+    patientname_vchr     varchar(50),
+    packagename_vchr     varchar(100),
+    planname_vchr        varchar(100),
+    status_chr           varchar(10),
+    begin_dat            timestamp,
+    end_dat              timestamp,
+    result_vchr          varchar(500),
+    experience_vchr      varchar(500),
+    assess_vchr          varchar(500),
+    primary key (therapyrecordid_chr, hjalririaid_chr)
+);
+create table if not exists t_physiotech_recorddetail (
+    therapyrecordid_chr   varchar(30)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    treatid_chr           varchar(20)  not null,
+    treatname_vchr        varchar(100),
+    treattime_chr         varchar(20),
+    pulsemode_chr         varchar(20),
+    pulsefreq_chr         varchar(20),
+    worktime_chr          varchar(20),
+    resttime_chr          varchar(20),
+    dutycycle_chr         varchar(20),
+    temperature_chr       varchar(20),
+    treatstimstrength_chr varchar(20),
+    ulstrength_chr        varchar(20),
+    primary key (therapyrecordid_chr, treatid_chr, hjalririaid_chr)
+);
+
+-- LIS_MID (255 clsPrintLisReport when setting 4030 is 1): the report and results that an outside LIS writes into the mid tables for an
+-- application that 278's LSDN interface put into t_mid_lis_appinfo (columns of its insert); the result table is named by no SQL of
+-- the tree: a plain table with the columns the print tool reads.
+alter table t_mid_lis_appinfo add column if not exists application_id_chr varchar(20), add column if not exists modify_dat timestamp,
+  add column if not exists sampletype varchar(100), add column if not exists samplestate_vchr varchar(100), add column if not exists appl_dat timestamp,
+  add column if not exists appl_emp varchar(20), add column if not exists appl_dept varchar(20), add column if not exists patientid_vchr varchar(20),
+  add column if not exists patientcardid_chr varchar(20), add column if not exists inpatientid_chr varchar(20), add column if not exists pepatient varchar(20),
+  add column if not exists patient_name_vchr varchar(100), add column if not exists sex_chr varchar(10), add column if not exists age_chr varchar(20),
+  add column if not exists bedno_chr varchar(20), add column if not exists refund_int numeric(1), add column if not exists read_int numeric(1),
+  add column if not exists checkcontent varchar(500), add column if not exists report_dat timestamp, add column if not exists reportor_vchr varchar(50),
+  add column if not exists confirm_dat timestamp, add column if not exists confirmer_vchr varchar(50), add column if not exists summary_vchr varchar(1000);
+create table if not exists t_mid_lis_result (
+    application_id_chr            varchar(20)  not null,
+    check_item_id_chr             varchar(20)  not null,
+    apply_unit_id_chr             varchar(20),
+    check_item_name_vchr          varchar(200),
+    check_item_english_name_vchr  varchar(100),
+    result_vchr                   varchar(200),
+    unit_vchr                     varchar(50),
+    refrange_vchr                 varchar(200),
+    abnormal_flag_chr             varchar(10),
+    print_seq_int                 numeric(5) default 0,
+    primary key (application_id_chr, check_item_id_chr)
+);
+
+-- 188 Ins.GZYBProjectApi.Svc: 病案首页(emrtype_int 0)/电子病历(1)上传标志, 结算清单上传结果, 自动上传日志, 处方医保流水号, 电子票据号
+create table if not exists t_ins_gzyb_emrupload (mdtrt_id varchar(50), emrtype_int numeric(2), status_int numeric(2), upload_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_gzyb_setlupload (setl_id varchar(50), mdtrt_id varchar(50), status_vchr varchar(20), setl_list_id varchar(50), errmsg_vchr varchar(2000), upload_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_gzyb_uploadlog (type_vchr varchar(20), key_vchr varchar(50), status_int numeric(2), mzzy_int numeric(2), log_dat timestamp, hjalririaid_chr varchar(10));
+create table if not exists t_ins_gzyb_recipeserial (outpatrecipeid_chr varchar(30), serialno_vchr varchar(50), indiid_vchr varchar(50), modify_dat timestamp, hjalririaid_chr varchar(10));
+alter table t_ins_gzyb_charge add column if not exists ebillno_vchr varchar(50);
+
+-- 细菌培养与药敏结果 (256 药敏学术统计 frmLis_BacterialReport, svc/Lis.Rpt.Svc clsBatcterialReportQuerySvc): no SQL of the tree names the
+-- table; a plain one after the columns the report reads: per application the culture item and the organism found, one row per antibiotic
+create table if not exists t_opr_lis_bacterial_result (
+    application_id_chr     varchar(20)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    seq_int                numeric(5)   not null,
+    culture_name_vchr      varchar(100),
+    bacteria_name_vchr     varchar(100),
+    antibiotic_name_vchr   varchar(100),
+    result_vchr            varchar(50),
+    check_dat              timestamp default localtimestamp,
+    primary key (application_id_chr, hjalririaid_chr, seq_int)
+);
+
+-- 模板维护 (1307, Pub.Template.Svc): a template folder's id (template_path is keyed by its full path), the ids of sets, items and
+-- folders, and how often an employee picked a set (clsTemplateSvc_Modify.m_lngTemplateSetPoint; plain name)
+alter table template_path add column if not exists path_id numeric(10);
+create sequence if not exists seq_template_path;
+create sequence if not exists seq_templateset;
+create sequence if not exists seq_template_item;
+create table if not exists templateset_point (
+    set_id           varchar(20) not null,
+    employee_id      varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    point_int        numeric(10) default 0,
+    lastuse_dat      timestamp,
+    primary key (set_id, employee_id, hjalririaid_chr)
+);
+
+
+-- WEB-38: 发票信息上报 (212 over svc/Valrilor.SymeRex.Svc): each call to the invoice platform with its request, answer and invoice (json)
+create table if not exists t_opr_invoicereport_log (
+    seqid_chr         varchar(50),
+    hjalririaid_chr   varchar(10),
+    ybids_vchr        varchar(200),
+    refundcount_vchr  varchar(20),
+    resaveid_vchr     varchar(50),
+    optype_chr        varchar(20),
+    operator_chr      varchar(20),
+    methodname_vchr   varchar(500),
+    json              text,
+    invokedate_dat    timestamp
+);

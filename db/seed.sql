@@ -2277,3 +2277,68 @@ on conflict do nothing;
 -- WEB-38: 网上退款 (355 Pay/WxRefund) asks for an employee holding the 微信退款 role; the administrator holds it.
 insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0003801', '0000001', '微信退款', '微信支付订单退款') on conflict do nothing;
 insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0003801', '0000001', '0000001', '0003801') on conflict do nothing;
+
+-- 批注设置 (1205): the inpatient first page is listed as signed with the CA key; not required (needsign 0) since no key device is here
+insert into t_bse_remarksetting (formid_vchr, hjalririaid_chr, formname_vchr, needsign_int, ismark_int)
+values ('frmInHjalririaMainRecord_sz', '0000001', '住院病案首页', 0, 0) on conflict do nothing;
+
+-- 数据关系维护 (1202): one platform group with one function and its field mapping; the platform address points at this machine
+insert into t_bse_generalinterface (groupid_chr, functionid_chr, hjalririaid_chr, groupname_vchr, functionname_vchr, datastruct_txt,
+    datatype_int, requestmethod_chr, serviceadress_chr, contenttype_chr, servertype_chr)
+values ('01', '1001', '0000001', '区域平台', '门诊就诊信息上传', '{"patientid_chr":"patientId","name_vchr":"patientName"}',
+    0, 'POST', 'http://127.0.0.1:8080/platform/1001', 'application/json', '0') on conflict do nothing;
+
+-- ana34: the record's 补液/输血 dialog lists only the categories named 补液 and 输血; 静注 is the single-drug dialog's default route
+insert into t_ana_drugcategory (categoryid_chr, hjalririaid_chr, categoryname_vchr, categorytype_vchr) values ('0002', '0000001', '补液', ''), ('0003', '0000001', '输血', '') on conflict do nothing;
+insert into t_ana_drug (drugid_chr, hjalririaid_chr, categoryid_chr, drugname_vchr, englishname_vchr, spec_vchr, unitid_chr, unitname_vchr, usualdosage_vchr, status_int)
+values ('0003', '0000001', '0002', '乳酸钠林格注射液', 'Ringer''s Lactate', '500ml', '02', 'ml', '500', 1),
+       ('0004', '0000001', '0002', '0.9%氯化钠注射液', 'Normal Saline', '500ml', '02', 'ml', '500', 1),
+       ('0005', '0000001', '0003', '悬浮红细胞', 'Red Blood Cells', '1U', '02', 'ml', '200', 1)
+on conflict do nothing;
+insert into t_ana_drugroute (routeid_chr, hjalririaid_chr, routename_vchr) values ('04', '0000001', '静注') on conflict do nothing;
+
+
+-- WEB-38: 理疗设备绑定管理 (2501) lists the hospital's physiotherapy devices: one device in 门诊内科 with its bound probe
+insert into t_physiotech (physiotechid_chr, hjalririaid_chr, physiotechserial_chr, physiotech_model_id_chr, physiotechname_vchr, place_vchr, deptid_chr, begin_date_dat, manufacturer_vchr)
+values ('PT001', '0000001', 'SN-2026-001', 'UT-200', '超声电疗仪', '门诊二楼理疗室', '0000201', date '2026-01-01', '示范厂家') on conflict do nothing;
+insert into t_physiotech_bind (physiotechid_chr, hjalririaid_chr, deviceid_chr, device_model, devicename_vchr, deptid_chr, place_vchr, begin_date_dat)
+values ('PT001', '0000001', 'PB-01', 'UP-1', '超声探头', '0000201', '门诊二楼理疗室', date '2026-01-01') on conflict do nothing;
+
+-- 药敏学术统计 (1858): 李四's application has a culture result recorded the day the database is loaded (no screen of the tree enters them)
+insert into t_opr_lis_bacterial_result (application_id_chr, hjalririaid_chr, seq_int, culture_name_vchr, bacteria_name_vchr, antibiotic_name_vchr, result_vchr) values
+    ('000000000000000002', '0000001', 1, '血培养', '大肠埃希菌', '阿莫西林', 'R'),
+    ('000000000000000002', '0000001', 2, '血培养', '大肠埃希菌', '头孢曲松', 'S'),
+    ('000000000000000002', '0000001', 3, '血培养', '大肠埃希菌', '左氧氟沙星', 'I') on conflict do nothing;
+
+-- 模板维护 (1307): the operation notice form with one template set of admin's (folder 手术>>普外) holding a remark template
+insert into gui_info (form_id, form_desc, hjalririaid_chr, id_int, parentid_int)
+select 'frmOperationNotification', '手术通知单', '0000001', 1, 0
+ where not exists (select 1 from gui_info where form_id = 'frmOperationNotification' and hjalririaid_chr = '0000001');
+insert into template_path (fullpath, path_id, order_no)
+select '手术', nextval('seq_template_path'), 0 where not exists (select 1 from template_path where fullpath = '手术');
+insert into template_path (fullpath, path_id, order_no)
+select '手术>>普外', nextval('seq_template_path'), 0 where not exists (select 1 from template_path where fullpath = '手术>>普外');
+insert into templateset (set_id, set_name, form_id, employee_id, visiblity_level, start_date, end_date, keyword, keyword_type, keyword_py, order_no, hjalririaid_chr)
+values ('S0001', '阑尾炎手术通知', 'frmOperationNotification', '0000001', 0, timestamp '2026-01-01 00:00:00', timestamp '2036-01-01 00:00:00',
+        '手术>>普外', '1', '', 0, '0000001') on conflict do nothing;
+insert into template_item (template_id, content, contentxml, templateset_id, form_id, control_id, order_no, hjalririaid_chr)
+values ('T0001', '术前禁食8小时', null, 'S0001', 'frmOperationNotification', 'm_txtRemark', 0, '0000001') on conflict do nothing;
+
+
+-- WEB-38: 发票信息上报 (2510): the invoice platform's settings (t_sys_config type QDYY). The platform is not here: its address is this
+-- machine, where nothing answers, and each upload reports the failure. The merchant fields and the code maps are the plainest working values.
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('QDYY', 'URL', '0000001', 'http://127.0.0.1:8097/qdyy/invoice', 1),
+    ('QDYY', 'mct_category', '0000001', '01', 1),
+    ('QDYY', 'mct_name', '0000001', '示范医院', 1),
+    ('QDYY', 'mct_sub_name', '0000001', '门诊', 1),
+    ('QDYY', 'mct_sin_id', '0000001', '0000001', 1),
+    ('QDYY', 'mct_uscc', '0000001', '00000000000000000X', 1),
+    ('QDYY', 'msg_sender', '0000001', '0000001', 1),
+    ('QDYY', 'msg_ver', '0000001', '1.0', 1),
+    ('QDYY', 'msg_sign', '0000001', '', 1),
+    ('QDYY', 'PayType_0', '0000001', '1', 1),
+    ('QDYY', 'PayType_1', '0000001', '3', 1),
+    ('QDYY', 'PayType_2', '0000001', '2', 1),
+    ('QDYY', '0001', '0000001', '01', 1)
+on conflict do nothing;

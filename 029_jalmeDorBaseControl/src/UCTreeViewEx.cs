@@ -1,4 +1,4 @@
-using System.Windows.Forms;
+﻿using System.Windows.Forms;
 
 namespace jalmeDor.Base.Control
 {
@@ -10,6 +10,15 @@ namespace jalmeDor.Base.Control
         public UCTreeViewEx()
         {
             this.DoubleBuffered = true;
+        }
+
+        /// <summary>
+        /// 节点按默认样式绘制(设计器设的自绘模式没有绘制事件)
+        /// </summary>
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            this.DrawMode = TreeViewDrawMode.Normal;
+            base.OnHandleCreated(e);
         }
     }
 }

@@ -53,9 +53,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                                         left outer join t_bse_employee f on i.recorderid_chr = f.empid_chr
                                         left outer join t_bse_patientcard c on p.patientid_chr = c.patientid_chr
                                         and (c.status_int = 1 or c.status_int = 3)
-                                        left outer join t_cs_community d on i.communitycode_chr=d.communitycode_chr
-
-                                        where p.lastname_vchr='张三'";
+                                        left outer join t_cs_community d on i.communitycode_chr=d.communitycode_chr";
                 clsHRPTableService objHRPService = new clsHRPTableService();
                                 DataTable dtbResult = null;
                 m_lngRes = objHRPService.lngGetDataTableWithoutParameters(strSql, ref dtbResult);

@@ -1002,6 +1002,10 @@ namespace jalmeDor.Ehr.Control
 			this.MouseDown+=new MouseEventHandler(this.txtListView_MouseDown);
 			this.TextChanged+=new EventHandler(this.txtListView_TextChanged);
 			#endregion
+			// A box in database mode that has no m_strSQL but a GetListDataSource handler (the Ehr card and community pages)
+			// searches the table its handler gives.
+			if(this._findDataMode==findMode.fromDataBase && this._m_strSQL==null && this.GetListDataSource!=null)
+				this._findDataMode=findMode.fromDataSouse;
 			//如果获取焦点后显示列表则注册获取焦点事件
 			if(this._m_blnFocuseShow)
 			{

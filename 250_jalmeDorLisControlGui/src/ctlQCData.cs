@@ -853,6 +853,12 @@ namespace jalmeDor.Lis.Control.Gui
             {
                    return;
             }
+            // Mono raises CellValueChanged on every assignment (.NET only when the value changes), so the X, SD and CV cells
+            // written below would recurse without end; their own changes leave the statistics as they are.
+            if (e.ColumnIndex == this.colX.Index || e.ColumnIndex == this.colSD.Index || e.ColumnIndex == this.colCV.Index)
+            {
+                return;
+            }
 
             //根据结果计算X SD CV
             DataGridViewRow objRow = this.m_dgvQCData.Rows[e.RowIndex];

@@ -161,7 +161,15 @@ namespace jalmeDor.Opd.Charge.Gui
 
         private void frmOPCharge_Load(object sender, EventArgs e)
         {
-            m_txtInvoiceNO.Text = new clsOpdInvoice().m_strGetCurrInvoiceNo(LoginInfo.m_strEmpID, 1);
+            clsOpdInvoice objInvoice = new clsOpdInvoice();
+            string strInvoiceNo = objInvoice.m_strGetCurrInvoiceNo(LoginInfo.m_strEmpID, 1);
+            // The cashier's number record can lag behind the invoices written (a settlement that saved but did not return,
+            // e.g. a partial refund's): start on the first number no invoice holds yet.
+            for (int i = 0; i < 100 && strInvoiceNo != "" && objInvoice.m_blnCheckInvoIsUsed(strInvoiceNo); i++)
+            {
+                strInvoiceNo = objInvoice.m_strNextInvoiceNo(strInvoiceNo);
+            }
+            m_txtInvoiceNO.Text = strInvoiceNo;
             m_PatientBasicInfo.txtCardID.Focus();
         }
 

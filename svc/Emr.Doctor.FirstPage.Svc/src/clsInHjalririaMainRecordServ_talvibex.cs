@@ -14,7 +14,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsInHjalririaMainRecordServ_talvibex : clsMiddleTierBase
+    public partial class clsInHjalririaMainRecordServ_talvibex : clsMiddleTierBase
     {
         private static clsInHjalririaMainRecord_Collection s_objGet(string p_strHjalririaID, string p_strRegisterID, string p_strOpenDate, int p_intStatus, out long p_lngRes)
         {

@@ -12,7 +12,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsInHjalririaMainRecordServ_talvibex_Modify : clsMiddleTierBase
+    public partial class clsInHjalririaMainRecordServ_talvibex_Modify : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngAddNew(string p_strHjalririaID, IPrincipal p_objPrincipal, clsInHjalririaMainRecord_Collection p_objCollection)

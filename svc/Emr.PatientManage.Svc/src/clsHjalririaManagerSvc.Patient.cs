@@ -16,11 +16,12 @@ namespace jalmeDor.Emr.PatientManage.Svc
         private const string c_strBedSql = @"select b.bedid_chr, b.areaid_chr, a.deptname_vchr areaname_vchr, b.code_chr, b.status_int bedstatus_int, b.rate_mny, b.sex_int,
        b.category_int, b.airrate_mny, b.chargeitemid_chr, r.patientid_chr, r.registerid_chr, r.inpatientid_chr emrinpatientid,
        r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, r.state_int, r.nursing_class,
-       r.deptid_chr, r.inpatientcount_int, r.pstatus_int, r.casedoctor_chr, e.lastname_vchr casedoctorname, r.diagnose_vchr,
-       p.lastname_vchr, p.sex_chr, p.birth_dat
+       r.deptid_chr, rd.deptname_vchr, r.inpatientcount_int, r.pstatus_int, r.casedoctor_chr, e.lastname_vchr casedoctorname, r.diagnose_vchr,
+       p.lastname_vchr, p.sex_chr, p.birth_dat, null hisoutpatientdate
   from t_bse_bed b
   left join t_bse_deptdesc a on a.deptid_chr = b.areaid_chr and a.hjalririaid_chr = b.hjalririaid_chr
   left join t_opr_bih_register r on r.registerid_chr = b.bihregisterid_chr and r.hjalririaid_chr = b.hjalririaid_chr
+  left join t_bse_deptdesc rd on rd.deptid_chr = r.deptid_chr and rd.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_employee e on e.empid_chr = r.casedoctor_chr and e.hjalririaid_chr = r.hjalririaid_chr
  where b.hjalririaid_chr = ? ";
@@ -196,6 +197,64 @@ namespace jalmeDor.Emr.PatientManage.Svc
             }
             p_objPatient = objPatient;
             return lngRes;
+        }
+
+        /// <summary>
+        /// 医生主管的病人所在的床位
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMyBedInfo(IPrincipal p_objPrincipal, string p_strEmpID, out DataTable p_dtbBedInfo, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strBedSql + "and r.casedoctor_chr = ? order by b.areaid_chr, b.bed_no, b.code_chr", out p_dtbBedInfo, p_strHjalririaID, p_strEmpID);
+        }
+
+        /// <summary>
+        /// 科室病人所在的床位
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptBedInfo(IPrincipal p_objPrincipal, string p_strDeptID, out DataTable p_dtbBedInfo, string p_strHjalririaID)
+        {
+            return m_lngGetInBedInfoByDeptID(p_strHjalririaID, p_objPrincipal, p_strDeptID, out p_dtbBedInfo);
+        }
+
+        /// <summary>
+        /// 跨科病人: 医生所在科室的病人住在他所属病区之外的床位
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCrossBedInfo(IPrincipal p_objPrincipal, string p_strEmpID, out DataTable p_dtbBedInfo, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strBedSql + @"and r.deptid_chr in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr)
+   and b.areaid_chr not in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr)
+ order by b.areaid_chr, b.bed_no, b.code_chr", out p_dtbBedInfo, p_strHjalririaID, p_strEmpID, p_strEmpID);
+        }
+
+        private const string c_strOutSql = @"select null bedid_chr, r.areaid_chr, null code_chr, r.patientid_chr, r.registerid_chr, r.inpatientid_chr emrinpatientid,
+       r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, l.outhjalriria_dat hisoutpatientdate, r.state_int,
+       r.nursing_class, l.outdeptid_chr deptid_chr, d.deptname_vchr, r.inpatientcount_int, r.pstatus_int, p.lastname_vchr, p.sex_chr, p.birth_dat
+  from t_opr_bih_leave l
+  join t_opr_bih_register r on r.registerid_chr = l.registerid_chr and r.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = l.outdeptid_chr and d.hjalririaid_chr = l.hjalririaid_chr
+ where l.hjalririaid_chr = ? and l.status_int = 1 and l.outhjalriria_dat between ? and ? ";
+
+        /// <summary>
+        /// 科室在出院时间段内出院的病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptOutPatientInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strDeptID, string p_strDateStart, string p_strDateEnd, out DataTable p_dtbInBedInfo)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strOutSql + "and l.outdeptid_chr = ? order by l.outhjalriria_dat", out p_dtbInBedInfo, p_strHjalririaID,
+                DateTime.Parse(p_strDateStart), DateTime.Parse(p_strDateEnd), p_strDeptID);
+        }
+
+        /// <summary>
+        /// 医生主管的、在出院时间段内出院的病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMyOutPatientInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strDoctorID, string p_strDateStart, string p_strDateEnd, out DataTable p_dtbInBedInfo)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strOutSql + "and r.casedoctor_chr = ? order by l.outhjalriria_dat", out p_dtbInBedInfo, p_strHjalririaID,
+                DateTime.Parse(p_strDateStart), DateTime.Parse(p_strDateEnd), p_strDoctorID);
         }
 
         private static int s_intValue(object p_objValue, int p_intDefault)

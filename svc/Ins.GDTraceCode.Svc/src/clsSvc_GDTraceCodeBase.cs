@@ -98,5 +98,48 @@ namespace jalmeDor.Ins.GDTraceCode.Svc
             string strSQL = "insert into " + p_strTable + " (" + string.Join(", ", p_lstColumn.ToArray()) + ") values (" + sbMarks.ToString() + ")";
             return m_lngExecute(strSQL, p_lstValue.ToArray());
         }
+
+        /// <summary>
+        /// 应答表首行(连同列定义)写成 XML, 存入 content 列
+        /// </summary>
+        public static string s_strRowXml(DataTable p_dt)
+        {
+            if (p_dt == null || p_dt.Rows.Count == 0)
+                return null;
+            DataTable dtRow = p_dt.Clone();
+            dtRow.TableName = "row";
+            dtRow.ImportRow(p_dt.Rows[0]);
+            using (System.IO.StringWriter sw = new System.IO.StringWriter())
+            {
+                dtRow.WriteXml(sw, XmlWriteMode.WriteSchema);
+                return sw.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 每行的 content_txt(应答 XML)还原成列并入该行; 已有值的同名列不覆盖
+        /// </summary>
+        public static void s_mthMergeContent(DataTable p_dt)
+        {
+            if (!p_dt.Columns.Contains("content_txt"))
+                return;
+            foreach (DataRow dr in p_dt.Rows)
+            {
+                if (dr["content_txt"] is DBNull || dr["content_txt"].ToString().Length == 0)
+                    continue;
+                DataTable dtContent = new DataTable();
+                using (System.IO.StringReader sr = new System.IO.StringReader(dr["content_txt"].ToString()))
+                    dtContent.ReadXml(sr);
+                if (dtContent.Rows.Count == 0)
+                    continue;
+                foreach (DataColumn dc in dtContent.Columns)
+                {
+                    if (!p_dt.Columns.Contains(dc.ColumnName))
+                        p_dt.Columns.Add(dc.ColumnName, typeof(string));
+                    if (dr[dc.ColumnName] is DBNull)
+                        dr[dc.ColumnName] = dtContent.Rows[0][dc].ToString();
+                }
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Svc
     /// </summary>
     [ObjectPooling(true)]
     [Transaction(TransactionOption.Supported)]
-    public class clsSvcMutualAndRecognitionPacsRis_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSvcMutualAndRecognitionPacsRis_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Svc
     /// </summary>
     [ObjectPooling(true)]
     [Transaction(TransactionOption.Supported)]
-    public class clsSvc_MutualAndRecognition_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsSvc_MutualAndRecognition_Query : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace jalmeDor.Ins.RENNERO.Svc
     /// 住院医保登记(t_ins_rennero_register)、住院科室(t_bse_deptdesc)、床位(t_bse_bed).
     /// </summary>
     [Transaction(TransactionOption.Supported)]
-    public class clsInsRENNEROQuery : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsInsRENNEROQuery : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         public clsInsRENNEROQuery()
         {

@@ -9,7 +9,7 @@ namespace jalmeDor.Ins.RENNERO.Svc
     /// 即 clsGlobalParameterSettingTool.s_strGetSysConfigValue("YBLOGIN", "SESSIONID") 读的那项.
     /// </summary>
     [Transaction(TransactionOption.Supported)]
-    public class clsInsRENNEROUpdate : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsInsRENNEROUpdate : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         public clsInsRENNEROUpdate()
         {

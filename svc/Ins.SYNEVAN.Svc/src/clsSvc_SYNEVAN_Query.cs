@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.SYNEVAN.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_SYNEVAN_Query : clsSvc_GDTraceCodeBase
+    public partial class clsSvc_SYNEVAN_Query : clsSvc_GDTraceCodeBase
     {
         private const string c_strGWJCols = @"sfzh_chr as SFZH, xm_vchr as XM, xb_chr as XB, dwmc_vchr as DWMC, ybcb_int as YBCB, dbcb_int as DBCB,
                                                lxcb_int as LXCB, zglb_int as ZGLB, dh_vchr as DH, dlxm_vchr as DLXM, dlsfhm_chr as DLSFHM, dldh_vchr as DLDH,

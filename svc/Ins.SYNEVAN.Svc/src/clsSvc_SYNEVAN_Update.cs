@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.SYNEVAN.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_SYNEVAN_Update : clsSvc_GDTraceCodeBase
+    public partial class clsSvc_SYNEVAN_Update : clsSvc_GDTraceCodeBase
     {
         public clsSvc_SYNEVAN_Update()
             : base()

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
-using System.IO;
 using System.Security.Principal;
 using jalmeDor.Base.HRPService;
 
@@ -14,32 +13,6 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
     public partial class clsSvc_ZENVIVAN_Query
     {
         /// <summary>
-        /// 每行的 content_txt(应答 XML)还原成列并入该行; 已有的同名列不覆盖
-        /// </summary>
-        internal static void s_mthMergeContent(DataTable p_dt)
-        {
-            if (!p_dt.Columns.Contains("content_txt"))
-                return;
-            foreach (DataRow dr in p_dt.Rows)
-            {
-                if (dr["content_txt"] is DBNull || dr["content_txt"].ToString().Length == 0)
-                    continue;
-                DataTable dtContent = new DataTable();
-                using (StringReader sr = new StringReader(dr["content_txt"].ToString()))
-                    dtContent.ReadXml(sr);
-                if (dtContent.Rows.Count == 0)
-                    continue;
-                foreach (DataColumn dc in dtContent.Columns)
-                {
-                    if (!p_dt.Columns.Contains(dc.ColumnName))
-                        p_dt.Columns.Add(dc.ColumnName, typeof(string));
-                    if (dr[dc.ColumnName] is DBNull)
-                        dr[dc.ColumnName] = dtContent.Rows[0][dc].ToString();
-                }
-            }
-        }
-
-        /// <summary>
         /// 住院的医保登记(未撤销): YKC700 就诊登记号, aab301 参保地, OUTHJALRIRIA 出院交易号, AKF002 出院科室, AKC185/AKC196 出院诊断/编码,
         /// DISCHARGTYPE 0 未出院 1 已出院登记
         /// </summary>
@@ -50,7 +23,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                                                              from t_ins_sydyb_register g
                                                             where g.registerid_chr = ? and g.status_int <> -1
                                                             order by g.oprecord_dat desc", out p_dtResult, p_strRegisterID);
-            s_mthMergeContent(p_dtResult);
+            jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_mthMergeContent(p_dtResult);
             return lngRes;
         }
 
@@ -63,7 +36,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select c.*, c.transid_vchr as transid from t_ins_sydyb_charge c
                                                             where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1
                                                             order by c.akc194 desc", out dt, p_strRegisteId, p_strHjalririaID);
-            s_mthMergeContent(dt);
+            jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_mthMergeContent(dt);
             return lngRes;
         }
 
@@ -107,7 +80,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                                                              left join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
                                                             where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1
                                                             order by c.akc194 desc", out dt, RegID, strHjalririaID);
-            s_mthMergeContent(dt);
+            jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_mthMergeContent(dt);
             dtChargeSum = new DataTable();
             foreach (string strColumn in new string[] { "akb068", "ake035", "ykc630", "ykc637", "ykc639" })
             {
@@ -137,7 +110,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                 dtmEnd = DateTime.Now;
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select c.* from t_ins_sydyb_charge c
                                                             where c.akc194 between ? and ? and c.status_int = 1 order by c.akc194", out dt, dtmStart, dtmEnd);
-            s_mthMergeContent(dt);
+            jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_mthMergeContent(dt);
             return lngRes;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.EnterpriseServices;
-using System.IO;
 using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Ins.ZENVIVAN.Svc
@@ -15,23 +14,6 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
     {
         public clsSvc_ZENVIVAN_Update()
         {
-        }
-
-        /// <summary>
-        /// 应答表首行(连同列定义)写成 XML
-        /// </summary>
-        internal static string s_strRowXml(DataTable p_dt)
-        {
-            if (p_dt == null || p_dt.Rows.Count == 0)
-                return null;
-            DataTable dtRow = p_dt.Clone();
-            dtRow.TableName = "row";
-            dtRow.ImportRow(p_dt.Rows[0]);
-            using (StringWriter sw = new StringWriter())
-            {
-                dtRow.WriteXml(sw, XmlWriteMode.WriteSchema);
-                return sw.ToString();
-            }
         }
 
         internal static string s_strValue(DataTable p_dt, string p_strColumn)
@@ -59,7 +41,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                                                               ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, 0, ?)",
                                                     regiserid, s_strValue(dt, "ykc700"), hjalririaid, regiserid, hjalririaid, s_strValue(dt, "aac003"),
                                                     s_strValue(dt, "aab299"), s_strValue(dt, "aab301"), s_strValue(dt, "aac002"), s_strValue(dt, "aac043"), s_strValue(dt, "aac044"),
-                                                    DateTime.Now, cbdname, ryks, zyyy, bzlx, ksname, s_strRowXml(dt));
+                                                    DateTime.Now, cbdname, ryks, zyyy, bzlx, ksname, jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_strRowXml(dt));
         }
 
         /// <summary>
@@ -109,7 +91,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                                                        where g.registerid_chr = ? and g.hjalririaid_chr = ? and g.status_int <> -1",
                                                     strYkc618, DateTime.Now, s_strValue(p_dtInpPayVO, "yzz021"), s_objMoney(p_dtInpPayVO, "akc264"),
                                                     s_objMoney(p_dtInpPayVO, "ykc624"), s_objMoney(p_dtInpPayVO, "ykc630"), s_objMoney(p_dtInpPayVO, "ykc635"), p_strInvono,
-                                                    s_strValue(p_dtInpPayVO, "transid"), s_strRowXml(p_dtInpPayVO), p_strRegisteId, p_strHjalririaID);
+                                                    s_strValue(p_dtInpPayVO, "transid"), jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_strRowXml(p_dtInpPayVO), p_strRegisteId, p_strHjalririaID);
         }
 
         /// <summary>
@@ -129,7 +111,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
         public long m_lngYBSaveUploadFee(string p_strRegisterID, string p_strTransid, string p_strHjalririaId, DataTable p_dtyb)
         {
             return clsParameterSqlTool.s_lngExecute(@"insert into t_ins_sydyb_uploadfee (registerid_chr, transid_vchr, status_int, upload_dat, content_txt, hjalririaid_chr)
-                                                      values (?, ?, 1, ?, ?, ?)", p_strRegisterID, p_strTransid, DateTime.Now, s_strRowXml(p_dtyb), p_strHjalririaId);
+                                                      values (?, ?, 1, ?, ?, ?)", p_strRegisterID, p_strTransid, DateTime.Now, jalmeDor.Ins.GDTraceCode.Svc.clsSvc_GDTraceCodeBase.s_strRowXml(p_dtyb), p_strHjalririaId);
         }
 
         /// <summary>

@@ -107,6 +107,135 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
         {
             clsParameterSqlTool.s_lngQuery("select orgid_vchr, org_name_vchr from t_lis_kh_org where hjalririaid_vchr = ? and state_int = 1 order by orgid_vchr", out dtOrg, strHjalririaid);
         }
+
+        /// <summary>
+        /// 员工所属的在用病区(t_bse_deptemp); strCode 不为空时按编码、拼音码或名称的前缀查找
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindAreaByEmpID(string p_strEmpID, string strCode, string p_strHjalririaID, out clsBIHArea[] arrArea)
+        {
+            arrArea = null;
+            string strLike = (strCode ?? "").Trim().ToLower() + "%";
+            DataTable dtbArea;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select d.deptid_chr, d.deptname_vchr, d.code_vchr from t_bse_deptdesc d
+  join t_bse_deptemp m on m.deptid_chr = d.deptid_chr and m.hjalririaid_chr = d.hjalririaid_chr and m.empid_chr = ?
+ where d.attributeid = '0000003' and d.hjalririaid_chr = ? and d.status_int = 1
+   and (lower(d.code_vchr) like ? or lower(d.pycode_chr) like ? or lower(d.deptname_vchr) like ?)
+ order by d.deptid_chr", out dtbArea, p_strEmpID, p_strHjalririaID, strLike, strLike, strLike);
+            if (lngRes > 0)
+            {
+                List<clsBIHArea> lstArea = new List<clsBIHArea>();
+                foreach (DataRow dr in dtbArea.Rows)
+                {
+                    clsBIHArea objArea = new clsBIHArea();
+                    objArea.m_strAreaID = dr["deptid_chr"].ToString().Trim();
+                    objArea.m_strAreaName = dr["deptname_vchr"].ToString().Trim();
+                    objArea.code = dr["code_vchr"].ToString().Trim();
+                    lstArea.Add(objArea);
+                }
+                arrArea = lstArea.ToArray();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 标本的申请单打印信息: 同打印工具(Lis.Print.Tool.Svc)按标本号的查询
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetApplicationReportInfo(string p_strSampleID, string p_strHjalririaID, out clsLisApplyReportInfo_VO p_objResult)
+        {
+            return new jalmeDor.Lis.Print.Tool.Svc.clsLisReportPrintQuery_Serv().m_lngGetApplicationReportInfoBySampleID(p_strSampleID, p_strHjalririaID, out p_objResult);
+        }
+
+        /// <summary>
+        /// 申请单的样本组: 其申请单元(标本类型、检验类别、打印次序)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSampleRemark(string p_ApplicationID, string p_strHjalririaID, out clsSampleGroup_VO[] p_objSampleGroupVOArr)
+        {
+            p_objSampleGroupVOArr = null;
+            DataTable dtbGroup;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select u.apply_unit_id_chr, u.apply_unit_name_vchr, u.py_code_chr, u.wb_code_chr, u.sample_type_id_chr,
+       (select min(i.check_category_id_chr) from t_aid_lis_apply_unit_detail d
+          join t_bse_lis_check_item i on i.check_item_id_chr = d.check_item_id_chr and i.hjalririaid_chr = d.hjalririaid_chr
+         where d.apply_unit_id_chr = u.apply_unit_id_chr and d.hjalririaid_chr = u.hjalririaid_chr) as check_category_id_chr
+  from t_opr_lis_app_apply_unit a
+  join t_aid_lis_apply_unit u on u.apply_unit_id_chr = a.apply_unit_id_chr and u.hjalririaid_chr = a.hjalririaid_chr
+ where a.application_id_chr = ? and a.hjalririaid_chr = ? order by u.apply_unit_id_chr", out dtbGroup, p_ApplicationID, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                List<clsSampleGroup_VO> lstGroup = new List<clsSampleGroup_VO>();
+                foreach (DataRow dr in dtbGroup.Rows)
+                {
+                    clsSampleGroup_VO objGroup = new clsSampleGroup_VO();
+                    objGroup.strSampleGroupID = dr["apply_unit_id_chr"].ToString().Trim();
+                    objGroup.strSampleGroupName = dr["apply_unit_name_vchr"].ToString().Trim();
+                    objGroup.strPYCode = dr["py_code_chr"].ToString().Trim();
+                    objGroup.strWBCode = dr["wb_code_chr"].ToString().Trim();
+                    objGroup.strSampleTypeID = dr["sample_type_id_chr"].ToString().Trim();
+                    objGroup.strCheckCategoryID = dr["check_category_id_chr"].ToString().Trim();
+                    objGroup.intPRINT_SEQ_INT = lstGroup.Count;
+                    lstGroup.Add(objGroup);
+                }
+                p_objSampleGroupVOArr = lstGroup.ToArray();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 标本及其申请单
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSampleVOArrBySampleID(string p_strSampleID, string p_strHjalririaID, out clsT_OPR_LIS_SAMPLE_VO[] p_objResultArr)
+        {
+            p_objResultArr = null;
+            DataTable dtbSample;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select s.*, r.application_id_chr from t_opr_lis_sample s
+  join t_opr_lis_app_sample_relation r on r.sample_id_chr = s.sample_id_chr and r.hjalririaid_chr = s.hjalririaid_chr
+ where s.sample_id_chr = ? and s.hjalririaid_chr = ?", out dtbSample, p_strSampleID, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                List<clsT_OPR_LIS_SAMPLE_VO> lstSample = new List<clsT_OPR_LIS_SAMPLE_VO>();
+                foreach (DataRow dr in dtbSample.Rows)
+                {
+                    clsT_OPR_LIS_SAMPLE_VO objSample = new clsT_OPR_LIS_SAMPLE_VO();
+                    objSample.m_strSAMPLE_ID_CHR = dr["sample_id_chr"].ToString().Trim();
+                    objSample.m_strAPPLICATION_ID_CHR = dr["application_id_chr"].ToString().Trim();
+                    objSample.m_strBARCODE_VCHR = dr["barcode_vchr"].ToString().Trim();
+                    objSample.m_strPATIENTID_CHR = dr["patientid_chr"].ToString().Trim();
+                    objSample.m_strPATIENTCARDID_CHR = dr["patientcardid_chr"].ToString().Trim();
+                    objSample.m_strPATIENT_INHJALRIRIANO_CHR = dr["inpatientid_chr"].ToString().Trim();
+                    objSample.m_strPATIENT_NAME_VCHR = dr["patient_name_vchr"].ToString().Trim();
+                    objSample.m_strSEX_CHR = dr["sex_chr"].ToString().Trim();
+                    objSample.m_strAGE_CHR = dr["age_chr"].ToString().Trim();
+                    objSample.m_strPATIENT_TYPE_CHR = dr["patient_type_chr"].ToString().Trim();
+                    objSample.m_strDIAGNOSE_VCHR = dr["diagnose_vchr"].ToString().Trim();
+                    objSample.m_strICD_VCHR = dr["icd_vchr"].ToString().Trim();
+                    objSample.m_strBEDNO_CHR = dr["bedno_chr"].ToString().Trim();
+                    objSample.m_strSAMPLE_TYPE_ID_CHR = dr["sample_type_id_chr"].ToString().Trim();
+                    objSample.m_strSAMPLESTATE_VCHR = dr["samplestate_vchr"].ToString().Trim();
+                    objSample.m_strSAMPLEKIND_CHR = dr["samplekind_chr"].ToString().Trim();
+                    objSample.m_strQCSAMPLEID_CHR = dr["qcsampleid_chr"].ToString().Trim();
+                    objSample.m_strAPPL_DAT = dr["appl_dat"].ToString();
+                    objSample.m_strAPPL_EMPID_CHR = dr["appl_empid_chr"].ToString().Trim();
+                    objSample.m_strAPPL_DEPTID_CHR = dr["appl_deptid_chr"].ToString().Trim();
+                    objSample.m_strCOLLECTOR_ID_CHR = dr["collector_id_chr"].ToString().Trim();
+                    objSample.m_strSAMPLING_DATE_DAT = dr["sampling_date_dat"].ToString();
+                    objSample.m_strACCEPTOR_ID_CHR = dr["acceptor_id_chr"].ToString().Trim();
+                    objSample.m_strACCEPT_DAT = dr["accept_dat"].ToString();
+                    objSample.m_strCHECKER_ID_CHR = dr["checker_id_chr"].ToString().Trim();
+                    objSample.m_strCHECK_DATE_DAT = dr["check_date_dat"].ToString();
+                    objSample.m_strCONFIRMER_ID_CHR = dr["confirmer_id_chr"].ToString().Trim();
+                    objSample.m_strCONFIRM_DAT = dr["confirm_dat"].ToString();
+                    objSample.m_strOPERATOR_ID_CHR = dr["operator_id_chr"].ToString().Trim();
+                    objSample.m_strMODIFY_DAT = dr["modify_dat"].ToString();
+                    objSample.m_intSTATUS_INT = Convert.ToInt32(dr["status_int"]);
+                    lstSample.Add(objSample);
+                }
+                p_objResultArr = lstSample.ToArray();
+            }
+            return lngRes;
+        }
     }
 
     /// <summary>

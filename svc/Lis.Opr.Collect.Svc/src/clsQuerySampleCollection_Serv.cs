@@ -216,5 +216,110 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
  where hjalririaid_chr = ? and status_int = 1
  order by code_vchr", out p_dtResult, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 科室(或病区)在申请时段内的申请单, 按标本(条码)合为一张单; 状态为标本状态, 为空时不限
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryApp(string p_strDeptID, bool p_blnIsArea, string p_strPatName, string p_strAppDatFrom, string p_strAppDatTo, string p_strStatus, string p_strHjalririaID, out clsLisAppMainBill_TORNEVEL_VO[] p_objResultArr)
+        {
+            p_objResultArr = null;
+            List<object> lstParam = new List<object> { p_strHjalririaID, Convert.ToDateTime(p_strAppDatFrom), Convert.ToDateTime(p_strAppDatTo) };
+            string strSql = clsQuerySampleCollection_Serv.c_strSampleSelect + " and s.appl_dat between ? and ? and a.pstatus_int > 0 and s.status_int > 0";
+            if (!string.IsNullOrEmpty(p_strDeptID))
+            {
+                strSql += p_blnIsArea ? " and s.patient_type_chr = '1' and s.appl_deptid_chr = ?" : " and s.appl_deptid_chr = ?";
+                lstParam.Add(p_strDeptID);
+            }
+            if (!string.IsNullOrEmpty(p_strPatName))
+            {
+                strSql += " and s.patient_name_vchr like ?";
+                lstParam.Add(p_strPatName + "%");
+            }
+            if (!string.IsNullOrEmpty(p_strStatus))
+            {
+                strSql += " and s.status_int = ?";
+                lstParam.Add(Convert.ToInt32(p_strStatus));
+            }
+            DataTable dtbApp;
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSql + " order by s.sample_id_chr, a.application_id_chr", out dtbApp, lstParam.ToArray());
+            if (lngRes > 0)
+            {
+                List<clsLisAppMainBill_TORNEVEL_VO> lstBill = new List<clsLisAppMainBill_TORNEVEL_VO>();
+                clsLisAppMainBill_TORNEVEL_VO objBill = null;
+                string strSampleID = null;
+                foreach (DataRow dr in dtbApp.Rows)
+                {
+                    if (objBill == null || strSampleID != dr["sample_id_chr"].ToString())
+                    {
+                        strSampleID = dr["sample_id_chr"].ToString();
+                        objBill = new clsLisAppMainBill_TORNEVEL_VO();
+                        objBill.m_lstAppMainArr = new List<clsLisAppMain_TORNEVEL_VO>();
+                        lstBill.Add(objBill);
+                    }
+                    clsLisAppMain_TORNEVEL_VO objApp = new clsLisAppMain_TORNEVEL_VO();
+                    objApp.m_strSerialNO = dr["application_id_chr"].ToString().Trim();
+                    objApp.m_strOrderdicName = dr["check_content_vchr"].ToString().Trim();
+                    objApp.m_strDeptNO = dr["appl_deptid_chr"].ToString().Trim();
+                    objApp.m_strDeptName = dr["deptname_vchr"].ToString().Trim();
+                    objApp.m_strReqdateTime = dr["appl_dat"] == DBNull.Value ? "" : Convert.ToDateTime(dr["appl_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
+                    objApp.m_strReqDoctNO = dr["appl_empid_chr"].ToString().Trim();
+                    objApp.m_strReqDoctName = dr["appl_emp_name"].ToString().Trim();
+                    objApp.m_strStatFlag = dr["emergency_int"].ToString().Trim();
+                    objApp.m_strPattype = dr["patient_type_chr"].ToString().Trim();
+                    objApp.m_strPATNO = dr["patientcardid_chr"].ToString().Trim();
+                    objApp.m_strPATNAME = dr["patient_name_vchr"].ToString().Trim();
+                    objApp.m_strSEX = dr["sex_chr"].ToString().Trim();
+                    objApp.m_strBIRTHDAY = dr["birthday_dat"] == DBNull.Value ? "" : Convert.ToDateTime(dr["birthday_dat"]).ToString("yyyy-MM-dd");
+                    objApp.m_strBEDNO = dr["bedno_chr"].ToString().Trim();
+                    objApp.m_strSTATUS = dr["status_int"].ToString().Trim();
+                    objApp.m_strBARCODE_VCHR = dr["barcode_vchr"].ToString().Trim();
+                    objApp.m_strPRINT_YESNO = Convert.ToInt32(dr["print_num"] == DBNull.Value ? 0 : dr["print_num"]) > 0 ? "1" : "0";
+                    objApp.m_strCHARGEFLAG = dr["charge_status_int"].ToString().Trim();
+                    objBill.m_lstAppMainArr.Add(objApp);
+                }
+                p_objResultArr = lstBill.ToArray();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 条码已被标本使用时 p_strHasUsed 为 "1", 否则 "0"
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryBarCodeCanUse(string p_strBarCode, string p_strHjalririaID, out string p_strHasUsed)
+        {
+            DataTable dtbSample;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select 1 from t_opr_lis_sample where barcode_vchr = ? and hjalririaid_chr = ? and status_int > 0", out dtbSample, p_strBarCode, p_strHjalririaID);
+            p_strHasUsed = lngRes > 0 && dtbSample.Rows.Count > 0 ? "1" : "0";
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 条码所属标本的状态; 无此条码时为空串
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryAppStatus(string p_strBarCode, out string p_strAppStatus)
+        {
+            DataTable dtbSample;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select status_int from t_opr_lis_sample where barcode_vchr = ? and status_int > 0", out dtbSample, p_strBarCode);
+            p_strAppStatus = lngRes > 0 && dtbSample.Rows.Count > 0 ? dtbSample.Rows[0][0].ToString() : "";
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 在院病人(住院登记在院)及其病区、床号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllWardPatient(out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select p.patientid_chr, p.lastname_vchr, p.sex_chr, g.inpatientid_chr, g.registerid_chr, g.areaid_chr, d.deptname_vchr, b.code_chr as bedno_chr
+  from t_opr_bih_register g
+  join t_bse_patient p on p.patientid_chr = g.patientid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = g.areaid_chr
+  left join t_bse_bed b on b.bedid_chr = g.bedid_chr
+ where g.status_int = 1 and nvl(g.pstatus_int, 0) <> 3
+ order by g.areaid_chr, b.code_chr", out p_dtResult);
+        }
     }
 }

@@ -111,5 +111,63 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 员工(strID)的签名图片 t_bse_empsign.sign_grp
+        /// </summary>
+        [AutoComplete]
+        public long m_lngInsert(string strID, string p_strHjalririaID, byte[] p_bytArr)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_empsign set sign_grp = ? where empid_chr = ? and hjalririaid_chr = ?", out lngAffected, p_bytArr, strID, p_strHjalririaID);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("insert into t_bse_empsign (empid_chr, hjalririaid_chr, sign_grp) values (?, ?, ?)", strID, p_strHjalririaID, p_bytArr);
+            }
+            return lngRes;
+        }
+    }
+
+    /// <summary>
+    /// 按申请单(流水号为申请单号)的采集登记与改条码(251 Inf_clsSampleCollection_TORNEVEL_Serv), 写 t_opr_lis_sample
+    /// </summary>
+    [Transaction(TransactionOption.Required)]
+    [ObjectPooling(true)]
+    public class clsSampleCollection_TORNEVEL_Serv : clsMiddleTierBase
+    {
+        private const string c_strSampleOfApps = @" where hjalririaid_chr = ? and sample_id_chr in (select r.sample_id_chr from t_opr_lis_app_sample_relation r
+   where r.hjalririaid_chr = ? and r.application_id_chr in (";
+
+        /// <summary>
+        /// 采集这些申请单的未采集标本: 条码、采样人(p_objAppVO 的 m_strUserCode)、采样时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSampleCollection(string p_strHjalririaID, clsLisAppMain_TORNEVEL_VO p_objAppVO, string[] p_strSeiNOArr)
+        {
+            List<object> lstParam = new List<object> { p_objAppVO.m_strBARCODE_VCHR, p_objAppVO.m_strUserCode, (int)LisSampleStatus.Collected, p_strHjalririaID, p_strHjalririaID };
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_sample set barcode_vchr = coalesce(nullif(?, ''), barcode_vchr), collector_id_chr = ?, sampling_date_dat = localtimestamp,
+       status_int = ?, modify_dat = localtimestamp" + c_strSampleOfApps + s_strMarks(p_strSeiNOArr, lstParam) + ")) and status_int = 1", lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 这些申请单的标本改用条码 p_strBarCode
+        /// </summary>
+        [AutoComplete]
+        public long m_lngModifyBarCode(string[] p_strSerialnoArr, string p_strBarCode, string p_strHjalririaID)
+        {
+            List<object> lstParam = new List<object> { p_strBarCode, p_strHjalririaID, p_strHjalririaID };
+            return clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set barcode_vchr = ?, modify_dat = localtimestamp" + c_strSampleOfApps + s_strMarks(p_strSerialnoArr, lstParam) + "))", lstParam.ToArray());
+        }
+
+        internal static string s_strMarks(string[] p_strValueArr, List<object> p_lstParam)
+        {
+            List<string> lstMark = new List<string>();
+            foreach (string strValue in p_strValueArr ?? new string[0])
+            {
+                lstMark.Add("?");
+                p_lstParam.Add(strValue);
+            }
+            return lstMark.Count == 0 ? "null" : string.Join(", ", lstMark.ToArray());
+        }
     }
 }

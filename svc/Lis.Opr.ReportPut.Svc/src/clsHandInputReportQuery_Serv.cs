@@ -46,7 +46,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         /// <summary>
         /// 已核收(有核收时间)的有效申请单及其标本、报告
         /// </summary>
-        private const string c_strAppSelect = @"select a.application_id_chr, a.oringin_dat, a.modify_dat, a.operator_id_chr, a.form_no_chr, a.emergency_int,
+        internal const string c_strAppSelect = @"select a.application_id_chr, a.oringin_dat, a.modify_dat, a.operator_id_chr, a.form_no_chr, a.emergency_int,
        a.check_content_vchr, a.charge_info_vchr, a.orderunitrelation_vchr, a.sample_type_id_chr, a.app_samplestatus, a.summary_vchr,
        a.printed_num, a.printed_date, a.pstatus_int, a.charge_status_int, s.sample_id_chr, s.barcode_vchr, s.patientid_chr, s.patientcardid_chr,
        s.inpatientid_chr, s.patient_name_vchr, s.sex_chr, s.age_chr, s.birthday_dat, s.agereference_dat, s.patient_type_chr, s.bedno_chr,
@@ -429,6 +429,218 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         public long m_lngPatientName(string p_strpatientnum, string p_strIdstype, string p_strHjalririaID, out clsPatient_VO objPatientVO)
         {
             return clsLisQuerySvc.s_lngGetPatient(p_strIdstype == ((int)LisPatientType.Inpatient).ToString() ? "p.inpatientid_chr" : "c.patientcardid_chr", p_strpatientnum, p_strHjalririaID, out objPatientVO);
+        }
+
+        /// <summary>
+        /// 检验项目字典的项目(结果表的列, 结果为空); 用于自动匹配到的申请单元
+        /// </summary>
+        private const string c_strItemResultColumns = @"d.check_item_id_chr, d.check_item_name_vchr, d.check_item_english_name_vchr,
+       cast(null as varchar) as result_vchr, cast(null as varchar) as result2_vchr, cast(null as varchar) as raw_result_vchr, d.unit_vchr as item_unit_chr,
+       d.ref_value_range_vchr as refrange_vchr, d.min_val_dec, d.max_val_dec, cast(null as varchar) as abnormal_flag_chr, d.resulttype_chr,
+       cast(null as varchar) as deviceid_chr, cast(null as varchar) as device_check_item_name_vchr, 0 as is_graph_result_num, cast(null as varchar) as graph_format_name_vchr,
+       cast(null as bytea) as graph_img, cast(null as numeric) as idxgraph_int, cast(null as numeric) as idx_int, cast(null as varchar) as test_methods_vchr,
+       0 as unit_print_seq_int, 0 as item_print_seq_int, cast(null as varchar) as apply_unit_name_vchr, cast(null as varchar) as sample_type_id_chr,
+       '0' as report_group_id_chr, d.check_category_id_chr, d.is_age_related_chr, d.is_sex_related_chr, d.is_sample_related_chr, d.is_time_related_chr,
+       d.min_val_dec as def_min_val_dec, d.max_val_dec as def_max_val_dec, d.ref_value_range_vchr as def_refrange_vchr,
+       d.alarm_up_val_vchr, d.alarm_low_val_vchr, d.is_calculated_chr, d.formula_vchr,
+       cast(null as varchar) as eff_caculate_id_chr, cast(null as varchar) as decimalpoint, cast(null as varchar) as alert_flag,
+       d.rptno_chr, '0' as modify_flag, '0' as new_result, 0 as invisible, '0' as result_few";
+
+        private static string s_strInList(IEnumerable<string> p_strValues, List<object> p_lstParam)
+        {
+            List<string> lstMark = new List<string>();
+            foreach (string strValue in p_strValues ?? new string[0])
+            {
+                lstMark.Add("?");
+                p_lstParam.Add(strValue);
+            }
+            return lstMark.Count == 0 ? "null" : string.Join(", ", lstMark.ToArray());
+        }
+
+        /// <summary>
+        /// 申请单所附的门诊处方号(t_opr_attachrelation: 附件为申请单)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAttachrelation(string p_strApplicationID, string p_strHjalririaID, out string p_strOutpatrecipeid)
+        {
+            p_strOutpatrecipeid = null;
+            DataTable dtbRelation;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select sourceitemid_vchr from t_opr_attachrelation where attachid_vchr = ? and hjalririaid_chr = ? and nvl(status_int, 0) <> -1",
+                out dtbRelation, p_strApplicationID, p_strHjalririaID);
+            if (lngRes > 0 && dtbRelation.Rows.Count > 0)
+            {
+                p_strOutpatrecipeid = dtbRelation.Rows[0][0].ToString().Trim();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 申请单元的检验项目(录入组)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCheckItemByApplyUnitID(string[] p_strApplyUnitIDArr, string p_strHjalririaID, out DataTable p_dtbCheckItem)
+        {
+            List<object> lstParam = new List<object> { p_strHjalririaID };
+            return clsParameterSqlTool.s_lngQuery(@"select d.apply_unit_id_chr, u.apply_unit_name_vchr, d.check_item_id_chr, i.check_item_name_vchr
+  from t_aid_lis_apply_unit_detail d
+  join t_aid_lis_apply_unit u on u.apply_unit_id_chr = d.apply_unit_id_chr and u.hjalririaid_chr = d.hjalririaid_chr
+  join t_bse_lis_check_item i on i.check_item_id_chr = d.check_item_id_chr and i.hjalririaid_chr = d.hjalririaid_chr
+ where d.hjalririaid_chr = ? and d.apply_unit_id_chr in (" + s_strInList(p_strApplyUnitIDArr, lstParam) + @")
+ order by d.apply_unit_id_chr, d.print_seq_int", out p_dtbCheckItem, lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 几张已审核申请单的当前结果(历史结果), 审核日期在 p_strConfirmDat 之前
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCheckResultTable(string[] p_strAppIDArr, string p_strConfirmDat, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            List<object> lstParam = new List<object> { p_strHjalririaID };
+            string strSql = @"select r.application_id_chr, r.apply_unit_id_chr, r.check_item_id_chr, r.check_item_name_vchr, r.result_vchr, r.unit_vchr, r.abnormal_flag_chr, p.confirm_dat
+  from t_opr_lis_check_result r
+  join t_opr_lis_app_report p on p.application_id_chr = r.application_id_chr and p.hjalririaid_chr = r.hjalririaid_chr and p.status_int = 3
+ where r.hjalririaid_chr = ? and r.status_int = 1 and r.application_id_chr in (" + s_strInList(p_strAppIDArr, lstParam) + ")";
+            DateTime dtmConfirm;
+            if (DateTime.TryParse(p_strConfirmDat, out dtmConfirm))
+            {
+                strSql += " and p.confirm_dat <= ?";
+                lstParam.Add(dtmConfirm);
+            }
+            return clsParameterSqlTool.s_lngQuery(strSql + " order by p.confirm_dat desc", out p_dtResult, lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 病人已审核的申请单及其检验项目, 新的在前
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientAppUnitInfo(string p_strPatientID, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select e.application_id_chr, e.apply_unit_id_chr, e.check_item_id_chr, p.confirm_dat
+  from t_opr_lis_app_check_item e
+  join t_opr_lis_app_report p on p.application_id_chr = e.application_id_chr and p.hjalririaid_chr = e.hjalririaid_chr and p.status_int = 3
+  join t_opr_lis_app_sample_relation r on r.application_id_chr = e.application_id_chr and r.hjalririaid_chr = e.hjalririaid_chr
+  join t_opr_lis_sample s on s.sample_id_chr = r.sample_id_chr and s.hjalririaid_chr = r.hjalririaid_chr
+ where s.patientid_chr = ? and e.hjalririaid_chr = ? and s.status_int > 0
+ order by p.confirm_dat desc, e.application_id_chr", out p_dtResult, p_strPatientID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 住院号以 p_strPatientInHjalririaNO 开头的病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientInfoByCondition(string p_strPatientInHjalririaNO, string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select patientid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr, homephone_vchr, homeaddress_vchr, idcard_chr
+  from t_bse_patient where inpatientid_chr like ? and hjalririaid_chr = ? and nvl(status_int, 1) = 1 order by inpatientid_chr", out p_dtbResult, p_strPatientInHjalririaNO + "%", p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 体检申请单: 体检号(标本的体检号)及其登记的、含对应这些检验项目(t_pe_deflisitem)的体检组合
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPeInfo(string p_strHjalririaID, string application_id, List<string> listItemId, out DataTable dtResult, out string regNo)
+        {
+            regNo = null;
+            List<object> lstParam = new List<object> { application_id, p_strHjalririaID };
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select distinct pi.itemcode_vchr as groupcode_chr, s.pepatientid_chr as regno_chr
+  from t_opr_lis_app_sample_relation r
+  join t_opr_lis_sample s on s.sample_id_chr = r.sample_id_chr and s.hjalririaid_chr = r.hjalririaid_chr
+  join t_pe_patientitem pi on pi.regno_chr = s.pepatientid_chr and pi.hjalririaid_chr = s.hjalririaid_chr
+ where r.application_id_chr = ? and r.hjalririaid_chr = ?
+   and exists (select 1 from t_pe_record re
+                 join t_pe_record_entry en on en.recordid_int = re.recordid_int and en.hjalririaid_chr = re.hjalririaid_chr
+                 join t_pe_deflisitem dl on dl.peitemid_chr = en.itemid_chr and dl.hjalririaid_chr = en.hjalririaid_chr
+                where re.regno_chr = pi.regno_chr and re.hjalririaid_chr = pi.hjalririaid_chr and en.groupcode_chr = pi.itemcode_vchr
+                  and dl.lisitemid_vchr in (" + s_strInList(listItemId, lstParam) + "))", out dtResult, lstParam.ToArray());
+            if (lngRes > 0 && dtResult.Rows.Count > 0)
+            {
+                regNo = dtResult.Rows[0]["regno_chr"].ToString().Trim();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 仪器(p_strDeviceModelID)的指定仪器项目, 供注值
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryAdditionalResult(string p_strDeviceModelID, string[] p_strDeviceCheckItemIDArr, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            List<object> lstParam = new List<object> { p_strDeviceModelID, p_strHjalririaID };
+            return clsParameterSqlTool.s_lngQuery(@"select deviceid_chr, check_item_id_chr, check_item_id_chr as device_check_item_id_chr, device_check_item_name_vchr
+  from t_bse_lis_device_check_item where deviceid_chr = ? and hjalririaid_chr = ? and check_item_id_chr in (" + s_strInList(p_strDeviceCheckItemIDArr, lstParam) + ")",
+                out p_dtResult, lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 申请单号(或条码)的申请单
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryApplyUnitId(string p_strAppNum, string p_strHjalririaID, out string[] p_strAppId)
+        {
+            p_strAppId = null;
+            DataTable dtbApp;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select distinct r.application_id_chr
+  from t_opr_lis_app_sample_relation r
+  join t_opr_lis_sample s on s.sample_id_chr = r.sample_id_chr and s.hjalririaid_chr = r.hjalririaid_chr
+  join t_opr_lis_application a on a.application_id_chr = r.application_id_chr and a.hjalririaid_chr = r.hjalririaid_chr
+ where (a.application_id_chr = ? or s.barcode_vchr = ?) and r.hjalririaid_chr = ? and a.pstatus_int > 0", out dtbApp, p_strAppNum, p_strAppNum, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                List<string> lstApp = new List<string>();
+                foreach (DataRow dr in dtbApp.Rows)
+                {
+                    lstApp.Add(dr[0].ToString().Trim());
+                }
+                p_strAppId = lstApp.ToArray();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 自定义申请单元: 仪器所做的(仪器项目对照中有的)指定检验项目, 结果表的列(申请单号与申请单元由调用者加)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryCustomApplyResult(string p_strDeviceID, string[] p_strCheckItemIDArr, string[] p_strDevItemArr, string p_strHjalririaID, out DataTable p_dtCheckResult)
+        {
+            List<object> lstParam = new List<object> { p_strHjalririaID, p_strDeviceID };
+            string strItem = s_strInList(p_strCheckItemIDArr, lstParam);
+            return clsParameterSqlTool.s_lngQuery("select " + c_strItemResultColumns + @"
+  from t_bse_lis_check_item d
+ where d.hjalririaid_chr = ?
+   and exists (select 1 from t_bse_lis_device_check_item m where m.deviceid_chr = ? and m.check_item_id_chr = d.check_item_id_chr and m.hjalririaid_chr = d.hjalririaid_chr)
+   and (d.check_item_id_chr in (" + strItem + ") or d.check_item_id_chr in (" + s_strInList(p_strDevItemArr, lstParam) + @"))
+ order by d.check_item_id_chr", out p_dtCheckResult, lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 自动匹配到的申请单元的检验项目(结果表的列), 按单元内打印顺序
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryMatchApplyResult(string p_strApplicationID, string[] p_strApplyUnitIDArr, string p_strHjalririaID, out DataTable p_dtCheckResult)
+        {
+            List<object> lstParam = new List<object> { p_strApplicationID, p_strHjalririaID };
+            return clsParameterSqlTool.s_lngQuery("select cast(? as varchar) as application_id_chr, u.apply_unit_id_chr, " + c_strItemResultColumns.Replace("cast(null as varchar) as apply_unit_name_vchr", "n.apply_unit_name_vchr") + @"
+  from t_aid_lis_apply_unit_detail u
+  join t_bse_lis_check_item d on d.check_item_id_chr = u.check_item_id_chr and d.hjalririaid_chr = u.hjalririaid_chr
+  join t_aid_lis_apply_unit n on n.apply_unit_id_chr = u.apply_unit_id_chr and n.hjalririaid_chr = u.hjalririaid_chr
+ where u.hjalririaid_chr = ? and u.apply_unit_id_chr in (" + s_strInList(p_strApplyUnitIDArr, lstParam) + @")
+ order by u.apply_unit_id_chr, u.print_seq_int", out p_dtCheckResult, lstParam.ToArray());
+        }
+
+        /// <summary>
+        /// 病人这些项目最近一次已审核的结果(新的在前)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryPatientResult(string p_strPatientID, string[] p_strCheckItemID, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            List<object> lstParam = new List<object> { p_strPatientID, p_strHjalririaID };
+            return clsParameterSqlTool.s_lngQuery(@"select c.application_id_chr, c.check_item_id_chr, c.result_vchr, p.confirm_dat
+  from t_opr_lis_check_result c
+  join t_opr_lis_app_report p on p.application_id_chr = c.application_id_chr and p.hjalririaid_chr = c.hjalririaid_chr and p.status_int = 3
+  join t_opr_lis_app_sample_relation r on r.application_id_chr = c.application_id_chr and r.hjalririaid_chr = c.hjalririaid_chr
+  join t_opr_lis_sample s on s.sample_id_chr = r.sample_id_chr and s.hjalririaid_chr = r.hjalririaid_chr
+ where s.patientid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1 and c.check_item_id_chr in (" + s_strInList(p_strCheckItemID, lstParam) + @")
+ order by p.confirm_dat desc", out p_dtResult, lstParam.ToArray());
         }
     }
 }

@@ -242,5 +242,27 @@ values (?, ?, ?, ?, clock_timestamp(), 1, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,
             return lngRes <= 0 ? lngRes : clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_check_item where application_id_chr = ? and check_item_id_chr = ? and hjalririaid_chr = ?",
                 strApplicationID, strAppliItemId, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 从仪器结果中删去这些申请单所绑定的仪器样本的结果(lis_device_test_result, 按仪器、样本号及检验日)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdataDeviceLisResult(string p_strHjalririaID, clsLISAppDeviceRelation_VO[] p_objDevRelationArr)
+        {
+            long lngRes = 1;
+            foreach (clsLISAppDeviceRelation_VO objRelation in p_objDevRelationArr ?? new clsLISAppDeviceRelation_VO[0])
+            {
+                DateTime dtmCheck;
+                bool blnDate = DateTime.TryParse(objRelation.m_strCHECK_DAT, out dtmCheck);
+                lngRes = clsParameterSqlTool.s_lngExecute(@"delete from lis_device_test_result where device_id_chr = ? and device_sample_id_chr = ?
+   and (? = 0 or (check_dat >= ? and check_dat < ?))", objRelation.m_strDEVICEID_CHR, objRelation.m_strDEVICE_SAMPLEID_CHR, blnDate ? 1 : 0,
+                    dtmCheck.Date, dtmCheck.Date.AddDays(1));
+                if (lngRes <= 0)
+                {
+                    throw new Exception("删除仪器结果失败: " + objRelation.m_strDEVICEID_CHR + " " + objRelation.m_strDEVICE_SAMPLEID_CHR);
+                }
+            }
+            return lngRes;
+        }
     }
 }

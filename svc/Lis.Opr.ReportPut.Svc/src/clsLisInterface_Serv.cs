@@ -20,5 +20,17 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         {
             return new clsLisInterfacePub_Serv().m_lngAppAddNewWithoutMerge(p_objPrincipal, p_objAppMain, p_objAppUnitArr, p_objAppDevRelationArr, p_enmHjalriria, p_strHjalririaID, out p_objLisAppLightVO);
         }
+
+        [AutoComplete]
+        public long m_lngCreateApplication(IPrincipal p_objPrincipal, string p_strHjalririaID, clsLisInfAppInfo_VO p_objAppMainInfo, ref clsLISInfSampleItemUnit_VO[] p_objSampleUnitArr, enmHjalriria p_enmHjalriria)
+        {
+            return new clsLisInterfacePub_Serv().m_lngCreateApplication(p_objPrincipal, p_objAppMainInfo, p_enmHjalriria, p_strHjalririaID, ref p_objSampleUnitArr);
+        }
+
+        [AutoComplete]
+        public long m_lngCreateApplication(IPrincipal p_objPrincipal, string p_strHjalririaID, clsLisInfAppInfo_VO p_objAppMainInfo, ref clsLISInfSampleItemUnit_VO p_objSampleUnit, bool p_blnAutoBarcode, int p_intOperatorFlow, enmHjalriria p_enmHjalriria)
+        {
+            return new clsLisInterfacePub_Serv().m_lngCreateApplication(p_objPrincipal, p_objAppMainInfo, ref p_objSampleUnit, p_blnAutoBarcode, p_intOperatorFlow, p_enmHjalriria, p_strHjalririaID);
+        }
     }
 }

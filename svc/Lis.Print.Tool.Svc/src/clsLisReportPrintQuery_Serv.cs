@@ -202,6 +202,38 @@ namespace jalmeDor.Lis.Print.Tool.Svc
         {
             return p_objDate == DBNull.Value ? "" : Convert.ToDateTime(p_objDate).ToString("yyyy-MM-dd HH:mm:ss");
         }
+
+        /// <summary>
+        /// LIS_MID(设置 4030 为 1): 外部 LIS 写入中间表 t_mid_lis_appinfo 的报告单头, 列同 c_strBaseInfoSelect; p_blnConfirmd 时只取已审核的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMidLisReportPrintInfo(string p_strApplicationID, bool p_blnConfirmd, string p_strHjalririaID, out DataTable p_dtReportInfo)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select m.application_id_chr, cast(null as varchar) as form_no_chr, cast(null as varchar) as app_summary,
+       m.samplestate_vchr as app_samplestatus, m.checkcontent as check_content_vchr, m.patient_name_vchr, m.sex_chr, m.age_chr, cast(null as timestamp) as birth_dat,
+       cast(null as varchar) as patient_type_chr, m.patientcardid_chr, m.inpatientid_chr, m.pepatient as pepatientid_chr, m.bedno_chr, cast(null as varchar) as diagnose_vchr,
+       cast(null as timestamp) as sampling_date_dat, cast(null as timestamp) as accept_dat, cast(null as varchar) as barcode_vchr, m.sampletype as sample_type_desc_vchr,
+       d.deptname_vchr as app_dept_name, e.lastname_vchr as applyer, '0' as report_group_id_chr, m.report_dat, m.confirm_dat, m.reportor_vchr as reportor,
+       m.confirmer_vchr as confirmer, cast(null as varchar) as changename, m.summary_vchr, cast(null as varchar) as xml_summary_vchr, cast(null as varchar) as annotation_vchr,
+       cast(null as varchar) as xml_annotation_vchr, m.status_int
+  from t_mid_lis_appinfo m
+  left join t_bse_deptdesc d on d.deptid_chr = m.appl_dept and d.hjalririaid_chr = ?
+  left join t_bse_employee e on e.empid_chr = m.appl_emp and e.hjalririaid_chr = ?
+ where m.application_id_chr = ? and nvl(m.status_int, 1) > 0 and (? = 0 or m.confirm_dat is not null)", out p_dtReportInfo,
+                p_strHjalririaID, p_strHjalririaID, p_strApplicationID, p_blnConfirmd ? 1 : 0);
+        }
+
+        /// <summary>
+        /// LIS_MID: 外部 LIS 写入 t_mid_lis_result 的结果, 列同 c_strResultSelect
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMidLisResultPrintInfo(string p_strApplicationID, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select application_id_chr, apply_unit_id_chr, check_item_id_chr, check_item_name_vchr, check_item_english_name_vchr,
+       result_vchr, cast(null as varchar) as result2_vchr, unit_vchr, refrange_vchr, abnormal_flag_chr, '0' as resulttype_chr, cast(null as varchar) as graph_format_name_vchr,
+       cast(null as bytea) as graph_img, cast(null as varchar) as checkmethod_name_vchr, 0 as unit_print_seq_int, print_seq_int as item_print_seq_int
+  from t_mid_lis_result where application_id_chr = ? order by print_seq_int, check_item_id_chr", out p_dtResult, p_strApplicationID);
+        }
     }
 
     /// <summary>

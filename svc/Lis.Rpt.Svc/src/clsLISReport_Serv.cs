@@ -210,4 +210,22 @@ namespace jalmeDor.Lis.Rpt.Svc
             return clsLISReport_Serv.s_lngWorkLoad(clsLISReport_Serv.c_strByCategory, null, p_strStartDat, p_strEndDat, p_strHjalririaID, null, p_strCustomGroupID, out p_dtResult);
         }
     }
+
+    /// <summary>
+    /// 专业组工作量统计(256 Inf_clsLISReport_WorkGroup_Serv): 同 clsLISReport_Serv 的统计
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsLISReport_WorkGroup_Serv : clsLISReport_Serv
+    {
+    }
+
+    /// <summary>
+    /// 化验工作量统计(256 Inf_clsLISReports_HY_Serv): 同 clsLISReport_Serv 的统计
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsLISReports_HY_Serv : clsLISReport_Serv
+    {
+    }
 }
