@@ -7979,3 +7979,318 @@ create table if not exists t_opr_invoicereport_log (
     json              text,
     invokedate_dat    timestamp
 );
+
+-- 诊疗项目维护 (1101): the order item columns that 037's order queries and save name (clsSvc_Orderdic_Query/_Update)
+alter table t_bse_bih_orderdic add column if not exists execdept_chr varchar(20), add column if not exists nullitemdosageunit_chr varchar(20),
+    add column if not exists sampleid_vchr varchar(20), add column if not exists partid_vchr varchar(20),
+    add column if not exists nullitemfreqid_vchr varchar(20), add column if not exists nullitemuse_dec numeric(12,4),
+    add column if not exists newchargetype_int numeric(2) default 0, add column if not exists listypeid varchar(20);
+
+-- 诊疗项目维护's new item id (037 clsSvc_Orderdic_Update.m_lngGetMaxOrdericID)
+create sequence if not exists seq_orderdicid;
+
+
+-- WEB-38: the web site's accounts (309 clsPRwebSvc registers them by phone and password; the site's login reads the account id,
+-- counts failed logins and keeps the bound WeChat user)
+create table if not exists t_web_userbindinfo (
+    phone_vchr       varchar(50)  not null primary key,
+    password_vchr    varchar(100),
+    createtime       timestamp,
+    accountid_vchr   varchar(50),
+    status_int       numeric(2)   default 1,
+    loginfailed_int  numeric(4)   default 0,
+    logintime_dat    timestamp,
+    channel_vchr     varchar(50),
+    wxid_vchr        varchar(100),
+    wxname_vchr      varchar(100),
+    wximage_vchr     varchar(200)
+);
+
+-- 诊疗项目 aliases (037 clsSvc_Orderdic_Update, clsAlias_Svc; 263 clsMedicineSvc; 293's order search), the names in order groups that
+-- follow an item's renaming (037 m_lngUpdateTheGroupDataByOrderDic), and the id of an item's charge rows (seq_ocmapid)
+create table if not exists t_bse_itemalias_order (
+    orderdicid_chr   varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    name_chr         varchar(200) not null,
+    usercode_chr     varchar(50),
+    pycode_chr       varchar(50),
+    wbcode_chr       varchar(50),
+    status_int       numeric(1) default 1,
+    sourceflag_int   numeric(1) default 0,
+    deleted_int      numeric(1) default 0
+);
+create table if not exists t_aid_bih_ordergroup_detail (
+    orderdicid_chr   varchar(20),
+    name_vchr        varchar(200),
+    hjalririaid_chr  varchar(10)
+);
+create sequence if not exists seq_ocmapid;
+
+-- A template that the form editor (114) inserts as a part of a form: sectiontype_int 1 child module, 2 cover, 3 back cover (null: a form).
+alter table t_emr_casetemplate add column if not exists sectiontype_int numeric(1);
+alter table t_emr_casetemplate add column if not exists createdate_dat timestamp;
+
+-- an order item saved without execution departments gets one row per hospital and flag with no department (037 m_lngAddNewOrderdic);
+-- the charge item carries the item's dedicated flag (037 m_lngUpdateChargeIsDedicated)
+alter table t_bse_bih_orderdic_execdept alter column execdeptid_chr drop not null;
+alter table t_bse_chargeitem add column if not exists isdedicated numeric(1) default 0;
+
+
+-- 药房库存汇总 (265 clsSVC_UpdateStorage.m_lngModifyStorageGross keeps a medicine's totals per pharmacy in step with its lots;
+-- clsSvc_QueryStoreage reads its stop and no-stock flags)
+create table if not exists t_ds_storage (
+    medicineid_chr        varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    drugstoreid_chr       varchar(20) not null,
+    opcurrentgross_num    numeric(18,4) default 0,
+    ipcurrentgross_num    numeric(18,4) default 0,
+    ifstop_int            numeric(1) default 0,
+    noqtyflag_int         numeric(1) default 0,
+    primary key (medicineid_chr, hjalririaid_chr, drugstoreid_chr)
+);
+
+
+-- WEB-38: the web site's per-hospital services (coupon, points, awards, recharge cards: 1 opened) and its recharge cards on sale
+-- (293's points and card charging read t_web_money too)
+create table if not exists t_web_hjalririawxtool (
+    hjalririaid_chr  varchar(10) not null primary key,
+    coupon           numeric(1) default 0,
+    points           numeric(1) default 0,
+    awards           numeric(1) default 0,
+    recharge         numeric(1) default 0
+);
+create table if not exists t_web_money (
+    id_vchr                varchar(50)  not null primary key,
+    hjalririaid_vchr       varchar(10),
+    title_vchr             varchar(100),
+    descpt_vchr            varchar(500),
+    denomination_dec       numeric(12,2),
+    price_dec              numeric(12,2),
+    type_vchr              varchar(20),
+    reimbursable_int       numeric(1),
+    returningcash_dec      numeric(12,2),
+    validitystarttime_dtm  timestamp,
+    validityendtime_dtm    timestamp,
+    status_int             numeric(1) default 1
+);
+
+
+-- 药房批次库存变动记录 (265 clsSVC_UpdateStorage.m_lngModifyStorageDetailGross writes one row per change of a lot's stock)
+create sequence if not exists seq_ds_storage_detail_tg;
+create table if not exists t_ds_storage_detail_tg (
+    seriesid_int             numeric(18) not null,
+    hjalririaid_chr          varchar(10) not null,
+    dsseriesid_int           numeric(18),
+    operatedate_dat          timestamp,
+    outpatientrecipeid_chr   varchar(30),
+    opsourceflag_vchr        varchar(200),
+    oldopavailablegross_num  numeric(18,4),
+    oldipavailablegross_num  numeric(18,4),
+    oldoprealgross_int       numeric(18,4),
+    oldiprealgross_int       numeric(18,4),
+    newopavailablegross_num  numeric(18,4),
+    newipavailablegross_num  numeric(18,4),
+    newoprealgross_int       numeric(18,4),
+    newiprealgross_int       numeric(18,4),
+    baddata_int              numeric(1),
+    primary key (seriesid_int, hjalririaid_chr)
+);
+
+-- 188 的交易日志 label 存整条请求/应答报文 (9001 登录即超过 500 字)
+alter table t_ins_gzyb_httplog alter column label_vchr type text;
+
+-- Configured fields of the EMR editor (115's 配置字段 over svc/Emr.EditorTool.Svc): a text block bound to a patient member (configsetid_vchr)
+-- is filled by its one-column SQL (sqlcontext_vchr, the visit's register id bound to each ?); moduleusage_int as enumModuleType.
+create table if not exists t_emr_configset (
+    sqlid_vchr          varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    configsetid_vchr    varchar(100),
+    titlename_vchr      varchar(100),
+    starttablename_vchr varchar(60),
+    startfieldname_vchr varchar(60),
+    sqlcontext_vchr     varchar(4000),
+    sqlparams_vchr      varchar(500),
+    moduleusage_int     numeric(2) default 0,
+    iseditable          numeric(1) default 0,
+    primary key (sqlid_vchr, hjalririaid_chr)
+);
+
+-- 本机参数设置 (1010, 027 frmSysLocalParam; Base.BaseInfo.Svc clsSysLocalParamSvc): the workstation parameters (a tree: parentid_chr, type_int
+-- 0 a heading, 1 a parameter a workstation sets) and each workstation's value by its MAC, which 040's
+-- clsGlobalParameterSettingTool.s_strGetLocalSysParameterValue reads by code; plain names, no SQL in the tree names them
+create table if not exists t_sys_localparam (
+    setid_chr          varchar(20)  not null,
+    hjalririaid_chr    varchar(10)  not null,
+    parentid_chr       varchar(20),
+    type_int           numeric(1) default 1,
+    setname_vchr       varchar(100),
+    setcode_vchr       varchar(50),
+    setdesc_vchr       varchar(500),
+    setvaluedesc_vchr  varchar(500),
+    status_int         numeric(1) default 1,
+    primary key (setid_chr, hjalririaid_chr)
+);
+create table if not exists t_sys_localparamvalue (
+    setid_chr        varchar(20)  not null,
+    mac_vchr         varchar(100) not null,
+    hjalririaid_chr  varchar(10)  not null,
+    setvalue_vchr    varchar(500),
+    primary key (setid_chr, mac_vchr, hjalririaid_chr)
+);
+
+
+-- 门诊收费分配配发药窗口 (293 lngGetWindowIDByStorage / lngGetSendWindowInfo / m_lngGetespecialwin, 299 m_lngGetMedStoreWin) and the
+-- send it writes (293 m_lngSaveRecipeSend): a pharmacy has 配药 windows (windowtype_int 1) and 发药 windows (0); the queue of a window,
+-- department-only windows, recipe types with windows of their own, and the sequences of the send and its four-digit number.
+alter table t_bse_medstorewin add column if not exists windowflag_int numeric(2) default 0;
+alter table t_bse_medstorewin add column if not exists winproperty_int numeric(2) default 0;
+create table if not exists t_opr_medstorewinque (
+    seq_int             numeric(18) not null,
+    hjalririaid_chr     varchar(10) not null,
+    windowid_chr        varchar(10),
+    windowtype_int      numeric(2),
+    medstoreid_chr      varchar(10),
+    outpatrecipeid_chr  varchar(30),
+    recipetype_chr      varchar(10),
+    order_int           numeric(10),
+    sid_int             numeric(18),
+    primary key (seq_int, hjalririaid_chr)
+);
+create table if not exists t_bse_medstorewindeptdef (
+    windowid_chr     varchar(10) not null,
+    deptid_chr       varchar(20) not null,
+    medstoreid_chr   varchar(10),
+    hjalririaid_chr  varchar(10) not null,
+    primary key (windowid_chr, deptid_chr, hjalririaid_chr)
+);
+create table if not exists t_bse_medstorewinrecipetypedef (
+    windowid_chr     varchar(10) not null,
+    recipetype_int   numeric(4) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (windowid_chr, recipetype_int, hjalririaid_chr)
+);
+create sequence if not exists seq_medstore;
+create sequence if not exists seq_recipesendid;
+create sequence if not exists seq_recipesendnum start 10001;
+
+-- 自定义表单 records (331 frmCustomFormBase over Pub.CustomForm.Svc clsCustomFormServ): a patient's filled form (content_txt, the form's
+-- XML); status_int 1 once deleted; plain name after clsCustom_Data
+create table if not exists t_custom_data (
+    record_id               numeric(10) not null,
+    hjalririaid_chr         varchar(10) not null,
+    formid_int              numeric(10),
+    status_int              numeric(1) default 0,
+    patientid_chr           varchar(20),
+    registerid_chr          varchar(20),
+    patientcardid_chr       varchar(30),
+    inpatientid_chr         varchar(20),
+    inpatient_dat           timestamp(0),
+    createuserid_chr        varchar(20),
+    open_dat                timestamp(0),
+    create_dat              timestamp(0),
+    content_txt             text,
+    modifyuserid_chr        varchar(20),
+    modify_dat              timestamp(0),
+    deactiveoperatorid_chr  varchar(20),
+    deactived_dat           timestamp(0),
+    primary key (record_id, hjalririaid_chr)
+);
+
+-- emr36: 文本块/段落的约束 (115 约束设置, 116 编辑器打开病历时 m_lngGetBlockContratGroupFix / m_lngGetBlockPrapContratGroupFix 读取):
+-- 一个约束组约束一个文本块 (t_emr_textblockrel) 或一个段落 (t_emr_blockpraprel) 的行为 (behavior_int), 条件 (t_emr_blockcondition) 为
+-- 组内的文本块取值 (blockvalue_vchr) 或数值范围 (valuea/valueb, compmth_int 比较方式). 组号与条件号取自 seq_emr_element.
+create table if not exists t_emr_textblockrel (
+    contrgroupid_chr      varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    constraintblockid_chr varchar(20),
+    behavior_int          numeric(4) default 0,
+    primary key (contrgroupid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_blockpraprel (
+    contrgroupid_chr      varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    constraintprapid_chr  varchar(20),
+    behavior_int          numeric(4) default 0,
+    primary key (contrgroupid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_blockcondition (
+    conditionid_chr       varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    contrgroupid_chr      varchar(20),
+    blockid_chr           varchar(20),
+    blockname_vchr        varchar(100),
+    textblocktype_int     numeric(4) default 0,
+    blockvalue_vchr       varchar(200),
+    compmth_int           numeric(4) default 0,
+    valuea_vchr           varchar(50),
+    valueb_vchr           varchar(50),
+    conditiontype_int     numeric(4) default 0,
+    primary key (conditionid_chr, hjalririaid_chr)
+);
+create index if not exists ix_emr_blockcondition_group on t_emr_blockcondition (contrgroupid_chr);
+
+-- 自定义表单 field links to system forms (331 frmSetSyncField): direction_int 0 the form's data goes to other_form_id, 1 it is taken
+-- from other_form_id; syncfield_txt is the field pairs as XML; plain name
+create table if not exists t_custom_sync (
+    formid_int       numeric(10)  not null,
+    other_form_id    varchar(100) not null,
+    direction_int    numeric(1)   not null,
+    hjalririaid_chr  varchar(10)  not null,
+    syncfield_txt    text,
+    primary key (formid_int, other_form_id, direction_int, hjalririaid_chr)
+);
+
+
+-- WEB-38: 电子票据 (206 over svc/Valrilor.ElectronicInvoice.Svc): the platform's codes for the charge categories (flag_int 2 门诊, 4 住院),
+-- the outpatient pay types, the charge items' insurance types and the registration charges; the e-invoices the platform issued
+create table if not exists t_ele_invoicecategory (
+    typeid_chr       varchar(10)  not null,
+    flag_int         numeric(2)   not null,
+    hjalririaid_chr  varchar(10)  not null,
+    ebillcode_chr    varchar(20),
+    ebillname_chr    varchar(100),
+    primary key (typeid_chr, flag_int, hjalririaid_chr)
+);
+create table if not exists t_ele_paytype (
+    paytypeid_vchr   varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    ebillcode_chr    varchar(20),
+    ebillname_chr    varchar(100),
+    primary key (paytypeid_vchr, hjalririaid_chr)
+);
+create table if not exists t_ele_medcaretype (
+    typeid_chr       varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    typename_vchr    varchar(100),
+    ebillcode_chr    varchar(20),
+    primary key (typeid_chr, hjalririaid_chr)
+);
+create table if not exists t_ele_registerchargetype (
+    itemid_chr       varchar(20)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    ebillcode_chr    varchar(20),
+    ebillname_chr    varchar(100),
+    primary key (itemid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_eleinvoice (
+    invoiceno_vchr        varchar(50)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    invoicebatchcode_chr  varchar(50),
+    random_chr            varchar(50),
+    createtime_dat        timestamp,
+    status_int            numeric(2)   default 0,
+    url_vchr              varchar(500),
+    url2_vchr             varchar(500),
+    qrcode_blob           bytea,
+    primary key (invoiceno_vchr, hjalririaid_chr)
+);
+
+-- 体检套餐一览 (325 frmItemSeriesList): a series holds item groups (clsItemseries_entry_VO), a group holds items (grpItem_VO); no SQL of
+-- the tree names these two tables, so they are named after the unit's t_pe_itemunit_entry and hold the value objects' fields.
+create table if not exists t_pe_itemseries_entry (sercode_chr varchar(20) not null, groupcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  classcode_chr varchar(10), unitcode_chr varchar(20), primary key (sercode_chr, groupcode_chr, hjalririaid_chr));
+create table if not exists t_pe_itemgroup_entry (groupcode_chr varchar(20) not null, itemid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  deptid_chr varchar(20), flag_chr varchar(2), disporder_int numeric(6) default 0, primary key (groupcode_chr, itemid_chr, hjalririaid_chr));
+
+-- the pack size of a pharmacy lot (t_ds_storage_detail.packqty_dec), which the stock routines of the outpatient pharmacy read
+alter table t_ds_storage_detail add column if not exists packqty_dec numeric(12,4);

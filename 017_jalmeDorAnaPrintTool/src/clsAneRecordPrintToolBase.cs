@@ -336,6 +336,7 @@ namespace jalmeDor.Ana.Print.Tool
         internal int m_intGridYPosition = 245;
         protected virtual void m_pdcPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            m_mthPrintPageHeader(e);
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.NorvaRia)
             {
                 #region 添加部分

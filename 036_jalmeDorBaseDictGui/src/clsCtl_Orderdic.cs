@@ -1,4 +1,4 @@
-#pragma warning disable
+﻿#pragma warning disable
 using System;using System.Data;using System.Collections.Generic;using System.Text;using System.Windows.Forms;using System.IO;using System.Collections;using System.Linq;using System.Drawing;using Sybase.DataWindow;using jalmeDor.Base.Control;using jalmeDor.Base.ObjectGenerator;using jalmeDor.Base.Gui;using jalmeDor.Base.Global.Info;using jalmeDor.Base.Global.Data;using jalmeDor.Base.ValueObject;using jalmeDor.Pub.Utility;using jalmeDor.Pub.PrintPreview;
 
 namespace jalmeDor.Base.Dict.Gui {
@@ -754,8 +754,12 @@ namespace jalmeDor.Base.Dict.Gui {
                         m_objOrderDicArr[i].m_intIsDedicated = -1;
                     }
                     m_objOrderDicArr[i].m_strLISTYPEID = dra["listypeid"].ToString().Trim();
-                    m_objOrderDicArr[i].m_strOPDeviceCategoryID_chr = dra["device_category_id_chr"].ToString().Trim();
-                    m_objOrderDicArr[i].m_strOPDeviceCategoryName_chr = dra["device_category_name_vchr"].ToString().Trim();
+                    // The order queries return no device category; it is kept only where a result carries it.
+                    if (dtbResult.Columns.Contains("device_category_id_chr"))
+                    {
+                        m_objOrderDicArr[i].m_strOPDeviceCategoryID_chr = dra["device_category_id_chr"].ToString().Trim();
+                        m_objOrderDicArr[i].m_strOPDeviceCategoryName_chr = dra["device_category_name_vchr"].ToString().Trim();
+                    }
                 }
                
             }

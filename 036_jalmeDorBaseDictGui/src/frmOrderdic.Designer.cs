@@ -1,4 +1,4 @@
-namespace jalmeDor.Base.Dict.Gui
+﻿namespace jalmeDor.Base.Dict.Gui
 {
     partial class frmOrderdic
     {
@@ -721,6 +721,7 @@ namespace jalmeDor.Base.Dict.Gui
             this.panel7.Height = 432;
             this.m_cboLisType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboIsDedicated.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboIsDedicated.Items.AddRange(new object[] { "否", "是" });
             this.label25.Location = new System.Drawing.Point(8, 8);
             this.label26.Location = new System.Drawing.Point(100, 8);
             this.m_lblRecordOrderdicCharge.Location = new System.Drawing.Point(210, 8);

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -2583,6 +2583,29 @@ namespace jalmeDor.Base.Dict.Svc
   from ar_apply_typelist
  where deleted = 0 and hjalririaid_chr = ?
  order by orderseq_int", out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 诊疗项目的执行科室: deptid_chr, deptname_vchr, flag_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetExecdept(string p_strHjalririaID, string p_strOrderdicId, out DataTable p_dtbExecdept)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select c.deptid_chr, c.deptname_vchr, t.flag_int
+  from t_bse_bih_orderdic_execdept t
+  join t_bse_deptdesc c on c.deptid_chr = t.execdeptid_chr and c.hjalririaid_chr = t.hjalririaid_chr
+ where t.hjalririaid_chr = ? and t.orderdicid_chr = ?
+ order by t.flag_int, c.deptid_chr", out p_dtbExecdept, p_strHjalririaID, p_strOrderdicId);
+        }
+
+        /// <summary>
+        /// 设备类别, 即业务设备(设备类型) t_ris_modality: device_category_id_chr, device_category_name_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeviceCategory(string p_strHjalririaID, out DataTable p_dtbDeviceType)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select modalityname_chr as device_category_id_chr, comment_chr as device_category_name_vchr
+  from t_ris_modality order by modalityname_chr", out p_dtbDeviceType);
         }
     }
 }

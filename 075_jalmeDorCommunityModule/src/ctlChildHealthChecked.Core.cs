@@ -113,6 +113,25 @@ namespace jalmeDor.CommunityModule
             this.Size = new Size(986, 780);
             this.Enter += new EventHandler(ctlChildHealthChecked_Enter);
             this.tabControl1.SelectedIndexChanged += new EventHandler(tabControl1_TabIndexChanged);
+            // The end of InitializeComponent: what it began and suspended is ended.
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvHealthRecord)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvLabRecord)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvVal)).EndInit();
+            this.toolStrip1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
+            this.groupBox5.ResumeLayout(false);
+            this.m_ctmsChildHealthRecords.ResumeLayout(false);
+            this.tabPage3.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.tabPage4.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.tabPage5.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
+            this.m_chkKinCry.ResumeLayout(false);
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             this.panel6.ResumeLayout(false);

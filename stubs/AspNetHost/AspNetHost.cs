@@ -166,6 +166,12 @@ namespace AspNetHost
                 m_objContext.Response.RedirectLocation = p_strValue;
                 return;
             }
+            if (string.Equals(p_strName, "Set-Cookie", StringComparison.OrdinalIgnoreCase))
+            {
+                // A response sets several cookies: each stays a header of its own.
+                m_objContext.Response.AppendHeader(p_strName, p_strValue);
+                return;
+            }
             m_objContext.Response.AddHeader(p_strName, p_strValue);
         }
 

@@ -1,7 +1,8 @@
 /* Stand-in for HNHISBridge.dll, the insurer's native bridge that 202 (Ins.GALRETIA.Gui) calls to reach the
  * insurance front machine. The bridge and the front machine are not here: Initialize reports failure (-1),
  * CreateInstace hands out no handle (0, which the callers treat as invalid) and every data-set call fails.
- * Built on Linux into bin/libHNHISBridge.so, which Mono loads for DllImport("HNHISBridge.dll"). */
+ * Built on Linux into bin/libHNHISBridge.so with the soname HNHISBridge.dll: 202 clsYBPublic loads it from the program
+ * directory, and Mono then resolves DllImport("HNHISBridge.dll") to it. */
 #include <stdint.h>
 #include <string.h>
 

@@ -72,6 +72,50 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 手机号的网站账户与绑定的微信（状态 0 为不限）
+        /// </summary>
+        public long m_lngGetWXBindInfoByPhoneNo(string p_strPhoneNo, string p_strAccountID, int p_intStatus, string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetWXBindInfoByPhoneNo(p_strPhoneNo, p_intStatus, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 网站上的医院（hjalririaid_chr, hjalriria_name_chr）
+        /// </summary>
+        public DataTable GetHjalririaList()
+        {
+            DataTable dtbResult = null;
+            m_objQuery.m_lngGetHjalririaList(out dtbResult);
+            return dtbResult;
+        }
+
+        /// <summary>
+        /// 医院列表（带地址、电话、图片）
+        /// </summary>
+        public DataTable GetHjalririaInfoList(string p_strDeptCate)
+        {
+            DataTable dtbResult = null;
+            m_objQuery.m_lngGetHjalririaInfoList(out dtbResult);
+            return dtbResult;
+        }
+
+        /// <summary>
+        /// 医院信息（名称、地址、电话、特色专科、图片）
+        /// </summary>
+        public long m_lngGetHjalririaInfo(string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetHjalririaInfo(p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 医院在网站上开通的服务（优惠券、积分、奖励、充值卡）
+        /// </summary>
+        public long m_lngGetHjalririaOpenedWxToolService(string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetHjalririaOpenedWxToolService(p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
         /// 按诊疗卡号取病人（编号、姓名、性别、身份、身份证）；卡不存在时为 null
         /// </summary>
         public jalmeDor.Opd.ValueObject.clsPatient_VO GetPatientInfoByCardID(string p_strCardID)

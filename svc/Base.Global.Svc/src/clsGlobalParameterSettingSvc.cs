@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.EnterpriseServices;
 
@@ -111,6 +111,21 @@ namespace jalmeDor.Base.Global.Svc
                 p_strValue = dtbValue.Rows[0]["value_vchr"].ToString().Trim();
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 本机(MAC)设置的本机参数值 (setcode_vchr, setvalue_vchr), 即本机参数设置所存
+        /// </summary>
+        [AutoComplete]
+        public long m_lonGetLocalSysSettingValue(string p_strMac, string p_strHjalririaId, out DataTable p_dtbValue)
+        {
+            string strSQL = @"select p.setcode_vchr, v.setvalue_vchr
+                                from t_sys_localparamvalue v
+                                join t_sys_localparam p on p.setid_chr = v.setid_chr and p.hjalririaid_chr = v.hjalririaid_chr
+                               where v.mac_vchr = ?
+                                 and v.hjalririaid_chr = ?
+                                 and p.status_int = 1";
+            return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbValue, p_strMac, p_strHjalririaId);
         }
     }
 }

@@ -104,6 +104,47 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Svc
             return s_lngGetCharges("coalesce(e.emrcat_vchr, e.typename_vchr)", p_strHjalririaID, p_strRegisterID, out p_objRecordArr);
         }
 
+        /// <summary>
+        /// 手术麻醉方式的输入提示: 编号以输入开头或名称含输入的在用麻醉方式 (麻醉方式字典 t_ana_anamode)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAnaesthesiaModeLikeID(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strInput, ref clsAnaesthesiaModeInOperation[] p_objAnaesthesiaModeInOperation)
+        {
+            string strInput = p_strInput == null ? "" : p_strInput.Trim();
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select modeid_chr, modename_vchr from t_ana_anamode
+ where status_int = 1 and (modeid_chr like ? or modename_vchr like ?) order by modeid_chr", out dtbValue, strInput + "%", "%" + strInput + "%");
+            List<clsAnaesthesiaModeInOperation> lstMode = new List<clsAnaesthesiaModeInOperation>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                clsAnaesthesiaModeInOperation objMode = new clsAnaesthesiaModeInOperation();
+                objMode.strAnaesthesiaModeID = dr["modeid_chr"].ToString();
+                objMode.strAnaesthesiaModeName = dr["modename_vchr"].ToString();
+                lstMode.Add(objMode);
+            }
+            p_objAnaesthesiaModeInOperation = lstMode.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 此次住院的自付金额: 有效费用中自费 (ismepay_int = 1) 的合计; 没有自费费用时为 null
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSelfPay(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strRegisterID, ref clsInHjalririaMainRecord_Content p_objRecordContent)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select sum(c.totalmoney_dec) money from t_opr_bih_patientcharge c
+ where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1 and c.ismepay_int = 1", out dtbValue, p_strRegisterID, p_strHjalririaID);
+            p_objRecordContent = null;
+            if (lngRes > 0 && dtbValue.Rows.Count > 0 && dtbValue.Rows[0]["money"] != DBNull.Value)
+            {
+                p_objRecordContent = new clsInHjalririaMainRecord_Content();
+                p_objRecordContent.m_strRegisterID = p_strRegisterID;
+                p_objRecordContent.m_strSelfamt = Convert.ToDecimal(dtbValue.Rows[0]["money"]).ToString("0.00");
+            }
+            return lngRes;
+        }
+
         private static long s_lngGetCharges(string p_strGroup, string p_strHjalririaID, string p_strRegisterID, out clsInHjalririaMainCharge[] p_objRecordArr)
         {
             DataTable dtbValue;

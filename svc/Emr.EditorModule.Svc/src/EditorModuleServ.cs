@@ -14,7 +14,7 @@ namespace Emr.EditorModule.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class EditorModuleServ : clsMiddleTierBase
+    public partial class EditorModuleServ : clsMiddleTierBase
     {
         /// <summary>
         /// 表单（病历模板）的名称和ID

@@ -74,11 +74,11 @@ namespace Emr.EditorTool.Svc
             clsCaseTemplateVO objTemplate = p_objCaseTemplate;
             lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_emr_casetemplate
     (caseid_chr, hjalririaid_chr, casename_vchr, casexaml_txt, casetype_chr, timelimitid_chr, caseparentid_chr, ifconfirm_int, isnewpage_int,
-     ismultiple_int, sortid_int, deptid_chr, businessactivitycode_vchr, status_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1)", objTemplate.m_strCaseID, p_strHjalririaID, objTemplate.m_strCaseName, objTemplate.m_strCaseXaml,
+     ismultiple_int, sortid_int, deptid_chr, businessactivitycode_vchr, createdate_dat, status_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1)", objTemplate.m_strCaseID, p_strHjalririaID, objTemplate.m_strCaseName, objTemplate.m_strCaseXaml,
                 objTemplate.m_strCaseType, objTemplate.m_strTimeLimitID, objTemplate.m_strCaseParentID, objTemplate.m_intIfConfirm,
                 objTemplate.m_blnIsNewPage ? 1 : 0, objTemplate.m_blnIsMultiple ? 1 : 0, objTemplate.m_intSortID, objTemplate.m_strTemplateDeptID,
-                objTemplate.m_strBusinessActivityCode);
+                objTemplate.m_strBusinessActivityCode, DateTime.Now);
             if (lngRes > 0)
                 p_lngSeq = lngSeq;
             return lngRes;

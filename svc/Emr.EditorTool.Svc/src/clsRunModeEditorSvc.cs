@@ -12,7 +12,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsRunModeEditorSvc : clsMiddleTierBase
+    public partial class clsRunModeEditorSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 按病历模板ID取模板（含内容）
@@ -103,6 +103,41 @@ namespace Emr.EditorTool.Svc
         public long m_lngGetCaseElementsByBlockId(string p_strHjalririaID, string p_strBlockId, out Emr.EditorValueObject.clsCaseElementItemVO[] p_objElementsArr)
         {
             return new clsTextBlockListSvc().m_lngGetCaseElementsByBlockId(p_strHjalririaID, p_strBlockId, out p_objElementsArr);
+        }
+        /// <summary>
+        /// 某用途的配置字段: 语句 (第 0 列)、所填的病人成员名 (第 1 列)、可否编辑 (iseditable)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllConfigFieldInfo(string p_strHjalririaID, int p_intUsage, out DataTable p_dtbResult)
+        {
+            return jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(@"select sqlcontext_vchr, configsetid_vchr, iseditable, titlename_vchr
+  from t_emr_configset where hjalririaid_chr = ? and moduleusage_int = ? order by sqlid_vchr", out p_dtbResult, p_strHjalririaID, p_intUsage);
+        }
+
+        /// <summary>
+        /// 执行各配置字段的语句 (一列一值, 每个 ? 取此次就诊的住院流水号), 结果为一行, 每个语句一列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetConfigFieldByAllSql(string p_strRegsterId, string p_strHjalririaID, List<string> p_lstSql, out DataTable p_dtbResult)
+        {
+            p_dtbResult = new DataTable();
+            int intCount = p_lstSql == null ? 0 : p_lstSql.Count;
+            for (int i = 0; i < intCount; i++)
+                p_dtbResult.Columns.Add("c" + i, typeof(object));
+            DataRow drResult = p_dtbResult.NewRow();
+            long lngRes = 1;
+            for (int i = 0; i < intCount; i++)
+            {
+                int intParams = p_lstSql[i].Split('?').Length - 1;
+                object[] objValues = new object[intParams];
+                for (int j = 0; j < intParams; j++)
+                    objValues[j] = p_strRegsterId;
+                DataTable dtbValue;
+                lngRes = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(p_lstSql[i], out dtbValue, objValues);
+                drResult[i] = dtbValue.Rows.Count > 0 && dtbValue.Columns.Count > 0 ? dtbValue.Rows[0][0] : DBNull.Value;
+            }
+            p_dtbResult.Rows.Add(drResult);
+            return lngRes;
         }
     }
 }

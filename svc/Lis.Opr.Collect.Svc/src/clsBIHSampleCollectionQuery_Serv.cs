@@ -23,13 +23,33 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
         [AutoComplete]
         public long m_lngFindArea(string strCode, string p_strHjalririaID, out clsBIHArea[] arrArea)
         {
+            return s_lngFindArea(null, strCode, p_strHjalririaID, out arrArea);
+        }
+
+        /// <summary>
+        /// 员工所属(t_bse_deptemp)的在用病区; strCode 同 m_lngFindArea
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindAreaByEmpID(string p_strEmpID, string strCode, string p_strHjalririaID, out clsBIHArea[] arrArea)
+        {
+            return s_lngFindArea(p_strEmpID, strCode, p_strHjalririaID, out arrArea);
+        }
+
+        private static long s_lngFindArea(string p_strEmpID, string strCode, string p_strHjalririaID, out clsBIHArea[] arrArea)
+        {
             arrArea = null;
             string strLike = (strCode ?? "").Trim().ToLower() + "%";
-            DataTable dtbArea;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, code_vchr from t_bse_deptdesc
+            List<object> lstParm = new List<object> { p_strHjalririaID, strLike, strLike, strLike };
+            string strSql = @"select deptid_chr, deptname_vchr, code_vchr from t_bse_deptdesc d
  where attributeid = '0000003' and hjalririaid_chr = ? and status_int = 1
-   and (lower(code_vchr) like ? or lower(pycode_chr) like ? or lower(deptname_vchr) like ?)
- order by deptid_chr", out dtbArea, p_strHjalririaID, strLike, strLike, strLike);
+   and (lower(code_vchr) like ? or lower(pycode_chr) like ? or lower(deptname_vchr) like ?)";
+            if (p_strEmpID != null)
+            {
+                strSql += " and exists (select 1 from t_bse_deptemp m where m.deptid_chr = d.deptid_chr and m.hjalririaid_chr = d.hjalririaid_chr and m.empid_chr = ?)";
+                lstParm.Add(p_strEmpID);
+            }
+            DataTable dtbArea;
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSql + " order by deptid_chr", out dtbArea, lstParm.ToArray());
             if (lngRes > 0)
             {
                 List<clsBIHArea> lstArea = new List<clsBIHArea>();
@@ -106,36 +126,6 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
         public void m_mthGetOrg(out DataTable dtOrg, string strHjalririaid)
         {
             clsParameterSqlTool.s_lngQuery("select orgid_vchr, org_name_vchr from t_lis_kh_org where hjalririaid_vchr = ? and state_int = 1 order by orgid_vchr", out dtOrg, strHjalririaid);
-        }
-
-        /// <summary>
-        /// 员工所属的在用病区(t_bse_deptemp); strCode 不为空时按编码、拼音码或名称的前缀查找
-        /// </summary>
-        [AutoComplete]
-        public long m_lngFindAreaByEmpID(string p_strEmpID, string strCode, string p_strHjalririaID, out clsBIHArea[] arrArea)
-        {
-            arrArea = null;
-            string strLike = (strCode ?? "").Trim().ToLower() + "%";
-            DataTable dtbArea;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select d.deptid_chr, d.deptname_vchr, d.code_vchr from t_bse_deptdesc d
-  join t_bse_deptemp m on m.deptid_chr = d.deptid_chr and m.hjalririaid_chr = d.hjalririaid_chr and m.empid_chr = ?
- where d.attributeid = '0000003' and d.hjalririaid_chr = ? and d.status_int = 1
-   and (lower(d.code_vchr) like ? or lower(d.pycode_chr) like ? or lower(d.deptname_vchr) like ?)
- order by d.deptid_chr", out dtbArea, p_strEmpID, p_strHjalririaID, strLike, strLike, strLike);
-            if (lngRes > 0)
-            {
-                List<clsBIHArea> lstArea = new List<clsBIHArea>();
-                foreach (DataRow dr in dtbArea.Rows)
-                {
-                    clsBIHArea objArea = new clsBIHArea();
-                    objArea.m_strAreaID = dr["deptid_chr"].ToString().Trim();
-                    objArea.m_strAreaName = dr["deptname_vchr"].ToString().Trim();
-                    objArea.code = dr["code_vchr"].ToString().Trim();
-                    lstArea.Add(objArea);
-                }
-                arrArea = lstArea.ToArray();
-            }
-            return lngRes;
         }
 
         /// <summary>

@@ -113,6 +113,20 @@ namespace jalmeDor.Lis.Opr.Collect.Svc
         }
 
         /// <summary>
+        /// 取消采集一个标本(p_strCollectID 为操作员), 记下当时的生理情况
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCancelCollect(string p_strSampleId, string p_strCollectID, string p_strHjalririaID, string strPhysiologicalid)
+        {
+            long lngRes = m_lngCancelCollect(new List<string> { p_strSampleId }, p_strCollectID, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set physiologicalid_vchr = ? where sample_id_chr = ? and hjalririaid_chr = ?", strPhysiologicalid, p_strSampleId, p_strHjalririaID);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 员工(strID)的签名图片 t_bse_empsign.sign_grp
         /// </summary>
         [AutoComplete]

@@ -58,6 +58,46 @@ namespace jalmeDor.Lis.Opr.ReportPut.Svc
         }
 
         /// <summary>
+        /// 自动匹配(设置 4024)到申请单元的申请: 申请单的检验内容与标本类型、其申请单元(p_blnDelete 时先去掉原有的)及各单元里属于
+        /// p_strCheckItemIDArr 的项目(字典里没有的自定义单元取全部这些项目), 再同临床申请单保存报告与结果
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveLisReportAndCheckResult(string p_strApplicationID, bool p_blnIsConfirm, clsLISAppInfo_VO p_objLISAppInfo, clsLISAppReportInfo_VO p_objReportInfo, clsLISCheckResult_VO[] p_objLisResultArr, int p_intAutoMatchAlgorithm, string[] p_strApplyUnitIDArr, string[] p_strCheckItemIDArr, string[] p_strDevItemIDArr, clsLISAppDeviceRelation_VO[] p_objDevRelationArr, bool p_blnDelete, bool p_blnCritical, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            if (p_blnDelete)
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_check_item where application_id_chr = ? and hjalririaid_chr = ?", p_strApplicationID, p_strHjalririaID);
+                lngRes = clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_apply_unit where application_id_chr = ? and hjalririaid_chr = ?", p_strApplicationID, p_strHjalririaID);
+            }
+            if (lngRes > 0 && p_objLISAppInfo != null)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_lis_application set check_content_vchr = ?, sample_type_id_chr = coalesce(nullif(?, ''), sample_type_id_chr), modify_dat = localtimestamp
+ where application_id_chr = ? and hjalririaid_chr = ?", p_objLISAppInfo.m_strCHECK_CONTENT_VCHR, p_objLISAppInfo.m_strSAMPLE_TYPE_ID_CHR, p_strApplicationID, p_strHjalririaID);
+            }
+            for (int i = 0; lngRes > 0 && i < p_strApplyUnitIDArr.Length; i++)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_apply_unit (application_id_chr, apply_unit_id_chr, hjalririaid_chr) values (?, ?, ?) on conflict do nothing",
+                    p_strApplicationID, p_strApplyUnitIDArr[i], p_strHjalririaID);
+                for (int j = 0; lngRes > 0 && j < p_strCheckItemIDArr.Length; j++)
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_app_check_item (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_int, item_print_seq_int, is_print_chr)
+select ?, ?, i.check_item_id_chr, i.hjalririaid_chr, ?, nvl(d.print_seq_int, ?), nvl(d.is_print_chr, '1')
+  from t_bse_lis_check_item i
+  left join t_aid_lis_apply_unit_detail d on d.apply_unit_id_chr = ? and d.check_item_id_chr = i.check_item_id_chr and d.hjalririaid_chr = i.hjalririaid_chr
+ where i.check_item_id_chr = ? and i.hjalririaid_chr = ?
+   and (d.apply_unit_id_chr is not null or not exists (select 1 from t_aid_lis_apply_unit_detail x where x.apply_unit_id_chr = ? and x.hjalririaid_chr = i.hjalririaid_chr))
+on conflict do nothing", p_strApplicationID, p_strApplyUnitIDArr[i], i + 1, j + 1, p_strApplyUnitIDArr[i], p_strCheckItemIDArr[j], p_strHjalririaID, p_strApplyUnitIDArr[i]);
+                }
+            }
+            if (lngRes <= 0)
+            {
+                throw new Exception("保存自动匹配的申请单元失败: " + p_strApplicationID);
+            }
+            return m_lngSaveLisReportAndCheckResult(p_strApplicationID, p_blnIsConfirm, p_strHjalririaID, p_objLISAppInfo, p_objReportInfo, p_objLisResultArr, p_objDevRelationArr, p_blnCritical);
+        }
+
+        /// <summary>
         /// 一个项目的新结果:旧的当前结果置 0,新结果置 1
         /// </summary>
         private static long m_lngSaveResult(string p_strApplicationID, string p_strHjalririaID, clsLISCheckResult_VO p_objResult)

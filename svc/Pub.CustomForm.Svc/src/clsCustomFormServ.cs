@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
@@ -15,7 +15,7 @@ namespace jalmeDor.Pub.CustomForm.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsCustomFormServ : clsMiddleTierBase
+    public partial class clsCustomFormServ : clsMiddleTierBase
     {
         /// <summary>
         /// 保存新表单(未提交): 取新的表单号并写入各页
@@ -145,13 +145,24 @@ values (?, ?, ?, ?, 1, ?, ?, ?, ?)", intFormID, p_hjalririaID, p_objContent.m_st
         [AutoComplete]
         public long m_lngGetSubmitForms(string p_strEmployeeID, out clsCustom_SubmitValue[] p_objContents, string p_hjalririaID)
         {
+            return s_lngGetSubmitForms("f.empid_chr = ?", out p_objContents, p_hjalririaID, p_strEmployeeID);
+        }
+
+        /// <summary>
+        /// 已提交表单, 按条件(f 为 t_custom_form, 条件的参数在医院之后)
+        /// </summary>
+        private static long s_lngGetSubmitForms(string p_strCondition, out clsCustom_SubmitValue[] p_objContents, string p_hjalririaID, params object[] p_objMore)
+        {
+            object[] objValues = new object[1 + p_objMore.Length];
+            objValues[0] = p_hjalririaID;
+            p_objMore.CopyTo(objValues, 1);
             DataTable dtbForm;
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select f.formid_int, f.formname_vchr, f.empid_chr, f.visible_level_int, f.status_int, f.position_int,
        f.typeid_int, t.parentid_int, t.typename_vchr, f.deactivedid_chr, f.deactived_dat
   from t_custom_form f
   left join t_custom_formtype t on t.typeid_int = f.typeid_int and t.hjalririaid_chr = f.hjalririaid_chr
- where f.empid_chr = ? and f.submit_int = 1 and f.hjalririaid_chr = ?
- order by f.formid_int", out dtbForm, p_strEmployeeID, p_hjalririaID);
+ where f.submit_int = 1 and f.hjalririaid_chr = ? and " + p_strCondition + @"
+ order by f.position_int, f.formid_int", out dtbForm, objValues);
             p_objContents = new clsCustom_SubmitValue[dtbForm.Rows.Count];
             for (int i = 0; i < p_objContents.Length; i++)
             {

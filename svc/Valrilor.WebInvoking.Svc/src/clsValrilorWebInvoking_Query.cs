@@ -322,6 +322,101 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                 out p_dtResult, p_strOrderNo, p_strHjalririaId);
         }
 
+        /// <summary>
+        /// 网站账户登录：手机号的账户(t_web_userbindinfo)与密码(页面传来的 MD5 串)相符时通过，带回账户ID
+        /// </summary>
+        [AutoComplete]
+        public long m_lngWXLogin(jalmeDor.Valrilor.ValueObject.clsWXLoginVO p_objData, out jalmeDor.Valrilor.ValueObject.clsWXCheckDataVO p_objResult)
+        {
+            p_objResult = new jalmeDor.Valrilor.ValueObject.clsWXCheckDataVO();
+            DataTable dtbAccount;
+            long lngRes = m_lngQuery("select accountid_vchr, password_vchr from t_web_userbindinfo where phone_vchr = ?", out dtbAccount, p_objData.m_strPhone);
+            if (lngRes <= 0 || dtbAccount == null)
+                return lngRes;
+            if (dtbAccount.Rows.Count == 0)
+            {
+                p_objResult.m_strMessage = "该手机号还没有注册";
+            }
+            else if (m_strText(dtbAccount.Rows[0], "password_vchr") != p_objData.m_strPassword)
+            {
+                p_objResult.m_strMessage = "密码错误";
+            }
+            else
+            {
+                p_objResult.m_blnResult = true;
+                p_objResult.m_strAccountID = m_strText(dtbAccount.Rows[0], "accountid_vchr");
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 手机号的网站账户与绑定的微信（状态 p_intStatus 为 0 时不限）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetWXBindInfoByPhoneNo(string p_strPhoneNo, int p_intStatus, out DataTable p_dtbResult)
+        {
+            return m_lngQuery(@"select t.accountid_vchr, t.phone_vchr, t.wxid_vchr, t.wxname_vchr, t.wximage_vchr, t.channel_vchr, t.status_int
+                                  from t_web_userbindinfo t where t.phone_vchr = ? and (? = 0 or t.status_int = ?)",
+                out p_dtbResult, p_strPhoneNo, p_intStatus, p_intStatus);
+        }
+
+        private const string c_strHjalririaSelect = @"select h.hjalririaid_chr, h.hjalriria_name_chr, h.address_vchr, h.phone_number_chr, h.hjalririaimage, h.logoimage,
+       (select string_agg(s.specialty_vchr, ',') from t_web_hjalriria_specialty s where s.hjalririaid_chr = h.hjalririaid_chr) as specialty
+  from t_bse_hjalririainfo h
+ where nvl(h.status_int, 1) = 1";
+
+        /// <summary>
+        /// 网站上的医院
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHjalririaList(out DataTable dtResult)
+        {
+            return m_lngQuery(c_strHjalririaSelect + " order by h.hjalririaid_chr", out dtResult);
+        }
+
+        /// <summary>
+        /// 医院列表（带地址、电话、特色专科、图片）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHjalririaInfoList(out DataTable dtResult)
+        {
+            return m_lngQuery(c_strHjalririaSelect + " order by h.hjalririaid_chr", out dtResult);
+        }
+
+        /// <summary>
+        /// 一个医院的信息
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHjalririaInfo(string p_strHjalririaId, out DataTable p_dtHosptialInfo)
+        {
+            return m_lngQuery(c_strHjalririaSelect + " and h.hjalririaid_chr = ?", out p_dtHosptialInfo, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 医院在网站上开通的服务：优惠券、积分、奖励、充值卡（1 开通）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHjalririaOpenedWxToolService(string p_strHjalririaId, out DataTable p_dtOpenService)
+        {
+            return m_lngQuery("select t.coupon, t.points, t.awards, t.recharge from t_web_hjalririawxtool t where t.hjalririaid_chr = ?",
+                out p_dtOpenService, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 医院在售的充值卡（在有效期内）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRechargeCardList(string p_strHjalririaId, out DataTable dtResult)
+        {
+            return m_lngQuery(@"select t.id_vchr, t.hjalririaid_vchr as hjalririaid_chr, t.title_vchr, t.descpt_vchr, t.denomination_dec, t.price_dec,
+                                       t.validitystarttime_dtm, t.validityendtime_dtm
+                                  from t_web_money t
+                                 where t.hjalririaid_vchr = ? and nvl(t.status_int, 1) = 1
+                                   and (t.validityendtime_dtm is null or t.validityendtime_dtm >= trunc(sysdate))
+                                 order by t.price_dec",
+                out dtResult, p_strHjalririaId);
+        }
+
         private static string m_strText(DataRow p_dr, string p_strColumn)
         {
             return (m_strValue(p_dr, p_strColumn) ?? string.Empty).Trim();

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace jalmeDor.Ins.GALRETIA.Gui
+{
+    public partial class clsYBPublic
+    {
+        /// <summary>
+        /// Mono (Linux) only. The menu loads this assembly by a Windows-style path (Application.StartupPath + "\\" + dll),
+        /// so Mono looks for the native bridge beside a directory that is not the program's and never finds
+        /// libHNHISBridge.so in bin. The bridge is loaded here from the program directory first; it is built with the
+        /// soname HNHISBridge.dll (stubs/HNHISBridge), so the DllImports above resolve to it. On Windows nothing is done:
+        /// the insurer's HNHISBridge.dll beside the program is found as usual.
+        /// </summary>
+        static clsYBPublic()
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix && Environment.OSVersion.Platform != PlatformID.MacOSX)
+                return;
+            try
+            {
+                string strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libHNHISBridge.so");
+                if (File.Exists(strPath))
+                    dlopen(strPath, RTLD_NOW | RTLD_GLOBAL);
+            }
+            catch (Exception objEx)
+            {
+                new jalmeDor.Pub.Utility.clsLogText().LogError("HNHISBridge: " + objEx.Message);
+            }
+        }
+
+        private const int RTLD_NOW = 2;
+        private const int RTLD_GLOBAL = 0x100;
+
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string p_strFileName, int p_intFlags);
+    }
+}
