@@ -8294,3 +8294,63 @@ create table if not exists t_pe_itemgroup_entry (groupcode_chr varchar(20) not n
 
 -- the pack size of a pharmacy lot (t_ds_storage_detail.packqty_dec), which the stock routines of the outpatient pharmacy read
 alter table t_ds_storage_detail add column if not exists packqty_dec numeric(12,4);
+
+-- 检验检查图谱 (1301, 332): an atlas item's pictures (Pub.DictionaryTool.Svc clsAtlasForChecksLabServ; the screen names LIBRARY_KNOPICFCL and
+-- its fields); the atlas ids are 5 characters (clsICD10InfServ.m_strGetID)
+create table if not exists library_knopicfcl (
+    pictruesid       varchar(5)   not null,
+    atlasitemid      varchar(5),
+    pictruename      varchar(100),
+    begindate        date,
+    picpath          varchar(500),
+    remark           varchar(500),
+    operatorid       varchar(10),
+    hjalririaid_chr  varchar(10),
+    primary key (pictruesid)
+);
+
+-- emr36: 病历锁定 (116 编辑器打开病历时查锁定/解锁申请/临时解锁; clsEmrLockDomain 锁定, 临时解锁, 永久解锁, 拒绝申请).
+-- 锁 status_int: 1 锁定, 2 临时解锁中, 0 已解锁. 解锁申请 status_int: 0 待处理, 1 已解锁, -1 已拒绝. 临时解锁从 unlockdate_dat 起 unlockdelay_dbl 天.
+create table if not exists t_emr_caselock (
+    lockid_chr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    caseid_chr       varchar(30),
+    caseseqid_chr    varchar(30),
+    registerid_chr   varchar(30),
+    recorddate_dat   timestamp,
+    lockempid_chr    varchar(10),
+    lockdate_dat     timestamp,
+    remark_vchr      varchar(500),
+    status_int       numeric(2) default 1,
+    unlockempid_chr  varchar(10),
+    unlockdate_dat   timestamp,
+    primary key (lockid_chr, hjalririaid_chr)
+);
+create index if not exists ix_emr_caselock_case on t_emr_caselock (caseseqid_chr, registerid_chr);
+create table if not exists t_emr_caseunlockapply (
+    applyid_chr      varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    lockid_chr       varchar(20),
+    caseid_chr       varchar(30),
+    caseseqid_chr    varchar(30),
+    registerid_chr   varchar(30),
+    recorddate_dat   timestamp,
+    applyempid_chr   varchar(10),
+    applydate_dat    timestamp,
+    remark_vchr      varchar(500),
+    type_int         numeric(2) default 0,
+    status_int       numeric(2) default 0,
+    primary key (applyid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_caseunlocktemp (
+    lockid_chr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    caseid_chr       varchar(30),
+    caseseqid_chr    varchar(30),
+    registerid_chr   varchar(30),
+    unlockdate_dat   timestamp,
+    unlockdelay_dbl  numeric(10,4) default 0,
+    unlocktype_int   numeric(2) default 0,
+    unlockempid_chr  varchar(10),
+    primary key (lockid_chr, hjalririaid_chr)
+);

@@ -8,7 +8,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
     {
         /// <summary>
         /// Mono (Linux) only. The menu loads this assembly by a Windows-style path (Application.StartupPath + "\\" + dll),
-        /// so Mono looks for the native bridge beside a directory that is not the program's and never finds
+        /// so Mono looks for the native bridge in the directory above the program's and never finds
         /// libHNHISBridge.so in bin. The bridge is loaded here from the program directory first; it is built with the
         /// soname HNHISBridge.dll (stubs/HNHISBridge), so the DllImports above resolve to it. On Windows nothing is done:
         /// the insurer's HNHISBridge.dll beside the program is found as usual.

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -289,6 +289,14 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// </summary>
         /// <returns></returns>
         public static Int64 m_lngInitialize()
+        {
+            // The bridge's DllImports are bound when the method calling them is compiled; the class constructor
+            // (clsYBPublic.Bridge.cs) has loaded the bridge by then only if the call goes through a separate method.
+            return m_lngInitializeBridge();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Int64 m_lngInitializeBridge()
         {
             string strSvrIp = toGetYbConfig("GALRETIA-svrIPMZ");
             string strSvrPort = toGetYbConfig("GALRETIA-svrPortMZ");

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Lis.Control.Gui;
 using jalmeDor.Lis.Opr.Collect.Gui;
 using Lis.Opr.KHLisManage.Gui;
 using jalmeDor.Lis.Opr.ReportPut.Gui;
@@ -220,6 +221,100 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
             objOrgSvc.m_lngGetOrgInfo(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), objOrg.strOrgid, out dtOrgInfo, HJ);
             DataRow dr = dtOrgInfo.Rows.Cast<DataRow>().Single();
             Assert.Equal("000001/1/10", dr["itemid_vchr"] + "/" + dr["total"] + "/" + Convert.ToDecimal(dr["amount"]).ToString("0"));
+        }
+
+        [Fact]
+        public void QualityControlValueIsSavedChangedAndShownOnItsDay()
+        {
+            s_mthLoginAsAdmin();
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select nextval('seq_lis_qc')", out dt);
+            long lngBatch = Convert.ToInt64(dt.Rows[0][0]);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_qc_batch (qcbatch_seq_int, hjalririaid_chr, deviceid_chr, qcsample_lotno_vchr, status_int) values (?, ?, 'LX7860', 'T', 1)", lngBatch, HJ);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_qc_batch_set (qcbatch_seq_int, deviceid_chr, device_check_item_id_chr, hjalririaid_chr, avg_num, sd_num, cv_num, status_int)
+values (?, 'LX7860', '000001', ?, 30, 3, 10, 1)", lngBatch, HJ);
+
+            // a day's value entered, then changed: the first becomes a suspect value beside the new one
+            string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+            Inf_clsLIS_QC_Serv objQC = clsServiceProxyFactory.Create<Inf_clsLIS_QC_Serv>();
+            long[] lngSeqArr;
+            clsQC_Data objData = new clsQC_Data { m_lngQCBatchSeq = lngBatch, m_strQCDeviceID = "LX7860", m_strQCDeviceItemID = "000001", m_decQCData = 31, m_strQCDate = strToday };
+            Assert.True(objQC.m_lngSaveQCData(null, new[] { objData }, null, null, HJ, out lngSeqArr) > 0);
+            objData.m_lngQCDataSeq = lngSeqArr.Single();
+            objData.m_decQCData = 32;
+            Assert.True(objQC.m_lngSaveQCData(null, null, new[] { objData }, null, HJ, out lngSeqArr) > 0);
+
+            // 250 ctlQCData shows the batch's item with today's value and the changed one as its history
+            ctlQCData ctlQC = new ctlQCData();
+            ctlQC.m_mthLoadQCData(new clsQC_Batch { m_lngQCBATCH_SEQ_INT = lngBatch, m_strDEVICEID_CHR = "LX7860" }, null);
+            DataGridViewRow dgr = ((DataGridView)ctlQC.Controls.Find("m_dgvQCData", true).Single()).Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("ALT", dgr.Cells[0].Value);
+            Assert.Equal("32", dgr.Cells[strToday].Value);
+            Assert.Equal(31, ((clsQCDataByDay)dgr.Cells[strToday].Tag).M_lstQCData_Suspect.Single().m_decQCData);
+        }
+
+        [Fact]
+        public void DrugSensitivityResultsAreListedUnderTheirApplication()
+        {
+            s_mthLoginAsAdmin();
+            string strAppID = s_strNewApplication();
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_bacterial_result (application_id_chr, hjalririaid_chr, seq_int, culture_name_vchr, bacteria_name_vchr, antibiotic_name_vchr, result_vchr)
+values (?, ?, 1, '尿培养', '肺炎克雷伯菌', '亚胺培南', 'S'), (?, ?, 2, '尿培养', '肺炎克雷伯菌', '氨苄西林', 'R')", strAppID, HJ, strAppID, HJ);
+
+            DataTable dtPatient, dtResult;
+            clsServiceProxyFactory.Create<Inf_clsBatcterialReportQuerySvc>().m_lngQueryBatcterialResult(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"),
+                DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), HJ, out dtPatient, out dtResult);
+            DataRow dr = dtPatient.Rows.Cast<DataRow>().Single(r => r["application_id_chr"].ToString() == strAppID);
+            Assert.Equal("张三/尿培养/肺炎克雷伯菌", dr["patient_name_vchr"] + "/" + dr["check_item_name_vchr"] + "/" + dr["result_vchr"]);
+            Assert.Equal("亚胺培南=S;氨苄西林=R", string.Join(";", dtResult.Rows.Cast<DataRow>().Where(r => r["application_id_chr"].ToString() == strAppID)
+                .Select(r => r["check_item_name_vchr"] + "=" + r["result_vchr"])));
+        }
+
+        [Fact]
+        public void InputGroupOffersTheItemsOfTheApplicationsUnits()
+        {
+            s_mthLoginAsAdmin();
+            // 253 录入组 (frmInputGroup) lists each unit's items as "unit - item"; the unchecked ones are hidden from entry
+            DataTable dtItem;
+            clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>().m_lngGetCheckItemByApplyUnitID(new[] { "0001" }, HJ, out dtItem);
+            Assert.Equal("肝功能二项 - 谷丙转氨酶/000001;肝功能二项 - 谷草转氨酶/000002", string.Join(";", dtItem.Rows.Cast<DataRow>()
+                .Select(r => r["apply_unit_name_vchr"] + " - " + r["check_item_name_vchr"] + "/" + r["check_item_id_chr"])));
+        }
+
+        [Fact]
+        public void MidLisReportPrintsWhatTheOutsideLisWrote()
+        {
+            s_mthLoginAsAdmin();
+            // setting 4030 = 1: the report head and results come from the LIS_MID tables an outside LIS fills
+            string strAppID = "M" + DateTime.Now.Ticks.ToString().Substring(6);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_mid_lis_appinfo (hjalririaid_chr, application_id_chr, patient_name_vchr, sex_chr, age_chr, sampletype, appl_dept, status_int, confirm_dat, confirmer_vchr)
+values (?, ?, '赵六', '男', '50岁', '血清', '0000001', 1, localtimestamp, '外院审核')", HJ, strAppID);
+            clsParameterSqlTool.s_lngExecute("insert into t_mid_lis_result (application_id_chr, check_item_id_chr, check_item_name_vchr, result_vchr, unit_vchr, print_seq_int) values (?, 'GLU', '葡萄糖', '5.6', 'mmol/L', 1)", strAppID);
+
+            clsPrintValuePara objPrint;
+            Assert.True(new clsDcl_LisReportPrint().m_lngGetMidLisReportPrintInfo(strAppID, true, out objPrint) > 0);
+            DataRow drHead = objPrint.m_dtbBaseInfo.Rows.Cast<DataRow>().Single();
+            Assert.Equal("赵六/血清/外院审核", drHead["patient_name_vchr"] + "/" + drHead["sample_type_desc_vchr"] + "/" + drHead["confirmer"]);
+            Assert.Equal("葡萄糖=5.6", string.Join(";", objPrint.m_dtbResult.Rows.Cast<DataRow>().Select(r => r["check_item_name_vchr"] + "=" + r["result_vchr"])));
+        }
+
+        [Fact]
+        public void AutoMatchedApplicationGetsItsUnitItemsAndResults()
+        {
+            s_mthLoginAsAdmin();
+            // setting 4024: an application that came without units is matched from its instrument results to 肝功能二项
+            string strAppID = s_strNewApplication();
+            clsLISOprInof_VO objInfo;
+            clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>().m_lngGetLISInfoByApplicationID(strAppID, null, HJ, out objInfo);
+            objInfo.m_objAppReportInfo.m_strOPERATOR_ID_CHR = "0000001";
+            clsLISCheckResult_VO objAST = new clsLISCheckResult_VO { m_strAPPLY_UNIT_ID_CHR = "0001", m_strCHECK_ITEM_ID_CHR = "000002", m_strRESULT_VCHR = "25", m_strCHECK_ITEM_NAME_VCHR = "AST" };
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsHandInputReport_Serv>().m_lngSaveLisReportAndCheckResult(strAppID, false,
+                new clsLISAppInfo_VO { m_strCHECK_CONTENT_VCHR = "肝功能二项(匹配)" }, objInfo.m_objAppReportInfo, new[] { objAST }, 2,
+                new[] { "0001" }, new[] { "000002" }, new string[0], null, true, false, HJ) > 0);
+
+            clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>().m_lngGetLISInfoByApplicationID(strAppID, null, HJ, out objInfo);
+            Assert.Equal("000002=25", string.Join(";", objInfo.m_dtLISAppResult.Rows.Cast<DataRow>().Select(r => r["check_item_id_chr"] + "=" + r["result_vchr"])));
+            Assert.Equal(LisReportStatus.ProcessingResult, objInfo.m_objAppReportInfo.m_enuReportStatus);
         }
     }
 }

@@ -49,5 +49,45 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objState.m_strRoom_ID, p_strH
                 clsAnaRecordStore.s_objDate(p_objState.m_dtmOpenDate), clsAnaRecordStore.s_objDate(p_objState.m_dtmCreateDate), p_objState.m_strOperatorID, p_objState.m_strMonitor_IP, p_objState.m_intAutoRR);
         }
 
-    }
+    
+        /// <summary>
+        /// 恢复采集: 已完成的麻醉记录回到进行中(采集结束时间回到 1900-01-01, 手术回到术中); 屏幕随后按开始采集重新占用手术间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRenewCollectionService(clsRecordContentBase p_objCollection, string p_strHjalririaId)
+        {
+            if (p_objCollection == null || p_objCollection.m_intAnaesthesiaID <= 0)
+            {
+                return -1;
+            }
+            clsAnaesthesiaRecord objRecord;
+            long lngRes = clsAnaRecordStore.s_lngGet(p_objCollection.m_intAnaesthesiaID, out objRecord, p_strHjalririaId);
+            if (lngRes <= 0 || objRecord == null)
+            {
+                return -1;
+            }
+            objRecord.m_dtmCollectionEndDate = new DateTime(1900, 1, 1);
+            return clsAnaRecordStore.s_lngSaveRecord(objRecord, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 改手术(采集)开始时间: 采集设置的开始时间(图表自此画起)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngModifyOperationStartTime(clsRecordContentBase p_objRecordContent, DateTime p_dtmNewStartTime, string p_strHjalririaId)
+        {
+            if (p_objRecordContent == null || p_objRecordContent.m_intAnaesthesiaID <= 0)
+            {
+                return -1;
+            }
+            clsParamSetting objSetting;
+            long lngRes = clsAnaRecordStore.s_lngGet(p_objRecordContent.m_intAnaesthesiaID, out objSetting, p_strHjalririaId);
+            if (lngRes <= 0 || objSetting == null)
+            {
+                return -1;
+            }
+            objSetting.m_dtmCreateDate = p_dtmNewStartTime;
+            return clsAnaRecordStore.s_lngSave(objSetting, 0, DateTime.MinValue, p_strHjalririaId);
+        }
+}
 }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
@@ -52,6 +52,17 @@ namespace jalmeDor.Pub.DictionaryTool.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 表中字段的下一个编号(现有最大数值加一), 左补零到 intIDLength 位
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetID(int intIDLength, string strIDField, string strIDTable)
+        {
+            DataTable dtbID;
+            clsParameterSqlTool.s_lngQuery("select nvl(max(to_number(" + strIDField + ")), 0) + 1 from " + strIDTable, out dtbID);
+            return dtbID.Rows.Count > 0 ? dtbID.Rows[0][0].ToString().PadLeft(intIDLength, '0') : string.Empty;
         }
     }
 }
