@@ -8354,3 +8354,64 @@ create table if not exists t_emr_caseunlocktemp (
     unlockempid_chr  varchar(10),
     primary key (lockid_chr, hjalririaid_chr)
 );
+
+
+-- 门诊退费 marks a charged recipe's pharmacy send refunded (293 m_lngReturnTicket: pstatus_int -2, the earlier status kept)
+alter table t_opr_recipesend add column if not exists orgpstatus_int numeric(2);
+
+
+-- WEB-38: the doctors a web account has collected (the site's 预约挂号 marks them and lets the account drop them)
+create sequence if not exists seq_web_mycollectdoctor;
+create table if not exists t_web_mycollectdoctor (
+    id_vchr          varchar(20)  not null primary key,
+    phone_vchr       varchar(50),
+    doctorid_chr     varchar(10),
+    hjalririaid_chr  varchar(10),
+    createtime       timestamp
+);
+
+-- 体检统计报表 (327): an examinee's diseases (clsPEDeaRecord_VO), the series he was registered for (302's t_pe_patientser) and the
+-- unit's groups (clsPEEntgroup_VO) that 参检人员疾病信息 names
+create table if not exists t_pe_dearecord (regno_chr varchar(20) not null, deacode_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  deaname_vchr varchar(200), classcode_chr varchar(10), primary key (regno_chr, deacode_vchr, hjalririaid_chr));
+create table if not exists t_pe_patientser (regno_chr varchar(20) not null, sercode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  primary key (regno_chr, sercode_chr, hjalririaid_chr));
+create table if not exists t_pe_entgroup (entgroupcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, entgroupname_vchr varchar(100),
+  entcode_chr varchar(20), disporder_vchr varchar(20), note_vchr varchar(500), status_int numeric(2) default 1, primary key (entgroupcode_chr, hjalririaid_chr));
+
+-- 处方退费通知单 (293: 门诊退费 closes the recipe's refund notice; the refund read-back lists the items a notice asks back)
+create table if not exists t_opr_refundrequest (
+    refundlid_vchr        varchar(30) not null,
+    hjalririaid_chr       varchar(10) not null,
+    refund_recipeid_vchr  varchar(30),
+    status_int            numeric(2) default 0,
+    primary key (refundlid_vchr, hjalririaid_chr)
+);
+create table if not exists t_opr_refundrequestdetail (
+    refundlid_vchr         varchar(30) not null,
+    hjalririaid_chr        varchar(10) not null,
+    refund_itemid_vchr     varchar(20),
+    refund_item_count_num  numeric(18,4)
+);
+
+-- emr36: 病历权限 (116 设置病历权限 m_lngAddCaseRel/m_lngDelCaseRel; 编辑器打开病历时 m_lngGetParagNBlockPermissionByCaseId 按文本块设可写/可删).
+-- 一行为一个模板 (nodetype_int 2, 目录 1) 或其段落 (3)、文本块 (4) 对一个科室 (reltype_chr '1')、角色 ('2') 或员工 ('3') 的读/写/删/加权限.
+create table if not exists t_emr_casepermission (
+    seq_chr            varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    caseid_chr         varchar(30),
+    paraorblockid_chr  varchar(30),
+    nodetype_int       numeric(2) default 2,
+    reltype_chr        varchar(2),
+    relid_chr          varchar(20),
+    relname_vchr       varchar(100),
+    iswriteable_int    numeric(1) default 0,
+    isreadable_int     numeric(1) default 1,
+    isdeleteable_int   numeric(1) default 0,
+    isaddable_int      numeric(1) default 0,
+    privacy_int        numeric(1) default 0,
+    modifyuserid_chr   varchar(10),
+    modifydate_dat     timestamp,
+    primary key (seq_chr, hjalririaid_chr)
+);
+create index if not exists ix_emr_casepermission_case on t_emr_casepermission (caseid_chr);

@@ -2395,3 +2395,11 @@ values ('G001', 'I001', '0000001', '0000101', '1', 1), ('G001', 'I002', '0000001
 on conflict do nothing;
 insert into t_pe_itemseries_entry (sercode_chr, groupcode_chr, hjalririaid_chr, classcode_chr) values ('S001', 'G001', '0000001', '1'), ('S001', 'G002', '0000001', '1')
 on conflict do nothing;
+
+-- 体检统计报表 (2417-2428): the seeded examinee 李四 was registered for 入职体检套餐 and found with 白细胞增多 (suggestion: 复查血常规)
+insert into t_pe_deasuggestion (deasuggestioncode_vchr, hjalririaid_chr, deasuggestion_vchr, status_int) values ('000101', '0000001', '复查血常规', 1) on conflict do nothing;
+insert into t_pe_disease (deacode_vchr, hjalririaid_chr, deaname_vchr, deasuggestioncode_vchr, pycode_vchr, status_int, categoryid_vchr, type_int)
+values ('000101', '0000001', '白细胞增多', '000101', 'BXBZD', 1, '00', 1) on conflict do nothing;
+insert into t_pe_dearecord (regno_chr, deacode_vchr, hjalririaid_chr, deaname_vchr, classcode_chr) values ('202612150001', '000101', '0000001', '白细胞增多', '1')
+on conflict do nothing;
+insert into t_pe_patientser (regno_chr, sercode_chr, hjalririaid_chr) values ('202612150001', 'S001', '0000001') on conflict do nothing;

@@ -119,7 +119,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
         {
             //勾选需要上传的记录
             var listSelect = m_objViewer.dgvDoctorList.Rows.Cast<DataGridViewRow>()
-                .Where(p => p.Cells[0].Value != null && p.Cells[0].Value.ToString() == "T").ToList();
+                .Where(p => clsFormLayout.m_blnChecked(p)).ToList();
             // Only rows whose first cell holds "T" count as selected.
             if (listSelect.Count > 0)
             {
@@ -199,7 +199,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
         {
             //勾选需要上传的记录
             var listSelect = m_objViewer.dgvDoctorList.Rows.Cast<DataGridViewRow>()
-                .Where(p => p.Cells[0].Value != null && p.Cells[0].Value.ToString() == "T").ToList();
+                .Where(p => clsFormLayout.m_blnChecked(p)).ToList();
             if (listSelect.Count > 0)
             {
                 WaittingUI.WaittingForWork((o) =>
@@ -313,7 +313,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
         {
             //勾选需要上传的记录
             var listSelect = m_objViewer.dgvChargeDetail.Rows.Cast<DataGridViewRow>()
-                .Where(p => p.Cells[0].Value != null && p.Cells[0].Value.ToString() == "T").ToList();
+                .Where(p => clsFormLayout.m_blnChecked(p)).ToList();
             if (listSelect.Count > 0)
             {
                 WaittingUI.WaittingForWork((o) =>
@@ -386,7 +386,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
         {
             //勾选需要上传的记录
             var listSelect = m_objViewer.dgvChargeDetail.Rows.Cast<DataGridViewRow>()
-                .Where(p => p.Cells[0].Value != null && p.Cells[0].Value.ToString() == "T").ToList();
+                .Where(p => clsFormLayout.m_blnChecked(p)).ToList();
             if (listSelect.Count > 0)
             {
                 WaittingUI.WaittingForWork((o) =>

@@ -87,7 +87,23 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             col.TrueValue = "T";
             col.FalseValue = "F";
             dgv.Columns.Add(col);
+            // A click is committed at once, so the tick counts before the next button press. Mono's check-box cell
+            // stores bool rather than TrueValue; the controllers take "T" or true as ticked (m_blnChecked).
+            dgv.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (dgv.IsCurrentCellDirty && dgv.CurrentCell != null && dgv.CurrentCell.ColumnIndex == col.Index)
+                    dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
             return dgv;
+        }
+
+        /// <summary>
+        /// 勾选列是否勾选: "T" (TrueValue) or true (what Mono's check-box cell stores when clicked)
+        /// </summary>
+        public static bool m_blnChecked(DataGridViewRow p_objRow)
+        {
+            object objValue = p_objRow.Cells[0].Value;
+            return objValue != null && (objValue.ToString() == "T" || true.Equals(objValue));
         }
     }
 }

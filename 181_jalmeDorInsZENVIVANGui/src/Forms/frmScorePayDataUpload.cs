@@ -79,7 +79,8 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             p_dgv.EndEdit();
             foreach (DataGridViewRow row in p_dgv.Rows)
             {
-                row.Cells[0].Value = p_blnChecked ? "T" : "F";
+                // bool, which both .NET and Mono draw as ticked/unticked; the controller reads it with m_blnChecked
+                row.Cells[0].Value = p_blnChecked;
             }
         }
 

@@ -417,6 +417,16 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                 out dtResult, p_strHjalririaId);
         }
 
+        /// <summary>
+        /// 账户收藏的这位医生（有行即已收藏）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMyCollectDoctor(string p_strPhone, string p_strDoctorId, string p_strHjalririaId, out DataTable p_dtMyCollect)
+        {
+            return m_lngQuery("select id_vchr, doctorid_chr, hjalririaid_chr, createtime from t_web_mycollectdoctor where phone_vchr = ? and doctorid_chr = ? and hjalririaid_chr = ?",
+                out p_dtMyCollect, p_strPhone, p_strDoctorId, p_strHjalririaId);
+        }
+
         private static string m_strText(DataRow p_dr, string p_strColumn)
         {
             return (m_strValue(p_dr, p_strColumn) ?? string.Empty).Trim();

@@ -41,5 +41,26 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
             return clsParameterSqlTool.s_lngExecute("update t_web_userbindinfo set wxid_vchr = ?, wxname_vchr = ?, wximage_vchr = ? where accountid_vchr = ?",
                 p_objWXInfo.m_strWXID, p_objWXInfo.m_strWXName, p_objWXInfo.m_strWXImageFileName, p_strAccountID);
         }
+
+        /// <summary>
+        /// 收藏医生（已收藏的不重复记）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveMyCollectDoctor(string p_strDoctorId, string p_strPhone, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_web_mycollectdoctor (id_vchr, phone_vchr, doctorid_chr, hjalririaid_chr, createtime)
+                                                      select to_char(seq_web_mycollectdoctor.nextval), ?, ?, ?, sysdate from dual
+                                                       where not exists (select 1 from t_web_mycollectdoctor where phone_vchr = ? and doctorid_chr = ? and hjalririaid_chr = ?)",
+                p_strPhone, p_strDoctorId, p_strHjalririaId, p_strPhone, p_strDoctorId, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 取消收藏（只删本账户的）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDelMyCollectDR(string p_strPhone, string p_strId)
+        {
+            return clsParameterSqlTool.s_lngExecute("delete from t_web_mycollectdoctor where phone_vchr = ? and id_vchr = ?", p_strPhone, p_strId);
+        }
     }
 }

@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using jalmeDor.Ana.Opr.Doctor.Gui;
+using jalmeDor.Ana.Opr.Scheduling.Gui;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Emr.ValueObject;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the anaesthesia parts (003-019) through their domain classes and the middle tier as the program joins them.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class AnaesthesiaJobTests
+    {
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        /// <summary>A requisition for the seeded in-patient in a given room on a given day, with the admin as its anaesthetist.</summary>
+        private static clsOperationRequisition s_objNewRequisition(DateTime p_dtmOperation, string p_strRoomID, int p_intOpenDaysBack)
+        {
+            clsOperationRequisition objReq = new clsOperationRequisition();
+            objReq.m_strPatientID = "0000000101";
+            objReq.m_strInPatientID = "2020000101";
+            objReq.m_strRegisterID = "000000000101";
+            // the key is the patient's register ID with the open time (to the second): each test opens its requisition on another day
+            objReq.m_dtmOpenDate = new DateTime(DateTime.Now.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond).AddDays(-p_intOpenDaysBack);
+            objReq.m_dtmOperationDate = p_dtmOperation;
+            objReq.m_dtmApplyOperationDate = p_dtmOperation;
+            objReq.m_strOperationRoomID = p_strRoomID;
+            objReq.m_strSequence = "1";
+            clsEmrSigns_VO objSign = new clsEmrSigns_VO();
+            objSign.controlName = "麻醉医师";
+            objSign.objEmployee = new clsEmrEmployeeBase_VO();
+            objSign.objEmployee.m_strEMPID_CHR = "0000301";
+            objSign.objEmployee.m_strLASTNAME_VCHR = "麻醉医生";
+            objReq.objSignerArr = new List<clsEmrSigns_VO> { objSign };
+            return objReq;
+        }
+
+        [Fact]
+        public void RequisitionIsListedOnItsDayWithRoomAndAnaesthetistUntilSubmittedAsScheduled()
+        {
+            s_mthLoginAsAdmin();
+            DateTime dtmDay = new DateTime(2030, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(9), "02", 0);
+            Assert.True(new clsRequisitionDocumentDomain().m_lngAddNewRecord(objReq) > 0);
+
+            clsScheduilingDomain objDomain = new clsScheduilingDomain();
+            List<clsOperation> lstOperation;
+            Assert.True(objDomain.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1)) > 0);
+            clsOperation objListed = lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate);
+            Assert.Equal("第二手术间", objListed.m_objRoom.m_strRoomName);
+            Assert.Equal("张三", objListed.m_objPatient.m_strName);
+            Assert.Equal(0, objListed.m_objRequisition.m_intStatus);
+            Assert.Equal(0, objListed.m_intStatus);
+            Assert.True(objListed.m_intAnasthesiaID > 0);
+            Assert.Equal("麻醉医生", objListed.m_objRequisition.objSignerArr.Single(s => s.controlName == "麻醉医师").objEmployee.m_strLASTNAME_VCHR);
+            Assert.Empty(lstOperation.Where(o => o.m_objRequisition.m_dtmOperationDate.Date != dtmDay));
+
+            // 提交 (frmOperationNotification asks for the password, then hands the requisitions on)
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>().m_lngCommit(new List<clsOperationRequisition> { objListed.m_objRequisition }, "0000001", "0000001") > 0);
+            objDomain.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            Assert.Equal(1, lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate).m_objRequisition.m_intStatus);
+        }
+    
+        [Fact]
+        public void AnaesthesiaRecordMovesItsOperationFromBeforeToDuringToAfterAndIsReadBack()
+        {
+            s_mthLoginAsAdmin();
+            DateTime dtmDay = new DateTime(2035, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(10), "01", 1);
+            Assert.True(new clsRequisitionDocumentDomain().m_lngAddNewRecord(objReq) > 0);
+            clsScheduilingDomain objScheduling = new clsScheduilingDomain();
+            List<clsOperation> lstOperation;
+            objScheduling.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            clsOperation objOperation = lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate);
+            Assert.Equal(0, objOperation.m_intStatus);
+
+            // 开始采集 (frmAnaesthesiaRecord.m_cmdStart_Click): the collection setting and the room's state
+            clsParamSetting objSetting = new clsParamSetting();
+            objSetting.m_intAnaesthesiaID = objOperation.m_intAnasthesiaID;
+            objSetting.m_strPatientID = objReq.m_strPatientID;
+            objSetting.m_strRegisterID = objReq.m_strRegisterID;
+            objSetting.m_strInPatientID = objReq.m_strInPatientID;
+            objSetting.m_dtmOpenDate = objSetting.m_dtmCreateDate = dtmDay.AddHours(10);
+            objSetting.m_objRoom.m_strRoomID = "01";
+            clsAna_OpRoom_CurrentStateValue objState = new clsAna_OpRoom_CurrentStateValue();
+            objState.m_strRoom_ID = "01";
+            objState.m_intAnaesthesiaID = objSetting.m_intAnaesthesiaID;
+            objState.m_intStatus = 1;
+            Assert.True(new clsAnaParamSettingDomain().m_lngSavePatientSettingDomain(objSetting, objState) > 0);
+
+            // 保存 then 完成手术: the record goes to the record service through clsRecordDomain
+            clsAnaesthesiaRecordDomain objDomain = new clsAnaesthesiaRecordDomain();
+            clsAnaesthesiaRecord objRecord = new clsAnaesthesiaRecord();
+            objRecord.m_intAnaesthesiaID = objSetting.m_intAnaesthesiaID;
+            objRecord.m_strPatientID = objReq.m_strPatientID;
+            objRecord.m_dtmOpenDate = objSetting.m_dtmOpenDate;
+            objRecord.m_dtmCollectionEndDate = new DateTime(1900, 1, 1);
+            objRecord.m_strFlowNo = "00009999";
+            Assert.True(objDomain.m_lngAddNewRecord(objRecord) > 0);
+            // 添加参数: a heart rate entered by hand, listed by 麻醉记录数据 (frmAnaRecordDataList) under its minute
+            jalmeDor.Base.ValueObject.clsEquipmentParamInfo objHR = new jalmeDor.Base.ValueObject.clsEquipmentParamInfo();
+            objHR.strParameterID = "HR";
+            objHR.fltVaule = 72;
+            objHR.m_dtmParamTime = objHR.m_dtmOperateTime = dtmDay.AddHours(10).AddMinutes(5);
+            Assert.True(objDomain.m_lngAddCollectionParam_Manual(new[] { objHR }, objSetting, "") > 0);
+            System.Data.DataTable dtbLife;
+            List<string> lstShow;
+            clsServiceProxyFactory.Create<Inf_clsSvc_AnaRecordDataList_Query>().m_lngGetAnaRecData_LifeDataList(objSetting.m_intAnaesthesiaID.ToString(), out dtbLife, out lstShow, "0000001");
+            Assert.Equal("72", dtbLife.Select("param_id = 'HR'")[0][objHR.m_dtmParamTime.ToString("yyyy-MM-dd HH:mm")]);
+            // the chart's 修改 panel (values selected by dragging over them): the heart rate is changed to 80
+            clsParamValueArg objSelected = new clsParamValueArg();
+            objSelected.m_objParamID = "HR";
+            objSelected.m_strParamString = "心率";
+            objSelected.m_fltValue = 72;
+            objSelected.m_dtmParamTime = objSelected.m_dtmOperateTime = objHR.m_dtmParamTime;
+            Assert.True(objDomain.m_lngUpdateMonitorParamCollection(new[] { objSelected }, objSetting, new float[] { 80 }, new[] { objHR.m_dtmParamTime.ToString() }, "") > 0);
+            clsServiceProxyFactory.Create<Inf_clsSvc_AnaRecordDataList_Query>().m_lngGetAnaRecData_LifeDataList(objSetting.m_intAnaesthesiaID.ToString(), out dtbLife, out lstShow, "0000001");
+            Assert.Equal("80", dtbLife.Select("param_id = 'HR'")[0][objHR.m_dtmParamTime.ToString("yyyy-MM-dd HH:mm")]);
+            objScheduling.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            Assert.Equal(1, lstOperation.Single(o => o.m_intAnasthesiaID == objRecord.m_intAnaesthesiaID).m_intStatus);
+
+            objRecord.m_dtmCollectionEndDate = dtmDay.AddHours(12);
+            Assert.True(objDomain.m_lngEndCollectionDomain(objRecord) > 0);
+            objScheduling.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            Assert.Equal(2, lstOperation.Single(o => o.m_intAnasthesiaID == objRecord.m_intAnaesthesiaID).m_intStatus);
+            clsAna_OpRoom_CurrentStateValue objRoomState;
+            clsServiceProxyFactory.Create<Inf_clsOPRoomQuerySvc>().m_lngGetOperationRoomState("01", out objRoomState, "0000001");
+            Assert.Equal(0, objRoomState.m_intStatus);
+
+            // 提交: the completed record is committed and can no longer be changed
+            Assert.True(objDomain.m_lngCommitAnaAppl(objRecord.m_intAnaesthesiaID, 1, "0000001") > 0);
+
+            clsAnaesthesiaRecord objRead;
+            clsOperation objReadOperation;
+            Emr.ValueObject.clsEmrSigns_VO[] objSigns;
+            Assert.Equal(1, clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordSvc>().m_lngQueryAnaInfo(objRecord.m_intAnaesthesiaID, out objRead, out objReadOperation, out objSigns,
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, "0000001"));
+            Assert.Equal("00009999", objRead.m_strFlowNo);
+            Assert.Equal(1, objRead.m_intStatus);
+            Assert.Equal(dtmDay.AddHours(12), objRead.m_dtmCollectionEndDate);
+            Assert.Equal("第一手术间", objReadOperation.m_objRoom.m_strRoomName);
+        }
+
+        [Fact]
+        public void CompletedRecordIsListedInTheRecordReportForItsDay()
+        {
+            s_mthLoginAsAdmin();
+            // 完成手术 writes the record's report row (frmAnaesthesiaRecord.m_mthSaveReportInfo)
+            DateTime dtmBegin = new DateTime(2040, 1, 1).AddDays(new Random().Next(3000)).AddHours(8);
+            clsAna_Record_ReportValue objReport = new clsAna_Record_ReportValue();
+            objReport.m_intAnaesthesiaid_int = new Random().Next(1000000) + 1000000;
+            objReport.m_strInPatientID = objReport.m_strInHjalririaNo = "2020000101";
+            objReport.m_strPatientName = "张三";
+            objReport.m_dtmBeginDate = dtmBegin;
+            objReport.m_dtmEndDate = dtmBegin.AddHours(2);
+            objReport.m_strAnaMode = "全麻";
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordModifySvc>().m_lngInsertRptRecord(objReport, "0000001") > 0);
+
+            // 报表统计 (018 frmAnaRecordReport): its query over the report table with the date condition of the condition form
+            string strSQL = " select * from Ana_Record_Report where hjalririaid_chr ='0000001'  and BeginDate between to_date('" + dtmBegin.ToString("yyyy-MM-dd")
+                + " 00:00:00','yyyy-mm-dd hh24:mi:ss') and to_date('" + dtmBegin.ToString("yyyy-MM-dd") + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
+            System.Data.DataTable dtbReport;
+            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Ana.Rpt.Gui.Inf_clsAnaRecordReportService>().m_lngGetRecord(strSQL, out dtbReport) > 0);
+            System.Data.DataRow dr = dtbReport.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["anaesthesiaid_int"]) == objReport.m_intAnaesthesiaid_int);
+            Assert.Equal("张三", dr["PatientName"]);
+            Assert.Equal("全麻", dr["AnaMode"]);
+            Assert.Equal(dtmBegin.AddHours(2), Convert.ToDateTime(dr["EndDate"]));
+        }
+
+        [Fact]
+        public void InstrumentCountSheetKeepsTheItemsPickedFromTheInstrumentDictionary()
+        {
+            s_mthLoginAsAdmin();
+            // 添加物品 (010 cltAnaHickey): the category's items
+            System.Windows.Forms.TreeNode tndSort = new System.Windows.Forms.TreeNode();
+            new jalmeDor.Ana.Control.Gui.clsAnaHickeyDomain().m_mthGetAllHickeySort(tndSort);
+            System.Collections.ArrayList arlHickey = new jalmeDor.Ana.Control.Gui.clsAnaHickeyDomain().m_mthGetAllHickeyByNodeName(
+                tndSort.Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text == "常规器械"));
+            Assert.Contains(arlHickey.Cast<clsAnaHickey>(), h => h.m_strHickeyName == "止血钳");
+
+            // 保存记录单 (014 frmAnaHickeyCheckRecord): the sheet, then its counted items under the sheet's new ID
+            clsAnaHickeyCheckRecord objSheet = new clsAnaHickeyCheckRecord();
+            objSheet.m_strInPatientID = "2020000101";
+            objSheet.m_dtRegisterDate = objSheet.m_dtModifyDate = DateTime.Now;
+            objSheet.m_strOperatClass = "常规";
+            string strSheetID = null;
+            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyCheckRecordService>().m_lngAddNew(objSheet, ref strSheetID, "0000001") > 0);
+            clsANA_OPERATIONHICKEY objItem = new clsANA_OPERATIONHICKEY();
+            objItem.m_objHickey = arlHickey.Cast<clsAnaHickey>().First(h => h.m_strHickeyName == "止血钳");
+            objItem.m_strOperationHickeyName = "止血钳";
+            objItem.m_strHickeyBeforeAmount = "6";
+            jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyOperation objItems = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyOperation>();
+            Assert.True(objItems.m_lngAddNew(new System.Collections.ArrayList { objItem }, strSheetID, "0000001") > 0);
+
+            clsANA_OPERATIONHICKEY[] objRead;
+            Assert.True(objItems.m_lngGetInfo(strSheetID, out objRead, "0000001") > 0);
+            Assert.Equal("6", objRead.Single().m_strHickeyBeforeAmount);
+            Assert.Equal(objItem.m_objHickey.m_strHickeyID, objRead.Single().m_strHickeyID);
+        }
+
+        [Fact]
+        public void IntraOperativeEventIsReadBackWithItsRecordUntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            clsParamSetting objSetting = new clsParamSetting();
+            objSetting.m_intAnaesthesiaID = new Random().Next(1000000) + 2000000;
+            objSetting.m_strInPatientID = "2020000101";
+            objSetting.m_dtmOpenDate = new DateTime(2045, 1, 1, 8, 0, 0);
+            clsAnaEventInfo objEvent = new clsAnaEventInfo();
+            objEvent.m_intAnaid_int = objSetting.m_intAnaesthesiaID;
+            objEvent.m_strName = "插管";
+            objEvent.m_strEventFlag = "0";
+            objEvent.m_dtmEventDate = objEvent.m_DtmOperateTime = objSetting.m_dtmOpenDate.AddMinutes(15);
+            // 术中事件 (frmAnaesthesiaRecord through clsAnaImageManageDomain)
+            Assert.True(new clsAnaImageManageDomain().m_lngAddEvent2DB(objEvent, objSetting, DateTime.Now) > 0);
+
+            clsAna_Collection_EventContentValue[] objEvents = null;
+            Assert.True(new clsAnaParamSettingDomain().m_lngGetAnaEventDomain(objSetting, ref objEvents) > 0);
+            Assert.Equal("插管", objEvents.Single().m_strEventDesc);
+            Assert.Equal(objEvent.m_dtmEventDate, Convert.ToDateTime(objEvents.Single().m_strEventDate));
+
+            Assert.True(new clsAnaImageManageDomain().m_lngDeleteEventItme(objSetting.m_intAnaesthesiaID, objEvent, objSetting) > 0);
+            new clsAnaParamSettingDomain().m_lngGetAnaEventDomain(objSetting, ref objEvents);
+            Assert.Empty(objEvents);
+        }
+
+        [Fact]
+        public void DrugsAreReadBackWithTheirRecordAndAStoppedDrugKeepsItsStopTime()
+        {
+            s_mthLoginAsAdmin();
+            clsParamSetting objSetting = new clsParamSetting();
+            objSetting.m_intAnaesthesiaID = new Random().Next(1000000) + 3000000;
+            DateTime dtmStart = new DateTime(2046, 1, 1, 8, 0, 0);
+            // the drug dialogs pick from the categories' drugs
+            Assert.Contains(jalmeDor.Ana.Base.CommonInfo.clsMedicineDomain.GetInstance().m_lstGetMedicine().Values.SelectMany(c => c.m_lstMedicines), d => d.strDrugName == "丙泊酚");
+            // 用药 (clsCtl_AnaUseDrug): a single dose and a continuous infusion
+            clsAna_Collection_DrugContentValue objSingle = new clsAna_Collection_DrugContentValue();
+            objSingle.m_intAnaid_int = objSetting.m_intAnaesthesiaID;
+            objSingle.m_strDrugName = "丙泊酚";
+            objSingle.m_strQuantity = "100";
+            objSingle.m_strDrugFlag = "0";
+            objSingle.m_strOperate_Date = dtmStart.ToString();
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsOperationAnaDrugService>().m_lngAddDrugContentServ(ref objSingle, "0000001") > 0);
+            clsAna_Collection_DrugContentValue objContinue = new clsAna_Collection_DrugContentValue();
+            objContinue.m_intAnaid_int = objSetting.m_intAnaesthesiaID;
+            objContinue.m_strDrugName = "瑞芬太尼";
+            objContinue.m_strDrugFlag = "1";
+            objContinue.m_strOperate_Date = dtmStart.AddMinutes(5).ToString();
+            Inf_clsAnaContinuesDrugService objContinues = clsServiceProxyFactory.Create<Inf_clsAnaContinuesDrugService>();
+            Assert.True(objContinues.m_lngAddDrugContentServ(ref objContinue, "0000001") > 0);
+            Assert.True(objContinue.m_intDrugseq > 0);
+            Assert.True(objContinues.m_lngStopContinueDrug(objContinue.m_intDrugseq, dtmStart.AddHours(1), "0000001") > 0);
+
+            clsAna_Collection_DrugContentValue[] objSingles, objContinuesRead, objLiquids;
+            Assert.True(new clsAnaParamSettingDomain().m_lngGetAnaDrugDomain(objSetting, out objSingles, out objContinuesRead, out objLiquids) > 0);
+            Assert.Equal("丙泊酚", objSingles.Single().m_strDrugName);
+            Assert.Equal(dtmStart.AddHours(1), objContinuesRead.Single().m_dtStopDate);
+            Assert.Empty(objLiquids);
+        }
+
+        [Fact]
+        public void RouteTypedInTheDrugDialogIsAddedToTheRouteDictionaryOnce()
+        {
+            s_mthLoginAsAdmin();
+            // 单次术中用药: a route not in the list is added through clsMedicationManager; the same text again gives the same ID
+            string strRoute = "测试途径" + new Random().Next(100000);
+            string strID, strAgain;
+            clsMedicationManager objManager = new clsMedicationManager();
+            Assert.True(objManager.m_lngAddGiveDrugRoute(strRoute, out strID) > 0);
+            Assert.True(objManager.m_lngAddGiveDrugRoute(strRoute, out strAgain) > 0);
+            Assert.Equal(strID, strAgain);
+            clsServiceProxyFactory.Create<jalmeDor.Ana.Base.CommonInfo.Inf_clsBaseInfoSvc>().m_lngGetGiveDrugRouteArr(out var objRoutes, "0000001");
+            Assert.Contains(objRoutes, r => r.m_strID == strID && r.m_strName == strRoute);
+            Assert.True(objManager.m_lngDeleteGiveDrugRoute(strID) > 0);
+        }
+}
+}
