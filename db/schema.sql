@@ -8415,3 +8415,7 @@ create table if not exists t_emr_casepermission (
     primary key (seq_chr, hjalririaid_chr)
 );
 create index if not exists ix_emr_casepermission_case on t_emr_casepermission (caseid_chr);
+
+-- emr36: 编辑中的病历 (116 编辑器打开时 m_lngGetLockToEditTool / m_updateLockCase): 正在编辑的医生与时间, 别的医生打开时只读
+alter table t_emr_case add column if not exists caseislock_bool numeric(1) default 0, add column if not exists lockdoctor_vchr varchar(10),
+    add column if not exists lockdate_dat timestamp;

@@ -2403,3 +2403,22 @@ values ('000101', '0000001', '白细胞增多', '000101', 'BXBZD', 1, '00', 1) o
 insert into t_pe_dearecord (regno_chr, deacode_vchr, hjalririaid_chr, deaname_vchr, classcode_chr) values ('202612150001', '000101', '0000001', '白细胞增多', '1')
 on conflict do nothing;
 insert into t_pe_patientser (regno_chr, sercode_chr, hjalririaid_chr) values ('202612150001', 'S001', '0000001') on conflict do nothing;
+
+-- 医院感染标准 (1304): the administrator manages the infection diagnosis standards (only managers see 新增/修改/删除)
+insert into hjalririainfectionmanager (empid_chr, hjalririaid_chr) values ('0000001', '0000001') on conflict do nothing;
+
+-- Ins.ZENVIVAN (181) 分值付费数据上传: system parameter 9000 = the 阳光采购/分值付费 platform's "user;organisation code" for the site
+-- (issued by the platform; blank here, the ';' keeps the two segments the upload reads)
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
+select '9000', '0000001', ';', 1, '分值付费平台 用户;机构编码'
+ where not exists (select 1 from t_bse_sysparm where parmcode_chr = '9000' and hjalririaid_chr = '0000001');
+
+-- 疾病描述 / 病症对照 (1305, 1306): an excerpt of the ICD-10 tree (a chapter whose icd_path is its id, a disease under it) and two symptoms
+insert into ticd10 (id, hjalririaid_chr, icd_code, icd_name, icd_path, icd_desc, icd_py)
+values (1, '0000001', 'J00-J99', '呼吸系统疾病', '1', '', 'HXXTJB'), (2, '0000001', 'J18', '肺炎', '1>>2', '', 'FY') on conflict do nothing;
+insert into illnesssymptom (symptom_id, name, hjalririaid_chr) values (1, '发热', '0000001'), (2, '咳嗽', '0000001') on conflict do nothing;
+
+-- emr36: 编辑器自动保存病历的间隔 (分钟; 116 m_lngGetCaseAutoSaveTime)
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
+select 'EMRAUTOSAV', h.hjalririaid_chr, '5', 1 from (select distinct hjalririaid_chr from t_bse_sysparm) h
+ where not exists (select 1 from t_bse_sysparm s where s.parmcode_chr = 'EMRAUTOSAV' and s.hjalririaid_chr = h.hjalririaid_chr);

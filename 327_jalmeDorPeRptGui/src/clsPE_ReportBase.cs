@@ -102,7 +102,7 @@ namespace jalmeDor.Pe.Rpt.Gui
 
         public virtual void m_mthCreateWordFile(DataTable p_dtResult, string m_strInPath)
         {
-            
+            clsPE_WordReport.m_mthCreateWordFile(p_dtResult, m_strTemplatePath, m_strInPath);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsDesignModeEditorSvc : clsMiddleTierBase
+    public partial class clsDesignModeEditorSvc : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_objGetCaseTemplateById(string p_strHjalririaID, string p_strCaseTemplateId, out clsCaseTemplateVO p_objCaseTemplateVo)
@@ -57,7 +57,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsDesignModeEditorSvc_Modify : clsMiddleTierBase
+    public partial class clsDesignModeEditorSvc_Modify : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngAddCaseTemplate(string p_strHjalririaID, ref clsCaseTemplateVO p_objCaseTemplate, out long p_lngSeq)

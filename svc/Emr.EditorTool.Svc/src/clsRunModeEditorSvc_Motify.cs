@@ -12,7 +12,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsRunModeEditorSvc_Motify : clsMiddleTierBase
+    public partial class clsRunModeEditorSvc_Motify : clsMiddleTierBase
     {
         /// <summary>
         /// 保存一份新病历（病历流水号为空时取新号）

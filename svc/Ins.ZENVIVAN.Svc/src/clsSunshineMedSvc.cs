@@ -42,7 +42,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                                                            c.invono_vchr as fph, c.inpatientid_chr as MedNo, d.deptname_vchr as keshi,
                                                            c.aac003 as xm, c.akc194 as jsrq, c.akc264 as zje,
                                                            nvl(c.scbz_int, 0) as scbz, cast('' as varchar(500)) as cuowu,
-                                                           nvl(e.lastname_vchr, r.casedoctor_chr) as yisheng, r.inpatient_dat as jzrq,
+                                                           nvl(e.lastname_vchr, r.casedoctor_chr) as yisheng, nvl(r.inpatient_dat, c.akc194) as jzrq,
                                                            nvl(r.diagnose_vchr, r.mzdiagnose_vchr) as ryzd, l.outhjalriria_dat,
                                                            nvl(p.lastname_vchr, c.aac003) as lastname, p.sex_chr as sex, p.birth_dat, p.married_chr,
                                                            p.idcard_chr, p.occupation_vchr, p.homeaddress_vchr, p.employer_vchr, p.officeaddress_vchr,

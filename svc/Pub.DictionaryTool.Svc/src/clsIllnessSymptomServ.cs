@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
@@ -59,6 +59,53 @@ namespace jalmeDor.Pub.DictionaryTool.Svc
             {
                 clsHRPTableService objHRPServ = new clsHRPTableService();
                 lngRes = objHRPServ.lngGetDataTableWithoutParameters(p_strSql, ref dtResult);
+            }
+            catch (Exception objEx)
+            {
+                lngRes = -1;
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 执行客户端给出的疾病(ticd10)查询
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetICDInf(string p_strSql, ref DataTable dtResult)
+        {
+            return m_lngGetMaxID(p_strSql, ref dtResult);
+        }
+
+        /// <summary>
+        /// 执行客户端给出的症状或疾病-症状对照的增删改语句
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveIllnessSymptom(string p_strSql)
+        {
+            return clsIllnessDescServ.s_lngExecute(p_strSql);
+        }
+    }
+
+    /// <summary>
+    /// 疾病描述(Inf_clsIllnessDescServ): 执行客户端给出的疾病-症状对照(IllnessSymptomRelation)及疾病描述(IllnessDesc)的增删改语句
+    /// </summary>
+    [Transaction(TransactionOption.Required)]
+    [ObjectPooling(true)]
+    public class clsIllnessDescServ : clsMiddleTierBase
+    {
+        [AutoComplete]
+        public long m_lngSaveIllnessSymptomRelation(string p_strSaveSql)
+        {
+            return s_lngExecute(p_strSaveSql);
+        }
+
+        internal static long s_lngExecute(string p_strSql)
+        {
+            long lngRes = 0;
+            try
+            {
+                lngRes = new clsHRPTableService().DoExcute(p_strSql);
             }
             catch (Exception objEx)
             {
