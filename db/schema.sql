@@ -8419,3 +8419,219 @@ create index if not exists ix_emr_casepermission_case on t_emr_casepermission (c
 -- emr36: 编辑中的病历 (116 编辑器打开时 m_lngGetLockToEditTool / m_updateLockCase): 正在编辑的医生与时间, 别的医生打开时只读
 alter table t_emr_case add column if not exists caseislock_bool numeric(1) default 0, add column if not exists lockdoctor_vchr varchar(10),
     add column if not exists lockdate_dat timestamp;
+
+-- 诊疗项目组套 (227 frmGroupManager 诊疗项目组套维护, svc/Ipd.Doctor.Dict.Svc clsGroupManagerSvc/clsDoctorAdviceSvc): 组套头
+-- (sharetype_int 1 私用, 2 公用, 3 科室: areaid_vchr 为以逗号分隔的病区) 与其明细 (recipeno_int 方号)
+create table if not exists t_aid_bih_ordergroup (
+    groupid_chr         varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    name_chr            varchar(100),
+    des_vchr            varchar(200),
+    creatorid_chr       varchar(20),
+    createdate_dat      timestamp,
+    usercode_vchr       varchar(50),
+    areaid_vchr         varchar(500),
+    sharetype_int       numeric(1) default 1,
+    wbcode_chr          varchar(50),
+    pycode_chr          varchar(50),
+    issamerecipeno_int  numeric(1) default 0,
+    ordercateid_chr     varchar(20),
+    primary key (groupid_chr, hjalririaid_chr)
+);
+alter table t_aid_bih_ordergroup_detail add column if not exists detailid_chr varchar(20),
+  add column if not exists groupid_chr varchar(20), add column if not exists freqid_chr varchar(20),
+  add column if not exists dosage_dec numeric(14,4), add column if not exists dosageunit_chr varchar(20),
+  add column if not exists use_dec numeric(14,4), add column if not exists useunit_chr varchar(20),
+  add column if not exists get_dec numeric(14,4), add column if not exists getunit_chr varchar(20),
+  add column if not exists dosetype_chr varchar(20), add column if not exists entrust_vchr varchar(500),
+  add column if not exists isrich_int numeric(1) default 0, add column if not exists parentid_chr varchar(20),
+  add column if not exists ifparentid_int numeric(1) default 0, add column if not exists executetype_int numeric(1),
+  add column if not exists outgetmeddays_int numeric(4) default 0, add column if not exists attachtimes_int numeric(4) default 0,
+  add column if not exists sampleid_vchr varchar(20), add column if not exists partid_vchr varchar(20),
+  add column if not exists recipeno_int numeric(4), add column if not exists ratetype_int numeric(1) default 0,
+  add column if not exists isneedfeel numeric(1) default 0, add column if not exists singleamount_dec numeric(14,4) default 0,
+  add column if not exists exetimes_vchr varchar(200), add column if not exists remark_vchr varchar(500);
+create sequence if not exists seq_ordergroupid;
+create sequence if not exists seq_ordergroupdetailid;
+
+-- 体检情况登记表 (2427) lists an examinee's registrar (302's SQL reads it as regoper_chr)
+alter table t_pe_register add column if not exists regoper_chr varchar(20);
+
+
+-- 换药、退药记录 (297 退药明细 frmRecedeDrugDetail reads it: who changed or returned which medicine of which recipe)
+create table if not exists t_opr_changemedicine (
+    seriesid_int        numeric(18),
+    hjalririaid_chr     varchar(10),
+    outpatrecipeid_chr  varchar(30),
+    patientid_chr       varchar(20),
+    name_vchr           varchar(50),
+    itemid_chr          varchar(20),
+    itemname_vchr       varchar(100),
+    price_mny           numeric(18,4),
+    qty_dec             numeric(18,4),
+    tolprice_mny        numeric(18,2),
+    changeflag_int      numeric(1),
+    holder_chr          varchar(10),
+    operator_chr        varchar(10),
+    operate_dat         timestamp
+);
+
+-- emr36: 语句块与病历的同步校验 (115 ctlTextBlocksAndCaseQC 设置; 116 编辑器保存时比对同一次住院其他病历中同一文本块的值)
+create table if not exists t_emr_blockcaseqc (
+    blockid_vchr     varchar(30) not null,
+    caseid_vchr      varchar(30) not null,
+    hjalririaid_chr  varchar(10) not null,
+    creator_chr      varchar(10),
+    createdate_dat   timestamp,
+    primary key (blockid_vchr, caseid_vchr, hjalririaid_chr)
+);
+
+-- emr36: 段落沿用 (116): 模板设定的段落 (t_emr_casetbsetup, 设计模式设定) 与一致性段落 (t_emr_paragraph.isconsistent_int = 1) 在提交病历时
+-- 记下本次住院首次写的内容 (t_emr_paragraphfirstcreate), 以后再提交时更新; 打开同次住院的病历时以此预填这些段落.
+create table if not exists t_emr_casetbsetup (
+    rid_chr          varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    caseid_chr       varchar(30),
+    paragraphid_chr  varchar(20),
+    setuptype_int    numeric(2) default 0,
+    status_int       numeric(1) default 1,
+    creator_chr      varchar(10),
+    createdate_dat   timestamp,
+    primary key (rid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_paragraphfirstcreate (
+    rid_chr           varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    registerid_chr    varchar(30),
+    paragraphid_chr   varchar(20),
+    paragraphxaml_txt text,
+    caseseqid_chr     varchar(30),
+    caseid_chr        varchar(30),
+    creatorid_chr     varchar(10),
+    createdate_dat    timestamp,
+    modifyid_chr      varchar(10),
+    modifydate_dat    timestamp,
+    status_int        numeric(1) default 1,
+    primary key (rid_chr, hjalririaid_chr)
+);
+create index if not exists ix_emr_parafirst_reg on t_emr_paragraphfirstcreate (registerid_chr, paragraphid_chr);
+
+
+-- ana34b: 手术间所配设备 (Ana.Dict.Svc clsEquipmentQuerySvc.m_lngGetDevice: the anaesthesia record's monitor for the chosen room;
+-- clsEquipmentModifySvc.m_lngSwitchRoomDevice puts the monitor found by its new IP there), as t_ana_pacubeddevice for the PACU beds
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_oproomdevice (
+    roomid_chr        varchar(10)  not null,
+    deviceid_chr      varchar(20)  not null,
+    hjalririaid_chr   varchar(10)  not null,
+    typeid_chr        varchar(10),
+    primary key (roomid_chr, deviceid_chr, hjalririaid_chr)
+);
+
+
+-- 门诊工作日报 (296 frmRptOPDoctorLog 保存; svc/Opd.Doctor.Rpt.Svc): a department's daily counts per doctor, one report a day
+create table if not exists t_opr_doctorlog (
+    hjalririaid_chr       varchar(10) not null,
+    deptid_chr            varchar(20) not null,
+    rptdate_chr           varchar(20) not null,
+    doctid_chr            varchar(20) not null,
+    deptname_vchr         varchar(100),
+    doctno_vchr           varchar(20),
+    doctname_vchr         varchar(50),
+    expdname_vchr         varchar(100),
+    norpersontimes_dec    numeric(10,2) default 0,
+    norworktime_dec       numeric(10,2) default 0,
+    expdpersontimes_dec   numeric(10,2) default 0,
+    expdworktime_dec      numeric(10,2) default 0,
+    expppersontimes_dec   numeric(10,2) default 0,
+    exppworktime_dec      numeric(10,2) default 0,
+    opspersontimes_dec    numeric(10,2) default 0,
+    pepersontimes_dec     numeric(10,2) default 0,
+    emerpersontimes_dec   numeric(10,2) default 0,
+    nighttimes_dec        numeric(10,2) default 0,
+    primary key (hjalririaid_chr, deptid_chr, rptdate_chr, doctid_chr)
+);
+
+-- emr36: 病历中的诊断 (116 frmDiagnosisMain/frmDiagnosisAdd): 一次住院各科的中医 (diagnosiszxtype_num 0) / 西医 (1) 诊断, 按序号排列,
+-- 其一为主诊断; status_num 1 有效, 10 作废
+create table if not exists t_emr_diagnosis (
+    rid_vchr             varchar(20) not null,
+    hjalririaid_chr      varchar(10) not null,
+    registerid_chr       varchar(30),
+    diagnosisdeptid_chr  varchar(10),
+    diagnosiszxtype_num  numeric(2) default 1,
+    maindiagnosis_num    numeric(1) default 0,
+    diagnosisid_vchr     varchar(30),
+    diagnosisname_vchr   varchar(200),
+    diagnosistype_num    numeric(4) default 0,
+    iscontagious_num     numeric(1) default 0,
+    diagnosisdate_dte    timestamp,
+    t_vchr               varchar(20),
+    n_vchr               varchar(20),
+    m_vchr               varchar(20),
+    serialnumber_num     numeric(4),
+    status_num           numeric(2) default 1,
+    primary key (rid_vchr, hjalririaid_chr)
+);
+create index if not exists ix_emr_diagnosis_reg on t_emr_diagnosis (registerid_chr);
+
+-- 住院号分配 (238 clsBeINpatientNOSvc, clsBIHTransferSvc 的入院登记与取消入院): 各类号(1 住院, 2 留观)的号头与最大号, 取消入院退回的可再用号;
+-- 出院记录的记录号与调转来源 (238 clsBihLeaHosSvc.InsertBihLeave)
+create table if not exists t_bih_inpatientno_max (
+    inpatientnotype_int  numeric(1)  not null,
+    hjalririaid_chr      varchar(10) not null,
+    head_chr             varchar(10),
+    maxno_chr            varchar(20),
+    modify_dat           timestamp,
+    primary key (inpatientnotype_int, hjalririaid_chr)
+);
+create table if not exists t_bih_inpatientno_his (
+    inpatientid_chr      varchar(20) not null,
+    inpatientnotype_int  numeric(1)  not null,
+    hjalririaid_chr      varchar(10) not null,
+    modify_dat           timestamp,
+    primary key (inpatientid_chr, inpatientnotype_int, hjalririaid_chr)
+);
+create sequence if not exists seq_opr_bih_leave;
+alter table t_opr_bih_leave add column if not exists leaveid_chr varchar(20), add column if not exists type_int numeric(2),
+  add column if not exists outareaid_chr varchar(20), add column if not exists des_vchr varchar(200);
+
+-- 网站缴费 (355 over svc/Valrilor.WebInvoking.Svc): 医院的意诊点数规则、就诊人的点数账户、买到的充值卡 (余额 denomination_dec)、账户在公众号下的
+-- openid、就诊人在医院的支付密码、网上收费的发票号序列; 挂号订单带排班、序号与挂号号
+create table if not exists t_web_basetask (
+    hjalririaid_chr  varchar(10) not null primary key,
+    useuplimit       numeric(10),
+    canusepoint_dec  numeric(12,2),
+    deduction_dec    numeric(12,2),
+    chargepoint_dec  numeric(12,2) default 0
+);
+create table if not exists t_web_vpuseraccount (
+    phone_vchr              varchar(50) not null,
+    virtualpersonalid_vchr  varchar(50) not null,
+    hjalririaid_chr         varchar(10) not null,
+    totalpoints             numeric(10) default 0,
+    primary key (phone_vchr, virtualpersonalid_vchr, hjalririaid_chr)
+);
+create table if not exists t_web_usermoney (
+    id_vchr                 varchar(50) not null primary key,
+    userid_vchr             varchar(50),
+    virtualpersonalid_vchr  varchar(50),
+    moneyid_vchr            varchar(50),
+    hjalririaid_vchr        varchar(10),
+    denomination_dec        numeric(12,2),
+    remainder_dec           numeric(12,2),
+    status_int              numeric(1) default 1,
+    buytime_dat             timestamp
+);
+create table if not exists t_web_useropenid (
+    accountid_vchr  varchar(50)  not null,
+    appid_vchr      varchar(100) not null,
+    openid_vchr     varchar(100),
+    primary key (accountid_vchr, appid_vchr)
+);
+alter table t_web_userbindcard add column if not exists paypwd_vchr varchar(200);
+alter table t_web_orderinfo add column if not exists doctorscheduleid_vchr varchar(50);
+alter table t_web_orderinfo add column if not exists doctorschedulespantimeno_int numeric(5);
+alter table t_web_orderinfo add column if not exists appointmenttype varchar(10);
+alter table t_web_orderinfo add column if not exists registerid_chr varchar(50);
+create sequence if not exists seq_web_invoiceno start with 80000001;

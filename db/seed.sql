@@ -2422,3 +2422,50 @@ insert into illnesssymptom (symptom_id, name, hjalririaid_chr) values (1, '发�
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
 select 'EMRAUTOSAV', h.hjalririaid_chr, '5', 1 from (select distinct hjalririaid_chr from t_bse_sysparm) h
  where not exists (select 1 from t_bse_sysparm s where s.parmcode_chr = 'EMRAUTOSAV' and s.hjalririaid_chr = h.hjalririaid_chr);
+
+-- 肺炎 is a disease (icd_desc 疾病: the ICD tree marks diseases by it, and only they take symptoms)
+update ticd10 set icd_desc = '疾病' where id = 2 and icd_code = 'J18';
+
+update t_pe_register set regoper_chr = '0000001' where regno_chr = '202612150001' and hjalririaid_chr = '0000001' and regoper_chr is null;
+
+-- Ins.ZENVIVAN (181) 沈阳医保 dictionaries read by its screens (t_ins_sydyb_dic; nothing downloads them): XZLB 险种类别 (national insurance
+-- types), ZJLX 证件类型 (national certificate types), YBCBD 参保地 (the pooling area), YBDEPT 医保科室 (national department codes)
+insert into t_ins_sydyb_dic (type_vchr, insdeptcode_vchr, hjalririaid_chr, insdeptname_vchr, status_int)
+select v.t, v.c, '0000001', v.n, 1
+  from (values ('XZLB', '310', '职工基本医疗保险'), ('XZLB', '320', '公务员医疗补助'), ('XZLB', '330', '大额医疗费用补助'),
+               ('XZLB', '340', '离休人员医疗保障'), ('XZLB', '390', '城乡居民基本医疗保险'), ('XZLB', '392', '城乡居民大病医疗保险'),
+               ('XZLB', '510', '生育保险'),
+               ('ZJLX', '01', '居民身份证(户口簿)'), ('ZJLX', '02', '中国人民解放军军官证'), ('ZJLX', '03', '中国人民武装警察警官证'),
+               ('ZJLX', '06', '台湾居民来往大陆通行证'), ('ZJLX', '08', '外国人护照'), ('ZJLX', '99', '其他身份证件'),
+               ('YBCBD', '210100', '沈阳市'),
+               ('YBDEPT', 'A03', '内科'), ('YBDEPT', 'A04', '外科'), ('YBDEPT', 'A05', '妇产科'), ('YBDEPT', 'A07', '儿科'),
+               ('YBDEPT', 'A10', '眼科'), ('YBDEPT', 'A11', '耳鼻咽喉科'), ('YBDEPT', 'A12', '口腔科'), ('YBDEPT', 'A50', '中医科')) as v(t, c, n)
+ where not exists (select 1 from t_ins_sydyb_dic d where d.type_vchr = v.t and d.insdeptcode_vchr = v.c and d.hjalririaid_chr = '0000001');
+
+
+-- 门诊工作日报 (row 2202) counts a doctor's visits by their register type: 普通门诊 is the seeded register type 普通 (0001)
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
+values ('0101', '0000001', '0001', 1, '普通门诊挂号类型')
+on conflict do nothing;
+
+-- ICD-10 diagnosis dictionary (t_aid_icd10, read by 238's inpatient diagnoses and Pub.DictionaryTool.Svc's ICD query form): an excerpt
+insert into t_aid_icd10 (icdcat_chr, icdcode_chr, icdname_vchr, jxcode_chr, pycode_chr, wbcode_chr)
+select 'J', 'J18.900', '肺炎', 'J18.9', 'FY', 'EO' where not exists (select 1 from t_aid_icd10 where icdcode_chr = 'J18.900');
+insert into t_aid_icd10 (icdcat_chr, icdcode_chr, icdname_vchr, jxcode_chr, pycode_chr, wbcode_chr)
+select 'I', 'I10.x00', '原发性高血压', 'I10', 'YFXGXY', 'RNQYTD' where not exists (select 1 from t_aid_icd10 where icdcode_chr = 'I10.x00');
+
+-- Ins.GZYBProjectApi (188) 国家标准编码对照 (1963): the national department codes (医保科室代码 = "A" + 诊疗科目 code) offered for a
+-- department's match (t_ins_gzyb_dict type NATIONALDEPT); doctors' national codes (NATIONALEMP) are the doctors' own and typed in
+insert into t_ins_gzyb_dict (type_vchr, ybdictcode_chr, hjalririaid_chr, ybdictname_chr)
+select 'NATIONALDEPT', v.c, '0000001', v.n
+  from (values ('A01', '预防保健科'), ('A02', '全科医疗科'), ('A03', '内科'), ('A04', '外科'), ('A05', '妇产科'), ('A06', '妇女保健科'),
+               ('A07', '儿科'), ('A08', '小儿外科'), ('A09', '儿童保健科'), ('A10', '眼科'), ('A11', '耳鼻咽喉科'), ('A12', '口腔科'),
+               ('A13', '皮肤科'), ('A14', '医疗美容科'), ('A15', '精神科'), ('A16', '传染科'), ('A17', '结核病科'), ('A18', '地方病科'),
+               ('A19', '肿瘤科'), ('A20', '急诊医学科'), ('A21', '康复医学科'), ('A22', '运动医学科'), ('A23', '职业病科'),
+               ('A24', '临终关怀科'), ('A25', '特种医学与军事医学科'), ('A26', '麻醉科'), ('A27', '疼痛科'), ('A28', '重症医学科'),
+               ('A30', '医学检验科'), ('A31', '病理科'), ('A32', '医学影像科'), ('A50', '中医科'), ('A51', '民族医学科'),
+               ('A52', '中西医结合科')) as v(c, n)
+ where not exists (select 1 from t_ins_gzyb_dict d where d.type_vchr = 'NATIONALDEPT' and d.ybdictcode_chr = v.c and d.hjalririaid_chr = '0000001');
+
+-- 网站的网上专属收费员 (挂号、缴费记在其名下)
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values ('WEB', 'EMPID', '0000001', '0000001', 1) on conflict do nothing;

@@ -387,7 +387,7 @@ namespace jalmeDor.Ana.Control.Gui
                     }
                     else
                     {
-                        if (m_objDomain.m_lngEditEventType(objHickeySort.m_strHickeySortID, objHickeySort.m_strHickeySortName, objHickeySort.m_strHickeySortID) > 0)
+                        if (m_objDomain.m_lngEditEventType(objHickeySort.m_strHickeySortID, objHickeySort.m_strHickeySortName, ((clsAnaHickeySort)m_trvEventType.SelectedNode.Tag).m_strHickeySortID) > 0)
                         {
                             node.Remove();
                             m_trvEventType.SelectedNode.Nodes.Add(node);

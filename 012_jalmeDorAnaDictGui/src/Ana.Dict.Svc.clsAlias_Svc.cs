@@ -11,7 +11,7 @@ namespace jalmeDor.Ana.Dict.Gui
     /// each time. Several names appear more than once and are told apart only by their parameter
     /// lists.
     /// </summary>
-    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsAlias_Svc")]
+    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Base.Dict.Svc.dll", "jalmeDor.Base.Dict.Svc.clsAlias_Svc")]
     public interface Inf_clsAlias_Svc
     {
         /// <summary>

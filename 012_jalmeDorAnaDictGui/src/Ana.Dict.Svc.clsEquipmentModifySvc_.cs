@@ -8,7 +8,7 @@ namespace jalmeDor.Ana.Dict.Gui
     /// <summary>
     /// Monitor maintenance and the link between monitors and operating rooms.
     /// </summary>
-    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.Inf_clsEquipmentModifySvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsEquipmentModifySvc")]
     public interface Inf_clsEquipmentModifySvc
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace jalmeDor.Ana.Dict.Gui
     /// m_lngGetMedAGrade take no IPrincipal. Several list members take both an int intHjalriria and
     /// a hjalriria id string.
     /// </summary>
-    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsMedicineSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Med.Base.Svc.dll", "jalmeDor.Med.Base.Svc.clsMedicineSvc")]
     public interface Inf_clsMedicineSvc
     {
         /// <summary>

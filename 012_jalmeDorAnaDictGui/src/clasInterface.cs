@@ -34,7 +34,7 @@ namespace jalmeDor.Ana.Dict.Gui
 		#endregion
 	}
 
-    [jalmeDor.Base.ObjectGenerator.ComImport(@"Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsSvc_ChargeBillItem_Update")]
+    [jalmeDor.Base.ObjectGenerator.ComImport(@"Base.Dict.Svc.dll", "jalmeDor.Base.Dict.Svc.clsSvc_ChargeBillItem_Update")]
     public interface Inf_clsSvc_ChargeBillItem_Update
     {
 		#region "收费套餐定义"
@@ -160,7 +160,7 @@ namespace jalmeDor.Ana.Dict.Gui
         long m_lngGetHISChargeItemInfoByItmeID(string p_strItemID, out System.Data.DataTable dt, string p_strHospitlid_chr);
     }
 
-    [jalmeDor.Base.ObjectGenerator.ComImport(@"Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsSvc_ChargeItem_Update")]
+    [jalmeDor.Base.ObjectGenerator.ComImport(@"Base.Dict.Svc.dll", "jalmeDor.Base.Dict.Svc.clsSvc_ChargeItem_Update")]
     public interface Inf_clsSvc_ChargeItem_Update
     {
         /// <summary>

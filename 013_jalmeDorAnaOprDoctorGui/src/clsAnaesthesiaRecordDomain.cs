@@ -1079,7 +1079,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         protected override clsRecordModifySvc m_objGetModifySvc()
         {
-            return null;
+            return new clsAnaesthesiaRecordModifySvcCaller();
         }
         #endregion
     }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.ValueObject;
@@ -298,20 +298,18 @@ namespace jalmeDor.Base.Dict.Gui
             //插入数据
             if (m_objDomain.m_lngAddOrderAlias(objVO) > 0)
             {
-                string sourceType = "收费项目";
                 string validFlag = "启用";
                 if (objVO.m_intStatus == 0)
                 {
                     validFlag = "停用";
                 }
+                // The row takes the alias list's columns; the name is shown as typed (the domain encrypts the VO's copy).
                 m_objViewer.dtgAliasList.Rows.Add(objVO.m_strMedicineId,
                     objVO.m_strAliasCode,
-                    objVO.m_strAliasName,
+                    m_objViewer.txtAliasName.Text.Trim(),
                     objVO.m_strPyCode,
                     objVO.m_strWbCode,
-                    objVO.m_strUserCode,
-                    objVO.m_strOpCode,
-                    sourceType, validFlag);
+                    validFlag);
                 MessageBox.Show("别名保存成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Selects the row just appended so the boxes show the saved alias.
                 m_objViewer.dtgAliasList.CurrentCell = m_objViewer.dtgAliasList["ColumnAliasCode", m_objViewer.dtgAliasList.Rows.Count - 1];

@@ -31,6 +31,9 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         /// </summary>
         DataTable dtEmpNationalData = null;
         DataTable dtDeptNationalData = null;
+        // 本院员工/科室列表, 载入时取得, 查找框改动时按其过滤
+        DataTable m_dtEmpData = null;
+        DataTable m_dtDeptData = null;
 
         #region -构造函数-
         /// <summary>
@@ -99,6 +102,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             }
             else
             {
+                m_dtEmpData = dtEmpData;
                 m_mthFilterEmpData(dtEmpData);
             }
         }
@@ -172,8 +176,10 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         /// <summary>
         /// 过滤员工医师资格
         /// </summary>
-        private void m_mthFilterEmpNationalData()
+        internal void m_mthFilterEmpNationalData()
         {
+            if (dtEmpNationalData == null)
+                return;
             string filterStr = m_objViewer.txtEmpNationalFilter.Text.Trim();
             if (!ExtensionsHelper.IsNullOrEmpty(filterStr))
             {
@@ -220,6 +226,11 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         /// </summary>
         internal void m_mthSaveEmpNationalData()
         {
+            if (m_objViewer.dgvEmpList.SelectedRows.Count == 0)
+            {
+                UtilHelper.ShowWarn("请先选择员工");
+                return;
+            }
             // Needs at least one selected row in the employee grid. The code and name saved are
             // the trimmed text box values, not the values in the grid.
             string empId = m_objViewer.dgvEmpList.SelectedRows[0].Cells["colEmpid"].Value.ToString();
@@ -261,6 +272,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             }
             else
             {
+                m_dtDeptData = dtDeptData;
                 m_mthFilterDeptData(dtDeptData);
             }
         }
@@ -330,8 +342,10 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         /// <summary>
         /// 过滤科室国家标准
         /// </summary>
-        private void m_mthFilterDeptNationalData()
+        internal void m_mthFilterDeptNationalData()
         {
+            if (dtDeptNationalData == null)
+                return;
             string filterStr = m_objViewer.txtDeptNationalFilter.Text.Trim();
             if (!ExtensionsHelper.IsNullOrEmpty(filterStr))
             {
@@ -373,6 +387,11 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         /// </summary>
         internal void m_mthSaveDeptNationalData()
         {
+            if (m_objViewer.dgvDeptList.SelectedRows.Count == 0)
+            {
+                UtilHelper.ShowWarn("请先选择科室");
+                return;
+            }
             // colDeptId holds hosp_dept_codg, and that is the key passed to the save.
             string codeId = m_objViewer.dgvDeptList.SelectedRows[0].Cells["colDeptId"].Value.ToString();
             string deptNationalCode = m_objViewer.txtDeptNationalCode.Text.Trim();
@@ -392,5 +411,19 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         }
         #endregion
 
+
+        #region -按查找框过滤本院列表-
+        internal void m_mthFilterEmpList()
+        {
+            if (m_dtEmpData != null)
+                m_mthFilterEmpData(m_dtEmpData);
+        }
+
+        internal void m_mthFilterDeptList()
+        {
+            if (m_dtDeptData != null)
+                m_mthFilterDeptData(m_dtDeptData);
+        }
+        #endregion
     }
 }

@@ -25,7 +25,7 @@ namespace jalmeDor.Ipd.Patient.Svc
 
             clsHISBeInHjalririaNoTransation_Svc objHISBeInHjalririaNoTransation_Svc = new clsHISBeInHjalririaNoTransation_Svc();
             string sysDate = objHISBeInHjalririaNoTransation_Svc.m_dtGetCurrentDateTime().ToString("yyyy-MM-dd HH:mm:ss");
-            ((ServicedComponent)objHISBeInHjalririaNoTransation_Svc).Dispose();
+            objHISBeInHjalririaNoTransation_Svc.Dispose();
 
             // The placeholders are positional. Each objParams index must follow the SET column
             // order, with the two WHERE values last. Adding a column means changing the SQL, the
@@ -649,7 +649,7 @@ values
             // operat_dat drops any fraction, so a server time of 10:15:30.750 is stored as
             // 10:15:30.
             string sysDate = objHISBeInHjalririaNoTransation_Svc.m_dtGetCurrentDateTime().ToString("yyyy-MM-dd HH:mm:ss");
-            ((ServicedComponent)objHISBeInHjalririaNoTransation_Svc).Dispose();
+            objHISBeInHjalririaNoTransation_Svc.Dispose();
 
             string strSql = @"insert into t_bse_hisemr_relation
   (registerid_chr,

@@ -273,6 +273,8 @@ namespace jalmeDor.Opd.Charge.Gui
             grid[col41] = dr["unittype_int"];
             // 医生开的处方 (createtype_int 不为 1, 1 为收费处录入) 的明细标 "1", 带医生站行号 (col13 去掉首字符); 其药品由药房发药时扣库存
             grid[col42] = m_intToInt(dr["createtype_int"]) == 1 ? "0" : "1";
+            // 药房标志: 第二位 "1" 为到药房领取 (西药、中药), 结账时按执行科室的药房分配配发药窗口
+            grid[col45] = strClass == "1" || strClass == "2" ? "01" : "00";
             grid[col13] = "D" + (dr.Table.Columns.Contains("deductrowno") ? dr["deductrowno"].ToString() : p_dtbGrid.Rows.Count.ToString());
             grid[col46] = dr["inhjalririausetimes_dec"];
             grid[col54] = m_intToInt(dr["ispatientmed_int"]) == 1 ? "是" : "";
@@ -439,12 +441,26 @@ namespace jalmeDor.Opd.Charge.Gui
         }
 
         /// <summary>
-        /// 执行科室对应的药房: 西药/中药/材料药房 (未设置时为执行科室本身)
+        /// 执行科室对应的药房 (t_bse_medstore.deptid_chr 为该科室的药房); 没有时为空
         /// </summary>
         private string m_strGetStoreID(string p_strExecDeptID)
         {
-            return p_strExecDeptID;
+            if (m_dtbMedStore == null)
+            {
+                try
+                {
+                    clsServiceProxyFactory.Create<Inf_clsSvc_OPCharge_Query>().m_lngGetMedStore(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out m_dtbMedStore);
+                }
+                catch (Exception e)
+                {
+                    new clsLogText().LogError("连接中间件clsSvc_OPCharge_Query异常：" + e.Message);
+                }
+            }
+            DataRow[] drStore = m_dtbMedStore == null ? new DataRow[0] : m_dtbMedStore.Select("deptid_chr = '" + p_strExecDeptID.Replace("'", "") + "'");
+            return drStore.Length > 0 ? drStore[0]["medstoreid_chr"].ToString().Trim() : "";
         }
+
+        private DataTable m_dtbMedStore;
 
         private clsMedStoreWindowsVo m_strGetwinid(string p_strPatientID, string p_strMedStoreID, bool p_blnCM)
         {

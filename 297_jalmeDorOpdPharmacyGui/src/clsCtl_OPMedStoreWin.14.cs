@@ -93,7 +93,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         {
             long lngRes = this.m_objDomain.m_lngGetRecipeType(out this.m_gdicRecipeType);
             // Setting "0423" controls how special recipes are shown.
-            this.m_strSpecailRecipeShowFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0423");
+            this.m_strSpecailRecipeShowFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0423", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #region 药品批号明细显示部分功能
         public void m_mthShowMedLotsDetail()

@@ -39,7 +39,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         {
             // The feature is active only when setting "0085" for the current hjalriria is exactly
             // "1". Any other value, including an empty one, silently skips the whole lock.
-            bool blnSetFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0085") == "1";
+            bool blnSetFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1";
             if (blnSetFlag)
             {
                 decimal decMaxLockedTimes = 0; //最多可锁定注射总次数
@@ -110,7 +110,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             m_objViewer.toolTip3.Hide(m_objViewer);
             // This uses the same setting "0085" check as the lock method, so the tooltip only
             // shows when locking is possible.
-            bool blnSetFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0085") == "1";
+            bool blnSetFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1";
             if (blnSetFlag)
             {
                 decimal decMaxLockedTimes = 0;   //最多可锁定注射总次数

@@ -141,7 +141,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             bool blnSuccuss = false;
             // When system setting "1138" is not "1", signing is off. The method reports success
             // without loading anything, and p_lstEncryptionVO stays null.
-            if (clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "1138") != "1")
+            if (clsGlobalParameterSettingTool.s_strGetSysSettingValue("1138", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) != "1")
             {
                 blnSuccuss = true;
                 return blnSuccuss;

@@ -156,12 +156,12 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             this.m_objMedDeductList = new List<clsRecipeMedcineDetail>();
             // Site settings are read once here for the hjalriria ID. A later change to a setting
             // takes effect only in a new controller.
-            m_strPatientListSortStyle = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0424");
-            this.m_strIsModfilySendWinID = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0421");
-            this.m_strCallGroupFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0439");
-            this.m_strQueuePatientType = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0438");
+            m_strPatientListSortStyle = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0424", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            this.m_strIsModfilySendWinID = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0421", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            this.m_strCallGroupFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0439", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            this.m_strQueuePatientType = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0438", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             
-            this.m_strTreatDateSortType = clsGlobalParameterSettingTool.s_strGetSysSettingValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0441");
+            this.m_strTreatDateSortType = clsGlobalParameterSettingTool.s_strGetSysSettingValue("0441", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             // An empty "0441" setting falls back to "0", so later comparisons never see an empty
             // sort type.
             if (this.m_strTreatDateSortType == "")//0441

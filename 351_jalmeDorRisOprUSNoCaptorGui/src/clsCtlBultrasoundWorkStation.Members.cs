@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -63,7 +64,8 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             }
         }
 
-        /// <summary>登记列表 (the registered reports of today) refreshed.</summary>
+        /// <summary>登记列表 (the registered reports of today) refreshed, in the columns the save adds a row with
+        /// (序号, 类别, 超声号, 姓名, 性别, 年龄).</summary>
         internal void m_mthShowPatientList()
         {
             string strToday = DateTime.Now.ToString("yyyy-MM-dd");
@@ -71,20 +73,82 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             System.Collections.Generic.List<object> lstParam = new System.Collections.Generic.List<object>();
             lstParam.Add(DateTime.Parse(strToday + " 00:00:00"));
             lstParam.Add(DateTime.Parse(strToday + " 23:59:59"));
-            m_lngGetReportTitleList("t.applydate_dat between ? and ?", lstParam, out lstReport);
+            jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationQuerySvc>().m_lngGetReportList(
+                "t.applydate_dat between ? and ? ", lstParam, m_objViewer.m_strHjalririaID, out lstReport);
             m_objViewer.lsvRegisterList.Items.Clear();
             if (lstReport == null) return;
             int intNo = 0;
             foreach (clsUltraSoundReport objReport in lstReport)
             {
                 ListViewItem lvi = new ListViewItem((++intNo).ToString());
+                lvi.SubItems.Add(objReport.m_strSourceType);
                 lvi.SubItems.Add(objReport.m_strOtherID);
                 lvi.SubItems.Add(objReport.m_strPatientName);
-                lvi.SubItems.Add(objReport.m_strSourceType);
-                lvi.SubItems.Add(objReport.m_strCheckPart);
+                lvi.SubItems.Add(objReport.m_strSex);
+                lvi.SubItems.Add(objReport.m_strAge);
                 lvi.Tag = objReport;
                 m_objViewer.lsvRegisterList.Items.Add(lvi);
             }
+        }
+
+        /// <summary>申请人员列表: today's ultrasound requests (types 3, 4) that have no report yet, read as 349's workstation reads them.</summary>
+        internal void m_mthShowApplyList()
+        {
+            string strUnPay, strReturn;
+            System.Collections.Generic.List<clsBultraSoundApplyVO> lstApply;
+            new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation().m_mthGetBultraSoundApplyList("3, 4", out strUnPay, out strReturn,
+                DateTime.Now.ToShortDateString(), m_objViewer.m_strHjalririaID, out lstApply);
+            m_objViewer.lsvApplyList.Items.Clear();
+            if (lstApply == null) return;
+            foreach (clsBultraSoundApplyVO objApply in lstApply)
+            {
+                if (m_objViewer.lsvApplyList.Items.ContainsKey(objApply.m_strApplyID)) continue;
+                ListViewItem lvi = new ListViewItem(objApply.m_strApplyID);
+                lvi.Name = objApply.m_strApplyID;
+                lvi.SubItems.Add(objApply.m_strName);
+                lvi.SubItems.Add(objApply.m_strSex);
+                lvi.SubItems.Add(objApply.m_strAge);
+                lvi.SubItems.Add(objApply.m_strDiagnosepart);
+                lvi.Tag = objApply;
+                m_objViewer.lsvApplyList.Items.Add(lvi);
+            }
+        }
+
+        /// <summary>A request chosen from 申请人员列表 fills a new registration; saving it turns the request into the registration
+        /// (m_blnApply: the request number is required and the request leaves the list).</summary>
+        internal void m_mthSetApply(clsBultraSoundApplyVO p_objApply)
+        {
+            m_mthClearAllInfo();
+            m_blnApply = true;
+            m_objViewer.m_txtApplyID.Text = p_objApply.m_strApplyID;
+            m_objViewer.m_txtName.Text = p_objApply.m_strName;
+            m_objViewer.m_cboSex.Text = p_objApply.m_strSex;
+            string strAge = p_objApply.m_strAge ?? string.Empty;
+            string strUnit = strAge.Length > 0 && !char.IsDigit(strAge[strAge.Length - 1]) ? strAge.Substring(strAge.Length - 1) : "岁";
+            m_objViewer.m_txtAge.Text = strAge.TrimEnd(strUnit.ToCharArray());
+            m_objViewer.m_cboAge.Text = strUnit;
+            m_objViewer.m_txtCardID.Text = p_objApply.m_strCardNo;
+            m_objViewer.m_txtBedNO.Text = p_objApply.m_strBihNo;
+            m_objViewer.m_txtTel.Text = p_objApply.m_strTel;
+            m_objViewer.m_txtAddress.Text = p_objApply.m_strAddress;
+            m_objViewer.m_txtCheckPart.Text = p_objApply.m_strDiagnosepart;
+            m_objViewer.m_cboInType.SelectedIndex = p_objApply.m_intSysFrom == 2 ? 1 : (p_objApply.m_intSysFrom == 4 ? 2 : 0);
+            m_objViewer.m_dtpDeliverDate.Value = p_objApply.m_dtmApplyDate == DateTime.MinValue ? DateTime.Now : p_objApply.m_dtmApplyDate;
+            m_objViewer.outlookBar.CurrentBand = 0;
+            // 申请科室与申请医师 from the request itself, as 349's workstation fills them
+            DataTable dtbResult = null;
+            if (m_objMainDomain.m_lngGetDataByParmArr(@"select a.deptid_chr, d.deptname_vchr, a.doctorid_chr, a.doctorname
+  from ar_common_apply a
+  left join t_bse_deptdesc d on d.deptid_chr = a.deptid_chr
+ where a.applyid = ?", ref dtbResult, new object[] { p_objApply.m_strApplyID }, false) <= 0 || dtbResult == null || dtbResult.Rows.Count == 0)
+                return;
+            DataRow dr = dtbResult.Rows[0];
+            m_objViewer.m_txtDept.SelectedText = dr[1].ToString();
+            m_objViewer.m_txtDept.Tag = dr[0].ToString();
+            m_objViewer.m_txtDept.SelectedValue = dr[0].ToString();
+            m_objViewer.m_txtApplyDoctor.SelectedText = dr[3].ToString();
+            m_objViewer.m_txtApplyDoctor.Tag = dr[2].ToString();
+            m_objViewer.m_txtApplyDoctor.SelectedValue = dr[2].ToString();
         }
 
         /// <summary>突出显示: selects the registered item of the ultrasound number.</summary>

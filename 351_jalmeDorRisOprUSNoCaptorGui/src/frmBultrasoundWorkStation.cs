@@ -81,7 +81,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             ClientSize = new Size(1280, 800);
 
             lsvApplyList = s_lsvNew("申请号", "姓名", "性别", "年龄", "检查部位");
-            lsvRegisterList = s_lsvNew("序号", "超声号", "姓名", "类别", "检查部位");
+            lsvRegisterList = s_lsvNew("序号", "类别", "超声号", "姓名", "性别", "年龄");
             lsvFinishList = s_lsvNew("超声号", "姓名", "性别", "年龄", "检查部位");
             outlookBar = new OutlookBar { Dock = DockStyle.Left, Width = 330 };
             outlookBar.Bands.Add(new OutlookBarBand { Text = "申请人员列表", ChildControl = lsvApplyList });
@@ -238,6 +238,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                 Controller.m_mthGetCheckParts();
                 Controller.m_mthClearAllInfo();
                 Controller.m_mthShowPatientList();
+                Controller.m_mthShowApplyList();
                 m_txtReportDoctor.Text = LoginInfo.m_strEmpName;
             }
             catch (Exception objEx)
@@ -252,6 +253,10 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             if (lsv == null || lsv.SelectedItems.Count == 0) return;
             m_objCurrentItem = lsv.SelectedItems[0];
             Controller.m_mthSaveObjectFormTag(m_objCurrentItem.Tag);
+            if (m_objCurrentItem.Tag is clsBultraSoundApplyVO)
+            {
+                Controller.m_mthSetApply((clsBultraSoundApplyVO)m_objCurrentItem.Tag);
+            }
             clsUltraSoundReport objReport = m_objCurrentItem.Tag as clsUltraSoundReport;
             m_strReportID = objReport == null ? string.Empty : objReport.m_strReportID;
         }

@@ -153,6 +153,47 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void DeletedRecordIsNoLongerReadAndItsOperationIsBeforeOperationAgain()
+        {
+            s_mthLoginAsAdmin();
+            DateTime dtmDay = new DateTime(2050, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(10), "02", 2);
+            Assert.True(new clsRequisitionDocumentDomain().m_lngAddNewRecord(objReq) > 0);
+            clsScheduilingDomain objScheduling = new clsScheduilingDomain();
+            List<clsOperation> lstOperation;
+            objScheduling.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            int intAnaID = lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate).m_intAnasthesiaID;
+            clsAnaesthesiaRecord objRecord = new clsAnaesthesiaRecord();
+            objRecord.m_intAnaesthesiaID = intAnaID;
+            objRecord.m_strPatientID = objReq.m_strPatientID;
+            objRecord.m_dtmOpenDate = dtmDay.AddHours(10);
+            objRecord.m_dtmCollectionEndDate = new DateTime(1900, 1, 1);
+            clsAnaesthesiaRecordDomain objDomain = new clsAnaesthesiaRecordDomain();
+            Assert.True(objDomain.m_lngAddNewRecord(objRecord) > 0);
+
+            // 删除 (frmAnaesthesiaRecord.Delete -> m_lngDelete -> clsRecordDomain.m_lngDeleteRecord)
+            Assert.True(objDomain.m_lngDeleteRecord(objRecord) > 0);
+            clsAnaesthesiaRecord objRead;
+            clsOperation objReadOperation;
+            Emr.ValueObject.clsEmrSigns_VO[] objSigns;
+            clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordSvc>().m_lngQueryAnaInfo(intAnaID, out objRead, out objReadOperation, out objSigns,
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, "0000001");
+            Assert.Null(objRead);
+            objScheduling.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            Assert.Equal(0, lstOperation.Single(o => o.m_intAnasthesiaID == intAnaID).m_intStatus);
+        }
+
+        [Fact]
+        public void MonitorParametersCachedForOfflineUseAreReadBackByName()
+        {
+            s_mthLoginAsAdmin();
+            // 008 frmMain.m_mthUpdateCache; offline, the record reads its parameter list from the cache (frmAnaesthesiaRecord.6)
+            jalmeDor.Ana.Base.Utility.CacheFactory.UpdateCaches(new List<string> { "MonitorParam" });
+            jalmeDor.Ana.Base.Utility.CacheManager objCache = jalmeDor.Ana.Base.Utility.CacheFactory.GetCacheManager("MonitorParam");
+            Assert.Contains((jalmeDor.Base.ValueObject.clsEquipmentParameterValue[])objCache.DataSource, p => p.m_strParam_ID == "HR");
+        }
+
+        [Fact]
         public void CompletedRecordIsListedInTheRecordReportForItsDay()
         {
             s_mthLoginAsAdmin();
@@ -207,6 +248,28 @@ namespace jalmeDor.Tests
             Assert.True(objItems.m_lngGetInfo(strSheetID, out objRead, "0000001") > 0);
             Assert.Equal("6", objRead.Single().m_strHickeyBeforeAmount);
             Assert.Equal(objItem.m_objHickey.m_strHickeyID, objRead.Single().m_strHickeyID);
+        }
+
+        [Fact]
+        public void InstrumentAddedToANewCategoryIsRenamedAndBecomesUnclassifiedWhenItsCategoryIsDeleted()
+        {
+            s_mthLoginAsAdmin();
+            // 010 cltAnaHickey: 新增分类 under 已分类器械, 新增器械 in it, renamed in the list, then the category deleted
+            jalmeDor.Ana.Control.Gui.clsAnaHickeyDomain objDomain = new jalmeDor.Ana.Control.Gui.clsAnaHickeyDomain();
+            string strSortID = "", strHickeyID = "", strName = "器械" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(objDomain.m_lngAddEventType("", "新建器械", ref strSortID) > 0);
+            Assert.True(objDomain.m_lngAddHickey(strSortID, "新物品", "", ref strHickeyID) > 0);
+            Assert.True(objDomain.m_lngEditAnaHickey(strHickeyID, strName, strSortID) > 0);
+            System.Collections.ArrayList arlFound = null;
+            objDomain.m_mthSearchAllHickeyByHickeyName(strName, ref arlFound);
+            Assert.Equal(strSortID, arlFound.Cast<clsAnaHickey>().Single().m_strHickeySort_PID);
+
+            Assert.True(objDomain.m_lngUpdateDBAfterDelDomain(strSortID) >= 0);
+            Assert.True(objDomain.m_lngDelAnaEnentType(strSortID) > 0);
+            System.Collections.ArrayList arlUnclassified = null;
+            objDomain.m_lngGetAllUnclassifiedHickeyDomain(ref arlUnclassified);
+            Assert.Contains(arlUnclassified.Cast<clsAnaHickey>(), h => h.m_strHickeyID == strHickeyID);
+            Assert.True(objDomain.m_lngDelAnaHickey(strHickeyID) > 0);
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -342,6 +342,419 @@ namespace jalmeDor.Tests
             {
                 fncSave(dr["cityname_vchr"].ToString(), dr["agencyid"].ToString());
             }
+        }
+
+        [Fact]
+        public void PlatformFieldMappingIsSavedAndReadBackForItsFunctionOnly()
+        {
+            // 数据关系维护: the mapping saved for a group's function is what the general interface reads for that function;
+            // a function that is not configured is refused.
+            string strGroup = "T" + DateTime.Now.Ticks % 1000000;
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_generalinterface (groupid_chr, functionid_chr, hjalririaid_chr, groupname_vchr, functionname_vchr, requestmethod_chr)
+values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHosp);
+            try
+            {
+                jalmeDor.Base.GeneralInterface.Inf_clsGeneralInterfaceRequired_svc objSave = clsServiceProxyFactory.Create<jalmeDor.Base.GeneralInterface.Inf_clsGeneralInterfaceRequired_svc>();
+                string strMsg;
+                Assert.True(objSave.m_lngSaveDataStruct(strGroup, "F1", "{\"name_vchr\":\"patientName\"}", c_strHosp, out strMsg) > 0);
+                Assert.True(objSave.m_lngSaveDataStruct(strGroup, "F2", "{}", c_strHosp, out strMsg) < 0);
+                jalmeDor.Ins.ValueObject.clsInsGeneralVO objVO;
+                s_mthLoginAsAdmin();
+                Assert.True(new jalmeDor.Base.GeneralInterface.Controller.clsCtl_GeneralController().m_lngSelectDataStructs("F1", strGroup, out objVO) > 0);
+                Assert.Equal("{\"name_vchr\":\"patientName\"}", objVO.strDataStruct);
+                Assert.Equal("POST", objVO.strRequestMethod);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_generalinterface where groupid_chr = ?", strGroup);
+            }
+        }
+
+        [Fact]
+        public void RemarkSettingIsListedAndDecidesWhetherAFormIsSignedOrSealed()
+        {
+            // 批注设置: the hospital's forms with their sign and seal settings; a form set to be signed but not sealed needs a signature,
+            // not a seal, and a form without a setting needs neither.
+            string strForm = "frmT" + DateTime.Now.Ticks % 1000000;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_remarksetting (formid_vchr, hjalririaid_chr, formname_vchr, needsign_int, ismark_int) values (?, ?, '测试表单', 1, 0)", strForm, c_strHosp);
+            try
+            {
+                DataTable dtSetting;
+                clsServiceProxyFactory.Create<global::Base.RecordMark.Svc.Inf_clsRemarkSetting>().m_lngGetRemarkSetting(out dtSetting, c_strHosp);
+                Assert.Contains(dtSetting.Rows.Cast<DataRow>(), p_dr => p_dr[0].ToString() == strForm);
+                global::Base.RecordMark.Svc.Inf_clsSvc_DigitalSignManager_Query objSign = clsServiceProxyFactory.Create<global::Base.RecordMark.Svc.Inf_clsSvc_DigitalSignManager_Query>();
+                bool blnSign, blnSeal, blnOther;
+                objSign.m_lngCheckNeedToSign(strForm, out blnSign, false, c_strHosp);
+                objSign.m_lngCheckNeedToSign(strForm, out blnSeal, true, c_strHosp);
+                objSign.m_lngCheckNeedToSign(strForm + "x", out blnOther, false, c_strHosp);
+                Assert.True(blnSign);
+                Assert.False(blnSeal);
+                Assert.False(blnOther);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_remarksetting where formid_vchr = ?", strForm);
+            }
+        }
+
+        [Fact]
+        public void TemplateSetIsFiledUnderItsFolderAndHiddenFromItsOwnerWhenPaused()
+        {
+            // 模板维护: a template set saved from a form lands in the folders of its keyword (each level a folder under its parent)
+            // with its templates; paused, it leaves its owner's list but stays in the full list, and it is deleted with its templates.
+            jalmeDor.Pub.Template.Gui.Inf_clsTemplateSvc_Modify objModify = clsServiceProxyFactory.Create<jalmeDor.Pub.Template.Gui.Inf_clsTemplateSvc_Modify>();
+            jalmeDor.Pub.Template.Gui.Inf_clsTemplateSvc objQuery = clsServiceProxyFactory.Create<jalmeDor.Pub.Template.Gui.Inf_clsTemplateSvc>();
+            string strForm = "frmT" + DateTime.Now.Ticks % 1000000, strKeyword = "测试" + strForm + ">>子目录", strSetID;
+            Assert.True(objModify.m_lngCreateTemplatePath(strKeyword, c_strHosp) > 0);
+            Assert.True(objModify.m_lngCreateTemplateSet(new clsTemplateSet { m_strSetName = "测试模板", m_strFormID = strForm, m_strEmployeeID = "0000001",
+                m_strKeyword = strKeyword, m_dtStartDate = DateTime.Now, m_dtEndDate = DateTime.Now.AddYears(10) }, c_strHosp, out strSetID) > 0);
+            try
+            {
+                Assert.True(objModify.m_lngAddTemplate(new clsTemplate { m_strTemplateSetID = strSetID, m_strFormID = strForm, m_strControlID = "m_txtRemark", m_strContent = "禁食" }, c_strHosp) > 0);
+                clsTemplateSet[] arrSet;
+                clsTemplatePath[] arrPath;
+                objQuery.m_lngGetTemplateSetList(strForm, "0000001", "", false, c_strHosp, out arrSet, false);
+                Assert.Equal(strSetID, arrSet.Single().m_strSetID);
+                objQuery.m_lngGetTemplatePath(strForm, "0000001", "", false, c_strHosp, out arrPath, false);
+                Assert.Equal(2, arrPath.Length);
+                Assert.Equal(arrPath.Single(p_objPath => p_objPath.m_intParentID == 0).m_intPathID, arrPath.Single(p_objPath => p_objPath.m_strPathName == "子目录").m_intParentID);
+                clsTemplate[] arrTemplate;
+                objQuery.m_lngGetTemplateArr(strSetID, c_strHosp, out arrTemplate);
+                Assert.Equal("禁食", arrTemplate.Single().m_strContent);
+
+                Assert.True(objModify.m_lngSetTemplateSetValidDate(strSetID, 0, c_strHosp) > 0);
+                objQuery.m_lngGetTemplateSetList(strForm, "0000001", "", false, c_strHosp, out arrSet, false);
+                Assert.Empty(arrSet);
+                objQuery.m_lngGetAllTemplateSetList(strForm, c_strHosp, out arrSet);
+                Assert.False(arrSet.Single().m_blnIsValid);
+            }
+            finally
+            {
+                objModify.m_lngDeleteTemplate(strSetID, c_strHosp);
+                objModify.m_lngDeleteTemplateSet(strSetID, c_strHosp);
+                s_mthDelete("delete from template_path where fullpath like ?", "测试" + strForm + "%");
+            }
+        }
+
+        [Fact]
+        public void OrderItemIsAddedWithItsChiefChargeItemAndFoundByItsCode()
+        {
+            // 诊疗项目维护 新增/保存: a new item under a fresh id with its chief charge item is saved once and found again by its code,
+            // with its order category and main charge item; the device categories it offers are the device types.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.Dict.Gui.clsDcl_Orderdic objDomain = new jalmeDor.Base.Dict.Gui.clsDcl_Orderdic();
+            string strID, strCode = "T" + DateTime.Now.Ticks % 1000000;
+            clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsSvc_Orderdic_Update>().m_lngGetMaxOrdericID(c_strHosp, out strID);
+            clsT_bse_bih_orderdic_VO objItem = new clsT_bse_bih_orderdic_VO { m_strORDERDICID_CHR = strID, m_strUSERCODE_CHR = strCode, m_strNAME_CHR = "测试诊疗" + strCode,
+                m_strORDERCATEID_CHR = "0000005", m_STATUS_INT = 1, m_intIsDedicated = 0 };
+            clsT_aid_bih_orderdic_charge_VO objCharge = new clsT_aid_bih_orderdic_charge_VO { m_strITEMID_CHR = "0000101", m_intQTY_INT = 1, m_strIsChiefItem = "1" };
+            try
+            {
+                Assert.True(objDomain.m_lngSaveOrderdicChargeItem2(new[] { objCharge }, ref objItem, null, "0000001", 0) > 0);
+                DataTable dtFound;
+                objDomain.m_lngGetOrderdicByName("", strCode.ToLower(), 1, false, false, out dtFound);
+                DataRow drFound = dtFound.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strID, drFound["orderdicid_chr"].ToString());
+                Assert.Equal("治疗", drFound["ordercate"].ToString());
+                Assert.Equal("阿莫西林胶囊", drFound["item"].ToString());
+                DataTable dtDevice;
+                objDomain.m_lngGetDeviceCategory(out dtDevice);
+                Assert.Contains(dtDevice.Rows.Cast<DataRow>(), p_dr => p_dr["device_category_id_chr"].ToString() == "CT");
+            }
+            finally
+            {
+                s_mthDelete("delete from t_aid_bih_orderdic_charge where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_itemalias_order where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_bih_orderdic_execdept where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_bih_orderdic where orderdicid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void WorkstationParameterValueIsSavedForItsMachineOnlyAndReadByCode()
+        {
+            // 本机参数设置: a defined parameter is listed for every workstation; the value one saves (inserted once, then changed) is
+            // that machine's alone, and the global settings tool reads it by its code.
+            string strSet = "T" + DateTime.Now.Ticks % 1000000, strMac = "00-11-22-" + strSet;
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_localparam (setid_chr, hjalririaid_chr, type_int, setname_vchr, setcode_vchr) values (?, ?, 1, '发票打印机', ?)", strSet, c_strHosp, strSet);
+            try
+            {
+                Inf_clsSysLocalParamSvc objSvc = clsServiceProxyFactory.Create<Inf_clsSysLocalParamSvc>();
+                clsSysLocalParamVO[] arrParam;
+                objSvc.m_lngGetLocalParam(strMac, c_strHosp, out arrParam);
+                clsSysLocalParamVO objParam = arrParam.Single(p_objParam => p_objParam.m_strSetId == strSet);
+                Assert.True(string.IsNullOrEmpty(objParam.m_strMac));
+                objParam.m_strMac = strMac;
+                objParam.m_strParamValue = "HP1";
+                Assert.True(objSvc.m_lngInsertParamValue(objParam) > 0);
+                objParam.m_strParamValue = "HP2";
+                Assert.True(objSvc.m_lngModifyParamValue(objParam) > 0);
+                objSvc.m_lngGetLocalParam(strMac, c_strHosp, out arrParam);
+                Assert.Equal("HP2", arrParam.Single(p_objParam => p_objParam.m_strSetId == strSet).m_strParamValue);
+                objSvc.m_lngGetLocalParam(strMac + "x", c_strHosp, out arrParam);
+                Assert.True(string.IsNullOrEmpty(arrParam.Single(p_objParam => p_objParam.m_strSetId == strSet).m_strParamValue));
+                DataTable dtValue;
+                clsServiceProxyFactory.Create<jalmeDor.Base.Global.Info.Inf_clsGlobalParameterSettingSvc>().m_lonGetLocalSysSettingValue(strMac, c_strHosp, out dtValue);
+                Assert.Equal("HP2", dtValue.Select("setcode_vchr = '" + strSet + "'").Single()["setvalue_vchr"].ToString());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_sys_localparamvalue where setid_chr = ?", strSet);
+                s_mthDelete("delete from t_sys_localparam where setid_chr = ?", strSet);
+            }
+        }
+
+        [Fact]
+        public void CustomFormRecordIsFilledForAnInpatientChangedAndDeleted()
+        {
+            // 自定义表单 in use: a submitted public form is offered to an employee; a record filled for an admission is listed under that
+            // admission with its content, changed, and gone from the list once deleted.
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ>();
+            string strRegister = "R" + DateTime.Now.Ticks % 1000000;
+            clsCustom_SubmitValue objForm = new clsCustom_SubmitValue { m_strFormName = "测试表单" + strRegister, m_strEmployeeID = "admin", m_intVisible_Level = 1,
+                m_objPagesArr = new[] { new clsCustom_PagesValue { m_intPages = 1, m_strConfiguration = "<ControlDetails />" } } };
+            Assert.True(objSvc.m_lngSubmitNewForm(ref objForm, c_strHosp) > 0);
+            try
+            {
+                clsCustom_SubmitValue[] arrForm;
+                objSvc.m_lngGetSubmitFormsEmpCanSee("nobody", out arrForm, c_strHosp);
+                Assert.Contains(arrForm, p_objForm => p_objForm.m_intFormID == objForm.m_intFormID);
+                clsCustom_Data objData = new clsCustom_Data { m_intForm_ID = objForm.m_intFormID, m_strRegisterId = strRegister, m_strPatientID = "P1",
+                    m_strCreateUserID = "0000001", m_dtmCreateDate = DateTime.Now, m_dtmOpenDate = DateTime.Now, m_strContent = "<Record>体温正常</Record>" };
+                Assert.True(objSvc.m_lngAddNewRecordNew(ref objData, c_strHosp) > 0);
+                objData.m_strContent = "<Record>体温升高</Record>";
+                Assert.True(objSvc.m_lngModifyRecordNew("0000001", objData, c_strHosp) > 0);
+                clsCustom_Data[] arrData;
+                objSvc.m_lngGetRecByInPatientInfo(strRegister, objForm.m_intFormID.ToString(), out arrData, c_strHosp);
+                string strContent;
+                objSvc.m_lngGetAllRecordContent(arrData.Single().m_intRecord_ID.ToString(), objForm.m_intFormID.ToString(), out strContent, c_strHosp);
+                Assert.Equal("<Record>体温升高</Record>", strContent);
+                Assert.True(objSvc.m_lngDeleteRecord("0000001", objData.m_intRecord_ID, "0000001", c_strHosp) > 0);
+                objSvc.m_lngGetRecByInPatientInfo(strRegister, objForm.m_intFormID.ToString(), out arrData, c_strHosp);
+                Assert.Empty(arrData);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_custom_data where registerid_chr = ?", strRegister);
+                s_mthDelete("delete from t_custom_formpage where formid_int = to_number(?)", objForm.m_intFormID.ToString());
+                s_mthDelete("delete from t_custom_form where formid_int = to_number(?)", objForm.m_intFormID.ToString());
+            }
+        }
+
+        [Fact]
+        public void HaltedCustomFormIsNoLongerOfferedUntilEnabledAgain()
+        {
+            // 自定义表单设计 停用/启用: a halted form leaves the forms an employee can open; enabled, it is back.
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ>();
+            clsCustom_SubmitValue objForm = new clsCustom_SubmitValue { m_strFormName = "停用测试" + DateTime.Now.Ticks % 1000000, m_strEmployeeID = "admin", m_intVisible_Level = 0 };
+            Assert.True(objSvc.m_lngSubmitNewForm(ref objForm, c_strHosp) > 0);
+            try
+            {
+                Func<bool> fncOffered = () =>
+                {
+                    clsCustom_SubmitValue[] arrForm;
+                    objSvc.m_lngGetSubmitFormsEmpCanSee("admin", out arrForm, c_strHosp);
+                    return arrForm.Any(p_objForm => p_objForm.m_intFormID == objForm.m_intFormID);
+                };
+                Assert.True(fncOffered());
+                Assert.True(objSvc.m_lngHaltSubmitForm(objForm.m_intFormID, "0000001", DateTime.Now, c_strHosp) > 0);
+                Assert.False(fncOffered());
+                Assert.True(objSvc.m_lngEnableSubmitForm(objForm.m_intFormID, "0000001", DateTime.Now, c_strHosp) > 0);
+                Assert.True(fncOffered());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_custom_form where formid_int = to_number(?)", objForm.m_intFormID.ToString());
+            }
+        }
+
+        [Fact]
+        public void CustomFormFieldLinkToASystemFormIsSavedChangedAndRemoved()
+        {
+            // 自定义表单 同步字段: the system forms with their controls are offered as targets; a form's field link to one is saved,
+            // changed and removed, and kept apart from a link in the other direction.
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ>();
+            clsCustom_Target_GUI[] arrTarget;
+            objSvc.m_lngGetAllTarget_GUI(out arrTarget, c_strHosp);
+            Assert.Contains(arrTarget.Single(p_objForm => p_objForm.m_strTarget_Form_ID == "frmOperationNotification").m_objControlArr, p_objControl => p_objControl.m_strControl_ID == "m_txtRemark");
+            int intForm = 900000 + (int)(DateTime.Now.Ticks % 99999);
+            clsCustom_Sync objSync = new clsCustom_Sync { m_intForm_ID = intForm, m_strTarget_Form_ID = "frmOperationNotification", m_strSyncField = "<a/>" };
+            try
+            {
+                Assert.True(objSvc.m_lngAddTarSyncField(ref objSync, c_strHosp) > 0);
+                objSync.m_strSyncField = "<b/>";
+                Assert.True(objSvc.m_lngUpdateTarSyncField(objSync, c_strHosp) > 0);
+                clsCustom_Sync objRead;
+                objSvc.m_lngGetTarSyncField(intForm, "frmOperationNotification", out objRead, c_strHosp);
+                Assert.Equal("<b/>", objRead.m_strSyncField);
+                objSvc.m_lngGetSouSyncField(intForm, "frmOperationNotification", out objRead, c_strHosp);
+                Assert.Null(objRead);
+                Assert.True(objSvc.m_lngDeleteTarSync(intForm, "frmOperationNotification", c_strHosp) > 0);
+                objSvc.m_lngGetTarSyncField(intForm, "frmOperationNotification", out objRead, c_strHosp);
+                Assert.Null(objRead);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_custom_sync where formid_int = to_number(?)", intForm.ToString());
+            }
+        }
+
+        [Fact]
+        public void AtlasTypeItemAndPictureAreAddedUnderFreshIdsAndRemovedWithTheItem()
+        {
+            // 检验检查图谱: a type, an item under it and the item's picture get fresh 5-digit ids and are listed; deleting the item's
+            // pictures and then the item (as the screen does) leaves the type empty.
+            jalmeDor.Pub.DictionaryTool.Gui.Inf_clsAtlasForChecksLabServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsAtlasForChecksLabServ>();
+            jalmeDor.Pub.DictionaryTool.Gui.Inf_clsICD10InfServ objIDs = clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsICD10InfServ>();
+            string strTypeID = objIDs.m_strGetID(5, "AtlasTypeID", "LIBRARY_KNOTYPEFCL");
+            Assert.Equal(5, strTypeID.Length);
+            Assert.True(objSvc.m_lngAdd_new_record(new clsKnowledgeAtlasTypeForCheckLab { strAtlasTypeName = "测试图谱", strParentDeptID = "00000" }, strTypeID, c_strHosp) > 0);
+            string strItemID = objIDs.m_strGetID(5, "AtlasItemID", "LIBRARY_KNOITEMFCL"), strPicID = objIDs.m_strGetID(5, "PictruesID", "LIBRARY_KNOPICFCL");
+            try
+            {
+                Assert.True(objSvc.m_lngAddNewItemrecord(new clsKnowledgeAtlasItemForCheckLab { strAtlasTypeID = strTypeID, strAtlasItemName = "红细胞", strRemark = "RBC" }, strItemID, c_strHosp) > 0);
+                Assert.True(objSvc.m_lngAddPictureServ(new clsKnowledgeAtlasPictruesForCheckLab { strAtlasItemID = strItemID, strPictrueName = "红细胞1", strPicPath = "rbc.jpg" }, strPicID, c_strHosp) > 0);
+                string strXML = "";
+                int intRows = 0;
+                objSvc.m_lngGetAtlasPictureAll(strItemID, c_strHosp, ref strXML, ref intRows);
+                Assert.Equal(1, intRows);
+                Assert.Contains("PICTRUESID=\"" + strPicID + "\"", strXML);
+                Assert.True(objSvc.m_lngDeletePictureByItemID(c_strHosp, "<LIBRARY_KNOPICFCL ATLASITEMID= '" + strItemID + "' STATUS = '1' />") > 0);
+                Assert.True(objSvc.m_lngDeleteAtlasItem("<LIBRARY_KNOITEMFCL ATLASITEMID = '" + strItemID + "' STATUS = '1' />", c_strHosp) > 0);
+                objSvc.m_lngGetAtlasPictureAll(strItemID, c_strHosp, ref strXML, ref intRows);
+                Assert.Equal(0, intRows);
+                objSvc.m_lngGetAtlasItemAll(c_strHosp, ref strXML, ref intRows);
+                Assert.DoesNotContain("ATLASITEMID=\"" + strItemID + "\"", strXML);
+            }
+            finally
+            {
+                s_mthDelete("delete from library_knopicfcl where atlasitemid = ?", strItemID);
+                s_mthDelete("delete from library_knoitemfcl where atlasitemid = ?", strItemID);
+                s_mthDelete("delete from library_knotypefcl where atlastypeid = ?", strTypeID);
+            }
+        }
+
+        [Fact]
+        public void InfectionStandardIsFiledUnderItsFolderWithItsDiagnosesAndChanged()
+        {
+            // 医院感染标准: the administrator manages the standards; a standard added under a folder is listed as that folder's child
+            // with its clinical and pathogen diagnoses, and a change replaces them.
+            jalmeDor.Pub.DictionaryTool.Gui.Inf_clsHjalririaInfectionServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsHjalririaInfectionServ>();
+            Assert.True(objSvc.m_blnIsManager("0000001", c_strHosp));
+            string strName = "测试目录" + DateTime.Now.Ticks % 1000000;
+            Assert.True(objSvc.m_lngAddHjalririaInfection(new[] { strName, "0", "0", "0" }, new[] { "", "", "" }, c_strHosp) > 0);
+            DataTable dtFolder;
+            clsParameterSqlTool.s_lngQuery("select infection_id from hjalririainfectionstandard where infection_name = ?", out dtFolder, strName);
+            string strFolder = dtFolder.Rows[0][0].ToString();
+            try
+            {
+                Assert.True(objSvc.m_lngAddHjalririaInfection(new[] { "肺炎", "0", "1", strFolder }, new[] { "发热咳嗽", "痰培养阳性", "" }, c_strHosp) > 0);
+                DataTable dtChild;
+                clsParameterSqlTool.s_lngQuery(@"select s.infection_id, s.infection_desc, e.clinic_diagnoses, e.pathogeny_diagnoses from hjalririainfectionstandard s
+  join hjalririainfectionexplain e on e.infection_id = s.infection_id where s.parentid_int = to_number(?)", out dtChild, strFolder);
+                DataRow drChild = dtChild.Rows.Cast<DataRow>().Single();
+                Assert.Equal("1", drChild["infection_desc"].ToString());
+                Assert.Equal("痰培养阳性", drChild["pathogeny_diagnoses"].ToString());
+                string strChild = drChild["infection_id"].ToString();
+                Assert.True(objSvc.m_lngModifyHjalririaInfection(new[] { strChild, "重症肺炎" }, new[] { strChild, "高热", "痰培养阳性", "ICU" }, c_strHosp) > 0);
+                clsParameterSqlTool.s_lngQuery("select clinic_diagnoses from hjalririainfectionexplain where infection_id = to_number(?)", out dtChild, strChild);
+                Assert.Equal("高热", dtChild.Rows.Cast<DataRow>().Single()[0].ToString());
+                Assert.True(objSvc.m_lngDeleteHjalririaInfection(strChild, c_strHosp) > 0);
+            }
+            finally
+            {
+                s_mthDelete("delete from hjalririainfectionexplain where infection_id in (select infection_id from hjalririainfectionstandard where parentid_int = to_number(?))", strFolder);
+                s_mthDelete("delete from hjalririainfectionstandard where parentid_int = to_number(?)", strFolder);
+                objSvc.m_lngDeleteHjalririaInfection(strFolder, c_strHosp);
+            }
+        }
+
+        [Fact]
+        public void DiseaseGetsASymptomAndADescriptionWhichIsChangedOnTheSecondSave()
+        {
+            // 疾病描述 / 病症对照: a symptom linked to a disease lists the disease under that symptom; the disease's description is
+            // inserted on the first save and changed on the next.
+            s_mthLoginAsAdmin();
+            string strICD = (900000 + DateTime.Now.Ticks % 99999).ToString(), strSymptom = strICD;
+            clsParameterSqlTool.s_lngExecute("insert into ticd10 (id, hjalririaid_chr, icd_code, icd_name, icd_path, icd_desc) values (to_number(?), ?, 'T99', '测试病', '1>>' || ?, '疾病')", strICD, c_strHosp, strICD);
+            clsParameterSqlTool.s_lngExecute("insert into illnesssymptom (symptom_id, name, hjalririaid_chr) values (to_number(?), '测试症状', ?)", strSymptom, c_strHosp);
+            try
+            {
+                jalmeDor.Pub.DictionaryTool.Gui.clsIllnessDescDomain objDesc = new jalmeDor.Pub.DictionaryTool.Gui.clsIllnessDescDomain();
+                Assert.True(objDesc.m_lngSaveIllnessSymptomRelationInf(strICD, strSymptom) > 0);
+                System.Windows.Forms.ListView lsvDisease = new System.Windows.Forms.ListView();
+                new jalmeDor.Pub.DictionaryTool.Gui.clsIssnessSymParaDomain().m_lngGetIllnessBySympton(strSymptom, lsvDisease);
+                Assert.Equal("测试病", lsvDisease.Items.Cast<System.Windows.Forms.ListViewItem>().Single().Text);
+                Assert.True(objDesc.m_lngSaveIllnessDesc(strICD, new[] { "综述", "表现", "治疗", "预防" }) > 0);
+                Assert.True(objDesc.m_lngSaveIllnessDesc(strICD, new[] { "新综述", "表现", "治疗", "预防" }) > 0);
+                DataTable dtDesc = null;
+                objDesc.m_lngGetIllnessDesc(strICD, ref dtDesc);
+                Assert.Equal("新综述", dtDesc.Rows.Cast<DataRow>().Single()["illnesssummarize"].ToString());
+            }
+            finally
+            {
+                s_mthDelete("delete from illnessdesc where icd_id = to_number(?)", strICD);
+                s_mthDelete("delete from illnesssymptomrelation where icd_id = to_number(?)", strICD);
+                s_mthDelete("delete from illnesssymptom where symptom_id = to_number(?)", strSymptom);
+                s_mthDelete("delete from ticd10 where id = to_number(?)", strICD);
+            }
+        }
+
+        [Fact]
+        public void OrderItemAliasIsListedUnderItsItemUntilDeleted()
+        {
+            // 诊疗项目别名管理: an alias saved for an order item is listed for that item, in use, with its code; deleted, it is gone.
+            string strItem = "T" + DateTime.Now.Ticks % 1000000;
+            clsBaseAlias_VO objAlias = new clsBaseAlias_VO { m_strMedicineId = strItem, m_strAliasName = "阿莫西林别名", m_strUserCode = "A01", m_strPyCode = "AMXL", m_strWbCode = "", m_intStatus = 1 };
+            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsAlias_Svc>().m_lngAddOrderAlias(objAlias, c_strHosp) > 0);
+            try
+            {
+                DataTable dtAlias = null;
+                clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsAlias_SupportedSvc>().m_lngGetTableOrderAliasList(strItem, 0, c_strHosp, ref dtAlias);
+                DataRow drAlias = dtAlias.Rows.Cast<DataRow>().Single();
+                Assert.Equal("A01", drAlias["usercode_chr"].ToString());
+                Assert.Equal("1", drAlias["status_int"].ToString());
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsAlias_Svc>().m_lngDeleteOrderAlias(objAlias, c_strHosp) > 0);
+                clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsAlias_SupportedSvc>().m_lngGetTableOrderAliasList(strItem, 0, c_strHosp, ref dtAlias);
+                Assert.Empty(dtAlias.Rows.Cast<DataRow>());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_itemalias_order where orderdicid_chr = ?", strItem);
+            }
+        }
+
+        [Fact]
+        public void EmployeeIsFoundInAHospitalWithoutHisPasswordOnlyThere()
+        {
+            // Switching hospital (040 clsGlobalValueTool, read by the EMR forms): the logged-in employee is looked up by number in
+            // the hospital; a hospital he does not belong to gives none.
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            Assert.Equal("0000001", objTool.m_objGetEmployeeInfoByHjalririaID("admin", c_strHosp).m_strEMPID_CHR);
+            Assert.Null(objTool.m_objGetEmployeeInfoByHjalririaID("admin", "XXXXXXX"));
+        }
+
+        [Fact]
+        public void DiagnosisDictionaryIsFilteredByCodeNameOrPinyinStart()
+        {
+            // ICD-10 query form (332, used by the death certificate, insurance and EMR screens): the platform source filters the
+            // dictionary by the start of a code, name or pinyin code; the dictionary tool source gives all of it; the operation form gets its level.
+            DataTable dtICD;
+            clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsDictFromBAServ>().m_lngGetICDDiagnosisCode("fy", c_strHosp, out dtICD);
+            Assert.Contains(dtICD.Rows.Cast<DataRow>(), p_dr => p_dr["code"].ToString() == "J18.900" && p_dr["name"].ToString() == "肺炎");
+            Assert.DoesNotContain(dtICD.Rows.Cast<DataRow>(), p_dr => p_dr["code"].ToString() == "I10.x00");
+            clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsDictionaryToolSvc>().m_lngGetICD10Dict(c_strHosp, out dtICD);
+            Assert.Contains(dtICD.Rows.Cast<DataRow>(), p_dr => p_dr["code"].ToString() == "I10.x00");
+            clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsDictionaryToolSvc>().m_lngGetOperationDict(c_strHosp, out dtICD);
+            Assert.True(dtICD.Columns.Contains("level") && dtICD.Columns.Contains("py"));
+        }
+
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
         }
 
         private static void s_mthDelete(string p_strSql, string p_strID)

@@ -459,5 +459,93 @@ namespace jalmeDor.Tests
             Assert.True(new clsDcl_PersonGatherReport().m_lngGetReportByRegNo("202612150001", ref dtbResult, ref dtbSummary, ref dtbPerson, "") > 0);
             Assert.Equal("10^9/L", dtbResult.Rows.Cast<DataRow>().Single(r => r["itemname_vchr"].ToString() == "白细胞计数")["itemunit_vchr"].ToString());
         }
+
+        [Fact]
+        public void PeSeriesListsTheItemsOfTheGroupsAddedToItOnce()
+        {
+            // 325's 体检套餐一览 and its 明细设置: a group added to a series lists its items under its department; the same group is refused
+            // a second time; removing it empties the series.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Project.Gui.clsDcl_Itemseries objDcl = new jalmeDor.Pe.Dict.Project.Gui.clsDcl_Itemseries();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_pe_itemseries (sercode_chr, hjalririaid_chr, sername_vchr, classcode_chr)
+  values ('S942', '0000001', '测试套餐', '4') on conflict do nothing");
+            clsItemseries_entry_VO objEntry = new clsItemseries_entry_VO { m_strClasscode_chr = "4", m_strSercode_chr = "S942", m_strGroupcode_chr = "G001" };
+            objDcl.m_DeleteItemseries_entry(objEntry, 0, "1");
+            Assert.Equal(1, objDcl.m_lngCheckGroupcode("S942", "G001", 0));
+            Assert.True(objDcl.m_SaveItemseries_entry(objEntry, 0, "1") > 0);
+            Assert.Equal(-2, objDcl.m_lngCheckGroupcode("S942", "G001", 0));
+            DataTable dtbItems;
+            objDcl.m_lngGetTable(new clsItemSeries_VO { str_ClaassCode = "4", str_SerCode = "S942" }, 1, out dtbItems);
+            Assert.Equal(new[] { "内科|血常规|白细胞计数", "内科|血常规|血红蛋白" },
+                dtbItems.Rows.Cast<DataRow>().Select(r => r["UNITNAME_VCHR"] + "|" + r["GROUPNAME_VCHR"] + "|" + r["ITEMNAME_VCHR"]).ToArray());
+            objDcl.m_DeleteItemseries_entry(objEntry, 0, "1");
+            objDcl.m_lngGetTable(new clsItemSeries_VO { str_ClaassCode = "4", str_SerCode = "S942" }, 1, out dtbItems);
+            Assert.Empty(dtbItems.Rows);
+        }
+
+        [Fact]
+        public void PeUnitReportsCountTheExamineesDiseasesAndAgesOfTheRange()
+        {
+            // 327's 体检 group reports (参检人员年龄分布, 异常检出, 疾病信息): the seeded examinee of 示范单位 (男, 56岁, 白细胞增多) registered
+            // on 2026-12-15 is counted in the range that holds that day and in no other.
+            s_mthLoginAsAdmin();
+            string strBeg = new DateTime(2026, 12, 1).ToShortDateString() + " 00:00:00", strEnd = new DateTime(2026, 12, 31).ToShortDateString() + " 23:59:59";
+            DataTable dtbResult;
+            Assert.True(new clsDcl_PatientAgeDistribution().m_lngGetPatientAgeDistribution("E001", strBeg, strEnd, out dtbResult) > 0);
+            DataTable dtbAges = new clsCtl_PatientAgeDistribution().m_dtbSetPatientAgeDistributionTable(dtbResult);
+            Assert.Equal("1", dtbAges.Rows.Cast<DataRow>().Single(r => r["年龄段"].ToString() == "50∽59岁")["男性人数"].ToString());
+            Assert.True(new clsDcl_PatientAbnormity().m_lngGetPatientAbnormity("E001", strBeg, strEnd, out dtbResult) > 0);
+            DataRow drAbnormity = new clsCtl_PatientAbnormity().m_dtbSetPatientAgeDistributionTable(dtbResult).Rows.Cast<DataRow>().Single(r => r["疾病名称"].ToString() == "白细胞增多");
+            Assert.Equal(new[] { "1", "0", "1" }, new[] { drAbnormity["男性人数"].ToString(), drAbnormity["女性人数"].ToString(), drAbnormity["合计人数"].ToString() });
+            Assert.True(new clsDcl_PatientDiseaseList().m_lngGetPatientDiseaseList("E001", strBeg, strEnd, out dtbResult) > 0);
+            DataRow drDisease = new clsCtl_PatientDiseaseList().m_dtbSetPatientAgeDistributionTable(dtbResult).Rows.Cast<DataRow>().Single(r => r["体检号"].ToString() == "202612150001");
+            Assert.Equal("李四|白细胞增多|复查血常规", drDisease["姓名"] + "|" + drDisease["体检疾病"] + "|" + drDisease["疾病建议"]);
+            new clsDcl_PatientDiseaseList().m_lngGetPatientDiseaseList("E001", new DateTime(2026, 11, 1).ToShortDateString() + " 00:00:00",
+                new DateTime(2026, 11, 30).ToShortDateString() + " 23:59:59", out dtbResult);
+            Assert.DoesNotContain(dtbResult.Rows.Cast<DataRow>(), r => r["regno_chr"].ToString() == "202612150001");
+        }
+
+        [Fact]
+        public void PeRegisterRecordAndDiseaseSummaryListTheUnitsExamineesByRegistrar()
+        {
+            // 327's 体检情况登记表 and 体检疾患名单汇总统计: the seeded examinee of 示范单位 is listed with his registrar, and only under him;
+            // the unit's examinees are counted by sex and its diseases by examinee.
+            s_mthLoginAsAdmin();
+            string strBeg = new DateTime(2026, 12, 1).ToShortDateString() + " 00:00:00", strEnd = new DateTime(2026, 12, 31).ToShortDateString() + " 23:59:59";
+            clsDcl_Report objDcl = new clsDcl_Report();
+            DataTable dtbResult;
+            Assert.True(objDcl.m_lngGetPersonalRecord(out dtbResult, strBeg, strEnd, "E001", "") > 0);
+            Assert.Equal("李四|系统管理员", dtbResult.Rows.Cast<DataRow>().Where(r => r["regno_chr"].ToString() == "202612150001").Select(r => r["lastname_vchr"] + "|" + r["doctorname"]).Single());
+            objDcl.m_lngGetPersonalRecord(out dtbResult, strBeg, strEnd, "E001", "0000002");
+            Assert.DoesNotContain(dtbResult.Rows.Cast<DataRow>(), r => r["regno_chr"].ToString() == "202612150001");
+            objDcl.m_lngGetEntInfo(out dtbResult, strBeg, strEnd, "E001");
+            Assert.True(Convert.ToInt32(dtbResult.Rows.Cast<DataRow>().Single(r => r["sex_chr"].ToString() == "男")["num"]) >= 1);
+            objDcl.m_lngGetDisease(out dtbResult, strBeg, strEnd, "E001");
+            Assert.True(Convert.ToInt32(dtbResult.Rows.Cast<DataRow>().Single(r => r["deaname_vchr"].ToString() == "白细胞增多")["num"]) >= 1);
+        }
+
+        [Fact]
+        public void PeDiseaseStatisticsCountTheSickByWorkTypeDiseaseAndExaminationClass()
+        {
+            // 327's 体检疾病统计, 单病种统计, 工种疾病统计 and 招工体检人员统计: the seeded examinee of 示范单位 (行政, 白细胞增多, registered for
+            // the 门诊体检 series) is counted under his work type, his disease and his series' class; a disease he lacks counts nobody.
+            s_mthLoginAsAdmin();
+            string strBeg = new DateTime(2026, 12, 1).ToShortDateString() + " 00:00:00", strEnd = new DateTime(2026, 12, 31).ToShortDateString() + " 23:59:59";
+            clsDcl_DiseaseStatistics objDcl = new clsDcl_DiseaseStatistics();
+            DataTable dtbResult;
+            Assert.True(objDcl.m_lngGetDiseaseStatistics("E001", strBeg, strEnd, out dtbResult) > 0);
+            Assert.True(Convert.ToInt32(dtbResult.Rows.Cast<DataRow>().Single(r => r["wtname_vchr"].ToString() == "行政")["count"]) >= 1);
+            objDcl.m_lngGetSingleDeaSta("E001", "000101", strBeg, strEnd, out dtbResult);
+            Assert.True(Convert.ToInt32(dtbResult.Rows.Cast<DataRow>().Single(r => r["wtname_vchr"].ToString() == "行政")["count"]) >= 1);
+            objDcl.m_lngGetSingleDeaSta("E001", "no such disease", strBeg, strEnd, out dtbResult);
+            Assert.Empty(dtbResult.Rows);
+            clsDcl_DiseaseStaSingleWork objWork = new clsDcl_DiseaseStaSingleWork();
+            objWork.m_lngGetWorktypeDeaTable("E001", "W001", strBeg, strEnd, out dtbResult);
+            Assert.Contains(dtbResult.Rows.Cast<DataRow>(), r => r["deaname_vchr"].ToString() == "白细胞增多");
+            objWork.m_lngGetEntPyexamCount("E001", strBeg, strEnd, out dtbResult);
+            Assert.True(Convert.ToInt32(dtbResult.Rows[0][0]) >= 1);
+            new clsDcl_RecruitmentExam().m_lngGetDatatablePetypeCount("E001", strBeg, strEnd, out dtbResult);
+            Assert.True(Convert.ToInt32(dtbResult.Rows.Cast<DataRow>().Single(r => r[0].ToString() == "门诊体检")["count"]) >= 1);
+        }
     }
 }

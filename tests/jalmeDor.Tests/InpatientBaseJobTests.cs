@@ -185,5 +185,31 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
             Assert.Equal(0L, (long)typDcl.GetMethod("IsExistBedByAreaIDAndCode").Invoke(objBeds, new object[] { "0000392", "", strCode }));
             Assert.Equal(intFree, s_intFreeBeds(objBooking));
         }
+        [Fact]
+        public void AnAdmittedPatientGetsTheNextInpatientNumberAndARegisterOnTheWard()
+        {
+            // 238's admission write (clsBIHTransferSvc.m_lngPatientRegister, the number from clsBeINpatientNOSvc): a new patient admitted
+            // to 心内科病区 gets the year's next inpatient number, a register in the ward with its admission transfer record, and the
+            // number counts as taken, so the next admission gets another one.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc>();
+            Func<string, string> objAdmit = strName =>
+            {
+                string strPatientID = "", strCard = "", strInPatientID = "", strTemp = "", strPrePayID, strRegisterID;
+                Assert.True(objSvc.m_lngPatientRegister(null, new jalmeDor.Base.ValueObject.clsPatient_VO { m_strLASTNAME_VCHR = strName, m_strSEX_CHR = "男", m_strBIRTH_DAT = "1980-01-01" },
+                    null, new clsT_Opr_Bih_Register_VO { m_strDEPTID_CHR = c_strDept, m_strAREAID_CHR = "0000392", m_strINPATIENT_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    m_strOPERATORID_CHR = "0000001", m_strPAYTYPEID_CHR = "0001", m_intSTATUS_INT = 1 }, 1, 1, 1, 1, ref strPatientID, ref strCard, ref strInPatientID, ref strTemp,
+                    out strPrePayID, false, out strRegisterID, "", "0000001") > 0);
+                DataTable dtbRegister;
+                clsParameterSqlTool.s_lngQuery("select r.inpatientid_chr, r.areaid_chr, t.targetareaid_chr from t_opr_bih_register r join t_opr_bih_transfer t on t.registerid_chr = r.registerid_chr where r.registerid_chr = ?", out dtbRegister, strRegisterID);
+                DataRow drRegister = Assert.Single(dtbRegister.Rows.Cast<DataRow>());
+                Assert.Equal(strInPatientID, drRegister["inpatientid_chr"].ToString());
+                Assert.Equal("0000392", drRegister["targetareaid_chr"].ToString());
+                return strInPatientID;
+            };
+            string strFirst = objAdmit("Adm " + DateTime.Now.Ticks);
+            Assert.StartsWith(DateTime.Now.ToString("yyyy"), strFirst);
+            Assert.NotEqual(strFirst, objAdmit("Adm " + DateTime.Now.Ticks));
+        }
     }
 }

@@ -372,5 +372,40 @@ namespace jalmeDor.Tests
             Assert.True((long)s_objCall(objDcl, "RemoveOcDeptDefault", Convert.ToInt32(objCreate[3])) > 0);
             Assert.Empty(objDefaults());
         }
+    
+        [Fact]
+        public void OrderSetSavedByTheDoctorIsFoundWithItsItemsUntilDeleted()
+        {
+            // 诊疗项目组套维护 (227): a private order set with an amoxicillin line is found by its name with the line's item and
+            // frequency, its name counts as taken for the doctor, and once deleted it is neither found nor taken.
+            s_mthLoginAsAdmin();
+            object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Doctor.Dict.Gui.clsDclOrderDesc).Assembly.GetType("jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_OrderGroupManager"), true);
+            string strName = "Set " + DateTime.Now.Ticks;
+            jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_VO objGroup = new jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_VO { m_strNAME_CHR = strName, m_intSHARETYPE_INT = 1, m_strCREATORID_CHR = "0000001" };
+            Assert.True((long)s_objCall(objDcl, "m_lngSaveOrderGroupDetailNew", objGroup, new[] { new jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_detail_VO
+                { m_strORDERDICID_CHR = "0000101", m_strOrderdicName = "阿莫西林胶囊", m_strFREQID_CHR = "0002", m_fltDOSAGE_DEC = 0.25f, m_fltGET_DEC = 1, m_intRecipenNo = 1, m_intEXECUTETYPE_INT = 1 } }) > 0);
+            Func<object[]> objFind = () =>
+            {
+                object[] objArgs = { strName, "0000001", c_strArea, 2, null, null };
+                s_objCall(objDcl, "m_lngFindGroupAndDetail", objArgs);
+                return objArgs;
+            };
+            Func<bool> objTaken = () =>
+            {
+                object[] objArgs = { strName, "0000001", null };
+                s_objCall(objDcl, "m_lngGetTheOrderGroupName", objArgs);
+                return (bool)objArgs[2];
+            };
+            object[] objFound = objFind();
+            jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_VO objSaved = Assert.Single((jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_VO[])objFound[4]);
+            DataRow drLine = Assert.Single(((DataTable)objFound[5]).Rows.Cast<DataRow>());
+            Assert.Equal(objSaved.m_strGROUPID_CHR, drLine["groupid_chr"].ToString());
+            Assert.Equal("阿莫西林胶囊", drLine["orderdicname"].ToString());
+            Assert.Equal("每日三次", drLine["freqname_chr"].ToString());
+            Assert.True(objTaken());
+            Assert.True((long)s_objCall(objDcl, "m_lngDeleteOrderGroup", objSaved.m_strGROUPID_CHR) > 0);
+            Assert.Empty((jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_VO[])objFind()[4]);
+            Assert.False(objTaken());
+        }
     }
 }

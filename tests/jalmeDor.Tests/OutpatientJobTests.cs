@@ -303,6 +303,7 @@ namespace jalmeDor.Tests
             objLine.m_strItemID = "I043000001";
             objLine.m_strItemname = "阿莫西林胶囊";
             objLine.m_strUnit = "粒";
+            objLine.UnitType = "1";
             objLine.m_strUsageID = "0001";
             objLine.m_strFrequency = "0002";
             objLine.m_strItemspec = "0.25g*24粒";
@@ -331,6 +332,230 @@ namespace jalmeDor.Tests
             Assert.Equal(1, dtbRecipes.Rows.Count);
             Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
             Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
+        }
+            [Fact]
+        public void DoctorsRecipeIsChargedSentToItsPharmacyPreparedDispensedAndTakenFromItsLot()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "链路测试");
+            // a medicine of its own with one lot of 100 粒 (24 a 盒) in 门诊西药房 (dept 0000431, pharmacy 0043)
+            decimal decLot;
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
+
+            // the doctor prescribes 12 粒: the recipe is saved with its line, and its lot is booked (available 100 -> 88)
+            string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
+            Assert.Equal(88m, s_decLotGross(decLot, "ipavailablegross_num"));
+
+            // 门诊收费: the card loads the recipe as a line given at the pharmacy of its executing department; the charge domain
+            // finds that pharmacy's 配药 and 发药 windows and settles the recipe with its send
+            using (jalmeDor.Opd.Charge.Gui.frmOPCharge frmCharge = new jalmeDor.Opd.Charge.Gui.frmOPCharge())
+            {
+                frmCharge.Show();
+                ((jalmeDor.Opd.Charge.Gui.clsCtl_OPCharge)frmCharge.objController).m_mthFindPatientByCardNo(strCardID);
+                Assert.Equal("01", s_objFindControl<jalmeDor.Base.Control.ctlDataGrid>(frmCharge)[0, 45].ToString());
+            }
+            jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge objCharge = new jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge();
+            clsMedStoreWindowsVo objWindow;
+            objCharge.lngGetWindowIDByStorage("0043", out objWindow, false, false, false);
+            Assert.Equal("0003", objWindow.m_strWindowID);
+            Assert.Equal("0001", objWindow.m_strSendWindowID);
+            string strSerNo;
+            objCharge.m_mthGetSerNO(out strSerNo);
+            clsMedrecipesend_VO objSend = new clsMedrecipesend_VO { m_strOUTPATRECIPEID_CHR = strRecipeID, m_intPSTATUS_INT = 1, m_strRECIPETYPE_INT = "0001", m_strMedstroeID_CHR = "0043",
+                m_strWINDOWID_CHR = objWindow.m_strWindowID, m_strSendWINDOWID_CHR = objWindow.m_strSendWindowID, Sortno = objWindow.m_intWindowOrderNo.ToString(), m_strFlag = "0", m_strSerNO = strSerNo };
+            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO { m_strOutpatRecipeID = strRecipeID, m_strPatientID = strPatientID, m_strDepID = "0000201",
+                m_strDoctorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR, m_strPatientType = "0001", m_intPStatus = 2 };
+            clsRecipeDetail_VO objDetail = new clsRecipeDetail_VO { m_strOutpatRecipeID = strRecipeID, strType = "0001", m_intDoctorFlag = 1, strRowNO = "1", strRowNO2 = "1", strBillNO = "0",
+                strCharegeItemID = strItemID, m_strItemname = "链路胶囊", strUint = "粒", decQuantity = 12, decPrice = 0.75m, decSumMoney = 9, decDiscount = 100, UnitType = "0", UnitScale = "0",
+                m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", strMedstroeID = "0043", strWindowsID = objWindow.m_strWindowID, m_blnMedStoreFlag = true };
+            clsOPCharge_VO objOPCharge = new clsOPCharge_VO { PatientID = strPatientID, PayTypeID = "0001", TotalSum = 9, SbSum = 9, OperEmp = objRecipe.m_strDoctorID, DoctID = objRecipe.m_strDoctorID, DeptID = "0000201" };
+            string strInvoiceNo = "L" + strCardID;
+            clsInvoice_VO objInvoice = new clsInvoice_VO { m_strINVOICENO_VCHR = strInvoiceNo, m_decTOTALSUM_MNY = 9, m_decSBSUM_MNY = 9, m_intSTATUS_INT = 1, m_strSEQID_CHR = strInvoiceNo,
+                m_strINVDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strRECORDDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strOPREMP_CHR = objRecipe.m_strDoctorID,
+                m_strRECORDEMP_CHR = objRecipe.m_strDoctorID, m_strPATIENTID_CHR = strPatientID, m_strPATIENTNAME_CHR = "链路测试", m_strDEPTID_CHR = "0000201", m_strDEPTNAME_CHR = "门诊内科",
+                m_strDOCTORID_CHR = objRecipe.m_strDoctorID, m_strDOCTORNAME_CHR = "系统管理员", m_strPAYTYPEID_CHR = "0001", m_strHjalririaID_CHR = strHjalririaID };
+            System.Collections.ArrayList arrSend = new System.Collections.ArrayList { objSend };
+            jalmeDor.Lis.ValueObject.clsLIsInfApplyItem_VO[] arrLis = null;
+            string strChargeNo = "";
+            long lngCharged = objCharge.m_lngReckoning_NEW(strHjalririaID, new[] { objRecipe }, new System.Collections.ArrayList(), new[] { objDetail }, arrSend, 1, objOPCharge,
+                new System.Collections.ArrayList { new clsBihChargeCat_VO { ItemCatID = "0001", TotalSum = 9, DeptID = "0000201" } }, new[] { objInvoice },
+                new[] { new System.Collections.ArrayList { new clsBihInvoiceCat_VO { ItemCatID = "0001", TotalSum = 9 } } },
+                new System.Collections.ArrayList { new clsBihPayment_VO { PayType = 0, PaySum = 9 } }, new System.Collections.ArrayList(), new System.Collections.ArrayList(), new System.Collections.ArrayList(),
+                ref strChargeNo, new System.Collections.ArrayList(), arrSend, new System.Collections.ArrayList(), false, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,
+                null, ref arrLis, false, null, null, 0m);
+            Assert.True(lngCharged > 0, "m_lngReckoning_NEW returned " + lngCharged);
+
+            // 西药房配药 (2205) lists the send at the 配药 window; 配药, then 西药房发药 (2206) lists it at the 发药 window
+            jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objPharmacy = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+            DataTable dtbQueue;
+            objPharmacy.m_lngGetPatientListByWinID(new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0003" }, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
+            DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+            int intSid = Convert.ToInt32(drSend["sid_int"]);
+            Assert.Equal(strCardID, drSend["patientcardid_chr"].ToString());
+            jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
+            string strMsg, strStatus;
+            clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
+            Assert.True(objPharmacy.m_lngDosage(arrTreater, "0003", "0001", intSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) > 0);
+            objPharmacy.m_lngGetPatientListByWinID(new clsStatusWindows_VO { statusTone = 2, strStorageID = "0043", strWindowID = "0001" }, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
+            Assert.Contains(dtbQueue.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["sid_int"]) == intSid);
+
+            // 发药 takes the booked 12 粒 out of the lot, as the window reads them (clsCtl_OPMedStoreWin.m_mthSubtractStorage)
+            DataTable dtbDeduct;
+            objPharmacy.m_lngGetSendMedRecipeDetailByid(intSid, "0000431", out dtbDeduct);
+            jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO[] arrLot = dtbDeduct.Rows.Cast<DataRow>().Select(r => new jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO {
+                m_lngSERIESID_INT = Convert.ToInt64(r["medseriesid_int"]), m_strDRUGSTOREID_CHR = "0000431", m_strMEDICINEID_CHR = r["medicineid_chr"].ToString(),
+                m_dblIPREALGROSS_INT = Convert.ToDouble(r["ipamount_dec"]), m_dblOPREALGROSS_INT = Convert.ToDouble(r["opamount_dec"]) }).ToArray();
+            clsMedRecipeSend_VO objDispense = new clsMedRecipeSend_VO { m_intSID = intSid, m_strOutpatRecipeID = strRecipeID };
+            objDispense.m_objSendEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            DataTable dtbItems;
+            objPharmacy.m_lngGetOPRecipeListByWinAndOpRecAndType(intSid, "0043", out dtbItems, 1);
+            Assert.True(objPharmacy.m_lngUpdateMedRecipeListByID("0001", objDispense, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) > 0);
+            objPharmacy.m_lngGetRecipeSendStatusBySid(intSid, out strStatus);
+            Assert.Equal("3", strStatus);
+            Assert.Equal(88m, s_decLotGross(decLot, "iprealgross_int"));
+        }
+
+        [Fact]
+        public void DoctorsVisitIsInTheDaysOutpatientWorkLogAndItsRecipePrintsWithItsLines()
+        {
+            s_mthLoginAsAdmin();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "日志测试");
+            decimal decLot;
+            string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, s_strAddMedicine(strCardID, out decLot));
+
+            // 门诊工作日志 (2201): the doctor's visits of the day, here found by the patient's card
+            using (jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog())
+            {
+                frmLog.Show();
+                frmLog.Controls.Find("txtCardno", true)[0].Text = strCardID;
+                ((jalmeDor.Opd.Doctor.Rpt.Gui.clsCtl_OPLog)frmLog.objController).m_mthLogData();
+                DataRow drVisit = ((DataTable)frmLog.DataWindowControl.Tag).Rows.Cast<DataRow>().Single();
+                Assert.Equal("日志测试", drVisit["lastname_vchr"].ToString());
+                Assert.Equal(strCardID, drVisit["patientcardno"].ToString());
+                Assert.Equal(clsGlobalValueTool.m_ObjGlobalEmployee.m_strLASTNAME_VCHR, drVisit["lastname"].ToString());
+            }
+
+            // 处方集中打印 (2204) prints the recipe from its print data: head and western lines
+            clsOutpatientPrintRecipe_VO objPrint = null;
+            clsRecipeType_VO objType = null;
+            Assert.True(new jalmeDor.Opd.Base.Gui.clsOpdBase().m_lngGetAllRecipePrintData(strRecipeID, ref objPrint, ref objType, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
+            Assert.Equal(strCardID, objPrint.m_strCardID);
+            Assert.Equal("日志测试", objPrint.m_strPatientName);
+            Assert.Equal("门诊内科", objPrint.m_strDiagDeptID);
+            clsOutpatientPrintRecipeDetail_VO objPrintLine = objPrint.objPRDArr.Cast<clsOutpatientPrintRecipeDetail_VO>().Single();
+            Assert.Equal("链路胶囊", objPrintLine.m_strChargeName);
+            Assert.Equal("12", objPrintLine.m_strCount);
+            Assert.Equal("9.00", objPrintLine.m_strSumPrice);
+            Assert.Equal("9.00", objPrint.m_strWMedicineCost);
+        }
+
+        [Fact]
+        public void DoctorsDailyLogCountsTheDaysRegisteredVisitsPerDoctorAndIsKeptForTheDate()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strKey = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strKey, "日报测试");
+            // a doctor of its own, and one registered visit (register type 普通, counted as 普通门诊 by parameter 0101)
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, status_int, hasprescriptionright_chr)
+                values (?, ?, ?, '日报医生', 1, '1')", strKey, strHjalririaID, strKey);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientid_chr, registertypeid_chr, diagdept_chr, diagdoctor_chr, registerdate_dat)
+                values (?, ?, ?, '0001', '0000201', ?, localtimestamp)", "G" + strKey, strHjalririaID, strPatientID, strKey);
+            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO { m_strPatientID = strPatientID, m_strDoctorID = strKey, m_strOperatorID = strKey, m_strDepID = "0000201",
+                m_strRegisterID = "G" + strKey, m_strPatientType = "0001", m_intPStatus = 1 };
+            string strRecipeID;
+            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>().m_mthSaveRecipeMain(null, objRecipe, out strRecipeID, false, strHjalririaID) > 0);
+
+            // 门诊工作日报 (2202): 查询 for the whole hospital today gives the doctor's row with one 普通门诊 visit
+            using (jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog())
+            {
+                frmLog.Show();
+                ((System.Windows.Forms.Button)frmLog.Controls.Find("btnQuery", true)[0]).PerformClick();
+                Sybase.DataWindow.DataWindowControl dwLog = frmLog.DataWindowControl;
+                int intRow = Enumerable.Range(1, dwLog.RowCount).Single(i => dwLog.GetItemString(i, "coldoctid") == strKey);
+                Assert.Equal("日报医生", dwLog.GetItemString(intRow, "coldoctname"));
+                Assert.Equal("1", dwLog.GetItemString(intRow, "colnorpersonnum"));
+            }
+
+            // 保存 keeps the day's report; the saved dates list it and it is read back
+            var objReport = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsSvc_DoctorReport_Query>();
+            string strDate = DateTime.Today.ToString("yyyy-MM-dd"), strDept = "T" + strKey;
+            clsOPDoctorLog_VO objLog = new clsOPDoctorLog_VO { deptid_chr = strDept, rptdate_chr = strDate, doctid_chr = strKey, doctno_vchr = strKey, doctname_vchr = "日报医生", norpersontimes_dec = 1 };
+            Assert.True(objReport.m_lngRptSaveDoctorLogData_talrara(strHjalririaID, strDept, strDate, new[] { objLog }) > 0);
+            DataTable dtb;
+            objReport.m_lngRptGetDoctorLogHistoryDateScope(strHjalririaID, strDept, out dtb);
+            Assert.Equal(strDate, dtb.Rows.Cast<DataRow>().Single()["rptdate_chr"].ToString());
+            objReport.m_lngRptGetDoctorLogHistoryData(strHjalririaID, strDept, strDate, out dtb);
+            Assert.Equal(1m, Convert.ToDecimal(dtb.Rows.Cast<DataRow>().Single()["norpersontimes_dec"]));
+        }
+
+        /// <summary>A medicine of its own (charge item I+key, 链路胶囊) with one lot of 100 粒 in 门诊西药房's dept 0000431; returns the item ID.</summary>
+        private static string s_strAddMedicine(string p_strKey, out decimal p_decLot)
+        {
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strMedID = "M" + p_strKey, strItemID = "I" + p_strKey;
+            p_decLot = decimal.Parse("8" + p_strKey.Substring(2));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, medspec_vchr, opunit_chr, ipunit_chr, packqty_dec, ifstop_int, deleted_int)
+                values (?, ?, '链路胶囊', '1', '0.25g*24粒', '盒', '粒', 24, 0, 0)", strMedID, strHjalririaID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrcid_vchr, itemsrctype_int, itemspec_vchr,
+                itemunit_chr, itemopunit_chr, itemipunit_chr, itemprice_mny, packqty_dec, ifstop_int, deleted_int, itemopinvtype_chr, itemopcalctype_chr)
+                values (?, ?, '链路胶囊', ?, ?, 1, '0.25g*24粒', '盒', '盒', '粒', 18, 24, 0, 0, '0001', '0001')", strItemID, strHjalririaID, p_strKey, strMedID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, medicinename_vchr, lotno_vchr,
+                opunit_chr, ipunit_chr, oprealgross_int, iprealgross_int, opavailablegross_num, ipavailablegross_num, packqty_dec, canprovide_int, status)
+                values (?, ?, '0000431', ?, '链路胶囊', 'L1', '盒', '粒', 100 / 24.0, 100, 100 / 24.0, 100, 24, 1, 1)", p_decLot, strHjalririaID, strMedID);
+            return strItemID;
+        }
+
+        /// <summary>The doctor's recipe of 12 粒 of the medicine p_strItemID (门诊内科, 每日三次 2 天), saved through Opd.Doctor.Svc; returns its ID.</summary>
+        private static string s_strSaveDoctorsRecipe(string p_strPatientID, string p_strItemID)
+        {
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO();
+            objRecipe.m_strPatientID = p_strPatientID;
+            objRecipe.m_strDoctorID = objRecipe.m_strOperatorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
+            objRecipe.m_strDepID = "0000201";
+            objRecipe.m_strPatientType = "0001";
+            objRecipe.m_intPStatus = 1;
+            clsOutpatientPWMRecipeDe_VO objLine = new clsOutpatientPWMRecipeDe_VO();
+            objLine.m_strItemID = p_strItemID;
+            objLine.m_strItemname = "链路胶囊";
+            objLine.m_strUnit = "粒";
+            objLine.UnitType = "1";
+            objLine.m_decQty = 2;
+            objLine.m_decTolQty = 12;
+            objLine.m_decPrice = 0.75m;
+            objLine.m_decDays = 2;
+            objLine.m_strUsageID = "0001";
+            objLine.m_strFrequency = "0002";
+            objLine.m_strExecDeptID = "0000431";
+            objLine.m_strExecDeptName = "门诊西药房";
+            var objDoctor = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>();
+            string strRecipeID;
+            Assert.True(objDoctor.m_mthSaveRecipeMain(null, objRecipe, out strRecipeID, false, strHjalririaID) > 0);
+            Assert.True(objDoctor.m_mthSaveDetail1(null, new[] { objLine }, strRecipeID, strHjalririaID) > 0);
+            return strRecipeID;
+        }
+
+        private static T s_objFindControl<T>(System.Windows.Forms.Control p_ctlParent) where T : System.Windows.Forms.Control
+        {
+            foreach (System.Windows.Forms.Control ctl in p_ctlParent.Controls)
+            {
+                T objFound = ctl as T ?? s_objFindControl<T>(ctl);
+                if (objFound != null)
+                    return objFound;
+            }
+            return null;
+        }
+
+        private static decimal s_decLotGross(decimal p_decLot, string p_strColumn)
+        {
+            DataTable dtbLot;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select " + p_strColumn + " from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot,
+                p_decLot, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            return Convert.ToDecimal(dtbLot.Rows[0][0]);
         }
     }
 }

@@ -1,5 +1,7 @@
-// frmNationalStandard 的按钮与事件: 载入时与各按钮调用控制器 clsCtl_NationalStandard 的方法.
+// frmNationalStandard 的按钮与事件: 载入时与各按钮调用控制器 clsCtl_NationalStandard 的方法; 查找框回车或改动时过滤;
+// 点国家标准列表的行把其编码与名称填入下方(国家医师: NATIONALCODE/NATIONALNAME, 国家科室: ybdictcode_chr/ybdictname_chr).
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace jalmeDor.Ins.GZYBProjectApi.Gui
@@ -11,19 +13,16 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             get { return (clsCtl_NationalStandard)objController; }
         }
 
-        private FlowLayoutPanel flpButtons = new FlowLayoutPanel();
-
         private void m_mthAddEvents()
         {
-            flpButtons.Dock = DockStyle.Bottom;
-            flpButtons.AutoSize = true;
-            Button btn0 = new Button() { Text = "保存人员对照", AutoSize = true };
-            btn0.Click += (s, e) => Controller.m_mthSaveEmpNationalData();
-            flpButtons.Controls.Add(btn0);
-            Button btn1 = new Button() { Text = "保存科室对照", AutoSize = true };
-            btn1.Click += (s, e) => Controller.m_mthSaveDeptNationalData();
-            flpButtons.Controls.Add(btn1);
-            this.Controls.Add(flpButtons);
+            btnSaveEmp.Click += (s, e) => Controller.m_mthSaveEmpNationalData();
+            btnSaveDept.Click += (s, e) => Controller.m_mthSaveDeptNationalData();
+            txtFilter.TextChanged += (s, e) => Controller.m_mthFilterEmpList();
+            txtDeptFilter.TextChanged += (s, e) => Controller.m_mthFilterDeptList();
+            txtEmpNationalFilter.TextChanged += (s, e) => Controller.m_mthFilterEmpNationalData();
+            txtDeptNationalFilter.TextChanged += (s, e) => Controller.m_mthFilterDeptNationalData();
+            dgvEmpNationalList.CellClick += (s, e) => m_mthTakeNational(dgvEmpNationalList, e.RowIndex, "NATIONALCODE", "NATIONALNAME", txtEmpNationalCode, txtEmpNationalName);
+            dgvDeptNationalList.CellClick += (s, e) => m_mthTakeNational(dgvDeptNationalList, e.RowIndex, "ybdictcode_chr", "ybdictname_chr", txtDeptNationalCode, txtDeptNationalName);
             this.Load += (s, e) =>
             {
                 Controller.m_mthLoadEmpData();
@@ -31,6 +30,17 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                 Controller.m_mthLoadDeptData();
                 Controller.m_mthLoadDeptNationalData();
             };
+        }
+
+        private static void m_mthTakeNational(DataGridView p_dgv, int p_intRow, string p_strCodeCol, string p_strNameCol, TextBox p_txtCode, TextBox p_txtName)
+        {
+            if (p_intRow < 0 || p_intRow >= p_dgv.Rows.Count)
+                return;
+            DataRowView drv = p_dgv.Rows[p_intRow].DataBoundItem as DataRowView;
+            if (drv == null || !drv.Row.Table.Columns.Contains(p_strCodeCol) || !drv.Row.Table.Columns.Contains(p_strNameCol))
+                return;
+            p_txtCode.Text = drv[p_strCodeCol].ToString();
+            p_txtName.Text = drv[p_strNameCol].ToString();
         }
     }
 }

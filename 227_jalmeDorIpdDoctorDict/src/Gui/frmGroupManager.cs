@@ -267,10 +267,8 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
         {
         }
 
-        private void EnterTheValue()
+        private void EnterTheValue(int ColumnIndex, int RowIndex)
         {
-            int ColumnIndex = this.m_dtvGroupDetail.CurrentCell.ColumnIndex;
-            int RowIndex = this.m_dtvGroupDetail.CurrentCell.RowIndex;
             // m_Cell is re-pointed at the cell whose edit just ended, because every leave handler
             // below reads that cell's EditedFormattedValue instead of taking a parameter.
             this.m_Cell = this.m_dtvGroupDetail[ColumnIndex, RowIndex];
@@ -940,7 +938,8 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
 
         private void m_dtvGroupDetail_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            EnterTheValue();
+            // the cell whose edit ended (under Mono the current cell has already moved on when this is raised)
+            EnterTheValue(e.ColumnIndex, e.RowIndex);
         }
 
         private void m_dtvGroupDetail_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

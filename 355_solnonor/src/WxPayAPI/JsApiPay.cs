@@ -9,8 +9,6 @@ using System.Threading;
 using Common.WeChat;
 
 using System.IO;
-using Pub.Class;
-using WxPayAPI.pubclass;
 
 namespace WxPayAPI
 {

@@ -225,7 +225,7 @@ namespace WxPayAPI
                                 // passed so the settlement records which payment paid it.
                                 lngRes = vp_ctrl.m_lngMergeRecipeCharge(strVPId, strHjalriria, strRecipeList, totalmoney, "0", paymoney,
                                     benefittype, strCouponList, couponmny, usablepointnum, pointmny,
-                                    cardlist, cardmny, discountmoney, orderno, ref strWXId, decCangetByuse, false, transaction_id, orderno_hos);
+                                    cardlist, cardmny, discountmoney, orderno, out strWXId, decCangetByuse, false, transaction_id, orderno_hos);
 
                                 wxcommon.m_mthWriteLog(string.Format("[Log][ProcessNotify][type]{0} ", strType), "", "");
 

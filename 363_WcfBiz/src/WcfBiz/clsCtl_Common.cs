@@ -137,6 +137,85 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 未付（下单待付 paystatus 1）的网上订单
+        /// </summary>
+        public long m_lngGetNotPayOrderInfo(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbOrder)
+        {
+            return m_objQuery.m_lngGetOrderInfo(p_strOrderNo, p_strHjalririaID, 1, out p_dtbOrder);
+        }
+
+        /// <summary>
+        /// 已付的处方订单（缴费结果页）
+        /// </summary>
+        public long m_lngGetRecipeOrderPayResult(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbOrder)
+        {
+            return m_objQuery.m_lngGetOrderInfo(p_strOrderNo, p_strHjalririaID, 2, out p_dtbOrder);
+        }
+
+        /// <summary>
+        /// 手机号在某渠道（医院配置）的账户ID
+        /// </summary>
+        public long m_lngGetAccountIDByPhone(string p_strPhone, string p_strChannelID, ref string p_strAccountID)
+        {
+            return m_objQuery.m_lngGetAccountIDByPhone(p_strPhone, p_strChannelID, out p_strAccountID);
+        }
+
+        /// <summary>
+        /// 账户在某公众号下的 openid（openid_vchr）
+        /// </summary>
+        public long m_lngGetOpenId(string p_strAccountID, string p_strAppID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetOpenId(p_strAccountID, p_strAppID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 处方缴费订单的病人、科室、医生与付款时间
+        /// </summary>
+        public long m_lngGetOpdChargeInfo(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetOpdChargeInfo(p_strOrderNo, p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 购卡订单
+        /// </summary>
+        public long m_lngGetBuyCardInfo(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetBuyCardInfo(p_strOrderNo, p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 挂号的病人、科室、医生与医院名
+        /// </summary>
+        public long m_lngGetRegisterInfo(string p_strPatientID, string p_strPlanID, string p_strHjalririaID, ref string p_strPatientName, ref string p_strPatientSex,
+            ref string p_strDeptName, ref string p_strDoctorName, ref string p_strHjalririaName)
+        {
+            return m_objQuery.m_lngGetRegisterInfo(p_strPatientID, p_strPlanID, p_strHjalririaID, out p_strPatientName, out p_strPatientSex, out p_strDeptName,
+                out p_strDoctorName, out p_strHjalririaName);
+        }
+
+        /// <summary>
+        /// 处方（逗号分隔）的开单医生姓名
+        /// </summary>
+        public long m_lngGetRecipeDoctorNameList(string p_strRecipeList, string p_strHjalririaID, ref System.Collections.Generic.List<string> p_lstDoctorName)
+        {
+            p_lstDoctorName = new System.Collections.Generic.List<string>();
+            jalmeDor.Opd.Charge.Gui.Inf_clsSvc_OPCharge_Query objCharge = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Charge.Gui.Inf_clsSvc_OPCharge_Query>();
+            foreach (string strRecipeID in (p_strRecipeList ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                DataTable dtbEntry, dtbOrder, dtbDoctor;
+                bool blnDoctorCreate;
+                objCharge.m_lngFindRecipeByRecNo(p_strHjalririaID, strRecipeID, out dtbEntry, out dtbOrder, out blnDoctorCreate);
+                if (dtbEntry != null && dtbEntry.Rows.Count > 0 && m_objQuery.m_lngGetDoctorByEmpId(out dtbDoctor, dtbEntry.Rows[0]["diagdr_chr"].ToString(), p_strHjalririaID) > 0
+                    && dtbDoctor.Rows.Count > 0 && !p_lstDoctorName.Contains(dtbDoctor.Rows[0]["lastname_vchr"].ToString()))
+                {
+                    p_lstDoctorName.Add(dtbDoctor.Rows[0]["lastname_vchr"].ToString());
+                }
+            }
+            return 1;
+        }
+
+        /// <summary>
         /// 能解密的即视为已加密
         /// </summary>
         public static bool isEncrypt(string str)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -159,6 +160,107 @@ namespace WcfBiz
             clsRegisterPay[] objResult = null;
             m_objQuery.m_lngGetRegChargeByDeptNoPaytypeId(p_strHjalririaID, out objResult, p_strPayTypeID, p_strPlanID, p_strEmpID, p_strDeptID);
             return objResult;
+        }
+
+        /// <summary>
+        /// 某医生某天（yyyy-mm-dd）某时段的排班；给科室时只取该科室的。找到时返回 1
+        /// </summary>
+        public long m_lngGetDoctorPlan(string p_strDate, string p_strPeriod, string p_strEmpID, ref clsOPDoctorPlan_VO p_objPlan, string p_strDeptID)
+        {
+            p_objPlan = m_lstGetPlan(p_strDate, p_strEmpID, p_strPeriod).FirstOrDefault(x => string.IsNullOrEmpty(p_strDeptID) || x.m_objOPDept.strDeptID == p_strDeptID);
+            return p_objPlan == null ? 0 : 1;
+        }
+
+        /// <summary>
+        /// 排班号的排班（今天起一周内的排班中找）
+        /// </summary>
+        public long m_lngGetDoctorPlanByPlanId(string p_strPlanID, ref clsOPDoctorPlan_VO p_objPlan)
+        {
+            p_objPlan = m_lstGetPlan("", "", "").FirstOrDefault(x => x.m_strOPDrPlanID == p_strPlanID);
+            return p_objPlan == null ? 0 : 1;
+        }
+
+        /// <summary>
+        /// 病人能否挂该排班：没挂过该排班时 p_blnAllowed 为真；爽约停挂时 p_blnInBlackList 为真
+        /// </summary>
+        public long m_lngVerifyPatientRegAuth(string p_strPatientCardID, string p_strPlanID, string p_strHjalririaID, ref bool p_blnAllowed, ref bool p_blnInBlackList)
+        {
+            return m_objQuery.m_lngVerifyPatientRegAuth(p_strPatientCardID, p_strPlanID, p_strHjalririaID, out p_blnAllowed, out p_blnInBlackList);
+        }
+
+        /// <summary>
+        /// 病人身份、挂号类型的挂号费用明细（门诊挂号的收费标准）
+        /// </summary>
+        public clsRegisterPay[] m_lngGetRegCharge(string p_strPayTypeID, string p_strRegisterTypeID)
+        {
+            clsRegisterPay[] objResult = null;
+            jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Gui.Inf_clsPatRegFeeSvc>().m_lngGetRegCharge(null, m_strHjalririaID, out objResult, p_strPayTypeID, p_strRegisterTypeID);
+            return objResult;
+        }
+
+        /// <summary>
+        /// 网上挂号结账：按排班、序号挂号，记订单已付，扣用掉的优惠券、意诊点数与充值卡；收费员为网上专属员工。
+        /// p_strPayType: 3 优惠券全抵, 4 充值卡, 5 微信支付; 微信支付时订单已在下单时存下 (p_blnIsNewOrder 为假)
+        /// </summary>
+        public long m_lngRegCharge(string p_strAccountID, string p_strVPID, string p_strPatientID, string p_strPlanID, int p_intNo, decimal p_decTotalMoney,
+            decimal p_decPayMoney, string p_strPayType, string p_strBenefitType, string p_strCouponList, decimal p_decCouponMoney, int p_intPointSum,
+            decimal p_decPointMoney, string p_strCardList, decimal p_decCardMoney, string p_strOrderNo, ref string p_strMessage, decimal p_decCangetByuse,
+            bool p_blnIsNewOrder, string p_strTransactionID, string p_strOutTradeNo, string p_strAppointmentType)
+        {
+            string strEmpID, strInvoiceNo;
+            m_objQuery.m_lngGetWebEmployee(m_strHjalririaID, out strEmpID);
+            if (string.IsNullOrEmpty(strEmpID))
+            {
+                p_strMessage = "没有维护web专属员工，请检查";
+                return -1;
+            }
+            m_objQuery.m_lngGetVirtualInvoiceNo(out strInvoiceNo);
+            ArrayList arrCoupon = new ArrayList();
+            if (!string.IsNullOrEmpty(p_strCouponList))
+            {
+                arrCoupon.AddRange(p_strCouponList.Split(','));
+            }
+            DataTable dtbCard = new DataTable();
+            dtbCard.Columns.Add("userid", typeof(string));
+            dtbCard.Columns.Add("usermoneyid", typeof(string));
+            dtbCard.Columns.Add("denomination", typeof(decimal));
+            dtbCard.Columns.Add("remainder", typeof(decimal));
+            dtbCard.Columns.Add("amount", typeof(decimal));
+            dtbCard.Columns.Add("empid", typeof(string));
+            decimal decLeft = p_decCardMoney;
+            foreach (string strCard in (p_strCardList ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] arrInfo = strCard.Split('-');
+                DataTable dtbMoney;
+                if (arrInfo.Length < 2 || m_objQuery.m_lngGetUsableMoneyCardById(p_strAccountID, arrInfo[0], arrInfo[1], m_strHjalririaID, out dtbMoney) <= 0 || dtbMoney.Rows.Count == 0)
+                {
+                    continue;
+                }
+                decimal decMoney = Convert.ToDecimal(dtbMoney.Rows[0]["denomination_dec"]);
+                decimal decAmount = Math.Min(decMoney, decLeft);
+                decLeft -= decAmount;
+                dtbCard.Rows.Add(dtbMoney.Rows[0]["userid_vchr"].ToString(), dtbMoney.Rows[0]["id_vchr"].ToString(), decMoney - decAmount, decMoney - decAmount, decAmount, strEmpID);
+            }
+            DataTable dtbOrder = new DataTable();
+            foreach (string strCol in new string[] { "orderno", "phone", "vpid", "hjalririaid", "title", "userid", "couponlist", "usermoneylist", "wxtransactionid", "wxouttradeno" })
+            {
+                dtbOrder.Columns.Add(strCol, typeof(string));
+            }
+            foreach (string strCol in new string[] { "paymoney", "pointmoney", "couponmoney", "usermoneymny", "totalmoney" })
+            {
+                dtbOrder.Columns.Add(strCol, typeof(decimal));
+            }
+            dtbOrder.Columns.Add("pointsum", typeof(int));
+            dtbOrder.Columns.Add("paystatus", typeof(int));
+            dtbOrder.Columns.Add("type", typeof(int));
+            dtbOrder.Rows.Add(p_strOrderNo, p_strAccountID, p_strVPID, m_strHjalririaID, "挂号费", p_strPatientID, p_strCouponList, p_strCardList, p_strTransactionID, p_strOutTradeNo,
+                p_decPayMoney, p_decPointMoney, p_decCouponMoney, p_decCardMoney, p_decTotalMoney, p_intPointSum, 2, 0);
+            string strRegisterID;
+            long lngRes = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsValrilorWebInvoking_Update>().m_lngPatientRegister(strInvoiceNo, p_strPatientID,
+                p_intNo.ToString(), p_strPlanID, p_strPayType, p_strBenefitType, strEmpID, m_strHjalririaID, arrCoupon, dtbCard, p_intPointSum, dtbOrder, out strRegisterID,
+                p_decCangetByuse, p_blnIsNewOrder, p_strAppointmentType);
+            p_strMessage = strRegisterID;
+            return lngRes;
         }
     }
 }

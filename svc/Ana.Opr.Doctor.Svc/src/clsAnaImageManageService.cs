@@ -12,7 +12,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsAnaImageManageService : clsMiddleTierBase
+    public partial class clsAnaImageManageService : clsMiddleTierBase
     {
         /// <summary>
         /// 记下麻醉记录的一个术中事件, 返回其序号

@@ -89,5 +89,14 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objState.m_strRoom_ID, p_strH
             objSetting.m_dtmCreateDate = p_dtmNewStartTime;
             return clsAnaRecordStore.s_lngSave(objSetting, 0, DateTime.MinValue, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 改采集设置(该内容类)的状态: 删除麻醉记录前置为1(停用)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSetRecordStatus(clsRecordContentBase p_objRecordContent, int p_intStatus, string p_strHjalririaId)
+        {
+            return clsAnaRecordStore.s_lngSetStatus(p_objRecordContent.m_intAnaesthesiaID, p_objRecordContent.GetType().Name, p_intStatus, p_strHjalririaId);
+        }
 }
 }

@@ -146,5 +146,39 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 
         {
             return clsParameterSqlTool.s_lngExecute("update t_ana_oproomstate set status_int = 0 where roomid_chr = ? and hjalririaid_chr = ?", p_objRoom.m_strRoom_ID, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 存麻醉记录(经 013 clsAnaesthesiaRecordModifySvcCaller, 即 clsRecordDomain 的病历增改接口)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddNewRecord(clsRecordContentBase p_objRecordContent, string p_strHjalririaId)
+        {
+            return new clsRequisitionModifySvc().m_lngAddNewRecord(p_objRecordContent, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngModifyRecord(clsRecordContentBase p_objRecordContent, string p_strHjalririaId)
+        {
+            return new clsRequisitionModifySvc().m_lngModifyRecord(p_objRecordContent, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 删除麻醉记录: 其全部内容置为已删除(状态2), 手术回到术前
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDeleteRecord(clsRecordContentBase p_objRecordContent, string p_strHjalririaId)
+        {
+            return clsAnaRecordStore.s_lngSetStatus(p_objRecordContent.m_intAnaesthesiaID, null, 2, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 改病人(ID)在该打开时间的麻醉记录内容的状态(clsRecordDomain: 删除为2, 提交为1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateStatus(string p_strPatientID, DateTime p_dtmOpenDate, int p_intStatus, string p_strOperatorID, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_ana_recordcontent set status_int = ? where patientid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?",
+                p_intStatus, p_strPatientID, p_dtmOpenDate, p_strHjalririaId);
+        }
 }
 }

@@ -141,23 +141,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         [AutoComplete]
         public long m_lngGetMonitorAllParam(out jalmeDor.Base.ValueObject.clsEquipmentParameterValue[] p_objInfoArr, string p_strHjalririaId)
         {
-            DataTable dtbParam;
-            long lngRes = m_lngQueryAnaParm(out dtbParam, p_strHjalririaId);
-            List<jalmeDor.Base.ValueObject.clsEquipmentParameterValue> lstParam = new List<jalmeDor.Base.ValueObject.clsEquipmentParameterValue>();
-            foreach (DataRow dr in dtbParam.Rows)
-            {
-                jalmeDor.Base.ValueObject.clsEquipmentParameterValue objParam = new jalmeDor.Base.ValueObject.clsEquipmentParameterValue();
-                objParam.m_strParam_ID = dr["param_id"].ToString();
-                objParam.m_strParamChineseDesc = dr["paramchinesedesc"].ToString();
-                objParam.m_strParamEnglishDesc = dr["paramenglishdesc"].ToString();
-                objParam.m_strShortDesc = dr["shortdesc"].ToString();
-                objParam.m_strParamColor = dr["paramcolor"].ToString();
-                objParam.m_fltMaxScale = dr["maxscale"] == DBNull.Value ? 0 : Convert.ToSingle(dr["maxscale"]);
-                objParam.m_fltMinScale = dr["minscale"] == DBNull.Value ? 0 : Convert.ToSingle(dr["minscale"]);
-                lstParam.Add(objParam);
-            }
-            p_objInfoArr = lstParam.ToArray();
-            return lngRes;
+            return new jalmeDor.Ana.Dict.Svc.clsParameterColorQuerySvc().m_lngGetMonitorAllParam(out p_objInfoArr, p_strHjalririaId);
         }
 
         /// <summary>

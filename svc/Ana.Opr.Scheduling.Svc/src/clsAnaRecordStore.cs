@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -18,8 +19,15 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
         /// </summary>
         public static long s_lngSave(clsRecordContentBase p_objContent, int p_intEndFlag, DateTime p_dtmEndDate, string p_strHjalririaId)
         {
+            return s_lngSave(p_objContent.GetType().Name, p_objContent, p_intEndFlag, p_dtmEndDate, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 存内容于给定的内容类名下(有则替换); 014 的各类病历以其服务所记的病历类存放
+        /// </summary>
+        public static long s_lngSave(string strType, clsRecordContentBase p_objContent, int p_intEndFlag, DateTime p_dtmEndDate, string p_strHjalririaId)
+        {
             string strContent = s_strSerialize(p_objContent);
-            string strType = p_objContent.GetType().Name;
             long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ana_recordcontent where anaesthesiaid_int = ? and hjalririaid_chr = ? and recordtype_vchr = ?",
                 p_objContent.m_intAnaesthesiaID, p_strHjalririaId, strType);
             if (lngRes <= 0)
@@ -42,19 +50,67 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objContent.m_intAnaesthesiaID, p_st
         }
 
         /// <summary>
-        /// 取内容: 无则为 null
+        /// 改内容的状态: 给定类型(空为该麻醉ID的全部内容); 2 为已删除, 不再读出
+        /// </summary>
+        public static long s_lngSetStatus(int p_intAnaesthesiaID, string p_strType, int p_intStatus, string p_strHjalririaId)
+        {
+            string strSql = "update t_ana_recordcontent set status_int = ? where anaesthesiaid_int = ? and hjalririaid_chr = ?";
+            if (string.IsNullOrEmpty(p_strType))
+            {
+                return clsParameterSqlTool.s_lngExecute(strSql, p_intStatus, p_intAnaesthesiaID, p_strHjalririaId);
+            }
+            return clsParameterSqlTool.s_lngExecute(strSql + " and recordtype_vchr = ?", p_intStatus, p_intAnaesthesiaID, p_strHjalririaId, p_strType);
+        }
+
+        /// <summary>
+        /// 取内容: 无(或已删除)则为 null
         /// </summary>
         public static long s_lngGet<T>(int p_intAnaesthesiaID, out T p_objContent, string p_strHjalririaId) where T : clsRecordContentBase
         {
             p_objContent = null;
             DataTable dtbValue;
-            long lngRes = clsParameterSqlTool.s_lngQuery("select content_txt from t_ana_recordcontent where anaesthesiaid_int = ? and hjalririaid_chr = ? and recordtype_vchr = ?",
+            long lngRes = clsParameterSqlTool.s_lngQuery("select content_txt from t_ana_recordcontent where anaesthesiaid_int = ? and hjalririaid_chr = ? and recordtype_vchr = ? and nvl(status_int, 0) <> 2",
                 out dtbValue, p_intAnaesthesiaID, p_strHjalririaId, typeof(T).Name);
             if (lngRes > 0 && dtbValue.Rows.Count > 0)
             {
                 using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(dtbValue.Rows[0][0].ToString())))
                 {
                     p_objContent = new BinaryFormatter().Deserialize(ms) as T;
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取某类内容: 按麻醉ID, 或按病人ID与打开时间(麻醉ID为0时); 无(或已删除)则为 null
+        /// </summary>
+        public static long s_lngGet(string p_strType, int p_intAnaesthesiaID, string p_strPatientID, DateTime p_dtmOpenDate, out clsRecordContentBase p_objContent, string p_strHjalririaId)
+        {
+            List<clsRecordContentBase> lstContent;
+            long lngRes = p_intAnaesthesiaID > 0
+                ? s_lngGetList("anaesthesiaid_int = ?", p_strType, out lstContent, p_strHjalririaId, p_intAnaesthesiaID)
+                : s_lngGetList("patientid_chr = ? and opendate_dat = ?", p_strType, out lstContent, p_strHjalririaId, p_strPatientID, s_objDate(p_dtmOpenDate));
+            p_objContent = lstContent.Count > 0 ? lstContent[0] : null;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取某类内容(按打开时间), 条件为 where 之后的列条件; 已删除的不取
+        /// </summary>
+        public static long s_lngGetList(string p_strCondition, string p_strType, out List<clsRecordContentBase> p_lstContent, string p_strHjalririaId, params object[] p_objValues)
+        {
+            List<object> lstValue = new List<object>(p_objValues);
+            lstValue.Add(p_strType);
+            lstValue.Add(p_strHjalririaId);
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select content_txt from t_ana_recordcontent where " + p_strCondition
+                + " and recordtype_vchr = ? and hjalririaid_chr = ? and nvl(status_int, 0) <> 2 order by opendate_dat", out dtbValue, lstValue.ToArray());
+            p_lstContent = new List<clsRecordContentBase>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(dr[0].ToString())))
+                {
+                    p_lstContent.Add((clsRecordContentBase)new BinaryFormatter().Deserialize(ms));
                 }
             }
             return lngRes;

@@ -32,7 +32,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
        t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
        t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
-         where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr) as operationstatus_int
+         where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr and nvl(rc.status_int, 0) <> 2) as operationstatus_int
   from t_ana_requisition t1
   left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
   left join t_ana_oproom t4 on t4.roomid_chr = t1.roomid_chr and t4.hjalririaid_chr = t1.hjalririaid_chr
@@ -219,7 +219,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
        t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
        t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
-         where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr) as operationstatus_int
+         where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr and nvl(rc.status_int, 0) <> 2) as operationstatus_int
   from t_ana_requisition t1
   left join t_bse_deptdesc t2 on t2.deptid_chr = t1.deptid_chr and t2.hjalririaid_chr = t1.hjalririaid_chr
   left join t_ana_oproom t4 on t4.roomid_chr = t1.roomid_chr and t4.hjalririaid_chr = t1.hjalririaid_chr

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
@@ -253,6 +253,20 @@ namespace jalmeDor.Base.Global.Svc
                                and a.status_int = 1
                                and a.hjalririaid_chr = ?";
             return m_lngGetEmployee(strSQL, new string[] { p_strEmpNo, p_strPassword, p_strHjalririaId }, out strHjalririaID, out p_objEmp, out dtLoginfile);
+        }
+
+        /// <summary>
+        /// 按员工编号及医院取有效账号(不验密码, 切换医院时用)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmployeeVOByHjalririaId(string p_strEmpNo, string p_strHjalririaId, out clsGlobalEmployeeVO p_objEmp, out DataTable dtLoginfile)
+        {
+            string strHjalririaID;
+            string strSQL = c_strEmployeeColumns + @"
+                             where a.empno_chr = ?
+                               and a.status_int = 1
+                               and a.hjalririaid_chr = ?";
+            return m_lngGetEmployee(strSQL, new string[] { p_strEmpNo, p_strHjalririaId }, out strHjalririaID, out p_objEmp, out dtLoginfile);
         }
 
         /// <summary>

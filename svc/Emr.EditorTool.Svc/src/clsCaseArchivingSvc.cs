@@ -13,7 +13,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsCaseArchivingSvc : clsMiddleTierBase
+    public partial class clsCaseArchivingSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 出院科室在出院时间段内的病人 (p_CaseType: 全部、已归档、未归档)
@@ -55,7 +55,7 @@ namespace Emr.EditorTool.Svc
     /// 病历归档 (修改): 归档 (带回归档时间与各归档号), 取消归档。返回值 &gt;0 成功。
     /// 不是 ServicedComponent: Mono 的远程调用代理传不回 out DateTime? 参数 (m_lngArchiving 的归档时间), 调用在进入方法前即失败
     /// </summary>
-    public class clsCaseArchivingSvc_Modify
+    public partial class clsCaseArchivingSvc_Modify
     {
         public long m_lngArchiving(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID, long[] p_lngArchivedIDArr, string[] p_strRegisterIDArr,
             DateTime[] p_dtmOutDateArr, out DateTime? p_dtmArcheTime, out long[] p_strArchiveIds)

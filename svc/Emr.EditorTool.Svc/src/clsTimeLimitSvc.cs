@@ -237,17 +237,30 @@ values (?, ?, ?, ?, ?, ?, ?, 1)", p_objTimeLimitVO.m_strTimeLimitID, p_strHjalri
         /// </summary>
         private static DateTime? s_dtmDeadline(string p_strHjalririaID, string p_strRegisterID, clsTimeLimitVO p_objLimit)
         {
+            DateTime? dtmStart = s_dtmStart(p_strHjalririaID, p_strRegisterID, p_objLimit);
+            if (dtmStart == null)
+                return null;
+            DataTable dtbUnit;
+            clsParameterSqlTool.s_lngQuery("select minutes_int from t_emr_timelimitunit where unitcode_chr = ?", out dtbUnit, p_objLimit.m_strUnitCode);
+            if (dtbUnit.Rows.Count == 0)
+                return null;
+            return dtmStart.Value.AddMinutes(p_objLimit.m_lngLimitValue * Convert.ToDouble(dtbUnit.Rows[0][0]));
+        }
+
+        /// <summary>
+        /// 时限的起始时间: 起始表字段的时间 (按住院流水号); 起始表、字段须为表名、列名, 没有时为 null
+        /// </summary>
+        internal static DateTime? s_dtmStart(string p_strHjalririaID, string p_strRegisterID, clsTimeLimitVO p_objLimit)
+        {
             Regex regName = new Regex("^[A-Za-z_][A-Za-z_0-9]*$");
-            if (!regName.IsMatch(p_objLimit.m_strStartTableName ?? "") || !regName.IsMatch(p_objLimit.m_strStartFieldName ?? ""))
+            if (p_objLimit == null || !regName.IsMatch(p_objLimit.m_strStartTableName ?? "") || !regName.IsMatch(p_objLimit.m_strStartFieldName ?? ""))
                 return null;
             DataTable dtbStart;
             clsParameterSqlTool.s_lngQuery("select " + p_objLimit.m_strStartFieldName + " from " + p_objLimit.m_strStartTableName
                 + " where registerid_chr = ? and hjalririaid_chr = ?", out dtbStart, p_strRegisterID, p_strHjalririaID);
-            DataTable dtbUnit;
-            clsParameterSqlTool.s_lngQuery("select minutes_int from t_emr_timelimitunit where unitcode_chr = ?", out dtbUnit, p_objLimit.m_strUnitCode);
-            if (dtbStart.Rows.Count == 0 || dtbStart.Rows[0][0] == DBNull.Value || dtbUnit.Rows.Count == 0)
+            if (dtbStart.Rows.Count == 0 || dtbStart.Rows[0][0] == DBNull.Value)
                 return null;
-            return Convert.ToDateTime(dtbStart.Rows[0][0]).AddMinutes(p_objLimit.m_lngLimitValue * Convert.ToDouble(dtbUnit.Rows[0][0]));
+            return Convert.ToDateTime(dtbStart.Rows[0][0]);
         }
     }
 }

@@ -65,7 +65,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
         [AutoComplete]
         public long m_lngGetEmpData(string p_strHjalririaID, out DataTable p_dtEmpData)
         {
-            return m_lngQuery(@"select e.empid_chr, e.empno_chr, e.lastname_vchr,
+            return m_lngQuery(@"select e.empid_chr, e.empno_chr, e.lastname_vchr, e.pycode_chr,
                                        (select min(d.deptname_vchr)
                                           from t_bse_deptemp de
                                          inner join t_bse_deptdesc d on d.deptid_chr = de.deptid_chr and d.hjalririaid_chr = de.hjalririaid_chr

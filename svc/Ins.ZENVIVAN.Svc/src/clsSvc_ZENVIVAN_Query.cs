@@ -81,8 +81,12 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
                 return -1;
             }
             List<object> lstValue = new List<object>(new object[] { dtmStart, dtmEnd, sfks, p_strHjalririaId });
+            // 月度申报 (1981) also sends per row: ykc700 就诊登记号, ykc618 结算号, indays 住院天数 (calendar days, 0 read as 1),
+            // aka130 就医类别 (11 门诊 / 21 住院, from sfks_chr 2/3), aae140 险种 (the settlement's yblx_chr)
             string strSql = @"select c.inpatientid_chr, c.aac003, c.aab301, c.aac044, c.akc194, c.akc264, c.ykc624, c.ykc630, c.ykc635,
-                                     r.inpatient_dat as rysj, l.outhjalriria_dat as cysj, r.mzdiagnose_vchr, r.outdiagnose_vchr
+                                     r.inpatient_dat as rysj, l.outhjalriria_dat as cysj, r.mzdiagnose_vchr, r.outdiagnose_vchr,
+                                     c.ykc700, c.ykc618, c.yblx_chr as aae140, decode(c.sfks_chr, '3', '21', '11') as aka130,
+                                     nvl(cast(trunc(nvl(l.outhjalriria_dat, c.akc194)) as date) - cast(trunc(r.inpatient_dat) as date), 0) as indays
                                 from t_ins_sydyb_charge c
                                 left join t_opr_bih_register r
                                   on r.registerid_chr = c.registerid_chr

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
 using System.Globalization;
@@ -6,6 +7,8 @@ using System.Security.Principal;
 
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Base.HRPService;
+using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
+using jalmeDor.Med.ValueObject;
 using jalmeDor.Opd.ValueObject;
 
 namespace jalmeDor.Opd.Doctor.Svc
@@ -97,7 +100,92 @@ namespace jalmeDor.Opd.Doctor.Svc
                 if (lngRes <= 0)
                     return lngRes;
             }
-            return lngRes;
+            return m_lngBookMedDeduct(clsVO, strRecipe, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 医生站开出的药品由医生站扣库（收费处只扣收费处录入的药品）：处方原有的扣药明细退回可用库存后删去，
+        /// 再按执行科室（药房）的批次为每行药品重排扣药明细 t_opr_recipededuct（行号为明细的 rowno_vchr2，收费时带到药房），扣可用库存。
+        /// 库存不足或无库存时返回 -1；药房发药时按这些批次出库
+        /// </summary>
+        private long m_lngBookMedDeduct(clsOutpatientPWMRecipeDe_VO[] p_objLines, string p_strRecipeID, string p_strHjalririaID)
+        {
+            clsSVC_UpdateStorage objStorage = new clsSVC_UpdateStorage();
+            string strMsg;
+            DataTable dtbOld;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select medseriesid_int, opamount_dec, ipamount_dec from t_opr_recipededuct where outpatrecipeid_chr = ? and hjalririaid_chr = ?",
+                out dtbOld, p_strRecipeID, p_strHjalririaID);
+            if (lngRes > 0 && dtbOld != null && dtbOld.Rows.Count > 0)
+            {
+                lngRes = objStorage.m_lngAddAvailableStorageByMZ(s_objStorageInf(dtbOld, p_strRecipeID), out strMsg, p_strHjalririaID);
+                if (lngRes <= 0)
+                    return lngRes;
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_recipededuct where outpatrecipeid_chr = ? and hjalririaid_chr = ?", p_strRecipeID, p_strHjalririaID);
+            }
+            List<MedDeduct_VO> lstMed = new List<MedDeduct_VO>();
+            for (int i = 0; i < p_objLines.Length; i++)
+            {
+                clsOutpatientPWMRecipeDe_VO objDe = p_objLines[i];
+                if (objDe == null || string.IsNullOrEmpty(objDe.m_strExecDeptID))
+                    continue;
+                MedDeduct_VO objMed = new MedDeduct_VO();
+                objMed.strRecipeID = p_strRecipeID;
+                objMed.intRowNO = int.Parse(string.IsNullOrEmpty(objDe.m_strRowNo2) ? (i + 1).ToString() : objDe.m_strRowNo2);
+                objMed.strItemID = objDe.m_strItemID;
+                objMed.strItemName = objDe.m_strItemname;
+                objMed.decAmount = objDe.m_decTolQty != 0 ? objDe.m_decTolQty : objDe.m_decQty;
+                // 明细单位类型 1 为最小单位（按最小单位扣），否则按门诊包装单位
+                objMed.intUnitFlag = objDe.UnitType == "1" ? 1 : 0;
+                objMed.strExecDeptID = objDe.m_strExecDeptID;
+                lstMed.Add(objMed);
+            }
+            if (lstMed.Count == 0)
+                return 1;
+            List<clsMedDeduct_VO> lstDeduct;
+            if (!new clsSvc_QueryStoreage().m_blnGetMedDeduct(lstMed, out lstDeduct, out strMsg, p_strHjalririaID) || lstDeduct == null || lstDeduct.Count == 0)
+                return -1;
+            clsDS_UpdateStorageInf_VO[] arrInf = new clsDS_UpdateStorageInf_VO[lstDeduct.Count];
+            for (int i = 0; i < lstDeduct.Count; i++)
+            {
+                clsMedDeduct_VO objDeduct = lstDeduct[i];
+                decimal decPack = objDeduct.PackQty == 0 ? 1 : objDeduct.PackQty;
+                decimal decOpAmount = objDeduct.ChargeType == clsMedDeduct_VO.enmChargeType.OutCharge ? objDeduct.Amount : Math.Round(objDeduct.Amount / decPack, 2);
+                decimal decIpAmount = objDeduct.ChargeType == clsMedDeduct_VO.enmChargeType.OutCharge ? objDeduct.Amount * decPack : objDeduct.Amount;
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_recipededuct
+                                                              (outpatrecipeid_chr, medseriesid_int, drugstoreid_chr, medicineid_chr, lotno_vchr, chargetype_int, opamount_dec,
+                                                               ipamount_dec, rowno_vchr, storagerackid_chr, midamount_dec, hjalririaid_chr)
+                                                       values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, ?)",
+                    p_strRecipeID, decimal.Parse(objDeduct.DSSeriesID), objDeduct.DrugStoreID, objDeduct.MedicineID, objDeduct.LotNo, objDeduct.ChargeType,
+                    decOpAmount, decIpAmount, objDeduct.strRowNO2, objDeduct.StorageRackID, p_strHjalririaID);
+                if (lngRes <= 0)
+                    return lngRes;
+                arrInf[i] = new clsDS_UpdateStorageInf_VO();
+                arrInf[i].m_lngSERIESID_INT = long.Parse(objDeduct.DSSeriesID);
+                arrInf[i].m_dblIPREALGROSS_INT = (double)decIpAmount;
+                arrInf[i].m_dblOPREALGROSS_INT = (double)decOpAmount;
+                arrInf[i].m_strRelateRecipeId = p_strRecipeID;
+                arrInf[i].m_strOPSOURCEFLAG_VCHR = "扣减理论库存-医生站提交处方";
+            }
+            lngRes = objStorage.m_lngDeductAvailableStorageByMZ(arrInf, out strMsg, p_strHjalririaID);
+            return lngRes < 0 ? -1 : 1;
+        }
+
+        /// <summary>
+        /// 扣药明细 (medseriesid_int, opamount_dec, ipamount_dec) 转为库存增减参数
+        /// </summary>
+        private static clsDS_UpdateStorageInf_VO[] s_objStorageInf(DataTable p_dtbDeduct, string p_strRecipeID)
+        {
+            clsDS_UpdateStorageInf_VO[] arrInf = new clsDS_UpdateStorageInf_VO[p_dtbDeduct.Rows.Count];
+            for (int i = 0; i < arrInf.Length; i++)
+            {
+                DataRow dr = p_dtbDeduct.Rows[i];
+                arrInf[i] = new clsDS_UpdateStorageInf_VO();
+                arrInf[i].m_lngSERIESID_INT = Convert.ToInt64(dr["medseriesid_int"]);
+                arrInf[i].m_dblIPREALGROSS_INT = Convert.ToDouble(dr["ipamount_dec"]);
+                arrInf[i].m_dblOPREALGROSS_INT = Convert.ToDouble(dr["opamount_dec"]);
+                arrInf[i].m_strRelateRecipeId = p_strRecipeID;
+            }
+            return arrInf;
         }
 
         private static object s_datParse(string p_strDate, DateTime p_datDefault)

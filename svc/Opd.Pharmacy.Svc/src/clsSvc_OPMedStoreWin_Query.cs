@@ -27,7 +27,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         }
 
         /// <summary>
-        /// 药房信息与它的窗口（intStatus: 窗口的工作状态 1 配药、2 发药，不区分时全部）
+        /// 药房信息与它的窗口（intStatus 1 配药：配药窗口 windowtype_int 1；2 发药：发药窗口 windowtype_int 0；其它全部）
         /// </summary>
         [AutoComplete]
         public long m_lngGetStorageMessage(IPrincipal p_objPrincipal, string strID, out DataTable dtstroageMessage, string p_strHjalririaID, out DataTable dtwindowsMessage, int intStatus)
@@ -41,7 +41,8 @@ namespace jalmeDor.Opd.Pharmacy.Svc
             return clsParameterSqlTool.s_lngQuery(@"select w.windowid_chr, w.windowname_vchr, w.windowtype_int, w.workstatus_int, w.medstoreid_chr
                                                       from t_bse_medstorewin w
                                                      where w.medstoreid_chr = ? and w.hjalririaid_chr = ?
-                                                     order by w.windowid_chr", out dtwindowsMessage, strID, p_strHjalririaID);
+                                                       and (? not in (1, 2) or w.windowtype_int = 2 - ?)
+                                                     order by w.windowid_chr", out dtwindowsMessage, strID, p_strHjalririaID, (decimal)intStatus, (decimal)intStatus);
         }
 
         /// <summary>

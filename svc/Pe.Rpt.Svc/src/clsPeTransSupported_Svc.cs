@@ -52,8 +52,8 @@ namespace jalmeDor.Pe.Rpt.Svc
   from t_pe_register r
   join t_pe_dearecord d on d.regno_chr = r.regno_chr and d.hjalririaid_chr = r.hjalririaid_chr
   left join t_pe_disease s on s.deacode_vchr = d.deacode_vchr and s.hjalririaid_chr = d.hjalririaid_chr
- where" + clsReportSvc.c_strRegister + " and (? = '' or r.wtcode_chr = ?) group by nvl(s.deaname_vchr, d.deaname_vchr) order by 2 desc, 1",
-                out dtbResult, clsReportSvc.s_objRegister(p_strHjalririaID, p_strRegBegDate, p_strRegEndDate, p_strEntCode, p_strWtCode ?? "", p_strWtCode ?? ""));
+ where" + clsReportSvc.c_strRegister + " and (? = '*' or r.wtcode_chr = ?) group by nvl(s.deaname_vchr, d.deaname_vchr) order by 2 desc, 1",
+                out dtbResult, clsReportSvc.s_objRegister(p_strHjalririaID, p_strRegBegDate, p_strRegEndDate, p_strEntCode, clsReportSvc.s_strAll(p_strWtCode), clsReportSvc.s_strAll(p_strWtCode)));
         }
 
         /// <summary>

@@ -16,9 +16,9 @@ namespace jalmeDor.Pe.Rpt.Svc
     public class clsReportSvc : clsMiddleTierBase
     {
         /// <summary>
-        /// 体检人的条件(别名 r), 参数依次为医院、起止日期、单位(两次)
+        /// 体检人的条件(别名 r), 参数依次为医院、起止日期、单位(两次; 空串在数据库中为空值, 以 * 代表全部)
         /// </summary>
-        internal const string c_strRegister = @" r.hjalririaid_chr = ? and nvl(r.regstatus_int, 0) <> -1 and r.regdate_dat between ? and ? and (? = '' or r.entcode_chr = ?)";
+        internal const string c_strRegister = @" r.hjalririaid_chr = ? and nvl(r.regstatus_int, 0) <> -1 and r.regdate_dat between ? and ? and (? = '*' or r.entcode_chr = ?)";
 
         internal static object[] s_objRegister(string p_strHjalririaID, string p_strBegDate, string p_strEndDate, string p_strEntCode, params object[] p_objMore)
         {
@@ -26,10 +26,18 @@ namespace jalmeDor.Pe.Rpt.Svc
             objValues[0] = p_strHjalririaID;
             objValues[1] = DateTime.Parse(p_strBegDate);
             objValues[2] = DateTime.Parse(p_strEndDate);
-            objValues[3] = p_strEntCode ?? "";
-            objValues[4] = p_strEntCode ?? "";
+            objValues[3] = s_strAll(p_strEntCode);
+            objValues[4] = s_strAll(p_strEntCode);
             p_objMore.CopyTo(objValues, 5);
             return objValues;
+        }
+
+        /// <summary>
+        /// 可选条件的值: 未选(空)时为 *
+        /// </summary>
+        internal static string s_strAll(string p_strValue)
+        {
+            return string.IsNullOrEmpty(p_strValue) ? "*" : p_strValue;
         }
 
         /// <summary>
@@ -151,18 +159,18 @@ namespace jalmeDor.Pe.Rpt.Svc
         }
 
         /// <summary>
-        /// 体检情况登记表: 体检人的姓名、性别、年龄、总检意见与总检医生(strEmpID 非空时只取该医生总检的)
+        /// 体检情况登记表: 体检人的姓名、性别、年龄、总检意见与登记人 doctorname(strEmpID 非空时只取该登记人登记的)
         /// </summary>
         [AutoComplete]
         public long m_lngGetPersonalRecord(out DataTable dtbRecord, string strBegingTime, string strEndTime, string strEntName, string strEmpID, string p_strHjalririaID)
         {
-            return clsParameterSqlTool.s_lngQuery(@"select r.regno_chr, p.lastname_vchr, p.sex_chr, r.patage_vchr, d.audition_vchr, nvl(e.lastname_vchr, d.auditor_vchr) as doctorname
+            return clsParameterSqlTool.s_lngQuery(@"select r.regno_chr, p.lastname_vchr, p.sex_chr, r.patage_vchr, d.audition_vchr, e.lastname_vchr as doctorname
   from t_pe_register r
   join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
   left join t_pe_record d on d.regno_chr = r.regno_chr and d.hjalririaid_chr = r.hjalririaid_chr
-  left join t_bse_employee e on e.empid_chr = d.auditorid_chr
- where" + c_strRegister + " and (? = '' or d.auditorid_chr = ?) order by r.regno_chr desc",
-                out dtbRecord, s_objRegister(p_strHjalririaID, strBegingTime, strEndTime, strEntName, strEmpID ?? "", strEmpID ?? ""));
+  left join t_bse_employee e on e.empid_chr = r.regoper_chr
+ where" + c_strRegister + " and (? = '*' or r.regoper_chr = ?) order by r.regno_chr desc",
+                out dtbRecord, s_objRegister(p_strHjalririaID, strBegingTime, strEndTime, strEntName, s_strAll(strEmpID), s_strAll(strEmpID)));
         }
 
         /// <summary>

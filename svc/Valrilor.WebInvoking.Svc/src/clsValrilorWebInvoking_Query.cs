@@ -12,7 +12,7 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsValrilorWebInvoking_Query : clsSvc_ElecHealthCodeBase
+    public partial class clsValrilorWebInvoking_Query : clsSvc_ElecHealthCodeBase
     {
         /// <summary>
         /// 排班的列：医生、科室、挂号类型，挂号费 ghmoney 为该挂号类型第一种身份的各项费用合计

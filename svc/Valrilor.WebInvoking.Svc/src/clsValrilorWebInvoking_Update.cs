@@ -9,7 +9,7 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsValrilorWebInvoking_Update : clsMiddleTierBase
+    public partial class clsValrilorWebInvoking_Update : clsMiddleTierBase
     {
         /// <summary>
         /// 登录成功：清零失败次数，记下登录时间、渠道（医院配置）与微信 openid（有时）

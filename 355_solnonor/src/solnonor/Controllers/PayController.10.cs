@@ -15,8 +15,6 @@ using System.Web.UI;
 using System.Web.Util;
 using WcfBiz;
 using WxPayAPI;
-using static jalmeDor.Pacs.PacsService.Apps.WxCommon;
-using static jalmeDor.Ris.ValueObject.clsRisReport;
 
 namespace solnonor.Controllers
 {
@@ -89,7 +87,7 @@ namespace solnonor.Controllers
 
                 //检索病人诊疗卡号
                 WcfBiz.clsCtl_PatientManager objCtl_PatientManager = new clsCtl_PatientManager(strAccountId);
-                lngRes = objCtl_PatientManager.m_lngGetMyPatientCardId(strVPId, strHjalririaId, ref strPatientCardId);
+                lngRes = objCtl_PatientManager.m_lngGetMyPatientCardId(strVPId, strHjalririaId, out strPatientCardId);
 
                 if(string.IsNullOrEmpty(strPatientCardId))
                 {
@@ -194,7 +192,7 @@ namespace solnonor.Controllers
                     int couponNum = 0;
 
                     WcfBiz.clsCtl_VirtualPatient objCtl_VirtualPatient = new clsCtl_VirtualPatient(strAccountId);
-                    lngRes = objCtl_VirtualPatient.m_lngCalPayMoneyReg(strVPId, strHjalririaId, regMoney, strCouponList, isusepoint, ref couponNum, ref callPriceMny, ref pointMny, ref couponMny, ref thirdPayMoney);
+                    lngRes = objCtl_VirtualPatient.m_lngCalPayMoneyReg(strVPId, strHjalririaId, regMoney, strCouponList, isusepoint, out couponNum, out callPriceMny, out pointMny, out couponMny, out thirdPayMoney);
 
                     if (lngRes < 1)
                     {
@@ -224,7 +222,7 @@ namespace solnonor.Controllers
                     //check points
                     decimal cardMoney = 0;
 
-                    if ( !objCtl_VirtualPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strCardList, ref cardMoney))
+                    if ( !objCtl_VirtualPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strCardList, out cardMoney))
                     {
                         Common.WeChat.wxcommon.m_mthWriteLog($"[Log][AjaxPayForRegisterAI][支付密码错误或充值卡不存在]", "", "");
 
@@ -326,7 +324,7 @@ namespace solnonor.Controllers
                     int couponNum = 0;
                    
                     WcfBiz.clsCtl_VirtualPatient objCtl_VirtualPatient = new clsCtl_VirtualPatient(strAccountId);
-                    lngRes = objCtl_VirtualPatient.m_lngCalPayMoneyReg(strVPId, strHjalririaId, regMoney, strCouponList, isusepoint, ref couponNum, ref callPriceMny, ref pointMny, ref couponMny, ref thirdPayMnyCtl);
+                    lngRes = objCtl_VirtualPatient.m_lngCalPayMoneyReg(strVPId, strHjalririaId, regMoney, strCouponList, isusepoint, out couponNum, out callPriceMny, out pointMny, out couponMny, out thirdPayMnyCtl);
 
                     if (lngRes < 1)
                     {
@@ -346,7 +344,7 @@ namespace solnonor.Controllers
                     //check points
                     decimal cardMoney = 0;
 
-                    if (!string.IsNullOrEmpty(strCardList) && !objCtl_VirtualPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strCardList, ref cardMoney))
+                    if (!string.IsNullOrEmpty(strCardList) && !objCtl_VirtualPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strCardList, out cardMoney))
                     {
                         Common.WeChat.wxcommon.m_mthWriteLog($"[Log][AjaxPayForRegisterAI][flag][weixin][支付密码错误或充值卡不存在]", "", "");
 
@@ -442,7 +440,7 @@ namespace solnonor.Controllers
                     decimal cardMoney = 0;
 
                     WcfBiz.clsCtl_VirtualPatient objCtl_VirtualPatient = new clsCtl_VirtualPatient(strAccountId);
-                    lngRes = objCtl_VirtualPatient.m_lngCalPayMoneyReg(strVPId, strHjalririaId, regMoney, strCouponList, isusepoint, ref couponNum, ref callPriceMny, ref pointMny, ref couponMny, ref cardMoney);
+                    lngRes = objCtl_VirtualPatient.m_lngCalPayMoneyReg(strVPId, strHjalririaId, regMoney, strCouponList, isusepoint, out couponNum, out callPriceMny, out pointMny, out couponMny, out cardMoney);
 
                     if (lngRes < 1)
                     {
@@ -548,7 +546,7 @@ namespace solnonor.Controllers
                 #region 创建B超病例
                 WcfBiz.clsCtl_AIUS ctcAIUS = new clsCtl_AIUS();
                 string ultraSoundId = string.Empty;
-                ctcAIUS.m_lngGetBultraSoundID(strHjalririaId, ref ultraSoundId);
+                ctcAIUS.m_lngGetBultraSoundID(strHjalririaId, out ultraSoundId);
                 DateTime myDateAiNow = System.DateTime.Now;
                 DateTime myDateAiNow_Short = System.DateTime.Parse(myDateAiNow.ToString("yyyy-MM-dd HH:mm:ss"));
                 //新增
@@ -570,7 +568,7 @@ namespace solnonor.Controllers
                 string id = string.Empty;
                 string jsonModel = JsonConvert.SerializeObject(model);
                 Common.WeChat.wxcommon.m_mthWriteLog($"[Log][AjaxPayForRegisterAI.m_lngAddNew.jsonModel]{jsonModel}", "", "");
-                long lng_result = ctcAIUS.m_lngAddNew(model, ref id,false);
+                long lng_result = ctcAIUS.m_lngAddNew(model, out id,false);
                 Common.WeChat.wxcommon.m_mthWriteLog($"[Log][AjaxPayForRegisterAI.m_lngAddNew.lng_result]{lng_result}", "", "");
                 #endregion
             }

@@ -67,10 +67,10 @@ namespace solnonor.Controllers
                 var objHjalririaIP = new clsCtl_VirtualPatient(strAccoutId);
 
                 string strHosptialName = "";
-                objHjalririaIP.m_lngGetHosptialName(dicMadeRegInfoSign["hsid"], ref strHosptialName);
+                objHjalririaIP.m_lngGetHosptialName(dicMadeRegInfoSign["hsid"], out strHosptialName);
 
                 var strOrderNo = "";
-                objHjalririaIP.m_lngGetOrderNo(ref strOrderNo);
+                objHjalririaIP.m_lngGetOrderNo(out strOrderNo);
                 if (string.IsNullOrEmpty(strOrderNo))
                 {
                     ViewBag.HasErr = "1";

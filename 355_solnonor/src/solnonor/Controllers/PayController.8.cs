@@ -276,7 +276,7 @@ namespace solnonor.Controllers
                 DataTable dtCoupon = new DataTable();
 
                 DataTable dtLucHDCoupon = null;
-                klg = virtual_Ctl.m_lngGetCouponData(strVpId, strHjalririaId, ref dtLucHDCoupon);
+                klg = virtual_Ctl.m_lngGetCouponData(strVpId, strHjalririaId, out dtLucHDCoupon);
                 if (klg < 1)
                 {
                     objReturn = new { result = 0, msg = "查询出错了！" };
@@ -317,7 +317,7 @@ namespace solnonor.Controllers
                     return Json(objReturn);
                 }
                 var hasPoint = 0;
-                klg = virtual_Ctl.m_lngGetPointByVPIdWithHjalririaId(strVpId, strHjalririaId, ref hasPoint);
+                klg = virtual_Ctl.m_lngGetPointByVPIdWithHjalririaId(strVpId, strHjalririaId, out hasPoint);
                 if (klg < 1)
                 {
                     objReturn = new { result = 0, msg = "查询出错了！" };
@@ -327,7 +327,7 @@ namespace solnonor.Controllers
                 var priceTodeduce = chargePoints2 * pointK;
 
                 var hjalririaName = "";
-                klg = virtual_Ctl.m_lngGetHosptialName(strHjalririaId, ref hjalririaName);
+                klg = virtual_Ctl.m_lngGetHosptialName(strHjalririaId, out hjalririaName);
 
                 objReturn = new
                 {

@@ -174,7 +174,7 @@ namespace solnonor.Controllers
                     intPointCanUseStatus = 0;
                     WcfBiz.clsCtl_VirtualPatient clsVPBiz = new WcfBiz.clsCtl_VirtualPatient(strAccountId);
                     //根据虚拟病人ID，医院ID，检查计算结果
-                    lngRes = clsVPBiz.m_lngCalPayMoneyReg(strVPId, strHjalririaId, dRegMoney, strCouponList, isusepoint, ref intPointCanUseStatus, ref dPointMoney, ref dUsedPointExchg, ref dCashMoney, ref amountForPoints);
+                    lngRes = clsVPBiz.m_lngCalPayMoneyReg(strVPId, strHjalririaId, dRegMoney, strCouponList, isusepoint, out intPointCanUseStatus, out dPointMoney, out dUsedPointExchg, out dCashMoney, out amountForPoints);
                     if (lngRes < 1)
                     {
                         if (lngRes == ((long)DruggedClass.EditErrors.intErrOldData))
@@ -203,7 +203,7 @@ namespace solnonor.Controllers
                     {
                         //检查余额
                         Decimal dBalance = 0;
-                        if (!clsVPBiz.m_blnCheckMoneyCardPwd(strHjalririaId, strCard, ref dBalance))
+                        if (!clsVPBiz.m_blnCheckMoneyCardPwd(strHjalririaId, strCard, out dBalance))
                         {                            
                             wxcommon.m_mthWriteLog("[Log][AjaxPayForRegister][支付密码错误或充值卡不存在]", "", "");
                             obj = new { code = 3, msg = "支付密码错误或充值卡不存在！" };
@@ -305,7 +305,7 @@ namespace solnonor.Controllers
                     dUsedPointExchg = 0M;
                     intPointCanUseStatus = 0; 
                     WcfBiz.clsCtl_VirtualPatient clsVPBiz = new WcfBiz.clsCtl_VirtualPatient(strAccountId);
-                    lngRes = clsVPBiz.m_lngCalPayMoneyReg(strVPId, strHjalririaId, dRegMoney, strCouponList, isusepoint, ref intPointCanUseStatus, ref dPointMoney, ref dUsedPointExchg, ref dCashMoney, ref amountForPoints);
+                    lngRes = clsVPBiz.m_lngCalPayMoneyReg(strVPId, strHjalririaId, dRegMoney, strCouponList, isusepoint, out intPointCanUseStatus, out dPointMoney, out dUsedPointExchg, out dCashMoney, out amountForPoints);
                     if (lngRes < 1)
                     {
                         if (lngRes == ((long)DruggedClass.EditErrors.intErrOldData))
@@ -324,7 +324,7 @@ namespace solnonor.Controllers
 
                     //检查余额
                     Decimal dBalance = 0;
-                    if (!string.IsNullOrEmpty(strCard) && !clsVPBiz.m_blnCheckMoneyCardPwd(strHjalririaId, strCard, ref dBalance))
+                    if (!string.IsNullOrEmpty(strCard) && !clsVPBiz.m_blnCheckMoneyCardPwd(strHjalririaId, strCard, out dBalance))
                     {                        
                         wxcommon.m_mthWriteLog("[Log][AjaxPayForRegister][flag][weixin][支付密码错误或充值卡不存在]", "", "");
                         obj = new { code = 3, msg = "支付密码错误或充值卡不存在！" };
@@ -421,7 +421,7 @@ namespace solnonor.Controllers
                     dPointMoney = 0M;
                     dUsedPointExchg = 0M;
                     intPointCanUseStatus = 0;
-                    lngRes = virtualPatientBiz.m_lngCalPayMoneyReg(strVPId, strHjalririaId, dRegMoney, strCouponList, isusepoint, ref intPointCanUseStatus, ref dPointMoney, ref dUsedPointExchg, ref dCashMoney, ref amountForPoints);
+                    lngRes = virtualPatientBiz.m_lngCalPayMoneyReg(strVPId, strHjalririaId, dRegMoney, strCouponList, isusepoint, out intPointCanUseStatus, out dPointMoney, out dUsedPointExchg, out dCashMoney, out amountForPoints);
                     if (lngRes < 1)
                     {
                         if (lngRes == ((long)DruggedClass.EditErrors.intErrOldData))

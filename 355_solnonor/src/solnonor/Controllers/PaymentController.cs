@@ -70,7 +70,7 @@ namespace solnonor.Controllers
          
             DataTable dt = null;
             WcfBiz.clsCtl_VirtualPatient virPatient = new WcfBiz.clsCtl_VirtualPatient(clstoken);
-            var result = virPatient.m_lngGetNotPayRecipeList(Vpid, ref dt);
+            var result = virPatient.m_lngGetNotPayRecipeList(Vpid, out dt);
             DataTable m_dtCfDetail = null;
             if (result > 0)
             {
@@ -149,7 +149,7 @@ namespace solnonor.Controllers
             var clsPay = new WcfBiz.clsCtl_Pay();
             clsPay.m_intCheckHjalririaPointAndCouponStatus(hsid, out flag, out isOpentPayment);
             WcfBiz.clsCtl_VirtualPatient virPatient = new WcfBiz.clsCtl_VirtualPatient(clstoken);
-            var result = virPatient.m_lngGetNotPayRecipeList(vpid, ref recipelist);
+            var result = virPatient.m_lngGetNotPayRecipeList(vpid, out recipelist);
             if (result > 0)
             {
                 List<string> recipeidlist = new List<string>();
@@ -197,7 +197,7 @@ namespace solnonor.Controllers
                     return Json(jsondata);
                 }
                 int point = 0;
-                if (virPatient.m_lngGetPointByVPIdWithHjalririaId(vpid, hsid, ref point) < 1)
+                if (virPatient.m_lngGetPointByVPIdWithHjalririaId(vpid, hsid, out point) < 1)
                 {
                     jsondata = new { state = 0, msg = "查询出错了！" };
                     return Json(jsondata);
@@ -208,7 +208,7 @@ namespace solnonor.Controllers
                 var usablemny = usable * hosKeepMny;
 
                 DataTable idDt = null;
-                virPatient.m_lngGetCouponData(vpid, hsid, ref idDt);
+                virPatient.m_lngGetCouponData(vpid, hsid, out idDt);
                 var isFirstVisit = false;
                 if (idDt != null && idDt.Rows.Count > 0)
                 {
@@ -269,7 +269,7 @@ namespace solnonor.Controllers
 
             WcfBiz.clsCtl_VirtualPatient virPatient = new WcfBiz.clsCtl_VirtualPatient(clstoken);
             DataTable dt = null;
-            if (virPatient.m_lngGetCouponData(Vpid, hjalririaid, ref dt) > 0)
+            if (virPatient.m_lngGetCouponData(Vpid, hjalririaid, out dt) > 0)
             {
                 var isFirstVisit = false;
                 virPatient.m_lngIsFirstVisit(Vpid, hjalririaid, out isFirstVisit);
@@ -331,7 +331,7 @@ namespace solnonor.Controllers
 
             WcfBiz.clsCtl_VirtualPatient virPatient = new WcfBiz.clsCtl_VirtualPatient(clstoken);
             DataTable dt = null;
-            if (virPatient.m_lngGetUsableMoneyCard(Vpid, hjalririaid, ref dt) > 0)
+            if (virPatient.m_lngGetUsableMoneyCard(Vpid, hjalririaid, out dt) > 0)
             {
                 if (dt.Rows.Count > 0)
                 {

@@ -1,0 +1,58 @@
+using System;
+using System.Security.Principal;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.ValueObject;
+
+namespace jalmeDor.Ipd.Patient.Svc
+{
+    /// <summary>
+    /// 出院记录、调转记录与登记状态的写入(clsBIHTransferSvc 的留观转住院: 原登记出院). No file held this class; it is written from its
+    /// caller's calls, over the tables that 226's settlement writes (t_opr_bih_leave, t_opr_bih_transfer, t_opr_bih_register).
+    /// </summary>
+    [Transaction(TransactionOption.Required)]
+    [ObjectPooling(true)]
+    public class clsBihLeaHosSvc : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 新增有效(status_int 1)出院记录; 出院时间为空时取当前时间
+        /// </summary>
+        [AutoComplete]
+        public long InsertBihLeave(IPrincipal p_objPrincipal, clsT_Opr_Bih_Leave_VO objPatientVO, string p_strHjalririaID)
+        {
+            DateTime dtmOut;
+            object objOut = DateTime.TryParse(objPatientVO.m_strOUTHJALRIRIA_DAT, out dtmOut) ? (object)dtmOut : DateTime.Now;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave
+  (leaveid_chr, registerid_chr, hjalririaid_chr, type_int, outdeptid_chr, outareaid_chr, outbedid_chr, des_vchr, status_int, pstatus_int,
+   operatorid_chr, modify_dat, outhjalriria_dat, diagnose_vchr)
+values (lpad(to_char(seq_opr_bih_leave.nextval), 12, '0'), ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, sysdate, ?, ?)",
+                objPatientVO.m_strREGISTERID_CHR, p_strHjalririaID, objPatientVO.m_strTYPE_INT, objPatientVO.m_strOUTDEPTID_CHR, objPatientVO.m_strOUTAREAID_CHR,
+                objPatientVO.m_strOUTBEDID_CHR, objPatientVO.m_strDES_VCHR, objPatientVO.m_intPSTATUS_INT, objPatientVO.m_strOPERATORID_CHR, objOut, objPatientVO.m_strDIAGNOSE_VCHR);
+        }
+
+        /// <summary>
+        /// 新增调转记录(p_type: t_opr_bih_transfer.type_int, 如 6 出院)
+        /// </summary>
+        [AutoComplete]
+        public long InsertTransfer(IPrincipal p_objPrincipal, string p_srcDeptId, string p_srcAreaId, string p_srcBedId, string p_tgDeptId, string p_tgAreaId, string p_tgBedId,
+            string p_type, string p_des, string p_operatorId, string p_registerId, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_transfer
+  (transferid_chr, hjalririaid_chr, registerid_chr, type_int, sourcedeptid_chr, sourceareaid_chr, sourcebedid_chr, targetdeptid_chr, targetareaid_chr,
+   targetbedid_chr, des_vchr, operatorid_chr, modify_dat)
+values (lpad(to_char(seq_opr_bih_transfer.nextval), 12, '0'), ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate)",
+                p_strHjalririaID, p_registerId, Convert.ToInt32(p_type), p_srcDeptId, p_srcAreaId, p_srcBedId, p_tgDeptId, p_tgAreaId, p_tgBedId, p_des, p_operatorId);
+        }
+
+        /// <summary>
+        /// 登记的病人状态(pstatus_int, 如 3 出院)
+        /// </summary>
+        [AutoComplete]
+        public long UpdateRegister(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strPStatus, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_opr_bih_register set pstatus_int = ?, modify_dat = sysdate where registerid_chr = ? and hjalririaid_chr = ?",
+                Convert.ToInt32(p_strPStatus), p_strRegisterID, p_strHjalririaID);
+        }
+    }
+}

@@ -1,0 +1,1059 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the EMR (102-132, 143, 148, 160-170): a patient's record written, saved and read back through the editors' domain classes,
+    /// and the middle tier as the program joins them. Each test writes under a visit id of its own.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class EmrJobTests
+    {
+        private const string c_strTemplateID = "EMRT0001";
+
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        private static string s_strNewVisit()
+        {
+            return "E" + DateTime.Now.Ticks.ToString().Substring(6);
+        }
+
+        [Fact]
+        public void FormRecord_IsSavedFromItsTemplate_ThenChangedAndReadBack()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            global::Emr.EditorModule.clsEditorModuleDomain objDomain = new global::Emr.EditorModule.clsEditorModuleDomain();
+
+            List<string> lstNames, lstIds;
+            objDomain.m_objGetCaseName(out lstNames, out lstIds);
+            Assert.Contains(c_strTemplateID, lstIds);
+
+            global::Emr.EditorToolValueObject.clsCaseInfoVO objCase;
+            objDomain.m_objGetCaseById(strHjalriria, c_strTemplateID, strVisit, out objCase);
+            Assert.Null(objCase);
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+            objDomain.m_objGetCaseTemplateById(strHjalriria, c_strTemplateID, out objTemplate);
+            Assert.Contains("主诉", objTemplate.m_strCaseXaml);
+
+            string strFormDataId;
+            Assert.True(objDomain.m_lngSavePatientXamlContent(objTemplate.m_strCaseXaml.Replace("主诉：", "主诉：咳嗽三天"), strVisit, strVisit,
+                c_strTemplateID, true, out strFormDataId) > 0);
+            Assert.False(string.IsNullOrEmpty(strFormDataId));
+            objDomain.m_objGetCaseById(strHjalriria, c_strTemplateID, strVisit, out objCase);
+            Assert.Equal(strFormDataId, objCase.m_strCaseSeqID);
+            Assert.Equal("入院记录", objCase.m_strCaseName);
+            Assert.Contains("咳嗽三天", objCase.m_strCaseXaml);
+
+            string strSecondId;
+            Assert.True(objDomain.m_lngSavePatientXamlContent(objCase.m_strCaseXaml.Replace("三天", "五天"), strVisit, strVisit,
+                c_strTemplateID, false, out strSecondId) > 0);
+            Assert.Equal(strFormDataId, strSecondId);
+            objDomain.m_objGetCaseById(strHjalriria, c_strTemplateID, strVisit, out objCase);
+            Assert.Contains("咳嗽五天", objCase.m_strCaseXaml);
+
+            // the form's patient details, by patient id (the seeded in-ward patient of 01床; his latest admission may be another test's)
+            System.Data.DataTable dtbPatient;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_bih_register where registerid_chr = '000000000101'", out dtbPatient);
+            jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient = objDomain.m_objGetEmrPatientInfo(dtbPatient.Rows[0][0].ToString());
+            Assert.Equal("张三", objPatient.m_strLASTNAME_VCHR);
+        }
+            [Fact]
+        public void EditorRecord_IsAddedFromItsTemplate_ThenCommittedAndReadBackBySequence()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            global::Emr.Editor.clsEditorDomain objDomain = new global::Emr.Editor.clsEditorDomain();
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+            objDomain.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
+
+            global::Emr.EditorToolValueObject.clsCaseInfoVO objNew = new global::Emr.EditorToolValueObject.clsCaseInfoVO();
+            objNew.m_strCaseID = objTemplate.m_strCaseID;
+            objNew.m_strCaseName = objTemplate.m_strCaseName;
+            objNew.m_strRegsterID = strVisit;
+            objNew.m_strCaseXaml = objTemplate.m_strCaseXaml.Replace("主诉：", "主诉：发热一天");
+            objNew.m_strCreatDate = DateTime.Now;
+            objNew.m_strCreatDoctorID = "0000001";
+            Assert.True(objDomain.m_lngAddCaseInfo(objNew) > 0);
+
+            global::Emr.EditorToolValueObject.clsCaseInfoVO objSaved;
+            objDomain.m_objGetCaseInfoById(c_strTemplateID, strVisit, null, out objSaved);
+            Assert.Contains("发热一天", objSaved.m_strCaseXaml);
+            Assert.Equal(1, objSaved.m_intStatus);
+
+            objSaved.m_strCaseXaml = objSaved.m_strCaseXaml.Replace("一天", "两天");
+            int intErrorPara;
+            Assert.True(objDomain.m_lngUpdateCommitCaseInfo(objSaved, out intErrorPara, false, "0000001", "0000101") > 0);
+            global::Emr.EditorToolValueObject.clsCaseInfoVO objRead;
+            objDomain.m_objGetCaseInfoByCaseSeqId(objSaved.m_strCaseSeqID, strVisit, out objRead);
+            Assert.Contains("发热两天", objRead.m_strCaseXaml);
+            Assert.Equal("0000001", objRead.m_strMODIFIEDID);
+
+            // opened again: its state, who holds it for editing, the auto-save interval
+            System.Data.DataTable dtbState;
+            objDomain.m_lngGetCaseStatusByCaseSeqId(strVisit, objSaved.m_strCaseSeqID, out dtbState);
+            Assert.Equal(objRead.m_intStatus.ToString(), dtbState.Rows[0]["status_int"].ToString());
+            System.Data.DataTable dtbHeld;
+            objDomain.m_lngGetLockToEditTool(strVisit, objSaved.m_strCaseSeqID, out dtbHeld);
+            Assert.Equal("0", dtbHeld.Rows[0]["CASEISLOCK_BOOL"].ToString());
+            Assert.True(objDomain.m_updateLockCase(strVisit, objSaved.m_strCaseSeqID, 1, "0000001") > 0);
+            objDomain.m_lngGetLockToEditTool(strVisit, objSaved.m_strCaseSeqID, out dtbHeld);
+            Assert.Equal("1", dtbHeld.Rows[0]["CASEISLOCK_BOOL"].ToString());
+            Assert.Equal("0000001", dtbHeld.Rows[0]["LOCKDOCTOR_VCHR"].ToString());
+            Assert.False(string.IsNullOrEmpty(objDomain.m_lngGetLockDoctor("0000001").Rows[0]["LASTNAME_VCHR"].ToString()));
+            Assert.True(objDomain.m_updateLockCase(strVisit, objSaved.m_strCaseSeqID, 0, "0000001") > 0);
+            objDomain.m_lngGetLockToEditTool(strVisit, objSaved.m_strCaseSeqID, out dtbHeld);
+            Assert.Equal("0", dtbHeld.Rows[0]["CASEISLOCK_BOOL"].ToString());
+            System.Data.DataTable dtbAutoSave;
+            objDomain.m_lngGetCaseAutoSaveTime(out dtbAutoSave);
+            Assert.Equal("5", dtbAutoSave.Rows[0]["parmvalue_vchr"].ToString());
+        }
+        [Fact]
+        public void NewRecord_ChosenInTheCaseCentre_IsCreatedFromItsTemplateOncePerVisit()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            global::Emr.Editor.clsEditorDomain objDomain = new global::Emr.Editor.clsEditorDomain();
+            // 入院记录 may be written once per visit: none yet, so the centre creates it
+            int intMultiple, intWritten;
+            objDomain.m_lngGetIsOnlyByCase(c_strTemplateID, out intMultiple);
+            Assert.Equal(0, intMultiple);
+            objDomain.m_lngGetIsExistCaseByPatient(strVisit, c_strTemplateID, out intWritten);
+            Assert.Equal(0, intWritten);
+            string strSeq;
+            Assert.True(objDomain.m_lngAddCaseInfoByMode(strVisit, "0000001", "0000101", c_strTemplateID, out strSeq) > 0);
+            global::Emr.EditorToolValueObject.clsCaseInfoVO objRead;
+            objDomain.m_objGetCaseInfoByCaseSeqId(strSeq, strVisit, out objRead);
+            Assert.Equal("入院记录", objRead.m_strCaseName);
+            Assert.Contains("主诉：", objRead.m_strCaseXaml);
+            Assert.Equal("0000001", objRead.m_strCreatDoctorID);
+            // a second one is refused by the centre
+            objDomain.m_lngGetIsExistCaseByPatient(strVisit, c_strTemplateID, out intWritten);
+            Assert.Equal(1, intWritten);
+
+            // the centre lists it among the unfinished records, and among the finished ones once committed
+            global::Emr.Editor.cls_DclCaseArchivingDomain objCentre = new global::Emr.Editor.cls_DclCaseArchivingDomain();
+            System.Data.DataTable dtbMine;
+            objCentre.m_lngGetMyCaseList(strVisit, "", "", out dtbMine);
+            System.Data.DataRow drMine = dtbMine.Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(strSeq, drMine["CASESEQID_CHR"].ToString());
+            Assert.Equal("0", drMine["status_int"].ToString());
+            Assert.Equal("0", drMine["ismultiple"].ToString());
+            int intErrorPara;
+            Assert.True(objDomain.m_lngUpdateCommitCaseInfo(objRead, out intErrorPara, false, "0000001", "0000101") > 0);
+            objCentre.m_lngGetMyCaseList(strVisit, "0000101", "", out dtbMine);
+            Assert.Equal("1", dtbMine.Rows.Cast<System.Data.DataRow>().Single()["status_int"].ToString());
+            string strState;
+            objCentre.m_lngGetCaseStatus(strSeq, out strState);
+            Assert.Equal("1", strState);
+
+            // 撤销提交: the record is unfinished again (the editor domain's method is internal)
+            Assert.True((long)s_objCall(objDomain, "m_lngCancelPostCase", strVisit, strSeq) > 0);
+            objCentre.m_lngGetCaseStatus(strSeq, out strState);
+            Assert.Equal("0", strState);
+        }
+        [Fact]
+        public void BlockSyncQC_ABlockSetForARecordType_IsComparedWithItsValuesInTheVisitsOtherRecords()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strBlock = "Q" + strVisit;
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            global::Emr.EditorSet.Gui.clsTextBlocksAndCaseQCDomain objSetting = new global::Emr.EditorSet.Gui.clsTextBlocksAndCaseQCDomain();
+            List<string[]> lstPair = new List<string[]> { new[] { strBlock, c_strTemplateID } };
+            Assert.True(objSetting.m_lngAddConnection(lstPair) > 0);
+            try
+            {
+                System.Data.DataTable dtbCases;
+                objSetting.m_lngFindCasesByBlockId(strBlock, out dtbCases);
+                Assert.Equal(c_strTemplateID, dtbCases.Rows.Cast<System.Data.DataRow>().Single()["caseid_vchr"].ToString());
+
+                // the visit's form record keeps the block's value 青霉素
+                global::Emr.EditorModule.clsEditorModuleDomain objForm = new global::Emr.EditorModule.clsEditorModuleDomain();
+                global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+                objForm.m_objGetCaseTemplateById(strHjalriria, c_strTemplateID, out objTemplate);
+                string strRecord;
+                Assert.True(objForm.m_lngSavePatientXamlContent(objTemplate.m_strCaseXaml, strVisit, strVisit, c_strTemplateID, true, out strRecord) > 0);
+                Assert.True(objForm.m_insertBlockStruct(c_strTemplateID, strVisit, strVisit, strRecord,
+                    new List<global::Emr.EditorToolValueObject.clsBlockVO> { new global::Emr.EditorToolValueObject.clsBlockVO { m_strBlockID = strBlock, m_strBlockName = "过敏药物", m_strBlockValue = "青霉素" } },
+                    new List<global::Emr.EditorToolValueObject.clsCalculateBlockVo>()) > 0);
+
+                // the editor saving an 入院记录 finds the block to check and the value it must agree with
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                System.Data.DataTable dtbBlocks, dtbValues;
+                objEditor.m_lngFindBlocksByCaseId(c_strTemplateID, out dtbBlocks);
+                Assert.Contains(dtbBlocks.Rows.Cast<System.Data.DataRow>(), r => r["blockid_vchr"].ToString() == strBlock);
+                objEditor.m_lngGetQCCaseBlockInfoByBlockId(strBlock, strVisit, out dtbValues);
+                System.Data.DataRow drValue = dtbValues.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("青霉素", drValue["value_vchr"].ToString());
+                Assert.Equal("入院记录", drValue["casename_vchr"].ToString());
+            }
+            finally
+            {
+                Assert.True(objSetting.m_lngDelConnection(lstPair) > 0);
+            }
+            System.Data.DataTable dtbLeft;
+            objSetting.m_lngFindCasesByBlockId(strBlock, out dtbLeft);
+            Assert.Equal(0, dtbLeft.Rows.Count);
+        }
+        [Fact]
+        public void CarriedParagraph_SetForATemplate_KeepsTheVisitsFirstWrittenContent_UpdatedByLaterCommits()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strTemplate = "T" + strVisit, strParagraph = "P" + strVisit;
+            global::Emr.Editor.clsDesignModeEditorDomain objDesign = new global::Emr.Editor.clsDesignModeEditorDomain();
+            global::Emr.EditorToolValueObject.clsTBSetupInfoVO[] objSet = { new global::Emr.EditorToolValueObject.clsTBSetupInfoVO { m_strParagraphID = strParagraph } };
+            Assert.True(objDesign.m_lngAddCaseTBSetupInfo(strTemplate, 0, objSet) > 0);
+            global::Emr.EditorToolValueObject.clsTBSetupInfoVO[] objRead;
+            objDesign.m_lngGetCaseTBSetupInfo(strTemplate, 0, out objRead);
+            Assert.Equal(strParagraph, Assert.Single(objRead).m_strParagraphID);
+
+            // the editor's commit: update what the visit already keeps, then add the paragraphs it does not keep yet
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            for (int i = 1; i <= 2; i++)
+            {
+                List<global::Emr.EditorToolValueObject.clsParagraphFirstCreateVO> lstVo = new List<global::Emr.EditorToolValueObject.clsParagraphFirstCreateVO>
+                    { new global::Emr.EditorToolValueObject.clsParagraphFirstCreateVO { m_strParagraphID = strParagraph, m_strParagraphXaml = "<Paragraph>既往史" + i + "</Paragraph>", m_strRegsterID = strVisit, m_strCaseSeqID = "S" + i } };
+                objEditor.m_lngAlterParagraphIsFistCreate(lstVo.ToArray());
+                List<string> lstFirst;
+                objEditor.m_lngGetIsExistPaFirst(strVisit, lstVo, out lstFirst);
+                Assert.Equal(i == 1 ? 1 : 0, lstFirst.Count);
+                if (lstFirst.Count > 0)
+                    Assert.True(objEditor.m_lngAddParagraphIsFistCreate(new[] { new global::Emr.EditorToolValueObject.clsParagraphFirstCreateVO
+                        { m_strRegsterID = strVisit, m_strCaseID = strTemplate, m_strCaseSeqID = "S" + i, m_strParagraphID = strParagraph, m_strParagraphXaml = lstVo[0].m_strParagraphXaml } }) > 0);
+                // opening another record of the visit pre-fills the paragraph with the kept content
+                global::Emr.EditorToolValueObject.clsParagraphFirstCreateVO[] objKept;
+                objEditor.m_lngGetPaXamlFirstCreate(strVisit, new List<string> { strParagraph }, out objKept);
+                Assert.Equal("<Paragraph>既往史" + i + "</Paragraph>", Assert.Single(objKept).m_strParagraphXaml);
+            }
+            // voiding the record that first wrote it stops carrying it
+            Assert.True(objEditor.m_lngUpdateParagraphFirstInfoByCaseSeqId("S1") > 0);
+            global::Emr.EditorToolValueObject.clsParagraphFirstCreateVO[] objAfterVoid;
+            objEditor.m_lngGetPaXamlFirstCreate(strVisit, new List<string> { strParagraph }, out objAfterVoid);
+            Assert.Empty(objAfterVoid);
+            System.Data.DataTable dtbConsistent;
+            objEditor.m_lngGetIsExistConsistent(new List<string> { strParagraph }, out dtbConsistent);
+            Assert.Equal(0, dtbConsistent.Rows.Count);
+
+            Assert.True(objDesign.m_lngDelCaseTBSetupInfo(strTemplate, 0, objSet) > 0);
+            objDesign.m_lngGetCaseTBSetupInfo(strTemplate, 0, out objRead);
+            Assert.Empty(objRead);
+        }
+        [Fact]
+        public void RecordDiagnoses_AreAddedInOrder_MovedMadeMainChangedAndVoided()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            foreach (string strName in new[] { "社区获得性肺炎", "高血压病2级", "2型糖尿病" })
+                Assert.True(objEditor.m_lngInsertDiagnosisInfo(strHjalriria, strVisit, new global::Emr.EditorToolValueObject.clsDiagnosisInfoVO
+                    { m_strDiagnosisDeptId = "0000101", m_intDiagnosisZxType = 1, m_strDiagnosisName = strName, m_intMainDiagnosis = strName == "社区获得性肺炎" ? 1 : 0 }) > 0);
+            Func<System.Data.DataRow[]> read = () =>
+            {
+                System.Data.DataTable dtb;
+                objEditor.m_lnggGetDiagnosisInfo(strHjalriria, strVisit, "0000101", out dtb);
+                return dtb.Rows.Cast<System.Data.DataRow>().ToArray();
+            };
+            System.Data.DataRow[] rows = read();
+            Assert.Equal(new[] { "社区获得性肺炎", "高血压病2级", "2型糖尿病" }, rows.Select(r => r["diagnosisName_vchr"].ToString()));
+            Assert.Equal("1", rows[0]["mainDiagnosis_num"].ToString());
+
+            // 2型糖尿病 moves up, then becomes the main diagnosis; 高血压病2级 is renamed, then voided
+            string strDiabetes = rows[2]["rid_vchr"].ToString(), strHypertension = rows[1]["rid_vchr"].ToString();
+            Assert.True(objEditor.m_lngMoveDiagnosisInfo(strDiabetes, strHjalriria, 1, strVisit, 3, 0) > 0);
+            Assert.True(objEditor.m_lngSetMainDiagnosisInfo(strDiabetes, strHjalriria, strVisit) > 0);
+            Assert.True(objEditor.m_lngModifyDiagnosisInfo(strHjalriria, strVisit, new global::Emr.EditorToolValueObject.clsDiagnosisInfoVO
+                { m_strRid = strHypertension, m_strDiagnosisName = "高血压病3级" }) > 0);
+            rows = read();
+            Assert.Equal(new[] { "社区获得性肺炎", "2型糖尿病", "高血压病3级" }, rows.Select(r => r["diagnosisName_vchr"].ToString()));
+            Assert.Equal(new[] { "0", "1", "0" }, rows.Select(r => r["mainDiagnosis_num"].ToString()));
+            Assert.True(objEditor.m_lngCancelDiagnosisInfo(strHypertension, strHjalriria) > 0);
+            Assert.Equal(2, read().Length);
+            System.Data.DataTable dtbDept;
+            objEditor.m_lngGetDeptNameInfo(strHjalriria, "0000101", out dtbDept);
+            Assert.Equal(1, dtbDept.Rows.Count);
+        }
+        [Fact]
+        public void MedicalGroup_ADoctorsGroupIsOfferedInThePatientSelection_WithTheBedsOfItsDoctorsPatients()
+        {
+            s_mthLoginAsAdmin();
+            string strGroup = "G" + s_strNewVisit().Substring(6);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // a group of its own with the seeded in-ward patient's case doctor (0000001) in it
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_groupdesc (groupid_chr, hjalririaid_chr, groupname_vchr, usercode_chr) values (?, ?, '内科一组', ?)",
+                strGroup, strHjalriria, strGroup);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_groupemp (empid_chr, groupid_chr, hjalririaid_chr) values ('0000001', ?, ?)", strGroup, strHjalriria);
+            try
+            {
+                jalmeDor.Emr.Control.clsPatientSelectedBaseInfoDomain objDomain = new jalmeDor.Emr.Control.clsPatientSelectedBaseInfoDomain();
+                System.Data.DataTable dtbGroups = objDomain.m_dtbGetDocGroupInfo("0000001");
+                Assert.Contains(dtbGroups.Rows.Cast<System.Data.DataRow>(), r => r["DEPTID_CHR"].ToString() == strGroup && r["DEPTNAME_VCHR"].ToString() == "内科一组");
+                System.Data.DataTable dtbBeds = (System.Data.DataTable)s_objCall(objDomain, "m_objGetInBedInfoByGroupID", strGroup);
+                Assert.All(dtbBeds.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal("0000001", r["casedoctor_chr"].ToString()));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_groupemp where groupid_chr = ? and hjalririaid_chr = ?", strGroup, strHjalriria);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_groupdesc where groupid_chr = ? and hjalririaid_chr = ?", strGroup, strHjalriria);
+            }
+        }
+        private static object s_objCall(object p_objTarget, string p_strMethod, params object[] p_objArgs)
+        {
+            return p_objTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .Single(m => m.Name == p_strMethod && m.GetParameters().Length == p_objArgs.Length).Invoke(p_objTarget, p_objArgs);
+        }
+
+        [Fact]
+        public void ModuleSetting_AddsAFormAndAModuleOpeningIt_ThatTheModuleTreeAndTheEmployeesMenuShow()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            object objController = Activator.CreateInstance(typeof(jalmeDor.Emr.ModuleConfig.Gui.clsAssemblyPrintToolCreater).Assembly
+                .GetType("jalmeDor.Emr.ModuleConfig.Gui.clsEmrModuleSettingController"), true);
+
+            jalmeDor.Base.ValueObject.SystemModule.clsEmrFormInfo_VO objForm = new jalmeDor.Base.ValueObject.SystemModule.clsEmrFormInfo_VO();
+            objForm.m_StrFormDesc = "表单" + strKey;
+            objForm.m_StrFormnameSpace = "Emr.EditorModule";
+            objForm.m_StrFormClassName = "frmOpenForm" + strKey;
+            objForm.m_StrDLLName = "Emr.EditorModule.dll";
+            objForm.m_StrOpraClassName = "Emr.EditorModule.frmOpenForm";
+            objForm.m_StrOpraMethodName = "Show";
+            objForm.m_IntPrintState = 1;
+            object[] objArgs = { objForm };
+            Assert.True((long)s_objCall(objController, "m_lngAddFormInfo", objArgs) > 0);
+            objForm = (jalmeDor.Base.ValueObject.SystemModule.clsEmrFormInfo_VO)objArgs[0];
+            System.Windows.Forms.ListView lsvForm = new System.Windows.Forms.ListView();
+            s_objCall(objController, "m_mthGetAllForm", lsvForm);
+            Assert.Contains(lsvForm.Items.Cast<System.Windows.Forms.ListViewItem>(), i => i.Text == objForm.m_StrFormId && i.SubItems[1].Text == "表单" + strKey);
+
+            jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO objModule = new jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO();
+            objModule.m_StrModuleName = "模块" + strKey;
+            objModule.m_StrParentId = "0";
+            objModule.m_StrIndex = "99";
+            objModule.m_StrFormId = objForm.m_StrFormId;
+            objModule.m_StrTstatus = "1";
+            objModule.m_StrPowerCode = "4";
+            objModule.m_IntIsMenuitem = 1;
+            objArgs = new object[] { objModule, new string[] { "0000001" } };
+            Assert.True((long)s_objCall(objController, "m_lngAddNode", objArgs) > 0);
+            objModule = (jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO)objArgs[0];
+            try
+            {
+                System.Windows.Forms.TreeView trvModule = new System.Windows.Forms.TreeView();
+                s_objCall(objController, "m_mthInitModuleByTable", trvModule);
+                Assert.Contains(trvModule.Nodes.Cast<System.Windows.Forms.TreeNode>(), n => n.Name == objModule.m_StrModuleId && n.Text == "模块" + strKey);
+
+                System.Windows.Forms.ContextMenuStrip cmsMenu = new System.Windows.Forms.ContextMenuStrip();
+                new jalmeDor.Emr.ModuleConfig.Gui.clsEmrModuleMemuItem().m_mthGetEmrModuleMemu(cmsMenu);
+                System.Windows.Forms.ToolStripItem objItem = cmsMenu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "模块" + strKey);
+                Assert.Equal("Emr.EditorModule.frmOpenForm", ((jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO)objItem.Tag).m_ObjFormInfo.m_StrOpraClassName);
+            }
+            finally
+            {
+                s_objCall(objController, "m_lngDeleteNode", objModule.m_StrModuleId);
+                s_objCall(objController, "m_lngDeleteFormInfo", objForm.m_StrFormId);
+            }
+        }
+        [Fact]
+        public void FirstPage_IsSavedChangedAndReadBackBySection_ThenCancelledOutOfUse()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_talvibex objDomain = new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_talvibex();
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
+            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit, m_strGuoJi = "中国" };
+            objPage.m_objDiagnosisArr = new[] { new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Diagnosis { m_strRegisterID = strVisit, m_strDIAGNOSIS = "肺炎", m_strICD10 = "J18.9" } };
+            Assert.True(objDomain.m_lngDoSave(objPage, true, true) > 0);
+
+            string strOpenDate;
+            objDomain.m_lngGetOpenDateInfo(strVisit, out strOpenDate);
+            Assert.False(string.IsNullOrEmpty(strOpenDate));
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objRead;
+            Assert.True(objDomain.m_lngGetAllInfo(strVisit, strOpenDate, out objRead) > 0);
+            Assert.Equal("2020000101", objRead.m_objMain.m_strInPatientID);
+            Assert.Equal("中国", objRead.m_objContent.m_strGuoJi);
+            Assert.Equal("J18.9", Assert.Single(objRead.m_objDiagnosisArr).m_strICD10);
+
+            objRead.m_objDiagnosisArr[0].m_strDIAGNOSIS = "大叶性肺炎";
+            Assert.True(objDomain.m_lngDoSave(objRead, false, true) > 0);
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Diagnosis[] objDiagnoses;
+            objDomain.m_lngGetDiagnosisArr(strVisit, strOpenDate, out objDiagnoses);
+            Assert.Equal("大叶性肺炎", objDiagnoses[0].m_strDIAGNOSIS);
+
+            Assert.True(objDomain.m_lngDeleteRecord(strVisit, strOpenDate, "0000001") > 0);
+            string strNoOpenDate;
+            objDomain.m_lngGetOpenDateInfo(strVisit, out strNoOpenDate);
+            Assert.Null(strNoOpenDate);
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main objDeleted;
+            objDomain.m_lngGetDeletedMainInfo(strVisit, strOpenDate, out objDeleted);
+            Assert.Equal("2020000101", objDeleted.m_strInPatientID);
+        }
+        [Fact]
+        public void Review_ACommittedRecordWaitsAtItsDepartmentsFirstGroup_PassesToTheSecond_AndIsReturnedThereWithRemarks()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strDept = "Q" + strVisit.Substring(strVisit.Length - 8);
+            global::Emr.CheckRoom.Gui.clsEmrReviewGroupDomain objGroups = new global::Emr.CheckRoom.Gui.clsEmrReviewGroupDomain();
+            objGroups.m_lngAddGroup("一级" + strVisit, "", 1);
+            objGroups.m_lngAddGroup("二级" + strVisit, "", 2);
+            global::Emr.CheckRoom.VO.clsGroup_VO[] objGroupArr;
+            objGroups.m_lngGetGroups(out objGroupArr);
+            string strFirst = objGroupArr.Single(g => g.m_strName == "一级" + strVisit).m_strGroupID;
+            string strSecond = objGroupArr.Single(g => g.m_strName == "二级" + strVisit).m_strGroupID;
+            global::Emr.CheckRoom.Gui.clsEmrReviewFlowDomain objFlows = new global::Emr.CheckRoom.Gui.clsEmrReviewFlowDomain();
+            objFlows.m_lngAddReviewFlow(new global::Emr.CheckRoom.VO.clsEmrReviewFlow_VO { m_strDeptID = strDept, m_strFstGroupID = strFirst, m_strSecGroupID = strSecond });
+            global::Emr.CheckRoom.VO.clsEmrReviewFlow_VO[] objFlowArr;
+            objFlows.m_lngGetReviewFlowList(out objFlowArr);
+            string strFlow = objFlowArr.Single(f => f.m_strDeptID == strDept).m_strReviewFlowID;
+            try
+            {
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = c_strTemplateID, m_strCaseName = "入院记录",
+                    m_strRegsterID = strVisit, m_strCaseXaml = "<FlowDocument/>", m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" });
+                global::Emr.EditorToolValueObject.clsCaseInfoVO objCase;
+                objEditor.m_objGetCaseInfoById(c_strTemplateID, strVisit, null, out objCase);
+
+                global::Emr.CheckRoom.Gui.clsEmrCaseDomain objReview = new global::Emr.CheckRoom.Gui.clsEmrCaseDomain();
+                Assert.True(objReview.m_lngUpdateCommitCaseInfo(objCase, false, "0000001", strDept) > 0);
+                global::Emr.CheckRoom.Gui.clsReviewCaseListDomain objLists = new global::Emr.CheckRoom.Gui.clsReviewCaseListDomain();
+                global::Emr.CheckRoom.VO.clsReviewCase_VO[] objWaiting;
+                objLists.m_lngGetReviewCaseList(new List<string> { strFirst }, out objWaiting);
+                Assert.Equal("入院记录", Assert.Single(objWaiting).m_strCaseName);
+
+                bool blnLast;
+                Assert.True(objReview.m_lngAddReviewVerify(new global::Emr.CheckRoom.VO.clsEmrReviewVerify_VO { m_strCaseSeqId = objCase.m_strCaseSeqID,
+                    m_strGroupId = strFirst, m_strEmpId = "0000001" }, out blnLast) > 0);
+                Assert.False(blnLast);
+                objLists.m_lngGetReviewCaseList(new List<string> { strFirst }, out objWaiting);
+                Assert.Empty(objWaiting);
+                objLists.m_lngGetReviewCaseList(new List<string> { strSecond }, out objWaiting);
+                Assert.Equal(objCase.m_strCaseSeqID, Assert.Single(objWaiting).m_strCaseSeqID);
+
+                Assert.True(objReview.m_lngAddReviewVerifyNo(new global::Emr.CheckRoom.VO.clsEmrReviewVerify_VO { m_strCaseSeqId = objCase.m_strCaseSeqID,
+                    m_strGroupId = strSecond, m_strEmpId = "0000001" }, "现病史不全") > 0);
+                objLists.m_lngGetReviewCaseListNO(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_strLASTNAME_VCHR, out objWaiting);
+                Assert.Equal("现病史不全", objWaiting.Single(c => c.m_strCaseSeqID == objCase.m_strCaseSeqID).m_strTsRemarks);
+                objLists.m_lngGetReviewCaseListOK("0000001", out objWaiting);
+                Assert.Contains(objWaiting, c => c.m_strCaseSeqID == objCase.m_strCaseSeqID);
+            }
+            finally
+            {
+                objFlows.m_lngRemoveReviewFlow(new List<string> { strFlow });
+                objGroups.m_lngRemoveGroup(new List<string> { strFirst, strSecond });
+            }
+        }
+        [Fact]
+        public void NursingRecord_IsPrintedOnItsTwoPagesThroughThePrintToolConfiguredForItsRecordType()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            DateTime dtmOpen = new DateTime(2026, 1, 2, 8, 30, 0);
+            jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objRecords = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.PatientTumEaluation);
+            Assert.True(objRecords.m_lngAddNewRecord(new jalmeDor.Emr.ValueObject.clsPatientTumEaluation_Arr { m_strRegisterID = strVisit, m_dtmOpenDate = dtmOpen,
+                m_dtmCreateDate = dtmOpen, m_strCreateUserID = "0000001", m_strSUMMARK = "6", objSignerArr = new[] { new jalmeDor.Emr.ValueObject.clsEmrSigns_VO {
+                    objEmployee = new jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO { m_strEMPID_CHR = "0000001", m_strLASTNAME_VCHR = "管理员" } } },
+                // the form's 43 scored items, as its print tool reads them (跌倒史 5, 情绪异常 1)
+                m_objContentArr = Enumerable.Range(0, 43).Select(k => new jalmeDor.Emr.ValueObject.clsPatientTumEaluation_VO {
+                    m_strITEMID = k == 0 ? "m_txtDieDaoS" : k == 1 ? "m_txtQingXu" : "m_txtItem" + k, m_strMARK = k == 0 ? "5" : k == 1 ? "1" : "0" }).ToArray() }) > 0);
+
+            object objTool;
+            Type typTool;
+            new jalmeDor.Emr.ModuleConfig.Gui.clsAssemblyPrintToolCreater().m_mthGetPrintToolOjbect("frmPatientTumEaluation", out objTool, out typTool);
+            Assert.Equal("jalmeDor.Emr.Nurse.Evaluate.Gui.clsPatientTumEaluationPrintTool", typTool.FullName);
+            jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
+            jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient = new jalmeDor.Emr.ValueObject.clsEmrPatient_VO();
+            objPatient.m_strREGISTERID_CHR = strVisit;
+            objPatient.m_strINPATIENTID_CHR = "2020000101";
+            objPatient.m_strLASTNAME_VCHR = "张三";
+            typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { objPatient, dtmOpen });
+            objPrint.m_mthInitPrintTool(null);
+            objPrint.m_mthInitPrintContent();
+            object objInfo = objPrint.m_objGetPrintInfo();
+            object objRecord = objInfo.GetType().GetField("m_objRecordContent").GetValue(objInfo);
+            Assert.Equal("6", ((jalmeDor.Emr.ValueObject.clsPatientTumEaluation_Arr)objRecord).m_strSUMMARK);
+
+            using (System.Drawing.Bitmap bmpPage = new System.Drawing.Bitmap(827, 1169))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmpPage))
+                {
+                    System.Drawing.Rectangle rctPage = new System.Drawing.Rectangle(0, 0, 827, 1169);
+                    System.Drawing.Printing.PrintEventArgs objPrintArgs = new System.Drawing.Printing.PrintEventArgs();
+                    objPrint.m_mthBeginPrint(objPrintArgs);
+                    System.Drawing.Printing.PrintPageEventArgs objPageArgs;
+                    int intPages = 0;
+                    do
+                    {
+                        objPageArgs = new System.Drawing.Printing.PrintPageEventArgs(g, rctPage, rctPage, new System.Drawing.Printing.PageSettings());
+                        objPrint.m_mthPrintPage(objPageArgs);
+                        intPages++;
+                    } while (objPageArgs.HasMorePages && intPages < 5);
+                    objPrint.m_mthEndPrint(objPrintArgs);
+                    Assert.Equal(2, intPages);
+                }
+                int intDrawn = 0;
+                for (int x = 0; x < bmpPage.Width; x += 4)
+                    for (int y = 0; y < bmpPage.Height; y += 4)
+                        if (bmpPage.GetPixel(x, y).A > 0) intDrawn++;
+                Assert.True(intDrawn > 500);
+            }
+        }
+        [Fact]
+        public void DeathCertificate_FilledFromThePatientsDetails_IsSavedChangedReadBackAndDeleted()
+        {
+            s_mthLoginAsAdmin();
+            jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain objDomain = new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain();
+            jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient;
+            Assert.True(objDomain.m_lngPatientDetialServ("000000000101", out objPatient) > 0);
+            Assert.Equal("1970-05-01", objPatient.m_strBIRTH_DAT);
+
+            string strVisit = s_strNewVisit();
+            Assert.True(objDomain.m_lngAddNewRecord2DB(new jalmeDor.Emr.ValueObject.clsCertificateDeaths_VO { strregister = strVisit, strname = objPatient.m_strLASTNAME_VCHR,
+                stricdname1 = "肺炎" }) > 0);
+            Assert.True(objDomain.m_lngModifyRecord2DB(new jalmeDor.Emr.ValueObject.clsCertificateDeaths_VO { strregister = strVisit, strname = objPatient.m_strLASTNAME_VCHR,
+                stricdname1 = "重症肺炎" }) > 0);
+            jalmeDor.Emr.ValueObject.clsCertificateDeaths_VO objRead;
+            Assert.True(objDomain.m_lngGetContentServ(strVisit, out objRead) > 0);
+            Assert.Equal("重症肺炎", objRead.stricdname1);
+            Assert.Equal(objPatient.m_strLASTNAME_VCHR, objRead.strname);
+
+            Assert.True(objDomain.m_lngDeleteRecord2DB(strVisit) > 0);
+            Assert.False(objDomain.m_lngGetContentServ(strVisit, out objRead) > 0);
+        }
+        [Fact]
+        public void RecordTemplate_DesignedAndApprovedInReview_IsConfirmedAndListedAmongTheRecordTypesUntilStopped()
+        {
+            s_mthLoginAsAdmin();
+            string strName = "出院记录" + s_strNewVisit();
+            global::Emr.Editor.clsDesignModeEditorDomain objDesign = new global::Emr.Editor.clsDesignModeEditorDomain();
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate = new global::Emr.EditorToolValueObject.clsCaseTemplateVO { m_strCaseName = strName,
+                m_strCaseType = "1", m_strCaseXaml = "<FlowDocument/>" };
+            long lngSeq;
+            Assert.True(objDesign.m_lngAddCaseTemplate(ref objTemplate, out lngSeq) > 0);
+            Assert.True(lngSeq > 0);
+            Assert.False(string.IsNullOrEmpty(objTemplate.m_strCaseID));
+            try
+            {
+                objTemplate.m_strCaseXaml = "<FlowDocument><Paragraph>出院诊断：</Paragraph></FlowDocument>";
+                Assert.True(objDesign.m_lngUpdateCaseTemplateXaml(objTemplate) > 0);
+                global::Emr.EditorToolValueObject.clsCaseTemplateVO[] objConfirmed;
+                objDesign.m_lngFilterConfirmTemp(new[] { objTemplate }, out objConfirmed);
+                Assert.Empty(objConfirmed);
+                global::Emr.Editor.clsCaseVerifyDomain objReview = new global::Emr.Editor.clsCaseVerifyDomain();
+                Assert.True(objReview.m_lngCommitToVerify(new global::Emr.EditorToolValueObject.clsCaseTempVerify_VO { m_strCaseID = objTemplate.m_strCaseID,
+                    m_strCaseXaml = objTemplate.m_strCaseXaml }) > 0);
+                System.Data.DataTable dtbWaiting;
+                objReview.m_lngGetVerify(DateTime.Today, DateTime.Today.AddDays(1), new[] { 0 }, out dtbWaiting);
+                System.Data.DataRow drWaiting = dtbWaiting.Rows.Cast<System.Data.DataRow>().Single(r => r["caseid_vchr"].ToString() == objTemplate.m_strCaseID);
+                Assert.Equal(strName, drWaiting["casename_vchr"]);
+                Assert.True(objReview.m_lngVerifyCase(new global::Emr.EditorToolValueObject.clsCaseTempVerify_VO { m_strRecID = drWaiting["rec_id_vchr"].ToString(),
+                    m_strCaseID = objTemplate.m_strCaseID, m_strVerifyID = "0000001" }, null, null) > 0);
+                objDesign.m_lngFilterConfirmTemp(new[] { objTemplate }, out objConfirmed);
+                Assert.Single(objConfirmed);
+                Assert.Contains("出院诊断", objDesign.m_objGetCaseTemplateById(objTemplate.m_strCaseID).m_strCaseXaml);
+
+                global::Emr.EditorValueObject.clsCaseVO[] objCases;
+                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngGetCaseList(out objCases);
+                Assert.Contains(objCases, c => c.m_strCaseID == objTemplate.m_strCaseID && c.m_strCaseName == strName);
+            }
+            finally
+            {
+                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngDeleteCase(new global::Emr.EditorValueObject.clsCaseVO { m_strCaseID = objTemplate.m_strCaseID });
+            }
+            Assert.Null(objDesign.m_objGetCaseTemplateById(objTemplate.m_strCaseID));
+        }
+        [Fact]
+        public void ConsultationRequest_WaitsUnrepliedAtTheAskedDepartment_UntilItReplies()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strAskedDept = "C" + strVisit.Substring(strVisit.Length - 8);
+            DateTime dtmOpen = new DateTime(2026, 2, 3, 10, 0, 0);
+            jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult.clsConsultationCPDomain objDomain = new jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult.clsConsultationCPDomain();
+            Assert.True(objDomain.m_lngAddNewRecord2DB(new jalmeDor.Emr.ValueObject.clsConsultationCPRecordContent { m_strRegisterID = strVisit, m_dtmOpenDate = dtmOpen,
+                m_strTREATID = strVisit, m_strApplyConsultationDeptID = "0000101", m_strConsultationDeptID = strAskedDept, m_strCaseHistory = "发热三天，抗感染无效",
+                m_dtmConsultationDate = dtmOpen.AddHours(2), m_strCreateUserID = "0000001" }) > 0);
+
+            jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult.clsConsultationCPSearchDomain objNotices = new jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult.clsConsultationCPSearchDomain();
+            jalmeDor.Emr.ValueObject.clsConsultationCPRecordContent[] objWaiting;
+            objNotices.m_lngGetRecordContentWithServ(new[] { strAskedDept }, out objWaiting);
+            jalmeDor.Emr.ValueObject.clsConsultationCPRecordContent objRequest = Assert.Single(objWaiting);
+            Assert.Equal("发热三天，抗感染无效", objRequest.m_strCaseHistory);
+
+            objRequest.m_strConsultationIdea = "改用三代头孢";
+            Assert.True(objNotices.m_lngModifyRecord2DB(objRequest, strAskedDept) > 0);
+            objNotices.m_lngGetRecordContentWithServ(new[] { strAskedDept }, out objWaiting);
+            Assert.Empty(objWaiting);
+            jalmeDor.Emr.ValueObject.clsConsultationCPRecordContent objReplied;
+            objDomain.m_lngGetRecordContent(strVisit, dtmOpen.ToString("yyyy-MM-dd HH:mm:ss"), out objReplied);
+            Assert.Equal("改用三代头孢", objReplied.m_strConsultationIdea);
+            Assert.Equal(1, objReplied.m_intHASREPLIED);
+        }
+        [Fact]
+        public void ParagraphTemplate_ADoctorsOwnIsOfferedToHimWithHisDepartmentsOnes_UntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strParagraph = "P" + s_strNewVisit();
+            global::Emr.ParpTemplate.Gui.clsParagraphTemplateDomain objDomain = new global::Emr.ParpTemplate.Gui.clsParagraphTemplateDomain();
+            string strOwnID, strDeptID, strOtherDeptID;
+            Assert.True(objDomain.m_lngAddParagraphTemplate(new global::Emr.ParpTemplateVO.clsParagraphTemplateVO { m_strParagraphID = strParagraph, m_strCreator = "0000001",
+                m_strDeptID = "0000201", m_strDescription = "主诉模板", m_strContentXaml = "咳嗽、咳痰", m_intTemplateKind = 0 }, out strOwnID) > 0);
+            objDomain.m_lngAddParagraphTemplate(new global::Emr.ParpTemplateVO.clsParagraphTemplateVO { m_strParagraphID = strParagraph, m_strCreator = "9999999",
+                m_strDeptID = "0000201", m_strDescription = "门诊内科主诉", m_intTemplateKind = 1 }, out strDeptID);
+            objDomain.m_lngAddParagraphTemplate(new global::Emr.ParpTemplateVO.clsParagraphTemplateVO { m_strParagraphID = strParagraph, m_strCreator = "9999999",
+                m_strDeptID = "9999999", m_strDescription = "他科主诉", m_intTemplateKind = 1 }, out strOtherDeptID);
+
+            global::Emr.ParpTemplateVO.clsParagraphTemplateVO[] objOffered;
+            objDomain.m_lngGetParagraphTemplateDeptAndCus(out objOffered);
+            Assert.Equal(new[] { strDeptID, strOwnID }.OrderBy(x => x), objOffered.Where(t => t.m_strParagraphID == strParagraph).Select(t => t.m_strId).OrderBy(x => x));
+
+            global::Emr.ParpTemplateVO.clsParagraphTemplateVO objOwn = objOffered.Single(t => t.m_strId == strOwnID);
+            Assert.Equal("咳嗽、咳痰", objOwn.m_strContentXaml);
+            objOwn.m_intStatus = -1;
+            Assert.True(objDomain.m_lngUpdateParagraphTemplate(objOwn) > 0);
+            objDomain.m_lngGetParagraphTemplateDeptAndCus(out objOffered);
+            Assert.Equal(new[] { strDeptID }, objOffered.Where(t => t.m_strParagraphID == strParagraph).Select(t => t.m_strId));
+        }
+        [Fact]
+        public void Archiving_AVisitsRecordsAreArchivedForTheEditor_UntilArchivingIsCancelled()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            global::Emr.Editor.cls_DclCaseArchivingDomain objArchiving = new global::Emr.Editor.cls_DclCaseArchivingDomain();
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            Assert.Equal(0, objEditor.m_lngGetSepcifyDeptArchivingOutPatient(strVisit));
+
+            DateTime? dtmArchived;
+            long[] lngArchiveIds;
+            Assert.True(objArchiving.m_lngArchiving("0000001", new long[] { 0 }, new[] { strVisit }, new[] { DateTime.Today }, out dtmArchived, out lngArchiveIds) > 0);
+            Assert.NotNull(dtmArchived);
+            Assert.Equal(lngArchiveIds[0], objEditor.m_lngGetSepcifyDeptArchivingOutPatient(strVisit));
+
+            Assert.True(objArchiving.m_lngCancelArchiving(lngArchiveIds, "0000001", new[] { strVisit }) > 0);
+            Assert.Equal(0, objEditor.m_lngGetSepcifyDeptArchivingOutPatient(strVisit));
+        }
+        [Fact]
+        public void Grading_AVisitIsGradedAgainstAStandardsItems_AndItsDeductionsAreReadBackAndCorrected()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            global::Emr.EditorValueObject.clsGradeVO objStandard = new global::Emr.EditorValueObject.clsGradeVO { m_strCaseID = c_strTemplateID, m_strTitle = "入院记录评分" + strVisit, m_intScore = 100 };
+            global::Emr.EditorSet.Gui.clsCaseGradeDomain objStandards = new global::Emr.EditorSet.Gui.clsCaseGradeDomain();
+            Assert.True(objStandards.m_lngAddGrade(ref objStandard) > 0);
+            try
+            {
+                string strItemId = null;
+                Assert.True(new global::Emr.EditorSet.Gui.clsCaseGradeItemDomain().m_lngAddGradeItem(new global::Emr.EditorValueObject.clsGradeItemVO { m_strGradeId = objStandard.m_strGradeId,
+                    m_intItemType = 1, m_floatDeductsScore = 5, m_strItemDesc = "主诉不规范" }, ref strItemId) > 0);
+                global::Emr.EditorToolValueObject.clsGradeItem_VO[] objItems;
+                new global::Emr.Editor.clsGradeItemDomain().m_lngGetGradeItemByGradeID(objStandard.m_strGradeId, out objItems);
+                Assert.Equal(strItemId, Assert.Single(objItems).m_strItemId);
+
+                DateTime dtmIn = new DateTime(2026, 3, 1, 9, 0, 0);
+                global::Emr.Editor.clsCaseGradedDomain objGrading = new global::Emr.Editor.clsCaseGradedDomain();
+                global::Emr.EditorToolValueObject.clsGradeResult_VO objResult = new global::Emr.EditorToolValueObject.clsGradeResult_VO { m_strRegisterId_chr = strVisit,
+                    m_strInPatientId_vchr = strVisit, m_dtInHjalririaDate_dat = dtmIn, m_strRecorderId_chr = "0000001", m_floatScore_float = 95 };
+                Assert.True(objGrading.m_lngSaveCaseGraded(ref objResult) > 0);
+                Assert.False(string.IsNullOrEmpty(objResult.m_strGradedID));
+                Assert.True(objGrading.m_lngSaveGradeDetail(new[] { new global::Emr.EditorToolValueObject.clsGradeResultDetail_VO { m_strGradedId = objResult.m_strGradedID,
+                    m_strItemId = strItemId, m_fRealDeduct = 5 } }) > 0);
+
+                global::Emr.EditorToolValueObject.clsGradeResult_VO objRead;
+                objGrading.m_lngGetGradeResultByInPatientId(strVisit, dtmIn, out objRead);
+                Assert.Equal(95f, objRead.m_floatScore_float);
+                global::Emr.EditorToolValueObject.clsGradeResultDetail_VO[] objDetails;
+                objGrading.m_lngGetGradeDetail(objRead.m_strGradedID, out objDetails);
+                Assert.Equal(5f, Assert.Single(objDetails).m_fRealDeduct);
+                objDetails[0].m_fRealDeduct = 2;
+                Assert.True(objGrading.m_lngUpdateGradeDetail(objDetails) > 0);
+                objGrading.m_lngGetGradeDetail(objRead.m_strGradedID, out objDetails);
+                Assert.Equal(2f, objDetails[0].m_fRealDeduct);
+            }
+            finally
+            {
+                objStandards.m_lngDeleteGrade(objStandard.m_strGradeId);
+            }
+        }
+        [Fact]
+        public void TimeLimitQC_ARecordTypesLimitFromAdmission_ShowsItOverdueUntilWrittenThenWrittenLate()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            global::Emr.EditorValueObject.clsTimeLimitVO objLimit = new global::Emr.EditorValueObject.clsTimeLimitVO { m_strTimeLimitID = "L" + strKey.Substring(strKey.Length - 9),
+                m_strTimeLimitName = "入院24小时", m_strStartTableName = "t_opr_bih_register", m_strStartFieldName = "inpatient_dat", m_lngLimitValue = 24, m_strUnitCode = "H" };
+            global::Emr.EditorSet.Gui.clsTimeLimitDomain objLimits = new global::Emr.EditorSet.Gui.clsTimeLimitDomain();
+            Assert.True(objLimits.m_lngAddTimeLimit(objLimit) > 0);
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate = new global::Emr.EditorToolValueObject.clsCaseTemplateVO { m_strCaseName = "首次病程" + strKey,
+                m_strTimeLimitID = objLimit.m_strTimeLimitID, m_strCaseXaml = "<FlowDocument/>" };
+            long lngSeq;
+            new global::Emr.Editor.clsDesignModeEditorDomain().m_lngAddCaseTemplate(ref objTemplate, out lngSeq);
+            try
+            {
+                // the seeded in-ward patient was admitted 2020-01-01 09:00, so the limit ran out long ago
+                EmrControl.Domain.clsQuanlityControlDomain objQC = new EmrControl.Domain.clsQuanlityControlDomain();
+                global::Emr.EditorToolValueObject.clsCaseQuanlityControlVO[] objStates;
+                objQC.m_lngGetTimeLimitState(new[] { "000000000101" }, objTemplate.m_strCaseName, DateTime.MinValue, DateTime.MinValue, out objStates);
+                Assert.Equal("超时未完成", Assert.Single(objStates).m_strTimeLimitFinishedStatus);
+                // the editor, committing such a record, reads where its limit starts
+                DateTime dtmStart;
+                new global::Emr.Editor.clsEditorDomain().m_lngGetTimeLimitStartDate("000000000101", objLimit, out dtmStart);
+                Assert.Equal(new DateTime(2020, 1, 1, 9, 0, 0), dtmStart);
+
+                new global::Emr.Editor.clsEditorDomain().m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = objTemplate.m_strCaseID,
+                    m_strRegsterID = "000000000101", m_strCaseXaml = "<FlowDocument/>", m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" });
+                objQC.m_lngGetTimeLimitState(new[] { "000000000101" }, objTemplate.m_strCaseName, DateTime.MinValue, DateTime.MinValue, out objStates);
+                Assert.Equal("超时完成", Assert.Single(objStates).m_strTimeLimitFinishedStatus);
+                Assert.Equal("张三", objStates[0].m_strPatientName);
+            }
+            finally
+            {
+                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngDeleteCase(new global::Emr.EditorValueObject.clsCaseVO { m_strCaseID = objTemplate.m_strCaseID });
+                objLimits.m_lngDeleteTimeLimit(objLimit);
+            }
+        }
+        [Fact]
+        public void TextBlock_DefinedWithItsChoicesInTheDictionary_OffersThemInBothEditors_UntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            global::Emr.EditorSet.Gui.clsTextBlockDomain objDictionary = new global::Emr.EditorSet.Gui.clsTextBlockDomain();
+            global::Emr.EditorValueObject.clsTextBlockVO objBlock = null;
+            Assert.True(objDictionary.m_lngAddTextBlock(ref objBlock) > 0);
+            objBlock.m_strBlockName = "过敏史";
+            objBlock.m_intTextBlockType = 2;
+            Assert.True(objDictionary.m_lngUpdateTextBlock(objBlock) > 0);
+            Assert.True(objDictionary.m_lngAddCaseElements(objBlock.m_strBlockID, new[] {
+                new global::Emr.EditorValueObject.clsCaseElementItemVO { m_strItemName_VCHR = "无" },
+                new global::Emr.EditorValueObject.clsCaseElementItemVO { m_strItemName_VCHR = "青霉素过敏" } }) > 0);
+
+            global::Emr.EditorValueObject.clsTextBlockVO objRead;
+            objDictionary.m_lngGetTextBlockByBlockID(objBlock.m_strBlockID, out objRead);
+            Assert.Equal("过敏史", objRead.m_strBlockName);
+            global::Emr.EditorToolValueObject.clsCaseElementItemVO[] objChoices;
+            new global::Emr.Editor.clsEditorDomain().m_lngGetCaseElementsByBlockId(objBlock.m_strBlockID, out objChoices);
+            Assert.Equal(new[] { "无", "青霉素过敏" }, objChoices.Select(c => c.m_strItemName_VCHR).OrderBy(x => x));
+            global::Emr.EditorValueObject.clsCaseElementItemVO[] objFormChoices;
+            new global::Emr.EditorModule.clsEditorModuleDomain().m_lngGetCaseElementsByBlockId(objBlock.m_strBlockID, out objFormChoices);
+            Assert.Equal(2, objFormChoices.Length);
+
+            Assert.True(objDictionary.m_lngDeleteTextBlock(objBlock) > 0);
+            global::Emr.EditorValueObject.clsTextBlockVO[] objBlocks;
+            objDictionary.m_lngGetTextBlockList(out objBlocks);
+            Assert.DoesNotContain(objBlocks, b => b.m_strBlockID == objBlock.m_strBlockID);
+        }
+        /// <summary>
+        /// the editor's block structure (data element code to block) maps the code to the block
+        /// </summary>
+        private static void Global_AssertBlockStruct(string p_strCode, string p_strBlockID)
+        {
+            global::Emr.EditorToolValueObject.clsBlockStructVO[] objStruct;
+            new global::Emr.Editor.clsEditorDomain().m_lngGetBlockStruct(out objStruct);
+            Assert.Equal(p_strBlockID, objStruct.Single(b => b.m_strBlockCode == p_strCode).m_strBlockID);
+        }
+
+        [Fact]
+        public void BlockConstraints_SetUpForABlockAndAParagraph_AreReadByTheEditorForTheRecordsBlocks_UntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            global::Emr.EditorSet.Gui.clsTextBlockDomain objDictionary = new global::Emr.EditorSet.Gui.clsTextBlockDomain();
+            global::Emr.EditorValueObject.clsTextBlockVO objAllergy = null, objDrug = null;
+            Assert.True(objDictionary.m_lngAddTextBlock(ref objAllergy) > 0);
+            objAllergy.m_strBlockName = "过敏史" + strKey;
+            objAllergy.m_intTextBlockType = 2;
+            objAllergy.m_strDataElementCode = "DE" + strKey;
+            Assert.True(objDictionary.m_lngUpdateTextBlock(objAllergy) > 0);
+            Global_AssertBlockStruct(objAllergy.m_strDataElementCode, objAllergy.m_strBlockID);
+            Assert.True(objDictionary.m_lngAddTextBlock(ref objDrug) > 0);
+            objDrug.m_strBlockName = "过敏药物" + strKey;
+            Assert.True(objDictionary.m_lngUpdateTextBlock(objDrug) > 0);
+            string strParagraph = "P" + strKey;
+            try
+            {
+                // 过敏药物 is shown (behaviour 1) when 过敏史 is 有; the paragraph is shown when 过敏史 is 有 as well
+                global::Emr.EditorSet.Gui.clsTextBlockRelRelDomain objBlockRules = new global::Emr.EditorSet.Gui.clsTextBlockRelRelDomain();
+                global::Emr.EditorValueObject.clsTextBlockRelVO objRule = new global::Emr.EditorValueObject.clsTextBlockRelVO
+                {
+                    m_strConstraintBlockId = objDrug.m_strBlockID, m_intBehavior = 1,
+                    m_BlockConditionsArr = new[] { new global::Emr.EditorValueObject.clsBlockConditionsVO { m_strBlockId = objAllergy.m_strBlockID, m_strBlockValue = "有", m_intConditionType = 1 } }
+                };
+                Assert.True(objBlockRules.m_lngAddTextBlockRel(objRule) > 0);
+                global::Emr.EditorSet.Gui.clsBlockPrapRelDomain objPrapRules = new global::Emr.EditorSet.Gui.clsBlockPrapRelDomain();
+                Assert.True(objPrapRules.m_lngAddBlockPrapRel(new global::Emr.EditorValueObject.clsBlockPrapRelVO
+                {
+                    m_strConstraintPrapId = strParagraph, m_intBehavior = 1,
+                    m_objBlockConditionsArr = new[] { new global::Emr.EditorValueObject.clsBlockCondition_VO { m_strBlockId = objAllergy.m_strBlockID, m_strBlockValue = "有", m_strValueA = "1.5" } }
+                }) > 0);
+
+                // the editor, opening a record holding both blocks and the paragraph, reads both rules with their conditions
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                global::Emr.EditorValueObject.clsTextBlockRelVO[] objBlockRead;
+                objEditor.m_lngGetBlockContratGroupFix(out objBlockRead, new List<string> { objAllergy.m_strBlockID, objDrug.m_strBlockID });
+                global::Emr.EditorValueObject.clsTextBlockRelVO objReadRule = Assert.Single(objBlockRead);
+                Assert.Equal(1, objReadRule.m_intBehavior);
+                Assert.Equal("过敏药物" + strKey, objReadRule.m_strConstraintBlockName);
+                global::Emr.EditorValueObject.clsBlockConditionsVO objCondition = Assert.Single(objReadRule.m_BlockConditionsArr);
+                Assert.Equal("过敏史" + strKey, objCondition.m_strBlockName);
+                Assert.Equal(2, objCondition.m_intTextBlockType);
+                Assert.Equal("有", objCondition.m_strBlockValue);
+                global::Emr.EditorValueObject.clsBlockPrapRelVO[] objPrapRead;
+                objEditor.m_lngGetBlockPrapContratGroupFix(out objPrapRead, new List<string> { strParagraph }, new List<string> { objAllergy.m_strBlockID });
+                global::Emr.EditorValueObject.clsBlockPrapRelVO objReadPrap = Assert.Single(objPrapRead);
+                Assert.Equal("1.5", Assert.Single(objReadPrap.m_objBlockConditionsArr).m_strValueA);
+                // a record without the constrained block gets no block rule
+                objEditor.m_lngGetBlockContratGroupFix(out objBlockRead, new List<string> { objAllergy.m_strBlockID });
+                Assert.Empty(objBlockRead);
+
+                // the rule is changed to hide (behaviour 2), then both rules are deleted
+                objReadRule.m_intBehavior = 2;
+                Assert.True(objBlockRules.m_lngUpdateTextBlockRel(objReadRule) > 0);
+                global::Emr.EditorValueObject.clsTextBlockRelVO[] objList;
+                objBlockRules.m_lngGetTextBlockRelList(out objList);
+                Assert.Equal(2, objList.Single(r => r.m_strContrGroupId == objReadRule.m_strContrGroupId).m_intBehavior);
+                Assert.True(objBlockRules.m_lngDeleteTextBlockRel(objReadRule) > 0);
+                Assert.True(objPrapRules.m_lngDeleteBlockPrapRel(objReadPrap) > 0);
+                objEditor.m_lngGetBlockContratGroupFix(out objBlockRead, new List<string> { objDrug.m_strBlockID });
+                Assert.Empty(objBlockRead);
+                objEditor.m_lngGetBlockPrapContratGroupFix(out objPrapRead, new List<string> { strParagraph }, new List<string>());
+                Assert.Empty(objPrapRead);
+            }
+            finally
+            {
+                objDictionary.m_lngDeleteTextBlock(objAllergy);
+                objDictionary.m_lngDeleteTextBlock(objDrug);
+            }
+        }
+        [Fact]
+        public void FirstPage_SelfPayIsTheVisitsValidSelfPaidCharges()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_talvibex objDomain = new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_talvibex();
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content objSelfPay;
+            objDomain.m_lngGetSelfPay(strVisit, "", out objSelfPay);
+            Assert.Null(objSelfPay);
+            string strSql = "insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, status_int, ismepay_int, totalmoney_dec) values (?, ?, ?, ?, ?, ?)";
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strVisit + "a", strHjalriria, strVisit, 1, 1, 30.5m);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strVisit + "b", strHjalriria, strVisit, 1, 0, 100m);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strVisit + "c", strHjalriria, strVisit, 0, 1, 9m);
+                objDomain.m_lngGetSelfPay(strVisit, "", out objSelfPay);
+                Assert.Equal("30.50", objSelfPay.m_strSelfamt);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strVisit);
+            }
+        }
+        [Fact]
+        public void RecordLock_ALockedRecordIsAppliedForAndUnlockedForADay_ThenRelockedWhenExpired_AndUnlockedForGood()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strSeq = "S" + strVisit;
+            string strEmp = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID;
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            global::Emr.Editor.clsEmrLockDomain objLocks = new global::Emr.Editor.clsEmrLockDomain();
+            global::Emr.EditorToolValueObject.clsEmrLock_VO objLock;
+            objEditor.m_lngGetLockByID(strSeq, strVisit, out objLock);
+            Assert.Null(objLock);
+
+            // QC locks the record; the editor opening it finds the lock and its reason
+            Assert.True(objLocks.m_lngLockCase(new[] { new global::Emr.EditorToolValueObject.clsEmrLock_VO
+                { m_strCaseID = c_strTemplateID, m_strCaseSeqID = strSeq, m_strRegsterID = strVisit, m_strLockEmpID = strEmp, m_strRemark = "超时未完成", m_dtmRecordDate = DateTime.Now } }) > 0);
+            objEditor.m_lngGetLockByID(strSeq, strVisit, out objLock);
+            Assert.Equal("超时未完成", objLock.m_strLockRemark);
+            List<string> lstLocked;
+            objEditor.m_lngGetLockByID(new List<string> { strSeq, strSeq + "x" }, out lstLocked);
+            Assert.Equal(new[] { strSeq }, lstLocked);
+
+            // the doctor applies; the application waits until the record is unlocked for a day, starting two days ago
+            Assert.True(objEditor.m_lngAddEmrUnLockCaseApply(new global::Emr.EditorToolValueObject.clsEmrLockApplyVO
+                { m_strCaseID = c_strTemplateID, m_strCaseSeqID = strSeq, m_strRegsterID = strVisit, m_strApplyEmpID = strEmp, m_strRemark = "补写病程" }) > 0);
+            global::Emr.EditorToolValueObject.clsEmrLockApplyVO objApply;
+            objEditor.m_lngGetUnLockApplyByID(strSeq, strVisit, out objApply);
+            Assert.Equal(objLock.m_strLockID, objApply.m_strLockID);
+            global::Emr.EditorToolValueObject.clsEmrLockApplyVO[] objApplies;
+            objLocks.m_lngGetAllEmrUnLockApply("", out objApplies);
+            Assert.Contains(objApplies, a => a.m_strCaseSeqID == strSeq && a.m_strRemark == "补写病程");
+            Assert.True(objLocks.m_lngUnLockCase(new[] { new global::Emr.EditorToolValueObject.clsCaseUnlockTempVO
+                { m_strLockid = objLock.m_strLockID, m_dtmUnlockDate = DateTime.Now.AddDays(-2), m_dblUnLockDelay = 1 } }) > 0);
+            objEditor.m_lngGetLockByID(strSeq, strVisit, out objLock);
+            Assert.Null(objLock);
+            objEditor.m_lngGetUnLockApplyByID(strSeq, strVisit, out objApply);
+            Assert.Null(objApply);
+            global::Emr.EditorToolValueObject.clsCaseUnlockTempVO objTemp;
+            objEditor.m_lngGetUnLockTempByID(strSeq, strVisit, out objTemp);
+            Assert.Equal(1d, objTemp.m_dblUnLockDelay);
+            Assert.True(DateTime.Now >= objTemp.m_dtmUnlockDate.AddDays(objTemp.m_dblUnLockDelay));
+
+            // expired: the editor drops the temporary unlock and locks the record again
+            Assert.True(objLocks.m_lngDelLockTemp(strSeq, strVisit) > 0);
+            objEditor.m_lngGetUnLockTempByID(strSeq, strVisit, out objTemp);
+            Assert.Null(objTemp);
+            Assert.True(objLocks.m_lngLockCase(new[] { new global::Emr.EditorToolValueObject.clsEmrLock_VO
+                { m_strLockID = "", m_strCaseID = c_strTemplateID, m_strCaseSeqID = strSeq, m_strRegsterID = strVisit, m_strLockEmpID = strEmp, m_strRemark = "临时解锁超时自动锁定", m_dtmRecordDate = DateTime.Now } }) > 0);
+            objEditor.m_lngGetLockByID(strSeq, strVisit, out objLock);
+            Assert.Equal("临时解锁超时自动锁定", objLock.m_strLockRemark);
+
+            // a second application is refused; then the record is unlocked for good
+            Assert.True(objEditor.m_lngAddEmrUnLockCaseApply(new global::Emr.EditorToolValueObject.clsEmrLockApplyVO
+                { m_strCaseSeqID = strSeq, m_strRegsterID = strVisit, m_strApplyEmpID = strEmp, m_strRemark = "再次申请" }) > 0);
+            objEditor.m_lngGetUnLockApplyByID(strSeq, strVisit, out objApply);
+            Assert.True(objLocks.m_lngRefuseUnLock(new[] { objApply }) > 0);
+            objEditor.m_lngGetUnLockApplyByID(strSeq, strVisit, out objApply);
+            Assert.Null(objApply);
+            Assert.True(objLocks.m_lngUnLockForever(new[] { objLock.m_strLockID }) > 0);
+            objEditor.m_lngGetLockByID(strSeq, strVisit, out objLock);
+            Assert.Null(objLock);
+            global::Emr.EditorToolValueObject.clsEmrLock_VO[] objAllLocks;
+            objLocks.m_lngGetAllEmrLock("", out objAllLocks);
+            Assert.DoesNotContain(objAllLocks, l => l.m_strCaseSeqID == strSeq);
+        }
+        [Fact]
+        public void RecordPermissions_SetForADepartmentAndAnEmployee_GiveTheEditorTheEmployeesOwnForEachBlock_UntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strTemplate = "T" + s_strNewVisit();
+            string strEmp = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
+            System.Data.DataTable dtbDept;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select deptid_chr from t_bse_deptemp where empid_chr = ? order by deptid_chr", out dtbDept, strEmp);
+            string strDept = dtbDept.Rows[0][0].ToString();
+            global::Emr.Editor.cls_DclCasePermissionDomain objSetting = new global::Emr.Editor.cls_DclCasePermissionDomain();
+            // the department may write block B1 and B2; the employee himself may only delete B1; the department may read the template
+            List<global::Emr.EditorToolValueObject.clsCasePermissionVO> lstRows = new List<global::Emr.EditorToolValueObject.clsCasePermissionVO>
+            {
+                new global::Emr.EditorToolValueObject.clsCasePermissionVO { m_strCaseId = strTemplate, m_intNodeType = 2, m_strRelType = "1", m_strRelId = strDept, m_intIsReadable = 1 },
+                new global::Emr.EditorToolValueObject.clsCasePermissionVO { m_strCaseId = strTemplate, m_strParaOrBlockId = "B1", m_intNodeType = 4, m_strRelType = "1", m_strRelId = strDept, m_intIsReadable = 1, m_intIsWriteable = 1 },
+                new global::Emr.EditorToolValueObject.clsCasePermissionVO { m_strCaseId = strTemplate, m_strParaOrBlockId = "B2", m_intNodeType = 4, m_strRelType = "1", m_strRelId = strDept, m_intIsReadable = 1, m_intIsWriteable = 1 },
+                new global::Emr.EditorToolValueObject.clsCasePermissionVO { m_strCaseId = strTemplate, m_strParaOrBlockId = "B1", m_intNodeType = 4, m_strRelType = "3", m_strRelId = strEmp, m_intIsReadable = 1, m_intIsDeleteable = 1 },
+                new global::Emr.EditorToolValueObject.clsCasePermissionVO { m_strCaseId = strTemplate, m_strParaOrBlockId = "B3", m_intNodeType = 4, m_strRelType = "3", m_strRelId = strEmp + "x", m_intIsWriteable = 1 },
+            };
+            global::Emr.Editor.clsEditorDomain objOpening = new global::Emr.Editor.clsEditorDomain();
+            Assert.True(objOpening.m_blnIsHaveWritePermission(strTemplate));
+            Assert.True(objOpening.m_blnCheckPrivacyPermission(strTemplate, strEmp, strTemplate));
+            Assert.True(objSetting.m_lngAddCaseRel(ref lstRows) > 0);
+            Assert.All(lstRows, r => Assert.False(string.IsNullOrEmpty(r.m_strSeq)));
+            // once set, the department's template row governs: it may read, not write, and sees no private content
+            Assert.False(objOpening.m_blnIsHaveWritePermission(strTemplate));
+            Assert.True(objOpening.m_blnIsHaveReadPermission(strTemplate));
+            Assert.False(objOpening.m_blnCheckPrivacyPermission(strTemplate, strEmp, strTemplate));
+            try
+            {
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                global::Emr.EditorToolValueObject.clsCasePermissionVO objCase;
+                List<global::Emr.EditorToolValueObject.clsCasePermissionVO> lstParagraphs, lstBlocks;
+                objEditor.m_lngGetParagNBlockPermissionByCaseId(strTemplate, strEmp, out objCase, out lstParagraphs, out lstBlocks);
+                Assert.Equal(1, objCase.m_intIsReadable);
+                Assert.Empty(lstParagraphs);
+                Assert.Equal(new[] { "B1", "B2" }, lstBlocks.Select(b => b.m_strParaOrBlockId));
+                Assert.Equal(0, lstBlocks[0].m_intIsWriteable);
+                Assert.Equal(1, lstBlocks[0].m_intIsDeleteable);
+                Assert.Equal(1, lstBlocks[1].m_intIsWriteable);
+
+                // the employee's own row is changed to writable, then deleted: the department's applies again
+                lstRows[3].m_intIsWriteable = 1;
+                List<global::Emr.EditorToolValueObject.clsCasePermissionVO> lstChanged = new List<global::Emr.EditorToolValueObject.clsCasePermissionVO> { lstRows[3] };
+                Assert.True(objSetting.m_lngAddCaseRel(ref lstChanged) > 0);
+                objEditor.m_lngGetParagNBlockPermissionByCaseId(strTemplate, strEmp, out objCase, out lstParagraphs, out lstBlocks);
+                Assert.Equal(1, lstBlocks[0].m_intIsWriteable);
+                Assert.Equal("3", lstBlocks[0].m_strRelType);
+                Assert.True(objSetting.m_lngDelCaseRel(new List<string> { lstRows[3].m_strSeq }) > 0);
+                objEditor.m_lngGetParagNBlockPermissionByCaseId(strTemplate, strEmp, out objCase, out lstParagraphs, out lstBlocks);
+                Assert.Equal("1", lstBlocks[0].m_strRelType);
+                Assert.Equal(0, lstBlocks[0].m_intIsDeleteable);
+
+                // inserting a plain paragraph: the editor finds (or first adds) the dictionary's 文字段落, always the same one
+                string strFirst, strAgain;
+                objEditor.m_lngGetNormalParagraphId(out strFirst);
+                if (string.IsNullOrEmpty(strFirst))
+                    Assert.True(objEditor.m_lngAddNormalParagraph(out strFirst) > 0);
+                objEditor.m_lngGetNormalParagraphId(out strAgain);
+                Assert.Equal(strFirst, strAgain);
+                objEditor.m_lngAddNormalParagraph(out strAgain);
+                Assert.Equal(strFirst, strAgain);
+            }
+            finally
+            {
+                objSetting.m_lngDelCaseRel(lstRows.Select(r => r.m_strSeq).ToList());
+            }
+        }
+        [Fact]
+        public void LackingRecordQC_ARecordWhoseRequiredRecordTypeIsUnwritten_IsListedUntilThatRecordIsWritten()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            global::Emr.Editor.clsDesignModeEditorDomain objDesign = new global::Emr.Editor.clsDesignModeEditorDomain();
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objOperation = new global::Emr.EditorToolValueObject.clsCaseTemplateVO { m_strCaseName = "手术记录" + strVisit };
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objConsent = new global::Emr.EditorToolValueObject.clsCaseTemplateVO { m_strCaseName = "手术同意书" + strVisit };
+            long lngSeq;
+            objDesign.m_lngAddCaseTemplate(ref objOperation, out lngSeq);
+            objDesign.m_lngAddCaseTemplate(ref objConsent, out lngSeq);
+            global::Emr.EditorValueObject.clsCaseRelationVO objRelation = new global::Emr.EditorValueObject.clsCaseRelationVO { m_strCaseAID = objOperation.m_strCaseID,
+                m_strCaseBID = objConsent.m_strCaseID, m_intRel = 1, m_strCaseRelationID = Guid.NewGuid().ToString() };
+            global::Emr.EditorSet.Gui.clsRelationCaseDomain objRelations = new global::Emr.EditorSet.Gui.clsRelationCaseDomain();
+            Assert.True(objRelations.m_lngAddCaseRelation(objRelation) > 0);
+            try
+            {
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = objOperation.m_strCaseID, m_strCaseName = objOperation.m_strCaseName,
+                    m_strRegsterID = strVisit, m_strCaseXaml = "<FlowDocument/>", m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" });
+                EmrControl.Domain.clsQuanlityControlDomain objQC = new EmrControl.Domain.clsQuanlityControlDomain();
+                global::Emr.EditorToolValueObject.clsCaseQuanlityControlVO[] objLacking;
+                objQC.m_lngGetLackCase(new[] { strVisit }, "", DateTime.MinValue, DateTime.MinValue, out objLacking);
+                Assert.Equal(objConsent.m_strCaseName, Assert.Single(objLacking).m_strLackCaseNames);
+
+                objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = objConsent.m_strCaseID, m_strCaseName = objConsent.m_strCaseName,
+                    m_strRegsterID = strVisit, m_strCaseXaml = "<FlowDocument/>", m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" });
+                objQC.m_lngGetLackCase(new[] { strVisit }, "", DateTime.MinValue, DateTime.MinValue, out objLacking);
+                Assert.Empty(objLacking);
+            }
+            finally
+            {
+                objRelations.m_lngDeleteCaseRelation(objRelation);
+                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngDeleteCase(new global::Emr.EditorValueObject.clsCaseVO { m_strCaseID = objOperation.m_strCaseID });
+                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngDeleteCase(new global::Emr.EditorValueObject.clsCaseVO { m_strCaseID = objConsent.m_strCaseID });
+            }
+        }
+        [Fact]
+        public void ConfiguredField_ItsSqlFillsTheBoundTextBlockWithThePatientsValue()
+        {
+            s_mthLoginAsAdmin();
+            string strMember = "m_strName" + s_strNewVisit();
+            global::Emr.EditorValueObject.clsConfigSetVo objField = new global::Emr.EditorValueObject.clsConfigSetVo { m_strSQlId = "S" + strMember.Substring(strMember.Length - 9),
+                m_strConfigSetId = strMember, m_strTitleName = "患者姓名", m_enumModuleUsage = (global::Emr.EditorValueObject.enumModuleType)1,
+                m_strSqlContext = "select p.lastname_vchr from t_opr_bih_register r join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr where r.registerid_chr = ?" };
+            global::Emr.EditorSet.Gui.Domain.clsConfigSetDomain objFields = new global::Emr.EditorSet.Gui.Domain.clsConfigSetDomain();
+            Assert.True(objFields.m_lngAddConfigSet(objField) > 0);
+            try
+            {
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                System.Data.DataTable dtbFields;
+                objEditor.m_lngGetAllConfigFieldInfo(1, out dtbFields);
+                System.Data.DataRow drField = dtbFields.Rows.Cast<System.Data.DataRow>().Single(r => r[1].ToString() == strMember);
+                System.Data.DataTable dtbValues;
+                objEditor.m_lngGetConfigFieldByAllSql("000000000101", new List<string> { drField[0].ToString() }, out dtbValues);
+                Assert.Equal("张三", dtbValues.Rows[0][0]);
+            }
+            finally
+            {
+                objFields.m_lngDeleteConfigSet(objField);
+            }
+        }
+    }
+}

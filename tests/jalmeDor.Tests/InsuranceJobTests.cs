@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.ObjectGenerator;
+using jalmeDor.Ins.SDJNYB.Gui;
+using jalmeDor.Ins.SDJNYB.ValueObject;
+using jalmeDor.Ins.ValueObject;
+using jalmeDor.Inv.Manage.Gui;
+using jalmeDor.Opd.ValueObject;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the insurance interfaces and invoice management (parts 177-203) through their domain classes and the middle tier.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class InsuranceJobTests
+    {
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        /// <summary>A run's own invoice prefix, so that its ranges meet no other run's rows.</summary>
+        private static string s_strPrefix()
+        {
+            return "T" + (DateTime.Now.Ticks % 100000000).ToString("D8");
+        }
+
+        [Fact]
+        public void InvoiceRangeIssuedToCashierIsListedAndCancelled()
+        {
+            s_mthLoginAsAdmin();
+            string strPrefix = s_strPrefix();
+            clsDcl_InvoiceManage objManage = new clsDcl_InvoiceManage();
+            clsT_opr_opinvoiceman_VO objRange = new clsT_opr_opinvoiceman_VO();
+            objRange.m_strINVOICENOFROM_VCHR = strPrefix + "001";
+            objRange.m_strINVOICENOTO_VCHR = strPrefix + "100";
+            objRange.m_strAPPUSERID_CHR = "0000001";
+            objRange.m_strOPERATORID_CHR = "0000001";
+            objRange.m_intType = 1;
+            string strAppId;
+            Assert.True(objManage.m_lngDoAddNewT_opr_opinvoiceman(objRange, out strAppId) > 0);
+
+            clsT_opr_opinvoiceman_VO[] objRanges;
+            Assert.True(objManage.m_lngGetApplyInvoice(DateTime.Today.ToString("yyyy-MM-dd"), DateTime.Today.ToString("yyyy-MM-dd"), "0000001", 1, out objRanges) > 0);
+            clsT_opr_opinvoiceman_VO objRead = objRanges.Single(objVO => objVO.m_strAPPID_CHR == strAppId);
+            Assert.Equal(strPrefix + "100", objRead.m_strINVOICENOTO_VCHR);
+            Assert.Equal("系统管理员", objRead.m_strAPPUSERNAME_CHR);
+            Assert.Equal(1, objRead.m_intSTATUS_INT);
+            bool blnUsed;
+            Assert.True(objManage.m_lngCheckInvoiceNOIsUsed(strPrefix + "001", strPrefix + "100", out blnUsed) > 0);
+            Assert.False(blnUsed);
+
+            objRead.m_intSTATUS_INT = 0;
+            objRead.m_strCANCELUSERID_CHR = "0000001";
+            Assert.True(objManage.m_lngModifyT_opr_opinvoiceman(objRead) > 0);
+            Assert.True(objManage.m_lngGetApplyInvoice("", "", "0000001", 1, out objRanges) > 0);
+            objRead = objRanges.Single(objVO => objVO.m_strAPPID_CHR == strAppId);
+            Assert.Equal(0, objRead.m_intSTATUS_INT);
+            Assert.False(string.IsNullOrEmpty(objRead.m_strCANCEL_DAT));
+        }
+
+        [Fact]
+        public void InvoiceRangeHeldByAnotherCashierCountsAsUsed()
+        {
+            s_mthLoginAsAdmin();
+            string strPrefix = s_strPrefix();
+            // The _gy screen's domain class is internal to its part; its services are reached as it reaches them.
+            Inf_clsSvc_InvoiceManage_Query_gy objQuery = clsServiceProxyFactory.Create<Inf_clsSvc_InvoiceManage_Query_gy>();
+            string strEmpId, strEmpName;
+            objQuery.m_lngGetEmployeeByNO(null, "mz01", "0000001", out strEmpId, out strEmpName);
+            Assert.Equal("0000301", strEmpId);
+            // 操作内容 1: 门诊收费发票
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsSvc_InvoiceManage_Update_gy>().m_lngDoAddNewT_opr_opinvoiceman(null, "mz01", strEmpId, strEmpName, strPrefix + "200", strPrefix + "299", 1, "0000001") > 0);
+
+            DataTable dtbRanges;
+            objQuery.m_lngGetApplyInvoice(null, "mz", strEmpId, "0000001", out dtbRanges);
+            DataRow drRange = dtbRanges.Rows.Cast<DataRow>().Single(dr => dr[3].ToString() == strPrefix + "200");
+            Assert.Equal("1", drRange[5].ToString());
+            objQuery.m_lngGetApplyInvoice(null, "zy", strEmpId, "0000001", out dtbRanges);
+            Assert.DoesNotContain(dtbRanges.Rows.Cast<DataRow>(), dr => dr[3].ToString() == strPrefix + "200");
+
+            bool blnUsed;
+            Assert.True(objQuery.m_lngCheckInvoiceNOIsUsed(null, "0000001", "mz", strPrefix + "250", strPrefix + "350", "0000001", out blnUsed) > 0);
+            Assert.True(blnUsed);
+            Assert.True(objQuery.m_lngCheckInvoiceNOIsUsed(null, "0000001", "mz", strPrefix + "300", strPrefix + "399", "0000001", out blnUsed) > 0);
+            Assert.False(blnUsed);
+            Assert.True(objQuery.m_lngCheckInvoiceNOIsUsed(null, "0000001", "zy", strPrefix + "250", strPrefix + "350", "0000001", out blnUsed) > 0);
+            Assert.False(blnUsed);
+        }
+
+        [Fact]
+        public void SdjnybChargeItemIsListedAsMatchedOnceUploaded()
+        {
+            s_mthLoginAsAdmin();
+            string strItemId = s_strPrefix();
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemprice_mny, packqty_dec, ifstop_int) values (?, '0000001', ?, ?, 3, 1, 0)",
+                                             strItemId, "对照项" + strItemId, strItemId);
+            try
+            {
+                clsDcl_Common objDomain = new clsDcl_Common();
+                List<string> lstCat = new List<string>(new string[] { "-1" });
+                DataTable dtItems;
+                objDomain.m_mthFindBaseChargeItem(lstCat, strItemId, 2, out dtItems);
+                Assert.Single(dtItems.Rows);
+                Assert.True(objDomain.m_lngSaveMatchItem(1, strItemId) > 0);
+                objDomain.m_mthFindBaseChargeItem(lstCat, strItemId, 2, out dtItems);
+                Assert.Empty(dtItems.Rows);
+                objDomain.m_mthFindBaseChargeItem(lstCat, strItemId, 1, out dtItems);
+                Assert.Equal(strItemId, dtItems.Rows[0]["itemid_chr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = ?", strItemId);
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_sdjnyb_itemmatch where itemid_chr = ?", strItemId);
+            }
+        }
+
+        [Fact]
+        public void SdjnybSelfPayRatiosAreKeptPerItemAndReadForTheStayDates()
+        {
+            s_mthLoginAsAdmin();
+            string strItem = s_strPrefix();
+            clsDcl_Common objDomain = new clsDcl_Common();
+            List<clsSDSelfPaymentRatio_VO> lstRatio = new List<clsSDSelfPaymentRatio_VO>();
+            // 2 市医保住院目录: one ratio still valid, one that ended last year
+            lstRatio.Add(new clsSDSelfPaymentRatio_VO { yyxmbm = strItem, yyxmmc = "甲", SelfPayRatio = 0.1, StartDate = DateTime.Today.AddYears(-1), EndDate = DateTime.MaxValue, UpdateTime = DateTime.Now, type = "2", hjalririaid_chr = "0000001" });
+            lstRatio.Add(new clsSDSelfPaymentRatio_VO { yyxmbm = strItem, yyxmmc = "甲", SelfPayRatio = 0.3, StartDate = DateTime.Today.AddYears(-3), EndDate = DateTime.Today.AddYears(-2), UpdateTime = DateTime.Now, type = "2", hjalririaid_chr = "0000001" });
+            Assert.True(objDomain.m_lngSaveSDSelfPaymentRatio(lstRatio) > 0);
+            // the next download replaces the item's ratio that starts on the same day
+            lstRatio[0].SelfPayRatio = 0.2;
+            Assert.True(objDomain.m_lngSaveSDSelfPaymentRatio(lstRatio.GetRange(0, 1)) > 0);
+
+            DataTable dtRatio;
+            objDomain.m_lngGetSelfPaymentRatio(2, "", DateTime.Today.AddDays(-3), DateTime.Today, out dtRatio);
+            DataRow[] drItem = dtRatio.Select("yyxmbm = '" + strItem + "'");
+            Assert.Single(drItem);
+            Assert.Equal(0.2m, Convert.ToDecimal(drItem[0]["zfbl"]));
+            objDomain.m_lngGetSelfPaymentRatio(0, "", DateTime.Today.AddDays(-3), DateTime.Today, out dtRatio);
+            Assert.Empty(dtRatio.Select("yyxmbm = '" + strItem + "'"));
+            clsParameterSqlTool.s_lngExecute("delete from t_ins_sdjnyb_selfpayratio where yyxmbm = ?", strItem);
+        }
+
+        [Fact]
+        public void SdjnybAdmissionIsReadBackUntilItIsCancelled()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            clsDcl_Common objDomain = new clsDcl_Common();
+            save_zydj_vo objInput = new save_zydj_vo { p_blh = strRegisterId, p_grbh = "G" + strRegisterId, p_xm = "张三", p_yltclb = "21", p_xzbz = "C", p_rqlb = "A" };
+            save_zydj_res objReply = new save_zydj_res { zylsh = "Z" + strRegisterId, ryzd = "肺炎" };
+            Assert.True(objDomain.m_lngSaveRegistrd_SD(strRegisterId, objInput, objReply, new UserSettlementData { sbjgbh = "370100" }) > 0);
+
+            DataTable dtRegister;
+            objDomain.m_lngGetYBRegister(strRegisterId, out dtRegister);
+            Assert.Equal("Z" + strRegisterId, dtRegister.Rows[0]["zylsh"].ToString());
+            Assert.Equal("1", dtRegister.Rows[0]["status"].ToString());
+            Assert.Equal("A", dtRegister.Rows[0]["p_rqlb"].ToString());
+
+            Assert.True(objDomain.m_lngUndoRegistrd_SD(0, strRegisterId, "Z" + strRegisterId) > 0);
+            objDomain.m_lngGetYBRegister(strRegisterId, out dtRegister);
+            Assert.Empty(dtRegister.Rows);
+        }
+
+        [Fact]
+        public void RenleraCardIdentityIsReadUntilCancelled()
+        {
+            s_mthLoginAsAdmin();
+            string strPatientId = s_strPrefix();
+            jalmeDor.Ins.RENLERA.Gui.DomainController.clsDcl_InsCommon objDomain = new jalmeDor.Ins.RENLERA.Gui.DomainController.clsDcl_InsCommon();
+            clsSDJNMZ_patient objCard = new clsSDJNMZ_patient { vylzbh = "Y" + strPatientId, PatientName = "李四", vxzbz = "C", Ye = "12.50" };
+            string strSeq;
+            Assert.True(objDomain.m_lngSaveYbInfoOfMz(strPatientId, objCard, "0000001", out strSeq) > 0);
+
+            clsSDJNMZ_patient objRead;
+            objDomain.m_lngGetYBCardInfoByPatientId(strPatientId, "0000001", out objRead);
+            Assert.Equal(strSeq, objRead.seq);
+            Assert.Equal("Y" + strPatientId, objRead.vylzbh);
+
+            Assert.True(objDomain.m_lngCancelYBInfo(strSeq, "0000001") > 0);
+            objDomain.m_lngGetYBCardInfoByPatientId(strPatientId, "0000001", out objRead);
+            Assert.Null(objRead);
+        }
+
+        [Fact]
+        public void VelvolixAdmissionIsReadBackUntilCancelled()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            jalmeDor.Ins.VELVOLIX.clsDcl_YB objDomain = new jalmeDor.Ins.VELVOLIX.clsDcl_YB();
+            clsDGZydj_VO objReg = new clsDGZydj_VO { ZYH = "Z" + strRegisterId, GMSFHM = "440000199001010011", XM = "王五", ZYKS = "0301", CWH = "12", XZLB = "1" };
+            Assert.True(objDomain.m_lngSaveYBZYRegInfo(strRegisterId, "J" + strRegisterId, objReg) > 0);
+
+            DataTable dtReg;
+            objDomain.m_lngGetZYYBRegister(strRegisterId, out dtReg);
+            Assert.Equal("Z" + strRegisterId, dtReg.Rows[0]["inpatientid_chr"].ToString());
+            Assert.Equal("0301", dtReg.Rows[0]["insdeptcode_vchr"].ToString());
+            Assert.Equal("12", dtReg.Rows[0]["bed_no"].ToString());
+
+            Assert.True(objDomain.m_lngUpdateYBRegisterStatusZY(strRegisterId, "-1", "", "J" + strRegisterId) > 0);
+            objDomain.m_lngGetZYYBRegister(strRegisterId, out dtReg);
+            Assert.Empty(dtReg.Rows);
+        }
+
+        [Fact]
+        public void VelvolixFrontSheetItemShowsItsMatchedElementUntilCancelled()
+        {
+            s_mthLoginAsAdmin();
+            string strType = s_strPrefix();
+            clsParameterSqlTool.s_lngExecute("insert into t_ins_dgcs_basydic (code_vchr, dec_vchr, casetype_chr) values ('XB', '性别', ?)", strType);
+            try
+            {
+                jalmeDor.Ins.VELVOLIX.clsDcl_YB objDomain = new jalmeDor.Ins.VELVOLIX.clsDcl_YB();
+                Assert.True(objDomain.m_lngSaveCorrespondingItemPub(strType, "XB", "E_SEX") > 0);
+                DataTable dtDic;
+                objDomain.m_lngGetMedicalRecordAllBASYdic("", strType, out dtDic);
+                Assert.Equal("E_SEX", dtDic.Rows[0]["detail"].ToString());
+                Assert.True(objDomain.m_lngCancelCorrespondingItemPub(strType, "XB") > 0);
+                objDomain.m_lngGetMedicalRecordAllBASYdic("", strType, out dtDic);
+                Assert.Equal("", dtDic.Rows[0]["detail"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_dgcs_basydic where casetype_chr = ?", strType);
+            }
+        }
+
+        [Fact]
+        public void ZenvivanAdmissionDischargeAndSettlementAreReadBack()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            jalmeDor.Ins.ZENVIVAN.Gui.clsDcl_ZENVIVANDomain objDomain = new jalmeDor.Ins.ZENVIVAN.Gui.clsDcl_ZENVIVANDomain();
+            // 医保中心的入院登记应答(0212)
+            DataTable dtReply = new DataTable();
+            dtReply.Columns.Add("ykc700");
+            dtReply.Columns.Add("aac003");
+            dtReply.Columns.Add("aab301");
+            dtReply.Rows.Add("K" + strRegisterId, "赵六", "210100");
+            Assert.True(objDomain.m_lngSaveTheRegistration("沈阳市", "0301", "肺炎", "1", "内科", dtReply, strRegisterId) > 0);
+            DataTable dtReg;
+            objDomain.m_lngYBRegInfoByRegisterId(strRegisterId, out dtReg);
+            Assert.Equal("K" + strRegisterId, dtReg.Rows[0]["YKC700"].ToString());
+            Assert.Equal("0", dtReg.Rows[0]["DISCHARGTYPE"].ToString());
+
+            Assert.True(objDomain.m_lngYBCYReg(strRegisterId, "T" + strRegisterId, "0301", "肺炎", "J18.9") > 0);
+            objDomain.m_lngYBRegInfoByRegisterId(strRegisterId, out dtReg);
+            Assert.Equal("1", dtReg.Rows[0]["DISCHARGTYPE"].ToString());
+            Assert.Equal("T" + strRegisterId, dtReg.Rows[0]["OUTHJALRIRIA"].ToString());
+
+            // 结算应答(0304)的各列随结算读回, 撤销后不再读到
+            DataTable dtPay = new DataTable();
+            foreach (string strColumn in new string[] { "aaz216", "akb067", "akc264", "transid" })
+                dtPay.Columns.Add(strColumn);
+            dtPay.Rows.Add("S" + strRegisterId, "230.50", "1000.00", "P" + strRegisterId);
+            Assert.True(objDomain.m_lngSaveYBCharge(strRegisterId, "F" + strRegisterId, dtPay) > 0);
+            DataTable dtCharge;
+            objDomain.m_lngSelectYBCharge(strRegisterId, out dtCharge);
+            Assert.Equal("230.50", dtCharge.Rows[0]["akb067"].ToString());
+            Assert.Equal("P" + strRegisterId, dtCharge.Rows[0]["TRANSID"].ToString());
+            Assert.True(objDomain.m_lngUpdateYBCharge(strRegisterId) > 0);
+            objDomain.m_lngSelectYBCharge(strRegisterId, out dtCharge);
+            Assert.Empty(dtCharge.Rows);
+        }
+
+        [Fact]
+        public void ZenvivanSettlementIsListedForTheScorePayUploadWithWhatItReads()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            jalmeDor.Ins.ZENVIVAN.Gui.clsDcl_ZENVIVANDomain objDomain = new jalmeDor.Ins.ZENVIVAN.Gui.clsDcl_ZENVIVANDomain();
+            DataTable dtReply = new DataTable();
+            dtReply.Columns.Add("ykc700");
+            dtReply.Columns.Add("aac003");
+            dtReply.Columns.Add("aab301");
+            dtReply.Rows.Add("K" + strRegisterId, "孙八", "210100");
+            Assert.True(objDomain.m_lngSaveTheRegistration("沈阳市", "0301", "肺炎", "1", "内科", dtReply, strRegisterId) > 0);
+            DataTable dtPay = new DataTable();
+            foreach (string strColumn in new string[] { "aaz216", "akb067", "akc264", "transid" })
+                dtPay.Columns.Add(strColumn);
+            dtPay.Rows.Add("S" + strRegisterId, "300.00", "860.00", "P" + strRegisterId);
+            Assert.True(objDomain.m_lngSaveYBCharge(strRegisterId, "F" + strRegisterId, dtPay) > 0);
+            try
+            {
+                // 分值付费数据上传 (1982) 结算清单: today's settlements, with the doctor, admission and patient columns its upload reads
+                string strToday = DateTime.Now.ToString("yyyy-MM-dd");
+                DataTable dtList;
+                new jalmeDor.Ins.ZENVIVAN.Gui.clsDcl_SunShineMedPay().m_lngGetIpdChargeByDate(strToday, strToday, out dtList, "0");
+                DataRow[] drMine = dtList.Select("zlkh = '" + strRegisterId + "'");
+                Assert.Single(drMine);
+                Assert.Equal("F" + strRegisterId, drMine[0]["fph"].ToString());
+                Assert.Equal("0", drMine[0]["scbz"].ToString());
+                foreach (string strColumn in new string[] { "yisheng", "jzrq", "ryzd", "lastname", "sex", "birth_dat", "IDCARD_CHR", "CONTACTPERSONPHONE_VCHR" })
+                    Assert.True(dtList.Columns.Contains(strColumn), strColumn);
+                Assert.NotEqual(string.Empty, drMine[0]["jzrq"].ToString());
+                Assert.Equal("孙八", drMine[0]["lastname"].ToString());
+            }
+            finally
+            {
+                objDomain.m_lngUpdateYBCharge(strRegisterId);
+            }
+        }
+
+        [Fact]
+        public void SynevanCivilServantIsListedWithItsAccumulatedAmountUntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strSFZH = "GWJ" + s_strPrefix();
+            jalmeDor.Ins.SYNEVAN.Gui.clsDcl_GWJ objDomain = new jalmeDor.Ins.SYNEVAN.Gui.clsDcl_GWJ();
+            jalmeDor.Ins.ValueObject.clsInsSYNEVANPerson_VO objPerson = new jalmeDor.Ins.ValueObject.clsInsSYNEVANPerson_VO();
+            objPerson.GMSFHM = strSFZH;
+            objPerson.XM = "周九";
+            objPerson.XB = "男";
+            objPerson.DWMC = "市财政局";
+            objPerson.zglb = 1;
+            Assert.True(objDomain.m_lngAddPerson(objPerson) > 0);
+            try
+            {
+                // 公务员登记查询 (1967): 按身份证号查询, 修改累计金额
+                DataTable dtList;
+                objDomain.m_lngGetPersonList("", "", 0, strSFZH, out dtList);
+                Assert.Single(dtList.Rows);
+                Assert.Equal("周九", dtList.Rows[0]["XM"].ToString());
+                Assert.True(objDomain.m_lngUpdateLJJE(strSFZH, 120.5m) > 0);
+                objDomain.m_lngGetPersonList("", "", 0, strSFZH, out dtList);
+                Assert.Equal(120.5m, Convert.ToDecimal(dtList.Rows[0]["LJJE"]));
+            }
+            finally
+            {
+                objDomain.m_lngDelPerson(strSFZH);
+            }
+            DataTable dtAfter;
+            objDomain.m_lngGetPersonList("", "", 0, strSFZH, out dtAfter);
+            Assert.Empty(dtAfter.Rows);
+        }
+    }
+}
