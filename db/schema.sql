@@ -8635,3 +8635,197 @@ alter table t_web_orderinfo add column if not exists doctorschedulespantimeno_in
 alter table t_web_orderinfo add column if not exists appointmenttype varchar(10);
 alter table t_web_orderinfo add column if not exists registerid_chr varchar(50);
 create sequence if not exists seq_web_invoiceno start with 80000001;
+
+-- 入院登记 (238 clsBIHTransferSvc.m_lngPatientRegister): 登记号序列, 登记、登记明细与 HIS/EMR 住院号关系的列, 病情记录
+create sequence if not exists seq_bih_registerid start with 100000;
+alter table t_opr_bih_register add column if not exists isbooking_int numeric(10), add column if not exists type_int numeric(10), add column if not exists limitrate_mny numeric(14,4), add column if not exists des_vchr varchar(200), add column if not exists inpatientnotype_int numeric(10), add column if not exists icd10diagid_vchr varchar(200), add column if not exists icd10diagtext_vchr varchar(200), add column if not exists clinicsayprepay varchar(200), add column if not exists casedoctordept_chr varchar(200), add column if not exists hjalririaizenum varchar(200), add column if not exists district_vchr varchar(200), add column if not exists inhjalririapurpose varchar(200), add column if not exists ybtype_chr varchar(200), add column if not exists aloneentitycode_vchr varchar(200), add column if not exists accidenttype_int numeric(10), add column if not exists overdraftlimit_mny numeric(14,4), add column if not exists admission_dat timestamp, add column if not exists icd10id_yibao varchar(200), add column if not exists icd10text_yibao varchar(200);
+alter table t_opr_bih_registerdetail add column if not exists allergicdesc_vchr varchar(200), add column if not exists birthplace_vchr varchar(200), add column if not exists bloodtype_chr varchar(200), add column if not exists contactpersonaddress_vchr varchar(200), add column if not exists contactpersonfirstname_vchr varchar(200), add column if not exists contactpersonlastname_vchr varchar(200), add column if not exists contactpersonpc_chr varchar(200), add column if not exists contactpersonphone_vchr varchar(200), add column if not exists email_vchr varchar(200), add column if not exists empdeliverid_vchr varchar(200), add column if not exists empdelivernurses_vchr varchar(200), add column if not exists empdeptid_vchr varchar(200), add column if not exists employer_vchr varchar(200), add column if not exists firstdate_dat timestamp, add column if not exists firstname_vchr varchar(200), add column if not exists govcard_chr varchar(200), add column if not exists homeaddress_vchr varchar(200), add column if not exists homepc_chr varchar(200), add column if not exists homephone_vchr varchar(200), add column if not exists idcard_chr varchar(200), add column if not exists ifallergic_int numeric(10), add column if not exists insuranceid_vchr varchar(200), add column if not exists insuredpaymoney_mny numeric(14,4), add column if not exists insuredpaytime_int numeric(10), add column if not exists insuredtotalmoney_mny numeric(14,4), add column if not exists isemployee_int numeric(10), add column if not exists married_chr varchar(200), add column if not exists mobile_chr varchar(200), add column if not exists modify_dat timestamp, add column if not exists nationality_vchr varchar(200), add column if not exists nativeplace_vchr varchar(200), add column if not exists occupation_vchr varchar(200), add column if not exists officeaddress_vchr varchar(200), add column if not exists officepc_vchr varchar(200), add column if not exists officephone_vchr varchar(200), add column if not exists operatorid_chr varchar(200), add column if not exists patientrelation_vchr varchar(200), add column if not exists race_vchr varchar(200), add column if not exists residenceplace_vchr varchar(200), add column if not exists stature_int numeric(10), add column if not exists status_int numeric(10);
+alter table t_bse_hisemr_relation add column if not exists hisinpatientid_chr varchar(200), add column if not exists hisinpatientdate timestamp, add column if not exists operatorid_chr varchar(200), add column if not exists operat_dat timestamp, add column if not exists hjalririaid_chr varchar(200);
+create table if not exists t_opr_bih_patientstate (
+    seqid_int        numeric(18) not null primary key,
+    registerid_chr   varchar(20),
+    state_int        numeric(2),
+    active_dat       timestamp,
+    operatorid_chr   varchar(20),
+    hjalririaid_chr  varchar(10)
+);
+create sequence if not exists seq_patientstate;
+
+alter table t_web_usermoney add column if not exists userid_vchr varchar(50);
+alter table t_web_usermoney add column if not exists virtualpersonalid_vchr varchar(50);
+alter table t_web_usermoney add column if not exists moneyid_vchr varchar(50);
+alter table t_web_usermoney add column if not exists denomination_dec numeric(12,2);
+alter table t_web_usermoney add column if not exists remainder_dec numeric(12,2);
+alter table t_web_usermoney add column if not exists status_int numeric(1) default 1;
+alter table t_web_usermoney add column if not exists buytime_dat timestamp;
+
+
+-- ana34b: 常用药品 (Ana.Base.CommonInfo.Svc clsMedicineService m_lng*ConventionalLeechdomData: 003 frmMedicationList, 014 frmNurseUseMed;
+-- drug_id = t_ana_drug.drugid_chr, usetype the list's 用药类别, sort its position) and 术前检查 (014 frmExamineBeforeOperation,
+-- svc/Ana.Opr.MedicalRecord.Svc clsExamineBeforOperationSvc)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_commonusemed (
+    drug_id             varchar(20)  not null,
+    usetype             varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    sort                numeric(5),
+    primary key (drug_id, usetype, hjalririaid_chr)
+);
+create table if not exists t_ana_examinebeforeop (
+    inpatientid_chr     varchar(20)  not null,
+    inpatientdate_dat   timestamp(0) not null,
+    opendate_dat        timestamp(0) not null,
+    hjalririaid_chr     varchar(10)  not null,
+    modifydate_dat      timestamp(0),
+    general_vchr        varchar(2000),
+    heart_vchr          varchar(2000),
+    breath_vchr         varchar(2000),
+    entrails_vchr       varchar(2000),
+    incretion_vchr      varchar(2000),
+    nerve_vchr          varchar(2000),
+    physics_vchr        varchar(2000),
+    tooth_vchr          varchar(2000),
+    other_vchr          varchar(2000),
+    biochemistry_vchr   varchar(2000),
+    vigour_vchr         varchar(2000),
+    primary key (inpatientid_chr, inpatientdate_dat, opendate_dat, hjalririaid_chr)
+);
+
+-- 病区执行单类型的用法 (234 的执行单: 菜单行 ShowWithParm 给出执行单类型 orderid_vchr, 如 12 点滴贴瓶单, 13 肌肉注射单, 9 静脉推注单,
+-- 10 病区服药单, 8 病区治疗单, 11 静脉滴注单; svc/Ipd.Nurse.Record.Svc 只取用法属于该类型的医嘱执行)
+create table if not exists t_opr_setusage (
+    orderid_vchr     varchar(10) not null,
+    usageid_chr      varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    ordername_vchr   varchar(100),
+    primary key (orderid_vchr, usageid_chr, hjalririaid_chr)
+);
+
+-- emr36: 病历模板目录 (132 uctrlCaseList 的目录节点; 模板以 t_emr_casetemplate.caseparentid_chr 挂在目录下, 根为 '0')
+create table if not exists t_emr_casenode (
+    casenodeid_chr    varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    casenodename_vchr varchar(100),
+    parentid_chr      varchar(20) default '0',
+    nodetype_int      numeric(2) default 0,
+    sort_int          numeric(6) default 0,
+    empid_chr         varchar(10),
+    empname_vchr      varchar(50),
+    createdate_dat    timestamp,
+    status_int        numeric(1) default 1,
+    primary key (casenodeid_chr, hjalririaid_chr)
+);
+
+
+-- ana34b: 监护仪的默认显示参数 (013 麻醉记录单的参数选择: svc/Ana.Opr.Doctor.Svc m_blnIsInDefaultParamServ, m_lngAddToDefaultValueServ, ...;
+-- monitor_id = t_ana_device.deviceid_chr, param_id = t_ana_monitorparam.param_id)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_monitordefaultparam (
+    monitor_id          varchar(20)  not null,
+    param_id            varchar(20)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    primary key (monitor_id, param_id, hjalririaid_chr)
+);
+
+-- 心电监听 (348 frmECGMonitor): the ECG machines' FTP folders (ECGDeviceFtpInfo, T_RIS_ECG_DEVICEFTPINFO) and the ECG files filed under a patient
+create table if not exists t_ris_ecg_deviceftpinfo (id_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null, devicename_vchar varchar(100),
+  ftpip_vchr varchar(50), ftpport_int numeric(6), ftploginname_vchr varchar(50), ftppassword_vchr varchar(50), ftpinterval_int numeric(6),
+  collectioncomputername_vchr varchar(100), creatorid_vchr varchar(20), createdate_dat timestamp, status_int numeric(2) default 0, primary key (id_vchr, hjalririaid_chr));
+create table if not exists t_ris_ecg_patientfile (id_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null, filename_vchr varchar(200),
+  patientid_chr varchar(20), reportdate_dat timestamp, serverpath_vchr varchar(500), deviceinfoid_vchr varchar(20), originaldata_clob text,
+  creatorid_vchr varchar(20), createdate_dat timestamp, status_int numeric(2) default 0, primary key (id_vchr, hjalririaid_chr));
+
+
+-- ana34b: 血气分析与扩展监测的参数字典 (012 clsDcl_BloodGasParameterSetting, svc/Ana.Dict.Svc clsSvc_BloodGasParameterSetting_* and
+-- clsSvc_ExtendMonitorParameterSetting_*; the record's 血气分析/扩展监测 dialogs list the parameters with status 1); the values entered
+-- are record items (t_ana_recorditem bloodgas / extendmonitor)
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ana_bloodgasparam (
+    paramid_chr           varchar(10)  not null,
+    hjalririaid_chr       varchar(10)  not null,
+    paramname_vchr        varchar(50),
+    paramsymbol_vchr      varchar(20),
+    paramsymbolupper_vchr varchar(20),
+    paramsymbollower_vchr varchar(20),
+    hexrgbvalue_vchr      varchar(20),
+    reference_vchr        varchar(50),
+    maxscale_dec          numeric(10,2),
+    minscale_dec          numeric(10,2),
+    status_int            numeric(1)   default 1,
+    sort_int              numeric(5),
+    primary key (paramid_chr, hjalririaid_chr)
+);
+create table if not exists t_ana_extendmonitorparam (like t_ana_bloodgasparam including all);
+
+-- emr36: 病历维护申请 (116 病历中心 申请维护 frmMainTainApplyDlg, 我的申请 frmMainTainListDlg): 对已提交病历的修改申请,
+-- 交科室审核流程的第一级审核组 (t_emr_reviewflow.fstgroupid_chr); reviewstatus_num 0 待审, 1 通过, 2 驳回
+create table if not exists t_emr_casemodifyapply (
+    rid_vchr          varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    caseseqid_chr     varchar(30),
+    registerid_chr    varchar(30),
+    deptid_chr        varchar(10),
+    applytime_dat     timestamp,
+    applicanid_vchr   varchar(10),
+    applyreasons_vchr varchar(1000),
+    reviewgroupid_vchr varchar(20),
+    reviewstatus_num  numeric(1) default 0,
+    tsremarks_vchr    varchar(1000),
+    auditor_vchr      varchar(10),
+    audittime_dat     timestamp,
+    primary key (rid_vchr, hjalririaid_chr)
+);
+
+-- 单位分组 (323 frmEntGroup, from 体检单位): the series chosen for a unit's group (clsPEEntGroupEntry_VO)
+create table if not exists t_pe_entgroup_entry (entgroupcode_chr varchar(20) not null, sercode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  classcode_chr varchar(10), primary key (entgroupcode_chr, sercode_chr, hjalririaid_chr));
+
+-- 体检结果文档管理 (322 frmDoucmentManage): the result documents the instrument console uploads (clsPeResultDocument), bound to an examinee by 体检号
+create table if not exists t_pe_resultdocument (id_vchr varchar(20) not null, hjalririaid_chr varchar(10), creatorid_vchr varchar(20), createdate_dat timestamp,
+  filename_vchr varchar(200), filetype_vchr varchar(20), testnum_vchr varchar(20), deviceid_vchr varchar(20), serverpath_vchr varchar(500),
+  status_int numeric(1) default 0, primary key (id_vchr));
+
+-- 员工管理 › 扩展信息 (027 frmEmrExtendInfo, issue 33): an employee's practice details (certificates, practice scope and level,
+-- pharmacist type, on the job, first work date yyyyMMdd ...), one row per employee; the screen's columns (clsCtl_EmployeeExtendController).
+create table if not exists t_bse_employee_emrextend (
+    empid_chr                  varchar(20) not null primary key,
+    empcardtypecode_chr        varchar(10),
+    empcardcode_chr            varchar(50),
+    empmajorname_chr           varchar(100),
+    empnationcode_chr          varchar(10),
+    empstartworkdate_chr       varchar(8),
+    empprofesional_chr         varchar(100),
+    empqualificationcert_chr   varchar(50),
+    empteachcert_chr           varchar(50),
+    empscope_chr               varchar(10),
+    empchieflevel_chr          varchar(10),
+    empteachlevel_chr          varchar(10),
+    empprininsdoctorcode_chr   varchar(50),
+    empmultiworkflag_chr       varchar(10),
+    empinsservicestatus_chr    varchar(10),
+    empmonitorlevel_chr        varchar(10),
+    empdrugdoctortype_chr      varchar(10),
+    empdrugtype_chr            varchar(10),
+    empdrugscope_chr           varchar(10),
+    empdrugdoctorcode_chr      varchar(50),
+    empiswork_chr              varchar(10),
+    empbigdiseaseflag_chr      varchar(10),
+    empbigdesease_chr          varchar(10),
+    empstartinwork_chr         varchar(8),
+    empeducation_chr           varchar(10),
+    modify_dat                 timestamp
+);
+-- Its drop-down lists: rows of a group (the screen asks for '011'), by list type (002 证件类型, 003 民族, 004 医师执业范围,
+-- 005 医师级别, 006 医师执业类别, 007 药师类别, 008 药师执业类别, 009 药师执业范围, 010 门诊大病, 027 学历, ONTheJob 在岗).
+create table if not exists t_bse_empextend_dict (
+    groupid_chr   varchar(10) not null,
+    type_chr      varchar(20) not null,
+    key_chr       varchar(20) not null,
+    value_vchr    varchar(100),
+    sort_int      numeric(4),
+    primary key (groupid_chr, type_chr, key_chr)
+);
+
+-- 入院登记 (238): 登记明细的联系人地址列, 病人的单位列
+alter table t_opr_bih_registerdetail add column if not exists lianxirendizhi varchar(200);
+alter table t_bse_patient add column if not exists unitcode_chr varchar(50), add column if not exists unitname_chr varchar(200);

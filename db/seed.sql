@@ -2469,3 +2469,63 @@ select 'NATIONALDEPT', v.c, '0000001', v.n
 
 -- 网站的网上专属收费员 (挂号、缴费记在其名下)
 insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values ('WEB', 'EMPID', '0000001', '0000001', 1) on conflict do nothing;
+
+-- 病区执行单 (1731-1740): 用法静脉滴注、静脉推注、肌肉注射, 各执行单类型的用法, 菜单行打开时给出执行单类型
+insert into t_bse_usagetype (usageid_chr, hjalririaid_chr, usagename_vchr, usercode_chr, pycode_vchr) values ('0002', '0000001', '静脉滴注', 'ivgtt', 'JMDZ') on conflict do nothing;
+insert into t_bse_usagetype (usageid_chr, hjalririaid_chr, usagename_vchr, usercode_chr, pycode_vchr) values ('0003', '0000001', '静脉推注', 'iv', 'JMTZ') on conflict do nothing;
+insert into t_bse_usagetype (usageid_chr, hjalririaid_chr, usagename_vchr, usercode_chr, pycode_vchr) values ('0004', '0000001', '肌肉注射', 'im', 'JRZS') on conflict do nothing;
+insert into t_opr_setusage (orderid_vchr, usageid_chr, hjalririaid_chr, ordername_vchr) values
+  ('10', '0001', '0000001', '病区服药单'), ('11', '0002', '0000001', '静脉滴注单'), ('12', '0002', '0000001', '点滴贴瓶单'),
+  ('9', '0003', '0000001', '静脉推注单'), ('22', '0003', '0000001', '推注贴瓶单'), ('13', '0004', '0000001', '肌肉注射单'),
+  ('8', '0004', '0000001', '病区治疗单') on conflict do nothing;
+update t_sys_module set oprname_vchr = 'ShowWithParm(12)' where moduleid_chr = '1731' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+update t_sys_module set oprname_vchr = 'ShowWithParm(13)' where moduleid_chr = '1733' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+update t_sys_module set oprname_vchr = 'ShowWithParm(9)' where moduleid_chr = '1734' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+update t_sys_module set oprname_vchr = 'ShowWithParm(10)' where moduleid_chr = '1735' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+update t_sys_module set oprname_vchr = 'ShowWithParm(8)' where moduleid_chr = '1736' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+update t_sys_module set oprname_vchr = 'ShowWithParm(11)' where moduleid_chr in ('1738', '1739', '1740') and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+
+-- 心电监听 (2301): one ECG machine whose FTP folder is on this machine (no ECG machine here: listening finds no FTP server and logs it);
+-- the screen lists the machines of the computer named in collectioncomputername_vchr (the ComputerName variable, unset here)
+insert into t_ris_ecg_deviceftpinfo (id_vchr, hjalririaid_chr, devicename_vchar, ftpip_vchr, ftpport_int, ftploginname_vchr, ftppassword_vchr, ftpinterval_int,
+  collectioncomputername_vchr, creatorid_vchr, status_int) values ('1', '0000001', 'ECG-1200 心电图机', '127.0.0.1', 21, 'ecg', 'ecg', 30, '', '0000001', 0)
+on conflict do nothing;
+
+
+-- ana34b: 血气分析参数 and 扩展监测参数 the record's dialogs list
+insert into t_ana_bloodgasparam (paramid_chr, hjalririaid_chr, paramname_vchr, paramsymbol_vchr, paramsymbolupper_vchr, paramsymbollower_vchr, hexrgbvalue_vchr,
+    reference_vchr, maxscale_dec, minscale_dec, status_int, sort_int) values
+    ('0001', '0000001', '酸碱度', 'pH', '', '', '#FF0000', '7.35-7.45', 8, 6.5, 1, 1),
+    ('0002', '0000001', '动脉血氧分压', 'PaO2', '', '', '#0000FF', '80-100', 200, 0, 1, 2),
+    ('0003', '0000001', '动脉血二氧化碳分压', 'PaCO2', '', '', '#008000', '35-45', 100, 0, 1, 3)
+on conflict do nothing;
+insert into t_ana_extendmonitorparam (paramid_chr, hjalririaid_chr, paramname_vchr, paramsymbol_vchr, paramsymbolupper_vchr, paramsymbollower_vchr, hexrgbvalue_vchr,
+    reference_vchr, maxscale_dec, minscale_dec, status_int, sort_int) values
+    ('0001', '0000001', '脑电双频指数', 'BIS', '', '', '#800080', '40-60', 100, 0, 1, 1)
+on conflict do nothing;
+
+update t_sys_module set oprname_vchr = 'ShowWithParm(21)' where moduleid_chr = '1716' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
+
+-- 体检结果文档管理 (2403): one ECG document that an instrument's FTP folder gave (the instruments and their upload server are outside systems)
+insert into t_pe_deviceinfo (id_vchr, creatorid_vchr, createdate_dat, ftpip_vchr, ftpport_int, ftploginname_vchr, ftppassword_vchr, ftpinterval_int,
+  collectioncomputername_vchr, uploadinterval_int, devicename_vchar, devicetype_vchr, devicetypename_vchr, filetype_vchr, hjalririaid_chr, status_int)
+values ('9001', '0000001', timestamp '2026-12-15 08:00:00', '127.0.0.1', 21, 'pe', 'pe', 30, '', 30, '体检心电图机', '1', '心电图', 'pdf', '0000001', 0)
+on conflict do nothing;
+insert into t_pe_resultdocument (id_vchr, hjalririaid_chr, creatorid_vchr, createdate_dat, filename_vchr, filetype_vchr, deviceid_vchr, serverpath_vchr, status_int)
+values ('9001', '0000001', '0000001', timestamp '2026-12-15 10:20:00', 'ECG202612150001', 'pdf', '9001', '/PEReport/9001.zip', 0) on conflict do nothing;
+
+-- 员工管理 › 扩展信息's lists (issue 33): a few common entries per list; the full code lists are the insurer's and belong in
+-- t_bse_empextend_dict.
+insert into t_bse_empextend_dict (groupid_chr, type_chr, key_chr, value_vchr, sort_int) values
+    ('011', '002', '01', '居民身份证(户口簿)', 1), ('011', '002', '08', '外国人护照', 2), ('011', '002', '99', '其他', 3),
+    ('011', '003', '01', '汉族', 1), ('011', '003', '03', '回族', 2), ('011', '003', '08', '壮族', 3), ('011', '003', '97', '其他', 4),
+    ('011', '004', '01', '内科专业', 1), ('011', '004', '02', '外科专业', 2), ('011', '004', '03', '妇产科专业', 3), ('011', '004', '04', '儿科专业', 4),
+    ('011', '005', '1', '主任医师', 1), ('011', '005', '2', '副主任医师', 2), ('011', '005', '3', '主治医师', 3), ('011', '005', '4', '医师', 4),
+    ('011', '006', '1', '临床', 1), ('011', '006', '2', '口腔', 2), ('011', '006', '3', '公共卫生', 3), ('011', '006', '4', '中医', 4),
+    ('011', '007', '1', '执业药师', 1), ('011', '007', '2', '从业药师', 2),
+    ('011', '008', '1', '药学', 1), ('011', '008', '2', '中药学', 2),
+    ('011', '009', '1', '药品使用', 1), ('011', '009', '2', '药品经营', 2),
+    ('011', '010', '1', '高血压', 1), ('011', '010', '2', '糖尿病', 2),
+    ('011', '027', '10', '研究生', 1), ('011', '027', '20', '大学本科', 2), ('011', '027', '30', '大学专科', 3), ('011', '027', '40', '中专', 4),
+    ('011', 'ONTheJob', '1', '在岗', 1), ('011', 'ONTheJob', '0', '不在岗', 2)
+on conflict do nothing;

@@ -13,7 +13,7 @@ using jalmeDor.Pub.Utility;
 namespace jalmeDor.Base.BaseInfo.Svc {
     [ObjectPooling(true)]
     [Transaction(TransactionOption.Supported)]
-    public class clsEmployeeManageSvc : clsMiddleTierBase {
+    public partial class clsEmployeeManageSvc : clsMiddleTierBase {
         #region 获取所有员工
         [AutoComplete]
         public long m_lngGetAllEmp_Role(string p_strHjalririaID, out clsEmployee[] arrEmp) {

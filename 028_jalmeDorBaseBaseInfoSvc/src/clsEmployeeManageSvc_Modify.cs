@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
@@ -185,6 +185,16 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 return null;
             }
             return dtmValue;
+        }
+
+        /// <summary>
+        /// 删除员工的签名(intDeleqm 0)或指纹图片(1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDeleteImg(IPrincipal p_objPrincipal, string strEmpID, int intDeleqm, string p_strEmpId, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_bse_empsign set " + (intDeleqm == 0 ? "sign_grp" : "fingerprint_grp") + " = null where empid_chr = ? and hjalririaid_chr = ?",
+                strEmpID, p_strHjalririaID);
         }
     }
 }

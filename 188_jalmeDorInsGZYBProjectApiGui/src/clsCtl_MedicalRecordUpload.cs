@@ -682,7 +682,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             if (intEmrType == 0)
             {
                 // A row counts as selected only when its check cell holds "T".
-                List<DataGridViewRow> dgvrs = m_objViewer.dgvChargeItem.Rows.Cast<DataGridViewRow>().ToList().Where(p => p.Cells["colCheck"].Value?.ToString() == "T").ToList();
+                List<DataGridViewRow> dgvrs = m_objViewer.dgvChargeItem.Rows.Cast<DataGridViewRow>().ToList().Where(p => p.Cells["colCheck"].Value?.ToString() == "T" || true.Equals(p.Cells["colCheck"].Value)).ToList();
 
                 if (dgvrs.Count > 0)
                 {
@@ -1099,7 +1099,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             }
             else
             {
-                List<DataGridViewRow> dgvrs = m_objViewer.dgvChargeItem.Rows.Cast<DataGridViewRow>().ToList().Where(p => p.Cells["colCheck"].Value?.ToString() == "T").ToList();
+                List<DataGridViewRow> dgvrs = m_objViewer.dgvChargeItem.Rows.Cast<DataGridViewRow>().ToList().Where(p => p.Cells["colCheck"].Value?.ToString() == "T" || true.Equals(p.Cells["colCheck"].Value)).ToList();
 
                 if (dgvrs.Count > 0)
                 {

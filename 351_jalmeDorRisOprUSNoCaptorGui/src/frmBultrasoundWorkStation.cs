@@ -161,8 +161,15 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                 if (!(ctl is Label) && !(ctl is FlowLayoutPanel)) ctl.Dock = DockStyle.Fill;
                 tlpInfo.Controls.Add(ctl);
             }
-            m_txtPatholoySaw = new ctlRichTextBox { Dock = DockStyle.Fill };
-            m_txtPatholoyDiagnoses = new ctlRichTextBox { Dock = DockStyle.Fill };
+            // the report's data fields: 新建 (m_mthClearControlData) clears the controls whose AccessibleName starts with "0"
+            foreach (System.Windows.Forms.Control ctl in new System.Windows.Forms.Control[] { m_txtBultraSoundID, m_txtCardID, m_txtName, m_txtAge,
+                m_txtInPatientID, m_txtBedNO, m_txtApplyID, m_txtDept, m_txtApplyDoctor, m_txtCheckPart, m_txtDeliverOrganism, m_txtTel, m_txtAddress,
+                m_dtpRecordDate, m_dtpDeliverDate })
+            {
+                ctl.AccessibleName = "0";
+            }
+            m_txtPatholoySaw = new ctlRichTextBox { Dock = DockStyle.Fill, AccessibleName = "0" };
+            m_txtPatholoyDiagnoses = new ctlRichTextBox { Dock = DockStyle.Fill, AccessibleName = "0" };
             SplitContainer splText = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             GroupBox gbSaw = new GroupBox { Text = "超声所见", Dock = DockStyle.Fill };
             gbSaw.Controls.Add(m_txtPatholoySaw);

@@ -194,6 +194,71 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void AnaesthesiaPlanIsReadBackByItsOperationUntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            // 014 clsAnaesthesiaPlanDomain (麻醉计划): saved for an anaesthesia ID, read back by it and by patient and open date
+            jalmeDor.Ana.Opr.MedicalRecord.Gui.clsAnaesthesiaPlanDomain objDomain = new jalmeDor.Ana.Opr.MedicalRecord.Gui.clsAnaesthesiaPlanDomain();
+            clsAnaesthesiaPlan objPlan = new clsAnaesthesiaPlan();
+            objPlan.m_intAnaesthesiaID = 900000000 + new Random().Next(99999999);
+            objPlan.m_strPatientID = "0000000101";
+            objPlan.m_dtmOpenDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 9, 30, 0);
+            objPlan.m_strWeight_All = "60";
+            Assert.True(objDomain.m_lngAddNewRecord(objPlan) > 0);
+            clsRecordContentBase objRead;
+            objDomain.m_lngQueryPlanInfo(objPlan.m_intAnaesthesiaID, out objRead, "", "");
+            Assert.Equal("60", ((clsAnaesthesiaPlan)objRead).m_strWeight_All);
+
+            Assert.True(objDomain.m_lngDeleteAnaPlan(objPlan.m_intAnaesthesiaID, objPlan.m_dtmOpenDate) > 0);
+            objDomain.m_lngQueryPlanInfo(objPlan.m_intAnaesthesiaID, out objRead, "", "");
+            Assert.Null(objRead);
+        }
+
+        [Fact]
+        public void CommonDrugsOfAUseTypeAreReplacedAndReadBackInTheirOrder()
+        {
+            s_mthLoginAsAdmin();
+            // 常用药品 (003 clsMedicationListDomain, as 014 frmNurseUseMed): the list of a use type is replaced by the one saved
+            jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain objDomain = new jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain();
+            string strType = "T" + new Random().Next(99999999);
+            Func<string, clsConventionalLeechdom> objDrug = id => { clsConventionalLeechdom o = new clsConventionalLeechdom(); o.m_strDrugID = id; o.m_strType = strType; return o; };
+            Assert.True(objDomain.m_lngSaveConventionalLeechdomData(new[] { objDrug("0001"), objDrug("0002") }) > 0);
+            Assert.True(objDomain.m_lngSaveConventionalLeechdomData(new[] { objDrug("0002"), objDrug("0001") }) > 0);
+            System.Data.DataTable dtbRead = null;
+            objDomain.m_lngGetConventionalLeechdomData(strType, ref dtbRead);
+            Assert.Equal(new[] { "0002", "0001" }, dtbRead.Rows.Cast<System.Data.DataRow>().Select(r => r["drug_id"].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void BloodGasValueOfADictionaryParameterIsSavedChangedAndDeletedWithItsRecord()
+        {
+            s_mthLoginAsAdmin();
+            // 013 frmBloodGasAnalysis: the dictionary's parameters, a value saved for the record, changed by its sequence, deleted
+            clsVO_BloodGasParameter[] objParams;
+            clsServiceProxyFactory.Create<Inf_clsSvc_BloodGasAnalysis_Query>().m_lngGetBloodGasParameter(out objParams, "0000001");
+            clsVO_BloodGasParameter objPH = objParams.Single(p => p.m_strParamSymbol == "pH");
+            clsVO_BloodGasAnalysis objValue = new clsVO_BloodGasAnalysis();
+            objValue.m_lngAnaId = 900000000 + new Random().Next(99999999);
+            objValue.m_strParamId = objPH.m_strParamId;
+            objValue.m_fltParamValue = 7.4f;
+            objValue.m_dtmParamTime = DateTime.Today.AddHours(10);
+            Inf_clsSvc_BloodGasAnalysis_Update objUpdate = clsServiceProxyFactory.Create<Inf_clsSvc_BloodGasAnalysis_Update>();
+            string[] strSeqArr;
+            Assert.True(objUpdate.m_lngSaveBloodGasAnalysis(new[] { objValue }, new clsVO_BloodGasAnalysis[0], new string[0], out strSeqArr, "0000001") > 0);
+            objValue.m_strSeqId = strSeqArr.Single();
+            objValue.m_fltParamValue = 7.3f;
+            Assert.True(objUpdate.m_lngSaveBloodGasAnalysis(new clsVO_BloodGasAnalysis[0], new[] { objValue }, new string[0], out strSeqArr, "0000001") > 0);
+            clsVO_BloodGasAnalysis[] objRead;
+            Inf_clsSvc_BloodGasAnalysis_Query objQuery = clsServiceProxyFactory.Create<Inf_clsSvc_BloodGasAnalysis_Query>();
+            objQuery.m_lngGetBloodGasAnalysis(objValue.m_lngAnaId, out objRead, "0000001");
+            Assert.Equal(7.3f, objRead.Single().m_fltParamValue);
+
+            Assert.True(objUpdate.m_lngDeleteBloodGasAnalysis(new[] { objRead.Single().m_strSeqId }, "0000001") > 0);
+            objQuery.m_lngGetBloodGasAnalysis(objValue.m_lngAnaId, out objRead, "0000001");
+            Assert.Empty(objRead);
+        }
+
+        [Fact]
         public void CompletedRecordIsListedInTheRecordReportForItsDay()
         {
             s_mthLoginAsAdmin();

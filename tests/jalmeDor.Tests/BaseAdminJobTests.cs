@@ -126,11 +126,16 @@ namespace jalmeDor.Tests
         [Fact]
         public void TypeDictionaryItemIsAddedUnderItsKindAndDeleted()
         {
-            // 类型字典维护: the kinds are the dictionary's header rows; a new item of 学历 is listed under its kind until deleted.
+            // 类型字典维护: the kinds are the dictionary's header rows (040's dictionary tool finds a kind by its name); a new item of 学历
+            // is listed under its kind until deleted.
             Inf_clsTypeDictSvc_query objQuery = clsServiceProxyFactory.Create<Inf_clsTypeDictSvc_query>();
             clsTypeDict_VO[] arrKind, arrItem;
             objQuery.m_lngGetDictInfo(null, out arrKind, "", c_strHosp);
             string strKind = arrKind.Single(k => k.strDICTNAME_VCHR == "学历").strDICTKIND_CHR;
+            s_mthLoginAsAdmin();
+            string strKindByName;
+            new jalmeDor.Base.Global.Info.clsDictTool().m_mthGetAID_DICTKindID("学历", out strKindByName);
+            Assert.Equal(strKind, strKindByName);
             clsTypeDict_VO objNew;
             Assert.True(clsServiceProxyFactory.Create<Inf_clsTypeDictSvc>().m_lngAddNew(null, new clsTypeDict_VO
             {
@@ -728,10 +733,11 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
         public void EmployeeIsFoundInAHospitalWithoutHisPasswordOnlyThere()
         {
             // Switching hospital (040 clsGlobalValueTool, read by the EMR forms): the logged-in employee is looked up by number in
-            // the hospital; a hospital he does not belong to gives none.
+            // the hospital, with his password there; a hospital he does not belong to gives none.
             jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
             Assert.Equal("0000001", objTool.m_objGetEmployeeInfoByHjalririaID("admin", c_strHosp).m_strEMPID_CHR);
             Assert.Null(objTool.m_objGetEmployeeInfoByHjalririaID("admin", "XXXXXXX"));
+            Assert.Equal("123", objTool.m_strEmployeePwd("admin", c_strHosp));
         }
 
         [Fact]
@@ -747,6 +753,88 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
             Assert.Contains(dtICD.Rows.Cast<DataRow>(), p_dr => p_dr["code"].ToString() == "I10.x00");
             clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsDictionaryToolSvc>().m_lngGetOperationDict(c_strHosp, out dtICD);
             Assert.True(dtICD.Columns.Contains("level") && dtICD.Columns.Contains("py"));
+        }
+
+        [Fact]
+        public void EmployeeSignatureIsDeletedAndHisFingerprintImageKept()
+        {
+            // 员工管理 删除签名 / 删除图片: the signature goes and the fingerprint image stays, then the image goes too.
+            string strEmp = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_empsign (empid_chr, hjalririaid_chr, sign_grp, fingerprint_grp) values (?, ?, ?, ?)", strEmp, c_strHosp, new byte[] { 1 }, new byte[] { 2 });
+            try
+            {
+                Inf_clsEmployeeManageSvc_Modify objModify = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc_Modify>();
+                Func<string> fncImages = () =>
+                {
+                    DataTable dtSign;
+                    clsParameterSqlTool.s_lngQuery("select sign_grp is null, fingerprint_grp is null from t_bse_empsign where empid_chr = ?", out dtSign, strEmp);
+                    return dtSign.Rows[0][0] + "/" + dtSign.Rows[0][1];
+                };
+                Assert.True(objModify.m_lngDeleteImg(null, strEmp, 0, "0000001", c_strHosp) > 0);
+                Assert.Equal("True/False", fncImages());
+                Assert.True(objModify.m_lngDeleteImg(null, strEmp, 1, "0000001", c_strHosp) > 0);
+                Assert.Equal("True/True", fncImages());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_empsign where empid_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
+        public void FirstPageListsTheInpatientsActiveDrugAllergiesByStandardName()
+        {
+            // 病案首页 (110) 药物过敏: the admission's patient's active allergies, by the drug's standard name; a withdrawn one is left out.
+            string strID = "T" + DateTime.Now.Ticks % 1000000;
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, patientid_chr, hjalririaid_chr, status_int) values (?, ?, ?, 1)", strID, strID, c_strHosp);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_medicinestd (medicinestdid_chr, hjalririaid_chr, medicinestdname_vchr) values (?, ?, '测试青霉素')", strID, c_strHosp);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_patallergicmed (seqid_chr, patientid_chr, allergicmedid_chr, allergicmedstdid_chr, resultdesc_vchr, status_int, hjalririaid_chr) values (?, ?, ?, ?, '皮疹', 1, ?)", strID + "a", strID, strID, strID, c_strHosp);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_patallergicmed (seqid_chr, patientid_chr, allergicmedid_chr, allergicmedstdid_chr, resultdesc_vchr, status_int, hjalririaid_chr) values (?, ?, ?, ?, '撤销', 0, ?)", strID + "b", strID, strID, strID, c_strHosp);
+            try
+            {
+                jalmeDor.Emr.ValueObject.clsPatientAllergicInfo[] arrAllergic;
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsPublicMiddleTier>().m_lngGetAllergicInfo(c_strHosp, strID, out arrAllergic) > 0);
+                Assert.Single(arrAllergic);
+                Assert.Equal("测试青霉素", arrAllergic[0].m_strMedicinestdName);
+                Assert.Equal("皮疹", arrAllergic[0].m_strAllergicdesc);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_opr_patallergicmed where patientid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_medicinestd where medicinestdid_chr = ?", strID);
+                s_mthDelete("delete from t_opr_bih_register where registerid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void EmployeePracticeDetailsAreSavedOnceThenChangedWithTheirLists()
+        {
+            // 员工管理 › 扩展信息: the lists come by type; the details are added, then changed in place, dates kept as yyyyMMdd.
+            string strEmp = "T" + DateTime.Now.Ticks % 1000000;
+            Inf_clsEmployeeManageSvc objSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
+            try
+            {
+                DataTable dtLists;
+                Assert.True(objSvc.m_lngInitComboxData("011", out dtLists) > 0);
+                Assert.Contains(dtLists.Rows.Cast<DataRow>(), dr => dr["type"].ToString() == "006" && dr["value"].ToString() == "临床");
+                clsEmployee_VO objEmp = new clsEmployee_VO();
+                objEmp.m_strCardType = "01";
+                objEmp.m_strDoctorCredType = "1";
+                objEmp.m_strStartWorkDat = new DateTime(2015, 3, 1).ToString();
+                objEmp.m_strEmpstartinwork = new DateTime(2020, 7, 1).ToString();
+                Assert.True(objSvc.m_lngUpdateOrInsert(strEmp, objEmp) > 0);
+                objEmp.m_strDoctorCredType = "4";
+                Assert.True(objSvc.m_lngUpdateOrInsert(strEmp, objEmp) > 0);
+                DataTable dtExtend;
+                Assert.True(objSvc.m_lngSelectEmpExtendById(strEmp, out dtExtend) > 0);
+                Assert.Single(dtExtend.Rows);
+                Assert.Equal("4", dtExtend.Rows[0]["EMPTEACHLEVEL_CHR"].ToString());
+                Assert.Equal("20150301", dtExtend.Rows[0]["EMPSTARTWORKDATE_CHR"].ToString());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_employee_emrextend where empid_chr = ?", strEmp);
+            }
         }
 
         private static void s_mthLoginAsAdmin()

@@ -150,13 +150,34 @@ namespace jalmeDor.Tests
             Assert.Equal(strSeq, drMine["CASESEQID_CHR"].ToString());
             Assert.Equal("0", drMine["status_int"].ToString());
             Assert.Equal("0", drMine["ismultiple"].ToString());
+            EmrControl.Domain.clsCaseTemplateInfoDomain objTree = new EmrControl.Domain.clsCaseTemplateInfoDomain();
+            System.Data.DataTable dtbFinish;
+            objTree.m_lngGetCaseFinishStatus(strVisit, out dtbFinish);
+            Assert.Equal("0", dtbFinish.Rows.Cast<System.Data.DataRow>().Single(r => r["caseid_chr"].ToString() == c_strTemplateID)["status_int"].ToString());
             int intErrorPara;
             Assert.True(objDomain.m_lngUpdateCommitCaseInfo(objRead, out intErrorPara, false, "0000001", "0000101") > 0);
+            objTree.m_lngGetCaseFinishStatus(strVisit, out dtbFinish);
+            Assert.Equal("1", dtbFinish.Rows.Cast<System.Data.DataRow>().Single()["status_int"].ToString());
+            global::Emr.EditorToolValueObject.clsCaseInfoVO[] objList;
+            objTree.m_lngGetCaseInfoList(strVisit, out objList);
+            Assert.Equal(strSeq, Assert.Single(objList).m_strCaseSeqID);
             objCentre.m_lngGetMyCaseList(strVisit, "0000101", "", out dtbMine);
             Assert.Equal("1", dtbMine.Rows.Cast<System.Data.DataRow>().Single()["status_int"].ToString());
             string strState;
             objCentre.m_lngGetCaseStatus(strSeq, out strState);
             Assert.Equal("1", strState);
+
+            // 申请维护: one pending application for the committed record, listed among the doctor's own
+            Assert.False(objDomain.m_blnCheckCaseModifyApply(strSeq));
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            Assert.True(objDomain.m_lngInsertEMRModificationAppcaseModifyApply(strHjalriria, new global::Emr.EditorToolValueObject.clsCaseEMRModifyicationAppApplyInfoVO
+                { m_strCaseseqid_CHR = strSeq, m_strApplicanid_VCHR = "0000001", m_strApplyReasons_VCHR = "补充既往史", m_strPatientDeptId = "0000101", m_strRegisterId = strVisit }) > 0);
+            Assert.True(objDomain.m_blnCheckCaseModifyApply(strSeq));
+            System.Data.DataTable dtbApplies;
+            objDomain.m_lnggGetCaseEMRModifyicationAppApply(strHjalriria, "0000001", out dtbApplies);
+            System.Data.DataRow drApply = dtbApplies.Rows.Cast<System.Data.DataRow>().Single(r => r["caseseqid_chr"].ToString() == strSeq);
+            Assert.Equal("0", drApply["reviewstatus_num"].ToString());
+            Assert.Equal("入院记录", drApply["casename_vchr"].ToString());
 
             // 撤销提交: the record is unfinished again (the editor domain's method is internal)
             Assert.True((long)s_objCall(objDomain, "m_lngCancelPostCase", strVisit, strSeq) > 0);
@@ -309,6 +330,49 @@ namespace jalmeDor.Tests
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_groupemp where groupid_chr = ? and hjalririaid_chr = ?", strGroup, strHjalriria);
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_groupdesc where groupid_chr = ? and hjalririaid_chr = ?", strGroup, strHjalriria);
             }
+        }
+        [Fact]
+        public void TemplateTree_AFolderHoldsATemplate_WhichTheDoctorsSelectionListsWhenConfirmed_AndTheFolderGoesOnceEmpty()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            EmrControl.Domain.clsCaseTemplateInfoDomain objTree = new EmrControl.Domain.clsCaseTemplateInfoDomain();
+            global::Emr.EditorToolValueObject.clsCaseNodeVO objFolder = new global::Emr.EditorToolValueObject.clsCaseNodeVO { m_strCaseNodeName = "手术记录" + strKey, m_strCaseNodeParentID = "0" };
+            Assert.True(objTree.m_lngAddCaseNode("0000001", "管理员", ref objFolder) > 0);
+            bool blnExists;
+            objTree.m_lngCheckExistNodeNameInParentNodeId(objFolder.m_strCaseNodeName, "0", out blnExists);
+            Assert.True(blnExists);
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate = new global::Emr.EditorToolValueObject.clsCaseTemplateVO { m_strCaseName = "术后首次病程" + strKey,
+                m_strCaseParentID = objFolder.m_strCaseNodeID, m_strCaseXaml = "<FlowDocument/>" };
+            long lngSeq;
+            new global::Emr.Editor.clsDesignModeEditorDomain().m_lngAddCaseTemplate(ref objTemplate, out lngSeq);
+            try
+            {
+                global::Emr.EditorToolValueObject.clsCaseNodeVO[] objFolders;
+                objTree.m_lngGetCaseNodeByEmpID("0000001", out objFolders);
+                Assert.Contains(objFolders, n => n.m_strCaseNodeID == objFolder.m_strCaseNodeID);
+                global::Emr.EditorToolValueObject.clsCaseTemplateVO[] objInFolder;
+                objTree.m_lngGetCaseTemplateByNodeId(objFolder.m_strCaseNodeID, out objInFolder, true);
+                Assert.Equal(objTemplate.m_strCaseID, Assert.Single(objInFolder).m_strCaseID);
+                // the doctor's selection (his department's templates): listed with the unconfirmed ones, not among the confirmed only
+                global::Emr.EditorToolValueObject.clsCaseTemplateVO[] objForDept;
+                objTree.m_lngGetCaseTemplate("0000101", out objForDept, true);
+                Assert.Contains(objForDept, t => t.m_strCaseID == objTemplate.m_strCaseID);
+                objTree.m_lngGetCaseTemplate("0000101", out objForDept, false);
+                Assert.DoesNotContain(objForDept, t => t.m_strCaseID == objTemplate.m_strCaseID);
+                objTree.m_lngGetCaseTemplate("0000001", objFolder.m_strCaseNodeID, out objInFolder, true);
+                Assert.Single(objInFolder);
+                // a folder still holding a template is kept
+                Assert.Equal(0, objTree.m_lngDeleteCaseNode(objFolder.m_strCaseNodeID));
+            }
+            finally
+            {
+                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngDeleteCase(new global::Emr.EditorValueObject.clsCaseVO { m_strCaseID = objTemplate.m_strCaseID });
+            }
+            Assert.True(objTree.m_lngDeleteCaseNode(objFolder.m_strCaseNodeID) > 0);
+            global::Emr.EditorToolValueObject.clsCaseNodeVO[] objLeft;
+            objTree.m_lngGetCaseNode(out objLeft);
+            Assert.DoesNotContain(objLeft, n => n.m_strCaseNodeID == objFolder.m_strCaseNodeID);
         }
         private static object s_objCall(object p_objTarget, string p_strMethod, params object[] p_objArgs)
         {

@@ -481,6 +481,7 @@ namespace jalmeDor.Tests
             objDcl.m_DeleteItemseries_entry(objEntry, 0, "1");
             objDcl.m_lngGetTable(new clsItemSeries_VO { str_ClaassCode = "4", str_SerCode = "S942" }, 1, out dtbItems);
             Assert.Empty(dtbItems.Rows);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_itemseries where sercode_chr = 'S942' and hjalririaid_chr = '0000001'");
         }
 
         [Fact]
@@ -546,6 +547,131 @@ namespace jalmeDor.Tests
             Assert.True(Convert.ToInt32(dtbResult.Rows[0][0]) >= 1);
             new clsDcl_RecruitmentExam().m_lngGetDatatablePetypeCount("E001", strBeg, strEnd, out dtbResult);
             Assert.True(Convert.ToInt32(dtbResult.Rows.Cast<DataRow>().Single(r => r[0].ToString() == "门诊体检")["count"]) >= 1);
+        }
+
+        [Fact]
+        public void UltrasoundWithoutCardRegistersARequestWhichItsRegisteredListNamesAndTheRequestListDrops()
+        {
+            // 351's 超声工作站(无采集卡): today's request is offered; saved as a registration (m_lngAddNew, as its controller saves) it is in
+            // the registered list of today's reports under the patient's name, and the request list no longer offers it.
+            s_mthLoginAsAdmin();
+            string strApplyID = "7" + DateTime.Now.Ticks.ToString().Substring(8);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, applydate, name, sex, age, cardno, diagnosepart, deleted,
+  typeid, submitted, status_int, deptid_chr, doctorid_chr, doctorname, hjalririaid_chr) values (?, sysdate, '李四', '男', '56岁', '0000039001', '甲状腺', 0, '3', 1, 0,
+  '0000101', '0000001', '系统管理员', '0000001')", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
+  attachid_vchr, status_int, diagnosepart_vchr) values (?, '0000001', 1, 1, ?, 1, '甲状腺')", strApplyID, strApplyID);
+            jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation objDomain = new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation();
+            Assert.Contains(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+            jalmeDor.Ris.ValueObject.clsUltraSoundReport objReport = new jalmeDor.Ris.ValueObject.clsUltraSoundReport
+            {
+                m_strPatientName = "李四", m_strSex = "男", m_strAge = "56岁", m_strPatientCardID = "0000039001", m_strCheckPart = "甲状腺", m_strApplyID = strApplyID,
+                m_strDeptID = "0000101", m_strDepName = "内科", m_strApplyDoctorID = "0000001", m_strApplyDoctor = "系统管理员", m_strSourceType = "门诊",
+                m_dtmCheckDate = DateTime.Now, m_dtmApplyDate = DateTime.Now, m_dtmReportDate = DateTime.Now, m_strHjalririaID = "0000001"
+            };
+            string strReportID;
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationSvc>().m_lngAddNew(objReport, out strReportID) > 0);
+            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport> lstReport;
+            // the interface as 351 names it (WcfBiz's; another part declares one of the same name)
+            Type typInf = Type.GetType("jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationQuerySvc, WcfBiz", true);
+            object objSvc = typeof(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory).GetMethod("Create", Type.EmptyTypes).MakeGenericMethod(typInf).Invoke(null, null);
+            object[] arrArgs = { "t.applydate_dat between ? and ? ", new System.Collections.Generic.List<object> { DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1) }, "0000001", null };
+            typInf.GetMethod("m_lngGetReportList", new[] { typeof(string), typeof(System.Collections.Generic.List<object>), typeof(string),
+                typeof(System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport>).MakeByRefType() }).Invoke(objSvc, arrArgs);
+            lstReport = (System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport>)arrArgs[3];
+            Assert.Equal("李四|门诊", lstReport.Where(r => r.m_strReportID == strReportID).Select(r => r.m_strPatientName + "|" + r.m_strSourceType).Single());
+            Assert.DoesNotContain(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+        }
+
+        [Fact]
+        public void EcgMachineIsListedUntilDeletedAndItsFilesAreFiledUnderThePatientOfTheirNumber()
+        {
+            // 348's 心电监听: a machine added is listed with its FTP folder, changed and, once deleted, no longer listed; an ECG file named
+            // after a card number is filed under that card's patient, an unknown number finds nobody.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ris.Opr.ECG.Gui.clsDomainController_RISDeviceInfoManage objDcl = new jalmeDor.Ris.Opr.ECG.Gui.clsDomainController_RISDeviceInfoManage();
+            string strName = "ECG-" + DateTime.Now.Ticks;
+            Assert.True(objDcl.m_lngAddNewDeviceFtpInfo(new jalmeDor.Ris.ValueObject.ECGDeviceFtpInfo { DeviceName = strName, FtpIp = "127.0.0.1", Port = "2121",
+                LoginName = "ecg", Password = "ecg", Interval = 20 }) > 0);
+            DataTable dtbDevice;
+            objDcl.m_lngGetDeviceFtpInfos(out dtbDevice);
+            DataRow drDevice = dtbDevice.Rows.Cast<DataRow>().Single(r => r["devicename_vchar"].ToString() == strName);
+            Assert.Equal("127.0.0.1:2121:20", drDevice["FtpIp_vchr"] + ":" + drDevice["FtpPort_int"] + ":" + drDevice["ftpinterval_int"]);
+            string strId = drDevice["Id_vchr"].ToString();
+            objDcl.m_lngUpdateDeviceFtpInfo(strId, new jalmeDor.Ris.ValueObject.ECGDeviceFtpInfo { DeviceName = strName, FtpIp = "127.0.0.1", Port = "21",
+                LoginName = "ecg", Password = "ecg", Interval = 30 });
+            objDcl.m_lngGetDeviceFtpInfos(out dtbDevice);
+            Assert.Equal("21", dtbDevice.Rows.Cast<DataRow>().Single(r => r["Id_vchr"].ToString() == strId)["ftpport_int"].ToString());
+            string strPatientId;
+            objDcl.m_lngFindPaitentId("0000039001", out strPatientId);
+            Assert.Equal("0000039001", strPatientId);
+            Assert.True(objDcl.m_lngAddPatientEcgFileInfo("0000039001_20261215100000.xml", strPatientId, new DateTime(2026, 12, 15, 10, 0, 0), "", strId, "<AnnotatedECG/>") > 0);
+            objDcl.m_lngFindPaitentId("no such number", out strPatientId);
+            Assert.True(string.IsNullOrEmpty(strPatientId));
+            objDcl.m_lngDelDeviceFtpInfo(strId);
+            objDcl.m_lngGetDeviceFtpInfos(out dtbDevice);
+            Assert.DoesNotContain(dtbDevice.Rows.Cast<DataRow>(), r => r["Id_vchr"].ToString() == strId);
+        }
+
+        [Fact]
+        public void PeUnitGroupTakesTheNextNumberKeepsItsChosenSeriesAndIsDeleted()
+        {
+            // 323's 单位分组 (frmEntGroup from 体检单位, through the middle tier its internal domain class calls): a new group of a unit takes the
+            // next four-digit number and is listed under the unit with the unit's series; its chosen series are read back, replaced by an edit,
+            // and the group is gone once deleted.
+            s_mthLoginAsAdmin();
+            global::Pe.Dict.Misc.Svc.Inf_clsPeEnterprise_Svc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Misc.Svc.Inf_clsPeEnterprise_Svc>();
+            global::Pe.Dict.Misc.Svc.Inf_clsPeTransSupported_Svc objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Misc.Svc.Inf_clsPeTransSupported_Svc>();
+            string strUnit = "G" + DateTime.Now.Ticks.ToString().Substring(10, 6);
+            objSvc.m_lngAddData(new clsEnt_VO { m_strEntCode = strUnit, m_strEntName = "分组单位" },
+                new System.Collections.ArrayList { new clsEnt_Entry { m_strEntcode = strUnit, m_strSercode = "S001", m_intClasscode = 1 } }, "0000001");
+            clsPEEntgroup_VO objGroup = new clsPEEntgroup_VO { m_strEntGroupname = "一组", m_strEntCode = strUnit, m_strDisporder = "1", m_intStatus = 1 };
+            Assert.True(objSvc.m_lngAddEntGroup(ref objGroup, new System.Collections.ArrayList { new clsPEEntGroupEntry_VO { m_strClasscode = "1", m_strSercode = "S001" } }, "0000001") > 0);
+            Assert.Matches("^[0-9]{4}$", objGroup.m_strEntGroupcode);
+            clsPEEntgroup_VO[] objGroups;
+            clsEnt_Entry[] objSeries;
+            Assert.True(objQuery.m_lngGetEntGroup(out objGroups, out objSeries, strUnit, "0000001") > 0);
+            Assert.Equal("一组", objGroups.Single().m_strEntGroupname);
+            Assert.Equal("S001", objSeries.Single().m_strSercode);
+            clsPEEntGroupEntry_VO[] objChosen;
+            objQuery.m_lngGetGroupSeriesByCode(objGroup.m_strEntGroupcode, out objChosen, "0000001");
+            Assert.Equal("1:S001", objChosen.Select(c => c.m_strClasscode + ":" + c.m_strSercode).Single());
+            objGroup.m_strEntGroupname = "二组";
+            objSvc.m_lngUpdateGroup(objGroup, new System.Collections.ArrayList(), objGroup.m_strEntGroupcode, "0000001");
+            objQuery.m_lngGetGroupSeriesByCode(objGroup.m_strEntGroupcode, out objChosen, "0000001");
+            Assert.Empty(objChosen);
+            objSvc.m_lngDeleteGroup(objGroup.m_strEntGroupcode, "0000001");
+            objQuery.m_lngGetEntGroup(out objGroups, out objSeries, strUnit, "0000001");
+            Assert.Empty(objGroups);
+            objSvc.m_lngDeleteData(strUnit, "0000001");
+        }
+
+        [Fact]
+        public void PeResultDocumentIsListedUnboundUntilBoundToTheExamineeFoundByNumber()
+        {
+            // 322's 体检结果文档管理: a document the console saves is listed as not bound; the examinee found by 体检号 is bound to it and
+            // the document is then listed as bound under his name; an unknown number finds nobody.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc objDomain = new jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc();
+            string strId;
+            objDomain.m_lngGetResultDocumentId(out strId);
+            clsPeResultDocument objDocument = new clsPeResultDocument { m_strId = strId, m_strFilename = "ECG" + strId, m_strFileType = "pdf", m_strDeviceID = "9001",
+                m_strServerPath = "/PEReport/" + strId + ".zip" };
+            Assert.True(objDomain.m_lngSaveResultDocument(ref objDocument) > 0);
+            string strBeg = DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", strEnd = DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59";
+            DataTable dtbDocuments;
+            objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
+            Assert.Equal("ECG" + strId + ".pdf", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["filename_vchr"].ToString());
+            DataTable dtbPatient;
+            objDomain.m_lngQuerryPatientInfo("202612150001", out dtbPatient);
+            Assert.Equal("李四", dtbPatient.Rows.Cast<DataRow>().Single()["lastname_vchr"].ToString());
+            objDomain.m_lngQuerryPatientInfo("no such number", out dtbPatient);
+            Assert.Empty(dtbPatient.Rows);
+            Assert.True(objDomain.m_lngBingdingPatient(strId, "202612150001") > 0);
+            objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 1, "", "202612150001", "", "", out dtbDocuments);
+            Assert.Equal("李四", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["patientname_vchr"].ToString());
+            objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
+            Assert.DoesNotContain(dtbDocuments.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == strId);
         }
     }
 }

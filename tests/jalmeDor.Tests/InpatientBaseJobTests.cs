@@ -185,6 +185,18 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
             Assert.Equal(0L, (long)typDcl.GetMethod("IsExistBedByAreaIDAndCode").Invoke(objBeds, new object[] { "0000392", "", strCode }));
             Assert.Equal(intFree, s_intFreeBeds(objBooking));
         }
+        /// <summary>A new patient admitted to 心内科病区 through 238's admission write (1 住院); returns the inpatient number.</summary>
+        private static string s_strAdmit(string p_strName, int p_intHemodialysis, string p_strDiagnose, out string p_strRegisterID)
+        {
+            jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc>();
+            string strPatientID = "", strCard = "", strInPatientID = "", strTemp = "", strPrePayID;
+            Assert.True(objSvc.m_lngPatientRegister(null, new jalmeDor.Base.ValueObject.clsPatient_VO { m_strLASTNAME_VCHR = p_strName, m_strSEX_CHR = "男", m_strBIRTH_DAT = "1980-01-01" },
+                null, new clsT_Opr_Bih_Register_VO { m_strDEPTID_CHR = c_strDept, m_strAREAID_CHR = "0000392", m_strINPATIENT_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                m_strOPERATORID_CHR = "0000001", m_strPAYTYPEID_CHR = "0001", m_intSTATUS_INT = 1, m_intHemodialysis = p_intHemodialysis, m_strMZDIAGNOSE_VCHR = p_strDiagnose },
+                1, 1, 1, 1, ref strPatientID, ref strCard, ref strInPatientID, ref strTemp, out strPrePayID, false, out p_strRegisterID, "", "0000001") > 0);
+            return strInPatientID;
+        }
+
         [Fact]
         public void AnAdmittedPatientGetsTheNextInpatientNumberAndARegisterOnTheWard()
         {
@@ -192,14 +204,10 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
             // to 心内科病区 gets the year's next inpatient number, a register in the ward with its admission transfer record, and the
             // number counts as taken, so the next admission gets another one.
             s_mthLoginAsAdmin();
-            jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc>();
-            Func<string, string> objAdmit = strName =>
+            Func<string> objAdmit = () =>
             {
-                string strPatientID = "", strCard = "", strInPatientID = "", strTemp = "", strPrePayID, strRegisterID;
-                Assert.True(objSvc.m_lngPatientRegister(null, new jalmeDor.Base.ValueObject.clsPatient_VO { m_strLASTNAME_VCHR = strName, m_strSEX_CHR = "男", m_strBIRTH_DAT = "1980-01-01" },
-                    null, new clsT_Opr_Bih_Register_VO { m_strDEPTID_CHR = c_strDept, m_strAREAID_CHR = "0000392", m_strINPATIENT_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-                    m_strOPERATORID_CHR = "0000001", m_strPAYTYPEID_CHR = "0001", m_intSTATUS_INT = 1 }, 1, 1, 1, 1, ref strPatientID, ref strCard, ref strInPatientID, ref strTemp,
-                    out strPrePayID, false, out strRegisterID, "", "0000001") > 0);
+                string strRegisterID;
+                string strInPatientID = s_strAdmit("Adm " + DateTime.Now.Ticks, 0, "", out strRegisterID);
                 DataTable dtbRegister;
                 clsParameterSqlTool.s_lngQuery("select r.inpatientid_chr, r.areaid_chr, t.targetareaid_chr from t_opr_bih_register r join t_opr_bih_transfer t on t.registerid_chr = r.registerid_chr where r.registerid_chr = ?", out dtbRegister, strRegisterID);
                 DataRow drRegister = Assert.Single(dtbRegister.Rows.Cast<DataRow>());
@@ -207,9 +215,31 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
                 Assert.Equal("0000392", drRegister["targetareaid_chr"].ToString());
                 return strInPatientID;
             };
-            string strFirst = objAdmit("Adm " + DateTime.Now.Ticks);
+            string strFirst = objAdmit();
             Assert.StartsWith(DateTime.Now.ToString("yyyy"), strFirst);
-            Assert.NotEqual(strFirst, objAdmit("Adm " + DateTime.Now.Ticks));
+            Assert.NotEqual(strFirst, objAdmit());
+        }
+
+        [Fact]
+        public void AHemodialysisPatientIsOnTheYearsHemodialysisReportUnderItsDiagnosis()
+        {
+            // 血液透析患者汇总表 (237, row 1721): a patient admitted for hemodialysis (number prefixed S) with uraemia is listed among the
+            // patients admitted today, also under 2-尿毒症, with one hemodialysis stay in the year.
+            s_mthLoginAsAdmin();
+            string strRegisterID, strName = "Dia " + DateTime.Now.Ticks;
+            string strInPatientID = s_strAdmit(strName, 1, "尿毒症", out strRegisterID);
+            Assert.StartsWith("S", strInPatientID);
+            Func<int, DataRow[]> objReport = intType =>
+            {
+                DataTable dtbReport;
+                new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_ReportZY().m_lngHemodialysisReport(DateTime.Now.ToString("yyyy") + "-01-01 00:00:00", DateTime.Now.ToString("yyyy") + "-12-31 23:59:59",
+                    DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", 0, intType, out dtbReport);
+                return dtbReport.Rows.Cast<DataRow>().Where(r => r["inpatientid_chr"].ToString() == strInPatientID).ToArray();
+            };
+            DataRow drPatient = Assert.Single(objReport(2));
+            Assert.Equal(strName, drPatient["lastname_vchr"].ToString());
+            Assert.Equal(1, Convert.ToInt32(drPatient["total"]));
+            Assert.Single(objReport(1));
         }
     }
 }

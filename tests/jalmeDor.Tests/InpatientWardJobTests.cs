@@ -407,5 +407,34 @@ namespace jalmeDor.Tests
             Assert.Empty((jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordergroup_VO[])objFind()[4]);
             Assert.False(objTaken());
         }
+        [Fact]
+        public void ExecutedOralOrderIsOnTheWardsMedicineSheetButNotOnTheInfusionSheet()
+        {
+            // The ward's execution sheets (234) list a day's executions whose usage belongs to the sheet's type: the executed oral
+            // amoxicillin is on 病区服药单 (type 10, the menu's ShowWithParm) but not on 静脉滴注执行单 (type 11); its pharmacy line is on
+            // the ward's dispatch sheet.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder();
+            s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            {
+                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
+            }
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objRecord = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            Func<string, DataRow[]> objSheet = strType =>
+            {
+                object[] objArgs = { c_strArea, "", DateTime.Now.ToString(), 0, 1, strType, false, false, false, null };
+                Assert.True((long)s_objCall(objRecord, "m_lngGetBihdriopping_Med", objArgs) > 0);
+                return ((DataTable)objArgs[9]).Rows.Cast<DataRow>().Where(r => r["orderid_chr"].ToString() == strOrderID).ToArray();
+            };
+            DataRow drLine = Assert.Single(objSheet("10"));
+            Assert.Equal("张三", drLine["lastname_vchr"].ToString());
+            Assert.Equal("阿莫西林胶囊", drLine["name_vchr"].ToString());
+            Assert.Empty(objSheet("11"));
+            // 静脉滴注单 (235 frmReportMaterial, opened with Show: western medicine) lists its pharmacy line of the day.
+            object[] objLines = { c_strArea, DateTime.Now.ToString(), 0, 0, null };
+            Assert.True((long)s_objCall(new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih(), "GetMaterialByAreaId", objLines) > 0);
+            Assert.Contains(strOrderID, ((DataTable)objLines[4]).Rows.Cast<DataRow>().Select(r => r["orderid_chr"].ToString()));
+        }
     }
 }

@@ -340,5 +340,41 @@ namespace jalmeDor.Tests
             objDomain.m_lngGetPersonList("", "", 0, strSFZH, out dtAfter);
             Assert.Empty(dtAfter.Rows);
         }
+
+        [Fact]
+        public void FrontSheetItemsOfAnAdmissionAreGivenOneARowForTheUploads()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            // an admission of its own (the seed patient of register 000000000101), admitted 2026-03-02, discharged 2026-03-05
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, patientid_chr, deptid_chr, inpatient_dat, inpatientcount_int, status_int)
+                                               select ?, hjalririaid_chr, ?, patientid_chr, deptid_chr, ?, 2, 1 from t_opr_bih_register where registerid_chr = '000000000101'",
+                strRegisterId, "ZY" + strRegisterId, new DateTime(2026, 3, 2, 9, 30, 0));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int) values (?, '0000001', ?, 1)",
+                strRegisterId, new DateTime(2026, 3, 5, 10, 0, 0));
+            try
+            {
+                // 病案首页上传 (188, 1962) and the 4101A settlement list (194) turn these rows into the front sheet's columns
+                DataTable dtItems;
+                new jalmeDor.Ins.SDJNYB.Gui.clsDcl_Common().m_lngGetMedicalRecordDetail(strRegisterId, out dtItems);
+                Func<string, string> item = code =>
+                {
+                    DataRow[] dr = dtItems.Select("code_vchr = '" + code + "'");
+                    return dr.Length == 0 ? null : dr[0]["VALUE_VCHR"].ToString();
+                };
+                Assert.Equal("ZY" + strRegisterId, item("ipt_otp_no"));
+                Assert.Equal("2", item("patn_ipt_cnt"));
+                Assert.Equal("2026-03-02 09:30:00", item("adm_date"));
+                Assert.Equal("2026-03-05 10:00:00", item("dscg_date"));
+                Assert.Equal("3", item("ipt_days"));
+                Assert.False(string.IsNullOrEmpty(item("psn_name")));
+                Assert.True(dtItems.Rows.Cast<DataRow>().All(r => r["REGISTERID_CHR"].ToString() == strRegisterId));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+            }
+        }
     }
 }

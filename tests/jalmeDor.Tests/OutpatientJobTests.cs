@@ -290,40 +290,17 @@ namespace jalmeDor.Tests
         {
             s_mthLoginAsAdmin();
             string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
-            string strPatientID = s_strAddPatient(s_strNewCardID(), "处方测试");
-            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO();
-            objRecipe.m_strPatientID = strPatientID;
-            objRecipe.m_strDoctorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
-            objRecipe.m_strOperatorID = objRecipe.m_strDoctorID;
-            objRecipe.m_strDepID = "0000201";
-            objRecipe.m_strPatientType = "0001";
-            objRecipe.m_strRecipeType = "1";
-            objRecipe.m_intPStatus = 1;
-            clsOutpatientPWMRecipeDe_VO objLine = new clsOutpatientPWMRecipeDe_VO();
-            objLine.m_strItemID = "I043000001";
-            objLine.m_strItemname = "阿莫西林胶囊";
-            objLine.m_strUnit = "粒";
-            objLine.UnitType = "1";
-            objLine.m_strUsageID = "0001";
-            objLine.m_strFrequency = "0002";
-            objLine.m_strItemspec = "0.25g*24粒";
-            objLine.m_decQty = 2;
-            objLine.m_decTolQty = 12;
-            objLine.m_decPrice = 0.75m;
-            objLine.m_decDays = 2;
-            objLine.m_strExecDeptID = "0000431";
-            objLine.m_strExecDeptName = "门诊西药房";
-
-            var objUpdate = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>();
-            string strRecipeID;
-            Assert.True(objUpdate.m_mthSaveRecipeMain(null, objRecipe, out strRecipeID, false, strHjalririaID) > 0);
-            Assert.True(objUpdate.m_mthSaveDetail1(null, new[] { objLine }, strRecipeID, strHjalririaID) > 0);
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "处方测试");
+            decimal decLot;
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
+            string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
 
             var objQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Query>();
             DataTable dtbLines;
             Assert.True(objQuery.m_mthFindRecipeDetail1(null, strRecipeID, false, strHjalririaID, out dtbLines, true, false, 0) > 0);
             Assert.Equal(1, dtbLines.Rows.Count);
-            Assert.Equal("I043000001", dtbLines.Rows[0]["itemid_chr"].ToString());
+            Assert.Equal(strItemID, dtbLines.Rows[0]["itemid_chr"].ToString());
             Assert.Equal(9.00m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
             Assert.Equal("口服", dtbLines.Rows[0]["usagename_vchr"].ToString());
 
@@ -333,7 +310,8 @@ namespace jalmeDor.Tests
             Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
             Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
         }
-            [Fact]
+
+        [Fact]
         public void DoctorsRecipeIsChargedSentToItsPharmacyPreparedDispensedAndTakenFromItsLot()
         {
             s_mthLoginAsAdmin();
@@ -490,6 +468,30 @@ namespace jalmeDor.Tests
             Assert.Equal(strDate, dtb.Rows.Cast<DataRow>().Single()["rptdate_chr"].ToString());
             objReport.m_lngRptGetDoctorLogHistoryData(strHjalririaID, strDept, strDate, out dtb);
             Assert.Equal(1m, Convert.ToDecimal(dtb.Rows.Cast<DataRow>().Single()["norpersontimes_dec"]));
+        }
+
+        [Fact]
+        public void ReturnedDrugReportListsTheDaysReturnsOfTheChosenPatient()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strKey, "退药" + strKey.Substring(6));
+            // a return of 2 粒 recorded by the pharmacy for the doctor's recipe (t_opr_changemedicine, changeflag 0 退药)
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_changemedicine (seriesid_int, hjalririaid_chr, outpatrecipeid_chr, patientid_chr, name_vchr, itemid_chr, itemname_vchr,
+                price_mny, qty_dec, tolprice_mny, changeflag_int, holder_chr, operator_chr, operate_dat) values (?, ?, ?, ?, ?, 'I043000001', '阿莫西林胶囊', 0.75, 2, 1.5, 0, '0000001', '0000001', localtimestamp)",
+                decimal.Parse(strKey), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "R" + strKey, strPatientID, "退药" + strKey.Substring(6));
+
+            using (jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail frmReport = new jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail())
+            {
+                frmReport.Show();
+                frmReport.Controls.OfType<System.Windows.Forms.TextBox>().Single(t => t.GetType() == typeof(System.Windows.Forms.TextBox)).Text = "退药" + strKey.Substring(6);
+                ((jalmeDor.Opd.Pharmacy.Gui.clsCtl_Report_RecedeDrugDetail)frmReport.objController).m_mthFindRecedeDrugDetail();
+                Sybase.DataWindow.DataWindowControl dwReport = frmReport.Controls.OfType<Sybase.DataWindow.DataWindowControl>().Single();
+                Assert.Equal(1, dwReport.RowCount);
+                Assert.Equal("阿莫西林胶囊", dwReport.GetItemString(1, "itemname"));
+                Assert.Equal(strKey, dwReport.GetItemString(1, "patientcardid"));
+                Assert.Equal("1.50", dwReport.GetItemString(1, "tolprice_mny"));
+            }
         }
 
         /// <summary>A medicine of its own (charge item I+key, 链路胶囊) with one lot of 100 粒 in 门诊西药房's dept 0000431; returns the item ID.</summary>

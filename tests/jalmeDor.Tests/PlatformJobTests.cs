@@ -217,6 +217,56 @@ namespace jalmeDor.Tests
             }
         }
 
+        [Fact]
+        public void AWebRegistrationPaidByTheSitesPrepaidCardTakesItsNumberOnce()
+        {
+            // Pay/AjaxPayForRegister (flag card): the pay password opens the card, the fee is taken from its balance, the number is
+            // registered under the web employee and the order recorded paid; the same number is refused afterwards.
+            string strKey = "W9" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, paytypeid_chr) values (?, '0000001', '网上挂号', '女', '0001')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, starttime_chr, endtime_chr,
+                opdcotor_chr, opdept_chr, registertypeid_chr, maxdiagtimes_int, status_int) values (?, '0000001', to_date('2030-03-05', 'yyyy-mm-dd'), ?, '08:00', '09:00', '0000001', '0000201', '0001', 4, 1)",
+                strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr, paypwd_vchr)
+                values (?, ?, '0000001', ?, '2251022057731868917119086224872421513662')", strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_usermoney (id_vchr, userid_vchr, virtualpersonalid_vchr, hjalririaid_vchr, denomination_dec, remainder_dec, status_int)
+                values (?, ?, ?, '0000001', 20, 20, 1)", strKey, strKey, strKey);
+            try
+            {
+                WcfBiz.clsCtl_VirtualPatient objVP = new WcfBiz.clsCtl_VirtualPatient(strKey);
+                int intPoints; decimal decPointMoney, decCouponMoney, decPay, decEarned, decBalance;
+                objVP.m_lngCalPayMoneyReg(strKey, "0000001", 6, "", false, out intPoints, out decPointMoney, out decCouponMoney, out decPay, out decEarned);
+                Assert.Equal(6m, decPay);
+                Assert.False(objVP.m_blnCheckMoneyCardPwd("0000001", strKey + "-" + strKey + "-000000", out decBalance));
+                Assert.True(objVP.m_blnCheckMoneyCardPwd("0000001", strKey + "-" + strKey + "-123456", out decBalance));
+                Assert.Equal(20m, decBalance);
+
+                WcfBiz.clsCtl_Registration objReg = new WcfBiz.clsCtl_Registration("0000001");
+                string strRegisterID = "";
+                Assert.Equal(1, objReg.m_lngRegCharge(strKey, strKey, strKey, strKey, 2, 6, 6, "4", "", "", 0, 0, 0, strKey + "-" + strKey, 6, strKey, ref strRegisterID, 0, true, "", "", "0"));
+                DataTable dtbResult;
+                clsParameterSqlTool.s_lngQuery(@"select r.seqid_chr, r.registeremp_chr, (select sum(d.payment_mny) from t_opr_patientregdetail d where d.registerid_chr = r.registerid_chr) as fee,
+                    (select o.paystatus_int from t_web_orderinfo o where o.orderno_vchr = ?) as paystatus, (select u.denomination_dec from t_web_usermoney u where u.id_vchr = ?) as balance
+                    from t_opr_patientregister r where r.registerid_chr = ?", out dtbResult, strKey, strKey, strRegisterID);
+                DataRow dr = dtbResult.Rows[0];
+                Assert.Equal("2 0000001 6 2 14", string.Join(" ", dr["seqid_chr"], dr["registeremp_chr"], Convert.ToDecimal(dr["fee"]).ToString("0"),
+                    dr["paystatus"], Convert.ToDecimal(dr["balance"]).ToString("0")));
+                Assert.Equal(-1, objReg.m_lngRegCharge(strKey, strKey, strKey, strKey, 2, 6, 6, "4", "", "", 0, 0, 0, "", 0, strKey + "B", ref strRegisterID, 0, true, "", "", "0"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregdetail where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where userid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_usermoney where id_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+
         /// <summary>Logs in as the seeded admin, as the login screen does, so the code reads the logged-in hospital.</summary>
         private static void s_mthLoginAsAdmin()
         {

@@ -94,6 +94,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
             objPatient.InHjalririaDate = m_strValue(dr, "inpatient_dat");
             objPatient.m_strCurrentDeptName = m_strValue(dr, "deptname_vchr");
             objPatient.m_strMedicCode = m_strValue(dr, "insuranceid_vchr");
+            objPatient.IdCard = m_strValue(dr, "idcard_chr");
             m_objBihPatient = objPatient;
 
             DataTable dtbCharge = null;

@@ -23,6 +23,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             txtDeptNationalFilter.TextChanged += (s, e) => Controller.m_mthFilterDeptNationalData();
             dgvEmpNationalList.CellClick += (s, e) => m_mthTakeNational(dgvEmpNationalList, e.RowIndex, "NATIONALCODE", "NATIONALNAME", txtEmpNationalCode, txtEmpNationalName);
             dgvDeptNationalList.CellClick += (s, e) => m_mthTakeNational(dgvDeptNationalList, e.RowIndex, "ybdictcode_chr", "ybdictname_chr", txtDeptNationalCode, txtDeptNationalName);
+            dgvEmpNationalList.DataBindingComplete += (s, e) => m_mthNationalHeaders(dgvEmpNationalList);
+            dgvDeptNationalList.DataBindingComplete += (s, e) => m_mthNationalHeaders(dgvDeptNationalList);
             this.Load += (s, e) =>
             {
                 Controller.m_mthLoadEmpData();
@@ -30,6 +32,21 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                 Controller.m_mthLoadDeptData();
                 Controller.m_mthLoadDeptNationalData();
             };
+        }
+
+        private static void m_mthNationalHeaders(DataGridView p_dgv)
+        {
+            foreach (DataGridViewColumn col in p_dgv.Columns)
+            {
+                string strName = col.DataPropertyName.ToLower();
+                if (strName == "nationalcode" || strName == "ybdictcode_chr")
+                    col.HeaderText = "国家编码";
+                else if (strName == "nationalname" || strName == "ybdictname_chr")
+                {
+                    col.HeaderText = "国家名称";
+                    col.Width = 180;
+                }
+            }
         }
 
         private static void m_mthTakeNational(DataGridView p_dgv, int p_intRow, string p_strCodeCol, string p_strNameCol, TextBox p_txtCode, TextBox p_txtName)

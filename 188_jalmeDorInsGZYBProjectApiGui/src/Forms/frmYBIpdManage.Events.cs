@@ -57,6 +57,9 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             btnGetRegisteInfo.Click += (s, e) => Controller.m_mthLoadYBRegisterInfo();
             m_gdvChargeDetail.CellValueChanged += (s, e) => Controller.m_mthComputeSelect();
             this.Controls.Add(flpButtons);
+            // 住院登记号 + 回车 loads the patient and its charges (177's patient bar); the insurance registration of that stay is read
+            // at once, as 取登记信息 does
+            ucPatientInfo.PatientChanged += (s, e) => Controller.m_mthLoadYBRegisterInfo();
             this.Load += (s, e) =>
             {
                 Controller.initYBType();

@@ -1,6 +1,6 @@
 // 188 各窗体所用的三个控件(原控件文件缺失), 按控制器所用的成员写出:
 // ucYBSelectItem: 医保字典项选择(编码 SelectItemCode / 名称 SelectItemName);
-// ucYBPatientInfo: 住院病人信息(BihPatient_VO, RegisterID, 日结明细 dtDayAccountDetial);
+// ucYBPatientInfo: 住院病人信息 = 177 的 ucIpdPatientInfo (住院登记号回车载入; BihPatient_VO, RegisterID, 日结明细 dtDayAccountDetial);
 // ucDiseinfo: 诊断列表(BindData / DiseInfos).
 using System;
 using System.Collections.Generic;
@@ -40,38 +40,16 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         }
     }
 
-    public class ucYBPatientInfo : UserControl
+    /// <summary>
+    /// 住院病人信息栏: 177 的 ucIpdPatientInfo (住院登记号 + 回车载入病人及其费用, BihPatient_VO, RegisterID, dtDayAccountDetial,
+    /// PatientChanged), 加上控制器另用的 m_mthReflash.
+    /// </summary>
+    public class ucYBPatientInfo : jalmeDor.Ins.CPPJ3YB.Gui.ucIpdPatientInfo
     {
-        private Label m_lblInfo = new Label();
-
-        public ucYBPatientInfo()
-        {
-            m_lblInfo.Dock = DockStyle.Fill;
-            this.Controls.Add(m_lblInfo);
-            this.Size = new System.Drawing.Size(600, 24);
-        }
-
-        private clsBihPatient_VO m_objBihPatient;
-        /// <summary>当前住院病人</summary>
-        public clsBihPatient_VO BihPatient_VO
-        {
-            get { return m_objBihPatient; }
-            set { m_objBihPatient = value; m_mthReflash(); }
-        }
-
-        /// <summary>住院登记号</summary>
-        public string RegisterID
-        {
-            get { return m_objBihPatient == null ? string.Empty : m_objBihPatient.RegisterID; }
-        }
-
-        /// <summary>日结费用明细</summary>
-        public DataTable dtDayAccountDetial { get; set; }
-
-        /// <summary>刷新病人信息显示</summary>
+        /// <summary>刷新病人信息显示(载入时已显示; 此处无须另做)</summary>
         public void m_mthReflash()
         {
-            m_lblInfo.Text = m_objBihPatient == null ? string.Empty : (m_objBihPatient.Zyh + "  " + m_objBihPatient.m_strCurrentDeptName);
+            this.Refresh();
         }
     }
 

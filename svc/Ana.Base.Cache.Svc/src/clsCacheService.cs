@@ -68,6 +68,10 @@ namespace jalmeDor.Ana.Base.Cache.Svc
                     lngRes = new clsBaseInfoSvc().m_lngGetSuggestDosageUnitArr(out objUnits, p_strHjalririaID);
                     p_objData = objUnits;
                     break;
+                case "FamiliarLeechdomData":
+                    lngRes = new clsMedicineService().m_lngGetAllConventionalLeechdomData(ref dtbValue, p_strHjalririaID);
+                    p_objData = dtbValue;
+                    break;
                 case "AnaRoute":
                     clsPublicIDAndName[] objRoutes;
                     lngRes = new clsBaseInfoSvc().m_lngGetGiveDrugRouteArr(out objRoutes, p_strHjalririaID);

@@ -101,5 +101,49 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             arr = lstCategory.ToArray();
             return lngRes;
         }
+
+        /// <summary>
+        /// 常用药品(t_ana_commonusemed): 某用药类别(p_strType)的药品ID, 按顺序
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetConventionalLeechdomData(string p_strType, ref DataTable p_dtRecord, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select drug_id, usetype, sort from t_ana_commonusemed
+ where usetype = ? and hjalririaid_chr = ? order by sort", out p_dtRecord, p_strType, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 全部类别的常用药品
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllConventionalLeechdomData(ref DataTable p_dtRecord, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select drug_id, usetype, sort from t_ana_commonusemed
+ where hjalririaid_chr = ? order by usetype, sort", out p_dtRecord, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 存常用药品: 所给类别原有的常用药品换为所给的(按所给顺序)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveConventionalLeechdomData(clsConventionalLeechdom[] p_objData, string p_strHospitlid_chr)
+        {
+            long lngRes = 1;
+            List<string> lstType = new List<string>();
+            for (int i = 0; i < p_objData.Length && lngRes > 0; i++)
+            {
+                if (!lstType.Contains(p_objData[i].m_strType))
+                {
+                    lstType.Add(p_objData[i].m_strType);
+                    lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ana_commonusemed where usetype = ? and hjalririaid_chr = ?", p_objData[i].m_strType, p_strHospitlid_chr);
+                }
+                if (lngRes > 0)
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute("insert into t_ana_commonusemed (drug_id, usetype, sort, hjalririaid_chr) values (?, ?, ?, ?)",
+                        p_objData[i].m_strDrugID, p_objData[i].m_strType, i + 1, p_strHospitlid_chr);
+                }
+            }
+            return lngRes;
+        }
 }
 }

@@ -64,7 +64,7 @@ namespace jalmeDor.Ana.Dict.Svc
             return lngRes;
         }
 
-        internal static List<clsDevice> s_lstDevices(DataTable p_dtbValue)
+        public static List<clsDevice> s_lstDevices(DataTable p_dtbValue)
         {
             List<clsDevice> lstDevice = new List<clsDevice>();
             foreach (DataRow dr in p_dtbValue.Rows)

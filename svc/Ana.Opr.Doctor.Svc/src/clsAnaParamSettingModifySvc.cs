@@ -12,8 +12,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsAnaParamSettingModifySvc : clsMiddleTierBase
+    public class clsAnaParamSettingModifySvc : clsAnaRecordServiceBase
     {
+        protected override string m_strRecordType { get { return "clsParamSetting"; } }
+
         /// <summary>
         /// 存开始采集时的设置(病人、手术间、监护仪、开始时间)
         /// </summary>

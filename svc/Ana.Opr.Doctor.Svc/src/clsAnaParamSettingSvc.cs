@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
@@ -12,8 +14,21 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsAnaParamSettingSvc : clsMiddleTierBase
+    public class clsAnaParamSettingSvc : clsAnaRecordServiceBase
     {
+        protected override string m_strRecordType { get { return "clsParamSetting"; } }
+
+        /// <summary>
+        /// 病人(住院号、入院时间)在该打开时间的采集设置
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCollectSettingServ(string p_strInPatientID, DateTime p_dtmInPatientDate, DateTime p_dtmOpenDate, out clsParamSetting p_objCollectSetting, string p_strHjalririaId)
+        {
+            List<clsRecordContentBase> lstSetting;
+            long lngRes = clsAnaRecordStore.s_lngGetList("opendate_dat = ?", m_strRecordType, out lstSetting, p_strHjalririaId, p_dtmOpenDate);
+            p_objCollectSetting = lstSetting.Find(o => o.m_strInPatientID == p_strInPatientID) as clsParamSetting;
+            return lngRes;
+        }
         /// <summary>
         /// 取麻醉ID的采集设置: 未开始采集时为 null
         /// </summary>

@@ -35,7 +35,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsSvc_BloodGasAnalysis_Query : clsMiddleTierBase
+    public partial class clsSvc_BloodGasAnalysis_Query : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngGetBloodGasAnalysis(long p_lngAnaId, out clsVO_BloodGasAnalysis[] p_objVOArr, string p_strHjalririaId)
@@ -49,7 +49,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsSvc_ExtendMonitorAnalysis_Query : clsMiddleTierBase
+    public partial class clsSvc_ExtendMonitorAnalysis_Query : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngGetExtendMonitorAnalysis(long p_lngAnaId, out clsVO_ExtendMonitorAnalysis[] p_objVOArr, string p_strHjalririaId)

@@ -12,7 +12,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsAnaesthesiaRecordModifySvc : clsMiddleTierBase
+    public partial class clsAnaesthesiaRecordModifySvc : clsMiddleTierBase
     {
         /// <summary>
         /// 结束采集: 存带结束时间的记录, 手术间回到空闲(状态0)
@@ -172,13 +172,12 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 
         }
 
         /// <summary>
-        /// 改病人(ID)在该打开时间的麻醉记录内容的状态(clsRecordDomain: 删除为2, 提交为1)
+        /// 改病人(ID)在该打开时间的麻醉记录(连同其采集设置)的状态(clsRecordDomain: 删除为2, 提交为1)
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateStatus(string p_strPatientID, DateTime p_dtmOpenDate, int p_intStatus, string p_strOperatorID, string p_strHjalririaId)
         {
-            return clsParameterSqlTool.s_lngExecute("update t_ana_recordcontent set status_int = ? where patientid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?",
-                p_intStatus, p_strPatientID, p_dtmOpenDate, p_strHjalririaId);
+            return clsAnaRecordStore.s_lngSetStatusByPatient(p_strPatientID, p_dtmOpenDate, null, p_intStatus, p_strHjalririaId);
         }
 }
 }

@@ -16,8 +16,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsAnaesthesiaRecordSvc : clsMiddleTierBase
+    public partial class clsAnaesthesiaRecordSvc : clsAnaRecordServiceBase
     {
+        protected override string m_strRecordType { get { return "clsAnaesthesiaRecord"; } }
+
         /// <summary>
         /// 取全部在用监护参数
         /// </summary>

@@ -1,3 +1,4 @@
+using System;
 using System.EnterpriseServices;
 using jalmeDor.Ana.Opr.Scheduling.Svc;
 using jalmeDor.Ana.ValueObject;
@@ -26,6 +27,12 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     [ObjectPooling(true)]
     public class clsUrineModifySvc : clsMiddleTierBase
     {
+        [AutoComplete]
+        public DateTime ToDateTime(object objValue)
+        {
+            return clsAnaRecordStore.s_dtmToDateTime(objValue);
+        }
+
         [AutoComplete]
         public long m_lngAddNew(clsCollectionUrine p_objUrine, string p_strHjalririaId)
         {

@@ -82,6 +82,31 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objContent.m_intAnaesthesiaID, p_st
         }
 
         /// <summary>
+        /// 改病人在该打开时间的内容的状态(clsRecordDomain 的删除2、提交1): 打开时间存到秒(四舍五入), 故按相差不足1秒比较;
+        /// 不给类型时为所找到的麻醉ID的全部内容(麻醉记录连同其采集设置; 麻醉记录单以其手术申请的打开时间删除)
+        /// </summary>
+        public static long s_lngSetStatusByPatient(string p_strPatientID, DateTime p_dtmOpenDate, string p_strType, int p_intStatus, string p_strHjalririaId)
+        {
+            string strFind = "select anaesthesiaid_int from t_ana_recordcontent where patientid_chr = ? and hjalririaid_chr = ? and abs(extract(epoch from (opendate_dat - ?))) < 1";
+            if (string.IsNullOrEmpty(p_strType))
+            {
+                return clsParameterSqlTool.s_lngExecute("update t_ana_recordcontent set status_int = ? where hjalririaid_chr = ? and anaesthesiaid_int in (" + strFind
+                    + " union " + strFind.Replace("t_ana_recordcontent", "t_ana_requisition") + ")",
+                    p_intStatus, p_strHjalririaId, p_strPatientID, p_strHjalririaId, p_dtmOpenDate, p_strPatientID, p_strHjalririaId, p_dtmOpenDate);
+            }
+            return clsParameterSqlTool.s_lngExecute("update t_ana_recordcontent set status_int = ? where recordtype_vchr = ? and hjalririaid_chr = ? and anaesthesiaid_int in ("
+                + strFind + " and recordtype_vchr = ?)", p_intStatus, p_strType, p_strHjalririaId, p_strPatientID, p_strHjalririaId, p_dtmOpenDate, p_strType);
+        }
+
+        /// <summary>
+        /// 库中取出的时间值: 空为 DateTime.MinValue (各记录服务的 ToDateTime)
+        /// </summary>
+        public static DateTime s_dtmToDateTime(object p_objValue)
+        {
+            return p_objValue == null || p_objValue == DBNull.Value || p_objValue.ToString().Trim().Length == 0 ? DateTime.MinValue : Convert.ToDateTime(p_objValue);
+        }
+
+        /// <summary>
         /// 取某类内容: 按麻醉ID, 或按病人ID与打开时间(麻醉ID为0时); 无(或已删除)则为 null
         /// </summary>
         public static long s_lngGet(string p_strType, int p_intAnaesthesiaID, string p_strPatientID, DateTime p_dtmOpenDate, out clsRecordContentBase p_objContent, string p_strHjalririaId)

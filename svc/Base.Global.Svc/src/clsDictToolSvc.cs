@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
@@ -87,6 +87,19 @@ namespace jalmeDor.Base.Global.Svc
                                and hjalririaid_chr = ?
                              order by dictid_chr";
             return clsParameterSqlTool.s_lngQuery(strSQL, out p_dtbResult, p_strDictKind, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按字典名称取字典种类编号(种类的标题行 dictid_chr 为 '0'); 没有时为 null
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAID_DICTKindID(IPrincipal p_objPrincipal, string p_strName, string p_strHjalririaID, out string p_strKindID)
+        {
+            DataTable dtbKind;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select dictkind_chr from t_aid_dict where dictid_chr = '0' and dictname_vchr = ? and hjalririaid_chr = ?",
+                out dtbKind, p_strName, p_strHjalririaID);
+            p_strKindID = dtbKind.Rows.Count > 0 ? dtbKind.Rows[0][0].ToString().Trim() : null;
+            return lngRes;
         }
 
         /// <summary>

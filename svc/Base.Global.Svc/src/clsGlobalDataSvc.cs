@@ -197,6 +197,40 @@ namespace jalmeDor.Base.Global.Svc
         }
 
         /// <summary>
+        /// 医院的分院(parent_hjalririaid_chr 为该医院)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetChildHjalriria(string p_strHjalririaID, out List<clsGlobalHjalririaVO> p_lstHjalriria)
+        {
+            p_lstHjalriria = new List<clsGlobalHjalririaVO>();
+            DataTable dtbChild;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select t.hjalririaid_chr from t_bse_hjalririainfo t where t.parent_hjalririaid_chr = ? and t.hjalririaid_chr <> ? order by t.hjalririaid_chr",
+                out dtbChild, p_strHjalririaID, p_strHjalririaID);
+            foreach (DataRow dr in dtbChild.Rows)
+            {
+                clsGlobalHjalririaVO objChild;
+                bool blnConverted;
+                if (m_lngGetCurrentHjalriria(dr[0].ToString(), out objChild, out blnConverted) > 0 && objChild != null)
+                {
+                    p_lstHjalriria.Add(objChild);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 员工在该医院的密码
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpPass(string p_strEmpNo, string p_strHosptialId, out string p_strPwd)
+        {
+            DataTable dtbPwd;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select psw_chr from t_bse_employee where empno_chr = ? and hjalririaid_chr = ?", out dtbPwd, p_strEmpNo, p_strHosptialId);
+            p_strPwd = dtbPwd.Rows.Count > 0 ? dtbPwd.Rows[0][0].ToString() : string.Empty;
+            return lngRes;
+        }
+
+        /// <summary>
         /// 获得该账户(员工编号+密码)所在的医院
         /// </summary>
         /// <param name="EmpNo">员工编号</param>

@@ -15,7 +15,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsCasePermissionSvc : clsMiddleTierBase
+    public partial class clsCasePermissionSvc : clsMiddleTierBase
     {
         internal const string c_strPermissionSql = @"select seq_chr, caseid_chr, paraorblockid_chr, nodetype_int, reltype_chr, relid_chr, relname_vchr, iswriteable_int, isreadable_int,
        isdeleteable_int, isaddable_int, privacy_int, modifyuserid_chr, modifydate_dat

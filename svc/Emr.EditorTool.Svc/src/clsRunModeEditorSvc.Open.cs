@@ -58,6 +58,25 @@ namespace Emr.EditorTool.Svc
         }
 
         /// <summary>
+        /// 住院的有效病历 (不含内容), 按创建时间 (132 病历列表)
+        /// </summary>
+        [AutoComplete]
+        public long m_objGetCaseInfoList(string p_strHjalririaID, string p_strRegisterId, out Emr.EditorToolValueObject.clsCaseInfoVO[] p_ArrCaseInfos)
+        {
+            return clsEmrCaseQuery.s_lngGetCases(p_strHjalririaID, false, "and registerid_chr = ?", out p_ArrCaseInfos, p_strRegisterId);
+        }
+
+        /// <summary>
+        /// 住院各份有效病历的完成状态 (列 caseid_chr, caseseqid_chr, status_int: 1 已提交, 0 未提交), 132 的模板树以此标 完成/未完成
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseFinishStatus(string p_strHjalririaID, string p_strRegisterId, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select caseid_chr, caseseqid_chr, case when commitflag_int = 1 then 1 else 0 end status_int
+  from t_emr_case where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 order by createdate_dat", out p_dtbResult, p_strRegisterId, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 自动保存的间隔 (分钟, 列 parmvalue_vchr): 系统参数 EMRAUTOSAV; 没有该参数时为空表 (不自动保存)
         /// </summary>
         [AutoComplete]

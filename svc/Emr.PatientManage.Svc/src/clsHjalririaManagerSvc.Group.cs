@@ -42,3 +42,29 @@ namespace jalmeDor.Emr.PatientManage.Svc
         }
     }
 }
+
+namespace jalmeDor.Emr.PatientManage.Svc
+{
+    /// <summary>
+    /// 修改病人资料 (1510 病人一览 › 修改病人, 128 frmEditPatientBasInfo)
+    /// </summary>
+    public partial class clsHjalririaManagerSvc
+    {
+        /// <summary>
+        /// 写回病人的基本资料 (t_bse_patient): 姓名、性别、身份证、民族、婚姻、籍贯、出生地、职业、工作单位、住址、电话、联系人及其电话
+        /// </summary>
+        [AutoComplete]
+        public long m_lngModifyPatientBaseInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, global::jalmeDor.Emr.ValueObject.clsEmrPatient_VO p_objPatient)
+        {
+            if (p_objPatient == null || string.IsNullOrEmpty(p_objPatient.m_strPATIENTID_CHR))
+                return -1;
+            global::jalmeDor.Emr.ValueObject.clsEmrPatient_VO p = p_objPatient;
+            return clsParameterSqlTool.s_lngExecute(@"update t_bse_patient
+   set lastname_vchr = ?, sex_chr = ?, idcard_chr = ?, race_vchr = ?, married_chr = ?, nativeplace_vchr = ?, birthplace_vchr = ?, occupation_vchr = ?,
+       employer_vchr = ?, homeaddress_vchr = ?, homephone_vchr = ?, contactpersonfirstname_vchr = ?, contactpersonphone_vchr = ?, modifytime_dat = ?
+ where patientid_chr = ? and hjalririaid_chr = ?", p.m_strLASTNAME_VCHR, p.m_strSEX_CHR, p.m_strIDCARD_CHR, p.m_strRACE_VCHR, p.m_strMARRIED_CHR,
+                p.m_strNATIVEPLACE_VCHR, p.m_strBIRTHPLACE_VCHR, p.m_strOCCUPATION_VCHR, p.m_strEMPLOYER_VCHR, p.m_strHOMEADDRESS_VCHR, p.m_strHOMEPHONE_VCHR,
+                p.m_strCONTACTPERSONFIRSTNAME_VCHR, p.m_strCONTACTPERSONPHONE_VCHR, System.DateTime.Now, p.m_strPATIENTID_CHR, p_strHjalririaID);
+        }
+    }
+}

@@ -31,7 +31,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
        r.casedoctor_chr, e.lastname_vchr casedoctorname, r.diagnose_vchr, r.paytypeid_chr,
        p.lastname_vchr, p.firstname_vchr, p.name_vchr, p.sex_chr, p.birth_dat, p.idcard_chr, p.married_chr, p.birthplace_vchr, p.homeaddress_vchr,
        p.nationality_vchr, p.race_vchr, p.nativeplace_vchr, p.occupation_vchr, p.homephone_vchr, p.officephone_vchr, p.insuranceid_vchr, p.mobile_chr,
-       p.employer_vchr, p.contactpersonlastname_vchr, p.contactpersonaddress_vchr, p.contactpersonphone_vchr
+       p.employer_vchr, p.contactpersonlastname_vchr, p.contactpersonfirstname_vchr, p.contactpersonaddress_vchr, p.contactpersonphone_vchr
   from t_opr_bih_register r
   join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
@@ -168,6 +168,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
             objPatient.m_strMOBILE_CHR = dr["mobile_chr"].ToString();
             objPatient.m_strEMPLOYER_VCHR = dr["employer_vchr"].ToString();
             objPatient.m_strCONTACTPERSONLASTNAME_VCHR = dr["contactpersonlastname_vchr"].ToString();
+            objPatient.m_strCONTACTPERSONFIRSTNAME_VCHR = dr["contactpersonfirstname_vchr"].ToString();
             objPatient.m_strCONTACTPERSONADDRESS_VCHR = dr["contactpersonaddress_vchr"].ToString();
             objPatient.m_strCONTACTPERSONPHONE_VCHR = dr["contactpersonphone_vchr"].ToString();
 

@@ -129,7 +129,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
                                        u.setl_list_id
                                   from t_ins_gzyb_charge c
                                   left join t_ins_gzyb_setlupload u on u.setl_id = c.setl_id and u.hjalririaid_chr = c.hjalririaid_chr
-                                 where c.type_int = 1 and c.status_int = 1 and c.hjalririaid_chr = ? and c.setl_time between ? and ?
+                                 where c.type_int = 2 and c.status_int = 1 and c.hjalririaid_chr = ? and c.setl_time between ? and ?
                                  order by c.setl_time", out dtResult, p_strHjalririaID, begintime, endtime);
         }
 
@@ -155,7 +155,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
                                   left join t_ins_gzyb_register g on g.jydjh_vchr = c.mdtrt_id and g.hjalririaid_chr = c.hjalririaid_chr
                                   left join t_opr_outpatientrecipeinv i on i.outpatrecipeid_chr = c.id_chr and i.hjalririaid_chr = c.hjalririaid_chr
                                   left join t_bse_patient p on p.patientid_chr = i.patientid_chr and p.hjalririaid_chr = i.hjalririaid_chr
-                                 where c.type_int = 2 and c.status_int = 1 and c.setl_time between ? and ?
+                                 where c.type_int = 1 and c.status_int = 1 and c.setl_time between ? and ?
                                  order by c.setl_time", out p_dtResult, p_begintime, p_endtime);
         }
 
@@ -212,7 +212,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
             p_dtDiagnose = null;
             p_dtFee = null;
             clsSvc_GZYBProjectApi_Query objQuery = new clsSvc_GZYBProjectApi_Query();
-            long lngRes = objQuery.m_lngGetMedicalRecordDetail(p_registerId, p_strHjalririaID, out p_dtMain);
+            long lngRes = objQuery.m_lngGetRegisterMainRow(p_registerId, p_strHjalririaID, out p_dtMain);
             if (lngRes <= 0)
                 return lngRes;
             lngRes = m_lngQuery(@"select r.diagnose_vchr as diag_name, (select min(icd_code) from ticd10 where icd_name = r.diagnose_vchr) as diag_code, '1' as maindiag_flag

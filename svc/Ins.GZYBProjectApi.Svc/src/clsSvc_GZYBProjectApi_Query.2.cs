@@ -30,21 +30,22 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
                                   from t_ins_gzyb_charge c
                                  inner join t_opr_bih_register r on r.registerid_chr = c.id_chr and r.hjalririaid_chr = c.hjalririaid_chr
                                  inner join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
-                                 where c.type_int = 1 and c.status_int = 1 and c.hjalririaid_chr = ? and c.setl_time between ? and ?
+                                 where c.type_int = 2 and c.status_int = 1 and c.hjalririaid_chr = ? and c.setl_time between ? and ?
                                    and (coalesce(?, '') = '' or r.inpatientid_chr = ?)
                                  order by c.setl_time", out p_dtResult, p_strHjalririaID, p_strBeginTime, p_strEndTime, p_strInPatientID, p_strInPatientID);
         }
 
         /// <summary>
-        /// 期间内的医保结算记录(与医保中心对账): p_strSelectType 1 住院 2 门诊, 其它全部; PSTATUS_INT 1 有效 0 已撤销
+        /// 期间内的医保结算记录(与医保中心对账): p_strSelectType 1 门诊 2 住院 (type_int as the outpatient and inpatient settlements
+        /// save it), 其它全部; PSTATUS_INT 1 有效 0 已撤销; cardno = 人员编号 (psn_no, what 医保数据同步's number box filters on);
+        /// the screen adds MED_TYPE_name itself from the national dictionary
         /// </summary>
         [AutoComplete]
         public long m_lngGetSetlRecords(string p_strSelectType, string p_strBeginDate, string p_strEndDate, string p_strHjalririaID, out DataTable p_dtResult)
         {
             return m_lngQuery(@"select c.id_chr, c.type_int, c.mdtrt_id, c.setl_id, c.psn_no, c.insuplc_admdvs, c.medfee_sumamt, c.psn_cash_pay, c.acct_pay,
                                        c.fund_pay_sumamt, c.setl_time, c.status_int as pstatus_int, g.bka006 as insutype, g.aka130 as med_type,
-                                       (select min(d.ybdictname_chr) from t_ins_gzyb_dict d where d.type_vchr = 'MED_TYPE' and d.ybdictcode_chr = g.aka130
-                                           and d.hjalririaid_chr = c.hjalririaid_chr) as med_type_name
+                                       c.psn_no as cardno
                                   from t_ins_gzyb_charge c
                                   left join t_ins_gzyb_register g on g.jydjh_vchr = c.mdtrt_id and g.hjalririaid_chr = c.hjalririaid_chr
                                  where c.hjalririaid_chr = ? and c.setl_time between ? and ? and (coalesce(?, '') not in ('1', '2') or c.type_int = to_number(?))
@@ -124,26 +125,105 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
         }
 
         /// <summary>
-        /// 住院登记的入出院时间、科室与诊断
+        /// 住院登记的入出院时间、科室、诊断与病人资料(一行; 4201A 的主记录用)
         /// </summary>
-        [AutoComplete]
-        public long m_lngGetMedicalRecordDetail(string p_strRegisterID, string p_strHjalririaID, out DataTable p_dtResult)
+        internal long m_lngGetRegisterMainRow(string p_strRegisterID, string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return m_lngQuery(@"select r.registerid_chr, r.inpatientid_chr, r.inpatient_dat, r.mzdiagnose_vchr, r.diagnose_vchr, r.outdiagnose_vchr,
-                                       l.outhjalriria_dat, l.diagnose_vchr as leavediagnose_vchr, d.deptname_vchr
+            return m_lngQuery(@"select r.registerid_chr, r.inpatientid_chr, r.inpatientcount_int, r.inpatient_dat, r.mzdiagnose_vchr, r.diagnose_vchr,
+                                       r.outdiagnose_vchr, l.outhjalriria_dat, l.diagnose_vchr as leavediagnose_vchr, d.deptname_vchr,
+                                       d2.deptname_vchr as outdeptname_vchr, p.lastname_vchr, p.sex_chr, p.birth_dat, p.idcard_chr, p.occupation_vchr,
+                                       p.married_chr, p.homeaddress_vchr, p.homephone_vchr, p.homepc_chr, p.employer_vchr, p.officeaddress_vchr,
+                                       p.officephone_vchr, p.officepc_vchr, p.contactpersonfirstname_vchr, p.contactpersonlastname_vchr,
+                                       p.contactpersonphone_vchr, p.contactpersonaddress_vchr, p.patientrelation_vchr, p.race_vchr, p.nationality_vchr
                                   from t_opr_bih_register r
+                                  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
                                   left join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
                                   left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+                                  left join t_bse_deptdesc d2 on d2.deptid_chr = l.outdeptid_chr and d2.hjalririaid_chr = r.hjalririaid_chr
                                  where r.registerid_chr = ? and r.hjalririaid_chr = ?", out p_dtResult, p_strRegisterID, p_strHjalririaID);
         }
 
         /// <summary>
-        /// 病历文书(caseid)的元素值: 取该住院的病案首页资料(文书元素表见 t_ins_gdsba_emrelement)
+        /// 病案首页资料, 一项一行: REGISTERID_CHR, code_vchr (the national front-sheet field it fills: psn_name, gend, brdy, certno,
+        /// ipt_otp_no, adm_date, dscg_date, adm_caty, ipt_days, curr_addr, coner_name ...), VALUE_VCHR; 188's front-sheet upload and
+        /// 194's 4101A settlement list turn the rows into columns. Taken from the HIS registration, discharge and patient records;
+        /// items the HIS does not hold are left out (the callers add them empty).
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMedicalRecordDetail(string p_strRegisterID, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            p_dtResult = new DataTable();
+            p_dtResult.Columns.Add("REGISTERID_CHR");
+            p_dtResult.Columns.Add("code_vchr");
+            p_dtResult.Columns.Add("VALUE_VCHR");
+            DataTable dtRow;
+            long lngRes = m_lngGetRegisterMainRow(p_strRegisterID, p_strHjalririaID, out dtRow);
+            if (lngRes < 0 || dtRow == null || dtRow.Rows.Count == 0)
+                return lngRes;
+            DataRow dr = dtRow.Rows[0];
+            DataTable dtOut = p_dtResult;
+            Action<string, object> add = (code, value) =>
+            {
+                string strValue = value == null || value == DBNull.Value ? string.Empty : value.ToString();
+                if (!string.IsNullOrEmpty(strValue))
+                    dtOut.Rows.Add(p_strRegisterID, code, strValue);
+            };
+            Func<object, string> date = v => (v == null || v == DBNull.Value) ? string.Empty : Convert.ToDateTime(v).ToString("yyyy-MM-dd HH:mm:ss");
+            string strSex = dr["sex_chr"].ToString();
+            DateTime? dtmAdm = dr["inpatient_dat"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(dr["inpatient_dat"]);
+            DateTime? dtmDscg = dr["outhjalriria_dat"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(dr["outhjalriria_dat"]);
+            DateTime? dtmBirth = dr["birth_dat"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(dr["birth_dat"]);
+            add("ipt_otp_no", dr["inpatientid_chr"]);
+            add("medcasno", dr["inpatientid_chr"]);
+            add("patn_ipt_cnt", dr["inpatientcount_int"]);
+            add("psn_name", dr["lastname_vchr"]);
+            add("gend", strSex == "男" ? "1" : (strSex == "女" ? "2" : strSex));
+            add("brdy", dtmBirth.HasValue ? dtmBirth.Value.ToString("yyyy-MM-dd") : string.Empty);
+            if (dtmBirth.HasValue)
+            {
+                DateTime dtmAt = dtmAdm ?? DateTime.Now;
+                int intAge = dtmAt.Year - dtmBirth.Value.Year - (dtmAt.DayOfYear < dtmBirth.Value.DayOfYear ? 1 : 0);
+                add("age", Math.Max(intAge, 0));
+            }
+            add("certno", dr["idcard_chr"]);
+            add("naty", dr["race_vchr"]);
+            add("ntly", dr["nationality_vchr"]);
+            add("prfs", dr["occupation_vchr"]);
+            add("mrg_stas", dr["married_chr"]);
+            add("curr_addr", dr["homeaddress_vchr"]);
+            add("psn_tel", dr["homephone_vchr"]);
+            add("poscode", dr["homepc_chr"]);
+            add("curr_addr_poscode", dr["homepc_chr"]);
+            add("emp_name", dr["employer_vchr"]);
+            add("empr_addr", dr["officeaddress_vchr"]);
+            add("empr_tel", dr["officephone_vchr"]);
+            add("empr_poscode", dr["officepc_vchr"]);
+            object objConer = dr["contactpersonfirstname_vchr"] == DBNull.Value || dr["contactpersonfirstname_vchr"].ToString() == string.Empty
+                ? dr["contactpersonlastname_vchr"] : dr["contactpersonfirstname_vchr"];
+            add("coner_name", objConer);
+            add("coner_tel", dr["contactpersonphone_vchr"]);
+            add("coner_addr", dr["contactpersonaddress_vchr"]);
+            add("patn_rlts", dr["patientrelation_vchr"]);
+            add("coner_rlts_code", dr["patientrelation_vchr"]);
+            add("adm_date", date(dr["inpatient_dat"]));
+            add("adm_caty", dr["deptname_vchr"]);
+            add("dscg_date", date(dr["outhjalriria_dat"]));
+            add("dscg_caty", dr["outdeptname_vchr"] == DBNull.Value ? dr["deptname_vchr"] : dr["outdeptname_vchr"]);
+            if (dtmAdm.HasValue && dtmDscg.HasValue)
+                add("ipt_days", Math.Max((dtmDscg.Value.Date - dtmAdm.Value.Date).Days, 1));
+            return 1;
+        }
+
+        /// <summary>
+        /// 病历文书(caseid)的结构化元素值: blockid_vchr, value_vchr, 取该住院该文书保存的文本块 (t_emr_case_block_data)
         /// </summary>
         [AutoComplete]
         public long m_lngGetEmrDataByCaseId(string p_strCaseID, string p_strRegisterID, string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return m_lngGetMedicalRecordDetail(p_strRegisterID, p_strHjalririaID, out p_dtResult);
+            return m_lngQuery(@"select b.blockid_chr as blockid_vchr, b.blockvalue_vchr as value_vchr, b.blockname_vchr
+                                  from t_emr_case_block_data b
+                                 inner join t_emr_case c on c.caseseqid_chr = b.caseseqid_chr and c.hjalririaid_chr = b.hjalririaid_chr and c.status_int = 1
+                                 where b.registerid_chr = ? and b.caseid_chr = ? and b.hjalririaid_chr = ?", out p_dtResult, p_strRegisterID, p_strCaseID, p_strHjalririaID);
         }
 
         /// <summary>

@@ -544,17 +544,13 @@ namespace jalmeDor.Ins.SDJNYB.Svc
         }
 
         /// <summary>
-        /// 住院登记的入出院时间、科室与诊断
+        /// 病案首页资料, 一项一行 (REGISTERID_CHR, code_vchr 国家字段名, VALUE_VCHR)
         /// </summary>
         [AutoComplete]
         public long m_lngGetMedicalRecordDetail(string p_strRegisterId, string p_strHjalririaID, out DataTable dtResult)
         {
-            return m_lngQuery(@"select r.registerid_chr, r.inpatientid_chr, r.inpatient_dat, r.mzdiagnose_vchr, r.diagnose_vchr, r.outdiagnose_vchr,
-                                       l.outhjalriria_dat, l.diagnose_vchr as leavediagnose_vchr, d.deptname_vchr
-                                  from t_opr_bih_register r
-                                  left join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
-                                  left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
-                                 where r.registerid_chr = ? and r.hjalririaid_chr = ?", out dtResult, p_strRegisterId, p_strHjalririaID);
+            // the front-sheet items one a row (REGISTERID_CHR, code_vchr, VALUE_VCHR), as the national middle tier gives them
+            return new jalmeDor.Ins.GZYBProjectApi.Svc.clsSvc_GZYBProjectApi_Query().m_lngGetMedicalRecordDetail(p_strRegisterId, p_strHjalririaID, out dtResult);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
-    public class clsReport_d_bihSvc : clsMiddleTierBase
+    public partial class clsReport_d_bihSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 病区病人的医嘱列(别名 a 医嘱, r 入院登记, p 病人, b 床位, oc 医嘱类型); 条件由调用者接在后面, 前两个参数为病区与医院

@@ -33,6 +33,20 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         [AutoComplete]
         public long m_lngGetBihCharge_zj(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
         {
+            return m_lngGetBihCharge(p_strAreaID, p_strBedIDarr, m_dtBeginDate, m_dtEndDate, m_intEXECUTETYPE, ISRECRUIT_INT, NEEDCONFIRM_INT, "", out p_dtbRecord, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 确认收费单: 同确认记账单, 只取要护士确认收费的费用(needconfirm_int 1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBihCharge_sf(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
+            return m_lngGetBihCharge(p_strAreaID, p_strBedIDarr, m_dtBeginDate, m_dtEndDate, m_intEXECUTETYPE, ISRECRUIT_INT, NEEDCONFIRM_INT, " and c.needconfirm_int = 1", out p_dtbRecord, p_strHjalririaID);
+        }
+
+        private long m_lngGetBihCharge(string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, string p_strCondition, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
             List<object> lstValue = new List<object>();
             lstValue.Add(p_strAreaID);
             lstValue.Add(p_strHjalririaID);
@@ -51,7 +65,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
  where r.areaid_chr = ?
    and c.hjalririaid_chr = ?
    and c.create_dat between ? and ?" + jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strBedCondition(p_strBedIDarr, lstValue);
-            strSQL += jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strExecutionCondition(m_intEXECUTETYPE, ISRECRUIT_INT, lstValue);
+            strSQL += jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strExecutionCondition(m_intEXECUTETYPE, ISRECRUIT_INT, lstValue) + p_strCondition;
             switch (NEEDCONFIRM_INT)
             {
                 case 0: strSQL += " and c.status_int = 1 and nvl(c.pstatus_int, 0) = 0"; break;
@@ -59,6 +73,41 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
                 case 2: strSQL += " and c.status_int = 0"; break;
             }
             return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, c.create_dat", out p_dtbRecord, lstValue.ToArray());
+        }
+
+        /// <summary>
+        /// 病区手术单(235 frmReport_d_bih_operation): 病区执行单的读取(svc/Ipd.Nurse.Record.Svc), 执行单类型为菜单给出的参数
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBihliquidseedetail(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, string p_strBeginDate, int p_intSerchType, int p_intHisPatient,
+            string p_strORDERID_VCHR, out DataTable p_dtbRecord, jalmeDor.Base.Global.Data.enmHjalriria p_strenmHjalriria, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc().m_lngGetBihdriopping(p_objPrincipal, p_strAreaID, p_strBedIDarr, p_strBeginDate, p_intSerchType,
+                p_intHisPatient, p_strORDERID_VCHR, out p_dtbRecord, p_strenmHjalriria, false, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区发放单(235 frmReportMaterial): 病区那天(p_intSerchType 1 新增医嘱: 今天)的摆药明细(t_bih_opr_putmeddetail, 未作废),
+        /// 药品类型 medicnetype_int 为 p_intMedType(2 中药, 3 材料, 菜单 Show 时 0 西药), 带病人、床位与医嘱. 按床号、方号排列
+        /// </summary>
+        [AutoComplete]
+        public long GetMaterialByAreaId(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBeginDate, int p_intSerchType, int p_intMedType, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
+            DateTime dtmDay = p_intSerchType == 1 ? DateTime.Today : Convert.ToDateTime(p_strBeginDate).Date;
+            return clsParameterSqlTool.s_lngQuery(@"select d.registerid_chr, r.inpatientid_chr, p.lastname_vchr, b.code_chr, b.bed_no, d.orderid_chr, d.recipeno_int, a.name_vchr,
+       a.executetype_int, d.medid_chr, d.medname_vchr, d.dosage_dec, d.dosageunit_vchr, d.get_dec, d.unit_vchr, d.unitprice_mny,
+       d.get_dec * d.unitprice_mny as totalmoney_dec, d.isput_int, d.create_dat, d.medstoreid_chr, d.medicnetype_int
+  from t_bih_opr_putmeddetail d
+  join t_opr_bih_register r on r.registerid_chr = d.registerid_chr and r.hjalririaid_chr = d.hjalririaid_chr
+  left join t_opr_bih_order a on a.orderid_chr = d.orderid_chr and a.hjalririaid_chr = d.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+ where d.areaid_chr = ?
+   and d.hjalririaid_chr = ?
+   and nvl(d.status_int, 1) <> -1
+   and nvl(d.medicnetype_int, 0) = ?
+   and d.create_dat >= ? and d.create_dat < ?
+ order by b.code_chr, d.registerid_chr, d.recipeno_int, d.create_dat", out p_dtbRecord, p_strAreaID, p_strHjalririaID, p_intMedType, dtmDay, dtmDay.AddDays(1));
         }
     }
 }

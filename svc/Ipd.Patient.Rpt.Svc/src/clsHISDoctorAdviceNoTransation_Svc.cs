@@ -66,5 +66,34 @@ namespace jalmeDor.Ipd.Patient.Rpt.Svc
             }
             return clsParameterSqlTool.s_lngQuery(strSql + " order by c.deptname_vchr, a.inpatient_dat", out p_dtbResult, lstValue.ToArray());
         }
+
+        /// <summary>
+        /// 血液透析患者汇总表(237 frmHemodialysisReport): 血透病人的登记(住院号以 S 开头, 238 入院登记加的前缀), 入院(p_intDateType 0)
+        /// 或出院(1)在时间段内; p_intDiagnoseType 2 只取门诊诊断含尿毒症的. total 为该病人在年内的血透住院次数, sysdate 为当前时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngHemodialysisReport(IPrincipal p_objPrincipal, string p_strBeginYear, string p_strEndYear, string p_strBeginDate, string p_strEndDate, int p_intDateType,
+            int p_intDiagnoseType, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            string strSql = @"select r.registerid_chr, r.inpatientid_chr, r.inpatientcount_int, r.inpatient_dat, r.mzdiagnose_vchr, l.outhjalriria_dat,
+       p.lastname_vchr, p.sex_chr, p.birth_dat, p.idcard_chr,
+       (select count(*) from t_opr_bih_register y
+         where y.patientid_chr = r.patientid_chr and y.hjalririaid_chr = r.hjalririaid_chr and y.status_int = 1
+           and y.inpatientid_chr like 'S%' and y.inpatient_dat between ? and ?) as total
+  from t_opr_bih_register r
+  left join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+ where r.hjalririaid_chr = ?
+   and r.status_int = 1
+   and r.inpatientid_chr like 'S%'
+   and " + (p_intDateType == 1 ? "l.outhjalriria_dat" : "r.inpatient_dat") + " between ? and ?";
+            if (p_intDiagnoseType == 2) strSql += " and r.mzdiagnose_vchr like '%尿毒症%'";
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSql + " order by r.inpatient_dat, r.inpatientid_chr", out p_dtbResult, Convert.ToDateTime(p_strBeginYear), Convert.ToDateTime(p_strEndYear),
+                p_strHjalririaID, Convert.ToDateTime(p_strBeginDate), Convert.ToDateTime(p_strEndDate));
+            // 在院病人的天数算到当前时间(列 sysdate)
+            p_dtbResult.Columns.Add("sysdate", typeof(DateTime));
+            foreach (DataRow dr in p_dtbResult.Rows) dr["sysdate"] = DateTime.Now;
+            return lngRes;
+        }
     }
 }

@@ -39,6 +39,43 @@ namespace jalmeDor.Opd.Base.Svc
         }
 
         /// <summary>
+        /// 门诊医生：有处方权的在用员工，指定科室时为该科室的 (t_bse_deptemp)；每人一行，带其默认科室
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOPDoctor(string p_strHjalririaId, string p_strDeptId, out clsEmployeeVO[] p_objEmpArr)
+        {
+            p_objEmpArr = new clsEmployeeVO[0];
+            DataTable dtbEmp;
+            bool blnDept = !string.IsNullOrEmpty(p_strDeptId);
+            string strSQL = @"select a.empid_chr, a.empno_chr, a.lastname_vchr, a.pycode_chr, a.wbcode_vchr, a.technicalrank_chr,
+                                     (select min(d.deptid_chr) from t_bse_deptemp d where d.empid_chr = a.empid_chr and d.hjalririaid_chr = a.hjalririaid_chr{0}) as deptid_chr
+                                from t_bse_employee a
+                               where a.hjalririaid_chr = ? and a.status_int = 1 and a.hasprescriptionright_chr = '1'{1}
+                               order by a.empno_chr";
+            long lngRes = blnDept
+                ? clsParameterSqlTool.s_lngQuery(string.Format(strSQL, " and d.deptid_chr = ?", @" and exists (select 1 from t_bse_deptemp d where d.empid_chr = a.empid_chr
+                                                                        and d.hjalririaid_chr = a.hjalririaid_chr and d.deptid_chr = ?)"), out dtbEmp, p_strDeptId, p_strHjalririaId, p_strDeptId)
+                : clsParameterSqlTool.s_lngQuery(string.Format(strSQL, "", ""), out dtbEmp, p_strHjalririaId);
+            if (lngRes <= 0)
+                return lngRes;
+            p_objEmpArr = new clsEmployeeVO[dtbEmp.Rows.Count];
+            for (int i = 0; i < p_objEmpArr.Length; i++)
+            {
+                DataRow dr = dtbEmp.Rows[i];
+                clsEmployeeVO objEmp = new clsEmployeeVO();
+                objEmp.strEmpID = dr["empid_chr"].ToString().Trim();
+                objEmp.strEmpNO = dr["empno_chr"].ToString().Trim();
+                objEmp.strLastName = objEmp.strName = dr["lastname_vchr"].ToString().Trim();
+                objEmp.strPYCode = dr["pycode_chr"].ToString().Trim();
+                objEmp.strWBCode = dr["wbcode_vchr"].ToString().Trim();
+                objEmp.strTechnicalRank = dr["technicalrank_chr"].ToString().Trim();
+                objEmp.strDEPTID_CHR = dr["deptid_chr"].ToString().Trim();
+                p_objEmpArr[i] = objEmp;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 处方打印数据: 处方头 (病人、年龄、费别、医生、科室、诊断、开方日期、金额) 与西药明细 (objPRDArr), 处方类型 (t_bse_recipetype)。
         /// 调用者: Opd.Base.Gui clsOpdBase (处方集中打印 frmRecipeBatchPrint、门诊收费结账后打印处方)；p_blnGetPsResult (皮试结果) 此处不取
         /// </summary>

@@ -105,5 +105,56 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)",
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 新结果文档编号(当前最大数字编号加一)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetResultDocumentId(out string p_strId)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select nvl(max(to_number(id_vchr)), 0) + 1 from t_pe_resultdocument", out dtbResult);
+            p_strId = lngRes > 0 && dtbResult.Rows.Count > 0 ? dtbResult.Rows[0][0].ToString() : null;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 保存采集上传的结果文档(未绑定体检人)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveResultDocument(ref clsPeResultDocument p_objResultDocument)
+        {
+            clsPeResultDocument d = p_objResultDocument;
+            d.m_datCreatedate = DateTime.Now;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_pe_resultdocument (id_vchr, hjalririaid_chr, creatorid_vchr, createdate_dat, filename_vchr, filetype_vchr,
+       deviceid_vchr, serverpath_vchr, status_int) values (?, ?, ?, ?, ?, ?, ?, ?, 0)",
+                d.m_strId, d.m_strHjalririaid, d.m_strCreatorid, d.m_datCreatedate, d.m_strFilename, d.m_strFileType, d.m_strDeviceID, d.m_strServerPath);
+        }
+
+        /// <summary>
+        /// 按体检号或姓名(调用方已带 % 通配)找体检人: regno_chr, lastname_vchr, sex_chr, patage_vchr, regdate_dat, entname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQuerryPatientInfo(string p_strInfo, string p_strHjalririaId, out DataTable p_datResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.regno_chr, p.lastname_vchr, p.sex_chr, r.patage_vchr, r.regdate_dat, e.entname_vchr
+  from t_pe_register r
+  join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_pe_enterprise e on e.entcode_chr = r.entcode_chr and e.hjalririaid_chr = r.hjalririaid_chr
+ where r.hjalririaid_chr = ? and nvl(r.regstatus_int, 0) <> -1 and (r.regno_chr like ? or p.lastname_vchr like ?)
+ order by r.regdate_dat desc", out p_datResult, p_strHjalririaId, p_strInfo, p_strInfo);
+        }
+
+        /// <summary>
+        /// 结果文档绑定体检人(体检号)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngBingdingPatient(string p_strId, string p_strTestID, string p_strHjalririaId)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_pe_resultdocument set testnum_vchr = ?, status_int = 1 where id_vchr = ? and hjalririaid_chr = ?",
+                out lngAffected, p_strTestID, p_strId, p_strHjalririaId);
+            return lngRes > 0 && lngAffected == 0 ? -1 : lngRes;
+        }
     }
 }

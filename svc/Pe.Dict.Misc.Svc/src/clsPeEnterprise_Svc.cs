@@ -7,7 +7,8 @@ using jalmeDor.Pe.ValueObject;
 namespace jalmeDor.Pe.Dict.Misc.Svc
 {
     /// <summary>
-    /// 体检单位的增、改、删(323 frmEnterprise): 单位 t_pe_enterprise 与其所选体检系列 t_pe_entseries
+    /// 体检单位的增、改、删(323 frmEnterprise): 单位 t_pe_enterprise 与其所选体检系列 t_pe_entseries; 单位分组(frmEntGroup) t_pe_entgroup
+    /// 与分组所选系列 t_pe_entgroup_entry
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
@@ -75,6 +76,52 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
         {
             m_longDelEntseries(m_strEntCode, p_strHjalririaID);
             return clsParameterSqlTool.s_lngExecute("delete from t_pe_enterprise where entcode_chr = ? and hjalririaid_chr = ?", m_strEntCode, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 新增单位分组(编号为最大数字编号加一, 补足 4 位, 写回 p_objVO)及其系列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddEntGroup(ref clsPEEntgroup_VO p_objVO, ArrayList p_listEntry, string p_strHjalririaID)
+        {
+            System.Data.DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery(@"select nvl(max(to_number(entgroupcode_chr)), 0) + 1 from t_pe_entgroup
+ where hjalririaid_chr = ? and translate(entgroupcode_chr, '0123456789', '0000000000') = lpad('0', length(entgroupcode_chr), '0')", out dtbResult, p_strHjalririaID);
+            p_objVO.m_strEntGroupcode = dtbResult.Rows[0][0].ToString().PadLeft(4, '0');
+            long lngRes = clsParameterSqlTool.s_lngExecute("insert into t_pe_entgroup (entgroupcode_chr, hjalririaid_chr) values (?, ?)", p_objVO.m_strEntGroupcode, p_strHjalririaID);
+            return lngRes > 0 ? m_lngUpdateGroup(p_objVO, p_listEntry, p_objVO.m_strEntGroupcode, p_strHjalririaID) : lngRes;
+        }
+
+        /// <summary>
+        /// 修改分组 strGroupcode 并以所选系列替换其原系列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateGroup(clsPEEntgroup_VO p_objVO, ArrayList lstEntry, string strGroupcode, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_pe_entgroup set entgroupname_vchr = ?, entcode_chr = ?, disporder_vchr = ?, note_vchr = ?, status_int = ?
+ where entgroupcode_chr = ? and hjalririaid_chr = ?", p_objVO.m_strEntGroupname, p_objVO.m_strEntCode, p_objVO.m_strDisporder, p_objVO.m_strNote, p_objVO.m_intStatus,
+                strGroupcode, p_strHjalririaID);
+            if (lngRes <= 0)
+                return lngRes;
+            clsParameterSqlTool.s_lngExecute("delete from t_pe_entgroup_entry where entgroupcode_chr = ? and hjalririaid_chr = ?", strGroupcode, p_strHjalririaID);
+            foreach (clsPEEntGroupEntry_VO objEntry in lstEntry)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("insert into t_pe_entgroup_entry (entgroupcode_chr, sercode_chr, hjalririaid_chr, classcode_chr) values (?, ?, ?, ?)",
+                    strGroupcode, objEntry.m_strSercode, p_strHjalririaID, objEntry.m_strClasscode);
+                if (lngRes <= 0)
+                    return lngRes;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 删除分组及其系列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDeleteGroup(string p_strGroupcode, string p_strHjalririaID)
+        {
+            clsParameterSqlTool.s_lngExecute("delete from t_pe_entgroup_entry where entgroupcode_chr = ? and hjalririaid_chr = ?", p_strGroupcode, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute("delete from t_pe_entgroup where entgroupcode_chr = ? and hjalririaid_chr = ?", p_strGroupcode, p_strHjalririaID);
         }
     }
 }

@@ -139,5 +139,51 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
             p_objVOArr_Entry = lstEntry.ToArray();
             return lngRes;
         }
+
+        /// <summary>
+        /// 单位的分组(编号、名称、排序、备注、状态)与单位所选的系列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEntGroup(out clsPEEntgroup_VO[] p_objVOArr, out clsEnt_Entry[] p_objEntSeriesArr, string p_strEntcode, string p_strHjalririaID)
+        {
+            p_objVOArr = new clsPEEntgroup_VO[0];
+            p_objEntSeriesArr = new clsEnt_Entry[0];
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select entgroupcode_chr, entgroupname_vchr, entcode_chr, disporder_vchr, note_vchr, status_int
+  from t_pe_entgroup
+ where entcode_chr = ? and hjalririaid_chr = ?
+ order by entgroupcode_chr", out dtbResult, p_strEntcode, p_strHjalririaID);
+            if (lngRes <= 0)
+                return lngRes;
+            List<clsPEEntgroup_VO> lstGroup = new List<clsPEEntgroup_VO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                lstGroup.Add(new clsPEEntgroup_VO { m_strEntGroupcode = dr["entgroupcode_chr"].ToString().Trim(), m_strEntGroupname = dr["entgroupname_vchr"].ToString().Trim(),
+                    m_strEntCode = dr["entcode_chr"].ToString().Trim(), m_strDisporder = dr["disporder_vchr"].ToString().Trim(), m_strNote = dr["note_vchr"].ToString(),
+                    m_intStatus = dr["status_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["status_int"]) });
+            }
+            p_objVOArr = lstGroup.ToArray();
+            return m_lngGetEntseries(out p_objEntSeriesArr, p_strEntcode, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 分组所选的系列
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetGroupSeriesByCode(string p_strGroupcode, out clsPEEntGroupEntry_VO[] p_objVOArr, string p_strHjalririaID)
+        {
+            p_objVOArr = new clsPEEntGroupEntry_VO[0];
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select entgroupcode_chr, classcode_chr, sercode_chr from t_pe_entgroup_entry
+ where entgroupcode_chr = ? and hjalririaid_chr = ? order by sercode_chr", out dtbResult, p_strGroupcode, p_strHjalririaID);
+            List<clsPEEntGroupEntry_VO> lstEntry = new List<clsPEEntGroupEntry_VO>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                lstEntry.Add(new clsPEEntGroupEntry_VO { m_strEntgroupcode = dr["entgroupcode_chr"].ToString().Trim(), m_strClasscode = dr["classcode_chr"].ToString().Trim(),
+                    m_strSercode = dr["sercode_chr"].ToString().Trim() });
+            }
+            p_objVOArr = lstEntry.ToArray();
+            return lngRes;
+        }
     }
 }

@@ -1,4 +1,5 @@
 ﻿using System.Data;
+using System.Security.Principal;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
@@ -51,6 +52,39 @@ namespace jalmeDor.Pub.DictionaryTool.Svc
         public long m_lngGetICDDiagnosisCode(string p_strInput, string p_strHjalririaID, out DataTable p_dtbResult)
         {
             return s_lngGetICD10(p_strInput, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 110 病案首页的调用形式: 全部 ICD-10 诊断编码
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetICDDiagnosisCode(string p_strHjalririaID, IPrincipal p_objPrincipal, ref DataTable p_dtbResult)
+        {
+            return s_lngGetICD10(null, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 麻醉方式(t_ana_anamode): code, name
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAnaesthesiaMode(string p_strInput, string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            return new clsDictionaryToolSvc().m_lngGetAnaesthesiaDict(p_strHjalririaID, out p_dtbResult);
+        }
+
+        [AutoComplete]
+        public long m_lngGetAnaesthesiaMode(string p_strHjalririaID, IPrincipal p_objPrincipal, ref DataTable p_dtbResult)
+        {
+            return m_lngGetAnaesthesiaMode(null, p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 手术编码(t_ana_operationdict): code, name, py, level
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOprationCode(string p_strHjalririaID, IPrincipal p_objPrincipal, ref DataTable p_dtbResult)
+        {
+            return new clsDictionaryToolSvc().m_lngGetOperationDict(p_strHjalririaID, out p_dtbResult);
         }
 
         internal static long s_lngGetICD10(string p_strInput, out DataTable p_dtbResult)

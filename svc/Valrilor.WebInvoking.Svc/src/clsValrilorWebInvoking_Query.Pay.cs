@@ -198,5 +198,28 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
             p_strHjalririaName = dr == null ? "" : dr["hjalriria_name_chr"].ToString();
             return lngRes;
         }
+        /// <summary>
+        /// 账户的某就诊人在各医院（绑的诊疗卡）某些状态的处方（pstauts_int：4 医生开出待缴，2 已缴）：医院、开单日期、医生、科室
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeListWithRecipeFlag(string p_strPhone, string p_strVpId, int[] p_intflags, out DataTable p_dtRecipeList)
+        {
+            object[] objParams = new object[p_intflags.Length + 2];
+            objParams[0] = p_strPhone;
+            objParams[1] = p_strVpId;
+            Array.Copy(Array.ConvertAll(p_intflags, x => (object)x), 0, objParams, 2, p_intflags.Length);
+            return m_lngQuery(@"select r.outpatrecipeid_chr, r.hjalririaid_chr, h.hjalriria_name_chr, nvl(r.recipeorgdate_dat, r.createdate_dat) as recipeorgdate_dat,
+                                       e.lastname_vchr as doctorname_chr, d.deptname_vchr, r.pstauts_int, r.createdate_dat
+                                  from t_web_userbindcard f
+                                  join t_bse_patientcard c on c.patientcardid_chr = f.patientcardid_vchr and c.hjalririaid_chr = f.hjalririaid_chr
+                                  join t_opr_outpatientrecipe r on r.patientid_chr = c.patientid_chr and r.hjalririaid_chr = c.hjalririaid_chr
+                                  left join t_bse_hjalririainfo h on h.hjalririaid_chr = r.hjalririaid_chr
+                                  left join t_bse_employee e on e.empid_chr = r.diagdr_chr and e.hjalririaid_chr = r.hjalririaid_chr
+                                  left join t_bse_deptdesc d on d.deptid_chr = r.diagdept_chr and d.hjalririaid_chr = r.hjalririaid_chr
+                                 where f.phone_vchr = ? and f.virtualpersonalid_vchr = ?
+                                   and r.pstauts_int in (" + string.Join(", ", Array.ConvertAll(p_intflags, x => "?")) + @")
+                                 order by r.createdate_dat desc",
+                out p_dtRecipeList, objParams);
+        }
     }
 }
