@@ -8829,3 +8829,381 @@ create table if not exists t_bse_empextend_dict (
 -- 入院登记 (238): 登记明细的联系人地址列, 病人的单位列
 alter table t_opr_bih_registerdetail add column if not exists lianxirendizhi varchar(200);
 alter table t_bse_patient add column if not exists unitcode_chr varchar(50), add column if not exists unitname_chr varchar(200);
+
+-- 体检报告打印 (327 frmReport 打印 -> svc/Pe.Rpt.Svc m_lngAutoUpdateAudition): who printed (复核) the report and when, as clsPEAudition names them
+alter table t_pe_record add column if not exists repoperid_chr varchar(20), add column if not exists repdate_dat timestamp;
+
+-- 住院预交金, 病人透支担保, 病人信息修改日志 (222 病人费用透支设置: 217 clsHISZYNoTransation_Svc, 226 clsCharge, 238 clsPatienInfLogSvc)
+create table if not exists t_opr_bih_prepay (prepayid_chr varchar(18) not null, hjalririaid_chr varchar(10) not null, patientid_chr varchar(10), registerid_chr varchar(12),
+  liner_int numeric, paytype_int numeric, cuycate_int numeric, money_dec numeric(12,2), prepayinv_vchr varchar(20), areaid_chr varchar(10), des_vchr varchar(200),
+  creatorid_chr varchar(10), create_dat timestamp, status_int numeric, isclear_int numeric default 0, pressno_vchr varchar(20), uptype_int numeric,
+  patientname_chr varchar(50), areaname_vchr varchar(50), balanceflag_int numeric default 0, paymentname_chr varchar(50), balanceemp_chr varchar(10),
+  balance_dat timestamp, balanceid_vchr varchar(20), primary key (prepayid_chr, hjalririaid_chr));
+create table if not exists t_opr_bih_overdraftextend (seqid_vchr varchar(18) not null, hjalririaid_chr varchar(10) not null, registerid_vchr varchar(12),
+  guarantor_vchr varchar(50), startdate_dat timestamp, startoperater_vchr varchar(10), stopdate_dat timestamp, stopoperater_vchr varchar(10),
+  overdraftkind_int numeric, status_int numeric, overdraftlimit_mny numeric(12,2), overdraftnote_vchr varchar(200), primary key (seqid_vchr, hjalririaid_chr));
+create sequence if not exists seq_bih_overdraftextendid;
+create table if not exists t_opr_bih_patientinf_log (seq_int numeric not null primary key, operate_date timestamp, registerid_chr varchar(12), operatorid_chr varchar(10),
+  detail_vchr varchar(1000), desc_vchr varchar(200), flags_int numeric default 1, hjalririaid_chr varchar(10) default '0000001');
+create sequence if not exists seq_patientinf_log;
+create table if not exists t_aid_inschargeitem (copayid_chr varchar(10) not null, itemid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, precent_dec numeric(5,2),
+  primary key (copayid_chr, itemid_chr, hjalririaid_chr));
+alter table t_opr_bih_register add column if not exists overdraftnote_vchr varchar(200);
+alter table t_opr_bih_patientcharge add column if not exists discountflag numeric default 0, add column if not exists newdiscount_dec numeric(5,2),
+  add column if not exists chargeactive_dat timestamp, add column if not exists inhosflag_int numeric default 1;
+
+
+-- opd4445c: the doctor workstation's take-over of a registration (接诊: number, time, patient, pay type; rowid = the number,
+-- so the first take of a registration is its smallest) and the case history it writes (主诉…处理, the doctor's department)
+alter table t_opr_takediagrec add column if not exists takediagrecid_chr varchar(20), add column if not exists takediagtime_dat timestamp,
+  add column if not exists patientid_chr varchar(20), add column if not exists paytypeid_chr varchar(10);
+alter table t_opr_outpatientcasehis add column if not exists registerid_chr varchar(20), add column if not exists diagdept_chr varchar(10),
+  add column if not exists recordemp_chr varchar(10), add column if not exists treatment_vchr varchar(1000), add column if not exists anaphylaxis_vchr varchar(500);
+
+
+-- emr36c: a patient's specialty-form records (专科病历) and their item values, as 224's report and 109's data share read them
+-- (Emr.DataEngine.Svc clsInpatMedRecServ); a record is keyed by visit + record time (opendate), status 0 in use.
+set search_path = public, oracle, pg_catalog;
+create table if not exists inpatmedrec (
+    registerid_chr  varchar(30) not null,
+    hjalririaid_chr varchar(10) not null,
+    typeid          varchar(100) not null,
+    opendate        timestamp not null,
+    createdate      timestamp,
+    createuserid    varchar(10),
+    status          numeric(1) default 0
+);
+create table if not exists inpatmedrec_item (
+    registerid_chr  varchar(30) not null,
+    hjalririaid_chr varchar(10) not null,
+    opendate        timestamp not null,
+    itemid          varchar(100) not null,
+    itemcontent     text,
+    itemcontentxml  text
+);
+
+
+-- emr36c: 病案借阅 (160 病人详细视图; Emr.EditorTool.Svc PatientDtailViewServ): the departments whose discharged records may be borrowed,
+-- and a doctor's applications to borrow a visit's records, handed to the chosen department: 0 waiting, 1 agreed, 2 refused with a reason.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_casehistoryborrowpermit (
+    chbpid_vchr         varchar(20) not null,
+    permissiondept_vchr varchar(10) not null,
+    hjalririaid_chr     varchar(10) not null,
+    operatorid_chr      varchar(10),
+    createdate_dat      timestamp,
+    primary key (chbpid_vchr, hjalririaid_chr)
+);
+create table if not exists t_emr_casehistoryborrow (
+    borrowid_vchr       varchar(20) not null,
+    registerid_chr      varchar(30) not null,
+    deptid_chr          varchar(10),
+    applicantid_chr     varchar(10),
+    applyreason_vchr    varchar(500),
+    hjalririaid_chr     varchar(10) not null,
+    applydate_dat       timestamp,
+    status_int          numeric(1) default 0,
+    refusereason_vchr   varchar(500),
+    checkdate_dat       timestamp,
+    primary key (borrowid_vchr, hjalririaid_chr)
+);
+
+-- 住院项目退费申请 (223 住院项目退费申请明细 over 224; written by 217 clsSvc_ItemReturnComfirm_Update)
+create table if not exists t_opr_bih_itemreturnapply (applyid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, needcomfirmtimes_int numeric,
+  havecomfirmtimes_int numeric default 0, operempid_chr varchar(10), operdate_dat timestamp, registerid_chr varchar(12), type_int numeric, remark_vchr varchar(200),
+  meddept_vchr varchar(10), medconfirm_int numeric default 0, medreason_vchr varchar(200), medconfirmdate_dat timestamp, medconfirmempid_vchr varchar(10),
+  primary key (applyid_chr, hjalririaid_chr));
+create table if not exists t_opr_bih_itemreturndetail (applyid_chr varchar(20) not null, pchargeid_chr varchar(18) not null, hjalririaid_chr varchar(10) not null,
+  returnamount_dec numeric(12,2), primary key (applyid_chr, pchargeid_chr, hjalririaid_chr));
+create table if not exists t_opr_bih_itemreturncomfirm (applyid_chr varchar(20) not null, comfirmtimes_int numeric not null, hjalririaid_chr varchar(10) not null,
+  result_int numeric, remark_vchr varchar(200), operempid_chr varchar(10), operdate_dat timestamp, primary key (applyid_chr, comfirmtimes_int, hjalririaid_chr));
+create sequence if not exists seq_itemreturncomfirm;
+
+-- 超声工作站 (349 -> 350 clsBultrasoundWorkStationSvc m_lngSaveImage / m_mthUpdateRemark_vchrbyID; read by m_lngGetAR_PicValue): the pathology
+-- pictures of a record, with the columns 350's SQL names
+create table if not exists ar_image (recordid varchar(20) not null, imageid varchar(20) not null, hjalririaid_chr varchar(10) not null, controlid varchar(50),
+  imagecontent bytea, height numeric(6), width numeric(6), remark_vchr varchar(500), primary key (recordid, imageid, hjalririaid_chr));
+
+
+-- emr36c: 会诊 written in the EMR editor (116 会诊单, 会诊管理; Emr.EditorTool.Svc clsConsultationSvc): one request per record template
+-- (caseid_chr) and visit, asked of a department; 0 waiting, 1 replied with the reply's doctor, content and time.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_consultation (
+    hjalririaid_chr         varchar(10) not null,
+    caseid_chr              varchar(40) not null,
+    registerid_chr          varchar(30) not null,
+    requestdeptid_chr       varchar(10),
+    receivedeptid_chr       varchar(10),
+    divisiondirectorid_chr  varchar(10),
+    doctorid_chr            varchar(10),
+    status_int              numeric(1) default 0,
+    senddate_dat            timestamp,
+    consultationtime_vchr   varchar(50),
+    consultationtime_int    numeric(4),
+    replydoctor_vchr        varchar(50),
+    replycontent_txt        text,
+    replydate_dat           timestamp,
+    primary key (hjalririaid_chr, caseid_chr, registerid_chr)
+);
+
+-- 体检结果录入 (327 clsDcl_ResultInput -> svc/Pe.Rpt.Svc): the doctor's confirmation of an examination (clsPEConfirm_VO), the examinee's
+-- photo (graph_img, as 327 clsReportPrintI reads it), and whether a registered group was charged and sent to the laboratory; plain names
+create table if not exists t_pe_confirm (regno_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, confirmempid_chr varchar(20), loginid_chr varchar(20),
+  confirmdate_dat timestamp, confirmstatus_chr varchar(2), printstatus_chr varchar(2), status_chr varchar(2), primary key (regno_chr, hjalririaid_chr));
+create table if not exists t_pe_patientpicture (regno_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, graph_img bytea, primary key (regno_chr, hjalririaid_chr));
+alter table t_pe_patientitem add column if not exists chargeflag_int numeric(1) default 0, add column if not exists lisflag_int numeric(1) default 0;
+
+
+-- emr36c: 115 病历字典配置's diagnosis settings (Emr.EditorTool.Svc clsDiagnosisICD10SetSvc, clsDiagnosisCheckSvc): check groups of an ICD10 diagnosis
+-- (checktype_int 1: checked as the editor writes the diagnosis) and their items (the visit's row of a table whose item field is the item id, its value
+-- field compared with values A/B by the comparison method 0-7); a department's hospital diagnoses matched to ICD10; diagnoses related to record
+-- templates and to paragraph keywords.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_diagnosisgroup (
+    groupid_chr       varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    diagnoseid_vchr   varchar(50),
+    diagnosename_vchr varchar(200),
+    checktype_int     numeric(1) default 0,
+    primary key (groupid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_diagnosisitem (
+    itemdetailid_chr      varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    groupid_chr           varchar(20) not null,
+    tablename_vchr        varchar(100),
+    itemfieldname_vchr    varchar(100),
+    itemfieldid_vchr      varchar(100),
+    itemvaluefield_vchr   varchar(100),
+    comparativemethod_int numeric(2) default 0,
+    itemvaluea_dbl        numeric(18,4) default 0,
+    itemvalueb_dbl        numeric(18,4) default 0,
+    primary key (itemdetailid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_deptdiagnosetoicd10 (
+    rid_chr           varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    deptid_chr        varchar(10),
+    diagnoseid_vchr   varchar(50),
+    diagnosename_vchr varchar(200),
+    icd10id_vchr      varchar(50),
+    icd10name_vchr    varchar(200),
+    primary key (rid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_diagcaserelation (
+    rid_chr         varchar(20) not null,
+    hjalririaid_chr varchar(10) not null,
+    diagnoseid_vchr varchar(50),
+    caseid_chr      varchar(40),
+    relation_vchr   varchar(100),
+    status_int      numeric(1) default 0,
+    primary key (rid_chr, hjalririaid_chr)
+);
+create table if not exists t_emr_diagparagraphkeyword (
+    rid_chr         varchar(20) not null,
+    hjalririaid_chr varchar(10) not null,
+    diagnoseid_vchr varchar(50),
+    paragraphid_chr varchar(30),
+    keyword_vchr    varchar(200),
+    status_int      numeric(1) default 0,
+    primary key (rid_chr, hjalririaid_chr)
+);
+
+
+-- emr36c: 115 文书医嘱对照 (Emr.EditorTool.Svc cltCaseAdvice_Svc, clsCaseOrderRelSvc): a record template related to an order item (or a whole
+-- advice type), 1 关联 2 互斥 3 顺序; 132's 缺医嘱质控 lists a written record's related (1) order items the visit has not ordered.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_caseorderrel (
+    caseorderid_chr varchar(20) not null,
+    hjalririaid_chr varchar(10) not null,
+    caseid_chr      varchar(40),
+    orderdicid_chr  varchar(20),
+    advicetype_vchr varchar(20),
+    relation_int    numeric(2) default 1,
+    status_int      numeric(1) default 0,
+    primary key (caseorderid_chr, hjalririaid_chr)
+);
+
+
+-- emr36c: 115 数值判断 (Emr.EditorTool.Svc clsTextBlockListSvc): a numeric text block's judgements (comparison 0-4 against one number, higher against a
+-- "low,high" range), which the editors read for the block.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_numberjudgement (
+    judgementid_chr    varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    blockid_chr        varchar(30) not null,
+    judgecondition_int numeric(2),
+    judgevalue_vchr    varchar(100),
+    judgement_vchr     varchar(500),
+    primary key (judgementid_chr, hjalririaid_chr)
+);
+
+
+-- emr36c: 115 数据标准 (Emr.EditorTool.Svc clsTextBlockListSvc/clsCaseListSvc): the standards dictionary by type (1 数据元, 2 数据组, 3 业务活动,
+-- 4 基础病历, 5 数据集) and what relates them: base record to business activity and to data set, data set to data element (with its group),
+-- group to data element.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_datastandards (
+    code_vchr       varchar(50) not null,
+    hjalririaid_chr varchar(10) not null,
+    type_int        numeric(2) not null,
+    name_vchr       varchar(200),
+    primary key (code_vchr, type_int, hjalririaid_chr)
+);
+create table if not exists t_emr_basecasevsbusiness (
+    rid_vchr                  varchar(20) not null,
+    hjalririaid_chr           varchar(10) not null,
+    basecasecode_vchr         varchar(50),
+    businessactivitycode_vchr varchar(50),
+    primary key (rid_vchr, hjalririaid_chr)
+);
+create table if not exists t_emr_basecasevsds (
+    rid_vchr          varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    basecasecode_vchr varchar(50),
+    datasetcode_vchr  varchar(50),
+    primary key (rid_vchr, hjalririaid_chr)
+);
+create table if not exists t_emr_datasetvsdataelement (
+    rid_vchr                   varchar(20) not null,
+    hjalririaid_chr            varchar(10) not null,
+    datasetcode_vchr           varchar(50),
+    groupcode_vchr             varchar(50),
+    dataelementcode_vchr       varchar(50),
+    dataelementidentifier_vchr varchar(100),
+    primary key (rid_vchr, hjalririaid_chr)
+);
+create table if not exists t_emr_groupvsdataelement (
+    rid_vchr             varchar(20) not null,
+    hjalririaid_chr      varchar(10) not null,
+    groupcode_vchr       varchar(50),
+    dataelementcode_vchr varchar(50),
+    primary key (rid_vchr, hjalririaid_chr)
+);
+
+-- 临床路径退出与变异 (svc/Cp.Opr.Svc: 088 frmDropOutReason 的退出类型/原因, frmVariationEntry 的变异记录; 变异统计 1477 读之)
+set search_path = public, oracle, pg_catalog;
+alter table t_opr_cp_patient add column if not exists dropouttype_vchr varchar(100), add column if not exists dropoutreason_vchr varchar(500),
+    add column if not exists outstatus_int numeric(2) default 0;
+create table if not exists t_opr_cp_variation (
+    seq_int            serial primary key,
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    cpnode_int         numeric(4),
+    cpnodename_vchr    varchar(200),
+    v_direction_int    numeric(1),
+    variatype_vchr     varchar(500),
+    variaeffect_vchr   varchar(200),
+    variation_vchr     varchar(500),
+    v_date             timestamp,
+    v_measures_chr     varchar(500),
+    v_txtsolve_chr     varchar(500),
+    v_txtdoctor_chr    varchar(50),
+    v_txtqcnurse_chr   varchar(50)
+);
+
+-- PACS 补登记 number (318 clsControlPacsBookingManage.m_strGetSeqRegisterBU -> svc/Pacs.Opr.Register.Svc m_strGetBuSeq)
+create sequence if not exists seq_pacs_buseq;
+
+-- 住院收费员日结 (226 clsCharge.m_lngDayReckoning/Pre, svc/Ipd.Charge.Rpt.Svc; 系统自动日结 1201): 预交金结账, 日结备注, 补打票据
+create table if not exists t_opr_bih_prepaybalance (balanceid_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null, balanceemp_chr varchar(10),
+  balance_dat timestamp, remark_vchr varchar(200), primary key (balanceid_vchr, hjalririaid_chr));
+create sequence if not exists seq_prepaybalance;
+create table if not exists t_opr_bih_reckoningremark (operemp_chr varchar(10), recdate_dat timestamp, remark_vchr varchar(200), hjalririaid_chr varchar(10));
+create table if not exists t_opr_bih_billrepeatprint (billtype_chr varchar(2), billid_chr varchar(20), sourcebillno_vchr varchar(20), repprnbillno_vchr varchar(20),
+  printemp_chr varchar(10), printdate_dat timestamp, printstatus_int numeric, recdate_dat timestamp, hjalririaid_chr varchar(10));
+alter table t_opr_bih_charge alter column recflag_int set default 0;
+
+-- 影像诊断工作站 (316 clsCtl_PacsWSRightScreen -> 317 m_lngQueryComputerBelongsPACS): the imaging department's computers, which fetch images
+-- from the local archive listener first; plain name
+create table if not exists t_bse_pacs_computer (computer_ip_vchr varchar(50) not null, hjalririaid_chr varchar(10) not null, computer_name_vchr varchar(100),
+  primary key (computer_ip_vchr, hjalririaid_chr));
+
+-- RIS 申请单确认 (347 clsConfigurationManager -> svc/Ris.Opr.Confim.Svc clsConfiguration_QuerySvc): an employee's settings by key (RequisitionType, ...); plain name
+create table if not exists t_ris_userconfig (empid_chr varchar(20) not null, key_vchr varchar(50) not null, value_vchr varchar(500), primary key (empid_chr, key_vchr));
+
+-- 体检项目组合 (326 clsDcl_ItemGroup -> svc/Pe.Dict.Report.Svc clsItemGroup_Svc): the group's fields as clsPESection_VO names them
+alter table t_pe_itemgroup add column if not exists checkcls_chr varchar(10), add column if not exists price_dec numeric(12,2), add column if not exists discount_dec numeric(6,2),
+  add column if not exists hintinfo_vchr varchar(500), add column if not exists disporder_chr varchar(10), add column if not exists exedeptid_chr varchar(20),
+  add column if not exists pycode_vchr varchar(50), add column if not exists wbcode_vchr varchar(50), add column if not exists selfdefcode_vchr varchar(50),
+  add column if not exists instflag_chr varchar(1), add column if not exists prnflag_chr varchar(1), add column if not exists lisappgroupid_vchr varchar(20),
+  add column if not exists lissampleid_vchr varchar(20), add column if not exists radpark_vchr varchar(100), add column if not exists radmodus_vchr varchar(100),
+  add column if not exists typetext_vchr varchar(100), add column if not exists appflag_int numeric(1) default 1, add column if not exists exeplace_vchr varchar(200);
+-- 体检报告定义的报告项目 (326 clsDcl_DefReportItem, clsPEDefReportItem_VO); plain name
+create table if not exists t_pe_reportitem (reportid_chr varchar(20) not null, itemid_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, itemcode_vchr varchar(20),
+  controlname_vchr varchar(100), reporttype_int numeric(2), note_vchr varchar(500), status_int numeric(2) default 0, primary key (reportid_chr, itemid_chr, hjalririaid_chr));
+
+
+-- opd4445c: a doctor's speciality (the registration's doctor lists and the 287 call screen show it)
+alter table t_bse_employee add column if not exists doctoradvantage varchar(500);
+
+-- 体检套餐 (325 clsDcl_Itemseries -> svc/Pe.Dict.Project.Series.Svc clsItemSeries): shown or not, the custom price, and the summary case
+-- template linked to a series (clsItemSeries_VO m_intIsShow, m_dblCustomPrice; m_lngSearchSeriesCase)
+alter table t_pe_itemseries add column if not exists isshow_int numeric(1) default 1, add column if not exists customprice_dec numeric(12,2),
+  add column if not exists caseid_vchr varchar(50);
+
+-- 超声工作站 capture (345 clsImageFileManager, 349 frmBultrasoundWorkStation_SZ -> svc/Ris.Base.Utility.Svc clsFileService): the dynamic-image
+-- interval choices (businesscode_chr 001 play, 002 analysis) and each doctor's, the images chosen for printing with their place, and the
+-- lesions the AI analysis marked on an image with the lesion categories; plain names
+create table if not exists t_ris_intervaldict (businesscode_chr varchar(10) not null, itemtext_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null,
+  sort_int numeric(4), primary key (businesscode_chr, itemtext_vchr, hjalririaid_chr));
+create table if not exists t_ris_intervalinfo (creatorid_chr varchar(20) not null, businesscode_chr varchar(10) not null, hjalririaid_chr varchar(10) not null,
+  intervals_int numeric(6), modify_dat timestamp, primary key (creatorid_chr, businesscode_chr, hjalririaid_chr));
+create table if not exists t_ris_printimage (seqid_vchr varchar(50) not null primary key, imageuid_vchr varchar(50), reportid_vchr varchar(20), printnum_int numeric(4),
+  hjalririaid_chr varchar(10));
+create table if not exists t_ris_imagelesion (reportid_vchr varchar(20) not null, filename_vchr varchar(500) not null, hjalririaid_chr varchar(10) not null,
+  rectcount_int numeric(4), validrect_vchr varchar(200), lesionsrect_vchr varchar(4000), primary key (reportid_vchr, filename_vchr, hjalririaid_chr));
+create table if not exists t_ris_lesioncategory (category_vchr varchar(50) not null, hjalririaid_chr varchar(10) not null, sort_int numeric(4),
+  primary key (category_vchr, hjalririaid_chr));
+
+
+-- emr36c: 跨科协作 (116 跨科协作申请 / 我的申请, 130 跨科协作审核; Emr.EditorTool.Svc): a doctor's application for another department's help
+-- with an in-bed patient; 1 申请中, 2 同意, 3 驳回 with a reason, 0 作废. The cooperation types are t_aid_dict kind KKXZLX.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_crossdeptapply (
+    rid_vchr              varchar(20) not null,
+    hjalririaid_chr       varchar(10) not null,
+    registerid_chr        varchar(30) not null,
+    applydeptid_vchr      varchar(10),
+    applyid_vchr          varchar(10),
+    applytime_dat         timestamp,
+    cooperationtype_vchr  varchar(20),
+    cooperationdeptid_chr varchar(10),
+    illness_vchr          varchar(500),
+    remarks_vchr          varchar(500),
+    status_int            numeric(1) default 1,
+    refusal_vchr          varchar(500),
+    primary key (rid_vchr, hjalririaid_chr)
+);
+
+-- 床位安排与转床 (238 clsBIHTransferSvc.m_lngArrangeBed/m_lngTurnBed): 病人的经治医生记录, 入病区时间
+create table if not exists t_opr_bih_inpatienttransfer (transferid_int varchar(18) not null, hjalririaid_chr varchar(10) not null, registerid_chr varchar(12),
+  doctorid_chr varchar(10), doctorgroupid_chr varchar(10), status_int numeric, modifydate_dat timestamp, primary key (transferid_int, hjalririaid_chr));
+create sequence if not exists seq_inpatienttransfer;
+alter table t_opr_bih_register add column if not exists inareadate_dat timestamp, add column if not exists newinflags_int numeric;
+
+-- 238 clsHISBeInHjalririaNoTransation_Svc.m_lngGetGroupbyEmpID (the doctor's group when a bed is arranged) reads the membership's start
+alter table t_bse_groupemp add column if not exists begin_dat timestamp;
+
+-- 238 clsBIHTransferSvc.m_lngAddNewPrePay takes the prepayment number from this sequence
+create sequence if not exists seq_prepayid;
+
+-- INS-37c: 广州医保 PJ3 门诊结算记录 (187 Ins.GZYB.Svc; 1972 PJ3医保收费日志 lists them, the PJ3 outpatient charge writes them)
+create sequence if not exists seq_gzpj3mzapi_chargeid;
+create table if not exists t_opr_bih_gzpj3mzchargeinfo (
+  chargeid_seq varchar(30) not null, recipeid_chr varchar(30), serialno_chr varchar(50), biztype_chr varchar(10), optype_chr varchar(10),
+  opuserno_chr varchar(20), opusername_chr varchar(50), opdate_dat timestamp, patientname_chr varchar(50), patientidcard_chr varchar(30),
+  patientindiid_chr varchar(30), patienticno_chr varchar(30), allamount_mny numeric(18,2), acctamount_mny numeric(18,2),
+  cashamount_mny numeric(18,2), treatmenttype_chr varchar(10), icdcode_chr varchar(30), icdname_chr varchar(200),
+  hjalririaid_chr varchar(10) not null, primary key (chargeid_seq, hjalririaid_chr));
+create table if not exists t_opr_bih_gzpj3mzchargeitem (
+  chargeid_seq varchar(30) not null, itemcode_chr varchar(50), itemname_chr varchar(200), standard_chr varchar(100), model_chr varchar(100),
+  price_mny numeric(18,4), qty_num numeric(18,4), total_mny numeric(18,2), old_qty_num numeric(18,4), old_total_mny numeric(18,2),
+  hjalririaid_chr varchar(10) not null);
+create table if not exists t_opr_bih_gzpj3mzbiztype (
+  biztypecode_vchr varchar(10) not null, biztypename_vchr varchar(50), isuse_int numeric(1) default 1, hjalririaid_chr varchar(10) not null,
+  primary key (biztypecode_vchr, hjalririaid_chr));
+create table if not exists t_opr_bih_gzpj3mztretype (
+  biztypecode_vchr varchar(10) not null, typecode_vchr varchar(10) not null, typename_vchr varchar(50), isuse_int numeric(1) default 1,
+  hjalririaid_chr varchar(10) not null, primary key (biztypecode_vchr, typecode_vchr, hjalririaid_chr));

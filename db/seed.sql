@@ -2529,3 +2529,140 @@ insert into t_bse_empextend_dict (groupid_chr, type_chr, key_chr, value_vchr, so
     ('011', '027', '10', '研究生', 1), ('011', '027', '20', '大学本科', 2), ('011', '027', '30', '大学专科', 3), ('011', '027', '40', '中专', 4),
     ('011', 'ONTheJob', '1', '在岗', 1), ('011', 'ONTheJob', '0', '不在岗', 2)
 on conflict do nothing;
+
+-- 住院收费 (222 病人费用透支设置; 223 退费申请明细, 手术室费用明细 of 手术室 0000302)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1604', '0000001', '病人费用透支设置', 'Ipd.Charge.Gui.dll', 'jalmeDor.Ipd.Charge.Gui.frmOverDraft', 'Show', 0, 0, 1, 4, 1, '1600', 0, '病人费用透支设置'),
+    ('1605', '0000001', '住院项目退费申请明细', 'Ipd.Charge.Rpt.Detail.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Detail.Gui.frmItemReturnDetailQuery', 'Show', 0, 0, 1, 5, 1, '1600', 0, '住院项目退费申请明细一览表'),
+    ('1606', '0000001', '手术室手术费用明细', 'Ipd.Charge.Rpt.Detail.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Detail.Gui.frmOperatingRoomCostDetailRpt_Obdatix', 'm_mthShow(0000302)', 0, 0, 1, 6, 1, '1600', 0, '手术室手术费用明细')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+select '0000001', moduleid_chr, '0000001' from t_sys_module where moduleid_chr between '1604' and '1606' and hjalririaid_chr = '0000001'
+on conflict do nothing;
+
+-- 住院药房摆药 (239): the ward pharmacy's amoxicillin batch 101 has its real stock (in 粒, 24 粒 a box) as well as its available stock;
+-- the ward's execution books available stock of a batch, dispensing deducts the booked batch's real stock
+update t_ds_storage_detail set iprealgross_int = 1000, oprealgross_int = 41.6667, opavailablegross_num = 41.6667, packqty_dec = 24,
+       ipunit_chr = '粒', opunit_chr = '盒', medicinename_vchr = '阿莫西林胶囊', medspec_vchr = '0.25g*24粒'
+ where seriesid_int = 101 and hjalririaid_chr = '0000001' and iprealgross_int = 0 and packqty_dec is null;
+
+-- 住院收费 (222 病人费用透支设置): 心内科在床病人王五 (自费, 未分床), 预交金 2000.00, 已记账药费 120.00 (阿莫西林 240 粒, 自费比例 100%)
+insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr, status_int)
+values ('0000039301', '0000001', '王五', '男', timestamp '1965-08-01 00:00:00', '2020000393', 1) on conflict do nothing;
+insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr,
+    casedoctor_chr, paytypeid_chr, inpatientcount_int, diagnose_vchr, feestatus_int)
+select '000000000393', '0000001', '0000039301', '2020000393', timestamp '2020-06-01 09:00:00', 1, 1, '0000391', '0000392', '0000001', '0001', 1, '冠心病', 1
+ where not exists (select 1 from t_opr_bih_register where registerid_chr = '000000000393' and hjalririaid_chr = '0000001');
+insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, status_int)
+select '000000000393', '0000001', '王五', '男', timestamp '1965-08-01 00:00:00', 1
+ where not exists (select 1 from t_opr_bih_registerdetail where registerid_chr = '000000000393' and hjalririaid_chr = '0000001');
+insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, patientid_chr, registerid_chr, paytype_int, cuycate_int, money_dec, prepayinv_vchr, areaid_chr,
+    creatorid_chr, create_dat, status_int, isclear_int, uptype_int, patientname_chr, areaname_vchr, balanceflag_int)
+values ('000000000000000393', '0000001', '0000039301', '000000000393', 1, 1, 2000.00, 'YJ0000393', '0000392', '0000001', timestamp '2020-06-01 09:30:00', 1, 0, 1, '王五', '心内科病区', 0)
+on conflict do nothing;
+insert into t_aid_inschargeitem (copayid_chr, itemid_chr, hjalririaid_chr, precent_dec) values ('0001', '0000101', '0000001', 100) on conflict do nothing;
+insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, chargeitemid_chr, chargeitemname_chr,
+    unit_vchr, unitprice_dec, amount_dec, discount_dec, ismepay_int, createtype_int, creator_chr, create_dat, status_int, pstatus_int, curareaid_chr,
+    totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag)
+select '000000000000000393', '0000001', '0000039301', '000000000393', '0000392', '0000392', '0000101', '阿莫西林胶囊', '粒', 0.5, 240, 100, 0, 1, '0000001',
+       timestamp '2020-06-02 10:00:00', 1, 1, '0000392', 120.00, timestamp '2020-06-02 10:00:00', 1, 0
+ where not exists (select 1 from t_opr_bih_patientcharge where pchargeid_chr = '000000000000000393' and hjalririaid_chr = '0000001');
+
+-- INS-37c: 珠海医保 (200) interface dictionaries read by 医保业务信息查询 1923 / 医疗费用疑点申诉 1924 / 医保信息通知 1927
+-- (t_ins_coderelationship, group 022): 业务类型 ServiceType and 险种 aae140
+insert into t_ins_coderelationship (id_chr, groupid_chr, code_chr, codename_vchr, type_chr, hjalririaid_chr)
+select v.id, '022', v.code, v.name, v.typ, '0000001'
+  from (values ('022ST11', '11', '普通门诊', 'ServiceType'), ('022ST21', '21', '普通住院', 'ServiceType'),
+               ('022XZ310', '310', '城镇职工基本医疗', 'aae140'), ('022XZ391', '391', '城乡居民基本医疗', 'aae140'),
+               ('022XZ410', '410', '工伤', 'aae140'), ('022XZ510', '510', '生育', 'aae140')) v(id, code, name, typ)
+ where not exists (select 1 from t_ins_coderelationship where id_chr = v.id);
+
+
+-- opd4445c: 医生工作站 (the navigation map's 医生接诊 button opens this class)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2209', '0000001', '医生工作站', 'Opd.Doctor.Gui.dll', 'jalmeDor.Opd.Doctor.Gui.frmdoctorworkstation', 'Show', 0, 0, 1, 0, 1, '2200', 0, '门诊医生接诊、病历、处方')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2209', '0000001') on conflict do nothing;
+
+-- 住院项目退费申请明细 (223, row 1605): 王五的阿莫西林由医嘱记账; 2020-06-03 申请退其中 40 粒 (需审核一次, 未审)
+insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, patientid_chr, registerid_chr, orderdicid_chr, name_vchr, ordercateid_chr, status_int, executetype_int,
+    createareaid_chr, execdeptid_chr, creatorid_chr, createdate_dat, doctorid_chr, curareaid_chr)
+select '000000000393', '0000001', '0000039301', '000000000393', '0000101', '阿莫西林胶囊', '0000001', 2, 1, '0000392', '0000103', '0000001',
+       timestamp '2020-06-02 09:00:00', '0000001', '0000392'
+ where not exists (select 1 from t_opr_bih_order where orderid_chr = '000000000393' and hjalririaid_chr = '0000001');
+update t_opr_bih_patientcharge set orderid_chr = '000000000393', clacarea_chr = '0000103'
+ where pchargeid_chr = '000000000000000393' and hjalririaid_chr = '0000001' and orderid_chr is null;
+insert into t_opr_bih_itemreturnapply (applyid_chr, hjalririaid_chr, needcomfirmtimes_int, havecomfirmtimes_int, operempid_chr, operdate_dat, registerid_chr, type_int,
+    remark_vchr, meddept_vchr, medconfirm_int)
+values ('202006030000000393', '0000001', 1, 0, '0000001', timestamp '2020-06-03 10:00:00', '000000000393', 1, '多记', '0000103', 0) on conflict do nothing;
+insert into t_opr_bih_itemreturndetail (applyid_chr, pchargeid_chr, hjalririaid_chr, returnamount_dec)
+values ('202006030000000393', '000000000000000393', '0000001', 40) on conflict do nothing;
+
+-- 手术室手术费用明细 (223, row 1606 for 手术室 0000302): 住院核算分类 (flag 3) and 王五's operation and anaesthesia charges made by 手术室 on 2020-06-04
+insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int)
+values ('0001', '0000001', '西药费', 3, 1), ('0002', '0000001', '手术费', 3, 2), ('0003', '0000001', '麻醉费', 3, 3)
+on conflict do nothing;
+insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, calccateid_chr, chargeitemname_chr,
+    unitprice_dec, amount_dec, ismepay_int, createtype_int, creator_chr, create_dat, status_int, pstatus_int, curareaid_chr, totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag)
+select v.id, '0000001', '0000039301', '000000000393', '0000302', '0000302', v.cate, v.name, v.money, 1, 0, 1, '0000001', timestamp '2020-06-04 15:00:00', 1, 1, '0000392',
+       v.money, timestamp '2020-06-04 15:00:00', 1, 0
+  from (values ('000000000000000395', '0002', '阑尾切除术', 800.00), ('000000000000000396', '0003', '全身麻醉', 300.00)) v(id, cate, name, money)
+ where not exists (select 1 from t_opr_bih_patientcharge p where p.pchargeid_chr = v.id and p.hjalririaid_chr = '0000001');
+
+-- 入院登记报表 (237 frmRptInHjalririaReg)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1723', '0000001', '入院登记报表', 'Ipd.Patient.Rpt.Gui.dll', 'jalmeDor.Ipd.Patient.Rpt.Gui.frmRptInHjalririaReg', 'Show', 0, 0, 1, 23, 1, '1700', 0, '入院登记报表(按日期或住院号段)')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1723', '0000001') on conflict do nothing;
+
+-- 病人入院出院管理查询 (237 frmRptInpatientSearch): 王五 was admitted from the administrator's outpatient clinic
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1724', '0000001', '病人入院出院管理查询', 'Ipd.Patient.Rpt.Gui.dll', 'jalmeDor.Ipd.Patient.Rpt.Gui.frmRptInpatientSearch', 'Show', 0, 0, 1, 24, 1, '1700', 0, '门诊医生收住院病人入院出院人数')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1724', '0000001') on conflict do nothing;
+update t_opr_bih_register set mzdoctor_chr = '0000001' where registerid_chr = '000000000393' and hjalririaid_chr = '0000001' and mzdoctor_chr is null;
+
+-- INS-37c: the front-sheet document that 病案信息上传 1930 / 医保病案字典对照 1931 (182) upload (t_ins_gdsba_emrcase, 文书名称)
+insert into t_ins_gdsba_emrcase (caseid_chr, hjalririaid_chr, casetype_chr, casename_vchr, status_int)
+values ('BASY', '0000001', null, '住院病案首页', 1) on conflict do nothing;
+
+-- INS-37c: 住院病案首页 belongs to 病案分类 1 病案首页 (t_bse_sysparm GDSBACASE), the class 1931 lists its documents by
+update t_ins_gdsba_emrcase set casetype_chr = '1' where caseid_chr = 'BASY' and hjalririaid_chr = '0000001' and casetype_chr is null;
+
+-- 查找病人 (236 frmCommonFind, which 医保住院管理 opens by name): the finder lists a register by its latest change and the patient's card
+update t_opr_bih_register set modify_dat = inpatient_dat where registerid_chr = '000000000393' and hjalririaid_chr = '0000001' and modify_dat is null;
+insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values ('0000039301', '0000001', '0000039301', 1) on conflict do nothing;
+
+-- 超声工作站: the analysis-interval choices (seconds) its 采样间隔 box offers
+insert into t_ris_intervaldict (businesscode_chr, itemtext_vchr, hjalririaid_chr, sort_int) values ('002', '1', '0000001', 1), ('002', '2', '0000001', 2),
+  ('002', '3', '0000001', 3), ('002', '5', '0000001', 4) on conflict do nothing;
+
+
+-- emr36c: 跨科协作's cooperation types (t_aid_dict kind 30; the header row has dictid '0'), which 116's 跨科协作申请 offers.
+insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, pycode_chr, dictdefinecode_vchr)
+values
+    ('3000', '0000001', '30', '0', '跨科协作类型', 'KKXZLX', '00'),
+    ('3001', '0000001', '30', '1', '协助诊治', 'XZZZ', '01'),
+    ('3002', '0000001', '30', '2', '协助手术', 'XZSS', '02')
+on conflict do nothing;
+
+-- INS-37c: 国家医保目录下载 (1964, 188) filters: 审核状态 CHK_STAS and 目录类别 LIST_TYPE (t_ins_gzyb_dict, national code sets)
+insert into t_ins_gzyb_dict (type_vchr, ybdictcode_chr, hjalririaid_chr, ybdictname_chr)
+select v.t, v.c, '0000001', v.n
+  from (values ('CHK_STAS', '0', '未审核'), ('CHK_STAS', '1', '审核通过'), ('CHK_STAS', '2', '审核不通过'),
+               ('LIST_TYPE', '101', '西药中成药'), ('LIST_TYPE', '102', '中药饮片'), ('LIST_TYPE', '201', '医疗服务项目'),
+               ('LIST_TYPE', '301', '医用耗材')) as v(t, c, n)
+ where not exists (select 1 from t_ins_gzyb_dict d where d.type_vchr = v.t and d.ybdictcode_chr = v.c and d.hjalririaid_chr = '0000001');

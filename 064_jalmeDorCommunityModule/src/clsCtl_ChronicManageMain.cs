@@ -211,7 +211,8 @@ namespace jalmeDor.CommunityModule
                 return strResult;
             if (m_dtDictSet != null && m_dtDictSet.Rows.Count > 0)
             {
-                DataRow[] rowArr = m_dtDictSet.Select("dictseqid_chr = " + p_lngSeqId.ToString());
+                // The id column is text: Mono's Select throws comparing it with a bare number.
+                DataRow[] rowArr = m_dtDictSet.Select("dictseqid_chr = '" + p_lngSeqId.ToString() + "'");
                 if (rowArr != null && rowArr.Length == 1) //有且只有一条
                     strResult = rowArr[0]["dictname_vchr"].ToString();
             }

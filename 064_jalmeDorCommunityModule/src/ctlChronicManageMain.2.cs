@@ -34,6 +34,7 @@ namespace jalmeDor.CommunityModule
             m_objController.m_lngGetSystemFunctionSettingOutStatus(out lngVersion, "1711", "0017");
             #region 根据版本设置界面
             m_mthVersionSet(lngVersion);
+            m_mthInitTxtListView();
             #endregion
             #endregion
 

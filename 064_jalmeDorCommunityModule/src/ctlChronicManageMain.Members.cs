@@ -325,6 +325,11 @@ namespace jalmeDor.CommunityModule
             m_mthLayoutRow(this.m_grbCRBRSDate, 22, new Control[] { this.label27, this.m_dtpCRBRSDate, this.label28, this.m_txtListDutyDoctor, this.label29, this.m_cboHistory },
                 new string[] { "评定日期:", null, "评定医生:", null, "历史记录:", null });
             this.m_txtListDutyDoctor.Size = new Size(120, 26);
+            this.m_txtListDutyDoctor.m_blnFocuseShow = true;
+            this.m_txtListDutyDoctor.m_strFieldsArr = new string[] { "empno_chr", "lastname_vchr", "pycode_chr" };
+            this.m_txtListDutyDoctor.m_strSaveField = "empid_chr";
+            this.m_txtListDutyDoctor.m_strShowField = "lastname_vchr";
+            this.m_txtListDutyDoctor.GetListDataSource += new jalmeDor.Ehr.Control.txtListView.EventExecuteGetDataMethod(this.m_txtListDutyDoctor_GetListDataSource);
             this.m_cboHistory.DropDownStyle = ComboBoxStyle.DropDownList;
             this.m_cboHistory.Size = new Size(200, 26);
             this.m_cboHistory.SelectedIndexChanged += new EventHandler(this.m_cboHistory_SelectedIndexChanged);

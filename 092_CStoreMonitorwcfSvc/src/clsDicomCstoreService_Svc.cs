@@ -455,5 +455,100 @@ namespace CStoreMonitor_wcf.Svc
         /// instead.
         /// </summary>
         public string disk = "E";
+
+        /// <summary>
+        /// 同 m_lngSaveToDB: 各层(病人、检查、序列、影像)已有的不再加, 没有的加入
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveToDBUseMerge(clsDicomVO objDicomPatientVO, string p_strHjalririaID)
+        {
+            return m_lngSaveToDB(objDicomPatientVO, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 在影像归档库(另一数据源 1)上执行; 该库不在时记日志并返回 -1
+        /// </summary>
+        private static long s_lngPacsArchive(string p_strSql, DataTable[] p_dtbResult, params object[] p_objValues)
+        {
+            clsHRPTableService objHRPServ = new clsHRPTableService();
+            try
+            {
+                objHRPServ.m_bytSetOtherDSN = (byte)1;
+                IDataParameter[] objPars = null;
+                objHRPServ.CreateDatabaseParameter(p_objValues.Length, ref objPars);
+                for (int i = 0; i < p_objValues.Length; i++)
+                {
+                    objPars[i].Value = p_objValues[i];
+                }
+                if (p_dtbResult != null)
+                {
+                    DataTable dtbResult = new DataTable();
+                    long lngRes = objHRPServ.lngGetDataTableWithParameters(p_strSql, ref dtbResult, objPars);
+                    p_dtbResult[0] = dtbResult;
+                    return lngRes;
+                }
+                long lngPK = 0;
+                return objHRPServ.lngExecuteParameterSQL(p_strSql, ref lngPK, objPars);
+            }
+            catch (Exception objEx)
+            {
+                new jalmeDor.Pub.Utility.clsLogText().LogError(objEx);
+                return -1;
+            }
+        }
+
+        private const string c_strArchive = "select instanceuid, seriesuid, studyuid, patientid, studydate, filename_vchr, uploadstatus_int, archive_dat from images_archive";
+
+        /// <summary>
+        /// 记一个待上传(uploadstatus_int 0)的归档影像文件
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRecordImagesArchive(string p_strInstanceUID, string p_strHjalririaID, string p_strFileName)
+        {
+            return s_lngPacsArchive("insert into images_archive (instanceuid, filename_vchr, uploadstatus_int, hjalririaid_chr) values (?, ?, 0, ?)", null,
+                p_strInstanceUID, p_strFileName, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 记一个待上传的归档影像文件, 连同其病人、检查、序列与检查日期(yyyyMMdd)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRecordImagesArchive(clsDicomVO p_objDcmVO, string p_strHjalririaID, string p_strFileName)
+        {
+            return s_lngPacsArchive(@"insert into images_archive (instanceuid, seriesuid, studyuid, patientid, studydate, filename_vchr, uploadstatus_int, hjalririaid_chr)
+values (?, ?, ?, ?, ?, ?, 0, ?)", null, p_objDcmVO.strInstanceUID, p_objDcmVO.strSerieUID, p_objDcmVO.strStudyUID, p_objDcmVO.strPatientID,
+                p_objDcmVO.dtStudyDate.ToString("yyyyMMdd"), p_strFileName, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 上传后的状态与时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngConfirmImagesArchive(int p_intUploadStatus, string p_strInstanceUID, string p_strHjalririaID)
+        {
+            return s_lngPacsArchive("update images_archive set uploadstatus_int = ?, archive_dat = ? where instanceuid = ? and hjalririaid_chr = ?", null,
+                p_intUploadStatus, DateTime.Now, p_strInstanceUID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 尚未上传(状态 0)的归档影像
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryNoArchivedImages(string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return m_lngQueryNoArchivedImagesByStatus(0, p_strHjalririaID, out p_dtResult);
+        }
+
+        /// <summary>
+        /// 某上传状态的归档影像
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryNoArchivedImagesByStatus(int p_intStauts, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            DataTable[] dtbResult = new DataTable[1];
+            long lngRes = s_lngPacsArchive(c_strArchive + " where uploadstatus_int = ? and hjalririaid_chr = ? order by instanceuid", dtbResult, p_intStauts, p_strHjalririaID);
+            p_dtResult = dtbResult[0];
+            return lngRes;
+        }
     }
 }

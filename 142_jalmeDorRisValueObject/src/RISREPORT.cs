@@ -21,8 +21,9 @@ namespace jalmeDor.Ris.ValueObject
         [Description("退审")]
         RETRIAL = 3,
         // Names the ultrasound workstation (349) uses for the same states; Revert (撤回: saved again after a commit,
-        // awaiting audit) has no number of its own above.
-        New = SAVE,
+        // awaiting audit) has no number of its own above. New is a request not yet registered, or a registration
+        // cancelled back to its request (349 reads a report in that state as gone).
+        New = APPLY,
         Commit = COMMIT,
         Audit = AUDIT,
         Retrial = RETRIAL,

@@ -169,13 +169,13 @@ namespace jalmeDor.Ins.GDSBA.Gui
         public void Close()
         {
             // Disposing a transaction that was not committed rolls it back.
-            objcom.Dispose(); 
+            objcom?.Dispose(); 
             objcom = null;
-            objTrans.Dispose();
+            objTrans?.Dispose();
             objTrans = null;
             log = null;
-            conn.Close();
-            conn.Dispose();
+            conn?.Close();
+            conn?.Dispose();
             conn = null;
         }
 

@@ -3708,8 +3708,8 @@ namespace jalmeDor.Ins.GDSBA.Gui
             }
             catch (Exception err)
             {
-                // Undoes every insert of this call that has not yet been committed.
-                objBIHConn.objTrans.Rollback();
+                // Undoes every insert of this call that has not yet been committed (none when the open failed).
+                objBIHConn.objTrans?.Rollback();
                 // The exception is shown and logged but not rethrown. Callers learn of the failure
                 // only through the return value.
                 UtilTools.ShowWarn(err.Message + "\r\n" + err.StackTrace);

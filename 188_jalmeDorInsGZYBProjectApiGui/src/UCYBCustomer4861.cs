@@ -60,8 +60,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
         internal void m_mthEbillDataUpload()
         {
             // Cells[0] is the ebillstruts check box column, which stores "T" when ticked and "F"
-            // otherwise; a never-touched cell holds null, so ?.ToString() keeps it from throwing.
-            var checkGridRows = dgvEbill.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[0].Value?.ToString() == "T").ToList();
+            // otherwise (Mono keeps true instead of TrueValue); a never-touched cell holds null, so ?.ToString() keeps it from throwing.
+            var checkGridRows = dgvEbill.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[0].Value?.ToString() == "T" || true.Equals(p.Cells[0].Value)).ToList();
             for (int i = 0; i < checkGridRows.Count; i++)
             {
                 var dgv = checkGridRows[i];

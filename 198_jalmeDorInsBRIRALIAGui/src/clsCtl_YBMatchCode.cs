@@ -160,7 +160,7 @@ namespace jalmeDor.Ins.BRIRALIA.Gui
             string strErr = string.Empty;
             foreach (DataGridViewRow row in m_lstChecked())
             {
-                string strMatch = Convert.ToString(row.Cells["Colyke088"].Value);
+                string strMatch = Convert.ToString(row.Cells["Colyka002"].Value);
                 if (string.IsNullOrEmpty(strMatch))
                 {
                     continue;

@@ -11,7 +11,7 @@ namespace jalmeDor.Ipd.Base.Svc
 {
     /// <summary>
     /// 住院医嘱对外接口中间件(216 Inf_clsBIHOrderInterface, [ComImport("Ipd.Base.Svc.dll", "jalmeDor.Ipd.Base.Svc.clsBIHOrderInterface")]):
-    /// 医嘱录入 frmBIHOrderInput 装入时调用的系统参数查询; 病区医嘱一览表(234)的医嘱类别检索
+    /// 医嘱录入 frmBIHOrderInput 装入时调用的系统参数查询, 未执行医嘱的检查与按开始时间重排序号; 病区医嘱一览表(234)的医嘱类别检索
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -62,6 +62,36 @@ namespace jalmeDor.Ipd.Base.Svc
         public long m_lngGetAidOrderCate(IPrincipal p_objPrincipal, string p_strText, out jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordercate_VO[] p_objResultArr, string p_strHjalririaID)
         {
             return new clsCommonQuery().m_lngGetAidOrderCate(p_objPrincipal, p_strText, out p_objResultArr, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人未执行的医嘱(新开 0, 提交 1, 审核提交 5, 退回 7): 医嘱名称表与条数. 医嘱录入的停所有医嘱、术后/产后/转科医嘱前检查
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetNotExecuteOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out int p_intCount, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select name_vchr, orderid_chr, status_int
+  from t_opr_bih_order
+ where registerid_chr = ? and hjalririaid_chr = ? and status_int in (0, 1, 5, 7)
+ order by recipeno_int, orderid_chr", out p_dtbResult, p_strRegisterID, p_strHjalririaID);
+            p_intCount = lngRes > 0 ? p_dtbResult.Rows.Count : 0;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 按开始时间重排病人医嘱的序号(recipeno_int): 每组医嘱(同一序号)按组内最早的开始时间排, 依次编为 1, 2, 3 ...
+        /// </summary>
+        [AutoComplete]
+        public long m_lngReSortOrderNO(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order o
+   set recipeno_int = (select m.newno
+                         from (select recipeno_int, row_number() over (order by min(startdate_dat), recipeno_int) as newno
+                                 from t_opr_bih_order
+                                where registerid_chr = ? and hjalririaid_chr = ?
+                                group by recipeno_int) m
+                        where m.recipeno_int = o.recipeno_int)
+ where o.registerid_chr = ? and o.hjalririaid_chr = ?", p_strRegisterID, p_strHjalririaID, p_strRegisterID, p_strHjalririaID);
         }
     }
 }

@@ -8,6 +8,7 @@ using jalmeDor.Ipd.Charge.Assist;
 using jalmeDor.Base.Global.Info;
 using Sybase.DataWindow;
 using jalmeDor.Pub.PrintPreview;
+using jalmeDor.Ipd.Charge.Rpt.Gui;
 
 namespace jalmeDor.Ipd.Charge.Gui
 {

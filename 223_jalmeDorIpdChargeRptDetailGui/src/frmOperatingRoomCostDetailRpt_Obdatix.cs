@@ -5,7 +5,6 @@ using jalmeDor;
 using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Base.Rpt;
 using jalmeDor.Base.Rpt.Gui;
-using jalmeDor.Base.Rpt.ValueObject;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
 {

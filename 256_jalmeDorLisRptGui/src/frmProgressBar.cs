@@ -64,6 +64,16 @@ namespace jalmeDor.Lis.Rpt.Gui
             }
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            // 调用方隐藏(Visible = false)即结束模态显示; Mono 隐藏模态框时不退出其消息循环, 报表窗体一直不可用
+            if (!this.Visible && this.Modal)
+            {
+                this.DialogResult = DialogResult.Cancel;
+            }
+        }
+
         private void m_cmdCancel_Click(object sender, EventArgs e)
         {
             if (m_ProgressCancel != null)

@@ -952,5 +952,87 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             return m_lngGetPacsRptRecord(objQuery, false, out p_dtbResult, p_strHjalririaID);
         }
         #endregion
+
+        #region 影像归档库(bytPACS, 影像归档监听服务写入)的查询与影像科电脑
+        /// <summary>
+        /// 在影像归档库(另一数据源 1)上按参数查询; 该库不在时记日志并返回 -1
+        /// </summary>
+        private static long s_lngQueryPacsArchive(string p_strSql, out DataTable p_dtbResult, params object[] p_objValues)
+        {
+            p_dtbResult = null;
+            clsHRPTableService objHRPSvc = new clsHRPTableService();
+            try
+            {
+                objHRPSvc.m_bytSetOtherDSN = 1;
+                IDataParameter[] objParams;
+                objHRPSvc.CreateDatabaseParameter(p_objValues.Length, out objParams);
+                for (int i = 0; i < p_objValues.Length; i++)
+                {
+                    objParams[i].Value = p_objValues[i];
+                }
+                return objHRPSvc.lngGetDataTableWithParameters(p_strSql, out p_dtbResult, objParams);
+            }
+            catch (Exception objEx)
+            {
+                new clsLogText().LogError(objEx);
+                return -1;
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 病人在某检查类别(modality)下归档的影像数
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPacsDicomImagesNumber(string p_strCategory, string p_strPatientID, string p_strHjalririaID, out string p_strImageNumder)
+        {
+            p_strImageNumder = "0";
+            DataTable dtbResult;
+            long lngRes = s_lngQueryPacsArchive(@"select count(d.instanceuid) as cnt
+  from patients a, studies b, series c, images d
+ where a.patientid = b.patientid and b.studyuid = c.studyuid and c.seriesuid = d.seriesuid
+   and a.patientid = ? and c.modality = ? and a.hjalririaid_chr = ?", out dtbResult, p_strPatientID, p_strCategory, p_strHjalririaID);
+            if (lngRes > 0 && dtbResult.Rows.Count > 0)
+            {
+                p_strImageNumder = dtbResult.Rows[0]["cnt"].ToString();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 序列的归档记录(images_archive: instanceuid, seriesuid, studyuid, patientid, studydate, filename_vchr, uploadstatus_int)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPacsDicomImagesArchive(string p_strPatientID, string p_strStudyUID, string p_strSeriesUID, string p_strHjalririaID, out DataTable p_dtbArchive)
+        {
+            return s_lngQueryPacsArchive(@"select instanceuid, seriesuid, studyuid, patientid, studydate, filename_vchr, uploadstatus_int
+  from images_archive where patientid = ? and studyuid = ? and seriesuid = ? and hjalririaid_chr = ?", out p_dtbArchive, p_strPatientID, p_strStudyUID, p_strSeriesUID,
+                p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 无检查 UID 的历史归档记录: 按检查日期(yyyyMMdd)与序列 UID 的前段
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPacsDicomImagesArchive(string p_strStudyDate, string p_strLikeSeriesUID, string p_strPatientID, out DataTable p_dtbArchive)
+        {
+            return s_lngQueryPacsArchive(@"select instanceuid, seriesuid, studyuid, patientid, studydate, filename_vchr, uploadstatus_int
+  from images_archive where studydate = ? and seriesuid like ? and (? = '*' or patientid = ?)", out p_dtbArchive, p_strStudyDate, p_strLikeSeriesUID + "%",
+                string.IsNullOrEmpty(p_strPatientID) ? "*" : p_strPatientID, p_strPatientID);
+        }
+
+        /// <summary>
+        /// 属于影像科(优先从本地归档监听服务器取影像)的电脑: computer_ip_vchr, computer_name_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryComputerBelongsPACS(string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery("select computer_ip_vchr, computer_name_vchr from t_bse_pacs_computer where hjalririaid_chr = ? order by computer_ip_vchr",
+                out p_dtResult, p_strHjalririaID);
+        }
+        #endregion
     }
 }

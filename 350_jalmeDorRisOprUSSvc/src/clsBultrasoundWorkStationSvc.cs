@@ -421,5 +421,136 @@ values (?, ?, ?, ?, sysdate, ?)", out lngAffected, strMacAddress, strRectCropAre
             return lngRes > 0 && lngAffected > 0 ? 1 : -1;
         }
         #endregion
+
+        #region BI-RADS 分级字典(t_ris_bi_radstype)、部位是否用 BI-RADS(ar_apply_partlist.biradsstatus_int)、报告分级作废; 删除置 status_int 1
+        [AutoComplete]
+        public long m_lngAddBI_RADSClassification(int p_intIndex, string p_strLevel, string p_strHjalririaID)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_ris_bi_radstype set level_vchr = ?, status_int = 0 where index_int = ? and hjalririaid_chr = ?",
+                out lngAffected, p_strLevel, p_intIndex, p_strHjalririaID);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                return m_lngSetStatus("insert into t_ris_bi_radstype (index_int, level_vchr, status_int, hjalririaid_chr) values (?, ?, 0, ?)", p_intIndex, p_strLevel, p_strHjalririaID);
+            }
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
+
+        [AutoComplete]
+        public long m_lngUpdateBI_RADSClassification(int p_intIndex, string p_strLevel, string p_strHjalririaID)
+        {
+            return m_lngSetStatus("update t_ris_bi_radstype set level_vchr = ? where index_int = ? and status_int = 0 and hjalririaid_chr = ?", p_strLevel, p_intIndex, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngDeleteBI_RADSClassification(int p_intIndex, string p_strHjalririaID)
+        {
+            return m_lngSetStatus("update t_ris_bi_radstype set status_int = 1 where index_int = ? and hjalririaid_chr = ?", p_intIndex, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngEditPartWithBI_RADS(int p_intStatus, string p_strPartID, string p_strHjalririaID)
+        {
+            return m_lngSetStatus("update ar_apply_partlist set biradsstatus_int = ? where partid = to_number(?) and hjalririaid_chr = ?", p_intStatus, p_strPartID, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngDeleteReportBI_RADS(string p_strReportID, string p_strHjalririaID)
+        {
+            return m_lngSetStatus("update t_ris_bi_radsreport set status_int = 1 where status_int = 0 and reportid_chr = ? and hjalririaid_chr = ?", p_strReportID, p_strHjalririaID);
+        }
+        #endregion
+
+        #region 取消登记: 未提交(status 0)的报告作废, 其申请单回到未登记
+        /// <summary>
+        /// 检查号(otherid_chr)的未提交报告, p_blnAllCancel 时连同该病人当天其他未提交的报告, 置 -1 并放回其申请单;
+        /// 返回所取消的 otherid_chr, applyid_chr。没有可取消的(已提交或不存在)返回 -1 与原因
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCancelRegister(string p_strOtherID, bool p_blnAllCancel, out string p_strMsg, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            p_strMsg = "";
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.reportid_chr, r.otherid_chr, r.applyid_chr
+  from t_ris_us_report r
+  join t_ris_us_report o on o.otherid_chr = ? and o.hjalririaid_chr = r.hjalririaid_chr and o.status_int = 0
+ where r.hjalririaid_chr = ? and r.status_int = 0
+   and (r.reportid_chr = o.reportid_chr or (? = 1 and r.patientid_chr = o.patientid_chr and trunc(r.checkdate_dat) = trunc(o.checkdate_dat)))",
+                out p_dtbResult, p_strOtherID, p_strHjalririaID, p_blnAllCancel ? 1 : 0);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            if (p_dtbResult.Rows.Count == 0)
+            {
+                p_strMsg = "该检查已提交或不存在，不能取消登记";
+                return -1;
+            }
+            foreach (DataRow dr in p_dtbResult.Rows)
+            {
+                lngRes = m_lngDelete(dr["reportid_chr"].ToString(), p_strHjalririaID);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
+        }
+        #endregion
+
+        #region 图像: 重新绑定到报告(t_ris_image), 病理图像与其备注(ar_image), 常用值模板的顺序(templateset.order_no)
+        [AutoComplete]
+        public long m_lngReBindingPic(string p_strReportId, List<clsRISImageInfo> p_lstImages, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            foreach (clsRISImageInfo objImage in p_lstImages)
+            {
+                lngRes = m_lngSetStatus("update t_ris_image set reportid_vchr = ? where imageuid_vchr = ? and hjalririaid_chr = ?", p_strReportId, objImage.m_strImageUID, p_strHjalririaID);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
+        }
+
+        [AutoComplete]
+        public long m_lngSaveImage(string p_strPathologyID, string p_strImageID, byte[] p_bteImageArr, int p_intWidth, int p_intHeight, string p_strHjalririaID)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update ar_image set imagecontent = ?, width = ?, height = ? where recordid = ? and imageid = ? and hjalririaid_chr = ?",
+                out lngAffected, p_bteImageArr, p_intWidth, p_intHeight, p_strPathologyID, p_strImageID, p_strHjalririaID);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                return m_lngSetStatus("insert into ar_image (recordid, imageid, imagecontent, width, height, hjalririaid_chr) values (?, ?, ?, ?, ?, ?)",
+                    p_strPathologyID, p_strImageID, p_bteImageArr, p_intWidth, p_intHeight, p_strHjalririaID);
+            }
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
+
+        [AutoComplete]
+        public long m_mthUpdateRemark_vchrbyID(string p_strRemark_vchr, string p_strRecordid, string p_strControlid, string p_strImageid, string p_strHjalririaID)
+        {
+            return m_lngSetStatus("update ar_image set remark_vchr = ?, controlid = nvl(?, controlid) where recordid = ? and imageid = ? and hjalririaid_chr = ?",
+                p_strRemark_vchr, p_strControlid, p_strRecordid, p_strImageid, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 常用值模板按列表的先后编顺序号(从 1 起), 限该界面的模板
+        /// </summary>
+        [AutoComplete]
+        public long m_mthUpdateOrderNo(string m_strEmployeeID, string m_strFormName, List<string> m_objList, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            for (int i = 0; i < m_objList.Count; i++)
+            {
+                lngRes = m_lngSetStatus("update templateset set order_no = ? where set_id = ? and form_id = ? and hjalririaid_chr = ?", i + 1, m_objList[i], m_strFormName, p_strHjalririaID);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
+        }
+        #endregion
     }
 }

@@ -168,12 +168,28 @@ namespace Sybase.DataWindow
 
         public void Reset()
         {
-            m_objData.Reset();
+            m_mthOnOwnThread(delegate { m_objData.Reset(); });
         }
 
         public int Retrieve(params object[] p_objArgs)
         {
-            return m_objData.Retrieve(p_objArgs);
+            int intRows = 0;
+            m_mthOnOwnThread(delegate { intRows = m_objData.Retrieve(p_objArgs); });
+            return intRows;
+        }
+
+        /// <summary>The DataWindow is a COM control: a call from another thread (a report's BackgroundWorker) runs on
+        /// the control's own thread, so the grid is never changed while it paints.</summary>
+        private void m_mthOnOwnThread(MethodInvoker p_objCall)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(p_objCall);
+            }
+            else
+            {
+                p_objCall();
+            }
         }
 
         public int FindRow(string p_strExpression, int p_intStart, int p_intEnd)
@@ -386,15 +402,18 @@ namespace Sybase.DataWindow
         /// <summary>Stops the grid from following each change until SetRedrawOn.</summary>
         public void SetRedrawOff()
         {
-            m_dgvRows.DataSource = null;
+            m_mthOnOwnThread(delegate { m_dgvRows.DataSource = null; });
         }
 
         public void SetRedrawOn()
         {
-            if (m_dgvRows.DataSource == null)
+            m_mthOnOwnThread(delegate
             {
-                m_dgvRows.DataSource = m_objData.Table;
-            }
+                if (m_dgvRows.DataSource == null)
+                {
+                    m_dgvRows.DataSource = m_objData.Table;
+                }
+            });
         }
 
         /// <summary>Scrolls the grid one page down.</summary>

@@ -96,6 +96,90 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void HypertensionFollowUpVisitIsSavedReadBackAndDeleted()
+        {
+            // 064's 慢病管理 (row 0607), page 高血压患者随访记录: a visit of the resident is saved through 065, listed for that resident, and gone once deleted.
+            s_mthLoginAsAdmin();
+            CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ objSvc = clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ>();
+            string strResident = "GXY" + DateTime.Now.Ticks % 100000000;
+            long lngSeqId;
+            Assert.True(objSvc.m_lngInsertGXYVisitRecord(null, new clsGXYVisitRecordVO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_intSTATUS_INT = 1, m_dtmRECORDDATE_DAT = new DateTime(2026, 12, 15), m_dtmNEXTRECORDATE_DAT = new DateTime(2027, 1, 15),
+                m_strRECORDDOCNAME_VCHR = "系统管理员", m_intVISITTYPE_INT = 1, m_intSIGN_BLUTDRUCK_SBP_INT = 150, m_intSIGN_BLUTDRUCK_DBP_INT = 95
+            }, out lngSeqId) > 0);
+            clsGXYVisitRecordVO[] objArr;
+            Assert.True(objSvc.m_lngGetGXYVisitRecord(null, strResident, out objArr) > 0);
+            clsGXYVisitRecordVO objRead = objArr.Single();
+            Assert.Equal(150, objRead.m_intSIGN_BLUTDRUCK_SBP_INT);
+            Assert.Equal(new DateTime(2026, 12, 15), objRead.m_dtmRECORDDATE_DAT.Date);
+            Assert.True(objSvc.m_lngDeleteGXYVisitRecord(null, objRead.m_lngSEQID_INT) > 0);
+            objSvc.m_lngGetGXYVisitRecord(null, strResident, out objArr);
+            Assert.True(objArr == null || objArr.Length == 0);
+        }
+
+        [Fact]
+        public void MentalIllnessPersonalSupplementIsSavedReadBackAndDeleted()
+        {
+            // 077's 重性精神疾病患者管理 (row 0640), page 个人信息补充: a resident's supplement (看护人, 初发病日期, 经济状况) is saved through 078, read back for him, and gone once deleted.
+            s_mthLoginAsAdmin();
+            string strResident, strPatientId;
+            int intSeqId;
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>().m_lngInsertInhabitantRecord(null, new clsInhabitantRecord_VO
+            {
+                m_strINHABITANTNAME_VCHR = "精神" + DateTime.Now.Ticks % 1000000, m_strSEX_VCHR = "男", m_strCOMMUNITYCODE_CHR = "010101", m_dtmBIRTHDATE_DAT = new DateTime(1975, 3, 1),
+                m_strHOMEPHONE_VCHR = "020-3333", m_strREGIONALISM_VCHR = "440106001001", m_dtmCREATEDATE_DAT = DateTime.Today, m_dtmDEATHDATE_DAT = DateTime.MinValue
+            }, "0000001", out strResident, out intSeqId, out strPatientId) > 0);
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplement_ljModifyServ>().m_lngAddNewRecord(null, new clsMentalIllnessInfoLJ_VO
+            {
+                m_strInhabitantCode_chr = strResident, m_strOrderliesName_vchr = "王五", m_intEconomicPosition_int = 2, m_dtmFristFBdate_dat = new DateTime(2020, 6, 1)
+            }) > 0);
+            CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplement_ljSelectServ objSelect = clsServiceProxyFactory.Create<CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplement_ljSelectServ>();
+            System.Data.DataTable dtInfo = null;
+            Assert.True(objSelect.m_lngGetMentalIllnessInfoComplementRecorde_lj(null, strResident, ref dtInfo) > 0);
+            System.Data.DataRow drInfo = dtInfo.Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("王五", drInfo["orderliesname_vchr"].ToString());
+            Assert.Equal(new DateTime(2020, 6, 1), Convert.ToDateTime(drInfo["fristdate_dat"]));
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplement_ljModifyServ>().m_lngDeleteRecord(null, strResident) > 0);
+            dtInfo = null;
+            objSelect.m_lngGetMentalIllnessInfoComplementRecorde_lj(null, strResident, ref dtInfo);
+            Assert.True(dtInfo == null || dtInfo.Rows.Count == 0);
+        }
+
+        [Fact]
+        public void PathwayIsDefinedForItsWardWithStageWorkThenStopped()
+        {
+            // 087's 临床路径维护 (row 1472): 新增路径 under the user's ward with two stages, a stage's 护理/诊疗 work saved (编辑), read back per stage, listed under the ward, then 停用.
+            s_mthLoginAsAdmin();
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>();
+            global::Cp.Dict.Svc.Inf_clsCpDictQuerySvc objQuery = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictQuerySvc>();
+            string strCpId = string.Empty, strName = "阑尾" + DateTime.Now.Ticks % 100000000;
+            Assert.True(objRequire.m_lngAddNewCp(new Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = strName, m_strCODE_VCHR = "T01", m_strCpDeptID = "0000102", m_intNodeCount = 2 },
+                new Cp.ValueObject.clsCpDictInFull_VO[0], new Cp.ValueObject.clsCpDictOutFull_VO[0],
+                new[] { new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天", m_intMinDay = 1, m_intMaxDay = 2 },
+                        new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 2, m_strCpNodeDes = "手术日", m_intMinDay = 1, m_intMaxDay = 1 } },
+                new Cp.ValueObject.clsCpAlias_VO[0], ref strCpId, "0000001") > 0);
+            try
+            {
+                Assert.True(objRequire.m_lngSaveCpAllInfo(strCpId, 1,
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpNurseDic_VO> { new Cp.ValueObject.clsCpNurseDic_VO { intCpNurseNodeNO = 1, strCpId = strCpId, strCpNurse = "测生命体征" } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpTreatDic_VO> { new Cp.ValueObject.clsCpTreatDic_VO { intCpTreatNodeNO = 1, strCpId = strCpId, strCpTreatMent = "血常规" } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpOrderDict_VO>(), new System.Collections.Generic.List<Cp.ValueObject.clsCpEmrDic_VO>(), "0000001") > 0);
+                System.Data.DataTable dtTreat, dtOrder, dtNurse, dtEmr, dtWard;
+                Assert.True(objQuery.m_lngGetSimpleCpInfo(strCpId, out dtTreat, out dtOrder, out dtNurse, out dtEmr, "0000001") > 0);
+                Assert.Equal("血常规", dtTreat.Rows.Cast<System.Data.DataRow>().Single(r => r["treatnodeno_int"].ToString() == "1")["treatments_vchr"].ToString());
+                Assert.Equal("测生命体征", dtNurse.Rows.Cast<System.Data.DataRow>().Single(r => r["nursenodeno_int"].ToString() == "1")["nurse_vchr"].ToString());
+                Assert.True(objRequire.m_lngCpUpdateStop(strCpId, "0000001") > 0);
+                Assert.True(objQuery.m_lngGetChildNode("0000102", out dtWard, "0000001") > 0);
+                Assert.Equal("0", dtWard.Rows.Cast<System.Data.DataRow>().Single(r => r["cpid_vchr"].ToString() == strCpId)["isused_int"].ToString());
+            }
+            finally
+            {
+                objRequire.m_lngCpInfoAllDel(strCpId, "0000001");
+            }
+        }
+
+        [Fact]
         public void PathwayPatientEntersAtTheFirstStageAndMovesToTheNext()
         {
             // 088's 临床路径管理 (row 1474): a patient entered into a two-stage pathway stands at stage 1; 进入下一节点 records stage 2, which the manager reads back as the current one.
@@ -117,6 +201,83 @@ namespace jalmeDor.Tests
             Assert.Equal("1", s_strCurrentStage(strRegisterId));
             Assert.True(objRequired.m_lngInsertCpExecuteProcess(new Cp.ValueObject.clsCpExecuteProcess_VO { strRegsiterId = strRegisterId, strCpId = strCpId, intCpNode = 2, intNowFlag = 0, strDoctorId = "0000001" }, "0000001") > 0);
             Assert.Equal("2", s_strCurrentStage(strRegisterId));
+            s_mthRemovePathway(strCpId);
+        }
+
+        [Fact]
+        public void PathwayVariationIsRecordedListedInTheChangeReportAndRemoved()
+        {
+            // 088's 临床路径管理 (1474) › 录入变异信息 (frmVariationEntry): a stage's variation is kept for the patient, counted by 临床路径变异统计 (1477), and 删除 takes it away.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("CV" + DateTime.Now.Ticks % 10000000000);
+            string strRegisterId = "CV" + strCpId;
+            try
+            {
+                global::Cp.Opr.Svc.Inf_clsCpRequired_Svc objRequired = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>();
+                Cp.ValueObject.clsCpVariation_VO objVaria = new Cp.ValueObject.clsCpVariation_VO
+                {
+                    strRegisterID = strRegisterId, strCpId = strCpId, intCpVariationNodeNO = 1, strCpNodeName = "入院第1天", strDirection_int = 1, strVariaType = "病人拒绝",
+                    strVariaEffect = "延长住院", strCpVariation = "解释后改期", strv_date = DateTime.Now, strTxtDoctor_chr = "admin"
+                };
+                Assert.True(objRequired.m_lngCpVariaRecordFromCpManager(new System.Collections.Generic.List<Cp.ValueObject.clsCpVariation_VO> { objVaria }, 1, "", "0000001") > 0);
+                System.Data.DataTable dtRecord, dtReport;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>().m_lngGetCpVariaRecord(strRegisterId, out dtRecord, "0000001") > 0);
+                Assert.Equal("延长住院", dtRecord.Rows.Cast<System.Data.DataRow>().Single()["variaeffect_vchr"].ToString());
+                string strDay = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>().m_lngGetCpChangeData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtReport, "0000001") > 0);
+                Assert.Equal("病人拒绝", dtReport.Rows.Cast<System.Data.DataRow>().Single()["variatype_vchr"].ToString());
+                Assert.True(objRequired.m_lngCpVariaRecordFromCpManager(new System.Collections.Generic.List<Cp.ValueObject.clsCpVariation_VO> { objVaria }, 3, "", "0000001") > 0);
+                clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>().m_lngGetCpVariaRecord(strRegisterId, out dtRecord, "0000001");
+                Assert.Equal(0, dtRecord.Rows.Count);
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void PatientDropsOutOfThePathwayOnceAndIsCountedByTheDropOutReport()
+        {
+            // 088's 临床路径管理 (1474) › 退出临床路径 (frmDropOutReason): the patient leaves with type and reason, a second drop-out is refused, 临床路径退出统计 (1481) lists him.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("CD" + DateTime.Now.Ticks % 10000000000);
+            string strRegisterId = "CV" + strCpId;
+            try
+            {
+                global::Cp.Opr.Svc.Inf_clsCpRequired_Svc objRequired = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>();
+                Cp.ValueObject.clsOutDetailInfo_VO objOut = new Cp.ValueObject.clsOutDetailInfo_VO { strRegisterId = strRegisterId, strCpId = strCpId, intIsVariation = 1, dtmOutCpDat = DateTime.Now };
+                Assert.True(objRequired.m_lngCpDropOut(strRegisterId, strCpId, "家属要求转院", "A.病人／家属因素", 0, objOut, new System.Collections.ArrayList(), "0000001") > 0);
+                Assert.True(objRequired.m_lngCpDropOut(strRegisterId, strCpId, "再次退出", "A.病人／家属因素", 0, objOut, new System.Collections.ArrayList(), "0000001") < 0);
+                System.Data.DataTable dtReport;
+                string strDay = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>().m_lngGetCpDropOutData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtReport, "0000001") > 0);
+                Assert.Single(dtReport.Rows);
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        /// <summary>A one-stage pathway of its own with one patient (register "CV" + pathway id) in it.</summary>
+        private static string s_strPathwayWithPatient(string p_strName)
+        {
+            string strCpId = string.Empty;
+            Assert.True(clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>().m_lngAddNewCp(new Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = p_strName, m_intNodeCount = 1 },
+                new Cp.ValueObject.clsCpDictInFull_VO[0], new Cp.ValueObject.clsCpDictOutFull_VO[0], new[] { new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天" } },
+                new Cp.ValueObject.clsCpAlias_VO[0], ref strCpId, "0000001") > 0);
+            Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>().m_lngSaveCpPatient(new Cp.ValueObject.clsCpPatient_VO
+            {
+                strRegisterID = "CV" + strCpId, strCpID = strCpId, strPatientID = "0000000001", strDoctorID = "0000001", strDeptID = "0000102", dtmInCp = DateTime.Now
+            }, "0000001") > 0);
+            return strCpId;
+        }
+
+        private static void s_mthRemovePathway(string p_strCpId)
+        {
+            foreach (string strTable in new[] { "t_opr_cp_variation", "t_opr_cp_executeprocess", "t_opr_cp_patient", "t_cp_node", "t_cp_main" })
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where cpid_vchr = ?", p_strCpId);
         }
 
         private static string s_strCurrentStage(string p_strRegisterId)

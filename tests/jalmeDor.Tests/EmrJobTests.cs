@@ -77,6 +77,8 @@ namespace jalmeDor.Tests
             global::Emr.Editor.clsEditorDomain objDomain = new global::Emr.Editor.clsEditorDomain();
             global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
             objDomain.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
+            // the patient whose details the editor fills into a record (seeded 张三)
+            Assert.Equal("张三", objDomain.m_objGetEmrPatientInfo("000000000101").m_strLASTNAME_VCHR);
 
             global::Emr.EditorToolValueObject.clsCaseInfoVO objNew = new global::Emr.EditorToolValueObject.clsCaseInfoVO();
             objNew.m_strCaseID = objTemplate.m_strCaseID;
@@ -91,8 +93,11 @@ namespace jalmeDor.Tests
             objDomain.m_objGetCaseInfoById(c_strTemplateID, strVisit, null, out objSaved);
             Assert.Contains("发热一天", objSaved.m_strCaseXaml);
             Assert.Equal(1, objSaved.m_intStatus);
+            // 重新初始化: the unfinished record takes its template's content again
+            Assert.True(objDomain.m_lngRewriteCaseInfo(ref objSaved) > 0);
+            Assert.Equal(objTemplate.m_strCaseXaml, objSaved.m_strCaseXaml);
 
-            objSaved.m_strCaseXaml = objSaved.m_strCaseXaml.Replace("一天", "两天");
+            objSaved.m_strCaseXaml = objSaved.m_strCaseXaml.Replace("主诉：", "主诉：发热两天");
             int intErrorPara;
             Assert.True(objDomain.m_lngUpdateCommitCaseInfo(objSaved, out intErrorPara, false, "0000001", "0000101") > 0);
             global::Emr.EditorToolValueObject.clsCaseInfoVO objRead;
@@ -150,6 +155,11 @@ namespace jalmeDor.Tests
             Assert.Equal(strSeq, drMine["CASESEQID_CHR"].ToString());
             Assert.Equal("0", drMine["status_int"].ToString());
             Assert.Equal("0", drMine["ismultiple"].ToString());
+            // 更改创建日期 of the unfinished record
+            DateTime dtmCreate = new DateTime(2026, 2, 1, 8, 30, 0);
+            Assert.NotEqual(0, objCentre.m_lngUpdateCreateDateOfEMR(new[] { dtmCreate }, new[] { strVisit }, new[] { c_strTemplateID }));
+            objCentre.m_lngGetMyCaseList(strVisit, "", "", out dtbMine);
+            Assert.Equal(dtmCreate, Convert.ToDateTime(dtbMine.Rows[0]["creatdate_dat"]));
             EmrControl.Domain.clsCaseTemplateInfoDomain objTree = new EmrControl.Domain.clsCaseTemplateInfoDomain();
             System.Data.DataTable dtbFinish;
             objTree.m_lngGetCaseFinishStatus(strVisit, out dtbFinish);
@@ -163,6 +173,7 @@ namespace jalmeDor.Tests
             Assert.Equal(strSeq, Assert.Single(objList).m_strCaseSeqID);
             objCentre.m_lngGetMyCaseList(strVisit, "0000101", "", out dtbMine);
             Assert.Equal("1", dtbMine.Rows.Cast<System.Data.DataRow>().Single()["status_int"].ToString());
+            Assert.Equal(0, objCentre.m_lngUpdateCreateDateOfEMR(new[] { DateTime.Now }, new[] { strVisit }, new[] { c_strTemplateID }));
             string strState;
             objCentre.m_lngGetCaseStatus(strSeq, out strState);
             Assert.Equal("1", strState);
@@ -183,6 +194,55 @@ namespace jalmeDor.Tests
             Assert.True((long)s_objCall(objDomain, "m_lngCancelPostCase", strVisit, strSeq) > 0);
             objCentre.m_lngGetCaseStatus(strSeq, out strState);
             Assert.Equal("0", strState);
+        }
+        [Fact]
+        public void ModificationApplication_ReviewedByItsGroup_ReopensTheCommittedRecord_OrIsRefusedWithAReason()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strGroup = "G" + strVisit.Substring(strVisit.Length - 9);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_reviewgrouprel (relid_chr, hjalririaid_chr, groupid_chr, empid_chr) values (?, ?, ?, '0000001')",
+                strGroup, strHjalriria, strGroup);
+            global::Emr.Editor.clsEditorDomain objDomain = new global::Emr.Editor.clsEditorDomain();
+            WpfControlLib.DataDomain.clsEmrAcrossBorrowDeptDomain objReview = new WpfControlLib.DataDomain.clsEmrAcrossBorrowDeptDomain();
+            try
+            {
+                string[] strSeqs = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.True(objDomain.m_lngAddCaseInfoByMode(strVisit + i, "0000001", "0000101", c_strTemplateID, out strSeqs[i]) > 0);
+                    global::Emr.EditorToolValueObject.clsCaseInfoVO objRecord;
+                    objDomain.m_objGetCaseInfoByCaseSeqId(strSeqs[i], strVisit + i, out objRecord);
+                    int intErrorPara;
+                    Assert.True(objDomain.m_lngUpdateCommitCaseInfo(objRecord, out intErrorPara, false, "0000001", "0000101") > 0);
+                    Assert.True(objDomain.m_lngInsertEMRModificationAppcaseModifyApply(strHjalriria, new global::Emr.EditorToolValueObject.clsCaseEMRModifyicationAppApplyInfoVO
+                        { m_strCaseseqid_CHR = strSeqs[i], m_strApplicanid_VCHR = "0000001", m_strApplyReasons_VCHR = "补充既往史", m_strRegisterId = strVisit + i, m_strReviewGroupid_VCHR = strGroup }) > 0);
+                }
+                // the group's reviewer sees both; one is approved and its record reopened, the other refused
+                List<global::Emr.EditorToolValueObject.clsCaseApplyVO> lstWaiting;
+                objReview.m_lngCheckoutApp(out lstWaiting);
+                List<global::Emr.EditorToolValueObject.clsCaseApplyVO> lstMine = lstWaiting.Where(a => a.m_strReviewGroupID == strGroup).OrderBy(a => a.m_strRegisterId).ToList();
+                Assert.Equal(new[] { strSeqs[0], strSeqs[1] }, lstMine.Select(a => a.m_strCaseSeqID));
+                Assert.True(objReview.m_lngCaseIsPass(lstMine[0].m_strRID, true) > 0);
+                Assert.True(objReview.m_lngUpdateCaseStatus(new List<string> { strSeqs[0] }, true) > 0);
+                Assert.True(objReview.m_lngCaseIsNoPass(lstMine[1].m_strRID, "无需修改") > 0);
+                global::Emr.Editor.cls_DclCaseArchivingDomain objCentre = new global::Emr.Editor.cls_DclCaseArchivingDomain();
+                string strState0, strState1;
+                objCentre.m_lngGetCaseStatus(strSeqs[0], out strState0);
+                objCentre.m_lngGetCaseStatus(strSeqs[1], out strState1);
+                Assert.Equal(new[] { "0", "1" }, new[] { strState0, strState1 });
+                System.Data.DataTable dtbApplies;
+                objDomain.m_lnggGetCaseEMRModifyicationAppApply(strHjalriria, "0000001", out dtbApplies);
+                Assert.Equal("无需修改", dtbApplies.Rows.Cast<System.Data.DataRow>().Single(r => r["caseseqid_chr"].ToString() == strSeqs[1])["tsremarks_vchr"]);
+                objReview.m_lngCheckoutApp(out lstWaiting);
+                Assert.DoesNotContain(lstWaiting, a => a.m_strReviewGroupID == strGroup);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_reviewgrouprel where relid_chr = ?", strGroup);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_casemodifyapply where reviewgroupid_vchr = ?", strGroup);
+            }
         }
         [Fact]
         public void BlockSyncQC_ABlockSetForARecordType_IsComparedWithItsValuesInTheVisitsOtherRecords()
@@ -332,6 +392,144 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void DischargedLists_APatientTransferredOutOfTheDepartment_AndOneDischargedFromAWardNoneOfItsStaffBelongTo()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strDept = "D" + strVisit.Substring(strVisit.Length - 7), strOwnArea = "A" + strVisit.Substring(strVisit.Length - 7), strStaff = "S" + strVisit.Substring(strVisit.Length - 7);
+            Func<string, object[], long> Exec = (strSql, objValues) => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, objValues);
+            DateTime dtmOut = new DateTime(2026, 4, 2, 10, 0, 0);
+            // in its own ward, in a ward not its staff's, and transferred from the department to 内科
+            string[] strVisits = { strVisit + "a", strVisit + "b", strVisit + "c" };
+            string[][] strOut = { new[] { strDept, strOwnArea }, new[] { strDept, "0000392" }, new[] { "0000101", "0000102" } };
+            Exec("insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr) values (?, ?, ?), (?, ?, ?)", new object[] { strStaff, strDept, strHjalriria, strStaff, strOwnArea, strHjalriria });
+            for (int i = 0; i < 3; i++)
+            {
+                Exec("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, deptid_chr, areaid_chr, inpatient_dat) values (?, ?, ?, ?, ?)", new object[] { strVisits[i], strHjalriria, strOut[i][0], strOut[i][1], dtmOut.AddDays(-5) });
+                Exec("insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, status_int, outhjalriria_dat, outdeptid_chr, outareaid_chr) values (?, ?, 1, ?, ?, ?)", new object[] { strVisits[i], strHjalriria, dtmOut, strOut[i][0], strOut[i][1] });
+            }
+            Exec("insert into t_opr_bih_transfer (transferid_chr, hjalririaid_chr, registerid_chr, sourcedeptid_chr, targetdeptid_chr, modify_dat) values (?, ?, ?, ?, ?, ?)",
+                new object[] { strVisit.Substring(strVisit.Length - 12), strHjalriria, strVisits[2], strDept, "0000101", dtmOut.AddDays(-2) });
+            try
+            {
+                global::EmrControl.Domain.clsHjalririaManagerDomain objDomain = new global::EmrControl.Domain.clsHjalririaManagerDomain();
+                System.Data.DataTable dtbPatients;
+                objDomain.m_lngGetCrossOutPatientInfo(strDept, "2026-04-01", "2026-04-03", out dtbPatients);
+                Assert.Equal(new[] { strVisits[1] }, dtbPatients.Rows.Cast<System.Data.DataRow>().Select(r => r["registerid_chr"].ToString()));
+                objDomain.m_lngGetChangeDeptOutPatientInfo(strDept, "2026-04-01", "2026-04-03", out dtbPatients);
+                Assert.Equal(new[] { strVisits[2] }, dtbPatients.Rows.Cast<System.Data.DataRow>().Select(r => r["registerid_chr"].ToString()));
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_opr_bih_register", "t_opr_bih_leave", "t_opr_bih_transfer" })
+                    Exec("delete from " + strTable + " where registerid_chr in (?, ?, ?)", strVisits);
+                Exec("delete from t_bse_deptemp where empid_chr = ?", new object[] { strStaff });
+            }
+        }
+        [Fact]
+        public void CaseBorrowing_ADischargedPatientsRecordsAreAppliedForAtAPermittedDepartment_WhichAgreesOrRefusesOnce()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strName = "借阅" + strVisit.Substring(strVisit.Length - 6);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, ?, ?, '男')", strVisit, strHjalriria, strName);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat) values (?, ?, ?, ?, ?)",
+                strVisit, strHjalriria, strVisit, strVisit, new DateTime(2026, 1, 5));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, status_int, outhjalriria_dat, outdeptid_chr, diagnose_vchr) values (?, ?, 1, ?, '0000101', '肺炎')",
+                strVisit, strHjalriria, new DateTime(2026, 1, 12));
+            jalmeDor.Emr.EditorTool.PatientDetailView.cls_MainDomain objDomain = new jalmeDor.Emr.EditorTool.PatientDetailView.cls_MainDomain();
+            System.Data.DataTable dtbPermit = null, dtbList = null;
+            bool blnPermitAdded = false;
+            try
+            {
+                // 借阅科室维护: 内科 may be borrowed from
+                objDomain.m_lngGetPerMitLst(strHjalriria, out dtbPermit);
+                blnPermitAdded = !dtbPermit.Rows.Cast<System.Data.DataRow>().Any(r => r["PERMISSIONDEPT_VCHR"].ToString() == "0000101");
+                if (blnPermitAdded)
+                    Assert.True(objDomain.m_lngInsertPerMit(new List<List<string>> { new List<string> { "0000101", strHjalriria, "0000001" } }) > 0);
+                objDomain.m_lngGetPerMitLst(strHjalriria, out dtbPermit);
+                Assert.Equal("内科", dtbPermit.Rows.Cast<System.Data.DataRow>().First(r => r["PERMISSIONDEPT_VCHR"].ToString() == "0000101")["deptname_vchr"]);
+
+                // the discharged patient found by name and discharge date, and applied for
+                objDomain.m_lngSearchPatientData("", "肺炎", "", "", "2026-01-12", "2026-01-12", "", "", "", strName, out dtbList);
+                Assert.Equal(strVisit, Assert.Single(dtbList.Rows.Cast<System.Data.DataRow>())["登记号"]);
+                Assert.True(objDomain.m_lngInsertBorrow(new List<List<string>> { new List<string> { strVisit, "0000101", "0000001", "教学查房", strHjalriria },
+                    new List<string> { strVisit, "0000101", "0000001", "科研", strHjalriria } }) > 0);
+                objDomain.m_lngGetBorrowtLst(strHjalriria, out dtbList);
+                string[] strIds = dtbList.Rows.Cast<System.Data.DataRow>().Where(r => r["审阅病人"].ToString() == strName).Select(r => r["主键"].ToString()).ToArray();
+                Assert.Equal(2, strIds.Length);
+
+                string strRows;
+                Assert.True(objDomain.m_lngUpdateBorrow(strIds[0], strHjalriria, 1, out strRows) >= 0);
+                Assert.Equal("1", strRows);
+                objDomain.m_lngUpdateBorrowAndReason(strIds[1], strHjalriria, 2, "非本组病人", out strRows);
+                objDomain.m_lngUpdateBorrow(strIds[1], strHjalriria, 1, out strRows);
+                Assert.Equal("0", strRows);
+                objDomain.m_lngGetApplicantBorrowtLst("0000001", strHjalriria, out dtbList);
+                Assert.Equal(new[] { "同意", "拒绝" }, strIds.Select(id => dtbList.Select("主键 = '" + id + "'")[0]["状态"].ToString()));
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_opr_bih_register", "t_opr_bih_leave", "t_emr_casehistoryborrow" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strVisit);
+                if (blnPermitAdded)
+                {
+                    objDomain.m_lngGetPerMitLst(strHjalriria, out dtbPermit);
+                    objDomain.m_lngDelPerMit(dtbPermit.Select("PERMISSIONDEPT_VCHR = '0000101'").Select(r => r["chbpid_vchr"].ToString()).ToList(), strHjalriria);
+                }
+            }
+        }
+        [Fact]
+        public void PatientDetail_AReadmittedPatientsEarlierStayIsListedWithItsRecordsAndOrders()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strEarlier = strVisit + "p";
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            Func<string, object[], long> Exec = (strSql, objValues) => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, objValues);
+            Exec("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, ?, '复诊', '女')", new object[] { strVisit, strHjalriria });
+            Exec("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, deptid_chr) values (?, ?, ?, ?, ?, '0000101'), (?, ?, ?, ?, ?, '0000101')",
+                new object[] { strEarlier, strHjalriria, strVisit, "H" + strVisit, new DateTime(2025, 5, 1), strVisit, strHjalriria, strVisit, "H" + strVisit, new DateTime(2026, 1, 1) });
+            Exec("insert into t_opr_bih_order (orderid_chr, registerid_chr, hjalririaid_chr, name_vchr, executetype_int, startdate_dat) values (?, ?, ?, '阿莫西林胶囊', 1, ?)",
+                new object[] { strEarlier, strEarlier, strHjalriria, new DateTime(2025, 5, 2) });
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+            objEditor.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
+            objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = c_strTemplateID, m_strCaseName = objTemplate.m_strCaseName,
+                m_strRegsterID = strEarlier, m_strCaseXaml = objTemplate.m_strCaseXaml, m_strCreatDate = new DateTime(2025, 5, 1, 10, 0, 0), m_strCreatDoctorID = "0000001" });
+            try
+            {
+                // 引入院前既往史: the current stay's earlier ones
+                System.Data.DataTable dtbStays;
+                new global::Emr.Editor.cls_DclCaseArchivingDomain().m_lngGetBihHistoryByRegisterID(strVisit, out dtbStays);
+                Assert.Equal(strEarlier, Assert.Single(dtbStays.Rows.Cast<System.Data.DataRow>())["registerid_chr"]);
+                string strPatient;
+                objEditor.m_lngGetPatientInfoByRegisterid(strVisit, out strPatient);
+                Assert.Equal(strVisit, strPatient);
+
+                // 病人详细视图: both stays, the earlier one's record and order
+                jalmeDor.Emr.EditorTool.PatientDetailView.cls_MainDomain objDetail = new jalmeDor.Emr.EditorTool.PatientDetailView.cls_MainDomain();
+                List<string> lstStays, lstIn, lstPatients, lstOut;
+                objDetail.m_lngGetPatientInHjalririaRegisterIDs(strVisit, strHjalriria, out lstStays, out lstIn, out lstPatients, out lstOut);
+                Assert.Equal(new[] { strEarlier, strVisit }, lstStays);
+                System.Data.DataTable dtbCases;
+                objDetail.m_lngGetCaseListByRegisterID(strHjalriria, strEarlier, out dtbCases);
+                Assert.Equal("入院记录", Assert.Single(dtbCases.Rows.Cast<System.Data.DataRow>())["casename_vchr"]);
+                jalmeDor.Ipd.ValueObject.clsBIHOrder[] objOrders;
+                objDetail.m_lngGetPatientOrder(strHjalriria, strEarlier, out objOrders, 0);
+                Assert.Equal("阿莫西林胶囊", Assert.Single(objOrders).m_strName);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_opr_bih_register", "t_opr_bih_order", "t_emr_case" })
+                    Exec("delete from " + strTable + " where registerid_chr in (?, ?)", new object[] { strVisit, strEarlier });
+                Exec("delete from t_bse_patient where patientid_chr = ?", new object[] { strVisit });
+            }
+        }
+        [Fact]
         public void TemplateTree_AFolderHoldsATemplate_WhichTheDoctorsSelectionListsWhenConfirmed_AndTheFolderGoesOnceEmpty()
         {
             s_mthLoginAsAdmin();
@@ -342,6 +540,9 @@ namespace jalmeDor.Tests
             bool blnExists;
             objTree.m_lngCheckExistNodeNameInParentNodeId(objFolder.m_strCaseNodeName, "0", out blnExists);
             Assert.True(blnExists);
+            // a doctor's own folder takes new nodes from him only
+            Assert.True(objTree.m_blnCheckAddPermissionOfParent(objFolder.m_strCaseNodeID, "0000001"));
+            Assert.False(objTree.m_blnCheckAddPermissionOfParent(objFolder.m_strCaseNodeID, "9999999"));
             global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate = new global::Emr.EditorToolValueObject.clsCaseTemplateVO { m_strCaseName = "术后首次病程" + strKey,
                 m_strCaseParentID = objFolder.m_strCaseNodeID, m_strCaseXaml = "<FlowDocument/>" };
             long lngSeq;
@@ -367,7 +568,8 @@ namespace jalmeDor.Tests
             }
             finally
             {
-                new global::Emr.EditorSet.Gui.clsCaseDomain().m_lngDeleteCase(new global::Emr.EditorValueObject.clsCaseVO { m_strCaseID = objTemplate.m_strCaseID });
+                // 删除文书 in the tree stops the template
+                objTree.m_lngDeleteCaseTemplateNode(objTemplate.m_strCaseID);
             }
             Assert.True(objTree.m_lngDeleteCaseNode(objFolder.m_strCaseNodeID) > 0);
             global::Emr.EditorToolValueObject.clsCaseNodeVO[] objLeft;
@@ -465,6 +667,55 @@ namespace jalmeDor.Tests
             jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main objDeleted;
             objDomain.m_lngGetDeletedMainInfo(strVisit, strOpenDate, out objDeleted);
             Assert.Equal("2020000101", objDeleted.m_strInPatientID);
+        }
+        [Fact]
+        public void DataShare_TheFirstPagesPartsAndASpecialtyFormsItemsAreOfferedAndFillTheTemplatesTags()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001" };
+            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit };
+            objPage.m_objDiagnosisArr = new[] { new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Diagnosis { m_strRegisterID = strVisit, m_strDIAGNOSIS = "肺炎", m_strSEQID = "1" } };
+            objPage.m_objOperationArr = new[] { new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Operation { m_strRegisterID = strVisit, m_strOperationName = "阑尾切除术", m_strSeqID = "1" } };
+            Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_talvibex().m_lngDoSave(objPage, true, true) > 0);
+
+            jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain objShare = new jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain();
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Diagnosis[] objDiagnoses;
+            objShare.m_lngGetAllDiagnosisInfo(strVisit, out objDiagnoses);
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Diagnosis objDiagnosis = Assert.Single(objDiagnoses);
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objLast;
+            objShare.m_lngGetLastInhjalririaMainRecord(strVisit, out objLast);
+            Assert.Equal("肺炎", objLast.m_objDiagnosisArr[0].m_strDIAGNOSIS);
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Operation objOperation;
+            objShare.m_lngGetOperationInfo(strVisit, objLast.m_objOperationArr[0].m_strOpenDate, "1", out objOperation);
+            Assert.Equal("阑尾切除术", objOperation.m_strOperationName);
+
+            // a specialty form (119's form-element import) with a record of the visit fills the template's tag of its item
+            string strType = "frm" + strVisit;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_inpatmedrec_type (typeid_chr, hjalririaid_chr, typename_vchr) values (?, ?, ?)", strType, strHjalriria, "专科" + strVisit);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_inpatmedrec_type_item (typeid_chr, hjalririaid_chr, itemid_chr, itemname_vchr, itemtype_vchr, index_int) values (?, ?, ?, ?, ?, ?)",
+                strType, strHjalriria, "txtZS", "主诉", "ctlRichTextBox", 1);
+            DateTime dtmRecord = new DateTime(2026, 3, 1, 9, 0, 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into inpatmedrec (registerid_chr, hjalririaid_chr, typeid, opendate, status) values (?, ?, ?, ?, 0)", strVisit, strHjalriria, strType, dtmRecord);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into inpatmedrec_item (registerid_chr, hjalririaid_chr, opendate, itemid, itemcontent) values (?, ?, ?, ?, ?)", strVisit, strHjalriria, dtmRecord, "txtZS", "右下腹痛一天");
+            try
+            {
+                string[] strTemplate = { "主诉：[专科" + strVisit + "--主诉]" };
+                jalmeDor.Emr.DataEngine.Gui.clsDataShareReplace.s_mthReplaceDataShareValue(strVisit, ref strTemplate);
+                Assert.Equal("主诉：右下腹痛一天", strTemplate[0]);
+                jalmeDor.Emr.ValueObject.clsInpatMedRec_Item objItem;
+                objShare.m_lngGetOneItemValue(strType, strVisit, "txtZS", out objItem);
+                Assert.Equal("右下腹痛一天", objItem.m_strItemContent);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "inpatmedrec", "inpatmedrec_item" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strVisit);
+                foreach (string strTable in new[] { "t_emr_inpatmedrec_type", "t_emr_inpatmedrec_type_item" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where typeid_chr = ?", strType);
+            }
         }
         [Fact]
         public void Review_ACommittedRecordWaitsAtItsDepartmentsFirstGroup_PassesToTheSecond_AndIsReturnedThereWithRemarks()
@@ -666,6 +917,379 @@ namespace jalmeDor.Tests
             objDomain.m_lngGetRecordContent(strVisit, dtmOpen.ToString("yyyy-MM-dd HH:mm:ss"), out objReplied);
             Assert.Equal("改用三代头孢", objReplied.m_strConsultationIdea);
             Assert.Equal(1, objReplied.m_intHASREPLIED);
+
+            // 会诊情况: the asked department's received requests, and its counts among all departments
+            System.Data.DataTable dtbSituation;
+            objDomain.m_lngSearchSpesifyDeptConsultationSituation(strAskedDept, dtmOpen.AddDays(-1), dtmOpen.AddDays(1), 1, out dtbSituation);
+            Assert.Equal(1, Convert.ToInt32(Assert.Single(dtbSituation.Rows.Cast<System.Data.DataRow>())["hasreplied_int"]));
+            objDomain.m_lngSearchSpesifyDeptConsultationSituation(strAskedDept, dtmOpen.AddDays(-1), dtmOpen.AddDays(1), 0, out dtbSituation);
+            Assert.Equal(0, dtbSituation.Rows.Count);
+            objDomain.m_lngSearchAllDeptConsultationSituation(dtmOpen.AddDays(-1), dtmOpen.AddDays(1), out dtbSituation);
+            System.Data.DataRow drAsked = dtbSituation.Select("deptid_chr = '" + strAskedDept + "'").Single();
+            Assert.Equal(new[] { 0, 1, 1 }, new[] { "sendcount_int", "receivecount_int", "repliedcount_int" }.Select(c => Convert.ToInt32(drAsked[c])));
+
+            // 数据共享's 会诊记录 of the visit
+            jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain.stuConsultation[] objShared;
+            new jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain().m_lngGetAllConsultation(strVisit, out objShared);
+            Assert.Equal(new[] { "发热三天，抗感染无效", "改用三代头孢" }, new[] { Assert.Single(objShared).m_strCaseHistory, objShared[0].m_strConsultationReply });
+        }
+        [Fact]
+        public void EditorConsultation_SavedWithItsRecord_WaitsAtTheAskedDepartment_UntilTheReplyIsWrittenIntoTheRecord()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strAskedDept = "K" + strVisit.Substring(strVisit.Length - 8);
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+            objEditor.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
+            Assert.True(objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = c_strTemplateID, m_strCaseName = objTemplate.m_strCaseName,
+                m_strRegsterID = strVisit, m_strCaseXaml = objTemplate.m_strCaseXaml, m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" }) > 0);
+
+            // the departments a form offers (the clinical departments by their category)
+            System.Data.DataTable dtbDepts;
+            new global::Emr.EditorModule.clsEditorModuleDomain().m_lngGetAllDept(out dtbDepts);
+            Assert.Contains("内科", dtbDepts.Rows.Cast<System.Data.DataRow>().Select(r => r["deptname_vchr"].ToString()));
+            // the editor saving a consultation form: the request is added the first time, changed after
+            global::Emr.EditorToolValueObject.clsConsultationVO objRequest = new global::Emr.EditorToolValueObject.clsConsultationVO { m_strCaseID = c_strTemplateID,
+                m_strRegisterID = strVisit, m_strRequestDeptID = "0000101", m_strReceiveDeptID = "0000391", m_strDoctorID = "0000001", m_strConsultationTime = "普通" };
+            Assert.False(objEditor.m_blnIsCaseInfo(c_strTemplateID, strVisit));
+            Assert.True(objEditor.m_lngInsertConsultation(objRequest) > 0);
+            Assert.True(objEditor.m_blnIsCaseInfo(c_strTemplateID, strVisit));
+            objRequest.m_strReceiveDeptID = strAskedDept;
+            objRequest.m_strConsultationTime = "急";
+            Assert.True(objEditor.m_lngUpdRealConsultation(objRequest) > 0);
+
+            global::Emr.Editor.Domain.cls_DclConsultatioinReplyDomain objReply = new global::Emr.Editor.Domain.cls_DclConsultatioinReplyDomain();
+            List<global::Emr.EditorToolValueObject.clsConsultationVO> lstWaiting;
+            objReply.m_lngGetNoReplyData(new List<string> { strAskedDept }, out lstWaiting);
+            Assert.Equal("急", Assert.Single(lstWaiting).m_strConsultationTime);
+            global::Emr.EditorToolValueObject.clsCaseInfoVO objCase;
+            objReply.m_lngGetCaseInfo(c_strTemplateID, strVisit, out objCase);
+            Assert.Equal(objTemplate.m_strCaseXaml, objCase.m_strCaseXaml);
+
+            Assert.True(objReply.m_lngUpd("管理员", "<回复/>", DateTime.Now, objCase.m_strCaseXaml + "<!--会诊回复: 同意手术-->", strVisit, c_strTemplateID) > 0);
+            objReply.m_lngGetNoReplyData(new List<string> { strAskedDept }, out lstWaiting);
+            Assert.Empty(lstWaiting);
+            objReply.m_lngGetCaseInfo(c_strTemplateID, strVisit, out objCase);
+            Assert.EndsWith("同意手术-->", objCase.m_strCaseXaml);
+        }
+        [Fact]
+        public void DiagnosisCheck_AGroupsItemOutOfItsRange_RefusesTheDiagnosisInTheEditor_UntilTheRangeIsChanged()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strCode = "T" + strVisit.Substring(strVisit.Length - 8);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            global::Emr.EditorSet.Gui.clsDiagnosisICD10Domain objSet = new global::Emr.EditorSet.Gui.clsDiagnosisICD10Domain();
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            Assert.True(objSet.m_lngAddDiagnosisICD10Group(new global::Emr.EditorValueObject.clsDiagnosisICD10VO { m_strICD10Code = strCode, m_strICD10Name = "细菌性肺炎" }) > 0);
+            System.Data.DataTable dtbGroups;
+            objSet.m_lngGetDiagnosisICD10(out dtbGroups);
+            string strGroup = dtbGroups.Select("diagnoseID_vchr = '" + strCode + "'").Single()["GroupID"].ToString();
+            // the white cell count of the visit's records, 4-10 (a<=x<=b)
+            Assert.True(objSet.m_lngAddDiagnosisICD10Set(new global::Emr.EditorValueObject.clsclsDiagnosisItemVO { m_strGroupID = strGroup, m_strTableName = "inpatmedrec_item",
+                m_strItemFieldName = "itemid", m_strItemFieldID = "WBC" + strVisit, m_strItemValueField = "itemcontent", m_intComparativemethod = 2, m_dblItemValueA = 4, m_dblItemValueB = 10 }) > 0);
+            global::Emr.EditorToolValueObject.clsDiagnosisGroupVO[] objChecks;
+            objEditor.m_lngGetDiagnosisCheck(strVisit, strCode, out objChecks);
+            Assert.Empty(objChecks);
+            Assert.True(objSet.m_lngUpdateDiagnosisCheckType(new global::Emr.EditorValueObject.clsDiagnosisICD10VO { m_strGroupID = strGroup, m_intCheckType = 1 }) > 0);
+            objEditor.m_lngGetDiagnosisCheck(strVisit, strCode, out objChecks);
+            Assert.Null(Assert.Single(Assert.Single(objChecks).m_objCheckItemArr).m_objValue);
+
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into inpatmedrec_item (registerid_chr, hjalririaid_chr, opendate, itemid, itemcontent) values (?, ?, ?, ?, '15.2')",
+                strVisit, strHjalriria, DateTime.Now, "WBC" + strVisit);
+            try
+            {
+                objEditor.m_lngGetDiagnosisCheck(strVisit, strCode, out objChecks);
+                global::Emr.EditorToolValueObject.clsDiagnosisCheckItemVO objItem = objChecks[0].m_objCheckItemArr[0];
+                Assert.Equal(15.2, objItem.m_objValue);
+                Assert.False(objItem.m_blnIsInSection);
+                global::Emr.EditorValueObject.clsclsDiagnosisItemVO[] objItems;
+                objSet.m_lngGetDiagnosisSetDetail(strGroup, out objItems);
+                objItems[0].m_dblItemValueB = 20;
+                Assert.True(objSet.m_lngUpdateDiagnosisICD10Set(objItems[0]) > 0);
+                objEditor.m_lngGetDiagnosisCheck(strVisit, strCode, out objChecks);
+                Assert.True(objChecks[0].m_objCheckItemArr[0].m_blnIsInSection);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from inpatmedrec_item where registerid_chr = ?", strVisit);
+                objSet.m_lngDeleteDiagnosisICD10Group(new global::Emr.EditorValueObject.clsDiagnosisICD10VO { m_strGroupID = strGroup, m_strICD10Code = strCode });
+            }
+            objEditor.m_lngGetDiagnosisCheck(strVisit, strCode, out objChecks);
+            Assert.Empty(objChecks);
+        }
+        [Fact]
+        public void DeptDiagnoses_MatchedToICD10_AreAddedImportedChangedCountedAndDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strDept = "Q" + s_strNewVisit().Substring(8);
+            global::Emr.EditorSet.Gui.clsDiagnosisICD10Domain objSet = new global::Emr.EditorSet.Gui.clsDiagnosisICD10Domain();
+            Assert.True(objSet.m_lngAddDeptDiagnoseToICD10(strDept, new global::Emr.EditorValueObject.clsHjalririaDiagnosisToICD10VO { m_strHjalririaDiagnoseId = "N01",
+                m_strHjalririaDiagnoseName = "社区获得性肺炎", m_strICD10Id = "J18.9", m_strICD10Name = "肺炎" }) > 0);
+            Assert.True(objSet.m_lngImportDeptDiagnoseToICD10(strDept, new[] { new global::Emr.EditorValueObject.clsHjalririaDiagnosisToICD10VO { m_strHjalririaDiagnoseId = "N02",
+                m_strHjalririaDiagnoseName = "急性支气管炎", m_strICD10Id = "J20.9", m_strICD10Name = "急性支气管炎" } }) > 0);
+            int intCount;
+            objSet.m_lngGetDiagnoseIDCount(strDept, "N01", out intCount);
+            Assert.Equal(1, intCount);
+            global::Emr.EditorValueObject.clsHjalririaDiagnosisToICD10VO[] objRows;
+            objSet.m_lngGetDeptDiagnoseToICD10(strDept, out objRows);
+            Assert.Equal(new[] { "N01", "N02" }, objRows.Select(r => r.m_strHjalririaDiagnoseId));
+            objRows[1].m_strICD10Id = "J20.8";
+            Assert.True(objSet.m_lngEditDeptDiagnoseToICD10(objRows[1].m_strRID, objRows[1]) > 0);
+            System.Data.DataTable dtbAll;
+            objSet.m_lngGetAllDeptDiagnoseToICD10(strDept, out dtbAll);
+            Assert.Equal("J20.8", dtbAll.Rows[1]["icd10id_vchr"]);
+            foreach (var objRow in objRows)
+                Assert.True(objSet.m_lngDelDeptDiagnoseToICD10(objRow.m_strRID) > 0);
+            objSet.m_lngGetDeptDiagnoseToICD10(strDept, out objRows);
+            Assert.Empty(objRows);
+        }
+        [Fact]
+        public void DiagnosisRelations_ToARecordTemplateAndToAParagraphsKeywords_AreListedForTheDiagnosis_UntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strCode = "T" + s_strNewVisit().Substring(6);
+            global::Emr.EditorSet.Gui.clsDiagnosisICD10Domain objSet = new global::Emr.EditorSet.Gui.clsDiagnosisICD10Domain();
+            global::Emr.EditorValueObject.clsDiagRelationVO objRelation = new global::Emr.EditorValueObject.clsDiagRelationVO { m_strDiagnoseID = strCode, m_strCaseId = c_strTemplateID, m_strRelation = "必写" };
+            Assert.True(objSet.m_lngAddDiagnoseToEMRRelation(objRelation) > 0);
+            int intCount;
+            objSet.m_lngDiagnoseToEMRRelationCount(objRelation, out intCount);
+            Assert.Equal(1, intCount);
+            global::Emr.EditorValueObject.clsDiagRelationVO[] objRelations;
+            objSet.m_lngGetDiagnoseToEMRRelation("", out objRelations);
+            Assert.Equal("入院记录", objRelations.Single(r => r.m_strDiagnoseID == strCode).m_strCaseName);
+            Assert.True(objSet.m_lngAddParagraphKeyWord(new[] { new global::Emr.EditorValueObject.clsDPKWSetupInfoVO { m_strDiagnoseID = strCode, m_strParagraphID = "P1", m_strKeyword = "咳嗽" } }) > 0);
+            global::Emr.EditorValueObject.clsDPKWSetupInfoVO[] objKeywords;
+            objSet.m_lngGetParagraphKeyWord(strCode, out objKeywords);
+            Assert.Equal("咳嗽", Assert.Single(objKeywords).m_strKeyword);
+            // the editor, saving a record of the template, checks both
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            global::Emr.EditorValueObject.clsDiagRelationVO[] objRequired;
+            objEditor.m_lngGetCheckNotNullByCaseID(c_strTemplateID, out objRequired);
+            Assert.Contains(objRequired, r => r.m_strDiagnoseID == strCode);
+            objEditor.m_lngGetCheckKeyWordByCaseID(out objKeywords);
+            Assert.Contains(objKeywords, k => k.m_strDiagnoseID == strCode && k.m_strParagraphID == "P1");
+
+            Assert.True(objSet.m_lngDelDiagnoseToEMRRelation(objRelations.Single(r => r.m_strDiagnoseID == strCode).m_strRID) > 0);
+            Assert.True(objSet.m_lngDelParagraphKeyWord(strCode, "P1") > 0);
+            objSet.m_lngGetParagraphKeyWordCount(strCode, out intCount);
+            Assert.Equal(0, intCount);
+            objSet.m_lngGetDiagnoseToEMRRelation(strCode, out objRelations);
+            Assert.Empty(objRelations);
+        }
+        [Fact]
+        public void CaseOrderRelation_ARecordsRelatedOrderItem_IsListedAsLackingForAVisitThatHasNotOrderedIt()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strOrder = "X" + strVisit.Substring(strVisit.Length - 9);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, ordercateid_chr, status_int) values (?, ?, '胸部CT', '0000001', 1)",
+                strOrder, strHjalriria);
+            global::Emr.EditorSet.Gui.Domain.ctlCaseAdviceDomain objAdvice = new global::Emr.EditorSet.Gui.Domain.ctlCaseAdviceDomain();
+            global::EmrControl.Domain.clsQuanlityControlDomain objQC = new global::EmrControl.Domain.clsQuanlityControlDomain();
+            try
+            {
+                // 文书->医嘱: the admission record is related (1 关联) to the order item
+                Assert.True(objAdvice.m_lngAddALLCaseOrderRel(new System.Collections.ObjectModel.ObservableCollection<global::Emr.EditorValueObject.clsOrderDicVO> {
+                    new global::Emr.EditorValueObject.clsOrderDicVO { m_strMedicalCaseId_Rel = c_strTemplateID, m_strOrdercateId_Rel = strOrder, m_strRelation_Rel = "1", m_strAdviceType_Rel = "0" } }) > 0);
+                List<global::Emr.EditorValueObject.clsOrderDicVO> lstRel = new List<global::Emr.EditorValueObject.clsOrderDicVO>();
+                objAdvice.m_lngGetCaseOrderRelByOrderId(strOrder, "1", ref lstRel);
+                Assert.Equal(c_strTemplateID, Assert.Single(lstRel).m_strMedicalCaseId_Rel);
+                global::Emr.EditorValueObject.clsCaseOrderRelVO[] objTemplateOrders;
+                new global::Emr.Editor.clsEditorDomain().m_lngGetCaseOrderRelByCaseID(c_strTemplateID, out objTemplateOrders);
+                Assert.Equal(1, objTemplateOrders.Single(o => o.m_strOrderID == strOrder).m_intRel);
+
+                global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+                global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+                objEditor.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
+                Assert.True(objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = c_strTemplateID, m_strCaseName = objTemplate.m_strCaseName,
+                    m_strRegsterID = strVisit, m_strCaseXaml = objTemplate.m_strCaseXaml, m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" }) > 0);
+                global::Emr.EditorToolValueObject.clsCaseQuanlityControlVO[] objLacking;
+                objQC.m_lngGetLackOrder(new[] { strVisit }, "", DateTime.MinValue, DateTime.MinValue, out objLacking);
+                Assert.Equal("胸部CT", Assert.Single(objLacking).m_strLackOrderNames);
+
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_order (orderid_chr, registerid_chr, orderdicid_chr, hjalririaid_chr) values (?, ?, ?, ?)",
+                    strVisit, strVisit, strOrder, strHjalriria);
+                objQC.m_lngGetLackOrder(new[] { strVisit }, "", DateTime.MinValue, DateTime.MinValue, out objLacking);
+                Assert.Empty(objLacking);
+                // the case centre, creating such a record, finds the required order among the patient's
+                List<global::Emr.EditorToolValueObject.clsCaseVsOrder> lstRequired, lstOrdered;
+                new global::Emr.Editor.clsEditorDomain().m_lngGetOrderNameBeforeCase(c_strTemplateID, "1", out lstRequired);
+                new global::Emr.Editor.clsEditorDomain().m_lngGetOrderNameByPatient(strVisit, out lstOrdered);
+                Assert.Equal("胸部CT", lstRequired.Single(o => o.m_strOrderId == strOrder).m_strOrderName);
+                Assert.Equal(new[] { strOrder }, lstOrdered.Select(o => o.m_strOrderId));
+            }
+            finally
+            {
+                objAdvice.m_lngDelALLCaseOrderRelByOrderId(strOrder, "1");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_bih_orderdic where orderdicid_chr = ?", strOrder);
+            }
+        }
+        [Fact]
+        public void NumberJudgement_ANumericBlocksJudgementIsOfferedToTheFormEditor_ChangedAndDeleted()
+        {
+            s_mthLoginAsAdmin();
+            global::Emr.EditorSet.Gui.clsTextBlockDomain objSet = new global::Emr.EditorSet.Gui.clsTextBlockDomain();
+            global::Emr.EditorValueObject.clsTextBlockVO objBlock = new global::Emr.EditorValueObject.clsTextBlockVO { m_strBlockName = "体温" + s_strNewVisit(), m_intTextBlockType = 2,
+                m_dblMinValue = 35, m_dblMaxValue = 42, m_strDefaultValue = "" };
+            Assert.True(objSet.m_lngAddTextBlock(ref objBlock) > 0);
+            try
+            {
+                objBlock.m_dblMaxValue = 43;
+                Assert.True(objSet.m_lngUpdateTextBlockJudgement(objBlock.m_strBlockID, objBlock) > 0);
+                global::Emr.EditorValueObject.clsTextBlockVO objRead;
+                objSet.m_lngGetTextBlockByBlockID(objBlock.m_strBlockID, out objRead);
+                Assert.Equal(43d, objRead.m_dblMaxValue);
+
+                // >= 37.3 (condition 3 in the judgement page's list) gives 发热
+                Assert.True(objSet.m_lngAddNumberJudgement(objBlock.m_strBlockID, new global::Emr.EditorValueObject.clsJudgementConditionVO { m_strBlockID = objBlock.m_strBlockID,
+                    m_intJudgeCondition = 3, m_strJudgeValue = "37.3", m_strJudgement = "发热" }) > 0);
+                global::Emr.EditorValueObject.clsJudgementConditionVO[] objJudgements;
+                new global::Emr.EditorModule.clsEditorModuleDomain().m_lngGetNumberJudgementByBlockID(objBlock.m_strBlockID, out objJudgements);
+                global::Emr.EditorValueObject.clsJudgementConditionVO objJudgement = Assert.Single(objJudgements);
+                Assert.Equal("发热", objJudgement.m_strJudgement);
+                objJudgement.m_strJudgeValue = "38";
+                Assert.True(objSet.m_lngUpdateNumberJudgement(objBlock.m_strBlockID, objJudgement) > 0);
+                objSet.m_lngGetNumberJudgementByBlockID(objBlock.m_strBlockID, out objJudgements);
+                Assert.Equal("38", Assert.Single(objJudgements).m_strJudgeValue);
+                Assert.True(objSet.m_lngDeleteNumberJudgement(objBlock.m_strBlockID, objJudgement) > 0);
+                objSet.m_lngGetNumberJudgementByBlockID(objBlock.m_strBlockID, out objJudgements);
+                Assert.Empty(objJudgements);
+            }
+            finally
+            {
+                objSet.m_lngDeleteTextBlock(objBlock);
+            }
+        }
+        [Fact]
+        public void DataStandards_ABaseRecordReachesItsDataElementsThroughItsBusinessActivityAndDataSet()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit().Substring(7);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string[] strNames = { "", "体温", "生命体征", "入院", "入院记录", "入院记录数据集" };
+            for (int i = 1; i <= 5; i++)
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_datastandards (code_vchr, hjalririaid_chr, type_int, name_vchr) values (?, ?, ?, ?)",
+                    "S" + i + strKey, strHjalriria, i, strNames[i]);
+            global::Emr.EditorSet.Gui.clsCaseDomain objCase = new global::Emr.EditorSet.Gui.clsCaseDomain();
+            var objBusiness = new global::Emr.EditorValueObject.clsBaseCaseVsBusinessVO { m_strBaseCaseCode = "S4" + strKey, m_strBusinessActivityCode = "S3" + strKey };
+            var objDS = new global::Emr.EditorValueObject.clsBaseCaseVsDSVO { m_strBaseCaseCode = "S4" + strKey, m_strDataSetCode = "S5" + strKey };
+            var objElement = new global::Emr.EditorValueObject.clsDataSetVsDataElementVo { m_strDataSetCode = "S5" + strKey, m_strGroupCode = "S2" + strKey, m_strDataElementCode = "S1" + strKey,
+                m_strDataElementIdentifier = "DE04.10.186.00" };
+            var objGroup = new global::Emr.EditorValueObject.clsGroupVsDataElementVO { m_strGroupCode = "S2" + strKey, m_strDataElementCode = "S1" + strKey };
+            try
+            {
+                global::Emr.EditorValueObject.clsDataStandardsVO[] objStandards;
+                new global::Emr.EditorSet.Gui.clsTextBlockDomain().m_lngGetDataStandards("4,5", out objStandards);
+                Assert.Equal(new[] { "入院记录", "入院记录数据集" }, objStandards.Where(o => o.m_strCode.EndsWith(strKey)).Select(o => o.m_strName));
+                Assert.True(objCase.m_lngAddBaseCaseVsBusiness(objBusiness) > 0);
+                Assert.True(objCase.m_lngAddBaseCaseVsDataSet(objDS) > 0);
+                Assert.True(objCase.m_lngAddDataSetVsDataElement(ref objElement) > 0);
+                Assert.True(objCase.m_lngAddGroupVsDataElement(objGroup) > 0);
+
+                global::Emr.EditorValueObject.clsBusinessVsDataVo[] objReached;
+                objCase.m_lngGetBusinessVsDataElementCode("S4" + strKey, out objReached);
+                var objRow = Assert.Single(objReached);
+                Assert.Equal(new[] { "入院", "入院记录数据集", "生命体征", "体温" }, new[] { objRow.m_strBusinessActivityName, objRow.m_strDataSetName, objRow.m_strGroupName, objRow.m_strDataElementName });
+                global::Emr.EditorValueObject.clsDataSetVsGroup[] objSetGroups;
+                new global::Emr.EditorSet.Gui.clsTextBlockDomain().m_lngGetDataSetVsGroup(out objSetGroups);
+                Assert.Contains(objSetGroups, g => g.m_strDataSetCode == "S5" + strKey && g.m_strGroupCode == "S2" + strKey);
+                global::Emr.EditorValueObject.clsGroupVsDataElementVO[] objGroups;
+                objCase.m_lngGetGroupVsDataElementCode(out objGroups);
+                Assert.Equal("体温", objGroups.Single(g => g.m_strGroupCode == objGroup.m_strGroupCode).m_strDataElementName);
+            }
+            finally
+            {
+                // the lists give the relations' row ids, which the screens delete by
+                global::Emr.EditorValueObject.clsBaseCaseVsBusinessVO[] objBusinessRows;
+                objCase.m_lngGetBaseCaseVsBusiList(out objBusinessRows);
+                objBusiness = objBusinessRows.FirstOrDefault(o => o.m_strBaseCaseCode == objBusiness.m_strBaseCaseCode) ?? objBusiness;
+                global::Emr.EditorValueObject.clsBaseCaseVsDSVO[] objDSRows;
+                objCase.m_lngGetBaseCaseVsDSList(out objDSRows);
+                objDS = objDSRows.FirstOrDefault(o => o.m_strBaseCaseCode == objDS.m_strBaseCaseCode) ?? objDS;
+                global::Emr.EditorValueObject.clsGroupVsDataElementVO[] objGroupRows;
+                objCase.m_lngGetGroupVsDataElementCode(out objGroupRows);
+                objGroup = objGroupRows.FirstOrDefault(o => o.m_strGroupCode == objGroup.m_strGroupCode) ?? objGroup;
+                objCase.m_lngDeleteBaseCaseVsBusiness(objBusiness);
+                objCase.m_lngDeleteBaseCaseVsDataSet(objDS);
+                objCase.m_lngDeleteDataSetVsDataElement(objElement);
+                objCase.m_lngDeleteGroupVsDataElement(objGroup);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_datastandards where code_vchr like ?", "S_" + strKey);
+            }
+            global::Emr.EditorValueObject.clsBaseCaseVsDSVO[] objLeft;
+            objCase.m_lngGetBaseCaseVsDSList(out objLeft);
+            Assert.DoesNotContain(objLeft, o => o.m_strBaseCaseCode == "S4" + strKey);
+        }
+        [Fact]
+        public void CrossDeptCooperation_AnApplicationWaitsAtTheAskedDepartment_WhichRefusesIt_AndAnotherIsWithdrawn()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strAsked = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_strDefaultIPDID;
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            System.Data.DataTable dtbTypes;
+            objEditor.m_lngGetCrossDeptType(out dtbTypes);
+            Assert.Equal(new[] { "协助诊治", "协助手术" }, dtbTypes.Rows.Cast<System.Data.DataRow>().Select(r => r["Dictname_vchr"].ToString()));
+            global::Emr.EditorToolValueObject.clsCrossDeptApply objApply = new global::Emr.EditorToolValueObject.clsCrossDeptApply { Registerid_chr = strVisit, Applydeptid_vcar = "0000101",
+                Cooperationdeptid_chr = strAsked, Cooperationtype_vcar = "01", Illness_vcar = "术后切口感染", Remarks_vcar = "请会同处理" };
+            try
+            {
+                Assert.True(objEditor.m_lngInsertCrossDeptApply(objApply) > 0);
+                System.Data.DataTable dtbSame;
+                objEditor.m_lngGetCrossDeptApplyCount(objApply, out dtbSame);
+                Assert.Equal(1, dtbSame.Rows.Count);
+
+                // the asked department sees it waiting and refuses it with a reason
+                WpfControlLib.DataDomain.clsEmrAcrossBorrowDeptDomain objAsked = new WpfControlLib.DataDomain.clsEmrAcrossBorrowDeptDomain();
+                System.Data.DataTable dtbWaiting;
+                objAsked.m_lngGetEMRModificationApp(out dtbWaiting);
+                System.Data.DataRow drWaiting = dtbWaiting.Select("registerid_chr = '" + strVisit + "'").Single();
+                Assert.Equal("术后切口感染", drWaiting["illness_vchr"]);
+                Assert.True(objAsked.m_lngIsPass(drWaiting["rid_vchr"].ToString(), false, "非本科范围") > 0);
+                System.Data.DataTable dtbMine;
+                objEditor.m_lngGetCrossDeptApplyList(new List<string> { "3" }, 1, out dtbMine);
+                Assert.Equal("非本科范围", dtbMine.Select("registerid_chr = '" + strVisit + "'").Single()["Refusal_VCHR"]);
+
+                // another application is withdrawn by the applicant
+                Assert.True(objEditor.m_lngInsertCrossDeptApply(objApply) > 0);
+                objEditor.m_lngGetCrossDeptApplyList(new List<string> { "1" }, 1, out dtbMine);
+                string strRid = dtbMine.Select("registerid_chr = '" + strVisit + "'").Single()["rid_vchr"].ToString();
+                Assert.Equal(1, objEditor.m_lngCancelCrossDeptApply(strRid));
+                Assert.Equal(0, objEditor.m_lngCancelCrossDeptApply(strRid));
+                objAsked.m_lngGetEMRModificationApp(out dtbWaiting);
+                Assert.Empty(dtbWaiting.Select("registerid_chr = '" + strVisit + "'"));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_crossdeptapply where registerid_chr = ?", strVisit);
+            }
+        }
+        [Fact]
+        public void SignDialog_OffersDoctorsAndNursesByTheirRank()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strNurse = "N" + strVisit.Substring(strVisit.Length - 9);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, technicallevel_chr, status_int) values (?, ?, ?, '王护士', '24', 1)",
+                strNurse, strHjalriria, strNurse);
+            try
+            {
+                global::Emr.Editor.clsEmrSignDomain objSign = new global::Emr.Editor.clsEmrSignDomain();
+                System.Data.DataTable dtbDoctors, dtbNurses;
+                objSign.m_lngGetEmployeeSignWithoutDept(0, out dtbDoctors);
+                objSign.m_lngGetEmployeeSignWithoutDept(1, out dtbNurses);
+                Assert.Contains("0000001", dtbDoctors.Rows.Cast<System.Data.DataRow>().Select(r => r["empid_chr"].ToString()));
+                Assert.DoesNotContain(strNurse, dtbDoctors.Rows.Cast<System.Data.DataRow>().Select(r => r["empid_chr"].ToString()));
+                Assert.Equal("护士", dtbNurses.Select("empid_chr = '" + strNurse + "'").Single()["technicalname"]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strNurse);
+            }
         }
         [Fact]
         public void ParagraphTemplate_ADoctorsOwnIsOfferedToHimWithHisDepartmentsOnes_UntilDeleted()
@@ -772,16 +1396,36 @@ namespace jalmeDor.Tests
                 global::Emr.EditorToolValueObject.clsCaseQuanlityControlVO[] objStates;
                 objQC.m_lngGetTimeLimitState(new[] { "000000000101" }, objTemplate.m_strCaseName, DateTime.MinValue, DateTime.MinValue, out objStates);
                 Assert.Equal("超时未完成", Assert.Single(objStates).m_strTimeLimitFinishedStatus);
+                // 病人一览's reminders for the ward: the bed's patient has the record overdue (also among the overdue ones)
+                System.Data.DataTable dtbOverdue;
+                System.Data.DataTable dtbMessages = new jalmeDor.Emr.PatientManage.Gui.clsCaseMessageDomain().m_objGetMessage("0000102", out dtbOverdue);
+                System.Data.DataRow drMessage = dtbMessages.Select("registerid_chr = '000000000101' and casename_vchr = '" + objTemplate.m_strCaseName + "'").Single();
+                Assert.Equal(-1, Convert.ToInt32(drMessage["surplushour_int"]));
+                Assert.Single(dtbOverdue.Select("registerid_chr = '000000000101' and casename_vchr = '" + objTemplate.m_strCaseName + "'"));
                 // the editor, committing such a record, reads where its limit starts
                 DateTime dtmStart;
                 new global::Emr.Editor.clsEditorDomain().m_lngGetTimeLimitStartDate("000000000101", objLimit, out dtmStart);
                 Assert.Equal(new DateTime(2020, 1, 1, 9, 0, 0), dtmStart);
+                // and, under the 时效性 rule, the limit (24, unit 3 hours) and the start from its one-column statement
+                System.Data.DataTable dtbLimit;
+                new global::Emr.Editor.clsEditorDomain().m_lngGetConfigFieldByCaseId(objTemplate.m_strCaseID, out dtbLimit);
+                Assert.Equal(new[] { "24", "3" }, new[] { dtbLimit.Rows[0][1].ToString(), dtbLimit.Rows[0][2].ToString() });
+                string strStart;
+                new global::Emr.Editor.clsEditorDomain().m_lngGetConfigFieldBySql("000000000101", dtbLimit.Rows[0][3].ToString(), out strStart);
+                Assert.Equal(new DateTime(2020, 1, 1, 9, 0, 0), Convert.ToDateTime(strStart));
 
                 new global::Emr.Editor.clsEditorDomain().m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = objTemplate.m_strCaseID,
                     m_strRegsterID = "000000000101", m_strCaseXaml = "<FlowDocument/>", m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" });
                 objQC.m_lngGetTimeLimitState(new[] { "000000000101" }, objTemplate.m_strCaseName, DateTime.MinValue, DateTime.MinValue, out objStates);
                 Assert.Equal("超时完成", Assert.Single(objStates).m_strTimeLimitFinishedStatus);
                 Assert.Equal("张三", objStates[0].m_strPatientName);
+                dtbMessages = new jalmeDor.Emr.PatientManage.Gui.clsCaseMessageDomain().m_objGetMessage("0000102", out dtbOverdue);
+                Assert.Empty(dtbMessages.Select("registerid_chr = '000000000101' and casename_vchr = '" + objTemplate.m_strCaseName + "'"));
+                // 时间轴: the written record with its 24 hours from admission, not yet committed
+                System.Data.DataTable dtbLine;
+                new global::Emr.Editor.clsTimeLineDomain().m_lngGetTimeLineInfo("0000101", new[] { "000000000101" }, out dtbLine);
+                System.Data.DataRow drLine = dtbLine.Select("caseName_vchr = '" + objTemplate.m_strCaseName + "'").Single();
+                Assert.Equal(new object[] { 24, new DateTime(2020, 1, 1, 9, 0, 0), 0 }, new[] { drLine["timelimit_int"], drLine["startTime"], drLine["status_int"] });
             }
             finally
             {
@@ -877,6 +1521,9 @@ namespace jalmeDor.Tests
                 objEditor.m_lngGetBlockPrapContratGroupFix(out objPrapRead, new List<string> { strParagraph }, new List<string> { objAllergy.m_strBlockID });
                 global::Emr.EditorValueObject.clsBlockPrapRelVO objReadPrap = Assert.Single(objPrapRead);
                 Assert.Equal("1.5", Assert.Single(objReadPrap.m_objBlockConditionsArr).m_strValueA);
+                // the form editor's paragraph conditions for a record, keyed by paragraph and hospital
+                var dicConditions = new global::Emr.EditorModule.clsEditorModuleDomain().m_objGetConditionsByCaseId(c_strTemplateID);
+                Assert.Equal(1.5, Assert.Single(dicConditions[strParagraph + jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR]).m_dblValueA);
                 // a record without the constrained block gets no block rule
                 objEditor.m_lngGetBlockContratGroupFix(out objBlockRead, new List<string> { objAllergy.m_strBlockID });
                 Assert.Empty(objBlockRead);
@@ -898,6 +1545,26 @@ namespace jalmeDor.Tests
             {
                 objDictionary.m_lngDeleteTextBlock(objAllergy);
                 objDictionary.m_lngDeleteTextBlock(objDrug);
+            }
+        }
+        [Fact]
+        public void FirstPage_sz_TheStaysDaysAreCountedUnderTheRegistersNursingLevel()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatient_dat, nursing_class) values (?, ?, ?, ?)",
+                strVisit, strHjalriria, DateTime.Now.AddDays(-2.5), "1");
+            try
+            {
+                jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content objContent;
+                Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngGetNurseInfo(strVisit, out objContent) > 0);
+                Assert.Equal("3", objContent.m_strNurseLevelI);
+                Assert.Null(objContent.m_strTOPLevel);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strVisit);
             }
         }
         [Fact]
@@ -965,6 +1632,14 @@ namespace jalmeDor.Tests
             objEditor.m_lngGetUnLockTempByID(strSeq, strVisit, out objTemp);
             Assert.Equal(1d, objTemp.m_dblUnLockDelay);
             Assert.True(DateTime.Now >= objTemp.m_dtmUnlockDate.AddDays(objTemp.m_dblUnLockDelay));
+            // past its day the record counts as locked again (病案借阅's check), and is not among the visit's unlocked ones
+            List<string> lstLockedNames;
+            objEditor.m_lngGetLockTempAndLockByID(new List<global::Emr.EditorToolValueObject.clsCaseApplyVO> { new global::Emr.EditorToolValueObject.clsCaseApplyVO
+                { m_strCaseSeqID = strSeq, m_strRegisterId = strVisit } }, out lstLockedNames);
+            Assert.Single(lstLockedNames);
+            global::Emr.EditorToolValueObject.clsEmrLock_VO[] objUnlocked;
+            objLocks.m_lngGetAllUnEmrLock(strVisit, DateTime.MinValue, out objUnlocked);
+            Assert.Empty(objUnlocked);
 
             // expired: the editor drops the temporary unlock and locks the record again
             Assert.True(objLocks.m_lngDelLockTemp(strSeq, strVisit) > 0);
@@ -1029,6 +1704,16 @@ namespace jalmeDor.Tests
                 Assert.Equal(0, lstBlocks[0].m_intIsWriteable);
                 Assert.Equal(1, lstBlocks[0].m_intIsDeleteable);
                 Assert.Equal(1, lstBlocks[1].m_intIsWriteable);
+                // 设置病历权限 lists the block's rows; the tree's checks for the employee on B1: readable and deletable by his own row, B3 (another's) neither
+                List<global::Emr.EditorToolValueObject.clsCasePermissionVO> lstSet;
+                objSetting.m_lngGetDeptByCaseId(strTemplate, "B1", 4, out lstSet);
+                Assert.Equal(new[] { "1", "3" }, lstSet.Select(r => r.m_strRelType));
+                Assert.True(objSetting.m_blnCheckReadPermission("B1", 4, strEmp, strTemplate));
+                Assert.True(objSetting.m_blnCheckDeletePermission("B1", 4, strEmp, strTemplate));
+                Assert.False(objSetting.m_blnCheckDeletePermission("B2", 4, strEmp, strTemplate));
+                global::Emr.EditorToolValueObject.clsEmpMini_V0[] objEmps;
+                objSetting.m_lngGetEmpInfo(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR, out objEmps);
+                Assert.Contains(objEmps, e => e.m_strEmpId == strEmp);
 
                 // the employee's own row is changed to writable, then deleted: the department's applies again
                 lstRows[3].m_intIsWriteable = 1;

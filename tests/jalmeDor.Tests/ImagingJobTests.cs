@@ -376,6 +376,39 @@ namespace jalmeDor.Tests
             Assert.Equal(new object[] { 2, "双肾大小形态正常。", strApplyID }, lstReport.Select(r => new object[] { r.m_intStatus, r.m_strUltrasoundFindings, r.m_strApplyID }).Single());
         }
 
+        [Fact]
+        public void UltrasoundRegistrationIsCancelledWhileUncommittedAndItsRequestListedAgain()
+        {
+            // 349's 取消登记: a registered (uncommitted) report is cancelled by its 超声号, its request is listed again; a second cancel finds
+            // nothing to cancel and says why.
+            s_mthLoginAsAdmin();
+            string strApplyID = "7" + DateTime.Now.Ticks.ToString().Substring(8);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, applydate, name, sex, age, cardno, diagnosepart, deleted,
+  typeid, submitted, status_int, deptid_chr, doctorid_chr, doctorname, hjalririaid_chr) values (?, sysdate, '孙八', '男', '40岁', '0000039003', '肝胆', 0, '3', 1, 0,
+  '0000101', '0000001', '系统管理员', '0000001')", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
+  attachid_vchr, status_int, diagnosepart_vchr) values (?, '0000001', 1, 1, ?, 1, '肝胆')", strApplyID, strApplyID);
+            jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation objDomain = new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation();
+            string strReportID;
+            Assert.True(objDomain.m_lngCreateNewReport(new System.Collections.Generic.List<string> { strApplyID }, new jalmeDor.Ris.ValueObject.clsUltraSoundReport
+            {
+                m_strPatientName = "孙八", m_strPatientCardID = "0000039003", m_strCheckPart = "肝胆", m_strApplyID = strApplyID, m_dtmCheckDate = DateTime.Now
+            }, out strReportID) > 0);
+            Assert.DoesNotContain(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport> lstReport;
+            objDomain.m_lngGetReportInfoByRptID(strReportID, out lstReport);
+            string strOtherID = lstReport.Single().m_strOtherID, strMsg;
+            DataTable dtbCancelled;
+            Assert.True(objDomain.m_lngCancelRegister(strOtherID, false, out strMsg, out dtbCancelled) > 0);
+            Assert.Equal(strOtherID + " " + strApplyID, dtbCancelled.Rows.Cast<DataRow>().Single()["otherid_chr"] + " " + dtbCancelled.Rows[0]["applyid_chr"]);
+            Assert.Contains(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+            Assert.True(objDomain.m_lngCancelRegister(strOtherID, false, out strMsg, out dtbCancelled) < 0);
+            Assert.NotEqual("", strMsg);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_us_report where applyid_chr = ?", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr = ?", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
+        }
+
         private static System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> s_lstUltrasoundRequests(jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation p_objDomain)
         {
             System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -581,6 +614,9 @@ namespace jalmeDor.Tests
             lstReport = (System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport>)arrArgs[3];
             Assert.Equal("李四|门诊", lstReport.Where(r => r.m_strReportID == strReportID).Select(r => r.m_strPatientName + "|" + r.m_strSourceType).Single());
             Assert.DoesNotContain(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_us_report where applyid_chr = ?", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr = ?", strApplyID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
         }
 
         [Fact]
@@ -672,6 +708,248 @@ namespace jalmeDor.Tests
             Assert.Equal("李四", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["patientname_vchr"].ToString());
             objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
             Assert.DoesNotContain(dtbDocuments.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == strId);
+        }
+
+        [Fact]
+        public void PeLaboratoryResultsOfAnExamineeFillHisRecordAndTheGroupSummary()
+        {
+            // 253's laboratory report of a PE examinee (setting 1420) hands on through Pe.Opr.Svc: his sample's results of the LIS items mapped
+            // to PE items become item results (high against their range), are written to his record (created here: he has none), and the
+            // group's summary names the high item; the report then reads the results back.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(8), strRegNo = "8" + strKey;
+            Func<string, object[], long> exec = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute;
+            exec("insert into t_pe_register (regno_chr, hjalririaid_chr, patientid_chr, regstatus_int) values (?, '0000001', '0000039001', 1)", new object[] { strRegNo });
+            exec("insert into t_pe_patientitem (regno_chr, itemcode_vchr, hjalririaid_chr) values (?, 'G001', '0000001')", new object[] { strRegNo });
+            exec("insert into t_pe_deflisitem (peitemid_chr, lisitemid_vchr, hjalririaid_chr) values ('I001', ?, '0000001'), ('I002', ?, '0000001')", new object[] { "L1" + strKey, "L2" + strKey });
+            exec("insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, pepatientid_chr) values (?, '0000001', ?)", new object[] { "S" + strKey, strRegNo });
+            exec("insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values (?, ?, '0000001')", new object[] { "A" + strKey, "S" + strKey });
+            exec(@"insert into t_opr_lis_check_result (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, result_vchr, min_val_dec, max_val_dec)
+values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130', 120, 160)", new object[] { "A" + strKey, "L1" + strKey, "A" + strKey, "L2" + strKey });
+            try
+            {
+                var lstCheck = new System.Collections.Generic.List<clsPECheckResult_VO>();
+                var lstItem = new System.Collections.Generic.List<clsPEItemResult_VO>();
+                Assert.True(jalmeDor.Pe.Opr.Gui.clsPE_InterFace.m_blnGetResultReport(new System.Collections.Generic.List<clsPE_PatientInfVo> { new clsPE_PatientInfVo { m_strRegNo = strRegNo } },
+                    ref lstCheck, ref lstItem));
+                Assert.Equal("I001 G001 12.5 H|I002 G001 130 ", string.Join("|", lstItem.OrderBy(i => i.ItemID).Select(i => i.ItemID + " " + i.GroupCode + " " + i.Result + " " + i.Hint)));
+                Assert.True(new jalmeDor.Pe.Opr.Gui.clsDcl_PEResultInput().m_lngUpdateLisResult(strRegNo, new System.Collections.ArrayList(lstItem)) > 0);
+                new jalmeDor.Pe.Opr.Gui.clsCtl_PEResultInput().AutoCreateSummaryAndSaveAndSumbit("G001", strRegNo, lstItem);
+                DataTable dtbSummary;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select itemrecord_chr from t_pe_summary where regno_chr = ? and itemcode_vchr = 'G001'", out dtbSummary, strRegNo);
+                Assert.Equal("白细胞计数偏高", dtbSummary.Rows.Cast<DataRow>().Single()[0].ToString());
+                DataTable dtbPatient, dtbResult;
+                Assert.True(new clsDcl_ResultInput().m_lngGetReportData(strRegNo, out dtbPatient, out dtbResult, "") > 0);
+                Assert.Equal("12.5 130", dtbResult.Rows[0]["result_vchr"] + " " + dtbResult.Rows[1]["result_vchr"]);
+            }
+            finally
+            {
+                exec("delete from t_pe_record_entry where recordid_int in (select recordid_int from t_pe_record where regno_chr = ?)", new object[] { strRegNo });
+                foreach (string strTable in new[] { "t_pe_record", "t_pe_summary", "t_pe_patientitem", "t_pe_register" })
+                {
+                    exec("delete from " + strTable + " where regno_chr = ?", new object[] { strRegNo });
+                }
+                exec("delete from t_pe_deflisitem where lisitemid_vchr in (?, ?)", new object[] { "L1" + strKey, "L2" + strKey });
+                exec("delete from t_opr_lis_check_result where application_id_chr = ?", new object[] { "A" + strKey });
+                exec("delete from t_opr_lis_app_sample_relation where application_id_chr = ?", new object[] { "A" + strKey });
+                exec("delete from t_opr_lis_sample where sample_id_chr = ?", new object[] { "S" + strKey });
+            }
+        }
+
+        [Fact]
+        public void PeReportOnWeChatListsTheExamineesRecordsByPhoneWithResultsSummariesAndDiseases()
+        {
+            // 355's 体检报告 page through 363's clsCtl_PEReport: the seeded examinee's phone finds his examination, whose results come grouped
+            // with the group's summary, and his disease with its suggestion; an unknown phone finds nothing.
+            s_mthLoginAsAdmin();
+            WcfBiz.clsCtl_PEReport objBiz = new WcfBiz.clsCtl_PEReport { p_strHjalririaId = "0000001", p_strPatientPhoneNumber = "13800000391" };
+            DataTable dtbRecords;
+            Assert.True(objBiz.m_lngGetPatientReprotRecordByPhone(out dtbRecords) > 0);
+            Assert.Equal("李四 示范单位", dtbRecords.Rows.Cast<DataRow>().Single(r => r["regno_chr"].ToString() == "202612150001")["lastname_vchr"] + " " + dtbRecords.Rows.Cast<DataRow>().Single(r => r["regno_chr"].ToString() == "202612150001")["entname_vchr"]);
+            System.Collections.Generic.List<clsPEItemResult_VO> lstItems;
+            DataTable dtbImaging, dtbDiseases, dtbCase;
+            Assert.True(objBiz.m_lngGetResultByRegNo("202612150001", out lstItems, out dtbImaging, out dtbDiseases, out dtbCase) > 0);
+            clsPEItemResult_VO objWbc = lstItems.Single(i => i.ItemID == "I001");
+            Assert.Equal("白细胞计数 11.2 4.0-10.0 血常规 白细胞计数偏高", string.Join(" ", objWbc.CheckDate, objWbc.Result, objWbc.RefRelult, objWbc.Checker, objWbc.AbnormalFlag));
+            Assert.Contains(dtbDiseases.Rows.Cast<DataRow>(), r => r["deaname_vchr"].ToString() == "白细胞增多" && r["deasuggestion_vchr"].ToString() != "");
+            objBiz.p_strPatientPhoneNumber = "no such phone";
+            Assert.True(objBiz.m_lngGetPatientReprotRecordByPhone(out dtbRecords) > 0);
+            Assert.Empty(dtbRecords.Rows);
+        }
+
+        [Fact]
+        public void PeResultsEnteredByGroupAreSavedWithTheirSummaryAndTheRegistrationIsCompleteOnlyWhenEveryGroupHasResults()
+        {
+            // 327's result entry (clsDcl_ResultInput): a registered examinee's 内科 results and summary are saved (his record is created), the
+            // registration stays incomplete (1) while 血常规 has none, and is complete (2) once it has; a disease ticked for him is listed with
+            // its suggestion and goes when unticked.
+            s_mthLoginAsAdmin();
+            string strRegNo = "6" + DateTime.Now.Ticks.ToString().Substring(8);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_pe_register (regno_chr, hjalririaid_chr, patientid_chr, regstatus_int) values (?, '0000001', '0000039001', 0)", strRegNo);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_pe_patientitem (regno_chr, itemcode_vchr, hjalririaid_chr) values (?, 'G001', '0000001'), (?, 'G002', '0000001')", strRegNo, strRegNo);
+            try
+            {
+                clsDcl_ResultInput objDcl = new clsDcl_ResultInput();
+                clsPESection_VO[] objGroups;
+                objDcl.m_lngGetItemGroup(strRegNo, out objGroups);
+                Assert.Equal("G001 血常规|G002 内科", string.Join("|", objGroups.Select(g => g.groupcode_chr + " " + g.groupname_vchr)));
+                int intStatus;
+                Assert.True(objDcl.m_lngSave(strRegNo, new System.Collections.Generic.List<clsPEItemResult_VO> { new clsPEItemResult_VO { GroupCode = "G002", ItemID = "I003", Result = "心肺未见异常" } },
+                    new clsPESummary_VO { m_intType = 1, m_strItemCode = "G002", m_strItemRecord = "未见异常" }, "0000001", out intStatus) > 0);
+                Assert.Equal(1, intStatus);
+                DataTable dtbItems = null, dtbDiseases = null;
+                clsPESummary_VO[] objSummaries;
+                objDcl.m_lngGetItemByRegNo("G002", strRegNo, out dtbItems, ref dtbDiseases, out objSummaries, "");
+                Assert.Equal("心肺听诊 心肺未见异常 0000001 未见异常", dtbItems.Rows[0]["itemname_vchr"] + " " + dtbItems.Rows[0]["result_vchr"] + " " + dtbItems.Rows[0]["resultdoctid_chr"] + " " + objSummaries.Single().m_strItemRecord);
+                Assert.True(objDcl.m_lngSave(strRegNo, new System.Collections.Generic.List<clsPEItemResult_VO> { new clsPEItemResult_VO { GroupCode = "G001", ItemID = "I001", Result = "6.1" } },
+                    null, "0000001", out intStatus) > 0);
+                Assert.Equal(2, intStatus);
+                clsPEDeaRecord_VO objDea = new clsPEDeaRecord_VO { m_strRegNo = strRegNo, m_strDeaCode = "000101" };
+                Assert.True(objDcl.m_lngSetDiseaseRecord(strRegNo, new System.Collections.Generic.List<clsPEDeaRecord_VO> { objDea }, null) > 0);
+                DataTable dtbSuggestion;
+                objDcl.m_lngGetDeaSuggestion(strRegNo, out dtbSuggestion);
+                Assert.Equal("白细胞增多", dtbSuggestion.Rows.Cast<DataRow>().Single()["deaname_vchr"].ToString());
+                Assert.NotEqual("", dtbSuggestion.Rows[0]["deasuggestion_vchr"].ToString());
+                objDcl.m_lngSetDiseaseRecord(strRegNo, null, new System.Collections.Generic.List<clsPEDeaRecord_VO> { objDea });
+                objDcl.m_lngGetDeaSuggestion(strRegNo, out dtbSuggestion);
+                Assert.Empty(dtbSuggestion.Rows);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_record_entry where recordid_int in (select recordid_int from t_pe_record where regno_chr = ?)", strRegNo);
+                foreach (string strTable in new[] { "t_pe_record", "t_pe_summary", "t_pe_dearecord", "t_pe_patientitem", "t_pe_register" })
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where regno_chr = ?", strRegNo);
+                }
+            }
+        }
+
+        [Fact]
+        public void PeUnitEmptyTableListsTheUnitsSeriesEachWithTheGroupThatHoldsIt()
+        {
+            // 323's 导出空表 (from 体检单位): a unit's series are listed for the spreadsheet's choices, a series in one of its groups with
+            // that group and one in none with an empty group.
+            s_mthLoginAsAdmin();
+            string strEnt = "T" + DateTime.Now.Ticks.ToString().Substring(10);
+            Func<string, object[], long> exec = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute;
+            exec("insert into t_pe_enterprise (entcode_chr, hjalririaid_chr, entname_vchr) values (?, '0000001', 'Beta Co')", new object[] { strEnt });
+            exec("insert into t_pe_itemseries (sercode_chr, hjalririaid_chr, sername_vchr, classcode_chr) values (?, '0000001', 'Office', '1')", new object[] { strEnt });
+            exec("insert into t_pe_entseries (entcode_chr, sercode_chr, hjalririaid_chr) values (?, 'S001', '0000001'), (?, ?, '0000001')", new object[] { strEnt, strEnt, strEnt });
+            exec("insert into t_pe_entgroup (entgroupcode_chr, hjalririaid_chr, entgroupname_vchr, entcode_chr, status_int) values (?, '0000001', 'Night shift', ?, 1)", new object[] { strEnt, strEnt });
+            exec("insert into t_pe_entgroup_entry (entgroupcode_chr, sercode_chr, hjalririaid_chr) values (?, 'S001', '0000001')", new object[] { strEnt });
+            try
+            {
+                DataTable dtbDetail;
+                Assert.True(new jalmeDor.Pe.Dict.Misc.Gui.clsDcl_ExpertEmptyExcel().m_lngGetEnterpriseInfo(strEnt, out dtbDetail) > 0);
+                Assert.Equal("Beta Co 入职体检套餐 Night shift|Beta Co Office ", string.Join("|", dtbDetail.Rows.Cast<DataRow>().Select(r => r["entname_vchr"] + " " + r["sername_vchr"] + " " + r["entgroupname_vchr"])));
+            }
+            finally
+            {
+                exec("delete from t_pe_entgroup_entry where entgroupcode_chr = ?", new object[] { strEnt });
+                exec("delete from t_pe_entgroup where entgroupcode_chr = ?", new object[] { strEnt });
+                exec("delete from t_pe_entseries where entcode_chr = ?", new object[] { strEnt });
+                exec("delete from t_pe_itemseries where sercode_chr = ?", new object[] { strEnt });
+                exec("delete from t_pe_enterprise where entcode_chr = ?", new object[] { strEnt });
+            }
+        }
+
+        [Fact]
+        public void PacsAuditedReportsOfAnInpatientAreListedByHisRegistrationWithTheirPicturesByImageNumber()
+        {
+            // 315's report list and image view (EMR, 316 历史报告): an inpatient's audited report is listed by his registration, its pictures
+            // come back by its 影像号, and the latest report comes with its pictures; an unaudited one is not listed.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(8);
+            Func<string, object[], long> exec = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute;
+            exec("insert into t_opr_bih_register (registerid_chr, patientid_chr, hjalririaid_chr) values (?, ?, '0000001')", new object[] { "G" + strKey, "P" + strKey });
+            exec(@"insert into t_opr_pacs_booking_order (order_id_chr, hjalririaid_chr, patient_id_chr, category_id_chr) values (?, '0000001', ?, '0003'), (?, '0000001', ?, '0003')",
+                new object[] { "O1" + strKey, "P" + strKey, "O2" + strKey, "P" + strKey });
+            exec(@"insert into imagereport (reportid, hjalririaid_chr, order_id_chr, order_no_chr, status, examinedesc, examinedate) values
+ (?, '0000001', ?, ?, 2, '右肺结节', timestamp '2026-12-01 09:00:00'), (?, '0000001', ?, ?, 1, '未审核', timestamp '2026-12-02 09:00:00')",
+                new object[] { "R1" + strKey, "O1" + strKey, "N1" + strKey, "R2" + strKey, "O2" + strKey, "N2" + strKey });
+            exec("insert into imagereport_picture (pictureid, reportid, indexno, picdata, hjalririaid_chr) values (?, ?, 1, ?, '0000001')", new object[] { "Q" + strKey, "R1" + strKey, new byte[] { 1, 2, 3 } });
+            try
+            {
+                var objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery>();
+                DataTable dtbReports;
+                Assert.True(objQuery.m_mthCheckList("G" + strKey, "0000001", out dtbReports) > 0);
+                Assert.Equal("右肺结节 DR N1" + strKey, string.Join("|", dtbReports.Rows.Cast<DataRow>().Select(r => r[7] + " " + r[13] + " " + r[3])));
+                System.Collections.Generic.List<object> lstImages;
+                Assert.True(objQuery.m_lngNewGetaReportImage("N1" + strKey, out lstImages, "0000001") > 0);
+                Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])lstImages.Single());
+                Assert.True(objQuery.m_mthGetResult("G" + strKey, out dtbReports, out lstImages, "0000001") > 0);
+                Assert.Equal("右肺结节 1", dtbReports.Rows[0][1] + " " + lstImages.Count);
+            }
+            finally
+            {
+                exec("delete from imagereport_picture where reportid = ?", new object[] { "R1" + strKey });
+                exec("delete from imagereport where reportid in (?, ?)", new object[] { "R1" + strKey, "R2" + strKey });
+                exec("delete from t_opr_pacs_booking_order where order_id_chr in (?, ?)", new object[] { "O1" + strKey, "O2" + strKey });
+                exec("delete from t_opr_bih_register where registerid_chr = ?", new object[] { "G" + strKey });
+            }
+        }
+
+        [Fact]
+        public void PeItemGroupIsSavedWithItsItemsWhichLeaveTheOfferedItemsAndIsRenumberedAndDeleted()
+        {
+            // 326's item group (clsDcl_ItemGroup): a new group takes the next G code, is saved with one item, read back by its code with its
+            // fields; the item is no longer offered for it while the group's other candidates are; an edit under a new code moves its
+            // items; deleting removes the group and its items.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Dict.Report.Gui.clsDcl_ItemGroup objDcl = new jalmeDor.Pe.Dict.Report.Gui.clsDcl_ItemGroup();
+            string strCode = objDcl.m_strGetMaxGroupCode(), strNewCode = "";
+            Assert.Matches("^G[0-9]{3,}$", strCode);
+            try
+            {
+                clsPESection_VO objGroup = new clsPESection_VO { groupcode_chr = strCode, groupname_vchr = "Liver", price_dec = "25", checkcls_chr = "ZYD", appflag_int = 1 };
+                var lstItems = new System.Collections.Generic.List<grpItem_VO> { new grpItem_VO { groupcode_chr = strCode, itemid_chr = "I002", flag_chr = "1", disporder = 1 } };
+                Assert.True(objDcl.saveDetail(true, strCode, objGroup, lstItems) > 0);
+                clsPESection_VO objRead;
+                objDcl.findByGrpCode(strCode, out objRead);
+                Assert.Equal("Liver 25.00 ZYD", objRead.groupname_vchr + " " + objRead.price_dec + " " + objRead.checkcls_chr);
+                DataTable dtbOffered;
+                objDcl.getChkItem(strCode, "", out dtbOffered);
+                Assert.DoesNotContain(dtbOffered.Rows.Cast<DataRow>(), r => r["itemid_chr"].ToString() == "I002");
+                Assert.Contains(dtbOffered.Rows.Cast<DataRow>(), r => r["itemid_chr"].ToString() == "I001");
+                strNewCode = strCode + "9";
+                objGroup.groupcode_chr = strNewCode;
+                Assert.True(objDcl.saveDetail(false, strCode, objGroup, lstItems) > 0);
+                DataTable dtbEntries;
+                objDcl.findPrjByDeptId(out dtbEntries);
+                Assert.Equal(new[] { strNewCode }, dtbEntries.Rows.Cast<DataRow>().Where(r => r["itemid_chr"].ToString() == "I002" && r["groupcode_chr"].ToString().StartsWith(strCode)).Select(r => r["groupcode_chr"].ToString()).ToArray());
+                Assert.True(objDcl.m_lngDelete(strNewCode) > 0);
+                objDcl.findByGrpCode(strNewCode, out objRead);
+                Assert.Null(objRead);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_itemgroup_entry where groupcode_chr in (?, ?)", strCode, strNewCode);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_itemgroup where groupcode_chr in (?, ?)", strCode, strNewCode);
+            }
+        }
+
+        [Fact]
+        public void UltrasoundAnalysisIntervalIsOfferedAndKeptPerDoctor()
+        {
+            // 349's 采样间隔 box (frmBultrasoundWorkStation_SZ): the seeded choices are offered, a doctor's chosen interval is kept and read
+            // back, a second choice replaces it, and a zero play speed leaves the play speed unset.
+            s_mthLoginAsAdmin();
+            string strEmp = "E" + DateTime.Now.Ticks.ToString().Substring(9);
+            var objService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Base.Utility.Gui.Inf_clsFileService>();
+            try
+            {
+                DataTable dtbChoices, dtbMine;
+                objService.m_lngGetIntervalComboBoxInfo("0000001", out dtbChoices);
+                Assert.Equal("1 2 3 5", string.Join(" ", dtbChoices.Rows.Cast<DataRow>().Where(r => r["businesscode_chr"].ToString() == "002").Select(r => r["itemtext_vchr"].ToString())));
+                Assert.Equal(1, objService.m_lngUpdateIntervalInfo(strEmp, 0, 3, "0000001"));
+                Assert.Equal(1, objService.m_lngUpdateIntervalInfo(strEmp, 0, 5, "0000001"));
+                objService.m_lngGetIntervalInfoByEmpId(strEmp, "0000001", out dtbMine);
+                Assert.Equal("002 5", string.Join("|", dtbMine.Rows.Cast<DataRow>().Select(r => r["businesscode_chr"] + " " + r["intervals_int"])));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_intervalinfo where creatorid_chr = ?", strEmp);
+            }
         }
     }
 }

@@ -197,6 +197,24 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
             return strInPatientID;
         }
 
+        /// <summary>Removes a test admission (s_strAdmit) with its patient; its inpatient number stays taken.</summary>
+        private static void s_mthRemoveAdmission(string p_strRegisterID)
+        {
+            DataTable dtbRegister;
+            clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_bih_register where registerid_chr = ?", out dtbRegister, p_strRegisterID);
+            foreach (string strTable in new[] { "t_opr_bih_transfer", "t_opr_bih_patientstate", "t_bse_hisemr_relation", "t_opr_bih_patientnurse", "t_opr_bih_prepay", "t_opr_bih_registerdetail", "t_opr_bih_register" })
+            {
+                clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", p_strRegisterID);
+            }
+            foreach (DataRow drRegister in dtbRegister.Rows)
+            {
+                foreach (string strTable in new[] { "t_bse_patientcard", "t_bse_patientidentityno", "t_bse_patient" })
+                {
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where patientid_chr = ?", drRegister["patientid_chr"].ToString());
+                }
+            }
+        }
+
         [Fact]
         public void AnAdmittedPatientGetsTheNextInpatientNumberAndARegisterOnTheWard()
         {
@@ -204,10 +222,12 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
             // to 心内科病区 gets the year's next inpatient number, a register in the ward with its admission transfer record, and the
             // number counts as taken, so the next admission gets another one.
             s_mthLoginAsAdmin();
+            List<string> lstRegisterID = new List<string>();
             Func<string> objAdmit = () =>
             {
                 string strRegisterID;
                 string strInPatientID = s_strAdmit("Adm " + DateTime.Now.Ticks, 0, "", out strRegisterID);
+                lstRegisterID.Add(strRegisterID);
                 DataTable dtbRegister;
                 clsParameterSqlTool.s_lngQuery("select r.inpatientid_chr, r.areaid_chr, t.targetareaid_chr from t_opr_bih_register r join t_opr_bih_transfer t on t.registerid_chr = r.registerid_chr where r.registerid_chr = ?", out dtbRegister, strRegisterID);
                 DataRow drRegister = Assert.Single(dtbRegister.Rows.Cast<DataRow>());
@@ -215,11 +235,357 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
                 Assert.Equal("0000392", drRegister["targetareaid_chr"].ToString());
                 return strInPatientID;
             };
-            string strFirst = objAdmit();
-            Assert.StartsWith(DateTime.Now.ToString("yyyy"), strFirst);
-            Assert.NotEqual(strFirst, objAdmit());
+            try
+            {
+                string strFirst = objAdmit();
+                Assert.StartsWith(DateTime.Now.ToString("yyyy"), strFirst);
+                Assert.NotEqual(strFirst, objAdmit());
+            }
+            finally
+            {
+                lstRegisterID.ForEach(s_mthRemoveAdmission);
+            }
         }
 
+        [Fact]
+        public void AnOverdraftSetForAPatientIsListedWithItsBalanceAndInTheHistoryUntilStopped()
+        {
+            // 病人费用透支设置 (222, row 1604): prepay 1000, valid charges 300 (half paid by the patient), overdraft 500 set and stopped.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int,
+    deptid_chr, areaid_chr, casedoctor_chr, paytypeid_chr) values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, ?, '0000392', '0000001', '0001')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '透支', '女')", strReg);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, status_int) values (?, '0000001', ?, 1000, 1), (? || 'x', '0000001', ?, 800, 0)",
+                strReg, strReg, strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int,
+    discountflag, newdiscount_dec, chargeactive_dat, inhosflag_int) values (?, '0000001', ?, 100, 3, 300, 1, 1, 1, 50, localtimestamp(0), 1), (? || 'x', '0000001', ?, 100, 1, 100, 1, 1, 1, 100, null, 1)",
+                strReg, strReg, strReg, strReg);
+            try
+            {
+                jalmeDor.Ipd.Charge.Assist.clsDcl_OverDraft objDcl = new jalmeDor.Ipd.Charge.Assist.clsDcl_OverDraft();
+                clsOverDraftVO[] objArr;
+                Assert.True(objDcl.m_lngGetOverDraftInfo(c_strDept, strReg, 1, out objArr) > 0);
+                clsOverDraftVO objVo = Assert.Single(objArr);
+                Assert.Equal("透支", objVo.m_strPateintName);
+                Assert.Equal(1000m, objVo.m_dcmPrepay);
+                Assert.Equal(300m, objVo.m_dcmTotalMoney);
+                Assert.Equal(850m, objVo.m_dcmRemain);
+
+                objVo.m_dcmOverDraft = 500;
+                objVo.m_strOverDraftNote = "担保";
+                objVo.m_strGuarantor = "赵医生";
+                objVo.m_dtmBegin = DateTime.Now.AddMinutes(-1);
+                objVo.m_dtmEnd = DateTime.Now.AddDays(7);
+                objVo.m_strOperator = "0000001";
+                Assert.True(objDcl.m_lngUpdatePateintOverDraft(objVo) > 0);
+                Assert.True(objDcl.m_lngGetOverDraftInfo(c_strDept, strReg, 1, out objArr) > 0);
+                Assert.Equal(500m, objArr[0].m_dcmOverDraft);
+                Assert.Equal("赵医生", objArr[0].m_strGuarantor);
+                Assert.Equal(1, objArr[0].m_intStatus);
+
+                Assert.True(objDcl.m_lngStopPatientOverDraft(strReg, "0000001") > 0);
+                string strDept;
+                Assert.True(objDcl.m_lngGetOverDraftHistory(c_strDept, strReg, out objArr, 1, out strDept) > 0);
+                clsOverDraftVO objHistory = Assert.Single(objArr);
+                Assert.Equal(0, objHistory.m_intStatus);
+                Assert.Equal("担保", objHistory.m_strOverDraftNote);
+                Assert.True(objDcl.m_lngGetOverDraftInfo(c_strDept, strReg, 1, out objArr) > 0);
+                Assert.Equal(0m, objArr[0].m_dcmOverDraft);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_overdraftextend where registerid_vchr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void AnItemReturnApplicationIsListedByInpatientNumberWithItsChargeAndAmount()
+        {
+            // 住院项目退费申请明细 (223, row 1605): a ward's application to return 2 of a patient's 6 charged capsules (217's write) is
+            // found by the inpatient number, and its detail shows the charge item, the amount and its money.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, status_int) values (?, '0000001', '退费', 1)", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, ?, '0000392')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, orderdicid_chr, name_vchr) values (?, '0000001', ?, '0000101', '阿莫西林胶囊')", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, orderid_chr, chargeitemname_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int)
+values (?, '0000001', ?, ?, '阿莫西林胶囊', 0.5, 6, 3, 1, 1)", strReg, strReg, strReg);
+            try
+            {
+                jalmeDor.Ipd.Base.Svc.Inf_clsSvc_ItemReturnComfirm_Update objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsSvc_ItemReturnComfirm_Update>();
+                Assert.True(objSvc.m_lngInsertInvoiceReturnApply(null, strReg, 1, "0000001", 1, "多记", "0000103",
+                    new System.Collections.ArrayList { new clsBihRefCharge_VO { PChargeID = strReg, RefAmount = 2 } }, "0000001") > 0);
+
+                jalmeDor.Ipd.Charge.Rpt.Detail.Gui.clsDcl_Report_StatCollections objDcl = new jalmeDor.Ipd.Charge.Rpt.Detail.Gui.clsDcl_Report_StatCollections();
+                DataTable dtbPatient, dtbDetail, dtbConfirm;
+                Assert.True(objDcl.m_lngDclItemReturnApplyPatient("", "", "", strReg, "", out dtbPatient) > 0);
+                DataRow drPatient = Assert.Single(dtbPatient.Rows.Cast<DataRow>());
+                Assert.Equal("退费", drPatient["patientname_vchr"]);
+                Assert.Equal("心内科病区", drPatient["deptname_vchr"]);
+                Assert.True(objDcl.m_lngGetDclItemReturnDetailByApplyId(strReg, out dtbDetail, out dtbConfirm) > 0);
+                DataRow drDetail = Assert.Single(dtbDetail.Rows.Cast<DataRow>());
+                Assert.Equal("阿莫西林胶囊", drDetail["chargeitemname_chr"]);
+                Assert.Equal(2m, Convert.ToDecimal(drDetail["returnamount_dec"]));
+                Assert.Equal(1m, Convert.ToDecimal(drDetail["returntotalmny"]));
+                Assert.Empty(dtbConfirm.Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_itemreturndetail where pchargeid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_itemreturnapply where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void TheOperatingRoomsChargesOfAPatientAreSummedByCalculationCategoryForTheDatesAsked()
+        {
+            // 手术室手术费用明细 (223, row 1606 for 手术室 0000302): the operating room's operation (手术费, 0002) and anaesthesia (麻醉费, 0003)
+            // charges of a patient in the range are summed per category; another department's charge and a charge outside the dates are not.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, inpatientid_chr, status_int) values (?, '0000001', '手术', ?, 1)", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, calccateid_chr,
+    totalmoney_dec, status_int, pstatus_int, curareaid_chr, chargeactive_dat) values
+    (? || 'a', '0000001', ?, ?, '0000302', '0000302', '0002', 500, 1, 1, '0000392', timestamp '2001-05-02 10:00:00'),
+    (? || 'b', '0000001', ?, ?, '0000302', '0000302', '0002', 200, 1, 1, '0000392', timestamp '2001-05-03 10:00:00'),
+    (? || 'c', '0000001', ?, ?, '0000302', '0000302', '0003', 300, 1, 1, '0000392', timestamp '2001-05-02 11:00:00'),
+    (? || 'd', '0000001', ?, ?, '0000103', '0000103', '0002', 70, 1, 1, '0000392', timestamp '2001-05-02 11:00:00'),
+    (? || 'e', '0000001', ?, ?, '0000302', '0000302', '0002', 90, 1, 1, '0000392', timestamp '2001-06-02 11:00:00')",
+                strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                DataTable dtbResult;
+                Assert.True(new jalmeDor.Ipd.Charge.Rpt.Detail.Gui.clsDcl_Report().m_lngOperatingRoomCostDetail("2001-05-01 00:00:00", "2001-05-31 23:59:59",
+                    new List<string> { "0000302" }, out dtbResult) > 0);
+                DataRow drPatient = Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+                Assert.Equal("心内科病区", drPatient["deptname_vchr"]);
+                Assert.Equal(700m, Convert.ToDecimal(drPatient["operatingcost"]));
+                Assert.Equal(300m, Convert.ToDecimal(drPatient["narcosiscost"]));
+                Assert.Equal(0m, Convert.ToDecimal(drPatient["wmcost"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void AnAdmissionIsOnTheAdmissionRegisterByDateAndByInpatientNumberOnlyForItsDepartment()
+        {
+            // 入院登记报表 (237, row 1723): an admission of today to 心内科 is listed by date and within an inpatient-number range, with the
+            // age on admission; not for another department nor outside the range.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, ?, '0000392')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat) values (?, '0000001', '登记', '女', ?)",
+                strReg, DateTime.Today.AddYears(-30));
+            try
+            {
+                jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_Report objDcl = new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_Report();
+                DataTable dtbResult;
+                Assert.True(objDcl.m_lngRptInHjalririaRegByInpatID(strReg, strReg, c_strDept, out dtbResult) > 0);
+                DataRow drPatient = Assert.Single(dtbResult.Rows.Cast<DataRow>());
+                Assert.Equal("登记", drPatient["lastname_vchr"]);
+                Assert.Equal("心内科", drPatient["deptname_vchr"]);
+                Assert.StartsWith("30", drPatient["age"].ToString());
+                Assert.True(objDcl.m_lngRptInHjalririaRegByInpatID(strReg, strReg, "0000101", out dtbResult) > 0);
+                Assert.Empty(dtbResult.Rows);
+                Assert.True(objDcl.m_lngRptInHjalririaRegByDate(DateTime.Today, DateTime.Today, c_strDept, out dtbResult) > 0);
+                Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+                Assert.True(objDcl.m_lngRptInHjalririaRegByDate(DateTime.Today.AddDays(-3), DateTime.Today.AddDays(-1), c_strDept, out dtbResult) > 0);
+                Assert.Empty(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void AnOutpatientDoctorsAdmissionsAndDischargesAreCountedForTheDates()
+        {
+            // 病人入院出院管理查询 (237, row 1724): of an outpatient doctor's patients, one admitted in the range and one discharged in it
+            // (admitted before) count one admission and one discharge; a discharge cancelled (leave status 0) does not count.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strDoctor = "D" + strReg.Substring(3);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, mzdoctor_chr) values
+    (? || 'a', '0000001', ? || 'a', timestamp '2001-04-03 10:00:00', 1, 1, ?, ?), (? || 'b', '0000001', ? || 'b', timestamp '2001-03-20 10:00:00', 1, 3, ?, ?),
+    (? || 'c', '0000001', ? || 'c', timestamp '2001-03-21 10:00:00', 1, 1, ?, ?)",
+                strReg, strReg, c_strDept, strDoctor, strReg, strReg, c_strDept, strDoctor, strReg, strReg, c_strDept, strDoctor);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave (leaveid_chr, hjalririaid_chr, registerid_chr, outhjalriria_dat, status_int) values
+    (? || 'b', '0000001', ? || 'b', timestamp '2001-04-10 10:00:00', 1), (? || 'c', '0000001', ? || 'c', timestamp '2001-04-11 10:00:00', 0)", strReg, strReg, strReg, strReg);
+            try
+            {
+                Type typDcl = typeof(jalmeDor.Ipd.Patient.Rpt.Gui.frmRptInpatientSearch).Assembly.GetType("jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_RptInpatientSearch");
+                object[] objArgs = { "2001-04-01 00:00:00", "2001-04-30 23:59:59", null };
+                Assert.True((long)typDcl.GetMethod("m_lngMZDoctorInpatientCount").Invoke(Activator.CreateInstance(typDcl, true), objArgs) > 0);
+                DataRow drDoctor = Assert.Single(((DataTable)objArgs[2]).Select("mzdoctor_chr = '" + strDoctor + "'"));
+                Assert.Equal(1, Convert.ToInt32(drDoctor["rys"]));
+                Assert.Equal(1, Convert.ToInt32(drDoctor["cys"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where leaveid_chr like ? || '_'", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where mzdoctor_chr = ?", strDoctor);
+            }
+        }
+        [Fact]
+        public void ACashiersOpenSettlementsAndPrepaymentsAreClosedByTheDayReckoning()
+        {
+            // 系统自动日结 (1201, the inpatient part through Ipd.Charge.Rpt.Svc): a cashier with an open settlement and an open prepayment
+            // before the time is listed; the day reckoning closes both (recflag_int 1, balanceflag_int 1 under one prepay balance), and
+            // the cashier is no longer listed.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strEmp = "E" + strReg.Substring(3);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, operemp_chr, operdate_dat, recflag_int, status_int)
+values (?, '0000001', ?, 80, ?, timestamp '2001-07-01 10:00:00', 0, 1)", strReg, strReg, strEmp);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, creatorid_chr, create_dat, status_int, balanceflag_int)
+values (?, '0000001', ?, 500, ?, timestamp '2001-07-01 11:00:00', 1, 0)", strReg, strReg, strEmp);
+            try
+            {
+                global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpQuerySvc objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpQuerySvc>();
+                DataTable dtbEmp;
+                Assert.True(objQuery.m_lngGetChargeNoBalanceEmpList(null, new List<string> { strEmp }, "2001-07-01 09:00:00", out dtbEmp, "0000001") > 0);
+                Assert.Empty(dtbEmp.Rows);
+                Assert.True(objQuery.m_lngGetChargeNoBalanceEmpList(null, new List<string> { strEmp }, "2001-07-01 12:00:00", out dtbEmp, "0000001") > 0);
+                Assert.Equal(new DateTime(2001, 7, 1, 10, 0, 0), Convert.ToDateTime(Assert.Single(dtbEmp.Rows.Cast<DataRow>())["operdate_dat"]));
+
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpSvc>().m_lngDayReckoningUnion(null, strEmp,
+                    "2001-07-01 12:00:00", "", 0, "2001-07-01 12:00:00", jalmeDor.Base.Global.Data.enmHjalriria.SGTj7, "0000001") > 0);
+                DataTable dtbRow;
+                clsParameterSqlTool.s_lngQuery("select recflag_int, recemp_chr, recdate_dat from t_opr_bih_charge where chargeno_chr = ?", out dtbRow, strReg);
+                Assert.Equal(1, Convert.ToInt32(dtbRow.Rows[0]["recflag_int"]));
+                Assert.Equal(new DateTime(2001, 7, 1, 12, 0, 0), Convert.ToDateTime(dtbRow.Rows[0]["recdate_dat"]));
+                clsParameterSqlTool.s_lngQuery("select p.balanceflag_int, b.balanceemp_chr from t_opr_bih_prepay p join t_opr_bih_prepaybalance b on b.balanceid_vchr = p.balanceid_vchr where p.prepayid_chr = ?",
+                    out dtbRow, strReg);
+                Assert.Equal(strEmp, Assert.Single(dtbRow.Rows.Cast<DataRow>())["balanceemp_chr"]);
+                Assert.True(objQuery.m_lngGetChargeNoBalanceEmpList(null, new List<string> { strEmp }, "2001-07-01 12:00:00", out dtbEmp, "0000001") > 0);
+                Assert.Empty(dtbEmp.Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepaybalance where balanceemp_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where prepayid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void APatientIsFoundByTheEndOfTheInpatientNumberWithTheRegisterToHandOn()
+        {
+            // 查找病人 (236 frmCommonFind, opened by name by 医保住院管理 1948's 查找病人): the patient's latest register is found by the end
+            // of the inpatient number, with its ward and status; the register id is what the dialog hands on.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strPatient = strReg.Substring(2);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, status_int) values (?, '0000001', '查找', '女', 1)", strPatient);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strPatient, strPatient);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, modify_dat, status_int, pstatus_int, deptid_chr, areaid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), localtimestamp(0), 1, 1, ?, '0000392')", strReg, strPatient, strReg, c_strDept);
+            try
+            {
+                Type typDcl = typeof(jalmeDor.Ipd.Patient.Gui.frmCommonFind).Assembly.GetType("jalmeDor.Ipd.Patient.Gui.clsDcl_PatientQuery");
+                object[] objArgs = { new clsPatientQueryCondition { InhjalririaNo = strReg.Substring(5) }, null };
+                Assert.True((long)typDcl.GetMethod("m_lngGetPatientInfoByCondition").Invoke(Activator.CreateInstance(typDcl, true), objArgs) > 0);
+                DataRow drPatient = Assert.Single(((DataTable)objArgs[1]).Select("registerid_chr = '" + strReg + "'"));
+                Assert.Equal("查找", drPatient["lastname_vchr"]);
+                Assert.Equal("心内科病区", drPatient["deptname"]);
+                Assert.Equal("已上床", drPatient["inhjalririastatus"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientid_chr = ?", strPatient);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strPatient);
+            }
+        }
+        [Fact]
+        public void APatientsUnexecutedOrdersAreFoundAndOrdersAreRenumberedByStartTime()
+        {
+            // 医嘱录入 (1761) through Ipd.Base.Svc's order interface: before 停所有医嘱 or 术后医嘱 the orders not yet executed are found (a
+            // submitted one, not the executed or stopped ones); 重排医嘱序号 numbers the order groups by their earliest start time.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, name_vchr, status_int, recipeno_int, startdate_dat) values
+    (? || 'a', '0000001', ?, '提交的', 1, 5, timestamp '2001-01-03 08:00:00'), (? || 'b', '0000001', ?, '执行的', 2, 3, timestamp '2001-01-02 08:00:00'),
+    (? || 'c', '0000001', ?, '停止的', 6, 9, timestamp '2001-01-01 08:00:00'), (? || 'd', '0000001', ?, '同组的', 6, 9, timestamp '2001-01-04 08:00:00')",
+                strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                jalmeDor.Ipd.Base.Svc.Inf_clsBIHOrderInterface objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsBIHOrderInterface>();
+                int intCount;
+                DataTable dtbOrder;
+                Assert.True(objSvc.m_lngGetNotExecuteOrderByRegID(null, strReg, out intCount, out dtbOrder, "0000001") > 0);
+                Assert.Equal(1, intCount);
+                Assert.Equal("提交的", dtbOrder.Rows[0][0]);
+
+                Assert.True(objSvc.m_lngReSortOrderNO(null, strReg, "0000001") > 0);
+                clsParameterSqlTool.s_lngQuery("select orderid_chr, recipeno_int from t_opr_bih_order where registerid_chr = ? order by orderid_chr", out dtbOrder, strReg);
+                Assert.Equal(new[] { 3, 2, 1, 1 }, dtbOrder.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["recipeno_int"])).ToArray());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void AnAdmittedPatientIsGivenABedMovedToAnotherBedPaysADepositAndTheSettlementFreesTheBed()
+        {
+            // 238's ward services (236's Inf_clsBIHTransferSvc): a new admission to 心内科病区 is given an empty bed (the bed is taken, the
+            // register is on it and in bed), moved to another bed (the first is free again), pays a deposit that the overdraft list
+            // counts, and the discharge settlement frees the bed.
+            s_mthLoginAsAdmin();
+            string strRegisterID, strBed = "T39" + DateTime.Now.Ticks.ToString().Substring(12);
+            string strInPatientID = s_strAdmit("Bed " + DateTime.Now.Ticks, 0, "", out strRegisterID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bed (bedid_chr, hjalririaid_chr, nurseunitid_vchr, defaultdeptid_vchr, code_chr, status_int, sex_int)
+values (? || 'a', '0000001', '0000392', ?, 'A39', 1, 3), (? || 'b', '0000001', '0000392', ?, 'B39', 1, 3)", strBed, c_strDept, strBed, c_strDept);
+            try
+            {
+                jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc>();
+                Assert.True(objSvc.m_lngArrangeBed(null, new clsT_Opr_Bih_Transfer_VO { m_strREGISTERID_CHR = strRegisterID, m_strTARGETDEPTID_CHR = c_strDept,
+                    m_strTARGETAREAID_CHR = "0000392", m_strTARGETBEDID_CHR = strBed + "a", m_strOPERATORID_CHR = "0000001", m_strDES_VCHR = "0000001" }, "0000001") > 0);
+                DataTable dtbRow;
+                clsParameterSqlTool.s_lngQuery("select bedid_chr, pstatus_int from t_opr_bih_register where registerid_chr = ?", out dtbRow, strRegisterID);
+                Assert.Equal(strBed + "a", dtbRow.Rows[0]["bedid_chr"]);
+                Assert.Equal(1, Convert.ToInt32(dtbRow.Rows[0]["pstatus_int"]));
+
+                Assert.True(objSvc.m_lngTurnBed(null, new clsT_Opr_Bih_Transfer_VO { m_strREGISTERID_CHR = strRegisterID, m_strSOURCEDEPTID_CHR = c_strDept,
+                    m_strSOURCEAREAID_CHR = "0000392", m_strSOURCEBEDID_CHR = strBed + "a", m_strTARGETDEPTID_CHR = c_strDept, m_strTARGETAREAID_CHR = "0000392",
+                    m_strTARGETBEDID_CHR = strBed + "b", m_strOPERATORID_CHR = "0000001" }, "0000001") > 0);
+                clsParameterSqlTool.s_lngQuery("select bedid_chr, status_int, bihregisterid_chr from t_bse_bed where bedid_chr like ? || '_' order by bedid_chr", out dtbRow, strBed);
+                Assert.Equal(1, Convert.ToInt32(dtbRow.Rows[0]["status_int"]));
+                Assert.Equal(2, Convert.ToInt32(dtbRow.Rows[1]["status_int"]));
+                Assert.Equal(strRegisterID, dtbRow.Rows[1]["bihregisterid_chr"]);
+
+                DataTable dtbPatient;
+                clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_bih_register where registerid_chr = ?", out dtbPatient, strRegisterID);
+                string strPrePayID;
+                Assert.True(objSvc.m_lngAddNewPrePay(null, new clsT_opr_bih_prepay_VO { m_strREGISTERID_CHR = strRegisterID, m_strPATIENTID_CHR = dtbPatient.Rows[0][0].ToString(),
+                    m_dblMONEY_DEC = 800, m_intSTATUS_INT = 1, m_intPAYTYPE_INT = 1, m_intCUYCATE_INT = 1, m_strCREATORID_CHR = "0000001", m_strAREAID_CHR = "0000392",
+                    m_strPREPAYINV_VCHR = strBed }, out strPrePayID, "0000001") > 0);
+                clsOverDraftVO[] objArr;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_OverDraft().m_lngGetOverDraftInfo(c_strDept, strInPatientID, 1, out objArr) > 0);
+                Assert.Equal(800m, Assert.Single(objArr).m_dcmPrepay);
+
+                string strChargeNo;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngReckoning(new clsBihCharge_VO { RegisterID = strRegisterID, OperEmp = "0000001" }, out strChargeNo) > 0);
+                clsParameterSqlTool.s_lngQuery("select status_int from t_bse_bed where bedid_chr = ? || 'b'", out dtbRow, strBed);
+                Assert.Equal(1, Convert.ToInt32(dtbRow.Rows[0]["status_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_inpatienttransfer where registerid_chr = ?", strRegisterID);
+                s_mthRemoveAdmission(strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr like ? || '_'", strBed);
+            }
+        }
         [Fact]
         public void AHemodialysisPatientIsOnTheYearsHemodialysisReportUnderItsDiagnosis()
         {
@@ -236,10 +602,17 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
                     DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", 0, intType, out dtbReport);
                 return dtbReport.Rows.Cast<DataRow>().Where(r => r["inpatientid_chr"].ToString() == strInPatientID).ToArray();
             };
-            DataRow drPatient = Assert.Single(objReport(2));
-            Assert.Equal(strName, drPatient["lastname_vchr"].ToString());
-            Assert.Equal(1, Convert.ToInt32(drPatient["total"]));
-            Assert.Single(objReport(1));
+            try
+            {
+                DataRow drPatient = Assert.Single(objReport(2));
+                Assert.Equal(strName, drPatient["lastname_vchr"].ToString());
+                Assert.Equal(1, Convert.ToInt32(drPatient["total"]));
+                Assert.Single(objReport(1));
+            }
+            finally
+            {
+                s_mthRemoveAdmission(strRegisterID);
+            }
         }
     }
 }

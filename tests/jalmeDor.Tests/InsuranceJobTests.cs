@@ -342,6 +342,64 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void SynevanDiscountPersonIsListedByIdCardUntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            string strSFZH = "YH" + s_strPrefix();
+            jalmeDor.Ins.SYNEVAN.Gui.clsDcl_YH objDomain = new jalmeDor.Ins.SYNEVAN.Gui.clsDcl_YH();
+            // 优惠人员登记查询 (1968): 新增 saves the person, 查询 by 身份证号 (search type 0) lists it
+            jalmeDor.Ins.ValueObject.clsInsZJSYPerson_VO objPerson = new jalmeDor.Ins.ValueObject.clsInsZJSYPerson_VO();
+            objPerson.IDCARD_CHR = strSFZH;
+            objPerson.NAME_VCHR = "吴三七";
+            objPerson.DWMC_VCHR = "市税务局";
+            Assert.True(objDomain.m_lngAddYHPerson(objPerson) > 0);
+            try
+            {
+                DataTable dtList;
+                objDomain.m_lngGetYHPersonList("", "", 0, strSFZH, out dtList);
+                Assert.Equal("吴三七", dtList.Rows.Cast<DataRow>().Single()["name_vchr"].ToString());
+            }
+            finally
+            {
+                objDomain.m_lngDelYHPerson(strSFZH);
+            }
+            DataTable dtAfter;
+            objDomain.m_lngGetYHPersonList("", "", 0, strSFZH, out dtAfter);
+            Assert.Empty(dtAfter.Rows);
+        }
+
+        [Fact]
+        public void VelvolixDischargedAdmissionIsListedForTheFrontSheetUploadUntilUploaded()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int) values (?, '0000001', ?, 1)",
+                strRegisterId, new DateTime(2026, 3, 5, 10, 0, 0));
+            clsParameterSqlTool.s_lngExecute(@"insert into t_ins_dgcs_zydj (registerid_chr, jzjlh_vchr, sdywh_vchr, status_int, hjalririaid_chr, yybh, zyh, xm, zyks)
+                                               values (?, ?, '1', 1, '0000001', 'H37', ?, '吴三七', '内科')", strRegisterId, "J" + strRegisterId, "Z" + strRegisterId);
+            try
+            {
+                // 1936/1937 (178) and 1922 (200) ask 1 未上传 / 2 已上传 and turn one row an item into one row a visit
+                jalmeDor.Ins.VELVOLIX.clsDcl_YB objDomain = new jalmeDor.Ins.VELVOLIX.clsDcl_YB();
+                Func<string, DataTable> list = strRange => objDomain.m_lngMedicalRecordInfo("", "", "2026-03-05 00:00:00", "2026-03-05 23:59:59", "Z" + strRegisterId, strRange);
+                DataTable dtItems = list("1");
+                Assert.Equal("吴三七", dtItems.Select("code_vchr = 'XM'").Single()["VALUE_VCHR"].ToString());
+                Assert.True(dtItems.Rows.Cast<DataRow>().All(r => r["JZJLH"].ToString() == "J" + strRegisterId));
+                Assert.Empty(list("2").Rows);
+
+                Assert.True(objDomain.m_lngModifyFirstPageUpdate(strRegisterId, "J" + strRegisterId, false) > 0);
+                Assert.Empty(list("1").Rows);
+                Assert.NotEmpty(list("2").Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_dgcs_fpupload where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_dgcs_zydj where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
         public void FrontSheetItemsOfAnAdmissionAreGivenOneARowForTheUploads()
         {
             s_mthLoginAsAdmin();

@@ -25,9 +25,41 @@ namespace jalmeDor.Tests
     /// entered and audited in the report screen (253), through the screens' domain classes and the middle tier.
     /// </summary>
     [Collection("GlobalLogin")]
-    public class LaboratoryJobTests
+    public class LaboratoryJobTests : IDisposable
     {
         private const string HJ = "0000001";
+
+        /// <summary>The application tables that Dispose clears for each application of a sample the test made.</summary>
+        private static readonly string[] s_strAppTables = { "t_opr_lis_check_result", "t_opr_lis_app_check_item", "t_opr_lis_app_apply_unit",
+            "t_opr_lis_app_report", "t_opr_lis_device_relation", "t_opr_lis_bacterial_result", "t_opr_lis_application" };
+
+        /// <summary>Deletes (one parameter each) that take the test's rows away again, run in order by Dispose.</summary>
+        private readonly List<KeyValuePair<string, object>> m_lstDelete = new List<KeyValuePair<string, object>>();
+
+        private void m_mthDeleteAfter(string p_strSql, object p_objValue)
+        {
+            m_lstDelete.Add(new KeyValuePair<string, object>(p_strSql, p_objValue));
+        }
+
+        /// <summary>The sample and its applications with their units, items, report, results and links go when the test ends.</summary>
+        private void m_mthDeleteSampleAfter(string p_strSampleID)
+        {
+            foreach (string strTable in s_strAppTables)
+            {
+                m_mthDeleteAfter("delete from " + strTable + " where application_id_chr in (select application_id_chr from t_opr_lis_app_sample_relation where sample_id_chr = ?)", p_strSampleID);
+            }
+            m_mthDeleteAfter("delete from t_opr_lis_app_sample_relation where sample_id_chr = ?", p_strSampleID);
+            m_mthDeleteAfter("delete from t_lis_kh_orgsample where sample_id_chr = ?", p_strSampleID);
+            m_mthDeleteAfter("delete from t_opr_lis_sample where sample_id_chr = ?", p_strSampleID);
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<string, object> kv in m_lstDelete)
+            {
+                clsParameterSqlTool.s_lngExecute(kv.Key, kv.Value);
+            }
+        }
 
         private static void s_mthLoginAsAdmin()
         {
@@ -41,11 +73,12 @@ namespace jalmeDor.Tests
         /// A new application for the seeded patient and application unit (a copy of the seeded one), not yet collected;
         /// returns its application id, the sample id being the same number.
         /// </summary>
-        private static string s_strNewApplication()
+        private string m_strNewApplication()
         {
             DataTable dt;
             clsParameterSqlTool.s_lngQuery("select nextval('seq_lis_applicationid')", out dt);
             string strID = dt.Rows[0][0].ToString().PadLeft(18, '0');
+            m_mthDeleteSampleAfter(strID);
             string strSeed = "000000000000000001";
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, operator_id_chr, oringin_dat, form_no_chr,
   check_content_vchr, sample_type_id_chr, pstatus_int, charge_status_int)
@@ -68,7 +101,7 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
         public void SampleIsCollectedReceivedEnteredAndAudited()
         {
             s_mthLoginAsAdmin();
-            string strAppID = s_strNewApplication();
+            string strAppID = m_strNewApplication();
             string strSampleID = strAppID;
             string strBarcode = "T" + strAppID.Substring(10);
             string strNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -139,8 +172,9 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
         public void InstrumentResultsReachTheReceivedApplication()
         {
             s_mthLoginAsAdmin();
-            string strAppID = s_strNewApplication();
+            string strAppID = m_strNewApplication();
             string strDevSample = strAppID.Substring(12);
+            m_mthDeleteAfter("delete from lis_device_test_result where device_id_chr = 'LX7860' and device_sample_id_chr = ?", strDevSample);
             clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set status_int = 3 where sample_id_chr = ?", strAppID);
 
             // 样本签收 with check number "01" + instrument sample: device code 01 is the seeded analyser LX7860
@@ -171,16 +205,35 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
         }
 
         [Fact]
+        public void ReceivedSampleIsSentBack()
+        {
+            s_mthLoginAsAdmin();
+            string strSampleID = m_strNewApplication();
+            clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set status_int = 2 where sample_id_chr = ?", strSampleID);
+
+            // 标本核收 then 回退: the sample goes back with the one who sent it back
+            clsDcl_SampleReceive objReceive = new clsDcl_SampleReceive();
+            Assert.True(objReceive.m_lngUpdateAccept(strSampleID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "0000001", null) > 0);
+            Assert.True(objReceive.m_lngSampleBack(strSampleID, "0000001", null) > 0);
+            LisSampleStatus enuSample;
+            LisReportStatus enuReport;
+            bool blnCharged;
+            objReceive.m_QuerySampleStatus(strSampleID, out enuSample, out enuReport, out blnCharged);
+            Assert.Equal(LisSampleStatus.SampleRollBack, enuSample);
+        }
+
+        [Fact]
         public void SplitBarcodeMovesTheUnitsToANewSampleAndVoidsTheOld()
         {
             s_mthLoginAsAdmin();
-            string strAppID = s_strNewApplication();
+            string strAppID = m_strNewApplication();
             string strBarcode = "S" + strAppID.Substring(10);
             clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set barcode_vchr = ?, status_int = 3 where sample_id_chr = ?", strBarcode, strAppID);
 
             clsSplitBarcodeVO[] objSplitArr = { new clsSplitBarcodeVO { m_strAppUnitIDArr = new[] { "0001" }, m_strCheckContent = "肝功能二项" } };
             Assert.True(clsServiceProxyFactory.Create<Inf_clsSplitBarcodeSvc>().m_lngSplitBarcode(strBarcode, "0000001", HJ, ref objSplitArr) > 0);
             DataTable dtUnit;
+            m_mthDeleteSampleAfter(objSplitArr[0].m_strSampleID);
             clsServiceProxyFactory.Create<Inf_clsSplitBarcodeQuerySvc>().m_lngQueryAppUnitByBarcode(objSplitArr[0].m_strBarcode, HJ, out dtUnit);
             Assert.Equal("0001", dtUnit.Rows.Cast<DataRow>().Single()["apply_unit_id_chr"].ToString());
             LisSampleStatus enuOld;
@@ -192,10 +245,12 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
         public void StoredBatchIsReceivedSampleBySample()
         {
             s_mthLoginAsAdmin();
-            string strBarcode = "K" + s_strNewApplication().Substring(10);
+            string strBarcode = "K" + m_strNewApplication().Substring(10);
             string strBatch;
             Assert.True(clsServiceProxyFactory.Create<Inf_clsLisSampleInventorySvc>().m_lngInsertInventory(null, "0000001", HJ,
                 new[] { new clsSample_Inventory_VO { m_strSample_Barcode_vchr = strBarcode, m_strPatient_Name_vchr = "张三" } }, out strBatch) > 0);
+            m_mthDeleteAfter("delete from t_opr_lis_sample_inventory_detail where inven_barcode_vchr = ?", strBatch);
+            m_mthDeleteAfter("delete from t_opr_lis_sample_inventory where inven_barcode_vchr = ?", strBatch);
             Assert.StartsWith("KC", strBatch);
 
             clsDcl_SampleReceive objReceive = new clsDcl_SampleReceive();
@@ -211,10 +266,12 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
         public void OutboundSampleCountsForItsOrganisationsItems()
         {
             s_mthLoginAsAdmin();
-            string strSampleID = s_strNewApplication();
+            string strSampleID = m_strNewApplication();
             inf_clsManageOrganizationServ objOrgSvc = clsServiceProxyFactory.Create<inf_clsManageOrganizationServ>();
             clsOrg objOrg = new clsOrg { strOrgid = "", strOrgName = "外送测试" };
             Assert.True(objOrgSvc.m_lngSaveOrgInfo(ref objOrg, new[] { new clsOrgItem { strItemid = "000001", strItemName = "谷丙转氨酶", strPrice = "10" } }, HJ) > 0);
+            m_mthDeleteAfter("delete from t_lis_kh_orgitem where orgid_vchr = ?", objOrg.strOrgid);
+            m_mthDeleteAfter("delete from t_lis_kh_org where orgid_vchr = ?", objOrg.strOrgid);
             Assert.True(new clsDcl_BIHSampleCollection().m_lngSaveOrg(objOrg.strOrgid, strSampleID, HJ) > 0);
 
             DataTable dtOrgInfo;
@@ -230,6 +287,10 @@ select ?, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, unit_print_seq_
             DataTable dt;
             clsParameterSqlTool.s_lngQuery("select nextval('seq_lis_qc')", out dt);
             long lngBatch = Convert.ToInt64(dt.Rows[0][0]);
+            foreach (string strTable in new[] { "t_opr_lis_qc_data", "t_opr_lis_qc_report", "t_opr_lis_qc_batch_set", "t_opr_lis_qc_batch" })
+            {
+                m_mthDeleteAfter("delete from " + strTable + " where qcbatch_seq_int = ?", lngBatch);
+            }
             clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_qc_batch (qcbatch_seq_int, hjalririaid_chr, deviceid_chr, qcsample_lotno_vchr, status_int) values (?, ?, 'LX7860', 'T', 1)", lngBatch, HJ);
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_qc_batch_set (qcbatch_seq_int, deviceid_chr, device_check_item_id_chr, hjalririaid_chr, avg_num, sd_num, cv_num, status_int)
 values (?, 'LX7860', '000001', ?, 30, 3, 10, 1)", lngBatch, HJ);
@@ -257,7 +318,7 @@ values (?, 'LX7860', '000001', ?, 30, 3, 10, 1)", lngBatch, HJ);
         public void DrugSensitivityResultsAreListedUnderTheirApplication()
         {
             s_mthLoginAsAdmin();
-            string strAppID = s_strNewApplication();
+            string strAppID = m_strNewApplication();
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_bacterial_result (application_id_chr, hjalririaid_chr, seq_int, culture_name_vchr, bacteria_name_vchr, antibiotic_name_vchr, result_vchr)
 values (?, ?, 1, '尿培养', '肺炎克雷伯菌', '亚胺培南', 'S'), (?, ?, 2, '尿培养', '肺炎克雷伯菌', '氨苄西林', 'R')", strAppID, HJ, strAppID, HJ);
 
@@ -287,6 +348,8 @@ values (?, ?, 1, '尿培养', '肺炎克雷伯菌', '亚胺培南', 'S'), (?, ?,
             s_mthLoginAsAdmin();
             // setting 4030 = 1: the report head and results come from the LIS_MID tables an outside LIS fills
             string strAppID = "M" + DateTime.Now.Ticks.ToString().Substring(6);
+            m_mthDeleteAfter("delete from t_mid_lis_result where application_id_chr = ?", strAppID);
+            m_mthDeleteAfter("delete from t_mid_lis_appinfo where application_id_chr = ?", strAppID);
             clsParameterSqlTool.s_lngExecute(@"insert into t_mid_lis_appinfo (hjalririaid_chr, application_id_chr, patient_name_vchr, sex_chr, age_chr, sampletype, appl_dept, status_int, confirm_dat, confirmer_vchr)
 values (?, ?, '赵六', '男', '50岁', '血清', '0000001', 1, localtimestamp, '外院审核')", HJ, strAppID);
             clsParameterSqlTool.s_lngExecute("insert into t_mid_lis_result (application_id_chr, check_item_id_chr, check_item_name_vchr, result_vchr, unit_vchr, print_seq_int) values (?, 'GLU', '葡萄糖', '5.6', 'mmol/L', 1)", strAppID);
@@ -303,7 +366,7 @@ values (?, ?, '赵六', '男', '50岁', '血清', '0000001', 1, localtimestamp, 
         {
             s_mthLoginAsAdmin();
             // setting 4024: an application that came without units is matched from its instrument results to 肝功能二项
-            string strAppID = s_strNewApplication();
+            string strAppID = m_strNewApplication();
             clsLISOprInof_VO objInfo;
             clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>().m_lngGetLISInfoByApplicationID(strAppID, null, HJ, out objInfo);
             objInfo.m_objAppReportInfo.m_strOPERATOR_ID_CHR = "0000001";

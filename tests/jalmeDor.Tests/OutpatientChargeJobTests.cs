@@ -171,7 +171,7 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
-        public void PatientReservesAnExpertsNumberWhichIsQueriedAndCancelled()
+        public void PatientReservesAnExpertsNumberWhichIsQueriedExportedAndCancelled()
         {
             s_mthLoginAsAdmin();
             s_mthSeedPatient();
@@ -221,6 +221,17 @@ namespace jalmeDor.Tests
             Assert.Equal("0", dtReserve.Rows[0]["status"].ToString());
             string strReserveId = dtReserve.Rows[0]["reserveid"].ToString();
 
+            // 导出 (xml): the listed reservations are written with the columns that 导入 reads back
+            DataTable dtExport;
+            Assert.True(objDomain.m_lngQryExportReserve(new System.Collections.Generic.List<string> { strReserveId }, out dtExport) > 0);
+            string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "opd44-export-" + strReserveId + ".xml");
+            Assert.True(jalmeDor.Pub.Utility.clsXmlConverter.DataTableToXmlFile(dtExport, strFile));
+            DataRow drExported = jalmeDor.Pub.Utility.clsXmlConverter.XmlFileToDataTable(strFile).Rows.Cast<DataRow>().Single();
+            System.IO.File.Delete(strFile);
+            Assert.Equal(CardNo, drExported["patientcardid_chr"].ToString());
+            Assert.Equal(intFreeNo.ToString(), drExported["reserveno_chr"].ToString());
+            Assert.Equal("下午", drExported["reserveperiod"].ToString());
+
             Assert.True(objDomain.m_lngCancleReserve(strReserveId, DateTime.Now, "0000001", 0) > 0);
             objDomain.m_lngQryReserve(dtmDay, dtmDay.AddHours(23), CardNo, "", "", "", "2", out dtReserve, false, out dtTimes);
             Assert.Equal(1, dtReserve.Rows.Count);
@@ -262,6 +273,53 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_waitdiaglist where waitdiaglistid_chr = ?", strRegisterID);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr = ?", strRegisterID);
             }
+        }
+            [Fact]
+        public void DoctorsCallScreenShowsTheWaitingQueueAndThePatientTheDoctorTook()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            // The patient registered today with the admin doctor in 门诊内科 (area 201 on the 287 screen) and waits (pstatus 1).
+            string strRegisterID = "C44" + DateTime.Now.ToString("MMddHHmmssff");
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, registerno_chr, patientid_chr, registerdate_dat, diagdept_chr, diagdoctor_chr, paytypeid_chr)
+                values (?, '0000001', ?, ?, trunc(sysdate), '0000201', '0000001', '0001')", strRegisterID, strRegisterID, PatientID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_waitdiaglist (waitdiaglistid_chr, hjalririaid_chr, registerid_chr, waitdiagdept_chr, waitdiagdr_chr, order_int,
+                registerdate_dat, pstatus_int, registerop_vchr, sort_int) values (?, '0000001', ?, '0000201', '0000001', 998, trunc(sysdate), 1, '上午', 998)", strRegisterID, strRegisterID);
+            try
+            {
+                jalmeDor.Opd.Call.Led_3y_New.clsDomain_Screen objScreen = new jalmeDor.Opd.Call.Led_3y_New.clsDomain_Screen();
+                DataTable dtbDoctors, dtbWaiting, dtbInRoom;
+                Assert.True(objScreen.m_lngGetDoctorCallByAreaID("0000001", 1, 201, out dtbDoctors) > 0);
+                Assert.Contains(dtbDoctors.Rows.Cast<DataRow>(), r => r["doctorid_chr"].ToString() == "0000001" && r["roomname_vchr"].ToString() == "门诊内科");
+                Assert.True(objScreen.m_lngGetPatientList1("0000001", "0000001", out dtbWaiting) > 0);
+                Assert.Contains(dtbWaiting.Rows.Cast<DataRow>(), r => r["patien"].ToString() == "998 收费测试");
+
+                // 医生工作站 接诊: the patient leaves the queue and is the doctor's patient in the room (就诊中)
+                string strTakeID;
+                Assert.True(new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation().m_lngTakeDiag(new jalmeDor.Opd.ValueObject.clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID,
+                    m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201", m_strPatientID = PatientID, m_strPayTypeID = "0001" }, out strTakeID) > 0);
+                objScreen.m_lngGetPatientList1("0000001", "0000001", out dtbWaiting);
+                Assert.DoesNotContain(dtbWaiting.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+                Assert.True(objScreen.m_lngGetPatientListjiuzhen("0000001", "0000001", out dtbInRoom) > 0);
+                Assert.Equal("998 收费测试", dtbInRoom.Rows.Cast<DataRow>().Last()["patien"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_takediagrec where registerid_chr = ?", strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_waitdiaglist where waitdiaglistid_chr = ?", strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr = ?", strRegisterID);
+            }
+        }
+            [Fact]
+        public void ChargeReportTakesItsTitleFromItsMenuRow()
+        {
+            s_mthLoginAsAdmin();
+            // 门诊明细分类报表 (2166) names its window after the menu row that opens its class with Show; a class no row opens gets no name
+            string strTitle;
+            Assert.True(new jalmeDor.Opd.Base.Gui.clsOpdBase().m_lngFindModeName("", "jalmeDor.Opd.Charge.Rpt.Gui.frmOutpatientSortDetail", "Show", out strTitle) > 0);
+            Assert.Equal("门诊明细分类报表", strTitle);
+            new jalmeDor.Opd.Base.Gui.clsOpdBase().m_lngFindModeName("", "jalmeDor.Opd.Charge.Rpt.Gui.frmOutpatientSortDetail", "m_mthShow", out strTitle);
+            Assert.Equal(string.Empty, strTitle);
         }
     }
 }

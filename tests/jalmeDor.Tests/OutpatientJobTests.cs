@@ -98,41 +98,54 @@ namespace jalmeDor.Tests
             jalmeDor.Opd.ValueObject.clsEmployeeVO[] arrDoctor;
             objDomain.m_lngGetOPDoctorList("0000201", strHjalririaID, out arrDoctor);
             Assert.Contains(arrDoctor, d => d.strEmpID == "0000001");
-            clsRegisterPay[] arrPay;
-            Assert.True(objDomain.m_lngGetPay(out arrPay) > 0);
-            clsPatientDetail_VO[] arrDetail = arrPay.Where(p => p.m_strPAYTYPEID_CHR == "0001" && p.m_strREGISTERTYPEID_CHR == "0001")
-                .Select(p => new clsPatientDetail_VO { m_strCHARGEID_CHR = p.m_strCHARGEID_CHR, m_dblPAYMENT_MNY = p.m_dblPAYMENT_MNY, m_fltDISCOUNT_DEC = p.m_fltDISCOUNT_DEC }).ToArray();
-            Assert.Equal(2, arrDetail.Length);
-
-            string strBegin = DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
-            clsPatientRegister_VO objRegister = new clsPatientRegister_VO();
-            objRegister.m_objDiagDept = new clsDepartmentVO { strDeptID = "0000201", strDeptName = "门诊内科" };
-            objRegister.m_objDiagDoctor = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
-            objRegister.m_strPayType = new clsPatientType_VO { m_strPayTypeID = "0001" };
-            objRegister.m_strRegisterType = new clsRegisterType_VO { m_strRegisterTypeID = "0001" };
-            objRegister.m_objPatientCard = new clsPatientCard_VO { m_strCardID = strCardID };
-            objRegister.m_objRegisterEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
-            objRegister.m_strRegisterDate = objRegister.strbespeakDate = DateTime.Now.ToShortDateString();
-            objRegister.m_strRegisterNo = DateTime.Now.ToString("yyyyMMdd");
-            objRegister.m_strPiod = "上午";
-            objRegister.strINVNO_CHR = "0000001";
-            objRegister.m_strHjalririaId = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
-            string strRegisterID, strNo, strOrderNo, strCount, strOutCard;
-            long lngRes = objDomain.m_lngAddRegister(objRegister, out strRegisterID, out strNo, out strOrderNo, out strCount, new clsPatient_VO(), 0, strCardID,
-                out strOutCard, arrDetail, "", strPatientID, "", "", "", "", "", clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, "", 0);
-            Assert.True(lngRes > 0, "m_lngAddRegister returned " + lngRes);
-            Assert.False(string.IsNullOrEmpty(strRegisterID));
-
             // 挂号费用统计报表 by department: the registration is counted under 门诊内科 with its 1.00 register fee and 5.00 diagnosis fee
-            DataTable dtbReport;
-            clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Rpt.Gui.Inf_clsSvc_RegisterReport_Query>().m_lngRptRegisterFeeStat_Obdatix(0, strBegin,
-                DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbReport);
-            DataRow drDept = dtbReport.Rows.Cast<DataRow>().Single(r => r["colksmc"].ToString() == "门诊内科");
-            Assert.Equal(1m, Convert.ToDecimal(drDept["sfcolrc"]));
-            Assert.Equal(1m, Convert.ToDecimal(drDept["sfcolghf"]));
-            Assert.Equal(5m, Convert.ToDecimal(drDept["sfcolzlf"]));
+            // (other tests register in the same minutes: the report is read before and after)
+            string strBegin = DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+            Func<string, decimal> fnDept = strColumn =>
+            {
+                DataTable dtbReport;
+                clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Rpt.Gui.Inf_clsSvc_RegisterReport_Query>().m_lngRptRegisterFeeStat_Obdatix(0, strBegin,
+                    DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbReport);
+                DataRow drDept = dtbReport.Rows.Cast<DataRow>().SingleOrDefault(r => r["colksmc"].ToString() == "门诊内科");
+                return drDept == null ? 0m : Convert.ToDecimal(drDept[strColumn]);
+            };
+            decimal decCount = fnDept("sfcolrc"), decRegisterFee = fnDept("sfcolghf"), decDiagFee = fnDept("sfcolzlf");
+            s_strRegisterToAdmin(objDomain, strCardID, strPatientID);
+            Assert.Equal(decCount + 1m, fnDept("sfcolrc"));
+            Assert.Equal(decRegisterFee + 1m, fnDept("sfcolghf"));
+            Assert.Equal(decDiagFee + 5m, fnDept("sfcolzlf"));
         }
     
+        [Fact]
+        public void ChargedRecipeReturnedAtTheWindowIsNoLongerPreparedOrReturnedAgain()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "退药测试");
+            decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
+            string strRecipeID = "R" + strCardID;
+            s_mthSeedSend(decSid, strRecipeID, strPatientID);
+
+            // 退药 at the 配药 window (the pharmacist confirms): the send is returned (-1) with who and when
+            jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+            clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
+            Assert.Equal(1, objDomain.m_lngBreak(arrTreater, (int)decSid, "病人未取药", strHjalririaID));
+            string strStatus;
+            objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
+            Assert.Equal("-1", strStatus);
+            DataTable dtbSend;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select returnemp_chr, returndate_dat from t_opr_recipesend where sid_int = ? and hjalririaid_chr = ?", out dtbSend, decSid, strHjalririaID);
+            Assert.Equal("0000001", dtbSend.Rows[0]["returnemp_chr"].ToString());
+            Assert.NotEqual(DBNull.Value, dtbSend.Rows[0]["returndate_dat"]);
+
+            // a returned send is neither prepared nor returned again
+            jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
+            string strMsg;
+            Assert.True(objDomain.m_lngDosage(arrTreater, "0001", "0001", (int)decSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) < 0);
+            Assert.NotEqual(1, objDomain.m_lngBreak(arrTreater, (int)decSid, "", strHjalririaID));
+        }
+
         [Fact]
         public void ChargedRecipeIsPreparedThenDispensedOutOfItsLotOnlyOnceAndListedForPrinting()
         {
@@ -143,14 +156,7 @@ namespace jalmeDor.Tests
             decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
             string strRecipeID = "R" + strCardID;
 
-            // what charging leaves for the pharmacy: the charged recipe with its medicine, and a send waiting at 门诊西药房's 1号窗口
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, diagdept_chr, paytypeid_chr, pstauts_int, type_int, recorddate_dat, createdate_dat)
-                values (?, ?, ?, '0000001', '0000201', '0001', 2, 1, localtimestamp, localtimestamp)", strRecipeID, strHjalririaID, strPatientID);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede (outpatrecipeid_chr, hjalririaid_chr, rowno_chr, itemid_chr, itemname_vchr, unitid_chr, unitprice_mny, qty_dec, tolprice_mny, usageid_chr, freqid_chr, days_int, medstoreid_chr)
-                values (?, ?, '1', 'I043000001', '阿莫西林胶囊', '粒', 0.75, 12, 9.00, '0001', '0002', 2, '0043')", strRecipeID, strHjalririaID);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_recipesend (sid_int, serno_chr, patientid_chr, createdate_chr, medstoreid_chr, windowid_chr, sendwindowid_chr, pstatus_int, recorddate_dat, hjalririaid_chr)
-                values (?, '0001', ?, ?, '0043', '0001', '0001', 1, localtimestamp, ?)", decSid, strPatientID, DateTime.Now.ToString("yyyy-MM-dd"), strHjalririaID);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_recipesendentry (sid_int, outpatrecipeid_chr, hjalririaid_chr) values (?, ?, ?)", decSid, strRecipeID, strHjalririaID);
+            s_mthSeedSend(decSid, strRecipeID, strPatientID);
 
             jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
             clsStatusWindows_VO objWindow = new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0001" };
@@ -471,6 +477,93 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void DoctorTakesTheWaitingPatientWritesDiagnosisAndRecipeReadsTheHistoryAndEndsTheVisit()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            var enmHjalriria = clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "接诊测试");
+            decimal decLot;
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
+            string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
+
+            // 医生工作站 (2209): the registration waits for the administrator in 门诊内科; 接诊 moves it to the day's taken patients
+            var objDomain = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation();
+            DataTable dtbWait, dtbTaken;
+            Assert.True(objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria) > 0);
+            DataRow drWait = dtbWait.Rows.Cast<DataRow>().Single(r => r["registerid_chr"].ToString() == strRegisterID);
+            Assert.Equal("接诊测试", drWait["lastname_vchr"].ToString());
+            string strTakeID;
+            Assert.True(objDomain.m_lngTakeDiag(new clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID, m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201",
+                m_strPatientID = strPatientID, m_strPayTypeID = "0001" }, out strTakeID) > 0);
+            objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria);
+            Assert.DoesNotContain(dtbWait.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+            Assert.True(objDomain.m_lngGetTakeReg("0000001", out dtbTaken) > 0);
+            Assert.Contains(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID && r["takediagrecid_chr"].ToString() == strTakeID);
+
+            // the medicine is found by its code with 门诊西药房's available 100 粒 at 0.75 a 粒
+            DataTable dtbStore, dtbMedicine;
+            Assert.True(objDomain.m_lngGetMedStore(out dtbStore) > 0);
+            Assert.Equal("0000431", dtbStore.Rows.Cast<DataRow>().Single(r => r["medstoreid_chr"].ToString() == "0043")["deptid_chr"].ToString());
+            Assert.True(objDomain.m_lngFindMedicine(strCardID, "0001", "0000431", out dtbMedicine) > 0);
+            Assert.Equal(strItemID, dtbMedicine.Rows[0]["itemid_chr"].ToString());
+            Assert.Equal(100m, Convert.ToDecimal(dtbMedicine.Rows[0]["availqty_dec"]));
+            Assert.Equal(0.75m, Convert.ToDecimal(dtbMedicine.Rows[0]["ipprice_mny"]));
+
+            // 保存: the case history with its diagnosis and the recipe of 2 粒 three times a day for 2 days (12 粒, 9.00), booked from the lot
+            clsOutpatientPWMRecipeDe_VO objLine = new clsOutpatientPWMRecipeDe_VO { m_strItemID = strItemID, m_strItemname = "链路胶囊", m_strUnit = "粒", UnitType = "1",
+                m_decQty = 2, m_decTolQty = 12, m_decPrice = 0.75m, m_decTolPrice = 9m, m_decDays = 2, m_strUsageID = "0001", m_strFrequency = "0002",
+                m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", m_strMedstoreID = "0043" };
+            string strCaseHisID = null, strRecipeID;
+            Assert.True(objDomain.m_lngSaveRecipe(jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objCaseHistory(strRegisterID, strPatientID, "0000001", "0000201", "咳嗽三天", "急性支气管炎", "多饮水"),
+                ref strCaseHisID, jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objRecipe(null, strRegisterID, strPatientID, "0001", "0000001", "0000201"),
+                new[] { objLine }, out strRecipeID) > 0);
+            Assert.Equal(88m, s_decLotGross(decLot, "ipavailablegross_num"));
+
+            // 就诊历史: the recipe (未收费, with its case history) and its line, the case history of this registration
+            DataTable dtbRecipes, dtbCaseHis, dtbLines;
+            Assert.True(objDomain.m_lngGetHistory(strPatientID, out dtbRecipes, out dtbCaseHis) > 0);
+            Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
+            Assert.Equal(strCaseHisID, dtbRecipes.Rows[0]["casehisid_chr"].ToString());
+            Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
+            Assert.Equal(strRegisterID, dtbCaseHis.Rows[0]["registerid_chr"].ToString());
+            Assert.Equal("急性支气管炎", dtbCaseHis.Rows[0]["diag_vchr"].ToString());
+            Assert.True(objDomain.m_lngGetRecipeLines(strRecipeID, out dtbLines) > 0);
+            Assert.Equal(9m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
+
+            // 就诊结束: the waiting entry ends (4)
+            Assert.True(objDomain.m_lngEndTake(strRegisterID, drWait["waitdiaglistid_chr"].ToString(), false) > 0);
+            DataTable dtbStatus;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select pstatus_int from t_opr_waitdiaglist where registerid_chr = ? and hjalririaid_chr = ?", out dtbStatus, strRegisterID, strHjalririaID);
+            Assert.Equal(4, Convert.ToInt32(dtbStatus.Rows[0][0]));
+        }
+
+        [Fact]
+        public void RegistrationAuditOffersTheHospitalsActiveEmployeesAsRegistrars()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // 挂号结帐审计 (2102) picks the registrar from the hospital's employees; a stopped employee is not offered
+            string strEmpID = "E" + s_strNewCardID().Substring(2);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, status_int) values (?, ?, ?, '停用员工', 0)",
+                strEmpID, strHjalririaID, strEmpID);
+            try
+            {
+                DataTable dtbEmp;
+                Assert.True(new jalmeDor.Opd.Register.Rpt.Gui.clsDomainConrol_Print().m_lngGetAllEmpInfo(strHjalririaID, out dtbEmp) > 0);
+                DataRow drAdmin = dtbEmp.Rows.Cast<DataRow>().Single(r => r["empid_chr"].ToString() == "0000001");
+                Assert.Equal("admin", drAdmin["empno_chr"].ToString());
+                Assert.Equal("系统管理员", drAdmin["lastname_vchr"].ToString());
+                Assert.DoesNotContain(dtbEmp.Rows.Cast<DataRow>(), r => r["empid_chr"].ToString() == strEmpID);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strEmpID);
+            }
+        }
+
+        [Fact]
         public void ReturnedDrugReportListsTheDaysReturnsOfTheChosenPatient()
         {
             s_mthLoginAsAdmin();
@@ -492,6 +585,49 @@ namespace jalmeDor.Tests
                 Assert.Equal(strKey, dwReport.GetItemString(1, "patientcardid"));
                 Assert.Equal("1.50", dwReport.GetItemString(1, "tolprice_mny"));
             }
+        }
+
+        /// <summary>The patient registered (普通, 自费, 上午) to the administrator in 门诊内科 with the type's fees, as 门诊挂号 saves it; returns the registration ID.</summary>
+        private static string s_strRegisterToAdmin(clsDomainControl_Register objDomain, string strCardID, string strPatientID)
+        {
+            clsRegisterPay[] arrPay;
+            Assert.True(objDomain.m_lngGetPay(out arrPay) > 0);
+            clsPatientDetail_VO[] arrDetail = arrPay.Where(p => p.m_strPAYTYPEID_CHR == "0001" && p.m_strREGISTERTYPEID_CHR == "0001")
+                .Select(p => new clsPatientDetail_VO { m_strCHARGEID_CHR = p.m_strCHARGEID_CHR, m_dblPAYMENT_MNY = p.m_dblPAYMENT_MNY, m_fltDISCOUNT_DEC = p.m_fltDISCOUNT_DEC }).ToArray();
+            Assert.Equal(2, arrDetail.Length);
+            clsPatientRegister_VO objRegister = new clsPatientRegister_VO();
+            objRegister.m_objDiagDept = new clsDepartmentVO { strDeptID = "0000201", strDeptName = "门诊内科" };
+            objRegister.m_objDiagDoctor = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            objRegister.m_strPayType = new clsPatientType_VO { m_strPayTypeID = "0001" };
+            objRegister.m_strRegisterType = new clsRegisterType_VO { m_strRegisterTypeID = "0001" };
+            objRegister.m_objPatientCard = new clsPatientCard_VO { m_strCardID = strCardID };
+            objRegister.m_objRegisterEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            objRegister.m_strRegisterDate = objRegister.strbespeakDate = DateTime.Now.ToShortDateString();
+            objRegister.m_strRegisterNo = DateTime.Now.ToString("yyyyMMdd");
+            objRegister.m_strPiod = "上午";
+            objRegister.strINVNO_CHR = "0000001";
+            objRegister.m_strHjalririaId = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // the screen hands the patient in the register object and its pay type where the domain's parameter is named strPatienID
+            objRegister.m_strPatient = strPatientID;
+            string strRegisterID, strNo, strOrderNo, strCount, strOutCard;
+            long lngRes = objDomain.m_lngAddRegister(objRegister, out strRegisterID, out strNo, out strOrderNo, out strCount, new clsPatient_VO(), 0, strCardID,
+                out strOutCard, arrDetail, "", "0001", "", "", "", "", "", clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, "", 0);
+            Assert.True(lngRes > 0, "m_lngAddRegister returned " + lngRes);
+            Assert.False(string.IsNullOrEmpty(strRegisterID));
+            return strRegisterID;
+        }
+
+        /// <summary>What charging leaves for the pharmacy: the charged recipe with its medicine, and a send waiting at 门诊西药房's 1号窗口.</summary>
+        private static void s_mthSeedSend(decimal decSid, string strRecipeID, string strPatientID)
+        {
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, diagdept_chr, paytypeid_chr, pstauts_int, type_int, recorddate_dat, createdate_dat)
+                values (?, ?, ?, '0000001', '0000201', '0001', 2, 1, localtimestamp, localtimestamp)", strRecipeID, strHjalririaID, strPatientID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede (outpatrecipeid_chr, hjalririaid_chr, rowno_chr, itemid_chr, itemname_vchr, unitid_chr, unitprice_mny, qty_dec, tolprice_mny, usageid_chr, freqid_chr, days_int, medstoreid_chr)
+                values (?, ?, '1', 'I043000001', '阿莫西林胶囊', '粒', 0.75, 12, 9.00, '0001', '0002', 2, '0043')", strRecipeID, strHjalririaID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_recipesend (sid_int, serno_chr, patientid_chr, createdate_chr, medstoreid_chr, windowid_chr, sendwindowid_chr, pstatus_int, recorddate_dat, hjalririaid_chr)
+                values (?, '0001', ?, ?, '0043', '0001', '0001', 1, localtimestamp, ?)", decSid, strPatientID, DateTime.Now.ToString("yyyy-MM-dd"), strHjalririaID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_recipesendentry (sid_int, outpatrecipeid_chr, hjalririaid_chr) values (?, ?, ?)", decSid, strRecipeID, strHjalririaID);
         }
 
         /// <summary>A medicine of its own (charge item I+key, 链路胶囊) with one lot of 100 粒 in 门诊西药房's dept 0000431; returns the item ID.</summary>

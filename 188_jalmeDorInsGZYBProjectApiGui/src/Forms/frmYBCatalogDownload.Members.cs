@@ -27,10 +27,9 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             this.txtYBBM.Name = "txtYBBM";
             this.dgvChargeItem.Dock = DockStyle.Fill;
             this.Controls.Add(this.dgvChargeItem);
-            flpTop.Controls.Add(this.cboChkStas);
-            flpTop.Controls.Add(this.cboCateType);
-            flpTop.Controls.Add(this.txtXMBM);
-            flpTop.Controls.Add(this.txtYBBM);
+            foreach (Control ctl in new Control[] { new Label() { Text = "审核状态", AutoSize = true }, this.cboChkStas, new Label() { Text = "目录类别", AutoSize = true }, this.cboCateType,
+                                                    new Label() { Text = "医院项目编码", AutoSize = true }, this.txtXMBM, new Label() { Text = "医保目录编码", AutoSize = true }, this.txtYBBM })
+                flpTop.Controls.Add(ctl);
             this.Controls.Add(flpTop);
         }
     }

@@ -195,6 +195,8 @@ namespace jalmeDor.Ins.RENLERA.Gui.Controller
                     m_dtbGetRemarkInfo();//再次调用方法获取备案信息
                 }
             }
+            else
+                MessageBox.Show(jo["transReturnCode"].ToString() + ":" + jo["transReturnMessage"].ToString());
             return dt_outputlist;
         }
         /// <summary>

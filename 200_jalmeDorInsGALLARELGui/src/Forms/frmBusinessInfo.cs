@@ -53,7 +53,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             btnQuery.Text = "查询";
             btnQuery.Click += new EventHandler(btnQuery_Click);
             plTop.Dock = DockStyle.Top;
-            plTop.Height = 36;
+            plTop.Height = 64;
             plTop.Controls.Add(clsFormLayout.Label("入参类型"));
             plTop.Controls.Add(cmbType);
             plTop.Controls.Add(clsFormLayout.Label("入参值"));

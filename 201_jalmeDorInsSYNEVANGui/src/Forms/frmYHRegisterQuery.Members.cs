@@ -21,7 +21,7 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
             flpTop.AutoSize = true;
             this.dgvData.Name = "dgvData";
             this.lblTips.Name = "lblTips";
-            this.lblTips.Text = "lblTips";
+            this.lblTips.Text = "";
             this.lblTips.AutoSize = true;
             this.cboSearchType.Name = "cboSearchType";
             this.txtSearchContent.Name = "txtSearchContent";

@@ -48,5 +48,51 @@ values (?, ?, ?, ?, ?, ?, ?)", objExeProVO.strRegsiterId, p_strHjalririaID, objE
                 objExeProVO.dtmCpIndate == DateTime.MinValue ? DateTime.Now : objExeProVO.dtmCpIndate, objExeProVO.strDoctorId);
             return lngRes < 0 ? lngRes : 1;
         }
+
+        /// <summary>
+        /// 病人退出路径(frmDropOutReason): 出径时间, 退出类型与原因, 出径状态; 标为退出(及变异)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCpDropOut(string strRegisterID, string strCpId, string strReason, string strReasonType, int intOutStat, clsOutDetailInfo_VO objOutDetailVO, System.Collections.ArrayList arrComplication, string p_strHjalririaID)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_cp_patient
+   set isdropout_int = 1, isvariation_int = ?, outcp_dat = ?, dropouttype_vchr = ?, dropoutreason_vchr = ?, outstatus_int = ?
+ where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ? and nvl(isdropout_int, 0) = 0", out lngAffected, objOutDetailVO.intIsVariation, objOutDetailVO.dtmOutCpDat, strReasonType, strReason, intOutStat,
+                strRegisterID, strCpId, p_strHjalririaID);
+            // A patient who is not in this pathway, or has left it already, is not taken out again.
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
+
+        /// <summary>
+        /// 变异记录(frmVariationEntry): intFlag 1 登记(病人标为变异), 3 删除(按阶段名称与变异类型)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCpVariaRecordFromCpManager(System.Collections.Generic.List<clsCpVariation_VO> objVariaVO, int intFlag, string p_strSeq, string p_strHjalririaID)
+        {
+            foreach (clsCpVariation_VO objVO in objVariaVO)
+            {
+                long lngRes;
+                if (intFlag == 3)
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute(@"delete from t_opr_cp_variation
+ where registerid_chr = ? and cpid_vchr = ? and cpnodename_vchr = ? and variatype_vchr = ? and hjalririaid_chr = ?",
+                        objVO.strRegisterID, objVO.strCpId, objVO.strCpNodeName, objVO.strVariaType, p_strHjalririaID);
+                }
+                else
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_cp_variation (registerid_chr, hjalririaid_chr, cpid_vchr, cpnode_int, cpnodename_vchr,
+       v_direction_int, variatype_vchr, variaeffect_vchr, variation_vchr, v_date, v_measures_chr, v_txtsolve_chr, v_txtdoctor_chr, v_txtqcnurse_chr)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", objVO.strRegisterID, p_strHjalririaID, objVO.strCpId, objVO.intCpVariationNodeNO, objVO.strCpNodeName,
+                        objVO.strDirection_int, objVO.strVariaType, objVO.strVariaEffect, objVO.strCpVariation, objVO.strv_date, objVO.strMeasures_chr,
+                        objVO.strTxtSolve_chr, objVO.strTxtDoctor_chr, objVO.strTxtQCNurse_chr);
+                    if (lngRes >= 0)
+                        lngRes = clsParameterSqlTool.s_lngExecute("update t_opr_cp_patient set isvariation_int = 1 where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ?",
+                            objVO.strRegisterID, objVO.strCpId, p_strHjalririaID);
+                }
+                if (lngRes < 0) return lngRes;
+            }
+            return 1;
+        }
     }
 }

@@ -65,5 +65,23 @@ namespace jalmeDor.Cp.Opr.Svc
    and p.incp_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
  order by p.incp_dat", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
         }
+
+        /// <summary>
+        /// 期间登记的变异(临床路径变异统计): lastname_vchr, sex_chr, inpatient_dat, inpatientid_chr, cp_date(入径日), variatype_vchr, variation_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpChangeData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select b.lastname_vchr, b.sex_chr, to_char(r.inpatient_dat, 'yyyy-mm-dd') inpatient_dat, r.inpatientid_chr,
+       to_char(p.incp_dat, 'yyyy-mm-dd') cp_date, v.variatype_vchr, v.variation_vchr
+  from t_opr_cp_variation v
+  join t_opr_cp_patient p on p.registerid_chr = v.registerid_chr and p.cpid_vchr = v.cpid_vchr and p.hjalririaid_chr = v.hjalririaid_chr
+  left join t_opr_bih_register r on r.registerid_chr = p.registerid_chr and r.hjalririaid_chr = p.hjalririaid_chr
+  left join t_bse_patient b on b.patientid_chr = r.patientid_chr and b.hjalririaid_chr = p.hjalririaid_chr
+ where v.hjalririaid_chr = ?
+   and (nullif(cast(? as varchar), '') is null or v.cpid_vchr = ?)
+   and v.v_date between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ order by v.v_date", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
     }
 }

@@ -154,5 +154,42 @@ namespace jalmeDor.Cp.Opr.Svc
             return lngRes < 0 ? lngRes : lngAffected;
         }
         #endregion
+
+        #region 变异
+        /// <summary>
+        /// 路径的阶段: node_int, nodedec_vchr, minday_int, maxday_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpNodeInfo(string p_strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select node_int, nodedec_vchr, minday_int, maxday_int
+  from t_cp_node where cpid_vchr = ? and hjalririaid_chr = ? order by node_int", out dtResult, p_strCpId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人的变异记录(frmVariationEntry 的列表)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpVariaRecord(string p_strRegisterId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select cpid_vchr, cpnode_int, cpnodename_vchr, v_direction_int, variatype_vchr, variaeffect_vchr,
+       to_char(v_date, 'yyyy-mm-dd hh24:mi:ss') v_date, v_measures_chr, v_txtsolve_chr, v_txtdoctor_chr, v_txtqcnurse_chr
+  from t_opr_cp_variation where registerid_chr = ? and hjalririaid_chr = ? order by cpnode_int, seq_int", out dtResult, p_strRegisterId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 变异原因与变异影响的字典(临床路径变异字典 1473 维护)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpBasicInfoVaria(out DataTable dtType, out DataTable dtEffect, string p_strHjalririaID)
+        {
+            dtEffect = null;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select variatypeid_vchr, variatypename_vchr, variatypecode_vchr, variatypeclass_int
+  from t_cp_variatype where hjalririaid_chr = ? order by variatypeclass_int, variatypeid_vchr", out dtType, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            return clsParameterSqlTool.s_lngQuery(@"select variationid_vchr, variaeffect_vchr, variaeffcode_vchr
+  from t_cp_variaeffect where hjalririaid_chr = ? order by variationid_vchr", out dtEffect, p_strHjalririaID);
+        }
+        #endregion
     }
 }

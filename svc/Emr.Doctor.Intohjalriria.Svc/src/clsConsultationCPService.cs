@@ -147,6 +147,39 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Svc
             p_objInactiveRecordInfoArr = lstInfo.ToArray();
             return lngRes;
         }
+        /// <summary>
+        /// 指定科室的会诊情况: 时间段内(按会诊时间)该科室发出(p_intSendOrReceive 0)或收到(其他)的有效申请, 科室名称与是否已答复
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSearchSpesifyDeptConsultationSituation(string p_strHjalririaID, string p_strDeptID, DateTime p_dtmStartTime, DateTime p_dtmEndTime, int p_intSendOrReceive, out DataTable p_dtbResult)
+        {
+            string strDeptColumn = p_intSendOrReceive == 0 ? "c.applydeptid_chr" : "c.consultationdeptid_chr";
+            return clsParameterSqlTool.s_lngQuery(@"select c.registerid_chr, r.inpatientid_chr, c.opendate_dat, c.consultationdate_dat, c.applydeptid_chr, a.deptname_vchr as applydeptname_vchr,
+       c.consultationdeptid_chr, d.deptname_vchr as consultationdeptname_vchr, c.hasreplied_int
+  from t_emr_consultationcp c
+  left join t_opr_bih_register r on r.registerid_chr = c.registerid_chr and r.hjalririaid_chr = c.hjalririaid_chr
+  left join t_bse_deptdesc a on a.deptid_chr = c.applydeptid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = c.consultationdeptid_chr
+ where c.hjalririaid_chr = ? and " + strDeptColumn + @" = ? and c.status_int = 0 and c.consultationdate_dat between ? and ?
+ order by c.consultationdate_dat", out p_dtbResult, p_strHjalririaID, p_strDeptID, p_dtmStartTime, p_dtmEndTime);
+        }
+
+        /// <summary>
+        /// 全科室的会诊情况: 时间段内(按会诊时间)各科室发出、收到、已答复的有效申请数
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSearchAllDeptConsultationSituation(string p_strHjalririaID, DateTime p_dtmStartTime, DateTime p_dtmEndTime, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.deptid_chr, d.deptname_vchr, sum(t.sendcount_int) as sendcount_int, sum(t.receivecount_int) as receivecount_int,
+       sum(t.repliedcount_int) as repliedcount_int
+  from (select applydeptid_chr as deptid_chr, 1 as sendcount_int, 0 as receivecount_int, 0 as repliedcount_int
+          from t_emr_consultationcp where hjalririaid_chr = ? and status_int = 0 and consultationdate_dat between ? and ?
+        union all
+        select consultationdeptid_chr, 0, 1, hasreplied_int
+          from t_emr_consultationcp where hjalririaid_chr = ? and status_int = 0 and consultationdate_dat between ? and ?) t
+  left join t_bse_deptdesc d on d.deptid_chr = t.deptid_chr
+ group by t.deptid_chr, d.deptname_vchr order by t.deptid_chr", out p_dtbResult, p_strHjalririaID, p_dtmStartTime, p_dtmEndTime, p_strHjalririaID, p_dtmStartTime, p_dtmEndTime);
+        }
     }
 
     /// <summary>

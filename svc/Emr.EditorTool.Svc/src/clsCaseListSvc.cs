@@ -12,7 +12,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsCaseListSvc : clsMiddleTierBase
+    public partial class clsCaseListSvc : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngGetCaseList(string p_strHjalririaID, out clsCaseVO[] p_objCaseVOArr)
@@ -53,7 +53,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsCaseListSvc_Modify : clsMiddleTierBase
+    public partial class clsCaseListSvc_Modify : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngAddCase(string p_strHjalririaID, clsCaseVO p_objCaseVO)

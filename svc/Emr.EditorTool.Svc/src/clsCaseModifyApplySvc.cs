@@ -75,3 +75,105 @@ namespace Emr.EditorTool.Svc
         }
     }
 }
+
+namespace Emr.EditorTool.Svc
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// 病历维护申请的审核 (130 病历申请审核): 审核组 (员工所在的组) 待审的申请, 通过 (1) 或驳回 (2, 带理由); 通过的病历退回未完成, 可再修改
+    /// </summary>
+    public partial class clsRunModeEditorSvc_Motify
+    {
+        /// <summary>
+        /// 员工所在审核组待审的申请 (p_strDeptID 为员工科室, 不作筛选: 申请按审核组分派)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCheckoutApp(string p_strHjalririaID, string p_strEmpID, string p_strDeptID, out List<clsCaseApplyVO> p_lstCaseApplyVO)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select a.rid_vchr, a.caseseqid_chr, a.registerid_chr, a.applytime_dat, a.applicanid_vchr, a.applyreasons_vchr, a.reviewgroupid_vchr,
+       a.reviewstatus_num, a.tsremarks_vchr, e.lastname_vchr, c.casename_vchr, c.caseid_chr
+  from t_emr_casemodifyapply a
+  left join t_emr_case c on c.caseseqid_chr = a.caseseqid_chr and c.hjalririaid_chr = a.hjalririaid_chr
+  left join t_bse_employee e on e.empid_chr = a.applicanid_vchr and e.hjalririaid_chr = a.hjalririaid_chr
+ where a.hjalririaid_chr = ? and a.reviewstatus_num = 0
+   and a.reviewgroupid_vchr in (select groupid_chr from t_emr_reviewgrouprel where empid_chr = ? and hjalririaid_chr = a.hjalririaid_chr)
+ order by a.applytime_dat, a.rid_vchr", out dtbValue, p_strHjalririaID, p_strEmpID);
+            p_lstCaseApplyVO = new List<clsCaseApplyVO>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                p_lstCaseApplyVO.Add(new clsCaseApplyVO { m_strRID = dr["rid_vchr"].ToString(), m_strCaseSeqID = dr["caseseqid_chr"].ToString(), m_strHjalririaid = p_strHjalririaID,
+                    m_strApplIcantID = dr["applicanid_vchr"].ToString(), m_DatApplyTime = dr["applytime_dat"].ToString(), m_strApplyReasons = dr["applyreasons_vchr"].ToString(),
+                    m_strReviewGroupID = dr["reviewgroupid_vchr"].ToString(), m_intReviewStatus = Convert.ToInt32(dr["reviewstatus_num"]), m_strTsreMasrks = dr["tsremarks_vchr"].ToString(),
+                    m_strLastName = dr["lastname_vchr"].ToString(), m_strCaseName = dr["casename_vchr"].ToString(), m_strCaseId = dr["caseid_chr"].ToString(),
+                    m_strRegisterId = dr["registerid_chr"].ToString() });
+            }
+            return lngRes;
+        }
+
+        private static long s_lngAudit(string p_strHjalririaID, string p_strRID, int p_intStatus, string p_strRemarks, string p_strEmpID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_emr_casemodifyapply set reviewstatus_num = ?, tsremarks_vchr = coalesce(?, tsremarks_vchr), auditor_vchr = ?, audittime_dat = ?
+ where rid_vchr = ? and hjalririaid_chr = ? and reviewstatus_num = 0", p_intStatus, p_strRemarks, p_strEmpID, DateTime.Now, p_strRID, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngCaseIsPass(string p_strHjalririaID, string p_strRID, bool p_blnPassType, string p_strEmpID)
+        {
+            return s_lngAudit(p_strHjalririaID, p_strRID, p_blnPassType ? 1 : 2, null, p_strEmpID);
+        }
+
+        [AutoComplete]
+        public long m_lngCaseIsNoPass(string p_strHjalririaID, string p_strRID, string p_strReason, string p_strEmpID)
+        {
+            return s_lngAudit(p_strHjalririaID, p_strRID, 2, p_strReason, p_strEmpID);
+        }
+
+        /// <summary>
+        /// 申请通过的病历退回未完成 (可再修改); 不通过时不变
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateCaseStatus(string p_strHjalririaID, List<string> p_lstCaseSeqID, bool p_blnPassType, string p_strEmpID)
+        {
+            long lngRes = 1;
+            for (int i = 0; p_blnPassType && lngRes > 0 && p_lstCaseSeqID != null && i < p_lstCaseSeqID.Count; i++)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_emr_case set commitflag_int = 0, modifiedid_chr = ? where caseseqid_chr = ? and hjalririaid_chr = ?",
+                    p_strEmpID, p_lstCaseSeqID[i], p_strHjalririaID);
+            }
+            return lngRes;
+        }
+    }
+}
+
+namespace Emr.EditorTool.Svc
+{
+    public partial class clsRunModeEditorSvc_Motify
+    {
+        /// <summary>
+        /// 重新初始化病历: 未提交的病历换回其模板现在的内容, 去掉已存的文本块值; p_objCaseInfo 换为重新读出的病历
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRewriteCaseInfo(string p_strHjalririaID, ref clsCaseInfoVO p_objCaseInfo)
+        {
+            if (p_objCaseInfo == null || string.IsNullOrEmpty(p_objCaseInfo.m_strCaseSeqID))
+                return -1;
+            clsCaseTemplateVO objTemplate;
+            long lngRes = clsEmrCaseQuery.s_lngGetTemplate(p_strHjalririaID, p_objCaseInfo.m_strCaseID, true, out objTemplate);
+            if (lngRes <= 0 || objTemplate == null)
+                return -1;
+            long lngRows;
+            lngRes = clsParameterSqlTool.s_lngExecute(@"update t_emr_case set casexaml_txt = ?, modifiedid_chr = coalesce(?, modifiedid_chr)
+ where caseseqid_chr = ? and hjalririaid_chr = ? and status_int = 1 and coalesce(commitflag_int, 0) = 0", out lngRows, objTemplate.m_strCaseXaml, p_objCaseInfo.m_strMODIFIEDID,
+                p_objCaseInfo.m_strCaseSeqID, p_strHjalririaID);
+            if (lngRes <= 0 || lngRows == 0)
+                return 0;
+            lngRes = clsParameterSqlTool.s_lngExecute("delete from t_emr_case_block_data where caseseqid_chr = ? and hjalririaid_chr = ?", p_objCaseInfo.m_strCaseSeqID, p_strHjalririaID);
+            clsCaseInfoVO objRead;
+            if (lngRes > 0 && new clsRunModeEditorSvc().m_lngGetCaseInfoByCaseSeqID(p_strHjalririaID, p_objCaseInfo.m_strCaseSeqID, p_objCaseInfo.m_strRegsterID, out objRead) > 0 && objRead != null)
+                p_objCaseInfo = objRead;
+            return lngRes;
+        }
+    }
+}

@@ -75,7 +75,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsCaseNodeSvc_Modify : clsMiddleTierBase
+    public partial class clsCaseNodeSvc_Modify : clsMiddleTierBase
     {
         /// <summary>
         /// 加目录 (目录号为空时取新号, 写回)

@@ -211,6 +211,29 @@ namespace Emr.EditorTool.Svc
             }
             return lngRes;
         }
+        private const string c_strTempUnlocked = " and l.status_int = 2 and t.unlockdate_dat + t.unlockdelay_dbl * interval '1 day' > now()";
+
+        /// <summary>
+        /// 此次住院在临时解锁期内的病历锁 (入院时间用以核对是此次住院)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllUnEmrLock(string p_strHjalririaID, string p_strRegsterid, DateTime p_dtmHISInpatientDate, out clsEmrLock_VO[] p_objLockArr)
+        {
+            return s_lngGetLocks("and l.registerid_chr = ?" + c_strTempUnlocked, out p_objLockArr, p_strHjalririaID, p_strRegsterid);
+        }
+
+        /// <summary>
+        /// 就诊某模板、某记录时间的病历在临时解锁期内的锁; 没有时为 null
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetUnEmrLockByID(string p_strHjalririaID, string p_strCaseID, string p_strRegsterID, DateTime p_dtmRecordDate, out clsEmrLock_VO p_objLock)
+        {
+            clsEmrLock_VO[] objLockArr;
+            long lngRes = s_lngGetLocks("and l.caseid_chr = ? and l.registerid_chr = ? and coalesce(l.recorddate_dat, c.recorddate_dat) = ?" + c_strTempUnlocked, out objLockArr,
+                p_strHjalririaID, p_strCaseID, p_strRegsterID, p_dtmRecordDate);
+            p_objLock = objLockArr.Length > 0 ? objLockArr[0] : null;
+            return lngRes;
+        }
     }
 
     /// <summary>
@@ -390,6 +413,28 @@ namespace Emr.EditorTool.Svc
                 return lngRes;
             return clsParameterSqlTool.s_lngExecute("update t_emr_caseunlockapply set status_int = 1 where lockid_chr = ? and hjalririaid_chr = ? and status_int = 0",
                 p_strLockId, p_strHjalririaID);
+        }
+        /// <summary>
+        /// 所给病历 (病历序号 + 登记号) 中锁定着的 (锁定中, 或临时解锁已到期) 的名称
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetLockTempAndLockByID(string p_strHjalririaID, string p_strEmpID, List<clsCaseApplyVO> p_lstCaseApply, out List<string> p_lstCaseName)
+        {
+            p_lstCaseName = new List<string>();
+            long lngRes = 1;
+            for (int i = 0; lngRes > 0 && p_lstCaseApply != null && i < p_lstCaseApply.Count; i++)
+            {
+                DataTable dtbValue;
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select c.casename_vchr from t_emr_caselock l
+  left join t_emr_case c on c.caseseqid_chr = l.caseseqid_chr and c.hjalririaid_chr = l.hjalririaid_chr
+  left join t_emr_caseunlocktemp t on t.lockid_chr = l.lockid_chr and t.hjalririaid_chr = l.hjalririaid_chr
+ where l.hjalririaid_chr = ? and l.caseseqid_chr = ? and l.registerid_chr = ?
+   and (l.status_int = 1 or (l.status_int = 2 and t.unlockdate_dat + t.unlockdelay_dbl * interval '1 day' <= now()))",
+                    out dtbValue, p_strHjalririaID, p_lstCaseApply[i].m_strCaseSeqID, p_lstCaseApply[i].m_strRegisterId);
+                if (dtbValue.Rows.Count > 0)
+                    p_lstCaseName.Add(dtbValue.Rows[0]["casename_vchr"].ToString());
+            }
+            return lngRes;
         }
     }
 }

@@ -88,7 +88,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, 0)", p_objParagraphVo.m_strParagraphID, p_str
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsTextBlockListSvc : clsMiddleTierBase
+    public partial class clsTextBlockListSvc : clsMiddleTierBase
     {
         private const string c_strBlockSql = @"select blockid_chr, blockname_vchr, dataelementcode_vchr, maxvalue_dbl, minvalue_dbl, defaultvalue_vchr, ischecknumrange_int,
        textblocktype_int, patientvomember_vchr, caseelementdspmode_int, emrsigntype_int, sqlcontext_vchr, sqlparams_vchr, modifyblocks_vchr, isselectblock_vchr
@@ -184,7 +184,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, 0)", p_objParagraphVo.m_strParagraphID, p_str
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsTextBlockListSvc_Modify : clsMiddleTierBase
+    public partial class clsTextBlockListSvc_Modify : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngAddTextBlock(string p_strHjalririaID, out clsTextBlockVO p_objTextBlockVO)

@@ -66,7 +66,7 @@ namespace Emr.EditorTool.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsTimeLimitSvc_Modify : clsMiddleTierBase
+    public partial class clsTimeLimitSvc_Modify : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngAddTimeLimit(string p_strHjalririaID, clsTimeLimitVO p_objTimeLimitVO)
@@ -119,7 +119,7 @@ values (?, ?, ?, ?, ?, ?, ?, 1)", p_objTimeLimitVO.m_strTimeLimitID, p_strHjalri
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsQuanlityControlSvc : clsMiddleTierBase
+    public partial class clsQuanlityControlSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 这些住院病人各份有时限的病历 (名称含 p_strCaseName) 的完成情况: 按时完成、超时完成、未完成 (未到时限)、超时未完成。

@@ -95,6 +95,15 @@ namespace jalmeDor.Emr.PatientManage.Svc
             return s_lngGetPatient(p_strHjalririaID, "and r.registerid_chr = ?", p_strRegisterID, out p_objPatient);
         }
 
+        /// <summary>
+        /// 录入器打开病历时带出的病人资料 (与 m_lngGetPatientInfoDetail 相同)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientInfoDetailBl(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strRegisterID, out clsEmrPatient_VO p_objPatient)
+        {
+            return s_lngGetPatient(p_strHjalririaID, "and r.registerid_chr = ?", p_strRegisterID, out p_objPatient);
+        }
+
         [AutoComplete]
         public long m_lngGetPatientInfoDetailByPatientID(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strPatientID, out clsEmrPatient_VO p_objPatient)
         {
@@ -304,7 +313,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
         [AutoComplete]
         public long m_lngGetAllDeptInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strAttributeID, int p_intStatus, out DataTable p_dtbDept)
         {
-            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, code_vchr, shortno_chr, pycode_chr, attributeid, parentid
+            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, code_vchr, shortno_chr, pycode_chr, attributeid, parentid, category_int, inpatientoroutpatient_int
   from t_bse_deptdesc
  where hjalririaid_chr = ? and attributeid = ? and status_int = ?
  order by code_vchr", out p_dtbDept, p_strHjalririaID, p_strAttributeID, p_intStatus);

@@ -100,13 +100,13 @@ namespace jalmeDor.Ins.GDSBA.Svc
 
         /// <summary>
         /// 病案上传列表: 住院登记(出院日期, 未出院取入院日期)按科室/日期/住院号筛选; p_strStatus 0 未上传, 1 已上传, 空 全部.
-        /// 上传状态按本文书(p_strCaseId)记在 t_ins_gdsba_upload.
+        /// 上传状态按本文书(p_strCaseId)记在 t_ins_gdsba_upload. 住院号/姓名 以 182 列表列的 DataPropertyName 为名.
         /// </summary>
         [AutoComplete]
         public long m_lngGetMedicalRecordUploadList(string p_strCaseId, string p_strDeptId, string p_strStart, string p_strEnd, string p_strInpatientId, string p_strStatus, string p_strHjalririaID, out DataTable p_dtbResult)
         {
             List<object> lstValue = new List<object>();
-            StringBuilder sbSql = new StringBuilder(@"select r.registerid_chr, r.inpatientid_chr, p.lastname_vchr, p.sex_chr, d.deptname_vchr,
+            StringBuilder sbSql = new StringBuilder(@"select r.registerid_chr, r.inpatientid_chr as ""住院号"", p.lastname_vchr as ""姓名"", p.sex_chr, d.deptname_vchr,
                                                              r.inpatient_dat, l.outhjalriria_dat,
                                                              case when u.status_int = 1 then '已上传' else '未上传' end as uploadstatus,
                                                              u.tablename_vchr, u.upload_dat

@@ -269,8 +269,8 @@ namespace jalmeDor.Ins.RENLERA.Svc
         [AutoComplete]
         public long m_lngGetInterfaceDic(string p_strGroupID, string p_strModuleID, out DataTable p_dtbResult)
         {
-            return m_lngQuery(@"select code_chr, codename_vchr, hiscode_chr, hiscodename_vchr from t_ins_coderelationship
-                                 where groupid_chr = ? and type_chr = ? order by code_chr", out p_dtbResult, p_strGroupID, p_strModuleID);
+            return m_lngQuery(@"select code_chr, codename_vchr, hiscode_chr, hiscodename_vchr, code_chr as code_vchr, codename_vchr as name_vchr
+                                  from t_ins_coderelationship where groupid_chr = ? and type_chr = ? order by code_chr", out p_dtbResult, p_strGroupID, p_strModuleID);
         }
 
         /// <summary>

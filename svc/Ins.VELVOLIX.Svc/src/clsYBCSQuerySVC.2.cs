@@ -430,18 +430,21 @@ namespace jalmeDor.Ins.VELVOLIX.Svc
         }
 
         /// <summary>
-        /// 病案首页上传列表: 期间内出院的医保住院(registerid_chr, 住院号 ZYH, 医院编号 YYBH, 就诊记录号 JZJLH, 顺序号 SDYWH, 上传状态),
-        /// 字典(p_strCaseType)的各项为列; 期间按出院时间, strDataRange 1 已上传 0 未上传 其它全部
+        /// 病案首页上传列表: 期间内出院的医保住院, 每项一行(REGISTERID_CHR, 医院编号 YYBH, 就诊记录号 JZJLH, 顺序号 SDYWH, 科室 ZKBH,
+        /// 项目 code_vchr 如 ZYH/XM/XB/CSRQ/GMSFHM 及字典(p_strCaseType)各项, 值 VALUE_VCHR), 178/200 按前五列转为每次就诊一行; 期间按出院时间, strDataRange 2 已上传 1 未上传 3 全部 (178/200 的列表如此传)
         /// </summary>
         [AutoComplete]
         public long m_lngGetMedicalRecordInfo(string p_strCaseId, string p_strCaseType, string dat_Start, string dat_End, string str_InpatientId, string strDataRange,
                                               string str_HjalririaId, out DataTable dtDetail)
         {
             List<object> lstParam = new List<object>(new object[] { m_dtmParse(dat_Start, DateTime.Today.AddMonths(-1)), m_dtmParse(dat_End, DateTime.Now), str_HjalririaId });
-            string strSQL = @"select g.registerid_chr, g.zyh, g.xm, g.gmsfhm, g.yybh, g.jzjlh_vchr as jzjlh, g.sdywh_vchr as sdywh, g.zyks as zkbh,
-                                     l.outhjalriria_dat, nvl(u.status_int, 0) as upload_int
+            string strSQL = @"select g.registerid_chr, g.yybh, g.jzjlh_vchr as jzjlh, g.sdywh_vchr as sdywh, g.zyks as zkbh, g.zyh, g.xm, g.gmsfhm,
+                                     p.sex_chr as xb, to_char(p.birth_dat, 'yyyy-mm-dd') as csrq, to_char(l.outhjalriria_dat, 'yyyy-mm-dd hh24:mi:ss') as cyrq,
+                                     nvl(u.status_int, 0) as upload_int
                                 from t_ins_dgcs_zydj g
                                inner join t_opr_bih_leave l on l.registerid_chr = g.registerid_chr and l.hjalririaid_chr = g.hjalririaid_chr and l.status_int = 1
+                                left join t_opr_bih_register r on r.registerid_chr = g.registerid_chr and r.hjalririaid_chr = g.hjalririaid_chr
+                                left join t_bse_patient p on p.patientid_chr = r.patientid_chr
                                 left join t_ins_dgcs_fpupload u on u.registerid_chr = g.registerid_chr and u.jzjlh_vchr = g.jzjlh_vchr and u.hjalririaid_chr = g.hjalririaid_chr
                                where l.outhjalriria_dat between ? and ? and g.hjalririaid_chr = ? and g.status_int <> -1";
             if (!string.IsNullOrEmpty(str_InpatientId))
@@ -449,23 +452,34 @@ namespace jalmeDor.Ins.VELVOLIX.Svc
                 strSQL += " and g.zyh = ?";
                 lstParam.Add(str_InpatientId);
             }
-            if (strDataRange == "1" || strDataRange == "0")
+            if (strDataRange == "1" || strDataRange == "2")
             {
                 strSQL += " and nvl(u.status_int, 0) = ?";
-                lstParam.Add(int.Parse(strDataRange));
+                lstParam.Add(strDataRange == "2" ? 1 : 0);
             }
-            long lngRes = m_lngQuery(strSQL + " order by l.outhjalriria_dat", out dtDetail, lstParam.ToArray());
+            DataTable dtVisit;
+            long lngRes = m_lngQuery(strSQL + " order by l.outhjalriria_dat", out dtVisit, lstParam.ToArray());
+            dtDetail = new DataTable();
+            foreach (string strCol in new string[] { "REGISTERID_CHR", "YYBH", "JZJLH", "SDYWH", "ZKBH", "code_vchr", "VALUE_VCHR" })
+                dtDetail.Columns.Add(strCol, typeof(string));
             if (lngRes <= 0)
                 return lngRes;
-            foreach (DataColumn dc in dtDetail.Columns)
-                dc.ColumnName = dc.ColumnName.ToUpper();
             DataTable dtDic;
             m_lngGetMedicalRecordAllBASYdic(p_strCaseId, p_strCaseType, str_HjalririaId, out dtDic);
-            foreach (DataRow dr in dtDic.Rows)
+            foreach (DataRow drVisit in dtVisit.Rows)
             {
-                string strCode = dr["code_vchr"].ToString();
-                if (!dtDetail.Columns.Contains(strCode))
-                    dtDetail.Columns.Add(strCode, typeof(string));
+                List<string> lstCode = new List<string>();
+                for (int i = 5; i < dtVisit.Columns.Count; i++)
+                    lstCode.Add(dtVisit.Columns[i].ColumnName.ToUpper());
+                foreach (DataRow drDic in dtDic.Rows)
+                    if (!lstCode.Contains(drDic["code_vchr"].ToString()))
+                        lstCode.Add(drDic["code_vchr"].ToString());
+                foreach (string strCode in lstCode)
+                {
+                    int intCol = dtVisit.Columns.IndexOf(strCode);
+                    dtDetail.Rows.Add(drVisit[0].ToString(), drVisit[1].ToString(), drVisit[2].ToString(), drVisit[3].ToString(), drVisit[4].ToString(),
+                                      strCode, intCol < 0 ? "" : drVisit[intCol].ToString());
+                }
             }
             return lngRes;
         }

@@ -123,6 +123,31 @@ namespace jalmeDor.Opd.Appointment.Svc
         }
 
         /// <summary>
+        /// 导出预约: 所列预约号的记录, 列名与导入 (frmAppointmentQuery.DataTableToVO_ForImport) 所读的一致
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQryExportReserve(System.Collections.Generic.List<string> p_lstReserveId, string p_strHjalririaID, out DataTable p_dtResult)
+        {
+            p_dtResult = new DataTable();
+            if (p_lstReserveId == null || p_lstReserveId.Count == 0)
+                return 0;
+            System.Collections.Generic.List<object> lstParam = new System.Collections.Generic.List<object> { p_strHjalririaID };
+            System.Text.StringBuilder sbIn = new System.Text.StringBuilder();
+            foreach (string strReserveId in p_lstReserveId)
+            {
+                sbIn.Append(sbIn.Length == 0 ? "?" : ", ?");
+                lstParam.Add(strReserveId);
+            }
+            return clsParameterSqlTool.s_lngQuery(@"select t.reserveid, t.companyid_chr, t.extendid_vchr, t.patientcardid_chr, t.patientname, t.patientsex,
+                                                           t.patientbirth_dat as patientbirth, t.patientidentity, t.connectphone, t.email, t.address_vchr as patientaddress,
+                                                           t.reservedate, t.reserveperiod, t.reservetype as registertype, t.reserveno_chr, t.expertid_chr, t.reserveexpert,
+                                                           t.docindept_chr, t.djdate_dat as djdate, t.status
+                                                      from t_opr_appointmentregister t
+                                                     where t.hjalririaid_chr = ? and t.reserveid in (" + sbIn.ToString() + @")
+                                                     order by t.reservedate, t.reserveperiod, t.expertid_chr, to_number(t.reserveno_chr)", out p_dtResult, lstParam.ToArray());
+        }
+
+        /// <summary>
         /// 按诊疗卡取病人: ID、姓名、性别、出生日期、住址; 有卡为诊疗卡病人
         /// </summary>
         [AutoComplete]

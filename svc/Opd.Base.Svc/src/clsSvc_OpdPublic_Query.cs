@@ -39,6 +39,22 @@ namespace jalmeDor.Opd.Base.Svc
         }
 
         /// <summary>
+        /// 模块名称: the menu name (t_sys_module) of the screen class opened by the operation p_strOpeWay (e.g. "Show"); empty when no row names it
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindModeName(string p_strFullClassName, string p_strOpeWay, string p_strHjalririaID, out string p_strFormName)
+        {
+            p_strFormName = string.Empty;
+            DataTable dtbModule;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select name_vchr from t_sys_module
+                                                             where classname_vchr = ? and trim(oprname_vchr) = ? and hjalririaid_chr = ?
+                                                             order by moduleid_chr", out dtbModule, p_strFullClassName, (p_strOpeWay ?? string.Empty).Trim(), p_strHjalririaID);
+            if (lngRes > 0 && dtbModule.Rows.Count > 0)
+                p_strFormName = dtbModule.Rows[0][0].ToString().Trim();
+            return lngRes;
+        }
+
+        /// <summary>
         /// 门诊医生：有处方权的在用员工，指定科室时为该科室的 (t_bse_deptemp)；每人一行，带其默认科室
         /// </summary>
         [AutoComplete]
@@ -58,10 +74,34 @@ namespace jalmeDor.Opd.Base.Svc
                 : clsParameterSqlTool.s_lngQuery(string.Format(strSQL, "", ""), out dtbEmp, p_strHjalririaId);
             if (lngRes <= 0)
                 return lngRes;
-            p_objEmpArr = new clsEmployeeVO[dtbEmp.Rows.Count];
-            for (int i = 0; i < p_objEmpArr.Length; i++)
+            p_objEmpArr = s_objEmployees(dtbEmp);
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 医院的全部在用员工（工号、姓名、拼音码、默认科室），按工号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllEmp(string strHjalririaId, out clsEmployeeVO[] p_objEmpArr)
+        {
+            p_objEmpArr = new clsEmployeeVO[0];
+            DataTable dtbEmp;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select a.empid_chr, a.empno_chr, a.lastname_vchr, a.pycode_chr, a.wbcode_vchr, a.technicalrank_chr,
+                                                                  (select min(d.deptid_chr) from t_bse_deptemp d where d.empid_chr = a.empid_chr and d.hjalririaid_chr = a.hjalririaid_chr) as deptid_chr
+                                                             from t_bse_employee a
+                                                            where a.hjalririaid_chr = ? and a.status_int = 1
+                                                            order by a.empno_chr", out dtbEmp, strHjalririaId);
+            if (lngRes > 0)
+                p_objEmpArr = s_objEmployees(dtbEmp);
+            return lngRes;
+        }
+
+        private static clsEmployeeVO[] s_objEmployees(DataTable p_dtbEmp)
+        {
+            clsEmployeeVO[] arrEmp = new clsEmployeeVO[p_dtbEmp.Rows.Count];
+            for (int i = 0; i < arrEmp.Length; i++)
             {
-                DataRow dr = dtbEmp.Rows[i];
+                DataRow dr = p_dtbEmp.Rows[i];
                 clsEmployeeVO objEmp = new clsEmployeeVO();
                 objEmp.strEmpID = dr["empid_chr"].ToString().Trim();
                 objEmp.strEmpNO = dr["empno_chr"].ToString().Trim();
@@ -70,9 +110,9 @@ namespace jalmeDor.Opd.Base.Svc
                 objEmp.strWBCode = dr["wbcode_vchr"].ToString().Trim();
                 objEmp.strTechnicalRank = dr["technicalrank_chr"].ToString().Trim();
                 objEmp.strDEPTID_CHR = dr["deptid_chr"].ToString().Trim();
-                p_objEmpArr[i] = objEmp;
+                arrEmp[i] = objEmp;
             }
-            return lngRes;
+            return arrEmp;
         }
 
         /// <summary>

@@ -96,5 +96,27 @@ namespace jalmeDor.Opd.Call.Led.Svc
         {
             return m_dtbGetWaitPatient_HY(p_lstEmpId, p_blnSortBySort, null);
         }
+            /// <summary>
+        /// 诊区坐诊医生 (叫号屏 287): the doctors of the area (the department whose id, leading zeros aside, is areaID) as m_lngAreaDoc
+        /// finds them — today's plan or patients waiting today; the room is the department. weekday_int is today's, which the plan's
+        /// date already holds.
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDoctorCallByAreaID(string p_strHjalririaID, int weekday_int, int areaID, out DataTable p_objResult)
+        {
+            string strSql = @"select e.empid_chr as doctorid_chr, e.lastname_vchr, d.deptname_vchr, d.deptname_vchr as roomname_vchr,
+                                     e.technicalrank_chr, e.doctoradvantage
+                                from t_bse_employee e, t_bse_deptdesc d
+                               where e.hjalririaid_chr = ? and d.hjalririaid_chr = ? and ltrim(d.deptid_chr, '0') = ?
+                                 and e.empid_chr in (select p.opdcotor_chr from t_opr_opdoctorplan p
+                                                      where p.hjalririaid_chr = ? and p.opdept_chr = d.deptid_chr and p.status_int = 1
+                                                        and p.plandate_dat = trunc(sysdate)
+                                                     union
+                                                     select w.waitdiagdr_chr from t_opr_waitdiaglist w
+                                                      where w.hjalririaid_chr = ? and w.waitdiagdept_chr = d.deptid_chr
+                                                        and w.registerdate_dat >= trunc(sysdate) and w.pstatus_int in (1, 3))
+                               order by e.empno_chr, e.empid_chr";
+            return clsParameterSqlTool.s_lngQuery(strSql, out p_objResult, p_strHjalririaID, p_strHjalririaID, areaID.ToString(), p_strHjalririaID, p_strHjalririaID);
+        }
     }
 }

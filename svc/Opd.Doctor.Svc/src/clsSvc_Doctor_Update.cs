@@ -6,6 +6,8 @@ using System.Globalization;
 using System.Security.Principal;
 
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Base.Global.Data;
+using jalmeDor.Base.ValueObject;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
 using jalmeDor.Med.ValueObject;
@@ -186,6 +188,98 @@ namespace jalmeDor.Opd.Doctor.Svc
                 arrInf[i].m_strRelateRecipeId = p_strRecipeID;
             }
             return arrInf;
+        }
+
+        /// <summary>
+        /// 接诊：记下接诊记录 t_opr_takediagrec（接诊号取当时时刻，医生、科室、时间、病人、身份），候诊表的该挂号改为 3 已接诊；
+        /// 已接诊过的挂号不再记一条，回出原来的接诊号。p_strOrderid（预约单）在这里为空
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddNewTakeDiagrec(IPrincipal p_objPrincipal, out string p_strRecordID, clsTakeDiagrec p_objRecord, string strHosID, string p_strHjalririaID, out string p_strOrderid)
+        {
+            p_strRecordID = null;
+            p_strOrderid = string.Empty;
+            if (p_objRecord == null || string.IsNullOrEmpty(p_objRecord.m_strREGISTERID_CHR))
+                return -1;
+            DataTable dtbOld;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select takediagrecid_chr from t_opr_takediagrec where registerid_chr = ? and hjalririaid_chr = ?",
+                out dtbOld, p_objRecord.m_strREGISTERID_CHR, p_strHjalririaID);
+            if (lngRes <= 0)
+                return lngRes;
+            if (dtbOld.Rows.Count > 0)
+            {
+                p_strRecordID = dtbOld.Rows[0][0].ToString();
+            }
+            else
+            {
+                p_strRecordID = DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_takediagrec (takediagrecid_chr, rowid, hjalririaid_chr, registerid_chr, takediagdr_chr, takediagdept_chr, takediagtime_dat, patientid_chr, paytypeid_chr)
+                                                            values (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    p_strRecordID, p_strRecordID, p_strHjalririaID, p_objRecord.m_strREGISTERID_CHR, p_objRecord.m_strTAKEDIAGDR_CHR, p_objRecord.m_strTAKEDIAGDEPT_CHR,
+                    s_datParse(p_objRecord.m_strTAKEDIAGTIME_DAT, DateTime.Now), p_objRecord.m_strPatientID, p_objRecord.m_strPayTypeID);
+                if (lngRes <= 0)
+                    return lngRes;
+            }
+            return clsParameterSqlTool.s_lngExecute("update t_opr_waitdiaglist set pstatus_int = 3, callpatdocid_chr = ? where registerid_chr = ? and hjalririaid_chr = ?",
+                p_objRecord.m_strTAKEDIAGDR_CHR, p_objRecord.m_strREGISTERID_CHR, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 就诊结束：候诊表的该挂号（strWaitID 给出时为该条）改为 4 就诊结束
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEndTakeReg(IPrincipal p_objPrincipal, string strRegID, string strWaitID, string p_strHjalririaID)
+        {
+            return s_lngSetWaitStatus(4, strRegID, strWaitID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 退回候诊：候诊表的该挂号改回 1 候诊，接诊记录删去
+        /// </summary>
+        [AutoComplete]
+        public long m_lngReturnWait(IPrincipal p_objPrincipal, string strRegID, string strWaitID, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_opr_takediagrec where registerid_chr = ? and hjalririaid_chr = ?", strRegID, p_strHjalririaID);
+            if (lngRes <= 0)
+                return lngRes;
+            return s_lngSetWaitStatus(1, strRegID, strWaitID, p_strHjalririaID);
+        }
+
+        private static long s_lngSetWaitStatus(int p_intStatus, string p_strRegID, string p_strWaitID, string p_strHjalririaID)
+        {
+            if (!string.IsNullOrEmpty(p_strWaitID))
+                return clsParameterSqlTool.s_lngExecute("update t_opr_waitdiaglist set pstatus_int = ? where waitdiaglistid_chr = ? and hjalririaid_chr = ?", p_intStatus, p_strWaitID, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute("update t_opr_waitdiaglist set pstatus_int = ? where registerid_chr = ? and hjalririaid_chr = ?", p_intStatus, p_strRegID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 保存病历：IsNew 时新记一份（病历号取当时时刻，由 strCashID 带回），否则改 strCashID 那份的主诉、现病史、既往史、辅助检查、诊断、处理与备注。
+        /// strHosID、p_enmHjalriria、p_lstEncryptionVO（病历的电子签名）在这里不用
+        /// </summary>
+        [AutoComplete]
+        public long m_mthSaveCaseHistory(IPrincipal p_objPrincipal, clsOutpatientCaseHis_VO clsVO, bool IsNew, ref string strCashID, string strHosID, string p_strHjalririaID, enmHjalriria p_enmHjalriria, List<clsDSEncryption_VO> p_lstEncryptionVO)
+        {
+            if (clsVO == null)
+                return -1;
+            DateTime datNow = DateTime.Now;
+            if (IsNew || string.IsNullOrEmpty(strCashID))
+            {
+                strCashID = string.IsNullOrEmpty(clsVO.m_strCaseHisID) ? datNow.ToString("yyyyMMddHHmmssffff") : clsVO.m_strCaseHisID;
+                clsVO.m_strCaseHisID = strCashID;
+                return clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientcasehis
+                                                              (casehisid_chr, hjalririaid_chr, registerid_chr, patientid_chr, diagdr_chr, diagdept_chr, recordemp_chr, recorddate_dat, modifydate_dat,
+                                                               diagmain_vchr, diagcurr_vchr, diaghis_vchr, aidcheck_vchr, diag_vchr, treatment_vchr, remark_vchr, anaphylaxis_vchr, status_int)
+                                                       values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    strCashID, p_strHjalririaID, clsVO.m_strRegisterID, clsVO.m_strPatientID, clsVO.m_strDiagDrID, clsVO.m_strDiagDeptID, clsVO.m_strRecordEmpID,
+                    s_datParse(clsVO.m_strRecordDate, datNow), datNow, clsVO.strDiagMain, clsVO.strDiagCurr, clsVO.strDiagHis, clsVO.strAidCheck, clsVO.strDiag,
+                    clsVO.strTreatMent, clsVO.strReMark, clsVO.strAnaPhyLaXis, clsVO.m_intStatus);
+            }
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_outpatientcasehis
+                                                         set diagmain_vchr = ?, diagcurr_vchr = ?, diaghis_vchr = ?, aidcheck_vchr = ?, diag_vchr = ?, treatment_vchr = ?, remark_vchr = ?,
+                                                             anaphylaxis_vchr = ?, modifydate_dat = ?
+                                                       where casehisid_chr = ? and hjalririaid_chr = ?",
+                clsVO.strDiagMain, clsVO.strDiagCurr, clsVO.strDiagHis, clsVO.strAidCheck, clsVO.strDiag, clsVO.strTreatMent, clsVO.strReMark, clsVO.strAnaPhyLaXis, datNow,
+                strCashID, p_strHjalririaID);
         }
 
         private static object s_datParse(string p_strDate, DateTime p_datDefault)

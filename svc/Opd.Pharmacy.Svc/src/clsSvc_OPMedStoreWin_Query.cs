@@ -394,6 +394,33 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         }
 
         /// <summary>
+        /// 退处方：还未发出（待配药 1、已配药 2）的一次发药改为已退（-1），记下退药人（确认的药师）与时间；p_objRecord 的执行记录在这里不记，
+        /// m_strReturnMark（退药说明）不存。已发或已退时返回 -1
+        /// </summary>
+        [AutoComplete]
+        public long m_lngBreak(IPrincipal p_objPrincipal, clst_opr_nurseexecute[] p_objRecord, int m_intSID, string m_strReturnMark, string strHosID, string p_strHjalririaID)
+        {
+            string strReturnEmp = p_objRecord != null && p_objRecord.Length > 0 ? p_objRecord[0].m_strOPERATORID_CHR : null;
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_recipesend
+                                                                set orgpstatus_int = pstatus_int, pstatus_int = -1, returnemp_chr = ?, returndate_dat = sysdate
+                                                              where sid_int = ? and hjalririaid_chr = ? and pstatus_int in (1, 2)",
+                out lngAffected, strReturnEmp ?? string.Empty, (decimal)m_intSID, p_strHjalririaID);
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
+
+        /// <summary>
+        /// 一次发药打印（m_intFlag 0：autoprint_int 1）或叫号（1：called_int 1）成功；winID 在这里不用
+        /// </summary>
+        [AutoComplete]
+        public long m_lngPrintSucc(string winID, int m_intSID, int m_intFlag, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(m_intFlag == 1 ? "update t_opr_recipesend set called_int = 1 where sid_int = ? and hjalririaid_chr = ?"
+                                                                  : "update t_opr_recipesend set autoprint_int = 1 where sid_int = ? and hjalririaid_chr = ?",
+                (decimal)m_intSID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 取消一次发药的已呼叫标志
         /// </summary>
         [AutoComplete]

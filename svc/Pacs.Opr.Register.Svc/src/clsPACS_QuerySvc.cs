@@ -285,5 +285,33 @@ namespace jalmeDor.Pacs.Opr.Register.Svc
         {
             return m_objBll.m_lngGetScheprostepId(out p_strScheprostepId);
         }
+
+        /// <summary>
+        /// 护士(登记的护士选择): 本院在职、无处方权的人员: empno_chr, lastname_vchr, pycode_chr, wbcode_vchr, empid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetNurseData(IPrincipal p_objPrincipal, out DataTable p_dtbNurse, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select e.empno_chr, e.lastname_vchr, e.pycode_chr, e.wbcode_vchr, e.empid_chr
+  from t_bse_employee e
+ where e.hjalririaid_chr = ? and e.status_int = 1 and nvl(e.hasprescriptionright_chr, '0') <> '1'
+ order by e.empno_chr", out p_dtbNurse, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人: p_intType 1 按诊疗卡号, 2 按住院号, 3 按病人ID, 其余按姓名: patientid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr, homephone_vchr,
+        /// homeaddress_vchr, idcard_chr, patientcardid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryPatientInfo(string p_strCondition, int p_intType, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            string strCondition = p_intType == 1 ? "c.patientcardid_chr = ?" : p_intType == 2 ? "p.inpatientid_chr = ?" : p_intType == 3 ? "p.patientid_chr = ?" : "p.lastname_vchr = ?";
+            return clsParameterSqlTool.s_lngQuery(@"select p.patientid_chr, p.lastname_vchr, p.sex_chr, p.birth_dat, p.inpatientid_chr, p.homephone_vchr, p.homeaddress_vchr, p.idcard_chr,
+       c.patientcardid_chr
+  from t_bse_patient p
+  left join t_bse_patientcard c on c.patientid_chr = p.patientid_chr and c.hjalririaid_chr = p.hjalririaid_chr
+ where " + strCondition + @" and p.hjalririaid_chr = ?
+ order by p.patientid_chr", out p_dtbResult, p_strCondition, p_strHjalririaID);
+        }
     }
 }

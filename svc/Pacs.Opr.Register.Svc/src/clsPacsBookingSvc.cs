@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.EnterpriseServices;
 using System.Security.Principal;
+using jalmeDor.Base.HRPService;
 using jalmeDor.Pacs.Base.Common;
 using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Pub.Utility;
@@ -132,6 +133,67 @@ namespace jalmeDor.Pacs.Opr.Register.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        [AutoComplete]
+        public long m_lngModifyWorkItem(clsWorkItem p_objWorkItem, string p_strHjalririaID)
+        {
+            return m_objBll.m_lngModifyWorkItem(p_objWorkItem, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 检查类别的检查号加一, 新号写回 p_strCheckNo
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateCheckNo(string p_strCategoryID, ref string p_strCheckNo, string p_strHjalririaID)
+        {
+            return m_objBll.m_lngUpdateCheckNo(p_strCategoryID, ref p_strCheckNo, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public string m_strGetCheckPartID(string strCategoryID, string strCheckPartName, string p_strHjalririaID)
+        {
+            return m_objBll.m_strGetCheckPartID(strCategoryID, strCheckPartName, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 工作清单(检查设备的 worklist 库, 同 312 其他工作清单语句走另一数据源)的状态; 该库不在时返回失败
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateWorkItemStatue(string p_strID, int p_intStatus, string p_strHjalririaID)
+        {
+            clsHRPTableService objService = new clsHRPTableService();
+            try
+            {
+                objService.m_bytSetOtherDSN = 1;
+                System.Data.IDataParameter[] objParams;
+                objService.CreateDatabaseParameter(3, out objParams);
+                objParams[0].Value = p_intStatus;
+                objParams[1].Value = p_strID;
+                objParams[2].Value = p_strHjalririaID;
+                long lngAffected;
+                return objService.lngExecuteParameterSQL("update workitem set status = ? where scheprostepid = ? and hjalririaid_chr = ?", out lngAffected, objParams);
+            }
+            catch (Exception objEx)
+            {
+                new clsLogText().LogError(objEx);
+                return -1;
+            }
+            finally
+            {
+                objService.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 补登记的流水号(seq_pacs_buseq, 十位)
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetBuSeq()
+        {
+            System.Data.DataTable dtbSeq;
+            clsParameterSqlTool.s_lngQuery("select seq_pacs_buseq.nextval from dual", out dtbSeq);
+            return dtbSeq == null || dtbSeq.Rows.Count == 0 ? "" : dtbSeq.Rows[0][0].ToString().PadLeft(10, '0');
         }
     }
 }

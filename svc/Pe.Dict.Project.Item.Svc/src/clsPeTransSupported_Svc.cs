@@ -239,5 +239,112 @@ namespace jalmeDor.Pe.Dict.Project.Item.Svc
             }
             return lstItem.ToArray();
         }
+
+        #region 项目组合维护(326 clsDcl_ItemGroup)所取的字典
+        /// <summary>
+        /// 体检项目: itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr, deptname_vchr, itemunit_vchr, pycode_vchr, wbcode_vchr
+        /// </summary>
+        [AutoComplete]
+        public long dtbFillItem(string p_strHjalririaID, out DataTable dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select i.itemid_chr, i.itemcode_vchr, i.itemname_vchr, i.deptid_chr, t.deptname_vchr, i.itemunit_vchr, i.pycode_vchr, i.wbcode_vchr
+  from t_pe_item i left join t_bse_deptdesc t on t.deptid_chr = i.deptid_chr and t.hjalririaid_chr = i.hjalririaid_chr
+ where i.hjalririaid_chr = ?
+ order by i.deptid_chr, i.disporder_int, i.itemcode_vchr", out dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 科室(同科室树)
+        /// </summary>
+        [AutoComplete]
+        public long dtbFindAll(string p_strHjalririaID, out DataTable dtbDept)
+        {
+            return m_lngInitDeptInfo(p_strHjalririaID, out dtbDept);
+        }
+
+        /// <summary>
+        /// 科室(同科室树)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDept(out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return m_lngInitDeptInfo(p_strHjalririaID, out dtbResult);
+        }
+
+        /// <summary>
+        /// 已有的组合(查重): groupcode_chr, groupname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCheckId(out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select groupcode_chr, groupname_vchr from t_pe_itemgroup where hjalririaid_chr = ? order by groupcode_chr", out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 检查申请类别(dtApp: typeid, typetext)与检查部位(dtPark: partid, partname, assistcode_chr, pycode_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetApplist(out DataTable dtApp, out DataTable dtPark, string p_strHjalririaID)
+        {
+            dtPark = null;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select typeid, typetext from ar_apply_typelist where hjalririaid_chr = ? order by typeid", out dtApp, p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            return clsParameterSqlTool.s_lngQuery("select partid, partname, assistcode_chr, pycode_vchr from ar_apply_partlist where hjalririaid_chr = ? and deleted = 0 order by assistcode_chr, partid",
+                out dtPark, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 检验申请组合(检验申请单元): apply_unit_id_chr, apply_unit_name_vchr, py_code_chr, wb_code_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetLisAppGroup(out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select apply_unit_id_chr, apply_unit_name_vchr, py_code_chr, wb_code_chr from t_aid_lis_apply_unit where hjalririaid_chr = ? order by apply_unit_id_chr",
+                out dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 检验标本类型: sample_type_id_chr, sample_type_desc_vchr, pycode_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetLisSample(out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select sample_type_id_chr, sample_type_desc_vchr, pycode_chr from t_aid_lis_sampletype where hjalririaid_chr = ? order by sample_type_id_chr",
+                out dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 某类(ordercateid_chr, 空为全部)的在用医嘱项目: orderdicid_chr, name_chr, usercode_chr, pycode_chr, wbcode_chr, ordercateid_chr, execdept_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderDic(string p_strOrderType, out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select orderdicid_chr, name_chr, usercode_chr, pycode_chr, wbcode_chr, ordercateid_chr, execdept_chr
+  from t_bse_bih_orderdic
+ where hjalririaid_chr = ? and nvl(status_int, 1) = 1 and (? = '*' or ordercateid_chr = ?)
+ order by usercode_chr, orderdicid_chr", out dtbResult, p_strHjalririaID, string.IsNullOrEmpty(p_strOrderType) ? "*" : p_strOrderType, p_strOrderType);
+        }
+
+        /// <summary>
+        /// 医嘱项目的名称: orderdicid_chr, name_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderName(string strOrderid, out DataTable dtbOrderName, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select orderdicid_chr, name_chr from t_bse_bih_orderdic where orderdicid_chr = ? and hjalririaid_chr = ?", out dtbOrderName, strOrderid, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 全部体检项目及其科室: deptid_chr, deptname_vchr, itemid_chr, itemname_vchr
+        /// </summary>
+        [AutoComplete]
+        public void m_mthListItem(out DataTable p_dtbAllItem, string p_strHjalririaID)
+        {
+            dtbFillItem(p_strHjalririaID, out p_dtbAllItem);
+        }
+        #endregion
     }
 }

@@ -138,5 +138,32 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
         {
             return clsParameterSqlTool.s_lngExecute("delete from t_pe_disease where deacode_vchr = ? and hjalririaid_chr = ?", p_strDeacode, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 在用的疾病(编码、名称、拼音/五笔码、类别、顺序)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeaCode(out clsPEDisease_VO[] p_objValuesArr, string p_strHjalririaID)
+        {
+            p_objValuesArr = new clsPEDisease_VO[0];
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select deacode_vchr, deaname_vchr, pycode_vchr, wbcode_vchr, categoryid_vchr, itemcode_vchr, disporder_int, status_int
+  from t_pe_disease where hjalririaid_chr = ? and nvl(status_int, 1) = 1 order by deacode_vchr", out dtbResult, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                List<clsPEDisease_VO> lstDisease = new List<clsPEDisease_VO>();
+                foreach (DataRow dr in dtbResult.Rows)
+                {
+                    lstDisease.Add(new clsPEDisease_VO
+                    {
+                        m_strDeaCode = dr["deacode_vchr"].ToString().Trim(), m_strDeaName = dr["deaname_vchr"].ToString().Trim(), m_strPycode = dr["pycode_vchr"].ToString(),
+                        m_strWbcode = dr["wbcode_vchr"].ToString(), m_strCategoryID = dr["categoryid_vchr"].ToString(), m_strItemCode = dr["itemcode_vchr"].ToString(),
+                        m_intDisporder = dr["disporder_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["disporder_int"]), m_intStatus = 1
+                    });
+                }
+                p_objValuesArr = lstDisease.ToArray();
+            }
+            return lngRes;
+        }
     }
 }

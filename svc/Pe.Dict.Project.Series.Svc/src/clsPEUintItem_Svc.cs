@@ -145,5 +145,15 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?)", s_strUnitCode(objVO.m_strUnitcode), p_strHj
         {
             return p_objValue == DBNull.Value ? 0 : Convert.ToInt32(p_objValue);
         }
+
+        /// <summary>
+        /// 单元去掉一个项目组合
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDelItemEntry(clsUnitEntry_VO p_objVO_Entry, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute("delete from t_pe_itemunit_entry where unitcode_chr = ? and groupcode_chr = ? and hjalririaid_chr = ?",
+                s_strUnitCode(p_objVO_Entry.m_strUnitcode), p_objVO_Entry.m_strGroupcode, p_strHjalririaID);
+        }
     }
 }

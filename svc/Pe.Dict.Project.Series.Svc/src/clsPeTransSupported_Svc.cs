@@ -236,5 +236,31 @@ namespace jalmeDor.Pe.Dict.Project.Series.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 套餐: sercode_chr, sername_vchr, classcode_chr, price_dec, discount_dec, isshow_int; p_intIsShowAll 为 0 时只显示的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetItemSeries(ref DataTable p_dtbResult, int p_intIsShowAll, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select sercode_chr, sername_vchr, classcode_chr, price_dec, discount_dec, isshow_int from t_pe_itemseries
+ where hjalririaid_chr = ? and (? <> 0 or nvl(isshow_int, 1) = 1) order by classcode_chr, sercode_chr", out p_dtbResult, p_strHjalririaID, p_intIsShowAll);
+        }
+
+        /// <summary>
+        /// 套餐的组合及各组合项目可得的疾病(结论): groupcode_chr, groupname_vchr, itemid_chr, itemname_vchr, deacode_vchr, deaname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetItemSeries(string p_strSeriesCode, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select e.groupcode_chr, g.groupname_vchr, ge.itemid_chr, i.itemname_vchr, d.deacode_vchr, d.deaname_vchr
+  from t_pe_itemseries_entry e
+  join t_pe_itemgroup g on g.groupcode_chr = e.groupcode_chr and g.hjalririaid_chr = e.hjalririaid_chr
+  join t_pe_itemgroup_entry ge on ge.groupcode_chr = e.groupcode_chr and ge.hjalririaid_chr = e.hjalririaid_chr
+  join t_pe_item i on i.itemid_chr = ge.itemid_chr and i.hjalririaid_chr = ge.hjalririaid_chr
+  left join t_pe_disease d on d.itemcode_vchr = i.itemid_chr and d.hjalririaid_chr = i.hjalririaid_chr and nvl(d.status_int, 1) = 1
+ where e.sercode_chr = ? and e.hjalririaid_chr = ?
+ order by e.groupcode_chr, ge.disporder_int, d.deacode_vchr", out p_dtbResult, p_strSeriesCode, p_strHjalririaID);
+        }
     }
 }

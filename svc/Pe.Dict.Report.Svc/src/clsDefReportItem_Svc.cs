@@ -37,5 +37,16 @@ namespace jalmeDor.Pe.Dict.Report.Svc
         {
             return clsParameterSqlTool.s_lngExecute("delete from t_pe_report where reportid_chr = ? and hjalririaid_chr = ?", p_strID, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 报告项目的加入
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddData(clsPEDefReportItem_VO p_objVO, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_pe_reportitem (reportid_chr, itemid_chr, hjalririaid_chr, itemcode_vchr, controlname_vchr, reporttype_int, note_vchr, status_int)
+values (?, ?, ?, ?, ?, ?, ?, ?)", p_objVO.m_strReportID, p_objVO.m_strItemid, p_strHjalririaID, p_objVO.m_strItemcode, p_objVO.m_strControlName, p_objVO.m_intReporttype,
+                p_objVO.m_strNote, p_objVO.m_intStatus);
+        }
     }
 }

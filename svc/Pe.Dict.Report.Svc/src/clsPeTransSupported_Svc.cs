@@ -296,5 +296,236 @@ namespace jalmeDor.Pe.Dict.Report.Svc
             return new jalmeDor.Pe.Dict.Project.Series.Svc.clsPEDisease_Svc().m_lngGetDiseaseDT(ref dt, p_strHjalririaID);
         }
         #endregion
+
+        #region 项目组合维护(326 clsDcl_ItemGroup): 组合及其项目, 科室与申请字典(取体检项目服务的), 编号
+        private static jalmeDor.Pe.Dict.Project.Item.Svc.clsPeTransSupported_Svc s_objItemSvc()
+        {
+            return new jalmeDor.Pe.Dict.Project.Item.Svc.clsPeTransSupported_Svc();
+        }
+
+        [AutoComplete]
+        public long dtbFindAll(string p_strHjalririaID, out DataTable dtbDept)
+        {
+            return s_objItemSvc().dtbFindAll(p_strHjalririaID, out dtbDept);
+        }
+
+        /// <summary>
+        /// 体检项目(连同科室名)
+        /// </summary>
+        [AutoComplete]
+        public DataTable dtbFillItem(string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            s_objItemSvc().dtbFillItem(p_strHjalririaID, out dtbResult);
+            return dtbResult;
+        }
+
+        [AutoComplete]
+        public long m_lngGetDept(out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngGetDept(out dtbResult, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngCheckId(out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngCheckId(out p_dtbResult, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngGetApplist(out DataTable dtApp, out DataTable dtPark, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngGetApplist(out dtApp, out dtPark, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngGetLisAppGroup(out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngGetLisAppGroup(out dtbResult, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngGetLisSample(out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngGetLisSample(out dtbResult, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngGetOrderDic(string p_strOrderType, out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngGetOrderDic(p_strOrderType, out dtbResult, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngGetOrderName(string strOrderid, out DataTable dtbOrderName, string p_strHjalririaID)
+        {
+            return s_objItemSvc().m_lngGetOrderName(strOrderid, out dtbOrderName, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 新项目代码(同体检项目维护的)
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetMaxItemcode()
+        {
+            return s_objItemSvc().m_strGetMaxItemcode();
+        }
+
+        /// <summary>
+        /// 组合的列(clsPESection_VO 的字段名)
+        /// </summary>
+        internal const string c_strGroupColumns = @"g.groupcode_chr, g.groupname_vchr, g.deptid_chr, t.deptname_vchr, g.checkcls_chr, g.price_dec, g.discount_dec, g.hintinfo_vchr,
+       g.disporder_chr, g.exedeptid_chr, g.pycode_vchr, g.wbcode_vchr, g.selfdefcode_vchr, g.instflag_chr, g.prnflag_chr, g.lisappgroupid_vchr, g.lissampleid_vchr,
+       g.radpark_vchr, g.radmodus_vchr, g.typetext_vchr, g.appflag_int, g.exeplace_vchr, g.ordericid, o.name_chr as ordericname
+  from t_pe_itemgroup g
+  left join t_bse_deptdesc t on t.deptid_chr = g.deptid_chr and t.hjalririaid_chr = g.hjalririaid_chr
+  left join t_bse_bih_orderdic o on o.orderdicid_chr = g.ordericid and o.hjalririaid_chr = g.hjalririaid_chr";
+
+        /// <summary>
+        /// 组合编码的组合; 无此组合时 p_objSelItem 为空
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindByGrpCode(string p_strGrpCode, out clsPESection_VO p_objSelItem, string p_strHjalririaID)
+        {
+            p_objSelItem = null;
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select " + c_strGroupColumns + " where g.groupcode_chr = ? and g.hjalririaid_chr = ?", out dtbResult, p_strGrpCode, p_strHjalririaID);
+            if (lngRes > 0 && dtbResult.Rows.Count > 0)
+            {
+                DataRow dr = dtbResult.Rows[0];
+                Func<string, string> col = c => dr[c].ToString().Trim();
+                p_objSelItem = new clsPESection_VO
+                {
+                    groupcode_chr = col("groupcode_chr"), groupname_vchr = col("groupname_vchr"), deptid_chr = col("deptid_chr"), deptname = col("deptname_vchr"),
+                    checkcls_chr = col("checkcls_chr"), price_dec = col("price_dec"), m_decDiscount = dr["discount_dec"] == DBNull.Value ? 100 : Convert.ToDecimal(dr["discount_dec"]),
+                    hintinfo_vchr = col("hintinfo_vchr"), disporder_chr = col("disporder_chr"), exedeptid_chr = col("exedeptid_chr"), pycode_vchr = col("pycode_vchr"),
+                    wbcode_vchr = col("wbcode_vchr"), selfdefcode_vchr = col("selfdefcode_vchr"), instflag_chr = col("instflag_chr"), prnflag_chr = col("prnflag_chr"),
+                    lisappgroupid_vchr = col("lisappgroupid_vchr"), lissampleid_vchr = col("lissampleid_vchr"), radpark_vchr = col("radpark_vchr"),
+                    radmodus_vchr = col("radmodus_vchr"), typetext_vchr = col("typetext_vchr"), appflag_int = dr["appflag_int"] == DBNull.Value ? 1 : Convert.ToInt32(dr["appflag_int"]),
+                    strExeplace_vchr = col("exeplace_vchr"), strOrdericID = col("ordericid"), strOrdericName = col("ordericname")
+                };
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 全部组合的项目: groupcode_chr, itemid_chr, itemname_vchr, deptid_chr, flag_chr, disporder
+        /// </summary>
+        [AutoComplete]
+        public void m_mthLoadEntry(out DataTable p_dtbEntry, string p_strHjalririaID)
+        {
+            clsParameterSqlTool.s_lngQuery(@"select e.groupcode_chr, e.itemid_chr, i.itemname_vchr, e.deptid_chr, e.flag_chr, e.disporder_int as disporder
+  from t_pe_itemgroup_entry e join t_pe_item i on i.itemid_chr = e.itemid_chr and i.hjalririaid_chr = e.hjalririaid_chr
+ where e.hjalririaid_chr = ?
+ order by e.groupcode_chr, e.disporder_int", out p_dtbEntry, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 科室(p_strSltDpt, 空为全部)中尚未放进组合 p_strSltId 的项目: itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEntry(string p_strSltId, string p_strSltDpt, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select i.itemid_chr, i.itemcode_vchr, i.itemname_vchr, i.deptid_chr
+  from t_pe_item i
+ where i.hjalririaid_chr = ? and (? = '*' or i.deptid_chr = ?)
+   and not exists (select 1 from t_pe_itemgroup_entry e where e.groupcode_chr = ? and e.itemid_chr = i.itemid_chr and e.hjalririaid_chr = i.hjalririaid_chr)
+ order by i.disporder_int, i.itemcode_vchr", out dt, p_strHjalririaID, string.IsNullOrEmpty(p_strSltDpt) ? "*" : p_strSltDpt, p_strSltDpt, p_strSltId);
+        }
+
+        /// <summary>
+        /// 科室下组合的显示顺序: 最大的数字顺序加 1
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetMaxDisporder(string p_strDeptId, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery(@"select nvl(max(to_number(disporder_chr)), 0) + 1 from t_pe_itemgroup
+ where deptid_chr = ? and hjalririaid_chr = ? and nvl(length(translate(disporder_chr, 'x0123456789', 'x')), 0) = 0", out dtbResult, p_strDeptId, p_strHjalririaID);
+            return dtbResult == null || dtbResult.Rows.Count == 0 ? "1" : dtbResult.Rows[0][0].ToString();
+        }
+
+        /// <summary>
+        /// 新组合编码: G 加数字, 数字为已有 G 编码中最大的加 1(三位); 医院为 * 时不分医院
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetMaxGroupCode(string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery(@"select nvl(max(to_number(substr(groupcode_chr, 2))), 0) + 1 from t_pe_itemgroup
+ where (? = '*' or hjalririaid_chr = ?) and groupcode_chr like 'G%' and length(groupcode_chr) > 1 and nvl(length(translate(substr(groupcode_chr, 2), 'x0123456789', 'x')), 0) = 0",
+                out dtbResult, p_strHjalririaID, p_strHjalririaID);
+            return "G" + (dtbResult == null || dtbResult.Rows.Count == 0 ? "1" : dtbResult.Rows[0][0].ToString()).PadLeft(3, '0');
+        }
+
+        /// <summary>
+        /// 职业病(检查类别 ZYD)的组合: groupcode_chr, groupname_vchr, deptid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetZYDGroupInfo(out DataTable p_dtZYD, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select groupcode_chr, groupname_vchr, deptid_chr from t_pe_itemgroup where hjalririaid_chr = ? and checkcls_chr = 'ZYD' order by groupcode_chr",
+                out p_dtZYD, p_strHjalririaID);
+        }
+        #endregion
+
+        #region 报告定义的报告项目(326 clsDcl_DefReportItem): t_pe_reportitem
+        /// <summary>
+        /// 可放入报告的体检项目: itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPEItems(out DataTable dtPEItems, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select itemid_chr, itemcode_vchr, itemname_vchr, deptid_chr from t_pe_item where hjalririaid_chr = ? order by itemcode_vchr", out dtPEItems,
+                p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 报告的项目(连同项目名)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetReportItem(out clsPEDefReportItem_VO[] p_objVOArr, string p_strID, string p_strHjalririaID)
+        {
+            p_objVOArr = new clsPEDefReportItem_VO[0];
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.reportid_chr, r.itemid_chr, nvl(r.itemcode_vchr, i.itemcode_vchr) as itemcode_vchr, i.itemname_vchr, r.controlname_vchr,
+       r.reporttype_int, r.note_vchr, r.status_int
+  from t_pe_reportitem r left join t_pe_item i on i.itemid_chr = r.itemid_chr and i.hjalririaid_chr = r.hjalririaid_chr
+ where r.reportid_chr = ? and r.hjalririaid_chr = ?
+ order by r.itemcode_vchr, r.itemid_chr", out dtbResult, p_strID, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                List<clsPEDefReportItem_VO> lstItem = new List<clsPEDefReportItem_VO>();
+                foreach (DataRow dr in dtbResult.Rows)
+                {
+                    lstItem.Add(new clsPEDefReportItem_VO
+                    {
+                        m_strReportID = dr["reportid_chr"].ToString(), m_strItemid = dr["itemid_chr"].ToString(), m_strItemcode = dr["itemcode_vchr"].ToString(),
+                        m_strItemName = dr["itemname_vchr"].ToString(), m_strControlName = dr["controlname_vchr"].ToString(), m_strNote = dr["note_vchr"].ToString(),
+                        m_intReporttype = dr["reporttype_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["reporttype_int"]),
+                        m_intStatus = dr["status_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["status_int"])
+                    });
+                }
+                p_objVOArr = lstItem.ToArray();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 报告中已有该项目的行数(intCount)
+        /// </summary>
+        [AutoComplete]
+        public long lngCheckExists(clsPEDefReportItem_VO p_objVO, ref int intCount, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select count(*) from t_pe_reportitem where reportid_chr = ? and itemid_chr = ? and hjalririaid_chr = ?", out dtbResult,
+                p_objVO.m_strReportID, p_objVO.m_strItemid, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                intCount = Convert.ToInt32(dtbResult.Rows[0][0]);
+            }
+            return lngRes;
+        }
+        #endregion
     }
 }

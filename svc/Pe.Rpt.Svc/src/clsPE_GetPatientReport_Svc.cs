@@ -65,5 +65,24 @@ namespace jalmeDor.Pe.Rpt.Svc
                            union select c.patientid_chr from t_bse_patientcard c where c.patientcardid_chr = ? and c.hjalririaid_chr = ? and ? = 1)
  order by r.regdate_dat desc", out objDtResult, p_strHjalririaID, p_strCondition, p_strHjalririaID, intType, p_strCondition, p_strHjalririaID, intType);
         }
+
+        /// <summary>
+        /// 体检人的总检: audition_vchr, suggestion_vchr, 审核医生(auditorid_chr, auditor_vchr, audidate_dat), 打印人(repoperid_chr, repdate_dat)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAudition(string strRegno, out DataTable dtAudition, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select regno_chr, audition_vchr, suggestion_vchr, auditorid_chr, auditor_vchr, audidate_dat, repoperid_chr, repdate_dat
+  from t_pe_record where regno_chr = ? and hjalririaid_chr = ?", out dtAudition, strRegno, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 体检人的照片(graph_img)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientPicture(string strRegNo, out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select regno_chr, graph_img from t_pe_patientpicture where regno_chr = ? and hjalririaid_chr = ?", out dtbResult, strRegNo, p_strHjalririaID);
+        }
     }
 }

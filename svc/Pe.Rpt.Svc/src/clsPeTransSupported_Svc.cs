@@ -1,7 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Pe.ValueObject;
 
 namespace jalmeDor.Pe.Rpt.Svc
 {
@@ -78,6 +81,59 @@ namespace jalmeDor.Pe.Rpt.Svc
   left join t_pe_itemseries s on s.sercode_chr = ps.sercode_chr and s.hjalririaid_chr = ps.hjalririaid_chr
  where" + clsReportSvc.c_strRegister + " group by s.classcode_chr order by s.classcode_chr",
                 out m_dtResult, clsReportSvc.s_objRegister(p_strHjalririaID, strRegBegDate, strRegEndDate, strEntCode));
+        }
+
+        /// <summary>
+        /// 单位: entcode_chr, entname_vchr, pycode_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEnterprise(out DataTable dt, string p_strHjalririaID)
+        {
+            return m_lngGetEnterpriseList2(out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 体检人的疾病: regno_chr, deacode_vchr, deaname_vchr, classcode_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDiseaseByRegNo(string p_strRegNo, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.regno_chr, a.deacode_vchr, nvl(a.deaname_vchr, d.deaname_vchr) as deaname_vchr, a.classcode_chr
+  from t_pe_dearecord a left join t_pe_disease d on d.deacode_vchr = a.deacode_vchr and d.hjalririaid_chr = a.hjalririaid_chr
+ where a.regno_chr = ? and a.hjalririaid_chr = ? order by a.deacode_vchr", out p_dtbResult, p_strRegNo, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 体检人的项目结果, 不含 p_strUnGroupCode 组合的(空为全部)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetResult(string p_strRegNo, string p_strUnGroupCode, out clsPEItemResult_VO[] objResultArr, string p_strHjalririaID)
+        {
+            objResultArr = new clsPEItemResult_VO[0];
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select d.recordid_int, e.deptid_chr, e.groupcode_chr, e.itemid_chr, e.result_vchr, e.reflower_vchr, e.refupper_vchr, e.hint_vchr,
+       e.diporder_int, e.resultdoctid_chr, e.resultdate_dat, i.refresult_vchr
+  from t_pe_record d
+  join t_pe_record_entry e on e.recordid_int = d.recordid_int and e.hjalririaid_chr = d.hjalririaid_chr
+  join t_pe_item i on i.itemid_chr = e.itemid_chr and i.hjalririaid_chr = e.hjalririaid_chr
+ where d.regno_chr = ? and d.hjalririaid_chr = ? and (? = '*' or nvl(e.groupcode_chr, ' ') <> ?)
+ order by e.groupcode_chr, e.diporder_int", out dtbResult, p_strRegNo, p_strHjalririaID, clsReportSvc.s_strAll(p_strUnGroupCode), clsReportSvc.s_strAll(p_strUnGroupCode));
+            if (lngRes > 0)
+            {
+                List<clsPEItemResult_VO> lstResult = new List<clsPEItemResult_VO>();
+                foreach (DataRow dr in dtbResult.Rows)
+                {
+                    lstResult.Add(new clsPEItemResult_VO
+                    {
+                        m_strRegNo = p_strRegNo, RecordID = dr["recordid_int"].ToString(), DeptID = dr["deptid_chr"].ToString(), GroupCode = dr["groupcode_chr"].ToString(),
+                        ItemID = dr["itemid_chr"].ToString(), Result = dr["result_vchr"].ToString(), RefLower = dr["reflower_vchr"].ToString(), RefUpper = dr["refupper_vchr"].ToString(),
+                        Hint = dr["hint_vchr"].ToString(), Disporder = dr["diporder_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["diporder_int"]),
+                        ResultDoctID = dr["resultdoctid_chr"].ToString(), ResultDate = dr["resultdate_dat"].ToString(), RefRelult = dr["refresult_vchr"].ToString()
+                    });
+                }
+                objResultArr = lstResult.ToArray();
+            }
+            return lngRes;
         }
     }
 }

@@ -181,5 +181,70 @@ namespace jalmeDor.Pe.Rpt.Svc
         {
             return clsParameterSqlTool.s_lngQuery("select entcode_chr, entname_vchr from t_pe_enterprise where hjalririaid_chr = ? order by entcode_chr", out dtbRes, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 工种: wtcode_chr, wtname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetWorkType(out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery("select wtcode_chr, wtname_vchr, pycode_vchr from t_pe_worktype where hjalririaid_chr = ? order by wtcode_chr", out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 单位(全部)及其登记的体检人数: entcode_chr, entname_vchr, tel_vchr, addr_vchr, regcount
+        /// </summary>
+        [AutoComplete]
+        public long m_mthRptHives(out DataTable dtbHives, string p_strHjalririaID)
+        {
+            return m_lngRptHivesByEntcode("", out dtbHives, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 单位(编码为空时全部)及其登记的体检人数
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRptHivesByEntcode(string p_strEntCode, out DataTable dtbHives, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select n.entcode_chr, n.entname_vchr, n.tel_vchr, n.addr_vchr,
+       (select count(*) from t_pe_register r where r.entcode_chr = n.entcode_chr and r.hjalririaid_chr = n.hjalririaid_chr and nvl(r.regstatus_int, 0) <> -1) as regcount
+  from t_pe_enterprise n
+ where n.hjalririaid_chr = ? and (? = '*' or n.entcode_chr = ?)
+ order by n.entcode_chr", out dtbHives, p_strHjalririaID, s_strAll(p_strEntCode), s_strAll(p_strEntCode));
+        }
+
+        /// <summary>
+        /// 单位(名称, 空为全部)在登记日期区间内体检人的总检结论: 体检号、姓名、性别、年龄、单位、结论、建议、审核医生与时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRecordAudition(out DataTable dtResult, string p_strEntname, string p_strDataTime1, string p_strDataTime2, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.regno_chr, p.lastname_vchr, p.sex_chr, r.patage_vchr, n.entname_vchr, d.audition_vchr, d.suggestion_vchr, d.auditor_vchr, d.audidate_dat
+  from t_pe_register r
+  join t_pe_record d on d.regno_chr = r.regno_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_pe_enterprise n on n.entcode_chr = r.entcode_chr and n.hjalririaid_chr = r.hjalririaid_chr
+ where r.hjalririaid_chr = ? and nvl(r.regstatus_int, 0) <> -1 and r.regdate_dat between ? and ? and (? = '*' or n.entname_vchr = ?)
+ order by r.regdate_dat, r.regno_chr", out dtResult, p_strHjalririaID, DateTime.Parse(p_strDataTime1), DateTime.Parse(p_strDataTime2), s_strAll(p_strEntname), s_strAll(p_strEntname));
+        }
+
+        /// <summary>
+        /// 单位在登记时间区间内体检人某组合(空为全部)的结果: 体检号、姓名、性别、年龄、组合、项目、结果、单位、参考范围、提示
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetResultByEnt(out DataTable dtValues, DateTime BeginTime, DateTime EndTime, string strEntCode, string strGroupCode, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.regno_chr, p.lastname_vchr, p.sex_chr, r.patage_vchr, e.groupcode_chr, g.groupname_vchr, i.itemname_vchr, e.result_vchr,
+       i.itemunit_vchr, e.reflower_vchr, e.refupper_vchr, e.hint_vchr
+  from t_pe_register r
+  join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  join t_pe_record d on d.regno_chr = r.regno_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  join t_pe_record_entry e on e.recordid_int = d.recordid_int and e.hjalririaid_chr = d.hjalririaid_chr
+  join t_pe_item i on i.itemid_chr = e.itemid_chr and i.hjalririaid_chr = e.hjalririaid_chr
+  left join t_pe_itemgroup g on g.groupcode_chr = e.groupcode_chr and g.hjalririaid_chr = e.hjalririaid_chr
+ where " + c_strRegister + @" and (? = '*' or e.groupcode_chr = ?)
+ order by r.regno_chr, e.groupcode_chr, e.diporder_int", out dtValues, s_objRegister(p_strHjalririaID, BeginTime.ToString("yyyy-MM-dd HH:mm:ss"),
+                EndTime.ToString("yyyy-MM-dd HH:mm:ss"), strEntCode, s_strAll(strGroupCode), s_strAll(strGroupCode)));
+        }
     }
 }

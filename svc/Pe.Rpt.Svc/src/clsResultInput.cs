@@ -12,7 +12,7 @@ namespace jalmeDor.Pe.Rpt.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsResultInput : clsMiddleTierBase
+    public partial class clsResultInput : clsMiddleTierBase
     {
         /// <summary>
         /// 体检人的条件: Flag 1 按体检号, 2 按诊疗卡号

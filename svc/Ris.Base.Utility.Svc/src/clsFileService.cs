@@ -127,5 +127,156 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, sysdate)", out lngAffected, ob
             return clsParameterSqlTool.s_lngExecute("update t_ris_image set ispositive_int = ? where imageuid_vchr = ? and hjalririaid_chr = ?",
                 p_intPositive, p_strImageUID, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 保存一张图像的记录(同带采集机器的保存)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveReportImage(clsRISImageInfo p_objImageInfo, string p_strHjalririaID)
+        {
+            return m_lngSaveReportImageWithMacToDB(p_objImageInfo, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 超声报告表的全部报告号: reportid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetReportID(out DataTable dtValue)
+        {
+            return clsParameterSqlTool.s_lngQuery("select reportid_chr from t_ris_us_report order by reportid_chr", out dtValue);
+        }
+
+        #region 动态图的播放速度(001)与采样间隔(002)
+        /// <summary>
+        /// 下拉框的可选值: businesscode_chr, itemtext_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetIntervalComboBoxInfo(string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery("select businesscode_chr, itemtext_vchr from t_ris_intervaldict where hjalririaid_chr = ? order by businesscode_chr, sort_int",
+                out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 医师的设置: businesscode_chr, intervals_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetIntervalInfoByEmpId(string p_strCreatorId, string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery("select businesscode_chr, intervals_int from t_ris_intervalinfo where creatorid_chr = ? and hjalririaid_chr = ? order by businesscode_chr",
+                out p_dtbResult, p_strCreatorId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 记医师的播放速度与采样间隔(为 0 的不改); 改了的行数
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateIntervalInfo(string p_strCreatorId, int p_intPlayInterval, int p_intAnalysisInterval, string p_strHjalririaID)
+        {
+            long lngCount = 0;
+            foreach (KeyValuePair<string, int> objInterval in new[] { new KeyValuePair<string, int>("001", p_intPlayInterval), new KeyValuePair<string, int>("002", p_intAnalysisInterval) })
+            {
+                if (objInterval.Value == 0)
+                {
+                    continue;
+                }
+                long lngAffected;
+                long lngRes = clsParameterSqlTool.s_lngExecute("update t_ris_intervalinfo set intervals_int = ?, modify_dat = ? where creatorid_chr = ? and businesscode_chr = ? and hjalririaid_chr = ?",
+                    out lngAffected, objInterval.Value, DateTime.Now, p_strCreatorId, objInterval.Key, p_strHjalririaID);
+                if (lngRes > 0 && lngAffected == 0)
+                {
+                    lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ris_intervalinfo (creatorid_chr, businesscode_chr, hjalririaid_chr, intervals_int, modify_dat)
+values (?, ?, ?, ?, ?)", out lngAffected, p_strCreatorId, objInterval.Key, p_strHjalririaID, objInterval.Value, DateTime.Now);
+                }
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+                lngCount += lngAffected;
+            }
+            return lngCount;
+        }
+        #endregion
+
+        #region 打印图像的选择与位置
+        /// <summary>
+        /// 记一张要打印的图像及其位置, 返回记录号(GUID)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddPrintImageRecord(clsRISImageInfo p_objInfo, int p_intNum, out string p_strSeqID, string p_strHjalririaID)
+        {
+            p_strSeqID = Guid.NewGuid().ToString("N");
+            return clsParameterSqlTool.s_lngExecute("insert into t_ris_printimage (seqid_vchr, imageuid_vchr, reportid_vchr, printnum_int, hjalririaid_chr) values (?, ?, ?, ?, ?)",
+                p_strSeqID, p_objInfo.m_strImageUID, p_objInfo.m_strReportID, p_intNum, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 改打印图像的位置(m_intPrintImageNum, 记录号 m_strPrintImageSeqID)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEditPrintImageRecord(clsRISImageInfo p_objInfo, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_ris_printimage set printnum_int = ?, imageuid_vchr = ? where seqid_vchr = ? and hjalririaid_chr = ?",
+                p_objInfo.m_intPrintImageNum, p_objInfo.m_strImageUID, p_objInfo.m_strPrintImageSeqID, p_strHjalririaID);
+        }
+        #endregion
+
+        #region AI 病灶(分析程序标出的): t_ris_imagelesion, 类别 t_ris_lesioncategory
+        /// <summary>
+        /// 报告中一张图像的病灶: 框数、有效区域、病灶框; 无记录时返回 0
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetLesionsInfoFromDB(string p_strReportID, string p_strFileName, out int p_intRectCount, out string p_strValidRect, out string p_strLesionsRect, string p_strHjalririaID)
+        {
+            p_intRectCount = 0;
+            p_strValidRect = "";
+            p_strLesionsRect = "";
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select rectcount_int, validrect_vchr, lesionsrect_vchr from t_ris_imagelesion
+ where reportid_vchr = ? and filename_vchr = ? and hjalririaid_chr = ?", out dtbResult, p_strReportID, p_strFileName, p_strHjalririaID);
+            if (lngRes <= 0 || dtbResult.Rows.Count == 0)
+            {
+                return lngRes <= 0 ? lngRes : 0;
+            }
+            p_intRectCount = m_intValue(dtbResult.Rows[0]["rectcount_int"], 0);
+            p_strValidRect = dtbResult.Rows[0]["validrect_vchr"].ToString();
+            p_strLesionsRect = dtbResult.Rows[0]["lesionsrect_vchr"].ToString();
+            return 1;
+        }
+
+        [AutoComplete]
+        public long m_lngGetLesionCategoryFromDB(string p_strHjalririaID, out List<string> p_lstData)
+        {
+            p_lstData = new List<string>();
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select category_vchr from t_ris_lesioncategory where hjalririaid_chr = ? order by sort_int, category_vchr", out dtbResult, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                foreach (DataRow dr in dtbResult.Rows)
+                {
+                    p_lstData.Add(dr[0].ToString());
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 医师改过的病灶框(框数随之); 无此图像的病灶记录时加一条
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateLesionInfo(string p_strLesionsRect, string p_strFileName, string p_strReportID, string p_strHjalririaID)
+        {
+            int intCount = string.IsNullOrEmpty(p_strLesionsRect) ? 0 : p_strLesionsRect.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length;
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_ris_imagelesion set lesionsrect_vchr = ?, rectcount_int = ? where reportid_vchr = ? and filename_vchr = ? and hjalririaid_chr = ?",
+                out lngAffected, p_strLesionsRect, intCount, p_strReportID, p_strFileName, p_strHjalririaID);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ris_imagelesion (reportid_vchr, filename_vchr, hjalririaid_chr, rectcount_int, lesionsrect_vchr)
+values (?, ?, ?, ?, ?)", p_strReportID, p_strFileName, p_strHjalririaID, intCount, p_strLesionsRect);
+            }
+            return lngRes;
+        }
+        #endregion
     }
 }

@@ -12,7 +12,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 {
     /// <summary>
     /// 住院收费公共查询中间件(Inf_clsCommonQuery: [ComImport("Ipd.Charge.Svc.dll", "jalmeDor.Ipd.Charge.Svc.clsCommonQuery")])。
-    /// 只含被调用的方法：clsCharge.CreatePutMedDetailByDptType 取病人未生效的费用明细。
+    /// 只含被调用的方法：clsCharge.CreatePutMedDetailByDptType 取病人未生效的费用明细; 科室区域、病区床位、医嘱类别交给 217 的同名查询。
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -149,6 +149,35 @@ namespace jalmeDor.Ipd.Charge.Svc
         private static double m_dblToDouble(object p_objValue)
         {
             return (p_objValue == null || p_objValue == DBNull.Value) ? 0 : Convert.ToDouble(p_objValue);
+        }
+        #endregion
+
+        #region 住院公共查询(与 217 clsCommonQuery 的同名方法相同)
+        /// <summary>
+        /// 科室所属区域: Flag 1 科室, 2 病区, 其他 两者
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptArea(IPrincipal p_objPrincipal, out DataTable dt, int Flag, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetDeptArea(p_objPrincipal, out dt, Flag, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区的床位与床上病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedinfoByNurseUnit(IPrincipal p_objPrincipal, string NurseUnit, int status, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetBedinfoByNurseUnit(p_objPrincipal, NurseUnit, status, out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 医嘱类别
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderCate(IPrincipal p_objPrincipal, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetOrderCate(p_objPrincipal, out dt, p_strHjalririaID);
         }
         #endregion
     }

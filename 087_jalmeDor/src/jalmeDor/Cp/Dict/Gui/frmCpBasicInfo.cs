@@ -131,7 +131,8 @@ namespace jalmeDor.Cp.Dict.Gui
 
             Panel pnlBottom = new Panel();
             pnlBottom.Dock = DockStyle.Bottom;
-            pnlBottom.Height = 40;
+            // Full width before the right-anchored buttons are placed, or the anchors push them out of sight.
+            pnlBottom.Size = new Size(684, 40);
             btnSave = new Button();
             btnSave.Text = "保存";
             btnSave.Size = new Size(75, 26);

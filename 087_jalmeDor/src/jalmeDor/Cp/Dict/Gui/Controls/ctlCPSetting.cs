@@ -53,7 +53,9 @@ namespace jalmeDor.Cp.Dict.Gui.Controls
             m_btnEdit = new Button();
             m_btnEdit.Text = "编辑";
             m_btnEdit.Size = new Size(60, 24);
-            m_btnEdit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            // Left end of the stage title: the main form's page arrows lie over its right end.
+            m_btnEdit.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            m_btnEdit.Location = new Point(4, 2);
             m_btnEdit.Click += new EventHandler(m_btnEdit_Click);
 
             trvTreat = m_trvCreate();
@@ -102,7 +104,6 @@ namespace jalmeDor.Cp.Dict.Gui.Controls
             int intWidth = p_intWidth - 40;
             int intHeight = p_intHeight - 20;
             this.Size = new Size(Math.Max(300, intWidth), Math.Max(200, intHeight));
-            m_btnEdit.Location = new Point(this.Width - m_btnEdit.Width - 4, 2);
         }
 
         /// <summary>

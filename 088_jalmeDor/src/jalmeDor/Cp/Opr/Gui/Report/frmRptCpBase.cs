@@ -108,6 +108,9 @@ namespace jalmeDor.Cp.Opr.Gui
             }
             if (dtCp != null)
             {
+                // The list keys its items by its first column: the pathway id, so that the chosen one is the value.
+                this.m_tlvCp.Columns.Add(new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn("cpid_vchr", "编号", 80));
+                this.m_tlvCp.Columns.Add(new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn("cpname_vchr", "临床路径", 200));
                 this.m_tlvCp.ValueMember = "cpid_vchr";
                 this.m_tlvCp.DisplayMember = "cpname_vchr";
                 this.m_tlvCp.DataSource = dtCp;
