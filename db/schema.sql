@@ -9207,3 +9207,250 @@ create table if not exists t_opr_bih_gzpj3mzbiztype (
 create table if not exists t_opr_bih_gzpj3mztretype (
   biztypecode_vchr varchar(10) not null, typecode_vchr varchar(10) not null, typename_vchr varchar(50), isuse_int numeric(1) default 1,
   hjalririaid_chr varchar(10) not null, primary key (biztypecode_vchr, typecode_vchr, hjalririaid_chr));
+
+-- 临床路径阶段工作签入 (svc/Cp.Opr.Svc: 088 诊疗工作记录/护理工作记录 签入本阶段的诊疗、护理工作, 工作执行情况 读之); worktype_int 1 诊疗, 2 护理
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_opr_cp_workmark (
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    node_int           numeric(4) not null,
+    worktype_int       numeric(1) not null,
+    work_vchr          varchar(500) not null,
+    empid_chr          varchar(10),
+    mark_dat           timestamp,
+    primary key (registerid_chr, hjalririaid_chr, cpid_vchr, node_int, worktype_int, work_vchr)
+);
+
+-- ana34c: 麻醉记录单的流水号与麻醉编号(svc/Ana.Opr.Doctor.Svc m_strCreateFlowNo, m_strCreateAnaNumber)
+create sequence if not exists seq_ana_flowno;
+create sequence if not exists seq_ana_number;
+
+-- 病理(GTPacs)申请单 (279 frmGTPACSApply/frmGTPACSReport_talrara over svc/Mt.Ris.Svc; 293 门诊收费 sets coststatus_int)
+-- sysfrom_int 1 门诊, 2 住院; applystatus_int 1 有效; coststatus_int 0 未收费, 1 已收费, 2 已退费
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_gtpacs_apply (
+    applyid_int                 numeric(10) not null primary key,
+    hjalririaid_chr             varchar(10),
+    cardno_vchr                 varchar(30),
+    clinicno_vchr               varchar(30),
+    bihno_vchr                  varchar(30),
+    name_vchr                   varchar(50),
+    sex_vchr                    varchar(10),
+    age_vchr                    varchar(20),
+    nativeplace_vchr            varchar(100),
+    occupation_vchr             varchar(100),
+    nowaddress                  varchar(200),
+    hjalririaname_chr           varchar(100),
+    deptid_chr                  varchar(10),
+    department_vchr             varchar(100),
+    bedno_vchr                  varchar(20),
+    homephone_vchr              varchar(50),
+    itemid_vchr                 varchar(500),
+    itemname_vchr               varchar(500),
+    testsubstance_vchr          varchar(200),
+    bodyparts_vchr              varchar(200),
+    invitrotime_hour_int        numeric(2),
+    invitrotime_minute_int      numeric(2),
+    fixedtime_hour_int          numeric(2),
+    fixedtime_minute_int        numeric(2),
+    deliverytime_hour_int       numeric(2),
+    deliverytime_minute_int     numeric(2),
+    casesummary_vchr            varchar(2000),
+    oldnoanddiag_vchr           varchar(2000),
+    childbearinghistory_vchr    varchar(2000),
+    menstrualhistory_vchr       varchar(2000),
+    medicationhistory_vchr      varchar(2000),
+    clinicalfindings_vchr       varchar(2000),
+    surgicalfindings_vchr       varchar(2000),
+    clinicaldiagnosis_vchr      varchar(2000),
+    purposeandrequirements_vchr varchar(2000),
+    hepatitis_int               numeric(1) default 0,
+    tuberculosis_int            numeric(1) default 0,
+    hiv_int                     numeric(1) default 0,
+    doctorno_vchr               varchar(20),
+    doctorname_vchr             varchar(50),
+    applydate_dat               timestamp,
+    submissiondate_dat          timestamp,
+    receiveddate_dat            timestamp,
+    reportdate_dat              timestamp,
+    qcfs_vchr                   varchar(50),
+    jianshu_vchr                varchar(50),
+    sourceitemid_vchr           varchar(30),
+    sysfrom_int                 numeric(1) default 1,
+    applystatus_int             numeric(1) default 1,
+    coststatus_int              numeric(1) default 0,
+    deleted_int                 numeric(1) default 0
+);
+
+-- ana34c: 手术体位字典 (svc/Ana.Dict.Svc clsOprBodyInfoQuerySvc/clsOprBodyInfoSvc, 012 clsDcl_AnaBody; 015 手术申请的体位表 m_lngGetUseBodyInfo)
+create table if not exists t_ana_bodyinfo (
+    bodyid_int       numeric(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    bodyname_chr     varchar(100),
+    pycode_chr       varchar(50),
+    wbcode_chr       varchar(50),
+    status_int       numeric(1)   default 1,
+    modifydate_dat   timestamp(0),
+    operatorid_chr   varchar(10),
+    primary key (bodyid_int, hjalririaid_chr)
+);
+
+-- ana34c: 麻醉科室 (svc/Ana.Dict.Svc clsAnaAnaDeptQuerySvc/clsAnaAnaDeptSvc, 012 clsDcl_AnaDept; Ana.Base.CommonInfo.Svc m_lngGetAllAnaDeptInfo, 004 clsOperatingRoomDomain)
+create table if not exists t_ana_anadept (
+    anadeptid_chr    varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    anadeptname_vchr varchar(100),
+    status_int       numeric(1)   default 1,
+    create_dat       timestamp(0),
+    modify_dat       timestamp(0),
+    primary key (anadeptid_chr, hjalririaid_chr)
+);
+
+-- ana34c: 审批医生与其可审批的科室 (svc/Ana.Dict.Svc clsAnaApprovalDeptQuerySvc/clsAnaApprovalDeptSvc, 012 clsDcl_AnaApprovalDept)
+create table if not exists t_ana_approvaldept (
+    empid_chr        varchar(10)  not null,
+    deptid_chr       varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    status_int       numeric(1)   default 1,
+    primary key (empid_chr, deptid_chr, hjalririaid_chr)
+);
+
+-- ana34c: 不可回收耗材 (svc/Ana.Dict.Svc clsAnaInfoInitSvc, 012 clsDcl_AnaInfoInit; Ana.Base.CommonInfo.Svc m_lngGetMaterialService/m_lngGetUnReusedMaterial,
+-- 003 frmMedicationList reads material_id, materialname)
+create table if not exists t_ana_unreusedmaterial (
+    material_id      varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    materialname     varchar(100),
+    modify_dat       timestamp(0),
+    operator_id      varchar(10),
+    status_int       numeric(1)   default 1,
+    primary key (material_id, hjalririaid_chr)
+);
+
+
+-- 就诊人 (the site's personal centre, 355 PatientManagerController over svc/Valrilor.WebInvoking.Svc): a bound patient of an account
+-- (t_web_userbindcard.phone_vchr holds the account id) is the account holder's own when its phone is the account's phone; a patient
+-- added on the site gets a patient id and a card (the phone given, or a new number) at the hospital.
+alter table t_web_userbindcard add column if not exists isowner_int numeric(1) default 0;
+create sequence if not exists seq_web_virtualpersonalid start with 10000001;
+create sequence if not exists seq_web_patientid start with 70000001;
+
+-- ana34c: 持续用药的推荐速度单位 (Ana.Base.CommonInfo.Svc m_lngGetSuggestSpeedUnitArr; 013 持续用药 dialog's 单位 list)
+create table if not exists t_ana_speedunit (
+    unitid_chr       varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    unitname         varchar(50),
+    status_int       numeric(1)   default 1,
+    primary key (unitid_chr, hjalririaid_chr)
+);
+
+-- 检查报告表单记录 (351 B超工作站 reads it; svc/Mt.Ris.Svc m_lngGetCreateDateByPatientID lists a patient's records of one report form for 102 病历全打)
+set search_path = public, oracle, pg_catalog;
+create table if not exists ar_apply_report (
+    recordid        numeric(18) not null primary key,
+    formclsname     varchar(100),
+    patientid       varchar(20),
+    ceateddate      timestamp,
+    submitdate      timestamp,
+    sendstatus      numeric(1) default 0,
+    delstatus       numeric(1) default 0,
+    hjalririaid_chr varchar(10)
+);
+
+-- ana34c: 麻醉方式(或监护参数)所需的耗材 (svc/Ana.Dict.Svc clsMaterialQuerySvc/clsMaterialSvc, 012 clsDcl_AnaModeMaterial)
+create table if not exists t_ana_modematerial (
+    funcid_chr       varchar(20)  not null,
+    materialid_chr   varchar(10)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    flag_int         numeric(1)   default 0,
+    quantity_int     numeric(10)  default 0,
+    status_chr       char(1)      default '0',
+    modify_dat       timestamp(0),
+    operatorid_chr   varchar(10),
+    primary key (funcid_chr, materialid_chr, hjalririaid_chr)
+);
+
+
+-- 充值与账户记录 (355 RechargeController.AjaxBindRecharge, PersonalController.AjaxLoadAccount): a prepaid card sold at the hospital is a
+-- t_web_usermoney row with its password digest and moneystatus_int 0 (bought) until a site account charges it to a patient (1);
+-- the account's records are its charged cards (+) and the card money its paid orders used (-).
+alter table t_web_usermoney add column if not exists moneystatus_int numeric(1) default 1;
+alter table t_web_usermoney add column if not exists moneycardpwd_vchr varchar(100);
+alter table t_web_usermoney add column if not exists recharge_dat timestamp;
+alter table t_web_money add column if not exists multiple_int numeric(5);
+alter table t_web_money add column if not exists rule_descpt_vchr varchar(500);
+
+-- ana34c: the record's changes to its requisition (svc/Ana.Opr.Doctor.Svc clsAnaesthesiaRecordModifySvc: 采集状态, operation and anaesthesia start/end)
+alter table t_ana_requisition add column if not exists collectionstatus_int numeric(2) default 0;
+alter table t_ana_requisition add column if not exists opstartdate_dat timestamp(0);
+alter table t_ana_requisition add column if not exists openddate_dat timestamp(0);
+alter table t_ana_requisition add column if not exists anastartdate_dat timestamp(0);
+alter table t_ana_requisition add column if not exists anaenddate_dat timestamp(0);
+
+
+-- 扩展属性 (issue 33): values of a table's extension columns, one row per source table, record key and extension name, as
+-- Base.TableColumnExtend.VO.clsTabColumnExtendValueVO names them; read by 员工管理's insurance uploads (027 m_lngEmployee_extend,
+-- tables 't_bse_employee' and 't_bse_deptdesc_科室') and 056's data list.
+create table if not exists t_bse_tabcolumnextendvalue (
+    id_chr                      varchar(20) not null primary key,
+    table_belong_chr            varchar(100) not null,
+    column_extend_name_chr      varchar(100) not null,
+    table_primarykey_value_chr  varchar(100) not null,
+    column_extend_value_chr     varchar(1000),
+    status_int                  numeric(1) default 1,
+    creatorid_chr               varchar(10),
+    createtime_dat              timestamp default now(),
+    modifierid_chr              varchar(10),
+    modifytime_dat              timestamp,
+    hjalririaid_chr             varchar(10) not null
+);
+-- 员工管理 医保医师登记/注销/停用 (027): the insurer's doctor code (bkc320) per employee; status 1 registered, 3 cancelled, 4 stopped.
+create table if not exists t_bse_insdoctorregister (
+    empid_chr           varchar(10) not null,
+    insdoctorcode_vchr  varchar(50) not null,
+    status_int          numeric(1) default 1,
+    modify_dat          timestamp,
+    primary key (empid_chr, insdoctorcode_vchr)
+);
+-- 员工管理 医执人员上传 (027 m_lngSaveBseEmployee): the practice combos (stored as their index), 行政科室负责人, upload flag, 岗位状态.
+alter table t_bse_employee add column if not exists zylb_chr varchar(10), add column if not exists zyzglb_chr varchar(10),
+    add column if not exists zyjszwzg_chr varchar(10), add column if not exists zyjszc_chr varchar(10), add column if not exists xzksfzr_chr varchar(10),
+    add column if not exists ygupload_chr varchar(10), add column if not exists gwzt_chr varchar(10);
+
+
+-- 积分任务 (355 PointsController.AjaxTryDoTheTask, PersonalController.AjaxLoadMyPointsInfo; 293's charge reads them too): a hospital's
+-- point tasks, each task a patient of an account completed (with its points), the hospital's points rule text.
+create table if not exists t_web_pointtasks (
+    id_vchr                varchar(50) not null primary key,
+    hjalririaid_vchr       varchar(10),
+    taskname_vchr          varchar(100),
+    pointcount_dec         numeric(10,2),
+    url_vchr               varchar(200),
+    tasktype_int           numeric(2),
+    countlimit             numeric(5),
+    basetaskid_vchr        varchar(50),
+    basetasktype_int       numeric(2),
+    validitystarttime_dtm  timestamp,
+    validityendtime_dtm    timestamp,
+    pointmultiples_int     numeric(5),
+    cashexchangenum_int    numeric(5),
+    exchangepoint_dec      numeric(10,2),
+    exchangemoney_dec      numeric(12,2),
+    specactivity_int       numeric(1) default 0,
+    upperlimist            numeric(10),
+    isexpire_int           numeric(1) default 1,
+    isdeleted              numeric(1) default 0
+);
+create table if not exists t_web_usertaskrecords (
+    id_vchr                 varchar(50) not null primary key,
+    taskid_vchr             varchar(50),
+    taskstatus_int          numeric(2),
+    userid_vchr             varchar(50),
+    virtualpersonalid_vchr  varchar(50),
+    record_dat              timestamp,
+    hjalririaid_vchr        varchar(10),
+    pointcount_dec          numeric(10,2)
+);
+create sequence if not exists seq_web_usertaskrecords;
+alter table t_web_basetask add column if not exists descpt_vchr varchar(500);

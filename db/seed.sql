@@ -2666,3 +2666,37 @@ select v.t, v.c, '0000001', v.n
                ('LIST_TYPE', '101', '西药中成药'), ('LIST_TYPE', '102', '中药饮片'), ('LIST_TYPE', '201', '医疗服务项目'),
                ('LIST_TYPE', '301', '医用耗材')) as v(t, c, n)
  where not exists (select 1 from t_ins_gzyb_dict d where d.type_vchr = v.t and d.ybdictcode_chr = v.c and d.hjalririaid_chr = '0000001');
+
+-- INS-37c: PJ3 门诊业务类型与待遇类型 (187; 1972 PJ3医保收费日志 names them, the PJ3 outpatient charge offers them)
+insert into t_opr_bih_gzpj3mzbiztype (biztypecode_vchr, biztypename_vchr, isuse_int, hjalririaid_chr) values ('11', '普通门诊', 1, '0000001') on conflict do nothing;
+insert into t_opr_bih_gzpj3mztretype (biztypecode_vchr, typecode_vchr, typename_vchr, isuse_int, hjalririaid_chr) values ('11', '11', '普通门诊', 1, '0000001') on conflict do nothing;
+
+-- INS-37c: 铁路医保 业务/待遇类型 (t_opr_bih_gzrailwaybiztype; 1974 铁路医保住院费用上传 asks for one first, flag 0 门诊 1 住院)
+insert into t_opr_bih_gzrailwaybiztype (biztypecode_vchr, treatypecode_vchr, typename_vchr, sort_int, flag_int, isuse_int, hjalririaid_chr)
+values ('11', '11', '普通门诊', 1, 0, 1, '0000001'), ('21', '21', '普通住院', 1, 1, 1, '0000001') on conflict do nothing;
+
+-- 住院药房摆药 (239): the ward's executions book batch 101 on every run of the ward's tests; it holds 100000 粒 (available and real)
+update t_ds_storage_detail set ipavailablegross_num = ipavailablegross_num + 99000, iprealgross_int = iprealgross_int + 99000,
+       opavailablegross_num = opavailablegross_num + 4125, oprealgross_int = oprealgross_int + 4125
+ where seriesid_int = 101 and hjalririaid_chr = '0000001' and iprealgross_int < 2000;
+
+-- ana34c: the anaesthesia department the operating-room lists offer (t_ana_anadept)
+insert into t_ana_anadept (anadeptid_chr, hjalririaid_chr, anadeptname_vchr, status_int) values ('0001', '0000001', '麻醉科', 1) on conflict do nothing;
+
+-- ana34c: speed units of the record's continuous drugs (t_ana_speedunit)
+insert into t_ana_speedunit (unitid_chr, hjalririaid_chr, unitname, status_int) values
+    ('01', '0000001', 'ml/h', 1), ('02', '0000001', 'mg/h', 1), ('03', '0000001', 'μg/kg/min', 1), ('04', '0000001', 'mg/kg/h', 1)
+on conflict do nothing;
+
+
+-- 充值卡 (the site's recharge): one kind on sale at the hospital and one card sold at the counter, not yet charged (card MC0000001,
+-- password 123456 as the page's MD5 digits).
+insert into t_web_money (id_vchr, hjalririaid_vchr, title_vchr, descpt_vchr, denomination_dec, price_dec, type_vchr, reimbursable_int, status_int)
+values ('M0001', '0000001', '100元充值卡', '门诊缴费可用', 100, 100, '1', 0, 1) on conflict do nothing;
+insert into t_web_usermoney (id_vchr, moneyid_vchr, hjalririaid_vchr, denomination_dec, remainder_dec, status_int, moneystatus_int, moneycardpwd_vchr)
+values ('MC0000001', 'M0001', '0000001', 100, 100, 1, 0, '2251022057731868917119086224872421513662') on conflict do nothing;
+
+
+-- 积分任务: one daily task of the hospital (5 points, once a day's limit of 1), for the site's points page.
+insert into t_web_pointtasks (id_vchr, hjalririaid_vchr, taskname_vchr, pointcount_dec, tasktype_int, countlimit, isexpire_int, isdeleted)
+values ('T0001', '0000001', '每日签到', 5, 3, 1, 1, 0) on conflict do nothing;

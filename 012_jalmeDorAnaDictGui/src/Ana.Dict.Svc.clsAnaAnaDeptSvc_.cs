@@ -8,7 +8,7 @@ namespace jalmeDor.Ana.Dict.Gui
     /// Write side of the anaesthesia department dictionary. Insert takes the value object by ref.
     /// Update and stop/use do not.
     /// </summary>
-    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.Inf_clsAnaAnaDeptSvc")]
+    [jalmeDor.Base.ObjectGenerator.ComImportAttribute("Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsAnaAnaDeptSvc")]
     public interface Inf_clsAnaAnaDeptSvc
     {
         /// <summary>

@@ -1005,7 +1005,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         public long m_lngUpdateoperationEndDate(int p_intAnaID, DateTime p_dateTime)
         {
             Inf_clsAnaesthesiaRecordModifySvc clsSvc = clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordModifySvc>();
-            return clsSvc.m_lngUpdateOperationStartDate(p_intAnaID, p_dateTime, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            return clsSvc.m_lngUpdateoperationEndDate(p_intAnaID, p_dateTime, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>

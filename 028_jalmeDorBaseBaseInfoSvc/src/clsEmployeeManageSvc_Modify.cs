@@ -196,5 +196,38 @@ namespace jalmeDor.Base.BaseInfo.Svc
             return clsParameterSqlTool.s_lngExecute("update t_bse_empsign set " + (intDeleqm == 0 ? "sign_grp" : "fingerprint_grp") + " = null where empid_chr = ? and hjalririaid_chr = ?",
                 strEmpID, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 医执人员上传成功后存其执业类别等(界面下拉框的序号)、行政科室负责人、上传标志(1 已上传, 0 未)与岗位状态; strEmpID 为工号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveBseEmployee(string strEmpID, string ZYLB, string ZYZGLB, string ZYJSZWZG, string ZYJSZC, string XZKSFZR, string YGUPLOAD, string p_strHjalririaid, string strGwzt)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_bse_employee set zylb_chr = ?, zyzglb_chr = ?, zyjszwzg_chr = ?, zyjszc_chr = ?, xzksfzr_chr = ?,
+       ygupload_chr = ?, gwzt_chr = ? where empno_chr = ? and hjalririaid_chr = ?", ZYLB, ZYZGLB, ZYJSZWZG, ZYJSZC, XZKSFZR, YGUPLOAD, strGwzt, strEmpID, p_strHjalririaid);
+        }
+
+        /// <summary>
+        /// 员工绑定数字证书(证书序列号存于 digitalsign_dta): 1 成功; 该证书已由本院其他员工绑定时 -9
+        /// </summary>
+        [AutoComplete]
+        public long m_lngLinkDigitalSign(IPrincipal p_objPrincipal, string strEmpID, string strKey, string p_strEmpId, string p_strHjalririaID)
+        {
+            DataTable dtbOther;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select empid_chr from t_bse_employee where digitalsign_dta = convert_to(?, 'UTF8') and empid_chr <> ? and hjalririaid_chr = ?",
+                out dtbOther, strKey, strEmpID, p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            if (dtbOther.Rows.Count > 0)
+            {
+                return -9;
+            }
+            long lngAffected;
+            lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_employee set digitalsign_dta = convert_to(?, 'UTF8') where empid_chr = ? and hjalririaid_chr = ?",
+                out lngAffected, strKey, strEmpID, p_strHjalririaID);
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
     }
 }

@@ -140,10 +140,11 @@ namespace jalmeDor.Ris.Opr.US.Gui
         {
             try
             {
-                // Maps stored status codes to the enum overload. An unknown code leaves the
-                // buttons as they were.
+                // Maps stored status codes to the enum overload (a saved report as a new one). An
+                // unknown code leaves the buttons as they were.
                 switch (p_intRptStatus)
                 {
+                    case (int)RISREPORT.SAVE:
                     case (int)RISREPORT.New:
                         m_mthResetBtnStatus(RISREPORT.New);
                         break;

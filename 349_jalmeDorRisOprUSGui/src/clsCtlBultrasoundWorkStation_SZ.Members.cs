@@ -357,8 +357,15 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 m_objViewer.m_txtName.Focus();
                 return false;
             }
+            // The age may carry its unit ("56岁", as the birth date or a request gives it): its leading digits are checked.
             int intAge;
-            if (!int.TryParse(m_objViewer.m_txtAge.Text.Trim(), out intAge) || intAge > 200 || intAge < 0)
+            string strAge = m_objViewer.m_txtAge.Text.Trim();
+            int intDigits = 0;
+            while (intDigits < strAge.Length && char.IsDigit(strAge[intDigits]))
+            {
+                intDigits++;
+            }
+            if (!int.TryParse(strAge.Substring(0, intDigits), out intAge) || intAge > 200 || intAge < 0)
             {
                 MessageBox.Show("请输入正确的年龄。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 m_objViewer.m_txtAge.Focus();

@@ -46,6 +46,11 @@ namespace Excel
         }
     }
 
+    /// <summary>The creatable class of the application, which the code also names.</summary>
+    public class ApplicationClass : Application
+    {
+    }
+
     public class Workbooks
     {
         private readonly Application m_objApplication;
@@ -90,6 +95,12 @@ namespace Excel
             objSheet.m_mthLoad(Filename);
             m_lstBooks.Add(objBook);
             return objBook;
+        }
+
+        /// <summary>Closes every workbook without saving.</summary>
+        public void Close()
+        {
+            m_mthCloseAll();
         }
 
         internal void m_mthRemove(Workbook p_objBook)

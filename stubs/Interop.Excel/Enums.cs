@@ -22,4 +22,16 @@ namespace Excel
         xlContinuous = 1,
         xlLineStyleNone = -4142
     }
+
+    public enum XlInsertShiftDirection
+    {
+        xlShiftDown = -4121,
+        xlShiftToRight = -4161
+    }
+
+    public enum XlWBATemplate
+    {
+        xlWBATChart = -4109,
+        xlWBATWorksheet = -4167
+    }
 }

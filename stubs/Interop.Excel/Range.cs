@@ -105,6 +105,19 @@ namespace Excel
                 int intCellColumn = m_intColumn1 + (blnOneIndex ? 1 : Convert.ToInt32(ColumnIndex)) - 1;
                 return new Range(m_objSheet, intCellRow, intCellColumn, intCellRow, intCellColumn, enmView.Cells);
             }
+            set
+            {
+                // As in Excel, assigning to a cell sets its value (a text reaches here through the conversion below).
+                this[RowIndex, ColumnIndex].Value2 = value.m_objValue;
+            }
+        }
+
+        /// <summary>The value that an assignment of a text to a cell carries.</summary>
+        private object m_objValue;
+
+        public static implicit operator Range(string p_strValue)
+        {
+            return new Range(null, 0, 0, 0, 0, enmView.Cells) { m_objValue = p_strValue };
         }
 
         /// <summary>

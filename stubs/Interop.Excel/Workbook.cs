@@ -25,6 +25,9 @@ namespace Excel
 
         public string FullName { get; private set; }
 
+        /// <summary>Whether the workbook counts as saved; closing never asks here.</summary>
+        public bool Saved { get; set; }
+
         public Sheets Worksheets
         {
             get { return m_objSheets; }

@@ -4,6 +4,7 @@ using System.Linq;
 using jalmeDor.Ana.Opr.Doctor.Gui;
 using jalmeDor.Ana.Opr.Scheduling.Gui;
 using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.HRPService;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Emr.ValueObject;
 using Xunit;
@@ -127,6 +128,10 @@ namespace jalmeDor.Tests
             Assert.True(objDomain.m_lngUpdateMonitorParamCollection(new[] { objSelected }, objSetting, new float[] { 80 }, new[] { objHR.m_dtmParamTime.ToString() }, "") > 0);
             clsServiceProxyFactory.Create<Inf_clsSvc_AnaRecordDataList_Query>().m_lngGetAnaRecData_LifeDataList(objSetting.m_intAnaesthesiaID.ToString(), out dtbLife, out lstShow, "0000001");
             Assert.Equal("80", dtbLife.Select("param_id = 'HR'")[0][objHR.m_dtmParamTime.ToString("yyyy-MM-dd HH:mm")]);
+            // 013 frmAnaParamInput clears a time point before entering it again: the hand-entered value of that time is found
+            List<clsParamValueArg> lstAtTime;
+            clsServiceProxyFactory.Create<Inf_clsSvc_AnaParamInput_Query>().m_lngGetNeedToDeleteParams(objSetting.m_intAnaesthesiaID, objHR.m_dtmParamTime, out lstAtTime, "0000001");
+            Assert.Equal(80f, lstAtTime.Single(a => (string)a.m_objParamID == "HR").m_fltValue);
             objScheduling.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
             Assert.Equal(1, lstOperation.Single(o => o.m_intAnasthesiaID == objRecord.m_intAnaesthesiaID).m_intStatus);
 
@@ -411,6 +416,228 @@ namespace jalmeDor.Tests
             clsServiceProxyFactory.Create<jalmeDor.Ana.Base.CommonInfo.Inf_clsBaseInfoSvc>().m_lngGetGiveDrugRouteArr(out var objRoutes, "0000001");
             Assert.Contains(objRoutes, r => r.m_strID == strID && r.m_strName == strRoute);
             Assert.True(objManager.m_lngDeleteGiveDrugRoute(strID) > 0);
+        }
+
+        [Fact]
+        public void PatientIsFoundOnTheRecordSettingPageByCardNumberAndByInPatientNumber()
+        {
+            s_mthLoginAsAdmin();
+            // 麻醉记录单 设置: the card box (Enter) fills name, sex and age; the 住院号 box lists the patients of that number
+            string strKey = new Random().Next(10000000, 99999999).ToString();
+            string strPatientID = "T" + strKey, strCard = "C" + strKey, strInPatientID = "I" + strKey;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr) values (?, '0000001', '麻醉测试', '女', ?, ?)",
+                strPatientID, DateTime.Today.AddYears(-40).AddDays(-1), strInPatientID);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strCard, strPatientID);
+            try
+            {
+                jalmeDor.Base.ValueObject.clsPatient_VO objPatient;
+                Assert.True(new clsAnaesthesiaRecordDomain().m_lngQueyPatintInfo(strCard, out objPatient) > 0);
+                Assert.Equal("麻醉测试", objPatient.m_strNAME_VCHR);
+                Assert.Equal("女", objPatient.m_strSEX_CHR);
+                Assert.Equal(strInPatientID, objPatient.m_strINPATIENTID_CHR);
+                Assert.Equal("40岁", objPatient.m_strAge);
+                jalmeDor.Base.ValueObject.clsPatient_VO[] objListed;
+                clsServiceProxyFactory.Create<jalmeDor.Ana.Control.Gui.Inf_clsPatientListQuerySvc>().m_lngFindPatientInfoByInpatientID(strInPatientID,
+                    jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out objListed, "0000001");
+                Assert.Equal(strPatientID, objListed.Single().m_strPATIENTID_CHR);
+                Assert.True(new clsAnaesthesiaRecordDomain().m_lngQueyPatintInfo("X" + strKey, out objPatient) > 0);
+                Assert.Null(objPatient);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strCard);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strPatientID);
+            }
+        }
+
+        [Fact]
+        public void BodyPositionAddedToTheDictionaryIsOfferedOnTheRequisitionUntilStopped()
+        {
+            s_mthLoginAsAdmin();
+            // 体位 dictionary (012 clsDcl_AnaBody): a new position is in use and is listed by the requisition (015); stopped, it drops out
+            string strName = "测试体位" + new Random().Next(100000);
+            jalmeDor.Ana.Dict.Gui.clsDcl_AnaBody objDict = new jalmeDor.Ana.Dict.Gui.clsDcl_AnaBody();
+            clsAnaBodyValue objBody = new clsAnaBodyValue { m_strBodyName = strName, m_strPyCode = "CSTW", m_strOperatorID = "0000001" };
+            Assert.True(objDict.m_lngAddAnaBodyService(objBody) > 0);
+            System.Data.DataTable dtbFound;
+            objDict.m_longGetAnaBodyQueryService(out dtbFound, strName);
+            long lngID = Convert.ToInt64(dtbFound.Rows.Cast<System.Data.DataRow>().Single()["bodyid_int"]);
+            objBody.m_strBodyName = strName + "改";
+            Assert.True(objDict.m_lngModifyAnaBodyService(objBody, lngID) > 0);
+            System.Data.DataTable dtbUsed;
+            new jalmeDor.Ana.Requisition.Gui.clsRequisitionDomain().m_lngGetUseBodyInfoDomain(out dtbUsed);
+            Assert.Contains(dtbUsed.Rows.Cast<System.Data.DataRow>(), r => r["bodyname_chr"].ToString() == strName + "改");
+            try
+            {
+                Assert.True(objDict.m_lngDelAnaBodyService(lngID) > 0);
+                new jalmeDor.Ana.Requisition.Gui.clsRequisitionDomain().m_lngGetUseBodyInfoDomain(out dtbUsed);
+                Assert.DoesNotContain(dtbUsed.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r["bodyid_int"]) == lngID);
+                objDict.m_longGetAnaBodySingleService(out dtbFound, lngID);
+                Assert.Equal(0, Convert.ToInt32(dtbFound.Rows[0]["status_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_bodyinfo where bodyid_int = ?", lngID);
+            }
+        }
+
+        [Fact]
+        public void AnaesthesiaDepartmentIsOfferedToTheOperatingRoomListsUntilStopped()
+        {
+            s_mthLoginAsAdmin();
+            // 麻醉科室 (012 Inf_clsAnaAnaDeptSvc as clsDcl_AnaDept calls it): a new department is in use and listed by 004's list; stopped, it drops out
+            clsAnaDeptVO objDept = new clsAnaDeptVO { m_strAnaDeptname_vchr = "测试麻醉科" + new Random().Next(100000) };
+            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsAnaAnaDeptSvc>().m_lngInsertAnaDeptInfo(ref objDept, "0000001") > 0);
+            try
+            {
+                System.Data.DataTable dtbInUse;
+                jalmeDor.Ana.Base.CommonInfo.Inf_clsBaseInfoSvc objList = clsServiceProxyFactory.Create<jalmeDor.Ana.Base.CommonInfo.Inf_clsBaseInfoSvc>();
+                objList.m_lngGetAllAnaDeptInfo(out dtbInUse, "0000001");
+                Assert.Contains(dtbInUse.Rows.Cast<System.Data.DataRow>(), r => r["anadeptid_chr"].ToString() == objDept.m_strAnaDeptid_chr && r["anadeptname_vchr"].ToString() == objDept.m_strAnaDeptname_vchr);
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsAnaAnaDeptSvc>().m_lngStopOrUseAnaDept(objDept.m_strAnaDeptid_chr, 0, "0000001") > 0);
+                objList.m_lngGetAllAnaDeptInfo(out dtbInUse, "0000001");
+                Assert.DoesNotContain(dtbInUse.Rows.Cast<System.Data.DataRow>(), r => r["anadeptid_chr"].ToString() == objDept.m_strAnaDeptid_chr);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_anadept where anadeptid_chr = ? and hjalririaid_chr = '0000001'", objDept.m_strAnaDeptid_chr);
+            }
+        }
+
+        [Fact]
+        public void ApprovalDoctorKeepsTheDepartmentsLastSavedAndCanBeStoppedAndUsedAgain()
+        {
+            s_mthLoginAsAdmin();
+            // 审批医生 (012 Inf_clsAnaApprovalDept*Svc as clsDcl_AnaApprovalDept calls them): saving replaces the doctor's departments
+            string strEmp = "T" + new Random().Next(100000, 999999);
+            jalmeDor.Ana.Dict.Gui.Inf_clsAnaApprovalDeptSvc objSvc = clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsAnaApprovalDeptSvc>();
+            jalmeDor.Ana.Dict.Gui.Inf_clsAnaApprovalDeptQuerySvc objQuery = clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsAnaApprovalDeptQuerySvc>();
+            try
+            {
+                Assert.True(objSvc.m_lngAddApprovalDeptInfo(strEmp, new[] { "0000301", "0000302" }, "0000001") > 0);
+                Assert.True(objSvc.m_lngAddApprovalDeptInfo(strEmp, new[] { "0000302" }, "0000001") > 0);
+                System.Data.DataTable dtbDepts, dtbDoctors;
+                objQuery.m_lngQueryApprovalDeptInfo(strEmp, out dtbDepts, "0000001");
+                Assert.Equal("0000302", dtbDepts.Rows.Cast<System.Data.DataRow>().Single()["deptid_chr"].ToString());
+                Assert.True(objSvc.m_lngDisableEmpApproval(strEmp, "0000001") > 0);
+                objQuery.m_lngQueryApprovalDoctorInfo(out dtbDoctors, "0000001");
+                Assert.Equal(0, Convert.ToInt32(dtbDoctors.Rows.Cast<System.Data.DataRow>().Single(r => r["empid_chr"].ToString() == strEmp)["status_int"]));
+                Assert.True(objSvc.m_lngEnableEmp(strEmp, "0000001") > 0);
+                objQuery.m_lngQueryApprovalDoctorInfo(out dtbDoctors, "0000001");
+                Assert.Equal(1, Convert.ToInt32(dtbDoctors.Rows.Cast<System.Data.DataRow>().Single(r => r["empid_chr"].ToString() == strEmp)["status_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_approvaldept where empid_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
+        public void DrugAddedToACategoryIsListedOnTheCommonDrugsScreenUntilStopped()
+        {
+            s_mthLoginAsAdmin();
+            // 药品维护 (012 Inf_clsAnaDrugSvc as clsDcl_AnaDrug calls it) feeds 003 常用药品's category list (clsMedicationListDomain)
+            clsAnaDrugDesc objDrug = new clsAnaDrugDesc { strCategoryID = "0001", strDrugName = "测试药" + new Random().Next(100000), strUnitName = "mg" };
+            jalmeDor.Ana.Dict.Gui.Inf_clsAnaDrugSvc objSvc = clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsAnaDrugSvc>();
+            // a new drug's ID as clsCtl_AnaDrug makes it
+            objDrug.strDrugID = clsServiceProxyFactory.Create<jalmeDor.Ana.Base.CommonInfo.Inf_clsMedicineService>().m_lngGetDrugIdService("0000001").ToString("0000000");
+            Assert.True(objSvc.m_lngAddDrugCategoryService(objDrug, "0000001") > 0);
+            try
+            {
+                objDrug.strDrugName += "改";
+                Assert.True(objSvc.m_lngUpdateDrugDesc(objDrug, "0000001") > 0);
+                clsAnaDrugDesc[] objListed;
+                new jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain().m_mthGetItems("0001", out objListed);
+                Assert.Equal(objDrug.strDrugName, objListed.Single(d => d.strDrugID == objDrug.strDrugID).strDrugName);
+                Assert.True(objSvc.m_lngDelAnaDrugService(new[] { objDrug }, "0000001") > 0);
+                new jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain().m_mthGetItems("0001", out objListed);
+                Assert.DoesNotContain(objListed, d => d.strDrugID == objDrug.strDrugID);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_drug where drugid_chr = ? and hjalririaid_chr = '0000001'", objDrug.strDrugID);
+            }
+        }
+
+        [Fact]
+        public void DisposableMaterialIsListedOnTheCommonDrugsScreenUntilDeleted()
+        {
+            s_mthLoginAsAdmin();
+            // 不可回收耗材 (012 Inf_clsAnaInfoInitSvc as clsDcl_AnaInfoInit calls it) feeds 003 常用药品's 一次性用品 list
+            clsUnredeemableMaterialValue objMaterial = new clsUnredeemableMaterialValue { strMaterialName = "测试耗材" + new Random().Next(100000), strOperatorID = "0000001" };
+            jalmeDor.Ana.Dict.Gui.Inf_clsAnaInfoInitSvc objSvc = clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsAnaInfoInitSvc>();
+            Assert.True(objSvc.m_lngAddMedicineService(objMaterial, "0000001") > 0);
+            try
+            {
+                System.Data.DataTable dtbListed;
+                new jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain().m_mthGetUnReusedDrug(out dtbListed);
+                objMaterial.strMaterialID = dtbListed.Rows.Cast<System.Data.DataRow>().Single(r => r["MaterialName"].ToString() == objMaterial.strMaterialName)["Material_ID"].ToString();
+                Assert.True(objSvc.m_lngDelMedicineService(objMaterial, "0000001") > 0);
+                new jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain().m_mthGetUnReusedDrug(out dtbListed);
+                Assert.DoesNotContain(dtbListed.Rows.Cast<System.Data.DataRow>(), r => r["Material_ID"].ToString() == objMaterial.strMaterialID);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_unreusedmaterial where materialname = ? and hjalririaid_chr = '0000001'", objMaterial.strMaterialName);
+            }
+        }
+
+        [Fact]
+        public void NavigationModuleWithChildrenIsNotDeletedUntilItsChildIsGone()
+        {
+            s_mthLoginAsAdmin();
+            // 模块配置 (012 Inf_clsSvc_AnaModuleConfig_* as clsDcl_AnaModuleConfig calls them); rows kept off (status 0) so no bar shows them
+            jalmeDor.Ana.Dict.Gui.Inf_clsSvc_AnaModuleConfig_Update objSvc = clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsSvc_AnaModuleConfig_Update>();
+            int intParent, intChild;
+            string strMessage;
+            Assert.True(objSvc.m_lngAddModuleInfo(new clsAnaModuleInfo { m_strCaptionName = "测试模块", m_intStatus = 0 }, out intParent, "0000001") > 0);
+            Assert.True(objSvc.m_lngAddModuleInfo(new clsAnaModuleInfo { m_strCaptionName = "测试子模块", m_intParentID = intParent, m_intStatus = 0 }, out intChild, "0000001") > 0);
+            try
+            {
+                clsAnaModuleInfo[] objAll;
+                clsServiceProxyFactory.Create<jalmeDor.Ana.Dict.Gui.Inf_clsSvc_AnaModuleConfig_Query>().m_lngGetAllModuleInfo(out objAll, "0000001");
+                Assert.Equal(intParent, objAll.Single(m => m.m_intModuleID == intChild).m_intParentID);
+                Assert.Equal(0, objSvc.m_lngDeleteModuleInfo(intParent, out strMessage, "0000001"));
+                Assert.NotEmpty(strMessage);
+                Assert.True(objSvc.m_lngDeleteModuleInfo(intChild, out strMessage, "0000001") > 0);
+                Assert.True(objSvc.m_lngDeleteModuleInfo(intParent, out strMessage, "0000001") > 0);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_module where moduleid_int in (?, ?) and hjalririaid_chr = '0000001'", intParent, intChild);
+            }
+        }
+
+        [Fact]
+        public void OperationEndTimeSetFromTheRecordIsKeptApartFromItsStartAndTheRequisitionCanBeVoided()
+        {
+            s_mthLoginAsAdmin();
+            DateTime dtmDay = new DateTime(2030, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(8), "01", 3);
+            Assert.True(new clsRequisitionDocumentDomain().m_lngAddNewRecord(objReq) > 0);
+            clsScheduilingDomain objDomain = new clsScheduilingDomain();
+            List<clsOperation> lstOperation;
+            objDomain.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            int intAnaID = lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate).m_intAnasthesiaID;
+            try
+            {
+                // 013 clsAnaesthesiaRecordDomain: the end time goes to the end, the start stays
+                clsAnaesthesiaRecordDomain objRecord = new clsAnaesthesiaRecordDomain();
+                Assert.True(objRecord.m_lngUpdateOperationStartDate(intAnaID, dtmDay.AddHours(9)) > 0);
+                Assert.True(objRecord.m_lngUpdateoperationEndDate(intAnaID, dtmDay.AddHours(11)) > 0);
+                System.Data.DataTable dtbReq;
+                clsParameterSqlTool.s_lngQuery("select opstartdate_dat, openddate_dat from t_ana_requisition where anaesthesiaid_int = ?", out dtbReq, intAnaID);
+                Assert.Equal(dtmDay.AddHours(9), Convert.ToDateTime(dtbReq.Rows[0]["opstartdate_dat"]));
+                Assert.Equal(dtmDay.AddHours(11), Convert.ToDateTime(dtbReq.Rows[0]["openddate_dat"]));
+                // 删除 in void mode (作废)
+                Assert.True(objRecord.m_lngUpdateApplVoid(intAnaID) > 0);
+                clsParameterSqlTool.s_lngQuery("select status_int from t_ana_requisition where anaesthesiaid_int = ?", out dtbReq, intAnaID);
+                Assert.Equal(-1, Convert.ToInt32(dtbReq.Rows[0]["status_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where anaesthesiaid_int = ?", intAnaID);
+            }
         }
 }
 }

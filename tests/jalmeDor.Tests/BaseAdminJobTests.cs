@@ -837,6 +837,59 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
             }
         }
 
+        [Fact]
+        public void InsuranceUploadFindsTheExtensionValuesAndDefaultDepartmentThenKeepsTheDoctorCodeUntilStopped()
+        {
+            // 员工管理 医保上传: the upload reads the employee's extension values and default department; a registered doctor's code is
+            // stored, then 停用 marks it (4); stopping a code never registered fails.
+            string strEmp = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_tabcolumnextendvalue (id_chr, table_belong_chr, column_extend_name_chr, table_primarykey_value_chr,
+                column_extend_value_chr, hjalririaid_chr) values (?, 't_bse_employee', 'prm_aaz263', ?, 'D001', ?)", strEmp, strEmp, c_strHosp);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_dept_int) values (?, 'TD1', ?, 0), (?, 'TD2', ?, 1)",
+                strEmp, c_strHosp, strEmp, c_strHosp);
+            try
+            {
+                Inf_clsEmployeeManageSvc objSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
+                DataTable dtExtend, dtDefault;
+                Assert.True(objSvc.m_lngEmployee_extend("t_bse_employee", strEmp, c_strHosp, out dtExtend) > 0);
+                Assert.Equal("prm_aaz263=D001", dtExtend.Rows.Cast<DataRow>().Single()["column_extend_name_chr"] + "=" + dtExtend.Rows[0]["column_extend_value_chr"]);
+                Assert.True(objSvc.m_lngEmployeeDefultDep(strEmp, c_strHosp, out dtDefault) > 0);
+                Assert.Equal("TD2", dtDefault.Rows.Cast<DataRow>().Single()["deptid_chr"].ToString());
+                Assert.True(objSvc.m_lngSaveInsDoctorRegister(strEmp, "Y" + strEmp) > 0);
+                Assert.True(objSvc.m_lngStopInsDoctorRegister(strEmp, "Y" + strEmp, "4") > 0);
+                Assert.True(objSvc.m_lngStopInsDoctorRegister(strEmp, "N" + strEmp, "3") < 0);
+                DataTable dtCode;
+                clsParameterSqlTool.s_lngQuery("select status_int from t_bse_insdoctorregister where empid_chr = ?", out dtCode, strEmp);
+                Assert.Equal("4", dtCode.Rows.Cast<DataRow>().Single()[0].ToString());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_tabcolumnextendvalue where id_chr = ?", strEmp);
+                s_mthDelete("delete from t_bse_deptemp where empid_chr = ?", strEmp);
+                s_mthDelete("delete from t_bse_insdoctorregister where empid_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
+        public void DigitalCertificateIsLinkedToOneEmployeeOnly()
+        {
+            // 员工管理 绑定签名: a certificate linked to one employee is refused (-9) for another of the hospital.
+            string strEmp = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, empno_chr, hjalririaid_chr) values (?, ?, ?), (?, ?, ?)",
+                strEmp + "a", strEmp + "a", c_strHosp, strEmp + "b", strEmp + "b", c_strHosp);
+            try
+            {
+                Inf_clsEmployeeManageSvc_Modify objModify = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc_Modify>();
+                Assert.Equal(1, objModify.m_lngLinkDigitalSign(null, strEmp + "a", "SN" + strEmp, "0000001", c_strHosp));
+                Assert.Equal(-9, objModify.m_lngLinkDigitalSign(null, strEmp + "b", "SN" + strEmp, "0000001", c_strHosp));
+                Assert.Equal(1, objModify.m_lngLinkDigitalSign(null, strEmp + "a", "SN" + strEmp, "0000001", c_strHosp));
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_employee where empid_chr like ?", strEmp + "_");
+            }
+        }
+
         private static void s_mthLoginAsAdmin()
         {
             string strHjalririaID;

@@ -260,6 +260,81 @@ namespace jalmeDor.Tests
             }
         }
 
+        [Fact]
+        public void StageNursingWorkIsSignedOnceAndShownAsDoneBesideTheOpenTreatment()
+        {
+            // 088's 临床路径管理 (1474) › 护理工作记录 signs the stage's nursing work (a second signing is refused), 工作执行情况 lists it done and the stage's treatment still open, 临床路径表单 ticks it.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("CN" + DateTime.Now.Ticks % 10000000000);
+            string strRegisterId = "CV" + strCpId;
+            try
+            {
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>().m_lngSaveCpAllInfo(strCpId, 1,
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpNurseDic_VO> { new Cp.ValueObject.clsCpNurseDic_VO { intCpNurseNodeNO = 1, strCpId = strCpId, strCpNurse = "测生命体征" } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpTreatDic_VO> { new Cp.ValueObject.clsCpTreatDic_VO { intCpTreatNodeNO = 1, strCpId = strCpId, strCpTreatMent = "血常规" } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpOrderDict_VO>(), new System.Collections.Generic.List<Cp.ValueObject.clsCpEmrDic_VO>(), "0000001") > 0);
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>().m_lngInsertCpExecuteProcess(new Cp.ValueObject.clsCpExecuteProcess_VO
+                {
+                    strRegsiterId = strRegisterId, strCpId = strCpId, intCpNode = 1, intNowFlag = 1, strDoctorId = "0000001"
+                }, "0000001") > 0);
+                global::Cp.Opr.Svc.Inf_clsCpOrderClassQuery_Svc objQuery = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOrderClassQuery_Svc>();
+                System.Collections.Generic.List<string> lstWork = new System.Collections.Generic.List<string> { "测生命体征" };
+                bool blnSigned;
+                Assert.True(objQuery.m_lngCpNurseWorkAlive(null, strCpId, 1, strRegisterId, out blnSigned, ref lstWork, "0000001") > 0);
+                Assert.False(blnSigned);
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOrderClassUpdate_Svc>().m_lngDoAddNewNurseWork(null, strCpId, 1, strRegisterId, lstWork, "0000001", "0000001") > 0);
+                objQuery.m_lngCpNurseWorkAlive(null, strCpId, 1, strRegisterId, out blnSigned, ref lstWork, "0000001");
+                Assert.True(blnSigned);
+                System.Data.DataTable dtCure, dtNurse, dtOpenCure, dtOpenNurse;
+                Assert.True(objQuery.m_lngGetCpWorkExcute(null, strCpId, strRegisterId, out dtCure, out dtNurse, "0000001") > 0);
+                Assert.Equal("测生命体征", dtNurse.Rows.Cast<System.Data.DataRow>().Single()[3].ToString());
+                Assert.Equal(0, dtCure.Rows.Count);
+                Assert.True(objQuery.m_lngGetCpWorkExcuteNo(null, strCpId, strRegisterId, out dtOpenCure, out dtOpenNurse, "0000001") > 0);
+                Assert.Equal("血常规", dtOpenCure.Rows.Cast<System.Data.DataRow>().Single()[1].ToString());
+                Assert.Equal(0, dtOpenNurse.Rows.Count);
+                // 临床路径表单: the pathway's stages, and the signed nursing work ticked for its stage.
+                global::Cp.Opr.Svc.Inf_clsCpSupported_Svc objForm = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>();
+                System.Data.DataTable dtPatient, dtCp, dtProcess, dtVaria, dtVaria2, dtNode, dtOrder, dtVariant;
+                Assert.True(objForm.m_lngGetCpAndPatientInfoForReport(strRegisterId, strCpId, out dtPatient, out dtCp, out dtProcess, out dtVaria, out dtVaria2, out dtNode, "0000001") > 0);
+                Assert.Equal("入院第1天", dtNode.Rows.Cast<System.Data.DataRow>().Single()["nodedec_vchr"].ToString());
+                Assert.True(objForm.m_lngGetCpExecuteOrder(strRegisterId, strCpId, out dtOrder, out dtCure, out dtNurse, out dtVariant, "0000001") > 0);
+                Assert.Equal("1", dtNurse.Rows.Cast<System.Data.DataRow>().Single(r => r["nurse_vchr"].ToString() == "测生命体征")["nursenodeno_int"].ToString());
+                Assert.Equal(0, dtCure.Rows.Count);
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void PathwayChargeReportAveragesItsPatientsCharges()
+        {
+            // 088's 临床路径费用统计 (row 1478): the average in-patient charge of the pathway's patients who entered it in the period (one with 100 + 200, one with none: 150).
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("CF" + DateTime.Now.Ticks % 10000000000);
+            string strRegisterId = "CV" + strCpId;
+            try
+            {
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>().m_lngSaveCpPatient(new Cp.ValueObject.clsCpPatient_VO
+                {
+                    strRegisterID = "CW" + strCpId, strCpID = strCpId, strPatientID = "0000000002", strDoctorID = "0000001", strDeptID = "0000102", dtmInCp = DateTime.Now
+                }, "0000001") > 0);
+                foreach (decimal decMoney in new[] { 100m, 200m })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, totalmoney_dec) values (?, '0000001', ?, ?)",
+                        strRegisterId + decMoney, strRegisterId, decMoney);
+                System.Data.DataTable dtReport;
+                string strDay = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>().m_lngGetCpChargedData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtReport, "0000001") > 0);
+                Assert.Equal(150m, Convert.ToDecimal(dtReport.Rows.Cast<System.Data.DataRow>().Single()[0]));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strRegisterId);
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
         /// <summary>A one-stage pathway of its own with one patient (register "CV" + pathway id) in it.</summary>
         private static string s_strPathwayWithPatient(string p_strName)
         {
@@ -276,7 +351,7 @@ namespace jalmeDor.Tests
 
         private static void s_mthRemovePathway(string p_strCpId)
         {
-            foreach (string strTable in new[] { "t_opr_cp_variation", "t_opr_cp_executeprocess", "t_opr_cp_patient", "t_cp_node", "t_cp_main" })
+            foreach (string strTable in new[] { "t_opr_cp_workmark", "t_opr_cp_variation", "t_opr_cp_executeprocess", "t_opr_cp_patient", "t_cp_nurse", "t_cp_treat", "t_cp_node", "t_cp_main" })
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where cpid_vchr = ?", p_strCpId);
         }
 

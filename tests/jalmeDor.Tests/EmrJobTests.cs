@@ -414,6 +414,10 @@ namespace jalmeDor.Tests
             try
             {
                 global::EmrControl.Domain.clsHjalririaManagerDomain objDomain = new global::EmrControl.Domain.clsHjalririaManagerDomain();
+                // the portal's bed lists as the domain builds them (here 内科's, with the seeded 张三)
+                jalmeDor.Emr.ValueObject.clsEmrBed_VO[] objBeds;
+                objDomain.m_lngGetDeptBedInfo("0000101", out objBeds);
+                Assert.Contains(objBeds, b => b.m_objInbedPatient != null && b.m_objInbedPatient.m_strREGISTERID_CHR == "000000000101");
                 System.Data.DataTable dtbPatients;
                 objDomain.m_lngGetCrossOutPatientInfo(strDept, "2026-04-01", "2026-04-03", out dtbPatients);
                 Assert.Equal(new[] { strVisits[1] }, dtbPatients.Rows.Cast<System.Data.DataRow>().Select(r => r["registerid_chr"].ToString()));
@@ -518,6 +522,10 @@ namespace jalmeDor.Tests
                 System.Data.DataTable dtbCases;
                 objDetail.m_lngGetCaseListByRegisterID(strHjalriria, strEarlier, out dtbCases);
                 Assert.Equal("入院记录", Assert.Single(dtbCases.Rows.Cast<System.Data.DataRow>())["casename_vchr"]);
+                List<global::Emr.EditorToolValueObject.clsCaseDept> lstByDept;
+                new global::EmrControl.Domain.clsHjalririaManagerDomain().m_lngGetCaseTypeListByRID(strEarlier, out lstByDept);
+                global::Emr.EditorToolValueObject.clsDeptCaseType objType = Assert.Single(Assert.Single(lstByDept).CaseTypeList);
+                Assert.Equal(new object[] { "入院记录", 1 }, new object[] { objType.CaseTypeName, objType.CaseTypeCount });
                 jalmeDor.Ipd.ValueObject.clsBIHOrder[] objOrders;
                 objDetail.m_lngGetPatientOrder(strHjalriria, strEarlier, out objOrders, 0);
                 Assert.Equal("阿莫西林胶囊", Assert.Single(objOrders).m_strName);
@@ -1235,9 +1243,21 @@ namespace jalmeDor.Tests
             Assert.Equal(new[] { "协助诊治", "协助手术" }, dtbTypes.Rows.Cast<System.Data.DataRow>().Select(r => r["Dictname_vchr"].ToString()));
             global::Emr.EditorToolValueObject.clsCrossDeptApply objApply = new global::Emr.EditorToolValueObject.clsCrossDeptApply { Registerid_chr = strVisit, Applydeptid_vcar = "0000101",
                 Cooperationdeptid_chr = strAsked, Cooperationtype_vcar = "01", Illness_vcar = "术后切口感染", Remarks_vcar = "请会同处理" };
+            // 130's 待办 (its domain is internal, so reached by reflection)
+            object objToDo = Activator.CreateInstance(typeof(WpfControlLib.DataDomain.clsEmrAcrossBorrowDeptDomain).Assembly.GetType("WpfControlLib.clsGetEMRShareDataDomain"), true);
+            Func<int> CrossWaiting = () =>
+            {
+                object[] objArgs = { null };
+                objToDo.GetType().GetMethod("m_lngGetToBeDoneCountByEmpID").Invoke(objToDo, objArgs);
+                return int.Parse(((string[])objArgs[0])[2]);
+            };
+            int intWaiting = CrossWaiting();
+            string strCrossRid = "";
             try
             {
                 Assert.True(objEditor.m_lngInsertCrossDeptApply(objApply) > 0);
+                // 待办: one more cross-department application waits at the department
+                Assert.Equal(intWaiting + 1, CrossWaiting());
                 System.Data.DataTable dtbSame;
                 objEditor.m_lngGetCrossDeptApplyCount(objApply, out dtbSame);
                 Assert.Equal(1, dtbSame.Rows.Count);
@@ -1261,10 +1281,25 @@ namespace jalmeDor.Tests
                 Assert.Equal(0, objEditor.m_lngCancelCrossDeptApply(strRid));
                 objAsked.m_lngGetEMRModificationApp(out dtbWaiting);
                 Assert.Empty(dtbWaiting.Select("registerid_chr = '" + strVisit + "'"));
+
+                // approved for the seeded in-bed 张三 (内科), who then appears among the asked department's 跨科协作 patients
+                Func<bool> BedListed = () =>
+                {
+                    jalmeDor.Emr.ValueObject.clsEmrBed_VO[] objBeds;
+                    new global::EmrControl.Domain.clsHjalririaManagerDomain().m_lngGetCrossBedInfo(out objBeds);
+                    return (objBeds ?? new jalmeDor.Emr.ValueObject.clsEmrBed_VO[0]).Any(b => b.m_objInbedPatient != null && b.m_objInbedPatient.m_strREGISTERID_CHR == "000000000101");
+                };
+                Assert.False(BedListed());
+                objApply.Registerid_chr = "000000000101";
+                Assert.True(objEditor.m_lngInsertCrossDeptApply(objApply) > 0);
+                objAsked.m_lngGetEMRModificationApp(out dtbWaiting);
+                strCrossRid = dtbWaiting.Select("registerid_chr = '000000000101'").Single()["rid_vchr"].ToString();
+                Assert.True(objAsked.m_lngIsPass(strCrossRid, true, null) > 0);
+                Assert.True(BedListed());
             }
             finally
             {
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_crossdeptapply where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_crossdeptapply where registerid_chr = ? or rid_vchr = ?", strVisit, strCrossRid);
             }
         }
         [Fact]
@@ -1802,6 +1837,54 @@ namespace jalmeDor.Tests
             finally
             {
                 objFields.m_lngDeleteConfigSet(objField);
+            }
+        }
+
+        [Fact]
+        public void VitalSigns_TheTemperatureChartsReadingsShowInTheTimeLineAndTheVitalSignsPanel()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strForm = "F" + strVisit, strTemp = "T" + strVisit, strPulse = "P" + strVisit;
+            Func<string, object[], long> Exec = (strSql, objValues) => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, objValues);
+            // the chart's scales (form design), then a day's readings as the temperature chart hands them to the shared platform
+            Exec("insert into t_tempchar_scale (scaleid_chr, tempcharmainformid_chr, hjalririaid_chr, scalename_chr) values (?, ?, ?, '体温'), (?, ?, ?, '脉搏')",
+                new object[] { strTemp, strForm, strHjalriria, strPulse, strForm, strHjalriria });
+            DateTime dtmDay = DateTime.Today.AddDays(-1);
+            Func<string, int, jalmeDor.Pub.TempCharTool.ValueObject.RecordItem> Reading = (strValue, intHour) =>
+                new jalmeDor.Pub.TempCharTool.ValueObject.RecordItem { Value = strValue, RecordTime = dtmDay.AddHours(intHour) };
+            jalmeDor.Pub.TempCharTool.ValueObject.TempChatDaysInfoVO objDay = new jalmeDor.Pub.TempCharTool.ValueObject.TempChatDaysInfoVO
+            {
+                RegesterID = strVisit, FormID = strForm, FormName = "三测表", RecordDate = dtmDay,
+                Items = new List<jalmeDor.Pub.TempCharTool.ValueObject.Item>
+                {
+                    new jalmeDor.Pub.TempCharTool.ValueObject.Item { ItemType = 1, ItemName = strTemp, ItemRecord = new List<jalmeDor.Pub.TempCharTool.ValueObject.RecordItem> { Reading("36.8", 6), Reading("37.5", 14) } },
+                    new jalmeDor.Pub.TempCharTool.ValueObject.Item { ItemType = 1, ItemName = strPulse, ItemRecord = new List<jalmeDor.Pub.TempCharTool.ValueObject.RecordItem> { Reading("80", 6) } },
+                    new jalmeDor.Pub.TempCharTool.ValueObject.Item { ItemName = "呼吸", ItemRecord = new List<jalmeDor.Pub.TempCharTool.ValueObject.RecordItem> { Reading("18", 6), Reading("", 14) } },
+                    new jalmeDor.Pub.TempCharTool.ValueObject.Item { ItemName = "血压", ItemRecord = new List<jalmeDor.Pub.TempCharTool.ValueObject.RecordItem> { Reading("120/80", 14) } },
+                }
+            };
+            try
+            {
+                Assert.Equal(1, jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>()
+                    .m_lngInsertPublicPatientData(new[] { objDay }, strHjalriria));
+
+                // 160 时间轴: one row per measuring time
+                System.Data.DataTable dtbSigns;
+                new jalmeDor.Emr.EditorTool.PatientDetailView.cls_MainDomain().m_lngGetPatientData(strHjalriria, strVisit, out dtbSigns);
+                Assert.Equal(new[] { "06 36.8 80 18", "14 37.5  " }, dtbSigns.Rows.Cast<System.Data.DataRow>().Select(r =>
+                    Convert.ToDateTime(r["recorddate_dat"]).ToString("HH") + " " + r["temperature"] + " " + r["pulse"] + " " + r["breath"]).ToArray());
+
+                // 108 生命体征 panel: each sign's latest reading
+                jalmeDor.Emr.Control.Share.ctlPatientVitalSigns ctlSigns = new jalmeDor.Emr.Control.Share.ctlPatientVitalSigns();
+                ctlSigns.m_mthShowData(strVisit);
+                Assert.Equal(new[] { "37.5", "80", "18", "120/80" }, new[] { ctlSigns.m_strGetTemperature, ctlSigns.m_strGetPulse, ctlSigns.m_strGetRespiration, ctlSigns.m_strGetBP });
+            }
+            finally
+            {
+                Exec("delete from t_tempchar_publicdata where registerid_chr = ?", new object[] { strVisit });
+                Exec("delete from t_tempchar_scale where tempcharmainformid_chr = ?", new object[] { strForm });
             }
         }
     }

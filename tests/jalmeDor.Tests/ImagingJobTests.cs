@@ -951,5 +951,32 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_intervalinfo where creatorid_chr = ?", strEmp);
             }
         }
+
+        [Fact]
+        public void PeReportPrintKeepsTheShownConclusionWithThePrinterAndTheFirstAuditor()
+        {
+            // 327's 体检报告打印 › 打印 saves the conclusion shown with who printed it; the doctor who audited first stays the auditor.
+            s_mthLoginAsAdmin();
+            string strRegNo = "5" + DateTime.Now.Ticks.ToString().Substring(8);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_pe_register (regno_chr, hjalririaid_chr, patientid_chr, regstatus_int) values (?, '0000001', '0000039001', 2)", strRegNo);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_pe_record (regno_chr, hjalririaid_chr, recordid_int) values (?, '0000001', -1)", strRegNo);
+            try
+            {
+                clsDcl_ResultInput objDcl = new clsDcl_ResultInput();
+                Assert.True(objDcl.m_lngUpdateAudition(new clsPEAudition { m_strRegNo = strRegNo, m_strAudition = "First", m_strAuditorid = "0000001", m_strAuditor = "系统管理员" }) > 0);
+                Assert.True(objDcl.m_lngAutoUpdateAudition(new clsPEAudition { m_strRegNo = strRegNo, m_strAudition = "Printed", m_strAuditorid = "0000002", m_strAuditor = "Other",
+                    m_strRepoperid = "0000002" }) > 0);
+                DataTable dtbAudition;
+                objDcl.m_lngGetAudition(strRegNo, out dtbAudition);
+                DataRow dr = dtbAudition.Rows.Cast<DataRow>().Single();
+                Assert.Equal("Printed 0000001 系统管理员 0000002 True", dr["audition_vchr"] + " " + dr["auditorid_chr"] + " " + dr["auditor_vchr"] + " " + dr["repoperid_chr"] + " " + (dr["repdate_dat"] != DBNull.Value));
+                Assert.True(objDcl.m_lngAutoUpdateAudition(new clsPEAudition { m_strRegNo = "no such number" }) <= 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_record where regno_chr = ?", strRegNo);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_register where regno_chr = ?", strRegNo);
+            }
+        }
     }
 }

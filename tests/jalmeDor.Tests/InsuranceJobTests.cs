@@ -369,6 +369,108 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void Pj3OutpatientChargeIsListedInTheChargeLogWithItsItems()
+        {
+            s_mthLoginAsAdmin();
+            string strRecipe = "R" + s_strPrefix();
+            jalmeDor.Ins.GZYB.clsDcl_InsGZYB objDomain = new jalmeDor.Ins.GZYB.clsDcl_InsGZYB();
+            clsGZPJ3MZCharge_VO objCharge = new clsGZPJ3MZCharge_VO { m_strRecipeID = strRecipe, m_strBizType = "11", m_strTreatmentType = "11", m_strOPType = "1",
+                m_strOPUserNo = "admin", m_strPatientName = "吴三七", m_datOPDate = DateTime.Now, m_decAllAmount = 88.5m };
+            List<clsGZPJ3MZChargeDetail_VO> lstItems = new List<clsGZPJ3MZChargeDetail_VO> {
+                new clsGZPJ3MZChargeDetail_VO { m_strItemCode = "0000101", m_strItemName = "阿莫西林胶囊", m_decPrice = 0.5m, m_decQty = 24, m_decTotal = 12 } };
+            Assert.True(objDomain.m_lngSavePJ3MZChargeInfo(objCharge, lstItems, "0000001") > 0);
+            try
+            {
+                // PJ3医保收费日志 (1972): 处方号 and 操作日期 list the charge, a row's click lists its items
+                DataTable dtCharge, dtItems;
+                Assert.True(objDomain.m_lngGetPJ3MZChargeInfo(new clsGZPJ3MZCharge_VO { m_strRecipeID = strRecipe }, DateTime.Today, DateTime.Today.AddDays(1), "0000001", out dtCharge) > 0);
+                DataRow drCharge = dtCharge.Rows.Cast<DataRow>().Single();
+                Assert.Equal("收费", drCharge["optypename_chr"].ToString());
+                Assert.Equal("普通门诊", drCharge["biztypename_vchr"].ToString());
+                objDomain.m_lngGetPJ3MZChargeItem(drCharge["chargeid_seq"].ToString(), "0000001", out dtItems);
+                Assert.Equal("阿莫西林胶囊", dtItems.Rows.Cast<DataRow>().Single()["itemname_chr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_gzpj3mzchargeitem where chargeid_seq in (select chargeid_seq from t_opr_bih_gzpj3mzchargeinfo where recipeid_chr = ?)", strRecipe);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_gzpj3mzchargeinfo where recipeid_chr = ?", strRecipe);
+            }
+        }
+
+        [Fact]
+        public void GallarelInterfaceDictionaryGivesTheCodeAndNameItsListsBind()
+        {
+            s_mthLoginAsAdmin();
+            string strGroup = "G" + s_strPrefix().Substring(3);
+            clsParameterSqlTool.s_lngExecute("insert into t_ins_coderelationship (id_chr, groupid_chr, code_chr, codename_vchr, type_chr, hjalririaid_chr) values (?, ?, '310', '城镇职工基本医疗', 'aae140', '0000001')", strGroup, strGroup);
+            try
+            {
+                // 医保业务信息查询 (1923) and 医疗费用疑点申诉 (1924) bind code_vchr/name_vchr of group 022 ServiceType and aae140
+                DataTable dtDic;
+                new jalmeDor.Ins.GALLAREL.Gui.clsDcl_InsMain().m_lngGetInterfaceDic(strGroup, "aae140", out dtDic);
+                DataRow drDic = dtDic.Rows.Cast<DataRow>().Single();
+                Assert.Equal("310", drDic["code_vchr"].ToString());
+                Assert.Equal("城镇职工基本医疗", drDic["name_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_coderelationship where groupid_chr = ?", strGroup);
+            }
+        }
+
+        [Fact]
+        public void ZenvivanRegistrationIsFoundForItsInpatientNumberWithoutADistrictSetting()
+        {
+            s_mthLoginAsAdmin();
+            string strId = s_strPrefix();
+            clsParameterSqlTool.s_lngExecute("insert into t_ins_sydyb_register (registerid_chr, ykc700, hjalririaid_chr, inpatientid_chr, aac003, status_int) values (?, ?, '0000001', ?, '张三', 1)",
+                strId, "Y" + strId, "Z" + strId);
+            try
+            {
+                // 沈阳医保信息查询 (1980) 0701: the registration of the 住院号 in the setting's 统筹区 (empty here, as a new installation has it)
+                DataTable dtReg;
+                new jalmeDor.Ins.ZENVIVAN.Gui.clsDcl_ZENVIVANDomain().m_lngGet0701ByInpatientId("Z" + strId, "", out dtReg);
+                Assert.Equal("Y" + strId, dtReg.Rows.Cast<DataRow>().Single()["ykc700"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_sydyb_register where registerid_chr = ?", strId);
+            }
+        }
+
+        [Fact]
+        public void GdsbaUploadListNamesTheColumnsOfItsGridAndDropsUploadedStays()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, patientid_chr, deptid_chr, inpatient_dat, inpatientcount_int, status_int)
+                                               select ?, hjalririaid_chr, ?, patientid_chr, deptid_chr, ?, 1, 1 from t_opr_bih_register where registerid_chr = '000000000101'",
+                strRegisterId, "ZY" + strRegisterId, new DateTime(2026, 3, 2, 9, 30, 0));
+            try
+            {
+                // 病案信息上传 (1930): its 住院号/姓名 columns bind "住院号"/"姓名"; 未上传 (0) lists the stay until it is marked uploaded
+                jalmeDor.Ins.GDSBA.Gui.clsDcl_Medical objDomain = new jalmeDor.Ins.GDSBA.Gui.clsDcl_Medical();
+                Func<string, DataTable> list = strStatus =>
+                {
+                    DataTable dt;
+                    objDomain.m_lngGetMedicalRecordUploadList("BASY", "", "2026-03-02 00:00:00", "2026-03-02 23:59:59", "ZY" + strRegisterId, strStatus, out dt);
+                    return dt;
+                };
+                DataRow drStay = list("0").Rows.Cast<DataRow>().Single();
+                Assert.Equal("ZY" + strRegisterId, drStay["住院号"].ToString());
+                Assert.False(string.IsNullOrEmpty(drStay["姓名"].ToString()));
+                Assert.True(objDomain.m_lngSaveUploadFlag("BASY", "HIS_BA1", new List<string> { strRegisterId }, new List<string> { "ZY" + strRegisterId }) > 0);
+                Assert.Empty(list("0").Rows);
+                Assert.Single(list("1").Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_gdsba_upload where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
         public void VelvolixDischargedAdmissionIsListedForTheFrontSheetUploadUntilUploaded()
         {
             s_mthLoginAsAdmin();

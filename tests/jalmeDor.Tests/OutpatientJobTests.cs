@@ -526,6 +526,7 @@ namespace jalmeDor.Tests
             Assert.True(objDomain.m_lngGetHistory(strPatientID, out dtbRecipes, out dtbCaseHis) > 0);
             Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
             Assert.Equal(strCaseHisID, dtbRecipes.Rows[0]["casehisid_chr"].ToString());
+            Assert.Equal("急性支气管炎", dtbRecipes.Rows[0]["diag_vchr"].ToString());
             Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
             Assert.Equal(strRegisterID, dtbCaseHis.Rows[0]["registerid_chr"].ToString());
             Assert.Equal("急性支气管炎", dtbCaseHis.Rows[0]["diag_vchr"].ToString());
@@ -561,6 +562,57 @@ namespace jalmeDor.Tests
             {
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strEmpID);
             }
+        }
+
+        [Fact]
+        public void RegistrationOffersTheExpertDepartmentsOfTheChosenDepartment()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // under 门诊内科: an expert department and an ordinary sub-department of its own
+            string strKey = s_strNewCardID().Substring(2);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, code_vchr, pycode_chr, parentid, expertdeptflag_int, status_int)
+                values (?, ?, '专家门诊测试', ?, 'ZJMZ', '0000201', 1, 1), (?, ?, '普通分科测试', ?, 'PTFK', '0000201', 0, 1)", "X" + strKey, strHjalririaID, "X" + strKey, "Y" + strKey, strHjalririaID, "Y" + strKey);
+            try
+            {
+                // 门诊挂号: Enter in 专家科室 lists the chosen department's expert departments
+                DataTable dtbExpert;
+                Assert.True(new clsDomainControl_Register().m_lngGetExpertDepartment("0000201", out dtbExpert) > 0);
+                Assert.Equal("专家门诊测试", dtbExpert.Rows.Cast<DataRow>().Single(r => r["code_vchr"].ToString() == "X" + strKey)["deptname_vchr"].ToString());
+                Assert.DoesNotContain(dtbExpert.Rows.Cast<DataRow>(), r => r["code_vchr"].ToString() == "Y" + strKey);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_deptdesc where deptid_chr in (?, ?)", "X" + strKey, "Y" + strKey);
+            }
+        }
+
+        [Fact]
+        public void PatientTakenByMistakeGoesBackToTheQueueAndIsTakenOnlyOnce()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            var enmHjalriria = clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "退回测试");
+            string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
+            var objDomain = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation();
+            clsTakeDiagrec objTake = new clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID, m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201", m_strPatientID = strPatientID };
+
+            // a second 接诊 of the same registration keeps the first take record
+            string strTakeID, strAgainID;
+            Assert.True(objDomain.m_lngTakeDiag(objTake, out strTakeID) > 0);
+            Assert.True(objDomain.m_lngTakeDiag(objTake, out strAgainID) > 0);
+            Assert.Equal(strTakeID, strAgainID);
+
+            // 退回候诊: the patient waits again and is no longer among the day's taken patients
+            Assert.True(objDomain.m_lngEndTake(strRegisterID, null, true) > 0);
+            DataTable dtbWait, dtbTaken;
+            objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria);
+            Assert.Contains(dtbWait.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+            objDomain.m_lngGetTakeReg("0000001", out dtbTaken);
+            Assert.DoesNotContain(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+            objDomain.m_lngEndTake(strRegisterID, null, false);
         }
 
         [Fact]

@@ -37,6 +37,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
 
         private void frmYBMatchCode_Load(object sender, EventArgs e)
         {
+            ((clsCtl_YBMatchCode)this.objController).m_mthFillCat();
         }
 
         private void btn_m_mthFillCat_Click(object sender, EventArgs e)
@@ -77,7 +78,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             this.cboType = new jalmeDor.Base.Control.UCComboBoxEx();
             this.cboType.Name = "cboType";
             this.cboType.Size = new Size(140, 23);
-            pnlInput.Controls.Add(new Label() { Text = "cboType", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
+            pnlInput.Controls.Add(new Label() { Text = "目录类型", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
             pnlInput.Controls.Add(this.cboType);
             this.m_ItemInfo = new System.Windows.Forms.DataGridView();
             this.m_ItemInfo.Name = "m_ItemInfo";
@@ -87,7 +88,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             this.m_cmbType = new jalmeDor.Base.Control.exComboBox();
             this.m_cmbType.Name = "m_cmbType";
             this.m_cmbType.Size = new Size(140, 23);
-            pnlInput.Controls.Add(new Label() { Text = "m_cmbType", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
+            pnlInput.Controls.Add(new Label() { Text = "项目分类", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
             pnlInput.Controls.Add(this.m_cmbType);
             this.m_girdExamine = new System.Windows.Forms.DataGridView();
             this.m_girdExamine.Name = "m_girdExamine";
@@ -101,53 +102,53 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             this.m_gridItems.ReadOnly = false;
             this.m_rbtDone = new System.Windows.Forms.RadioButton();
             this.m_rbtDone.Name = "m_rbtDone";
-            this.m_rbtDone.Text = "m_rbtDone";
+            this.m_rbtDone.Text = "已对照";
             this.m_rbtDone.AutoSize = true;
             pnlInput.Controls.Add(this.m_rbtDone);
             this.m_rbtNotDone = new System.Windows.Forms.RadioButton();
             this.m_rbtNotDone.Name = "m_rbtNotDone";
-            this.m_rbtNotDone.Text = "m_rbtNotDone";
+            this.m_rbtNotDone.Text = "未对照";
             this.m_rbtNotDone.AutoSize = true;
             pnlInput.Controls.Add(this.m_rbtNotDone);
             this.m_txtContent = new jalmeDor.Base.Control.UCTextBoxEx();
             this.m_txtContent.Name = "m_txtContent";
             this.m_txtContent.Size = new Size(140, 23);
-            pnlInput.Controls.Add(new Label() { Text = "m_txtContent", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
+            pnlInput.Controls.Add(new Label() { Text = "检索", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
             pnlInput.Controls.Add(this.m_txtContent);
             this.ucComboBoxEx1 = new jalmeDor.Base.Control.UCComboBoxEx();
             this.ucComboBoxEx1.Name = "ucComboBoxEx1";
             this.ucComboBoxEx1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.ucComboBoxEx1.Items.AddRange(new object[] { "药品", "诊疗项目", "医用耗材" });
             this.ucComboBoxEx1.Size = new Size(140, 23);
-            pnlInput.Controls.Add(new Label() { Text = "ucComboBoxEx1", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
+            pnlInput.Controls.Add(new Label() { Text = "对码类别", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
             pnlInput.Controls.Add(this.ucComboBoxEx1);
             UCButtonEx btn_m_mthFillCat = new UCButtonEx();
-            btn_m_mthFillCat.Text = "<summary>";
+            btn_m_mthFillCat.Text = "刷新类型";
             btn_m_mthFillCat.Size = new Size(110, 28);
             btn_m_mthFillCat.Click += new EventHandler(this.btn_m_mthFillCat_Click);
             pnlButtons.Controls.Add(btn_m_mthFillCat);
             UCButtonEx btn_m_mthFindChargeItem = new UCButtonEx();
-            btn_m_mthFindChargeItem.Text = "<summary>";
+            btn_m_mthFindChargeItem.Text = "查询";
             btn_m_mthFindChargeItem.Size = new Size(110, 28);
             btn_m_mthFindChargeItem.Click += new EventHandler(this.btn_m_mthFindChargeItem_Click);
             pnlButtons.Controls.Add(btn_m_mthFindChargeItem);
             UCButtonEx btn_m_mthItemsCharge = new UCButtonEx();
-            btn_m_mthItemsCharge.Text = "<summary>";
+            btn_m_mthItemsCharge.Text = "理论价格";
             btn_m_mthItemsCharge.Size = new Size(110, 28);
             btn_m_mthItemsCharge.Click += new EventHandler(this.btn_m_mthItemsCharge_Click);
             pnlButtons.Controls.Add(btn_m_mthItemsCharge);
             UCButtonEx btn_m_mthAddItem = new UCButtonEx();
-            btn_m_mthAddItem.Text = "<summary>";
+            btn_m_mthAddItem.Text = "新增对码";
             btn_m_mthAddItem.Size = new Size(110, 28);
             btn_m_mthAddItem.Click += new EventHandler(this.btn_m_mthAddItem_Click);
             pnlButtons.Controls.Add(btn_m_mthAddItem);
             UCButtonEx btn_m_mthModifyItem = new UCButtonEx();
-            btn_m_mthModifyItem.Text = "<summary>";
+            btn_m_mthModifyItem.Text = "修改对码";
             btn_m_mthModifyItem.Size = new Size(110, 28);
             btn_m_mthModifyItem.Click += new EventHandler(this.btn_m_mthModifyItem_Click);
             pnlButtons.Controls.Add(btn_m_mthModifyItem);
             UCButtonEx btn_m_mthStopUseItem = new UCButtonEx();
-            btn_m_mthStopUseItem.Text = "<summary>";
+            btn_m_mthStopUseItem.Text = "停用对码";
             btn_m_mthStopUseItem.Size = new Size(110, 28);
             btn_m_mthStopUseItem.Click += new EventHandler(this.btn_m_mthStopUseItem_Click);
             pnlButtons.Controls.Add(btn_m_mthStopUseItem);

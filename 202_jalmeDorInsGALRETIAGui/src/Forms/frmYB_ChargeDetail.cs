@@ -185,12 +185,12 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             pnlInput.Controls.Add(new Label() { Text = "txt_cash_pay", AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
             pnlInput.Controls.Add(this.txt_cash_pay);
             UCButtonEx btn_m_mthYbCharge = new UCButtonEx();
-            btn_m_mthYbCharge.Text = "<summary>";
+            btn_m_mthYbCharge.Text = "住院医保结算";
             btn_m_mthYbCharge.Size = new Size(110, 28);
             btn_m_mthYbCharge.Click += new EventHandler(this.btn_m_mthYbCharge_Click);
             pnlButtons.Controls.Add(btn_m_mthYbCharge);
             UCButtonEx btn_m_mthUndoInpPay = new UCButtonEx();
-            btn_m_mthUndoInpPay.Text = "<summary>";
+            btn_m_mthUndoInpPay.Text = "取消结算";
             btn_m_mthUndoInpPay.Size = new Size(110, 28);
             btn_m_mthUndoInpPay.Click += new EventHandler(this.btn_m_mthUndoInpPay_Click);
             pnlButtons.Controls.Add(btn_m_mthUndoInpPay);

@@ -147,7 +147,7 @@ namespace jalmeDor.Opd.Doctor.Gui
             this.m_btnEnd = s_btnNew("就诊结束", new Point(610, 370), (s, e) => Controller.m_mthEnd(false));
             this.m_btnClose = s_btnNew("关闭", new Point(700, 370), (s, e) => this.Close());
 
-            string[] arrHistory = { "createdate_dat|开方时间|130", "doctorname|医生|70", "deptname_vchr|科室|90", "pstauts_int|状态|50", "outpatrecipeid_chr|处方号|140" };
+            string[] arrHistory = { "createdate_dat|开方时间|130", "doctorname|医生|70", "deptname_vchr|科室|80", "diag_vchr|诊断|120", "pstauts_int|状态|40", "outpatrecipeid_chr|处方号|140" };
             this.m_dgvHistory = s_dgvNew(new Point(340, 426), new Size(420, 266), arrHistory, true);
             this.m_dgvHistory.SelectionChanged += (s, e) => Controller.m_mthShowHistoryLines();
             string[] arrLines = { "itemname_vchr|药品|130", "itemspec_vchr|规格|80", "tolqty_dec|总量|50", "unitid_chr|单位|40", "usagename_vchr|用法|60", "tolprice_mny|金额|60" };

@@ -123,5 +123,74 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             p_objResultArr = lstValue.ToArray();
             return lngRes;
         }
-}
+
+        /// <summary>
+        /// 在用的麻醉科室(t_ana_anadept, 012 麻醉科室维护所存): anadeptid_chr, anadeptname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllAnaDeptInfo(out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select anadeptid_chr, anadeptname_vchr from t_ana_anadept
+ where hjalririaid_chr = ? and status_int = 1 order by anadeptid_chr", out p_dtResult, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 在用的单位(t_ana_bseunit, 012 基本单位维护所存): unitid_chr, unitname, status_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllBseUnit(out DataTable p_dtResult, string p_strhjalririaid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery("select unitid_chr, unitname, status_int from t_ana_bseunit where hjalririaid_chr = ? and status_int = 1 order by unitid_chr",
+                out p_dtResult, p_strhjalririaid_chr);
+        }
+
+        /// <summary>
+        /// 剂量单位表(同给药单位, t_ana_bseunit): unitid_chr, unitname
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetQualityUnit(out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery("select unitid_chr, unitname from t_ana_bseunit where hjalririaid_chr = ? and status_int = 1 order by unitid_chr",
+                out p_dtResult, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 持续用药的推荐速度单位(t_ana_speedunit)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSuggestSpeedUnitArr(out clsPublicIDAndName[] p_objResultArr, string p_strHospitlid_chr)
+        {
+            return s_lngGetIDAndNames("select unitid_chr, unitname from t_ana_speedunit where hjalririaid_chr = ? and status_int = 1 order by unitid_chr", out p_objResultArr, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 在用的不可回收耗材(t_ana_unreusedmaterial; 调用方不给院区)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMaterialService(out DataTable p_dtValue)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select material_id, materialname, modify_dat, operator_id from t_ana_unreusedmaterial
+ where status_int = 1 order by material_id", out p_dtValue);
+        }
+
+        [AutoComplete]
+        public long m_lngGetMaterialService(out clsUnredeemableMaterialValue[] p_objResult)
+        {
+            DataTable dtbValue;
+            long lngRes = m_lngGetMaterialService(out dtbValue);
+            List<clsUnredeemableMaterialValue> lstMaterial = new List<clsUnredeemableMaterialValue>();
+            for (int i = 0; lngRes > 0 && i < dtbValue.Rows.Count; i++)
+            {
+                DataRow dr = dtbValue.Rows[i];
+                clsUnredeemableMaterialValue objMaterial = new clsUnredeemableMaterialValue();
+                objMaterial.strMaterialID = dr["material_id"].ToString();
+                objMaterial.strMaterialName = dr["materialname"].ToString();
+                objMaterial.dtmModifyDate = dr["modify_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["modify_dat"]);
+                objMaterial.strOperatorID = dr["operator_id"].ToString();
+                lstMaterial.Add(objMaterial);
+            }
+            p_objResult = lstMaterial.ToArray();
+            return lngRes;
+        }
+    }
 }

@@ -82,17 +82,7 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
                     List<clsAnaDrugDesc> lstDrug = new List<clsAnaDrugDesc>();
                     foreach (DataRow dr in dtbDrug.Select("categoryid_chr = '" + objCategory.m_strID.Replace("'", "''") + "'"))
                     {
-                        clsAnaDrugDesc objDrug = new clsAnaDrugDesc();
-                        objDrug.strDrugID = dr["drugid_chr"].ToString();
-                        objDrug.strCategoryID = objCategory.m_strID;
-                        objDrug.strDrugName = dr["drugname_vchr"].ToString();
-                        objDrug.strEnglishName = dr["englishname_vchr"].ToString();
-                        objDrug.strSpecificationDesc = dr["spec_vchr"].ToString();
-                        objDrug.strUnitID = dr["unitid_chr"].ToString();
-                        objDrug.strUnitName = dr["unitname_vchr"].ToString();
-                        objDrug.strUsualDoseage = dr["usualdosage_vchr"].ToString();
-                        objDrug.intStatus = 1;
-                        lstDrug.Add(objDrug);
+                        lstDrug.Add(s_objToDrug(dr));
                     }
                     objCategory.m_lstMedicines = lstDrug.ToArray();
                     lstCategory.Add(objCategory);
@@ -145,5 +135,99 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
             }
             return lngRes;
         }
-}
+
+        private static clsAnaDrugDesc s_objToDrug(DataRow dr)
+        {
+            clsAnaDrugDesc objDrug = new clsAnaDrugDesc();
+            objDrug.strDrugID = dr["drugid_chr"].ToString();
+            objDrug.strCategoryID = dr["categoryid_chr"].ToString();
+            objDrug.strDrugName = dr["drugname_vchr"].ToString();
+            objDrug.strEnglishName = dr["englishname_vchr"].ToString();
+            objDrug.strSpecificationDesc = dr["spec_vchr"].ToString();
+            objDrug.strUnitID = dr["unitid_chr"].ToString();
+            objDrug.strUnitName = dr["unitname_vchr"].ToString();
+            objDrug.strUsualDoseage = dr["usualdosage_vchr"].ToString();
+            objDrug.intStatus = 1;
+            return objDrug;
+        }
+
+        /// <summary>
+        /// 某分类下在用的麻醉药品(012 药品维护的列表)
+        /// </summary>
+        [AutoComplete]
+        public long m_lstGetAllDrug(string p_strCategoryID, string p_strHospitlid_chr, out clsAnaDrugDesc[] arr)
+        {
+            DataTable dtbDrug;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select drugid_chr, categoryid_chr, drugname_vchr, englishname_vchr, spec_vchr, unitid_chr, unitname_vchr, usualdosage_vchr
+  from t_ana_drug where categoryid_chr = ? and hjalririaid_chr = ? and status_int = 1 order by drugid_chr", out dtbDrug, p_strCategoryID, p_strHospitlid_chr);
+            List<clsAnaDrugDesc> lstDrug = new List<clsAnaDrugDesc>();
+            for (int i = 0; lngRes > 0 && i < dtbDrug.Rows.Count; i++)
+            {
+                lstDrug.Add(s_objToDrug(dtbDrug.Rows[i]));
+            }
+            arr = lstDrug.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 新药物ID(本院药物ID中最大的数字加1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDrugIdService(string p_strHospitlid_chr)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select nvl(max(to_number(drugid_chr)), 0) + 1 as nextid from t_ana_drug where hjalririaid_chr = ?", out dtbValue, p_strHospitlid_chr);
+            return lngRes > 0 && dtbValue.Rows.Count > 0 ? Convert.ToInt64(dtbValue.Rows[0][0]) : lngRes;
+        }
+
+        /// <summary>
+        /// 单位字典(t_ana_bseunit 在用的)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngInitUnitBaseService(out clsAnaUnitBase[] p_objAnaUnit, string p_strHospitlid_chr)
+        {
+            DataTable dtbUnit;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select unitid_chr, unitname from t_ana_bseunit where hjalririaid_chr = ? and status_int = 1 order by unitid_chr", out dtbUnit, p_strHospitlid_chr);
+            List<clsAnaUnitBase> lstUnit = new List<clsAnaUnitBase>();
+            for (int i = 0; lngRes > 0 && i < dtbUnit.Rows.Count; i++)
+            {
+                clsAnaUnitBase objUnit = new clsAnaUnitBase();
+                objUnit.strUnitID = dtbUnit.Rows[i]["unitid_chr"].ToString();
+                objUnit.strUnitName = dtbUnit.Rows[i]["unitname"].ToString();
+                lstUnit.Add(objUnit);
+            }
+            p_objAnaUnit = lstUnit.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 麻醉药物分类(t_ana_drugcategory): categoryid_chr, categoryname_vchr, categorytype_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllDrugType(out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery("select categoryid_chr, categoryname_vchr, categorytype_vchr from t_ana_drugcategory where hjalririaid_chr = ? order by categoryid_chr",
+                out p_dtResult, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 医院药品(t_bse_medicine); 药房ID不限定
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllMedincInfo(string p_strPharmacyID, out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select medicineid_chr, medicinename_vchr, medspec_vchr, opunit_chr, ipunit_chr, assistcode_chr, medicinetypeid_chr
+  from t_bse_medicine where hjalririaid_chr = ? order by medicineid_chr", out p_dtResult, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 在用的不可回收耗材(003 常用药品的耗材页: Material_ID, MaterialName)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetUnReusedMaterial(out DataTable p_dtResult, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery("select material_id, materialname from t_ana_unreusedmaterial where hjalririaid_chr = ? and status_int = 1 order by material_id",
+                out p_dtResult, p_strHospitlid_chr);
+        }
+    }
 }

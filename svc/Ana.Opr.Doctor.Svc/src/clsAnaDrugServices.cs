@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using jalmeDor.Base.HRPService;
 using System.EnterpriseServices;
 using jalmeDor.Ana.Opr.Scheduling.Svc;
 using jalmeDor.Ana.ValueObject;
@@ -58,6 +60,25 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         {
             return clsAnaDrugStore.s_lngModify(m_strItemType, p_objAnaDrug, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 快捷栏用药(药物ID空, 之后再补): 只有住院号与开单时间时, 麻醉ID取该次手术申请的
+        /// </summary>
+        protected long m_lngAddHotKey(clsAna_Collection_DrugContentValue p_objDrug, string p_strHjalririaId)
+        {
+            if (p_objDrug.m_intAnaid_int <= 0)
+            {
+                DataTable dtbReq;
+                long lngRes = clsParameterSqlTool.s_lngQuery("select anaesthesiaid_int from t_ana_requisition where inpatientid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?",
+                    out dtbReq, p_objDrug.m_strInPatientID, clsAnaDrugStore.s_dtmOf(p_objDrug.m_strOpenDate), p_strHjalririaId);
+                if (lngRes <= 0 || dtbReq.Rows.Count == 0 || dtbReq.Rows[0][0] == DBNull.Value)
+                {
+                    return -1;
+                }
+                p_objDrug.m_intAnaid_int = Convert.ToInt32(dtbReq.Rows[0][0]);
+            }
+            return clsAnaDrugStore.s_lngAdd(m_strItemType, ref p_objDrug, p_strHjalririaId);
+        }
     }
 
     /// <summary>
@@ -68,6 +89,12 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     public class clsOperationAnaDrugService : clsAnaDrugTypeSvc
     {
         protected override string m_strItemType { get { return "drug_single"; } }
+
+        [AutoComplete]
+        public long m_lngAddHotKeyDrugRecord(clsAna_Collection_DrugContentValue p_objDrug, string p_strHjalririaId)
+        {
+            return m_lngAddHotKey(p_objDrug, p_strHjalririaId);
+        }
 
         [AutoComplete]
         public long m_lngDeleteSingleDrugServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
@@ -84,6 +111,12 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     public class clsOperationAnaLiquidService : clsAnaDrugTypeSvc
     {
         protected override string m_strItemType { get { return "drug_liquid"; } }
+
+        [AutoComplete]
+        public long m_lngAddHotKeyLiquidRecord(clsAna_Collection_DrugContentValue p_objLiquid, string p_strHjalririaId)
+        {
+            return m_lngAddHotKey(p_objLiquid, p_strHjalririaId);
+        }
 
         [AutoComplete]
         public long m_lngDeleteLiquidDrugServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)

@@ -64,7 +64,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         /// <summary>
         /// 事件中的时间是客户端按本机格式写的文本: 空或不可识别时存为空
         /// </summary>
-        private static object s_objDate(string p_strDate)
+        internal static object s_objDate(string p_strDate)
         {
             DateTime dtmValue;
             return DateTime.TryParse(p_strDate, out dtmValue) && dtmValue != DateTime.MinValue ? (object)dtmValue : DBNull.Value;

@@ -179,5 +179,67 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 
         {
             return clsAnaRecordStore.s_lngSetStatusByPatient(p_strPatientID, p_dtmOpenDate, null, p_intStatus, p_strHjalririaId);
         }
-}
+
+        /// <summary>
+        /// 申请作废(记录单设置页的删除): 申请单状态置为 -1, 今日/明日与查询的列表都不再列出
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateApplVoid(int p_intAnaID, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("status_int", -1, p_intAnaID, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 采集状态: 0 正常, 1 删除, 2 异常
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateCollectionStatus(int p_intAnaID, int p_intStatus, string p_strOperatorID, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("collectionstatus_int", p_intStatus, p_intAnaID, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 把病人送到所给手术间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSendPatient(string p_strOperationRoomID, int p_intAnaID, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("roomid_chr", p_strOperationRoomID, p_intAnaID, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngUpdateOperationStartDate(int p_intAnaID, DateTime p_dateTime, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("opstartdate_dat", p_dateTime, p_intAnaID, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngUpdateoperationEndDate(int p_intAnaID, DateTime p_dateTime, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("openddate_dat", p_dateTime, p_intAnaID, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngUpdateAnaStartDate(int p_intAnaID, DateTime p_dtDateTime, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("anastartdate_dat", p_dtDateTime, p_intAnaID, p_strHjalririaId);
+        }
+
+        [AutoComplete]
+        public long m_lngUpdateAnaEndDate(int p_intAnaID, DateTime p_dtDateTime, string p_strHjalririaId)
+        {
+            return s_lngUpdateRequisition("anaenddate_dat", p_dtDateTime, p_intAnaID, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 按麻醉ID改申请单的一列(列名由本类给出)
+        /// </summary>
+        private static long s_lngUpdateRequisition(string p_strColumn, object p_objValue, int p_intAnaID, string p_strHjalririaId)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_ana_requisition set " + p_strColumn + " = ? where anaesthesiaid_int = ? and hjalririaid_chr = ?",
+                out lngAffected, p_objValue, p_intAnaID, p_strHjalririaId);
+            return lngRes > 0 ? lngAffected : lngRes;
+        }
+    }
 }

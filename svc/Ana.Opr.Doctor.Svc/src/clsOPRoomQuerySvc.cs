@@ -71,5 +71,31 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             p_objStates = lstState.ToArray();
             return lngRes;
         }
+
+        /// <summary>
+        /// 手术间的默认显示参数: 该间所配监护仪(t_ana_oproomdevice 类 0001)的默认参数(t_ana_monitordefaultparam), 每个参数一次
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEquipmentParameters(out clsEquipmentParameter[] p_objEmpArr, clsOperationRoom p_objAnaOperationRoom, string p_strHjalririaId)
+        {
+            DataTable dtbParam;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select distinct p.param_id, p.paramchinesedesc, p.paramenglishdesc
+  from t_ana_oproomdevice d
+  join t_ana_monitordefaultparam m on m.monitor_id = d.deviceid_chr and m.hjalririaid_chr = d.hjalririaid_chr
+  join t_ana_monitorparam p on p.param_id = m.param_id and p.hjalririaid_chr = m.hjalririaid_chr
+ where d.roomid_chr = ? and d.typeid_chr = '0001' and d.hjalririaid_chr = ?
+ order by p.param_id", out dtbParam, p_objAnaOperationRoom.m_strRoomID, p_strHjalririaId);
+            System.Collections.Generic.List<clsEquipmentParameter> lstParam = new System.Collections.Generic.List<clsEquipmentParameter>();
+            for (int i = 0; lngRes > 0 && i < dtbParam.Rows.Count; i++)
+            {
+                clsEquipmentParameter objParam = new clsEquipmentParameter();
+                objParam.strParamID = dtbParam.Rows[i]["param_id"].ToString();
+                objParam.strParamChineseDesc = dtbParam.Rows[i]["paramchinesedesc"].ToString();
+                objParam.strParamEnglishDesc = dtbParam.Rows[i]["paramenglishdesc"].ToString();
+                lstParam.Add(objParam);
+            }
+            p_objEmpArr = lstParam.ToArray();
+            return lngRes;
+        }
     }
 }

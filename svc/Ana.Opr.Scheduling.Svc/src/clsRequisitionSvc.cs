@@ -311,5 +311,52 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
         {
             return p_objValue == null || p_objValue == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(p_objValue);
         }
+
+        /// <summary>
+        /// 手术申请的体位表: 在用的体位(t_ana_bodyinfo, 012 体位字典所维护)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetUseBodyInfo(out DataTable p_dtbResult, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select bodyid_int, bodyname_chr, pycode_chr, wbcode_chr from t_ana_bodyinfo
+ where hjalririaid_chr = ? and status_int = 1 order by bodyid_int", out p_dtbResult, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 在用的ASA分级(t_ana_asaleval, 012 ASA分级维护所存)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAnaLevel(out DataTable p_dtbResult, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select asa_id, asaname_vchr, asaleval_chr from t_ana_asaleval
+ where hjalririaid_chr = ? and status_int = 1 order by asa_id", out p_dtbResult, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 所给科室ID的科室名: deptid_chr, deptname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptNameByDeptID(string[] p_strDeptIDArr, out DataTable p_dtbResult, string p_strHjalririaId)
+        {
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strHjalririaId);
+            string strIn = string.Empty;
+            foreach (string strID in p_strDeptIDArr ?? new string[0])
+            {
+                strIn += (strIn.Length == 0 ? "?" : ", ?");
+                lstValue.Add(strID);
+            }
+            return clsParameterSqlTool.s_lngQuery("select deptid_chr, deptname_vchr from t_bse_deptdesc where hjalririaid_chr = ? and deptid_chr in (" + (strIn.Length == 0 ? "null" : strIn) + ") order by deptid_chr",
+                out p_dtbResult, lstValue.ToArray());
+        }
+
+        /// <summary>
+        /// 住院号的病人(列同 Ana.Base.CommonInfo.Svc 的病人查询)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatient(string p_strInPatientID, out DataTable p_dtbValue, string p_strHjalririaId)
+        {
+            return new jalmeDor.Ana.Base.CommonInfo.Svc.clsPatientInfoSvc().m_lngGetPatientInfo("c.inpatientid_chr", p_strInPatientID, out p_dtbValue, p_strHjalririaId);
+        }
     }
 }

@@ -434,5 +434,36 @@ namespace jalmeDor.Cp.Dict.Svc
   from t_cp_explain where hjalririaid_chr = ? order by explainid_vchr", out dtCPResult, p_strHjalririaID);
         }
         #endregion
+
+        #region 阶段病历
+        /// <summary>
+        /// 病历模板(阶段维护的"病历模板"): 在用的模板, p_blnGetAll 为 false 时只取已确认的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCaseTemplateListAll(string p_strHjalririaID, out clsCaseTemplateVO[] p_ArrCase, bool p_blnGetAll)
+        {
+            p_ArrCase = null;
+            DataTable dtb;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select caseid_chr, casename_vchr, casetype_chr, timelimitid_chr, caseparentid_chr, nvl(ifconfirm_int, 0) ifconfirm_int,
+       nvl(sortid_int, 0) sortid_int, deptid_chr
+  from t_emr_casetemplate
+ where hjalririaid_chr = ? and status_int = 1" + (p_blnGetAll ? "" : " and ifconfirm_int = 1") + @"
+ order by sortid_int, caseid_chr", out dtb, p_strHjalririaID);
+            if (lngRes <= 0) return lngRes;
+            p_ArrCase = new clsCaseTemplateVO[dtb.Rows.Count];
+            for (int i = 0; i < dtb.Rows.Count; i++)
+            {
+                DataRow dr = dtb.Rows[i];
+                p_ArrCase[i] = new clsCaseTemplateVO
+                {
+                    m_strCaseID = dr["caseid_chr"].ToString(), m_strCaseName = dr["casename_vchr"].ToString(), m_strCaseType = dr["casetype_chr"].ToString(),
+                    m_strTimeLimitID = dr["timelimitid_chr"].ToString(), m_strCaseParentID = dr["caseparentid_chr"].ToString(),
+                    m_intIfConfirm = Convert.ToInt32(dr["ifconfirm_int"]), m_intSortID = Convert.ToInt32(dr["sortid_int"]), m_strTemplateDeptID = dr["deptid_chr"].ToString(),
+                    m_strHjalririaID = p_strHjalririaID
+                };
+            }
+            return lngRes;
+        }
+        #endregion
     }
 }

@@ -89,5 +89,114 @@ namespace jalmeDor.Cp.Opr.Svc
  where cpid_vchr = ? and emrnodeno_int = ? and hjalririaid_chr = ?
  order by emrtype_int, emrid_vchr", out p_dtEmr, p_strCpId, p_intCpNode, p_strHjalririaID);
         }
+
+        #region 阶段的诊疗、护理工作签入(临床路径管理)
+        // 一类工作(1 诊疗 t_cp_treat, 2 护理 t_cp_nurse)的表、阶段列、内容列
+        private static string[] s_strWork(int p_intType)
+        {
+            return p_intType == 1 ? new string[] { "t_cp_treat", "treatnodeno_int", "treatments_vchr" } : new string[] { "t_cp_nurse", "nursenodeno_int", "nurse_vchr" };
+        }
+
+        /// <summary>
+        /// 病人某阶段的一类工作及签入人: cpid_vchr, 阶段, 工作内容, p_strSigner 列(签入人姓名, 未签入为空)
+        /// </summary>
+        private static long s_lngGetStageWork(int p_intType, string p_strSigner, string strCpPath, int intCpNode, string m_strRegisterId, out DataTable p_dtRecord, string p_strHjalririaID)
+        {
+            string[] strWork = s_strWork(p_intType);
+            return clsParameterSqlTool.s_lngQuery(@"select t.cpid_vchr, t." + strWork[1] + ", t." + strWork[2] + ", e.lastname_vchr " + p_strSigner + @"
+  from " + strWork[0] + @" t
+  left join t_opr_cp_workmark m on m.registerid_chr = ? and m.cpid_vchr = t.cpid_vchr and m.hjalririaid_chr = t.hjalririaid_chr
+       and m.node_int = t." + strWork[1] + " and m.worktype_int = " + p_intType + " and m.work_vchr = t." + strWork[2] + @"
+  left join t_bse_employee e on e.empid_chr = m.empid_chr
+ where t.cpid_vchr = ? and t." + strWork[1] + @" = ? and t.hjalririaid_chr = ?
+ order by t.seq_int", out p_dtRecord, m_strRegisterId, strCpPath, intCpNode, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 所选工作中是否已有签入过的(签入过的从列表中去掉)
+        /// </summary>
+        private static long s_lngWorkAlive(int p_intType, string strCpPath, int intCpNode, string m_strRegisterId, out bool blnIsUsed, ref System.Collections.Generic.List<string> lstWork, string p_strHjalririaID)
+        {
+            blnIsUsed = false;
+            DataTable dtb;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select work_vchr from t_opr_cp_workmark
+ where registerid_chr = ? and cpid_vchr = ? and node_int = ? and worktype_int = ? and hjalririaid_chr = ?", out dtb, m_strRegisterId, strCpPath, intCpNode, p_intType, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            foreach (DataRow dr in dtb.Rows)
+            {
+                if (lstWork.Remove(dr["work_vchr"].ToString())) blnIsUsed = true;
+            }
+            return 1;
+        }
+
+        [AutoComplete]
+        public long m_lngGetNurseWork(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, out DataTable p_dtRecord, string p_strHjalririaID)
+        {
+            return s_lngGetStageWork(2, "checknurse", strCpPath, intCpNode, m_strRegisterId, out p_dtRecord, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngGetCpCure(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, out DataTable p_dtRecord, string p_strHjalririaID)
+        {
+            return s_lngGetStageWork(1, "cure_vchr", strCpPath, intCpNode, m_strRegisterId, out p_dtRecord, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngCpNurseWorkAlive(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, out bool blnIsUsed, ref System.Collections.Generic.List<string> lstCpNurseWork, string p_strHjalririaID)
+        {
+            return s_lngWorkAlive(2, strCpPath, intCpNode, m_strRegisterId, out blnIsUsed, ref lstCpNurseWork, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngCpCureWorkAlive(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, out bool blnIsUsed, ref System.Collections.Generic.List<string> lstCpCureWork, string p_strHjalririaID)
+        {
+            return s_lngWorkAlive(1, strCpPath, intCpNode, m_strRegisterId, out blnIsUsed, ref lstCpCureWork, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 工作执行情况, 已执行: 0 registerid_chr, 1 cpid_vchr, 2 阶段(curenodeno_int/nursenodeno_int), 3 工作, 4 empid_chr, 5 签入时间, 6 签入人, 7 阶段说明
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpWorkExcute(IPrincipal p_objPrincipal, string strCpPath, string strRegisterId, out DataTable p_objCureResultArr, out DataTable p_objNurseResultArr, string p_strHjalririaID)
+        {
+            p_objNurseResultArr = null;
+            string strSql = @"select m.registerid_chr, m.cpid_vchr, m.node_int {0}, m.work_vchr, m.empid_chr, to_char(m.mark_dat, 'yyyy-mm-dd hh24:mi') mark_dat,
+       e.lastname_vchr, n.nodedec_vchr
+  from t_opr_cp_workmark m
+  left join t_bse_employee e on e.empid_chr = m.empid_chr
+  left join t_cp_node n on n.cpid_vchr = m.cpid_vchr and n.node_int = m.node_int and n.hjalririaid_chr = m.hjalririaid_chr
+ where m.registerid_chr = ? and m.cpid_vchr = ? and m.worktype_int = ? and m.hjalririaid_chr = ?
+ order by m.node_int, m.mark_dat";
+            long lngRes = clsParameterSqlTool.s_lngQuery(string.Format(strSql, "curenodeno_int"), out p_objCureResultArr, strRegisterId, strCpPath, 1, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            return clsParameterSqlTool.s_lngQuery(string.Format(strSql, "nursenodeno_int"), out p_objNurseResultArr, strRegisterId, strCpPath, 2, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 工作执行情况, 病人已进入的阶段里未签入的工作: 0 cpid_vchr, 1 工作, 2 阶段(treatnodeno_int/nursenodeno_int), 3 阶段说明
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpWorkExcuteNo(IPrincipal p_objPrincipal, string strCpPath, string strRegisterId, out DataTable p_objCureResultArr, out DataTable p_objNurseResultArr, string p_strHjalririaID)
+        {
+            p_objCureResultArr = null;
+            p_objNurseResultArr = null;
+            for (int intType = 1; intType <= 2; intType++)
+            {
+                string[] strWork = s_strWork(intType);
+                DataTable dtb;
+                long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.cpid_vchr, t." + strWork[2] + ", t." + strWork[1] + @", n.nodedec_vchr
+  from " + strWork[0] + @" t
+  join t_opr_cp_executeprocess p on p.registerid_chr = ? and p.cpid_vchr = t.cpid_vchr and p.node_int = t." + strWork[1] + @" and p.hjalririaid_chr = t.hjalririaid_chr
+  left join t_cp_node n on n.cpid_vchr = t.cpid_vchr and n.node_int = t." + strWork[1] + @" and n.hjalririaid_chr = t.hjalririaid_chr
+ where t.cpid_vchr = ? and t.hjalririaid_chr = ?
+   and not exists (select 1 from t_opr_cp_workmark m where m.registerid_chr = p.registerid_chr and m.cpid_vchr = t.cpid_vchr and m.node_int = t." + strWork[1] + @"
+                   and m.worktype_int = " + intType + " and m.work_vchr = t." + strWork[2] + @" and m.hjalririaid_chr = t.hjalririaid_chr)
+ order by t." + strWork[1] + ", t.seq_int", out dtb, strRegisterId, strCpPath, p_strHjalririaID);
+                if (lngRes < 0) return lngRes;
+                if (intType == 1) p_objCureResultArr = dtb; else p_objNurseResultArr = dtb;
+            }
+            return 1;
+        }
+        #endregion
     }
 }

@@ -49,5 +49,36 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?)", objSaveVO.strCnid, p_strHjalririaID, objSav
             long lngRes = clsParameterSqlTool.s_lngExecute(@"delete from t_cp_orderclass where cnid_chr = ? and hjalririaid_chr = ?", out lngAffected, objSaveVO.strCnid, p_strHjalririaID);
             return lngRes < 0 ? lngRes : lngAffected;
         }
+
+        #region 阶段的诊疗、护理工作签入(临床路径管理)
+        private static long s_lngAddWork(int p_intType, string strCpPath, int intCpNode, string m_strRegisterId, System.Collections.Generic.List<string> lstWork, string m_strEmpID, string p_strHjalririaID)
+        {
+            foreach (string strWork in lstWork)
+            {
+                long lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_cp_workmark (registerid_chr, hjalririaid_chr, cpid_vchr, node_int, worktype_int, work_vchr, empid_chr, mark_dat)
+values (?, ?, ?, ?, ?, ?, ?, ?)", m_strRegisterId, p_strHjalririaID, strCpPath, intCpNode, p_intType, strWork, m_strEmpID, DateTime.Now);
+                if (lngRes < 0) return lngRes;
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// 签入本阶段的护理工作
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDoAddNewNurseWork(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, System.Collections.Generic.List<string> lstCpNurseWork, string m_strEmpID, string p_strHjalririaID)
+        {
+            return s_lngAddWork(2, strCpPath, intCpNode, m_strRegisterId, lstCpNurseWork, m_strEmpID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 签入本阶段的诊疗工作
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDoAddNewCureWork(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, System.Collections.Generic.List<string> lstCpCureWork, string m_strEmpID, string p_strHjalririaID)
+        {
+            return s_lngAddWork(1, strCpPath, intCpNode, m_strRegisterId, lstCpCureWork, m_strEmpID, p_strHjalririaID);
+        }
+        #endregion
     }
 }

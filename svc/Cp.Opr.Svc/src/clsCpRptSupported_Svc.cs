@@ -83,5 +83,22 @@ namespace jalmeDor.Cp.Opr.Svc
    and v.v_date between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
  order by v.v_date", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
         }
+
+        /// <summary>
+        /// 期间入径病人的平均住院费用, 按路径(临床路径费用统计): 0 平均费用, 1 cpname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpChargedData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select round(avg(nvl(f.totalmoney, 0)), 2) avgmoney, c.cpname_vchr
+  from t_opr_cp_patient p
+  join t_cp_main c on c.cpid_vchr = p.cpid_vchr and c.hjalririaid_chr = p.hjalririaid_chr
+  left join (select registerid_chr, sum(totalmoney_dec) totalmoney from t_opr_bih_patientcharge group by registerid_chr) f on f.registerid_chr = p.registerid_chr
+ where p.hjalririaid_chr = ?
+   and (nullif(cast(? as varchar), '') is null or p.cpid_vchr = ?)
+   and p.incp_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ group by c.cpname_vchr
+ order by c.cpname_vchr", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
     }
 }

@@ -191,5 +191,110 @@ namespace jalmeDor.Cp.Opr.Svc
   from t_cp_variaeffect where hjalririaid_chr = ? order by variationid_vchr", out dtEffect, p_strHjalririaID);
         }
         #endregion
+
+        #region 临床路径表单
+        /// <summary>
+        /// 病人(住院号)的各次住院: registerid_chr, inpatient_dat, lastname_vchr, sex_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientData(string m_strInpatientID, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, to_char(r.inpatient_dat, 'yyyy-mm-dd hh24:mi:ss') inpatient_dat, b.lastname_vchr, b.sex_chr
+  from t_opr_bih_register r
+  left join t_bse_patient b on b.patientid_chr = r.patientid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+ where r.inpatientid_chr = ? and r.hjalririaid_chr = ?
+ order by r.inpatient_dat desc", out dtResult, m_strInpatientID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 本次住院最近进入的路径, 没有时为空串
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMaxCPbyRegisterID(string p_strRegisterId, out string p_strLastCpID, string p_strHjalririaID)
+        {
+            p_strLastCpID = string.Empty;
+            DataTable dtb;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select cpid_vchr from t_opr_cp_patient
+ where registerid_chr = ? and hjalririaid_chr = ? order by incp_dat desc", out dtb, p_strRegisterId, p_strHjalririaID);
+            if (lngRes > 0 && dtb.Rows.Count > 0) p_strLastCpID = dtb.Rows[0]["cpid_vchr"].ToString();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 表单的病人(lastname_vchr, sex_chr, birth_dat, inpatient_dat, patientcardid_chr, inpatientid_chr, outhjalriria_dat)、
+        /// 路径(cpname_vchr, cpnodecount_int, suittarget_vchr, minday_int, maxday_int, deptname_vchr)、阶段执行过程、变异、
+        /// 阶段(node_int, nodedec_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpAndPatientInfoForReport(string p_strRegisterId, string p_strCpId, out DataTable dtPatient, out DataTable dtCpBasic,
+            out DataTable dtTreat, out DataTable dtOrder, out DataTable dtNurse, out DataTable dtNode, string p_strHjalririaID)
+        {
+            dtCpBasic = dtTreat = dtOrder = dtNurse = dtNode = null;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select b.lastname_vchr, b.sex_chr, b.birth_dat, r.inpatient_dat, c.patientcardid_chr, r.inpatientid_chr,
+       (select max(l.outhjalriria_dat) from t_opr_bih_leave l where l.registerid_chr = r.registerid_chr) outhjalriria_dat
+  from t_opr_bih_register r
+  left join t_bse_patient b on b.patientid_chr = r.patientid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patientcard c on c.patientid_chr = r.patientid_chr
+ where r.registerid_chr = ? and r.hjalririaid_chr = ?", out dtPatient, p_strRegisterId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select m.cpid_vchr, m.cpname_vchr, m.cpnodecount_int, m.suittarget_vchr, m.minday_int, m.maxday_int, d.deptname_vchr
+  from t_cp_main m
+  left join t_bse_deptdesc d on d.deptid_chr = m.deptid_chr and d.hjalririaid_chr = m.hjalririaid_chr
+ where m.cpid_vchr = ? and m.hjalririaid_chr = ?", out dtCpBasic, p_strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select node_int, nowflag_int, indate_dat, doctorid_chr from t_opr_cp_executeprocess
+ where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ? order by node_int", out dtTreat, p_strRegisterId, p_strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select cpnode_int, cpnodename_vchr, variatype_vchr, variaeffect_vchr, v_date from t_opr_cp_variation
+ where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ? order by cpnode_int, seq_int", out dtOrder, p_strRegisterId, p_strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            dtNurse = dtOrder.Copy();
+            return clsParameterSqlTool.s_lngQuery(@"select node_int, nodedec_vchr, minday_int, maxday_int from t_cp_node
+ where cpid_vchr = ? and hjalririaid_chr = ? order by node_int", out dtNode, p_strCpId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 路径各阶段应做的: 医嘱分类(ordernodeno_int, classname_chr)、诊疗(treatnodeno_int, treatments_vchr)、护理(nursenodeno_int, nurse_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpExecuteOrderAll(string p_strRegisterId, string p_strCpId, out DataTable dtResult, out DataTable dtExeCuteCure, out DataTable dtExeCuteNurse, string p_strHjalririaID)
+        {
+            dtExeCuteCure = dtExeCuteNurse = null;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select distinct o.ordernodeno_int, nvl(c.classname_chr, o.name_vchr) classname_chr
+  from t_cp_order o
+  left join t_cp_orderclass c on c.cnid_chr = o.cnid_chr and c.hjalririaid_chr = o.hjalririaid_chr
+ where o.cpid_vchr = ? and o.hjalririaid_chr = ?
+ order by o.ordernodeno_int", out dtResult, p_strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(@"select treatnodeno_int, treatments_vchr from t_cp_treat where cpid_vchr = ? and hjalririaid_chr = ? order by treatnodeno_int, seq_int",
+                out dtExeCuteCure, p_strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            return clsParameterSqlTool.s_lngQuery(@"select nursenodeno_int, nurse_vchr from t_cp_nurse where cpid_vchr = ? and hjalririaid_chr = ? order by nursenodeno_int, seq_int",
+                out dtExeCuteNurse, p_strCpId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人已执行的: 医嘱(classname_chr, ordernodeno_int, retroactive_int; 由阶段生成的病人医嘱)、签入的诊疗(curenodeno_int, cure_vchr)、
+        /// 签入的护理(nursenodeno_int, nurse_vchr)、变异(cpnode_int, variationresult, variatype_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpExecuteOrder(string p_strRegisterId, string p_strCpId, out DataTable dtResult, out DataTable dtExeCuteCure, out DataTable dtExeCuteNurse, out DataTable dtVariant, string p_strHjalririaID)
+        {
+            dtExeCuteCure = dtExeCuteNurse = dtVariant = null;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select o.name_vchr classname_chr, g.cpnodeno_int ordernodeno_int, 0 retroactive_int
+  from t_opr_cp_nodeordergene g
+  join t_opr_bih_order o on o.orderid_chr = g.orderid_chr
+ where g.registerid_chr = ? and g.cpid_vchr = ? and g.hjalririaid_chr = ?", out dtResult, p_strRegisterId, p_strCpId, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            string strWork = @"select node_int {0}, work_vchr {1} from t_opr_cp_workmark
+ where registerid_chr = ? and cpid_vchr = ? and worktype_int = ? and hjalririaid_chr = ? order by node_int";
+            lngRes = clsParameterSqlTool.s_lngQuery(string.Format(strWork, "curenodeno_int", "cure_vchr"), out dtExeCuteCure, p_strRegisterId, p_strCpId, 1, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(string.Format(strWork, "nursenodeno_int", "nurse_vchr"), out dtExeCuteNurse, p_strRegisterId, p_strCpId, 2, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            return clsParameterSqlTool.s_lngQuery(@"select cpnode_int, variaeffect_vchr variationresult, variatype_vchr from t_opr_cp_variation
+ where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ? order by cpnode_int, seq_int", out dtVariant, p_strRegisterId, p_strCpId, p_strHjalririaID);
+        }
+        #endregion
     }
 }

@@ -166,3 +166,64 @@ namespace Emr.EditorTool.Svc
         }
     }
 }
+
+namespace Emr.EditorTool.Svc
+{
+    using Emr.EditorToolValueObject;
+
+    public partial class clsCaseArchivingSvc
+    {
+        /// <summary>
+        /// 住院的病历按书写科室分组, 组下为各病历文书 (模板) 与份数 (132 病历分类列表)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptByRegisterID(string p_strHjalririaID, string p_strRegisterID, out List<clsCaseDept> p_lstResult)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select c.affiliateddeptid_chr, d.deptname_vchr, c.caseid_chr, coalesce(max(t.casename_vchr), max(c.casename_vchr)) casename_vchr, count(*) casecount
+  from t_emr_case c
+  left join t_bse_deptdesc d on d.deptid_chr = c.affiliateddeptid_chr and d.hjalririaid_chr = c.hjalririaid_chr
+  left join t_emr_casetemplate t on t.caseid_chr = c.caseid_chr and t.hjalririaid_chr = c.hjalririaid_chr
+ where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1
+ group by c.affiliateddeptid_chr, d.deptname_vchr, c.caseid_chr order by c.affiliateddeptid_chr, c.caseid_chr", out dtbValue, p_strRegisterID, p_strHjalririaID);
+            p_lstResult = new List<clsCaseDept>();
+            clsCaseDept objDept = null;
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                string strDept = dr["affiliateddeptid_chr"].ToString();
+                if (objDept == null || objDept.CaseDeptId != strDept)
+                {
+                    objDept = new clsCaseDept { CaseDeptId = strDept, CaseDeptName = dr["deptname_vchr"].ToString(), CaseTypeList = new List<clsDeptCaseType>() };
+                    p_lstResult.Add(objDept);
+                }
+                int intCount = Convert.ToInt32(dr["casecount"]);
+                objDept.CaseDeptCount += intCount;
+                objDept.CaseTypeList.Add(new clsDeptCaseType { CaseDeptId = strDept, CaseTypeId = dr["caseid_chr"].ToString(), CaseTypeName = dr["casename_vchr"].ToString(), CaseTypeCount = intCount });
+            }
+            return lngRes;
+        }
+    }
+}
+
+namespace Emr.EditorTool.Svc
+{
+    public partial class clsCaseArchivingSvc
+    {
+        /// <summary>
+        /// 待办数 (130 待办): [0] 员工所在审核组待审的病历维护申请, [1] 默认住院科室待审的病案借阅申请, [2] 默认住院科室待审的跨科协作申请
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetToBeDoneListCountByEmpID(string p_strHjalririaID, string p_strEmpID, string p_strDeptID, string p_strDefaultIPDID, ref string[] p_strArrResult)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select
+ (select count(*) from t_emr_casemodifyapply a where a.hjalririaid_chr = ? and a.reviewstatus_num = 0
+   and a.reviewgroupid_vchr in (select groupid_chr from t_emr_reviewgrouprel where empid_chr = ? and hjalririaid_chr = a.hjalririaid_chr)) modifycount,
+ (select count(*) from t_emr_casehistoryborrow where hjalririaid_chr = ? and status_int = 0 and deptid_chr = ?) borrowcount,
+ (select count(*) from t_emr_crossdeptapply where hjalririaid_chr = ? and status_int = 1 and cooperationdeptid_chr = ?) crosscount",
+                out dtbValue, p_strHjalririaID, p_strEmpID, p_strHjalririaID, p_strDefaultIPDID, p_strHjalririaID, p_strDefaultIPDID);
+            p_strArrResult = dtbValue.Rows.Count == 0 ? new string[3] : new[] { dtbValue.Rows[0][0].ToString(), dtbValue.Rows[0][1].ToString(), dtbValue.Rows[0][2].ToString() };
+            return lngRes;
+        }
+    }
+}

@@ -17,10 +17,12 @@ namespace jalmeDor.Emr.PatientManage.Svc
        b.category_int, b.airrate_mny, b.chargeitemid_chr, r.patientid_chr, r.registerid_chr, r.inpatientid_chr emrinpatientid,
        r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, r.state_int, r.nursing_class,
        r.deptid_chr, rd.deptname_vchr, r.inpatientcount_int, r.pstatus_int, r.casedoctor_chr, e.lastname_vchr casedoctorname, r.diagnose_vchr,
-       p.lastname_vchr, p.sex_chr, p.birth_dat, null hisoutpatientdate
+       p.lastname_vchr, p.sex_chr, p.birth_dat, null hisoutpatientdate, pt.paytypename_vchr,
+       (select min(pc.patientcardid_chr) from t_bse_patientcard pc where pc.patientid_chr = r.patientid_chr and pc.hjalririaid_chr = r.hjalririaid_chr) patientcardid_chr
   from t_bse_bed b
   left join t_bse_deptdesc a on a.deptid_chr = b.areaid_chr and a.hjalririaid_chr = b.hjalririaid_chr
   left join t_opr_bih_register r on r.registerid_chr = b.bihregisterid_chr and r.hjalririaid_chr = b.hjalririaid_chr
+  left join t_bse_patientpaytype pt on pt.paytypeid_chr = r.paytypeid_chr and pt.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_deptdesc rd on rd.deptid_chr = r.deptid_chr and rd.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_employee e on e.empid_chr = r.casedoctor_chr and e.hjalririaid_chr = r.hjalririaid_chr
@@ -228,21 +230,28 @@ namespace jalmeDor.Emr.PatientManage.Svc
         }
 
         /// <summary>
-        /// 跨科病人: 医生所在科室的病人住在他所属病区之外的床位
+        /// 跨科病人: 医生所在科室的病人住在他所属病区之外的床位, 及同意了向医生所在科室的跨科协作申请 (t_emr_crossdeptapply 状态 2) 的病人
         /// </summary>
         [AutoComplete]
         public long m_lngGetCrossBedInfo(IPrincipal p_objPrincipal, string p_strEmpID, out DataTable p_dtbBedInfo, string p_strHjalririaID)
         {
-            return clsParameterSqlTool.s_lngQuery(c_strBedSql + @"and r.deptid_chr in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr)
-   and b.areaid_chr not in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr)
- order by b.areaid_chr, b.bed_no, b.code_chr", out p_dtbBedInfo, p_strHjalririaID, p_strEmpID, p_strEmpID);
+            return clsParameterSqlTool.s_lngQuery(c_strBedSql + @"and ((r.deptid_chr in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr)
+   and b.areaid_chr not in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr))
+   or r.registerid_chr in (select x.registerid_chr from t_emr_crossdeptapply x where x.hjalririaid_chr = b.hjalririaid_chr and x.status_int = 2
+        and x.cooperationdeptid_chr in (select deptid_chr from t_bse_deptemp where empid_chr = ? and hjalririaid_chr = b.hjalririaid_chr)))
+ order by b.areaid_chr, b.bed_no, b.code_chr", out p_dtbBedInfo, p_strHjalririaID, p_strEmpID, p_strEmpID, p_strEmpID);
         }
 
         private const string c_strOutSql = @"select null bedid_chr, r.areaid_chr, null code_chr, r.patientid_chr, r.registerid_chr, r.inpatientid_chr emrinpatientid,
        r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, l.outhjalriria_dat hisoutpatientdate, r.state_int,
-       r.nursing_class, l.outdeptid_chr deptid_chr, d.deptname_vchr, r.inpatientcount_int, r.pstatus_int, p.lastname_vchr, p.sex_chr, p.birth_dat
+       r.nursing_class, l.outdeptid_chr deptid_chr, d.deptname_vchr, r.inpatientcount_int, r.pstatus_int, p.lastname_vchr, p.sex_chr, p.birth_dat,
+       null bedstatus_int, null rate_mny, null sex_int, null category_int, null airrate_mny, null chargeitemid_chr, r.casedoctor_chr, e.lastname_vchr casedoctorname,
+       coalesce(l.diagnose_vchr, r.diagnose_vchr) diagnose_vchr, pt.paytypename_vchr,
+       (select min(pc.patientcardid_chr) from t_bse_patientcard pc where pc.patientid_chr = r.patientid_chr and pc.hjalririaid_chr = r.hjalririaid_chr) patientcardid_chr
   from t_opr_bih_leave l
   join t_opr_bih_register r on r.registerid_chr = l.registerid_chr and r.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_employee e on e.empid_chr = r.casedoctor_chr and e.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patientpaytype pt on pt.paytypeid_chr = r.paytypeid_chr and pt.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_deptdesc d on d.deptid_chr = l.outdeptid_chr and d.hjalririaid_chr = l.hjalririaid_chr
  where l.hjalririaid_chr = ? and l.status_int = 1 and l.outhjalriria_dat between ? and ? ";

@@ -216,7 +216,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Svc
         {
             return m_lngQuery(@"select s.seriesid_int as prod_stoin_id, s.instorageid_vchr as ord_no, s.lotno_vchr as fixmedins_bchno, s.lotno_vchr as manu_lotnum,
                                        s.validperiod_dat as expy_end, s.callprice_int as finl_trns_pric, s.instoragegross_int as purc_retn_cnt,
-                                       s.instoragedate_dat as purc_retn_stoin_time, '' as purc_invo_no, '' as spler_name, " + c_strMedColumns + @"
+                                       s.instoragedate_dat as purc_retn_stoin_time, '' as purc_invo_no, '' as purc_invo_no_one, '' as spler_name, " + c_strMedColumns + @"
                                   from t_ms_storage_detail s
                                  inner join t_bse_medicine m on m.medicineid_chr = s.medicineid_chr and m.hjalririaid_chr = s.hjalririaid_chr
                                  where s.storageid_chr = ? and s.instoragedate_dat between ? and ? and s.hjalririaid_chr = ?

@@ -51,7 +51,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Svc
             return clsParameterSqlTool.s_lngQuery(@"select y.inpatientid_chr, y.aac003, y.aab299, y.aab301, y.aac002, y.aac043, y.aac044, y.ykc700,
                                                            y.registerid_chr, y.status_int, y.oprecord_dat
                                                       from t_ins_sydyb_register y
-                                                     where y.inpatientid_chr = ? and nvl(y.aab299, ?) = ? and y.hjalririaid_chr = ? and y.status_int <> -1
+                                                     where y.inpatientid_chr = ? and coalesce(y.aab299, ?, '') = coalesce(?, '') and y.hjalririaid_chr = ? and y.status_int <> -1
                                                      order by y.oprecord_dat desc", out dtb, p_strInaptientId, p_strJYD ?? string.Empty, p_strJYD ?? string.Empty, p_strHjalririaID);
         }
 

@@ -24,17 +24,18 @@ namespace jalmeDor.Opd.Doctor.Svc
         }
 
         /// <summary>
-        /// 病人的处方（新的在前）：处方号、开方时间、医生与科室、状态（1 未收费 2 已收费 3 已配药 …）、处方类型
+        /// 病人的处方（新的在前）：处方号、开方时间、医生与科室、状态（1 未收费 2 已收费 3 已配药 …）、处方类型、所挂病历的诊断
         /// </summary>
         [AutoComplete]
         public long m_lngFindRecipeOrderByPatientID(string PatientID, string p_strHjalririaID, out DataTable table)
         {
             return clsParameterSqlTool.s_lngQuery(@"select r.outpatrecipeid_chr, r.patientid_chr, r.registerid_chr, r.createdate_dat, r.recorddate_dat,
                                                            r.diagdr_chr, e.lastname_vchr as doctorname, r.diagdept_chr, d.deptname_vchr,
-                                                           r.pstauts_int, r.type_int, r.paytypeid_chr, r.casehisid_chr, r.confirmdesc_vchr
+                                                           r.pstauts_int, r.type_int, r.paytypeid_chr, r.casehisid_chr, r.confirmdesc_vchr, c.diag_vchr
                                                       from t_opr_outpatientrecipe r
                                                       left join t_bse_employee e on e.empid_chr = r.diagdr_chr
                                                       left join t_bse_deptdesc d on d.deptid_chr = r.diagdept_chr
+                                                      left join t_opr_outpatientcasehis c on c.casehisid_chr = r.casehisid_chr and c.hjalririaid_chr = r.hjalririaid_chr
                                                      where r.patientid_chr = ? and r.hjalririaid_chr = ?
                                                      order by r.createdate_dat desc, r.outpatrecipeid_chr desc", out table, PatientID, p_strHjalririaID);
         }

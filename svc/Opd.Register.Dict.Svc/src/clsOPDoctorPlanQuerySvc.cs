@@ -184,6 +184,17 @@ namespace jalmeDor.Opd.Register.Dict.Svc
             return lngRes;
         }
 
+        /// <summary>
+        /// 专家科室: the expert departments (expertdeptflag_int 1, in use) under the chosen department (parentid), by code
+        /// </summary>
+        public long m_lngGetExpertDepartment(string ParentDeptID, string p_strHjalririaID, out DataTable dtRecord)
+        {
+            return m_lngQuery(@"select d.deptid_chr, d.code_vchr, d.deptname_vchr, d.pycode_chr
+                                  from t_bse_deptdesc d
+                                 where d.parentid = ? and d.hjalririaid_chr = ? and d.expertdeptflag_int = 1 and nvl(d.status_int, 1) = 1
+                                 order by d.code_vchr", out dtRecord, ParentDeptID, p_strHjalririaID);
+        }
+
         private static string m_strText(DataRow p_dr, string p_strColumn)
         {
             return m_strValue(p_dr, p_strColumn) ?? string.Empty;

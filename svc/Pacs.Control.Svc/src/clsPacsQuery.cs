@@ -33,6 +33,24 @@ namespace jalmeDor.Pacs.Control.Svc
         }
 
         /// <summary>
+        /// 图片(picdata, byte[])按序
+        /// </summary>
+        internal static long s_lngImages(string p_strSql, out List<object> p_lstImage, params object[] p_objValues)
+        {
+            p_lstImage = new List<object>();
+            DataTable dtbImage;
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSql, out dtbImage, p_objValues);
+            if (lngRes > 0)
+            {
+                foreach (DataRow dr in dtbImage.Rows)
+                {
+                    p_lstImage.Add(dr["picdata"] as byte[]);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 住院登记(p_strRegisterID, t_opr_bih_register)的病人已审核的影像报告, 列同 m_lngGetReport
         /// </summary>
         [AutoComplete]
@@ -49,20 +67,10 @@ namespace jalmeDor.Pacs.Control.Svc
         [AutoComplete]
         public long m_lngNewGetaReportImage(string p_strReportID, out List<object> p_lstImage, string p_strHjalririaID)
         {
-            p_lstImage = new List<object>();
-            DataTable dtbImage;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select p.picdata from imagereport ip
+            return s_lngImages(@"select p.picdata from imagereport ip
   join imagereport_picture p on p.reportid = ip.reportid and p.hjalririaid_chr = ip.hjalririaid_chr
  where ip.order_no_chr = ? and ip.hjalririaid_chr = ? and ip.status = 2
- order by p.indexno", out dtbImage, p_strReportID, p_strHjalririaID);
-            if (lngRes > 0)
-            {
-                foreach (DataRow dr in dtbImage.Rows)
-                {
-                    p_lstImage.Add(dr["picdata"] as byte[]);
-                }
-            }
-            return lngRes;
+ order by p.indexno", out p_lstImage, p_strReportID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -71,18 +79,7 @@ namespace jalmeDor.Pacs.Control.Svc
         [AutoComplete]
         public long m_lngGetaReportImage(string p_strReportID, string p_strHjalririaID, out List<object> p_lstImage)
         {
-            p_lstImage = new List<object>();
-            DataTable dtbImage;
-            long lngRes = clsParameterSqlTool.s_lngQuery("select picdata from imagereport_picture where reportid = ? and hjalririaid_chr = ? order by indexno", out dtbImage,
-                p_strReportID, p_strHjalririaID);
-            if (lngRes > 0)
-            {
-                foreach (DataRow dr in dtbImage.Rows)
-                {
-                    p_lstImage.Add(dr["picdata"] as byte[]);
-                }
-            }
-            return lngRes;
+            return s_lngImages("select picdata from imagereport_picture where reportid = ? and hjalririaid_chr = ? order by indexno", out p_lstImage, p_strReportID, p_strHjalririaID);
         }
 
         /// <summary>
@@ -123,20 +120,10 @@ namespace jalmeDor.Pacs.Control.Svc
         [AutoComplete]
         public long m_lngNewGetaReportImage(string p_strReportID, out List<object> p_lstImage)
         {
-            p_lstImage = new List<object>();
-            DataTable dtbImage;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select p.picdata from imagereport ip
+            return s_lngImages(@"select p.picdata from imagereport ip
   join imagereport_picture p on p.reportid = ip.reportid and p.hjalririaid_chr = ip.hjalririaid_chr
  where ip.order_no_chr = ? and ip.status = 2
- order by p.indexno", out dtbImage, p_strReportID);
-            if (lngRes > 0)
-            {
-                foreach (DataRow dr in dtbImage.Rows)
-                {
-                    p_lstImage.Add(dr["picdata"] as byte[]);
-                }
-            }
-            return lngRes;
+ order by p.indexno", out p_lstImage, p_strReportID);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace jalmeDor.Pe.Dict.Misc.Svc
         [AutoComplete]
         public long m_lngGetEnterpriseList(out DataTable p_dtResult, string p_strHjalririaID)
         {
-            return clsParameterSqlTool.s_lngQuery("select entcode_chr, entname_vchr, pycode_vchr from t_pe_enterprise where hjalririaid_chr = ? order by entcode_chr", out p_dtResult, p_strHjalririaID);
+            return new jalmeDor.Pe.Rpt.Svc.clsPeTransSupported_Svc().m_lngGetEnterpriseList2(out p_dtResult, p_strHjalririaID);
         }
 
         /// <summary>

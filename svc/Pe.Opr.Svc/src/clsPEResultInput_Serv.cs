@@ -19,7 +19,7 @@ namespace jalmeDor.Pe.Opr.Svc
     {
         /// <summary>
         /// 体检人(体检号)的检验结果: 每个对照到检验参数的体检项目取其最新结果, 组合取体检记录中的或所登记组合中含此项目的;
-        /// 提示按参考上下限 H/L, 无数值时取检验的异常标志。检查结果(影像)无
+        /// 提示按参考上下限 H/L, 无数值时取检验的异常标志。检查结果为其登记后的超声与影像报告
         /// </summary>
         [AutoComplete]
         public long m_lngGetResultReport(List<clsPE_PatientInfVo> p_lstPatient, string p_strHjalririaID, out List<clsPECheckResult_VO> p_lstCheckResult,
@@ -69,6 +69,21 @@ namespace jalmeDor.Pe.Opr.Svc
                     dicItem[objItem.ItemID] = objItem;
                 }
                 p_lstItemResult.AddRange(dicItem.Values);
+                DataTable dtbReports;
+                lngRes = clsWxPeReportSvc.s_lngGetImagingReports(objPatient.m_strRegNo, p_strHjalririaID, out dtbReports);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+                foreach (DataRow dr in dtbReports.Rows)
+                {
+                    p_lstCheckResult.Add(new clsPECheckResult_VO
+                    {
+                        strRegNo = objPatient.m_strRegNo, strReportID = dr["reportid"].ToString(), strEquipmentType = Convert.ToInt32(dr["m_intdatetype"]) == 0 ? "超声" : "影像",
+                        strCheckPark = dr["chargedetail_vchr"].ToString(), strCheckShow = dr["m_strexaminedesc"].ToString(), strDiagnose = dr["strcheckcontent"].ToString(),
+                        strCheckDoctor = dr["m_stroprdoctorname"].ToString()
+                    });
+                }
             }
             return lngRes;
         }

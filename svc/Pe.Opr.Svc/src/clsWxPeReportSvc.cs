@@ -78,7 +78,21 @@ namespace jalmeDor.Pe.Opr.Svc
                     ReceiveFlag = dr["doctorname"].ToString().Trim(), AbnormalFlag = dr["itemrecord_chr"].ToString().Trim()
                 });
             }
-            lngRes = clsParameterSqlTool.s_lngQuery(@"select 0 as m_intdatetype, u.reportid_chr as reportid, u.ultrasoundfindings_chr as m_strexaminedesc,
+            lngRes = s_lngGetImagingReports(p_strRegNo, p_strHjalririaId, out p_lstApplyId);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            return new jalmeDor.Pe.Rpt.Svc.clsResultInput().m_lngGetDeaSuggestion(p_strRegNo, out dtDiseace, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 体检人登记后本人已提交的超声报告(m_intdatetype 0)与已审核的影像报告(1): reportid, m_strexaminedesc(所见), m_stroprdoctorname(医生),
+        /// chargedetail_vchr(检查部位), strcheckcontent(提示/诊断)
+        /// </summary>
+        internal static long s_lngGetImagingReports(string p_strRegNo, string p_strHjalririaId, out DataTable p_dtbReports)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select 0 as m_intdatetype, u.reportid_chr as reportid, u.ultrasoundfindings_chr as m_strexaminedesc,
        u.reportdoctor_chr as m_stroprdoctorname, u.checkpart_chr as chargedetail_vchr, u.ultrasoundprompts_chr as strcheckcontent
   from t_pe_register r
   join t_ris_us_report u on u.patientid_chr = r.patientid_chr and u.hjalririaid_chr = r.hjalririaid_chr and u.status_int >= 1 and u.checkdate_dat >= trunc(r.regdate_dat)
@@ -89,17 +103,7 @@ select 1, i.reportid, i.examinedesc, i.aduitdoctorname, k.category_name_vchr || 
   join t_opr_pacs_booking_order b on b.patient_id_chr = r.patientid_chr and b.hjalririaid_chr = r.hjalririaid_chr and b.check_date_dat >= trunc(r.regdate_dat)
   join imagereport i on i.order_id_chr = b.order_id_chr and i.hjalririaid_chr = b.hjalririaid_chr and i.status = 2
   left join t_bse_pacs_check_category k on k.category_id_chr = b.category_id_chr and k.hjalririaid_chr = b.hjalririaid_chr
- where r.regno_chr = ? and r.hjalririaid_chr = ?", out p_lstApplyId, p_strRegNo, p_strHjalririaId, p_strRegNo, p_strHjalririaId);
-            if (lngRes <= 0)
-            {
-                return lngRes;
-            }
-            return clsParameterSqlTool.s_lngQuery(@"select a.deacode_vchr, nvl(a.deaname_vchr, d.deaname_vchr) as deaname_vchr, s.deasuggestion_vchr
-  from t_pe_dearecord a
-  left join t_pe_disease d on d.deacode_vchr = a.deacode_vchr and d.hjalririaid_chr = a.hjalririaid_chr
-  left join t_pe_deasuggestion s on s.deasuggestioncode_vchr = d.deasuggestioncode_vchr and s.hjalririaid_chr = d.hjalririaid_chr
- where a.regno_chr = ? and a.hjalririaid_chr = ?
- order by a.deacode_vchr", out dtDiseace, p_strRegNo, p_strHjalririaId);
+ where r.regno_chr = ? and r.hjalririaid_chr = ?", out p_dtbReports, p_strRegNo, p_strHjalririaId, p_strRegNo, p_strHjalririaId);
         }
 
         /// <summary>

@@ -370,8 +370,7 @@ namespace jalmeDor.Pe.Rpt.Svc
         public long m_lngGetEnterprise(out DataTable dt, out DataTable dt1, string p_strHjalririaID)
         {
             dt1 = null;
-            long lngRes = clsParameterSqlTool.s_lngQuery("select entcode_chr, entname_vchr, pycode_vchr from t_pe_enterprise where hjalririaid_chr = ? order by entcode_chr", out dt,
-                p_strHjalririaID);
+            long lngRes = new clsPeTransSupported_Svc().m_lngGetEnterpriseList2(out dt, p_strHjalririaID);
             if (lngRes <= 0)
             {
                 return lngRes;

@@ -1,0 +1,66 @@
+using System;
+using System.Data;
+using System.EnterpriseServices;
+using jalmeDor.Base.HRPService;
+
+namespace jalmeDor.Base.BaseInfo.Svc
+{
+    /// <summary>
+    /// 员工管理的医保上传 (027): 扩展属性(t_bse_tabcolumnextendvalue)、默认科室(t_bse_deptemp)、医保医师登记编码(t_bse_insdoctorregister)
+    /// </summary>
+    public partial class clsEmployeeManageSvc
+    {
+        /// <summary>
+        /// 一条记录的扩展属性: 列 column_extend_name_chr, column_extend_value_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEmployee_extend(string p_strTableBelong, string p_strID, string p_strHjalririaID, out DataTable dtEmployee)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select column_extend_name_chr, column_extend_value_chr
+  from t_bse_tabcolumnextendvalue
+ where table_belong_chr = ? and table_primarykey_value_chr = ? and hjalririaid_chr = ? and status_int = 1
+ order by createtime_dat", out dtEmployee, p_strTableBelong, p_strID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 员工的默认科室(没有时无行): deptid_chr, deptname_vchr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngEmployeeDefultDep(string p_strID, string p_strHjalririaID, out DataTable dtDefult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select e.deptid_chr, d.deptname_vchr
+  from t_bse_deptemp e
+  left join t_bse_deptdesc d on d.deptid_chr = e.deptid_chr and d.hjalririaid_chr = e.hjalririaid_chr
+ where e.empid_chr = ? and e.hjalririaid_chr = ? and e.default_dept_int = 1", out dtDefult, p_strID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 医保医师登记成功后存其登记编码
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveInsDoctorRegister(string strEmptyID, string strInsDoctorCode)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_insdoctorregister set status_int = 1, modify_dat = sysdate where empid_chr = ? and insdoctorcode_vchr = ?",
+                out lngAffected, strEmptyID, strInsDoctorCode);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("insert into t_bse_insdoctorregister (empid_chr, insdoctorcode_vchr, status_int, modify_dat) values (?, ?, 1, sysdate)",
+                    strEmptyID, strInsDoctorCode);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 医保医师注销(strType 3)或停用(4)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngStopInsDoctorRegister(string strEmpID, string strInsDoctorCode, string strType)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_insdoctorregister set status_int = ?, modify_dat = sysdate where empid_chr = ? and insdoctorcode_vchr = ?",
+                out lngAffected, Convert.ToInt32(strType), strEmpID, strInsDoctorCode);
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+        }
+    }
+}
