@@ -9454,3 +9454,120 @@ create table if not exists t_web_usertaskrecords (
 );
 create sequence if not exists seq_web_usertaskrecords;
 alter table t_web_basetask add column if not exists descpt_vchr varchar(500);
+
+-- ana34c: 手术申请的接收与物品清点标志, 手术通知短信的待发表 (svc/Ana.Opr.Scheduling.Svc clsRequisitionModifySvc)
+alter table t_ana_requisition add column if not exists receive_int numeric(1) default 0;
+alter table t_ana_requisition add column if not exists checkequipment_int numeric(1) default 0;
+create table if not exists t_ana_sendmessage (
+    hjalririaid_chr   varchar(10)  not null,
+    phonenumer_vchr   varchar(50),
+    smscontent_vchr   varchar(1000),
+    appdate_dat       timestamp(0),
+    status_int        numeric(1)   default 0,
+    senddate_dat      timestamp(0)
+);
+
+alter table t_web_usertaskrecords add column if not exists virtualpersonalid_vchr varchar(50);
+
+-- 部门维护 科室信息上传/作废 (027 m_lngYBUploadDept): the department's insurance upload state, read back as the button's label.
+alter table t_bse_deptdesc add column if not exists ybuploadstatus_int numeric(1) default 0;
+
+
+-- 核酸检测 (210 over svc/Valrilor.NucleicAcidReport.Svc): the sampled persons' information taken from the platform and kept here by
+-- sample barcode (columns named as the platform's fields), with the sampler, the report status and a delete mark; the platform calls' log.
+create table if not exists t_nucleicacid_sample (
+    samplebarcode       varchar(50) not null,
+    hjalririaid_chr     varchar(10) not null,
+    personname          varchar(50),
+    gender              varchar(10),
+    age                 varchar(20),
+    phonenumber         varchar(30),
+    identitynumber      varchar(30),
+    sampledate          varchar(20),
+    samplelocationunit  varchar(200),
+    empid_chr           varchar(10),
+    upload_int          numeric(1) default 0,
+    status_int          numeric(1) default 1,
+    createdate_dat      timestamp,
+    primary key (samplebarcode, hjalririaid_chr)
+);
+create table if not exists t_nucleicacid_httplog (
+    logid_int        numeric(18) not null primary key,
+    infno_vchr       varchar(50),
+    empid_chr        varchar(10),
+    empno_chr        varchar(20),
+    url_vchr         varchar(500),
+    method_vchr      varchar(20),
+    data_vchr        text,
+    hostname_vchr    varchar(100),
+    mac_vchr         varchar(50),
+    ip_vchr          varchar(50),
+    hjalririaid_chr  varchar(10),
+    createdate_dat   timestamp
+);
+create sequence if not exists seq_nucleicacid_httplog;
+
+
+-- 血糖 (204 over svc/Valrilor.BloodSugarInterface.Svc): the glucose values the blood-glucose platform sends back (sendGluInfo), per
+-- inpatient registration, measuring time and period (早餐前 ...), which frmShowValue shows.
+create table if not exists t_bih_gluinfo (
+    registerid_chr    varchar(20) not null,
+    hjalririaid_chr   varchar(10) not null,
+    measuretime_vchr  varchar(20) not null,
+    timetype_vchr     varchar(20) not null,
+    value_vchr        varchar(20),
+    receive_dat       timestamp,
+    primary key (registerid_chr, hjalririaid_chr, measuretime_vchr, timetype_vchr)
+);
+
+-- INS-37d: the insurance screens' inpatient charge list (187 clsInsGZYBQuery.m_lngGetChargeInfoByID, used by 177/178/188/194's
+-- patient bar): a charge is listed once the day reckoning has put it in a day account (t_opr_bih_dayaccount), with its item's
+-- inpatient invoice class (t_bse_chargeitemextype flag 4) and insurance class (t_aid_zalranextype: 甲类/乙类/现金); refunds
+-- (红冲) are summed from the settled charge entries (t_opr_bih_chargeitementry).
+create table if not exists t_opr_bih_dayaccount (dayaccountid_chr varchar(18) not null, hjalririaid_chr varchar(10) not null, patientid_chr varchar(20),
+  registerid_chr varchar(20), orderno_int numeric, square_dat timestamp, charge_dec numeric(12,2), clearchg_dec numeric(12,2), chgofmepay_dec numeric(12,2),
+  clearchgofme_dec numeric(12,2), chgofhepay_dec numeric(12,2), clearchgofhe_dec numeric(12,2), clearmpoptid_chr varchar(10), chearmp_dat timestamp,
+  clearhpoptid_chr varchar(10), clearhp_dat timestamp, areaid_chr varchar(20), note_vchr varchar(200), currareaid_chr varchar(20), operid_chr varchar(10),
+  type_int numeric, primary key (dayaccountid_chr, hjalririaid_chr));
+create table if not exists t_aid_zalranextype (typeid_chr varchar(10) not null, hjalririaid_chr varchar(10) not null, typename_vchr varchar(50),
+  usercode_chr varchar(20), tsclbl numeric(5,2), primary key (typeid_chr, hjalririaid_chr));
+create table if not exists t_opr_bih_chargeitementry (sid_int numeric not null primary key, chargeno_chr varchar(18), operdate_dat timestamp, pchargeid_chr varchar(18),
+  registerid_chr varchar(20), createarea_chr varchar(20), clacarea_chr varchar(20), curareaid_chr varchar(20), curbedid_chr varchar(20), doctorid_chr varchar(20),
+  doctorgroupid_chr varchar(20), calccateid_chr varchar(20), invcateid_chr varchar(20), chargeitemid_chr varchar(20), chargeitemname_chr varchar(100),
+  unit_vchr varchar(20), spec_vchr varchar(100), unitprice_dec numeric(12,4), amount_dec numeric(12,4), totalmoney_dec numeric(12,2), discount_dec numeric(6,2),
+  newdiscount_dec numeric(6,2), acctmoney_dec numeric(12,2), chargedoctorid_chr varchar(20), chargedoctorgroupid_chr varchar(20), hjalririaid_chr varchar(10));
+create sequence if not exists seq_chargeitementry;
+alter table t_opr_bih_patientcharge add column if not exists active_dat timestamp, add column if not exists des_vchr varchar(200),
+  add column if not exists operator_chr varchar(20), add column if not exists modify_dat timestamp, add column if not exists deactivator_chr varchar(20),
+  add column if not exists deactivate_dat timestamp, add column if not exists chearaccount_dat timestamp, add column if not exists dayaccountid_chr varchar(18),
+  add column if not exists paymoneyid_chr varchar(18), add column if not exists isconfirmrefundment numeric default 0, add column if not exists refundmentchecker varchar(20),
+  add column if not exists refundmentdate timestamp, add column if not exists bmstatus_int numeric default 0, add column if not exists confirmerid_chr varchar(20),
+  add column if not exists confirmer_vchr varchar(50), add column if not exists confirm_dat timestamp, add column if not exists insuracedesc_vchr varchar(200),
+  add column if not exists acctmoney_dec numeric(12,2), add column if not exists patientnurse_int numeric default 0, add column if not exists attachorderid_vchr varchar(20),
+  add column if not exists attachorderbasenum_dec numeric(12,4), add column if not exists putmedicineflag_int numeric default 0, add column if not exists pchargeidorg_chr varchar(18),
+  add column if not exists discountemp_chr varchar(20), add column if not exists checkflag_int numeric default 0, add column if not exists checkemp_vchr varchar(50),
+  add column if not exists checkdate_dat timestamp;
+alter table t_bse_chargeitem add column if not exists itemopcode_chr varchar(20), add column if not exists mediitemtype_int numeric;
+
+-- ana34c: 手术过程状态 (svc/Ana.Opr.Scheduling.Svc clsSvc_OperationStatus_Query/_Update, 016 clsDcl_OperationStatus): the status dictionary
+-- and each requisition's current status
+create table if not exists t_ana_opsstatusdict (
+    opsstatusid_chr     varchar(10)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    opsstatusdesc_vchr  varchar(100),
+    status_int          numeric(1)   default 1,
+    isshowinscreen_int  numeric(1)   default 1,
+    forecolor_vchr      varchar(20),
+    primary key (opsstatusid_chr, hjalririaid_chr)
+);
+alter table t_ana_requisition add column if not exists opsstatusid_chr varchar(10);
+
+-- ana34c: 记录单药量折算参数 (svc/Ana.Opr.Doctor.Svc m_lngQueryRptParm; 013 clsComputeDrugDosage reads RptTitle, RptField, RptSpec, SysName)
+create table if not exists t_ana_rptparm (
+    rpttitle         varchar(50)  not null,
+    hjalririaid_chr  varchar(10)  not null,
+    rptfield         varchar(50),
+    rptspec          numeric(12,4) default 1,
+    sysname          varchar(100),
+    primary key (rpttitle, hjalririaid_chr)
+);

@@ -2700,3 +2700,38 @@ values ('MC0000001', 'M0001', '0000001', 100, 100, 1, 0, '2251022057731868917119
 -- 积分任务: one daily task of the hospital (5 points, once a day's limit of 1), for the site's points page.
 insert into t_web_pointtasks (id_vchr, hjalririaid_vchr, taskname_vchr, pointcount_dec, tasktype_int, countlimit, isexpire_int, isdeleted)
 values ('T0001', '0000001', '每日签到', 5, 3, 1, 1, 0) on conflict do nothing;
+
+-- med43c: 处方出库按品种科室分布 (268 frmRecipeByMedicineDeptReport) of 门诊西药房 (0043)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values ('2003', '0000001', '处方出库按品种科室分布', 'Med.Store.Rpt.Pharmacy.Gui.dll', 'jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport',
+        'm_mthShow(0043)', 0, 0, 1, 3, 1, '2000', 0, '门诊西药房处方出库按科室')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2003', '0000001') on conflict do nothing;
+
+-- INS-37d: 王五 (2020000393)'s seeded charge listed by the insurance screens' inpatient charge list (177/178/188/194): reckoned in a
+-- day account (2020-06-02), 阿莫西林 under inpatient invoice class 西药费 (flag 4) and insurance class 甲类 (t_aid_zalranextype)
+insert into t_aid_zalranextype (typeid_chr, hjalririaid_chr, typename_vchr, usercode_chr)
+values ('01', '0000001', '甲类', '01'), ('02', '0000001', '乙类', '02'), ('03', '0000001', '现金', '03') on conflict do nothing;
+insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int)
+values ('0001', '0000001', '西药费', 4, 1) on conflict do nothing;
+update t_bse_chargeitem set itemipinvtype_chr = '0001', inpinsurancetype_vchr = '01'
+ where itemid_chr = '0000101' and hjalririaid_chr = '0000001' and itemipinvtype_chr is null;
+insert into t_opr_bih_dayaccount (dayaccountid_chr, hjalririaid_chr, patientid_chr, registerid_chr, orderno_int, square_dat, charge_dec, clearchg_dec,
+    chgofmepay_dec, clearchgofme_dec, chgofhepay_dec, clearchgofhe_dec, areaid_chr, currareaid_chr, operid_chr, type_int)
+values ('000000000000000393', '0000001', '0000039301', '000000000393', 1, timestamp '2020-06-02 23:59:00', 120.00, 0, 120.00, 0, 0, 0, '0000392', '0000392', '0000001', 1)
+on conflict do nothing;
+update t_opr_bih_patientcharge set dayaccountid_chr = '000000000000000393', chearaccount_dat = timestamp '2020-06-02 23:59:00'
+ where pchargeid_chr = '000000000000000393' and hjalririaid_chr = '0000001' and dayaccountid_chr is null;
+
+-- ana34c: one monitor and one ventilator (t_ana_device; the monitor is a device: stubs stand in, no live values), so 恢复室床位信息 (0307)
+-- and the rooms' device lists have a device to pick
+insert into t_ana_device (deviceid_chr, hjalririaid_chr, typeid_chr, typename_vchr, number_vchr, modelname_vchr, interfacetype_vchr, ip_vchr, port_vchr, devicename_vchr, status_int) values
+    ('0001', '0000001', '0001', '监护仪', 'JHY-01', '监护仪', '1', '127.0.0.1', '4601', '监护仪1', 1),
+    ('0002', '0000001', '0002', '呼吸机', 'HXJ-01', '呼吸机', '1', '127.0.0.1', '4602', '呼吸机1', 1)
+on conflict do nothing;
+
+
+-- IPD-40 (issue 40), 病区工作日志 (row 1718): its 科室 list is 217's m_lngGetAllArea (clinical departments with putmed_int 0), so 内科 gets 0.
+update t_bse_deptdesc set putmed_int = 0 where deptid_chr = '0000101' and hjalririaid_chr = '0000001' and putmed_int is null;

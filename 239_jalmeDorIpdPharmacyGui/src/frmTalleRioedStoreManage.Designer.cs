@@ -244,6 +244,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             this.m_dgvUnPutMedDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_dgvUnPutMedDetail.AllowUserToAddRows = false;
             this.m_dgvUnPutMedDetail.RowHeadersVisible = false;
+            this.m_dgvUnPutMedDetail.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.m_tpPage0.Controls.Add(this.m_dgvUnPutMedDetail);
             this.m_dgvOrderDetail.Name = "m_dgvOrderDetail";
             this.m_dgvOrderDetail.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -444,6 +445,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             this.m_tpPage4.Controls.Add(this.m_tvPutedMedStat);
             this.m_tvUnPutMedMainInfo.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.m_tvUnPutMedMainInfo_AfterSelect);
             this.m_tvPutedMedDetai.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.m_tvPutedMedDetai_AfterSelect);
+            this.m_tvPutedMedStat.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.m_tvPutedMedDetai_AfterSelect);
             this.m_objNurserUnitList.Dock = System.Windows.Forms.DockStyle.Left;
             this.m_objNurserUnitList.Width = 200;
             this.m_objNurserUnitList.Name = "m_objNurserUnitList";

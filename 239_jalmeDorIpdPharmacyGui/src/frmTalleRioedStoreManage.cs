@@ -173,6 +173,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 m_objController.m_mthQueryUnPutMedDetailInfo(m_lblSelectedNurseUnit.Tag.ToString(), true, false, null);
             }
             m_objController.m_mthInitialTreeView(m_datBeginTime.Value, m_datEndTime.Value, m_tvPutedMedDetai);
+            m_objController.m_mthInitialTreeView(m_datBeginTime.Value, m_datEndTime.Value, m_tvPutedMedStat);
         }
 
         private void m_btnConfirm_Click(object sender, EventArgs e)

@@ -335,6 +335,40 @@ namespace jalmeDor.Tests
             }
         }
 
+        [Fact]
+        public void PathwayCureAndDeathReportsCountItsDischargedPatients()
+        {
+            // 088's 临床路径治愈率统计 (1479) and 临床路径死亡率统计 (1480): of the pathway's two patients discharged today one is cured (出院方式 1) and one died (4).
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("CR" + DateTime.Now.Ticks % 10000000000);
+            try
+            {
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>().m_lngSaveCpPatient(new Cp.ValueObject.clsCpPatient_VO
+                {
+                    strRegisterID = "CW" + strCpId, strCpID = strCpId, strPatientID = "0000000002", strDoctorID = "0000001", strDeptID = "0000102", dtmInCp = DateTime.Now
+                }, "0000001") > 0);
+                foreach (string strRegister in new[] { "CV", "CW" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, type_int, status_int, outhjalriria_dat) values (?, ?, '0000001', ?, 1, ?)",
+                        strRegister + strCpId, strRegister + strCpId, strRegister == "CV" ? 1 : 4, DateTime.Now);
+                string strDay = DateTime.Today.ToString("yyyy-MM-dd");
+                System.Data.DataTable dtCure, dtDeath;
+                global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc objRpt = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>();
+                Assert.True(objRpt.m_lngGetCpCureRateData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtCure, "0000001") > 0);
+                System.Data.DataRow drCure = dtCure.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("1", drCure["zyrs"].ToString());
+                Assert.Equal(50m, Convert.ToDecimal(drCure["zyl"]));
+                Assert.True(objRpt.m_lngGetCpDeathPerData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtDeath, "0000001") > 0);
+                System.Data.DataRow drDeath = dtDeath.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("2", drDeath["numbers"].ToString());
+                Assert.Equal("50.00%", drDeath["percents"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where leaveid_chr in (?, ?)", "CV" + strCpId, "CW" + strCpId);
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
         /// <summary>A one-stage pathway of its own with one patient (register "CV" + pathway id) in it.</summary>
         private static string s_strPathwayWithPatient(string p_strName)
         {

@@ -36,8 +36,32 @@ namespace jalmeDor.Tests
         /// <summary>The seeded patient's new amoxicillin order (temporary unless told, 3 粒, from the ward pharmacy, started a minute ago), submitted by the doctor.</summary>
         private static string s_strSubmittedOrder(int p_intExecuteType = 2)
         {
-            jalmeDor.Ipd.ValueObject.clsBIHPatientInfo objPatient = new jalmeDor.Ipd.ValueObject.clsBIHPatientInfo
-            { m_strRegisterID = c_strRegisterID, m_strPatientID = "0000000101", m_strAreaID = c_strArea, m_strBedID = "0000101" };
+            string strOrderID = s_strNewOrder(p_intExecuteType);
+            jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit frmCommit = new jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit();
+            frmCommit.Find_Order2("0000001", c_strRegisterID, true);
+            frmCommit.m_cmdCommit_Click(null, null);
+            return strOrderID;
+        }
+
+        /// <summary>The seeded patient's temporary amoxicillin order, submitted, checked by the nurse and executed by the ward.</summary>
+        private static string s_strExecutedOrder()
+        {
+            string strOrderID = s_strSubmittedOrder();
+            s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            {
+                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
+            }
+            return strOrderID;
+        }
+
+        private static readonly jalmeDor.Ipd.ValueObject.clsBIHPatientInfo s_objPatient = new jalmeDor.Ipd.ValueObject.clsBIHPatientInfo
+        { m_strRegisterID = c_strRegisterID, m_strPatientID = "0000000101", m_strAreaID = c_strArea, m_strBedID = "0000101" };
+
+        /// <summary>The seeded patient's new (unsubmitted) amoxicillin order.</summary>
+        private static string s_strNewOrder(int p_intExecuteType)
+        {
+            jalmeDor.Ipd.ValueObject.clsBIHPatientInfo objPatient = s_objPatient;
             string strOrderID;
             Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new jalmeDor.Ipd.ValueObject.clsBIHOrder
             {
@@ -46,9 +70,6 @@ namespace jalmeDor.Tests
                 m_dmlDosage = 0.75m, m_strDosageUnit = "g", m_strExecFreqID = "0002", m_intFreqTime = 3, m_strDosetypeID = "0001", m_intIFPARENTID_INT = 1,
                 m_dtStartDate = DateTime.Now.AddMinutes(-1)
             }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, objPatient) > 0);
-            jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit frmCommit = new jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit();
-            frmCommit.Find_Order2("0000001", c_strRegisterID, true);
-            frmCommit.m_cmdCommit_Click(null, null);
             return strOrderID;
         }
 
@@ -253,18 +274,21 @@ namespace jalmeDor.Tests
         public void ExecutedOrderVoidedByTheDoctorLeavesThePharmacyAndIsListedAsVoided()
         {
             // The doctor voids an executed temporary order (228 作废): its undispensed line leaves the ward pharmacy, its charge shows
-            // as 已作废 on 确认记账单 (235), and 病区作废医嘱一览表 (234) lists it with who voided it.
+            // as 已作废 on 确认记账单 (235), and 病区作废医嘱一览表 (234) lists it with who voided it; the pharmacy batch it booked is available again.
             s_mthLoginAsAdmin();
-            string strOrderID = s_strSubmittedOrder();
-            s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
-            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+            Func<decimal> objAvailable = () =>
             {
-                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
-            }
+                DataTable dt;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select ipavailablegross_num from t_ds_storage_detail where seriesid_int = 101", out dt);
+                return Convert.ToDecimal(dt.Rows[0][0]);
+            };
+            decimal decAvailable = objAvailable();
+            string strOrderID = s_strExecutedOrder();
             Assert.Single(s_arrPharmacyLines(strOrderID));
             Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_CommitOrder().m_lngDclBlankOutOrder(new[] { strOrderID }, "0000001", "管理员", null,
                 new List<string>(), new List<string>(), jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
             Assert.Empty(s_arrPharmacyLines(strOrderID));
+            Assert.Equal(decAvailable, objAvailable());
             Func<int, bool> objCharged = intConfirm =>
             {
                 object[] objChargeArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, -1, intConfirm, null };
@@ -414,12 +438,7 @@ namespace jalmeDor.Tests
             // amoxicillin is on 病区服药单 (type 10, the menu's ShowWithParm) but not on 静脉滴注执行单 (type 11); its pharmacy line is on
             // the ward's dispatch sheet.
             s_mthLoginAsAdmin();
-            string strOrderID = s_strSubmittedOrder();
-            s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
-            using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
-            {
-                s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
-            }
+            string strOrderID = s_strExecutedOrder();
             jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objRecord = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
             Func<string, DataRow[]> objSheet = strType =>
             {
@@ -435,6 +454,235 @@ namespace jalmeDor.Tests
             object[] objLines = { c_strArea, DateTime.Now.ToString(), 0, 0, null };
             Assert.True((long)s_objCall(new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih(), "GetMaterialByAreaId", objLines) > 0);
             Assert.Contains(strOrderID, ((DataTable)objLines[4]).Rows.Cast<DataRow>().Select(r => r["orderid_chr"].ToString()));
+        }
+
+        [Fact]
+        public void ExecutedMedicineIsDispensedByTheWardPharmacyFromTheBatchItBooked()
+        {
+            // The ward's execution books the pharmacy batch's available stock for the pending line; 住院药房摆药 (239) dispenses the line
+            // under a new dispensing bill, deducting the booked batch's real stock, lists it on the bill, and refuses to dispense it twice; a return
+            // of it is listed as waiting.
+            s_mthLoginAsAdmin();
+            Func<DataRow> objBatch = () =>
+            {
+                DataTable dt;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select ipavailablegross_num, iprealgross_int from t_ds_storage_detail where seriesid_int = 101", out dt);
+                return dt.Rows[0];
+            };
+            DataRow drBefore = objBatch();
+            try
+            {
+                string strOrderID = s_strExecutedOrder();
+                DataRow drLine = Assert.Single(s_arrPharmacyLines(strOrderID));
+                Assert.Equal("张三", drLine["lastname_vchr"].ToString());
+                Assert.Equal("101", drLine["seriesid_vchr"].ToString());
+                Assert.Equal(Convert.ToDecimal(drBefore["ipavailablegross_num"]) - 3m, Convert.ToDecimal(objBatch()["ipavailablegross_num"]));
+
+                jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+                string strReqID, strSetting;
+                DateTime dtmCreate;
+                Assert.True(objDcl.m_lngInsertPutMedReq(c_strArea, "0000001", 1, "0003", out strReqID, out dtmCreate, out strSetting) > 0);
+                Func<long> objDispense = () =>
+                {
+                    jalmeDor.Med.ValueObject.clsPutMedicineGroupVo objGroup = new jalmeDor.Med.ValueObject.clsPutMedicineGroupVo { m_strReqid = strReqID, m_strRegisterid = c_strRegisterID };
+                    objGroup.objPutMedicineDetailList.Add(new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo
+                    {
+                        m_strPutMedDetailid = drLine["putmeddetailid_chr"].ToString(), m_strSeriesid_vchr = drLine["seriesid_vchr"].ToString(),
+                        m_strIPRealGross_vchr = drLine["ipavailablegross_vchr"].ToString(), m_dblPackage = 24
+                    });
+                    Hashtable hstPay = new Hashtable();
+                    return objDcl.m_lngDoPutMedicineByDetailid("0000001", "1", "0", "", "2", "0", "", ref objGroup, ref hstPay, 0);
+                };
+                Assert.True(objDispense() > 0);
+                Assert.Equal(Convert.ToDecimal(drBefore["iprealgross_int"]) - 3m, Convert.ToDecimal(objBatch()["iprealgross_int"]));
+                DataTable dtBill;
+                objDcl.m_lngGetPutedmedDetailByPutMedFreid(c_strPharmacyDept, strReqID, out dtBill);
+                Assert.Equal(drLine["putmeddetailid_chr"].ToString(), Assert.Single(dtBill.Rows.Cast<DataRow>())["putmeddetailid_chr"].ToString());
+                Assert.True(objDispense() < 0);
+                Assert.Equal(Convert.ToDecimal(drBefore["iprealgross_int"]) - 3m, Convert.ToDecimal(objBatch()["iprealgross_int"]));
+
+                // The ward's refund of the dispensed medicine (Ipd.Charge.Svc, another part) leaves a negative line under a return bill; 待退药
+                // (退药查询) lists it with its amount and the batch it left from until the return is confirmed.
+                string strBillNo = "R" + drLine["putmeddetailid_chr"].ToString();
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail (putmeddetailid_chr, hjalririaid_chr, areaid_chr,
+ paientid_chr, registerid_chr, orderid_chr, medid_chr, get_dec, unit_vchr, unitprice_mny, medstoreid_chr, bedid_chr, isput_int, status_int,
+ dsseriesid_vchr, iprealgross_vchr, originalputmeddetailid_chr, returnmedbillno2, create_dat)
+select lpad(to_char(seq_putmeddetail.nextval), 18, '0'), hjalririaid_chr, areaid_chr, paientid_chr, registerid_chr, orderid_chr, medid_chr, -get_dec,
+ unit_vchr, unitprice_mny, medstoreid_chr, bedid_chr, 1, 2, dsseriesid_vchr, iprealgross_vchr, putmeddetailid_chr, ?, sysdate
+  from t_bih_opr_putmeddetail where putmeddetailid_chr = ?", strBillNo, drLine["putmeddetailid_chr"]);
+                Func<bool, DataRow[]> objReturns = blnConfirmed =>
+                {
+                    DataTable dtReturn;
+                    objDcl.m_lngGetReturnMedAndPutedMedInfoByConditions(c_strPharmacyDept, DateTime.Today, DateTime.Today.AddDays(1), blnConfirmed, strBillNo, out dtReturn, false, "", 0);
+                    return dtReturn.Rows.Cast<DataRow>().ToArray();
+                };
+                DataRow drReturn = Assert.Single(objReturns(false));
+                Assert.Equal(3m, Convert.ToDecimal(drReturn["returnamount"]));
+                Assert.Equal("101", drReturn["dsseriesid_vchr"].ToString());
+                Assert.Equal("张三", drReturn["lastname_vchr"].ToString());
+                Assert.Empty(objReturns(true));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set ipavailablegross_num = ?, iprealgross_int = ? where seriesid_int = 101",
+                    drBefore["ipavailablegross_num"], drBefore["iprealgross_int"]);
+            }
+        }
+
+        [Fact]
+        public void NewOrderChangedByTheDoctorIsReadBackChangedUntilDeletedButACheckedOrderStays()
+        {
+            // 医嘱录入's 修改 saves a new order's changed quantity with its charge line, which 费用合计 counts; 删除 removes the new order, not one
+            // the nurse checked.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder objDcl = new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder();
+            Func<string, jalmeDor.Ipd.ValueObject.clsBIHOrder[]> objRead = strID =>
+            {
+                jalmeDor.Ipd.ValueObject.clsBIHOrder[] arrOrder;
+                Assert.True(objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strID }, out arrOrder) > 0);
+                return arrOrder;
+            };
+            Func<decimal> objNewOrdersMoney = () =>
+            {
+                decimal decSum;
+                Assert.True(objDcl.m_lngDclMoneyCountNewOrder(c_strRegisterID, out decSum) > 0);
+                return decSum;
+            };
+            decimal decBefore = objNewOrdersMoney();
+            string strOrderID = s_strNewOrder(2);
+            jalmeDor.Ipd.ValueObject.clsBIHOrder objOrder = Assert.Single(objRead(strOrderID));
+            objOrder.m_dmlGet = 6;
+            Assert.True(objDcl.m_lngModifyOrder(objOrder, new jalmeDor.Ipd.ValueObject.clsBIHOrder[0], s_objPatient) > 0);
+            Assert.Equal(6m, Assert.Single(objRead(strOrderID)).m_dmlGet);
+            DataTable dtCharge;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select amount_dec from t_opr_bih_orderchargedept where orderid_chr = ?", out dtCharge, strOrderID);
+            Assert.Equal(6m, Convert.ToDecimal(Assert.Single(dtCharge.Rows.Cast<DataRow>())["amount_dec"]));
+            // 费用合计 sums the patient's new orders: 6 粒 at 0.50.
+            Assert.Equal(decBefore + 3m, objNewOrdersMoney());
+            // 设置开单医生 (right-click) gives the new order's recipe another creator.
+            Assert.True(objDcl.m_lngUpdateOrderCreator(c_strRegisterID, "0000009", "李医生", new List<string> { objOrder.m_intRecipenNo.ToString() }) > 0);
+            Assert.Equal("李医生", Assert.Single(objRead(strOrderID)).m_strCreator);
+            // 修改领量 (right-click) sets the quantity alone.
+            Assert.True(objDcl.m_lngModifiesthenumber(strOrderID, "4") > 0);
+            Assert.Equal(4m, Assert.Single(objRead(strOrderID)).m_dmlGet);
+            Assert.Equal(decBefore + 2m, objNewOrdersMoney());
+
+            jalmeDor.Ipd.Doctor.Gui.clsDcl_CommitOrder objCommit = new jalmeDor.Ipd.Doctor.Gui.clsDcl_CommitOrder();
+            Assert.True(objCommit.m_lngDclDeleteOrder(new[] { strOrderID }) > 0);
+            Assert.Empty(objRead(strOrderID));
+            Assert.Equal(decBefore, objNewOrdersMoney());
+
+            string strCheckedID = s_strSubmittedOrder();
+            s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strCheckedID }, "0000001", "管理员");
+            Assert.True(objCommit.m_lngDclDeleteOrder(new[] { strCheckedID }) < 0);
+            objOrder = Assert.Single(objRead(strCheckedID));
+            objOrder.m_dmlGet = 6;
+            Assert.Equal(-10, objDcl.m_lngModifyOrder(objOrder, new jalmeDor.Ipd.ValueObject.clsBIHOrder[0], s_objPatient));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strCheckedID);
+        }
+
+        [Fact]
+        public void PreCalculationReadsThePatientInHospitalAndTheBookedBatchAndKeepsTheLinesMessage()
+        {
+            // 住院药房摆药's 预算费用 (239) reads each patient's state and available deposit and the booked batches' real stock, and keeps the
+            // message it gives each pending line (<预交金不足>, <库存不足>, or none), which the pending list then shows.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strExecutedOrder();
+            DataRow drLine = Assert.Single(s_arrPharmacyLines(strOrderID));
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+            int intState;
+            double dblMoney, dblOverDraft;
+            Assert.True(objDcl.m_lngGetPatientInfo(c_strRegisterID, "", "0", "", out intState, out dblMoney, out dblOverDraft) > 0);
+            Assert.Equal(1, intState);
+            Dictionary<string, double> dicGross;
+            Assert.True(objDcl.m_lngGetGrossBySeriesIDs(new List<string> { drLine["seriesid_vchr"].ToString() }, out dicGross) > 0);
+            Assert.True(dicGross["101"] >= 3);
+            string strLineID = drLine["putmeddetailid_chr"].ToString();
+            Assert.True(objDcl.m_lngUpdatePutMedDetailMsgByPutMedDetailId(new Dictionary<string, string> { { strLineID, "<预交金不足>" } }) > 0);
+            Assert.Equal("<预交金不足>", Assert.Single(s_arrPharmacyLines(strOrderID))["putmedmsg_vchr"].ToString());
+        }
+
+        [Fact]
+        public void StoppingAllOrdersStopsThePatientsLongOrdersButNotATemporaryOneUntilRecovered()
+        {
+            // 医嘱录入's 停所有医嘱 stops every submitted, checked or executing long order of the patient; temporary orders stay as they are.
+            // 恢复停止 takes a stop the nurse has not confirmed back to the order's state before it (here submitted).
+            s_mthLoginAsAdmin();
+            string strLongID = s_strSubmittedOrder(1);
+            string strTempID = s_strSubmittedOrder();
+            jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder objDcl = new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder();
+            Assert.True(objDcl.m_lngDclStopAllOrderByRegID(c_strRegisterID, "0000001", "管理员", null) > 0);
+            jalmeDor.Ipd.ValueObject.clsBIHOrder[] arrOrder;
+            objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strLongID, strTempID }, out arrOrder);
+            Assert.Equal(3, arrOrder.Single(o => o.m_strOrderID == strLongID).m_intStatus);
+            Assert.Equal(1, arrOrder.Single(o => o.m_strOrderID == strTempID).m_intStatus);
+            Assert.True(objDcl.m_lngDclStopAllOrderByRegID(c_strRegisterID, "0000001", "管理员", null) < 0);
+            Assert.True(objDcl.m_lngDclRecoverStopedOrder(new[] { strLongID }) > 0);
+            objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strLongID }, out arrOrder);
+            Assert.Equal(1, Assert.Single(arrOrder).m_intStatus);
+            Assert.Equal("", arrOrder[0].m_strStoperID);
+            Assert.True(objDcl.m_lngDclRecoverStopedOrder(new[] { strLongID }) < 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strLongID);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strTempID);
+        }
+
+        [Fact]
+        public void ChargeTheDictionaryMarksForConfirmationWaitsOnTheWardsFeeConfirmationSheet()
+        {
+            // An order item whose charge the order dictionary marks 确认生效 (036, t_aid_bih_orderdic_charge.inureflag_int 1): the ward's
+            // execution records its charge as waiting for the nurse's confirmation, so 确认收费单 (235) lists it as unconfirmed, not as confirmed.
+            s_mthLoginAsAdmin();
+            string strOrderID = null;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrctype_int,
+    itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, ipchargeflg_int, itemipinvtype_chr, deleted_int, ifstop_int)
+values ('T40DCI', '0000001', '特级护理', 'T40D', 0, '次', '次', '次', 12, 0, '0001', 0, 0)");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr,
+    ordercateid_chr, itemid_chr, status_int, deleted_int) values ('T40DOD', '0000001', '特级护理', 'T40D', 'TJHL', '0000003', 'T40DCI', 1, 0)");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_aid_bih_orderdic_charge (ocmapid_chr, hjalririaid_chr, orderdicid_chr, itemid_chr, qty_int,
+    type_int, inureflag_int, deleted_int) values ('T40DMAP', '0000001', 'T40DOD', 'T40DCI', 1, 1, 1, 0)");
+                Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new jalmeDor.Ipd.ValueObject.clsBIHOrder
+                {
+                    m_strOrderDicID = "T40DOD", m_strOrderDicCateID = "0000003", m_strName = "特级护理", m_intExecuteType = 2, m_strCreatorID = "0000001",
+                    m_strCreator = "管理员", m_strExecDeptID = c_strArea, m_strCREATEAREA_ID = c_strArea, m_dmlGet = 1, m_strGetunit = "次",
+                    m_strExecFreqID = "0001", m_intFreqTime = 1, m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now.AddMinutes(-1)
+                }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, s_objPatient) > 0);
+                jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit frmCommit = new jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit();
+                frmCommit.Find_Order2("0000001", c_strRegisterID, true);
+                frmCommit.m_cmdCommit_Click(null, null);
+                s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+                using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
+                {
+                    s_objCall(frmExecute.objController, "AutoUpdateBihOrderConfirmer");
+                }
+                jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih objReport = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih();
+                Func<int, DataRow[]> objListed = intConfirm =>
+                {
+                    object[] objArgs = { c_strArea, "", DateTime.Today, DateTime.Today.AddDays(1), 0, -1, intConfirm, null };
+                    s_objCall(objReport, "m_lngGetBihCharge_sf", objArgs);
+                    return ((DataTable)objArgs[7]).Rows.Cast<DataRow>().Where(r => r["orderid_chr"].ToString() == strOrderID).ToArray();
+                };
+                DataRow objCharge = Assert.Single(objListed(0));
+                Assert.Equal("特级护理", objCharge["chargeitemname_chr"].ToString());
+                Assert.Equal(12m, Convert.ToDecimal(objCharge["totalmoney_dec"]));
+                Assert.Empty(objListed(1));
+            }
+            finally
+            {
+                foreach (string strSql in new[] { "delete from t_aid_bih_orderdic_charge where ocmapid_chr = 'T40DMAP'", "delete from t_bse_bih_orderdic where orderdicid_chr = 'T40DOD'",
+                    "delete from t_bse_chargeitem where itemid_chr = 'T40DCI'" })
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql);
+                }
+                if (strOrderID != null)
+                {
+                    foreach (string strTable in new[] { "t_opr_bih_patientcharge", "t_opr_bih_orderexecute", "t_opr_bih_orderchargedept", "t_opr_bih_order" })
+                    {
+                        jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where orderid_chr = ?", strOrderID);
+                    }
+                }
+            }
         }
     }
 }

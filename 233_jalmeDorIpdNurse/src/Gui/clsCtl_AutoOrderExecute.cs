@@ -1188,7 +1188,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                             m_arrChareVO[kk].IsRich = m_OCarg.m_objORDERCHARGEDEPT_VO.m_intISRICH_INT;
                             m_arrChareVO[kk].CurAreaID = order.m_strCURAREAID_CHR;
                             m_arrChareVO[kk].CurBedID = order.m_strBedID;
-                            m_arrChareVO[kk].PatientID = order.m_strParentID;
+                            m_arrChareVO[kk].PatientID = order.m_strPatientID;
                             m_arrChareVO[kk].INSURACEDESC_VCHR = m_OCarg.m_strYBClass.Trim();
                             m_arrChareVO[kk].SPEC_VCHR = m_OCarg.m_strSPEC_VCHR.Trim();
                             m_arrChareVO[kk].DoctorID = order.m_strDOCTORID_CHR;

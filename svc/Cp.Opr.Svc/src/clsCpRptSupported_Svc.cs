@@ -100,5 +100,39 @@ namespace jalmeDor.Cp.Opr.Svc
  group by c.cpname_vchr
  order by c.cpname_vchr", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
         }
+
+        // 路径病人在期间出院的记录(出院方式 type_int: 1 治愈, 4 死亡, 5 好转), 按科室
+        private const string c_strDischargedFrom = @"
+  from t_opr_cp_patient p
+  join t_opr_bih_leave l on l.registerid_chr = p.registerid_chr and nvl(l.status_int, 1) = 1
+  left join t_bse_deptdesc d on d.deptid_chr = p.deptid_chr and d.hjalririaid_chr = p.hjalririaid_chr
+ where p.hjalririaid_chr = ?
+   and (nullif(cast(? as varchar), '') is null or p.cpid_vchr = ?)
+   and l.outhjalriria_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ group by d.deptname_vchr
+ order by d.deptname_vchr";
+
+        /// <summary>
+        /// 期间出院的路径病人的治愈、好转人数和比率(%), 按科室: ksmc, zyrs, zyl, hzrs, hzl
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpCureRateData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr ksmc,
+       sum(case when l.type_int = 1 then 1 else 0 end) zyrs, round(100.0 * sum(case when l.type_int = 1 then 1 else 0 end) / count(*), 2) zyl,
+       sum(case when l.type_int = 5 then 1 else 0 end) hzrs, round(100.0 * sum(case when l.type_int = 5 then 1 else 0 end) / count(*), 2) hzl" + c_strDischargedFrom,
+                out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
+
+        /// <summary>
+        /// 期间出院的路径病人数、死亡数与死亡率, 按科室: deptname_vchr, numbers, death, percents("n.nn%")
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpDeathPerData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr, count(*) numbers, sum(case when l.type_int = 4 then 1 else 0 end) death,
+       to_char(round(100.0 * sum(case when l.type_int = 4 then 1 else 0 end) / count(*), 2), 'fm990.00') || '%' percents" + c_strDischargedFrom,
+                out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
     }
 }

@@ -6,6 +6,8 @@ using System.EnterpriseServices;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.HRPService;
+using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
+using jalmeDor.Med.ValueObject;
 
 namespace jalmeDor.Ipd.Doctor.Svc
 {
@@ -16,7 +18,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
     {
         /// <summary>
         /// 作废医嘱: 新开、提交、执行、停止、审核、退回(0, 1, 2, 3, 5, 6, 7)的置为作废(-1), 记作废人与作废时间; 其未摆的摆药明细(isput_int 0)
-        /// 不再摆(status_int -1), 未结的费用(status_int 1, pstatus_int 0/1)作废(status_int 0), 药已摆出的医嘱除外(其费用留待退药退费). 一条也未作废时返回 -1.
+        /// 不再摆(status_int -1, 所占批次还回可用库存), 未结的费用(status_int 1, pstatus_int 0/1)作废(status_int 0), 药已摆出的医嘱除外(其费用留待退药退费). 一条也未作废时返回 -1.
         /// 检验、检查申请单的撤回(p_glstLisInter, p_glstPacsInter)不在此做: 本系统不连外部检验、检查系统
         /// </summary>
         [AutoComplete]
@@ -46,6 +48,11 @@ namespace jalmeDor.Ipd.Doctor.Svc
             }
             List<object> lstOrder = new List<object> { p_strHjalririaID };
             lstOrder.AddRange(p_strOrderIDArr);
+            lngRes = s_lngReturnBookedStorage(strIn, lstOrder.ToArray(), p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
             lngRes = clsParameterSqlTool.s_lngExecute(@"update t_bih_opr_putmeddetail
    set status_int = -1
  where hjalririaid_chr = ?
@@ -64,6 +71,42 @@ namespace jalmeDor.Ipd.Doctor.Svc
                     where d.orderid_chr = t_opr_bih_patientcharge.orderid_chr and d.hjalririaid_chr = t_opr_bih_patientcharge.hjalririaid_chr and d.isput_int = 1)
    and orderid_chr" + strIn, lstOrder.ToArray());
         }
+
+        /// <summary>
+        /// 作废医嘱未摆的摆药明细所占的药房批次(执行时记入 seriesid_vchr / ipavailablegross_vchr)还回可用库存(265 clsSVC_UpdateStorage)
+        /// </summary>
+        private static long s_lngReturnBookedStorage(string p_strIn, object[] p_objValues, string p_strHjalririaID)
+        {
+            DataTable dtbLine;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select putmeddetailid_chr, seriesid_vchr, ipavailablegross_vchr
+  from t_bih_opr_putmeddetail
+ where hjalririaid_chr = ?
+   and nvl(isput_int, 0) = 0
+   and nvl(status_int, 0) <> -1
+   and seriesid_vchr is not null
+   and orderid_chr" + p_strIn, out dtbLine, p_objValues);
+            if (lngRes <= 0 || dtbLine.Rows.Count == 0)
+            {
+                return lngRes;
+            }
+            List<clsDS_UpdateStorageInf_VO> lstReturn = new List<clsDS_UpdateStorageInf_VO>();
+            foreach (DataRow dr in dtbLine.Rows)
+            {
+                string[] arrSeries = dr["seriesid_vchr"].ToString().Split('*');
+                string[] arrGross = dr["ipavailablegross_vchr"].ToString().Split('*');
+                for (int i = 0; i < arrSeries.Length && i < arrGross.Length; i++)
+                {
+                    clsDS_UpdateStorageInf_VO objReturn = new clsDS_UpdateStorageInf_VO();
+                    objReturn.m_lngSERIESID_INT = Convert.ToInt64(arrSeries[i]);
+                    objReturn.m_dblIPREALGROSS_INT = Convert.ToDouble(arrGross[i], System.Globalization.CultureInfo.InvariantCulture);
+                    objReturn.m_strRelateRecipeId = dr["putmeddetailid_chr"].ToString();
+                    objReturn.m_strOPSOURCEFLAG_VCHR = "归还可用库存-医嘱作废";
+                    lstReturn.Add(objReturn);
+                }
+            }
+            string strMsg;
+            return new clsSVC_UpdateStorage().m_lngAddAvailableStorageByZY(lstReturn.ToArray(), out strMsg, p_strHjalririaID) > 0 ? 1 : -1;
+        }
     }
 
     /// <summary>
@@ -77,22 +120,11 @@ namespace jalmeDor.Ipd.Doctor.Svc
         [AutoComplete]
         public long m_lngGetOrderByParentID(IPrincipal p_objPrincipal, string p_strParentID, out clsBIHOrder[] p_objResultArr, string p_strHjalririaID)
         {
-            p_objResultArr = new clsBIHOrder[0];
-            DataTable dtbResult;
-            long lngRes = clsParameterSqlTool.s_lngQuery(clsIpdOrderSql.c_strOrderSelect + @"
+            return clsIpdOrderSql.s_lngQueryOrders(@"
  where a.parentid_chr = ?
    and a.orderid_chr <> a.parentid_chr
    and a.hjalririaid_chr = ?
- order by a.recipeno_int, a.orderid_chr", out dtbResult, p_strParentID, p_strHjalririaID);
-            if (lngRes > 0)
-            {
-                p_objResultArr = new clsBIHOrder[dtbResult.Rows.Count];
-                for (int i = 0; i < p_objResultArr.Length; i++)
-                {
-                    p_objResultArr[i] = clsIpdOrderSql.s_objOrder(dtbResult.Rows[i]);
-                }
-            }
-            return lngRes;
+ order by a.recipeno_int, a.orderid_chr", out p_objResultArr, p_strParentID, p_strHjalririaID);
         }
 
         /// <summary>

@@ -83,6 +83,25 @@ select lpad(to_char(seq_orderchargedept.nextval), 18, '0'), ?, d.orderdicid_chr,
         }
 
         /// <summary>
+        /// c_strOrderSelect 加条件(p_strWhere, 参数 p_objValues)读出的医嘱
+        /// </summary>
+        internal static long s_lngQueryOrders(string p_strWhere, out clsBIHOrder[] p_objOrderArr, params object[] p_objValues)
+        {
+            p_objOrderArr = new clsBIHOrder[0];
+            DataTable dtbResult;
+            long lngRes = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(c_strOrderSelect + p_strWhere, out dtbResult, p_objValues);
+            if (lngRes > 0)
+            {
+                p_objOrderArr = new clsBIHOrder[dtbResult.Rows.Count];
+                for (int i = 0; i < p_objOrderArr.Length; i++)
+                {
+                    p_objOrderArr[i] = s_objOrder(dtbResult.Rows[i]);
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// c_strOrderSelect 的一行 -> 医嘱
         /// </summary>
         internal static clsBIHOrder s_objOrder(DataRow dr)

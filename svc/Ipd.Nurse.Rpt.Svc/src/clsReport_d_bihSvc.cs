@@ -10,7 +10,7 @@ using jalmeDor.Ipd.ValueObject;
 namespace jalmeDor.Ipd.Nurse.Rpt.Svc
 {
     /// <summary>
-    /// 病区护理报表(235 Inf_clsReport_d_bihSvc): 病区查找与确认记账单
+    /// 病区护理报表(235 Inf_clsReport_d_bihSvc): 病区查找、确认记账单与病区工作日志
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
@@ -108,6 +108,107 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
    and nvl(d.medicnetype_int, 0) = ?
    and d.create_dat >= ? and d.create_dat < ?
  order by b.code_chr, d.registerid_chr, d.recipeno_int, d.create_dat", out p_dtbRecord, p_strAreaID, p_strHjalririaID, p_intMedType, dtmDay, dtmDay.AddDays(1));
+        }
+
+        /// <summary>
+        /// 病区工作日志(235 frmReport_d_bih_tranferDeptlist): 科室那天的入院(登记入院时间在那天的有效登记)、转入转出(转科调转记录 type_int 3,
+        /// 由他科转入 flags 0, 转往他科 flags 1)、出院(有效出院记录, 出院科室为该科)的病人, 及当日留存(那天结束前入院、未在那天结束前出院的有效登记)
+        /// 与其中医保(费用类别在 p_lstYBPayType 中)的人数; 昨日留存 = 当日留存 - 入院 - 转入 + 转出 + 出院. 死亡人数无记录可数, 为 0
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptTransferInformation(IPrincipal p_objPrincipal, String p_strDeptID, DateTime p_dtmDate, List<string> p_lstYBPayType, out clsTransferRecord_VO p_objTransferRecord,
+            out clsBeInhjalriria_VO[] p_objBeInhjalririaArr, out clsTransfer_VO[] p_objTransferArr, out clsOutHjalriria_VO[] p_objOutHjalririaArr, string p_strHjalririaID)
+        {
+            p_objTransferRecord = null;
+            p_objBeInhjalririaArr = null;
+            p_objTransferArr = null;
+            p_objOutHjalririaArr = null;
+            DateTime dtmBegin = p_dtmDate.Date, dtmEnd = p_dtmDate.Date.AddDays(1);
+            const string c_strPatient = @"r.inpatientid_chr, p.lastname_vchr, p.sex_chr, b.code_chr as bedcode
+  from t_opr_bih_register r
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr";
+            DataTable dtbIn, dtbTransfer = null, dtbOut = null, dtbToday = null;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select nvl(r.mzdiagnose_vchr, r.diagnose_vchr) as diagnose_vchr, d.deptname_vchr, " + c_strPatient + @"
+  left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+ where r.deptid_chr = ? and r.hjalririaid_chr = ? and r.status_int = 1 and r.inpatient_dat >= ? and r.inpatient_dat < ?
+ order by r.inpatientid_chr", out dtbIn, p_strDeptID, p_strHjalririaID, dtmBegin, dtmEnd);
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select case when t.targetdeptid_chr = ? then 0 else 1 end as flags, td.deptname_vchr, sd.deptname_vchr as sourcedept,
+       sb.code_chr as sourcebed, tb.code_chr as targetbed, " + c_strPatient + @"
+  join t_opr_bih_transfer t on t.registerid_chr = r.registerid_chr and t.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_deptdesc td on td.deptid_chr = t.targetdeptid_chr and td.hjalririaid_chr = t.hjalririaid_chr
+  left join t_bse_deptdesc sd on sd.deptid_chr = t.sourcedeptid_chr and sd.hjalririaid_chr = t.hjalririaid_chr
+  left join t_bse_bed sb on sb.bedid_chr = t.sourcebedid_chr and sb.hjalririaid_chr = t.hjalririaid_chr
+  left join t_bse_bed tb on tb.bedid_chr = t.targetbedid_chr and tb.hjalririaid_chr = t.hjalririaid_chr
+ where t.type_int = 3 and t.hjalririaid_chr = ? and t.modify_dat >= ? and t.modify_dat < ?
+   and (t.targetdeptid_chr = ? or t.sourcedeptid_chr = ?) and t.targetdeptid_chr <> t.sourcedeptid_chr
+ order by t.modify_dat", out dtbTransfer, p_strDeptID, p_strHjalririaID, dtmBegin, dtmEnd, p_strDeptID, p_strDeptID);
+            }
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select decode(l.pstatus_int, 0, '预出院', '出院') as outstatus, nvl(l.diagnose_vchr, r.outdiagnose_vchr) as outdiagnose_vchr,
+       d.deptname_vchr, ob.code_chr as outbed, " + c_strPatient + @"
+  join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_deptdesc d on d.deptid_chr = l.outdeptid_chr and d.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_bed ob on ob.bedid_chr = l.outbedid_chr and ob.hjalririaid_chr = l.hjalririaid_chr
+ where l.outdeptid_chr = ? and l.hjalririaid_chr = ? and l.status_int = 1 and l.outhjalriria_dat >= ? and l.outhjalriria_dat < ?
+ order by l.outhjalriria_dat", out dtbOut, p_strDeptID, p_strHjalririaID, dtmBegin, dtmEnd);
+            }
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, r.paytypeid_chr
+  from t_opr_bih_register r
+ where r.deptid_chr = ? and r.hjalririaid_chr = ? and r.status_int = 1 and r.inpatient_dat < ?
+   and not exists (select 1 from t_opr_bih_leave l
+                    where l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1 and l.outhjalriria_dat < ?)",
+                    out dtbToday, p_strDeptID, p_strHjalririaID, dtmEnd, dtmEnd);
+            }
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            List<clsBeInhjalriria_VO> lstIn = new List<clsBeInhjalriria_VO>();
+            foreach (DataRow dr in dtbIn.Rows)
+            {
+                lstIn.Add(new clsBeInhjalriria_VO { m_strInpatientNO = dr["inpatientid_chr"].ToString().Trim(), m_strPatientName = dr["lastname_vchr"].ToString().Trim(),
+                    m_strSex = dr["sex_chr"].ToString().Trim(), m_strBedNO = dr["bedcode"].ToString().Trim(), m_strInDept = dr["deptname_vchr"].ToString().Trim(),
+                    m_strDiagnoss = dr["diagnose_vchr"].ToString().Trim() });
+            }
+            List<clsTransfer_VO> lstTransfer = new List<clsTransfer_VO>();
+            foreach (DataRow dr in dtbTransfer.Rows)
+            {
+                lstTransfer.Add(new clsTransfer_VO { m_intFlags = Convert.ToInt32(dr["flags"]), m_strInpatientNO = dr["inpatientid_chr"].ToString().Trim(),
+                    m_strPatientName = dr["lastname_vchr"].ToString().Trim(), m_strSex = dr["sex_chr"].ToString().Trim(), m_strBedNO = dr["targetbed"].ToString().Trim(),
+                    m_strInDept = dr["deptname_vchr"].ToString().Trim(), m_strSourceBedNO = dr["sourcebed"].ToString().Trim(), m_strSourceDept = dr["sourcedept"].ToString().Trim() });
+            }
+            List<clsOutHjalriria_VO> lstOut = new List<clsOutHjalriria_VO>();
+            foreach (DataRow dr in dtbOut.Rows)
+            {
+                lstOut.Add(new clsOutHjalriria_VO { m_strInpatientNO = dr["inpatientid_chr"].ToString().Trim(), m_strPatientName = dr["lastname_vchr"].ToString().Trim(),
+                    m_strSex = dr["sex_chr"].ToString().Trim(), m_strSourceBedNO = dr["outbed"].ToString().Trim(), m_strSourceDept = dr["deptname_vchr"].ToString().Trim(),
+                    m_strOutStatus = dr["outstatus"].ToString(), m_strOutDiagnose = dr["outdiagnose_vchr"].ToString().Trim() });
+            }
+            p_objBeInhjalririaArr = lstIn.ToArray();
+            p_objTransferArr = lstTransfer.ToArray();
+            p_objOutHjalririaArr = lstOut.ToArray();
+            p_objTransferRecord = new clsTransferRecord_VO();
+            p_objTransferRecord.m_intInHjalriria = lstIn.Count;
+            p_objTransferRecord.m_intTransferIn = lstTransfer.FindAll(t => t.m_intFlags == 0).Count;
+            p_objTransferRecord.m_intTransferOut = lstTransfer.Count - p_objTransferRecord.m_intTransferIn;
+            p_objTransferRecord.m_intOutHjalriria = lstOut.Count;
+            p_objTransferRecord.m_intToday = dtbToday.Rows.Count;
+            p_objTransferRecord.m_intYesterday = p_objTransferRecord.m_intToday - p_objTransferRecord.m_intInHjalriria - p_objTransferRecord.m_intTransferIn
+                + p_objTransferRecord.m_intTransferOut + p_objTransferRecord.m_intOutHjalriria;
+            foreach (DataRow dr in dtbToday.Rows)
+            {
+                if (p_lstYBPayType != null && p_lstYBPayType.Contains(dr["paytypeid_chr"].ToString().Trim()))
+                {
+                    p_objTransferRecord.m_intYB++;
+                }
+            }
+            return lngRes;
         }
     }
 }

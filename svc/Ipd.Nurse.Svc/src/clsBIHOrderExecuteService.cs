@@ -8,6 +8,8 @@ using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Ipd.Doctor.Svc;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Med.Pharmacy.Extra.SvcProvider;
+using jalmeDor.Med.ValueObject;
 
 namespace jalmeDor.Ipd.Nurse.Svc
 {
@@ -118,7 +120,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
         /// 执行医嘱: 每个执行记录一张执行单(t_opr_bih_orderexecute), 其费用记入病人费用(t_opr_bih_patientcharge),
         /// 其药品记为待摆药明细(t_bih_opr_putmeddetail, 未摆, 与所属费用对应: 发药明细的临时ID即费用在执行记录中的序号;
         /// 同一次执行的明细同一执行单号, 即其第一张执行单的ID, 药房按执行时间与单号分组),
-        /// 医嘱置为已执行(2; 停止已审核的仍为 6)并记执行人与时间. 护理等级、检验检查接口与库存记录不在此记
+        /// 医嘱置为已执行(2; 停止已审核的仍为 6)并记执行人与时间; 药品占药房可用库存(s_lngBookStorage). 护理等级、检验检查接口不在此记
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateBihOrderExecConfirmer(IPrincipal p_objPrincipal, List<clsExecOrderVO> m_glstExecutablePhysicianOrderList, List<clsPatientNurseVO> p_glstNurseVO, Dictionary<int, clsLisInpatientInterface_VO> p_gDicLis, Dictionary<int, clsPacsInpatientInterface_VO> p_gDicPacs, Dictionary<string, clsDsStorageVO> p_dtnStorageVO, enmHjalriria p_enmHjalriria, string p_strHjalririaID, int autoFlag)
@@ -176,20 +178,26 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, ?, 
                     foreach (clsT_Bih_Opr_Putmeddetail_VO objDetail in objExec.m_arrPutmeddetail_VO)
                     {
                         string strPChargeID = objDetail.m_strPUTMEDDETAILID_CHR != null && dicPChargeID.ContainsKey(objDetail.m_strPUTMEDDETAILID_CHR) ? dicPChargeID[objDetail.m_strPUTMEDDETAILID_CHR] : objDetail.m_strPCHARGEID_CHR;
+                        string strPutMedDetailID = s_strNextID("seq_putmeddetail");
                         lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail
   (putmeddetailid_chr, hjalririaid_chr, areaid_chr, paientid_chr, registerid_chr, orderid_chr, orderexecid_chr, orderexectype_int, recipeno_int,
    dosage_dec, dosageunit_vchr, chargeitemid_chr, medid_chr, medname_vchr, isrich_int, dosetypeid_chr, execfreqid_chr, exectimes_int, execdays_int,
    unitprice_mny, unit_vchr, get_dec, pchargeid_chr, creator_chr, create_dat, isput_int, exectime_vchr, needconfirm_int, activatetype_int,
    isrecruit_int, outgetmeddays_int, medstoreid_chr, medicnetype_int, putmedtype_int, bedid_chr, status_int, doctorid_chr, deptid_chr, groupno_int,
    nurserexecorder_dat, nurserexecbillno_chr)
-values (lpad(to_char(seq_putmeddetail.nextval), 18, '0'), ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, sysdate, ?)",
-                            p_strHjalririaID, objDetail.m_strAREAID_CHR, objDetail.m_strPAIENTID_CHR, objDetail.m_strREGISTERID_CHR, objDetail.m_strORDERID_CHR, strExecID,
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, sysdate, ?)",
+                            strPutMedDetailID, p_strHjalririaID, objDetail.m_strAREAID_CHR, objDetail.m_strPAIENTID_CHR, objDetail.m_strREGISTERID_CHR, objDetail.m_strORDERID_CHR, strExecID,
                             objDetail.m_intORDEREXECTYPE_INT, objDetail.m_intRECIPENO_INT, objDetail.m_dblDOSAGE_DEC, objDetail.m_strDOSAGEUNIT_VCHR, objDetail.m_strCHARGEITEMID_CHR,
                             objDetail.m_strMEDID_CHR, objDetail.m_strMEDNAME_VCHR, objDetail.m_intISRICH_INT, objDetail.m_strDOSETYPEID_CHR, objDetail.m_strEXECFREQID_CHR,
                             objDetail.m_intEXECTIMES_INT, objDetail.m_intEXECDAYS_INT, objDetail.m_dblUNITPRICE_MNY, objDetail.m_strUNIT_VCHR, objDetail.m_dblGET_DEC, strPChargeID,
                             objDetail.m_strCREATOR_CHR, objDetail.m_strEXECTIME_VCHR, objDetail.m_intNEEDCONFIRM_INT, objDetail.m_intACTIVATETYPE_INT, objDetail.m_intISRECRUIT_INT,
                             objDetail.m_intOUTGETMEDDAYS_INT, objDetail.m_strMEDSTOREID_CHR, objDetail.m_intMEDICNETYPE_INT, objDetail.m_intPUTMEDTYPE_INT, objDetail.m_strBedID,
                             objDetail.m_strDoctorID, objDetail.m_strDeptID, objDetail.m_intGroupNo, strBillNo);
+                        if (lngRes <= 0)
+                        {
+                            return lngRes;
+                        }
+                        lngRes = s_lngBookStorage(strPutMedDetailID, objDetail.m_strMEDID_CHR, objDetail.m_strMEDSTOREID_CHR, objDetail.m_dblGET_DEC, objDetail.m_strUNIT_VCHR, p_strHjalririaID);
                         if (lngRes <= 0)
                         {
                             return lngRes;
@@ -207,6 +215,78 @@ values (lpad(to_char(seq_putmeddetail.nextval), 18, '0'), ?, ?, ?, ?, ?, ?, ?, ?
                 }
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 待摆药明细占药房库存: 按药房(所属科室)该药可供批次(先到效期、批次号小的)分配领药量(按住院单位; 领药单位为门诊包装单位时乘包装量),
+        /// 扣可用库存(265 clsSVC_UpdateStorage),
+        /// 分配的批次与各批次数量以 '*' 相连记入明细(seriesid_vchr / ipavailablegross_vchr), 摆药时按此扣实际库存;
+        /// 可用库存不足时不占, 明细记 "<库存不足>"
+        /// </summary>
+        private static long s_lngBookStorage(string p_strPutMedDetailID, string p_strMedID, string p_strStoreDeptID, double p_dblAmount, string p_strUnit, string p_strHjalririaID)
+        {
+            if (string.IsNullOrEmpty(p_strMedID) || p_dblAmount <= 0)
+            {
+                return 1;
+            }
+            DataTable dtbBatch;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select d.seriesid_int, d.ipavailablegross_num, nvl(d.packqty_dec, nvl(m.packqty_dec, 1)) as packqty_dec, m.opunit_chr
+  from t_ds_storage_detail d
+  left join t_bse_medicine m on m.medicineid_chr = d.medicineid_chr and m.hjalririaid_chr = d.hjalririaid_chr
+ where d.medicineid_chr = ?
+   and d.drugstoreid_chr = ?
+   and d.hjalririaid_chr = ?
+   and d.canprovide_int = 1
+   and nvl(d.status, 1) = 1
+   and d.ipavailablegross_num > 0
+ order by d.validperiod_dat, d.seriesid_int", out dtbBatch, p_strMedID, p_strStoreDeptID, p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
+            List<clsDS_UpdateStorageInf_VO> lstBook = new List<clsDS_UpdateStorageInf_VO>();
+            double dblLeft = p_dblAmount;
+            if (dtbBatch.Rows.Count > 0 && !string.IsNullOrEmpty(p_strUnit) && p_strUnit == dtbBatch.Rows[0]["opunit_chr"].ToString())
+            {
+                dblLeft = p_dblAmount * Convert.ToDouble(dtbBatch.Rows[0]["packqty_dec"]);
+            }
+            foreach (DataRow dr in dtbBatch.Rows)
+            {
+                if (dblLeft <= 0)
+                {
+                    break;
+                }
+                double dblTake = Math.Min(dblLeft, Convert.ToDouble(dr["ipavailablegross_num"]));
+                double dblPack = Convert.ToDouble(dr["packqty_dec"]);
+                clsDS_UpdateStorageInf_VO objBook = new clsDS_UpdateStorageInf_VO();
+                objBook.m_lngSERIESID_INT = Convert.ToInt64(dr["seriesid_int"]);
+                objBook.m_dblIPREALGROSS_INT = dblTake;
+                objBook.m_dblOPREALGROSS_INT = Math.Round(dblTake / (dblPack <= 0 ? 1 : dblPack), 4);
+                objBook.m_strRelateRecipeId = p_strPutMedDetailID;
+                objBook.m_strOPSOURCEFLAG_VCHR = "扣减理论库存-病区执行医嘱";
+                lstBook.Add(objBook);
+                dblLeft -= dblTake;
+            }
+            if (dblLeft > 0)
+            {
+                return clsParameterSqlTool.s_lngExecute("update t_bih_opr_putmeddetail set putmedmsg_vchr = '<库存不足>' where putmeddetailid_chr = ? and hjalririaid_chr = ?",
+                    p_strPutMedDetailID, p_strHjalririaID);
+            }
+            string strMsg;
+            lngRes = new clsSVC_UpdateStorage().m_lngDeductAvailableStorageByZY(lstBook.ToArray(), out strMsg, p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return -1;
+            }
+            List<string> lstSeries = new List<string>();
+            List<string> lstGross = new List<string>();
+            foreach (clsDS_UpdateStorageInf_VO objBook in lstBook)
+            {
+                lstSeries.Add(objBook.m_lngSERIESID_INT.ToString());
+                lstGross.Add(objBook.m_dblIPREALGROSS_INT.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            }
+            return clsParameterSqlTool.s_lngExecute("update t_bih_opr_putmeddetail set seriesid_vchr = ?, ipavailablegross_vchr = ? where putmeddetailid_chr = ? and hjalririaid_chr = ?",
+                string.Join("*", lstSeries.ToArray()), string.Join("*", lstGross.ToArray()), p_strPutMedDetailID, p_strHjalririaID);
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
         }
 
         /// <summary>
-        /// 医嘱的计费项目, 以医嘱ID为键; 每项带收费项目的医保分类与规格
+        /// 医嘱的计费项目, 以医嘱ID为键; 每项带收费项目的医保分类与规格, 及医嘱字典里该项的确认生效标志(t_aid_bih_orderdic_charge.inureflag_int: 执行时费用待护士确认收费)
         /// </summary>
         internal static long s_lngGetOrderCharges(List<clsBIHCanExecOrder> p_lstOrder, string p_strHjalririaID, out Dictionary<string, List<clsChargeForDisplay>> p_dicCharge)
         {
@@ -86,7 +86,10 @@ namespace jalmeDor.Ipd.Nurse.Svc
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select c.seq_int, c.orderid_chr, c.orderdicid_chr, c.chargeitemid_chr, c.chargeitemname_chr, c.spec_vchr,
        c.unit_vchr, c.amount_dec, c.unitprice_dec, c.clacarea_chr, c.createarea_chr, c.creatorid_chr, c.flag_int, c.poflag_int,
        c.itemsrcid_vchr, c.itemsrctype_int, c.dosage_dec, c.dosageunit_chr, c.singleamount_dec, c.itemipinvtype_chr, c.ipchargeflg_int,
-       ci.itemcode_vchr, ca.deptname_vchr as clacareaname
+       ci.itemcode_vchr, ca.deptname_vchr as clacareaname,
+       nvl((select max(m.inureflag_int) from t_aid_bih_orderdic_charge m
+             where m.orderdicid_chr = c.orderdicid_chr and m.itemid_chr = c.chargeitemid_chr and m.hjalririaid_chr = c.hjalririaid_chr
+               and nvl(m.deleted_int, 0) = 0), 0) as inureflag_int
   from t_opr_bih_orderchargedept c
   left join t_bse_chargeitem ci on ci.itemid_chr = c.chargeitemid_chr and ci.hjalririaid_chr = c.hjalririaid_chr
   left join t_bse_deptdesc ca on ca.deptid_chr = c.clacarea_chr and ca.hjalririaid_chr = c.hjalririaid_chr
@@ -119,6 +122,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
                     objDept.m_decSINGLEAMOUNT_DEC = clsIpdDoctorQuery.s_dml(dr, "singleamount_dec");
                     objDept.m_strItemIpInvType_Chr = clsIpdDoctorQuery.s_str(dr, "itemipinvtype_chr");
                     objDept.m_intChargeflg = clsIpdDoctorQuery.s_intGet(dr["ipchargeflg_int"]);
+                    objDept.m_intInureflag = clsIpdDoctorQuery.s_intGet(dr["inureflag_int"]);
 
                     clsChargeForDisplay objCharge = new clsChargeForDisplay();
                     objCharge.strOrderID = objDept.m_strOrderid_chr;

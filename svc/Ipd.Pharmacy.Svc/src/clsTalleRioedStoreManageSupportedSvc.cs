@@ -15,10 +15,10 @@ namespace jalmeDor.Ipd.Pharmacy.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsTalleRioedStoreManageSupportedSvc : clsMiddleTierBase
+    public partial class clsTalleRioedStoreManageSupportedSvc : clsMiddleTierBase
     {
         /// <summary>
-        /// 摆药明细的列: 明细(t_bih_opr_putmeddetail)加病区、床位、病人、药品、用法、频率、医嘱
+        /// 摆药明细的列: 明细(t_bih_opr_putmeddetail)加病区、床位、病人、药品(及其剂型标志)、用法、频率、医嘱
         /// </summary>
         internal const string c_strPutMedDetailSelect = @"select d.putmeddetailid_chr, d.areaid_chr, a.deptname_vchr, d.paientid_chr, d.registerid_chr,
        null as relateregisterid_chr, d.orderid_chr, d.orderexecid_chr, d.orderexectype_int, d.recipeno_int,
@@ -36,13 +36,14 @@ namespace jalmeDor.Ipd.Pharmacy.Svc
        d.isurgent_int, d.isproblem_int, d.ischeckmed_int, d.pauseflg_int, d.pausereason_vchr, d.attachtimes_int,
        case when o.status_int in (3, 6) then 1 else 0 end as orderstopflag_int, o.remark_vchr, o.name_vchr,
        p.lastname_vchr, p.sex_chr, p.birth_dat, p.paytypeid_chr, null as paytypename_vchr, r.inpatientid_chr,
-       null as overdraftlimit_mny, null as feel_int, null as feelresult_vchr
+       null as overdraftlimit_mny, null as feel_int, null as feelresult_vchr, nvl(pt.flaga_int, 0) as flaga_int, null as medianremark
   from t_bih_opr_putmeddetail d
   left join t_opr_bih_register r on r.registerid_chr = d.registerid_chr and r.hjalririaid_chr = d.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = d.paientid_chr and p.hjalririaid_chr = d.hjalririaid_chr
   left join t_bse_bed b on b.bedid_chr = d.bedid_chr and b.hjalririaid_chr = d.hjalririaid_chr
   left join t_bse_deptdesc a on a.deptid_chr = d.areaid_chr and a.hjalririaid_chr = d.hjalririaid_chr
   left join t_bse_medicine m on m.medicineid_chr = d.medid_chr and m.hjalririaid_chr = d.hjalririaid_chr
+  left join t_aid_medicinepreptype pt on pt.medicinepreptype_chr = m.medicinepreptype_chr and pt.hjalririaid_chr = d.hjalririaid_chr
   left join t_bse_usagetype u on u.usageid_chr = d.dosetypeid_chr and u.hjalririaid_chr = d.hjalririaid_chr
   left join t_aid_recipefreq f on f.freqid_chr = d.execfreqid_chr and f.hjalririaid_chr = d.hjalririaid_chr
   left join t_opr_bih_order o on o.orderid_chr = d.orderid_chr
