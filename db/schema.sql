@@ -2894,7 +2894,7 @@ create table if not exists t_ana_highcapital (
 alter table gui_control add column if not exists hjalririaid_chr varchar(10);
 
 set search_path = public, oracle, pg_catalog;
--- Y4: tables the loads of Pe.Dict.Misc.Gui frmEnterprise and Pe.Dict.Report.Gui frmPeDisease, frmPeSuggestion, frmFormula,
+-- tables the loads of Pe.Dict.Misc.Gui frmEnterprise and Pe.Dict.Report.Gui frmPeDisease, frmPeSuggestion, frmFormula,
 -- frmReportDefinition, frmResultTemplate read (svc/Pe.Dict.*.Svc). Names from the tree: t_pe_itemseries, t_pe_item (302/327 SQL),
 -- t_bse_lis_check_item (278 SQL); plain names chosen here: t_pe_enterprise, t_pe_disease, t_pe_diseasecategory,
 -- t_pe_deasuggestion, t_pe_formula, t_pe_report, t_pe_resulttemplate. Columns as the screens' code names them.
@@ -5052,7 +5052,7 @@ create table if not exists t_ds_storage_detail (
 );
 
 
--- LIS-41 (issue 41): the laboratory job's own tables: 检验申请单, 标本, 申请单与标本, 申请单元, 报告, 仪器样本对应.
+-- the laboratory job's own tables: 检验申请单, 标本, 申请单与标本, 申请单元, 报告, 仪器样本对应.
 -- t_opr_lis_application, t_opr_lis_sample, t_opr_lis_app_report and t_opr_lis_app_sample_relation take the columns of
 -- 278's inserts; the rest are plain names after the value objects (clsLISAppDeviceRelation_VO) and the screens' grids.
 create sequence if not exists seq_lis_applicationid;
@@ -5218,7 +5218,7 @@ create table if not exists t_bse_itemalias_drug (
     deleted_int      numeric(1) default 0
 );
 
--- IPD-40 (issue 40): the ward's order check and execution (233 clsDcl_OrderNurseConfirm / clsCtl_AutoOrderExecute over svc/Ipd.Nurse.Svc).
+-- the ward's order check and execution (233 clsDcl_OrderNurseConfirm / clsCtl_AutoOrderExecute over svc/Ipd.Nurse.Svc).
 -- The nurse who checks an order (审核, status 1 -> 5) and one who sends it back (退回, status 7) are kept on the order (clsBIHOrder's names);
 -- its charge lines (t_opr_bih_orderchargedept, written with the order from its dictionary item) are what execution charges;
 -- each execution is one t_opr_bih_orderexecute row, its charges t_opr_bih_patientcharge rows, its medicines t_bih_opr_putmeddetail rows.
@@ -5377,7 +5377,7 @@ alter table t_ds_storage_detail add column if not exists opretailprice_int numer
 alter table t_ds_storage_detail add column if not exists ipretailprice_int numeric(18,4);
 
 
--- LIS-41: 报告类型 (clsLisReportGroupInfo_VO; svc/Lis.Print.Tool.Svc clsLisReportPrintQuery_Serv.m_lngGetReportGroupList): the print tool
+-- 报告类型 (clsLisReportGroupInfo_VO; svc/Lis.Print.Tool.Svc clsLisReportPrintQuery_Serv.m_lngGetReportGroupList): the print tool
 -- (dll and class) a report is printed with, its title, paper (cm) and fonts ("字体-大小-样式"); plain name after the VO's fields
 create table if not exists t_aid_lis_report_group (
     report_group_id_chr        varchar(20)  not null,
@@ -5425,10 +5425,10 @@ create table if not exists t_pe_summary (regno_chr varchar(20) not null, itemcod
 create table if not exists t_pe_worktype (wtcode_chr varchar(20) not null, hjalririaid_chr varchar(10) not null, wtname_vchr varchar(100),
   primary key (wtcode_chr, hjalririaid_chr));
 
--- LIS-41: 报告类型的每行图片数 (clsLisReportGroupInfo_VO.m_intImgCountByRow; the print tool divides by it)
+-- 报告类型的每行图片数 (clsLisReportGroupInfo_VO.m_intImgCountByRow; the print tool divides by it)
 alter table t_aid_lis_report_group add column if not exists imgcountbyrow_int numeric(2) default 2;
 
--- LIS-41: 检验项目的结果类型 (a new result takes its item's type; 2 公式, 3 图形; the report prints the others as rows)
+-- 检验项目的结果类型 (a new result takes its item's type; 2 公式, 3 图形; the report prints the others as rows)
 alter table t_bse_lis_check_item add column if not exists resulttype_chr varchar(2) default '1';
 
 -- 药库药房报表的字典 (svc/Med.Store.StorageCheck.Svc clsMS_Public_Supported_SVC)
@@ -5458,7 +5458,7 @@ create table if not exists t_bse_medicinesort (
 );
 alter table t_bse_medicine add column if not exists medicinepreptype_chr varchar(10);
 
--- opd45 (issue 45): outpatient patient registration and registration (305 over Opd.Register.Svc / Opd.Register.Dict.Svc)
+-- outpatient patient registration and registration (305 over Opd.Register.Svc / Opd.Register.Dict.Svc)
 set search_path = public, oracle, pg_catalog;
 -- outpatient registration (305, Opd.Register.Svc): the patient pay types the registration screens list
 alter table t_bse_patientpaytype add column if not exists memo_vchr varchar(100);
@@ -5580,10 +5580,10 @@ create table if not exists t_opr_waitdiaglist (
     primary key (waitdiaglistid_chr)
 );
 
--- LIS-41: 检验项目的报告名 (253 saves a result under its item's rptno_chr, the name the report prints)
+-- 检验项目的报告名 (253 saves a result under its item's rptno_chr, the name the report prints)
 alter table t_bse_lis_check_item add column if not exists rptno_chr varchar(200);
 
--- LIS-41: the instrument class of a device row (clsLIS_Equip_Base.strData_Analysis_DLL / strData_Analysis_Namespace), by which the
+-- the instrument class of a device row (clsLIS_Equip_Base.strData_Analysis_DLL / strData_Analysis_Namespace), by which the
 -- acquisition host (stubs/Lis.AcquisitionHost stands in for it) loads the instrument
 alter table t_bse_lis_device add column if not exists data_analysis_dll_vchr varchar(100);
 alter table t_bse_lis_device add column if not exists data_analysis_namespace_vchr varchar(200);
@@ -5704,7 +5704,7 @@ create table if not exists t_opr_recipededuct (
     hjalririaid_chr     varchar(10) not null
 );
 
--- opd45: the doctor's take-over records of a registration (the registration fee report names the taking doctor from them;
+-- the doctor's take-over records of a registration (the registration fee report names the taking doctor from them;
 -- rowid stands for Oracle's row address, which that report's query compares)
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_opr_takediagrec (
@@ -5722,7 +5722,7 @@ set search_path = public, oracle, pg_catalog;
 alter table t_pe_worktype add column if not exists pycode_vchr varchar(50), add column if not exists wbcode_vchr varchar(50);
 
 
--- LIS-41: 外送机构 (252 frmManageOrganization, clsOrg), its items (clsOrgItem) and the samples sent to it (251 住院标本采集 m_lngSaveOrg,
+-- 外送机构 (252 frmManageOrganization, clsOrg), its items (clsOrgItem) and the samples sent to it (251 住院标本采集 m_lngSaveOrg,
 -- 252 标本外送统计); plain names after the grids' columns
 create sequence if not exists seq_lis_kh_org;
 create table if not exists t_lis_kh_org (
@@ -6208,7 +6208,7 @@ create table if not exists t_aid_rpt_gop_rla (
 );
 
 
--- LIS-41: 标本入库 (251 frmLisSampleInventory): a storage batch with its barcode and the samples in it (clsSample_Inventory_VO);
+-- 标本入库 (251 frmLisSampleInventory): a storage batch with its barcode and the samples in it (clsSample_Inventory_VO);
 -- status_int 1 once 254's 批量核收 has received the sample; plain names after the grids' columns
 create sequence if not exists seq_lis_inventory;
 create table if not exists t_opr_lis_sample_inventory (
@@ -6228,7 +6228,7 @@ create table if not exists t_opr_lis_sample_inventory_detail (
 );
 
 
--- ana34 (issue 34): 手术间 (Ana.Base.CommonInfo.Svc clsOPRoomSvc; idflag_int: 院区, 3 = 三号院区), the signers of a requisition
+-- 手术间 (Ana.Base.CommonInfo.Svc clsOPRoomSvc; idflag_int: 院区, 3 = 三号院区), the signers of a requisition
 -- (t_ana_sign, named by 224's SQL: sequenceid_int = t_ana_requisition.signsequence_int, tag_chr = the sign's control name), the
 -- anaesthesia ID each requisition carries (clsOperation.m_intAnasthesiaID, the key of its anaesthesia record).
 set search_path = public, oracle, pg_catalog;
@@ -6254,7 +6254,7 @@ create sequence if not exists seq_ana_anaesthesiaid;
 alter table t_ana_requisition add column if not exists anaesthesiaid_int numeric(10);
 
 
--- LIS-41: 申请单与仪器样本 under the name and columns 278's SQL gives it (t_opr_lis_device_relation; hjalririaid_chr added for the
+-- 申请单与仪器样本 under the name and columns 278's SQL gives it (t_opr_lis_device_relation; hjalririaid_chr added for the
 -- screens' queries)
 create table if not exists t_opr_lis_device_relation (
     application_id_chr         varchar(20)  not null,
@@ -6269,7 +6269,7 @@ create table if not exists t_opr_lis_device_relation (
 );
 
 
--- ana34: the anaesthesia record and its collection setting (clsAnaesthesiaRecord, clsParamSetting), kept whole per anaesthesia ID as the
+-- the anaesthesia record and its collection setting (clsAnaesthesiaRecord, clsParamSetting), kept whole per anaesthesia ID as the
 -- value object's binary serialization in base64 (recordtype_vchr: its class name); the current state of each operating room
 -- (clsAna_OpRoom_CurrentStateValue); the monitor parameters the record's curves and manual input use (m_lngQueryAnaParm).
 set search_path = public, oracle, pg_catalog;
@@ -6316,7 +6316,7 @@ create table if not exists t_ana_monitorparam (
     primary key (param_id, hjalririaid_chr)
 );
 
--- ana34: 手术名称字典 (Ana.Base.CommonInfo.Svc clsAssistDicService.m_lngGetOperationName: the operation-name boxes of 016 and 013)
+-- 手术名称字典 (Ana.Base.CommonInfo.Svc clsAssistDicService.m_lngGetOperationName: the operation-name boxes of 016 and 013)
 create table if not exists t_ana_operationdict (
     operationid_chr     varchar(20)  not null,
     hjalririaid_chr     varchar(10)  not null,
@@ -6360,7 +6360,7 @@ create table if not exists t_bse_caseitemdict (
 );
 
 
--- LIS-41: 报告组明细 (278 SQL: apply_unit_id_chr, report_group_id_chr, print_seq_int), through which a new application's units bring
+-- 报告组明细 (278 SQL: apply_unit_id_chr, report_group_id_chr, print_seq_int), through which a new application's units bring
 -- their check items (253 新增申请 over 278's clsLisInterfacePub_Serv.m_lngAppAddNewWithoutMerge)
 create table if not exists t_aid_lis_report_group_detail (
     report_group_id_chr        varchar(20)  not null,
@@ -6405,7 +6405,7 @@ create table if not exists t_mq_msguimatch (
     hjalririaid_chr  varchar(10) not null
 );
 
--- ana34: 按年龄的控制呼吸频率 (Ana.Opr.Doctor.Svc clsAnaGasControlService.m_lngGetGasInfoByPatient; clsAnaGasValue)
+-- 按年龄的控制呼吸频率 (Ana.Opr.Doctor.Svc clsAnaGasControlService.m_lngGetGasInfoByPatient; clsAnaGasValue)
 create table if not exists t_ana_gascontrol (
     typeid_chr          varchar(10)  not null,
     hjalririaid_chr     varchar(10)  not null,
@@ -6424,7 +6424,7 @@ create table if not exists t_pe_deviceinfo (id_vchr varchar(20) not null primary
   devicename_vchar varchar(100), devicetype_vchr varchar(20), devicetypename_vchr varchar(50), filetype_vchr varchar(20), hjalririaid_chr varchar(10),
   status_int numeric(1) default 0);
 
--- IPD-40: 医嘱嘱托字典 (227 frmOrderDesc over svc/Ipd.Doctor.Dict.Svc clsOrderdesc): no file names the table; its columns follow clsOrderdescVO.
+-- 医嘱嘱托字典 (227 frmOrderDesc over svc/Ipd.Doctor.Dict.Svc clsOrderdesc): no file names the table; its columns follow clsOrderdescVO.
 create sequence if not exists seq_orderdescid;
 create table if not exists t_bse_bih_orderdesc (
     descid_chr       varchar(18) not null,
@@ -6441,7 +6441,7 @@ create table if not exists t_bse_bih_orderdesc (
     primary key (descid_chr, hjalririaid_chr)
 );
 
--- ana34: the items recorded on an anaesthesia record (urine, drugs, ventilation, blood gas, extended monitoring), each kept whole as its
+-- the items recorded on an anaesthesia record (urine, drugs, ventilation, blood gas, extended monitoring), each kept whole as its
 -- value object (base64 binary serialization) under the record's anaesthesia ID and its kind; the intra-operative events with their
 -- event dictionary entry (t_ana_eventimage).
 create sequence if not exists seq_ana_recorditem;
@@ -6489,7 +6489,7 @@ alter table t_opr_returnmed add column if not exists status_int numeric;
 alter table t_opr_outpatientrecipeinv add column if not exists regno_chr varchar;
 alter table t_opr_charge add column if not exists note_vchr varchar;
 
--- ana34: 出血量 of an anaesthesia record (Ana.Opr.Doctor.Svc clsAnaBloodOutSetQuerySvc / clsAnaBloodOutSetSvc)
+-- 出血量 of an anaesthesia record (Ana.Opr.Doctor.Svc clsAnaBloodOutSetQuerySvc / clsAnaBloodOutSetSvc)
 create table if not exists t_ana_bloodout (
     anaesthesiaid_int   numeric(10)  not null,
     hjalririaid_chr     varchar(10)  not null,
@@ -6504,7 +6504,7 @@ create table if not exists t_custom_printset (
     parameterxml_vchr  text
 );
 
--- ana34: 麻醉记录的流水号与麻醉编号 (clsAnaesthesiaRecordSvc.m_strCreateFlowNo / m_strCreateAnaNumber)
+-- 麻醉记录的流水号与麻醉编号 (clsAnaesthesiaRecordSvc.m_strCreateFlowNo / m_strCreateAnaNumber)
 create sequence if not exists seq_ana_flowno;
 create sequence if not exists seq_ana_ananumber;
 
@@ -6516,7 +6516,7 @@ alter table t_bse_lis_check_item add column if not exists pycode_chr varchar(50)
 create table if not exists t_pe_deflisitem (peitemid_chr varchar(20) not null, lisitemid_vchr varchar(20) not null, hjalririaid_chr varchar(10) not null,
   primary key (peitemid_chr, lisitemid_vchr, hjalririaid_chr));
 
--- ana34: 麻醉记录报表的数据 (ana_record_report, the table 018 frmAnaRecordReport selects from; one row per anaesthesia record, written by
+-- 麻醉记录报表的数据 (ana_record_report, the table 018 frmAnaRecordReport selects from; one row per anaesthesia record, written by
 -- Ana.Opr.Doctor.Svc clsAnaesthesiaRecordModifySvc.m_lngInsertRptRecord from clsAna_Record_ReportValue; columns as 018's conditions name them)
 create table if not exists ana_record_report (
     anaesthesiaid_int   numeric(10)  not null,
@@ -6569,7 +6569,7 @@ create table if not exists ana_record_report (
     primary key (anaesthesiaid_int, hjalririaid_chr)
 );
 
--- opd45: the outpatient pharmacy window (297 frmOPMedStoreWin over svc/Opd.Pharmacy.Svc): the pharmacy's kind, the send's
+-- the outpatient pharmacy window (297 frmOPMedStoreWin over svc/Opd.Pharmacy.Svc): the pharmacy's kind, the send's
 -- windows, people and times, the recipe types and each operator's one-key dispensers
 set search_path = public, oracle, pg_catalog;
 alter table t_bse_medstore add column if not exists medstoretype_int numeric(2) default 1;
@@ -6606,7 +6606,7 @@ create table if not exists t_opr_onekeysendmedicine (
     primary key (loginid_chr, send_seqno_int, hjalririaid_chr)
 );
 
--- IPD-40: a usage's dispensing class (clsBSEUsageType.m_intPUTMED_INT; 科室摆药统计 240 tells 针剂 0 from 口服 1 by it).
+-- a usage's dispensing class (clsBSEUsageType.m_intPUTMED_INT; 科室摆药统计 240 tells 针剂 0 from 口服 1 by it).
 alter table t_bse_usagetype add column if not exists putmed_int numeric(1) default 0;
 
 -- 发票阶段统计 (291, row 2155): the invoice statistics read the reprint date of reprinted invoices.
@@ -6619,7 +6619,7 @@ create table if not exists t_pe_itemresult (itemid_chr varchar(20) not null, ser
   deptid_chr varchar(20), sumflag_int numeric(1), disporder_int numeric(6), status_int numeric(1), restag_vchr varchar(500), deacode_vchr varchar(20),
   abnormal_chr varchar(1), primary key (itemid_chr, serno_int, hjalririaid_chr));
 
--- ana34: 抢救时段 of an anaesthesia record (Ana.Opr.Doctor.Svc clsEmergencyRecordSvc; clsEmergencyRecord)
+-- 抢救时段 of an anaesthesia record (Ana.Opr.Doctor.Svc clsEmergencyRecordSvc; clsEmergencyRecord)
 create table if not exists t_ana_emergency (
     aneid_int           numeric(10)  not null,
     hjalririaid_chr     varchar(10)  not null,
@@ -6681,7 +6681,7 @@ create table if not exists t_opr_patallergicmed (
 -- 071's new resident writes the patient index without its hospital (one hospital here)
 alter table t_bse_patientidx alter column hjalririaid_chr set default '0000001';
 
--- ana34: 麻醉方式字典 (Ana.Base.CommonInfo.Svc clsBaseInfoSvc.m_lngGetAnaMode; 016/013 anaesthesia-mode boxes), and the view 018's report
+-- 麻醉方式字典 (Ana.Base.CommonInfo.Svc clsBaseInfoSvc.m_lngGetAnaMode; 016/013 anaesthesia-mode boxes), and the view 018's report
 -- condition form lists them from (v_anamode_desc.modename)
 create table if not exists t_ana_anamode (
     modeid_chr          varchar(10)  not null primary key,
@@ -6693,7 +6693,7 @@ create table if not exists t_ana_anamode (
 create or replace view v_anamode_desc as select modeid_chr as modeid, modename_vchr as modename from t_ana_anamode where status_int = 1;
 
 
--- LIS-41: 检验结果值模板 (tables named by 257 clsLisTemplateItem_VO / clsLisTemplateDetail_VO: LIS_TEMPLATE_ITEM, LIS_TEMPLATE_DETAIL),
+-- 检验结果值模板 (tables named by 257 clsLisTemplateItem_VO / clsLisTemplateDetail_VO: LIS_TEMPLATE_ITEM, LIS_TEMPLATE_DETAIL),
 -- the values 253 offers when a result is typed
 create table if not exists lis_template_item (
     template_id_chr            varchar(20)  not null,
@@ -6769,7 +6769,7 @@ create table if not exists t_emr_case_block_data (
 alter table t_emr_case alter column caseseqid_chr type varchar(40);
 alter table t_emr_case_block_data alter column caseseqid_chr type varchar(40);
 
--- ana34: 手术器械 dictionary (010 cltAnaHickey through svc/Ana.Control.Svc: categories t_ana_hickeysort, items t_ana_hickey; an item with no
+-- 手术器械 dictionary (010 cltAnaHickey through svc/Ana.Control.Svc: categories t_ana_hickeysort, items t_ana_hickey; an item with no
 -- category is 未分类) and the instrument count sheets of 014 frmAnaHickeyCheckRecord (svc/Ana.Opr.MedicalRecord.Svc: the sheet
 -- t_ana_hickeycheckrecord, its counted items t_ana_operationhickey)
 create table if not exists t_ana_hickeysort (
@@ -6813,7 +6813,7 @@ create table if not exists t_ana_operationhickey (
     primary key (checkrecord_id, hickey_id, hjalririaid_chr)
 );
 
--- IPD-40: the nurse who confirms a doctor's stop (status 3 -> 6) is kept on the order (clsBIHOrder's names).
+-- the nurse who confirms a doctor's stop (status 3 -> 6) is kept on the order (clsBIHOrder's names).
 alter table t_opr_bih_order add column if not exists assessoridforstop_chr varchar(20), add column if not exists assessorforstop_chr varchar(50),
     add column if not exists assessorforstop_dat timestamp;
 
@@ -6890,7 +6890,7 @@ create table if not exists t_emr_inpatmedrec_type_item (
     cantemplate_int   numeric(1) default 0
 );
 
--- opd45: the streets that 街道信息维护 (304, 2105) keeps and patients are registered under
+-- the streets that 街道信息维护 (304, 2105) keeps and patients are registered under
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_bse_streetinfo (
     streetinfoid_chr  varchar(10) not null,
@@ -6902,10 +6902,10 @@ create table if not exists t_bse_streetinfo (
     primary key (streetinfoid_chr, hjalririaid_chr)
 );
 
--- LIS-41: a numeric result's type is 0 (253 computes the abnormal flag of type 0 results against the item's range)
+-- a numeric result's type is 0 (253 computes the abnormal flag of type 0 results against the item's range)
 alter table t_bse_lis_check_item alter column resulttype_chr set default '0';
 
--- opd45: 限额维护 (304, 2104): a charge quota's amount per technical rank (setting 9007)
+-- 限额维护 (304, 2104): a charge quota's amount per technical rank (setting 9007)
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_aid_prochargesquota_tech (
     pcqcode_vchr       varchar(20) not null,
@@ -6953,7 +6953,7 @@ alter table t_opr_bih_register add column if not exists diagnoseid_chr varchar(2
   add column if not exists nursing_class varchar(20), add column if not exists relateregisterid_chr varchar(18), add column if not exists state_int numeric(2);
 alter table t_opr_bih_registerdetail add column if not exists avoirdupois_int numeric(5), add column if not exists name_vchr varchar(50);
 
--- IPD-40: node keys of the daily-report department tree (动态日报科室管理 232, t_bse_bih_rptdeptconfig.seq_vchr) for new nodes.
+-- node keys of the daily-report department tree (动态日报科室管理 232, t_bse_bih_rptdeptconfig.seq_vchr) for new nodes.
 create sequence if not exists seq_rptdeptconfig;
 
 -- The inpatient first page (110 over svc/Emr.Doctor.FirstPage.Svc): one row a first page of a visit (register id + open date), the page
@@ -6998,7 +6998,7 @@ create table if not exists t_opr_bih_invoice2 (hjalririaid_chr varchar(10));
 alter table t_opr_bih_invoice2 add column if not exists invoiceno_vchr varchar;
 alter table t_opr_bih_invoice2 add column if not exists status_int numeric;
 
--- IPD-40: 开单科室默认执行地点 (232 frmOcDeptDefault over svc/Ipd.Nurse.Dict.Svc clsOcDeptDefaultSvc): the order execution categories
+-- 开单科室默认执行地点 (232 frmOcDeptDefault over svc/Ipd.Nurse.Dict.Svc clsOcDeptDefaultSvc): the order execution categories
 -- (263 reads t_aid_bih_orderperformcate), the departments that may execute each (217 reads t_aid_bih_ocdeptlist) and an ordering
 -- department's default one (217 reads t_aid_bih_ocdeptdefault), with the columns those queries name.
 create table if not exists t_aid_bih_orderperformcate (
@@ -7046,7 +7046,7 @@ create table if not exists t_emr_reviewverify (
     reviewdate_dat  timestamp
 );
 
--- 门诊收费报表 (issue 44): charge item categories read by Opd.Charge.Rpt.Svc (clsDeptOrderdicSvc, clsSvc_ChargeReportAssist_Query);
+-- 门诊收费报表: charge item categories read by Opd.Charge.Rpt.Svc (clsDeptOrderdicSvc, clsSvc_ChargeReportAssist_Query);
 -- invoice reprints read by 阶段发票统计 (m_lngGetInvoData: source invoice of a reprint).
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_bse_chargeitemcat (hjalririaid_chr varchar(10));
@@ -7097,7 +7097,7 @@ alter table t_opr_bih_patientcharge add column if not exists sendflag_int numeri
 alter table t_opr_bih_patientcharge add column if not exists ybfyid_vchr varchar(50);
 
 
--- IPD-40: a voided order (作废, status_int -1) keeps who voided it and when (医嘱录入 作废; 病区作废医嘱一览表 reads them)
+-- a voided order (作废, status_int -1) keeps who voided it and when (医嘱录入 作废; 病区作废医嘱一览表 reads them)
 alter table t_opr_bih_order add column if not exists deleterid_chr varchar(20), add column if not exists deletername_vchr varchar(50),
   add column if not exists deletedate_dat timestamp;
 
@@ -7156,7 +7156,7 @@ comment on column t_ins_sdjnyb_register.status is '1 入院登记 2 出院登记
 alter table t_emr_casetemplate add column if not exists businessactivitycode_vchr varchar(30);
 create sequence if not exists seq_emr_casetemplate;
 
--- ana34: 麻醉药品 of the drug categories (t_ana_drugcategory) that the record's drug dialogs pick from
+-- 麻醉药品 of the drug categories (t_ana_drugcategory) that the record's drug dialogs pick from
 -- (Ana.Base.CommonInfo.Svc clsMedicineService.m_lstGetAllCategory), and the routes of administration they offer (clsBaseInfoSvc.m_lngGetGiveDrugRouteArr;
 -- the dosage units are 麻醉病历单位 t_ana_bseunit)
 create table if not exists t_ana_drug (
@@ -7330,7 +7330,7 @@ create table if not exists t_ins_dgcs_fpupload (registerid_chr varchar(20), jzjl
 alter table t_bse_chargeitem add column if not exists inpinsurancetype_vchr varchar(20);
 
 
--- WEB-38: 网上预约挂号 (363 WcfBiz clsCtl_Registration over svc/Valrilor.WebInvoking.Svc): a plan's minutes per number, its online
+-- 网上预约挂号 (363 WcfBiz clsCtl_Registration over svc/Valrilor.WebInvoking.Svc): a plan's minutes per number, its online
 -- booking hours and whether the web site may book it; the web account's bound patient cards (309 clsPRwebSvc writes them).
 set search_path = public, oracle, pg_catalog;
 alter table t_opr_opdoctorplan add column if not exists timeinterval_vchr varchar(10) default '15';
@@ -7666,7 +7666,7 @@ create table if not exists t_emr_caserelation (
 );
 
 
--- WEB-38: the web site's orders (293 clsSvc_OPCharge_Update writes them; the site's refund reads paystatus_int: 2 paid, -1 refunded)
+-- the web site's orders (293 clsSvc_OPCharge_Update writes them; the site's refund reads paystatus_int: 2 paid, -1 refunded)
 create table if not exists t_web_orderinfo (
     id_vchr                   varchar(50),
     phone_vchr                varchar(50),
@@ -7845,7 +7845,7 @@ create table if not exists t_ins_rennero_charge (id_chr varchar(20), typefrom_in
 alter table t_opr_bih_patientcharge add column if not exists injuriesflag_chr varchar(10);
 
 
--- WEB-38: 理疗设备 (211 Valrilor.PhysioTech.Gui over svc/Valrilor.PhysioTech.Svc): devices, their bindings, therapy records and details
+-- 理疗设备 (211 Valrilor.PhysioTech.Gui over svc/Valrilor.PhysioTech.Svc): devices, their bindings, therapy records and details
 create table if not exists t_physiotech (
     physiotechid_chr        varchar(20)  not null,
     hjalririaid_chr         varchar(10)  not null,
@@ -7966,7 +7966,7 @@ create table if not exists templateset_point (
 );
 
 
--- WEB-38: 发票信息上报 (212 over svc/Valrilor.SymeRex.Svc): each call to the invoice platform with its request, answer and invoice (json)
+-- 发票信息上报 (212 over svc/Valrilor.SymeRex.Svc): each call to the invoice platform with its request, answer and invoice (json)
 create table if not exists t_opr_invoicereport_log (
     seqid_chr         varchar(50),
     hjalririaid_chr   varchar(10),
@@ -7990,7 +7990,7 @@ alter table t_bse_bih_orderdic add column if not exists execdept_chr varchar(20)
 create sequence if not exists seq_orderdicid;
 
 
--- WEB-38: the web site's accounts (309 clsPRwebSvc registers them by phone and password; the site's login reads the account id,
+-- the web site's accounts (309 clsPRwebSvc registers them by phone and password; the site's login reads the account id,
 -- counts failed logins and keeps the bound WeChat user)
 create table if not exists t_web_userbindinfo (
     phone_vchr       varchar(50)  not null primary key,
@@ -8050,7 +8050,7 @@ create table if not exists t_ds_storage (
 );
 
 
--- WEB-38: the web site's per-hospital services (coupon, points, awards, recharge cards: 1 opened) and its recharge cards on sale
+-- the web site's per-hospital services (coupon, points, awards, recharge cards: 1 opened) and its recharge cards on sale
 -- (293's points and card charging read t_web_money too)
 create table if not exists t_web_hjalririawxtool (
     hjalririaid_chr  varchar(10) not null primary key,
@@ -8196,7 +8196,7 @@ create table if not exists t_custom_data (
     primary key (record_id, hjalririaid_chr)
 );
 
--- emr36: 文本块/段落的约束 (115 约束设置, 116 编辑器打开病历时 m_lngGetBlockContratGroupFix / m_lngGetBlockPrapContratGroupFix 读取):
+-- 文本块/段落的约束 (115 约束设置, 116 编辑器打开病历时 m_lngGetBlockContratGroupFix / m_lngGetBlockPrapContratGroupFix 读取):
 -- 一个约束组约束一个文本块 (t_emr_textblockrel) 或一个段落 (t_emr_blockpraprel) 的行为 (behavior_int), 条件 (t_emr_blockcondition) 为
 -- 组内的文本块取值 (blockvalue_vchr) 或数值范围 (valuea/valueb, compmth_int 比较方式). 组号与条件号取自 seq_emr_element.
 create table if not exists t_emr_textblockrel (
@@ -8241,7 +8241,7 @@ create table if not exists t_custom_sync (
 );
 
 
--- WEB-38: 电子票据 (206 over svc/Valrilor.ElectronicInvoice.Svc): the platform's codes for the charge categories (flag_int 2 门诊, 4 住院),
+-- 电子票据 (206 over svc/Valrilor.ElectronicInvoice.Svc): the platform's codes for the charge categories (flag_int 2 门诊, 4 住院),
 -- the outpatient pay types, the charge items' insurance types and the registration charges; the e-invoices the platform issued
 create table if not exists t_ele_invoicecategory (
     typeid_chr       varchar(10)  not null,
@@ -8309,7 +8309,7 @@ create table if not exists library_knopicfcl (
     primary key (pictruesid)
 );
 
--- emr36: 病历锁定 (116 编辑器打开病历时查锁定/解锁申请/临时解锁; clsEmrLockDomain 锁定, 临时解锁, 永久解锁, 拒绝申请).
+-- 病历锁定 (116 编辑器打开病历时查锁定/解锁申请/临时解锁; clsEmrLockDomain 锁定, 临时解锁, 永久解锁, 拒绝申请).
 -- 锁 status_int: 1 锁定, 2 临时解锁中, 0 已解锁. 解锁申请 status_int: 0 待处理, 1 已解锁, -1 已拒绝. 临时解锁从 unlockdate_dat 起 unlockdelay_dbl 天.
 create table if not exists t_emr_caselock (
     lockid_chr       varchar(20) not null,
@@ -8360,7 +8360,7 @@ create table if not exists t_emr_caseunlocktemp (
 alter table t_opr_recipesend add column if not exists orgpstatus_int numeric(2);
 
 
--- WEB-38: the doctors a web account has collected (the site's 预约挂号 marks them and lets the account drop them)
+-- the doctors a web account has collected (the site's 预约挂号 marks them and lets the account drop them)
 create sequence if not exists seq_web_mycollectdoctor;
 create table if not exists t_web_mycollectdoctor (
     id_vchr          varchar(20)  not null primary key,
@@ -8394,7 +8394,7 @@ create table if not exists t_opr_refundrequestdetail (
     refund_item_count_num  numeric(18,4)
 );
 
--- emr36: 病历权限 (116 设置病历权限 m_lngAddCaseRel/m_lngDelCaseRel; 编辑器打开病历时 m_lngGetParagNBlockPermissionByCaseId 按文本块设可写/可删).
+-- 病历权限 (116 设置病历权限 m_lngAddCaseRel/m_lngDelCaseRel; 编辑器打开病历时 m_lngGetParagNBlockPermissionByCaseId 按文本块设可写/可删).
 -- 一行为一个模板 (nodetype_int 2, 目录 1) 或其段落 (3)、文本块 (4) 对一个科室 (reltype_chr '1')、角色 ('2') 或员工 ('3') 的读/写/删/加权限.
 create table if not exists t_emr_casepermission (
     seq_chr            varchar(20) not null,
@@ -8416,7 +8416,7 @@ create table if not exists t_emr_casepermission (
 );
 create index if not exists ix_emr_casepermission_case on t_emr_casepermission (caseid_chr);
 
--- emr36: 编辑中的病历 (116 编辑器打开时 m_lngGetLockToEditTool / m_updateLockCase): 正在编辑的医生与时间, 别的医生打开时只读
+-- 编辑中的病历 (116 编辑器打开时 m_lngGetLockToEditTool / m_updateLockCase): 正在编辑的医生与时间, 别的医生打开时只读
 alter table t_emr_case add column if not exists caseislock_bool numeric(1) default 0, add column if not exists lockdoctor_vchr varchar(10),
     add column if not exists lockdate_dat timestamp;
 
@@ -8476,7 +8476,7 @@ create table if not exists t_opr_changemedicine (
     operate_dat         timestamp
 );
 
--- emr36: 语句块与病历的同步校验 (115 ctlTextBlocksAndCaseQC 设置; 116 编辑器保存时比对同一次住院其他病历中同一文本块的值)
+-- 语句块与病历的同步校验 (115 ctlTextBlocksAndCaseQC 设置; 116 编辑器保存时比对同一次住院其他病历中同一文本块的值)
 create table if not exists t_emr_blockcaseqc (
     blockid_vchr     varchar(30) not null,
     caseid_vchr      varchar(30) not null,
@@ -8486,7 +8486,7 @@ create table if not exists t_emr_blockcaseqc (
     primary key (blockid_vchr, caseid_vchr, hjalririaid_chr)
 );
 
--- emr36: 段落沿用 (116): 模板设定的段落 (t_emr_casetbsetup, 设计模式设定) 与一致性段落 (t_emr_paragraph.isconsistent_int = 1) 在提交病历时
+-- 段落沿用 (116): 模板设定的段落 (t_emr_casetbsetup, 设计模式设定) 与一致性段落 (t_emr_paragraph.isconsistent_int = 1) 在提交病历时
 -- 记下本次住院首次写的内容 (t_emr_paragraphfirstcreate), 以后再提交时更新; 打开同次住院的病历时以此预填这些段落.
 create table if not exists t_emr_casetbsetup (
     rid_chr          varchar(20) not null,
@@ -8517,7 +8517,7 @@ create table if not exists t_emr_paragraphfirstcreate (
 create index if not exists ix_emr_parafirst_reg on t_emr_paragraphfirstcreate (registerid_chr, paragraphid_chr);
 
 
--- ana34b: 手术间所配设备 (Ana.Dict.Svc clsEquipmentQuerySvc.m_lngGetDevice: the anaesthesia record's monitor for the chosen room;
+-- 手术间所配设备 (Ana.Dict.Svc clsEquipmentQuerySvc.m_lngGetDevice: the anaesthesia record's monitor for the chosen room;
 -- clsEquipmentModifySvc.m_lngSwitchRoomDevice puts the monitor found by its new IP there), as t_ana_pacubeddevice for the PACU beds
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_ana_oproomdevice (
@@ -8552,7 +8552,7 @@ create table if not exists t_opr_doctorlog (
     primary key (hjalririaid_chr, deptid_chr, rptdate_chr, doctid_chr)
 );
 
--- emr36: 病历中的诊断 (116 frmDiagnosisMain/frmDiagnosisAdd): 一次住院各科的中医 (diagnosiszxtype_num 0) / 西医 (1) 诊断, 按序号排列,
+-- 病历中的诊断 (116 frmDiagnosisMain/frmDiagnosisAdd): 一次住院各科的中医 (diagnosiszxtype_num 0) / 西医 (1) 诊断, 按序号排列,
 -- 其一为主诊断; status_num 1 有效, 10 作废
 create table if not exists t_emr_diagnosis (
     rid_vchr             varchar(20) not null,
@@ -8660,7 +8660,7 @@ alter table t_web_usermoney add column if not exists status_int numeric(1) defau
 alter table t_web_usermoney add column if not exists buytime_dat timestamp;
 
 
--- ana34b: 常用药品 (Ana.Base.CommonInfo.Svc clsMedicineService m_lng*ConventionalLeechdomData: 003 frmMedicationList, 014 frmNurseUseMed;
+-- 常用药品 (Ana.Base.CommonInfo.Svc clsMedicineService m_lng*ConventionalLeechdomData: 003 frmMedicationList, 014 frmNurseUseMed;
 -- drug_id = t_ana_drug.drugid_chr, usetype the list's 用药类别, sort its position) and 术前检查 (014 frmExamineBeforeOperation,
 -- svc/Ana.Opr.MedicalRecord.Svc clsExamineBeforOperationSvc)
 set search_path = public, oracle, pg_catalog;
@@ -8701,7 +8701,7 @@ create table if not exists t_opr_setusage (
     primary key (orderid_vchr, usageid_chr, hjalririaid_chr)
 );
 
--- emr36: 病历模板目录 (132 uctrlCaseList 的目录节点; 模板以 t_emr_casetemplate.caseparentid_chr 挂在目录下, 根为 '0')
+-- 病历模板目录 (132 uctrlCaseList 的目录节点; 模板以 t_emr_casetemplate.caseparentid_chr 挂在目录下, 根为 '0')
 create table if not exists t_emr_casenode (
     casenodeid_chr    varchar(20) not null,
     hjalririaid_chr   varchar(10) not null,
@@ -8717,7 +8717,7 @@ create table if not exists t_emr_casenode (
 );
 
 
--- ana34b: 监护仪的默认显示参数 (013 麻醉记录单的参数选择: svc/Ana.Opr.Doctor.Svc m_blnIsInDefaultParamServ, m_lngAddToDefaultValueServ, ...;
+-- 监护仪的默认显示参数 (013 麻醉记录单的参数选择: svc/Ana.Opr.Doctor.Svc m_blnIsInDefaultParamServ, m_lngAddToDefaultValueServ, ...;
 -- monitor_id = t_ana_device.deviceid_chr, param_id = t_ana_monitorparam.param_id)
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_ana_monitordefaultparam (
@@ -8736,7 +8736,7 @@ create table if not exists t_ris_ecg_patientfile (id_vchr varchar(20) not null, 
   creatorid_vchr varchar(20), createdate_dat timestamp, status_int numeric(2) default 0, primary key (id_vchr, hjalririaid_chr));
 
 
--- ana34b: 血气分析与扩展监测的参数字典 (012 clsDcl_BloodGasParameterSetting, svc/Ana.Dict.Svc clsSvc_BloodGasParameterSetting_* and
+-- 血气分析与扩展监测的参数字典 (012 clsDcl_BloodGasParameterSetting, svc/Ana.Dict.Svc clsSvc_BloodGasParameterSetting_* and
 -- clsSvc_ExtendMonitorParameterSetting_*; the record's 血气分析/扩展监测 dialogs list the parameters with status 1); the values entered
 -- are record items (t_ana_recorditem bloodgas / extendmonitor)
 set search_path = public, oracle, pg_catalog;
@@ -8757,7 +8757,7 @@ create table if not exists t_ana_bloodgasparam (
 );
 create table if not exists t_ana_extendmonitorparam (like t_ana_bloodgasparam including all);
 
--- emr36: 病历维护申请 (116 病历中心 申请维护 frmMainTainApplyDlg, 我的申请 frmMainTainListDlg): 对已提交病历的修改申请,
+-- 病历维护申请 (116 病历中心 申请维护 frmMainTainApplyDlg, 我的申请 frmMainTainListDlg): 对已提交病历的修改申请,
 -- 交科室审核流程的第一级审核组 (t_emr_reviewflow.fstgroupid_chr); reviewstatus_num 0 待审, 1 通过, 2 驳回
 create table if not exists t_emr_casemodifyapply (
     rid_vchr          varchar(20) not null,
@@ -8853,7 +8853,7 @@ alter table t_opr_bih_patientcharge add column if not exists discountflag numeri
   add column if not exists chargeactive_dat timestamp, add column if not exists inhosflag_int numeric default 1;
 
 
--- opd4445c: the doctor workstation's take-over of a registration (接诊: number, time, patient, pay type; rowid = the number,
+-- the doctor workstation's take-over of a registration (接诊: number, time, patient, pay type; rowid = the number,
 -- so the first take of a registration is its smallest) and the case history it writes (主诉…处理, the doctor's department)
 alter table t_opr_takediagrec add column if not exists takediagrecid_chr varchar(20), add column if not exists takediagtime_dat timestamp,
   add column if not exists patientid_chr varchar(20), add column if not exists paytypeid_chr varchar(10);
@@ -8861,7 +8861,7 @@ alter table t_opr_outpatientcasehis add column if not exists registerid_chr varc
   add column if not exists recordemp_chr varchar(10), add column if not exists treatment_vchr varchar(1000), add column if not exists anaphylaxis_vchr varchar(500);
 
 
--- emr36c: a patient's specialty-form records (专科病历) and their item values, as 224's report and 109's data share read them
+-- a patient's specialty-form records (专科病历) and their item values, as 224's report and 109's data share read them
 -- (Emr.DataEngine.Svc clsInpatMedRecServ); a record is keyed by visit + record time (opendate), status 0 in use.
 set search_path = public, oracle, pg_catalog;
 create table if not exists inpatmedrec (
@@ -8883,7 +8883,7 @@ create table if not exists inpatmedrec_item (
 );
 
 
--- emr36c: 病案借阅 (160 病人详细视图; Emr.EditorTool.Svc PatientDtailViewServ): the departments whose discharged records may be borrowed,
+-- 病案借阅 (160 病人详细视图; Emr.EditorTool.Svc PatientDtailViewServ): the departments whose discharged records may be borrowed,
 -- and a doctor's applications to borrow a visit's records, handed to the chosen department: 0 waiting, 1 agreed, 2 refused with a reason.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_casehistoryborrowpermit (
@@ -8925,7 +8925,7 @@ create table if not exists ar_image (recordid varchar(20) not null, imageid varc
   imagecontent bytea, height numeric(6), width numeric(6), remark_vchr varchar(500), primary key (recordid, imageid, hjalririaid_chr));
 
 
--- emr36c: 会诊 written in the EMR editor (116 会诊单, 会诊管理; Emr.EditorTool.Svc clsConsultationSvc): one request per record template
+-- 会诊 written in the EMR editor (116 会诊单, 会诊管理; Emr.EditorTool.Svc clsConsultationSvc): one request per record template
 -- (caseid_chr) and visit, asked of a department; 0 waiting, 1 replied with the reply's doctor, content and time.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_consultation (
@@ -8954,7 +8954,7 @@ create table if not exists t_pe_patientpicture (regno_chr varchar(20) not null, 
 alter table t_pe_patientitem add column if not exists chargeflag_int numeric(1) default 0, add column if not exists lisflag_int numeric(1) default 0;
 
 
--- emr36c: 115 病历字典配置's diagnosis settings (Emr.EditorTool.Svc clsDiagnosisICD10SetSvc, clsDiagnosisCheckSvc): check groups of an ICD10 diagnosis
+-- 115 病历字典配置's diagnosis settings (Emr.EditorTool.Svc clsDiagnosisICD10SetSvc, clsDiagnosisCheckSvc): check groups of an ICD10 diagnosis
 -- (checktype_int 1: checked as the editor writes the diagnosis) and their items (the visit's row of a table whose item field is the item id, its value
 -- field compared with values A/B by the comparison method 0-7); a department's hospital diagnoses matched to ICD10; diagnoses related to record
 -- templates and to paragraph keywords.
@@ -9010,7 +9010,7 @@ create table if not exists t_emr_diagparagraphkeyword (
 );
 
 
--- emr36c: 115 文书医嘱对照 (Emr.EditorTool.Svc cltCaseAdvice_Svc, clsCaseOrderRelSvc): a record template related to an order item (or a whole
+-- 115 文书医嘱对照 (Emr.EditorTool.Svc cltCaseAdvice_Svc, clsCaseOrderRelSvc): a record template related to an order item (or a whole
 -- advice type), 1 关联 2 互斥 3 顺序; 132's 缺医嘱质控 lists a written record's related (1) order items the visit has not ordered.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_caseorderrel (
@@ -9025,7 +9025,7 @@ create table if not exists t_emr_caseorderrel (
 );
 
 
--- emr36c: 115 数值判断 (Emr.EditorTool.Svc clsTextBlockListSvc): a numeric text block's judgements (comparison 0-4 against one number, higher against a
+-- 115 数值判断 (Emr.EditorTool.Svc clsTextBlockListSvc): a numeric text block's judgements (comparison 0-4 against one number, higher against a
 -- "low,high" range), which the editors read for the block.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_numberjudgement (
@@ -9039,7 +9039,7 @@ create table if not exists t_emr_numberjudgement (
 );
 
 
--- emr36c: 115 数据标准 (Emr.EditorTool.Svc clsTextBlockListSvc/clsCaseListSvc): the standards dictionary by type (1 数据元, 2 数据组, 3 业务活动,
+-- 115 数据标准 (Emr.EditorTool.Svc clsTextBlockListSvc/clsCaseListSvc): the standards dictionary by type (1 数据元, 2 数据组, 3 业务活动,
 -- 4 基础病历, 5 数据集) and what relates them: base record to business activity and to data set, data set to data element (with its group),
 -- group to data element.
 set search_path = public, oracle, pg_catalog;
@@ -9135,7 +9135,7 @@ create table if not exists t_pe_reportitem (reportid_chr varchar(20) not null, i
   controlname_vchr varchar(100), reporttype_int numeric(2), note_vchr varchar(500), status_int numeric(2) default 0, primary key (reportid_chr, itemid_chr, hjalririaid_chr));
 
 
--- opd4445c: a doctor's speciality (the registration's doctor lists and the 287 call screen show it)
+-- a doctor's speciality (the registration's doctor lists and the 287 call screen show it)
 alter table t_bse_employee add column if not exists doctoradvantage varchar(500);
 
 -- 体检套餐 (325 clsDcl_Itemseries -> svc/Pe.Dict.Project.Series.Svc clsItemSeries): shown or not, the custom price, and the summary case
@@ -9158,7 +9158,7 @@ create table if not exists t_ris_lesioncategory (category_vchr varchar(50) not n
   primary key (category_vchr, hjalririaid_chr));
 
 
--- emr36c: 跨科协作 (116 跨科协作申请 / 我的申请, 130 跨科协作审核; Emr.EditorTool.Svc): a doctor's application for another department's help
+-- 跨科协作 (116 跨科协作申请 / 我的申请, 130 跨科协作审核; Emr.EditorTool.Svc): a doctor's application for another department's help
 -- with an in-bed patient; 1 申请中, 2 同意, 3 驳回 with a reason, 0 作废. The cooperation types are t_aid_dict kind KKXZLX.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_crossdeptapply (
@@ -9189,7 +9189,7 @@ alter table t_bse_groupemp add column if not exists begin_dat timestamp;
 -- 238 clsBIHTransferSvc.m_lngAddNewPrePay takes the prepayment number from this sequence
 create sequence if not exists seq_prepayid;
 
--- INS-37c: 广州医保 PJ3 门诊结算记录 (187 Ins.GZYB.Svc; 1972 PJ3医保收费日志 lists them, the PJ3 outpatient charge writes them)
+-- 广州医保 PJ3 门诊结算记录 (187 Ins.GZYB.Svc; 1972 PJ3医保收费日志 lists them, the PJ3 outpatient charge writes them)
 create sequence if not exists seq_gzpj3mzapi_chargeid;
 create table if not exists t_opr_bih_gzpj3mzchargeinfo (
   chargeid_seq varchar(30) not null, recipeid_chr varchar(30), serialno_chr varchar(50), biztype_chr varchar(10), optype_chr varchar(10),
@@ -9222,9 +9222,8 @@ create table if not exists t_opr_cp_workmark (
     primary key (registerid_chr, hjalririaid_chr, cpid_vchr, node_int, worktype_int, work_vchr)
 );
 
--- ana34c: 麻醉记录单的流水号与麻醉编号(svc/Ana.Opr.Doctor.Svc m_strCreateFlowNo, m_strCreateAnaNumber)
+-- 麻醉记录单的流水号 (svc/Ana.Opr.Doctor.Svc m_strCreateFlowNo; m_strCreateAnaNumber uses seq_ana_ananumber)
 create sequence if not exists seq_ana_flowno;
-create sequence if not exists seq_ana_number;
 
 -- 病理(GTPacs)申请单 (279 frmGTPACSApply/frmGTPACSReport_talrara over svc/Mt.Ris.Svc; 293 门诊收费 sets coststatus_int)
 -- sysfrom_int 1 门诊, 2 住院; applystatus_int 1 有效; coststatus_int 0 未收费, 1 已收费, 2 已退费
@@ -9283,7 +9282,7 @@ create table if not exists t_gtpacs_apply (
     deleted_int                 numeric(1) default 0
 );
 
--- ana34c: 手术体位字典 (svc/Ana.Dict.Svc clsOprBodyInfoQuerySvc/clsOprBodyInfoSvc, 012 clsDcl_AnaBody; 015 手术申请的体位表 m_lngGetUseBodyInfo)
+-- 手术体位字典 (svc/Ana.Dict.Svc clsOprBodyInfoQuerySvc/clsOprBodyInfoSvc, 012 clsDcl_AnaBody; 015 手术申请的体位表 m_lngGetUseBodyInfo)
 create table if not exists t_ana_bodyinfo (
     bodyid_int       numeric(10)  not null,
     hjalririaid_chr  varchar(10)  not null,
@@ -9296,7 +9295,7 @@ create table if not exists t_ana_bodyinfo (
     primary key (bodyid_int, hjalririaid_chr)
 );
 
--- ana34c: 麻醉科室 (svc/Ana.Dict.Svc clsAnaAnaDeptQuerySvc/clsAnaAnaDeptSvc, 012 clsDcl_AnaDept; Ana.Base.CommonInfo.Svc m_lngGetAllAnaDeptInfo, 004 clsOperatingRoomDomain)
+-- 麻醉科室 (svc/Ana.Dict.Svc clsAnaAnaDeptQuerySvc/clsAnaAnaDeptSvc, 012 clsDcl_AnaDept; Ana.Base.CommonInfo.Svc m_lngGetAllAnaDeptInfo, 004 clsOperatingRoomDomain)
 create table if not exists t_ana_anadept (
     anadeptid_chr    varchar(10)  not null,
     hjalririaid_chr  varchar(10)  not null,
@@ -9307,7 +9306,7 @@ create table if not exists t_ana_anadept (
     primary key (anadeptid_chr, hjalririaid_chr)
 );
 
--- ana34c: 审批医生与其可审批的科室 (svc/Ana.Dict.Svc clsAnaApprovalDeptQuerySvc/clsAnaApprovalDeptSvc, 012 clsDcl_AnaApprovalDept)
+-- 审批医生与其可审批的科室 (svc/Ana.Dict.Svc clsAnaApprovalDeptQuerySvc/clsAnaApprovalDeptSvc, 012 clsDcl_AnaApprovalDept)
 create table if not exists t_ana_approvaldept (
     empid_chr        varchar(10)  not null,
     deptid_chr       varchar(10)  not null,
@@ -9316,7 +9315,7 @@ create table if not exists t_ana_approvaldept (
     primary key (empid_chr, deptid_chr, hjalririaid_chr)
 );
 
--- ana34c: 不可回收耗材 (svc/Ana.Dict.Svc clsAnaInfoInitSvc, 012 clsDcl_AnaInfoInit; Ana.Base.CommonInfo.Svc m_lngGetMaterialService/m_lngGetUnReusedMaterial,
+-- 不可回收耗材 (svc/Ana.Dict.Svc clsAnaInfoInitSvc, 012 clsDcl_AnaInfoInit; Ana.Base.CommonInfo.Svc m_lngGetMaterialService/m_lngGetUnReusedMaterial,
 -- 003 frmMedicationList reads material_id, materialname)
 create table if not exists t_ana_unreusedmaterial (
     material_id      varchar(10)  not null,
@@ -9336,7 +9335,7 @@ alter table t_web_userbindcard add column if not exists isowner_int numeric(1) d
 create sequence if not exists seq_web_virtualpersonalid start with 10000001;
 create sequence if not exists seq_web_patientid start with 70000001;
 
--- ana34c: 持续用药的推荐速度单位 (Ana.Base.CommonInfo.Svc m_lngGetSuggestSpeedUnitArr; 013 持续用药 dialog's 单位 list)
+-- 持续用药的推荐速度单位 (Ana.Base.CommonInfo.Svc m_lngGetSuggestSpeedUnitArr; 013 持续用药 dialog's 单位 list)
 create table if not exists t_ana_speedunit (
     unitid_chr       varchar(10)  not null,
     hjalririaid_chr  varchar(10)  not null,
@@ -9358,7 +9357,7 @@ create table if not exists ar_apply_report (
     hjalririaid_chr varchar(10)
 );
 
--- ana34c: 麻醉方式(或监护参数)所需的耗材 (svc/Ana.Dict.Svc clsMaterialQuerySvc/clsMaterialSvc, 012 clsDcl_AnaModeMaterial)
+-- 麻醉方式(或监护参数)所需的耗材 (svc/Ana.Dict.Svc clsMaterialQuerySvc/clsMaterialSvc, 012 clsDcl_AnaModeMaterial)
 create table if not exists t_ana_modematerial (
     funcid_chr       varchar(20)  not null,
     materialid_chr   varchar(10)  not null,
@@ -9381,7 +9380,7 @@ alter table t_web_usermoney add column if not exists recharge_dat timestamp;
 alter table t_web_money add column if not exists multiple_int numeric(5);
 alter table t_web_money add column if not exists rule_descpt_vchr varchar(500);
 
--- ana34c: the record's changes to its requisition (svc/Ana.Opr.Doctor.Svc clsAnaesthesiaRecordModifySvc: 采集状态, operation and anaesthesia start/end)
+-- the record's changes to its requisition (svc/Ana.Opr.Doctor.Svc clsAnaesthesiaRecordModifySvc: 采集状态, operation and anaesthesia start/end)
 alter table t_ana_requisition add column if not exists collectionstatus_int numeric(2) default 0;
 alter table t_ana_requisition add column if not exists opstartdate_dat timestamp(0);
 alter table t_ana_requisition add column if not exists openddate_dat timestamp(0);
@@ -9389,7 +9388,7 @@ alter table t_ana_requisition add column if not exists anastartdate_dat timestam
 alter table t_ana_requisition add column if not exists anaenddate_dat timestamp(0);
 
 
--- 扩展属性 (issue 33): values of a table's extension columns, one row per source table, record key and extension name, as
+-- 扩展属性: values of a table's extension columns, one row per source table, record key and extension name, as
 -- Base.TableColumnExtend.VO.clsTabColumnExtendValueVO names them; read by 员工管理's insurance uploads (027 m_lngEmployee_extend,
 -- tables 't_bse_employee' and 't_bse_deptdesc_科室') and 056's data list.
 create table if not exists t_bse_tabcolumnextendvalue (
@@ -9404,14 +9403,6 @@ create table if not exists t_bse_tabcolumnextendvalue (
     modifierid_chr              varchar(10),
     modifytime_dat              timestamp,
     hjalririaid_chr             varchar(10) not null
-);
--- 员工管理 医保医师登记/注销/停用 (027): the insurer's doctor code (bkc320) per employee; status 1 registered, 3 cancelled, 4 stopped.
-create table if not exists t_bse_insdoctorregister (
-    empid_chr           varchar(10) not null,
-    insdoctorcode_vchr  varchar(50) not null,
-    status_int          numeric(1) default 1,
-    modify_dat          timestamp,
-    primary key (empid_chr, insdoctorcode_vchr)
 );
 -- 员工管理 医执人员上传 (027 m_lngSaveBseEmployee): the practice combos (stored as their index), 行政科室负责人, upload flag, 岗位状态.
 alter table t_bse_employee add column if not exists zylb_chr varchar(10), add column if not exists zyzglb_chr varchar(10),
@@ -9455,7 +9446,7 @@ create table if not exists t_web_usertaskrecords (
 create sequence if not exists seq_web_usertaskrecords;
 alter table t_web_basetask add column if not exists descpt_vchr varchar(500);
 
--- ana34c: 手术申请的接收与物品清点标志, 手术通知短信的待发表 (svc/Ana.Opr.Scheduling.Svc clsRequisitionModifySvc)
+-- 手术申请的接收与物品清点标志, 手术通知短信的待发表 (svc/Ana.Opr.Scheduling.Svc clsRequisitionModifySvc)
 alter table t_ana_requisition add column if not exists receive_int numeric(1) default 0;
 alter table t_ana_requisition add column if not exists checkequipment_int numeric(1) default 0;
 create table if not exists t_ana_sendmessage (
@@ -9520,7 +9511,7 @@ create table if not exists t_bih_gluinfo (
     primary key (registerid_chr, hjalririaid_chr, measuretime_vchr, timetype_vchr)
 );
 
--- INS-37d: the insurance screens' inpatient charge list (187 clsInsGZYBQuery.m_lngGetChargeInfoByID, used by 177/178/188/194's
+-- the insurance screens' inpatient charge list (187 clsInsGZYBQuery.m_lngGetChargeInfoByID, used by 177/178/188/194's
 -- patient bar): a charge is listed once the day reckoning has put it in a day account (t_opr_bih_dayaccount), with its item's
 -- inpatient invoice class (t_bse_chargeitemextype flag 4) and insurance class (t_aid_zalranextype: 甲类/乙类/现金); refunds
 -- (红冲) are summed from the settled charge entries (t_opr_bih_chargeitementry).
@@ -9549,7 +9540,7 @@ alter table t_opr_bih_patientcharge add column if not exists active_dat timestam
   add column if not exists checkdate_dat timestamp;
 alter table t_bse_chargeitem add column if not exists itemopcode_chr varchar(20), add column if not exists mediitemtype_int numeric;
 
--- ana34c: 手术过程状态 (svc/Ana.Opr.Scheduling.Svc clsSvc_OperationStatus_Query/_Update, 016 clsDcl_OperationStatus): the status dictionary
+-- 手术过程状态 (svc/Ana.Opr.Scheduling.Svc clsSvc_OperationStatus_Query/_Update, 016 clsDcl_OperationStatus): the status dictionary
 -- and each requisition's current status
 create table if not exists t_ana_opsstatusdict (
     opsstatusid_chr     varchar(10)  not null,
@@ -9562,7 +9553,7 @@ create table if not exists t_ana_opsstatusdict (
 );
 alter table t_ana_requisition add column if not exists opsstatusid_chr varchar(10);
 
--- ana34c: 记录单药量折算参数 (svc/Ana.Opr.Doctor.Svc m_lngQueryRptParm; 013 clsComputeDrugDosage reads RptTitle, RptField, RptSpec, SysName)
+-- 记录单药量折算参数 (svc/Ana.Opr.Doctor.Svc m_lngQueryRptParm; 013 clsComputeDrugDosage reads RptTitle, RptField, RptSpec, SysName)
 create table if not exists t_ana_rptparm (
     rpttitle         varchar(50)  not null,
     hjalririaid_chr  varchar(10)  not null,
@@ -9571,3 +9562,97 @@ create table if not exists t_ana_rptparm (
     sysname          varchar(100),
     primary key (rpttitle, hjalririaid_chr)
 );
+
+-- 员工在线状态 (Base.Global.Svc m_lngActiveOnlin / m_mthCheckOnlineStatus / m_lngLoginOff, 040 clsLoginSetValueTool / clsGlobalValueTool)
+create table if not exists t_sys_emponline (
+    empid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    active_dat       timestamp,
+    status_int       numeric(1) default 0,
+    primary key (empid_chr, hjalririaid_chr)
+);
+
+
+-- the ward's execution sheets (234, 235 静脉滴注单) record when an execution was last printed
+-- (svc/Ipd.Nurse.Record.Svc clsReportOperateSvc.UpdateBihOrderExecPrintDate); 新增医嘱 lists the executions not printed yet.
+alter table t_opr_bih_orderexecute add column if not exists printdate_dat timestamp;
+
+-- 微信 AI 超声页(355 ai_img / AI_ReportPage)的推荐商品, 按位置 pos_int 放入推荐栏 (350 m_lngGetERGoodInfoList)
+create table if not exists t_ris_ergoodinfo (
+    pos_int           numeric(2)   not null primary key,
+    productdesc_vchr  varchar(200),
+    imageloc_vchr     varchar(500),
+    url_vchr          varchar(500),
+    status_int        numeric(1)   default 1
+);
+
+
+-- 优惠券 (355 CouponController.AjaxFreeGetCoupon, PersonalController.AjaxLoadMyCoupon; 293's charge uses and refunds them): a hospital's
+-- coupons (typeid_int 2: first visit only) with their stock, and each coupon a patient of an account got (status_int 1 usable, 2 used).
+create table if not exists t_web_coupon (
+    id_vchr                varchar(50) not null primary key,
+    hjalririaid_vchr       varchar(10),
+    title_vchr             varchar(100),
+    descpt_vchr            varchar(500),
+    denomination_dec       numeric(12,2),
+    upperlimit_dec         numeric(12,2),
+    validitystarttime_dtm  timestamp,
+    validityendtime_dtm    timestamp,
+    stock_int              numeric(10) default 0,
+    typeid_int             numeric(2) default 1,
+    allowdonation_int      numeric(1) default 0,
+    coupontype_vchr        varchar(20),
+    istotal_int            numeric(1) default 0,
+    isdeleted              numeric(1) default 0
+);
+create table if not exists t_web_couponrel (
+    relid_int        numeric(18) not null primary key,
+    couponid_vchr    varchar(50),
+    userid_vchr      varchar(50),
+    hjalririaid_vchr varchar(10),
+    status_int       numeric(2) default 1
+);
+alter table t_web_couponrel add column if not exists relid_int numeric(18);
+alter table t_web_couponrel add column if not exists couponid_vchr varchar(50);
+alter table t_web_couponrel add column if not exists userid_vchr varchar(50);
+alter table t_web_couponrel add column if not exists hjalririaid_vchr varchar(10);
+alter table t_web_couponrel add column if not exists status_int numeric(2) default 1;
+alter table t_web_couponrel add column if not exists virtualpersonalid_vchr varchar(50);
+alter table t_web_couponrel add column if not exists redeemcode_vchr varchar(50);
+alter table t_web_couponrel add column if not exists chargeno_chr varchar(50);
+alter table t_web_couponrel add column if not exists gettime_dat timestamp;
+create sequence if not exists seq_web_couponrel;
+
+
+-- a medicine's 无库存限量 flag (read with the order's stop signs before 医嘱复制, svc/Ipd.Nurse.Svc, and by 217's item lookup).
+alter table t_bse_medicine add column if not exists ipnoqtyflag_int numeric(1) default 0;
+
+
+-- 医院的微信设置 (363 clsCtl_HjalririaConfig: the site's start, WxConfigCustom, WxPayConfig, the WeChat server check): a hospital's
+-- official account (app id, secret and EncodingAESKey as the site stores them, token, service address) and WeChat Pay merchant, and its
+-- template message ids by description (TemplateId_GuaHao ...). None seeded: the site then reads Web.config.
+create table if not exists t_web_wechatbaseconfig (
+    hjalririaid_chr  varchar(10) not null primary key,
+    appid            varchar(100),
+    appsecret        varchar(200),
+    token            varchar(100),
+    encodingaeskey   varchar(200),
+    serviceurl       varchar(200),
+    mchid            varchar(50),
+    mchkey           varchar(200),
+    paynotifyurl     varchar(200),
+    sslcert          varchar(200)
+);
+create table if not exists t_web_wechattemplate (
+    hjalririaid_chr    varchar(10) not null,
+    templatedesc_vchr  varchar(100) not null,
+    templateid_vchr    varchar(100),
+    primary key (hjalririaid_chr, templatedesc_vchr)
+);
+
+-- 广州医保未结算病人 (1973, 186 frmNoChargeOfGZYB): the insurer's settlement amounts of a stay kept by its 保存
+-- (187 clsInsGZYBUpdate); the list leaves out the stays already kept for the period
+create table if not exists t_opr_bih_insurechargeinfo (chargeno_chr varchar(18), registerid_chr varchar(20), totalsum_mny numeric(12,2),
+  acctsum_mny numeric(12,2), accountpay_mny numeric(12,2), partitempay_mny numeric(12,2), startpay_mny numeric(12,2), oneselftpay_mny numeric(12,2),
+  oneselftburden_mny numeric(12,2), overplan_mny numeric(12,2), partake_mny numeric(12,2), operemp_chr varchar(10), operdate_dat timestamp,
+  status_int numeric default 1, oneselftexpenses numeric(12,2), insuretype numeric default 0, insuredate_dat timestamp, hjalririaid_chr varchar(10));

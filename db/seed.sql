@@ -1554,7 +1554,7 @@ values ('0000001', '0000001', '部门', '01'), ('0000002', '0000001', '科室', 
 on conflict do nothing;
 
 
--- LIS-41 (issue 41): what the laboratory job needs on day one: a sample type, a check category, an application unit
+-- what the laboratory job needs on day one: a sample type, a check category, an application unit
 -- (肝功能二项) with its two check items, an instrument whose item names map to them, and one outpatient application
 -- (张三) with its sample, not yet collected, dated the day the database is loaded.
 insert into t_aid_lis_sampletype (sample_type_id_chr, hjalririaid_chr, sample_type_desc_vchr, pycode_chr, status_int) values
@@ -1641,7 +1641,7 @@ insert into t_bse_itemalias_drug (itemid_chr, hjalririaid_chr, itemcode_vchr, it
 select 'I043000001', '0000001', 'Y043001', '阿莫西林胶囊', 'AMXLJN', 'BAAE', 'Y043001', 1, 1, 2, '广州白云山制药', null, 0, 0
  where not exists (select 1 from t_bse_itemalias_drug where itemid_chr = 'I043000001' and itemname_vchr = '阿莫西林胶囊');
 
--- IPD-40 (issue 40): what the ward's order jobs need on a new installation: a clinical department with its ward and the ward
+-- what the ward's order jobs need on a new installation: a clinical department with its ward and the ward
 -- pharmacy (medicine store 0003, which 住院药房摆药 row 1760 opens), one bed with a patient in it under the administrator as doctor,
 -- the order categories and the special-category setting that execution reads (西药 medicine, 检验 lab, 护理 nursing, 膳食 diet),
 -- a frequency, a usage (with its dispensing usage group), and one medicine order item with its charge item and stock.
@@ -1725,7 +1725,7 @@ insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
 select v.mapid, '0000001', '0000001', v.roleid from (values ('0000043', '0000043'), ('0000044', '0000044')) v(mapid, roleid)
  where not exists (select 1 from t_sys_emprolemap m where m.empid_chr = '0000001' and m.roleid_chr = v.roleid);
 
--- IPD-40: the nurse's order check (医嘱核对, 233 frmOrderNurseConfirm; the home navigation's 医嘱核对 button opens this class) and the
+-- the nurse's order check (医嘱核对, 233 frmOrderNurseConfirm; the home navigation's 医嘱核对 button opens this class) and the
 -- ward's automatic order execution (自动执行医嘱, 233 frmAutoExeOrder: at its two set times it executes the checked orders of every ward).
 -- The administrator belongs to the ward 内科病区; execution reads settings 1076 (1: a medicine order's charges are active as it is
 -- executed) and 1127 (0: no infusion-usage charge split), which it parses as numbers.
@@ -1782,12 +1782,12 @@ values ('2002', '0000001', '药房药品进销存报表', 'Med.Store.Rpt.Pharmac
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2002', '0000001') on conflict do nothing;
 
--- IPD-40: the ward pharmacy is the medicine store that 医嘱录入 (228) offers for western medicine and infusions, and the administrator's own choice.
+-- the ward pharmacy is the medicine store that 医嘱录入 (228) offers for western medicine and infusions, and the administrator's own choice.
 insert into t_bse_bih_storagelistconfig (seq_int, bihstoragetype_int, medstorageid_chr, areaid_chr) values (101, 1, '0003', null), (102, 3, '0003', null) on conflict do nothing;
 insert into t_bse_bih_storageusersetting (empid_chr, hjalririaid_chr, wmstorageid_chr, ivdstorageid_chr) values ('0000001', '0000001', '0003', '0003') on conflict do nothing;
 
 
--- LIS-41: the default report type: printed by 255's clsUnifyReportPrint on A4
+-- the default report type: printed by 255's clsUnifyReportPrint on A4
 insert into t_aid_lis_report_group (report_group_id_chr, hjalririaid_chr, report_group_name_vchr, print_title_vchr, printdll_vchr, printclass_vchr,
     useddatawindow_chr, isdefault_group_chr, paperwidth_int, paperheight_int, leftmargin_int, rightmargin_int, tolmargin_int, bottommargin_int,
     reporttitlefont_vchr, elmenttitlefont_vchr, elmentfont_vchr, itemtitlefont_vchr, itemfont_vchr) values
@@ -1819,7 +1819,7 @@ values (1, 'I001', '0000001', 'G001', '11.2', '4.0', '10.0', 'H', 1, '0000001', 
 insert into t_pe_summary (regno_chr, itemcode_vchr, hjalririaid_chr, itemrecord_chr) values ('202612150001', 'G001', '0000001', '白细胞计数偏高'),
        ('202612150001', 'G002', '0000001', '未见异常') on conflict do nothing;
 
--- IPD-40: the administrator is the seeded patient's doctor, so it holds the prescription right that 医嘱录入 (228) requires to enter orders.
+-- the administrator is the seeded patient's doctor, so it holds the prescription right that 医嘱录入 (228) requires to enter orders.
 update t_bse_employee set hasprescriptionright_chr = '1' where empid_chr = '0000001' and hjalririaid_chr = '0000001' and hasprescriptionright_chr is null;
 
 -- 角色权限管理 (027) lists the roles of the department chosen in its tree: the administrator's roles belong to the hospital's root department.
@@ -1850,10 +1850,10 @@ select 'P' || to_char(current_date, 'yyyymmdd') || p.code, '0000001', current_da
   from (values ('A', '上午', '08:00', '12:00'), ('B', '下午', '14:00', '17:30')) as p(code, period, starttime, endtime)
 on conflict do nothing;
 
--- LIS-41: report names of the seeded check items
+-- report names of the seeded check items
 update t_bse_lis_check_item set rptno_chr = check_item_name_vchr where rptno_chr is null and check_item_id_chr in ('000001', '000002') and hjalririaid_chr = '0000001';
 
--- LIS-41: the seeded analyser's instrument class (261, a result-file instrument)
+-- the seeded analyser's instrument class (261, a result-file instrument)
 update t_bse_lis_device set data_analysis_dll_vchr = 'Lis.Device.Interface.LX_7860.dll', data_analysis_namespace_vchr = 'jalmeDor.Lis.Device.Interface.clsDataAnalysis_LX_7860'
  where deviceid_chr = 'LX7860' and hjalririaid_chr = '0000001' and data_analysis_dll_vchr is null;
 
@@ -1884,12 +1884,12 @@ values ('3045', '0000001', '0391', 1, '住院公费医疗报表统计的费别(;
 insert into t_aid_prochargesquota (pcqcode_vchr, pcqname_vchr, quotamoney_dec, flag_int, status_int)
 values ('039101', '越秀区', 0, 1, 1), ('039102', '海珠区', 0, 1, 1) on conflict do nothing;
 
--- IPD-40: 内科病区 is the administrator's default ward (the nursing record screens, 234, preselect it).
+-- 内科病区 is the administrator's default ward (the nursing record screens, 234, preselect it).
 update t_bse_deptemp set default_nursing_unit_int = 1 where empid_chr = '0000001' and deptid_chr = '0000102' and hjalririaid_chr = '0000001' and default_nursing_unit_int is null;
 
 update t_bse_deptemp set default_nursing_unit_int = 1 where empid_chr = '0000001' and deptid_chr = '0000102' and hjalririaid_chr = '0000001' and nvl(default_nursing_unit_int, 0) <> 1;
 
--- LIS-41: an inpatient application (李四, bed 01) for 住院标本采集, not yet collected
+-- an inpatient application (李四, bed 01) for 住院标本采集, not yet collected
 insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, operator_id_chr, oringin_dat, form_no_chr, emergency_int,
     check_content_vchr, charge_info_vchr, sample_type_id_chr, pstatus_int, execdeptid, charge_status_int) values
     ('000000000000000002', '0000001', '0000001', localtimestamp, '2', 0, '肝功能二项', '肝功能二项', '01', 1, '0000001', 1) on conflict do nothing;
@@ -1940,7 +1940,7 @@ insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_c
 update t_sys_module set oprname_vchr = 'm_mthShow(0391,0391)' where moduleid_chr = '1614' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
 
 
--- ana34 (issue 34): 手术麻醉 — 麻醉科 and 手术室 (settings 4001/4002 that 004 clsAneEmployeeManager reads), an anaesthetist,
+-- 手术麻醉 — 麻醉科 and 手术室 (settings 4001/4002 that 004 clsAneEmployeeManager reads), an anaesthetist,
 -- two operating rooms.
 insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int)
 values ('0000301', '0000001', '麻醉科', 'MZK', 1), ('0000302', '0000001', '手术室', 'SSS', 1)
@@ -1959,7 +1959,7 @@ values ('01', '0000001', '第一手术间', '127.0.0.1', 0, 1), ('02', '0000001'
 on conflict do nothing;
 
 
--- ana34: 监护参数 (the anaesthesia record's curves; values come from the monitor, here entered by hand)
+-- 监护参数 (the anaesthesia record's curves; values come from the monitor, here entered by hand)
 insert into t_ana_monitorparam (param_id, hjalririaid_chr, paramchinesedesc, paramenglishdesc, shortdesc, paramcolor, maxscale, minscale, status_int)
 values ('HR', '0000001', '心率', 'Heart Rate', 'HR', 'Red', 200, 0, 1),
        ('SPO2', '0000001', '血氧饱和度', 'SpO2', 'SpO2', 'Blue', 100, 0, 1),
@@ -1972,7 +1972,7 @@ insert into t_ana_operationdict (operationid_chr, hjalririaid_chr, operationname
 values ('47.09', '0000001', '阑尾切除术', 'LWQCS', 1), ('51.23', '0000001', '腹腔镜下胆囊切除术', 'FQJXDNQCS', 1)
 on conflict do nothing;
 
--- LIS-41: the seeded application unit prints in the default report group
+-- the seeded application unit prints in the default report group
 insert into t_aid_lis_report_group_detail (report_group_id_chr, apply_unit_id_chr, hjalririaid_chr, print_seq_int) values
     ('0', '0001', '0000001', 1) on conflict do nothing;
 
@@ -2004,11 +2004,11 @@ on conflict do nothing;
 -- 体检疾病字典 (326) groups conclusions by category; 体检项目维护 (324) files each new item's 偏高/偏低/异常 conclusions under category '00'
 insert into t_pe_diseasecategory (categoryid_vchr, hjalririaid_chr, categoryname_vchr) values ('00', '0000001', '项目异常') on conflict do nothing;
 
--- LIS-41: one professional group (专业组) for 253's 专业组登录 and the group workload report
+-- one professional group (专业组) for 253's 专业组登录 and the group workload report
 insert into t_bse_lis_custom_group (custom_group_id_chr, hjalririaid_chr, cutom_group_name_chr, status_int) values
     ('01', '0000001', '生化组', 0) on conflict do nothing;
 
--- opd45: the outpatient western pharmacy (0043) has a dispensing window, and its 配药 and 发药 windows open from 门诊医生药房
+-- the outpatient western pharmacy (0043) has a dispensing window, and its 配药 and 发药 windows open from 门诊医生药房
 -- (the navigation map's 门诊药房 西药房 button opens the 配药 one)
 insert into t_bse_medstorewin (windowid_chr, medstoreid_chr, windowname_vchr, windowtype_int, workstatus_int, hjalririaid_chr) values
   ('0001', '0043', '1号窗口', 0, 1, '0000001') on conflict do nothing;
@@ -2025,7 +2025,7 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
     ('0000001', '2205', '0000001'), ('0000001', '2206', '0000001')
 on conflict do nothing;
 
--- IPD-40: 口服 is dispensed as oral medicine; 科室摆药统计 (240, row 1722) opens on the ward pharmacy 0003 for western medicine (type 1),
+-- 口服 is dispensed as oral medicine; 科室摆药统计 (240, row 1722) opens on the ward pharmacy 0003 for western medicine (type 1),
 -- the start parameters its ShowWithParm takes (store, medicine types).
 update t_bse_usagetype set putmed_int = 1 where usageid_chr = '0001' and hjalririaid_chr = '0000001' and nvl(putmed_int, 0) = 0;
 update t_sys_module set oprname_vchr = 'ShowWithParm(0003,1)' where moduleid_chr = '1722' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
@@ -2047,7 +2047,7 @@ insert into t_cs_community (communitycode_chr, communityname_vchr, parentcommuni
     ('010101', '天河南一居委会', '0101', '440106001001', '510630', 1, 3, 3, '广州市天河区天河南街道天河南一居委会', 0, '广州市天河区天河南街道天河南一居委会')
 on conflict do nothing;
 
--- IPD-40: 中药 (herbal, counted in 服) is an order category of its own: the earlier row named 西药 for it, so 医嘱录入's board showed a western
+-- 中药 (herbal, counted in 服) is an order category of its own: the earlier row named 西药 for it, so 医嘱录入's board showed a western
 -- medicine as "0服" without its dosage. 西药 shows its dosage, frequency, usage and quantity on the board (t_aid_bih_ordercate view types).
 insert into t_aid_bih_ordercate (ordercateid_chr, hjalririaid_chr, name_chr, orderseq_int) values ('0000006', '0000001', '中药', 6) on conflict do nothing;
 update t_bse_bih_specordercate set mid_medicine_chr = '0000006' where hjalririaid_chr = '0000001' and mid_medicine_chr = '0000001';
@@ -2071,7 +2071,7 @@ insert into t_emr_casetemplate (caseid_chr, hjalririaid_chr, casename_vchr, case
 values ('EMRT0001', '0000001', '入院记录', '<FlowDocument xmlns="http://schemas.microsoft.com/winfx/2006/xaml/presentation"><Paragraph>主诉：</Paragraph></FlowDocument>', '1', 0, 1, 0, 1, 1)
 on conflict do nothing;
 
--- ana34: 手术器械 (one category with three items)
+-- 手术器械 (one category with three items)
 insert into t_ana_hickeysort (hickeysort_id, hjalririaid_chr, hickeysort_name, hickeysort_pid) values ('01', '0000001', '常规器械', '') on conflict do nothing;
 insert into t_ana_hickey (hickey_id, hjalririaid_chr, hickey_name, hickey_key, hickeysort_id)
 values ('0001', '0000001', '纱布', 'SB', '01'), ('0002', '0000001', '缝针', 'FZ', '01'), ('0003', '0000001', '止血钳', 'ZXQ', '01')
@@ -2101,7 +2101,7 @@ insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vc
     ('1130201', '0000001', '11302', '1', '2型糖尿病', 'EXTNB', '1', 1)
 on conflict do nothing;
 
--- LIS-41: the seeded items are numeric (result type 0)
+-- the seeded items are numeric (result type 0)
 update t_bse_lis_check_item set resulttype_chr = '0' where check_item_id_chr in ('000001', '000002') and hjalririaid_chr = '0000001' and resulttype_chr = '1';
 
 -- 床位的类别/性别/状态名称 (t_sys_flg_table; 238 的两个床位查询分别写小写与大写列名)
@@ -2126,14 +2126,14 @@ insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, 
 select '000000000351', '0000001', '0000000351', '2020000351', timestamp '2020-01-02 09:00:00', 1, 1, '0000101', '0000102', '0000351', '0000001', 1, '急性阑尾炎'
  where not exists (select 1 from t_opr_bih_register where registerid_chr = '000000000351' and hjalririaid_chr = '0000001');
 
--- IPD-40: the special-category row names no skin-test usage (基础数据初始化's 皮试特定收费用法); 口服 was set there by mistake.
+-- the special-category row names no skin-test usage (基础数据初始化's 皮试特定收费用法); 口服 was set there by mistake.
 update t_bse_bih_specordercate set usageid_chr = null where hjalririaid_chr = '0000001' and usageid_chr = '0001';
 
 insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, name_vchr, sex_chr, birth_dat)
 select '000000000351', '0000001', '李四', '李四', '女', timestamp '1965-03-08 00:00:00'
  where not exists (select 1 from t_opr_bih_registerdetail where registerid_chr = '000000000351');
 
--- IPD-40: one order execution category (药品) that the ward pharmacy executes, so a department's default place can be set (1711).
+-- one order execution category (药品) that the ward pharmacy executes, so a department's default place can be set (1711).
 insert into t_aid_bih_orderperformcate (ordercateid_chr, hjalririaid_chr, ordercatename_vchr, sort_int) values ('01', '0000001', '药品', 1) on conflict do nothing;
 insert into t_aid_bih_ocdeptlist (ordercateid_chr, clacarea_chr, hjalririaid_chr) values ('01', '0000103', '0000001') on conflict do nothing;
 
@@ -2180,7 +2180,7 @@ select 1001, '0000001', 'frmPatientTumEaluation', 'Emr.Nurse.Evaluate.Gui.dll', 
  where not exists (select 1 from t_aid_emr_allprintsetting where opraclassname = 'frmPatientTumEaluation' and hjalririaid_chr = '0000001');
 
 
--- IPD-40: setting 1023 = 1 turns on 医嘱录入's 作废 button (void an executed order)
+-- setting 1023 = 1 turns on 医嘱录入's 作废 button (void an executed order)
 insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1023', '0000001', 1) on conflict do nothing;
 
 -- The sample ultrasound request's ordering department (内科) and doctor (admin), which the workstation shows as 申请科室/申请医师.
@@ -2191,7 +2191,7 @@ update ar_common_apply set deptid_chr = '0000101', doctorid_chr = '0000001', doc
 insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0004201', '0000001', 'B超审核', '超声报告审核') on conflict do nothing;
 insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0004201', '0000001', '0000001', '0004201') on conflict do nothing;
 
--- ana34: a drug category with two anaesthetics, dosage units and routes for the record's drug dialogs
+-- a drug category with two anaesthetics, dosage units and routes for the record's drug dialogs
 insert into t_ana_drugcategory (categoryid_chr, hjalririaid_chr, categoryname_vchr, categorytype_vchr) values ('0001', '0000001', '静脉麻醉药', '') on conflict do nothing;
 insert into t_ana_drug (drugid_chr, hjalririaid_chr, categoryid_chr, drugname_vchr, englishname_vchr, spec_vchr, unitid_chr, unitname_vchr, usualdosage_vchr, status_int)
 values ('0001', '0000001', '0001', '丙泊酚', 'Propofol', '200mg/20ml', '01', 'mg', '100', 1),
@@ -2212,7 +2212,7 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
 update t_sys_module set parentid_chr = '2220' where moduleid_chr in ('2205', '2206') and hjalririaid_chr = '0000001' and parentid_chr = '2200';
 
 
--- IPD-40: a nursing order without charge, 病危 (critical condition notice); 医务科医嘱查询 lists the orders of the critically ill
+-- a nursing order without charge, 病危 (critical condition notice); 医务科医嘱查询 lists the orders of the critically ill
 insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
 values ('0000102', '0000001', '病危', '102', 'BW', '0000003', null, 1, 0) on conflict do nothing;
 
@@ -2274,7 +2274,7 @@ insert into t_cs_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictcode_vc
 on conflict do nothing;
 
 
--- WEB-38: 网上退款 (355 Pay/WxRefund) asks for an employee holding the 微信退款 role; the administrator holds it.
+-- 网上退款 (355 Pay/WxRefund) asks for an employee holding the 微信退款 role; the administrator holds it.
 insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0003801', '0000001', '微信退款', '微信支付订单退款') on conflict do nothing;
 insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0003801', '0000001', '0000001', '0003801') on conflict do nothing;
 
@@ -2288,7 +2288,7 @@ insert into t_bse_generalinterface (groupid_chr, functionid_chr, hjalririaid_chr
 values ('01', '1001', '0000001', '区域平台', '门诊就诊信息上传', '{"patientid_chr":"patientId","name_vchr":"patientName"}',
     0, 'POST', 'http://127.0.0.1:8080/platform/1001', 'application/json', '0') on conflict do nothing;
 
--- ana34: the record's 补液/输血 dialog lists only the categories named 补液 and 输血; 静注 is the single-drug dialog's default route
+-- the record's 补液/输血 dialog lists only the categories named 补液 and 输血; 静注 is the single-drug dialog's default route
 insert into t_ana_drugcategory (categoryid_chr, hjalririaid_chr, categoryname_vchr, categorytype_vchr) values ('0002', '0000001', '补液', ''), ('0003', '0000001', '输血', '') on conflict do nothing;
 insert into t_ana_drug (drugid_chr, hjalririaid_chr, categoryid_chr, drugname_vchr, englishname_vchr, spec_vchr, unitid_chr, unitname_vchr, usualdosage_vchr, status_int)
 values ('0003', '0000001', '0002', '乳酸钠林格注射液', 'Ringer''s Lactate', '500ml', '02', 'ml', '500', 1),
@@ -2298,7 +2298,7 @@ on conflict do nothing;
 insert into t_ana_drugroute (routeid_chr, hjalririaid_chr, routename_vchr) values ('04', '0000001', '静注') on conflict do nothing;
 
 
--- WEB-38: 理疗设备绑定管理 (2501) lists the hospital's physiotherapy devices: one device in 门诊内科 with its bound probe
+-- 理疗设备绑定管理 (2501) lists the hospital's physiotherapy devices: one device in 门诊内科 with its bound probe
 insert into t_physiotech (physiotechid_chr, hjalririaid_chr, physiotechserial_chr, physiotech_model_id_chr, physiotechname_vchr, place_vchr, deptid_chr, begin_date_dat, manufacturer_vchr)
 values ('PT001', '0000001', 'SN-2026-001', 'UT-200', '超声电疗仪', '门诊二楼理疗室', '0000201', date '2026-01-01', '示范厂家') on conflict do nothing;
 insert into t_physiotech_bind (physiotechid_chr, hjalririaid_chr, deviceid_chr, device_model, devicename_vchr, deptid_chr, place_vchr, begin_date_dat)
@@ -2325,7 +2325,7 @@ insert into template_item (template_id, content, contentxml, templateset_id, for
 values ('T0001', '术前禁食8小时', null, 'S0001', 'frmOperationNotification', 'm_txtRemark', 0, '0000001') on conflict do nothing;
 
 
--- WEB-38: 发票信息上报 (2510): the invoice platform's settings (t_sys_config type QDYY). The platform is not here: its address is this
+-- 发票信息上报 (2510): the invoice platform's settings (t_sys_config type QDYY). The platform is not here: its address is this
 -- machine, where nothing answers, and each upload reports the failure. The merchant fields and the code maps are the plainest working values.
 insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
     ('QDYY', 'URL', '0000001', 'http://127.0.0.1:8097/qdyy/invoice', 1),
@@ -2343,7 +2343,7 @@ insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, sta
     ('QDYY', '0001', '0000001', '01', 1)
 on conflict do nothing;
 
--- ana34: 麻醉事件 for a new installation (the record's 术中事件(F9) dialog lists them; 麻醉事件定义 0306 edits them): ordinary events
+-- 麻醉事件 for a new installation (the record's 术中事件(F9) dialog lists them; 麻醉事件定义 0306 edits them): ordinary events
 -- (event_flag 0) with a 32x32 and a 16x16 PNG symbol
 insert into t_ana_eventimage (event_id, hjalririaid_chr, event_desc, event_flag, event_image, event_image_s, event_typeid, event_id_chr, ismust_int) values
  ('0001', '0000001', '麻醉开始', '0', '\x89504e470d0a1a0a0000000d4948445200000020000000200802000000fc18eda30000025e4944415448c7c5563d4bf350147e524ba56d0a5deae42254a19393ddc42193906408e8e25077173707f127b8394b70513b0add7453d02b184a10412a08ed0f28b6550296f30ef7be4d1b6e3e40a20f9d6ecf799e7b4eeef95088086922932a3b806c12a3cf4fbcbea2dd46a783c100a512aa55acae62650585429c3345c271c8b20808fd5916394e148312f60d7a3deceee2e6c63fa9d550afa35c46bf0fc6f0f2e2ffa569b06d2c2e268ea0d5f2ef6818c418795ed0c6f38831320cdfb2d5925049046c5b38542ae4ba140bd7a54a45b8d8769cc0e4ee8d86e4d661f03c6a34e471cc0874bb3efb789c949d633cf635badd10014d1399497ef7401c3c579a2613701ca11f96f78d0d02e8e8284ac37505c9e4edfa02fcbd9ba6dcb3d7a34c865495969763e2304d511f3302a39150664cee767c4cd92c9d9c10404f4f51028c09aad1684a60929fb0ecafad91aed3704885021d1cc47c89e92c8966d76e8b5acde524c5f8f686c747ececa058c4e6262e2fa37a4f2e875acde714029d0e00d4eb729ff373a82a4c1300b6b6f0fe8e8787280dcec33985c0600000e5b2dce1e20296251aa7ae239f8f0982f3704e21502a0140bf2fb1765d3c3fe3ec0c8a024581aae2eb0bcd26220615e7e19c621e54ab00c0983c3fc522aeae3037274eeeee707888db5bacafcb05380fe78c7f454b4bb4bd3d73f2f141f3f3b4b797e815c5d4c1fd3d01d46c0659749d1616e8fb3b711dd0ff4a368c19ebfd7dcae769380cb29c9e1240d7d712013e2182954c097a511244f5224abb9bd22fcc034a7ba271a43b930371c46e15bcfb476c157fb4174d90e266378d9feca689047e827f183bcbdf90020ccd0000000049454e44ae426082'::bytea, '\x89504e470d0a1a0a0000000d494844520000001000000010080200000090916836000002024944415428cf5d923d4b2b6110854f76a3881010bf850822988824828858081a2c8420d85a08362248fe400af11f6865ad8536362a16364121880a41945868a15524041452244649369bf7b9c52ef7c29dea0c73ce99616602002810903102d9b6bc54f201c81859968f837fd9926c5bd7d73a3e56b128c75157976667b5b5a59e1eb55abec6f2d896a5725989845657055a59d1e6a6e2715d5e6a64440707b26d7f04b55a009f9f8c8d914c52a90018833178a5d3533a3ad8db03705d7cc1c202cbcb00ad16aecbf7378e83e3d06c02e4724864b3000232198686f8fac28b6a957098a3238066934603209d667111c0927472a2a525f5f5a95e97a48b0b4d4ce8f151922c4bc1a024a5527a7951a1204b52a1a0a9297f4b927239edefabd1d0db9b2c4b5e0c0e6a6040cfcf0a4a721c75774b525b9b4a2565b31a1dd5d39332194522fe42dbdb150aa9529125a9b757afafbed3f9b9120925934aa57477f7af6db5aa6251d1a82c493333babdf505f9bc3636343eaeb53519a3f7777faafb7bd9b66231092897e9efe7ec0c0fbb2eae4babc5ef2f3f3f1803303dcdce0e805c17e0f09050888707ff141ec93b1fb0be4e2c46bd0e2063f034bbbb48a4d3148b349b1843adc6d515d1289108a592ef25cfc9d3dcdc303f4f4f0f9393cccd313c4c38ccf636b59acf0602c6f0df0f7f7c289f57a5a24844f1b83a3bfd5fb62c81fe00a12794caf3738e540000000049454e44ae426082'::bytea, null, null, 0),
@@ -2363,7 +2363,7 @@ values ('M043000001', '0000001', '0000431', 47.5, 1140)
 on conflict do nothing;
 
 
--- WEB-38: the seeded hospital on the web site: no coupon, points, awards or recharge cards opened yet
+-- the seeded hospital on the web site: no coupon, points, awards or recharge cards opened yet
 insert into t_web_hjalririawxtool (hjalririaid_chr, coupon, points, awards, recharge) values ('0000001', 0, 0, 0, 0) on conflict do nothing;
 
 
@@ -2375,7 +2375,7 @@ insert into t_bse_medstorewin (windowid_chr, medstoreid_chr, windowname_vchr, wi
 on conflict do nothing;
 
 
--- WEB-38: 电子票据 platform settings (t_sys_config type DZPJ). The platform is not here: its address is this machine, where nothing
+-- 电子票据 platform settings (t_sys_config type DZPJ). The platform is not here: its address is this machine, where nothing
 -- answers, and issuing reports the failure. The code maps hold the plainest working values (西药费 → 西药费, cash → 现金 02).
 insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
     ('DZPJ', 'URL', '0000001', 'http://127.0.0.1:8098/einvoice', 1),
@@ -2418,7 +2418,7 @@ insert into ticd10 (id, hjalririaid_chr, icd_code, icd_name, icd_path, icd_desc,
 values (1, '0000001', 'J00-J99', '呼吸系统疾病', '1', '', 'HXXTJB'), (2, '0000001', 'J18', '肺炎', '1>>2', '', 'FY') on conflict do nothing;
 insert into illnesssymptom (symptom_id, name, hjalririaid_chr) values (1, '发热', '0000001'), (2, '咳嗽', '0000001') on conflict do nothing;
 
--- emr36: 编辑器自动保存病历的间隔 (分钟; 116 m_lngGetCaseAutoSaveTime)
+-- 编辑器自动保存病历的间隔 (分钟; 116 m_lngGetCaseAutoSaveTime)
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
 select 'EMRAUTOSAV', h.hjalririaid_chr, '5', 1 from (select distinct hjalririaid_chr from t_bse_sysparm) h
  where not exists (select 1 from t_bse_sysparm s where s.parmcode_chr = 'EMRAUTOSAV' and s.hjalririaid_chr = h.hjalririaid_chr);
@@ -2492,7 +2492,7 @@ insert into t_ris_ecg_deviceftpinfo (id_vchr, hjalririaid_chr, devicename_vchar,
 on conflict do nothing;
 
 
--- ana34b: 血气分析参数 and 扩展监测参数 the record's dialogs list
+-- 血气分析参数 and 扩展监测参数 the record's dialogs list
 insert into t_ana_bloodgasparam (paramid_chr, hjalririaid_chr, paramname_vchr, paramsymbol_vchr, paramsymbolupper_vchr, paramsymbollower_vchr, hexrgbvalue_vchr,
     reference_vchr, maxscale_dec, minscale_dec, status_int, sort_int) values
     ('0001', '0000001', '酸碱度', 'pH', '', '', '#FF0000', '7.35-7.45', 8, 6.5, 1, 1),
@@ -2514,7 +2514,7 @@ on conflict do nothing;
 insert into t_pe_resultdocument (id_vchr, hjalririaid_chr, creatorid_vchr, createdate_dat, filename_vchr, filetype_vchr, deviceid_vchr, serverpath_vchr, status_int)
 values ('9001', '0000001', '0000001', timestamp '2026-12-15 10:20:00', 'ECG202612150001', 'pdf', '9001', '/PEReport/9001.zip', 0) on conflict do nothing;
 
--- 员工管理 › 扩展信息's lists (issue 33): a few common entries per list; the full code lists are the insurer's and belong in
+-- 员工管理 › 扩展信息's lists: a few common entries per list; the full code lists are the insurer's and belong in
 -- t_bse_empextend_dict.
 insert into t_bse_empextend_dict (groupid_chr, type_chr, key_chr, value_vchr, sort_int) values
     ('011', '002', '01', '居民身份证(户口簿)', 1), ('011', '002', '08', '外国人护照', 2), ('011', '002', '99', '其他', 3),
@@ -2572,7 +2572,7 @@ select '000000000000000393', '0000001', '0000039301', '000000000393', '0000392',
        timestamp '2020-06-02 10:00:00', 1, 1, '0000392', 120.00, timestamp '2020-06-02 10:00:00', 1, 0
  where not exists (select 1 from t_opr_bih_patientcharge where pchargeid_chr = '000000000000000393' and hjalririaid_chr = '0000001');
 
--- INS-37c: 珠海医保 (200) interface dictionaries read by 医保业务信息查询 1923 / 医疗费用疑点申诉 1924 / 医保信息通知 1927
+-- 珠海医保 (200) interface dictionaries read by 医保业务信息查询 1923 / 医疗费用疑点申诉 1924 / 医保信息通知 1927
 -- (t_ins_coderelationship, group 022): 业务类型 ServiceType and 险种 aae140
 insert into t_ins_coderelationship (id_chr, groupid_chr, code_chr, codename_vchr, type_chr, hjalririaid_chr)
 select v.id, '022', v.code, v.name, v.typ, '0000001'
@@ -2582,7 +2582,7 @@ select v.id, '022', v.code, v.name, v.typ, '0000001'
  where not exists (select 1 from t_ins_coderelationship where id_chr = v.id);
 
 
--- opd4445c: 医生工作站 (the navigation map's 医生接诊 button opens this class)
+-- 医生工作站 (the navigation map's 医生接诊 button opens this class)
 insert into t_sys_module
     (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
      oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
@@ -2635,11 +2635,11 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1724', '0000001') on conflict do nothing;
 update t_opr_bih_register set mzdoctor_chr = '0000001' where registerid_chr = '000000000393' and hjalririaid_chr = '0000001' and mzdoctor_chr is null;
 
--- INS-37c: the front-sheet document that 病案信息上传 1930 / 医保病案字典对照 1931 (182) upload (t_ins_gdsba_emrcase, 文书名称)
+-- the front-sheet document that 病案信息上传 1930 / 医保病案字典对照 1931 (182) upload (t_ins_gdsba_emrcase, 文书名称)
 insert into t_ins_gdsba_emrcase (caseid_chr, hjalririaid_chr, casetype_chr, casename_vchr, status_int)
 values ('BASY', '0000001', null, '住院病案首页', 1) on conflict do nothing;
 
--- INS-37c: 住院病案首页 belongs to 病案分类 1 病案首页 (t_bse_sysparm GDSBACASE), the class 1931 lists its documents by
+-- 住院病案首页 belongs to 病案分类 1 病案首页 (t_bse_sysparm GDSBACASE), the class 1931 lists its documents by
 update t_ins_gdsba_emrcase set casetype_chr = '1' where caseid_chr = 'BASY' and hjalririaid_chr = '0000001' and casetype_chr is null;
 
 -- 查找病人 (236 frmCommonFind, which 医保住院管理 opens by name): the finder lists a register by its latest change and the patient's card
@@ -2651,7 +2651,7 @@ insert into t_ris_intervaldict (businesscode_chr, itemtext_vchr, hjalririaid_chr
   ('002', '3', '0000001', 3), ('002', '5', '0000001', 4) on conflict do nothing;
 
 
--- emr36c: 跨科协作's cooperation types (t_aid_dict kind 30; the header row has dictid '0'), which 116's 跨科协作申请 offers.
+-- 跨科协作's cooperation types (t_aid_dict kind 30; the header row has dictid '0'), which 116's 跨科协作申请 offers.
 insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, pycode_chr, dictdefinecode_vchr)
 values
     ('3000', '0000001', '30', '0', '跨科协作类型', 'KKXZLX', '00'),
@@ -2659,7 +2659,7 @@ values
     ('3002', '0000001', '30', '2', '协助手术', 'XZSS', '02')
 on conflict do nothing;
 
--- INS-37c: 国家医保目录下载 (1964, 188) filters: 审核状态 CHK_STAS and 目录类别 LIST_TYPE (t_ins_gzyb_dict, national code sets)
+-- 国家医保目录下载 (1964, 188) filters: 审核状态 CHK_STAS and 目录类别 LIST_TYPE (t_ins_gzyb_dict, national code sets)
 insert into t_ins_gzyb_dict (type_vchr, ybdictcode_chr, hjalririaid_chr, ybdictname_chr)
 select v.t, v.c, '0000001', v.n
   from (values ('CHK_STAS', '0', '未审核'), ('CHK_STAS', '1', '审核通过'), ('CHK_STAS', '2', '审核不通过'),
@@ -2667,11 +2667,11 @@ select v.t, v.c, '0000001', v.n
                ('LIST_TYPE', '301', '医用耗材')) as v(t, c, n)
  where not exists (select 1 from t_ins_gzyb_dict d where d.type_vchr = v.t and d.ybdictcode_chr = v.c and d.hjalririaid_chr = '0000001');
 
--- INS-37c: PJ3 门诊业务类型与待遇类型 (187; 1972 PJ3医保收费日志 names them, the PJ3 outpatient charge offers them)
+-- PJ3 门诊业务类型与待遇类型 (187; 1972 PJ3医保收费日志 names them, the PJ3 outpatient charge offers them)
 insert into t_opr_bih_gzpj3mzbiztype (biztypecode_vchr, biztypename_vchr, isuse_int, hjalririaid_chr) values ('11', '普通门诊', 1, '0000001') on conflict do nothing;
 insert into t_opr_bih_gzpj3mztretype (biztypecode_vchr, typecode_vchr, typename_vchr, isuse_int, hjalririaid_chr) values ('11', '11', '普通门诊', 1, '0000001') on conflict do nothing;
 
--- INS-37c: 铁路医保 业务/待遇类型 (t_opr_bih_gzrailwaybiztype; 1974 铁路医保住院费用上传 asks for one first, flag 0 门诊 1 住院)
+-- 铁路医保 业务/待遇类型 (t_opr_bih_gzrailwaybiztype; 1974 铁路医保住院费用上传 asks for one first, flag 0 门诊 1 住院)
 insert into t_opr_bih_gzrailwaybiztype (biztypecode_vchr, treatypecode_vchr, typename_vchr, sort_int, flag_int, isuse_int, hjalririaid_chr)
 values ('11', '11', '普通门诊', 1, 0, 1, '0000001'), ('21', '21', '普通住院', 1, 1, 1, '0000001') on conflict do nothing;
 
@@ -2680,10 +2680,10 @@ update t_ds_storage_detail set ipavailablegross_num = ipavailablegross_num + 990
        opavailablegross_num = opavailablegross_num + 4125, oprealgross_int = oprealgross_int + 4125
  where seriesid_int = 101 and hjalririaid_chr = '0000001' and iprealgross_int < 2000;
 
--- ana34c: the anaesthesia department the operating-room lists offer (t_ana_anadept)
+-- the anaesthesia department the operating-room lists offer (t_ana_anadept)
 insert into t_ana_anadept (anadeptid_chr, hjalririaid_chr, anadeptname_vchr, status_int) values ('0001', '0000001', '麻醉科', 1) on conflict do nothing;
 
--- ana34c: speed units of the record's continuous drugs (t_ana_speedunit)
+-- speed units of the record's continuous drugs (t_ana_speedunit)
 insert into t_ana_speedunit (unitid_chr, hjalririaid_chr, unitname, status_int) values
     ('01', '0000001', 'ml/h', 1), ('02', '0000001', 'mg/h', 1), ('03', '0000001', 'μg/kg/min', 1), ('04', '0000001', 'mg/kg/h', 1)
 on conflict do nothing;
@@ -2701,7 +2701,7 @@ values ('MC0000001', 'M0001', '0000001', 100, 100, 1, 0, '2251022057731868917119
 insert into t_web_pointtasks (id_vchr, hjalririaid_vchr, taskname_vchr, pointcount_dec, tasktype_int, countlimit, isexpire_int, isdeleted)
 values ('T0001', '0000001', '每日签到', 5, 3, 1, 1, 0) on conflict do nothing;
 
--- med43c: 处方出库按品种科室分布 (268 frmRecipeByMedicineDeptReport) of 门诊西药房 (0043)
+-- 处方出库按品种科室分布 (268 frmRecipeByMedicineDeptReport) of 门诊西药房 (0043)
 insert into t_sys_module
     (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
      oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
@@ -2710,7 +2710,7 @@ values ('2003', '0000001', '处方出库按品种科室分布', 'Med.Store.Rpt.P
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2003', '0000001') on conflict do nothing;
 
--- INS-37d: 王五 (2020000393)'s seeded charge listed by the insurance screens' inpatient charge list (177/178/188/194): reckoned in a
+-- 王五 (2020000393)'s seeded charge listed by the insurance screens' inpatient charge list (177/178/188/194): reckoned in a
 -- day account (2020-06-02), 阿莫西林 under inpatient invoice class 西药费 (flag 4) and insurance class 甲类 (t_aid_zalranextype)
 insert into t_aid_zalranextype (typeid_chr, hjalririaid_chr, typename_vchr, usercode_chr)
 values ('01', '0000001', '甲类', '01'), ('02', '0000001', '乙类', '02'), ('03', '0000001', '现金', '03') on conflict do nothing;
@@ -2725,7 +2725,7 @@ on conflict do nothing;
 update t_opr_bih_patientcharge set dayaccountid_chr = '000000000000000393', chearaccount_dat = timestamp '2020-06-02 23:59:00'
  where pchargeid_chr = '000000000000000393' and hjalririaid_chr = '0000001' and dayaccountid_chr is null;
 
--- ana34c: one monitor and one ventilator (t_ana_device; the monitor is a device: stubs stand in, no live values), so 恢复室床位信息 (0307)
+-- one monitor and one ventilator (t_ana_device; the monitor is a device: stubs stand in, no live values), so 恢复室床位信息 (0307)
 -- and the rooms' device lists have a device to pick
 insert into t_ana_device (deviceid_chr, hjalririaid_chr, typeid_chr, typename_vchr, number_vchr, modelname_vchr, interfacetype_vchr, ip_vchr, port_vchr, devicename_vchr, status_int) values
     ('0001', '0000001', '0001', '监护仪', 'JHY-01', '监护仪', '1', '127.0.0.1', '4601', '监护仪1', 1),
@@ -2733,5 +2733,24 @@ insert into t_ana_device (deviceid_chr, hjalririaid_chr, typeid_chr, typename_vc
 on conflict do nothing;
 
 
--- IPD-40 (issue 40), 病区工作日志 (row 1718): its 科室 list is 217's m_lngGetAllArea (clinical departments with putmed_int 0), so 内科 gets 0.
+-- IPD-40, 病区工作日志 (row 1718): its 科室 list is 217's m_lngGetAllArea (clinical departments with putmed_int 0), so 内科 gets 0.
 update t_bse_deptdesc set putmed_int = 0 where deptid_chr = '0000101' and hjalririaid_chr = '0000001' and putmed_int is null;
+
+-- 药品使用对比统计表 (268 frmMeidicineMonthComparison_DS) of 门诊西药房 (0043; its department is looked up)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values ('2004', '0000001', '药品使用对比统计表', 'Med.Store.Rpt.Pharmacy.Gui.dll', 'jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS',
+        'm_mthShow(0043,)', 0, 0, 1, 4, 1, '2000', 0, '门诊西药房本月与上月药品使用对比')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2004', '0000001') on conflict do nothing;
+
+
+-- 优惠券: one coupon of the hospital that a site patient can take once (10 yuan off, 100 in stock).
+insert into t_web_coupon (id_vchr, hjalririaid_vchr, title_vchr, descpt_vchr, denomination_dec, stock_int, typeid_int, allowdonation_int, isdeleted)
+values ('C0001', '0000001', '门诊缴费减10元', '门诊缴费时抵扣', 10, 100, 1, 0, 0) on conflict do nothing;
+
+-- 广州医保 pay type; system parameter 0038 lists the 广州医保 pay types (1973 未结算病人 and the GZYB settlements read it)
+insert into t_bse_patientpaytype (paytypeid_chr, hjalririaid_chr, paytypename_vchr, paytypeno_vchr) values ('0301', '0000001', '广州医保', '0301') on conflict do nothing;
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
+values ('0038', '0000001', '0301', 1, '广州医保的费别(;分隔)') on conflict do nothing;

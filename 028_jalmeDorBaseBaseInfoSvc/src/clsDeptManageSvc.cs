@@ -452,7 +452,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
                                        stdbed_count_int,
                                        putmed_int,
                                        hjalririaid_chr,
-                                       briefintroduction_vchr
+                                       briefintroduction_vchr,
+                                       ybuploadstatus_int
                                   from t_bse_deptdesc
                                  where deptid_chr = ?
                                    and hjalririaid_chr = ?";
@@ -503,6 +504,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
                     // becomes 0.
                     p_objResult.m_intStatus = dtResult.Rows[0]["status_int"].ToString().Trim() == "1" ? 1 : 0;
                     p_objResult.m_strDeptBriefIntroduction = dtResult.Rows[0]["briefintroduction_vchr"].ToString().Trim();
+                    p_objResult.m_intYBUploadStatus = dtResult.Rows[0]["ybuploadstatus_int"].ToString().Trim() == "1" ? 1 : 0;
                 }
             }
             catch (Exception objEx)

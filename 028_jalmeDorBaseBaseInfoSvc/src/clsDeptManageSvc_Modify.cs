@@ -259,5 +259,15 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             return num;
         }
+
+        /// <summary>
+        /// 科室信息上传医保成功后记其上传状态: p_intStatus 1 已上传, 其他为作废(0)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngYBUploadDept(IPrincipal p_objPrincipal, string p_strDeptID, string p_strEmpId, int p_intStatus, string p_strHjalririaID)
+        {
+            return jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_bse_deptdesc set ybuploadstatus_int = ? where deptid_chr = ? and hjalririaid_chr = ?",
+                p_intStatus == 1 ? 1 : 0, p_strDeptID, p_strHjalririaID);
+        }
     }
 }

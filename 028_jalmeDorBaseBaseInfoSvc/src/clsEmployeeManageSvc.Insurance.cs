@@ -6,7 +6,7 @@ using jalmeDor.Base.HRPService;
 namespace jalmeDor.Base.BaseInfo.Svc
 {
     /// <summary>
-    /// 员工管理的医保上传 (027): 扩展属性(t_bse_tabcolumnextendvalue)、默认科室(t_bse_deptemp)、医保医师登记编码(t_bse_insdoctorregister)
+    /// 员工管理的医保上传 (027): 扩展属性(t_bse_tabcolumnextendvalue)、默认科室(t_bse_deptemp)、医保医师登记编码(t_bse_employee.ins_code_chr/ins_status)
     /// </summary>
     public partial class clsEmployeeManageSvc
     {
@@ -35,31 +35,26 @@ namespace jalmeDor.Base.BaseInfo.Svc
         }
 
         /// <summary>
-        /// 医保医师登记成功后存其登记编码
+        /// 医保医师登记成功后存其登记编码(员工列表的 医保编码/医保状态 列, 状态 1 已登记)
         /// </summary>
         [AutoComplete]
         public long m_lngSaveInsDoctorRegister(string strEmptyID, string strInsDoctorCode)
         {
             long lngAffected;
-            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_insdoctorregister set status_int = 1, modify_dat = sysdate where empid_chr = ? and insdoctorcode_vchr = ?",
-                out lngAffected, strEmptyID, strInsDoctorCode);
-            if (lngRes > 0 && lngAffected == 0)
-            {
-                lngRes = clsParameterSqlTool.s_lngExecute("insert into t_bse_insdoctorregister (empid_chr, insdoctorcode_vchr, status_int, modify_dat) values (?, ?, 1, sysdate)",
-                    strEmptyID, strInsDoctorCode);
-            }
-            return lngRes;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_employee set ins_code_chr = ?, ins_status = '1' where empid_chr = ?",
+                out lngAffected, strInsDoctorCode, strEmptyID);
+            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
         }
 
         /// <summary>
-        /// 医保医师注销(strType 3)或停用(4)
+        /// 医保医师注销(strType 3)或停用(4): 该员工登记的编码记为此状态
         /// </summary>
         [AutoComplete]
         public long m_lngStopInsDoctorRegister(string strEmpID, string strInsDoctorCode, string strType)
         {
             long lngAffected;
-            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_insdoctorregister set status_int = ?, modify_dat = sysdate where empid_chr = ? and insdoctorcode_vchr = ?",
-                out lngAffected, Convert.ToInt32(strType), strEmpID, strInsDoctorCode);
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_bse_employee set ins_status = ? where empid_chr = ? and ins_code_chr = ?",
+                out lngAffected, strType, strEmpID, strInsDoctorCode);
             return lngRes > 0 && lngAffected > 0 ? 1 : -1;
         }
     }

@@ -1,5 +1,6 @@
 using jalmeDor.Base.Control;
 using jalmeDor.Med.Control;
+using jalmeDor.Ana.Control.Gui;
 
 namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
 {

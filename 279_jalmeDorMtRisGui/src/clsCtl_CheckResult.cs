@@ -36,7 +36,8 @@ namespace jalmeDor.Mt.Ris.Gui
             this.rtfFontFamily = new HybridDictionary();
             this.rtfFontFamily.Add(FontFamily.GenericMonospace.Name, RtfFontFamilyDef.Modern);
             this.rtfFontFamily.Add(FontFamily.GenericSansSerif, RtfFontFamilyDef.Swiss);
-            this.rtfFontFamily.Add(FontFamily.GenericSerif, RtfFontFamilyDef.Roman);
+            // Set by key: where the generic sans-serif and serif families are one installed font (Mono with few fonts), Add threw.
+            this.rtfFontFamily[FontFamily.GenericSerif] = RtfFontFamilyDef.Roman;
             // GetFontTable uses this entry as the fallback for any font not found by name.
             this.rtfFontFamily.Add(FF_UNKNOWN, RtfFontFamilyDef.Unknown);
         }

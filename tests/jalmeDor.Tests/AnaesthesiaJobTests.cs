@@ -109,6 +109,10 @@ namespace jalmeDor.Tests
             objRecord.m_dtmCollectionEndDate = new DateTime(1900, 1, 1);
             objRecord.m_strFlowNo = "00009999";
             Assert.True(objDomain.m_lngAddNewRecord(objRecord) > 0);
+            // the records of a day, narrowed by the caller's condition (clsAnaesthesiaRecordDomain.m_lngGetCollectionRecordList)
+            clsAnaesthesiaRecord[] objOfDay;
+            objDomain.m_lngGetCollectionRecordList(out objOfDay, " and r.roomid_chr = ?", new List<object> { "01" }, dtmDay, dtmDay.AddDays(1));
+            Assert.Contains(objOfDay, r => r.m_intAnaesthesiaID == objRecord.m_intAnaesthesiaID);
             // 添加参数: a heart rate entered by hand, listed by 麻醉记录数据 (frmAnaRecordDataList) under its minute
             jalmeDor.Base.ValueObject.clsEquipmentParamInfo objHR = new jalmeDor.Base.ValueObject.clsEquipmentParamInfo();
             objHR.strParameterID = "HR";
@@ -629,6 +633,14 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngQuery("select opstartdate_dat, openddate_dat from t_ana_requisition where anaesthesiaid_int = ?", out dtbReq, intAnaID);
                 Assert.Equal(dtmDay.AddHours(9), Convert.ToDateTime(dtbReq.Rows[0]["opstartdate_dat"]));
                 Assert.Equal(dtmDay.AddHours(11), Convert.ToDateTime(dtbReq.Rows[0]["openddate_dat"]));
+                // 确认接收 (016 clsScheduilingDomain) is what the record's 签收 check (m_lngQueryApplInfoIsHas) finds
+                Inf_clsAnaesthesiaRecordSvc objRecordSvc = clsServiceProxyFactory.Create<Inf_clsAnaesthesiaRecordSvc>();
+                objRecordSvc.m_lngQueryApplInfoIsHas(intAnaID.ToString(), out dtbReq, "0000001");
+                Assert.Empty(dtbReq.Rows);
+                objReq.m_dtmOpenDate = lstOperation.Single(o => o.m_intAnasthesiaID == intAnaID).m_objRequisition.m_dtmOpenDate;
+                Assert.True(clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>().m_lngConfirmReceive(new[] { objReq }, "0000001") > 0);
+                objRecordSvc.m_lngQueryApplInfoIsHas(intAnaID.ToString(), out dtbReq, "0000001");
+                Assert.Single(dtbReq.Rows);
                 // 删除 in void mode (作废)
                 Assert.True(objRecord.m_lngUpdateApplVoid(intAnaID) > 0);
                 clsParameterSqlTool.s_lngQuery("select status_int from t_ana_requisition where anaesthesiaid_int = ?", out dtbReq, intAnaID);
@@ -637,6 +649,119 @@ namespace jalmeDor.Tests
             finally
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where anaesthesiaid_int = ?", intAnaID);
+            }
+        }
+
+        [Fact]
+        public void ContinuousDrugDialogOffersTheSeededSpeedUnits()
+        {
+            s_mthLoginAsAdmin();
+            // 持续用药 dialog's 单位 list (013 clsAnaContinuesDrugDomain.m_mthGetSuggestDosageSpeed through 004 clsMedicineDomain)
+            jalmeDor.Ana.ValueObject.clsPublicIDAndName[] objSpeeds = jalmeDor.Ana.Base.CommonInfo.clsMedicineDomain.GetInstance().m_lstGetSpeed();
+            Assert.Contains(objSpeeds, u => u.m_strName == "ml/h");
+            Assert.Contains(objSpeeds, u => u.m_strName == "μg/kg/min");
+        }
+
+        [Fact]
+        public void PatientsAdmissionsAreListedNewestFirstWithTheCurrentOneInFull()
+        {
+            s_mthLoginAsAdmin();
+            // 004 clsAnePatientManager (the anaesthesia forms' patient of a visit): admissions of a patient and the newest in full
+            string strPatientID = "T" + new Random().Next(10000000, 99999999);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '麻醉住院', '男')", strPatientID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, deptid_chr)
+values (?, '0000001', ?, ?, ?, 1, '0000301'), (?, '0000001', ?, ?, ?, 1, '0000302')", strPatientID + "1", strPatientID, strPatientID + "A", new DateTime(2021, 3, 1),
+                strPatientID + "2", strPatientID, strPatientID + "B", new DateTime(2022, 5, 6));
+            try
+            {
+                List<DateTime> lstAdmissions = jalmeDor.Ana.Base.CommonInfo.clsAnePatientManager.m_lstGetInPatientRecord(strPatientID);
+                Assert.Equal(new[] { new DateTime(2022, 5, 6), new DateTime(2021, 3, 1) }, lstAdmissions);
+                clsEmrInBedPatient_VO objInBed;
+                jalmeDor.Ana.Base.CommonInfo.clsAnePatientManager.m_lngGetSpecialMinPatinetInfo(strPatientID, out objInBed);
+                Assert.Equal(strPatientID + "B", objInBed.m_strINPATIENTID_CHR);
+                Assert.Equal("0000302", objInBed.m_strDEPTID_CHR);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where patientid_chr = ?", strPatientID);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strPatientID);
+            }
+        }
+
+        [Fact]
+        public void AidedPreoperativeVisitIsReplacedOnChangeAndGoneWhenDeleted()
+        {
+            s_mthLoginAsAdmin();
+            // 辅助术前访视 (014 Inf_clsSvc_AidAnaPreopsVisits_obdatix_* as clsDcl_AidAnaPreopsVisits_obdatix calls them): one sheet an operation
+            clsVO_AidAnaPreopsVisits_obdatix objVO = new clsVO_AidAnaPreopsVisits_obdatix { m_lngAnaId = new Random().Next(900000000, 999999999), m_strPatientName = "张三", m_strWeight = "60" };
+            objVO.m_dtmOpenDate = new DateTime(DateTime.Now.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond);
+            jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Update objSvc = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Update>();
+            jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Query objQuery = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Query>();
+            Assert.True(objSvc.m_lngAddAidAnaPreopsVisits(objVO, "0000001") > 0);
+            objVO.m_strWeight = "62";
+            Assert.True(objSvc.m_lngUpdateAidAnaPreopsVisits(objVO, "0000001") > 0);
+            clsVO_AidAnaPreopsVisits_obdatix objRead;
+            objQuery.m_lngGetAidAnaPreopsVisits(objVO.m_lngAnaId, out objRead, "0000001");
+            Assert.Equal("62", objRead.m_strWeight);
+            Assert.True(objSvc.m_lngDeleteAidAnaPreopsVisits(objVO, "0000001") > 0);
+            objQuery.m_lngGetAidAnaPreopsVisits(objVO.m_lngAnaId, out objRead, "0000001");
+            Assert.Null(objRead);
+        }
+
+        [Fact]
+        public void OperationStatusSetOnARequisitionIsListedForItsDayAndOnTheScreenBoard()
+        {
+            s_mthLoginAsAdmin();
+            // 016 clsDcl_OperationStatus's services: a status of the dictionary is set on an operation and listed with it
+            DateTime dtmDay = new DateTime(2030, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(13), "02", 4);
+            Assert.True(new clsRequisitionDocumentDomain().m_lngAddNewRecord(objReq) > 0);
+            List<clsOperation> lstOperation;
+            new clsScheduilingDomain().m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            int intAnaID = lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate).m_intAnasthesiaID;
+            Inf_clsSvc_OperationStatus_Update objSvc = clsServiceProxyFactory.Create<Inf_clsSvc_OperationStatus_Update>();
+            string strStatusID;
+            Assert.True(objSvc.m_lngAddOpsStatusDict("测试入室", true, true, "Blue", out strStatusID, "0000001") > 0);
+            try
+            {
+                Assert.True(objSvc.m_lngSaveOpsStatus(intAnaID.ToString(), strStatusID, "0000001") > 0);
+                Inf_clsSvc_OperationStatus_Query objQuery = clsServiceProxyFactory.Create<Inf_clsSvc_OperationStatus_Query>();
+                System.Data.DataTable dtbAll, dtbPage;
+                objQuery.m_lngGetOperationStatus_All(dtmDay, dtmDay.AddDays(1), null, "2020000101", null, out dtbAll, jalmeDor.Base.Global.Data.enmHjalriria.BeiGao, "0000001");
+                Assert.Equal("测试入室", dtbAll.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["anaesthesiaid_int"]) == intAnaID)["opsstatusdesc_vchr"].ToString());
+                int intBegin = 0;
+                objQuery.m_lngGetOperationStatus_ShowInScreen(ref intBegin, 50, dtmDay, dtmDay.AddDays(1), out dtbPage, jalmeDor.Base.Global.Data.enmHjalriria.BeiGao, "0000001");
+                Assert.Contains(dtbPage.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt32(r["anaesthesiaid_int"]) == intAnaID);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_opsstatusdict where opsstatusid_chr = ? and hjalririaid_chr = '0000001'", strStatusID);
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where anaesthesiaid_int = ?", intAnaID);
+            }
+        }
+
+        [Fact]
+        public void RequisitionOffersTheAsaLevelsInUseAndTheirOperationLevelsOnce()
+        {
+            s_mthLoginAsAdmin();
+            // 015 clsRequisitionDomain (添加手术申请单界面): ASA levels in use and the operation levels they name, each once; a stopped one is left out
+            string strKey = "T" + new Random().Next(10000, 99999);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_ana_asaleval (asa_id, hjalririaid_chr, asaname_vchr, asaleval_chr, status_int)
+values (?, '0000001', 'ASA T1', ?, 1), (?, '0000001', 'ASA T2', ?, 1), (?, '0000001', 'ASA T3', ?, 0)", strKey + "1", strKey, strKey + "2", strKey, strKey + "3", strKey + "X");
+            try
+            {
+                jalmeDor.Ana.Requisition.Gui.clsRequisitionDomain objDomain = new jalmeDor.Ana.Requisition.Gui.clsRequisitionDomain();
+                System.Data.DataTable dtbAsa;
+                objDomain.m_lngGetAnaLevel(out dtbAsa);
+                Assert.Equal(2, dtbAsa.Rows.Cast<System.Data.DataRow>().Count(r => r["asa_id"].ToString().StartsWith(strKey)));
+                string[] strLevels;
+                objDomain.m_lngGetOpLevel(out strLevels);
+                Assert.Equal(1, strLevels.Count(l => l == strKey));
+                Assert.DoesNotContain(strKey + "X", strLevels);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_asaleval where asa_id like ? and hjalririaid_chr = '0000001'", strKey + "%");
             }
         }
 }

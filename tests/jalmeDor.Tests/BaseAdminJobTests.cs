@@ -841,12 +841,13 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
         public void InsuranceUploadFindsTheExtensionValuesAndDefaultDepartmentThenKeepsTheDoctorCodeUntilStopped()
         {
             // 员工管理 医保上传: the upload reads the employee's extension values and default department; a registered doctor's code is
-            // stored, then 停用 marks it (4); stopping a code never registered fails.
+            // stored on the employee (the list's 医保编码), then 停用 marks it (4); stopping a code never registered fails.
             string strEmp = "T" + DateTime.Now.Ticks % 100000;
             clsParameterSqlTool.s_lngExecute(@"insert into t_bse_tabcolumnextendvalue (id_chr, table_belong_chr, column_extend_name_chr, table_primarykey_value_chr,
                 column_extend_value_chr, hjalririaid_chr) values (?, 't_bse_employee', 'prm_aaz263', ?, 'D001', ?)", strEmp, strEmp, c_strHosp);
             clsParameterSqlTool.s_lngExecute("insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_dept_int) values (?, 'TD1', ?, 0), (?, 'TD2', ?, 1)",
                 strEmp, c_strHosp, strEmp, c_strHosp);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, empno_chr, hjalririaid_chr) values (?, ?, ?)", strEmp, strEmp, c_strHosp);
             try
             {
                 Inf_clsEmployeeManageSvc objSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
@@ -859,14 +860,14 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
                 Assert.True(objSvc.m_lngStopInsDoctorRegister(strEmp, "Y" + strEmp, "4") > 0);
                 Assert.True(objSvc.m_lngStopInsDoctorRegister(strEmp, "N" + strEmp, "3") < 0);
                 DataTable dtCode;
-                clsParameterSqlTool.s_lngQuery("select status_int from t_bse_insdoctorregister where empid_chr = ?", out dtCode, strEmp);
-                Assert.Equal("4", dtCode.Rows.Cast<DataRow>().Single()[0].ToString());
+                clsParameterSqlTool.s_lngQuery("select ins_code_chr || '/' || ins_status from t_bse_employee where empid_chr = ?", out dtCode, strEmp);
+                Assert.Equal("Y" + strEmp + "/4", dtCode.Rows[0][0].ToString());
             }
             finally
             {
                 s_mthDelete("delete from t_bse_tabcolumnextendvalue where id_chr = ?", strEmp);
                 s_mthDelete("delete from t_bse_deptemp where empid_chr = ?", strEmp);
-                s_mthDelete("delete from t_bse_insdoctorregister where empid_chr = ?", strEmp);
+                s_mthDelete("delete from t_bse_employee where empid_chr = ?", strEmp);
             }
         }
 
@@ -887,6 +888,104 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
             finally
             {
                 s_mthDelete("delete from t_bse_employee where empid_chr like ?", strEmp + "_");
+            }
+        }
+
+        [Fact]
+        public void DepartmentInsuranceUploadStateIsReadBackThenVoided()
+        {
+            // 部门维护 科室信息上传: after the insurer's answer the state is stored and read back (the button then offers 作废); voiding clears it.
+            string strID = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, modify_dat, category_int, inpatientoroutpatient_int,
+                stdbed_count_int, status_int) values (?, ?, 'Ybks', now(), 0, 0, 0, 1)", strID, c_strHosp);
+            try
+            {
+                DeptVO objRead;
+                Assert.True(clsServiceProxyFactory.Create<Inf_clsDeptManageSvc_Modify>().m_lngYBUploadDept(null, strID, "0000001", 1, c_strHosp) > 0);
+                clsServiceProxyFactory.Create<Inf_clsDeptManageSvc>().m_lngGetDeptBuyID(strID, c_strHosp, out objRead);
+                Assert.Equal(1, objRead.m_intYBUploadStatus);
+                Assert.True(clsServiceProxyFactory.Create<Inf_clsDeptManageSvc_Modify>().m_lngYBUploadDept(null, strID, "0000001", 0, c_strHosp) > 0);
+                clsServiceProxyFactory.Create<Inf_clsDeptManageSvc>().m_lngGetDeptBuyID(strID, c_strHosp, out objRead);
+                Assert.Equal(0, objRead.m_intYBUploadStatus);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_deptdesc where deptid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void ExtensionValuesAreListedPerRecordFoundBySearchAndRemoved()
+        {
+            // 扩展属性 data list (056): one row per record with a column per extension name; the search key finds a record by a value;
+            // removed records no longer list.
+            string strKey = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_tabcolumnextendvalue (id_chr, table_belong_chr, column_extend_name_chr, table_primarykey_value_chr,
+                column_extend_value_chr, hjalririaid_chr) values (?, 't_test', 'yzrylb', ?, 'Yishi', ?), (?, 't_test', 'lxdh', ?, '5550101', ?)",
+                strKey + "a", strKey, c_strHosp, strKey + "b", strKey, c_strHosp);
+            try
+            {
+                var objSvc = clsServiceProxyFactory.Create<global::Base.TableColumnExtend.Gui.DomainController.Inf_clsTabColumnExtendDataList>();
+                List<string> lstNames = new List<string> { "yzrylb", "lxdh" };
+                DataTable dtList, dtOne;
+                Assert.True(objSvc.m_lngGetTabColumnExtendValueDataList(c_strHosp, "t_test", lstNames, "5550101", out dtList) > 0);
+                Assert.Equal("Yishi", dtList.Rows.Cast<DataRow>().Single(r => r[0].ToString() == strKey)["yzrylb"].ToString());
+                Assert.True(objSvc.m_lngQueryTabColumnExtendValue(c_strHosp, "t_test", lstNames, strKey, out dtOne) > 0);
+                Assert.Equal("5550101", dtOne.Rows[0]["lxdh"].ToString());
+                Assert.True(objSvc.m_mthDeleteTabColumnExtendValue(c_strHosp, "t_test", new List<string> { strKey }, "0000001") > 0);
+                objSvc.m_lngQueryTabColumnExtendValue(c_strHosp, "t_test", lstNames, strKey, out dtOne);
+                Assert.Empty(dtOne.Rows);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_tabcolumnextendvalue where table_primarykey_value_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void EmployeeIsOnlineAfterActivityUntilLoggedOff()
+        {
+            // 040 clsLoginSetValueTool 在线/退出 and clsGlobalValueTool.m_mthCheckOnlineStatus.
+            string strEmp = "T" + DateTime.Now.Ticks % 100000;
+            try
+            {
+                string strStatus;
+                new jalmeDor.Base.Global.Info.clsLoginSetValueTool().m_mthActiveOnlin(strEmp, c_strHosp, DateTime.Now);
+                new jalmeDor.Base.Global.Info.clsGlobalValueTool().m_mthCheckOnlineStatus(strEmp, c_strHosp, out strStatus);
+                Assert.Equal("1", strStatus);
+                new jalmeDor.Base.Global.Info.clsLoginSetValueTool().m_mthLoginOff(strEmp, c_strHosp);
+                new jalmeDor.Base.Global.Info.clsGlobalValueTool().m_mthCheckOnlineStatus(strEmp, c_strHosp, out strStatus);
+                Assert.Equal("0", strStatus);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_sys_emponline where empid_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
+        public void FormRecordWithASyncTargetIsOfferedToThePacsBookingOfItsDay()
+        {
+            // 影像检查预约登记 (318) 电子申请单: a patient's custom-form record whose form syncs to a system form is listed for its day with
+            // the field links and the record's content; a deleted record is not.
+            int intForm = (int)(DateTime.Now.Ticks % 100000) + 900000;
+            clsParameterSqlTool.s_lngExecute(@"insert into t_custom_data (record_id, hjalririaid_chr, formid_int, status_int, patientid_chr, create_dat, content_txt)
+                values (?, ?, ?, 0, 'P1', now(), '<ctlRichTextBox1 VALUE=""Xiongpian"" />'), (?, ?, ?, 1, 'P2', now(), '')", intForm, c_strHosp, intForm, intForm + 1, c_strHosp, intForm);
+            clsParameterSqlTool.s_lngExecute("insert into t_custom_sync (formid_int, other_form_id, direction_int, hjalririaid_chr, syncfield_txt) values (?, 'frmPacsApply', 0, ?, '<ctlRichTextBox1 FIELDNAME=\"jcbw\" />')",
+                intForm, c_strHosp);
+            try
+            {
+                jalmeDor.Pacs.ValueObject.clsCustom_SyncInfo[] arrInfo;
+                Assert.True(new jalmeDor.Pacs.Opr.Register.Gui.clsControlPacsBooking().m_mthGetWaitList(DateTime.Today, DateTime.Today.AddDays(1), out arrInfo) > 0);
+                var objInfo = arrInfo.Single(o => o.m_intRecordID == intForm || o.m_intRecordID == intForm + 1);
+                Assert.Equal("P1/frmPacsApply", objInfo.m_strPatientID + "/" + objInfo.m_objTarget_GUI.m_strTarget_Form_ID);
+                Assert.Contains("jcbw", objInfo.m_strSyncField);
+                Assert.Contains("Xiongpian", objInfo.m_strSyncData);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_custom_data where formid_int = ?", intForm);
+                clsParameterSqlTool.s_lngExecute("delete from t_custom_sync where formid_int = ?", intForm);
             }
         }
 

@@ -94,6 +94,8 @@ namespace jalmeDor.Tests
             s_mthLoginAsAdmin();
             string strMed = "MT" + DateTime.Now.Ticks.ToString().Substring(8);
             long lngSeries = DateTime.Now.Ticks % 1000000000;
+            try
+            {
             Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, opunit_chr, ipunit_chr, packqty_dec)
 values (?, '0000001', '阿莫西林胶囊', '1', ?, '盒', '粒', 24)", strMed, strMed) > 0);
             Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, oprealgross_int, iprealgross_int, opretailprice_int, ipretailprice_int, status)
@@ -108,6 +110,228 @@ values (?, '0000001', ?, '0000431', 3, 72, 2, ?), (?, '0000001', ?, '0000431', 1
             Assert.Equal(37.5m, Convert.ToDecimal(dr["outsum"]));
             Assert.True(objDomain.m_lngGetMedPurchaseSellStock("0000431", 1, "2", new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), out dtResult) > 0);
             Assert.Empty(dtResult.Rows);
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        /// <summary>Removes a test's own medicine with its pharmacy stock and ledger rows.</summary>
+        private static void s_mthDeleteMedicine(string p_strMedicineID)
+        {
+            foreach (string strTable in new[] { "t_ds_recipeaccount_detail", "t_ds_putmedaccount_detail", "t_ds_storage_detail", "t_bse_medicine" })
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where medicineid_chr = ?", p_strMedicineID);
+            }
+        }
+
+        [Fact]
+        public void RecipeOutByMedicineIsSummedPerPrescribingDeptNetOfReturns()
+        {
+            // In January the outpatient pharmacy (store 0043, dept 0000431) gave a medicine out to two departments' prescriptions
+            // and an inpatient ward, one department brought some back: the report nets each department's amount and sum, keeps the
+            // outpatient ledger alone for outpatient prescriptions, and narrows to one department.
+            s_mthLoginAsAdmin();
+            string strMed = "MR" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr, medspec_vchr)
+values (?, '0000001', '头孢克肟片', '1', ?, '片', '0.1g*6片')", strMed, strMed) > 0);
+                DateTime dtmJan = new DateTime(2026, 1, 10, 10, 0, 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_recipeaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, deptid_chr, ipamount_int, ipretailprice_int, type_int, operatedate_dat)
+values (?, '0000001', ?, '0000431', '0000391', 12, 2, 2, ?), (?, '0000001', ?, '0000431', '0000391', 6, 2, 1, ?), (?, '0000001', ?, '0000431', '0000392', 6, 2, 2, ?), (?, '0000001', ?, '0000431', '0000392', 6, 2, 2, ?)",
+                    lngSeries, strMed, dtmJan, lngSeries + 1, strMed, dtmJan.AddDays(1), lngSeries + 2, strMed, dtmJan, lngSeries + 3, strMed, new DateTime(2026, 2, 1, 10, 0, 0)) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_putmedaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, deptid_chr, ipamount_int, ipretailprice_int, type_int, operatedate_dat)
+values (?, '0000001', ?, '0000431', '0000392', 3, 2, 2, ?)", lngSeries, strMed, dtmJan) > 0);
+                object objDomain = s_objDomain(typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport), "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_RecipeByMedicineDeptReport");
+                Func<string, int, DataTable> fncQuery = (p_strDept, p_intType) =>
+                {
+                    object[] objArgs = { false, "0043", p_strDept, strMed, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31, 23, 59, 59), p_intType, null, null };
+                    Assert.True((long)s_objCall(objDomain, "m_lngGetRecipeByMedicineDeptReport", objArgs) > 0);
+                    return (DataTable)objArgs[7];
+                };
+                Func<DataTable, string[]> fncRows = dtb => dtb.Rows.Cast<DataRow>().Select(r => r["deptid_chr"] + ":" + Convert.ToDecimal(r["ipamount"]).ToString("0") + ":" + Convert.ToDecimal(r["sumprice"]).ToString("0")).ToArray();
+                Assert.Equal(new[] { "0000391:6:12", "0000392:9:18" }, fncRows(fncQuery("", 0)));
+                Assert.Equal(new[] { "0000391:6:12", "0000392:6:12" }, fncRows(fncQuery("", 1)));
+                Assert.Equal(new[] { "0000392:3:6" }, fncRows(fncQuery("0000392", 2)));
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void MonthComparisonAddsDispensingAndWardPutsAgainstTheMonthBefore()
+        {
+            // February's dispensing (4 given, 1 returned) and ward puts (2) of the outpatient pharmacy add up to 5 (10 yuan) against
+            // January's 10 (20 yuan), which ranks first among the chosen medicine's codes; a month without use shows no row.
+            s_mthLoginAsAdmin();
+            string strMed = "MC" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr, medspec_vchr)
+values (?, '0000001', '布洛芬片', '1', ?, '片', '0.2g*20片')", strMed, strMed) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_recipeaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, ipamount_int, ipretailprice_int, type_int, operatedate_dat)
+values (?, '0000001', ?, '0000431', 10, 2, 2, ?), (?, '0000001', ?, '0000431', 4, 2, 2, ?), (?, '0000001', ?, '0000431', 1, 2, 1, ?)",
+                    lngSeries, strMed, new DateTime(2026, 1, 20), lngSeries + 1, strMed, new DateTime(2026, 2, 3), lngSeries + 2, strMed, new DateTime(2026, 2, 4)) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_putmedaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, ipamount_int, ipretailprice_int, type_int, operatedate_dat)
+values (?, '0000001', ?, '0000431', 2, 2, 2, ?)", lngSeries, strMed, new DateTime(2026, 2, 5)) > 0);
+                Type typForm = typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS);
+                object objDomain = s_objDomain(typForm, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_MeidicineMonthComparison_DS");
+                Func<int, DataTable> fncMonth = p_intMonth =>
+                {
+                    DateTime dtmBegin = new DateTime(2026, p_intMonth, 1);
+                    object[] objSend = { dtmBegin, dtmBegin.AddMonths(1).AddSeconds(-1), "0000431", true, strMed, null, null };
+                    object[] objPut = (object[])objSend.Clone();
+                    Assert.True((long)s_objCall(objDomain, "m_lngQuerySendMedicineDetail", objSend) > 0);
+                    Assert.True((long)s_objCall(objDomain, "m_lngQueryPutMedicineDetail", objPut) > 0);
+                    return (DataTable)typForm.Assembly.GetType("jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsCtl_MeidicineMonthComparison_DS")
+                        .GetMethod("m_dtbCompare", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                        .Invoke(null, new object[] { new[] { (DataTable)objSend[5], (DataTable)objPut[5] }, new[] { (DataTable)objSend[6], (DataTable)objPut[6] } });
+                };
+                DataRow dr = fncMonth(2).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "5", "10", "10", "20", "1" }, new[] { "amount_int", "newretailprice_int", "oldamount_int", "oldretailprice_int", "oldsort" }.Select(c => Convert.ToDecimal(dr[c]).ToString("0")).ToArray());
+                Assert.Empty(fncMonth(4).Rows);
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void RecipesByDeptCountEachPrescriptionOnceAndSumItsLines()
+        {
+            // Two prescriptions of one department (one with two lines) and one of another, all given out by the outpatient
+            // pharmacy on one day: the first department counts 2 prescriptions, the second 1, each with its lines' retail sum.
+            s_mthLoginAsAdmin();
+            string strMed = "MD" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            DateTime dtmDay = new DateTime(2026, 3, 9, 9, 0, 0);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr)
+values (?, '0000001', '维生素C片', '1', ?, '片')", strMed, strMed) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_recipeaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, deptid_chr, outpatrecipeid_chr, ipamount_int, ipretailprice_int, type_int, operatedate_dat)
+values (?, '0000001', ?, '0000431', 'D1', ? || 'a', 10, 1, 2, ?), (?, '0000001', ?, '0000431', 'D1', ? || 'a', 5, 1, 2, ?), (?, '0000001', ?, '0000431', 'D1', ? || 'b', 2, 1, 2, ?), (?, '0000001', ?, '0000431', 'D2', ? || 'c', 3, 1, 2, ?)",
+                    lngSeries, strMed, strMed, dtmDay, lngSeries + 1, strMed, strMed, dtmDay, lngSeries + 2, strMed, strMed, dtmDay, lngSeries + 3, strMed, strMed, dtmDay) > 0);
+                object objDomain = s_objDomain(typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport), "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_RecipeByDeptReport");
+                object[] objArgs = { false, "0043", dtmDay.Date, dtmDay.Date.AddDays(1), 1, null, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetRecipeByDept", objArgs) > 0);
+                Assert.Equal(new[] { "D1:2:17", "D2:1:3" }, ((DataTable)objArgs[5]).Rows.Cast<DataRow>().Where(r => r["deptid_chr"].ToString().StartsWith("D"))
+                    .Select(r => r["deptid_chr"] + ":" + r["cfs"] + ":" + r["je"]).ToArray());
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void CheckResultListsTheInpatientsApprovedImageReportsWithTheirPictures()
+        {
+            // The check-result window (opened from the patient report query) lists an inpatient's approved image reports, newest
+            // first, each with its findings and diagnosis and a reference to each picture, which fetches the picture's bytes; a
+            // report not yet approved is left out.
+            s_mthLoginAsAdmin();
+            string strKey = "CK" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport (reportid, hjalririaid_chr, inhjalririano, examinename, examinedesc, examineprompt, examinedate, status)
+values (? || 'a', '0000001', ?, '胸部正位', '两肺纹理清晰', '心肺未见异常', ?, 2), (? || 'b', '0000001', ?, '腹部平片', '肠管积气 & 扩张', '肠梗阻?', ?, 2), (? || 'c', '0000001', ?, '头颅CT', '', '', ?, 1)",
+                    strKey, strKey, new DateTime(2026, 3, 1), strKey, strKey, new DateTime(2026, 3, 2), strKey, strKey, new DateTime(2026, 3, 3)) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport_picture (pictureid, reportid, indexno, picdata, hjalririaid_chr)
+values (? || 'p1', ? || 'b', 1, ?, '0000001')", strKey, strKey, new byte[] { 1, 2, 3 }) > 0);
+                object objCtl = s_objDomain(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery), "jalmeDor.Mt.Ris.Gui.clsCtl_CheckResult");
+                object[] objArgs = { "no-card", strKey, null };
+                s_objCall(objCtl, "m_mthGetCheckContent", objArgs);
+                jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[] objReports = (jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[])objArgs[2];
+                Assert.Equal(new[] { "腹部平片", "胸部正位" }, objReports.Select(r => r.m_strCheckName).ToArray());
+                System.Xml.Linq.XElement xmlContent = System.Xml.Linq.XElement.Parse("<r>" + objReports[0].m_strCheckContent + "</r>");
+                Assert.Equal("肠管积气 & 扩张", xmlContent.Elements("Item").Single(x => (string)x.Attribute("name") == "图像所见").Value);
+                byte[] bytImage;
+                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Mt.Ris.Gui.Inf_clsCheckResultServ>().m_lngGetCheckImg(xmlContent.Element("image").Value, out bytImage);
+                Assert.Equal(new byte[] { 1, 2, 3 }, bytImage);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport_picture where reportid like ? || '%'", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport where reportid like ? || '%'", strKey);
+            }
+        }
+
+        [Fact]
+        public void PathologyApplyIsListedByCardAndItsFormIsSaved()
+        {
+            // A pathology apply made for a card is listed for that card (with its source and charge status), the apply form's
+            // changes are saved and read back, a report date puts it in the report list, and a deleted apply is gone.
+            s_mthLoginAsAdmin();
+            string strCard = "GT" + DateTime.Now.Ticks % 100000000;
+            jalmeDor.Mt.Ris.Gui.clsDataQuery objQuery = new jalmeDor.Mt.Ris.Gui.clsDataQuery();
+            var lstApply = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>> {
+                new System.Collections.Generic.Dictionary<string, string> { { "cardno_vchr", strCard }, { "name_vchr", "病理测试" }, { "itemname_vchr", "组织病理检查" }, { "sysfrom_int", "2" } } };
+            try
+            {
+                Assert.True(objQuery.m_lngCreateGTPacsApply_talrara(lstApply) > 0);
+                DataTable dtApply;
+                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
+                DataRow dr = dtApply.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "组织病理检查", "住院", "未收费" }, new[] { "itemname_vchr", "sysfrom", "chargestatus" }.Select(c => dr[c].ToString()).ToArray());
+                jalmeDor.Ris.ValueObject.clsGTPacsApply_VO objVO = new jalmeDor.Ris.ValueObject.clsGTPacsApply_VO { intApplyid = Convert.ToInt32(dr["applyid_int"]), strBodyparts = "胃窦", intFixedtime_Hour = 2, intHiv = 1, datSubmissiondate = new DateTime(2026, 12, 1, 9, 0, 0), strJianshu = "3" };
+                Assert.True(objQuery.m_lngUpdateGTPacsApply_talrara(objVO) > 0);
+                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
+                Assert.Equal(new[] { "胃窦", "2", "1", "3" }, new[] { "bodyparts_vchr", "fixedtime_hour_int", "hiv_int", "jianshu_vchr" }.Select(c => dtApply.Rows[0][c].ToString()).ToArray());
+                objQuery.m_lngGetGTPacsReport_talrara(strCard, out dtApply);
+                Assert.Empty(dtApply.Rows);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_gtpacs_apply set reportdate_dat = ? where cardno_vchr = ?", DateTime.Now, strCard);
+                objQuery.m_lngGetGTPacsReport_talrara(strCard, out dtApply);
+                Assert.Single(dtApply.Rows);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_gtpacs_apply set deleted_int = 1 where cardno_vchr = ?", strCard);
+                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
+                Assert.Empty(dtApply.Rows);
+                objVO.strBodyparts = "x";
+                Assert.True(objQuery.m_lngUpdateGTPacsApply_talrara(objVO) < 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_gtpacs_apply where cardno_vchr = ?", strCard);
+            }
+        }
+
+        [Fact]
+        public void CaseRecordPrintFindsTheCardsCheckAppliesAndReportRecordsInDateOrder()
+        {
+            // The whole-case print (102) asks the check query (created by name) for a card's submitted applies of one type and a
+            // patient's records of one report form, each as dates with their IDs, oldest first; other types and forms stay out.
+            s_mthLoginAsAdmin();
+            string strKey = "CR" + DateTime.Now.Ticks % 100000000;
+            long lngRecord = DateTime.Now.Ticks % 1000000000000;
+            object objQuery = Activator.CreateInstance(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery).Assembly.GetType("jalmeDor.Mt.Ris.Gui.clsDataQuery"));
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, cardno, typeid, applydate, submitted, deleted)
+values (?, ?, '7', ?, 1, 0), (?, ?, '7', ?, 1, 0), (?, ?, '13', ?, 1, 0), (?, ?, '7', ?, 0, 0)", strKey + "b", strKey, new DateTime(2026, 3, 2), strKey + "a", strKey, new DateTime(2026, 3, 1),
+                    strKey + "c", strKey, new DateTime(2026, 3, 3), strKey + "d", strKey, new DateTime(2026, 3, 4)) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_apply_report (recordid, formclsname, patientid, ceateddate)
+values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngRecord, strKey, new DateTime(2026, 3, 5, 8, 30, 0), lngRecord + 1, strKey, new DateTime(2026, 3, 6)) > 0);
+                object[] objArgs = { strKey, "Applydate", "7", null, null };
+                s_objCall(objQuery, "m_lngGetApplyDateByPatientID", objArgs);
+                Assert.Equal(new[] { "2026-03-01 00:00:00", "2026-03-02 00:00:00" }, (string[])objArgs[3]);
+                Assert.Equal(new[] { strKey + "a", strKey + "b" }, (string[])objArgs[4]);
+                objArgs = new object[] { strKey, "ceateddate", "frmB_UltrasonicReport", null, null };
+                s_objCall(objQuery, "m_lngGetCreateDateByPatientID", objArgs);
+                Assert.Equal(new[] { "2026-03-05 08:30:00" }, (string[])objArgs[3]);
+                Assert.Equal(new[] { lngRecord.ToString() }, (string[])objArgs[4]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where cardno = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_apply_report where patientid = ?", strKey);
+            }
         }
 
         /// <summary>Calls an internal domain method of the form (string, out T) and returns the out value.</summary>

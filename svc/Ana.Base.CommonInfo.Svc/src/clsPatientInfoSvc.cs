@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.EnterpriseServices;
+using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 
@@ -41,6 +42,70 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
   left join t_bse_bed e on e.bedid_chr = c.bedid_chr and e.hjalririaid_chr = c.hjalririaid_chr
  where a.hjalririaid_chr = ? and " + p_strColumnName + @" = ?
  order by c.inpatient_dat desc", out p_dtValue, p_strHospitlid_chr, p_strValue);
+        }
+
+        /// <summary>
+        /// 病人的在院登记(004 clsAnePatientManager 所读的列; 有多次住院时最近的在前)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSpecialMinPatinetInfo(string p_strPatientID, out DataTable p_dtValue, string p_strHospitlid_chr)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select c.patientid_chr, c.inpatientid_chr, c.inpatient_dat, c.state_int, nvl(a.name_vchr, a.lastname_vchr) as lastname_vchr,
+       a.sex_chr, a.birth_dat, c.registerid_chr, c.deptid_chr, c.areaid_chr as inbedareaid_chr, e.code_chr, c.bedid_chr, c.inpatientcount_int, c.pstatus_int
+  from t_opr_bih_register c
+  join t_bse_patient a on a.patientid_chr = c.patientid_chr and a.hjalririaid_chr = c.hjalririaid_chr
+  left join t_bse_bed e on e.bedid_chr = c.bedid_chr and e.hjalririaid_chr = c.hjalririaid_chr
+ where c.patientid_chr = ? and c.hjalririaid_chr = ? and c.status_int = 1
+ order by c.inpatient_dat desc", out p_dtValue, p_strPatientID, p_strHospitlid_chr);
+        }
+
+        /// <summary>
+        /// 病人各次住院的入院时间(最近的在前)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetInPatientRecord(string p_strPatientID, out DateTime[] p_lstRecord, string p_strHospitlid_chr)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select inpatient_dat from t_opr_bih_register
+ where patientid_chr = ? and hjalririaid_chr = ? and status_int = 1 and inpatient_dat is not null order by inpatient_dat desc", out dtbValue, p_strPatientID, p_strHospitlid_chr);
+            p_lstRecord = new DateTime[lngRes > 0 ? dtbValue.Rows.Count : 0];
+            for (int i = 0; i < p_lstRecord.Length; i++)
+            {
+                p_lstRecord[i] = Convert.ToDateTime(dtbValue.Rows[i][0]);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 病人的基本信息与最近一次住院(无此病人时为 null)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryPatientInfo(string p_strPateintID, out clsPatientBaseInfo p_objPateintInfo, string p_strHospitlid_chr)
+        {
+            p_objPateintInfo = null;
+            DataTable dtbValue;
+            long lngRes = m_lngGetPatientInfo("a.patientid_chr", p_strPateintID, out dtbValue, p_strHospitlid_chr);
+            if (lngRes <= 0 || dtbValue.Rows.Count == 0)
+            {
+                return lngRes;
+            }
+            DataRow dr = dtbValue.Rows[0];
+            p_objPateintInfo = new clsPatientBaseInfo();
+            p_objPateintInfo.m_strPatientID = dr["patientid_chr"].ToString();
+            p_objPateintInfo.m_strPatientCardID = dr["patientcardid_chr"].ToString();
+            p_objPateintInfo.m_strName = dr["name_vchr"].ToString();
+            p_objPateintInfo.m_strSex = dr["sex_chr"].ToString();
+            p_objPateintInfo.m_dtmBirthDate = dr["birth_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["birth_dat"]);
+            p_objPateintInfo.m_strAddress = dr["homeaddress_vchr"].ToString();
+            p_objPateintInfo.m_strInPatientID = dr["inpatientid_chr"].ToString();
+            p_objPateintInfo.m_dtmInPatientDate = dr["inpatient_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["inpatient_dat"]);
+            p_objPateintInfo.m_strRegisterID = dr["registerid_chr"].ToString();
+            p_objPateintInfo.m_strDeptID = dr["deptid_chr"].ToString();
+            p_objPateintInfo.m_strDeptName = dr["deptname_vchr"].ToString();
+            p_objPateintInfo.m_strAreaID = dr["areaid_chr"].ToString();
+            p_objPateintInfo.m_strAreaName = dr["areaname_vchr"].ToString();
+            p_objPateintInfo.m_strBedNO = dr["code_chr"].ToString();
+            return lngRes;
         }
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Data;
 using System.EnterpriseServices;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Pub.Utility;
 
@@ -118,6 +121,47 @@ values (?, ?, ?, ?, 0)", strID, p_strHospitlid_chr, s_objParentID(p_strPEnentTyp
         internal static object s_objEmptyToNull(string p_strValue)
         {
             return string.IsNullOrEmpty(p_strValue) ? null : p_strValue;
+        }
+
+        /// <summary>
+        /// 记下病人的一次术中事件(t_ana_eventrecord; 012 clsCtl_AnaEventInit 与麻醉记录单的事件都经此存)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddEventRecord(clsAna_Collection_EventContentValue p_objAnaEvent, string p_strHjalririaId)
+        {
+            long lngNextNum;
+            return s_lngAddEventRecord(p_objAnaEvent, out lngNextNum, p_strHjalririaId);
+        }
+
+        public static long s_lngAddEventRecord(clsAna_Collection_EventContentValue p_objAnaEvent, out long p_lngNextNum, string p_strHjalririaId)
+        {
+            p_lngNextNum = 0;
+            DataTable dtbSeq;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select seq_ana_eventrecord.nextval as seqid from dual", out dtbSeq);
+            if (lngRes <= 0 || dtbSeq.Rows.Count == 0)
+            {
+                return -1;
+            }
+            long lngSeq = Convert.ToInt64(dtbSeq.Rows[0][0]);
+            lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_eventrecord (seq_event_id, hjalririaid_chr, anaid_int, event_id, event_desc, event_flag, inpatientid,
+       inpatientdate, opendate, eventdate, operate_date, modifydate, modifyuserid, status) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)", lngSeq, p_strHjalririaId,
+                p_objAnaEvent.m_intAnaID, p_objAnaEvent.m_strEvent_ID, p_objAnaEvent.m_strEventDesc, p_objAnaEvent.m_strEventFlag, p_objAnaEvent.m_strInPatientID,
+                s_objDate(p_objAnaEvent.m_strInPatientDate), s_objDate(p_objAnaEvent.m_strOpenDate), s_objDate(p_objAnaEvent.m_strEventDate),
+                s_objDate(p_objAnaEvent.m_strOperate_Date), s_objDate(p_objAnaEvent.m_strModifyDate), p_objAnaEvent.m_strModifyUserID);
+            if (lngRes > 0)
+            {
+                p_lngNextNum = lngSeq;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 事件中的时间是客户端按本机格式写的文本: 空或不可识别时存为空
+        /// </summary>
+        public static object s_objDate(string p_strDate)
+        {
+            DateTime dtmValue;
+            return DateTime.TryParse(p_strDate, out dtmValue) && dtmValue != DateTime.MinValue ? (object)dtmValue : DBNull.Value;
         }
     }
 }

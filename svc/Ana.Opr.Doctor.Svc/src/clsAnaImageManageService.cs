@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.EnterpriseServices;
+using jalmeDor.Ana.Dict.Svc;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
@@ -20,24 +21,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         [AutoComplete]
         public long m_lngAddEventRecord(clsAna_Collection_EventContentValue p_objAnaEvent, out long p_lngNextNum, string p_strHjalririaId)
         {
-            p_lngNextNum = 0;
-            DataTable dtbSeq;
-            long lngRes = clsParameterSqlTool.s_lngQuery("select seq_ana_eventrecord.nextval as seqid from dual", out dtbSeq);
-            if (lngRes <= 0 || dtbSeq.Rows.Count == 0)
-            {
-                return -1;
-            }
-            long lngSeq = Convert.ToInt64(dtbSeq.Rows[0][0]);
-            lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_eventrecord (seq_event_id, hjalririaid_chr, anaid_int, event_id, event_desc, event_flag, inpatientid,
-       inpatientdate, opendate, eventdate, operate_date, modifydate, modifyuserid, status) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)", lngSeq, p_strHjalririaId,
-                p_objAnaEvent.m_intAnaID, p_objAnaEvent.m_strEvent_ID, p_objAnaEvent.m_strEventDesc, p_objAnaEvent.m_strEventFlag, p_objAnaEvent.m_strInPatientID,
-                s_objDate(p_objAnaEvent.m_strInPatientDate), s_objDate(p_objAnaEvent.m_strOpenDate), s_objDate(p_objAnaEvent.m_strEventDate),
-                s_objDate(p_objAnaEvent.m_strOperate_Date), s_objDate(p_objAnaEvent.m_strModifyDate), p_objAnaEvent.m_strModifyUserID);
-            if (lngRes > 0)
-            {
-                p_lngNextNum = lngSeq;
-            }
-            return lngRes;
+            return clsAnaEventInitSvc.s_lngAddEventRecord(p_objAnaEvent, out p_lngNextNum, p_strHjalririaId);
         }
 
         /// <summary>
@@ -66,8 +50,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         /// </summary>
         internal static object s_objDate(string p_strDate)
         {
-            DateTime dtmValue;
-            return DateTime.TryParse(p_strDate, out dtmValue) && dtmValue != DateTime.MinValue ? (object)dtmValue : DBNull.Value;
+            return clsAnaEventInitSvc.s_objDate(p_strDate);
         }
     }
 }

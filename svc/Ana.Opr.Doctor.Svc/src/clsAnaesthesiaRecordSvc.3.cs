@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.EnterpriseServices;
+using jalmeDor.Ana.ValueObject;
+using jalmeDor.Ana.Opr.Scheduling.Svc;
 using jalmeDor.Ana.Control.Svc;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.ValueObject;
@@ -26,6 +29,60 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
                 p_objPatientVO = objPatientArr[0];
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 手术日期在时间段内的麻醉记录(未开始采集的不列); p_strSqlCase 为调用方所加的条件(别名 r 即手术申请), 其值在 p_lstParam
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAnaesthesiaRecordList(out clsAnaesthesiaRecord[] p_lstRecord, string p_strSqlCase, List<object> p_lstParam, DateTime p_dtmStart, DateTime p_dtmEnd, string p_strHjalririaId)
+        {
+            List<object> lstValue = new List<object> { p_strHjalririaId, p_dtmStart, p_dtmEnd };
+            if (p_lstParam != null)
+            {
+                lstValue.AddRange(p_lstParam);
+            }
+            DataTable dtbAnaID;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.anaesthesiaid_int from t_ana_requisition r
+ where r.hjalririaid_chr = ? and r.operationdate_dat between ? and ? and r.anaesthesiaid_int is not null " + p_strSqlCase + @"
+ order by r.operationdate_dat", out dtbAnaID, lstValue.ToArray());
+            List<clsAnaesthesiaRecord> lstRecord = new List<clsAnaesthesiaRecord>();
+            for (int i = 0; lngRes > 0 && i < dtbAnaID.Rows.Count; i++)
+            {
+                clsAnaesthesiaRecord objRecord;
+                lngRes = clsAnaRecordStore.s_lngGet(Convert.ToInt32(dtbAnaID.Rows[i][0]), out objRecord, p_strHjalririaId);
+                if (objRecord != null)
+                {
+                    lstRecord.Add(objRecord);
+                }
+            }
+            p_lstRecord = lstRecord.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 记录单药量折算参数(t_ana_rptparm): RptTitle, RptField, RptSpec, SysName
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryRptParm(out DataTable p_dtResult, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngQuery("select rpttitle, rptfield, rptspec, sysname from t_ana_rptparm where hjalririaid_chr = ? order by rpttitle", out p_dtResult, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 该麻醉ID的手术申请是否已签收(确认接收, receive_int = 1): 已签收时返回其一行, 否则空表
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryApplInfoIsHas(string p_objQueryVO, out DataTable p_dtResult, string p_strHjalririaId)
+        {
+            long lngAnaID;
+            p_dtResult = null;
+            if (!long.TryParse(p_objQueryVO, out lngAnaID))
+            {
+                return -1;
+            }
+            return clsParameterSqlTool.s_lngQuery(@"select anaesthesiaid_int, registerid_chr, opendate_dat, receive_int from t_ana_requisition
+ where anaesthesiaid_int = ? and hjalririaid_chr = ? and receive_int = 1", out p_dtResult, lngAnaID, p_strHjalririaId);
         }
     }
 }

@@ -285,5 +285,44 @@ values (?, ?, ?, ?, ?, ?)", out lngAff, strDept[0], p_strCaptial, p_strHjalriria
         }
         #endregion
 
+        /// <summary>
+        /// 确认接收所给申请(receive_int = 1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngConfirmReceive(clsOperationRequisition[] p_objRequistionArr, string p_strHjalririaId)
+        {
+            return s_lngSetFlag("receive_int", p_objRequistionArr, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 所给申请的物品已清点(checkequipment_int = 1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCheckedEquipment(clsOperationRequisition[] p_objRequistionArr, string p_strHjalririaId)
+        {
+            return s_lngSetFlag("checkequipment_int", p_objRequistionArr, p_strHjalririaId);
+        }
+
+        private static long s_lngSetFlag(string p_strColumn, clsOperationRequisition[] p_objRequistionArr, string p_strHjalririaId)
+        {
+            long lngRes = 1;
+            for (int i = 0; lngRes > 0 && p_objRequistionArr != null && i < p_objRequistionArr.Length; i++)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_ana_requisition set " + p_strColumn + " = 1 where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?",
+                    p_objRequistionArr[i].m_strRegisterID, p_objRequistionArr[i].m_dtmOpenDate, p_strHjalririaId);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 手术通知短信: 放入待发短信表(t_ana_sendmessage), 由短信平台取走发送
+        /// </summary>
+        [AutoComplete]
+        public long m_lngMessageInfo(clsAnaSendMessageUseMao p_objMessageInfo, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_ana_sendmessage (hjalririaid_chr, phonenumer_vchr, smscontent_vchr, appdate_dat, status_int, senddate_dat)
+values (?, ?, ?, ?, ?, ?)", p_strHjalririaId, p_objMessageInfo.m_strPhonenumer_vchr, p_objMessageInfo.m_strSmscontent_vchr, p_objMessageInfo.m_dtmAppdate,
+                p_objMessageInfo.m_intStatus_int, p_objMessageInfo.m_dtmSenddate == DateTime.MinValue ? (object)DBNull.Value : p_objMessageInfo.m_dtmSenddate);
+        }
     }
 }

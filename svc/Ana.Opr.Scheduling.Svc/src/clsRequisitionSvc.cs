@@ -358,5 +358,55 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
         {
             return new jalmeDor.Ana.Base.CommonInfo.Svc.clsPatientInfoSvc().m_lngGetPatientInfo("c.inpatientid_chr", p_strInPatientID, out p_dtbValue, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 手术级别列表: 在用ASA分级所对应的手术级别(t_ana_asaleval.asaleval_chr), 按分级顺序各一次
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOpLevel(out string[] p_strLevelArr, string p_strHjalririaId)
+        {
+            DataTable dtbLevel;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select asaleval_chr from t_ana_asaleval where hjalririaid_chr = ? and status_int = 1 and asaleval_chr is not null order by asa_id",
+                out dtbLevel, p_strHjalririaId);
+            List<string> lstLevel = new List<string>();
+            for (int i = 0; lngRes > 0 && i < dtbLevel.Rows.Count; i++)
+            {
+                string strLevel = dtbLevel.Rows[i][0].ToString().Trim();
+                if (!lstLevel.Contains(strLevel))
+                {
+                    lstLevel.Add(strLevel);
+                }
+            }
+            p_strLevelArr = lstLevel.ToArray();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 接收手术短信者的手机号: 职称(technicalrank_chr)属在用的医生护士类别(t_ana_doctortype, 012 所维护)且有手机号的员工
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPhoneNum(out DataTable p_dtbResult, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select e.empid_chr, e.lastname_vchr, e.technicalrank_chr, e.mobile_vchr
+  from t_bse_employee e
+  join t_ana_doctortype t on t.doctortype = e.technicalrank_chr and t.hjalririaid_chr = e.hjalririaid_chr and t.status_int = 1
+ where e.hjalririaid_chr = ? and e.mobile_vchr is not null
+ order by e.empid_chr", out p_dtbResult, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 时间段内有手术的病人与其病区、床位(通知病区送病人)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetWarPatient(out DataTable p_dtbResult, DateTime p_dtmBegin, DateTime p_dtmEnd, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.anaesthesiaid_int, r.patientid_chr, r.inpatientid_chr, r.patientname_vchr, r.operationdate_dat, r.roomid_chr,
+       c.areaid_chr, d.deptname_vchr as areaname_vchr, r.bedno_vchr
+  from t_ana_requisition r
+  left join t_opr_bih_register c on c.inpatientid_chr = r.inpatientid_chr and c.hjalririaid_chr = r.hjalririaid_chr and c.status_int = 1
+  left join t_bse_deptdesc d on d.deptid_chr = c.areaid_chr and d.hjalririaid_chr = c.hjalririaid_chr
+ where r.hjalririaid_chr = ? and r.operationdate_dat between ? and ? and r.status_int >= 0
+ order by c.areaid_chr, r.operationdate_dat", out p_dtbResult, p_strHjalririaId, p_dtmBegin, p_dtmEnd);
+        }
     }
 }

@@ -14,9 +14,8 @@ namespace jalmeDor.Base.Global.Svc
 {
     /// <summary>
     /// 业务层：登录及主窗口使用的全局数据(医院、员工、角色、科室、菜单模块等)。
-    /// Inf_clsGlobalDataSvc 中程序没有调用的方法(电子签名登录的 m_lngGetGlobalEmployeeVO 重载、
-    /// m_lngGetChildHjalriria、m_strGetLocalSetHjalririaIdArr、m_lngActiveOnlin、m_mthCheckOnlineStatus、
-    /// m_lngLoginOff、m_lngGetEmployeeVOByHjalririaId、m_lngGetTitleByHjalririaID、m_lngGetEmpPass)不在此实现。
+    /// 员工在线状态(t_sys_emponline)。Inf_clsGlobalDataSvc 中电子签名登录的 m_lngGetGlobalEmployeeVO 重载、
+    /// m_strGetLocalSetHjalririaIdArr、m_lngGetTitleByHjalririaID 不在此实现(没有调用方说出它们的数据)。
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
@@ -925,6 +924,45 @@ namespace jalmeDor.Base.Global.Svc
             new clsLogText().LogError(p_strEx);
             return 1;
         }
+
+        #region 在线状态
+        /// <summary>
+        /// 员工活动: 记为在线(status_int 1)及最近活动时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngActiveOnlin(string strEmpId, string strHjalririaId, DateTime dtActiveDat)
+        {
+            long lngAffected;
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_sys_emponline set status_int = 1, active_dat = ? where empid_chr = ? and hjalririaid_chr = ?",
+                out lngAffected, dtActiveDat, strEmpId, strHjalririaId);
+            if (lngRes > 0 && lngAffected == 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("insert into t_sys_emponline (empid_chr, hjalririaid_chr, active_dat, status_int) values (?, ?, ?, 1)",
+                    strEmpId, strHjalririaId, dtActiveDat);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 员工是否在线: "1" 在线, "0" 不在线
+        /// </summary>
+        [AutoComplete]
+        public void m_mthCheckOnlineStatus(string strEmpId, string strHjalririaId, out string strStatus)
+        {
+            DataTable dtb;
+            clsParameterSqlTool.s_lngQuery("select status_int from t_sys_emponline where empid_chr = ? and hjalririaid_chr = ?", out dtb, strEmpId, strHjalririaId);
+            strStatus = dtb != null && dtb.Rows.Count > 0 && Convert.ToString(dtb.Rows[0][0]) == "1" ? "1" : "0";
+        }
+
+        /// <summary>
+        /// 员工退出: 记为不在线
+        /// </summary>
+        [AutoComplete]
+        public long m_lngLoginOff(string strEmpId, string strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_sys_emponline set status_int = 0 where empid_chr = ? and hjalririaid_chr = ?", strEmpId, strHjalririaId);
+        }
+        #endregion
 
         #region 工具
 

@@ -106,10 +106,10 @@ namespace jalmeDor.Cp.Opr.Svc
             return clsParameterSqlTool.s_lngQuery(@"select t.cpid_vchr, t." + strWork[1] + ", t." + strWork[2] + ", e.lastname_vchr " + p_strSigner + @"
   from " + strWork[0] + @" t
   left join t_opr_cp_workmark m on m.registerid_chr = ? and m.cpid_vchr = t.cpid_vchr and m.hjalririaid_chr = t.hjalririaid_chr
-       and m.node_int = t." + strWork[1] + " and m.worktype_int = " + p_intType + " and m.work_vchr = t." + strWork[2] + @"
+       and m.node_int = t." + strWork[1] + " and m.worktype_int = ? and m.work_vchr = t." + strWork[2] + @"
   left join t_bse_employee e on e.empid_chr = m.empid_chr
  where t.cpid_vchr = ? and t." + strWork[1] + @" = ? and t.hjalririaid_chr = ?
- order by t.seq_int", out p_dtRecord, m_strRegisterId, strCpPath, intCpNode, p_strHjalririaID);
+ order by t.seq_int", out p_dtRecord, m_strRegisterId, p_intType, strCpPath, intCpNode, p_strHjalririaID);
         }
 
         /// <summary>
@@ -190,8 +190,8 @@ namespace jalmeDor.Cp.Opr.Svc
   left join t_cp_node n on n.cpid_vchr = t.cpid_vchr and n.node_int = t." + strWork[1] + @" and n.hjalririaid_chr = t.hjalririaid_chr
  where t.cpid_vchr = ? and t.hjalririaid_chr = ?
    and not exists (select 1 from t_opr_cp_workmark m where m.registerid_chr = p.registerid_chr and m.cpid_vchr = t.cpid_vchr and m.node_int = t." + strWork[1] + @"
-                   and m.worktype_int = " + intType + " and m.work_vchr = t." + strWork[2] + @" and m.hjalririaid_chr = t.hjalririaid_chr)
- order by t." + strWork[1] + ", t.seq_int", out dtb, strRegisterId, strCpPath, p_strHjalririaID);
+                   and m.worktype_int = ? and m.work_vchr = t." + strWork[2] + @" and m.hjalririaid_chr = t.hjalririaid_chr)
+ order by t." + strWork[1] + ", t.seq_int", out dtb, strRegisterId, strCpPath, p_strHjalririaID, intType);
                 if (lngRes < 0) return lngRes;
                 if (intType == 1) p_objCureResultArr = dtb; else p_objNurseResultArr = dtb;
             }

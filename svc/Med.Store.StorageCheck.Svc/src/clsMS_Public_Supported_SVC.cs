@@ -25,7 +25,7 @@ namespace jalmeDor.Med.Store.StorageCheck.Svc
        m.productorid_chr, m.limitunitprice_mny, nvl(m.ispoison_chr, 'F') as ispoison_chr, nvl(m.ischlorpromazine2_chr, 'F') as ischlorpromazine2_chr,
        m.unitprice_mny, m.tradeprice_mny, m.medicinetypeid_chr, m.ipunit_chr, m.opunit_chr, m.packqty_dec,
        nvl(m.opchargeflg_int, 0) as opchargeflg_int, nvl(m.ipchargeflg_int, 0) as ipchargeflg_int, m.govpriceflag_int,
-       nvl(m.pricingtype_int, 0) as pricingtype_int, m.pycode_chr, m.wbcode_chr,
+       nvl(m.pricingtype_int, 0) as pricingtype_int, nvl(m.ifstop_int, 0) as ifstop_int, m.pycode_chr, m.wbcode_chr,
        m.medicinename_vchr as aliasname_vchr, m.pycode_chr as aliaspycode_vchr, m.wbcode_chr as aliaswbcode_vchr";
 
         /// <summary>
@@ -239,6 +239,31 @@ namespace jalmeDor.Med.Store.StorageCheck.Svc
         }
 
         /// <summary>
+        /// 药房(medstoreid_chr, medstorename_vchr, deptid_chr, deptname_vchr, medstoretype_int)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMedStoreInfo(IPrincipal p_objPrincipal, out DataTable m_dtMedStore, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select s.medstoreid_chr, s.medstorename_vchr, s.deptid_chr, d.deptname_vchr, nvl(s.medstoretype_int, 1) as medstoretype_int
+  from t_bse_medstore s
+  left join t_bse_deptdesc d on d.deptid_chr = s.deptid_chr and d.hjalririaid_chr = s.hjalririaid_chr
+ where s.hjalririaid_chr = ?
+ order by s.medstoreid_chr", out m_dtMedStore, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 有某项权限(如"药房药库报表导出")的员工: 拥有以该权限为名的角色者 (empid_chr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngExcelPopedom(string p_strName, out DataTable p_dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select distinct m.empid_chr
+  from t_sys_emprolemap m
+  join t_sys_role r on r.roleid_chr = m.roleid_chr and r.hjalririaid_chr = m.hjalririaid_chr
+ where r.name_vchr = ? and m.hjalririaid_chr = ?", out p_dtResult, p_strName, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 主管院长: 角色"主管院长"的第一位在职员工
         /// </summary>
         [AutoComplete]
@@ -427,12 +452,12 @@ namespace jalmeDor.Med.Store.StorageCheck.Svc
         }
 
         /// <summary>
-        /// 在用科室(领药、出库、开单科室的选择表): deptid_chr, deptname_vchr, code_vchr, pycode_chr
+        /// 在用科室(领药、出库、开单科室的选择表): deptid_chr, deptname_vchr, code_vchr, pycode_chr, attributeid
         /// </summary>
         [AutoComplete]
         public long m_lngGetApplyDept(IPrincipal p_objPrincipal, out DataTable m_dtDept, string p_strHjalririaID)
         {
-            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, code_vchr, pycode_chr
+            return clsParameterSqlTool.s_lngQuery(@"select deptid_chr, deptname_vchr, code_vchr, pycode_chr, attributeid
   from t_bse_deptdesc
  where hjalririaid_chr = ? and nvl(status_int, 1) = 1
  order by code_vchr, deptid_chr", out m_dtDept, p_strHjalririaID);

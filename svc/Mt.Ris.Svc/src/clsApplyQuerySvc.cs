@@ -59,6 +59,70 @@ namespace jalmeDor.Mt.Ris.Svc
             return lngRes;
         }
 
+        /// <summary>
+        /// 通过诊疗卡号获取已出报告的病理申请单 (报告本身由报告地址 6021 打开)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetGTPacsReport_talrara(string p_strCardID, out DataTable p_dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery("select " + clsApplySvc.c_strApplyColumns + @",
+                       to_char(t.reportdate_dat, 'yyyy-mm-dd hh24:mi') as reportdate
+                  from t_gtpacs_apply t
+                 where t.cardno_vchr = ? and t.deleted_int = 0 and t.reportdate_dat is not null
+                 order by t.reportdate_dat desc", out p_dtResult, p_strCardID);
+        }
+
+        /// <summary>
+        /// 病人某种检查报告表单(窗体类名)的各份记录: 建立时间(yyyy-MM-dd HH:mm:ss)与记录号, 按建立时间排序。
+        /// p_strQueryDate 是调用方所按的日期列, 各调用方都按建立时间(ceateddate)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCreateDateByPatientID(string p_strPatientID, string p_strQueryDate, string p_strFormName, out string[] p_strCreateDateArr, out string[] p_strRecordIDArr)
+        {
+            return m_lngGetDatesAndIDs(@"select to_char(ceateddate, 'yyyy-mm-dd hh24:mi:ss'), to_char(recordid)
+                  from ar_apply_report
+                 where patientid = ? and formclsname = ? and nvl(delstatus, 0) = 0
+                 order by ceateddate", out p_strCreateDateArr, out p_strRecordIDArr, p_strPatientID, p_strFormName);
+        }
+
+        /// <summary>
+        /// 病人(诊疗卡号)某类已提交的检查申请单: 申请日期与申请单号, 按申请日期排序
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetApplyDateByPatientID(string p_strPatientID, string p_strQueryDate, string p_strTypeID, out string[] p_strApplyDateArr, out string[] p_strApplyIDArr)
+        {
+            return m_lngGetDatesAndIDs(@"select to_char(applydate, 'yyyy-mm-dd hh24:mi:ss'), applyid
+                  from ar_common_apply
+                 where cardno = ? and typeid = ? and nvl(deleted, 0) <> 1 and submitted = 1
+                 order by applydate", out p_strApplyDateArr, out p_strApplyIDArr, p_strPatientID, p_strTypeID);
+        }
+
+        /// <summary>
+        /// 病人(诊疗卡号)的病理(GTPacs)申请单: 申请日期与申请单号, 按申请日期排序
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPYApplyDateByPatientID_talrara(string p_strPatientID, out string[] p_strApplyDateArr, out string[] p_strApplyIDArr)
+        {
+            return m_lngGetDatesAndIDs(@"select to_char(applydate_dat, 'yyyy-mm-dd hh24:mi:ss'), to_char(applyid_int)
+                  from t_gtpacs_apply
+                 where cardno_vchr = ? and deleted_int = 0
+                 order by applydate_dat", out p_strApplyDateArr, out p_strApplyIDArr, p_strPatientID);
+        }
+
+        private static long m_lngGetDatesAndIDs(string p_strSQL, out string[] p_strDateArr, out string[] p_strIDArr, params object[] p_objValues)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSQL, out dtbResult, p_objValues);
+            p_strDateArr = new string[dtbResult.Rows.Count];
+            p_strIDArr = new string[dtbResult.Rows.Count];
+            for (int i = 0; i < dtbResult.Rows.Count; i++)
+            {
+                p_strDateArr[i] = dtbResult.Rows[i][0].ToString();
+                p_strIDArr[i] = dtbResult.Rows[i][1].ToString();
+            }
+            return lngRes;
+        }
+
         private long m_lngSelect(string p_strSQL, ref DataTable p_dtResult)
         {
             long lngRes = -1;

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.EnterpriseServices;
+using System.Security.Principal;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Base.MiddleTier;
+using jalmeDor.Med.ValueObject;
+
+namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
+{
+    /// <summary>
+    /// 药房处方出库报表: 药房(t_bse_medstore 所属科室)在统计时间内发出的药品, 按开方科室汇总.
+    /// 发出取药房台账(门诊 t_ds_recipeaccount_detail, 住院 t_ds_putmedaccount_detail; type_int 2 出账, 1 退药入账冲减), 以住院单位计.
+    /// </summary>
+    [Transaction(TransactionOption.Supported)]
+    [ObjectPooling(true)]
+    public class clsRecipeReport_Supported_SVC : clsMiddleTierBase
+    {
+        /// <summary>
+        /// 处方出库按品种科室分布(268 frmRecipeByMedicineDeptReport): 每个科室每种药品一行(科室、药品、规格、单位、厂家、数量、零售金额);
+        /// p_strDeptID、p_strMedicineID 为空时不限; intIndexType 0 全部, 1 门诊, 2 住院; p_dblSumMoney 为零售金额合计
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRecipeByMedicineDeptReport(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, string p_strDeptID, string p_strMedicineID,
+                                                    DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType, out DataTable p_dtbResult, out double p_dblSumMoney, string p_strHjalririaID)
+        {
+            return m_lngQueryByDept(p_strDrugID, p_strDeptID, p_strMedicineID, null, p_dtmStartDate, p_dtmEndDate, intIndexType, out p_dtbResult, out p_dblSumMoney, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 处方汇总表(268 clsDcl_RecipeByEachDeptReport): 每个科室每种药品一行; p_objPrepTypeArr 非空时只含这些剂型的药品
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRecipeByEachDeptReport(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, string p_strDeptID, DateTime p_dtmStartDate, DateTime p_dtmEndDate,
+                                                int intIndexType, clsMedicinePrepType_VO[] p_objPrepTypeArr, out DataTable p_dtbResult, out double p_dblSumMoney, string p_strHjalririaID)
+        {
+            return m_lngQueryByDept(p_strDrugID, p_strDeptID, null, p_objPrepTypeArr ?? new clsMedicinePrepType_VO[0], p_dtmStartDate, p_dtmEndDate, intIndexType, out p_dtbResult, out p_dblSumMoney, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 处方按科室统计(268 clsDcl_RecipeByDeptReport): 每个开方科室一行(deptid_chr, deptname_vchr, cfs 处方数, je 金额);
+        /// intIndexType 0 全部, 1 门诊, 2 住院; p_dblSumMoney 为金额合计
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeByDept(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType,
+                                         out DataTable p_dtbResult, out double p_dblSumMoney, string p_strHjalririaID)
+        {
+            DataTable dtbLines;
+            long lngRes = m_lngQueryByDept(p_strDrugID, null, null, null, p_dtmStartDate, p_dtmEndDate, intIndexType, out dtbLines, out p_dblSumMoney, p_strHjalririaID);
+            p_dtbResult = new DataTable();
+            p_dtbResult.Columns.Add("deptid_chr", typeof(string));
+            p_dtbResult.Columns.Add("deptname_vchr", typeof(string));
+            p_dtbResult.Columns.Add("cfs", typeof(double));
+            p_dtbResult.Columns.Add("je", typeof(double));
+            if (lngRes > 0)
+            {
+                DataTable dtbCount;
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select a.deptid_chr, count(distinct a.outpatrecipeid_chr)
+  from t_ds_recipeaccount_detail a
+ where a.hjalririaid_chr = ? and a.type_int = 2 and a.operatedate_dat between ? and ?
+   and a.drugstoreid_int = nvl((select s.deptid_chr from t_bse_medstore s where s.medstoreid_chr = ? and s.hjalririaid_chr = ?), ?)
+ group by a.deptid_chr", out dtbCount, p_strHjalririaID, p_dtmStartDate, p_dtmEndDate, p_strDrugID, p_strHjalririaID, p_strDrugID);
+                foreach (DataRow dr in dtbLines.Rows)
+                {
+                    DataRow[] drDept = p_dtbResult.Select("deptid_chr = '" + dr["deptid_chr"].ToString().Replace("'", "''") + "'");
+                    DataRow drResult = drDept.Length > 0 ? drDept[0] : p_dtbResult.Rows.Add(dr["deptid_chr"], dr["deptname_vchr"], 0d, 0d);
+                    drResult["je"] = (double)drResult["je"] + Convert.ToDouble(dr["sumprice"]);
+                }
+                foreach (DataRow dr in dtbCount.Rows)
+                {
+                    DataRow[] drDept = p_dtbResult.Select("deptid_chr = '" + dr[0].ToString().Replace("'", "''") + "'");
+                    if (drDept.Length > 0 && intIndexType != 2)
+                    {
+                        drDept[0]["cfs"] = Convert.ToDouble(dr[1]);
+                    }
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 处方按科室统计, 门诊与住院合计
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeByDept_zy(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate,
+                                            out DataTable p_dtbResult, out double p_dblSumMoney, string p_strHjalririaID)
+        {
+            return m_lngGetRecipeByDept(p_objPrincipal, p_blnIsHjalriria, p_strDrugID, p_dtmStartDate, p_dtmEndDate, 0, out p_dtbResult, out p_dblSumMoney, p_strHjalririaID);
+        }
+
+        private static long m_lngQueryByDept(string p_strDrugID, string p_strDeptID, string p_strMedicineID, clsMedicinePrepType_VO[] p_objPrepTypeArr,
+                                            DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType, out DataTable p_dtbResult, out double p_dblSumMoney, string p_strHjalririaID)
+        {
+            p_dblSumMoney = 0;
+            List<string> lstLedger = new List<string>();
+            if (intIndexType != 2) lstLedger.Add("t_ds_recipeaccount_detail");
+            if (intIndexType != 1) lstLedger.Add("t_ds_putmedaccount_detail");
+            List<object> lstValue = new List<object>();
+            List<string> lstPart = new List<string>();
+            foreach (string strLedger in lstLedger)
+            {
+                lstPart.Add(@"select a.deptid_chr, a.medicineid_chr, a.ipretailprice_int,
+         case when a.type_int = 1 then -nvl(a.ipamount_int, 0) else nvl(a.ipamount_int, 0) end as amount
+    from " + strLedger + @" a
+   where a.hjalririaid_chr = ? and a.type_int in (1, 2) and a.operatedate_dat between ? and ?
+     and a.drugstoreid_int = nvl((select s.deptid_chr from t_bse_medstore s where s.medstoreid_chr = ? and s.hjalririaid_chr = ?), ?)");
+                lstValue.AddRange(new object[] { p_strHjalririaID, p_dtmStartDate, p_dtmEndDate, p_strDrugID, p_strHjalririaID, p_strDrugID });
+            }
+            lstValue.Add(p_strHjalririaID);
+            lstValue.Add(p_strHjalririaID);
+            string strFilter = string.Empty;
+            if (!string.IsNullOrEmpty(p_strDeptID))
+            {
+                strFilter += "\r\n   and v.deptid_chr = ?";
+                lstValue.Add(p_strDeptID);
+            }
+            if (!string.IsNullOrEmpty(p_strMedicineID))
+            {
+                strFilter += "\r\n   and v.medicineid_chr = ?";
+                lstValue.Add(p_strMedicineID);
+            }
+            if (p_objPrepTypeArr != null && p_objPrepTypeArr.Length > 0)
+            {
+                strFilter += "\r\n   and m.medicinepreptype_chr in (" + string.Join(", ", Array.ConvertAll(p_objPrepTypeArr, p => "?")) + ")";
+                lstValue.AddRange(Array.ConvertAll(p_objPrepTypeArr, p => (object)p.m_strMedicinePrepTypeID));
+            }
+            const string strGroup = ", m.medicineid_chr, m.assistcode_chr, m.medicinename_vchr";
+            string strSql = "select v.deptid_chr, nvl(d.deptname_vchr, v.deptid_chr) as deptname_vchr" + strGroup + @",
+       m.medspec_vchr, m.ipunit_chr, m.productorid_chr,
+       sum(v.amount) as ipamount, sum(v.amount * nvl(v.ipretailprice_int, 0)) as sumprice, cast(null as numeric) as sumcallprice
+  from (" + string.Join("\r\n  union all\r\n  ", lstPart) + @") v
+  join t_bse_medicine m on m.medicineid_chr = v.medicineid_chr and m.hjalririaid_chr = ?
+  left join t_bse_deptdesc d on d.deptid_chr = v.deptid_chr and d.hjalririaid_chr = ?
+ where 1 = 1" + strFilter + @"
+ group by v.deptid_chr, d.deptname_vchr" + strGroup + @", m.medspec_vchr, m.ipunit_chr, m.productorid_chr
+ order by v.deptid_chr" + strGroup;
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSql, out p_dtbResult, lstValue.ToArray());
+            foreach (DataRow dr in p_dtbResult.Rows)
+            {
+                p_dblSumMoney += Convert.ToDouble(dr["sumprice"]);
+            }
+            return lngRes;
+        }
+    }
+}
