@@ -2754,3 +2754,6 @@ values ('C0001', '0000001', '门诊缴费减10元', '门诊缴费时抵扣', 10,
 insert into t_bse_patientpaytype (paytypeid_chr, hjalririaid_chr, paytypename_vchr, paytypeno_vchr) values ('0301', '0000001', '广州医保', '0301') on conflict do nothing;
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
 values ('0038', '0000001', '0301', 1, '广州医保的费别(;分隔)') on conflict do nothing;
+
+-- the seeded charges (000000000000000393-396) lie below the ids the ward's execution draws from seq_pchargeid
+select setval('seq_pchargeid', greatest(nextval('seq_pchargeid'), 1000));

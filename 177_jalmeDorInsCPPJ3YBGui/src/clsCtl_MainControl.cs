@@ -428,10 +428,10 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
 
             dtbCharge.TableName = "dtCharge";
             DataTable dtbOrderType = new DataTable("orderExType");
-            DataColumn[] dtcOrderType = { new DataColumn("orderexectype_int", typeof(short)), new DataColumn("invoname", typeof(string)) };
+            DataColumn[] dtcOrderType = { new DataColumn("orderexectype_int", dtbCharge.Columns["orderexectype_int"].DataType), new DataColumn("invoname", typeof(string)) };
             dtbOrderType.Columns.AddRange(dtcOrderType);
 
-            // Rows.Add converts the string codes to short through the column type. Code 6 is not
+            // Rows.Add converts the string codes to the key column's type. Code 6 is not
             // listed.
             string[] txttcol = { "0", "加收" };
             string[] txtcol = { "1", "长嘱" };
@@ -484,7 +484,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
             ds.Relations.Add(matches3);    
             dtbCharge.Columns["collr"].Expression = "Parent(employee).lastname_vchr";
             DataTable dtbActive = new DataTable("Activetype");
-            DataColumn[] DataActive = { new DataColumn("activatetype_int", typeof(short)), new DataColumn("TypeName", typeof(string)) };
+            DataColumn[] DataActive = { new DataColumn("activatetype_int", dtbCharge.Columns["activatetype_int"].DataType), new DataColumn("TypeName", typeof(string)) };
             dtbActive.Columns.AddRange(DataActive);
             string[] txtActive = { "1", "其它" };
             string[] txtActive1 = { "2", "补记帐" };

@@ -298,7 +298,6 @@ namespace jalmeDor.Ins.GDSBA.Gui
             this.btnAdd.Text = "上传信息";
             this.btnAdd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             this.btnAdd.UseVisualStyleBackColor = false;
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 

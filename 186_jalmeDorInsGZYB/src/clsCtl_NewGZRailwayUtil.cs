@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.GZYB
     /// Static wrappers around InterfaceHN.dll, plus helpers that open a logged-in session and
     /// translate codes.
     /// </summary>
-    public class clsCtl_NewGZRailwayUtil
+    public partial class clsCtl_NewGZRailwayUtil
     {
         //日志文件存放地址
         private const string strYBLogDir = @"D:\Code\NewRailway";

@@ -540,10 +540,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             //医嘱类型
             DataTable dtbOrderType = new DataTable("orderExType");
 
-            // The parent key is Int16. A DataRelation needs parent and child columns of the same
-            // type, so the charge table's orderexectype_int must also be Int16 or adding the
-            // relation throws.
-            DataColumn[] colArr2 = { new DataColumn("orderexectype_int", typeof(short)), new DataColumn("invoname", typeof(string)) };
+            // A DataRelation needs parent and child columns of the same type: the key takes the charge table's.
+            DataColumn[] colArr2 = { new DataColumn("orderexectype_int", dt.Columns["orderexectype_int"].DataType), new DataColumn("invoname", typeof(string)) };
             dtbOrderType.Columns.AddRange(colArr2);
 
             string[] strOrder = { "0", "加收" };
@@ -601,9 +599,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             //1 = 其它,2=补记帐, 3=确认记帐, 4=确认收费, 5=直接收费
             DataTable dtActiveType = new DataTable("Activetype");
 
-            // Same type rule as for the order types: activatetype_int in the charge table must be
-            // Int16.
-            DataColumn[] cols3 = { new DataColumn("activatetype_int", typeof(short)), new DataColumn("TypeName", typeof(string)) };
+            // Same type rule as for the order types.
+            DataColumn[] cols3 = { new DataColumn("activatetype_int", dt.Columns["activatetype_int"].DataType), new DataColumn("TypeName", typeof(string)) };
 
             dtActiveType.Columns.AddRange(cols3);
 

@@ -102,5 +102,15 @@ namespace jalmeDor.Ins.BRIRALIA.Gui
             p_strInflag = objOutObj == null ? string.Empty : (objOutObj.Value<string>("inflag") ?? string.Empty);
             return 1;
         }
+
+        /// <summary>
+        /// 通用交易, 本院: 科室信息上传(U0005)/作废(U0023)、医师信息上传(U0006)等 (部门维护、员工管理按此形式调用).
+        /// </summary>
+        public long m_lngCallYBInfterfaceExt(string p_strInfNo, string p_strControl, string p_strInput, ref string p_strOutput,
+            ref int p_intPackageCount, ref string p_strInflag)
+        {
+            return m_lngCallYBInfterfaceExt_d(p_strInfNo, p_strControl, p_strInput, ref p_strOutput, ref p_intPackageCount, ref p_strInflag,
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
     }
 }

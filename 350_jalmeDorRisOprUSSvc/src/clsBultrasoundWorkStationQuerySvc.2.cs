@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.EnterpriseServices;
 using jalmeDor.Base.Global.Data;
@@ -93,6 +93,30 @@ namespace jalmeDor.Ris.Opr.US.Svc
             if (lngRes > 0 && dtbResult.Rows.Count > 0)
             {
                 p_strParmValue = dtbResult.Rows[0]["parmvalue_vchr"].ToString();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 方法说明: 取微信 AI 超声页(355 ai_img / AI_ReportPage)推荐的商品，按位置 pos_int(0、1、2...)排列；页面以位置放入推荐栏。
+        /// 参数说明：p_lstERGoodInfo-商品(描述、图片、链接、位置、状态)。
+        /// 返回值：长整型，大于0成功。
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetERGoodInfoList(out System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsERGoodInfo> p_lstERGoodInfo)
+        {
+            p_lstERGoodInfo = new System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsERGoodInfo>();
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.productdesc_vchr, t.imageloc_vchr, t.url_vchr, t.pos_int, t.status_int
+  from t_ris_ergoodinfo t
+ order by t.pos_int", out dtbResult);
+            if (lngRes > 0)
+            {
+                foreach (DataRow dr in dtbResult.Rows)
+                {
+                    p_lstERGoodInfo.Add(new jalmeDor.Ris.ValueObject.clsERGoodInfo(dr["productdesc_vchr"].ToString(), dr["imageloc_vchr"].ToString(),
+                        dr["url_vchr"].ToString(), Convert.ToInt32(dr["pos_int"]), Convert.ToInt32(dr["status_int"])));
+                }
             }
             return lngRes;
         }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Linq;
 using jalmeDor.Pe.Dict.Project.Item.Gui;
@@ -69,11 +69,22 @@ namespace jalmeDor.Tests
             Assert.True(objDcl.m_lngResultByNo("202612150001", 1, out dtbFound) > 0);
             Assert.Equal("李四", dtbFound.Rows[0]["lastname_vchr"].ToString());
             string strConclusion = "复查血常规" + DateTime.Now.Ticks;
-            Assert.True(objDcl.m_lngUpdateAudition(new clsPEAudition { m_strRegNo = "202612150001", m_strAudition = strConclusion, m_strAuditorid = "0000001" }) > 0);
-            DataTable dtbPatient, dtbResult;
-            Assert.True(objDcl.m_lngGetReportData("202612150001", out dtbPatient, out dtbResult, "") > 0);
-            Assert.Equal(strConclusion, dtbPatient.Rows[0]["audition_vchr"].ToString());
-            Assert.Equal(new[] { "11.2", "140", "心肺未见异常" }, new[] { dtbResult.Rows[0]["result_vchr"].ToString(), dtbResult.Rows[1]["result_vchr"].ToString(), dtbResult.Rows[2]["result_vchr"].ToString() });
+            DataTable dtbBefore;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select audition_vchr, auditorid_chr, auditor_vchr, audidate_dat from t_pe_record where regno_chr = '202612150001'", out dtbBefore);
+            try
+            {
+                Assert.True(objDcl.m_lngUpdateAudition(new clsPEAudition { m_strRegNo = "202612150001", m_strAudition = strConclusion, m_strAuditorid = "0000001" }) > 0);
+                DataTable dtbPatient, dtbResult;
+                Assert.True(objDcl.m_lngGetReportData("202612150001", out dtbPatient, out dtbResult, "") > 0);
+                Assert.Equal(strConclusion, dtbPatient.Rows[0]["audition_vchr"].ToString());
+                Assert.Equal(new[] { "11.2", "140", "心肺未见异常" }, new[] { dtbResult.Rows[0]["result_vchr"].ToString(), dtbResult.Rows[1]["result_vchr"].ToString(), dtbResult.Rows[2]["result_vchr"].ToString() });
+            }
+            finally
+            {
+                // The seeded examinee's conclusion is put back as it was.
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_pe_record set audition_vchr = ?, auditorid_chr = ?, auditor_vchr = ?, audidate_dat = ? where regno_chr = '202612150001'",
+                    dtbBefore.Rows[0].ItemArray);
+            }
         }
 
         [Fact]
@@ -976,6 +987,89 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
             {
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_record where regno_chr = ?", strRegNo);
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_register where regno_chr = ?", strRegNo);
+            }
+        }
+
+        [Fact]
+        public void UltrasoundAiPageRecommendsTheGoodsInTheOrderOfTheirPlaces()
+        {
+            // 355's AI ultrasound pages (ai_img, AI_ReportPage) through 363's clsCtl_AIRelated: the recommended goods come in the order of their places.
+            s_mthLoginAsAdmin();
+            string strExec = "insert into t_ris_ergoodinfo (pos_int, productdesc_vchr, imageloc_vchr, url_vchr, status_int) values (?, ?, ?, ?, 1)";
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strExec, 92, "T血压计", "img/b.png", "http://127.0.0.1/b");
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strExec, 91, "T体温计", "img/a.png", "http://127.0.0.1/a");
+            try
+            {
+                System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsERGoodInfo> lstGoods;
+                Assert.True(new WcfBiz.clsCtl_AIRelated().m_lngGetERGoodInfoList(out lstGoods) > 0);
+                Assert.Equal("91 T体温计 img/a.png http://127.0.0.1/a|92 T血压计 img/b.png http://127.0.0.1/b",
+                    string.Join("|", lstGoods.Where(g => g.m_intPos > 90).Select(g => g.m_intPos + " " + g.m_strProductDesc + " " + g.m_strImageLoc + " " + g.m_strURL)));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_ergoodinfo where pos_int in (91, 92)");
+            }
+        }
+
+        [Fact]
+        public void PacsMonthStatisticsCountEachDaysEndoscopyRequestsByKindAndTheMonthsTotal()
+        {
+            // 320's 月度业务量统计 (clsCtl_ReptMonthQuery) › 内镜室: each day's submitted 胃镜/脑电图 requests of the month land in that day's column
+            // of their row, with the month's sum; a deleted request is not counted.
+            s_mthLoginAsAdmin();
+            string strKey = "M" + DateTime.Now.Ticks.ToString().Substring(8);
+            string strExec = "insert into ar_common_apply (applyid, applydate, typeid, submitted, deleted, hjalririaid_chr) values (?, to_date(?, 'yyyy-mm-dd hh24:mi:ss'), ?, 1, ?, '0000001')";
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strExec, strKey + "1", "2031-03-05 08:00:00", "7", 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strExec, strKey + "2", "2031-03-05 15:30:00", "7", 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strExec, strKey + "3", "2031-03-20 09:00:00", "10", 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strExec, strKey + "4", "2031-03-20 10:00:00", "10", 1);
+            try
+            {
+                using (Sybase.DataWindow.DataWindowControl dw = new Sybase.DataWindow.DataWindowControl())
+                {
+                    new jalmeDor.Pacs.Rpt.Gui.clsCtl_ReptMonthQuery().m_mthQuery(dw, "3", "2031", "3");
+                    Assert.Equal(4, dw.RowCount);
+                    Assert.Equal("2 2 1 1", string.Join(" ", dw.GetItemDecimal(1, "total_5"), dw.GetItemDecimal(1, "total_sum"), dw.GetItemDecimal(4, "total_20"), dw.GetItemDecimal(4, "total_sum")));
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid like ?", strKey + "%");
+            }
+        }
+
+        [Fact]
+        public void PacsStatisticsCountTheAuditedReportsByPartAndEachDoctorsWrittenAndAuditedReports()
+        {
+            // 320's 影像统计 (clsReportPresenter) for a hospital of its own: 部位统计 counts the audited reports by check part, of one part
+            // when chosen; 医生工作量统计 counts each doctor's written (1, 2) and audited (2) reports, a report of two parts once; a report outside the dates is left out.
+            s_mthLoginAsAdmin();
+            const string strHosp = "T42D";
+            Action<string> exec = strSql => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strHosp);
+            exec("insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr) values ('E1', ?, 'N1', '甲医生'), ('E2', ?, 'N2', '乙医生')".Replace("?,", "'" + strHosp + "',"));
+            exec("insert into imagereport (reportid, hjalririaid_chr, reportdate, status, reportdoctorid, aduitdoctorid) values ('R1', ?, timestamp '2031-04-02 09:00', 2, 'E1', 'E2'), ('R2', ?, timestamp '2031-04-03 09:00', 2, 'E1', 'E2'), ('R3', ?, timestamp '2031-04-03 10:00', 1, 'E2', null), ('R4', ?, timestamp '2031-05-03 10:00', 2, 'E1', 'E2')".Replace("?,", "'" + strHosp + "',"));
+            exec("insert into t_opr_pacs_booking_order (order_id_chr, hjalririaid_chr, reportid, part_id_chr, part_vchr, category_id_chr) values ('O1', ?, 'R1', 'P1', '胸部', '0002'), ('O2', ?, 'R2', 'P2', '头颅', '0002'), ('O3', ?, 'R3', 'P1', '胸部', '0002'), ('O4', ?, 'R4', 'P1', '胸部', '0002'), ('O5', ?, 'R1', 'P2', '头颅', '0002')".Replace("?,", "'" + strHosp + "',"));
+            try
+            {
+                using (Sybase.DataWindow.DataWindowControl dw = new Sybase.DataWindow.DataWindowControl())
+                {
+                    jalmeDor.Pacs.Rpt.Gui.clsReportPresenter objPresenter = new jalmeDor.Pacs.Rpt.Gui.clsReportPresenter();
+                    objPresenter.m_mthSetDataWindow(dw);
+                    Func<string, string> shown = strColumns => string.Join("|", Enumerable.Range(1, dw.RowCount).Select(i => string.Join(" ", strColumns.Split(' ').Select(c => dw.GetItemString(i, c)))));
+                    objPresenter.m_mthGenerateReport("16", new DateTime(2031, 4, 1), new DateTime(2031, 4, 30), strHosp);
+                    Assert.Equal("胸部 1|头颅 2", shown("partname partcount"));
+                    objPresenter.m_mthSetCheckType("", "P2");
+                    objPresenter.m_mthGenerateReport("16", new DateTime(2031, 4, 1), new DateTime(2031, 4, 30), strHosp);
+                    Assert.Equal("头颅 2", shown("partname partcount"));
+                    objPresenter.m_mthGenerateReport("4", new DateTime(2031, 4, 1), new DateTime(2031, 4, 30), strHosp);
+                    Assert.Equal("甲医生 2 0|乙医生 1 2", shown("姓名 报告数 审核数"));
+                }
+            }
+            finally
+            {
+                exec("delete from t_opr_pacs_booking_order where hjalririaid_chr = ?");
+                exec("delete from imagereport where hjalririaid_chr = ?");
+                exec("delete from t_bse_employee where hjalririaid_chr = ?");
             }
         }
     }

@@ -536,5 +536,107 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
             }
         }
+
+        [Fact]
+        public void InpatientChargeIsListedForTheInsuranceUploadOnceReckonedInADayAccount()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            // a stay of its own (pay type 0001 as 王五's seeded stay), two charges of 阿莫西林: one reckoned in a day account, one not yet
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, patientid_chr, deptid_chr, paytypeid_chr, inpatient_dat, status_int)
+                                               select ?, hjalririaid_chr, ?, patientid_chr, deptid_chr, paytypeid_chr, inpatient_dat, 1 from t_opr_bih_register where registerid_chr = '000000000393'",
+                strRegisterId, "ZY" + strRegisterId);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_dayaccount (dayaccountid_chr, hjalririaid_chr, registerid_chr, orderno_int) values (?, '0000001', ?, 1)", strRegisterId, strRegisterId);
+            string strCharges = @"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, clacarea_chr, createarea_chr, chargeitemid_chr, chargeitemname_chr,
+                                      unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int, chargeactive_dat, dayaccountid_chr)
+                                  values (?, '0000001', ?, '0000392', '0000392', '0000101', '阿莫西林胶囊', 0.5, ?, ?, 1, 1, ?, ?)";
+            clsParameterSqlTool.s_lngExecute(strCharges, strRegisterId + "A", strRegisterId, 10m, 5m, new DateTime(2026, 3, 2), strRegisterId);
+            clsParameterSqlTool.s_lngExecute(strCharges, strRegisterId + "B", strRegisterId, 4m, 2m, new DateTime(2026, 3, 3), DBNull.Value);
+            try
+            {
+                // the patient bar of 1934/1948/1960/1971 (177's, through 187) and 铁路医保 1974 (186) list the stay's charges for upload
+                DataTable dt;
+                Assert.True(new jalmeDor.Ins.GZYB.clsDcl_InsGZYB().m_lngGetChargeInfoByID(strRegisterId, 1, "0000001", out dt) > 0);
+                DataRow drCharge = dt.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strRegisterId + "A", drCharge["pchargeid_chr"].ToString());
+                Assert.Equal("甲类", drCharge["ybname"].ToString());
+                Assert.Equal("西药费", drCharge["ipinvoname"].ToString());
+                Assert.Equal(5m, Convert.ToDecimal(drCharge["newtotalmny"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_dayaccount where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
+        public void GuangzhouInsuranceStayIsListedAsUnsettledUntilItsSettlementIsKept()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            // a stay of its own under the 广州医保 pay type that system parameter 0038 names
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, patientid_chr, deptid_chr, paytypeid_chr, inpatient_dat, status_int, pstatus_int)
+                                               select ?, hjalririaid_chr, ?, patientid_chr, deptid_chr, '0301', inpatient_dat, 1, 1 from t_opr_bih_register where registerid_chr = '000000000393'",
+                strRegisterId, "ZY" + strRegisterId);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, status_int) values (?, '0000001', '吴三七', 1)", strRegisterId);
+            try
+            {
+                // 未结算病人 (1973) lists the period's 广州医保 stays whose settlement is not kept yet
+                List<string> lstPayType = jalmeDor.Ins.Base.clsInsPublic.s_lstGettoken(
+                    jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysParameterValue("0038", "0000001"), ';');
+                Func<bool> listed = () =>
+                {
+                    List<jalmeDor.Ipd.ValueObject.clsBihPatient_VO> lstPatients;
+                    new jalmeDor.Ins.GZYB.clsDcl_InsGZYB().m_lngGetNoChargePatient("2026-03-01", "2026-03-31", lstPayType, new Dictionary<string, string>(), "0000001", out lstPatients);
+                    return lstPatients != null && lstPatients.Any(objVO => objVO.RegisterID == strRegisterId && objVO.Name == "吴三七");
+                };
+                Assert.True(listed());
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_insurechargeinfo (chargeno_chr, registerid_chr, insuredate_dat, hjalririaid_chr) values (?, ?, ?, '0000001')",
+                    strRegisterId, strRegisterId, new DateTime(2026, 3, 10));
+                Assert.False(listed());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_insurechargeinfo where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
+        public void SdjnybChargeListCarriesTheItemPackageAndTheChosenSelfPayRatio()
+        {
+            s_mthLoginAsAdmin();
+            string strRegisterId = s_strPrefix();
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, patientid_chr, deptid_chr, paytypeid_chr, inpatient_dat, status_int)
+                                               select ?, hjalririaid_chr, ?, patientid_chr, deptid_chr, paytypeid_chr, inpatient_dat, 1 from t_opr_bih_register where registerid_chr = '000000000393'",
+                strRegisterId, "ZY" + strRegisterId);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_dayaccount (dayaccountid_chr, hjalririaid_chr, registerid_chr, orderno_int) values (?, '0000001', ?, 1)", strRegisterId, strRegisterId);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, orderid_chr, clacarea_chr, createarea_chr, chargeitemid_chr,
+                                                   chargeitemname_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int, chargeactive_dat, dayaccountid_chr)
+                                               values (?, '0000001', ?, ?, '0000392', '0000392', '0000101', '阿莫西林胶囊', 0.5, 10, 5, 1, 1, ?, ?)",
+                strRegisterId + "A", strRegisterId, "O" + strRegisterId, new DateTime(2026, 3, 2), strRegisterId);
+            try
+            {
+                // 济南医保住院管理 (1948) computes each charge's ratio from the item's package and the ratio chosen for the order's item
+                jalmeDor.Ins.SDJNYB.Gui.clsDcl_Common objDomain = new jalmeDor.Ins.SDJNYB.Gui.clsDcl_Common();
+                Assert.True(objDomain.m_lngInsertOrUpdateSelfPayRatioDetail("O" + strRegisterId, 10m, "1", "T37", 2, "", "0000101") > 0);
+                DataTable dt;
+                Assert.True(objDomain.m_lngGetChargeInfoByID(strRegisterId, 1, 0, out dt) > 0);
+                DataRow drCharge = dt.Rows.Cast<DataRow>().Single();
+                Assert.Equal(24m, Convert.ToDecimal(drCharge["packqty_dec"]));
+                Assert.Equal(10m, Convert.ToDecimal(drCharge["selfpayratio_dec"]));
+                Assert.Equal("T37", drCharge["sfblsm_chr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_sdjnyb_selfpaydetail where orderid_chr = ?", "O" + strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_dayaccount where registerid_chr = ?", strRegisterId);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+            }
+        }
     }
 }

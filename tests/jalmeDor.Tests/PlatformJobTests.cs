@@ -267,6 +267,350 @@ namespace jalmeDor.Tests
             }
         }
 
+        [Fact]
+        public void AWebAccountAddsItsPatientsChangesThemAndRemovesOne()
+        {
+            // 个人中心 (PatientManager/AjaxAddPatient, AjaxEditPatient, AjaxSaveDefaultPatient, AjaxDelPatient): a patient added with a phone
+            // gets that phone as card; the same phone is then seen as bound; a patient without phone gets a new card; the changed
+            // details read back; the new default takes over; a removed patient leaves the list.
+            string strAccount = "W38" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            string strPhone = "139" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            WcfBiz.clsCtl_PatientManager objManager = new WcfBiz.clsCtl_PatientManager(strAccount);
+            string strOwnVp, strCard = "", strChildVp;
+            try
+            {
+                Assert.Equal(1, objManager.m_lngAddPatientWithPhone("王网八", "男", "1980-01-15", "", strPhone, 1, "0000001", out strOwnVp, ""));
+                bool blnBinded;
+                objManager.m_lngIsBinded(strPhone, out blnBinded);
+                Assert.True(blnBinded);
+                Assert.Equal(1, objManager.m_lngAddPatientWithoutPhone("王小八", "女", "2015-06-01", "", 0, "0000001", out strCard, out strChildVp));
+                Assert.Equal(1, objManager.m_lngSavePatient(strCard, "王小八", "女", "2015-07-02", "深圳市", "0000001"));
+                Assert.Equal(1, objManager.m_lngSaveDefaultPatient(strChildVp, 1));
+                DataTable dtbList;
+                objManager.m_lngGetBindPatientList(out dtbList);
+                Assert.Equal(new[] { strChildVp + ":1", strOwnVp + ":0" }, dtbList.Rows.Cast<DataRow>().Select(r => r["virtualpersonalid_vchr"] + ":" + r["isdefault"]).ToArray());
+                DataTable dtbChild;
+                objManager.m_lngGetPatientByCardId(strCard, "0000001", out dtbChild);
+                Assert.Equal("2015-07-02 深圳市", Convert.ToDateTime(dtbChild.Rows[0]["birth_dat"]).ToString("yyyy-MM-dd") + " " + dtbChild.Rows[0]["homeaddress_vchr"]);
+                objManager.m_lngDelPatient(strChildVp);
+                objManager.m_lngGetBindPatientList(out dtbList);
+                Assert.Equal(strOwnVp, dtbList.Rows.Cast<DataRow>().Single()["virtualpersonalid_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute(@"delete from t_bse_patient where patientid_chr in (select c.patientid_chr from t_bse_patientcard c
+                    where c.patientcardid_chr in (?, ?) and c.hjalririaid_chr = '0000001')", strPhone, strCard);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr in (?, ?)", strPhone, strCard);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strAccount);
+            }
+        }
+
+        [Fact]
+        public void ACounterSoldCardIsChargedOnceToTheDefaultPatientAndShowsInTheAccount()
+        {
+            // Recharge/AjaxBindRecharge then Personal/AjaxLoadAccount: the sold card (moneystatus 0) is charged to the account's patient holding
+            // a card at its hospital and is then seen as charged (the page refuses it again), and the balance and the + record show in the account.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            string strVpId = "9" + DateTime.Now.Ticks.ToString().Substring(9, 8);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault)
+                values (?, ?, '0000001', '充值人', ?, 1)", strKey, strKey, strVpId);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_usermoney (id_vchr, moneyid_vchr, hjalririaid_vchr, denomination_dec, remainder_dec, status_int, moneystatus_int)
+                values (?, 'M0001', '0000001', 100, 100, 1, 0)", strKey);
+            try
+            {
+                WcfBiz.clsCtl_Recharge objRecharge = new WcfBiz.clsCtl_Recharge(strKey);
+                Assert.Equal(1, objRecharge.m_lngBindRecharge(strKey, strKey, "0000001"));
+                DataTable dtbCard;
+                objRecharge.m_lngGetRechargeCard(strKey, out dtbCard);
+                Assert.Equal("1", dtbCard.Rows[0]["moneystatus_int"].ToString());
+                WcfBiz.clsCtl_Personal objPersonal = new WcfBiz.clsCtl_Personal(strKey);
+                decimal decTotal;
+                string strName;
+                objPersonal.m_lngGetVPatientDenominationAndName(strVpId, out decTotal, out strName);
+                Assert.Equal(100m, decTotal);
+                DataTable dtbRecord;
+                objPersonal.m_lngGetVPMoneyCardRecordNextPage(strVpId, "0000001", 0, 10, out dtbRecord);
+                Assert.Equal("1 100", dtbRecord.Rows.Cast<DataRow>().Single()["type_int"] + " " + dtbRecord.Rows[0]["amount_dec"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_usermoney where id_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void ADailyPointsTaskCountsTodaysTryAndAddsItsPoints()
+        {
+            // Points/AjaxTryDoTheTask: each done task is counted for the day (the page compares that count with the limit) and its points are added to the
+            // patient's points at the hospital, which 个人中心's points page sums.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_pointtasks (id_vchr, hjalririaid_vchr, taskname_vchr, pointcount_dec, tasktype_int, countlimit, isexpire_int, isdeleted)
+                values (?, '0000001', '签到', 5, 3, 1, 1, 0)", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault)
+                values (?, ?, '0000001', '积分人', ?, 1)", strKey, strKey, strKey);
+            try
+            {
+                WcfBiz.clsCtl_Personal objPersonal = new WcfBiz.clsCtl_Personal(strKey);
+                int intGot, intPoints;
+                objPersonal.m_lngGetPointsTaskGotCountById(strKey, strKey, "0000001", out intGot);
+                Assert.Equal(0, intGot);
+                Assert.Equal(1, objPersonal.m_lngTrytoDoTheTask(strKey, strKey, "0000001"));
+                objPersonal.m_lngTrytoDoTheTask(strKey, strKey, "0000001");
+                objPersonal.m_lngGetPointsTaskGotCountById(strKey, strKey, "0000001", out intGot);
+                Assert.Equal(2, intGot);
+                string strName;
+                objPersonal.m_lngGetVPatentPointsSumAndName(strKey, out intPoints, out strName, "0000001");
+                Assert.Equal("10 积分人", intPoints + " " + strName);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_usertaskrecords where taskid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_vpuseraccount where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_pointtasks where id_vchr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void ANucleicAcidSampleIsKeptChangedCountedForItsSamplerAndDeleted()
+        {
+            // 核酸检测 (210): the sampled person taken from the platform is kept under its barcode and read back; a change (UCEditSampleInfo's
+            // save) is to be reported again; the sampler's count leaves out a deleted sample; a platform setting saved again replaces its value.
+            s_mthLoginAsAdmin();
+            string strBarcode = "NA" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            string strEmpId = strBarcode.Substring(3);
+            var objVo = new global::Valrilor.NucleicAcidReport.Vo.SampleGetResponse_Vo { sampleBarcode = strBarcode, personName = "核酸甲", gender = "男", age = "40",
+                identityNumber = "440101198001150031", sampleDate = "2026-12-15 08:00:00", sampleLocationUnit = "门诊" };
+            var objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.NucleicAcidReport.Gui.Inf_NucleicAcidUpdateSvc>();
+            var objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.NucleicAcidReport.Gui.Inf_NucleicAcidQuerySvc>();
+            var lstVo = new List<global::Valrilor.NucleicAcidReport.Vo.SampleGetResponse_Vo> { objVo };
+            try
+            {
+                Assert.Equal(1, objSvc.SaveYueSampleInfo(lstVo, new global::Valrilor.NucleicAcidReport.Vo.YueSampleResult(), strEmpId, "0000001"));
+                objSvc.SaveReportUploadStatus_Yue(strBarcode, "0000001", 1);
+                var objNew = new global::Valrilor.NucleicAcidReport.Vo.SampleGetResponse_Vo { sampleBarcode = strBarcode, personName = "核酸乙", gender = "女", age = "41",
+                    identityNumber = objVo.identityNumber, sampleDate = objVo.sampleDate };
+                objSvc.ModifySampleinfo(objVo, objNew, "0000001");
+                DataTable dtbSample;
+                new jalmeDor.Valrilor.NucleicAcidReport.Gui.clsDcl_AcidReport().m_lngGetYueSampleResultData(strBarcode, out dtbSample);
+                Assert.Equal("核酸乙 女 0", dtbSample.Rows[0]["personname"] + " " + dtbSample.Rows[0]["gender"] + " " + dtbSample.Rows[0]["upload_int"]);
+                int intCount;
+                objQuery.QuerySampleCountByEmpID(strEmpId, "0000001", out intCount);
+                Assert.Equal(1, intCount);
+                objSvc.DeleteSampleinfo(lstVo, "0000001");
+                objQuery.QuerySampleCountByEmpID(strEmpId, "0000001", out intCount);
+                Assert.Equal(0, intCount);
+                DataTable dtbConfig = new DataTable();
+                dtbConfig.Columns.Add("code_vchr");
+                dtbConfig.Columns.Add("value_vchr");
+                dtbConfig.Rows.Add(strBarcode, "1");
+                objSvc.SaveSysConfigData("NUCLEICACID", "0000001", dtbConfig);
+                dtbConfig.Rows[0]["value_vchr"] = "2";
+                objSvc.SaveSysConfigData("NUCLEICACID", "0000001", dtbConfig);
+                objSvc.QuerySysConfig("NUCLEICACID", "0000001", out dtbConfig);
+                Assert.Equal("2", dtbConfig.Rows.Cast<DataRow>().Single(r => r["code_vchr"].ToString() == strBarcode)["value_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_config where type_vchr = 'NUCLEICACID' and code_vchr = ?", strBarcode);
+                clsParameterSqlTool.s_lngExecute("delete from t_nucleicacid_sample where samplebarcode = ?", strBarcode);
+            }
+        }
+
+        [Fact]
+        public void GlucoseValuesSentByThePlatformAreKeptPerStayAndReadBackInTimeOrder()
+        {
+            // 血糖接口 (204): sendGluInfo stores the values (a resent one replaces its value), m_lngGetGluInfo gives them to frmShowValue in time
+            // order; a query without its start time is refused.
+            string strRegisterId = "G" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            var objService = new jalmeDor.Valrilor.BloodSugarInterface.Ctl.clsCtl_BloodSugarService { stHjalririaId = "0000001" };
+            string strRow = "<row><registerId>" + strRegisterId + "</registerId><measureTime>{0}</measureTime><timeType>{1}</timeType><value>{2}</value></row>";
+            try
+            {
+                string strOut = objService.m_mthCallService("<req>" + string.Format(strRow, "2026-12-15 11:00:00", "午餐前", "6.1")
+                    + string.Format(strRow, "2026-12-15 07:00:00", "早餐前", "5.2") + "</req>", "sendGluInfo");
+                Assert.Contains("<resultCode>1</resultCode>", strOut);
+                objService.m_mthCallService("<req>" + string.Format(strRow, "2026-12-15 07:00:00", "早餐前", "5.4") + "</req>", "sendGluInfo");
+                DataTable dtbGlu;
+                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.BloodSugarInterface.Ctl.Inf_clsBloodSugarService>()
+                    .m_lngGetGluInfo("0000001", strRegisterId, out dtbGlu);
+                Assert.Equal(new[] { "早餐前 5.4", "午餐前 6.1" }, dtbGlu.Rows.Cast<DataRow>().Select(r => r["timeType"] + " " + r["value"]).ToArray());
+                Assert.Contains("入参不能为空", objService.m_mthCallService("", "getLeavePatient"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bih_gluinfo where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
+        public void AnEInvoicePayTypeCodeIsAddedThenChangedInPlace()
+        {
+            // 电子票据对照 (206 clsDcl_Common.SavePayType/GetPayType): a pay type's platform channel is added, then saved again with another code
+            // in place of the first.
+            s_mthLoginAsAdmin();
+            string strPayType = "E" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            var objDcl = new jalmeDor.Valrilor.ElectronicInvoice.Viewer.clsDcl_Common();
+            DataTable dtbInput = new DataTable();
+            dtbInput.Columns.Add("paytypeid_vchr");
+            dtbInput.Columns.Add("ebillcode_chr");
+            dtbInput.Columns.Add("ebillname_chr");
+            try
+            {
+                dtbInput.Rows.Add(strPayType, "02", "银行卡");
+                Assert.Equal(1, objDcl.SavePayType(dtbInput));
+                dtbInput.Rows[0]["ebillcode_chr"] = "04";
+                objDcl.SavePayType(dtbInput);
+                DataTable dtbPayType;
+                objDcl.GetPayType(out dtbPayType);
+                Assert.Equal("04", dtbPayType.Rows.Cast<DataRow>().Single(r => r["paytypeid_vchr"].ToString() == strPayType)["ebillcode_chr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ele_paytype where paytypeid_vchr = ?", strPayType);
+            }
+        }
+
+        [Fact]
+        public void TheFollowUpPlatformGetsTheStaffHoldingARole()
+        {
+            // 随访WebService (207 getMedicalStaffRole): the staff holding the asked role, with the role's name.
+            string strRole = "F" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr) values (?, '0000001', '随访员')", strRole);
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values (?, '0000001', '0000001', ?)", strRole, strRole);
+            try
+            {
+                DataTable dtbStaff;
+                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.FollowUpWebService.Ctl.Inf_clsFollowUpWebService>()
+                    .m_lngEmpRoleInfo(strRole, "0000001", out dtbStaff);
+                Assert.Equal("随访员 admin", dtbStaff.Rows.Cast<DataRow>().Single()["rolename_vchr"] + " " + dtbStaff.Rows[0]["empno_chr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_emprolemap where mapid_chr = ?", strRole);
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_role where roleid_chr = ?", strRole);
+            }
+        }
+
+        [Fact]
+        public void ACardBoughtOnTheSiteIsOrderedUnpaidOnlyForAPatientOfItsHospital()
+        {
+            // Pay/AjaxWxPayForBuyRecharge: the order is kept unpaid at the card's price before WeChat Pay is asked (whose stand-in refuses);
+            // a patient with no card at the card's hospital gets no order (-2).
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault)
+                values (?, ?, '0000001', '买卡人', ?, 1)", strKey, strKey, strKey);
+            try
+            {
+                WcfBiz.clsCtl_Recharge objRecharge = new WcfBiz.clsCtl_Recharge(strKey);
+                Assert.Equal(-2, objRecharge.m_lngSaveMoneyCardOrder(strKey, "M0001", "0000002", strKey));
+                objRecharge.m_lngSaveMoneyCardOrder(strKey, "M0001", "0000001", strKey);
+                DataTable dtbOrder;
+                objRecharge.m_lngGetBuyMoneyCardOrderInfo(strKey, strKey, "M0001", "0000001", out dtbOrder);
+                Assert.Equal("100.00 0", dtbOrder.Rows.Cast<DataRow>().Single()["paymoney_dec"] + " " + dtbOrder.Rows[0]["paystatus_int"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void ACouponIsTakenWhileInStockAndShowsAmongThePatientsCoupons()
+        {
+            // Coupon/AjaxLoadHjalririaCouponList, AjaxFreeGetCoupon and Personal/AjaxLoadMyCoupon: the offered coupon once taken counts as got (the page
+            // refuses a second), a coupon out of stock is neither offered nor given, and the patient's coupons list it until it is deleted.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_coupon (id_vchr, hjalririaid_vchr, title_vchr, denomination_dec, stock_int, typeid_int, isdeleted)
+                values (?, '0000001', '减5元', 5, 1, 1, 0)", strKey);
+            try
+            {
+                WcfBiz.clsCtl_Personal objPersonal = new WcfBiz.clsCtl_Personal(strKey);
+                DataTable dtbOffered;
+                objPersonal.m_lngLoadHjalririaCoupon(strKey, "0000001", out dtbOffered);
+                Assert.Equal("0", dtbOffered.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strKey)["usedcount"].ToString());
+                objPersonal.m_lngReceiveCoupon(strKey, "0000001", strKey, "");
+                objPersonal.m_lngLoadHjalririaCoupon(strKey, "0000001", out dtbOffered);
+                Assert.DoesNotContain(dtbOffered.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == strKey);
+                bool blnGot;
+                objPersonal.m_lngCheckDefualtVPHadGotCoupon(strKey, strKey, "0000001", out blnGot);
+                Assert.True(blnGot);
+                new WcfBiz.clsCtl_Personal(strKey + "B").m_lngReceiveCoupon(strKey, "0000001", strKey, "");
+                DataTable dtbCoupon;
+                objPersonal.m_lngGetCouponData(strKey, "0000001", out dtbCoupon);
+                Assert.Equal("1 1", dtbCoupon.Rows[0]["stock_int"] + " " + dtbCoupon.Rows[0]["outstock_int"]);
+                objPersonal.m_lngGetPersonalCouponData(strKey, out dtbCoupon);
+                string strRelId = dtbCoupon.Rows.Cast<DataRow>().Single()["relid_int"].ToString();
+                objPersonal.m_lngDelCouponRecord(strKey, "0000001", strRelId);
+                objPersonal.m_lngGetPersonalCouponData(strKey, out dtbCoupon);
+                Assert.Equal(0, dtbCoupon.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_couponrel where couponid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_coupon where id_vchr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void AHospitalsWeChatSettingsGiveTheSiteItsAccountAndMerchant()
+        {
+            // clsCtl_HjalririaConfig (the site's start, WxPayConfig, the WeChat server check): a hospital with settings is listed with its token
+            // and gives its app id and merchant; a hospital without them gives none (the site then reads Web.config).
+            string strHosId = "H" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_web_wechatbaseconfig (hjalririaid_chr, appid, token, mchid) values (?, 'wx1', 'tok1', 'mch1')", strHosId);
+            try
+            {
+                WcfBiz.clsCtl_HjalririaConfig objConfig = new WcfBiz.clsCtl_HjalririaConfig();
+                DataTable dtbToken;
+                objConfig.m_lngGetWechatToken(out dtbToken);
+                Assert.Equal("tok1", dtbToken.Rows.Cast<DataRow>().Single(r => r["hjalririaid_chr"].ToString() == strHosId)["token"].ToString());
+                jalmeDor.Valrilor.ValueObject.clsWechatConfigVO objWechat;
+                objConfig.m_lngGetWechatConfigByHjalririaID(out objWechat, strHosId);
+                Assert.Equal("wx1 mch1", objWechat.m_strAppID + " " + objWechat.m_strMchID);
+                objConfig.m_lngGetWechatConfigByHjalririaID(out objWechat, strHosId + "X");
+                Assert.Null(objWechat);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_wechatbaseconfig where hjalririaid_chr = ?", strHosId);
+            }
+        }
+
+        [Fact]
+        public void AHospitalCardIsBoundToAnAccountAsANewPatientOnce()
+        {
+            // PatientManager/AjaxbindingPatientII: the hospital's card gives the name, ID card and phone the page compares; once bound it is a
+            // new patient of the account (not default) and is seen as bound, so the page refuses it again.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, idcard_chr, mobile_chr, birth_dat)
+                values (?, '0000001', '绑卡人', '440101199001010022', '13800000038', date '1990-01-01')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            try
+            {
+                WcfBiz.clsCtl_PatientManager objManager = new WcfBiz.clsCtl_PatientManager(strKey);
+                DataTable dtbCard;
+                objManager.m_lngGetPatientByCardId(strKey, "0000001", out dtbCard);
+                Assert.Equal("绑卡人 13800000038", dtbCard.Rows[0]["lastname_vchr"] + " " + dtbCard.Rows[0]["cellphone_chr"]);
+                string strVpId;
+                Assert.Equal(1, objManager.m_lngBindingPatient(strKey, "绑卡人", "0000001", out strVpId));
+                bool blnBinded;
+                objManager.m_lngIsBinded(strKey, out blnBinded);
+                Assert.True(blnBinded);
+                DataTable dtbList;
+                objManager.m_lngGetBindPatientList(out dtbList);
+                Assert.Equal(strVpId + " 0", dtbList.Rows.Cast<DataRow>().Single()["virtualpersonalid_vchr"] + " " + dtbList.Rows[0]["isdefault"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+
         /// <summary>Logs in as the seeded admin, as the login screen does, so the code reads the logged-in hospital.</summary>
         private static void s_mthLoginAsAdmin()
         {

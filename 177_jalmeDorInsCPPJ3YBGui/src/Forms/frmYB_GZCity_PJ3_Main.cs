@@ -116,7 +116,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
                 { "colxmdm", "colxmdm", "项目代码" }, { "colxmmc", "chargeitemname_chr", "项目名称" }, { "colgg", "spec_vchr", "规格" },
                 { "coldj", "unitprice_dec", "单价" }, { "colsl", "amount_dec", "数量" }, { "colje", "newtotalmny", "金额" },
                 { "colfpfl", "colfpfl", "发票分类" }, { "colszbq", "colszbq", "所在病区" }, { "colyzlx", "invoname", "医嘱类型" },
-                { "collr", "collr", "录入人" }, { "colly", "colly", "来源" }, { "collimit", "limit_chr", "限量" },
+                { "collr", "collr", "录入人" }, { "colly", "colly", "来源" }, { "collimit", "msstate", "限量" },
                 { "Col_pchargeid", "pchargeid_chr", "费用流水号" } };
             for (int i = 0; i < arrCols.GetLength(0); i++)
             {

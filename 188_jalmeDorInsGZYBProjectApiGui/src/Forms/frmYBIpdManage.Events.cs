@@ -57,13 +57,26 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             btnGetRegisteInfo.Click += (s, e) => Controller.m_mthLoadYBRegisterInfo();
             m_gdvChargeDetail.CellValueChanged += (s, e) => Controller.m_mthComputeSelect();
             this.Controls.Add(flpButtons);
-            // 住院登记号 + 回车 loads the patient and its charges (177's patient bar); the insurance registration of that stay is read
-            // at once, as 取登记信息 does
-            ucPatientInfo.PatientChanged += (s, e) => Controller.m_mthLoadYBRegisterInfo();
+            // 住院登记号 + 回车 loads the patient (177's patient bar); the insurance registration of that stay is read at once, as
+            // 取登记信息 does, and its charges are listed, filtered by 全部/未上传/已上传
+            ucPatientInfo.PatientChanged += (s, e) => { Controller.m_mthLoadYBRegisterInfo(); m_mthFilterCharge(); };
+            foreach (RadioButton rdo in new RadioButton[] { rdoAll, rdoNoSend, rdoSend })
+                rdo.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) m_mthFilterCharge(); };
             this.Load += (s, e) =>
             {
                 Controller.initYBType();
             };
+        }
+
+        /// <summary>
+        /// 按"全部/未上传/已上传"列出当前病人的费用明细.
+        /// </summary>
+        private void m_mthFilterCharge()
+        {
+            if (string.IsNullOrEmpty(ucPatientInfo.RegisterID))
+                return;
+            string strFilter = rdoNoSend.Checked ? "isnull(sendflag_int,0) <> 1" : rdoSend.Checked ? "sendflag_int = 1" : "";
+            Controller.m_mthShowAllFeeDetail(ucPatientInfo.dtDayAccountDetial.DefaultView, strFilter);
         }
     }
 }

@@ -130,6 +130,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             this.m_gdvChargeDetail.Name = "m_gdvChargeDetail";
             this.m_gdvChargeDetail.Dock = DockStyle.Fill;
             this.m_gdvChargeDetail.AllowUserToAddRows = false;
+            m_mthAddColumns();
             this.m_gdvChargeDetail.CellValueChanged += (s, e) => Controller.m_mthComputeSelect();
 
             FlowLayoutPanel flpButtons = new FlowLayoutPanel() { Dock = DockStyle.Bottom, AutoSize = true };
@@ -161,7 +162,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                 ybInterface = YBProvider.Build(ybEnum);
                 clsDcl_Common objDomain = new clsDcl_Common();
                 DataTable dt;
-                if (objDomain.m_lngGetDeptData(out dt) > 0 && dt != null) dtDept = dt;
+                if (objDomain.m_lngGetDeptArea(out dt, 2) > 0 && dt != null) dtDept = dt;
                 if (objDomain.m_lngGetEmployee(out dt) > 0 && dt != null) dtEmployee = dt;
             };
             this.ResumeLayout(false);

@@ -32,5 +32,29 @@ namespace WcfBiz
         {
             return clsCalculateAge.m_strCalAge(p_strBirthDate, p_dtmInpatientDate, jalmeDor.Base.Global.Data.enmHjalriria.BaseHjalriria);
         }
+        /// <summary>
+        /// 由身份证号得出性别（男/女）、年龄和出生日期；号码不对时返回 false
+        /// </summary>
+        public static bool m_blnIDCardToAge(string p_strIDCard, ref string p_strSex, ref string p_strAge, ref string p_strBirth)
+        {
+            string strBirth;
+            int intSex;
+            if (!clsCommon.m_blnIdentityCardChecking(p_strIDCard.Trim(), out strBirth, out intSex))
+            {
+                return false;
+            }
+            p_strSex = intSex == 0 ? "男" : "女";
+            p_strBirth = strBirth;
+            p_strAge = m_strCalculateAge(strBirth);
+            return true;
+        }
+
+        /// <summary>
+        /// 按出生日期计算到今天的年龄
+        /// </summary>
+        public static string m_strCalculateAge(string p_strBirth)
+        {
+            return m_strCalAge(p_strBirth, DateTime.Now);
+        }
     }
 }

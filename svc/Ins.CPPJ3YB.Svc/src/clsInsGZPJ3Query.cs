@@ -48,12 +48,12 @@ namespace jalmeDor.Ins.CPPJ3YB.Svc
         }
 
         /// <summary>
-        /// 住院费用明细: 187 广州医保中间层的同名查询
+        /// 住院费用明细: 187 广州医保中间层的同名查询, 带限量列 msstate/limitnum (国家医保中间层的同名查询)
         /// </summary>
         [AutoComplete]
         public long m_lngGetChargeInfoByID(IPrincipal p_objPrincipal, string ID, int type, int searchType, string p_strHjalririaID, out DataTable dt)
         {
-            return new jalmeDor.Ins.GZYB.Svc.clsInsGZYBQuery().m_lngGetChargeInfoByID(ID, type, searchType, p_strHjalririaID, out dt);
+            return new jalmeDor.Ins.GZYBProjectApi.Svc.clsSvc_GZYBProjectApi_Query().m_lngGetChargeInfoByID(ID, type, searchType, p_strHjalririaID, out dt);
         }
 
         [AutoComplete]

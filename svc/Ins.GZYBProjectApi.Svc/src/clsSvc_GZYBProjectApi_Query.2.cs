@@ -227,12 +227,12 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
         }
 
         /// <summary>
-        /// 住院医嘱: orderid_chr, name_vchr, executetype_int, 下医嘱时间与医生
+        /// 住院医嘱: orderid_chr, name_vchr, executetype_int, 处方号 partid_vchr 与 recno (recipeno2_int), 下医嘱时间与医生
         /// </summary>
         [AutoComplete]
         public long m_lngGetOrderPenoByRegID(string p_strRegisterID, string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return m_lngQuery(@"select orderid_chr, name_vchr, executetype_int, createdate_dat, doctorid_chr, doctor_vchr, status_int
+            return m_lngQuery(@"select orderid_chr, name_vchr, executetype_int, partid_vchr, recipeno2_int as recno, createdate_dat, doctorid_chr, doctor_vchr, status_int
                                   from t_opr_bih_order where registerid_chr = ? and hjalririaid_chr = ? order by createdate_dat", out p_dtResult, p_strRegisterID, p_strHjalririaID);
         }
 
@@ -274,10 +274,22 @@ namespace jalmeDor.Ins.GZYBProjectApi.Svc
                                   from t_bse_chargeitem where itemid_chr in (" + strIn + ") and hjalririaid_chr = ?", out p_dtResult, lstParam.ToArray());
         }
 
+        /// <summary>
+        /// 住院费用明细 (187 的查询), 带限量列 msstate/limitnum (此处无项目限量的记录: 为空, 即不限量)
+        /// </summary>
         [AutoComplete]
         public long m_lngGetChargeInfoByID(string p_strRegisterID, int p_intType, int p_intSearchType, string p_strHjalririaID, out DataTable p_dtResult)
         {
-            return new jalmeDor.Ins.GZYB.Svc.clsInsGZYBQuery().m_lngGetChargeInfoByID(p_strRegisterID, p_intType, p_intSearchType, p_strHjalririaID, out p_dtResult);
+            long lngRes = new jalmeDor.Ins.GZYB.Svc.clsInsGZYBQuery().m_lngGetChargeInfoByID(p_strRegisterID, p_intType, p_intSearchType, p_strHjalririaID, out p_dtResult);
+            if (p_dtResult != null)
+            {
+                foreach (string strCol in new string[] { "msstate", "limitnum" })
+                {
+                    if (!p_dtResult.Columns.Contains(strCol))
+                        p_dtResult.Columns.Add(strCol, typeof(string));
+                }
+            }
+            return lngRes;
         }
 
         [AutoComplete]

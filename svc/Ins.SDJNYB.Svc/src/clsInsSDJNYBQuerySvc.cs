@@ -347,10 +347,38 @@ namespace jalmeDor.Ins.SDJNYB.Svc
         #endregion
 
         #region 收费(院内已有的查询)
+        /// <summary>
+        /// 住院费用明细 (187 的查询), 每项带上项目的包装量与住院收费单位 (packqty_dec, ipchargeflg_int) 和已选的自付比例
+        /// (t_ins_sdjnyb_selfpaydetail, 按医嘱与项目: selfpayratio_dec, sbjglx_chr, sfblsm_chr, xzbz_chr, 未选则为空)
+        /// </summary>
         [AutoComplete]
         public long m_lngGetChargeInfoByID(IPrincipal objPrincipal, string ID, Int32 type, Int32 searchType, string p_strHjalririaID, out DataTable dtResult)
         {
-            return new jalmeDor.Ins.GZYB.Svc.clsInsGZYBQuery().m_lngGetChargeInfoByID(ID, type, searchType, p_strHjalririaID, out dtResult);
+            long lngRes = new jalmeDor.Ins.GZYB.Svc.clsInsGZYBQuery().m_lngGetChargeInfoByID(ID, type, searchType, p_strHjalririaID, out dtResult);
+            if (lngRes <= 0 || dtResult == null)
+                return lngRes;
+            DataTable dtSelected;
+            if (m_lngQuery(@"select c.pchargeid_chr, i.packqty_dec, i.ipchargeflg_int, s.selfpayratio_dec, s.sbjglx_chr, s.sfblsm_chr, s.xzbz_chr
+                               from t_opr_bih_patientcharge c
+                               left join t_bse_chargeitem i on i.itemid_chr = c.chargeitemid_chr and i.hjalririaid_chr = c.hjalririaid_chr
+                               left join t_ins_sdjnyb_selfpaydetail s
+                                 on s.orderid_chr = c.orderid_chr and s.itemid_chr = c.chargeitemid_chr and s.hjalririaid_chr = c.hjalririaid_chr
+                              where c.registerid_chr = ? and c.hjalririaid_chr = ?", out dtSelected, ID, p_strHjalririaID) < 0)
+                return -1;
+            foreach (DataColumn dc in dtSelected.Columns)
+            {
+                if (!dtResult.Columns.Contains(dc.ColumnName))
+                    dtResult.Columns.Add(dc.ColumnName, dc.DataType);
+            }
+            foreach (DataRow drSelected in dtSelected.Rows)
+            {
+                foreach (DataRow drCharge in dtResult.Select("pchargeid_chr = '" + drSelected["pchargeid_chr"].ToString().Replace("'", "''") + "'"))
+                {
+                    foreach (DataColumn dc in dtSelected.Columns)
+                        drCharge[dc.ColumnName] = drSelected[dc];
+                }
+            }
+            return lngRes;
         }
 
         [AutoComplete]

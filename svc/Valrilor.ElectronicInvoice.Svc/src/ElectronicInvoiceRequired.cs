@@ -11,7 +11,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class ElectronicInvoiceRequired : clsMiddleTierBase
+    public partial class ElectronicInvoiceRequired : clsMiddleTierBase
     {
         [AutoComplete]
         public long AddEInvoiceDetail(string batchCode, string invoiceNO, string randomCode, DateTime createTime, int status, string url, string url2, byte[] qrcode, string hjalririaId)

@@ -10,13 +10,17 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
     public partial class clsValrilorWebInvoking_Query
     {
         /// <summary>
-        /// 账户（手机号）的某就诊人在各医院绑的诊疗卡（hjalririaid_chr, patientcardid_vchr ...）
+        /// 账户（手机号）的某就诊人在各医院绑的诊疗卡（hjalririaid_chr, patientcardid_vchr, 病人号 patientid_vchr, 医院名 ...）
         /// </summary>
         [AutoComplete]
         public long m_lngGetBindCardListByPhoneWithVirtualPId(string p_strPhone, string p_strVpId, out DataTable dtResult)
         {
-            return m_lngQuery(@"select f.phone_vchr, f.virtualpersonalid_vchr, f.name_vchr, f.patientcardid_vchr, f.hjalririaid_chr, f.isdefault
-                                  from t_web_userbindcard f where f.phone_vchr = ? and f.virtualpersonalid_vchr = ?",
+            return m_lngQuery(@"select f.phone_vchr, f.virtualpersonalid_vchr, f.name_vchr, f.patientcardid_vchr, f.hjalririaid_chr, f.isdefault,
+                                       c.patientid_chr as patientid_vchr, h.hjalriria_name_chr
+                                  from t_web_userbindcard f
+                                  left join t_bse_patientcard c on c.patientcardid_chr = f.patientcardid_vchr and c.hjalririaid_chr = f.hjalririaid_chr
+                                  left join t_bse_hjalririainfo h on h.hjalririaid_chr = f.hjalririaid_chr
+                                 where f.phone_vchr = ? and f.virtualpersonalid_vchr = ?",
                 out dtResult, p_strPhone, p_strVpId);
         }
 

@@ -40,7 +40,7 @@ namespace solnonor.Controllers
                 {
                     //先设置cookie数据
                     System.Data.DataTable dt = new DataTable();
-                    new clsCtl_HjalririaConfig().m_lngGetHjalririaAndChild(customhjalriria, ref dt);
+                    new clsCtl_HjalririaConfig().m_lngGetHjalririaAndChild(customhjalriria, out dt);
 
                     var cooikecustomhjalriria = Request.Cookies["customhjalririaid"];
                     if (cooikecustomhjalriria == null)
@@ -91,7 +91,7 @@ namespace solnonor.Controllers
                     if (!string.IsNullOrEmpty(strHosId))
                     {
                         string strHosName = "";
-                        new clsCtl_HjalririaConfig().m_lngGetHjalririaNameByHjalririaID(ref strHosName, strHosId);
+                        new clsCtl_HjalririaConfig().m_lngGetHjalririaNameByHjalririaID(out strHosName, strHosId);
                         ViewBag.curhjalririaname = strHosName;
                         //根据医院名字去欢迎信息
                         string strWelcome = new clsCtl_Account().m_strGetSysParamByHjalririaID("9748", strHosId);
@@ -126,7 +126,7 @@ namespace solnonor.Controllers
                 if (string.IsNullOrEmpty(strCardNo))
                 {
                     // 1.判断该账户是否存在绑定档案（账户如果存在绑定的就诊卡信息，也一定会指定记录一个默认就诊人[t_vpatient][is_default_int]）
-                    objCtlPersonal.m_lngGetDefaultPatient(ref straccountName, ref strCardNo);
+                    objCtlPersonal.m_lngGetDefaultPatient(out straccountName, out strCardNo);
                     // 2.走到这里可知根本没有使用过改功能，没有指定默认的就诊人
                     if (strCardNo == "")
                     {
@@ -186,7 +186,7 @@ namespace solnonor.Controllers
             clsCtl_Personal objCtlPersonal = new clsCtl_Personal(accountId);
             if (string.IsNullOrEmpty(strVPId))
             {
-                objCtlPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                objCtlPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                 if (strVPId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPId;
@@ -199,14 +199,14 @@ namespace solnonor.Controllers
             }
             else
             {
-                objCtlPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                objCtlPersonal.m_lngGetVPName(strVPId, out strPatientName);
             }
-            new clsCtl_PatientManager(accountId).m_lngGetMyPatientCardId(strVPId, strHosId, ref strCardId);
+            new clsCtl_PatientManager(accountId).m_lngGetMyPatientCardId(strVPId, strHosId, out strCardId);
 
             string strRootPath = HttpContext.Server.MapPath("/");
             string strQrPath = "\\H_Images\\QR" + accountId + strVPId + strCardId + strHosId + ".jpg";
             DataTable dtPatient = null;
-            objCtlPersonal.m_lngGetPatient(strCardId, ref dtPatient);
+            objCtlPersonal.m_lngGetPatient(strCardId, out dtPatient);
             string strLogoPath = "";
             string strName = "";
             if (dtPatient != null && dtPatient.Rows.Count > 0)
@@ -333,7 +333,7 @@ namespace solnonor.Controllers
             clsCtl_Personal objCtlPersonal = new clsCtl_Personal(accountId);
             if (string.IsNullOrEmpty(strVPId))
             {
-                objCtlPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                objCtlPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                 if (strVPId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPId;
@@ -347,7 +347,7 @@ namespace solnonor.Controllers
             decimal totalmny = 0;
             string strPatientName2 = "";
             wxcommon.WriteLog("AjaxLoadAccount() Test [strVPId] Request" + strVPId, "PersonalTest");
-            objCtlPersonal.m_lngGetVPatientDenominationAndName(strVPId, ref totalmny, ref strPatientName2);
+            objCtlPersonal.m_lngGetVPatientDenominationAndName(strVPId, out totalmny, out strPatientName2);
             wxcommon.WriteLog("AjaxLoadAccount() Test [totalmny] select" + totalmny, "PersonalTest");
             wxcommon.WriteLog("AjaxLoadAccount() Test [strPatientName2] select" + strPatientName2, "PersonalTest");
             if (!string.IsNullOrEmpty(strPatientName2))
@@ -356,10 +356,10 @@ namespace solnonor.Controllers
             }
             if (strPatientName == "")
             {
-                objCtlPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                objCtlPersonal.m_lngGetVPName(strVPId, out strPatientName);
             }
             object accountInfo = null;
-            if (objCtlPersonal.m_lngLoadAccountInfo(strVPId, ref accountInfo) > 0)
+            if (objCtlPersonal.m_lngLoadAccountInfo(strVPId, out accountInfo) > 0)
             {
                 result = new { status = 1, vpid = strVPId, data = accountInfo, name = strPatientName, totalmny = totalmny.ToString("C") };
             }
@@ -381,7 +381,7 @@ namespace solnonor.Controllers
             int pageIndex = int.Parse(Request.Params["pindex"].Trim());
             object result = null;
             DataTable dtRecord = null;
-            if (new clsCtl_Personal(accountId).m_lngGetVPMoneyCardRecordNextPage(strVPId, strHosId, pageIndex, 10, ref dtRecord) <= 0)
+            if (new clsCtl_Personal(accountId).m_lngGetVPMoneyCardRecordNextPage(strVPId, strHosId, pageIndex, 10, out dtRecord) <= 0)
             {
                 result = new { status = 0, msg = "获取更多失败" };
                 return Json(result);
@@ -455,7 +455,7 @@ namespace solnonor.Controllers
             clsCtl_Personal objCtlPersonal = new clsCtl_Personal(accountId);
             if (string.IsNullOrEmpty(strVPId))
             {
-                objCtlPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                objCtlPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                 if (strVPId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPId;
@@ -468,10 +468,10 @@ namespace solnonor.Controllers
             }
             else
             {
-                objCtlPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                objCtlPersonal.m_lngGetVPName(strVPId, out strPatientName);
             }
             DataTable dtCoupon = null;
-            if (objCtlPersonal.m_lngGetPersonalCouponData(strVPId, ref dtCoupon) > 0)
+            if (objCtlPersonal.m_lngGetPersonalCouponData(strVPId, out dtCoupon) > 0)
             {
                 DataTable _tempCoupon = dtCoupon.Copy();
                 List<clsHjalririaCoupon> hjalririaCoupons = dtCoupon.AsEnumerable()
@@ -587,7 +587,7 @@ namespace solnonor.Controllers
             string strShareCode = Common.DES.DESEncrypt(new Common.clsRandomCode(4, 1).Next());
             clsCtl_Personal objCtlPersonal = new clsCtl_Personal(accountId);
             string strUserId = "";
-            if (objCtlPersonal.m_lngUserId(strPhone, strHosId, ref strUserId) > 0)
+            if (objCtlPersonal.m_lngUserId(strPhone, strHosId, out strUserId) > 0)
             {
                 if (!string.IsNullOrEmpty(strUserId))
                 {
@@ -649,7 +649,7 @@ namespace solnonor.Controllers
             clsCtl_Personal objCtlPersonal = new clsCtl_Personal(accountId);
             if (string.IsNullOrEmpty(strVPId))
             {
-                objCtlPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                objCtlPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                 if (strVPId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPId;
@@ -662,16 +662,16 @@ namespace solnonor.Controllers
             }
             DataTable dtRule = null;
             int intPoints = 0;
-            objCtlPersonal.m_lngGetVPatentPointsSumAndName(strVPId, ref intPoints, ref strPatientName, "");
+            objCtlPersonal.m_lngGetVPatentPointsSumAndName(strVPId, out intPoints, out strPatientName, "");
             if (strPatientName == "")
             {
-                objCtlPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                objCtlPersonal.m_lngGetVPName(strVPId, out strPatientName);
             }
-            if (objCtlPersonal.m_lngGetHjalririaPointsRuleAndPointsSum(strVPId, ref dtRule) > 0)
+            if (objCtlPersonal.m_lngGetHjalririaPointsRuleAndPointsSum(strVPId, out dtRule) > 0)
             {
                 DataTable _dtPointsRecord = null;
                 object data = new object();
-                objCtlPersonal.m_lngGetVPPointsRecord(strVPId, ref _dtPointsRecord);
+                objCtlPersonal.m_lngGetVPPointsRecord(strVPId, out _dtPointsRecord);
                 if (dtRule != null && dtRule.Rows.Count > 0)
                 {
                     data = dtRule.AsEnumerable()
@@ -719,7 +719,7 @@ namespace solnonor.Controllers
             object result = null;
             DataTable dtRecord = null;
             object records = new object();
-            if (new clsCtl_Personal(accountId).m_lngGetVPPointsRecordNextPage(strVPId, strHosId, pageIndex, 10, ref dtRecord) <= 0)
+            if (new clsCtl_Personal(accountId).m_lngGetVPPointsRecordNextPage(strVPId, strHosId, pageIndex, 10, out dtRecord) <= 0)
             {
                 result = new { status = 0, msg = "拉取更多失败！" };
                 return Json(result);
