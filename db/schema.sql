@@ -9656,3 +9656,6 @@ create table if not exists t_opr_bih_insurechargeinfo (chargeno_chr varchar(18),
   acctsum_mny numeric(12,2), accountpay_mny numeric(12,2), partitempay_mny numeric(12,2), startpay_mny numeric(12,2), oneselftpay_mny numeric(12,2),
   oneselftburden_mny numeric(12,2), overplan_mny numeric(12,2), partake_mny numeric(12,2), operemp_chr varchar(10), operdate_dat timestamp,
   status_int numeric default 1, oneselftexpenses numeric(12,2), insuretype numeric default 0, insuredate_dat timestamp, hjalririaid_chr varchar(10));
+
+-- 麻醉方式 of a hospital: 012 adds modes with the hospital's next number (clsAnaDictSqlHelper.s_strGetNextID)
+alter table t_ana_anamode add column if not exists hjalririaid_chr varchar(10);

@@ -2675,10 +2675,9 @@ insert into t_opr_bih_gzpj3mztretype (biztypecode_vchr, typecode_vchr, typename_
 insert into t_opr_bih_gzrailwaybiztype (biztypecode_vchr, treatypecode_vchr, typename_vchr, sort_int, flag_int, isuse_int, hjalririaid_chr)
 values ('11', '11', '普通门诊', 1, 0, 1, '0000001'), ('21', '21', '普通住院', 1, 1, 1, '0000001') on conflict do nothing;
 
--- 住院药房摆药 (239): the ward's executions book batch 101 on every run of the ward's tests; it holds 100000 粒 (available and real)
-update t_ds_storage_detail set ipavailablegross_num = ipavailablegross_num + 99000, iprealgross_int = iprealgross_int + 99000,
-       opavailablegross_num = opavailablegross_num + 4125, oprealgross_int = oprealgross_int + 4125
- where seriesid_int = 101 and hjalririaid_chr = '0000001' and iprealgross_int < 2000;
+-- 住院药房摆药 (239): the ward pharmacy's batch 101 holds 1000 粒 (available and real)
+update t_ds_storage_detail set ipavailablegross_num = 1000, iprealgross_int = 1000, opavailablegross_num = 41.6667, oprealgross_int = 41.6667
+ where seriesid_int = 101 and hjalririaid_chr = '0000001';
 
 -- the anaesthesia department the operating-room lists offer (t_ana_anadept)
 insert into t_ana_anadept (anadeptid_chr, hjalririaid_chr, anadeptname_vchr, status_int) values ('0001', '0000001', '麻醉科', 1) on conflict do nothing;
@@ -2757,3 +2756,6 @@ values ('0038', '0000001', '0301', 1, '广州医保的费别(;分隔)') on confl
 
 -- the seeded charges (000000000000000393-396) lie below the ids the ward's execution draws from seq_pchargeid
 select setval('seq_pchargeid', greatest(nextval('seq_pchargeid'), 1000));
+
+-- the seeded 麻醉方式 belong to the seeded hospital
+update t_ana_anamode set hjalririaid_chr = '0000001' where hjalririaid_chr is null;

@@ -231,11 +231,18 @@ namespace jalmeDor.Tests
             jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain objDomain = new jalmeDor.Ana.Base.Common.Gui.clsMedicationListDomain();
             string strType = "T" + new Random().Next(99999999);
             Func<string, clsConventionalLeechdom> objDrug = id => { clsConventionalLeechdom o = new clsConventionalLeechdom(); o.m_strDrugID = id; o.m_strType = strType; return o; };
-            Assert.True(objDomain.m_lngSaveConventionalLeechdomData(new[] { objDrug("0001"), objDrug("0002") }) > 0);
-            Assert.True(objDomain.m_lngSaveConventionalLeechdomData(new[] { objDrug("0002"), objDrug("0001") }) > 0);
-            System.Data.DataTable dtbRead = null;
-            objDomain.m_lngGetConventionalLeechdomData(strType, ref dtbRead);
-            Assert.Equal(new[] { "0002", "0001" }, dtbRead.Rows.Cast<System.Data.DataRow>().Select(r => r["drug_id"].ToString()).ToArray());
+            try
+            {
+                Assert.True(objDomain.m_lngSaveConventionalLeechdomData(new[] { objDrug("0001"), objDrug("0002") }) > 0);
+                Assert.True(objDomain.m_lngSaveConventionalLeechdomData(new[] { objDrug("0002"), objDrug("0001") }) > 0);
+                System.Data.DataTable dtbRead = null;
+                objDomain.m_lngGetConventionalLeechdomData(strType, ref dtbRead);
+                Assert.Equal(new[] { "0002", "0001" }, dtbRead.Rows.Cast<System.Data.DataRow>().Select(r => r["drug_id"].ToString()).ToArray());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ana_commonusemed where usetype = ?", strType);
+            }
         }
 
         [Fact]

@@ -948,38 +948,46 @@ namespace jalmeDor.Tests
             string strVisit = s_strNewVisit();
             string strAskedDept = "K" + strVisit.Substring(strVisit.Length - 8);
             global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
-            global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
-            objEditor.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
-            Assert.True(objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = c_strTemplateID, m_strCaseName = objTemplate.m_strCaseName,
-                m_strRegsterID = strVisit, m_strCaseXaml = objTemplate.m_strCaseXaml, m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" }) > 0);
+            try
+            {
+                global::Emr.EditorToolValueObject.clsCaseTemplateVO objTemplate;
+                objEditor.m_lngGetCaseTemplateById(c_strTemplateID, out objTemplate);
+                Assert.True(objEditor.m_lngAddCaseInfo(new global::Emr.EditorToolValueObject.clsCaseInfoVO { m_strCaseID = c_strTemplateID, m_strCaseName = objTemplate.m_strCaseName,
+                    m_strRegsterID = strVisit, m_strCaseXaml = objTemplate.m_strCaseXaml, m_strCreatDate = DateTime.Now, m_strCreatDoctorID = "0000001" }) > 0);
 
-            // the departments a form offers (the clinical departments by their category)
-            System.Data.DataTable dtbDepts;
-            new global::Emr.EditorModule.clsEditorModuleDomain().m_lngGetAllDept(out dtbDepts);
-            Assert.Contains("内科", dtbDepts.Rows.Cast<System.Data.DataRow>().Select(r => r["deptname_vchr"].ToString()));
-            // the editor saving a consultation form: the request is added the first time, changed after
-            global::Emr.EditorToolValueObject.clsConsultationVO objRequest = new global::Emr.EditorToolValueObject.clsConsultationVO { m_strCaseID = c_strTemplateID,
-                m_strRegisterID = strVisit, m_strRequestDeptID = "0000101", m_strReceiveDeptID = "0000391", m_strDoctorID = "0000001", m_strConsultationTime = "普通" };
-            Assert.False(objEditor.m_blnIsCaseInfo(c_strTemplateID, strVisit));
-            Assert.True(objEditor.m_lngInsertConsultation(objRequest) > 0);
-            Assert.True(objEditor.m_blnIsCaseInfo(c_strTemplateID, strVisit));
-            objRequest.m_strReceiveDeptID = strAskedDept;
-            objRequest.m_strConsultationTime = "急";
-            Assert.True(objEditor.m_lngUpdRealConsultation(objRequest) > 0);
+                // the departments a form offers (the clinical departments by their category)
+                System.Data.DataTable dtbDepts;
+                new global::Emr.EditorModule.clsEditorModuleDomain().m_lngGetAllDept(out dtbDepts);
+                Assert.Contains("内科", dtbDepts.Rows.Cast<System.Data.DataRow>().Select(r => r["deptname_vchr"].ToString()));
+                // the editor saving a consultation form: the request is added the first time, changed after
+                global::Emr.EditorToolValueObject.clsConsultationVO objRequest = new global::Emr.EditorToolValueObject.clsConsultationVO { m_strCaseID = c_strTemplateID,
+                    m_strRegisterID = strVisit, m_strRequestDeptID = "0000101", m_strReceiveDeptID = "0000391", m_strDoctorID = "0000001", m_strConsultationTime = "普通" };
+                Assert.False(objEditor.m_blnIsCaseInfo(c_strTemplateID, strVisit));
+                Assert.True(objEditor.m_lngInsertConsultation(objRequest) > 0);
+                Assert.True(objEditor.m_blnIsCaseInfo(c_strTemplateID, strVisit));
+                objRequest.m_strReceiveDeptID = strAskedDept;
+                objRequest.m_strConsultationTime = "急";
+                Assert.True(objEditor.m_lngUpdRealConsultation(objRequest) > 0);
 
-            global::Emr.Editor.Domain.cls_DclConsultatioinReplyDomain objReply = new global::Emr.Editor.Domain.cls_DclConsultatioinReplyDomain();
-            List<global::Emr.EditorToolValueObject.clsConsultationVO> lstWaiting;
-            objReply.m_lngGetNoReplyData(new List<string> { strAskedDept }, out lstWaiting);
-            Assert.Equal("急", Assert.Single(lstWaiting).m_strConsultationTime);
-            global::Emr.EditorToolValueObject.clsCaseInfoVO objCase;
-            objReply.m_lngGetCaseInfo(c_strTemplateID, strVisit, out objCase);
-            Assert.Equal(objTemplate.m_strCaseXaml, objCase.m_strCaseXaml);
+                global::Emr.Editor.Domain.cls_DclConsultatioinReplyDomain objReply = new global::Emr.Editor.Domain.cls_DclConsultatioinReplyDomain();
+                List<global::Emr.EditorToolValueObject.clsConsultationVO> lstWaiting;
+                objReply.m_lngGetNoReplyData(new List<string> { strAskedDept }, out lstWaiting);
+                Assert.Equal("急", Assert.Single(lstWaiting).m_strConsultationTime);
+                global::Emr.EditorToolValueObject.clsCaseInfoVO objCase;
+                objReply.m_lngGetCaseInfo(c_strTemplateID, strVisit, out objCase);
+                Assert.Equal(objTemplate.m_strCaseXaml, objCase.m_strCaseXaml);
 
-            Assert.True(objReply.m_lngUpd("管理员", "<回复/>", DateTime.Now, objCase.m_strCaseXaml + "<!--会诊回复: 同意手术-->", strVisit, c_strTemplateID) > 0);
-            objReply.m_lngGetNoReplyData(new List<string> { strAskedDept }, out lstWaiting);
-            Assert.Empty(lstWaiting);
-            objReply.m_lngGetCaseInfo(c_strTemplateID, strVisit, out objCase);
-            Assert.EndsWith("同意手术-->", objCase.m_strCaseXaml);
+                Assert.True(objReply.m_lngUpd("管理员", "<回复/>", DateTime.Now, objCase.m_strCaseXaml + "<!--会诊回复: 同意手术-->", strVisit, c_strTemplateID) > 0);
+                objReply.m_lngGetNoReplyData(new List<string> { strAskedDept }, out lstWaiting);
+                Assert.Empty(lstWaiting);
+                objReply.m_lngGetCaseInfo(c_strTemplateID, strVisit, out objCase);
+                Assert.EndsWith("同意手术-->", objCase.m_strCaseXaml);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_consultation where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_case where registerid_chr = ?", strVisit);
+            }
         }
         [Fact]
         public void DiagnosisCheck_AGroupsItemOutOfItsRange_RefusesTheDiagnosisInTheEditor_UntilTheRangeIsChanged()

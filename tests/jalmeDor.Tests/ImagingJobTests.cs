@@ -672,25 +672,31 @@ namespace jalmeDor.Tests
             string strUnit = "G" + DateTime.Now.Ticks.ToString().Substring(10, 6);
             objSvc.m_lngAddData(new clsEnt_VO { m_strEntCode = strUnit, m_strEntName = "分组单位" },
                 new System.Collections.ArrayList { new clsEnt_Entry { m_strEntcode = strUnit, m_strSercode = "S001", m_intClasscode = 1 } }, "0000001");
-            clsPEEntgroup_VO objGroup = new clsPEEntgroup_VO { m_strEntGroupname = "一组", m_strEntCode = strUnit, m_strDisporder = "1", m_intStatus = 1 };
-            Assert.True(objSvc.m_lngAddEntGroup(ref objGroup, new System.Collections.ArrayList { new clsPEEntGroupEntry_VO { m_strClasscode = "1", m_strSercode = "S001" } }, "0000001") > 0);
-            Assert.Matches("^[0-9]{4}$", objGroup.m_strEntGroupcode);
-            clsPEEntgroup_VO[] objGroups;
-            clsEnt_Entry[] objSeries;
-            Assert.True(objQuery.m_lngGetEntGroup(out objGroups, out objSeries, strUnit, "0000001") > 0);
-            Assert.Equal("一组", objGroups.Single().m_strEntGroupname);
-            Assert.Equal("S001", objSeries.Single().m_strSercode);
-            clsPEEntGroupEntry_VO[] objChosen;
-            objQuery.m_lngGetGroupSeriesByCode(objGroup.m_strEntGroupcode, out objChosen, "0000001");
-            Assert.Equal("1:S001", objChosen.Select(c => c.m_strClasscode + ":" + c.m_strSercode).Single());
-            objGroup.m_strEntGroupname = "二组";
-            objSvc.m_lngUpdateGroup(objGroup, new System.Collections.ArrayList(), objGroup.m_strEntGroupcode, "0000001");
-            objQuery.m_lngGetGroupSeriesByCode(objGroup.m_strEntGroupcode, out objChosen, "0000001");
-            Assert.Empty(objChosen);
-            objSvc.m_lngDeleteGroup(objGroup.m_strEntGroupcode, "0000001");
-            objQuery.m_lngGetEntGroup(out objGroups, out objSeries, strUnit, "0000001");
-            Assert.Empty(objGroups);
-            objSvc.m_lngDeleteData(strUnit, "0000001");
+            try
+            {
+                clsPEEntgroup_VO objGroup = new clsPEEntgroup_VO { m_strEntGroupname = "一组", m_strEntCode = strUnit, m_strDisporder = "1", m_intStatus = 1 };
+                Assert.True(objSvc.m_lngAddEntGroup(ref objGroup, new System.Collections.ArrayList { new clsPEEntGroupEntry_VO { m_strClasscode = "1", m_strSercode = "S001" } }, "0000001") > 0);
+                Assert.Matches("^[0-9]{4}$", objGroup.m_strEntGroupcode);
+                clsPEEntgroup_VO[] objGroups;
+                clsEnt_Entry[] objSeries;
+                Assert.True(objQuery.m_lngGetEntGroup(out objGroups, out objSeries, strUnit, "0000001") > 0);
+                Assert.Equal("一组", objGroups.Single().m_strEntGroupname);
+                Assert.Equal("S001", objSeries.Single().m_strSercode);
+                clsPEEntGroupEntry_VO[] objChosen;
+                objQuery.m_lngGetGroupSeriesByCode(objGroup.m_strEntGroupcode, out objChosen, "0000001");
+                Assert.Equal("1:S001", objChosen.Select(c => c.m_strClasscode + ":" + c.m_strSercode).Single());
+                objGroup.m_strEntGroupname = "二组";
+                objSvc.m_lngUpdateGroup(objGroup, new System.Collections.ArrayList(), objGroup.m_strEntGroupcode, "0000001");
+                objQuery.m_lngGetGroupSeriesByCode(objGroup.m_strEntGroupcode, out objChosen, "0000001");
+                Assert.Empty(objChosen);
+                objSvc.m_lngDeleteGroup(objGroup.m_strEntGroupcode, "0000001");
+                objQuery.m_lngGetEntGroup(out objGroups, out objSeries, strUnit, "0000001");
+                Assert.Empty(objGroups);
+            }
+            finally
+            {
+                objSvc.m_lngDeleteData(strUnit, "0000001");
+            }
         }
 
         [Fact]
@@ -702,23 +708,30 @@ namespace jalmeDor.Tests
             jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc objDomain = new jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc();
             string strId;
             objDomain.m_lngGetResultDocumentId(out strId);
-            clsPeResultDocument objDocument = new clsPeResultDocument { m_strId = strId, m_strFilename = "ECG" + strId, m_strFileType = "pdf", m_strDeviceID = "9001",
-                m_strServerPath = "/PEReport/" + strId + ".zip" };
-            Assert.True(objDomain.m_lngSaveResultDocument(ref objDocument) > 0);
-            string strBeg = DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", strEnd = DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59";
-            DataTable dtbDocuments;
-            objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
-            Assert.Equal("ECG" + strId + ".pdf", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["filename_vchr"].ToString());
-            DataTable dtbPatient;
-            objDomain.m_lngQuerryPatientInfo("202612150001", out dtbPatient);
-            Assert.Equal("李四", dtbPatient.Rows.Cast<DataRow>().Single()["lastname_vchr"].ToString());
-            objDomain.m_lngQuerryPatientInfo("no such number", out dtbPatient);
-            Assert.Empty(dtbPatient.Rows);
-            Assert.True(objDomain.m_lngBingdingPatient(strId, "202612150001") > 0);
-            objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 1, "", "202612150001", "", "", out dtbDocuments);
-            Assert.Equal("李四", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["patientname_vchr"].ToString());
-            objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
-            Assert.DoesNotContain(dtbDocuments.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == strId);
+            try
+            {
+                clsPeResultDocument objDocument = new clsPeResultDocument { m_strId = strId, m_strFilename = "ECG" + strId, m_strFileType = "pdf", m_strDeviceID = "9001",
+                    m_strServerPath = "/PEReport/" + strId + ".zip" };
+                Assert.True(objDomain.m_lngSaveResultDocument(ref objDocument) > 0);
+                string strBeg = DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", strEnd = DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59";
+                DataTable dtbDocuments;
+                objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
+                Assert.Equal("ECG" + strId + ".pdf", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["filename_vchr"].ToString());
+                DataTable dtbPatient;
+                objDomain.m_lngQuerryPatientInfo("202612150001", out dtbPatient);
+                Assert.Equal("李四", dtbPatient.Rows.Cast<DataRow>().Single()["lastname_vchr"].ToString());
+                objDomain.m_lngQuerryPatientInfo("no such number", out dtbPatient);
+                Assert.Empty(dtbPatient.Rows);
+                Assert.True(objDomain.m_lngBingdingPatient(strId, "202612150001") > 0);
+                objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 1, "", "202612150001", "", "", out dtbDocuments);
+                Assert.Equal("李四", dtbDocuments.Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strId)["patientname_vchr"].ToString());
+                objDomain.m_lngQueryyDocmentInfos(strBeg, strEnd, 2, "", "", "", "", out dtbDocuments);
+                Assert.DoesNotContain(dtbDocuments.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == strId);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_resultdocument where id_vchr = ?", strId);
+            }
         }
 
         [Fact]
@@ -771,7 +784,7 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
         public void PeReportOnWeChatListsTheExamineesRecordsByPhoneWithResultsSummariesAndDiseases()
         {
             // 355's 体检报告 page through 363's clsCtl_PEReport: the seeded examinee's phone finds his examination, whose results come grouped
-            // with the group's summary, and his disease with its suggestion; an unknown phone finds nothing.
+            // with the group's summary, and his disease with its suggestion, and his 总检病历's form; an unknown phone finds nothing.
             s_mthLoginAsAdmin();
             WcfBiz.clsCtl_PEReport objBiz = new WcfBiz.clsCtl_PEReport { p_strHjalririaId = "0000001", p_strPatientPhoneNumber = "13800000391" };
             DataTable dtbRecords;
@@ -783,6 +796,20 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
             clsPEItemResult_VO objWbc = lstItems.Single(i => i.ItemID == "I001");
             Assert.Equal("白细胞计数 11.2 4.0-10.0 血常规 白细胞计数偏高", string.Join(" ", objWbc.CheckDate, objWbc.Result, objWbc.RefRelult, objWbc.Checker, objWbc.AbnormalFlag));
             Assert.Contains(dtbDiseases.Rows.Cast<DataRow>(), r => r["deaname_vchr"].ToString() == "白细胞增多" && r["deasuggestion_vchr"].ToString() != "");
+            // The page opens the examinee's 总检病历 by the form of the case the editor wrote under his examination number.
+            string strCaseSeq = "PE" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_case (caseseqid_chr, hjalririaid_chr, registerid_chr, caseid_chr, status_int, createdate_dat) values (?, '0000001', '202612150001', 'PEZJ', 1, ?)",
+                    strCaseSeq, DateTime.Now);
+                string strCaseId;
+                Assert.True(objBiz.m_lngGetPatientCaseId("202612150001", out strCaseId) > 0);
+                Assert.Equal("PEZJ", strCaseId);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_case where caseseqid_chr = ?", strCaseSeq);
+            }
             objBiz.p_strPatientPhoneNumber = "no such phone";
             Assert.True(objBiz.m_lngGetPatientReprotRecordByPhone(out dtbRecords) > 0);
             Assert.Empty(dtbRecords.Rows);
@@ -1070,6 +1097,120 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
                 exec("delete from t_opr_pacs_booking_order where hjalririaid_chr = ?");
                 exec("delete from imagereport where hjalririaid_chr = ?");
                 exec("delete from t_bse_employee where hjalririaid_chr = ?");
+            }
+        }
+
+        /// <summary>Calls a method of one of the screens' internal classes.</summary>
+        private static object s_objCall(object p_objDomain, string p_strMethod, object[] p_objArgs)
+        {
+            return p_objDomain.GetType().GetMethod(p_strMethod, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(p_objDomain, p_objArgs);
+        }
+
+        private static object s_objDomain(Type p_typInAssembly, string p_strClass)
+        {
+            return Activator.CreateInstance(p_typInAssembly.Assembly.GetType(p_strClass), true);
+        }
+
+        [Fact]
+        public void CheckResultListsTheInpatientsApprovedImageReportsWithTheirPictures()
+        {
+            // The check-result window (opened from the patient report query) lists an inpatient's approved image reports, newest
+            // first, each with its findings and diagnosis and a reference to each picture, which fetches the picture's bytes; a
+            // report not yet approved is left out.
+            s_mthLoginAsAdmin();
+            string strKey = "CK" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport (reportid, hjalririaid_chr, inhjalririano, examinename, examinedesc, examineprompt, examinedate, status)
+values (? || 'a', '0000001', ?, '胸部正位', '两肺纹理清晰', '心肺未见异常', ?, 2), (? || 'b', '0000001', ?, '腹部平片', '肠管积气 & 扩张', '肠梗阻?', ?, 2), (? || 'c', '0000001', ?, '头颅CT', '', '', ?, 1)",
+                    strKey, strKey, new DateTime(2026, 3, 1), strKey, strKey, new DateTime(2026, 3, 2), strKey, strKey, new DateTime(2026, 3, 3)) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport_picture (pictureid, reportid, indexno, picdata, hjalririaid_chr)
+values (? || 'p1', ? || 'b', 1, ?, '0000001')", strKey, strKey, new byte[] { 1, 2, 3 }) > 0);
+                object objCtl = s_objDomain(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery), "jalmeDor.Mt.Ris.Gui.clsCtl_CheckResult");
+                object[] objArgs = { "no-card", strKey, null };
+                s_objCall(objCtl, "m_mthGetCheckContent", objArgs);
+                jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[] objReports = (jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[])objArgs[2];
+                Assert.Equal(new[] { "腹部平片", "胸部正位" }, objReports.Select(r => r.m_strCheckName).ToArray());
+                System.Xml.Linq.XElement xmlContent = System.Xml.Linq.XElement.Parse("<r>" + objReports[0].m_strCheckContent + "</r>");
+                Assert.Equal("肠管积气 & 扩张", xmlContent.Elements("Item").Single(x => (string)x.Attribute("name") == "图像所见").Value);
+                byte[] bytImage;
+                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Mt.Ris.Gui.Inf_clsCheckResultServ>().m_lngGetCheckImg(xmlContent.Element("image").Value, out bytImage);
+                Assert.Equal(new byte[] { 1, 2, 3 }, bytImage);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport_picture where reportid like ? || '%'", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport where reportid like ? || '%'", strKey);
+            }
+        }
+
+        [Fact]
+        public void PathologyApplyIsListedByCardAndItsFormIsSaved()
+        {
+            // A pathology apply made for a card is listed for that card (with its source and charge status), the apply form's
+            // changes are saved and read back, a report date puts it in the report list, and a deleted apply is gone.
+            s_mthLoginAsAdmin();
+            string strCard = "GT" + DateTime.Now.Ticks % 100000000;
+            jalmeDor.Mt.Ris.Gui.clsDataQuery objQuery = new jalmeDor.Mt.Ris.Gui.clsDataQuery();
+            var lstApply = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>> {
+                new System.Collections.Generic.Dictionary<string, string> { { "cardno_vchr", strCard }, { "name_vchr", "病理测试" }, { "itemname_vchr", "组织病理检查" }, { "sysfrom_int", "2" } } };
+            try
+            {
+                Assert.True(objQuery.m_lngCreateGTPacsApply_talrara(lstApply) > 0);
+                DataTable dtApply;
+                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
+                DataRow dr = dtApply.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "组织病理检查", "住院", "未收费" }, new[] { "itemname_vchr", "sysfrom", "chargestatus" }.Select(c => dr[c].ToString()).ToArray());
+                jalmeDor.Ris.ValueObject.clsGTPacsApply_VO objVO = new jalmeDor.Ris.ValueObject.clsGTPacsApply_VO { intApplyid = Convert.ToInt32(dr["applyid_int"]), strBodyparts = "胃窦", intFixedtime_Hour = 2, intHiv = 1, datSubmissiondate = new DateTime(2026, 12, 1, 9, 0, 0), strJianshu = "3" };
+                Assert.True(objQuery.m_lngUpdateGTPacsApply_talrara(objVO) > 0);
+                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
+                Assert.Equal(new[] { "胃窦", "2", "1", "3" }, new[] { "bodyparts_vchr", "fixedtime_hour_int", "hiv_int", "jianshu_vchr" }.Select(c => dtApply.Rows[0][c].ToString()).ToArray());
+                objQuery.m_lngGetGTPacsReport_talrara(strCard, out dtApply);
+                Assert.Empty(dtApply.Rows);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_gtpacs_apply set reportdate_dat = ? where cardno_vchr = ?", DateTime.Now, strCard);
+                objQuery.m_lngGetGTPacsReport_talrara(strCard, out dtApply);
+                Assert.Single(dtApply.Rows);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_gtpacs_apply set deleted_int = 1 where cardno_vchr = ?", strCard);
+                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
+                Assert.Empty(dtApply.Rows);
+                objVO.strBodyparts = "x";
+                Assert.True(objQuery.m_lngUpdateGTPacsApply_talrara(objVO) < 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_gtpacs_apply where cardno_vchr = ?", strCard);
+            }
+        }
+
+        [Fact]
+        public void CaseRecordPrintFindsTheCardsCheckAppliesAndReportRecordsInDateOrder()
+        {
+            // The whole-case print (102) asks the check query (created by name) for a card's submitted applies of one type and a
+            // patient's records of one report form, each as dates with their IDs, oldest first; other types and forms stay out.
+            s_mthLoginAsAdmin();
+            string strKey = "CR" + DateTime.Now.Ticks % 100000000;
+            long lngRecord = DateTime.Now.Ticks % 1000000000000;
+            object objQuery = Activator.CreateInstance(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery).Assembly.GetType("jalmeDor.Mt.Ris.Gui.clsDataQuery"));
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, cardno, typeid, applydate, submitted, deleted)
+values (?, ?, '7', ?, 1, 0), (?, ?, '7', ?, 1, 0), (?, ?, '13', ?, 1, 0), (?, ?, '7', ?, 0, 0)", strKey + "b", strKey, new DateTime(2026, 3, 2), strKey + "a", strKey, new DateTime(2026, 3, 1),
+                    strKey + "c", strKey, new DateTime(2026, 3, 3), strKey + "d", strKey, new DateTime(2026, 3, 4)) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_apply_report (recordid, formclsname, patientid, ceateddate)
+values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngRecord, strKey, new DateTime(2026, 3, 5, 8, 30, 0), lngRecord + 1, strKey, new DateTime(2026, 3, 6)) > 0);
+                object[] objArgs = { strKey, "Applydate", "7", null, null };
+                s_objCall(objQuery, "m_lngGetApplyDateByPatientID", objArgs);
+                Assert.Equal(new[] { "2026-03-01 00:00:00", "2026-03-02 00:00:00" }, (string[])objArgs[3]);
+                Assert.Equal(new[] { strKey + "a", strKey + "b" }, (string[])objArgs[4]);
+                objArgs = new object[] { strKey, "ceateddate", "frmB_UltrasonicReport", null, null };
+                s_objCall(objQuery, "m_lngGetCreateDateByPatientID", objArgs);
+                Assert.Equal(new[] { "2026-03-05 08:30:00" }, (string[])objArgs[3]);
+                Assert.Equal(new[] { lngRecord.ToString() }, (string[])objArgs[4]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where cardno = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_apply_report where patientid = ?", strKey);
             }
         }
     }

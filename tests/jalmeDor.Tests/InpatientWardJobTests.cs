@@ -13,11 +13,32 @@ namespace jalmeDor.Tests
     /// through their controllers and domain classes and the middle tier as the program joins them.
     /// </summary>
     [Collection("GlobalLogin")]
-    public class InpatientWardJobTests
+    public class InpatientWardJobTests : IDisposable
     {
         private const string c_strRegisterID = "000000000101";
         private const string c_strArea = "0000102";
         private const string c_strPharmacyDept = "0000103";
+        private static readonly List<string> s_lstOrderID = new List<string>();
+        private readonly DataRow m_drBatch = s_drBatch();
+
+        private static DataRow s_drBatch()
+        {
+            DataTable dt;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select ipavailablegross_num, opavailablegross_num from t_ds_storage_detail where seriesid_int = 101", out dt);
+            return dt.Rows[0];
+        }
+
+        /// <summary>Gives back what the test's orders booked: their pharmacy lines go and batch 101's available stock is what it was.</summary>
+        public void Dispose()
+        {
+            foreach (string strOrderID in s_lstOrderID)
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bih_opr_putmeddetail where orderid_chr = ?", strOrderID);
+            }
+            s_lstOrderID.Clear();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set ipavailablegross_num = ?, opavailablegross_num = ? where seriesid_int = 101",
+                m_drBatch["ipavailablegross_num"], m_drBatch["opavailablegross_num"]);
+        }
 
         private static void s_mthLoginAsAdmin()
         {
@@ -37,10 +58,15 @@ namespace jalmeDor.Tests
         private static string s_strSubmittedOrder(int p_intExecuteType = 2)
         {
             string strOrderID = s_strNewOrder(p_intExecuteType);
-            jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit frmCommit = new jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit();
-            frmCommit.Find_Order2("0000001", c_strRegisterID, true);
-            frmCommit.m_cmdCommit_Click(null, null);
+            s_mthPost(strOrderID);
             return strOrderID;
+        }
+
+        /// <summary>The doctor's 提交 (228 frmBIHOrderCommit) through its domain class.</summary>
+        private static void s_mthPost(string p_strOrderID)
+        {
+            object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit).Assembly.GetType("jalmeDor.Ipd.Doctor.Gui.clsDcl_OrderCommit"), true);
+            Assert.True((long)s_objCall(objDcl, "m_lngPostOrder", new[] { p_strOrderID }, "0000001", "管理员") > 0);
         }
 
         /// <summary>The seeded patient's temporary amoxicillin order, submitted, checked by the nurse and executed by the ward.</summary>
@@ -70,6 +96,7 @@ namespace jalmeDor.Tests
                 m_dmlDosage = 0.75m, m_strDosageUnit = "g", m_strExecFreqID = "0002", m_intFreqTime = 3, m_strDosetypeID = "0001", m_intIFPARENTID_INT = 1,
                 m_dtStartDate = DateTime.Now.AddMinutes(-1)
             }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, objPatient) > 0);
+            s_lstOrderID.Add(strOrderID);
             return strOrderID;
         }
 
@@ -466,7 +493,7 @@ namespace jalmeDor.Tests
             Func<DataRow> objBatch = () =>
             {
                 DataTable dt;
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select ipavailablegross_num, iprealgross_int from t_ds_storage_detail where seriesid_int = 101", out dt);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select ipavailablegross_num, iprealgross_int, oprealgross_int from t_ds_storage_detail where seriesid_int = 101", out dt);
                 return dt.Rows[0];
             };
             DataRow drBefore = objBatch();
@@ -524,8 +551,8 @@ select lpad(to_char(seq_putmeddetail.nextval), 18, '0'), hjalririaid_chr, areaid
             }
             finally
             {
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set ipavailablegross_num = ?, iprealgross_int = ? where seriesid_int = 101",
-                    drBefore["ipavailablegross_num"], drBefore["iprealgross_int"]);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set ipavailablegross_num = ?, iprealgross_int = ?, oprealgross_int = ? where seriesid_int = 101",
+                    drBefore["ipavailablegross_num"], drBefore["iprealgross_int"], drBefore["oprealgross_int"]);
             }
         }
 
@@ -610,20 +637,26 @@ select lpad(to_char(seq_putmeddetail.nextval), 18, '0'), hjalririaid_chr, areaid
             s_mthLoginAsAdmin();
             string strLongID = s_strSubmittedOrder(1);
             string strTempID = s_strSubmittedOrder();
-            jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder objDcl = new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder();
-            Assert.True(objDcl.m_lngDclStopAllOrderByRegID(c_strRegisterID, "0000001", "管理员", null) > 0);
-            jalmeDor.Ipd.ValueObject.clsBIHOrder[] arrOrder;
-            objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strLongID, strTempID }, out arrOrder);
-            Assert.Equal(3, arrOrder.Single(o => o.m_strOrderID == strLongID).m_intStatus);
-            Assert.Equal(1, arrOrder.Single(o => o.m_strOrderID == strTempID).m_intStatus);
-            Assert.True(objDcl.m_lngDclStopAllOrderByRegID(c_strRegisterID, "0000001", "管理员", null) < 0);
-            Assert.True(objDcl.m_lngDclRecoverStopedOrder(new[] { strLongID }) > 0);
-            objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strLongID }, out arrOrder);
-            Assert.Equal(1, Assert.Single(arrOrder).m_intStatus);
-            Assert.Equal("", arrOrder[0].m_strStoperID);
-            Assert.True(objDcl.m_lngDclRecoverStopedOrder(new[] { strLongID }) < 0);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strLongID);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strTempID);
+            try
+            {
+                jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder objDcl = new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder();
+                Assert.True(objDcl.m_lngDclStopAllOrderByRegID(c_strRegisterID, "0000001", "管理员", null) > 0);
+                jalmeDor.Ipd.ValueObject.clsBIHOrder[] arrOrder;
+                objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strLongID, strTempID }, out arrOrder);
+                Assert.Equal(3, arrOrder.Single(o => o.m_strOrderID == strLongID).m_intStatus);
+                Assert.Equal(1, arrOrder.Single(o => o.m_strOrderID == strTempID).m_intStatus);
+                Assert.True(objDcl.m_lngDclStopAllOrderByRegID(c_strRegisterID, "0000001", "管理员", null) < 0);
+                Assert.True(objDcl.m_lngDclRecoverStopedOrder(new[] { strLongID }) > 0);
+                objDcl.m_lngDclGetArrOrderByOrderID(new ArrayList { strLongID }, out arrOrder);
+                Assert.Equal(1, Assert.Single(arrOrder).m_intStatus);
+                Assert.Equal("", arrOrder[0].m_strStoperID);
+                Assert.True(objDcl.m_lngDclRecoverStopedOrder(new[] { strLongID }) < 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strLongID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strTempID);
+            }
         }
 
         [Fact]
@@ -648,9 +681,7 @@ values ('T40DCI', '0000001', '特级护理', 'T40D', 0, '次', '次', '次', 12,
                     m_strCreator = "管理员", m_strExecDeptID = c_strArea, m_strCREATEAREA_ID = c_strArea, m_dmlGet = 1, m_strGetunit = "次",
                     m_strExecFreqID = "0001", m_intFreqTime = 1, m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now.AddMinutes(-1)
                 }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, s_objPatient) > 0);
-                jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit frmCommit = new jalmeDor.Ipd.Doctor.Gui.frmBIHOrderCommit();
-                frmCommit.Find_Order2("0000001", c_strRegisterID, true);
-                frmCommit.m_cmdCommit_Click(null, null);
+                s_mthPost(strOrderID);
                 s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
                 using (jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmAutoExeOrder())
                 {
@@ -666,6 +697,8 @@ values ('T40DCI', '0000001', '特级护理', 'T40D', 0, '次', '次', '次', 12,
                 DataRow objCharge = Assert.Single(objListed(0));
                 Assert.Equal("特级护理", objCharge["chargeitemname_chr"].ToString());
                 Assert.Equal(12m, Convert.ToDecimal(objCharge["totalmoney_dec"]));
+                // 床位 narrows the sheet by the column its report filters on.
+                Assert.Equal(c_strRegisterID, objCharge["t_opr_bih_patientcharge_registerid_chr"].ToString());
                 Assert.Empty(objListed(1));
             }
             finally
@@ -683,6 +716,170 @@ values ('T40DCI', '0000001', '特级护理', 'T40D', 0, '次', '次', '次', 12,
                     }
                 }
             }
+        }
+
+        [Fact]
+        public void WardWorkLogCountsTheDaysAdmissionsTransfersAndDischargesOfTheDepartment()
+        {
+            // 病区工作日志 (235): for 内科 and today, the patient admitted today, the one transferred to 心内科 and the one discharged are listed,
+            // today's census keeps the admitted one (and the insured among them) but not the discharged one, and yesterday's is worked back.
+            s_mthLoginAsAdmin();
+            string[] arrCleanup = { "delete from t_opr_bih_register where registerid_chr like 'T40D%'", "delete from t_opr_bih_transfer where transferid_chr like 'T40D%'",
+                "delete from t_opr_bih_leave where leaveid_chr like 'T40D%'" };
+            try
+            {
+                string strRegister = @"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, deptid_chr, areaid_chr, status_int, pstatus_int,
+    inpatient_dat, paytypeid_chr) values (?, '0000001', '0000000101', ?, '0000101', '0000102', 1, 0, ?, ?)";
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strRegister, "T40D1", "T40DIN", DateTime.Now, "0391");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strRegister, "T40D2", "T40DMOVE", DateTime.Today.AddDays(-3), "0001");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strRegister, "T40D3", "T40DOUT", DateTime.Today.AddDays(-3), "0001");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_transfer (transferid_chr, hjalririaid_chr, registerid_chr, type_int, sourcedeptid_chr,
+    sourceareaid_chr, targetdeptid_chr, targetareaid_chr, modify_dat) values ('T40D2', '0000001', 'T40D2', 3, '0000101', '0000102', '0000391', '0000392', ?)", DateTime.Now);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int, pstatus_int, outdeptid_chr,
+    outhjalriria_dat, diagnose_vchr) values ('T40D3', 'T40D3', '0000001', 1, 1, '0000101', ?, '肺炎')", DateTime.Now);
+
+                jalmeDor.Ipd.ValueObject.clsTransferRecord_VO objRecord;
+                jalmeDor.Ipd.ValueObject.clsBeInhjalriria_VO[] arrIn;
+                jalmeDor.Ipd.ValueObject.clsTransfer_VO[] arrTransfer;
+                jalmeDor.Ipd.ValueObject.clsOutHjalriria_VO[] arrOut;
+                Assert.True(new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih().m_lngGetDeptTransferInformation("0000101", DateTime.Today, new List<string> { "0391" },
+                    out objRecord, out arrIn, out arrTransfer, out arrOut) > 0);
+                Assert.Equal("张三", Assert.Single(arrIn, v => v.m_strInpatientNO == "T40DIN").m_strPatientName);
+                jalmeDor.Ipd.ValueObject.clsTransfer_VO objMoved = Assert.Single(arrTransfer, v => v.m_strInpatientNO == "T40DMOVE");
+                Assert.Equal(1, objMoved.m_intFlags);
+                Assert.Equal("心内科", objMoved.m_strInDept);
+                Assert.Equal("肺炎", Assert.Single(arrOut, v => v.m_strInpatientNO == "T40DOUT").m_strOutDiagnose);
+                Assert.Empty(arrIn.Where(v => v.m_strInpatientNO == "T40DOUT"));
+                Assert.True(objRecord.m_intYB >= 1);
+                Assert.Equal(objRecord.m_intToday - arrIn.Length - arrTransfer.Count(v => v.m_intFlags == 0) + arrTransfer.Count(v => v.m_intFlags == 1) + arrOut.Length,
+                    objRecord.m_intYesterday);
+
+                // Tomorrow the discharged patient stays out of the census and the admitted one is still in it.
+                jalmeDor.Ipd.ValueObject.clsTransferRecord_VO objTomorrow;
+                new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih().m_lngGetDeptTransferInformation("0000101", DateTime.Today.AddDays(1), new List<string>(),
+                    out objTomorrow, out arrIn, out arrTransfer, out arrOut);
+                Assert.Equal(objRecord.m_intToday, objTomorrow.m_intYesterday);
+                Assert.Empty(arrOut);
+            }
+            finally
+            {
+                foreach (string strSql in arrCleanup)
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExecutionPrintedOnTheWardsSheetIsNoLongerAmongTheNewOnes()
+        {
+            // 新增医嘱 on the ward's sheets lists what was not printed since: once 病区服药单 (234) is printed, the execution leaves its
+            // 新增医嘱 but stays on the day's sheet; once 静脉滴注单 (235) is printed, its pharmacy line leaves that sheet's 新增医嘱 too.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strExecutedOrder();
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objRecord = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            Func<int, DataTable> objSheet = intType =>
+            {
+                object[] objArgs = { c_strArea, "", DateTime.Now.ToString(), intType, 1, "10", false, false, false, null };
+                s_objCall(objRecord, "m_lngGetBihdriopping_Med", objArgs);
+                return (DataTable)objArgs[9];
+            };
+            Func<DataTable, bool> objListed = dt => dt.Rows.Cast<DataRow>().Any(r => r["orderid_chr"].ToString() == strOrderID);
+            DataTable dtNew = objSheet(1);
+            Assert.True(objListed(dtNew));
+            Func<object, DataView, long> objPrinted = (objDcl, dv) => (long)objDcl.GetType().GetMethod("UpdateBihOrderExecPrintDate", BindingFlags.Instance | BindingFlags.NonPublic,
+                null, new[] { typeof(DataView) }, null).Invoke(objDcl, new object[] { dv });
+            dtNew.DefaultView.RowFilter = "orderid_chr = '" + strOrderID + "'";
+            Assert.True(objPrinted(objRecord, dtNew.DefaultView) > 0);
+            Assert.False(objListed(objSheet(1)));
+            Assert.True(objListed(objSheet(0)));
+
+            jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih objReport = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih();
+            Func<int, DataTable> objMaterial = intType =>
+            {
+                object[] objArgs = { c_strArea, DateTime.Now.ToString(), intType, 0, null };
+                s_objCall(objReport, "GetMaterialByAreaId", objArgs);
+                return (DataTable)objArgs[4];
+            };
+            string strExecID = objMaterial(0).Rows.Cast<DataRow>().First(r => r["orderid_chr"].ToString() == strOrderID)["orderexecid_chr"].ToString();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_orderexecute set printdate_dat = null where orderexecid_chr = ?", strExecID);
+            DataTable dtMaterial = objMaterial(1);
+            Assert.True(objListed(dtMaterial));
+            dtMaterial.DefaultView.RowFilter = "orderid_chr = '" + strOrderID + "'";
+            Assert.True(objPrinted(objReport, dtMaterial.DefaultView) > 0);
+            Assert.False(objListed(objMaterial(1)));
+            Assert.True(objListed(objMaterial(0)));
+        }
+
+        [Fact]
+        public void SubmittedOrderSentBackByTheNurseLeavesTheCheckListAndReturnsToTheDoctor()
+        {
+            // 医嘱核对 (233) 退回: a submitted order sent back with a reason leaves the ward's check list and is 退回 (7) on the doctor's
+            // side; an order that is no longer submitted is not sent back again.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder();
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm();
+            Assert.True((long)s_objCall(objDcl, "m_lngUpdateBihOrderBack", strOrderID, "0000001", "管理员", "dose?") > 0);
+            Assert.DoesNotContain(strOrderID, s_lstWaitingForCheck(objDcl).Select(o => o.m_strOrderID));
+            jalmeDor.Ipd.ValueObject.clsBIHOrder[] arrOrder;
+            new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().m_lngDclGetArrOrderByOrderID(new ArrayList { strOrderID }, out arrOrder);
+            Assert.Equal(7, Assert.Single(arrOrder).m_intStatus);
+            Assert.True((long)s_objCall(objDcl, "m_lngUpdateBihOrderBack", strOrderID, "0000001", "管理员", "again") <= 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strOrderID);
+        }
+
+        [Fact]
+        public void OrderWhoseItemWasStoppedIsFlaggedBeforeTheDoctorCopiesIt()
+        {
+            // 医嘱复制 (228) first reads each order's stop signs (svc/Ipd.Nurse.Svc): an order of a stopped dictionary item reads status 0,
+            // the amoxicillin order reads its item in use, a medicine (source 1) with no no-stock limit.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strNewOrder(2);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, ordercateid_chr, itemid_chr, status_int,
+    deleted_int) values ('T40DSTOP', '0000001', '停用阿莫西林', '0000001', '0000101', 0, 0)");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, orderdicid_chr, name_vchr, status_int)
+values ('T40DORD', '0000001', ?, 'T40DSTOP', '停用阿莫西林', 0)", c_strRegisterID);
+                DataTable dtSign;
+                Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain(null).m_lngGetOrderStopSign(new[] { strOrderID, "T40DORD" }, out dtSign) > 0);
+                DataRow drStopped = dtSign.Rows.Cast<DataRow>().Single(r => r["orderid_chr"].ToString() == "T40DORD");
+                Assert.Equal("0", drStopped["status_int"].ToString());
+                DataRow drInUse = dtSign.Rows.Cast<DataRow>().Single(r => r["orderid_chr"].ToString() == strOrderID);
+                Assert.Equal("1", drInUse["status_int"].ToString());
+                Assert.Equal("0", drInUse["ifstop_int"].ToString());
+                Assert.Equal("1", drInUse["itemsrctype_int"].ToString());
+                Assert.NotEqual("1", drInUse["ipnoqtyflag_int"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where orderid_chr = 'T40DORD'");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_bih_orderdic where orderdicid_chr = 'T40DSTOP'");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strOrderID);
+            }
+        }
+
+        [Fact]
+        public void PatientPickedFromTheWardsBedListNarrowsTheSheetToHim()
+        {
+            // 床位 on the execution sheets (234 frmBedPatientListNursing) lists the ward's beds with their patients; the sheet then keeps
+            // only the picked patients' lines (the list hands on register ids).
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strExecutedOrder();
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objRecord = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            object[] objBedArgs = { c_strArea, "", null };
+            Assert.True((long)s_objCall(objRecord, "m_lngGetBihBedByArea", objBedArgs) > 0);
+            jalmeDor.Ipd.ValueObject.clsBIHBed objBed = Assert.Single((jalmeDor.Ipd.ValueObject.clsBIHBed[])objBedArgs[2], b => b.m_objPatient.m_strRegisterID == c_strRegisterID);
+            Assert.Equal("01", objBed.m_strBedName);
+            Assert.Equal("张三", objBed.m_objPatient.m_strPatientName);
+            Func<string, bool> objListed = strPicked =>
+            {
+                object[] objArgs = { c_strArea, strPicked, DateTime.Now.ToString(), 0, 1, "10", false, false, false, null };
+                s_objCall(objRecord, "m_lngGetBihdriopping_Med", objArgs);
+                return ((DataTable)objArgs[9]).Rows.Cast<DataRow>().Any(r => r["orderid_chr"].ToString() == strOrderID);
+            };
+            Assert.True(objListed("'" + objBed.m_objPatient.m_strRegisterID + "'"));
+            Assert.False(objListed("'T40DNOBODY'"));
         }
     }
 }

@@ -167,7 +167,7 @@ values (?, '0000001', ?, '0000431', '0000392', 3, 2, 2, ?)", lngSeries, strMed, 
         public void MonthComparisonAddsDispensingAndWardPutsAgainstTheMonthBefore()
         {
             // February's dispensing (4 given, 1 returned) and ward puts (2) of the outpatient pharmacy add up to 5 (10 yuan) against
-            // January's 10 (20 yuan), which ranks first among the chosen medicine's codes; a month without use shows no row.
+            // January's 10 (20 yuan), which ranks first among the chosen medicine's codes; the screen's 查询 shows it.
             s_mthLoginAsAdmin();
             string strMed = "MC" + DateTime.Now.Ticks.ToString().Substring(8);
             long lngSeries = DateTime.Now.Ticks % 1000000000;
@@ -180,22 +180,20 @@ values (?, '0000001', ?, '0000431', 10, 2, 2, ?), (?, '0000001', ?, '0000431', 4
                     lngSeries, strMed, new DateTime(2026, 1, 20), lngSeries + 1, strMed, new DateTime(2026, 2, 3), lngSeries + 2, strMed, new DateTime(2026, 2, 4)) > 0);
                 Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_putmedaccount_detail (seriesid_int, hjalririaid_chr, medicineid_chr, drugstoreid_int, ipamount_int, ipretailprice_int, type_int, operatedate_dat)
 values (?, '0000001', ?, '0000431', 2, 2, 2, ?)", lngSeries, strMed, new DateTime(2026, 2, 5)) > 0);
-                Type typForm = typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS);
-                object objDomain = s_objDomain(typForm, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_MeidicineMonthComparison_DS");
-                Func<int, DataTable> fncMonth = p_intMonth =>
+                // 查询 (2004) for February, the medicine picked as 具体药品, as the screen's query button runs it.
+                using (jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS frmMonth = new jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS())
                 {
-                    DateTime dtmBegin = new DateTime(2026, p_intMonth, 1);
-                    object[] objSend = { dtmBegin, dtmBegin.AddMonths(1).AddSeconds(-1), "0000431", true, strMed, null, null };
-                    object[] objPut = (object[])objSend.Clone();
-                    Assert.True((long)s_objCall(objDomain, "m_lngQuerySendMedicineDetail", objSend) > 0);
-                    Assert.True((long)s_objCall(objDomain, "m_lngQueryPutMedicineDetail", objPut) > 0);
-                    return (DataTable)typForm.Assembly.GetType("jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsCtl_MeidicineMonthComparison_DS")
-                        .GetMethod("m_dtbCompare", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                        .Invoke(null, new object[] { new[] { (DataTable)objSend[5], (DataTable)objPut[5] }, new[] { (DataTable)objSend[6], (DataTable)objPut[6] } });
-                };
-                DataRow dr = fncMonth(2).Rows.Cast<DataRow>().Single();
-                Assert.Equal(new[] { "5", "10", "10", "20", "1" }, new[] { "amount_int", "newretailprice_int", "oldamount_int", "oldretailprice_int", "oldsort" }.Select(c => Convert.ToDecimal(dr[c]).ToString("0")).ToArray());
-                Assert.Empty(fncMonth(4).Rows);
+                    Func<string, object> fncField = p_strName => typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS).GetField(p_strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMonth);
+                    typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmMeidicineMonthComparison_DS).GetField("m_strDept", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frmMonth, "0000431");
+                    ((System.Windows.Forms.DateTimePicker)fncField("m_dtpDate")).Value = new DateTime(2026, 2, 15);
+                    ((System.Windows.Forms.RadioButton)fncField("m_rbtSingle")).Checked = true;
+                    System.Windows.Forms.TextBox txtMedicine = (System.Windows.Forms.TextBox)fncField("m_txtMedicine");
+                    txtMedicine.Text = "布洛芬片";
+                    txtMedicine.Tag = strMed;
+                    s_objCall(frmMonth.objController, "m_mthQueryAccountMedicineDetail", new object[0]);
+                    DataRow dr = ((DataTable)((System.Windows.Forms.DataGridView)fncField("m_dgvMedicine")).DataSource).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new[] { "5", "10", "10", "20", "1" }, new[] { "amount_int", "newretailprice_int", "oldamount_int", "oldretailprice_int", "oldsort" }.Select(c => Convert.ToDecimal(dr[c]).ToString("0")).ToArray());
+                }
             }
             finally
             {
@@ -228,109 +226,6 @@ values (?, '0000001', ?, '0000431', 'D1', ? || 'a', 10, 1, 2, ?), (?, '0000001',
             finally
             {
                 s_mthDeleteMedicine(strMed);
-            }
-        }
-
-        [Fact]
-        public void CheckResultListsTheInpatientsApprovedImageReportsWithTheirPictures()
-        {
-            // The check-result window (opened from the patient report query) lists an inpatient's approved image reports, newest
-            // first, each with its findings and diagnosis and a reference to each picture, which fetches the picture's bytes; a
-            // report not yet approved is left out.
-            s_mthLoginAsAdmin();
-            string strKey = "CK" + DateTime.Now.Ticks % 100000000;
-            try
-            {
-                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport (reportid, hjalririaid_chr, inhjalririano, examinename, examinedesc, examineprompt, examinedate, status)
-values (? || 'a', '0000001', ?, '胸部正位', '两肺纹理清晰', '心肺未见异常', ?, 2), (? || 'b', '0000001', ?, '腹部平片', '肠管积气 & 扩张', '肠梗阻?', ?, 2), (? || 'c', '0000001', ?, '头颅CT', '', '', ?, 1)",
-                    strKey, strKey, new DateTime(2026, 3, 1), strKey, strKey, new DateTime(2026, 3, 2), strKey, strKey, new DateTime(2026, 3, 3)) > 0);
-                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into imagereport_picture (pictureid, reportid, indexno, picdata, hjalririaid_chr)
-values (? || 'p1', ? || 'b', 1, ?, '0000001')", strKey, strKey, new byte[] { 1, 2, 3 }) > 0);
-                object objCtl = s_objDomain(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery), "jalmeDor.Mt.Ris.Gui.clsCtl_CheckResult");
-                object[] objArgs = { "no-card", strKey, null };
-                s_objCall(objCtl, "m_mthGetCheckContent", objArgs);
-                jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[] objReports = (jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[])objArgs[2];
-                Assert.Equal(new[] { "腹部平片", "胸部正位" }, objReports.Select(r => r.m_strCheckName).ToArray());
-                System.Xml.Linq.XElement xmlContent = System.Xml.Linq.XElement.Parse("<r>" + objReports[0].m_strCheckContent + "</r>");
-                Assert.Equal("肠管积气 & 扩张", xmlContent.Elements("Item").Single(x => (string)x.Attribute("name") == "图像所见").Value);
-                byte[] bytImage;
-                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Mt.Ris.Gui.Inf_clsCheckResultServ>().m_lngGetCheckImg(xmlContent.Element("image").Value, out bytImage);
-                Assert.Equal(new byte[] { 1, 2, 3 }, bytImage);
-            }
-            finally
-            {
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport_picture where reportid like ? || '%'", strKey);
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport where reportid like ? || '%'", strKey);
-            }
-        }
-
-        [Fact]
-        public void PathologyApplyIsListedByCardAndItsFormIsSaved()
-        {
-            // A pathology apply made for a card is listed for that card (with its source and charge status), the apply form's
-            // changes are saved and read back, a report date puts it in the report list, and a deleted apply is gone.
-            s_mthLoginAsAdmin();
-            string strCard = "GT" + DateTime.Now.Ticks % 100000000;
-            jalmeDor.Mt.Ris.Gui.clsDataQuery objQuery = new jalmeDor.Mt.Ris.Gui.clsDataQuery();
-            var lstApply = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>> {
-                new System.Collections.Generic.Dictionary<string, string> { { "cardno_vchr", strCard }, { "name_vchr", "病理测试" }, { "itemname_vchr", "组织病理检查" }, { "sysfrom_int", "2" } } };
-            try
-            {
-                Assert.True(objQuery.m_lngCreateGTPacsApply_talrara(lstApply) > 0);
-                DataTable dtApply;
-                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
-                DataRow dr = dtApply.Rows.Cast<DataRow>().Single();
-                Assert.Equal(new[] { "组织病理检查", "住院", "未收费" }, new[] { "itemname_vchr", "sysfrom", "chargestatus" }.Select(c => dr[c].ToString()).ToArray());
-                jalmeDor.Ris.ValueObject.clsGTPacsApply_VO objVO = new jalmeDor.Ris.ValueObject.clsGTPacsApply_VO { intApplyid = Convert.ToInt32(dr["applyid_int"]), strBodyparts = "胃窦", intFixedtime_Hour = 2, intHiv = 1, datSubmissiondate = new DateTime(2026, 12, 1, 9, 0, 0), strJianshu = "3" };
-                Assert.True(objQuery.m_lngUpdateGTPacsApply_talrara(objVO) > 0);
-                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
-                Assert.Equal(new[] { "胃窦", "2", "1", "3" }, new[] { "bodyparts_vchr", "fixedtime_hour_int", "hiv_int", "jianshu_vchr" }.Select(c => dtApply.Rows[0][c].ToString()).ToArray());
-                objQuery.m_lngGetGTPacsReport_talrara(strCard, out dtApply);
-                Assert.Empty(dtApply.Rows);
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_gtpacs_apply set reportdate_dat = ? where cardno_vchr = ?", DateTime.Now, strCard);
-                objQuery.m_lngGetGTPacsReport_talrara(strCard, out dtApply);
-                Assert.Single(dtApply.Rows);
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_gtpacs_apply set deleted_int = 1 where cardno_vchr = ?", strCard);
-                objQuery.m_lngGetGTPacsApply_talrara(strCard, out dtApply);
-                Assert.Empty(dtApply.Rows);
-                objVO.strBodyparts = "x";
-                Assert.True(objQuery.m_lngUpdateGTPacsApply_talrara(objVO) < 0);
-            }
-            finally
-            {
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_gtpacs_apply where cardno_vchr = ?", strCard);
-            }
-        }
-
-        [Fact]
-        public void CaseRecordPrintFindsTheCardsCheckAppliesAndReportRecordsInDateOrder()
-        {
-            // The whole-case print (102) asks the check query (created by name) for a card's submitted applies of one type and a
-            // patient's records of one report form, each as dates with their IDs, oldest first; other types and forms stay out.
-            s_mthLoginAsAdmin();
-            string strKey = "CR" + DateTime.Now.Ticks % 100000000;
-            long lngRecord = DateTime.Now.Ticks % 1000000000000;
-            object objQuery = Activator.CreateInstance(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery).Assembly.GetType("jalmeDor.Mt.Ris.Gui.clsDataQuery"));
-            try
-            {
-                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, cardno, typeid, applydate, submitted, deleted)
-values (?, ?, '7', ?, 1, 0), (?, ?, '7', ?, 1, 0), (?, ?, '13', ?, 1, 0), (?, ?, '7', ?, 0, 0)", strKey + "b", strKey, new DateTime(2026, 3, 2), strKey + "a", strKey, new DateTime(2026, 3, 1),
-                    strKey + "c", strKey, new DateTime(2026, 3, 3), strKey + "d", strKey, new DateTime(2026, 3, 4)) > 0);
-                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_apply_report (recordid, formclsname, patientid, ceateddate)
-values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngRecord, strKey, new DateTime(2026, 3, 5, 8, 30, 0), lngRecord + 1, strKey, new DateTime(2026, 3, 6)) > 0);
-                object[] objArgs = { strKey, "Applydate", "7", null, null };
-                s_objCall(objQuery, "m_lngGetApplyDateByPatientID", objArgs);
-                Assert.Equal(new[] { "2026-03-01 00:00:00", "2026-03-02 00:00:00" }, (string[])objArgs[3]);
-                Assert.Equal(new[] { strKey + "a", strKey + "b" }, (string[])objArgs[4]);
-                objArgs = new object[] { strKey, "ceateddate", "frmB_UltrasonicReport", null, null };
-                s_objCall(objQuery, "m_lngGetCreateDateByPatientID", objArgs);
-                Assert.Equal(new[] { "2026-03-05 08:30:00" }, (string[])objArgs[3]);
-                Assert.Equal(new[] { lngRecord.ToString() }, (string[])objArgs[4]);
-            }
-            finally
-            {
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where cardno = ?", strKey);
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_apply_report where patientid = ?", strKey);
             }
         }
 

@@ -65,6 +65,23 @@ namespace jalmeDor.Tests
             return "77" + DateTime.Now.Ticks.ToString().Substring(10, 8);
         }
 
+        /// <summary>Deletes the test's own patient with what was kept for him: his sends, recipes, case histories, registrations, returns and card.</summary>
+        private static void s_mthDeletePatient(string p_strPatientID)
+        {
+            foreach (string strSql in new[] {
+                "delete from t_opr_recipesendentry where sid_int in (select sid_int from t_opr_recipesend where patientid_chr = ?)", "delete from t_opr_recipesend where patientid_chr = ?",
+                "delete from t_opr_outpatientpwmrecipede where outpatrecipeid_chr in (select outpatrecipeid_chr from t_opr_outpatientrecipe where patientid_chr = ?)",
+                "delete from t_opr_recipededuct where outpatrecipeid_chr in (select outpatrecipeid_chr from t_opr_outpatientrecipe where patientid_chr = ?)",
+                "delete from t_opr_outpatientrecipe where patientid_chr = ?", "delete from t_opr_outpatientcasehis where patientid_chr = ?", "delete from t_opr_takediagrec where patientid_chr = ?",
+                "delete from t_opr_waitdiaglist where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)",
+                "delete from t_opr_patientregdetail where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)",
+                "delete from t_opr_patientregister where patientid_chr = ?", "delete from t_opr_changemedicine where patientid_chr = ?",
+                "delete from t_bse_patientcard where patientid_chr = ?", "delete from t_bse_patientidx where patientid_chr = ?", "delete from t_bse_patient where patientid_chr = ?" })
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, p_strPatientID);
+            }
+        }
+
         [Fact]
         public void RegisteredPatientIsFoundByItsCard()
         {
@@ -123,27 +140,34 @@ namespace jalmeDor.Tests
             string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
             string strCardID = s_strNewCardID();
             string strPatientID = s_strAddPatient(strCardID, "退药测试");
-            decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
-            string strRecipeID = "R" + strCardID;
-            s_mthSeedSend(decSid, strRecipeID, strPatientID);
+            try
+            {
+                decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
+                string strRecipeID = "R" + strCardID;
+                s_mthSeedSend(decSid, strRecipeID, strPatientID);
 
-            // 退药 at the 配药 window (the pharmacist confirms): the send is returned (-1) with who and when
-            jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
-            clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
-            Assert.Equal(1, objDomain.m_lngBreak(arrTreater, (int)decSid, "病人未取药", strHjalririaID));
-            string strStatus;
-            objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
-            Assert.Equal("-1", strStatus);
-            DataTable dtbSend;
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select returnemp_chr, returndate_dat from t_opr_recipesend where sid_int = ? and hjalririaid_chr = ?", out dtbSend, decSid, strHjalririaID);
-            Assert.Equal("0000001", dtbSend.Rows[0]["returnemp_chr"].ToString());
-            Assert.NotEqual(DBNull.Value, dtbSend.Rows[0]["returndate_dat"]);
+                // 退药 at the 配药 window (the pharmacist confirms): the send is returned (-1) with who and when
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+                clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
+                Assert.Equal(1, objDomain.m_lngBreak(arrTreater, (int)decSid, "病人未取药", strHjalririaID));
+                string strStatus;
+                objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
+                Assert.Equal("-1", strStatus);
+                DataTable dtbSend;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select returnemp_chr, returndate_dat from t_opr_recipesend where sid_int = ? and hjalririaid_chr = ?", out dtbSend, decSid, strHjalririaID);
+                Assert.Equal("0000001", dtbSend.Rows[0]["returnemp_chr"].ToString());
+                Assert.NotEqual(DBNull.Value, dtbSend.Rows[0]["returndate_dat"]);
 
-            // a returned send is neither prepared nor returned again
-            jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
-            string strMsg;
-            Assert.True(objDomain.m_lngDosage(arrTreater, "0001", "0001", (int)decSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) < 0);
-            Assert.NotEqual(1, objDomain.m_lngBreak(arrTreater, (int)decSid, "", strHjalririaID));
+                // a returned send is neither prepared nor returned again
+                jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
+                string strMsg;
+                Assert.True(objDomain.m_lngDosage(arrTreater, "0001", "0001", (int)decSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) < 0);
+                Assert.NotEqual(1, objDomain.m_lngBreak(arrTreater, (int)decSid, "", strHjalririaID));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
         }
 
         [Fact]
@@ -217,23 +241,31 @@ namespace jalmeDor.Tests
             string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
             string strCardID = s_strNewCardID();
             string strPatientID = s_strAddPatient(strCardID, "情况测试" + strCardID.Substring(6));
-            // a charge of 30.00 in 门诊内科 and its refund of 10.00, as charging writes its invoices
-            foreach (decimal decSum in new decimal[] { 30m, -10m })
+            try
             {
-                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (invoiceno_vchr, seqid_chr, patientid_chr, patientname_chr, deptid_chr, deptname_chr, paytypeid_chr, totalsum_mny, invdate_dat, status_int, hjalririaid_chr)
-                    values (?, ?, ?, '', '0000201', '门诊内科', '0001', ?, localtimestamp, 1, ?)", "T" + strCardID, "S" + strCardID + (decSum > 0 ? "1" : "2"), strPatientID, decSum, strHjalririaID);
+                // a charge of 30.00 in 门诊内科 and its refund of 10.00, as charging writes its invoices
+                foreach (decimal decSum in new decimal[] { 30m, -10m })
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (invoiceno_vchr, seqid_chr, patientid_chr, patientname_chr, deptid_chr, deptname_chr, paytypeid_chr, totalsum_mny, invdate_dat, status_int, hjalririaid_chr)
+                        values (?, ?, ?, '', '0000201', '门诊内科', '0001', ?, localtimestamp, 1, ?)", "T" + strCardID, "S" + strCardID + (decSum > 0 ? "1" : "2"), strPatientID, decSum, strHjalririaID);
+                }
+                clsDomainControl_Register objDomain = new clsDomainControl_Register();
+                bool blnAll;
+                objDomain.IsHavedAll(out blnAll);
+                Assert.True(blnAll);
+                string strFrom = DateTime.Today.ToString(), strTo = DateTime.Today.AddDays(1).AddSeconds(-1).ToString();
+                DataTable dtbCase;
+                objDomain.GetPatientCaseBysection(strFrom, strTo, "0000201", strHjalririaID, out dtbCase);
+                DataRow drPatient = dtbCase.Rows.Cast<DataRow>().Single(r => r["name_vchr"].ToString() == "情况测试" + strCardID.Substring(6));
+                Assert.Equal(20m, Convert.ToDecimal(drPatient["totalsum_mny"]));
+                objDomain.GetPatientCaseBysection(strFrom, strTo, "0000101", strHjalririaID, out dtbCase);
+                Assert.DoesNotContain(dtbCase.Rows.Cast<DataRow>(), r => r["name_vchr"].ToString() == "情况测试" + strCardID.Substring(6));
             }
-            clsDomainControl_Register objDomain = new clsDomainControl_Register();
-            bool blnAll;
-            objDomain.IsHavedAll(out blnAll);
-            Assert.True(blnAll);
-            string strFrom = DateTime.Today.ToString(), strTo = DateTime.Today.AddDays(1).AddSeconds(-1).ToString();
-            DataTable dtbCase;
-            objDomain.GetPatientCaseBysection(strFrom, strTo, "0000201", strHjalririaID, out dtbCase);
-            DataRow drPatient = dtbCase.Rows.Cast<DataRow>().Single(r => r["name_vchr"].ToString() == "情况测试" + strCardID.Substring(6));
-            Assert.Equal(20m, Convert.ToDecimal(drPatient["totalsum_mny"]));
-            objDomain.GetPatientCaseBysection(strFrom, strTo, "0000101", strHjalririaID, out dtbCase);
-            Assert.DoesNotContain(dtbCase.Rows.Cast<DataRow>(), r => r["name_vchr"].ToString() == "情况测试" + strCardID.Substring(6));
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where patientid_chr = ?", strPatientID);
+                s_mthDeletePatient(strPatientID);
+            }
         }
     
         [Fact]
@@ -486,58 +518,68 @@ namespace jalmeDor.Tests
             string strPatientID = s_strAddPatient(strCardID, "接诊测试");
             decimal decLot;
             string strItemID = s_strAddMedicine(strCardID, out decLot);
-            string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
+            try
+            {
+                string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
 
-            // 医生工作站 (2209): the registration waits for the administrator in 门诊内科; 接诊 moves it to the day's taken patients
-            var objDomain = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation();
-            DataTable dtbWait, dtbTaken;
-            Assert.True(objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria) > 0);
-            DataRow drWait = dtbWait.Rows.Cast<DataRow>().Single(r => r["registerid_chr"].ToString() == strRegisterID);
-            Assert.Equal("接诊测试", drWait["lastname_vchr"].ToString());
-            string strTakeID;
-            Assert.True(objDomain.m_lngTakeDiag(new clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID, m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201",
-                m_strPatientID = strPatientID, m_strPayTypeID = "0001" }, out strTakeID) > 0);
-            objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria);
-            Assert.DoesNotContain(dtbWait.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
-            Assert.True(objDomain.m_lngGetTakeReg("0000001", out dtbTaken) > 0);
-            Assert.Contains(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID && r["takediagrecid_chr"].ToString() == strTakeID);
+                // 医生工作站 (2209): the registration waits for the administrator in 门诊内科; 接诊 moves it to the day's taken patients
+                var objDomain = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation();
+                DataTable dtbWait, dtbTaken;
+                Assert.True(objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria) > 0);
+                DataRow drWait = dtbWait.Rows.Cast<DataRow>().Single(r => r["registerid_chr"].ToString() == strRegisterID);
+                Assert.Equal("接诊测试", drWait["lastname_vchr"].ToString());
+                string strTakeID;
+                Assert.True(objDomain.m_lngTakeDiag(new clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID, m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201",
+                    m_strPatientID = strPatientID, m_strPayTypeID = "0001" }, out strTakeID) > 0);
+                objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria);
+                Assert.DoesNotContain(dtbWait.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+                Assert.True(objDomain.m_lngGetTakeReg("0000001", out dtbTaken) > 0);
+                Assert.Contains(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID && r["takediagrecid_chr"].ToString() == strTakeID);
 
-            // the medicine is found by its code with 门诊西药房's available 100 粒 at 0.75 a 粒
-            DataTable dtbStore, dtbMedicine;
-            Assert.True(objDomain.m_lngGetMedStore(out dtbStore) > 0);
-            Assert.Equal("0000431", dtbStore.Rows.Cast<DataRow>().Single(r => r["medstoreid_chr"].ToString() == "0043")["deptid_chr"].ToString());
-            Assert.True(objDomain.m_lngFindMedicine(strCardID, "0001", "0000431", out dtbMedicine) > 0);
-            Assert.Equal(strItemID, dtbMedicine.Rows[0]["itemid_chr"].ToString());
-            Assert.Equal(100m, Convert.ToDecimal(dtbMedicine.Rows[0]["availqty_dec"]));
-            Assert.Equal(0.75m, Convert.ToDecimal(dtbMedicine.Rows[0]["ipprice_mny"]));
+                // the medicine is found by its code with 门诊西药房's available 100 粒 at 0.75 a 粒
+                DataTable dtbStore, dtbMedicine;
+                Assert.True(objDomain.m_lngGetMedStore(out dtbStore) > 0);
+                Assert.Equal("0000431", dtbStore.Rows.Cast<DataRow>().Single(r => r["medstoreid_chr"].ToString() == "0043")["deptid_chr"].ToString());
+                Assert.True(objDomain.m_lngFindMedicine(strCardID, "0001", "0000431", out dtbMedicine) > 0);
+                Assert.Equal(strItemID, dtbMedicine.Rows[0]["itemid_chr"].ToString());
+                Assert.Equal(100m, Convert.ToDecimal(dtbMedicine.Rows[0]["availqty_dec"]));
+                Assert.Equal(0.75m, Convert.ToDecimal(dtbMedicine.Rows[0]["ipprice_mny"]));
 
-            // 保存: the case history with its diagnosis and the recipe of 2 粒 three times a day for 2 days (12 粒, 9.00), booked from the lot
-            clsOutpatientPWMRecipeDe_VO objLine = new clsOutpatientPWMRecipeDe_VO { m_strItemID = strItemID, m_strItemname = "链路胶囊", m_strUnit = "粒", UnitType = "1",
-                m_decQty = 2, m_decTolQty = 12, m_decPrice = 0.75m, m_decTolPrice = 9m, m_decDays = 2, m_strUsageID = "0001", m_strFrequency = "0002",
-                m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", m_strMedstoreID = "0043" };
-            string strCaseHisID = null, strRecipeID;
-            Assert.True(objDomain.m_lngSaveRecipe(jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objCaseHistory(strRegisterID, strPatientID, "0000001", "0000201", "咳嗽三天", "急性支气管炎", "多饮水"),
-                ref strCaseHisID, jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objRecipe(null, strRegisterID, strPatientID, "0001", "0000001", "0000201"),
-                new[] { objLine }, out strRecipeID) > 0);
-            Assert.Equal(88m, s_decLotGross(decLot, "ipavailablegross_num"));
+                // 保存: the case history with its diagnosis and the recipe of 2 粒 three times a day for 2 days (12 粒, 9.00), booked from the lot
+                clsOutpatientPWMRecipeDe_VO objLine = new clsOutpatientPWMRecipeDe_VO { m_strItemID = strItemID, m_strItemname = "链路胶囊", m_strUnit = "粒", UnitType = "1",
+                    m_decQty = 2, m_decTolQty = 12, m_decPrice = 0.75m, m_decTolPrice = 9m, m_decDays = 2, m_strUsageID = "0001", m_strFrequency = "0002",
+                    m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", m_strMedstoreID = "0043" };
+                string strCaseHisID = null, strRecipeID;
+                Assert.True(objDomain.m_lngSaveRecipe(jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objCaseHistory(strRegisterID, strPatientID, "0000001", "0000201", "咳嗽三天", "急性支气管炎", "多饮水"),
+                    ref strCaseHisID, jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objRecipe(null, strRegisterID, strPatientID, "0001", "0000001", "0000201"),
+                    new[] { objLine }, out strRecipeID) > 0);
+                Assert.Equal(88m, s_decLotGross(decLot, "ipavailablegross_num"));
 
-            // 就诊历史: the recipe (未收费, with its case history) and its line, the case history of this registration
-            DataTable dtbRecipes, dtbCaseHis, dtbLines;
-            Assert.True(objDomain.m_lngGetHistory(strPatientID, out dtbRecipes, out dtbCaseHis) > 0);
-            Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
-            Assert.Equal(strCaseHisID, dtbRecipes.Rows[0]["casehisid_chr"].ToString());
-            Assert.Equal("急性支气管炎", dtbRecipes.Rows[0]["diag_vchr"].ToString());
-            Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
-            Assert.Equal(strRegisterID, dtbCaseHis.Rows[0]["registerid_chr"].ToString());
-            Assert.Equal("急性支气管炎", dtbCaseHis.Rows[0]["diag_vchr"].ToString());
-            Assert.True(objDomain.m_lngGetRecipeLines(strRecipeID, out dtbLines) > 0);
-            Assert.Equal(9m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
+                // 就诊历史: the recipe (未收费, with its case history) and its line, the case history of this registration
+                DataTable dtbRecipes, dtbCaseHis, dtbLines;
+                Assert.True(objDomain.m_lngGetHistory(strPatientID, out dtbRecipes, out dtbCaseHis) > 0);
+                Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
+                Assert.Equal(strCaseHisID, dtbRecipes.Rows[0]["casehisid_chr"].ToString());
+                Assert.Equal("急性支气管炎", dtbRecipes.Rows[0]["diag_vchr"].ToString());
+                Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
+                Assert.Equal(strRegisterID, dtbCaseHis.Rows[0]["registerid_chr"].ToString());
+                Assert.Equal("急性支气管炎", dtbCaseHis.Rows[0]["diag_vchr"].ToString());
+                Assert.True(objDomain.m_lngGetRecipeLines(strRecipeID, out dtbLines) > 0);
+                Assert.Equal(9m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
 
-            // 就诊结束: the waiting entry ends (4)
-            Assert.True(objDomain.m_lngEndTake(strRegisterID, drWait["waitdiaglistid_chr"].ToString(), false) > 0);
-            DataTable dtbStatus;
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select pstatus_int from t_opr_waitdiaglist where registerid_chr = ? and hjalririaid_chr = ?", out dtbStatus, strRegisterID, strHjalririaID);
-            Assert.Equal(4, Convert.ToInt32(dtbStatus.Rows[0][0]));
+                // 就诊结束: the waiting entry ends (4)
+                Assert.True(objDomain.m_lngEndTake(strRegisterID, drWait["waitdiaglistid_chr"].ToString(), false) > 0);
+                DataTable dtbStatus;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select pstatus_int from t_opr_waitdiaglist where registerid_chr = ? and hjalririaid_chr = ?", out dtbStatus, strRegisterID, strHjalririaID);
+                Assert.Equal(4, Convert.ToInt32(dtbStatus.Rows[0][0]));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ds_storage_detail where seriesid_int = ?", decLot);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = ?", strItemID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_medicine where medicineid_chr = ?", "M" + strCardID);
+            }
         }
 
         [Fact]
@@ -595,24 +637,31 @@ namespace jalmeDor.Tests
             var enmHjalriria = clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria;
             string strCardID = s_strNewCardID();
             string strPatientID = s_strAddPatient(strCardID, "退回测试");
-            string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
-            var objDomain = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation();
-            clsTakeDiagrec objTake = new clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID, m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201", m_strPatientID = strPatientID };
+            try
+            {
+                string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
+                var objDomain = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation();
+                clsTakeDiagrec objTake = new clsTakeDiagrec { m_strREGISTERID_CHR = strRegisterID, m_strTAKEDIAGDR_CHR = "0000001", m_strTAKEDIAGDEPT_CHR = "0000201", m_strPatientID = strPatientID };
 
-            // a second 接诊 of the same registration keeps the first take record
-            string strTakeID, strAgainID;
-            Assert.True(objDomain.m_lngTakeDiag(objTake, out strTakeID) > 0);
-            Assert.True(objDomain.m_lngTakeDiag(objTake, out strAgainID) > 0);
-            Assert.Equal(strTakeID, strAgainID);
+                // a second 接诊 of the same registration keeps the first take record
+                string strTakeID, strAgainID;
+                Assert.True(objDomain.m_lngTakeDiag(objTake, out strTakeID) > 0);
+                Assert.True(objDomain.m_lngTakeDiag(objTake, out strAgainID) > 0);
+                Assert.Equal(strTakeID, strAgainID);
 
-            // 退回候诊: the patient waits again and is no longer among the day's taken patients
-            Assert.True(objDomain.m_lngEndTake(strRegisterID, null, true) > 0);
-            DataTable dtbWait, dtbTaken;
-            objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria);
-            Assert.Contains(dtbWait.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
-            objDomain.m_lngGetTakeReg("0000001", out dtbTaken);
-            Assert.DoesNotContain(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
-            objDomain.m_lngEndTake(strRegisterID, null, false);
+                // 退回候诊: the patient waits again and is no longer among the day's taken patients
+                Assert.True(objDomain.m_lngEndTake(strRegisterID, null, true) > 0);
+                DataTable dtbWait, dtbTaken;
+                objDomain.m_lngGetWaitReg(strHjalririaID, false, "0000001", "0000201", out dtbWait, "", enmHjalriria);
+                Assert.Contains(dtbWait.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+                objDomain.m_lngGetTakeReg("0000001", out dtbTaken);
+                Assert.DoesNotContain(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
+                objDomain.m_lngEndTake(strRegisterID, null, false);
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
         }
 
         [Fact]
@@ -621,21 +670,28 @@ namespace jalmeDor.Tests
             s_mthLoginAsAdmin();
             string strKey = s_strNewCardID();
             string strPatientID = s_strAddPatient(strKey, "退药" + strKey.Substring(6));
-            // a return of 2 粒 recorded by the pharmacy for the doctor's recipe (t_opr_changemedicine, changeflag 0 退药)
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_changemedicine (seriesid_int, hjalririaid_chr, outpatrecipeid_chr, patientid_chr, name_vchr, itemid_chr, itemname_vchr,
-                price_mny, qty_dec, tolprice_mny, changeflag_int, holder_chr, operator_chr, operate_dat) values (?, ?, ?, ?, ?, 'I043000001', '阿莫西林胶囊', 0.75, 2, 1.5, 0, '0000001', '0000001', localtimestamp)",
-                decimal.Parse(strKey), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "R" + strKey, strPatientID, "退药" + strKey.Substring(6));
-
-            using (jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail frmReport = new jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail())
+            try
             {
-                frmReport.Show();
-                frmReport.Controls.OfType<System.Windows.Forms.TextBox>().Single(t => t.GetType() == typeof(System.Windows.Forms.TextBox)).Text = "退药" + strKey.Substring(6);
-                ((jalmeDor.Opd.Pharmacy.Gui.clsCtl_Report_RecedeDrugDetail)frmReport.objController).m_mthFindRecedeDrugDetail();
-                Sybase.DataWindow.DataWindowControl dwReport = frmReport.Controls.OfType<Sybase.DataWindow.DataWindowControl>().Single();
-                Assert.Equal(1, dwReport.RowCount);
-                Assert.Equal("阿莫西林胶囊", dwReport.GetItemString(1, "itemname"));
-                Assert.Equal(strKey, dwReport.GetItemString(1, "patientcardid"));
-                Assert.Equal("1.50", dwReport.GetItemString(1, "tolprice_mny"));
+                // a return of 2 粒 recorded by the pharmacy for the doctor's recipe (t_opr_changemedicine, changeflag 0 退药)
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_changemedicine (seriesid_int, hjalririaid_chr, outpatrecipeid_chr, patientid_chr, name_vchr, itemid_chr, itemname_vchr,
+                    price_mny, qty_dec, tolprice_mny, changeflag_int, holder_chr, operator_chr, operate_dat) values (?, ?, ?, ?, ?, 'I043000001', '阿莫西林胶囊', 0.75, 2, 1.5, 0, '0000001', '0000001', localtimestamp)",
+                    decimal.Parse(strKey), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "R" + strKey, strPatientID, "退药" + strKey.Substring(6));
+
+                using (jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail frmReport = new jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail())
+                {
+                    frmReport.Show();
+                    frmReport.Controls.OfType<System.Windows.Forms.TextBox>().Single(t => t.GetType() == typeof(System.Windows.Forms.TextBox)).Text = "退药" + strKey.Substring(6);
+                    ((jalmeDor.Opd.Pharmacy.Gui.clsCtl_Report_RecedeDrugDetail)frmReport.objController).m_mthFindRecedeDrugDetail();
+                    Sybase.DataWindow.DataWindowControl dwReport = frmReport.Controls.OfType<Sybase.DataWindow.DataWindowControl>().Single();
+                    Assert.Equal(1, dwReport.RowCount);
+                    Assert.Equal("阿莫西林胶囊", dwReport.GetItemString(1, "itemname"));
+                    Assert.Equal(strKey, dwReport.GetItemString(1, "patientcardid"));
+                    Assert.Equal("1.50", dwReport.GetItemString(1, "tolprice_mny"));
+                }
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
             }
         }
 

@@ -18,15 +18,9 @@ namespace jalmeDor.Ana.Dict.Svc
         [AutoComplete]
         public long m_lngAddAnaModeService(clsAnaModeValue p_objAnaMode, string p_strHospitlid_chr)
         {
-            DataTable dtbNext;
-            long lngRes = clsParameterSqlTool.s_lngQuery("select nvl(max(to_number(modeid_chr)), 0) + 1 as nextid from t_ana_anamode", out dtbNext);
-            if (lngRes <= 0)
-            {
-                return lngRes;
-            }
-            string strID = Convert.ToInt64(dtbNext.Rows[0][0]).ToString().PadLeft(2, '0');
-            lngRes = clsAnaDictSqlHelper.s_lngExecute("insert into t_ana_anamode (modeid_chr, modename_vchr, modify_dat, operatorid_chr, status_int) values (?, ?, ?, ?, 1)",
-                strID, p_objAnaMode.strModeName, DateTime.Now, p_objAnaMode.strOperatorID);
+            string strID = clsAnaDictSqlHelper.s_strGetNextID("t_ana_anamode", "modeid_chr", 2, p_strHospitlid_chr);
+            long lngRes = clsAnaDictSqlHelper.s_lngExecute("insert into t_ana_anamode (modeid_chr, hjalririaid_chr, modename_vchr, modify_dat, operatorid_chr, status_int) values (?, ?, ?, ?, ?, 1)",
+                strID, p_strHospitlid_chr, p_objAnaMode.strModeName, DateTime.Now, p_objAnaMode.strOperatorID);
             if (lngRes > 0)
             {
                 p_objAnaMode.strModeID = strID;

@@ -15,7 +15,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
     public partial class clsReport_d_bihSvc
     {
         /// <summary>
-        /// 执行单的列(别名 e 执行, b 医嘱, i 入院登记, p 病人, bd 床位, d 科室, f 频率, s 执行单用法); 医嘱与登记的别名与
+        /// 执行单的列(别名 e 执行, b 医嘱, i 入院登记, p 病人, bd 床位, d 科室, f 频率, s 执行单用法; 登记号另以报表按床位筛选的列名
+        /// t_opr_bih_order_registerid_chr 给出); 医嘱与登记的别名与
         /// 贴瓶单的过滤串(234 clsDcl_Report_d_bih.m_lngGetBihdroptie)一致
         /// </summary>
         private const string c_strSheetSelect = @"select i.registerid_chr, i.inpatientid_chr, i.inpatient_dat, i.areaid_chr, i.pstatus_int, p.lastname_vchr, p.sex_chr,
@@ -26,7 +27,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
        e.createdate_dat, e.creator_chr, e.executedate_vchr, e.executedate_vchr as exectime, nvl(e.executedays_int, 1) as executedays_int,
        nvl(e.isfirst_int, 0) as isfirst_int, nvl(e.isrecruit_int, 0) as isrecruit_int, nvl(e.repare_int, 0) as repare_int,
        nvl(e.serialno_int, 0) as serialno_int, nvl(e.exeareaid_chr, i.areaid_chr) as exeareaid_chr, '' as feelresult, '' as execresult,
-       bd.bed_no, nvl(e.executetime_int, 1) as execno, i.deptid_chr, b.ordercateid_chr, b.finishdate_dat, b.sampleid_vchr
+       bd.bed_no, nvl(e.executetime_int, 1) as execno, i.deptid_chr, b.ordercateid_chr, b.finishdate_dat, b.sampleid_vchr,
+       i.registerid_chr as t_opr_bih_order_registerid_chr
   from t_opr_bih_orderexecute e
   join t_opr_bih_order b on b.orderid_chr = e.orderid_chr and b.hjalririaid_chr = e.hjalririaid_chr
   join t_opr_bih_register i on i.registerid_chr = b.registerid_chr and i.hjalririaid_chr = b.hjalririaid_chr
@@ -42,11 +44,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
    and e.createdate_dat >= ? and e.createdate_dat < ?";
 
         /// <summary>
-        /// 病区在 p_strBeginDate 那天的执行(p_intSerchType 1 新增医嘱、3 今日新增医嘱: 只取首次执行), 用法属于执行单 p_strORDERID_VCHR
+        /// 病区在 p_strBeginDate 那天的执行(p_intSerchType 1 新增医嘱: 只取自上次打印以来(clsReportOperateSvc)未打印过的执行, 3 今日新增医嘱: 只取首次执行), 用法属于执行单 p_strORDERID_VCHR
         /// (为空时不按执行单); p_intHisPatient 1 时只取在院病人; p_strFilter 为调用者的附加条件. 按床号、方号排列
         /// </summary>
         private long m_lngGetSheet(string p_strAreaID, string p_strBedIDarr, string p_strBeginDate, int p_intSerchType, int p_intHisPatient, string p_strORDERID_VCHR,
-            string p_strFilter, out DataTable p_dtbRecord, string p_strHjalririaID, DateTime? p_dtmEnd = null)
+            string p_strFilter, out DataTable p_dtbRecord, string p_strHjalririaID, DateTime? p_dtmEnd = null, List<object> p_lstFilterValue = null)
         {
             List<object> lstBill = new List<object>();
             string strBill = "";
@@ -63,9 +65,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
             lstValue.Add(p_strHjalririaID);
             lstValue.Add(p_dtmEnd == null ? dtmDay : Convert.ToDateTime(p_strBeginDate));
             lstValue.Add(p_dtmEnd ?? dtmDay.AddDays(1));
-            if (p_intSerchType == 1 || p_intSerchType == 3) strSQL += " and e.isfirst_int = 1";
+            if (p_intSerchType == 1) strSQL += " and e.printdate_dat is null";
+            if (p_intSerchType == 3) strSQL += " and e.isfirst_int = 1";
             if (p_intHisPatient == 1) strSQL += " and nvl(i.pstatus_int, 0) <> 3";
-            strSQL += s_strBedCondition(p_strBedIDarr, lstValue).Replace("r.bedid_chr", "i.bedid_chr") + (p_strFilter ?? "");
+            strSQL += s_strBedCondition(p_strBedIDarr, lstValue).Replace("r.registerid_chr", "i.registerid_chr") + (p_strFilter ?? "");
+            if (p_lstFilterValue != null) lstValue.AddRange(p_lstFilterValue);
             return clsParameterSqlTool.s_lngQuery(strSQL + " order by bd.code_chr, i.registerid_chr, b.recipeno_int, e.createdate_dat", out p_dtbRecord, lstValue.ToArray());
         }
 
@@ -113,9 +117,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
         public long m_lngGetBiheat(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
         {
             string strFilter = " and b.ordercateid_chr in (select c.eatdiccate from t_bse_bih_specordercate c where c.hjalririaid_chr = b.hjalririaid_chr)";
-            if (m_intEXECUTETYPE != 0) strFilter += " and b.executetype_int = " + Convert.ToInt32(m_intEXECUTETYPE);
-            if (ISRECRUIT_INT == 0 || ISRECRUIT_INT == 1) strFilter += " and nvl(e.isrecruit_int, 0) = " + Convert.ToInt32(ISRECRUIT_INT);
-            return m_lngGetSheet(p_strAreaID, p_strBedIDarr, m_dtBeginDate.ToString(), 0, 0, "", strFilter, out p_dtbRecord, p_strHjalririaID, m_dtEndDate);
+            List<object> lstFilterValue = new List<object>();
+            if (m_intEXECUTETYPE != 0) { strFilter += " and b.executetype_int = ?"; lstFilterValue.Add(m_intEXECUTETYPE); }
+            if (ISRECRUIT_INT == 0 || ISRECRUIT_INT == 1) { strFilter += " and nvl(e.isrecruit_int, 0) = ?"; lstFilterValue.Add(ISRECRUIT_INT); }
+            return m_lngGetSheet(p_strAreaID, p_strBedIDarr, m_dtBeginDate.ToString(), 0, 0, "", strFilter, out p_dtbRecord, p_strHjalririaID, m_dtEndDate, lstFilterValue);
         }
 
         /// <summary>

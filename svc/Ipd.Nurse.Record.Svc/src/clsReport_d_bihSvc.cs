@@ -38,7 +38,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
        a.doctor_vchr, a.postdate_dat, a.assessorforexec_chr, a.entrust_vchr";
 
         /// <summary>
-        /// 床位条件: 床位ID表("id1,id2" 或 "'id1','id2'")为空时不按床位
+        /// 床位条件: 床位选择(frmBedPatientListNursing)所选病人的登记号表("id1,id2" 或 "'id1','id2'"), 为空时不按床位
         /// </summary>
         internal static string s_strBedCondition(string p_strBedIDarr, List<object> p_lstValue)
         {
@@ -56,7 +56,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
                     p_lstValue.Add(strID);
                 }
             }
-            return lstMark.Count == 0 ? "" : " and r.bedid_chr in (" + string.Join(", ", lstMark.ToArray()) + ")";
+            return lstMark.Count == 0 ? "" : " and r.registerid_chr in (" + string.Join(", ", lstMark.ToArray()) + ")";
         }
 
         /// <summary>

@@ -28,7 +28,8 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         /// <summary>
         /// 确认记账单: 病区病人在时间段内由医嘱执行记入的费用(t_opr_bih_patientcharge), 带医嘱与执行单;
         /// m_intEXECUTETYPE 非 0 时只取该类医嘱, ISRECRUIT_INT 为 0 或 1 时只取正常或补次的执行;
-        /// NEEDCONFIRM_INT: 0 未确认(有效、未生效), 1 已确认(有效、已生效), 2 已作废, 其他全部. 按床号、方号排列
+        /// NEEDCONFIRM_INT: 0 未确认(有效、未生效), 1 已确认(有效、已生效), 2 已作废, 其他全部. 按床号、方号排列;
+        /// 登记号另以报表按床位筛选的列名 t_opr_bih_patientcharge_registerid_chr 给出
         /// </summary>
         [AutoComplete]
         public long m_lngGetBihCharge_zj(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
@@ -55,7 +56,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
             string strSQL = @"select r.registerid_chr, r.inpatientid_chr, p.lastname_vchr, b.code_chr as bedcode, a.orderid_chr, a.recipeno_int,
        a.executetype_int, a.name_vchr, c.pchargeid_chr, c.chargeitemid_chr, c.chargeitemname_chr, c.spec_vchr, c.unit_vchr, c.unitprice_dec,
        c.amount_dec, c.totalmoney_dec, c.create_dat, c.creator_chr, c.status_int, c.pstatus_int, c.needconfirm_int, e.executedate_vchr,
-       nvl(e.isrecruit_int, 0) as isrecruit_int
+       nvl(e.isrecruit_int, 0) as isrecruit_int, r.registerid_chr as t_opr_bih_patientcharge_registerid_chr
   from t_opr_bih_patientcharge c
   join t_opr_bih_register r on r.registerid_chr = c.registerid_chr and r.hjalririaid_chr = c.hjalririaid_chr
   join t_opr_bih_order a on a.orderid_chr = c.orderid_chr and a.hjalririaid_chr = c.hjalririaid_chr
@@ -76,6 +77,15 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         }
 
         /// <summary>
+        /// 所打印执行单明细的执行记打印时间(svc/Ipd.Nurse.Record.Svc clsReportOperateSvc)
+        /// </summary>
+        [AutoComplete]
+        public long UpdateBihOrderExecPrintDate(IPrincipal p_objPrincipal, clsPrintDetailVO[] p_objPrintDetailVOArr, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Nurse.Record.Svc.clsReportOperateSvc().UpdateBihOrderExecPrintDate(p_objPrincipal, p_objPrintDetailVOArr, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 病区手术单(235 frmReport_d_bih_operation): 病区执行单的读取(svc/Ipd.Nurse.Record.Svc), 执行单类型为菜单给出的参数
         /// </summary>
         [AutoComplete]
@@ -87,7 +97,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         }
 
         /// <summary>
-        /// 病区发放单(235 frmReportMaterial): 病区那天(p_intSerchType 1 新增医嘱: 今天)的摆药明细(t_bih_opr_putmeddetail, 未作废),
+        /// 病区发放单(235 frmReportMaterial): 病区那天(p_intSerchType 1 新增医嘱: 今天, 其执行未打印过的)的摆药明细(t_bih_opr_putmeddetail, 未作废),
         /// 药品类型 medicnetype_int 为 p_intMedType(2 中药, 3 材料, 菜单 Show 时 0 西药), 带病人、床位与医嘱. 按床号、方号排列
         /// </summary>
         [AutoComplete]
@@ -96,8 +106,10 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
             DateTime dtmDay = p_intSerchType == 1 ? DateTime.Today : Convert.ToDateTime(p_strBeginDate).Date;
             return clsParameterSqlTool.s_lngQuery(@"select d.registerid_chr, r.inpatientid_chr, p.lastname_vchr, b.code_chr, b.bed_no, d.orderid_chr, d.recipeno_int, a.name_vchr,
        a.executetype_int, d.medid_chr, d.medname_vchr, d.dosage_dec, d.dosageunit_vchr, d.get_dec, d.unit_vchr, d.unitprice_mny,
-       d.get_dec * d.unitprice_mny as totalmoney_dec, d.isput_int, d.create_dat, d.medstoreid_chr, d.medicnetype_int
+       d.get_dec * d.unitprice_mny as totalmoney_dec, d.isput_int, d.create_dat, d.medstoreid_chr, d.medicnetype_int, d.orderexecid_chr,
+       d.registerid_chr as t_opr_bih_order_registerid_chr
   from t_bih_opr_putmeddetail d
+  left join t_opr_bih_orderexecute e on e.orderexecid_chr = d.orderexecid_chr and e.hjalririaid_chr = d.hjalririaid_chr
   join t_opr_bih_register r on r.registerid_chr = d.registerid_chr and r.hjalririaid_chr = d.hjalririaid_chr
   left join t_opr_bih_order a on a.orderid_chr = d.orderid_chr and a.hjalririaid_chr = d.hjalririaid_chr
   left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
@@ -107,7 +119,8 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
    and nvl(d.status_int, 1) <> -1
    and nvl(d.medicnetype_int, 0) = ?
    and d.create_dat >= ? and d.create_dat < ?
- order by b.code_chr, d.registerid_chr, d.recipeno_int, d.create_dat", out p_dtbRecord, p_strAreaID, p_strHjalririaID, p_intMedType, dtmDay, dtmDay.AddDays(1));
+   and (? <> 1 or e.printdate_dat is null)
+ order by b.code_chr, d.registerid_chr, d.recipeno_int, d.create_dat", out p_dtbRecord, p_strAreaID, p_strHjalririaID, p_intMedType, dtmDay, dtmDay.AddDays(1), p_intSerchType);
         }
 
         /// <summary>

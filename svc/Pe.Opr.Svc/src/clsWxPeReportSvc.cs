@@ -107,13 +107,20 @@ select 1, i.reportid, i.examinedesc, i.aduitdoctorname, k.category_name_vchr || 
         }
 
         /// <summary>
-        /// 体检号的总检病历: 总检病历由病历编辑器写, 此处体检记录无病历, 返回空的病历号
+        /// 体检号的总检病历: 病历编辑器以体检号(registerid_chr)写下的最近一份病历的表单号(caseid_chr), 没有时为空
         /// </summary>
         [AutoComplete]
         public long m_lngGetPatientCaseId(string p_strRegNo, string p_strHjalririaId, out string p_strCaseId)
         {
             p_strCaseId = string.Empty;
-            return 1;
+            DataTable dtbCase;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select caseid_chr from t_emr_case where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 order by createdate_dat desc, caseseqid_chr desc",
+                out dtbCase, p_strRegNo, p_strHjalririaId);
+            if (lngRes > 0 && dtbCase.Rows.Count > 0)
+            {
+                p_strCaseId = dtbCase.Rows[0]["caseid_chr"].ToString();
+            }
+            return lngRes;
         }
 
         /// <summary>
