@@ -2759,3 +2759,6 @@ select setval('seq_pchargeid', greatest(nextval('seq_pchargeid'), 1000));
 
 -- the seeded 麻醉方式 belong to the seeded hospital
 update t_ana_anamode set hjalririaid_chr = '0000001' where hjalririaid_chr is null;
+
+-- 病历号长度 (setting 1203): the card number length that 040's card tool, 253's hand input and 254's sample receipt pad to; the seeded cards have 10 digits
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1203', '0000001', 10) on conflict do nothing;

@@ -749,11 +749,20 @@ namespace jalmeDor.Base.MainForm
             Read();
             if (string.Compare(strtemp1, strtemp) != 0)
             {
-                RunCmd("cd \"" + Application.StartupPath + "\"");
-                RunCmd(@"regsvr32 /s 3rd\vbox.dll");
-                // Stores the version only after the register command has run, so the command
-                // repeats whenever the file's write time changes.
-                Write();
+                try
+                {
+                    RunCmd("cd \"" + Application.StartupPath + "\"");
+                    RunCmd(@"regsvr32 /s 3rd\vbox.dll");
+                    // Stores the version only after the register command has run, so the command
+                    // repeats whenever the file's write time changes.
+                    Write();
+                }
+                catch (Exception ex)
+                {
+                    // Where cmd.exe cannot be started (no Windows shell), the control stays
+                    // unregistered and the next start tries again; the main window goes on loading.
+                    Console.WriteLine(ex.ToString());
+                }
             }
 
         }
