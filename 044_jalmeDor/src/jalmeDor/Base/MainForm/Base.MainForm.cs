@@ -278,8 +278,9 @@ namespace jalmeDor.Base.MainForm
             {
                 // Controls later in the collection dock first. Removing the menu, then adding
                 // toolbar, menu and title bar leaves the title bar outermost at the top, the menu
-                // under it and the toolbar under the menu. Adding pibTitle, which is already a
-                // child, only moves it to the end of the collection.
+                // under it and the toolbar under the menu. pibTitle, already a child, is removed
+                // and added again to move it to the end of the collection (Mono leaves a control
+                // that is added again where it is).
                 if (!this.Controls.Contains(m_tlbMain))
                 {
                     // Toolbar items are built once, on first need.
@@ -290,6 +291,7 @@ namespace jalmeDor.Base.MainForm
                     this.Controls.Remove(m_mnuMain);
                     this.Controls.Add(m_tlbMain);
                     this.Controls.Add(m_mnuMain);
+                    this.Controls.Remove(this.pibTitle);
                     this.Controls.Add(this.pibTitle);
                 }
 
