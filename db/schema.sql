@@ -9659,3 +9659,593 @@ create table if not exists t_opr_bih_insurechargeinfo (chargeno_chr varchar(18),
 
 -- 麻醉方式 of a hospital: 012 adds modes with the hospital's next number (clsAnaDictSqlHelper.s_strGetNextID)
 alter table t_ana_anamode add column if not exists hjalririaid_chr varchar(10);
+
+-- 网站账户的注册资料、推荐人账户与短信验证码（类型+6位数字，10分钟有效）
+alter table t_web_userbindinfo add column if not exists name_vchr varchar(100);
+alter table t_web_userbindinfo add column if not exists sex_chr varchar(10);
+alter table t_web_userbindinfo add column if not exists idcard_vchr varchar(50);
+alter table t_web_userbindinfo add column if not exists address_vchr varchar(200);
+alter table t_web_userbindinfo add column if not exists parentaccountid_vchr varchar(50);
+alter table t_web_userbindinfo add column if not exists smscode_vchr varchar(20);
+alter table t_web_userbindinfo add column if not exists smscodetime_dat timestamp;
+create sequence if not exists seq_web_accountid start with 50000001;
+
+
+-- 生成节点医嘱时未选的模板医嘱及删除理由 (Cp.Opr.Svc clsCpRequired_Svc.m_lngSaveDeleteReason)
+create table if not exists t_opr_cp_orderdelreason (
+    registerid_chr     varchar(20),
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    cpnodeno_int       numeric(4) not null,
+    orderseq_vchr      varchar(20),
+    orderdicid_chr     varchar(20),
+    name_vchr          varchar(200),
+    reason_vchr        varchar(500),
+    creatorid_chr      varchar(20),
+    create_dat         timestamp
+);
+
+-- 收费员当前使用的发票段 (svc/Opd.Base.Svc clsSvc_Invoice_Query/_Update.m_lngGet/SaveEmpCurrInvoNoScope, 285 clsOpdInvoice)
+create table if not exists t_opr_empcurrinvoscope (
+    empid_chr        varchar(10) not null,
+    type_int         numeric(2)  not null,
+    minno_vchr       varchar(30),
+    maxno_vchr       varchar(30),
+    modifydate_dat   timestamp,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (empid_chr, type_int, hjalririaid_chr)
+);
+
+-- 网站优惠券的分享与转赠：分享者的那张券(relid_int)、接收的用户(touserid)、兑换码；账户的微信 openid 所属渠道医院
+create table if not exists t_web_couponshare (
+    id_vchr           varchar(50) not null primary key,
+    relid_int         numeric(18),
+    couponid_vchr     varchar(50),
+    hjalririaid_vchr  varchar(10),
+    userid_vchr       varchar(50),
+    virtualpersonalid_vchr varchar(50),
+    touserid          varchar(50),
+    redeemcode_vchr   varchar(50),
+    sharetime_dat     timestamp,
+    gettime_dat       timestamp
+);
+create sequence if not exists seq_web_couponshare start with 1001;
+alter table t_web_useropenid add column if not exists customhjalririaid_vchr varchar(10);
+
+-- 下拉框常用语 (svc/Ana.Base.Svc clsComboBoxService; 013 出手术室's lists through 010/Emr.Base.Gui clsComboBoxDomain)
+create table if not exists t_ana_comboboxvalue (
+    hjalririaid_chr  varchar(10) not null,
+    deptid_chr       varchar(20),
+    typeid_chr       varchar(100),
+    itemid_chr       varchar(100),
+    itemcontent_vchr varchar(500)
+);
+
+-- 叫号语音 (287 门诊显示屏: svc/Opd.Call.Led.Svc m_lngFindSendSound plays status_int 0 rows of its area, m_mthGetPatient, m_lngGetCallInfo)
+create table if not exists t_opr_sendsound (
+    soundmsgid_int      numeric(18) not null primary key,
+    diagnoseareaid_int  numeric(10),
+    roomid_int          numeric(10),
+    doctorid_chr        varchar(10),
+    patientid_chr       varchar(20),
+    message_vchr        varchar(500),
+    status_int          numeric(2) default 0,
+    createdate_dat      timestamp,
+    hjalririaid_chr     varchar(10)
+);
+
+-- 网站的推荐有奖：医院给推荐人与被推荐人的点数（关注公众号、注册），被推荐的手机号领取的记录
+alter table t_web_basetask add column if not exists registered_dec numeric(10) default 0;
+alter table t_web_basetask add column if not exists recommender_dec numeric(10) default 0;
+alter table t_web_basetask add column if not exists weixinreg_dec numeric(10) default 0;
+alter table t_web_basetask add column if not exists recommendreg_dec numeric(10) default 0;
+create table if not exists t_web_awardsrecord (
+    receivephone_vchr               varchar(50) not null primary key,
+    fromphone_vchr                  varchar(50),
+    hjalririaid_chr                 varchar(10),
+    deptid_chr                      varchar(20),
+    doctorid_chr                    varchar(20),
+    receiveregisterpoints_int       numeric(10) default 0,
+    sharepersonregisterpoints_int   numeric(10) default 0,
+    receivewxregpoints_int          numeric(10) default 0,
+    sharepersonwxregpoints_int      numeric(10) default 0,
+    wxregstatus_int                 numeric(1) default 0,
+    registerstatus_int              numeric(1) default 0,
+    createtime                      timestamp
+);
+
+-- 微信智能导诊的预约问卷：问题类型、问题、选项，填问卷的用户、他的回答，交给医院的问卷
+create table if not exists t_ai_wechat_questiontype (
+    questiontype_chr      varchar(20) not null primary key,
+    questiontypename_chr  varchar(100)
+);
+create table if not exists t_ai_wechat_questionnaire (
+    questionid_chr            varchar(20) not null primary key,
+    questiontype_chr          varchar(20) not null,
+    subproblem_chr            varchar(20),
+    serial_chr                varchar(20),
+    content_vchr              varchar(500),
+    controltype_chr           varchar(20),
+    multiple_chr              varchar(2),
+    required_chr              varchar(2),
+    childquestionid_chr       varchar(20),
+    subproblemcondition_chr   varchar(100),
+    orderby_int               numeric(5) default 0
+);
+create table if not exists t_ai_wechat_questionanswer (
+    answerid_chr        varchar(20) not null primary key,
+    questionid_chr      varchar(20) not null,
+    answercontent_vchr  varchar(500),
+    orderby_int         numeric(5) default 0
+);
+create table if not exists t_ai_wechat_userinfo (
+    userid_chr           varchar(20) not null primary key,
+    name_chr             varchar(100),
+    patientid_chr        varchar(20),
+    birthday_dat         timestamp,
+    nativeplace_vchr     varchar(100),
+    nation_vchr          varchar(50),
+    identitycard_vchr    varchar(50),
+    mobile_vchr          varchar(50),
+    telephone_vchr       varchar(50),
+    contactmobile1_vchr  varchar(50),
+    contactmobile2_vchr  varchar(50),
+    address_vchr         varchar(200),
+    workunit_vchr        varchar(200)
+);
+create table if not exists t_ai_wechat_useranswer (
+    useranswerid_chr  varchar(20) not null,
+    userid_chr        varchar(20) not null,
+    questionid_chr    varchar(20) not null,
+    answerid_chr      varchar(20),
+    fillin_chr        varchar(1000),
+    createdate_dat    timestamp
+);
+create table if not exists t_ai_wechat_hjalririaquestion (
+    hjalririaquestionid_chr  varchar(20) not null primary key,
+    hjalririaid_chr          varchar(10),
+    useranswerid_chr         varchar(20),
+    createdate_dat           timestamp
+);
+create sequence if not exists seq_ai_wechat_userid start with 1;
+create sequence if not exists seq_ai_wechat_useranswerid start with 1;
+create sequence if not exists seq_ai_wechat_hjalririaquestion start with 1;
+
+-- 银行卡绑定与银行卡缴费 (the bank interface records them; 292 clsBankCardBindRptSVC, 291 银行卡绑定报表 2176): bindflag_int 1 已绑定, 0 已取消绑定
+create table if not exists t_opr_bankcardbind (
+    patientcardid_chr  varchar(20) not null,
+    bankcardno_vchr    varchar(30) not null,
+    patientid_chr      varchar(20),
+    bindflag_int       numeric(1) default 1,
+    binddate_dat       timestamp,
+    canceldate_dat     timestamp,
+    hjalririaid_chr    varchar(10) not null,
+    primary key (patientcardid_chr, bankcardno_vchr, hjalririaid_chr)
+);
+create table if not exists t_opr_paybilltrade (
+    tradeno_vchr       varchar(30) not null primary key,
+    invoiceno_vchr     varchar(30),
+    patientcardid_chr  varchar(20),
+    patientid_chr      varchar(20),
+    bankcardno_vchr    varchar(30),
+    amount_mny         numeric(12,2),
+    tradedate_dat      timestamp,
+    hjalririaid_chr    varchar(10)
+);
+create table if not exists t_opr_payregtrade (
+    tradeno_vchr       varchar(30) not null primary key,
+    registerid_chr     varchar(18),
+    patientcardid_chr  varchar(20),
+    patientid_chr      varchar(20),
+    bankcardno_vchr    varchar(30),
+    amount_mny         numeric(12,2),
+    tradedate_dat      timestamp,
+    hjalririaid_chr    varchar(10)
+);
+
+-- 入院记录 (109 数据共享, 110 首页的初步诊断): the header and content versions that 071's SQL names (inpatientcasehistory_history /
+-- ipcasehistory_historycontent, latest lastmodifydate per opendate), with the items its readers take (the eye record's examination too).
+alter table ipcasehistory_historycontent
+  add column if not exists beforetimestatus varchar, add column if not exists currentstatus varchar, add column if not exists ownhistory varchar, add column if not exists marriagehistory varchar,
+  add column if not exists catameniahistory varchar, add column if not exists summary varchar, add column if not exists primarydiagnose varchar, add column if not exists modifydiagnose varchar,
+  add column if not exists adddiagnose varchar, add column if not exists finallydiagnose varchar, add column if not exists temperature varchar, add column if not exists pulse varchar,
+  add column if not exists breath varchar, add column if not exists sys varchar, add column if not exists dia varchar, add column if not exists bloodpressureunit varchar,
+  add column if not exists bloodpressure varchar, add column if not exists medical varchar, add column if not exists professionalcheck varchar, add column if not exists labcheck varchar,
+  add column if not exists lastmodifyuserid varchar, add column if not exists visionl varchar, add column if not exists visionr varchar, add column if not exists eyelidl varchar,
+  add column if not exists eyelidr varchar, add column if not exists apparatuslacrimalisl varchar, add column if not exists apparatuslacrimalisr varchar, add column if not exists eyeballl varchar,
+  add column if not exists eyeballr varchar, add column if not exists conjunctival varchar, add column if not exists conjunctivar varchar, add column if not exists corneal varchar,
+  add column if not exists cornear varchar, add column if not exists scleral varchar, add column if not exists sclerar varchar, add column if not exists atrial varchar,
+  add column if not exists atriar varchar, add column if not exists irisl varchar, add column if not exists irisr varchar, add column if not exists pupill varchar,
+  add column if not exists pupilr varchar, add column if not exists crystall varchar, add column if not exists crystalr varchar, add column if not exists vitreuml varchar,
+  add column if not exists vitreumr varchar, add column if not exists fundusl varchar, add column if not exists fundusr varchar, add column if not exists intraoculartensionl varchar,
+  add column if not exists intraoculartensionr varchar, add column if not exists credibility varchar, add column if not exists representor varchar, add column if not exists ameniaage varchar,
+  add column if not exists education varchar, add column if not exists firstcatamenia varchar, add column if not exists catameniacycle varchar, add column if not exists catamenialasttime varchar,
+  add column if not exists weight varchar, add column if not exists lastcatameniatime varchar, add column if not exists maindescription varchar, add column if not exists blfxdate timestamp, add column if not exists primarydiagnosedate timestamp;
+
+-- 网站客服：用户与医院客服（角色 网站客服 的员工）之间的消息
+create table if not exists t_web_callcentermsg (
+    id_vchr          varchar(50) not null primary key,
+    phone_vchr       varchar(50),
+    fromid_vchr      varchar(50),
+    toid_vchr        varchar(50),
+    hjalririaid_chr  varchar(10),
+    content_vchr     varchar(2000),
+    sendtime_dtm     timestamp,
+    readstatus_int   numeric(1) default 0
+);
+create sequence if not exists seq_web_callcentermsg start with 1;
+
+
+-- 药品的管理级别 (262 clsCtl_RankOperate 按医生级别查核; 088 生成节点医嘱读出)
+alter table t_bse_medicine add column if not exists mgrdcode_vchr varchar(20);
+
+-- 预约单位 (svc/Opd.Appointment.Svc: 导入预约时按单位加订单号标记, 284 clsDcl_AppointmentNoSetting 维护): stop_int 1 停用
+create table if not exists t_opr_reservecompany (
+    companyid_chr     varchar(20) not null,
+    companyname_vchr  varchar(100),
+    ordernoflag_vchr  varchar(20),
+    pycode_vchr       varchar(50),
+    wbcode_vchr       varchar(50),
+    stop_int          numeric(1) default 0,
+    hjalririaid_chr   varchar(10) not null,
+    primary key (companyid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_opr_reservecompany;
+
+-- 网站上传的外院检查报告图片：外院(t_web_otherhjalriria，按名称登记)与报告图片(就诊人、报告类型、日期、图片在文件服务器上的相对路径)
+create table if not exists t_web_otherhjalriria (
+    hjalririaid_chr     varchar(20) not null primary key,
+    hjalriria_name_chr  varchar(200),
+    createtime          timestamp
+);
+create sequence if not exists seq_web_otherhjalriria start with 1;
+create table if not exists t_web_otherhjalririaimage (
+    reportid_vchr                varchar(50) not null,
+    reporttype_int               varchar(20),
+    reportdate_dat               timestamp,
+    imageid_vchr                 varchar(50),
+    capturetype_int              numeric(2),
+    imageupload_vchr             varchar(100),
+    filename_vchr                varchar(200),
+    fileserverrelativepath_vchr  varchar(2000),
+    status_int                   numeric(1) default 1,
+    uploadstatus_int             numeric(1) default 0,
+    create_dat                   timestamp,
+    update_dat                   timestamp,
+    modify_dat                   timestamp,
+    patientid_chr                varchar(50),
+    otherhjalririaid_chr         varchar(20),
+    hjalririaid_chr              varchar(10)
+);
+
+-- 中医病名(type_int 1)与证候(2): 332 的中医诊断查询窗 (Pub.DictionaryTool.Svc clsDictionaryToolSvc.m_lngGetICD10Dict_CHN / _Syndrome)
+create table if not exists t_aid_icd10_chn (icdcode_chr varchar(20) not null, type_int numeric(1) not null, icdname_vchr varchar(100), pycode_chr varchar(50), wbcode_chr varchar(50), primary key (icdcode_chr, type_int));
+
+-- 中药的收费项目用法组 (svc/Opd.Charge.Dict.Svc clsSvc_ChargeDict_Update, 288 clsCtl_UsaFilter), the western group's columns
+create table if not exists t_bse_chargeitemcmusagegroup (like t_bse_chargeitemusagegroup including defaults including constraints);
+
+-- 住院病人的 ICD (332 clsICD10InfDomain.m_mthSaveInPatient_ICD → Pub.DictionaryTool.Svc clsICD10InfServ.m_lngSaveInPatient_ICD)
+create table if not exists t_bse_inpatient_icd (inpatientid_chr varchar(20) not null, inpatientdate_dat timestamp not null, icd_id varchar(20) not null, hjalririaid_chr varchar(10) not null);
+
+-- 收费项目的医保类别（门诊），217 的 SQL 读它，电子票据的明细带它
+alter table t_bse_chargeitem add column if not exists insurancetype_vchr varchar(20);
+
+-- 医生的临时中药处方明细 (293 m_mthFindRecipeDetail2 when the recipe is not the cashier's), the columns of t_opr_outpatientcmrecipede
+create table if not exists t_tmp_outpatientcmrecipede (like t_opr_outpatientcmrecipede including defaults);
+
+-- 药品的贵重标志与药品分类 (263 clsMedicineSvc 写入; svc/Med.Store.Rpt.Pharmacy.Svc 特殊药品与分类处方统计读)
+alter table t_bse_medicine add column if not exists iscostly_chr varchar(1) default 'F';
+alter table t_bse_medicine add column if not exists basicmedicine_int numeric(2);
+
+-- 预约科室、医生预约号设置 (svc/Opd.Appointment.Svc clsSvc_AppointmentDeptSetting_*, clsSvc_DoctReserveNoSetting*; 284 clsDcl_AppointmentDeptSetting/NoSetting):
+-- the departments open to reservation, the doctors listed in the number setting and the numbers each keeps for a reservation company
+create table if not exists t_opr_reservedept (
+    deptid_chr       varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (deptid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_reservenosettingdoct (
+    empid_chr        varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (empid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_doctreservenosetting (
+    empid_chr        varchar(10) not null,
+    companyid_chr    varchar(20) not null,
+    reserveno_vchr   varchar(200),
+    hjalririaid_chr  varchar(10) not null,
+    primary key (empid_chr, companyid_chr, hjalririaid_chr)
+);
+
+-- 系统参数维护 (027 clsCtl_SysParamSmp → 028 clsSysParamSvc): 参数备注, 修改记录
+alter table t_bse_sysparm add column if not exists note_vchr varchar(500);
+create table if not exists t_bse_sysparm_log (parmcode_chr varchar(10) not null, hjalririaid_chr varchar(10) not null, modifyitem_vchr varchar(500), parmvalue_vchr varchar(500), operatorid_chr varchar(10), modify_dat timestamp);
+
+
+-- 116 变量一致性段落 (Emr.EditorTool.Svc clsRunModeEditorSvc_Motify.m_lngSaveParagraphInfo): a visit's consistent paragraphs, the latest
+-- XAML of each, which the editor (frmEditCase 带出典型病历段落) and 130's 病历摘要 read back; the table 116's 病历检索 names.
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_emr_case_paragraph_data (
+    registerid_chr         varchar(30)  not null,
+    hjalririaid_chr        varchar(10)  not null,
+    paragraphid_vchr       varchar(30)  not null,
+    paragraphname_vchr     varchar(100),
+    content_vchr           text,
+    paragraphvaluexml_vchr text,
+    modifydate_dat         timestamp,
+    primary key (registerid_chr, hjalririaid_chr, paragraphid_vchr)
+);
+
+-- 核酸检测报告上报平台的状态（按 LIS 申请单）
+create table if not exists t_nucleicacid_reportupload (
+    application_id_chr  varchar(50) not null,
+    hjalririaid_chr     varchar(10) not null,
+    upload_int          numeric(2) default 0,
+    upload_dat          timestamp,
+    primary key (application_id_chr, hjalririaid_chr)
+);
+
+-- 病人回访 (svc/Opd.Appointment.Svc clsAppointVisitSvc.cs; 284 clsDcl_Appointment 回访/核酸检测): the visit register (clsVisit_VO; status_int 0 未回访,
+-- 1 已回访, -1 逾期) and each visit's record (clsVisitRecord_VO, seqidx_chr = the register's seqid_chr)
+create sequence if not exists seq_opr_visit;
+create table if not exists t_opr_visit (
+    seqid_chr          varchar(20) not null primary key,
+    patientid_chr      varchar(20),
+    patientcardid_chr  varchar(20),
+    name_vchr          varchar(50),
+    cellphone_vchr     varchar(30),
+    sex_chr            varchar(10),
+    type_int           numeric(4),
+    diagnosis_vchr     varchar(500),
+    visitdate_dat      timestamp,
+    deptid_chr         varchar(10),
+    doctorid_chr       varchar(10),
+    docname_vchr       varchar(50),
+    status_int         numeric(2) default 0,
+    from_int           numeric(4),
+    remark_vchr        varchar(500),
+    recorddate_dat     timestamp,
+    overdue_dat        timestamp,
+    note_chr           varchar(500),
+    otherhistory_chr   varchar(500),
+    operhistory_chr    varchar(500),
+    xianbings_chr      varchar(1000),
+    jiwangs_chr        varchar(1000),
+    guomings_chr       varchar(500),
+    maininfo_vchr      varchar(1000),
+    hjalririaid_chr    varchar(10) not null
+);
+create table if not exists t_opr_visitrecord (
+    seqid_chr           varchar(20) not null primary key,
+    seqidx_chr          varchar(20),
+    patientid_chr       varchar(20),
+    revisit_dat         timestamp,
+    fuzhen_dat          timestamp,
+    huifangrecord_vchr  varchar(1000),
+    meddetails_vchr     varchar(1000),
+    doctoradvice_vchr   varchar(1000),
+    fuzhenrecord_vchr   varchar(1000),
+    oldreturn_dat       timestamp,
+    maindoctorid_chr    varchar(10),
+    hjalririaid_chr     varchar(10) not null
+);
+
+-- 自定义表单的控件缺省值与表格段落模板 (331 over Pub.CustomForm.Svc clsDefaultValueService2)
+create table if not exists t_custom_defaultvalue (deptid_chr varchar(10), areaid_chr varchar(10), clsformname_vchr varchar(200), pageid_vchr varchar(50), controlname_vchr varchar(100), defaultvalue_vchr varchar(4000), hjalririaid_chr varchar(10));
+create table if not exists t_custom_paragraph_sg (paragraphid_vchr varchar(20) not null, paragraphname_vchr varchar(100), clsformname_vchr varchar(200), type_int numeric(2) default 0, hjalririaid_chr varchar(10) not null, primary key (paragraphid_vchr, hjalririaid_chr));
+create table if not exists t_custom_paragraphtpl_sg (id_vchr varchar(20) not null, paragraphid_vchr varchar(20), deptid_chr varchar(10), clsformname_vchr varchar(200), content_vchr varchar(4000), creator_chr varchar(10), description_vchr varchar(500), modify_dat timestamp, hjalririaid_chr varchar(10) not null, primary key (id_vchr, hjalririaid_chr));
+create sequence if not exists seq_custom_paragraphtpl_sg;
+
+-- 自定义表单的模板 (331 frmCustomFormDesign / clsCFPublicMethod over Pub.CustomForm.Svc clsMinElementColServ2)
+create table if not exists t_custom_tpl (template_id_chr varchar(20) not null, template_name_vchr varchar(200), template_xml text, doctor_id_chr varchar(20), visblelevel_int numeric(2), status_int numeric(1) default 0, create_dat timestamp, hjalririaid_chr varchar(10) not null, primary key (template_id_chr, hjalririaid_chr));
+create table if not exists t_custom_tpldept (template_id_chr varchar(20) not null, deptid_chr varchar(10) not null, hjalririaid_chr varchar(10) not null);
+create table if not exists t_custom_tplapply (template_id_chr varchar(20) not null, form_id_vchr varchar(100), control_id_vchr varchar(100), doctor_id_chr varchar(20), apply_dat timestamp, hjalririaid_chr varchar(10) not null);
+create table if not exists t_custom_tpldesc (template_id_chr varchar(20) not null, control_id_vchr varchar(100), control_value_vchr varchar(4000), control_desc_vchr varchar(500), hjalririaid_chr varchar(10) not null);
+create table if not exists t_custom_elementvalue (valuesid_int numeric(10) not null, formclsname_vchr varchar(200), sourcecontrol_vchr varchar(100), registerid_chr varchar(30), template_id_chr varchar(20), status_int numeric(2), create_dat timestamp, control_id_vchr varchar(100), control_value_vchr varchar(4000), control_desc_vchr varchar(500), hjalririaid_chr varchar(10) not null);
+create sequence if not exists seq_custom_tpl;
+create sequence if not exists seq_custom_elementvalue;
+
+-- 套餐处方的项目执行 (svc/Opd.Appointment.Svc clsSvc_ChaXunTaoCan; 284 clsDcl_ChaXunTaoCan 项目录入/套餐进程): one row a package item's planned execution
+create table if not exists t_opr_taocanexec (
+    seqid_chr             varchar(20) not null primary key,
+    outpatrecipeid_chr    varchar(20),
+    outpatrecipedeid_chr  varchar(20),
+    patientid_chr         varchar(20),
+    itemid_chr            varchar(20),
+    itemname_vchr         varchar(200),
+    plan_dat              timestamp,
+    exec_dat              timestamp,
+    valid_dat             timestamp,
+    isexecuted_chr        varchar(1) default '0',
+    completestatus_chr    varchar(2) default '0',
+    hjalririaid_chr       varchar(10) not null
+);
+
+-- 护理表单的批量录入 (331 clsDcl_NursingFormBatch / frmCustomColnumSet over Pub.CustomForm.Svc clsNursingFormBatchServ): 自定义列与批次单元格
+create table if not exists t_custom_column (columnnum varchar(20) not null, formid_int varchar(20), columnname varchar(100), columnindex varchar(10), columnwidth varchar(10), fatherid varchar(20), sortid varchar(20), isleaf varchar(1), status_int numeric(1) default 1, hjalririaid_chr varchar(10) not null, primary key (columnnum, hjalririaid_chr));
+create table if not exists t_custom_batchdata (batch_id varchar(20) not null, record_id varchar(30), form_id varchar(20), areaid_chr varchar(10), columnnum varchar(20), columnindex varchar(10), rowindex varchar(10), inpatientid_chr varchar(30), content_vchr varchar(4000), createuserid_chr varchar(10), create_dat timestamp, hjalririaid_chr varchar(10) not null);
+create sequence if not exists seq_custom_column;
+create sequence if not exists seq_custom_batch;
+
+-- 293 clsSvc_ChargeCheck_Query.m_lngGetChargeByDate (挂号收费核对, 292 clsSvc_RegisterChargeCheck) reads whether an invoice was a self-service voucher
+alter table t_opr_outpatientrecipeinv add column if not exists selfhelp_int numeric(1) default 0;
+
+-- 门诊病历打印 (050 clsCaseHistory over Base.PatientReport.Svc m_mthGetCaseHistoryInfo2) 所读的病历栏
+alter table t_opr_outpatientcasehis add column if not exists diag2_vchr varchar(1000), add column if not exists prihis_vchr varchar(1000), add column if not exists parcasehisid_chr varchar(20), add column if not exists caldept_vchr varchar(100), add column if not exists brmb_vchr varchar(20), add column if not exists brhx_vchr varchar(20), add column if not exists brtz_vchr varchar(20), add column if not exists temperature_chr varchar(20);
+
+-- 发票的医保就诊记录号 (Oracle函数 f_getYBjzjlh; 293 clsSvc_ChargeCheck_Query 收费核对): the outpatient insurance settlement of that invoice
+create or replace function public.f_getybjzjlh(p_invoiceno varchar) returns varchar
+language sql stable as $$
+    select max(c.jzjlh_vchr) from t_ins_dgcs_charge c where c.invoiceno_vchr = p_invoiceno and c.mzzy_chr = '1' and c.status_int = 1
+$$;
+
+-- 公费群体门诊限量, 血库科室, 医保特殊病种与其可用项目 (svc/Opd.Base.Svc clsSvc_OpdPublic_Query.3.cs; 285 clsOpdBase, 289 结算):
+-- quotatype_int 1 人员 (quotaid_vchr 职称, technicalrank_chr 职称类别) 2 疾病 (quotaid_vchr ICD10); recipetype_int 1-5; isgroup_int 1 群体门诊
+create table if not exists t_opr_govquota (
+    quotatype_int      numeric(1)  not null,
+    recipetype_int     numeric(2)  not null,
+    isgroup_int        numeric(1)  not null,
+    quotaid_vchr       varchar(20) not null,
+    technicalrank_chr  varchar(50) default ' ' not null,
+    quota_dec          numeric(12,2),
+    hjalririaid_chr    varchar(10) not null,
+    primary key (quotatype_int, recipetype_int, isgroup_int, quotaid_vchr, technicalrank_chr, hjalririaid_chr)
+);
+create table if not exists t_bse_blooddept (
+    deptid_chr       varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (deptid_chr, hjalririaid_chr)
+);
+create table if not exists t_ins_ybspecdisease (
+    deacode_vchr     varchar(20) not null,
+    deaname_vchr     varchar(100),
+    icd10_vchr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (deacode_vchr, icd10_vchr, hjalririaid_chr)
+);
+create table if not exists t_ins_ybspecchargeitem (
+    deacode_vchr     varchar(20) not null,
+    itemid_chr       varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    primary key (deacode_vchr, itemid_chr, hjalririaid_chr)
+);
+
+
+-- 退出/完成路径时的院内感染、手术感染、并发症标记与并发症 (Cp.Opr.Svc m_lngCpDropOut; 单病种月报表、出院并发症统计读)
+alter table t_opr_cp_patient add column if not exists isinfection_int numeric(1) default 0, add column if not exists issurgeryinfect_int numeric(1) default 0,
+    add column if not exists iscomplications_int numeric(1) default 0;
+create table if not exists t_opr_cp_complication (
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    complication_vchr  varchar(200) not null
+);
+
+-- 药库账务明细 (clsMS_AccountDetail_VO 的列): 药库的出入库流水, 药库报表(267, svc/Med.Store.Rpt.Custom.Svc)读它.
+-- type_int: 1 入库, 2 出库, 3 调价, 4 盘点盈亏, 5 报废; deptid_chr 为对方(入库的供应商, 出库的领用科室); amount_int 为包装单位数量
+alter table t_ms_account_detail add column if not exists medicinename_vch varchar(200);
+alter table t_ms_account_detail add column if not exists medicinetypeid_chr varchar(10);
+alter table t_ms_account_detail add column if not exists medspec_vchr varchar(100);
+alter table t_ms_account_detail add column if not exists opunit_chr varchar(20);
+alter table t_ms_account_detail add column if not exists instorageid_vchr varchar(30);
+alter table t_ms_account_detail add column if not exists lotno_vchr varchar(50);
+alter table t_ms_account_detail add column if not exists validperiod_dat timestamp;
+alter table t_ms_account_detail add column if not exists callprice_int numeric(18,4);
+alter table t_ms_account_detail add column if not exists wholesaleprice_int numeric(18,4);
+alter table t_ms_account_detail add column if not exists retailprice_int numeric(18,4);
+alter table t_ms_account_detail add column if not exists deptid_chr varchar(20);
+alter table t_ms_account_detail add column if not exists type_int numeric(2);
+alter table t_ms_account_detail add column if not exists typecode_chr varchar(10);
+alter table t_ms_account_detail add column if not exists formtype_int numeric(2);
+alter table t_ms_account_detail add column if not exists state_int numeric(2);
+alter table t_ms_account_detail add column if not exists inaccountid_chr varchar(20);
+alter table t_ms_account_detail add column if not exists inaccountdate_dat timestamp;
+alter table t_ms_account_detail add column if not exists accountid_chr varchar(30);
+alter table t_ms_account_detail add column if not exists isend_int numeric(1) default 0;
+alter table t_ms_account_detail add column if not exists operatedate_dat timestamp;
+
+-- 药房所管的药品类型 (292 clsOPCharge_SupportedSvc 的 SQL 读它; svc/Med.Store.Rpt.Custom.Svc clsDS_Public_Supported_SVC)
+create table if not exists t_ds_medstoreset (medstoreid varchar(10) not null, medicinetypeid_chr varchar(10) not null, hjalririaid_chr varchar(10) not null, primary key (medstoreid, medicinetypeid_chr, hjalririaid_chr));
+
+-- 网站的就诊评价：每张门诊处方一次，评价医院与医生（服务态度、医疗水平、医院与医生评分、候诊时间、评语）
+create table if not exists t_web_evaluation (
+    outpatrecipeid_chr  varchar(20) not null,
+    hjalririaid_chr     varchar(10) not null,
+    patientid_chr       varchar(20),
+    patientcardid_chr   varchar(50),
+    doctorid_chr        varchar(20),
+    serviceattitude     varchar(10),
+    medicallevel        varchar(10),
+    hosscore            varchar(10),
+    doctorscore         varchar(10),
+    waitingtime         varchar(10),
+    evaluation_vchr     varchar(1000),
+    createtime          timestamp,
+    primary key (outpatrecipeid_chr, hjalririaid_chr)
+);
+
+-- 营销后台 (274 clsMktDomain → svc/Mkt.Tool.Backstage.Svc): 卡券类型与优惠方式 (293 clsMktToolQuerySvc 的 SQL 读它们), 充值卡、卡券与积分任务的后台列,
+-- 积分修改记录
+create table if not exists t_web_type (
+    id_vchr varchar(50) not null primary key, hjalririaid_vchr varchar(10), typename_vchr varchar(100), descpt_vchr varchar(500),
+    type_int numeric(2), isdeleted_int numeric(1) default 0
+);
+create table if not exists t_web_discountway (
+    id_int numeric(10) not null primary key, hjalririaid_vchr varchar(10), name_vchr varchar(100), descpt_vchr varchar(500),
+    isopend numeric(1) default 0, opdused numeric(1) default 0, uplimit_dec numeric(12,2), downlimit_dec numeric(12,2)
+);
+alter table t_web_money add column if not exists kind_int numeric(2);
+alter table t_web_money add column if not exists multiple_int numeric(5);
+alter table t_web_money add column if not exists rule_vchr varchar(200);
+alter table t_web_money add column if not exists onwerid_vchr varchar(50);
+alter table t_web_money add column if not exists isdeleted_int numeric(1) default 0;
+alter table t_web_coupon add column if not exists qrcodeurl_vchr varchar(200);
+alter table t_web_coupon add column if not exists getfree_int numeric(1) default 0;
+alter table t_web_coupon add column if not exists saveacount numeric(1) default 0;
+alter table t_web_coupon add column if not exists outstock_int numeric(10) default 0;
+alter table t_web_basetask add column if not exists viewofficeweb_dec numeric(12,2);
+alter table t_web_basetask add column if not exists onlineqa_dec numeric(12,2);
+alter table t_web_basetask add column if not exists pointsbycharge_dec numeric(12,2);
+alter table t_web_basetask add column if not exists weixinregcount numeric(5);
+alter table t_web_basetask add column if not exists viewofficewebcount numeric(5);
+alter table t_web_basetask add column if not exists onlinecount numeric(5);
+alter table t_web_basetask add column if not exists validitycount numeric(5);
+create table if not exists t_web_pointsmodifyrecord (
+    id_vchr varchar(50) not null primary key, hjalririaid_vchr varchar(10), userid_vchr varchar(50), name_vchr varchar(100), phone_vchr varchar(50),
+    old_points numeric(10), new_points numeric(10), modifyid_chr varchar(20), modify_dat timestamp
+);
+create sequence if not exists seq_web_mkt start with 1;
+
+-- 住院药房摆药(239): 审核配药人, 退药消息已读标志
+alter table t_bih_opr_putmeddetail add column if not exists checkname_vchr varchar(50);
+alter table t_bih_opr_putmeddetail add column if not exists readflag_int numeric(1) default 0;
+
+-- 门诊药房发药窗口（297，issue 45）: 叫号内容、锁定/挂起/暂停标志、注射次数、退药单、追溯码
+create table if not exists t_opr_medstorecallinfo (medstoreid_chr varchar(10), windowid_chr varchar(10), calldesc_vchr varchar(200), calldate_dat timestamp default now(), hjalririaid_chr varchar(10));
+alter table t_opr_outpatientrecipe add column if not exists allowprtflag_int numeric(1);
+alter table t_opr_outpatientrecipe add column if not exists medwinprinted_int numeric(1);
+alter table t_bse_medstorewin add column if not exists pauseflag_int numeric(1);
+alter table t_opr_recipesend add column if not exists hangup_int numeric(1);
+alter table t_opr_outpatientpwmrecipede add column if not exists lockedtimes_dec numeric;
+alter table t_opr_outpatientpwmrecipede add column if not exists exectimes_dec numeric;
+alter table t_opr_returnmed add column if not exists operemp_chr varchar(10);
+alter table t_opr_returnmed add column if not exists opertime_dat timestamp;
+alter table t_opr_returnmed add column if not exists returnreason_vchr varchar(200);
+alter table t_opr_returnmed add column if not exists drugstoreid_chr varchar(10);
+create table if not exists t_bse_tracecodedic (codepre7_chr varchar(7), medicineid_chr varchar(20), medicinename_vchr varchar(100), hjalririaid_chr varchar(10));
+create table if not exists t_opr_tracecodesale (hjalririaid_chr varchar(10), outpatrecipeid_chr varchar(20), itemid_chr varchar(20), tracecode_vchr varchar(50), refund_int numeric(1), recorddate_dat timestamp);
+
+-- 门诊药房变药记录号 (297 frmChangeMedicine 确认变药 → svc/Med.Pharmacy.Svc clsChangeMedicineSVC)
+create sequence if not exists seq_opr_changemedicine start with 1;
+
+-- 病区摆药申请消息(239 clsCenterReturnMedicineSvc / clsPutMedicineReport_SVC): 病区发给药房, 状态 0 取消 1 已发送 2 已读; insuput_dat 摆药单已打印
+create table if not exists t_bih_areamessage (
+  seq_int numeric(18) not null,
+  hjalririaid_chr varchar(10) not null,
+  areaid_chr varchar(20),
+  medstoreid_chr varchar(20),
+  put_dat timestamp(0),
+  puterid_chr varchar(20),
+  puter_vchr varchar(50),
+  comment_vchr varchar(500),
+  type_int numeric(2) default 0,
+  status_int numeric(2) default 1,
+  insuput_dat timestamp(0),
+  cancelerid_chr varchar(20),
+  canceler_vchr varchar(50),
+  cancel_dat timestamp(0),
+  primary key (seq_int, hjalririaid_chr)
+);
+create sequence if not exists seq_areamessage;
+
+-- issue 40 (ipd40e): the order entry's column layout (m_lngGetOrderListTable; no rows = the original layout) and the
+-- order charge lines' insurance limit result (m_lngSaveYBLimitResult) and continuous-use type
+create table if not exists t_opr_bih_listsetting (
+    listno_int          numeric(4),
+    orderlistname_vchr  varchar(50),
+    orderuitype         varchar(10),
+    hjalririaid_chr     varchar(20)
+);
+alter table t_opr_bih_orderchargedept add column if not exists continueusetype_int numeric(1) default 0;
+alter table t_opr_bih_orderchargedept add column if not exists yblimitresult_vchr varchar(200);
+alter table t_opr_bih_orderchargedept add column if not exists yblimitnum_vchr varchar(50);

@@ -2762,3 +2762,31 @@ update t_ana_anamode set hjalririaid_chr = '0000001' where hjalririaid_chr is nu
 
 -- 病历号长度 (setting 1203): the card number length that 040's card tool, 253's hand input and 254's sample receipt pad to; the seeded cards have 10 digits
 insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1203', '0000001', 10) on conflict do nothing;
+
+-- 职称 实习医师: 实习生管理 (027) lists the employees of this rank
+insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, wbcode_chr, pycode_chr, dictdefinecode_vchr) values ('2105', '0000001', '21', '5', '实习医师', 'PNAJ', 'SXYS', '') on conflict do nothing;
+
+-- 网站客服 (355 CallCenter): the hospital's customer service are the employees holding the 网站客服 role; the administrator holds it.
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0003802', '0000001', '网站客服', '网站在线客服') on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0003802', '0000001', '0000001', '0003802') on conflict do nothing;
+
+-- 职业 (类型字典种类 9): 病案首页的职业框 (Pub.CustomForm.Svc clsPublicMiddleTier.m_lngGetOccupationDict) 与门诊登记的职业框
+insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr, wbcode_chr, pycode_chr, dictdefinecode_vchr) values
+    ('0900', '0000001', '9', '0', '职业', 'BO', 'ZY', ''),
+    ('0911', '0000001', '9', '11', '国家公务员', '', 'GJGWY', '11'),
+    ('0913', '0000001', '9', '13', '专业技术人员', '', 'ZYJSRY', '13'),
+    ('0917', '0000001', '9', '17', '职员', '', 'ZY', '17'),
+    ('0924', '0000001', '9', '24', '工人', '', 'GR', '24'),
+    ('0927', '0000001', '9', '27', '农民', '', 'NM', '27'),
+    ('0931', '0000001', '9', '31', '学生', '', 'XS', '31'),
+    ('0970', '0000001', '9', '70', '无业人员', '', 'WYRY', '70'),
+    ('0980', '0000001', '9', '80', '退（离）休人员', '', 'TLXRY', '80'),
+    ('0990', '0000001', '9', '90', '其他', '', 'QT', '90')
+on conflict do nothing;
+
+
+-- 住院医生站医嘱录入(1761)的临床路径面板: setting 1150 = 1 建立 088 的 frmListCp(临床路径视图, 入径、阶段、补签)
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1150', '0000001', 1) on conflict do nothing;
+
+-- 门诊西药房(0043)管西药(类型 1)
+insert into t_ds_medstoreset (medstoreid, medicinetypeid_chr, hjalririaid_chr) values ('0043', '1', '0000001') on conflict do nothing;

@@ -7,7 +7,7 @@ namespace jalmeDor.Ana.Base.Gui
     /// <summary>
     /// Inf_clsRecordModifySvc 的摘要说明。
     /// </summary>
-    [ComImport("Ana.Base.Svc.dll", @"jalmeDor.Ana.Base.Svc.clsRecordModifySvc")]
+    [ComImport("Ana.Opr.Scheduling.Svc.dll", @"jalmeDor.Ana.Opr.Scheduling.Svc.clsRequisitionModifySvc")]
     public interface Inf_clsRecordModifySvc
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace jalmeDor.Ana.Base.Gui
     /// <summary>
     /// Inf_clsRecordQuerySvc 的摘要说明。
     /// </summary>
-    [ComImport("Ana.Base.Svc.dll", @"jalmeDor.Ana.Base.Svc.clsRecordQuerySvc")]
+    [ComImport("Ana.Opr.Scheduling.Svc.dll", @"jalmeDor.Ana.Opr.Scheduling.Svc.clsRequisitionSvc")]
     public interface Inf_clsRecordQuerySvc
     {
         /// <summary>

@@ -62,6 +62,7 @@ namespace jalmeDor.Ana.Control.Gui
         public ctlPatientInfo()
         {
             InitializeComponent();
+            ctlPatientSelector.s_mthKeepTextBoxWidths(m_ctlMain);
         }
 
         private void m_txtPatientName_ItemSelectedChanged(object sender, System.EventArgs e)

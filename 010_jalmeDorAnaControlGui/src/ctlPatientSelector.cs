@@ -48,7 +48,24 @@ namespace jalmeDor.Ana.Control.Gui
         public ctlPatientSelector()
         {
             this.InitializeComponent();
+            s_mthKeepTextBoxWidths(this.m_ctlMain);
             base.Load += new EventHandler(this.ctlPatientSelector_Load);
+        }
+
+        /// <summary>
+        /// 工具条上的文本框保持设计的宽度(Mono 按其空文本把宽度算为 0, 框就看不见也输不进)
+        /// </summary>
+        internal static void s_mthKeepTextBoxWidths(ToolStrip p_ctlStrip)
+        {
+            foreach (ToolStripItem objItem in p_ctlStrip.Items)
+            {
+                ToolStripControlHost objHost = objItem as ToolStripControlHost;
+                if (objHost != null)
+                {
+                    objHost.AutoSize = false;
+                    objHost.Control.MinimumSize = objHost.Size;
+                }
+            }
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
     /// Each exam section is passed as a separate string in a fixed order. Swapping two of them
     /// still compiles, so callers must keep that order.
     /// </summary>
-    [ComImport("Ana.Opr.Doctor.Svc.dll","jalmeDor.Ana.Opr.Doctor.Svc.clsExamineBeforeOperationService")]
+    [ComImport("Ana.Opr.MedicalRecord.Svc.dll", "jalmeDor.Ana.Opr.MedicalRecord.Svc.clsExamineBeforOperationSvc")]
 	public interface Inf_clsExamineBeforeOperationService
     {
 

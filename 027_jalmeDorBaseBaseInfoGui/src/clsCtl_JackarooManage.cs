@@ -202,7 +202,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                     ListViewItem item = m_objViewer.m_lsvEmployee.SelectedItems[0];
                     // Rebuilt in the same column order as m_mthShowData: ID, number, last name.
                     item.SubItems.Clear();
-                    item.SubItems.Add(objEmpMod.m_strEMPID_CHR);
+                    item.Text = objEmpMod.m_strEMPID_CHR;
                     item.SubItems.Add(objEmpMod.m_strEMPNO_CHR);
                     item.SubItems.Add(objEmpMod.m_strLASTNAME_VCHR);
                     item.Tag = objEmpMod;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.EnterpriseServices;
+using System.Security.Principal;
 using jalmeDor.Base.HRPService;
 
 namespace jalmeDor.Base.BaseInfo.Svc
@@ -32,6 +33,47 @@ namespace jalmeDor.Base.BaseInfo.Svc
   from t_bse_deptemp e
   left join t_bse_deptdesc d on d.deptid_chr = e.deptid_chr and d.hjalririaid_chr = e.hjalririaid_chr
  where e.empid_chr = ? and e.hjalririaid_chr = ? and e.default_dept_int = 1", out dtDefult, p_strID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 医保医师登记(上传)的一行: 员工与其扩展信息(t_bse_employee_emrextend; 没有时无行, 界面请先补充)。
+        /// 界面按医保码读的列: AAC006 出生日期(yyyyMMdd), BKA633 医师/药师(界面填), 医师执业范围/级别/类别 akc055/bcc950/bcc955,
+        /// 药师类别/执业类别/执业范围 bkc332/bkc333/bkc334, 门诊大病 ckc304(未选为 -1); type 为 "1" 时空值给空串
+        /// </summary>
+        [AutoComplete]
+        public long m_dtEmployee(IPrincipal p_objPrincipal, string p_strID, string p_strHjalririaID, out DataTable p_objResult, string type)
+        {
+            string strSql = @"select a.empid_chr, a.empno_chr, a.lastname_vchr, a.sex_chr, a.empidcard_chr, to_char(a.birthdate_dat, 'yyyymmdd') as ""AAC006"",
+       cast('' as varchar(1)) as ""BKA633"", b.empscope_chr as ""akc055"", b.empchieflevel_chr as ""bcc950"", b.empteachlevel_chr as ""bcc955"",
+       b.empdrugdoctortype_chr as ""bkc332"", b.empdrugtype_chr as ""bkc333"", b.empdrugscope_chr as ""bkc334"", b.empbigdesease_chr as ""ckc304"",
+       b." + c_strExtendColumns.Replace(",", ", b.") + @", a.ins_code_chr as ""bkc320""
+  from t_bse_employee a
+  join t_bse_employee_emrextend b on b.empid_chr = a.empid_chr
+ where a.empid_chr = ? and a.hjalririaid_chr = ?";
+            long lngRes = clsParameterSqlTool.s_lngQuery(strSql, out p_objResult, p_strID, p_strHjalririaID);
+            if (type == "1")
+            {
+                foreach (DataRow dr in p_objResult.Rows)
+                {
+                    foreach (DataColumn dc in p_objResult.Columns)
+                    {
+                        if (dr.IsNull(dc) && dc.DataType == typeof(string))
+                        {
+                            dr[dc] = string.Empty;
+                        }
+                    }
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 医保医师信息修改、注销、停用的一行: 同 m_dtEmployee, bkc320 为登记编码(未登记为空)
+        /// </summary>
+        [AutoComplete]
+        public long m_dtEmployeeModiy(IPrincipal p_objPrincipal, string p_strID, string p_strHjalririaID, out DataTable p_objResult)
+        {
+            return m_dtEmployee(p_objPrincipal, p_strID, p_strHjalririaID, out p_objResult, "1");
         }
 
         /// <summary>

@@ -28,7 +28,16 @@ namespace jalmeDor.Base.Control
             {
                 // A window DC includes the non-client area, so the outermost pixel row can be
                 // drawn.
-                IntPtr hDC = GetWindowDC(m.HWnd);
+                IntPtr hDC;
+                try
+                {
+                    hDC = GetWindowDC(m.HWnd);
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Mono's user32 stand-in has no GetWindowDC: the standard frame stays.
+                    return;
+                }
                 if (hDC.ToInt32() == 0)
                 {
                     return;

@@ -623,7 +623,35 @@ namespace jalmeDor.CommunityModule
 
         private void m_txtInhabitantID_DoubleClick(object sender, EventArgs e)
         {
-            
+            // 选择居民(同居民慢性病管理的居民框), 读出其高血压病记录、病情流程、问题描述和年度评价
+            frmInhabitantQuery p = new frmInhabitantQuery();
+            if (p.ShowDialog() == DialogResult.Yes && p.objSelectInhabitantVO != null && !string.IsNullOrEmpty(p.objSelectInhabitantVO.m_strINHABITANTCODE_CHR))
+            {
+                CommunitySystemVO.clsChrInBasInfo objBaseInfo = new CommunitySystemVO.clsChrInBasInfo();
+                objBaseInfo.m_strInhabitantID = p.objSelectInhabitantVO.m_strINHABITANTCODE_CHR;
+                objBaseInfo.m_strInhabitantName = p.objSelectInhabitantVO.m_strINHABITANTNAME_VCHR;
+                objBaseInfo.m_strSex = p.objSelectInhabitantVO.m_strSEX_VCHR;
+                objBaseInfo.m_strBirthday = p.objSelectInhabitantVO.m_dtmBIRTHDATE_DAT.ToString("yyyy年MM月dd日");
+                objBaseInfo.m_strPhoneNum = p.objSelectInhabitantVO.m_strPHONENUMBER_VCHR;
+                objBaseInfo.m_strAddress = p.objSelectInhabitantVO.m_strHOMEADDRESS_VCHR;
+                m_mthClearHBMainRecord();
+                m_mthClearHBRecordSOAP();
+                m_mthClearHBEffecteValuate();
+                m_mthSetHBBaseInfo(objBaseInfo);
+                m_objController.m_mthGetHBMainRecord(objBaseInfo.m_strInhabitantID);
+                if (m_objController.m_objHBMainRecord != null)
+                {
+                    m_mthSetHBMainRecord(m_objController.m_objHBMainRecord);
+                }
+                m_objController.m_mthGetHBRecordFlow(objBaseInfo.m_strInhabitantID);
+                m_dgvHighBloodFlow.DataSource = m_objController.m_dtHBRecordFlow;
+                m_objController.m_mthGetHBRecordSOAP(objBaseInfo.m_strInhabitantID);
+                m_dgvDesQuestion.DataSource = m_objController.m_dtHBRecordQues;
+                m_objController.m_mthGetHBEffecteValuate(objBaseInfo.m_strInhabitantID);
+                m_objController.m_mthShowEffecteToList(m_lstHBGraded);
+                m_blnIsChangeArr = new bool[4];
+            }
+            p.Dispose();
         }
 
 

@@ -188,6 +188,26 @@ namespace jalmeDor.Emr.PatientManage.Gui
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 通过登记号取病人的详细资料 (109 数据共享工具按名调用)
+        /// </summary>
+        public long m_lngGetPatientInfoDetail(string p_strRegisterID, out clsEmrPatient_VO p_objPatient)
+        {
+            p_objPatient = null;
+            long lngRes = 0;
+            try
+            {
+                Inf_clsHjalririaManagerSvc objSvc = clsServiceProxyFactory.Create<Inf_clsHjalririaManagerSvc>();
+                lngRes = objSvc.m_lngGetPatientInfoDetail(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, objPrincipal, p_strRegisterID, out p_objPatient);
+            }
+            catch (Exception ex)
+            {
+                lngRes = 0;
+                new clsLogText().LogDetailError(ex);
+            }
+            return lngRes;
+        }
         #endregion
 
         #region 床位列表

@@ -2386,7 +2386,7 @@ namespace jalmeDor.Pacs.Base.Common
        a.status_int,
        a.hjalririaid_chr,
        a.execdeptid,
-       a.patientid_chr,
+       a.patientid_chr,a.pepatientid_chr,
        b.attarelaid_chr,
        b.sysfrom_int,
        b.attachtype_int,

@@ -35,6 +35,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             this.ClientSize = new System.Drawing.Size(900, 600);
             m_ctlReport.Dock = DockStyle.Fill;
             this.Controls.Add(m_ctlReport);
+            // 复用 ends the list by disposing it (its texts stay readable): the dialog closes with it.
+            m_ctlReport.Disposed += delegate { if (!IsDisposed && !Disposing) Close(); };
             m_ctlReport.ItemClickedHandler += delegate(object sender, QuoteReportEventArgs e)
             {
                 if (QuoteClickHandler1 != null)

@@ -121,11 +121,18 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             {
                 // The panel holds mouse capture while the pointer is over it, so capture is
                 // released first to let the system move loop take the mouse.
-                ReleaseCapture();
-                // The window has no border (FormBorderStyle.None), so dragging is handed to
-                // Windows: WM_SYSCOMMAND with SC_MOVE + HTCAPTION (0xF010 + 0x0002 = 0xF012)
-                // starts the same move loop as dragging a real title bar.
-                SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+                try
+                {
+                    ReleaseCapture();
+                    // The window has no border (FormBorderStyle.None), so dragging is handed to
+                    // Windows: WM_SYSCOMMAND with SC_MOVE + HTCAPTION (0xF010 + 0x0002 = 0xF012)
+                    // starts the same move loop as dragging a real title bar.
+                    SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Mono's user32 stand-in has no system move loop: the window stays where it is.
+                }
             }
         #endregion
 

@@ -91,6 +91,22 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             }
         }
 
+        /// <summary>提交: saves the report, then commits it (status 1), after which 提交 is greyed as a committed report's is.</summary>
+        internal void m_mthCommit()
+        {
+            if (!m_mthSave(false) || string.IsNullOrEmpty(m_objViewer.m_strReportID)) return;
+            if (jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationSvc>().m_lngCommit(m_objViewer.m_strReportID, m_objViewer.m_strHjalririaID) > 0)
+            {
+                clsUltraSoundReport objReport = m_objViewer.m_objCurrentItem == null ? null : m_objViewer.m_objCurrentItem.Tag as clsUltraSoundReport;
+                if (objReport != null) objReport.m_intStatus = 1;
+                m_objViewer.m_btnCommit.Enabled = false;
+            }
+            else
+            {
+                MessageBox.Show("提交失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
         /// <summary>申请人员列表: today's ultrasound requests (types 3, 4) that have no report yet, read as 349's workstation reads them.</summary>
         internal void m_mthShowApplyList()
         {
@@ -123,10 +139,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             m_objViewer.m_txtApplyID.Text = p_objApply.m_strApplyID;
             m_objViewer.m_txtName.Text = p_objApply.m_strName;
             m_objViewer.m_cboSex.Text = p_objApply.m_strSex;
-            string strAge = p_objApply.m_strAge ?? string.Empty;
-            string strUnit = strAge.Length > 0 && !char.IsDigit(strAge[strAge.Length - 1]) ? strAge.Substring(strAge.Length - 1) : "岁";
-            m_objViewer.m_txtAge.Text = strAge.TrimEnd(strUnit.ToCharArray());
-            m_objViewer.m_cboAge.Text = strUnit;
+            m_mthShowAge(p_objApply.m_strAge);
             m_objViewer.m_txtCardID.Text = p_objApply.m_strCardNo;
             m_objViewer.m_txtBedNO.Text = p_objApply.m_strBihNo;
             m_objViewer.m_txtTel.Text = p_objApply.m_strTel;
@@ -143,12 +156,56 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
  where a.applyid = ?", ref dtbResult, new object[] { p_objApply.m_strApplyID }, false) <= 0 || dtbResult == null || dtbResult.Rows.Count == 0)
                 return;
             DataRow dr = dtbResult.Rows[0];
-            m_objViewer.m_txtDept.SelectedText = dr[1].ToString();
-            m_objViewer.m_txtDept.Tag = dr[0].ToString();
-            m_objViewer.m_txtDept.SelectedValue = dr[0].ToString();
-            m_objViewer.m_txtApplyDoctor.SelectedText = dr[3].ToString();
-            m_objViewer.m_txtApplyDoctor.Tag = dr[2].ToString();
-            m_objViewer.m_txtApplyDoctor.SelectedValue = dr[2].ToString();
+            m_mthShowDeptDoctor(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString());
+        }
+
+        /// <summary>A report chosen from 登记人员列表 is shown to be edited (保存 changes it; 提交 is greyed once it is committed).</summary>
+        internal void m_mthSetReport(clsUltraSoundReport p_objReport)
+        {
+            m_mthClearAllInfo();
+            m_strAddOrEdit = "Edit";
+            m_strPathologyID = p_objReport.m_strOtherID;
+            m_objViewer.m_lblNewInfo.Visible = false;
+            m_objViewer.m_txtBultraSoundID.Text = p_objReport.m_strOtherID;
+            m_objViewer.m_txtApplyID.Text = p_objReport.m_strApplyID;
+            m_objViewer.m_txtName.Text = p_objReport.m_strPatientName;
+            m_objViewer.m_cboSex.Text = p_objReport.m_strSex;
+            m_mthShowAge(p_objReport.m_strAge);
+            m_objViewer.m_txtCardID.Text = p_objReport.m_strPatientCardID;
+            m_objViewer.m_txtInPatientID.Text = p_objReport.m_strInPatientID;
+            m_objViewer.m_txtBedNO.Text = p_objReport.m_strBedNo;
+            m_objViewer.m_txtTel.Text = p_objReport.m_strTelephone;
+            m_objViewer.m_txtAddress.Text = p_objReport.m_strAddress;
+            m_objViewer.m_txtCheckPart.Text = p_objReport.m_strCheckPart;
+            m_objViewer.m_txtDeliverOrganism.Text = p_objReport.m_strClinicalDiano;
+            m_objViewer.m_cboInType.Text = p_objReport.m_strSourceType;
+            if (p_objReport.m_dtmCheckDate != DateTime.MinValue) m_objViewer.m_dtpRecordDate.Value = p_objReport.m_dtmCheckDate;
+            if (p_objReport.m_dtmApplyDate != DateTime.MinValue) m_objViewer.m_dtpDeliverDate.Value = p_objReport.m_dtmApplyDate;
+            m_objViewer.m_objNumPositive.Value = p_objReport.m_intPositiveNumber;
+            m_objViewer.m_objNumHeart.Value = p_objReport.m_intHeartNumber;
+            m_objViewer.m_txtPatholoySaw.Text = p_objReport.m_strUltrasoundFindings;
+            m_objViewer.m_txtPatholoyDiagnoses.Text = p_objReport.m_strUltrasoundPrompts;
+            m_mthShowDeptDoctor(p_objReport.m_strDeptID, p_objReport.m_strDepName, p_objReport.m_strApplyDoctorID, p_objReport.m_strApplyDoctor);
+            m_objViewer.m_btnCommit.Enabled = p_objReport.m_intStatus != 1;
+        }
+
+        /// <summary>年龄: "50岁" shows as 50 with its unit 岁 (a bare number takes 岁).</summary>
+        private void m_mthShowAge(string p_strAge)
+        {
+            string strAge = p_strAge ?? string.Empty;
+            string strUnit = strAge.Length > 0 && !char.IsDigit(strAge[strAge.Length - 1]) ? strAge.Substring(strAge.Length - 1) : "岁";
+            m_objViewer.m_txtAge.Text = strAge.TrimEnd(strUnit.ToCharArray());
+            m_objViewer.m_cboAge.Text = strUnit;
+        }
+
+        private void m_mthShowDeptDoctor(string p_strDeptID, string p_strDeptName, string p_strDoctorID, string p_strDoctorName)
+        {
+            m_objViewer.m_txtDept.SelectedText = p_strDeptName;
+            m_objViewer.m_txtDept.Tag = p_strDeptID;
+            m_objViewer.m_txtDept.SelectedValue = p_strDeptID;
+            m_objViewer.m_txtApplyDoctor.SelectedText = p_strDoctorName;
+            m_objViewer.m_txtApplyDoctor.Tag = p_strDoctorID;
+            m_objViewer.m_txtApplyDoctor.SelectedValue = p_strDoctorID;
         }
 
         /// <summary>突出显示: selects the registered item of the ultrasound number.</summary>

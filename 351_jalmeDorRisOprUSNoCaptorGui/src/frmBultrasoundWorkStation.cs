@@ -225,7 +225,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             Load += frmBultrasoundWorkStation_Load;
             m_btnNew.Click += delegate { Controller.m_mthClearAllInfo(); };
             m_btnSave.Click += delegate { Controller.m_mthSave(false); };
-            m_btnCommit.Click += delegate { Controller.m_mthSave(false); };
+            m_btnCommit.Click += delegate { Controller.m_mthCommit(); };
             m_btnReUse.Click += delegate { Controller.m_mthReUse(); };
             m_btnPrint.Click += m_btnPrint_Click;
             m_btnClose.Click += delegate { Close(); };
@@ -265,6 +265,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                 Controller.m_mthSetApply((clsBultraSoundApplyVO)m_objCurrentItem.Tag);
             }
             clsUltraSoundReport objReport = m_objCurrentItem.Tag as clsUltraSoundReport;
+            if (objReport != null) Controller.m_mthSetReport(objReport);
             m_strReportID = objReport == null ? string.Empty : objReport.m_strReportID;
         }
 

@@ -15,8 +15,41 @@ namespace jalmeDor.Tests
     /// Jobs of the anaesthesia parts (003-019) through their domain classes and the middle tier as the program joins them.
     /// </summary>
     [Collection("GlobalLogin")]
-    public class AnaesthesiaJobTests
+    public class AnaesthesiaJobTests : IDisposable
     {
+        /// <summary>The requisitions the running test opened (s_objNewRequisition); Dispose removes them with what was written for their operations.</summary>
+        private static readonly List<clsOperationRequisition> s_lstOpened = new List<clsOperationRequisition>();
+        /// <summary>Anaesthesia IDs the running test wrote records for without a requisition; Dispose removes what was written for them.</summary>
+        private static readonly List<int> s_lstAnaIDs = new List<int>();
+
+        public void Dispose()
+        {
+            foreach (clsOperationRequisition objReq in s_lstOpened)
+            {
+                System.Data.DataTable dtbOperation;
+                clsParameterSqlTool.s_lngQuery("select anaesthesiaid_int from t_ana_requisition where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = '0000001'",
+                    out dtbOperation, objReq.m_strRegisterID, objReq.m_dtmOpenDate);
+                foreach (System.Data.DataRow dr in dtbOperation.Rows)
+                {
+                    s_mthRemoveOperation(Convert.ToInt32(dr["anaesthesiaid_int"]));
+                }
+            }
+            s_lstOpened.Clear();
+            s_lstAnaIDs.ForEach(s_mthRemoveOperation);
+            s_lstAnaIDs.Clear();
+        }
+
+        /// <summary>Removes an operation's requisition with its signers, record, record items, events and report row.</summary>
+        private static void s_mthRemoveOperation(int p_intAnaID)
+        {
+            clsParameterSqlTool.s_lngExecute("delete from t_ana_sign where sequenceid_int in (select signsequence_int from t_ana_requisition where anaesthesiaid_int = ?)", p_intAnaID);
+            foreach (string strTable in new[] { "t_ana_recordcontent", "t_ana_recorditem", "ana_record_report", "t_ana_requisition" })
+            {
+                clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where anaesthesiaid_int = ?", p_intAnaID);
+            }
+            clsParameterSqlTool.s_lngExecute("delete from t_ana_eventrecord where anaid_int = ?", p_intAnaID);
+        }
+
         private static void s_mthLoginAsAdmin()
         {
             string strHjalririaID;
@@ -44,6 +77,7 @@ namespace jalmeDor.Tests
             objSign.objEmployee.m_strEMPID_CHR = "0000301";
             objSign.objEmployee.m_strLASTNAME_VCHR = "麻醉医生";
             objReq.objSignerArr = new List<clsEmrSigns_VO> { objSign };
+            s_lstOpened.Add(objReq);
             return objReq;
         }
 
@@ -179,9 +213,16 @@ namespace jalmeDor.Tests
             objRecord.m_dtmCollectionEndDate = new DateTime(1900, 1, 1);
             clsAnaesthesiaRecordDomain objDomain = new clsAnaesthesiaRecordDomain();
             Assert.True(objDomain.m_lngAddNewRecord(objRecord) > 0);
+            // 病历信息 of the operation (m_lngQueryMedicalInfo): its patient and the records kept for it, a deleted one left out
+            System.Data.DataTable dtbPatient, dtbRecords;
+            Assert.True(objDomain.m_lngQueryMedicalInfo(intAnaID, out dtbPatient, out dtbRecords) > 0);
+            Assert.Equal("2020000101", dtbPatient.Rows.Cast<System.Data.DataRow>().Single()["inpatientid_chr"].ToString());
+            Assert.Equal(new[] { "clsAnaesthesiaRecord" }, dtbRecords.Rows.Cast<System.Data.DataRow>().Select(r => r["recordtype_vchr"].ToString()));
 
             // 删除 (frmAnaesthesiaRecord.Delete -> m_lngDelete -> clsRecordDomain.m_lngDeleteRecord)
             Assert.True(objDomain.m_lngDeleteRecord(objRecord) > 0);
+            objDomain.m_lngQueryMedicalInfo(intAnaID, out dtbPatient, out dtbRecords);
+            Assert.Empty(dtbRecords.Rows);
             clsAnaesthesiaRecord objRead;
             clsOperation objReadOperation;
             Emr.ValueObject.clsEmrSigns_VO[] objSigns;
@@ -210,6 +251,7 @@ namespace jalmeDor.Tests
             jalmeDor.Ana.Opr.MedicalRecord.Gui.clsAnaesthesiaPlanDomain objDomain = new jalmeDor.Ana.Opr.MedicalRecord.Gui.clsAnaesthesiaPlanDomain();
             clsAnaesthesiaPlan objPlan = new clsAnaesthesiaPlan();
             objPlan.m_intAnaesthesiaID = 900000000 + new Random().Next(99999999);
+            s_lstAnaIDs.Add(objPlan.m_intAnaesthesiaID);
             objPlan.m_strPatientID = "0000000101";
             objPlan.m_dtmOpenDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 9, 30, 0);
             objPlan.m_strWeight_All = "60";
@@ -255,6 +297,7 @@ namespace jalmeDor.Tests
             clsVO_BloodGasParameter objPH = objParams.Single(p => p.m_strParamSymbol == "pH");
             clsVO_BloodGasAnalysis objValue = new clsVO_BloodGasAnalysis();
             objValue.m_lngAnaId = 900000000 + new Random().Next(99999999);
+            s_lstAnaIDs.Add((int)objValue.m_lngAnaId);
             objValue.m_strParamId = objPH.m_strParamId;
             objValue.m_fltParamValue = 7.4f;
             objValue.m_dtmParamTime = DateTime.Today.AddHours(10);
@@ -282,6 +325,7 @@ namespace jalmeDor.Tests
             DateTime dtmBegin = new DateTime(2040, 1, 1).AddDays(new Random().Next(3000)).AddHours(8);
             clsAna_Record_ReportValue objReport = new clsAna_Record_ReportValue();
             objReport.m_intAnaesthesiaid_int = new Random().Next(1000000) + 1000000;
+            s_lstAnaIDs.Add(objReport.m_intAnaesthesiaid_int);
             objReport.m_strInPatientID = objReport.m_strInHjalririaNo = "2020000101";
             objReport.m_strPatientName = "张三";
             objReport.m_dtmBeginDate = dtmBegin;
@@ -359,6 +403,7 @@ namespace jalmeDor.Tests
             s_mthLoginAsAdmin();
             clsParamSetting objSetting = new clsParamSetting();
             objSetting.m_intAnaesthesiaID = new Random().Next(1000000) + 2000000;
+            s_lstAnaIDs.Add(objSetting.m_intAnaesthesiaID);
             objSetting.m_strInPatientID = "2020000101";
             objSetting.m_dtmOpenDate = new DateTime(2045, 1, 1, 8, 0, 0);
             clsAnaEventInfo objEvent = new clsAnaEventInfo();
@@ -385,6 +430,7 @@ namespace jalmeDor.Tests
             s_mthLoginAsAdmin();
             clsParamSetting objSetting = new clsParamSetting();
             objSetting.m_intAnaesthesiaID = new Random().Next(1000000) + 3000000;
+            s_lstAnaIDs.Add(objSetting.m_intAnaesthesiaID);
             DateTime dtmStart = new DateTime(2046, 1, 1, 8, 0, 0);
             // the drug dialogs pick from the categories' drugs
             Assert.Contains(jalmeDor.Ana.Base.CommonInfo.clsMedicineDomain.GetInstance().m_lstGetMedicine().Values.SelectMany(c => c.m_lstMedicines), d => d.strDrugName == "丙泊酚");
@@ -404,12 +450,39 @@ namespace jalmeDor.Tests
             Inf_clsAnaContinuesDrugService objContinues = clsServiceProxyFactory.Create<Inf_clsAnaContinuesDrugService>();
             Assert.True(objContinues.m_lngAddDrugContentServ(ref objContinue, "0000001") > 0);
             Assert.True(objContinue.m_intDrugseq > 0);
+            // its speed changed (clsAnaContinuesDrugDomain.m_lngModifyDrug): a further row under the same drug seq, the stop goes to the drug's last row
+            clsAna_Collection_DrugContentValue objChanged = new clsAna_Collection_DrugContentValue();
+            objChanged.m_intAnaid_int = objSetting.m_intAnaesthesiaID;
+            objChanged.m_strDrugName = "瑞芬太尼";
+            objChanged.m_strDrugFlag = "1";
+            objChanged.m_strOperate_Date = dtmStart.AddMinutes(30).ToString();
+            objChanged.m_intDrugseq = objContinue.m_intDrugseq;
+            objChanged.m_intSeq_drug = objContinue.m_intSeq_drug + 1;
+            Assert.True(objContinues.m_lngAddContiuneDrug(ref objChanged, "0000001") > 0);
             Assert.True(objContinues.m_lngStopContinueDrug(objContinue.m_intDrugseq, dtmStart.AddHours(1), "0000001") > 0);
+            // 输液的最后一袋 (clsCtl_AnaUseDrug.m_lngCheckContinuesIsLastMed): the drug's newest row is its last, the earlier is not
+            bool blnLast;
+            Inf_clsAnaUseDrugQuerySvc objUseDrug = clsServiceProxyFactory.Create<Inf_clsAnaUseDrugQuerySvc>();
+            Assert.True(objUseDrug.m_lngCheckContinuesIsLastMed(objChanged.m_intDrugseq, objChanged.m_intSeq_drug, out blnLast, "0000001") > 0);
+            Assert.True(blnLast);
+            objUseDrug.m_lngCheckContinuesIsLastMed(objContinue.m_intDrugseq, objContinue.m_intSeq_drug, out blnLast, "0000001");
+            Assert.False(blnLast);
+
+            // 补液输血 删除 (clsOperationAnaLiquidDomain.m_lngDeleteLiquidDrug hands the liquid on again marked deleted): it is gone
+            clsAna_Collection_DrugContentValue objLiquid = new clsAna_Collection_DrugContentValue();
+            objLiquid.m_intAnaid_int = objSetting.m_intAnaesthesiaID;
+            objLiquid.m_strDrugName = "乳酸钠林格注射液";
+            objLiquid.m_strQuantity = "500";
+            objLiquid.m_strDrugFlag = "2";
+            objLiquid.m_strOperate_Date = dtmStart.AddMinutes(10).ToString();
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsOperationAnaLiquidService>().m_lngAddDrugContentServ(ref objLiquid, "0000001") > 0);
+            Assert.True(new clsOperationAnaLiquidDomain().m_lngDeleteLiquidDrug(new clsAnaSupplyLiquidInfo { m_intDrugseq = objLiquid.m_intDrugseq, m_strName = objLiquid.m_strDrugName }, objSetting) > 0);
 
             clsAna_Collection_DrugContentValue[] objSingles, objContinuesRead, objLiquids;
             Assert.True(new clsAnaParamSettingDomain().m_lngGetAnaDrugDomain(objSetting, out objSingles, out objContinuesRead, out objLiquids) > 0);
             Assert.Equal("丙泊酚", objSingles.Single().m_strDrugName);
-            Assert.Equal(dtmStart.AddHours(1), objContinuesRead.Single().m_dtStopDate);
+            Assert.All(objContinuesRead, d => Assert.Equal(objContinue.m_intDrugseq, d.m_intDrugseq));
+            Assert.Equal(new[] { DateTime.MinValue, dtmStart.AddHours(1) }, objContinuesRead.Select(d => d.m_dtStopDate));
             Assert.Empty(objLiquids);
         }
 
@@ -655,7 +728,7 @@ namespace jalmeDor.Tests
             }
             finally
             {
-                clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where anaesthesiaid_int = ?", intAnaID);
+                s_mthRemoveOperation(intAnaID);
             }
         }
 
@@ -701,6 +774,7 @@ values (?, '0000001', ?, ?, ?, 1, '0000301'), (?, '0000001', ?, ?, ?, 1, '000030
             s_mthLoginAsAdmin();
             // 辅助术前访视 (014 Inf_clsSvc_AidAnaPreopsVisits_obdatix_* as clsDcl_AidAnaPreopsVisits_obdatix calls them): one sheet an operation
             clsVO_AidAnaPreopsVisits_obdatix objVO = new clsVO_AidAnaPreopsVisits_obdatix { m_lngAnaId = new Random().Next(900000000, 999999999), m_strPatientName = "张三", m_strWeight = "60" };
+            s_lstAnaIDs.Add((int)objVO.m_lngAnaId);
             objVO.m_dtmOpenDate = new DateTime(DateTime.Now.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond);
             jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Update objSvc = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Update>();
             jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Query objQuery = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsSvc_AidAnaPreopsVisits_obdatix_Query>();
@@ -743,7 +817,7 @@ values (?, '0000001', ?, ?, ?, 1, '0000301'), (?, '0000001', ?, ?, ?, 1, '000030
             finally
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_ana_opsstatusdict where opsstatusid_chr = ? and hjalririaid_chr = '0000001'", strStatusID);
-                clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where anaesthesiaid_int = ?", intAnaID);
+                s_mthRemoveOperation(intAnaID);
             }
         }
 
@@ -770,6 +844,102 @@ values (?, '0000001', 'ASA T1', ?, 1), (?, '0000001', 'ASA T2', ?, 1), (?, '0000
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_ana_asaleval where asa_id like ? and hjalririaid_chr = '0000001'", strKey + "%");
             }
+        }
+        [Fact]
+        public void LeaveRoomPhraseAddedToAListIsOfferedOnDropDownUntilChangedOrDeleted()
+        {
+            s_mthLoginAsAdmin();
+            // 013 出手术室 (frmOperationAnaLeave): its combo boxes read and keep their phrases through 010 clsComboBoxDomain, which hands
+            // each call by name to Emr.Base.Gui's clsComboBoxDomain (Ana.Base.Svc clsComboBoxService)
+            string strItem = "cboTest" + new Random().Next(10000, 99999);
+            jalmeDor.Base.ValueObject.clsComboBoxValue objValue = new jalmeDor.Base.ValueObject.clsComboBoxValue();
+            objValue.m_strDeptID = "0000245";
+            objValue.m_strTypeID = "frmOperationAnaLeave";
+            objValue.m_strItemID = strItem;
+            objValue.m_strItemContent = "清醒，回病房";
+            try
+            {
+                Assert.Equal(1, new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngAddItemToDB(objValue));
+                jalmeDor.Base.ValueObject.clsComboBoxValue[] objValueArr;
+                new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngGetAllItem("0000245", "frmOperationAnaLeave", strItem, out objValueArr);
+                Assert.Equal(new[] { "清醒，回病房" }, objValueArr.Select(v => v.m_strItemContent));
+                Assert.Equal(1, new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngModifyItem(objValue, "清醒，回PACU"));
+                objValue.m_strItemContent = "清醒，回PACU";
+                new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngGetAllItem("0000245", "frmOperationAnaLeave", strItem, out objValueArr);
+                Assert.Equal(new[] { "清醒，回PACU" }, objValueArr.Select(v => v.m_strItemContent));
+                Assert.Equal(1, new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngDeleteItem(objValue));
+                new jalmeDor.Ana.Control.Gui.clsComboBoxDomain().m_lngGetAllItem("0000245", "frmOperationAnaLeave", strItem, out objValueArr);
+                Assert.Empty(objValueArr);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_comboboxvalue where itemid_chr = ?", strItem);
+            }
+        }
+        [Fact]
+        public void EventAddedWithItsSymbolIsListedInTheEventDictionary()
+        {
+            s_mthLoginAsAdmin();
+            // 0306 麻醉事件定义 新事件 (012 frmAnaEventInit): clsCtl_AnaEvent stores the name with its symbol (the dialog hands the symbol as
+            // the small icon too when that box is hidden); the event list (clsEventDomain) shows it with its picture
+            string strName = "测试事件" + new Random().Next(100000);
+            System.Drawing.Image imgSymbol;
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(16, 16))
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                imgSymbol = System.Drawing.Image.FromStream(new System.IO.MemoryStream(ms.ToArray()));
+            }
+            try
+            {
+                Assert.True(new jalmeDor.Ana.Dict.Gui.clsCtl_AnaEvent().m_lngAddNewEvent(strName, imgSymbol, imgSymbol, "", "", 0) > 0);
+                jalmeDor.Ana.Base.CommonInfo.clsEventDomain.GetInstance().m_mthReset();
+                clsImage[] objImageArr = null;
+                jalmeDor.Ana.Base.CommonInfo.clsEventDomain.GetInstance().m_mthGetAllEventImage(ref objImageArr);
+                clsImage objImage = objImageArr.Single(i => i.strImageDesc == strName);
+                Assert.Equal(16, jalmeDor.Ana.Base.CommonInfo.clsEventDomain.GetInstance().m_mthConvertByte2Image(objImage.bteimage_B).Width);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_eventimage where event_desc = ?", strName);
+                jalmeDor.Ana.Base.CommonInfo.clsEventDomain.GetInstance().m_mthReset();
+            }
+        }
+        [Fact]
+        public void UnscheduledOperationStartedFromTheRecordGetsItsRequisitionAndIsReadBackWithItsDepartment()
+        {
+            s_mthLoginAsAdmin();
+            // 麻醉记录单 设置 开始手术 for a patient with no scheduled operation (frmAnaesthesiaRecord.m_mthGenerateArrangeInfo): the
+            // requisition is opened first and its anaesthesia ID comes back on the object; the operation's patient row names its department
+            clsOperationRequisition objReq = s_objNewRequisition(DateTime.Now, "02", 5);
+            objReq.m_intEmergency = 1;
+            objReq.m_intStatus = 5;
+            objReq.m_strDeptID = "0000101";
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>().m_lngAddNewRecord(ref objReq, "0000001") > 0);
+            Assert.True(objReq.m_intAnaesthesiaID > 0);
+            System.Data.DataTable dtbPatient, dtbRecords;
+            Assert.True(new clsAnaesthesiaRecordDomain().m_lngQueryMedicalInfo(objReq.m_intAnaesthesiaID, out dtbPatient, out dtbRecords) > 0);
+            Assert.Equal("内科", dtbPatient.Rows.Cast<System.Data.DataRow>().Single()["appdeptname"]);
+        }
+        [Fact]
+        public void ExtendedMonitorValuesAreListedForTheHoursTheRecordShows()
+        {
+            s_mthLoginAsAdmin();
+            // 013 扩展监测 (frmExtendMonitorAnalysis): values saved for the record, listed for the record's start and hours only
+            clsVO_ExtendMonitorParameter[] objParams;
+            Inf_clsSvc_ExtendMonitorAnalysis_Query objQuery = clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Query>();
+            objQuery.m_lngGetExtendMonitorParameter(out objParams, "0000001");
+            clsVO_ExtendMonitorParameter objBIS = objParams.Single(p => p.m_strParamSymbol == "BIS");
+            long lngAnaID = 900000000 + new Random().Next(99999999);
+            s_lstAnaIDs.Add((int)lngAnaID);
+            DateTime dtmStart = DateTime.Today.AddHours(9);
+            clsVO_ExtendMonitorAnalysis[] objValues = new[] { 60f, 45f }.Select((v, i) => new clsVO_ExtendMonitorAnalysis
+                { m_lngAnaId = lngAnaID, m_strParamId = objBIS.m_strParamId, m_fltParamValue = v, m_dtmParamTime = dtmStart.AddHours(1 + 3 * i) }).ToArray();
+            string[] strSeqArr;
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsSvc_ExtendMonitorAnalysis_Update>().m_lngSaveExtendMonitorAnalysis(objValues, new clsVO_ExtendMonitorAnalysis[0], new string[0], out strSeqArr, "0000001") > 0);
+            clsVO_ExtendMonitorAnalysis[] objRead;
+            objQuery.m_lngGetExtendMonitorAnalysis(lngAnaID, dtmStart, dtmStart.AddHours(2), out objRead, "0000001");
+            Assert.Equal(60f, objRead.Single().m_fltParamValue);
         }
 }
 }

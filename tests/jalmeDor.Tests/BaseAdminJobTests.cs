@@ -756,6 +756,62 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
         }
 
         [Fact]
+        public void TcmDiagnosisFormsListDiseasesAndSyndromesApartAndTheHospitalsDiagnosesOnce()
+        {
+            // 中医诊断查询窗 (332 clsShowICD10_CHNQueryForm / IsTcm): diseases and syndromes each in their own list; 医院诊断: a diagnosis that
+            // two departments hold is offered once, with its ICD-10 code.
+            string strID = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_icd10_chn (icdcode_chr, type_int, icdname_vchr) values (?, 1, '感冒病'), (?, 2, '风寒证')", strID, strID);
+            clsParameterSqlTool.s_lngExecute("insert into t_emr_deptdiagnosetoicd10 (rid_chr, hjalririaid_chr, deptid_chr, diagnoseid_vchr, diagnosename_vchr, icd10id_vchr) values (?, ?, 'D1', ?, '测试肺炎', 'J18.900'), (?, ?, 'D2', ?, '测试肺炎', 'J18.900')",
+                strID + "a", c_strHosp, strID, strID + "b", c_strHosp, strID);
+            try
+            {
+                jalmeDor.Pub.DictionaryTool.Gui.Inf_clsDictionaryToolSvc objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsDictionaryToolSvc>();
+                DataTable dtDisease, dtSyndrome, dtHosp;
+                objSvc.m_lngGetICD10Dict_CHN(c_strHosp, out dtDisease);
+                objSvc.m_lngGetICD10Dict_CHN_Syndrome(c_strHosp, out dtSyndrome);
+                Assert.Equal("感冒病", dtDisease.Rows.Cast<DataRow>().Single(dr => dr["code"].ToString() == strID)["name"]);
+                Assert.Equal("风寒证", dtSyndrome.Rows.Cast<DataRow>().Single(dr => dr["code"].ToString() == strID)["name"]);
+                Assert.True(objSvc.m_lngGetHjalririaDiagnoseDict(c_strHosp, out dtHosp) > 0);
+                Assert.Equal("J18.900", dtHosp.Rows.Cast<DataRow>().Single(dr => dr["code"].ToString() == strID)["icdcode"]);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_aid_icd10_chn where icdcode_chr = ?", strID);
+                s_mthDelete("delete from t_emr_deptdiagnosetoicd10 where diagnoseid_vchr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void InpatientIcdCodesAreReplacedWhenSavedAgain()
+        {
+            // 332 ICD10 信息 (clsICD10InfDomain): the first code of a save clears the admission's earlier ones; the lookup finds by code or name.
+            string strID = "T" + DateTime.Now.Ticks % 100000;
+            DateTime dtmIn = new DateTime(2026, 1, 2);
+            try
+            {
+                jalmeDor.Pub.DictionaryTool.Gui.Inf_clsICD10InfServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.DictionaryTool.Gui.Inf_clsICD10InfServ>();
+                foreach (string[] arrSave in new[] { new[] { "J18" }, new[] { "J20", "J21" } })
+                    for (int i = 0; i < arrSave.Length; i++)
+                    {
+                        clsInPatient_ICDInf objICD = new clsInPatient_ICDInf { m_strInPatientID = strID, m_dtmInPatientDate = dtmIn, m_strICD_ID = arrSave[i] };
+                        if (i == 0) objSvc.m_lngSaveInPatient_ICD(objICD, 1, c_strHosp);
+                        Assert.True(objSvc.m_lngSaveInPatient_ICD(objICD, 0, c_strHosp) > 0);
+                    }
+                DataTable dt;
+                clsParameterSqlTool.s_lngQuery("select icd_id from t_bse_inpatient_icd where inpatientid_chr = ? order by icd_id", out dt, strID);
+                Assert.Equal("J20,J21", string.Join(",", dt.Rows.Cast<DataRow>().Select(dr => dr[0].ToString())));
+                DataTable dtFound = null;
+                objSvc.m_lngGetIllnessInf("肺炎", 1, c_strHosp, ref dtFound);
+                Assert.Contains(dtFound.Rows.Cast<DataRow>(), dr => dr["icd_code"].ToString().StartsWith("J18"));
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_inpatient_icd where inpatientid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
         public void EmployeeSignatureIsDeletedAndHisFingerprintImageKept()
         {
             // 员工管理 删除签名 / 删除图片: the signature goes and the fingerprint image stays, then the image goes too.
@@ -803,6 +859,25 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
                 s_mthDelete("delete from t_opr_patallergicmed where patientid_chr = ?", strID);
                 s_mthDelete("delete from t_bse_medicinestd where medicinestdid_chr = ?", strID);
                 s_mthDelete("delete from t_opr_bih_register where registerid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void FirstPageOccupationListHoldsTheHospitalsOccupationsWithoutTheKindRow()
+        {
+            // 病案首页 (110) 职业: the occupation box lists kind 9 of the type dictionary, its header row left out.
+            string strID = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr, dictname_vchr) values (?, ?, '9', ?, '测试职业')", strID, c_strHosp, strID);
+            try
+            {
+                DataTable dt = null;
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsPublicMiddleTier>().m_lngGetOccupationDict(c_strHosp, ref dt) > 0);
+                Assert.Equal("测试职业", dt.Rows.Cast<DataRow>().Single(dr => dr["dictid_chr"].ToString() == strID)["dictname_vchr"]);
+                Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), dr => dr["dictid_chr"].ToString() == "0");
+            }
+            finally
+            {
+                s_mthDelete("delete from t_aid_dict where dictseqid_chr = ?", strID);
             }
         }
 
@@ -986,6 +1061,312 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_custom_data where formid_int = ?", intForm);
                 clsParameterSqlTool.s_lngExecute("delete from t_custom_sync where formid_int = ?", intForm);
+            }
+        }
+
+        [Fact]
+        public void DoctorUploadRowHoldsThePracticeDetailsUnderTheInsurerCodesAndTheRegisteredCode()
+        {
+            // 员工管理 医师信息上传/修改: no row until the practice details are filled in; then the row carries them under the codes the
+            // screen reads, blanks as empty strings, and after the registration its code (bkc320).
+            string strEmp = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, empno_chr, hjalririaid_chr, birthdate_dat) values (?, ?, ?, ?)", strEmp, strEmp, c_strHosp, new DateTime(1980, 5, 6));
+            try
+            {
+                Inf_clsEmployeeManageSvc objSvc = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>();
+                DataTable dt;
+                objSvc.m_dtEmployee(null, strEmp, c_strHosp, out dt, "1");
+                Assert.Empty(dt.Rows);
+                objSvc.m_lngUpdateOrInsert(strEmp, new clsEmployee_VO { m_strCredAreaCode = "01", m_strDrugDocType = "-1" });
+                Assert.True(objSvc.m_dtEmployee(null, strEmp, c_strHosp, out dt, "1") > 0);
+                Assert.Equal("19800506/01/-1/", dt.Rows[0]["AAC006"] + "/" + dt.Rows[0]["akc055"] + "/" + dt.Rows[0]["bkc332"] + "/" + dt.Rows[0]["ckc304"]);
+                objSvc.m_lngSaveInsDoctorRegister(strEmp, "Y" + strEmp);
+                Assert.True(objSvc.m_dtEmployeeModiy(null, strEmp, c_strHosp, out dt) > 0);
+                Assert.Equal("Y" + strEmp, dt.Rows[0]["bkc320"].ToString());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_employee_emrextend where empid_chr = ?", strEmp);
+                s_mthDelete("delete from t_bse_employee where empid_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
+        public void TraineeOfTheAreaIsListedAndRenamedButNotAnotherRank()
+        {
+            // 实习生管理: the area lists its employees of the 实习 rank only; the save changes name, sex and password.
+            Inf_clsEmployeeManageSvc_Modify objModify = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc_Modify>();
+            string strNo = "j" + DateTime.Now.Ticks % 10000000, strTrainee, strDoctor;
+            objModify.m_lngAddNewEmp(null, out strTrainee, new clsEmployee_VO { m_strEMPNO_CHR = strNo, m_strLASTNAME_VCHR = "Shixi", m_strTECHNICALRANK_CHR = "实习医师", m_intSTATUS_INT = 1, m_strHjalririaId_CHR = c_strHosp }, "0000001", "");
+            objModify.m_lngAddNewEmp(null, out strDoctor, new clsEmployee_VO { m_strEMPNO_CHR = strNo + "d", m_strLASTNAME_VCHR = "Yishi", m_strTECHNICALRANK_CHR = "医师", m_intSTATUS_INT = 1, m_strHjalririaId_CHR = c_strHosp }, "0000001", "");
+            try
+            {
+                foreach (string strEmp in new[] { strTrainee, strDoctor })
+                    objModify.m_lngAddNewDeptEmp(null, new clsEmployeeDeptMap_VO { empid_chr = strEmp, deptid_chr = "T9JA", m_strHjalririaId_CHR = c_strHosp });
+                Inf_clsJackarooManageSvc objSvc = clsServiceProxyFactory.Create<Inf_clsJackarooManageSvc>();
+                clsEmployee_VO[] arrEmp;
+                Assert.True(objSvc.m_lngFindJackarooByDeptID(null, "T9JA", c_strHosp, out arrEmp) > 0);
+                clsEmployee_VO objTrainee = arrEmp.Single();
+                Assert.Equal(strNo, objTrainee.m_strEMPNO_CHR);
+                objTrainee.m_strLASTNAME_VCHR = "Shixi Er";
+                objTrainee.m_strPSW_CHR = "9";
+                Assert.True(objSvc.m_lngModifyJackarooInfo(null, "0000001", objTrainee, strTrainee, c_strHosp) > 0);
+                objSvc.m_lngFindJackarooByDeptID(null, "T9JA", c_strHosp, out arrEmp);
+                Assert.Equal("Shixi Er/9", arrEmp[0].m_strLASTNAME_VCHR + "/" + arrEmp[0].m_strPSW_CHR);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_deptemp where deptid_chr = ?", "T9JA");
+                s_mthDelete("delete from t_bse_employee where empno_chr like ?", strNo + "%");
+            }
+        }
+
+        [Fact]
+        public void HospitalsOfTheSameDerivedVersionAndTheTitleComeFromTheLoggedInHospital()
+        {
+            // 040 clsGlobalValueTool: the hospitals that share this one's derived versions; clsTitleTool: the print title of the hospital.
+            string strID = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_hjalririainfo (hjalririaid_chr, hjalriria_name_chr, shortcode_vchr) values (?, 'Fenyuan', ?)", strID, strID + "V");
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_deriveversion (hjalririaid_chr, deriveverorder_int, parentvershortcode_vchr, derivevershortcode_vchr) values (?, 99, '', ?)", c_strHosp, strID + "V");
+            try
+            {
+                s_mthLoginAsAdmin();
+                Assert.Equal(new[] { c_strHosp, strID }, new jalmeDor.Base.Global.Info.clsGlobalValueTool().m_strGetLocalSetHjalririaIdArr());
+                DataTable dtTitle;
+                new jalmeDor.Base.Global.Info.clsTitleTool().m_lngGetTitleByHjalririaID(out dtTitle);
+                Assert.Equal(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR, dtTitle.Rows[0]["hjalriria_name_chr"].ToString().Trim());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_deriveversion where derivevershortcode_vchr = ?", strID + "V");
+                s_mthDelete("delete from t_bse_hjalririainfo where hjalririaid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void SystemParameterIsAddedOnceChangedWithItsRecordAndDeleted()
+        {
+            // 系统参数 (027 clsCtl_SysParamSmp): a code is added once; a change is found by search and leaves a modification record.
+            string strCode = "T" + DateTime.Now.Ticks % 100000;
+            Inf_clsSysParamSvc objSvc = clsServiceProxyFactory.Create<Inf_clsSysParamSvc>();
+            clsSysParamVO objParam = new clsSysParamVO { m_strParamCode = strCode, m_strParamDesc = "测试参数", m_strParamValue = "0", m_intStatus = 1, m_strHjalririaId_CHR = c_strHosp };
+            try
+            {
+                Assert.True(objSvc.m_lngInsert(objParam, "0000001") > 0);
+                Assert.True(objSvc.m_lngInsert(objParam, "0000001") < 0);
+                objParam.m_strParamValue = "1";
+                Assert.True(objSvc.m_lngUpdate(objParam, new[] { "m_txtValue" }, "0000001") > 0);
+                clsSysParamVO[] arrFound;
+                objSvc.m_lngSearch(strCode, c_strHosp, out arrFound);
+                Assert.Equal("1", arrFound.Single().m_strParamValue);
+                DataTable dtLog;
+                objSvc.m_lngLoadModifyRecords(strCode, c_strHosp, out dtLog);
+                Assert.Equal("m_txtValue", dtLog.Rows[0]["modifyitem_vchr"].ToString());
+                Assert.True(objSvc.m_lngDelete(strCode, c_strHosp, "0000001") > 0);
+                objSvc.m_lngFind(c_strHosp, out arrFound);
+                Assert.DoesNotContain(arrFound, o => o.m_strParamCode == strCode);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_sysparm where parmcode_chr = ?", strCode);
+                s_mthDelete("delete from t_bse_sysparm_log where parmcode_chr = ?", strCode);
+            }
+        }
+
+        [Fact]
+        public void UpdateServiceReportsTheVersionOfItsUpdateFileList()
+        {
+            // 自动更新 (026 clsUpdateSystem_Client): the service's version is the one its UpdateFiles.xml records; none without the file.
+            string strFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(BaseAdminJobTests).Assembly.Location), "UpdateFiles.xml");
+            jalmeDor.Base.AutoUpdate.Gui.Inf_clsUpdateSystem_Svr objSvc = clsServiceProxyFactory.Create<jalmeDor.Base.AutoUpdate.Gui.Inf_clsUpdateSystem_Svr>();
+            Assert.Equal(string.Empty, objSvc.strCheckVersion());
+            System.IO.File.WriteAllText(strFile, "<Main><Update_Files Version=\"2026.12.1\" /></Main>");
+            try
+            {
+                Assert.Equal("2026.12.1", objSvc.strCheckVersion());
+            }
+            finally
+            {
+                System.IO.File.Delete(strFile);
+            }
+        }
+
+        [Fact]
+        public void CustomFormDefaultValuesAreReplacedAndGridParagraphShowsItsLatestTemplate()
+        {
+            // 331 自定义表单: a page's control defaults are replaced on the next save; a grid paragraph's template is added, changed,
+            // and the paragraph list offers its latest content; the template's department list is the employee's departments.
+            string strForm = "T" + DateTime.Now.Ticks % 100000;
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsDefaultValueService2 objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsDefaultValueService2>();
+            clsParameterSqlTool.s_lngExecute("insert into t_custom_paragraph_sg (paragraphid_vchr, paragraphname_vchr, clsformname_vchr, hjalririaid_chr) values (?, '病情', ?, ?)", strForm, strForm, c_strHosp);
+            try
+            {
+                foreach (string strValue in new[] { "36.5", "37.0" })
+                    Assert.True(objSvc.m_lngSaveDefaultValue(null, new clsDefaultValue_VO { m_strDeptID = "D1", m_strAreaID = "A1", m_strCLSFormName = strForm, m_strPageID = "0",
+                        m_objDefaultValueArr = new[] { new clsDefaultValue_Control_VO { m_strControlName = "m_txtT", m_strDefaultValue = strValue } } }, c_strHosp) > 0);
+                clsDefaultValue_VO objRead;
+                objSvc.m_lngGetDefaultValue(null, "D1", "A1", strForm, "0", out objRead, c_strHosp);
+                Assert.Equal("37.0", objRead.m_objDefaultValueArr.Single().m_strDefaultValue);
+
+                Assert.Equal(1, objSvc.m_lngAddParagraphTemplateSG(strForm, "0000102", strForm, "平稳", "0000001", "", c_strHosp));
+                DataTable dt;
+                objSvc.m_lngGetParagraphManageSG(c_strHosp, strForm, out dt);
+                Assert.Equal("病情/平稳", dt.Rows[0]["PARAGRAPHNAME_VCHR"] + "/" + dt.Rows[0]["CONTENT_VCHR"]);
+                DataTable dtID;
+                clsParameterSqlTool.s_lngQuery("select id_vchr from t_custom_paragraphtpl_sg where clsformname_vchr = ?", out dtID, strForm);
+                Assert.Equal(1, objSvc.m_lngUpdateParagraphTemplateSG(dtID.Rows[0][0].ToString(), "0000001", "0000102", "好转", "", strForm, strForm, c_strHosp));
+                objSvc.m_lngGetParagraphManageSG(c_strHosp, strForm, out dt);
+                Assert.Equal("好转", dt.Rows[0]["CONTENT_VCHR"]);
+                objSvc.m_lngGetComboboxlateSG(c_strHosp, "0000001", out dt);
+                Assert.Contains(dt.Rows.Cast<DataRow>(), dr => dr["DEPTID_CHR"].ToString() == "0000102");
+            }
+            finally
+            {
+                s_mthDelete("delete from t_custom_defaultvalue where clsformname_vchr = ?", strForm);
+                s_mthDelete("delete from t_custom_paragraph_sg where clsformname_vchr = ?", strForm);
+                s_mthDelete("delete from t_custom_paragraphtpl_sg where clsformname_vchr = ?", strForm);
+            }
+        }
+
+        [Fact]
+        public void CustomFormTemplateIsSavedForItsDepartmentsThenRenamedKeepingThemAndItsLinkedValuesReplaced()
+        {
+            // 331 frmCustomFormDesign 保存: a new template gets its number, departments, the form/control it serves and its linked values;
+            // saved again without a new name it keeps its departments (-1), and the linked values are replaced.
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsMinElementColServ2 objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsMinElementColServ2>();
+            clsTemplateInfo objTpl = new clsTemplateInfo { m_strTEMPLATE_NAME = "Huli muban", m_strTEMPLATE_XML = "<gui/>" };
+            string strID = null;
+            try
+            {
+                Assert.True(objSvc.m_lngSaveTemplate(objTpl, 1, new[] { "0000102", "0000201" }, out strID, c_strHosp) > 0);
+                objSvc.m_lngSaveApplyInfo(new clsTextTemplate { m_strGUI_ID = strID, m_strFORM_ID = "frmA", m_strCONTROL_ID = "m_txtB", m_strDoctor_ID = "admin" }, c_strHosp);
+                foreach (string strValue in new[] { "Pingwen", "Haozhuan" })
+                    Assert.True(objSvc.m_lngSaveTemplateDesc(new clsTextTemplate { m_strGUI_ID = strID, m_objTmpCtlValueArr = new[] { new clsTemplateControlValue { m_strCONTROL_ID = "m_txtB", m_strCONTROL_VALUE = strValue } } }, c_strHosp) > 0);
+                objTpl.m_strTEMPLATE_ID = strID;
+                objTpl.m_strTEMPLATE_XML = "<gui2/>";
+                Assert.True(objSvc.m_lngUpdateTemplate(objTpl, -1, null, c_strHosp) > 0);
+                DataTable dt;
+                clsParameterSqlTool.s_lngQuery(@"select t.template_xml || '/' || (select count(*) from t_custom_tpldept d where d.template_id_chr = t.template_id_chr)
+                    || '/' || (select string_agg(control_value_vchr, ',') from t_custom_tpldesc c where c.template_id_chr = t.template_id_chr)
+                    || '/' || (select form_id_vchr from t_custom_tplapply a where a.template_id_chr = t.template_id_chr) from t_custom_tpl t where t.template_id_chr = ?", out dt, strID);
+                Assert.Equal("<gui2/>/2/Haozhuan/frmA", dt.Rows[0][0].ToString());
+                objTpl.m_strTEMPLATE_ID = "none";
+                Assert.True(objSvc.m_lngUpdateTemplate(objTpl, -1, null, c_strHosp) < 0);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_custom_tpl", "t_custom_tpldept", "t_custom_tplapply", "t_custom_tpldesc" })
+                    s_mthDelete("delete from " + strTable + " where template_id_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void ElementValuesAreSavedUnderANewGroupNumberAndReplacedUnderIt()
+        {
+            // 331 clsCFPublicMethod.m_lngSaveTemplateData: a new group of element values gets its number; saving it again replaces them.
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsMinElementColServ2 objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsMinElementColServ2>();
+            clsMinElementValues objValues = new clsMinElementValues { m_strFormClsName = "frmT", m_objElementValueArr = new[] { new clsElementValue { m_strCONTROL_ID = "a", m_strCONTROL_VALUE = "1" }, new clsElementValue { m_strCONTROL_ID = "b", m_strCONTROL_VALUE = "2" } } };
+            long lngID = objSvc.m_lngSaveTemplateData(objValues, c_strHosp);
+            try
+            {
+                Assert.True(lngID > 0);
+                objValues.m_intValuesId = (int)lngID;
+                objValues.m_objElementValueArr = new[] { new clsElementValue { m_strCONTROL_ID = "a", m_strCONTROL_VALUE = "3" } };
+                Assert.Equal(lngID, objSvc.m_lngSaveTemplateData(objValues, c_strHosp));
+                DataTable dt;
+                clsParameterSqlTool.s_lngQuery("select control_id_vchr || '=' || control_value_vchr from t_custom_elementvalue where valuesid_int = ?", out dt, lngID);
+                Assert.Equal("a=3", dt.Rows.Cast<DataRow>().Single()[0].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_custom_elementvalue where valuesid_int = ?", lngID);
+            }
+        }
+
+        [Fact]
+        public void NursingFormColumnsFormATreeAndABatchOfTheAreaIsEnteredThenChanged()
+        {
+            // 331 护理表单批量录入: a child column makes its parent a branch until it is voided; the area's inpatients are offered; a batch's
+            // cells are stored, listed by batch and by record, and changed in place.
+            string strForm = "9" + DateTime.Now.Ticks % 100000;
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsNursingFormBatchServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsNursingFormBatchServ>();
+            string strBatch = null;
+            try
+            {
+                string strRoot, strChild;
+                objSvc.m_lngInsertCustomColnum(new jalmeDor.Emr.ValueObject.clsCustomColumnDetiaVo { FormId = strForm, ColumnName = "生命体征", Isleaf = "Y" }, c_strHosp, out strRoot);
+                Assert.True(objSvc.m_lngInsertCustomColnum(new jalmeDor.Emr.ValueObject.clsCustomColumnDetiaVo { FormId = strForm, ColumnName = "体温", Isleaf = "Y", fatherId = strRoot }, c_strHosp, out strChild) > 0);
+                DataTable dt;
+                objSvc.m_lngGetCustomColumnDetial(strForm, c_strHosp, out dt);
+                Assert.Equal("N", dt.Rows.Cast<DataRow>().Single(dr => dr["columnnum"].ToString() == strRoot)["Isleaf"]);
+
+                objSvc.m_lngGetPatientCusTomInfo(strForm, "0000102", c_strHosp, out dt);
+                Assert.Contains(dt.Rows.Cast<DataRow>(), dr => dr["registerid_chr"].ToString() == "000000000101");
+                objSvc.m_lngGetBatchId(out strBatch);
+                jalmeDor.Emr.ValueObject.clsBatchUpdateInfo objInfo = new jalmeDor.Emr.ValueObject.clsBatchUpdateInfo { m_strBatchId = strBatch, record_id = "R1", form_id = strForm, areaid_chr = "0000102", inpatientid_chr = "I1" };
+                objInfo.m_lstBatchDatas.Add(new jalmeDor.Emr.ValueObject.clsBatchData { ColumnNum = strChild, RowIndex = "0", content = "36.5" });
+                Assert.True(objSvc.m_lngBatchUpdateInfo(new List<jalmeDor.Emr.ValueObject.clsBatchUpdateInfo> { objInfo }, "0000001", "admin", c_strHosp) > 0);
+                objInfo.m_lstBatchDatas[0].content = "37.2";
+                Assert.True(objSvc.m_lngBatchModifyInfo(new List<jalmeDor.Emr.ValueObject.clsBatchUpdateInfo> { objInfo }, "0000001", "admin", c_strHosp) > 0);
+                objSvc.m_lngGetBatchIdS(strForm, "0000102", c_strHosp, out dt);
+                Assert.Equal(strBatch, dt.Rows.Cast<DataRow>().Single()["batch_id"].ToString());
+                objSvc.m_lngGetBatchDatas(strForm, "0000102", strBatch, c_strHosp, out dt);
+                Assert.Equal("37.2", dt.Rows.Cast<DataRow>().Single()["content_vchr"]);
+                objSvc.m_lngGetCellDatas("R1", strForm, "0000102", "I1", c_strHosp, out dt);
+                Assert.Equal("0-" + strChild, dt.Rows[0]["rowindex"] + "-" + dt.Rows[0]["columnnum"]);
+
+                Assert.True(objSvc.m_lngDelCustomColnum(new jalmeDor.Emr.ValueObject.clsCustomColumnDetiaVo { ColumnNum = strChild }, strRoot, c_strHosp) > 0);
+                objSvc.m_lngGetCustomColumnInfo(strForm, c_strHosp, out dt);
+                Assert.Equal("Y", dt.Rows.Cast<DataRow>().Single()["Isleaf"]);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_custom_column where formid_int = ?", strForm);
+                s_mthDelete("delete from t_custom_batchdata where form_id = ?", strForm);
+            }
+        }
+
+        [Fact]
+        public void PatientReportTreeListsTheVisitsCaseHistoriesImagingAndLabRequestsOfThePatient()
+        {
+            // 病人报告查询 (050 clsDataServer / clsDcl_ShowReports): the nodes of a patient per kind, the case history with its patient
+            // the imaging report's content; another patient's rows stay out.
+            string strID = "T" + DateTime.Now.Ticks % 100000;
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat) values (?, ?, 'Wang Wu', '男', ?)", strID, c_strHosp, new DateTime(1970, 1, 1));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientid_chr, registerdate_dat) values (?, ?, ?, ?)", strID, c_strHosp, strID, new DateTime(2026, 3, 1));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientcasehis (casehisid_chr, hjalririaid_chr, patientid_chr, registerid_chr, diagmain_vchr, brtz_vchr, recorddate_dat, status_int) values (?, ?, ?, ?, 'Ganmao', '70', ?, 0)", strID, c_strHosp, strID, strID, new DateTime(2026, 3, 1));
+            clsParameterSqlTool.s_lngExecute("insert into imagereport (reportid, hjalririaid_chr, patientid, patientname, examinename, examinedesc, reportdate) values (?, ?, ?, 'Wang Wu', 'Xiongpian', 'Wuyichang', ?)", strID, c_strHosp, strID, new DateTime(2026, 3, 2));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, check_content_vchr, modify_dat) values (?, ?, 'Xuechanggui', ?)", strID, c_strHosp, new DateTime(2026, 3, 3));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, patientid_chr) values (?, ?, ?)", strID, c_strHosp, strID);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values (?, ?, ?)", strID, strID, c_strHosp);
+            try
+            {
+                jalmeDor.Base.PatientReport.Gui.clsDcl_ShowReports objData = new jalmeDor.Base.PatientReport.Gui.clsDcl_ShowReports();
+                foreach (int intFlag in new[] { 5, 6, 7, 8 })
+                {
+                    DataTable dtNodes;
+                    Assert.True(objData.m_mthLoadNodes(strID, c_strHosp, out dtNodes, intFlag) > 0);
+                    Assert.Equal(strID, dtNodes.Rows.Cast<DataRow>().Single()["REPORTID"].ToString());
+                }
+                DataTable dtEmpty;
+                objData.m_mthLoadNodes(strID + "x", c_strHosp, out dtEmpty, 7);
+                Assert.Empty(dtEmpty.Rows);
+                DataTable dtCase;
+                objData.m_mthGetCaseHistoryInfo2(strID, c_strHosp, out dtCase);
+                Assert.Equal("Wang Wu/Ganmao/70", dtCase.Rows[0]["PATIENTNAME"] + "/" + dtCase.Rows[0]["DIAGMAIN_VCHR"] + "/" + dtCase.Rows[0]["BRTZ_VCHR"]);
+                jalmeDor.Base.PatientReport.Gui.clsPacssReport objPacs = new jalmeDor.Base.PatientReport.Gui.clsPacssReport();
+                objPacs.m_mthGetPacsReport(new clsMainData_VO { strID = strID }, c_strHosp);
+                Assert.Equal("Xiongpian/Wuyichang", objPacs.objItem.m_strExamineName + "/" + objPacs.objItem.m_strExamineDesc);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_opr_lis_app_sample_relation where application_id_chr = ?", strID);
+                s_mthDelete("delete from t_opr_lis_sample where sample_id_chr = ?", strID);
+                s_mthDelete("delete from t_opr_lis_application where application_id_chr = ?", strID);
+                s_mthDelete("delete from imagereport where reportid = ?", strID);
+                s_mthDelete("delete from t_opr_outpatientcasehis where casehisid_chr = ?", strID);
+                s_mthDelete("delete from t_opr_patientregister where registerid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_patient where patientid_chr = ?", strID);
             }
         }
 

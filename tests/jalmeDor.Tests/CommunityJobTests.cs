@@ -119,6 +119,33 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void HypertensionRecordAndProblemNoteAreReadBackWhenTheResidentIsChosenAgain()
+        {
+            // 064's 慢性病管理 (row 0608) › 高血压系统管理: a resident chosen with the 居民档案号 double-click gets a hypertension record (始于) and a
+            // problem note (S) saved through 065; choosing the resident again reads both back by the resident's code.
+            s_mthLoginAsAdmin();
+            CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsHighBloodServ objSvc = clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsHighBloodServ>();
+            string strId = "HB" + DateTime.Now.Ticks % 10000000000;
+            try
+            {
+                Assert.True(objSvc.m_lngHBInsertRecord(null, new clsHBMainRecord_VO { m_strINHABITANTID_CHR = strId, m_intSTATUS_INT = 2, m_strRECORDDATE_DAT = DateTime.Now.ToString(), m_strSTARTDATE_DAT = "2025-03-01" }) > 0);
+                Assert.True(objSvc.m_lngHBInsertSOAP(null, new clsHBRecordSOAP_VO { m_strINHABITANTID_CHR = strId, m_intSTATUS_INT = 2, m_strRECORDDATE_DAT = DateTime.Now.ToString(),
+                    m_strCHECKEDDATE_DAT = "2026-12-15", m_intMAINQUESTION_INT = 1, m_strSUBJECTIVEINFO_VCHR = "头痛" }) > 0);
+                clsHBMainRecord_VO objMain;
+                Assert.True(objSvc.m_lngGetHBMainRecord(null, strId, out objMain) > 0);
+                Assert.Equal(new DateTime(2025, 3, 1), Convert.ToDateTime(objMain.m_strSTARTDATE_DAT));
+                System.Data.DataTable dtSoap;
+                Assert.True(objSvc.m_lngGetHBRecordSOAP(null, strId, 1, out dtSoap) > 0);
+                Assert.Equal("头痛", dtSoap.Rows.Cast<System.Data.DataRow>().Single()["subjectiveinfo_vchr"].ToString());
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_hypertension", "t_cs_chronicitysoapdesc" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantid_chr = ?", strId);
+            }
+        }
+
+        [Fact]
         public void MentalIllnessPersonalSupplementIsSavedReadBackAndDeleted()
         {
             // 077's 重性精神疾病患者管理 (row 0640), page 个人信息补充: a resident's supplement (看护人, 初发病日期, 经济状况) is saved through 078, read back for him, and gone once deleted.
@@ -176,6 +203,145 @@ namespace jalmeDor.Tests
             finally
             {
                 objRequire.m_lngCpInfoAllDel(strCpId, "0000001");
+            }
+        }
+
+        [Fact]
+        public void StageOrderTemplateIsListedWithItsChargesForNodeOrderGeneration()
+        {
+            // 088's 临床路径管理 (1474) › 生成节点医嘱 (frmNodeOrderGenerate): the stage's order saved in 087's stage editor is listed with its drug, frequency,
+            // usage, category and price; its charge list holds the drug's charge item priced for the amount to dispense; 生成医嘱 saves it as the patient's order.
+            s_mthLoginAsAdmin();
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>();
+            string strCpId = string.Empty;
+            Assert.True(objRequire.m_lngAddNewCp(new Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = "医嘱路径" + DateTime.Now.Ticks % 100000000, m_intNodeCount = 1 },
+                new Cp.ValueObject.clsCpDictInFull_VO[0], new Cp.ValueObject.clsCpDictOutFull_VO[0],
+                new[] { new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天", m_intMinDay = 1, m_intMaxDay = 1 } },
+                new Cp.ValueObject.clsCpAlias_VO[0], ref strCpId, "0000001") > 0);
+            try
+            {
+                Assert.True(objRequire.m_lngSaveCpAllInfo(strCpId, 1, new System.Collections.Generic.List<Cp.ValueObject.clsCpNurseDic_VO>(), new System.Collections.Generic.List<Cp.ValueObject.clsCpTreatDic_VO>(),
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpOrderDict_VO> { new Cp.ValueObject.clsCpOrderDict_VO {
+                        m_strORDERDICID_CHR = "0000101", m_strOrderdicName = "阿莫西林胶囊", m_intRecipenNo = 1, m_intEXECUTETYPE_INT = 1, m_fltDOSAGE_DEC = 0.5f, m_strUSEUNIT_CHR = "g",
+                        m_strUSE_DEC = "2", m_strGET_DEC = "2", m_strGETUNIT_CHR = "粒", m_strFREQID_CHR = "0002", m_strDOSETYPE_CHR = "0001", m_strDosetypeName = "口服" } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpEmrDic_VO>(), "0000001") > 0);
+                global::Cp.Opr.Svc.Inf_clsCpSupported_Svc objSvc = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>();
+                System.Data.DataTable dtbDetail;
+                Assert.True(objSvc.m_lngGetOrderCpDetailByCpNode(strCpId, 1, out dtbDetail, true, 0, "0000001") > 0);
+                System.Data.DataRow drOrder = dtbDetail.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("阿莫西林胶囊", drOrder["orderdicname"].ToString());
+                Assert.Equal("每日三次", drOrder["freqname_chr"].ToString());
+                Assert.Equal("口服", drOrder["usagename_vchr"].ToString());
+                Assert.Equal(0.5m, Convert.ToDecimal(drOrder["itemprice"]));
+                Ipd.ValueObject.clsT_aid_bih_ordercate_VO[] objCateArr;
+                Assert.True(objSvc.m_lngGetOrderCateVO(null, 0, out objCateArr, "0000001") > 0);
+                Assert.Contains(objCateArr, o => o.m_strORDERCATEID_CHR == drOrder["ordercateid_chr"].ToString());
+                System.Collections.ArrayList arrCharge;
+                Assert.True(objSvc.m_lngGetChargeListByGroupDetail(new Ipd.ValueObject.clsBIHOrder { m_strOrderDicID = "0000101", m_dmlGet = 2 }, out arrCharge, "0000001") > 0);
+                Ipd.ValueObject.clsORDERCHARGEDEPT_VO objMain = arrCharge.Cast<Ipd.ValueObject.clsORDERCHARGEDEPT_VO>().Single(o => o.m_intFLAG_INT == 0);
+                Assert.Equal(1.0m, objMain.m_decUnitprice_dec * objMain.m_decAmount_dec);
+                // 生成医嘱: the checked order becomes the patient's order, which the pathway form reads as done at stage 1.
+                string[] strOrderIdArr;
+                Assert.True(new Cp.Opr.Gui.clsDcl_CpDomainControl().m_lngAddNewOrderByGroup(out strOrderIdArr, new System.Collections.ArrayList {
+                    new Ipd.ValueObject.clsBIHOrder { m_strOrderDicID = "0000101", m_strName = "阿莫西林胶囊", m_intExecuteType = 1, m_dmlGet = 2, m_strExecFreqID = "0002" } },
+                    "CG" + strCpId, strCpId, 1) > 0);
+                System.Data.DataTable dtDone, dtCure, dtNurse, dtVariant;
+                Assert.True(objSvc.m_lngGetCpExecuteOrder("CG" + strCpId, strCpId, out dtDone, out dtCure, out dtNurse, out dtVariant, "0000001") > 0);
+                Assert.Equal("阿莫西林胶囊", dtDone.Rows.Cast<System.Data.DataRow>().Single(r => r["ordernodeno_int"].ToString() == "1")["classname_chr"].ToString());
+            }
+            finally
+            {
+                objRequire.m_lngCpInfoAllDel(strCpId, "0000001");
+                foreach (string strTable in new[] { "t_opr_bih_orderchargedept", "t_opr_bih_order" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where orderid_chr in (select orderid_chr from t_opr_cp_nodeordergene where cpid_vchr = ?)", strCpId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_nodeordergene where cpid_vchr = ?", strCpId);
+            }
+        }
+
+        [Fact]
+        public void OrderClassWithoutGeneratedOrdersIsOfferedForRetroactiveSigningOnce()
+        {
+            // 088's frmCpOrderMark (补签, offered by 进入下一阶段/退出 of the pathway order list): of a stage's two order classes, the one whose order
+            // was generated is not offered; the other is, until it is signed, after which the pathway form shows it as signed afterwards (○).
+            s_mthLoginAsAdmin();
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>();
+            global::Cp.Opr.Svc.Inf_clsCpOrderClassUpdate_Svc objClassSvc = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOrderClassUpdate_Svc>();
+            Cp.ValueObject.clsCpOrderClass_VO objDrug = new Cp.ValueObject.clsCpOrderClass_VO { strClassName = "抗生素" + DateTime.Now.Ticks % 100000, strPYCode = "KSS" };
+            Cp.ValueObject.clsCpOrderClass_VO objLab = new Cp.ValueObject.clsCpOrderClass_VO { strClassName = "检验" + DateTime.Now.Ticks % 100000, strPYCode = "JY" };
+            Cp.Opr.Gui.clsDcl_CpDomainOrderClass objClassDomain = new Cp.Opr.Gui.clsDcl_CpDomainOrderClass();
+            foreach (Cp.ValueObject.clsCpOrderClass_VO objClass in new[] { objDrug, objLab })
+            {
+                Assert.True(objClassSvc.m_lngDoAddNewOrderClass(null, objClass, "0000001") > 0);
+                Assert.True(objClassDomain.m_lngGetCnID(objClass.strClassName, objClass.strPYCode, out objClass.strCnid) > 0);
+            }
+            string strCpId = s_strPathwayWithPatient("补签路径" + DateTime.Now.Ticks % 100000000), strRegisterId = "CV" + strCpId;
+            try
+            {
+                Assert.True(objRequire.m_lngSaveCpAllInfo(strCpId, 1, new System.Collections.Generic.List<Cp.ValueObject.clsCpNurseDic_VO>(), new System.Collections.Generic.List<Cp.ValueObject.clsCpTreatDic_VO>(),
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpOrderDict_VO> {
+                        new Cp.ValueObject.clsCpOrderDict_VO { m_strORDERDICID_CHR = "0000101", m_strOrderdicName = "阿莫西林胶囊", m_intRecipenNo = 1, cnid_chr = objDrug.strCnid },
+                        new Cp.ValueObject.clsCpOrderDict_VO { m_strOrderdicName = "血常规", m_intRecipenNo = 2, cnid_chr = objLab.strCnid } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpEmrDic_VO>(), "0000001") > 0);
+                string[] strOrderIdArr;
+                Assert.True(new Cp.Opr.Gui.clsDcl_CpDomainControl().m_lngAddNewOrderByGroup(out strOrderIdArr, new System.Collections.ArrayList {
+                    new Ipd.ValueObject.clsBIHOrder { m_strOrderDicID = "0000101", m_strName = "阿莫西林胶囊", m_intExecuteType = 1 } }, strRegisterId, strCpId, 1) > 0);
+                Cp.Opr.Gui.clsDcl_CpDomainCpCureMark objMark = new Cp.Opr.Gui.clsDcl_CpDomainCpCureMark();
+                System.Data.DataTable dtOpen;
+                Assert.True(objMark.m_lngGetCpOrder(strCpId, 1, strRegisterId, out dtOpen) > 0);
+                System.Data.DataRow drOpen = dtOpen.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(objLab.strClassName, drOpen["classname_chr"].ToString());
+                Assert.True(objMark.m_lngRetroactiveOrder(strCpId, 1, strRegisterId, new System.Collections.Generic.List<string> { drOpen["orderseq_vchr"].ToString() }, "0000001") > 0);
+                Assert.True(objMark.m_lngGetCpOrder(strCpId, 1, strRegisterId, out dtOpen) > 0);
+                Assert.Empty(dtOpen.Rows);
+                System.Data.DataTable dtDone, dtCure, dtNurse, dtVariant;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>().m_lngGetCpExecuteOrder(strRegisterId, strCpId, out dtDone, out dtCure, out dtNurse, out dtVariant, "0000001") > 0);
+                Assert.Equal("1", dtDone.Rows.Cast<System.Data.DataRow>().Single(r => r["classname_chr"].ToString() == objLab.strClassName)["retroactive_int"].ToString());
+                Assert.Equal("0", dtDone.Rows.Cast<System.Data.DataRow>().Single(r => r["classname_chr"].ToString() == objDrug.strClassName)["retroactive_int"].ToString());
+            }
+            finally
+            {
+                objRequire.m_lngCpInfoAllDel(strCpId, "0000001");
+                s_mthRemovePathway(strCpId);
+                foreach (string strTable in new[] { "t_opr_bih_orderchargedept", "t_opr_bih_order" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where orderid_chr in (select orderid_chr from t_opr_cp_nodeordergene where cpid_vchr = ?)", strCpId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_nodeordergene where cpid_vchr = ?", strCpId);
+                objClassSvc.m_lngDelOrderClass(null, objDrug, "0000001");
+                objClassSvc.m_lngDelOrderClass(null, objLab, "0000001");
+            }
+        }
+
+        [Fact]
+        public void DoctorsPathwayListFindsOnlyTheDepartmentsPathwaysInUseWithTheirDiagnosis()
+        {
+            // 088's frmListCp (the in-patient doctor's pathway list): the 路径名称 box finds the department's pathways in use by name, not a stopped one
+            // nor another department's; choosing one shows its ICD10 and standard diagnosis.
+            s_mthLoginAsAdmin();
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>();
+            string strName = "阑尾" + DateTime.Now.Ticks % 100000000;
+            string[] strCpIdArr = new string[3];
+            string[] strDeptArr = { "0000102", "0000102", "0000101" };
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(objRequire.m_lngAddNewCp(new Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = strName + i, m_strCpDeptID = strDeptArr[i], m_strCpICD10 = "K35.9", m_strCpDiag = "急性阑尾炎", m_intNodeCount = 1 },
+                    new Cp.ValueObject.clsCpDictInFull_VO[0], new Cp.ValueObject.clsCpDictOutFull_VO[0], new[] { new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天" } },
+                    new Cp.ValueObject.clsCpAlias_VO[0], ref strCpIdArr[i], "0000001") > 0);
+            }
+            try
+            {
+                Assert.True(objRequire.m_lngCpUpdateStop(strCpIdArr[1], "0000001") > 0);
+                global::Cp.Opr.Svc.Inf_clsCpSupported_Svc objSvc = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>();
+                Cp.ValueObject.clsCpDict_VO[] objFoundArr;
+                Assert.True(objSvc.m_lngGetCpInfo(strName, "0000102", out objFoundArr, "0000001") > 0);
+                Assert.Equal(strCpIdArr[0], objFoundArr.Single().m_strCPID_CHR);
+                System.Data.DataTable dtDiag;
+                Assert.True(objSvc.m_lngGetCpBasicInfoDiag(objFoundArr[0].m_strCPID_CHR, out dtDiag, "0000001") > 0);
+                Assert.Equal("K35.9", dtDiag.Rows[0]["icdcode_vchr"].ToString());
+                Assert.Equal("急性阑尾炎", dtDiag.Rows[0]["diagnose_vchr"].ToString());
+            }
+            finally
+            {
+                foreach (string strCpId in strCpIdArr)
+                    objRequire.m_lngCpInfoAllDel(strCpId, "0000001");
             }
         }
 
@@ -365,6 +531,75 @@ namespace jalmeDor.Tests
             finally
             {
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where leaveid_chr in (?, ?)", "CV" + strCpId, "CW" + strCpId);
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void SingleDiseaseMonthReportSumsThePathwaysPatientsAndTheDropOutsComplication()
+        {
+            // 088's 单病种月报表 (1484) and 临床路径出院并发症统计 (1482): of two patients entered today, one is discharged cured after 4 days with
+            // 10.00 of drugs and 5.00 of other charges, the other leaves the pathway with a hospital infection and one complication.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("SD" + DateTime.Now.Ticks % 10000000000), strCV = "CV" + strCpId, strCW = "CW" + strCpId;
+            global::Cp.Opr.Svc.Inf_clsCpRequired_Svc objRequired = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>();
+            try
+            {
+                Assert.True(objRequired.m_lngSaveCpPatient(new Cp.ValueObject.clsCpPatient_VO
+                {
+                    strRegisterID = strCW, strCpID = strCpId, strPatientID = "0000000002", strDoctorID = "0000001", strDeptID = "0000102", dtmInCp = DateTime.Now
+                }, "0000001") > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatient_dat) values (?, '0000001', ?)", strCV, DateTime.Today.AddDays(-4));
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, type_int, status_int, outhjalriria_dat) values (?, ?, '0000001', 1, 1, ?)", strCV, strCV, DateTime.Today);
+                foreach (string strItem in new[] { "0000101", "C04913870" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemid_chr, totalmoney_dec, create_dat) values (?, '0000001', ?, ?, ?, ?)",
+                        (strItem == "0000101" ? "P1" : "P2") + strCpId, strCV, strItem, strItem == "0000101" ? 10m : 5m, DateTime.Now);
+                Assert.True(objRequired.m_lngCpDropOut(strCW, strCpId, "感染", "B", 1, new Cp.ValueObject.clsOutDetailInfo_VO { intIsVariation = 1, intIsInfection = 1, intIsComplications = 1, dtmOutCpDat = DateTime.Now },
+                    new System.Collections.ArrayList { "切口感染" }, "0000001") > 0);
+                string strDay = DateTime.Today.ToString("yyyy-MM-dd");
+                Cp.ValueObject.clsSingleDiseaseRpt_VO objRpt;
+                string strDept;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>().m_lngSingleDiseaseRptMonth(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out objRpt, out strDept, "0000001") > 0);
+                Assert.Equal(new[] { "2", "0", "1", "4.0", "100.00%", "50.00%", "7.50", "5.00", "切口感染", "50.00%" },
+                    new[] { objRpt.strJrljhzzrcs, objRpt.strWcljrcs, objRpt.strCxbyhzs, objRpt.strPjzyr, objRpt.strZyl, objRpt.strYygrl, objRpt.strCjzfy, objRpt.strCjzyf, objRpt.strBfz1, objRpt.strBfzbl1 });
+                System.Data.DataTable dtComplication;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>().m_lngGetCpOutComplicationData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtComplication, "0000001") > 0);
+                Assert.Equal("1", dtComplication.Rows.Cast<System.Data.DataRow>().Single(r => r["complication_vchr"].ToString() == "切口感染")["numbers"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strCV);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where leaveid_chr = ?", strCV);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strCV);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_complication where cpid_vchr = ?", strCpId);
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void VariationExportListsOnlyTheChargesMadeWhileThePatientWasAtTheStage()
+        {
+            // 088's 录入变异信息 › 导出 (frmVariationEntry.ExportToExcel): the charges of the stage run from entering it to entering the next one.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("EX" + DateTime.Now.Ticks % 10000000000), strCV = "CV" + strCpId;
+            DateTime dtmStage1 = DateTime.Now.AddHours(-3);
+            global::Cp.Opr.Svc.Inf_clsCpRequired_Svc objRequired = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>();
+            try
+            {
+                for (int intNode = 1; intNode <= 2; intNode++)
+                {
+                    Assert.True(objRequired.m_lngInsertCpExecuteProcess(new Cp.ValueObject.clsCpExecuteProcess_VO { strRegsiterId = strCV, strCpId = strCpId, intCpNode = intNode, strDoctorId = "0000001",
+                        dtmCpIndate = dtmStage1.AddHours(intNode - 1) }, "0000001") > 0);
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemname_chr, totalmoney_dec, create_dat) values (?, '0000001', ?, ?, ?, ?)",
+                        "P" + intNode + strCpId, strCV, "项目" + intNode, 5m * intNode, dtmStage1.AddHours(intNode - 1).AddMinutes(10));
+                }
+                System.Data.DataTable dtCharge;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>().m_lngGetCpChargedPatientData(strCV, strCpId, 1, out dtCharge, "0000001") > 0);
+                Assert.Equal("项目1", dtCharge.Rows.Cast<System.Data.DataRow>().Single()["chargeitemname_chr"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strCV);
                 s_mthRemovePathway(strCpId);
             }
         }

@@ -392,6 +392,32 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void OnDuty_ADoctorIsOnDutyWhileAnInBedPatientIsInHisCharge()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strDoctor = "Y" + strVisit.Substring(strVisit.Length - 7), strBed = "B" + strVisit.Substring(strVisit.Length - 7);
+            // 病人一览 asks for the logged-in doctor
+            var objEmployee = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee;
+            string strLoggedIn = objEmployee.m_strEMPID_CHR;
+            objEmployee.m_strEMPID_CHR = strDoctor;
+            jalmeDor.Emr.PatientManage.Gui.clsHjalririaManagerDomain objDomain = new jalmeDor.Emr.PatientManage.Gui.clsHjalririaManagerDomain();
+            try
+            {
+                Assert.False(objDomain.m_blnDoctorIsOnDuty());
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, casedoctor_chr) values (?, ?, ?)", strVisit, strHjalriria, strDoctor);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_bed (bedid_chr, areaid_chr, hjalririaid_chr, code_chr, bihregisterid_chr) values (?, '0000102', ?, '99', ?)", strBed, strHjalriria, strVisit);
+                Assert.True(objDomain.m_blnDoctorIsOnDuty());
+            }
+            finally
+            {
+                objEmployee.m_strEMPID_CHR = strLoggedIn;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strBed);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strVisit);
+            }
+        }
+        [Fact]
         public void DischargedLists_APatientTransferredOutOfTheDepartment_AndOneDischargedFromAWardNoneOfItsStaffBelongTo()
         {
             s_mthLoginAsAdmin();
@@ -529,9 +555,15 @@ namespace jalmeDor.Tests
                 jalmeDor.Ipd.ValueObject.clsBIHOrder[] objOrders;
                 objDetail.m_lngGetPatientOrder(strHjalriria, strEarlier, out objOrders, 0);
                 Assert.Equal("阿莫西林胶囊", Assert.Single(objOrders).m_strName);
+                // 引用资料 医嘱明细: the order's charge items
+                Exec("insert into t_opr_bih_orderchargedept (orderid_chr, hjalririaid_chr, seq_int, chargeitemname_chr, amount_dec) values (?, ?, 1, '阿莫西林胶囊0.25g', 24)", new object[] { strEarlier, strHjalriria });
+                System.Data.DataTable dtbDetail;
+                new global::Emr.Editor.cls_DclCaseArchivingDomain().m_lngGetOrderDetailByRegisterID(strEarlier, out dtbDetail);
+                Assert.Equal("阿莫西林胶囊0.25g", Assert.Single(dtbDetail.Rows.Cast<System.Data.DataRow>())["chargeitemname_chr"]);
             }
             finally
             {
+                Exec("delete from t_opr_bih_orderchargedept where orderid_chr = ?", new object[] { strEarlier });
                 foreach (string strTable in new[] { "t_opr_bih_register", "t_opr_bih_order", "t_emr_case" })
                     Exec("delete from " + strTable + " where registerid_chr in (?, ?)", new object[] { strVisit, strEarlier });
                 Exec("delete from t_bse_patient where patientid_chr = ?", new object[] { strVisit });
@@ -726,6 +758,73 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void DataShare_TheDoctorsRecordsTheOperationAndTheAdmissionRecordFillTheTemplatesTags()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            DateTime dtmFirst = new DateTime(2026, 3, 1, 9, 0, 0);
+            // records kept by record type (Emr.Record.Svc): a hand-over record, changed once, and two progress notes
+            jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objHandOver = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.HandOver);
+            Assert.True(objHandOver.m_lngAddNewRecord(new jalmeDor.Emr.ValueObject.clsHandOverRecordContent { m_strRegisterID = strVisit, m_dtmOpenDate = dtmFirst, m_strCurrentDiagnose_Right = "肺炎?" }) > 0);
+            Assert.True(objHandOver.m_lngModifyRecord(new jalmeDor.Emr.ValueObject.clsHandOverRecordContent { m_strRegisterID = strVisit, m_dtmOpenDate = dtmFirst, m_strCurrentDiagnose_Right = "肺炎" }) > 0);
+            jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objNotes = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.GeneralDisease);
+            objNotes.m_lngAddNewRecord(new jalmeDor.Emr.ValueObject.clsGeneralDiseaseRecordContent { m_strRegisterID = strVisit, m_dtmOpenDate = dtmFirst, m_strRecordTitle = "日常病程", m_strRecordContent_Right = "热退" });
+            objNotes.m_lngAddNewRecord(new jalmeDor.Emr.ValueObject.clsGeneralDiseaseRecordContent { m_strRegisterID = strVisit, m_dtmOpenDate = dtmFirst.AddDays(1), m_strRecordTitle = "主治医师查房" });
+            // an operation begun in the anaesthesia system, its surgeon signed; the visit's admission record
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, operationname_vchr, anamode_vchr,
+ opstartdate_dat, signsequence_int) values (?, ?, ?, ?, ?, ?, ?)", strVisit, dtmFirst, strHjalriria, "阑尾切除术", "腰麻", dtmFirst.AddHours(2), -31);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_ana_sign (sequenceid_int, hjalririaid_chr, tag_chr, employeeid_chr, employeename_chr) values (?, ?, ?, ?, ?)",
+                -31, strHjalriria, "主刀医师", "0000001", "张医生");
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat) values (?, ?, ?, ?, ?)",
+                strVisit, strHjalriria, strVisit, strVisit, dtmFirst);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr) values (?, ?, '王五')", strVisit, strHjalriria);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into inpatientcasehistory_history (inpatientid, inpatientdate, opendate, status) values (?, ?, ?, 0)", strVisit, dtmFirst, dtmFirst);
+            foreach (string strDiagnosis in new[] { "腹痛待查", "急性阑尾炎" })
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into ipcasehistory_historycontent (inpatientid, inpatientdate, opendate, lastmodifydate, primarydiagnose) values (?, ?, ?, ?, ?)",
+                    strVisit, dtmFirst, dtmFirst, strDiagnosis == "腹痛待查" ? dtmFirst : dtmFirst.AddHours(1), strDiagnosis);
+            try
+            {
+                string[] strTemplate = { "[交班记录--目前诊断]；[手术记录单--手术名称]；[住院病历--入院诊断]" };
+                jalmeDor.Emr.DataEngine.Gui.clsDataShareReplace.s_mthReplaceDataShareValue(strVisit, ref strTemplate);
+                Assert.Equal("肺炎；阑尾切除术；急性阑尾炎", strTemplate[0]);
+                // the share tool opened for the visit (as the editor opens it) names the patient and lists the progress notes by time
+                using (jalmeDor.Emr.DataEngine.Gui.frmDataShareTool frmShare = new jalmeDor.Emr.DataEngine.Gui.frmDataShareTool(strVisit, false))
+                {
+                    Assert.EndsWith("王五", frmShare.Controls.Find("m_lblPatientName", true)[0].Text);
+                    System.Windows.Forms.TreeNode trnNotes = ((System.Windows.Forms.TreeView)frmShare.Controls.Find("m_trvDataShare", true)[0]).Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text == "病程记录");
+                    Assert.Equal(2, trnNotes.Nodes.Count);
+                }
+
+                jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain objShare = new jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain();
+                jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain.stuDiseaseType[] stuNotes;
+                objShare.m_lngGetAllDiseaseRecord(strVisit, out stuNotes);
+                Assert.Equal(new[] { "日常病程", "主治医师查房" }, stuNotes.Select(n => n.m_strDiseaseType));
+                jalmeDor.Emr.DataEngine.Gui.clsDataShareToolDomain.stuGeneralDiseaseInfoShare stuNote;
+                objShare.m_lngGetLatestDiseaseRecord(strVisit, dtmFirst.AddHours(12).ToString("yyyy-MM-dd HH:mm:ss"), out stuNote);
+                Assert.Equal("热退", stuNote.m_strRecordContent);
+                // the first page's operations carry the signed surgeon
+                jalmeDor.Emr.Base.Gui.clsOperationRecordDoctorShareDomain.stuBaseOperationValue[] stuOperations;
+                new jalmeDor.Emr.Base.Gui.clsOperationRecordDoctorShareDomain().m_lngGetBaseOperationValueArr(strVisit, out stuOperations);
+                Assert.Equal("张医生", Assert.Single(stuOperations).m_strOperationDoctorName);
+                // 130's 病历摘要 from the admission record
+                object objSummary = Activator.CreateInstance(typeof(WpfControlLib.DataDomain.clsEmrAcrossBorrowDeptDomain).Assembly.GetType("WpfControlLib.clsGetEMRShareDataDomain"), true);
+                object[] objArgs = { strVisit, null };
+                objSummary.GetType().GetMethod("m_lngGetPatientCaseSummary").Invoke(objSummary, objArgs);
+                Assert.Contains("<DIAGNOSIS>急性阑尾炎</DIAGNOSIS>", (string)objArgs[1]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_trackrecord where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ana_requisition where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ana_sign where sequenceid_int = ?", -31);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strVisit);
+                foreach (string strTable in new[] { "inpatientcasehistory_history", "ipcasehistory_historycontent" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inpatientid = ?", strVisit);
+            }
+        }
+        [Fact]
         public void Review_ACommittedRecordWaitsAtItsDepartmentsFirstGroup_PassesToTheSecond_AndIsReturnedThereWithRemarks()
         {
             s_mthLoginAsAdmin();
@@ -916,6 +1015,14 @@ namespace jalmeDor.Tests
             objNotices.m_lngGetRecordContentWithServ(new[] { strAskedDept }, out objWaiting);
             jalmeDor.Emr.ValueObject.clsConsultationCPRecordContent objRequest = Assert.Single(objWaiting);
             Assert.Equal("发热三天，抗感染无效", objRequest.m_strCaseHistory);
+            // 会诊通知 (frmEMR_RemindConsultation) counts it by its consultation time
+            jalmeDor.Emr.ValueObject.clsConsultationRecordContent[] objNotice = null;
+            jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsConsultationService>().m_lngGetUnSignContent(
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, new[] { strAskedDept }, ref objNotice);
+            Assert.Equal(dtmOpen.AddHours(2), Assert.Single(objNotice).m_dtmConsultationDate);
+            // while it waits, the patient selection may switch to the applying department
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>().m_blnCheckIfCanSetBedDept(
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, "0000101"));
 
             objRequest.m_strConsultationIdea = "改用三代头孢";
             Assert.True(objNotices.m_lngModifyRecord2DB(objRequest, strAskedDept) > 0);
@@ -1136,12 +1243,39 @@ namespace jalmeDor.Tests
                 new global::Emr.Editor.clsEditorDomain().m_lngGetOrderNameByPatient(strVisit, out lstOrdered);
                 Assert.Equal("胸部CT", lstRequired.Single(o => o.m_strOrderId == strOrder).m_strOrderName);
                 Assert.Equal(new[] { strOrder }, lstOrdered.Select(o => o.m_strOrderId));
+                // the editor's 文书医嘱 check of the visit: one record written, one order given under relation 1
+                global::Emr.EditorToolValueObject.clsCaseVsOrder[] objCounts;
+                new global::Emr.Editor.clsEditorDomain().m_lngGetCaseOrderRelByCaseID(strVisit, out objCounts);
+                global::Emr.EditorToolValueObject.clsCaseVsOrder objCount = objCounts.Single(o => o.m_strOrderId == strOrder);
+                Assert.Equal(new[] { 1, 1, 1 }, new[] { objCount.m_intCaseCount, objCount.m_strOrderCount, objCount.m_intRelation });
             }
             finally
             {
                 objAdvice.m_lngDelALLCaseOrderRelByOrderId(strOrder, "1");
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strVisit);
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_bih_orderdic where orderdicid_chr = ?", strOrder);
+            }
+        }
+        [Fact]
+        public void ConsistentParagraph_SavedFromARecord_IsBroughtOutForTheVisitWithItsLatestContent()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            global::Emr.Editor.clsEditorDomain objEditor = new global::Emr.Editor.clsEditorDomain();
+            try
+            {
+                foreach (string strComplaint in new[] { "咳嗽三天", "咳嗽五天" })
+                {
+                    Assert.True(objEditor.m_lngSaveParagraphInfo(strVisit, new[] { new global::Emr.EditorToolValueObject.clsParagraphVO { m_strParagraphID = "000000000001",
+                        m_strParagraphName = "主诉", m_strContent = strComplaint } }, new Dictionary<string, string> { { "000000000001", "<Paragraph>" + strComplaint + "</Paragraph>" } }) > 0);
+                }
+                System.Data.DataTable dtbParagraphs = null;
+                objEditor.m_lngPatientInfo(strVisit, ref dtbParagraphs);
+                Assert.Equal("<Paragraph>咳嗽五天</Paragraph>", Assert.Single(dtbParagraphs.Rows.Cast<System.Data.DataRow>())["paragraphvaluexml_vchr"]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_case_paragraph_data where registerid_chr = ?", strVisit);
             }
         }
         [Fact]

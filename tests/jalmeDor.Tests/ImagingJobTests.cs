@@ -38,25 +38,74 @@ namespace jalmeDor.Tests
                 m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
             };
             Assert.True(new clsDomainControlPacsBooking().m_lngAddNewBooking(ref objOrder, new clsWorkItem(), "胸部正位", "") > 0);
-            clsDcl_PacsScreen objDcl = new clsDcl_PacsScreen();
-            clsImageReportInfo objInfo;
-            objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
-            Assert.Equal(-1, objInfo.m_strStatus);
-            objInfo.m_strExamineDesc = "双肺纹理清晰";
-            string strReportID;
-            Assert.True(objDcl.m_lngAddReportData(objInfo, out strReportID) > 0);
-            Assert.True(objDcl.m_lngSubmitReportData(strReportID) > 0);
-            Assert.True(objDcl.m_lngAduitReportData(strReportID, objOrder.m_strORDER_ID_CHR, "0000001", "系统管理员") > 0);
-            objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
-            Assert.Equal(strReportID, objInfo.m_strReportID);
-            Assert.Equal(2, objInfo.m_strStatus);
-            Assert.Equal("系统管理员", objInfo.m_strAduitDoctorName);
-            Assert.Equal("双肺纹理清晰", objInfo.m_strExamineDesc);
-            // The audited report is then listed among the patient's reports by his card number (315's report list: findings in column 7,
-            // check type in column 13).
-            DataTable dtbReports;
-            jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery>().m_lngGetReport(objOrder.m_strPATIENT_NO_CHR, 3, out dtbReports, "0000001");
-            Assert.Equal("双肺纹理清晰 DR", dtbReports.Rows.Cast<DataRow>().Single()[7] + " " + dtbReports.Rows[0][13]);
+            try
+            {
+                clsDcl_PacsScreen objDcl = new clsDcl_PacsScreen();
+                clsImageReportInfo objInfo;
+                objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
+                Assert.Equal(-1, objInfo.m_strStatus);
+                objInfo.m_strExamineDesc = "双肺纹理清晰";
+                string strReportID;
+                Assert.True(objDcl.m_lngAddReportData(objInfo, out strReportID) > 0);
+                Assert.True(objDcl.m_lngSubmitReportData(strReportID) > 0);
+                Assert.True(objDcl.m_lngAduitReportData(strReportID, objOrder.m_strORDER_ID_CHR, "0000001", "系统管理员") > 0);
+                objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
+                Assert.Equal(strReportID, objInfo.m_strReportID);
+                Assert.Equal(2, objInfo.m_strStatus);
+                Assert.Equal("系统管理员", objInfo.m_strAduitDoctorName);
+                Assert.Equal("双肺纹理清晰", objInfo.m_strExamineDesc);
+                // The audited report is then listed among the patient's reports by his card number (315's report list: findings in column 7,
+                // check type in column 13).
+                DataTable dtbReports;
+                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Control.Svc.Inf_clsPacsQuery>().m_lngGetReport(objOrder.m_strPATIENT_NO_CHR, 3, out dtbReports, "0000001");
+                Assert.Equal("双肺纹理清晰 DR", dtbReports.Rows.Cast<DataRow>().Single()[7] + " " + dtbReports.Rows[0][13]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport where reportid in (select reportid from t_opr_pacs_booking_order where order_id_chr = ?)", objOrder.m_strORDER_ID_CHR);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_pacs_booking_order where order_id_chr = ?", objOrder.m_strORDER_ID_CHR);
+            }
+        }
+
+        [Fact]
+        public void PacsRequestIsListedForRegistrationUntilRegisteredFromIt()
+        {
+            // 318's 检查申请单: a doctor's charged 放射检查申请 of today is listed (every request type when no PACS module names its
+            // types); registering an examination from it marks it registered (1).
+            s_mthLoginAsAdmin();
+            string strApplyID = "74" + DateTime.Now.Ticks.ToString().Substring(9);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, applydate, finishdate, name, sex, age, cardno,
+  diagnosepart, deleted, typeid, submitted, status_int, deptid_chr, department, doctorname, applytitle, hjalririaid_chr)
+  values (?, ?, ?, '李四', '男', '56岁', '0000039001', '胸部正位', 0, '1', 1, 0, '0000101', '内科', '系统管理员', '放射检查申请', '0000001')",
+                strApplyID, DateTime.Now, DateTime.Today);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
+  attachid_vchr, status_int) values (?, '0000001', 1, 1, ?, 1)", strApplyID, strApplyID);
+            try
+            {
+                jalmeDor.Pacs.Opr.Register.Svc.Inf_clsPACS_QuerySvc objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Opr.Register.Svc.Inf_clsPACS_QuerySvc>();
+                Func<jalmeDor.Pacs.ValueObject.clsApplyRecord> listed = () =>
+                {
+                    jalmeDor.Pacs.ValueObject.clsApplyRecord[] objApplies;
+                    objQuery.m_lngGetApplyInfo(DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1), "", "0000001", out objApplies);
+                    return objApplies.Single(a => a.m_strApplyID == strApplyID);
+                };
+                Assert.Equal("李四 胸部正位 0", listed().m_strName + " " + listed().m_strDiagnosePart + " " + listed().m_strSTATUS_INT);
+                clsPacsBookingOrder objOrder = new clsPacsBookingOrder
+                {
+                    m_strPATIENT_NAME_VCHR = "李四", m_strPATIENT_NO_CHR = "0000039001", m_strCATEGORY_ID_CHR = "0003", m_intPSTATUS_INT = 1,
+                    m_strAPP_ORDER_ID_CHR = strApplyID, m_intAPP_ORDER_FLAG_INT = 1, m_strSysFrom = "1", m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+                };
+                string strStep;
+                objQuery.m_lngGetScheprostepId(out strStep);
+                Assert.True(new clsDomainControlPacsBooking().m_lngAddNewBooking(ref objOrder, new clsWorkItem { m_strScheprostepId = strStep, m_strParts = new[] { "胸部正位" } }, "胸部正位", "") > 0);
+                Assert.Equal("1", listed().m_strSTATUS_INT);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_pacs_booking_order where app_order_id_chr = ?", strApplyID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr = ?", strApplyID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
+            }
         }
 
         [Fact]
@@ -201,6 +250,7 @@ namespace jalmeDor.Tests
             Assert.DoesNotContain(dtbDevices.Rows.Cast<DataRow>(), r => r["id_vchr"].ToString() == objDevice.m_strId);
             objDomain.m_lngHavedDeviceInfos("127.0.0.1", intPort, "pdf", out blnHaved);
             Assert.False(blnHaved);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_deviceinfo where id_vchr = ?", objDevice.m_strId);
         }
 
         [Fact]
@@ -365,26 +415,35 @@ namespace jalmeDor.Tests
   '0000101', '0000001', '系统管理员', '0000001')", strApplyID);
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
   attachid_vchr, status_int, diagnosepart_vchr) values (?, '0000001', 1, 1, ?, 1, '双肾')", strApplyID, strApplyID);
-            jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation objDomain = new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation();
-            Assert.Equal(new[] { "钱七", "双肾" }, s_lstUltrasoundRequests(objDomain).Where(a => a.m_strApplyID == strApplyID).Select(a => new[] { a.m_strName, a.m_strDiagnosepart }).Single());
-            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> lstApply;
-            objDomain.m_lngGetApplyDataByApplyID("3, 4", strApplyID, out lstApply);
-            Assert.Equal("0000039003", lstApply.Single().m_strCardNo);
-
-            jalmeDor.Ris.ValueObject.clsUltraSoundReport objReport = new jalmeDor.Ris.ValueObject.clsUltraSoundReport
+            try
             {
-                m_strPatientName = "钱七", m_strSex = "女", m_strAge = "30", m_strPatientCardID = "0000039003", m_strCheckPart = "双肾", m_strApplyID = strApplyID,
-                m_strDeptID = "0000101", m_strDepName = "内科", m_strApplyDoctorID = "0000001", m_strApplyDoctor = "系统管理员",
-                m_dtmCheckDate = DateTime.Now, m_dtmApplyDate = DateTime.Now, m_strUltrasoundFindings = "双肾大小形态正常。"
-            };
-            string strReportID;
-            Assert.True(objDomain.m_lngCreateNewReport(new System.Collections.Generic.List<string> { strApplyID }, objReport, out strReportID) > 0);
-            Assert.DoesNotContain(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
-            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationSvc>().m_lngCommit(strReportID, "0000001") > 0);
-            Assert.True(objDomain.m_lngAuditBSReport(strReportID) > 0);
-            System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport> lstReport;
-            objDomain.m_lngGetReportInfoByRptID(strReportID, out lstReport);
-            Assert.Equal(new object[] { 2, "双肾大小形态正常。", strApplyID }, lstReport.Select(r => new object[] { r.m_intStatus, r.m_strUltrasoundFindings, r.m_strApplyID }).Single());
+                jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation objDomain = new jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation();
+                Assert.Equal(new[] { "钱七", "双肾" }, s_lstUltrasoundRequests(objDomain).Where(a => a.m_strApplyID == strApplyID).Select(a => new[] { a.m_strName, a.m_strDiagnosepart }).Single());
+                System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> lstApply;
+                objDomain.m_lngGetApplyDataByApplyID("3, 4", strApplyID, out lstApply);
+                Assert.Equal("0000039003", lstApply.Single().m_strCardNo);
+
+                jalmeDor.Ris.ValueObject.clsUltraSoundReport objReport = new jalmeDor.Ris.ValueObject.clsUltraSoundReport
+                {
+                    m_strPatientName = "钱七", m_strSex = "女", m_strAge = "30", m_strPatientCardID = "0000039003", m_strCheckPart = "双肾", m_strApplyID = strApplyID,
+                    m_strDeptID = "0000101", m_strDepName = "内科", m_strApplyDoctorID = "0000001", m_strApplyDoctor = "系统管理员",
+                    m_dtmCheckDate = DateTime.Now, m_dtmApplyDate = DateTime.Now, m_strUltrasoundFindings = "双肾大小形态正常。"
+                };
+                string strReportID;
+                Assert.True(objDomain.m_lngCreateNewReport(new System.Collections.Generic.List<string> { strApplyID }, objReport, out strReportID) > 0);
+                Assert.DoesNotContain(s_lstUltrasoundRequests(objDomain), a => a.m_strApplyID == strApplyID);
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ris.Opr.US.Gui.Inf_clsBultrasoundWorkStationSvc>().m_lngCommit(strReportID, "0000001") > 0);
+                Assert.True(objDomain.m_lngAuditBSReport(strReportID) > 0);
+                System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsUltraSoundReport> lstReport;
+                objDomain.m_lngGetReportInfoByRptID(strReportID, out lstReport);
+                Assert.Equal(new object[] { 2, "双肾大小形态正常。", strApplyID }, lstReport.Select(r => new object[] { r.m_intStatus, r.m_strUltrasoundFindings, r.m_strApplyID }).Single());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_us_report where applyid_chr = ?", strApplyID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr = ?", strApplyID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
+            }
         }
 
         [Fact]
@@ -658,6 +717,8 @@ namespace jalmeDor.Tests
             objDcl.m_lngDelDeviceFtpInfo(strId);
             objDcl.m_lngGetDeviceFtpInfos(out dtbDevice);
             Assert.DoesNotContain(dtbDevice.Rows.Cast<DataRow>(), r => r["Id_vchr"].ToString() == strId);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_ecg_patientfile where deviceinfoid_vchr = ?", strId);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_ecg_deviceftpinfo where id_vchr = ?", strId);
         }
 
         [Fact]
@@ -1069,7 +1130,9 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
         public void PacsStatisticsCountTheAuditedReportsByPartAndEachDoctorsWrittenAndAuditedReports()
         {
             // 320's 影像统计 (clsReportPresenter) for a hospital of its own: 部位统计 counts the audited reports by check part, of one part
-            // when chosen; 医生工作量统计 counts each doctor's written (1, 2) and audited (2) reports, a report of two parts once; a report outside the dates is left out.
+            // when chosen; 医生工作量统计 counts each doctor's written (1, 2) and audited (2) reports, a report of two parts once; the reports of a
+            // category are listed with their status (a row per part); 医生工作量 of the ultrasound (BU) categories counts theirs alone; a report outside
+            // the dates is left out.
             s_mthLoginAsAdmin();
             const string strHosp = "T42D";
             Action<string> exec = strSql => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strHosp);
@@ -1090,6 +1153,14 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
                     Assert.Equal("头颅 2", shown("partname partcount"));
                     objPresenter.m_mthGenerateReport("4", new DateTime(2031, 4, 1), new DateTime(2031, 4, 30), strHosp);
                     Assert.Equal("甲医生 2 0|乙医生 1 2", shown("姓名 报告数 审核数"));
+                    objPresenter.m_mthGetReportNew("0002", new DateTime(2031, 4, 1), new DateTime(2031, 4, 30), strHosp);
+                    Assert.Equal("R1 2|R1 2|R2 2|R3 1", shown("reportid status"));
+                    // 医生工作量 of the ultrasound categories (named BU) counts only their reports.
+                    exec("insert into t_bse_pacs_check_category (category_id_chr, hjalririaid_chr, category_name_vchr) values ('T42B', ?, 'BU超声')");
+                    exec("insert into imagereport (reportid, hjalririaid_chr, reportdate, status, reportdoctorid, aduitdoctorid) values ('R5', ?, timestamp '2031-04-05 09:00', 2, 'E2', 'E1')");
+                    exec("insert into t_opr_pacs_booking_order (order_id_chr, hjalririaid_chr, reportid, part_id_chr, part_vchr, category_id_chr) values ('O6', ?, 'R5', 'P3', '肝胆', 'T42B')");
+                    objPresenter.m_mthGenerateReport("10", new DateTime(2031, 4, 1), new DateTime(2031, 4, 30), strHosp);
+                    Assert.Equal("甲医生 0 1|乙医生 1 0", shown("姓名 报告数 审核数"));
                 }
             }
             finally
@@ -1097,6 +1168,7 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
                 exec("delete from t_opr_pacs_booking_order where hjalririaid_chr = ?");
                 exec("delete from imagereport where hjalririaid_chr = ?");
                 exec("delete from t_bse_employee where hjalririaid_chr = ?");
+                exec("delete from t_bse_pacs_check_category where hjalririaid_chr = ?");
             }
         }
 

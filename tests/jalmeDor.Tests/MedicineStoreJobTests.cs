@@ -229,6 +229,469 @@ values (?, '0000001', ?, '0000431', 'D1', ? || 'a', 10, 1, 2, ?), (?, '0000001',
             }
         }
 
+        /// <summary>Books ledger lines of a test's own medicine: each line (ledger, bill, type, amount, price, operator, dept, day).</summary>
+        private static void s_mthBookLedger(string p_strMed, params object[][] p_objLines)
+        {
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            foreach (object[] objLine in p_objLines)
+            {
+                string strLedger = (string)objLine[0];
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into " + strLedger + " (seriesid_int, hjalririaid_chr, medicineid_chr, medicinetypeid_chr, drugstoreid_int, "
+                    + (strLedger == "t_ds_recipeaccount_detail" ? "outpatrecipeid_chr" : "putmeddetailid_chr")
+                    + ", type_int, ipamount_int, ipretailprice_int, operatorid_chr, deptid_chr, operatedate_dat) values (?, '0000001', ?, '1', '0000431', ?, ?, ?, ?, ?, ?, ?)",
+                    lngSeries++, p_strMed, objLine[1], objLine[2], objLine[3], objLine[4], objLine[5], objLine[6], objLine[7]) > 0);
+            }
+        }
+
+        [Fact]
+        public void PharmacyWorkloadCountsEachOperatorsBillsLinesAndSums()
+        {
+            // Two prescriptions (three lines) given out by admin and a return in the outpatient pharmacy, and two ward put bills
+            // with a returned line: the dispensing workload counts admin's prescriptions and lines, the put workload his bills,
+            // and the ward statistics net the returned line against its ward.
+            s_mthLoginAsAdmin();
+            string strMed = "MW" + DateTime.Now.Ticks.ToString().Substring(8);
+            DateTime dtmDay = new DateTime(2025, 11, 3, 9, 0, 0);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr)
+values (?, '0000001', '氨溴索片', '1', ?, '片')", strMed, strMed) > 0);
+                s_mthBookLedger(strMed,
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 10, 1, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 5, 1, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "b", 2, 2, 1, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "b", 1, 2, 1, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_putmedaccount_detail", strMed + "p", 2, 4, 1, "0000001", "W" + strMed, dtmDay },
+                    new object[] { "t_ds_putmedaccount_detail", strMed + "q", 2, 6, 1, "0000001", "W" + strMed, dtmDay },
+                    new object[] { "t_ds_putmedaccount_detail", strMed + "q", 1, 1, 1, "0000001", "W" + strMed, dtmDay });
+                Type typ = typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport);
+                object[] objArgs = { "0043", "0000001", dtmDay.Date, dtmDay.Date.AddDays(1), null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_RptDispenseReport"), "m_lngGetDispenseReport", objArgs) > 0);
+                DataRow dr = ((DataTable)objArgs[4]).Rows.Cast<DataRow>().Single();
+                Assert.Equal("admin:2:3:17", dr["empno_chr"] + ":" + dr["recipecount"] + ":" + dr["linecount"] + ":" + Convert.ToDecimal(dr["totalmoney"]).ToString("0"));
+                objArgs = new object[] { dtmDay.Date, dtmDay.Date.AddDays(1), "0043", "0000001", null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_PutMedWordloadQuery"), "m_lngGetWordloadInfoWM", objArgs) > 0);
+                dr = ((DataTable)objArgs[4]).Rows.Cast<DataRow>().Single();
+                Assert.Equal("2:2:10", dr["totleputreq"] + ":" + dr["totlputmed"] + ":" + Convert.ToDecimal(dr["totalmoney"]).ToString("0"));
+                objArgs = new object[] { dtmDay.Date, dtmDay.Date.AddDays(1), null };
+                s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_PutMedStatictistByNurseUnit"), "m_mthGetSatictistDetailInfo", objArgs);
+                dr = ((DataTable)objArgs[2]).Rows.Cast<DataRow>().Single(r => r["areaid_chr"].ToString() == "W" + strMed);
+                Assert.Equal("9:9", Convert.ToDecimal(dr["amount"]).ToString("0") + ":" + Convert.ToDecimal(dr["totalmoney"]).ToString("0"));
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void RecipeReportsGroupByPatientIdentityAndByCostlyMedicineSort()
+        {
+            // Two self-paying prescriptions and one insured one (two lines) of a costly medicine of a sort: the identity report
+            // counts prescriptions per pay type, the special-medicine report keeps the costly medicine only when asked for
+            // costly ones, and the sort summary adds its amount net of a return.
+            s_mthLoginAsAdmin();
+            string strMed = "MI" + DateTime.Now.Ticks.ToString().Substring(8);
+            DateTime dtmDay = new DateTime(2025, 10, 5, 9, 0, 0);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr, iscostly_chr, basicmedicine_int)
+values (?, '0000001', '人血白蛋白', '1', ?, '瓶', 'T', 97)", strMed, strMed) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_medicinesort (msortcode_vchr, hjalririaid_chr, msortname_vchr) values ('97', '0000001', '血液制品')");
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, paytypeid_chr)
+values (? || 'a', '0000001', '0001'), (? || 'b', '0000001', '0001'), (? || 'c', '0000001', '0301')", strMed, strMed, strMed) > 0);
+                s_mthBookLedger(strMed,
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 1, 300, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "b", 2, 2, 300, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "c", 2, 1, 300, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "c", 2, 1, 300, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "b", 1, 1, 300, "0000001", "D1", dtmDay });
+                object objDomain = s_objDomain(typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport), "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_RecipeByIdentityReport");
+                object[] objArgs = { false, "0043", dtmDay.Date, dtmDay.Date.AddDays(1), 0, null, null, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetRecipeByIdentity", objArgs) > 0);
+                Assert.Equal(new[] { "自费:2:600", "广州医保:1:600" }, ((DataTable)objArgs[5]).Rows.Cast<DataRow>()
+                    .Select(r => r["paytypename_vchr"] + ":" + r["cfs"] + ":" + Convert.ToDecimal(r["je"]).ToString("0")).ToArray());
+                Assert.Equal(3, (int)objArgs[7]);
+                objDomain = s_objDomain(typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport), "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_RecipeBySpecialMedicineReport");
+                Func<string, int, DataTable> fncQuery = (p_strMethod, p_intType) =>
+                {
+                    object[] objQuery = { false, "0043", dtmDay.Date, dtmDay.Date.AddDays(1), p_intType, 1, null };
+                    Assert.True((long)s_objCall(objDomain, p_strMethod, objQuery) > 0);
+                    return (DataTable)objQuery[6];
+                };
+                Assert.Equal("4:1200", fncQuery("m_lngGetRecipeBySpecialMedicine", 1).Rows.Cast<DataRow>().Where(r => r["medicineid_chr"].ToString() == strMed)
+                    .Select(r => Convert.ToDecimal(r["ipamount"]).ToString("0") + ":" + Convert.ToDecimal(r["sumprice"]).ToString("0")).Single());
+                Assert.DoesNotContain(fncQuery("m_lngGetRecipeBySpecialMedicine", 2).Rows.Cast<DataRow>(), r => r["medicineid_chr"].ToString() == strMed);
+                Assert.Equal("血液制品:3:4", fncQuery("m_lngGetRecipeByMedicineSort_summary", 0).Rows.Cast<DataRow>().Where(r => r["msortcode_vchr"].ToString() == "97")
+                    .Select(r => r["msortname_vchr"] + ":" + r["cfs"] + ":" + Convert.ToDecimal(r["ipamount"]).ToString("0")).Single());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr like ? || '_'", strMed);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_medicinesort where msortcode_vchr = '97'");
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void PharmacyRevenueAndSurchargeNetReturnsAgainstWhatWasGivenOut()
+        {
+            // The outpatient pharmacy gave out 10 tablets at 2 and took 2 back: its revenue report shows 20 in, 4 out, 16 net for
+            // western medicines, and at a wholesale price of 24 a box of 24 the month's markup is 16 - 8.
+            s_mthLoginAsAdmin();
+            string strMed = "MS" + DateTime.Now.Ticks.ToString().Substring(8);
+            DateTime dtmDay = new DateTime(2025, 9, 5, 9, 0, 0);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr, tradeprice_mny, packqty_dec)
+values (?, '0000001', '硝苯地平片', '1', ?, '片', 24, 24)", strMed, strMed) > 0);
+                s_mthBookLedger(strMed,
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 10, 2, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 1, 2, 2, "0000001", "D1", dtmDay });
+                Type typ = typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport);
+                object[] objArgs = { 1, "0000001", new[] { "0043" }, new[] { "1" }, "2025-09-05", "2025-09-05", null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_PharmacyRevenueExpenditureReport"), "m_lnGetPharmacyRevenue", objArgs) > 0);
+                Assert.Equal("门诊西药房:20:4:16", ((DataTable)objArgs[6]).Rows.Cast<DataRow>()
+                    .Select(r => r["medstorename_vchr"] + ":" + string.Join(":", new[] { "revenue_mny", "expenditure_mny", "balance_mny" }.Select(c => Convert.ToDecimal(r[c]).ToString("0")))).Single());
+                objArgs = new object[] { "0000431", new DateTime(2025, 9, 1), new DateTime(2025, 9, 30), null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_MedicineDrugsSurchargeReport"), "m_lngGetDrugsSurcharge", objArgs) > 0);
+                Assert.Equal("2025-09:16:8:8", ((DataTable)objArgs[3]).Rows.Cast<DataRow>()
+                    .Select(r => r["month_chr"] + ":" + string.Join(":", new[] { "retailmoney", "trademoney", "surchargemoney" }.Select(c => Convert.ToDecimal(r[c]).ToString("0")))).Single());
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void PharmacyInOutStatisticsSplitGivenOutFromReturnedAndFlagBadStock()
+        {
+            // An injection given out (3 ampoules at 5) and one brought back in the outpatient pharmacy: the in/out statistics
+            // by preparation type put the return in and the dispensing out, the detail query marks the return 退药, and a
+            // batch of it with negative stock and an expired one show in the exception report while a good batch does not.
+            s_mthLoginAsAdmin();
+            string strMed = "ME" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            DateTime dtmDay = new DateTime(2025, 8, 7, 9, 0, 0);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr, medicinepreptype_chr)
+values (?, '0000001', '地塞米松注射液', '1', ?, '支', '03')", strMed, strMed) > 0);
+                s_mthBookLedger(strMed,
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 3, 5, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 1, 1, 5, "0000001", "D1", dtmDay });
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, oprealgross_int, validperiod_dat, status)
+values (?, '0000001', '0000431', ?, -2, ?, 1), (?, '0000001', '0000431', ?, 4, ?, 1), (?, '0000001', '0000431', ?, 4, ?, 1)",
+                    lngSeries, strMed, DateTime.Now.AddYears(1), lngSeries + 1, strMed, DateTime.Now.AddDays(-1), lngSeries + 2, strMed, DateTime.Now.AddYears(1)) > 0);
+                Type typ = typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport);
+                object objDomain = s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_InOutStorageStatistics");
+                Func<string, string> fncInjection = p_strMethod =>
+                {
+                    object[] objArgs = { dtmDay.Date, dtmDay.Date.AddDays(1), "0043", null };
+                    Assert.True((long)s_objCall(objDomain, p_strMethod, objArgs) > 0);
+                    return ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Where(r => r["medicinepreptype_chr"].ToString() == "03")
+                        .Select(r => r["medicinepreptypename_vchr"] + ":" + Convert.ToDecimal(r["retailmoney"]).ToString("0")).Single();
+                };
+                Assert.Equal("注射剂:5", fncInjection("m_GetDate"));
+                Assert.Equal("注射剂:15", fncInjection("m_GetOutDate"));
+                object[] objDetail = { "0043", dtmDay.Date, dtmDay.Date.AddDays(1), "退药", null, null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_DrugDetailQuery"), "m_lngDrugDetailQuery", objDetail) > 0);
+                Assert.Equal("退药:1", ((DataTable)objDetail[4]).Rows.Cast<DataRow>().Where(r => r["medicineid_chr"].ToString() == strMed)
+                    .Select(r => r["typestate"] + ":" + Convert.ToDecimal(r["ipamount_int"]).ToString("0")).Single());
+                object[] objException = { "0043", false, null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_ExceptionMeidicineReport"), "m_lngGetExceptionMedicineReport", objException) > 0);
+                Assert.Equal(new[] { "负库存", "已过期" }, ((DataTable)objException[2]).Rows.Cast<DataRow>().Where(r => r["medicineid_chr"].ToString() == strMed)
+                    .Select(r => r["exceptiontype"].ToString()).OrderBy(x => x == "已过期").ToArray());
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void PharmacyAccountPeriodSumsItsLedgerAndShortStockIsAskedInPacks()
+        {
+            // A closed account period of the outpatient pharmacy gave out 12 tablets and took 2 back; its statistics show that,
+            // and with 5 tablets left the not-enough report asks for the 5 missing as one pack of 10 rounded up, none rounded down.
+            s_mthLoginAsAdmin();
+            string strMed = "MA" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            DateTime dtmDay = new DateTime(2025, 7, 9, 9, 0, 0);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr, opunit_chr, packqty_dec)
+values (?, '0000001', '甲硝唑片', '1', ?, '片', '盒', 10)", strMed, strMed) > 0);
+                s_mthBookLedger(strMed,
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 12, 1, "0000001", "D1", dtmDay },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 1, 2, 1, "0000001", "D1", dtmDay.AddDays(1) });
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_ds_recipeaccount_detail set accountid_chr = ? where medicineid_chr = ?", strMed, strMed);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, iprealgross_int, status)
+values (?, '0000001', '0000431', ?, 5, 1)", lngSeries, strMed) > 0);
+                Type typ = typeof(jalmeDor.Med.Store.Rpt.Pharmacy.Gui.frmRecipeByMedicineDeptReport);
+                object objDomain = s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_AccountMedicineStatistics");
+                DataRow drPeriod = ((DataTable)s_objCallOut(objDomain, "m_lngGetAccountPeriod", "0000431")).Rows.Cast<DataRow>().Single(r => r["accountid_chr"].ToString() == strMed);
+                Assert.Equal(dtmDay.AddDays(1), Convert.ToDateTime(drPeriod["endtime_dat"]));
+                object[] objArgs = { "0000431", strMed, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngMedicineAccountStatistics", objArgs) > 0);
+                Assert.Equal("12:2:10", ((DataTable)objArgs[2]).Rows.Cast<DataRow>().Select(r => string.Join(":", new[] { "opsendamount", "returnamount", "outmoney" }
+                    .Select(c => Convert.ToDecimal(r[c]).ToString("0")))).Single());
+                objDomain = s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Pharmacy.Gui.clsDcl_NotEnoughAskReport");
+                Func<bool, DataRow> fncLack = p_blnUp =>
+                {
+                    object[] objQuery = { "0000431", false, true, dtmDay.Date, dtmDay.Date.AddDays(2), strMed, p_blnUp, null };
+                    Assert.True((long)s_objCall(objDomain, "m_lngGetNotEnoughReport", objQuery) > 0);
+                    return ((DataTable)objQuery[7]).Rows.Cast<DataRow>().Single();
+                };
+                Assert.Equal("10:5:5:1", string.Join(":", new[] { "sendamount", "realgross", "lackamount", "askamount" }.Select(c => Convert.ToDecimal(fncLack(true)[c]).ToString("0"))));
+                Assert.Equal(0d, Convert.ToDouble(fncLack(false)["askamount"]));
+            }
+            finally
+            {
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void StoreReportsReadTheStoresInAndOutLedger()
+        {
+            // A store of its own takes in 10 boxes from a vendor in June, gives 4 to a department, sends 1 back to the vendor and
+            // scraps 1, then takes in 5 in July: the vendor report shows the intake, the out report both receivers, the reject
+            // report the return, the medicine account splits the lines, and July's month account starts from June's 40 yuan.
+            s_mthLoginAsAdmin();
+            string strMed = "MK" + DateTime.Now.Ticks.ToString().Substring(8);
+            string strStore = "K" + strMed, strVendor = "V" + strMed, strDept = "D" + strMed;
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, opunit_chr)
+values (?, '0000001', '头孢呋辛钠', '1', ?, '盒')", strMed, strMed) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_vendor (vendorid_chr, hjalririaid_chr, vendorname_vchr) values (?, '0000001', '白云山医药')", strVendor) > 0);
+                object[][] objLines =
+                {
+                    new object[] { 1, strVendor, 10, new DateTime(2025, 6, 3), "202506" }, new object[] { 2, strDept, 4, new DateTime(2025, 6, 10), "202506" },
+                    new object[] { 2, strVendor, 1, new DateTime(2025, 6, 12), "202506" }, new object[] { 5, null, 1, new DateTime(2025, 6, 15), "202506" },
+                    new object[] { 1, strVendor, 5, new DateTime(2025, 7, 2), "202507" }
+                };
+                foreach (object[] objLine in objLines)
+                {
+                    Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ms_account_detail (seriesid_int, hjalririaid_chr, storageid_chr, medicineid_chr, chittyid_vchr, type_int, deptid_chr, amount_int, callprice_int, retailprice_int, operatedate_dat, accountid_chr, status_int)
+values (?, '0000001', ?, ?, ?, ?, ?, ?, 8, 10, ?, ?, 1)", lngSeries++, strStore, strMed, "C" + lngSeries, objLine[0], objLine[1], objLine[2], objLine[3], objLine[4]) > 0);
+                }
+                Type typ = typeof(jalmeDor.Med.Store.Rpt.Custom.Gui.clsDcl_LedgerInquiry);
+                DateTime dtmBegin = new DateTime(2025, 6, 1), dtmEnd = new DateTime(2025, 6, 30, 23, 59, 59);
+                Func<string, string, object[], DataTable> fncQuery = (p_strClass, p_strMethod, p_objArgs) =>
+                {
+                    Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Custom.Gui." + p_strClass), p_strMethod, p_objArgs) > 0);
+                    return (DataTable)p_objArgs.Last(o => o is DataTable);
+                };
+                Func<DataRow, string> fncSums = r => r["deptname_vchr"] + ":" + string.Join(":", new[] { "amount", "callsum", "retailsum" }.Select(c => Convert.ToDecimal(r[c]).ToString("0")));
+                object[] objArgs = { strStore, "", "", dtmBegin, dtmEnd, new DataTable() };
+                Assert.Equal("白云山医药:10:80:100", fncSums(fncQuery("clsDcl_InStorageVendor", "m_lngGetInStorageVendor", objArgs).Rows.Cast<DataRow>().Single()));
+                objArgs = new object[] { strStore, "", "", dtmBegin, dtmEnd, new DataTable() };
+                Assert.Equal(new[] { strDept + ":4", strVendor + ":1" }, fncQuery("clsDcl_AmountOutStorage", "m_lngGetAmountOutStorage", objArgs).Rows.Cast<DataRow>()
+                    .Select(r => r["deptid_chr"] + ":" + Convert.ToDecimal(r["amount"]).ToString("0")).ToArray());
+                objArgs = new object[] { strStore, dtmBegin, dtmEnd, new DataTable() };
+                Assert.Equal("白云山医药:1:8:10", fncSums(fncQuery("clsDcl_RejectRpt", "m_GetDate", objArgs).Rows.Cast<DataRow>().Single()));
+                objArgs = new object[] { dtmBegin, dtmEnd, strStore, strMed, "", "", null };
+                Assert.True((long)s_objCall(s_objDomain(typ, "jalmeDor.Med.Store.Rpt.Custom.Gui.clsDcl_MedicineAccountDetail"), "m_lngGetMedicineAccountDetail", objArgs) > 0);
+                clsMS_MedicineAccountDetailVO objVO = (clsMS_MedicineAccountDetailVO)objArgs[6];
+                Assert.Equal(new[] { 10d, 4d, 1d, 1d }, new[] { objVO.m_dblInAmount, objVO.m_dblOutAmount, objVO.m_dblRejectAmount, objVO.m_dblOutStorageAmount });
+                objArgs = new object[] { "202507", strStore, new DataTable() };
+                DataRow drMonth = fncQuery("clsDcl_MedicineMonthAccount", "m_lngQueryAccountMonth", objArgs).Rows.Cast<DataRow>().Single();
+                Assert.Equal("40:50:0:90", string.Join(":", new[] { "beginretailfigure_int", "instorageretailfigure_int", "outstorageretailfigure_int", "endretailfigure_int" }
+                    .Select(c => Convert.ToDecimal(drMonth[c]).ToString("0"))));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ms_account_detail where medicineid_chr = ?", strMed);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_vendor where vendorid_chr = ?", strVendor);
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void PharmacyInventoryAccountTakesStoreIssuesReturnsAndDispensing()
+        {
+            // The store issues 3 boxes to the outpatient pharmacy and gets 1 back; the pharmacy gives out 20 tablets and takes
+            // 2 back: the pharmacy's inventory account shows 3 in and 1 out from the store's ledger and 18 dispensed (9 yuan).
+            s_mthLoginAsAdmin();
+            string strMed = "MV" + DateTime.Now.Ticks.ToString().Substring(8);
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            DateTime dtmBegin = new DateTime(2025, 5, 1), dtmEnd = new DateTime(2025, 5, 31, 23, 59, 59);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, ipunit_chr)
+values (?, '0000001', '奥美拉唑肠溶胶囊', '1', ?, '粒')", strMed, strMed) > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ms_account_detail (seriesid_int, hjalririaid_chr, storageid_chr, medicineid_chr, type_int, deptid_chr, amount_int, retailprice_int, operatedate_dat)
+values (?, '0000001', '0043', ?, 2, '0000431', 3, 10, ?), (?, '0000001', '0043', ?, 1, '0000431', 1, 10, ?)", lngSeries, strMed, new DateTime(2025, 5, 2), lngSeries + 1, strMed, new DateTime(2025, 5, 5)) > 0);
+                s_mthBookLedger(strMed,
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 2, 20, 0.5, "0000001", "D1", new DateTime(2025, 5, 6) },
+                    new object[] { "t_ds_recipeaccount_detail", strMed + "a", 1, 2, 0.5, "0000001", "D1", new DateTime(2025, 5, 7) });
+                jalmeDor.Med.Store.Rpt.Custom.Gui.clsDcl_AllInventoryAccount objDomain = new jalmeDor.Med.Store.Rpt.Custom.Gui.clsDcl_AllInventoryAccount();
+                DataTable dtbMoves, dtbRecipe;
+                objDomain.m_lngGetStorageInfoWithStoreID("0043", dtmBegin, dtmEnd, out dtbMoves, strMed);
+                Assert.Equal(new[] { "in:3:30", "out:1:10" }, dtbMoves.Rows.Cast<DataRow>()
+                    .Select(r => r["inout"] + ":" + Convert.ToDecimal(r["amount"]).ToString("0") + ":" + Convert.ToDecimal(r["retailsum"]).ToString("0")).OrderBy(x => x).ToArray());
+                Assert.True(objDomain.m_lngGetRecipeAndPutInfoByStoreID("0043", dtmBegin, dtmEnd, out dtbRecipe, strMed) > 0);
+                Assert.Equal("18:9", dtbRecipe.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["recipeamount"]).ToString("0") + ":" + Convert.ToDecimal(r["recipesum"]).ToString("0")).Single());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ms_account_detail where medicineid_chr = ?", strMed);
+                s_mthDeleteMedicine(strMed);
+            }
+        }
+
+        [Fact]
+        public void MarketingBackstageKeepsChargeCardsAndCouponsUntilDeleted()
+        {
+            // A new charge card type with its card is listed with its price; once its type is deleted the list marks it. A coupon
+            // of a coupon type is saved, changed and listed under its type's name, and a deleted coupon leaves the list.
+            s_mthLoginAsAdmin();
+            object objDomain = s_objDomain(typeof(global::Mkt.Tool.Backstage.Gui.Inf_clsMktBackStageQuerySvc), "Mkt.Tool.Backstage.Gui.clsMktDomain");
+            string strTag = DateTime.Now.Ticks.ToString().Substring(10);
+            string strTypeID = null, strCardID = null, strCouponID = null;
+            try
+            {
+                global::Mkt.Tool.ValueObject.clsWebMoneyVO objMoney = new global::Mkt.Tool.ValueObject.clsWebMoneyVO { m_strTitle = "充值卡" + strTag, m_decPrice = 95, m_decDenomination = 100, m_strHjalririaID = "0000001", m_intStatus = 1 };
+                object[] objArgs = { new global::Mkt.Tool.ValueObject.clsWebTypeVO { typename_vchr = "储值卡" + strTag, hjalririaid_vchr = "0000001" }, objMoney,
+                    new global::Mkt.Tool.ValueObject.clsWebRuleVO { m_strRulename = "满100送5" }, null, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngSaveTypeAndMoney", objArgs) > 0);
+                strTypeID = (string)objArgs[3];
+                strCardID = (string)objArgs[4];
+                Func<DataRow> fncCard = () => ((DataTable)s_objCallOutOnly(objDomain, "m_lngChargeCardList")).Rows.Cast<DataRow>().Single(r => r["id_vchr"].ToString() == strCardID);
+                Assert.Equal("95:满100送5:0", Convert.ToDecimal(fncCard()["price_dec"]).ToString("0") + ":" + fncCard()["rule_vchr"] + ":" + fncCard()["isdeleted_int"]);
+                Assert.True((long)s_objCall(objDomain, "m_lngDeleteType", new object[] { strTypeID, 1 }) > 0);
+                Assert.Equal("1", fncCard()["isdeleted_int"].ToString());
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_web_type (id_vchr, hjalririaid_vchr, typename_vchr, type_int) values (?, '0000001', '代金券', 1)", "T" + strTag);
+                global::Mkt.Tool.ValueObject.clsCouponVO objCoupon = new global::Mkt.Tool.ValueObject.clsCouponVO { m_strTitle = "体检券" + strTag, m_strCouponType = "T" + strTag, m_intGetfree = 1 };
+                objArgs = new object[] { objCoupon, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngSaveCouponVO", objArgs) > 0);
+                strCouponID = (string)objArgs[1];
+                objCoupon.m_strID = strCouponID;
+                objCoupon.m_intAllowdonation = 1;
+                Assert.True((long)s_objCall(objDomain, "m_lngModifyCouponsVO", new object[] { objCoupon }) > 0);
+                Func<DataRow[]> fncCoupon = () => ((DataTable)s_objCallOutOnly(objDomain, "m_lngGetCouponsList")).Rows.Cast<DataRow>().Where(r => r["id_vchr"].ToString() == strCouponID).ToArray();
+                Assert.Equal("代金券:1:1", fncCoupon().Select(r => r["typename_vchr"] + ":" + r["getfree_int"] + ":" + r["allowdonation_int"]).Single());
+                Assert.True((long)s_objCall(objDomain, "m_lngDeleteCoupon", new object[] { new System.Collections.Generic.List<string> { strCouponID } }) > 0);
+                Assert.Empty(fncCoupon());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_type where id_vchr in (?, ?)", strTypeID ?? "", "T" + strTag);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_money where id_vchr = ?", strCardID ?? "");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_coupon where id_vchr = ?", strCouponID ?? "");
+            }
+        }
+
+        [Fact]
+        public void MarketingBackstageChangesAPatientsPointsAndRecordsTheChange()
+        {
+            // A patient with 30 points is found by phone; setting 50 changes the account and leaves a record 30 -> 50 by the
+            // logged-in employee, while an unchanged row records nothing.
+            s_mthLoginAsAdmin();
+            object objDomain = s_objDomain(typeof(global::Mkt.Tool.Backstage.Gui.Inf_clsMktBackStageQuerySvc), "Mkt.Tool.Backstage.Gui.clsMktDomain");
+            string strPhone = "139" + DateTime.Now.Ticks.ToString().Substring(10);
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_web_vpuseraccount (phone_vchr, virtualpersonalid_vchr, hjalririaid_chr, totalpoints) values (?, ?, '0000001', 30)",
+                    strPhone, "VP" + strPhone) > 0);
+                var lstFormat = new System.Collections.Generic.List<string[]> { new[] { "and d.patientcardid_vchr = ? ", strPhone } };
+                object[] objArgs = { lstFormat, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetUserPoints", objArgs) > 0);
+                DataRow dr = ((DataTable)objArgs[1]).Rows.Cast<DataRow>().Single();
+                Assert.Equal("VP" + strPhone + ":30", dr["userid_vchr"] + ":" + dr["totalpoints"]);
+                DataTable dtbGrid = new DataTable();
+                foreach (string strColumn in new[] { "userid_vchr", "姓名", "手机号", "当前积分" }) dtbGrid.Columns.Add(strColumn);
+                dtbGrid.Rows.Add("VP" + strPhone, "", strPhone, "50");
+                Assert.True((long)s_objCall(objDomain, "m_lngModifyUserPoints", new object[] { dtbGrid }) > 0);
+                Assert.True((long)s_objCall(objDomain, "m_lngModifyUserPoints", new object[] { dtbGrid }) > 0);
+                objArgs = new object[] { new System.Collections.Generic.List<string[]> { new[] { "and phone_vchr = ? ", strPhone } }, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetUserRecord", objArgs) > 0);
+                Assert.Equal("30:50:admin", ((DataTable)objArgs[1]).Rows.Cast<DataRow>().Select(r => r["old_points"] + ":" + r["new_points"] + ":" + r["modifyid_chr"]).Single());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_vpuseraccount where phone_vchr = ?", strPhone);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_pointsmodifyrecord where phone_vchr = ?", strPhone);
+            }
+        }
+
+        /// <summary>Calls an internal domain method of the form (out T) and returns the out value.</summary>
+        private static object s_objCallOutOnly(object p_objDomain, string p_strMethod)
+        {
+            object[] objArgs = { null };
+            Assert.True((long)s_objCall(p_objDomain, p_strMethod, objArgs) > 0);
+            return objArgs[0];
+        }
+
+        [Fact]
+        public void CheckResultInterfaceFindsAnInpatientsLabResultsByRegistration()
+        {
+            // An inpatient registration whose inpatient number has a confirmed lab application with two results (one high):
+            // the lab main list by register id shows the application as confirmed and its items carry the high flag.
+            s_mthLoginAsAdmin();
+            string strTag = DateTime.Now.Ticks.ToString().Substring(8);
+            string strRegister = "R" + strTag, strInpatient = "I" + strTag, strApp = "A" + strTag, strSample = "S" + strTag;
+            DateTime dtmIn = new DateTime(2025, 4, 1, 8, 0, 0);
+            Func<string, object[], long> fncExec = (p_strSql, p_objValues) => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(p_strSql, p_objValues);
+            try
+            {
+                Assert.True(fncExec("insert into t_opr_bih_register (registerid_chr, inpatientid_chr, hjalririaid_chr, inpatient_dat, status_int) values (?, ?, '0000001', ?, 1)", new object[] { strRegister, strInpatient, dtmIn }) > 0);
+                Assert.True(fncExec("insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, inpatientid_chr, patientid_chr) values (?, '0000001', ?, ?)", new object[] { strSample, strInpatient, "P" + strTag }) > 0);
+                Assert.True(fncExec("insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values (?, ?, '0000001')", new object[] { strApp, strSample }) > 0);
+                Assert.True(fncExec("insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, check_content_vchr, modify_dat) values (?, '0000001', '肝功能二项', ?)", new object[] { strApp, dtmIn }) > 0);
+                Assert.True(fncExec("insert into t_opr_lis_app_report (application_id_chr, report_group_id_chr, hjalririaid_chr, report_dat, confirm_dat) values (?, 'G1', '0000001', ?, ?)", new object[] { strApp, dtmIn, dtmIn }) > 0);
+                Assert.True(fncExec(@"insert into t_opr_lis_check_result (application_id_chr, apply_unit_id_chr, check_item_id_chr, hjalririaid_chr, modify_dat, status_int, check_item_name_vchr, result_vchr, abnormal_flag_chr, idx_int)
+values (?, 'U1', 'ALT', '0000001', ?, 1, '谷丙转氨酶', '52', 'H', 1), (?, 'U1', 'AST', '0000001', ?, 1, '谷草转氨酶', '20', '', 2)", new object[] { strApp, dtmIn, strApp, dtmIn }) > 0);
+                jalmeDor.Mid.Check.Gui.clsLisCheckResultDomain objLis = new jalmeDor.Mid.Check.Gui.clsLisCheckResultDomain();
+                jalmeDor.Mid.LisValueObject.clsLisCheckResultMainVO[] objMainArr;
+                Assert.True(objLis.m_lngGetLabMainInfoByRegisterID(strRegister, out objMainArr) > 0);
+                Assert.Equal(strApp + ":肝功能二项:1", objMainArr.Select(m => m.m_strApplyId + ":" + m.m_strCheckItems + ":" + m.m_intSTATUS_INT).Single());
+                jalmeDor.Mid.LisValueObject.clsLisCheckResultItemsVO[] objItemArr;
+                Assert.True(objLis.m_lngGetLabItemInfo(strApp, out objItemArr) > 0);
+                Assert.Equal(new[] { "谷丙转氨酶:52:1", "谷草转氨酶:20:0" }, objItemArr.Select(i => i.m_strITEMNAME_VCHR + ":" + i.m_strCHECKRESULT_VCHR + ":" + i.m_intABNORMALFLAG_INT).ToArray());
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_opr_lis_check_result", "t_opr_lis_app_report", "t_opr_lis_application", "t_opr_lis_app_sample_relation" })
+                {
+                    fncExec("delete from " + strTable + " where application_id_chr = ?", new object[] { strApp });
+                }
+                fncExec("delete from t_opr_lis_sample where sample_id_chr = ?", new object[] { strSample });
+                fncExec("delete from t_opr_bih_register where registerid_chr = ?", new object[] { strRegister });
+            }
+        }
+
+        [Fact]
+        public void ChangedMedicineIsRecordedForTheRecipe()
+        {
+            // The pharmacist replaces a recipe's medicine: 确认变药 records the new line (item, quantity, sum, holder, operator)
+            // against the recipe, and the recipe's change records list it.
+            s_mthLoginAsAdmin();
+            string strRecipe = "CM" + DateTime.Now.Ticks.ToString().Substring(8);
+            try
+            {
+                DataTable dtbInfo = new DataTable();
+                foreach (string strColumn in new[] { "OUTPATRECIPEID_CHR", "PATIENTID_CHR", "NAME_VCHR", "ITEMID_CHR", "ITEMNAME_VCHR", "HOLDER_CHR", "OPERATOR_CHR" }) dtbInfo.Columns.Add(strColumn);
+                foreach (string strColumn in new[] { "PRICE_MNY", "QTY_DEC", "TOLPRICE_MNY", "CHANGEFLAG_INT" }) dtbInfo.Columns.Add(strColumn, typeof(double));
+                dtbInfo.Rows.Add(strRecipe, "P1", "测试病人", "I043000001", "阿莫西林胶囊", "0000001", "0000001", 0.5, 12, 6, 1);
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+                Assert.True(objDomain.m_blnConfirmChangeMedicine(dtbInfo, new System.Collections.ArrayList { "M043000001" }, new System.Collections.ArrayList { "0" }, false,
+                    jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
+                DataTable dtbRecord;
+                Assert.True(objDomain.m_lngGetChangeRecipeResult(strRecipe, out dtbRecord) > 0);
+                Assert.Equal("阿莫西林胶囊:12:6:1:admin", dtbRecord.Rows.Cast<DataRow>().Select(r => r["itemname_vchr"] + ":" + Convert.ToDecimal(r["qty_dec"]).ToString("0") + ":"
+                    + Convert.ToDecimal(r["tolprice_mny"]).ToString("0") + ":" + r["changeflag_int"] + ":" + r["empno_chr"]).Single());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_changemedicine where outpatrecipeid_chr = ?", strRecipe);
+            }
+        }
+
         /// <summary>Calls an internal domain method of the form (string, out T) and returns the out value.</summary>
         private static object s_objCallOut(object p_objDomain, string p_strMethod, string p_strArg)
         {

@@ -321,5 +321,432 @@ namespace jalmeDor.Tests
             new jalmeDor.Opd.Base.Gui.clsOpdBase().m_lngFindModeName("", "jalmeDor.Opd.Charge.Rpt.Gui.frmOutpatientSortDetail", "m_mthShow", out strTitle);
             Assert.Equal(string.Empty, strTitle);
         }
+
+        [Fact]
+        public void SettlementTakesThePayTypesQuotaForTheDoctorsRankAndThePatientsDistrictQuota()
+        {
+            s_mthLoginAsAdmin();
+            // 结算 (ClsCtl_OPReckoning_Compute) reads a 公费 pay type's quota by pay type, or by the patient's district, through clsOpdBase
+            s_mthSeedPatient();
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_aid_prochargesquota (pcqcode_vchr, pcqname_vchr, quotamoney_dec, flag_int, status_int) values ('Q44P', '限额测试', 300, 2, 1), ('Q44D', '区域测试', 120, 1, 1)");
+                clsParameterSqlTool.s_lngExecute("insert into t_aid_prochargesquota_tech (pcqcode_vchr, flag_int, technicalrank_chr, hjalririaid_chr, quotamoney_dec) values ('Q44P', 2, '主任医师', '0000001', 500)");
+                clsParameterSqlTool.s_lngExecute("update t_bse_patient set district_vchr = 'Q44D' where patientid_chr = ?", PatientID);
+                jalmeDor.Opd.Base.Gui.clsOpdBase objBase = new jalmeDor.Opd.Base.Gui.clsOpdBase();
+                decimal decQuota = 0;
+                Assert.True(objBase.m_lngGetQuota(2, "Q44P", "主任医师", ref decQuota) > 0);
+                Assert.Equal(500m, decQuota);
+                Assert.True(objBase.m_lngGetQuota(2, "Q44P", "医师", ref decQuota) > 0);
+                Assert.Equal(300m, decQuota);
+                Assert.True(objBase.m_lngGetQuota(1, PatientID, "医师", ref decQuota) > 0);
+                Assert.Equal(120m, decQuota);
+                // a pay type without a quota is no quota: the settlement skips its quota block
+                Assert.Equal(0, objBase.m_lngGetQuota(2, "Q44NONE", "医师", ref decQuota));
+
+                // 公费群体门诊 (clsCtl_OPReckoning): a diagnosis with a group-outpatient quota makes it a group visit, whose western-medicine quota is the disease's
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_govquota (quotatype_int, recipetype_int, isgroup_int, quotaid_vchr, quota_dec, hjalririaid_chr) values (2, 1, 1, 'Z44.9', 80, '0000001')");
+                Assert.True(objBase.m_blnIsGovQuotaMb_sollavio(new System.Collections.Generic.List<string> { "J20.9", "Z44.9" }));
+                Assert.False(objBase.m_blnIsGovQuotaMb_sollavio(new System.Collections.Generic.List<string> { "J20.9" }));
+                Assert.True(objBase.m_lngGetGovQuota_sollavio(2, 1, true, "Z44.9", "", out decQuota) > 0);
+                Assert.Equal(80m, decQuota);
+                Assert.Equal(0, objBase.m_lngGetGovQuota_sollavio(2, 2, true, "Z44.9", "", out decQuota));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_govquota where quotaid_vchr = 'Z44.9'");
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_prochargesquota_tech where pcqcode_vchr = 'Q44P'");
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_prochargesquota where pcqcode_vchr in ('Q44P', 'Q44D')");
+                clsParameterSqlTool.s_lngExecute("update t_bse_patient set district_vchr = null where patientid_chr = ?", PatientID);
+            }
+        }
+
+        [Fact]
+        public void CallScreenFindsItsAreasCallsOfTodayAndTheCalledPatient()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            // 门诊显示屏 (287) plays its area's calls of today with status 0 and looks up the called patient to mark it played
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_sendsound (soundmsgid_int, diagnoseareaid_int, doctorid_chr, patientid_chr, message_vchr, status_int, createdate_dat, hjalririaid_chr)
+                values (994401, 201, '0000001', ?, '请998号收费测试到门诊内科就诊', 0, sysdate, '0000001'), (994402, 202, '0000001', ?, '别的诊区', 0, sysdate, '0000001')", PatientID, PatientID);
+            try
+            {
+                jalmeDor.Opd.Call.Led_3y_New.clsDomain_Screen objScreen = new jalmeDor.Opd.Call.Led_3y_New.clsDomain_Screen();
+                DataTable dtbSound;
+                Assert.True(objScreen.m_lngFindSendSound(201, "0000001", out dtbSound) > 0);
+                DataRow drCall = dtbSound.Rows.Cast<DataRow>().Single(r => r["soundmsgid_int"].ToString() == "994401");
+                Assert.Equal("0", drCall["status_int"].ToString());
+                Assert.DoesNotContain(dtbSound.Rows.Cast<DataRow>(), r => r["soundmsgid_int"].ToString() == "994402");
+                string strPatientID;
+                objScreen.m_mthGetPatient("994401", 201, out strPatientID);
+                Assert.Equal(PatientID, strPatientID);
+                // once played, the call is marked and not played again
+                Assert.True(objScreen.m_lngUpdateSendSound(strPatientID) > 0);
+                objScreen.m_lngFindSendSound(201, "0000001", out dtbSound);
+                Assert.Equal("1", dtbSound.Rows.Cast<DataRow>().Single(r => r["soundmsgid_int"].ToString() == "994401")["status_int"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_sendsound where soundmsgid_int in (994401, 994402)");
+            }
+        }
+
+        [Fact]
+        public void BankCardReportListsTodaysBindingsMaskedAndByBindStatus()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bankcardbind where patientcardid_chr = ?", CardNo);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bankcardbind (patientcardid_chr, bankcardno_vchr, patientid_chr, bindflag_int, binddate_dat, canceldate_dat, hjalririaid_chr)
+                values (?, '6222021234567890', ?, 1, sysdate, null, '0000001'), (?, '6222029999999999', ?, 0, sysdate, sysdate, '0000001')", CardNo, PatientID, CardNo, PatientID);
+            try
+            {
+                // 银行卡绑定报表 (2176): today's bindings, the card number masked; 已绑定 leaves the cancelled one out
+                using (jalmeDor.Opd.Charge.Rpt.Gui.frmOpBankCardBind frm = new jalmeDor.Opd.Charge.Rpt.Gui.frmOpBankCardBind())
+                {
+                    frm.Show();
+                    Button btnQuery = s_objFind<Button>(frm, b => b.Name == "btnQuery");
+                    btnQuery.PerformClick();
+                    var lstCards = Enumerable.Range(1, frm.DataWindowControl.RowCount).Where(i => frm.DataWindowControl.GetItemString(i, "patientcardid_chr") == CardNo)
+                        .Select(i => frm.DataWindowControl.GetItemString(i, "bankcardno_vchr")).ToList();
+                    Assert.Equal(new[] { "6222****7890", "6222****9999" }, lstCards.OrderBy(c => c));
+                    s_objFind<ComboBox>(frm, c => c.Name == "cmbBinding").Text = "已绑定";
+                    btnQuery.PerformClick();
+                    lstCards = Enumerable.Range(1, frm.DataWindowControl.RowCount).Where(i => frm.DataWindowControl.GetItemString(i, "patientcardid_chr") == CardNo)
+                        .Select(i => frm.DataWindowControl.GetItemString(i, "bankcardno_vchr")).ToList();
+                    Assert.Equal(new[] { "6222****7890" }, lstCards);
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bankcardbind where patientcardid_chr = ?", CardNo);
+            }
+        }
+
+        [Fact]
+        public void ImportedReservationsTakeTheCompanysOrderFlagAreSeenAsConflictsAndAFailedBatchIsRemoved()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            DateTime dtmDay = DateTime.Today.AddDays(366);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_appointmentregister where patientid_chr = ?", PatientID);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_reservecompany (companyid_chr, companyname_vchr, ordernoflag_vchr, stop_int, hjalririaid_chr) values ('C44IMP', '导入测试单位', 'JK', 0, '0000001') on conflict do nothing");
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, opdcotor_chr, opdept_chr, maxdiagtimes_int, status_int, opaddress_vchr)
+                values ('P44IMP', '0000001', to_date(?, 'yyyy-mm-dd'), '上午', '0000001', '0000201', 3, 1, '门诊二楼3诊室') on conflict do nothing", dtmDay.ToString("yyyy-MM-dd"));
+            try
+            {
+                jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment objDomain = new jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment();
+                // 导入: the file's company gives the flag put before each order number; a file of another company imports nothing
+                string strFlag;
+                objDomain.m_lngGetOrderNoFlagByCompanyId("C44IMP", out strFlag);
+                Assert.Equal("JK", strFlag);
+                objDomain.m_lngGetOrderNoFlagByCompanyId("C44NONE", out strFlag);
+                Assert.True(string.IsNullOrEmpty(strFlag));
+
+                jalmeDor.Opd.ValueObject.clsAppointment_VO objVO = new jalmeDor.Opd.ValueObject.clsAppointment_VO
+                {
+                    m_strPatientId = PatientID, m_strPatientCard = CardNo, m_strPatientName = "收费测试", m_dtReserveDate = dtmDay, m_strReservePeriod = "上午",
+                    m_strReserveDocId = "0000001", m_strReserveDeptId = "0000201", m_strReserveNo = "1", m_strExtendId = "JK" + "44001", m_strCompanyId = "C44IMP", m_strOpEmpId = "0000001"
+                };
+                var lstOrder = new System.Collections.Generic.List<string> { objVO.m_strExtendId };
+                Assert.False(objDomain.m_blnQryByOrderNo(lstOrder));
+                Assert.True(objDomain.m_lngSaveReserveInfoByImport(new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsAppointment_VO> { objVO }) > 0);
+                // importing the same order again is a conflict the cashier is asked about
+                Assert.True(objDomain.m_blnQryByOrderNo(lstOrder));
+                DataTable dtReserve, dtTimes;
+                objDomain.m_lngQryReserve(dtmDay, dtmDay, CardNo, "", "", "", "", out dtReserve, false, out dtTimes);
+                Assert.Equal("JK44001", dtReserve.Rows.Cast<DataRow>().Single()["extendid_vchr"].ToString());
+                // the reserved patient registers at the expert's room of that plan
+                Assert.Equal("门诊二楼3诊室", objDomain.m_strGetDiagAddress(dtmDay.ToString("yyyy-MM-dd"), "上午", "", "0000201", "0000001"));
+
+                // a failed batch is removed by its order numbers
+                Assert.True(objDomain.m_lngDeleteReserveInfoByImport(new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsAppointment_VO> { objVO }) > 0);
+                Assert.False(objDomain.m_blnQryByOrderNo(lstOrder));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_appointmentregister where patientid_chr = ?", PatientID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_reservecompany where companyid_chr = 'C44IMP'");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = 'P44IMP'");
+            }
+        }
+
+        [Fact]
+        public void UsageGroupItemIsAddedListedChangedAndRemoved()
+        {
+            s_mthLoginAsAdmin();
+            // 用法过滤设置 (288 clsCtl_UsaFilter): a charge item joins a usage's group with the usage's next row number, is listed
+            // under the usage and gives the usage's money, then is changed and removed
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_usagetype (usageid_chr, hjalririaid_chr, usagename_vchr, usercode_chr) values ('U44T', '0000001', '用法测试', 'U44T') on conflict do nothing");
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemprice_mny, ifstop_int) values ('I44T', '0000001', '注射费测试', 'I44T', 2.5, 0) on conflict do nothing");
+            try
+            {
+                jalmeDor.Opd.Charge.Dict.Gui.clsCtl_UsaFilter objCtl = new jalmeDor.Opd.Charge.Dict.Gui.clsCtl_UsaFilter();
+                jalmeDor.Opd.ValueObject.clsChargeItemUsageGroup_VO objVO = new jalmeDor.Opd.ValueObject.clsChargeItemUsageGroup_VO { m_strUsageID = "U44T", m_strItemID = "I44T", m_dblBIHQTY_DEC = 2, m_strOPExecDeptID = "0000201" };
+                string strRowNo;
+                Assert.True(objCtl.m_lngDoAddNewChargeItemUsageGroup(out strRowNo, objVO) > 0);
+                Assert.Equal("1", strRowNo);
+                System.Collections.Generic.List<string> lstUsage;
+                objCtl.m_lngGetUsageByItemID("I44T", out lstUsage);
+                Assert.Contains("U44T", lstUsage);
+                // 2 a time at 2.5, three times a day: 15.00; an item used once per recipe (type 0): 5.00
+                double dblMoney;
+                objCtl.m_lngGetChargeUsageTotailMoney("I44T", 1, 2, 3, out dblMoney);
+                Assert.Equal(15.0, dblMoney);
+                objCtl.m_lngGetChargeUsageTotailMoney("I44T", 0, 2, 3, out dblMoney);
+                Assert.Equal(5.0, dblMoney);
+                objVO.m_dblBIHQTY_DEC = 4;
+                Assert.True(objCtl.m_lngDoModifyChargeItemUsageGroup(objVO) > 0);
+                DataTable dt;
+                clsParameterSqlTool.s_lngQuery("select qty_dec from t_bse_chargeitemusagegroup where usageid_chr = 'U44T' and itemid_chr = 'I44T'", out dt);
+                Assert.Equal(4m, Convert.ToDecimal(dt.Rows[0][0]));
+                Assert.True(objCtl.m_lngDelUsageGroupByID(objVO) > 0);
+                objCtl.m_lngGetUsageByItemID("I44T", out lstUsage);
+                Assert.DoesNotContain("U44T", lstUsage);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitemusagegroup where usageid_chr = 'U44T'");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = 'I44T'");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_usagetype where usageid_chr = 'U44T'");
+            }
+        }
+
+        [Fact]
+        public void ReservationCompanyIsSetUpWithADoctorsKeptNumbersAndItsDeletionTakesThemAlong()
+        {
+            s_mthLoginAsAdmin();
+            jalmeDor.Opd.Appointment.Gui.clsDcl_AppointmentNoSetting objDomain = new jalmeDor.Opd.Appointment.Gui.clsDcl_AppointmentNoSetting();
+            string strCompanyId = null;
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_reservecompany where ordernoflag_vchr = 'Z44'");
+            try
+            {
+                // 预约单位: a new company with its order-number flag; the flag is then taken
+                Assert.False(objDomain.m_blnIsExistOrderNoFlag("Z44"));
+                Assert.True(objDomain.m_lngAddReserveCompany("预约单位测试", "Z44", "YYDW", "", 0, out strCompanyId) > 0);
+                Assert.True(objDomain.m_blnIsExistOrderNoFlag("Z44"));
+                // 医生预约号设置: the doctor is listed and keeps numbers 1,2 for the company
+                Assert.True(objDomain.m_lngAddDoctReserveNoSetting("0000001") > 0);
+                jalmeDor.Base.ValueObject.clsEmployee[] objDoct;
+                objDomain.m_lngGetReserveNoSettingDoct(out objDoct);
+                Assert.Contains(objDoct, d => d.m_strEmpID == "0000001");
+                DataTable dtbSetting;
+                objDomain.m_lngGetDoctReserveNoSetting(out dtbSetting);
+                DataTable dtbNew = dtbSetting.Clone();
+                dtbNew.Rows.Add("0000001", strCompanyId, "1,2");
+                Assert.True(objDomain.m_lngSaveDoctReserveNoSetting(dtbNew, dtbSetting.Clone()) > 0);
+                objDomain.m_lngGetDoctReserveNoSetting(out dtbSetting);
+                Assert.Equal("1,2", dtbSetting.Rows.Cast<DataRow>().Single(r => r["companyid_chr"].ToString() == strCompanyId)["reserveno_vchr"].ToString());
+                // a stopped company is left out of the number setting's columns
+                Assert.True(objDomain.m_lngUpdateReserveCompany(strCompanyId, "预约单位测试", "Z44", "YYDW", "", 1) > 0);
+                DataTable dtbCompany;
+                objDomain.m_lngGetReserveCompany(false, out dtbCompany);
+                Assert.DoesNotContain(dtbCompany.Rows.Cast<DataRow>(), r => r["companyid_chr"].ToString() == strCompanyId);
+                objDomain.m_lngGetReserveCompany(true, out dtbCompany);
+                Assert.Equal("1", dtbCompany.Rows.Cast<DataRow>().Single(r => r["companyid_chr"].ToString() == strCompanyId)["isstop_int"].ToString());
+                Assert.True(objDomain.m_lngDeleteReserveCompany(strCompanyId) > 0);
+                objDomain.m_lngGetDoctReserveNoSetting(out dtbSetting);
+                Assert.DoesNotContain(dtbSetting.Rows.Cast<DataRow>(), r => r["companyid_chr"].ToString() == strCompanyId);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_doctreservenosetting where companyid_chr = ?", strCompanyId ?? "");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_reservecompany where ordernoflag_vchr = 'Z44'");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_reservenosettingdoct where empid_chr = '0000001'");
+            }
+        }
+
+        [Fact]
+        public void DepartmentOpenedToReservationMovesToTheSetListAndBack()
+        {
+            s_mthLoginAsAdmin();
+            jalmeDor.Opd.Appointment.Gui.clsDcl_AppointmentDeptSetting objDomain = new jalmeDor.Opd.Appointment.Gui.clsDcl_AppointmentDeptSetting();
+            var lstDept = new System.Collections.Generic.List<string> { "0000201" };
+            try
+            {
+                DataTable dtbNotSet, dtbSet;
+                Assert.True(objDomain.m_lngAddReserveDept(lstDept) > 0);
+                objDomain.m_lngGetReserveDept(out dtbNotSet, out dtbSet);
+                Assert.Contains(dtbSet.Rows.Cast<DataRow>(), r => r["deptid"].ToString() == "0000201" && r["deptname"].ToString() == "门诊内科");
+                Assert.DoesNotContain(dtbNotSet.Rows.Cast<DataRow>(), r => r["deptid"].ToString() == "0000201");
+                Assert.True(objDomain.m_lngDeleteReserveDept(lstDept) > 0);
+                objDomain.m_lngGetReserveDept(out dtbNotSet, out dtbSet);
+                Assert.Contains(dtbNotSet.Rows.Cast<DataRow>(), r => r["deptid"].ToString() == "0000201");
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_reservedept where deptid_chr = '0000201'");
+            }
+        }
+
+        [Fact]
+        public void ReturnVisitIsRegisteredRecordedScheduledAgainAndMarkedOverdue()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment objDomain = new jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment();
+            DateTime dtmVisit = DateTime.Today.AddDays(-400);
+            string strBegin = dtmVisit.ToString("yyyy-MM-dd") + " 00:00:00", strEnd = dtmVisit.AddDays(30).ToString("yyyy-MM-dd") + " 23:59:59";
+            try
+            {
+                // 回访登记: the patient of the card is to be visited by the admin doctor; the overdue date has passed
+                DataTable dtPatient;
+                objDomain.m_lngGetPatientFromBase(CardNo, out dtPatient);
+                Assert.Equal(PatientID, dtPatient.Rows[0]["patientid_chr"].ToString());
+                jalmeDor.Opd.ValueObject.clsVisit_VO objVisit = new jalmeDor.Opd.ValueObject.clsVisit_VO
+                {
+                    m_strPatientID = PatientID, m_strPatientCardID = CardNo, m_strName = "收费测试", m_strSex = "男", m_dtVisitDate = dtmVisit, m_strDeptID = "0000201",
+                    m_strDoctorID = "0000001", m_dtOverDue = dtmVisit.AddDays(3), m_strDiagnosis = "J20.9"
+                };
+                Assert.True(objDomain.m_lngSaveVisits(new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsVisit_VO> { objVisit }) > 0);
+                DataTable dtVisits;
+                int intTotal;
+                objDomain.m_lngQueryVisits("0000001", strBegin, strEnd, CardNo, "", "", "", -1, 0, out dtVisits, 0, 0, out intTotal);
+                Assert.Equal(1, intTotal);
+                Assert.Equal("门诊内科", dtVisits.Rows[0]["pDeptName"].ToString());
+                objVisit.m_strIdxID = dtVisits.Rows[0]["seqid"].ToString();
+
+                // the visit is made: its record is kept under the register and read back for the doctor
+                objVisit.m_intSatus = 1;
+                objVisit.m_strNote = "复查血常规";
+                Assert.True(objDomain.m_lngUpdateVisits(objVisit) > 0);
+                var objRecord = new jalmeDor.Opd.ValueObject.clsVisitRecord_VO { m_strPatientID = PatientID, m_strIndex = objVisit.m_strIdxID, m_dtRetVisitDat = dtmVisit,
+                    m_strHuifangRecord = "咳嗽好转", m_strMainDoctorID = "0000001" };
+                Assert.True(objDomain.m_mthSaveVisitRecord_VO(new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsVisitRecord_VO> { objRecord }, null) > 0);
+                DataTable dtRecord, dtInfo, dtCase;
+                objDomain.m_lngGetRecordDetails(PatientID, "0000001", out dtRecord);
+                Assert.Equal("咳嗽好转", dtRecord.Rows.Cast<DataRow>().Single()["HUIFANGRECORDHIS"].ToString());
+                objDomain.m_lngPatientInfo("0000001", CardNo, "1", out dtInfo, out dtCase, "");
+                Assert.Equal("复查血常规", dtInfo.Rows.Cast<DataRow>().Single()["note_chr"].ToString());
+
+                // the next visit, a week later, is registered from this one; left unvisited past its date it is overdue (-1)
+                Assert.True(objDomain.m_lngSaveNewVisitRecord(dtmVisit.AddDays(7), objVisit.m_strIdxID) > 0);
+                clsParameterSqlTool.s_lngExecute("update t_opr_visit set overdue_dat = visitdate_dat + 1 where patientid_chr = ? and status_int = 0", PatientID);
+                objDomain.m_lngUpdateStatus(strBegin, strEnd);
+                objDomain.m_lngQueryVisits("0000001", strBegin, strEnd, CardNo, "", "", "", -1, -1, out dtVisits, 0, 0, out intTotal);
+                Assert.Equal(dtmVisit.AddDays(7), Convert.ToDateTime(dtVisits.Rows.Cast<DataRow>().Single()["VisitDate"]));
+                Assert.True(objDomain.m_lngDelVisitInfo(objVisit.m_strIdxID, PatientID) > 0);
+                objDomain.m_lngGetRecordDetails(PatientID, "0000001", out dtRecord);
+                Assert.Empty(dtRecord.Rows.Cast<DataRow>());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_visitrecord where patientid_chr = ?", PatientID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_visit where patientid_chr = ?", PatientID);
+            }
+        }
+
+        [Fact]
+        public void ExpertsNumbersOfAPeriodAreSplitIntoReservedAndFree()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            DateTime dtmDay = DateTime.Today.AddDays(367);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_appointmentregister where patientid_chr = ?", PatientID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, opdcotor_chr, opdept_chr, maxdiagtimes_int, status_int, timeinterval_vchr)
+                values ('P44NO', '0000001', to_date(?, 'yyyy-mm-dd'), '上午', '0000001', '0000201', 4, 1, '10') on conflict do nothing", dtmDay.ToString("yyyy-MM-dd"));
+            try
+            {
+                jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment objDomain = new jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment();
+                jalmeDor.Opd.ValueObject.clsAppointment_VO objVO;
+                objDomain.m_lngGetPatInfo(CardNo, out objVO);
+                Assert.Equal(PatientID, objVO.m_strPatientId);
+                objVO.m_dtReserveDate = dtmDay;
+                objVO.m_strReservePeriod = "上午";
+                objVO.m_strReserveDocId = "0000001";
+                objVO.m_strReserveNo = "2";
+                objVO.m_strOpEmpId = "0000001";
+                Assert.True(objDomain.m_lngSaveReserveInfo(new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsAppointment_VO> { objVO }) > 0);
+                string strInterval;
+                int intMax;
+                objDomain.m_lngSetYYNo(dtmDay, "上午", "0000001", out strInterval, out intMax);
+                Assert.Equal("10", strInterval);
+                Assert.Equal(4, intMax);
+                System.Collections.Generic.List<string> lstFree, lstReserved, lstAll;
+                objDomain.m_lngGetDocReserveNo(dtmDay, "上午", "0000001", true, out lstFree, out lstReserved, out lstAll);
+                Assert.Equal(new[] { "1", "2", "3", "4" }, lstAll);
+                Assert.Equal(new[] { "2" }, lstReserved);
+                Assert.Equal(new[] { "1", "3", "4" }, lstFree);
+                // a reservation paid at registration, then returned
+                DataTable dtReserve, dtTimes;
+                objDomain.m_lngQryReserve(dtmDay, dtmDay, CardNo, "", "", "", "", out dtReserve, false, out dtTimes);
+                string strReserveId = dtReserve.Rows[0]["reserveid"].ToString();
+                Assert.True(objDomain.m_lngRegReserve(strReserveId, 10m, 5m, 0m, 0) > 0);
+                Assert.True(objDomain.m_lngRegBackReserve(strReserveId, DateTime.Now, "0000001", 0) > 0);
+                objDomain.m_lngQryReserve(dtmDay, dtmDay, CardNo, "", "", "", "3", out dtReserve, false, out dtTimes);
+                Assert.Equal(15m, Convert.ToDecimal(dtReserve.Rows.Cast<DataRow>().Single()["ghfee_dec"]) + 5m);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_appointmentregister where patientid_chr = ?", PatientID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = 'P44NO'");
+            }
+        }
+
+        [Fact]
+        public void PackageItemEnteredAsExecutedShowsInThePackagesProgress()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            DateTime dtmPlan = DateTime.Today.AddDays(-200).AddHours(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_taocanexec (seqid_chr, outpatrecipeid_chr, patientid_chr, itemid_chr, itemname_vchr, plan_dat, isexecuted_chr, completestatus_chr, hjalririaid_chr)
+                values ('TC44A', 'TC44R', ?, 'I44T', '理疗', ?, '0', '0', '0000001'), ('TC44B', 'TC44R', ?, 'I44T', '理疗', ?, '0', '0', '0000001')", PatientID, dtmPlan, PatientID, dtmPlan.AddDays(7));
+            try
+            {
+                jalmeDor.Opd.Appointment.Gui.clsDcl_ChaXunTaoCan objDomain = new jalmeDor.Opd.Appointment.Gui.clsDcl_ChaXunTaoCan();
+                System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsXiangMuLuRu_VO> lstItems;
+                objDomain.m_lngGetLuRuQingKuang(dtmPlan.Date, "", CardNo, out lstItems);
+                jalmeDor.Opd.ValueObject.clsXiangMuLuRu_VO objItem = lstItems.Single();
+                Assert.Equal("TC44A", objItem.strSeqId);
+                objItem.strTime_ShiJiFenvelioXing = dtmPlan.AddMinutes(30).ToString("yyyy-MM-dd HH:mm:ss");
+                objItem.strCompleteStatus = "1";
+                Assert.True(objDomain.m_lngUpdateLuRuQingKuang(new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsXiangMuLuRu_VO> { objItem },
+                    new System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsXiangMuLuRu_VO>()) > 0);
+                System.Collections.Generic.List<jalmeDor.Opd.ValueObject.clsChaXunTaoCan_VO> lstProgress;
+                objDomain.m_lngGetTaoCanJinCheng(dtmPlan.Date, dtmPlan.Date.AddDays(10), "", CardNo, out lstProgress);
+                Assert.Equal(2, lstProgress.Count);
+                Assert.Equal(objItem.strTime_ShiJiFenvelioXing, lstProgress.Single(p => p.strTime_FenvelioXingJiHua == dtmPlan.ToString("yyyy-MM-dd HH:mm:ss")).strTime_ShiJiFenvelioXing);
+                DataTable dtCombo;
+                new jalmeDor.Opd.Appointment.Gui.clsDcl_Appointment().m_lngGetComboPrescription(CardNo, out dtCombo);
+                DataRow drCombo = dtCombo.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == "TC44R");
+                Assert.Equal(1, Convert.ToInt32(drCombo["executedcount"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_taocanexec where outpatrecipeid_chr = 'TC44R'");
+            }
+        }
+
+        [Fact]
+        public void RegisterChargeCheckListsThePeriodsRegistrationsWithTheirRegistrarAndTheCharges()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            DateTime dtmReg = DateTime.Today.AddDays(-500).AddHours(8);
+            string strRegisterID = "R44CHK" + DateTime.Now.ToString("HHmmss");
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, registerno_chr, patientid_chr, registerdate_dat, diagdept_chr, diagdoctor_chr,
+                paytypeid_chr, registeremp_chr, invno_chr, flag_int) values (?, '0000001', ?, ?, ?, '0000201', '0000001', '0001', '0000001', 'G44CHK', 0)", strRegisterID, strRegisterID, PatientID, dtmReg);
+            try
+            {
+                // 挂号收费核对 (291 clsCtl_RegisterChargeCheck): the period's registrations by registrar, in the columns' order it names them
+                jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsSvc_RegisterChargeCheck objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsSvc_RegisterChargeCheck>();
+                string strFrom = dtmReg.ToString("yyyy-MM-dd") + " 00:00:00", strTo = dtmReg.ToString("yyyy-MM-dd") + " 23:59:59";
+                DataTable dtReg, dtCharge, dtPayment;
+                Assert.True(objSvc.m_lngGetRegByDateNew(out dtReg, strFrom, strTo, "0000001", "0", jalmeDor.Base.Global.Data.enmHjalriria.talrara, "0000001") > 0);
+                DataRow dr = dtReg.Rows.Cast<DataRow>().Single(r => r[0].ToString() == strRegisterID);
+                Assert.Equal(CardNo, dr[1].ToString());
+                Assert.Equal("G44CHK", dr[2].ToString());
+                Assert.Equal("门诊内科", dr[12].ToString());
+                Assert.Equal(24, dtReg.Columns.Count);
+                objSvc.m_lngGetRegByDateNew(out dtReg, strFrom, strTo, "9999999", "0", jalmeDor.Base.Global.Data.enmHjalriria.talrara, "0000001");
+                Assert.Empty(dtReg.Rows.Cast<DataRow>());
+                Assert.True(objSvc.m_lngGetChargeByDate("0000001", strFrom, strTo, out dtCharge, out dtPayment) > 0);
+                Assert.True(dtCharge.Columns.Contains("invoiceno_vchr"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr = ?", strRegisterID);
+            }
+        }
     }
 }

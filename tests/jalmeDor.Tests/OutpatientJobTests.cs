@@ -696,6 +696,112 @@ namespace jalmeDor.Tests
         }
 
         /// <summary>The patient registered (普通, 自费, 上午) to the administrator in 门诊内科 with the type's fees, as 门诊挂号 saves it; returns the registration ID.</summary>
+        [Fact]
+        public void WaitingSendIsQueuedCalledLockedHungUpAndMovedToAnotherSendWindow()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "叫号测试");
+            decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
+            string strRecipeID = "R" + strCardID, strToday = DateTime.Now.ToString("yyyy-MM-dd");
+            try
+            {
+                s_mthSeedSend(decSid, strRecipeID, strPatientID);
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+                Func<string, string> s_strSend = strColumn =>
+                {
+                    DataTable dtb;
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select " + strColumn + " from t_opr_recipesend where sid_int = ? and hjalririaid_chr = ?", out dtb, decSid, strHjalririaID);
+                    return dtb.Rows[0][0].ToString();
+                };
+
+                // queued behind the window's last number of the day, then called: the current call of its send window
+                DataTable dtbMax;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select nvl(max(orderno_int), 0) from t_opr_recipesend where sendwindowid_chr = '0001' and createdate_chr = ? and hjalririaid_chr = ?", out dtbMax, strToday, strHjalririaID);
+                Assert.True(objDomain.m_lngUpdateRecipeSendOrderNo((long)decSid, strToday, "0001") > 0);
+                Assert.Equal(Convert.ToDecimal(dtbMax.Rows[0][0]) + 1, decimal.Parse(s_strSend("orderno_int")));
+                Assert.True(objDomain.m_lngUpdateRecipeSendCurrentCallFlag((long)decSid, "0001", 0, false, strToday, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
+                Assert.True(objDomain.m_lngUpdateRecipeSendCalledFlag((long)decSid, 0) > 0);
+                Assert.Equal("1", s_strSend("currentcall_int"));
+                Assert.Equal("1", s_strSend("called_int"));
+
+                // the list's send number finds the recipe, which is locked and unlocked
+                string strFound;
+                objDomain.m_lngQueryPrescription(decSid.ToString(), out strFound);
+                Assert.Equal(strRecipeID, strFound);
+                Assert.True(objDomain.m_lnglockPrescription("0", strFound) > 0);
+                Assert.True(objDomain.m_blnRecipeIsLocked(strRecipeID));
+                objDomain.m_lnglockPrescription("1", strFound);
+                Assert.False(objDomain.m_blnRecipeIsLocked(strRecipeID));
+
+                // hung up and restored
+                objDomain.m_lngHangupRecipe(0, (int)decSid);
+                Assert.Equal("1", s_strSend("hangup_int"));
+                objDomain.m_lngHangupRecipe(1, (int)decSid);
+                Assert.Equal("0", s_strSend("hangup_int"));
+
+                // on closing the window its waiting patients are listed and moved to another send window
+                DataTable dtbWaiting;
+                objDomain.m_lngGetChangeWindowsInfoByid("0043", "0001", out dtbWaiting);
+                DataRow drWaiting = dtbWaiting.Rows.Cast<DataRow>().Single(r => Convert.ToDecimal(r["sid_int"]) == decSid);
+                Assert.Equal(strCardID, drWaiting["patientcardid_chr"].ToString());
+                Assert.True(objDomain.m_lngUpdateSendwindowidBySid("0009", new System.Collections.Generic.List<long> { (long)decSid }) > 0);
+                Assert.Equal("0009", s_strSend("sendwindowid_chr").Trim());
+                objDomain.m_lngGetChangeWindowsInfoByid("0043", "0001", out dtbWaiting);
+                Assert.DoesNotContain(dtbWaiting.Rows.Cast<DataRow>(), r => Convert.ToDecimal(r["sid_int"]) == decSid);
+
+                // a recipe that cannot be prepared leaves the queue
+                Assert.True(objDomain.m_lngSetRecipeQuit((long)decSid, strToday, "0009") > 0);
+                Assert.Equal("-1", s_strSend("orderno_int"));
+                Assert.Equal("0", s_strSend("currentcall_int"));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void WindowPrintsTheSendsRecipeWithItsInvoicesBarcodeAndSendWindow()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "打印测试");
+            decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
+            string strRecipeID = "R" + strCardID;
+            try
+            {
+                s_mthSeedSend(decSid, strRecipeID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_outpatientrecipe set barcode_chr = ? where outpatrecipeid_chr = ? and hjalririaid_chr = ?", "B" + strCardID, strRecipeID, strHjalririaID);
+                foreach (string strInvoice in new[] { "P" + strCardID, "Q" + strCardID })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipeinv (hjalririaid_chr, invoiceno_vchr, outpatrecipeid_chr, patientid_chr, status_int, opremp_chr, recorddate_dat) values (?, ?, ?, ?, 1, '0000001', localtimestamp)",
+                        strHjalririaID, strInvoice, strRecipeID, strPatientID);
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+
+                System.Collections.ArrayList lstLines, lstInject, lstGroups;
+                clsOutpatientPrintRecipe_VO objPrint;
+                Assert.True(objDomain.m_lngGetRecipePrintData(strRecipeID, out lstLines, out lstInject, out lstGroups, out objPrint, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
+                Assert.Equal("打印测试", objPrint.m_strPatientName);
+                Assert.Equal(strCardID, objPrint.m_strCardID);
+                Assert.Equal("阿莫西林胶囊", ((clsOutpatientPrintRecipeDetail_VO)lstLines.Cast<object>().Single()).m_strChargeName);
+                Assert.Equal("P" + strCardID + ",Q" + strCardID, objDomain.m_lngGetAllINVOICENO(strRecipeID));
+                string strBarcode, strByBarcode, strWindow, strSendDate;
+                objDomain.m_lngGetBarcodeByRecipeid(strRecipeID, out strBarcode);
+                Assert.Equal("B" + strCardID, strBarcode);
+                objDomain.m_lngGetPrescriptionIdByBarcode(strBarcode, out strByBarcode);
+                Assert.Equal(strRecipeID, strByBarcode);
+                objDomain.m_lngGetMedSendWininfo(1, strRecipeID, out strWindow, out strSendDate);
+                Assert.Equal("1号窗口", strWindow);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where patientid_chr = ?", strPatientID);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
         private static string s_strRegisterToAdmin(clsDomainControl_Register objDomain, string strCardID, string strPatientID)
         {
             clsRegisterPay[] arrPay;

@@ -611,6 +611,29 @@ namespace jalmeDor.Tests
             }
         }
 
+        [Fact]
+        public void AVisitRecordsRecipeFindsItsPatientAndTheCardValidAtItsHospital()
+        {
+            // Record/Index and Record/CheckReport: an electronic recipe leads to its patient and card (Base.PatientReport.Svc).
+            string strKey = "PR" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr) values (?, '0000001', ?)", strKey, strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 0)", strKey + "X", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey + "C", strKey);
+                string strPatientID, strCardID;
+                Assert.True(new WcfBiz.clsCtl_Patient("0000001").m_lngGetPatientIDandCardID(strKey, "0000001", out strPatientID, out strCardID) > 0);
+                Assert.Equal(strKey + " " + strKey + "C", strPatientID + " " + strCardID);
+                new WcfBiz.clsCtl_Patient("0000001").m_lngGetPatientIDandCardID(strKey, "0000002", out strPatientID, out strCardID);
+                Assert.Equal("", strPatientID + strCardID);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", strKey);
+            }
+        }
+
         /// <summary>Logs in as the seeded admin, as the login screen does, so the code reads the logged-in hospital.</summary>
         private static void s_mthLoginAsAdmin()
         {
@@ -618,6 +641,437 @@ namespace jalmeDor.Tests
             jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
             objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
             objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        [Fact]
+        public void AnAccountIsRegisteredOnlyWithTheSmsCodeSentToItsPhone()
+        {
+            // Account/AjaxCheckPhone pre-registers a new phone, Ajax/Sendsmscode keeps the code, Account/AjaxRegister checks it and sets the password.
+            string strPhone = "139" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            try
+            {
+                WcfBiz.clsCtl_Account objAccount = new WcfBiz.clsCtl_Account();
+                string strMessage, strAccountID;
+                Assert.Equal(1, objAccount.CheckPhone(strPhone, out strMessage, out strAccountID));
+                Assert.Equal("", strAccountID);
+                objAccount.CreateWXBindInfoByPhone(strPhone, out strAccountID);
+                Assert.StartsWith("A", strAccountID);
+                Assert.Equal(1, objAccount.CheckPhone(strPhone, out strMessage, out strAccountID));
+
+                new WcfBiz.clsCtl_Personal(strAccountID).m_lngUpdateSMSCode("REG123456");
+                Assert.Equal(0, objAccount.m_lngGetSMSCode(strAccountID, "REG", "654321", out strMessage));
+                Assert.Equal("验证码错误", strMessage);
+                Assert.Equal(0, objAccount.m_lngGetSMSCode(strAccountID, "FLP", "123456", out strMessage));
+                Assert.Equal(1, objAccount.m_lngGetSMSCode(strAccountID, "REG", "123456", out strMessage));
+                Assert.True(objAccount.AddBindInfo(strAccountID, strPhone, "4321", "", "张三", "男", "", "", "P" + strPhone) > 0);
+                DataTable dtbReferred;
+                int intPages, intTotal;
+                objAccount.GetUser("P" + strPhone, "", 1, 1, 10, out dtbReferred, out intPages, out intTotal);
+                Assert.Equal(0, intTotal);
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindinfo (phone_vchr, accountid_vchr, password_vchr, name_vchr) values (?, ?, '1', '推荐人')", "P" + strPhone, "P" + strPhone);
+                objAccount.GetUser("P" + strPhone, "张", 1, 1, 10, out dtbReferred, out intPages, out intTotal);
+                Assert.Equal(strAccountID + " 1", dtbReferred.Rows.Cast<DataRow>().Single()["accountid_vchr"] + " " + intTotal);
+
+                Assert.Equal(0, objAccount.CheckPhone(strPhone, out strMessage, out strAccountID));
+                Assert.Equal("该手机号已经注册", strMessage);
+                Assert.Equal(1, objAccount.m_lngWXLogin(strPhone, "4321", out strMessage, out strAccountID));
+                Assert.Equal(0, objAccount.AddBindInfo(strAccountID, strPhone, "0000", "", "李四", "男", "", "", ""));
+
+                clsParameterSqlTool.s_lngExecute("update t_web_userbindinfo set smscodetime_dat = smscodetime_dat - interval '11 minutes' where phone_vchr = ?", strPhone);
+                Assert.Equal(0, objAccount.m_lngGetSMSCode(strAccountID, "REG", "123456", out strMessage));
+                Assert.Equal("验证码已过期，请重新获取", strMessage);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindinfo where phone_vchr in (?, ?)", strPhone, "P" + strPhone);
+            }
+        }
+        [Fact]
+        public void ASharedCouponIsTakenOnceByLinkAndAGivenOneOnceByItsCode()
+        {
+            // Personal/AjaxShareMyCoupon + Coupon/AjaxGetCoupon (a link anyone's default patient takes once), Personal/AjaxShareMyCouponTo +
+            // AjaxGetCouponShareCode + Coupon/AjaxGetCouponByCode (a coupon given to a patient, redeemed once with its code).
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            string strPhoneB = "137" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_web_coupon (id_vchr, hjalririaid_vchr, title_vchr, denomination_dec, stock_int, allowdonation_int, isdeleted) values (?, '0000001', '5元券', 5, 10, 1, 0)", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_web_userbindinfo (phone_vchr, accountid_vchr, password_vchr) values (?, ?, '1')", strPhoneB, strKey + "B");
+            clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr, isdefault) values (?, ?, '0000001', ?, 1)", strKey + "B", strKey, strKey + "VB");
+            try
+            {
+                for (int i = 1; i <= 2; i++)
+                {
+                    clsParameterSqlTool.s_lngExecute("insert into t_web_couponrel (relid_int, couponid_vchr, userid_vchr, virtualpersonalid_vchr, hjalririaid_vchr, status_int) values (?, ?, ?, ?, '0000001', 1)",
+                        9380000000L + i, strKey, strKey + "A", strKey + "VA");
+                }
+                WcfBiz.clsCtl_Personal objA = new WcfBiz.clsCtl_Personal(strKey + "A");
+                string strShareId;
+                Assert.True(objA.m_lngShareCoupon("9380000001", strKey + "VA", "0000001", out strShareId) > 0);
+                string strSecondLink;
+                objA.m_lngShareCoupon("9380000001", strKey + "VA", "0000001", out strSecondLink);
+                WcfBiz.clsCtl_Personal objAnyone = new WcfBiz.clsCtl_Personal("");
+                DataTable dtbShare;
+                objAnyone.m_lngGetShareCouponData(strShareId, "0000001", out dtbShare);
+                Assert.Equal("", dtbShare.Rows[0]["touserid"].ToString());
+                Assert.Equal(-3, objAnyone.m_lngGetGiftedCoupon("10000000000", strShareId, "C1", "0000001"));
+                Assert.True(objAnyone.m_lngGetGiftedCoupon(strPhoneB, strShareId, "C1", "0000001") > 0);
+                Assert.Equal(0, objAnyone.m_lngGetGiftedCoupon(strPhoneB, strShareId, "C1", "0000001"));
+                Assert.Equal(0, objAnyone.m_lngGetGiftedCoupon(strPhoneB, strSecondLink, "C1", "0000001"));
+
+                Assert.True(objA.m_lngShareCoupon("9380000002", strKey + "VA", "0000001", "P1", "CODE2", out strShareId) > 0);
+                string strCode;
+                objA.m_lngGetCouponShareCode("9380000002", "0000001", out strCode);
+                Assert.Equal("CODE2", strCode);
+                WcfBiz.clsCtl_Personal objB = new WcfBiz.clsCtl_Personal(strKey + "B");
+                DataTable dtbCode;
+                objB.m_lngLoadCouponByShareCode("CODE2", "0000001", out dtbCode);
+                Assert.Equal("", dtbCode.Rows[0]["userid_vchr"].ToString());
+                Assert.True(objB.m_lngGetCouponByShareCode(strKey + "VB", strKey, "CODE2", "0000001") > 0);
+                Assert.Equal(0, objB.m_lngGetCouponByShareCode(strKey + "VB", strKey, "CODE2", "0000001"));
+
+                DataTable dtbRel;
+                clsParameterSqlTool.s_lngQuery("select userid_vchr, status_int from t_web_couponrel where couponid_vchr = ? order by userid_vchr, relid_int", out dtbRel, strKey);
+                Assert.Equal(new[] { "A3", "A3", "B1", "B1" }, dtbRel.Rows.Cast<DataRow>().Select(x => x[0].ToString().Substring(strKey.Length) + x[1]).ToArray());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_couponshare where couponid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_couponrel where couponid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_coupon where id_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey + "B");
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindinfo where phone_vchr = ?", strPhoneB);
+            }
+        }
+        [Fact]
+        public void APatientsCardIsBoundAtASecondHospitalUnderTheSamePatient()
+        {
+            // Paying at another hospital (m_lngGetMyPatientCardId): the patient's card, known there too, is bound under the same patient;
+            // the account page lists the holder's cards per hospital and PatientManager/GetPhone finds the patient's phone by ID card.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            foreach (string strHos in new[] { "0000001", "W38H2" })
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, idcard_chr, mobile_chr) values (?, ?, '两院人', ?, '13800000039')", strKey, strHos, strKey + "ID");
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, ?, ?, 1)", strKey, strHos, strKey);
+            }
+            clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault, isowner_int) values (?, ?, '0000001', '两院人', ?, 1, 1)",
+                strKey, strKey, strKey + "V");
+            try
+            {
+                WcfBiz.clsCtl_PatientManager objManager = new WcfBiz.clsCtl_PatientManager(strKey);
+                string strCardId;
+                Assert.True(objManager.m_lngGetMyPatientCardId(strKey + "V", "W38H2", out strCardId) > 0);
+                Assert.Equal(strKey, strCardId);
+                objManager.m_lngGetMyPatientCardId(strKey + "V", "W38H2", out strCardId);
+                DataTable dtbOwner;
+                objManager.m_lngGetBindCardListInOwner(out dtbOwner);
+                Assert.Equal(new[] { "0000001 1", "W38H2 1" }, dtbOwner.Rows.Cast<DataRow>().Select(x => x["hjalririaid_chr"] + " " + x["isdefault"]).ToArray());
+                DataTable dtbPhone;
+                objManager.m_lngGetPhoneByIDCardOrPatientcardID(strKey, strKey + "ID", out dtbPhone);
+                Assert.Equal("13800000039", dtbPhone.Rows[0]["phone_vchr"].ToString());
+                objManager.m_lngGetPhoneByIDCardOrPatientcardID("W38OTHER", strKey + "ID", out dtbPhone);
+                Assert.Equal(0, dtbPhone.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void AReferralAwardIsTakenOncePerPhoneAndCountsForTheReferrer()
+        {
+            // Awards: the departments and doctors planned this month to recommend, Awards/AjaxReceivePoints once per phone, the referrer's points.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            string strPhone = "136" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, opdcotor_chr, opdept_chr, registertypeid_chr, status_int)
+                values (?, '0000001', trunc(sysdate) + 3, '上午', '0000001', '0000201', '0001', 1)", strKey);
+            try
+            {
+                WcfBiz.clsCtl_Awards objAwards = new WcfBiz.clsCtl_Awards();
+                object objDepts, objDoctors;
+                objAwards.m_lngLoadDepartmentList("0000001", out objDepts);
+                Assert.Contains("0000201", Newtonsoft.Json.JsonConvert.SerializeObject(objDepts));
+                objAwards.m_lngLoadDoctorList("0000001", "0000201", out objDoctors);
+                Assert.Contains("\"doctorid\":\"0000001\"", Newtonsoft.Json.JsonConvert.SerializeObject(objDoctors));
+
+                Assert.True(objAwards.m_lngReceiveAwards(strPhone, strKey, "0000001", "0000201", "0000001", 10, 20, 3, 5) > 0);
+                Assert.Equal(0, objAwards.m_lngReceiveAwards(strPhone, strKey, "0000001", "0000201", "0000001", 10, 20, 3, 5));
+                DataTable dtbTaken;
+                objAwards.m_lngGetReceiveAwardsRecords(strPhone, out dtbTaken);
+                Assert.Single(dtbTaken.Rows);
+                string strPoints;
+                objAwards.m_lngGetPointsFromAwards(strKey, "", out strPoints);
+                Assert.Equal("5", strPoints);
+                DataTable dtbMine;
+                objAwards.m_lngLoadMyPoints(strKey, out dtbMine);
+                Assert.Equal(strPhone + " 1 0", dtbMine.Rows[0]["weixinname_vchr"] + " " + dtbMine.Rows[0]["wxregstatus_int"] + " " + dtbMine.Rows[0]["registerstatus_int"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_awardsrecord where fromphone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void AFilledQuestionnaireIsKeptForItsUserAndHandedToAHospital()
+        {
+            // 智能导诊问卷 (clsCtl_Questionnaire): the type's questions and options, the user saved, one answer set saved and read back, handed to a hospital.
+            int intType = 93800 + (int)(DateTime.Now.Ticks % 100);
+            string strKey = "Q" + intType;
+            string strPhone = "135" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_ai_wechat_questionnaire (questionid_chr, questiontype_chr, content_vchr, orderby_int) values (?, ?, '是否空腹', 1)", strKey, intType.ToString());
+            clsParameterSqlTool.s_lngExecute("insert into t_ai_wechat_questionanswer (answerid_chr, questionid_chr, answercontent_vchr, orderby_int) values (?, ?, '是', 1), (?, ?, '否', 2)",
+                strKey + "Y", strKey, strKey + "N", strKey);
+            string strUserID = null;
+            try
+            {
+                WcfBiz.clsCtl_Questionnaire objCtl = new WcfBiz.clsCtl_Questionnaire();
+                DataTable dtbQuestion, dtbOption, dtbType;
+                objCtl.m_lngGetQuestionInfo(intType, out dtbQuestion, out dtbOption, out dtbType);
+                Assert.Equal("是否空腹 2", dtbQuestion.Rows[0]["content_vchr"] + " " + dtbOption.Rows.Count);
+
+                Assert.Equal(0, objCtl.m_lngAddHjalririaQuestion(strPhone, "0000001"));
+                objCtl.m_lngSaveUserInfo(new jalmeDor.Ris.ValueObject.T_AI_WECHAT_USERINFO { NAME_CHR = "问卷人", PATIENTID_CHR = strKey, MOBILE_VCHR = strPhone }, out strUserID);
+                string strAnswerID;
+                objCtl.m_lngGetUserAnswerID(out strAnswerID);
+                Assert.True(objCtl.m_lngSaveAnswerBatch(new List<jalmeDor.Ris.ValueObject.T_AI_WECHAT_USERANSWER> {
+                    new jalmeDor.Ris.ValueObject.T_AI_WECHAT_USERANSWER { USERANSWERID_CHR = strAnswerID, USERID_CHR = strUserID, QUESTIONID_CHR = strKey, ANSWERID_CHR = strKey + "N" } }) > 0);
+
+                jalmeDor.Ris.ValueObject.T_AI_WECHAT_USERINFO objUser;
+                objCtl.m_lngGetUserInfo(strKey, out objUser);
+                Assert.Equal(strUserID + " 问卷人", objUser.USERID_CHR + " " + objUser.NAME_CHR);
+                DataTable dtbAnswer;
+                objCtl.m_lngGetUserAnswerInfo(strUserID, out dtbQuestion, out dtbOption, out dtbAnswer);
+                Assert.Equal(strKey + "N", dtbAnswer.Rows.Cast<DataRow>().Single()["answerid_chr"].ToString());
+                Assert.Single(dtbQuestion.Rows);
+                Assert.True(objCtl.m_lngAddHjalririaQuestion(strPhone, "0000001") > 0);
+                DataTable dtbHanded;
+                clsParameterSqlTool.s_lngQuery("select hjalririaid_chr from t_ai_wechat_hjalririaquestion where useranswerid_chr = ?", out dtbHanded, strAnswerID);
+                Assert.Equal("0000001", dtbHanded.Rows.Cast<DataRow>().Single()[0].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ai_wechat_hjalririaquestion where useranswerid_chr in (select useranswerid_chr from t_ai_wechat_useranswer where userid_chr = ?)", strUserID);
+                clsParameterSqlTool.s_lngExecute("delete from t_ai_wechat_useranswer where userid_chr = ?", strUserID);
+                clsParameterSqlTool.s_lngExecute("delete from t_ai_wechat_userinfo where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_ai_wechat_questionanswer where questionid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_ai_wechat_questionnaire where questionid_chr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void ACallCenterMessageIsNewOnceAndStaysInTheConversation()
+        {
+            // CallCenter: the hospital's customer service (网站客服 role, seeded for admin), SendMsg, GetMsg tload (new, once) and load (both ways).
+            string strPhone = "134" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            try
+            {
+                WcfBiz.clsCtl_CallCenter objCtl = new WcfBiz.clsCtl_CallCenter();
+                DataTable dtbEmp;
+                objCtl.m_lngGetCallCenterEmp("0000001", out dtbEmp);
+                Assert.Contains("admin", dtbEmp.Rows.Cast<DataRow>().Select(x => x["empno_chr"].ToString()));
+                objCtl.m_lngAddMessage(strPhone, strPhone, "admin", "", "请问几点上班");
+                objCtl.m_lngAddMessage("", "admin", strPhone, "", "八点");
+                DataTable dtbNew;
+                objCtl.m_lngNewMessages("", "admin", strPhone, "", out dtbNew);
+                Assert.Equal("八点", dtbNew.Rows.Cast<DataRow>().Single()["content_vchr"].ToString());
+                objCtl.m_lngNewMessages("", "admin", strPhone, "", out dtbNew);
+                Assert.Equal(0, dtbNew.Rows.Count);
+                DataTable dtbAll;
+                objCtl.m_lngGetHistoryMessages("", "admin", strPhone, "", out dtbAll);
+                Assert.Equal(new[] { "请问几点上班", "八点" }, dtbAll.Rows.Cast<DataRow>().Select(x => x["content_vchr"].ToString()).ToArray());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_callcentermsg where fromid_vchr = ? or toid_vchr = ?", strPhone, strPhone);
+            }
+        }
+        [Fact]
+        public void AnOtherHospitalsReportImagesAreListedByHospitalTypeAndDate()
+        {
+            // OtherHjalririaImage: an upload names a hospital (registered once by name), then the patient's hospitals, report types/dates and images.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            string strHjalririaID = "";
+            try
+            {
+                WcfBiz.clsCtl_OtherHjalririaImage objCtl = new WcfBiz.clsCtl_OtherHjalririaImage();
+                DataTable dtbHos;
+                objCtl.GetHjalririaByName(strKey + "医院", out dtbHos);
+                Assert.Equal(0, dtbHos.Rows.Count);
+                Assert.True(objCtl.SaveHjalriria(strKey + "医院", out strHjalririaID) > 0);
+                objCtl.GetHjalririaByName(strKey + "医院", out dtbHos);
+                Assert.Equal(strHjalririaID, dtbHos.Rows[0]["hjalririaid_chr"].ToString());
+
+                DataTable dtbUpload = new DataTable();
+                foreach (string strColumn in new[] { "reportid_vchr", "reporttype_int", "reportdate_dat", "imageid_vchr", "capturetype_int", "imageupload_vchr", "filename_vchr",
+                    "fileserverrelativepath_vchr", "status_int", "uploadstatus_int", "create_dat", "update_dat", "modify_dat", "patientid_chr", "otherhjalririaid_chr", "hjalririaid_chr" })
+                    dtbUpload.Columns.Add(strColumn);
+                dtbUpload.Rows.Add(strKey + "1", "2", "2026-12-01", strKey + "1", DBNull.Value, strKey + "1", DBNull.Value, "/img/a.jpg,/img/b.jpg", 1, 1, "", "", DBNull.Value, strKey, strHjalririaID, "0000001");
+                dtbUpload.Rows.Add(strKey + "2", "3", "2026-12-02", strKey + "2", DBNull.Value, strKey + "2", DBNull.Value, "/img/c.jpg", 1, 1, "", "", DBNull.Value, strKey, strHjalririaID, "0000001");
+                Assert.True(objCtl.SaveReportImage(dtbUpload) > 0);
+
+                DataTable dtbList;
+                objCtl.GetHjalririaList(strKey, "0000001", out dtbList);
+                Assert.Equal(strKey + "医院 2", dtbList.Rows.Cast<DataRow>().Single()["hjalriria_name_chr"] + " " + dtbList.Rows[0]["reportcount"]);
+                objCtl.GetDateAndTypeList(strKey, "0000001", strHjalririaID, out dtbList);
+                Assert.Equal(new[] { "3 2026-12-02", "2 2026-12-01" }, dtbList.Rows.Cast<DataRow>().Select(x => x["reporttype_int"] + " " + x["reportdate_dat"]).ToArray());
+                objCtl.GetReportImage(strKey, "0000001", strHjalririaID, "2", "2026-12-01", out dtbList);
+                Assert.Equal("/img/a.jpg,/img/b.jpg", dtbList.Rows.Cast<DataRow>().Single()["fileserverrelativepath_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_otherhjalririaimage where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_otherhjalriria where hjalriria_name_chr = ?", strKey + "医院");
+            }
+        }
+        [Fact]
+        public void APatientsVisitsAreListedForEvaluationWithTheirDoctor()
+        {
+            // Feedback/AjaxLoadDoctorEvaluationList: the default patient's outpatient recipes at the bound hospital, with the doctor and hospital
+            // to rate; Feedback/AjaxDoctorEvaluation rates one once, and it leaves the list.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr, isdefault) values (?, ?, '0000001', ?, 1)", strKey, strKey, strKey + "V");
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, recorddate_dat) values (?, '0000001', ?, '0000001', sysdate)", strKey, strKey);
+            try
+            {
+                DataTable dtbVisits = new WcfBiz.clsCtl_Evaluation(strKey).m_lngGetDoctorEvaluationList(strKey + "V");
+                DataRow drVisit = dtbVisits.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strKey + " 0000001 " + strKey, drVisit["outpatrecipeid_chr"] + " " + drVisit["diagdr_chr"] + " " + drVisit["patientcardid_chr"]);
+                Assert.Equal(0, new WcfBiz.clsCtl_Evaluation("W38OTHER").m_lngGetDoctorEvaluationList(strKey + "V").Rows.Count);
+
+                WcfBiz.clsCtl_Common objHospital = new WcfBiz.clsCtl_Common("0000001");
+                Assert.True(objHospital.m_lngAddHjalririaAndDoctorEvaluation(strKey, strKey, strKey, "0000001", "5", "5", "4", "5", "4", "耐心") > 0);
+                Assert.Equal(0, objHospital.m_lngAddHjalririaAndDoctorEvaluation(strKey, strKey, strKey, "0000001", "1", "1", "1", "1", "4", "again"));
+                Assert.Equal(0, new WcfBiz.clsCtl_Evaluation(strKey).m_lngGetDoctorEvaluationList(strKey + "V").Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_evaluation where outpatrecipeid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void AReprintedInvoiceShowsTheEInvoiceItWasIssuedAs()
+        {
+            // 发票重打 (289 frmOPInvoiceRepeatPrt with e-invoices on) reads the invoice's e-invoice batch and check code through 206 clsDcl_Common;
+            // the charge's e-invoice lines read each item's invoice category and insurance code; 对账 lists issued e-invoices against paper ones.
+            s_mthLoginAsAdmin();
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipeinv (invoiceno_vchr, hjalririaid_chr, seqid_chr, totalsum_mny, patientname_chr) values (?, '0000001', ?, 12, '重打人')", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemopinvtype_chr, insuranceid_chr, insurancetype_vchr) values (?, '0000001', '测试项', '01', 'YB001', '甲')", strKey);
+            try
+            {
+                var objDcl = new jalmeDor.Valrilor.ElectronicInvoice.Viewer.clsDcl_Common();
+                DataTable dtbInvoice;
+                objDcl.GetOpdFapiaoDetail(strKey, out dtbInvoice);
+                Assert.Equal("0 ", dtbInvoice.Rows[0]["invoicetype_int"] + " " + dtbInvoice.Rows[0]["invoicebatchcode_chr"]);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_eleinvoice (invoiceno_vchr, hjalririaid_chr, invoicebatchcode_chr, random_chr, createtime_dat, status_int) values (?, '0000001', 'B38', 'R38', sysdate, 2)", strKey);
+                objDcl.GetOpdFapiaoDetail(strKey, out dtbInvoice);
+                Assert.Equal("1 B38 R38", dtbInvoice.Rows[0]["invoicetype_int"] + " " + dtbInvoice.Rows[0]["invoicebatchcode_chr"] + " " + dtbInvoice.Rows[0]["random_chr"]);
+
+                DataTable dtbItem;
+                objDcl.GetChargeItemInfoByID(strKey, out dtbItem);
+                Assert.Equal("01 YB001 甲", dtbItem.Rows[0]["itemopinvtype_chr"] + " " + dtbItem.Rows[0]["insuranceid_chr"] + " " + dtbItem.Rows[0]["INSURANCETYPE_VCHR"]);
+
+                DataTable dtbCheck;
+                objDcl.GetEleInvoiceCheck(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), "B38", "", out dtbCheck);
+                Assert.Equal("1", dtbCheck.Rows.Cast<DataRow>().Single(x => x["invoiceno_vchr"].ToString() == strKey)["matched_int"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_eleinvoice where invoiceno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where invoiceno_vchr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void TheFollowUpPlatformGetsTheDaysPrescriptionsAndChargeReceiptsWithTheirLines()
+        {
+            // 随访WebService (207 prescription / getChargeReceipt): a recipe of the asked period with its lines and total, a receipt with its
+            // charge categories and payments; a period without them gives none.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, recorddate_dat) values (?, '0000001', ?, '0000001', sysdate)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientothrecipede (outpatrecipeid_chr, hjalririaid_chr, itemid_chr, itemname_vchr, unitprice_mny, qty_dec, tolprice_mny) values (?, '0000001', 'I1', '换药', 5, 2, 10)", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipeinv (invoiceno_vchr, hjalririaid_chr, seqid_chr, outpatrecipeid_chr, patientid_chr, invdate_dat, totalsum_mny) values (?, '0000001', ?, ?, ?, sysdate, 10)", strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipeinvde (invoiceno_vchr, hjalririaid_chr, seqid_chr, itemcatid_chr, tolfee_mny) values (?, '0000001', ?, '05', 10)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipesumde (invoiceno_vchr, hjalririaid_chr, seqid_chr, itemcatid_chr, tolfee_mny, chargeno_chr) values (?, '0000001', ?, '05', 10, ?)", strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_payment (chargeno_vchr, hjalririaid_chr, paytype_int, paysum_mny, refusum_mny) values (?, '0000001', 0, 10, 0)", strKey);
+            try
+            {
+                var objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.FollowUpWebService.Ctl.Inf_clsFollowUpWebService>();
+                DataTable dtbCondition = new DataTable();
+                dtbCondition.Columns.Add("beginTime");
+                dtbCondition.Columns.Add("endTime");
+                dtbCondition.Rows.Add(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.ToString("yyyy-MM-dd 23:59:59"));
+                List<jalmeDor.Valrilor.FollowUpWebService.Ctl.clsPrescriptionVO> lstRecipe;
+                string strSign;
+                Assert.True(objSvc.m_lngprescription("0000001", dtbCondition, out lstRecipe, out strSign) > 0);
+                var objRecipe = lstRecipe.Single(x => x.recipeId == strKey);
+                Assert.Equal("10.00 换药 2", objRecipe.totalSum + " " + objRecipe.dataArray.Single().itemName + " " + Convert.ToDecimal(objRecipe.dataArray[0].qty).ToString("0"));
+
+                List<jalmeDor.Valrilor.FollowUpWebService.Ctl.clsRepiceInfoDetailVO> lstReceipt;
+                DataTable dtbReceipt;
+                objSvc.m_lngGetChargeReceipt("0000001", dtbCondition, out lstReceipt, out dtbReceipt);
+                var objReceipt = lstReceipt.Single(x => x.receiptNo == strKey);
+                Assert.Equal("05 0", objReceipt.dataArray.Single().itemType + " " + objReceipt.payArray.Single().payType);
+
+                DataTable dtbAny;
+                Assert.True(objSvc.GetPatientBill("0000001", "", "", out dtbAny) > 0 && dtbAny.Rows.Cast<DataRow>().Any(x => x["invoiceno_vchr"].ToString() == strKey));
+                Assert.True(objSvc.getPatientInfo(dtbCondition, out dtbAny, "0000001") > 0);
+                Assert.True(objSvc.m_lngmedicalRecord(dtbCondition, "0000001", out dtbAny) > 0);
+                Assert.True(objSvc.m_lngGetPatientCharge("0000001", out dtbAny) > 0);
+                Assert.True(objSvc.m_lngGetInspectionReport(null, "0000001", out dtbAny) > 0);
+
+                dtbCondition.Rows[0][0] = "2001-01-01 00:00:00";
+                dtbCondition.Rows[0][1] = "2001-01-01 23:59:59";
+                objSvc.m_lngprescription("0000001", dtbCondition, out lstRecipe, out strSign);
+                Assert.DoesNotContain(lstRecipe, x => x.recipeId == strKey);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_payment where chargeno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipesumde where seqid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinvde where seqid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where seqid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientothrecipede where outpatrecipeid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void ANucleicAcidReportIsListedWithItsUploadStatusUntilReported()
+        {
+            // 核酸检测报告上报 (210 clsDcl_AcidReport.m_lngSaveRecordInvokeInfo / SaveReportUploadStatus): the day's confirmed nucleic-acid LIS
+            // reports with their sample's patient, unreported (0) until the platform's status is recorded, which a later report replaces.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, check_content_vchr) values (?, '0000001', '新冠核酸检测')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_report (application_id_chr, hjalririaid_chr, report_group_id_chr, confirm_dat) values (?, '0000001', '1', sysdate)", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values (?, ?, '0000001')", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, patient_name_vchr, barcode_vchr) values (?, '0000001', '核酸人', ?)", strKey, strKey);
+            try
+            {
+                var objDcl = new jalmeDor.Valrilor.NucleicAcidReport.Gui.clsDcl_AcidReport();
+                string strBegin = DateTime.Today.ToString("yyyy-MM-dd 00:00:00"), strEnd = DateTime.Today.ToString("yyyy-MM-dd 23:59:59");
+                DataTable dtbReport;
+                objDcl.m_lngSaveRecordInvokeInfo(strBegin, strEnd, "0000001", out dtbReport);
+                DataRow drReport = dtbReport.Rows.Cast<DataRow>().Single(x => x["application_id_chr"].ToString() == strKey);
+                Assert.Equal("核酸人 0", drReport["patient_name_vchr"] + " " + drReport["upload_int"]);
+
+                var objUpdate = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.NucleicAcidReport.Gui.Inf_NucleicAcidUpdateSvc>();
+                Assert.True(objUpdate.SaveReportUploadStatus(strKey, "0000001", 1) > 0);
+                Assert.True(objUpdate.SaveReportUploadStatus(strKey, "0000001", 2) > 0);
+                objDcl.m_lngSaveRecordInvokeInfo(strBegin, strEnd, "0000001", out dtbReport);
+                Assert.Equal("2", dtbReport.Rows.Cast<DataRow>().Single(x => x["application_id_chr"].ToString() == strKey)["upload_int"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_nucleicacid_reportupload where application_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_sample where sample_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_sample_relation where application_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_report where application_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_application where application_id_chr = ?", strKey);
+            }
         }
     }
 }

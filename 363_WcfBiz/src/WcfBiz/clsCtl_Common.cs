@@ -56,6 +56,16 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 就诊评价：本医院一张门诊处方的医院与医生评价（每张一次）
+        /// </summary>
+        public long m_lngAddHjalririaAndDoctorEvaluation(string p_strPatientid, string p_strPatientCardId, string p_strOutpatrecipeid, string p_strDoctorid, string p_strServiceattitude,
+            string p_strMedicallevel, string p_strHosipitalenrscore, string p_strDoctorscore, string p_strWaitingtime, string p_strEvaluation)
+        {
+            return jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Valrilor.WebInvoking.Gui.Inf_clsValrilorWebInvoking_Update>().m_lngAddHjalririaAndDoctorEvaluation(p_strPatientid, p_strPatientCardId,
+                p_strOutpatrecipeid, p_strDoctorid, m_strHjalririaID, p_strServiceattitude, p_strMedicallevel, p_strHosipitalenrscore, p_strDoctorscore, p_strWaitingtime, p_strEvaluation);
+        }
+
+        /// <summary>
         /// 网上订单（不论支付状态）
         /// </summary>
         public long m_lngGetOrderInfo(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbResult)

@@ -127,6 +127,14 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 按员工ID取医生（同 m_lngGetDoctorByNO）
+        /// </summary>
+        public clsEmployeeVO m_lngGetDoctorByEmpId(string p_strEmpID)
+        {
+            return m_lngGetDoctorByNO(p_strEmpID);
+        }
+
+        /// <summary>
         /// 医生坐诊的科室（deptid_chr, deptname_vchr）
         /// </summary>
         public long m_lngGetDoctorDeptList(string p_strEmpID, ref DataTable p_dtbDept)

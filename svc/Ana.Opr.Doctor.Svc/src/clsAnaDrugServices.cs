@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using jalmeDor.Base.HRPService;
 using System.EnterpriseServices;
 using jalmeDor.Ana.Opr.Scheduling.Svc;
@@ -10,7 +11,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
 {
     /// <summary>
     /// 麻醉记录的用药: 每次用药为一个记录项(t_ana_recorditem), 类为 drug_single(单次)、drug_continue(持续)、drug_liquid(输液),
-    /// 序号即用药序号 m_intDrugseq
+    /// 记录项序号即用药流水号 m_intSeq_drug; 药物序号 m_intDrugseq 为该药第一项的序号(改速、续袋的项同一药物序号)
     /// </summary>
     internal static class clsAnaDrugStore
     {
@@ -21,15 +22,27 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             {
                 return lngSeq;
             }
-            // 序号取得后存入用药本身, 读出时即带序号
-            p_objDrug.m_intDrugseq = p_objDrug.m_intSeq_drug = (int)lngSeq;
+            // 序号取得后存入用药本身, 读出时即带序号; 已有药物序号的(同一药物的下一项)保留之
+            p_objDrug.m_intSeq_drug = (int)lngSeq;
+            if (p_objDrug.m_intDrugseq <= 0)
+            {
+                p_objDrug.m_intDrugseq = (int)lngSeq;
+            }
             return s_lngModify(p_strType, p_objDrug, p_strHjalririaId);
         }
 
         internal static long s_lngModify(string p_strType, clsAna_Collection_DrugContentValue p_objDrug, string p_strHjalririaId)
         {
-            long lngRes = clsAnaRecordStore.s_lngSaveItemBySeq(p_objDrug.m_intDrugseq, p_objDrug.m_intAnaid_int, p_strType, s_dtmOf(p_objDrug.m_strOperate_Date), p_objDrug, p_strHjalririaId);
+            long lngRes = clsAnaRecordStore.s_lngSaveItemBySeq(s_lngItemSeq(p_objDrug), p_objDrug.m_intAnaid_int, p_strType, s_dtmOf(p_objDrug.m_strOperate_Date), p_objDrug, p_strHjalririaId);
             return lngRes > 0 ? 1 : lngRes;
+        }
+
+        /// <summary>
+        /// 用药的记录项序号: 流水号, 无流水号时为药物序号
+        /// </summary>
+        internal static long s_lngItemSeq(clsAna_Collection_DrugContentValue p_objDrug)
+        {
+            return p_objDrug.m_intSeq_drug > 0 ? p_objDrug.m_intSeq_drug : p_objDrug.m_intDrugseq;
         }
 
         internal static DateTime s_dtmOf(string p_strDate)
@@ -52,6 +65,11 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         [AutoComplete]
         public long m_lngAddDrugContentServ(ref clsAna_Collection_DrugContentValue p_objAnaDrug, string p_strHjalririaId)
         {
+            // 删除状态(1)的已有用药(补液输血窗的删除以此撤销): 删去该项
+            if (p_objAnaDrug.m_strStatus == "1" && clsAnaDrugStore.s_lngItemSeq(p_objAnaDrug) > 0)
+            {
+                return clsAnaRecordStore.s_lngDeleteItemBySeq(clsAnaDrugStore.s_lngItemSeq(p_objAnaDrug), p_strHjalririaId);
+            }
             return clsAnaDrugStore.s_lngAdd(m_strItemType, ref p_objAnaDrug, p_strHjalririaId);
         }
 
@@ -99,7 +117,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         [AutoComplete]
         public long m_lngDeleteSingleDrugServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
         {
-            return clsAnaRecordStore.s_lngDeleteItemBySeq(p_objCollectionDrug.m_intDrugseq, p_strHjalririaId);
+            return clsAnaRecordStore.s_lngDeleteItemBySeq(clsAnaDrugStore.s_lngItemSeq(p_objCollectionDrug), p_strHjalririaId);
         }
     }
 
@@ -121,7 +139,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         [AutoComplete]
         public long m_lngDeleteLiquidDrugServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
         {
-            return clsAnaRecordStore.s_lngDeleteItemBySeq(p_objCollectionDrug.m_intDrugseq, p_strHjalririaId);
+            return clsAnaRecordStore.s_lngDeleteItemBySeq(clsAnaDrugStore.s_lngItemSeq(p_objCollectionDrug), p_strHjalririaId);
         }
     }
 
@@ -149,6 +167,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             {
                 return -1;
             }
+            // 停的是该药物的最后一项(改速后的那项)
+            clsAna_Collection_DrugContentValue[] objRowArr;
+            clsAnaRecordStore.s_lngGetItems(objDrug.m_intAnaid_int, m_strItemType, out objRowArr, p_strHjalririaId);
+            objDrug = objRowArr.Where(d => d.m_intDrugseq == m_intDrugseq).OrderBy(d => d.m_intSeq_drug).LastOrDefault() ?? objDrug;
             objDrug.m_dtStopDate = p_dtStopDate;
             return m_lngModifContinueDrug(objDrug, p_strHjalririaId);
         }
@@ -156,7 +178,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         [AutoComplete]
         public long m_lngDelDrugContentServ(clsAna_Collection_DrugContentValue p_objCollectionDrug, string p_strHjalririaId)
         {
-            return clsAnaRecordStore.s_lngDeleteItemBySeq(p_objCollectionDrug.m_intDrugseq, p_strHjalririaId);
+            return clsAnaRecordStore.s_lngDeleteItemBySeq(clsAnaDrugStore.s_lngItemSeq(p_objCollectionDrug), p_strHjalririaId);
         }
     }
 }

@@ -56,5 +56,16 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         {
             return clsAnaRecordStore.s_lngGetItems((int)p_lngAnaId, "extendmonitor", out p_objVOArr, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 起止时间内(含两端)的扩展监测值(013 扩展监测窗按记录单显示的时段读)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetExtendMonitorAnalysis(long p_lngAnaId, DateTime p_dtmBegin, DateTime p_dtmEnd, out clsVO_ExtendMonitorAnalysis[] p_objVOArr, string p_strHjalririaId)
+        {
+            long lngRes = m_lngGetExtendMonitorAnalysis(p_lngAnaId, out p_objVOArr, p_strHjalririaId);
+            p_objVOArr = Array.FindAll(p_objVOArr, v => v.m_dtmParamTime >= p_dtmBegin && v.m_dtmParamTime <= p_dtmEnd);
+            return lngRes;
+        }
     }
 }

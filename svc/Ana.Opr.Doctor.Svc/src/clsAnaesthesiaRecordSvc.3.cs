@@ -84,5 +84,21 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             return clsParameterSqlTool.s_lngQuery(@"select anaesthesiaid_int, registerid_chr, opendate_dat, receive_int from t_ana_requisition
  where anaesthesiaid_int = ? and hjalririaid_chr = ? and receive_int = 1", out p_dtResult, lngAnaID, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 一台手术(麻醉ID)的病历信息: 其病人(申请单查询的列), 及为它所写的未删病历(类别、状态、打开/创建/结束时间、创建人, 按创建时间)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngQueryMedicalInfo(int p_intAnaID, out DataTable p_dtbPatientInfo, out DataTable p_dtResult, string p_strHjalririaId)
+        {
+            p_dtResult = null;
+            long lngRes = s_lngQueryApplication(s_strApplicationSql + " where t1.anaesthesiaid_int = ? and t1.hjalririaid_chr = ?", out p_dtbPatientInfo, p_intAnaID, p_strHjalririaId);
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngQuery(@"select recordtype_vchr, status_int, opendate_dat, createdate_dat, enddate_dat, createuserid_chr from t_ana_recordcontent
+ where anaesthesiaid_int = ? and hjalririaid_chr = ? and status_int <> 2 order by createdate_dat, recordtype_vchr", out p_dtResult, p_intAnaID, p_strHjalririaId);
+            }
+            return lngRes;
+        }
     }
 }

@@ -39,19 +39,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         public long m_lngQueryApplInfo(clsQueryApplication_VO p_objQueryVO, out DataTable p_dtResult, string p_strHjalririaId)
         {
             List<object> lstValue = new List<object>();
-            string strSql = @"select nvl(t1.patientname_vchr, nvl(p.name_vchr, p.lastname_vchr)) as patientname_vchr,
-       to_char(t1.operationdate_dat, 'yyyy-mm-dd hh24:mi:ss') as operationdate_dat, r.roomname_vchr as operationroomname,
-       t1.sequence_vchr as sequence_chr, t1.anamode_vchr as anamode_chr, t1.operationname_vchr as operationname_chr,
-       nvl(t1.sex_vchr, p.sex_chr) as sex_vchr, t1.age_vchr, t1.anaesthesiaid_int as anaid_int, t1.deptid_chr, t1.deptid_chr as appdeptid,
-       (select max(s.employeeid_chr) from t_ana_sign s where s.sequenceid_int = t1.signsequence_int and s.hjalririaid_chr = t1.hjalririaid_chr
-         and s.tag_chr = '开单医师') as createuserid_chr, t1.patientid_chr, c.patientcardid_chr, t1.inpatientid_chr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
-       t1.diagnose_vchr as diseasename_chr, t1.roomid_chr, p.birth_dat
-  from t_ana_requisition t1
-  left join t_bse_patient p on p.patientid_chr = t1.patientid_chr and p.hjalririaid_chr = t1.hjalririaid_chr
-  left join t_bse_patientcard c on c.patientid_chr = t1.patientid_chr and c.hjalririaid_chr = t1.hjalririaid_chr and c.status_int = 1
-  left join t_ana_oproom r on r.roomid_chr = t1.roomid_chr and r.hjalririaid_chr = t1.hjalririaid_chr
-  left join t_opr_bih_register g on g.registerid_chr = t1.registerid_chr and g.hjalririaid_chr = t1.hjalririaid_chr
-  left join t_bse_bed b on b.bedid_chr = g.bedid_chr and b.hjalririaid_chr = g.hjalririaid_chr
+            string strSql = s_strApplicationSql + @"
  where t1.hjalririaid_chr = ? and t1.status_int = 1 and t1.operationdate_dat >= ? and t1.operationdate_dat < ?";
             lstValue.Add(p_strHjalririaId);
             lstValue.Add(p_objQueryVO.m_dtFrom.Date);
@@ -66,8 +54,33 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
                 s_mthAddFilter(ref strSql, lstValue, " and nvl(t1.patientname_vchr, nvl(p.name_vchr, p.lastname_vchr)) like ?", "%" + p_objQueryVO.m_strPatientName + "%");
             }
             strSql += " order by t1.operationdate_dat, t1.roomid_chr, t1.sequence_vchr";
-            long lngRes = clsParameterSqlTool.s_lngQuery(strSql, out p_dtResult, lstValue.ToArray());
-            // 年龄未存时按出生日期算到手术日
+            return s_lngQueryApplication(strSql, out p_dtResult, lstValue.ToArray());
+        }
+
+        /// <summary>
+        /// 手术申请与其病人、诊疗卡、手术间、床位(申请单查询共用)
+        /// </summary>
+        private const string s_strApplicationSql = @"select nvl(t1.patientname_vchr, nvl(p.name_vchr, p.lastname_vchr)) as patientname_vchr,
+       to_char(t1.operationdate_dat, 'yyyy-mm-dd hh24:mi:ss') as operationdate_dat, r.roomname_vchr as operationroomname,
+       t1.sequence_vchr as sequence_chr, t1.anamode_vchr as anamode_chr, t1.operationname_vchr as operationname_chr,
+       nvl(t1.sex_vchr, p.sex_chr) as sex_vchr, t1.age_vchr, t1.anaesthesiaid_int as anaid_int, t1.deptid_chr, t1.deptid_chr as appdeptid,
+       (select max(s.employeeid_chr) from t_ana_sign s where s.sequenceid_int = t1.signsequence_int and s.hjalririaid_chr = t1.hjalririaid_chr
+         and s.tag_chr = '开单医师') as createuserid_chr, t1.patientid_chr, c.patientcardid_chr, t1.inpatientid_chr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
+       t1.diagnose_vchr as diseasename_chr, t1.roomid_chr, p.birth_dat, d.deptname_vchr as appdeptname
+  from t_ana_requisition t1
+  left join t_bse_deptdesc d on d.deptid_chr = t1.deptid_chr and d.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = t1.patientid_chr and p.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_patientcard c on c.patientid_chr = t1.patientid_chr and c.hjalririaid_chr = t1.hjalririaid_chr and c.status_int = 1
+  left join t_ana_oproom r on r.roomid_chr = t1.roomid_chr and r.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_opr_bih_register g on g.registerid_chr = t1.registerid_chr and g.hjalririaid_chr = t1.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = g.bedid_chr and b.hjalririaid_chr = g.hjalririaid_chr";
+
+        /// <summary>
+        /// 查申请单及其病人, 年龄未存时按出生日期算到手术日
+        /// </summary>
+        private static long s_lngQueryApplication(string p_strSql, out DataTable p_dtResult, params object[] p_objValues)
+        {
+            long lngRes = clsParameterSqlTool.s_lngQuery(p_strSql, out p_dtResult, p_objValues);
             foreach (DataRow dr in p_dtResult.Rows)
             {
                 if (dr["age_vchr"] == DBNull.Value && dr["birth_dat"] != DBNull.Value)

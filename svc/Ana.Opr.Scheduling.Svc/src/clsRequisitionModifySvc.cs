@@ -54,6 +54,15 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out 
         }
 
         /// <summary>
+        /// 新增申请单并带回其麻醉ID(013 麻醉记录单未排班开始手术时先为病人开的单)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddNewRecord(ref clsOperationRequisition p_objRecordContent, string p_strHjalririaId)
+        {
+            return m_lngAddNewRecord((clsRecordContentBase)p_objRecordContent, p_strHjalririaId);
+        }
+
+        /// <summary>
         /// 修改申请单(按登记号、开单时间): 表中尚无该单(新开未存, 状态 3)时新增
         /// </summary>
         [AutoComplete]

@@ -14,8 +14,7 @@ namespace jalmeDor.Base.Global.Svc
 {
     /// <summary>
     /// 业务层：登录及主窗口使用的全局数据(医院、员工、角色、科室、菜单模块等)。
-    /// 员工在线状态(t_sys_emponline)。Inf_clsGlobalDataSvc 中电子签名登录的 m_lngGetGlobalEmployeeVO 重载、
-    /// m_strGetLocalSetHjalririaIdArr、m_lngGetTitleByHjalririaID 不在此实现(没有调用方说出它们的数据)。
+    /// 员工在线状态(t_sys_emponline)。Inf_clsGlobalDataSvc 中电子签名登录的 m_lngGetGlobalEmployeeVO 重载不在此实现(没有调用方说出它的数据)。
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
@@ -176,6 +175,39 @@ namespace jalmeDor.Base.Global.Svc
 
             p_objHjalriria = objHjalriria;
             return 1;
+        }
+
+        /// <summary>
+        /// 与本院同一组派生版本的医院: 本院, 及版本缩写是本院某个派生版本(t_bse_deriveversion)的医院
+        /// </summary>
+        [AutoComplete]
+        public string[] m_strGetLocalSetHjalririaIdArr(string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.hjalririaid_chr from t_bse_hjalririainfo t
+                               where t.hjalririaid_chr = ?
+                                  or t.shortcode_vchr in (select v.derivevershortcode_vchr from t_bse_deriveversion v where v.hjalririaid_chr = ?)
+                               order by t.hjalririaid_chr", out dtbResult, p_strHjalririaID, p_strHjalririaID);
+            if (lngRes <= 0)
+            {
+                return null;
+            }
+            List<string> lstID = new List<string>();
+            foreach (DataRow dr in dtbResult.Rows)
+            {
+                lstID.Add(dr[0].ToString().Trim());
+            }
+            return lstID.ToArray();
+        }
+
+        /// <summary>
+        /// 医院的题头与页脚: 名称、全称、地址、电话、邮编、标志图
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetTitleByHjalririaID(out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.hjalriria_name_chr, t.hjalriria_realname_chr, t.address_vchr, t.phone_number_chr, t.zip_chr, t.logoimage
+                                from t_bse_hjalririainfo t where t.hjalririaid_chr = ?", out p_dtbResult, p_strHjalririaID);
         }
 
         /// <summary>

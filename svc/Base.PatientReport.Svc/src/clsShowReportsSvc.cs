@@ -11,7 +11,7 @@ namespace jalmeDor.Base.PatientReport.Svc
     /// 患者报告查询中间件：患者查找（按卡号/姓名/住院号）及患者就诊过的医院。
     /// </summary>
     [Transaction(TransactionOption.Supported)]
-    public class clsShowReportsSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsShowReportsSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         /// <summary>
         /// 查找患者。flag：1 按卡号，2 按姓名（前缀匹配）。
@@ -108,6 +108,46 @@ namespace jalmeDor.Base.PatientReport.Svc
                 objParamArr[0].Value = p_strCardNo;
                 lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, ref dt, objParamArr);
                 objHRPServ.Dispose();
+            }
+            catch (Exception objEx)
+            {
+                new clsLogText().LogError(objEx);
+                lngRes = 0;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 根据处方ID取患者ID与卡号（电子处方查询用）；卡号取患者在该院有效的卡
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientIDandCardID(IPrincipal p_objPrincipal, string p_strRecipeID, string p_strHjalririaID,
+            out string strPatientID, out string strPatientCardID)
+        {
+            strPatientID = string.Empty;
+            strPatientCardID = string.Empty;
+            DataTable dt = new DataTable();
+            long lngRes = 0;
+            try
+            {
+                string strSQL = @"select r.patientid_chr, pc.patientcardid_chr
+                                    from t_opr_outpatientrecipe r
+                                    left join t_bse_patientcard pc
+                                      on pc.patientid_chr = r.patientid_chr and pc.hjalririaid_chr = r.hjalririaid_chr and pc.status_int = 1
+                                   where r.outpatrecipeid_chr = ? and r.hjalririaid_chr = ?
+                                order by pc.patientcardid_chr";
+                clsHRPTableService objHRPServ = new clsHRPTableService();
+                IDataParameter[] objParamArr = null;
+                objHRPServ.CreateDatabaseParameter(2, out objParamArr);
+                objParamArr[0].Value = p_strRecipeID;
+                objParamArr[1].Value = p_strHjalririaID;
+                lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, ref dt, objParamArr);
+                objHRPServ.Dispose();
+                if (lngRes > 0 && dt.Rows.Count > 0)
+                {
+                    strPatientID = dt.Rows[0]["patientid_chr"].ToString();
+                    strPatientCardID = dt.Rows[0]["patientcardid_chr"].ToString();
+                }
             }
             catch (Exception objEx)
             {

@@ -20,7 +20,7 @@ namespace jalmeDor.Cp.Dict.Svc
         /// <summary>
         /// 路径列的次序: 0 编码, 1 名称, 2 路径ID, 14 适用对象(frmCPMainInfo 按位置读)
         /// </summary>
-        internal const string c_strCpColumns = @"cpcode_vchr, cpname_vchr, cpid_vchr, pycode_vchr, wbcode_vchr, deptid_chr, icd10_vchr, diag_vchr,
+        public const string c_strCpColumns = @"cpcode_vchr, cpname_vchr, cpid_vchr, pycode_vchr, wbcode_vchr, deptid_chr, icd10_vchr, diag_vchr,
        cpdec_vchr, minday_int, maxday_int, cpnodecount_int, standardcost_mny, isused_int, suittarget_vchr, creatorid_chr, createdate_dat";
 
         #region 科室
@@ -222,7 +222,7 @@ namespace jalmeDor.Cp.Dict.Svc
             return m_lngGetCpNodeInfo(p_strCpId, out dtCpNode, p_strHjalririaID);
         }
 
-        internal static clsCpDict_VO s_objToCpVO(DataRow dr)
+        public static clsCpDict_VO s_objToCpVO(DataRow dr)
         {
             clsCpDict_VO vo = new clsCpDict_VO();
             vo.m_strCPID_CHR = dr["cpid_vchr"].ToString();

@@ -10,7 +10,7 @@ using jalmeDor.Cp.ValueObject;
 namespace jalmeDor.Cp.Opr.Svc
 {
     /// <summary>
-    /// 临床路径医嘱分类查询(088 Inf_clsCpOrderClassQuery_Svc): frmOrderClass 的列表与重名检查, 临床路径管理各阶段的病历
+    /// 临床路径医嘱分类查询(088 Inf_clsCpOrderClassQuery_Svc): frmOrderClass 的列表与重名检查, 临床路径管理各阶段的病历, 医嘱分类补签(frmCpOrderMark)
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -196,6 +196,67 @@ namespace jalmeDor.Cp.Opr.Svc
                 if (intType == 1) p_objCureResultArr = dtb; else p_objNurseResultArr = dtb;
             }
             return 1;
+        }
+        #endregion
+
+        #region 医嘱分类补签、阶段病历
+        /// <summary>
+        /// 分类名称及拼音码对应的分类ID
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCnID(IPrincipal p_objPrincipal, string p_strClassName, string p_strPyCode, out string strID, string p_strHjalririaID)
+        {
+            strID = string.Empty;
+            DataTable dtb;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select cnid_chr from t_cp_orderclass where classname_chr = ? and pycode_chr = ? and hjalririaid_chr = ?",
+                out dtb, p_strClassName, p_strPyCode, p_strHjalririaID);
+            if (lngRes > 0 && dtb.Rows.Count > 0)
+            {
+                strID = dtb.Rows[0]["cnid_chr"].ToString();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 阶段里尚未生成医嘱、也未补签的医嘱分类(frmCpOrderMark): name_vchr, classname_chr, orderseq_vchr.
+        /// 一个分类的医嘱在阶段内一次生成, 分类中已有一条生成了病人医嘱(t_opr_cp_nodeordergene)即算已生成; 补签记在 t_opr_cp_workmark(3 医嘱)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpOrder(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, out DataTable p_dtRecord, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select o.name_vchr, c.classname_chr, o.orderseq_vchr
+  from t_cp_order o
+  join t_cp_orderclass c on c.cnid_chr = o.cnid_chr and c.hjalririaid_chr = o.hjalririaid_chr
+ where o.cpid_vchr = ? and o.ordernodeno_int = ? and o.hjalririaid_chr = ?
+   and not exists (select 1 from t_opr_cp_nodeordergene g
+                     join t_opr_bih_order b on b.orderid_chr = g.orderid_chr
+                     join t_cp_order t on t.cpid_vchr = g.cpid_vchr and t.ordernodeno_int = g.cpnodeno_int and t.orderdicid_chr = b.orderdicid_chr
+                                      and t.hjalririaid_chr = g.hjalririaid_chr and t.cnid_chr = o.cnid_chr
+                    where g.registerid_chr = ? and g.cpid_vchr = o.cpid_vchr and g.cpnodeno_int = o.ordernodeno_int and g.hjalririaid_chr = o.hjalririaid_chr)
+   and not exists (select 1 from t_opr_cp_workmark m
+                    where m.registerid_chr = ? and m.cpid_vchr = o.cpid_vchr and m.node_int = o.ordernodeno_int and m.worktype_int = 3
+                      and m.work_vchr = o.orderseq_vchr and m.hjalririaid_chr = o.hjalririaid_chr)
+ order by o.recipeno_int, o.orderseq_vchr", out p_dtRecord, strCpPath, intCpNode, p_strHjalririaID, m_strRegisterId, m_strRegisterId);
+        }
+
+        /// <summary>
+        /// 病人的病历中按病历模板(caseid)找到的病历流水号: caseid_chr, caseseqid_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCpGetSeqIdByCaseId(List<string> p_lstCaseId, string p_strRegisterId, out DataTable p_dtEmr, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strRegisterId);
+            lstValue.Add(p_strHjalririaID);
+            string strIn = string.Empty;
+            foreach (string strCaseId in p_lstCaseId)
+            {
+                strIn += strIn == string.Empty ? "?" : ", ?";
+                lstValue.Add(strCaseId);
+            }
+            return clsParameterSqlTool.s_lngQuery(@"select caseid_chr, caseseqid_chr from t_emr_case
+ where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and caseid_chr in (" + (strIn == string.Empty ? "null" : strIn) + @")
+ order by createdate_dat desc", out p_dtEmr, lstValue.ToArray());
         }
         #endregion
     }

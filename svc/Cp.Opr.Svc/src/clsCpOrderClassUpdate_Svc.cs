@@ -50,7 +50,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?)", objSaveVO.strCnid, p_strHjalririaID, objSav
             return lngRes < 0 ? lngRes : lngAffected;
         }
 
-        #region 阶段的诊疗、护理工作签入(临床路径管理)
+        #region 阶段的诊疗、护理工作签入(临床路径管理), 医嘱补签
         private static long s_lngAddWork(int p_intType, string strCpPath, int intCpNode, string m_strRegisterId, System.Collections.Generic.List<string> lstWork, string m_strEmpID, string p_strHjalririaID)
         {
             foreach (string strWork in lstWork)
@@ -78,6 +78,15 @@ values (?, ?, ?, ?, ?, ?, ?, ?)", m_strRegisterId, p_strHjalririaID, strCpPath, 
         public long m_lngDoAddNewCureWork(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, System.Collections.Generic.List<string> lstCpCureWork, string m_strEmpID, string p_strHjalririaID)
         {
             return s_lngAddWork(1, strCpPath, intCpNode, m_strRegisterId, lstCpCureWork, m_strEmpID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 补签本阶段未生成医嘱的分类(frmCpOrderMark, 按模板医嘱序号)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRetroactiveOrder(IPrincipal p_objPrincipal, string strCpPath, int intCpNode, string m_strRegisterId, System.Collections.Generic.List<string> lstCpCureWork, string m_strEmpID, string p_strHjalririaID)
+        {
+            return s_lngAddWork(3, strCpPath, intCpNode, m_strRegisterId, lstCpCureWork, m_strEmpID, p_strHjalririaID);
         }
         #endregion
     }

@@ -8,7 +8,7 @@ using jalmeDor.Cp.ValueObject;
 namespace jalmeDor.Cp.Opr.Svc
 {
     /// <summary>
-    /// 临床路径执行更新(088 Inf_clsCpRequired_Svc): 病人入径, 写入阶段执行过程(入径第1阶段、进入下一阶段)
+    /// 临床路径执行更新(088 Inf_clsCpRequired_Svc): 病人入径, 写入阶段执行过程(入径第1阶段、进入下一阶段), 未生成医嘱的删除理由
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
@@ -50,18 +50,26 @@ values (?, ?, ?, ?, ?, ?, ?)", objExeProVO.strRegsiterId, p_strHjalririaID, objE
         }
 
         /// <summary>
-        /// 病人退出路径(frmDropOutReason): 出径时间, 退出类型与原因, 出径状态; 标为退出(及变异)
+        /// 病人退出路径(frmDropOutReason): 出径时间, 退出类型与原因, 出径状态, 院内感染/手术感染/并发症标记及并发症; 标为退出(及变异)
         /// </summary>
         [AutoComplete]
         public long m_lngCpDropOut(string strRegisterID, string strCpId, string strReason, string strReasonType, int intOutStat, clsOutDetailInfo_VO objOutDetailVO, System.Collections.ArrayList arrComplication, string p_strHjalririaID)
         {
             long lngAffected;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_opr_cp_patient
-   set isdropout_int = 1, isvariation_int = ?, outcp_dat = ?, dropouttype_vchr = ?, dropoutreason_vchr = ?, outstatus_int = ?
+   set isdropout_int = 1, isvariation_int = ?, outcp_dat = ?, dropouttype_vchr = ?, dropoutreason_vchr = ?, outstatus_int = ?,
+       isinfection_int = ?, issurgeryinfect_int = ?, iscomplications_int = ?
  where registerid_chr = ? and cpid_vchr = ? and hjalririaid_chr = ? and nvl(isdropout_int, 0) = 0", out lngAffected, objOutDetailVO.intIsVariation, objOutDetailVO.dtmOutCpDat, strReasonType, strReason, intOutStat,
-                strRegisterID, strCpId, p_strHjalririaID);
+                objOutDetailVO.intIsInfection, objOutDetailVO.intIsSurgeryinfect, objOutDetailVO.intIsComplications, strRegisterID, strCpId, p_strHjalririaID);
             // A patient who is not in this pathway, or has left it already, is not taken out again.
-            return lngRes > 0 && lngAffected > 0 ? 1 : -1;
+            if (lngRes <= 0 || lngAffected <= 0) return -1;
+            foreach (object objComplication in arrComplication ?? new System.Collections.ArrayList())
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_cp_complication (registerid_chr, hjalririaid_chr, cpid_vchr, complication_vchr) values (?, ?, ?, ?)",
+                    strRegisterID, p_strHjalririaID, strCpId, objComplication.ToString());
+                if (lngRes < 0) return lngRes;
+            }
+            return 1;
         }
 
         /// <summary>
@@ -93,6 +101,19 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", objVO.strRegisterID, p_strHj
                 if (lngRes < 0) return lngRes;
             }
             return 1;
+        }
+
+        /// <summary>
+        /// 生成节点医嘱时未选的模板医嘱及其删除理由(frmNodeOrderGenerate)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveDeleteReason(jalmeDor.Ipd.ValueObject.clsBIHOrder order, string m_strOrderNode, string m_strCpid, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_cp_orderdelreason (registerid_chr, hjalririaid_chr, cpid_vchr, cpnodeno_int, orderseq_vchr,
+       orderdicid_chr, name_vchr, reason_vchr, creatorid_chr, create_dat)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", order.m_strRegisterID, p_strHjalririaID, m_strCpid, int.Parse(m_strOrderNode), order.m_strCPOrderseq,
+                order.m_strOrderDicID, order.m_strName, order.m_strDeleteReason, order.m_strCreatorID, DateTime.Now);
+            return lngRes < 0 ? lngRes : 1;
         }
     }
 }

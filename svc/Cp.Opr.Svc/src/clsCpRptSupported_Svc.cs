@@ -7,7 +7,7 @@ using jalmeDor.Base.MiddleTier;
 namespace jalmeDor.Cp.Opr.Svc
 {
     /// <summary>
-    /// 临床路径报表(088 Inf_clsCpRptSupported_Svc): 由病人路径记录(t_opr_cp_patient)能得出的三张 —— 平均住院日、退出路径、出径信息.
+    /// 临床路径报表(088 Inf_clsCpRptSupported_Svc): 由病人路径记录(t_opr_cp_patient)得出的平均住院日、退出路径、出径信息、变异、费用、治愈率、死亡率、出院并发症, 及阶段的费用明细.
     /// 时间为 "yyyy-MM-dd HH:mm:ss" 串; 路径ID 为空时取全部路径
     /// </summary>
     [Transaction(TransactionOption.Supported)]
@@ -133,6 +133,39 @@ namespace jalmeDor.Cp.Opr.Svc
             return clsParameterSqlTool.s_lngQuery(@"select d.deptname_vchr, count(*) numbers, sum(case when l.type_int = 4 then 1 else 0 end) death,
        to_char(round(100.0 * sum(case when l.type_int = 4 then 1 else 0 end) / count(*), 2), 'fm990.00') || '%' percents" + c_strDischargedFrom,
                 out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
+
+        /// <summary>
+        /// 期间出径病人的并发症及例数(临床路径出院并发症统计): complication_vchr, numbers
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpOutComplicationData(string strStart, string strEnd, string strCpId, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select m.complication_vchr, count(*) numbers
+  from t_opr_cp_complication m
+  join t_opr_cp_patient p on p.registerid_chr = m.registerid_chr and p.cpid_vchr = m.cpid_vchr and p.hjalririaid_chr = m.hjalririaid_chr
+ where m.hjalririaid_chr = ?
+   and (nullif(cast(? as varchar), '') is null or m.cpid_vchr = ?)
+   and p.outcp_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+ group by m.complication_vchr
+ order by numbers desc, m.complication_vchr", out dtResult, p_strHjalririaID, strCpId, strCpId, strStart, strEnd);
+        }
+
+        /// <summary>
+        /// 病人在路径某阶段期间(进入该阶段到进入下一阶段)的住院费用明细(变异录入的导出): 项目、规格、单位、单价、数量、金额、记账时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCpChargedPatientData(string ParintID, string strCpId, int cpnode_int, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select c.chargeitemname_chr, c.spec_vchr, c.unit_vchr, c.unitprice_dec, c.amount_dec, c.totalmoney_dec,
+       to_char(c.create_dat, 'yyyy-mm-dd hh24:mi:ss') create_dat
+  from t_opr_bih_patientcharge c
+  join t_opr_cp_executeprocess e on e.registerid_chr = c.registerid_chr and e.cpid_vchr = ? and e.node_int = ? and e.hjalririaid_chr = ?
+ where c.registerid_chr = ?
+   and c.create_dat >= e.indate_dat
+   and c.create_dat < nvl((select min(n.indate_dat) from t_opr_cp_executeprocess n
+                            where n.registerid_chr = e.registerid_chr and n.cpid_vchr = e.cpid_vchr and n.node_int > e.node_int and n.hjalririaid_chr = e.hjalririaid_chr), sysdate + 1)
+ order by c.create_dat", out dtResult, strCpId, cpnode_int, p_strHjalririaID, ParintID);
         }
     }
 }

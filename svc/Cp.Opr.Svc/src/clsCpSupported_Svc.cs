@@ -15,7 +15,7 @@ namespace jalmeDor.Cp.Opr.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsCpSupported_Svc : clsMiddleTierBase
+    public partial class clsCpSupported_Svc : clsMiddleTierBase
     {
         #region 病区、科室、床位
         /// <summary>
@@ -274,17 +274,25 @@ namespace jalmeDor.Cp.Opr.Svc
         }
 
         /// <summary>
-        /// 病人已执行的: 医嘱(classname_chr, ordernodeno_int, retroactive_int; 由阶段生成的病人医嘱)、签入的诊疗(curenodeno_int, cure_vchr)、
+        /// 病人已执行的: 医嘱(classname_chr 模板医嘱的分类, ordernodeno_int, retroactive_int: 0 由阶段生成的病人医嘱, 1 补签的)、签入的诊疗(curenodeno_int, cure_vchr)、
         /// 签入的护理(nursenodeno_int, nurse_vchr)、变异(cpnode_int, variationresult, variatype_vchr)
         /// </summary>
         [AutoComplete]
         public long m_lngGetCpExecuteOrder(string p_strRegisterId, string p_strCpId, out DataTable dtResult, out DataTable dtExeCuteCure, out DataTable dtExeCuteNurse, out DataTable dtVariant, string p_strHjalririaID)
         {
             dtExeCuteCure = dtExeCuteNurse = dtVariant = null;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select o.name_vchr classname_chr, g.cpnodeno_int ordernodeno_int, 0 retroactive_int
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select distinct nvl(c.classname_chr, o.name_vchr) classname_chr, g.cpnodeno_int ordernodeno_int, 0 retroactive_int
   from t_opr_cp_nodeordergene g
   join t_opr_bih_order o on o.orderid_chr = g.orderid_chr
- where g.registerid_chr = ? and g.cpid_vchr = ? and g.hjalririaid_chr = ?", out dtResult, p_strRegisterId, p_strCpId, p_strHjalririaID);
+  left join t_cp_order t on t.cpid_vchr = g.cpid_vchr and t.ordernodeno_int = g.cpnodeno_int and t.orderdicid_chr = o.orderdicid_chr and t.hjalririaid_chr = g.hjalririaid_chr
+  left join t_cp_orderclass c on c.cnid_chr = t.cnid_chr and c.hjalririaid_chr = t.hjalririaid_chr
+ where g.registerid_chr = ? and g.cpid_vchr = ? and g.hjalririaid_chr = ?
+union all
+select nvl(c.classname_chr, t.name_vchr) classname_chr, m.node_int ordernodeno_int, 1 retroactive_int
+  from t_opr_cp_workmark m
+  join t_cp_order t on t.orderseq_vchr = m.work_vchr and t.hjalririaid_chr = m.hjalririaid_chr
+  left join t_cp_orderclass c on c.cnid_chr = t.cnid_chr and c.hjalririaid_chr = t.hjalririaid_chr
+ where m.registerid_chr = ? and m.cpid_vchr = ? and m.worktype_int = 3 and m.hjalririaid_chr = ?", out dtResult, p_strRegisterId, p_strCpId, p_strHjalririaID, p_strRegisterId, p_strCpId, p_strHjalririaID);
             if (lngRes < 0) return lngRes;
             string strWork = @"select node_int {0}, work_vchr {1} from t_opr_cp_workmark
  where registerid_chr = ? and cpid_vchr = ? and worktype_int = ? and hjalririaid_chr = ? order by node_int";

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
 
@@ -11,7 +12,7 @@ using Srv = jalmeDor.CommunitySystem_MainServer;
 namespace jalmeDor.Ehr.Base.Svc
 {
     /// <summary>
-    /// 计免(Ehr.Base.Gui.Inf_clsDefineBacterinServ): 100 Ehr.Interface 读儿童的接种记录,
+    /// 计免(Ehr.Base.Gui.Inf_clsDefineBacterinServ): 100 Ehr.Interface 读儿童的接种记录、疫苗简称和卫生机构,
     /// 交给社区主服务 CommunitySystem_MainServer.clsDefineBacterinServ 处理
     /// </summary>
     [Transaction(TransactionOption.Supported)]
@@ -34,6 +35,18 @@ namespace jalmeDor.Ehr.Base.Svc
             long lngRes = new Srv.clsDefineBacterinServ().m_lngGetImmunityRecirdByCode(p_objPrincipal, p_strInhabitantCode, out objRecord);
             p_objRecord = clsVOCopy.m_objCopy<EhrVO.clsChildWithHISInfo_VO>(objRecord);
             return lngRes;
+        }
+
+        [AutoComplete]
+        public long m_lngGetMinBacterins(IPrincipal p_objPrincipal, string p_strHjalririaId, out DataTable p_dtResult)
+        {
+            return new Srv.clsDefineBacterinServ().m_lngGetMinBacterins(p_objPrincipal, out p_dtResult);
+        }
+
+        [AutoComplete]
+        public long m_lngGetHjalririaInfo(IPrincipal p_objPrincipal, string p_strHjalririaId, out DataTable p_dtResult)
+        {
+            return new Srv.clsDefineBacterinServ().m_lngGetHjalririaInfo(p_objPrincipal, out p_dtResult);
         }
     }
 }

@@ -40,6 +40,60 @@ namespace jalmeDor.Emr.DataEngine.Svc
             return blnSameDate && p_strSeqID == p_strItemSeqID;
         }
 
+        /// <summary>
+        /// 此次住院在用的入院记录, 各份取最后修改的版本 (071 所读的 inpatientcasehistory_history / ipcasehistory_historycontent), 最近的在前
+        /// </summary>
+        private static long s_lngGetCaseHistory(string p_strRegisterID, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select b.*
+  from inpatientcasehistory_history a
+  join t_opr_bih_register r on r.inpatientid_chr = a.inpatientid and r.inpatient_dat = a.inpatientdate
+  join ipcasehistory_historycontent b on b.inpatientid = a.inpatientid and b.inpatientdate = a.inpatientdate and b.opendate = a.opendate
+ where r.registerid_chr = ? and a.status = 0
+   and b.lastmodifydate = (select max(c.lastmodifydate) from ipcasehistory_historycontent c
+                            where c.inpatientid = a.inpatientid and c.inpatientdate = a.inpatientdate and c.opendate = a.opendate)
+ order by a.opendate desc", out p_dtbResult, p_strRegisterID);
+        }
+
+        /// <summary>
+        /// 入院记录 (主诉、现病史、既往史、各项查体、初步诊断…), 字段取同名列
+        /// </summary>
+        [AutoComplete]
+        public long lngGetAllInPatientCaseHisoryDefault(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strRegisterID, ref clsInPatientCaseHisoryDefaultValue[] p_objVOArr)
+        {
+            DataTable dtbValue;
+            long lngRes = s_lngGetCaseHistory(p_strRegisterID, out dtbValue);
+            if (lngRes <= 0)
+                return lngRes;
+            p_objVOArr = new clsInPatientCaseHisoryDefaultValue[dtbValue.Rows.Count];
+            for (int i = 0; i < dtbValue.Rows.Count; i++)
+            {
+                p_objVOArr[i] = new clsInPatientCaseHisoryDefaultValue();
+                foreach (System.Reflection.FieldInfo fld in typeof(clsInPatientCaseHisoryDefaultValue).GetFields())
+                {
+                    string strColumn = fld.Name.Substring(5).ToLowerInvariant();
+                    if (!dtbValue.Columns.Contains(strColumn) || dtbValue.Rows[i][strColumn] == DBNull.Value)
+                        continue;
+                    object objValue = dtbValue.Rows[i][strColumn];
+                    fld.SetValue(p_objVOArr[i], objValue is DateTime ? ((DateTime)objValue).ToString("yyyy-MM-dd HH:mm:ss") : objValue.ToString());
+                }
+                p_objVOArr[i].m_strRegisterID = p_strRegisterID;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 眼科入院记录: 最近一份入院记录的各列 (含眼科检查各项)
+        /// </summary>
+        [AutoComplete]
+        public long lngGetAllInPatientCaseHisoryEye(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strRegisterID, ref DataTable p_dtbResult)
+        {
+            long lngRes = s_lngGetCaseHistory(p_strRegisterID, out p_dtbResult);
+            while (p_dtbResult != null && p_dtbResult.Rows.Count > 1)
+                p_dtbResult.Rows.RemoveAt(1);
+            return lngRes;
+        }
+
         [AutoComplete]
         public long lngGetLastInhosptalMainRecord(string p_strHjalririaID, string p_strRegisterID, ref clsInHjalririaMainRecord_Collection p_objMainRecord_Collenction)
         {

@@ -258,7 +258,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, ?)", p_objRecordContent.m_strRegisterID
     }
 
     /// <summary>
-    /// 会诊记录: 科室名称
+    /// 会诊记录: 科室名称, 科室待处理的会诊通知
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -272,6 +272,28 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, ?)", p_objRecordContent.m_strRegisterID
                 out dtbValue, p_strDeptId, p_strHjalririaID);
             if (dtbValue.Rows.Count > 0)
                 p_strDeptName = dtbValue.Rows[0][0].ToString();
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 这些科室收到而未答复的会诊 (会诊申请单所存的申请, 同名字段照抄到会诊记录对象), 按会诊时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetUnSignContent(string p_strHjalririaID, string[] p_strDeptIDArr, ref clsConsultationRecordContent[] p_objRecordContentArr)
+        {
+            clsConsultationCPRecordContent[] objRequestArr;
+            long lngRes = new clsConsultationCPService().m_lngGetUnSignContent(p_strHjalririaID, p_strDeptIDArr, out objRequestArr);
+            p_objRecordContentArr = new clsConsultationRecordContent[objRequestArr.Length];
+            for (int i = 0; i < objRequestArr.Length; i++)
+            {
+                p_objRecordContentArr[i] = new clsConsultationRecordContent();
+                foreach (System.Reflection.FieldInfo fldRequest in typeof(clsConsultationCPRecordContent).GetFields())
+                {
+                    System.Reflection.FieldInfo fld = typeof(clsConsultationRecordContent).GetField(fldRequest.Name);
+                    if (fld != null && fld.FieldType == fldRequest.FieldType && !fld.IsInitOnly)
+                        fld.SetValue(p_objRecordContentArr[i], fldRequest.GetValue(objRequestArr[i]));
+                }
+            }
             return lngRes;
         }
     }

@@ -140,6 +140,19 @@ namespace Emr.EditorTool.Svc
         {
             return clsPatientVisitQuery.s_lngGetCaseList(p_strHjalririaID, p_strRegisterID, out p_dtbResult);
         }
+
+        /// <summary>
+        /// 此次住院医嘱的收费明细 (引用资料 医嘱明细): 医嘱、方号、收费项目、规格、单位、数量、开立时间
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderDetail(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strRegisterID, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select c.orderid_chr, o.recipeno_int, c.chargeitemname_chr, c.spec_vchr, c.unit_vchr, c.amount_dec, c.createdate_dat
+  from t_opr_bih_orderchargedept c
+  join t_opr_bih_order o on o.orderid_chr = c.orderid_chr and o.hjalririaid_chr = c.hjalririaid_chr
+ where o.registerid_chr = ? and o.hjalririaid_chr = ?
+ order by o.recipeno_int, c.orderid_chr, c.seq_int", out p_dtbResult, p_strRegisterID, p_strHjalririaID);
+        }
     }
 }
 

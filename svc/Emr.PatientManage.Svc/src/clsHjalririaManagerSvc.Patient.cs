@@ -221,6 +221,27 @@ namespace jalmeDor.Emr.PatientManage.Svc
         }
 
         /// <summary>
+        /// 医生是否值班 (已认领床位): 有以他为主管医生的在床病人
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnDoctorIsOnDuty(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID)
+        {
+            DataTable dtbBeds;
+            return m_lngGetMyBedInfo(p_objPrincipal, p_strEmpID, out dtbBeds, p_strHjalririaID) > 0 && dtbBeds.Rows.Count > 0;
+        }
+
+        /// <summary>
+        /// 选床时可否换到这个科室或病区: 它发起的会诊 (t_emr_consultationcp) 尚在进行 (在用而未答复)
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnCheckIfCanSetBedDept(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strDeptOrAreaID)
+        {
+            DataTable dtbValue;
+            return clsParameterSqlTool.s_lngQuery("select 1 from t_emr_consultationcp where hjalririaid_chr = ? and applydeptid_chr = ? and hasreplied_int = 0 and status_int = 0",
+                out dtbValue, p_strHjalririaID, p_strDeptOrAreaID) > 0 && dtbValue.Rows.Count > 0;
+        }
+
+        /// <summary>
         /// 科室病人所在的床位
         /// </summary>
         [AutoComplete]

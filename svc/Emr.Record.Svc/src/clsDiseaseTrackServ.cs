@@ -180,6 +180,22 @@ namespace jalmeDor.Emr.Record.Svc
     [ObjectPooling(true)]
     public class clsRecordsServ : clsMiddleTierBase
     {
+        /// <summary>
+        /// 病人(住院流水号)某类记录各份的最后版本, 按记录时间(供其他中间层取记录内容)
+        /// </summary>
+        public static List<clsTrackRecordContent> s_lstGetLastVersions(string p_strHjalririaID, int p_intRecordsType, string p_strRegisterID)
+        {
+            List<clsTrackRecordContent> lstRecord = new List<clsTrackRecordContent>();
+            foreach (clsTrackRecordContent objVersion in clsTrackRecordStore.s_lstFromTable(clsTrackRecordStore.s_dtbGetAll(p_strHjalririaID, p_intRecordsType, p_strRegisterID)))
+            {
+                if (lstRecord.Count > 0 && lstRecord[lstRecord.Count - 1].m_dtmOpenDate == objVersion.m_dtmOpenDate)
+                    lstRecord[lstRecord.Count - 1] = objVersion;
+                else
+                    lstRecord.Add(objVersion);
+            }
+            return lstRecord;
+        }
+
         [AutoComplete]
         public long m_lngGetTransDataInfoArr(string p_strHjalririaID, int p_intRecordsType, string p_strRegisterID, out clsTransDataInfo[] p_objTransDataInfoArr)
         {

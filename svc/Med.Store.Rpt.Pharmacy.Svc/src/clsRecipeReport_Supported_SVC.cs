@@ -93,20 +93,8 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
                                             DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType, out DataTable p_dtbResult, out double p_dblSumMoney, string p_strHjalririaID)
         {
             p_dblSumMoney = 0;
-            List<string> lstLedger = new List<string>();
-            if (intIndexType != 2) lstLedger.Add("t_ds_recipeaccount_detail");
-            if (intIndexType != 1) lstLedger.Add("t_ds_putmedaccount_detail");
             List<object> lstValue = new List<object>();
-            List<string> lstPart = new List<string>();
-            foreach (string strLedger in lstLedger)
-            {
-                lstPart.Add(@"select a.deptid_chr, a.medicineid_chr, a.ipretailprice_int,
-         case when a.type_int = 1 then -nvl(a.ipamount_int, 0) else nvl(a.ipamount_int, 0) end as amount
-    from " + strLedger + @" a
-   where a.hjalririaid_chr = ? and a.type_int in (1, 2) and a.operatedate_dat between ? and ?
-     and a.drugstoreid_int = nvl((select s.deptid_chr from t_bse_medstore s where s.medstoreid_chr = ? and s.hjalririaid_chr = ?), ?)");
-                lstValue.AddRange(new object[] { p_strHjalririaID, p_dtmStartDate, p_dtmEndDate, p_strDrugID, p_strHjalririaID, p_strDrugID });
-            }
+            string strUnion = m_strLedgerUnion(p_strDrugID, p_dtmStartDate, p_dtmEndDate, intIndexType, lstValue, p_strHjalririaID);
             lstValue.Add(p_strHjalririaID);
             lstValue.Add(p_strHjalririaID);
             string strFilter = string.Empty;
@@ -129,7 +117,7 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
             string strSql = "select v.deptid_chr, nvl(d.deptname_vchr, v.deptid_chr) as deptname_vchr" + strGroup + @",
        m.medspec_vchr, m.ipunit_chr, m.productorid_chr,
        sum(v.amount) as ipamount, sum(v.amount * nvl(v.ipretailprice_int, 0)) as sumprice, cast(null as numeric) as sumcallprice
-  from (" + string.Join("\r\n  union all\r\n  ", lstPart) + @") v
+  from (" + strUnion + @") v
   join t_bse_medicine m on m.medicineid_chr = v.medicineid_chr and m.hjalririaid_chr = ?
   left join t_bse_deptdesc d on d.deptid_chr = v.deptid_chr and d.hjalririaid_chr = ?
  where 1 = 1" + strFilter + @"
@@ -141,6 +129,123 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
                 p_dblSumMoney += Convert.ToDouble(dr["sumprice"]);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 药房台账在统计时间内的发出行(门诊/住院, intIndexType 0 全部, 1 门诊, 2 住院), 退回入账为负数:
+        /// deptid_chr, medicineid_chr, billid (处方号或摆药单号), ipretailprice_int, amount; 参数依次加入 p_lstValue
+        /// </summary>
+        private static string m_strLedgerUnion(string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType, List<object> p_lstValue, string p_strHjalririaID)
+        {
+            List<string> lstPart = new List<string>();
+            foreach (string strLedger in new[] { "t_ds_recipeaccount_detail", "t_ds_putmedaccount_detail" })
+            {
+                if ((intIndexType == 2 && strLedger == "t_ds_recipeaccount_detail") || (intIndexType == 1 && strLedger == "t_ds_putmedaccount_detail")) continue;
+                lstPart.Add(@"select a.deptid_chr, a.medicineid_chr, a." + (strLedger == "t_ds_recipeaccount_detail" ? "outpatrecipeid_chr" : "putmeddetailid_chr") + @" as billid, a.ipretailprice_int,
+         case when a.type_int = 1 then -nvl(a.ipamount_int, 0) else nvl(a.ipamount_int, 0) end as amount
+    from " + strLedger + @" a
+   where a.hjalririaid_chr = ? and a.type_int in (1, 2) and a.operatedate_dat between ? and ?
+     and a.drugstoreid_int = nvl((select s.deptid_chr from t_bse_medstore s where s.medstoreid_chr = ? and s.hjalririaid_chr = ?), ?)");
+                p_lstValue.AddRange(new object[] { p_strHjalririaID, p_dtmStartDate, p_dtmEndDate, p_strDrugID, p_strHjalririaID, p_strDrugID });
+            }
+            return string.Join("\r\n  union all\r\n  ", lstPart);
+        }
+
+        /// <summary>
+        /// 处方按身份统计(268 clsDcl_RecipeByIdentityReport): 门诊处方(t_opr_outpatientrecipe)按病人身份(paytypeid_chr)分组,
+        /// 每种身份一行(paytypeid_chr, paytypename_vchr, cfs 处方数, je 金额); p_dblSumMoney 为金额合计, intZs 为处方总数.
+        /// 身份记在门诊处方上, 住院摆药(intIndexType 2)没有身份, 只统计门诊台账
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeByIdentity(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType,
+                                             out DataTable p_dtbResult, out double p_dblSumMoney, out int intZs, string p_strHjalririaID)
+        {
+            p_dblSumMoney = 0;
+            intZs = 0;
+            List<object> lstValue = new List<object>();
+            string strUnion = m_strLedgerUnion(p_strDrugID, p_dtmStartDate, p_dtmEndDate, 1, lstValue, p_strHjalririaID);
+            lstValue.Add(p_strHjalririaID);
+            lstValue.Add(p_strHjalririaID);
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.paytypeid_chr, t.paytypename_vchr, count(distinct v.billid) as cfs, sum(v.amount * nvl(v.ipretailprice_int, 0)) as je
+  from (" + strUnion + @") v
+  join t_opr_outpatientrecipe r on r.outpatrecipeid_chr = v.billid and r.hjalririaid_chr = ?
+  left join t_bse_patientpaytype t on t.paytypeid_chr = r.paytypeid_chr and t.hjalririaid_chr = ?
+ where " + (intIndexType == 2 ? "1 = 0" : "1 = 1") + @"
+ group by r.paytypeid_chr, t.paytypename_vchr
+ order by r.paytypeid_chr", out p_dtbResult, lstValue.ToArray());
+            foreach (DataRow dr in p_dtbResult.Rows)
+            {
+                p_dblSumMoney += Convert.ToDouble(dr["je"]);
+                intZs += Convert.ToInt32(dr["cfs"]);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 特殊药品的条件: p_intType 0 全部, 1 贵重药品(iscostly_chr), 2 精神麻醉药品(isanaesthesia_chr / ischlorpromazine_chr / ischlorpromazine2_chr),
+        /// 3 限制性用药(有抗菌药物分级 mgrdcode_vchr 的)
+        /// </summary>
+        private static string m_strSpecialFilter(int p_intType)
+        {
+            switch (p_intType)
+            {
+                case 1: return " and m.iscostly_chr = 'T'";
+                case 2: return " and (m.isanaesthesia_chr = 'T' or m.ischlorpromazine_chr = 'T' or m.ischlorpromazine2_chr = 'T')";
+                case 3: return " and m.mgrdcode_vchr is not null";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// 每种药品一行: 分类(msortcode_vchr, msortname_vchr)、药品、规格、单位、厂家、数量 ipamount、零售金额 sumprice, 处方数 cfs
+        /// </summary>
+        private static long m_lngQueryByMedicine(string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate, int p_intType, int intIndexType, bool p_blnBySort,
+                                                 out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object>();
+            string strUnion = m_strLedgerUnion(p_strDrugID, p_dtmStartDate, p_dtmEndDate, intIndexType, lstValue, p_strHjalririaID);
+            lstValue.Add(p_strHjalririaID);
+            lstValue.Add(p_strHjalririaID);
+            string strGroup = p_blnBySort ? "m.basicmedicine_int, s.msortname_vchr"
+                : "m.basicmedicine_int, s.msortname_vchr, m.medicineid_chr, m.assistcode_chr, m.medicinename_vchr, m.medspec_vchr, m.ipunit_chr, m.productorid_chr";
+            return clsParameterSqlTool.s_lngQuery("select " + strGroup.Replace("m.basicmedicine_int", "m.basicmedicine_int as msortcode_vchr") + @",
+       count(distinct v.billid) as cfs, sum(v.amount) as ipamount, sum(v.amount * nvl(v.ipretailprice_int, 0)) as sumprice
+  from (" + strUnion + @") v
+  join t_bse_medicine m on m.medicineid_chr = v.medicineid_chr and m.hjalririaid_chr = ?
+  left join t_bse_medicinesort s on s.msortcode_vchr = cast(m.basicmedicine_int as varchar(10)) and s.hjalririaid_chr = ?
+ where 1 = 1" + m_strSpecialFilter(p_intType) + @"
+ group by " + strGroup + @"
+ order by " + strGroup, out p_dtbResult, lstValue.ToArray());
+        }
+
+        /// <summary>
+        /// 特殊药品处方统计(268 clsDcl_RecipeBySpecialMedicineReport): p_intType 所指药品的发出, 每种药品一行
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeBySpecialMedicine(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate,
+                                                    int p_intType, int intIndexType, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return m_lngQueryByMedicine(p_strDrugID, p_dtmStartDate, p_dtmEndDate, p_intType, intIndexType, false, out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按药品分类(t_bse_medicinesort, 药品的 basicmedicine_int)的明细: 每个分类每种药品一行
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeByMedicineSort(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate,
+                                                 int p_intType, int intIndexType, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return m_lngQueryByMedicine(p_strDrugID, p_dtmStartDate, p_dtmEndDate, p_intType, intIndexType, false, out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按药品分类的汇总: 每个分类一行(处方数、数量、零售金额)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecipeByMedicineSort_summary(IPrincipal p_objPrincipal, bool p_blnIsHjalriria, string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate,
+                                                         int p_intType, int intIndexType, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return m_lngQueryByMedicine(p_strDrugID, p_dtmStartDate, p_dtmEndDate, p_intType, intIndexType, true, out p_dtbResult, p_strHjalririaID);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace jalmeDor.Opd.Appointment.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsAppointPlatSvc : clsMiddleTierBase
+    public partial class clsAppointPlatSvc : clsMiddleTierBase
     {
         public clsAppointPlatSvc()
             : base()

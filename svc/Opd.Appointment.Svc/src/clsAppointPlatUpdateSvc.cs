@@ -15,7 +15,7 @@ namespace jalmeDor.Opd.Appointment.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(Enabled = true)]
-    public class clsAppointPlatUpdateSvc : clsMiddleTierBase
+    public partial class clsAppointPlatUpdateSvc : clsMiddleTierBase
     {
         public clsAppointPlatUpdateSvc()
             : base()

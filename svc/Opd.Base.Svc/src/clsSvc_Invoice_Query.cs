@@ -49,5 +49,26 @@ namespace jalmeDor.Opd.Base.Svc
                 out dtResult, strInvoiceNo, p_strHjalririaID);
             return lngRes > 0 && dtResult.Rows.Count > 0;
         }
+
+        /// <summary>
+        /// 收费员当前使用的发票段 (minno_vchr, maxno_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpCurrInvoNoScope(string p_strHjalririaId, string p_strEmpId, out DataTable p_dtRecord, int p_intTypeId)
+        {
+            return clsParameterSqlTool.s_lngQuery("select a.empid_chr, a.type_int, a.minno_vchr, a.maxno_vchr from t_opr_empcurrinvoscope a where a.empid_chr = ? and a.type_int = ? and a.hjalririaid_chr = ?",
+                out p_dtRecord, p_strEmpId, p_intTypeId, p_strHjalririaId);
+        }
+
+        /// <summary>
+        /// 领给收费员的在用发票段 (t_opr_opinvoiceman: invoicenofrom_vchr, invoicenoto_vchr)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAssignToEmpInvoRange(string p_strEmpId, string p_strHjalririaID, out DataTable p_dtbRecord)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.appid_chr, a.invoicenofrom_vchr, a.invoicenoto_vchr, a.type_int, a.apply_dat from t_opr_opinvoiceman a
+                                                     where a.appuserid_chr = ? and a.hjalririaid_chr = ? and nvl(a.status_int, 1) = 1 order by a.invoicenofrom_vchr",
+                out p_dtbRecord, p_strEmpId, p_strHjalririaID);
+        }
     }
 }

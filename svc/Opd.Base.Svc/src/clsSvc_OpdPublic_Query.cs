@@ -15,7 +15,7 @@ namespace jalmeDor.Opd.Base.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_OpdPublic_Query : clsMiddleTierBase
+    public partial class clsSvc_OpdPublic_Query : clsMiddleTierBase
     {
         public clsSvc_OpdPublic_Query()
             : base()

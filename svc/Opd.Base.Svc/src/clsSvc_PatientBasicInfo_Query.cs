@@ -113,5 +113,37 @@ namespace jalmeDor.Opd.Base.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 病人的门诊挂号 (卡号或病人ID): 挂号号、日期、科室、医生、身份; p_blnIsRegisterOnly 时只取未退的挂号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRegisterInfoByCard(bool p_blnIsRegisterOnly, string strCardID, out DataTable dtbResult, string strType, string strHosID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.registerid_chr, a.registerno_chr, a.registerdate_dat, a.patientid_chr, a.diagdept_chr, d.deptname_vchr,
+                                                           a.diagdoctor_chr, e.lastname_vchr as doctorname_vchr, a.paytypeid_chr, a.flag_int
+                                                      from t_opr_patientregister a
+                                                      left join t_bse_deptdesc d on d.deptid_chr = a.diagdept_chr and d.hjalririaid_chr = a.hjalririaid_chr
+                                                      left join t_bse_employee e on e.empid_chr = a.diagdoctor_chr and e.hjalririaid_chr = a.hjalririaid_chr
+                                                     where a.hjalririaid_chr = ?
+                                                       and (a.patientid_chr = ? or a.patientid_chr in (select c.patientid_chr from t_bse_patientcard c where c.patientcardid_chr = ?))" +
+                                                  (p_blnIsRegisterOnly ? " and a.returndate_dat is null" : "") + @"
+                                                     order by a.registerdate_dat desc", out dtbResult, strHosID, strCardID, strCardID);
+        }
+
+        /// <summary>
+        /// 门诊就诊记录 (挂号) 按调用方的条件 (如 "WHERE patientcardid_chr='...'"): 卡号、姓名、性别、生日、身份名、挂号号、挂号日期
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientInfoByAny(string strSQL, out DataTable dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select * from (select c.patientcardid_chr, p.lastname_vchr as name_vchr, p.sex_chr, p.birth_dat, t.paytypename_vchr,
+                                                                          r.registerno_chr, r.registerdate_dat, r.registerid_chr, r.patientid_chr
+                                                                     from t_opr_patientregister r
+                                                                     join t_bse_patient p on p.patientid_chr = r.patientid_chr
+                                                                     join t_bse_patientcard c on c.patientid_chr = r.patientid_chr
+                                                                     left join t_bse_patientpaytype t on t.paytypeid_chr = r.paytypeid_chr and t.hjalririaid_chr = r.hjalririaid_chr) v " +
+                                                  strSQL + " order by registerdate_dat desc", out dtbResult);
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace jalmeDor.Opd.Charge.Dict.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_ChargeDict_Query : clsMiddleTierBase
+    public partial class clsSvc_ChargeDict_Query : clsMiddleTierBase
     {
         public clsSvc_ChargeDict_Query()
             : base()

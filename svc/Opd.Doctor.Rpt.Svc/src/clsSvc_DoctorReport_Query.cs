@@ -17,7 +17,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_DoctorReport_Query : clsMiddleTierBase
+    public partial class clsSvc_DoctorReport_Query : clsMiddleTierBase
     {
         public clsSvc_DoctorReport_Query()
             : base()

@@ -282,6 +282,15 @@ namespace jalmeDor.Opd.Doctor.Svc
                 strCashID, p_strHjalririaID);
         }
 
+        /// <summary>
+        /// 叫号语音已播 (287 门诊显示屏 after playing a call): the patient's unplayed calls (t_opr_sendsound status_int 0) become 1
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateSendSound(string strPatientId)
+        {
+            return clsParameterSqlTool.s_lngExecute("update t_opr_sendsound set status_int = 1 where patientid_chr = ? and status_int = 0", strPatientId);
+        }
+
         private static object s_datParse(string p_strDate, DateTime p_datDefault)
         {
             DateTime dat;

@@ -18,7 +18,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_OPMedStoreWin_Query : clsMiddleTierBase
+    public partial class clsSvc_OPMedStoreWin_Query : clsMiddleTierBase
     {
         public clsSvc_OPMedStoreWin_Query()
             : base()
@@ -335,7 +335,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_OPMedStoreWin_Update : clsMiddleTierBase
+    public partial class clsSvc_OPMedStoreWin_Update : clsMiddleTierBase
     {
         /// <summary>
         /// 配药: 待配药（1）的一次发药改为已配药（2），记下配药人（药师）；已不是待配药时返回 -1

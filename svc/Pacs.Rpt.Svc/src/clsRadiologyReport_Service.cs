@@ -50,15 +50,40 @@ namespace jalmeDor.Pacs.Rpt.Svc
         }
 
         /// <summary>
+        /// 报告: 一个检查类别(空为全部)在报告日期内的报告与其状态(已审的见 m_lngGetReportSign)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetReport(string p_strType, DateTime p_dtmStart, DateTime p_dtmEnd, out DataTable p_dtValue, string p_strHjalririaID)
+        {
+            return s_lngQuery(@"select r.reportid, o.patient_name_vchr, o.part_vchr, r.reportdoctorname, r.reportdate, r.status, r.aduitdoctorname, r.aduitdate" + c_strOrders,
+                "o.category_id_chr", p_strType, " order by r.reportdate", out p_dtValue, p_strHjalririaID, p_dtmStart, p_dtmEnd);
+        }
+
+        /// <summary>
         /// 医生工作量: 一个检查类别(空为全部)中每个医生写的(状态 1、2)与审核的(状态 2)报告数(一份报告的几个部位计一次)
         /// </summary>
         [AutoComplete]
         public long m_lngGetDoctorWorkLoadReport(string p_strType, DateTime p_dtmStart, DateTime p_dtmEnd, out DataTable p_dtValue, string p_strHjalririaID)
         {
+            return s_lngDoctorWorkLoad("", p_strType, p_dtmStart, p_dtmEnd, out p_dtValue, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 超声(BU)医生工作量: 同上, 只计名称含 BU 的检查类别(191 以类别名含 BU 为超声检查)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDoctorWorkLoadReportBu(string p_strType, DateTime p_dtmStart, DateTime p_dtmEnd, out DataTable p_dtValue, string p_strHjalririaID)
+        {
+            return s_lngDoctorWorkLoad(@"and o.category_id_chr in (select c.category_id_chr from t_bse_pacs_check_category c
+   where c.hjalririaid_chr = o.hjalririaid_chr and c.category_name_vchr like '%BU%') ", p_strType, p_dtmStart, p_dtmEnd, out p_dtValue, p_strHjalririaID);
+        }
+
+        private static long s_lngDoctorWorkLoad(string p_strCategories, string p_strType, DateTime p_dtmStart, DateTime p_dtmEnd, out DataTable p_dtValue, string p_strHjalririaID)
+        {
             return s_lngQuery(@"select e.empno_chr as 工号, e.lastname_vchr as 姓名,
        count(distinct case when e.empid_chr = r.reportdoctorid and r.status in (1, 2) then r.reportid end) as 报告数,
        count(distinct case when e.empid_chr = r.aduitdoctorid and r.status = 2 then r.reportid end) as 审核数" + c_strOrders.Replace("where", @"join t_bse_employee e on e.empid_chr in (r.reportdoctorid, r.aduitdoctorid) and e.hjalririaid_chr = o.hjalririaid_chr
- where"), "o.category_id_chr", p_strType, " group by e.empno_chr, e.lastname_vchr order by e.empno_chr", out p_dtValue, p_strHjalririaID, p_dtmStart, p_dtmEnd);
+ where") + p_strCategories, "o.category_id_chr", p_strType, " group by e.empno_chr, e.lastname_vchr order by e.empno_chr", out p_dtValue, p_strHjalririaID, p_dtmStart, p_dtmEnd);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace jalmeDor.Pub.CustomForm.Svc
     /// <summary>
     /// 公共中间层(331 的 Inf_clsPublicMiddleTier, 110 病案首页的 Emr.IWcf.Inf_clsPublicMiddleTier): 住院病人的药物过敏
     /// (t_opr_patallergicmed 的有效记录 status_int 1, 按住院登记的病人, 药名取 t_bse_medicinestd 的标准名, 没有时取 t_bse_medicine 的名称).
-    /// 职业字典(m_lngGetOccupationDict)没有写: 本树没有它的表, 也没有调用方说出它的列.
+    /// 职业字典: 类型字典 t_aid_dict 的种类 9 (门诊登记的职业框也取此种类).
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -64,6 +64,26 @@ namespace jalmeDor.Pub.CustomForm.Svc
         public long m_lngGetAllergicInfo(string p_strRegisterID, out clsPatientAllergicInfo[] p_objAllergicArr, string hjalririaid_chr)
         {
             return m_lngGetAllergicInfo(hjalririaid_chr, p_strRegisterID, out p_objAllergicArr);
+        }
+
+        /// <summary>
+        /// 职业字典(病案首页的职业框): 编码、名称、拼音码. 110 的调用形式
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOccupationDict(string p_strHjalririaID, ref DataTable p_dtbValue)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select dictid_chr, dictname_vchr, pycode_chr from t_aid_dict
+                 where dictkind_chr = '9' and dictid_chr <> '0' and hjalririaid_chr = ? order by dictid_chr", out p_dtbValue, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 同上, 331 的调用形式
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOccupationDict(out DataTable p_dtbValue, string p_hjalririaID)
+        {
+            p_dtbValue = null;
+            return m_lngGetOccupationDict(p_hjalririaID, ref p_dtbValue);
         }
     }
 }

@@ -8,7 +8,8 @@ namespace jalmeDor.Pub.DictionaryTool.Svc
 {
     /// <summary>
     /// 字典查询窗的数据(332 clsShow*QueryForm, 110 病案首页用): ICD-10 诊断 t_aid_icd10 (238 的住院诊断所读), 手术名称 t_ana_operationdict,
-    /// 麻醉方式 t_ana_anamode (麻醉的字典), 列 code, name, py(, wb)
+    /// 麻醉方式 t_ana_anamode (麻醉的字典),
+    /// 中医病名与证候 t_aid_icd10_chn, 医院诊断 t_emr_deptdiagnosetoicd10; 列 code, name, py(, wb)
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -38,6 +39,40 @@ namespace jalmeDor.Pub.DictionaryTool.Svc
         {
             return clsParameterSqlTool.s_lngQuery("select t.modeid_chr code, t.modename_vchr name from t_ana_anamode t where t.status_int = 1 order by t.modeid_chr",
                 out p_dtbAnaesthesiaDict);
+        }
+
+        /// <summary>
+        /// 中医病名(t_aid_icd10_chn 类别 1)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetICD10Dict_CHN(string p_strHjalririaID, out DataTable p_dtbICD10Dict)
+        {
+            return s_lngGetICD10_CHN(1, out p_dtbICD10Dict);
+        }
+
+        /// <summary>
+        /// 中医证候(t_aid_icd10_chn 类别 2)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetICD10Dict_CHN_Syndrome(string p_strHjalririaID, out DataTable p_dtbICD10Dict)
+        {
+            return s_lngGetICD10_CHN(2, out p_dtbICD10Dict);
+        }
+
+        private static long s_lngGetICD10_CHN(int p_intType, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery("select t.icdcode_chr code, t.icdname_vchr name, t.pycode_chr py, t.wbcode_chr wb from t_aid_icd10_chn t where t.type_int = ? order by t.icdcode_chr",
+                out p_dtbResult, p_intType);
+        }
+
+        /// <summary>
+        /// 医院诊断: 各科室所定的诊断名(t_emr_deptdiagnosetoicd10), 每个诊断一行, 带其 ICD-10 编码
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHjalririaDiagnoseDict(string p_strHjalririaID, out DataTable p_dtbICD10Dict)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.diagnoseid_vchr code, max(t.diagnosename_vchr) name, max(t.icd10id_vchr) icdcode
+  from t_emr_deptdiagnosetoicd10 t where t.hjalririaid_chr = ? group by t.diagnoseid_vchr order by t.diagnoseid_vchr", out p_dtbICD10Dict, p_strHjalririaID);
         }
     }
 

@@ -64,5 +64,31 @@ namespace jalmeDor.Pub.DictionaryTool.Svc
             clsParameterSqlTool.s_lngQuery("select nvl(max(to_number(" + strIDField + ")), 0) + 1 from " + strIDTable, out dtbID);
             return dtbID.Rows.Count > 0 ? dtbID.Rows[0][0].ToString().PadLeft(intIDLength, '0') : string.Empty;
         }
+
+        /// <summary>
+        /// 查 ICD 及其关键字: p_CZType 0 按编码开头, 1 按名称包含, 其他按拼音码开头
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetIllnessInf(string p_FindStr, int p_CZType, string p_strHjalririaID, ref DataTable dtResult)
+        {
+            string strWhere = p_CZType == 0 ? "icd_code like ? || '%'" : (p_CZType == 1 ? "icd_name like '%' || ? || '%'" : "upper(icd_py) like upper(?) || '%'");
+            return clsParameterSqlTool.s_lngQuery("select id, icd_code, icd_name, icd_path, icd_desc from ticd10 where " + strWhere + " order by icd_path",
+                out dtResult, p_FindStr == null ? string.Empty : p_FindStr.Trim());
+        }
+
+        /// <summary>
+        /// 住院病人的 ICD(t_bse_inpatient_icd): p_intCz 1 清去该次住院已有的, 0 加入这一个
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveInPatient_ICD(jalmeDor.Base.ValueObject.clsInPatient_ICDInf p_objInPatient_ICDInf, int p_intCz, string p_strHjalririaID)
+        {
+            if (p_intCz == 1)
+            {
+                return clsParameterSqlTool.s_lngExecute("delete from t_bse_inpatient_icd where inpatientid_chr = ? and inpatientdate_dat = ? and hjalririaid_chr = ?",
+                    p_objInPatient_ICDInf.m_strInPatientID, p_objInPatient_ICDInf.m_dtmInPatientDate, p_strHjalririaID);
+            }
+            return clsParameterSqlTool.s_lngExecute("insert into t_bse_inpatient_icd (inpatientid_chr, inpatientdate_dat, icd_id, hjalririaid_chr) values (?, ?, ?, ?)",
+                p_objInPatient_ICDInf.m_strInPatientID, p_objInPatient_ICDInf.m_dtmInPatientDate, p_objInPatient_ICDInf.m_strICD_ID, p_strHjalririaID);
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class ElectronicInvoiceSupported : clsMiddleTierBase
+    public partial class ElectronicInvoiceSupported : clsMiddleTierBase
     {
         /// <summary>
         /// 某类参数（DZPJ：AppID、Key、PlaceCode、URL ...）的 code_vchr、value_vchr

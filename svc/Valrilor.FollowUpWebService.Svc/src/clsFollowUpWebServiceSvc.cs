@@ -10,7 +10,7 @@ namespace jalmeDor.Valrilor.FollowUpWebService.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsFollowUpWebServiceSvc : clsMiddleTierBase
+    public partial class clsFollowUpWebServiceSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 在用的科室

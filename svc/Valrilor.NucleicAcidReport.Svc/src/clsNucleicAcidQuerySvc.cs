@@ -11,7 +11,7 @@ namespace jalmeDor.Valrilor.NucleicAcidReport.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsNucleicAcidQuerySvc : clsMiddleTierBase
+    public partial class clsNucleicAcidQuerySvc : clsMiddleTierBase
     {
         /// <summary>
         /// 采样信息的列（列名同平台返回的字段名）

@@ -12,7 +12,7 @@ namespace jalmeDor.Valrilor.NucleicAcidReport.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsNucleicAcidUpdateSvc : clsMiddleTierBase
+    public partial class clsNucleicAcidUpdateSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 平台配置：某类型的各项（code_vchr, value_vchr）

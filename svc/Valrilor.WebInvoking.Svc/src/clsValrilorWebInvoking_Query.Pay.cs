@@ -35,12 +35,14 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
-        /// 医院的点数规则：每次最多可用点数、多少点抵多少元、每次缴费可得点数
+        /// 医院的点数规则：每次最多可用点数、多少点抵多少元、每次缴费可得点数，推荐有奖的点数
         /// </summary>
         [AutoComplete]
         public long m_lngGetBaseTaskByHjalririaId(string p_strHjalririaId, out DataTable p_dtResult)
         {
-            return m_lngQuery("select t.useuplimit, t.canusepoint_dec, t.deduction_dec, t.chargepoint_dec from t_web_basetask t where t.hjalririaid_chr = ?",
+            return m_lngQuery(@"select t.useuplimit, t.canusepoint_dec, t.deduction_dec, t.chargepoint_dec, t.registered_dec, t.recommender_dec, t.weixinreg_dec,
+                                       t.recommendreg_dec, h.hjalriria_name_chr, h.logoimage
+                                  from t_web_basetask t left join t_bse_hjalririainfo h on h.hjalririaid_chr = t.hjalririaid_chr where t.hjalririaid_chr = ?",
                 out p_dtResult, p_strHjalririaId);
         }
 
@@ -213,7 +215,7 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
             objParams[1] = p_strVpId;
             Array.Copy(Array.ConvertAll(p_intflags, x => (object)x), 0, objParams, 2, p_intflags.Length);
             return m_lngQuery(@"select r.outpatrecipeid_chr, r.hjalririaid_chr, h.hjalriria_name_chr, nvl(r.recipeorgdate_dat, r.createdate_dat) as recipeorgdate_dat,
-                                       e.lastname_vchr as doctorname_chr, d.deptname_vchr, r.pstauts_int, r.createdate_dat
+                                       e.lastname_vchr as doctorname_chr, d.deptname_vchr, r.pstauts_int, r.createdate_dat, nvl(r.recorddate_dat, r.createdate_dat) as recorddate_dat
                                   from t_web_userbindcard f
                                   join t_bse_patientcard c on c.patientcardid_chr = f.patientcardid_vchr and c.hjalririaid_chr = f.hjalririaid_chr
                                   join t_opr_outpatientrecipe r on r.patientid_chr = c.patientid_chr and r.hjalririaid_chr = c.hjalririaid_chr

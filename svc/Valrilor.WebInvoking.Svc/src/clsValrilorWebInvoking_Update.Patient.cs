@@ -148,5 +148,18 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                                                        where c.patientcardid_chr = ? and c.hjalririaid_chr = ?",
                 p_strPhone, p_strName, p_strVPId, p_strPhone, p_strCardID, p_strHjalririaid);
         }
+        /// <summary>
+        /// 就诊人在另一家医院的卡也绑到同一个就诊人(vpid)下（已绑的不重复绑）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngAddBindCardInPersonal(string p_strCardID, string p_strVirtualId, int p_intIsDefault, string p_strPhone, string p_strName, string p_strHjalririaid)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault,
+                                                             isowner_int, createtime)
+                                                      select ?, ?, ?, ?, ?, ?, nvl((select max(o.isowner_int) from t_web_userbindcard o where o.phone_vchr = ? and o.virtualpersonalid_vchr = ?), 0), sysdate
+                                                        from dual
+                                                       where not exists (select 1 from t_web_userbindcard b where b.phone_vchr = ? and b.patientcardid_vchr = ? and b.hjalririaid_chr = ?)",
+                p_strPhone, p_strCardID, p_strHjalririaid, p_strName, p_strVirtualId, p_intIsDefault, p_strPhone, p_strVirtualId, p_strPhone, p_strCardID, p_strHjalririaid);
+        }
     }
 }

@@ -53,7 +53,7 @@ namespace solnonor.Controllers
             string strPatientId = string.Empty;
             ViewBag.IsSetDefualt = true;
             string defpatients = string.Empty;
-            objPersonalBLL.m_lngGetDefaultPatient(ref defpatients, ref strPatientId);
+            objPersonalBLL.m_lngGetDefaultPatient(out defpatients, out strPatientId);
 
             if (strPatientId!="")
             {
@@ -74,16 +74,16 @@ namespace solnonor.Controllers
             string tips_dec_info = null;
             string tips_incode_info = null;
             string inpoint_type_int = null;
-            awards.m_lngLoadDefualtHjalririaBaseTask(strHjalririaId, ref strHjalririaName, ref register_task_info, ref registered, ref wxreg, ref wxreg_task_info, ref tips_dec_info, ref tips_incode_info, ref inpoint_type_int);
+            awards.m_lngLoadDefualtHjalririaBaseTask(strHjalririaId, out strHjalririaName, out register_task_info, out registered, out wxreg, out wxreg_task_info, out tips_dec_info, out tips_incode_info, out inpoint_type_int);
             clsCtl_HjalririaConfig objHjalririaConfigBLL = new clsCtl_HjalririaConfig();
-            objHjalririaConfigBLL.m_lngGetHjalririaNameByHjalririaID(ref strHjalririaName, strHjalririaId);
+            objHjalririaConfigBLL.m_lngGetHjalririaNameByHjalririaID(out strHjalririaName, strHjalririaId);
 
             string strUserPoints = null;
-            awards.m_lngGetPointsFromAwards(strAccountId, strPatientId, ref strUserPoints);
+            awards.m_lngGetPointsFromAwards(strAccountId, strPatientId, out strUserPoints);
 
             //加载医院名称列表
             DataTable dtHjalririaList = null;
-            awards.m_lngLoadAwardsHjalririaList(ref dtHjalririaList);
+            awards.m_lngLoadAwardsHjalririaList(out dtHjalririaList);
 
             ViewBag.dtHjalririaList = dtHjalririaList;
             ViewBag.strHjalririaId = strHjalririaId;
@@ -143,7 +143,7 @@ namespace solnonor.Controllers
             string strImageFileName = "";
 
             clsCtl_Awards objAwardsBLL = new clsCtl_Awards();
-            objAwardsBLL.m_lngGetMyImage(strAccountId, ref strImageFileName);
+            objAwardsBLL.m_lngGetMyImage(strAccountId, out strImageFileName);
 
             wxcommon.WriteLog("AjaxLoadMyAwardImage() Test [strImageFileName] select" + strImageFileName, "AwardsTest");
 
@@ -245,7 +245,7 @@ namespace solnonor.Controllers
             object objAjaxReturn = null;
             clsCtl_Awards objAwardsBLL = new clsCtl_Awards();
             object objDoctorData = null;
-            if (objAwardsBLL.m_lngLoadDoctorList(strHjalririaId, strDeptId, ref objDoctorData) > 0)
+            if (objAwardsBLL.m_lngLoadDoctorList(strHjalririaId, strDeptId, out objDoctorData) > 0)
             {
                 objAjaxReturn = new { code = 1, doctor = objDoctorData };
             }
@@ -269,7 +269,7 @@ namespace solnonor.Controllers
             object objAjaxReturn = null;
             clsCtl_Awards objAwardsBLL = new clsCtl_Awards();
             object objDeptData = null;
-            if (objAwardsBLL.m_lngLoadDepartmentList(strHjalririaId, ref objDeptData) > 0)
+            if (objAwardsBLL.m_lngLoadDepartmentList(strHjalririaId, out objDeptData) > 0)
             {
                 objAjaxReturn = new { code = 1, dept = objDeptData };
             }
@@ -376,7 +376,7 @@ namespace solnonor.Controllers
             string tips_incode_info = null;
             string inpoint_type_int = null;
             wxcommon.WriteLog(string.Format("[推荐有奖]{0}", "H"), "AwardTest");
-            long lngRes = objAwardsBLL.m_lngLoadDefualtHjalririaBaseTask(dic["hsid"], ref strHjalririaName, ref wxreg_task_info, ref register_task_info, ref registered, ref tips_incode_info, ref inpoint_type_int, ref tips_dec_info, ref wxreg);
+            long lngRes = objAwardsBLL.m_lngLoadDefualtHjalririaBaseTask(dic["hsid"], out strHjalririaName, out wxreg_task_info, out register_task_info, out registered, out tips_incode_info, out inpoint_type_int, out tips_dec_info, out wxreg);
             wxcommon.WriteLog(string.Format("[推荐有奖]{0}/{1}", "strRegisterPointsTo", tips_dec_info), "AwardTest");
             wxcommon.WriteLog(string.Format("[推荐有奖]{0}/{1}", "strWxRegPointsTo", wxreg), "AwardTest");
             ViewBag.strRegisterPoints = tips_dec_info;
@@ -426,7 +426,7 @@ namespace solnonor.Controllers
             //判断手机号是否已经领取过积分
             string WXName = "";
             string WXImg = "";
-            if(accountBLL.CheckPhone(toPhone,ref WXName,ref WXImg)>0 && !string.IsNullOrWhiteSpace(WXImg))
+            if(accountBLL.CheckPhone(toPhone,out WXName,out WXImg)>0 && !string.IsNullOrWhiteSpace(WXImg))
             {
                 objAjaxReturn = new { code = 2, msg = "已经领取过，不能重复领取！", status = "" + "/Awards/ReceiveResult?status=1&hsid=" + strHjalririaId };
                 return Json(objAjaxReturn);
@@ -434,7 +434,7 @@ namespace solnonor.Controllers
             clsCtl_Awards objBll = new clsCtl_Awards();
             //判断手机号是否已经领取过积分
             DataTable dtPoints = null;
-            if (objBll.m_lngGetReceiveAwardsRecords(toPhone, ref dtPoints) < 0)
+            if (objBll.m_lngGetReceiveAwardsRecords(toPhone, out dtPoints) < 0)
             {
                 objAjaxReturn = new { code = 0, msg = "操作异常" };
                 return Json(objAjaxReturn);
@@ -446,7 +446,7 @@ namespace solnonor.Controllers
             }
 
             DataTable dtHjalririaSet = null;
-            if (objBll.m_lngLoadHjalririaBaseTask(strHjalririaId, ref dtHjalririaSet) < 1)
+            if (objBll.m_lngLoadHjalririaBaseTask(strHjalririaId, out dtHjalririaSet) < 1)
             {
                 objAjaxReturn = new { code = 0, msg = "操作异常" };
                 return Json(objAjaxReturn);
@@ -500,7 +500,7 @@ namespace solnonor.Controllers
                 {
                     DataTable dt = new DataTable();
                     clsCtl_HjalririaConfig objConfigBll = new clsCtl_HjalririaConfig();
-                    objConfigBll.m_lngGetWechatBaseConfigByHjalririaID(ref dt, customhjalririaid);
+                    objConfigBll.m_lngGetWechatBaseConfigByHjalririaID(out dt, customhjalririaid);
                     if (dt != null)
                     {
                         if (dt.Rows.Count > 0)
@@ -519,7 +519,7 @@ namespace solnonor.Controllers
 
             DataTable dtHjalririaSet = null;
             clsCtl_Awards objBll = new clsCtl_Awards();
-            objBll.m_lngLoadHjalririaBaseTask(hjalririaId, ref dtHjalririaSet);
+            objBll.m_lngLoadHjalririaBaseTask(hjalririaId, out dtHjalririaSet);
             ViewBag.WxRegPoints = 0;
             ViewBag.RecommenderPoints = 0;
             if (dtHjalririaSet != null && dtHjalririaSet.Rows.Count > 0)
@@ -556,7 +556,7 @@ namespace solnonor.Controllers
             clsCtl_Awards objAwardsBLL = new clsCtl_Awards();
 
             DataTable dtData = null;
-            if (objAwardsBLL.m_lngLoadMyPoints(strAccountId, ref dtData) < 1)
+            if (objAwardsBLL.m_lngLoadMyPoints(strAccountId, out dtData) < 1)
             {
                 objAjaxReturn = new { code = 0, msg = "查询出错" };
                 return Json(objAjaxReturn);

@@ -6,12 +6,10 @@ using System.Web.Mvc;
 using System.Data;
 using WcfBiz;
 using System.Web.UI;
-using Pub.ValueObject;
 using solnonor.Attributes;
 using System.Dynamic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using solnonor.Helper;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 namespace solnonor.Controllers
@@ -41,7 +39,7 @@ namespace solnonor.Controllers
             string hjalririaAreaId = Request.Cookies["hjalriria"].Value;
             clsCtl_CallCenter obj = new clsCtl_CallCenter();
             DataTable empDT = null;
-            if (obj.m_lngGetCallCenterEmp(hjalririaAreaId, ref empDT) > 0)
+            if (obj.m_lngGetCallCenterEmp(hjalririaAreaId, out empDT) > 0)
             {
                 if (empDT != null && empDT.Rows.Count > 0)
                 {
@@ -55,13 +53,13 @@ namespace solnonor.Controllers
                 string defaultDomainId = "";
   
                         string hjalririaId = "";
-                clsGetData.m_lngGetDefaultPatient(ref hjalririaId, ref defaultDomainId);
+                clsGetData.m_lngGetDefaultPatient(out hjalririaId, out defaultDomainId);
 
                 if (defaultDomainId != "")
                 {
                 var dt = new DataTable();
 
-                    clsGetData.m_lngLoadPointsTask(defaultDomainId, hjalririaAreaId, ref dt);
+                    clsGetData.m_lngLoadPointsTask(defaultDomainId, hjalririaAreaId, out dt);
 
                     if (dt.Select("basetaskid_vchr is not null and basetasktype_int=3 and countlimit>receivecount").Any())
                     {
@@ -97,11 +95,11 @@ namespace solnonor.Controllers
  
             if (a.Equals("tload"))
             {
-                ret = o.m_lngNewMessages(ezdomainid, domainid, domainname, ezdomainid, ref rec);
+                ret = o.m_lngNewMessages(ezdomainid, domainid, domainname, ezdomainid, out rec);
             }
             else if (a.Equals("load"))
             {
-                ret = o.m_lngGetHistoryMessages(ezdomainid, domainid, domainname, ezdomainid, ref rec);
+                ret = o.m_lngGetHistoryMessages(ezdomainid, domainid, domainname, ezdomainid, out rec);
             }
         
 

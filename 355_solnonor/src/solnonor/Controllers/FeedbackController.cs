@@ -1,5 +1,4 @@
 using Common.WeChat;
-using Opd.ValueObject.CommVo;
 using solnonor.Attributes;
 using System;
 using System.Data;
@@ -58,7 +57,7 @@ namespace solnonor.Controllers
             clsCtl_Personal personal = new clsCtl_Personal(accountId);
             if (string.IsNullOrEmpty(vpId))
             {
-                personal.m_lngGetDefaultPatient(ref strVpName, ref vpId);
+                personal.m_lngGetDefaultPatient(out strVpName, out vpId);
                 if (vpId != "")
                 {
                     Response.Cookies["defaultpatient"].Value = vpId;
@@ -71,7 +70,7 @@ namespace solnonor.Controllers
             }
             if (strVpName == "")
             {
-                personal.m_lngGetVPName(vpId, ref strVpName);
+                personal.m_lngGetVPName(vpId, out strVpName);
             }
             clsCtl_Evaluation ls = new clsCtl_Evaluation(accountId);
             wxcommon.WriteLog("AjaxLoadAccount() Test [strAccountId] =" + accountId, "PersonalTest");

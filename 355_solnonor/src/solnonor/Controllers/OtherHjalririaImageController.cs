@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.Mvc;
 using Common.WeChat;
 using Newtonsoft.Json;
-using ValueObject;
 using Common;
 using System.IO;
 using System.Drawing.Drawing2D;
@@ -17,9 +16,7 @@ using System.Linq;
 using System.Web.Security;
 using System.Security.Cryptography;
 using System.Text;
-using GlobalPhone;
 using solnonor.Attributes;
-using ValueObject.Sys;
 
 #endregion
 

@@ -6,8 +6,6 @@ using System.Configuration;
 using WxPayAPI;
 using solnonor.Attributes;
 using Common.WeChat;
-using solnonor.Utils;
-using Common.WeChat.Models;
 
 
 namespace solnonor.Controllers
@@ -91,7 +89,7 @@ namespace solnonor.Controllers
                 int intRecordNum = 0;
                 int intDiscountUseNum = 0;
                 WcfBiz.clsCtl_VirtualPatient objPatient = new WcfBiz.clsCtl_VirtualPatient(strAccountId);
-                lngCalResult = objPatient.m_lngCalPayMoneyMergeRecipe(strVPId, strHjalririaId, strRecipeList, strCouponList, blnUsePoints, ref intRecordNum, ref decLeftMoney, ref decTotalDiscountMoney, ref decChargeMoney, ref decTotalPoint, ref decDiscountMoney, ref decCanGetByUse, ref intDiscountUseNum);
+                lngCalResult = objPatient.m_lngCalPayMoneyMergeRecipe(strVPId, strHjalririaId, strRecipeList, strCouponList, blnUsePoints, out intRecordNum, out decLeftMoney, out decTotalDiscountMoney, out decChargeMoney, out decTotalPoint, out decDiscountMoney, out decCanGetByUse, out intDiscountUseNum);
 
                 //-3信息过期
                 if (lngCalResult < 1)
@@ -115,7 +113,7 @@ namespace solnonor.Controllers
 
                 //判断充值卡中金额是否足够支付
                 decimal decAbleMoney = 0;
-                if (!objPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strMoneyCardIds, ref decAbleMoney))
+                if (!objPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strMoneyCardIds, out decAbleMoney))
                 {
                     objResult = new { result = 3, msg = "支付密码错误或充值卡不存在！" };
                     return Json(objResult);
@@ -129,7 +127,7 @@ namespace solnonor.Controllers
 
                 //下订单
                 string strBackMsg = "";
-                lngCalResult = objPatient.m_lngMergeRecipeCharge(strVPId, strHjalririaId, strRecipeList, decTotalPoint.ToString(), "0", "0", "6", strCouponList, decTotalDiscountMoney, intRecordNum, decLeftMoney, m_strRemovePwd(strMoneyCardIds), decChargeMoney, decDiscountMoney, strOrderNo, ref strBackMsg, decCanGetByUse, true, "", "");
+                lngCalResult = objPatient.m_lngMergeRecipeCharge(strVPId, strHjalririaId, strRecipeList, decTotalPoint.ToString(), "0", "0", "6", strCouponList, decTotalDiscountMoney, intRecordNum, decLeftMoney, m_strRemovePwd(strMoneyCardIds), decChargeMoney, decDiscountMoney, strOrderNo, out strBackMsg, decCanGetByUse, true, "", "");
 
                 Log.Error("", "订单id: " + strOrderNo + "  结算：" + lngCalResult + "  提示：" + strBackMsg);
 
@@ -202,7 +200,7 @@ namespace solnonor.Controllers
                 int intRecordNum = 0;
                 int intDiscountUseNum = 0;
                 WcfBiz.clsCtl_VirtualPatient objPatient = new WcfBiz.clsCtl_VirtualPatient(strAccountId);
-                lngCalResult = objPatient.m_lngCalPayMoneyMergeRecipe(strVPId, strHjalririaId, strRecipeList, strCouponList, blnUsePoints, ref intRecordNum, ref decLeftMoney, ref decTotalDiscountMoney, ref decChargeMoney, ref decTotalPoint, ref decDiscountMoney, ref decCanGetByUse, ref intDiscountUseNum);
+                lngCalResult = objPatient.m_lngCalPayMoneyMergeRecipe(strVPId, strHjalririaId, strRecipeList, strCouponList, blnUsePoints, out intRecordNum, out decLeftMoney, out decTotalDiscountMoney, out decChargeMoney, out decTotalPoint, out decDiscountMoney, out decCanGetByUse, out intDiscountUseNum);
 
                 //-3信息过期
                 if (lngCalResult < 1)
@@ -218,7 +216,7 @@ namespace solnonor.Controllers
                     return Json(objResult);
                 }
                 decimal decAbleMoney = 0;
-                if (!string.IsNullOrEmpty(strMoneyCardIds) && !objPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strMoneyCardIds, ref decAbleMoney))
+                if (!string.IsNullOrEmpty(strMoneyCardIds) && !objPatient.m_blnCheckMoneyCardPwd(strHjalririaId, strMoneyCardIds, out decAbleMoney))
                 {
                     objResult = new { result = 3, msg = "支付密码错误或充值卡不存在！" };
                     return Json(objResult);
@@ -310,7 +308,7 @@ namespace solnonor.Controllers
                 decimal ableMineyByUse=0.0M;
                 WcfBiz.clsCtl_VirtualPatient objPatient = new WcfBiz.clsCtl_VirtualPatient(strAccountId);
                 //如果积分可抵扣部分等于0，优惠券部分可完全抵扣，则不走第三方支付
-                lngCalResult = objPatient.m_lngCalPayMoneyMergeRecipe(strVPId, strHjalririaId, strRecipeList, strCouponList, blnUsePoints, ref intRecordNum, ref decLeftMoney, ref decTotalDiscountMoney, ref decChargeMoney, ref decTotalPoint, ref decDiscountMoney, ref ableMineyByUse, ref intDiscountUseNum);
+                lngCalResult = objPatient.m_lngCalPayMoneyMergeRecipe(strVPId, strHjalririaId, strRecipeList, strCouponList, blnUsePoints, out intRecordNum, out decLeftMoney, out decTotalDiscountMoney, out decChargeMoney, out decTotalPoint, out decDiscountMoney, out ableMineyByUse, out intDiscountUseNum);
                 
                 //-3信息过期
                 if (lngCalResult < 1)
@@ -338,7 +336,7 @@ namespace solnonor.Controllers
                     return Json(objResult);
                 }
 
-                objPatient.m_lngGetOrderNo(ref strOrderNo);
+                objPatient.m_lngGetOrderNo(out strOrderNo);
                 if(string.IsNullOrEmpty(strOrderNo))
                 {
                     objResult = new { result = 0, msg = "获取订单失败！" };
@@ -354,7 +352,7 @@ namespace solnonor.Controllers
 
                 //9是现金-优惠劵支付
                 string strBackMsg = "";
-                lngCalResult = objPatient.m_lngMergeRecipeCharge(strVPId, strHjalririaId, strRecipeList, decTotalPoint.ToString(), "0", decChargeMoney.ToString(), "9", strCouponList, decTotalDiscountMoney, intRecordNum, decLeftMoney,  m_strRemovePwd(strPwd), 0, decDiscountMoney, strOrderNo, ref strBackMsg, ableMineyByUse, true, "", "");
+                lngCalResult = objPatient.m_lngMergeRecipeCharge(strVPId, strHjalririaId, strRecipeList, decTotalPoint.ToString(), "0", decChargeMoney.ToString(), "9", strCouponList, decTotalDiscountMoney, intRecordNum, decLeftMoney,  m_strRemovePwd(strPwd), 0, decDiscountMoney, strOrderNo, out strBackMsg, ableMineyByUse, true, "", "");
 
                 Log.Error("", "订单id: " + strOrderNo + "  结算：" + lngCalResult + "  提示：" + strBackMsg);
                 wxcommon.WriteLog("AjaxPayForPayment() Test" + "[order_no] " + strOrderNo + ",Test [msg]" + strBackMsg, "PayTest");

@@ -44,14 +44,14 @@ namespace solnonor.Controllers
                 int netWorkID = 0;
                 string ordersn = null;
                 clsCtl_VirtualPatient virtualPatient = new clsCtl_VirtualPatient(accountId);
-                virtualPatient.m_lngGetOrderNo(ref ordersn);
+                virtualPatient.m_lngGetOrderNo(out ordersn);
                 // The error is only recorded here; the amount calculation below still runs, and
                 // its result can overwrite this message or leave it beside a shown amount.
                 if (string.IsNullOrEmpty(ordersn))
                 {
                     ViewBag.err = "获取订单号失败!";
                 }
-                if (virtualPatient.m_lngCalPayMoneyMergeRecipe(strvpid, strhjalririaid, recipelist, couponlist, usepoints, ref iallowmore, ref HiCost, ref Remainder, ref cashcost, ref totalcost, ref Hi1Cost, ref deisountMoney, ref netWorkID) > 0)
+                if (virtualPatient.m_lngCalPayMoneyMergeRecipe(strvpid, strhjalririaid, recipelist, couponlist, usepoints, out iallowmore, out HiCost, out Remainder, out cashcost, out totalcost, out Hi1Cost, out deisountMoney, out netWorkID) > 0)
                 {
                     ViewBag.paymoney = cashcost.ToString("F");
                     ViewBag.totalmoney = totalcost.ToString("F");

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
 using WxPayAPI;
-using solnonor.Utility;
 using Newtonsoft.Json;
 using System.Data;
 using Common;
@@ -101,15 +100,15 @@ namespace solnonor.Controllers
 
                 //默认病人
                 string pName = "";
-                new clsCtl_Personal(sAccountID).m_lngGetDefaultPatient(ref pName, ref tId);
+                new clsCtl_Personal(sAccountID).m_lngGetDefaultPatient(out pName, out tId);
                 //医院
                 string hsname = "";
                 clsCtl_VirtualPatient ctrl_VirtualPatient = new clsCtl_VirtualPatient(sAccountID);
-                ctrl_VirtualPatient.m_lngGetHosptialName(dParam["hsid"], ref hsname);
+                ctrl_VirtualPatient.m_lngGetHosptialName(dParam["hsid"], out hsname);
 
                 //订单号
                 string orderNo = "";
-                ctrl_VirtualPatient.m_lngGetOrderNo(ref orderNo);
+                ctrl_VirtualPatient.m_lngGetOrderNo(out orderNo);
 
                 if (string.IsNullOrEmpty(orderNo))
                 {
@@ -152,7 +151,7 @@ namespace solnonor.Controllers
                             }
 
                             string sIDCardNO = "";
-                            new clsCtl_PatientManager(sAccountID).m_lngGetMyPatientCardId(tId, dParam["hsid"], ref sIDCardNO);
+                            new clsCtl_PatientManager(sAccountID).m_lngGetMyPatientCardId(tId, dParam["hsid"], out sIDCardNO);
 
                             if (!string.IsNullOrEmpty(sIDCardNO))
                             {
@@ -265,7 +264,7 @@ namespace solnonor.Controllers
                         {
                             clsCtl_HjalririaConfig _ctrl = new clsCtl_HjalririaConfig();
                             clsWechatConfigVO _vc = null;
-                            var _lret = _ctrl.m_lngGetWechatConfigByHjalririaID(ref _vc, dParam["hsid"].ToString());
+                            var _lret = _ctrl.m_lngGetWechatConfigByHjalririaID(out _vc, dParam["hsid"].ToString());
 
                             #region 获取APPID
                             string _sCorpId = System.Configuration.ConfigurationManager.AppSettings["APPID"];
@@ -275,7 +274,7 @@ namespace solnonor.Controllers
                             }
                             #endregion
                             System.Data.DataTable dtUserOpenId = new DataTable();
-                            new clsCtl_Personal(sAccountID).m_lngGetOpenId(sAccountID, _sCorpId, ref dtUserOpenId);
+                            new clsCtl_Personal(sAccountID).m_lngGetOpenId(sAccountID, _sCorpId, out dtUserOpenId);
                             if (dtUserOpenId.Rows.Count == 0 && !string.IsNullOrWhiteSpace(openId))
                             {
                                 DataTable dt = new DataTable();

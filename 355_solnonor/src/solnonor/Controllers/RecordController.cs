@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using solnonor.Controllers.VO;
 using solnonor.Attributes;
 using WcfBiz;
 namespace solnonor.Controllers
@@ -36,7 +35,7 @@ namespace solnonor.Controllers
                 
             if (string.IsNullOrEmpty(strVPID))
             {
-                ctlPersonal.m_lngGetDefaultPatient(ref vpName, ref strVPID);
+                ctlPersonal.m_lngGetDefaultPatient(out vpName, out strVPID);
                 if (strVPID != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPID;
@@ -48,7 +47,7 @@ namespace solnonor.Controllers
             }
             else
             {
-                ctlPersonal.m_lngGetVPName(strVPID, ref vpName);
+                ctlPersonal.m_lngGetVPName(strVPID, out vpName);
             }
 
             ViewBag.VPID = strVPID;
@@ -85,7 +84,7 @@ namespace solnonor.Controllers
             object objResult = null;
 
             clsCtl_VirtualPatient ctl_VP = new clsCtl_VirtualPatient(accountId);
-            long ret = ctl_VP.m_lngGetPayedRecipeList(strVPID, ref dtCards);
+            long ret = ctl_VP.m_lngGetPayedRecipeList(strVPID, out dtCards);
 
             if (ret < 1)
             {
@@ -117,7 +116,7 @@ namespace solnonor.Controllers
                 {
                     clsCtl_Patient ctl_Patient = new clsCtl_Patient(dtCards.Rows[i]["hjalririaid_chr"].ToString());
 
-                    ret = ctl_Patient.m_lngGetPatientIDandCardID(dtCards.Rows[i]["outpatrecipeid_chr"].ToString(), dtCards.Rows[i]["hjalririaid_chr"].ToString(), ref strPatientID, ref strCardID);
+                    ret = ctl_Patient.m_lngGetPatientIDandCardID(dtCards.Rows[i]["outpatrecipeid_chr"].ToString(), dtCards.Rows[i]["hjalririaid_chr"].ToString(), out strPatientID, out strCardID);
                     if (ret < 1)
                     {
                         objResult = new
@@ -132,7 +131,7 @@ namespace solnonor.Controllers
                     DataTable dtDataTable1 = new DataTable();
 
                     List<clsUltraSoundReport> lstObj = new List<clsUltraSoundReport>();
-                    ret = ctl_VP.m_lngGetReportList(strCardID, dtCards.Rows[0]["hjalririaid_chr"].ToString(), ref lstObj);
+                    ret = ctl_VP.m_lngGetReportList(strCardID, dtCards.Rows[0]["hjalririaid_chr"].ToString(), out lstObj);
                     if (ret < 1)
                     {
                         objResult = new
@@ -165,7 +164,7 @@ namespace solnonor.Controllers
                             dtDataTable1.Rows.Add();
                             dtDataTable1.Rows[j]["reportid"] = obj.m_strReportID;
                             dtDataTable1.Rows[j]["hjalririaid"] = dtCards.Rows[0]["hjalririaid_chr"];
-                            ret = ctl_VP.m_lngGetHosptialName(dtCards.Rows[0]["hjalririaid_chr"].ToString(), ref strName);
+                            ret = ctl_VP.m_lngGetHosptialName(dtCards.Rows[0]["hjalririaid_chr"].ToString(), out strName);
                             dtDataTable1.Rows[j]["hjalririaname"] = strName;
                             dtDataTable1.Rows[j]["checkdate"] = obj.m_dtmApplyDate;
                             string[] charges = obj.m_strChargeDetail.Split(' ');
@@ -196,7 +195,7 @@ namespace solnonor.Controllers
                         for (int k = 0; k < objDT.Rows.Count; k++)
                         {
                             string strName = "";
-                            ret = ctl_VP.m_lngGetHosptialName(objDT.Rows[k]["hjalririaid"].ToString(), ref strName);
+                            ret = ctl_VP.m_lngGetHosptialName(objDT.Rows[k]["hjalririaid"].ToString(), out strName);
                             objDT.Rows[k]["hjalririaname"] = strName;
                         }
                         dtTelReportBybarcodes.Merge(objDT);
@@ -320,7 +319,7 @@ namespace solnonor.Controllers
                 }
                 else
                 {
-                    objCtl.m_lngGetReport(arrHjalririaidAndReportid[0], arrHjalririaidAndReportid[1], ref objValue);
+                    objCtl.m_lngGetReport(arrHjalririaidAndReportid[0], arrHjalririaidAndReportid[1], out objValue);
                       
 
                     objTemp.Rows.Add();
@@ -400,7 +399,7 @@ namespace solnonor.Controllers
 
             if (string.IsNullOrEmpty(strVPID))
             {
-                ctlPersonal.m_lngGetDefaultPatient(ref vpName, ref strVPID);
+                ctlPersonal.m_lngGetDefaultPatient(out vpName, out strVPID);
                 if (strVPID != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPID;
@@ -412,7 +411,7 @@ namespace solnonor.Controllers
                 }
             else
             {
-                ctlPersonal.m_lngGetVPName(strVPID, ref vpName);
+                ctlPersonal.m_lngGetVPName(strVPID, out vpName);
             }
 
             ViewBag.VPID = strVPID;
@@ -442,7 +441,7 @@ namespace solnonor.Controllers
             clsCtl_VirtualPatient ctl_VP = new clsCtl_VirtualPatient(accountId);
 
             //由虚拟病人列卡
-            long ret = ctl_VP.m_lngGetPayedRecipeList(strVPID, ref dtCheckRecords);
+            long ret = ctl_VP.m_lngGetPayedRecipeList(strVPID, out dtCheckRecords);
             if (ret < 1)
             {
                 objResult = new
@@ -466,7 +465,7 @@ namespace solnonor.Controllers
             string strPatientID = "", strCardID = "";
 
             clsCtl_Patient ctl_Patient = new clsCtl_Patient(dtCheckRecords.Rows[0]["hjalririaid_chr"].ToString());
-            ret = ctl_Patient.m_lngGetPatientIDandCardID(dtCheckRecords.Rows[0]["outpatrecipeid_chr"].ToString(), dtCheckRecords.Rows[0]["hjalririaid_chr"].ToString(), ref strPatientID, ref strCardID);
+            ret = ctl_Patient.m_lngGetPatientIDandCardID(dtCheckRecords.Rows[0]["outpatrecipeid_chr"].ToString(), dtCheckRecords.Rows[0]["hjalririaid_chr"].ToString(), out strPatientID, out strCardID);
             if (ret < 1)
             {
                 objResult = new
@@ -485,7 +484,7 @@ namespace solnonor.Controllers
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string strName = "";
-                    ret = ctl_VP.m_lngGetHosptialName(dt.Rows[i]["hjalririaid_chr"].ToString(), ref strName);
+                    ret = ctl_VP.m_lngGetHosptialName(dt.Rows[i]["hjalririaid_chr"].ToString(), out strName);
                     dt.Rows[i]["hjalririaname_chr"] = strName;
                 }
                 var dtTemp = dt.Copy();
@@ -615,7 +614,7 @@ namespace solnonor.Controllers
 
             if (string.IsNullOrEmpty(strVPID))
             {
-                ctlPersonal.m_lngGetDefaultPatient(ref vpName, ref strVPID);
+                ctlPersonal.m_lngGetDefaultPatient(out vpName, out strVPID);
                 if (strVPID != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPID;
@@ -627,7 +626,7 @@ namespace solnonor.Controllers
             }
             else
             {
-                ctlPersonal.m_lngGetVPName(strVPID, ref vpName);
+                ctlPersonal.m_lngGetVPName(strVPID, out vpName);
             }
 
             ViewBag.VPID = strVPID;
@@ -652,7 +651,7 @@ namespace solnonor.Controllers
             string accountId = HttpContext.Request.Cookies["accountId"].Value;
             string strVPID = Request.Form["vpid"];
             DataTable dtPrescriptionList = null;
-            long ret = new clsCtl_VirtualPatient(accountId).m_lngGetPayedRecipeList(strVPID, ref dtPrescriptionList);
+            long ret = new clsCtl_VirtualPatient(accountId).m_lngGetPayedRecipeList(strVPID, out dtPrescriptionList);
             object objResult=null;
             if (ret > 0)
             {
@@ -722,7 +721,7 @@ namespace solnonor.Controllers
             object objResult = null;
             clsCtl_VirtualPatient ctl = new clsCtl_VirtualPatient(accountId);
             DataTable dtcardlist = null;
-            long ret = ctl.m_lngGetPayedRecipeList(strVPID, ref dtcardlist);
+            long ret = ctl.m_lngGetPayedRecipeList(strVPID, out dtcardlist);
             if (ret < 1)
             {
                 objResult = new
@@ -772,7 +771,7 @@ namespace solnonor.Controllers
                         {
                             string strName = "";
 
-                            ret = ctl.m_lngGetHosptialName(lst[1], ref strName);
+                            ret = ctl.m_lngGetHosptialName(lst[1], out strName);
 
                             objDicHosptialInfo.Add(lst[1], strName);
                         }
@@ -848,7 +847,7 @@ namespace solnonor.Controllers
 
             if (string.IsNullOrEmpty(strVPID))
             {
-                ctlPersonal.m_lngGetDefaultPatient(ref vpName, ref strVPID);
+                ctlPersonal.m_lngGetDefaultPatient(out vpName, out strVPID);
                 if (strVPID != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPID;
@@ -860,7 +859,7 @@ namespace solnonor.Controllers
                 }
             else
             {
-                ctlPersonal.m_lngGetVPName(strVPID, ref vpName);
+                ctlPersonal.m_lngGetVPName(strVPID, out vpName);
             }
 
             ViewBag.VPID = strVPID;
@@ -885,7 +884,7 @@ namespace solnonor.Controllers
             string accountId = HttpContext.Request.Cookies["accountId"].Value;
             string strVPID = Request.Form["vpid"];
             DataTable dtCostList = null;
-            long ret = new clsCtl_VirtualPatient(accountId).m_lngGetPayedRecipeList(strVPID, ref dtCostList);
+            long ret = new clsCtl_VirtualPatient(accountId).m_lngGetPayedRecipeList(strVPID, out dtCostList);
             object objResult = null;
             if (ret > 0)
             {
@@ -952,7 +951,7 @@ namespace solnonor.Controllers
                 {
                     clsRecipeQuery_VO[] arrRecipequery = null;
                     DataTable dtTemp = null;
-                    long ret = ctl_VP.m_lngRecipeQuery_SVC(strHjalririaAndRecipe[0], strHjalririaAndRecipe[1], ref arrRecipequery, ref dtTemp);
+                    long ret = ctl_VP.m_lngRecipeQuery_SVC(strHjalririaAndRecipe[0], strHjalririaAndRecipe[1], out arrRecipequery, out dtTemp);
 
                     if (ret < 1)
                     {
@@ -967,7 +966,7 @@ namespace solnonor.Controllers
                     if (dtTemp.Rows.Count > 0)
                     {
                         string strName="";
-                        ret = ctl_VP.m_lngGetHosptialName(strHjalririaAndRecipe[1], ref strName);
+                        ret = ctl_VP.m_lngGetHosptialName(strHjalririaAndRecipe[1], out strName);
                         DataColumn dc = new DataColumn("hjalririaname", typeof(string));
                         dc.DefaultValue = strName;
                         dtTemp.Columns.Add(dc);
@@ -1032,7 +1031,7 @@ namespace solnonor.Controllers
 
             if (string.IsNullOrEmpty(strVPID))
             {
-                ctlPersonal.m_lngGetDefaultPatient(ref vpName, ref strVPID);
+                ctlPersonal.m_lngGetDefaultPatient(out vpName, out strVPID);
                 if (strVPID != "")
                 {
                     Response.Cookies["defaultpatient"].Value = strVPID;
@@ -1044,7 +1043,7 @@ namespace solnonor.Controllers
             }
             else
             {
-                ctlPersonal.m_lngGetVPName(strVPID, ref vpName);
+                ctlPersonal.m_lngGetVPName(strVPID, out vpName);
             }
 
             ViewBag.VPID = strVPID;
@@ -1084,12 +1083,12 @@ namespace solnonor.Controllers
             //从数据库检索AI专业版的HIS_PatientID和HIS_PatientCardsID
             clsCtl_AIRelated ctl_ai = new clsCtl_AIRelated();
             clsCtl_VirtualPatient ctl_VP = new clsCtl_VirtualPatient(accountId);
-            long ret = ctl_ai.m_lngGetPatientIDsByIDs(accountId, AIhjalririaid, strVPID, ref strPatientID, ref strCardID);
+            long ret = ctl_ai.m_lngGetPatientIDsByIDs(accountId, AIhjalririaid, strVPID, out strPatientID, out strCardID);
 
             if (ret < 1)
             {
                 //如果HIS_PatientID和HIS_PatientCardsID为空则执行WCF服务请求
-                ret = ctl_VP.m_lngGetPayedRecipeList(strVPID, ref dtCards);
+                ret = ctl_VP.m_lngGetPayedRecipeList(strVPID, out dtCards);
                 if (ret < 1)
                 {
                     objResult = new
@@ -1117,7 +1116,7 @@ namespace solnonor.Controllers
                     {
                         clsCtl_Patient ctl_Patient = new clsCtl_Patient(dtCards.Rows[i]["hjalririaid_chr"].ToString());
                         
-                        ret = ctl_Patient.m_lngGetPatientIDandCardID(dtCards.Rows[i]["outpatrecipeid_chr"].ToString(), dtCards.Rows[i]["hjalririaid_chr"].ToString(), ref strPatientID, ref strCardID);
+                        ret = ctl_Patient.m_lngGetPatientIDandCardID(dtCards.Rows[i]["outpatrecipeid_chr"].ToString(), dtCards.Rows[i]["hjalririaid_chr"].ToString(), out strPatientID, out strCardID);
 
                         if (ret < 1)
                         {
@@ -1135,7 +1134,7 @@ namespace solnonor.Controllers
             DataTable dtTelReportBybarcodes = new DataTable();
             DataTable dtDataTable1 = new DataTable();
             List<clsUltraSoundReport> lstObj = new List<clsUltraSoundReport>();
-            ret = ctl_VP.m_lngGetReportList4AI(strCardID, AIhjalririaid, ref lstObj);
+            ret = ctl_VP.m_lngGetReportList4AI(strCardID, AIhjalririaid, out lstObj);
             if (ret < 1)
             {
                 objResult = new
@@ -1183,7 +1182,7 @@ namespace solnonor.Controllers
                     dtDataTable1.Rows.Add();
                     dtDataTable1.Rows[j]["reportid"] = obj.m_strReportID;
                     dtDataTable1.Rows[j]["hjalririaid"] = AIhjalririaid;
-                    ret = ctl_VP.m_lngGetHosptialName(AIhjalririaid, ref strName);
+                    ret = ctl_VP.m_lngGetHosptialName(AIhjalririaid, out strName);
                     dtDataTable1.Rows[j]["hjalririaname"] = strName;
                     dtDataTable1.Rows[j]["checkdate"] = obj.m_dtmApplyDate;
                     string[] charges = obj.m_strChargeDetail.Split(' ');

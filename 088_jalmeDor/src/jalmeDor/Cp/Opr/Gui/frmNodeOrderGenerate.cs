@@ -127,7 +127,7 @@ namespace jalmeDor.Cp.Opr.Gui
             split.Panel2.Controls.Add(this.m_dtvChangeList);
 
             pnlBottom.Dock = DockStyle.Bottom;
-            pnlBottom.Height = 40;
+            pnlBottom.Size = new Size(790, 40);
             this.m_lblChargeSum.AutoSize = true;
             this.m_lblChargeSum.Location = new Point(10, 12);
             this.m_lblChargeSum.Text = "费用合计:0.00";
@@ -190,6 +190,8 @@ namespace jalmeDor.Cp.Opr.Gui
 
             m_objController.m_mthInit();
             m_objController.bindGroupListView(m_strCpId, m_intNowNode);
+            // 载入时选中的第一行还没有医嘱(Tag), 列出它的收费项目
+            m_dtvCpNodeDetail_SelectionChanged(this, EventArgs.Empty);
         }
 
         private void ra_select_CheckedChanged(object sender, EventArgs e)
