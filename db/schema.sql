@@ -10249,3 +10249,282 @@ create table if not exists t_opr_bih_listsetting (
 alter table t_opr_bih_orderchargedept add column if not exists continueusetype_int numeric(1) default 0;
 alter table t_opr_bih_orderchargedept add column if not exists yblimitresult_vchr varchar(200);
 alter table t_opr_bih_orderchargedept add column if not exists yblimitnum_vchr varchar(50);
+
+-- issue 40 (ipd40e): a charge item's health-insurance limit note that order entry shows (m_lngGetChargeItemYBLimit)
+alter table t_bse_chargeitem add column if not exists yblimitdesc_vchr varchar(200);
+
+-- 住院药房(239): 药师发给医生的问题医嘱记录; 集中摆药查询的个人保存条件
+create table if not exists t_bih_problemsdoctor (
+  putmeddetailid_chr varchar(18) not null,
+  hjalririaid_chr varchar(10) not null,
+  message_vchr varchar(500),
+  pharmacistid_chr varchar(20),
+  pharmacistname_vchr varchar(50),
+  create_dat timestamp(0)
+);
+create table if not exists t_bih_putmedquerycond (
+  empid_chr varchar(20) not null,
+  hjalririaid_chr varchar(10) not null,
+  kjname_vchr varchar(100),
+  comname_vchr varchar(100),
+  tjname_vchr varchar(500),
+  zdname_vchr varchar(100),
+  create_dat timestamp(0)
+);
+
+-- 高危因素类型(238 clsHISBeInHjalririaNoTransation_Svc 的 T_OPR_BIH_HIGHRISKTYPE; 232 医嘱颜色设置的域类经 Ipd.Nurse.Dict.Svc 交给它)
+create table if not exists t_opr_bih_highrisktype (
+  id numeric(10) not null primary key,
+  typeinfor_vchr varchar(200)
+);
+
+-- 医嘱执行分类的执行科室(232 clsOcDeptMapSvc): 每条对照的序号
+alter table t_aid_bih_ocdeptlist add column if not exists seq_int numeric(10);
+create sequence if not exists seq_orderperformcate;
+
+-- issue 40 (ipd40e): the doctor's common-use orders that order entry saves (m_lngAddOrderNornal)
+create table if not exists t_aid_comuseorderdic (
+    seqid_chr       varchar(10) not null,
+    deptid_chr      varchar(10),
+    orderdicid_chr  varchar(20),
+    createrid_chr   varchar(10),
+    des_vchr        varchar(200),
+    create_dat      timestamp,
+    privilege_int   numeric(2),
+    type_int        numeric(2),
+    hjalririaid_chr varchar(10),
+    primary key (seqid_chr)
+);
+create sequence if not exists seq_comuseorderdic;
+
+-- 频率字典(232 clsAidRecipefreqSvc 的 clsT_aid_recipefreq_VO 各列)
+alter table t_aid_recipefreq add column if not exists execweekday_chr varchar(20);
+alter table t_aid_recipefreq add column if not exists freqdesc_vchr varchar(100);
+alter table t_aid_recipefreq add column if not exists lexectime_vchr varchar(200);
+alter table t_aid_recipefreq add column if not exists printdesc_vchr varchar(100);
+alter table t_aid_recipefreq add column if not exists texectime_vchr varchar(200);
+create sequence if not exists seq_recipefreq start with 1000;
+
+-- 出院证明 (svc/Ipd.Bed.Svc clsBihLeaHosSvc; 220/237 clsDcl_OutHosCertificate)
+create table if not exists t_opr_bih_outhoscertificate (registerid_chr varchar(18) not null, hjalririaid_chr varchar(10) not null, isrescue_int numeric(1), rescuedays_int numeric(5), iscure_int numeric(1), isdangergestation_int numeric(1), abortdate_vchr varchar(30), dangergestationtype_vchr varchar(100), doctorname_vchr varchar(50), signdate_vchr varchar(30), operatorid_chr varchar(10), modify_dat timestamp, primary key (registerid_chr, hjalririaid_chr));
+
+-- issue 40 (ipd40e): a stay's single-disease / clinical-pathway / network-report flags that order entry asks for (m_lngUpdateQualityControlInfo)
+create table if not exists t_opr_bih_qualitycontrol (
+    registerid_chr      varchar(18) not null,
+    singledisease_int   numeric(1) default 0,
+    clinicalpathway_int numeric(1) default 0,
+    networkreport       numeric(1) default 0,
+    hjalririaid_chr     varchar(10),
+    primary key (registerid_chr)
+);
+
+-- 皮试结果(233 clsDcl_NeedFeel, 234 执行单的皮试结果): 结果类型 1 阴性(-) 2 阳性(+); end_int 1 皮试已结束
+create table if not exists t_opr_bih_orderfeel (
+  orderfeelid_chr varchar(18) not null,
+  hjalririaid_chr varchar(10) not null,
+  orderid_chr varchar(18),
+  registerid_chr varchar(18),
+  parentid_chr varchar(18),
+  resulttype_int numeric(2),
+  des_vchr varchar(200),
+  create_dat timestamp(0),
+  end_int numeric(1) default 0,
+  end_dat timestamp(0),
+  primary key (orderfeelid_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_orderfeel;
+
+-- issue 40 (ipd40e): order entry's discharge diagnoses (m_lngUpdateOutHosCertificate3), check requisitions (AddorDelete) and
+-- special-medicine registrations (m_lngAddSpecialMedRegister)
+create table if not exists t_opr_bih_outdiagnose (
+    registerid_chr   varchar(18) not null,
+    seq_int          numeric(4) not null,
+    icdcode_chr      varchar(30),
+    diagnose_vchr    varchar(200),
+    creatorid_chr    varchar(10),
+    create_dat       timestamp,
+    hjalririaid_chr  varchar(10),
+    primary key (registerid_chr, seq_int)
+);
+create table if not exists t_opr_bih_checkrequisition (
+    registerid_chr          varchar(18),
+    orderid_chr             varchar(18),
+    physexam_vchr           varchar(2000),
+    casesummary_vchr        varchar(2000),
+    admissiondiagnosis_vchr varchar(500),
+    oldcheckresult_vchr     varchar(2000),
+    checkremark_vchr        varchar(500),
+    status_int              numeric(1),
+    recorddate_dat          timestamp,
+    createuserid_chr        varchar(20),
+    createdate_dat          timestamp,
+    deactivedoperatorid_chr varchar(20),
+    deactiveddate_dat       timestamp,
+    hjalririaid_chr         varchar(10)
+);
+create table if not exists t_opr_bih_specialmedregister (
+    seriesid_int        numeric(18) not null,
+    orderid_chr         varchar(18),
+    patientid_chr       varchar(20),
+    inpatientid_chr     varchar(20),
+    lastname_vchr       varchar(50),
+    sex_chr             varchar(10),
+    age_vchr            varchar(20),
+    bedcode_chr         varchar(20),
+    createareaid_chr    varchar(10),
+    createareaname_vchr varchar(50),
+    diagnose_vchr       varchar(200),
+    medname_vchr        varchar(200),
+    medandreason_vchr   varchar(500),
+    usemedtype_chr      numeric(2),
+    allergic_chr        numeric(2),
+    agreeuse_chr        numeric(2),
+    expertname_vchr     varchar(50),
+    doctorid_vchr       varchar(10),
+    doctorname_vchr     varchar(50),
+    doctorno_chr        varchar(20),
+    specimen_vchr       varchar(100),
+    bacteria_vchr       varchar(100),
+    temperature_vchr    varchar(20),
+    wbc_vchr            varchar(20),
+    neu_vchr            varchar(20),
+    crp_vchr            varchar(20),
+    pct_vchr            varchar(20),
+    others_vchr         varchar(200),
+    create_dat          timestamp,
+    status_int          numeric(1),
+    hjalririaid_chr     varchar(10),
+    primary key (seriesid_int)
+);
+create sequence if not exists seq_specialmedregister;
+
+-- 挂号优惠时段（304 clsCtl_RegDiscountSetting，issue 45）: 时段、它的各项费用、适用科室
+create table if not exists t_bse_regdatescope (id_chr varchar(20), type_chr varchar(2), begindate_dat timestamp, enddate_dat timestamp, feetype_int numeric(2), hjalririaid_chr varchar(10));
+create table if not exists t_bse_regdatescopefee (id_chr varchar(20), chargeid_chr varchar(10), chargemoney numeric(12,2), hjalririaid_chr varchar(10));
+create table if not exists t_bse_regdatescopedept (id_chr varchar(20), deptid_chr varchar(10), hjalririaid_chr varchar(10));
+
+-- issue 40 (ipd40e): order entry's insurance disease declaration (病种申报: types, dictionary, a stay's declared disease) and the
+-- high-risk type dictionary that the order colour setting and order entry read
+create table if not exists t_bse_bih_diseasetype (
+    typeid_chr      varchar(10) not null,
+    type_int        numeric(4),
+    typename_vchr   varchar(50),
+    type_mode       numeric(1),
+    hjalririaid_chr varchar(10),
+    primary key (typeid_chr)
+);
+create table if not exists t_bse_bih_disease (
+    diseaseid_chr      varchar(20) not null,
+    diseasename_vchr   varchar(100),
+    bk_vchr            varchar(200),
+    pycode_vchr        varchar(50),
+    wbcode_vchr        varchar(50),
+    type_mode          numeric(1),
+    typeid_chr         varchar(10),
+    limitmoneytype_int numeric(2),
+    limitmoney_vchr    varchar(20),
+    status_int         numeric(1),
+    hjalririaid_chr    varchar(10)
+);
+create table if not exists t_opr_bih_registerdisease (
+    registerid_chr   varchar(18) not null,
+    diseaseid_chr    varchar(20),
+    diseasename_vchr varchar(100),
+    type_int         numeric(4),
+    typeid_chr       varchar(10),
+    type_mode        numeric(1),
+    checkcode_vchr   varchar(20),
+    create_dat       timestamp,
+    hjalririaid_chr  varchar(10)
+);
+create table if not exists t_opr_bih_highrisktype (
+    id             numeric(10) not null,
+    typeinfor_vchr varchar(100),
+    primary key (id)
+);
+
+-- issue 40 (ipd40e): order entry's blood transfusion application (frmTransfusion_Apply) and its pre-transfusion lab results
+create table if not exists t_opr_bih_transfusion (
+    orderid_chr    varchar(18) not null,
+    registerid_chr varchar(18),
+    printno_vchr   varchar(30),
+    apptype_vchr   varchar(20),
+    usage_vchr     varchar(50),
+    childbirth_int numeric(3),
+    his_int        numeric(3),
+    pregnat_int    numeric(3),
+    blood_dec      numeric(10,2),
+    rbc_dec        numeric(10,2),
+    dosplat_dec    numeric(10,2),
+    getplat_dec    numeric(10,2),
+    tlasma_dec     numeric(10,2),
+    precipt_dec    numeric(10,2),
+    trandate_dat   timestamp,
+    appdate_dat    timestamp,
+    creatorid_chr  varchar(10),
+    creator_vchr   varchar(50),
+    primary key (orderid_chr)
+);
+create table if not exists t_opr_bih_transfusionresult (
+    orderid_chr       varchar(18) not null,
+    seq_int           numeric(4) not null,
+    apply_vchr        varchar(50),
+    checkcontent_vchr varchar(200),
+    itemname_vchr     varchar(100),
+    result_vchr       varchar(100),
+    itemunit_vchr     varchar(30),
+    primary key (orderid_chr, seq_int)
+);
+
+-- issue 40 (ipd40e): the ordering doctor's signature on an order (医嘱录入 右键 医生签名, m_lngCurrentOrderDoctorSign)
+alter table t_opr_bih_order add column if not exists sign_int numeric(1) default 0;
+
+-- Inpatient settlement's invoice and payment rows (226 clsCharge writes them; its 结账报表 m_lngRptReckoningEmp reads them)
+create table if not exists t_opr_bih_chargedefinv (chargeno_chr varchar(18), invoiceno_vchr varchar(30), hjalririaid_chr varchar(10));
+create table if not exists t_opr_bih_payment (chargeno_vchr varchar(18), paytype_int numeric(2), paycardtype_int numeric(2), paycardno_vchr varchar(50), paysum_mny numeric(18,2), refusum_mny numeric(18,2), hjalririaid_chr varchar(10));
+alter table t_opr_bih_invoice2 add column if not exists invdate_dat timestamp, add column if not exists totalsum_mny numeric(18,2), add column if not exists sbsum_mny numeric(18,2), add column if not exists acctsum_mny numeric(18,2), add column if not exists confirmemp_chr varchar(10), add column if not exists confirmdate_dat timestamp, add column if not exists split_int numeric(1);
+alter table t_opr_bih_prepay add column if not exists chargeno_chr varchar(18), add column if not exists origchargeno_chr varchar(18);
+
+
+-- 116 病历检索 (frmCaseRetrieveWpf, Emr.EditorTool.Svc clsEmrCaseSvc / clsCaseHistoryTabSVC): the retrieval's condition nodes
+-- (emr_nodeclass_int 0 = 病人基本信息, 1 = 查询条件: table, column, type, child table and its key, as clsEmrCaseNodeVO names them)
+-- and the archive tables of paragraph/block data that a retrieval unions with t_emr_case_paragraph_data / t_emr_case_block_data
+create table if not exists t_emr_caseretrievenode (
+    emr_nodeid_int              varchar(20)  not null,
+    hjalririaid_chr             varchar(10)  not null,
+    emr_f_nodeid_int            varchar(20),
+    emr_nodename_var            varchar(100),
+    emr_nodetable_var           varchar(60),
+    emr_nodecolumn_var          varchar(60),
+    emr_nodesreachsql_var       varchar(500),
+    emr_nodetype_var            varchar(20),
+    emr_node_childrentable_var  varchar(60),
+    emr_node_children_key_var   varchar(60),
+    emr_nodeclass_int           numeric(1) default 0,
+    sort_int                    numeric(6) default 0,
+    primary key (emr_nodeid_int, hjalririaid_chr)
+);
+create table if not exists t_emr_casehistorytab (
+    hjalririaid_chr             varchar(10)  not null,
+    historytbparagraphdata_var  varchar(60),
+    historytbblockdata_var      varchar(60),
+    sort_int                    numeric(4) default 0
+);
+
+
+-- 116 签名部门 (Emr.EditorTool.Svc clsDeptSignDeploy_srv.m_lngGetSignDept): the departments marked for signing (129 clsDeptSignDeployVO_Item: id, name)
+create table if not exists t_emr_deptsigndeploy (
+    deptid_chr      varchar(10) not null,
+    hjalririaid_chr varchar(10) not null,
+    primary key (deptid_chr, hjalririaid_chr)
+);
+
+-- 预交金查询 (224 GetPrepayInfoBy through 225 clsDclPrepayQuery) reads the prepayment's confirming employee
+alter table t_opr_bih_prepay add column if not exists confirmemp_chr varchar(10);
+
+-- 护理单元与科室对照(232 clsNurseunitDeptRelSvc): 序号、操作员、时间与所用摆药机
+alter table t_bse_nurseunit_dept_ref add column if not exists nurseunitdept_chr varchar(18);
+alter table t_bse_nurseunit_dept_ref add column if not exists operatorid_chr varchar(10);
+alter table t_bse_nurseunit_dept_ref add column if not exists modify_dat timestamp(0);
+alter table t_bse_nurseunit_dept_ref add column if not exists mflage varchar(10);
+create sequence if not exists seq_nurseunitdept;

@@ -2790,3 +2790,14 @@ insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1
 
 -- 门诊西药房(0043)管西药(类型 1)
 insert into t_ds_medstoreset (medstoreid, medicinetypeid_chr, hjalririaid_chr) values ('0043', '1', '0000001') on conflict do nothing;
+
+
+-- 116 病历检索: 病人基本信息's condition nodes over the admission (t_emr_caseretrievenode)
+insert into t_emr_caseretrievenode
+    (emr_nodeid_int, hjalririaid_chr, emr_f_nodeid_int, emr_nodename_var, emr_nodetable_var, emr_nodecolumn_var, emr_nodetype_var, emr_nodeclass_int, sort_int)
+values
+    ('RN01',   '0000001', null,   '住院信息', null,                       null,              null,     0, 1),
+    ('RN0101', '0000001', 'RN01', '住院号',   't_opr_bih_register',       'inpatientid_chr', 'string', 0, 1),
+    ('RN0102', '0000001', 'RN01', '入院时间', 't_opr_bih_register',       'inpatient_dat',   'date',   0, 2),
+    ('RN0103', '0000001', 'RN01', '姓名',     't_opr_bih_registerdetail', 'lastname_vchr',   'string', 0, 3)
+on conflict do nothing;

@@ -79,6 +79,34 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
+        /// 病人未停止的医嘱条数(出院、转科前检查): 未执行完的(新开 0, 提交 1, 审核提交 5, 退回 7)与执行中的长期医嘱(2)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetNotStopOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out int p_intCount, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select count(*) as ordercount
+  from t_opr_bih_order
+ where registerid_chr = ? and hjalririaid_chr = ?
+   and (status_int in (0, 1, 5, 7) or (status_int = 2 and executetype_int = 1))", out dtbResult, p_strRegisterID, p_strHjalririaID);
+            p_intCount = lngRes > 0 && dtbResult.Rows.Count > 0 ? Convert.ToInt32(dtbResult.Rows[0][0]) : 0;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 停止病人在用(提交 1, 执行 2, 审核提交 5)的全部长期医嘱并审核停止(6): 停止人与审核停止人为经手人, 时间为当前
+        /// </summary>
+        [AutoComplete]
+        public long m_lngStopANDAuditingOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHandlersID, string p_strHandlers, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order
+   set status_int = 6, stoperid_chr = ?, stoper_chr = ?, stopdate_dat = sysdate,
+       assessoridforstop_chr = ?, assessorforstop_chr = ?, assessorforstop_dat = sysdate
+ where registerid_chr = ? and hjalririaid_chr = ?
+   and executetype_int = 1 and status_int in (1, 2, 5)", p_strHandlersID, p_strHandlers, p_strHandlersID, p_strHandlers, p_strRegisterID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 按开始时间重排病人医嘱的序号(recipeno_int): 每组医嘱(同一序号)按组内最早的开始时间排, 依次编为 1, 2, 3 ...
         /// </summary>
         [AutoComplete]

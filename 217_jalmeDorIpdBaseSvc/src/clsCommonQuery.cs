@@ -133,6 +133,155 @@ namespace jalmeDor.Ipd.Base.Svc
  order by a.orderseq_int, a.ordercateid_chr", out dt, p_strHjalririaID);
         }
 
+        /// <summary>
+        /// 病区(AreaID)某床(床位 ID 或床号)上病人的住院号; 空床或无此床为空串
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetZyhByAreaAndBedID(IPrincipal p_objPrincipal, string AreaID, string BedID, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery(@"select r.inpatientid_chr
+  from t_bse_bed b
+  join t_opr_bih_register r on r.registerid_chr = b.bihregisterid_chr and r.hjalririaid_chr = b.hjalririaid_chr
+ where nvl(b.nurseunitid_vchr, b.areaid_chr) = ?
+   and (b.bedid_chr = ? or b.code_chr = ?)
+   and b.hjalririaid_chr = ?", out dtbResult, AreaID, BedID, BedID, p_strHjalririaID);
+            return dtbResult.Rows.Count > 0 ? dtbResult.Rows[0]["inpatientid_chr"].ToString() : "";
+        }
+
+        /// <summary>
+        /// 默认科室为 DeptID 的床位(列同 m_lngGetBedinfoByNurseUnit)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedinfoByDeptID(IPrincipal p_objPrincipal, string DeptID, int status, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select b.bedid_chr, b.code_chr, b.bed_no, b.status_int, b.bihregisterid_chr, r.registerid_chr, r.patientid_chr,
+       r.inpatientid_chr, nvl(d.lastname_vchr, p.lastname_vchr) as lastname_vchr
+  from t_bse_bed b
+  left join t_opr_bih_register r on r.registerid_chr = b.bihregisterid_chr and r.hjalririaid_chr = b.hjalririaid_chr
+  left join t_opr_bih_registerdetail d on d.registerid_chr = r.registerid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+ where b.defaultdeptid_vchr = ?
+   and b.hjalririaid_chr = ?
+   and nvl(b.status_int, 1) <> 5
+   and (? = 0 or b.status_int = ?)
+ order by b.bed_no, b.code_chr", out dt, DeptID, p_strHjalririaID, status, status);
+        }
+
+        /// <summary>
+        /// 住院号最近一次住院所在的床号(code_chr); 未上床时 p_strBedNo 不变
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDedNo(IPrincipal p_objPrincipal, string no, ref string p_strBedNo, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select b.code_chr
+  from t_opr_bih_register r
+  join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+ where r.inpatientid_chr = ? and r.hjalririaid_chr = ?
+ order by r.inpatient_dat desc", out dtbResult, no, p_strHjalririaID);
+            if (lngRes > 0 && dtbResult.Rows.Count > 0)
+            {
+                p_strBedNo = dtbResult.Rows[0]["code_chr"].ToString();
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 病人的住院登记, 最近的在前: type 1 按身份证号, 3 按登记号或住院号, 其他按住院号; rysj 为入院时间. flag 不限定结果
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientinfoByNO(IPrincipal p_objPrincipal, string no, out DataTable dt, int flag, int type, string p_strHjalririaID)
+        {
+            string strWhere = type == 1 ? "? in (p.idcard_chr, d.idcard_chr)" : type == 3 ? "? in (r.registerid_chr, r.inpatientid_chr)" : "? = r.inpatientid_chr";
+            return clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, r.inpatientid_chr, r.patientid_chr, nvl(d.lastname_vchr, p.lastname_vchr) as lastname_vchr,
+       nvl(d.sex_chr, p.sex_chr) as sex_chr, r.inpatient_dat as rysj, r.deptid_chr, r.areaid_chr, r.bedid_chr, r.paytypeid_chr, r.pstatus_int, r.status_int
+  from t_opr_bih_register r
+  left join t_opr_bih_registerdetail d on d.registerid_chr = r.registerid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+ where " + strWhere + @"
+   and r.hjalririaid_chr = ?
+ order by r.inpatient_dat desc", out dt, no, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 住院登记的病人状态(pstatus_int); 无此登记为 -1
+        /// </summary>
+        [AutoComplete]
+        public int m_lngGetPatientinfoByNO(IPrincipal p_objPrincipal, string p_strRegID, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery("select pstatus_int from t_opr_bih_register where registerid_chr = ? and hjalririaid_chr = ?", out dtbResult, p_strRegID, p_strHjalririaID);
+            return dtbResult.Rows.Count > 0 ? s_intGet(dtbResult.Rows[0]["pstatus_int"]) : -1;
+        }
+
+        /// <summary>
+        /// 出院结算检查: 1 已有有效的出院结算(t_opr_bih_charge class_int 1), 2 未出院(无有效出院记录), 0 已出院未出院结算
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCheckIsOutCharge(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            clsParameterSqlTool.s_lngQuery(@"select (select count(*) from t_opr_bih_charge c where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.class_int = 1 and c.status_int = 1) as outcharge,
+       (select count(*) from t_opr_bih_leave l where l.registerid_chr = ? and l.status_int = 1) as leave from dual", out dtbResult,
+                p_strRegisterID, p_strHjalririaID, p_strRegisterID);
+            if (dtbResult.Rows.Count == 0)
+            {
+                return 0;
+            }
+            return s_intGet(dtbResult.Rows[0]["outcharge"]) > 0 ? 1 : s_intGet(dtbResult.Rows[0]["leave"]) == 0 ? 2 : 0;
+        }
+
+        /// <summary>
+        /// 在用的病人费别(身份): paytypeid_chr, paytypename_vchr, paytypeno_vchr, internalflag_int(2 医保), paypercent_dec, paylimit_mny
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPayTypeInfo(IPrincipal p_objPrincipal, out DataTable dt, string p_strHjalririaID)
+        {
+            return m_lngGetPayTypeInfo(p_objPrincipal, -1, out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 在用的病人费别; p_intType 不小于 0 时只取 internalflag_int 为它的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPayTypeInfo(IPrincipal p_objPrincipal, int p_intType, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.paytypeid_chr, a.paytypename_vchr, a.paytypeno_vchr, a.internalflag_int, a.paypercent_dec, a.paylimit_mny
+  from t_bse_patientpaytype a
+ where nvl(a.isusing_num, 1) = 1
+   and (? < 0 or nvl(a.internalflag_int, 0) = ?)
+ order by a.paytypeno_vchr, a.paytypeid_chr", out dt, p_intType, p_intType);
+        }
+
+        /// <summary>
+        /// 住院登记的预交金单据, 按交款时间: Type 0 全部, 1 只取有效(status_int 1)且未结清(isclear_int 0)的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPrepayByRegID(IPrincipal p_objPrincipal, string RegID, int Type, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.prepayid_chr, a.prepayinv_vchr, a.registerid_chr, a.money_dec, a.paytype_int, a.cuycate_int, a.create_dat,
+       a.creatorid_chr, a.status_int, a.isclear_int, a.balanceflag_int
+  from t_opr_bih_prepay a
+ where a.registerid_chr = ?
+   and a.hjalririaid_chr = ?
+   and (? = 0 or (a.status_int = 1 and nvl(a.isclear_int, 0) = 0))
+ order by a.create_dat", out dt, RegID, p_strHjalririaID, Type);
+        }
+
+        /// <summary>
+        /// 住院登记的出院与出院结算标志: status_int, pstatus_int, feestatus_int, 有效出院记录数 leavecount, 有效出院结算数 outchargecount
+        /// </summary>
+        [AutoComplete]
+        public long m_lngStatusByRegID(IPrincipal p_objPrincipal, string p_strRegID, out DataTable p_dtbData, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, r.status_int, r.pstatus_int, r.feestatus_int,
+       (select count(*) from t_opr_bih_leave l where l.registerid_chr = r.registerid_chr and l.status_int = 1) as leavecount,
+       (select count(*) from t_opr_bih_charge c where c.registerid_chr = r.registerid_chr and c.class_int = 1 and c.status_int = 1) as outchargecount
+  from t_opr_bih_register r
+ where r.registerid_chr = ? and r.hjalririaid_chr = ?", out p_dtbData, p_strRegID, p_strHjalririaID);
+        }
+
         private static int s_intGet(object p_objValue)
         {
             return (p_objValue == null || p_objValue == DBNull.Value || p_objValue.ToString().Trim() == "") ? 0 : Convert.ToInt32(p_objValue);

@@ -9,7 +9,7 @@ namespace jalmeDor.Opd.Register.Dict.Gui
     /// Registration fee and date range contract, per hjalriria. m_lngSave takes amount and discount
     /// as strings, so the caller has to format them.
     /// </summary>
-    [ComImport("Opd.Register.Dict.Svc.dll", "jalmeDor.Opd.Register.Dict.Svc.clsRegisterDetailSvc")]
+    [ComImport("Opd.Register.Svc.dll", "jalmeDor.Opd.Register.Svc.clsRegisterDetailSvc")]
     public interface Inf_clsRegisterDetailSvc
     {
         /// <summary>

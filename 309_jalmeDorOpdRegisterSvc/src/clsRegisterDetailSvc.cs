@@ -14,7 +14,7 @@ namespace jalmeDor.Opd.Register.Svc
 	/// </summary>
     [Transaction(TransactionOption.Required)] 
     [ObjectPooling(Enabled=true)]
-    public class clsRegisterDetailSvc : clsMiddleTierBase
+    public partial class clsRegisterDetailSvc : clsMiddleTierBase
 	{
 
         /// <summary>

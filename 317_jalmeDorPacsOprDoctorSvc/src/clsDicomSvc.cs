@@ -792,6 +792,26 @@ and t.status = 1
             return lngRes;
         }
 
+
+        #region 院区重载 (Inf_clsDicomSvc)
+        // The screens hand the hospital area's ID last; this tier serves one hospital, so each hands on to the method above.
+        [AutoComplete]
+        public long m_lngUpdateDicomImagePrintStatus(system p_strImageUid, int p_intPrintStatus, system p_strHjalririaID) { return m_lngUpdateDicomImagePrintStatus(p_strImageUid, p_intPrintStatus); }
+        [AutoComplete]
+        public long m_lngUpdateDicomImageStatus(system p_strImageUid, int p_intStatus, system p_strHjalririaID) { return m_lngUpdateDicomImageStatus(p_strImageUid, p_intStatus); }
+        [AutoComplete]
+        public long m_lngDestoryImage(system p_strImageUid, system p_strHjalririaID) { return m_lngDestoryImage(p_strImageUid); }
+        [AutoComplete]
+        public long m_lngAddComment(system p_strUID, system p_strComment, system p_strCreatorID, system p_strHjalririaID) { return m_lngAddComment(p_strUID, p_strComment, p_strCreatorID); }
+        [AutoComplete]
+        public long m_lngMatching(string p_strCheckNO, string p_strCheckNUM, string p_strSID, string p_strName, string p_strHjalririaID) { return m_lngMatching(p_strCheckNO, p_strCheckNUM, p_strSID, p_strName); }
+        [AutoComplete]
+        public long m_lngUpdateStudies(string p_strStudiesID, string p_strCheakNO, string p_strName, string p_strHjalririaID) { return m_lngUpdateStudies(p_strStudiesID, p_strCheakNO, p_strName); }
+        [AutoComplete]
+        public long m_lngUpdateSeries(string p_strSerisesID, string p_strCheakNO, string p_strName, string p_strHjalririaID) { return m_lngUpdateSeries(p_strSerisesID, p_strCheakNO, p_strName); }
+        [AutoComplete]
+        public long m_lngUpdateImage(string p_strImageID, string p_strCheakNO, string p_strName, string p_strHjalririaID) { return m_lngUpdateImage(p_strImageID, p_strCheakNO, p_strName); }
+        #endregion
         #endregion ComPlus事务方法
     }
 }

@@ -4029,5 +4029,24 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             }
             return lngRes;
         }
+        #region 院区重载 (Inf_clsPACS_QuerySvc)
+        // The screens hand the hospital area's ID last; this tier serves one hospital, so each hands on to the method above.
+        public bool m_blnIsGreenPatient(string orderID, string p_strHjalririaID) { return m_blnIsGreenPatient(orderID); }
+        public bool m_blnIsGreenPatientPay(string p_applyID, string p_strHjalririaID) { return m_blnIsGreenPatientPay(p_applyID); }
+        public bool m_blnIsHaveCheckPartNotSign(string p_strOrderID, string p_strHjalririaID) { return m_blnIsHaveCheckPartNotSign(p_strOrderID); }
+        public long m_lngGetDicomSerials(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, bool m_bolDicom, out DataTable p_dtbSerials, string p_strHjalririaID) { return m_lngGetDicomSerials(p_objPrincipal, p_strCategory, p_strCheckNo, m_bolDicom, out p_dtbSerials); }
+        public long m_lngGetDicomSerials(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, string strcheckdate, out DataTable p_dtbSerials, string p_strHjalririaID) { return m_lngGetDicomSerials(p_objPrincipal, p_strCategory, p_strCheckNo, strcheckdate, out p_dtbSerials); }
+        public long m_lngGetDicomSerialsBySID(string p_id, string p_strCheckNo, string p_strCategory, string check_date, out DataTable p_dtbSerials, string p_strHjalririaID) { return m_lngGetDicomSerialsBySID(p_id, p_strCheckNo, p_strCategory, check_date, out p_dtbSerials); }
+        public long m_lngGetDicomSerialsBySIDcp(string p_id, string p_strCheckNo, string p_strCategory, out DataTable p_dtbSerials, string p_strHjalririaID) { return m_lngGetDicomSerialsBySIDcp(p_id, p_strCheckNo, p_strCategory, out p_dtbSerials); }
+        public long m_lngGetDoctorBYdeptData(IPrincipal p_objPrincipal, out DataTable PartName, string p_strDeptID, bool p_blnHasPrescriptionRight, string p_strHjalririaID) { return m_lngGetDoctorBYdeptData(p_objPrincipal, out PartName, p_strDeptID, p_blnHasPrescriptionRight); }
+        public long m_lngGetdeptdescData(IPrincipal p_objPrincipal, out DataTable PartName, string p_strHjalririaID) { return m_lngGetdeptdescData(p_objPrincipal, out PartName); }
+        public long m_lngGetEmployeeInfo(out DataTable p_dtResult, string p_strHjalririaID) { return m_lngGetEmployeeInfo(out p_dtResult); }
+        public long m_lngGetRegisterID(string p_strInPatientID, out string p_strRegisterID, string p_strHjalririaID) { return m_lngGetRegisterID(p_strInPatientID, out p_strRegisterID); }
+        public long m_lngGetReportInfo(string p_strOrderID, out clsImageReportInfo p_objReportDataInfo, string p_strHjalririaID) { return m_lngGetReportInfo(p_strOrderID, out p_objReportDataInfo); }
+        public long m_lngGetSmallImage(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, string p_strSerialsID, out DataTable p_dtbSmallImage, string p_strHjalririaID) { return m_lngGetSmallImage(p_objPrincipal, p_strCategory, p_strCheckNo, p_strSerialsID, out p_dtbSmallImage); }
+        public long m_lngGetSmallImage(IPrincipal p_objPrincipal, string p_strCategory, string p_strCheckNo, string p_strSerialsID, decimal[] numberuid, out DataTable p_dtbSmallImage, string p_strHjalririaID) { return m_lngGetSmallImage(p_objPrincipal, p_strCategory, p_strCheckNo, p_strSerialsID, numberuid, out p_dtbSmallImage); }
+        public long m_mthSelectApp_order_id_chrByOrder_id_chr(string order_id_chr, out string app_order_id_chr, string p_strHjalririaID) { return m_mthSelectApp_order_id_chrByOrder_id_chr(order_id_chr, out app_order_id_chr); }
+        public long m_strGetsetstatusFromt_sys_setting(string p_strsetid_chr, string p_strMODULEID_CHR, out string p_strOutResult, string p_strHjalririaID) { return m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult); }
+        #endregion
     }
 }

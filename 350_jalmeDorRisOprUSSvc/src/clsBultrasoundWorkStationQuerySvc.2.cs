@@ -120,5 +120,27 @@ namespace jalmeDor.Ris.Opr.US.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 方法说明: 取微信账户就诊人(虚拟病人)在该院绑定的诊疗卡及其病人ID(355 RecordController AI专业版的检查清单)。
+        /// 返回值：长整型，查到时为1；未绑定时为0，调用方改按已缴费处方查找。
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientIDsByIDs(string p_strAccountID, string p_strHjalririaID, string p_strVPId, out string p_strPatientID, out string p_strPatientCardID)
+        {
+            p_strPatientID = string.Empty;
+            p_strPatientCardID = string.Empty;
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select pc.patientid_chr, c.patientcardid_vchr
+  from t_web_userbindinfo u
+  join t_web_userbindcard c on c.phone_vchr = u.phone_vchr
+  join t_bse_patientcard pc on pc.patientcardid_chr = c.patientcardid_vchr and pc.hjalririaid_chr = c.hjalririaid_chr and pc.status_int = 1
+ where u.accountid_vchr = ? and c.hjalririaid_chr = ? and c.virtualpersonalid_vchr = ?", out dtbResult, p_strAccountID, p_strHjalririaID, p_strVPId);
+            if (lngRes <= 0 || dtbResult.Rows.Count == 0)
+                return 0;
+            p_strPatientID = dtbResult.Rows[0]["patientid_chr"].ToString();
+            p_strPatientCardID = dtbResult.Rows[0]["patientcardid_vchr"].ToString();
+            return 1;
+        }
     }
 }

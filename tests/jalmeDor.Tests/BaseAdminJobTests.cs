@@ -574,6 +574,36 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
         }
 
         [Fact]
+        public void CustomFormSyncDialogOffersTheFormsVisibleToTheEmployeesDepartments()
+        {
+            // 自定义表单设计 › 关联 (frmSetSyncField) lists the submitted forms by the employee's departments: a form visible to one
+            // department is offered to an employee of it and not to one of another.
+            jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ objSvc = clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsCustomFormServ>();
+            string strDept = "D" + DateTime.Now.Ticks % 100000000;
+            clsCustom_SubmitValue objForm = new clsCustom_SubmitValue { m_strFormName = "科室表单" + DateTime.Now.Ticks % 1000000, m_strEmployeeID = "nobody",
+                m_intVisible_Level = 2, m_strDepts = new[] { strDept }, m_objPagesArr = new[] { new clsCustom_PagesValue { m_intPages = 1, m_strConfiguration = "<Page/>" } } };
+            Assert.True(objSvc.m_lngSubmitNewForm(ref objForm, c_strHosp) > 0);
+            try
+            {
+                Func<string, bool> fncOffered = p_strDept =>
+                {
+                    clsCustom_SubmitValue[] arrForm;
+                    Assert.True(objSvc.m_lngGetSubmitForms("admin", new[] { "0000101", p_strDept }, out arrForm, c_strHosp) > 0);
+                    // The dialog reads the offered form's fields from its pages.
+                    return arrForm.Any(p_objForm => p_objForm.m_intFormID == objForm.m_intFormID && p_objForm.m_objPagesArr.Single().m_strConfiguration == "<Page/>");
+                };
+                Assert.True(fncOffered(strDept));
+                Assert.False(fncOffered(strDept + "X"));
+            }
+            finally
+            {
+                s_mthDelete("delete from t_custom_formdept where formid_int = to_number(?)", objForm.m_intFormID.ToString());
+                s_mthDelete("delete from t_custom_formpage where formid_int = to_number(?)", objForm.m_intFormID.ToString());
+                s_mthDelete("delete from t_custom_form where formid_int = to_number(?)", objForm.m_intFormID.ToString());
+            }
+        }
+
+        [Fact]
         public void CustomFormFieldLinkToASystemFormIsSavedChangedAndRemoved()
         {
             // 自定义表单 同步字段: the system forms with their controls are offered as targets; a form's field link to one is saved,

@@ -1278,6 +1278,76 @@ namespace jalmeDor.Tests
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_case_paragraph_data where registerid_chr = ?", strVisit);
             }
         }
+        /// <summary>
+        /// 116 病历检索: the retrieval's trees (readable templates, 病人基本信息's condition nodes), a template's paragraphs and blocks
+        /// as its content holds them, the doctor's departments, the archive tables it unions, and its statement for 住院号 run
+        /// </summary>
+        [Fact]
+        public void CaseRetrieval_OffersATemplatesParagraphsAndBlocks_AndItsStatementFindsThePatientByInpatientNumber()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit(), strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strTemplate = "T" + strKey, strPara = "P" + strKey, strBlock = "B" + strKey;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_paragraph (paragraphid_chr, hjalririaid_chr, paragraphname_vchr, paragraphtype_int) values (?, ?, '检索主诉', 0)", strPara, strHjalriria);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_textblock (blockid_chr, hjalririaid_chr, blockname_vchr, textblocktype_int) values (?, ?, '检索症状', 2)", strBlock, strHjalriria);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_emr_casetemplate (caseid_chr, hjalririaid_chr, casename_vchr, casexaml_txt, status_int) values (?, ?, '检索记录', ?, 1)",
+                strTemplate, strHjalriria, "<FlowDocumentExt><ParagraphExt m_strParagraphId=\"" + strPara + "\"><Run>主诉：</Run><TextBlockExt m_strTextBlockId=\"" + strBlock
+                + "\" m_strBlockName=\"症状\"/><TextBlockExt m_strTextBlockId=\"" + strBlock + "\"/></ParagraphExt><Paragraph>无段落ID</Paragraph></FlowDocumentExt>");
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, inpatient_dat, deptid_chr, pstatus_int) values (?, ?, ?, now(), '0000101', 1)",
+                strKey, strHjalriria, strKey);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, ?, '检索', '女')", strKey, strHjalriria);
+            try
+            {
+                global::Emr.Editor.cls_DclEmrCaseDomain objDomain = new global::Emr.Editor.cls_DclEmrCaseDomain();
+                List<global::Emr.EditorToolValueObject.clsEmrCaseVO> lstCases;
+                global::Emr.EditorToolValueObject.clsEmrCaseNodeVO[] objContentNodes, objBaseNodes;
+                Assert.True(objDomain.m_lngGetALLCases("0000001", out lstCases, out objContentNodes, out objBaseNodes) > 0);
+                Assert.Contains(lstCases, c => c.m_strCaseID == strTemplate && c.m_strCaseName == "检索记录");
+                global::Emr.EditorToolValueObject.clsEmrCaseNodeVO objInpatientNo = Assert.Single(objBaseNodes, n => n.m_emr_nodename_var == "住院号");
+                Assert.Equal("t_opr_bih_register", objInpatientNo.m_emr_nodetable_var);
+                Assert.Equal("住院信息", objBaseNodes.Single(n => n.m_emr_nodeid_int == objInpatientNo.m_emr_f_nodeid_int).m_emr_nodename_var);
+
+                global::Emr.EditorToolValueObject.clsEmrCaseVO[] objParas, objBlocks;
+                objDomain.m_lngGetParagraph(strTemplate, out objParas);
+                Assert.Equal("检索主诉", Assert.Single(objParas).m_strParagraphName);
+                objDomain.m_lngGetBlock(strTemplate, strPara, out objBlocks);
+                global::Emr.EditorToolValueObject.clsEmrCaseVO objBlockRead = Assert.Single(objBlocks);
+                Assert.Equal("检索症状", objBlockRead.m_strBlockName);
+                Assert.Equal(2, objBlockRead.m_intTextBlockType);
+
+                System.Data.DataTable dtbDept, dtbHistory, dtbFound;
+                objDomain.m_lngGetDept("0000001", out dtbDept);
+                Assert.Contains(dtbDept.Rows.Cast<System.Data.DataRow>(), r => r["deptid_chr"].ToString() == "0000201");
+                Assert.True(new global::Emr.Editor.cls_DclCaseHistoryTabDomain().m_lngGetHistoryTab(out dtbHistory) > 0);
+                Assert.True(dtbHistory.Columns.Contains("historytbparagraphdata_var") && dtbHistory.Columns.Contains("historytbblockdata_var"));
+
+                // the statement frmCaseRetrieveWpf builds for a condition 住院号 = the admission's inpatient number
+                string strSql = string.Format("select distinct re.inpatientid_chr inpatientid,\r\n                re.inpatient_dat   inpatientdate,\r\n                pa.lastname_vchr   firstname,\r\n                pa.sex_chr         sex,\r\n                pa.birth_dat       birth,\r\n                le.outhjalriria_dat outdate,\r\n                re.deptid_chr      deptid,\r\n                re.registerid_chr,\r\n                dpt.deptname_vchr,re.patientid_chr,\r\n                re.areaid_chr\r\n  from t_opr_bih_registerdetail     pa,\r\n       t_opr_bih_register           re,\r\n      -- t_opr_bih_transfer           tr,\r\n       t_opr_bih_leave              le,\r\n       t_bse_deptdesc               dpt\r\n        {2} {0}\r\n where pa.registerid_chr = re.registerid_chr\r\n   and re.pstatus_int > 0\r\n  -- and tr.registerid_chr(+) = re.registerid_chr\r\n   and le.registerid_chr(+) = re.registerid_chr\r\n   and (le.status_int = 1 or le.status_int is null)\r\n   and dpt.deptid_chr = re.deptid_chr\r\n   and pa.hjalririaid_chr = '{3}' \r\n   and re.hjalririaid_chr = '{3}'\r\n  -- and tr.hjalririaid_chr = '{3}'\r\n   and (le.hjalririaid_chr = '{3}' or le.hjalririaid_chr is null)\r\n   and dpt.hjalririaid_chr = '{3}'\r\n   {4}\r\n{1}\r\n   order by inpatientdate",
+                    ",\r\nt_opr_bih_register        tbl1\r\n", "   and tbl1.registerid_chr = re.registerid_chr\r\n and (tbl1.inpatientid_chr ='" + strKey + "')\r\n", "", strHjalriria,
+                    "   and tbl1.hjalririaid_chr = '" + strHjalriria + "'\r\n");
+                Assert.True(objDomain.m_lngGetAllCases(strSql, out dtbFound) > 0);
+                Assert.Equal("检索", Assert.Single(dtbFound.Rows.Cast<System.Data.DataRow>())["firstname"]);
+
+                // by a paragraph's content written for the visit (the editor's consistent paragraph), within the department
+                Assert.True(new global::Emr.Editor.clsEditorDomain().m_lngSaveParagraphInfo(strKey, new[] { new global::Emr.EditorToolValueObject.clsParagraphVO { m_strParagraphID = strPara,
+                    m_strParagraphName = "检索主诉", m_strContent = "咳嗽三天" } }, new Dictionary<string, string> { { strPara, "<Paragraph>咳嗽三天</Paragraph>" } }) > 0);
+                foreach (string strWord in new[] { "咳嗽", "头痛" })
+                {
+                    objDomain.m_lngGetAllCases(" and re.deptid_chr = '0000101'", "", "select registerid_chr from t_emr_case_paragraph_data par where par.paragraphid_vchr = '" + strPara
+                        + "' and par.content_vchr like '%" + strWord + "%'", "", out dtbFound);
+                    Assert.Equal(strWord == "咳嗽" ? 1 : 0, dtbFound.Rows.Cast<System.Data.DataRow>().Count(r => r["registerid_chr"].ToString() == strKey));
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_case_paragraph_data where registerid_chr = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_casetemplate where caseid_chr = ?", strTemplate);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_paragraph where paragraphid_chr = ?", strPara);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_textblock where blockid_chr = ?", strBlock);
+            }
+        }
         [Fact]
         public void NumberJudgement_ANumericBlocksJudgementIsOfferedToTheFormEditor_ChangedAndDeleted()
         {

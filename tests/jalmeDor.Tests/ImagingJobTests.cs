@@ -1285,5 +1285,35 @@ values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngR
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_apply_report where patientid = ?", strKey);
             }
         }
+
+        [Fact]
+        public void PacsWorkstationRequisitionButtonFindsTheSelectedExaminationsRequest()
+        {
+            // 316's 申请单 (frmPacsWSLeftScreen.m_btnRptRequisition_Click): the selected examination's report info, then the request it was
+            // registered from, both through Inf_clsPACS_QuerySvc with the hospital ID last (317 answered only the shorter forms).
+            s_mthLoginAsAdmin();
+            string strApplyID = "75" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsPacsBookingOrder objOrder = new clsPacsBookingOrder
+            {
+                m_strPATIENT_NAME_VCHR = "R" + DateTime.Now.Ticks.ToString().Substring(8), m_strPATIENT_NO_CHR = "C" + DateTime.Now.Ticks.ToString().Substring(9),
+                m_strCATEGORY_ID_CHR = "0003", m_intPSTATUS_INT = 1, m_strAPP_ORDER_ID_CHR = strApplyID, m_intAPP_ORDER_FLAG_INT = 1,
+                m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            Assert.True(new clsDomainControlPacsBooking().m_lngAddNewBooking(ref objOrder, new clsWorkItem(), "胸部正位", "") > 0);
+            try
+            {
+                jalmeDor.Pacs.Opr.Doctor.Svc.Inf_clsPACS_QuerySvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Opr.Doctor.Svc.Inf_clsPACS_QuerySvc>();
+                clsImageReportInfo objInfo;
+                objSvc.m_lngGetReportInfo(objOrder.m_strORDER_ID_CHR, out objInfo, "0000001");
+                Assert.Equal(objOrder.m_strORDER_ID_CHR, objInfo.m_strOrderID);
+                string strAppOrderID;
+                Assert.True(objSvc.m_mthSelectApp_order_id_chrByOrder_id_chr(objInfo.m_strOrderID, out strAppOrderID, "0000001") > 0);
+                Assert.Equal(strApplyID, strAppOrderID);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_pacs_booking_order where order_id_chr = ?", objOrder.m_strORDER_ID_CHR);
+            }
+        }
     }
 }

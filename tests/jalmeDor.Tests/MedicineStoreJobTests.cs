@@ -619,6 +619,48 @@ values (?, '0000001', '0043', ?, 2, '0000431', 3, 10, ?), (?, '0000001', '0043',
             }
         }
 
+        [Fact]
+        public void MarketingBackstageKeepsPointTasksAndDiscountWays()
+        {
+            // A new point task is listed with its points until it is marked deleted; a new outpatient discount way is listed as
+            // open and, once changed, as closed with its new limits.
+            s_mthLoginAsAdmin();
+            object objDomain = s_objDomain(typeof(global::Mkt.Tool.Backstage.Gui.Inf_clsMktBackStageQuerySvc), "Mkt.Tool.Backstage.Gui.clsMktDomain");
+            string strTag = DateTime.Now.Ticks.ToString().Substring(10);
+            int intWayID = 900000 + (int)(DateTime.Now.Ticks % 90000);
+            string strTaskID = null;
+            try
+            {
+                global::Mkt.Tool.ValueObject.clsPointTaskVO objTask = new global::Mkt.Tool.ValueObject.clsPointTaskVO { m_strName = "签到" + strTag, m_strHjalririaID = "0000001", m_decPointCount = 5, m_intCountlimit = 3,
+                    m_dtValidityStart = new DateTime(2026, 1, 1), m_dtValidityEndtime = new DateTime(2026, 12, 31) };
+                object[] objArgs = { objTask, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngSavePointTask", objArgs) > 0);
+                strTaskID = (string)objArgs[1];
+                Func<DataRow[]> fncTask = () => ((DataTable)s_objCallOutOnly(objDomain, "m_lngGetTasks")).Rows.Cast<DataRow>().Where(r => r["id_vchr"].ToString() == strTaskID).ToArray();
+                Assert.Equal("签到" + strTag + ":5:3", fncTask().Select(r => r["taskname_vchr"] + ":" + Convert.ToDecimal(r["pointcount_dec"]).ToString("0") + ":" + r["countlimit"]).Single());
+                objTask.m_strID = strTaskID;
+                objTask.m_intIsDeleted = 1;
+                Assert.True((long)s_objCall(objDomain, "m_lngModifyPointTask", new object[] { objTask }) > 0);
+                Assert.Empty(fncTask());
+                global::Mkt.Tool.ValueObject.clsDiscountWayVO objWay = new global::Mkt.Tool.ValueObject.clsDiscountWayVO { m_intID = intWayID, m_strName_vchr = "老人优惠", m_strHjalririaID = "0000001",
+                    m_strIsOpend = "1", m_strOpdUsed = "1", m_decDownlimit = 0.9m, m_decUplimit = 1 };
+                var lstWay = new System.Collections.Generic.List<global::Mkt.Tool.ValueObject.clsDiscountWayVO> { objWay };
+                Assert.True((long)s_objCall(objDomain, "m_lngInsertDiscountWay", new object[] { lstWay }) > 0);
+                Func<string> fncWay = () => ((DataTable)s_objCallOutOnly(objDomain, "m_lngGetDiscountWay")).Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["id_int"]) == intWayID)
+                    .Select(r => r["name_vchr"] + ":" + r["isopend"] + ":" + Convert.ToDecimal(r["downlimit_dec"]).ToString("0.00")).Single();
+                Assert.Equal("老人优惠:1:0.90", fncWay());
+                objWay.m_strIsOpend = "0";
+                objWay.m_decDownlimit = 0.8m;
+                Assert.True((long)s_objCall(objDomain, "m_lngModifyDiscountWay", new object[] { lstWay }) > 0);
+                Assert.Equal("老人优惠:0:0.80", fncWay());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_pointtasks where id_vchr = ?", strTaskID ?? "");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_discountway where id_int = ?", intWayID);
+            }
+        }
+
         /// <summary>Calls an internal domain method of the form (out T) and returns the out value.</summary>
         private static object s_objCallOutOnly(object p_objDomain, string p_strMethod)
         {
@@ -689,6 +731,52 @@ values (?, 'U1', 'ALT', '0000001', ?, 1, '谷丙转氨酶', '52', 'H', 1), (?, '
             finally
             {
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_changemedicine where outpatrecipeid_chr = ?", strRecipe);
+            }
+        }
+
+        [Fact]
+        public void StoreAntibioticsReportsRankTheMonthsIssuesAndTheirChange()
+        {
+            // A store issues two graded antibiotics and one plain medicine in March and one antibiotic in February: the month's
+            // antibiotics report leaves the plain one out, the top-1 report keeps the bigger sum, and the variable-rate report
+            // compares February with March.
+            s_mthLoginAsAdmin();
+            string strTag = DateTime.Now.Ticks.ToString().Substring(9);
+            string[] strMeds = { "MA1" + strTag, "MA2" + strTag, "MP3" + strTag };
+            string strStore = "K" + strTag;
+            long lngSeries = DateTime.Now.Ticks % 1000000000;
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, assistcode_chr, mgrdcode_vchr)
+values (?, '0000001', ?, '1', ?, ?)", strMeds[i], "药" + i, strMeds[i], i < 2 ? "2" : null) > 0);
+                }
+                object[][] objLines = { new object[] { strMeds[0], 10, new DateTime(2025, 3, 5) }, new object[] { strMeds[1], 30, new DateTime(2025, 3, 6) },
+                    new object[] { strMeds[2], 50, new DateTime(2025, 3, 7) }, new object[] { strMeds[0], 5, new DateTime(2025, 2, 7) } };
+                foreach (object[] objLine in objLines)
+                {
+                    Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ms_account_detail (seriesid_int, hjalririaid_chr, storageid_chr, medicineid_chr, type_int, deptid_chr, amount_int, callprice_int, retailprice_int, operatedate_dat)
+values (?, '0000001', ?, ?, 2, 'D1', ?, 1, 1, ?)", lngSeries++, strStore, objLine[0], objLine[1], objLine[2]) > 0);
+                }
+                object objDomain = s_objDomain(typeof(jalmeDor.Med.Store.Rpt.Custom.Gui.clsDcl_LedgerInquiry), "jalmeDor.Med.Store.Rpt.Custom.Gui.clsDcl_CustomReport");
+                object[] objArgs = { strStore, new DateTime(2025, 3, 15), null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetAntibioticsReport", objArgs) > 0);
+                Assert.Equal(new[] { strMeds[0] + ":10", strMeds[1] + ":30" }, ((DataTable)objArgs[2]).Rows.Cast<DataRow>().Select(r => r["medicineid_chr"] + ":" + Convert.ToDecimal(r["retailsum"]).ToString("0")).ToArray());
+                objArgs = new object[] { strStore, new DateTime(2025, 3, 15), 1, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetAntibioTopSeveralReport", objArgs) > 0);
+                Assert.Equal(strMeds[1] + ":1", ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Select(r => r["medicineid_chr"] + ":" + r["sortno"]).Single());
+                objArgs = new object[] { strStore, "", strMeds[0], "1", new DateTime(2025, 2, 1), new DateTime(2025, 3, 1), 0, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetVariableRateReport", objArgs) > 0);
+                Assert.Equal("5:10:1", ((DataTable)objArgs[7]).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["firstsum"]).ToString("0") + ":" + Convert.ToDecimal(r["lastsum"]).ToString("0") + ":" + r["variablerate"]).Single());
+            }
+            finally
+            {
+                foreach (string strMed in strMeds)
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ms_account_detail where medicineid_chr = ?", strMed);
+                    s_mthDeleteMedicine(strMed);
+                }
             }
         }
 

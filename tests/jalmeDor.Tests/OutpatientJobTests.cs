@@ -496,8 +496,18 @@ namespace jalmeDor.Tests
                 Assert.Equal("1", dwLog.GetItemString(intRow, "colnorpersonnum"));
             }
 
-            // 保存 keeps the day's report; the saved dates list it and it is read back
+            // the 3y layout's live data: the registration with its doctor, the registered recipe, and the doctor (in no group) for the grouping
             var objReport = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsSvc_DoctorReport_Query>();
+            DataTable dtbReg, dtbRecipe, dtbNoReg, dtbOPS, dtbGroup;
+            string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+            Assert.True(objReport.m_lngRptGetDoctorLogData_talrara(strHjalririaID, "0000201", strToday, strToday, new System.Collections.Generic.List<string>(), out dtbReg, out dtbRecipe, out dtbNoReg, out dtbOPS) > 0);
+            Assert.Equal("日报医生", dtbReg.Rows.Cast<DataRow>().Single(r => r["registerid_chr"].ToString() == "G" + strKey)["diagdoctorname_chr"].ToString());
+            Assert.Equal(strPatientID, dtbRecipe.Rows.Cast<DataRow>().Single(r => r["diagdr_chr"].ToString() == strKey)["patientid_chr"].ToString());
+            Assert.DoesNotContain(dtbNoReg.Rows.Cast<DataRow>(), r => r["diagdr_chr"].ToString() == strKey);
+            objReport.m_lngGetDocGroup(new System.Collections.Generic.List<string> { strKey }, strHjalririaID, out dtbGroup);
+            Assert.Equal("", dtbGroup.Rows.Cast<DataRow>().Single()["groupname_vchr"].ToString());
+
+            // 保存 keeps the day's report; the saved dates list it and it is read back
             string strDate = DateTime.Today.ToString("yyyy-MM-dd"), strDept = "T" + strKey;
             clsOPDoctorLog_VO objLog = new clsOPDoctorLog_VO { deptid_chr = strDept, rptdate_chr = strDate, doctid_chr = strKey, doctno_vchr = strKey, doctname_vchr = "日报医生", norpersontimes_dec = 1 };
             Assert.True(objReport.m_lngRptSaveDoctorLogData_talrara(strHjalririaID, strDept, strDate, new[] { objLog }) > 0);
@@ -794,10 +804,258 @@ namespace jalmeDor.Tests
                 Assert.Equal(strRecipeID, strByBarcode);
                 objDomain.m_lngGetMedSendWininfo(1, strRecipeID, out strWindow, out strSendDate);
                 Assert.Equal("1号窗口", strWindow);
+                DataTable dtbStore = null;
+                objDomain.m_lngGetMedStoreInfo("0043", ref dtbStore);
+                Assert.Equal("门诊西药房", dtbStore.Rows.Cast<DataRow>().Single()["medstorename_vchr"].ToString());
+                // 处方集中打印's pickers (the remoting variant): departments, and the prescribing doctors of 门诊内科
+                var objPrintQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Query>();
+                DataTable dtbDept, dtbDoctor;
+                objPrintQuery.m_lngGetOpDept(strHjalririaID, out dtbDept);
+                Assert.Contains(dtbDept.Rows.Cast<DataRow>(), r => r["deptname_vchr"].ToString() == "门诊内科");
+                objPrintQuery.m_lngGetOPDoctor("0000201", strHjalririaID, out dtbDoctor);
+                Assert.Equal("系统管理员", dtbDoctor.Rows.Cast<DataRow>().Single(r => r["empid_chr"].ToString() == "0000001")["lastname_vchr"].ToString());
             }
             finally
             {
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where patientid_chr = ?", strPatientID);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void SettledChargePrintsItsBillWithPatientInvoiceAndLines()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "小票测试");
+            decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
+            string strRecipeID = "R" + strCardID, strChargeNo = "C" + strCardID, strInvoiceNo = "V" + strCardID;
+            try
+            {
+                // a charge of the recipe as charging keeps it: charge, recipe relation, invoice and its category sum
+                s_mthSeedSend(decSid, strRecipeID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_charge (hjalririaid_chr, chargeno_chr, patientid_chr, paytypeid_chr, totalsum_mny, sbsum_mny, acctsum_mny, operemp_chr, operdate_dat, status_int)
+                    values (?, ?, ?, '0001', 9, 9, 0, '0000001', localtimestamp, 1)", strHjalririaID, strChargeNo, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_reciperelation (hjalririaid_chr, outpatrecipeid_chr, chargeno_chr) values (?, ?, ?)", strHjalririaID, strRecipeID, strChargeNo);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (hjalririaid_chr, invoiceno_vchr, seqid_chr, outpatrecipeid_chr, patientid_chr, patientname_chr, status_int, opremp_chr,
+                    doctorname_chr, deptname_chr, totalsum_mny, sbsum_mny, acctsum_mny, recorddate_dat, invdate_dat) values (?, ?, ?, ?, ?, '小票测试', 1, '0000001', '系统管理员', '门诊内科', 9, 9, 0, localtimestamp, localtimestamp)",
+                    strHjalririaID, strInvoiceNo, strInvoiceNo, strRecipeID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipesumde (hjalririaid_chr, itemcatid_chr, tolfee_mny, invoiceno_vchr, seqid_chr, sbsum_mny, chargeno_chr) values (?, '0001', 9, ?, ?, 9, ?)",
+                    strHjalririaID, strInvoiceNo, strInvoiceNo, strChargeNo);
+
+                // what clsBillPrinter reads for the charge's bill (一式三联结算单) and for the invoice's e-invoice slip
+                var objBill = clsServiceProxyFactory.Create<jalmeDor.Opd.Print.Bill.Gui.Inf_clsSvc_BillPrinter_Query>();
+                DataTable dtbPatInfo = new DataTable(), dtbLines = new DataTable(), dtbByInvoice = new DataTable(), dtbCategories = new DataTable();
+                objBill.m_lngGetPatientInfo(strChargeNo, strHjalririaID, ref dtbPatInfo);
+                DataRow drHead = dtbPatInfo.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strInvoiceNo, drHead["invoiceno_vchr"].ToString());
+                Assert.Equal(strCardID, drHead["patientcardid_chr"].ToString());
+                Assert.Equal("小票测试", drHead["patientname_chr"].ToString());
+                Assert.Equal("系统管理员", drHead["opremp"].ToString());
+                Assert.Equal(9m, Convert.ToDecimal(drHead["totalsum_mny"]));
+                objBill.m_lngGetRecipeDataByChargeNo(strChargeNo, strHjalririaID, ref dtbLines, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
+                DataRow drLine = dtbLines.Rows.Cast<DataRow>().Single();
+                Assert.Equal("阿莫西林胶囊", drLine["name"].ToString());
+                Assert.Equal(12m, Convert.ToDecimal(drLine["count"]));
+                Assert.Equal(0.75m, Convert.ToDecimal(drLine["price"]));
+                Assert.Equal("西药费", drLine["itemname"].ToString());
+                objBill.m_lngGetPatientInfoByInvoice(strInvoiceNo, strHjalririaID, ref dtbByInvoice);
+                Assert.Equal(strChargeNo, dtbByInvoice.Rows.Cast<DataRow>().Single()["chargeno_chr"].ToString());
+                objBill.m_lngGetRecipeInfo(strChargeNo, strHjalririaID, ref dtbCategories);
+                Assert.Equal(9m, Convert.ToDecimal(dtbCategories.Rows.Cast<DataRow>().Single()["tolfee_mny"]));
+                System.Collections.Generic.List<string> lstRecipe;
+                objBill.m_lngGetRecipeListByInvo(strInvoiceNo, strHjalririaID, out lstRecipe);
+                Assert.Equal(new[] { strRecipeID }, lstRecipe.ToArray());
+                // the printer itself lays the bill out: one line of the charge, with its name, count and price
+                Sybase.DataWindow.DataWindowControl dwcBill = new Sybase.DataWindow.DataWindowControl();
+                jalmeDor.Opd.Print.Bill.Gui.clsBillPrinter.m_mthPrintChargeEntry(dwcBill, strChargeNo, "测试医院", "", 0);
+                Assert.Equal(1, dwcBill.RowCount);
+                Assert.Equal("阿莫西林胶囊", dwcBill.GetItemString(1, "name"));
+                // a recipe of medicine only has no treatment slip
+                DataTable dtbTreat;
+                objBill.m_lngGetTreatmentDirectByChargeNo(strChargeNo, strHjalririaID, out dtbTreat);
+                Assert.Empty(dtbTreat.Rows);
+            }
+            finally
+            {
+                foreach (string strSql in new[] { "delete from t_opr_outpatientrecipesumde where chargeno_chr = ?", "delete from t_opr_reciperelation where chargeno_chr = ?", "delete from t_opr_charge where chargeno_chr = ?" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strChargeNo);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where patientid_chr = ?", strPatientID);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void RegistrationDiscountPeriodKeepsItsFeesAndDepartmentsAndIsDeletedWithThem()
+        {
+            s_mthLoginAsAdmin();
+            jalmeDor.Opd.Register.Dict.Gui.clsDomainControl_RegisterDetail objDomain = new jalmeDor.Opd.Register.Dict.Gui.clsDomainControl_RegisterDetail();
+            DataTable dtbDept;
+            objDomain.m_lngGetOutPatDept(out dtbDept);
+            Assert.Contains(dtbDept.Rows.Cast<DataRow>(), r => r["deptname_vchr"].ToString() == "门诊内科");
+
+            // 挂号费 1, 诊疗费 5, 工本费 0 from 12:00 to 14:00, for 门诊内科
+            string[,] arrFee = { { "001", "1" }, { "002", "5" }, { "003", "0" } };
+            string strID;
+            DateTime datBegin = DateTime.Today.AddHours(12);
+            Assert.True(objDomain.m_lngAddRegDateScope("1", datBegin, datBegin.AddHours(2), arrFee, 1, out strID) > 0);
+            try
+            {
+                Assert.True(objDomain.m_lngAddDateScopeDept(strID, "0000201") > 0);
+                DataTable dtbScope, dtbScopeDept;
+                objDomain.m_lngGetRegDateScope(out dtbScope);
+                DataRow[] arrRows = dtbScope.Rows.Cast<DataRow>().Where(r => r["id"].ToString() == strID).OrderBy(r => r["chargeid"].ToString()).ToArray();
+                Assert.Equal(new[] { 1m, 5m, 0m }, arrRows.Select(r => Convert.ToDecimal(r["chargemoney"])).ToArray());
+                Assert.Equal(datBegin, Convert.ToDateTime(arrRows[0]["begindate_dat"]));
+                objDomain.m_lngGetDateScopeRelDept(strID, out dtbScopeDept);
+                Assert.Equal("门诊内科", dtbScopeDept.Rows.Cast<DataRow>().Single()["deptname_vchr"].ToString());
+                objDomain.m_lngDelDateScopeDept(strID, "0000201");
+                objDomain.m_lngGetDateScopeRelDept(strID, out dtbScopeDept);
+                Assert.Empty(dtbScopeDept.Rows);
+                objDomain.m_lngAddDateScopeDept(strID, "0000201");
+            }
+            finally
+            {
+                Assert.True(objDomain.m_lngDelRegDateScope(strID) > 0);
+            }
+            DataTable dtbAfter, dtbDeptAfter;
+            objDomain.m_lngGetRegDateScope(out dtbAfter);
+            Assert.DoesNotContain(dtbAfter.Rows.Cast<DataRow>(), r => r["id"].ToString() == strID);
+            objDomain.m_lngGetDateScopeRelDept(strID, out dtbDeptAfter);
+            Assert.Empty(dtbDeptAfter.Rows);
+        }
+
+        [Fact]
+        public void DoctorsAdmissionCardIsListedChangedAndNoLongerChangedOnceRegistered()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "住院证测试");
+            var objQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Query>();
+            var objUpdate = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>();
+            try
+            {
+                DataTable dtbWards, dtbApply;
+                objQuery.m_lngGetInDept(true, strHjalririaID, out dtbWards);
+                DataRow drWard = dtbWards.Rows.Cast<DataRow>().First();
+                string strApplyID;
+                Assert.True(objUpdate.m_lngSaveINApply(strCardID, strPatientID, DateTime.Today.ToString("yyyy-MM-dd"), drWard["deptid_chr"].ToString(), drWard["deptname_vchr"].ToString(),
+                    "0000001", "系统管理员", 1, "肺炎", 0, strHjalririaID, out strApplyID) > 0);
+                objQuery.m_lngGetApplyInfo(strCardID, strPatientID, strHjalririaID, out dtbApply);
+                DataRow drApply = dtbApply.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strApplyID, drApply["applyid_chr"].ToString());
+                Assert.Equal("0", drApply["registerflag_int"].ToString());
+                Assert.True(objUpdate.m_lngUpdateApply(strApplyID, DateTime.Today.ToString("yyyy-MM-dd"), drWard["deptid_chr"].ToString(), drWard["deptname_vchr"].ToString(), "0000001", "系统管理员", 2, "重症肺炎", 0, strHjalririaID) > 0);
+                objQuery.m_lngGetApplyInfo(strCardID, strPatientID, strHjalririaID, out dtbApply);
+                Assert.Equal("重症肺炎", dtbApply.Rows[0]["opdiag_vchr"].ToString());
+
+                // once the ward has registered the admission (registerflag_int 1) the card is neither changed nor deleted
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_inhjalririaapply set registerflag_int = 1 where applyid_chr = ?", strApplyID);
+                Assert.True(objUpdate.m_lngUpdateApply(strApplyID, DateTime.Today.ToString("yyyy-MM-dd"), drWard["deptid_chr"].ToString(), drWard["deptname_vchr"].ToString(), "0000001", "系统管理员", 1, "肺炎", 0, strHjalririaID) < 0);
+                Assert.True(objUpdate.m_lngDeleteApply(strApplyID, strHjalririaID) < 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_inhjalririaapply where patientid_chr = ?", strPatientID);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void DaysPlanOfTheDepartmentGivesItsDoctorsByRegisterType()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strPlanID = "Q" + s_strNewCardID(), strDate = DateTime.Today.AddDays(400).ToString("yyyy-MM-dd");
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, opdcotor_chr, opdept_chr, registertypeid_chr, status_int)
+                values (?, ?, to_date(?, 'yyyy-mm-dd'), '上午', '0000001', '0000201', '0001', 1)", strPlanID, strHjalririaID, strDate);
+            try
+            {
+                clsDomainControl_Register objDomain = new clsDomainControl_Register();
+                DataTable dtbPlan;
+                objDomain.m_lngGetDayPlan(strDate, "%", strHjalririaID, out dtbPlan);
+                DataRow drPlan = dtbPlan.Rows.Cast<DataRow>().Single(r => r["opdrplanid_chr"].ToString() == strPlanID);
+                Assert.Equal("门诊内科", drPlan["deptname_vchr"].ToString());
+                Assert.Equal("系统管理员", drPlan["lastname_vchr"].ToString());
+
+                // the plan's doctor is offered for its register type and department only
+                var objPlanQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Dict.Gui.Inf_clsOPDoctorPlanQuerySvc>();
+                jalmeDor.Opd.ValueObject.clsEmployeeVO[] arrDoctor;
+                objPlanQuery.m_lngGetOPDoctorList(null, strDate, "上午", "0000201", "0001", out arrDoctor, strHjalririaID, strHjalririaID);
+                Assert.Contains(arrDoctor, d => d.strEmpID == "0000001");
+                objPlanQuery.m_lngGetOPDoctorList(null, strDate, "上午", "0000201", "9999", out arrDoctor, strHjalririaID, strHjalririaID);
+                Assert.DoesNotContain(arrDoctor, d => d.strEmpID == "0000001");
+                jalmeDor.Opd.ValueObject.clsDepartmentVO[] arrDept;
+                objPlanQuery.m_lngGetOPDeptListByDate(null, strDate, "上午", out arrDept, strHjalririaID);
+                Assert.Contains(arrDept, d => d.strDeptID == "0000201");
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = ?", strPlanID);
+            }
+        }
+
+        [Fact]
+        public void AllergyMedicineIsFoundByItsPinyinButNotOnceStopped()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strKey = s_strNewCardID();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, assistcode_chr, pycode_chr, ifstop_int, deleted_int)
+                values (?, ?, '过敏测试片', ?, ?, 0, 0)", "M" + strKey, strHjalririaID, "A" + strKey, "GMCS" + strKey);
+            try
+            {
+                var objAssist = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_DoctorAssist_Query>();
+                DataTable dtbMed;
+                objAssist.m_lngGetAnaphylaxisMed("gmcs" + strKey, strHjalririaID, out dtbMed);
+                Assert.Equal("A" + strKey, dtbMed.Rows.Cast<DataRow>().Single()["medcode_vchr"].ToString());
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_bse_medicine set ifstop_int = 1 where medicineid_chr = ?", "M" + strKey);
+                objAssist.m_lngGetAnaphylaxisMed("gmcs" + strKey, strHjalririaID, out dtbMed);
+                Assert.Empty(dtbMed.Rows);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_medicine where medicineid_chr = ?", "M" + strKey);
+            }
+        }
+
+        [Fact]
+        public void TreatmentWorkloadListsTheChargedTreatmentWithTheNurseWhoDidIt()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "治疗测试");
+            string strRecipeID = "R" + strCardID, strItemID = "T" + strCardID, strToday = DateTime.Today.ToString("yyyy-MM-dd");
+            try
+            {
+                // a charged recipe with one treatment line (换药 x2), executed by the administrator as nurse
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, diagdept_chr, pstauts_int, recorddate_dat)
+                    values (?, ?, ?, '0000001', '0000201', 2, localtimestamp)", strRecipeID, strHjalririaID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientopsrecipede (outpatrecipeid_chr, hjalririaid_chr, rowno_chr, itemid_chr, itemname_vchr, qty_dec, price_mny, tolprice_mny)
+                    values (?, ?, '1', ?, '换药', 2, 10, 20)", strRecipeID, strHjalririaID, strItemID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (hjalririaid_chr, invoiceno_vchr, seqid_chr, outpatrecipeid_chr, patientid_chr, status_int, doctorname_chr, invdate_dat, recorddate_dat)
+                    values (?, ?, ?, ?, ?, 1, '系统管理员', localtimestamp, localtimestamp)", strHjalririaID, "V" + strCardID, "V" + strCardID, strRecipeID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_nurseexecute (seq_int, hjalririaid_chr, outpatrecipeid_chr, rowno_chr, itemid_chr, operatorid_chr, exectime_dat, status_int)
+                    values (?, ?, ?, '1', ?, '0000001', localtimestamp, 1)", decimal.Parse(strCardID), strHjalririaID, strRecipeID, strItemID);
+
+                var objReport = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsWorkReport_Svc>();
+                DataTable dtbItems, dtbNurses, dtbOfNurse;
+                Assert.True(objReport.m_lngGetTreatItems(strToday, strToday, strItemID, strHjalririaID, out dtbItems) > 0);
+                DataRow drItem = dtbItems.Rows.Cast<DataRow>().Single();
+                Assert.Equal("治疗测试", drItem["lastname_vchr"].ToString());
+                Assert.Equal(20m, Convert.ToDecimal(drItem["tolprice_mny"]));
+                objReport.m_lngGetNurseAutograph(strToday, strToday, strItemID, strHjalririaID, out dtbNurses);
+                Assert.Equal("系统管理员", dtbNurses.Rows.Cast<DataRow>().Single()["lastname_vchr"].ToString());
+                objReport.m_lngGetTreatItems_sollavio(strToday, strToday, strItemID, "9999999", strHjalririaID, out dtbOfNurse);
+                Assert.Empty(dtbOfNurse.Rows);
+            }
+            finally
+            {
+                foreach (string strSql in new[] { "delete from t_opr_nurseexecute where outpatrecipeid_chr = ?", "delete from t_opr_outpatientopsrecipede where outpatrecipeid_chr = ?", "delete from t_opr_outpatientrecipeinv where outpatrecipeid_chr = ?" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strRecipeID);
                 s_mthDeletePatient(strPatientID);
             }
         }

@@ -555,6 +555,33 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void PaymentOffersThePatientsUnusedCouponsOfTheHospitalWithTheirTerms()
+        {
+            // Payment/AjaxLoadMyCoupon (clsCtl_VirtualPatient.m_lngGetCouponData): the coupons the patient took at this hospital, with the
+            // terms the page checks (typeid_int, upperlimit_dec); a used one is no longer offered.
+            string strKey = "W39" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_coupon (id_vchr, hjalririaid_vchr, title_vchr, denomination_dec, upperlimit_dec, stock_int, typeid_int, isdeleted)
+                values (?, '0000001', '满50减5', 5, 50, 1, 1, 0)", strKey);
+            try
+            {
+                new WcfBiz.clsCtl_Personal(strKey).m_lngReceiveCoupon(strKey, "0000001", strKey, "");
+                WcfBiz.clsCtl_VirtualPatient objVP = new WcfBiz.clsCtl_VirtualPatient(strKey);
+                DataTable dtbCoupon;
+                Assert.True(objVP.m_lngGetCouponData(strKey, "0000001", out dtbCoupon) > 0);
+                DataRow drCoupon = dtbCoupon.Rows.Cast<DataRow>().Single();
+                Assert.Equal("1 50", drCoupon["typeid_int"] + " " + Convert.ToDecimal(drCoupon["upperlimit_dec"]).ToString("0"));
+                clsParameterSqlTool.s_lngExecute("update t_web_couponrel set status_int = 2 where couponid_vchr = ?", strKey);
+                objVP.m_lngGetCouponData(strKey, "0000001", out dtbCoupon);
+                Assert.Equal(0, dtbCoupon.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_couponrel where couponid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_coupon where id_vchr = ?", strKey);
+            }
+        }
+
+        [Fact]
         public void AHospitalsWeChatSettingsGiveTheSiteItsAccountAndMerchant()
         {
             // clsCtl_HjalririaConfig (the site's start, WxPayConfig, the WeChat server check): a hospital with settings is listed with its token
@@ -631,6 +658,30 @@ namespace jalmeDor.Tests
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientid_chr = ?", strKey);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void TheAiCheckListFindsTheCardThatTheAccountsPatientHasBoundAtTheHospital()
+        {
+            // Record/AjaxLoadCheckInfoAI: the account's patient's card bound at the hospital, else (0) the paid recipes are searched.
+            string strKey = "AI" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindinfo (phone_vchr, accountid_vchr, password_vchr, name_vchr) values (?, ?, '1', 'AI')", strKey, strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr) values (?, ?, '0000001', 'VP1')", strKey, strKey + "C");
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey + "C", strKey);
+                string strPatientID, strCardID;
+                WcfBiz.clsCtl_AIRelated objAi = new WcfBiz.clsCtl_AIRelated();
+                Assert.Equal(1, objAi.m_lngGetPatientIDsByIDs(strKey, "0000001", "VP1", out strPatientID, out strCardID));
+                Assert.Equal(strKey + " " + strKey + "C", strPatientID + " " + strCardID);
+                Assert.Equal(0, objAi.m_lngGetPatientIDsByIDs(strKey, "0000001", "VP2", out strPatientID, out strCardID));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindinfo where phone_vchr = ?", strKey);
             }
         }
 

@@ -8,7 +8,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
 	/// The attribute ties this contract to its implementing type by DLL file name and full type
 	/// name, so both strings must change with that class.
 	/// </summary>
-	[jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Doctor.Svc.dll", "jalmeDor.Ipd.Doctor.Svc.clsDoctorAdviceSvc")]
+	[jalmeDor.Base.ObjectGenerator.ComImport("Ipd.Doctor.Dict.Svc.dll", "jalmeDor.Ipd.Doctor.Dict.Svc.clsDoctorAdviceSvc")]
 	public interface  Inf_clsDoctorAdviceSvc
 	{
         /// <summary>

@@ -20,29 +20,7 @@ namespace jalmeDor.Cp.Opr.Svc
         [AutoComplete]
         public long m_lngGetOrderCpDetailByCpNode(string p_strCpId, int intCpNode, out DataTable dtbResult, bool m_bltemp, int p_intMulitInput, string p_strHjalririaID)
         {
-            return clsParameterSqlTool.s_lngQuery(@"select o.orderseq_vchr detailid_chr, o.orderseq_vchr, o.orderdicid_chr, nvl(d.name_chr, o.name_vchr) orderdicname, o.name_vchr,
-       i.itemid_chr, m.mgrdcode_vchr, i.itemspec_vchr, i.itemopunit_chr, i.itemunit_chr, i.itemipunit_chr, i.opchargeflg_int, i.ipchargeflg_int, i.packqty_dec,
-       i.itemsrctype_int, i.itemprice_mny itemprice, o.freqid_chr, o.freqid_chr orgfreq, f.freqname_chr,
-       o.dosage_dec, o.dosageunit_chr, o.use_dec, o.dosageunit_chr useunit_chr, o.get_dec, o.getunit_chr,
-       o.usageid_chr dosetype_chr, nvl(u.usagename_vchr, o.dosetype_chr) usagename_vchr, cast(null as varchar) entrust_vchr, 0 isrich_int,
-       cast(null as varchar) parentid_chr, o.ifparentid_int, o.executetype_int, o.outgetmeddays_int, o.attachtimes_int,
-       o.sampleid_vchr, s.sample_type_desc_vchr, o.partid_vchr, p.partname, c.name_chr typename_vchr, d.ordercateid_chr, c.viewname_vchr,
-       o.recipeno_int, o.ratetype_int, o.isneedfeel, o.oneuse_dec singleamount_dec, nvl(d.status_int, 1) stopstatus, o.ipnoqtyflag_int,
-       d.opexecdept_chr, o.exetimes_vchr, cast(null as varchar) exetimes2, o.remark_vchr, o.explain_chr, o.cnid_chr, n.classname_chr
-  from t_cp_order o
-  left join t_bse_bih_orderdic d on d.orderdicid_chr = o.orderdicid_chr and d.hjalririaid_chr = o.hjalririaid_chr
-  left join t_bse_chargeitem i on i.itemid_chr = d.itemid_chr and i.hjalririaid_chr = o.hjalririaid_chr
-  left join t_bse_medicine m on m.medicineid_chr = i.itemsrcid_vchr and m.hjalririaid_chr = o.hjalririaid_chr
-  left join t_aid_bih_ordercate c on c.ordercateid_chr = d.ordercateid_chr and c.hjalririaid_chr = o.hjalririaid_chr
-  left join t_aid_recipefreq f on f.freqid_chr = o.freqid_chr and f.hjalririaid_chr = o.hjalririaid_chr
-  left join t_bse_usagetype u on u.usageid_chr = o.usageid_chr and u.hjalririaid_chr = o.hjalririaid_chr
-  left join t_aid_lis_sampletype s on s.sample_type_id_chr = o.sampleid_vchr and s.hjalririaid_chr = o.hjalririaid_chr
-  left join ar_apply_partlist p on to_char(p.partid) = o.partid_vchr and p.hjalririaid_chr = o.hjalririaid_chr
-  left join t_cp_orderclass n on n.cnid_chr = o.cnid_chr and n.hjalririaid_chr = o.hjalririaid_chr
- where o.cpid_vchr = ?
-   and o.hjalririaid_chr = ?
-   and o.ordernodeno_int = ?
- order by o.recipeno_int, o.orderseq_vchr", out dtbResult, p_strCpId, p_strHjalririaID, intCpNode);
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService().m_lngGetOrderCpDetailByCpNode(null, p_strCpId, intCpNode, out dtbResult, m_bltemp, p_intMulitInput, p_strHjalririaID);
         }
 
         /// <summary>
@@ -75,33 +53,7 @@ namespace jalmeDor.Cp.Opr.Svc
         [AutoComplete]
         public long m_lngGetChargeListByGroupDetail(clsBIHOrder order, out ArrayList m_arrChargeList, string p_strHjalririaID)
         {
-            m_arrChargeList = new ArrayList();
-            DataTable dtbResult;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select 0 flag_int, i.itemid_chr, i.itemname_vchr, i.itemspec_vchr, i.itemipunit_chr, i.itemprice_mny, cast(null as numeric) qty_int
-  from t_bse_bih_orderdic d
-  join t_bse_chargeitem i on i.itemid_chr = d.itemid_chr and i.hjalririaid_chr = d.hjalririaid_chr
- where d.orderdicid_chr = ? and d.hjalririaid_chr = ?
-union all
-select 1 flag_int, i.itemid_chr, i.itemname_vchr, i.itemspec_vchr, i.itemipunit_chr, i.itemprice_mny, a.qty_int
-  from t_aid_bih_orderdic_charge a
-  join t_bse_chargeitem i on i.itemid_chr = a.itemid_chr and i.hjalririaid_chr = a.hjalririaid_chr
- where a.orderdicid_chr = ? and a.hjalririaid_chr = ? and nvl(a.deleted_int, 0) = 0
- order by 1, 2", out dtbResult, order.m_strOrderDicID, p_strHjalririaID, order.m_strOrderDicID, p_strHjalririaID);
-            if (lngRes < 0) return lngRes;
-            foreach (DataRow dr in dtbResult.Rows)
-            {
-                clsORDERCHARGEDEPT_VO objCharge = new clsORDERCHARGEDEPT_VO();
-                objCharge.m_intFLAG_INT = Convert.ToInt32(dr["flag_int"]);
-                objCharge.m_strOrderdicid_chr = order.m_strOrderDicID;
-                objCharge.m_strChargeitemid_chr = dr["itemid_chr"].ToString();
-                objCharge.m_strChargeitemname_chr = dr["itemname_vchr"].ToString();
-                objCharge.m_strSpec_vchr = dr["itemspec_vchr"].ToString();
-                objCharge.m_strUnit_vchr = dr["itemipunit_chr"].ToString();
-                objCharge.m_decUnitprice_dec = dr["itemprice_mny"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["itemprice_mny"]);
-                objCharge.m_decAmount_dec = objCharge.m_intFLAG_INT == 0 ? order.m_dmlGet : (dr["qty_int"] == DBNull.Value ? 1 : Convert.ToDecimal(dr["qty_int"]));
-                m_arrChargeList.Add(objCharge);
-            }
-            return 1;
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService().m_lngGetChargeListByGroupDetail(null, order, out m_arrChargeList, p_strHjalririaID);
         }
 
         /// <summary>

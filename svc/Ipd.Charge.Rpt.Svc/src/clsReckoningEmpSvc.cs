@@ -1,3 +1,4 @@
+using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
 using jalmeDor.Base.Global.Data;
@@ -43,6 +44,28 @@ namespace jalmeDor.Ipd.Charge.Rpt.Svc
         public long m_lngUpdateDayRecRemark(IPrincipal p_objPrincipal, string EmpID, string RecDate, string RemarkInfo, string p_strHjalririaID)
         {
             return new jalmeDor.Ipd.Charge.Svc.clsCharge().m_lngUpdateDayRecRemark(p_objPrincipal, EmpID, RecDate, RemarkInfo, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 收费员结账报表: IsRec 为真时取 RecTime 那次日结的结算、发票、支付方式与预交金, 否则取未日结的; 交给 226 clsCharge
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRptReckoningEmp(IPrincipal p_objPrincipal, string EmpID, bool IsRec, string m_strchargetime, string RecTime, out DataTable dtCharge,
+            out DataTable dtInvoice, out DataTable dtPayment, out DataTable dtPrepayChargeNo, out string RemarkInfo, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Charge.Svc.clsCharge().m_lngRptReckoningEmp(p_objPrincipal, EmpID, IsRec, RecTime, out dtCharge, out dtInvoice, out dtPayment,
+                out dtPrepayChargeNo, out RemarkInfo, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 结账报表(另一格式): 数据同 m_lngRptReckoningEmp
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRptReckoningEmpCP(IPrincipal p_objPrincipal, string EmpID, bool IsRec, string m_strchargetime, string RecTime, out DataTable dtCharge,
+            out DataTable dtInvoice, out DataTable dtPayment, out DataTable dtPrepayChargeNo, out string RemarkInfo, string p_strHjalririaID)
+        {
+            return m_lngRptReckoningEmp(p_objPrincipal, EmpID, IsRec, m_strchargetime, RecTime, out dtCharge, out dtInvoice, out dtPayment, out dtPrepayChargeNo,
+                out RemarkInfo, p_strHjalririaID);
         }
     }
 }

@@ -19,26 +19,9 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
     public class clsGroupManagerSvc : clsMiddleTierBase
     {
         /// <summary>
-        /// 组套明细, 带医嘱字典名称与分类、频率、用法、样本、部位名称, 字典项停用(stopstatus 0)与药品缺药标志
+        /// 组套明细的读取(医嘱录入的组套开医嘱也用它)
         /// </summary>
-        internal const string c_strDetailSelect = @"select a.detailid_chr, a.groupid_chr, a.orderdicid_chr, a.name_vchr, d.name_chr as orderdicname,
-       a.freqid_chr, f.freqname_chr, a.dosage_dec, a.dosageunit_chr, a.use_dec, a.useunit_chr, a.get_dec, a.getunit_chr,
-       a.dosetype_chr, u.usagename_vchr, a.entrust_vchr, a.isrich_int, a.parentid_chr, a.ifparentid_int, a.executetype_int,
-       a.outgetmeddays_int, a.attachtimes_int, a.sampleid_vchr, s.sample_type_desc_vchr, a.partid_vchr, p.partname,
-       '' as typename_vchr, d.ordercateid_chr, c.viewname_vchr, a.recipeno_int, a.ratetype_int, a.isneedfeel,
-       nvl(a.singleamount_dec, 0) as singleamount_dec, nvl(d.status_int, 1) as stopstatus, ci.itemsrctype_int,
-       (select max(st.noqtyflag_int) from t_ds_storage st
-         where st.medicineid_chr = ci.itemsrcid_vchr and st.hjalririaid_chr = a.hjalririaid_chr) as ipnoqtyflag_int,
-       a.exetimes_vchr, a.remark_vchr
-  from t_aid_bih_ordergroup_detail a
-  left join t_bse_bih_orderdic d on d.orderdicid_chr = a.orderdicid_chr and d.hjalririaid_chr = a.hjalririaid_chr
-  left join t_bse_chargeitem ci on ci.itemid_chr = d.itemid_chr and ci.hjalririaid_chr = a.hjalririaid_chr
-  left join t_aid_bih_ordercate c on c.ordercateid_chr = d.ordercateid_chr and c.hjalririaid_chr = a.hjalririaid_chr
-  left join t_aid_recipefreq f on f.freqid_chr = a.freqid_chr and f.hjalririaid_chr = a.hjalririaid_chr
-  left join t_bse_usagetype u on u.usageid_chr = a.dosetype_chr and u.hjalririaid_chr = a.hjalririaid_chr
-  left join t_aid_lis_sampletype s on s.sample_type_id_chr = a.sampleid_vchr and s.hjalririaid_chr = a.hjalririaid_chr
-  left join ar_apply_partlist p on to_char(p.partid) = a.partid_vchr and p.hjalririaid_chr = a.hjalririaid_chr
- where a.hjalririaid_chr = ?";
+        internal const string c_strDetailSelect = jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService.c_strDetailSelect;
 
         /// <summary>
         /// 医生可用的组套: 本人的私用组套、公用组套、病区在 areaid_vchr 中的科室组套. m_intClass 为查找方式:
@@ -51,49 +34,8 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         {
             arrGroup = new clsT_aid_bih_ordergroup_VO[0];
             m_dtGroupDetail = null;
-            string strFind = (p_strFindString ?? "").Trim().ToUpper();
-            List<object> lstValue = new List<object>();
-            string strWhere = @"
- where g.hjalririaid_chr = ?
-   and ((g.sharetype_int = 1 and g.creatorid_chr = ?) or g.sharetype_int = 2
-        or (g.sharetype_int = 3 and ',' || replace(g.areaid_vchr, ' ', '') || ',' like ?))";
-            lstValue.Add(p_strHjalririaID);
-            lstValue.Add(strEmpID);
-            lstValue.Add("%," + (strDeptID ?? "").Trim() + ",%");
-            if (strFind != "")
-            {
-                switch (m_intClass)
-                {
-                    case 0:
-                        strWhere += " and upper(g.pycode_chr) like ?";
-                        lstValue.Add(strFind + "%");
-                        break;
-                    case 1:
-                        strWhere += " and upper(g.wbcode_chr) like ?";
-                        lstValue.Add(strFind + "%");
-                        break;
-                    case 2:
-                        strWhere += " and upper(g.name_chr) like ?";
-                        lstValue.Add("%" + strFind + "%");
-                        break;
-                    case 3:
-                        strWhere += " and upper(g.usercode_vchr) like ?";
-                        lstValue.Add(strFind + "%");
-                        break;
-                    default:
-                        strWhere += " and (g.groupid_chr = ? or upper(g.pycode_chr) like ? or upper(g.wbcode_chr) like ? or upper(g.name_chr) like ? or upper(g.usercode_vchr) like ?)";
-                        lstValue.Add((p_strFindString ?? "").Trim());
-                        for (int i = 0; i < 4; i++) lstValue.Add("%" + strFind + "%");
-                        break;
-                }
-            }
             DataTable dtbGroup;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select g.groupid_chr, g.name_chr, g.des_vchr, g.creatorid_chr,
-       to_char(g.createdate_dat, 'yyyy-mm-dd hh24:mi:ss') as createdate, g.usercode_vchr, g.areaid_vchr, g.sharetype_int,
-       g.wbcode_chr, g.pycode_chr, g.issamerecipeno_int, g.ordercateid_chr, e.lastname_vchr
-  from t_aid_bih_ordergroup g
-  left join t_bse_employee e on e.empid_chr = g.creatorid_chr and e.hjalririaid_chr = g.hjalririaid_chr" + strWhere + @"
- order by g.usercode_vchr, g.name_chr, g.groupid_chr", out dtbGroup, lstValue.ToArray());
+            long lngRes = jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService.s_lngQueryGroups(p_strFindString, strEmpID, strDeptID, m_intClass, p_strHjalririaID, out dtbGroup);
             if (lngRes <= 0) return lngRes;
 
             arrGroup = new clsT_aid_bih_ordergroup_VO[dtbGroup.Rows.Count];
@@ -204,14 +146,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long GetTheSystemRole(IPrincipal p_objPrincipal, string m_strEmpID, out bool m_blSystemRole, string p_strHjalririaID)
         {
-            DataTable dtbResult;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select roleid_chr
-  from t_sys_emprolemap
- where empid_chr = ?
-   and roleid_chr = ?
-   and hjalririaid_chr = ?", out dtbResult, m_strEmpID, jalmeDor.Base.ValueObject.clsRole_VO.s_strAdminRoleID, p_strHjalririaID);
-            m_blSystemRole = lngRes > 0 && dtbResult.Rows.Count > 0;
-            return lngRes;
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderService().GetTheSystemRole(p_objPrincipal, m_strEmpID, out m_blSystemRole, p_strHjalririaID);
         }
 
         /// <summary>
@@ -229,12 +164,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long m_lngGetSampleByFindString(IPrincipal p_objPrincipal, string p_strFind, out DataTable p_dtResultArr, string p_strHjalririaID)
         {
-            string strFind = (p_strFind ?? "").Trim().ToUpper();
-            return clsParameterSqlTool.s_lngQuery(@"select sample_type_id_chr as sample_code, sample_type_desc_vchr as sample_name
-  from t_aid_lis_sampletype
- where hjalririaid_chr = ?
-   and (upper(sample_type_id_chr) like ? or upper(pycode_chr) like ? or sample_type_desc_vchr like ?)
- order by sample_type_id_chr", out p_dtResultArr, p_strHjalririaID, strFind + "%", strFind + "%", "%" + strFind + "%");
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderService().m_lngGetSampleByFindString(p_objPrincipal, p_strFind, out p_dtResultArr, p_strHjalririaID);
         }
 
         /// <summary>
@@ -243,13 +173,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long m_lngGetCheckByFindString(IPrincipal p_objPrincipal, string p_strFind, out DataTable p_dtResultArr, string p_strHjalririaID)
         {
-            string strFind = (p_strFind ?? "").Trim().ToUpper();
-            return clsParameterSqlTool.s_lngQuery(@"select assistcode_chr, partname, to_char(partid) as partid
-  from ar_apply_partlist
- where hjalririaid_chr = ?
-   and nvl(deleted, 0) = 0
-   and (upper(assistcode_chr) like ? or upper(pycode_vchr) like ? or partname like ?)
- order by assistcode_chr, partid", out p_dtResultArr, p_strHjalririaID, strFind + "%", strFind + "%", "%" + strFind + "%");
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderService().m_lngGetCheckByFindString(p_objPrincipal, p_strFind, out p_dtResultArr, p_strHjalririaID);
         }
 
         /// <summary>
@@ -258,24 +182,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         [AutoComplete]
         public long m_lngGetPrepTypeP(IPrincipal p_objPrincipal, string m_strOrderdicid_chr, out clsMEDICINEPREPTYPE_VO m_objMEDICINEPREPTYPE, string p_strHjalririaID)
         {
-            m_objMEDICINEPREPTYPE = new clsMEDICINEPREPTYPE_VO();
-            DataTable dtbResult;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.medicinepreptype_chr, t.medicinepreptypename_vchr, nvl(t.flaga_int, 0) as flaga_int, nvl(t.pieceflag_int, 0) as pieceflag_int
-  from t_bse_bih_orderdic d
-  join t_bse_chargeitem ci on ci.itemid_chr = d.itemid_chr and ci.hjalririaid_chr = d.hjalririaid_chr
-  join t_bse_medicine m on m.medicineid_chr = ci.itemsrcid_vchr and m.hjalririaid_chr = d.hjalririaid_chr
-  join t_aid_medicinepreptype t on t.medicinepreptype_chr = m.medicinepreptype_chr and t.hjalririaid_chr = d.hjalririaid_chr
- where d.orderdicid_chr = ?
-   and d.hjalririaid_chr = ?", out dtbResult, m_strOrderdicid_chr, p_strHjalririaID);
-            if (lngRes > 0 && dtbResult.Rows.Count > 0)
-            {
-                DataRow dr = dtbResult.Rows[0];
-                m_objMEDICINEPREPTYPE.m_strMEDICINEPREPTYPE_CHR = dr["medicinepreptype_chr"].ToString().Trim();
-                m_objMEDICINEPREPTYPE.m_strMEDICINEPREPTYPENAME_VCHR = dr["medicinepreptypename_vchr"].ToString().Trim();
-                m_objMEDICINEPREPTYPE.m_intFLAGA_INT = Convert.ToInt32(dr["flaga_int"]);
-                m_objMEDICINEPREPTYPE.m_intPIECEFLAG_INT = Convert.ToInt32(dr["pieceflag_int"]);
-            }
-            return lngRes;
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderService().m_lngGetPrepTypeP(p_objPrincipal, m_strOrderdicid_chr, out m_objMEDICINEPREPTYPE, p_strHjalririaID);
         }
 
         /// <summary>

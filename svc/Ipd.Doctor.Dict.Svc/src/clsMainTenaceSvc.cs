@@ -114,18 +114,36 @@ namespace jalmeDor.Ipd.Doctor.Dict.Svc
         }
 
         /// <summary>
+        /// 医嘱类别(t_aid_bih_ordercate): 交住院登记中间层(238 clsHISBeInHjalririaNoTransation_Svc)的同名读取
+        /// </summary>
+        [AutoComplete]
+        public long longGetOrderCateID(IPrincipal p_objPrincipal, out DataTable dtResult, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().longGetOrderCateID(p_objPrincipal, out dtResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 收费项目查找(在用): 编码、拼音码以查找串开头或名称含查找串; 列同 m_lngFindChargeItemByID
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindChargeItem(IPrincipal p_objPrincipal, string p_strFind, out DataTable dt, string p_strHjalririaID)
+        {
+            string strFind = (p_strFind ?? "").Trim().ToUpper();
+            return clsParameterSqlTool.s_lngQuery(@"select itemid_chr, itemname_vchr, itemipunit_chr, itemprice_mny as minprice
+  from t_bse_chargeitem
+ where hjalririaid_chr = ?
+   and nvl(ifstop_int, 0) = 0
+   and (upper(itemcode_vchr) like ? or upper(itempycode_chr) like ? or itemname_vchr like ?)
+ order by itemcode_vchr", out dt, p_strHjalririaID, strFind + "%", strFind + "%", "%" + strFind + "%");
+        }
+
+        /// <summary>
         /// 住院医嘱参数(特殊医嘱类别设置)
         /// </summary>
         [AutoComplete]
         public long m_lngGetSpChargeItemIDType(out DataTable dtbResult, string p_strHjalririaID)
         {
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select bedchargecate, eatdiccate, nursecate, autochargeitemtype, freqid_chr, confreqid_chr,
-       ordercateid_leave_chr, ordercateid_transfer_chr, ordercateid_medicine_chr, mid_medicine_chr,
-       ordercateid_lis_chr, ordercateid_pacs_chr, ordercateid_cl_vchr, ordercateid_cmh_vchr, usageid_chr,
-       leaverange_int, ischeckmed, iscontrlmoneyactived, ishosnumatuo, isorderexclude, seq_int
-  from t_bse_bih_specordercate
- where hjalririaid_chr = ?", out dtbResult, p_strHjalririaID);
-            return lngRes;
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderService().m_lngGetSpChargeItemIDType(null, out dtbResult, p_strHjalririaID);
         }
         #endregion
 

@@ -18,7 +18,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
        a.dosetypename_chr, a.startdate_dat, a.finishdate_dat, a.status_int, a.isrich_int, a.createareaid_chr, a.execdeptid_chr,
        a.entrust_vchr, a.parentid_chr, a.ifparentid_int, a.creatorid_chr, a.creator_chr, a.createdate_dat, a.posterid_chr, a.poster_chr,
        a.postdate_dat, a.executorid_chr, a.executor_chr, a.executedate_dat, a.stoperid_chr, a.stoper_chr, a.stopdate_dat,
-       a.deleterid_chr, a.deletername_vchr, to_char(a.deletedate_dat, 'yyyy-mm-dd hh24:mi') as deletedate,
+       a.deleterid_chr, a.deletername_vchr, to_char(a.deletedate_dat, 'yyyy-mm-dd hh24:mi') as deletedate, a.sign_int,
        a.doctorid_chr, a.doctor_vchr, a.doctorgroupid_chr, a.curareaid_chr, a.curbedid_chr, a.remark_vchr, a.chargedoctorgroupid_chr,
        a.outgetmeddays_int, a.repare_int, a.ratetype_int, a.isneedfeel_int, a.sampleid_vchr, a.partid_vchr, a.dosage_rate_dec,
        ca.deptname_vchr as createareaname, ed.deptname_vchr as execdeptname, cu.deptname_vchr as curareaname, bd.code_chr as curbedname
@@ -165,6 +165,7 @@ select lpad(to_char(seq_orderchargedept.nextval), 18, '0'), ?, d.orderdicid_chr,
             objOrder.m_strDELETERID_CHR = clsIpdDoctorQuery.s_str(dr, "deleterid_chr");
             objOrder.m_strDELETERNAME_VCHR = clsIpdDoctorQuery.s_str(dr, "deletername_vchr");
             objOrder.m_strDELETE_DAT = clsIpdDoctorQuery.s_str(dr, "deletedate");
+            objOrder.SIGN_INT = dr.Table.Columns.Contains("sign_int") ? clsIpdDoctorQuery.s_intGet(dr["sign_int"]) : 0;
             objOrder.m_strDOCTORID_CHR = clsIpdDoctorQuery.s_str(dr, "doctorid_chr");
             objOrder.m_strDOCTOR_VCHR = clsIpdDoctorQuery.s_str(dr, "doctor_vchr");
             objOrder.m_strDOCTORGROUPID_CHR = clsIpdDoctorQuery.s_str(dr, "doctorgroupid_chr");

@@ -164,5 +164,14 @@ values (?, ?, ?, ?, ?, ?)", p_strHjalririaID, p_objOrderColorVO.m_intType, p_obj
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 高危因素类型(checkV, id, typeinfor_vchr): 交给 238 clsHISBeInHjalririaNoTransation_Svc
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetHighrisktype(IPrincipal p_objPrincipal, out DataTable dtbResult, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngGetHighrisktype(p_objPrincipal, out dtbResult, p_strHjalririaID);
+        }
     }
 }

@@ -42,5 +42,26 @@ values (?, to_char(seq_rptdeptconfig.nextval), ?, ?, ?, ?, ?, ?, ?)", p_strHjalr
         {
             return clsParameterSqlTool.s_lngExecute("delete from t_bse_bih_rptdeptconfig where seq_vchr = ? and hjalririaid_chr = ?", p_strSeq, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 高危因素类型的增、改、删: 交给 238 clsHISBeInHjalririaNoTransation_Svc
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveHighrisktype(IPrincipal p_objPrincipal, string p_strTypeInfor, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngSaveHighrisktype(p_objPrincipal, p_strTypeInfor, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngEditHighrisktype(IPrincipal p_objPrincipal, int p_intId, string p_strTypeInfor, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngEditHighrisktype(p_objPrincipal, p_intId, p_strTypeInfor, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngDeleteHighrisktype(IPrincipal p_objPrincipal, int p_intId, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc().m_lngDeleteHighrisktype(p_objPrincipal, p_intId, p_strHjalririaID);
+        }
     }
 }

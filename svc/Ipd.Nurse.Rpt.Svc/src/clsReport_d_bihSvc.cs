@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
-    public class clsReport_d_bihSvc : clsMiddleTierBase
+    public partial class clsReport_d_bihSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 在用的病区(attributeid '0000003'): 编码、拼音码以查找串开头或名称含查找串的; 查找串为空时全部
@@ -34,7 +34,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         [AutoComplete]
         public long m_lngGetBihCharge_zj(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
         {
-            return m_lngGetBihCharge(p_strAreaID, p_strBedIDarr, m_dtBeginDate, m_dtEndDate, m_intEXECUTETYPE, ISRECRUIT_INT, NEEDCONFIRM_INT, "", out p_dtbRecord, p_strHjalririaID);
+            return jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_lngGetBihCharge(p_strAreaID, p_strBedIDarr, m_dtBeginDate, m_dtEndDate, m_intEXECUTETYPE, ISRECRUIT_INT, NEEDCONFIRM_INT, "", out p_dtbRecord, p_strHjalririaID);
         }
 
         /// <summary>
@@ -43,38 +43,9 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
         [AutoComplete]
         public long m_lngGetBihCharge_sf(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, out DataTable p_dtbRecord, string p_strHjalririaID)
         {
-            return m_lngGetBihCharge(p_strAreaID, p_strBedIDarr, m_dtBeginDate, m_dtEndDate, m_intEXECUTETYPE, ISRECRUIT_INT, NEEDCONFIRM_INT, " and c.needconfirm_int = 1", out p_dtbRecord, p_strHjalririaID);
+            return jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_lngGetBihCharge(p_strAreaID, p_strBedIDarr, m_dtBeginDate, m_dtEndDate, m_intEXECUTETYPE, ISRECRUIT_INT, NEEDCONFIRM_INT, " and c.needconfirm_int = 1", out p_dtbRecord, p_strHjalririaID);
         }
 
-        private long m_lngGetBihCharge(string p_strAreaID, string p_strBedIDarr, DateTime m_dtBeginDate, DateTime m_dtEndDate, int m_intEXECUTETYPE, int ISRECRUIT_INT, int NEEDCONFIRM_INT, string p_strCondition, out DataTable p_dtbRecord, string p_strHjalririaID)
-        {
-            List<object> lstValue = new List<object>();
-            lstValue.Add(p_strAreaID);
-            lstValue.Add(p_strHjalririaID);
-            lstValue.Add(m_dtBeginDate);
-            lstValue.Add(m_dtEndDate);
-            string strSQL = @"select r.registerid_chr, r.inpatientid_chr, p.lastname_vchr, b.code_chr as bedcode, a.orderid_chr, a.recipeno_int,
-       a.executetype_int, a.name_vchr, c.pchargeid_chr, c.chargeitemid_chr, c.chargeitemname_chr, c.spec_vchr, c.unit_vchr, c.unitprice_dec,
-       c.amount_dec, c.totalmoney_dec, c.create_dat, c.creator_chr, c.status_int, c.pstatus_int, c.needconfirm_int, e.executedate_vchr,
-       nvl(e.isrecruit_int, 0) as isrecruit_int, r.registerid_chr as t_opr_bih_patientcharge_registerid_chr
-  from t_opr_bih_patientcharge c
-  join t_opr_bih_register r on r.registerid_chr = c.registerid_chr and r.hjalririaid_chr = c.hjalririaid_chr
-  join t_opr_bih_order a on a.orderid_chr = c.orderid_chr and a.hjalririaid_chr = c.hjalririaid_chr
-  left join t_opr_bih_orderexecute e on e.orderexecid_chr = c.orderexecid_chr and e.hjalririaid_chr = c.hjalririaid_chr
-  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
-  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
- where r.areaid_chr = ?
-   and c.hjalririaid_chr = ?
-   and c.create_dat between ? and ?" + jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strBedCondition(p_strBedIDarr, lstValue);
-            strSQL += jalmeDor.Ipd.Nurse.Record.Svc.clsReport_d_bihSvc.s_strExecutionCondition(m_intEXECUTETYPE, ISRECRUIT_INT, lstValue) + p_strCondition;
-            switch (NEEDCONFIRM_INT)
-            {
-                case 0: strSQL += " and c.status_int = 1 and nvl(c.pstatus_int, 0) = 0"; break;
-                case 1: strSQL += " and c.status_int = 1 and c.pstatus_int = 1"; break;
-                case 2: strSQL += " and c.status_int = 0"; break;
-            }
-            return clsParameterSqlTool.s_lngQuery(strSQL + " order by b.code_chr, r.registerid_chr, a.recipeno_int, c.create_dat", out p_dtbRecord, lstValue.ToArray());
-        }
 
         /// <summary>
         /// 所打印执行单明细的执行记打印时间(svc/Ipd.Nurse.Record.Svc clsReportOperateSvc)

@@ -18,7 +18,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsBIHOrderExecuteService : clsMiddleTierBase
+    public partial class clsBIHOrderExecuteService : clsMiddleTierBase
     {
         /// <summary>
         /// 所给病人中已不在院的(出院或登记已作废), 以登记号为键, 值为原因

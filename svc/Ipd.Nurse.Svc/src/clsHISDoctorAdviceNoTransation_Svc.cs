@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsHISDoctorAdviceNoTransation_Svc : clsMiddleTierBase
+    public partial class clsHISDoctorAdviceNoTransation_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 全院在用的病区(护理单元, attributeid '0000003'), 按编码排列

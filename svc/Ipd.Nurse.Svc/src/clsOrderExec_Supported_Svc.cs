@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsOrderExec_Supported_Svc : clsMiddleTierBase
+    public partial class clsOrderExec_Supported_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 病区今天待执行的医嘱(以登记号为键)及其计费项目(以医嘱ID为键): 已审核未执行过的(5, 首次),

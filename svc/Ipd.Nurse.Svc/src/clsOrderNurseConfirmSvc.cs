@@ -12,7 +12,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsOrderNurseConfirmSvc : clsMiddleTierBase
+    public partial class clsOrderNurseConfirmSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 病区中状态为 p_intState 的医嘱(核对时为医生已提交 1)及其计费项目, 另以登记号为键列出各病人的医嘱ID

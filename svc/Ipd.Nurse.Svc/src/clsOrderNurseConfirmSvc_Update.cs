@@ -15,7 +15,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsOrderNurseConfirmSvc_Update : clsMiddleTierBase
+    public partial class clsOrderNurseConfirmSvc_Update : clsMiddleTierBase
     {
         /// <summary>
         /// 审核医嘱: 医生已提交(1)的置为审核提交(5), 记审核人与审核时间; 一条也未审核时返回 -1

@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
-    public class clsOrdersPrintSvc : clsMiddleTierBase
+    public partial class clsOrdersPrintSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 病区查找(编码、拼音码或名称)

@@ -93,5 +93,14 @@ namespace jalmeDor.Ipd.Patient.Rpt.Svc
  group by x.mzdoctor_chr, e.empno_chr, e.lastname_vchr
  order by e.empno_chr", out p_dtbResult, p_strHjalririaID, p_strSartDate, p_strEndDate, p_strHjalririaID, p_strSartDate, p_strEndDate, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 出院登记: 当天(p_dtmDate)全院的有效出院, 列同 clsReportSvc.m_lngRptAllOutHjalririaRegByDate
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRptOutHjalririaRegByDate(IPrincipal p_objPrincipal, DateTime p_dtmDate, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return new clsReportSvc().m_lngRptAllOutHjalririaRegByDate(p_objPrincipal, p_dtmDate, p_dtmDate, "", 0, out p_dtbResult, p_strHjalririaID);
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Svc
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
-    public class clsPutMedicineReport_SVC : clsMiddleTierBase
+    public partial class clsPutMedicineReport_SVC : clsMiddleTierBase
     {
         /// <summary>
         /// 药房及其所属科室: medstoreid_chr, medstorename_vchr, deptid_chr, deptname_vchr

@@ -16,7 +16,7 @@ namespace jalmeDor.Ipd.Pharmacy.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsTalleRioedStoreManageSvc : clsMiddleTierBase
+    public partial class clsTalleRioedStoreManageSvc : clsMiddleTierBase
     {
         /// <summary>
         /// 新建摆药单(t_bih_opr_putmedreq): 返回单号与建单时间; strSetting 为需等待的分钟数, 新建成功时为空

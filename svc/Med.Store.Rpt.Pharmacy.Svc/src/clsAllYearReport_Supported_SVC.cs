@@ -25,8 +25,9 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
         public long m_lngGetNotEnoughReport(IPrincipal p_objPrincipal, string p_strDeptID, bool p_blnIsHjalriria, bool p_blnCombine, DateTime p_dtmStart, DateTime p_dtmEnd,
             string p_strMedicineID, bool p_blnTotal, out DataTable p_dtbResult, string p_strHjalririaID)
         {
-            List<object> lstValue = new List<object> { p_strHjalririaID, p_dtmStart, p_dtmEnd, p_strDeptID, p_strHjalririaID, p_dtmStart, p_dtmEnd, p_strDeptID,
-                p_strDeptID, p_strHjalririaID, p_strHjalririaID };
+            List<object> lstValue = new List<object>();
+            string strLedger = clsStoreStatisticsSql.s_strLedger(p_strDeptID, p_dtmStart, p_dtmEnd, 0, 0, lstValue, p_strHjalririaID);
+            lstValue.AddRange(new object[] { p_strDeptID, p_strHjalririaID, p_strHjalririaID });
             string strFilter = string.Empty;
             if (!string.IsNullOrEmpty(p_strMedicineID))
             {
@@ -35,13 +36,9 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
             }
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select min(s.seriesid_int) as seriesid_int, m.medicineid_chr, m.assistcode_chr, m.medicinename_vchr, m.medspec_vchr,
        m.opunit_chr, m.packqty_dec, max(o.sendamount) as sendamount, nvl(sum(s.iprealgross_int), 0) as realgross
-  from (select medicineid_chr, sum((case when type_int = 1 then -1 else 1 end) * nvl(ipamount_int, 0)) as sendamount
-          from (select medicineid_chr, type_int, ipamount_int from t_ds_recipeaccount_detail
-                 where hjalririaid_chr = ? and type_int in (1, 2) and operatedate_dat between ? and ? and drugstoreid_int = ?
-                union all
-                select medicineid_chr, type_int, ipamount_int from t_ds_putmedaccount_detail
-                 where hjalririaid_chr = ? and type_int in (1, 2) and operatedate_dat between ? and ? and drugstoreid_int = ?) a
-         group by medicineid_chr) o
+  from (select l.medicineid_chr, sum((case when l.type_int = 1 then -1 else 1 end) * nvl(l.ipamount_int, 0)) as sendamount
+          from (" + strLedger + @") l
+         group by l.medicineid_chr) o
   left join t_ds_storage_detail s on s.medicineid_chr = o.medicineid_chr and s.drugstoreid_chr = ? and s.hjalririaid_chr = ? and nvl(s.status, 1) = 1
   join t_bse_medicine m on m.medicineid_chr = o.medicineid_chr and m.hjalririaid_chr = ?
  where 1 = 1" + strFilter + @"

@@ -137,18 +137,9 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
         /// </summary>
         private static string m_strLedgerUnion(string p_strDrugID, DateTime p_dtmStartDate, DateTime p_dtmEndDate, int intIndexType, List<object> p_lstValue, string p_strHjalririaID)
         {
-            List<string> lstPart = new List<string>();
-            foreach (string strLedger in new[] { "t_ds_recipeaccount_detail", "t_ds_putmedaccount_detail" })
-            {
-                if ((intIndexType == 2 && strLedger == "t_ds_recipeaccount_detail") || (intIndexType == 1 && strLedger == "t_ds_putmedaccount_detail")) continue;
-                lstPart.Add(@"select a.deptid_chr, a.medicineid_chr, a." + (strLedger == "t_ds_recipeaccount_detail" ? "outpatrecipeid_chr" : "putmeddetailid_chr") + @" as billid, a.ipretailprice_int,
-         case when a.type_int = 1 then -nvl(a.ipamount_int, 0) else nvl(a.ipamount_int, 0) end as amount
-    from " + strLedger + @" a
-   where a.hjalririaid_chr = ? and a.type_int in (1, 2) and a.operatedate_dat between ? and ?
-     and a.drugstoreid_int = nvl((select s.deptid_chr from t_bse_medstore s where s.medstoreid_chr = ? and s.hjalririaid_chr = ?), ?)");
-                p_lstValue.AddRange(new object[] { p_strHjalririaID, p_dtmStartDate, p_dtmEndDate, p_strDrugID, p_strHjalririaID, p_strDrugID });
-            }
-            return string.Join("\r\n  union all\r\n  ", lstPart);
+            return @"select l.deptid_chr, l.medicineid_chr, l.billid, l.ipretailprice_int,
+         case when l.type_int = 1 then -nvl(l.ipamount_int, 0) else nvl(l.ipamount_int, 0) end as amount
+    from (" + clsStoreStatisticsSql.s_strLedger(p_strDrugID, p_dtmStartDate, p_dtmEndDate, intIndexType, 0, p_lstValue, p_strHjalririaID) + ") l";
         }
 
         /// <summary>

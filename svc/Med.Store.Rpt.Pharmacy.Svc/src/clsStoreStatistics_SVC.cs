@@ -13,7 +13,8 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
     internal static class clsStoreStatisticsSql
     {
         /// <summary>
-        /// 药房(t_bse_medstore 或其所属科室)在 [p_dtmBegin, p_dtmEnd] 的台账行: ledgertype(1 门诊, 2 住院), type_int, medicineid_chr, 包装与住院单位的数量和价格, operatedate_dat;
+        /// 药房(t_bse_medstore 或其所属科室)在 [p_dtmBegin, p_dtmEnd] 的台账行: ledgertype(1 门诊, 2 住院), type_int, medicineid_chr, 包装与住院单位的数量和价格, operatedate_dat,
+        /// 开方科室或病区 deptid_chr, 单号 billid(处方号或摆药单号);
         /// p_intLedger 1 只门诊, 2 只住院, 其他两者; p_intType 非 0 时只取这一类型
         /// </summary>
         internal static string s_strLedger(string p_strStoreID, DateTime p_dtmBegin, DateTime p_dtmEnd, int p_intLedger, int p_intType, List<object> p_lstValue, string p_strHjalririaID)
@@ -22,7 +23,8 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Svc
             for (int i = 1; i <= 2; i++)
             {
                 if (p_intLedger == 3 - i) continue;
-                lstPart.Add("select " + i + @" as ledgertype, a.type_int, a.medicineid_chr, a.opamount_int, a.opretailprice_int, a.ipamount_int, a.ipretailprice_int, a.operatedate_dat
+                lstPart.Add("select " + i + @" as ledgertype, a.type_int, a.medicineid_chr, a.opamount_int, a.opretailprice_int, a.ipamount_int, a.ipretailprice_int, a.operatedate_dat,
+         a.deptid_chr, a." + (i == 1 ? "outpatrecipeid_chr" : "putmeddetailid_chr") + @" as billid
     from " + (i == 1 ? "t_ds_recipeaccount_detail" : "t_ds_putmedaccount_detail") + @" a
    where a.hjalririaid_chr = ? and a.operatedate_dat between ? and ?" + (p_intType == 0 ? " and a.type_int in (1, 2)" : " and a.type_int = " + p_intType) + @"
      and a.drugstoreid_int = nvl((select s.deptid_chr from t_bse_medstore s where s.medstoreid_chr = ? and s.hjalririaid_chr = ?), ?)");

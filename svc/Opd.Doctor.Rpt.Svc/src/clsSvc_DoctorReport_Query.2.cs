@@ -93,6 +93,57 @@ namespace jalmeDor.Opd.Doctor.Rpt.Svc
         }
 
         /// <summary>
+        /// 门诊工作日报的实时数据（Talrara、Gong 版式；StatDate 至 StatDate2，科室 0000000 为全院）：dtReg 挂号（挂号医生、接诊医生、时段、挂号状态 flag_int、挂号类型），
+        /// dtRecipe 挂了号的处方（开方医生、挂号类型、病历、病人），dtNoReg 未挂号的处方，dtOPS 其中收了 OPSCalcIDArr 核算分类（手术）费用的处方
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRptGetDoctorLogData_talrara(string p_strHjalririaId, string DeptID, string StatDate, string StatDate2, List<string> OPSCalcIDArr, out DataTable dtReg,
+            out DataTable dtRecipe, out DataTable dtNoReg, out DataTable dtOPS)
+        {
+            dtRecipe = dtNoReg = dtOPS = null;
+            object[] arrValue = { p_strHjalririaId, StatDate + " 00:00:00", (string.IsNullOrEmpty(StatDate2) ? StatDate : StatDate2) + " 23:59:59", DeptID, DeptID };
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, r.patientid_chr, r.diagdept_chr, r.planperiod_chr, r.flag_int, r.registertypeid_chr,
+                                                                 r.diagdoctor_chr, e1.empno_chr as diagdoctorempno_chr, e1.lastname_vchr as diagdoctorname_chr,
+                                                                 t.takediagdr_chr as takedoctor_chr, e2.empno_chr as takedoctorempno_chr, e2.lastname_vchr as takedoctorname_chr
+                                                            from t_opr_patientregister r
+                                                            left join t_opr_takediagrec t on t.registerid_chr = r.registerid_chr and t.hjalririaid_chr = r.hjalririaid_chr
+                                                            left join t_bse_employee e1 on e1.empid_chr = r.diagdoctor_chr and e1.hjalririaid_chr = r.hjalririaid_chr
+                                                            left join t_bse_employee e2 on e2.empid_chr = t.takediagdr_chr and e2.hjalririaid_chr = r.hjalririaid_chr
+                                                           where r.hjalririaid_chr = ?
+                                                             and r.registerdate_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+                                                             and (? = '0000000' or r.diagdept_chr = ?)
+                                                           order by r.diagdoctor_chr, r.registerdate_dat", out dtReg, arrValue);
+            if (lngRes <= 0)
+                return lngRes;
+            string strRecipes = @"select a.outpatrecipeid_chr, a.diagdr_chr, e.empno_chr as diagdrempno_chr, e.lastname_vchr as diagdrname_chr, r.registertypeid_chr,
+                                         a.casehisid_chr, a.patientid_chr, a.diagdept_chr
+                                    from t_opr_outpatientrecipe a
+                                    left join t_opr_patientregister r on r.registerid_chr = a.registerid_chr and r.hjalririaid_chr = a.hjalririaid_chr
+                                    left join t_bse_employee e on e.empid_chr = a.diagdr_chr and e.hjalririaid_chr = a.hjalririaid_chr
+                                   where a.hjalririaid_chr = ? and a.pstauts_int > 0 and a.diagdr_chr is not null
+                                     and a.recorddate_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
+                                     and (? = '0000000' or a.diagdept_chr = ?)";
+            lngRes = clsParameterSqlTool.s_lngQuery(strRecipes + " and r.registerid_chr is not null order by a.diagdr_chr", out dtRecipe, arrValue);
+            if (lngRes <= 0)
+                return lngRes;
+            lngRes = clsParameterSqlTool.s_lngQuery(strRecipes + " and r.registerid_chr is null order by a.diagdr_chr", out dtNoReg, arrValue);
+            if (lngRes <= 0)
+                return lngRes;
+            List<object> lstValue = new List<object>(arrValue);
+            StringBuilder sbCat = new StringBuilder();
+            foreach (string strCatID in OPSCalcIDArr ?? new List<string>())
+            {
+                sbCat.Append(sbCat.Length == 0 ? "?" : ", ?");
+                lstValue.Add(strCatID);
+            }
+            string strOPS = sbCat.Length == 0 ? " and 1 = 0" : @" and exists (select 1 from t_opr_reciperelation l, t_opr_outpatientrecipesumde m
+                                                                               where l.outpatrecipeid_chr = a.outpatrecipeid_chr and l.hjalririaid_chr = a.hjalririaid_chr
+                                                                                 and m.chargeno_chr = l.chargeno_chr and m.hjalririaid_chr = l.hjalririaid_chr
+                                                                                 and m.itemcatid_chr in (" + sbCat.ToString() + "))";
+            return clsParameterSqlTool.s_lngQuery(strRecipes + strOPS, out dtOPS, lstValue.ToArray());
+        }
+
+        /// <summary>
         /// 一天一科室已保存的门诊工作日报（含专科名称、夜诊人次）
         /// </summary>
         [AutoComplete]

@@ -15,7 +15,7 @@ namespace jalmeDor.Opd.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_Doctor_Query : clsMiddleTierBase
+    public partial class clsSvc_Doctor_Query : clsMiddleTierBase
     {
         public clsSvc_Doctor_Query()
             : base()

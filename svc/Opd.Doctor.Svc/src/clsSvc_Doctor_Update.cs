@@ -22,7 +22,7 @@ namespace jalmeDor.Opd.Doctor.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(Enabled = true)]
-    public class clsSvc_Doctor_Update : clsMiddleTierBase
+    public partial class clsSvc_Doctor_Update : clsMiddleTierBase
     {
         public clsSvc_Doctor_Update()
             : base()

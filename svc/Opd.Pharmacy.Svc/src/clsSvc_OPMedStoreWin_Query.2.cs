@@ -379,6 +379,17 @@ namespace jalmeDor.Opd.Pharmacy.Svc
                                                       join t_opr_returnmed_entry t on t.outpatrecipeid_chr = m.outpatrecipeid_chr and t.hjalririaid_chr = m.hjalririaid_chr ";
 
         /// <summary>
+        /// 药房的信息（名称、部门、类型）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetMedStoreInfo(string m_strMedStoreid, string p_strHjalririaID, ref DataTable dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.medstoreid_chr, a.medstorename_vchr, a.deptid_chr, a.medstoretype_int
+                                                      from t_bse_medstore a
+                                                     where a.medstoreid_chr = ? and a.hjalririaid_chr = ?", out dtResult, m_strMedStoreid, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 处方在药房的退药明细（已退、未回滚的）
         /// </summary>
         [AutoComplete]

@@ -169,6 +169,31 @@ namespace jalmeDor.Opd.Pharmacy.Svc
                 p_lstRecipeId.Add(dr["outpatrecipeid_chr"].ToString());
             return lngRes;
         }
+
+        /// <summary>
+        /// 门诊科室（Opd.Base.Svc 的门诊科室）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOpDept(string p_strHjalririaID, out DataTable p_dtbDept)
+        {
+            return new jalmeDor.Opd.Base.Svc.clsSvc_OpdPublic_Query().m_lngGetOpDept(p_strHjalririaID, out p_dtbDept);
+        }
+
+        /// <summary>
+        /// 有处方权的医生（科室为空时全部）：工号、姓名、拼音码、五笔码、ID、科室
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOPDoctor(string p_strDeptId, string p_strHjalririaID, out DataTable dtbTemp)
+        {
+            jalmeDor.Opd.ValueObject.clsEmployeeVO[] arrEmp;
+            long lngRes = new jalmeDor.Opd.Base.Svc.clsSvc_OpdPublic_Query().m_lngGetOPDoctor(p_strHjalririaID, p_strDeptId, out arrEmp);
+            dtbTemp = new DataTable();
+            foreach (string strColumn in new[] { "empno_chr", "lastname_vchr", "pycode_chr", "wbcode_vchr", "empid_chr", "deptid_chr" })
+                dtbTemp.Columns.Add(strColumn);
+            foreach (jalmeDor.Opd.ValueObject.clsEmployeeVO objEmp in arrEmp ?? new jalmeDor.Opd.ValueObject.clsEmployeeVO[0])
+                dtbTemp.Rows.Add(objEmp.strEmpNO, objEmp.strName, objEmp.strPYCode, objEmp.strWBCode, objEmp.strEmpID, objEmp.strDEPTID_CHR);
+            return lngRes;
+        }
     }
 
     /// <summary>

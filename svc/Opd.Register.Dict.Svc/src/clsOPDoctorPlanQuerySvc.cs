@@ -11,7 +11,7 @@ namespace jalmeDor.Opd.Register.Dict.Svc
     /// <summary>
     /// 门诊医生排班查询（t_opr_opdoctorplan）
     /// </summary>
-    public class clsOPDoctorPlanQuerySvc : clsSvc_ElecHealthCodeBase
+    public partial class clsOPDoctorPlanQuerySvc : clsSvc_ElecHealthCodeBase
     {
         /// <summary>
         /// 某天的全部医生排班，带医生、科室、挂号类型的名称，按时段、科室、医生排序

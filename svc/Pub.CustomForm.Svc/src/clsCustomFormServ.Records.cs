@@ -202,6 +202,31 @@ values (?, ?, ?, 0, ?, ?, ?, ?, ?, ?, ?, ?, ?)", intRecordID, p_hjalririaID, p_o
         }
 
         /// <summary>
+        /// 员工(工号)在所给科室下可用的已提交表单(带各页, 同步字段时读其字段): 本人的、公共的、这些科室可见的, 停用的除外
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSubmitForms(string p_strEmployeeID, string[] p_strDeptIDArr, out clsCustom_SubmitValue[] p_objContents, string p_hjalririaID)
+        {
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strEmployeeID);
+            string strDept = "";
+            if (p_strDeptIDArr != null && p_strDeptIDArr.Length > 0)
+            {
+                strDept = @"
+        or (f.visible_level_int = 2 and exists (select 1 from t_custom_formdept fd where fd.formid_int = f.formid_int and fd.hjalririaid_chr = f.hjalririaid_chr
+                                                    and fd.deptid_chr in (" + string.Join(", ", Array.ConvertAll(p_strDeptIDArr, s => "?")) + ")))";
+                lstValue.AddRange(p_strDeptIDArr);
+            }
+            long lngRes = s_lngGetSubmitForms("f.status_int <> 2 and (f.visible_level_int = 1 or (f.visible_level_int = 0 and f.empid_chr = ?)" + strDept + ")",
+                out p_objContents, p_hjalririaID, lstValue.ToArray());
+            foreach (clsCustom_SubmitValue objForm in p_objContents)
+            {
+                s_lngGetPages(objForm.m_intFormID, 1, out objForm.m_objPagesArr, p_hjalririaID);
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 按名称取已提交表单(带各页); 没有时为 null
         /// </summary>
         [AutoComplete]

@@ -57,6 +57,21 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
+        /// 就诊人在一家医院领到、还可用（status_int 1）的优惠券，带使用条件（typeid_int、upperlimit_dec），付款时选用
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCouponData(string p_strPhone, string p_strVpId, string p_strHjalririaId, out DataTable p_dtCoupon)
+        {
+            return m_lngQuery(@"select r.relid_int, r.userid_vchr, r.virtualpersonalid_vchr as vpid, r.status_int, r.hjalririaid_vchr, c.id_vchr, c.typeid_int, c.upperlimit_dec,
+                                       c.title_vchr, c.descpt_vchr, c.denomination_dec, c.validitystarttime_dtm, c.validityendtime_dtm, c.allowdonation_int,
+                                       sysdate as currenttime
+                                  from t_web_couponrel r
+                                  join t_web_coupon c on c.id_vchr = r.couponid_vchr and c.hjalririaid_vchr = r.hjalririaid_vchr
+                                 where r.userid_vchr = ? and r.virtualpersonalid_vchr = ? and r.hjalririaid_vchr = ? and r.status_int = 1 order by r.relid_int",
+                out p_dtCoupon, p_strPhone, p_strVpId, p_strHjalririaId);
+        }
+
+        /// <summary>
         /// 有可领优惠券（未删除、未过期、还有库存）的医院
         /// </summary>
         private const string c_strCouponOpenWhere = @" c.isdeleted = 0 and (c.validityendtime_dtm is null or c.validityendtime_dtm >= trunc(sysdate))

@@ -138,13 +138,13 @@ namespace jalmeDor.Ipd.Doctor.Gui
     {
         public long m_lngGetTheOrderGroupName(string p_strName, string p_strEmpID, out bool p_blnSame)
         {
-            Inf_clsBIHOrderGroupService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderGroupService>();
+            jalmeDor.Ipd.Doctor.Dict.Svc.Inf_clsGroupManagerSvc objSvc = clsServiceProxyFactory.Create<jalmeDor.Ipd.Doctor.Dict.Svc.Inf_clsGroupManagerSvc>();
             return objSvc.m_lngGetTheOrderGroupName(objPrincipal, p_strName, p_strEmpID, out p_blnSame, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         public long m_lngSaveOrderGroupDetailNew(clsT_aid_bih_ordergroup_VO p_objRecord, clsT_aid_bih_ordergroup_detail_VO[] p_objDetailArr)
         {
-            Inf_clsBIHOrderGroupService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderGroupService>();
+            jalmeDor.Ipd.Doctor.Dict.Svc.Inf_clsDoctorAdviceSvc objSvc = clsServiceProxyFactory.Create<jalmeDor.Ipd.Doctor.Dict.Svc.Inf_clsDoctorAdviceSvc>();
             return objSvc.m_lngSaveOrderGroupDetailNew(objPrincipal, p_objRecord, p_objDetailArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
     }

@@ -179,6 +179,69 @@ namespace jalmeDor.Ipd.Charge.Svc
         {
             return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetOrderCate(p_objPrincipal, out dt, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 在用的病人费别
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPayTypeInfo(IPrincipal p_objPrincipal, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetPayTypeInfo(p_objPrincipal, out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 科室的床位与床上病人
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedinfoByDeptID(IPrincipal p_objPrincipal, string DeptID, int status, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetBedinfoByDeptID(p_objPrincipal, DeptID, status, out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区某床上病人的住院号
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetZyhByAreaAndBedID(IPrincipal p_objPrincipal, string AreaID, string BedID, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_strGetZyhByAreaAndBedID(p_objPrincipal, AreaID, BedID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按身份证号、住院号或登记号的住院登记
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientinfoByNO(IPrincipal p_objPrincipal, string no, out DataTable dt, int flag, int type, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetPatientinfoByNO(p_objPrincipal, no, out dt, flag, type, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 住院号所在的床号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDedNo(IPrincipal p_objPrincipal, string no, ref string p_strBedNo, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetDedNo(p_objPrincipal, no, ref p_strBedNo, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人的基本信息: 与医嘱录入的医嘱组服务(Ipd.Doctor.Svc clsBIHOrderGroupService)的同名方法相同
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBasicInfo(IPrincipal p_objPrincipal, string Registerid, out DataTable dtRecord, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Doctor.Svc.clsBIHOrderGroupService().m_lngGetBasicInfo(p_objPrincipal, Registerid, out dtRecord, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 出院结算检查: 1 已出院结算, 2 未出院, 0 已出院未结算
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCheckIsOutCharge(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngCheckIsOutCharge(p_objPrincipal, p_strRegisterID, p_strHjalririaID);
+        }
         #endregion
     }
 }

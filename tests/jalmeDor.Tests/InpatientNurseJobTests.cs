@@ -1,0 +1,431 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using jalmeDor.Base.HRPService;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of the nurse and the ward pharmacy (233, 239, 240): the pharmacist's marks on pending lines, the ward's order query,
+    /// through their domain classes and the middle tier as the program joins them. Each test keys its own rows (F40...) and removes them.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class InpatientNurseJobTests : IDisposable
+    {
+        private const string c_strRegisterID = "000000000101";
+        private const string c_strArea = "0000102";
+        private const string c_strPharmacyDept = "0000103";
+
+        public InpatientNurseJobTests()
+        {
+            s_mthLoginAsAdmin();
+        }
+
+        public void Dispose()
+        {
+            clsParameterSqlTool.s_lngExecute("delete from t_bih_opr_putmeddetail where putmeddetailid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_bih_opr_putmedreq where putmedreqid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where orderid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_bih_areamessage where comment_vchr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_bih_problemsdoctor where putmeddetailid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_highrisktype where typeinfor_vchr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderfeel where orderid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfer where transferid_chr like 'F40%'");
+        }
+
+        private static void s_mthLoginAsAdmin()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        /// <summary>A pending line of the ward pharmacy for the seeded patient, in the given group.</summary>
+        private static object s_objCall(object p_objTarget, string p_strMethod, params object[] p_objArgs)
+        {
+            return p_objTarget.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                .First(m => m.Name == p_strMethod && m.GetParameters().Length == p_objArgs.Length
+                    && m.GetParameters().Select((prm, i) => p_objArgs[i] == null || prm.ParameterType.IsByRef || prm.ParameterType.IsInstanceOfType(p_objArgs[i])).All(b => b))
+                .Invoke(p_objTarget, p_objArgs);
+        }
+
+        private static object s_objDcl(Type p_typInAssembly, string p_strClass)
+        {
+            return Activator.CreateInstance(p_typInAssembly.Assembly.GetType(p_strClass), true);
+        }
+
+        private static void s_mthPendingLine(string p_strID, int p_intGroup)
+        {
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail (putmeddetailid_chr, hjalririaid_chr, areaid_chr, paientid_chr,
+ registerid_chr, medid_chr, get_dec, medstoreid_chr, bedid_chr, isput_int, status_int, groupno_int, create_dat)
+select ?, hjalririaid_chr, areaid_chr, patientid_chr, registerid_chr, '0000101', 3, '0003', bedid_chr, 0, 1, ?, sysdate
+  from t_opr_bih_register where registerid_chr = ?", p_strID, p_intGroup, c_strRegisterID) > 0);
+        }
+
+        private static DataRow s_drLine(string p_strID)
+        {
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select * from t_bih_opr_putmeddetail where putmeddetailid_chr = ?", out dt, p_strID);
+            return dt.Rows[0];
+        }
+
+        [Fact]
+        public void PharmacistMarksAPatientsGroupAsProblemAndPausedAndChecksALineButNotAnotherGroup()
+        {
+            s_mthPendingLine("F40PUT000000000001", 4001);
+            s_mthPendingLine("F40PUT000000000002", 4002);
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+
+            Assert.True(objDcl.m_lngUpdateProblem(1, c_strRegisterID, "4001") > 0);
+            Assert.True(objDcl.m_lngUpdatePauseStatus(1, "缺药", c_strRegisterID, "4001") > 0);
+            Assert.True(objDcl.m_lngUpdateCheckMedi(new List<jalmeDor.Med.ValueObject.clsPutMedicineDetailVo> {
+                new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strPutMedDetailid = "F40PUT000000000001", m_intcheckFlag = 1, m_strcheckname = "药师甲" },
+                new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo() }) > 0);
+
+            DataRow drMarked = s_drLine("F40PUT000000000001");
+            Assert.Equal("1", drMarked["isproblem_int"].ToString());
+            Assert.Equal("1", drMarked["pauseflg_int"].ToString());
+            Assert.Equal("缺药", drMarked["pausereason_vchr"].ToString());
+            Assert.Equal("1", drMarked["ischeckmed_int"].ToString());
+            Assert.Equal("药师甲", drMarked["checkname_vchr"].ToString());
+            DataRow drOther = s_drLine("F40PUT000000000002");
+            Assert.NotEqual("1", drOther["isproblem_int"].ToString());
+            Assert.NotEqual("1", drOther["pauseflg_int"].ToString());
+
+            Assert.True(objDcl.m_lngUpdatePauseStatus(0, "缺药", c_strRegisterID, "4001") > 0);
+            Assert.Equal("0", s_drLine("F40PUT000000000001")["pauseflg_int"].ToString());
+            Assert.True(string.IsNullOrEmpty(s_drLine("F40PUT000000000001")["pausereason_vchr"].ToString()));
+        }
+
+        [Fact]
+        public void LineDispensedMeanwhileNamesItsPatientBeforeTheDispenseAndTheBillCountsItsPrints()
+        {
+            s_mthPendingLine("F40PUT000000000003", 4003);
+            s_mthPendingLine("F40PUT000000000004", 4003);
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+            List<string> lstIDs = new List<string> { "F40PUT000000000003", "F40PUT000000000004" };
+            Dictionary<string, string> dicChanged;
+
+            Assert.True(objDcl.m_lngCheckPutDetailStatus(lstIDs, out dicChanged) > 0);
+            Assert.Empty(dicChanged);
+            clsParameterSqlTool.s_lngExecute("update t_bih_opr_putmeddetail set isput_int = 1 where putmeddetailid_chr = 'F40PUT000000000004'");
+            Assert.True(objDcl.m_lngCheckPutDetailStatus(lstIDs, out dicChanged) > 0);
+            Assert.Contains("张三", Assert.Single(dicChanged, kv => kv.Key == c_strRegisterID).Value);
+
+            clsParameterSqlTool.s_lngExecute("insert into t_bih_opr_putmedreq (putmedreqid_chr, hjalririaid_chr, areaid_chr, medstoreid_chr, printnumber_int) values ('F40REQ000000000001', '0000001', ?, '0003', 0)", c_strArea);
+            Assert.True(objDcl.m_lngUpdatePrintTimes("F40REQ000000000001") > 0);
+            Assert.True(objDcl.m_lngUpdatePrintTimes("F40REQ000000000001") > 0);
+            DataTable dtTimes;
+            objDcl.m_lngGetPrintTimes("F40REQ000000000001", out dtTimes);
+            Assert.Equal("2", dtTimes.Rows[0]["printnumber_int"].ToString());
+        }
+
+        /// <summary>The seeded patient's amoxicillin order in the given state, executed by the ward pharmacy's department.</summary>
+        private static void s_mthOrder(string p_strOrderID, int p_intStatus, int p_intNeedFeel = 0)
+        {
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, patientid_chr, orderdicid_chr, name_vchr,
+ status_int, executetype_int, recipeno_int, recipeno2_int, dosage_dec, dosageunit_chr, get_dec, getunit_chr, execdeptid_chr, createdate_dat, doctor_vchr, isneedfeel_int)
+values (?, '0000001', ?, '0000000101', '0000101', '阿莫西林胶囊', ?, 1, 4001, 4001, 0.25, 'g', 3, '粒', ?, sysdate, '管理员', ?)",
+                p_strOrderID, c_strRegisterID, p_intStatus, c_strPharmacyDept, p_intNeedFeel) > 0);
+        }
+
+        [Fact]
+        public void WardOrderQueryListsTheWardsPatientAndHisMedicineOrdersOfThePharmacyButNotANewOne()
+        {
+            s_mthOrder("F40ORD000000000001", 2);
+            s_mthOrder("F40ORD000000000002", 0);
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+
+            DataTable dtPatients;
+            Assert.True(objDcl.m_lngGetPatientOrderByNurseUnitid(c_strArea, out dtPatients) > 0);
+            DataRow drPatient = dtPatients.Rows.Cast<DataRow>().Single(dr => dr["registerid_chr"].ToString() == c_strRegisterID);
+            Assert.Equal("张三", drPatient["name_vchr"].ToString());
+            Assert.Equal("01", drPatient["code_chr"].ToString());
+
+            DataTable dtOrders;
+            Assert.True(objDcl.m_lngGetPatientOrderByRegisterid(c_strRegisterID, c_strPharmacyDept, out dtOrders) > 0);
+            List<string> lstOrderIDs = dtOrders.Rows.Cast<DataRow>().Select(dr => dr["orderid_chr"].ToString()).ToList();
+            Assert.Contains("F40ORD000000000001", lstOrderIDs);
+            Assert.DoesNotContain("F40ORD000000000002", lstOrderIDs);
+            Assert.Equal("阿莫西林胶囊", dtOrders.Rows.Cast<DataRow>().First(dr => dr["orderid_chr"].ToString() == "F40ORD000000000001")["medicinename_vchr"].ToString());
+            Assert.True(objDcl.m_lngGetPatientOrderByRegisterid(c_strRegisterID, "0000102", out dtOrders) > 0);
+            Assert.DoesNotContain(dtOrders.Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000001");
+        }
+
+        [Fact]
+        public void ReturnLineExaminedByThePharmacyPutsTheMedicineBackOnItsBatchOnce()
+        {
+            DataTable dtBatch;
+            clsParameterSqlTool.s_lngQuery("select iprealgross_int, ipavailablegross_num, oprealgross_int, opavailablegross_num from t_ds_storage_detail where seriesid_int = 101", out dtBatch);
+            DataRow drBefore = dtBatch.Rows[0];
+            try
+            {
+                Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail (putmeddetailid_chr, hjalririaid_chr, areaid_chr, paientid_chr,
+ registerid_chr, medid_chr, get_dec, medstoreid_chr, bedid_chr, isput_int, status_int, dsseriesid_vchr, iprealgross_vchr, returnmedbillno2, create_dat)
+select 'F40RET000000000001', hjalririaid_chr, areaid_chr, patientid_chr, registerid_chr, '0000101', -3, '0003', bedid_chr, 1, 2, '101', '3', 'F40BILL', sysdate
+  from t_opr_bih_register where registerid_chr = ?", c_strRegisterID) > 0);
+                jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+                jalmeDor.Med.ValueObject.clsPutMedicineDetailVo objReturn = new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo
+                {
+                    m_strPutMedDetailid = "F40RET000000000001", m_dblIPAmount = 3, m_dblPackage = 24, m_strRegisterid = c_strRegisterID
+                };
+
+                Assert.Equal(1, objDcl.m_lngUpdateReturnMedicine("0000001", "1", objReturn));
+                Assert.Equal("1", s_drLine("F40RET000000000001")["examreturnmed_int"].ToString());
+                clsParameterSqlTool.s_lngQuery("select iprealgross_int, ipavailablegross_num from t_ds_storage_detail where seriesid_int = 101", out dtBatch);
+                Assert.Equal(Convert.ToDouble(drBefore["iprealgross_int"]) + 3, Convert.ToDouble(dtBatch.Rows[0]["iprealgross_int"]), 3);
+                Assert.Equal(Convert.ToDouble(drBefore["ipavailablegross_num"]) + 3, Convert.ToDouble(dtBatch.Rows[0]["ipavailablegross_num"]), 3);
+
+                Assert.True(objDcl.m_lngUpdateReturnMedicine("0000001", "1", objReturn) < 0);
+                clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = 101", out dtBatch);
+                Assert.Equal(Convert.ToDouble(drBefore["iprealgross_int"]) + 3, Convert.ToDouble(dtBatch.Rows[0]["iprealgross_int"]), 3);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set iprealgross_int = ?, ipavailablegross_num = ?, oprealgross_int = ?, opavailablegross_num = ? where seriesid_int = 101",
+                    drBefore["iprealgross_int"], drBefore["ipavailablegross_num"], drBefore["oprealgross_int"], drBefore["opavailablegross_num"]);
+            }
+        }
+
+        [Fact]
+        public void WardsDispenseRequestReachesThePharmacyUntilReadAndCannotBeCancelledThen()
+        {
+            jalmeDor.Ipd.Pharmacy.Gui.clsDcl_AreaMessage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDcl_AreaMessage();
+            Assert.True(objDcl.lngSendAreaMessage(new jalmeDor.Med.ValueObject.clsAreaMessage_VO
+            {
+                m_strAreaID = c_strArea, m_strMedStoreID = "0003", m_strSenderID = "0000001", m_strSenderName = "管理员", m_strComment = "F40 请摆药"
+            }) > 0);
+
+            DataTable dtReceived;
+            Assert.True(objDcl.m_lngGetAreaMessageByArea("0003", DateTime.MinValue, out dtReceived) > 0);
+            DataRow drMessage = dtReceived.Rows.Cast<DataRow>().Single(dr => dr["comment_vchr"].ToString() == "F40 请摆药");
+            Assert.Equal("1", drMessage["status_int"].ToString());
+            Assert.Equal("内科病区", drMessage["nurserunit"].ToString());
+
+            bool blnDone;
+            Assert.True(objDcl.lngUpdateAreaMessageToReaded(drMessage["seq_int"].ToString(), out blnDone, 0) > 0);
+            Assert.True(blnDone);
+            objDcl.m_lngCancelAreaMessage(drMessage["seq_int"].ToString(), "0000001", "管理员", out blnDone);
+            Assert.False(blnDone);
+            List<jalmeDor.Med.ValueObject.clsAreaMessage_VO> lstSent;
+            Assert.True(objDcl.m_lngGetAreaMessageByArea(c_strArea, DateTime.MinValue, out lstSent) > 0);
+            Assert.Equal(2, lstSent.Single(m => m.m_strComment == "F40 请摆药").m_intStatus);
+        }
+
+        [Fact]
+        public void PharmacistsQuestionOnAPendingLineIsListedWithItsPatientAndMedicineAndTheStoreCoversTheLine()
+        {
+            s_mthPendingLine("F40PUT000000000005", 4005);
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+            Assert.True(objDcl.m_lngProblemsDoctor("F40PUT000000000005", "剂量偏大?", "0000001", "药师甲") > 0);
+
+            DataTable dtQuestions;
+            Assert.True(objDcl.m_lngGetProblemsDoctor(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5), out dtQuestions) > 0);
+            DataRow drQuestion = dtQuestions.Rows.Cast<DataRow>().Single(dr => dr["putmeddetailid_chr"].ToString() == "F40PUT000000000005");
+            Assert.Equal("剂量偏大?", drQuestion["message_vchr"].ToString());
+            Assert.Equal("张三", drQuestion["lastname_vchr"].ToString());
+            Assert.Equal("阿莫西林胶囊", drQuestion["medicinename_vchr"].ToString());
+
+            bool blnEnough;
+            objDcl.m_blnQueryStorage(new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strMedicineid_chr = "0000101", m_dblIPAmount = 3 }, "0003", out blnEnough);
+            Assert.True(blnEnough);
+            objDcl.m_blnQueryStorage(new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strMedicineid_chr = "0000101", m_dblIPAmount = 1e12 }, "0003", out blnEnough);
+            Assert.False(blnEnough);
+        }
+
+        [Fact]
+        public void HighRiskTypeKeptByTheNurseIsListedChangedAndDeleted()
+        {
+            jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OrderColorConfig objDcl = new jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OrderColorConfig();
+            Assert.True(objDcl.m_lngSaveHighrisktype("F40 跌倒") > 0);
+            DataTable dtTypes;
+            Assert.True(objDcl.m_lngGetHighrisktype(out dtTypes) > 0);
+            int intID = Convert.ToInt32(dtTypes.Rows.Cast<DataRow>().Single(dr => dr["typeinfor_vchr"].ToString() == "F40 跌倒")["id"]);
+
+            Assert.True(objDcl.m_lngEditHighrisktype(intID, "F40 坠床") > 0);
+            objDcl.m_lngGetHighrisktype(out dtTypes);
+            Assert.Equal("F40 坠床", dtTypes.Rows.Cast<DataRow>().Single(dr => Convert.ToInt32(dr["id"]) == intID)["typeinfor_vchr"].ToString());
+            Assert.True(objDcl.m_lngDeleteHighrisktype(intID) > 0);
+            objDcl.m_lngGetHighrisktype(out dtTypes);
+            Assert.DoesNotContain(dtTypes.Rows.Cast<DataRow>(), dr => Convert.ToInt32(dr["id"]) == intID);
+        }
+
+        [Fact]
+        public void FrequencyAddedToTheDictionaryIsFoundByItsCodeAndChangedUntilDeleted()
+        {
+            object objDcl = s_objDcl(typeof(jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OrderColorConfig), "jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_AidRecipefreq");
+            object[] objArgs = { null, new jalmeDor.Ipd.ValueObject.clsT_aid_recipefreq_VO { m_strFREQNAME_CHR = "F40每日五次", m_strUSERCODE_CHR = "f40q5", m_intTIMES_INT = 5, m_intDAYS_INT = 1 } };
+            Assert.True((long)s_objCall(objDcl, "m_lngAddNewAidRecipefreq", objArgs) > 0);
+            string strID = (string)objArgs[0];
+            try
+            {
+                object[] objFind = { "f40q5", null };
+                Assert.True((long)objDcl.GetType().GetMethod("m_lngGetAidRecipefreqByFindString", new[] { typeof(string), typeof(jalmeDor.Ipd.ValueObject.clsT_aid_recipefreq_VO[]).MakeByRefType() }).Invoke(objDcl, objFind) > 0);
+                jalmeDor.Ipd.ValueObject.clsT_aid_recipefreq_VO objFound = Assert.Single((jalmeDor.Ipd.ValueObject.clsT_aid_recipefreq_VO[])objFind[1]);
+                Assert.Equal(strID, objFound.m_strFREQID_CHR);
+                Assert.Equal(5, objFound.m_intTIMES_INT);
+
+                objFound.m_intTIMES_INT = 4;
+                Assert.True((long)s_objCall(objDcl, "m_lngModifyAidRecipefreq", strID, objFound) > 0);
+                object[] objByID = { strID, null };
+                s_objCall(objDcl, "m_lngGetAidRecipefreqByID", objByID);
+                Assert.Equal(4, ((jalmeDor.Ipd.ValueObject.clsT_aid_recipefreq_VO)objByID[1]).m_intTIMES_INT);
+            }
+            finally
+            {
+                Assert.True((long)s_objCall(objDcl, "m_lngDeleteAidRecipefreq", strID) > 0);
+            }
+            object[] objGone = { strID, null };
+            s_objCall(objDcl, "m_lngGetAidRecipefreqByID", objGone);
+            Assert.Null(objGone[1]);
+        }
+
+        [Fact]
+        public void ExecutionCategoryGetsItsExecutingDepartmentAndLosesItWhenDeleted()
+        {
+            object objDcl = s_objDcl(typeof(jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OrderColorConfig), "jalmeDor.Ipd.Nurse.Dict.Gui.clsDcl_OcdeptList");
+            object[] objCreate = { "F40 输液", null };
+            Assert.True((long)s_objCall(objDcl, "CreateOrderPerformCate", objCreate) > 0);
+            string strCateID = (string)objCreate[1];
+            try
+            {
+                object[] objMap = { strCateID, c_strPharmacyDept, null };
+                Assert.True((long)s_objCall(objDcl, "AddOcDeptMaping", objMap) > 0);
+                object[] objMapped = { strCateID, null };
+                s_objCall(objDcl, "GetDeptMapedByOcId", objMapped);
+                DataRow drMapped = Assert.Single(((DataTable)objMapped[1]).Rows.Cast<DataRow>());
+                Assert.Equal("住院药房", drMapped["deptname_vchr"].ToString());
+                Assert.Equal(objMap[2].ToString(), drMapped["seq_int"].ToString());
+            }
+            finally
+            {
+                Assert.True((long)s_objCall(objDcl, "DeleteOrderPerformCate", strCateID) > 0);
+            }
+            object[] objAll = { null };
+            s_objCall(objDcl, "GetAllOcDeptMaping", objAll);
+            Assert.DoesNotContain(((DataTable)objAll[0]).Rows.Cast<DataRow>(), dr => dr["ordercateid_chr"].ToString() == strCateID);
+        }
+
+        [Fact]
+        public void SkinTestRecordedByTheNurseLetsTheOrderBeExecutedOnlyWhenNegativeAndShowsOnTheWardSheets()
+        {
+            s_mthOrder("F40ORD000000000003", 5, 1);
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_NeedFeel objFeel = new jalmeDor.Ipd.Nurse.Gui.clsDcl_NeedFeel();
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objSheet = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            object[] objCheck = { "F40ORD000000000003", 0, null };
+            Assert.False((bool)s_objCall(objFeel, "m_blnCheckPSMedIsPassed", objCheck));
+            Assert.Contains("未做皮试", (string)objCheck[2]);
+            DataTable dtToTest;
+            Assert.True(objSheet.m_lngGetFeelOrderByAreaID(true, c_strArea, out dtToTest) > 0);
+            Assert.Contains(dtToTest.Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000003");
+
+            jalmeDor.Ipd.ValueObject.clsT_Opr_Bih_OrderFeel_VO objResult = new jalmeDor.Ipd.ValueObject.clsT_Opr_Bih_OrderFeel_VO
+            {
+                m_strORDERID_CHR = "F40ORD000000000003", m_strRegisterID = c_strRegisterID, m_intRESULTTYPE_INT = 2, m_strDES_VCHR = "红肿"
+            };
+            object[] objAdd = { null, objResult };
+            Assert.True((long)s_objCall(objFeel, "m_lngAddNewOrderFeel", objAdd) > 0);
+            objCheck = new object[] { "F40ORD000000000003", 0, null };
+            Assert.False((bool)s_objCall(objFeel, "m_blnCheckPSMedIsPassed", objCheck));
+            Assert.Contains("阳性", (string)objCheck[2]);
+
+            objResult.m_strORDERFEELID_CHR = (string)objAdd[0];
+            objResult.m_intRESULTTYPE_INT = 1;
+            Assert.True(objFeel.m_lngModifyOrderFeel(objResult) > 0);
+            Assert.True((bool)s_objCall(objFeel, "m_blnCheckPSMedIsPassed", "F40ORD000000000003", 0, null));
+            DataTable dtFeel;
+            Assert.True(objSheet.m_lngFeelResult(c_strRegisterID, out dtFeel) > 0);
+            Assert.Equal("阴性(-)", dtFeel.Rows.Cast<DataRow>().First(dr => dr["orderid_chr"].ToString() == "F40ORD000000000003")["execresult"].ToString());
+            objSheet.m_lngGetFeelOrderByAreaID(true, c_strArea, out dtToTest);
+            Assert.DoesNotContain(dtToTest.Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000003");
+        }
+
+        [Fact]
+        public void SheetTypeFilterGivesItsUsagesAndTheUnexecutedSheetListsACheckedOrderNotYetExecutedToday()
+        {
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objSheet = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            DataTable dtTypes, dtUsages;
+            Assert.True(objSheet.m_lngGetFilterType(out dtTypes) > 0);
+            Assert.Contains(dtTypes.Rows.Cast<DataRow>(), dr => dr[0].ToString() == "病区服药单");
+            Assert.True(objSheet.m_lngGetTypeUsage("病区服药单", out dtUsages) > 0);
+            Assert.Equal("0001", dtUsages.Rows[0][0].ToString());
+
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, patientid_chr, orderdicid_chr, name_vchr,
+ status_int, executetype_int, recipeno_int, dosetypeid_chr, createdate_dat) values ('F40ORD000000000004', '0000001', ?, '0000000101', '0000101', '阿莫西林胶囊', 5, 2, 4004, '0001', sysdate)", c_strRegisterID);
+            object[] objArgs = { c_strArea, "", DateTime.Today.ToString("yyyy-MM-dd"), 0, "10", false, false, true, null, default(jalmeDor.Base.Global.Data.enmHjalriria) };
+            Assert.True((long)s_objCall(objSheet, "m_lngGetBihdroptie_notExec", objArgs) > 0);
+            Assert.Contains(((DataTable)objArgs[8]).Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000004");
+            objArgs = new object[] { c_strArea, "", DateTime.Today.ToString("yyyy-MM-dd"), 0, "11", false, false, true, null, default(jalmeDor.Base.Global.Data.enmHjalriria) };
+            s_objCall(objSheet, "m_lngGetBihdroptie_notExec", objArgs);
+            Assert.DoesNotContain(((DataTable)objArgs[8]).Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000004");
+        }
+
+        [Fact]
+        public void WardWorkLogListsAPatientTransferredTodayAsOutOfHisDepartmentAndIntoTheOther()
+        {
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_transfer (transferid_chr, hjalririaid_chr, registerid_chr, type_int, sourcedeptid_chr, sourceareaid_chr,
+ targetdeptid_chr, targetareaid_chr, operatorid_chr, modify_dat) values ('F40TRF000001', '0000001', ?, 3, '0000101', ?, '0000391', '0000392', '0000001', sysdate)", c_strRegisterID, c_strArea) > 0);
+            jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih objDcl = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih();
+            string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+            object[] objOut = { "0000101", strToday, null };
+            Assert.True((long)s_objCall(objDcl, "GetTranferDeptout", objOut) > 0);
+            DataRow drOut = ((DataTable)objOut[2]).Rows.Cast<DataRow>().Single(dr => dr["registerid_chr"].ToString() == c_strRegisterID);
+            Assert.Equal("心内科", drOut["targetdept"].ToString());
+            Assert.Equal("张三", drOut["lastname_vchr"].ToString());
+            object[] objIn = { "0000391", strToday, null };
+            Assert.True((long)s_objCall(objDcl, "GetTranferDeptin", objIn) > 0);
+            Assert.Contains(((DataTable)objIn[2]).Rows.Cast<DataRow>(), dr => dr["registerid_chr"].ToString() == c_strRegisterID);
+            object[] objInOwn = { "0000101", strToday, null };
+            s_objCall(objDcl, "GetTranferDeptin", objInOwn);
+            Assert.DoesNotContain(((DataTable)objInOwn[2]).Rows.Cast<DataRow>(), dr => dr["registerid_chr"].ToString() == c_strRegisterID);
+        }
+
+        [Fact]
+        public void CheckedOrderRedrawnByTheNurseIsSubmittedAgainAndOnTheWardsReminderButAnExecutingOneStays()
+        {
+            s_mthOrder("F40ORD000000000005", 5);
+            s_mthOrder("F40ORD000000000006", 2);
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm();
+            List<string> lstNotExecutable;
+            Assert.True(objDcl.m_lngConfirmCurrentOrder(new List<string> { "F40ORD000000000005", "F40ORD000000000006" }, false, out lstNotExecutable) > 0);
+            Assert.Empty(lstNotExecutable);
+
+            Assert.True((long)s_objCall(objDcl, "m_lngUpdateBihOrderRedraw", new System.Collections.ArrayList { "F40ORD000000000005", "F40ORD000000000006" }, "0000001", "管理员") > 0);
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select orderid_chr, status_int, assessorforexec_chr from t_opr_bih_order where orderid_chr like 'F40ORD00000000000%' order by orderid_chr", out dt);
+            Assert.Equal("1", dt.Rows.Cast<DataRow>().Single(dr => dr["orderid_chr"].ToString() == "F40ORD000000000005")["status_int"].ToString());
+            Assert.Equal("2", dt.Rows.Cast<DataRow>().Single(dr => dr["orderid_chr"].ToString() == "F40ORD000000000006")["status_int"].ToString());
+            Assert.True(objDcl.m_lngConfirmCurrentOrder(new List<string> { "F40ORD000000000005" }, false, out lstNotExecutable) > 0);
+            Assert.Equal("F40ORD000000000005", Assert.Single(lstNotExecutable));
+
+            object[] objTimer = { c_strArea, null };
+            Assert.True((long)s_objCall(objDcl, "m_lngGetOrderMessageByTimer", objTimer) > 0);
+            Assert.Contains(((DataTable)objTimer[1]).Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000005");
+            Assert.DoesNotContain(((DataTable)objTimer[1]).Rows.Cast<DataRow>(), dr => dr["orderid_chr"].ToString() == "F40ORD000000000006");
+        }
+
+        [Fact]
+        public void ReturnStatisticsListTheWardsReturnAsUnexaminedUntilThePharmacyExaminesIt()
+        {
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail (putmeddetailid_chr, hjalririaid_chr, areaid_chr, paientid_chr,
+ registerid_chr, medid_chr, get_dec, unitprice_mny, medstoreid_chr, bedid_chr, isput_int, status_int, returnmedbillno2, create_dat)
+select 'F40RET000000000002', hjalririaid_chr, areaid_chr, patientid_chr, registerid_chr, '0000101', -2, 0.5, '0003', bedid_chr, 1, 2, 'F40BILL2', sysdate
+  from t_opr_bih_register where registerid_chr = ?", c_strRegisterID) > 0);
+            jalmeDor.Ipd.Pharmacy.Rpt.Gui.clsDcl_QueryMedicineReturn objDcl = new jalmeDor.Ipd.Pharmacy.Rpt.Gui.clsDcl_QueryMedicineReturn();
+            DataTable dtUnexamined, dtExamined;
+            Assert.True(objDcl.m_lngQueryMedicineReturn(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5), "", "内科", 0, "0003", 1, out dtUnexamined) > 0);
+            DataRow drReturn = dtUnexamined.Rows.Cast<DataRow>().Single(dr => dr["putmeddetailid_chr"].ToString() == "F40RET000000000002");
+            Assert.Equal(2, Convert.ToDouble(drReturn["returnamount"]), 3);
+            Assert.Equal(1, Convert.ToDouble(drReturn["returnmoney"]), 3);
+            objDcl.m_lngQueryMedicineReturn(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5), "", "内科", 1, "0003", 1, out dtExamined);
+            Assert.DoesNotContain(dtExamined.Rows.Cast<DataRow>(), dr => dr["putmeddetailid_chr"].ToString() == "F40RET000000000002");
+
+            clsParameterSqlTool.s_lngExecute("update t_bih_opr_putmeddetail set examreturnmed_int = 1 where putmeddetailid_chr = 'F40RET000000000002'");
+            objDcl.m_lngQueryMedicineReturn(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5), "", "内科", 1, "0003", 1, out dtExamined);
+            Assert.Contains(dtExamined.Rows.Cast<DataRow>(), dr => dr["putmeddetailid_chr"].ToString() == "F40RET000000000002");
+        }
+    }
+}
