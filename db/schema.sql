@@ -10528,3 +10528,51 @@ alter table t_bse_nurseunit_dept_ref add column if not exists operatorid_chr var
 alter table t_bse_nurseunit_dept_ref add column if not exists modify_dat timestamp(0);
 alter table t_bse_nurseunit_dept_ref add column if not exists mflage varchar(10);
 create sequence if not exists seq_nurseunitdept;
+
+-- Each cashier's invoice number range (217 clsBIHCommonInfo_Svc.m_lngSaveInvonoScope writes it, clsCommonQuery.m_lngGetInvonoScope reads it)
+create table if not exists t_opr_bih_chargeempinvonoscope (empid_chr varchar(10), minno_vchr varchar(30), maxno_vchr varchar(30), type_int numeric(1), hjalririaid_chr varchar(10));
+
+-- 借床记录(235 Inf_clsReportSvc): 病人在原科室以外的科室借床的起止日期
+create table if not exists t_opr_bih_lendbed (
+  index_chr varchar(18) not null,
+  hjalririaid_chr varchar(10) not null,
+  registerid_chr varchar(18),
+  startdate_dat timestamp(0),
+  enddate_dat timestamp(0),
+  srcdeptid_chr varchar(10),
+  lenddeptid_chr varchar(10),
+  primary key (index_chr, hjalririaid_chr)
+);
+create sequence if not exists seq_lendbed;
+
+-- 088 frmNodeOrderGenerate_Dalvaria: the order window's own lists read these dictionaries by name; here they are views over this program's order categories, order dictionary, frequencies and usages
+create or replace view order_class_dict as
+  select ordercateid_chr order_class_code, name_chr order_class_name, orderseq_int serial_no from t_aid_bih_ordercate;
+create or replace view order_clinic_classmap as
+  select ordercateid_chr order_class_code, ordercateid_chr item_class_code from t_aid_bih_ordercate;
+create or replace view clinic_item_class_dict as
+  select ordercateid_chr class_code, name_chr class_name from t_aid_bih_ordercate;
+create or replace view clinic_item_name_dict as
+  select orderdicid_chr item_code, name_chr item_name, upper(nvl(pycode_chr, usercode_chr)) input_code, ordercateid_chr item_class
+    from t_bse_bih_orderdic where status_int = 1;
+create or replace view perform_freq_dict as
+  select freqname_chr freq_desc, times_int freq_counter, days_int freq_interval, '日'::varchar freq_interval_units, freqid_chr serial_no
+    from t_aid_recipefreq;
+create or replace view administration_dict as
+  select upper(pycode_vchr) input_code, usagename_vchr administration_name, usageid_chr serial_no from t_bse_usagetype;
+create or replace view dosage_units_dict as
+  select distinct dosageunit_chr dosage_units, dosageunit_chr input_code, dosageunit_chr serial_no
+    from t_bse_medicine where dosageunit_chr is not null;
+
+-- 087/088 Dalvaria pathway windows: a stage's lab and examination items (read when the stage's order window opens)
+create table if not exists t_cp_lisitem (
+  cpid_vchr varchar(20) not null, cpnodeno_int numeric(5) not null, lisitemno_int numeric(5) not null, hjalririaid_chr varchar(10) not null,
+  itemcode_vchr varchar(50), itemname_vchr varchar(200), sample_vchr varchar(100), isgroup numeric(1) default 0, groupname_vchr varchar(200),
+  isemergency numeric(1) default 0, sampledec_vchr varchar(200), sampledate_dat timestamp, typecode_vchr varchar(50), type_vchr varchar(100),
+  excdeptcode_vchr varchar(20), excdept_vchr varchar(100), important_int numeric(1) default 0,
+  primary key (cpid_vchr, cpnodeno_int, lisitemno_int, hjalririaid_chr));
+create table if not exists t_cp_checkitem (
+  cpid_vchr varchar(20) not null, cpnodeno_int numeric(5) not null, checkitemno_int numeric(5) not null, hjalririaid_chr varchar(10) not null,
+  itemcode_vchr varchar(50), itemname_vchr varchar(200), type_vchr varchar(100), typesub_vchr varchar(100),
+  excdeptcode_vchr varchar(20), excdept_vchr varchar(100), important_int numeric(1) default 0,
+  primary key (cpid_vchr, cpnodeno_int, checkitemno_int, hjalririaid_chr));

@@ -93,7 +93,7 @@ namespace jalmeDor.Ana.Dict.Gui
     }
 
 
-    [jalmeDor.Base.ObjectGenerator.ComImport(@"Ana.Dict.Svc.dll", "Inf_clsSvc_MedicineStd_Query")]
+    [jalmeDor.Base.ObjectGenerator.ComImport(@"Ana.Dict.Svc.dll", "jalmeDor.Ana.Dict.Svc.clsSvc_MedicineStd_Query")]
     public interface Inf_clsSvc_MedicineStd_Query
     {
         /// <summary>

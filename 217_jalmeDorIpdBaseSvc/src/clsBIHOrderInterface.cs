@@ -107,6 +107,37 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
+        /// 病人的住院记录, 每次住院一条, 最近的在前(102 病历打印的医嘱单表头): registerid_chr, inpatientid_chr, inpatient_dat,
+        /// patientname, patientsex, currentareaname, currentbedno
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBeInHjalririaInfo(IPrincipal p_objPrincipal, string p_strPatientID, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, r.inpatientid_chr, r.inpatient_dat, nvl(d.lastname_vchr, p.lastname_vchr) as patientname,
+       nvl(d.sex_chr, p.sex_chr) as patientsex, a.deptname_vchr as currentareaname, b.code_chr as currentbedno
+  from t_opr_bih_register r
+  left join t_opr_bih_registerdetail d on d.registerid_chr = r.registerid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_deptdesc a on a.deptid_chr = r.areaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+ where r.patientid_chr = ? and r.hjalririaid_chr = ? and r.status_int = 1
+ order by r.inpatient_dat desc", out p_dtbResult, p_strPatientID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人的出院带药医嘱(executetype_int 3, 作废的除外), 按序号
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOutOrderByRegID(IPrincipal p_objPrincipal, string p_strRegisterID, out DataTable p_dtOutOrder, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select orderid_chr, orderdicid_chr, name_vchr, spec_vchr, dosage_dec, dosageunit_chr, execfreqname_chr, dosetypename_chr,
+       get_dec, getunit_chr, outgetmeddays_int, status_int, startdate_dat, doctor_vchr
+  from t_opr_bih_order
+ where registerid_chr = ? and hjalririaid_chr = ? and executetype_int = 3 and status_int <> -1
+ order by recipeno_int, orderid_chr", out p_dtOutOrder, p_strRegisterID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 按开始时间重排病人医嘱的序号(recipeno_int): 每组医嘱(同一序号)按组内最早的开始时间排, 依次编为 1, 2, 3 ...
         /// </summary>
         [AutoComplete]

@@ -282,6 +282,53 @@ namespace jalmeDor.Ipd.Base.Svc
  where r.registerid_chr = ? and r.hjalririaid_chr = ?", out p_dtbData, p_strRegID, p_strHjalririaID);
         }
 
+        /// <summary>
+        /// 收费员的票据号段(p_strtype 0 门诊, 1 住院): empid_chr, minno_vchr, maxno_vchr, type_int
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetInvonoScope(IPrincipal p_objPrincipal, string p_strEmpID, string p_strtype, out DataTable p_dtbData, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.empid_chr, a.minno_vchr, a.maxno_vchr, a.type_int
+  from t_opr_bih_chargeempinvonoscope a
+ where a.empid_chr = ?
+   and a.type_int = ?
+   and a.hjalririaid_chr = ?", out p_dtbData, p_strEmpID, Convert.ToInt32(p_strtype), p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 预交金单据号可否使用: 没有有效预交金用过这个单据号时为真
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnCheckPrepayBillNo(IPrincipal p_objPrincipal, string CurrNo, int Uptype, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select count(*) as billcount
+  from t_opr_bih_prepay a
+ where a.prepayinv_vchr = ?
+   and a.status_int = 1
+   and a.hjalririaid_chr = ?", out dtbResult, CurrNo, p_strHjalririaID);
+            return lngRes > 0 && dtbResult.Rows.Count > 0 && s_intGet(dtbResult.Rows[0]["billcount"]) == 0;
+        }
+
+        /// <summary>
+        /// 文本框下拉列表的数据: 执行调用方给的查询语句
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCtlTextBoxItemInfo(IPrincipal p_objPrincipal, string p_strSQL, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            p_dtbResult = new DataTable();
+            long lngRes = -1;
+            try
+            {
+                lngRes = new clsHRPTableService().lngGetDataTableWithoutParameters(p_strSQL, ref p_dtbResult);
+            }
+            catch (Exception objEx)
+            {
+                new clsLogText().LogError(objEx);
+            }
+            return lngRes;
+        }
+
         private static int s_intGet(object p_objValue)
         {
             return (p_objValue == null || p_objValue == DBNull.Value || p_objValue.ToString().Trim() == "") ? 0 : Convert.ToInt32(p_objValue);

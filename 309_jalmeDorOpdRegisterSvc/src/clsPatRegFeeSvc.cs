@@ -65,5 +65,27 @@ namespace jalmeDor.Opd.Register.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 挂号类型与病人身份的挂号费(收费项目 001)与诊金(其余项目)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindFeeListByID(IPrincipal objPri, string RegTypeID, string PatTypeID, string p_strHjalririaID, out clsPatRegFee_VO clsVO)
+        {
+            clsVO = new clsPatRegFee_VO();
+            clsVO.m_strRegisterTypeID = RegTypeID;
+            clsVO.m_strPayTypeID = PatTypeID;
+            clsRegisterPay[] objPay;
+            long lngRes = m_lngGetRegCharge(objPri, p_strHjalririaID, out objPay, PatTypeID, RegTypeID);
+            foreach (clsRegisterPay objItem in objPay)
+            {
+                decimal decFee = (decimal)objItem.m_dblPAYMENT_MNY * (decimal)objItem.m_fltDISCOUNT_DEC;
+                if (objItem.m_strCHARGEID_CHR == "001")
+                    clsVO.m_decRegFee += decFee;
+                else
+                    clsVO.m_decDiagFee += decFee;
+            }
+            return lngRes;
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace jalmeDor.Opd.Register.Svc
     /// <summary>
     /// clsRegisterDDLSvc 
     /// </summary>
-    public class clsRegisterDDLSvc: clsMiddleTierBase
+    public partial class clsRegisterDDLSvc: clsMiddleTierBase
     {
         /// <summary>
         /// 重置挂号单号

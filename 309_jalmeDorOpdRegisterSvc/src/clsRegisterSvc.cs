@@ -13,7 +13,7 @@ namespace jalmeDor.Opd.Register.Svc
 {
     [ObjectPooling(true)]
     [Transaction(TransactionOption.Required)]
-    public class clsRegisterSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
+    public partial class clsRegisterSvc : jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
         public clsRegisterSvc()
         {

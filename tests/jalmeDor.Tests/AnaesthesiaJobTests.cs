@@ -941,5 +941,33 @@ values (?, '0000001', 'ASA T1', ?, 1), (?, '0000001', 'ASA T2', ?, 1), (?, '0000
             objQuery.m_lngGetExtendMonitorAnalysis(lngAnaID, dtmStart, dtmStart.AddHours(2), out objRead, "0000001");
             Assert.Equal(60f, objRead.Single().m_fltParamValue);
         }
-}
+
+        [Fact]
+        public void DrugTreeListsTheAnaesthesiaCategoriesAndTheirDrugsInUse()
+        {
+            // 012 UCMedTree: a root opens onto the hospital's anaesthesia drug categories, a category onto its drugs in use.
+            s_mthLoginAsAdmin();
+            clsParameterSqlTool.s_lngExecute("insert into t_ana_drugcategory (categoryid_chr, hjalririaid_chr, categoryname_vchr) values ('T34T', '0000001', 'Tree cat 34')");
+            clsParameterSqlTool.s_lngExecute(@"insert into t_ana_drug (drugid_chr, hjalririaid_chr, categoryid_chr, drugname_vchr, status_int)
+values ('T34T1', '0000001', 'T34T', 'Tree drug 34', 1), ('T34T2', '0000001', 'T34T', 'Stopped drug 34', 0)");
+            try
+            {
+                using (jalmeDor.Ana.Dict.Gui.UCMedTree objTree = new jalmeDor.Ana.Dict.Gui.UCMedTree())
+                {
+                    System.Windows.Forms.TreeView trvMain = objTree.Controls.OfType<System.Windows.Forms.TreeView>().First();
+                    System.Windows.Forms.TreeNode objRoot = trvMain.Nodes[0];
+                    objTree.m_trvMain_AfterExpand(trvMain, new System.Windows.Forms.TreeViewEventArgs(objRoot));
+                    System.Windows.Forms.TreeNode objCat = objRoot.Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text == "Tree cat 34");
+                    objTree.m_trvMain_AfterExpand(trvMain, new System.Windows.Forms.TreeViewEventArgs(objCat));
+                    Assert.Equal(new[] { "Tree drug 34" }, objCat.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).ToArray());
+                    Assert.Equal("T34T", objTree.Tag);
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_drug where drugid_chr in ('T34T1', 'T34T2') and hjalririaid_chr = '0000001'");
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_drugcategory where categoryid_chr = 'T34T' and hjalririaid_chr = '0000001'");
+            }
+        }
+    }
 }

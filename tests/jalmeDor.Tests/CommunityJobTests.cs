@@ -259,6 +259,63 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void StageOrderWindowReadsThePatientsGeneratedOrderOfThisAdmission()
+        {
+            // 088's frmNodeOrderGenerate_Dalvaria (opened by 1474's 进入下一阶段 while the stage has ungenerated orders): the register gives the patient's
+            // extended id and admission number, which give his department and diagnosis and the orders of that admission, the generated one as 长期.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("医嘱窗路径" + DateTime.Now.Ticks % 100000000), strRegisterId = "CV" + strCpId;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '王医嘱', '男')", strRegisterId);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, patientid_chr, hjalririaid_chr, inpatientcount_int, deptid_chr, inpatient_dat, diagnose_vchr)
+                values (?, ?, '0000001', 99, '0000102', sysdate, '急性阑尾炎')", strRegisterId, strRegisterId);
+            try
+            {
+                string[] strOrderIdArr;
+                Assert.True(new Cp.Opr.Gui.clsDcl_CpDomainControl().m_lngAddNewOrderByGroup(out strOrderIdArr, new System.Collections.ArrayList {
+                    new Ipd.ValueObject.clsBIHOrder { m_strOrderDicID = "0000101", m_strName = "阿莫西林胶囊", m_intExecuteType = 1, m_dmlGet = 2, m_strExecFreqID = "0002", m_dtStartDate = DateTime.Now } },
+                    strRegisterId, strCpId, 1) > 0);
+                global::Cp.Opr.Svc.Inf_clsCpOprDalvariaSupported_Svc objSvc = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOprDalvariaSupported_Svc>();
+                string strExPatientId;
+                int intVisit;
+                Assert.True(objSvc.m_lngGetExtendId(strRegisterId, out strExPatientId, out intVisit, "0000001") > 0);
+                Assert.Equal(99, intVisit);
+                System.Data.DataTable dtbPatient, dtbOrder;
+                string strDiagnosis;
+                Assert.True(objSvc.m_lngGetPatientInfo(strExPatientId, out dtbPatient, out strDiagnosis, "0000001") > 0);
+                Assert.Equal("急性阑尾炎", strDiagnosis);
+                Cp.ValueObject.clsOrderStatus_VO[] objStatusArr;
+                Assert.True(objSvc.m_lngGetOrderStatus(out objStatusArr) > 0);
+                Assert.True(objSvc.m_lngGetPatientOrder(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", strExPatientId, intVisit, out dtbOrder) > 0);
+                System.Data.DataRow drOrder = dtbOrder.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("阿莫西林胶囊", drOrder["order_text"].ToString());
+                Assert.Equal(objStatusArr[0].m_strLONGORDER_STATUS, drOrder["repeat_indicator"].ToString());
+                Assert.True(objSvc.m_lngGetPatientOrder(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", strExPatientId, intVisit - 1, out dtbOrder) >= 0);
+                Assert.Empty(dtbOrder.Rows);
+                // 删除: a posted order is refused (-98, "已经转抄"); the new one goes, with its pathway generation record.
+                Ipd.ValueObject.clsDoctorOrder_VO objOrder = new Ipd.ValueObject.clsDoctorOrder_VO { m_strORDER_NO = drOrder["order_no"].ToString(), m_strORDER_SUB_NO = "1" };
+                Cp.Opr.Gui.clsDcl_CpDomainControl objDomain = new Cp.Opr.Gui.clsDcl_CpDomainControl();
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = 1 where orderid_chr = ?", objOrder.m_strORDER_NO);
+                Assert.Equal(-98, objDomain.m_lngDelDocterOrder(objOrder));
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = 0 where orderid_chr = ?", objOrder.m_strORDER_NO);
+                Assert.Equal(1, objDomain.m_lngDelDocterOrder(objOrder));
+                Assert.True(objSvc.m_lngGetPatientOrder(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", strExPatientId, intVisit, out dtbOrder) >= 0);
+                Assert.Empty(dtbOrder.Rows);
+                System.Data.DataTable dtbGene;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select orderid_chr from t_opr_cp_nodeordergene where registerid_chr = ?", out dtbGene, strRegisterId);
+                Assert.Empty(dtbGene.Rows);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr in (select orderid_chr from t_opr_bih_order where registerid_chr = ?)", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_nodeordergene where registerid_chr = ?", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strRegisterId);
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
         public void OrderClassWithoutGeneratedOrdersIsOfferedForRetroactiveSigningOnce()
         {
             // 088's frmCpOrderMark (补签, offered by 进入下一阶段/退出 of the pathway order list): of a stage's two order classes, the one whose order

@@ -345,6 +345,38 @@ values (?, '0000001', ?, ?, '阿莫西林胶囊', 0.5, 6, 3, 1, 1)", strReg, str
             }
         }
         [Fact]
+        public void APatientsChargesAreSummedByTheReportsGroupsWithTheRestUnknownAndOnlyWhileInHjalriria()
+        {
+            // 住院费用分类核算报表 (1615, report 0391): 按病人 puts a patient's charges of the dates into the report's groups (西药 for
+            // calculation category 0001), the rest into 未知; a charge outside the dates is left out; 离院 leaves out a patient not discharged.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, status_int) values (?, '0000001', '分类', 1)", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-04-01 10:00:00', 1, 1, ?, '0391')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, calccateid_chr, totalmoney_dec, status_int, create_dat)
+values (? || 'a', '0000001', ?, '0001', 120, 1, timestamp '2001-04-02 10:00:00'), (? || 'b', '0000001', ?, 'T39', 30, 1, timestamp '2001-04-03 10:00:00'),
+       (? || 'c', '0000001', ?, '0001', 99, 1, timestamp '2001-05-03 10:00:00')", strReg, strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_RptInHisBillIncome objDcl = new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_RptInHisBillIncome();
+                DataTable dtbResult;
+                Assert.True(objDcl.m_lngGetInHisBillIncomeRpt("0391", new DateTime(2001, 4, 1), new DateTime(2001, 4, 30, 23, 59, 59), out dtbResult, 0, 7) > 0);
+                DataRow drPatient = Assert.Single(dtbResult.Select("住院号 = '" + strReg + "'"));
+                Assert.Equal(120m, drPatient["西药"]);
+                Assert.Equal(30m, drPatient["未知"]);
+                Assert.Equal(150m, drPatient["合计"]);
+                Assert.True(objDcl.m_lngGetInHisBillIncomeRpt("0391", new DateTime(2001, 4, 1), new DateTime(2001, 4, 30, 23, 59, 59), out dtbResult, 1, 7) > 0);
+                Assert.Empty(dtbResult.Select("住院号 = '" + strReg + "'"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
         public void TheOperatingRoomsChargesOfAPatientAreSummedByCalculationCategoryForTheDatesAsked()
         {
             // 手术室手术费用明细 (223, row 1606 for 手术室 0000302): the operating room's operation (手术费, 0002) and anaesthesia (麻醉费, 0003)
@@ -443,13 +475,16 @@ values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, ?, '0000392')", strReg, str
         {
             // 系统自动日结 (1201, the inpatient part through Ipd.Charge.Rpt.Svc): a cashier with an open settlement and an open prepayment
             // before the time is listed; the day reckoning closes both (recflag_int 1, balanceflag_int 1 under one prepay balance), and
-            // the cashier is no longer listed.
+            // the cashier is no longer listed; that reckoning's 结账报表 shows the settlement, its invoice and payment.
             s_mthLoginAsAdmin();
             string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strEmp = "E" + strReg.Substring(3);
-            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, operemp_chr, operdate_dat, recflag_int, status_int)
-values (?, '0000001', ?, 80, ?, timestamp '2001-07-01 10:00:00', 0, 1)", strReg, strReg, strEmp);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, operemp_chr, operdate_dat, recflag_int, status_int, type_int)
+values (?, '0000001', ?, 80, ?, timestamp '2001-07-01 10:00:00', 0, 1, 1)", strReg, strReg, strEmp);
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, creatorid_chr, create_dat, status_int, balanceflag_int)
 values (?, '0000001', ?, 500, ?, timestamp '2001-07-01 11:00:00', 1, 0)", strReg, strReg, strEmp);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_chargedefinv (chargeno_chr, invoiceno_vchr, hjalririaid_chr) values (?, ?, '0000001')", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_invoice2 (invoiceno_vchr, status_int, hjalririaid_chr) values (?, 0, '0000001')", strReg);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_payment (chargeno_vchr, paytype_int, paysum_mny, refusum_mny, hjalririaid_chr) values (?, 1, 80, 0, '0000001')", strReg);
             try
             {
                 global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpQuerySvc objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpQuerySvc>();
@@ -470,12 +505,347 @@ values (?, '0000001', ?, 500, ?, timestamp '2001-07-01 11:00:00', 1, 0)", strReg
                 Assert.Equal(strEmp, Assert.Single(dtbRow.Rows.Cast<DataRow>())["balanceemp_chr"]);
                 Assert.True(objQuery.m_lngGetChargeNoBalanceEmpList(null, new List<string> { strEmp }, "2001-07-01 12:00:00", out dtbEmp, "0000001") > 0);
                 Assert.Empty(dtbEmp.Rows);
+
+                // 结账报表 of that reckoning (225 clsDcl_frmRptReckoningEmpUnion)
+                Type typDcl = typeof(jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY).Assembly.GetType("jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_frmRptReckoningEmpUnion");
+                object[] objArgs = { strEmp, true, "", "2001-07-01 12:00:00", null, null, null, null, null };
+                Assert.True((long)typDcl.GetMethod("m_lngRptReckoningEmp").Invoke(Activator.CreateInstance(typDcl, true), objArgs) > 0);
+                DataTable dtbCharge = (DataTable)objArgs[4];
+                Assert.Equal(80m, Convert.ToDecimal(Assert.Single(dtbCharge.Rows.Cast<DataRow>())["totalsum_mny"]));
+                Assert.Equal(strReg, Assert.Single(((DataTable)objArgs[5]).Rows.Cast<DataRow>())["invono"]);
+                Assert.Equal(80m, Convert.ToDecimal(((DataTable)objArgs[6]).Select("paytype = '#1'").Single()["paysum"]));
+                DataTable dtbCollect, dtbInvoice, dtbPayment, dtbPrepay;
+                string strRemark;
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Ipd.Charge.Rpt.Svc.Inf_clsReckoningEmpUnionQuerySvc>().m_lngRptReckoningEmp_Collect(null,
+                    strEmp, new List<string> { "2001-07-01 12:00:00", "2001-07-02 12:00:00" }, out dtbCollect, out dtbInvoice, out dtbPayment, out dtbPrepay, out strRemark, "0000001") > 0);
+                Assert.Single(dtbCollect.Rows);
             }
             finally
             {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_payment where chargeno_vchr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargedefinv where chargeno_chr = ?", strReg);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepaybalance where balanceemp_chr = ?", strEmp);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where prepayid_chr = ?", strReg);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void StoppingAllOrdersStopsAndAuditsTheRunningLongOrdersAndLeavesOnlyTheUnsubmittedOnesNotStopped()
+        {
+            // Before a discharge or transfer (228 医嘱录入's domain): the running long orders are stopped and audited by the
+            // handler; a new order stays unstopped and is still counted, a temporary executed order is not.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, name_vchr, executetype_int, status_int, recipeno_int) values
+    (? || 'a', '0000001', ?, '长期执行', 1, 2, 1), (? || 'b', '0000001', ?, '长期提交', 1, 1, 2), (? || 'c', '0000001', ?, '新开', 1, 0, 3),
+    (? || 'd', '0000001', ?, '临时执行', 2, 2, 4)", strReg, strReg, strReg, strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                Type typDomain = typeof(jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain);
+                object objDomain = new jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain(null);
+                System.Reflection.MethodInfo mthCount = typDomain.GetMethod("m_lngGetNotStopOrderByRegID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                object[] objArgs = { strReg, 0 };
+                Assert.True((long)mthCount.Invoke(objDomain, objArgs) > 0);
+                Assert.Equal(3, objArgs[1]);
+                Assert.True(((jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain)objDomain).m_lngStopANDAuditingOrderByRegID(strReg, "0000001", "系统管理员"));
+                DataTable dtbOrder;
+                clsParameterSqlTool.s_lngQuery("select name_vchr, status_int, assessorforstop_chr from t_opr_bih_order where registerid_chr = ? and status_int = 6 order by name_vchr", out dtbOrder, strReg);
+                Assert.Equal(new[] { "长期执行", "长期提交" }, dtbOrder.Rows.Cast<DataRow>().Select(dr => dr["name_vchr"].ToString()).OrderBy(x => x).ToArray());
+                Assert.Equal("系统管理员", dtbOrder.Rows[0]["assessorforstop_chr"]);
+                objArgs = new object[] { strReg, 0 };
+                mthCount.Invoke(objDomain, objArgs);
+                Assert.Equal(1, objArgs[1]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void ADischargeCertificateShowsTheStayAndKeepsWhatTheDoctorWroteForTheLatestStayOfTheInpatientNumber()
+        {
+            // 出院证明 (220/237 clsDcl_OutHosCertificate): before anything is written the certificate holds the patient, the discharge
+            // department and diagnosis; what is saved is read back, also by the inpatient number, and saving again replaces it.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, status_int) values (?, '0000001', '证明', '女', 1)", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, diagnose_vchr)
+values (?, '0000001', ?, ?, timestamp '2001-07-01 10:00:00', 1, 3, ?, '入院诊断')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int, outdeptid_chr, outhjalriria_dat, diagnose_vchr)
+values (?, ?, '0000001', 1, ?, timestamp '2001-07-09 10:00:00', '肺炎')", strReg, strReg, c_strDept);
+            try
+            {
+                jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_OutHosCertificate objDcl = new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_OutHosCertificate();
+                clsOutHosCertificateVO objVO;
+                Assert.True(objDcl.m_lngGetOutHosCertificate(strReg, out objVO) > 0);
+                Assert.Equal("证明", objVO.m_strPatientName);
+                Assert.Equal("心内科", objVO.m_strOutDeptName);
+                Assert.Equal("肺炎", objVO.m_strDiagnose);
+                Assert.Equal("", objVO.m_strDoctorName);
+                objVO.m_intIsRescue = 1;
+                objVO.m_intRescueDays = 2;
+                objVO.m_strDoctorName = "李医生";
+                Assert.True(objDcl.m_lngSaveOutHosCertificate(strReg, "0000001", objVO) > 0);
+                objVO.m_strDoctorName = "王医生";
+                Assert.True(objDcl.m_lngSaveOutHosCertificate(strReg, "0000001", objVO) > 0);
+                Assert.True(objDcl.m_lngGetOutHosCerByInpatientID(strReg, out objVO) > 0);
+                Assert.Equal(strReg, objVO.m_strID);
+                Assert.Equal(2, objVO.m_intRescueDays);
+                Assert.Equal("王医生", objVO.m_strDoctorName);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_outhoscertificate where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void TheChargeReportsFindAWardByPartOfItsNameAndNotADepartment()
+        {
+            // 225 clsDCL_ReportZY's ward box: the wards whose code, pinyin or name hold the text; 心内科 itself is a department.
+            s_mthLoginAsAdmin();
+            object objDcl = new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY();
+            object[] objArgs = { "心内", null };
+            Assert.True((long)objDcl.GetType().GetMethod("m_lngFindArea", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(objDcl, objArgs) > 0);
+            clsBIHArea objArea = Assert.Single((clsBIHArea[])objArgs[1]);
+            Assert.Equal("心内科病区", objArea.m_strAreaName);
+            Assert.Equal("0000392", objArea.m_strAreaID);
+        }
+        [Fact]
+        public void ThePatientOnABedIsFoundForChargingAndTheDischargeSettlementCheckFollowsTheStay()
+        {
+            // Charging's lookups (221 and 216 clsDcl_Charge): the patient by inpatient number, his bed, the inpatient number on a ward's
+            // bed; the discharge settlement check answers 2 before discharge, 0 discharged but not settled, 1 once settled.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strBed = strReg.Substring(2);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, status_int) values (?, '0000001', '床上', 1)", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, nurseunitid_vchr, defaultdeptid_vchr, code_chr, status_int, bihregisterid_chr)
+values (?, '0000001', '0000392', '0000392', ?, ?, 2, ?)", strBed, c_strDept, "B" + strReg.Substring(11), strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-08-01 10:00:00', 1, 1, ?, '0000392', ?)", strReg, strReg, strReg, c_strDept, strBed);
+            try
+            {
+                jalmeDor.Ipd.Charge.Assist.clsDcl_Charge objCharge = new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge();
+                DataTable dtbPatient;
+                Assert.True(objCharge.m_lngGetPatientinfoByNO(strReg, out dtbPatient, 0, 2) > 0);
+                Assert.Equal("床上", Assert.Single(dtbPatient.Rows.Cast<DataRow>())["lastname_vchr"]);
+                string strBedNo = "";
+                Assert.True(objCharge.m_lngGetDedNo(strReg, ref strBedNo) > 0);
+                Assert.Equal("B" + strReg.Substring(11), strBedNo);
+
+                jalmeDor.Ipd.Base.Gui.clsDcl_Charge objBase = new jalmeDor.Ipd.Base.Gui.clsDcl_Charge();
+                Assert.Equal(strReg, objBase.m_strGetZyhByAreaAndBedID("0000392", strBed));
+                Assert.Equal(2, objBase.m_lngCheckIsOutCharge(strReg));
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int) values (?, ?, '0000001', 1)", strReg, strReg);
+                Assert.Equal(0, objBase.m_lngCheckIsOutCharge(strReg));
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, class_int, status_int) values (?, '0000001', ?, 1, 1)", strReg, strReg);
+                Assert.Equal(1, objBase.m_lngCheckIsOutCharge(strReg));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strBed);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void APrepaymentIsFoundByTheInpatientNumberWithItsCashierAndItsPaymentCategoryCanBeChanged()
+        {
+            // 预交金查询 (225 clsDclPrepayQuery, handed on to 224's first-commit queries): the prepayment of an inpatient number is listed
+            // with the patient, department and cashier; changing its payment category (cuycate_int) is read back.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-09-01 10:00:00', 1, 1, ?)", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '预交', '男')", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, cuycate_int, creatorid_chr, create_dat, status_int)
+values (?, '0000001', ?, 300, 1, '0000001', timestamp '2001-09-01 11:00:00', 1)", strReg, strReg);
+            try
+            {
+                Type typDcl = typeof(jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY).Assembly.GetType("jalmeDor.Ipd.Charge.Rpt.Gui.clsDclPrepayQuery");
+                object objDcl = Activator.CreateInstance(typDcl, true);
+                object[] objArgs = { " and c.inpatientid_chr = '" + strReg + "'", null };
+                Assert.True((long)typDcl.GetMethod("GetPrepayInfoBy").Invoke(objDcl, objArgs) > 0);
+                DataRow drPrepay = Assert.Single(((DataTable)objArgs[1]).Rows.Cast<DataRow>());
+                Assert.Equal("预交", drPrepay["lastname_vchr"]);
+                Assert.Equal("心内科", drPrepay["deptname_vchr"]);
+                Assert.Equal(300m, Convert.ToDecimal(drPrepay["money_dec"]));
+                Assert.Equal("系统管理员", drPrepay["creater"]);
+                Assert.True((long)typDcl.GetMethod("MondifyCuycate").Invoke(objDcl, new object[] { "2", strReg }) > 0);
+                typDcl.GetMethod("GetPrepayInfoBy").Invoke(objDcl, objArgs);
+                Assert.Equal(2, Convert.ToInt32(((DataTable)objArgs[1]).Rows[0]["cuycate_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where prepayid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void ADischargeIsOnTheDischargeRegisterForItsDayAndDepartmentWithTheDaysStayed()
+        {
+            // 出院登记 (237 clsDcl_Report): a discharge of the dates is listed for its department with the days stayed, not for another
+            // department; the day's register lists it too.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-10-01 10:00:00', 1, 3, ?)", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '出院', '女')", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int, outdeptid_chr, outhjalriria_dat, diagnose_vchr)
+values (?, ?, '0000001', 1, ?, timestamp '2001-10-06 09:00:00', '痊愈')", strReg, strReg, c_strDept);
+            try
+            {
+                jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_Report objDcl = new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_Report();
+                DataTable dtbResult;
+                Assert.True(objDcl.m_lngRptAllOutHjalririaRegByDate(new DateTime(2001, 10, 1), new DateTime(2001, 10, 31), c_strDept, 0, out dtbResult) > 0);
+                DataRow drOut = Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+                Assert.Equal("出院", drOut["lastname_vchr"]);
+                Assert.Equal(5, Convert.ToInt32(drOut["days"]));
+                Assert.True(objDcl.m_lngRptAllOutHjalririaRegByDate(new DateTime(2001, 10, 1), new DateTime(2001, 10, 31), "0000392", 0, out dtbResult) > 0);
+                Assert.Empty(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+                Assert.True(objDcl.m_lngRptOutHjalririaRegByDate(new DateTime(2001, 10, 6), out dtbResult) > 0);
+                Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void ACashiersInvoiceRangeIsKeptPerKindAndAUsedPrepaymentBillNumberIsRefused()
+        {
+            // Prepayment (216 clsDcl_Charge): the cashier's inpatient invoice range is saved and read back, a new save replaces it and
+            // the outpatient range is apart; a prepayment bill number already used by a valid prepayment is refused, a new one passes.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strEmp = "E" + strReg.Substring(4);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, prepayinv_vchr, money_dec, status_int) values (?, '0000001', ?, ?, 100, 1)", strReg, strReg, strReg);
+            try
+            {
+                jalmeDor.Ipd.Base.Gui.clsDcl_Charge objDcl = new jalmeDor.Ipd.Base.Gui.clsDcl_Charge();
+                Assert.True(objDcl.m_lngSaveInvonoScope(strEmp, "ZY0001", "ZY0100", "1") > 0);
+                Assert.True(objDcl.m_lngSaveInvonoScope(strEmp, "ZY0101", "ZY0200", "1") > 0);
+                DataTable dtbScope;
+                Assert.True(objDcl.m_lngGetInvonoScope(strEmp, "1", out dtbScope) > 0);
+                Assert.Equal("ZY0101", Assert.Single(dtbScope.Rows.Cast<DataRow>())["minno_vchr"]);
+                Assert.True(objDcl.m_lngGetInvonoScope(strEmp, "0", out dtbScope) > 0);
+                Assert.Empty(dtbScope.Rows);
+                Assert.False(objDcl.m_blnCheckPrepayBillNo(strReg, 0));
+                Assert.True(objDcl.m_blnCheckPrepayBillNo(strReg + "N", 0));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargeempinvonoscope where empid_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where prepayid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void ChargingFindsThePatientsBedAndOrderAndKnowsWhenHeIsDischarged()
+        {
+            // Charging (221 clsDcl_Charge; 222 clsDcl_ChargeToPatient's Ipd.Charge.Svc query): the bed of an inpatient number, an order by its id, and the
+            // pre-discharge state, which holds once a discharge record is written.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-11-01 10:00:00', 1, 1, ?, '0000392')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, name_vchr, executetype_int, status_int) values (?, '0000001', ?, '血常规', 2, 1)", strReg, strReg);
+            try
+            {
+                jalmeDor.Ipd.Charge.Assist.clsDcl_Charge objCharge = new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge();
+                DataTable dtbOrder;
+                Assert.True(objCharge.m_lngFindOrderByID(strReg, out dtbOrder) > 0);
+                Assert.Equal("血常规", Assert.Single(dtbOrder.Rows.Cast<DataRow>())["name_vchr"]);
+                DataTable dtbBed;
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Charge.Svc.Inf_clsCommonQuery>().m_lngGetBedNoByInPatientID(null, strReg, out dtbBed, "0000001") > 0);
+                Assert.Equal("0000392", Assert.Single(dtbBed.Rows.Cast<DataRow>())["areaid_chr"]);
+                Assert.False(objCharge.m_blnIsPreOutState(strReg));
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int) values (?, ?, '0000001', 1)", strReg, strReg);
+                Assert.True(objCharge.m_blnIsPreOutState(strReg));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void AWardSheetsTextBoxListIsFilledByItsOwnQuery()
+        {
+            // 234 clsDcl_Report_d_bih's text-box list (216 Inf_clsCommonQuery): the rows of the query the sheet gives.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objDcl = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+            object[] objArgs = { "select deptid_chr, deptname_vchr from t_bse_deptdesc where deptid_chr = '" + c_strDept + "'", null };
+            Assert.True((long)typeof(jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih).GetMethod("m_lngDclGetCtlTextBoxItemInfo",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(objDcl, objArgs) > 0);
+            Assert.Equal("心内科", Assert.Single(((DataTable)objArgs[1]).Rows.Cast<DataRow>())["deptname_vchr"]);
+        }
+        [Fact]
+        public void TheChargeReportsFindDialogListsAWardsBedsAndFindsAPatientByInpatientNumber()
+        {
+            // 225 clsDcl_CommonFind (the charge reports' patient finder): the ward's beds with the patient on each, and the stays of an
+            // inpatient number.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, status_int) values (?, '0000001', '查床', 1)", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-12-01 10:00:00', 1, 1, ?, '0000392')", strReg, strReg, strReg, c_strDept);
+            try
+            {
+                jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_CommonFind objDcl = new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_CommonFind();
+                DataTable dtbBed;
+                Assert.True(objDcl.m_lngGetBedinfo("0000392", 0, out dtbBed) > 0);
+                Assert.NotEmpty(dtbBed.Rows);
+                Assert.Empty(dtbBed.Select("IsNull(bedid_chr, '') = ''"));
+                DataTable dtbPatient;
+                Assert.True(objDcl.m_lngGetPatientinfoByZyh(strReg, out dtbPatient) > 0);
+                Assert.Equal("查床", Assert.Single(dtbPatient.Rows.Cast<DataRow>())["lastname_vchr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void TheOrderSheetPrintListsAPatientsStaysAndAStaysDischargeMedicines()
+        {
+            // 医嘱单 print (102 loads Ipd.Interface.dll's clsBIHOrderInterface by name): each stay of the patient with its ward and bed,
+            // and a stay's discharge medicine orders (带药, executetype_int 3) without the cancelled ones.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, status_int) values (?, '0000001', '医嘱单', '男', 1)", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr)
+values (?, '0000001', ?, ?, timestamp '2002-01-01 10:00:00', 1, 1, ?, '0000392')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, name_vchr, executetype_int, status_int, recipeno_int) values
+    (? || 'a', '0000001', ?, '阿莫西林胶囊', 3, 1, 1), (? || 'b', '0000001', ?, '作废带药', 3, -1, 2), (? || 'c', '0000001', ?, '长期医嘱', 1, 2, 3)",
+                strReg, strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                System.Reflection.Assembly objAssembly = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ipd.Interface.dll"));
+                object objInterface = objAssembly.CreateInstance("jalmeDor.Ipd.Interface.clsBIHOrderInterface");
+                object[] objArgs = { strReg, "0000001", null };
+                Assert.True((long)objInterface.GetType().GetMethod("m_lngGetBeInHjalririaInfo").Invoke(objInterface, objArgs) > 0);
+                DataRow drStay = Assert.Single(((DataTable)objArgs[2]).Rows.Cast<DataRow>());
+                Assert.Equal(strReg, drStay["registerid_chr"]);
+                Assert.Equal("医嘱单", drStay["patientname"]);
+                Assert.Equal("心内科病区", drStay["currentareaname"]);
+                objArgs = new object[] { strReg, null };
+                Assert.True((long)objInterface.GetType().GetMethod("m_lngGetOutOrderByRegID").Invoke(objInterface, objArgs) > 0);
+                Assert.Equal("阿莫西林胶囊", Assert.Single(((DataTable)objArgs[1]).Rows.Cast<DataRow>())["name_vchr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
             }
         }
         [Fact]

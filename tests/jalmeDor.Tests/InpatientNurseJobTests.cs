@@ -33,6 +33,8 @@ namespace jalmeDor.Tests
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_highrisktype where typeinfor_vchr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderfeel where orderid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfer where transferid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where orderid_chr like 'F40%'");
         }
 
         private static void s_mthLoginAsAdmin()
@@ -213,6 +215,9 @@ select 'F40RET000000000001', hjalririaid_chr, areaid_chr, patientid_chr, registe
             List<jalmeDor.Med.ValueObject.clsAreaMessage_VO> lstSent;
             Assert.True(objDcl.m_lngGetAreaMessageByArea(c_strArea, DateTime.MinValue, out lstSent) > 0);
             Assert.Equal(2, lstSent.Single(m => m.m_strComment == "F40 请摆药").m_intStatus);
+            DataTable dtQuery;
+            Assert.True(new jalmeDor.Ipd.Pharmacy.Rpt.Gui.clsDclDiseAreaMessage().m_lngQueryDaMessage(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5), c_strArea, "0003", out dtQuery) > 0);
+            Assert.Equal("已读", dtQuery.Rows.Cast<DataRow>().Single(dr => dr["comment_vchr"].ToString() == "F40 请摆药")["statusname"].ToString());
         }
 
         [Fact]
@@ -426,6 +431,108 @@ select 'F40RET000000000002', hjalririaid_chr, areaid_chr, patientid_chr, registe
             clsParameterSqlTool.s_lngExecute("update t_bih_opr_putmeddetail set examreturnmed_int = 1 where putmeddetailid_chr = 'F40RET000000000002'");
             objDcl.m_lngQueryMedicineReturn(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5), "", "内科", 1, "0003", 1, out dtExamined);
             Assert.Contains(dtExamined.Rows.Cast<DataRow>(), dr => dr["putmeddetailid_chr"].ToString() == "F40RET000000000002");
+        }
+
+        [Fact]
+        public void PreTestMarksALineWithoutBookedStockAndPassesAGroupThatHasIt()
+        {
+            s_mthPendingLine("F40PUT000000000006", 4006);
+            jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+            jalmeDor.Med.ValueObject.clsPutMedicineGroupVo objGroup = new jalmeDor.Med.ValueObject.clsPutMedicineGroupVo { m_strRegisterid = c_strRegisterID, m_dblTotalMoney = 1.5 };
+            objGroup.objPutMedicineDetailList.Add(new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strPutMedDetailid = "F40PUT000000000006" });
+            System.Collections.Hashtable hstPay = new System.Collections.Hashtable();
+
+            Assert.True(objDcl.m_lngPreTestFeeAndStorageByGroup("0000001", "1", "0", "", "0", "0", ref objGroup, ref hstPay) < 0);
+            Assert.Equal("<库存不足>", s_drLine("F40PUT000000000006")["putmedmsg_vchr"].ToString());
+
+            objGroup.objPutMedicineDetailList[0].m_strSeriesid_vchr = "101";
+            Assert.True(objDcl.m_lngPreTestFeeAndStorageByGroup("0000001", "1", "0", "", "0", "0", ref objGroup, ref hstPay) > 0);
+            Assert.True(string.IsNullOrEmpty(s_drLine("F40PUT000000000006")["putmedmsg_vchr"].ToString()));
+        }
+
+        [Fact]
+        public void ChargeItemFoundByCodeIsAddedToAnOrderByTheNurseChangedAndRemovedAndItsChargeVoided()
+        {
+            s_mthOrder("F40ORD000000000007", 5);
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm();
+            object[] objFind = { "AMXL", null, null };
+            Assert.True((long)s_objCall(objDcl, "m_mthDclFindChargeItemWithYB", objFind) > 0);
+            jalmeDor.Ipd.ValueObject.clsBIHChargeItem objItem = ((jalmeDor.Ipd.ValueObject.clsBIHChargeItem[])objFind[2]).First();
+
+            jalmeDor.Ipd.ValueObject.clsORDERCHARGEDEPT_VO objCharge = new jalmeDor.Ipd.ValueObject.clsORDERCHARGEDEPT_VO
+            {
+                m_strOrderid_chr = "F40ORD000000000007", m_strChargeitemid_chr = objItem.m_strItemID, m_strChargeitemname_chr = objItem.m_strItemName,
+                m_strUnit_vchr = objItem.m_strUnit, m_decAmount_dec = 2, m_decUnitprice_dec = objItem.m_dmlPrice, m_strClacarea_chr = c_strPharmacyDept
+            };
+            object[] objAdd = { objCharge, default(jalmeDor.Base.Global.Data.enmHjalriria), null };
+            Assert.True((long)s_objCall(objDcl, "m_lngDclAddORDERCHARGEDEPT", objAdd) > 0);
+            string strSeq = (string)objAdd[2];
+            objCharge.m_strSeq_int = strSeq;
+            objCharge.m_decAmount_dec = 3;
+            Assert.True((long)s_objCall(objDcl, "m_lngDclChangeORDERCHARGEDEPT", objCharge, default(jalmeDor.Base.Global.Data.enmHjalriria)) > 0);
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select amount_dec from t_opr_bih_orderchargedept where seq_int = ?", out dt, strSeq);
+            Assert.Equal(3, Convert.ToDouble(dt.Rows[0]["amount_dec"]), 3);
+
+            jalmeDor.Ipd.ValueObject.clsBIHPatientCharge objPatientCharge = new jalmeDor.Ipd.ValueObject.clsBIHPatientCharge
+            {
+                m_strRegisterID = c_strRegisterID, m_strPatientID = "0000000101", m_strOrderID = "F40ORD000000000007", m_strChargeItemID = objItem.m_strItemID,
+                m_strChargeItemName = objItem.m_strItemName, m_dmlAmount = 3, m_dmlUnitPrice = 0.5m, m_strClacArea = c_strPharmacyDept
+            };
+            Assert.True((long)s_objCall(objDcl, "m_lngDclAddPatientCharge", objPatientCharge) > 0);
+            clsParameterSqlTool.s_lngQuery("select pchargeid_chr, totalmoney_dec, status_int from t_opr_bih_patientcharge where orderid_chr = 'F40ORD000000000007'", out dt);
+            Assert.Equal(1.5, Convert.ToDouble(dt.Rows[0]["totalmoney_dec"]), 3);
+            Assert.True((long)s_objCall(objDcl, "m_mthDclDeletePatientCharge", dt.Rows[0]["pchargeid_chr"].ToString()) > 0);
+            Assert.True((long)s_objCall(objDcl, "m_lngDellORDERCHARGEDEPT", strSeq) > 0);
+            clsParameterSqlTool.s_lngQuery("select status_int from t_opr_bih_patientcharge where orderid_chr = 'F40ORD000000000007'", out dt);
+            Assert.Equal("0", dt.Rows[0]["status_int"].ToString());
+            clsParameterSqlTool.s_lngQuery("select 1 from t_opr_bih_orderchargedept where seq_int = ?", out dt, strSeq);
+            Assert.Empty(dt.Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void LentBedIsListedForBothDepartmentsInItsPeriodUntilDeleted()
+        {
+            jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report objDcl = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report();
+            jalmeDor.Ipd.ValueObject.clsLendBedRecord_VO objLend = new jalmeDor.Ipd.ValueObject.clsLendBedRecord_VO
+            {
+                m_strRegisterID = c_strRegisterID, m_strSrcDeptID = "0000101", m_strLendDeptID = "0000391",
+                m_strStartDate = DateTime.Today.ToString("yyyy-MM-dd"), m_strEndDate = DateTime.Today.AddDays(2).ToString("yyyy-MM-dd")
+            };
+            string strIndex;
+            Assert.True(objDcl.m_lngSaveLendBedInfo(objLend, out strIndex) > 0);
+            objLend.m_strIndex = strIndex;
+            try
+            {
+                List<jalmeDor.Ipd.ValueObject.clsLendBedRecord_VO> lstLent;
+                jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_ReportZY objList = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_ReportZY();
+                Assert.True(objList.m_lngSelectLendBedInfo("0000391", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), out lstLent) > 0);
+                jalmeDor.Ipd.ValueObject.clsLendBedRecord_VO objFound = lstLent.Single(o => o.m_strIndex == strIndex);
+                Assert.Equal("张三", objFound.m_strName);
+                Assert.Equal("内科", objFound.m_strSrcDeptName);
+                objList.m_lngSelectLendBedInfo("0000101", DateTime.Today.AddDays(5).ToString("yyyy-MM-dd"), DateTime.Today.AddDays(6).ToString("yyyy-MM-dd"), out lstLent);
+                Assert.DoesNotContain(lstLent, o => o.m_strIndex == strIndex);
+            }
+            finally
+            {
+                Assert.True(objDcl.m_lngdeleteLendBedInfo(objLend) > 0);
+            }
+        }
+
+        [Fact]
+        public void WardDailyReportCountsTodaysTransferOutAndListsThePatientStillOnTheWard()
+        {
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_PatientDaily objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_PatientDaily();
+            DataTable dtBefore, dtAfter;
+            Assert.True(objDcl.m_lngRepAllDeptByDate("0000101", DateTime.Today.ToString("yyyy-MM-dd"), out dtBefore) > 0);
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_transfer (transferid_chr, hjalririaid_chr, registerid_chr, type_int, sourcedeptid_chr, sourceareaid_chr,
+ targetdeptid_chr, targetareaid_chr, operatorid_chr, modify_dat) values ('F40TRF000002', '0000001', ?, 3, '0000101', ?, '0000391', '0000392', '0000001', sysdate)", c_strRegisterID, c_strArea) > 0);
+            objDcl.m_lngRepAllDeptByDate("0000101", DateTime.Today.ToString("yyyy-MM-dd"), out dtAfter);
+            Assert.Equal(Convert.ToInt32(Assert.Single(dtBefore.Rows.Cast<DataRow>())["transferout"]) + 1, Convert.ToInt32(Assert.Single(dtAfter.Rows.Cast<DataRow>())["transferout"]));
+
+            DataTable dtOnWard;
+            Assert.True(objDcl.GetAllSickRoomLogDetail(c_strArea, DateTime.Today, DateTime.Today.AddDays(1), 0, out dtOnWard) > 0);
+            Assert.Contains(dtOnWard.Rows.Cast<DataRow>(), dr => dr["registerid_chr"].ToString() == c_strRegisterID);
         }
     }
 }

@@ -708,6 +708,31 @@ values (?, 'U1', 'ALT', '0000001', ?, 1, '谷丙转氨酶', '52', 'H', 1), (?, '
         }
 
         [Fact]
+        public void PatientDetailViewListsTheConfirmedImagingReportsOfTheRegistrationsInpatientNumber()
+        {
+            // 病人详细视图 (160) 检查: outside soldedex it asks Mid.Check.Svc with the hospital enum; the stay's confirmed report comes back, a draft does not.
+            s_mthLoginAsAdmin();
+            Assert.NotEqual(jalmeDor.Base.Global.Data.enmHjalriria.soldedex, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
+            string strTag = DateTime.Now.Ticks.ToString().Substring(8);
+            string strRegister = "R" + strTag, strInpatient = "I" + strTag;
+            Func<string, object[], long> fncExec = (p_strSql, p_objValues) => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(p_strSql, p_objValues);
+            try
+            {
+                fncExec("insert into t_opr_bih_register (registerid_chr, inpatientid_chr, hjalririaid_chr, inpatient_dat, status_int) values (?, ?, '0000001', ?, 1)", new object[] { strRegister, strInpatient, new DateTime(2025, 4, 1) });
+                fncExec("insert into imagereport (reportid, hjalririaid_chr, inhjalririano, examinename, examinedate, status) values (?, '0000001', ?, '胸部正位', ?, 2), (?, '0000001', ?, '腹部平片', ?, 1)",
+                    new object[] { "C" + strTag, strInpatient, new DateTime(2025, 4, 2), "D" + strTag, strInpatient, new DateTime(2025, 4, 3) });
+                jalmeDor.Mid.CheckValueObject.clsEMR_CheckInterfaceVO[] objCheckArr;
+                Assert.True(new jalmeDor.Emr.EditorTool.PatientDetailView.cls_MainDomain().m_lngGetCheckContent(strRegister, string.Empty, out objCheckArr) > 0);
+                Assert.Equal("C" + strTag + ":胸部正位:2025-04-02", objCheckArr.Select(c => c.m_strCheckNo + ":" + c.m_strCheckName + ":" + c.m_dtmCheckDate.ToString("yyyy-MM-dd")).Single());
+            }
+            finally
+            {
+                fncExec("delete from imagereport where reportid in (?, ?)", new object[] { "C" + strTag, "D" + strTag });
+                fncExec("delete from t_opr_bih_register where registerid_chr = ?", new object[] { strRegister });
+            }
+        }
+
+        [Fact]
         public void ChangedMedicineIsRecordedForTheRecipe()
         {
             // The pharmacist replaces a recipe's medicine: 确认变药 records the new line (item, quantity, sum, holder, operator)

@@ -684,8 +684,8 @@ namespace jalmeDor.Tests
             {
                 // a return of 2 粒 recorded by the pharmacy for the doctor's recipe (t_opr_changemedicine, changeflag 0 退药)
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_changemedicine (seriesid_int, hjalririaid_chr, outpatrecipeid_chr, patientid_chr, name_vchr, itemid_chr, itemname_vchr,
-                    price_mny, qty_dec, tolprice_mny, changeflag_int, holder_chr, operator_chr, operate_dat) values (?, ?, ?, ?, ?, 'I043000001', '阿莫西林胶囊', 0.75, 2, 1.5, 0, '0000001', '0000001', localtimestamp)",
-                    decimal.Parse(strKey), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "R" + strKey, strPatientID, "退药" + strKey.Substring(6));
+                    price_mny, qty_dec, tolprice_mny, changeflag_int, holder_chr, operator_chr, operate_dat) values (?, ?, ?, ?, ?, 'I043000001', '阿莫西林胶囊', 0.75, 2, 1.5, 0, ?, ?, localtimestamp)",
+                    decimal.Parse(strKey), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "R" + strKey, strPatientID, "退药" + strKey.Substring(6), strKey, strKey);
 
                 using (jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail frmReport = new jalmeDor.Opd.Pharmacy.Gui.frmRecedeDrugDetail())
                 {
@@ -1166,6 +1166,92 @@ namespace jalmeDor.Tests
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select " + p_strColumn + " from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot,
                 p_decLot, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             return Convert.ToDecimal(dtbLot.Rows[0][0]);
+        }
+
+        [Fact]
+        public void UnpaidRegistrationIsListedForItsCardUntilItsPaymentIsConfirmed()
+        {
+            s_mthLoginAsAdmin();
+            clsDomainControl_Register objDomain = new clsDomainControl_Register();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "未付挂号");
+            string strRegisterID = "U" + strCardID;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_bse_patient set insuranceid_vchr = ? where patientid_chr = ?", "YB" + strCardID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientid_chr, patientcardid_chr, registerdate_dat,
+                    diagdept_chr, diagdoctor_chr, registertypeid_chr, paytypeid_chr, flag_int, recorddate_dat) values (?, ?, ?, ?, sysdate, '0000201', '0000001', '0001', '0001', 0, sysdate)",
+                    strRegisterID, strHjalririaID, strPatientID, strCardID);
+
+                DataTable dtbUnsettled, dtbDay;
+                Assert.True(objDomain.m_lngGetRegisteridUnsettled(strCardID, out dtbUnsettled) > 0);
+                Assert.Equal(strRegisterID, dtbUnsettled.Rows.Cast<DataRow>().Single()["registerid_chr"].ToString());
+                objDomain.m_lngGetDayRegisteridUnsettled(strCardID, out dtbDay);
+                Assert.Equal(1, dtbDay.Rows.Count);
+                Assert.True(objDomain.m_lngUpdateRegisterStates(strRegisterID, true) > 0);
+                objDomain.m_lngGetRegisteridUnsettled(strCardID, out dtbUnsettled);
+                Assert.Equal(0, dtbUnsettled.Rows.Count);
+
+                // the insurance number finds the patient with his card; the type's fees for 自费; registration numbers are of today and not repeated
+                DataTable dtbInsured;
+                objDomain.m_lngGetInSURANCE("YB" + strCardID, out dtbInsured);
+                Assert.Equal(strCardID, dtbInsured.Rows.Cast<DataRow>().Single()["patientcardid_chr"].ToString());
+                clsPatRegFee_VO objFee;
+                objDomain.m_lngFindPatRegFeeByID("0001", "0001", out objFee);
+                Assert.Equal(1m, objFee.m_decRegFee);
+                Assert.Equal(5m, objFee.m_decDiagFee);
+                string strNo1, strNo2;
+                objDomain.m_lngGetResgiterID(out strNo1);
+                objDomain.m_lngGetResgiterID(out strNo2);
+                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), strNo1);
+                Assert.NotEqual(strNo1, strNo2);
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void CashiersUnsettledInvoicesAreCheckedOutDataAndOnceSettledAreFoundByTheirBalanceDate()
+        {
+            s_mthLoginAsAdmin();
+            clsDomainControl_Register objDomain = new clsDomainControl_Register();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strInvoice = "CK" + s_strNewCardID(), strEmp = "T45F" + strInvoice.Substring(8, 4), strRpt = "T45F";
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr) values (?, '01', ?, '西药费')", strRpt, strHjalririaID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr) values (?, '01', 'T45C', ?)", strRpt, strHjalririaID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (invoiceno_vchr, seqid_chr, hjalririaid_chr, recorddate_dat, opremp_chr, paytypeid_chr,
+                    totalsum_mny, balanceflag_int) values (?, ?, ?, sysdate, ?, '0001', 9, 0)", strInvoice, strInvoice, strHjalririaID, strEmp);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipesumde (invoiceno_vchr, seqid_chr, hjalririaid_chr, itemcatid_chr, tolfee_mny)
+                    values (?, ?, ?, 'T45C', 9)", strInvoice, strInvoice, strHjalririaID);
+
+                DataTable dtbCheckOut;
+                Assert.True(objDomain.GetCheckOutData(strEmp, DateTime.Now.ToString("yyyy-MM-dd"), strRpt, out dtbCheckOut) > 0);
+                DataRow drLine = dtbCheckOut.Rows.Cast<DataRow>().Single();
+                Assert.Equal("西药费", drLine["groupname_chr"].ToString());
+                Assert.Equal(9m, Convert.ToDecimal(drLine["tolfee_mny"]));
+
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_outpatientrecipeinv set balanceflag_int = 1, balance_dat = sysdate, balanceemp_chr = ? where invoiceno_vchr = ?", strEmp, strInvoice);
+                objDomain.GetCheckOutData(strEmp, DateTime.Now.ToString("yyyy-MM-dd"), strRpt, out dtbCheckOut);
+                Assert.Equal(0, dtbCheckOut.Rows.Count);
+                string strBegin = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss"), strEnd = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss");
+                DataTable dtbSettled;
+                objDomain.m_lngGetCheckedOutDataByCondition(0, strEmp, strBegin, strEnd, strRpt, out dtbSettled);
+                Assert.Equal(strInvoice, dtbSettled.Rows.Cast<DataRow>().Single()["invoiceno_vchr"].ToString());
+                objDomain.m_lngGetCheckedOutDataByCondition(0, strEmp, DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss"), strRpt, out dtbSettled);
+                Assert.Equal(0, dtbSettled.Rows.Count);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipesumde where invoiceno_vchr = ?", strInvoice);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where invoiceno_vchr = ?", strInvoice);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_rla where rptid_chr = ?", strRpt);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_def where rptid_chr = ?", strRpt);
+            }
         }
     }
 }

@@ -12,7 +12,7 @@ namespace jalmeDor.Cp.Opr.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsCpOprDalvariaSupported_Svc : clsMiddleTierBase
+    public partial class clsCpOprDalvariaSupported_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 病人由路径阶段生成的医嘱: CPNODENO_INT 阶段, Status_Int 医嘱状态, NameSpec 医嘱名称(含剂量单位)

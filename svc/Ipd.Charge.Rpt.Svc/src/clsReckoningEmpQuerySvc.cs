@@ -59,5 +59,14 @@ namespace jalmeDor.Ipd.Charge.Rpt.Svc
         {
             return new jalmeDor.Ipd.Base.Svc.clsHISZYNoTransation_Svc().m_lngGetDayReckoningTime(p_objPrincipal, EmpID, BeginDate, EndDate, p_intType, out dt, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 日结时间(另一版本的结账报表): 同 m_lngGetDayReckoningTime
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDayReckoningTime_Obdatix(IPrincipal p_objPrincipal, string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt, enmHjalriria p_enmHjalriria, string p_strHjalririaID)
+        {
+            return m_lngGetDayReckoningTime(p_objPrincipal, EmpID, BeginDate, EndDate, p_intType, out dt, p_enmHjalriria, p_strHjalririaID);
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
     /// </summary>
     [Transaction(TransactionOption.NotSupported)]
     [ObjectPooling(true)]
-    public class clsHISDoctorAdviceNoTransation_Svc : clsMiddleTierBase
+    public partial class clsHISDoctorAdviceNoTransation_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 医务科医嘱查询: 下嘱时间在 p_strStart 至 p_strEnd("yyyy-MM-dd HH:mm:ss")之间、医嘱内容含 p_strStatus(手术、死亡)的医嘱,

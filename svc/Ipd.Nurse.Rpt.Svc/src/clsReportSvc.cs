@@ -10,7 +10,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsReportSvc : clsMiddleTierBase
+    public partial class clsReportSvc : clsMiddleTierBase
     {
         [AutoComplete]
         public long UpdateBihOrderExecPrintDate(IPrincipal p_objPrincipal, DataTable p_dtRecord, string p_strHjalririaID)

@@ -292,7 +292,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 
         /// <summary>
         /// 序列的下一个值, 补足 18 位
         /// </summary>
-        private static string s_strNextID(string p_strSequence)
+        internal static string s_strNextID(string p_strSequence)
         {
             DataTable dtbResult;
             clsParameterSqlTool.s_lngQuery("select lpad(to_char(" + p_strSequence + ".nextval), 18, '0') as id from dual", out dtbResult);

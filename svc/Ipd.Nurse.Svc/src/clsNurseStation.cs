@@ -47,8 +47,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
         /// </summary>
         internal static long s_lngDeleteOrderCharge(string p_strSeq, string p_strHjalririaID)
         {
-            decimal decSeq;
-            return clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where seq_int = ? and hjalririaid_chr = ?", decimal.TryParse(p_strSeq, out decSeq) ? decSeq : -1, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where seq_int = ? and hjalririaid_chr = ?", p_strSeq, p_strHjalririaID);
         }
 
         /// <summary>
@@ -424,7 +423,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsPatientDailySvc : clsMiddleTierBase
+    public partial class clsPatientDailySvc : clsMiddleTierBase
     {
         [AutoComplete]
         public long m_lngGetsickArea(IPrincipal p_objPrincipal, out DataTable p_dtbResult, string p_strHjalririaID)
@@ -452,6 +451,101 @@ namespace jalmeDor.Ipd.Nurse.Svc
             long lngRes = clsParameterSqlTool.s_lngQuery("select medicinename_vchr from t_bse_medicine where medicineid_chr = ? and hjalririaid_chr = ?", out dt, p_strMedicineID, p_strHjalririaID);
             if (lngRes > 0 && dt.Rows.Count > 0) p_strPrintName = dt.Rows[0]["medicinename_vchr"].ToString();
             return lngRes;
+        }
+    }
+}
+
+namespace jalmeDor.Ipd.Nurse.Svc
+{
+    public partial class clsHISDoctorAdviceNoTransation_Svc
+    {
+        /// <summary>
+        /// 病人的医嘱(医生站的医嘱读取), 给出科室时只取这些科室执行的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOrderByRegisterId(IPrincipal p_objPrincipal, string p_strRegisterid, List<string> p_glstDeptID, out clsBIHOrder[] arrOrder, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object> { p_strRegisterid, p_strHjalririaID };
+            string strDept = "";
+            if (p_glstDeptID != null && p_glstDeptID.Count > 0)
+            {
+                strDept = " and a.execdeptid_chr in (" + clsNurseStationSql.s_strMarks(p_glstDeptID.Count) + ")";
+                lstValue.AddRange(p_glstDeptID.ConvertAll<object>(s => s));
+            }
+            return jalmeDor.Ipd.Doctor.Svc.clsIpdOrderSql.s_lngQueryOrders(" where a.registerid_chr = ? and a.hjalririaid_chr = ?" + strDept + " order by a.recipeno_int, a.orderid_chr", out arrOrder, lstValue.ToArray());
+        }
+    }
+
+    public partial class clsOrderNurseConfirmSvc_Update
+    {
+        /// <summary>
+        /// 出院医嘱审核: 所列已提交的医嘱(1)记审核人, 置已审核(5)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngUpdateLeaveConfiemer(IPrincipal p_objPrincipal, List<string> p_lstOrderID, string confirmerid, string confirmer, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object> { confirmerid, confirmer, p_strHjalririaID };
+            lstValue.AddRange(p_lstOrderID.ConvertAll<object>(s => s));
+            return clsParameterSqlTool.s_lngExecute(@"update t_opr_bih_order
+   set status_int = 5, assessoridforexec_chr = ?, assessorforexec_chr = ?, assessorforexec_dat = sysdate
+ where hjalririaid_chr = ? and status_int = 1 and orderid_chr in (" + clsNurseStationSql.s_strMarks(p_lstOrderID.Count) + ")", lstValue.ToArray());
+        }
+    }
+}
+
+namespace jalmeDor.Ipd.Nurse.Svc
+{
+    public partial class clsPatientDailySvc
+    {
+        /// <summary>
+        /// 病区日报的计数: 科室(p_strDeptID 为空时各科室)在时间段内的入院、转入、转出、出院人数与段末在院人数
+        /// </summary>
+        private static long s_lngCounts(string p_strDeptID, DateTime p_dtmFrom, DateTime p_dtmTo, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            List<object> lstValue = new List<object> { p_dtmFrom, p_dtmTo, p_dtmFrom, p_dtmTo, p_dtmFrom, p_dtmTo, p_dtmFrom, p_dtmTo, p_dtmTo, p_dtmTo, p_strHjalririaID };
+            string strDept = "";
+            if (!string.IsNullOrEmpty(p_strDeptID)) { strDept = " and d.deptid_chr = ?"; lstValue.Add(p_strDeptID); }
+            return clsParameterSqlTool.s_lngQuery(@"select d.deptid_chr, d.deptname_vchr,
+       (select count(*) from t_opr_bih_register r where r.deptid_chr = d.deptid_chr and r.hjalririaid_chr = d.hjalririaid_chr and r.status_int = 1 and r.inpatient_dat >= ? and r.inpatient_dat < ?) as inhospital,
+       (select count(*) from t_opr_bih_transfer t where t.targetdeptid_chr = d.deptid_chr and t.hjalririaid_chr = d.hjalririaid_chr and t.type_int = 3 and t.sourcedeptid_chr <> t.targetdeptid_chr and t.modify_dat >= ? and t.modify_dat < ?) as transferin,
+       (select count(*) from t_opr_bih_transfer t where t.sourcedeptid_chr = d.deptid_chr and t.hjalririaid_chr = d.hjalririaid_chr and t.type_int = 3 and t.sourcedeptid_chr <> t.targetdeptid_chr and t.modify_dat >= ? and t.modify_dat < ?) as transferout,
+       (select count(*) from t_opr_bih_leave l where l.outdeptid_chr = d.deptid_chr and l.hjalririaid_chr = d.hjalririaid_chr and l.status_int = 1 and l.outhjalriria_dat >= ? and l.outhjalriria_dat < ?) as outhospital,
+       (select count(*) from t_opr_bih_register r where r.deptid_chr = d.deptid_chr and r.hjalririaid_chr = d.hjalririaid_chr and r.status_int = 1 and r.inpatient_dat < ?
+          and not exists (select 1 from t_opr_bih_leave l where l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1 and l.outhjalriria_dat < ?)) as remain
+  from t_bse_deptdesc d
+ where d.hjalririaid_chr = ? and nvl(d.status_int, 1) = 1 and d.attributeid <> '0000003'" + strDept + @"
+   and exists (select 1 from t_opr_bih_register r where r.deptid_chr = d.deptid_chr and r.hjalririaid_chr = d.hjalririaid_chr)
+ order by d.code_vchr", out p_dtbResult, lstValue.ToArray());
+        }
+
+        [AutoComplete]
+        public long m_lngRepDeptByDate(IPrincipal p_objPrincipal, string p_strDeptID, DateTime p_dtFromTime, DateTime p_dtToTime, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return s_lngCounts(p_strDeptID, p_dtFromTime, p_dtToTime, out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 那一天的计数(科室为空时各科室)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngRepAllDeptByDate(IPrincipal p_objPrincipal, string p_strDeptID, string strDateTime, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            DateTime dtmDay = Convert.ToDateTime(strDateTime).Date;
+            return s_lngCounts(p_strDeptID, dtmDay, dtmDay.AddDays(1), out p_dtbResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区在时间段内的病人名单: Type_int 1 入院, 2 出院, 其他为段末在院
+        /// </summary>
+        [AutoComplete]
+        public long GetAllSickRoomLogDetail(IPrincipal p_objPrincipal, string AreaID, DateTime p_dtStatTime, DateTime p_dtToTime, int Type_int, out DataTable dtbResult, string p_strHjalririaID)
+        {
+            string strWhere = Type_int == 1 ? " and r.inpatient_dat >= ? and r.inpatient_dat < ?"
+                : Type_int == 2 ? " and exists (select 1 from t_opr_bih_leave l where l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1 and l.outhjalriria_dat >= ? and l.outhjalriria_dat < ?)"
+                : " and r.status_int = 1 and r.inpatient_dat < ? and not exists (select 1 from t_opr_bih_leave l where l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1 and l.outhjalriria_dat < ?)";
+            object objFirst = Type_int == 1 || Type_int == 2 ? p_dtStatTime : p_dtToTime;
+            return clsParameterSqlTool.s_lngQuery(clsNurseStationSql.c_strPatient + " and r.areaid_chr = ?" + strWhere + " order by b.code_chr", out dtbResult,
+                p_strHjalririaID, AreaID, objFirst, p_dtToTime);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.EnterpriseServices;
 using System.Security.Principal;
+using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
 using jalmeDor.Mid.LisValueObject;
@@ -145,6 +146,14 @@ namespace jalmeDor.Mid.Check.Svc
             }
             p_objCheckContentArr = lstContent.ToArray();
             return lngRes;
+        }
+
+        /// <summary>同上, 无诊疗卡(160 病人详细视图在 soldedex 以外的医院): 住院登记号对应住院号的报告, 如 Mt.Ris.Svc 的医院枚举重载不限医院</summary>
+        [AutoComplete]
+        public long m_lngGetCheckContent(string p_strHjalririaID, string p_strRegisterID, enmHjalriria p_enmHjalriria, out clsEMR_CheckInterfaceVO[] p_objCheckContentArr)
+        {
+            p_objCheckContentArr = null;
+            return m_lngGetCheckContent(p_strHjalririaID, p_strRegisterID, string.Empty, null, ref p_objCheckContentArr);
         }
     }
 

@@ -235,6 +235,61 @@ namespace jalmeDor.Ipd.Charge.Svc
         }
 
         /// <summary>
+        /// 收费员的票据号段
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetInvonoScope(IPrincipal p_objPrincipal, string p_strEmpID, string p_strtype, out DataTable p_dtbData, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetInvonoScope(p_objPrincipal, p_strEmpID, p_strtype, out p_dtbData, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病区的床位(列同 m_lngGetBedinfoByNurseUnit)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedNoByAreadID(IPrincipal p_objPrincipal, string p_strAreadID, out DataTable p_dtResult, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetBedinfoByNurseUnit(p_objPrincipal, p_strAreadID, 0, out p_dtResult, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 住院号最近一次住院的床位: registerid_chr, areaid_chr, bedid_chr, code_chr
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBedNoByInPatientID(IPrincipal p_objPrincipal, string p_strInPatientID, out DataTable p_dtResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select r.registerid_chr, r.areaid_chr, r.bedid_chr, b.code_chr
+  from t_opr_bih_register r
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+ where r.inpatientid_chr = ? and r.hjalririaid_chr = ?
+ order by r.inpatient_dat desc", out p_dtResult, p_strInPatientID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 按医嘱 ID 查医嘱
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindOrderByID(IPrincipal p_objPrincipal, string ID, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.orderid_chr, a.registerid_chr, a.orderdicid_chr, a.name_vchr, a.executetype_int, a.status_int, a.recipeno_int,
+       a.ordercateid_chr, a.execdeptid_chr, a.createareaid_chr, a.startdate_dat, a.stopdate_dat, a.doctorid_chr, a.doctor_vchr
+  from t_opr_bih_order a
+ where a.orderid_chr = ? and a.hjalririaid_chr = ?", out dt, ID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 是否已预出院或出院(有有效的出院记录)
+        /// </summary>
+        [AutoComplete]
+        public long m_blnIsPreOutState(IPrincipal p_objPrincipal, string p_strRegisterId, out bool p_blnRet, string p_strHjalririaID)
+        {
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select count(*) as leavecount from t_opr_bih_leave where registerid_chr = ? and status_int = 1", out dtbResult, p_strRegisterId);
+            p_blnRet = lngRes > 0 && dtbResult.Rows.Count > 0 && Convert.ToInt32(dtbResult.Rows[0]["leavecount"]) > 0;
+            return lngRes;
+        }
+
+        /// <summary>
         /// 出院结算检查: 1 已出院结算, 2 未出院, 0 已出院未结算
         /// </summary>
         [AutoComplete]

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using jalmeDor.Base.HRPService;
+using jalmeDor.Ipd.Doctor.Gui;
+using jalmeDor.Ipd.ValueObject;
+using Xunit;
+
+namespace jalmeDor.Tests
+{
+    /// <summary>
+    /// Jobs of 医嘱录入 (228, row 1761) that its right-click menu and dialogs run: allergy record, discharge order with its diagnoses,
+    /// changed post and finish times, blood transfusion application, special-medicine registration, doctor's signature, group orders,
+    /// through the screen's domain classes and svc/Ipd.Doctor.Svc as the program joins them. Each test uses its own rows and removes them.
+    /// </summary>
+    [Collection("GlobalLogin")]
+    public class InpatientDoctorJobTests : IDisposable
+    {
+        private const string c_strRegisterID = "000000000101";
+        private const string c_strPatientID = "0000000101";
+        private readonly List<string> m_lstOrderID = new List<string>();
+
+        public InpatientDoctorJobTests()
+        {
+            string strHjalririaID;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool objTool = new jalmeDor.Base.Global.Info.clsGlobalValueTool();
+            objTool.m_mthInitGlobalEmployee("admin", "123", out strHjalririaID);
+            objTool.m_mthInitGlobalHjalriria(strHjalririaID);
+        }
+
+        public void Dispose()
+        {
+            foreach (string strOrderID in m_lstOrderID)
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr = ?", strOrderID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where orderid_chr = ?", strOrderID);
+            }
+        }
+
+        private static object s_objCall(object p_objTarget, string p_strMethod, params object[] p_objArgs)
+        {
+            return p_objTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .Single(m => m.Name == p_strMethod && m.GetParameters().Length == p_objArgs.Length).Invoke(p_objTarget, p_objArgs);
+        }
+
+        private static object s_objInternal(string p_strType)
+        {
+            return Activator.CreateInstance(typeof(frmBIHOrderInput).Assembly.GetType(p_strType), true);
+        }
+
+        private static readonly clsBIHPatientInfo s_objPatient = new clsBIHPatientInfo
+        { m_strRegisterID = c_strRegisterID, m_strPatientID = c_strPatientID, m_strAreaID = "0000102", m_strBedID = "0000101" };
+
+        /// <summary>A new long nursing order (病危, no charge) of the seeded patient.</summary>
+        private string m_strNewOrder(string p_strName)
+        {
+            string strOrderID;
+            Assert.True(new clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new clsBIHOrder
+            {
+                m_strName = p_strName, m_intExecuteType = 1, m_strCreatorID = "0000001", m_strCreator = "管理员", m_strCREATEAREA_ID = "0000102",
+                m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now.AddMinutes(-1)
+            }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, s_objPatient) > 0);
+            m_lstOrderID.Add(strOrderID);
+            return strOrderID;
+        }
+
+        private static clsBIHOrder s_objOrder(string p_strOrderID)
+        {
+            clsBIHOrder objOrder;
+            Assert.True(new clsDcl_InputOrder().m_lngGetOrderByOrderID(p_strOrderID, out objOrder) > 0);
+            return objOrder;
+        }
+
+        [Fact]
+        public void AllergyRecordedByTheDoctorIsListedUntilDeleted()
+        {
+            object objDcl = s_objInternal("jalmeDor.Ipd.Doctor.Gui.clsDcl_Allergic");
+            DateTime dtmCreate = new DateTime(2026, 1, 2, 3, 4, 5);
+            clsAllergic_VO objVO = new clsAllergic_VO
+            {
+                PATIENTID_CHR = c_strPatientID, REGISTERID_CHR = c_strRegisterID, ALLERGICMED_VCHR = "T-Penicillin", ALLERGICDESC_VCHR = "rash",
+                CREATEEMPID_CHR = "0000001", m_dtmCREATE_DAT = dtmCreate, STATUS_INT = 1
+            };
+            try
+            {
+                Assert.True((long)s_objCall(objDcl, "m_lngSaveAllergicInfo", objVO) > 0);
+                object[] objArgs = { c_strPatientID, null };
+                s_objCall(objDcl, "m_lngGetAllergicInfo", objArgs);
+                clsAllergic_VO objRead = ((clsAllergic_VO[])objArgs[1]).Single(v => v.ALLERGICMED_VCHR == "T-Penicillin");
+                Assert.Equal("rash", objRead.ALLERGICDESC_VCHR);
+                Assert.Equal("系统管理员", objRead.m_strCreateEmpName);
+
+                Assert.True((long)s_objCall(objDcl, "m_lngDelAllergicInfo", c_strPatientID, objRead.m_dtmCREATE_DAT) > 0);
+                s_objCall(objDcl, "m_lngGetAllergicInfo", objArgs);
+                Assert.DoesNotContain((clsAllergic_VO[])objArgs[1], v => v.ALLERGICMED_VCHR == "T-Penicillin");
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patallergicmed where allergicmedid_chr = 'T-Penicillin'");
+            }
+        }
+
+        [Fact]
+        public void DischargeOrderIsSavedWithItsDiagnosesAndTheyAreReadBackInOrder()
+        {
+            DataTable dtRegister;
+            clsParameterSqlTool.s_lngQuery("select outdiagnose_vchr from t_opr_bih_register where registerid_chr = ?", out dtRegister, c_strRegisterID);
+            object objOldDiag = dtRegister.Rows[0]["outdiagnose_vchr"];
+            string strName = "T-出院 " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            try
+            {
+                clsBIHOrder objOut = new clsBIHOrder
+                {
+                    m_strName = strName, m_intExecuteType = 1, m_strCreatorID = "0000001", m_strCreator = "管理员", m_strCREATEAREA_ID = "0000102",
+                    m_intIFPARENTID_INT = 1
+                };
+                List<KeyValuePair<string, string>> lstDiag = new List<KeyValuePair<string, string>>
+                { new KeyValuePair<string, string>("I10.x00", "原发性高血压"), new KeyValuePair<string, string>("", "肺炎") };
+                Assert.True(new clsDcl_InputOrder().m_lngDclMethod4Complete(lstDiag, false, objOut, "0000001", "管理员", false, null, null,
+                    jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, s_objPatient) > 0);
+                DataTable dtOrder;
+                clsParameterSqlTool.s_lngQuery("select orderid_chr, status_int from t_opr_bih_order where registerid_chr = ? and name_vchr = ?", out dtOrder, c_strRegisterID, strName);
+                m_lstOrderID.Add(dtOrder.Rows[0]["orderid_chr"].ToString());
+                Assert.Equal(0, Convert.ToInt32(dtOrder.Rows[0]["status_int"]));
+
+                List<KeyValuePair<string, string>> lstRead;
+                clsOutHosCertificateVO objVO;
+                Assert.True(new clsDclBihLeaHos().m_lngGetDiagnosesList(c_strRegisterID, 1, out lstRead, out objVO) > 0);
+                Assert.Equal(lstDiag, lstRead);
+                clsParameterSqlTool.s_lngQuery("select outdiagnose_vchr from t_opr_bih_register where registerid_chr = ?", out dtRegister, c_strRegisterID);
+                Assert.Equal("原发性高血压；肺炎", dtRegister.Rows[0][0].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_outdiagnose where registerid_chr = ?", c_strRegisterID);
+                clsParameterSqlTool.s_lngExecute("update t_opr_bih_register set outdiagnose_vchr = ? where registerid_chr = ?", objOldDiag == DBNull.Value ? null : objOldDiag, c_strRegisterID);
+            }
+        }
+
+        [Fact]
+        public void PostAndFinishTimesChangedByTheDoctorAreTheOrdersTimes()
+        {
+            clsBIHOrder objOrder = s_objOrder(m_strNewOrder("T-改时间"));
+            DateTime dtmPost = DateTime.Today.AddHours(8), dtmFinish = DateTime.Today.AddHours(20);
+            objOrder.m_dtPostdate = dtmPost;
+            objOrder.m_dtFinishDate = dtmFinish;
+            clsDclBihLeaHos objDcl = new clsDclBihLeaHos();
+            Assert.True((long)s_objCall(objDcl, "m_lngDclUpdateOrderBeginDate", new object[] { new[] { objOrder } }) > 0);
+            Assert.True((long)s_objCall(objDcl, "m_lngDclUpdateOrderEndDate", new object[] { new[] { objOrder } }) > 0);
+            clsBIHOrder objRead = s_objOrder(objOrder.m_strOrderID);
+            Assert.Equal(dtmPost, objRead.m_dtStartDate);
+            Assert.Equal(dtmPost, objRead.m_dtPostdate);
+            Assert.Equal(dtmFinish, objRead.m_dtFinishDate);
+        }
+
+        [Fact]
+        public void TransfusionApplicationIsNewUntilSavedThenReadBackChanged()
+        {
+            string strOrderID = m_strNewOrder("T-输血");
+            clsDcl_Transfusion objDcl = new clsDcl_Transfusion();
+            try
+            {
+                clsTranfusionMain_VO objMain;
+                clsTranfusionResult_VO[] objResults;
+                string[] strUnits;
+                int intExists;
+                Assert.True(objDcl.m_lngGetTransfusion(strOrderID, "2020000101", new string[0], out objMain, out objResults, out strUnits, out intExists) > 0);
+                Assert.Equal(0, intExists);
+
+                objMain = new clsTranfusionMain_VO { m_strOrderID = strOrderID, m_strRegisterID = c_strRegisterID, m_strAppType = "常规", m_intRBC = 2, m_strCreatorID = "0000001" };
+                Assert.True(objDcl.m_lngAddTransfusionApp(new[] { new clsTranfusionResult_VO { m_strItemName = "HGB", m_strResult = "85", m_strItemUnit = "g/L" } }, objMain) > 0);
+                objMain.m_intRBC = 4;
+                Assert.True(objDcl.m_lngUpdateTransfusion(objMain) > 0);
+
+                Assert.True(objDcl.m_lngGetTransfusion(strOrderID, "2020000101", new string[0], out objMain, out objResults, out strUnits, out intExists) > 0);
+                Assert.Equal(1, intExists);
+                Assert.Equal(4, objMain.m_intRBC);
+                Assert.Equal("85", objResults.Single().m_strResult);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfusionresult where orderid_chr = ?", strOrderID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfusion where orderid_chr = ?", strOrderID);
+            }
+        }
+
+        [Fact]
+        public void SpecialMedicineRegistrationGetsItsOrderAndIsVoidedWithIt()
+        {
+            string strOrderID = m_strNewOrder("T-特殊药品");
+            clsDcl_InputOrder objDcl = new clsDcl_InputOrder();
+            long lngSeriesID;
+            try
+            {
+                Assert.True(objDcl.m_lngDclAddSpecialMedRegister(new clsSpecialMedRegister_VO { m_strPATIENTID_CHR = c_strPatientID, m_strMEDNAME_VCHR = "T-吗啡" }, out lngSeriesID) > 0);
+                Assert.True(objDcl.m_lngDclUpdateSpecialOrder(lngSeriesID, strOrderID) > 0);
+                DataTable dt;
+                clsParameterSqlTool.s_lngQuery("select orderid_chr, status_int from t_opr_bih_specialmedregister where seriesid_int = ?", out dt, lngSeriesID);
+                Assert.Equal(strOrderID, dt.Rows[0]["orderid_chr"].ToString());
+
+                Assert.True((long)s_objCall(objDcl, "m_lngDclDeleteSpecialMed", new object[] { new[] { strOrderID } }) > 0);
+                clsParameterSqlTool.s_lngQuery("select status_int from t_opr_bih_specialmedregister where seriesid_int = ?", out dt, lngSeriesID);
+                Assert.Equal(0, Convert.ToInt32(dt.Rows[0][0]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_specialmedregister where medname_vchr = 'T-吗啡'");
+            }
+        }
+
+        [Fact]
+        public void DoctorsSignatureIsOnTheOrderButAnUnknownOrderIsRefused()
+        {
+            string strOrderID = m_strNewOrder("T-签名");
+            clsDcl_InputOrder objDcl = new clsDcl_InputOrder();
+            Assert.Equal(0, s_objOrder(strOrderID).SIGN_INT);
+            Assert.True(objDcl.m_lngDclCurrentOrderDoctorSign(strOrderID) > 0);
+            Assert.Equal(1, s_objOrder(strOrderID).SIGN_INT);
+            Assert.True(objDcl.m_lngDclCurrentOrderDoctorSign("no-such-order") < 0);
+        }
+
+        [Fact]
+        public void OrderSetFoundByTheDoctorGivesItsLinesAsOrders()
+        {
+            string strGroupID = "T" + DateTime.Now.ToString("HHmmssfff");
+            try
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_aid_bih_ordergroup (groupid_chr, name_chr, creatorid_chr, createdate_dat, sharetype_int, pycode_chr, hjalririaid_chr)
+values (?, 'T-组套', '0000001', sysdate, 1, 'TZT', '0000001')", strGroupID);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_aid_bih_ordergroup_detail (detailid_chr, groupid_chr, orderdicid_chr, name_vchr, freqid_chr, dosage_dec, dosageunit_chr,
+  get_dec, dosetype_chr, executetype_int, recipeno_int, hjalririaid_chr)
+values (?, ?, '0000101', '阿莫西林胶囊', '0002', 0.25, 'g', 3, '0001', 2, 1, '0000001')", strGroupID + "1", strGroupID);
+                clsDcl_InputOrder objDcl = new clsDcl_InputOrder();
+                clsBIHOrderGroup[] arrGroup;
+                Assert.True(objDcl.m_lngDclFindGroup("TZT", "0000001", "0000102", 0, false, out arrGroup) > 0);
+                Assert.Equal("T-组套", arrGroup.Single(g => g.m_strGroupID == strGroupID).m_strName);
+                Assert.True(objDcl.m_lngDclFindGroup("TZT", "0000002", "0000102", 0, false, out arrGroup) > 0);
+                Assert.DoesNotContain(arrGroup, g => g.m_strGroupID == strGroupID);
+
+                clsBIHOrder[] arrOrder;
+                Assert.True(objDcl.m_lngDclGetGroupItems(strGroupID, out arrOrder) > 0);
+                clsBIHOrder objLine = arrOrder.Single();
+                Assert.Equal("阿莫西林胶囊", objLine.m_strName);
+                Assert.Equal(0.25m, objLine.m_dmlDosage);
+                Assert.Equal(2, objLine.m_intExecuteType);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_bih_ordergroup_detail where groupid_chr = ?", strGroupID);
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_bih_ordergroup where groupid_chr = ?", strGroupID);
+            }
+        }
+    }
+}
