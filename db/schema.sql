@@ -10576,3 +10576,231 @@ create table if not exists t_cp_checkitem (
   itemcode_vchr varchar(50), itemname_vchr varchar(200), type_vchr varchar(100), typesub_vchr varchar(100),
   excdeptcode_vchr varchar(20), excdept_vchr varchar(100), important_int numeric(1) default 0,
   primary key (cpid_vchr, cpnodeno_int, checkitemno_int, hjalririaid_chr));
+
+
+-- 检查申请单的报告内容 (279 clsDataQuery.m_mthGetReportValue, svc/Mt.Ris.Svc clsApplyQuerySvc): 申请单 ar_common_apply.reportid 指向的报告;
+-- 1 心电图 t_ris_ecg_report (142 clsRIS_CardiogramReport_VO, T_RIS_ECG_REPORT), 2 脑电图 t_ris_eeg_report, 3 TCD t_ris_tcd_report
+-- (named as 142's other RIS report tables), 4/5 报告表单各控件的内容 ar_content (351 B超工作站's SQL); columns as the caller reads them
+set search_path = public, oracle, pg_catalog;
+create table if not exists t_ris_ecg_report (report_id_chr varchar(20) not null primary key, modify_dat timestamp, report_no_chr varchar(20),
+  patient_id_chr varchar(20), patient_no_chr varchar(20), inpatient_no_chr varchar(20), patient_name_vchr varchar(50), sex_chr varchar(10),
+  age_flt varchar(20), check_dat timestamp, report_dat timestamp, dept_id_chr varchar(20), dept_name_vchr varchar(100), is_inpatient_int numeric(1) default 0,
+  bed_id_chr varchar(20), bed_no_chr varchar(20), clinical_diagnose_vchr varchar(1000), rhythm_vchr varchar(100), heart_rate_vchr varchar(20),
+  p_r_vchr varchar(20), qrs_vchr varchar(20), q_t_vchr varchar(20), summary1_vchr varchar(4000), summary2_vchr varchar(4000),
+  reportor_id_chr varchar(20), reportor_name_vchr varchar(50), confirmer_id_chr varchar(20), confirmer_name_vchr varchar(50), heart_room_vchr varchar(100),
+  status_int numeric(2) default 0, operator_id_chr varchar(20), summary1_xml_vchr text, summary2_xml_vchr text, e_axes_vchr varchar(20));
+create table if not exists t_ris_eeg_report (report_id_chr varchar(20) not null primary key, modify_dat timestamp, report_no_chr varchar(20),
+  patient_id_chr varchar(20), patient_no_chr varchar(20), inpatient_no_chr varchar(20), patient_name_vchr varchar(50), sex_chr varchar(10),
+  age_flt varchar(20), check_dat timestamp, report_dat timestamp, dept_id_chr varchar(20), dept_name_vchr varchar(100), is_inpatient_int numeric(1) default 0,
+  bed_id_chr varchar(20), bed_no_chr varchar(20), summary1_vchr varchar(4000), summary2_vchr varchar(4000), reportor_id_chr varchar(20),
+  reportor_name_vchr varchar(50), confirmer_id_chr varchar(20), confirmer_name_vchr varchar(50), status_int numeric(2) default 0, operator_id_chr varchar(20),
+  summary1_xml_vchr text, summary2_xml_vchr text, diagnose_vchr varchar(4000), diagnose_xml_vchr text, left_right varchar(20), before_check varchar(200),
+  body_stat varchar(200), sense_stat varchar(200), drug_stat varchar(200));
+create table if not exists t_ris_tcd_report (report_id_chr varchar(20) not null primary key, modify_dat timestamp, report_no_chr varchar(20),
+  patient_id_chr varchar(20), patient_no_chr varchar(20), inpatient_no_chr varchar(20), patient_name_vchr varchar(50), sex_chr varchar(10),
+  age_flt varchar(20), check_dat timestamp, report_dat timestamp, dept_id_chr varchar(20), dept_name_vchr varchar(100), is_inpatient_int numeric(1) default 0,
+  bed_id_chr varchar(20), bed_no_chr varchar(20), summary1_vchr varchar(4000), summary2_vchr varchar(4000), reportor_id_chr varchar(20),
+  reportor_name_vchr varchar(50), confirmer_id_chr varchar(20), confirmer_name_vchr varchar(50), status_int numeric(2) default 0, operator_id_chr varchar(20),
+  summary1_xml_vchr text, summary2_xml_vchr text, diagnose_vchr varchar(4000), diagnose_xml_vchr text, cure_circs_vchr varchar(4000), cure_circs_xml_vchr text,
+  ct_result_vchr varchar(4000), ct_result_xml_vchr text, mri_result_vchr varchar(4000), mri_result_xml_vchr text, x_ray_result_vchr varchar(4000),
+  x_ray_result_xml_vchr text, ekg_result_vchr varchar(4000), ekg_result_xml_vchr text, bus_result_vchr varchar(4000), bus_result_xml_vchr text);
+create table if not exists ar_content (recordid varchar(20) not null, controlid varchar(100) not null, ctl_content text, ctl_content_xml text,
+  primary key (recordid, controlid));
+set search_path = oracle, public, pg_catalog;
+
+set search_path = public, oracle, pg_catalog;
+
+
+-- 临床路径申请单医嘱变异(088 frmNodeOrderItemVariation -> Cp.Opr.Svc m_lngSaveOrderItemVaria): 生成检验/检查申请单时增加或删除的路径项目
+create table if not exists t_opr_cp_orderitemvaria (
+    seq_int            serial primary key,
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20),
+    cpnode_int         numeric(4),
+    orderclass_chr     varchar(10),
+    ordercode_vchr     varchar(50),
+    ordername_vchr     varchar(200),
+    addordel_vchr      varchar(10),
+    variatype_vchr     varchar(200),
+    variadetail_vchr   varchar(500),
+    deptid_chr         varchar(20),
+    recordemp_chr      varchar(50),
+    record_dat         timestamp
+);
+
+
+-- 网上处方的快递信息 (svc/Opd.Pharmacy.Svc clsSvc_OPMedStoreWinOnline_Update.m_lngSaveExpressInfo; 297 clsDcl_OPMedStoreWin)
+create table if not exists t_opr_recipeexpress (
+    outpatrecipeid_chr  varchar(30)  not null,
+    hjalririaid_chr     varchar(10)  not null,
+    expresscompany_vchr varchar(50),
+    expressno_vchr      varchar(50),
+    recorddate_dat      timestamp,
+    primary key (outpatrecipeid_chr, hjalririaid_chr)
+);
+
+
+-- 伤害监测卡 (296 clsDcl_InjuryCardManage over svc/Opd.Doctor.Rpt.Svc clsProductDamageSelect_Svc / clsProductDamage_Svc): the columns of clsINJURY_CARD_HISVO
+create table if not exists t_injury_card_his (
+    status_int             numeric(4),
+    id_card                varchar(30) not null,
+    id_his                 varchar(200),
+    no_hos                 varchar(200),
+    no_card                varchar(200),
+    nm_case                varchar(200),
+    dd_sex                 varchar(200),
+    dt_birth               timestamp,
+    num_age                varchar(200),
+    no_tel                 varchar(200),
+    dd_street              varchar(200),
+    nm_street              varchar(200),
+    no_idcard              varchar(200),
+    dd_census              varchar(200),
+    dd_education           varchar(200),
+    dd_worktype            varchar(200),
+    nm_school              varchar(200),
+    tm_injury              timestamp,
+    tm_see                 timestamp,
+    dd_injury_why          varchar(200),
+    ot_injury_why          varchar(200),
+    dd_injury_site         varchar(200),
+    ot_injury_site         varchar(200),
+    dd_injury_do           varchar(200),
+    ot_injury_do           varchar(200),
+    dd_injury_intend       varchar(200),
+    ot_injury_intend       varchar(200),
+    dd_alcohol             varchar(200),
+    dd_injury_type         varchar(200),
+    ot_injury_type         varchar(200),
+    dd_injury_body         varchar(200),
+    dd_injury_inner        varchar(200),
+    ot_injury_inner        varchar(200),
+    dd_injury_severe       varchar(200),
+    note_diagnose          varchar(1000),
+    dd_injury_result       varchar(200),
+    ot_injury_result       varchar(200),
+    nm_ijryproduct1        varchar(200),
+    nm_ijryproduct1_type   varchar(200),
+    dd_ijryproduct1        varchar(200),
+    ot_ijryproduct1        varchar(200),
+    nm_ijryproduct2        varchar(200),
+    nm_ijryproduct2_type   varchar(200),
+    dd_ijryproduct2        varchar(200),
+    ot_ijryproduct2        varchar(200),
+    dds_typicalcase        varchar(200),
+    nm_create              varchar(200),
+    tm_create              timestamp,
+    nm_update              varchar(200),
+    tm_update              varchar(200),
+    dd_transmit            varchar(200),
+    dd_audit               varchar(200),
+    his_age                varchar(200),
+    createid               varchar(200),
+    updateid               varchar(200),
+    nm_audit               varchar(200),
+    auditid                varchar(200),
+    tm_audit               varchar(200),
+    patientid              varchar(200),
+    patinetcardno          varchar(200),
+    hjalririaid_chr        varchar(10) not null,
+    primary key (id_card, hjalririaid_chr)
+);
+
+
+-- 临床路径节点医嘱: 087 节点编辑窗(clsCtl_CpEditOrder_Dalvaria)保存并读回的医嘱类别(A 药疗...I 其他)、频率次数/间隔/间隔单位与抗生素标志
+alter table t_cp_order add column if not exists orderclass_vchr varchar(10), add column if not exists freqcount_int numeric(5),
+  add column if not exists freqinterval_int numeric(5), add column if not exists freqintervalunit_vchr varchar(20), add column if not exists isrich_int numeric(1) default 0;
+
+
+-- 药品不良反应报告卡 (296 clsDcl_MedBadnessCard over svc/Opd.Doctor.Rpt.Svc clsMedBadnessCardSvc): column = clsMedBadnessCardVO field + type suffix
+create table if not exists t_opr_medbadnesscard (
+    seqid_vchr                     varchar(200),
+    code_vchr                      varchar(200),
+    unitname_vchr                  varchar(200),
+    level_int                      numeric(4),
+    deptid_vchr                    varchar(200),
+    deptname_vchr                  varchar(200),
+    phone_vchr                     varchar(200),
+    nature_int                     numeric(4),
+    patientid_vchr                 varchar(200),
+    patientname_vchr               varchar(200),
+    sex_vchr                       varchar(200),
+    birth_dat                      timestamp,
+    weight_dec                     numeric(12,4),
+    race_vchr                      varchar(200),
+    isbadness_family_int           numeric(4),
+    isbadness_his_int              numeric(4),
+    badness_result_jg_int          numeric(4),
+    badness_result_bx_vchr         varchar(200),
+    badness_result_isdead_int      numeric(4),
+    badness_result_deadtime_dat    timestamp,
+    badness_result_deadreson_vchr  varchar(200),
+    illnessold_vchr                varchar(200),
+    illnessold_inf_int             numeric(4),
+    illnessold_inf_bx_vchr         varchar(200),
+    illnessold_inf_isdead_int      numeric(4),
+    contact_vchr                   varchar(200),
+    badness_samein_int             numeric(4),
+    badness_sameout_int            numeric(4),
+    badness_bgdate_dat             timestamp,
+    badnessname_vchr               varchar(200),
+    badnesstime_dat                timestamp,
+    evaluate_bgr_int               numeric(4),
+    evaluate_bgrqm_vchr            varchar(200),
+    evaluate_bgrqmname_vchr        varchar(200),
+    evaluate_bgdw_int              numeric(4),
+    evaluate_bgdwqm_vchr           varchar(200),
+    evaluate_bgdwqmname_vchr       varchar(200),
+    evaluate_sjjg_int              numeric(4),
+    evaluate_sjjgqm_vchr           varchar(200),
+    evaluate_sjjgqmname_vchr       varchar(200),
+    evaluate_gjjg_int              numeric(4),
+    evaluate_gjjgqm_vchr           varchar(200),
+    evaluate_gjjgqmname_vchr       varchar(200),
+    badness_hlsjgx_int             numeric(4),
+    badness_blfylx_int             numeric(4),
+    badness_xshjq_int              numeric(4),
+    badness_cxtysj_int             numeric(4),
+    badness_qtyxjs_int             numeric(4),
+    badness_bgrzy_int              numeric(4),
+    badness_bgrzwzc_vchr           varchar(200),
+    badness_bgrqm_vchr             varchar(200),
+    badness_bgrqmname_vchr         varchar(200),
+    badnesstype01_int              numeric(4),
+    badnesstype02_int              numeric(4),
+    badnesstype03_int              numeric(4),
+    badnesstype04_int              numeric(4),
+    badnesstype05_int              numeric(4),
+    clinicno_vchr                  varchar(200),
+    auditingstatus_int             numeric(4),
+    auditingempid_vchr             varchar(200),
+    auditingempname_vchr           varchar(200),
+    auditingtime_dat               timestamp,
+    badnessdesc_vchr               varchar(2000),
+    hjalririaid_chr                varchar(10) not null,
+    primary key (seqid_vchr, hjalririaid_chr)
+);
+-- 不良反应卡的怀疑/并用药品 (clsMedBadnessCardMedVO)
+create table if not exists t_opr_medbadnesscardmed (
+    seqid_vchr                     varchar(200),
+    type_int                       numeric(4),
+    itemid_vchr                    varchar(200),
+    itemname_vchr                  varchar(200),
+    itemcommonname_vchr            varchar(200),
+    medicinepreptype_vchr          varchar(200),
+    medicinepreptypename_vchr      varchar(200),
+    itemspec_vchr                  varchar(200),
+    productorid_vchr               varchar(200),
+    itemph_vchr                    varchar(200),
+    usageid_vchr                   varchar(200),
+    usagename_vchr                 varchar(200),
+    dosage_dec                     numeric(12,4),
+    dosageunit_vchr                varchar(200),
+    usebegintime_dat               timestamp,
+    useendtime_dat                 timestamp,
+    usereason_vchr                 varchar(200),
+    rowno_int                      numeric(4) not null,
+    hjalririaid_chr                varchar(10) not null,
+    primary key (seqid_vchr, rowno_int, hjalririaid_chr)
+);

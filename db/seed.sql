@@ -2801,3 +2801,19 @@ values
     ('RN0102', '0000001', 'RN01', '入院时间', 't_opr_bih_register',       'inpatient_dat',   'date',   0, 2),
     ('RN0103', '0000001', 'RN01', '姓名',     't_opr_bih_registerdetail', 'lastname_vchr',   'string', 0, 3)
 on conflict do nothing;
+
+
+-- 279 frmCheckResult 病理报告: 病理系统的 XML 导出地址 (svc/Mt.Ris.Svc clsCheckResultServForAccess 读 诊疗卡号.xml; 病理系统不重建, 指向本机, 没有导出时报告失败)
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('PATHOLOGY', 'XMLURL', '0000001', 'http://127.0.0.1:8092/pathology/', 1)
+on conflict do nothing;
+
+
+-- 住院病案首页 (110 frmInHjalririaMainRecord_sz): its 打印 creates, through 119's clsAssemblyPrintToolCreater, the print tool set here for
+-- the form's class, 110's clsInHjalririaMainRecordPrintTool_sz in Emr.Doctor.FirstPage.Gui.dll.
+insert into t_aid_emr_form (formid_int, hjalririaid_chr, formnamespace_vchr, formname_vchr, dllname_vchr, formdesc_vchr, formstate_int, printstate_int)
+values (1002, '0000001', 'jalmeDor.Emr.Doctor.FirstPage.Gui', 'frmInHjalririaMainRecord_sz', 'Emr.Doctor.FirstPage.Gui.dll', '住院病案首页', 6, 1)
+on conflict do nothing;
+insert into t_aid_emr_allprintsetting (formid_int, hjalririaid_chr, opraclassname, dllname_vchr, printtoolname, printtooldesc, allprintincludeit, allprintsort, ishorizontal)
+select 1002, '0000001', 'frmInHjalririaMainRecord_sz', 'Emr.Doctor.FirstPage.Gui.dll', 'jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_sz', '住院病案首页', 1, 2, 0
+ where not exists (select 1 from t_aid_emr_allprintsetting where opraclassname = 'frmInHjalririaMainRecord_sz' and hjalririaid_chr = '0000001');

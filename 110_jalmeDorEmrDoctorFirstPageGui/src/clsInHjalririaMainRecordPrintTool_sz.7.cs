@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
-using jalmeDor.Emr.Base.Control;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Base.ValueObject;
 using jalmeDor.Base.Global.Data;
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

@@ -2,9 +2,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Pub;
-using jalmeDor.Emr.Base.Gui.NCRElementsSpecial;
-using jalmeDor.Emr.Base.Gui.NCRElements;
 using jalmeDor.Emr.ValueObject;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui

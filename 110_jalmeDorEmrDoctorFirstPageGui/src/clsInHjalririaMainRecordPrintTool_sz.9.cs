@@ -3,8 +3,6 @@ using System.Drawing.Printing;
 
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.Base.Control;
-using jalmeDor.Emr.Base.Gui.Information;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {

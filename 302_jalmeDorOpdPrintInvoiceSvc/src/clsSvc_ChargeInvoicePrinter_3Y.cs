@@ -12,7 +12,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
     /// fields, so a reused instance carries nothing from one call to the next.
     /// </summary>
     [Transaction(TransactionOption.Supported), ObjectPooling(Enabled = true)]
-    public class clsSvc_ChargeInvoicePrinter_3Y : clsMiddleTierBase
+    public partial class clsSvc_ChargeInvoicePrinter_3Y : clsMiddleTierBase
     {
         #region Function
 

@@ -84,7 +84,7 @@ namespace jalmeDor.Opd.Register.Svc
         }
 
         /// <summary>
-        /// 微信支付订单(已有微信交易号)在支付时间段内的记录
+        /// 微信支付的挂号订单 (type_int 0, 已有微信交易号) 在支付时间段内的记录
         /// </summary>
         [AutoComplete]
         public long m_lngGetWeiXinZFDD(IPrincipal objPri, out DataTable dtRegister, String firstdate, String lastdate,
@@ -93,7 +93,7 @@ namespace jalmeDor.Opd.Register.Svc
             return clsParameterSqlTool.s_lngQuery(@"select orderno_vchr, userid_vchr, phone_vchr, title_vchr, buytime_dat, paytime_dat, paymoney_dec, totalmoney_dec, paystatus_int,
                                                            type_int, invoiceno_vchr, wxtransactionid_vchr, wxouttradeno_vchr, wxrefundtime_dat
                                                       from t_web_orderinfo
-                                                     where hjalririaid_vchr = ? and wxtransactionid_vchr is not null
+                                                     where hjalririaid_vchr = ? and type_int = 0 and wxtransactionid_vchr is not null
                                                        and paytime_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
                                                      order by paytime_dat",
                 out dtRegister, string.IsNullOrEmpty(strHjalririaId) ? p_strHjalririaID : strHjalririaId, firstdate, lastdate);

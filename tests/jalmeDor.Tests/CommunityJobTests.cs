@@ -316,6 +316,222 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void StageOrderWindowCommitsTheNewOrderThenStopsItOnceItRuns()
+        {
+            // 088's frmNodeOrderGenerate_Dalvaria 病人医嘱 tab below its USB-key check (which answers no): 提交 posts the new order and reads it
+            // back for signing; 停止 stops only a running long-term order and hands the stopped one back for signing; 提交全部 posts the rest.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("医嘱停止路径" + DateTime.Now.Ticks % 100000000), strRegisterId = "CV" + strCpId;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '王停嘱', '男')", strRegisterId);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, patientid_chr, hjalririaid_chr, inpatientcount_int, deptid_chr, inpatient_dat)
+                values (?, ?, '0000001', 98, '0000102', sysdate)", strRegisterId, strRegisterId);
+            try
+            {
+                Cp.Opr.Gui.clsDcl_CpDomainControl objDomain = new Cp.Opr.Gui.clsDcl_CpDomainControl();
+                string[] strOrderIdArr;
+                Assert.True(objDomain.m_lngAddNewOrderByGroup(out strOrderIdArr, new System.Collections.ArrayList {
+                    new Ipd.ValueObject.clsBIHOrder { m_strOrderDicID = "0000101", m_strName = "阿莫西林胶囊", m_intExecuteType = 1, m_dmlGet = 2, m_strExecFreqID = "0002", m_dtStartDate = DateTime.Now },
+                    new Ipd.ValueObject.clsBIHOrder { m_strOrderDicID = "0000101", m_strName = "阿莫西林胶囊", m_intExecuteType = 2, m_dmlGet = 1, m_strExecFreqID = "0002", m_dtStartDate = DateTime.Now } },
+                    strRegisterId, strCpId, 1) > 0);
+                System.Data.DataTable dtbOrder;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select orderid_chr from t_opr_bih_order where registerid_chr = ? order by executetype_int", out dtbOrder, strRegisterId);
+                string strLong = dtbOrder.Rows[0][0].ToString(), strTemp = dtbOrder.Rows[1][0].ToString();
+                bool blnRight;
+                objDomain.m_lngCheckKeyHasPrescriptionRight("KEY01", out blnRight);
+                Assert.False(blnRight);
+                Ipd.ValueObject.clsDoctorOrder_VO objOrder = new Ipd.ValueObject.clsDoctorOrder_VO { m_strORDER_NO = strLong, m_strORDER_STATUS = "1" };
+                Assert.Equal(1, objDomain.m_lngCommitDocOrder(ref objOrder));
+                Ipd.ValueObject.clsDoctorOrder_VO[] objReadArr;
+                Assert.True(objDomain.m_lngGetPatientOrderByID(objOrder, out objReadArr, false) > 0);
+                Assert.Equal("1", objReadArr.Single().m_strORDER_STATUS);
+                Assert.Equal("98", objReadArr[0].m_strVISIT_ID);
+                // A posted (not yet running) order is not stopped; once the nurse runs it (2) it is, and comes back stopped for signing.
+                Ipd.ValueObject.clsDoctorOrder_VO objStop = new Ipd.ValueObject.clsDoctorOrder_VO { m_strPATIENT_ID = strRegisterId, m_strVISIT_ID = "98", m_strORDER_NO = strLong,
+                    m_strSTART_DATE_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strCmpOrderStatus = "1", m_strORDER_STATUS = "1", m_strDOCTOR = "医生甲" };
+                Assert.Equal(0, objDomain.m_lngStopDocOrder(1, ref objStop));
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = 2 where orderid_chr = ?", strLong);
+                string strStatus;
+                objDomain.m_lngGetNurseOrderStatusByRelatedOrderNO(objReadArr[0], out strStatus);
+                Assert.Equal("2", strStatus);
+                Assert.Equal(1, objDomain.m_lngStopDocOrder(1, ref objStop));
+                Assert.True(objDomain.m_lngGetStopDoctorOrderForDigitalSign(strRegisterId, "98", strLong, out objReadArr) > 0);
+                Assert.Equal("3", objReadArr.Single().m_strORDER_STATUS);
+                Assert.Equal("1", objReadArr[0].m_strSTART_STOP_INDICATOR);
+                // 提交全部: the remaining new (temporary) order is posted and read back among the posted ones.
+                Ipd.ValueObject.clsDoctorOrder_VO objAll = new Ipd.ValueObject.clsDoctorOrder_VO { m_strPATIENT_ID = strRegisterId, m_strVISIT_ID = "98", m_strORDER_STATUS = "1", m_strNewOrderID = "0", m_blnAllCommit = true };
+                Assert.Equal(1, objDomain.m_lngCommitDocOrder(ref objAll));
+                Assert.True(objDomain.m_lngGetPatientOrderByID(objAll, out objReadArr, true) > 0);
+                Assert.Equal(strTemp, objReadArr.Single().m_strORDER_NO);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr in (select orderid_chr from t_opr_bih_order where registerid_chr = ?)", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where registerid_chr = ?", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_nodeordergene where registerid_chr = ?", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strRegisterId);
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void StageOrderWindowListsTheLabGroupsAndItemsOfAKindAndTheExamPartsOfAClass()
+        {
+            // 088's frmNodeOrderGenerate_Dalvaria 检验/检查 tabs: a lab kind lists its items and the groups (apply units) holding them, a group
+            // its own items; an exam class (by name) lists its parts as sub-classes and the chosen part as the item to request.
+            s_mthLoginAsAdmin();
+            string strKey = (DateTime.Now.Ticks % 100000000).ToString();
+            System.Action<string, object[]> mthRun = (strSql, objArr) => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, objArr);
+            mthRun("insert into t_bse_lis_check_category (check_category_id_chr, hjalririaid_chr, check_category_desc_vchr) values (?, '0000001', ?)", new object[] { "K" + strKey, "免疫" + strKey });
+            mthRun("insert into t_bse_lis_check_item (check_item_id_chr, hjalririaid_chr, check_item_name_vchr, check_category_id_chr, pycode_chr) values (?, '0000001', '乙肝表面抗原', ?, 'YGBMKY')", new object[] { "I" + strKey, "K" + strKey });
+            mthRun("insert into t_bse_lis_check_item (check_item_id_chr, hjalririaid_chr, check_item_name_vchr, check_category_id_chr) values (?, '0000001', '谷丙转氨酶X', '01')", new object[] { "J" + strKey });
+            mthRun("insert into t_aid_lis_apply_unit (apply_unit_id_chr, hjalririaid_chr, apply_unit_name_vchr) values (?, '0000001', '乙肝两对半')", new object[] { "U" + strKey });
+            mthRun("insert into t_aid_lis_apply_unit_detail (apply_unit_id_chr, check_item_id_chr, hjalririaid_chr) values (?, ?, '0000001')", new object[] { "U" + strKey, "I" + strKey });
+            mthRun("insert into t_bse_pacs_check_category (category_id_chr, hjalririaid_chr, category_name_vchr) values (?, '0000001', ?)", new object[] { "C" + strKey, "MR" + strKey });
+            mthRun("insert into t_bse_pacs_check_part (part_id_chr, part_name_vchr, category_id_chr, hjalririaid_chr) values (?, '腰椎', ?, '0000001')", new object[] { "P" + strKey, "C" + strKey });
+            try
+            {
+                global::Cp.Dict.Svc.Inf_clsCpDictSupportedSvc_Dalvaria objSvc = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictSupportedSvc_Dalvaria>();
+                System.Data.DataTable dtb;
+                Cp.ValueObject.clsClinic_Item_dict_VO[] objItemArr;
+                Assert.True(objSvc.m_lngGetLisTypeList("0000102", out dtb, "0000001") > 0);
+                Assert.Contains(dtb.Rows.Cast<System.Data.DataRow>(), dr => dr["class_name"].ToString() == "免疫" + strKey);
+                Assert.True(objSvc.m_lngGetLisDicItemByLisType("K" + strKey, out objItemArr, out dtb, "0000001") > 0);
+                Assert.Equal("I" + strKey, objItemArr.Single().m_strITEM_CODE);
+                Assert.Equal("YGBMKY", dtb.Rows[0]["input_code"].ToString());
+                Assert.True(objSvc.m_lngGetGroupItemDList("0000102", "K" + strKey, out dtb, "0000001") > 0);
+                Assert.Equal("U" + strKey, dtb.Rows.Cast<System.Data.DataRow>().Single()["item_code"].ToString());
+                Assert.True(objSvc.m_lngGetGroupItemDictByID("U" + strKey, out objItemArr, out dtb, "0000001") > 0);
+                Assert.Equal("乙肝表面抗原", objItemArr.Single().m_strITEM_NAME);
+                Assert.True(objSvc.m_lngGetCheckTypeSub("MR" + strKey, out dtb, "0000001") > 0);
+                Assert.Equal("腰椎", dtb.Rows.Cast<System.Data.DataRow>().Single()["EXAM_SUBCLASS_NAME"].ToString());
+                Assert.True(objSvc.m_lngGetCheckItemDict("MR" + strKey, "腰椎", out objItemArr, "0000001") > 0);
+                Assert.Equal("D", objItemArr.Single().m_strITEM_CLASS);
+                Assert.True(objSvc.m_lngGetCheckItemDict("MR" + strKey, "头颅平扫", out objItemArr, "0000001") > 0);
+                Assert.Empty(objItemArr);
+            }
+            finally
+            {
+                mthRun("delete from t_aid_lis_apply_unit_detail where apply_unit_id_chr = ?", new object[] { "U" + strKey });
+                mthRun("delete from t_aid_lis_apply_unit where apply_unit_id_chr = ?", new object[] { "U" + strKey });
+                mthRun("delete from t_bse_lis_check_item where check_item_id_chr in (?, ?)", new object[] { "I" + strKey, "J" + strKey });
+                mthRun("delete from t_bse_lis_check_category where check_category_id_chr = ?", new object[] { "K" + strKey });
+                mthRun("delete from t_bse_pacs_check_part where part_id_chr = ?", new object[] { "P" + strKey });
+                mthRun("delete from t_bse_pacs_check_category where category_id_chr = ?", new object[] { "C" + strKey });
+            }
+        }
+
+        [Fact]
+        public void StageLabAndExamItemsSavedByTheStageEditorAreListedForTheOrderWindowAndRemovedOneByOne()
+        {
+            // 087's Dalvaria stage editor adds a stage's lab items (numbered after those already there) and exam items; 088's order window
+            // lists them for the stage; the editor's 删除 removes the one with that number and code.
+            s_mthLoginAsAdmin();
+            string strCpId = "L" + DateTime.Now.Ticks % 100000000;
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc_Dalvaria objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc_Dalvaria>();
+            global::Cp.Dict.Svc.Inf_clsCpDictSupportedSvc_Dalvaria objQuery = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictSupportedSvc_Dalvaria>();
+            try
+            {
+                Assert.True(objRequire.m_lngSaveLisItem(strCpId, 1, new[] { new Cp.ValueObject.clsClinic_Item_dict_VO { m_strITEM_CODE = "000001", m_strITEM_NAME = "谷丙转氨酶", m_strSamp = "血清",
+                    m_strIsGroup = "1", m_strGroup = "肝功能二项", m_strEmergency = "0", m_intImportant = 1 } }, "0000001") > 0);
+                Assert.True(objRequire.m_lngSaveLisItem(strCpId, 1, new[] { new Cp.ValueObject.clsClinic_Item_dict_VO { m_strITEM_CODE = "000002", m_strITEM_NAME = "谷草转氨酶", m_strSamp = "血清" } }, "0000001") > 0);
+                Assert.True(objRequire.m_lngSaveCheckItem(strCpId, 1, new[] { new Cp.ValueObject.clsClinic_Item_dict_VO { m_strITEM_CODE = "P0001", m_strITEM_NAME = "胸部正位", m_strType = "DR", m_strTypeSub = "胸部正位" } }, "0000001") > 0);
+                System.Data.DataTable dtb;
+                Assert.True(objQuery.m_lngGetLisItemByCpNode(strCpId, 1, out dtb, "0000001") > 0);
+                Assert.Equal(new[] { "1 000001 1", "2 000002 0" }, dtb.Rows.Cast<System.Data.DataRow>().Select(dr => dr["lisitemno_int"] + " " + dr["itemcode_vchr"] + " " + dr["isgroup"]));
+                Assert.True(objRequire.m_lngDelCpNodeLis(strCpId, 1, 1, "000001", "0000001") > 0);
+                objQuery.m_lngGetLisItemByCpNode(strCpId, 1, out dtb, "0000001");
+                Assert.Equal("000002", dtb.Rows.Cast<System.Data.DataRow>().Single()["itemcode_vchr"].ToString());
+                Assert.True(objQuery.m_lngGetCheckItemByCpNode(strCpId, 1, out dtb, "0000001") > 0);
+                Assert.Equal("胸部正位", dtb.Rows.Cast<System.Data.DataRow>().Single()["typesub_vchr"].ToString());
+                Assert.True(objRequire.m_lngDelCpNodeCheck(strCpId, 1, 1, "P0001", "0000001") > 0);
+                objQuery.m_lngGetCheckItemByCpNode(strCpId, 1, out dtb, "0000001");
+                Assert.Empty(dtb.Rows);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cp_lisitem where cpid_vchr = ?", strCpId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cp_checkitem where cpid_vchr = ?", strCpId);
+            }
+        }
+
+        [Fact]
+        public void StageEditorAddsWorkAndOrdersOneByOneGroupsAChildOrderAndTakesItOutAgain()
+        {
+            // 087's Dalvaria stage editor: nursing/treatment lines are added after the stage's others and removed by text; each new order is its
+            // own group (next recipe number); 组 puts an order into the group above (its recipe number, sub-number 2), saving it again takes it out.
+            s_mthLoginAsAdmin();
+            string strCpId = "E" + DateTime.Now.Ticks % 100000000;
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc_Dalvaria objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc_Dalvaria>();
+            Cp.Dict.Gui.clsDcl_CPMainInfo objDomain = new Cp.Dict.Gui.clsDcl_CPMainInfo();
+            try
+            {
+                Assert.True(objRequire.m_lngAddNewNurse(strCpId, 1, new Cp.ValueObject.clsCpNurseDic_VO { strCpNurse = "一级护理" }, "0000001") > 0);
+                Assert.True(objRequire.m_lngAddNewNurse(strCpId, 1, new Cp.ValueObject.clsCpNurseDic_VO { strCpNurse = "测体温" }, "0000001") > 0);
+                Assert.True(objRequire.m_lngAddNewTreatment(strCpId, 1, new Cp.ValueObject.clsCpTreatDic_VO { strCpTreatMent = "血常规" }, "0000001") > 0);
+                Assert.True(objRequire.m_lngDelNurse(strCpId, 1, "一级护理", "0000001") > 0);
+                int intRecipe1, intRecipe2;
+                string strSeq1, strSeq2;
+                Assert.True(objRequire.m_lngAddOrder(strCpId, 1, new Cp.ValueObject.clsCpOrderDict_VO { m_intEXECUTETYPE_INT = 1, m_strOrderdicName = "阿莫西林胶囊", m_strORDERDICID_CHR = "0000101",
+                    m_strUSE_DEC = "0.5", m_strUSEUNIT_CHR = "g", m_strRemark = "1" }, out intRecipe1, out strSeq1, "0000001") > 0);
+                Assert.True(objRequire.m_lngAddOrder(strCpId, 1, new Cp.ValueObject.clsCpOrderDict_VO { m_intEXECUTETYPE_INT = 1, m_strOrderdicName = "生理盐水", m_strORDERDICID_CHR = "0000101",
+                    m_strUSE_DEC = "100", m_strUSEUNIT_CHR = "ml", m_strRemark = "1" }, out intRecipe2, out strSeq2, "0000001") > 0);
+                Assert.Equal(intRecipe1 + 1, intRecipe2);
+                Assert.True(objDomain.m_lngUpdateChildOrder(strSeq2, new Cp.ValueObject.clsCpOrderDict_VO { m_intEXECUTETYPE_INT = 1, m_strOrderdicName = "生理盐水", m_strORDERDICID_CHR = "0000101",
+                    m_strUSE_DEC = "250", m_strUSEUNIT_CHR = "ml", m_intRecipenNo = intRecipe1, m_strRemark = "2" }, 0) > 0);
+                // 修改 of the group head: 临时 and the frequency go to the whole group.
+                Assert.True(objDomain.m_lngUpdateOrder(strCpId, 1, intRecipe1, strSeq1, new Cp.ValueObject.clsCpOrderDict_VO { m_intEXECUTETYPE_INT = 2, m_strOrderdicName = "阿莫西林胶囊",
+                    m_strORDERDICID_CHR = "0000101", m_strUSE_DEC = "0.25", m_strUSEUNIT_CHR = "g", m_strFREQID_CHR = "0002", m_strRemark = "1" }) > 0);
+                System.Data.DataTable dtb;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select name_vchr, recipeno_int, remark_vchr, executetype_int, use_dec from t_cp_order where cpid_vchr = ? order by remark_vchr", out dtb, strCpId);
+                Assert.Equal(new[] { "阿莫西林胶囊 " + intRecipe1 + " 1 2 0.25", "生理盐水 " + intRecipe1 + " 2 2 250" },
+                    dtb.Rows.Cast<System.Data.DataRow>().Select(dr => dr[0] + " " + dr[1] + " " + dr[2] + " " + dr[3] + " " + Convert.ToDecimal(dr[4]).ToString("0.##")));
+                Assert.True(objDomain.m_lngUpdateChildOrder(strSeq2, new Cp.ValueObject.clsCpOrderDict_VO { m_intEXECUTETYPE_INT = 2, m_strOrderdicName = "生理盐水", m_strORDERDICID_CHR = "0000101",
+                    m_strUSE_DEC = "250", m_strUSEUNIT_CHR = "ml", m_strOrderClass = "B" }, 1) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select recipeno_int, remark_vchr from t_cp_order where orderseq_vchr = ?", out dtb, strSeq2);
+                Assert.Equal((intRecipe1 + 1) + " 1", dtb.Rows[0][0] + " " + dtb.Rows[0][1]);
+                Assert.True(objDomain.m_lngDelOrder(strSeq1) > 0);
+                // The editor reopened reads the stage back: treatment, nursing and the one order left, with its class.
+                System.Data.DataTable dtbTreat, dtbNurse;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictSupportedSvc_Dalvaria>().m_lngCpGetAllInfoByNode(strCpId, 1, out dtbTreat, out dtb, out dtbNurse, "0000001") > 0);
+                Assert.Equal("血常规", dtbTreat.Rows.Cast<System.Data.DataRow>().Single()[0].ToString());
+                Assert.Equal("测体温", dtbNurse.Rows.Cast<System.Data.DataRow>().Single()[0].ToString());
+                System.Data.DataRow drOrder = dtb.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("生理盐水 B 1 " + strSeq2, drOrder["name_vchr"] + " " + drOrder["orderclass_vchr"] + " " + drOrder["item_sub_no"] + " " + drOrder["orderseq_vchr"]);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cp_order", "t_cp_nurse", "t_cp_treat" })
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where cpid_vchr = ?", strCpId);
+                }
+            }
+        }
+
+        [Fact]
+        public void RequestItemVariationsAreRecordedWithTheirTypeAndReason()
+        {
+            // 088's frmNodeOrderItemVariation 保存: each pathway item dropped from or added to the lab/exam requests is recorded for the stage.
+            s_mthLoginAsAdmin();
+            string strRegisterId = "RV" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOprDalvariaRequired_Svc>().m_lngSaveOrderItemVaria(new[] {
+                    new Cp.ValueObject.clsOrderItemVaria_VO { strRegisterId = strRegisterId, strCpId = "0000000002", intNowNode = 1, strOrderClass = "C", strOrderCode = "000001", strOrderName = "谷丙转氨酶",
+                        strOderAddOrDel = "删除", strOrderVariaType = "病人拒绝", strOrderVariaDetail = "已查", strRecordEmp = "系统管理员", strDeptId = "0000102", strRecordDat = "2026-12-15 08:00:00" },
+                    new Cp.ValueObject.clsOrderItemVaria_VO { strRegisterId = strRegisterId, strCpId = "0000000002", intNowNode = 1, strOrderClass = "D", strOrderCode = "P0001", strOrderName = "胸部正位",
+                        strOderAddOrDel = "增加", strOrderVariaType = "病人拒绝", strRecordDat = "2026-12-15 08:00:00" } }, "0000001") > 0);
+                System.Data.DataTable dtb;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select addordel_vchr || ' ' || ordername_vchr || ' ' || variatype_vchr from t_opr_cp_orderitemvaria where registerid_chr = ? order by seq_int", out dtb, strRegisterId);
+                Assert.Equal(new[] { "删除 谷丙转氨酶 病人拒绝", "增加 胸部正位 病人拒绝" }, dtb.Rows.Cast<System.Data.DataRow>().Select(dr => dr[0].ToString()));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_orderitemvaria where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
         public void OrderClassWithoutGeneratedOrdersIsOfferedForRetroactiveSigningOnce()
         {
             // 088's frmCpOrderMark (补签, offered by 进入下一阶段/退出 of the pathway order list): of a stage's two order classes, the one whose order

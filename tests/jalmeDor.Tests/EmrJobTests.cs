@@ -1815,6 +1815,77 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void FirstPage_sz_IsPrintedThroughThePrintToolConfiguredForTheFormsClass_WhichMarksItsFirstPrintDate()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz objDomain = new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz();
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
+            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit, m_strTotalAmt = "1234.50", m_strSelfamt = "200.00",
+                m_strNormalServamt = "300.00", m_strNurseAmt = "80.00" };
+            objPage.m_objDiagnosisArr = new[] { new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Diagnosis { m_strRegisterID = strVisit, m_strDIAGNOSIS = "肺炎", m_strICD10 = "J18.9" } };
+            // the page as the form saves it: every text box's text, a date box left empty as 1900-01-01
+            foreach (object objPart in new object[] { objPage.m_objMain, objPage.m_objContent })
+                foreach (System.Reflection.FieldInfo objField in objPart.GetType().GetFields())
+                    if (objField.FieldType == typeof(string) && objField.GetValue(objPart) == null)
+                        objField.SetValue(objPart, objField.Name.EndsWith("Date") || objField.Name.EndsWith("Time") ? "1900-01-01 00:00:00" : "");
+            try
+            {
+                Assert.True(objDomain.m_lngDoSave(objPage, true) > 0);
+
+                // 打印 of frmInHjalririaMainRecord_sz: the print tool configured for the form's class, created by name
+                object objTool;
+                Type typTool;
+                new jalmeDor.Emr.ModuleConfig.Gui.clsAssemblyPrintToolCreater().m_mthGetPrintToolOjbect("frmInHjalririaMainRecord_sz", out objTool, out typTool);
+                Assert.Equal("jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_sz", typTool.FullName);
+                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
+                // the seeded patient 张三's details as the EMR loads them, on the test's visit
+                jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient;
+                Assert.True(new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain().m_lngPatientDetialServ("000000000101", out objPatient) > 0);
+                objPatient.m_strREGISTERID_CHR = strVisit;
+                objPatient.m_strHISInPatientID = "2020000101";
+                objPatient.m_dtmHISInDate = new DateTime(2026, 1, 2, 8, 0, 0);
+                objPrint.m_mthInitPrintTool(null);
+                typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { objPatient, DateTime.MinValue });
+                objPrint.m_mthInitPrintContent();
+                object objInfo = objPrint.m_objGetPrintInfo();
+                jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPrinted = (jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection)objInfo.GetType().GetField("m_objCollection").GetValue(objInfo);
+                Assert.Equal("1234.50", objPrinted.m_objContent.m_strTotalAmt);
+                Assert.Equal("J18.9", Assert.Single(objPrinted.m_objDiagnosisArr).m_strICD10);
+
+                using (System.Drawing.Bitmap bmpPage = new System.Drawing.Bitmap(827, 1169))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmpPage))
+                {
+                    System.Drawing.Rectangle rctPage = new System.Drawing.Rectangle(0, 0, 827, 1169);
+                    System.Drawing.Printing.PrintEventArgs objPrintArgs = new System.Drawing.Printing.PrintEventArgs();
+                    objPrint.m_mthBeginPrint(objPrintArgs);
+                    System.Drawing.Printing.PrintPageEventArgs objPageArgs;
+                    int intPages = 0;
+                    do
+                    {
+                        objPageArgs = new System.Drawing.Printing.PrintPageEventArgs(g, rctPage, rctPage, new System.Drawing.Printing.PageSettings());
+                        objPrint.m_mthPrintPage(objPageArgs);
+                        intPages++;
+                    } while (objPageArgs.HasMorePages && intPages < 6);
+                    objPrint.m_mthEndPrint(objPrintArgs);
+                    Assert.InRange(intPages, 1, 5);
+                    int intDrawn = 0;
+                    for (int x = 0; x < bmpPage.Width; x += 4)
+                        for (int y = 0; y < bmpPage.Height; y += 4)
+                            if (bmpPage.GetPixel(x, y).A > 0) intDrawn++;
+                    Assert.True(intDrawn > 500);
+                }
+                string strFirstPrint;
+                objDomain.m_strGetFirstPrintDate(strVisit, out strFirstPrint);
+                Assert.False(string.IsNullOrEmpty(strFirstPrint));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_inhjalririamainrecord where registerid_chr = ?", strVisit);
+            }
+        }
+        [Fact]
         public void FirstPage_SelfPayIsTheVisitsValidSelfPaidCharges()
         {
             s_mthLoginAsAdmin();

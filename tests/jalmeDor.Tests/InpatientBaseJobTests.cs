@@ -849,6 +849,42 @@ values (?, '0000001', ?, ?, timestamp '2002-01-01 10:00:00', 1, 1, ?, '0000392')
             }
         }
         [Fact]
+        public void TheDailyBillListsAStaysChargesUpToTheBillDateOrThoseNotSettled()
+        {
+            // 每日清单 (225 clsDcl_RptEveryDayBill): a stay's valid charges up to the bill date, all of them, or only those not settled;
+            // the inpatient number's stays.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, inpatientcount_int)
+values (?, '0000001', ?, ?, timestamp '2002-02-01 10:00:00', 1, 1, ?, 2)", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, invcateid_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int, create_dat) values
+    (? || 'a', '0000001', ?, '4005', 10, 3, 30, 1, 3, timestamp '2002-02-02 10:00:00'), (? || 'b', '0000001', ?, '4005', 5, 2, 10, 1, 1, timestamp '2002-02-05 10:00:00'),
+    (? || 'c', '0000001', ?, '4005', 7, 1, 7, 0, 1, timestamp '2002-02-02 11:00:00')", strReg, strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                Type typDcl = typeof(jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY).Assembly.GetType("jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_RptEveryDayBill");
+                object objDcl = Activator.CreateInstance(typDcl, true);
+                System.Reflection.MethodInfo mthFee = typDcl.GetMethod("m_lngRptEveryDayBillFee");
+                object[] objArgs = { strReg, "2002-02-03 00:00:00", 0, 2, null };
+                Assert.True((long)mthFee.Invoke(objDcl, objArgs) > 0);
+                Assert.Equal(30m, Convert.ToDecimal(Assert.Single(((DataTable)objArgs[4]).Rows.Cast<DataRow>())["totalmoney_dec"]));
+                objArgs = new object[] { strReg, "", 1, 2, null };
+                mthFee.Invoke(objDcl, objArgs);
+                Assert.Equal(2, ((DataTable)objArgs[4]).Rows.Count);
+                objArgs = new object[] { strReg, "", 2, 2, null };
+                mthFee.Invoke(objDcl, objArgs);
+                Assert.Equal(10m, Convert.ToDecimal(Assert.Single(((DataTable)objArgs[4]).Rows.Cast<DataRow>())["totalmoney_dec"]));
+                objArgs = new object[] { strReg, null };
+                Assert.True((long)typDcl.GetMethod("m_lngRptEveryDayBillPatientInHjalririaCount").Invoke(objDcl, objArgs) > 0);
+                Assert.Equal(2, Convert.ToInt32(Assert.Single(((DataTable)objArgs[1]).Rows.Cast<DataRow>())["inpatientcount_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+        [Fact]
         public void APatientIsFoundByTheEndOfTheInpatientNumberWithTheRegisterToHandOn()
         {
             // 查找病人 (236 frmCommonFind, opened by name by 医保住院管理 1948's 查找病人): the patient's latest register is found by the end

@@ -812,5 +812,66 @@ values (?, '0000001', ?, ?, 2, 'D1', ?, 1, 1, ?)", lngSeries++, strStore, objLin
             Assert.True((long)s_objCall(p_objDomain, p_strMethod, objArgs) > 0);
             return objArgs[1];
         }
+
+        [Fact]
+        public void ApplicationReportValueIsReadFromItsEcgReportOrItsFormContent()
+        {
+            // 279 clsDataQuery.m_mthGetReportValue: an ECG application's report row with the applying doctor; a form report's control contents.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into ar_common_apply (applyid, reportid, doctorname) values ('T43A1', 'T43R1', 'Dr 43'), ('T43A2', 'T43R2', 'Dr 43')");
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ris_ecg_report (report_id_chr, modify_dat, check_dat, report_dat, patient_name_vchr,
+  is_inpatient_int, status_int, heart_rate_vchr, qrs_vchr) values ('T43R1', timestamp '2026-12-15 08:00:00', timestamp '2026-12-15 07:30:00', timestamp '2026-12-15 08:00:00', 'ECG 43', 0, 1, '72', '0.08')");
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into ar_content (recordid, controlid, ctl_content) values ('T43R2', 'm_txtFinding', 'normal'), ('T43R2', 'm_txtAdvice', 'none')");
+            try
+            {
+                jalmeDor.Mt.Ris.Gui.clsDataQuery objQuery = new jalmeDor.Mt.Ris.Gui.clsDataQuery();
+                object objValue = null;
+                Assert.True(objQuery.m_mthGetReportValue("T43A1", "1", ref objValue) > 0);
+                jalmeDor.Ris.ValueObject.clsRIS_CardiogramReport_VO objEcg = (jalmeDor.Ris.ValueObject.clsRIS_CardiogramReport_VO)objValue;
+                Assert.Equal(new[] { "72", "0.08", "Dr 43", "2026-12-15 07:30:00" }, new[] { objEcg.m_strHEART_RATE_VCHR, objEcg.m_strQRS_VCHR, objEcg.m_strApplyDoctorName, objEcg.m_strCHECK_DAT });
+                Assert.True(objQuery.m_mthGetReportValue("T43A2", "4", ref objValue) > 0);
+                Assert.Equal(new[] { "m_txtAdvice:none", "m_txtFinding:normal" },
+                    ((jalmeDor.Ris.ValueObject.clsGLS_DetailReocrdInfo_VO[])objValue).Select(v => v.ControlID + ":" + v.Ctl_Content).ToArray());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_content where recordid = 'T43R2'");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_ecg_report where report_id_chr = 'T43R1'");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid in ('T43A1', 'T43A2')");
+            }
+        }
+
+        [Fact]
+        public void PathologyReportsAreReadFromThePathologySystemsExportForThePatient()
+        {
+            // 279 clsCtl_CheckResult.m_mthGetPathologyContent: the export at the address of setting PATHOLOGY.XMLURL, one file per card number.
+            s_mthLoginAsAdmin();
+            string strFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jd-pathology-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(strFolder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(strFolder, "T43CARD1.xml"), @"<Reports><Report CheckNo=""P43"" ApplyNo=""A43"" CheckName=""Gastric biopsy"" CheckDate=""2026-12-14 10:30:00"">"
+                + @"<Item name=""病理诊断"">chronic gastritis</Item></Report></Reports>", System.Text.Encoding.UTF8);
+            DataTable dtbOld;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select value_vchr from t_sys_config where type_vchr = 'PATHOLOGY' and code_vchr = 'XMLURL' and hjalririaid_chr = '0000001'", out dtbOld);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_sys_config set value_vchr = ? where type_vchr = 'PATHOLOGY' and code_vchr = 'XMLURL' and hjalririaid_chr = '0000001'",
+                new Uri(strFolder + "/").AbsoluteUri);
+            try
+            {
+                object objCtl = s_objDomain(typeof(jalmeDor.Mt.Ris.Gui.clsDataQuery), "jalmeDor.Mt.Ris.Gui.clsCtl_CheckResult");
+                object[] objArgs = { "T43CARD1", null };
+                s_objCall(objCtl, "m_mthGetPathologyContent", objArgs);
+                jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO objReport = ((jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[])objArgs[1]).Single();
+                Assert.Equal(new[] { "P43", "Gastric biopsy", "2026-12-14 10:30", "<Item name=\"病理诊断\">chronic gastritis</Item>" },
+                    new[] { objReport.m_strCheckNo, objReport.m_strCheckName, objReport.m_dtmCheckDate.ToString("yyyy-MM-dd HH:mm"), objReport.m_strCheckContent });
+                objArgs = new object[] { "T43CARD2", null };
+                s_objCall(objCtl, "m_mthGetPathologyContent", objArgs);
+                Assert.Empty((jalmeDor.Ris.ValueObject.clsEMR_CheckInterfaceVO[])objArgs[1]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_sys_config set value_vchr = ? where type_vchr = 'PATHOLOGY' and code_vchr = 'XMLURL' and hjalririaid_chr = '0000001'",
+                    dtbOld.Rows[0][0].ToString());
+                System.IO.Directory.Delete(strFolder, true);
+            }
+        }
     }
 }

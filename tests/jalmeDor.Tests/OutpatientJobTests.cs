@@ -1253,5 +1253,159 @@ namespace jalmeDor.Tests
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_def where rptid_chr = ?", strRpt);
             }
         }
+
+        [Fact]
+        public void EmergencyRegistrationsAreCountedPerDepartmentAndTheChargedRecipeIsInTheMedicineStatistics()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "急诊统计");
+            string strRecipeID = "E" + strCardID, strItemID = "T45F" + strCardID.Substring(6);
+            string strToday = DateTime.Now.ToString("yyyy-MM-dd");
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientid_chr, patientcardid_chr, registerdate_dat,
+                    diagdept_chr, registertypeid_chr, flag_int, recorddate_dat) values (?, ?, ?, ?, sysdate, '0000201', 'T45E', 1, sysdate)", "E" + strCardID, strHjalririaID, strPatientID, strCardID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdept_chr, diagdr_chr, pstauts_int, recorddate_dat)
+                    values (?, ?, ?, '0000201', '0000001', 2, sysdate)", strRecipeID, strHjalririaID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede (outpatrecipedeid_chr, outpatrecipeid_chr, hjalririaid_chr, itemid_chr, itemname_vchr, tolqty_dec, tolprice_mny, medstoreid_chr)
+                    values (?, ?, ?, ?, '急诊统计药', 6, 4.5, '0043')", strRecipeID, strRecipeID, strHjalririaID, strItemID);
+
+                var objSvc = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsSvc_DoctorReport_Query>();
+                int intCar, intOPS;
+                DataTable dtbEmer;
+                Assert.True(objSvc.m_lngGetOPDeptEmerLog(strHjalririaID, strToday, strToday, strHjalririaID, new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>(),
+                    new System.Collections.Generic.List<string> { "T45E" }, out intCar, out intOPS, out dtbEmer) > 0);
+                DataRow drDept = dtbEmer.Rows.Cast<DataRow>().Single();
+                Assert.Equal("门诊内科", drDept["deptname_vchr"].ToString());
+                Assert.Equal(1, Convert.ToInt32(drDept["nums"]));
+
+                // 门诊用药 of 门诊内科: the charged recipe's medicine, not yet printed; once printed it is no longer under 未打印
+                var lstDept = new System.Collections.Generic.List<clsDepartmentVO> { new clsDepartmentVO { strDeptID = "0000201" } };
+                DataTable dtbMed;
+                objSvc.m_lngTreatMedListsReport(strHjalririaID, 0, 2, lstDept, strToday, strToday, strHjalririaID, out dtbMed);
+                Assert.Equal(6m, Convert.ToDecimal(dtbMed.Rows.Cast<DataRow>().Single(r => r["itemid_chr"].ToString() == strItemID)["tolqty_dec"]));
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_outpatientrecipe set centerprinted_int = 1 where outpatrecipeid_chr = ?", strRecipeID);
+                objSvc.m_lngTreatMedListsReport(strHjalririaID, 0, 2, lstDept, strToday, strToday, strHjalririaID, out dtbMed);
+                Assert.DoesNotContain(dtbMed.Rows.Cast<DataRow>(), r => r["itemid_chr"].ToString() == strItemID);
+                DataTable dtbPrint;
+                objSvc.m_lngOpRecipePrintReport(strHjalririaID, 1, 1, "0043", lstDept, strToday, strToday, strHjalririaID, out dtbPrint);
+                Assert.Equal(4.5m, Convert.ToDecimal(dtbPrint.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID)["tolprice_mny"]));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void OnlinePaidRecipeIsListedWithItsDiagnosisAndLinesAndKeepsItsExpressWaybill()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "网上处方");
+            string strRecipeID = "W" + strCardID, strOrderNo = "WX" + strCardID;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientcasehis (casehisid_chr, hjalririaid_chr, patientid_chr, diag_vchr) values (?, ?, ?, '上呼吸道感染')",
+                    strRecipeID, strHjalririaID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, casehisid_chr, diagdept_chr, diagdr_chr, pstauts_int, recorddate_dat)
+                    values (?, ?, ?, ?, '0000201', '0000001', 2, sysdate)", strRecipeID, strHjalririaID, strPatientID, strRecipeID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede (outpatrecipedeid_chr, outpatrecipeid_chr, hjalririaid_chr, rowno_chr, itemid_chr, itemname_vchr, tolqty_dec, tolprice_mny)
+                    values (?, ?, ?, '1', 'T45W', '网上处方药', 2, 3.5)", strRecipeID, strRecipeID, strHjalririaID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_web_orderinfo (orderno_vchr, hjalririaid_vchr, type_int, paytime_dat, totalmoney_dec, outpatientrecipelist_vchr, wxtransactionid_vchr)
+                    values (?, ?, 1, sysdate, 3.5, ?, ?)", strOrderNo, strHjalririaID, "X1," + strRecipeID, strOrderNo);
+
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+                string strBegin = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss"), strEnd = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss");
+                DataTable dtbOnline;
+                Assert.True(objDomain.m_lngGetOnlineChargeData(strBegin, strEnd, "bankcardno", strCardID, out dtbOnline) > 0);
+                Assert.Equal(strOrderNo, dtbOnline.Rows.Cast<DataRow>().Single()["orderno_vchr"].ToString());
+                objDomain.m_lngGetOnlineChargeData(strBegin, strEnd, "name", "不是此人", out dtbOnline);
+                Assert.Equal(0, dtbOnline.Rows.Count);
+
+                DataTable dtbRecipe, dtbDiag, dtbFee;
+                objDomain.m_lngGetOnlineChargeDetail("", strRecipeID, out dtbRecipe, out dtbDiag, out dtbFee);
+                Assert.Equal("网上处方", dtbRecipe.Rows[0]["patientname"].ToString());
+                Assert.Equal("上呼吸道感染", dtbDiag.Rows.Cast<DataRow>().Single()["diag_vchr"].ToString());
+                Assert.Equal(3.5m, Convert.ToDecimal(dtbFee.Rows.Cast<DataRow>().Single()["tolprice_mny"]));
+
+                // the waybill is kept with the recipe; a second one replaces it
+                Assert.True(objDomain.m_lngSaveExpressInfo("SF", "SF0001", strRecipeID) > 0);
+                Assert.True(objDomain.m_lngSaveExpressInfo("SF", "SF0002", strRecipeID) > 0);
+                objDomain.m_lngGetOnlineChargeData(strBegin, strEnd, "rxno", strRecipeID, out dtbOnline);
+                Assert.Equal("SF0002", dtbOnline.Rows.Cast<DataRow>().Single()["expressno_vchr"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_recipeexpress where outpatrecipeid_chr = ?", strRecipeID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strOrderNo);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void InjuryCardIsFoundAuditedAsReportedAndExportedAndFeverVisitsAreThoseAboveTheTemperature()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "发热伤害");
+            string strInjuryID = "I" + strCardID;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_injury_card_his (id_card, hjalririaid_chr, status_int, nm_case, num_age, nm_street, note_diagnose, createid, nm_create, tm_create)
+                    values (?, ?, 0, '发热伤害', '35岁', '东风路1号', '左前臂擦伤', '0000001', '系统管理员', sysdate)", strInjuryID, strHjalririaID);
+                var objSelect = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsProductDamageSelect_Svc>();
+                string strToday = DateTime.Now.ToShortDateString();
+                DataTable dtbCard;
+                Assert.True(objSelect.m_lngQueryInjuryCard(strToday, strToday, "", "0000001", "东风路", 30, 40, "发热伤害", strHjalririaID, out dtbCard) > 0);
+                Assert.Equal("系统管理员", dtbCard.Rows.Cast<DataRow>().Single()["lastname_vchr"].ToString());
+                objSelect.m_lngQueryInjuryCard(strToday, strToday, "", "", "", 40, 50, "发热伤害", strHjalririaID, out dtbCard);
+                Assert.Equal(0, dtbCard.Rows.Count);
+                DataTable dtbUnreported;
+                objSelect.m_lngQueryUnReportInjury(strToday, strToday, "发热伤害", "", strHjalririaID, out dtbUnreported);
+                Assert.Equal(1, dtbUnreported.Rows.Count);
+
+                // 审核上报: the card read into its VO is marked reported by the auditor and leaves the unreported list
+                clsINJURY_CARD_HISVO objCard;
+                objSelect.m_lngQuerySingleRecordByCardIDToVO(strInjuryID, true, strHjalririaID, out objCard);
+                Assert.Equal("左前臂擦伤", objCard.m_strNOTE_DIAGNOSE);
+                objCard.m_strUPDATEID = objCard.m_strAUDITID = "0000001";
+                objCard.m_strNM_UPDATE = "系统管理员";
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsProductDamage_Svc>().m_lngUpdateInfo(objCard, 1, strHjalririaID) > 0);
+                objSelect.m_lngQueryUnReportInjury(strToday, strToday, "发热伤害", "", strHjalririaID, out dtbUnreported);
+                Assert.Equal(0, dtbUnreported.Rows.Count);
+                DataTable dtbExport;
+                objSelect.m_lngQueryExportDataByIDCard(strInjuryID + ",NONE", strHjalririaID, out dtbExport);
+                Assert.Equal(51, dtbExport.Columns.Count);
+                Assert.Equal("1", dtbExport.Rows.Cast<DataRow>().Single()["dd_audit"].ToString());
+
+                // 发热门诊: of the patient's two visits only the 38.5 one is at or above 37.3, with its recipe line
+                foreach (string strTemperature in new[] { "38.5", "36.6" })
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientcasehis (casehisid_chr, hjalririaid_chr, patientid_chr, temperature_chr, recorddate_dat) values (?, ?, ?, ?, sysdate)",
+                        "F" + strTemperature + strCardID, strHjalririaID, strPatientID, strTemperature);
+                }
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, casehisid_chr, pstauts_int, recorddate_dat)
+                    values (?, ?, ?, ?, 2, sysdate)", "F" + strCardID, strHjalririaID, strPatientID, "F38.5" + strCardID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientpwmrecipede (outpatrecipedeid_chr, outpatrecipeid_chr, hjalririaid_chr, itemid_chr, itemname_vchr)
+                    values (?, ?, ?, 'T45F', '退热药')", "F" + strCardID, "F" + strCardID, strHjalririaID);
+                var lstFormat = new System.Collections.Generic.List<string[]> { new[] { "and b.patientcardid_chr  like ? ", "%" + strCardID + "%" } };
+                string strFrom = DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", strTo = DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59";
+                DataTable dtbFever, dtbFeverRecipe;
+                objSelect.m_lngFeverPatient(strFrom, strTo, strHjalririaID, "H1", "测试医院", lstFormat, 37.3, out dtbFever);
+                Assert.Equal("38.5", dtbFever.Rows.Cast<DataRow>().Single()["temperature_chr"].ToString());
+                objSelect.m_lngFeverPatientCF(strFrom, strTo, strHjalririaID, "H1", "测试医院", lstFormat, 37.3, out dtbFeverRecipe);
+                Assert.Equal("退热药", dtbFeverRecipe.Rows.Cast<DataRow>().Single()["p7806"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_injury_card_his where id_card = ?", strInjuryID);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
     }
 }

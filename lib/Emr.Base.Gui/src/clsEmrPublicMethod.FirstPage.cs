@@ -34,6 +34,14 @@ namespace jalmeDor.Emr.Base.Gui
         }
 
         /// <summary>
+        /// 没有权限时的提示(中间层返回 -40)
+        /// </summary>
+        public static void s_mthShowNotPermitMessage()
+        {
+            ShowInformationMessageBox("对不起，您没有权限修改！");
+        }
+
+        /// <summary>
         /// 编辑状态在窗体标题上的说明
         /// </summary>
         public static string s_strFormEditStatusText(enmFormEditStatus p_enmStatus)

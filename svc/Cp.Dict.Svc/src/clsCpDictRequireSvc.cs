@@ -147,28 +147,44 @@ values (?, ?, ?, to_date(?, 'yyyy-mm-dd hh24:mi:ss'), 1)", strCpId, p_strHjalrir
                 string strSeq = vo.strOrderSeq;
                 if (string.IsNullOrEmpty(strSeq))
                 {
-                    DataTable dtb;
-                    lngRes = clsParameterSqlTool.s_lngQuery(@"select lpad(to_char(nvl(max(to_number(orderseq_vchr)), 0) + 1), 12, '0') from t_cp_order where hjalririaid_chr = ?", out dtb, p_strHjalririaID);
-                    if (lngRes < 0 || dtb.Rows.Count == 0) return -1;
-                    strSeq = dtb.Rows[0][0].ToString();
+                    strSeq = s_strNextOrderSeq(p_strHjalririaID);
+                    if (strSeq == null) return -1;
                 }
-                decimal dmlUse;
-                object objUse = decimal.TryParse(vo.m_strUSE_DEC, out dmlUse) ? (object)dmlUse : null;
-                decimal dmlGet;
-                object objGet = decimal.TryParse(vo.m_strGET_DEC, out dmlGet) ? (object)dmlGet : null;
-                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_cp_order (orderseq_vchr, hjalririaid_chr, cpid_vchr, ordernodeno_int, recipeno_int, executetype_int,
+                lngRes = s_lngInsertOrder(strSeq, p_strCpId, intNode, vo, p_strHjalririaID);
+            }
+            return lngRes < 0 ? lngRes : 1;
+        }
+
+        /// <summary>
+        /// 阶段医嘱的新序号: 全院最大序号 + 1, 12 位
+        /// </summary>
+        internal static string s_strNextOrderSeq(string p_strHjalririaID)
+        {
+            DataTable dtb;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select lpad(to_char(nvl(max(to_number(orderseq_vchr)), 0) + 1), 12, '0') from t_cp_order where hjalririaid_chr = ?", out dtb, p_strHjalririaID);
+            return lngRes < 0 || dtb.Rows.Count == 0 ? null : dtb.Rows[0][0].ToString();
+        }
+
+        /// <summary>
+        /// 写入一条阶段医嘱(t_cp_order)
+        /// </summary>
+        internal static long s_lngInsertOrder(string strSeq, string p_strCpId, int intNode, clsCpOrderDict_VO vo, string p_strHjalririaID)
+        {
+            decimal dmlUse;
+            object objUse = decimal.TryParse(vo.m_strUSE_DEC, out dmlUse) ? (object)dmlUse : null;
+            decimal dmlGet;
+            object objGet = decimal.TryParse(vo.m_strGET_DEC, out dmlGet) ? (object)dmlGet : null;
+            return clsParameterSqlTool.s_lngExecute(@"insert into t_cp_order (orderseq_vchr, hjalririaid_chr, cpid_vchr, ordernodeno_int, recipeno_int, executetype_int,
        orderdicid_chr, name_vchr, dosage_dec, dosageunit_chr, use_dec, get_dec, getunit_chr, freqid_chr, dosetype_chr, usageid_chr,
        sampleid_vchr, partid_vchr, isneedfeel, ratetype_int, outgetmeddays_int, attachtimes_int, exetimes_vchr, remark_vchr, cnid_chr,
        explain_chr, ifparentid_int, oneuse_dec, dosagerate_dec, ipnoqtyflag_int)
 values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                    strSeq, p_strHjalririaID, p_strCpId, intNode, vo.m_intRecipenNo, vo.m_intEXECUTETYPE_INT,
-                    vo.m_strORDERDICID_CHR, string.IsNullOrEmpty(vo.m_strOrderdicName) ? vo.m_strOrderName : vo.m_strOrderdicName, (decimal)vo.m_fltDOSAGE_DEC,
-                    string.IsNullOrEmpty(vo.m_strUSEUNIT_CHR) ? vo.m_strDOSAGEUNIT_CHR : vo.m_strUSEUNIT_CHR, objUse, objGet, vo.m_strGETUNIT_CHR, vo.m_strFREQID_CHR,
-                    vo.m_strDosetypeName, vo.m_strDOSETYPE_CHR, vo.m_strSAMPLEID_VCHR, vo.m_strPARTID_VCHR, vo.m_intISNEEDFEEL, vo.m_intRateType,
-                    vo.m_intOUTGETMEDDAYS_INT, vo.m_intATTACHTIMES_INT, vo.m_strExecTime, vo.m_strRemark, vo.cnid_chr, vo.explain_chr,
-                    vo.m_intIFPARENTID_INT, vo.m_dmlOneUse, vo.m_dmlDosageRate, vo.m_intIPNOQTYFLAG_INT);
-            }
-            return lngRes < 0 ? lngRes : 1;
+                strSeq, p_strHjalririaID, p_strCpId, intNode, vo.m_intRecipenNo, vo.m_intEXECUTETYPE_INT,
+                vo.m_strORDERDICID_CHR, string.IsNullOrEmpty(vo.m_strOrderdicName) ? vo.m_strOrderName : vo.m_strOrderdicName, (decimal)vo.m_fltDOSAGE_DEC,
+                string.IsNullOrEmpty(vo.m_strUSEUNIT_CHR) ? vo.m_strDOSAGEUNIT_CHR : vo.m_strUSEUNIT_CHR, objUse, objGet, vo.m_strGETUNIT_CHR, vo.m_strFREQID_CHR,
+                vo.m_strDosetypeName, vo.m_strDOSETYPE_CHR, vo.m_strSAMPLEID_VCHR, vo.m_strPARTID_VCHR, vo.m_intISNEEDFEEL, vo.m_intRateType,
+                vo.m_intOUTGETMEDDAYS_INT, vo.m_intATTACHTIMES_INT, vo.m_strExecTime, vo.m_strRemark, vo.cnid_chr, vo.explain_chr,
+                vo.m_intIFPARENTID_INT, vo.m_dmlOneUse, vo.m_dmlDosageRate, vo.m_intIPNOQTYFLAG_INT);
         }
 
         /// <summary>

@@ -149,12 +149,9 @@ namespace jalmeDor.Cp.Opr.Svc
         }
 
         /// <summary>
-        /// 病人一次住院中开始于时间段内的医嘱
+        /// 病人医嘱(t_opr_bih_order)以本窗医嘱列名读出: 病人扩展ID、住院次数、医嘱序号(医嘱ID)...
         /// </summary>
-        [AutoComplete]
-        public long m_lngGetPatientOrder(string strStart, string strEnd, string strPatientId, int intVisit, out DataTable dtResult)
-        {
-            return clsParameterSqlTool.s_lngQuery(@"select nvl(p.extendid_vchr, p.patientid_chr) patient_id, r.inpatientcount_int visit_id, o.orderid_chr order_no, 1 order_sub_no,
+        internal const string c_strPatientOrderSql = @"select nvl(p.extendid_vchr, p.patientid_chr) patient_id, r.inpatientcount_int visit_id, o.orderid_chr order_no, 1 order_sub_no,
        o.startdate_dat start_date_time, o.stopdate_dat stop_date_time, decode(o.stopdate_dat, null, '0', '1') start_stop_indicator,
        to_char(o.executetype_int) repeat_indicator, o.ordercateid_chr order_class, o.name_vchr order_text, o.orderdicid_chr order_code,
        o.dosage_dec dosage, o.dosageunit_chr dosage_units, o.dosetypename_chr administration, null duration, null duration_units,
@@ -164,7 +161,15 @@ namespace jalmeDor.Cp.Opr.Svc
        '1' billing_attr, '1' drug_billing_attr, null order_print_indicator, o.postdate_dat processing_date_time
   from t_opr_bih_order o
   join t_opr_bih_register r on r.registerid_chr = o.registerid_chr
-  join t_bse_patient p on p.patientid_chr = r.patientid_chr
+  join t_bse_patient p on p.patientid_chr = r.patientid_chr";
+
+        /// <summary>
+        /// 病人一次住院中开始于时间段内的医嘱
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientOrder(string strStart, string strEnd, string strPatientId, int intVisit, out DataTable dtResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(c_strPatientOrderSql + @"
  where nvl(p.extendid_vchr, p.patientid_chr) = ? and r.inpatientcount_int = ?
    and o.startdate_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')
  order by o.startdate_dat, o.orderid_chr", out dtResult, strPatientId, intVisit, strStart, strEnd);

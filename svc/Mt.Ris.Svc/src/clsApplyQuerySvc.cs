@@ -109,6 +109,33 @@ namespace jalmeDor.Mt.Ris.Svc
                  order by applydate_dat", out p_strApplyDateArr, out p_strApplyIDArr, p_strPatientID);
         }
 
+        /// <summary>
+        /// 申请单的报告(ar_common_apply.reportid): 类型 1 心电图 t_ris_ecg_report, 2 脑电图 t_ris_eeg_report, 3 TCD t_ris_tcd_report
+        /// (一行, 带申请医生 doctorname; TCD 另带病人的诊疗卡号), 4/5 报告表单各控件的内容 ar_content (controlid, ctl_content)
+        /// </summary>
+        [AutoComplete]
+        public long m_mthGetReportValue(string p_strApplyID, string p_strTypeID, out DataTable p_dtResult)
+        {
+            p_dtResult = new DataTable();
+            switch (p_strTypeID)
+            {
+                case "1":
+                case "2":
+                    return clsParameterSqlTool.s_lngQuery("select r.*, a.doctorname from ar_common_apply a join " + (p_strTypeID == "1" ? "t_ris_ecg_report" : "t_ris_eeg_report")
+                        + " r on r.report_id_chr = a.reportid where a.applyid = ?", out p_dtResult, p_strApplyID);
+                case "3":
+                    return clsParameterSqlTool.s_lngQuery(@"select r.*, a.doctorname,
+       (select min(pc.patientcardid_chr) from t_bse_patientcard pc where pc.patientid_chr = r.patient_id_chr) as patientcardid_chr
+  from ar_common_apply a join t_ris_tcd_report r on r.report_id_chr = a.reportid where a.applyid = ?", out p_dtResult, p_strApplyID);
+                case "4":
+                case "5":
+                    return clsParameterSqlTool.s_lngQuery("select controlid, ctl_content from ar_content where recordid = (select reportid from ar_common_apply where applyid = ?) order by controlid",
+                        out p_dtResult, p_strApplyID);
+                default:
+                    return 0;
+            }
+        }
+
         private static long m_lngGetDatesAndIDs(string p_strSQL, out string[] p_strDateArr, out string[] p_strIDArr, params object[] p_objValues)
         {
             DataTable dtbResult;
