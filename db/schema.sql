@@ -10804,3 +10804,17 @@ create table if not exists t_opr_medbadnesscardmed (
     hjalririaid_chr                varchar(10) not null,
     primary key (seqid_vchr, rowno_int, hjalririaid_chr)
 );
+
+
+-- 临床路径节点的检验/检查申请项目(088 生成申请单 -> Cp.Opr.Svc m_lngGenerateOrderEntry): 病人在该节点申请了路径的哪些项目(important_int 1: 路径重要项目)
+create table if not exists t_opr_cp_nodeorderentry (
+    registerid_chr     varchar(20) not null,
+    hjalririaid_chr    varchar(10) not null,
+    cpid_vchr          varchar(20) not null,
+    cpnodeno_int       numeric(4) not null,
+    itemcode_vchr      varchar(50) not null,
+    itemname_vchr      varchar(200),
+    important_int      numeric(1) default 0,
+    entry_dat          timestamp,
+    primary key (registerid_chr, hjalririaid_chr, cpid_vchr, cpnodeno_int, itemcode_vchr)
+);

@@ -436,7 +436,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         }
         private partial class clsPrintLine159 : jalmeDor.Emr.Base.Gui.clsPrintLineBase
         {
-            private object[] m_objDataArr;
         }
         #endregion
 

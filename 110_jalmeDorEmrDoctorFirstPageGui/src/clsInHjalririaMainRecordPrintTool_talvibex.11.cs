@@ -17,7 +17,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// <summary>
         /// 压疮风险评估表
         /// </summary>
-        private class clsPrintLine159 : clsPrintLineBase
+        private partial class clsPrintLine159 : clsPrintLineBase
         {
 
             #region 成员变量

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Emr.ValueObject;
-using jalmeDor.Emr.ValueObject.FirstPage;
 using System.Windows.Forms;
 using jalmeDor.Emr.Control;
 

@@ -4,20 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
-using jalmeDor.Emr.Doctor.Src.Gui.FirstPage.InHos;
-using jalmeDor.Emr.Doctor.Src.Gui.FirstPage.Common;
 
-using jalmeDor.Emr.Global.Gui;
-using jalmeDor.Emr.Global.Sql.SqlAccess.FirstPage; 
 using jalmeDor.Base.Control;
 using jalmeDor.Emr.Control;
-using jalmeDor.Emr.Control.Common;
-using jalmeDor.Emr.Control.Gui;
 using jalmeDor.Emr.ValueObject;
 using jalmeDor.Emr.IWcf;
-using jalmeDor.Emr.Global.Wcf;
-using jalmeDor.Emr.Global.Info;
-using jalmeDor.Emr.ValueObject.Common;
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 {
     /// <summary>

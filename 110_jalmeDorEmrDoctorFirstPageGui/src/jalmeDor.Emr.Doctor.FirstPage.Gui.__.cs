@@ -1,19 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Emr.Doctor.Gui;
 using System.Drawing.Printing;
 using jalmeDor.Emr.Base.Gui;
 using jalmeDor.Base.Control;
-using Pub.PrintPreview;
 using jalmeDor;
 using jalmeDor.Emr;
-using jalmeDor.Emr.Comm.WcfProcess;
-using jalmeDor.Emr.Comm.WcfQuery;
 using System.ServiceModel;
-using Emr.Enum;
-using Emr.ValueObject;
-using jalmeDor.Emr.IWcf.Doctor;
 using jalmeDor.Emr.IWcf;
 
 namespace jalmeDor.Emr.Doctor.FirstPage.Gui

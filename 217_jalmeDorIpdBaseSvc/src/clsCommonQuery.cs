@@ -296,6 +296,21 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
+        /// 人员角色: 员工的各角色(t_sys_emprolemap, t_sys_role), 列同基本信息的员工角色查询
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpRole(IPrincipal p_objPrincipal, string EmpID, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.mapid_chr, a.typeid_chr, a.empid_chr, a.roleid_chr, b.name_vchr, b.desc_vchr, b.deptid_chr
+  from t_sys_emprolemap a, t_sys_role b
+ where a.roleid_chr = b.roleid_chr
+   and a.empid_chr = ?
+   and a.hjalririaid_chr = ?
+   and b.hjalririaid_chr = a.hjalririaid_chr
+ order by a.roleid_chr", out dt, EmpID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 预交金单据号可否使用: 没有有效预交金用过这个单据号时为真
         /// </summary>
         [AutoComplete]

@@ -115,8 +115,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     idpSummaryInfo[0].Value = strDatFrom;
                     idpSummaryInfo[1].Value = strDatTo;
                     idpSummaryInfo[2].Value = p_strHjalririaId;
-                    idpSummaryInfo[3].Value = p_strHjalririaId;
-                    idpSummaryInfo[4].Value = strRecEmpID;
+                    idpSummaryInfo[3].Value = strRecEmpID;
+                    idpSummaryInfo[4].Value = p_strHjalririaId;
                 }
                 else
                 {
@@ -197,9 +197,9 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         idpSummaryInfo[1].Value = strDatFrom;
                         idpSummaryInfo[2].Value = strDatTo;
                         idpSummaryInfo[3].Value = p_strHjalririaId;
-                        idpSummaryInfo[4].Value = p_strHjalririaId;
+                        idpSummaryInfo[4].Value = strRecEmpID;
                         idpSummaryInfo[5].Value = p_strHjalririaId;
-                        idpSummaryInfo[6].Value = strRecEmpID;
+                        idpSummaryInfo[6].Value = p_strHjalririaId;
                     }
                     else
                     {

@@ -509,6 +509,57 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void StageLabRequestGoesToTheLabWithItsPatientsSampleAndTheExamRequestToTheExamDepartment()
+        {
+            // 088's 生成申请单: the checked lab items of one sample make one LIS application with its items, the patient on its sample;
+            // the checked exam items of one class make one exam request (ar_common_apply) naming them as its parts.
+            s_mthLoginAsAdmin();
+            string strPatientId = "LQ" + DateTime.Now.Ticks % 100000000;
+            global::Cp.Opr.Svc.Inf_clsCpOprDalvariaRequired_Svc objSvc = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOprDalvariaRequired_Svc>();
+            try
+            {
+                Assert.True(objSvc.m_lngSaveLisReq(new Cp.ValueObject.clsLabTestMaster_VO { m_strPATIENT_ID = strPatientId, m_strNAME = "李四", m_strSEX = "女", m_decAGE = 61,
+                    m_strSPECIMEN = "血清", m_strREQUESTED_DATE_TIME = "2026-12-15 08:30:00", m_strORDERING_DEPT = "0000102", m_strPERFORMED_BY = "0000102", m_strTEST_CAUSE = "术前",
+                    m_decPRIORITY_INDICATOR = 1 }, new System.Collections.ArrayList { new Cp.ValueObject.clsClinic_Item_dict_VO { m_strITEM_CODE = "000001", m_strITEM_NAME = "谷丙转氨酶" },
+                    new Cp.ValueObject.clsClinic_Item_dict_VO { m_strITEM_CODE = "000002", m_strITEM_NAME = "谷草转氨酶" } }) > 0);
+                System.Data.DataTable dtb;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(@"select a.check_content_vchr, a.sample_type_id_chr, a.emergency_int, s.patient_name_vchr,
+                    (select count(*) from t_opr_lis_app_check_item i where i.application_id_chr = a.application_id_chr) items
+                    from t_opr_lis_sample s join t_opr_lis_app_sample_relation r on r.sample_id_chr = s.sample_id_chr join t_opr_lis_application a on a.application_id_chr = r.application_id_chr
+                    where s.patientid_chr = ?", out dtb, strPatientId);
+                System.Data.DataRow dr = dtb.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("谷丙转氨酶,谷草转氨酶 01 1 李四 2", dr[0] + " " + dr[1] + " " + dr[2] + " " + dr[3] + " " + dr[4]);
+                Assert.True(objSvc.m_lngSaveCheckReq(new Cp.ValueObject.clsEXAM_MASTER_VO { m_strPATIENT_ID = strPatientId, m_strNAME = "李四", m_strSEX = "女", m_strEXAM_CLASS = "DR",
+                    m_strEXAM_SUB_CLASS = "胸部正位", m_strCLIN_DIAG = "急性阑尾炎", m_strREQ_DATE_TIME = "2026-12-15 08:30:00", m_strREQ_PHYSICIAN = "系统管理员", m_strREQ_DEPT = "0000102" },
+                    new System.Collections.ArrayList { new Cp.ValueObject.clsClinic_Item_dict_VO { m_strITEM_CODE = "P0001", m_strITEM_NAME = "胸部正位" } }) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select applytitle || ' ' || diagnosepart || ' ' || diagnose from ar_common_apply where patientid_chr = ?", out dtb, strPatientId);
+                Assert.Equal("DR 胸部正位 急性阑尾炎", dtb.Rows.Cast<System.Data.DataRow>().Single()[0].ToString());
+                // The stage's node mapping: an item requested again is kept once, with its importance.
+                global::Cp.Opr.Svc.Inf_clsCpOprDalvariaSupported_Svc objSupported = clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpOprDalvariaSupported_Svc>();
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.True(objSupported.m_lngGenerateOrderEntry(strPatientId, "0000000002", 1, new System.Collections.ArrayList {
+                        new Cp.ValueObject.clsCpOrderDict_VO { m_strORDERDICID_CHR = "000001", m_strOrderName = "谷丙转氨酶", m_strExecTime = "1" },
+                        new Cp.ValueObject.clsCpOrderDict_VO { m_strORDERDICID_CHR = "P0001", m_strOrderName = "胸部正位", m_strExecTime = "0" } }, "0000001") > 0);
+                }
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select itemname_vchr || ' ' || important_int from t_opr_cp_nodeorderentry where registerid_chr = ? order by itemcode_vchr", out dtb, strPatientId);
+                Assert.Equal(new[] { "谷丙转氨酶 1", "胸部正位 0" }, dtb.Rows.Cast<System.Data.DataRow>().Select(d => d[0].ToString()));
+            }
+            finally
+            {
+                System.Action<string> mthRun = strSql => jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strPatientId);
+                mthRun(@"delete from t_opr_lis_app_check_item where application_id_chr in (select r.application_id_chr from t_opr_lis_app_sample_relation r
+                    join t_opr_lis_sample s on s.sample_id_chr = r.sample_id_chr where s.patientid_chr = ?)");
+                mthRun(@"delete from t_opr_lis_application where application_id_chr in (select r.application_id_chr from t_opr_lis_app_sample_relation r
+                    join t_opr_lis_sample s on s.sample_id_chr = r.sample_id_chr where s.patientid_chr = ?)");
+                mthRun("delete from t_opr_lis_app_sample_relation where sample_id_chr in (select sample_id_chr from t_opr_lis_sample where patientid_chr = ?)");
+                mthRun("delete from t_opr_lis_sample where patientid_chr = ?");
+                mthRun("delete from ar_common_apply where patientid_chr = ?");
+                mthRun("delete from t_opr_cp_nodeorderentry where registerid_chr = ?");
+            }
+        }
+
+        [Fact]
         public void RequestItemVariationsAreRecordedWithTheirTypeAndReason()
         {
             // 088's frmNodeOrderItemVariation 保存: each pathway item dropped from or added to the lab/exam requests is recorded for the stage.

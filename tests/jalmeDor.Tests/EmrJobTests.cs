@@ -1869,7 +1869,7 @@ namespace jalmeDor.Tests
                         intPages++;
                     } while (objPageArgs.HasMorePages && intPages < 6);
                     objPrint.m_mthEndPrint(objPrintArgs);
-                    Assert.InRange(intPages, 1, 5);
+                    Assert.Equal(2, intPages);
                     int intDrawn = 0;
                     for (int x = 0; x < bmpPage.Width; x += 4)
                         for (int y = 0; y < bmpPage.Height; y += 4)

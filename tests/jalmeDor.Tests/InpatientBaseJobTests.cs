@@ -1020,5 +1020,123 @@ values (? || 'a', '0000001', '0000392', ?, 'A39', 1, 3), (? || 'b', '0000001', '
                 s_mthRemoveAdmission(strRegisterID);
             }
         }
+
+        [Fact]
+        public void ThePatientQueryGivesTheCodesOfTheDiagnosisNamesAndADischargesDiagnosesInTheirOrder()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(8);
+            string strHosp = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strReg = "ICD" + strKey;
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_aid_icd10 (icdcode_chr, icdname_vchr) values (?, ?)", "J" + strKey, "肺炎" + strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_aid_icd10 (icdcode_chr, icdname_vchr) values (?, ?)", "I" + strKey, "高血压" + strKey);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_outdiagnose (registerid_chr, seq_int, icdcode_chr, diagnose_vchr, hjalririaid_chr)
+                    values (?, 2, ?, ?, ?), (?, 1, ?, ?, ?)", strReg, "I" + strKey, "高血压" + strKey, strHosp, strReg, "J" + strKey, "肺炎" + strKey, strHosp);
+                jalmeDor.Ipd.Patient.Gui.Inf_clsHISBeInHjalririaNoTransation_Svc objSvc =
+                    jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsHISBeInHjalririaNoTransation_Svc>();
+                string strIcd10;
+                // as 病人查询 splits the row's icd10name: an unknown name and the empty end are left out
+                Assert.True(objSvc.m_lngGetDiagnoseICD10(new clsPrincipal_VO(),
+                    new List<string>(("高血压" + strKey + ";未知" + strKey + ";肺炎" + strKey + ";").Split(';')), out strIcd10, strHosp) > 0);
+                Assert.Equal("I" + strKey + ";J" + strKey, strIcd10);
+                List<KeyValuePair<string, string>> lstDiag;
+                Assert.True(objSvc.m_lngGetOutDiagList(strReg, out lstDiag, strHosp) > 0);
+                Assert.Equal(new[] { "J" + strKey, "I" + strKey }, lstDiag.Select(kv => kv.Key).ToArray());
+                Assert.Equal("肺炎" + strKey, lstDiag[0].Value);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_outdiagnose where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_icd10 where icdcode_chr in (?, ?)", "J" + strKey, "I" + strKey);
+            }
+        }
+
+        [Fact]
+        public void ThePatientSourceReportListsTheStaysAdmittedOrDischargedInTheDatesWithTheirSourceAndAddress()
+        {
+            // 病人来源统计 (237 clsDcl_DeptTransfer): a stay admitted in the admission dates is listed with its patient's source and
+            // address; by discharge dates only the stay discharged in them.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9), strReg2 = strReg + "B";
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, patientsources_vchr, homeaddress_vchr) values (?, '0000001', '来源', '本市其他区县', '天河区某路')", strReg);
+            foreach (string strId in new[] { strReg, strReg2 })
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-11-02 10:00:00', 1, 3, ?)", strId, strReg, strId, c_strDept);
+            }
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int, outdeptid_chr, outhjalriria_dat)
+values (?, ?, '0000001', 1, ?, timestamp '2001-11-05 09:00:00')", strReg, strReg, c_strDept);
+            try
+            {
+                jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_DeptTransfer objDcl = new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_DeptTransfer();
+                DataTable dtbResult;
+                Assert.True(objDcl.m_lngGetCollectorReport_PatientSource("2001-11-01 00:00:00", "2001-11-30 23:59:59", "", "", out dtbResult) > 0);
+                DataRow drStay = Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+                Assert.Equal("本市其他区县", drStay["patientsources_vchr"]);
+                Assert.Equal("天河区某路", drStay["homeaddress_vchr"]);
+                Assert.Equal(new DateTime(2001, 11, 5, 9, 0, 0), Convert.ToDateTime(drStay["outhjalriria_dat"]));
+                Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg2 + "'"));
+                Assert.True(objDcl.m_lngGetCollectorReport_PatientSource("", "", "2001-11-05 00:00:00", "2001-11-05 23:59:59", out dtbResult) > 0);
+                Assert.Single(dtbResult.Select("inpatientid_chr = '" + strReg + "'"));
+                Assert.Empty(dtbResult.Select("inpatientid_chr = '" + strReg2 + "'"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr in (?, ?)", strReg, strReg2);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+
+        [Fact]
+        public void ChargingListsTheRolesOfTheEmployeeAskedForAndNoOthers()
+        {
+            // Charging's employee roles (221 clsDcl_Charge, 226 handing on to 217): an employee's roles with their names.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(11);
+            string strEmp = "E" + strKey, strRole = "R" + strKey;
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr) values (?, '0000001', '收费角色')", strRole);
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values (?, '0000001', ?, ?), (?, '0000001', ?, '0000001')",
+                "M" + strKey, strEmp, strRole, "N" + strKey, "F" + strKey);
+            try
+            {
+                DataTable dtbRole;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetEmpRole(strEmp, out dtbRole) > 0);
+                DataRow drRole = Assert.Single(dtbRole.Rows.Cast<DataRow>());
+                Assert.Equal(strRole, drRole["roleid_chr"]);
+                Assert.Equal("收费角色", drRole["name_vchr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_emprolemap where mapid_chr in (?, ?)", "M" + strKey, "N" + strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_role where roleid_chr = ?", strRole);
+            }
+        }
+
+        [Fact]
+        public void ChargingMovesTheActiveDateOfTheChargesGivenAndOfNoOther()
+        {
+            // 修改扣费时间 (221 clsDcl_Charge over 226 clsCharge): the charges given take the new date, another keeps its own.
+            s_mthLoginAsAdmin();
+            string strKey = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            foreach (string strId in new[] { strKey + "A", strKey + "B" })
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeactive_dat) values (?, '0000001', ?, timestamp '2001-12-01 08:00:00')", strId, strKey);
+            }
+            try
+            {
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngModifyChargeActiveDate(new List<string> { strKey + "A" }, new DateTime(2001, 12, 3, 10, 0, 0)) > 0);
+                DataTable dtbCharge;
+                clsParameterSqlTool.s_lngQuery("select pchargeid_chr, chargeactive_dat from t_opr_bih_patientcharge where registerid_chr = ? order by pchargeid_chr", out dtbCharge, strKey);
+                Assert.Equal(new DateTime(2001, 12, 3, 10, 0, 0), Convert.ToDateTime(dtbCharge.Rows[0]["chargeactive_dat"]));
+                Assert.Equal(new DateTime(2001, 12, 1, 8, 0, 0), Convert.ToDateTime(dtbCharge.Rows[1]["chargeactive_dat"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strKey);
+            }
+        }
     }
 }

@@ -392,6 +392,31 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void CashierDailyReportFindsTheChosenCashiersBalancedCharges()
+        {
+            // 收费员资金日报表 (2153, ctlCashDailyReport): the balanced charges of the period, one row per cashier and balance, filtered by the chosen cashier
+            s_mthLoginAsAdmin();
+            string strEmp = "C" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            DateTime datBalance = DateTime.Today.AddHours(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_charge (chargeno_chr, hjalririaid_chr, totalsum_mny, acctsum_mny, recflag_int, recemp_chr, recdate_dat, type_int)
+                values (?, '0000001', 12.5, 0, 1, ?, ?, 1)", strEmp, strEmp, datBalance);
+            try
+            {
+                jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsSvc_ChargeReport_Query objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsSvc_ChargeReport_Query>();
+                string strFrom = DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", strTo = DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59";
+                DataTable dtbResult;
+                objSvc.m_lngGetCheckOutDaily(null, "0000001", strFrom, strTo, strEmp, out dtbResult);
+                Assert.Equal(12.5m, Convert.ToDecimal(dtbResult.Rows.Cast<DataRow>().Single()["totalsum"]));
+                objSvc.m_lngGetCheckOutDaily(null, "0000001", strFrom, strTo, strEmp + "X", out dtbResult);
+                Assert.Empty(dtbResult.Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_charge where chargeno_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
         public void BankCardReportListsTodaysBindingsMaskedAndByBindStatus()
         {
             s_mthLoginAsAdmin();

@@ -1407,5 +1407,49 @@ namespace jalmeDor.Tests
                 s_mthDeletePatient(strPatientID);
             }
         }
+
+        [Fact]
+        public void AdverseReactionCardIsFoundWithItsMedicineByThePatientsCardAndAuditedOnce()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "不良反应");
+            string strSeqID = "B" + strCardID;
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_medbadnesscard (seqid_vchr, hjalririaid_chr, patientid_vchr, patientname_vchr, level_int, badnessname_vchr, badness_bgdate_dat, auditingstatus_int)
+                    values (?, ?, ?, '不良反应', 2, '皮疹', sysdate, 0)", strSeqID, strHjalririaID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_medbadnesscardmed (seqid_vchr, rowno_int, hjalririaid_chr, type_int, itemid_vchr, itemname_vchr, dosage_dec)
+                    values (?, 1, ?, 1, 'T45B', '阿莫西林胶囊', 0.5)", strSeqID, strHjalririaID);
+                var objSvc = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsMedBadnessCardSvc>();
+                System.Collections.Generic.List<clsMedBadnessCardVO> lstCard;
+                Assert.True(objSvc.m_lngQueryMedbadnessCard(DateTime.Today, DateTime.Today.AddDays(1), strCardID, 0, strHjalririaID, out lstCard) > 0);
+                clsMedBadnessCardVO objCard = lstCard.Single();
+                Assert.Equal(2, objCard.m_intLevel);
+                Assert.Equal("皮疹", objCard.m_strBadnessName);
+                Assert.Equal(0.5m, objCard.m_lstBadnessMed.Single().m_decDosage);
+
+                // audited as passed: no longer among the unaudited, found among the passed with its auditor
+                Assert.True(objSvc.m_lngAuditingMedbadnessCard(strSeqID, 1, "0000001", "系统管理员", strHjalririaID) > 0);
+                objSvc.m_lngQueryMedbadnessCard(DateTime.Today, DateTime.Today.AddDays(1), strCardID, 0, strHjalririaID, out lstCard);
+                Assert.Empty(lstCard);
+                objSvc.m_lngQueryMedbadnessCard(DateTime.Today, DateTime.Today.AddDays(1), strCardID, 1, strHjalririaID, out lstCard);
+                Assert.Equal("系统管理员", lstCard.Single().m_strAuditingEmpName);
+
+                // the card's pickers: the medicine by its name, and usages by code
+                System.Collections.Generic.List<clsMedBadnessCardMedVO> lstMed;
+                objSvc.m_lngMedBadnessCard_MedQuery("阿莫西林", strHjalririaID, out lstMed);
+                Assert.NotEmpty(lstMed);
+                System.Collections.Generic.List<clsUsageType_VO> lstUsage;
+                Assert.True(objSvc.m_lngMedBadnessCard_MedUsageQuery(lstMed[0].m_strItemId, "", strHjalririaID, out lstUsage) > 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_medbadnesscardmed where seqid_vchr = ?", strSeqID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_medbadnesscard where seqid_vchr = ?", strSeqID);
+                s_mthDeletePatient(strPatientID);
+            }
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace jalmeDor.Opd.Doctor.Gui
     /// Query side for the cards; inserts, updates, audits and deletes are on
     /// Inf_clsMedBadnessCardSvc.
     /// </summary>
-    [ComImport("Opd.Doctor.Svc.dll", "jalmeDor.Opd.Doctor.Svc.clsMedBadnessCardQuerySvc")]
+    [ComImport("Opd.Doctor.Rpt.Svc.dll", "jalmeDor.Opd.Doctor.Rpt.Svc.clsMedBadnessCardSvc")]
     public interface Inf_clsMedBadnessCardQuerySvc
     {
         Int64 m_lngQueryMedbadnessCard(DateTime p_dtBegin, DateTime p_dtEnd, string p_strPatientCard, int p_intAuditing, string p_strHjalririaID, out List<clsMedBadnessCardVO> p_lstCard);

@@ -4,7 +4,7 @@ namespace jalmeDor.Opd.Doctor.Gui
     using jalmeDor.Base.ObjectGenerator;
     using jalmeDor.Opd.ValueObject;
     
-    [ComImport("Opd.Doctor.Svc.dll", "jalmeDor.Opd.Doctor.Svc.clsMedBadnessCardSvc")]
+    [ComImport("Opd.Doctor.Rpt.Svc.dll", "jalmeDor.Opd.Doctor.Rpt.Svc.clsMedBadnessCardSvc")]
     public interface Inf_clsMedBadnessCardSvc
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace jalmeDor.Cp.Opr.Svc
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
-    public class clsCpOprDalvariaRequired_Svc : clsMiddleTierBase
+    public partial class clsCpOprDalvariaRequired_Svc : clsMiddleTierBase
     {
         /// <summary>
         /// 作废医嘱: 未作废的置为调用方给的作废状态, 记作废时间

@@ -9,7 +9,7 @@ namespace jalmeDor.Cp.Opr.Svc
 {
     /// <summary>
     /// 节点医嘱录入窗(088 frmNodeOrderGenerate_Dalvaria)"病人医嘱"页的提交后回读、停止与医嘱内容检索: 病人医嘱 t_opr_bih_order
-    /// (医嘱序号即医嘱ID, 状态码见 m_lngGetOrderStatus)
+    /// (医嘱序号即医嘱ID, 状态码见 m_lngGetOrderStatus); 生成申请单时的节点项目映射(t_opr_cp_nodeorderentry)
     /// </summary>
     public partial class clsCpOprDalvariaSupported_Svc
     {
@@ -111,6 +111,27 @@ namespace jalmeDor.Cp.Opr.Svc
             string strFind = (p_strFindCode ?? string.Empty).Trim();
             return clsParameterSqlTool.s_lngQuery(@"select item_name, item_code, input_code from clinic_item_name_dict
  where input_code like ? or item_name like ? order by input_code", out p_dtbResult, strFind.ToUpper() + "%", strFind + "%");
+        }
+
+        /// <summary>
+        /// 生成申请单的路径节点映射: 病人在该节点申请的检验/检查项目(已记过的项目再申请时更新时间), m_strExecTime "1" 为路径重要项目
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGenerateOrderEntry(string strRegisterId, string strCpId, int intNode, System.Collections.ArrayList lstOrderVo, string p_strHjalririaId)
+        {
+            long lngRes = 1;
+            foreach (jalmeDor.Cp.ValueObject.clsCpOrderDict_VO objOrder in lstOrderVo)
+            {
+                clsParameterSqlTool.s_lngExecute(@"delete from t_opr_cp_nodeorderentry
+ where registerid_chr = ? and hjalririaid_chr = ? and cpid_vchr = ? and cpnodeno_int = ? and itemcode_vchr = ?", strRegisterId, p_strHjalririaId, strCpId, intNode, objOrder.m_strORDERDICID_CHR);
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_cp_nodeorderentry (registerid_chr, hjalririaid_chr, cpid_vchr, cpnodeno_int, itemcode_vchr, itemname_vchr, important_int, entry_dat)
+values (?, ?, ?, ?, ?, ?, ?, sysdate)", strRegisterId, p_strHjalririaId, strCpId, intNode, objOrder.m_strORDERDICID_CHR, objOrder.m_strOrderName, objOrder.m_strExecTime == "1" ? 1 : 0);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+            }
+            return lngRes;
         }
 
         private static clsDoctorOrder_VO[] s_objToOrders(DataTable p_dtb)

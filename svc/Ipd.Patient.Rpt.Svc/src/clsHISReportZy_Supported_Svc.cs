@@ -102,5 +102,36 @@ namespace jalmeDor.Ipd.Patient.Rpt.Svc
         {
             return new clsReportSvc().m_lngRptAllOutHjalririaRegByDate(p_objPrincipal, p_dtmDate, p_dtmDate, "", 0, out p_dtbResult, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 病人来源统计(237 clsCtl_PatientSource): 每个住院的病人来源, 家庭住址, 入院日期, 出院日期(未出院为空);
+        /// 入院时间段与出院时间段各在给出时(yyyy-mm-dd hh24:mi:ss)限定
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCollectorReport_PatientSource(IPrincipal p_objPrincipal, string p_dtmStart, string p_dtmEnd, string p_dtmOutStart, string p_dtmOutEnd, out DataTable p_dtbReulst, string p_strHjalririaID)
+        {
+            string strSql = @"select a.registerid_chr, a.inpatientid_chr, nvl(b.lastname_vchr, p.lastname_vchr) as lastname_vchr, p.patientsources_vchr,
+       nvl(b.homeaddress_vchr, p.homeaddress_vchr) as homeaddress_vchr, a.inpatient_dat, l.outhjalriria_dat
+  from t_opr_bih_register a
+  left join t_opr_bih_registerdetail b on b.registerid_chr = a.registerid_chr and b.hjalririaid_chr = a.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = a.patientid_chr and p.hjalririaid_chr = a.hjalririaid_chr
+  left join t_opr_bih_leave l on l.registerid_chr = a.registerid_chr and l.hjalririaid_chr = a.hjalririaid_chr and l.status_int = 1
+ where a.hjalririaid_chr = ? and a.status_int = 1";
+            List<object> lstValue = new List<object>();
+            lstValue.Add(p_strHjalririaID);
+            if (!string.IsNullOrEmpty(p_dtmStart))
+            {
+                strSql += " and a.inpatient_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
+                lstValue.Add(p_dtmStart);
+                lstValue.Add(p_dtmEnd);
+            }
+            if (!string.IsNullOrEmpty(p_dtmOutStart))
+            {
+                strSql += " and l.outhjalriria_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
+                lstValue.Add(p_dtmOutStart);
+                lstValue.Add(p_dtmOutEnd);
+            }
+            return clsParameterSqlTool.s_lngQuery(strSql + " order by a.inpatientid_chr", out p_dtbReulst, lstValue.ToArray());
+        }
     }
 }

@@ -290,6 +290,15 @@ namespace jalmeDor.Ipd.Charge.Svc
         }
 
         /// <summary>
+        /// 人员角色(217 的同名查询)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpRole(IPrincipal p_objPrincipal, string EmpID, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetEmpRole(p_objPrincipal, EmpID, out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 出院结算检查: 1 已出院结算, 2 未出院, 0 已出院未结算
         /// </summary>
         [AutoComplete]
