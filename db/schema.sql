@@ -10818,3 +10818,15 @@ create table if not exists t_opr_cp_nodeorderentry (
     entry_dat          timestamp,
     primary key (registerid_chr, hjalririaid_chr, cpid_vchr, cpnodeno_int, itemcode_vchr)
 );
+
+-- issue 39 (ipd39g): the order's charge items with the pay type's self-pay ratio (293 clsSvc_OPCharge_Query.m_lngGetChargeItemByOrderID,
+-- which inpatient charging's 226 clsCommonQuery hands on to) read these charge item columns and the insurance ratio's deleted flag
+alter table t_bse_chargeitem add column if not exists apply_type_int numeric, add column if not exists defaultpart_vchr varchar(100),
+  add column if not exists isgroupitem_int numeric, add column if not exists isrich_int numeric, add column if not exists isselfpay_chr varchar(10),
+  add column if not exists itembihctype_chr varchar(20), add column if not exists itemchecktype_chr varchar(20), add column if not exists itemcommname_vchr varchar(200),
+  add column if not exists itemengname_vchr varchar(200), add column if not exists itemipcalctype_chr varchar(20), add column if not exists itemprice_mny_new numeric(12,4),
+  add column if not exists itemprice_mny_old numeric(12,4), add column if not exists itemspec_vchr1 varchar(100), add column if not exists itemsrcname_vchr varchar(100),
+  add column if not exists itemsrctypename_vchr varchar(100), add column if not exists keepuse_int numeric, add column if not exists ordercateid1_chr varchar(20),
+  add column if not exists ordercateid_chr varchar(20), add column if not exists pdcarea_vchr varchar(100), add column if not exists poflag_int numeric,
+  add column if not exists tradeprice_mny numeric(12,4);
+alter table t_aid_inschargeitem add column if not exists deleted_int numeric(1) default 0;

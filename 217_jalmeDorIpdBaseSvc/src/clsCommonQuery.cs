@@ -311,6 +311,20 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
+        /// 已收费时获得新生儿信息: 母亲(登记号)名下已记费(pstatus_int 2、3)的新生儿住院, 同母婴费用汇总的查法
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBabyRegisterId(IPrincipal p_objPrincipal, string p_strRegisterId, out DataTable p_dtbBabyInfo, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.registerid_chr, t.inpatientid_chr, t.pstatus_int, d.lastname_vchr, d.sex_chr
+  from t_opr_bih_register t
+  left join t_opr_bih_registerdetail d on d.registerid_chr = t.registerid_chr and d.hjalririaid_chr = t.hjalririaid_chr
+ where t.pstatus_int in (2, 3)
+   and t.relateregisterid_chr = ? and t.hjalririaid_chr = ?
+ order by t.registerid_chr", out p_dtbBabyInfo, p_strRegisterId, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 预交金单据号可否使用: 没有有效预交金用过这个单据号时为真
         /// </summary>
         [AutoComplete]

@@ -1138,5 +1138,132 @@ values (?, ?, '0000001', 1, ?, timestamp '2001-11-05 09:00:00')", strReg, strReg
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strKey);
             }
         }
+
+        [Fact]
+        public void ChargingFindsTheLatestDayAccountOfAStayAndNoneForAStayWithout()
+        {
+            // 自动计费 (221 clsDcl_Charge over 220 Inf_clsAutoCharge): the latest day reckoning of the stay, empty when it has none.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_dayaccount (dayaccountid_chr, hjalririaid_chr, registerid_chr, square_dat)
+values (?, '0000001', ?, timestamp '2002-01-03 23:59:59'), (?, '0000001', ?, timestamp '2002-01-05 23:59:59')", strReg + "A", strReg, strReg + "B", strReg);
+            try
+            {
+                jalmeDor.Ipd.Charge.Assist.clsDcl_Charge objCharge = new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge();
+                Assert.Equal("2002-01-05 23:59:59", objCharge.GetDayAccountsMaxDate(strReg));
+                Assert.Equal("", objCharge.GetDayAccountsMaxDate(strReg + "X"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_dayaccount where registerid_chr = ?", strReg);
+            }
+        }
+
+        [Fact]
+        public void ChargingListsTheReturnApplicationsOfAStayStillWaitingForConfirmation()
+        {
+            // 住院发药退药 (221 clsDcl_Charge.m_lngGetItemReturnComfirming over 226): an application confirmed fewer times than it
+            // needs is listed with its charge and amount; one confirmed enough is not.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(11);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemname_chr, unitprice_dec) values (?, '0000001', ?, '阿莫西林', 0.5)", strReg + "C", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_itemreturnapply (applyid_chr, hjalririaid_chr, registerid_chr, needcomfirmtimes_int, havecomfirmtimes_int, operdate_dat)
+values (?, '0000001', ?, 2, 1, sysdate), (?, '0000001', ?, 1, 1, sysdate)", strReg + "W", strReg, strReg + "D", strReg);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_itemreturndetail (applyid_chr, pchargeid_chr, hjalririaid_chr, returnamount_dec) values (?, ?, '0000001', 4), (?, ?, '0000001', 6)",
+                strReg + "W", strReg + "C", strReg + "D", strReg + "C");
+            try
+            {
+                DataTable dtbReturn;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetItemReturnComfirming(strReg, out dtbReturn) > 0);
+                DataRow drReturn = Assert.Single(dtbReturn.Rows.Cast<DataRow>());
+                Assert.Equal(strReg + "W", drReturn["applyid_chr"]);
+                Assert.Equal("阿莫西林", drReturn["chargeitemname_chr"]);
+                Assert.Equal(4m, Convert.ToDecimal(drReturn["returnamount_dec"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_itemreturndetail where applyid_chr in (?, ?)", strReg + "W", strReg + "D");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_itemreturnapply where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+            }
+        }
+
+        [Fact]
+        public void ChargingListsAnOrdersChargeItemsWithThePayTypesSelfPayRatioLeavingStoppedItemsOut()
+        {
+            // 医嘱收费项目 (221 clsDcl_Charge.m_lngGetChargeItemByOrderID over 226, the outpatient charge query): the order's items with
+            // their quantity and the pay type's ratio; a stopped item is left out.
+            s_mthLoginAsAdmin();
+            string strKey = "T39" + DateTime.Now.Ticks.ToString().Substring(11);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, status_int, deleted_int) values (?, '0000001', '换药', 1, 0)", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemprice_mny, ifstop_int, deleted_int, opchargeflg_int)
+values (?, '0000001', '换药费', 12, 0, 0, 1), (?, '0000001', '停用费', 5, 1, 0, 1)", strKey + "A", strKey + "B");
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_bih_orderdic_charge (ocmapid_chr, hjalririaid_chr, orderdicid_chr, itemid_chr, qty_int, deleted_int) values (?, '0000001', ?, ?, 2, 0), (?, '0000001', ?, ?, 1, 0)",
+                strKey + "A", strKey, strKey + "A", strKey + "B", strKey, strKey + "B");
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_inschargeitem (itemid_chr, hjalririaid_chr, copayid_chr, precent_dec, deleted_int) values (?, '0000001', ?, 80, 0)", strKey + "A", strKey);
+            try
+            {
+                DataTable dtbItem;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetChargeItemByOrderID(strKey, strKey, out dtbItem) > 0);
+                DataRow drItem = Assert.Single(dtbItem.Rows.Cast<DataRow>());
+                Assert.Equal("换药费", drItem["itemname"]);
+                Assert.Equal(2m, Convert.ToDecimal(drItem["totalqty_dec"]));
+                Assert.Equal(80m, Convert.ToDecimal(drItem["precent_dec"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_inschargeitem where itemid_chr = ?", strKey + "A");
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_bih_orderdic_charge where orderdicid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr in (?, ?)", strKey + "A", strKey + "B");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bih_orderdic where orderdicid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void ThePatientQueryShowsEachStaysSelfPaidAndDiscountOfItsValidSettlements()
+        {
+            // 病人查询's 自付/优惠 columns (236 clsCtl_PatientQuery.m_LoadYHZF over Ipd.Patient.Svc): per stay the valid settlements
+            // summed, a voided one left out, a stay without settlements an empty table.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, sbsum_mny, discar_mny, status_int)
+values (?, '0000001', ?, 30, 5, 1), (?, '0000001', ?, 20, 1, 1), (?, '0000001', ?, 99, 9, 0)", strReg + "A", strReg, strReg + "B", strReg, strReg + "C", strReg);
+            try
+            {
+                jalmeDor.Ipd.Patient.Gui.Inf_clsHISBeInHjalririaNoTransation_Svc objSvc =
+                    jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsHISBeInHjalririaNoTransation_Svc>();
+                IEnumerable<DataTable> dtbResults;
+                Assert.True(objSvc.m_lngGetPatientCharge_YHZF(new clsPrincipal_VO(), new clsPatientQueryCondition(), new[] { strReg, strReg + "X" }, out dtbResults) > 0);
+                DataTable[] dtbArr = dtbResults.ToArray();
+                Assert.Equal(50m, Convert.ToDecimal(Assert.Single(dtbArr[0].Rows.Cast<DataRow>())["sbsum_mny"]));
+                Assert.Equal(6m, Convert.ToDecimal(dtbArr[0].Rows[0]["discar_mny"]));
+                Assert.Empty(dtbArr[1].Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", strReg);
+            }
+        }
+
+        [Fact]
+        public void ChargingFindsAMothersChargedNewbornsAndNotOneNotYetCharged()
+        {
+            // 新生儿 (221 clsDcl_Charge.m_lngGetBabyRegisterId over 226 and 217): the newborns registered against the mother whose stay
+            // is charged (pstatus 2 or 3); one still at pstatus 1 is not listed.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, relateregisterid_chr)
+values (?, '0000001', ?, ?, sysdate, 1, 2, ?), (?, '0000001', ?, ?, sysdate, 1, 1, ?)", strReg + "A", strReg, strReg + "A", strReg, strReg + "B", strReg, strReg + "B", strReg);
+            try
+            {
+                DataTable dtbBaby;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetBabyRegisterId(strReg, out dtbBaby) > 0);
+                Assert.Equal(strReg + "A", Assert.Single(dtbBaby.Rows.Cast<DataRow>())["registerid_chr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where relateregisterid_chr = ?", strReg);
+            }
+        }
     }
 }

@@ -166,6 +166,7 @@ balanceflag_int) values (?, '0000001', ?, 300, 1, ?, timestamp '2001-08-01 13:00
             s_mthLoginAsAdmin();
             string strKey = "T39B" + DateTime.Now.Ticks.ToString().Substring(11), strEmp = "B" + strKey.Substring(4);
             string strCharge = @"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, totalsum_mny, operemp_chr, recdate_dat, recflag_int, status_int, type_int) values (?, '0000001', ?, ?, ?, ?, 1, 1)";
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, empno_chr, lastname_vchr, hjalririaid_chr) values (?, ?, 'CashierB', '0000001')", strEmp, strEmp);
             clsParameterSqlTool.s_lngExecute(strCharge, strKey + "1", 80, strEmp, new DateTime(2001, 11, 1, 12, 0, 0), 1);
             clsParameterSqlTool.s_lngExecute(strCharge, strKey + "2", 90, strEmp, new DateTime(2001, 11, 3, 12, 0, 0), 1);
             clsParameterSqlTool.s_lngExecute(strCharge, strKey + "3", 70, strEmp, null, 0);
@@ -188,6 +189,13 @@ values (?, '0000001', 300, 1, 1, ?, ?, timestamp '2001-11-01 12:00:00', 1, 1)", 
                 Assert.Equal(70m, Convert.ToDecimal(dtbPayment.Select("paytype = '#1'").Single()["paysum"]));
                 Assert.True(objDcl.m_lngGetPreBalanceReport("2001-11-01", "2001-11-02", out dtbPrepay) > 0);
                 Assert.Equal(300m, Convert.ToDecimal(dtbPrepay.Select("prepayid_chr = '" + strKey + "'").Single()["money_dec"]));
+                // the settling cashier is among the invoice clerks that 科室收入报表 (clsDcl_RptDeptIncomeForFinance_SELBEZO) lists
+                DataTable dtbEmp;
+                Assert.True(new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_RptDeptIncomeForFinance_SELBEZO().m_lngGetRecEmp(out dtbEmp) > 0);
+                Assert.Equal(strEmp, dtbEmp.Select("empid_chr = '" + strEmp + "'").Single()["empno_chr"]);
+                string strHjalriria = "";
+                Assert.True(new jalmeDor.Ipd.Charge.Rpt.Gui.clsDclReport().m_lngDclGetHjalririaName(ref strHjalriria) > 0);
+                Assert.Equal("示范医院", strHjalriria);
             }
             finally
             {
@@ -196,6 +204,7 @@ values (?, '0000001', 300, 1, 1, ?, ?, timestamp '2001-11-01 12:00:00', 1, 1)", 
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr like ?", strKey + "_");
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargedefinv where chargeno_chr like ?", strKey + "_");
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where operemp_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strEmp);
             }
         }
     }

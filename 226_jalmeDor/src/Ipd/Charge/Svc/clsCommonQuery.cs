@@ -299,6 +299,40 @@ namespace jalmeDor.Ipd.Charge.Svc
         }
 
         /// <summary>
+        /// 待确认的退药项目: 病人未确认完(已确认次数少于需确认次数)的退费申请的各项费用与退的数量
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetItemReturnComfirming(IPrincipal p_objPrincipal, string p_strRegisterId, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.applyid_chr, d.pchargeid_chr, c.chargeitemid_chr, c.chargeitemname_chr, c.unitprice_dec, d.returnamount_dec,
+       a.needcomfirmtimes_int, a.havecomfirmtimes_int, a.operdate_dat
+  from t_opr_bih_itemreturnapply a, t_opr_bih_itemreturndetail d, t_opr_bih_patientcharge c
+ where d.applyid_chr = a.applyid_chr and d.hjalririaid_chr = a.hjalririaid_chr
+   and c.pchargeid_chr = d.pchargeid_chr and c.hjalririaid_chr = d.hjalririaid_chr
+   and a.registerid_chr = ? and a.hjalririaid_chr = ?
+   and nvl(a.havecomfirmtimes_int, 0) < nvl(a.needcomfirmtimes_int, 0)
+ order by a.operdate_dat, a.applyid_chr, d.pchargeid_chr", out p_dtbResult, p_strRegisterId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 根据医嘱(医嘱字典)ID获取医嘱收费项目, 带该费别的自付比例(门诊收费的同名查询)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetChargeItemByOrderID(IPrincipal p_objPrincipal, string OrderID, string PayTypeID, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Opd.Charge.Svc.clsSvc_OPCharge_Query().m_lngGetChargeItemByOrderID(OrderID, PayTypeID, p_strHjalririaID, out dt);
+        }
+
+        /// <summary>
+        /// 已收费时获得新生儿信息(217 的同名查询)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBabyRegisterId(IPrincipal p_objPrincipal, string p_strRegisterId, out DataTable p_dtbBabyInfo, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngGetBabyRegisterId(p_objPrincipal, p_strRegisterId, out p_dtbBabyInfo, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 出院结算检查: 1 已出院结算, 2 未出院, 0 已出院未结算
         /// </summary>
         [AutoComplete]
