@@ -10830,3 +10830,92 @@ alter table t_bse_chargeitem add column if not exists apply_type_int numeric, ad
   add column if not exists ordercateid_chr varchar(20), add column if not exists pdcarea_vchr varchar(100), add column if not exists poflag_int numeric,
   add column if not exists tradeprice_mny numeric(12,4);
 alter table t_aid_inschargeitem add column if not exists deleted_int numeric(1) default 0;
+
+-- issue 39 (ipd39i): inpatient charging's virtual deposits, the registration's disease and its insurance replies (238's patient
+-- query joins t_opr_bih_disease, t_opr_bih_disease_repaly and t_opr_bih_replyyb_gy; 236's reply screens write them), order print marks
+create table if not exists t_opr_bih_virtualprepay (
+    virtualprepayno_vchr varchar(20) not null,
+    hjalririaid_chr      varchar(10) not null,
+    registerid_chr       varchar(18),
+    prepayinv_vchr       varchar(20),
+    money_dec            numeric(12,2),
+    status_int           numeric(1) default 1,
+    createdate_dat       timestamp
+);
+create table if not exists t_opr_bih_disease (
+    registerid_chr       varchar(18) not null,
+    hjalririaid_chr      varchar(10) not null,
+    diseaseid_chr        varchar(20),
+    diseaseename_vchr    varchar(200),
+    typeid_chr           varchar(20),
+    type_mode            numeric(2),
+    recorddat_dat        timestamp
+);
+create table if not exists t_opr_bih_disease_repaly (
+    repalyid             varchar(30) not null,
+    hjalririaid_chr      varchar(10) not null,
+    registerid_chr       varchar(18),
+    diseaseid_chr        varchar(20),
+    diseaseename_vchr    varchar(200),
+    typeid_chr           varchar(20),
+    type_mode            numeric(2),
+    backmsg_chr          varchar(500),
+    operatorid_chr       varchar(10),
+    recorddat_dat        timestamp
+);
+create table if not exists t_opr_bih_replyyb_gy (
+    registerid_chr       varchar(18) not null,
+    hjalririaid_chr      varchar(10) not null,
+    patientname_vchr     varchar(50),
+    inpatientid_chr      varchar(20),
+    opercontent_int      numeric(2),
+    backmessage_chr      varchar(500),
+    operatorid_chr       varchar(10),
+    operator_dat         timestamp
+);
+alter table t_opr_bih_order add column if not exists isprint numeric(1) default 0, add column if not exists printorderdat timestamp;
+
+-- issue 40 (ipd40h): attach relations of the check applications the ward's execution sends (233 m_lngUpdateBookingAndAttachRelation; 293 names it too)
+create sequence if not exists seq_attachrelation;
+
+-- issue 40 (ipd40g): the insurance indications dictionary (适应症库) that 227's clsDcl_DictDomain keeps (clsShiyingVO's fields);
+-- m_lngUpdateShiying writes a restricted item's note onto the charge items of that insurance code (yblimitdesc_vchr, which order entry shows)
+create table if not exists t_bse_shiying (
+    ybitemcode      varchar(50) not null,
+    hjalririaid_chr varchar(10) not null,
+    hoscode         varchar(20),
+    itemtype        varchar(20),
+    itemname        varchar(200),
+    englishname     varchar(200),
+    itemjixingtype  varchar(50),
+    xzsyzbz         varchar(10),
+    xzsysm          varchar(500),
+    yxbz            varchar(10),
+    primary key (ybitemcode, hjalririaid_chr)
+);
+
+-- 短信通 (355 Ajax/Sendsmscode): a hospital's own SMS platform account and its encrypted password; without one the site's own (Web.config SMS_*) is used.
+create table if not exists t_web_dxtonaccount (
+    hjalririaid_chr varchar(10) not null primary key,
+    account_chr     varchar(50),
+    password_chr    varchar(200)
+);
+
+-- issue 39 (ipd39i): an order's charge item charged day by day at a frequency (226 clsCharge.AutoCharge's continuous fees, Ipd.Bed.Svc clsAutoCharge)
+alter table t_opr_bih_orderchargedept add column if not exists continuefreqid_chr varchar(10);
+
+-- 217 clsHISZYNoTransation_Svc.m_lngFindChargeItem (the charge item search of 225's item reports) reads the medicine's put-medicine type
+alter table t_bse_medicine add column if not exists putmedtype_int numeric(2);
+
+-- Community records whose inserts leave status_int to the column (086/071 write no status, their reads list status_int = 1):
+-- 接诊记录, 双向转诊 (转出/回转), 家庭主要健康问题, 居民变动信息
+alter table t_cs_receiveexaminerecord alter column status_int set default 1;
+alter table t_cs_transferdiagnosis_out alter column status_int set default 1;
+alter table t_cs_transferdiagnosis_in alter column status_int set default 1;
+alter table t_cs_familymainhealth alter column status_int set default 1;
+alter table t_cs_familychange alter column status_int set default 1;
+update t_cs_receiveexaminerecord set status_int = 1 where status_int is null and deletedate_dat is null;
+update t_cs_transferdiagnosis_out set status_int = 1 where status_int is null and deletedate_dat is null;
+update t_cs_transferdiagnosis_in set status_int = 1 where status_int is null and deletedate_dat is null;
+update t_cs_familymainhealth set status_int = 1 where status_int is null;
+update t_cs_familychange set status_int = 1 where status_int is null;

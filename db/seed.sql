@@ -2817,3 +2817,75 @@ on conflict do nothing;
 insert into t_aid_emr_allprintsetting (formid_int, hjalririaid_chr, opraclassname, dllname_vchr, printtoolname, printtooldesc, allprintincludeit, allprintsort, ishorizontal)
 select 1002, '0000001', 'frmInHjalririaMainRecord_sz', 'Emr.Doctor.FirstPage.Gui.dll', 'jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_sz', '住院病案首页', 1, 2, 0
  where not exists (select 1 from t_aid_emr_allprintsetting where opraclassname = 'frmInHjalririaMainRecord_sz' and hjalririaid_chr = '0000001');
+
+-- issue 40 (ipd40g): the external clinical-pathway system (not rebuilt) that one hospital's order entry imports orders from and whose
+-- second review it asks: its address points at this machine; nothing answers there, so those calls report the failure
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('LCLJ', 'URL', '0000001', 'http://127.0.0.1:8101/lclj/', 1)
+on conflict do nothing;
+
+-- issue 40 (ipd40g): a laboratory order item, 肝功能二项 (检验, LIS apply unit 0001, sample 血清): order entry asks for its sample
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, ipchargeflg_int, ifstop_int, itempycode_chr)
+values ('0000103', '0000001', '肝功能二项', '103', 0, '', '次', '次', 30, 0, 0, 'GGNEX') on conflict do nothing;
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int, lisapplyunitid_chr, sampleid_vchr)
+values ('0000103', '0000001', '肝功能二项', '103', 'GGNEX', '0000002', '0000103', 1, 0, '0001', '01') on conflict do nothing;
+
+
+-- seed: 集约医疗医保 (insurer, not rebuilt; 302 asks it for an invoice's settlement): URL points at this machine; nothing answers there, the call reports the failure
+insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
+    ('JYYLYB', 'URL', '0000001', 'http://127.0.0.1:8102/jyylyb/', 1)
+on conflict do nothing;
+
+
+-- 网上取消挂号 (355 Pay/AjaxCancelRegisterAndRefund) cancels as the employee holding the 微信挂号员 role; the administrator holds it.
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr) values ('0003803', '0000001', '微信挂号员', '网上挂号的退号人') on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr) values ('0003803', '0000001', '0000001', '0003803') on conflict do nothing;
+
+-- 体检计划 (062, row 0601): a check type with its default items (the page's 体检类别 list and the items a new plan takes; the
+-- type's item set-up screen is in no file)
+insert into t_cs_checkschemetype (checktype_chr, checktypename_vchr, remark_vchr, status_int) values ('01', '健康体检', '', 1) on conflict do nothing;
+insert into t_cs_checkclass (seqid_int, classname_vchr, remark_vchr, status_int)
+select 1, '一般检查', '', 1 where not exists (select 1 from t_cs_checkclass where seqid_int = 1);
+insert into t_cs_checkitem (seqid_int, classid_int, itemname_vchr, itemunit_vchr, remark_vchr, status_int)
+select v.seqid, 1, v.name, v.unit, '', 1 from (values (1, '血压', 'mmHg'), (2, '体重', 'kg')) v(seqid, name, unit)
+ where not exists (select 1 from t_cs_checkitem i where i.seqid_int = v.seqid);
+insert into t_cs_customdefault (seqid_int, checktype_chr, itemid_int, printorder_int, status_int)
+select v.seqid, '01', v.item, v.item, 1 from (values (1, 1), (2, 2)) v(seqid, item)
+ where not exists (select 1 from t_cs_customdefault d where d.seqid_int = v.seqid);
+
+-- issue 40 (ipd40g): an examination order for 医嘱录入's 电子申请单: the 检查 category (the hospital's PACS category), 胸部正位片 and a public
+-- examination set (组套) holding it, which the electronic application lists
+insert into t_aid_bih_ordercate (ordercateid_chr, hjalririaid_chr, name_chr, orderseq_int) values ('0000007', '0000001', '检查', 7) on conflict do nothing;
+update t_bse_bih_specordercate set ordercateid_pacs_chr = '0000007' where hjalririaid_chr = '0000001' and ordercateid_pacs_chr is null;
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, ipchargeflg_int, ifstop_int, itempycode_chr)
+values ('0000104', '0000001', '胸部正位片', '104', 0, '', '次', '次', 50, 0, 0, 'XBZWP') on conflict do nothing;
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
+values ('0000104', '0000001', '胸部正位片', '104', 'XBZWP', '0000007', '0000104', 1, 0) on conflict do nothing;
+insert into t_aid_bih_ordergroup (groupid_chr, hjalririaid_chr, name_chr, creatorid_chr, createdate_dat, usercode_vchr, sharetype_int, pycode_chr, ordercateid_chr)
+values ('G000000104', '0000001', '胸片检查', '0000001', timestamp '2026-01-01 09:00:00', '104', 2, 'XPJC', '0000007') on conflict do nothing;
+insert into t_aid_bih_ordergroup_detail (detailid_chr, groupid_chr, hjalririaid_chr, orderdicid_chr, name_vchr, freqid_chr, get_dec, getunit_chr, executetype_int, recipeno_int)
+values ('G000000104-1', 'G000000104', '0000001', '0000104', '胸部正位片', '0001', 1, '次', 2, 1) on conflict do nothing;
+
+
+-- 门诊中药房 (2207/2208, store 0044 of dept 0000441): one herbal (类型 3 中草药) with its charge item (中草药费) and a lot of 1000 g,
+-- so that a herbal recipe can be charged and then prepared and dispensed at the herbal pharmacy's windows.
+insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int)
+values ('0002', '0000001', '中草药费', 0, 2), ('0002', '0000001', '中草药费', 1, 2)
+on conflict do nothing;
+insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medicinetypeid_chr, pycode_chr, wbcode_chr, medspec_vchr,
+    productorid_chr, opunit_chr, ipunit_chr, packqty_dec, dosage_dec, dosageunit_chr, ifstop_int, deleted_int)
+values ('M045000001', '0000001', '甘草', '3', 'GC', 'AA', '饮片', '亳州中药饮片厂', 'g', 'g', 1, 1, 'g', 0, 0)
+on conflict do nothing;
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrcid_vchr, itemsrctype_int, itemspec_vchr,
+    itemunit_chr, itemopunit_chr, itemipunit_chr, itemprice_mny, packqty_dec, ifstop_int, deleted_int, itempycode_chr, itemopinvtype_chr, itemopcalctype_chr)
+values ('I045000001', '0000001', '甘草', 'Z045001', 'M045000001', 1, '饮片', 'g', 'g', 'g', 0.1, 1, 0, 0, 'GC', '0002', '0002')
+on conflict do nothing;
+insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, medicinename_vchr, medspec_vchr, productorid_chr,
+    lotno_vchr, validperiod_dat, opunit_chr, ipunit_chr, oprealgross_int, iprealgross_int, opavailablegross_num, ipavailablegross_num,
+    opretailprice_int, ipretailprice_int, canprovide_int, status, packqty_dec)
+values (4400001, '0000001', '0000441', 'M045000001', '甘草', '饮片', '亳州中药饮片厂', 'G20260101', timestamp '2028-01-01 00:00:00',
+    'g', 'g', 1000, 1000, 1000, 1000, 0.1, 0.1, 1, 1, 1)
+on conflict do nothing;
+insert into t_ds_storage (medicineid_chr, hjalririaid_chr, drugstoreid_chr, opcurrentgross_num, ipcurrentgross_num)
+values ('M045000001', '0000001', '0000441', 1000, 1000)
+on conflict do nothing;

@@ -91,6 +91,20 @@ namespace jalmeDor.CommunityModule
                     MessageBox.Show("获取体检项目失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 } 
+                #region 将主键添加到已体检的数据表中
+                // The key matches inhabitant, plan and item, so Merge in m_mthSave updates existing
+                // rows instead of appending duplicates.
+                this.m_dtHasCheckResult.PrimaryKey = new DataColumn[3]{
+                this.m_dtHasCheckResult.Columns["inhabitant_vchr"],
+                this.m_dtHasCheckResult.Columns["checkschemeid_chr"],
+                this.m_dtHasCheckResult.Columns["itemid_int"]};
+                #endregion
+
+                // The selected resident was reset above, so the result grid and entry fields are
+                // cleared too, before the resident grid is bound: binding selects its first
+                // resident, whose results are then shown.
+                this.m_objView.m_dgvCheckResult.DataSource = null;
+                this.m_objView.m_thClearCheckResult();
                 //获取计划进行检查的居民列表
                 if (this.m_objDomain.m_lngGetCheckSchemeMember(p_strCheckSchemeId, out this.m_dtCheckMember) > 0)
                 {
@@ -107,20 +121,6 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("获取体检计划内容失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-
-            #region 将主键添加到已体检的数据表中
-            // The key matches inhabitant, plan and item, so Merge in m_mthSave updates existing
-            // rows instead of appending duplicates.
-            this.m_dtHasCheckResult.PrimaryKey = new DataColumn[3]{
-            this.m_dtHasCheckResult.Columns["inhabitant_vchr"],
-            this.m_dtHasCheckResult.Columns["checkschemeid_chr"],
-            this.m_dtHasCheckResult.Columns["itemid_int"]};
-            #endregion
-
-            // The selected resident was reset above, so the result grid and entry fields are
-            // cleared too.
-            this.m_objView.m_dgvCheckResult.DataSource = null;
-            this.m_objView.m_thClearCheckResult();
         }
 
         /// <summary>

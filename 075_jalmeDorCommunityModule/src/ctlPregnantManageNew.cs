@@ -141,7 +141,7 @@ namespace jalmeDor.CommunityModule
                     }
                 }
             }
-            else
+            else if (M_objInhabitantBase != null)
             {
                 // Same woman as last time: only her header details are refreshed, and the loaded
                 // tab data is kept.

@@ -192,6 +192,12 @@ namespace jalmeDor.CommunityModule
             {
                 objRecord.m_strCOMMUNITYCODE_CHR = ((clsCommunityCode_VO)tn.Tag).m_strCommunityCode;
                 objRecord.m_strCommunityName_vchr = ((clsCommunityCode_VO)tn.Tag).m_strCommunityName;
+                objRecord.m_strREGIONALISM_VCHR = ((clsCommunityCode_VO)tn.Tag).m_strRegionalismcode;
+            }
+            // 建档医生: the logged-in employee, as the community pages that create records without a doctor box do.
+            if (string.IsNullOrEmpty(objRecord.m_strCREATEDOCTORID_CHR))
+            {
+                objRecord.m_strCREATEDOCTORID_CHR = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID;
             }
             p_objRecord = objRecord;
         }

@@ -262,7 +262,7 @@ namespace jalmeDor.CommunitySystem
         }
 
         /// <summary>
-        /// 显示居民档案查询(居民健康档案列表)
+        /// 显示居民档案查询(居民综合查询: 各页面先找已打开的 ctlInhabitantIntegrateSelect)
         /// </summary>
         /// <param name="p_objCondition">查询条件(未用)</param>
         /// <param name="p_frmSource">调用窗体(主窗体)</param>
@@ -271,7 +271,7 @@ namespace jalmeDor.CommunitySystem
             frmCommunitySystem_Main frmMain = m_frmGetMain(p_frmSource);
             if (frmMain != null)
             {
-                frmMain.m_mthShowModule("CommunityModule_HealthRecord.dll", "jalmeDor.CommunityModule.ctlInhabitantHealthRecordsList");
+                frmMain.m_mthShowModule("CommunityModule_HealthRecord.dll", "jalmeDor.CommunityModule.ctlInhabitantIntegrateSelect");
             }
         }
         #endregion

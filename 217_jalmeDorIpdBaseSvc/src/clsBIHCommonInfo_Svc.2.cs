@@ -58,5 +58,34 @@ namespace jalmeDor.Ipd.Base.Svc
             return lngRes;
         }
         #endregion
+
+        /// <summary>
+        /// 住院病人的身份: 待遇(身份名称)与医保类别(身份编号)
+        /// </summary>
+        public long m_lngGetInsTreatment(string p_strHjalririaID, string registerID, out string treatment, out string insClass)
+        {
+            DataTable dt;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.paytypename_vchr, t.paytypeid_chr from t_opr_bih_register r
+  join t_bse_patientpaytype t on t.paytypeid_chr = r.paytypeid_chr and t.hjalririaid_chr = r.hjalririaid_chr
+ where r.registerid_chr = ? and r.hjalririaid_chr = ?", out dt, registerID, p_strHjalririaID);
+            bool blnFound = lngRes > 0 && dt.Rows.Count > 0;
+            treatment = blnFound ? dt.Rows[0]["paytypename_vchr"].ToString() : string.Empty;
+            insClass = blnFound ? dt.Rows[0]["paytypeid_chr"].ToString() : string.Empty;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 医嘱已打印: isprint 置 1, 记下打印时间
+        /// </summary>
+        public long m_lngSaveOrderPrintStatus(System.Collections.Generic.List<string> lstOrderId, string p_strHjalririaID)
+        {
+            long lngRes = 1;
+            foreach (string strOrderId in lstOrderId)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set isprint = 1, printorderdat = sysdate where orderid_chr = ? and hjalririaid_chr = ?", strOrderId, p_strHjalririaID);
+                if (lngRes < 0) break;
+            }
+            return lngRes;
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Security.Principal;
 using System.EnterpriseServices;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.MiddleTier;
+using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Pub.Utility;
 
 namespace jalmeDor.Ipd.Base.Svc
@@ -52,6 +53,18 @@ namespace jalmeDor.Ipd.Base.Svc
                 lngRes = -1;
                 new clsLogText().LogError(objEx);
             }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 取一个系统参数的值; 没有该参数时为空
+        /// </summary>
+        [AutoComplete]
+        public long LoadThePARMVALUE(IPrincipal p_objPrincipal, string PARMCODE_CHR, out string m_strPARMVALUE_VCHR, string p_strHjalririaID)
+        {
+            DataTable dt;
+            long lngRes = LoadThePARMVALUE(p_objPrincipal, new ArrayList { PARMCODE_CHR }, out dt, p_strHjalririaID);
+            m_strPARMVALUE_VCHR = lngRes > 0 && dt.Rows.Count > 0 ? dt.Rows[0]["parmvalue_vchr"].ToString() : "";
             return lngRes;
         }
 
@@ -151,6 +164,54 @@ namespace jalmeDor.Ipd.Base.Svc
                                 group by recipeno_int) m
                         where m.recipeno_int = o.recipeno_int)
  where o.registerid_chr = ? and o.hjalririaid_chr = ?", p_strRegisterID, p_strHjalririaID, p_strRegisterID, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 病人的医嘱(作废的除外), 按方号排列: 医嘱单打印用的各列
+        /// </summary>
+        [AutoComplete]
+        public long GetOrderByRegisterId(IPrincipal p_objPrincipal, string p_strRegisterID, out clsBIHOrder[] p_arrOrder, string p_strHjalririaID)
+        {
+            p_arrOrder = new clsBIHOrder[0];
+            DataTable dt;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select orderid_chr, registerid_chr, orderdicid_chr, ordercateid_chr, executetype_int, recipeno_int, recipeno2_int, name_vchr,
+       dosage_dec, dosageunit_chr, execfreqname_chr, dosetypename_chr, entrust_vchr, parentid_chr, status_int, startdate_dat, finishdate_dat,
+       creator_chr, executor_chr, executedate_dat, stoper_chr, assessorforexec_chr, assessorforexec_dat, assessorforstop_chr, assessorforstop_dat
+  from t_opr_bih_order
+ where registerid_chr = ? and hjalririaid_chr = ? and status_int <> -1
+ order by recipeno_int, orderid_chr", out dt, p_strRegisterID, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                p_arrOrder = new clsBIHOrder[dt.Rows.Count];
+                for (int i = 0; i < p_arrOrder.Length; i++)
+                {
+                    DataRow dr = dt.Rows[i];
+                    p_arrOrder[i] = new clsBIHOrder
+                    {
+                        m_strOrderID = dr["orderid_chr"].ToString(), m_strRegisterID = dr["registerid_chr"].ToString(), m_strOrderDicID = dr["orderdicid_chr"].ToString(),
+                        m_strOrderDicCateID = dr["ordercateid_chr"].ToString(),
+                        m_intExecuteType = s_intGet(dr["executetype_int"]), m_intRecipenNo = s_intGet(dr["recipeno_int"]), m_intRecipenNo2 = s_intGet(dr["recipeno2_int"]),
+                        m_strName = dr["name_vchr"].ToString(), m_dmlDosage = dr["dosage_dec"] == DBNull.Value ? 0m : Convert.ToDecimal(dr["dosage_dec"]),
+                        m_strDosageUnit = dr["dosageunit_chr"].ToString(), m_strExecFreqName = dr["execfreqname_chr"].ToString(), m_strDosetypeName = dr["dosetypename_chr"].ToString(),
+                        m_strEntrust = dr["entrust_vchr"].ToString(), m_strParentID = dr["parentid_chr"].ToString(), m_intStatus = s_intGet(dr["status_int"]),
+                        m_dtStartDate = s_dtmGet(dr["startdate_dat"]), m_dtFinishDate = s_dtmGet(dr["finishdate_dat"]), m_strCreator = dr["creator_chr"].ToString(),
+                        m_strExecutor = dr["executor_chr"].ToString(), m_dtExecutedate = s_dtmGet(dr["executedate_dat"]), m_strStoper = dr["stoper_chr"].ToString(),
+                        m_strASSESSORFOREXEC_CHR = dr["assessorforexec_chr"].ToString(), m_strASSESSORFOREXEC_DAT = dr["assessorforexec_dat"].ToString(),
+                        m_strASSESSORFORSTOP_CHR = dr["assessorforstop_chr"].ToString(), m_strASSESSORFORSTOP_DAT = dr["assessorforstop_dat"].ToString()
+                    };
+                }
+            }
+            return lngRes;
+        }
+
+        private static int s_intGet(object p_objValue)
+        {
+            return p_objValue == DBNull.Value ? 0 : Convert.ToInt32(p_objValue);
+        }
+
+        private static DateTime s_dtmGet(object p_objValue)
+        {
+            return p_objValue == DBNull.Value ? clsBIHOrder.m_dtNullDate : Convert.ToDateTime(p_objValue);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Security.Principal;
 using System.EnterpriseServices;
@@ -100,6 +101,25 @@ namespace jalmeDor.Ipd.Base.Svc
  where a.hjalririaid_chr = ?
    and nvl(a.status_int, 1) = 1" + strAttribute + @"
  order by a.code_vchr, a.deptid_chr", out dt, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 同上的科室与病区, 以科室ID -> 科室名称
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDeptArea(IPrincipal p_objPrincipal, out Dictionary<string, string> m_DicDeptArea, int Flag, string p_strHjalririaID)
+        {
+            DataTable dt;
+            long lngRes = m_lngGetDeptArea(p_objPrincipal, out dt, Flag, p_strHjalririaID);
+            m_DicDeptArea = new Dictionary<string, string>();
+            if (lngRes > 0)
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    m_DicDeptArea[dr["deptid_chr"].ToString()] = dr["deptname_vchr"].ToString();
+                }
+            }
+            return lngRes;
         }
 
         /// <summary>
@@ -356,6 +376,127 @@ namespace jalmeDor.Ipd.Base.Svc
                 new clsLogText().LogError(objEx);
             }
             return lngRes;
+        }
+
+        /// <summary>
+        /// 登记可用的虚拟定金: 每个虚拟定金号一行, 有效(status 1)金额之和
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCanUseVirtualPrepay(IPrincipal p_objPrincipal, string RegisterId, out DataTable p_dtbVirtualPrepay, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.registerid_chr, '' as relateregisterid_chr, 0 as total, t.virtualprepayno_vchr as prepayid_chr,
+       t.virtualprepayno_vchr as prepayinv_vchr, sum(t.money_dec) as balancetotal, sysdate as create_dat
+  from t_opr_bih_virtualprepay t
+ where t.status_int = 1 and t.registerid_chr = ? and t.hjalririaid_chr = ?
+ group by t.registerid_chr, t.virtualprepayno_vchr", out p_dtbVirtualPrepay, RegisterId, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 登记的病种类别(t_opr_bih_disease.typeid_chr), 无则为空
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCWDYbCblb_Obdatix(IPrincipal p_objPrincipal, string p_strRegisterId, string p_strPayTypeId, out string p_strCblb, string p_strHjalririaID)
+        {
+            DataTable dt;
+            long lngRes = clsParameterSqlTool.s_lngQuery("select typeid_chr from t_opr_bih_disease where registerid_chr = ? and hjalririaid_chr = ? order by recorddat_dat desc", out dt, p_strRegisterId, p_strHjalririaID);
+            p_strCblb = lngRes > 0 && dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 医保病人定金可退金额: 未清的有效定金减去未结算的有效费用, 不超过 p_decPrepayMoney, 不小于 0
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetYbPrepayCanTjMoney_Obdatix(IPrincipal p_objPrincipal, string p_strRegisterId, string p_strPayTypeId, decimal p_decPrepayMoney, out decimal p_decYbPrepayCanTjMoney, string p_strHjalririaID)
+        {
+            DataTable dt;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select nvl((select sum(money_dec) from t_opr_bih_prepay where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and nvl(isclear_int, 0) = 0), 0)
+     - nvl((select sum(totalmoney_dec) from t_opr_bih_patientcharge where registerid_chr = ? and hjalririaid_chr = ? and status_int = 1 and pstatus_int in (1, 2)), 0) as balance
+  from dual", out dt, p_strRegisterId, p_strHjalririaID, p_strRegisterId, p_strHjalririaID);
+            p_decYbPrepayCanTjMoney = lngRes > 0 && dt.Rows.Count > 0 ? Math.Max(0m, Math.Min(p_decPrepayMoney, Convert.ToDecimal(dt.Rows[0][0]))) : 0m;
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 付款方式(t_bse_paytype, 在用的): p_intPayType 0, 1, 2 取编号为 p_intPayType + 1 的一条(1 现金, 2 银行卡, ...), 其他值为全部
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPayType(int p_intPayType, out DataTable dt)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select paytypeid_vchr, paytype_vchr from t_bse_paytype
+ where status_int = 1 and (? not in (0, 1, 2) or paytypeid_vchr = ?) order by paytypeid_vchr", out dt, p_intPayType, (p_intPayType + 1).ToString());
+        }
+
+        /// <summary>
+        /// 登记的医保批复(t_opr_bih_replyyb_gy.opercontent_int), 未批复为空
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetXHLReply_gy(IPrincipal p_objPrincipal, string strRegisterid, string p_strHjalririaID)
+        {
+            return s_strFirst("select opercontent_int from t_opr_bih_replyyb_gy where registerid_chr = ? and hjalririaid_chr = ?", strRegisterid, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 登记的病种批复(t_opr_bih_disease_repaly.diseaseename_vchr), 未批复为空
+        /// </summary>
+        [AutoComplete]
+        public string m_strGetDisease_gy(IPrincipal p_objPrincipal, string strRegisterid, string p_strHjalririaID)
+        {
+            return s_strFirst("select diseaseename_vchr from t_opr_bih_disease_repaly where registerid_chr = ? and hjalririaid_chr = ? order by recorddat_dat desc", strRegisterid, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 住院病人(登记 a, 病人 b): 调用方给的条件 SqlWhereZY; Status 0 为全部, 否则只取在院(未出院)的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientinfo(IPrincipal p_objPrincipal, string SqlWhereZY, int Status, bool IsIncludeMZ, string SqlWhereMZ, clsCommonQueryDate_VO CommonQueryDate_VO, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.registerid_chr, a.inpatientid_chr, a.patientid_chr, b.lastname_vchr, b.sex_chr, b.birth_dat, a.inpatient_dat,
+       a.deptid_chr, a.areaid_chr, a.bedid_chr, a.paytypeid_chr, a.status_int, a.pstatus_int
+  from t_opr_bih_register a
+  join t_bse_patient b on b.patientid_chr = a.patientid_chr and b.hjalririaid_chr = a.hjalririaid_chr
+ where a.hjalririaid_chr = ? and (? = 0 or nvl(a.pstatus_int, 0) <> 3) " + SqlWhereZY + @"
+ order by a.inpatient_dat desc", out dt, p_strHjalririaID, Status);
+        }
+
+        /// <summary>
+        /// 原科室或借床科室为该科室、借床期与时间段相交的借床记录, 带病人与两科室名
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSelectLendBedInfo(IPrincipal p_objPrincipal, string p_strDeptID, string p_strStartDate, string p_strEndDate, out List<clsLendBedRecord_VO> p_lstObjLendBedArr, string p_strHjalririaID)
+        {
+            p_lstObjLendBedArr = new List<clsLendBedRecord_VO>();
+            DataTable dt;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select l.index_chr, l.registerid_chr, r.inpatient_dat, l.startdate_dat, l.enddate_dat, l.srcdeptid_chr, sd.deptname_vchr as srcdeptname,
+       r.inpatientid_chr, p.lastname_vchr, p.sex_chr, l.lenddeptid_chr, ld.deptname_vchr as lenddeptname
+  from t_opr_bih_lendbed l
+  join t_opr_bih_register r on r.registerid_chr = l.registerid_chr and r.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_deptdesc sd on sd.deptid_chr = l.srcdeptid_chr and sd.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_deptdesc ld on ld.deptid_chr = l.lenddeptid_chr and ld.hjalririaid_chr = l.hjalririaid_chr
+ where l.hjalririaid_chr = ? and (l.srcdeptid_chr = ? or l.lenddeptid_chr = ?)
+   and l.startdate_dat <= ? and (l.enddate_dat is null or l.enddate_dat >= ?)
+ order by l.startdate_dat", out dt, p_strHjalririaID, p_strDeptID, p_strDeptID, Convert.ToDateTime(p_strEndDate), Convert.ToDateTime(p_strStartDate));
+            if (lngRes > 0)
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    p_lstObjLendBedArr.Add(new clsLendBedRecord_VO
+                    {
+                        m_strIndex = dr["index_chr"].ToString(), m_strRegisterID = dr["registerid_chr"].ToString(), m_strInHosDate = dr["inpatient_dat"].ToString(),
+                        m_strStartDate = dr["startdate_dat"].ToString(), m_strEndDate = dr["enddate_dat"].ToString(), m_strSrcDeptID = dr["srcdeptid_chr"].ToString(),
+                        m_strSrcDeptName = dr["srcdeptname"].ToString(), m_strInPatientID = dr["inpatientid_chr"].ToString(), m_strName = dr["lastname_vchr"].ToString(),
+                        m_strSex = dr["sex_chr"].ToString(), m_strLendDeptID = dr["lenddeptid_chr"].ToString(), m_strLendDeptName = dr["lenddeptname"].ToString()
+                    });
+                }
+            }
+            return lngRes;
+        }
+
+        private static string s_strFirst(string p_strSql, params object[] p_objValues)
+        {
+            DataTable dt;
+            return clsParameterSqlTool.s_lngQuery(p_strSql, out dt, p_objValues) > 0 && dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
         }
 
         private static int s_intGet(object p_objValue)

@@ -270,7 +270,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             // The Tag holds the orderexecid_chr value stored in LoadBloodApplyList.
             string orderexecid = m_lsvApply.SelectedItems[0].Tag as string;
-            string filterString = String.Format("orderexecid_chr = {0}", orderexecid);
+            string filterString = String.Format("orderexecid_chr = '{0}'", orderexecid);
             DataTable dt = FilterData(filterString);
 
             dvFilter = dt.DefaultView;

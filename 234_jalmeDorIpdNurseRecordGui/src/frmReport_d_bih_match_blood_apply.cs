@@ -310,7 +310,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
              
             string strWhere = string.Empty;
             string orderexecid = m_lsvApply.SelectedItems[0].Tag as string;
-            strWhere = string.Format("orderexecid_chr = {0}",orderexecid);
+            strWhere = string.Format("orderexecid_chr = '{0}'",orderexecid);
             DataTable dt = FilterData(strWhere);
             dvFilter = dt.DefaultView;
             DataWindowLoadData(dt);

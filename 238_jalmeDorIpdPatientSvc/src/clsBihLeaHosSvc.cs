@@ -54,5 +54,49 @@ values (lpad(to_char(seq_opr_bih_transfer.nextval), 12, '0'), ?, ?, ?, ?, ?, ?, 
             return clsParameterSqlTool.s_lngExecute("update t_opr_bih_register set pstatus_int = ?, modify_dat = sysdate where registerid_chr = ? and hjalririaid_chr = ?",
                 Convert.ToInt32(p_strPStatus), p_strRegisterID, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 住院医保批复(t_opr_bih_replyyb_gy, 238 病人查询_gy 读取): 一个登记一条, 重复批复时替换
+        /// </summary>
+        [AutoComplete]
+        public long SaveXLHReply_gy(IPrincipal p_objPrincipal, string strRegisterid, string strPatientName, string strInhjalririaNo, string strEmpID, int intOpreatValue, string strBkMsg, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_replyyb_gy where registerid_chr = ? and hjalririaid_chr = ?", strRegisterid, p_strHjalririaID);
+            return lngRes < 0 ? lngRes : clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_replyyb_gy
+  (registerid_chr, hjalririaid_chr, patientname_vchr, inpatientid_chr, opercontent_int, backmessage_chr, operatorid_chr, operator_dat)
+values (?, ?, ?, ?, ?, ?, ?, sysdate)", strRegisterid, p_strHjalririaID, strPatientName, strInhjalririaNo, intOpreatValue, strBkMsg, strEmpID);
+        }
+
+        /// <summary>
+        /// 批量医保批复通过(2): dt 为病人表格选中的行(列名为表格列名 Col_registerid, Col_name, Col_inpatientid)
+        /// </summary>
+        [AutoComplete]
+        public long SaveXLHReplyMult_gy(IPrincipal p_objPrincipal, System.Data.DataTable dt, string strEmpID, string strBkMsg, string p_strHjalririaID)
+        {
+            long lngRes = 0;
+            foreach (System.Data.DataRow dr in dt.Rows)
+            {
+                lngRes = SaveXLHReply_gy(p_objPrincipal, dr["Col_registerid"].ToString(), s_strColumn(dr, "Col_name"), s_strColumn(dr, "Col_inpatientid"), strEmpID, 2, strBkMsg, p_strHjalririaID);
+                if (lngRes < 0) break;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 病种批复(t_opr_bih_disease_repaly, 238 病人查询读取): 一个登记一条, 重复批复时替换
+        /// </summary>
+        [AutoComplete]
+        public long SaveDiseaseReplay(IPrincipal p_objPrincipal, string strRegisterID, string strDiseaseID, string strDiseaseName, string strTypeid_chr, int type_mode, string strEmpID, string strBakmsg, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_disease_repaly where registerid_chr = ? and hjalririaid_chr = ?", strRegisterID, p_strHjalririaID);
+            return lngRes < 0 ? lngRes : clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_disease_repaly
+  (repalyid, hjalririaid_chr, registerid_chr, diseaseid_chr, diseaseename_vchr, typeid_chr, type_mode, backmsg_chr, operatorid_chr, recorddat_dat)
+values (? || to_char(sysdate, 'yyyymmddhh24miss'), ?, ?, ?, ?, ?, ?, ?, ?, sysdate)", strRegisterID, p_strHjalririaID, strRegisterID, strDiseaseID, strDiseaseName, strTypeid_chr, type_mode, strBakmsg, strEmpID);
+        }
+
+        private static string s_strColumn(System.Data.DataRow p_dr, string p_strColumn)
+        {
+            return p_dr.Table.Columns.Contains(p_strColumn) ? p_dr[p_strColumn].ToString() : "";
+        }
     }
 }

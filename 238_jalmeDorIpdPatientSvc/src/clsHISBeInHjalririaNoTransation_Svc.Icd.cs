@@ -98,5 +98,19 @@ namespace jalmeDor.Ipd.Patient.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// ICD10 字典(236 clsDcl_ICD10Dic): p_totalNum 大于 0 时只取前 p_totalNum 条, 否则全部
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetICDDic(IPrincipal p_objPrincipal, out DataTable p_dtResult, string p_strHjalririaID, int p_totalNum)
+        {
+            long lngRes = m_lngGetICDDic(p_objPrincipal, out p_dtResult, p_strHjalririaID);
+            while (lngRes > 0 && p_totalNum > 0 && p_dtResult.Rows.Count > p_totalNum)
+            {
+                p_dtResult.Rows.RemoveAt(p_dtResult.Rows.Count - 1);
+            }
+            return lngRes;
+        }
     }
 }

@@ -362,17 +362,25 @@ namespace jalmeDor.Tests
             objSheet.m_strOperatClass = "常规";
             string strSheetID = null;
             Assert.True(clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyCheckRecordService>().m_lngAddNew(objSheet, ref strSheetID, "0000001") > 0);
-            clsANA_OPERATIONHICKEY objItem = new clsANA_OPERATIONHICKEY();
-            objItem.m_objHickey = arlHickey.Cast<clsAnaHickey>().First(h => h.m_strHickeyName == "止血钳");
-            objItem.m_strOperationHickeyName = "止血钳";
-            objItem.m_strHickeyBeforeAmount = "6";
-            jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyOperation objItems = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyOperation>();
-            Assert.True(objItems.m_lngAddNew(new System.Collections.ArrayList { objItem }, strSheetID, "0000001") > 0);
+            try
+            {
+                clsANA_OPERATIONHICKEY objItem = new clsANA_OPERATIONHICKEY();
+                objItem.m_objHickey = arlHickey.Cast<clsAnaHickey>().First(h => h.m_strHickeyName == "止血钳");
+                objItem.m_strOperationHickeyName = "止血钳";
+                objItem.m_strHickeyBeforeAmount = "6";
+                jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyOperation objItems = clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.MedicalRecord.Gui.Inf_clsAnaHickeyOperation>();
+                Assert.True(objItems.m_lngAddNew(new System.Collections.ArrayList { objItem }, strSheetID, "0000001") > 0);
 
-            clsANA_OPERATIONHICKEY[] objRead;
-            Assert.True(objItems.m_lngGetInfo(strSheetID, out objRead, "0000001") > 0);
-            Assert.Equal("6", objRead.Single().m_strHickeyBeforeAmount);
-            Assert.Equal(objItem.m_objHickey.m_strHickeyID, objRead.Single().m_strHickeyID);
+                clsANA_OPERATIONHICKEY[] objRead;
+                Assert.True(objItems.m_lngGetInfo(strSheetID, out objRead, "0000001") > 0);
+                Assert.Equal("6", objRead.Single().m_strHickeyBeforeAmount);
+                Assert.Equal(objItem.m_objHickey.m_strHickeyID, objRead.Single().m_strHickeyID);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_operationhickey where checkrecord_id = ? and hjalririaid_chr = '0000001'", strSheetID);
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_hickeycheckrecord where checkrecord_id = ? and hjalririaid_chr = '0000001'", strSheetID);
+            }
         }
 
         [Fact]
@@ -484,6 +492,11 @@ namespace jalmeDor.Tests
             Assert.All(objContinuesRead, d => Assert.Equal(objContinue.m_intDrugseq, d.m_intDrugseq));
             Assert.Equal(new[] { DateTime.MinValue, dtmStart.AddHours(1) }, objContinuesRead.Select(d => d.m_dtStopDate));
             Assert.Empty(objLiquids);
+            // 麻醉记录数据 (clsCtl_AnaRecordDataList) lists them sorted by drug and row seq
+            System.Data.DataTable dtbUseMed;
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsSvc_AnaRecordDataList_Query>().m_lngGetAnaRecData_UseMedList(objSetting.m_intAnaesthesiaID.ToString(), out dtbUseMed, "0000001") > 0);
+            dtbUseMed.DefaultView.Sort = "drugseq,seq_drug";
+            Assert.Equal(new[] { "丙泊酚", "瑞芬太尼", "瑞芬太尼" }, dtbUseMed.DefaultView.Cast<System.Data.DataRowView>().Select(r => r["drug_name"].ToString()).OrderBy(n => n));
         }
 
         [Fact]

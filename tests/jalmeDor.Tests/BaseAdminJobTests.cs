@@ -1191,7 +1191,8 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
                 Assert.Equal("1", arrFound.Single().m_strParamValue);
                 DataTable dtLog;
                 objSvc.m_lngLoadModifyRecords(strCode, c_strHosp, out dtLog);
-                Assert.Equal("m_txtValue", dtLog.Rows[0]["modifyitem_vchr"].ToString());
+                // 新增 and the change may fall in the same second (sysdate), so their order is not asserted.
+                Assert.Contains(dtLog.Rows.Cast<DataRow>(), r => r["modifyitem_vchr"].ToString() == "m_txtValue");
                 Assert.True(objSvc.m_lngDelete(strCode, c_strHosp, "0000001") > 0);
                 objSvc.m_lngFind(c_strHosp, out arrFound);
                 Assert.DoesNotContain(arrFound, o => o.m_strParamCode == strCode);

@@ -977,6 +977,101 @@ namespace jalmeDor.Tests
             Assert.True(objRead == null || string.IsNullOrEmpty(objRead.m_strZFXM_VCHR));
         }
         [Fact]
+        public void ChildRegisteredForTheChildPagesHasItsHealthCheckListed()
+        {
+            // 075's 儿童健康检查 (row 0625): 新增档案 registers the child under the chosen community's region code with the user as 建档医生
+            // (so the resident searches find it); 新增 saves a health check, which the page lists for the child.
+            s_mthLoginAsAdmin();
+            CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
+            string strCode, strPatientId;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertInhabitantRecord(null, new clsInhabitantRecord_VO
+            {
+                m_strINHABITANTNAME_VCHR = "儿童" + DateTime.Now.Ticks % 100000, m_strSEX_VCHR = "男", m_dtmBIRTHDATE_DAT = new DateTime(2025, 6, 1), m_strCOMMUNITYCODE_CHR = "010101",
+                m_strREGIONALISM_VCHR = "440106001001", m_strCREATEDOCTORID_CHR = "0000001", m_strFATHERNAME_VCHR = "ZhaoLiu"
+            }, "0000001", out strCode, out intSeqId, out strPatientId) > 0);
+            CommunityModule_MCHServerIWcf.Inf_clsChildHealthCheckedServ objChildSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsChildHealthCheckedServ>();
+            long lngSeqId = 0;
+            try
+            {
+                Assert.StartsWith("440106001001", strCode);
+                Assert.True(objChildSvc.m_lngInsertChildHealthRecord(null, new clsChildHealthChecked_VO
+                {
+                    m_strInhabitantCode_chr = strCode, m_strCheckedDate_dat = DateTime.Today.ToString("yyyy-MM-dd"), m_strCheckedAge = "18", m_dblAvoirdupois_int = 9.5, m_intStature_int = 75, m_strCheckDoctorID = "0000001"
+                }, out lngSeqId) > 0);
+                clsChildHealthChecked_VO[] objReadArr;
+                Assert.True(objChildSvc.m_lngGetChildHealthRecords(null, strCode, out objReadArr) > 0);
+                clsChildHealthChecked_VO objRead = objReadArr.Single();
+                Assert.Equal(lngSeqId, objRead.m_lngSeqId);
+                Assert.Equal(9.5, objRead.m_dblAvoirdupois_int);
+                Assert.Equal(75, objRead.m_intStature_int);
+            }
+            finally
+            {
+                if (lngSeqId > 0) objChildSvc.m_lngDelChildHealthRecord(null, lngSeqId);
+                foreach (string strTable in new[] { "t_cs_inhabitantrecord_history", "t_cs_inhabitantrecord_new" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strCode);
+                foreach (string strTable in new[] { "t_bse_patientcard", "t_bse_patient", "t_bse_patientidx" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where patientid_chr = ?", strPatientId);
+            }
+        }
+        [Fact]
+        public void CheckPlanTakesItsTypesDefaultItemsAndKeepsEachResidentsResults()
+        {
+            // 062's 体检计划 (row 0601) saves a plan of a check type with its residents and the type's default items; 体检结果录入 (0602)
+            // keeps a resident's result per item, read back with the item's name for the plan.
+            s_mthLoginAsAdmin();
+            CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ objSvc = clsServiceProxyFactory.Create<CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ>();
+            string strPlanId;
+            Assert.True(objSvc.m_lngInsertCheckScheme(null, new clsCheckScheme_VO
+            {
+                m_strCheckArea_vchr = "010101", m_strStartDat_dat = "2026-12-20", m_strEndDat_dat = "2026-12-31", m_strNotifyDat_dat = "2026-12-16",
+                m_strCheckAddress_vchr = "Community clinic", m_strCheckType_chr = "01", m_strDutyDoctorID_chr = "0000001"
+            }, out strPlanId) > 0);
+            try
+            {
+                clsCheckSchemeItem_VO[] objTypeItemArr;
+                Assert.True(objSvc.m_lngGetCheckTypeItem(null, "01", out objTypeItemArr) > 0);
+                Assert.Equal(new[] { 1, 2 }, objTypeItemArr.Select(o => o.m_intItemId_int).OrderBy(i => i).ToArray());
+                foreach (clsCheckSchemeItem_VO objItem in objTypeItemArr) objItem.m_strCheckSchemeId_chr = strPlanId;
+                long[] lngSeqIdArr;
+                Assert.True(objSvc.m_lngSaveSchemeCheckItemByArr(null, objTypeItemArr, out lngSeqIdArr) > 0);
+                Assert.True(objSvc.m_lngSaveSchemeMemberByArr(null, new[] { new clsCheckInhabitant_VO { m_strInhabitantId_vchr = "44010600100100010", m_strCheckSchemeId_chr = strPlanId, m_strCheckType_chr = "01" } }) > 0);
+                Assert.True(objSvc.m_lngSaveCheckMemberDetialArr(null, new[]
+                {
+                    new clsCheckDetial_VO { m_strInhabitantId = "44010600100100010", m_strCheckSchemeId_chr = strPlanId, m_strItemId_chr = "1", m_strCheckedresult_vchr = "130/85" },
+                    new clsCheckDetial_VO { m_strInhabitantId = "44010600100100010", m_strCheckSchemeId_chr = strPlanId, m_strItemId_chr = "2", m_strCheckedresult_vchr = "70" }
+                }) > 0);
+                System.Data.DataTable dtResult;
+                Assert.True(objSvc.m_lngGetCheckedDetial(null, strPlanId, out dtResult) > 0);
+                Assert.Equal(new[] { "血压:130/85", "体重:70" }, dtResult.Rows.Cast<System.Data.DataRow>().Select(r => r["itemname_vchr"] + ":" + r["checkedresult_vchr"]).ToArray());
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_checkresultdetial", "t_cs_checkinhabitant", "t_cs_checkschemeitem", "t_cs_checkscheme" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where checkschemeid_chr = ?", strPlanId);
+            }
+        }
+        [Fact]
+        public void ChronicDiseaseTypeKeepsTheIcdCodesMappedToItUntilRemoved()
+        {
+            // 064's 慢病病种维护 (row 0609): an ICD code moved under a chronic-disease type is saved (kind 2) and listed for that type,
+            // and removed again by its sequence id.
+            s_mthLoginAsAdmin();
+            CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ>();
+            long[] lngSeqIdArr;
+            Assert.True(objSvc.m_lngInsertInfectionICDCode(null, new[]
+            {
+                new clsInfectionICD_VO { m_lngInfectiondesease_int = 11304, m_lngICDId_int = 1, m_strICDCode_vchr = "J00-J99", m_strICDName_vchr = "呼吸系统疾病", m_strDeseaseType_chr = "2" }
+            }, out lngSeqIdArr, "0000001") > 0);
+            System.Data.DataTable dtMapped;
+            Assert.True(objSvc.m_lngGetInfectionICDCode(null, "2", out dtMapped, "0000001") > 0);
+            Assert.Contains(dtMapped.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r["seqid_int"]) == lngSeqIdArr[0] && r["icdcode_vchr"].ToString() == "J00-J99" && Convert.ToInt64(r["infectiondesease_int"]) == 11304);
+            Assert.True(objSvc.m_lngDelInsertInfectionICDCode(null, lngSeqIdArr, "0000001") > 0);
+            Assert.True(objSvc.m_lngGetInfectionICDCode(null, "2", out dtMapped, "0000001") > 0);
+            Assert.DoesNotContain(dtMapped.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r["seqid_int"]) == lngSeqIdArr[0]);
+        }
+        [Fact]
         public void InfectionCardIsSubmittedThenListedAndReadBackByItsId()
         {
             // 099's 传染病报告卡 (row 1453): a submitted card is listed among the day's cards under the patient's name and read back by its id for 保存修改.

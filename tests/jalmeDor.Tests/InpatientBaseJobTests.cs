@@ -96,6 +96,13 @@ values (?, '0000001', '0000392', '0000392', ?, '39', 2, ?)", strBed, c_strDept, 
                 Assert.Equal("王五", drPatient["lastname_vchr"]);
                 Assert.Equal("心内科", drPatient["sourcedept"]);
                 Assert.Equal("39", drPatient["code_chr"]);
+                // a ward's staff pick their ward (the employee's departments can be wards): the stay is listed under 心内科病区 too, not under 内科病区
+                foreach (string strUnit in new[] { "0000392", "0000102" })
+                {
+                    objArgs = new object[] { 0, 1, DateTime.Today, DateTime.Today, strUnit, null };
+                    typDcl.GetMethod("m_lngGetOutHjalririaPatientList").Invoke(Activator.CreateInstance(typDcl, true), objArgs);
+                    Assert.Equal(strUnit == "0000392" ? 1 : 0, ((DataTable)objArgs[5]).Select("inpatientid_chr = '" + strReg + "'").Length);
+                }
 
                 jalmeDor.Ipd.Bed.Gui.clsDcl_BedAppointment objBooking = new jalmeDor.Ipd.Bed.Gui.clsDcl_BedAppointment();
                 int intFree = s_intFreeBeds(objBooking);
@@ -1263,6 +1270,290 @@ values (?, '0000001', ?, ?, sysdate, 1, 2, ?), (?, '0000001', ?, ?, sysdate, 1, 
             finally
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where relateregisterid_chr = ?", strReg);
+            }
+        }
+
+        /// <summary>A bare stay of 心内科病区 (register and patient named after strReg) admitted at p_dtmIn, for the report and print tests.</summary>
+        private static void s_mthInsertStay(string strReg, DateTime p_dtmIn, string p_strRelate)
+        {
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', ?, '女')", strReg, "Pt" + strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int,
+  deptid_chr, areaid_chr, paytypeid_chr, relateregisterid_chr) values (?, '0000001', ?, ?, ?, 1, 1, ?, '0000392', '0001', ?)", strReg, strReg, strReg, p_dtmIn, c_strDept, p_strRelate);
+        }
+
+        private static void s_mthDeleteStays(string strReg)
+        {
+            foreach (string strTable in new[] { "t_opr_bih_order", "t_opr_bih_leave", "t_opr_bih_replyyb_gy", "t_opr_bih_disease_repaly", "t_opr_bih_virtualprepay", "t_opr_bih_prepay", "t_opr_bih_patientcharge", "t_opr_bih_register" })
+            {
+                clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr like ?", strReg + "%");
+            }
+            clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr like ?", strReg + "%");
+        }
+
+        [Fact]
+        public void TheOrderSheetPrintGetsAStaysOrdersInRecipeOrderWithoutVoidedOnesAndMarksThemPrinted()
+        {
+            // 医嘱单打印 (102's print tools through 230 Ipd.Interface clsBIHOrderInterface.GetOrderByRegisterId over 216 Inf_clsBIHOrderInterface = 217):
+            // the stay's orders by recipe number, a voided one (-1) left out; 216 clsDcl_BIHCommonInfo marks the printed ones; 医嘱录入's
+            // insurance treatment (ctlBIHOrderDetail) is the stay's pay type.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            s_mthInsertStay(strReg, DateTime.Now, null);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, recipeno_int, name_vchr, status_int, executetype_int, startdate_dat)
+values (?, '0000001', ?, 2, 'B', 1, 1, sysdate), (?, '0000001', ?, 1, 'A', 2, 2, sysdate), (?, '0000001', ?, 3, 'C', -1, 1, sysdate)", strReg + "1", strReg, strReg + "2", strReg, strReg + "3", strReg);
+            try
+            {
+                clsBIHOrder[] arrOrder;
+                Assert.True(new jalmeDor.Ipd.Interface.clsBIHOrderInterface().GetOrderByRegisterId(strReg, "0000001", out arrOrder) > 0);
+                Assert.Equal(new[] { "A", "B" }, arrOrder.Select(o => o.m_strName).ToArray());
+                Assert.Equal(2, arrOrder[0].m_intExecuteType);
+                jalmeDor.Ipd.Base.Gui.clsDcl_BIHCommonInfo objInfo = new jalmeDor.Ipd.Base.Gui.clsDcl_BIHCommonInfo();
+                Assert.True(objInfo.m_lngSaveOrderPrintStatus(new List<string> { strReg + "1" }) > 0);
+                DataTable dtbPrint;
+                clsParameterSqlTool.s_lngQuery("select orderid_chr from t_opr_bih_order where registerid_chr = ? and isprint = 1", out dtbPrint, strReg);
+                Assert.Equal(strReg + "1", Assert.Single(dtbPrint.Rows.Cast<DataRow>())[0]);
+                string strTreatment, strInsClass;
+                objInfo.m_lngGetInsTreatment(strReg, out strTreatment, out strInsClass);
+                Assert.Equal("0001", strInsClass);
+                Assert.NotEqual("", strTreatment);
+            }
+            finally
+            {
+                s_mthDeleteStays(strReg);
+            }
+        }
+
+        [Fact]
+        public void TheAdmissionAndDischargeReportsListTheWardsStaysOfTheDatesOnly()
+        {
+            // 入出院病人报表 (237 clsDcl_InhjalririaReport over Ipd.Patient.Rpt.Svc clsInhjalririaReportSvc): a stay admitted to 心内科病区
+            // in the dates is listed by ward, one admitted before is not; its discharge (valid leave) is on the discharge list; the
+            // wards of 病区科室 (clsDcl_DeptTransfer) include 心内科病区 and no department.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            DateTime dtmFrom = new DateTime(2003, 3, 1);
+            s_mthInsertStay(strReg + "A", dtmFrom.AddDays(1), null);
+            s_mthInsertStay(strReg + "B", dtmFrom.AddDays(-1), null);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, hjalririaid_chr, registerid_chr, outareaid_chr, outhjalriria_dat, status_int) values (?, '0000001', ?, '0000392', ?, 1)",
+                strReg, strReg + "B", dtmFrom.AddDays(2));
+            try
+            {
+                jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_InhjalririaReport objReport = new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_InhjalririaReport();
+                DataTable dtbIn, dtbOut;
+                Assert.True(objReport.m_lngGetInhjalririaReportData(1, 0, "0000392", dtmFrom, dtmFrom.AddDays(5), out dtbIn) > 0);
+                Assert.Equal(new[] { strReg + "A" }, dtbIn.Rows.Cast<DataRow>().Select(r => r["registerid_chr"].ToString()).Where(s => s.StartsWith(strReg)).ToArray());
+                Assert.True(objReport.m_lngGetOuthjalririaReportData(0, "0000392", dtmFrom, dtmFrom.AddDays(5), out dtbOut) > 0);
+                Assert.Equal(new[] { strReg + "B" }, dtbOut.Rows.Cast<DataRow>().Select(r => r["registerid_chr"].ToString()).Where(s => s.StartsWith(strReg)).ToArray());
+                clsBIHArea[] arrArea;
+                Assert.True(new jalmeDor.Ipd.Patient.Rpt.Gui.clsDcl_DeptTransfer().m_lngGetConfigDept(out arrArea) > 0);
+                Assert.Contains(arrArea, a => a.m_strAreaID == "0000392");
+                Assert.DoesNotContain(arrArea, a => a.m_strAreaID == c_strDept);
+            }
+            finally
+            {
+                s_mthDeleteStays(strReg);
+            }
+        }
+
+        [Fact]
+        public void AnInsuranceReplyAndADiseaseReplyOfTheLatestTimeAreWhatChargingReads()
+        {
+            // 住院医保批复 / 病种批复 (236 clsDcl_PatientQuery over Inf_clsBihLeaHosSvc = 238): a second reply replaces the first, and
+            // charging (216 clsDcl_Charge over Ipd.Base.Svc's clsCommonQuery) reads the reply and the disease of the stay.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            try
+            {
+                Type typQuery = typeof(jalmeDor.Ipd.Patient.Gui.clsDcl_Charge).Assembly.GetType("jalmeDor.Ipd.Patient.Gui.clsDcl_PatientQuery");
+                object objQuery = Activator.CreateInstance(typQuery, true);
+                foreach (int intValue in new[] { 4, 2 })
+                {
+                    Assert.True((long)typQuery.GetMethod("SaveXLHReply_gy").Invoke(objQuery, new object[] { strReg, "Pt", strReg, "0000001", intValue, "ok" }) > 0);
+                }
+                Assert.True((long)typQuery.GetMethod("SaveDiseaseReplay").Invoke(objQuery, new object[] { strReg, "D1", "尿毒症", "T1", 1, "0000001", "" }) > 0);
+                jalmeDor.Ipd.Base.Gui.clsDcl_Charge objCharge = new jalmeDor.Ipd.Base.Gui.clsDcl_Charge();
+                Assert.Equal("2", objCharge.m_strGetXHLReply_gy(strReg));
+                Assert.Equal("尿毒症", objCharge.m_strGetDisease_gy(strReg));
+                Assert.Equal("", objCharge.m_strGetXHLReply_gy(strReg + "X"));
+            }
+            finally
+            {
+                s_mthDeleteStays(strReg);
+            }
+        }
+
+        [Fact]
+        public void ChargingRefundsAtMostTheDepositLeftAfterTheUnsettledChargesAndListsTheVirtualDeposits()
+        {
+            // 住院收费 (216 clsDcl_Charge over Ipd.Base.Svc clsCommonQuery and clsHISZYNoTransation_Svc): of a 500 deposit with 120 charged and
+            // not settled, 380 can be refunded (a smaller sum asked is given whole); the stay's valid virtual deposits are summed per number;
+            // its charges are summed by executing ward and category, after a settlement those of the settlement.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            s_mthInsertStay(strReg, DateTime.Now, null);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, status_int, isclear_int) values (?, '0000001', ?, 500, 1, 0)", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, totalmoney_dec, status_int, pstatus_int, clacarea_chr, calccateid_chr)
+values (?, '0000001', ?, 100, 1, 1, '0000392', 'X1'), (?, '0000001', ?, 20, 1, 2, '0000392', 'X1')", strReg + "1", strReg, strReg + "2", strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_virtualprepay (virtualprepayno_vchr, hjalririaid_chr, registerid_chr, money_dec, status_int, createdate_dat)
+values ('V1', '0000001', ?, 30, 1, sysdate), ('V1', '0000001', ?, 20, 1, sysdate), ('V2', '0000001', ?, 99, 0, sysdate)", strReg, strReg, strReg);
+            try
+            {
+                // the wrapper asks the middle tier only in the OBDATIX version (this installation answers 0 at once), so the refund is asked of
+                // the interface as the wrapper does
+                jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery objQuery = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
+                decimal decRefund;
+                Assert.True(objQuery.m_lngGetYbPrepayCanTjMoney_Obdatix(null, strReg, "0001", 1000m, out decRefund, "0000001") > 0);
+                Assert.Equal(380m, decRefund);
+                objQuery.m_lngGetYbPrepayCanTjMoney_Obdatix(null, strReg, "0001", 50m, out decRefund, "0000001");
+                Assert.Equal(50m, decRefund);
+                jalmeDor.Ipd.Base.Gui.clsDcl_Charge objCharge = new jalmeDor.Ipd.Base.Gui.clsDcl_Charge();
+                DataTable dtbVirtual;
+                Assert.True(objCharge.m_lngGetCanUseVirtualPrepay(strReg, out dtbVirtual) > 0);
+                Assert.Equal(50m, Convert.ToDecimal(Assert.Single(dtbVirtual.Rows.Cast<DataRow>())["balancetotal"]));
+                DataTable dtbCat;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetFeeCatByDeptClass(strReg, 1, 0, out dtbCat) > 0);
+                DataRow drCat = Assert.Single(dtbCat.Rows.Cast<DataRow>());
+                Assert.Equal("0000392", drCat["deptid"]);
+                Assert.Equal(120m, Convert.ToDecimal(drCat["catsum"]));
+                // once settled (class 3), the sums are the latest settlement's entries, not the live charges
+                long lngSid = DateTime.Now.Ticks % 1000000000000L;
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, class_int, operdate_dat) values (?, '0000001', ?, 3, sysdate)", strReg, strReg);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_chargeitementry (sid_int, chargeno_chr, hjalririaid_chr, registerid_chr, clacarea_chr, calccateid_chr, totalmoney_dec)
+values (?, ?, '0000001', ?, '0000392', 'X1', 80)", lngSid, strReg, strReg);
+                new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetFeeCatByDeptClass(strReg, 1, 1, out dtbCat);
+                Assert.Equal(80m, Convert.ToDecimal(Assert.Single(dtbCat.Rows.Cast<DataRow>())["catsum"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargeitementry where chargeno_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr = ?", strReg);
+                s_mthDeleteStays(strReg);
+            }
+        }
+
+        [Fact]
+        public void TheNewbornRegisterListsTheNewbornsOfTheDatesWithTheirMotherAndTheAdmissionListLeavesThemOut()
+        {
+            // 新生儿登记 / 入院病人统计 (236 clsDcl_Report over Ipd.Patient.Svc clsReportSvc): a newborn registered against its mother in the
+            // dates is on the newborn register with the mother's inpatient number, and the admissions list has the mother, not the newborn.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            DateTime dtmFrom = new DateTime(2003, 4, 1);
+            s_mthInsertStay(strReg + "M", dtmFrom.AddDays(1), null);
+            s_mthInsertStay(strReg + "B", dtmFrom.AddDays(2), strReg + "M");
+            try
+            {
+                Type typReport = typeof(jalmeDor.Ipd.Patient.Gui.clsDcl_Charge).Assembly.GetType("jalmeDor.Ipd.Patient.Gui.clsDcl_Report");
+                object objReport = Activator.CreateInstance(typReport, true);
+                object[] arrArgs = { dtmFrom, dtmFrom.AddDays(5), null };
+                Assert.True((long)typReport.GetMethod("m_lngBabyRegisterReport").Invoke(objReport, arrArgs) > 0);
+                DataRow drBaby = Assert.Single(((DataTable)arrArgs[2]).Rows.Cast<DataRow>().Where(r => r["registerid_chr"].ToString().StartsWith(strReg)));
+                Assert.Equal(strReg + "M", drBaby["motherinpatientid"]);
+                arrArgs = new object[] { dtmFrom, dtmFrom.AddDays(5), null };
+                Assert.True((long)typReport.GetMethod("m_lngPatientInHjalririaReport").Invoke(objReport, arrArgs) > 0);
+                Assert.Equal(new[] { strReg + "M" }, ((DataTable)arrArgs[2]).Rows.Cast<DataRow>().Select(r => r["registerid_chr"].ToString()).Where(s => s.StartsWith(strReg)).ToArray());
+            }
+            finally
+            {
+                s_mthDeleteStays(strReg);
+            }
+        }
+
+        [Fact]
+        public void AContinuousOrdersFrequencyChargeIsPostedOnceADayOnlyWhileTheOrderRuns()
+        {
+            // 持续性医嘱计费 (221 clsDcl_Charge.AutoChargeContinueItem over 220 Inf_clsAutoCharge = Ipd.Bed.Svc clsAutoCharge): a running long order
+            // whose charge item is charged at a frequency of 2 a day (3.50 each) gets 2 x 3.50 for the day once, however often it runs; a day
+            // before the order started gets nothing.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            DateTime dtmStart = new DateTime(2004, 5, 1, 8, 0, 0);
+            string strFreq = "F" + strReg.Substring(strReg.Length - 8);
+            s_mthInsertStay(strReg, dtmStart, null);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemipcalctype_chr, itemipinvtype_chr) values (?, '0000001', '吸氧', 'X1', 'X1')", strReg);
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_recipefreq (freqid_chr, hjalririaid_chr, freqname_chr, times_int, days_int) values (?, '0000001', 'bid', 2, 1)", strFreq);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, recipeno_int, name_vchr, status_int, executetype_int, startdate_dat)
+values (?, '0000001', ?, 1, '吸氧', 2, 1, ?)", strReg, strReg, dtmStart);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_orderchargedept (orderid_chr, hjalririaid_chr, chargeitemid_chr, unit_vchr, unitprice_dec, amount_dec, continuefreqid_chr)
+values (?, '0000001', ?, '次', 3.5, 1, ?)", strReg, strReg, strFreq);
+            try
+            {
+                jalmeDor.Ipd.Charge.Assist.clsDcl_Charge objCharge = new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge();
+                objCharge.AutoChargeContinueItem("2004-05-03", "0000001", strReg);
+                objCharge.AutoChargeContinueItem("2004-05-03", "0000001", strReg);
+                objCharge.AutoChargeContinueItem("2004-04-30", "0000001", strReg);
+                DataTable dtbCharge;
+                clsParameterSqlTool.s_lngQuery("select amount_dec, totalmoney_dec, chargeactive_dat from t_opr_bih_patientcharge where registerid_chr = ?", out dtbCharge, strReg);
+                DataRow drCharge = Assert.Single(dtbCharge.Rows.Cast<DataRow>());
+                Assert.Equal(7m, Convert.ToDecimal(drCharge["totalmoney_dec"]));
+                Assert.Equal(new DateTime(2004, 5, 3), Convert.ToDateTime(drCharge["chargeactive_dat"]).Date);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_recipefreq where freqid_chr = ?", strFreq);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = ?", strReg);
+                s_mthDeleteStays(strReg);
+            }
+        }
+
+        [Fact]
+        public void TheOverloadsThatOrderEntryAndChargingCallAreAnsweredWithTheirOwnShapes()
+        {
+            // The middle tier answers each overload the domain classes call, not only the method name: 医嘱录入's single system parameter
+            // (228 clsDcl_InputOrder over 216 Inf_clsBIHOrderInterface), charging's department-area dictionary (216 clsDcl_Charge), and the
+            // ICD dictionary limited to a row count (236 clsDcl_ICD10Dic over Ipd.Patient.Svc).
+            s_mthLoginAsAdmin();
+            string strValue;
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().LoadThePARMVALUE("3045", out strValue) > 0);
+            Assert.Equal("0391", strValue);
+            new jalmeDor.Ipd.Doctor.Gui.clsDcl_InputOrder().LoadThePARMVALUE("NO_SUCH_PARM", out strValue);
+            Assert.Equal("", strValue);
+            Dictionary<string, string> dicArea;
+            Assert.True(new jalmeDor.Ipd.Base.Gui.clsDcl_Charge().m_lngGetDeptArea(out dicArea, 2) > 0);
+            Assert.Equal("心内科病区", dicArea["0000392"]);
+            Assert.False(dicArea.ContainsKey(c_strDept));
+            Type typIcd = typeof(jalmeDor.Ipd.Patient.Gui.clsDcl_Charge).Assembly.GetType("jalmeDor.Ipd.Patient.Gui.clsDcl_ICD10Dic");
+            object[] arrArgs = { 1, null };
+            Assert.True((long)typIcd.GetMethod("m_lngGetICDDic", new[] { typeof(int), typeof(DataTable).MakeByRefType() }).Invoke(Activator.CreateInstance(typIcd, true), arrArgs) > 0);
+            Assert.Single(((DataTable)arrArgs[1]).Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void ChargingListsTheWardsItsPayWaysTheLabCategoryAndAStaysFeesFilteredByStateAndWard()
+        {
+            // Inpatient charging's lookups (216 and 221 clsDcl_Charge over Ipd.Base.Svc): the hospital's wards (no department among them), one
+            // pay way by its code or all of them, the LIS order category (检验), and a stay's valid fees filtered by fee state and executing ward.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.Base.Gui.clsDcl_Charge objBase = new jalmeDor.Ipd.Base.Gui.clsDcl_Charge();
+            clsDeptCanAccessVO[] arrWard;
+            Assert.True(objBase.m_lngGetDeptOrNurseUnit("0000001", out arrWard, 2, 0) > 0);
+            Assert.Contains(arrWard, o => o.m_strDeptID == "0000392");
+            Assert.DoesNotContain(arrWard, o => o.m_strDeptID == c_strDept);
+            DataTable dtbPay;
+            objBase.m_lngGetPayType(0, out dtbPay);
+            Assert.Equal("1", Assert.Single(dtbPay.Rows.Cast<DataRow>())["paytypeid_vchr"]);
+            objBase.m_lngGetPayType(3, out dtbPay);
+            Assert.True(dtbPay.Rows.Count > 1);
+            jalmeDor.Ipd.Charge.Assist.clsDcl_Charge objCharge = new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge();
+            string strLis;
+            objCharge.m_lngGetLisOrderCateID(out strLis);
+            Assert.Equal("0000002", strLis);
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, totalmoney_dec, status_int, pstatus_int, clacarea_chr, chargeactive_dat)
+values (?, '0000001', ?, 10, 1, 1, '0000392', sysdate), (?, '0000001', ?, 20, 1, 2, '0000392', sysdate), (?, '0000001', ?, 40, 1, 2, '0000102', sysdate), (?, '0000001', ?, 80, 0, 2, '0000392', sysdate)",
+                strReg + "1", strReg, strReg + "2", strReg, strReg + "3", strReg, strReg + "4", strReg);
+            try
+            {
+                DataTable dtbFee;
+                Assert.True(objCharge.m_lngGetFeeDiagItem(strReg, 0, "2,3", "0000392", "", "", out dtbFee) > 0);
+                Assert.Equal(20m, Convert.ToDecimal(Assert.Single(dtbFee.Rows.Cast<DataRow>())["totalmoney_dec"]));
+                objCharge.m_lngGetFeeDiagItem(strReg, 0, "", "", "", "", out dtbFee);
+                Assert.Equal(70m, dtbFee.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["totalmoney_dec"])));
+            }
+            finally
+            {
+                s_mthDeleteStays(strReg);
             }
         }
     }

@@ -207,5 +207,439 @@ values (?, '0000001', 300, 1, 1, ?, ?, timestamp '2001-11-01 12:00:00', 1, 1)", 
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strEmp);
             }
         }
+
+        [Fact]
+        public void TheDischargedButUnsettledReportListsAPreDischargedStayWithItsGuarantorDepositsAndFeesByStatus()
+        {
+            // 出院未结算病人报表 (225 clsCtl_RptOutNoCharge over clsDcl_RptOutNoCharge): a stay of the ward discharged 2002-01-05 and waiting for
+            // settlement (register pstatus 2) with an overdraft guarantor is listed, with its deposits by isclear and its valid fees by
+            // pstatus (a cancelled fee not counted); a settled stay of the same dates and a stay of another ward are not.
+            s_mthLoginAsAdmin();
+            string strKey = "T39O" + DateTime.Now.Ticks.ToString().Substring(11), strArea = "O" + strKey.Substring(4);
+            string strReg = @"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, areaid_chr, inpatient_dat, status_int, pstatus_int, overdraftlimit_mny)
+values (?, '0000001', ?, ?, timestamp '2002-01-01 09:00:00', 1, ?, 200)";
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "1", strKey + "1", strArea, 2);
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "2", strKey + "2", strArea, 3);
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "3", strKey + "3", strArea + "X", 2);
+            for (int i = 1; i <= 3; i++)
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int, type_int, diagnose_vchr)
+values (?, ?, '0000001', timestamp '2002-01-05 10:00:00', 1, 1, 'DiagO')", strKey + i, strKey + i);
+            }
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_overdraftextend (seqid_vchr, hjalririaid_chr, registerid_vchr, guarantor_vchr, status_int, overdraftlimit_mny)
+values (?, '0000001', ?, 'GuarO', 1, 200)", strKey, strKey + "1");
+            string strPrepay = "insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, status_int, isclear_int) values (?, '0000001', ?, ?, ?, ?)";
+            clsParameterSqlTool.s_lngExecute(strPrepay, strKey + "a", strKey + "1", 500, 1, 0);
+            clsParameterSqlTool.s_lngExecute(strPrepay, strKey + "b", strKey + "1", 100, 1, 1);
+            clsParameterSqlTool.s_lngExecute(strPrepay, strKey + "c", strKey + "1", 900, 0, 0);
+            string strCharge = "insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, totalmoney_dec, status_int, pstatus_int) values (?, '0000001', ?, ?, ?, ?)";
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "a", strKey + "1", 120, 1, 1);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "b", strKey + "1", 30, 1, 1);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "c", strKey + "1", 70, 1, 2);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "d", strKey + "1", 40, 0, 1);
+            try
+            {
+                object objDcl = s_objDomain("clsDcl_RptOutNoCharge");
+                object[] objArgs = { "2002-01-05 00:00:00", "2002-01-05 23:59:59", new System.Collections.ArrayList { strArea }, 0, null };
+                Assert.True(s_lngCall(objDcl, "m_lngGetOutNoChargePatientList", objArgs) > 0);
+                DataRow drStay = Assert.Single(((DataTable)objArgs[4]).Rows.Cast<DataRow>());
+                Assert.Equal(strKey + "1 GuarO 200 1 DiagO", string.Join(" ", drStay["inpatientid_chr"], drStay["guarantor_vchr"], Convert.ToInt32(drStay["overdraftlimit_mny"]),
+                    drStay["type_int"], drStay["diagnose_vchr"]));
+                objArgs = new object[] { strKey + "1", null };
+                Assert.True(s_lngCall(objDcl, "m_lngGetPrepayStatusSumByRegID", objArgs) > 0);
+                Assert.Equal("0:500 1:100", string.Join(" ", ((DataTable)objArgs[1]).Select("", "isclear_int").Select(dr => dr["isclear_int"] + ":" + Convert.ToInt32(dr["prepaysum"]))));
+                objArgs = new object[] { strKey + "1", null };
+                Assert.True(s_lngCall(objDcl, "m_lngGetPatientStatusSumByRegID", objArgs) > 0);
+                Assert.Equal("1:150 2:70", string.Join(" ", ((DataTable)objArgs[1]).Select("", "pstatus_int").Select(dr => dr["pstatus_int"] + ":" + Convert.ToInt32(dr["totalsum"]))));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_overdraftextend where seqid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where leaveid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr like ?", strKey + "_");
+            }
+        }
+
+        [Fact]
+        public void TheChargeClassifyReportSumsTheFeesOfTheDatesByTheReportsGroupsAndTheDrugVariantOnlyItsGroups()
+        {
+            // 费用分类统计 (225 clsCtl_ChargeClassifyStat over clsDcl_ChargeClassifyStat): report groups G1 (categories A, B) and G2 (C); valid fees
+            // of 2002-02-01 are summed per group; a fee of 02-03, a cancelled one and one of a category in no group are not counted.
+            s_mthLoginAsAdmin();
+            string strKey = "T39K" + DateTime.Now.Ticks.ToString().Substring(11), strRpt = "K" + strKey.Substring(6);
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr) values (?, 'G1', '0000001', 'GroupOne'), (?, 'G2', '0000001', 'GroupTwo')", strRpt, strRpt);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr) values (?, 'G1', ?, '0000001'), (?, 'G1', ?, '0000001'), (?, 'G2', ?, '0000001')",
+                strRpt, strKey + "A", strRpt, strKey + "B", strRpt, strKey + "C");
+            string strCharge = "insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, calccateid_chr, totalmoney_dec, status_int, create_dat) values (?, '0000001', ?, ?, ?, ?)";
+            DateTime datIn = new DateTime(2002, 2, 1, 10, 0, 0);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "1", strKey + "A", 10, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "2", strKey + "B", 20, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "3", strKey + "C", 5, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "4", strKey + "A", 100, 1, datIn.AddDays(2));
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "5", strKey + "C", 50, 0, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "6", strKey + "D", 7, 1, datIn);
+            try
+            {
+                object objDcl = s_objDomain("clsDcl_ChargeClassifyStat");
+                object[] objArgs = { "", "2002-02-01 00:00:00", "2002-02-01 23:59:59", strRpt, 0, null };
+                Assert.True(s_lngCall(objDcl, "m_lngChargeClassifySata", objArgs) > 0);
+                Assert.Equal("GroupOne:30 GroupTwo:5", string.Join(" ", ((DataTable)objArgs[5]).Rows.Cast<DataRow>().Select(dr => dr["typename_vchr"] + ":" + Convert.ToInt32(dr["totalmoney_dec"]))));
+                objArgs = new object[] { "", "2002-02-01 00:00:00", "2002-02-01 23:59:59", strRpt, new List<string> { "G2" }, 0, null };
+                Assert.True(s_lngCall(objDcl, "m_lngChargeClassifySata_Drug", objArgs) > 0);
+                Assert.Equal("GroupTwo:5", string.Join(" ", ((DataTable)objArgs[6]).Rows.Cast<DataRow>().Select(dr => dr["typename_vchr"] + ":" + Convert.ToInt32(dr["totalmoney_dec"]))));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_rla where rptid_chr = ?", strRpt);
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_def where rptid_chr = ?", strRpt);
+            }
+        }
+
+        [Fact]
+        public void TheItemDetailReportListsOneItemsFeesOfTheDatesPerWardAndPatientOnlyForTheWardsAsked()
+        {
+            // 收费项目明细统计 (225 clsCtl_RptItemDetailStat over clsDcl_RptItemDetailStat): item code X has 2 + 3 of a patient in ward W1 on
+            // 2002-03-01 and 1 of another patient in ward W2; another item, a cancelled fee and a fee of 03-05 are not counted.
+            s_mthLoginAsAdmin();
+            string strKey = "T39I" + DateTime.Now.Ticks.ToString().Substring(11), strWard = "I" + strKey.Substring(5);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitem (itemid_chr, itemcode_vchr, itemname_vchr, ifstop_int, hjalririaid_chr) values (?, ?, 'ItemI', 0, '0000001'), (?, ?, 'ItemJ', 0, '0000001')",
+                strKey + "X", strKey + "CX", strKey + "Y", strKey + "CY");
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_deptdesc (deptid_chr, deptname_vchr, hjalririaid_chr) values (?, 'WardOne', '0000001'), (?, 'WardTwo', '0000001')", strWard + "1", strWard + "2");
+            for (int i = 1; i <= 2; i++)
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, status_int) values (?, '0000001', ?, 1)", strKey + i, strKey + i);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', ?)", strKey + i, "Pat" + i);
+            }
+            string strCharge = @"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemid_chr, curareaid_chr, amount_dec, totalmoney_dec, status_int, create_dat)
+values (?, '0000001', ?, ?, ?, ?, ?, ?, ?)";
+            DateTime datIn = new DateTime(2002, 3, 1, 10, 0, 0);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "a", strKey + "1", strKey + "X", strWard + "1", 2, 20, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "b", strKey + "1", strKey + "X", strWard + "1", 3, 30, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "c", strKey + "2", strKey + "X", strWard + "2", 1, 10, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "d", strKey + "1", strKey + "Y", strWard + "1", 9, 90, 1, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "e", strKey + "1", strKey + "X", strWard + "1", 4, 40, 0, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "f", strKey + "1", strKey + "X", strWard + "1", 5, 50, 1, datIn.AddDays(4));
+            try
+            {
+                Type typCtl = typeof(jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY).Assembly.GetType("jalmeDor.Ipd.Charge.Rpt.Gui.clsCtl_RptItemDetailStat");
+                object objCtl = Activator.CreateInstance(typCtl, true);
+                // the item is found by the start of its code (the report's item search), then reported
+                object[] objFind = { strKey + "C", "", null };
+                Assert.True((long)typCtl.GetMethod("m_lngFindChargeItem").Invoke(objCtl, objFind) > 0);
+                Assert.Equal(strKey + "CX", ((DataTable)objFind[2]).Select("itemid_chr = '" + strKey + "X'").Single()["itemcode_vchr"]);
+                using (Sybase.DataWindow.DataWindowControl dw = new Sybase.DataWindow.DataWindowControl())
+                {
+                    typCtl.GetMethod("m_lngRptItemDetailStat").Invoke(objCtl, new object[] { strKey + "CX", "2002-03-01 00:00:00", "2002-03-01 23:59:59",
+                        new System.Collections.ArrayList { strWard + "1" }, null, dw, 0 });
+                    Assert.Equal(1, dw.RowCount);
+                    Assert.Equal("WardOne Pat1 5 50", string.Join(" ", dw.GetItemString(1, "deptname_vchr"), dw.GetItemString(1, "lastname_vchr"),
+                        Convert.ToInt32(dw.GetItemDecimal(1, "amount_dec")), Convert.ToInt32(dw.GetItemDecimal(1, "totalmoney_dec"))));
+                }
+                // 住院报表 (clsDCL_ReportZY) asks for every ward: both patients
+                DataTable dtbItem;
+                Assert.True(new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY().m_lngRptItemDetailStat(strKey + "X", "2002-03-01 00:00:00", "2002-03-01 23:59:59", null, out dtbItem) > 0);
+                Assert.Equal("Pat1:50 Pat2:10", string.Join(" ", dtbItem.Rows.Cast<DataRow>().Select(dr => dr["lastname_vchr"] + ":" + Convert.ToInt32(dr["totalmoney_dec"]))));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_deptdesc where deptid_chr like ?", strWard + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr like ?", strKey + "_");
+            }
+        }
+
+        [Fact]
+        public void TheCashiersReckoningReportSumsItsSettlementsFeesByReportGroupAndItsPaymentsByPayType()
+        {
+            // 收费员结账报表 (225 clsCtl_frmRptReckoningEmpUnion over clsDcl_frmRptReckoningEmpUnion.m_lngRptReckoningEmpCat): a cashier's settlement
+            // reckoned 2002-04-01 12:00 (fees 30 in group G1, 5 in no group; cash 35 with 5 given back) and an open one (fee 7 in G1).
+            s_mthLoginAsAdmin();
+            string strKey = "T39R" + DateTime.Now.Ticks.ToString().Substring(11), strEmp = "R" + strKey.Substring(4), strRpt = "R" + strKey.Substring(6);
+            DateTime datRec = new DateTime(2002, 4, 1, 12, 0, 0);
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr) values (?, 'G1', '0000001', 'GroupOne')", strRpt);
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr) values (?, 'G1', ?, '0000001')", strRpt, strKey + "A");
+            string strCharge = "insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, totalsum_mny, operemp_chr, recdate_dat, recflag_int, status_int, type_int) values (?, '0000001', ?, ?, ?, ?, 1, 1)";
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "1", 35, strEmp, datRec, 1);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "2", 7, strEmp, null, 0);
+            string strFee = "insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, paymoneyid_chr, calccateid_chr, totalmoney_dec, status_int) values (?, '0000001', ?, ?, ?, 1)";
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "a", strKey + "1", strKey + "A", 30);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "b", strKey + "1", strKey + "Z", 5);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "c", strKey + "2", strKey + "A", 7);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_payment (chargeno_vchr, paytype_int, paysum_mny, refusum_mny, hjalririaid_chr) values (?, 1, 40, 5, '0000001')", strKey + "1");
+            try
+            {
+                object objDcl = s_objDomain("clsDcl_frmRptReckoningEmpUnion");
+                object[] objArgs = { strEmp, true, "", datRec.ToString("yyyy-MM-dd HH:mm:ss"), strRpt, null, null };
+                Assert.True(s_lngCall(objDcl, "m_lngRptReckoningEmpCat", objArgs) > 0);
+                Assert.Equal("GroupOne:30 未知:5", string.Join(" ", ((DataTable)objArgs[5]).Rows.Cast<DataRow>().Select(dr => dr["typename_vchr"] + ":" + Convert.ToInt32(dr["submoney"]))));
+                DataRow drPay = Assert.Single(((DataTable)objArgs[6]).Rows.Cast<DataRow>());
+                Assert.Equal("1 40 5", drPay["paytype_int"] + " " + Convert.ToInt32(drPay["paysum_mny"]) + " " + Convert.ToInt32(drPay["refusum_mny"]));
+                objArgs = new object[] { strEmp, false, "", "", strRpt, null, null };
+                Assert.True(s_lngCall(objDcl, "m_lngRptReckoningEmpCat", objArgs) > 0);
+                Assert.Equal("GroupOne:7", string.Join(" ", ((DataTable)objArgs[5]).Rows.Cast<DataRow>().Select(dr => dr["typename_vchr"] + ":" + Convert.ToInt32(dr["submoney"]))));
+                objArgs = new object[] { strEmp, new List<string> { datRec.ToString("yyyy-MM-dd HH:mm:ss") }, strRpt, null, null };
+                Assert.True(s_lngCall(objDcl, "m_lngRptReckoningEmpCat_Collect", objArgs) > 0);
+                Assert.Equal(35, ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Sum(dr => Convert.ToInt32(dr["submoney"])));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_payment where chargeno_vchr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where operemp_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_rla where rptid_chr = ?", strRpt);
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_def where rptid_chr = ?", strRpt);
+            }
+        }
+
+        [Fact]
+        public void TheDischargedPatientsChargeReportSumsASettledStaysSettledFeesByInvoiceCategoryForItsDischargeDates()
+        {
+            // 病人住院费用统计(已出院) (225 clsCtl_OutHjalririaPatientCharge.m_mthSelect over clsDcl_ReportZY): a stay settled and discharged
+            // 2002-05-02 has settled fees 10 + 20 of invoice category X (a fee not yet settled is not counted); a stay discharged 05-09 is not listed.
+            s_mthLoginAsAdmin();
+            string strKey = "T39H" + DateTime.Now.Ticks.ToString().Substring(11);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int) values (?, '0000001', 'TypeX', 4)", strKey + "X");
+            for (int i = 1; i <= 2; i++)
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, status_int, pstatus_int) values (?, '0000001', ?, 1, 3)", strKey + i, strKey + i);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', ?)", strKey + i, "PatH" + i);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int, pstatus_int) values (?, ?, '0000001', ?, 1, 1)",
+                    strKey + i, strKey + i, new DateTime(2002, 5, i == 1 ? 2 : 9, 10, 0, 0));
+            }
+            string strFee = "insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, invcateid_chr, totalmoney_dec, status_int, pstatus_int) values (?, '0000001', ?, ?, ?, 1, ?)";
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "a", strKey + "1", strKey + "X", 10, 2);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "b", strKey + "1", strKey + "X", 20, 2);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "c", strKey + "1", strKey + "X", 40, 1);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "d", strKey + "2", strKey + "X", 80, 2);
+            try
+            {
+                DataTable dtbCharge;
+                Assert.True(new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY().m_lngOutHjalririaPatientCharge("2002-05-01 00:00:00", "2002-05-03 23:59:59", out dtbCharge) > 0);
+                DataRow drStay = Assert.Single(dtbCharge.Select("inpatientid_chr like '" + strKey + "%'"));
+                Assert.Equal(strKey + "1 PatH1 TypeX 30", string.Join(" ", drStay["inpatientid_chr"], drStay["lastname_vchr"], drStay["typename_vchr"], Convert.ToInt32(drStay["totalmoney_dec"])));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where leaveid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitemextype where typeid_chr = ?", strKey + "X");
+            }
+        }
+
+        [Fact]
+        public void ThePatientsChargeListFindsTheLatestStayOfAnInpatientNumberItsSettlementsAndASettlementsChargesByInvoiceCategory()
+        {
+            // 住院病人费用分类清单 (225 clsCtl_RptBursaryCharge over clsDcl_RptBursaryCharge): an inpatient number with two stays; the latest stay has
+            // settlement 1 (fees 10 + 20 of category X, 5 of Y) and settlement 2 (fee 40 of X); a cancelled fee of settlement 1 is not listed.
+            s_mthLoginAsAdmin();
+            string strKey = "T39U" + DateTime.Now.Ticks.ToString().Substring(11);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int) values (?, '0000001', 'TypeUX', 4), (?, '0000001', 'TypeUY', 4)",
+                strKey + "X", strKey + "Y");
+            string strReg = "insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, inpatient_dat, status_int) values (?, '0000001', ?, ?, 1)";
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "1", strKey, new DateTime(2002, 6, 1, 9, 0, 0));
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "2", strKey, new DateTime(2002, 7, 1, 9, 0, 0));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', 'PatU')", strKey + "2");
+            string strCharge = "insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, operdate_dat, status_int) values (?, '0000001', ?, ?, ?, 1)";
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "a", strKey + "2", 35, new DateTime(2002, 7, 3, 9, 0, 0));
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "b", strKey + "2", 40, new DateTime(2002, 7, 5, 9, 0, 0));
+            string strFee = @"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, paymoneyid_chr, invcateid_chr, chargeitemname_chr, totalmoney_dec, status_int, chargeactive_dat)
+values (?, '0000001', ?, ?, ?, 'ItemU', ?, ?, timestamp '2002-07-02 10:00:00')";
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "1", strKey + "2", strKey + "a", strKey + "X", 10, 1);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "2", strKey + "2", strKey + "a", strKey + "X", 20, 1);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "3", strKey + "2", strKey + "a", strKey + "Y", 5, 1);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "4", strKey + "2", strKey + "b", strKey + "X", 40, 1);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "5", strKey + "2", strKey + "a", strKey + "X", 70, 0);
+            try
+            {
+                object objDcl = s_objDomain("clsDcl_RptBursaryCharge");
+                object[] objArgs = { strKey, null };
+                Assert.True(s_lngCall(objDcl, "m_lngGetLastPatientInfo", objArgs) > 0);
+                Assert.Equal(strKey + "2", ((DataTable)objArgs[1]).Rows[0]["registerid_chr"]);
+                objArgs = new object[] { strKey, null };
+                Assert.True(s_lngCall(objDcl, "m_lngGetHistoryItem", objArgs) > 0);
+                Assert.Equal(strKey + "a " + strKey + "b", string.Join(" ", ((DataTable)objArgs[1]).Rows.Cast<DataRow>().Select(dr => dr["chargeno_chr"])));
+                objArgs = new object[] { strKey + "2", strKey + "a", 0, 0m, 0, null, null, null };
+                Assert.True(s_lngCall(objDcl, "m_lngGetChargeClassify", objArgs) > 0);
+                DataTable dtbFee = (DataTable)objArgs[7];
+                Assert.Equal("TypeUX:30 TypeUY:5", string.Join(" ", dtbFee.Rows.Cast<DataRow>().GroupBy(dr => dr["typename_vchr"].ToString())
+                    .Select(g => g.Key + ":" + g.Sum(dr => Convert.ToInt32(dr["totalmoney_dec"])))));
+                jalmeDor.Ipd.ValueObject.clsBihPatient_VO objPatient = (jalmeDor.Ipd.ValueObject.clsBihPatient_VO)objArgs[5];
+                Assert.Equal(strKey + " PatU", objPatient.Zyh + " " + objPatient.Name);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitemextype where typeid_chr like ?", strKey + "_");
+            }
+        }
+
+        [Fact]
+        public void TheMedicalTechDeptIncomeListsTheFeesItsDepartmentsExecutedInTheDatesWithThePatientsWardAndOnlyOrderFeesForTheOrderReport()
+        {
+            // 医技科室收入 (223 clsCtl_YJDeptIncome over clsDcl_ReportZY.m_lngSearchResultData/_ForOrderic): department E executed two fees of a
+            // patient in ward W on 2002-08-01, one from an order; a fee E executed on 08-05 and one another department executed are not listed.
+            s_mthLoginAsAdmin();
+            string strKey = "T39Y" + DateTime.Now.Ticks.ToString().Substring(11), strDept = "Y" + strKey.Substring(5);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_deptdesc (deptid_chr, deptname_vchr, hjalririaid_chr) values (?, 'WardY', '0000001')", strDept + "W");
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', 'PatY')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_order (orderid_chr, orderdicid_chr, registerid_chr) values (?, 'DicY', ?)", strKey, strKey);
+            string strFee = @"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, orderid_chr, curareaid_chr, clacarea_chr, totalmoney_dec, status_int, chargeactive_dat)
+values (?, '0000001', ?, ?, ?, ?, ?, 1, ?)";
+            DateTime datIn = new DateTime(2002, 8, 1, 10, 0, 0);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "1", strKey, strKey, strDept + "W", strDept + "E", 10, datIn);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "2", strKey, null, strDept + "W", strDept + "E", 20, datIn);
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "3", strKey, null, strDept + "W", strDept + "E", 40, datIn.AddDays(4));
+            clsParameterSqlTool.s_lngExecute(strFee, strKey + "4", strKey, null, strDept + "W", strDept + "F", 80, datIn);
+            try
+            {
+                object objDcl = new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY();
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+                Type[] typArgs = { typeof(List<string>), typeof(string), typeof(DateTime), typeof(DateTime), typeof(DataTable).MakeByRefType() };
+                object[] objArgs = { new List<string> { strDept + "E" }, strKey, new DateTime(2002, 8, 1), new DateTime(2002, 8, 1, 23, 59, 59), null };
+                Assert.True((long)objDcl.GetType().GetMethod("m_lngSearchResultData", flags, null, typArgs, null).Invoke(objDcl, objArgs) > 0);
+                DataTable dtbFee = (DataTable)objArgs[4];
+                Assert.Equal("PatY WardY 30", string.Join(" ", dtbFee.Rows[0]["lastname_vchr"], dtbFee.Rows[0]["curarea"], dtbFee.Rows.Cast<DataRow>().Sum(dr => Convert.ToInt32(dr["totalmoney_dec"]))));
+                objArgs = new object[] { new List<string> { strDept + "E" }, strKey, new DateTime(2002, 8, 1), new DateTime(2002, 8, 1, 23, 59, 59), null };
+                Assert.True((long)objDcl.GetType().GetMethod("m_lngSearchResultDataForOrderic", flags, null, typArgs, null).Invoke(objDcl, objArgs) > 0);
+                Assert.Equal("DicY", Assert.Single(((DataTable)objArgs[4]).Rows.Cast<DataRow>())["orderdicid_chr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where orderid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_deptdesc where deptid_chr = ?", strDept + "W");
+            }
+        }
+
+        [Fact]
+        public void TheFinanceWorkloadReportSumsEachCashiersPrepaymentsAndSettlementsOfTheDatesOnlyForTheDepartmentAsked()
+        {
+            // 财务工作量 (225 clsCtlReport.m_lngGetFinanceWorkLoadRpt over clsDclReport): a cashier of department D took prepayments 100 and 20 and a
+            // settlement 50.5 on 2002-09-02; a cancelled prepayment and a settlement of 09-05 are not counted.
+            s_mthLoginAsAdmin();
+            string strKey = "T39W" + DateTime.Now.Ticks.ToString().Substring(11), strEmp = "W" + strKey.Substring(4), strDept = "W" + strKey.Substring(5);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, empno_chr, lastname_vchr, hjalririaid_chr) values (?, ?, ?, '0000001')", strEmp, strEmp, "Cashier" + strEmp);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr) values (?, ?, '0000001')", strEmp, strDept);
+            string strPrepay = "insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, money_dec, creatorid_chr, create_dat, status_int) values (?, '0000001', ?, ?, ?, ?)";
+            DateTime datIn = new DateTime(2002, 9, 2, 10, 0, 0);
+            clsParameterSqlTool.s_lngExecute(strPrepay, strKey + "1", 100, strEmp, datIn, 1);
+            clsParameterSqlTool.s_lngExecute(strPrepay, strKey + "2", 20, strEmp, datIn, 1);
+            clsParameterSqlTool.s_lngExecute(strPrepay, strKey + "3", 300, strEmp, datIn, 0);
+            string strCharge = "insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, totalsum_mny, operemp_chr, operdate_dat, status_int) values (?, '0000001', ?, ?, ?, 1)";
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "a", 50.5m, strEmp, datIn);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "b", 70, strEmp, datIn.AddDays(3));
+            try
+            {
+                using (Sybase.DataWindow.DataWindowControl dw = new Sybase.DataWindow.DataWindowControl())
+                {
+                    new jalmeDor.Ipd.Charge.Rpt.Gui.clsCtlReport().m_lngGetFinanceWorkLoadRpt("2002-09-02 00:00:00", "2002-09-02 23:59:59", strDept, dw);
+                    Assert.Equal(1, dw.RowCount);
+                    Assert.Equal("Cashier" + strEmp + " 120 0 50.5 170.5", string.Join(" ", dw.GetItemString(1, "name"), dw.GetItemString(1, "prepay").Replace(".00", ""),
+                        dw.GetItemString(1, "register"), dw.GetItemString(1, "charge").TrimEnd('0'), dw.GetItemString(1, "total").TrimEnd('0')));
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where operemp_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where creatorid_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_deptemp where empid_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strEmp);
+            }
+        }
+
+        [Fact]
+        public void ChargingListsThePayModesInUseAndNotAStoppedOne()
+        {
+            // 支付方式 of the charge reports' cashier columns (221 clsDcl_Charge.m_lngGetPayType(1), which 225's invoice summary asks for):
+            // a pay mode in use is listed as "id.name", a stopped one is not.
+            s_mthLoginAsAdmin();
+            string strKey = "Q" + DateTime.Now.Ticks.ToString().Substring(12);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_paytype (paytypeid_vchr, paytype_vchr, status_int) values (?, ?, 1), (?, ?, 0)",
+                strKey + "1", strKey + "1.InUse", strKey + "2", strKey + "2.Stopped");
+            try
+            {
+                DataTable dtbPayType;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetPayType(1, out dtbPayType) > 0);
+                Assert.Equal(strKey + "1.InUse", Assert.Single(dtbPayType.Select("paytypeid_vchr like '" + strKey + "%'"))["paytype_vchr"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_paytype where paytypeid_vchr like ?", strKey + "_");
+            }
+        }
+
+        [Fact]
+        public void ThePayTypeBillListsTheInsuranceClassesOfThisHospitalOnly()
+        {
+            // 费别清单's 医保分类 (225 clsCtl_RptPayTypeBill over clsDcl_RptPayTypeBill.m_lngGetYBType): the classes of t_aid_zalranextype of the
+            // logged-in hospital (seeded 甲类/乙类/现金) and not another hospital's.
+            s_mthLoginAsAdmin();
+            string strKey = "Z" + DateTime.Now.Ticks.ToString().Substring(13);
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_zalranextype (typeid_chr, hjalririaid_chr, typename_vchr) values (?, '0000001', 'ClassZ'), (?, 'OTHER39', 'ClassOther')", strKey, strKey);
+            try
+            {
+                object[] objArgs = { null };
+                Assert.True(s_lngCall(s_objDomain("clsDcl_RptPayTypeBill"), "m_lngGetYBType", objArgs) > 0);
+                DataTable dtbType = (DataTable)objArgs[0];
+                Assert.Equal("ClassZ", Assert.Single(dtbType.Select("typeid_chr = '" + strKey + "'"))["TYPENAME_VCHR"]);
+                Assert.Contains("甲类", dtbType.Rows.Cast<DataRow>().Select(dr => dr["typename_vchr"].ToString()));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_zalranextype where typeid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void TheInvoiceRefundReportListsACashiersRefundedInvoicesOfTheDatesWithTheirPaymentsAndNotNormalSettlements()
+        {
+            // 发票退款报表 (225 clsCtl_RptInvoiceRefundment over clsDcl_RptInvoiceRefundment): cashier E refunded invoice 1 (settlement type 2,
+            // invoice status 2, 80 back in cash) on 2002-10-02; his normal settlement 2 of that day and another cashier's refund 3 are not listed.
+            s_mthLoginAsAdmin();
+            string strKey = "T39V" + DateTime.Now.Ticks.ToString().Substring(11), strEmp = "V" + strKey.Substring(4);
+            string strCharge = @"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, acctsum_mny, discar_mny, operemp_chr, operdate_dat, status_int, type_int)
+values (?, '0000001', ?, ?, 0, 0, ?, timestamp '2002-10-02 10:00:00', 1, ?)";
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "1", strKey, -80, strEmp, 2);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "2", strKey, 50, strEmp, 1);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "3", strKey, -30, strEmp + "X", 2);
+            for (int i = 1; i <= 3; i++)
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_chargedefinv (chargeno_chr, invoiceno_vchr, hjalririaid_chr) values (?, ?, '0000001')", strKey + i, strKey + i);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_invoice2 (invoiceno_vchr, status_int, hjalririaid_chr) values (?, ?, '0000001')", strKey + i, i == 2 ? 1 : 2);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_payment (chargeno_vchr, paytype_int, paysum_mny, refusum_mny, hjalririaid_chr) values (?, 1, ?, 0, '0000001')", strKey + i, i == 2 ? 50 : -80);
+            }
+            try
+            {
+                object objDcl = s_objDomain("clsDcl_RptInvoiceRefundment");
+                object[] objArgs = { "2002-10-02 00:00:00", "2002-10-02 23:59:59", strEmp, null, null, null };
+                Assert.True(s_lngCall(objDcl, "m_lngRptInvoiceRefundment", objArgs) > 0);
+                DataRow drInvoice = Assert.Single(((DataTable)objArgs[4]).Rows.Cast<DataRow>());
+                Assert.Equal(strKey + "1 " + strKey + " -80", drInvoice["invoiceno_vchr"] + " " + drInvoice["inpatientid_chr"] + " " + Convert.ToInt32(drInvoice["totalsum_mny"]));
+                DataRow drPay = Assert.Single(((DataTable)objArgs[5]).Rows.Cast<DataRow>());
+                Assert.Equal("1 -80", drPay["paytype_int"] + " " + Convert.ToInt32(drPay["paymoney"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_payment where chargeno_vchr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargedefinv where chargeno_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+            }
+        }
     }
 }

@@ -252,5 +252,169 @@ values (?, ?, '0000101', '阿莫西林胶囊', '0002', 0.25, 'g', 3, '0001', 2, 
                 clsParameterSqlTool.s_lngExecute("delete from t_aid_bih_ordergroup where groupid_chr = ?", strGroupID);
             }
         }
+
+        [Fact]
+        public void LaboratoryItemFoundByTheDoctorCarriesItsApplyUnitSoTheSampleIsAskedFor()
+        {
+            clsBIHOrderDic[] arrDic;
+            Assert.True(new clsDcl_InputOrder().m_lngDclGetOrderDicByID("0000103", out arrDic) > 0);
+            Assert.Equal("0001", arrDic.Single().m_strLISAPPLYUNITID_CHR);
+            Assert.Equal("血清", arrDic.Single().m_strSAMPLE_NAME);
+            Assert.True(new clsDcl_InputOrder().m_lngDclGetOrderDicByID("0000101", out arrDic) > 0);
+            Assert.Equal("", arrDic.Single().m_strLISAPPLYUNITID_CHR);
+        }
+
+        [Fact]
+        public void SkinTestStatusOfAnOrderIsTheResultTheNurseRecorded()
+        {
+            string strOrderID = m_strNewOrder("T-皮试");
+            List<string> lstStatus;
+            clsDcl_CommitOrder objDcl = new clsDcl_CommitOrder();
+            Assert.True(objDcl.m_lngDclGetCheckReportStatus(strOrderID, out lstStatus) > 0);
+            Assert.Empty(lstStatus);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_orderfeel (orderfeelid_chr, hjalririaid_chr, orderid_chr, registerid_chr, resulttype_int, create_dat, end_int)
+values (?, '0000001', ?, ?, 2, sysdate, 0)", "TF" + strOrderID, strOrderID, c_strRegisterID);
+                Assert.True(objDcl.m_lngDclGetCheckReportStatus(strOrderID, out lstStatus) > 0);
+                Assert.Equal(new[] { "阳性(+)" }, lstStatus);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderfeel where orderid_chr = ?", strOrderID);
+            }
+        }
+
+        [Fact]
+        public void PathwaySystemThatDoesNotAnswerIsReportedAsAFailureButThePathwayStatusIsKept()
+        {
+            clsDcl_InputOrder objDcl = new clsDcl_InputOrder();
+            bool blnChecked;
+            Assert.True(objDcl.m_lngDclIsCheckStatusTwice(c_strRegisterID, out blnChecked) < 0);
+            Assert.False(blnChecked);
+            Assert.True(objDcl.m_lngDclUpdateOrders("T-MCP1") < 0);
+            DataTable dtbOrders;
+            string strCpStatus;
+            Assert.True(objDcl.m_lngDclGetClinicalOrder(c_strRegisterID, "0000001", out dtbOrders, out strCpStatus) < 0);
+            Assert.Equal(0, dtbOrders.Rows.Count);
+            Assert.Equal("0", strCpStatus);
+        }
+
+        [Fact]
+        public void CommonUseOrderChosenFromTheDictionaryIsListedForTheDoctorUntilDeleted()
+        {
+            const string c_strEmpID = "T40G";
+            jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_CommonUseOrders objDcl = new jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_CommonUseOrders();
+            try
+            {
+                DataTable dtbDic;
+                Assert.True(objDcl.m_lngGetAidOrderDicByCondition("0000001", "NAME_CHR", "莫西林", out dtbDic) > 0);
+                Assert.Contains(dtbDic.Rows.Cast<DataRow>(), r => r["orderdicid_chr"].ToString() == "0000101" && r["ORDERCATE"].ToString() == "西药");
+                Assert.True(objDcl.m_lngGetAidOrderDicByCondition("0000003", "NAME_CHR", "莫西林", out dtbDic) > 0);
+                Assert.Equal(0, dtbDic.Rows.Count);
+
+                DataTable dtbCommon;
+                Assert.True(objDcl.m_lngGetCommonUseOrderDic(c_strEmpID, out dtbCommon) > 0);
+                DataRow drNew = dtbCommon.NewRow();
+                drNew["orderdicid_chr"] = "0000101";
+                drNew["deptid_chr"] = "0000103";
+                drNew["createrid_chr"] = c_strEmpID;
+                dtbCommon.Rows.Add(drNew);
+                Assert.True(objDcl.m_lngSaveCommonUseOrder(dtbCommon, null, "0") > 0);
+                Assert.True(objDcl.m_lngSaveCommonUseOrder(dtbCommon, null, "0") > 0);
+                Assert.True(objDcl.m_lngGetCommonUseOrderDic(c_strEmpID, out dtbCommon) > 0);
+                Assert.Equal("阿莫西林胶囊", dtbCommon.Rows.Cast<DataRow>().Single()["NAME_CHR"].ToString());
+
+                Assert.True(objDcl.m_lngSaveCommonUseOrder(dtbCommon.Clone(), dtbCommon, "0") > 0);
+                Assert.True(objDcl.m_lngGetCommonUseOrderDic(c_strEmpID, out dtbCommon) > 0);
+                Assert.Equal(0, dtbCommon.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_comuseorderdic where createrid_chr = ?", c_strEmpID);
+            }
+        }
+
+        [Fact]
+        public void IndicationSavedInTheDictionaryBecomesTheLimitNoteOfTheChargeItemWithItsInsuranceCode()
+        {
+            jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_DictDomain objDcl = new jalmeDor.Ipd.Doctor.Dict.Gui.clsDcl_DictDomain();
+            clsShiyingVO objVO = new clsShiyingVO { ybitemcode = "T40GYB", itemname = "T-头孢", xzsyzbz = "1", xzsysm = "限二线用药", yxbz = "1" };
+            try
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemsrctype_int, insuranceid_chr, ifstop_int)
+values ('T40GCI', '0000001', 'T-头孢', 0, 'T40GYB', 0)");
+                Assert.True(objDcl.m_lngSaveShiying(objVO) > 0);
+                objVO.xzsysm = "限重症感染";
+                Assert.True(objDcl.m_lngSaveShiying(objVO) > 0);
+                DataTable dtbResult;
+                Assert.True(objDcl.m_lngGetShiying("T40G", out dtbResult) > 0);
+                Assert.Equal("限重症感染", dtbResult.Rows.Cast<DataRow>().Single()["xzsysm"].ToString());
+
+                Assert.True((long)s_objCall(objDcl, "m_lngDclUpdateShiying") > 0);
+                clsParameterSqlTool.s_lngQuery("select yblimitdesc_vchr from t_bse_chargeitem where itemid_chr = 'T40GCI'", out dtbResult);
+                Assert.Equal("限重症感染", dtbResult.Rows[0][0].ToString());
+
+                Assert.True(objDcl.m_lngDelShiying(objVO) > 0);
+                Assert.True(objDcl.m_lngGetShiying("T40G", out dtbResult) > 0);
+                Assert.Equal(0, dtbResult.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_shiying where ybitemcode = 'T40GYB'");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = 'T40GCI'");
+            }
+        }
+
+        [Fact]
+        public void OrderQueryListsTheDaysOrdersOfAnInpatientNumberButNotAVoidedOne()
+        {
+            string strOrderID = m_strNewOrder("T-医嘱查询");
+            string strVoidID = m_strNewOrder("T-医嘱查询作废");
+            clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strVoidID);
+            jalmeDor.Ipd.Doctor.Rpt.Gui.clsDcl_OrderQuery objDcl = new jalmeDor.Ipd.Doctor.Rpt.Gui.clsDcl_OrderQuery();
+            DataTable dtbResult;
+            Assert.True(objDcl.m_lngDclGetOrderQuery(DateTime.Today, DateTime.Today, "0000102", "2020000101", "T-医嘱查询", out dtbResult) > 0);
+            DataRow dr = dtbResult.Rows.Cast<DataRow>().Single();
+            Assert.Equal("T-医嘱查询", dr["name_vchr"].ToString());
+            Assert.Equal("张三", dr["lastname_vchr"].ToString());
+            Assert.True(objDcl.m_lngDclGetOrderQuery(DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1), "", "2020000101", "T-医嘱查询", out dtbResult) > 0);
+            Assert.Equal(0, dtbResult.Rows.Count);
+            Assert.True(objDcl.m_lngDclGetDept(out dtbResult) > 0);
+            Assert.Contains(dtbResult.Rows.Cast<DataRow>(), r => r["deptid_chr"].ToString() == "0000102");
+        }
+
+        [Fact]
+        public void OrdersSentWithAnElectronicApplicationEachCarryItsRequisition()
+        {
+            System.Collections.ArrayList arrOrder = new System.Collections.ArrayList();
+            foreach (string strName in new[] { "T-胸片", "T-腹部B超" })
+            {
+                arrOrder.Add(new clsBIHOrder
+                {
+                    m_strName = strName, m_intExecuteType = 2, m_strRegisterID = c_strRegisterID, m_strPatientID = c_strPatientID, m_strCreatorID = "0000001",
+                    m_strCreator = "管理员", m_strCREATEAREA_ID = "0000102", m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now
+                });
+            }
+            string[] arrID;
+            clsBIHCheckRequisitionVO objReq = new clsBIHCheckRequisitionVO
+            { m_strREGISTERID_CHR = c_strRegisterID, m_strADMISSIONDIAGNOSIS_VCHR = "肺炎", m_strPHYSEXAM_VCHR = "双肺湿啰音", m_strCREATEUSERID = "0000001" };
+            try
+            {
+                Assert.True(new clsDcl_InputOrder().m_lngDclAddNewOrderByGroup(out arrID, arrOrder, objReq, "0000001") > 0);
+                m_lstOrderID.AddRange(arrID);
+                Assert.Equal(2, arrID.Length);
+                foreach (string strOrderID in arrID)
+                {
+                    DataTable dtbReq;
+                    clsParameterSqlTool.s_lngQuery("select admissiondiagnosis_vchr, physexam_vchr from t_opr_bih_checkrequisition where orderid_chr = ? and status_int = 1", out dtbReq, strOrderID);
+                    Assert.Equal("双肺湿啰音", dtbReq.Rows.Cast<DataRow>().Single()["physexam_vchr"].ToString());
+                }
+            }
+            finally
+            {
+                foreach (string strOrderID in m_lstOrderID) clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_checkrequisition where orderid_chr = ?", strOrderID);
+            }
+        }
     }
 }

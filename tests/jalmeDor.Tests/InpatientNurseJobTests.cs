@@ -35,6 +35,10 @@ namespace jalmeDor.Tests
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfer where transferid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where orderid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfusion where orderid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderexecute where orderexecid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_aid_inschargeitem where copayid_chr like 'F40%'");
         }
 
         private static void s_mthLoginAsAdmin()
@@ -533,6 +537,108 @@ select 'F40RET000000000002', hjalririaid_chr, areaid_chr, patientid_chr, registe
             DataTable dtOnWard;
             Assert.True(objDcl.GetAllSickRoomLogDetail(c_strArea, DateTime.Today, DateTime.Today.AddDays(1), 0, out dtOnWard) > 0);
             Assert.Contains(dtOnWard.Rows.Cast<DataRow>(), dr => dr["registerid_chr"].ToString() == c_strRegisterID);
+        }
+
+        [Fact]
+        public void PlateletTransfusionExecutedOnTheWardIsOnTheBloodMatchLabelUntilPrintedButNotOnThePlasmaLabel()
+        {
+            s_mthOrder("F40ORD0000000000B1", 2);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_transfusion (orderid_chr, registerid_chr, apptype_vchr, dosplat_dec, appdate_dat) values ('F40ORD0000000000B1', ?, '急诊', 1, sysdate)", c_strRegisterID);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_orderexecute (orderexecid_chr, hjalririaid_chr, orderid_chr, exeareaid_chr, status_int, createdate_dat) values ('F40EXE0000000000B1', '0000001', 'F40ORD0000000000B1', ?, 1, sysdate)", c_strArea);
+            jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_AdviceReport objDcl = jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_AdviceReport.s_obj;
+            string strToday = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            DataTable dt;
+
+            Assert.True(objDcl.m_lngRptGetBloodApply(1, c_strArea, strToday, out dt) > 0);
+            DataRow dr = Assert.Single(dt.Rows.Cast<DataRow>(), r => r["orderexecid_chr"].ToString() == "F40EXE0000000000B1");
+            Assert.Equal("张三", dr["lastname_vchr"].ToString());
+            Assert.Equal("01", dr["code_chr"].ToString());
+            Assert.True(objDcl.m_lngRptGetThreeBloodApply(0, c_strArea, DateTime.Now.ToString("yyyy-MM-dd"), out dt) > 0);
+            Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => r["orderexecid_chr"].ToString() == "F40EXE0000000000B1");
+
+            Assert.True(objDcl.UpdateOrderExecPrintDate(c_strArea, "F40ORD0000000000B1", "F40EXE0000000000B1") > 0);
+            objDcl.m_lngRptGetBloodApply(1, c_strArea, strToday, out dt);
+            Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => r["orderexecid_chr"].ToString() == "F40EXE0000000000B1");
+            objDcl.m_lngRptGetBloodApply(0, c_strArea, strToday, out dt);
+            Assert.Contains(dt.Rows.Cast<DataRow>(), r => r["orderexecid_chr"].ToString() == "F40EXE0000000000B1");
+        }
+
+        [Fact]
+        public void ExecutionChargesTakeThePayTypesRatioAndTheInfusionFollowUpItemOnlyAfterTheDaysFirst()
+        {
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, paytypeid_chr, areaid_chr, status_int) values ('F40REG000000000001', '0000001', 'F40P', ?, 1)", c_strArea);
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_inschargeitem (copayid_chr, itemid_chr, hjalririaid_chr, precent_dec) values ('F40P', '0000101', '0000001', 80)");
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_ExecuteOrder objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_ExecuteOrder();
+            Dictionary<string, decimal> dicRatio;
+
+            Assert.True(objDcl.m_lngGetInsChargeitem(new List<string> { "F40REG000000000001", c_strRegisterID }, out dicRatio) > 0);
+            Assert.Equal(80m, dicRatio["F40REG000000000001*0000101"]);
+            Assert.DoesNotContain(dicRatio.Keys, k => k.StartsWith(c_strRegisterID));
+
+            jalmeDor.Ipd.ValueObject.clsBihPatientCharge_VO[] objFollowUp;
+            string[][] strItems;
+            Assert.True(objDcl.m_lngGetUsageInfo(new List<string> { "C02083290*0000101", "bad" }, out objFollowUp, out strItems) > 0);
+            Assert.Equal("0000101", Assert.Single(objFollowUp).ChargeItemID);
+            Assert.Equal(0.5m, objFollowUp[0].UnitPrice);
+            Assert.Equal("C02083290", strItems[0][0]);
+            bool[] blnHave;
+            Assert.True(objDcl.m_lngGetPatientTodayUsageInfo("F40REG000000000001", strItems, out blnHave) > 0);
+            Assert.False(blnHave[0]);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, orderid_chr, chargeitemid_chr, status_int, create_dat) values ('F40PCH000000000001', '0000001', 'F40REG000000000001', 'F40ORD0000000000C1', 'C02083290', 1, sysdate)");
+            objDcl.m_lngGetPatientTodayUsageInfo("F40REG000000000001", strItems, out blnHave);
+            Assert.True(blnHave[0]);
+        }
+
+        [Fact]
+        public void WardWorkLogOffersTheNursesOwnDepartmentsWithHerDefaultWardFirst()
+        {
+            jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih objDcl = new jalmeDor.Ipd.Nurse.Rpt.Gui.clsDcl_Report_d_bih();
+            jalmeDor.Ipd.ValueObject.clsBIHArea[] objAreas;
+
+            Assert.True(objDcl.m_lngGetDeptCanAccess("0000001", out objAreas) > 0);
+            Assert.Equal(c_strArea, objAreas[0].m_strAreaID);
+            Assert.Equal("内科病区", objAreas[0].m_strAreaName);
+            Assert.DoesNotContain(objAreas, a => a.m_strAreaID == c_strPharmacyDept);
+            objDcl.m_lngGetDeptCanAccess("F40NOBODY", out objAreas);
+            Assert.Empty(objAreas);
+        }
+
+        [Fact]
+        public void WardsReturnIsOnTheBottleLabelReturnListUntilExaminedThroughItsLabel()
+        {
+            DataTable dtBatch;
+            clsParameterSqlTool.s_lngQuery("select iprealgross_int, ipavailablegross_num, oprealgross_int, opavailablegross_num from t_ds_storage_detail where seriesid_int = 101", out dtBatch);
+            DataRow drBefore = dtBatch.Rows[0];
+            try
+            {
+                Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_bih_opr_putmeddetail (putmeddetailid_chr, hjalririaid_chr, areaid_chr, paientid_chr,
+ registerid_chr, medid_chr, get_dec, medstoreid_chr, bedid_chr, isput_int, status_int, dsseriesid_vchr, iprealgross_vchr, returnmedbillno2, orderid_chr, create_dat)
+select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registerid_chr, '0000101', -2, '0003', bedid_chr, 1, 2, '101', '2', 'F40BILLB', 'F40ORD0000000000R1', sysdate
+  from t_opr_bih_register where registerid_chr = ?", c_strRegisterID) > 0);
+                jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage objDcl = new jalmeDor.Ipd.Pharmacy.Gui.clsDclTalleRioedStoreManage();
+                List<jalmeDor.Med.ValueObject.clsReturnMedicineBottleMarkVo> lstMarks;
+                DateTime dtmNow = DateTime.Now;
+
+                Assert.True(objDcl.m_lngGetReturnBottleMarkListByConditions(c_strPharmacyDept, dtmNow.Date, dtmNow.AddMinutes(5), 1, c_strArea, out lstMarks) > 0);
+                jalmeDor.Med.ValueObject.clsReturnMedicineBottleMarkVo objMark = Assert.Single(lstMarks, m => m.m_strSequenceNo == "F40BILLB");
+                Assert.Equal("张三", objMark.m_strPatientName);
+                Assert.Equal(2, Assert.Single(objMark.m_objPutMedicineDetailList).m_dblReturnAmount);
+                objDcl.m_lngGetReturnBottleMarkListByConditions(c_strPharmacyDept, dtmNow.Date, dtmNow.AddMinutes(5), 0, "F40NOBODY", out lstMarks);
+                Assert.DoesNotContain(lstMarks, m => m.m_strSequenceNo == "F40BILLB");
+
+                Assert.Equal(1, objDcl.m_lngUpdateReturnMedicine("0000001", "1", objMark, new List<string> { "F40BILLB" }));
+                objDcl.m_lngGetReturnBottleMarkListByConditions(c_strPharmacyDept, dtmNow.Date, dtmNow.AddMinutes(5), 1, c_strArea, out lstMarks);
+                Assert.DoesNotContain(lstMarks, m => m.m_strSequenceNo == "F40BILLB");
+                objDcl.m_lngGetReturnedBottleMarkListByConditions(c_strPharmacyDept, dtmNow.Date, dtmNow.AddMinutes(5), 1, c_strArea, out lstMarks);
+                Assert.Contains(lstMarks, m => m.m_strSequenceNo == "F40BILLB");
+                clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = 101", out dtBatch);
+                Assert.Equal(Convert.ToDouble(drBefore["iprealgross_int"]) + 2, Convert.ToDouble(dtBatch.Rows[0]["iprealgross_int"]), 3);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set iprealgross_int = ?, ipavailablegross_num = ?, oprealgross_int = ?, opavailablegross_num = ? where seriesid_int = 101",
+                    drBefore["iprealgross_int"], drBefore["ipavailablegross_num"], drBefore["oprealgross_int"], drBefore["opavailablegross_num"]);
+            }
         }
     }
 }

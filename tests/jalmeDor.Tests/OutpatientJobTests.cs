@@ -88,12 +88,18 @@ namespace jalmeDor.Tests
             s_mthLoginAsAdmin();
             string strCardID = s_strNewCardID();
             string strPatientID = s_strAddPatient(strCardID, "登记测试");
-
-            DataTable dtbPatient;
-            Assert.True(new clsDomainControl_Register().m_lngGetPatientInfoByCardID(strCardID, out dtbPatient) > 0);
-            Assert.Equal(1, dtbPatient.Rows.Count);
-            Assert.Equal("登记测试", dtbPatient.Rows[0]["lastname_vchr"].ToString().Trim());
-            Assert.Equal(strPatientID, dtbPatient.Rows[0]["patientid_chr"].ToString().Trim());
+            try
+            {
+                DataTable dtbPatient;
+                Assert.True(new clsDomainControl_Register().m_lngGetPatientInfoByCardID(strCardID, out dtbPatient) > 0);
+                Assert.Equal(1, dtbPatient.Rows.Count);
+                Assert.Equal("登记测试", dtbPatient.Rows[0]["lastname_vchr"].ToString().Trim());
+                Assert.Equal(strPatientID, dtbPatient.Rows[0]["patientid_chr"].ToString().Trim());
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
         }
 
         [Fact]
@@ -104,33 +110,40 @@ namespace jalmeDor.Tests
             string strCardID = s_strNewCardID();
             string strPatientID = s_strAddPatient(strCardID, "挂号测试");
 
-            // the lists the registration screen offers: the ordinary type, 门诊内科 and its doctor, the type's fees for 自费
-            clsRegisterType_VO[] arrType;
-            objDomain.m_lngGetRegType(out arrType);
-            Assert.Contains(arrType, t => t.m_strRegisterTypeID == "0001");
-            clsDepartmentVO[] arrDept;
-            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
-            objDomain.m_lngGetPlanDep(null, "", strHjalririaID, out arrDept);
-            Assert.Contains(arrDept, d => d.strDeptID == "0000201");
-            jalmeDor.Opd.ValueObject.clsEmployeeVO[] arrDoctor;
-            objDomain.m_lngGetOPDoctorList("0000201", strHjalririaID, out arrDoctor);
-            Assert.Contains(arrDoctor, d => d.strEmpID == "0000001");
-            // 挂号费用统计报表 by department: the registration is counted under 门诊内科 with its 1.00 register fee and 5.00 diagnosis fee
-            // (other tests register in the same minutes: the report is read before and after)
-            string strBegin = DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
-            Func<string, decimal> fnDept = strColumn =>
+            try
             {
-                DataTable dtbReport;
-                clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Rpt.Gui.Inf_clsSvc_RegisterReport_Query>().m_lngRptRegisterFeeStat_Obdatix(0, strBegin,
-                    DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbReport);
-                DataRow drDept = dtbReport.Rows.Cast<DataRow>().SingleOrDefault(r => r["colksmc"].ToString() == "门诊内科");
-                return drDept == null ? 0m : Convert.ToDecimal(drDept[strColumn]);
-            };
-            decimal decCount = fnDept("sfcolrc"), decRegisterFee = fnDept("sfcolghf"), decDiagFee = fnDept("sfcolzlf");
-            s_strRegisterToAdmin(objDomain, strCardID, strPatientID);
-            Assert.Equal(decCount + 1m, fnDept("sfcolrc"));
-            Assert.Equal(decRegisterFee + 1m, fnDept("sfcolghf"));
-            Assert.Equal(decDiagFee + 5m, fnDept("sfcolzlf"));
+                // the lists the registration screen offers: the ordinary type, 门诊内科 and its doctor, the type's fees for 自费
+                clsRegisterType_VO[] arrType;
+                objDomain.m_lngGetRegType(out arrType);
+                Assert.Contains(arrType, t => t.m_strRegisterTypeID == "0001");
+                clsDepartmentVO[] arrDept;
+                string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+                objDomain.m_lngGetPlanDep(null, "", strHjalririaID, out arrDept);
+                Assert.Contains(arrDept, d => d.strDeptID == "0000201");
+                jalmeDor.Opd.ValueObject.clsEmployeeVO[] arrDoctor;
+                objDomain.m_lngGetOPDoctorList("0000201", strHjalririaID, out arrDoctor);
+                Assert.Contains(arrDoctor, d => d.strEmpID == "0000001");
+                // 挂号费用统计报表 by department: the registration is counted under 门诊内科 with its 1.00 register fee and 5.00 diagnosis fee
+                // (other tests register in the same minutes: the report is read before and after)
+                string strBegin = DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+                Func<string, decimal> fnDept = strColumn =>
+                {
+                    DataTable dtbReport;
+                    clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Rpt.Gui.Inf_clsSvc_RegisterReport_Query>().m_lngRptRegisterFeeStat_Obdatix(0, strBegin,
+                        DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbReport);
+                    DataRow drDept = dtbReport.Rows.Cast<DataRow>().SingleOrDefault(r => r["colksmc"].ToString() == "门诊内科");
+                    return drDept == null ? 0m : Convert.ToDecimal(drDept[strColumn]);
+                };
+                decimal decCount = fnDept("sfcolrc"), decRegisterFee = fnDept("sfcolghf"), decDiagFee = fnDept("sfcolzlf");
+                s_strRegisterToAdmin(objDomain, strCardID, strPatientID);
+                Assert.Equal(decCount + 1m, fnDept("sfcolrc"));
+                Assert.Equal(decRegisterFee + 1m, fnDept("sfcolghf"));
+                Assert.Equal(decDiagFee + 5m, fnDept("sfcolzlf"));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
         }
     
         [Fact]
@@ -332,21 +345,97 @@ namespace jalmeDor.Tests
             string strPatientID = s_strAddPatient(strCardID, "处方测试");
             decimal decLot;
             string strItemID = s_strAddMedicine(strCardID, out decLot);
+            try
+            {
+                string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
+
+                var objQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Query>();
+                DataTable dtbLines;
+                Assert.True(objQuery.m_mthFindRecipeDetail1(null, strRecipeID, false, strHjalririaID, out dtbLines, true, false, 0) > 0);
+                Assert.Equal(1, dtbLines.Rows.Count);
+                Assert.Equal(strItemID, dtbLines.Rows[0]["itemid_chr"].ToString());
+                Assert.Equal(9.00m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
+                Assert.Equal("口服", dtbLines.Rows[0]["usagename_vchr"].ToString());
+
+                DataTable dtbRecipes;
+                Assert.True(objQuery.m_lngFindRecipeOrderByPatientID(strPatientID, strHjalririaID, out dtbRecipes) > 0);
+                Assert.Equal(1, dtbRecipes.Rows.Count);
+                Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
+                Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                s_mthDeleteMedicine(strCardID, decLot);
+            }
+        }
+
+        [Fact]
+        public void RecipeReadByTheWebServiceListsItsMedicineCheckAndMaterialLines()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "网上处方");
+            decimal decLot;
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
             string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientchkrecipede (outpatrecipedeid_chr, outpatrecipeid_chr, hjalririaid_chr, itemid_chr, itemname_vchr,
+                    itemunit_vchr, qty_dec, price_mny, tolprice_mny, discount_dec, rowno_chr) values (?, ?, ?, 'C45', '血常规', '次', 1, 15, 15, 100, '1')", strRecipeID + "C", strRecipeID, strHjalririaID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientothrecipede (outpatrecipedeid_chr, outpatrecipeid_chr, hjalririaid_chr, itemid_chr, itemname_vchr,
+                    unitid_chr, qty_dec, unitprice_mny, tolprice_mny, discount_dec, rowno_chr) values (?, ?, ?, 'O45', '一次性注射器', '支', 2, 0.5, 1, 100, '1')", strRecipeID + "O", strRecipeID, strHjalririaID);
 
-            var objQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Query>();
-            DataTable dtbLines;
-            Assert.True(objQuery.m_mthFindRecipeDetail1(null, strRecipeID, false, strHjalririaID, out dtbLines, true, false, 0) > 0);
-            Assert.Equal(1, dtbLines.Rows.Count);
-            Assert.Equal(strItemID, dtbLines.Rows[0]["itemid_chr"].ToString());
-            Assert.Equal(9.00m, Convert.ToDecimal(dtbLines.Rows[0]["tolprice_mny"]));
-            Assert.Equal("口服", dtbLines.Rows[0]["usagename_vchr"].ToString());
+                // WcfBiz's recipe list (363 clsCtl_Patient over Opd.Doctor.Svc's six detail queries): fee, drug, check, exam, treatment, other
+                DataTable dtbLines = new WcfBiz.clsCtl_Patient(strHjalririaID).m_lngGetRecipeDate(strRecipeID);
+                Assert.Equal(new[] { "链路胶囊", "血常规", "一次性注射器" }, dtbLines.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToArray());
+                Assert.Equal(9.00m, Convert.ToDecimal(dtbLines.Rows[0]["sum"]));
+                Assert.Equal("次", dtbLines.Rows[1]["unit"].ToString());
+                Assert.Equal(2, Convert.ToInt32(dtbLines.Rows[2]["num"]));
+                Assert.Equal(1.00m, Convert.ToDecimal(dtbLines.Rows[2]["sum"]));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientchkrecipede where outpatrecipeid_chr = ?", strRecipeID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientothrecipede where outpatrecipeid_chr = ?", strRecipeID);
+                s_mthDeletePatient(strPatientID);
+                s_mthDeleteMedicine(strCardID, decLot);
+            }
+        }
 
-            DataTable dtbRecipes;
-            Assert.True(objQuery.m_lngFindRecipeOrderByPatientID(strPatientID, strHjalririaID, out dtbRecipes) > 0);
-            Assert.Equal(1, dtbRecipes.Rows.Count);
-            Assert.Equal(strRecipeID, dtbRecipes.Rows[0]["outpatrecipeid_chr"].ToString());
-            Assert.Equal(1, Convert.ToInt32(dtbRecipes.Rows[0]["pstauts_int"]));
+        [Fact]
+        public void InsurersSettlementOfAnInvoiceIsAskedAtItsAddressAndNoAnswerIsReportedAsAFailure()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            var objSvc = clsServiceProxyFactory.Create<global::Opd.Print.Invoice.Gui.Inf_clsSvc_ChargeInvoicePrinter_3Y>();
+            DataTable dtbSettle, dtbEmergency;
+            // nothing answers at the configured address (t_sys_config JYYLYB URL, this machine): a failure, no records
+            Assert.True(objSvc.m_lngGetJYYLYBCharge("AB45JY0001", strHjalririaID, 0, out dtbSettle, out dtbEmergency) < 0);
+            Assert.Equal(0, dtbSettle.Rows.Count + dtbEmergency.Rows.Count);
+
+            // the insurer answers the invoice's settlement there
+            string strAsked = null;
+            using (var objListener = new System.Net.HttpListener())
+            {
+                objListener.Prefixes.Add("http://127.0.0.1:8102/jyylyb/");
+                objListener.Start();
+                var tskAnswer = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var objContext = objListener.GetContext();
+                    strAsked = objContext.Request.Url.PathAndQuery;
+                    byte[] arrBody = System.Text.Encoding.UTF8.GetBytes("<NewDataSet><settle><jslsh>JS001</jslsh><register>R45</register><feetotal>12.00</feetotal><feepay>3.00</feepay></settle></NewDataSet>");
+                    objContext.Response.OutputStream.Write(arrBody, 0, arrBody.Length);
+                    objContext.Response.Close();
+                });
+                Assert.True(objSvc.m_lngGetJYYLYBCharge("AB45JY0001", strHjalririaID, 0, out dtbSettle, out dtbEmergency) > 0);
+                tskAnswer.Wait(5000);
+            }
+            Assert.Equal("/jyylyb/charge?invoiceno=AB45JY0001&type=0&hjalririaid=" + strHjalririaID, strAsked);
+            Assert.Equal("JS001", dtbSettle.Rows.Cast<DataRow>().Single()["jslsh"].ToString());
+            Assert.Equal("12.00", dtbSettle.Rows[0]["feetotal"].ToString());
+            Assert.Equal(0, dtbEmergency.Rows.Count);
         }
 
         [Fact]
@@ -359,78 +448,87 @@ namespace jalmeDor.Tests
             // a medicine of its own with one lot of 100 粒 (24 a 盒) in 门诊西药房 (dept 0000431, pharmacy 0043)
             decimal decLot;
             string strItemID = s_strAddMedicine(strCardID, out decLot);
-
-            // the doctor prescribes 12 粒: the recipe is saved with its line, and its lot is booked (available 100 -> 88)
-            string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
-            Assert.Equal(88m, s_decLotGross(decLot, "ipavailablegross_num"));
-
-            // 门诊收费: the card loads the recipe as a line given at the pharmacy of its executing department; the charge domain
-            // finds that pharmacy's 配药 and 发药 windows and settles the recipe with its send
-            using (jalmeDor.Opd.Charge.Gui.frmOPCharge frmCharge = new jalmeDor.Opd.Charge.Gui.frmOPCharge())
+            try
             {
-                frmCharge.Show();
-                ((jalmeDor.Opd.Charge.Gui.clsCtl_OPCharge)frmCharge.objController).m_mthFindPatientByCardNo(strCardID);
-                Assert.Equal("01", s_objFindControl<jalmeDor.Base.Control.ctlDataGrid>(frmCharge)[0, 45].ToString());
+
+                // the doctor prescribes 12 粒: the recipe is saved with its line, and its lot is booked (available 100 -> 88)
+                string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
+                Assert.Equal(88m, s_decLotGross(decLot, "ipavailablegross_num"));
+
+                // 门诊收费: the card loads the recipe as a line given at the pharmacy of its executing department; the charge domain
+                // finds that pharmacy's 配药 and 发药 windows and settles the recipe with its send
+                using (jalmeDor.Opd.Charge.Gui.frmOPCharge frmCharge = new jalmeDor.Opd.Charge.Gui.frmOPCharge())
+                {
+                    frmCharge.Show();
+                    ((jalmeDor.Opd.Charge.Gui.clsCtl_OPCharge)frmCharge.objController).m_mthFindPatientByCardNo(strCardID);
+                    Assert.Equal("01", s_objFindControl<jalmeDor.Base.Control.ctlDataGrid>(frmCharge)[0, 45].ToString());
+                }
+                jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge objCharge = new jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge();
+                clsMedStoreWindowsVo objWindow;
+                objCharge.lngGetWindowIDByStorage("0043", out objWindow, false, false, false);
+                Assert.Equal("0003", objWindow.m_strWindowID);
+                Assert.Equal("0001", objWindow.m_strSendWindowID);
+                string strSerNo;
+                objCharge.m_mthGetSerNO(out strSerNo);
+                clsMedrecipesend_VO objSend = new clsMedrecipesend_VO { m_strOUTPATRECIPEID_CHR = strRecipeID, m_intPSTATUS_INT = 1, m_strRECIPETYPE_INT = "0001", m_strMedstroeID_CHR = "0043",
+                    m_strWINDOWID_CHR = objWindow.m_strWindowID, m_strSendWINDOWID_CHR = objWindow.m_strSendWindowID, Sortno = objWindow.m_intWindowOrderNo.ToString(), m_strFlag = "0", m_strSerNO = strSerNo };
+                clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO { m_strOutpatRecipeID = strRecipeID, m_strPatientID = strPatientID, m_strDepID = "0000201",
+                    m_strDoctorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR, m_strPatientType = "0001", m_intPStatus = 2 };
+                clsRecipeDetail_VO objDetail = new clsRecipeDetail_VO { m_strOutpatRecipeID = strRecipeID, strType = "0001", m_intDoctorFlag = 1, strRowNO = "1", strRowNO2 = "1", strBillNO = "0",
+                    strCharegeItemID = strItemID, m_strItemname = "链路胶囊", strUint = "粒", decQuantity = 12, decPrice = 0.75m, decSumMoney = 9, decDiscount = 100, UnitType = "0", UnitScale = "0",
+                    m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", strMedstroeID = "0043", strWindowsID = objWindow.m_strWindowID, m_blnMedStoreFlag = true };
+                clsOPCharge_VO objOPCharge = new clsOPCharge_VO { PatientID = strPatientID, PayTypeID = "0001", TotalSum = 9, SbSum = 9, OperEmp = objRecipe.m_strDoctorID, DoctID = objRecipe.m_strDoctorID, DeptID = "0000201" };
+                string strInvoiceNo = "L" + strCardID;
+                clsInvoice_VO objInvoice = new clsInvoice_VO { m_strINVOICENO_VCHR = strInvoiceNo, m_decTOTALSUM_MNY = 9, m_decSBSUM_MNY = 9, m_intSTATUS_INT = 1, m_strSEQID_CHR = strInvoiceNo,
+                    m_strINVDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strRECORDDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strOPREMP_CHR = objRecipe.m_strDoctorID,
+                    m_strRECORDEMP_CHR = objRecipe.m_strDoctorID, m_strPATIENTID_CHR = strPatientID, m_strPATIENTNAME_CHR = "链路测试", m_strDEPTID_CHR = "0000201", m_strDEPTNAME_CHR = "门诊内科",
+                    m_strDOCTORID_CHR = objRecipe.m_strDoctorID, m_strDOCTORNAME_CHR = "系统管理员", m_strPAYTYPEID_CHR = "0001", m_strHjalririaID_CHR = strHjalririaID };
+                System.Collections.ArrayList arrSend = new System.Collections.ArrayList { objSend };
+                jalmeDor.Lis.ValueObject.clsLIsInfApplyItem_VO[] arrLis = null;
+                string strChargeNo = "";
+                long lngCharged = objCharge.m_lngReckoning_NEW(strHjalririaID, new[] { objRecipe }, new System.Collections.ArrayList(), new[] { objDetail }, arrSend, 1, objOPCharge,
+                    new System.Collections.ArrayList { new clsBihChargeCat_VO { ItemCatID = "0001", TotalSum = 9, DeptID = "0000201" } }, new[] { objInvoice },
+                    new[] { new System.Collections.ArrayList { new clsBihInvoiceCat_VO { ItemCatID = "0001", TotalSum = 9 } } },
+                    new System.Collections.ArrayList { new clsBihPayment_VO { PayType = 0, PaySum = 9 } }, new System.Collections.ArrayList(), new System.Collections.ArrayList(), new System.Collections.ArrayList(),
+                    ref strChargeNo, new System.Collections.ArrayList(), arrSend, new System.Collections.ArrayList(), false, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,
+                    null, ref arrLis, false, null, null, 0m);
+                Assert.True(lngCharged > 0, "m_lngReckoning_NEW returned " + lngCharged);
+
+                // 西药房配药 (2205) lists the send at the 配药 window; 配药, then 西药房发药 (2206) lists it at the 发药 window
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objPharmacy = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+                DataTable dtbQueue;
+                objPharmacy.m_lngGetPatientListByWinID(new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0003" }, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
+                DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+                int intSid = Convert.ToInt32(drSend["sid_int"]);
+                Assert.Equal(strCardID, drSend["patientcardid_chr"].ToString());
+                jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
+                string strMsg, strStatus;
+                clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
+                Assert.True(objPharmacy.m_lngDosage(arrTreater, "0003", "0001", intSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) > 0);
+                objPharmacy.m_lngGetPatientListByWinID(new clsStatusWindows_VO { statusTone = 2, strStorageID = "0043", strWindowID = "0001" }, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
+                Assert.Contains(dtbQueue.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["sid_int"]) == intSid);
+
+                // 发药 takes the booked 12 粒 out of the lot, as the window reads them (clsCtl_OPMedStoreWin.m_mthSubtractStorage)
+                DataTable dtbDeduct;
+                objPharmacy.m_lngGetSendMedRecipeDetailByid(intSid, "0000431", out dtbDeduct);
+                jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO[] arrLot = dtbDeduct.Rows.Cast<DataRow>().Select(r => new jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO {
+                    m_lngSERIESID_INT = Convert.ToInt64(r["medseriesid_int"]), m_strDRUGSTOREID_CHR = "0000431", m_strMEDICINEID_CHR = r["medicineid_chr"].ToString(),
+                    m_dblIPREALGROSS_INT = Convert.ToDouble(r["ipamount_dec"]), m_dblOPREALGROSS_INT = Convert.ToDouble(r["opamount_dec"]) }).ToArray();
+                clsMedRecipeSend_VO objDispense = new clsMedRecipeSend_VO { m_intSID = intSid, m_strOutpatRecipeID = strRecipeID };
+                objDispense.m_objSendEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+                DataTable dtbItems;
+                objPharmacy.m_lngGetOPRecipeListByWinAndOpRecAndType(intSid, "0043", out dtbItems, 1);
+                // the window's 数量 is the line's total (2 每次 × 每日三次 × 2 天), not one dose
+                Assert.Equal(12m, Convert.ToDecimal(dtbItems.Rows.Cast<DataRow>().Single()["qty_dec"]));
+                Assert.True(objPharmacy.m_lngUpdateMedRecipeListByID("0001", objDispense, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) > 0);
+                objPharmacy.m_lngGetRecipeSendStatusBySid(intSid, out strStatus);
+                Assert.Equal("3", strStatus);
+                Assert.Equal(88m, s_decLotGross(decLot, "iprealgross_int"));
             }
-            jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge objCharge = new jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge();
-            clsMedStoreWindowsVo objWindow;
-            objCharge.lngGetWindowIDByStorage("0043", out objWindow, false, false, false);
-            Assert.Equal("0003", objWindow.m_strWindowID);
-            Assert.Equal("0001", objWindow.m_strSendWindowID);
-            string strSerNo;
-            objCharge.m_mthGetSerNO(out strSerNo);
-            clsMedrecipesend_VO objSend = new clsMedrecipesend_VO { m_strOUTPATRECIPEID_CHR = strRecipeID, m_intPSTATUS_INT = 1, m_strRECIPETYPE_INT = "0001", m_strMedstroeID_CHR = "0043",
-                m_strWINDOWID_CHR = objWindow.m_strWindowID, m_strSendWINDOWID_CHR = objWindow.m_strSendWindowID, Sortno = objWindow.m_intWindowOrderNo.ToString(), m_strFlag = "0", m_strSerNO = strSerNo };
-            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO { m_strOutpatRecipeID = strRecipeID, m_strPatientID = strPatientID, m_strDepID = "0000201",
-                m_strDoctorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR, m_strPatientType = "0001", m_intPStatus = 2 };
-            clsRecipeDetail_VO objDetail = new clsRecipeDetail_VO { m_strOutpatRecipeID = strRecipeID, strType = "0001", m_intDoctorFlag = 1, strRowNO = "1", strRowNO2 = "1", strBillNO = "0",
-                strCharegeItemID = strItemID, m_strItemname = "链路胶囊", strUint = "粒", decQuantity = 12, decPrice = 0.75m, decSumMoney = 9, decDiscount = 100, UnitType = "0", UnitScale = "0",
-                m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", strMedstroeID = "0043", strWindowsID = objWindow.m_strWindowID, m_blnMedStoreFlag = true };
-            clsOPCharge_VO objOPCharge = new clsOPCharge_VO { PatientID = strPatientID, PayTypeID = "0001", TotalSum = 9, SbSum = 9, OperEmp = objRecipe.m_strDoctorID, DoctID = objRecipe.m_strDoctorID, DeptID = "0000201" };
-            string strInvoiceNo = "L" + strCardID;
-            clsInvoice_VO objInvoice = new clsInvoice_VO { m_strINVOICENO_VCHR = strInvoiceNo, m_decTOTALSUM_MNY = 9, m_decSBSUM_MNY = 9, m_intSTATUS_INT = 1, m_strSEQID_CHR = strInvoiceNo,
-                m_strINVDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strRECORDDATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strOPREMP_CHR = objRecipe.m_strDoctorID,
-                m_strRECORDEMP_CHR = objRecipe.m_strDoctorID, m_strPATIENTID_CHR = strPatientID, m_strPATIENTNAME_CHR = "链路测试", m_strDEPTID_CHR = "0000201", m_strDEPTNAME_CHR = "门诊内科",
-                m_strDOCTORID_CHR = objRecipe.m_strDoctorID, m_strDOCTORNAME_CHR = "系统管理员", m_strPAYTYPEID_CHR = "0001", m_strHjalririaID_CHR = strHjalririaID };
-            System.Collections.ArrayList arrSend = new System.Collections.ArrayList { objSend };
-            jalmeDor.Lis.ValueObject.clsLIsInfApplyItem_VO[] arrLis = null;
-            string strChargeNo = "";
-            long lngCharged = objCharge.m_lngReckoning_NEW(strHjalririaID, new[] { objRecipe }, new System.Collections.ArrayList(), new[] { objDetail }, arrSend, 1, objOPCharge,
-                new System.Collections.ArrayList { new clsBihChargeCat_VO { ItemCatID = "0001", TotalSum = 9, DeptID = "0000201" } }, new[] { objInvoice },
-                new[] { new System.Collections.ArrayList { new clsBihInvoiceCat_VO { ItemCatID = "0001", TotalSum = 9 } } },
-                new System.Collections.ArrayList { new clsBihPayment_VO { PayType = 0, PaySum = 9 } }, new System.Collections.ArrayList(), new System.Collections.ArrayList(), new System.Collections.ArrayList(),
-                ref strChargeNo, new System.Collections.ArrayList(), arrSend, new System.Collections.ArrayList(), false, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,
-                null, ref arrLis, false, null, null, 0m);
-            Assert.True(lngCharged > 0, "m_lngReckoning_NEW returned " + lngCharged);
-
-            // 西药房配药 (2205) lists the send at the 配药 window; 配药, then 西药房发药 (2206) lists it at the 发药 window
-            jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objPharmacy = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
-            DataTable dtbQueue;
-            objPharmacy.m_lngGetPatientListByWinID(new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0003" }, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
-            DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
-            int intSid = Convert.ToInt32(drSend["sid_int"]);
-            Assert.Equal(strCardID, drSend["patientcardid_chr"].ToString());
-            jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
-            string strMsg, strStatus;
-            clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
-            Assert.True(objPharmacy.m_lngDosage(arrTreater, "0003", "0001", intSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) > 0);
-            objPharmacy.m_lngGetPatientListByWinID(new clsStatusWindows_VO { statusTone = 2, strStorageID = "0043", strWindowID = "0001" }, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
-            Assert.Contains(dtbQueue.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["sid_int"]) == intSid);
-
-            // 发药 takes the booked 12 粒 out of the lot, as the window reads them (clsCtl_OPMedStoreWin.m_mthSubtractStorage)
-            DataTable dtbDeduct;
-            objPharmacy.m_lngGetSendMedRecipeDetailByid(intSid, "0000431", out dtbDeduct);
-            jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO[] arrLot = dtbDeduct.Rows.Cast<DataRow>().Select(r => new jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO {
-                m_lngSERIESID_INT = Convert.ToInt64(r["medseriesid_int"]), m_strDRUGSTOREID_CHR = "0000431", m_strMEDICINEID_CHR = r["medicineid_chr"].ToString(),
-                m_dblIPREALGROSS_INT = Convert.ToDouble(r["ipamount_dec"]), m_dblOPREALGROSS_INT = Convert.ToDouble(r["opamount_dec"]) }).ToArray();
-            clsMedRecipeSend_VO objDispense = new clsMedRecipeSend_VO { m_intSID = intSid, m_strOutpatRecipeID = strRecipeID };
-            objDispense.m_objSendEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
-            DataTable dtbItems;
-            objPharmacy.m_lngGetOPRecipeListByWinAndOpRecAndType(intSid, "0043", out dtbItems, 1);
-            Assert.True(objPharmacy.m_lngUpdateMedRecipeListByID("0001", objDispense, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) > 0);
-            objPharmacy.m_lngGetRecipeSendStatusBySid(intSid, out strStatus);
-            Assert.Equal("3", strStatus);
-            Assert.Equal(88m, s_decLotGross(decLot, "iprealgross_int"));
+            finally
+            {
+                s_mthDeleteMedicine(strCardID, decLot);
+            }
         }
 
         [Fact]
@@ -440,32 +538,41 @@ namespace jalmeDor.Tests
             string strCardID = s_strNewCardID();
             string strPatientID = s_strAddPatient(strCardID, "日志测试");
             decimal decLot;
-            string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, s_strAddMedicine(strCardID, out decLot));
-
-            // 门诊工作日志 (2201): the doctor's visits of the day, here found by the patient's card
-            using (jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog())
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
+            try
             {
-                frmLog.Show();
-                frmLog.Controls.Find("txtCardno", true)[0].Text = strCardID;
-                ((jalmeDor.Opd.Doctor.Rpt.Gui.clsCtl_OPLog)frmLog.objController).m_mthLogData();
-                DataRow drVisit = ((DataTable)frmLog.DataWindowControl.Tag).Rows.Cast<DataRow>().Single();
-                Assert.Equal("日志测试", drVisit["lastname_vchr"].ToString());
-                Assert.Equal(strCardID, drVisit["patientcardno"].ToString());
-                Assert.Equal(clsGlobalValueTool.m_ObjGlobalEmployee.m_strLASTNAME_VCHR, drVisit["lastname"].ToString());
-            }
+                string strRecipeID = s_strSaveDoctorsRecipe(strPatientID, strItemID);
 
-            // 处方集中打印 (2204) prints the recipe from its print data: head and western lines
-            clsOutpatientPrintRecipe_VO objPrint = null;
-            clsRecipeType_VO objType = null;
-            Assert.True(new jalmeDor.Opd.Base.Gui.clsOpdBase().m_lngGetAllRecipePrintData(strRecipeID, ref objPrint, ref objType, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
-            Assert.Equal(strCardID, objPrint.m_strCardID);
-            Assert.Equal("日志测试", objPrint.m_strPatientName);
-            Assert.Equal("门诊内科", objPrint.m_strDiagDeptID);
-            clsOutpatientPrintRecipeDetail_VO objPrintLine = objPrint.objPRDArr.Cast<clsOutpatientPrintRecipeDetail_VO>().Single();
-            Assert.Equal("链路胶囊", objPrintLine.m_strChargeName);
-            Assert.Equal("12", objPrintLine.m_strCount);
-            Assert.Equal("9.00", objPrintLine.m_strSumPrice);
-            Assert.Equal("9.00", objPrint.m_strWMedicineCost);
+                // 门诊工作日志 (2201): the doctor's visits of the day, here found by the patient's card
+                using (jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog())
+                {
+                    frmLog.Show();
+                    frmLog.Controls.Find("txtCardno", true)[0].Text = strCardID;
+                    ((jalmeDor.Opd.Doctor.Rpt.Gui.clsCtl_OPLog)frmLog.objController).m_mthLogData();
+                    DataRow drVisit = ((DataTable)frmLog.DataWindowControl.Tag).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("日志测试", drVisit["lastname_vchr"].ToString());
+                    Assert.Equal(strCardID, drVisit["patientcardno"].ToString());
+                    Assert.Equal(clsGlobalValueTool.m_ObjGlobalEmployee.m_strLASTNAME_VCHR, drVisit["lastname"].ToString());
+                }
+
+                // 处方集中打印 (2204) prints the recipe from its print data: head and western lines
+                clsOutpatientPrintRecipe_VO objPrint = null;
+                clsRecipeType_VO objType = null;
+                Assert.True(new jalmeDor.Opd.Base.Gui.clsOpdBase().m_lngGetAllRecipePrintData(strRecipeID, ref objPrint, ref objType, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria) > 0);
+                Assert.Equal(strCardID, objPrint.m_strCardID);
+                Assert.Equal("日志测试", objPrint.m_strPatientName);
+                Assert.Equal("门诊内科", objPrint.m_strDiagDeptID);
+                clsOutpatientPrintRecipeDetail_VO objPrintLine = objPrint.objPRDArr.Cast<clsOutpatientPrintRecipeDetail_VO>().Single();
+                Assert.Equal("链路胶囊", objPrintLine.m_strChargeName);
+                Assert.Equal("12", objPrintLine.m_strCount);
+                Assert.Equal("9.00", objPrintLine.m_strSumPrice);
+                Assert.Equal("9.00", objPrint.m_strWMedicineCost);
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                s_mthDeleteMedicine(strCardID, decLot);
+            }
         }
 
         [Fact]
@@ -475,47 +582,56 @@ namespace jalmeDor.Tests
             string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
             string strKey = s_strNewCardID();
             string strPatientID = s_strAddPatient(strKey, "日报测试");
-            // a doctor of its own, and one registered visit (register type 普通, counted as 普通门诊 by parameter 0101)
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, status_int, hasprescriptionright_chr)
-                values (?, ?, ?, '日报医生', 1, '1')", strKey, strHjalririaID, strKey);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientid_chr, registertypeid_chr, diagdept_chr, diagdoctor_chr, registerdate_dat)
-                values (?, ?, ?, '0001', '0000201', ?, localtimestamp)", "G" + strKey, strHjalririaID, strPatientID, strKey);
-            clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO { m_strPatientID = strPatientID, m_strDoctorID = strKey, m_strOperatorID = strKey, m_strDepID = "0000201",
-                m_strRegisterID = "G" + strKey, m_strPatientType = "0001", m_intPStatus = 1 };
-            string strRecipeID;
-            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>().m_mthSaveRecipeMain(null, objRecipe, out strRecipeID, false, strHjalririaID) > 0);
-
-            // 门诊工作日报 (2202): 查询 for the whole hospital today gives the doctor's row with one 普通门诊 visit
-            using (jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog())
+            try
             {
-                frmLog.Show();
-                ((System.Windows.Forms.Button)frmLog.Controls.Find("btnQuery", true)[0]).PerformClick();
-                Sybase.DataWindow.DataWindowControl dwLog = frmLog.DataWindowControl;
-                int intRow = Enumerable.Range(1, dwLog.RowCount).Single(i => dwLog.GetItemString(i, "coldoctid") == strKey);
-                Assert.Equal("日报医生", dwLog.GetItemString(intRow, "coldoctname"));
-                Assert.Equal("1", dwLog.GetItemString(intRow, "colnorpersonnum"));
+                // a doctor of its own, and one registered visit (register type 普通, counted as 普通门诊 by parameter 0101)
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, status_int, hasprescriptionright_chr)
+                    values (?, ?, ?, '日报医生', 1, '1')", strKey, strHjalririaID, strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientid_chr, registertypeid_chr, diagdept_chr, diagdoctor_chr, registerdate_dat)
+                    values (?, ?, ?, '0001', '0000201', ?, localtimestamp)", "G" + strKey, strHjalririaID, strPatientID, strKey);
+                clsOutPatientRecipe_VO objRecipe = new clsOutPatientRecipe_VO { m_strPatientID = strPatientID, m_strDoctorID = strKey, m_strOperatorID = strKey, m_strDepID = "0000201",
+                    m_strRegisterID = "G" + strKey, m_strPatientType = "0001", m_intPStatus = 1 };
+                string strRecipeID;
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Gui.Inf_clsSvc_Doctor_Update>().m_mthSaveRecipeMain(null, objRecipe, out strRecipeID, false, strHjalririaID) > 0);
+
+                // 门诊工作日报 (2202): 查询 for the whole hospital today gives the doctor's row with one 普通门诊 visit
+                using (jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmRptOPDoctorLog())
+                {
+                    frmLog.Show();
+                    ((System.Windows.Forms.Button)frmLog.Controls.Find("btnQuery", true)[0]).PerformClick();
+                    Sybase.DataWindow.DataWindowControl dwLog = frmLog.DataWindowControl;
+                    int intRow = Enumerable.Range(1, dwLog.RowCount).Single(i => dwLog.GetItemString(i, "coldoctid") == strKey);
+                    Assert.Equal("日报医生", dwLog.GetItemString(intRow, "coldoctname"));
+                    Assert.Equal("1", dwLog.GetItemString(intRow, "colnorpersonnum"));
+                }
+
+                // the 3y layout's live data: the registration with its doctor, the registered recipe, and the doctor (in no group) for the grouping
+                var objReport = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsSvc_DoctorReport_Query>();
+                DataTable dtbReg, dtbRecipe, dtbNoReg, dtbOPS, dtbGroup;
+                string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.True(objReport.m_lngRptGetDoctorLogData_talrara(strHjalririaID, "0000201", strToday, strToday, new System.Collections.Generic.List<string>(), out dtbReg, out dtbRecipe, out dtbNoReg, out dtbOPS) > 0);
+                Assert.Equal("日报医生", dtbReg.Rows.Cast<DataRow>().Single(r => r["registerid_chr"].ToString() == "G" + strKey)["diagdoctorname_chr"].ToString());
+                Assert.Equal(strPatientID, dtbRecipe.Rows.Cast<DataRow>().Single(r => r["diagdr_chr"].ToString() == strKey)["patientid_chr"].ToString());
+                Assert.DoesNotContain(dtbNoReg.Rows.Cast<DataRow>(), r => r["diagdr_chr"].ToString() == strKey);
+                objReport.m_lngGetDocGroup(new System.Collections.Generic.List<string> { strKey }, strHjalririaID, out dtbGroup);
+                Assert.Equal("", dtbGroup.Rows.Cast<DataRow>().Single()["groupname_vchr"].ToString());
+
+                // 保存 keeps the day's report; the saved dates list it and it is read back
+                string strDate = DateTime.Today.ToString("yyyy-MM-dd"), strDept = "T" + strKey;
+                clsOPDoctorLog_VO objLog = new clsOPDoctorLog_VO { deptid_chr = strDept, rptdate_chr = strDate, doctid_chr = strKey, doctno_vchr = strKey, doctname_vchr = "日报医生", norpersontimes_dec = 1 };
+                Assert.True(objReport.m_lngRptSaveDoctorLogData_talrara(strHjalririaID, strDept, strDate, new[] { objLog }) > 0);
+                DataTable dtb;
+                objReport.m_lngRptGetDoctorLogHistoryDateScope(strHjalririaID, strDept, out dtb);
+                Assert.Equal(strDate, dtb.Rows.Cast<DataRow>().Single()["rptdate_chr"].ToString());
+                objReport.m_lngRptGetDoctorLogHistoryData(strHjalririaID, strDept, strDate, out dtb);
+                Assert.Equal(1m, Convert.ToDecimal(dtb.Rows.Cast<DataRow>().Single()["norpersontimes_dec"]));
             }
-
-            // the 3y layout's live data: the registration with its doctor, the registered recipe, and the doctor (in no group) for the grouping
-            var objReport = clsServiceProxyFactory.Create<jalmeDor.Opd.Doctor.Rpt.Gui.Inf_clsSvc_DoctorReport_Query>();
-            DataTable dtbReg, dtbRecipe, dtbNoReg, dtbOPS, dtbGroup;
-            string strToday = DateTime.Today.ToString("yyyy-MM-dd");
-            Assert.True(objReport.m_lngRptGetDoctorLogData_talrara(strHjalririaID, "0000201", strToday, strToday, new System.Collections.Generic.List<string>(), out dtbReg, out dtbRecipe, out dtbNoReg, out dtbOPS) > 0);
-            Assert.Equal("日报医生", dtbReg.Rows.Cast<DataRow>().Single(r => r["registerid_chr"].ToString() == "G" + strKey)["diagdoctorname_chr"].ToString());
-            Assert.Equal(strPatientID, dtbRecipe.Rows.Cast<DataRow>().Single(r => r["diagdr_chr"].ToString() == strKey)["patientid_chr"].ToString());
-            Assert.DoesNotContain(dtbNoReg.Rows.Cast<DataRow>(), r => r["diagdr_chr"].ToString() == strKey);
-            objReport.m_lngGetDocGroup(new System.Collections.Generic.List<string> { strKey }, strHjalririaID, out dtbGroup);
-            Assert.Equal("", dtbGroup.Rows.Cast<DataRow>().Single()["groupname_vchr"].ToString());
-
-            // 保存 keeps the day's report; the saved dates list it and it is read back
-            string strDate = DateTime.Today.ToString("yyyy-MM-dd"), strDept = "T" + strKey;
-            clsOPDoctorLog_VO objLog = new clsOPDoctorLog_VO { deptid_chr = strDept, rptdate_chr = strDate, doctid_chr = strKey, doctno_vchr = strKey, doctname_vchr = "日报医生", norpersontimes_dec = 1 };
-            Assert.True(objReport.m_lngRptSaveDoctorLogData_talrara(strHjalririaID, strDept, strDate, new[] { objLog }) > 0);
-            DataTable dtb;
-            objReport.m_lngRptGetDoctorLogHistoryDateScope(strHjalririaID, strDept, out dtb);
-            Assert.Equal(strDate, dtb.Rows.Cast<DataRow>().Single()["rptdate_chr"].ToString());
-            objReport.m_lngRptGetDoctorLogHistoryData(strHjalririaID, strDept, strDate, out dtb);
-            Assert.Equal(1m, Convert.ToDecimal(dtb.Rows.Cast<DataRow>().Single()["norpersontimes_dec"]));
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_doctorlog where deptid_chr = ?", "T" + strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr = ?", strKey);
+            }
         }
 
         [Fact]
@@ -1119,6 +1235,14 @@ namespace jalmeDor.Tests
             return strItemID;
         }
 
+        /// <summary>Deletes the medicine, charge item and lot that s_strAddMedicine made for p_strKey.</summary>
+        private static void s_mthDeleteMedicine(string p_strKey, decimal p_decLot)
+        {
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ds_storage_detail where seriesid_int = ?", p_decLot);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = ?", "I" + p_strKey);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_medicine where medicineid_chr = ?", "M" + p_strKey);
+        }
+
         /// <summary>The doctor's recipe of 12 粒 of the medicine p_strItemID (门诊内科, 每日三次 2 天), saved through Opd.Doctor.Svc; returns its ID.</summary>
         private static string s_strSaveDoctorsRecipe(string p_strPatientID, string p_strItemID)
         {
@@ -1281,8 +1405,12 @@ namespace jalmeDor.Tests
                 Assert.Equal("门诊内科", drDept["deptname_vchr"].ToString());
                 Assert.Equal(1, Convert.ToInt32(drDept["nums"]));
 
-                // 门诊用药 of 门诊内科: the charged recipe's medicine, not yet printed; once printed it is no longer under 未打印
-                var lstDept = new System.Collections.Generic.List<clsDepartmentVO> { new clsDepartmentVO { strDeptID = "0000201" } };
+                // 门诊用药 of 门诊内科 (one of the departments the statistics controller lists for the employee): the charged recipe's
+                // medicine, not yet printed; once printed it is no longer under 未打印
+                System.Collections.Generic.List<clsDepartmentVO> lstEmpDept;
+                Assert.True(objSvc.m_lngGetAllDeptByEmpid(strHjalririaID, "0000001", null, strHjalririaID, out lstEmpDept) > 0);
+                var lstDept = lstEmpDept.Where(d => d.strDeptID == "0000201").ToList();
+                Assert.Single(lstDept);
                 DataTable dtbMed;
                 objSvc.m_lngTreatMedListsReport(strHjalririaID, 0, 2, lstDept, strToday, strToday, strHjalririaID, out dtbMed);
                 Assert.Equal(6m, Convert.ToDecimal(dtbMed.Rows.Cast<DataRow>().Single(r => r["itemid_chr"].ToString() == strItemID)["tolqty_dec"]));

@@ -268,6 +268,51 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void AWebRegistrationIsCancelledOnceAsTheWebRegistrarAndIsThenSeenAsCancelled()
+        {
+            // Pay/AjaxCancelRegisterAndRefund (without a WeChat transaction): the registration's order is found by its register id, it has no
+            // recipe, the 微信挂号员 cancels it (a flag 3 record as the counter's 退号 writes), and its number then counts one return.
+            string strKey = "W8" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, paytypeid_chr) values (?, '0000001', '网上退号', '男', '0001')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, starttime_chr, endtime_chr,
+                opdcotor_chr, opdept_chr, registertypeid_chr, maxdiagtimes_int, status_int) values (?, '0000001', to_date('2030-03-06', 'yyyy-mm-dd'), ?, '08:00', '09:00', '0000001', '0000201', '0001', 4, 1)",
+                strKey, strKey);
+            try
+            {
+                WcfBiz.clsCtl_Registration objReg = new WcfBiz.clsCtl_Registration("0000001");
+                string strRegisterID = "", strEmpID = "", strMessage = "";
+                Assert.Equal(1, objReg.m_lngRegCharge(strKey, strKey, strKey, strKey, 1, 6, 6, "3", "", "", 6, 0, 0, "", 0, strKey, ref strRegisterID, 0, true, "", "", "0"));
+                objReg.m_lngGetEmpIDByRole("微信挂号员", ref strEmpID);
+                Assert.Equal("0000001", strEmpID);
+                DataTable dtbOrder = null;
+                objReg.m_lngGetRegisterOrderInfoByHjalririaID(strRegisterID, ref dtbOrder);
+                DataRow drOrder = dtbOrder.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strKey + " 2 网上退号 " + strKey, drOrder["orderno_vchr"] + " " + drOrder["paystatus_int"] + " " + drOrder["patientname"] + " " + drOrder["patientcardid_chr"]);
+                int intReturned = 0, intRestored = 0;
+                bool blnCannotCancel = true;
+                objReg.m_lngCheckRegister(strRegisterID, ref blnCannotCancel, ref strMessage);
+                Assert.False(blnCannotCancel);
+                Assert.True(objReg.m_lngCancelReg(strRegisterID, strEmpID, DateTime.Now.ToShortDateString(), ref strMessage) > 0);
+                objReg.m_mthGetTimesByRegitsterNO(drOrder["registerno_chr"].ToString(), strKey, ref intReturned, ref intRestored);
+                Assert.Equal(1, intReturned);
+                DataTable dtbReturn;
+                clsParameterSqlTool.s_lngQuery("select returnemp_chr from t_opr_patientregister where registerid_chr = ? and flag_int = 3", out dtbReturn, strMessage);
+                Assert.Equal("0000001", dtbReturn.Rows[0]["returnemp_chr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregdetail where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_waitdiaglist where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where userid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
         public void AWebAccountAddsItsPatientsChangesThemAndRemovesOne()
         {
             // 个人中心 (PatientManager/AjaxAddPatient, AjaxEditPatient, AjaxSaveDefaultPatient, AjaxDelPatient): a patient added with a phone

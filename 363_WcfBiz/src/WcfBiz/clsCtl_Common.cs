@@ -155,6 +155,31 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 挂号订单（挂号结果页，不论支付状态）：订单的各列，加上它挂出的挂号号 registerno_vchr 与挂号时间 registerdate_dat
+        /// </summary>
+        public long m_lngGetRegisterOrderPayResult(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbOrder)
+        {
+            long lngRes = m_objQuery.m_lngGetOrderInfo(p_strOrderNo, p_strHjalririaID, out p_dtbOrder);
+            if (lngRes <= 0 || p_dtbOrder == null)
+            {
+                return lngRes;
+            }
+            p_dtbOrder.Columns.Add("registerno_vchr", typeof(string));
+            p_dtbOrder.Columns.Add("registerdate_dat", typeof(DateTime));
+            foreach (DataRow drOrder in p_dtbOrder.Rows)
+            {
+                DataTable dtbRegister;
+                if (drOrder["registerid_chr"] != DBNull.Value
+                    && m_objQuery.m_lngGetRegisterOrderInfoByHjalririaID(drOrder["registerid_chr"].ToString(), out dtbRegister, p_strHjalririaID) > 0 && dtbRegister.Rows.Count > 0)
+                {
+                    drOrder["registerno_vchr"] = dtbRegister.Rows[0]["registerno_chr"];
+                    drOrder["registerdate_dat"] = dtbRegister.Rows[0]["registerdate_dat"];
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 已付的处方订单（缴费结果页）
         /// </summary>
         public long m_lngGetRecipeOrderPayResult(string p_strOrderNo, string p_strHjalririaID, ref DataTable p_dtbOrder)
@@ -255,6 +280,23 @@ namespace WcfBiz
             {
             }
             return temp;
+        }
+    
+
+        /// <summary>
+        /// 医院（公众号渠道）自己的短信通账号
+        /// </summary>
+        public long m_lngGetDxtonAccount(string p_strHjalririaID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetDxtonAccount(p_strHjalririaID, out p_dtbResult);
+        }
+
+        /// <summary>
+        /// 城市（地区字典的市）
+        /// </summary>
+        public long m_lngGetCity(ref DataTable p_dtbCities)
+        {
+            return m_objQuery.m_lngGetCity(out p_dtbCities);
         }
     }
 }

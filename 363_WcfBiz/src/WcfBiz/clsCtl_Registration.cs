@@ -270,5 +270,49 @@ namespace WcfBiz
             p_strMessage = strRegisterID;
             return lngRes;
         }
+    
+
+        /// <summary>
+        /// 持有某角色（角色名，如 微信挂号员）的员工号
+        /// </summary>
+        public long m_lngGetEmpIDByRole(string p_strRoleName, ref string p_strEmpID)
+        {
+            return m_objQuery.m_lngGetEmpIDByRole(p_strRoleName, out p_strEmpID, m_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 网上挂号（按挂号ID）的订单与挂号信息
+        /// </summary>
+        public long m_lngGetRegisterOrderInfoByHjalririaID(string p_strRegisterID, ref DataTable p_dtbResult)
+        {
+            return m_objQuery.m_lngGetRegisterOrderInfoByHjalririaID(p_strRegisterID, out p_dtbResult, m_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 挂号号（该诊疗卡）的退号次数与恢复次数
+        /// </summary>
+        public void m_mthGetTimesByRegitsterNO(string p_strRegisterNO, string p_strPatientCardNo, ref int p_intReturnTimes, ref int p_intRestoreTimes)
+        {
+            jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Gui.Inf_clsRegister_SupportedSvc>().m_mthGetTimesByRegitsterNO(p_strRegisterNO,
+                p_strPatientCardNo, m_strHjalririaID, ref p_intReturnTimes, ref p_intRestoreTimes);
+        }
+
+        /// <summary>
+        /// 挂号是否已开处方（或处方已交费）而不能退号
+        /// </summary>
+        public long m_lngCheckRegister(string p_strRegisterID, ref bool p_blnCannotCancel, ref string p_strMessage)
+        {
+            return jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Gui.Inf_clsRegister_SupportedSvc>().m_lngCheckRegister(null,
+                p_strRegisterID, m_strHjalririaID, out p_blnCannotCancel, out p_strMessage);
+        }
+
+        /// <summary>
+        /// 取消网上挂号（退号），退号人为 p_strEmpID；p_strMessage 带回退号记录的挂号ID
+        /// </summary>
+        public long m_lngCancelReg(string p_strRegisterID, string p_strEmpID, string p_strReturnDate, ref string p_strMessage)
+        {
+            return jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsValrilorWebInvoking_Update>().m_lngCancelReg(p_strRegisterID, p_strEmpID,
+                p_strReturnDate, m_strHjalririaID, out p_strMessage);
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace jalmeDor.Ana.Control.Svc
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsAnaHickeyQuerySvc : clsMiddleTierBase
+    public partial class clsAnaHickeyQuerySvc : clsMiddleTierBase
     {
         private const string c_strHickeySql = "select hickey_id, hickey_name, hickey_key, hickeysort_id from t_ana_hickey where hjalririaid_chr = ?";
 

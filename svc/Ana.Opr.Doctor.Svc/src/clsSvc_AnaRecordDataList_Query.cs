@@ -94,13 +94,13 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         }
 
         /// <summary>
-        /// 用药: 单次用药(0)、持续用药(1)、输液(2), 每药一行
+        /// 用药: 单次用药(0)、持续用药(1)、输液(2), 每行一条(药序 drugseq 与行序 seq_drug, 013 clsCtl_AnaRecordDataList 按此二列排序)
         /// </summary>
         [AutoComplete]
         public long m_lngGetAnaRecData_UseMedList(string p_strAnaId, out DataTable p_dtbUseMedList, string p_strHjalririaId)
         {
             p_dtbUseMedList = new DataTable();
-            foreach (string strColumn in new string[] { "drugseq", "drug_usetype", "drug_name", "drug_usage", "drug_usetime", "drug_dosage", "drug_dosageunit", "drug_stoptime", "drug_usetype_flag" })
+            foreach (string strColumn in new string[] { "drugseq", "drug_usetype", "drug_name", "drug_usage", "drug_usetime", "drug_dosage", "drug_dosageunit", "drug_stoptime", "drug_usetype_flag", "seq_drug" })
             {
                 p_dtbUseMedList.Columns.Add(strColumn);
             }
@@ -113,11 +113,37 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
                 lngRes = clsAnaRecordStore.s_lngGetItems(Convert.ToInt32(p_strAnaId), strTypes[i], out objDrugs, p_strHjalririaId);
                 foreach (clsAna_Collection_DrugContentValue objDrug in objDrugs)
                 {
-                    p_dtbUseMedList.Rows.Add(objDrug.m_intDrugseq, strNames[i], objDrug.m_strDrugName, objDrug.m_strDescXML, objDrug.m_strAddDrugDate,
-                        objDrug.m_strQuantity, objDrug.m_strUnitName, objDrug.m_dtStopDate == DateTime.MinValue ? string.Empty : objDrug.m_dtStopDate.ToString(), i);
+                    // 用药对话框所记的药名、途径、剂量在药的描述 XML(<M Name Route Dosage DosageUnitName>)里
+                    System.Xml.XmlElement objDesc = s_objGetDescElement(objDrug.m_strDescXML);
+                    p_dtbUseMedList.Rows.Add(objDrug.m_intDrugseq, strNames[i], s_strValue(objDrug.m_strDrugName, objDesc, "Name"), s_strValue(null, objDesc, "Route"),
+                        objDrug.m_strAddDrugDate, s_strValue(objDrug.m_strQuantity, objDesc, "Dosage"), s_strValue(objDrug.m_strUnitName, objDesc, "DosageUnitName"),
+                        objDrug.m_dtStopDate == DateTime.MinValue ? string.Empty : objDrug.m_dtStopDate.ToString(), i, objDrug.m_intSeq_drug);
                 }
             }
             return lngRes;
+        }
+
+        private static System.Xml.XmlElement s_objGetDescElement(string p_strDescXML)
+        {
+            if (string.IsNullOrEmpty(p_strDescXML))
+            {
+                return null;
+            }
+            try
+            {
+                System.Xml.XmlDocument objDoc = new System.Xml.XmlDocument();
+                objDoc.LoadXml(p_strDescXML);
+                return objDoc.DocumentElement;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private static string s_strValue(string p_strValue, System.Xml.XmlElement p_objDesc, string p_strAttribute)
+        {
+            return string.IsNullOrEmpty(p_strValue) && p_objDesc != null ? p_objDesc.GetAttribute(p_strAttribute) : p_strValue;
         }
     }
 }

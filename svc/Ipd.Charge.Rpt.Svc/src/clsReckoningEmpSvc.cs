@@ -22,6 +22,15 @@ namespace jalmeDor.Ipd.Charge.Rpt.Svc
             return new jalmeDor.Ipd.Charge.Svc.clsCharge().m_lngDayReckoningUnion(p_objPrincipal, EmpID, RecDate, RemarkInfo, RecType, p_strHjalririaID);
         }
 
+        /// <summary>
+        /// 派生版本 enmCQSZEMR 的日结(225 clsDcl_frmRptReckoningEmpUnion.m_lngDayReckoningUnion): 同一日结
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDayReckoningUnion_obdatix(IPrincipal p_objPrincipal, string EmpID, string RecDate, string RemarkInfo, int RecType, string m_strchargetime, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Charge.Svc.clsCharge().m_lngDayReckoningUnion(p_objPrincipal, EmpID, RecDate, RemarkInfo, RecType, p_strHjalririaID);
+        }
+
         [AutoComplete]
         public long m_lngDayReckoning(IPrincipal p_objPrincipal, string EmpID, string RecDate, string RemarkInfo, string m_strchargetime, string p_strHjalririaID)
         {

@@ -159,5 +159,57 @@ namespace jalmeDor.Ipd.Charge.Rpt.Svc
             DataTable dtbCharge, dtbPayment, dtbPrepay;
             return m_lngRptReckoningEmp_Collect(p_objPrincipal, p_strEmpID, RecTime, out dtbCharge, out p_dtbInvoic, out dtbPayment, out dtbPrepay, out RemarkInfo, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 结账报表的费用分类与支付方式: 收费员那几次日结(p_lstRecTime 为空时未日结)的有效结算, 其费用(结算号 paymoneyid_chr)按报表
+        /// p_strRptID 的分组(核算分类)合计: typename_vchr, submoney(不在分组内的为"未知"); 其支付: paytype_int, paysum_mny, refusum_mny
+        /// </summary>
+        private static long s_lngRptReckoningEmpCat(string EmpID, List<string> p_lstRecTime, string p_strRptID, out DataTable p_dtChargeCat, out DataTable p_dt, string p_strHjalririaID)
+        {
+            p_dt = null;
+            List<object> lstValue = new List<object> { p_strRptID, EmpID, p_strHjalririaID };
+            string strCharge = "a.recflag_int = 0";
+            if (p_lstRecTime != null)
+            {
+                List<string> lstMark = new List<string>();
+                foreach (string strRecTime in p_lstRecTime)
+                {
+                    lstMark.Add("?");
+                    lstValue.Add(System.Convert.ToDateTime(strRecTime));
+                }
+                strCharge = lstMark.Count == 0 ? "1 = 0" : "a.recflag_int = 1 and a.recdate_dat in (" + string.Join(", ", lstMark.ToArray()) + ")";
+            }
+            strCharge = @"t_opr_bih_charge a
+ where a.status_int = 1 and a.operemp_chr = ? and a.hjalririaid_chr = ? and " + strCharge;
+            long lngRes = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(@"select nvl(d.groupname_chr, '未知') as typename_vchr, sum(g.totalmoney_dec) as submoney
+  from t_opr_bih_patientcharge g
+  left join t_aid_rpt_gop_rla r on r.typeid_chr = g.calccateid_chr and r.hjalririaid_chr = g.hjalririaid_chr and r.rptid_chr = ?
+  left join t_aid_rpt_gop_def d on d.rptid_chr = r.rptid_chr and d.groupid_chr = r.groupid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+ where g.paymoneyid_chr in (select a.chargeno_chr from " + strCharge + @")
+ group by nvl(d.groupid_chr, '~'), nvl(d.groupname_chr, '未知')
+ order by nvl(d.groupid_chr, '~')", out p_dtChargeCat, lstValue.ToArray());
+            if (lngRes > 0)
+            {
+                lstValue.RemoveAt(0);
+                lngRes = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(@"select b.paytype_int, sum(b.paysum_mny) as paysum_mny, sum(b.refusum_mny) as refusum_mny
+  from t_opr_bih_payment b
+ where b.chargeno_vchr in (select a.chargeno_chr from " + strCharge + @")
+ group by b.paytype_int
+ order by b.paytype_int", out p_dt, lstValue.ToArray());
+            }
+            return lngRes;
+        }
+
+        [AutoComplete]
+        public long m_lngRptReckoningEmpCat(IPrincipal p_objPrincipal, string EmpID, string m_strchargetime, bool IsRec, string RecTime, string p_strRptID, out DataTable p_dtChargeCat, out DataTable p_dt, string p_strHjalririaID)
+        {
+            return s_lngRptReckoningEmpCat(EmpID, IsRec ? new List<string> { RecTime } : null, p_strRptID, out p_dtChargeCat, out p_dt, p_strHjalririaID);
+        }
+
+        [AutoComplete]
+        public long m_lngRptReckoningEmpCat_Collect(IPrincipal p_objPrincipal, string EmpID, List<string> RecTime, string p_strRptID, out DataTable p_dtChargeCat, out DataTable p_dt, string p_strHjalririaID)
+        {
+            return s_lngRptReckoningEmpCat(EmpID, RecTime ?? new List<string>(), p_strRptID, out p_dtChargeCat, out p_dt, p_strHjalririaID);
+        }
     }
 }

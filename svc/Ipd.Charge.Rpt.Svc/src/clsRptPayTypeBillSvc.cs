@@ -20,5 +20,14 @@ namespace jalmeDor.Ipd.Charge.Rpt.Svc
         {
             return new jalmeDor.Ipd.Base.Svc.clsHISZYNoTransation_Svc().m_lngGetPatientFeeDetByPayType(p_objPrincipal, RegID, PayTypeID, out dt, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 医保分类: 交给 clsCommonQuery (Ipd.Charge.Svc) 的同名方法
+        /// </summary>
+        [AutoComplete]
+        public long m_getZALRANEXTYPE(IPrincipal p_objPrincipal, out DataTable dt, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Charge.Svc.clsCommonQuery().m_getZALRANEXTYPE(p_objPrincipal, out dt, p_strHjalririaID);
+        }
     }
 }

@@ -9,7 +9,7 @@ using jalmeDor.Ipd.ValueObject;
 namespace jalmeDor.Ipd.Doctor.Svc
 {
     /// <summary>
-    /// 住院医嘱服务: 医生签名、组套(路径)药品库存、皮试药、外部临床路径系统的医嘱与二次审核
+    /// 住院医嘱服务: 医生签名、组套(路径)药品库存、皮试药、外部临床路径系统的二次审核与医嘱导入回写
     /// </summary>
     public partial class clsBIHOrderService
     {
@@ -61,22 +61,25 @@ namespace jalmeDor.Ipd.Doctor.Svc
         }
 
         /// <summary>
-        /// 外部临床路径系统的二次审核: 审核记在路径系统里, 本库没有; 恒为未审核(p_blnIsCheckStatusTwice false)
+        /// 外部临床路径系统的二次审核: 问路径系统(接口 checkstatustwice, 返回 1 为已审核); 连不上时返回 -1, 不导入临床医嘱
         /// </summary>
         [AutoComplete]
         public long m_lngIsCheckStatusTwice(IPrincipal p_objPrincipal, string p_strRegisterId, out bool p_blnIsCheckStatusTwice, string p_strHjalririaID)
         {
-            p_blnIsCheckStatusTwice = false;
-            return 1;
+            string strResponse;
+            long lngRes = clsClinicalPathwaySystem.s_lngCall("checkstatustwice", "GET", clsClinicalPathwaySystem.s_strQuery("registerid", p_strRegisterId), out strResponse, p_strHjalririaID);
+            p_blnIsCheckStatusTwice = lngRes > 0 && strResponse.Trim() == "1";
+            return lngRes;
         }
 
         /// <summary>
-        /// 标记外部临床路径系统的医嘱已导入: 该医嘱表在路径系统里, 本库没有, 不做什么
+        /// 告诉外部临床路径系统它的这条临床医嘱已导入本院医嘱(接口 ordersimported); 连不上时返回 -1
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateOrders(IPrincipal p_objPrincipal, string p_McpID, string p_strHjalririaID)
         {
-            return 1;
+            string strResponse;
+            return clsClinicalPathwaySystem.s_lngCall("ordersimported", "POST", clsClinicalPathwaySystem.s_strQuery("mcpid", p_McpID), out strResponse, p_strHjalririaID);
         }
     }
 }

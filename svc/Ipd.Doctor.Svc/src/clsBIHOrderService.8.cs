@@ -70,12 +70,20 @@ values (?, ?, ?, ?, ?, ?, 1, 2, ?)", dtmCreate.ToString("yyyyMMddHHmmssfff"), p_
         }
 
         /// <summary>
-        /// 申请单开的一组医嘱: 医嘱同上; 申请单(检查申请 reqVO)交给检查系统, 本库不存
+        /// 电子申请单开的一组医嘱: 医嘱同上; 申请单(检查申请 reqVO: 初步诊断、查体、以往结果、备注)为每条新医嘱记一份(t_opr_bih_checkrequisition)
         /// </summary>
         [AutoComplete]
         public long m_lngAddNewOrderByGroup(IPrincipal p_objPrincipal, out string[] p_strRecordIDArr, ArrayList p_RecordArr, clsBIHCheckRequisitionVO reqVO, string p_strHjalririaID)
         {
-            return m_lngAddNewOrderByGroup(p_objPrincipal, out p_strRecordIDArr, p_RecordArr, p_strHjalririaID);
+            long lngRes = m_lngAddNewOrderByGroup(p_objPrincipal, out p_strRecordIDArr, p_RecordArr, p_strHjalririaID);
+            if (lngRes <= 0 || reqVO == null) return lngRes;
+            foreach (string strOrderID in p_strRecordIDArr)
+            {
+                reqVO.m_strORDERID_CHR = strOrderID;
+                lngRes = s_lngAddRequisition(reqVO, reqVO.m_strCREATEUSERID, p_strHjalririaID);
+                if (lngRes <= 0) return lngRes;
+            }
+            return lngRes;
         }
 
         /// <summary>

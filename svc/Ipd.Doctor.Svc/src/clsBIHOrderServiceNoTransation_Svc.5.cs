@@ -352,13 +352,38 @@ namespace jalmeDor.Ipd.Doctor.Svc
         }
 
         /// <summary>
-        /// 医嘱的检查报告状态: 本库没有检查报告(RIS/PACS 回写)表, 列表为空(不拦撤回)
+        /// 医嘱的皮试单状态: 护士为该医嘱记的皮试结果(t_opr_bih_orderfeel), 每条一项: 阴性(-)、阳性(+), 未出结果为空串
         /// </summary>
         [AutoComplete]
         public long m_lngGetCheckReportStatus(IPrincipal p_objPrincipal, string strOrderID, out List<string> p_lstResult, string p_strHjalririaID)
         {
             p_lstResult = new List<string>();
-            return 1;
+            DataTable dtbResult;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select case resulttype_int when 1 then '阴性(-)' when 2 then '阳性(+)' else '' end as status
+  from t_opr_bih_orderfeel
+ where orderid_chr = ?
+   and hjalririaid_chr = ?
+ order by create_dat", out dtbResult, strOrderID, p_strHjalririaID);
+            if (lngRes > 0)
+            {
+                foreach (DataRow dr in dtbResult.Rows) p_lstResult.Add(clsIpdDoctorQuery.s_str(dr, "status"));
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 皮试药(过敏药物字典 t_aid_dtallergicmed, 未删除): 编码、名称或拼音码包含查找串的, 空串时全部
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetSkinPreparation(IPrincipal p_objPrincipal, string p_strFindCode, out DataTable dtSinPrep, string p_strHjalririaID)
+        {
+            string strLike = "%" + (p_strFindCode ?? "").Trim().ToLower() + "%";
+            return clsParameterSqlTool.s_lngQuery(@"select medcode_vchr, medname_vchr, pycode_vchr
+  from t_aid_dtallergicmed
+ where hjalririaid_chr = ?
+   and nvl(deleted_int, 0) = 0
+   and (lower(medcode_vchr) like ? or lower(medname_vchr) like ? or lower(pycode_vchr) like ?)
+ order by medcode_vchr", out dtSinPrep, p_strHjalririaID, strLike, strLike, strLike);
         }
 
         /// <summary>

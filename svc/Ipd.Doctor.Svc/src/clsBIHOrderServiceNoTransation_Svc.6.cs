@@ -239,8 +239,8 @@ values (?, ?, ?, ?, ?)", p_RegisterID, singledisease_int, clinicalpathway_int, n
         }
 
         /// <summary>
-        /// 病人的临床路径状态(t_opr_cp_patient: 在路径中且未出径为 "1", 否则 "0"); 路径系统下发的临床医嘱表由外部路径系统提供,
-        /// 本库没有, 为空表
+        /// 病人的临床路径状态(t_opr_cp_patient: 在路径中且未出径为 "1", 否则 "0"); 外部临床路径系统下发给病人的临床医嘱
+        /// (接口 clinicalorders, XML 行, 列为 228 导入时读的 mcpid、ordertype、itemcode ...) 从路径系统取; 连不上时返回 -1, 医嘱为空表
         /// </summary>
         [AutoComplete]
         public long m_lngGetClinicalOrder(IPrincipal p_objPrincipal, string strRegisterID, string strEmpID, out DataTable p_dtLc, out string p_strClinicalType, string p_strHjalririaID)
@@ -253,6 +253,15 @@ values (?, ?, ?, ?, ?)", p_RegisterID, singledisease_int, clinicalpathway_int, n
    and hjalririaid_chr = ?
    and outcp_dat is null", out dtbResult, strRegisterID, p_strHjalririaID);
             p_strClinicalType = lngRes > 0 && clsIpdDoctorQuery.s_intGet(dtbResult.Rows[0]["cnt"]) > 0 ? "1" : "0";
+            if (lngRes <= 0) return lngRes;
+            string strResponse;
+            lngRes = clsClinicalPathwaySystem.s_lngCall("clinicalorders", "GET", clsClinicalPathwaySystem.s_strQuery("registerid", strRegisterID, "empid", strEmpID), out strResponse, p_strHjalririaID);
+            if (lngRes > 0 && strResponse.Trim().Length > 0)
+            {
+                DataSet dsOrders = new DataSet();
+                dsOrders.ReadXml(new System.IO.StringReader(strResponse));
+                if (dsOrders.Tables.Count > 0) p_dtLc = dsOrders.Tables[0];
+            }
             return lngRes;
         }
         #endregion

@@ -16,7 +16,8 @@ namespace jalmeDor.Ipd.Doctor.Svc
         /// 医嘱字典查询(别名 a 字典, ci 收费项目, m 药品); 条件由调用者接在后面
         /// </summary>
         internal const string c_strOrderDicSelect = @"select a.orderdicid_chr, a.name_chr, a.des_vchr, a.usercode_chr, a.wbcode_chr, a.pycode_chr,
-       a.ordercateid_chr, a.itemid_chr, a.commname_vchr, a.status_int, a.nullitemuseunit_chr,
+       a.ordercateid_chr, a.itemid_chr, a.commname_vchr, a.status_int, a.nullitemuseunit_chr, a.lisapplyunitid_chr, a.sampleid_vchr,
+       (select st.sample_type_desc_vchr from t_aid_lis_sampletype st where st.sample_type_id_chr = a.sampleid_vchr and st.hjalririaid_chr = a.hjalririaid_chr) as sample_name,
        ci.itemname_vchr, ci.itemcode_vchr, ci.itemsrcid_vchr, ci.itemsrctype_int, ci.itemspec_vchr, ci.itemunit_chr,
        ci.itemopunit_chr, ci.itemipunit_chr, ci.itemprice_mny, ci.packqty_dec, ci.dosage_dec, ci.dosageunit_chr,
        ci.ipchargeflg_int, ci.usageid_chr as itemusageid_chr, ci.freqid_chr as itemfreqid_chr,
@@ -80,6 +81,9 @@ namespace jalmeDor.Ipd.Doctor.Svc
             objDic.m_strFreqname_chr = clsIpdDoctorQuery.s_str(dr, "freqname_chr");
             objDic.m_strDEPTID_CHR = clsIpdDoctorQuery.s_str(dr, "execdeptid_chr");
             objDic.m_blnIsAnaesthesia = clsIpdDoctorQuery.s_str(dr, "isanaesthesia_chr") == "1";
+            objDic.m_strLISAPPLYUNITID_CHR = clsIpdDoctorQuery.s_str(dr, "lisapplyunitid_chr");
+            objDic.m_strSAMPLEID_VCHR = clsIpdDoctorQuery.s_str(dr, "sampleid_vchr");
+            objDic.m_strSAMPLE_NAME = clsIpdDoctorQuery.s_str(dr, "sample_name");
             return objDic;
         }
 

@@ -32,7 +32,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Svc
         }
 
         /// <summary>
-        /// 入院日期(按天)在时间段内、登记有效的入院病人, 可按当前科室: 住院号, 住院次数, 姓名, 费别, 性别, 出生日期, 入院日期,
+        /// 入院日期(按天)在时间段内、登记有效的入院病人, 可按当前科室(科室或病区; 员工所属的科室可以是病区): 住院号, 住院次数, 姓名, 费别, 性别, 出生日期, 入院日期,
         /// 入院科室(首次转科记录的源科室, 未转科为当前科室), 当前科室, 主管医生, 床号. 界面只查入院(p_intType 1), 不分归档状态
         /// </summary>
         [AutoComplete]
@@ -61,7 +61,8 @@ namespace jalmeDor.Ipd.Patient.Rpt.Svc
    and a.inpatient_dat between ? and ?";
             if (!string.IsNullOrEmpty(p_strDeptId) && p_strDeptId.Trim() != "%")
             {
-                strSql += " and a.deptid_chr = ?";
+                strSql += " and (a.deptid_chr = ? or a.areaid_chr = ?)";
+                lstValue.Add(p_strDeptId);
                 lstValue.Add(p_strDeptId);
             }
             return clsParameterSqlTool.s_lngQuery(strSql + " order by c.deptname_vchr, a.inpatient_dat", out p_dtbResult, lstValue.ToArray());

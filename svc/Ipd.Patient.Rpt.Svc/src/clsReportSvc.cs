@@ -96,5 +96,14 @@ namespace jalmeDor.Ipd.Patient.Rpt.Svc
         {
             return m_lngRptAllOutHjalririaRegByDate(p_objPrincipal, p_dtmStartTime, p_dtmEndTime, p_strDeptID, intType, out p_dtbResult, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 新生儿登记: 与 238 clsReportSvc 的同名方法相同
+        /// </summary>
+        [AutoComplete]
+        public long m_lngBabyRegisterReport(IPrincipal p_objPrincipal, System.DateTime p_dtFromTime, System.DateTime p_dtToTime, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return new jalmeDor.Ipd.Patient.Svc.clsReportSvc().m_lngBabyRegisterReport(p_objPrincipal, p_dtFromTime, p_dtToTime, out p_dtbResult, p_strHjalririaID);
+        }
     }
 }

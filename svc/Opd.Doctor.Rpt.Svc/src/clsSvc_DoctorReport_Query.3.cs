@@ -25,6 +25,15 @@ namespace jalmeDor.Opd.Doctor.Rpt.Svc
         }
 
         /// <summary>
+        /// 员工有权限的科室及其下级科室 (clsCtl_Report_StatCollections.m_mthGetAllDeptByEmpid)：收费报表同名查询的结果
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetAllDeptByEmpid(string p_strHjalririaId, string strEmpid, string[] arrDept, string p_strHjalririaID, out List<clsDepartmentVO> p_lstAllDept)
+        {
+            return new jalmeDor.Opd.Charge.Rpt.Svc.clsSvc_ChargeReportAssist_Query().m_lngGetAllDeptByEmpid(p_strHjalririaId, strEmpid, arrDept, p_strHjalririaID, out p_lstAllDept);
+        }
+
+        /// <summary>
         /// 科室急诊日志: dtResult 每科室急诊挂号 (挂号类型 EmerRegNoArr) 人次 (deptname_vchr, nums)；
         /// intOutCarTimes 收了出车核算分类 (CarCalcIDArr) 费用的处方数，intEmerPersonTimes 收了手术核算分类 (OPSCalcIDArr) 费用的处方数
         /// </summary>

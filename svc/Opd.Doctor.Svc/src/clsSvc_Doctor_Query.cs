@@ -62,6 +62,73 @@ namespace jalmeDor.Opd.Doctor.Svc
         }
 
         /// <summary>
+        /// 处方的中药明细（t_opr_outpatientcmrecipede）：itemname、unit、price、quantity（付数 × 每付量）、summoney、discount_dec…
+        /// p_blnHistory、flag、CheckDrugStore 在这里不改变所读的内容
+        /// </summary>
+        [AutoComplete]
+        public long m_mthFindRecipeDetail2(IPrincipal p_objPrincipal, string ID, bool p_blnHistory, string p_strHjalririaID, out DataTable dt, bool flag, bool CheckDrugStore)
+        {
+            return s_lngFindRecipeLines("t_opr_outpatientcmrecipede", "a.unitid_chr", "a.unitprice_mny", "nvl(a.qty_dec, a.min_qty_dec * a.times_int)", ID, p_strHjalririaID, out dt);
+        }
+
+        /// <summary>
+        /// 处方的检验明细（t_opr_outpatientchkrecipede），列同 m_mthFindRecipeDetail2
+        /// </summary>
+        [AutoComplete]
+        public long m_mthFindRecipeDetail3(IPrincipal p_objPrincipal, string ID, bool p_blnHistory, string p_strHjalririaID, out DataTable dt, bool flag)
+        {
+            return s_lngFindRecipeLines("t_opr_outpatientchkrecipede", "a.itemunit_vchr", "a.price_mny", "a.qty_dec", ID, p_strHjalririaID, out dt);
+        }
+
+        /// <summary>
+        /// 处方的检查明细（t_opr_outpatienttestrecipede），列同 m_mthFindRecipeDetail2
+        /// </summary>
+        [AutoComplete]
+        public long m_mthFindRecipeDetail4(IPrincipal p_objPrincipal, string ID, bool p_blnHistory, string p_strHjalririaID, out DataTable dt, bool flag)
+        {
+            return s_lngFindRecipeLines("t_opr_outpatienttestrecipede", "a.itemunit_vchr", "a.price_mny", "a.qty_dec", ID, p_strHjalririaID, out dt);
+        }
+
+        /// <summary>
+        /// 处方的治疗（手术）明细（t_opr_outpatientopsrecipede），列同 m_mthFindRecipeDetail2
+        /// </summary>
+        [AutoComplete]
+        public long m_mthFindRecipeDetail5(IPrincipal p_objPrincipal, string ID, bool p_blnHistory, string p_strHjalririaID, out DataTable dt, bool flag)
+        {
+            return s_lngFindRecipeLines("t_opr_outpatientopsrecipede", "a.itemunit_vchr", "a.price_mny", "a.qty_dec", ID, p_strHjalririaID, out dt);
+        }
+
+        /// <summary>
+        /// 处方的其他（材料）明细（t_opr_outpatientothrecipede），列同 m_mthFindRecipeDetail2
+        /// </summary>
+        [AutoComplete]
+        public long m_mthFindRecipeDetail6(IPrincipal p_objPrincipal, string ID, string p_strHjalririaID, out DataTable dt, bool flag, bool p_blnHistory)
+        {
+            return s_lngFindRecipeLines("t_opr_outpatientothrecipede", "nvl(a.unitid_chr, a.itemunit_vchr)", "a.unitprice_mny", "a.qty_dec", ID, p_strHjalririaID, out dt);
+        }
+
+        /// <summary>
+        /// 处方的诊疗项目（医嘱）：收费处同名查询的结果（t_opr_outpatient_orderdic）；p_blnHistory 在这里不改变所读的内容
+        /// </summary>
+        [AutoComplete]
+        public long m_mthFindRecipeDetailOrder(string ID, bool blnDoctorCreate, bool p_blnHistory, string p_strHjalririaID, out DataTable dt)
+        {
+            return new jalmeDor.Opd.Charge.Svc.clsSvc_OPCharge_Query().m_mthFindRecipeDetailOrder(ID, blnDoctorCreate, p_strHjalririaID, out dt);
+        }
+
+        private static long s_lngFindRecipeLines(string p_strTable, string p_strUnit, string p_strPrice, string p_strQty, string ID, string p_strHjalririaID, out DataTable dt)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select a.outpatrecipedeid_chr, a.outpatrecipeid_chr, a.rowno_chr, a.itemid_chr itemid, nvl(a.itemname_vchr, b.itemname_vchr) itemname,
+                                                           nvl(a.itemspec_vchr, b.itemspec_vchr) dec, " + p_strUnit + " unit, " + p_strPrice + " price, " + p_strQty + @" quantity,
+                                                           a.tolprice_mny summoney, nvl(a.discount_dec, 100) discount_dec, a.execdeptid_chr, a.execdeptname_vchr,
+                                                           b.itemcode_vchr, b.itemopinvtype_chr invtype, b.itemcatid_chr catid
+                                                      from " + p_strTable + @" a
+                                                      left join t_bse_chargeitem b on b.itemid_chr = a.itemid_chr and b.hjalririaid_chr = a.hjalririaid_chr
+                                                     where a.outpatrecipeid_chr = ? and a.hjalririaid_chr = ?
+                                                     order by a.rowno_chr", out dt, ID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 当天的候诊病人（t_opr_waitdiaglist pstatus_int 1 候诊）：挂给该医生的，或挂在该科室而未指定医生的（医生为空时科室全部）；
         /// p_strDateSpace（上午/下午）给出时只列该时段。按时段、排队号（p_blnSortBySort 时按序号）排
         /// </summary>

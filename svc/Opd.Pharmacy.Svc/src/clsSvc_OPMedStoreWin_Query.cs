@@ -158,11 +158,11 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         }
 
         /// <summary>
-        /// 一次发药各处方的西药明细（药品、规格、用法、频次、数量、金额）
+        /// 一次发药各处方的西药明细（药品、规格、用法、频次、数量（明细的总量）、金额）
         /// </summary>
         private const string c_strRecipeItems = @"select de.outpatrecipeid_chr, de.rowno_chr, de.rowno_vchr2, de.itemid_chr, ci.itemcode_vchr, de.itemname_vchr, de.itemspec_vchr,
                                                          m.medicineid_chr, nvl(m.medicinename_vchr, de.itemname_vchr) as printname_vchr, m.insuranceid_vchr, m.productorid_chr,
-                                                         de.unitid_chr, de.unitprice_mny as price_mny, de.qty_dec, de.tolprice_mny, de.dosage_dec as dosageqty, de.dosageunit_chr,
+                                                         de.unitid_chr, de.unitprice_mny as price_mny, nvl(de.tolqty_dec, de.qty_dec) as qty_dec, de.tolprice_mny, de.dosage_dec as dosageqty, de.dosageunit_chr,
                                                          de.days_int, f.freqname_chr, nvl(f.times_int, 1) as times_int, u.usagename_vchr, nvl(de.tolqty_dec, de.qty_dec) as min_qty_dec,
                                                          nvl(de.tolqty_dec, de.qty_dec) as min_qty_dec1, nvl(m.packqty_dec, 1) as packqty_dec, ci.itemopinvtype_chr, '西药' as typename_vchr,
                                                          nvl(de.ispatientmed_int, 0) as ispatientmed_int, nvl(de.inhjalririausetimes_dec, 0) as inhjalririausetimes_dec,
@@ -283,7 +283,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         }
 
         /// <summary>
-        /// 一次发药（sid）的处方：处方号、医生、科室、收费金额、病人住址
+        /// 一次发药（sid）的处方：处方号、医生、科室、诊断（处方所挂病历的）、收费金额、病人住址
         /// </summary>
         [AutoComplete]
         public long m_lngGetRepiceListBySid(IPrincipal p_objPrincipal, string m_strSid_int, string p_strHjalririaID, out clsOutpatientRecipe_VO[] p_objResultArr)
@@ -291,7 +291,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
             p_objResultArr = new clsOutpatientRecipe_VO[0];
             DataTable dtbRecipe;
             long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.outpatrecipeid_chr, r.diagdr_chr, emp.lastname_vchr as doctorname, r.diagdept_chr, d.deptname_vchr,
-                                                                 r.recorddate_dat, p.homeaddress_vchr, p.birth_dat, a.senddate_dat,
+                                                                 r.recorddate_dat, p.homeaddress_vchr, p.birth_dat, a.senddate_dat, c.diag_vchr,
                                                                  (select sum(nvl(de.tolprice_mny, 0)) from t_opr_outpatientpwmrecipede de
                                                                    where de.outpatrecipeid_chr = r.outpatrecipeid_chr and de.hjalririaid_chr = r.hjalririaid_chr) as recipemoney
                                                             from t_opr_recipesendentry e
@@ -300,6 +300,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
                                                             left join t_bse_employee emp on emp.empid_chr = r.diagdr_chr and emp.hjalririaid_chr = r.hjalririaid_chr
                                                             left join t_bse_deptdesc d on d.deptid_chr = r.diagdept_chr and d.hjalririaid_chr = r.hjalririaid_chr
                                                             left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+                                                            left join t_opr_outpatientcasehis c on c.casehisid_chr = r.casehisid_chr and c.hjalririaid_chr = r.hjalririaid_chr
                                                            where e.sid_int = ? and e.hjalririaid_chr = ?
                                                            order by r.outpatrecipeid_chr", out dtbRecipe, Convert.ToDecimal(m_strSid_int), p_strHjalririaID);
             if (lngRes <= 0 || dtbRecipe == null)
@@ -316,7 +317,7 @@ namespace jalmeDor.Opd.Pharmacy.Svc
                 objRecipe.m_objDiagDept = new clsDepartmentVO();
                 objRecipe.m_objDiagDept.strDeptID = dr["diagdept_chr"].ToString().Trim();
                 objRecipe.m_objDiagDept.strDeptName = dr["deptname_vchr"].ToString().Trim();
-                objRecipe.strDIAG_VCHR = string.Empty;
+                objRecipe.strDIAG_VCHR = dr["diag_vchr"].ToString().Trim();
                 objRecipe.m_strRecordDate = dr["recorddate_dat"].ToString();
                 objRecipe.strHOMEADDRESS_VCHR = dr["homeaddress_vchr"].ToString().Trim();
                 objRecipe.m_objPatient = new clsPatient_VO();

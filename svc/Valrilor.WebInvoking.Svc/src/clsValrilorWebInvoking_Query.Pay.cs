@@ -227,5 +227,43 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                                  order by r.createdate_dat desc",
                 out p_dtRecipeList, objParams);
         }
+
+        /// <summary>
+        /// 网上挂号的订单（按挂号ID）：订单号、支付状态、微信交易号与商户订单号、下单微信用户，挂号的病人、诊疗卡、挂号号、挂号时间与时段，
+        /// 病人名、科室名、医生名（网上取消挂号时核对）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRegisterOrderInfoByHjalririaID(string p_strRegNO, out DataTable p_dtbResult, string p_strHjalririaID)
+        {
+            return m_lngQuery(@"select o.orderno_vchr, o.paystatus_int, o.wxtransactionid_vchr, o.wxouttradeno_vchr, o.weixinopenid_vchr, o.totalmoney_dec,
+                                       r.registerid_chr, r.registerno_chr, r.patientid_chr, r.patientcardid_chr, r.registerdate_dat, r.planperiod_chr as registerop_vchr,
+                                       p.lastname_vchr as patientname, d.deptname_vchr, e.lastname_vchr as doctorname
+                                  from t_web_orderinfo o
+                                  join t_opr_patientregister r on r.registerid_chr = o.registerid_chr and r.hjalririaid_chr = o.hjalririaid_vchr
+                                  left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
+                                  left join t_bse_deptdesc d on d.deptid_chr = r.diagdept_chr
+                                  left join t_bse_employee e on e.empid_chr = r.diagdoctor_chr
+                                 where o.registerid_chr = ? and o.hjalririaid_vchr = ?",
+                out p_dtbResult, p_strRegNO, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 持有某角色（按角色名）的员工（取员工号最小的一个），没有时为空
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetEmpIDByRole(string p_strRoleName, out string p_strEmpID, string p_strHjalririaID)
+        {
+            p_strEmpID = "";
+            DataTable dtbEmp;
+            long lngRes = m_lngQuery(@"select min(m.empid_chr) as empid_chr
+                                         from t_sys_emprolemap m, t_sys_role r
+                                        where r.roleid_chr = m.roleid_chr and r.hjalririaid_chr = m.hjalririaid_chr
+                                          and r.name_vchr = ? and m.hjalririaid_chr = ?", out dtbEmp, p_strRoleName, p_strHjalririaID);
+            if (lngRes > 0 && dtbEmp.Rows.Count > 0)
+            {
+                p_strEmpID = dtbEmp.Rows[0]["empid_chr"].ToString();
+            }
+            return lngRes;
+        }
     }
 }

@@ -133,5 +133,24 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
             deptName = lngRes > 0 && dtbDept.Rows.Count > 0 ? dtbDept.Rows[0][0].ToString() : "";
             return lngRes;
         }
+    
+
+        /// <summary>
+        /// 医院自己的短信通账号与（加密的）密码（t_web_dxtonaccount：account_chr, password_chr），没有时网站用自己的
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetDxtonAccount(string hjalririaId, out DataTable dtResult)
+        {
+            return m_lngQuery("select account_chr, password_chr from t_web_dxtonaccount where hjalririaid_chr = ?", out dtResult, hjalririaId);
+        }
+
+        /// <summary>
+        /// 地区字典的市（t_aid_city：code_vchr, name_vchr）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetCity(out DataTable p_dtCities)
+        {
+            return m_lngQuery("select code_vchr, name_vchr from t_aid_city order by code_vchr", out p_dtCities);
+        }
     }
 }

@@ -41,13 +41,13 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
             DataRow drOrder = p_dtOrderInfo.Rows[0];
             lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister
                         (registerid_chr, hjalririaid_chr, patientid_chr, patientcardid_chr, paytypeid_chr, registerdate_dat, diagdept_chr, diagdoctor_chr,
-                         registeremp_chr, registertypeid_chr, planperiod_chr, bespeakdate_dat, seqid_chr, invno_chr, flag_int, pstatus_int, paytype_int, registerpay_mny)
+                         registeremp_chr, registertypeid_chr, planperiod_chr, bespeakdate_dat, seqid_chr, invno_chr, flag_int, pstatus_int, paytype_int, registerpay_mny, registerno_chr)
                   select ?, p.hjalririaid_chr, p.patientid_chr, (select min(c.patientcardid_chr) from t_bse_patientcard c where c.patientid_chr = p.patientid_chr and c.hjalririaid_chr = p.hjalririaid_chr),
-                         p.paytypeid_chr, sysdate, ?, ?, ?, ?, ?, ?, ?, ?, 1, 0, ?, ?
+                         p.paytypeid_chr, sysdate, ?, ?, ?, ?, ?, ?, ?, ?, 1, 0, ?, ?, ?
                     from t_bse_patient p where p.patientid_chr = ? and p.hjalririaid_chr = ?",
                 strRegisterID, drPlan["opdept_chr"].ToString(), drPlan["opdcotor_chr"].ToString(), p_strEmpId, drPlan["registertypeid_chr"].ToString(),
                 drPlan["planperiod_chr"].ToString(), Convert.ToDateTime(drPlan["plandate_dat"]), p_strPayCount, p_strInvoiceNo, Convert.ToInt32(p_strPayType),
-                Convert.ToDecimal(drOrder["totalmoney"]), p_strPatientId, p_strHjalririaId);
+                Convert.ToDecimal(drOrder["totalmoney"]), strRegisterID, p_strPatientId, p_strHjalririaId);
             if (lngRes <= 0)
             {
                 return lngRes;
@@ -110,6 +110,15 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                 Convert.ToDecimal(dr["totalmoney"]), dr["couponlist"].ToString(), Convert.ToDecimal(dr["couponmny"]), Convert.ToInt32(dr["pointsnum"]), Convert.ToDecimal(dr["pointsmny"]),
                 dr["usermoneylist"].ToString(), Convert.ToDecimal(dr["usermoneymny"]), dr["hjalririaid"].ToString(), Convert.ToInt32(dr["type"]), Convert.ToInt32(dr["paystatus"]),
                 Convert.ToDecimal(dr["chargepoint"]), dr["doctorscheduleid"].ToString(), Convert.ToInt32(dr["doctorschedulespantimeno"]), appointmenttype);
+        }
+
+        /// <summary>
+        /// 网上取消挂号（退号）：与门诊退号相同，由 Opd.Register.Svc 的 clsRegisterSvc 写退号记录（flag 3）与负数费用明细、取消候诊；退号人为 p_strEmpID
+        /// </summary>
+        [AutoComplete]
+        public long m_lngCancelReg(string p_strRegisterID, string p_strEmpID, string p_strReturndate, string p_strHjalririaID, out string p_strNewRegID)
+        {
+            return new jalmeDor.Opd.Register.Svc.clsRegisterSvc().m_lngCancelReg(null, p_strRegisterID, p_strEmpID, p_strReturndate, p_strEmpID, p_strHjalririaID, out p_strNewRegID);
         }
     }
 }

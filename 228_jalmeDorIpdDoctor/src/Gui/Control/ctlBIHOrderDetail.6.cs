@@ -130,6 +130,14 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                 if (dmlDosage > 0) m_txtDosage.Text = dmlDosage.ToString("0.####");
             }
             OrderCateViewControl(objDic);
+            if (m_frmParentInput != null && m_frmParentInput.m_objSpecateVo != null)
+            {
+                // 同 frmBIHOrderInput 修改医嘱时的判断: 检查项目显示部位框, LIS 分类且有申请单元的检验项目显示标本框
+                m_blCheckItem = objDic.m_intCheckTypeID != -1 && objDic.m_strCheckType.Trim().Length > 0 && objDic.m_intDELETED == 0;
+                m_blSampleItem = objDic.m_strLISAPPLYUNITID_CHR.Trim().Length > 0 && objDic.m_strOrderCateID.Trim() == m_frmParentInput.m_objSpecateVo.m_strORDERCATEID_LIS_CHR.Trim();
+                setTheSampleBox();
+                setTheCheckBox();
+            }
             if (m_txtDosage.Enabled && m_txtDosage.Visible) m_txtDosage.Focus();
         }
 

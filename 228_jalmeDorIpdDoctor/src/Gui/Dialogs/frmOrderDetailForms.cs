@@ -85,6 +85,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
             int p_intSeachIndex, int p_intParentID, ctlBIHOrderDetail p_objOrderDetail)
             : this(p_arrGroup, p_objBaseOrder, null, null, null, p_strFindCode, p_intSeachIndex, p_intParentID, false, false, p_objOrderDetail)
         {
+            // 没有医嘱列表时, 新的方号从基础医嘱的方号(医嘱录入明细框里的下一个方号)起
+            if (p_objBaseOrder != null && p_objBaseOrder.m_intRecipenNo > 0) m_intRecipeNoStart = p_objBaseOrder.m_intRecipenNo - 1;
         }
 
         private void m_lsvGroup_SelectedIndexChanged(object sender, EventArgs e)
@@ -137,12 +139,14 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 objOrder.m_dtCreatedate = DateTime.Now;
                 objOrder.m_dtStartDate = m_objBaseOrder.m_dtStartDate;
                 if (objOrder.m_intExecuteType == 0) objOrder.m_intExecuteType = m_objBaseOrder.m_intExecuteType;
-                // 组套内的方号依次接到病人已有方号之后, 同方号仍为一组
+                // 组套内的方号依次接到病人已有方号之后, 同方号仍为一组; 一组的第一条为母医嘱(同医嘱录入的新开医嘱), 其后为子医嘱
                 int intNo;
+                objOrder.m_intIFPARENTID_INT = 0;
                 if (!dicRecipe.TryGetValue(objItem.m_intRecipenNo, out intNo))
                 {
                     intNo = ++intNext;
                     dicRecipe.Add(objItem.m_intRecipenNo, intNo);
+                    objOrder.m_intIFPARENTID_INT = 1;
                 }
                 objOrder.m_intRecipenNo = intNo;
                 m_arrGroupOrder.Add(objOrder);

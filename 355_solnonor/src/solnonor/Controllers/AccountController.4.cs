@@ -5,7 +5,6 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using Common.WeChat;
-using solnonor.Models;
 using solnonor.Attributes;
 using System.Data.SqlClient;
 using WcfBiz;
@@ -93,7 +92,7 @@ namespace solnonor.Controllers
             string strErr = "";
             string strAccountID = "";
             WcfBiz.clsCtl_Account p = new WcfBiz.clsCtl_Account();
-            p.CheckPhone(strOldPhone, ref strErr, ref strAccountID);
+            p.CheckPhone(strOldPhone, out strErr, out strAccountID);
             if (string.IsNullOrWhiteSpace(strAccountID))
             {
                 strErr = "查询原绑定手机记录失败";
@@ -104,11 +103,11 @@ namespace solnonor.Controllers
             Common.WeChat.wxcommon.WriteLog("AjaxModifyPhone() strAccountID: " + strAccountID, "AjaxModify");
 
             //这里对短信验证码的验证必须的，如果不验证，任何人知道手机号后都可以任意修改已绑定手机号码
-            long lngRes = p.m_lngGetSMSCode(strAccountID, "MBP", strNewCode, ref strErr);
+            long lngRes = p.m_lngGetSMSCode(strAccountID, "MBP", strNewCode, out strErr);
             if (lngRes > 0)
             {
                 string strIsUsed = "";
-                lngRes = p.CheckPhone(strNewPhone, ref strErr, ref strIsUsed);
+                lngRes = p.CheckPhone(strNewPhone, out strErr, out strIsUsed);
                 if (lngRes > 0 && strIsUsed != "")
                 {
                     Common.WeChat.wxcommon.WriteLog("AjaxModifyPhone() 该手机号已绑定其它账号: ", "AjaxModify");
@@ -184,7 +183,7 @@ namespace solnonor.Controllers
             object result = null;
             string strErr = "";
             WcfBiz.clsCtl_Account p = new WcfBiz.clsCtl_Account();
-            long lngRes = p.m_lngGetSMSCode(strAccountID, "MBP", strOldCode, ref strErr);
+            long lngRes = p.m_lngGetSMSCode(strAccountID, "MBP", strOldCode, out strErr);
             if (lngRes > 0)
             {
                 result = new { r = 1, msg = "" };
@@ -206,7 +205,7 @@ namespace solnonor.Controllers
             string strIsDefaultYes = "";
 
             WcfBiz.clsCtl_Personal p = new WcfBiz.clsCtl_Personal(strAccountID);
-            p.m_lngGetDefaultPatient(ref strBlob, ref strIsDefaultYes);
+            p.m_lngGetDefaultPatient(out strBlob, out strIsDefaultYes);
             if (strIsDefaultYes != "")
             {
                 result = new { r = 1, msg = "" };

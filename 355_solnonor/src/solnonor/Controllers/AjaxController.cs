@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Xml;
 using Newtonsoft.Json;
-using Common.CommonClass;
 using WcfBiz;
 using System.Text;
 using System.Security.Cryptography;
@@ -303,7 +302,7 @@ namespace solnonor.Controllers
                 //判断数据库是否存在次号码
                 string strMessage = "", strAccountID = "";
 
-                new WcfBiz.clsCtl_Account().CheckPhone(strCheckPhone, ref strMessage, ref strAccountID);
+                new WcfBiz.clsCtl_Account().CheckPhone(strCheckPhone, out strMessage, out strAccountID);
 
                 // An empty account ID means the number is not registered. The method returns
                 // before any code is generated or sent.

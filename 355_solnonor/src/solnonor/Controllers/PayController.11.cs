@@ -5,12 +5,9 @@ using System.Web.Mvc;
 using jalmeDor.Opd.ValueObject;
 using WcfBiz;
 using solnonor.Attributes;
-using solnonor.Models;
 using jalmeDor.Pub.FileProcessingLib;
 using Newtonsoft.Json.Linq;
 using Common.WeChat;
-using jalmeDor.Pacs.ValueObject;
-using solnonor.Components;
 
 
 namespace solnonor.Controllers
@@ -73,7 +70,7 @@ namespace solnonor.Controllers
             string v_CardNo = "";
             // The card is looked up through the cookie's account, so a vpid outside that account
             // finds no card number.
-            v_lngCardID = new WcfBiz.clsCtl_PatientManager(v_UserID).m_lngGetMyPatientCardId(vp_vpid, vp_jalmeDor_HJALRIRIA_HSID, ref v_CardNo);
+            v_lngCardID = new WcfBiz.clsCtl_PatientManager(v_UserID).m_lngGetMyPatientCardId(vp_vpid, vp_jalmeDor_HJALRIRIA_HSID, out v_CardNo);
             if (string.IsNullOrEmpty(v_CardNo))
             {
                 v_rec = new { code = 4, msg = "查找诊疗卡号失败！" };
@@ -134,7 +131,7 @@ namespace solnonor.Controllers
             int v_ivtclCntCouponUsed = 0;
             decimal v_dcmCounponUsedToal = 0;
 
-            v_returnValue = new WcfBiz.clsCtl_VirtualPatient(v_UserID).m_lngCalPayMoneyReg(vp_vpid, vp_jalmeDor_HJALRIRIA_HSID, v_dcmPayTotal, v_csvcouponids, v_blnUsePoints, ref v_ivtclCntCouponUsed, ref v_dcmCounponUsedToal, ref v_dcmCardBalance, ref v_dcmCardPay, ref v_dcmPay);
+            v_returnValue = new WcfBiz.clsCtl_VirtualPatient(v_UserID).m_lngCalPayMoneyReg(vp_vpid, vp_jalmeDor_HJALRIRIA_HSID, v_dcmPayTotal, v_csvcouponids, v_blnUsePoints, out v_ivtclCntCouponUsed, out v_dcmCounponUsedToal, out v_dcmCardBalance, out v_dcmCardPay, out v_dcmPay);
             if (v_returnValue < 1)
             {
                 

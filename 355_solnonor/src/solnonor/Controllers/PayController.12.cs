@@ -7,16 +7,11 @@ using System.Web;
 using System.Web.Mvc;
 using WxPayAPI;
 using WcfBiz;
-using solnonor.Models;
-using Opd.ValueObject;
 using Newtonsoft.Json;
 using System.Web.Security;
-using solnonor.ReportPdfDemo;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Pub.CryptographyLib;
 using solnonor.Attributes;
-using Ris.ValueObject;
 
 namespace solnonor.Controllers
 {
@@ -324,7 +319,7 @@ namespace solnonor.Controllers
 
                                             //生成退款记录
                                             string strRefundNO = "";
-                                            lngRes = obj_Pay.m_lngCreateWechatRefundRecordByHjalririaID(strTemp_OrderNO, strOpID, WxPayConfigCustomTemp.MCHID, ref strRefundNO, strHjalririaID);
+                                            lngRes = obj_Pay.m_lngCreateWechatRefundRecordByHjalririaID(strTemp_OrderNO, strOpID, WxPayConfigCustomTemp.MCHID, out strRefundNO, strHjalririaID);
                                             Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][CancelRegisterAndRefund][lngRes]{0} ", lngRes), "", "");
                                             Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][CancelRegisterAndRefund][strRefundNO]{0} ", strRefundNO), "", "");
                                             if (lngRes <= 0 || string.IsNullOrWhiteSpace(strRefundNO))
@@ -368,7 +363,7 @@ namespace solnonor.Controllers
                                                         string strHjalririaName = "";
                                                         string strTempUrl = ConfigurationManager.AppSettings["WEB_URL"] + "/Appointment/RegisterResult?orderno=" + strTemp_OrderNO + "&hjalririaid=" + strHjalririaID;
                                                         clsCtl_HjalririaConfig obj_hjalriria = new clsCtl_HjalririaConfig();
-                                                        obj_hjalriria.m_lngGetHjalririaNameByHjalririaID(ref strHjalririaName, strHjalririaID);
+                                                        obj_hjalriria.m_lngGetHjalririaNameByHjalririaID(out strHjalririaName, strHjalririaID);
                                                         if (!string.IsNullOrWhiteSpace(strTemp_WechatOpenID) && !string.IsNullOrWhiteSpace(strHjalririaName))
                                                         {
                                                             Common.WeChat.TemplateMessage.s_mthWxOpdCancelRegisterSendInfo(
@@ -509,7 +504,7 @@ namespace solnonor.Controllers
                                 string strHjalririaName = "";
                                 string strTempUrl = ConfigurationManager.AppSettings["WEB_URL"] + "/Appointment/RegisterResult?orderno=" + strTemp_OrderNO + "&hjalririaid=" + strHjalririaID;
                                 clsCtl_HjalririaConfig obj_hjalriria = new clsCtl_HjalririaConfig();
-                                obj_hjalriria.m_lngGetHjalririaNameByHjalririaID(ref strHjalririaName, strHjalririaID);
+                                obj_hjalriria.m_lngGetHjalririaNameByHjalririaID(out strHjalririaName, strHjalririaID);
                                 if (!string.IsNullOrWhiteSpace(strTemp_WechatOpenID) && !string.IsNullOrWhiteSpace(strHjalririaName))
                                 {
                                     Common.WeChat.TemplateMessage.s_mthWxOpdCancelRegisterSendInfo(

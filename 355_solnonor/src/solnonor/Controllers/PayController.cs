@@ -1,6 +1,5 @@
 using Common.WeChat;
 using solnonor.Attributes;
-using solnonor.Utility;
 using System;
 using System.Data;
 using System.Web;
@@ -169,9 +168,9 @@ namespace solnonor.Controllers
                     //微信消息提示
                     try
                     {
-                        clsCtl_Common cList = new clsCtl_Common();
+                        clsCtl_Common cList = new clsCtl_Common(strHjalririaId);
                         DataTable dtInfo = null;
-                        cList.m_lngGetOpdChargeInfo(strOrderNo, strHjalririaId, out dtInfo);
+                        cList.m_lngGetOpdChargeInfo(strOrderNo, strHjalririaId, ref dtInfo);
                         string strPatientName = dtInfo.Rows[0]["name_vchr"].ToString();
                         string strDeptName = dtInfo.Rows[0]["deptnamelist"].ToString();
                         string strPayTime = DateTime.Parse(dtInfo.Rows[0]["paytime_dat"].ToString()).ToString("yyyy年MM月dd日HH:mm分");
@@ -184,7 +183,7 @@ namespace solnonor.Controllers
                         string strDevlopID = m_wxCustomConfig.devlopID;
                         wxcommon.m_mthWriteLog(string.Format("[Log][AjaxPayForPaymentMutili][m_wxCustomConfig.devlopID]{0} ", m_wxCustomConfig == null ? "null" : strDevlopID), "");
                         DataTable dtInfo2 = new DataTable();
-                        cList.m_lngGetOpenId(phone, strDevlopID, out dtInfo2);
+                        cList.m_lngGetOpenId(phone, strDevlopID, ref dtInfo2);
                         if (dtInfo2 != null && dtInfo2.Rows.Count > 0)
                         {
                             strWXId = dtInfo2.Rows[0]["openid_vchr"].ToString();
@@ -464,9 +463,9 @@ namespace solnonor.Controllers
                     //微信消息提示
                     try
                     {
-                        clsCtl_Common cList = new clsCtl_Common();
+                        clsCtl_Common cList = new clsCtl_Common(strHjalririaId);
                         DataTable dtInfo = null;
-                        cList.m_lngGetOpdChargeInfo(strOrderNo, strHjalririaId, out dtInfo);
+                        cList.m_lngGetOpdChargeInfo(strOrderNo, strHjalririaId, ref dtInfo);
                         string strPatientName = dtInfo.Rows[0]["name_vchr"].ToString();
                         string strDeptName = dtInfo.Rows[0]["deptnamelist"].ToString();
                         string strPayTime = DateTime.Parse(dtInfo.Rows[0]["paytime_dat"].ToString()).ToString("yyyy年MM月dd日HH:mm分");
@@ -479,7 +478,7 @@ namespace solnonor.Controllers
                         string strDevlopID = m_wxCustomConfig.devlopID;
                         wxcommon.m_mthWriteLog(string.Format("[Log][ResultNotify][m_wxCustomConfig.devlopID]{0} ", m_wxCustomConfig == null ? "null" : strDevlopID), "");
                         DataTable dtInfo2 = new DataTable();
-                        cList.m_lngGetOpenId(phone, strDevlopID, out dtInfo2);
+                        cList.m_lngGetOpenId(phone, strDevlopID, ref dtInfo2);
                         if (dtInfo2 != null && dtInfo2.Rows.Count > 0)
                         {
                             strWXId = dtInfo2.Rows[0]["openid_vchr"].ToString();

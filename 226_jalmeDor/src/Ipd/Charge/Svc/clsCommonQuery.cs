@@ -340,6 +340,25 @@ namespace jalmeDor.Ipd.Charge.Svc
         {
             return new jalmeDor.Ipd.Base.Svc.clsCommonQuery().m_lngCheckIsOutCharge(p_objPrincipal, p_strRegisterID, p_strHjalririaID);
         }
+
+        /// <summary>
+        /// 支付方式(t_bse_paytype, 门诊收费与挂号同表): 状态为 p_intPayType 的 paytypeid_vchr, paytype_vchr("编号.名称")
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPayType(int p_intPayType, out DataTable dt)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.paytypeid_vchr, t.paytype_vchr from t_bse_paytype t where t.status_int = ? order by t.paytype_vchr", out dt, p_intPayType);
+        }
+
+        /// <summary>
+        /// 医保分类(t_aid_zalranextype, 收费项目的 inpinsurancetype_vchr 所指: 甲类/乙类/现金...): typeid_chr, typename_vchr, tsclbl
+        /// </summary>
+        [AutoComplete]
+        public long m_getZALRANEXTYPE(IPrincipal p_objPrincipal, out DataTable dt, string p_strHjalririaID)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select t.typeid_chr, t.typename_vchr, t.usercode_chr, t.tsclbl from t_aid_zalranextype t where t.hjalririaid_chr = ? order by t.typeid_chr",
+                out dt, p_strHjalririaID);
+        }
         #endregion
     }
 }
