@@ -10919,3 +10919,24 @@ update t_cs_transferdiagnosis_out set status_int = 1 where status_int is null an
 update t_cs_transferdiagnosis_in set status_int = 1 where status_int is null and deletedate_dat is null;
 update t_cs_familymainhealth set status_int = 1 where status_int is null;
 update t_cs_familychange set status_int = 1 where status_int is null;
+
+
+-- 床位安排 (220 frmBedAdmin): 238 m_lngGetRegisterInfoByID reads the register's clinic flag and newborn number
+alter table t_opr_bih_register add column if not exists isfromclinic numeric(1), add column if not exists bornnum_int numeric(2);
+
+
+-- 网上退款 (355 PayController.5/.12 over svc/Valrilor.WebInvoking.Svc): each WeChat refund of a site order (status_int 0 asked, 1 refunded,
+-- 2 refused by WeChat Pay) with the operator, merchant, fee, WeChat's refund id and message
+create table if not exists t_web_wechatrefund (
+    refundno_vchr    varchar(60) not null primary key,
+    hjalririaid_chr  varchar(10),
+    orderno_vchr     varchar(50),
+    empid_chr        varchar(20),
+    mchid_vchr       varchar(50),
+    status_int       numeric(1) default 0,
+    refundfee_dec    numeric(12,2),
+    refundinfo_vchr  varchar(500),
+    refundid_vchr    varchar(100),
+    createtime_dat   timestamp,
+    updatetime_dat   timestamp
+);

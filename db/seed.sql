@@ -2889,3 +2889,52 @@ on conflict do nothing;
 insert into t_ds_storage (medicineid_chr, hjalririaid_chr, drugstoreid_chr, opcurrentgross_num, ipcurrentgross_num)
 values ('M045000001', '0000001', '0000441', 1000, 1000)
 on conflict do nothing;
+
+-- 入院登记 (236 frmRegister; the navigation map's 入院登记 button names this class)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1621', '0000001', '入院登记', 'Ipd.Patient.Gui.dll', 'jalmeDor.Ipd.Patient.Gui.frmRegister', 'Show', 0, 0, 1, 21, 1, '1600', 0, '新病人入院登记，得到住院号，在病区待床')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1621', '0000001')
+on conflict do nothing;
+
+-- 预交金 (222 frmPrePay; the navigation map's 预交金 button names this class): 住院收费 rows of the menu 1600
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1607', '0000001', '预交金', 'Ipd.Charge.Gui.dll', 'jalmeDor.Ipd.Charge.Gui.frmPrePay', 'Show', 0, 0, 1, 7, 1, '1600', 0, '住院病人交预交金，列出他的预交金与余额')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1607', '0000001')
+on conflict do nothing;
+
+-- 出院结算 (221 frmLeaveCharge, built into Ipd.Charge.dll with 221's charge domain; the navigation map's 出院结算 button names this class)
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1608', '0000001', '出院结算', 'Ipd.Charge.Gui.dll', 'jalmeDor.Ipd.Charge.Gui.frmLeaveCharge', 'Show', 0, 0, 1, 8, 1, '1600', 0, '按住院号列出未结算费用、预交金与余额，开发票结算，床位空出')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1608', '0000001')
+on conflict do nothing;
+
+
+-- 床位安排 (220 frmBedAdmin; the navigation map's 床位安排 and 预出院 buttons name this class): 住院基础, next to 1601/1621
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1622', '0000001', '床位安排', 'Ipd.Bed.Gui.dll', 'jalmeDor.Ipd.Bed.Gui.frmBedAdmin', 'Show', 0, 0, 1, 22, 1, '1600', 0, '病区待床的病人安排床位，转床，预出院')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1622', '0000001')
+on conflict do nothing;

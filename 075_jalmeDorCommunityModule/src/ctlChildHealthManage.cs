@@ -16,6 +16,7 @@ namespace jalmeDor.CommunityModule
         private System.ComponentModel.IContainer components = null;
         private clsCtl_ChildHealthManage m_objController;
         private bool m_blnIsFirstInit = true;
+        private System.Windows.Forms.ToolStrip m_tsMain;
 
         internal System.Windows.Forms.TabControl tabControl1;
         internal System.Windows.Forms.TabPage m_tabBirthInfo;
@@ -587,6 +588,15 @@ namespace jalmeDor.CommunityModule
             this.m_cboLCJCJL.SelectedIndexChanged += new EventHandler(m_cboLCJCJL_SelectedIndexChanged);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.m_flpBaseInfo);
+            // 工具栏: the page's IWorkItem commands and the controller's child search, as the other maternal and child pages offer them
+            this.m_tsMain = new System.Windows.Forms.ToolStrip();
+            this.m_tsMain.Items.Add("新增(F2)", null, (sender, e) => Clear());
+            this.m_tsMain.Items.Add("保存(F3)", null, (sender, e) => Save());
+            this.m_tsMain.Items.Add("删除(F4)", null, (sender, e) => Delete());
+            this.m_tsMain.Items.Add("居民查询", null, (sender, e) => { m_objController.m_mthGetBaseInfo(1); m_objController.m_mthDisplayBaseInfo(); });
+            this.m_tsMain.Items.Add("综合查询(F5)", null, (sender, e) => m_objController.m_mthQuery());
+            this.m_tsMain.Items.Add("退出(Esc)", null, (sender, e) => Exit());
+            this.Controls.Add(this.m_tsMain);
             this.Name = "ctlChildHealthManage";
             this.AccessibleDescription = "儿童保健系统管理手册";
             this.Size = new System.Drawing.Size(900, 600);

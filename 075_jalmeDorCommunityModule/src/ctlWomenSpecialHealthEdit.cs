@@ -207,6 +207,16 @@ namespace jalmeDor.CommunityModule
             m_tabMain.Controls.Add(tabPage7);
             this.Controls.Add(m_tabMain);
             this.Controls.Add(flpBase);
+            // 工具栏: the page's IWorkItem commands and the controller's resident commands, as the other maternal and child pages offer them
+            ToolStrip tsMain = new ToolStrip();
+            tsMain.Items.Add("新增(F2)", null, (sender, e) => Clear());
+            tsMain.Items.Add("保存(F3)", null, (sender, e) => Save());
+            tsMain.Items.Add("删除(F4)", null, (sender, e) => Delete());
+            tsMain.Items.Add("综合查询(F5)", null, (sender, e) => m_objController.m_mthQuery());
+            tsMain.Items.Add("新增档案(F6)", null, (sender, e) => m_objController.m_mthAddMember());
+            tsMain.Items.Add("修改档案(F7)", null, (sender, e) => m_objController.m_mthModifyRecord());
+            tsMain.Items.Add("退出(Esc)", null, (sender, e) => Exit());
+            this.Controls.Add(tsMain);
             this.Name = "ctlWomenSpecialHealthEdit";
             this.AccessibleDescription = "妇女特殊保健";
             this.Size = new Size(900, 600);

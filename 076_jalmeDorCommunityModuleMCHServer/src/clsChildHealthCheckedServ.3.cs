@@ -221,7 +221,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                             // Formatted the same way as the checkup date. The raw DateTime goes
                             // into a separate field on the next line.
                             objVO.m_strNextCheckeDate_dat = dr["nextcheckedate_dat"] != DBNull.Value ? Convert.ToDateTime(dr["nextcheckedate_dat"]).ToString("yyyy年MM月dd日") : "";
-                            objVO.m_dtmNextCheckeDate_dat = Convert.ToDateTime(dr["nextcheckedate_dat"]);
+                            objVO.m_dtmNextCheckeDate_dat = dr["nextcheckedate_dat"] != DBNull.Value ? Convert.ToDateTime(dr["nextcheckedate_dat"]) : DateTime.MinValue;
                             objVO.m_strCheckDoctorID = dr["checkdoctor_chr"].ToString();
                             // The employee table is outer-joined with (+), so a doctor ID with no
                             // employee row gives an empty lastname_vchr. The ID itself is shown in

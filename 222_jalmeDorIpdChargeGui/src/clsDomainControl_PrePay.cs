@@ -51,5 +51,23 @@ namespace jalmeDor.Ipd.Charge.Gui
 			}
 			return lngRes;
 		}
+
+		/// <summary>
+		/// 交预交金: 238 的住院中间件(Inf_clsBIHTransferSvc.m_lngAddNewPrePay)写一张预交金单, 返回预交金ID
+		/// </summary>
+		public long m_lngAddPrePay(clsT_opr_bih_prepay_VO p_objPrePay, out string p_strPrePayID)
+		{
+			p_strPrePayID = "";
+			try
+			{
+				return jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc>().m_lngAddNewPrePay(objPrincipal, p_objPrePay,
+					out p_strPrePayID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+			}
+			catch (Exception ex)
+			{
+				new clsLogText().LogError("连接中间件clsBIHTransferSvc.m_lngAddNewPrePay操作异常，" + ex.Message);
+				return -1;
+			}
+		}
     }
 }

@@ -98,5 +98,21 @@ values (? || to_char(sysdate, 'yyyymmddhh24miss'), ?, ?, ?, ?, ?, ?, ?, ?, sysda
         {
             return p_dr.Table.Columns.Contains(p_strColumn) ? p_dr[p_strColumn].ToString() : "";
         }
+
+        /// <summary>
+        /// 预出院(220 床位安排 frmBedAdmin): 作废登记原有的有效出院记录, 新增有效的预出院记录(pstatus_int 0, 病区报表读作 预出院),
+        /// 登记 pstatus_int 2 预出院; 病人仍在床上. 是否检查医嘱状态(m_intCheckOrderStatus)的规则不在任何文件中, 此处不查.
+        /// </summary>
+        [AutoComplete]
+        public long PreLeaveHjalriria(IPrincipal p_objPrincipal, clsT_Opr_Bih_Leave_VO objPatientVO, int m_intCheckOrderStatus, string p_strHjalririaID)
+        {
+            long lngRes = clsParameterSqlTool.s_lngExecute("update t_opr_bih_leave set status_int = 0 where registerid_chr = ? and status_int = 1 and hjalririaid_chr = ?",
+                objPatientVO.m_strREGISTERID_CHR, p_strHjalririaID);
+            if (lngRes < 0) return lngRes;
+            objPatientVO.m_intPSTATUS_INT = 0;
+            lngRes = InsertBihLeave(p_objPrincipal, objPatientVO, p_strHjalririaID);
+            if (lngRes <= 0) return lngRes;
+            return UpdateRegister(p_objPrincipal, objPatientVO.m_strREGISTERID_CHR, "2", p_strHjalririaID);
+        }
     }
 }

@@ -275,6 +275,12 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             this.m_dgvBottleMarkReturnMedDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_dgvBottleMarkReturnMedDetail.AllowUserToAddRows = false;
             this.m_dgvBottleMarkReturnMedDetail.RowHeadersVisible = false;
+            this.m_dgvBottleMarkReturnMedDetail.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.m_cmsBottleMarkReturn = new System.Windows.Forms.ContextMenuStrip();
+            this.m_cmsBottleMarkReturn.Items.Add("勾选本瓶签", null, new System.EventHandler(this.m_miCheckBottleMark_Click));
+            this.m_cmsBottleMarkReturn.Items.Add("全选", null, new System.EventHandler(this.m_miCheckAllBottleMark_Click));
+            this.m_cmsBottleMarkReturn.Items.Add("退药审核", null, new System.EventHandler(this.m_miBottleMarkReturnExam_Click));
+            this.m_dgvBottleMarkReturnMedDetail.ContextMenuStrip = this.m_cmsBottleMarkReturn;
             this.m_tpPage7.Controls.Add(this.m_dgvBottleMarkReturnMedDetail);
             this.m_dgvUnPutMedDetail.Columns.Add("colUnPut0", "colUnPut0");
             this.m_dgvUnPutMedDetail.Columns.Add("colUnPut1", "colUnPut1");
@@ -581,6 +587,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         internal System.Windows.Forms.DataGridView m_dgvPutedMedStat;
         internal System.Windows.Forms.DataGridView m_dgvReturnMedDetail;
         internal System.Windows.Forms.DataGridView m_dgvBottleMarkReturnMedDetail;
+        internal System.Windows.Forms.ContextMenuStrip m_cmsBottleMarkReturn;
         internal System.Windows.Forms.TreeView m_tvUnPutMedMainInfo;
         internal System.Windows.Forms.TreeView m_tvPutedMedDetai;
         internal System.Windows.Forms.TreeView m_tvPutedMedStat;

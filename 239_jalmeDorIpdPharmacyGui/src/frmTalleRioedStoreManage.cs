@@ -203,7 +203,32 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
         private void m_btnReturnMedQuery_Click(object sender, EventArgs e)
         {
+            // 瓶贴退药 页: 按退药时间、全部/病区 查退药瓶签
+            if (m_tabTalleRioedStoreManage.SelectedTab == m_tpPage7)
+            {
+                m_objController.m_mthInitialReturnMedBottleMarkInfo();
+                return;
+            }
             m_objController.m_mthQueryReturnMedInfo(false);
+        }
+
+        /// <summary>
+        /// 瓶贴退药 右键: 勾选所选行所在的退药瓶签 / 全选 / 审核勾选的瓶签(退药)
+        /// </summary>
+        private void m_miCheckBottleMark_Click(object sender, EventArgs e)
+        {
+            m_objController.m_mthSelectedByBottleMarkGroup(m_dgvBottleMarkReturnMedDetail);
+            m_objController.m_mthCheckedByBottleMarkGroup("True");
+        }
+
+        private void m_miCheckAllBottleMark_Click(object sender, EventArgs e)
+        {
+            m_objController.m_mthCheckedByAllOrNone("True");
+        }
+
+        private void m_miBottleMarkReturnExam_Click(object sender, EventArgs e)
+        {
+            m_objController.m_mthBottleMarkReturnMedExam();
         }
 
         private void m_objController_NavigatorEventChange(object sender, EventArgs e)

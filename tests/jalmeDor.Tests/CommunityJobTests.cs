@@ -1005,6 +1005,9 @@ namespace jalmeDor.Tests
                 Assert.Equal(lngSeqId, objRead.m_lngSeqId);
                 Assert.Equal(9.5, objRead.m_dblAvoirdupois_int);
                 Assert.Equal(75, objRead.m_intStature_int);
+                // 0629 新生儿家庭访视's 历次健康检查记录 reads the same check (saved with no next date) through the _gb query.
+                Assert.True(objChildSvc.m_lngGetChildHealthRecords_gb(null, strCode, out objReadArr) > 0);
+                Assert.Equal(lngSeqId, objReadArr.Single().m_lngSeqId);
             }
             finally
             {
@@ -1070,6 +1073,81 @@ namespace jalmeDor.Tests
             Assert.True(objSvc.m_lngDelInsertInfectionICDCode(null, lngSeqIdArr, "0000001") > 0);
             Assert.True(objSvc.m_lngGetInfectionICDCode(null, "2", out dtMapped, "0000001") > 0);
             Assert.DoesNotContain(dtMapped.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r["seqid_int"]) == lngSeqIdArr[0]);
+        }
+        [Fact]
+        public void ReferralOutIsListedForTheResidentUntilVoided()
+        {
+            // 070's 双向转诊(转出) (row 0618): a referral written for a resident is listed for him (the page's 转诊日期 list) until it is voided.
+            s_mthLoginAsAdmin();
+            CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ objSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ>();
+            string strResident = "R" + DateTime.Now.Ticks % 100000000;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertTransferDiagnosisOutRecord(null, new clsTransferDiagnosisOut_VO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_strCBYX_VCHR = "Suspected pneumonia", m_strORGANNAME2_VCHR = "示范医院", m_strTRANSFERDOCTORID_VCHR = "0000001",
+                m_dtmRECORDDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, out intSeqId) > 0);
+            clsTransferDiagnosisOut_VO[] objListArr;
+            Assert.True(objSvc.m_lngGetTransferDiagnosisOutRecords(null, strResident, out objListArr) > 0);
+            Assert.Equal("Suspected pneumonia", objListArr.Single().m_strCBYX_VCHR);
+            Assert.True(objSvc.m_lngDelTransferDiagnosisOutRecord(null, intSeqId, "0000001") > 0);
+            objSvc.m_lngGetTransferDiagnosisOutRecords(null, strResident, out objListArr);
+            Assert.True(objListArr == null || objListArr.Length == 0);
+        }
+        [Fact]
+        public void ReceptionRecordIsChangedByASecondSaveAndKeepsItsHistory()
+        {
+            // 070's 接诊记录 (row 0620): the first save inserts the resident's record; a second save of the loaded record changes its text and writes a history row.
+            s_mthLoginAsAdmin();
+            CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ objSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ>();
+            string strResident = "R" + DateTime.Now.Ticks % 100000000;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertReceiveExamineRecord(null, new clsReceiveExamineRecord
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_dtmRECEIVEDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, "0000001", out intSeqId) > 0);
+            try
+            {
+                clsReceiveExamineRecord[] objReadArr;
+                Assert.True(objSvc.m_lngGetReceiveExamineRecords(null, strResident, out objReadArr) > 0);
+                clsReceiveExamineRecord objLoaded = objReadArr.Single();
+                Assert.Equal(intSeqId, objLoaded.m_intSEQID_INT);
+                System.Data.DataTable dtHistory;
+                Assert.True(objSvc.m_lngGetReceiveExamineRecordHistory(null, intSeqId.ToString(), out dtHistory) > 0);
+                int intHistoryRows = dtHistory.Rows.Count;
+                objLoaded.m_strZGZL_VCHR = "Cough 3 days";
+                objLoaded.m_strMODIFYUSERID_CHR = "0000001";
+                Assert.True(objSvc.m_lngUpdateReceiveExamineRecord(null, objLoaded) > 0);
+                Assert.True(objSvc.m_lngGetReceiveExamineRecords(null, strResident, out objReadArr) > 0);
+                // 086's list query gives the record once per history row (first-commit SQL): each row holds the changed text.
+                Assert.All(objReadArr, r => Assert.Equal("Cough 3 days", r.m_strZGZL_VCHR));
+                Assert.True(objSvc.m_lngGetReceiveExamineRecordHistory(null, intSeqId.ToString(), out dtHistory) > 0);
+                Assert.Equal(intHistoryRows + 1, dtHistory.Rows.Count);
+            }
+            finally
+            {
+                objSvc.m_lngDelReceiveExamineRecord(null, intSeqId, "0000001");
+                foreach (string strTable in new[] { "t_cs_receiverecord_history", "t_cs_receiveexaminerecord" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strResident);
+            }
+        }
+        [Fact]
+        public void ChildsBirthRecordIsSavedForTheChildAndReadBackUntilDeleted()
+        {
+            // 075's 儿童保健系统管理 (row 0626), page 出生儿童情况: the chosen child's birth record (孕次, weight, length) is saved through 076 and read back for him.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsNewbornHomeVisitRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsNewbornHomeVisitRecordServ>();
+            string strChild = "C" + DateTime.Now.Ticks % 100000000;
+            long lngSeqId;
+            Assert.True(objSvc.m_lngAddChildrenBirthInfo(null, new clsChildBirthInformationVO
+            {
+                m_strInhabitantcode_vchr = strChild, m_intStatus_int = 1, m_strGravidity_int = "1", m_strBirhweight_int = "3200", m_strBirhheight_int = "50", m_strBirhhighriskfactor_chr = "000000000"
+            }, out lngSeqId) > 0);
+            clsChildBirthInformationVO objRead;
+            Assert.True(objSvc.m_lngGetChildrenBirthInfo(null, strChild, out objRead) > 0);
+            Assert.Equal("3200", objRead.m_strBirhweight_int);
+            Assert.Equal("50", objRead.m_strBirhheight_int);
+            Assert.True(objSvc.m_lngDeleteChildBirthInfo(null, lngSeqId, strChild) > 0);
         }
         [Fact]
         public void InfectionCardIsSubmittedThenListedAndReadBackByItsId()

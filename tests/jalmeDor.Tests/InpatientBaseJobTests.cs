@@ -1556,5 +1556,84 @@ values (?, '0000001', ?, 10, 1, 1, '0000392', sysdate), (?, '0000001', ?, 20, 1,
                 s_mthDeleteStays(strReg);
             }
         }
+
+        [Fact]
+        public void TheAdmissionScreenRegistersANewPatientOnTheWardWaitingForABed()
+        {
+            // 入院登记 (236 frmRegister's domain clsDcl_Register over 238 clsBIHTransferSvc): the screen's pay types include 自费; a new patient
+            // admitted to 心内科 / 心内科病区 gets the next inpatient number and a register on the ward, waiting for a bed (pstatus 0, no bed).
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.Patient.Gui.clsDcl_Register objRegister = new jalmeDor.Ipd.Patient.Gui.clsDcl_Register();
+            DataTable dtbPayType;
+            Assert.True(objRegister.m_lngGetPayType(out dtbPayType) > 0);
+            Assert.Contains(dtbPayType.Rows.Cast<DataRow>(), r => r["paytypeid_chr"].ToString() == "0001");
+            string strInPatientID, strRegisterID;
+            Assert.True(objRegister.m_lngRegister(new jalmeDor.Base.ValueObject.clsPatient_VO { m_strLASTNAME_VCHR = "Reg " + DateTime.Now.Ticks, m_strSEX_CHR = "女", m_strBIRTH_DAT = "1990-01-01" },
+                new clsT_Opr_Bih_Register_VO { m_strDEPTID_CHR = c_strDept, m_strAREAID_CHR = "0000392", m_strINPATIENT_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    m_strOPERATORID_CHR = "0000001", m_strPAYTYPEID_CHR = "0001", m_intSTATUS_INT = 1, m_strMZDIAGNOSE_VCHR = "chest pain" }, out strInPatientID, out strRegisterID) > 0);
+            try
+            {
+                Assert.StartsWith(DateTime.Now.ToString("yyyy"), strInPatientID);
+                DataTable dtbRegister;
+                clsParameterSqlTool.s_lngQuery("select inpatientid_chr, deptid_chr, areaid_chr, pstatus_int, bedid_chr from t_opr_bih_register where registerid_chr = ?", out dtbRegister, strRegisterID);
+                DataRow drRegister = Assert.Single(dtbRegister.Rows.Cast<DataRow>());
+                Assert.Equal(strInPatientID, drRegister["inpatientid_chr"]);
+                Assert.Equal("0000392", drRegister["areaid_chr"]);
+                Assert.Equal(0, Convert.ToInt32(drRegister["pstatus_int"]));
+                Assert.Equal(DBNull.Value, drRegister["bedid_chr"]);
+            }
+            finally
+            {
+                s_mthRemoveAdmission(strRegisterID);
+            }
+        }
+
+        [Fact]
+        public void TheBedScreenGivesAWaitingPatientAnEmptyBedMovesHimAndMarksHimForDischarge()
+        {
+            // 床位安排 (220 frmBedAdmin's controller clsCtl_BedAdmin over 238): a new admission waits on 心内科病区; with no bed or no patient
+            // chosen the arrangement is refused; he is given bed A (off the waiting list, the bed taken), moved to bed B (A free again) and
+            // marked for discharge (register pstatus 2, a valid pre-discharge leave record, still on B).
+            s_mthLoginAsAdmin();
+            string strRegisterID, strBed = "K39" + DateTime.Now.Ticks.ToString().Substring(12);
+            s_strAdmit("Adm " + DateTime.Now.Ticks, 0, "", out strRegisterID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bed (bedid_chr, hjalririaid_chr, nurseunitid_vchr, defaultdeptid_vchr, code_chr, status_int, sex_int)
+values (? || 'a', '0000001', '0000392', ?, 'KA', 1, 3), (? || 'b', '0000001', '0000392', ?, 'KB', 1, 3)", strBed, c_strDept, strBed, c_strDept);
+            jalmeDor.Ipd.Bed.Gui.clsDcl_BedAdmin objDcl = new jalmeDor.Ipd.Bed.Gui.clsDcl_BedAdmin();
+            jalmeDor.Ipd.Bed.Gui.clsCtl_BedAdmin objCtl = new jalmeDor.Ipd.Bed.Gui.clsCtl_BedAdmin();
+            Func<bool> objWaiting = () =>
+            {
+                DataTable dtbWait;
+                Assert.True(objDcl.m_lngGetUnArrangeBedPatient("0000392", out dtbWait) > 0);
+                return dtbWait.Rows.Cast<DataRow>().Any(r => r["registerid_chr"].ToString() == strRegisterID);
+            };
+            try
+            {
+                Assert.True(objWaiting());
+                Assert.Equal("请选择空床！", objCtl.m_strArrange(strRegisterID, c_strDept, "0000392", ""));
+                Assert.Equal("请选择待床的病人！", objCtl.m_strArrange("", "", "0000392", strBed + "a"));
+                Assert.Equal("", objCtl.m_strArrange(strRegisterID, c_strDept, "0000392", strBed + "a"));
+                Assert.False(objWaiting());
+                Assert.Equal("", objCtl.m_strTurn(strRegisterID, "0000392", strBed + "a", strBed + "b"));
+                DataTable dtbRow;
+                clsParameterSqlTool.s_lngQuery("select status_int, bihregisterid_chr from t_bse_bed where bedid_chr like ? || '_' order by bedid_chr", out dtbRow, strBed);
+                Assert.Equal(1, Convert.ToInt32(dtbRow.Rows[0]["status_int"]));
+                Assert.Equal(strRegisterID, dtbRow.Rows[1]["bihregisterid_chr"]);
+
+                Assert.Equal("", objCtl.m_strPreLeave(strRegisterID, "0000392", strBed + "b"));
+                clsParameterSqlTool.s_lngQuery("select bedid_chr, pstatus_int from t_opr_bih_register where registerid_chr = ?", out dtbRow, strRegisterID);
+                Assert.Equal(strBed + "b", dtbRow.Rows[0]["bedid_chr"]);
+                Assert.Equal(2, Convert.ToInt32(dtbRow.Rows[0]["pstatus_int"]));
+                clsParameterSqlTool.s_lngQuery("select pstatus_int, outbedid_chr from t_opr_bih_leave where registerid_chr = ? and status_int = 1", out dtbRow, strRegisterID);
+                Assert.Equal(0, Convert.ToInt32(Assert.Single(dtbRow.Rows.Cast<DataRow>())["pstatus_int"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_inpatienttransfer where registerid_chr = ?", strRegisterID);
+                s_mthRemoveAdmission(strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr like ? || '_'", strBed);
+            }
+        }
     }
 }

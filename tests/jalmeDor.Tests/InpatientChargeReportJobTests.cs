@@ -641,5 +641,123 @@ values (?, '0000001', ?, ?, 0, 0, ?, timestamp '2002-10-02 10:00:00', 1, ?)";
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
             }
         }
+        [Fact]
+        public void TheDischargeSettlementShowsAStaysChargesByCategoryAndDepositsThenSettlesItOnceWithAnUnusedInvoiceAndFreesTheBed()
+        {
+            // 出院结算 (222 frmLeaveCharge's controller over 221 clsDcl_Charge, 226 clsCharge.m_lngReckoning): the stay's valid charges summed by
+            // accounting category, its valid deposits; a used invoice number is refused; the settlement marks the register settled (pstatus 3),
+            // frees the bed and registers the invoice as the cashier's last (the next offered is one higher); settling again is refused.
+            s_mthLoginAsAdmin();
+            string strKey = "L39" + DateTime.Now.Ticks.ToString().Substring(11);
+            string strInvoice = "TL" + DateTime.Now.Ticks.ToString().Substring(10);
+            DataTable dtbOldInvoice;
+            clsParameterSqlTool.s_lngQuery("select invono_vchr, usedate_dat from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'", out dtbOldInvoice);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, code_chr, status_int, bihregisterid_chr) values (?, '0000001', '0000392', 'L39', 2, ?)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, '0000391', '0000392', ?, '0001')", strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '钱结', '男')", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, clacarea_chr, calccateid_chr, totalmoney_dec, status_int)
+values (? || 'a', '0000001', ?, '0000302', '0002', 800, 1), (? || 'b', '0000001', ?, '0000103', '0002', 50, 1), (? || 'c', '0000001', ?, '0000302', '0003', 300, 1), (? || 'd', '0000001', ?, '0000302', '0003', 99, 0)",
+                strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, prepayinv_vchr, money_dec, status_int, isclear_int, create_dat)
+values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 'b', '0000001', ?, ? || 'b', 500, 0, 0, localtimestamp(0))", strKey, strKey, strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_invoice2 (invoiceno_vchr, status_int, hjalririaid_chr) values (?, 1, '0000001')", strKey);
+            try
+            {
+                jalmeDor.Ipd.Charge.Gui.clsCtl_LeaveCharge objCtl = new jalmeDor.Ipd.Charge.Gui.clsCtl_LeaveCharge();
+                Assert.Equal("没有这个住院号的病人！", objCtl.m_strFind(strKey + "X"));
+                Assert.Equal("", objCtl.m_strFind(strKey));
+                Assert.Equal("手术费 850 麻醉费 300", string.Join(" ", objCtl.m_dtbCategory.Rows.Cast<DataRow>().OrderBy(r => r["typename_vchr"]).Select(r => r["typename_vchr"] + " " + Convert.ToInt32(r["catsum"]))));
+                Assert.Equal(1150m, objCtl.m_decTotal);
+                Assert.Equal(1000m, objCtl.m_decPrePay);
+                string strChargeNo;
+                Assert.Equal("发票号 " + strKey + " 已用过！", objCtl.m_strSettle(strKey, out strChargeNo));
+                Assert.Equal("", objCtl.m_strSettle(strInvoice, out strChargeNo));
+                DataTable dtb;
+                clsParameterSqlTool.s_lngQuery("select r.pstatus_int, b.status_int, b.bihregisterid_chr from t_opr_bih_register r, t_bse_bed b where r.registerid_chr = ? and b.bedid_chr = ?", out dtb, strKey, strKey);
+                Assert.Equal("3 1 ", dtb.Rows[0]["pstatus_int"] + " " + dtb.Rows[0]["status_int"] + " " + dtb.Rows[0]["bihregisterid_chr"]);
+                string strNext;
+                new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetOperInvoNO("0000001", 1, out strNext);
+                Assert.Equal("TL" + (Convert.ToDecimal(strInvoice.Substring(2)) + 1).ToString().PadLeft(8, '0'), strNext);
+                Assert.Equal("", objCtl.m_strFind(strKey));
+                Assert.Equal("该病人已出院结算！", objCtl.m_strSettle(strInvoice + "1", out strChargeNo));
+            }
+            finally
+            {
+                if (dtbOldInvoice.Rows.Count > 0)
+                    clsParameterSqlTool.s_lngExecute("update t_opr_bih_operinvonorecord set invono_vchr = ?, usedate_dat = ? where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'",
+                        dtbOldInvoice.Rows[0][0].ToString(), dtbOldInvoice.Rows[0][1]);
+                else
+                    clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void TheDepositScreenFindsAnInpatientTakesHisDepositWithItsReceiptAndListsItInHisBalance()
+        {
+            // 预交金 (222 frmPrePay, row 1607 and the navigation map's 预交金): a new admission is found by its inpatient number, an empty or
+            // non-numeric amount is refused, a receipt number already used is refused, and the deposit paid (238 m_lngAddNewPrePay) is listed
+            // with its receipt and pay mode and counted in the stay's deposit and balance.
+            s_mthLoginAsAdmin();
+            string strInPatientID, strRegisterID, strInvoiceNo = "YJ" + DateTime.Now.Ticks.ToString().Substring(9);
+            Assert.True(new jalmeDor.Ipd.Patient.Gui.clsDcl_Register().m_lngRegister(new jalmeDor.Base.ValueObject.clsPatient_VO { m_strLASTNAME_VCHR = "Pay " + DateTime.Now.Ticks,
+                m_strSEX_CHR = "男", m_strBIRTH_DAT = "1980-01-01" }, new jalmeDor.Ipd.ValueObject.clsT_Opr_Bih_Register_VO { m_strDEPTID_CHR = "0000391", m_strAREAID_CHR = "0000392",
+                m_strINPATIENT_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), m_strOPERATORID_CHR = "0000001", m_strPAYTYPEID_CHR = "0001", m_intSTATUS_INT = 1 },
+                out strInPatientID, out strRegisterID) > 0);
+            try
+            {
+                decimal decMoney;
+                Assert.Equal("请输入预交金额！", jalmeDor.Ipd.Charge.Gui.clsCtl_PrePay.s_strCheckMoney(" ", out decMoney));
+                Assert.Equal("预交金额格式不对，请改正！", jalmeDor.Ipd.Charge.Gui.clsCtl_PrePay.s_strCheckMoney("abc", out decMoney));
+                Assert.Equal("", jalmeDor.Ipd.Charge.Gui.clsCtl_PrePay.s_strCheckMoney("650.50", out decMoney));
+
+                jalmeDor.Ipd.Base.Gui.clsDcl_Charge objCharge = new jalmeDor.Ipd.Base.Gui.clsDcl_Charge();
+                DataTable dtbPatient;
+                Assert.True(objCharge.m_lngGetPatientinfoByNO(strInPatientID, out dtbPatient, 0, 0) > 0);
+                DataRow drPatient = dtbPatient.Rows[0];
+                Assert.Equal(strRegisterID, drPatient["registerid_chr"]);
+                Assert.True(objCharge.m_blnCheckPrepayBillNo(strInvoiceNo, 0));
+                string strPrePayID;
+                Assert.True(new jalmeDor.Ipd.Charge.Gui.clsDomainControl_PrePay().m_lngAddPrePay(new jalmeDor.Ipd.ValueObject.clsT_opr_bih_prepay_VO {
+                    m_strPATIENTID_CHR = drPatient["patientid_chr"].ToString(), m_strREGISTERID_CHR = strRegisterID, m_strAREAID_CHR = "0000392", m_dblMONEY_DEC = (double)decMoney,
+                    m_intCUYCATE_INT = 3, m_intPAYTYPE_INT = 1, m_intSTATUS_INT = 1, m_strPREPAYINV_VCHR = strInvoiceNo, m_strCREATORID_CHR = "0000001" }, out strPrePayID) > 0);
+                Assert.False(objCharge.m_blnCheckPrepayBillNo(strInvoiceNo, 0));
+
+                DataTable dtbPrePay;
+                Assert.True(objCharge.m_lngGetPrepayByRegID(strRegisterID, 0, out dtbPrePay) > 0);
+                DataRow drPrePay = Assert.Single(dtbPrePay.Rows.Cast<DataRow>());
+                Assert.Equal(strPrePayID, drPrePay["prepayid_chr"]);
+                Assert.Equal(strInvoiceNo, drPrePay["prepayinv_vchr"]);
+                Assert.Equal(650.50m, Convert.ToDecimal(drPrePay["money_dec"]));
+                Assert.Equal(3, Convert.ToInt32(drPrePay["cuycate_int"]));
+                jalmeDor.Ipd.ValueObject.clsOverDraftVO[] objArr;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_OverDraft().m_lngGetOverDraftInfo("0000391", strInPatientID, 9999, out objArr) > 0);
+                jalmeDor.Ipd.ValueObject.clsOverDraftVO objVO = Assert.Single(objArr, o => o.m_strRegisterID == strRegisterID);
+                Assert.Equal(650.50m, objVO.m_dcmPrepay);
+                Assert.Equal(650.50m, objVO.m_dcmRemain);
+            }
+            finally
+            {
+                DataTable dtbRegister;
+                clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_bih_register where registerid_chr = ?", out dtbRegister, strRegisterID);
+                foreach (string strTable in new[] { "t_opr_bih_transfer", "t_opr_bih_patientstate", "t_bse_hisemr_relation", "t_opr_bih_patientnurse", "t_opr_bih_prepay", "t_opr_bih_registerdetail", "t_opr_bih_register" })
+                {
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strRegisterID);
+                }
+                foreach (DataRow drRegister in dtbRegister.Rows)
+                {
+                    foreach (string strTable in new[] { "t_bse_patientcard", "t_bse_patientidentityno", "t_bse_patient" })
+                    {
+                        clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where patientid_chr = ?", drRegister["patientid_chr"].ToString());
+                    }
+                }
+            }
+        }
     }
 }

@@ -72,6 +72,7 @@ namespace jalmeDor.Tests
                 "delete from t_opr_recipesendentry where sid_int in (select sid_int from t_opr_recipesend where patientid_chr = ?)", "delete from t_opr_recipesend where patientid_chr = ?",
                 "delete from t_opr_outpatientpwmrecipede where outpatrecipeid_chr in (select outpatrecipeid_chr from t_opr_outpatientrecipe where patientid_chr = ?)",
                 "delete from t_opr_recipededuct where outpatrecipeid_chr in (select outpatrecipeid_chr from t_opr_outpatientrecipe where patientid_chr = ?)",
+                "delete from t_ds_recipeaccount_detail where outpatrecipeid_chr in (select outpatrecipeid_chr from t_opr_outpatientrecipe where patientid_chr = ?)",
                 "delete from t_opr_outpatientrecipe where patientid_chr = ?", "delete from t_opr_outpatientcasehis where patientid_chr = ?", "delete from t_opr_takediagrec where patientid_chr = ?",
                 "delete from t_opr_waitdiaglist where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)",
                 "delete from t_opr_patientregdetail where registerid_chr in (select registerid_chr from t_opr_patientregister where patientid_chr = ?)",
@@ -193,58 +194,73 @@ namespace jalmeDor.Tests
             decimal decSid = decimal.Parse("9" + strCardID.Substring(2));
             string strRecipeID = "R" + strCardID;
 
-            s_mthSeedSend(decSid, strRecipeID, strPatientID);
+            try
+            {
+                s_mthSeedSend(decSid, strRecipeID, strPatientID);
 
-            jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
-            clsStatusWindows_VO objWindow = new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0001" };
-            DataTable dtbQueue;
-            objDomain.m_lngGetPatientListByWinID(objWindow, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
-            DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => Convert.ToDecimal(r["sid_int"]) == decSid);
-            Assert.Equal(strCardID, drSend["patientcardid_chr"].ToString());
-            Assert.Equal(strRecipeID, drSend["outpatrecipeid_chr"].ToString());
-            DataTable dtbItems;
-            objDomain.m_lngGetOPRecipeListByWinAndOpRecAndType((int)decSid, "0043", out dtbItems, 1);
-            Assert.Equal("阿莫西林胶囊", dtbItems.Rows.Cast<DataRow>().Single()["printname_vchr"].ToString());
+                jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin objDomain = new jalmeDor.Opd.Pharmacy.Gui.clsDcl_OPMedStoreWin();
+                clsStatusWindows_VO objWindow = new clsStatusWindows_VO { statusTone = 1, strStorageID = "0043", strWindowID = "0001" };
+                DataTable dtbQueue;
+                objDomain.m_lngGetPatientListByWinID(objWindow, DateTime.Now.ToShortDateString(), 0, out dtbQueue, null, null, false, null);
+                DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => Convert.ToDecimal(r["sid_int"]) == decSid);
+                Assert.Equal(strCardID, drSend["patientcardid_chr"].ToString());
+                Assert.Equal(strRecipeID, drSend["outpatrecipeid_chr"].ToString());
+                DataTable dtbItems;
+                objDomain.m_lngGetOPRecipeListByWinAndOpRecAndType((int)decSid, "0043", out dtbItems, 1);
+                Assert.Equal("阿莫西林胶囊", dtbItems.Rows.Cast<DataRow>().Single()["printname_vchr"].ToString());
+                // the send's recipe row shows the diagnosis of the recipe's case history
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientcasehis (casehisid_chr, hjalririaid_chr, patientid_chr, diag_vchr) values (?, ?, ?, '急性支气管炎')",
+                    strRecipeID, strHjalririaID, strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_outpatientrecipe set casehisid_chr = ? where outpatrecipeid_chr = ?", strRecipeID, strRecipeID);
+                clsOutpatientRecipe_VO[] arrRecipe;
+                objDomain.m_lngGetRepiceListBySid(decSid.ToString(), out arrRecipe);
+                Assert.Equal("急性支气管炎", arrRecipe.Single().strDIAG_VCHR);
 
-            // 配药 by the pharmacist, then 发药; a send already dispensed is not dispensed again
-            jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
-            string strMsg;
-            clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
-            Assert.True(objDomain.m_lngDosage(arrTreater, "0001", "0001", (int)decSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) > 0);
-            string strStatus;
-            objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
-            Assert.Equal("2", strStatus);
+                // 配药 by the pharmacist, then 发药; a send already dispensed is not dispensed again
+                jalmeDor.Med.ValueObject.clsDS_Outstorage_Detail[] arrOut = null;
+                string strMsg;
+                clst_opr_nurseexecute[] arrTreater = { new clst_opr_nurseexecute { m_strOPERATORID_CHR = "0000001", m_strOUTPATRECIPEID_CHR = strRecipeID } };
+                Assert.True(objDomain.m_lngDosage(arrTreater, "0001", "0001", (int)decSid, null, ref arrOut, "", strHjalririaID, null, out strMsg) > 0);
+                string strStatus;
+                objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
+                Assert.Equal("2", strStatus);
 
-            // 发药 takes the 12 粒 out of the lot that charging chose (here a lot of 100 粒 of its own)
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, iprealgross_int, oprealgross_int, status)
-                values (?, ?, '0000431', 'M043000001', 100, 4, 1)", decSid, strHjalririaID);
-            jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO[] arrLot = { new jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO {
-                m_lngSERIESID_INT = (long)decSid, m_strDRUGSTOREID_CHR = "0000431", m_strMEDICINEID_CHR = "M043000001", m_dblIPREALGROSS_INT = 12, m_dblOPREALGROSS_INT = 0.5 } };
-            clsMedRecipeSend_VO objSend = new clsMedRecipeSend_VO { m_intSID = (int)decSid, m_strOutpatRecipeID = strRecipeID };
-            objSend.m_objSendEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
-            Assert.True(objDomain.m_lngUpdateMedRecipeListByID("0001", objSend, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) > 0);
-            objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
-            Assert.Equal("3", strStatus);
-            DataTable dtbLot;
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot, decSid, strHjalririaID);
-            Assert.Equal(88m, Convert.ToDecimal(dtbLot.Rows[0][0]));
-            Assert.True(objDomain.m_lngUpdateMedRecipeListByID("0001", objSend, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) < 0);
-            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot, decSid, strHjalririaID);
-            Assert.Equal(88m, Convert.ToDecimal(dtbLot.Rows[0][0]));
+                // 发药 takes the 12 粒 out of the lot that charging chose (here a lot of 100 粒 of its own)
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, iprealgross_int, oprealgross_int, status)
+                    values (?, ?, '0000431', 'M043000001', 100, 4, 1)", decSid, strHjalririaID);
+                jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO[] arrLot = { new jalmeDor.Med.ValueObject.clsDS_StorageDetail_VO {
+                    m_lngSERIESID_INT = (long)decSid, m_strDRUGSTOREID_CHR = "0000431", m_strMEDICINEID_CHR = "M043000001", m_dblIPREALGROSS_INT = 12, m_dblOPREALGROSS_INT = 0.5 } };
+                clsMedRecipeSend_VO objSend = new clsMedRecipeSend_VO { m_intSID = (int)decSid, m_strOutpatRecipeID = strRecipeID };
+                objSend.m_objSendEmp = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+                Assert.True(objDomain.m_lngUpdateMedRecipeListByID("0001", objSend, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) > 0);
+                objDomain.m_lngGetRecipeSendStatusBySid((long)decSid, out strStatus);
+                Assert.Equal("3", strStatus);
+                DataTable dtbLot;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot, decSid, strHjalririaID);
+                Assert.Equal(88m, Convert.ToDecimal(dtbLot.Rows[0][0]));
+                Assert.True(objDomain.m_lngUpdateMedRecipeListByID("0001", objSend, dtbItems, "0043", "9.00", arrTreater, arrLot, ref arrOut, "1", null) < 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select iprealgross_int from t_ds_storage_detail where seriesid_int = ? and hjalririaid_chr = ?", out dtbLot, decSid, strHjalririaID);
+                Assert.Equal(88m, Convert.ToDecimal(dtbLot.Rows[0][0]));
 
-            // 处方集中打印 lists the dispensed recipe (已发药, 未打印) until it is printed
-            var objPrintQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Query>();
-            string strToday = DateTime.Now.ToString("yyyy-MM-dd");
-            DataTable dtbRecipes, dtbSends;
-            objPrintQuery.m_lngGetRecipeList(1, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
-            DataRow drRecipe = dtbRecipes.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
-            Assert.Equal("3", drRecipe["medpstatus_int"].ToString());
-            Assert.Equal(strCardID, drRecipe["patientcardid_chr"].ToString());
-            Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Update>().m_lngUpdateRecipePrnFlagByArr(strHjalririaID, new System.Collections.Generic.List<string> { strRecipeID }) > 0);
-            objPrintQuery.m_lngGetRecipeList(1, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
-            Assert.DoesNotContain(dtbRecipes.Rows.Cast<DataRow>(), r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
-            objPrintQuery.m_lngGetRecipeList(2, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
-            Assert.Contains(dtbRecipes.Rows.Cast<DataRow>(), r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+                // 处方集中打印 lists the dispensed recipe (已发药, 未打印) until it is printed
+                var objPrintQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Query>();
+                string strToday = DateTime.Now.ToString("yyyy-MM-dd");
+                DataTable dtbRecipes, dtbSends;
+                objPrintQuery.m_lngGetRecipeList(1, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
+                DataRow drRecipe = dtbRecipes.Rows.Cast<DataRow>().Single(r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+                Assert.Equal("3", drRecipe["medpstatus_int"].ToString());
+                Assert.Equal(strCardID, drRecipe["patientcardid_chr"].ToString());
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_RecipePrint_Update>().m_lngUpdateRecipePrnFlagByArr(strHjalririaID, new System.Collections.Generic.List<string> { strRecipeID }) > 0);
+                objPrintQuery.m_lngGetRecipeList(1, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
+                Assert.DoesNotContain(dtbRecipes.Rows.Cast<DataRow>(), r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+                objPrintQuery.m_lngGetRecipeList(2, 6, "", "", 3, strToday, strToday, "0043", strHjalririaID, out dtbRecipes, out dtbSends, -1, -1, "", "", "");
+                Assert.Contains(dtbRecipes.Rows.Cast<DataRow>(), r => r["outpatrecipeid_chr"].ToString() == strRecipeID);
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ds_storage_detail where seriesid_int = ?", decSid);
+            }
         }
     
         [Fact]

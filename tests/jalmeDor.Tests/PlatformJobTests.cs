@@ -1169,5 +1169,211 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_application where application_id_chr = ?", strKey);
             }
         }
+            [Fact]
+        public void TheSitesHospitalListPutsTheHospitalsWhereTheAccountHasBoundACardFirst()
+        {
+            // Account/AjaxLoadHjalririaList: the hospitals of the account's bound cards apart from the others the site shows.
+            string strKey = "HL" + DateTime.Now.Ticks.ToString().Substring(8, 6);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_hjalririainfo (hjalririaid_chr, hjalriria_name_chr, status_int) values (?, '甲', 1), (?, '乙', 1)", strKey + "A", strKey + "B");
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr) values (?, ?, ?, 'VP1')", strKey, strKey + "C", strKey + "A");
+                WcfBiz.clsCtl_Common objCommon = new WcfBiz.clsCtl_Common("");
+                Assert.Equal(new[] { strKey + "A" }, objCommon.GetVisitedHjalririaInfoList(strKey).Rows.Cast<DataRow>().Select(x => x["hjalririaid_chr"].ToString()).ToArray());
+                Assert.Equal(0, objCommon.GetVisitedHjalririaInfoList(strKey + "X").Rows.Count);
+                Assert.Contains(strKey + "B", objCommon.GetHjalririaInfoList("test").Rows.Cast<DataRow>().Select(x => x["hjalririaid_chr"].ToString()));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_hjalririainfo where hjalririaid_chr in (?, ?)", strKey + "A", strKey + "B");
+            }
+        }
+            [Fact]
+        public void TheRegistrationPagesListThePlannedDepartmentsWithADoctorToSearchBy()
+        {
+            // Appointment/AIIndex (and Index): the departments planned from today, each with a planned doctor's name for the doctor search.
+            string strKey = "DP" + DateTime.Now.Ticks.ToString().Substring(8, 7);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr) values (?, '0000001', '甲科'), (?, '0000001', '乙科')", strKey + "A", strKey + "B");
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, opdcotor_chr, opdept_chr, status_int)
+                    values (?, '0000001', trunc(sysdate) + 1, '上午', '0000001', ?, 1), (?, '0000001', trunc(sysdate) - 1, '上午', '0000001', ?, 1)", strKey + "A", strKey + "A", strKey + "B", strKey + "B");
+                DataTable dtbDept = null;
+                new WcfBiz.clsCtl_Registration("0000001").m_lngGetOpDoctorPlanDept(ref dtbDept);
+                DataRow[] drs = dtbDept.Select("deptid_chr like '" + strKey + "%'");
+                Assert.Single(drs);
+                Assert.Equal(strKey + "A", drs[0]["deptid_chr"].ToString());
+                Assert.Equal("系统管理员", drs[0]["lastname_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr in (?, ?)", strKey + "A", strKey + "B");
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_deptdesc where deptid_chr in (?, ?)", strKey + "A", strKey + "B");
+            }
+        }
+
+        [Fact]
+        public void ARegistrationResultPageFindsThePaidOrdersCardAndPlan()
+        {
+            // Appointment/RegisterResultAI: the order leads to the patient's card at the hospital and the doctor's plan; an unknown order to nothing.
+            string strKey = "RR" + DateTime.Now.Ticks.ToString().Substring(8, 7);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, planperiod_chr, starttime_chr, opdcotor_chr, opdept_chr, status_int, timeinterval_vchr)
+                    values (?, '0000001', trunc(sysdate) + 1, '上午', '08:00', '0000001', '0000201', 1, '10')", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr) values (?, ?, '0000001', ?)", strKey, strKey + "C", strKey);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_web_orderinfo (orderno_vchr, hjalririaid_vchr, paystatus_int, totalmoney_dec, virtualpersonalid_vchr, doctorscheduleid_vchr, doctorschedulespantimeno_int)
+                    values (?, '0000001', 2, 6, ?, ?, 3)", strKey, strKey, strKey);
+                DataTable dtbOrder = null;
+                new WcfBiz.clsCtl_Common("0000001").m_lngGetRegisterOrderPayResult(strKey, "0000001", ref dtbOrder);
+                Assert.Equal("2", dtbOrder.Rows[0]["paystatus_int"].ToString());
+                string strCardID;
+                new WcfBiz.clsCtl_PatientManager(strKey).m_lngGetMyPatientCardId(dtbOrder.Rows[0]["virtualpersonalid_vchr"].ToString(), "0000001", out strCardID);
+                Assert.Equal(strKey + "C", strCardID);
+                clsOPDoctorPlan_VO objPlan = null;
+                new WcfBiz.clsCtl_Registration("0000001").m_lngGetDoctorPlanByPlanId(dtbOrder.Rows[0]["doctorscheduleid_vchr"].ToString(), ref objPlan);
+                Assert.Equal("08:00 10", objPlan.m_strStartTime + " " + objPlan.m_strTimeInterval);
+                new WcfBiz.clsCtl_Common("0000001").m_lngGetRegisterOrderPayResult(strKey + "X", "0000001", ref dtbOrder);
+                Assert.Equal(0, dtbOrder.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_opdoctorplan where opdrplanid_chr = ?", strKey);
+            }
+        }
+            [Fact]
+        public void AnExamineeFindsHisPhysicalExaminationReportsByPhoneOrByCard()
+        {
+            // PEReport/AjaxGetRpNo: a card number leads to the patient's phone, the phone to his examinations at the hospital.
+            string strKey = "PE" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, homephone_vchr) values (?, '0000001', '体检者', '女', ?)", strKey, strKey + "T");
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey + "C", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_pe_register (regno_chr, hjalririaid_chr, patientid_chr, regdate_dat, regstatus_int) values (?, '0000001', ?, sysdate, 2)", strKey, strKey);
+                DataTable dtbPatient;
+                new WcfBiz.clsCtl_Patient("0000001").m_lngGetPatientByPatientCardID(strKey + "C", "0000001", out dtbPatient);
+                Assert.Equal(strKey + "T", dtbPatient.Rows[0]["cellphone_chr"].ToString());
+                WcfBiz.clsCtl_PEReport objReport = new WcfBiz.clsCtl_PEReport { p_strHjalririaId = "0000001", p_strPatientPhoneNumber = dtbPatient.Rows[0]["cellphone_chr"].ToString() };
+                DataTable dtbReports;
+                objReport.m_lngGetPatientReprotRecordByPhone(out dtbReports);
+                Assert.Equal(strKey + " 体检者", dtbReports.Rows[0]["regno_chr"] + " " + dtbReports.Rows[0]["lastname_vchr"]);
+                new WcfBiz.clsCtl_Patient("0000001").m_lngGetPatientByPatientCardID(strKey + "C", "0000002", out dtbPatient);
+                Assert.Equal(0, dtbPatient.Rows.Count);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_pe_register where regno_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+            [Fact]
+        public void MyRegistrationsListTheCardsVisitsWithTheirFeesAndTheWaitingPageOnlyTodaysOnWithTheQueue()
+        {
+            // home/MyReg.aspx (all of the patient's registrations at the hospital, split by the page into today, later and earlier) and
+            // home/Intelligent.aspx (those from today on, each with the patient's place in the doctor's waiting list).
+            string strKey = "MR" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr) values (?, ?, '0000001', ?)", strKey, strKey + "C", strKey);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientcardid_chr, registerdate_dat, bespeakdate_dat, diagdoctor_chr, flag_int, planperiod_chr, recorddate_dat)
+                    values (?, '0000001', ?, sysdate, trunc(sysdate), 'MRDOC', 2, '下午', sysdate), (?, '0000001', ?, sysdate - 3, null, 'MRDOC', 1, '上午', sysdate - 3)", strKey + "T", strKey + "C", strKey + "P", strKey + "C");
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_patientregdetail (registerid_chr, hjalririaid_chr, chargeid_chr, payment_mny, discount_dec) values (?, '0000001', '001', 1, 1), (?, '0000001', '002', 5, 1)", strKey + "T", strKey + "T");
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_waitdiaglist (waitdiaglistid_chr, hjalririaid_chr, registerid_chr, waitdiagdr_chr, order_int, registerdate_dat, pstatus_int)
+                    values (?, '0000001', ?, 'MRDOC', 1, trunc(sysdate), 1), (?, '0000001', ?, 'MRDOC', 2, trunc(sysdate), 1)", strKey + "1", strKey + "X", strKey + "2", strKey + "T");
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_patientregister (registerid_chr, hjalririaid_chr, patientcardid_chr, flag_int) values (?, '0000001', 'MRX', 1)", strKey + "X");
+
+                WcfBiz.clsCtl_VirtualPatient objVP = new WcfBiz.clsCtl_VirtualPatient(strKey);
+                DataTable dtbAll;
+                objVP.m_lngGetRegHistoriesByHispitalID(strKey, 0, 1, 0, out dtbAll, "0000001");
+                Assert.Equal(2, dtbAll.Rows.Count);
+                DataRow drToday = dtbAll.Select("registerid_chr = '" + strKey + "T'")[0];
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 3 1 5", drToday["jiuzhendate"] + " " + Convert.ToInt32(drToday["jiuzhentime"]) + " " + Convert.ToInt32(drToday["ghmoney"]) + " " + Convert.ToInt32(drToday["kbmoney"]));
+                DataTable dtbFromToday;
+                objVP.m_lngGetRegHistories(strKey, 1, 1, 0, out dtbFromToday);
+                Assert.Equal(new[] { strKey + "T" }, dtbFromToday.Rows.Cast<DataRow>().Select(x => x["registerid_chr"].ToString()).ToArray());
+
+                DataTable dtbQueue = new WcfBiz.clsCtl_Patient("0000001").m_lngGetPatientList("MRDOC", "");
+                Assert.Equal(new[] { "MRX", strKey + "C" }, dtbQueue.Rows.Cast<DataRow>().Select(x => x["patientcardid"].ToString()).ToArray());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_waitdiaglist where waitdiaglistid_chr in (?, ?)", strKey + "1", strKey + "2");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregdetail where registerid_chr = ?", strKey + "T");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr in (?, ?, ?)", strKey + "T", strKey + "P", strKey + "X");
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+            }
+        }
+            [Fact]
+        public void MyTestsListThePatientsLabApplicationsAndAConsultationNoticeFindsTheCardsWeChatUser()
+        {
+            // home/MyTest.aspx: the lab applications of the account's patient at the hospitals of its cards; home/test.aspx's notice:
+            // the WeChat user of the account that bound the card.
+            string strKey = "MT" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', '验者')", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey + "C", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindinfo (phone_vchr, accountid_vchr, wxid_vchr) values (?, ?, ?)", strKey, strKey, strKey + "W");
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr) values (?, ?, '0000001', ?)", strKey, strKey + "C", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_application (application_id_chr, hjalririaid_chr, check_content_vchr, modify_dat) values (?, '0000001', '血常规', sysdate)", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_app_sample_relation (application_id_chr, sample_id_chr, hjalririaid_chr) values (?, ?, '0000001')", strKey, strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_sample (sample_id_chr, hjalririaid_chr, patientid_chr) values (?, '0000001', ?)", strKey, strKey);
+
+                DataTable dtbTests;
+                new WcfBiz.clsCtl_VirtualPatient(strKey).m_lngGetPatientTestList(strKey, out dtbTests);
+                Assert.Equal(strKey + " 血常规", dtbTests.Rows[0]["REPORTID"] + " " + dtbTests.Rows[0]["check_content_vchr"]);
+
+                string strOpenID = "";
+                new WcfBiz.clsCtl_Common("").m_lngGetWxid(strKey + "C", ref strOpenID, "0000001");
+                Assert.Equal(strKey + "W", strOpenID);
+                strOpenID = "";
+                new WcfBiz.clsCtl_Common("").m_lngGetWxid(strKey + "C", ref strOpenID, "0000002");
+                Assert.Equal("", strOpenID);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_sample where sample_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_app_sample_relation where application_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_lis_application where application_id_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindinfo where phone_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+            [Fact]
+        public void AWeChatRefundIsRecordedBeforeItIsAskedAndTheRefundedOrderMarked()
+        {
+            // Pay/AjaxCancelRegisterAndRefund records the refund before asking WeChat Pay and its answer after; Pay/WxRefund marks an order WeChat refunded.
+            string strOrderNo = "WR" + DateTime.Now.Ticks;
+            clsParameterSqlTool.s_lngExecute("insert into t_web_orderinfo (orderno_vchr, hjalririaid_vchr, paystatus_int, paymoney_dec) values (?, '0000001', 2, 6)", strOrderNo);
+            try
+            {
+                WcfBiz.clsCtl_Pay objPay = new WcfBiz.clsCtl_Pay();
+                string strRefundNO;
+                Assert.True(objPay.m_lngCreateWechatRefundRecordByHjalririaID(strOrderNo, "0000001", "MCH38", out strRefundNO, "0000001") > 0);
+                Assert.Equal(strOrderNo + "-1", strRefundNO);
+                objPay.m_lngUpdateWechatRefundRecordByHjalririaID(strRefundNO, 2, 6m, "微信订单退款失败", "", "0000001");
+
+                Assert.True(objPay.m_lngWxRefund(strOrderNo, "0000001", 6m, "重复缴费", "0000001", "RID38") > 0);
+                DataTable dtbRefund;
+                clsParameterSqlTool.s_lngQuery("select refundno_vchr, status_int, refundid_vchr from t_web_wechatrefund where orderno_vchr = ? order by refundno_vchr", out dtbRefund, strOrderNo);
+                Assert.Equal(new[] { strOrderNo + "-1 2 ", strOrderNo + "-2 1 RID38" },
+                    dtbRefund.Rows.Cast<DataRow>().Select(x => x[0] + " " + x[1] + " " + x[2]).ToArray());
+                DataTable dtbOrder = null;
+                new WcfBiz.clsCtl_Common("0000001").m_lngGetOrderInfo(strOrderNo, "0000001", ref dtbOrder);
+                Assert.Equal("-1", dtbOrder.Rows[0]["paystatus_int"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_wechatrefund where orderno_vchr = ?", strOrderNo);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strOrderNo);
+            }
+        }
     }
 }

@@ -115,6 +115,8 @@ namespace jalmeDor.Ipd.Bed.Svc{
 		long m_lngLeaveBed(IPrincipal p_objPrincipal,string p_strRegID,string p_strEmpId,string p_strHjalririaID);
 		//病人声明离开
 		long m_lngClearBedInfo(IPrincipal p_objPrincipal, string p_strRegID,string p_strHjalririaID);
+		//病区待床的病人(床位安排)
+		long m_lngGetUnArrangeBedPatientByAreaID(IPrincipal p_objPrincipal, string p_strAreaid_chr, out System.Data.DataTable p_dtbResult, string p_strHjalririaID);
 		/// <summary>
 		/// The second overload adds p_blnChangeCreator just before the hjalriria ID. Both fill the
 		/// same five out values.

@@ -1,4 +1,3 @@
-using Pub.Class;
 using System.Web;
 
 namespace solnonor

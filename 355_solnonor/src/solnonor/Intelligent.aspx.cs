@@ -37,12 +37,12 @@ namespace solnonor
                     if (Request.Cookies["defaultpatient"] != null && !string.IsNullOrWhiteSpace(Request.Cookies["defaultpatient"].Value))
                     {
                         strVPId = Request.Cookies["defaultpatient"].Value;
-                        objPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                        objPersonal.m_lngGetVPName(strVPId, out strPatientName);
                         Common.WeChat.wxcommon.WriteLog(string.Format("[就诊记录][{0}]{1}", "strPatientName", strPatientName), "GetMessage");
                     }
                     else
                     {
-                        objPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                        objPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                         if (strVPId != "")
                         {
                             Response.Cookies["defaultpatient"].Value = strVPId;
@@ -52,11 +52,11 @@ namespace solnonor
                 else
                 {
                     Response.Cookies["defaultpatient"].Value = strVPId;
-                    objPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                    objPersonal.m_lngGetVPName(strVPId, out strPatientName);
                     Common.WeChat.wxcommon.WriteLog(string.Format("[就诊记录][{0}]{1}", "strPatientName", strPatientName), "GetMessage");
                     if (string.IsNullOrWhiteSpace(strPatientName))
                     {
-                        objPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                        objPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                         if (strVPId != "")
                         {
                             Response.Cookies["defaultpatient"].Value = strVPId;
@@ -69,7 +69,7 @@ namespace solnonor
                 Common.WeChat.wxcommon.WriteLog(string.Format("[就诊记录][{0}]{1}", "strPatientName", strPatientName), "GetMessage");
                 WcfBiz.clsCtl_VirtualPatient objLogin = new WcfBiz.clsCtl_VirtualPatient(objLoginInfo.AccountId);
 
-                objLogin.m_lngGetHosptialName(strHjalririaId, ref strHjalririaName);
+                objLogin.m_lngGetHosptialName(strHjalririaId, out strHjalririaName);
 
                 DateTime currenttime = new WcfBiz.clsCtl_Common("").m_dtmDateTimeNowFromDB();
                 string today = currenttime.ToString("yyyy-MM-dd");
@@ -77,7 +77,7 @@ namespace solnonor
                 else flag = "1";
 
                 DataTable _dtResult = null;
-                objLogin.m_lngGetRegHistories(strVPId, 1, 1, 0, ref _dtResult);
+                objLogin.m_lngGetRegHistories(strVPId, 1, 1, 0, out _dtResult);
 
                 Common.WeChat.wxcommon.WriteLog(string.Format("[就诊记录][{0}]{1}", "regid", strPatientName), "GetMessage");
 

@@ -47,7 +47,7 @@ namespace solnonor
                         WcfBiz.clsCtl_Personal objPersonal = new WcfBiz.clsCtl_Personal(strAccountID);
                         if (string.IsNullOrEmpty(strVPId))
                         {
-                            objPersonal.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                            objPersonal.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                             if (!string.IsNullOrWhiteSpace(strVPId))
                             {
                                 Response.Cookies["defaultpatient"].Value = strVPId;
@@ -55,7 +55,7 @@ namespace solnonor
                         }
                         else
                         {
-                            objPersonal.m_lngGetVPName(strVPId, ref strPatientName);
+                            objPersonal.m_lngGetVPName(strVPId, out strPatientName);
                         }
 
                         Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][MyRegisterPage][strAccountID]{0} ", strAccountID), "", "");
@@ -65,11 +65,11 @@ namespace solnonor
 
                         WcfBiz.clsCtl_VirtualPatient objLogin = new WcfBiz.clsCtl_VirtualPatient(strAccountID);
 
-                        objLogin.m_lngGetHosptialName(strHjalririaID, ref strHjalririaName);
+                        objLogin.m_lngGetHosptialName(strHjalririaID, out strHjalririaName);
                         DateTime currenttime = new WcfBiz.clsCtl_Common("").m_dtmDateTimeNowFromDB();
                         today = currenttime.ToString("yyyy-MM-dd");
 
-                        objLogin.m_lngGetRegHistoriesByHispitalID(strVPId, 0, 1, 0, ref m_dtReg, strHjalririaID);
+                        objLogin.m_lngGetRegHistoriesByHispitalID(strVPId, 0, 1, 0, out m_dtReg, strHjalririaID);
                         if (m_dtReg != null && !m_dtReg.Columns.Contains("isShiPin"))
                         {
                             m_dtReg.Columns.Add("isShiPin");
@@ -105,7 +105,7 @@ namespace solnonor
                                         strType = "晚上";
                                         break;
                                 }
-                                planreg.m_lngGetDoctorPlan(m_dtReg.Rows[i]["jiuzhendate"].ToString(), strType, m_dtReg.Rows[i]["empid_chr"].ToString(), out objplan, "");
+                                planreg.m_lngGetDoctorPlan(m_dtReg.Rows[i]["jiuzhendate"].ToString(), strType, m_dtReg.Rows[i]["empid_chr"].ToString(), ref objplan, "");
                                 string isShiPin = "0";
                                 if (objplan !=null && !string.IsNullOrEmpty(objplan.m_strOnlineView) && objplan.m_strOnlineView.Contains(m_dtReg.Rows[i]["begin_dat"].ToString() + "-"))
                                 {

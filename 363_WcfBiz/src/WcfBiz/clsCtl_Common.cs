@@ -110,6 +110,45 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 账户的就诊人已绑卡的医院（带地址、电话、图片）
+        /// </summary>
+        public DataTable GetVisitedHjalririaInfoList(string p_strAccountID)
+        {
+            DataTable dtbResult = null;
+            m_objQuery.m_lngGetVisitedHjalririaInfoList(p_strAccountID, out dtbResult);
+            return dtbResult;
+        }
+
+        /// <summary>
+        /// 在医院绑定了该诊疗卡的账户的微信 openid（最近登录的账户），没有时不变
+        /// </summary>
+        public long m_lngGetWxid(string p_strPatientCardID, ref string p_strOpenID, string p_strHjalririaID)
+        {
+            DataTable dtbResult = null;
+            long lngRes = m_objQuery.m_lngGetBindInfoByCardID(p_strPatientCardID, p_strHjalririaID, out dtbResult);
+            foreach (DataRow dr in (lngRes > 0 && dtbResult != null ? dtbResult.Select("wxid_vchr is not null and wxid_vchr <> ''") : new DataRow[0]))
+            {
+                p_strOpenID = dr["wxid_vchr"].ToString();
+                break;
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 账户的角色：网站登录给每个账户的角色 test（AccountController.AjaxLogin）；账户不存在时不变
+        /// </summary>
+        public long m_lngGetAccountRole(string p_strAccountID, ref string p_strRole)
+        {
+            DataTable dtbResult = null;
+            long lngRes = m_objQuery.m_lngGetWXBindInfoByAccountID(p_strAccountID, 0, out dtbResult);
+            if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
+            {
+                p_strRole = "test";
+            }
+            return lngRes;
+        }
+
+        /// <summary>
         /// 医院信息（名称、地址、电话、特色专科、图片）
         /// </summary>
         public long m_lngGetHjalririaInfo(string p_strHjalririaID, ref DataTable p_dtbResult)

@@ -180,6 +180,14 @@ namespace WcfBiz
         }
 
         /// <summary>
+        /// 医院的系统参数（同 clsCtl_Account）：挂号详情页的可否退号（0120）与退号时限（0121）
+        /// </summary>
+        public string m_strGetSysParamByHjalririaID(string p_strParamCode, string p_strHjalririaID)
+        {
+            return new clsCtl_Account().m_strGetSysParamByHjalririaID(p_strParamCode, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 排班号的排班（今天起一周内的排班中找）
         /// </summary>
         public long m_lngGetDoctorPlanByPlanId(string p_strPlanID, ref clsOPDoctorPlan_VO p_objPlan)

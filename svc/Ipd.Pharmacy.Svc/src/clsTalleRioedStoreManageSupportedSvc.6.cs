@@ -36,7 +36,7 @@ namespace jalmeDor.Ipd.Pharmacy.Svc
         {
             p_lstMarks = new List<clsReturnMedicineBottleMarkVo>();
             List<object> lstValue = new List<object> { p_strHjalririaID, p_strMedStore, p_strMedStore, p_dtmBegin, p_dtmEnd, p_blnExamined ? 1 : 0 };
-            string strSQL = @"select d.putmeddetailid_chr, d.registerid_chr, d.orderid_chr, d.returnmedbillno2, d.areaid_chr, a.deptname_vchr, b.code_chr, r.inpatientid_chr,
+            string strSQL = @"select d.putmeddetailid_chr, d.originalputmeddetailid_chr, d.registerid_chr, d.orderid_chr, d.returnmedbillno2, d.areaid_chr, a.deptname_vchr, b.code_chr, r.inpatientid_chr,
        p.lastname_vchr, t.paytypename_vchr, nvl(o.recipeno_int, d.recipeno_int) as recipeno_int, o.stopdate_dat, d.medid_chr,
        nvl(m.medicinename_vchr, d.medname_vchr) as medicinename_vchr, m.medspec_vchr, m.productorid_chr, nvl(m.packqty_dec, 1) as packqty_dec,
        -d.get_dec as returnamount, d.unit_vchr, d.create_dat, nvl(s.putdate_dat, s.pubdate_dat) as putdate_dat, d.readflag_int
@@ -96,6 +96,7 @@ namespace jalmeDor.Ipd.Pharmacy.Svc
                 }
                 clsPutMedicineDetailVo objDetail = new clsPutMedicineDetailVo();
                 objDetail.m_strPutMedDetailid = dr["putmeddetailid_chr"].ToString();
+                objDetail.m_strPutMedDetailID2 = dr["originalputmeddetailid_chr"].ToString();
                 objDetail.m_strRegisterid = objMark.m_strRegisterid;
                 objDetail.m_strOrderid = dr["orderid_chr"].ToString();
                 objDetail.m_strMedicineid_chr = dr["medid_chr"].ToString();

@@ -90,6 +90,21 @@ namespace jalmeDor.Opd.Call.Led.Svc
         }
 
         /// <summary>
+        /// 医生今天的候诊名单, 按排队顺序 (patientcardid: 网站的候诊页按它找病人的位置); p_strOP 为时段 (空: 全天)
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientList(string p_strDoctorID, string p_strOP, string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select w.registerid_chr, r.patientcardid_chr as patientcardid, w.order_int, w.registerop_vchr as period
+                                from t_opr_waitdiaglist w
+                                join t_opr_patientregister r on r.registerid_chr = w.registerid_chr and r.hjalririaid_chr = w.hjalririaid_chr
+                               where w.waitdiagdr_chr = ? and w.hjalririaid_chr = ? and w.pstatus_int = 1 and w.registerdate_dat >= trunc(sysdate)
+                                 and (? = ' ' or w.registerop_vchr = ?)
+                               order by nvl(w.sort_int, w.order_int), w.order_int", out p_dtbResult, p_strDoctorID, p_strHjalririaID,
+                string.IsNullOrEmpty(p_strOP) ? " " : p_strOP, p_strOP ?? "");
+        }
+
+        /// <summary>
         /// 今天候诊的病人 (所列医生, 各院区)
         /// </summary>
         [AutoComplete]

@@ -21,6 +21,19 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
+        /// 在医院绑定了该诊疗卡的账户及其微信（wxid_vchr，最近登录的在前）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBindInfoByCardID(string p_strCardID, string strHjalririaId, out DataTable dtResult)
+        {
+            return m_lngQuery(@"select b.phone_vchr as accountid_vchr, b.patientcardid_vchr, b.hjalririaid_chr, b.virtualpersonalid_vchr, u.phone_vchr, u.wxid_vchr, u.wxname_vchr
+                                  from t_web_userbindcard b join t_web_userbindinfo u on u.accountid_vchr = b.phone_vchr
+                                 where b.patientcardid_vchr = ? and b.hjalririaid_chr = ?
+                                 order by u.logintime_dat desc",
+                out dtResult, p_strCardID, strHjalririaId);
+        }
+
+        /// <summary>
         /// 账户绑定的就诊人中身份证号或就诊卡号为该值的，带医院登记的手机号
         /// </summary>
         [AutoComplete]

@@ -69,6 +69,19 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
+        /// 医院里诊疗卡号为所给的病人（体检报告按病人的手机找体检登记：手机号，没有时为家庭电话）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetPatientByPatientCardID(string p_strPatientCardID, string p_strHjalririaID, out DataTable p_dtbResult)
+        {
+            return m_lngQuery(@"select p.patientid_chr, p.lastname_vchr, p.sex_chr, p.birth_dat, p.idcard_chr, nvl(p.mobile_chr, p.homephone_vchr) as cellphone_chr, c.patientcardid_chr
+                                  from t_bse_patientcard c
+                                  join t_bse_patient p on p.patientid_chr = c.patientid_chr and p.hjalririaid_chr = c.hjalririaid_chr
+                                 where c.patientcardid_chr = ? and c.hjalririaid_chr = ?",
+                out p_dtbResult, p_strPatientCardID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 账户绑的、医院里病人号为所给的就诊人资料
         /// </summary>
         [AutoComplete]

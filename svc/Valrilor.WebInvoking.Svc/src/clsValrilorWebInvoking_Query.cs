@@ -131,12 +131,15 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
-        /// 今天起有排班的科室及其上级科室（deptid_chr, deptname_vchr, parentid）
+        /// 今天起有排班的科室及其上级科室（deptid_chr, deptname_vchr, parentid，lastname_vchr 排班医生之一，预约首页的医生搜索用）
         /// </summary>
         [AutoComplete]
         public long m_lngGetOpDoctorPlanDeptByHjalririaID(out DataTable p_dtbResult, string p_strHjalririaID)
         {
-            string strSQL = @"select d.deptid_chr, d.deptname_vchr, d.parentid
+            string strSQL = @"select d.deptid_chr, d.deptname_vchr, d.parentid,
+                                     (select min(e.lastname_vchr) from t_opr_opdoctorplan t, t_bse_employee e
+                                       where t.opdept_chr = d.deptid_chr and t.hjalririaid_chr = d.hjalririaid_chr and t.plandate_dat >= trunc(sysdate)
+                                         and e.empid_chr = t.opdcotor_chr and e.hjalririaid_chr = t.hjalririaid_chr) as lastname_vchr
                                 from t_bse_deptdesc d
                                where d.hjalririaid_chr = ?
                                  and (d.deptid_chr in (select t.opdept_chr from t_opr_opdoctorplan t
@@ -381,6 +384,16 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         public long m_lngGetHjalririaInfoList(out DataTable dtResult)
         {
             return m_lngQuery(c_strHjalririaSelect + " order by h.hjalririaid_chr", out dtResult);
+        }
+
+        /// <summary>
+        /// 账户的就诊人绑定了就诊卡的医院（网站首页的医院列表把它们排在前面）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetVisitedHjalririaInfoList(string p_strAccountID, out DataTable p_dtbResult)
+        {
+            return m_lngQuery(c_strHjalririaSelect + " and h.hjalririaid_chr in (select b.hjalririaid_chr from t_web_userbindcard b where b.phone_vchr = ?) order by h.hjalririaid_chr",
+                out p_dtbResult, p_strAccountID);
         }
 
         /// <summary>

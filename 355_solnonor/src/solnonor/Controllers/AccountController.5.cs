@@ -1,6 +1,5 @@
 using System.Web;
 using System.Web.Mvc;
-using Common.CommonClass;
 using WcfBiz;
 using jalmeDor.Pub.CryptographyLib;
 using Newtonsoft.Json;

@@ -1,17 +1,6 @@
 using Common;
 using Common.WeChat;
-using ValrilorBll;
-using ValrilorTools;
-using ValrilorUIBLL;
-using ValrilorUITools;
-using iPetienData;
-using iPetienData.Api;
-using Ris.ValueObject;
-using Ris.ValueObject.Ris;
-using Ris.ValueObject.Ris.OrderServ;
 using solnonor.Attributes;
-using solnonor.Models;
-using solnonor.Modules;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -105,10 +94,10 @@ namespace solnonor.Controllers
             {
 
                 var hosCfg = new WcfBiz.clsCtl_HjalririaConfig();
-                hosCfg.m_lngGetHjalririaAndChild(hsid, ref result_dt);
+                hosCfg.m_lngGetHjalririaAndChild(hsid, out result_dt);
             }
 
-            List<CommonBll.Util.HjalririaClass> returnObj = new List<CommonBll.Util.HjalririaClass>();
+            List<HjalririaClass> returnObj = new List<HjalririaClass>();
 
             foreach (DataRow row in dtOther.Rows)
             {
@@ -123,18 +112,18 @@ namespace solnonor.Controllers
                 if (result_dt != null && result_dt.Rows.Count > 1)
                 {
                     string jsondata = Newtonsoft.Json.JsonConvert.SerializeObject(result_dt);
-                    List<CommonBll.Util.HjalririaJTClass> addlist = Newtonsoft.Json.JsonConvert.DeserializeObject<List<CommonBll.Util.HjalririaJTClass>>(jsondata);
+                    List<HjalririaJTClass> addlist = Newtonsoft.Json.JsonConvert.DeserializeObject<List<HjalririaJTClass>>(jsondata);
                     var result = addlist.Find(x => x.hjalririaid_chr == hjalririaid);
                     if (result != null)
-                        returnObj.Add(new CommonBll.Util.HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = row["hjalriria_name_chr"].ToString() });
+                        returnObj.Add(new HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = row["hjalriria_name_chr"].ToString() });
                 }
                 else
                 {
-                    returnObj.Add(new CommonBll.Util.HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = row["hjalriria_name_chr"].ToString() });
+                    returnObj.Add(new HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = row["hjalriria_name_chr"].ToString() });
                 }
             }
 
-            List<CommonBll.Util.HjalririaClass> returnOtherObj = new List<CommonBll.Util.HjalririaClass>();
+            List<HjalririaClass> returnOtherObj = new List<HjalririaClass>();
 
             foreach (DataRow dtHjalriria in dt.Rows)
             {
@@ -150,14 +139,14 @@ namespace solnonor.Controllers
                 if (result_dt != null && result_dt.Rows.Count > 1)
                 {
                     string jsondata = Newtonsoft.Json.JsonConvert.SerializeObject(result_dt);
-                    List<CommonBll.Util.HjalririaJTClass> addlist = Newtonsoft.Json.JsonConvert.DeserializeObject<List<CommonBll.Util.HjalririaJTClass>>(jsondata);
+                    List<HjalririaJTClass> addlist = Newtonsoft.Json.JsonConvert.DeserializeObject<List<HjalririaJTClass>>(jsondata);
                     var result = addlist.Find(x => x.hjalririaid_chr == hjalririaid);
                     if (result != null)
-                        returnOtherObj.Add(new CommonBll.Util.HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = dtHjalriria["hjalriria_name_chr"].ToString() });
+                        returnOtherObj.Add(new HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = dtHjalriria["hjalriria_name_chr"].ToString() });
                 }
                 else
                 {
-                    returnOtherObj.Add(new CommonBll.Util.HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = dtHjalriria["hjalriria_name_chr"].ToString() });
+                    returnOtherObj.Add(new HjalririaClass { cityname = cityname, hsid = hjalririaid, hsname = dtHjalriria["hjalriria_name_chr"].ToString() });
                 }
             };
 

@@ -16,9 +16,6 @@ using jalmeDor.Pacs.ValueObject;
 using jalmeDor.Opd.ValueObject;
 using Newtonsoft.Json;
 
-using Common.OrthancHelper;
-using solnonor.DataService.CustomApi.Pacs;
-using Valrilor.ValueObject;
 
 namespace solnonor.Controllers
 {

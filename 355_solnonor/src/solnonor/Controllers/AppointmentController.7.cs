@@ -1,9 +1,7 @@
 using jalmeDor.Opd.ValueObject;
 using Newtonsoft.Json;
 using solnonor.Attributes;
-using solnonor.Common;
-using solnonor.Common.WeChat;
-using solnonor.Models;
+using Common.WeChat;
 using System;
 using System.Data;
 using System.Linq;
@@ -49,7 +47,7 @@ namespace solnonor.Controllers
                     string strVPId = row["virtualpersonalid_vchr"] == DBNull.Value ? "" : row["virtualpersonalid_vchr"].ToString();
                     string strDoctorPlanId = row["doctorscheduleid_vchr"] == DBNull.Value ? "" : row["doctorscheduleid_vchr"].ToString();
                     string strPatientCardId = "";
-                    lngRet = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVPId, strHjalririaID, ref strPatientCardId);
+                    lngRet = new WcfBiz.clsCtl_PatientManager(strAccountId).m_lngGetMyPatientCardId(strVPId, strHjalririaID, out strPatientCardId);
 
                     wxcommon.m_mthWriteLog(string.Format("[Log][RegisterResult][strPayStatus]{0} ", strPayStatus));
                     wxcommon.m_mthWriteLog(string.Format("[Log][RegisterResult][strRegisterNO]{0} ", strRegisterNO));

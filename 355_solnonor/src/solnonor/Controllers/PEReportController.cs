@@ -1,4 +1,4 @@
-using Emr.EditorTool.ClobToVarCharServ;
+using jalmeDor.Pub.TempCharTool.ValueObject;
 using jalmeDor;
 using jalmeDor.Pe.ValueObject;
 using solnonor.Attributes;

@@ -1,4 +1,3 @@
-using jalmeDor.HealthRecord.LoadingUtils.ValueObject;
 using System;
 using System.Linq;
 using System.Web;
@@ -6,11 +5,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 
-using jalmeDor.Common.Transfer.ValueObject;
 using WcfBiz;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using LoadingUtils.LoadingUtils;
 
 namespace solnonor.home
 {
@@ -36,7 +33,7 @@ namespace solnonor.home
                 clsCtl_Personal objPersonal_Ctl = new clsCtl_Personal(lit.AccountId);
                 if (string.IsNullOrEmpty(strVPId))
                 {
-                    objPersonal_Ctl.m_lngGetDefaultPatient(ref strPatientName, ref strVPId);
+                    objPersonal_Ctl.m_lngGetDefaultPatient(out strPatientName, out strVPId);
                     if (strVPId != "")
                     { 
                        Response.Cookies["defaultpatient"].Value=strVPId;
@@ -44,13 +41,13 @@ namespace solnonor.home
                 }
                 else 
                 {
-                    objPersonal_Ctl.m_lngGetVPName(strVPId,ref strPatientName);
+                    objPersonal_Ctl.m_lngGetVPName(strVPId,out strPatientName);
                 }
 
                 clsCtl_VirtualPatient objVP_Ctl = new clsCtl_VirtualPatient(lit.AccountId);
                 DataTable dt = null;
 
-                objVP_Ctl.m_lngGetPatientTestList(strVPId, ref dt);
+                objVP_Ctl.m_lngGetPatientTestList(strVPId, out dt);
                 if (string.IsNullOrEmpty(this.date_start) && string.IsNullOrEmpty(this.date_end))
                 {
                     this.date_start = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd");

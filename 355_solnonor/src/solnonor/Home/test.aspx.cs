@@ -1,4 +1,3 @@
-using jalmeDor.HealthRecord.LoadingUtils.ValueObject;
 using System;
 using System.Linq;
 using System.Web;
@@ -6,11 +5,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 
-using jalmeDor.Common.Transfer.ValueObject;
 using WcfBiz;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using LoadingUtils.LoadingUtils;
 
 namespace solnonor.home
 {
