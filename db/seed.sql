@@ -2938,3 +2938,13 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values ('0000001', '1622', '0000001')
 on conflict do nothing;
+
+
+-- 门诊药房变药 (297 clsCtl_ChangeMedicine): saving a changed recipe needs the role 门诊药房换药权限 (the logged-in employee's, else an
+-- employee holding it confirms with 工号/密码); the administrator holds it.
+insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr, desc_vchr)
+values ('0000045', '0000001', '门诊药房换药权限', '门诊药房变药')
+on conflict do nothing;
+insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
+select '0000045', '0000001', '0000001', '0000045'
+ where not exists (select 1 from t_sys_emprolemap m where m.empid_chr = '0000001' and m.roleid_chr = '0000045');

@@ -1132,6 +1132,55 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void WomansGynaecologicalCheckIsSavedChangedAndReadBackUntilDeleted()
+        {
+            // 075's 妇女特殊保健 (row 0628), page 妇科普查: the chosen woman's check is saved, read back when she is chosen again (the 检查记录 list), changed and deleted.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsWomenHealthServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsWomenHealthServ>();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            long lngSeqId;
+            Assert.True(objSvc.m_lngInsertWomenExamineInfo(null, out lngSeqId, new clsWomanExamineInfo_VO
+            {
+                m_strINHABITANTCODE_CHR = strWoman, m_intSTATUS_INT = 1, m_strCHECKDATE_DAT = "2026-12-14", m_strNOWSICK_VCHR = "Discharge", m_strSYMPTOM_CHR = "Pelvic pain"
+            }) > 0);
+            clsWomanExamineInfo_VO[] objReadArr;
+            Assert.True(objSvc.m_lngSelectWomenExamineInfo(null, strWoman, out objReadArr) > 0);
+            clsWomanExamineInfo_VO objRead = objReadArr.Single();
+            Assert.Equal(lngSeqId, objRead.m_lngSEQID_int);
+            Assert.Equal(new DateTime(2026, 12, 14), DateTime.Parse(objRead.M_strCheckDat));
+            Assert.Equal("Pelvic pain", objRead.m_strSYMPTOM_CHR);
+            objRead.m_strFIRSTDIAGNOSE_VCHR = "Cervicitis";
+            Assert.True(objSvc.m_lngModifyWomenExamine(null, objRead) > 0);
+            Assert.True(objSvc.m_lngSelectWomenExamineInfo(null, strWoman, out objReadArr) > 0);
+            Assert.Equal("Cervicitis", objReadArr.Single().m_strFIRSTDIAGNOSE_VCHR);
+            Assert.True(objSvc.m_lngDelWomenExamine(null, (int)lngSeqId) > 0);
+            objSvc.m_lngSelectWomenExamineInfo(null, strWoman, out objReadArr);
+            Assert.True(objReadArr == null || objReadArr.Length == 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_womenexamineinfo where inhabitantcode_chr = ?", strWoman);
+        }
+        [Fact]
+        public void ReferralBackIsListedForTheResidentWithItsResultsUntilVoided()
+        {
+            // 070's 双向转诊(回转) (row 0617): a referral back written for a resident is listed for him (转诊日期) with its results until it is voided.
+            s_mthLoginAsAdmin();
+            CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ objSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ>();
+            string strResident = "R" + DateTime.Now.Ticks % 100000000;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertTransferDiagnosisInRecord(null, new clsTransferDiagnosisIn_VO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_strZYJCJG_VCHR = "CT clear", m_strZLJG_VCHR = "Home rest", m_strORGANNAME2_VCHR = "示范医院",
+                m_strTRANSFERDOCTORID_VCHR = "0000001", m_dtmRECORDDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, out intSeqId) > 0);
+            clsTransferDiagnosisIn_VO[] objListArr;
+            Assert.True(objSvc.m_lngGetTransferDiagnosisInRecords(null, strResident, out objListArr) > 0);
+            Assert.Equal("CT clear", objListArr.Single().m_strZYJCJG_VCHR);
+            Assert.Equal("Home rest", objListArr.Single().m_strZLJG_VCHR);
+            Assert.True(objSvc.m_lngDelTransferDiagnosisInRecord(null, intSeqId, "0000001") > 0);
+            objSvc.m_lngGetTransferDiagnosisInRecords(null, strResident, out objListArr);
+            Assert.True(objListArr == null || objListArr.Length == 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_transferdiagnosis_in where inhabitantcode_chr = ?", strResident);
+        }
+        [Fact]
         public void ChildsBirthRecordIsSavedForTheChildAndReadBackUntilDeleted()
         {
             // 075's 儿童保健系统管理 (row 0626), page 出生儿童情况: the chosen child's birth record (孕次, weight, length) is saved through 076 and read back for him.

@@ -455,6 +455,20 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void ChangingARecipesMedicineNeedsTheChangeRightRole()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // 变药's save asks the window's service whether the logged-in employee holds 门诊药房换药权限 (the administrator does)
+            var objQuery = clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_OPMedStoreWin_Query>();
+            bool blnGranted;
+            Assert.True(objQuery.m_lngChangeMed("0000001", strHjalririaID, out blnGranted) > 0);
+            Assert.True(blnGranted);
+            objQuery.m_lngChangeMed("9999999", strHjalririaID, out blnGranted);
+            Assert.False(blnGranted);
+        }
+
+        [Fact]
         public void DoctorsRecipeIsChargedSentToItsPharmacyPreparedDispensedAndTakenFromItsLot()
         {
             s_mthLoginAsAdmin();

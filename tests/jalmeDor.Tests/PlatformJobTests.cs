@@ -1375,5 +1375,29 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strOrderNo);
             }
         }
+            [Fact]
+        public void ARecipeOrderIsKeptWithItsRecipesAndItsNoticeNamesTheirDoctorAndDepartment()
+        {
+            // Pay/AjaxPayForPayment keeps the recipe order before WeChat Pay is asked; the paid order's notice reads its patient, departments and doctors.
+            string strKey = "RO" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr) values (?, ?, '0000001', '缴费人', ?)", strKey, strKey + "C", strKey);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, diagdr_chr, diagdept_chr) values (?, '0000001', '0000001', '0000201'), (?, '0000001', '0000001', '0000201')", strKey + "1", strKey + "2");
+                new WcfBiz.clsCtl_VirtualPatient(strKey).m_lngSaveOrderInfo(strKey, strKey, "门诊缴费", 12m, "OPENID38", 12m, 0m, strKey + "1," + strKey + "2", "", 0m, 0, 0m, "", 0m, 0m, "0000001");
+                DataTable dtbOrder = null;
+                new WcfBiz.clsCtl_Common("0000001").m_lngGetOrderInfo(strKey, "0000001", ref dtbOrder);
+                Assert.Equal("1 1 12", dtbOrder.Rows[0]["type_int"] + " " + dtbOrder.Rows[0]["paystatus_int"] + " " + Convert.ToInt32(dtbOrder.Rows[0]["paymoney_dec"]));
+                DataTable dtbNotice = null;
+                new WcfBiz.clsCtl_Common("").m_lngGetOpdChargeInfo(strKey, "0000001", ref dtbNotice);
+                Assert.Equal("缴费人 门诊内科 系统管理员", dtbNotice.Rows[0]["name_vchr"] + " " + dtbNotice.Rows[0]["deptnamelist"] + " " + dtbNotice.Rows[0]["doctornamelist"]);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr in (?, ?)", strKey + "1", strKey + "2");
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+            }
+        }
     }
 }

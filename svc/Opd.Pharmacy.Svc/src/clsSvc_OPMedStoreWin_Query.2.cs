@@ -469,6 +469,16 @@ namespace jalmeDor.Opd.Pharmacy.Svc
         }
 
         /// <summary>
+        /// 变药确认前查员工的换药权限 (clsCtl_ChangeMedicine 以登录员工调用): 员工有角色"门诊药房换药权限"时 isPublic 为真；
+        /// 无此角色时界面再要有此角色者以工号密码验证
+        /// </summary>
+        [AutoComplete]
+        public long m_lngChangeMed(string strID, string p_strHjalririaID, out bool isPublic)
+        {
+            return new jalmeDor.Med.Store.StorageCheck.Svc.clsMS_Public_Supported_SVC().m_lngCheckEmpHasRole(strID, "门诊药房换药权限", out isPublic, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 药品信息的一项: p_intT 0 名称、1 规格、2 剂型、其它 门诊单位
         /// </summary>
         [AutoComplete]

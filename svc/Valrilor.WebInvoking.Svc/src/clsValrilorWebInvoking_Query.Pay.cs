@@ -265,5 +265,26 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
             }
             return lngRes;
         }
+
+        /// <summary>
+        /// 处方缴费订单的通知内容：就诊人名、订单处方的科室与医生（逗号连）、付款时间、医院名
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetOpdChargeInfo(string p_strOrderNo, string p_strHjalririaId, out DataTable p_dtResult)
+        {
+            return m_lngQuery(@"select t.orderno_vchr, t.paytime_dat, t.paymoney_dec, h.hjalriria_name_chr,
+                                       (select min(b.name_vchr) from t_web_userbindcard b
+                                         where b.phone_vchr = t.phone_vchr and b.virtualpersonalid_vchr = t.virtualpersonalid_vchr) as name_vchr,
+                                       (select string_agg(distinct d.deptname_vchr, ',') from t_opr_outpatientrecipe r
+                                          join t_bse_deptdesc d on d.deptid_chr = r.diagdept_chr and d.hjalririaid_chr = r.hjalririaid_chr
+                                         where r.hjalririaid_chr = t.hjalririaid_vchr and ',' || t.outpatientrecipelist_vchr || ',' like '%,' || r.outpatrecipeid_chr || ',%') as deptnamelist,
+                                       (select string_agg(distinct e.lastname_vchr, ',') from t_opr_outpatientrecipe r
+                                          join t_bse_employee e on e.empid_chr = r.diagdr_chr and e.hjalririaid_chr = r.hjalririaid_chr
+                                         where r.hjalririaid_chr = t.hjalririaid_vchr and ',' || t.outpatientrecipelist_vchr || ',' like '%,' || r.outpatrecipeid_chr || ',%') as doctornamelist
+                                  from t_web_orderinfo t
+                                  left join t_bse_hjalririainfo h on h.hjalririaid_chr = t.hjalririaid_vchr
+                                 where t.orderno_vchr = ? and t.hjalririaid_vchr = ?",
+                out p_dtResult, p_strOrderNo, p_strHjalririaId);
+        }
     }
 }

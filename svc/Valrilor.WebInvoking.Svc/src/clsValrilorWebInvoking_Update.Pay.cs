@@ -120,5 +120,46 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         {
             return new jalmeDor.Opd.Register.Svc.clsRegisterSvc().m_lngCancelReg(null, p_strRegisterID, p_strEmpID, p_strReturndate, p_strEmpID, p_strHjalririaID, out p_strNewRegID);
         }
+
+        /// <summary>
+        /// 处方缴费的订单（微信下单前存，或卡付时存）：表的一行（phone, vpid, orderno, title, paymoney, openid, totalmoney, discountmoney,
+        /// recipelist 逗号分隔的处方号, couponlist, couponmny, pointsnum, pointsmny, usermoneylist, usermoneymny, hjalririaid, type, paystatus, chargepoint）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSaveRecipeOrderInfo(string p_strPhone, string p_strVpId, DataTable p_dtOrderInfo)
+        {
+            long lngRes = 0;
+            foreach (DataRow dr in p_dtOrderInfo.Rows)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_web_orderinfo (id_vchr, phone_vchr, virtualpersonalid_vchr, orderno_vchr, buytime_dat, title_vchr, paymoney_dec, weixinopenid_vchr,
+                                                                 totalmoney_dec, discountmoney_dec, outpatientrecipelist_vchr, couponlist_vchr, couponmoney_dec, pointsum_int, pointmoney_dec,
+                                                                 usermoneylist_vchr, usermoneymny_dec, hjalririaid_vchr, type_int, paystatus_int, chargepoint_dec)
+                                                          values (seq_orderinfo.nextval, ?, ?, ?, sysdate, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    p_strPhone, p_strVpId, dr["orderno"], dr["title"], dr["paymoney"], dr["openid"], dr["totalmoney"], dr["discountmoney"], dr["recipelist"], dr["couponlist"],
+                    dr["couponmny"], dr["pointsnum"], dr["pointsmny"], dr["usermoneylist"], dr["usermoneymny"], dr["hjalririaid"], dr["type"], dr["paystatus"], dr["chargepoint"]);
+                if (lngRes <= 0)
+                {
+                    break;
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 网上处方缴费的结算（卡付或微信付后）：门诊收费的结算（处方、发票、支付、扣减、检验检查申请）连同网上的部分（优惠券、充值卡余额、点数、订单）交给门诊收费的中间件
+        /// </summary>
+        [AutoComplete]
+        public long m_lngReckoning_NEW_WebAPP(string p_strHjalririaID, jalmeDor.Opd.ValueObject.clsOutPatientRecipe_VO[] OutPatientRecipe_VOArr, ArrayList RecipeOrderArr, jalmeDor.Opd.ValueObject.clsRecipeDetail_VO[] RecipeDetail_VOArr,
+            ArrayList MedicineSendArr, decimal CMFs, jalmeDor.Opd.ValueObject.clsOPCharge_VO OPCharge_VO, ArrayList CalcCatArr, jalmeDor.Opd.ValueObject.clsInvoice_VO[] Invoice_VOArr, ArrayList[] InvoCatArr,
+            ArrayList PaymentArr, ArrayList MedDeductArr, ArrayList LisInterfaceArr, ArrayList PacsInterfaceArr, out string ChargeNo, ArrayList GFChargeCatArr, ArrayList p_objWMSendArr,
+            ArrayList p_objCMSendArr, bool p_blnGreenRecipe, string m_strHjalririaCode, jalmeDor.Lis.ValueObject.clsLisInfAppInfo_VO m_objLisPatVO, ref jalmeDor.Lis.ValueObject.clsLIsInfApplyItem_VO[] m_objLisItemArr,
+            bool m_blnUseCheckInterface, jalmeDor.Pacs.ValueObject.clsApplyRecord[] m_objTestItemArr, ArrayList p_arrCouponList, int p_intUsePointSum, DataTable p_dtUserCard,
+            DataTable p_dtOrderInfo, decimal p_decCangetByuse, bool p_blnIsNewOrder)
+        {
+            return new jalmeDor.Opd.Charge.Svc.clsSvc_OPCharge_Update().m_lngReckoning_NEW_WebAPP(p_strHjalririaID, OutPatientRecipe_VOArr, RecipeOrderArr, RecipeDetail_VOArr,
+                MedicineSendArr, CMFs, OPCharge_VO, CalcCatArr, Invoice_VOArr, InvoCatArr, PaymentArr, MedDeductArr, LisInterfaceArr, PacsInterfaceArr, out ChargeNo, GFChargeCatArr,
+                p_objWMSendArr, p_objCMSendArr, p_blnGreenRecipe, m_strHjalririaCode, m_objLisPatVO, ref m_objLisItemArr, m_blnUseCheckInterface, m_objTestItemArr, p_arrCouponList,
+                p_intUsePointSum, p_dtUserCard, p_dtOrderInfo, p_decCangetByuse, p_blnIsNewOrder);
+        }
     }
 }
