@@ -10940,3 +10940,36 @@ create table if not exists t_web_wechatrefund (
     createtime_dat   timestamp,
     updatetime_dat   timestamp
 );
+
+-- Web payment of a doctor's recipe (issue 38): a status-4 recipe's lines are read from the t_tmp_ detail tables (293 m_lngFindRecipeByRecNo), and its green-channel check reads t_opr_charge_green.
+alter table t_tmp_outpatientpwmrecipede add column if not exists desc_vchr varchar, add column if not exists itemid_chr varchar, add column if not exists unitid_chr varchar, add column if not exists tolqty_dec numeric, add column if not exists unitprice_mny numeric, add column if not exists tolprice_mny numeric, add column if not exists rowno_chr varchar, add column if not exists qty_dec numeric, add column if not exists days_int numeric, add column if not exists itemspec_vchr varchar, add column if not exists rowno_vchr2 varchar, add column if not exists discount_dec numeric, add column if not exists hypetest_int numeric, add column if not exists attachparentid_vchr varchar, add column if not exists attachitembasenum_dec numeric, add column if not exists usageparentid_vchr varchar, add column if not exists usageitembasenum_dec numeric, add column if not exists deptmed_int numeric, add column if not exists execdeptid_chr varchar, add column if not exists execdeptname_vchr varchar, add column if not exists billrowno_int numeric, add column if not exists unittype_int numeric, add column if not exists unitscale_dec numeric, add column if not exists inhjalririausetimes_dec numeric, add column if not exists ispatientmed_int numeric, add column if not exists hjalririaid_chr varchar, add column if not exists outpatrecipedeid_chr varchar, add column if not exists medstoreid_chr varchar, add column if not exists windowid_chr varchar, add column if not exists showtype_chr varchar, add column if not exists base_discount_dec numeric, add column if not exists marketing_discount_dec numeric, add column if not exists iscalcflag_int numeric, add column if not exists lockedtimes_dec numeric, add column if not exists exectimes_dec numeric;
+alter table t_tmp_outpatienttestrecipede add column if not exists itemid_chr varchar, add column if not exists itemunit_vchr varchar, add column if not exists qty_dec numeric, add column if not exists price_mny numeric, add column if not exists tolprice_mny numeric, add column if not exists rowno_chr varchar, add column if not exists usageid_chr varchar, add column if not exists itemname_vchr varchar, add column if not exists itemspec_vchr varchar, add column if not exists discount_dec numeric, add column if not exists itemusagedetail_vchr varchar, add column if not exists attachparentid_vchr varchar, add column if not exists attachitembasenum_dec numeric, add column if not exists usageparentid_vchr varchar, add column if not exists usageitembasenum_dec numeric, add column if not exists deptmed_int numeric, add column if not exists orderid_vchr varchar, add column if not exists orderbasenum_dec numeric, add column if not exists execdeptid_chr varchar, add column if not exists execdeptname_vchr varchar, add column if not exists billrowno_int numeric, add column if not exists outpatrecipedeid_chr varchar, add column if not exists medstoreid_chr varchar, add column if not exists windowid_chr varchar, add column if not exists base_discount_dec numeric, add column if not exists marketing_discount_dec numeric;
+create table if not exists t_tmp_outpatientchkrecipede (like t_opr_outpatientchkrecipede including defaults);
+create table if not exists t_tmp_outpatientopsrecipede (like t_opr_outpatientopsrecipede including defaults);
+create table if not exists t_tmp_outpatientothrecipede (like t_opr_outpatientothrecipede including defaults);
+create table if not exists t_opr_charge_green (like t_opr_charge including defaults);
+alter table t_opr_charge_green add column if not exists hjalririaacctsum_mny numeric;
+
+-- The web payment's recipe lines (issue 38): the green-channel check joins t_opr_chargeitementry (its columns as 293's settlement writes it); a sent recipe's western-medicine lines carry limitdrugstate.
+create table if not exists t_opr_chargeitementry (chargeno_chr varchar(30), recipeid_chr varchar(30), billrowno_int varchar(10), orderdicid_chr varchar(30), orderdicname_vchr varchar(200),
+  orderdicprice_dec numeric, orderdicamount_dec numeric, orderdicsum_dec numeric, itemid_chr varchar(30), itemname_vchr varchar(200), itemunit_vchr varchar(30), itemdiscount_dec numeric,
+  itemprice_dec numeric, itemamount_dec numeric, itemsum_dec numeric, execdeptid_chr varchar(20), recipetype_chr varchar(10), itemcalctypeid_chr varchar(20), hjalririaid_chr varchar(10));
+alter table t_tmp_outpatientpwmrecipede add column if not exists limitdrugstate varchar;
+
+-- The web payment's settlement (issue 38): the account's balance and points are updated with their time; a sent recipe's herbal lines carry limitdrugstate;
+-- the charge looks up the pay type's default extra items and the dispensing window that serves a treating window.
+create table if not exists t_web_useraccount (userid_vchr varchar(50), hjalririaid_vchr varchar(10), totalaccount_dec numeric(12,2), totalpoints numeric(12,2),
+  modify_dat timestamp);
+alter table t_web_useraccount add column if not exists modify_dat timestamp;
+alter table t_tmp_outpatientcmrecipede add column if not exists limitdrugstate varchar;
+create table if not exists t_aid_outpatientdefaultadditem (paytypeid_chr varchar(10), itemid_chr varchar(30), qty_dec numeric, regflag_int numeric, recflag_int numeric,
+  dutyname_vchr varchar(50), begintime_chr varchar(10), endtime_chr varchar(10), hjalririaid_chr varchar(10));
+create table if not exists t_opr_medstorewinrlt (treatwinid_chr varchar(20), givewinid_chr varchar(20), hjalririaid_chr varchar(10));
+
+-- The outpatient settlement marks a charged recipe's lab application links charged (t_opr_lis_attachrelation, its columns as the tree writes it; issue 38's web payment).
+create table if not exists t_opr_lis_attachrelation (attarelaid_int numeric, sysfrom_int numeric, sourceitemid_vchr varchar(30), sourceextensionid_vchr varchar(30), orderdicid_chr varchar(30),
+  apply_unit_id_chr varchar(30), application_id_chr varchar(30), emergency_int numeric, chargestatus_int numeric, status_int numeric, registerid_chr varchar(30), hjalririaid_chr varchar(10));
+create sequence if not exists seq_lis_attachrelation;
+
+-- 075's 儿童死亡管理 (0627) writes its 死亡诊断 text box (clsChildDeathManage_VO.m_strDeathDiagnose) into deathdiagnose_int and reads it back as text
+alter table t_cs_childdeathmanage alter column deathdiagnose_int type varchar;

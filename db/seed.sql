@@ -2948,3 +2948,7 @@ on conflict do nothing;
 insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
 select '0000045', '0000001', '0000001', '0000045'
  where not exists (select 1 from t_sys_emprolemap m where m.empid_chr = '0000001' and m.roleid_chr = '0000045');
+
+-- Dispensing (配药) window -> issuing (发药) window of each outpatient store, which the web payment's settlement assigns (issue 38).
+insert into t_opr_medstorewinrlt (treatwinid_chr, givewinid_chr, hjalririaid_chr) select '0003', '0001', '0000001' where not exists (select 1 from t_opr_medstorewinrlt where treatwinid_chr = '0003' and hjalririaid_chr = '0000001');
+insert into t_opr_medstorewinrlt (treatwinid_chr, givewinid_chr, hjalririaid_chr) select '0004', '0002', '0000001' where not exists (select 1 from t_opr_medstorewinrlt where treatwinid_chr = '0004' and hjalririaid_chr = '0000001');

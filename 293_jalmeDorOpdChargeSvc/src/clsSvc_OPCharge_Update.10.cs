@@ -377,7 +377,7 @@ values(?,?,1,?,?,sysdate,?,?,?)";
                     strSql1 = @"insert into t_web_orderinfo(id_vchr,phone_vchr,virtualpersonalid_vchr,userid_vchr,orderno_vchr,
 buytime_dat,paytime_dat,title_vchr,paymoney_dec,hjalririaid_vchr,paystatus_int,pointsum_int,pointmoney_dec,couponlist_vchr,
 couponmoney_dec,usermoneylist_vchr,usermoneymny_dec,type_int,totalmoney_dec,discountmoney_dec,outpatientrecipelist_vchr,chargepoint_dec,invoiceno_vchr)
-values(seq_orderinfo.nextval,?,?,?,?,sysdate,sysdate,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+values(seq_orderinfo.nextval,?,?,?,?,sysdate,sysdate,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                     DataRow objRow = p_dtOrderInfo.Rows[0];
                     objHRPSvc.CreateDatabaseParameter(20, ref p_objParam);
                     p_objParam[0].Value = objRow["phone"];

@@ -929,6 +929,28 @@ namespace jalmeDor.Tests
         }
 
         /// <summary>A one-stage pathway of its own with one patient (register "CV" + pathway id) in it.</summary>
+        [Fact]
+        public void PathwayDischargeReportListsThePeriodsPatientStillOnThePathway()
+        {
+            // 088's 临床路径出院情况统计 (row 1483): a patient who entered the pathway in the period is listed with it, neither dropped out nor finished.
+            s_mthLoginAsAdmin();
+            string strName = "CO" + DateTime.Now.Ticks % 10000000000;
+            string strCpId = s_strPathwayWithPatient(strName);
+            try
+            {
+                System.Data.DataTable dtReport;
+                string strDay = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRptSupported_Svc>().m_lngGetCpOutInfoData(strDay + " 00:00:00", strDay + " 23:59:59", strCpId, out dtReport, "0000001") > 0);
+                System.Data.DataRow dr = dtReport.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(strName, dr["cpname_vchr"].ToString());
+                Assert.Equal("否", dr["dropout"].ToString());
+                Assert.Equal("否", dr["finished"].ToString());
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
         private static string s_strPathwayWithPatient(string p_strName)
         {
             string strCpId = string.Empty;
@@ -1179,6 +1201,35 @@ namespace jalmeDor.Tests
             objSvc.m_lngGetTransferDiagnosisInRecords(null, strResident, out objListArr);
             Assert.True(objListArr == null || objListArr.Length == 0);
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_transferdiagnosis_in where inhabitantcode_chr = ?", strResident);
+        }
+        [Fact]
+        public void ChildDeathCardIsSavedReadBackForTheChildAndVoided()
+        {
+            // 075's 儿童死亡管理 (row 0627): the chosen child's death card (死亡日期 required by the page) is saved through 076, read back for him and voided by 删除.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsChildDeathManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsChildDeathManageServ>();
+            string strChild = "C" + DateTime.Now.Ticks % 100000000;
+            long lngSeqId;
+            Assert.True(objSvc.m_lngAddDeathRecordCS(null, new clsChildDeathManage_VO
+            {
+                m_strInhabitantCode = strChild, m_strChildCode = "", m_strFatherName = "ZhaoLiu", m_strMotherName = "QianQi", m_dtmDeathDate = new DateTime(2026, 12, 10),
+                m_strDeathDiagnose = "Pneumonia", m_strReportMan = "0000001", m_strTJDXCounty_vchr = "", m_strTJDXTown_vchr = "", m_strISGZHK_CHR = "1", m_strHKCounty_vchr = "",
+                m_strHKTown_vchr = "", m_strHKVillage_vchr = "", m_strDiereasoninfergist_vchr = "", m_strFillcard_vchr = "", m_strBirthweight_chr = "", m_strAgeAtDeath_vchr = "", m_strNoDocOtherReason_vchr = ""
+            }, out lngSeqId) > 0);
+            try
+            {
+                clsChildDeathManage_VO objRead;
+                Assert.True(objSvc.m_lngGetChildrenDeathInfo(null, strChild, out objRead) > 0);
+                Assert.Equal(new DateTime(2026, 12, 10), objRead.m_dtmDeathDate);
+                Assert.Equal("Pneumonia", objRead.m_strDeathDiagnose);
+                Assert.True(objSvc.m_lngDeleteDeathRecord(null, strChild) > 0);
+                objSvc.m_lngGetChildrenDeathInfo(null, strChild, out objRead);
+                Assert.True(objRead == null || objRead.m_dtmDeathDate == DateTime.MinValue);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_childdeathmanage where inhabitantcode_chr = ?", strChild);
+            }
         }
         [Fact]
         public void ChildsBirthRecordIsSavedForTheChildAndReadBackUntilDeleted()

@@ -1399,5 +1399,114 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
             }
         }
+
+        [Fact]
+        public void ARecipeSentByTheDoctorIsPaidOnTheSiteByThePrepaidCardAndSettledOnce()
+        {
+            // Pay/AjaxPayForPayment (flag card): the doctor's unpaid recipe (status 4, its lines in the t_tmp_ tables) is priced,
+            // the pay password opens the card, and the settlement (293's m_lngReckoning_NEW_WebAPP through the web service)
+            // charges the recipe, takes the card's balance and records the order paid; the paid recipe is then no longer offered, and
+            // the visit record lists it among the paid ones.
+            string strKey = "WR" + DateTime.Now.Ticks.ToString().Substring(8, 8);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, paytypeid_chr) values (?, '0000001', '网上缴费', '男', '0001')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, virtualpersonalid_vchr, name_vchr, paypwd_vchr)
+                values (?, ?, '0000001', ?, '网上缴费', '2251022057731868917119086224872421513662')", strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_usermoney (id_vchr, userid_vchr, virtualpersonalid_vchr, hjalririaid_vchr, denomination_dec, remainder_dec, status_int)
+                values (?, ?, ?, '0000001', 50, 50, 1)", strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipe (outpatrecipeid_chr, hjalririaid_chr, patientid_chr, diagdr_chr, diagdept_chr, paytypeid_chr,
+                pstauts_int, recipeflag_int, type_int, createtype_int, createdate_dat, recorddate_dat) values (?, '0000001', ?, '0000001', '0000201', '0001', 4, 0, 1, 0, sysdate, sysdate)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_tmp_outpatientpwmrecipede (outpatrecipeid_chr, hjalririaid_chr, itemid_chr, unitid_chr, tolqty_dec, unitprice_mny, tolprice_mny,
+                rowno_chr, rowno_vchr2, qty_dec, days_int, itemname_vchr, itemspec_vchr, discount_dec, execdeptid_chr, execdeptname_vchr, billrowno_int, unittype_int, medstoreid_chr)
+                values (?, '0000001', '0000101', '粒', 24, 0.5, 12, '1', '1', 1, 3, '阿莫西林胶囊', '0.25g*24粒', 100, '0000431', '门诊西药房', 1, 0, '0043')", strKey);
+            decimal decLot = 380000000 + decimal.Parse(strKey.Substring(4));
+            clsParameterSqlTool.s_lngExecute(@"insert into t_ds_storage_detail select (jsonb_populate_record(null::t_ds_storage_detail, to_jsonb(d) ||
+                jsonb_build_object('seriesid_int', ?::numeric, 'drugstoreid_chr', '0000431', 'lotno_vchr', ?::text))).* from t_ds_storage_detail d where d.seriesid_int = 101", decLot, strKey);
+            try
+            {
+                WcfBiz.clsCtl_VirtualPatient objVP = new WcfBiz.clsCtl_VirtualPatient(strKey);
+                int intPoints, intItems; decimal decPointMoney, decCouponMoney, decPay, decTotal, decDiscount, decEarned, decBalance;
+                Assert.Equal(1, objVP.m_lngCalPayMoneyMergeRecipe(strKey, "0000001", strKey, "", false, out intPoints, out decPointMoney, out decCouponMoney, out decPay, out decTotal,
+                    out decDiscount, out decEarned, out intItems));
+                Assert.Equal("12 1", decPay.ToString("0") + " " + intItems);
+                Assert.False(objVP.m_blnCheckMoneyCardPwd("0000001", strKey + "-" + strKey + "-000000", out decBalance));
+                Assert.True(objVP.m_blnCheckMoneyCardPwd("0000001", strKey + "-" + strKey + "-123456", out decBalance));
+                string strMsg;
+                Assert.True(objVP.m_lngMergeRecipeCharge(strKey, "0000001", strKey, decTotal.ToString(), "0", "0", "6", "", 0, 0, 0, strKey + "-" + strKey, decPay, decDiscount, strKey,
+                    out strMsg, decEarned, true, "", "") > 0, strMsg);
+                DataTable dtbResult;
+                clsParameterSqlTool.s_lngQuery(@"select r.pstauts_int, (select count(1) from t_opr_charge c where c.patientid_chr = r.patientid_chr) as charges,
+                    (select o.paystatus_int from t_web_orderinfo o where o.orderno_vchr = ?) as paystatus, (select u.denomination_dec from t_web_usermoney u where u.id_vchr = ?) as balance
+                    from t_opr_outpatientrecipe r where r.outpatrecipeid_chr = ?", out dtbResult, strKey, strKey, strKey);
+                DataRow dr = dtbResult.Rows[0];
+                Assert.Equal("2 1 2 38", string.Join(" ", dr["pstauts_int"], dr["charges"], dr["paystatus"], Convert.ToDecimal(dr["balance"]).ToString("0")));
+                Assert.Equal(-3, objVP.m_lngCalPayMoneyMergeRecipe(strKey, "0000001", strKey, "", false, out intPoints, out decPointMoney, out decCouponMoney, out decPay, out decTotal,
+                    out decDiscount, out decEarned, out intItems));
+                // Record/AjaxLoadRecipesInfo: the paid recipe's lines, priced as they were charged.
+                DataTable dtbPaid = objVP.m_mthFillDataByPayedRecipeID(strKey, "0000001");
+                Assert.Equal("阿莫西林胶囊 12", string.Join(";", dtbPaid.Rows.Cast<DataRow>().Select(x => x["name"] + " " + Convert.ToDecimal(x["discount"]).ToString("0"))));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ds_storage_detail where lotno_vchr = ? and drugstoreid_chr = '0000431'", strKey);
+                s_mthRemoveWebCharge(strKey);
+            }
+        }
+
+        [Fact]
+        public void TheWebSettlerIsSetToTheHolderOfARoleAndKeptWhenNobodyHoldsIt()
+        {
+            // clsCtl_VirtualPatient.m_lngSetEmpIDFromRole: the web settler (the employee that web registrations and payments are
+            // settled under) becomes the holder of the named role; a role that nobody holds leaves it as it was.
+            string strKey = "SR" + DateTime.Now.Ticks.ToString().Substring(10, 6);
+            string strWebEmp;
+            WcfBiz.clsCtl_VirtualPatient objVP = new WcfBiz.clsCtl_VirtualPatient(strKey);
+            objVP.m_lngGetWebEmployee("0000001", out strWebEmp);
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_role (roleid_chr, hjalririaid_chr, name_vchr) values (?, '0000001', ?)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_emprolemap (mapid_chr, empid_chr, roleid_chr, hjalririaid_chr) values (?, ?, ?, '0000001')", strKey, strKey, strKey);
+            try
+            {
+                string strEmp;
+                Assert.Equal(0, objVP.m_lngSetEmpIDFromRole(strKey + "X", "0000001"));
+                objVP.m_lngGetWebEmployee("0000001", out strEmp);
+                Assert.Equal(strWebEmp, strEmp);
+                Assert.True(objVP.m_lngSetEmpIDFromRole(strKey, "0000001") > 0);
+                objVP.m_lngGetWebEmployee("0000001", out strEmp);
+                Assert.Equal(strKey, strEmp);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("update t_sys_config set value_vchr = ? where type_vchr = 'WEB' and code_vchr = 'EMPID' and hjalririaid_chr = '0000001'", strWebEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_emprolemap where roleid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_sys_role where roleid_chr = ?", strKey);
+            }
+        }
+
+        /// <summary>Removes a web-paid recipe's patient, card, account rows and what its settlement wrote (keyed by the patient and recipe).</summary>
+        private static void s_mthRemoveWebCharge(string p_strKey)
+        {
+            foreach (string strTable in new string[] { "t_opr_outpatientrecipeinvde", "t_opr_outpatientrecipesumde" })
+            {
+                clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where invoiceno_vchr in (select invoiceno_vchr from t_opr_outpatientrecipeinv where patientid_chr = ?)", p_strKey);
+            }
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_payment where chargeno_vchr in (select chargeno_chr from t_opr_charge where patientid_chr = ?)", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_chargedefinv where chargeno_chr in (select chargeno_chr from t_opr_charge where patientid_chr = ?)", p_strKey);
+            foreach (string strTable in new string[] { "t_opr_reciperelation", "t_opr_medrecipesend", "t_opr_oprecipeitemde", "t_opr_recipededuct" })
+            {
+                clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where outpatrecipeid_chr = ?", p_strKey);
+            }
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_recipesend where patientid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where patientid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_charge where patientid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_tmp_outpatientpwmrecipede where outpatrecipeid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientpwmrecipede where outpatrecipeid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_web_oprrefund where userid_vchr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_web_usermoney where id_vchr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", p_strKey);
+            clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", p_strKey);
+        }
     }
 }

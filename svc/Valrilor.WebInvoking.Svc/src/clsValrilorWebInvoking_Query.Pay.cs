@@ -286,5 +286,29 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
                                  where t.orderno_vchr = ? and t.hjalririaid_vchr = ?",
                 out p_dtResult, p_strOrderNo, p_strHjalririaId);
         }
+
+        /// <summary>
+        /// 已缴处方的收费信息（病人、身份、医生职称、挂号、处方类型……），与门诊收费核对待缴处方时所取的相同，但不论处方状态；有表即为 true
+        /// </summary>
+        [AutoComplete]
+        public bool m_blnGetPayedRecipeInfo(System.Collections.ArrayList OutPatientRecipe_VOArr, string p_strHjalririaID, out DataTable dtbResult)
+        {
+            bool blnSeveralTimes;
+            new jalmeDor.Opd.Charge.Svc.clsSvc_OPCharge_Query().m_blnVerifyRecipeStatus(OutPatientRecipe_VOArr, p_strHjalririaID, out dtbResult, out blnSeveralTimes);
+            return dtbResult != null;
+        }
+
+        /// <summary>
+        /// 已缴（状态 2）处方的主记录，含开方方式 createtype_int（0 医生开方）
+        /// </summary>
+        [AutoComplete]
+        public long m_lngFindPayedRecipeByRecNo(string p_strHjalririaId, string p_strRecipeNo, out DataTable p_dtbResult)
+        {
+            return m_lngQuery(@"select a.outpatrecipeid_chr, a.patientid_chr, a.createdate_dat, a.registerid_chr, a.diagdr_chr, a.diagdept_chr, a.pstauts_int,
+                                       a.recipeflag_int, a.paytypeid_chr, a.type_int, a.createtype_int, a.greenflag_int
+                                  from t_opr_outpatientrecipe a
+                                 where a.hjalririaid_chr = ? and a.outpatrecipeid_chr = ? and a.pstauts_int = 2",
+                out p_dtbResult, p_strHjalririaId, p_strRecipeNo);
+        }
     }
 }

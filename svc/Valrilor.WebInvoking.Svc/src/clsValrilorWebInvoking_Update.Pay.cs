@@ -146,6 +146,22 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
+        /// 网上专属收费员（t_sys_config WEB / EMPID，网上挂号与缴费的结账人）设为持有该角色（按角色名）的员工；无人持有时不改，返回 0
+        /// </summary>
+        [AutoComplete]
+        public long m_lngSetEmpIDFromRole(string p_strRoleName, string p_strHjalririaID)
+        {
+            string strEmpID;
+            long lngRes = new clsValrilorWebInvoking_Query().m_lngGetEmpIDByRole(p_strRoleName, out strEmpID, p_strHjalririaID);
+            if (lngRes <= 0 || strEmpID == "")
+            {
+                return 0;
+            }
+            return clsParameterSqlTool.s_lngExecute("update t_sys_config set value_vchr = ? where type_vchr = 'WEB' and code_vchr = 'EMPID' and hjalririaid_chr = ?",
+                strEmpID, p_strHjalririaID);
+        }
+
+        /// <summary>
         /// 网上处方缴费的结算（卡付或微信付后）：门诊收费的结算（处方、发票、支付、扣减、检验检查申请）连同网上的部分（优惠券、充值卡余额、点数、订单）交给门诊收费的中间件
         /// </summary>
         [AutoComplete]
