@@ -1250,6 +1250,35 @@ namespace jalmeDor.Tests
             Assert.True(objSvc.m_lngDeleteChildBirthInfo(null, lngSeqId, strChild) > 0);
         }
         [Fact]
+        public void NewbornHomeVisitIsSavedForTheChildAndReadBackWithItsDates()
+        {
+            // 075's 新生儿家庭访视 (row 0629), page 新生儿家庭访视记录: the chosen child's visit (parents' phones, weight, 记录时间) is saved through 076 and listed for him.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsNewbornHomeVisitRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsNewbornHomeVisitRecordServ>();
+            string strChild = "V" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                long lngSeqId;
+                Assert.True(objSvc.m_lngInsertNewbornHomeVisitRecord(null, new clsNewbornHomeVisitRecord_VO
+                {
+                    m_strInhabitantCode_chr = strChild, m_intSTATUS_INT = 1, m_strFATHERPHONE_VCHR = "13800000001", m_strMOTHERPHONE_VCHR = "13800000002",
+                    m_strNEWBORNWEIGHT_VCHR = "3200", m_strGUIDE_CHR = "10000", m_dtmRECORDDATE_DAT = new DateTime(2026, 12, 15), m_dtmNEXTDATE_DAT = DateTime.MinValue,
+                    m_strRECORDDOCNAME_VCHR = "系统管理员", m_strEntryPersonName_vchr = "系统管理员"
+                }, out lngSeqId, null, null, false, false, false, null) > 0);
+                clsNewbornHomeVisitRecord_VO[] objRead;
+                Assert.True(objSvc.m_lngGetNewbornHomeVisitRecord(null, strChild, out objRead) > 0);
+                Assert.Single(objRead);
+                Assert.Equal(lngSeqId, objRead[0].m_lngSEQID);
+                Assert.Equal("13800000002", objRead[0].m_strMOTHERPHONE_VCHR);
+                Assert.Equal("3200", objRead[0].m_strNEWBORNWEIGHT_VCHR);
+                Assert.Equal(new DateTime(2026, 12, 15), objRead[0].m_dtmRECORDDATE_DAT);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_newbornhomevisitrecord where inhabitantcode_chr = ?", strChild);
+            }
+        }
+        [Fact]
         public void InfectionCardIsSubmittedThenListedAndReadBackByItsId()
         {
             // 099's 传染病报告卡 (row 1453): a submitted card is listed among the day's cards under the patient's name and read back by its id for 保存修改.

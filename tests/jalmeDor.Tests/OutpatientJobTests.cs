@@ -839,10 +839,11 @@ namespace jalmeDor.Tests
                     frmReport.Controls.OfType<System.Windows.Forms.TextBox>().Single(t => t.GetType() == typeof(System.Windows.Forms.TextBox)).Text = "退药" + strKey.Substring(6);
                     ((jalmeDor.Opd.Pharmacy.Gui.clsCtl_Report_RecedeDrugDetail)frmReport.objController).m_mthFindRecedeDrugDetail();
                     Sybase.DataWindow.DataWindowControl dwReport = frmReport.Controls.OfType<Sybase.DataWindow.DataWindowControl>().Single();
-                    Assert.Equal(1, dwReport.RowCount);
-                    Assert.Equal("阿莫西林胶囊", dwReport.GetItemString(1, "itemname"));
-                    Assert.Equal(strKey, dwReport.GetItemString(1, "patientcardid"));
-                    Assert.Equal("1.50", dwReport.GetItemString(1, "tolprice_mny"));
+                    // the patient's rows by his card (a patient id that another test's card also names would add its rows)
+                    int[] arrRows = Enumerable.Range(1, dwReport.RowCount).Where(i => dwReport.GetItemString(i, "patientcardid") == strKey).ToArray();
+                    Assert.Single(arrRows);
+                    Assert.Equal("阿莫西林胶囊", dwReport.GetItemString(arrRows[0], "itemname"));
+                    Assert.Equal("1.50", dwReport.GetItemString(arrRows[0], "tolprice_mny"));
                 }
             }
             finally

@@ -563,6 +563,41 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void ABoughtCardIsRecordedOnceWhenWeChatPayNotifiesItsOrderPaidAndItsNoticeReadsItBack()
+        {
+            // Pay/ResultNotify, a paid type-2 order: the order is marked paid, the card it bought is charged to its patient and counted in the
+            // account's total, and the notice reads them back; a second notice of the same order records nothing (below 1).
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            string strVpId = "9" + strKey.Substring(3);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault)
+                values (?, ?, '0000001', '买卡人', ?, 1)", strKey, strKey, strVpId);
+            try
+            {
+                WcfBiz.clsCtl_Recharge objRecharge = new WcfBiz.clsCtl_Recharge(strKey);
+                objRecharge.m_lngSaveMoneyCardOrder(strVpId, "M0001", "0000001", strKey);
+                Assert.True(objRecharge.m_lngUpdateMoneyCardOrder(strKey, strVpId, "0000001", "M0001", 2, "TX" + strKey, strKey + "-0000001", "100.00", "OPENID") > 0);
+                Assert.True(objRecharge.m_lngUpdateMoneyCardOrder(strKey, strVpId, "0000001", "M0001", 2, "TX" + strKey, strKey + "-0000001", "100.00", "OPENID") < 1);
+                DataTable dtbBill = null;
+                new WcfBiz.clsCtl_Common("").m_lngGetBuyCardInfo(strKey, "0000001", ref dtbBill);
+                DataRow drBill = dtbBill.Rows.Cast<DataRow>().Single();
+                Assert.Equal(strKey + " 买卡人 100.00 100.00", drBill["usermoneyid_vchr"] + " " + drBill["name_vchr"] + " " + drBill["denomination_dec"] + " " + drBill["totalaccount_dec"]);
+                Assert.False(string.IsNullOrEmpty(drBill["hjalriria_name_chr"].ToString() + drBill["buytime_dat"]));
+                // Recharge/WxPayResult: the patient's balance now holds the card.
+                decimal decTotal;
+                string strName;
+                new WcfBiz.clsCtl_Personal(strKey).m_lngGetVPatientDenominationAndName(strVpId, out decTotal, out strName);
+                Assert.Equal("买卡人 100.00", strName + " " + decTotal);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_useraccount where userid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_usermoney where id_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_orderinfo where orderno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", strKey);
+            }
+        }
+
+        [Fact]
         public void ACouponIsTakenWhileInStockAndShowsAmongThePatientsCoupons()
         {
             // Coupon/AjaxLoadHjalririaCouponList, AjaxFreeGetCoupon and Personal/AjaxLoadMyCoupon: the offered coupon once taken counts as got (the page

@@ -288,6 +288,24 @@ namespace jalmeDor.Valrilor.WebInvoking.Svc
         }
 
         /// <summary>
+        /// 网上买充值卡的已付订单的通知内容：订单买到的卡（卡号即订单号）及面额、就诊人名、账户在医院的总额、购买时间、医院名
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetBuyCardInfo(string p_strOrderNo, string p_strHjalriria, out DataTable p_dtResult)
+        {
+            return m_lngQuery(@"select t.orderno_vchr, u.id_vchr as usermoneyid_vchr, u.denomination_dec, t.paytime_dat as buytime_dat, h.hjalriria_name_chr,
+                                       (select min(b.name_vchr) from t_web_userbindcard b
+                                         where b.phone_vchr = t.phone_vchr and b.virtualpersonalid_vchr = t.virtualpersonalid_vchr) as name_vchr,
+                                       a.totalaccount_dec
+                                  from t_web_orderinfo t
+                                  join t_web_usermoney u on u.id_vchr = t.orderno_vchr and u.hjalririaid_vchr = t.hjalririaid_vchr
+                                  left join t_web_useraccount a on a.userid_vchr = t.phone_vchr and a.hjalririaid_vchr = t.hjalririaid_vchr
+                                  left join t_bse_hjalririainfo h on h.hjalririaid_chr = t.hjalririaid_vchr
+                                 where t.orderno_vchr = ? and t.hjalririaid_vchr = ? and t.type_int = 2 and t.paystatus_int = 2",
+                out p_dtResult, p_strOrderNo, p_strHjalriria);
+        }
+
+        /// <summary>
         /// 已缴处方的收费信息（病人、身份、医生职称、挂号、处方类型……），与门诊收费核对待缴处方时所取的相同，但不论处方状态；有表即为 true
         /// </summary>
         [AutoComplete]
