@@ -205,7 +205,7 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
         }
 
         /// <summary>Removes a test admission (s_strAdmit) with its patient; its inpatient number stays taken.</summary>
-        private static void s_mthRemoveAdmission(string p_strRegisterID)
+        internal static void s_mthRemoveAdmission(string p_strRegisterID)
         {
             DataTable dtbRegister;
             clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_bih_register where registerid_chr = ?", out dtbRegister, p_strRegisterID);

@@ -744,19 +744,7 @@ values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 
             }
             finally
             {
-                DataTable dtbRegister;
-                clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_bih_register where registerid_chr = ?", out dtbRegister, strRegisterID);
-                foreach (string strTable in new[] { "t_opr_bih_transfer", "t_opr_bih_patientstate", "t_bse_hisemr_relation", "t_opr_bih_patientnurse", "t_opr_bih_prepay", "t_opr_bih_registerdetail", "t_opr_bih_register" })
-                {
-                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strRegisterID);
-                }
-                foreach (DataRow drRegister in dtbRegister.Rows)
-                {
-                    foreach (string strTable in new[] { "t_bse_patientcard", "t_bse_patientidentityno", "t_bse_patient" })
-                    {
-                        clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where patientid_chr = ?", drRegister["patientid_chr"].ToString());
-                    }
-                }
+                InpatientBaseJobTests.s_mthRemoveAdmission(strRegisterID);
             }
         }
     }
