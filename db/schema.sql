@@ -10973,3 +10973,25 @@ create sequence if not exists seq_lis_attachrelation;
 
 -- 075's 儿童死亡管理 (0627) writes its 死亡诊断 text box (clsChildDeathManage_VO.m_strDeathDiagnose) into deathdiagnose_int and reads it back as text
 alter table t_cs_childdeathmanage alter column deathdiagnose_int type varchar;
+
+
+-- 配置费汇总查询 (241 frmConfigureChargeQuery, row 1610; svc/Ipd.Piws.Svc): the infusion bags (瓶签) of the dispensing centre, one row a bag with its
+-- patient's register, ward, batch (0-9 批) and state (0 已配, 1 已退); no file names the original table.
+create table if not exists t_bih_bottlemark (bottlemarkid_chr varchar(20) not null, registerid_chr varchar(20), areaid_chr varchar(20), lotno_int numeric(2,0) default 0,
+  status_int numeric(1,0) default 0, create_dat timestamp(0), hjalririaid_chr varchar(10) not null, primary key (bottlemarkid_chr, hjalririaid_chr));
+
+
+-- 门诊挂号 numbers its registrations from SEQ_REGISTERNO (309 clsRegisterSvc, clsRegisterDDLSvc.m_lngGetResgiterID)
+create sequence if not exists seq_registerno;
+-- the outpatient charge's and the doctor's lot queries (293, 265) read these columns of the pharmacy's lots
+alter table t_ds_storage_detail add column if not exists instoragedate_dat timestamp, add column if not exists dsinstoragedate_dat timestamp,
+  add column if not exists storagerackid_chr varchar(20), add column if not exists instoreid_vchr varchar(30);
+-- the imaging requests' study list, which charging (293, 226) and registration (309) mark as charged or refunded
+create table if not exists t_patientandstudyinfo (checkapply_vchr varchar(30), hjalririaid_chr varchar(10), patientid varchar(20), patientnamechinese varchar(100),
+  patientsex varchar(10), patientage varchar(20), ageunit varchar(10), appliephysician varchar(50), appliedepartment varchar(100), studybodypart varchar(200),
+  clinicdiagnose varchar(500), clinicsymptom varchar(500), studyrequesmemo varchar(500), studypatientin varchar(30), studypatientbed varchar(20),
+  payquantity numeric(10,2), telephone varchar(50), othercontact varchar(100), studypatientout varchar(30), idchina varchar(30), charged numeric(2,0) default 0,
+  applydate_dat timestamp, chargedatetime timestamp, studystate numeric(2,0) default 0, status_int numeric(2,0) default 0);
+-- the web account's refunds and card payments (293 web settlement and refund, 291 充值卡 report)
+create table if not exists t_web_oprrefund (id_vchr varchar(50), userid_vchr varchar(50), amount_dec numeric(18,2), consumptiontype varchar(20),
+  record_dat timestamp, hjalririaid_vchr varchar(10), operid_vchr varchar(20), chargeno_chr varchar(30));

@@ -2952,3 +2952,147 @@ select '0000045', '0000001', '0000001', '0000045'
 -- Dispensing (配药) window -> issuing (发药) window of each outpatient store, which the web payment's settlement assigns (issue 38).
 insert into t_opr_medstorewinrlt (treatwinid_chr, givewinid_chr, hjalririaid_chr) select '0003', '0001', '0000001' where not exists (select 1 from t_opr_medstorewinrlt where treatwinid_chr = '0003' and hjalririaid_chr = '0000001');
 insert into t_opr_medstorewinrlt (treatwinid_chr, givewinid_chr, hjalririaid_chr) select '0004', '0002', '0000001' where not exists (select 1 from t_opr_medstorewinrlt where treatwinid_chr = '0004' and hjalririaid_chr = '0000001');
+
+-- menu: 电子病历: 住院病案首页 (110 frmInHjalririaMainRecord_2012New, the _sz version's first page under the name the program opens).
+-- The class name also enables the 住院病案首页 button of the navigation screens (044 frmNavegate / frmEditorNavegate map it).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1537', '0000001', '住院病案首页', 'Emr.Doctor.FirstPage.Gui.dll', 'jalmeDor.Emr.Doctor.FirstPage.Gui.frmInHjalririaMainRecord_2012New', 'Show', 0, 0, 1, 37, 1, '1500', 0, '住院病人的病案首页：填写、保存、读回、打印')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1537', '0000001')
+on conflict do nothing;
+
+
+-- the ward's execution sheets (234 rows 1731-1740, 235 row 1714) list executions by the order's usage: a new installation's ward needs
+-- an infusion (静脉滴注) and an injection (肌肉注射) medicine beside the oral amoxicillin, ordered from the ward pharmacy (store 0003)
+insert into t_bse_medicine (medicineid_chr, hjalririaid_chr, medicinename_vchr, medspec_vchr, dosage_dec, dosageunit_chr, ipunit_chr, opunit_chr, packqty_dec, ipchargeflg_int, usageid_chr, pycode_chr, medicinetypeid_chr, ifstop_int)
+values ('0000105', '0000001', '氯化钠注射液', '0.9% 250ml', 250, 'ml', '瓶', '瓶', 1, 0, '0002', 'LHNZSY', '1', 0),
+       ('0000106', '0000001', '维生素B1注射液', '2ml:100mg*10支', 100, 'mg', '支', '盒', 10, 0, '0004', 'WSSB1ZSY', '1', 0)
+on conflict do nothing;
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrcid_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, packqty_dec, dosage_dec, dosageunit_chr, ipchargeflg_int, ifstop_int, itempycode_chr, usageid_chr, freqid_chr)
+values ('0000105', '0000001', '氯化钠注射液', '105', '0000105', 1, '0.9% 250ml', '瓶', '瓶', 3.5, 1, 250, 'ml', 0, 0, 'LHNZSY', '0002', '0001'),
+       ('0000106', '0000001', '维生素B1注射液', '106', '0000106', 1, '2ml:100mg*10支', '支', '支', 0.8, 10, 100, 'mg', 0, 0, 'WSSB1ZSY', '0004', '0001')
+on conflict do nothing;
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
+values ('0000105', '0000001', '氯化钠注射液', '105', 'LHNZSY', '0000001', '0000105', 1, 0),
+       ('0000106', '0000001', '维生素B1注射液', '106', 'WSSB1ZSY', '0000001', '0000106', 1, 0)
+on conflict do nothing;
+insert into t_bse_bih_orderdic_execdept (hjalririaid_chr, orderdicid_chr, execdeptid_chr, flag_int)
+select '0000001', d.id, '0000103', 0 from (values ('0000105'), ('0000106')) d(id)
+ where not exists (select 1 from t_bse_bih_orderdic_execdept where orderdicid_chr = d.id and hjalririaid_chr = '0000001');
+insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, ipavailablegross_num, canprovide_int, status,
+    iprealgross_int, oprealgross_int, opavailablegross_num, packqty_dec, ipunit_chr, opunit_chr, medicinename_vchr, medspec_vchr)
+values (105, '0000001', '0000103', '0000105', 500, 1, 1, 500, 500, 500, 1, '瓶', '瓶', '氯化钠注射液', '0.9% 250ml'),
+       (106, '0000001', '0000103', '0000106', 500, 1, 1, 500, 50, 50, 10, '支', '盒', '维生素B1注射液', '2ml:100mg*10支')
+on conflict do nothing;
+
+-- 医嘱执行 (233 frmOrderExecute, the home navigation's 医嘱执行 button): the nurse lists a ward's checked orders and executes the ticked
+-- ones. Its load reads setting 1077 (1: medicine stock is checked before execution; unset it warns at every opening).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1764', '0000001', '医嘱执行', 'Ipd.Nurse.Gui.dll', 'jalmeDor.Ipd.Nurse.Gui.frmOrderExecute', 'Show', 0, 0, 1, 64, 1, '1700', 0, '护士执行病区已审核的医嘱并记费')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1764', '0000001')
+on conflict do nothing;
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1077', '0000001', 1) on conflict do nothing;
+
+-- menu: 电子病历: 044's navigation map enables a button only for a module row that names its class (frmNavegate / frmEditorNavegate
+-- dictionaries). 书写病历 (frmEditorNavegate) swaps the home panel for the EMR panel; from the menu it opens the EMR navigation page.
+-- 病历质控查询 (116 frmQualityControl, host of the WPF frmQualityControlWpf), 病历锁定 (116 frmEmrLock) and 病历三级审核操作
+-- (105 frmReviewCaseList) are the panel's buttons whose screens were in no file.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1523', '0000001', '书写病历', 'Base.MainForm.dll', 'jalmeDor.Base.MainForm.frmEditorNavegate', 'Show', 0, 0, 1, 23, 1, '1500', 0, '电子病历导航图'),
+    ('1524', '0000001', '病历质控查询', 'Emr.EditorTool.dll', 'Emr.Editor.frmQualityControl', 'm_mthShow', 0, 0, 1, 24, 1, '1500', 0, '病历关系、时限、文书医嘱质控查询'),
+    ('1525', '0000001', '病历锁定', 'Emr.EditorTool.dll', 'Emr.Editor.frmEmrLock', 'm_mthShow', 0, 0, 1, 25, 1, '1500', 0, '锁定病历的临时/永久解锁, 解锁申请的处理'),
+    ('1526', '0000001', '病历三级审核操作', 'Emr.CheckRoom.Gui.dll', 'Emr.CheckRoom.Gui.frmReviewCaseList', 'm_mthShow', 0, 0, 1, 26, 1, '1500', 0, '审核组待审核病历的通过与退回')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1523', '0000001'), ('0000001', '1524', '0000001'), ('0000001', '1525', '0000001'), ('0000001', '1526', '0000001')
+on conflict do nothing;
+
+-- 医嘱执行 (1764): the execution reads parameter 3056 (the central pharmacy's and the infusion centre's service hours,
+-- "dept*start*end@dept*start*end"); '**@**' is the value the code takes for none, an unset one refuses every execution.
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int) values ('3056', '0000001', '**@**', 1) on conflict do nothing;
+
+-- 医嘱执行 (1764): setting 1047 = 1 shows the orders' tick column, 全选 and 执行勾选, so the nurse executes only the orders she ticks
+-- (with 0 every listed order of the ward is executed).
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1047', '0000001', 1) on conflict do nothing;
+
+
+-- 确认收费单 (235 row 1717) lists the charges that wait for the ward nurse's confirmation: a new installation's treatment order item
+-- 静脉输液 (治疗, 5.00 a time) carries the infusion set 一次性输液器 (2.00) as an attached charge whose 确认生效 flag is on
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, ipchargeflg_int, ifstop_int, itempycode_chr)
+values ('0000107', '0000001', '静脉输液', '107', 0, '', '次', '次', 5, 0, 0, 'JMSY'),
+       ('0000108', '0000001', '一次性输液器', '108', 0, '', '套', '套', 2, 0, 0, 'YCXSYQ')
+on conflict do nothing;
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int)
+values ('0000107', '0000001', '静脉输液', '107', 'JMSY', '0000005', '0000107', 1, 0) on conflict do nothing;
+insert into t_aid_bih_orderdic_charge (ocmapid_chr, hjalririaid_chr, orderdicid_chr, itemid_chr, qty_int, type_int, usescope_int, inureflag_int, deleted_int)
+values ('0000107', '0000001', '0000107', '0000108', 1, 1, 0, 1, 0) on conflict do nothing;
+
+
+-- 静脉输液's own charge (静脉输液, 0000107) is kept in the order dictionary's charge list with its 确认生效 flag on: its execution waits
+-- for the nurse's fee confirmation (确认收费单, row 1717)
+insert into t_aid_bih_orderdic_charge (ocmapid_chr, hjalririaid_chr, orderdicid_chr, itemid_chr, qty_int, type_int, usescope_int, inureflag_int, deleted_int)
+values ('0000109', '0000001', '0000107', '0000107', 1, 0, 0, 1, 0) on conflict do nothing;
+
+-- menu: 电子病历: 病区病历进程图 (116 frmTimeLine, a plain view over clsTimeLineDomain; the navigation's button btnBQBLJC names the class).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1527', '0000001', '病区病历进程图', 'Emr.EditorTool.dll', 'Emr.Editor.frmTimeLine', 'm_mthShow', 0, 0, 1, 27, 1, '1500', 0, '科室在床病人时限病历的完成情况')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values
+    ('0000001', '1527', '0000001')
+on conflict do nothing;
+
+-- The administrator works in the inpatient department 内科 (0000101) too: the EMR screens that list a doctor's inpatient departments
+-- (病区病历进程图, 病历质控查询, 病历锁定: clsTimeLineDomain / clsEmrLockDomain m_lngGetDeptByEmp, departments of attribute 0000002) offer it.
+insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_dept_int, default_inpatient_dept_int, default_nursing_unit_int)
+values ('0000001', '0000101', '0000001', 0, 0, 0)
+on conflict do nothing;
+
+
+-- setting 1103 = 1: an order's creating department (t_opr_bih_order.createareaid_chr) is the patient's department (医嘱录入 228); the ward's
+-- bottle labels and sheets (234 滴注贴瓶单 row 1731, 235's execution reads) list only orders created by the patient's department
+insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('1103', '0000001', 1) on conflict do nothing;
+
+
+-- 病区饮食单 (234 row 1737) lists the day's executions of the diet category (膳食, t_bse_bih_specordercate.eatdiccate): a new installation's
+-- diet order item 普食 (no charge)
+insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, status_int, deleted_int)
+values ('0000110', '0000001', '普食', '110', 'PS', '0000004', 1, 0) on conflict do nothing;
+
+-- 费用查询 (222 frmQueryCharge, from 临床路径管理's bed 02 李四): 李四 pays as 自费, the 自费 rows of the items given him, and two of his charges
+update t_opr_bih_register set paytypeid_chr = '0001' where registerid_chr = '000000000351' and hjalririaid_chr = '0000001' and paytypeid_chr is null;
+insert into t_aid_inschargeitem (copayid_chr, itemid_chr, hjalririaid_chr, precent_dec) values ('0001', '0000105', '0000001', 100), ('0001', '0000106', '0000001', 100) on conflict do nothing;
+insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, chargeitemid_chr, chargeitemname_chr,
+    unit_vchr, unitprice_dec, amount_dec, discount_dec, ismepay_int, createtype_int, creator_chr, create_dat, status_int, pstatus_int, curareaid_chr,
+    totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag)
+select v.id, '0000001', '0000000351', '000000000351', '0000102', '0000102', v.item, v.name, '瓶', v.price, v.amount, 100, 0, 1, '0000001',
+       v.dat, 1, 1, '0000102', v.price * v.amount, v.dat, 1, 0
+  from (values ('000000000000000351', '0000105', '氯化钠注射液', 3.5, 2, timestamp '2020-01-02 10:00:00'),
+               ('000000000000000352', '0000106', '维生素B1注射液', 0.8, 3, timestamp '2020-01-03 10:00:00')) v(id, item, name, price, amount, dat)
+ where not exists (select 1 from t_opr_bih_patientcharge p where p.pchargeid_chr = v.id and p.hjalririaid_chr = '0000001');
+
+
+-- 自定义表单's 同步字段 (331 frmSetSyncField) offers the system forms with their template-linked controls: the operation notice's remark,
+-- as its template above links it (frmAneViewBase records the form's linked controls again when they are saved from the form)
+insert into gui_control (control_id, form_id, control_desc, order_no, hjalririaid_chr)
+select 'm_txtRemark', 'frmOperationNotification', '备注', 0, '0000001'
+ where not exists (select 1 from gui_control where form_id = 'frmOperationNotification' and control_id = 'm_txtRemark' and hjalririaid_chr = '0000001');

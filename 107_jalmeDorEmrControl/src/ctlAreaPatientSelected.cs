@@ -70,7 +70,7 @@ namespace jalmeDor.Emr.Control
             this.m_NewArea.m_strDEPTNAME_VCHR = p_objNewBed.m_strAREANAME_VCHR;
             if (this.m_NewBed.m_enmBedState == enmBedState.有患者)
             {
-                if (this.m_NewBed.m_objInbedPatient.m_arlSessionInfo != null)
+                if (this.m_NewBed.m_objInbedPatient.m_arlSessionInfo != null && this.m_NewBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
                 {
                     // For an occupied bed with session data, the area comes from the first session
                     // entry rather than from the bed's own area fields.

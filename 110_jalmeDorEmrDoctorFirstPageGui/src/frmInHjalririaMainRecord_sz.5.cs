@@ -62,7 +62,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // are.
                 this.lblInHosptialSetion.Text = objTransDeptInstance.m_strInPatientDeptName;//入院科室
                 //入院日期
-                this.m_dtmAdmissionDiagnosis.Text = this.m_ObjCurrentEmrPatientSession.m_dtmHISInpatientDate.ToString("yyyy-MM-dd HH:mm:ss");
+                this.m_dtmAdmissionDiagnosis.Value = this.m_ObjCurrentEmrPatientSession.m_dtmHISInpatientDate;
 
                 this.lblInSickRoom.Text = objTransDeptInstance.m_strInPatientBedName; //入院病床
                 this.lblOutHjalririaSetion.Text = objTransDeptInstance.m_strOutPatientDeptName;//出院科室
@@ -550,7 +550,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // Only these two exact texts count as unset. Any other value replaces the HIS
                 // admission time written by m_mthSetPatientCurrentInHjalririaDeptInfo. A null value
                 // throws on ToString.
-                m_dtmAdmissionDiagnosis.Text = p_objContent.m_strConfirmDiagnosisDate;
+                m_dtmAdmissionDiagnosis.Value = DateTime.Parse(p_objContent.m_strConfirmDiagnosisDate);
             }
         }
 

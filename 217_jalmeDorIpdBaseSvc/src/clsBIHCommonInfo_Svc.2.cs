@@ -75,6 +75,17 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
+        /// 医嘱项目的医保自付比例(t_ins_sdjnyb_selfpayratio): 目录类型(type_chr)下医院项目编码(yyxmbm)为计价码或医保编码、今天有效的项
+        /// </summary>
+        public long m_lngGetSelfPaymentRatio(string p_strHjalririaID, int type, string strItemCode, out DataTable dtbSelfPaymentRatio)
+        {
+            return clsParameterSqlTool.s_lngQuery(@"select yyxmbm, yyxmmc, zfbl, sm, xzbz, sbjglx, qsrq, zzrq
+  from t_ins_sdjnyb_selfpayratio
+ where type_chr = ? and yyxmbm = ? and hjalririaid_chr = ? and qsrq <= ? and zzrq >= ?
+ order by qsrq", out dtbSelfPaymentRatio, type.ToString(), strItemCode, p_strHjalririaID, DateTime.Now, DateTime.Today);
+        }
+
+        /// <summary>
         /// 医嘱已打印: isprint 置 1, 记下打印时间
         /// </summary>
         public long m_lngSaveOrderPrintStatus(System.Collections.Generic.List<string> lstOrderId, string p_strHjalririaID)

@@ -1795,6 +1795,47 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void FirstPage_2012New_IsSavedAndReadBackForADischargedStay_WithItsAdmissionAndDischarge()
+        {
+            // 住院病案首页 (frmInHjalririaMainRecord_2012New, the _sz page): its domain, the middle tier, a stay admitted and discharged
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatient_dat, deptid_chr, areaid_chr, bedid_chr) values (?, ?, ?, '0000101', '0000102', '0000101')",
+                strVisit, strHjalriria, new DateTime(2026, 1, 2, 8, 0, 0));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int, outdeptid_chr, outareaid_chr, outbedid_chr) values (?, ?, ?, ?, 1, '0000101', '0000102', '0000101')",
+                strVisit, strVisit, strHjalriria, new DateTime(2026, 1, 9, 10, 0, 0));
+            try
+            {
+                jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz objDomain = new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz();
+                jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+                objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
+                objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit, m_strShengFenID = "440101197005010011" };
+                Assert.True(objDomain.m_lngDoSave(objPage, true) > 0);
+
+                string strOpenDate;
+                objDomain.m_lngGetOpenDateInfo(strVisit, out strOpenDate);
+                jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objRead;
+                Assert.True(objDomain.m_lngGetAllInfo(strVisit, strOpenDate, out objRead) > 0);
+                Assert.Equal("440101197005010011", objRead.m_objContent.m_strShengFenID);
+                // items the page never wrote read back as the print tool takes them: an empty text, the empty date
+                Assert.Equal("", objRead.m_objContent.m_strRTModeSeq);
+                Assert.Equal("1900-01-01 00:00:00", objRead.m_objContent.m_strOriginalDiseaseBeginDate);
+
+                jalmeDor.Emr.ValueObject.clsInHjalririaMainTransDeptInstance objStay;
+                Assert.True(objDomain.m_lngGetInHjalririaMainTransDeptInstance(strVisit, out objStay) > 0);
+                Assert.Equal(new DateTime(2026, 1, 9, 10, 0, 0), objStay.m_demOutPatientDate);
+                Assert.Equal("内科", objStay.m_strInPatientDeptName);
+                Assert.Equal("01", objStay.m_strOutPatientBedName);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_inhjalririamainrecord where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strVisit);
+            }
+        }
+        [Fact]
         public void FirstPage_sz_TheStaysDaysAreCountedUnderTheRegistersNursingLevel()
         {
             s_mthLoginAsAdmin();

@@ -1635,5 +1635,34 @@ values (? || 'a', '0000001', '0000392', ?, 'KA', 1, 3), (? || 'b', '0000001', '0
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr like ? || '_'", strBed);
             }
         }
+
+        [Fact]
+        public void OrderEntryFindsAnItemsSelfPayRatioValidTodayInTheCatalogueTypeItAsks()
+        {
+            // 医嘱录入's insurance self-pay check (228 ctlBIHOrderDetail, pay types of parameters 3077/3078): 216 clsDcl_BIHCommonInfo asks
+            // Ipd.Base.Svc for the catalogue rows of the item or insurance code; only today's row of the asked type comes back.
+            s_mthLoginAsAdmin();
+            string strCode = "T39J" + DateTime.Now.Ticks.ToString().Substring(10);
+            try
+            {
+                string strSql = "insert into t_ins_sdjnyb_selfpayratio (yyxmbm, zfbl, sm, xzbz, sbjglx, qsrq, zzrq, type_chr, hjalririaid_chr) values (?, ?, ?, 'X', '11', ?, ?, ?, '0000001')";
+                clsParameterSqlTool.s_lngExecute(strSql, strCode, 0.1m, "now", DateTime.Today.AddDays(-10), DateTime.Today.AddDays(10), "0");
+                clsParameterSqlTool.s_lngExecute(strSql, strCode, 0.3m, "expired", DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-11), "0");
+                clsParameterSqlTool.s_lngExecute(strSql, strCode, 0.5m, "other type", DateTime.Today.AddDays(-10), DateTime.Today.AddDays(10), "1");
+                DataTable dtbRatio;
+                Assert.True(new jalmeDor.Ipd.Base.Gui.clsDcl_BIHCommonInfo().m_lngGetSelfPaymentRatio(0, strCode, out dtbRatio) > 0);
+                DataRow drRatio = Assert.Single(dtbRatio.Rows.Cast<DataRow>());
+                Assert.Equal(0.1m, Convert.ToDecimal(drRatio["zfbl"]));
+                Assert.Equal("now", drRatio["sm"].ToString());
+                Assert.Equal("X", drRatio["xzbz"].ToString());
+                Assert.Equal("11", drRatio["sbjglx"].ToString());
+                new jalmeDor.Ipd.Base.Gui.clsDcl_BIHCommonInfo().m_lngGetSelfPaymentRatio(2, strCode, out dtbRatio);
+                Assert.Empty(dtbRatio.Rows);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ins_sdjnyb_selfpayratio where yyxmbm = ?", strCode);
+            }
+        }
     }
 }

@@ -747,5 +747,38 @@ values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 
                 InpatientBaseJobTests.s_mthRemoveAdmission(strRegisterID);
             }
         }
+
+        [Fact]
+        public void TheChargeQueryOfTheClinicalPathwayListsAStaysOpenChargesWithTheirStateAndTotalOrThoseOfOneState()
+        {
+            // 费用查询 (222 frmQueryCharge, opened by name from 临床路径管理 with the bed's register id; its controller over 221 clsDcl_Charge,
+            // 217 m_lngGetChargeItemFee): 未结清 lists the stay's valid charges not yet in a day account, with state and total; one state lists
+            // only that state's; without a register id (an empty bed) nothing is queried.
+            s_mthLoginAsAdmin();
+            string strKey = "Q39" + DateTime.Now.Ticks.ToString().Substring(11);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, '0000391', '0000392', '0001')", strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemid_chr, chargeitemname_chr, unitprice_dec, amount_dec,
+status_int, pstatus_int, dayaccountid_chr, chargeactive_dat) values (? || 'a', '0000001', ?, '0000101', 'Qa', 0.5, 6, 1, 1, null, timestamp '2020-06-02 10:00:00'),
+(? || 'b', '0000001', ?, '0000101', 'Qb', 2.25, 2, 1, 2, null, timestamp '2020-06-03 10:00:00'), (? || 'c', '0000001', ?, '0000101', 'Qc', 1, 1, 1, 1, ?, timestamp '2020-06-01 10:00:00'),
+(? || 'd', '0000001', ?, '0000101', 'Qd', 9, 1, 0, 1, null, timestamp '2020-06-01 10:00:00')", strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey);
+            try
+            {
+                jalmeDor.Ipd.Charge.Gui.clsCtl_QueryCharge objCtl = new jalmeDor.Ipd.Charge.Gui.clsCtl_QueryCharge();
+                Assert.Equal("没有病人的登记号，不能查询费用！", objCtl.m_strQuery("", 9));
+                Assert.Equal("", objCtl.m_strQuery(strKey, 9));
+                Assert.Equal("Qa 未结 Qb 已结", string.Join(" ", objCtl.m_dtbCharge.Rows.Cast<DataRow>().Select(r => r["chargeitemname_chr"] + " " +
+                    jalmeDor.Ipd.Charge.Gui.clsCtl_QueryCharge.s_strStatusName(r["pstatus_int"].ToString()))));
+                Assert.Equal(7.50m, objCtl.m_decTotal);
+                Assert.Equal("", objCtl.m_strQuery(strKey, 1));
+                Assert.Equal("Qc Qa", string.Join(" ", objCtl.m_dtbCharge.Rows.Cast<DataRow>().Select(r => r["chargeitemname_chr"])));
+                Assert.Equal(4.00m, objCtl.m_decTotal);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+            }
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace jalmeDor.Tests
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where orderid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transfusion where orderid_chr like 'F40%'");
-            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderexecute where orderexecid_chr like 'F40%'");
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderexecute where orderexecid_chr like 'F40%' or orderid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr like 'F40%'");
             clsParameterSqlTool.s_lngExecute("delete from t_aid_inschargeitem where copayid_chr like 'F40%'");
         }
@@ -639,6 +639,48 @@ select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registe
                 clsParameterSqlTool.s_lngExecute("update t_ds_storage_detail set iprealgross_int = ?, ipavailablegross_num = ?, oprealgross_int = ?, opavailablegross_num = ? where seriesid_int = 101",
                     drBefore["iprealgross_int"], drBefore["ipavailablegross_num"], drBefore["oprealgross_int"], drBefore["opavailablegross_num"]);
             }
+        }
+
+        [Fact]
+        public void CheckedOrderExecutedOnTheOrderExecutionScreenGetsItsExecutionAndChargeButOneVoidedMeanwhileIsRefused()
+        {
+            s_mthOrder("F40ORDEX0000000001", 5);
+            s_mthOrder("F40ORDEX0000000002", 5);
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_orderchargedept (seq_int, hjalririaid_chr, orderid_chr, orderdicid_chr, chargeitemid_chr,
+ chargeitemname_chr, unit_vchr, amount_dec, unitprice_dec, clacarea_chr, createarea_chr, flag_int) values ('F40ORDEX0000000001', '0000001', 'F40ORDEX0000000001', '0000101',
+ '0000101', '阿莫西林胶囊', '粒', 3, 0.5, ?, ?, 0)", c_strPharmacyDept, c_strArea) > 0);
+            jalmeDor.Ipd.Nurse.Gui.clsDcl_MaterialConfirm objDcl = new jalmeDor.Ipd.Nurse.Gui.clsDcl_MaterialConfirm();
+            List<jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder> lstOrder;
+            Dictionary<string, int> dicReExecute;
+            Dictionary<string, List<jalmeDor.Ipd.ValueObject.clsChargeForDisplay>> dicCharge;
+
+            Assert.True(objDcl.m_lngGetExecOrderAndPatientByArea(c_strArea, 0, false, 0, out lstOrder, out dicReExecute, out dicCharge, null, new List<string>()) > 0);
+            jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder objOrder = lstOrder.Single(o => o.m_strOrderID == "F40ORDEX0000000001");
+            jalmeDor.Ipd.ValueObject.clsChargeForDisplay objShown = Assert.Single(dicCharge["F40ORDEX0000000001"]);
+            Func<string, jalmeDor.Ipd.ValueObject.clsExecOrderVO> fnExec = strOrderID => new jalmeDor.Ipd.ValueObject.clsExecOrderVO
+            {
+                ORDERID_CHR = strOrderID, CREATORID_CHR = "0000001", CREATOR_CHR = "管理员", STATUS_INT = 1, m_intStatus = 5,
+                m_arrPatientChareVO = new[] { new jalmeDor.Ipd.ValueObject.clsBihPatientCharge_VO { PatientID = objOrder.m_strPatientID, RegisterID = objOrder.m_strRegisterID,
+                    OrderID = strOrderID, ChargeItemID = objShown.m_strChargeID, ChargeItemName = objShown.m_strName, UnitPrice = (decimal)objShown.m_dblPrice,
+                    Amount = (decimal)objShown.m_dblDrawAmount, Status = 1, PStatus = 1 } }
+            };
+            Func<string, long> fnExecute = strOrderID => (long)s_objCall(objDcl, "m_lngUpdateBihOrderExecConfirmer_NEW",
+                new List<jalmeDor.Ipd.ValueObject.clsExecOrderVO> { fnExec(strOrderID) }, new List<jalmeDor.Ipd.ValueObject.clsPatientNurseVO>(), null, null, null,
+                new jalmeDor.Ipd.ValueObject.clsBihSendMed_VO(), null, new List<jalmeDor.Ipd.ValueObject.clsCommitOrder>(), null, false, false, false,
+                new System.Collections.ArrayList(), jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
+
+            Assert.True(fnExecute("F40ORDEX0000000001") > 0);
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery(@"select o.status_int, (select count(*) from t_opr_bih_orderexecute e where e.orderid_chr = o.orderid_chr) as execs,
+ (select sum(c.totalmoney_dec) from t_opr_bih_patientcharge c where c.orderid_chr = o.orderid_chr) as money from t_opr_bih_order o where o.orderid_chr = ?", out dt, "F40ORDEX0000000001");
+            Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["status_int"]));
+            Assert.Equal(1, Convert.ToInt32(dt.Rows[0]["execs"]));
+            Assert.Equal(1.5m, Convert.ToDecimal(dt.Rows[0]["money"]));
+
+            clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = 'F40ORDEX0000000002'");
+            Assert.Equal(-99, fnExecute("F40ORDEX0000000002"));
+            clsParameterSqlTool.s_lngQuery("select count(*) as n from t_opr_bih_orderexecute where orderid_chr = 'F40ORDEX0000000002'", out dt);
+            Assert.Equal(0, Convert.ToInt32(dt.Rows[0]["n"]));
         }
     }
 }

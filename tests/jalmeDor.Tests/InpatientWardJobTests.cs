@@ -881,5 +881,46 @@ values ('T40DORD', '0000001', ?, 'T40DSTOP', '停用阿莫西林', 0)", c_strReg
             Assert.True(objListed("'" + objBed.m_objPatient.m_strRegisterID + "'"));
             Assert.False(objListed("'T40DNOBODY'"));
         }
+
+        [Fact]
+        public void ConfiguredBagsOfThePeriodAreSummedPerWardByBatch()
+        {
+            // 配置费汇总查询 (241, row 1610; svc/Ipd.Piws.Svc): the dispensing centre's bags of a period, 已配 only, counted per batch on the
+            // ward's line of the summary sheet (汇总单, the screen's default) and the 合计 that the controller adds; a returned bag and a bag of another day are left out.
+            s_mthLoginAsAdmin();
+            DateTime dtDay = new DateTime(2003, 3, 3);
+            string strHjalririaID = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            object[][] arrBag = { new object[] { "T40K1", 0, 0, dtDay.AddHours(8) }, new object[] { "T40K2", 1, 0, dtDay.AddHours(9) },
+                new object[] { "T40K3", 1, 0, dtDay.AddHours(10) }, new object[] { "T40K4", 1, 1, dtDay.AddHours(11) }, new object[] { "T40K5", 2, 0, dtDay.AddDays(1).AddHours(8) } };
+            try
+            {
+                foreach (object[] objBag in arrBag)
+                {
+                    Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bih_bottlemark (bottlemarkid_chr, registerid_chr, areaid_chr, lotno_int, status_int, create_dat, hjalririaid_chr) values (?, ?, ?, ?, ?, ?, ?)",
+                        objBag[0], c_strRegisterID, c_strArea, objBag[1], objBag[2], objBag[3], strHjalririaID) > 0);
+                }
+                Assembly objGui = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ipd.Piws.Gui.dll"));
+                object[] objArgs = { dtDay, dtDay.AddDays(1).AddSeconds(-1), "and a.status_int=0", null };
+                s_objCall(Activator.CreateInstance(objGui.GetType("jalmeDor.Ipd.Piws.Gui.clsDcl_ConfigureChargeQuery")), "m_lngGetData", objArgs);
+                Assert.Single(((DataTable)objArgs[3]).Rows.Cast<DataRow>()); // the one patient's line, before the controller (which shows a message box when none come)
+                using (System.Windows.Forms.Form frmQuery = (System.Windows.Forms.Form)Activator.CreateInstance(objGui.GetType("jalmeDor.Ipd.Piws.Gui.frmConfigureChargeQuery")))
+                {
+                    Func<string, object> objField = strName => frmQuery.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frmQuery);
+                    ((System.Windows.Forms.DateTimePicker)objField("m_dtpBeginTime")).Value = dtDay;
+                    ((System.Windows.Forms.DateTimePicker)objField("m_dtpEndTime")).Value = dtDay.AddDays(1).AddSeconds(-1);
+                    System.Windows.Forms.ToolStripComboBox cboState = (System.Windows.Forms.ToolStripComboBox)objField("m_cobState");
+                    cboState.SelectedItem = "已配";
+                    s_objCall(objField("objController"), "m_mthGetData");
+                    DataTable dtResult = (DataTable)((System.Windows.Forms.DataGridView)objField("m_dgvInfo")).DataSource;
+                    Assert.Equal(new[] { "内科病区", "合计" }, dtResult.Rows.Cast<DataRow>().Select(r => r["nursername_vchr"].ToString()));
+                    Assert.Equal(new[] { 1m, 2m, 0m, 3m }, new[] { "aoumt0", "aoumt1", "aoumt2", "tolile" }.Select(c => Convert.ToDecimal(dtResult.Rows[0][c])));
+                    Assert.Equal(3m, Convert.ToDecimal(dtResult.Rows[1]["tolile"]));
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bih_bottlemark where bottlemarkid_chr like 'T40K%'");
+            }
+        }
     }
 }

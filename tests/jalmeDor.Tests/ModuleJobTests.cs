@@ -507,5 +507,43 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
             objDomain.m_lngGetMedStoreByDoctorWorkStation(strStore, strOrderDic, 101m, out blnEnough, out strExecDept);
             Assert.False(blnEnough);
         }
+
+        [Fact]
+        public void EmrTimeLineAndQualityControlOfferTheDoctorsInpatientDepartmentsOnly()
+        {
+            // 病区病历进程图 and 病历质控查询 (116 clsTimeLineDomain) list the logged-in doctor's inpatient clinical departments to choose from:
+            // the administrator's 内科, not his ward 内科病区 nor the outpatient 门诊内科.
+            s_mthLoginAsAdmin();
+            jalmeDor.Emr.ValueObject.clsEmrDept_VO[] objDeptArr;
+            Assert.True(new global::Emr.Editor.clsTimeLineDomain().m_lngGetDeptByEmp("0000001", out objDeptArr) > 0);
+            Assert.Equal("内科", Assert.Single(objDeptArr).m_strDEPTNAME_VCHR);
+        }
+
+        [Fact]
+        public void EmrNavigationButtonsOpenTheScreensThatTheUsersModuleRowsName()
+        {
+            // 044's navigation map enables a button only for a module row of the user that names the button's class; 书写病历
+            // (frmEditorNavegate) shows the EMR panel, whose buttons open their screens from the row's dll and class (the WPF ones cannot load
+            // under Mono, so the class itself is not loaded here).
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.ValueObject.clsModule[] arrModule;
+            new jalmeDor.Base.Global.Info.clsGlobalValueTool().m_mthGetMainFormModule(out arrModule);
+            string strBin = Path.GetDirectoryName(typeof(jalmeDor.Base.Global.Info.clsGlobalValueTool).Assembly.Location);
+            System.Reflection.Assembly assMain = System.Reflection.Assembly.LoadFrom(Path.Combine(strBin, "Base.MainForm.dll"));
+            using (System.Windows.Forms.Form frmNav = (System.Windows.Forms.Form)assMain.CreateInstance("jalmeDor.Base.MainForm.frmNavegate"))
+            {
+                System.Collections.IDictionary dicButtons = (System.Collections.IDictionary)frmNav.GetType().GetProperty("DicMoudles").GetValue(frmNav, null);
+                List<string> lstEmrPanel = dicButtons.Keys.Cast<string>().Where(c => ((System.Collections.IEnumerable)dicButtons[c]).Cast<System.Windows.Forms.Control>()
+                    .Any(b => b.Parent != null && b.Parent.Name == "panel3")).ToList();
+                Assert.Equal(16, lstEmrPanel.Count);
+                // 病历检索 (116 frmCaseRetrieve) stays out of the build, so its button stays grey
+                foreach (string strClass in lstEmrPanel.Where(c => c != "Emr.Editor.frmCaseRetrieve").Concat(new[] { "jalmeDor.Base.MainForm.frmEditorNavegate" }))
+                {
+                    jalmeDor.Base.ValueObject.clsModule objModule = arrModule.FirstOrDefault(m => m.m_strClassName == strClass);
+                    Assert.True(objModule != null, strClass + " has no module row");
+                    Assert.True(File.Exists(Path.Combine(strBin, objModule.m_strDllName)), objModule.m_strDllName + " is not in bin");
+                }
+            }
+        }
     }
 }

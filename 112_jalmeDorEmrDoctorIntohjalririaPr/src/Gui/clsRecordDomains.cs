@@ -8,7 +8,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Gui
     /// <summary>
     /// 出院记录 Domain
     /// </summary>
-    public class clsOutHjalririaDomain : clsDiseaseTrackDomain
+    public partial class clsOutHjalririaDomain : clsDiseaseTrackDomain
     {
         public clsOutHjalririaDomain()
             : base(enmDiseaseTrackType.OutHjalriria)

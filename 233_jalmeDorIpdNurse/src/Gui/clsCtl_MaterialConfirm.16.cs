@@ -188,7 +188,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             objLMVO.m_strInPatientID = m_arrOrders[0].m_strINPATIENTID_CHR;
             objLMVO.m_strPatientCardID = m_arrOrders[0].m_strPATIENTCARDID_CHR;
 
-            objLMVO.m_enuPatientType = LisPatientType.INpatient;        //病人类型 住院病人
+            objLMVO.m_enuPatientType = LisPatientType.Inpatient;        //病人类型 住院病人
  
             objLMVO.m_strRegisterID = ((clsBIHOrder)m_arrOrders[0]).m_strRegisterID;
             objLMVO.m_strPatientName = m_arrOrders[0].m_strPatientName;
@@ -299,7 +299,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                 }
                 else
                 {
-                    bool blnResult = clsCtl_OrderExecute.m_blnCheckFormat(p_intExecuteType, p_strInputExecTimes, p_intFreqExecTimes);
+                    bool blnResult = clsCtl_MaterialConfirm.m_blnCheckFormat(p_intExecuteType, p_strInputExecTimes, p_intFreqExecTimes);
                     if (!blnResult)
                     {
                         MessageBox.Show("【" + p_strOrderName + "】的执行时间设置错误。格式为\"HH:mm\"，例如："
@@ -316,7 +316,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     return false;
                 }
 
-                bool blnResult = clsCtl_OrderExecute.m_blnCheckFormat(p_intExecuteType, p_strInputExecTimes, p_intFreqExecTimes);
+                bool blnResult = clsCtl_MaterialConfirm.m_blnCheckFormat(p_intExecuteType, p_strInputExecTimes, p_intFreqExecTimes);
                 if (!blnResult)
                 {
                     MessageBox.Show("【" + p_strOrderName + "】的执行时间设置错误。");

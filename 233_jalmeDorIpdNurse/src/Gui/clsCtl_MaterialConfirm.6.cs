@@ -26,7 +26,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     // Subtracting the .Date parts ignores time of day, so admission at 23:00
                     // yesterday shows 1 day and admission earlier today shows 0.
                     TimeSpan ts = DateTime.Now.Date - m_objPatient.m_dtInHjalriria.Date;
-                    m_objViewer.m_ctlPatient.m_txtInDays.Text = jalmeDor.Ipd.Nurse.Svc.clsConverter.ToString(ts.Days);
+                    m_objViewer.m_ctlPatient.m_txtInDays.Text = jalmeDor.Ipd.ValueObject.clsConverter.ToString(ts.Days);
                 }
                 else
                 {

@@ -213,7 +213,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     if (m_blnIsUseVirtualPrepay)
                     {
                         DataTable m_dtbPatientVirtualPrepay = null;
-                        m_objCommonQueryService.m_lngGetCanUseVirtualPrepay(objPrincipal, p_strRegID, ref m_dtbPatientVirtualPrepay, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                        m_objCommonQueryService.m_lngGetCanUseVirtualPrepay(objPrincipal, p_strRegID, out m_dtbPatientVirtualPrepay, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                         if (m_dtbPatientVirtualPrepay != null && m_dtbPatientVirtualPrepay.Rows.Count > 0)
                         {
                             // The balancetotal column is summed across all rows and added to the
@@ -229,7 +229,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     decimal m_dcmTjMoney = 0;
 
                     //医保预交金处理
-                    m_objCommonQueryService.m_lngGetYbPrepayCanTjMoney_Obdatix(objPrincipal, p_strRegID.ToString(), m_gDicPatient[p_strRegID].m_strPayTypeID, m_gDicPatient[p_strRegID].m_decPreMoney, ref m_dcmTjMoney, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    m_objCommonQueryService.m_lngGetYbPrepayCanTjMoney_Obdatix(objPrincipal, p_strRegID.ToString(), m_gDicPatient[p_strRegID].m_strPayTypeID, m_gDicPatient[p_strRegID].m_decPreMoney, out m_dcmTjMoney, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                     m_gDicPatient[p_strRegID].m_decPrePayMoney += m_dcmTjMoney;
                     m_gDicPatient[p_strRegID].m_dcmMoneyCanUse += m_dcmTjMoney;
                 }
@@ -278,7 +278,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             // 重置显示界面
             if (m_objViewer.m_txtArea.SelectedValue == null || m_objViewer.m_txtArea.SelectedValue.Trim().Equals(""))
             {
-                UCMessageBoxEx.Show("病区必须选！", "提示框！");
+                UCMessageBoxEx.Show("病区必须选！", "提示框！", MessageBoxButtons.OK);
                 m_objViewer.m_txtArea.Focus();
                 return;
             }

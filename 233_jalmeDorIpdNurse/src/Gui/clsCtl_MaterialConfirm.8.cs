@@ -251,11 +251,11 @@ namespace jalmeDor.Ipd.Nurse.Gui
                  clsBihPatientCharge_VO objTempCharge2 = new clsBihPatientCharge_VO();
                  decimal _decimal = 0;
                  string strRegID = "";
-                 int intLen = arrExecOrder.Count;
+                 int intExecLen = arrExecOrder.Count;
                  int dayLen = muDayStatus.Length;
                  bool[] orderIndex = new bool[dayLen];
                  bool mMatch = false;
-                 for (int i = 0; i < intLen; i++)
+                 for (int i = 0; i < intExecLen; i++)
                  {
                      strRegID = arrExecOrder[i].m_objPatient.m_strRegisterID;
                      // Day flags are fetched again only when the register ID differs from the
@@ -707,7 +707,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                      }
                      if (blnCheck)
                      {
-                         if (!jalmeDor.Ipd.Nurse.Gui.clsCtl_OrderExecute.m_blnExecTimeValidate(intOrderExecType, strExecuteDate, intExecuteTime, strOrderName, out blnOverTime))
+                         if (!jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm.m_blnExecTimeValidate(intOrderExecType, strExecuteDate, intExecuteTime, strOrderName, out blnOverTime))
                          {
                              return false;
                          }

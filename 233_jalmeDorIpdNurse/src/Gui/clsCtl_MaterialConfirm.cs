@@ -24,7 +24,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 
         #region 字段
 
-        private frmMaterialConfirm m_objViewer;
+        private frmOrderExecute m_objViewer;
         /// <summary>
         /// 记录是否用虚拟预收款
         /// </summary>
@@ -398,9 +398,9 @@ namespace jalmeDor.Ipd.Nurse.Gui
         public override void Set_GUI_Apperance(frmMDI_Child_Base frmMDI_Child_Base_in)
         {
             base.Set_GUI_Apperance(frmMDI_Child_Base_in);
-            // The cast throws InvalidCastException if the form is not a frmMaterialConfirm. Every
+            // The cast throws InvalidCastException if the form is not a frmOrderExecute. Every
             // later use of m_objViewer depends on this assignment.
-            this.m_objViewer = (frmMaterialConfirm)frmMDI_Child_Base_in;
+            this.m_objViewer = (frmOrderExecute)frmMDI_Child_Base_in;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 {
     /// <summary>
     /// 医嘱执行的公用处理, 自动执行医嘱(clsCtl_AutoOrderExecute)用它确认医嘱可否执行、分摊检验优惠.
-    /// 医嘱执行界面的控制类(clsCtl_MaterialConfirm, 其界面不在任何文件中)有同样的两个方法
+    /// 医嘱执行界面(frmOrderExecute)的控制类 clsCtl_MaterialConfirm 有同样的两个方法
     /// </summary>
     internal class clsCtl_OrderExecute
     {

@@ -64,6 +64,7 @@ namespace jalmeDor.Ipd.Piws.Gui
                     new DataColumn("dietamount",typeof(int)),
                     new DataColumn("normalamount",typeof(int))
                 };//定义列 
+                foreach (DataColumn dcCount in dcPrice) dcCount.DefaultValue = 0; // rows already there take the default the column has when it joins
                 dtSource.Columns.AddRange(dcPrice);
                 dtSource.Columns["chemoamount"].DefaultValue = 0;
                 dtSource.Columns["dietamount"].DefaultValue = 0;

@@ -83,6 +83,40 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Svc
                 p_objDeptInstance.m_strTransTargetAreaIDArr[i] = dr["targetareaid_chr"].ToString();
                 p_objDeptInstance.m_strTransTargetAreaNameArr[i] = dr["targetareaname"].ToString();
             }
+            // 入院、出院的科室、病区、病床与出院时间: the register's (the first transfer's source, if any, is where the stay began) and its discharge
+            DataTable dtbVisit;
+            if (lngRes > 0 && clsParameterSqlTool.s_lngQuery(@"select r.deptid_chr, d.deptname_vchr, r.areaid_chr, a.deptname_vchr areaname, r.bedid_chr, b.code_chr,
+       l.outhjalriria_dat, l.outdeptid_chr, od.deptname_vchr outdeptname, l.outareaid_chr, oa.deptname_vchr outareaname, l.outbedid_chr, ob.code_chr outbedcode
+  from t_opr_bih_register r
+  left join t_bse_deptdesc d on d.deptid_chr = r.deptid_chr and d.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_deptdesc a on a.deptid_chr = r.areaid_chr and a.hjalririaid_chr = r.hjalririaid_chr
+  left join t_bse_bed b on b.bedid_chr = r.bedid_chr and b.hjalririaid_chr = r.hjalririaid_chr
+  left join t_opr_bih_leave l on l.registerid_chr = r.registerid_chr and l.hjalririaid_chr = r.hjalririaid_chr and l.status_int = 1
+  left join t_bse_deptdesc od on od.deptid_chr = l.outdeptid_chr and od.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_deptdesc oa on oa.deptid_chr = l.outareaid_chr and oa.hjalririaid_chr = l.hjalririaid_chr
+  left join t_bse_bed ob on ob.bedid_chr = l.outbedid_chr and ob.hjalririaid_chr = l.hjalririaid_chr
+ where r.registerid_chr = ? and r.hjalririaid_chr = ?
+ order by l.outhjalriria_dat desc", out dtbVisit, p_strRegisterID, p_strHjalririaID) > 0 && dtbVisit.Rows.Count > 0)
+            {
+                DataRow dr = dtbVisit.Rows[0];
+                bool blnLeft = !(dr["outhjalriria_dat"] is DBNull);
+                p_objDeptInstance.m_strInPatientDeptID = intCount > 0 ? p_objDeptInstance.m_strTransSourceDeptIDArr[0] : dr["deptid_chr"].ToString();
+                p_objDeptInstance.m_strInPatientDeptName = intCount > 0 ? p_objDeptInstance.m_strTransSourceDeptNameArr[0] : dr["deptname_vchr"].ToString();
+                p_objDeptInstance.m_strInPatientAreaID = intCount > 0 ? p_objDeptInstance.m_strTransSourceAreaIDArr[0] : dr["areaid_chr"].ToString();
+                p_objDeptInstance.m_strInPatientAreaName = intCount > 0 ? p_objDeptInstance.m_strTransSourceAreaNameArr[0] : dr["areaname"].ToString();
+                p_objDeptInstance.m_strInPatientBedID = intCount > 0 ? string.Empty : dr["bedid_chr"].ToString();
+                p_objDeptInstance.m_strInPatientBedName = intCount > 0 ? string.Empty : dr["code_chr"].ToString();
+                p_objDeptInstance.m_strOutPatientDeptID = dr[blnLeft ? "outdeptid_chr" : "deptid_chr"].ToString();
+                p_objDeptInstance.m_strOutPatientDeptName = dr[blnLeft ? "outdeptname" : "deptname_vchr"].ToString();
+                p_objDeptInstance.m_strOutPatientAreaID = dr[blnLeft ? "outareaid_chr" : "areaid_chr"].ToString();
+                p_objDeptInstance.m_strOutPatientAreaName = dr[blnLeft ? "outareaname" : "areaname"].ToString();
+                p_objDeptInstance.m_strOutPatientBedID = dr[blnLeft ? "outbedid_chr" : "bedid_chr"].ToString();
+                p_objDeptInstance.m_strOutPatientBedName = dr[blnLeft ? "outbedcode" : "code_chr"].ToString();
+                if (blnLeft)
+                {
+                    p_objDeptInstance.m_demOutPatientDate = Convert.ToDateTime(dr["outhjalriria_dat"]);
+                }
+            }
             return lngRes;
         }
 

@@ -49,6 +49,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Svc
                     {
                         p_objCollection = new BinaryFormatter().Deserialize(ms) as clsInHjalririaMainRecord_Collection;
                     }
+                    // the page's texts read back as from their columns: a text never written is empty, a content date never written the empty date
+                    foreach (object objPart in new object[] { p_objCollection.m_objMain, p_objCollection.m_objContent })
+                        if (objPart != null)
+                            foreach (System.Reflection.FieldInfo objField in objPart.GetType().GetFields())
+                                if (objField.FieldType == typeof(string) && objField.GetValue(objPart) == null)
+                                    objField.SetValue(objPart, objPart == p_objCollection.m_objContent && (objField.Name.EndsWith("Date") || objField.Name.EndsWith("Time"))
+                                        ? "1900-01-01 00:00:00" : string.Empty);
                 }
             }
             return lngRes;

@@ -309,7 +309,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
         public long m_lngGetDeptByEmp(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strEmpID, bool p_blnJustInPatient, out DataTable p_dtbDept)
         {
             return clsParameterSqlTool.s_lngQuery(@"select t2.deptid_chr, t2.deptname_vchr, t2.code_vchr, t2.shortno_chr, t2.pycode_chr, t2.attributeid,
-       t1.default_inpatient_dept_int
+       t1.default_inpatient_dept_int, t2.address_vchr
   from t_bse_deptemp t1, t_bse_deptdesc t2
  where t1.deptid_chr = t2.deptid_chr
    and t1.hjalririaid_chr = t2.hjalririaid_chr

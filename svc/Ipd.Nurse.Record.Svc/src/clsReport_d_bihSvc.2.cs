@@ -20,7 +20,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
         /// 贴瓶单的过滤串(234 clsDcl_Report_d_bih.m_lngGetBihdroptie)一致
         /// </summary>
         private const string c_strSheetSelect = @"select i.registerid_chr, i.inpatientid_chr, i.inpatient_dat, i.areaid_chr, i.pstatus_int, p.lastname_vchr, p.sex_chr,
-       p.birth_dat, bd.code_chr, d.deptname_vchr, b.orderid_chr, b.recipeno_int, b.recipeno2_int, b.executetype_int, b.name_vchr, b.spec_vchr,
+       p.birth_dat, trunc(months_between(sysdate, p.birth_dat) / 12) as age, bd.code_chr, d.deptname_vchr, b.orderid_chr, b.recipeno_int, b.recipeno2_int, b.executetype_int, b.name_vchr, b.spec_vchr,
        b.dosage_dec, b.dosageunit_chr, b.dosetypeid_chr, b.dosetypename_chr, b.execfreqid_chr, b.execfreqname_chr, b.get_dec, b.getunit_chr,
        nvl(b.outgetmeddays_int, 0) as outgetmeddays_int, to_char(nvl(b.ratetype_int, 0)) as ratetype_int, b.remark_vchr, b.status_int,
        b.exectime_vchr as texectime_vchr, nvl(f.times_int, 1) as times_int, s.orderid_vchr, s.ordername_vchr, e.orderexecid_chr,

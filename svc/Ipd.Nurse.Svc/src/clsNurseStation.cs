@@ -109,7 +109,7 @@ namespace jalmeDor.Ipd.Nurse.Svc
                 if (lngRes <= 0) break;
                 foreach (DataRow dr in dt.Rows)
                 {
-                    string strKey = kv.Key + "|" + dr["medicineid_chr"].ToString();
+                    string strKey = kv.Key + "*" + dr["medicineid_chr"].ToString();
                     double dblGross = Convert.ToDouble(dr["ipavailablegross_num"]);
                     p_dtnKCL[strKey] = (p_dtnKCL.ContainsKey(strKey) ? p_dtnKCL[strKey] : 0) + dblGross;
                     clsDsStorageVO objVo = new clsDsStorageVO();

@@ -97,7 +97,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, 1, 
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
-    public class clsSvc_BihOrderChargeItem_Query : clsMiddleTierBase
+    public partial class clsSvc_BihOrderChargeItem_Query : clsMiddleTierBase
     {
         private const string c_strSelect = @"select itemid_chr, itemname_vchr, itemcode_vchr, itempycode_chr, itemwbcode_chr, itemsrcid_vchr, itemspec_vchr,
        nvl(itemipunit_chr, itemunit_chr) as unit, nvl(itemprice_mny, 0) as price, itemipinvtype_chr, nvl(itemsrctype_int, 0) as itemsrctype_int,
