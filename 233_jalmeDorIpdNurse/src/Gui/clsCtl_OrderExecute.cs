@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
+using jalmeDor.Pub.Utility;
+using jalmeDor.Pacs.ValueObject;
+using jalmeDor.Ipd.Nurse.Svc;
+using jalmeDor.Base.ObjectGenerator;
 
 namespace jalmeDor.Ipd.Nurse.Gui
 {
@@ -65,6 +69,31 @@ namespace jalmeDor.Ipd.Nurse.Gui
                 dclPrice += p_glstUnitPrice[i].m_dclUnitPrice * dclDiscount;
             }
             p_gdicNewUnitPrice.Add(p_glstUnitPrice[intLast].m_strItemID, dclSumMoney * dclDiscount - dclPrice);
+        }
+
+        /// <summary>
+        /// 发送检查申请单: 所给检查医嘱中已执行的(p_lstExecutedOrderID 中的)交中间层建预约, 传回预约与附加关系(医嘱执行与自动执行医嘱共用)
+        /// </summary>
+        internal static bool s_blnSendCheckApplyBill(System.Security.Principal.IPrincipal p_objPrincipal, string p_strEmpID, List<clsCommitOrder> p_lstCheck, List<string> p_lstExecutedOrderID, out List<clsOrderBooking> p_lstOrderBooking, out List<clsATTACHRELATION_VO> p_lstAttachRelation)
+        {
+            p_lstOrderBooking = new List<clsOrderBooking>();
+            p_lstAttachRelation = new List<clsATTACHRELATION_VO>();
+            List<clsCommitOrder> lstSend = p_lstCheck.FindAll(objOrder => p_lstExecutedOrderID == null || p_lstExecutedOrderID.Contains(objOrder.m_strOrderID));
+            if (lstSend.Count == 0)
+            {
+                return false;
+            }
+            try
+            {
+                Inf_clsBIHOrderExecuteService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderExecuteService>();
+                return objSvc.m_mthSendCheckApplyBill(p_objPrincipal, lstSend, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strEmpID,
+                    clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, out p_lstOrderBooking, out p_lstAttachRelation, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            }
+            catch (Exception ex)
+            {
+                new clsLogText().LogError("连接中间件(Inf_clsBIHOrderExecuteService.m_mthSendCheckApplyBill)操作异常，" + ex.Message);
+                return false;
+            }
         }
     }
 }
