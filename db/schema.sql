@@ -10995,3 +10995,36 @@ create table if not exists t_patientandstudyinfo (checkapply_vchr varchar(30), h
 -- the web account's refunds and card payments (293 web settlement and refund, 291 充值卡 report)
 create table if not exists t_web_oprrefund (id_vchr varchar(50), userid_vchr varchar(50), amount_dec numeric(18,2), consumptiontype varchar(20),
   record_dat timestamp, hjalririaid_vchr varchar(10), operid_vchr varchar(20), chargeno_chr varchar(30));
+
+-- 中途结算 (222 frmMidCharge; 226 clsCharge.m_lngReckoning 的明细结算写入): 结算的费用分类帐与发票分类, 发票的减免额
+create table if not exists t_opr_bih_chargecat (
+    chargeno_chr     varchar(30) not null,
+    deptid_chr       varchar(20),
+    itemcatid_chr    varchar(20),
+    totalsum_mny     numeric(14,2),
+    acctsum_mny      numeric(14,2),
+    hjalririaid_chr  varchar(10) not null
+);
+create table if not exists t_opr_bih_invoice2de (
+    invoiceno_vchr   varchar(30) not null,
+    itemcatid_chr    varchar(20),
+    totalsum_mny     numeric(14,2),
+    acctsum_mny      numeric(14,2),
+    hjalririaid_chr  varchar(10) not null
+);
+alter table t_opr_bih_invoice2 add column if not exists discar_mny numeric(14,2);
+
+-- 226 clsCharge.m_lngReckoning 的结算号是 20 位 (yyyyMMddHHmmssffffff), 与 t_opr_bih_charge.chargeno_chr 同宽
+alter table t_opr_bih_chargedefinv alter column chargeno_chr type varchar(30);
+alter table t_opr_bih_payment alter column chargeno_vchr type varchar(30);
+alter table t_opr_bih_chargeitementry alter column chargeno_chr type varchar(30);
+alter table t_opr_bih_patientcharge alter column paymoneyid_chr type varchar(30);
+alter table t_opr_bih_prepay alter column chargeno_chr type varchar(30);
+
+-- 医院简码 (226 clsCharge.m_lngReckoning 退费/中途结算后按 shortno_chr 判断是否清登记的审核状态; 无行时不清)
+create table if not exists t_aid_hjalririas (
+    hjalririaid_chr     varchar(10) not null,
+    hjalririaname_vchr  varchar(100),
+    usageflag_int       numeric(1),
+    shortno_chr         varchar(20)
+);

@@ -3096,3 +3096,15 @@ select v.id, '0000001', '0000000351', '000000000351', '0000102', '0000102', v.it
 insert into gui_control (control_id, form_id, control_desc, order_no, hjalririaid_chr)
 select 'm_txtRemark', 'frmOperationNotification', '备注', 0, '0000001'
  where not exists (select 1 from gui_control where form_id = 'frmOperationNotification' and control_id = 'm_txtRemark' and hjalririaid_chr = '0000001');
+
+-- menu: 电子病历: 病历检索 (116 frmCaseRetrieve, host of the WPF frmCaseRetrieveWpf); its row enables 044's 病历检索 button (btnBLJS).
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1528', '0000001', '病历检索', 'Emr.EditorTool.dll', 'Emr.Editor.frmCaseRetrieve', 'm_mthShow', 0, 0, 1, 28, 1, '1500', 0, '按病人信息、病历段落与元素条件检索病人')
+on conflict do nothing;
+
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
+values ('0000001', '1528', '0000001')
+on conflict do nothing;

@@ -236,13 +236,13 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
-        /// 出院结算检查: 1 已有有效的出院结算(t_opr_bih_charge class_int 1), 2 未出院(无有效出院记录), 0 已出院未出院结算
+        /// 出院结算检查: 1 已有有效的出院结算(t_opr_bih_charge class_int 2; 1 是中途结算), 2 未出院(无有效出院记录), 0 已出院未出院结算
         /// </summary>
         [AutoComplete]
         public long m_lngCheckIsOutCharge(IPrincipal p_objPrincipal, string p_strRegisterID, string p_strHjalririaID)
         {
             DataTable dtbResult;
-            clsParameterSqlTool.s_lngQuery(@"select (select count(*) from t_opr_bih_charge c where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.class_int = 1 and c.status_int = 1) as outcharge,
+            clsParameterSqlTool.s_lngQuery(@"select (select count(*) from t_opr_bih_charge c where c.registerid_chr = ? and c.hjalririaid_chr = ? and c.class_int = 2 and c.status_int = 1) as outcharge,
        (select count(*) from t_opr_bih_leave l where l.registerid_chr = ? and l.status_int = 1) as leave from dual", out dtbResult,
                 p_strRegisterID, p_strHjalririaID, p_strRegisterID);
             if (dtbResult.Rows.Count == 0)

@@ -15,7 +15,7 @@ namespace jalmeDor.Ipd.Charge.Gui
     public class clsCtl_LeaveCharge : clsController_Base
     {
         private frmLeaveCharge m_objViewer;
-        private readonly clsDcl_Charge m_objDomain = new clsDcl_Charge();
+        protected readonly clsDcl_Charge m_objDomain = new clsDcl_Charge();
         public DataRow m_drPatient;
         public DataTable m_dtbCategory;
         public DataTable m_dtbPrePay;
@@ -86,10 +86,21 @@ namespace jalmeDor.Ipd.Charge.Gui
                 RegisterID = m_drPatient["registerid_chr"].ToString(), PatientID = m_drPatient["patientid_chr"].ToString(), PayTypeID = m_drPatient["paytypeid_chr"].ToString(),
                 CurrAreaID = m_drPatient["areaid_chr"].ToString(), TotalSum = m_decTotal, BillNO = p_strInvoiceNo.Trim(), OperEmp = strEmpID
             };
-            if (m_objDomain.m_lngReckoning(objCharge, out p_strChargeNo) <= 0) return "结算失败！";
+            string strMsg = m_strReckon(objCharge, out p_strChargeNo);
+            if (strMsg != "") return strMsg;
             m_objDomain.m_lngRegOperInvoNO(strEmpID, p_strInvoiceNo.Trim(), 1);
             return "";
         }
+
+        /// <summary>
+        /// 出院结算: 226 m_lngReckoning(clsBihCharge_VO), 登记出院结算, 床位空出
+        /// </summary>
+        protected virtual string m_strReckon(clsBihCharge_VO p_objCharge, out string p_strChargeNo)
+        {
+            return m_objDomain.m_lngReckoning(p_objCharge, out p_strChargeNo) > 0 ? "" : "结算失败！";
+        }
+
+        protected virtual string m_strAfterSettle { get { return "   床位已空出"; } }
 
         internal void m_mthFind()
         {
@@ -144,11 +155,11 @@ namespace jalmeDor.Ipd.Charge.Gui
                 MessageBox.Show(strMsg);
                 return;
             }
-            m_objViewer.m_lblResult.Text = "结算成功  结算号: " + strChargeNo + "  发票号: " + strInvoiceNo + "\r\n" + m_objViewer.m_lblBalance.Text + "   床位已空出";
+            m_objViewer.m_lblResult.Text = "结算成功  结算号: " + strChargeNo + "  发票号: " + strInvoiceNo + "\r\n" + m_objViewer.m_lblBalance.Text + m_strAfterSettle;
             m_strFind(m_drPatient["inpatientid_chr"].ToString());
             m_mthShow();
             m_objViewer.m_btnSettle.Enabled = false;
-            MessageBox.Show("出院结算成功，发票号：" + strInvoiceNo);
+            MessageBox.Show(m_objViewer.Text + "成功，发票号：" + strInvoiceNo);
         }
     }
 }

@@ -648,7 +648,9 @@ values (?, '0000001', ?, ?, timestamp '2001-08-01 10:00:00', 1, 1, ?, '0000392',
                 Assert.Equal(2, objBase.m_lngCheckIsOutCharge(strReg));
                 clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (leaveid_chr, registerid_chr, hjalririaid_chr, status_int) values (?, ?, '0000001', 1)", strReg, strReg);
                 Assert.Equal(0, objBase.m_lngCheckIsOutCharge(strReg));
-                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, class_int, status_int) values (?, '0000001', ?, 1, 1)", strReg, strReg);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, class_int, status_int) values (?, '0000001', ?, 1, 1)", "M" + strReg, strReg);
+                Assert.Equal(0, objBase.m_lngCheckIsOutCharge(strReg));
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, class_int, status_int) values (?, '0000001', ?, 2, 1)", strReg, strReg);
                 Assert.Equal(1, objBase.m_lngCheckIsOutCharge(strReg));
             }
             finally

@@ -699,6 +699,66 @@ values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 
         }
 
         [Fact]
+        public void TheMidStaySettlementSettlesAStaysUnsettledChargesWithAnInvoiceAndLeavesThePatientInHisBed()
+        {
+            // 中途结算 (222 frmMidCharge, opened by name from 194 医保住院管理's 医保收费; its controller over 221 clsDcl_Charge, 226
+            // clsCharge.m_lngReckoning, charge type 1): the unsettled (pstatus 1) charges are settled under one charge of class 1 with its invoice,
+            // categories and the self-paid part as payment; settled and unconfirmed charges stay as they were; the patient keeps his stay and bed;
+            // with nothing left to settle a second settlement is refused.
+            s_mthLoginAsAdmin();
+            string strKey = "M39" + DateTime.Now.Ticks.ToString().Substring(11);
+            string strInvoice = "TM" + DateTime.Now.Ticks.ToString().Substring(10);
+            DataTable dtbOldInvoice;
+            clsParameterSqlTool.s_lngQuery("select invono_vchr, usedate_dat from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'", out dtbOldInvoice);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, code_chr, status_int, bihregisterid_chr) values (?, '0000001', '0000392', 'M39', 2, ?)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, '0000391', '0000392', ?, '0001')", strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '钱中', '男')", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, patientid_chr, chargeitemid_chr, chargeitemname_chr, clacarea_chr, calccateid_chr,
+invcateid_chr, unitprice_dec, amount_dec, totalmoney_dec, acctmoney_dec, status_int, pstatus_int) values (? || 'a', '0000001', ?, ?, '0000101', 'Ma', '0000302', '0002', '0002', 2.5, 4, 10, 0, 1, 1),
+(? || 'b', '0000001', ?, ?, '0000101', 'Mb', '0000302', '0003', '0003', 1.25, 2, 2.5, 0, 1, 1), (? || 'c', '0000001', ?, ?, '0000101', 'Mc', '0000302', '0003', '0003', 7, 1, 7, 0, 1, 2),
+(? || 'd', '0000001', ?, ?, '0000101', 'Md', '0000302', '0003', '0003', 9, 1, 9, 0, 1, 0)", strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey);
+            try
+            {
+                jalmeDor.Ipd.Charge.Gui.clsCtl_MidCharge objCtl = new jalmeDor.Ipd.Charge.Gui.clsCtl_MidCharge();
+                Assert.Equal("", objCtl.m_strFind(strKey));
+                string strChargeNo;
+                Assert.Equal("", objCtl.m_strSettle(strInvoice, out strChargeNo));
+                DataTable dtb;
+                clsParameterSqlTool.s_lngQuery("select pchargeid_chr, pstatus_int, paymoneyid_chr from t_opr_bih_patientcharge where registerid_chr = ? order by pchargeid_chr", out dtb, strKey);
+                Assert.Equal("2 " + strChargeNo + " 2 " + strChargeNo + " 2  0 ", string.Join(" ", dtb.Rows.Cast<DataRow>().Select(r => r["pstatus_int"] + " " + r["paymoneyid_chr"])));
+                clsParameterSqlTool.s_lngQuery(@"select c.class_int, c.totalsum_mny, i.invoiceno_vchr, i.totalsum_mny as invsum, (select sum(paysum_mny) from t_opr_bih_payment p where p.chargeno_vchr = c.chargeno_chr) as paysum,
+       (select count(*) from t_opr_bih_chargecat t where t.chargeno_chr = c.chargeno_chr) as cats
+  from t_opr_bih_charge c, t_opr_bih_chargedefinv d, t_opr_bih_invoice2 i where c.registerid_chr = ? and d.chargeno_chr = c.chargeno_chr and i.invoiceno_vchr = d.invoiceno_vchr", out dtb, strKey);
+                DataRow drCharge = Assert.Single(dtb.Rows.Cast<DataRow>());
+                Assert.Equal("1 12.50 " + strInvoice + " 12.50 12.50 2", string.Join(" ", drCharge.ItemArray.Select(o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
+                clsParameterSqlTool.s_lngQuery("select r.pstatus_int, b.status_int, b.bihregisterid_chr from t_opr_bih_register r, t_bse_bed b where r.registerid_chr = ? and b.bedid_chr = ?", out dtb, strKey, strKey);
+                Assert.Equal("1 2 " + strKey, dtb.Rows[0]["pstatus_int"] + " " + dtb.Rows[0]["status_int"] + " " + dtb.Rows[0]["bihregisterid_chr"]);
+                Assert.Equal("", objCtl.m_strFind(strKey));
+                Assert.Equal("没有未结算的费用！", objCtl.m_strSettle(strInvoice + "1", out strChargeNo));
+            }
+            finally
+            {
+                if (dtbOldInvoice.Rows.Count > 0)
+                    clsParameterSqlTool.s_lngExecute("update t_opr_bih_operinvonorecord set invono_vchr = ?, usedate_dat = ? where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'",
+                        dtbOldInvoice.Rows[0][0].ToString(), dtbOldInvoice.Rows[0][1]);
+                else
+                    clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2de where invoiceno_vchr = ?", strInvoice);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strInvoice);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargeitementry where registerid_chr = ?", strKey);
+                foreach (string strTable in new[] { "t_opr_bih_chargecat", "t_opr_bih_chargedefinv" })
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where chargeno_chr in (select chargeno_chr from t_opr_bih_charge where registerid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_payment where chargeno_vchr in (select chargeno_chr from t_opr_bih_charge where registerid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
         public void TheDepositScreenFindsAnInpatientTakesHisDepositWithItsReceiptAndListsItInHisBalance()
         {
             // 预交金 (222 frmPrePay, row 1607 and the navigation map's 预交金): a new admission is found by its inpatient number, an empty or

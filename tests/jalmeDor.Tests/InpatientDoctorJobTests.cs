@@ -416,5 +416,26 @@ values ('T40GCI', '0000001', 'T-头孢', 0, 'T40GYB', 0)");
                 foreach (string strOrderID in m_lstOrderID) clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_checkrequisition where orderid_chr = ?", strOrderID);
             }
         }
+
+        [Fact]
+        public void InfusionOrderFoundInTheDictionaryIsSavedWithItsOwnAndItsAttachedCharge()
+        {
+            clsBIHOrderDic[] arrDic;
+            DataSet dsCharge;
+            Assert.True(new clsDcl_GetSvcObject().m_lngGetOrderDicCharge("107", 0, "", false, 0, null, new List<string>(), new List<string>(), out arrDic, out dsCharge) > 0);
+            clsBIHOrderDic objDic = arrDic.Single(d => d.m_strOrderDicID == "0000107");
+            string strOrderID;
+            Assert.True(new clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new clsBIHOrder
+            {
+                m_strOrderDicID = objDic.m_strOrderDicID, m_strOrderDicCateID = objDic.m_strOrderCateID, m_strName = objDic.m_strName, m_intExecuteType = 2,
+                m_dmlGet = 1, m_strExecDeptID = "0000102", m_strCreatorID = "0000001", m_strCreator = "管理员", m_strCREATEAREA_ID = "0000102",
+                m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now
+            }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, s_objPatient) > 0);
+            m_lstOrderID.Add(strOrderID);
+            DataTable dtbCharge;
+            Assert.True(new clsDcl_InputOrder().m_lngGetBIHChargeFromDEPT(strOrderID, out dtbCharge) > 0);
+            Assert.Equal(new[] { "0000107:0:1:5", "0000108:1:1:2" }, dtbCharge.Rows.Cast<DataRow>().Select(r => string.Format("{0}:{1}:{2:0.##}:{3:0.##}",
+                r["chargeitemid_chr"], r["flag_int"], Convert.ToDecimal(r["amount_dec"]), Convert.ToDecimal(r["unitprice_dec"]))).OrderBy(x => x).ToArray());
+        }
     }
 }

@@ -156,7 +156,9 @@ namespace jalmeDor.Tests
                 Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["n"]));
                 Assert.Equal(0m, Convert.ToDecimal(dt.Rows[0]["total"]));
 
-                // The cashier's day is balanced (收费员日结): the charge and its refund are balanced at that time.
+                // The cashier's day is balanced (收费员日结): the charge and its refund are balanced at that time (a time to the
+                // second: the refund made within the same second would fall after it, so the balance is taken a second later).
+                System.Threading.Thread.Sleep(1000);
                 using (jalmeDor.Opd.Charge.Rpt.Gui.frmRptOPReckoningEmp frmRec = new jalmeDor.Opd.Charge.Rpt.Gui.frmRptOPReckoningEmp())
                 {
                     frmRec.Show();

@@ -74,6 +74,7 @@ namespace jalmeDor.Ipd.Doctor.Svc
             if (lngRes > 0 && !string.IsNullOrEmpty(p_objRecord.m_strOrderDicID))
             {
                 lngRes = clsParameterSqlTool.s_lngExecute(clsIpdOrderSql.c_strChargeDeptInsert, clsIpdOrderSql.s_objChargeDeptValues(p_objRecord, p_strHjalririaID));
+                if (lngRes > 0) lngRes = clsParameterSqlTool.s_lngExecute(clsIpdOrderSql.c_strAttachChargeDeptInsert, clsIpdOrderSql.s_objAttachChargeDeptValues(p_objRecord, p_strHjalririaID));
             }
             if (lngRes > 0)
             {

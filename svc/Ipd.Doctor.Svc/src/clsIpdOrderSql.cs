@@ -64,12 +64,41 @@ select lpad(to_char(seq_orderchargedept.nextval), 18, '0'), ?, d.orderdicid_chr,
    and d.hjalririaid_chr = ?";
 
         /// <summary>
+        /// 新医嘱的附加收费项目(flag_int 1): 医嘱字典收费项目表(t_aid_bih_orderdic_charge)中主收费项目以外的各行, 数量为字典所给数量(未填为 1),
+        /// 计费地点为该行的执行科室, 未设时同主收费项目
+        /// </summary>
+        internal const string c_strAttachChargeDeptInsert = @"insert into t_opr_bih_orderchargedept
+  (seq_int, orderid_chr, orderdicid_chr, chargeitemid_chr, chargeitemname_chr, spec_vchr, unit_vchr, amount_dec, unitprice_dec,
+   clacarea_chr, createarea_chr, creatorid_chr, createdate_dat, flag_int, poflag_int, itemsrcid_vchr, itemsrctype_int,
+   itemipinvtype_chr, ipchargeflg_int, continueusetype_int, continuefreqid_chr, hjalririaid_chr)
+select lpad(to_char(seq_orderchargedept.nextval), 18, '0'), ?, a.orderdicid_chr, ci.itemid_chr, ci.itemname_vchr, ci.itemspec_vchr,
+       nvl(ci.itemipunit_chr, ci.itemunit_chr), nvl(a.qty_int, 1), nvl(ci.itemprice_mny, 0), coalesce(nullif(trim(a.executedeptid_chr), ''), ?), ?, ?, sysdate, 1,
+       case when ci.itemsrctype_int = 1 then 1 else 0 end, ci.itemsrcid_vchr, ci.itemsrctype_int,
+       ci.itemipinvtype_chr, nvl(ci.ipchargeflg_int, 0), nvl(a.continueusetype_int, 0), a.continuefreqid_chr, a.hjalririaid_chr
+  from t_aid_bih_orderdic_charge a
+  join t_bse_bih_orderdic d on d.orderdicid_chr = a.orderdicid_chr and d.hjalririaid_chr = a.hjalririaid_chr
+  join t_bse_chargeitem ci on ci.itemid_chr = a.itemid_chr and ci.hjalririaid_chr = a.hjalririaid_chr
+ where a.orderdicid_chr = ?
+   and a.hjalririaid_chr = ?
+   and nvl(a.deleted_int, 0) = 0
+   and a.itemid_chr <> nvl(d.itemid_chr, ' ')
+ order by a.ocmapid_chr";
+
+        /// <summary>
         /// c_strChargeDeptInsert 的参数值; 领量未填时为 1
         /// </summary>
         internal static object[] s_objChargeDeptValues(clsBIHOrder o, string p_strHjalririaID)
         {
             return new object[] { o.m_strOrderID, o.m_dmlGet > 0 ? o.m_dmlGet : 1m, o.m_strExecDeptID, o.m_strCREATEAREA_ID, o.m_strCreatorID,
                 o.m_dmlDosage, o.m_strDosageUnit, o.m_dmlUse, o.m_strOrderDicID, p_strHjalririaID };
+        }
+
+        /// <summary>
+        /// c_strAttachChargeDeptInsert 的参数值
+        /// </summary>
+        internal static object[] s_objAttachChargeDeptValues(clsBIHOrder o, string p_strHjalririaID)
+        {
+            return new object[] { o.m_strOrderID, o.m_strExecDeptID, o.m_strCREATEAREA_ID, o.m_strCreatorID, o.m_strOrderDicID, p_strHjalririaID };
         }
 
         private static DateTime s_dtm(DataRow dr, string p_strColumn)
