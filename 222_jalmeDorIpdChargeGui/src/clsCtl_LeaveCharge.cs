@@ -127,7 +127,7 @@ namespace jalmeDor.Ipd.Charge.Gui
         {
             m_objViewer.m_lsvCategory.Items.Clear();
             m_objViewer.m_lsvPrePay.Items.Clear();
-            m_objViewer.m_lblPatient.Text = m_drPatient["inpatientid_chr"] + "  " + m_drPatient["lastname_vchr"] + "  " + m_drPatient["sex_chr"] + "  入院: " + m_drPatient["rysj"]
+            m_objViewer.m_lblPatient.Text = clsCtl_PrePay.s_strPatientLine(m_drPatient)
                 + (m_drPatient["pstatus_int"].ToString() == "3" ? "  (已出院结算)" : "");
             foreach (DataRow dr in m_dtbCategory.Rows)
             {
@@ -138,7 +138,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                 foreach (DataRow dr in m_dtbPrePay.Rows)
                 {
                     m_objViewer.m_lsvPrePay.Items.Add(new ListViewItem(new string[] { dr["prepayinv_vchr"].ToString(), Convert.ToDecimal(dr["money_dec"]).ToString("0.00"), dr["create_dat"].ToString(),
-                        dr["status_int"].ToString() == "1" ? (dr["isclear_int"].ToString() == "1" ? "已结清" : "有效") : "无效" }));
+                        clsCtl_PrePay.s_strPrePayState(dr) }));
                 }
             }
             decimal decBalance = m_decPrePay - m_decTotal;

@@ -42,9 +42,25 @@ namespace jalmeDor.Ipd.Charge.Gui
                 return;
             }
             m_drPatient = dtb.Rows[0];
-            m_objViewer.m_lblPatient.Text = m_drPatient["inpatientid_chr"] + "  " + m_drPatient["lastname_vchr"] + "  " + m_drPatient["sex_chr"] + "  入院: " + m_drPatient["rysj"];
+            m_objViewer.m_lblPatient.Text = s_strPatientLine(m_drPatient);
             m_objViewer.m_btnSave.Enabled = true;
             m_mthListPrePay();
+        }
+
+        /// <summary>
+        /// 病人行: 住院号 姓名 性别 入院时间 (m_lngGetPatientinfoByNO 的一行; 预交金、出院结算、费用查询共用)
+        /// </summary>
+        internal static string s_strPatientLine(DataRow p_drPatient)
+        {
+            return p_drPatient["inpatientid_chr"] + "  " + p_drPatient["lastname_vchr"] + "  " + p_drPatient["sex_chr"] + "  入院: " + p_drPatient["rysj"];
+        }
+
+        /// <summary>
+        /// 预交金单的状态: 有效(未清), 已结清, 无效
+        /// </summary>
+        internal static string s_strPrePayState(DataRow p_drPrePay)
+        {
+            return p_drPrePay["status_int"].ToString() == "1" ? (p_drPrePay["isclear_int"].ToString() == "1" ? "已结清" : "有效") : "无效";
         }
 
         private void m_mthListPrePay()
@@ -59,7 +75,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                     int intCuyCate = Convert.ToInt32(dr["cuycate_int"] == DBNull.Value ? 0 : dr["cuycate_int"]);
                     m_objViewer.m_lsvPrePay.Items.Add(new ListViewItem(new string[] { dr["prepayinv_vchr"].ToString(), Convert.ToDecimal(dr["money_dec"]).ToString("0.00"),
                         intCuyCate > 0 && intCuyCate < s_strCuyCate.Length ? s_strCuyCate[intCuyCate] : "", dr["create_dat"].ToString(),
-                        dr["status_int"].ToString() == "1" ? (dr["isclear_int"].ToString() == "1" ? "已结清" : "有效") : "无效", dr["prepayid_chr"].ToString() }));
+                        s_strPrePayState(dr), dr["prepayid_chr"].ToString() }));
                 }
             }
             clsOverDraftVO[] objArr;

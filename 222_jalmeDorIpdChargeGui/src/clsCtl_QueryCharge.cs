@@ -64,7 +64,7 @@ namespace jalmeDor.Ipd.Charge.Gui
             if (m_objViewer.m_strInpatientNO != "" && m_objDomain.m_lngGetPatientinfoByNO(m_objViewer.m_strInpatientNO.Trim(), out dtb, 0, 0) > 0 && dtb != null && dtb.Rows.Count > 0)
             {
                 DataRow dr = dtb.Rows[0];
-                m_objViewer.m_lblPatient.Text = dr["inpatientid_chr"] + "  " + dr["lastname_vchr"] + "  " + dr["sex_chr"] + "  入院: " + dr["rysj"];
+                m_objViewer.m_lblPatient.Text = clsCtl_PrePay.s_strPatientLine(dr);
             }
             else
             {
