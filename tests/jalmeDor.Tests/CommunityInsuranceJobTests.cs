@@ -8,7 +8,7 @@ namespace jalmeDor.Tests
 {
     /// <summary>
     /// Jobs of the community parts (064/077/070 over servers 065/078/071) and the insurance parts (200, 191)
-    /// that joined the program in session 3; the insurance ones only where no insurance centre is needed.
+    /// that the program opens; the insurance ones only where no insurance centre is needed.
     /// </summary>
     [Collection("GlobalLogin")]
     public class CommunityInsuranceJobTests

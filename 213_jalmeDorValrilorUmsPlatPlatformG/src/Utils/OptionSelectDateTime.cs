@@ -1,4 +1,4 @@
-// 213 copy of 208's OptionSelectDateTime (helper C), retargeted to 214's DataElmentEnum (Date / Time).
+// 213 copy of 208's OptionSelectDateTime, retargeted to 214's DataElmentEnum (Date / Time).
 // 日期/时间下拉的内容 (UCProDataGridAdvEx 的日期单元格): 按单元格类型取日期、时间或日期时间,
 // 点"确定"后 IsSuccess 为 true, SelectDateText 为按类型格式化的文本.
 using System;

@@ -1,4 +1,4 @@
-// 213 copy of 208's OptionSelectionForm (helper C), retargeted to 214's VOs (ListBoxItem).
+// 213 copy of 208's OptionSelectionForm, retargeted to 214's VOs (ListBoxItem).
 // 单选下拉的内容 (UCProDataGridAdvEx 的选项单元格): 列出配置的 ValueConfig, 点选一项即关闭弹出框, SelectedItem 为选中项.
 using System.Collections.Generic;
 using System.Linq;
