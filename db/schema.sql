@@ -251,6 +251,8 @@ create table if not exists t_bse_loginfile (
     parentpath_vchr  varchar(500),
     primary key (moduleid_chr, hjalririaid_chr)
 );
+alter table t_bse_loginfile add column if not exists isprint_int   integer;
+alter table t_bse_loginfile add column if not exists printdec_vchr varchar(200);
 
 -- 公用字典: dictid_chr = '0' 的行是字典种类
 create table if not exists t_aid_dict (
@@ -2222,7 +2224,7 @@ create sequence if not exists seq_cs_healtheduca_eidtsign;
 
 -- 社区卫生各页面所读写的表与列 (服务 063 065 067 069 071 076 078 080 082 084 086 的 SQL 所名)
 set search_path = public, oracle, pg_catalog;
--- Community schema completion (helper M, session 3): tables and columns named by the SQL of the community
+-- Community schema completion: tables and columns named by the SQL of the community
 -- servers 063 065 067 069 071 076 078 080 082 084 086, as that SQL names them; types by suffix
 -- (_chr/_vchr varchar, _int/_dec/_mny numeric, _dat timestamp). Safe to re-run.
 -- Each table: a create with every column, then one alter adding each column if missing (so re-running after an older copy still adds new columns).
@@ -2738,7 +2740,7 @@ create sequence if not exists seq_cs_zleditdrug;
 -- 会诊记录的新增不写 status_int, 列表只取 status_int = 1 的行
 alter table t_cs_consultationrecord alter column status_int set default 1;
 
--- READY-W (wave3 helper W, issue 7): tables read by the loads of menu rows 0304-0307 (Ana.Dict.Gui).
+-- Anaesthesia dictionaries: tables read by the loads of menu rows 0304-0307 (Ana.Dict.Gui).
 -- No file of the tree names these tables: plain names after the columns the screens read (t_ana_*, hjalririaid_chr as t_ana_module).
 -- No seed rows: every screen opens with these dictionaries empty.
 -- The database's search_path puts orafce's schema oracle first; the tables belong in public.
@@ -2839,7 +2841,7 @@ create table if not exists t_ana_device (
     primary key (deviceid_chr, hjalririaid_chr)
 );
 
--- READY-X: tables read by the anaesthesia requisition screens' loads (0302 frmRequisitionManager, 0303 frmHighCapital)
+-- Tables read by the anaesthesia requisition screens' loads (0302 frmRequisitionManager, 0303 frmHighCapital)
 -- and by the EMR module menu that frmOperationGrid builds (Emr.ModuleConfig.Svc clsConfigService). Oracle-compatible types.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_emr_module (
@@ -3271,7 +3273,7 @@ create table if not exists lis_defaultvalue_template (
     primary key (check_category_id_chr, sample_type_id_chr, check_item_id_chr, hjalririaid_chr)
 );
 
--- 检验项目字典 (also in READY-Y4.sql with its first four columns); columns the result table reads
+-- 检验项目字典 (its first four columns are created elsewhere in this file); columns the result table reads
 create table if not exists t_bse_lis_check_item (
     check_item_id_chr     varchar(20)  not null,
     hjalririaid_chr       varchar(10)  not null,
@@ -3334,9 +3336,9 @@ create table if not exists t_opr_lis_check_result (
 );
 
 set search_path = public, oracle, pg_catalog;
--- READY-Z1 (wave3 helper Z1, issue 7): tables the saves of menu row 0307 (012 frmPACUBedInfo, Ana.Dict.Svc clsPACUBedModifySvc) write.
--- No file of the tree names them: plain names after the clsPACUBed / clsDevice fields (t_ana_* as READY-W).
--- The other saves (0304-0306) write the READY-W tables and need nothing more.
+-- Tables the saves of menu row 0307 (012 frmPACUBedInfo, Ana.Dict.Svc clsPACUBedModifySvc) write.
+-- No file of the tree names them: plain names after the clsPACUBed / clsDevice fields (t_ana_* as the dictionaries above).
+-- The other saves (0304-0306) write the dictionary tables above and need nothing more.
 
 -- 复苏室床位 (clsPACUBed: m_strBedID, m_strBedName, m_strMachineID, m_intIDFlag 0 IP地址 1 机器名 2 MAC)
 create table if not exists t_ana_pacubed (
@@ -4286,7 +4288,7 @@ create table if not exists t_bse_registertype (
     primary key (registertypeid_chr, hjalririaid_chr)
 );
 
--- READY-070c (wave 5, issue 9): the Oracle dictionary view that 070's 综合查询 column setup reads (071 clsInhabitantRecordServ.m_lngGetTabelName:
+-- The Oracle dictionary view that 070's 综合查询 column setup reads (071 clsInhabitantRecordServ.m_lngGetTabelName:
 -- "select table_name,column_name,comments from user_col_comments where lower(table_name) in (...)"), in its plainest PostgreSQL form:
 -- the columns of this database's own tables with their comments, names in upper case as Oracle's dictionary gives them.
 set search_path = public, oracle, pg_catalog;
@@ -4437,7 +4439,7 @@ create table if not exists t_ris_videocardrecord (
 
 set search_path = public, oracle, pg_catalog;
 -- 超声工作站的写中间层 (350 Ris.Opr.US.Svc: clsBultrasoundWorkStationSvc, clsBultrasoundWorkStationQuerySvc.2.cs).
--- Needs the tables of /work/tools/READY-349.schema.sql (t_ris_us_report, t_ris_workstationdefault, ...) first.
+-- Uses the ultrasound tables created above (t_ris_us_report, t_ris_workstationdefault, ...).
 -- 报告ID
 create sequence if not exists seq_ris_usreportid;
 -- the save also writes the executing department of the report (clsUltraSoundReport.m_strExecDeptID)
@@ -4507,7 +4509,7 @@ create table if not exists t_ris_image (
 );
 
 -- Tables for the new insurance middle tiers svc/Ins.GDSBA.Svc, svc/Ins.RENNERO.Svc, svc/Ins.CPPJ3YB.Svc, svc/Ins.ZENVIVAN.Svc
--- (see /work/tools/READY-INSSVC). Where no file of the tree names a table, the name follows the VO / column names the callers read.
+-- Where no file of the tree names a table, the name follows the VO / column names the callers read.
 set search_path = public, oracle, pg_catalog;
 
 -- Ins.GDSBA.Svc: 病案分类 = t_bse_sysparm row GDSBACASE (parmdesc_vchr names / parmvalue_vchr codes, ';'-separated)
@@ -5037,7 +5039,7 @@ alter table t_opr_bih_register add column if not exists casedoctor_chr varchar, 
 create table if not exists t_opr_bih_registerdetail (registerid_chr varchar, hjalririaid_chr varchar, lastname_vchr varchar, sex_chr varchar, birth_dat timestamp);
 alter table t_opr_bih_registerdetail add column if not exists registerid_chr varchar, add column if not exists hjalririaid_chr varchar, add column if not exists lastname_vchr varchar, add column if not exists sex_chr varchar, add column if not exists birth_dat timestamp;
 
--- READY-IPDORDER2 (wave5 P): 228 医嘱录入 药品医嘱的药房库存查核与医嘱名称查找 (svc/Ipd.Doctor.Svc clsOrderExec_Supported_Svc)
+-- 228 医嘱录入 药品医嘱的药房库存查核与医嘱名称查找 (svc/Ipd.Doctor.Svc clsOrderExec_Supported_Svc)
 -- 药房库存明细: drugstoreid_chr = 药房的所属科室 t_bse_medstore.deptid_chr (as 265's SQL joins them); ipavailablegross_num 住院可用量(住院单位)
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_ds_storage_detail (
@@ -7106,16 +7108,16 @@ alter table t_opr_bih_order add column if not exists deleterid_chr varchar(20), 
 alter table t_opr_outpatientrecipe add column if not exists centerprinted_int numeric;
 alter table t_opr_recipesend add column if not exists partreturnflag_int numeric;
 
--- 收费员日结 (issue 44, 291 frmRptOPReckoningEmp over Opd.Charge.Rpt.Svc m_lngDayReckoning / m_lngOPDayReckoning): a reprinted
+-- 收费员日结 (291 frmRptOPReckoningEmp over Opd.Charge.Rpt.Svc m_lngDayReckoning / m_lngOPDayReckoning): a reprinted
 -- invoice is balanced with the cashier's day (recdate_dat).
 set search_path = public, oracle, pg_catalog;
 alter table t_opr_invoicerepeatprint add column if not exists recdate_dat timestamp;
 
--- 门诊退费 (issue 44, Opd.Charge.Svc clsSvc_OPCharge_Update.2): a recipe relation row names the charge that replaced it (gchargeno_chr).
+-- 门诊退费 (Opd.Charge.Svc clsSvc_OPCharge_Update.2): a recipe relation row names the charge that replaced it (gchargeno_chr).
 set search_path = public, oracle, pg_catalog;
 alter table t_opr_reciperelation add column if not exists gchargeno_chr varchar(18);
 
--- 门诊收费员交款报表 / 财务日报 (issue 44, Opd.Charge.Rpt.Svc clsOPCharge_SupportedSvc): the settlements of the city, new city and
+-- 门诊收费员交款报表 / 财务日报 (Opd.Charge.Rpt.Svc clsOPCharge_SupportedSvc): the settlements of the city, new city and
 -- rural insurance for outpatient invoices (filled by the insurance interfaces, which are not here; the report reads them empty).
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_ins_sybmzcharge (invoiceno_vchr varchar(20), recorddate_dat timestamp, mzorzy_int numeric(1), djjylsh varchar(50), hjalririaid_chr varchar(10));
@@ -7145,7 +7147,7 @@ create table if not exists t_emr_specialsymbol (
     empid_chr             varchar(10)
 );
 
--- 门诊退费 (issue 44, Opd.Charge.Svc m_lngReturnTicket): the refund's recipe relation carries the bill number; the lab applications of a
+-- 门诊退费 (Opd.Charge.Svc m_lngReturnTicket): the refund's recipe relation carries the bill number; the lab applications of a
 -- refunded recipe are found through the recipe's test items (t_tmp_outpatienttestrecipede: recipe id -> application attach id).
 set search_path = public, oracle, pg_catalog;
 alter table t_opr_reciperelation add column if not exists billno_chr varchar(20);
@@ -7199,7 +7201,7 @@ create table if not exists t_emr_consultationcp (
     content_txt             text
 );
 
--- 收费项目用法组 (issue 44; Opd.Charge.Dict.Svc 用法过滤设置, Opd.Charge.Svc clsSvc_OPCharge_Query.5 reads it): the charge items a usage
+-- 收费项目用法组 (Opd.Charge.Dict.Svc 用法过滤设置, Opd.Charge.Svc clsSvc_OPCharge_Query.5 reads it): the charge items a usage
 -- brings with it (e.g. an injection usage adds its injection fee), outpatient (qty_dec, clinictype_int) and inpatient (bih*) amounts.
 set search_path = public, oracle, pg_catalog;
 create table if not exists t_bse_chargeitemusagegroup (
@@ -7761,7 +7763,7 @@ create table if not exists t_bse_digitalsign (
 -- 201 Ins.SYNEVAN.Svc: 收费项目的公务员(type_int 1)/优惠(2)自付类别
 create table if not exists t_ins_gwj_zflb (itemid_chr varchar(20), type_int numeric(2), zflb_chr varchar(20), ybcode_vchr varchar(50), modify_dat timestamp, hjalririaid_chr varchar(10));
 
--- 门诊部分退费 (issue 44, Opd.Charge.Svc): the kept part of a recipe is charged again as a new recipe copied from the old one
+-- 门诊部分退费 (Opd.Charge.Svc): the kept part of a recipe is charged again as a new recipe copied from the old one
 -- (reprintflag copied), and each partly returned item is recorded (t_opr_returnitem: new and original recipe, charged and returned amounts).
 set search_path = public, oracle, pg_catalog;
 alter table t_opr_outpatientrecipe add column if not exists reprintflag numeric(2);
@@ -8785,7 +8787,7 @@ create table if not exists t_pe_resultdocument (id_vchr varchar(20) not null, hj
   filename_vchr varchar(200), filetype_vchr varchar(20), testnum_vchr varchar(20), deviceid_vchr varchar(20), serverpath_vchr varchar(500),
   status_int numeric(1) default 0, primary key (id_vchr));
 
--- 员工管理 › 扩展信息 (027 frmEmrExtendInfo, issue 33): an employee's practice details (certificates, practice scope and level,
+-- 员工管理 › 扩展信息 (027 frmEmrExtendInfo): an employee's practice details (certificates, practice scope and level,
 -- pharmacist type, on the job, first work date yyyyMMdd ...), one row per employee; the screen's columns (clsCtl_EmployeeExtendController).
 create table if not exists t_bse_employee_emrextend (
     empid_chr                  varchar(20) not null primary key,
@@ -9449,6 +9451,8 @@ alter table t_web_basetask add column if not exists descpt_vchr varchar(500);
 -- 手术申请的接收与物品清点标志, 手术通知短信的待发表 (svc/Ana.Opr.Scheduling.Svc clsRequisitionModifySvc)
 alter table t_ana_requisition add column if not exists receive_int numeric(1) default 0;
 alter table t_ana_requisition add column if not exists checkequipment_int numeric(1) default 0;
+-- 手术申请的特殊情况 (016 frmOperationNotification m_txtSpecialCase, clsOperationRequisition.m_strSpecialCase)
+alter table t_ana_requisition add column if not exists specialcase_vchr varchar(500);
 create table if not exists t_ana_sendmessage (
     hjalririaid_chr   varchar(10)  not null,
     phonenumer_vchr   varchar(50),
@@ -10200,7 +10204,7 @@ create sequence if not exists seq_web_mkt start with 1;
 alter table t_bih_opr_putmeddetail add column if not exists checkname_vchr varchar(50);
 alter table t_bih_opr_putmeddetail add column if not exists readflag_int numeric(1) default 0;
 
--- 门诊药房发药窗口（297，issue 45）: 叫号内容、锁定/挂起/暂停标志、注射次数、退药单、追溯码
+-- 门诊药房发药窗口（297）: 叫号内容、锁定/挂起/暂停标志、注射次数、退药单、追溯码
 create table if not exists t_opr_medstorecallinfo (medstoreid_chr varchar(10), windowid_chr varchar(10), calldesc_vchr varchar(200), calldate_dat timestamp default now(), hjalririaid_chr varchar(10));
 alter table t_opr_outpatientrecipe add column if not exists allowprtflag_int numeric(1);
 alter table t_opr_outpatientrecipe add column if not exists medwinprinted_int numeric(1);
@@ -10238,7 +10242,7 @@ create table if not exists t_bih_areamessage (
 );
 create sequence if not exists seq_areamessage;
 
--- issue 40 (ipd40e): the order entry's column layout (m_lngGetOrderListTable; no rows = the original layout) and the
+-- The order entry's column layout (m_lngGetOrderListTable; no rows = the original layout) and the
 -- order charge lines' insurance limit result (m_lngSaveYBLimitResult) and continuous-use type
 create table if not exists t_opr_bih_listsetting (
     listno_int          numeric(4),
@@ -10250,7 +10254,7 @@ alter table t_opr_bih_orderchargedept add column if not exists continueusetype_i
 alter table t_opr_bih_orderchargedept add column if not exists yblimitresult_vchr varchar(200);
 alter table t_opr_bih_orderchargedept add column if not exists yblimitnum_vchr varchar(50);
 
--- issue 40 (ipd40e): a charge item's health-insurance limit note that order entry shows (m_lngGetChargeItemYBLimit)
+-- A charge item's health-insurance limit note that order entry shows (m_lngGetChargeItemYBLimit)
 alter table t_bse_chargeitem add column if not exists yblimitdesc_vchr varchar(200);
 
 -- 住院药房(239): 药师发给医生的问题医嘱记录; 集中摆药查询的个人保存条件
@@ -10282,7 +10286,7 @@ create table if not exists t_opr_bih_highrisktype (
 alter table t_aid_bih_ocdeptlist add column if not exists seq_int numeric(10);
 create sequence if not exists seq_orderperformcate;
 
--- issue 40 (ipd40e): the doctor's common-use orders that order entry saves (m_lngAddOrderNornal)
+-- The doctor's common-use orders that order entry saves (m_lngAddOrderNornal)
 create table if not exists t_aid_comuseorderdic (
     seqid_chr       varchar(10) not null,
     deptid_chr      varchar(10),
@@ -10308,7 +10312,7 @@ create sequence if not exists seq_recipefreq start with 1000;
 -- 出院证明 (svc/Ipd.Bed.Svc clsBihLeaHosSvc; 220/237 clsDcl_OutHosCertificate)
 create table if not exists t_opr_bih_outhoscertificate (registerid_chr varchar(18) not null, hjalririaid_chr varchar(10) not null, isrescue_int numeric(1), rescuedays_int numeric(5), iscure_int numeric(1), isdangergestation_int numeric(1), abortdate_vchr varchar(30), dangergestationtype_vchr varchar(100), doctorname_vchr varchar(50), signdate_vchr varchar(30), operatorid_chr varchar(10), modify_dat timestamp, primary key (registerid_chr, hjalririaid_chr));
 
--- issue 40 (ipd40e): a stay's single-disease / clinical-pathway / network-report flags that order entry asks for (m_lngUpdateQualityControlInfo)
+-- A stay's single-disease / clinical-pathway / network-report flags that order entry asks for (m_lngUpdateQualityControlInfo)
 create table if not exists t_opr_bih_qualitycontrol (
     registerid_chr      varchar(18) not null,
     singledisease_int   numeric(1) default 0,
@@ -10334,7 +10338,7 @@ create table if not exists t_opr_bih_orderfeel (
 );
 create sequence if not exists seq_orderfeel;
 
--- issue 40 (ipd40e): order entry's discharge diagnoses (m_lngUpdateOutHosCertificate3), check requisitions (AddorDelete) and
+-- Order entry's discharge diagnoses (m_lngUpdateOutHosCertificate3), check requisitions (AddorDelete) and
 -- special-medicine registrations (m_lngAddSpecialMedRegister)
 create table if not exists t_opr_bih_outdiagnose (
     registerid_chr   varchar(18) not null,
@@ -10398,12 +10402,12 @@ create table if not exists t_opr_bih_specialmedregister (
 );
 create sequence if not exists seq_specialmedregister;
 
--- 挂号优惠时段（304 clsCtl_RegDiscountSetting，issue 45）: 时段、它的各项费用、适用科室
+-- 挂号优惠时段（304 clsCtl_RegDiscountSetting）: 时段、它的各项费用、适用科室
 create table if not exists t_bse_regdatescope (id_chr varchar(20), type_chr varchar(2), begindate_dat timestamp, enddate_dat timestamp, feetype_int numeric(2), hjalririaid_chr varchar(10));
 create table if not exists t_bse_regdatescopefee (id_chr varchar(20), chargeid_chr varchar(10), chargemoney numeric(12,2), hjalririaid_chr varchar(10));
 create table if not exists t_bse_regdatescopedept (id_chr varchar(20), deptid_chr varchar(10), hjalririaid_chr varchar(10));
 
--- issue 40 (ipd40e): order entry's insurance disease declaration (病种申报: types, dictionary, a stay's declared disease) and the
+-- Order entry's insurance disease declaration (病种申报: types, dictionary, a stay's declared disease) and the
 -- high-risk type dictionary that the order colour setting and order entry read
 create table if not exists t_bse_bih_diseasetype (
     typeid_chr      varchar(10) not null,
@@ -10443,7 +10447,7 @@ create table if not exists t_opr_bih_highrisktype (
     primary key (id)
 );
 
--- issue 40 (ipd40e): order entry's blood transfusion application (frmTransfusion_Apply) and its pre-transfusion lab results
+-- Order entry's blood transfusion application (frmTransfusion_Apply) and its pre-transfusion lab results
 create table if not exists t_opr_bih_transfusion (
     orderid_chr    varchar(18) not null,
     registerid_chr varchar(18),
@@ -10476,7 +10480,7 @@ create table if not exists t_opr_bih_transfusionresult (
     primary key (orderid_chr, seq_int)
 );
 
--- issue 40 (ipd40e): the ordering doctor's signature on an order (医嘱录入 右键 医生签名, m_lngCurrentOrderDoctorSign)
+-- The ordering doctor's signature on an order (医嘱录入 右键 医生签名, m_lngCurrentOrderDoctorSign)
 alter table t_opr_bih_order add column if not exists sign_int numeric(1) default 0;
 
 -- Inpatient settlement's invoice and payment rows (226 clsCharge writes them; its 结账报表 m_lngRptReckoningEmp reads them)
@@ -10819,7 +10823,7 @@ create table if not exists t_opr_cp_nodeorderentry (
     primary key (registerid_chr, hjalririaid_chr, cpid_vchr, cpnodeno_int, itemcode_vchr)
 );
 
--- issue 39 (ipd39g): the order's charge items with the pay type's self-pay ratio (293 clsSvc_OPCharge_Query.m_lngGetChargeItemByOrderID,
+-- The order's charge items with the pay type's self-pay ratio (293 clsSvc_OPCharge_Query.m_lngGetChargeItemByOrderID,
 -- which inpatient charging's 226 clsCommonQuery hands on to) read these charge item columns and the insurance ratio's deleted flag
 alter table t_bse_chargeitem add column if not exists apply_type_int numeric, add column if not exists defaultpart_vchr varchar(100),
   add column if not exists isgroupitem_int numeric, add column if not exists isrich_int numeric, add column if not exists isselfpay_chr varchar(10),
@@ -10831,7 +10835,7 @@ alter table t_bse_chargeitem add column if not exists apply_type_int numeric, ad
   add column if not exists tradeprice_mny numeric(12,4);
 alter table t_aid_inschargeitem add column if not exists deleted_int numeric(1) default 0;
 
--- issue 39 (ipd39i): inpatient charging's virtual deposits, the registration's disease and its insurance replies (238's patient
+-- Inpatient charging's virtual deposits, the registration's disease and its insurance replies (238's patient
 -- query joins t_opr_bih_disease, t_opr_bih_disease_repaly and t_opr_bih_replyyb_gy; 236's reply screens write them), order print marks
 create table if not exists t_opr_bih_virtualprepay (
     virtualprepayno_vchr varchar(20) not null,
@@ -10875,10 +10879,10 @@ create table if not exists t_opr_bih_replyyb_gy (
 );
 alter table t_opr_bih_order add column if not exists isprint numeric(1) default 0, add column if not exists printorderdat timestamp;
 
--- issue 40 (ipd40h): attach relations of the check applications the ward's execution sends (233 m_lngUpdateBookingAndAttachRelation; 293 names it too)
+-- Attach relations of the check applications the ward's execution sends (233 m_lngUpdateBookingAndAttachRelation; 293 names it too)
 create sequence if not exists seq_attachrelation;
 
--- issue 40 (ipd40g): the insurance indications dictionary (适应症库) that 227's clsDcl_DictDomain keeps (clsShiyingVO's fields);
+-- The insurance indications dictionary (适应症库) that 227's clsDcl_DictDomain keeps (clsShiyingVO's fields);
 -- m_lngUpdateShiying writes a restricted item's note onto the charge items of that insurance code (yblimitdesc_vchr, which order entry shows)
 create table if not exists t_bse_shiying (
     ybitemcode      varchar(50) not null,
@@ -10901,7 +10905,7 @@ create table if not exists t_web_dxtonaccount (
     password_chr    varchar(200)
 );
 
--- issue 39 (ipd39i): an order's charge item charged day by day at a frequency (226 clsCharge.AutoCharge's continuous fees, Ipd.Bed.Svc clsAutoCharge)
+-- An order's charge item charged day by day at a frequency (226 clsCharge.AutoCharge's continuous fees, Ipd.Bed.Svc clsAutoCharge)
 alter table t_opr_bih_orderchargedept add column if not exists continuefreqid_chr varchar(10);
 
 -- 217 clsHISZYNoTransation_Svc.m_lngFindChargeItem (the charge item search of 225's item reports) reads the medicine's put-medicine type
@@ -10941,7 +10945,7 @@ create table if not exists t_web_wechatrefund (
     updatetime_dat   timestamp
 );
 
--- Web payment of a doctor's recipe (issue 38): a status-4 recipe's lines are read from the t_tmp_ detail tables (293 m_lngFindRecipeByRecNo), and its green-channel check reads t_opr_charge_green.
+-- Web payment of a doctor's recipe: a status-4 recipe's lines are read from the t_tmp_ detail tables (293 m_lngFindRecipeByRecNo), and its green-channel check reads t_opr_charge_green.
 alter table t_tmp_outpatientpwmrecipede add column if not exists desc_vchr varchar, add column if not exists itemid_chr varchar, add column if not exists unitid_chr varchar, add column if not exists tolqty_dec numeric, add column if not exists unitprice_mny numeric, add column if not exists tolprice_mny numeric, add column if not exists rowno_chr varchar, add column if not exists qty_dec numeric, add column if not exists days_int numeric, add column if not exists itemspec_vchr varchar, add column if not exists rowno_vchr2 varchar, add column if not exists discount_dec numeric, add column if not exists hypetest_int numeric, add column if not exists attachparentid_vchr varchar, add column if not exists attachitembasenum_dec numeric, add column if not exists usageparentid_vchr varchar, add column if not exists usageitembasenum_dec numeric, add column if not exists deptmed_int numeric, add column if not exists execdeptid_chr varchar, add column if not exists execdeptname_vchr varchar, add column if not exists billrowno_int numeric, add column if not exists unittype_int numeric, add column if not exists unitscale_dec numeric, add column if not exists inhjalririausetimes_dec numeric, add column if not exists ispatientmed_int numeric, add column if not exists hjalririaid_chr varchar, add column if not exists outpatrecipedeid_chr varchar, add column if not exists medstoreid_chr varchar, add column if not exists windowid_chr varchar, add column if not exists showtype_chr varchar, add column if not exists base_discount_dec numeric, add column if not exists marketing_discount_dec numeric, add column if not exists iscalcflag_int numeric, add column if not exists lockedtimes_dec numeric, add column if not exists exectimes_dec numeric;
 alter table t_tmp_outpatienttestrecipede add column if not exists itemid_chr varchar, add column if not exists itemunit_vchr varchar, add column if not exists qty_dec numeric, add column if not exists price_mny numeric, add column if not exists tolprice_mny numeric, add column if not exists rowno_chr varchar, add column if not exists usageid_chr varchar, add column if not exists itemname_vchr varchar, add column if not exists itemspec_vchr varchar, add column if not exists discount_dec numeric, add column if not exists itemusagedetail_vchr varchar, add column if not exists attachparentid_vchr varchar, add column if not exists attachitembasenum_dec numeric, add column if not exists usageparentid_vchr varchar, add column if not exists usageitembasenum_dec numeric, add column if not exists deptmed_int numeric, add column if not exists orderid_vchr varchar, add column if not exists orderbasenum_dec numeric, add column if not exists execdeptid_chr varchar, add column if not exists execdeptname_vchr varchar, add column if not exists billrowno_int numeric, add column if not exists outpatrecipedeid_chr varchar, add column if not exists medstoreid_chr varchar, add column if not exists windowid_chr varchar, add column if not exists base_discount_dec numeric, add column if not exists marketing_discount_dec numeric;
 create table if not exists t_tmp_outpatientchkrecipede (like t_opr_outpatientchkrecipede including defaults);
@@ -10950,13 +10954,13 @@ create table if not exists t_tmp_outpatientothrecipede (like t_opr_outpatientoth
 create table if not exists t_opr_charge_green (like t_opr_charge including defaults);
 alter table t_opr_charge_green add column if not exists hjalririaacctsum_mny numeric;
 
--- The web payment's recipe lines (issue 38): the green-channel check joins t_opr_chargeitementry (its columns as 293's settlement writes it); a sent recipe's western-medicine lines carry limitdrugstate.
+-- The web payment's recipe lines: the green-channel check joins t_opr_chargeitementry (its columns as 293's settlement writes it); a sent recipe's western-medicine lines carry limitdrugstate.
 create table if not exists t_opr_chargeitementry (chargeno_chr varchar(30), recipeid_chr varchar(30), billrowno_int varchar(10), orderdicid_chr varchar(30), orderdicname_vchr varchar(200),
   orderdicprice_dec numeric, orderdicamount_dec numeric, orderdicsum_dec numeric, itemid_chr varchar(30), itemname_vchr varchar(200), itemunit_vchr varchar(30), itemdiscount_dec numeric,
   itemprice_dec numeric, itemamount_dec numeric, itemsum_dec numeric, execdeptid_chr varchar(20), recipetype_chr varchar(10), itemcalctypeid_chr varchar(20), hjalririaid_chr varchar(10));
 alter table t_tmp_outpatientpwmrecipede add column if not exists limitdrugstate varchar;
 
--- The web payment's settlement (issue 38): the account's balance and points are updated with their time; a sent recipe's herbal lines carry limitdrugstate;
+-- The web payment's settlement: the account's balance and points are updated with their time; a sent recipe's herbal lines carry limitdrugstate;
 -- the charge looks up the pay type's default extra items and the dispensing window that serves a treating window.
 create table if not exists t_web_useraccount (userid_vchr varchar(50), hjalririaid_vchr varchar(10), totalaccount_dec numeric(12,2), totalpoints numeric(12,2),
   modify_dat timestamp);
@@ -10966,7 +10970,7 @@ create table if not exists t_aid_outpatientdefaultadditem (paytypeid_chr varchar
   dutyname_vchr varchar(50), begintime_chr varchar(10), endtime_chr varchar(10), hjalririaid_chr varchar(10));
 create table if not exists t_opr_medstorewinrlt (treatwinid_chr varchar(20), givewinid_chr varchar(20), hjalririaid_chr varchar(10));
 
--- The outpatient settlement marks a charged recipe's lab application links charged (t_opr_lis_attachrelation, its columns as the tree writes it; issue 38's web payment).
+-- The outpatient settlement marks a charged recipe's lab application links charged (t_opr_lis_attachrelation, its columns as the tree writes it; the web payment too).
 create table if not exists t_opr_lis_attachrelation (attarelaid_int numeric, sysfrom_int numeric, sourceitemid_vchr varchar(30), sourceextensionid_vchr varchar(30), orderdicid_chr varchar(30),
   apply_unit_id_chr varchar(30), application_id_chr varchar(30), emergency_int numeric, chargestatus_int numeric, status_int numeric, registerid_chr varchar(30), hjalririaid_chr varchar(10));
 create sequence if not exists seq_lis_attachrelation;
@@ -11028,3 +11032,31 @@ create table if not exists t_aid_hjalririas (
     usageflag_int       numeric(1),
     shortno_chr         varchar(20)
 );
+
+-- 行政事业性收费单据 (292 clsReport_Svc m_lngGetItemIncomeLog: 291 行政事业性收费日志; 按收费类别的收费日报): 单据头与按收费类别的金额
+create table if not exists t_opr_mainbill (
+    seqid_chr        varchar(20) not null,
+    hjalririaid_chr  varchar(10) not null,
+    billno_vchr      varchar(30),
+    billtypeid_int   numeric(2),
+    status_int       numeric(2),
+    payer_chr        varchar(100),
+    operemp_chr      varchar(10),
+    billdate_dat     timestamp,
+    recorddate_dat   timestamp,
+    extentdate_dat   timestamp,
+    balance_dat      timestamp,
+    balanceflag_int  numeric(1),
+    totalsum_mny     numeric(18, 2),
+    primary key (seqid_chr, hjalririaid_chr)
+);
+create table if not exists t_opr_billcalcsumde (
+    seqid_chr        varchar(20) not null,
+    itemcatid_chr    varchar(10) not null,
+    hjalririaid_chr  varchar(10) not null,
+    tolfee_mny       numeric(18, 2),
+    primary key (seqid_chr, itemcatid_chr, hjalririaid_chr)
+);
+
+-- 传染病报告的病人来源 (084 m_lngGetGetInfectious, 083 传染病统计: '1' 住院, '2' 门诊)
+alter table t_cs_infectionreport add column if not exists inoutpatient varchar(1);

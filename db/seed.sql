@@ -363,7 +363,7 @@ insert into t_sys_module
 values
     ('1510', '0000001', '病人一览', 'Emr.PatientManage.Gui.dll', 'jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer', 'Show', 0, 0, 1, 10, 1, '1500', 0, '病区/科室床位与病人'),
     ('1511', '0000001', '作废记录查询', 'Emr.AssistantTool.Gui.dll', 'jalmeDor.Emr.AssistantTool.Gui.frmInactiveView', 'Show', 0, 0, 1, 11, 1, '1500', 0, '作废记录查询'),
-    ('1512', '0000001', '居民死亡医学证明书', 'Emr.AssistantTool.Gui.dll', 'jalmeDor.Emr.AssistantTool.Gui.frmCertificateDeaths', 'Show', 0, 0, 1, 12, 1, '1500', 0, '死亡证明书'),
+    ('1512', '0000001', '居民死亡医学证明书', 'Emr.AssistantTool.Gui.dll', 'jalmeDor.Emr.AssistantTool.Gui.frmCertificateDeaths', 'ShowForm', 0, 0, 1, 12, 1, '1500', 0, '死亡证明书'),
     ('1513', '0000001', '数据共享工具', 'Emr.DataEngine.Gui.dll', 'jalmeDor.Emr.DataEngine.Gui.frmDataShareTool', 'Show', 0, 0, 1, 13, 1, '1500', 0, '病历数据共享'),
     ('1514', '0000001', '会诊通知', 'Emr.Doctor.Intohjalriria.Gui.Consult.dll', 'jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult.frmConsultationSearch', 'm_mthOpenThis(0)', 0, 0, 1, 14, 1, '1500', 0, '未处理会诊申请'),
     ('2310', '0000001', '预约登记', 'Ris.Opr.Confim.Gui.dll', 'jalmeDor.Ris.Opr.Confim.Gui.frmPreRegistration', 'Show', 0, 0, 1, 10, 1, '2300', 0, '检查申请确认登记')
@@ -378,6 +378,8 @@ values
     ('0000001', '1514', '0000001'),
     ('0000001', '2310', '0000001')
 on conflict do nothing;
+-- 居民死亡医学证明书 opens through its own ShowForm, which fills the certificate from the current patient (病人一览)
+update t_sys_module set oprname_vchr = 'ShowForm' where moduleid_chr = '1512' and hjalririaid_chr = '0000001' and oprname_vchr = 'Show';
 
 -- 药库药房, 接口中间件 (262, 277, 281)
 insert into t_sys_module
@@ -870,7 +872,7 @@ insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) valu
 on conflict do nothing;
 
 -- 184 药品追溯码
--- seed: 9701 药品溯源 开启, 参数 9701 = 启用追溯码的药房ID('|' 分隔; 0003 住院药房, as READY-239)
+-- seed: 9701 药品溯源 开启, 参数 9701 = 启用追溯码的药房ID('|' 分隔; 0003 住院药房)
 insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('9701', '0000001', 1) on conflict do nothing;
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int) values ('9701', '0000001', '0003|', 1) on conflict do nothing;
 
@@ -1031,7 +1033,7 @@ on conflict do nothing;
 -- menu: 电子病历: 116 Emr.EditorTool (namespace Emr.Editor). Each row opens a WinForms host (Form / frmMDI_Child_Base with an ElementHost)
 -- whose WPF page Mono cannot show; frmConsultationReply is itself a WPF Window. The class names also enable the matching buttons of
 -- the navigation screens (044 frmNavegate / frmEditorNavegate map them).
--- 病历检索 (Emr.Editor.frmCaseRetrieve) has no row: frmCaseRetrieve/frmCaseRetrieveWpf are left out of the build (see READY-116).
+-- 病历检索 (Emr.Editor.frmCaseRetrieve) has its own row, 1528, further below.
 insert into t_sys_module
     (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
      oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
@@ -1210,7 +1212,7 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values
     ('0000001', '1991', '0000001'), ('0000001', '1993', '0000001'), ('0000001', '1994', '0000001')
 on conflict do nothing;
--- GALRETIA 医保字典(clsDcl_YB.m_thGetDICTable 的类别), 表见 READY-202.schema.sql
+-- GALRETIA 医保字典(clsDcl_YB.m_thGetDICTable 的类别), 表见 db/schema.sql
 insert into t_ins_galretia_dict (type_vchr, code_vchr, hjalririaid_chr, name_vchr) values
     ('JZLB', '21', '0000001', '普通住院'), ('JZLB', '22', '0000001', '转诊住院'),
     ('XZLX', '1', '0000001', '职工医保'), ('XZLX', '2', '0000001', '居民医保'),
@@ -1755,7 +1757,7 @@ on conflict do nothing;
 -- 药房 (268 药房药品进销存报表): 门诊西药房(所属科室 0000431), 它的阿莫西林库存 48 盒, 台账里发药 3 盒(出账)与退药 1 盒(入账), 菜单行 2002
 insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, code_vchr, usercode_vchr, category_int, attributeid, parentid,
     inpatientoroutpatient_int, expertdeptflag_int, putmed_int, status_int)
-values ('0000431', '0000001', '门诊西药房', 'MZXYF', '431', '431', 0, '0000002', '0000001', 0, 0, 0, 1)
+values ('0000431', '0000001', '门诊西药房', 'MZXYF', '431', '431', 1, '0000002', '0000001', 0, 0, 0, 1)
 on conflict do nothing;
 insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, medstorename_vchr, deptid_chr, medstoretype_int, medicnetype_int, urgence_int)
 values ('0043', '0000001', '门诊西药房', '0000431', 1, 1, 0)
@@ -1835,8 +1837,8 @@ insert into t_aid_dict (dictseqid_chr, hjalririaid_chr, dictkind_chr, dictid_chr
   ('0502', '0000001', '5', '2', '已婚', 'yh', 'nv', '2'),
   ('0503', '0000001', '5', '9', '其他', 'qt', 'aw', '9') on conflict do nothing;
 -- outpatient registration (305): an outpatient department with the administrator as its doctor, the ordinary register type and its fees
-insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, shortno_chr, pycode_chr, category_int, attributeid, inpatientoroutpatient_int, status_int) values
-  ('0000201', '0000001', '门诊内科', '201', 'mznk', 0, '0000002', 0, 1) on conflict do nothing;
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, shortno_chr, pycode_chr, category_int, attributeid, inpatientoroutpatient_int, status_int, parentid) values
+  ('0000201', '0000001', '门诊内科', '201', 'mznk', 0, '0000002', 0, 1, '0000001') on conflict do nothing;
 insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr, default_dept_int) values ('0000001', '0000201', '0000001', 0) on conflict do nothing;
 insert into t_bse_registertype (registertypeid_chr, hjalririaid_chr, registertypename_vchr, registertypeno_vchr, isusing_num) values
   ('0001', '0000001', '普通', '01', 1) on conflict do nothing;
@@ -1849,6 +1851,9 @@ insert into t_opr_opdoctorplan (opdrplanid_chr, hjalririaid_chr, plandate_dat, p
 select 'P' || to_char(current_date, 'yyyymmdd') || p.code, '0000001', current_date, p.period, p.starttime, p.endtime, '0000001', '0000201', '0001', 50, 1
   from (values ('A', '上午', '08:00', '12:00'), ('B', '下午', '14:00', '17:30')) as p(code, period, starttime, endtime)
 on conflict do nothing;
+-- the registration invoice number (登录档案 Main\register\EmpNo): the number the next registration takes; each registration stores the one after it
+insert into t_bse_loginfile (moduleid_chr, hjalririaid_chr, name_vchr, value_vchr, parentid_chr, parentpath_vchr) values
+  ('100001', '0000001', 'value', '0000001', null, 'Main\register\EmpNo\AnyOne') on conflict do nothing;
 
 -- report names of the seeded check items
 update t_bse_lis_check_item set rptno_chr = check_item_name_vchr where rptno_chr is null and check_item_id_chr in ('000001', '000002') and hjalririaid_chr = '0000001';
@@ -1942,9 +1947,12 @@ update t_sys_module set oprname_vchr = 'm_mthShow(0391,0391)' where moduleid_chr
 
 -- 手术麻醉 — 麻醉科 and 手术室 (settings 4001/4002 that 004 clsAneEmployeeManager reads), an anaesthetist,
 -- two operating rooms.
-insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int)
-values ('0000301', '0000001', '麻醉科', 'MZK', 1), ('0000302', '0000001', '手术室', 'SSS', 1)
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int, parentid, category_int, attributeid, inpatientoroutpatient_int)
+values ('0000301', '0000001', '麻醉科', 'MZK', 1, '0000001', 0, '0000002', 1), ('0000302', '0000001', '手术室', 'SSS', 1, '0000001', 0, '0000001', 1)
 on conflict do nothing;
+-- a database loaded before these departments had their parent (部门维护 lists a department under its parent)
+update t_bse_deptdesc set parentid = '0000001', category_int = coalesce(category_int, 0), attributeid = coalesce(attributeid, decode(deptid_chr, '0000302', '0000001', '0000002')),
+       inpatientoroutpatient_int = coalesce(inpatientoroutpatient_int, 1) where deptid_chr in ('0000201', '0000301', '0000302') and hjalririaid_chr = '0000001' and parentid is null;
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
 values ('4001', '0000001', '0000301', 1), ('4002', '0000001', '0000302', 1)
 on conflict do nothing;
@@ -2234,8 +2242,10 @@ insert into t_emr_timelimitunit (unitcode_chr, unitname_vchr, minutes_int) value
 -- 门诊中药房 (dept 0000441, store 0044, type 2 中药) with one window, and its 配药/发药 rows under 门诊药房
 insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, code_vchr, usercode_vchr, category_int, attributeid, parentid,
     inpatientoroutpatient_int, expertdeptflag_int, putmed_int, status_int)
-values ('0000441', '0000001', '门诊中药房', 'MZZYF', '441', '441', 0, '0000002', '0000001', 0, 0, 0, 1)
+values ('0000441', '0000001', '门诊中药房', 'MZZYF', '441', '441', 1, '0000002', '0000001', 0, 0, 0, 1)
 on conflict do nothing;
+-- the pharmacies are 辅助 departments (category_int 1), not clinics: 门诊挂号 offers the 临床 (0) outpatient departments
+update t_bse_deptdesc set category_int = 1 where deptid_chr in ('0000431', '0000441') and hjalririaid_chr = '0000001' and category_int = 0;
 insert into t_bse_medstore (medstoreid_chr, hjalririaid_chr, medstorename_vchr, deptid_chr, medstoretype_int, medicnetype_int, urgence_int)
 values ('0044', '0000001', '门诊中药房', '0000441', 2, 2, 0)
 on conflict do nothing;
@@ -2818,13 +2828,13 @@ insert into t_aid_emr_allprintsetting (formid_int, hjalririaid_chr, opraclassnam
 select 1002, '0000001', 'frmInHjalririaMainRecord_sz', 'Emr.Doctor.FirstPage.Gui.dll', 'jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_sz', '住院病案首页', 1, 2, 0
  where not exists (select 1 from t_aid_emr_allprintsetting where opraclassname = 'frmInHjalririaMainRecord_sz' and hjalririaid_chr = '0000001');
 
--- issue 40 (ipd40g): the external clinical-pathway system (not rebuilt) that one hospital's order entry imports orders from and whose
+-- The external clinical-pathway system (not rebuilt) that one hospital's order entry imports orders from and whose
 -- second review it asks: its address points at this machine; nothing answers there, so those calls report the failure
 insert into t_sys_config (type_vchr, code_vchr, hjalririaid_chr, value_vchr, status_int) values
     ('LCLJ', 'URL', '0000001', 'http://127.0.0.1:8101/lclj/', 1)
 on conflict do nothing;
 
--- issue 40 (ipd40g): a laboratory order item, 肝功能二项 (检验, LIS apply unit 0001, sample 血清): order entry asks for its sample
+-- A laboratory order item, 肝功能二项 (检验, LIS apply unit 0001, sample 血清): order entry asks for its sample
 insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, ipchargeflg_int, ifstop_int, itempycode_chr)
 values ('0000103', '0000001', '肝功能二项', '103', 0, '', '次', '次', 30, 0, 0, 'GGNEX') on conflict do nothing;
 insert into t_bse_bih_orderdic (orderdicid_chr, hjalririaid_chr, name_chr, usercode_chr, pycode_chr, ordercateid_chr, itemid_chr, status_int, deleted_int, lisapplyunitid_chr, sampleid_vchr)
@@ -2853,7 +2863,7 @@ insert into t_cs_customdefault (seqid_int, checktype_chr, itemid_int, printorder
 select v.seqid, '01', v.item, v.item, 1 from (values (1, 1), (2, 2)) v(seqid, item)
  where not exists (select 1 from t_cs_customdefault d where d.seqid_int = v.seqid);
 
--- issue 40 (ipd40g): an examination order for 医嘱录入's 电子申请单: the 检查 category (the hospital's PACS category), 胸部正位片 and a public
+-- An examination order for 医嘱录入's 电子申请单: the 检查 category (the hospital's PACS category), 胸部正位片 and a public
 -- examination set (组套) holding it, which the electronic application lists
 insert into t_aid_bih_ordercate (ordercateid_chr, hjalririaid_chr, name_chr, orderseq_int) values ('0000007', '0000001', '检查', 7) on conflict do nothing;
 update t_bse_bih_specordercate set ordercateid_pacs_chr = '0000007' where hjalririaid_chr = '0000001' and ordercateid_pacs_chr is null;
@@ -2949,7 +2959,7 @@ insert into t_sys_emprolemap (mapid_chr, hjalririaid_chr, empid_chr, roleid_chr)
 select '0000045', '0000001', '0000001', '0000045'
  where not exists (select 1 from t_sys_emprolemap m where m.empid_chr = '0000001' and m.roleid_chr = '0000045');
 
--- Dispensing (配药) window -> issuing (发药) window of each outpatient store, which the web payment's settlement assigns (issue 38).
+-- Dispensing (配药) window -> issuing (发药) window of each outpatient store, which the web payment's settlement assigns.
 insert into t_opr_medstorewinrlt (treatwinid_chr, givewinid_chr, hjalririaid_chr) select '0003', '0001', '0000001' where not exists (select 1 from t_opr_medstorewinrlt where treatwinid_chr = '0003' and hjalririaid_chr = '0000001');
 insert into t_opr_medstorewinrlt (treatwinid_chr, givewinid_chr, hjalririaid_chr) select '0004', '0002', '0000001' where not exists (select 1 from t_opr_medstorewinrlt where treatwinid_chr = '0004' and hjalririaid_chr = '0000001');
 
@@ -2989,6 +2999,19 @@ insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr,
 values (105, '0000001', '0000103', '0000105', 500, 1, 1, 500, 500, 500, 1, '瓶', '瓶', '氯化钠注射液', '0.9% 250ml'),
        (106, '0000001', '0000103', '0000106', 500, 1, 1, 500, 50, 50, 10, '支', '盒', '维生素B1注射液', '2ml:100mg*10支')
 on conflict do nothing;
+-- 门诊医生处方 -> 门诊收费 -> 门诊药房 with a second medicine: 氯化钠注射液 (code 105, LHN...) has a lot of 200 瓶 in 门诊西药房 (0000431)
+-- with its stock total, as 阿莫西林胶囊 has, and the outpatient invoice and accounting category 西药费, so that a recipe of both is charged
+insert into t_ds_storage_detail (seriesid_int, hjalririaid_chr, drugstoreid_chr, medicineid_chr, medicinename_vchr, medspec_vchr, productorid_chr,
+    lotno_vchr, validperiod_dat, opunit_chr, ipunit_chr, oprealgross_int, iprealgross_int, opavailablegross_num, ipavailablegross_num,
+    opretailprice_int, ipretailprice_int, canprovide_int, status, packqty_dec)
+values (4310501, '0000001', '0000431', '0000105', '氯化钠注射液', '0.9% 250ml', '广州白云山制药', 'L20260105', timestamp '2028-01-01 00:00:00',
+    '瓶', '瓶', 200, 200, 200, 200, 3.5, 3.5, 1, 1, 1)
+on conflict do nothing;
+insert into t_ds_storage (medicineid_chr, hjalririaid_chr, drugstoreid_chr, opcurrentgross_num, ipcurrentgross_num)
+values ('0000105', '0000001', '0000431', 200, 200)
+on conflict do nothing;
+update t_bse_chargeitem set itemopinvtype_chr = '0001', itemopcalctype_chr = '0001', itemopunit_chr = coalesce(itemopunit_chr, '瓶')
+ where itemid_chr = '0000105' and hjalririaid_chr = '0000001' and itemopinvtype_chr is null;
 
 -- 医嘱执行 (233 frmOrderExecute, the home navigation's 医嘱执行 button): the nurse lists a ward's checked orders and executes the ticked
 -- ones. Its load reads setting 1077 (1: medicine stock is checked before execution; unset it warns at every opening).
@@ -3108,3 +3131,134 @@ on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr)
 values ('0000001', '1528', '0000001')
 on conflict do nothing;
+
+-- 查询病区发送标志 (240 frmDiseAreaMessage, 住院药房 0003 as its start parameter): two dispensing requests that the wards sent to 住院药房
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1750', '0000001', '查询病区发送标志', 'Ipd.Pharmacy.Rpt.Gui.dll', 'jalmeDor.Ipd.Pharmacy.Rpt.Gui.frmDiseAreaMessage', 'm_mthShow(0003)', 0, 0, 1, 50, 1, '1700', 0, '查询病区发给药房的摆药申请及其状态')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1750', '0000001') on conflict do nothing;
+insert into t_bih_areamessage (seq_int, hjalririaid_chr, areaid_chr, medstoreid_chr, put_dat, puterid_chr, puter_vchr, comment_vchr, type_int, status_int, insuput_dat)
+select nextval('seq_areamessage'), '0000001', v.area, '0003', v.dat, '0000001', '系统管理员', v.txt, v.typ, v.st, v.putdat
+  from (values ('0000102', timestamp '2026-12-01 09:00:00', '内科病区请摆今日长期医嘱', 0, 2, timestamp '2026-12-01 10:00:00'),
+               ('0000392', timestamp '2026-12-01 15:30:00', '心内科病区全区摆药', 1, 1, null::timestamp)) v(area, dat, txt, typ, st, putdat)
+ where not exists (select 1 from t_bih_areamessage m where m.comment_vchr = v.txt and m.hjalririaid_chr = '0000001');
+
+-- 发票重打 (289 frmOPInvoiceRepeatPrt) under 门诊收费: it asks for the invoice number, then reprints it under its own or a new number
+-- (t_opr_invoicerepeatprint); one issued outpatient invoice to reprint
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2190', '0000001', '发票重打', 'Opd.Charge.Gui.dll', 'jalmeDor.Opd.Charge.Gui.frmOPInvoiceRepeatPrt', 'm_mthShow', 0, 0, 1, 40, 1, '2150', 0, '门诊发票重打(原号或新号)')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2190', '0000001') on conflict do nothing;
+insert into t_opr_outpatientrecipeinv (invoiceno_vchr, hjalririaid_chr, seqid_chr, outpatrecipeid_chr, invdate_dat, opremp_chr, recordemp_chr, recorddate_dat,
+    status_int, totalsum_mny, acctsum_mny, sbsum_mny, paytype_int, patientid_chr, patientname_chr, deptid_chr, deptname_chr)
+select 'MZ00000001', '0000001', '000000000901', '000000000901', timestamp '2026-12-01 09:30:00', '0000001', '0000001', timestamp '2026-12-01 09:30:00',
+       1, 25, 0, 25, 0, '0000000101', '张三', '0000201', '门诊内科'
+ where not exists (select 1 from t_opr_outpatientrecipeinv where invoiceno_vchr = 'MZ00000001' and hjalririaid_chr = '0000001');
+
+-- 住院收费报表 (223): ICU病人本期业务收入明细表 and 介入手术收费明细表 under 住院基础. ICU: 王五 of 心内科 moved into ICU病房 (0000488, the report's
+-- default unit) and charged there (report 1001's group 001 ICU诊疗费 holds accounting category 3001). 介入手术: 参数 3058 names the
+-- interventional charging unit (内科病区 0000102); 李四 of 内科 has a 手术费 (3026, 40% counted) and a 麻醉费 (3021) charged there.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1630', '0000001', 'ICU病人本期业务收入明细表', 'Ipd.Charge.Rpt.Detail.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Detail.Gui.frmRptChargeICU', 'Show', 0, 0, 1, 30, 1, '1600', 0, 'ICU病人本期业务收入明细表'),
+    ('1631', '0000001', '介入手术收费明细表', 'Ipd.Charge.Rpt.Detail.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Detail.Gui.frmRptJRSurgeryCharge', 'Show', 0, 0, 1, 31, 1, '1600', 0, '介入手术收费明细表')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1630', '0000001'), ('0000001', '1631', '0000001') on conflict do nothing;
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, attributeid, code_vchr, pycode_chr, status_int)
+select '0000488', '0000001', 'ICU病房', '0000003', '488', 'ICUBF', 1
+ where not exists (select 1 from t_bse_deptdesc where deptid_chr = '0000488' and hjalririaid_chr = '0000001');
+insert into t_opr_bih_transfer (transferid_chr, hjalririaid_chr, registerid_chr, type_int, sourcedeptid_chr, sourceareaid_chr, targetdeptid_chr, targetareaid_chr, modify_dat)
+values ('000000000488', '0000001', '000000000393', 3, '0000391', '0000392', '0000488', '0000488', timestamp '2026-12-01 08:00:00') on conflict do nothing;
+insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, operemp_chr, operdate_dat, class_int, type_int, status_int, areaid_chr)
+values ('000000000488', '0000001', '000000000393', 300, '0000001', timestamp '2026-12-02 10:00:00', 1, 1, 1, '0000488') on conflict do nothing;
+insert into t_opr_bih_chargeitementry (sid_int, chargeno_chr, operdate_dat, registerid_chr, createarea_chr, clacarea_chr, curareaid_chr, calccateid_chr,
+    chargeitemname_chr, unitprice_dec, amount_dec, totalmoney_dec, hjalririaid_chr)
+select 4880001, '000000000488', timestamp '2026-12-02 10:00:00', '000000000393', '0000488', '0000488', '0000488', '3001', '重症监护', 300, 1, 300, '0000001'
+ where not exists (select 1 from t_opr_bih_chargeitementry where sid_int = 4880001);
+insert into t_aid_rpt_def (rptid_chr, hjalririaid_chr, rptname_chr, flag_int) values ('1001', '0000001', 'ICU病人本期业务收入明细', 2) on conflict do nothing;
+insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr) values ('1001', '001', '0000001', 'ICU诊疗费') on conflict do nothing;
+insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr) values ('1001', '001', '3001', '0000001') on conflict do nothing;
+insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int, parmdesc_vchr)
+values ('3058', '0000001', '0000102', 1, '介入手术收费科室(以*分隔)') on conflict do nothing;
+insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, chargeitemid_chr, chargeitemname_chr,
+    unit_vchr, unitprice_dec, amount_dec, createtype_int, creator_chr, create_dat, status_int, pstatus_int, curareaid_chr,
+    totalmoney_dec, chargeactive_dat, activatetype_int, calccateid_chr)
+select v.id, '0000001', '0000000351', '000000000351', '0000102', '0000102', null, v.name, '次', v.price, 1, 1, '0000001',
+       timestamp '2026-12-03 10:00:00', 1, 1, '0000102', v.price, timestamp '2026-12-03 10:00:00', 2, v.cat
+  from (values ('000000000000003581', '冠脉介入手术', 1000, '3026'), ('000000000000003582', '介入麻醉', 200, '3021')) v(id, name, price, cat)
+ where not exists (select 1 from t_opr_bih_patientcharge p where p.pchargeid_chr = v.id and p.hjalririaid_chr = '0000001');
+
+-- 未建档居民 (070 ctlCheckCreatFileList) on 社区卫生's page: a clinic patient with no resident record (陈七, 高血压 on her last visit),
+-- whom the page lists by surname and address and counts among the residents still to be recorded
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0631', '0000001', '未建档居民', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmCommunitySystem_Main', 'm_mthShowModule(CommunityModule_HealthRecord.dll,jalmeDor.CommunityModule.ctlCheckCreatFileList)', 0, 0, 1, 31, 1, '0600', 0, '门诊病人中未建健康档案的居民')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '0631', '0000001') on conflict do nothing;
+insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, homeaddress_vchr, homephone_vchr, status_int, isshow, infer)
+values ('0000007001', '0000001', '陈七', '女', timestamp '1950-04-02 00:00:00', '广州市越秀区中山路1号', '020-83000001', 1, 0, 0) on conflict do nothing;
+insert into t_opr_outpatientcasehis (casehisid_chr, hjalririaid_chr, patientid_chr, diag_vchr, pressure_chr, suger_chr, status_int, modifydate_dat, recorddate_dat)
+values ('000000007001', '0000001', '0000007001', '高血压', '150/95', '6.1', 1, timestamp '2026-12-01 09:00:00', timestamp '2026-12-01 09:00:00') on conflict do nothing;
+
+-- 门诊收费报表: 行政事业性收费日志 (291 frmPublicLog) and 医生药物构成比 (291 frmRptChargeDoctorMed).
+-- The log's eight fee columns (卫生许可, 卫生票据, 检测费, 检测费二, 体检费, 培训费, 材料费, 其他) take the bill categories given as the
+-- row's eight parameters (several joined by *); a sample bill of the day the database is loaded (卫生许可 30.00, 体检费 50.00).
+-- The ratio report's parameters are report 0392 and its medicine groups (001 西药: 核算分类 0001 西药费); doctor 系统管理员 works in 门诊内科.
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('2179', '0000001', '行政事业性收费日志', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmPublicLog', 'm_mthShow(01,02,03,04,05,06,07,08)', 0, 0, 1, 28, 1, '2150', 0, '行政事业性收费日志'),
+    ('2180', '0000001', '医生药物构成比', 'Opd.Charge.Rpt.Gui.dll', 'jalmeDor.Opd.Charge.Rpt.Gui.frmRptChargeDoctorMed', 'm_mthShow(0392,001)', 0, 0, 1, 29, 1, '2150', 0, '医生药物构成比(门诊)')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '2179', '0000001'), ('0000001', '2180', '0000001') on conflict do nothing;
+insert into t_opr_mainbill (seqid_chr, hjalririaid_chr, billno_vchr, billtypeid_int, status_int, payer_chr, operemp_chr, billdate_dat, recorddate_dat,
+    extentdate_dat, balanceflag_int, totalsum_mny)
+values ('PB00000001', '0000001', 'XZ00000001', 0, 2, '示范餐饮有限公司', '0000001', current_date, current_date, current_date, 0, 80)
+on conflict do nothing;
+insert into t_opr_billcalcsumde (seqid_chr, itemcatid_chr, hjalririaid_chr, tolfee_mny)
+values ('PB00000001', '01', '0000001', 30), ('PB00000001', '05', '0000001', 50) on conflict do nothing;
+insert into t_aid_rpt_def (rptid_chr, hjalririaid_chr, rptname_chr, flag_int) values ('0392', '0000001', '医生药物构成比(门诊)', 1) on conflict do nothing;
+insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr) values ('0392', '001', '0000001', '西药') on conflict do nothing;
+insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr, flag_int) values ('0392', '001', '0001', '0000001', 1) on conflict do nothing;
+insert into t_bse_doctorvsdept (docotorid_chr, deptid_chr, hjalririaid_chr) values ('0000001', '0000201', '0000001') on conflict do nothing;
+
+-- 病区检验单 (234 frmReport_d_bih_test, its sheet type 14: usage 静脉采血) and 新开饮食护理单 (234 frmReport_d_bih_newcare: the day's
+-- executions of nursing and diet orders, ShowWithParm(0)), beside the other ward sheets (1730-1746)
+insert into t_bse_usagetype (usageid_chr, hjalririaid_chr, usagename_vchr, usercode_chr, pycode_vchr) values ('0005', '0000001', '静脉采血', 'vp', 'JMCX') on conflict do nothing;
+insert into t_opr_setusage (orderid_vchr, usageid_chr, hjalririaid_chr, ordername_vchr) values ('14', '0005', '0000001', '病区检验单') on conflict do nothing;
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('1747', '0000001', '病区检验单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_test', 'ShowWithParm(14)', 0, 0, 1, 47, 1, '1700', 0, '病区检验单'),
+    ('1748', '0000001', '新开饮食护理单', 'Ipd.Nurse.Record.Gui.dll', 'jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_newcare', 'ShowWithParm(0)', 0, 0, 1, 48, 1, '1700', 0, '新开饮食护理单')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1747', '0000001'), ('0000001', '1748', '0000001') on conflict do nothing;
+
+-- 传染病统计 (083 frmInfectiousStatistics, in CommunitySystem_Main.dll) under 社区系统: a clinic (门诊) report of 病毒性肝炎 by
+-- 系统管理员 in 门诊内科, dated the day the database is loaded
+insert into t_sys_module
+    (moduleid_chr, hjalririaid_chr, name_vchr, dllname_vchr, classname_vchr, oprname_vchr,
+     oprtype_int, isshowshortcut_int, isframe_int, ordernum_int, isvisual_int, parentid_chr, isdynamic, desc_vchr)
+values
+    ('0654', '0000001', '传染病统计', 'CommunitySystem_Main.dll', 'jalmeDor.CommunitySystem.frmInfectiousStatistics', 'Show', 0, 0, 1, 4, 1, '0650', 0, '传染病（感染卡）统计报表')
+on conflict do nothing;
+insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '0654', '0000001') on conflict do nothing;
+insert into t_cs_infectionreport (seqid_int, hjalririaid_chr, status_int, reportcode_chr, reporttype_int, patientname_vchr, patientsex_int, birthdate_dat,
+    infectiontype_int, infectioncontent_int, illname_vchr, reportdate_dat, recorddate_dat, reportdoctor_chr, deptid, deptname, inoutpatient)
+select 9001, '0000001', 1, 'CR0000001', 1, '赵六', 1201, timestamp '1980-05-01 00:00:00', '32', '1011', '病毒性肝炎', current_date, current_date,
+       '0000001', '0000201', '门诊内科', '2'
+ where not exists (select 1 from t_cs_infectionreport where seqid_int = 9001);
+insert into t_cs_infectioncon (bacseqid_int, hjalririaid_chr, preseqid_int)
+select 9001, '0000001', null where not exists (select 1 from t_cs_infectioncon where bacseqid_int = 9001);

@@ -34,6 +34,30 @@ namespace jalmeDor.Ana.Control.Gui
             this.Tag = this.Tag;
         }
 
+        /// <summary>
+        /// 为true时Focus会触发项选择弹出框(本控件进入时总是清除它, 只有回车弹出)
+        /// </summary>
+        public bool IsEnterShow
+        {
+            get { return m_blnIsRaseEnterEvent; }
+            set { m_blnIsRaseEnterEvent = value; }
+        }
+
+        /// <summary>
+        /// 显示的列名
+        /// </summary>
+        public string DisplayMember { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 选中项的标识(护理单元ID)
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public string SelectedValue
+        {
+            get { return this.StrItemId; }
+            set { this.SetStrItemId = value; }
+        }
+
         public void m_mthFocus(bool p_blnIsShowSelection)
         {
             m_blnIsRaseEnterEvent = false;

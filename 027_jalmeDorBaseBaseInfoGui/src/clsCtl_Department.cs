@@ -134,8 +134,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             m_objViewer.txt_shortNo.Text = "";
             m_objViewer.txtCode.Text="";
             m_objViewer.txt_deptName.Text = "";
-            // Combo boxes go back to their first item only when they have items. The bed count and
-            // the medicine check box are not reset.
+            // Combo boxes go back to their first item only when they have items.
             if (m_objViewer.cbo_category.Items.Count > 0)
             {
                 m_objViewer.cbo_category.SelectedIndex = 0;
@@ -149,6 +148,8 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 m_objViewer.cbo_attribute.SelectedIndex = 0;
             }
             m_objViewer.txt_pyCode.Text = "";
+            m_objViewer.m_txtBedCount.Text = "";
+            m_objViewer.m_ckPutMedcine.Checked = false;
             m_objViewer.txt_address.Text = "";
             m_objViewer.txt_parentName.Tag = "";
             m_objViewer.txt_parentName.Text = "";
@@ -813,18 +814,10 @@ namespace jalmeDor.Base.BaseInfo.Gui
                     m_objViewer.cbo_attribute.SelectedIndex = listAttributeKey.IndexOf(dtTemp.m_strATTRIBUTEID);
 
                     m_objViewer.txt_deptinfo.Text = dtTemp.m_strDeptBriefIntroduction;
-                    // The bed count is loaded only for these three attribute names, and the
-                    // medicine flag only for "科室". For other attributes the previous values stay
-                    // in the controls.
-                    if (m_objViewer.cbo_attribute.Text.Trim() == "病区" || m_objViewer.cbo_attribute.Text.Trim() == "护理单元")
-                    {
-                        m_objViewer.m_txtBedCount.Text = dtTemp.m_intBedCount.ToString().Trim();
-                    }
-                    else if (m_objViewer.cbo_attribute.Text.Trim() == "科室")
-                    {
-                        m_objViewer.m_ckPutMedcine.Checked = dtTemp.m_blnIsPutMedcine;
-                        m_objViewer.m_txtBedCount.Text = dtTemp.m_intBedCount.ToString().Trim();
-                    }
+                    // The bed count and the medicine flag are the selected department's, whatever
+                    // its attribute, so no value of the node shown before stays in the controls.
+                    m_objViewer.m_ckPutMedcine.Checked = dtTemp.m_blnIsPutMedcine;
+                    m_objViewer.m_txtBedCount.Text = dtTemp.m_intBedCount.ToString().Trim();
 
 
                     long m_lngRes = 0;
@@ -1001,9 +994,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             if (m_lngRes > 0)
             {
                 System.Windows.Forms.TreeNode newTn = new System.Windows.Forms.TreeNode(dt.m_strDEPTNAME_VCHR);
-                // Tag holds the id string here, not a NodeInfo. Code that reads Tag with "as
-                // NodeInfo" gets null for this node until the tree is rebuilt.
-                newTn.Tag = id;
+                newTn.Tag = new NodeInfo { strTreeNodeID = id, strHjalririaID = dt.m_strHjalririaId };
                 m_objViewer.tv1.SelectedNode.Nodes.Add(newTn);
                 MessageBox.Show("保存成功！", CST_STRSOFT);
             }

@@ -358,6 +358,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             tblBase.Dock = DockStyle.Top;
             tblBase.Padding = new Padding(6);
             m_mthAddRow(tblBase, this.label2, "工    号:", this.txt_empno, this.label5, "姓    名:", this.txt_lastname);
+            this.txt_lastname.Leave += new EventHandler(this.txt_lastname_Leave);
             m_mthAddRow(tblBase, this.label4, "密    码:", this.txt_emplyeePaspasswordword, this.label32, "预 留 号:", this.m_txtReserveNo);
             m_mthAddRow(tblBase, this.label6, "性    别:", this.cbo_sex, this.label7, "出生日期:", this.dtp_birthDate);
             m_mthAddRow(tblBase, this.label8, "拼 音 码:", this.txt_pycode, this.label9, "身份证号:", this.txt_empidcard);

@@ -52,6 +52,15 @@ namespace jalmeDor.Base.BaseInfo.Gui
             Controller.treeNodeAfterSelect(e.Node);
         }
 
+        /// <summary>
+        /// 姓名离开时由姓名生成拼音码 (as 部门维护 does for the department name); 保存 stores it with the employee.
+        /// </summary>
+        private void txt_lastname_Leave(object sender, EventArgs e)
+        {
+            if (this.txt_lastname.Text.Trim() != string.Empty)
+                this.txt_pycode.Text = new jalmeDor.Pub.Utility.clsCreateChinaCode().m_strCreateChinaPinyinCode(this.txt_lastname.Text.Trim()).Trim();
+        }
+
         private void btn_Search_Click(object sender, EventArgs e)
         {
             if (this.tv1.SelectedNode != null)

@@ -187,7 +187,7 @@ namespace jalmeDor.Base.BaseInfo.Svc {
                             "a.employeeidentity_int,\r\n" +
                             "b.sign_grp,\r\n"+
                             "a.reservationno_vchr,\r\n" +
-                            "a.wbcode_vchr\r\n" +
+                            "a.wbcode_vchr, f_getempdeptnames(a.empid_chr,a.hjalririaid_chr) deptname_vchr, decode(a.status_int,1,'在职',0,'离职','') stauts, a.ins_code_chr, a.ins_status\r\n" +
                        "from t_bse_employee a\r\n" +
                   "left join t_bse_empsign b\r\n" +
                         "on a.empid_chr = b.empid_chr and b.hjalririaid_chr = ?\r\n"+

@@ -199,7 +199,10 @@ namespace jalmeDor.Base.Control
             NormalButton = WhiteStyle,
             Cancel = WhiteStyle,
             RedColor = BlueStyle,
-            ClickChangeColor = BlueStyle
+            ClickChangeColor = BlueStyle,
+            // 289 Opd.Charge.Gui 设计器代码中的名称 (其设计器给它们的颜色即白色、蓝色样式的颜色)
+            不可以点击 = WhiteStyle,
+            默认样式不带主题色 = BlueStyle
         }
 
         private Color _mouthLeaveColor = System.Drawing.Color.FromArgb(255, 255, 255);

@@ -119,7 +119,7 @@ namespace jalmeDor.Base.Control
             set
             {
                 m_blnAllowAddNew = value;
-                m_dtbData.DefaultView.AllowNew = value;
+                m_dtbData.DefaultView.AllowNew = value && !m_dtgMain.ReadOnly;
             }
         }
 
@@ -203,7 +203,13 @@ namespace jalmeDor.Base.Control
         public bool ReadOnly
         {
             get { return m_dtgMain.ReadOnly; }
-            set { m_dtgMain.ReadOnly = value; }
+            set
+            {
+                m_dtgMain.ReadOnly = value;
+                // A read-only grid has no new row: Mono's DataGrid edits the current cell when it gets the focus, and an
+                // empty read-only grid whose table still allows a new row has no row to edit (IndexOutOfRange).
+                m_dtbData.DefaultView.AllowNew = m_blnAllowAddNew && !value;
+            }
         }
 
         /// <summary>
@@ -370,7 +376,7 @@ namespace jalmeDor.Base.Control
 
         private void m_mthBindData()
         {
-            m_dtbData.DefaultView.AllowNew = m_blnAllowAddNew;
+            m_dtbData.DefaultView.AllowNew = m_blnAllowAddNew && !m_dtgMain.ReadOnly;
             m_dtbData.DefaultView.AllowDelete = m_blnAllowDelete;
             m_dtgMain.DataSource = m_dtbData;
         }

@@ -124,7 +124,7 @@ namespace jalmeDor.CommunityModule
             int intGaoXueYaNotCreate=0;
             int intChildNotCreate=0;
             int intFumanNotCreate=0;
-            long lngRes = m_objController.m_lngGetRecodeNotContInfo(ref intOldNotCreate,ref intTangNianBingNotCreate,ref intGaoXueYaNotCreate,ref intChildNotCreate,ref intFumanNotCreate);
+            m_objController.m_lngGetRecodeNotContInfo(ref intGaoXueYaNotCreate,ref intTangNianBingNotCreate,ref intOldNotCreate,ref intChildNotCreate,ref intFumanNotCreate);
             MessageBox.Show("老年人未建档人数" + intOldNotCreate.ToString() + "  糖尿病未建档人数" + intTangNianBingNotCreate.ToString() + "  高血压未建档人数" + intGaoXueYaNotCreate.ToString() + "  儿童未建档人数" + intChildNotCreate.ToString() + "  妇女未建档人数" + intFumanNotCreate.ToString()); 
         }
 

@@ -774,7 +774,7 @@ and
                     Int32 intRecord = 0;
                     for (int i = 0; i < dtbResult.Rows.Count; i++)
                     {
-                        if (Math.Abs(Convert.ToDateTime(dtbResult.Rows[i][0]).Year - DateTime.Now.Year) >= 65)
+                        if (dtbResult.Rows[i][0] != DBNull.Value && Math.Abs(Convert.ToDateTime(dtbResult.Rows[i][0]).Year - DateTime.Now.Year) >= 65)
                         {
                             intRecord++;
                         }
@@ -794,7 +794,7 @@ not exists(select i.patientid_chr from t_cs_inhabitantrecord_new i where t.patie
                     Int32 intRecord = 0;
                     for (int i = 0; i < dtbResult.Rows.Count; i++)
                     {
-                        if (Math.Abs(Convert.ToDateTime(dtbResult.Rows[i][0]).Year - DateTime.Now.Year) <= 6)
+                        if (dtbResult.Rows[i][0] != DBNull.Value && Math.Abs(Convert.ToDateTime(dtbResult.Rows[i][0]).Year - DateTime.Now.Year) <= 6)
                         {
                             intRecord++;
                         }

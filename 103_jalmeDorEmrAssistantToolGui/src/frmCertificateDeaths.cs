@@ -76,7 +76,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
                     }
                     // The birth date must parse as a date, or Convert.ToDateTime throws. A null
                     // value gives DateTime.MinValue.
-                    this.m_dtpBorn.Text = Convert.ToDateTime(objInfo.m_strBIRTH_DAT).ToString("yyyy年MM月dd日");
+                    this.m_dtpBorn.Value = Convert.ToDateTime(objInfo.m_strBIRTH_DAT);
                     this.m_txtAge.Text = objInfo.m_strAGESHORT_CHR;
                     
                     this.m_txtRace.Text = objInfo.m_strRACE_VCHR;
@@ -134,7 +134,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
                 // that m_lngSearch and PrintPage use when strPatientId is empty.
                 if (m_objDomain.m_lngPatientDetialServ(clsGlobalValueTool.s_objGlobalPatient.m_strRegisterID, out objInfo) > 0)
                 {
-                    this.m_dtpBorn.Text = Convert.ToDateTime(objInfo.m_strBIRTH_DAT).ToString("yyyy年MM月dd日");
+                    this.m_dtpBorn.Value = Convert.ToDateTime(objInfo.m_strBIRTH_DAT);
                     
                     this.m_txtRace.Text = objInfo.m_strRACE_VCHR;
                     this.m_txtOcception.Text = objInfo.m_strOCCUPATION_VCHR;

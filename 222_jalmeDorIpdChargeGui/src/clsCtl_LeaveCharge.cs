@@ -1,16 +1,19 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using jalmeDor.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Charge.Assist;
+using jalmeDor.Opd.ValueObject;
 
 namespace jalmeDor.Ipd.Charge.Gui
 {
     /// <summary>
     /// 出院结算(frmLeaveCharge)的控制器: 按住院号找病人(m_lngGetPatientinfoByNO), 未结算费用按核算分类(m_lngGetFeeCatByDeptClass),
-    /// 预交金单(216 m_lngGetPrepayByRegID)与余额, 收费员的下一张发票号(m_lngGetOperInvoNO, 类型 1); 结算(m_lngReckoning)后登记用过的发票号
+    /// 预交金单(216 m_lngGetPrepayByRegID)与余额, 收费员的下一张发票号(m_lngGetOperInvoNO, 类型 1); 结算(m_lngReckoning 明细重载)后登记用过的发票号
     /// </summary>
     public class clsCtl_LeaveCharge : clsController_Base
     {
@@ -93,11 +96,53 @@ namespace jalmeDor.Ipd.Charge.Gui
         }
 
         /// <summary>
-        /// 出院结算: 226 m_lngReckoning(clsBihCharge_VO), 登记出院结算, 床位空出
+        /// 结帐类型: 2 出院结算, 中途结算为 1
+        /// </summary>
+        protected virtual int m_intChargeType { get { return 2; } }
+
+        /// <summary>
+        /// 结算走 226 clsCharge.m_lngReckoning 的明细重载(结帐类型 m_intChargeType): 未结(pstatus 1)的费用置已结, 写结算、费用分类、发票、
+        /// 发票分类与自付部分的一笔现金支付; 出院结算另冲掉有效未清的预交金(isclear 1)并出院: 登记出院结算, 离院记录, 床位空出
         /// </summary>
         protected virtual string m_strReckon(clsBihCharge_VO p_objCharge, out string p_strChargeNo)
         {
-            return m_objDomain.m_lngReckoning(p_objCharge, out p_strChargeNo) > 0 ? "" : "结算失败！";
+            p_strChargeNo = "";
+            DataTable dtSource;
+            m_objDomain.m_lngGetChargeItemFee(p_objCharge.RegisterID, 1, out dtSource);
+            if (dtSource == null || (dtSource.Rows.Count == 0 && m_intChargeType == 1)) return "没有未结算的费用！";
+            Dictionary<string, clsBihChargeCat_VO> dicChargeCat = new Dictionary<string, clsBihChargeCat_VO>();
+            Dictionary<string, clsBihInvoiceCat_VO> dicInvoCat = new Dictionary<string, clsBihInvoiceCat_VO>();
+            decimal decTotal = 0, decSb = 0;
+            foreach (DataRow dr in dtSource.Rows)
+            {
+                decimal decSum = Math.Round(Convert.ToDecimal(dr["unitprice_dec"]) * Convert.ToDecimal(dr["amount_dec"]), 2);
+                decimal decRowSb = Math.Round(decSum * Convert.ToDecimal(dr["precent_dec"]) / 100, 2);
+                string strCat = dr["clacarea_chr"] + "|" + dr["calccateid_chr"];
+                if (!dicChargeCat.ContainsKey(strCat)) dicChargeCat[strCat] = new clsBihChargeCat_VO { DeptID = dr["clacarea_chr"].ToString(), ItemCatID = dr["calccateid_chr"].ToString() };
+                if (!dicInvoCat.ContainsKey(dr["invcateid_chr"].ToString())) dicInvoCat[dr["invcateid_chr"].ToString()] = new clsBihInvoiceCat_VO { InvoiceNo = p_objCharge.BillNO, ItemCatID = dr["invcateid_chr"].ToString() };
+                dicChargeCat[strCat].TotalSum += decSum;
+                dicChargeCat[strCat].AcctSum += decSum - decRowSb;
+                dicInvoCat[dr["invcateid_chr"].ToString()].TotalSum += decSum;
+                dicInvoCat[dr["invcateid_chr"].ToString()].AcctSum += decSum - decRowSb;
+                decTotal += decSum;
+                decSb += decRowSb;
+            }
+            p_objCharge.TotalSum = decTotal;
+            p_objCharge.SbSum = decSb;
+            p_objCharge.AcctSum = decTotal - decSb;
+            clsBihInvoice_VO objInvoice = new clsBihInvoice_VO { InvoiceNo = p_objCharge.BillNO, TotalSum = decTotal, SbSum = decSb, AcctSum = decTotal - decSb, Status = 1 };
+            ArrayList arrPayment = new ArrayList { new clsBihPayment_VO { PayType = 1, PaySum = decSb } };
+            ArrayList arrPrePayID = new ArrayList();
+            if (m_intChargeType == 2 && m_dtbPrePay != null)
+            {
+                foreach (DataRow dr in m_dtbPrePay.Rows)
+                {
+                    if (dr["status_int"].ToString() == "1" && dr["isclear_int"].ToString() != "1") arrPrePayID.Add(dr["prepayid_chr"].ToString());
+                }
+            }
+            string strPrePayID;
+            return m_objDomain.m_lngReckoning(dtSource, 0, new ArrayList(), p_objCharge, new ArrayList(dicChargeCat.Values), objInvoice, new List<clsBihInvoiceCat_VO>(dicInvoCat.Values),
+                arrPayment, arrPrePayID.Count > 0 ? 1 : 0, arrPrePayID, m_intChargeType, null, null, false, out p_strChargeNo, out strPrePayID) > 0 ? "" : "结算失败！";
         }
 
         protected virtual string m_strAfterSettle { get { return "   床位已空出"; } }

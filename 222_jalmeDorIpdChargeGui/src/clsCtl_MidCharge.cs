@@ -1,10 +1,3 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using jalmeDor.Ipd.ValueObject;
-using jalmeDor.Opd.ValueObject;
-
 namespace jalmeDor.Ipd.Charge.Gui
 {
     /// <summary>
@@ -16,37 +9,6 @@ namespace jalmeDor.Ipd.Charge.Gui
     {
         protected override string m_strAfterSettle { get { return "   病人仍在院"; } }
 
-        protected override string m_strReckon(clsBihCharge_VO p_objCharge, out string p_strChargeNo)
-        {
-            p_strChargeNo = "";
-            DataTable dtSource;
-            m_objDomain.m_lngGetChargeItemFee(p_objCharge.RegisterID, 1, out dtSource);
-            if (dtSource == null || dtSource.Rows.Count == 0) return "没有未结算的费用！";
-            Dictionary<string, clsBihChargeCat_VO> dicChargeCat = new Dictionary<string, clsBihChargeCat_VO>();
-            Dictionary<string, clsBihInvoiceCat_VO> dicInvoCat = new Dictionary<string, clsBihInvoiceCat_VO>();
-            decimal decTotal = 0, decSb = 0;
-            foreach (DataRow dr in dtSource.Rows)
-            {
-                decimal decSum = Math.Round(Convert.ToDecimal(dr["unitprice_dec"]) * Convert.ToDecimal(dr["amount_dec"]), 2);
-                decimal decRowSb = Math.Round(decSum * Convert.ToDecimal(dr["precent_dec"]) / 100, 2);
-                string strCat = dr["clacarea_chr"] + "|" + dr["calccateid_chr"];
-                if (!dicChargeCat.ContainsKey(strCat)) dicChargeCat[strCat] = new clsBihChargeCat_VO { DeptID = dr["clacarea_chr"].ToString(), ItemCatID = dr["calccateid_chr"].ToString() };
-                if (!dicInvoCat.ContainsKey(dr["invcateid_chr"].ToString())) dicInvoCat[dr["invcateid_chr"].ToString()] = new clsBihInvoiceCat_VO { InvoiceNo = p_objCharge.BillNO, ItemCatID = dr["invcateid_chr"].ToString() };
-                dicChargeCat[strCat].TotalSum += decSum;
-                dicChargeCat[strCat].AcctSum += decSum - decRowSb;
-                dicInvoCat[dr["invcateid_chr"].ToString()].TotalSum += decSum;
-                dicInvoCat[dr["invcateid_chr"].ToString()].AcctSum += decSum - decRowSb;
-                decTotal += decSum;
-                decSb += decRowSb;
-            }
-            p_objCharge.TotalSum = decTotal;
-            p_objCharge.SbSum = decSb;
-            p_objCharge.AcctSum = decTotal - decSb;
-            clsBihInvoice_VO objInvoice = new clsBihInvoice_VO { InvoiceNo = p_objCharge.BillNO, TotalSum = decTotal, SbSum = decSb, AcctSum = decTotal - decSb, Status = 1 };
-            ArrayList arrPayment = new ArrayList { new clsBihPayment_VO { PayType = 1, PaySum = decSb } };
-            string strPrePayID;
-            return m_objDomain.m_lngReckoning(dtSource, 0, new ArrayList(), p_objCharge, new ArrayList(dicChargeCat.Values), objInvoice, new List<clsBihInvoiceCat_VO>(dicInvoCat.Values),
-                arrPayment, 0, null, 1, null, null, false, out p_strChargeNo, out strPrePayID) > 0 ? "" : "结算失败！";
-        }
+        protected override int m_intChargeType { get { return 1; } }
     }
 }

@@ -8,6 +8,7 @@ using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ipd.Base.Svc;
 using jalmeDor.Ipd.ValueObject;
 using jalmeDor.Ipd.Base.Gui;
+using jalmeDor.Ipd.Charge.Rpt.Gui;
 
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
 {
@@ -33,8 +34,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
         {
             System.Data.DataTable dt = null;
             Inf_clsCommonQuery p_objAreaInfoSvc = clsServiceProxyFactory.Create<Inf_clsCommonQuery>();
-            // dt is filled by ref. If it stays null or empty, the picker is left unbound.
-            p_objAreaInfoSvc.m_lngGetDeptArea(objPrincipal, ref dt, 3, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            // If dt comes back null or empty, the picker is left unbound.
+            p_objAreaInfoSvc.m_lngGetDeptArea(objPrincipal, out dt, 3, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             clsBIHPublic.m_dtGetAllArea();
 

@@ -11,6 +11,7 @@ using jalmeDor.Base.Global.Info;
 
 using Sybase.DataWindow;
 using jalmeDor.Ipd.Base.Gui;
+using jalmeDor.Ipd.Charge.Rpt.Gui;
 using DB = jalmeDor.Ipd.Base.Svc;
 namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
 {

@@ -58,7 +58,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui {
 
         //打印
         private void m_cmdPrint_Click(object sender, EventArgs e) {
-            clsPublic.ChoosePrintDialog(this.dwResult,true);
+            jalmeDor.Ipd.Base.Gui.clsBIHPublic.ChoosePrintDialog(this.dwResult,true);
         }
 
         //预览
@@ -78,7 +78,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui {
 
         //导出表格（非勾选）
         private void m_btnOutdate_Click(object sender, EventArgs e) {
-            Base.Rpt.Gui.clsExcelExporter.m_mthExportPtDwToExcel(dwRep);
+            jalmeDor.Base.Rpt.Gui.clsExcelExporter.m_mthExportPtDwToExcel(dwRep);
         }
 
 

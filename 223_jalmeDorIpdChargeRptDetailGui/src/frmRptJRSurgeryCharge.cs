@@ -37,7 +37,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
 
         private void m_cmdPrint_Click(object sender, EventArgs e)
         {
-            clsPublic.ChoosePrintDialog(dwResult, true);
+            jalmeDor.Ipd.Base.Gui.clsBIHPublic.ChoosePrintDialog(dwResult, true);
         }
 
         private void m_cmdPrintView_Click(object sender, EventArgs e)

@@ -12,6 +12,7 @@ using jalmeDor.Ipd.Base.Gui;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Pub.Utility;
 using jalmeDor.Pub.PrintPreview;
+using jalmeDor.Base.CustomReport.Gui;
 
 namespace jalmeDor.Ipd.Nurse.Record.Gui {
 

@@ -528,6 +528,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         #endregion
     }
 
+#if false // The forms of these two sheets (frmReport_d_bih_outHjalriria, frmReport_d_bih_sicejiludan) are in no file.
 
     /// <summary>
     /// Controller for the discharge list of one ward between a begin and an end time. Printing here
@@ -1010,4 +1011,5 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         }
         #endregion
     }
+#endif
 }

@@ -6,10 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor.Base.Control;
 using jalmeDor.Base.Gui;
-using com.obsania.jalmeDor.ValueObject;
 using jalmeDor;
 
-using Com.Obsania.iSirius.Report;
 
 namespace jalmeDor.Ipd.Nurse.Record.Gui
 {

@@ -8,10 +8,6 @@ using System.Data.SqlClient;
  
 using jalmeDor;
 using com.obsania.Utility;
-using Objects = com.obsania.jalmeDor.ValueObject;  
-using com.obsania.jalmeDor.gui.HIS;
-using com.obsania.jalmeDor.gui.Nursing.Report;
-using com.obsania.jalmeDor.gui.IPD;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Base.Gui;
 

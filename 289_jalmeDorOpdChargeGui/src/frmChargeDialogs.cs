@@ -40,6 +40,45 @@ namespace jalmeDor.Opd.Charge.Gui
     }
 
     /// <summary>
+    /// 发票重打换号: the reprint screen shows the old invoice number in it and takes the new number the reprint goes out
+    /// under (Newinvono). No file of the tree held it; written from that caller.
+    /// </summary>
+    public class frmOPInvoicechangeno : Form
+    {
+        private TextBox txtNewInvoNo;
+
+        public string Newinvono
+        {
+            get { return txtNewInvoNo.Text.Trim(); }
+        }
+
+        public frmOPInvoicechangeno(string p_strOldInvoNo)
+        {
+            this.Text = "更改发票号";
+            this.Size = new Size(320, 160);
+            this.StartPosition = FormStartPosition.CenterParent;
+            Label lblOld = new Label { Text = "原发票号：" + p_strOldInvoNo, AutoSize = true, Location = new Point(20, 15) };
+            Label lblNew = new Label { Text = "新发票号：", AutoSize = true, Location = new Point(20, 48) };
+            txtNewInvoNo = new TextBox { Location = new Point(90, 45), Width = 190 };
+            Button btnOK = new Button { Text = "确定", Location = new Point(110, 85) };
+            Button btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Location = new Point(200, 85) };
+            btnOK.Click += delegate
+            {
+                if (this.Newinvono == "")
+                {
+                    MessageBox.Show("请输入新发票号。", "更改发票号", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtNewInvoNo.Focus();
+                    return;
+                }
+                this.DialogResult = DialogResult.OK;
+            };
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { lblOld, lblNew, txtNewInvoNo, btnOK, btnCancel });
+            this.AcceptButton = btnOK;
+            this.CancelButton = btnCancel;
+        }
+    }
+
+    /// <summary>
     /// 多人收费合计: the charge screen shows the per-recipe and summed totals of a multi-patient charge in it.
     /// No file of the tree held it; written from that caller.
     /// </summary>

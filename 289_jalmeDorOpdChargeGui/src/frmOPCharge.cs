@@ -86,7 +86,7 @@ namespace jalmeDor.Opd.Charge.Gui
             m_PatientBasicInfo = new ctlPatientBasicInfo { Dock = DockStyle.Top };
             m_PatientBasicInfo.txtCardID.KeyDown += new KeyEventHandler(txtCardID_KeyDown);
 
-            FlowLayoutPanel pnlTop = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            FlowLayoutPanel pnlTop = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 62 };
             m_cmbRecipeType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 90, Tag = "0" };
             m_cmbRecipeType.Items.AddRange(new object[] { "普通处方" });
             m_cmbRecipeType.SelectedIndex = 0;

@@ -103,6 +103,31 @@ namespace jalmeDor.Opd.Charge.Gui
 
 		#endregion
 
+		/// <summary>
+		/// 菜单入口: 没有调用者选定发票时, 先输入要重打的发票号, 由发票记录带出收费流水与电子票据类型后显示
+		/// </summary>
+		public void m_mthShow()
+		{
+			frmAidInputAcctUnits frmUI = new frmAidInputAcctUnits();
+			frmUI.Text = "输入要重打的发票号";
+			if (frmUI.ShowDialog() != DialogResult.OK || frmUI.strUnitCode == "")
+			{
+				return;
+			}
+			DataTable dtbInvoice;
+			new jalmeDor.Valrilor.ElectronicInvoice.Viewer.clsDcl_Common().GetOpdFapiaoDetail(frmUI.strUnitCode, out dtbInvoice);
+			if (dtbInvoice == null || dtbInvoice.Rows.Count == 0)
+			{
+				MessageBox.Show("没有发票号为 " + frmUI.strUnitCode + " 的门诊发票。", "发票重打", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			this.OldInvoNo = dtbInvoice.Rows[0]["invoiceno_vchr"].ToString();
+			this.SeqID = dtbInvoice.Rows[0]["seqid_chr"].ToString();
+			this.InvoiceType = Convert.ToInt32(dtbInvoice.Rows[0]["invoicetype_int"]);
+			this.HjalririaName = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR;
+			this.Show();
+		}
+
 		private void frmOPInvoiceRepeatPrt_Load(object sender, System.EventArgs e)
 		{
 			try
@@ -186,9 +211,9 @@ namespace jalmeDor.Opd.Charge.Gui
             if (isEleInvoice == "1" || isEleInvoice == "2")
             {
                 eInvoice = new ElectronicInvoiceProvider();
-                // Fills InvoiceDetail by reference. It may stay null or empty, so every use below
-                // checks it first.
-                eInvoice.Svc.GetOpdFapiaoDetail(oldinvono, ref InvoiceDetail);
+                // Fills InvoiceDetail. It may stay null or empty, so every use below checks it
+                // first.
+                eInvoice.Svc.GetOpdFapiaoDetail(oldinvono, out InvoiceDetail);
                 btnPrintEBill.Visible = true;
                 btnPrintEFapiao.Visible = true;
                 btnComplement.Visible = true;

@@ -1981,14 +1981,14 @@ namespace jalmeDor.Opd.Register.Gui
                 // Success needs both a positive result and a register id other than "-1".
                 if (s > 0 && p_strRegisterID != "-1")
                 {
-                    // The invoice number is stored only after a successful add, on the server and
-                    // in the local XML that m_mthGetCurrentInvoiceNo reads at the next start. A
-                    // failed save leaves both unchanged.
+                    // The invoice number is stored only after a successful add: the server keeps
+                    // the number used, the local XML the next one, which m_mthGetCurrentInvoiceNo
+                    // gives the next registration. A failed save leaves both unchanged.
                     clsOpdInvoice objInvoice = new clsOpdInvoice();
                     objInvoice.m_blnSaveCurrInvoiceNo(m_objViewer.LoginInfo.m_strEmpID, m_objViewer.txtCheckNO.Text.Trim(), 4);
-                    objInvoice = null;
 
-                    LocalSetting.m_blnWriteXML(@"Main\register\EmpNo", "AnyOne", "value", m_objViewer.txtCheckNO.Text.Trim(), false);//保存当前发票到xml
+                    LocalSetting.m_blnWriteXML(@"Main\register\EmpNo", "AnyOne", "value", objInvoice.m_strNextInvoiceNo(m_objViewer.txtCheckNO.Text.Trim()), false);//下一张发票号存到xml
+                    objInvoice = null;
                     // The server's ids replace the local ones. The card box takes the card id the
                     // server returns, which is how a new patient sees the assigned number.
                     clsRegister.m_strRegisterID = m_strRegisterID = p_strRegisterID;

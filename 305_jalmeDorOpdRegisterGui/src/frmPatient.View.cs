@@ -323,37 +323,30 @@ namespace jalmeDor.Opd.Register.Gui
             this.btnBih.Name = "btnBih";
             this.btnBih.Location = new System.Drawing.Point(252, 12);
             this.btnBih.Size = new System.Drawing.Size(220, 24);
-            this.btnBih.Text = "btnBih";
             this.Controls.Add(this.btnBih);
             this.btnDel.Name = "btnDel";
             this.btnDel.Location = new System.Drawing.Point(492, 12);
             this.btnDel.Size = new System.Drawing.Size(220, 24);
-            this.btnDel.Text = "btnDel";
             this.Controls.Add(this.btnDel);
             this.btnElecHealthCode.Name = "btnElecHealthCode";
             this.btnElecHealthCode.Location = new System.Drawing.Point(732, 12);
             this.btnElecHealthCode.Size = new System.Drawing.Size(220, 24);
-            this.btnElecHealthCode.Text = "btnElecHealthCode";
             this.Controls.Add(this.btnElecHealthCode);
             this.btnExtendCard.Name = "btnExtendCard";
             this.btnExtendCard.Location = new System.Drawing.Point(12, 42);
             this.btnExtendCard.Size = new System.Drawing.Size(220, 24);
-            this.btnExtendCard.Text = "btnExtendCard";
             this.Controls.Add(this.btnExtendCard);
             this.btnGetYbInfo.Name = "btnGetYbInfo";
             this.btnGetYbInfo.Location = new System.Drawing.Point(252, 42);
             this.btnGetYbInfo.Size = new System.Drawing.Size(220, 24);
-            this.btnGetYbInfo.Text = "btnGetYbInfo";
             this.Controls.Add(this.btnGetYbInfo);
             this.btnHealthCard.Name = "btnHealthCard";
             this.btnHealthCard.Location = new System.Drawing.Point(492, 42);
             this.btnHealthCard.Size = new System.Drawing.Size(220, 24);
-            this.btnHealthCard.Text = "btnHealthCard";
             this.Controls.Add(this.btnHealthCard);
             this.btnNew.Name = "btnNew";
             this.btnNew.Location = new System.Drawing.Point(732, 42);
             this.btnNew.Size = new System.Drawing.Size(220, 24);
-            this.btnNew.Text = "btnNew";
             this.Controls.Add(this.btnNew);
             this.btnRegister.Name = "btnRegister";
             this.btnRegister.Location = new System.Drawing.Point(12, 72);
@@ -368,7 +361,6 @@ namespace jalmeDor.Opd.Register.Gui
             this.buttonXP4.Name = "buttonXP4";
             this.buttonXP4.Location = new System.Drawing.Point(492, 72);
             this.buttonXP4.Size = new System.Drawing.Size(220, 24);
-            this.buttonXP4.Text = "buttonXP4";
             this.Controls.Add(this.buttonXP4);
             this.cboIsemployee.Name = "cboIsemployee";
             this.cboIsemployee.Location = new System.Drawing.Point(732, 72);
@@ -387,22 +379,18 @@ namespace jalmeDor.Opd.Register.Gui
             this.chkGuonei.Name = "chkGuonei";
             this.chkGuonei.Location = new System.Drawing.Point(492, 102);
             this.chkGuonei.Size = new System.Drawing.Size(220, 24);
-            this.chkGuonei.Text = "chkGuonei";
             this.Controls.Add(this.chkGuonei);
             this.chkIsVIP.Name = "chkIsVIP";
             this.chkIsVIP.Location = new System.Drawing.Point(732, 102);
             this.chkIsVIP.Size = new System.Drawing.Size(220, 24);
-            this.chkIsVIP.Text = "chkIsVIP";
             this.Controls.Add(this.chkIsVIP);
             this.chkPCardEnable.Name = "chkPCardEnable";
             this.chkPCardEnable.Location = new System.Drawing.Point(12, 132);
             this.chkPCardEnable.Size = new System.Drawing.Size(220, 24);
-            this.chkPCardEnable.Text = "chkPCardEnable";
             this.Controls.Add(this.chkPCardEnable);
             this.chkUseRWDevice.Name = "chkUseRWDevice";
             this.chkUseRWDevice.Location = new System.Drawing.Point(252, 132);
             this.chkUseRWDevice.Size = new System.Drawing.Size(220, 24);
-            this.chkUseRWDevice.Text = "chkUseRWDevice";
             this.Controls.Add(this.chkUseRWDevice);
             this.cmbRQFL.Name = "cmbRQFL";
             this.cmbRQFL.Location = new System.Drawing.Point(492, 132);
@@ -447,87 +435,70 @@ namespace jalmeDor.Opd.Register.Gui
             this.labGovOrgCode.Name = "labGovOrgCode";
             this.labGovOrgCode.Location = new System.Drawing.Point(732, 192);
             this.labGovOrgCode.Size = new System.Drawing.Size(220, 24);
-            this.labGovOrgCode.Text = "labGovOrgCode";
             this.Controls.Add(this.labGovOrgCode);
             this.label19.Name = "label19";
             this.label19.Location = new System.Drawing.Point(12, 222);
             this.label19.Size = new System.Drawing.Size(220, 24);
-            this.label19.Text = "label19";
             this.Controls.Add(this.label19);
             this.label2.Name = "label2";
             this.label2.Location = new System.Drawing.Point(252, 222);
             this.label2.Size = new System.Drawing.Size(220, 24);
-            this.label2.Text = "label2";
             this.Controls.Add(this.label2);
             this.label35.Name = "label35";
             this.label35.Location = new System.Drawing.Point(492, 222);
             this.label35.Size = new System.Drawing.Size(220, 24);
-            this.label35.Text = "label35";
             this.Controls.Add(this.label35);
             this.lbIDCard.Name = "lbIDCard";
             this.lbIDCard.Location = new System.Drawing.Point(732, 222);
             this.lbIDCard.Size = new System.Drawing.Size(220, 24);
-            this.lbIDCard.Text = "lbIDCard";
             this.Controls.Add(this.lbIDCard);
             this.lbINPatientID.Name = "lbINPatientID";
             this.lbINPatientID.Location = new System.Drawing.Point(12, 252);
             this.lbINPatientID.Size = new System.Drawing.Size(220, 24);
-            this.lbINPatientID.Text = "lbINPatientID";
             this.Controls.Add(this.lbINPatientID);
             this.lbInsuranceID.Name = "lbInsuranceID";
             this.lbInsuranceID.Location = new System.Drawing.Point(252, 252);
             this.lbInsuranceID.Size = new System.Drawing.Size(220, 24);
-            this.lbInsuranceID.Text = "lbInsuranceID";
             this.Controls.Add(this.lbInsuranceID);
             this.lblCellPhone.Name = "lblCellPhone";
             this.lblCellPhone.Location = new System.Drawing.Point(492, 252);
             this.lblCellPhone.Size = new System.Drawing.Size(220, 24);
-            this.lblCellPhone.Text = "lblCellPhone";
             this.Controls.Add(this.lblCellPhone);
             this.lblDistrict.Name = "lblDistrict";
             this.lblDistrict.Location = new System.Drawing.Point(732, 252);
             this.lblDistrict.Size = new System.Drawing.Size(220, 24);
-            this.lblDistrict.Text = "lblDistrict";
             this.Controls.Add(this.lblDistrict);
             this.lblFigDel.Name = "lblFigDel";
             this.lblFigDel.Location = new System.Drawing.Point(12, 282);
             this.lblFigDel.Size = new System.Drawing.Size(220, 24);
-            this.lblFigDel.Text = "lblFigDel";
             this.Controls.Add(this.lblFigDel);
             this.lblFigEdit.Name = "lblFigEdit";
             this.lblFigEdit.Location = new System.Drawing.Point(252, 282);
             this.lblFigEdit.Size = new System.Drawing.Size(220, 24);
-            this.lblFigEdit.Text = "lblFigEdit";
             this.Controls.Add(this.lblFigEdit);
             this.lblPicDel.Name = "lblPicDel";
             this.lblPicDel.Location = new System.Drawing.Point(492, 282);
             this.lblPicDel.Size = new System.Drawing.Size(220, 24);
-            this.lblPicDel.Text = "lblPicDel";
             this.Controls.Add(this.lblPicDel);
             this.lblPicEdit.Name = "lblPicEdit";
             this.lblPicEdit.Location = new System.Drawing.Point(732, 282);
             this.lblPicEdit.Size = new System.Drawing.Size(220, 24);
-            this.lblPicEdit.Text = "lblPicEdit";
             this.Controls.Add(this.lblPicEdit);
             this.lblRegisterType.Name = "lblRegisterType";
             this.lblRegisterType.Location = new System.Drawing.Point(12, 312);
             this.lblRegisterType.Size = new System.Drawing.Size(220, 24);
-            this.lblRegisterType.Text = "lblRegisterType";
             this.Controls.Add(this.lblRegisterType);
             this.lblStreet.Name = "lblStreet";
             this.lblStreet.Location = new System.Drawing.Point(252, 312);
             this.lblStreet.Size = new System.Drawing.Size(220, 24);
-            this.lblStreet.Text = "lblStreet";
             this.Controls.Add(this.lblStreet);
             this.lblYBPatientType.Name = "lblYBPatientType";
             this.lblYBPatientType.Location = new System.Drawing.Point(492, 312);
             this.lblYBPatientType.Size = new System.Drawing.Size(220, 24);
-            this.lblYBPatientType.Text = "lblYBPatientType";
             this.Controls.Add(this.lblYBPatientType);
             this.linkOpenDetail.Name = "linkOpenDetail";
             this.linkOpenDetail.Location = new System.Drawing.Point(732, 312);
             this.linkOpenDetail.Size = new System.Drawing.Size(220, 24);
-            this.linkOpenDetail.Text = "linkOpenDetail";
             this.Controls.Add(this.linkOpenDetail);
             this.m_Age.Name = "m_Age";
             this.m_Age.Location = new System.Drawing.Point(12, 342);
@@ -541,7 +512,6 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_cmbAutoGetCardID.Name = "m_cmbAutoGetCardID";
             this.m_cmbAutoGetCardID.Location = new System.Drawing.Point(492, 342);
             this.m_cmbAutoGetCardID.Size = new System.Drawing.Size(220, 24);
-            this.m_cmbAutoGetCardID.Text = "m_cmbAutoGetCardID";
             this.Controls.Add(this.m_cmbAutoGetCardID);
             this.m_cobQry.Name = "m_cobQry";
             this.m_cobQry.Location = new System.Drawing.Point(732, 342);
@@ -558,22 +528,18 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_rdbBlrQue.Name = "m_rdbBlrQue";
             this.m_rdbBlrQue.Location = new System.Drawing.Point(492, 372);
             this.m_rdbBlrQue.Size = new System.Drawing.Size(220, 24);
-            this.m_rdbBlrQue.Text = "m_rdbBlrQue";
             this.Controls.Add(this.m_rdbBlrQue);
             this.m_rdbFirstDate.Name = "m_rdbFirstDate";
             this.m_rdbFirstDate.Location = new System.Drawing.Point(732, 372);
             this.m_rdbFirstDate.Size = new System.Drawing.Size(220, 24);
-            this.m_rdbFirstDate.Text = "m_rdbFirstDate";
             this.Controls.Add(this.m_rdbFirstDate);
             this.m_rdbLastDate.Name = "m_rdbLastDate";
             this.m_rdbLastDate.Location = new System.Drawing.Point(12, 402);
             this.m_rdbLastDate.Size = new System.Drawing.Size(220, 24);
-            this.m_rdbLastDate.Text = "m_rdbLastDate";
             this.Controls.Add(this.m_rdbLastDate);
             this.m_rdbNicetyQue.Name = "m_rdbNicetyQue";
             this.m_rdbNicetyQue.Location = new System.Drawing.Point(252, 402);
             this.m_rdbNicetyQue.Size = new System.Drawing.Size(220, 24);
-            this.m_rdbNicetyQue.Text = "m_rdbNicetyQue";
             this.Controls.Add(this.m_rdbNicetyQue);
             this.m_txtFieltValue.Name = "m_txtFieltValue";
             this.m_txtFieltValue.Location = new System.Drawing.Point(492, 402);
@@ -849,6 +815,8 @@ namespace jalmeDor.Opd.Register.Gui
             this.txtSource.KeyDown += this.txtSource_KeyDown;
             this.linkOpenDetail.LinkClicked += this.linkOpenDetail_LinkClicked;
             this.Shown += this.frmPatient_Shown;
+            // Mono scrolls the form to the control that the load focuses; the form opens at its top, with the buttons in view
+            this.Shown += delegate { this.AutoScrollPosition = new System.Drawing.Point(0, 0); };
             this.panel7.Paint += this.panel7_Paint;
             this.btnElecHealthCode.Click += this.btnElecHealthCode_Click;
             this.printDocument2.BeginPrint += this.printDocument2_BeginPrint;
@@ -865,12 +833,75 @@ namespace jalmeDor.Opd.Register.Gui
             this.printDocument1.BeginPrint += this.printDocument1_BeginPrint;
             this.dtpFirstDate.Leave += this.dtpFirstDate_Leave;
             this.txtPatientName.KeyPress += this.txtPatientName_KeyPress;
+            this.m_mthLayOutRows();
             this.KeyPreview = true;
             this.ClientSize = new System.Drawing.Size(980, 900);
             this.AutoScroll = true;
             this.Name = "frmPatient";
             this.Text = "病人登记";
             this.ResumeLayout(false);
+        }
+    }
+
+    public partial class frmPatient
+    {
+        /// <summary>
+        /// 排版: 按钮一行, 然后登记用的框在上、查询用的框在下, 每个框前面一个标签写明框里装的内容
+        /// (取自控制器对该框的用法); 复选框和单选按钮自带说明
+        /// </summary>
+        private void m_mthLayOutRows()
+        {
+            System.Windows.Forms.Control[] objButtons = { btnNew, btnSave, btnDel, btnBih, buttonXP4, btnRegister, linkOpenDetail, m_btnClose, btnHealthCard, btnElecHealthCode, btnExtendCard, btnGetYbInfo };
+            string[] strButtons = { "新增", "保存 F2", "删除 F4", "过期病人 F5", "打印", "挂号", "详细", "关闭", "健康卡", "电子健康码", "扩展卡", "读医保信息" };
+            for (int i = 0; i < objButtons.Length; i++)
+            {
+                objButtons[i].Text = strButtons[i];
+                objButtons[i].SetBounds(12 + 84 * i, 8, 80, 26);
+                objButtons[i].TabIndex = 200 + i;
+            }
+            object[] objRows = {
+                "姓名", txtPatientName, "性别", cboSex, "出生日期", m_dtpBirthDate, "年龄", m_Age,
+                lblCellPhone, txtMobile, "", chkPCardEnable, lbINPatientID, txtPatientid, "", m_cmbAutoGetCardID,
+                "病人身份", cobPaytypeid, lblRegisterType, cobRegisterTypeID, "病人来源", cboPatientSource, "人群分类", cmbRQFL,
+                "证件类型", ucComboBoxEx1, lbIDCard, txtIDCard, "发证机关", m_txtIDCarAuthorOrg, lbInsuranceID, txtInsuranceID,
+                labGovOrgCode, txtGovOrgCode, "婚姻状况", cobMarried, "国籍", m_txtNationality, "民族", m_txtRace,
+                "籍贯", m_txtNativeplace, "出生地", txtBirthPlace, "职业", m_txtOccupation, "家庭电话", txtPhone,
+                "家庭住址", txtAddress, "邮编", txtHomepc, "电子邮件", txtEmail, lblStreet, m_cobStreetInfo,
+                "工作单位", txtEmployer, "单位地址", txtOfficeAddress, "单位电话", txtOfficephone, "本院职工", cboIsemployee,
+                "联系人", txtContactpersonFirstaName, "与病人关系", txtRelation, "联系人电话", txtContactpersonPhone, "联系人地址", txtContactpersonAddress,
+                "血型", comBloodType, label2, comIFALLERGIC, "过敏描述", ALLERGICDESC, "首诊日期", dtpFirstDate,
+                "来源科室", txtSource, "介绍医生", txtOperatorid, "停用日期", txtDeactivateDate, "修改日期", txtModifydate,
+                "", chkIsVIP, "", chkGuonei, "", chkUseRWDevice, "读写器串口", txtCom,
+                "磁道", txtTrack, "区", lblDistrict, "", lblYBPatientType, "", label19,
+                "查询项目", m_cobQry, "查询内容", m_txtFieltValue, "", m_rdbBlrQue, "", m_rdbNicetyQue,
+                "", m_rdbFirstDate, "", m_rdbLastDate, "从", dtpFromDat, "到", dtpToDat,
+                "姓名", txtName, "诊疗卡号", txtPatientCard, "证件号", txtCardID2, "电话", txtTelphone,
+                "", label35, "", lblPicEdit, "", lblPicDel, "", lblFigEdit, "", lblFigDel };
+            string[] strTexts = { "手机号码", "卡号", "挂号类型", "身份证号：", "医保号", "单位代码", "街道", "过敏史", "", "", "", "",
+                "启用卡号", "自动生成卡号", "VIP", "国内", "使用读写器", "模糊查询", "精确查询", "按首诊日期", "按末次就诊日期", "编辑照片", "删除照片", "编辑指纹", "删除指纹" };
+            System.Windows.Forms.Control[] objTexted = { lblCellPhone, lbINPatientID, lblRegisterType, lbIDCard, lbInsuranceID, labGovOrgCode, lblStreet, label2, lblDistrict, lblYBPatientType, label19, label35,
+                chkPCardEnable, m_cmbAutoGetCardID, chkIsVIP, chkGuonei, chkUseRWDevice, m_rdbBlrQue, m_rdbNicetyQue, m_rdbFirstDate, m_rdbLastDate, lblPicEdit, lblPicDel, lblFigEdit, lblFigDel };
+            for (int i = 0; i < objTexted.Length; i++)
+                objTexted[i].Text = strTexts[i];
+            for (int i = 0; i < objRows.Length / 2; i++)
+            {
+                int intLeft = 12 + 240 * (i % 4), intTop = 44 + 30 * (i / 4);
+                System.Windows.Forms.Control objCaption = objRows[2 * i] as System.Windows.Forms.Control;
+                if (objCaption == null && (string)objRows[2 * i] != "")
+                {
+                    objCaption = new System.Windows.Forms.Label();
+                    objCaption.Text = (string)objRows[2 * i];
+                    this.Controls.Add(objCaption);
+                }
+                if (objCaption != null)
+                    objCaption.SetBounds(intLeft, intTop + 3, 78, 22);
+                System.Windows.Forms.Control objBox = (System.Windows.Forms.Control)objRows[2 * i + 1];
+                objBox.TabIndex = i;
+                if (objCaption == null)
+                    objBox.SetBounds(intLeft, intTop, 230, 24);
+                else
+                    objBox.SetBounds(intLeft + 80, intTop, 150, 24);
+            }
         }
     }
 

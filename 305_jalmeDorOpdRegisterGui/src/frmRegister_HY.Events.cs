@@ -90,8 +90,12 @@ namespace jalmeDor.Opd.Register.Gui
 
         private void m_btnSave_Click(object sender, EventArgs e)
         {
+            // 挂号成功: 打印挂号单并清空界面 (m_PrintRegister), 再取下一张发票号
             if (m_objRegController.m_lngAddRegister() > 0)
-                m_objRegController.m_Clear(sender);
+            {
+                m_objRegController.m_PrintRegister(sender);
+                m_objRegController.m_mthGetCurrentInvoiceNo();
+            }
         }
 
         private void m_mthWireEvents()

@@ -5,11 +5,12 @@ namespace jalmeDor.Opd.Register.Gui
 {
     public partial class frmRegister_HY : jalmeDor.Base.Gui.frmMDI_Child_Base
     {
-        internal System.Collections.Generic.List<string> GzGfPayTypeIDArr1;
-        internal System.Collections.Generic.List<string> GzGfPayTypeIDArr2;
+        // 公费身份的两组: 挂号单打印时查它们 (这里没有公费身份, 空表)
+        internal System.Collections.Generic.List<string> GzGfPayTypeIDArr1 = new System.Collections.Generic.List<string>();
+        internal System.Collections.Generic.List<string> GzGfPayTypeIDArr2 = new System.Collections.Generic.List<string>();
         internal string HjalririaName;
         internal int RegTypeMode;
-        internal bool blnIsPrintBill;
+        internal bool blnIsPrintBill = true;    // 挂号成功后打印挂号单
         internal System.Windows.Forms.ErrorProvider errorProvider1;
         internal System.Windows.Forms.GroupBox groupBox1;
         internal System.Windows.Forms.GroupBox groupBox2;
@@ -381,6 +382,20 @@ namespace jalmeDor.Opd.Register.Gui
             this.panel1.Location = new System.Drawing.Point(12, 2242);
             this.panel1.Size = new System.Drawing.Size(940, 180);
             this.Controls.Add(this.panel1);
+            // 各输入框的说明放在框的左边（框让出这块位置）；医保号、专家科室、挂号号的说明是控制器也用的标签
+            object[] arrCaption = { m_txtCard, "卡号", m_txtName, "姓名", m_cboSex, "性别", m_dtpBirth, "出生日期", txtDate, "出生时间",
+                m_txtAge, "年龄", txtYear, "岁", txtMonth, "月", txtDay, "天", m_txtPatType, "病人身份", m_txtCardID, label21, txtAddress, "地址",
+                m_txtRegType, "挂号类型", m_txtDept, "科室", txtExpertDept, lblExpertDept, m_txtDoc, "医生", m_cboSeg, "时段", m_dtpPreTime, "预约日期",
+                m_txtRegFee, "挂号费", m_txtDiagFee, "诊疗费", m_txtAmount, "合计", m_txtChangeCharge, "明细金额", m_txtChangeDisCount, "明细折扣",
+                m_paytypename, "付款方式", txtCheckNO, "发票号", m_txtRegisterNo, m_lblRegisterNo };
+            for (int i = 0; i < arrCaption.Length; i += 2)
+            {
+                System.Windows.Forms.Control objBox = (System.Windows.Forms.Control)arrCaption[i];
+                System.Windows.Forms.Label objCaption = arrCaption[i + 1] as System.Windows.Forms.Label ?? new System.Windows.Forms.Label { Text = (string)arrCaption[i + 1] };
+                objCaption.SetBounds(objBox.Left, objBox.Top + 3, 76, 21);
+                objBox.SetBounds(objBox.Left + 78, objBox.Top, objBox.Width - 78, objBox.Height);
+                this.Controls.Add(objCaption);
+            }
             // 付款方式：下标即挂号记录的 paytype_int（0 现金、1 银行卡、2 支票、3 IC卡）
             this.m_paytypename.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.m_paytypename.Items.AddRange(new object[] { "现金", "银行卡", "支票", "IC卡" });

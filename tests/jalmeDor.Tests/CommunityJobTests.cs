@@ -1298,5 +1298,39 @@ namespace jalmeDor.Tests
             Assert.Equal("A01.0", dtCard.Rows[0]["deseaseicd_vchr"].ToString());
             Assert.Equal("000000000351", dtCard.Rows[0]["registerid_chr"].ToString());
         }
+            [Fact]
+        public void AClinicPatientWithoutAResidentRecordIsListedByNameAndCountedTillRecorded()
+        {
+            // 未建档居民 (070 ctlCheckCreatFileList, row 0631) through its controller and 071: a clinic patient with no resident record is
+            // listed by surname and address and counted among the women not yet recorded; once recorded she is neither.
+            s_mthLoginAsAdmin();
+            string strKey = "W52" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            jalmeDor.CommunityModule.ctsCtl_CheckCreatFileList objCtl = new jalmeDor.CommunityModule.ctsCtl_CheckCreatFileList();
+            Func<int> intWomen = () =>
+            {
+                object[] objArgs = { 0, 0, 0, 0, 0 };
+                typeof(jalmeDor.CommunityModule.ctsCtl_CheckCreatFileList).GetMethod("m_lngGetRecodeNotContInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(objCtl, objArgs);
+                return (int)objArgs[4];
+            };
+            int intBefore = intWomen();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, homeaddress_vchr, isshow, infer) values (?, '0000001', ?, '女', ?, ?, 0, 0)",
+                strKey, "未建" + strKey, new DateTime(1950, 1, 1), "中山路" + strKey);
+            try
+            {
+                System.Data.DataTable dtList;
+                Assert.True(objCtl.m_lngGetNoCreateFileMainInfoByLastName("未建" + strKey, strKey, false, out dtList) > 0);
+                Assert.Equal(strKey, dtList.Rows.Cast<System.Data.DataRow>().Single()["patientid_chr"].ToString());
+                Assert.Equal(intBefore + 1, intWomen());
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_inhabitantrecord_new (patientid_chr) values (?)", strKey);
+                Assert.True(objCtl.m_lngGetNoCreateFileMainInfoByLastName("未建" + strKey, strKey, false, out dtList) > 0);
+                Assert.Empty(dtList.Rows);
+                Assert.Equal(intBefore, intWomen());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_new where patientid_chr = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
     }
 }

@@ -840,5 +840,31 @@ status_int, pstatus_int, dayaccountid_chr, chargeactive_dat) values (? || 'a', '
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
             }
         }
+            [Fact]
+        public void TheIcuReportListsTheChargesOfPatientsMovedIntoTheIcuByReportGroup()
+        {
+            // ICU病人本期业务收入明细表 (223 frmRptChargeICU, row 1630) through 225's clsDcl_ReportZY and Ipd.Charge.Rpt.Detail.Svc: the seeded
+            // 王五, moved from 心内科 into ICU病房 (0000488), with his ICU charge under report 1001's group; a span before the move lists nothing.
+            s_mthLoginAsAdmin();
+            jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY objDcl = new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY();
+            DataTable dtbResult;
+            Assert.True(objDcl.m_lngGetChargeICUPer(new DateTime(2026, 12, 1), new DateTime(2026, 12, 31), 0, "0000488", -1, out dtbResult) > 0);
+            DataRow drIcu = dtbResult.Rows.Cast<DataRow>().Single(dr => dr["inpatientid_chr"].ToString() == "2020000393");
+            Assert.Equal("王五 心内科 心内科 ICU诊疗费 300", drIcu["lastname_vchr"] + " " + drIcu["deptname_org"] + " " + drIcu["deptname_vchr"] + " " + drIcu["groupname_chr"] + " " + Convert.ToDecimal(drIcu["totalmoney_sum"]).ToString("0.##"));
+            Assert.True(objDcl.m_lngGetChargeICUPer(new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), 0, "0000488", -1, out dtbResult) > 0);
+            Assert.DoesNotContain(dtbResult.Rows.Cast<DataRow>(), dr => dr["inpatientid_chr"].ToString() == "2020000393");
+        }
+
+        [Fact]
+        public void TheInterventionalSurgeryReportCountsFortyPercentOfTheSurgeryAndAnaesthesiaChargedInTheInterventionalUnit()
+        {
+            // 介入手术收费明细表 (223 frmRptJRSurgeryCharge, row 1631) through 225's clsDcl_ReportZY and Ipd.Charge.Rpt.Detail.Svc: the seeded
+            // 李四 of 内科, charged 1000 手术费 and 200 麻醉费 in the unit that parameter 3058 names, listed under his ward with 40% of each.
+            s_mthLoginAsAdmin();
+            DataTable dtbResult;
+            Assert.True(new jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY().m_lngGetJRSurgeryCharge(new DateTime(2026, 12, 1), new DateTime(2026, 12, 31), 0, "0000101", -1, out dtbResult) > 0);
+            DataRow drSurgery = dtbResult.Rows.Cast<DataRow>().Single(dr => dr["inpatientid"].ToString() == "2020000351");
+            Assert.Equal("李四 内科病区 400 80", drSurgery["name"] + " " + drSurgery["dept"] + " " + Convert.ToDecimal(drSurgery["ss"]).ToString("0.##") + " " + Convert.ToDecimal(drSurgery["mz"]).ToString("0.##"));
+        }
     }
 }

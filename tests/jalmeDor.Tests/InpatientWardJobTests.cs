@@ -922,5 +922,35 @@ values ('T40DORD', '0000001', ?, 'T40DSTOP', '停用阿莫西林', 0)", c_strReg
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bih_bottlemark where bottlemarkid_chr like 'T40K%'");
             }
         }
+
+        [Fact]
+        public void WardsDispensingRequestsAreListedWithTheirWardTypeAndStatusInWords()
+        {
+            // 查询病区发送标志 (240 frmDiseAreaMessage, row 1750, opened for 住院药房 0003): the requests the wards sent in the chosen span,
+            // through its controller and Ipd.Pharmacy.Rpt.Svc, with the sending ward, the request's type and its status in words.
+            s_mthLoginAsAdmin();
+            string strComment = "F52 查询发送标志 " + DateTime.Now.Ticks % 1000000;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_bih_areamessage (seq_int, hjalririaid_chr, areaid_chr, medstoreid_chr, put_dat, puter_vchr, comment_vchr, type_int, status_int)
+                values (nextval('seq_areamessage'), '0000001', ?, '0003', ?, '管理员', ?, 1, 2)", c_strArea, DateTime.Now.AddMinutes(-1), strComment);
+            try
+            {
+                using (jalmeDor.Ipd.Pharmacy.Rpt.Gui.frmDiseAreaMessage frmQuery = new jalmeDor.Ipd.Pharmacy.Rpt.Gui.frmDiseAreaMessage())
+                {
+                    BindingFlags enmFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                    Func<string, object> objField = strName => typeof(jalmeDor.Ipd.Pharmacy.Rpt.Gui.frmDiseAreaMessage).GetField(strName, enmFlags).GetValue(frmQuery);
+                    typeof(jalmeDor.Ipd.Pharmacy.Rpt.Gui.frmDiseAreaMessage).GetField("m_strDrugStoreId", enmFlags).SetValue(frmQuery, "0003");
+                    System.Windows.Forms.DataGridView dgvResult = (System.Windows.Forms.DataGridView)objField("dgvMessageInfo");
+                    ((System.Windows.Forms.DateTimePicker)objField("m_dtmBeginTimes")).Value = DateTime.Now.AddMinutes(-5);
+                    ((System.Windows.Forms.DateTimePicker)objField("m_dtmEndTimes")).Value = DateTime.Now.AddMinutes(5);
+                    s_objCall(frmQuery.objController, "m_mthQueryMessage");
+                    DataRow drSent = ((DataTable)dgvResult.DataSource).Rows.Cast<DataRow>().Single(dr => dr["comment_vchr"].ToString() == strComment);
+                    Assert.Equal("内科病区 全区标志 药房已读 管理员", drSent["DEPTNAME_VCHR"] + " " + drSent["TYPE_INT"] + " " + drSent["STATUS_INT"] + " " + drSent["PUTER_VCHR"]);
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bih_areamessage where comment_vchr = ?", strComment);
+            }
+        }
     }
 }

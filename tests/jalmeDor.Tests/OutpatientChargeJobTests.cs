@@ -173,6 +173,28 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void ChargeScreenOpensInTheMainWindowWithItsEmptyGridFocusedAndLoadsACard()
+        {
+            s_mthLoginAsAdmin();
+            string strRecipeID = s_strSeedRecipe();
+            // The main window shows a screen as its maximized MDI child; the empty read-only grid is the first control to take the focus.
+            using (Form frmMain = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1024, 700) })
+            {
+                frmMain.Show();
+                frmOPCharge frm = new frmOPCharge { MdiParent = frmMain, WindowState = FormWindowState.Maximized };
+                frm.Show();
+                jalmeDor.Base.Control.ctlDataGrid grdRecipe = s_objFind<jalmeDor.Base.Control.ctlDataGrid>(frm, g => true);
+                grdRecipe.Focus();
+                Assert.True(grdRecipe.Visible);
+                Assert.Equal(0, grdRecipe.RowCount);
+                ((clsCtl_OPCharge)frm.objController).m_mthFindPatientByCardNo(CardNo);
+                Assert.Equal(strRecipeID, grdRecipe[0, 27].ToString());
+            }
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientpwmrecipede where outpatrecipeid_chr = ?", strRecipeID);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", strRecipeID);
+        }
+
+        [Fact]
         public void PatientReservesAnExpertsNumberWhichIsQueriedExportedAndCancelled()
         {
             s_mthLoginAsAdmin();
@@ -312,6 +334,25 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr = ?", strRegisterID);
             }
         }
+        [Fact]
+        public void CallScreensDoctorColumnsFitItsWidthAndTheDoctorsNameStandsOnItsCard()
+        {
+            // 287's settings (bin/Opd.Call.Led/3y) give the screen's width and the number of doctor columns side by side
+            string strBin = System.IO.Path.GetDirectoryName(typeof(jalmeDor.Opd.Call.Led_3y_New.ucDoctorDiagnosis).Assembly.Location);
+            System.Xml.XmlDocument xmlConfig = new System.Xml.XmlDocument();
+            xmlConfig.Load(System.IO.Path.Combine(strBin, "Opd.Call.Led", "3y", "Opd.Call.Led_3y_New.config"));
+            int intWidth = int.Parse(xmlConfig.SelectSingleNode("configuration/LedManager/@LeftLedWidth").Value);
+            int intColumns = int.Parse(xmlConfig.SelectSingleNode("configuration/ColCount/@value").Value);
+            using (jalmeDor.Opd.Call.Led_3y_New.ucDoctorDiagnosis ucDoctor = new jalmeDor.Opd.Call.Led_3y_New.ucDoctorDiagnosis())
+            {
+                Assert.True(intColumns * (ucDoctor.Width + ucDoctor.Margin.Horizontal) <= intWidth, intColumns + " columns do not fit " + intWidth + " pixels");
+                // The name is written in the screen's own dark blue: the column's picture behind it is opaque there, not the blue screen showing through.
+                Label lblName = (Label)ucDoctor.Controls.Find("labelname", true)[0];
+                System.Drawing.Bitmap bmpCard = (System.Drawing.Bitmap)ucDoctor.BackgroundImage;
+                Assert.Equal(255, bmpCard.GetPixel(lblName.Left * bmpCard.Width / ucDoctor.Width, lblName.Top * bmpCard.Height / ucDoctor.Height).A);
+            }
+        }
+
             [Fact]
         public void ChargeReportTakesItsTitleFromItsMenuRow()
         {
@@ -773,6 +814,41 @@ namespace jalmeDor.Tests
             finally
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr = ?", strRegisterID);
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceReprintedUnderANewNumberIsRecordedAgainstItsChargeAndAsTheCashiersNumber()
+        {
+            // 发票重打 (289 frmOPInvoiceRepeatPrt, row 2190): an issued invoice, reprinted under a new number, is recorded against its charge
+            // (t_opr_invoicerepeatprint) and the new number becomes the cashier's current number, through 285 clsOpdInvoice and Opd.Base.Svc.
+            s_mthLoginAsAdmin();
+            string strKey = "R52" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            DataTable dtbBefore;
+            clsParameterSqlTool.s_lngQuery("select invono_vchr from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 3 and hjalririaid_chr = '0000001'", out dtbBefore);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipeinv (invoiceno_vchr, hjalririaid_chr, seqid_chr, invdate_dat, totalsum_mny, status_int, opremp_chr) values (?, '0000001', ?, ?, 25, 1, '0000001')", strKey, strKey, DateTime.Now);
+            try
+            {
+                using (frmOPInvoiceRepeatPrt frmReprint = new frmOPInvoiceRepeatPrt { OldInvoNo = strKey, SeqID = strKey, NewInvoNo = strKey + "N", NewInvoNoFlag = true })
+                {
+                    typeof(frmOPInvoiceRepeatPrt).GetMethod("btnPrint_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(frmReprint, new object[] { null, EventArgs.Empty });
+                }
+                DataTable dtbReprint;
+                clsParameterSqlTool.s_lngQuery("select repprninvono_vchr, printemp_chr, type_chr from t_opr_invoicerepeatprint where seqid_chr = ? and sourceinvono_vchr = ?", out dtbReprint, strKey, strKey);
+                Assert.Equal(strKey + "N 0000001 1", dtbReprint.Rows.Cast<DataRow>().Single()["repprninvono_vchr"] + " " + dtbReprint.Rows[0]["printemp_chr"] + " " + dtbReprint.Rows[0]["type_chr"]);
+                DataTable dtbCurrent;
+                clsParameterSqlTool.s_lngQuery("select invono_vchr from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 3 and hjalririaid_chr = '0000001'", out dtbCurrent);
+                Assert.Equal(strKey + "N", dtbCurrent.Rows[0]["invono_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_invoicerepeatprint where seqid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where invoiceno_vchr = ?", strKey);
+                if (dtbBefore.Rows.Count == 0)
+                    clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 3 and hjalririaid_chr = '0000001'");
+                else
+                    clsParameterSqlTool.s_lngExecute("update t_opr_bih_operinvonorecord set invono_vchr = ? where operid_chr = '0000001' and type_int = 3 and hjalririaid_chr = '0000001'", dtbBefore.Rows[0]["invono_vchr"]);
             }
         }
     }

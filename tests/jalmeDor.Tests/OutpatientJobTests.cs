@@ -562,6 +562,67 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void PharmacyWindowFindsItsPrintSettingsInTheClientSettings()
+        {
+            // 门诊药房窗口's start (297 clsCtl_OPMedStoreWin.m_mthInitView, m_mthInitDispenseTime) reads Main/MedicineStore of LoginFile.xml
+            foreach (string strKey in new[] { "MedStoreSendMedicine", "TALRARAMedStorePrintMedPackage", "MedStorePrintSendMedicineBill", "MedStoreDispenseTime" })
+            {
+                Assert.NotEqual("", jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.MedicineStore." + strKey, "value",
+                    jalmeDor.Pub.Utility.XmlConfig.XmlLayoutConfigType_FROM_EXEDIRECTORY_CHR, true));
+            }
+        }
+
+        [Fact]
+        public void NavigationMapsPharmacyButtonAtTheRightEdgeSlidesItsDrawerOutWithinTheMap()
+        {
+            string strBin = System.IO.Path.GetDirectoryName(typeof(clsGlobalValueTool).Assembly.Location);
+            System.Reflection.Assembly assMain = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(strBin, "Base.MainForm.dll"));
+            using (System.Windows.Forms.Panel pnlMap = new System.Windows.Forms.Panel { Width = 1000, Height = 300 })
+            {
+                // 门诊药房 is the last button of the map's 门诊流程 row
+                System.Windows.Forms.Control ctlPharmacy = (System.Windows.Forms.Control)assMain.CreateInstance("jalmeDor.Base.MainForm.selectPharmacy");
+                pnlMap.Controls.Add(ctlPharmacy);
+                ctlPharmacy.Left = pnlMap.ClientSize.Width - ctlPharmacy.Width - 10;
+                int intLeft = ctlPharmacy.Left;
+                ctlPharmacy.GetType().GetMethod("metaBtnMzyf_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ctlPharmacy, new object[] { null, EventArgs.Empty });
+                Assert.True(ctlPharmacy.Left >= 0 && ctlPharmacy.Right <= pnlMap.ClientSize.Width, "drawer at " + ctlPharmacy.Left + ".." + ctlPharmacy.Right);
+                System.Windows.Forms.Control ctlDrawer = ctlPharmacy.Controls["m_drawer"];
+                Assert.Equal(ctlPharmacy.Width, ctlDrawer.Width + ctlPharmacy.Controls["metaBtnMzyf"].Width);
+                ctlPharmacy.GetType().GetMethod("CloseSlideOut").Invoke(ctlPharmacy, null);
+                Assert.Equal(intLeft, ctlPharmacy.Left);
+            }
+        }
+
+        [Fact]
+        public void PharmacyScreenShowsTheChargedSendsOfThePharmacyItsSettingsName()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // 298's settings (bin/Opd.Pharmacy.Led/galvarix) name the pharmacy and the send windows that the screen shows
+            string strBin = System.IO.Path.GetDirectoryName(typeof(clsGlobalValueTool).Assembly.Location);
+            System.Xml.XmlDocument xmlConfig = new System.Xml.XmlDocument();
+            xmlConfig.Load(System.IO.Path.Combine(strBin, "Opd.Pharmacy.Led", "galvarix", "Opd.Pharmacy.Led.mitetec.config"));
+            System.Xml.XmlNode xmlLed = xmlConfig.SelectSingleNode("configuration/LedManager");
+            string strStoreID = xmlLed.Attributes["MedStoreID"].Value;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "叫号屏测试");
+            try
+            {
+                // a recipe charged today, waiting at 门诊西药房's 1号窗口
+                s_mthSeedSend(decimal.Parse("9" + strCardID.Substring(2)), "R" + strCardID, strPatientID);
+                DataTable dtbQueue = null;
+                Assert.True(clsServiceProxyFactory.Create<jalmeDor.Opd.Pharmacy.Gui.Inf_clsSvc_OPMedStoreWinLed_Query>()
+                    .m_lngGetSendMedPatientList(DateTime.Now.ToString("yyyy-MM-dd"), strStoreID, strHjalririaID, ref dtbQueue) > 0);
+                DataRow drSend = dtbQueue.Rows.Cast<DataRow>().Single(r => r["lastname_vchr"].ToString() == "叫号屏测试");
+                Assert.Contains(drSend["sendwindowid_chr"].ToString(), xmlLed.Attributes["SendWindowID"].Value.Split(','));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
         public void DoctorsVisitIsInTheDaysOutpatientWorkLogAndItsRecipePrintsWithItsLines()
         {
             s_mthLoginAsAdmin();
@@ -1264,6 +1325,47 @@ namespace jalmeDor.Tests
                 opunit_chr, ipunit_chr, oprealgross_int, iprealgross_int, opavailablegross_num, ipavailablegross_num, packqty_dec, canprovide_int, status)
                 values (?, ?, '0000431', ?, '链路胶囊', 'L1', '盒', '粒', 100 / 24.0, 100, 100 / 24.0, 100, 24, 1, 1)", p_decLot, strHjalririaID, strMedID);
             return strItemID;
+        }
+
+        [Fact]
+        public void DoctorsSaveRefusedForAMedicineWithoutStockLeavesNothingWritten()
+        {
+            s_mthLoginAsAdmin();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "事务测试");
+            decimal decLot;
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
+            try
+            {
+                string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID);
+                // 医生工作站 保存: the medicine in stock and 维生素B1注射液 (0000106), which 门诊西药房 does not hold
+                clsOutpatientPWMRecipeDe_VO objInStock = new clsOutpatientPWMRecipeDe_VO { m_strItemID = strItemID, m_strItemname = "链路胶囊", m_strUnit = "粒", UnitType = "1",
+                    m_decQty = 2, m_decTolQty = 12, m_decPrice = 0.75m, m_decTolPrice = 9m, m_decDays = 2, m_strUsageID = "0001", m_strFrequency = "0002",
+                    m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", m_strMedstoreID = "0043" };
+                clsOutpatientPWMRecipeDe_VO objNoStock = new clsOutpatientPWMRecipeDe_VO { m_strItemID = "0000106", m_strItemname = "维生素B1注射液", m_strUnit = "支", UnitType = "1",
+                    m_decQty = 1, m_decTolQty = 2, m_decPrice = 0.8m, m_decTolPrice = 1.6m, m_decDays = 2, m_strUsageID = "0001", m_strFrequency = "0002",
+                    m_strExecDeptID = "0000431", m_strExecDeptName = "门诊西药房", m_strMedstoreID = "0043" };
+                string strCaseHisID = null, strRecipeID;
+                long lngRes = new jalmeDor.Opd.Doctor.Gui.clsDcl_DoctorWorkstation().m_lngSaveRecipe(
+                    jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objCaseHistory(strRegisterID, strPatientID, "0000001", "0000201", "咳嗽", "急性支气管炎", ""), ref strCaseHisID,
+                    jalmeDor.Opd.Doctor.Gui.clsCtl_DoctorWorkstation.s_objRecipe(null, strRegisterID, strPatientID, "0001", "0000001", "0000201"),
+                    new[] { objInStock, objNoStock }, out strRecipeID);
+
+                // refused (药房库存不足): no case history, recipe, line or booking is left, and the lot keeps its 100 粒
+                Assert.Equal(-2, lngRes);
+                Assert.Null(strCaseHisID);
+                DataTable dtbLeft;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery(@"select (select count(*) from t_opr_outpatientrecipe where patientid_chr = ?)
+                     + (select count(*) from t_opr_outpatientcasehis where patientid_chr = ?) + (select count(*) from t_opr_outpatientpwmrecipede where outpatrecipeid_chr = ?)
+                     + (select count(*) from t_opr_recipededuct where outpatrecipeid_chr = ?) as n from dual", out dtbLeft, strPatientID, strPatientID, strRecipeID ?? "", strRecipeID ?? "");
+                Assert.Equal(0, Convert.ToInt32(dtbLeft.Rows[0]["n"]));
+                Assert.Equal(100m, s_decLotGross(decLot, "ipavailablegross_num"));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                s_mthDeleteMedicine(strCardID, decLot);
+            }
         }
 
         /// <summary>Deletes the medicine, charge item and lot that s_strAddMedicine made for p_strKey.</summary>

@@ -41,9 +41,9 @@ namespace jalmeDor.CommunityModule.Domain
         {
             CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordsListServ objFacadeService =
                 jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordsListServ>();
-            // The ref parameters are passed on as out, so the service must assign all five. The
-            // caller's incoming values never survive. The service's return code is discarded.
-            objFacadeService.m_lngGetRecodeNotContInfo(objPrincipal, out m_intGXYRecord, out m_intTNBRecord, out m_intLNR, out m_intET, out m_intFN);
+            // The service sets all five counts to 0 before counting, so the caller's incoming
+            // values never survive.
+            objFacadeService.m_lngGetRecodeNotContInfo(objPrincipal, ref m_intGXYRecord, ref m_intTNBRecord, ref m_intLNR, ref m_intET, ref m_intFN);
         }
         #endregion
 

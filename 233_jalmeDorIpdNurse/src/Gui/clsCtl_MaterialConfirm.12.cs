@@ -305,7 +305,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                             parr_ChargeVo[i].IsRich = display.m_objORDERCHARGEDEPT_VO.m_intISRICH_INT;
                             parr_ChargeVo[i].CurAreaID = order.m_strCURAREAID_CHR;
                             parr_ChargeVo[i].CurBedID = order.m_strBedID;
-                            parr_ChargeVo[i].PatientID = order.m_strParentID;
+                            parr_ChargeVo[i].PatientID = order.m_strPatientID;
                             parr_ChargeVo[i].INSURACEDESC_VCHR = display.m_strYBClass.Trim();
 
                             parr_ChargeVo[i].SPEC_VCHR = display.m_strSPEC_VCHR.Trim();

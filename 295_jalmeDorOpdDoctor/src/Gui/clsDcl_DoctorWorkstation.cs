@@ -148,19 +148,31 @@ namespace jalmeDor.Opd.Doctor.Gui
             try
             {
                 Inf_clsSvc_Doctor_Update objSvc = clsServiceProxyFactory.Create<Inf_clsSvc_Doctor_Update>();
-                long lngRes = objSvc.m_mthSaveCaseHistory(objPrincipal, p_objCaseHis, string.IsNullOrEmpty(p_strCaseHisID), ref p_strCaseHisID, strHjalririaID, strHjalririaID,
-                    clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, new List<clsDSEncryption_VO>());
-                if (lngRes <= 0)
+                // 病历、处方主体与明细（连同扣库）是一次保存，在一个事务里：任一步失败则一行也不写下
+                string strCaseHisID = p_strCaseHisID;
+                using (System.Transactions.TransactionScope objScope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required,
+                    new System.Transactions.TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted }))
+                {
+                    long lngRes = objSvc.m_mthSaveCaseHistory(objPrincipal, p_objCaseHis, string.IsNullOrEmpty(p_strCaseHisID), ref p_strCaseHisID, strHjalririaID, strHjalririaID,
+                        clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, new List<clsDSEncryption_VO>());
+                    if (lngRes > 0 && p_objLines != null && p_objLines.Length > 0)
+                    {
+                        p_objRecipe.m_strCaseHistoryID = p_strCaseHisID;
+                        lngRes = objSvc.m_mthSaveRecipeMain(objPrincipal, p_objRecipe, out p_strRecipeID, true, strHjalririaID);
+                        if (lngRes > 0)
+                        {
+                            p_objRecipe.m_strOutpatRecipeID = p_strRecipeID;
+                            lngRes = objSvc.m_mthSaveDetail1(objPrincipal, p_objLines, p_strRecipeID, strHjalririaID);
+                            if (lngRes <= 0)
+                                lngRes = -2;
+                        }
+                    }
+                    if (lngRes > 0)
+                        objScope.Complete();
+                    else
+                        p_strCaseHisID = strCaseHisID;
                     return lngRes;
-                if (p_objLines == null || p_objLines.Length == 0)
-                    return lngRes;
-                p_objRecipe.m_strCaseHistoryID = p_strCaseHisID;
-                lngRes = objSvc.m_mthSaveRecipeMain(objPrincipal, p_objRecipe, out p_strRecipeID, true, strHjalririaID);
-                if (lngRes <= 0)
-                    return lngRes;
-                p_objRecipe.m_strOutpatRecipeID = p_strRecipeID;
-                lngRes = objSvc.m_mthSaveDetail1(objPrincipal, p_objLines, p_strRecipeID, strHjalririaID);
-                return lngRes <= 0 ? -2 : lngRes;
+                }
             }
             catch (Exception objEx)
             {

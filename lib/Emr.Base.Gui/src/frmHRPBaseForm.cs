@@ -68,6 +68,35 @@ namespace jalmeDor.Emr.Base.Gui
             this.m_pdcPrintDocument.EndPrint += new PrintEventHandler(m_pdcPrintDocument_EndPrint);
             this.m_pnlNewBase.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.Load += new EventHandler(frmHRPBaseForm_Load);
+        }
+
+        /// <summary>
+        /// 窗体打开时还没有病人(从菜单打开): 取程序的当前病人(病人一览等选中的 clsGlobalValueTool.s_objGlobalPatient),
+        /// 病人信息栏显示之, 本次住院为其登记号的住院; 派生窗体的 Load 随后按它载入记录
+        /// </summary>
+        private void frmHRPBaseForm_Load(object sender, EventArgs e)
+        {
+            if (this.DesignMode || m_objCurrentEmrPatient != null || clsGlobalValueTool.s_objGlobalPatient == null)
+            {
+                return;
+            }
+            string strRegisterID = clsGlobalValueTool.s_objGlobalPatient.m_strRegisterID;
+            clsEmrInBedPatient_VO objInBedPatient = null;
+            jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>();
+            if (objSvc.m_lngGetPatinetByRegisterID(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, strRegisterID, out objInBedPatient) <= 0 || objInBedPatient == null)
+            {
+                return;
+            }
+            clsEmrBed_VO objBed = new clsEmrBed_VO();
+            objBed.m_objInbedPatient = objInBedPatient;
+            m_ctlEmrPatientInfo.m_mthSetPatientBaseInfo(objBed);
+            m_objCurrentEmrPatient = m_ctlEmrPatientInfo.CurrentEmrPatient;
+            m_objCurrentEmrPatientSession = objInBedPatient.m_arlSessionInfo.Find(objSession => objSession.m_strRegisterId == strRegisterID);
+            if (m_objCurrentEmrPatient != null && m_objCurrentEmrPatientSession == null)
+            {
+                m_mthSetPatient(m_objCurrentEmrPatient, null);
+            }
         }
 
         #region 当前病人

@@ -58,7 +58,8 @@ namespace jalmeDor.Emr.Base.Gui
             this.dgtsStyles.PreferredRowHeight = 40;
             this.m_dtgRecordDetail.DataMember = string.Empty;
             this.m_dtgRecordDetail.CaptionVisible = false;
-            this.m_dtgRecordDetail.ReadOnly = true;
+            // 只读由表格样式与各列样式给出; 表格本身不设 ReadOnly: Mono 的 DataGrid 只读而无行时, 窗体把当前行设为 0 (换病人清空时)
+            // 它会把当前行定为 -1 而越界
             this.m_dtgRecordDetail.AllowSorting = false;
             this.m_dtgRecordDetail.ContextMenu = this.m_cmuRecord;
             this.m_dtgRecordDetail.Location = new Point(8, 40);

@@ -102,7 +102,8 @@ namespace Oracle.DataAccess.Client
             objPg.Database = strDatabase;
             objPg.Username = s_strGet(objOra, "User Id") ?? s_strGet(objOra, "UserId") ?? s_strGet(objOra, "User");
             objPg.Password = s_strGet(objOra, "Password");
-            objPg.Enlist = false;
+            // 同 Oracle 客户端: 在一个 TransactionScope 里打开的连接都加入这个事务 (没有环境事务时无影响)
+            objPg.Enlist = true;
             return objPg.ConnectionString;
         }
 

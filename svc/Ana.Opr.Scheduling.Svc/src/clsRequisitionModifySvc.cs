@@ -49,8 +49,8 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             }
             return clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
        status_int, deptid_chr, patientname_vchr, sex_vchr, age_vchr, bedno_vchr, diagnose_vchr, operationname_vchr,
-       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int, anaesthesiaid_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, m_objRequisitionValues(objReq, p_strHjalririaId));
+       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, specialcase_vchr, signsequence_int, anaesthesiaid_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, m_objRequisitionValues(objReq, p_strHjalririaId));
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out 
                 return -1;
             }
             object[] objValues = m_objRequisitionValues(objReq, p_strHjalririaId);
-            // 更新列依次为 patientid_chr .. signsequence_int, 之后为主键
+            // 更新列依次为 patientid_chr .. signsequence_int (其中 specialcase_vchr 在 remark_vchr 之后), 之后为主键
             object[] objUpdate = new object[objValues.Length];
             Array.Copy(objValues, 3, objUpdate, 0, objValues.Length - 4);
             objUpdate[objValues.Length - 4] = objValues[objValues.Length - 1];
@@ -96,15 +96,15 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out 
             long lngAff = 0;
             long lngRes = clsParameterSqlTool.s_lngExecute(@"update t_ana_requisition set patientid_chr = ?, inpatientid_chr = ?, status_int = ?, deptid_chr = ?,
        patientname_vchr = ?, sex_vchr = ?, age_vchr = ?, bedno_vchr = ?, diagnose_vchr = ?, operationname_vchr = ?, anamode_vchr = ?,
-       operationdate_dat = ?, applydate_dat = ?, roomid_chr = ?, sequence_vchr = ?, emergency_int = ?, remark_vchr = ?, signsequence_int = ?,
+       operationdate_dat = ?, applydate_dat = ?, roomid_chr = ?, sequence_vchr = ?, emergency_int = ?, remark_vchr = ?, specialcase_vchr = ?, signsequence_int = ?,
        anaesthesiaid_int = nvl(anaesthesiaid_int, ?)
  where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = ?", out lngAff, objUpdate);
             if (lngRes > 0 && lngAff == 0)
             {
                 lngRes = clsParameterSqlTool.s_lngExecute(@"insert into t_ana_requisition (registerid_chr, opendate_dat, hjalririaid_chr, patientid_chr, inpatientid_chr,
        status_int, deptid_chr, patientname_vchr, sex_vchr, age_vchr, bedno_vchr, diagnose_vchr, operationname_vchr,
-       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, signsequence_int, anaesthesiaid_int)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, objValues);
+       anamode_vchr, operationdate_dat, applydate_dat, roomid_chr, sequence_vchr, emergency_int, remark_vchr, specialcase_vchr, signsequence_int, anaesthesiaid_int)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out lngAff, objValues);
             }
             return lngRes;
         }
@@ -191,7 +191,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", out 
                 p_objReq.m_intStatus, p_objReq.m_strDeptID, p_objReq.m_strPatientname_vchr, p_objReq.m_strSex_vchr, p_objReq.m_strAge_vchr,
                 p_objReq.m_strBedno_vchr, p_objReq.m_strDiagnose, p_objReq.m_strOperationName, p_objReq.m_strAnaMode,
                 clsAnaRecordStore.s_objDate(p_objReq.m_dtmOperationDate), clsAnaRecordStore.s_objDate(p_objReq.m_dtmApplyOperationDate), p_objReq.m_strOperationRoomID,
-                p_objReq.m_strSequence, p_objReq.m_intEmergency, p_objReq.m_strRemark, p_objReq.m_intSignSequence, p_objReq.m_intAnaesthesiaID };
+                p_objReq.m_strSequence, p_objReq.m_intEmergency, p_objReq.m_strRemark, p_objReq.m_strSpecialCase, p_objReq.m_intSignSequence, p_objReq.m_intAnaesthesiaID };
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                 string strSql = @"select t1.registerid_chr, t1.hjalririaid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
        t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
-       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
+       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.specialcase_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
        t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
          where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr and nvl(rc.status_int, 0) <> 2) as operationstatus_int
@@ -216,7 +216,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
                 string strSql = @"select t1.registerid_chr, t1.hjalririaid_chr, t1.patientid_chr, t1.inpatientid_chr, t1.opendate_dat, t1.status_int,
        t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
-       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
+       t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.specialcase_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
        t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
          where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr and nvl(rc.status_int, 0) <> 2) as operationstatus_int
@@ -270,6 +270,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             objReq.m_strSequence = dr["sequence_vchr"].ToString();
             objReq.m_intEmergency = s_intValue(dr["emergency_int"]);
             objReq.m_strRemark = dr["remark_vchr"].ToString();
+            objReq.m_strSpecialCase = dr["specialcase_vchr"].ToString();
             objReq.m_intSignSequence = dr["signsequence_int"] == DBNull.Value ? 0 : Convert.ToInt64(dr["signsequence_int"]);
             objReq.objSignerArr = s_lstGetSigns(objReq.m_intSignSequence, dr["hjalririaid_chr"].ToString());
         }

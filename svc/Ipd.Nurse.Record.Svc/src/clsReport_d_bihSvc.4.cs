@@ -110,23 +110,50 @@ namespace jalmeDor.Ipd.Nurse.Record.Svc
         }
 
         /// <summary>
-        /// 当天护理类医嘱(住院医嘱参数 nursecate)的执行
+        /// 新开饮食护理单: 当天护理类(住院医嘱参数 nursecate, type_int 1)与饮食类(eatdiccate, type_int 2)医嘱的执行, name_chr 为医嘱名称
         /// </summary>
         [AutoComplete]
         public long m_lngGetBihnewcare(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, string p_strBeginDate, int p_intSerchType, string p_strORDERID_VCHR, out DataTable p_dtbRecord, string p_strHjalririaID)
         {
-            return m_lngGetSheet(p_strAreaID, p_strBedIDarr, p_strBeginDate, p_intSerchType, 0, "",
-                " and b.ordercateid_chr in (select c.nursecate from t_bse_bih_specordercate c where c.hjalririaid_chr = b.hjalririaid_chr)", out p_dtbRecord, p_strHjalririaID);
+            return m_lngGetCareSheet(p_strAreaID, p_strBedIDarr, p_strBeginDate, p_intSerchType, out p_dtbRecord, p_strHjalririaID);
         }
 
         /// <summary>
-        /// 当天饮食类医嘱(eatdiccate)的执行
+        /// 病区饮食护理单: 同新开饮食护理单
         /// </summary>
         [AutoComplete]
         public long m_lngGetBiheatcare(IPrincipal p_objPrincipal, string p_strAreaID, string p_strBedIDarr, string p_strBeginDate, int p_intSerchType, string p_strORDERID_VCHR, out DataTable p_dtbRecord, string p_strHjalririaID)
         {
-            return m_lngGetSheet(p_strAreaID, p_strBedIDarr, p_strBeginDate, p_intSerchType, 0, "",
-                " and b.ordercateid_chr in (select c.eatdiccate from t_bse_bih_specordercate c where c.hjalririaid_chr = b.hjalririaid_chr)", out p_dtbRecord, p_strHjalririaID);
+            return m_lngGetCareSheet(p_strAreaID, p_strBedIDarr, p_strBeginDate, p_intSerchType, out p_dtbRecord, p_strHjalririaID);
+        }
+
+        /// <summary>
+        /// 当天护理类与饮食类医嘱的执行, 每行加 type_int (1 护理, 2 饮食) 与 name_chr (医嘱名称), 饮食护理单按它们分列
+        /// </summary>
+        private long m_lngGetCareSheet(string p_strAreaID, string p_strBedIDarr, string p_strBeginDate, int p_intSerchType, out DataTable p_dtbRecord, string p_strHjalririaID)
+        {
+            long lngRes = m_lngGetSheet(p_strAreaID, p_strBedIDarr, p_strBeginDate, p_intSerchType, 0, "",
+                " and (b.ordercateid_chr in (select c.nursecate from t_bse_bih_specordercate c where c.hjalririaid_chr = b.hjalririaid_chr)" +
+                " or b.ordercateid_chr in (select c.eatdiccate from t_bse_bih_specordercate c where c.hjalririaid_chr = b.hjalririaid_chr))", out p_dtbRecord, p_strHjalririaID);
+            if (lngRes <= 0 || p_dtbRecord == null)
+            {
+                return lngRes;
+            }
+            DataTable dtbCate;
+            lngRes = clsParameterSqlTool.s_lngQuery("select nursecate from t_bse_bih_specordercate where hjalririaid_chr = ?", out dtbCate, p_strHjalririaID);
+            List<string> lstNurseCate = new List<string>();
+            if (dtbCate != null)
+            {
+                foreach (DataRow drCate in dtbCate.Rows) lstNurseCate.Add(drCate["nursecate"].ToString().Trim());
+            }
+            p_dtbRecord.Columns.Add("type_int", typeof(int));
+            p_dtbRecord.Columns.Add("name_chr", typeof(string));
+            foreach (DataRow drRecord in p_dtbRecord.Rows)
+            {
+                drRecord["type_int"] = lstNurseCate.Contains(drRecord["ordercateid_chr"].ToString().Trim()) ? 1 : 2;
+                drRecord["name_chr"] = drRecord["name_vchr"];
+            }
+            return lngRes;
         }
 
         /// <summary>

@@ -65,7 +65,8 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Svc
     public class clsTalleRioedStoreManageSupportedSvc : clsMiddleTierBase
     {
         /// <summary>
-        /// 时间段内病区发给药房的摆药申请(t_bih_areamessage), 可限病区与药房; 带病区与药房名、状态
+        /// 时间段内病区发给药房的摆药申请(t_bih_areamessage), 可限病区与药房; 带病区与药房名、类型、状态
+        /// (类型与状态列名大写, 如 Oracle 所返回: 查询病区发送标志按列名 TYPE_INT、STATUS_INT 把它们换成文字)
         /// </summary>
         [AutoComplete]
         public long m_lngQueryDaMessage(IPrincipal p_objPrincipal, DateTime dtBeginTimes, DateTime dtEndTimes, string strDiseaceArea, string m_strMedStoreId, out DataTable dtValue, string p_strHjalririaID)
@@ -74,8 +75,8 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Svc
             string strCondition = "";
             if (!string.IsNullOrEmpty(strDiseaceArea)) { strCondition += " and m.areaid_chr = ?"; lstValue.Add(strDiseaceArea); }
             if (!string.IsNullOrEmpty(m_strMedStoreId)) { strCondition += " and m.medstoreid_chr = ?"; lstValue.Add(m_strMedStoreId); }
-            return clsParameterSqlTool.s_lngQuery(@"select m.seq_int, m.areaid_chr, a.deptname_vchr as nurserunit, m.medstoreid_chr, s.medstorename_vchr, m.put_dat, m.puter_vchr,
-       m.comment_vchr, m.status_int, case m.status_int when 0 then '取消' when 1 then '已发送' when 2 then '已读' else '' end as statusname, m.insuput_dat
+            return clsParameterSqlTool.s_lngQuery(@"select m.seq_int, m.areaid_chr, a.deptname_vchr as nurserunit, a.deptname_vchr, m.medstoreid_chr, s.medstorename_vchr, m.put_dat, m.puter_vchr,
+       m.comment_vchr, m.type_int as ""TYPE_INT"", m.status_int as ""STATUS_INT"", case m.status_int when 0 then '取消' when 1 then '已发送' when 2 then '已读' else '' end as statusname, m.insuput_dat
   from t_bih_areamessage m
   left join t_bse_deptdesc a on a.deptid_chr = m.areaid_chr and a.hjalririaid_chr = m.hjalririaid_chr
   left join t_bse_medstore s on s.medstoreid_chr = m.medstoreid_chr and s.hjalririaid_chr = m.hjalririaid_chr

@@ -192,7 +192,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Svc
         [AutoComplete]
         public long m_lngGetDeptInfomation(IPrincipal p_objPrincipal, out DataTable m_dtReuslt, string p_strHjalririaID)
         {
-            return clsParameterSqlTool.s_lngQuery("select deptid_chr, code_vchr, pycode_chr, deptname_vchr from t_bse_deptdesc where hjalririaid_chr = ? and nvl(status_int, 1) = 1 order by code_vchr", out m_dtReuslt, p_strHjalririaID);
+            return clsParameterSqlTool.s_lngQuery("select deptid_chr, code_vchr, pycode_chr, deptname_vchr, attributeid from t_bse_deptdesc where hjalririaid_chr = ? and nvl(status_int, 1) = 1 order by code_vchr", out m_dtReuslt, p_strHjalririaID);
         }
 
         [AutoComplete]

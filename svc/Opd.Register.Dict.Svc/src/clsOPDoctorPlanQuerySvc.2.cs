@@ -81,7 +81,8 @@ namespace jalmeDor.Opd.Register.Dict.Svc
         {
             return m_lngQuery(@"select t.opdrplanid_chr, to_char(t.plandate_dat, 'yyyy-mm-dd') as plandate, t.planperiod_chr, t.starttime_chr, t.endtime_chr, t.maxdiagtimes_int,
                                        t.optimes_int, t.opaddress_vchr, t.status_int, t.opdcotor_chr, e.empno_chr, e.lastname_vchr, t.opdept_chr, d.deptname_vchr,
-                                       t.registertypeid_chr, r.registertypename_vchr
+                                       t.registertypeid_chr, r.registertypename_vchr, r.isdoctor_num, t.recordemp_chr, t.recorddate_dat,
+                                       e.lastname_vchr as doctorname, t.optimes_int as maxptimes
                                   from t_opr_opdoctorplan t
                                   left join t_bse_employee e on e.empid_chr = t.opdcotor_chr and e.hjalririaid_chr = t.hjalririaid_chr
                                   left join t_bse_deptdesc d on d.deptid_chr = t.opdept_chr and d.hjalririaid_chr = t.hjalririaid_chr

@@ -317,8 +317,9 @@ namespace jalmeDor.Base.MainForm
         {
             MaterialFlatButton tb = sender as MaterialFlatButton;
             // Only the change to disabled is handled. Enabling the button again does not restore
-            // its look.
-            if (!tb.Enabled)
+            // its look. A button that is disabled only because its form is (a modal dialog disables
+            // its owner window meanwhile) keeps its look.
+            if (!tb.Enabled && tb.Parent.Enabled)
             {
                 changeEnable(tb);
             }

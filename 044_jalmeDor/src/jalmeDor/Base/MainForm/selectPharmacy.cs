@@ -65,12 +65,15 @@ namespace jalmeDor.Base.MainForm
             if (this.m_drawer.Visible)
             {
                 this.m_drawer.Visible = false;
+                // 向左滑出的抽屉收起时, 按钮回到原处
+                this.Left += this.metaBtnMzyf.Left;
+                this.metaBtnMzyf.Left = 0;
                 this.Width = this.metaBtnMzyf.Width;
             }
         }
 
         /// <summary>
-        /// 滑出或收起抽屉. 滑出时控件加宽到能放下抽屉, 并置于最前.
+        /// 滑出或收起抽屉. 滑出时控件加宽到能放下抽屉, 并置于最前; 右侧放不下时抽屉向左滑出.
         /// </summary>
         private void metaBtnMzyf_Click(object sender, EventArgs e)
         {
@@ -80,6 +83,12 @@ namespace jalmeDor.Base.MainForm
                 return;
             }
             this.m_drawer.Location = new Point(this.metaBtnMzyf.Width, 0);
+            if (this.Parent != null && this.Right + this.m_drawer.Width > this.Parent.ClientSize.Width)
+            {
+                this.Left -= this.m_drawer.Width;
+                this.metaBtnMzyf.Left = this.m_drawer.Width;
+                this.m_drawer.Location = new Point(0, 0);
+            }
             this.Width = this.metaBtnMzyf.Width + this.m_drawer.Width;
             this.m_drawer.Visible = true;
             this.BringToFront();

@@ -2686,7 +2686,7 @@ values
                 // from this point.
                 lngRes = -1;
 
-                string strErr = Err.Message;
+                string strErr = Err.Message; System.Console.WriteLine("H55DBG " + Err);
 
                 clsLogText log = new clsLogText();
                 log.LogError(Err);

@@ -72,6 +72,8 @@ namespace Ipd.Charge.Rpt.Svc
         System.Int64 m_lngGetYBPatient1W(IPrincipal p_objPrincipal, decimal decMoney, DateTime dtmStart, DateTime dtmEnd, ArrayList DeptIDArr, string strCatID, string strClfID, string strSF, out DataTable dtResult, string p_strHjalririaID);
         System.Int64 m_lngGetInvoiceCat_cp(IPrincipal p_objPrincipal, DateTime dtmStart, DateTime dtmEnd, string strType, string strOperID,out DataTable dtResult, string p_strHjalririaID);
         System.Int64 m_lngGetRecEmp(IPrincipal p_objPrincipal, out DataTable dtbResult, string p_strHjalririaID);
+        System.Int64 m_lngGetChargeICUPer(IPrincipal p_objPrincipal, DateTime p_dtmStartTime, DateTime p_dtmEndTime, int p_intFlag, string p_strDeptID, int p_intStatus, out DataTable p_dtbResult, string p_strHjalririaID);
+        System.Int64 m_lngGetJRSurgeryCharge(IPrincipal p_objPrincipal, DateTime p_dtmStartTime, DateTime p_dtmEndTime, int p_intFlag, string p_strDeptID, int p_intStatus, out DataTable p_dtbResult, string p_strHjalririaID);
 
     }
 }

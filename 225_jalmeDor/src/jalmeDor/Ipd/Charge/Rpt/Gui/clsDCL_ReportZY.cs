@@ -479,6 +479,26 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         }
         #endregion
 
+        #region ICU病人本期业务收入明细、介入手术收费明细
+        /// <summary>
+        /// ICU病人本期业务收入明细: p_intFlag 为统计口径(界面的科室类型序号), p_intStatus 为病人状态(1 在院, 2 出院未结, 3 出院已结, -1 全部)
+        /// </summary>
+        public long m_lngGetChargeICUPer(DateTime p_dtmStartTime, DateTime p_dtmEndTime, int p_intFlag, string p_strDeptID, int p_intStatus, out DataTable p_dtbResult)
+        {
+            Inf_clsHISReportZy_Supported_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZy_Supported_Svc>();
+            return m_objClient.m_lngGetChargeICUPer(objPrincipal, p_dtmStartTime, p_dtmEndTime, p_intFlag, p_strDeptID, p_intStatus, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
+
+        /// <summary>
+        /// 介入手术收费明细: 参数同 m_lngGetChargeICUPer
+        /// </summary>
+        public long m_lngGetJRSurgeryCharge(DateTime p_dtmStartTime, DateTime p_dtmEndTime, int p_intFlag, string p_strDeptID, int p_intStatus, out DataTable p_dtbResult)
+        {
+            Inf_clsHISReportZy_Supported_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZy_Supported_Svc>();
+            return m_objClient.m_lngGetJRSurgeryCharge(objPrincipal, p_dtmStartTime, p_dtmEndTime, p_intFlag, p_strDeptID, p_intStatus, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+        }
+        #endregion
+
         #region 获取自己拥有的科室
         public long m_lngGetAllDeptByEmpid(string strEmpid,out List<clsDepartmentVO> p_lstAllDept)
         {

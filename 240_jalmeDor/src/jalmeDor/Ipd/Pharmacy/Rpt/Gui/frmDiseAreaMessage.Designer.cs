@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.Emr.Control;
+using jalmeDor.Ana.Control.Gui;
 
 namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
 {
@@ -61,7 +61,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
-            this.m_ctlDiseaceArea = new jalmeDor.Emr.Control.ctlNurseUnitSelected_EnterKeyActive();
+            this.m_ctlDiseaceArea = new jalmeDor.Ana.Control.Gui.ctlNurseUnitSelected_EnterKeyActive();
             this.m_dtmEndTimes = new System.Windows.Forms.DateTimePicker();
             this.m_dtmBeginTimes = new System.Windows.Forms.DateTimePicker();
             this.m_tspQuery = new System.Windows.Forms.ToolStrip();
@@ -98,7 +98,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
             this.m_ctlDiseaceArea.Size = new System.Drawing.Size(110, 21);
             this.m_ctlDiseaceArea.TabIndex = 83;
             this.m_ctlDiseaceArea.Text = "未选择护理单元";
-            this.m_ctlDiseaceArea.显示类型 = jalmeDor.Emr.Control.enmDeptAttributeType.病区;
+            this.m_ctlDiseaceArea.显示类型 = jalmeDor.Ana.Control.Gui.enmDeptAttributeType.病区;
             // 
             // m_dtmEndTimes
             // 

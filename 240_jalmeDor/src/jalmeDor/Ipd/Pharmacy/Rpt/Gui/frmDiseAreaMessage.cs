@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
 using jalmeDor;
-using jalmeDor.Emr.Control;
+using jalmeDor.Ana.Control.Gui;
 using jalmeDor.Base.ObjectGenerator;
 using System.Data.SqlClient;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Med.Control;
-using jalmeDor.Emr.Control;
+using jalmeDor.Ana.Control.Gui;
 namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
 {
     public partial class frmDiseAreaMessage : jalmeDor.Base.Gui.frmMDI_Child_Base
@@ -38,8 +38,8 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
             m_dtServerTime = ((clsCtlDiseAreaMessage)objController).m_dtGetServerTime();
             // Default range is the whole server-clock day, midnight through 23:59:59, so the
             // workstation's own clock never shifts it.
-            m_dtmBeginTimes.Text = m_dtServerTime.ToString("yyyy年MM月dd日 00:00:00");
-            m_dtmEndTimes.Text = m_dtServerTime.ToString("yyyy年MM月dd日 23:59:59");
+            m_dtmBeginTimes.Value = m_dtServerTime.Date;
+            m_dtmEndTimes.Value = m_dtServerTime.Date.AddDays(1).AddSeconds(-1);
             ((clsCtlDiseAreaMessage)objController).m_mthInitialDeptInfo();
         }
         private void m_mibtnQuery_Click(object sender, EventArgs e)
