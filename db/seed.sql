@@ -1947,12 +1947,12 @@ update t_sys_module set oprname_vchr = 'm_mthShow(0391,0391)' where moduleid_chr
 
 -- 手术麻醉 — 麻醉科 and 手术室 (settings 4001/4002 that 004 clsAneEmployeeManager reads), an anaesthetist,
 -- two operating rooms.
-insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int, parentid, category_int, attributeid, inpatientoroutpatient_int)
-values ('0000301', '0000001', '麻醉科', 'MZK', 1, '0000001', 0, '0000002', 1), ('0000302', '0000001', '手术室', 'SSS', 1, '0000001', 0, '0000001', 1)
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int, parentid, category_int, attributeid)
+values ('0000301', '0000001', '麻醉科', 'MZK', 1, '0000001', 0, '0000002'), ('0000302', '0000001', '手术室', 'SSS', 1, '0000001', 0, '0000001')
 on conflict do nothing;
 -- a database loaded before these departments had their parent (部门维护 lists a department under its parent)
-update t_bse_deptdesc set parentid = '0000001', category_int = coalesce(category_int, 0), attributeid = coalesce(attributeid, decode(deptid_chr, '0000302', '0000001', '0000002')),
-       inpatientoroutpatient_int = coalesce(inpatientoroutpatient_int, 1) where deptid_chr in ('0000201', '0000301', '0000302') and hjalririaid_chr = '0000001' and parentid is null;
+update t_bse_deptdesc set parentid = '0000001', category_int = coalesce(category_int, 0), attributeid = coalesce(attributeid, decode(deptid_chr, '0000302', '0000001', '0000002'))
+ where deptid_chr in ('0000201', '0000301', '0000302') and hjalririaid_chr = '0000001' and parentid is null;
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
 values ('4001', '0000001', '0000301', 1), ('4002', '0000001', '0000302', 1)
 on conflict do nothing;
@@ -3262,3 +3262,11 @@ select 9001, '0000001', 1, 'CR0000001', 1, '赵六', 1201, timestamp '1980-05-01
  where not exists (select 1 from t_cs_infectionreport where seqid_int = 9001);
 insert into t_cs_infectioncon (bacseqid_int, hjalririaid_chr, preseqid_int)
 select 9001, '0000001', null where not exists (select 1 from t_cs_infectioncon where bacseqid_int = 9001);
+
+-- 病区床位管理 (1601) › 添加: 内科病区 takes 内科's patients (the dialog's 默认科室), and its 床位费 list offers the bed fee 床位费 (30 元 a day)
+-- of the inpatient invoice class 床位费 (flag 4) that 住院基础's bed-fee class (t_bse_bih_specordercate.bedchargecate) names
+insert into t_bse_nurseunit_dept_ref (nurseunitid_chr, deptid_chr, hjalririaid_chr) values ('0000102', '0000101', '0000001') on conflict do nothing;
+insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int) values ('0005', '0000001', '床位费', 4, 5) on conflict do nothing;
+insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr, itemsrctype_int, itemspec_vchr, itemunit_chr, itemipunit_chr, itemprice_mny, ipchargeflg_int, ifstop_int, itempycode_chr, itemipinvtype_chr)
+values ('0000601', '0000001', '床位费', '601', 0, '', '天', '天', 30, 0, 0, 'CWF', '0005') on conflict do nothing;
+update t_bse_bih_specordercate set bedchargecate = '0005' where hjalririaid_chr = '0000001' and bedchargecate is null;

@@ -46,9 +46,7 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
             }
             try
             {
-                // areaid_chr is a literal null in VALUES, so the 14 columns take 13 placeholders.
-                // The ? marks are positional, so objParams must follow the column list with
-                // areaid_chr left out.
+                // The ? marks are positional, so objParams must follow the column list.
                 string strSQL = @"insert into t_bse_bed
                                           (bedid_chr,
                                            areaid_chr,
@@ -65,7 +63,7 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
                                            nurseunitid_vchr,
                                            hjalririaid_chr)
                                         values
-                                          (?, null, ?, ?, ?, ?, ?, ?, ?, ?, ? ,? ,?,?)";
+                                          (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? ,? ,?,?)";
                 // 取床位号：SEQ_BSE_BED,7位，高位补0
                 p_strRecordID = m_strGetNextSeq( p_objPrincipal, "SEQ_BSE_BED" );
                 // Example: sequence value 123 becomes "0000123". A value of seven or more digits
@@ -74,20 +72,21 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
                 p_strRecordID = p_strRecordID.PadLeft( 7, '0' );
                 IDataParameter[] objParams = null;
                 clsHRPTableService objHRPTBSvc = new clsHRPTableService();
-                objHRPTBSvc.CreateDatabaseParameter( 13, ref objParams );
+                objHRPTBSvc.CreateDatabaseParameter( 14, ref objParams );
                 objParams[ 0 ].Value = p_strRecordID;
-                objParams[ 1 ].Value = p_objBedVO.m_strCODE_CHR;
-                objParams[ 2 ].Value = p_objBedVO.m_intSTATUS_INT;
-                objParams[ 3 ].Value = p_objBedVO.m_dblRATE_MNY;
-                objParams[ 4 ].Value = p_objBedVO.m_intSEX_INT;
-                objParams[ 5 ].Value = p_objBedVO.m_intCATEGORY_INT;
-                objParams[ 6 ].Value = p_objBedVO.m_dblAIRRATE_MNY;
-                objParams[ 7 ].Value = p_objBedVO.m_strCHARGEITEMID_CHR;
-                objParams[ 8 ].Value = p_objBedVO.m_str_AIRCHARGEITEMID_CHR;
-                objParams[ 9 ].Value = p_objBedVO.m_intBED_NO;
-                objParams[ 10 ].Value = p_objBedVO.m_strDefaultDeptID;
-                objParams[ 11 ].Value = p_objBedVO.m_strNurseunitID;
-                objParams[ 12 ].Value = p_strHjalririaID;
+                objParams[ 1 ].Value = p_objBedVO.m_strAREAID_CHR;
+                objParams[ 2 ].Value = p_objBedVO.m_strCODE_CHR;
+                objParams[ 3 ].Value = p_objBedVO.m_intSTATUS_INT;
+                objParams[ 4 ].Value = p_objBedVO.m_dblRATE_MNY;
+                objParams[ 5 ].Value = p_objBedVO.m_intSEX_INT;
+                objParams[ 6 ].Value = p_objBedVO.m_intCATEGORY_INT;
+                objParams[ 7 ].Value = p_objBedVO.m_dblAIRRATE_MNY;
+                objParams[ 8 ].Value = p_objBedVO.m_strCHARGEITEMID_CHR;
+                objParams[ 9 ].Value = p_objBedVO.m_str_AIRCHARGEITEMID_CHR;
+                objParams[ 10 ].Value = p_objBedVO.m_intBED_NO;
+                objParams[ 11 ].Value = p_objBedVO.m_strDefaultDeptID;
+                objParams[ 12 ].Value = p_objBedVO.m_strNurseunitID;
+                objParams[ 13 ].Value = p_strHjalririaID;
                 // lngRes is both passed by ref and overwritten by the return value; the branch
                 // below tests the returned value.
                 lngRes = objHRPTBSvc.lngExecuteParameterSQL( strSQL, ref lngRes, objParams );

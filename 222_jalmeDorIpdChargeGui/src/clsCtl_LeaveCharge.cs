@@ -102,14 +102,16 @@ namespace jalmeDor.Ipd.Charge.Gui
 
         /// <summary>
         /// 结算走 226 clsCharge.m_lngReckoning 的明细重载(结帐类型 m_intChargeType): 未结(pstatus 1)的费用置已结, 写结算、费用分类、发票、
-        /// 发票分类与自付部分的一笔现金支付; 出院结算另冲掉有效未清的预交金(isclear 1)并出院: 登记出院结算, 离院记录, 床位空出
+        /// 发票分类与自付部分的一笔现金支付; 出院结算另冲掉有效未清的预交金(isclear 1)并出院: 登记出院结算, 离院记录, 床位空出.
+        /// 出院时没有未结的费用, 只办出院(226 m_lngReckoning(clsBihCharge_VO))
         /// </summary>
         protected virtual string m_strReckon(clsBihCharge_VO p_objCharge, out string p_strChargeNo)
         {
             p_strChargeNo = "";
             DataTable dtSource;
             m_objDomain.m_lngGetChargeItemFee(p_objCharge.RegisterID, 1, out dtSource);
-            if (dtSource == null || (dtSource.Rows.Count == 0 && m_intChargeType == 1)) return "没有未结算的费用！";
+            if (dtSource == null || dtSource.Rows.Count == 0)
+                return m_intChargeType == 1 ? "没有未结算的费用！" : (m_objDomain.m_lngReckoning(p_objCharge, out p_strChargeNo) > 0 ? "" : "结算失败！");
             Dictionary<string, clsBihChargeCat_VO> dicChargeCat = new Dictionary<string, clsBihChargeCat_VO>();
             Dictionary<string, clsBihInvoiceCat_VO> dicInvoCat = new Dictionary<string, clsBihInvoiceCat_VO>();
             decimal decTotal = 0, decSb = 0;

@@ -108,6 +108,27 @@ namespace jalmeDor.Tests
         }
     
         [Fact]
+        public void RequisitionKeepsItsSpecialCaseWhenSavedAndWhenChanged()
+        {
+            // 手术申请's 特殊情况 (frmOperationNotification m_txtSpecialCase) is stored with the requisition, read back when its node
+            // is selected, and changed on a later 保存.
+            s_mthLoginAsAdmin();
+            DateTime dtmDay = new DateTime(2040, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(8), "01", 3);
+            objReq.m_strSpecialCase = "青霉素过敏";
+            clsRequisitionDocumentDomain objDomain = new clsRequisitionDocumentDomain();
+            Assert.True(objDomain.m_lngAddNewRecord(objReq) > 0);
+            clsRecordContentBase objRead;
+            Assert.True(objDomain.m_lngGetRecordContentByPatientID(objReq.m_strPatientID, objReq.m_dtmOpenDate, out objRead) > 0);
+            Assert.Equal("青霉素过敏", ((clsOperationRequisition)objRead).m_strSpecialCase);
+
+            ((clsOperationRequisition)objRead).m_strSpecialCase = "青霉素过敏，备血400ml";
+            Assert.True(objDomain.m_lngModifyRecord(objRead) > 0);
+            objDomain.m_lngGetRecordContentByPatientID(objReq.m_strPatientID, objReq.m_dtmOpenDate, out objRead);
+            Assert.Equal("青霉素过敏，备血400ml", ((clsOperationRequisition)objRead).m_strSpecialCase);
+        }
+
+        [Fact]
         public void AnaesthesiaRecordMovesItsOperationFromBeforeToDuringToAfterAndIsReadBack()
         {
             s_mthLoginAsAdmin();

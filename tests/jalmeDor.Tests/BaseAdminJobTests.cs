@@ -98,6 +98,54 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void HospitalEmployeeIsFoundByPinyinWithTheStatusAndDepartmentsTheListShows()
+        {
+            // 员工管理 查询 with the hospital node: findByName takes the hospital's employees (m_lngGetAllEmployee), filters them by
+            // name, number or pinyin and fills the list from their stauts, deptname_vchr, ins_code_chr and ins_status columns.
+            string strNo = "q" + DateTime.Now.Ticks % 10000000;
+            clsEmployee_VO objEmp = new clsEmployee_VO
+            {
+                m_strEMPNO_CHR = strNo, m_strLASTNAME_VCHR = "查询员工", m_strPYCODE_CHR = "CXYG", m_strPSW_CHR = "1", m_intSTATUS_INT = 1, m_strHjalririaId_CHR = c_strHosp,
+                m_strBEGINDATE_DAT = DateTime.Now.ToString(), m_strBIRTHDATE_DAT = DateTime.Now.ToString()
+            };
+            Inf_clsEmployeeManageSvc_Modify objModify = clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc_Modify>();
+            string strEmpID;
+            Assert.True(objModify.m_lngAddNewEmp(null, out strEmpID, objEmp, "0000001", "") > 0);
+            try
+            {
+                Assert.True(objModify.m_lngAddNewDeptEmp(null, new clsEmployeeDeptMap_VO { empid_chr = strEmpID, deptid_chr = "0000101", m_strHjalririaId_CHR = c_strHosp }) > 0);
+                DataTable dtEmp;
+                Assert.True(clsServiceProxyFactory.Create<Inf_clsEmployeeManageSvc>().m_lngGetAllEmployee(null, c_strHosp, out dtEmp) > 0);
+                DataView dv = dtEmp.DefaultView;
+                dv.RowFilter = "status_int=1 and (lastname_vchr like '%CXYG%' or empno_chr like '%CXYG%' or pycode_chr like '%CXYG%')";
+                DataRowView drv = dv.Cast<DataRowView>().Single();
+                Assert.Equal(strNo, drv["empno_chr"].ToString());
+                Assert.Equal("在职", drv["stauts"].ToString());
+                Assert.Equal("内科", drv["deptname_vchr"].ToString());
+                Assert.Equal(string.Empty, drv["ins_code_chr"].ToString() + drv["ins_status"].ToString());
+            }
+            finally
+            {
+                s_mthDelete("delete from t_bse_deptemp where empid_chr = ?", strEmpID);
+                s_mthDelete("delete from t_bse_employee where empid_chr = ?", strEmpID);
+            }
+        }
+
+        [Fact]
+        public void SeededClinicAnaesthesiaAndTheatreDepartmentsHangUnderTheHospital()
+        {
+            // 部门维护 builds its tree from each department's parent: the outpatient clinic and the anaesthesia departments of the
+            // seed are children of the hospital's root department.
+            Inf_clsDeptManageSvc objSvc = clsServiceProxyFactory.Create<Inf_clsDeptManageSvc>();
+            foreach (string strDeptID in new[] { "0000201", "0000301", "0000302" })
+            {
+                DeptVO objDept;
+                Assert.True(objSvc.m_lngGetDeptBuyID(strDeptID, c_strHosp, out objDept) > 0);
+                Assert.Equal(c_strHosp, objDept.m_strPARENTID);
+            }
+        }
+
+        [Fact]
         public void RoleIsCreatedWithModuleRightsAndListedUnderItsDepartment()
         {
             // 角色权限管理: the role dialog creates a role of the chosen department and gives it the ticked modules; changing the

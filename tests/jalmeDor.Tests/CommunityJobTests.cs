@@ -1332,5 +1332,40 @@ namespace jalmeDor.Tests
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
             }
         }
-    }
+    
+        [Fact]
+        public void InfectiousStatisticsListsTheDaysClinicReportButNotAsInpatient()
+        {
+            // 传染病统计 (083 frmInfectiousStatistics, row 0654): the reports of the period (CommunitySystem_MainServer m_lngGetGetInfectious)
+            // by patient source, with department, patient, sex, reporting doctor and disease; a clinic report is not among the inpatient ones.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_cs_infectionreport (seqid_int, hjalririaid_chr, status_int, reportcode_chr, patientname_vchr,
+    patientsex_int, birthdate_dat, infectiontype_int, infectioncontent_int, reportdate_dat, reportdoctor_chr, deptid, deptname, inoutpatient)
+    values (95201, '0000001', 1, 'T52A', '测试传染', 1202, ?, '32', '1011', ?, '0000001', '0000201', '门诊内科', '2')", new DateTime(1990, 1, 1), DateTime.Now.AddMinutes(-1));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_infectioncon (bacseqid_int, hjalririaid_chr) values (95201, '0000001')");
+            try
+            {
+                using (jalmeDor.CommunitySystem.frmInfectiousStatistics frm = new jalmeDor.CommunitySystem.frmInfectiousStatistics())
+                {
+                    frm.LibraryList = "CommunitySystem";
+                    frm.DataWindowObject = "d_InfectiousStatistics";
+                    jalmeDor.CommunitySystem.clsCtl_InfectiousStatistics objCtl = (jalmeDor.CommunitySystem.clsCtl_InfectiousStatistics)frm.objController;
+                    Sybase.DataWindow.DataWindowControl dw = frm.DataWindowControl;
+                    objCtl.m_mthGetInfectious(DateTime.Today, DateTime.Now, false, "");
+                    int intRow = Enumerable.Range(1, dw.RowCount).Single(i => dw.GetItemString(i, "xm") == "测试传染");
+                    Assert.Equal("门诊内科", dw.GetItemString(intRow, "yphclmc"));
+                    Assert.Equal("女", dw.GetItemString(intRow, "sex"));
+                    Assert.Equal("系统管理员", dw.GetItemString(intRow, "doc"));
+                    Assert.Equal("病毒性肝炎", dw.GetItemString(intRow, "crbmc"));
+                    objCtl.m_mthGetInfectious(DateTime.Today, DateTime.Now, true, "");
+                    Assert.DoesNotContain(Enumerable.Range(1, dw.RowCount), i => dw.GetItemString(i, "xm") == "测试传染");
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectioncon where bacseqid_int = 95201");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectionreport where seqid_int = 95201");
+            }
+        }
+}
 }

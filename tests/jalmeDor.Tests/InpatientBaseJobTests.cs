@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.ValueObject;
 using Xunit;
@@ -192,6 +193,56 @@ values (? || 'a', '0000001', ?, '4020', 'T39', 30, 1), (? || 'b', '0000001', ?, 
             Assert.Equal(0L, (long)typDcl.GetMethod("IsExistBedByAreaIDAndCode").Invoke(objBeds, new object[] { "0000392", "", strCode }));
             Assert.Equal(intFree, s_intFreeBeds(objBooking));
         }
+        [Fact]
+        public void ABedAddedInTheDialogKeepsItsWardAndBedFeeAndItsPatientIsFoundOnTheWardsBedStrip()
+        {
+            // 病区床位管理 › 添加 (218 frmNurseUnitBedInfo, opened for 心内科病区): the bed takes the chosen ward as its area and the price
+            // of the chosen bed fee (床位费, 30 元) as its rate; a patient put on it is on the ward's bed strip of 住院病案首页 (107).
+            s_mthLoginAsAdmin();
+            const BindingFlags c_enmAll = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            string strCode = "H" + DateTime.Now.Ticks.ToString().Substring(12);
+            clsT_Bse_Bed_VO objBed;
+            using (jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedInfo frmInfo = new jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedInfo("0000392"))
+            {
+                object objCtl = frmInfo.objController;
+                objCtl.GetType().GetMethod("m_mthInitData").Invoke(objCtl, null);
+                jalmeDor.Base.Control.ctlTextBoxItemSelected txtBedMoney = (jalmeDor.Base.Control.ctlTextBoxItemSelected)typeof(jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedInfo)
+                    .GetField("m_txtBedMoney", c_enmAll).GetValue(frmInfo);
+                txtBedMoney.SelectedText = "床位费 30(元)";
+                txtBedMoney.SelectedValue = "0000601";
+                ((System.Windows.Forms.Control)typeof(jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedInfo).GetField("m_txtCODE_CHR", c_enmAll).GetValue(frmInfo)).Text = strCode;
+                object[] objArgs = { null };
+                objCtl.GetType().GetMethod("m_mthValueToBed", c_enmAll).Invoke(objCtl, objArgs);
+                objBed = (clsT_Bse_Bed_VO)objArgs[0];
+            }
+            Assert.Equal("0000392", objBed.m_strAREAID_CHR);
+            Assert.Equal(30d, objBed.m_dblRATE_MNY);
+            Type typDcl = typeof(jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedManage).Assembly.GetType("jalmeDor.Ipd.Bed.Dict.Gui.clsDclNurseUnitBedManage");
+            Assert.True((long)typDcl.GetMethod("m_lngAddNewBed").Invoke(Activator.CreateInstance(typDcl, true), new object[] { objBed, new clsBseBedAttachVO[0] }) > 0);
+            string strRegisterID = null;
+            try
+            {
+                DataTable dtbBed;
+                clsParameterSqlTool.s_lngQuery("select bedid_chr, areaid_chr, rate_mny, chargeitemid_chr from t_bse_bed where code_chr = ? and nurseunitid_vchr = '0000392'", out dtbBed, strCode);
+                DataRow drBed = Assert.Single(dtbBed.Rows.Cast<DataRow>());
+                Assert.Equal("0000392|30|0000601", string.Format("{0}|{1:0.##}|{2}", drBed["areaid_chr"], Convert.ToDecimal(drBed["rate_mny"]), drBed["chargeitemid_chr"]));
+                string strInPatientID = s_strAdmit("Bed " + strCode, 0, "", out strRegisterID);
+                clsParameterSqlTool.s_lngExecute("update t_opr_bih_register set bedid_chr = ?, pstatus_int = 1 where registerid_chr = ?", drBed["bedid_chr"].ToString(), strRegisterID);
+                clsParameterSqlTool.s_lngExecute("update t_bse_bed set bihregisterid_chr = ?, status_int = 2 where bedid_chr = ?", strRegisterID, drBed["bedid_chr"].ToString());
+                object objStrip = new jalmeDor.Emr.Control.clsPatientSelectedBaseInfoDomain();
+                DataTable dtbStrip = (DataTable)objStrip.GetType().GetMethod("m_objGetInBedInfo", c_enmAll).Invoke(objStrip, new object[] { "0000392" });
+                DataRow drStrip = Assert.Single(dtbStrip.Rows.Cast<DataRow>(), r => r["hisinpatientid_chr"].ToString() == strInPatientID);
+                Assert.Equal(strCode + "|0000392", drStrip["code_chr"] + "|" + drStrip["areaid_chr"]);
+                // the ward's seeded beds, saved with their nursing unit only, are on the strip as well
+                Assert.Contains(dtbStrip.Rows.Cast<DataRow>(), r => r["bedid_chr"].ToString() == "0000391");
+            }
+            finally
+            {
+                if (strRegisterID != null) s_mthRemoveAdmission(strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where code_chr = ? and nurseunitid_vchr = '0000392'", strCode);
+            }
+        }
+
         /// <summary>A new patient admitted to 心内科病区 through 238's admission write (1 住院); returns the inpatient number.</summary>
         private static string s_strAdmit(string p_strName, int p_intHemodialysis, string p_strDiagnose, out string p_strRegisterID)
         {
@@ -660,6 +711,86 @@ values (?, '0000001', ?, ?, timestamp '2001-08-01 10:00:00', 1, 1, ?, '0000392',
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strBed);
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strReg);
+            }
+        }
+        [Fact]
+        public void TheNavigationMapGreysOnlyButtonsWithoutAModuleAndKeepsTheOthersCaptionsWhileADialogDisablesItsWindow()
+        {
+            // 044 frmNavegate (the navigation map's 住院流程 buttons): a button whose screen has no module row is disabled and drawn grey; a modal
+            // dialog disables its owner window meanwhile (Mono), which leaves the buttons with a module as they were.
+            string strBin = System.IO.Path.GetDirectoryName(typeof(jalmeDor.Base.Global.Info.clsGlobalValueTool).Assembly.Location);
+            System.Reflection.Assembly assMain = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(strBin, "Base.MainForm.dll"));
+            using (System.Windows.Forms.Form frmNav = (System.Windows.Forms.Form)assMain.CreateInstance("jalmeDor.Base.MainForm.frmNavegate"))
+            {
+                System.Collections.IDictionary dicButtons = (System.Collections.IDictionary)frmNav.GetType().GetProperty("DicMoudles").GetValue(frmNav, null);
+                System.Windows.Forms.Control btnLeave = ((System.Collections.IEnumerable)dicButtons["jalmeDor.Ipd.Charge.Gui.frmLeaveCharge"]).Cast<System.Windows.Forms.Control>().Single();
+                System.Windows.Forms.Control btnAdmit = ((System.Collections.IEnumerable)dicButtons["jalmeDor.Ipd.Patient.Gui.frmRegister"]).Cast<System.Windows.Forms.Control>().Single();
+                ((System.Collections.IDictionary)frmNav.GetType().GetProperty("ResultMoudles").GetValue(frmNav, null))
+                    .Add(new jalmeDor.Base.ValueObject.clsModule { m_strClassName = "jalmeDor.Ipd.Charge.Gui.frmLeaveCharge", m_strModuleName = "出院结算" }, dicButtons["jalmeDor.Ipd.Charge.Gui.frmLeaveCharge"]);
+                frmNav.GetType().GetMethod("m_mthInit").Invoke(frmNav, null);
+                Assert.Equal(System.Drawing.Color.FromArgb(183, 183, 183), btnAdmit.ForeColor);
+                frmNav.Enabled = false;
+                frmNav.Enabled = true;
+                Assert.True(btnLeave.Enabled);
+                Assert.Equal(System.Drawing.Color.White, btnLeave.ForeColor);
+            }
+        }
+        [Fact]
+        public void TheDischargeSettlementWritesItsChargeInvoiceAndPaymentClearsTheValidDepositsAndDischargesTheStay()
+        {
+            // 出院结算 (222 clsCtl_LeaveCharge over 221 clsDcl_Charge, 226 clsCharge.m_lngReckoning's detailed overload, class 2): the pre-discharged
+            // stay's unsettled charges (as the ward's execution writes them) are settled under one class-2 charge with its invoice and payment,
+            // its valid deposit is cleared under that charge (a voided one stays), the stay is discharged and its bed freed; settling again is refused.
+            s_mthLoginAsAdmin();
+            string strKey = "D55" + DateTime.Now.Ticks.ToString().Substring(11);
+            string strInvoice = "TD" + DateTime.Now.Ticks.ToString().Substring(10);
+            DataTable dtbOldInvoice;
+            clsParameterSqlTool.s_lngQuery("select invono_vchr, usedate_dat from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'", out dtbOldInvoice);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, code_chr, status_int, bihregisterid_chr) values (?, '0000001', '0000392', 'D55', 2, ?)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 2, '0000391', '0000392', ?, '0001')", strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '钱出', '男')", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, patientid_chr, chargeitemid_chr, chargeitemname_chr, clacarea_chr, calccateid_chr,
+invcateid_chr, unitprice_dec, amount_dec, totalmoney_dec, acctmoney_dec, status_int, pstatus_int) values (? || 'a', '0000001', ?, ?, '0000101', 'Da', '0000103', '0002', '0002', 0.5, 3, 1.5, 0, 1, 1),
+(? || 'b', '0000001', ?, ?, '0000101', 'Db', '0000103', '0002', '0002', 0.5, 1, 0.5, 0, 1, 1)", strKey, strKey, strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, prepayinv_vchr, money_dec, status_int, isclear_int, create_dat)
+values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 'b', '0000001', ?, ? || 'b', 500, 0, 0, localtimestamp(0))", strKey, strKey, strKey, strKey, strKey, strKey);
+            try
+            {
+                jalmeDor.Ipd.Charge.Gui.clsCtl_LeaveCharge objCtl = new jalmeDor.Ipd.Charge.Gui.clsCtl_LeaveCharge();
+                Assert.Equal("", objCtl.m_strFind(strKey));
+                string strChargeNo;
+                Assert.Equal("", objCtl.m_strSettle(strInvoice, out strChargeNo));
+                DataTable dtb;
+                clsParameterSqlTool.s_lngQuery(@"select c.class_int, c.totalsum_mny, i.invoiceno_vchr, (select sum(paysum_mny) from t_opr_bih_payment p where p.chargeno_vchr = c.chargeno_chr) as paysum
+  from t_opr_bih_charge c, t_opr_bih_chargedefinv d, t_opr_bih_invoice2 i where c.registerid_chr = ? and d.chargeno_chr = c.chargeno_chr and i.invoiceno_vchr = d.invoiceno_vchr", out dtb, strKey);
+                Assert.Equal("2 2.00 " + strInvoice + " 2.00", string.Join(" ", Assert.Single(dtb.Rows.Cast<DataRow>()).ItemArray.Select(o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
+                clsParameterSqlTool.s_lngQuery("select pstatus_int, paymoneyid_chr from t_opr_bih_patientcharge where registerid_chr = ? order by pchargeid_chr", out dtb, strKey);
+                Assert.Equal("2 " + strChargeNo + " 2 " + strChargeNo, string.Join(" ", dtb.Rows.Cast<DataRow>().Select(r => r["pstatus_int"] + " " + r["paymoneyid_chr"])));
+                clsParameterSqlTool.s_lngQuery("select isclear_int, chargeno_chr from t_opr_bih_prepay where registerid_chr = ? order by prepayid_chr", out dtb, strKey);
+                Assert.Equal("1 " + strChargeNo + " 0 ", string.Join(" ", dtb.Rows.Cast<DataRow>().Select(r => r["isclear_int"] + " " + r["chargeno_chr"])));
+                clsParameterSqlTool.s_lngQuery("select r.pstatus_int, b.status_int, b.bihregisterid_chr from t_opr_bih_register r, t_bse_bed b where r.registerid_chr = ? and b.bedid_chr = ?", out dtb, strKey, strKey);
+                Assert.Equal("3 1 ", dtb.Rows[0]["pstatus_int"] + " " + dtb.Rows[0]["status_int"] + " " + dtb.Rows[0]["bihregisterid_chr"]);
+                Assert.Equal("", objCtl.m_strFind(strKey));
+                Assert.Equal("该病人已出院结算！", objCtl.m_strSettle(strInvoice + "1", out strChargeNo));
+            }
+            finally
+            {
+                if (dtbOldInvoice.Rows.Count > 0)
+                    clsParameterSqlTool.s_lngExecute("update t_opr_bih_operinvonorecord set invono_vchr = ?, usedate_dat = ? where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'",
+                        dtbOldInvoice.Rows[0][0].ToString(), dtbOldInvoice.Rows[0][1]);
+                else
+                    clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_operinvonorecord where operid_chr = '0000001' and type_int = 1 and hjalririaid_chr = '0000001'");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2de where invoiceno_vchr = ?", strInvoice);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strInvoice);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargeitementry where registerid_chr = ?", strKey);
+                foreach (string strTable in new[] { "t_opr_bih_chargecat", "t_opr_bih_chargedefinv" })
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where chargeno_chr in (select chargeno_chr from t_opr_bih_charge where registerid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_payment where chargeno_vchr in (select chargeno_chr from t_opr_bih_charge where registerid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", strKey);
+                foreach (string strTable in new[] { "t_opr_bih_prepay", "t_opr_bih_patientcharge", "t_opr_bih_registerdetail", "t_opr_bih_register" })
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strKey);
             }
         }
         [Fact]

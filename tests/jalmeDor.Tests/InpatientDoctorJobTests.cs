@@ -437,5 +437,38 @@ values ('T40GCI', '0000001', 'T-头孢', 0, 'T40GYB', 0)");
             Assert.Equal(new[] { "0000107:0:1:5", "0000108:1:1:2" }, dtbCharge.Rows.Cast<DataRow>().Select(r => string.Format("{0}:{1}:{2:0.##}:{3:0.##}",
                 r["chargeitemid_chr"], r["flag_int"], Convert.ToDecimal(r["amount_dec"]), Convert.ToDecimal(r["unitprice_dec"]))).OrderBy(x => x).ToArray());
         }
+
+        [Fact]
+        public void ThePatientHeaderShowsTheValidUnclearedDepositsTheUnsettledChargesAndTheirBalance()
+        {
+            // 医嘱录入's (and 医嘱执行's) patient header: 预交金 is the stay's valid deposits not yet cleared by a settlement, 已用 its valid
+            // charges not yet settled, the balance the one less the other; a cleared or voided deposit does not count.
+            object objDcl = s_objInternal("jalmeDor.Ipd.Doctor.Gui.clsDcl_PatientInfo");
+            Func<clsBIHPatientInfo> objRead = () =>
+            {
+                object[] objArgs = { "2020000101", null };
+                Assert.True((long)s_objCall(objDcl, "m_lngGetPatientByInHjalririaNo", objArgs) > 0);
+                return Assert.IsType<clsBIHPatientInfo>(objArgs[1]);
+            };
+            clsBIHPatientInfo objBefore = objRead();
+            string strID = "H55" + DateTime.Now.Ticks.ToString().Substring(6);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, status_int, isclear_int)
+values (? || 'a', '0000001', ?, 1000, 1, 0), (? || 'b', '0000001', ?, 500, 1, 0), (? || 'c', '0000001', ?, 300, 1, 1), (? || 'd', '0000001', ?, 200, 0, 0)",
+                strID, c_strRegisterID, strID, c_strRegisterID, strID, c_strRegisterID, strID, c_strRegisterID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, totalmoney_dec, status_int, pstatus_int)
+values (?, '0000001', ?, 20, 1, 1)", strID, c_strRegisterID);
+            try
+            {
+                clsBIHPatientInfo objPatient = objRead();
+                Assert.Equal(objBefore.m_decPreMoney + 1500m, objPatient.m_decPreMoney);
+                Assert.Equal(objBefore.m_decPreUseMoney + 20m, objPatient.m_decPreUseMoney);
+                Assert.Equal(objPatient.m_decPreMoney - objPatient.m_decPreUseMoney, objPatient.m_decPrePayMoney);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where prepayid_chr like ? || '_'", strID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr = ?", strID);
+            }
+        }
     }
 }

@@ -152,6 +152,40 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void ManualExecutionChargesAndBooksTheCheckedOrderUnderThePatientNotUnderAParentOrder()
+        {
+            // 医嘱执行 (233 frmOrderExecute, clsCtl_MaterialConfirm): the checked order's execution record carries its charge line and its pharmacy
+            // line under the patient's id, by which 住院药房摆药 finds the patient (his birth date) and the settlement his charges.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strSubmittedOrder();
+            try
+            {
+                s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
+                using (jalmeDor.Ipd.Nurse.Gui.frmOrderExecute frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmOrderExecute())
+                {
+                    s_objCall(frmExecute, "frmOrderExecute_Load", null, EventArgs.Empty);
+                    jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm objCtl = (jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm)frmExecute.objController;
+                    List<jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder> lstOrder = (List<jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder>)typeof(jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm)
+                        .GetField("m_glsOrder", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objCtl);
+                    objCtl.m_glstExecOrderList = lstOrder.Where(o => o.m_strOrderID == strOrderID).ToList();
+                    Assert.Single(objCtl.m_glstExecOrderList);
+                    typeof(jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm).GetField("objFrmExecuteOrdersProgress", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .SetValue(objCtl, new jalmeDor.Ipd.Nurse.Gui.frmExecuteOrdersProgress());
+                    object[] objArgs = { null };
+                    s_objCall(objCtl, "GetTheSelectExecOrderArrItem", objArgs);
+                    jalmeDor.Ipd.ValueObject.clsExecOrderVO objExec = Assert.Single((List<jalmeDor.Ipd.ValueObject.clsExecOrderVO>)objArgs[0]);
+                    Assert.Equal(s_objPatient.m_strPatientID, Assert.Single(objExec.m_arrPatientChareVO).PatientID);
+                    Assert.Equal(s_objPatient.m_strPatientID, Assert.Single(objExec.m_arrPutmeddetail_VO).m_strPAIENTID_CHR);
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr = ?", strOrderID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where orderid_chr = ?", strOrderID);
+            }
+        }
+
+        [Fact]
         public void ExecutedOrderIsReadBackOnTheWardsExecutionBillButNotAsSubmitted()
         {
             // 病区总执行单 (234) lists today's executions of the ward with their order; 新开医嘱一览表 lists the ward's new orders by state;
@@ -952,5 +986,57 @@ values ('T40DORD', '0000001', ?, 'T40DSTOP', '停用阿莫西林', 0)", c_strReg
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bih_areamessage where comment_vchr = ?", strComment);
             }
         }
-    }
+    
+        [Fact]
+        public void ExecutedLabOrderIsOnTheWardsTestSheetButNotOnTheMedicineSheet()
+        {
+            // 病区检验单 (234 frmReport_d_bih_test, row 1747, sheet type 14 = usage 静脉采血): the day's execution of an order given by
+            // 静脉采血 is on the test sheet, and not on the medicine sheet (type 10, 口服).
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strExecutedOrder();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set dosetypeid_chr = '0005' where orderid_chr = ?", strOrderID);
+            try
+            {
+                jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih objRecord = new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih();
+                Func<string, bool> objListed = strSheet =>
+                {
+                    object[] objArgs = { c_strArea, "", DateTime.Now.ToString(), 0, 1, strSheet, false, false, false, null };
+                    s_objCall(objRecord, "m_lngGetBihdriopping", objArgs);
+                    return ((DataTable)objArgs[9]).Rows.Cast<DataRow>().Any(r => r["orderid_chr"].ToString() == strOrderID && r["lastname_vchr"].ToString() == "张三");
+                };
+                Assert.True(objListed("14"));
+                Assert.False(objListed("10"));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr = ?", strOrderID);
+            }
+        }
+
+        [Fact]
+        public void ExecutedNursingOrderIsTheNurseColumnOfTheNewDietAndNursingSheet()
+        {
+            // 新开饮食护理单 (234 frmReport_d_bih_newcare, row 1748): the day's executions of nursing (nursecate) and diet (eatdiccate)
+            // orders; the controller puts type 1 under 护理 and type 2 under 饮食 by the order's name; a medicine order is not on it.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strExecutedOrder();
+            string strMedicineID = s_strExecutedOrder();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set ordercateid_chr = '0000003' where orderid_chr = ?", strOrderID);
+            try
+            {
+                object[] objArgs = { c_strArea, "", DateTime.Now.ToString(), 0, "0", false, false, false, null };
+                s_objCall(new jalmeDor.Ipd.Nurse.Record.Gui.clsDcl_Report_d_bih(), "m_lngGetBihnewcare", objArgs);
+                DataRow[] drArr = ((DataTable)objArgs[8]).Rows.Cast<DataRow>().ToArray();
+                DataRow drNurse = drArr.First(r => r["orderid_chr"].ToString() == strOrderID);
+                Assert.Equal("1", drNurse["type_int"].ToString());
+                Assert.Equal("阿莫西林胶囊", drNurse["name_chr"].ToString());
+                Assert.Equal(c_strRegisterID, drNurse["registerid_chr"].ToString());
+                Assert.DoesNotContain(drArr, r => r["orderid_chr"].ToString() == strMedicineID);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr in (?, ?)", strOrderID, strMedicineID);
+            }
+        }
+}
 }

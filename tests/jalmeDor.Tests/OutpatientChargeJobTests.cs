@@ -851,5 +851,54 @@ namespace jalmeDor.Tests
                     clsParameterSqlTool.s_lngExecute("update t_opr_bih_operinvonorecord set invono_vchr = ? where operid_chr = '0000001' and type_int = 3 and hjalririaid_chr = '0000001'", dtbBefore.Rows[0]["invono_vchr"]);
             }
         }
-    }
+    
+        [Fact]
+        public void PublicChargeLogListsTheDaysBillWithItsFeesInTheirCategoryColumns()
+        {
+            // 行政事业性收费日志 (291 frmPublicLog, row 2179): the day's bills (Opd.Charge.Rpt.Svc m_lngGetItemIncomeLog), one row a bill,
+            // each category's fee in the column whose opening parameter names it (01 卫生许可, 05 体检费); a bill of another hospital day stays out.
+            s_mthLoginAsAdmin();
+            try
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_mainbill (seqid_chr, hjalririaid_chr, billno_vchr, billtypeid_int, status_int, payer_chr, operemp_chr,
+    billdate_dat, recorddate_dat, extentdate_dat, balanceflag_int, totalsum_mny) values ('T52APB01', '0000001', 'T52A0001', 0, 2, '测试单位', '0000001', ?, ?, ?, 0, 42)",
+                    DateTime.Now, DateTime.Now, DateTime.Now);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_billcalcsumde (seqid_chr, itemcatid_chr, hjalririaid_chr, tolfee_mny)
+    values ('T52APB01', '01', '0000001', 12), ('T52APB01', '05', '0000001', 30)");
+                System.Collections.Generic.List<System.Collections.ArrayList> lstCat = new System.Collections.Generic.List<System.Collections.ArrayList>();
+                foreach (string strCat in new[] { "01", "02", "03", "04", "05", "06", "07", "08" }) lstCat.Add(new System.Collections.ArrayList { strCat });
+                using (Sybase.DataWindow.DataWindowControl dw = new Sybase.DataWindow.DataWindowControl())
+                {
+                    new jalmeDor.Opd.Charge.Rpt.Gui.clsCtl_ShowBill().m_mthGetIncomeLogData("0000001", lstCat, DateTime.Today, DateTime.Today, "", "", false, dw);
+                    int intRow = Enumerable.Range(1, dw.RowCount).Single(i => dw.GetItemString(i, "colchargeumny") == "T52A0001");
+                    Assert.Equal("测试单位", dw.GetItemString(intRow, "colunitname"));
+                    Assert.Equal("正常", dw.GetItemString(intRow, "colstatus"));
+                    Assert.Equal(12m, dw.GetItemDecimal(intRow, "colwsxkmny"));
+                    Assert.Equal(30m, dw.GetItemDecimal(intRow, "coltjfmny"));
+                    new jalmeDor.Opd.Charge.Rpt.Gui.clsCtl_ShowBill().m_mthGetIncomeLogData("0000001", lstCat, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-1), "", "", false, dw);
+                    Assert.DoesNotContain(Enumerable.Range(1, dw.RowCount), i => dw.GetItemString(i, "colchargeumny") == "T52A0001");
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_billcalcsumde where seqid_chr = 'T52APB01'");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_mainbill where seqid_chr = 'T52APB01'");
+            }
+        }
+
+        [Fact]
+        public void DoctorMedicineShareReportOffersTheDepartmentsOfTheHospitalsDoctors()
+        {
+            // 医生药物构成比 (291 frmRptChargeDoctorMed, row 2180) loads its department picker from the doctors' departments
+            // (Opd.Charge.Rpt.Svc m_lngGetDoctorVsDept_gy): 系统管理员 works in 门诊内科; a department with no doctor is not offered.
+            s_mthLoginAsAdmin();
+            using (jalmeDor.Opd.Charge.Rpt.Gui.frmRptChargeDoctorMed frm = new jalmeDor.Opd.Charge.Rpt.Gui.frmRptChargeDoctorMed())
+            {
+                DataTable dtDept;
+                Assert.True(frm.m_lngGetAllDeptInfo("0000001", out dtDept) > 0);
+                Assert.Contains(dtDept.Rows.Cast<DataRow>(), r => r["科室ID"].ToString() == "0000201" && r["科 室 名 称"].ToString() == "门诊内科");
+                Assert.DoesNotContain(dtDept.Rows.Cast<DataRow>(), r => r["科室ID"].ToString() == "0000302");
+            }
+        }
+}
 }

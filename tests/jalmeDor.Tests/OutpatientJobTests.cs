@@ -1328,6 +1328,34 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void RegistrationInvoiceNumberStoredInTheClientSettingsIsReadAgainAtTheNextLogin()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strOld = clsGlobalValueTool.m_strReadXML(@"Main\register\EmpNo", "AnyOne", "value");
+            string strKey = "T" + DateTime.Now.ToString("HHmmssfff");
+            try
+            {
+                // 挂号确认 stores the next registration invoice number (Main\register\EmpNo); a setting not yet in the client settings is added
+                Assert.True(LocalSetting.m_blnWriteXML(@"Main\register\EmpNo", "AnyOne", "value", "0000000042", false));
+                Assert.True(LocalSetting.m_blnWriteXML(@"Main\register\" + strKey, "AnyOne", "value", "7", false));
+
+                // the next start loads the client settings from the database and reads both back
+                s_mthLoginAsAdmin();
+                Assert.Equal("0000000042", clsGlobalValueTool.m_strReadXML(@"Main\register\EmpNo", "AnyOne", "value"));
+                Assert.Equal("7", clsGlobalValueTool.m_strReadXML(@"Main\register\" + strKey, "AnyOne", "value"));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_bse_loginfile set value_vchr = ? where parentpath_vchr = ? and name_vchr = 'value' and hjalririaid_chr = ?",
+                    strOld, @"Main\register\EmpNo\AnyOne", strHjalririaID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_loginfile where parentpath_vchr = ? and hjalririaid_chr = ?",
+                    @"Main\register\" + strKey + @"\AnyOne", strHjalririaID);
+                s_mthLoginAsAdmin();
+            }
+        }
+
+        [Fact]
         public void DoctorsSaveRefusedForAMedicineWithoutStockLeavesNothingWritten()
         {
             s_mthLoginAsAdmin();

@@ -188,11 +188,21 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
             if ((m_objViewer.m_txtBedMoney.SelectedText.Trim() != "") && (m_objViewer).m_txtBedMoney.SelectedValue != null)
             {
                 p_objRecord.m_strCHARGEITEMID_CHR = (string)m_objViewer.m_txtBedMoney.SelectedValue;
+                if (m_objViewer.m_txtBedMoney.SelectedItem != null)
+                {
+                    m_dubBedCharge = Convert.ToDouble(m_objViewer.m_txtBedMoney.SelectedItem["itemprice_mny"]);
+                }
             }
+            p_objRecord.m_dblRATE_MNY = m_dubBedCharge;
             if (m_objViewer.m_txtAirCondistionMoney.SelectedText.Trim() != "" && m_objViewer.m_txtAirCondistionMoney.SelectedValue != null)
             {
                 p_objRecord.m_str_AIRCHARGEITEMID_CHR = (string)m_objViewer.m_txtAirCondistionMoney.SelectedValue;
+                if (m_objViewer.m_txtAirCondistionMoney.SelectedItem != null)
+                {
+                    m_dubAirCharge = Convert.ToDouble(m_objViewer.m_txtAirCondistionMoney.SelectedItem["itemprice_mny"]);
+                }
             }
+            p_objRecord.m_dblAIRRATE_MNY = m_dubAirCharge;
             if (m_objViewer.m_objDeptArr != null)
             {
                 for (int i = 0; i < m_objViewer.m_objDeptArr.Length; i++)

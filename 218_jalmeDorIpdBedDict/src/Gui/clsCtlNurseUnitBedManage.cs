@@ -337,7 +337,8 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
  
                 return;
             }
-            Form objfrm = new frmNurseUnitBedInfo(p_strNurseUnitID);
+            frmNurseUnitBedInfo objfrm = new frmNurseUnitBedInfo(p_strNurseUnitID);
+            objfrm.m_txtNurseunitName.Text = m_objViewer.m_txtArea.Text;
             objfrm.ShowDialog();
             if (objfrm.DialogResult == DialogResult.OK)
             {

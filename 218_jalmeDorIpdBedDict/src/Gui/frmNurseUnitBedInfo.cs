@@ -24,6 +24,7 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
         {
             InitializeComponent();
             this.m_strNurseunitID = p_strNurseunitID;
+            this.m_strAreaID = p_strNurseunitID;
             #region ListView
             this.lsvChargeItemInfo = new ListView();
             this.lsvChargeItemInfo.Font=new Font("微软雅黑",9.75F);

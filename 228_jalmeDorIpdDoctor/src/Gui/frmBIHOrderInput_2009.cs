@@ -107,9 +107,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
             m_ctlOrderDetail.IsSubOrder = true;            
 
-            // The parent is read from the list at the current row before m_objCurrentOrder is
-            // replaced by a blank order.
-            ValueObject.clsBIHOrder m = m_arlOrder[m_intCurrentRow];
+            // The parent is the selected order, kept before m_objCurrentOrder is replaced by a
+            // blank order.
+            ValueObject.clsBIHOrder m = m_objCurrentOrder;
 
             m_ctlOrderDetail.IsSubOrder = true;
             m_ctlOrderDetail.ParentOrder = m;

@@ -881,7 +881,9 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     }
 
                     // After a removal the next row shifts into slot i, so i steps back and the row
-                    // count is read again.
+                    // count is read again. The row is unselected first: a removed row left in the
+                    // selection makes the next removal fail under Mono.
+                    m_objViewer.m_dtvOrderList.Rows[i].Selected = false;
                     m_objViewer.m_dtvOrderList.Rows.Remove(m_objViewer.m_dtvOrderList.Rows[i]);
                     i--;
                     m_glsOrder.Remove(objCanExecOrder);

@@ -13,14 +13,14 @@ namespace jalmeDor.Emr.PatientManage.Svc
     /// </summary>
     public partial class clsHjalririaManagerSvc
     {
-        private const string c_strBedSql = @"select b.bedid_chr, b.areaid_chr, a.deptname_vchr areaname_vchr, b.code_chr, b.status_int bedstatus_int, b.rate_mny, b.sex_int,
+        private const string c_strBedSql = @"select b.bedid_chr, nvl(b.nurseunitid_vchr, b.areaid_chr) areaid_chr, a.deptname_vchr areaname_vchr, b.code_chr, b.status_int bedstatus_int, b.rate_mny, b.sex_int,
        b.category_int, b.airrate_mny, b.chargeitemid_chr, r.patientid_chr, r.registerid_chr, r.inpatientid_chr emrinpatientid,
        r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, r.state_int, r.nursing_class,
        r.deptid_chr, rd.deptname_vchr, r.inpatientcount_int, r.pstatus_int, r.casedoctor_chr, e.lastname_vchr casedoctorname, r.diagnose_vchr,
        p.lastname_vchr, p.sex_chr, p.birth_dat, null hisoutpatientdate, pt.paytypename_vchr,
        (select min(pc.patientcardid_chr) from t_bse_patientcard pc where pc.patientid_chr = r.patientid_chr and pc.hjalririaid_chr = r.hjalririaid_chr) patientcardid_chr
   from t_bse_bed b
-  left join t_bse_deptdesc a on a.deptid_chr = b.areaid_chr and a.hjalririaid_chr = b.hjalririaid_chr
+  left join t_bse_deptdesc a on a.deptid_chr = nvl(b.nurseunitid_vchr, b.areaid_chr) and a.hjalririaid_chr = b.hjalririaid_chr
   left join t_opr_bih_register r on r.registerid_chr = b.bihregisterid_chr and r.hjalririaid_chr = b.hjalririaid_chr
   left join t_bse_patientpaytype pt on pt.paytypeid_chr = r.paytypeid_chr and pt.hjalririaid_chr = r.hjalririaid_chr
   left join t_bse_deptdesc rd on rd.deptid_chr = r.deptid_chr and rd.hjalririaid_chr = r.hjalririaid_chr
@@ -43,12 +43,12 @@ namespace jalmeDor.Emr.PatientManage.Svc
  where r.hjalririaid_chr = ? ";
 
         /// <summary>
-        /// 病区的床位及床上病人 (p_blnJustInBed: 只取有病人的床)
+        /// 病区(床位的护理单元, 无时其病区)的床位及床上病人 (p_blnJustInBed: 只取有病人的床)
         /// </summary>
         [AutoComplete]
         public long m_lngGetInBedInfo(string p_strHjalririaID, IPrincipal p_objPrincipal, string p_strAreaID, bool p_blnJustInBed, out DataTable p_dtbBeds)
         {
-            return clsParameterSqlTool.s_lngQuery(c_strBedSql + "and b.areaid_chr = ?" + (p_blnJustInBed ? " and r.registerid_chr is not null" : "")
+            return clsParameterSqlTool.s_lngQuery(c_strBedSql + "and nvl(b.nurseunitid_vchr, b.areaid_chr) = ?" + (p_blnJustInBed ? " and r.registerid_chr is not null" : "")
                 + " order by b.bed_no, b.code_chr", out p_dtbBeds, p_strHjalririaID, p_strAreaID);
         }
 

@@ -16,13 +16,20 @@ namespace jalmeDor.Ipd.Doctor.Svc
     {
         #region 病人
         /// <summary>
-        /// 在院病人(入院登记 status_int 1, pstatus_int 0 待入床 1 在床 2 预出院 4)的查询: 病区、床位、科室、主管医生、费别
+        /// 在院病人(入院登记 status_int 1, pstatus_int 0 待入床 1 在床 2 预出院 4)的查询: 病区、床位、科室、主管医生、费别,
+        /// 有效未结清的预交金(premoney)与未结算的有效费用(usemoney)
         /// </summary>
         internal const string c_strPatientSql = @"select r.registerid_chr, r.patientid_chr, r.inpatientid_chr, r.areaid_chr, ar.deptname_vchr as areaname,
        r.bedid_chr, b.code_chr as bedname, r.deptid_chr, dp.deptname_vchr as deptname, r.pstatus_int, r.inpatient_dat,
        r.diagnose_vchr, r.mzdiagnose_vchr, r.inpatientcount_int, r.casedoctor_chr, e.lastname_vchr as doctorname, e.empno_chr as doctorno,
        r.paytypeid_chr, pt.paytypename_vchr, nvl(d.lastname_vchr, p.lastname_vchr) as patientname,
-       nvl(d.sex_chr, p.sex_chr) as sex_chr, nvl(d.birth_dat, p.birth_dat) as birth_dat, p.homephone_vchr, p.idcard_chr
+       nvl(d.sex_chr, p.sex_chr) as sex_chr, nvl(d.birth_dat, p.birth_dat) as birth_dat, p.homephone_vchr, p.idcard_chr,
+       nvl((select sum(y.money_dec) from t_opr_bih_prepay y
+             where y.registerid_chr = r.registerid_chr and y.hjalririaid_chr = r.hjalririaid_chr
+               and nvl(y.status_int, 1) = 1 and nvl(y.isclear_int, 0) = 0), 0) as premoney,
+       nvl((select sum(c.totalmoney_dec) from t_opr_bih_patientcharge c
+             where c.registerid_chr = r.registerid_chr and c.hjalririaid_chr = r.hjalririaid_chr
+               and c.status_int = 1 and nvl(c.pstatus_int, 0) in (0, 1)), 0) as usemoney
   from t_opr_bih_register r
   left join t_opr_bih_registerdetail d on d.registerid_chr = r.registerid_chr
   left join t_bse_patient p on p.patientid_chr = r.patientid_chr and p.hjalririaid_chr = r.hjalririaid_chr
@@ -63,6 +70,9 @@ namespace jalmeDor.Ipd.Doctor.Svc
             objPatient.m_intInTimes = clsIpdDoctorQuery.s_intGet(dr["inpatientcount_int"]);
             objPatient.m_intPStatus = clsIpdDoctorQuery.s_intGet(dr["pstatus_int"]);
             objPatient.m_strSTATE_INT = objPatient.m_intPStatus.ToString();
+            objPatient.m_decPreMoney = Convert.ToDecimal(dr["premoney"]);
+            objPatient.m_decPreUseMoney = Convert.ToDecimal(dr["usemoney"]);
+            objPatient.m_decPrePayMoney = objPatient.m_decPreMoney - objPatient.m_decPreUseMoney;
             switch (objPatient.m_intPStatus)
             {
                 case 0: objPatient.m_strInpatientState = "待入床"; break;

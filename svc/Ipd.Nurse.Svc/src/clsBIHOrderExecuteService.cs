@@ -158,14 +158,14 @@ values (?, ?, ?, ?, ?, sysdate, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", strE
   (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, orderid_chr, orderexectype_int, orderexecid_chr, clacarea_chr, createarea_chr,
    calccateid_chr, invcateid_chr, chargeitemid_chr, chargeitemname_chr, unit_vchr, unitprice_dec, amount_dec, discount_dec, ismepay_int,
    createtype_int, creator_chr, create_dat, status_int, pstatus_int, activator_chr, activatetype_int, isrich_int, curareaid_chr, curbedid_chr,
-   doctorid_chr, doctor_vchr, doctorgroupid_chr, needconfirm_int, spec_vchr, chargedoctorid_chr, chargedoctor_vchr, chargedoctorgroupid_chr, totalmoney_dec)
-values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+   doctorid_chr, doctor_vchr, doctorgroupid_chr, needconfirm_int, spec_vchr, chargedoctorid_chr, chargedoctor_vchr, chargedoctorgroupid_chr, totalmoney_dec, acctmoney_dec)
+values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, sysdate, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                             strPChargeID, p_strHjalririaID, objCharge.PatientID, objCharge.RegisterID, objCharge.OrderID, objCharge.OrderExecType, strExecID,
                             objCharge.ClacArea, objCharge.CreateArea, objCharge.CalcCateID, objCharge.InvCateID, objCharge.ChargeItemID, objCharge.ChargeItemName,
                             objCharge.Unit, objCharge.UnitPrice, objCharge.Amount, objCharge.Discount, objCharge.Ismepay, objCharge.CreateType, objCharge.Creator,
                             objCharge.Status, objCharge.PStatus, objCharge.Activator, objCharge.ActivateType, objCharge.IsRich, objCharge.CurAreaID, objCharge.CurBedID,
                             objCharge.DoctorID, objCharge.Doctor, objCharge.DoctorGroupID, objCharge.NeedConfirm, objCharge.SPEC_VCHR, objCharge.CHARGEDOCTORID_CHR,
-                            objCharge.CHARGEDOCTOR_VCHR, objCharge.CHARGEDOCTORGROUPID_CHR, Math.Round(objCharge.UnitPrice * objCharge.Amount, 2));
+                            objCharge.CHARGEDOCTOR_VCHR, objCharge.CHARGEDOCTORGROUPID_CHR, Math.Round(objCharge.UnitPrice * objCharge.Amount, 2), objCharge.AcctMoney_dec);
                         if (lngRes <= 0)
                         {
                             return lngRes;

@@ -2686,7 +2686,7 @@ values
                 // from this point.
                 lngRes = -1;
 
-                string strErr = Err.Message; System.Console.WriteLine("H55DBG " + Err);
+                string strErr = Err.Message;
 
                 clsLogText log = new clsLogText();
                 log.LogError(Err);
