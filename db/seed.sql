@@ -1947,12 +1947,12 @@ update t_sys_module set oprname_vchr = 'm_mthShow(0391,0391)' where moduleid_chr
 
 -- 手术麻醉 — 麻醉科 and 手术室 (settings 4001/4002 that 004 clsAneEmployeeManager reads), an anaesthetist,
 -- two operating rooms.
-insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int, parentid, category_int, attributeid)
-values ('0000301', '0000001', '麻醉科', 'MZK', 1, '0000001', 0, '0000002'), ('0000302', '0000001', '手术室', 'SSS', 1, '0000001', 0, '0000001')
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, pycode_chr, status_int, parentid, category_int, attributeid, inpatientoroutpatient_int)
+values ('0000301', '0000001', '麻醉科', 'MZK', 1, '0000001', 0, '0000002', 1), ('0000302', '0000001', '手术室', 'SSS', 1, '0000001', 0, '0000001', 1)
 on conflict do nothing;
 -- a database loaded before these departments had their parent (部门维护 lists a department under its parent)
-update t_bse_deptdesc set parentid = '0000001', category_int = coalesce(category_int, 0), attributeid = coalesce(attributeid, decode(deptid_chr, '0000302', '0000001', '0000002'))
- where deptid_chr in ('0000201', '0000301', '0000302') and hjalririaid_chr = '0000001' and parentid is null;
+update t_bse_deptdesc set parentid = '0000001', category_int = coalesce(category_int, 0), attributeid = coalesce(attributeid, decode(deptid_chr, '0000302', '0000001', '0000002')),
+       inpatientoroutpatient_int = coalesce(inpatientoroutpatient_int, 1) where deptid_chr in ('0000201', '0000301', '0000302') and hjalririaid_chr = '0000001' and parentid is null;
 insert into t_bse_sysparm (parmcode_chr, hjalririaid_chr, parmvalue_vchr, status_int)
 values ('4001', '0000001', '0000301', 1), ('4002', '0000001', '0000302', 1)
 on conflict do nothing;
@@ -3172,8 +3172,8 @@ values
     ('1631', '0000001', '介入手术收费明细表', 'Ipd.Charge.Rpt.Detail.Gui.dll', 'jalmeDor.Ipd.Charge.Rpt.Detail.Gui.frmRptJRSurgeryCharge', 'Show', 0, 0, 1, 31, 1, '1600', 0, '介入手术收费明细表')
 on conflict do nothing;
 insert into t_sys_rolemodulemap (roleid_chr, moduleid_chr, hjalririaid_chr) values ('0000001', '1630', '0000001'), ('0000001', '1631', '0000001') on conflict do nothing;
-insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, attributeid, code_vchr, pycode_chr, status_int)
-select '0000488', '0000001', 'ICU病房', '0000003', '488', 'ICUBF', 1
+insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, attributeid, code_vchr, pycode_chr, status_int, parentid, category_int, inpatientoroutpatient_int)
+select '0000488', '0000001', 'ICU病房', '0000003', '488', 'ICUBF', 1, '0000001', 0, 1
  where not exists (select 1 from t_bse_deptdesc where deptid_chr = '0000488' and hjalririaid_chr = '0000001');
 insert into t_opr_bih_transfer (transferid_chr, hjalririaid_chr, registerid_chr, type_int, sourcedeptid_chr, sourceareaid_chr, targetdeptid_chr, targetareaid_chr, modify_dat)
 values ('000000000488', '0000001', '000000000393', 3, '0000391', '0000392', '0000488', '0000488', timestamp '2026-12-01 08:00:00') on conflict do nothing;

@@ -162,6 +162,7 @@ namespace jalmeDor.Tests
             {
                 s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strOrderID }, "0000001", "管理员");
                 using (jalmeDor.Ipd.Nurse.Gui.frmOrderExecute frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmOrderExecute())
+                using (jalmeDor.Ipd.Nurse.Gui.frmExecuteOrdersProgress frmProgress = new jalmeDor.Ipd.Nurse.Gui.frmExecuteOrdersProgress())
                 {
                     s_objCall(frmExecute, "frmOrderExecute_Load", null, EventArgs.Empty);
                     jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm objCtl = (jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm)frmExecute.objController;
@@ -170,7 +171,7 @@ namespace jalmeDor.Tests
                     objCtl.m_glstExecOrderList = lstOrder.Where(o => o.m_strOrderID == strOrderID).ToList();
                     Assert.Single(objCtl.m_glstExecOrderList);
                     typeof(jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm).GetField("objFrmExecuteOrdersProgress", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .SetValue(objCtl, new jalmeDor.Ipd.Nurse.Gui.frmExecuteOrdersProgress());
+                        .SetValue(objCtl, frmProgress);
                     object[] objArgs = { null };
                     s_objCall(objCtl, "GetTheSelectExecOrderArrItem", objArgs);
                     jalmeDor.Ipd.ValueObject.clsExecOrderVO objExec = Assert.Single((List<jalmeDor.Ipd.ValueObject.clsExecOrderVO>)objArgs[0]);

@@ -512,11 +512,11 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
         public void EmrTimeLineAndQualityControlOfferTheDoctorsInpatientDepartmentsOnly()
         {
             // 病区病历进程图 and 病历质控查询 (116 clsTimeLineDomain) list the logged-in doctor's inpatient clinical departments to choose from:
-            // the administrator's 内科, not his ward 内科病区 nor the outpatient 门诊内科.
+            // the administrator's 内科 and 麻醉科, not his ward 内科病区 nor the outpatient 门诊内科.
             s_mthLoginAsAdmin();
             jalmeDor.Emr.ValueObject.clsEmrDept_VO[] objDeptArr;
             Assert.True(new global::Emr.Editor.clsTimeLineDomain().m_lngGetDeptByEmp("0000001", out objDeptArr) > 0);
-            Assert.Equal("内科", Assert.Single(objDeptArr).m_strDEPTNAME_VCHR);
+            Assert.Equal(new[] { "内科", "麻醉科" }, objDeptArr.Select(d => d.m_strDEPTNAME_VCHR).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]
