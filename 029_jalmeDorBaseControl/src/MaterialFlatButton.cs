@@ -49,9 +49,18 @@ namespace jalmeDor.Base.Control
         }
 
         /// <summary>
-        /// 是否主按钮(只保存设置值, 颜色由BackColor/ForeColor决定)
+        /// 是否主按钮(只保存设置值, 底色由BackColor决定)
         /// </summary>
         public bool Primary { get; set; }
+
+        /// <summary>
+        /// 标题总以白色绘制: 调用方把不少按钮的 ForeColor 设成与底色相同(导航图的电子病历按钮、门诊药房按钮), 标题仍要看得见
+        /// </summary>
+        public override Color ForeColor
+        {
+            get { return Color.White; }
+            set { base.ForeColor = value; }
+        }
 
         protected override void OnMouseEnter(EventArgs e)
         {

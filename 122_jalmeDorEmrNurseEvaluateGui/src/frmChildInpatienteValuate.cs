@@ -308,6 +308,7 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             // 
             // m_pnlNewBase
             // 
+            this.m_pnlNewBase.Size = new System.Drawing.Size(800, 60);
             this.m_pnlNewBase.Visible = true;
             // 
             // m_ctlEmrPatientInfo

@@ -65,6 +65,11 @@ namespace jalmeDor.Emr.Base.Gui
                 return;
             }
             m_mthInitJump(m_objJump);
+            if (m_blnCanSelectPatient && m_ObjCurrentEmrPatient != null)
+            {
+                // 从菜单打开并取了程序的当前病人: 同新增记录, 清空界面(签名人为登录者)
+                m_mthClearRecordInfo();
+            }
             m_mthEnablePatientSelectSub(m_blnCanSelectPatient);
             string strTitle = m_strReloadFormTitle();
             if (!string.IsNullOrEmpty(strTitle))
@@ -217,6 +222,11 @@ namespace jalmeDor.Emr.Base.Gui
         {
             m_blnCanSelectPatient = false;
             m_mthSetPatient(p_objPatient, null);
+            if (p_objPatient != null)
+            {
+                // 病人信息栏显示调用者交来的病人
+                m_mthShowPatient(p_objPatient.m_strREGISTERID_CHR);
+            }
             m_objCurrentContent = null;
             m_mthClearRecordInfo();
             m_dtpCreateDate.Value = DateTime.Now;

@@ -81,7 +81,14 @@ namespace jalmeDor.Emr.Base.Gui
             {
                 return;
             }
-            string strRegisterID = clsGlobalValueTool.s_objGlobalPatient.m_strRegisterID;
+            m_mthShowPatient(clsGlobalValueTool.s_objGlobalPatient.m_strRegisterID);
+        }
+
+        /// <summary>
+        /// 病人信息栏显示登记号为 strRegisterID 的病人, 以之为当前病人, 本次住院为该登记号的住院
+        /// </summary>
+        protected void m_mthShowPatient(string strRegisterID)
+        {
             clsEmrInBedPatient_VO objInBedPatient = null;
             jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>();
             if (objSvc.m_lngGetPatinetByRegisterID(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, strRegisterID, out objInBedPatient) <= 0 || objInBedPatient == null)
@@ -91,6 +98,10 @@ namespace jalmeDor.Emr.Base.Gui
             clsEmrBed_VO objBed = new clsEmrBed_VO();
             objBed.m_objInbedPatient = objInBedPatient;
             m_ctlEmrPatientInfo.m_mthSetPatientBaseInfo(objBed);
+            if (m_ctlEmrPatientInfo.CurrentEmrPatient == null)
+            {
+                return;
+            }
             m_objCurrentEmrPatient = m_ctlEmrPatientInfo.CurrentEmrPatient;
             m_objCurrentEmrPatientSession = objInBedPatient.m_arlSessionInfo.Find(objSession => objSession.m_strRegisterId == strRegisterID);
             if (m_objCurrentEmrPatient != null && m_objCurrentEmrPatientSession == null)
