@@ -935,6 +935,62 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void BabyCareForm_OpenedFromTheMenuAfterAPatientIsChosen_TakesHimWithTheLoggedInSigner_AndSavesHisRecord()
+        {
+            // 爱婴区产妇护理记录表 (1520) opened from the menu: its Load takes the program's current patient (病人一览's 张三) and starts
+            // a new record signed by the logged-in employee, as the list forms' 新增记录 does; 确定 saves it under his visit.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = new jalmeDor.Base.Global.Data.clsGlobalPatientBaseInfo_VO { m_strRegisterID = "000000000101" };
+            DateTime dtmOpen = DateTime.MinValue;
+            try
+            {
+                using (jalmeDor.Emr.Nurse.Baby.Gui.frmBabyTakecareGN_gy frm = new jalmeDor.Emr.Nurse.Baby.Gui.frmBabyTakecareGN_gy())
+                {
+                    typeof(System.Windows.Forms.Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { EventArgs.Empty });
+                    Assert.Equal("000000000101", frm.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR);
+                    Func<string, System.Windows.Forms.TextBox> fnBox = strName => (System.Windows.Forms.TextBox)typeof(jalmeDor.Emr.Nurse.Baby.Gui.frmBabyTakecareGN_gy)
+                        .GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                    Assert.IsAssignableFrom<jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO>(fnBox("txtSign").Tag);
+                    fnBox("m_txtT").Text = "36.6";
+                    Assert.True(frm.m_lngSave() > 0);
+                    dtmOpen = frm.m_objGetDiseaseTrackInfo().m_ObjRecordContent.m_dtmOpenDate;
+                }
+                // the record time is kept to the second
+                System.Data.DataTable dtOpen;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select opendate_dat from t_emr_trackrecord where registerid_chr = '000000000101' and recordtype_int = ? and opendate_dat between ? and ?",
+                    out dtOpen, (int)jalmeDor.Emr.ValueObject.enmDiseaseTrackType.LyBirthBabyCare, dtmOpen.AddSeconds(-1), dtmOpen.AddSeconds(1));
+                jalmeDor.Emr.ValueObject.clsTrackRecordContent objRead = null;
+                new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.LyBirthBabyCare)
+                    .m_lngGetRecordContent("000000000101", Convert.ToDateTime(dtOpen.Rows[0][0]).ToString("yyyy-MM-dd HH:mm:ss"), ref objRead);
+                jalmeDor.Emr.ValueObject.clsBabyTakecareVO_gy objBaby = Assert.IsType<jalmeDor.Emr.ValueObject.clsBabyTakecareVO_gy>(objRead);
+                Assert.Equal("36.6/admin", objBaby.m_strT + "/" + objBaby.m_strCreateUserID);
+            }
+            finally
+            {
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = null;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_trackrecord where registerid_chr = '000000000101' and recordtype_int = ? and opendate_dat between ? and ?",
+                    (int)jalmeDor.Emr.ValueObject.enmDiseaseTrackType.LyBirthBabyCare, dtmOpen.AddSeconds(-1), dtmOpen.AddSeconds(1));
+            }
+        }
+        [Fact]
+        public void SpecialNursingRecordDialog_ShowsThePatientHandedOnByItsListForm_InItsOwnPatientBar()
+        {
+            // 新增记录 on a 专科护理记录单 (here 腹主动脉瘤护理记录单, 1570) opens its dialog with the list form's patient: the dialog's
+            // patient bar shows him.
+            s_mthLoginAsAdmin();
+            jalmeDor.Emr.ValueObject.clsEmrInBedPatient_VO objInBed;
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>().m_lngGetPatinetByRegisterID(
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, "000000000101", out objInBed) > 0);
+            using (jalmeDor.Emr.Nurse.Special.Gui.frmAbdominalAneurysmRecord_Con frm = new jalmeDor.Emr.Nurse.Special.Gui.frmAbdominalAneurysmRecord_Con("", "", ""))
+            {
+                frm.m_mthSetDiseaseTrackInfo(objInBed, DateTime.MinValue);
+                jalmeDor.Emr.Control.ctlEmrPatientInfo ctlBar = (jalmeDor.Emr.Control.ctlEmrPatientInfo)typeof(jalmeDor.Emr.Base.Gui.frmHRPBaseForm)
+                    .GetField("m_ctlEmrPatientInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Assert.Equal("张三", ctlBar.CurrentEmrPatient.m_strLASTNAME_VCHR);
+                Assert.Equal("000000000101", frm.m_ObjCurrentEmrPatientSession.m_strRegisterId);
+            }
+        }
+        [Fact]
         public void DeathCertificate_FilledFromThePatientsDetails_IsSavedChangedReadBackAndDeleted()
         {
             s_mthLoginAsAdmin();
