@@ -187,6 +187,39 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void ExecutedOrderAndItsSubOrderLeaveTheExecutionListTogether()
+        {
+            // 医嘱执行's 执行勾选 of an order and its sub-order (one 方号): both rows leave the list. Removing the current row selects the
+            // next one, whose prescription's rows the list selects again, the row being removed among them.
+            s_mthLoginAsAdmin();
+            string strParentID = s_strNewOrder(2), strSubID = s_strNewOrder(2);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set recipeno_int = (select recipeno_int from t_opr_bih_order where orderid_chr = ?) where orderid_chr = ?", strParentID, strSubID);
+                s_mthPost(strParentID);
+                s_mthPost(strSubID);
+                s_objCall(new jalmeDor.Ipd.Nurse.Gui.clsDcl_OrderNurseConfirm(), "m_lngUpdateBihOrderConfirmer", new ArrayList { strParentID, strSubID }, "0000001", "管理员");
+                using (jalmeDor.Ipd.Nurse.Gui.frmOrderExecute frmExecute = new jalmeDor.Ipd.Nurse.Gui.frmOrderExecute())
+                {
+                    s_objCall(frmExecute, "frmOrderExecute_Load", null, EventArgs.Empty);
+                    System.Windows.Forms.DataGridView dtvOrder = (System.Windows.Forms.DataGridView)frmExecute.GetType().GetField("m_dtvOrderList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmExecute);
+                    Func<System.Windows.Forms.DataGridViewRow, bool> blnOurs = r => new[] { strParentID, strSubID }.Contains(((jalmeDor.Ipd.ValueObject.clsBIHCanExecOrder)r.Tag).m_strOrderID);
+                    dtvOrder.CurrentCell = dtvOrder.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(blnOurs).Cells["dtv_Name"];
+                    s_objCall(frmExecute.objController, "DelTheOrderFromDTView", new List<string> { strParentID, strSubID });
+                    Assert.DoesNotContain(dtvOrder.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), r => blnOurs(r));
+                }
+            }
+            finally
+            {
+                foreach (string strOrderID in new[] { strParentID, strSubID })
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_orderchargedept where orderid_chr = ?", strOrderID);
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_order where orderid_chr = ?", strOrderID);
+                }
+            }
+        }
+
+        [Fact]
         public void ExecutedOrderIsReadBackOnTheWardsExecutionBillButNotAsSubmitted()
         {
             // 病区总执行单 (234) lists today's executions of the ward with their order; 新开医嘱一览表 lists the ward's new orders by state;

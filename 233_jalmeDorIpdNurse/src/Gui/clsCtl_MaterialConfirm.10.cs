@@ -853,6 +853,11 @@ namespace jalmeDor.Ipd.Nurse.Gui
             DataGridViewRow objNextRow = null;
             clsBIHCanExecOrder objCanExecOrder = null;
             clsBIHCanExecOrder objNextCanExecOrder;
+            // While rows go, the list does not select a prescription's rows again (OrderListSelect): it would select the
+            // row being removed, left selected after its removal, and the next removal fails under Mono. The rows left
+            // are selected once all have gone.
+            bool blnFormLoad = m_objViewer.blnFormLoad;
+            m_objViewer.blnFormLoad = true;
             for (int i = 0; i < cintRows; i++)
             {
                 objCurrentRow = m_objViewer.m_dtvOrderList.Rows[i];
@@ -894,6 +899,8 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     cintRows = m_objViewer.m_dtvOrderList.Rows.Count;
                 }
             }
+            m_objViewer.blnFormLoad = blnFormLoad;
+            OrderListSelect(false);
         }
 
         /// <summary>
