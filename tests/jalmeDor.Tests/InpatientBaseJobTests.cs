@@ -728,11 +728,11 @@ values (?, '0000001', ?, ?, timestamp '2001-08-01 10:00:00', 1, 1, ?, '0000392',
                 ((System.Collections.IDictionary)frmNav.GetType().GetProperty("ResultMoudles").GetValue(frmNav, null))
                     .Add(new jalmeDor.Base.ValueObject.clsModule { m_strClassName = "jalmeDor.Ipd.Charge.Gui.frmLeaveCharge", m_strModuleName = "出院结算" }, dicButtons["jalmeDor.Ipd.Charge.Gui.frmLeaveCharge"]);
                 frmNav.GetType().GetMethod("m_mthInit").Invoke(frmNav, null);
-                Assert.Equal(System.Drawing.Color.FromArgb(183, 183, 183), btnAdmit.ForeColor);
+                Assert.Equal(System.Drawing.Color.FromArgb(183, 183, 183), btnAdmit.BackColor);
                 frmNav.Enabled = false;
                 frmNav.Enabled = true;
                 Assert.True(btnLeave.Enabled);
-                Assert.Equal(System.Drawing.Color.White, btnLeave.ForeColor);
+                Assert.Equal(System.Drawing.Color.FromArgb(83, 166, 236), btnLeave.BackColor);
             }
         }
         [Fact]
