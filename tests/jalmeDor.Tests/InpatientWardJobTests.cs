@@ -310,21 +310,30 @@ namespace jalmeDor.Tests
             // 医嘱批量打印 (233) lists the ward's patients discharged in the chosen period, with their orders for the order sheets.
             s_mthLoginAsAdmin();
             string strRegisterID = "R" + DateTime.Now.Ticks.ToString().Substring(8);
-            foreach (string strSql in new[] {
-                "insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, areaid_chr) values (?, '0000001', '0000000101', ?, sysdate - 3, 1, 3, '0000102')",
-                "insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int, pstatus_int) values (?, '0000001', sysdate, 1, ?)" })
+            try
             {
-                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strRegisterID, strSql.Contains("leave") ? (object)0 : strRegisterID) > 0);
+                foreach (string strSql in new[] {
+                    "insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, areaid_chr) values (?, '0000001', '0000000101', ?, sysdate - 3, 1, 3, '0000102')",
+                    "insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, outhjalriria_dat, status_int, pstatus_int) values (?, '0000001', sysdate, 1, ?)" })
+                {
+                    Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strSql, strRegisterID, strSql.Contains("leave") ? (object)0 : strRegisterID) > 0);
+                }
+                object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Nurse.Gui.frmOrdersPrint).Assembly.GetType("jalmeDor.Ipd.Nurse.Gui.clsDcl_OrdersPrint"), true);
+                Func<DateTime, bool> objListedFrom = dtmStart =>
+                {
+                    object[] objArgs = { c_strArea, dtmStart, DateTime.Today.AddDays(1), null };
+                    s_objCall(objDcl, "m_lngFindPatientListPrint", objArgs);
+                    return ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Any(r => r["registerid_chr"].ToString() == strRegisterID);
+                };
+                Assert.True(objListedFrom(DateTime.Today));
+                Assert.False(objListedFrom(DateTime.Today.AddDays(1)));
             }
-            object objDcl = Activator.CreateInstance(typeof(jalmeDor.Ipd.Nurse.Gui.frmOrdersPrint).Assembly.GetType("jalmeDor.Ipd.Nurse.Gui.clsDcl_OrdersPrint"), true);
-            Func<DateTime, bool> objListedFrom = dtmStart =>
+            finally
             {
-                object[] objArgs = { c_strArea, dtmStart, DateTime.Today.AddDays(1), null };
-                s_objCall(objDcl, "m_lngFindPatientListPrint", objArgs);
-                return ((DataTable)objArgs[3]).Rows.Cast<DataRow>().Any(r => r["registerid_chr"].ToString() == strRegisterID);
-            };
-            Assert.True(objListedFrom(DateTime.Today));
-            Assert.False(objListedFrom(DateTime.Today.AddDays(1)));
+                // the stay's id is not a number, which the reports that compare register ids as numbers would trip on
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_leave where registerid_chr = ?", strRegisterID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterID);
+            }
         }
 
         [Fact]
