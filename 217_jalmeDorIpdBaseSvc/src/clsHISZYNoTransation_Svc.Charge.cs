@@ -48,7 +48,7 @@ namespace jalmeDor.Ipd.Base.Svc
         }
 
         /// <summary>
-        /// 登记的费用按科室(DeptClass 1 执行科室, 2 开单科室, 3 记账科室)与核算分类汇总: Status 1 为最近一次结算(class_int 3)的明细, 无结算或其他值为有效的在院费用
+        /// 登记的费用按科室(DeptClass 1 执行科室, 2 开单科室, 3 记账科室)与核算分类汇总: Status 1 为最近一次结算(class_int 3)的明细, 无结算或其他值为有效而未结(pstatus 1)的在院费用
         /// </summary>
         [AutoComplete]
         public long m_lngGetFeeCatByDeptClass(IPrincipal p_objPrincipal, string RegID, int DeptClass, int Status, out DataTable dt, string p_strHjalririaID)
@@ -60,7 +60,7 @@ namespace jalmeDor.Ipd.Base.Svc
                 strChargeNo = dt.Rows[0][0].ToString().Trim();
             }
             string strFrom = strChargeNo != "" ? "t_opr_bih_chargeitementry" : "t_opr_bih_patientcharge";
-            string strWhere = strChargeNo != "" ? "a.chargeno_chr = ?" : "a.status_int = 1 and a.registerid_chr = ?";
+            string strWhere = strChargeNo != "" ? "a.chargeno_chr = ?" : "a.status_int = 1 and a.pstatus_int = 1 and a.registerid_chr = ?";
             return clsParameterSqlTool.s_lngQuery("select " + strDept + @" as deptid, d.deptname_vchr, a.calccateid_chr, b.typename_vchr, sum(round(a.totalmoney_dec, 2)) as catsum
   from " + strFrom + @" a
   left join t_bse_chargeitemextype b on b.typeid_chr = a.calccateid_chr and b.flag_int = 3 and b.hjalririaid_chr = a.hjalririaid_chr

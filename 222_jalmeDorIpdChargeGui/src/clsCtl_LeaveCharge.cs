@@ -32,7 +32,7 @@ namespace jalmeDor.Ipd.Charge.Gui
         }
 
         /// <summary>
-        /// 住院号的最近一次住院, 它的有效费用按核算分类汇总, 预交金单与有效未清的预交金合计; 找不到时返回提示
+        /// 住院号的最近一次住院, 它有效而未结的费用按核算分类汇总, 预交金单与有效未清的预交金合计; 找不到时返回提示
         /// </summary>
         public string m_strFind(string p_strInpatientID)
         {

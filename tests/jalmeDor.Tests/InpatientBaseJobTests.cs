@@ -740,7 +740,8 @@ values (?, '0000001', ?, ?, timestamp '2001-08-01 10:00:00', 1, 1, ?, '0000392',
         {
             // 出院结算 (222 clsCtl_LeaveCharge over 221 clsDcl_Charge, 226 clsCharge.m_lngReckoning's detailed overload, class 2): the pre-discharged
             // stay's unsettled charges (as the ward's execution writes them) are settled under one class-2 charge with its invoice and payment,
-            // its valid deposit is cleared under that charge (a voided one stays), the stay is discharged and its bed freed; settling again is refused.
+            // its valid deposit is cleared under that charge (a voided one stays), the stay is discharged and its bed freed; found again, it has no
+            // unsettled charge and no uncleared deposit, so nothing is owed; settling again is refused.
             s_mthLoginAsAdmin();
             string strKey = "D55" + DateTime.Now.Ticks.ToString().Substring(11);
             string strInvoice = "TD" + DateTime.Now.Ticks.ToString().Substring(10);
@@ -772,6 +773,7 @@ values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 
                 clsParameterSqlTool.s_lngQuery("select r.pstatus_int, b.status_int, b.bihregisterid_chr from t_opr_bih_register r, t_bse_bed b where r.registerid_chr = ? and b.bedid_chr = ?", out dtb, strKey, strKey);
                 Assert.Equal("3 1 ", dtb.Rows[0]["pstatus_int"] + " " + dtb.Rows[0]["status_int"] + " " + dtb.Rows[0]["bihregisterid_chr"]);
                 Assert.Equal("", objCtl.m_strFind(strKey));
+                Assert.Equal("0 0", objCtl.m_decTotal + " " + objCtl.m_decPrePay);
                 Assert.Equal("该病人已出院结算！", objCtl.m_strSettle(strInvoice + "1", out strChargeNo));
             }
             finally

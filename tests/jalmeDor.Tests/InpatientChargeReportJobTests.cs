@@ -656,8 +656,8 @@ values (?, '0000001', ?, ?, 0, 0, ?, timestamp '2002-10-02 10:00:00', 1, ?)";
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, paytypeid_chr)
 values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, '0000391', '0000392', ?, '0001')", strKey, strKey, strKey, strKey);
             clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '钱结', '男')", strKey);
-            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, clacarea_chr, calccateid_chr, totalmoney_dec, status_int)
-values (? || 'a', '0000001', ?, '0000302', '0002', 800, 1), (? || 'b', '0000001', ?, '0000103', '0002', 50, 1), (? || 'c', '0000001', ?, '0000302', '0003', 300, 1), (? || 'd', '0000001', ?, '0000302', '0003', 99, 0)",
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, clacarea_chr, calccateid_chr, totalmoney_dec, status_int, pstatus_int)
+values (? || 'a', '0000001', ?, '0000302', '0002', 800, 1, 1), (? || 'b', '0000001', ?, '0000103', '0002', 50, 1, 1), (? || 'c', '0000001', ?, '0000302', '0003', 300, 1, 1), (? || 'd', '0000001', ?, '0000302', '0003', 99, 0, 1)",
                 strKey, strKey, strKey, strKey, strKey, strKey, strKey, strKey);
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, prepayinv_vchr, money_dec, status_int, isclear_int, create_dat)
 values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 'b', '0000001', ?, ? || 'b', 500, 0, 0, localtimestamp(0))", strKey, strKey, strKey, strKey, strKey, strKey);
@@ -704,7 +704,7 @@ values (? || 'a', '0000001', ?, ? || 'a', 1000, 1, 0, localtimestamp(0)), (? || 
             // 中途结算 (222 frmMidCharge, opened by name from 194 医保住院管理's 医保收费; its controller over 221 clsDcl_Charge, 226
             // clsCharge.m_lngReckoning, charge type 1): the unsettled (pstatus 1) charges are settled under one charge of class 1 with its invoice,
             // categories and the self-paid part as payment; settled and unconfirmed charges stay as they were; the patient keeps his stay and bed;
-            // with nothing left to settle a second settlement is refused.
+            // found again, nothing is owed; with nothing left to settle a second settlement is refused.
             s_mthLoginAsAdmin();
             string strKey = "M39" + DateTime.Now.Ticks.ToString().Substring(11);
             string strInvoice = "TM" + DateTime.Now.Ticks.ToString().Substring(10);
@@ -735,6 +735,7 @@ invcateid_chr, unitprice_dec, amount_dec, totalmoney_dec, acctmoney_dec, status_
                 clsParameterSqlTool.s_lngQuery("select r.pstatus_int, b.status_int, b.bihregisterid_chr from t_opr_bih_register r, t_bse_bed b where r.registerid_chr = ? and b.bedid_chr = ?", out dtb, strKey, strKey);
                 Assert.Equal("1 2 " + strKey, dtb.Rows[0]["pstatus_int"] + " " + dtb.Rows[0]["status_int"] + " " + dtb.Rows[0]["bihregisterid_chr"]);
                 Assert.Equal("", objCtl.m_strFind(strKey));
+                Assert.Equal(0m, objCtl.m_decTotal);
                 Assert.Equal("没有未结算的费用！", objCtl.m_strSettle(strInvoice + "1", out strChargeNo));
             }
             finally

@@ -470,5 +470,35 @@ values (?, '0000001', ?, 20, 1, 1)", strID, c_strRegisterID);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr = ?", strID);
             }
         }
+
+        [Fact]
+        public void ASubOrderJoinsTheOrderOnTheListsCurrentRow()
+        {
+            // 子医嘱(F4) of 医嘱录入: the new sub-order's parent, and the order whose status and creator are checked, is the order on the row
+            // the doctor highlights, not the order last opened or saved.
+            frmBIHOrderInput frmInput = new frmBIHOrderInput();
+            Func<string, FieldInfo> objFieldInfo = p_strName => typeof(frmBIHOrderInput).GetField(p_strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            Func<string, object> objField = p_strName => objFieldInfo(p_strName).GetValue(frmInput);
+            objFieldInfo("m_objCurrentDoctor").SetValue(frmInput, Activator.CreateInstance(objFieldInfo("m_objCurrentDoctor").FieldType));
+            try
+            {
+                ((ctlBIHPatientInfo)objField("m_ctlPatient")).m_objPatient = s_objPatient;
+                System.Windows.Forms.DataGridView dtvOrder = (System.Windows.Forms.DataGridView)objField("m_dtvOrder");
+                clsBIHOrder[] objOrders = { s_objOrder(m_strNewOrder("病危")), s_objOrder(m_strNewOrder("病重")) };
+                foreach (clsBIHOrder objOrder in objOrders)
+                {
+                    frmInput.m_arlOrder.Add(objOrder);
+                    dtvOrder.Rows[dtvOrder.Rows.Add()].Tag = objOrder;
+                }
+                frmInput.m_objCurrentOrder = objOrders[1];
+                dtvOrder.CurrentCell = dtvOrder.Rows[0].Cells[1];
+                s_objCall(frmInput, "m_cmdSub_Click", null, EventArgs.Empty);
+                Assert.Equal(objOrders[0].m_strOrderID, frmInput.m_objCurrentOrder.m_strParentID);
+            }
+            finally
+            {
+                frmInput.Dispose();
+            }
+        }
     }
 }

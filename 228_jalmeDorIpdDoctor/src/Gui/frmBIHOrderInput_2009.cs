@@ -87,7 +87,11 @@ namespace jalmeDor.Ipd.Doctor.Gui
             if (m_ConfirmHaveOrder() == 0)
                 return;
 
-            // With no current order, the order on the last grid row is used.
+            // The row cursor is the list's current row, whose order is checked and becomes the parent;
+            // with no current row and no current order, the order on the last grid row is used.
+            m_intCurrentRow = m_dtvOrder.CurrentRow == null ? -1 : m_dtvOrder.CurrentRow.Index;
+            if (m_intCurrentRow >= 0)
+                m_objCurrentOrder = (ValueObject.clsBIHOrder)m_dtvOrder.Rows[m_intCurrentRow].Tag;
             if (m_objCurrentOrder == null)
                 m_objCurrentOrder = (ValueObject.clsBIHOrder)m_dtvOrder.Rows[m_dtvOrder.RowCount - 1].Tag;
 
@@ -107,7 +111,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
             m_ctlOrderDetail.IsSubOrder = true;            
 
-            // The parent is the selected order, kept before m_objCurrentOrder is replaced by a
+            // The parent is the order checked above, kept before m_objCurrentOrder is replaced by a
             // blank order.
             ValueObject.clsBIHOrder m = m_objCurrentOrder;
 
