@@ -1522,7 +1522,7 @@ values (?, '0000001', ?, 2, 'B', 1, 1, sysdate), (?, '0000001', ?, 1, 'A', 2, 2,
         {
             // 住院收费 (216 clsDcl_Charge over Ipd.Base.Svc clsCommonQuery and clsHISZYNoTransation_Svc): of a 500 deposit with 120 charged and
             // not settled, 380 can be refunded (a smaller sum asked is given whole); the stay's valid virtual deposits are summed per number;
-            // its charges are summed by executing ward and category, after a settlement those of the settlement.
+            // its unsettled charges are summed by executing ward and category, after a settlement those of the settlement.
             s_mthLoginAsAdmin();
             string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
             s_mthInsertStay(strReg, DateTime.Now, null);
@@ -1549,7 +1549,7 @@ values ('V1', '0000001', ?, 30, 1, sysdate), ('V1', '0000001', ?, 20, 1, sysdate
                 Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngGetFeeCatByDeptClass(strReg, 1, 0, out dtbCat) > 0);
                 DataRow drCat = Assert.Single(dtbCat.Rows.Cast<DataRow>());
                 Assert.Equal("0000392", drCat["deptid"]);
-                Assert.Equal(120m, Convert.ToDecimal(drCat["catsum"]));
+                Assert.Equal(100m, Convert.ToDecimal(drCat["catsum"]));
                 // once settled (class 3), the sums are the latest settlement's entries, not the live charges
                 long lngSid = DateTime.Now.Ticks % 1000000000000L;
                 clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, class_int, operdate_dat) values (?, '0000001', ?, 3, sysdate)", strReg, strReg);

@@ -475,7 +475,7 @@ values (?, '0000001', ?, 20, 1, 1)", strID, c_strRegisterID);
         public void ASubOrderJoinsTheOrderOnTheListsCurrentRow()
         {
             // 子医嘱(F4) of 医嘱录入: the new sub-order's parent, and the order whose status and creator are checked, is the order on the row
-            // the doctor highlights, not the order last opened or saved.
+            // the doctor highlights, not the order last opened or saved; the sub-order built for saving carries that parent and its group.
             frmBIHOrderInput frmInput = new frmBIHOrderInput();
             Func<string, FieldInfo> objFieldInfo = p_strName => typeof(frmBIHOrderInput).GetField(p_strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             Func<string, object> objField = p_strName => objFieldInfo(p_strName).GetValue(frmInput);
@@ -493,7 +493,8 @@ values (?, '0000001', ?, 20, 1, 1)", strID, c_strRegisterID);
                 frmInput.m_objCurrentOrder = objOrders[1];
                 dtvOrder.CurrentCell = dtvOrder.Rows[0].Cells[1];
                 s_objCall(frmInput, "m_cmdSub_Click", null, EventArgs.Empty);
-                Assert.Equal(objOrders[0].m_strOrderID, frmInput.m_objCurrentOrder.m_strParentID);
+                clsBIHOrder objSub = (clsBIHOrder)s_objCall(frmInput, "m_objGetSubOrder", new object[] { null });
+                Assert.Equal(objOrders[0].m_strOrderID + " " + objOrders[0].m_intRecipenNo, objSub.m_strParentID + " " + objSub.m_intRecipenNo);
             }
             finally
             {

@@ -204,7 +204,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
             clsBIHOrder objOrder = m_objGetOrder(p_objPatient, p_objOrder);
             if (ParentOrder != null)
             {
-                objOrder.m_strParentID = ParentOrder.m_strOrderID;
+                objOrder.m_strParentID = m_txtFatherOrder.Tag == null ? ParentOrder.m_strOrderID : m_txtFatherOrder.Tag.ToString();
                 objOrder.m_strParentName = ParentOrder.m_strName;
                 objOrder.m_intRecipenNo = ParentOrder.m_intRecipenNo;
                 objOrder.m_strExecFreqID = ParentOrder.m_strExecFreqID;
@@ -253,6 +253,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
         /// </summary>
         public void m_mthSetOrder(clsBIHOrder p_objOrder)
         {
+            clsBIHOrder objParent = ParentOrder;
             EmptyInput();
             if (p_objOrder == null) return;
             m_objCurrentOrder = p_objOrder;
@@ -317,6 +318,8 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
             IsSubOrder = !string.IsNullOrEmpty(p_objOrder.m_strParentID);
             if (IsSubOrder)
             {
+                // 子医嘱 sets the parent before it shows the new sub-order, which keeps it.
+                if (string.IsNullOrEmpty(p_objOrder.m_strOrderID)) ParentOrder = objParent;
                 m_txtFatherOrder.Tag = p_objOrder.m_strParentID;
                 m_txtFatherOrder.Text = p_objOrder.m_strParentName;
             }
