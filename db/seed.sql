@@ -2577,9 +2577,9 @@ on conflict do nothing;
 insert into t_aid_inschargeitem (copayid_chr, itemid_chr, hjalririaid_chr, precent_dec) values ('0001', '0000101', '0000001', 100) on conflict do nothing;
 insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, chargeitemid_chr, chargeitemname_chr,
     unit_vchr, unitprice_dec, amount_dec, discount_dec, ismepay_int, createtype_int, creator_chr, create_dat, status_int, pstatus_int, curareaid_chr,
-    totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag)
+    totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag, acctmoney_dec)
 select '000000000000000393', '0000001', '0000039301', '000000000393', '0000392', '0000392', '0000101', '阿莫西林胶囊', '粒', 0.5, 240, 100, 0, 1, '0000001',
-       timestamp '2020-06-02 10:00:00', 1, 1, '0000392', 120.00, timestamp '2020-06-02 10:00:00', 1, 0
+       timestamp '2020-06-02 10:00:00', 1, 1, '0000392', 120.00, timestamp '2020-06-02 10:00:00', 1, 0, 0
  where not exists (select 1 from t_opr_bih_patientcharge where pchargeid_chr = '000000000000000393' and hjalririaid_chr = '0000001');
 
 -- 珠海医保 (200) interface dictionaries read by 医保业务信息查询 1923 / 医疗费用疑点申诉 1924 / 医保信息通知 1927
@@ -3106,9 +3106,9 @@ update t_opr_bih_register set paytypeid_chr = '0001' where registerid_chr = '000
 insert into t_aid_inschargeitem (copayid_chr, itemid_chr, hjalririaid_chr, precent_dec) values ('0001', '0000105', '0000001', 100), ('0001', '0000106', '0000001', 100) on conflict do nothing;
 insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, patientid_chr, registerid_chr, clacarea_chr, createarea_chr, chargeitemid_chr, chargeitemname_chr,
     unit_vchr, unitprice_dec, amount_dec, discount_dec, ismepay_int, createtype_int, creator_chr, create_dat, status_int, pstatus_int, curareaid_chr,
-    totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag)
+    totalmoney_dec, chargeactive_dat, inhosflag_int, discountflag, acctmoney_dec)
 select v.id, '0000001', '0000000351', '000000000351', '0000102', '0000102', v.item, v.name, '瓶', v.price, v.amount, 100, 0, 1, '0000001',
-       v.dat, 1, 1, '0000102', v.price * v.amount, v.dat, 1, 0
+       v.dat, 1, 1, '0000102', v.price * v.amount, v.dat, 1, 0, 0
   from (values ('000000000000000351', '0000105', '氯化钠注射液', 3.5, 2, timestamp '2020-01-02 10:00:00'),
                ('000000000000000352', '0000106', '维生素B1注射液', 0.8, 3, timestamp '2020-01-03 10:00:00')) v(id, item, name, price, amount, dat)
  where not exists (select 1 from t_opr_bih_patientcharge p where p.pchargeid_chr = v.id and p.hjalririaid_chr = '0000001');
