@@ -67,7 +67,7 @@ namespace jalmeDor.Ipd.Charge.Gui
             {
                 foreach (DataRow dr in m_dtbPrePay.Rows)
                 {
-                    if (dr["status_int"].ToString() == "1" && dr["isclear_int"].ToString() != "1") m_decPrePay += Convert.ToDecimal(dr["money_dec"]);
+                    if (clsCtl_PrePay.s_strPrePayState(dr) == "有效") m_decPrePay += Convert.ToDecimal(dr["money_dec"]);
                 }
             }
             return "";
@@ -120,12 +120,13 @@ namespace jalmeDor.Ipd.Charge.Gui
                 decimal decSum = Math.Round(Convert.ToDecimal(dr["unitprice_dec"]) * Convert.ToDecimal(dr["amount_dec"]), 2);
                 decimal decRowSb = Math.Round(decSum * Convert.ToDecimal(dr["precent_dec"]) / 100, 2);
                 string strCat = dr["clacarea_chr"] + "|" + dr["calccateid_chr"];
+                string strInvCat = dr["invcateid_chr"].ToString();
                 if (!dicChargeCat.ContainsKey(strCat)) dicChargeCat[strCat] = new clsBihChargeCat_VO { DeptID = dr["clacarea_chr"].ToString(), ItemCatID = dr["calccateid_chr"].ToString() };
-                if (!dicInvoCat.ContainsKey(dr["invcateid_chr"].ToString())) dicInvoCat[dr["invcateid_chr"].ToString()] = new clsBihInvoiceCat_VO { InvoiceNo = p_objCharge.BillNO, ItemCatID = dr["invcateid_chr"].ToString() };
+                if (!dicInvoCat.ContainsKey(strInvCat)) dicInvoCat[strInvCat] = new clsBihInvoiceCat_VO { InvoiceNo = p_objCharge.BillNO, ItemCatID = strInvCat };
                 dicChargeCat[strCat].TotalSum += decSum;
                 dicChargeCat[strCat].AcctSum += decSum - decRowSb;
-                dicInvoCat[dr["invcateid_chr"].ToString()].TotalSum += decSum;
-                dicInvoCat[dr["invcateid_chr"].ToString()].AcctSum += decSum - decRowSb;
+                dicInvoCat[strInvCat].TotalSum += decSum;
+                dicInvoCat[strInvCat].AcctSum += decSum - decRowSb;
                 decTotal += decSum;
                 decSb += decRowSb;
             }
@@ -139,7 +140,7 @@ namespace jalmeDor.Ipd.Charge.Gui
             {
                 foreach (DataRow dr in m_dtbPrePay.Rows)
                 {
-                    if (dr["status_int"].ToString() == "1" && dr["isclear_int"].ToString() != "1") arrPrePayID.Add(dr["prepayid_chr"].ToString());
+                    if (clsCtl_PrePay.s_strPrePayState(dr) == "有效") arrPrePayID.Add(dr["prepayid_chr"].ToString());
                 }
             }
             string strPrePayID;
