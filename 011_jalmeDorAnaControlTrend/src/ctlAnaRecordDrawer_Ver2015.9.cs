@@ -97,8 +97,8 @@ namespace jalmeDor.Ana.Control.Trend
 
             Pen penValueLine = new Pen(Color.Red);
 
-            // Any exception in the drawing stops the rest of the page and is not passed on.
-            // Whatever was drawn before it stays.
+            // Any exception in the drawing stops the rest of the page and is passed on to the
+            // caller. Whatever was drawn before it stays.
             try
             {
                 int idxOfParam = 0;
@@ -1579,6 +1579,7 @@ namespace jalmeDor.Ana.Control.Trend
             }
             catch
             {
+                throw;
             }
         }
     }

@@ -167,7 +167,17 @@ namespace jalmeDor.Ana.Print.Tool
             {
                 //使用新的参数
                 clsRecordPrintParam oblPrintParam = new clsRecordPrintParam(intPrintHoursPerPage, intInterval, fltWidthPerInterval);
-                this.m_ctlAnaRecord.m_mthToPaint(oblPrintParam, e.Graphics, location, m_intCurPageIndex, this.m_intContentAreaHeight);
+                try
+                {
+                    this.m_ctlAnaRecord.m_mthToPaint(oblPrintParam, e.Graphics, location, m_intCurPageIndex, this.m_intContentAreaHeight);
+                }
+                catch
+                {
+                    // A page that fails to draw ends the pass, so the next preview or print
+                    // starts again at page 1.
+                    m_intCurPageIndex = -1;
+                    throw;
+                }
             }
             // The one-based page number is drawn at a fixed spot, 750,8.
             e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
