@@ -255,7 +255,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 		private void m_txtChromaJM_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// The checkboxes choose the slot: neither checked edits slot 0, Mix1 slot 1, Mix2 slot
-			// 2. Clearing the box removes that slot's concentration; a slot not yet reached is
+			// 2. Clearing the box removes that slot's concentration, or sets it to 0 while a
+			// later slot exists, so later slots keep their places; a slot not yet reached is
 			// left unchanged.
 			string strInput = m_txtChromaJM.Text.Trim();
 			
@@ -270,7 +271,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 					}
 					else
 					{
-						m_arlDrugChromaJMInfo.RemoveAt(0);
+						if (m_arlDrugChromaJMInfo.Count==1) m_arlDrugChromaJMInfo.RemoveAt(0);
+						else m_arlDrugChromaJMInfo[0] = 0f;
 						m_mthSetDrugString();
 						return;
 					}
@@ -284,7 +286,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 					}
 					else if (m_arlDrugChromaJMInfo.Count>1)
 					{
-						m_arlDrugChromaJMInfo.RemoveAt(1);
+						if (m_arlDrugChromaJMInfo.Count==2) m_arlDrugChromaJMInfo.RemoveAt(1);
+						else m_arlDrugChromaJMInfo[1] = 0f;
 						m_mthSetDrugString();
 						return;
 					}
@@ -440,7 +443,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 			string strDrugString = "";
 			if (m_arlDrugInfo.Count==0) 
 			{
-                strDrugString = m_strGetDrugChromaJM(0) + ((jalmeDor.Ana.ValueObject.clsAnaDrugDesc)m_arlDrugInfo[0]).strDrugName + m_strGetDrugDose(0);
+                return;
 			}
 			else
 			{
@@ -524,12 +527,11 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
 			// A route typed by hand that differs from the selected item is first added as a new
 			// route, so the ID read next belongs to the typed text.
-			if(m_cboGiveDrugRoute.SelectedItem != null)
-			{
-                if (((jalmeDor.Ana.ValueObject.clsPublicIDAndName)m_cboGiveDrugRoute.SelectedItem).m_strName != m_cboGiveDrugRoute.Text.Trim())
-					m_cboGiveDrugRoute_evtAddItem(m_cboGiveDrugRoute, EventArgs.Empty);
-			}
-            strGiveDrugRouteID = ((jalmeDor.Ana.ValueObject.clsPublicIDAndName)m_cboGiveDrugRoute.SelectedItem).m_strID;
+			// A typed route with nothing selected is added the same way.
+			if (m_cboGiveDrugRoute.SelectedItem == null
+				|| ((jalmeDor.Ana.ValueObject.clsPublicIDAndName)m_cboGiveDrugRoute.SelectedItem).m_strName != m_cboGiveDrugRoute.Text.Trim())
+				m_cboGiveDrugRoute_evtAddItem(m_cboGiveDrugRoute, EventArgs.Empty);
+            strGiveDrugRouteID = m_cboGiveDrugRoute.SelectedItem == null ? "" : ((jalmeDor.Ana.ValueObject.clsPublicIDAndName)m_cboGiveDrugRoute.SelectedItem).m_strID;
 			strGiveDrugRoute = m_cboGiveDrugRoute.Text;
 			if (m_gpbQTY.Visible==true)
 			{
@@ -916,7 +918,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 			else
 			{
 				// 2005．12．27
-				if ((m_gpbJMY.Visible==true) && m_chkMix1.Checked==false && m_chkMix2.Checked==false)
+				if ((m_gpbJMY.Visible==false) || (m_chkMix1.Checked==false && m_chkMix2.Checked==false))
 				{
 					m_arlDrugInfo.Clear();
 					m_arlDrugChromaJMInfo.Clear();
@@ -1304,7 +1306,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 						else
 						{
 							m_lstfltDose.RemoveAt(0);
-							m_lstfltDose.Add(fltInput);
+							m_lstfltDose.Insert(0,fltInput);
 							m_mthSetDrugString();
 							return;
 						}
@@ -1320,7 +1322,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 						else if (m_lstfltDose.Count>1)
 						{
 							m_lstfltDose.RemoveAt(1);
-							m_lstfltDose.Add(fltInput);
+							m_lstfltDose.Insert(1,fltInput);
 							m_mthSetDrugString();
 							return;
 						}
