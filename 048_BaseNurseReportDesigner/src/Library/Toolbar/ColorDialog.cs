@@ -306,9 +306,9 @@ namespace Base.Nurse.Report.Designer.Library.Toolbar
 		{
 			xPos -= _currentPoint.X;
 			yPos -= _currentPoint.Y;
-			// Rows 130 to 135 fall in both button ranges. The first test wins, so those rows count
-			// as transparency.
-			if (xPos >= 4 && xPos <= localWidth - 12 && yPos >= 108 && yPos <= 135)
+			// The transparency button covers rows 108 to 129 and the other-colour button starts
+			// at row 130, matching where they are drawn.
+			if (xPos >= 4 && xPos <= localWidth - 12 && yPos >= 108 && yPos <= 129)
 				SelectIndex = -1;
 			else if (xPos >= 4 && xPos <= localWidth - 12 && yPos >= 130 && yPos <= 157)
 				SelectIndex = -2;
@@ -336,7 +336,7 @@ namespace Base.Nurse.Report.Designer.Library.Toolbar
 		{
 			xPos -= _currentPoint.X;
 			yPos -= _currentPoint.Y;
-			if (xPos >= 4 && xPos <= localWidth - 12 && yPos >= 108 && yPos <= 135)
+			if (xPos >= 4 && xPos <= localWidth - 12 && yPos >= 108 && yPos <= 129)
 			{
 				this.SelectColor = Color.Transparent;
 				return ClickResult.OK;
