@@ -263,8 +263,8 @@ namespace jalmeDor.CommunityModule
 
        /// <summary>
        /// Saves in a fixed order: queued deletes, then added rows, then modified rows. It stops at
-       /// the first failure. Steps already done are not undone here, and the table keeps its
-       /// pending changes for a retry.
+       /// the first failure. Steps already done are not undone here, and rows not yet saved keep
+       /// their pending changes for a retry.
        /// </summary>
        internal void m_mthSave()
        {
@@ -327,6 +327,10 @@ namespace jalmeDor.CommunityModule
                                objAddedRow["seqid_int"] = lngSeqIdArr[intIndex++];
                            }
                        }
+                   }
+                   foreach (DataRow objInsertedRow in m_dtSchemeItem.Select("", "", DataViewRowState.Added))
+                   {
+                       objInsertedRow.AcceptChanges();
                    }
                }
                adtb = m_dtSchemeItem.GetChanges(DataRowState.Modified);
