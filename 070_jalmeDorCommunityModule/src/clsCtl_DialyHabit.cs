@@ -38,8 +38,8 @@ namespace jalmeDor.CommunityModule
             {
                 return;
             }
-            // index counts every child control, not only check boxes. Character i of the value
-            // belongs to the i-th control in Controls order. Example: with three check boxes and
+            // index counts only check boxes, not other child controls. Character i of the value
+            // belongs to the i-th check box in Controls order. Example: with three check boxes and
             // value "101", the first and third are checked and the second is cleared.
             int index = 0;
             CheckBox objCheckBox;
@@ -57,8 +57,8 @@ namespace jalmeDor.CommunityModule
                     {
                         objCheckBox.Checked = false;
                     }
+                    index++;
                 }
-                index++;
                 // Stops once the value is used up, so controls past its length keep their current
                 // state.
                 if (index > p_strValue.Length - 1)
