@@ -119,18 +119,15 @@ namespace jalmeDor.CommunityModule
         {
             clsUnLayOutVaccinate_VO[] lstRe = null;
             // A result above zero counts as success. If the call succeeds but returns no rows,
-            // m_lstRecord and the list view keep whatever they held before.
+            // m_lstRecord and the list view are emptied.
             if (m_objDomain.m_lngGetUnLayOutVaccinateRecords(p_lngMainSeqID,out lstRe) > 0)
             {
-                if (lstRe!=null && lstRe.Length>0)
-                {
-                    if (m_lstRecord == null) m_lstRecord = new List<clsUnLayOutVaccinate_VO>();
-                    // Cleared first so that reloading replaces the rows instead of appending to
-                    // them.
-                    m_lstRecord.Clear();
-                    m_lstRecord.AddRange(lstRe);
-                    m_mthShowToListView(m_lstRecord, m_objView.m_lsvUnLayOutVaccinate);
-                }
+                if (m_lstRecord == null) m_lstRecord = new List<clsUnLayOutVaccinate_VO>();
+                // Cleared first so that reloading replaces the rows instead of appending to
+                // them.
+                m_lstRecord.Clear();
+                if (lstRe != null) m_lstRecord.AddRange(lstRe);
+                m_mthShowToListView(m_lstRecord, m_objView.m_lsvUnLayOutVaccinate);
             }
             else
             {
