@@ -53,15 +53,15 @@ namespace jalmeDor.Cp.Dict.Gui
 
         /// <summary>
         /// Searches by the field picked in m_cboFind, passing its index and the trimmed query text.
-        /// Empty results and filtering behave as in m_FillListView.
+        /// Filtering behaves as in m_FillListView; an empty result clears the list.
         /// </summary>
         public void m_GetListView()
         {
             DataTable table = null;
             this.m_objManage.m_lngGetApplyInvoice(this.m_objViewer.m_cboFind.SelectedIndex, this.m_objViewer.m_txtQuery.Text.Trim(), out table);
+            this.m_objViewer.m_lsvGroup.Items.Clear();
             if ((table != null) && (table.Rows.Count != 0))
             {
-                this.m_objViewer.m_lsvGroup.Items.Clear();
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
                     DataRow row = table.Rows[i];
