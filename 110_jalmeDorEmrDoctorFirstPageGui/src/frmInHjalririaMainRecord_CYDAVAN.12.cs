@@ -33,9 +33,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         Control n_objSelectedControl = n_frmCommonUsePanel.m_objSelectedControl;
         clsEmrEmployeeBase_VO tag = n_objSelectedControl.Tag as clsEmrEmployeeBase_VO;
 
-        // A current row index past the table's row count means the grid's new-entry row, so a
+        // A current row index at or past the table's row count means the grid's new-entry row, so a
         // fresh DataRow is built and appended instead of editing an existing one.
-        if (this.dtgOperation.CurrentRowIndex > this.m_dtbOperationDetail.Rows.Count)
+        if (this.dtgOperation.CurrentRowIndex >= this.m_dtbOperationDetail.Rows.Count)
         {//新建操作行
           DataRow row = m_dtbOperationDetail.NewRow();
           DataGridCell cell = this.dtgOperation.CurrentCell;
@@ -173,6 +173,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
       catch (Exception objEx)
       {
         string strMsg = objEx.Message;
+        MessageBox.Show(strMsg, "病案首页", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       this.Cursor = System.Windows.Forms.Cursors.Default;
       this.m_blnIsCommit = false;
