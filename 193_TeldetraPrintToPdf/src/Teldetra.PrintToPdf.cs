@@ -54,6 +54,16 @@ namespace Teldetra.PrintToPdf
         private static double m_dblTextWidth_big = 0;
         private static double m_dblTextHeight_big = 0;
 
+        private static double m_dblTextBoxHeight(string p_strText, double p_dblWidth)
+        {
+            double dblLines = 0;
+            foreach (var strLine in p_strText.Split('\n'))
+            {
+                dblLines += Math.Max(1, Math.Ceiling(strLine.Length * m_dblTextWidth / p_dblWidth));
+            }
+            return dblLines * m_dblTextHeight;
+        }
+
         /// <summary>
         /// Must run before printing. p_strCWD must contain msyh.ttf and PacsEmpty.pdf, and
         /// p_obj2Print must be a clsImageReportPrintValue. The fonts and template go into static
@@ -310,14 +320,13 @@ namespace Teldetra.PrintToPdf
                 dblStrIndexY += 8;
 
                 // Every line of the text is indented by four spaces. The box height is estimated
-                // as characters × one CJK character width ÷ box width, rounded up, × line height.
-                // On a 595 wide page the box is 455 wide, so 100 characters at width 11 give
-                // ceil(1100 / 455) = 3 lines.
+                // for each text line as characters × one CJK character width ÷ box width, rounded
+                // up (at least one), summed over the lines, × line height.
+                // On a 595 wide page the box is 455 wide, so one line of 100 characters at width
+                // 11 gives ceil(1100 / 455) = 3 lines.
                 strPatientName = "    " + m_objPacsPrtVO.m_strExamineDesc.Trim().Replace("\n", "\n    ");
-                dblStrX = strPatientName.Length * m_dblTextWidth;
                 var dblWidth = ((double)uA4Width - intLeftWidth * 2 - 60);
-                var intLineNumber = Math.Ceiling(dblStrX / dblWidth);
-                var intHeight2 = intLineNumber * m_dblTextHeight;
+                var intHeight2 = m_dblTextBoxHeight(strPatientName, dblWidth);
 
                 var textArea = new XRect(intLeftWidth + 30, dblStrIndexY, dblWidth, intHeight2);
                 var format = new XStringFormat();
@@ -332,10 +341,8 @@ namespace Teldetra.PrintToPdf
                 dblStrIndexY += 8;
 
                 strPatientName = "    " + m_objPacsPrtVO.m_strExaminePrompt.Trim().Replace("\n", "\n    ");
-                dblStrX = strPatientName.Length * m_dblTextWidth;
                 dblWidth = ((double)uA4Width - intLeftWidth * 2 - 60);
-                intLineNumber = Math.Ceiling(dblStrX / dblWidth);
-                intHeight2 = intLineNumber * m_dblTextHeight;
+                intHeight2 = m_dblTextBoxHeight(strPatientName, dblWidth);
 
                 textArea = new XRect(intLeftWidth + 30, dblStrIndexY, dblWidth, intHeight2);
                 format = new XStringFormat();
