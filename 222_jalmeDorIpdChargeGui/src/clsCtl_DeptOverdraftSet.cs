@@ -48,10 +48,14 @@ namespace jalmeDor.Ipd.Charge.Gui
             // chosen before saving.
             this.m_objViewer.m_lblDept.Tag = str;
             DataTable dtbDeptPayTypeOverDraftSet = null;
-            // On a zero or negative result the grid keeps the rows it already had.
+            // On a zero or negative result the grid is emptied, so no other department's rows remain.
             if (this.objSvc.m_lngGetDeptPayTypeOverDraftSet(str, ref dtbDeptPayTypeOverDraftSet) > 0L)
             {
                 this.m_objViewer.m_dgvTypeSet.DataSource = dtbDeptPayTypeOverDraftSet;
+            }
+            else
+            {
+                this.m_objViewer.m_dgvTypeSet.DataSource = null;
             }
         }
 
