@@ -325,25 +325,13 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
             else
             {
-                // Without a prompt this branch calls the void methods, not the delete methods, and
-                // passes the LIS/PACS lists the same way as voiding.
+                // Without a prompt this branch calls the same delete methods, with no confirmation
+                // dialog for child orders.
                 if (!IsHaveSonOrder(BihOrder.m_strOrderID))
                 {
-                    List<String> arrLisOrder = new List<String>();
-                    List<String> arrPacsOrder = new List<String>();
-                    if (BihOrder.m_strOrderDicCateID == m_frmInput.m_objSpecateVo.m_strORDERCATEID_LIS_CHR && m_frmInput.blnLisInterFace)
-                    {
-                        arrLisOrder.Add(BihOrder.m_strOrderID);
-                    }
-                    else if (!string.IsNullOrEmpty(BihOrder.m_strPARTID_VCHR) && m_frmInput.blnPacsInterFace)
-                    {
-                        arrPacsOrder.Add(BihOrder.m_strOrderID);
-                    }
                     clsDcl_CommitOrder objDcl_CommitOrder = new clsDcl_CommitOrder();
-                    lngRes = objDcl_CommitOrder.m_lngDclBlankOutOrder(
-                        new string[] { BihOrder.m_strOrderID },
-                        m_frmInput.LoginInfo.m_strEmpID, m_frmInput.LoginInfo.m_strEmpName, null,
-                        arrLisOrder, arrPacsOrder, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
+                    lngRes = objDcl_CommitOrder.m_lngDclDeleteOrder(
+                        new string[] { BihOrder.m_strOrderID });
                     objDcl_CommitOrder.Dispose();
                     objDcl_CommitOrder = null;
                 }
@@ -352,7 +340,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     try
                     {
                         clsDcl_InputOrder objInputOrder = new clsDcl_InputOrder();
-                        lngRes = objInputOrder.m_lngDclBlankOutOrder(BihOrder.m_strOrderID, true, m_frmInput.LoginInfo.m_strEmpID, m_frmInput.LoginInfo.m_strEmpName, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
+                        lngRes = objInputOrder.m_lngDclDeleteOrder(BihOrder.m_strOrderID, true);
                         objInputOrder.Dispose();
                         objInputOrder = null;
                     }
