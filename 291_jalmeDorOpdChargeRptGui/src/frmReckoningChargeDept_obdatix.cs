@@ -157,16 +157,17 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui {
 
 			//取群组数据
 			DataTable dt = null;
-			// A failed call is only logged. dt stays null and the report below is cleared to no
-			// rows.
+			// l stays -1 when the call throws. The service logs its own errors and then returns 0
+			// (1 on success), so any result of 0 or less is a failure.
 			Inf_clsOPCharge_SupportedSvc objService = null;
+			long l = -1;
 			try {
 				objService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsOPCharge_SupportedSvc>();
 				if (m_strRptType == "1") {
-					objService.m_lngGetReckoningChargeDeptByEmp_obdatix(strStart, strEnd, m_decYhksxfScale, out dt);
+					l = objService.m_lngGetReckoningChargeDeptByEmp_obdatix(strStart, strEnd, m_decYhksxfScale, out dt);
 				}
 				else {
-					objService.m_lngGetReckoningChargeDept_obdatix(strStart, strEnd, m_decYhksxfScale, out dt);
+					l = objService.m_lngGetReckoningChargeDept_obdatix(strStart, strEnd, m_decYhksxfScale, out dt);
 				}
 			}
 			catch (Exception objEx) {
@@ -177,6 +178,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui {
 				if (objService != null) {
 					objService = null;
 				}
+			}
+
+			if (l <= 0) {
+				jalmeDor.Pub.Utility.clsMessageBox.Show("数据查询失败，请重试。");
+				return;
 			}
 
 			//显示
