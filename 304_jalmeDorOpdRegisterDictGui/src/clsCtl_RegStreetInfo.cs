@@ -61,7 +61,8 @@ namespace jalmeDor.Opd.Register.Dict.Gui
                 long lngRes = 0;
                 string strID = "";
                 clsRegStreetInfo_VO objValue = new clsRegStreetInfo_VO();
-                // New and edited entries are both sent with INT_USE and a fresh creation time.
+                // New and edited entries are both sent with a fresh creation time. New entries are
+                // sent with INT_USE; an edited entry keeps the status shown in its row.
                 objValue.m_intStatus = INT_USE;
                 objValue.m_dtmCreate = new clsGetCurrentTime().m_dtmDateTimeNow();
                 objValue.m_strPosition = m_objViewer.m_txtName.Text.Trim();
@@ -143,6 +144,7 @@ namespace jalmeDor.Opd.Register.Dict.Gui
                         }
                     }
                     objValue.m_strStreetID = m_objViewer.m_txtName.Tag.ToString();
+                    objValue.m_intStatus = Convert.ToInt32(m_objViewer.m_lvwShow.SelectedItems[0].SubItems[4].Text);
                     lngRes = m_objDomain.m_lngDoUpdStreetInfoByID(objValue);
                     if (lngRes > 0)
                     {
