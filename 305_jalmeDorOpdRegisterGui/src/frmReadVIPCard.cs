@@ -190,9 +190,15 @@ namespace jalmeDor.Opd.Register.Gui
                     {
                         HealthCard.idtype = dtblPatient.Rows[0]["idtype"].ToString().Trim();
                     }
-                    // An empty or DBNull birth date becomes "", and Convert.ToDateTime then
-                    // throws; nothing here catches it.
-                    HealthCard.birthday = System.Convert.ToDateTime(dtblPatient.Rows[0]["birth_dat"].ToString()).Date;
+                    // An empty or DBNull birth date becomes "", which cannot be read as a date, so
+                    // it stops here before any card service call.
+                    DateTime dtBirth;
+                    if (!DateTime.TryParse(dtblPatient.Rows[0]["birth_dat"].ToString(), out dtBirth))
+                    {
+                        MessageBox.Show("健康卡病人出生日期不能为空，请到病人资料登记界面补充完整病人资料");
+                        return;
+                    }
+                    HealthCard.birthday = dtBirth.Date;
                     HealthCard.phone = System.Convert.ToString(dtblPatient.Rows[0]["homephone_vchr"]);
                     HealthCard.mphone = System.Convert.ToString(dtblPatient.Rows[0]["mobile_chr"]);
                     HealthCard.address = System.Convert.ToString(dtblPatient.Rows[0]["homeaddress_vchr"]);
