@@ -972,19 +972,21 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             if (m_viewBox.Cells.Count == 0) return;
             CellWindow m_fullWindWidth = m_viewBox.Cells[intCurImg];
 
-            /*是否更改了伪彩色*/
+            /*是否还原了伪彩色或窗宽窗位*/
             bool blnIsChange = false;
             if (m_fullWindWidth.blnBugnosOperator)
             {
                 /*还原原始图像伪彩色*/
                 m_viewBox.ViewBox.BogusColor(intCurImg, 0);
                 m_fullWindWidth.blnBugnosOperator = false;
+                blnIsChange = true;
             }
             // A stored width of 0 means no window was saved, and the window is left as it is.
             if (m_fullWindWidth.fltWidth != 0)
             {
                 /*还原原始窗宽窗位*/
                 m_viewBox.ViewBox.Window((uint)intCurImg, m_fullWindWidth.fltWidth, m_fullWindWidth.fltCenter);
+                blnIsChange = true;
             }
             if (blnIsChange)
             {
@@ -1654,11 +1656,12 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             m_viewBox.blnMagnifier = !m_viewBox.blnMagnifier;
             // The flag flips first, so Enable receives the new state. The size is X*2/ratio in
             // integer division: X 100, Y 80 and ratio 2 give 100 by 80, and ratio 3 gives 66 by
-            // 53. A ratio of 0 throws DivideByZeroException.
+            // 53. With a ratio of 0 the size is left as it is.
             m_viewBox.axViewBox.EnablePartialScale(m_viewBox.blnMagnifier);
             /*缩放比例*/
-            m_viewBox.axViewBox.SetPartialScaleSize(m_viewBox.m_intMagnifierX * 2 / m_viewBox.m_intMagnifierRatio,
-                m_viewBox.m_intMagnifierY * 2 / m_viewBox.m_intMagnifierRatio, (float)m_viewBox.m_intMagnifierRatio);
+            if (m_viewBox.m_intMagnifierRatio != 0)
+                m_viewBox.axViewBox.SetPartialScaleSize(m_viewBox.m_intMagnifierX * 2 / m_viewBox.m_intMagnifierRatio,
+                    m_viewBox.m_intMagnifierY * 2 / m_viewBox.m_intMagnifierRatio, (float)m_viewBox.m_intMagnifierRatio);
             ApplyHighQuality();
             // Only the active cell is redrawn.
             m_viewBox.axViewBox.CellRefresh(m_viewBox.Current.m_activeCellIndex);
@@ -1686,8 +1689,8 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 {
                     // Fields are parsed and stored one at a time. If a later text fails to parse,
                     // the earlier values stay changed and SetPartialScaleSize is skipped. Nothing
-                    // here rejects 0 or negative numbers, and MagnifierOperator divides by the
-                    // ratio.
+                    // here rejects 0 or negative numbers; MagnifierOperator leaves the size as it
+                    // is for a ratio of 0.
                     viewBox.m_intMagnifierRatio = Convert.ToInt32(p_frmSetting.m_txtRatio.Text);
                     viewBox.m_intMagnifierX = Convert.ToInt32(p_frmSetting.m_txtX.Text);
                     viewBox.m_intMagnifierY = Convert.ToInt32(p_frmSetting.m_txtY.Text);
