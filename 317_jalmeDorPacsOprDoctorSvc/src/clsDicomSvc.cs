@@ -415,8 +415,9 @@ where t.studyuid = ?";
                 return -1;
             }
 
-            // The order is: find the series' study, create the default study if it is absent,
-            // repoint the series, then register the patient. All writes share one COM+
+            // The order is: find the series' study, create the default study if it is absent (an
+            // existing one must be this patient's, see m_lngTakeDefaultStudy), repoint the
+            // series, then register the patient. All writes share one COM+
             // transaction. An exception is logged, and SetAbort undoes every step.
             long lngRes = 0;
             //查询序列原始所对应的检查单
@@ -508,6 +509,14 @@ values(?,?,?,?,?,?,?)";
                         lngRes = objHRPSvc.lngExecuteParameterSQL(InsertStudies, ref lngRowsAffected, InsertPamames);
                     }
                 }
+                else if (dtSourStu != null)
+                {
+                    //默认检查单已存在，须归本病人
+                    if (m_lngTakeDefaultStudy(objHRPSvc, strStudiesUID + ".UserAdd", p_strCheakNO) < 0)
+                    {
+                        return -1;
+                    }
+                }
 
                 //更新序列检查单
                 string updateSql = @"update series t
@@ -585,7 +594,8 @@ where t.seriesuid = ?";
             // The order is: image, then its series, then that series' study; after that the
             // default study, the default series under it, the image move, and finally patient
             // registration. Both defaults are found by their ".UserAdd" suffix and reused when
-            // present.
+            // present (the study only when it is this patient's or empty, see
+            // m_lngTakeDefaultStudy).
             long lngRes = 0;
             //查询图像原始所对应的序列
             clsHRPTableService objHRPSvc = new clsHRPTableService();
@@ -683,6 +693,14 @@ values(?,?,?,?,?,?,?)";
 
                         long lngRowsAffected = 0;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(InsertStudies, ref lngRowsAffected, InsertPamames);
+                    }
+                }
+                else if (dtSourStu != null)
+                {
+                    //默认检查单已存在，须归本病人
+                    if (m_lngTakeDefaultStudy(objHRPSvc, strStudiesUID + ".UserAdd", p_strCheakNO) < 0)
+                    {
+                        return -1;
                     }
                 }
 
@@ -792,6 +810,55 @@ and t.status = 1
             return lngRes;
         }
 
+
+        /// <summary>
+        /// An existing default study (source study UID + ".UserAdd") is shared by every series and
+        /// image moved out of that source study. It takes a move for p_strCheakNO when it is that
+        /// patient's already, or when no series is left under it (it is then given to that
+        /// patient). Otherwise -1: repointing it would carry the series and images moved there
+        /// before to the new patient, and filing into it would put this one under the old patient.
+        /// </summary>
+        private long m_lngTakeDefaultStudy(clsHRPTableService p_objHRPSvc, string p_strDefaultStudyUID, string p_strCheakNO)
+        {
+            string seleStuPatient = @"select t.patientid from studies t
+where t.studyuid = ?";
+            IDataParameter[] stuParams = null;
+            p_objHRPSvc.CreateDatabaseParameter(1, ref stuParams);
+            stuParams[0].Value = p_strDefaultStudyUID;
+            System.Data.DataTable dtStu = null;
+            p_objHRPSvc.lngGetDataTableWithParameters(seleStuPatient, ref dtStu, stuParams);
+            if (dtStu == null || dtStu.Rows.Count < 1)
+            {
+                return -1;
+            }
+            if (dtStu.Rows[0]["patientid"].ToString().Trim() == p_strCheakNO.Trim())
+            {
+                return 1;
+            }
+
+            string seleStuSeries = @"select t.seriesuid from series t
+where t.studyuid = ?";
+            IDataParameter[] seriesParams = null;
+            p_objHRPSvc.CreateDatabaseParameter(1, ref seriesParams);
+            seriesParams[0].Value = p_strDefaultStudyUID;
+            System.Data.DataTable dtSeries = null;
+            p_objHRPSvc.lngGetDataTableWithParameters(seleStuSeries, ref dtSeries, seriesParams);
+            if (dtSeries == null || dtSeries.Rows.Count > 0)
+            {
+                return -1;
+            }
+
+            //默认检查单已空，改归本病人
+            string updateStuSql = @"update studies t
+set t.patientid = ?
+where t.studyuid = ?";
+            IDataParameter[] updateStuParams = null;
+            p_objHRPSvc.CreateDatabaseParameter(2, ref updateStuParams);
+            updateStuParams[0].Value = p_strCheakNO; //病人ID
+            updateStuParams[1].Value = p_strDefaultStudyUID; //检查单ID
+            long lngRowsAffected = 0;
+            return p_objHRPSvc.lngExecuteParameterSQL(updateStuSql, ref lngRowsAffected, updateStuParams);
+        }
 
         #region 院区重载 (Inf_clsDicomSvc)
         // The screens hand the hospital area's ID last; this tier serves one hospital, so each hands on to the method above.
