@@ -79,7 +79,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                         }
                     }
                     else
-                        lstLabel.Add(i);
+                        lstLabel.Insert(0, i);
                 }
 
                 if (p_blnNeedReprint)
@@ -108,7 +108,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 {
                     if (m_intCurrentIndex == -1)
                     {
-                        m_intCurrentIndex = p_ctlContainer.Controls.Count - 1;
+                        m_intCurrentIndex = lstLabel.Count - 1;
                         blnFistPrint = false;
                     }
 
@@ -134,7 +134,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                 (p_ctlContainer.Controls[lstLabel[i]] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage);
                             else
                             {
-                                (p_ctlContainer.Controls[lstLabel[i]] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage, Top, out lTop, p_ctlContainer.Controls[lstLabel[i + 1]]);
+                                // On a resumed page the first control's predecessor is not in
+                                // lstLabel (it holds only indices up to the resumed one), so the
+                                // container's next control stands in, as in the overload below.
+                                int intPrev = i + 1 < lstLabel.Count ? lstLabel[i + 1] : Math.Min(lstLabel[i] + 1, p_ctlContainer.Controls.Count - 1);
+                                (p_ctlContainer.Controls[lstLabel[i]] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage, Top, out lTop, p_ctlContainer.Controls[intPrev]);
                                 // Chains the vertical layout: each control starts where the
                                 // control at index i + 1, drawn just before it, ended.
                                 Top = lTop;
@@ -142,7 +146,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
                             if (p_blnNeedTurnPage)
                             {
                                 // Leaving without decrementing keeps m_intCurrentIndex on the
-                                // control that did not fit.
+                                // control that did not fit, stored as its container index.
+                                m_intCurrentIndex = lstLabel[i];
                                 break;
                             }
                             else
@@ -211,6 +216,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                     m_intCurrentIndex = p_ctlContainer.Controls.Count - 1;
                     blnFistPrint = false;
                 }
+                int intStartIndex = m_intCurrentIndex;
                 for (int i = m_intCurrentIndex; i >= 0; i--)
                 {
                     if (p_ctlContainer.Controls[i] is ctlSourceGrid)
@@ -230,6 +236,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                         }
                     }
                 }
+                m_intCurrentIndex = intStartIndex;
 
                 if (p_blnNeedReprint)
                 {
@@ -263,6 +270,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
 
                     for (int i = m_intCurrentIndex; i >= 0; i--)
                     {
+                        if (p_ctlContainer.Controls[i] is ctlSourceGrid)
+                        {
+                            m_intCurrentIndex--;
+                            continue;
+                        }
                         if (p_ctlContainer.Controls[i] is ctlLabel)
                         {
                             (p_ctlContainer.Controls[i] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage);
@@ -283,7 +295,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                 (p_ctlContainer.Controls[i] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage);
                             else
                             {
-                                (p_ctlContainer.Controls[i] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage, Top, out lTop, p_ctlContainer.Controls[i + 1]);
+                                (p_ctlContainer.Controls[i] as infPublicFuntion).Draw(e, ref p_blnNeedTurnPage, Top, out lTop, p_ctlContainer.Controls[Math.Min(i + 1, p_ctlContainer.Controls.Count - 1)]);
                                 Top = lTop;
                             }
                             if (p_blnNeedTurnPage)
