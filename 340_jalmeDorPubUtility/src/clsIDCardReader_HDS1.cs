@@ -32,7 +32,7 @@ namespace jalmeDor.Pub.Utility
             string strMsg=string.Empty;//临时字符串
             List<string> reslist = new List<string>();
 
-            StringBuilder strOut = new StringBuilder();//构件个临时容器
+            StringBuilder strOut = new StringBuilder(1024 * 1024);//构件个临时容器
 
             try
             {
