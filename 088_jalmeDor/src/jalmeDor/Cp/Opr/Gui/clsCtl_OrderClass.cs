@@ -197,15 +197,14 @@ namespace jalmeDor.Cp.Opr.Gui
         public void m_mthBoldListView(ValueObject.clsCpOrderClass_VO[] objResultArr)
         {
             //填充ListView
+            // Cleared first, so a search with no match leaves no rows of the previous fill.
+            m_objViewer.m_lsvGroup.Items.Clear();
             if (objResultArr == null || objResultArr.Length == 0)
             {
-                // On a null or empty result the list is not cleared, so the rows from the previous
-                // fill stay on screen.
                 MessageBox.Show("没有查找到任何项目，请重新选择查询", "提示");
                 return;
             }
 
-            m_objViewer.m_lsvGroup.Items.Clear();
             for (int i = 0; i < objResultArr.Length; i++)
             {
                 ValueObject.clsCpOrderClass_VO objInfo = objResultArr[i];
