@@ -29,6 +29,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
           {
               m_viewBox.ViewBox.BogusColor(index,0);
               cellProperties.blnBugnosOperator = false;
+              blnRefresh = true;
 
           }
           // The stored window width and center are restored only when the stored width is nonzero.
@@ -38,6 +39,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                   (uint)index,
                   cellProperties.fltWidth,
                   cellProperties.fltCenter);
+              blnRefresh = true;
 
           }
 
