@@ -7,7 +7,7 @@ namespace Pub.Utility.IDCardReader64 {
     public class clsIDCardReader_HDS1 {
         #region
         [DllImport(@"SSCardDriver_HG.dll", EntryPoint = "iReadSFZ")]
-        public static extern int iReadSFZ(StringBuilder bmpfile, string cardinfo, StringBuilder error);
+        public static extern int iReadSFZ(StringBuilder bmpfile, StringBuilder cardinfo, StringBuilder error);
         #endregion
         public List<String> ReadIDCard(out string p_strMsg) {
             jalmeDor.Pub.Utility.clsMessageBox.Show("开始读卡");
@@ -17,7 +17,7 @@ namespace Pub.Utility.IDCardReader64 {
 
             try {
                 StringBuilder cardInfo = new StringBuilder(1024);
-                string errorInfo = string.Empty;
+                StringBuilder errorInfo = new StringBuilder(1024);
                 StringBuilder outputpath = new StringBuilder(1024);
                 int iReadSFZOut = iReadSFZ(cardInfo, errorInfo, outputpath);
                 jalmeDor.Pub.Utility.clsMessageBox.Show("long=" + iReadSFZOut.ToString() + ",out:" + errorInfo.ToString() + "," + outputpath.ToString());
