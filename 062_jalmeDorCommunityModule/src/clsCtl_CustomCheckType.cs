@@ -538,6 +538,10 @@ namespace jalmeDor.CommunityModule
                         }
                     }
                     m_dtDefaultItemAll.Merge(dtChanges, true);
+                    foreach (DataRow objInsertedRow in m_dtDefaultItem.Select("", "", DataViewRowState.Added))
+                    {
+                        objInsertedRow.AcceptChanges();
+                    }
                 }
                 //修改 修改打印顺序 修改检查类型名称
                 dtChanges = m_dtDefaultItem.GetChanges(DataRowState.Modified);
