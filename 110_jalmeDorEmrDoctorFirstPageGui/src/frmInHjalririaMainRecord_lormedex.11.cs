@@ -426,9 +426,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 clsEmrEmployeeBase_VO objEmpBase = objControl.Tag as clsEmrEmployeeBase_VO;
 
-                // Only a row index past the table's row count builds a new row. That row gets the
+                // Only a row index at or past the table's row count builds a new row. That row gets the
                 // control's text, while an existing row gets the rank-and-name text.
-                if (dtgOperation.CurrentRowIndex > m_dtbOperationDetail.Rows.Count)
+                if (dtgOperation.CurrentRowIndex >= m_dtbOperationDetail.Rows.Count)
                 {
                     DataRow dr = this.m_dtbOperationDetail.NewRow();
                     DataGridCell dgc = dtgOperation.CurrentCell;
@@ -573,6 +573,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             catch (Exception ex)
             {
                 string strScr = ex.Message;
+                MessageBox.Show(strScr, "病案首页", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
