@@ -510,6 +510,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             catch (Exception ex)
             {
                 string strMsg = ex.Message;
+                MessageBox.Show(strMsg, "病案首页", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
