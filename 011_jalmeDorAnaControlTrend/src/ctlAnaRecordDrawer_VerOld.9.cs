@@ -94,7 +94,7 @@ namespace jalmeDor.Ana.Control.Trend
             Pen penDiagnoseDisplayPen = new Pen(Color.Red);
             Pen penDiagnoseColumn = new Pen(Color.Red);
 
-            // Any exception thrown inside this block is swallowed by the empty catch. The page is
+            // Any exception thrown inside this block is passed on to the caller. The page is
             // left partly drawn and m_intCurrentPageHeight is not updated.
             try
             {
@@ -647,7 +647,7 @@ namespace jalmeDor.Ana.Control.Trend
 
                 intEventTop = intTop;
                 // Integer division. A zero m_intEachContinueDrugHeight throws
-                // DivideByZeroException, which the outer catch absorbs.
+                // DivideByZeroException, which is passed on to the caller.
                 for (int i = 0; i < m_IntAllContinueDrugsHeight / m_intEachContinueDrugHeight; i++)
                 {
                     intEventTop += m_intEachContinueDrugHeight;
@@ -1692,7 +1692,10 @@ namespace jalmeDor.Ana.Control.Trend
                 this.m_intCurrentPageHeight = Convert.ToInt32(intBottom - ptOrigin.Y);//把记录画图的实际高度赋给页面
                 #endregion
             }
-            catch { }
+            catch
+            {
+                throw;
+            }
         }
 
         #endregion

@@ -388,7 +388,17 @@ namespace jalmeDor.Ana.Print.Tool
 
                 clsRecordPrintParam objParam = new clsRecordPrintParam(intPrintHourPerPage, intPrintTime, fltWidthPerGrid);
 
-                m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
+                try
+                {
+                    m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
+                }
+                catch
+                {
+                    // A page that fails to draw ends the pass, so the next preview or print
+                    // starts again at page 1.
+                    m_intCurPageIndex = -1;
+                    throw;
+                }
 
                 //分页更新
                 e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
@@ -455,7 +465,17 @@ namespace jalmeDor.Ana.Print.Tool
 
                 clsRecordPrintParam objParam = new clsRecordPrintParam(intPrintHourPerPage, intPrintTime, fltWidthPerGrid);
 
-                m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
+                try
+                {
+                    m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
+                }
+                catch
+                {
+                    // A page that fails to draw ends the pass, so the next preview or print
+                    // starts again at page 1.
+                    m_intCurPageIndex = -1;
+                    throw;
+                }
 
                 //分页更新
                 e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
@@ -518,7 +538,17 @@ namespace jalmeDor.Ana.Print.Tool
 
                 clsRecordPrintParam objParam = new clsRecordPrintParam(intPrintHourPerPage, intPrintTime, fltWidthPerGrid);
 
-                m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
+                try
+                {
+                    m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
+                }
+                catch
+                {
+                    // A page that fails to draw ends the pass, so the next preview or print
+                    // starts again at page 1.
+                    m_intCurPageIndex = -1;
+                    throw;
+                }
 
                 //分页更新
                 e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
