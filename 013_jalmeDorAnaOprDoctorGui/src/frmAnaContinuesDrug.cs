@@ -796,8 +796,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         }
                         else
                         {
-                            // RemoveAt moves any later concentrations down one index.
-                            m_arlDrugChromaJMInfo.RemoveAt(0);
+                            // Kept as 0 while a later slot exists, so later slots keep their index.
+                            if (m_arlDrugChromaJMInfo.Count == 1) m_arlDrugChromaJMInfo.RemoveAt(0);
+                            else m_arlDrugChromaJMInfo[0] = 0f;
                             m_mthSetDrugString();
                         }
                     }
@@ -809,7 +810,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         }
                         else if (m_arlDrugChromaJMInfo.Count > 1)
                         {
-                            m_arlDrugChromaJMInfo.RemoveAt(1);
+                            if (m_arlDrugChromaJMInfo.Count == 2) m_arlDrugChromaJMInfo.RemoveAt(1);
+                            else m_arlDrugChromaJMInfo[1] = 0f;
                             m_mthSetDrugString();
                         }
                     }
@@ -1296,7 +1298,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         }
                         else
                         {
-                            m_lstfltDose.RemoveAt(0);
+                            if (m_lstfltDose.Count == 1) m_lstfltDose.RemoveAt(0);
+                            else m_lstfltDose[0] = 0f;
                             m_mthSetDrugString(); 
                         }
                     }
@@ -1308,7 +1311,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         }
                         else if (m_lstfltDose.Count > 1)
                         {
-                            m_lstfltDose.RemoveAt(1);
+                            if (m_lstfltDose.Count == 2) m_lstfltDose.RemoveAt(1);
+                            else m_lstfltDose[1] = 0f;
                             m_mthSetDrugString(); 
                         }
                     }
