@@ -202,7 +202,14 @@ namespace jalmeDor.Opd.Register.Gui
                 {
                     string strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                     string strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                    string strBirthday = Convert.ToDateTime(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString()).ToString("yyyy-MM-dd");
+                    DateTime dtBirth;
+                    if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                    {
+                        MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        this.Cursor = Cursors.Default;
+                        return;
+                    }
+                    string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                     if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                     {
                         // A row with no social security card can be linked. A row already holding
@@ -281,10 +288,17 @@ namespace jalmeDor.Opd.Register.Gui
                     strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                     strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                     strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                    strBirthday = Convert.ToDateTime(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString()).ToString("yyyy-MM-dd");
                     // This is stored before the name check. The grid click handler uses it to keep
                     // Link disabled once this card already has a treatment card.
                     m_objSSCarderVO.strPatientCardID = strPatientCardID;
+                    DateTime dtBirth;
+                    if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                    {
+                        MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        this.Cursor = Cursors.Default;
+                        return;
+                    }
+                    strBirthday = dtBirth.ToString("yyyy-MM-dd");
                     if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                     {
                         if (string.IsNullOrEmpty(strSSCardID))
@@ -345,7 +359,14 @@ namespace jalmeDor.Opd.Register.Gui
                             strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                             strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                             strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                            strBirthday = Convert.ToDateTime(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString()).ToString("yyyy-MM-dd");
+                            DateTime dtBirth;
+                            if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                            {
+                                MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                this.Cursor = Cursors.Default;
+                                return;
+                            }
+                            strBirthday = dtBirth.ToString("yyyy-MM-dd");
                             if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                             {
                                 if (string.IsNullOrEmpty(strSSCardID))
@@ -423,7 +444,14 @@ namespace jalmeDor.Opd.Register.Gui
                 }
 
                 string strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                string strBirthday = Convert.ToDateTime(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString()).ToString("yyyy-MM-dd");
+                DateTime dtBirth;
+                if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                {
+                    MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.Cursor = Cursors.Default;
+                    return;
+                }
+                string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                 // If the name or birthday does not match, nothing is linked and no message is
                 // shown.
                 if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
@@ -602,7 +630,13 @@ namespace jalmeDor.Opd.Register.Gui
                 String strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                 String strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                 String strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                string strBirthday = Convert.ToDateTime(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString()).ToString("yyyy-MM-dd");
+                DateTime dtBirth;
+                if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                {
+                    MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                 if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                 {
                     // Register is always disabled once a matching patient row is clicked.
@@ -672,7 +706,14 @@ namespace jalmeDor.Opd.Register.Gui
 
                 String strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                 String strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                string strBirthday = Convert.ToDateTime(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString()).ToString("yyyy-MM-dd");
+                DateTime dtBirth;
+                if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                {
+                    MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.Cursor = Cursors.Default;
+                    return;
+                }
+                string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                 if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                 {
                     // A row already linked to this card returns its treatment card ID at once. An
