@@ -342,14 +342,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else
             {
-                // The first pass still advances the print context, m_intYPos and m_bolIfFirst
-                // before the clear wipes its drawing, so the second call continues from where the
-                // first stopped rather than redrawing the same lines.
-                if (m_blnIsDummy)
+                // The first pass advances the print context, m_intYPos and m_bolIfFirst, so on the
+                // first page the reset after the clear rewinds them and the second call redraws
+                // the same lines.
+                if (m_blnIsDummy && m_bolIfFirst)
                 {
                      m_mthPrintPageSub(e);
                      
                      e.Graphics.Clear(Color.White);
+                     m_mthResetWhenEndPrint();
                 }
                 
                 m_mthPrintPageSub(e);

@@ -360,10 +360,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else
             {
-                if (m_blnIsDummy)
+                if (m_blnIsDummy && m_bolIfFirst)
                 {
                     this.m_mthPrintPageSub(e);
                     e.Graphics.Clear(Color.White);
+                    this.m_mthResetWhenEndPrint();
                 }
                 this.m_mthPrintPageSub(e);
 

@@ -371,10 +371,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 return;
             }
 
-            if (m_blnIsDummy)
+            if (m_blnIsDummy && m_bolIfFirst)
             {
                 m_mthPrintPageSub(l_e);
                 l_e.Graphics.Clear(System.Drawing.Color.White);
+                m_mthResetWhenEndPrint();
             }
 
             //已经规定好了一页只打印一种病程指导菜单的对应的病程,所以这里不需要对数组分组

@@ -652,13 +652,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 return;
             }
 
-            if (m_blnIsDummy)//在预览前会执行一次dummy打印,用于计算总页数,不可删除
+            if (m_blnIsDummy && m_bolIfFirst)//在预览前会执行一次dummy打印,用于计算总页数,不可删除
             {//草稿打印
                 m_mthPrintPageSub(p_objPrintPageArg);
-                // The dummy pass draws one page and then wipes it to white. The second call
-                // continues from wherever the print context stopped, so the lines drawn in the
-                // dummy pass are used up and never reach the output.
+                // The dummy pass draws the first page and then wipes it to white. The reset
+                // rewinds the print context, so the second call draws the same lines again.
                 p_objPrintPageArg.Graphics.Clear(Color.White);
+                m_mthResetWhenEndPrint();
             }
             m_mthPrintPageSub(p_objPrintPageArg);
         }

@@ -433,12 +433,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 this.m_mthPrintPageSub(args);
                 return;
             }
-            // Clear only wipes the drawing surface. The print context and m_intYPos keep whatever
-            // the first pass consumed, so the next pass starts from that state.
-            if (m_blnIsDummy)
+            // Clear only wipes the drawing surface, so on the first page the reset rewinds what
+            // the first pass consumed and the next pass draws the same lines again.
+            if (m_blnIsDummy && m_bolIfFirst)
             {
                 this.m_mthPrintPageSub(args);
                 args.Graphics.Clear(Color.White);
+                this.m_mthResetWhenEndPrint();
             }
             this.m_mthPrintPageSub(args);
         }

@@ -609,10 +609,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else
             {
-                if (this.m_blnIsDummy)
+                if (this.m_blnIsDummy && m_bolIfFirst)
                 {
                     this.m_mthPrintPageSub(p_objPrintArg2);
                     p_objPrintArg2.Graphics.Clear(Color.White);
+                    this.m_mthResetWhenEndPrint();
                 }
                 this.m_mthPrintPageSub(p_objPrintArg2);
             }

@@ -371,10 +371,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             // In dummy mode one pass is rendered and then cleared to white before the pass below
             // draws onto the page.
-            if (m_blnIsDummy)
+            if (m_blnIsDummy && m_bolIfFirst)
             {
                 m_mthPrintPageSub(p_printPageArg);
                 p_printPageArg.Graphics.Clear(Color.White);
+                m_mthResetWhenEndPrint();
             }
 
             m_mthPrintPageSub(p_printPageArg);

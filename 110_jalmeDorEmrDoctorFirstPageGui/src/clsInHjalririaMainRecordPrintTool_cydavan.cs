@@ -368,14 +368,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 m_mthPrintPageSub(e);
             else
             {
-                // A dummy document is drawn once and the surface is cleared to white before the
-                // normal draw. The first pass still advances m_intYPos and the print context, so
-                // the second pass starts from there.
-                if (m_blnIsDummy)
+                // A dummy document's first page is drawn once and the surface is cleared to white
+                // before the normal draw. The reset then rewinds m_intYPos and the print context,
+                // so the second pass draws the same lines again.
+                if (m_blnIsDummy && m_bolIfFirst)
                 {
                     //打印和预览都可调用该函数
                     m_mthPrintPageSub(e);
                     e.Graphics.Clear(Color.White);
+                    m_mthResetWhenEndPrint();
                 }
                 //打印函数，用于打印过程中或打印前的页面准备
                 m_mthPrintPageSub(e);

@@ -327,13 +327,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else
             {
-                // The page is drawn once, wiped to white and drawn again, so only the second pass
-                // shows. Both passes share m_intYPos and the print context, so the second pass
-                // starts from the state the first one left.
-                if (m_blnIsDummy)
+                // The first page is drawn once, wiped to white and drawn again, so only the second
+                // pass shows. The reset between them rewinds m_intYPos and the print context, so
+                // the second pass draws the same lines.
+                if (m_blnIsDummy && m_bolIfFirst)
                 {
                     m_mthPrintPageSub(objPrintPageArg);
                     objPrintPageArg.Graphics.Clear(Color.White);
+                    m_mthResetWhenEndPrint();
                 }
                 m_mthPrintPageSub(objPrintPageArg);
             }

@@ -621,10 +621,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 // In this mode the page is drawn, wiped to white, and drawn again, so only the
                 // output of the second m_mthPrintPageSub call stays on the page.
-                if (m_blnIsDummy)
+                if (m_blnIsDummy && m_bolIfFirst)
                 {
                     m_mthPrintPageSub(objPrintPageEventArgs);
                     objPrintPageEventArgs.Graphics.Clear(System.Drawing.Color.White);
+                    m_mthResetWhenEndPrint();
                 }
                 m_mthPrintPageSub(objPrintPageEventArgs);
             }

@@ -680,14 +680,17 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 else
                 {
-                    // A dummy print lays the page out once, wipes it with Clear(White) and lays it
-                    // out again. Only the second pass stays on the page, but both passes advance
-                    // the shared print context and m_intYPos.
-                    if (m_blnIsDummy)
+                    // A dummy print lays the first page out once, wipes it with Clear(White),
+                    // resets the shared print context and m_intYPos, and lays it out again. Only
+                    // the second pass stays on the page.
+                    if (m_blnIsDummy && m_bolIfFirst)
                     {
                         m_mthPrintPageSubQO(e);
 
                         e.Graphics.Clear(Color.White);
+                        m_objPrintContext.m_mthReset();
+                        m_intYPos = 41;
+                        m_bolIfFirst = true;
                     }
                     m_mthPrintPageSubQO(e);
                 }
@@ -701,12 +704,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 else
                 {
-                    if (m_blnIsDummy)
+                    if (m_blnIsDummy && m_bolIfFirst)
                     {
                         
                         m_mthPrintPageSub(e);
 
                         e.Graphics.Clear(Color.White);
+                        m_objPrintContext.m_mthReset();
+                        m_intYPos = 41;
+                        m_bolIfFirst = true;
                     }
 
                     

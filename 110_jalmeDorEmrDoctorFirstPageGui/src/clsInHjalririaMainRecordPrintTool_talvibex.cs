@@ -356,10 +356,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 m_mthPrintPageSub(objPrintArg);
                 return;
             }
-            else if (m_blnIsDummy)
+            else if (m_blnIsDummy && m_bolIfFirst)
             {
                 m_mthPrintPageSub(objPrintArg);
                 objPrintArg.Graphics.Clear(Color.White);
+                m_mthResetWhenEndPrint();
             }
             m_mthPrintPageSub(objPrintArg);
         }

@@ -358,13 +358,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else
             {
-                // In dummy mode the page is rendered once and wiped to white before the visible
-                // pass. Both passes call m_mthPrintPageSub, so both advance the print context and
-                // m_intYPos.
-                if (m_blnIsDummy)  //如果是虚拟打印
+                // In dummy mode the first page is rendered once and wiped to white before the
+                // visible pass. The reset then rewinds the print context and m_intYPos that the
+                // first pass advanced.
+                if (m_blnIsDummy && m_bolIfFirst)  //如果是虚拟打印
                 {
                     m_mthPrintPageSub(e);
                     e.Graphics.Clear(Color.White);
+                    m_mthResetWhenEndPrint();
                 }
 
                 m_mthPrintPageSub(e);

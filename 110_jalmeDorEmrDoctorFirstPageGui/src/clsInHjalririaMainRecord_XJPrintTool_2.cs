@@ -368,10 +368,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             // In dummy mode the first pass is drawn and then wiped to white, so only what the
             // following call draws stays on the page.
-            if (m_blnIsDummy)
+            if (m_blnIsDummy && m_bolIfFirst)
             {
                 m_mthPrintPageSub(e);
                 e.Graphics.Clear(Color.White);
+                m_mthResetWhenEndPrint();
             }
 
             m_mthPrintPageSub(e);

@@ -312,10 +312,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else
             {
-                if (m_blnIsDummy)
+                if (m_blnIsDummy && m_bolIfFirst)
                 {
                     m_mthPrintPageSub(objPrintArg);
                     objPrintArg.Graphics.Clear(Color.White);
+                    m_mthResetWhenEndPrint();
                    
                 }
                 m_mthPrintPageSub(objPrintArg);
