@@ -537,6 +537,50 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void RetypedDoseAndConcentrationOfASavedMixedAnaestheticKeepEachComponentsValues()
+        {
+            s_mthLoginAsAdmin();
+            // 单次术中用药 opened on a saved mixture of two drugs: a new dose replaces the first component's in place, and
+            // a cleared then retyped concentration is the first component's, the second keeps its own
+            clsAnaDrugsItemXML objXml = new clsAnaDrugsItemXML();
+            objXml.m_mthSetMainInfo("9999999", "2%A5ml+1%B5ml", "硬外腔上", "", "2020-01-01 10:00:00", "1", 5, "", "ml", "");
+            objXml.m_mthAddDrugInfo("1", "A", 2, "", "ml");
+            objXml.m_mthAddDrugInfo("2", "B", 1, "", "ml");
+            clsGoodsArg objArg = new clsGoodsArg();
+            objArg.m_objAnaSingleDrugInfo = new clsAnaSingleDrugInfo { strDescXML = objXml.m_strGetXML(), m_DtmOperateTime = DateTime.Now };
+            using (frmOperationAnaDrug frm = new frmOperationAnaDrug(null, objArg, null, enmRecordType.NULL))
+            {
+                frm.Show();
+                System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Func<string, System.Windows.Forms.TextBox> objBox = s => (System.Windows.Forms.TextBox)typeof(frmOperationAnaDrug).GetField(s, enmAll).GetValue(frm);
+                objBox("m_txtQuantityJM").Text = "7";
+                Assert.Equal("2%A7ml+1%B7ml", objBox("m_lblDrugName").Text);
+                System.Reflection.MethodInfo mthKeyUp = typeof(frmOperationAnaDrug).GetMethod("m_txtChromaJM_KeyUp", enmAll);
+                objBox("m_txtChromaJM").Text = "";
+                mthKeyUp.Invoke(frm, new object[] { null, null });
+                objBox("m_txtChromaJM").Text = "3";
+                mthKeyUp.Invoke(frm, new object[] { null, null });
+                Assert.Equal("3%A7ml+1%B7ml", objBox("m_lblDrugName").Text);
+            }
+        }
+
+        [Fact]
+        public void DrugDialogTakesARouteTypedWithNoListItemSelected()
+        {
+            s_mthLoginAsAdmin();
+            // 单次术中用药: a route typed by hand selects no list item; saving looks it up (or adds it) instead of failing
+            using (frmOperationAnaDrug frm = new frmOperationAnaDrug())
+            {
+                System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((System.Windows.Forms.ComboBox)typeof(frmOperationAnaDrug).GetField("m_cboGiveDrugRoute", enmAll).GetValue(frm)).Text = "静注";
+                object[] objArgs = { null };
+                typeof(frmOperationAnaDrug).GetMethod("m_mthGetDescXML", enmAll).Invoke(frm, objArgs);
+                Assert.Equal("静注", ((clsAnaDrugsItemXML)objArgs[0]).strRoute);
+                Assert.Equal("04", ((clsAnaDrugsItemXML)objArgs[0]).strRouteID);
+            }
+        }
+
+        [Fact]
         public void PatientIsFoundOnTheRecordSettingPageByCardNumberAndByInPatientNumber()
         {
             s_mthLoginAsAdmin();

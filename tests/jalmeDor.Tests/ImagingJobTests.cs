@@ -1315,5 +1315,19 @@ values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngR
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_pacs_booking_order where order_id_chr = ?", objOrder.m_strORDER_ID_CHR);
             }
         }
+
+        [Fact]
+        public void MagnifierWithARatioOfZeroTogglesWithoutThrowing()
+        {
+            // 影像诊断工作站 › 放大镜设置 takes 0 as the ratio; 放大镜 then toggles the magnifier without dividing by it
+            using (jalmeDor.Pacs.Control.Dicom_Ex.Gui.ctlViewBox ctlView = new jalmeDor.Pacs.Control.Dicom_Ex.Gui.ctlViewBox())
+            {
+                typeof(jalmeDor.Pacs.Control.Dicom_Ex.Gui.ctlViewBox)
+                    .GetField("m_intMagnifierRatio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(ctlView, 0);
+                new jalmeDor.Pacs.Control.Dicom_Ex.Gui.MagnifierOperator(ctlView).Operator();
+                Assert.True(ctlView.blnMagnifier);
+            }
+        }
     }
 }
