@@ -52,7 +52,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 {
                     if (p_ctlContainer.Controls[i] is ctlSourceGrid)
                     {
-                        ctlSourceGrid objTempGrid = (ctlSourceGrid)(p_ctlContainer.Controls[i] as ctlSourceGrid);
+                        ctlSourceGrid objTempGrid = p_ctlContainer.Controls[i] as ctlSourceGrid;
                         // A grid whose PrintRowStart is past m_NextRowToPrint suppresses all
                         // non-grid controls for this page.
                         if(objTempGrid.PrintRowStart>objTempGrid.m_NextRowToPrint)
@@ -221,7 +221,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 {
                     if (p_ctlContainer.Controls[i] is ctlSourceGrid)
                     {
-                        ctlSourceGrid objTempGrid = (ctlSourceGrid)(p_ctlContainer.Controls[i] as ctlSourceGrid);
+                        ctlSourceGrid objTempGrid = p_ctlContainer.Controls[i] as ctlSourceGrid;
                         if (objTempGrid.PrintRowStart > objTempGrid.m_NextRowToPrint)
                             blnPrintLabel = false;
                         objTempGrid.Draw(e, ref p_blnNeedReprint, ref GridName);
