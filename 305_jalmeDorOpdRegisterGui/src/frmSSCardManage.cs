@@ -202,14 +202,12 @@ namespace jalmeDor.Opd.Register.Gui
                 {
                     string strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                     string strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                    DateTime dtBirth;
-                    if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                    string strBirthday;
+                    if (!m_blnGetBirthday(out strBirthday))
                     {
-                        MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Cursor = Cursors.Default;
                         return;
                     }
-                    string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                     if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                     {
                         // A row with no social security card can be linked. A row already holding
@@ -291,14 +289,11 @@ namespace jalmeDor.Opd.Register.Gui
                     // This is stored before the name check. The grid click handler uses it to keep
                     // Link disabled once this card already has a treatment card.
                     m_objSSCarderVO.strPatientCardID = strPatientCardID;
-                    DateTime dtBirth;
-                    if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                    if (!m_blnGetBirthday(out strBirthday))
                     {
-                        MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Cursor = Cursors.Default;
                         return;
                     }
-                    strBirthday = dtBirth.ToString("yyyy-MM-dd");
                     if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                     {
                         if (string.IsNullOrEmpty(strSSCardID))
@@ -359,14 +354,11 @@ namespace jalmeDor.Opd.Register.Gui
                             strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                             strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                             strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                            DateTime dtBirth;
-                            if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                            if (!m_blnGetBirthday(out strBirthday))
                             {
-                                MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 this.Cursor = Cursors.Default;
                                 return;
                             }
-                            strBirthday = dtBirth.ToString("yyyy-MM-dd");
                             if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                             {
                                 if (string.IsNullOrEmpty(strSSCardID))
@@ -444,14 +436,12 @@ namespace jalmeDor.Opd.Register.Gui
                 }
 
                 string strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                DateTime dtBirth;
-                if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                string strBirthday;
+                if (!m_blnGetBirthday(out strBirthday))
                 {
-                    MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                 // If the name or birthday does not match, nothing is linked and no message is
                 // shown.
                 if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
@@ -630,13 +620,11 @@ namespace jalmeDor.Opd.Register.Gui
                 String strSSCardID = dgvPatient.SelectedRows[0].Cells["sscardid_chr"].Value.ToString().Trim();
                 String strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                 String strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                DateTime dtBirth;
-                if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                string strBirthday;
+                if (!m_blnGetBirthday(out strBirthday))
                 {
-                    MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                 if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                 {
                     // Register is always disabled once a matching patient row is clicked.
@@ -706,14 +694,12 @@ namespace jalmeDor.Opd.Register.Gui
 
                 String strPatientCardID = dgvPatient.SelectedRows[0].Cells["patientcardid_chr"].Value.ToString().Trim();
                 String strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
-                DateTime dtBirth;
-                if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+                string strBirthday;
+                if (!m_blnGetBirthday(out strBirthday))
                 {
-                    MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                string strBirthday = dtBirth.ToString("yyyy-MM-dd");
                 if (m_objSSCarderVO.strSSCarderName.Equals(strCardName) && m_objSSCarderVO.strSSCarderBirthday.Equals(strBirthday))
                 {
                     // A row already linked to this card returns its treatment card ID at once. An
@@ -751,6 +737,21 @@ namespace jalmeDor.Opd.Register.Gui
             this.Cursor = Cursors.Default;
         }
         #endregion
+        /// <summary>
+        /// 选中病人的出生日期(yyyy-MM-dd); 空或读不成日期时提示补充病人资料并返回 false
+        /// </summary>
+        private bool m_blnGetBirthday(out string p_strBirthday)
+        {
+            p_strBirthday = null;
+            DateTime dtBirth;
+            if (!DateTime.TryParse(dgvPatient.SelectedRows[0].Cells["birth_dat"].Value.ToString(), out dtBirth))
+            {
+                MessageBox.Show("病人出生日期不能为空，请到病人资料登记界面补充完整病人资料", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
+            p_strBirthday = dtBirth.ToString("yyyy-MM-dd");
+            return true;
+        }
         /// <summary>
         /// 提供外部的查询接口。
         /// 返回结果: > 0、查询记录的条数;
