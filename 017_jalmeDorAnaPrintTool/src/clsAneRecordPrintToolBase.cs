@@ -322,6 +322,24 @@ namespace jalmeDor.Ana.Print.Tool
         }
 
         /// <summary>
+        /// Paints the record's page m_intCurPageIndex at p_ptOrigin. A page that fails to draw ends
+        /// the pass: the next preview or print starts again at page 1, and the error goes on to the
+        /// caller.
+        /// </summary>
+        private void m_mthPaintRecordPage(clsRecordPrintParam p_objParam, Graphics p_objGraphics, Point p_ptOrigin)
+        {
+            try
+            {
+                m_ctlAnaRecord.m_mthToPaint(p_objParam, p_objGraphics, p_ptOrigin, m_intCurPageIndex, m_intContentAreaHeight);
+            }
+            catch
+            {
+                m_intCurPageIndex = -1;
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Minutes per chart column. It is only replaced by a positive value.
         /// </summary>
         internal int m_intPrintInterval = 3;
@@ -388,17 +406,7 @@ namespace jalmeDor.Ana.Print.Tool
 
                 clsRecordPrintParam objParam = new clsRecordPrintParam(intPrintHourPerPage, intPrintTime, fltWidthPerGrid);
 
-                try
-                {
-                    m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
-                }
-                catch
-                {
-                    // A page that fails to draw ends the pass, so the next preview or print
-                    // starts again at page 1.
-                    m_intCurPageIndex = -1;
-                    throw;
-                }
+                m_mthPaintRecordPage(objParam, e.Graphics, m_ptPrintPostion);
 
                 //分页更新
                 e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
@@ -465,17 +473,7 @@ namespace jalmeDor.Ana.Print.Tool
 
                 clsRecordPrintParam objParam = new clsRecordPrintParam(intPrintHourPerPage, intPrintTime, fltWidthPerGrid);
 
-                try
-                {
-                    m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
-                }
-                catch
-                {
-                    // A page that fails to draw ends the pass, so the next preview or print
-                    // starts again at page 1.
-                    m_intCurPageIndex = -1;
-                    throw;
-                }
+                m_mthPaintRecordPage(objParam, e.Graphics, m_ptPrintPostion);
 
                 //分页更新
                 e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
@@ -538,17 +536,7 @@ namespace jalmeDor.Ana.Print.Tool
 
                 clsRecordPrintParam objParam = new clsRecordPrintParam(intPrintHourPerPage, intPrintTime, fltWidthPerGrid);
 
-                try
-                {
-                    m_ctlAnaRecord.m_mthToPaint(objParam, e.Graphics, m_ptPrintPostion, m_intCurPageIndex, m_intContentAreaHeight);
-                }
-                catch
-                {
-                    // A page that fails to draw ends the pass, so the next preview or print
-                    // starts again at page 1.
-                    m_intCurPageIndex = -1;
-                    throw;
-                }
+                m_mthPaintRecordPage(objParam, e.Graphics, m_ptPrintPostion);
 
                 //分页更新
                 e.Graphics.DrawString("第" + Convert.ToString(m_intCurPageIndex + 1) + "页", new Font("宋体", 10), Brushes.Black, 750, 8);
