@@ -363,7 +363,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
         private void m_mthAddListViewItem()
         {
             //添加的操作
-            if (m_trvMaterialList.SelectedNode.Tag == null) { return; }
+            if (m_trvMaterialList.SelectedNode == null || m_trvMaterialList.SelectedNode.Tag == null) { return; }
             clsAnaDrugDesc objSelectedDrug = (clsAnaDrugDesc)m_trvMaterialList.SelectedNode.Tag;
             //遍历右侧医嘱内容列表,若已有该项则不再添加,
             foreach (ListViewItem objItem in this.m_lsvSelectedDrug.Items)
@@ -430,7 +430,8 @@ namespace jalmeDor.Ana.Base.Common.Gui
                 this.m_lviCurrent.SubItems[2].Text = this.m_txtInputQTY.Text.Trim();
                 // Total = per-kg × weight, e.g. 0.5 at 60 kg gives 30. A weight of 0 gives 0 for
                 // every row.
-                this.m_lviCurrent.SubItems[3].Text = Convert.ToString(Convert.ToSingle(m_lviCurrent.SubItems[2].Text) * m_fltWeight);
+                float fltPerKg;
+                this.m_lviCurrent.SubItems[3].Text = float.TryParse(m_lviCurrent.SubItems[2].Text, out fltPerKg) ? Convert.ToString(fltPerKg * m_fltWeight) : "";
                 this.m_txtInputQTY.Visible = false;
                 this.m_txtInputQTY.Text = "";
                 this.m_lsvSelectedDrug.Focus();
@@ -514,7 +515,8 @@ namespace jalmeDor.Ana.Base.Common.Gui
             try
             {
                 this.m_lviCurrent.SubItems[2].Text = this.m_txtInputQTY.Text.Trim();
-                this.m_lviCurrent.SubItems[3].Text = Convert.ToString(Convert.ToSingle(m_lviCurrent.SubItems[2].Text) * m_fltWeight);
+                float fltPerKg;
+                this.m_lviCurrent.SubItems[3].Text = float.TryParse(m_lviCurrent.SubItems[2].Text, out fltPerKg) ? Convert.ToString(fltPerKg * m_fltWeight) : "";
             }
             catch (Exception)
             { }
