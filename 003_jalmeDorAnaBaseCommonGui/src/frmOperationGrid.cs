@@ -766,7 +766,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
         {
             if (m_ctlOperation.CurrentRow.Index < m_ctlOperation.RowCount - 1)
             {
-                m_ctlOperation.Rows[m_ctlOperation.CurrentRow.Index + 1].Selected = true;
+                m_ctlOperation.CurrentCell = m_ctlOperation.Rows[m_ctlOperation.CurrentRow.Index + 1].Cells[m_ctlOperation.CurrentCell.ColumnIndex];
             }
         }
 
@@ -774,7 +774,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
         {
             if (m_ctlOperation.CurrentCell.RowIndex > 0)
             {
-                m_ctlOperation.Rows[m_ctlOperation.CurrentRow.Index - 1].Selected = true;
+                m_ctlOperation.CurrentCell = m_ctlOperation.Rows[m_ctlOperation.CurrentRow.Index - 1].Cells[m_ctlOperation.CurrentCell.ColumnIndex];
             }
         }
 
