@@ -65,11 +65,11 @@ namespace jalmeDor.Ana.Base.CommonInfo
             m_strPatientSex = p_objPatient.m_strSex;
             if (p_objPatient.m_strAddress != null)
             {
-                m_strPatientHomeplace = p_objPatient.m_strAddress;
+                m_strPatienthome_street = p_objPatient.m_strAddress;
             }
             if (p_objPatient.m_strNative != null)
             {
-                m_strPatienthome_street = p_objPatient.m_strNative.Trim();
+                m_strPatientHomeplace = p_objPatient.m_strNative.Trim();
             }
             if (p_objPatient.m_strDeptName != null)
             {
