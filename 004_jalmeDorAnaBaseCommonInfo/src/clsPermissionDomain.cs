@@ -17,8 +17,8 @@ namespace jalmeDor.Ana.Base.CommonInfo
             {
                 foreach (jalmeDor.Base.Global.Data.clsGlobalRoleVO objRole in arrobjRole)
                 {
-                    // Partial match: any role whose name contains p_strPermission grants it.
-                    if (objRole.m_strNAME_VCHR.Contains(p_strPermission))
+                    // Exact match: only a role whose trimmed name equals p_strPermission grants it.
+                    if (objRole.m_strNAME_VCHR.Trim() == p_strPermission)
                     {
                         blnResult = true;
                         break;
