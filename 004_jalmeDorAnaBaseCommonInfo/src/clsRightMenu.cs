@@ -44,7 +44,7 @@ namespace jalmeDor.Ana.Base.CommonInfo
             {               
                 _objForm = value;
                 //更新m_objTemplate
-                if (_frm == null || _frm.Name != _objForm.Name)
+                if (m_objTemplate == null || _frm == null || _frm.Name != _objForm.Name)
                 {
                     if (clsGlobalValueTool.m_OblGlobalHjalriria != null)
                     {
@@ -446,6 +446,7 @@ namespace jalmeDor.Ana.Base.CommonInfo
                 }
                 else
                 {
+                    m_objGlobalPatientInfo = null;
                     MessageBox.Show("请选择患者！");
                     return;
                 }
@@ -789,9 +790,9 @@ namespace jalmeDor.Ana.Base.CommonInfo
             // without a menu, gets m_ppmMenu instead.
             if (p_txtInput.ContextMenuStrip != null && htIfAddMenuItem[p_frmInput] == null)
             {
-                // A ToolStripItem has a single owner, so adding it to this strip takes it out of
-                // the strip that held it before.
-                m_ctlText.ContextMenuStrip.Items.Add(m_mncTemplate);
+                // A ToolStripItem has a single owner, so the form's own menu gets a separate
+                // template item that shares the click handler.
+                m_ctlText.ContextMenuStrip.Items.Add(new ToolStripMenuItem(m_mncTemplate.Text, null, new EventHandler(m_ctmTemplate_Click)));
                 m_ctlText.ContextMenuStrip.Items.Add(m_mncCommonUse);
                 htIfAddMenuItem[p_frmInput] = false;
             }
