@@ -108,8 +108,8 @@ namespace jalmeDor.Ana.Base.CommonInfo
             // x 273 text box.
             if (m_strCaption == "生化检查")
             {
-                m_objTextBox.Left = m_objParent.Left;
-                m_objTextBox.Top = m_objParent.Top + 3;
+                m_objTextBox.Left = 0;
+                m_objTextBox.Top = 3;
                 m_objTextBox.Width = m_objParent.Width - 40;
                 m_objTextBox.Height = m_objParent.Height - 27;
 
