@@ -145,6 +145,8 @@ namespace jalmeDor.Ana.Base.Gui
             if (strContainerType == "jalmeDor.Base.Control.ctlRichTextBox")
             {                
                 this.m_objMenu.m_mthBindMenuStrip(p_ctlControl.FindForm(), p_ctlControl);
+                ((ctlRichTextBox)p_ctlControl).TextChanged -= new EventHandler(ctlRichTextBox_TextChanged);
+                ((ctlRichTextBox)p_ctlControl).TextChanged += new EventHandler(ctlRichTextBox_TextChanged);
                 ((ctlRichTextBox)p_ctlControl).m_StrUserID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
                 ((ctlRichTextBox)p_ctlControl).m_StrUserName = clsGlobalValueTool.m_ObjGlobalEmployee.m_strLASTNAME_VCHR;
                 ((ctlRichTextBox)p_ctlControl).m_ClrOldPartInsertText = Color.Black;
