@@ -285,7 +285,7 @@ namespace jalmeDor.Ana.Base.Gui
 
                 //有记录时，默认打开第一行的记录
                 m_trnRoot.ExpandAll();
-                if (m_blnAutoSelectRecord && m_trvRecordDate.SelectedNode == m_trnRoot && l_lstRecordContent.Count > 0)
+                if (m_blnAutoSelectRecord && (m_trvRecordDate.SelectedNode == null || m_trvRecordDate.SelectedNode == m_trnRoot) && l_lstRecordContent.Count > 0)
                 {
                     this.m_trvRecordDate.SelectedNode = m_trnRoot.Nodes[0];
                 }
@@ -420,6 +420,7 @@ namespace jalmeDor.Ana.Base.Gui
             if (m_trvRecordDate.SelectedNode == null || m_trvRecordDate.Nodes[0].IsSelected || m_objCurrentPatient == null)
             {
                 MessageBox.Show("未选中任何记录！");
+                return -1;
             }
 
             clsRecordContentBase l_objContent = m_objGetContentFromGUI();
