@@ -31,8 +31,8 @@ namespace jalmeDor.Ana.Base.IsolatedStore
             try
             {
                 var blnUpload = clsServiceProxyFactory.Create<Inf_clsStoreService>();
-                blnUpload.m_lngRecover(content, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                if (blnUpload.m_lngEndCollection(content.m_objRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == 1)
+                if (blnUpload.m_lngRecover(content, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == 1
+                    && blnUpload.m_lngEndCollection(content.m_objRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == 1)
                 {
                     blnIsUploadSucceed = true;
                 }
