@@ -41,7 +41,18 @@ namespace jalmeDor.Ana.Base.IsolatedStore
             {
                 new clsLogText().LogError(ex);
                 System.Threading.Thread.Sleep(5000);
-                Store(objContent);
+                try
+                {
+                    using (var st = new FileStream(strFileName, FileMode.Create))
+                    {
+                        var f = new BinaryFormatter();
+                        f.Serialize(st, objContent);
+                    }
+                }
+                catch (Exception exRetry)
+                {
+                    new clsLogText().LogError(exRetry);
+                }
             }
         }
 
