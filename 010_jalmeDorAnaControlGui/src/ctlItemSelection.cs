@@ -104,9 +104,10 @@ namespace jalmeDor.Ana.Control.Gui
                 foreach (DataRow objRow in m_dtbSource.Rows)
                 {
                     ListViewItem lstItem = m_lsvResult.Items.Add("");
-                    // The item key always comes from the first setting's column, even when that
-                    // column is hidden. m_mthSelectItem(string) looks items up by this key.
-                    lstItem.Name = objRow[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                    // The item key comes from the first setting's column, even when that column is
+                    // hidden, or from the first table column when there are no settings.
+                    // m_mthSelectItem(string) looks items up by this key.
+                    lstItem.Name = (m_objColumnsSettings.Length > 0 ? objRow[m_objColumnsSettings[0].m_strColumnId] : objRow[0]).ToString().Trim();
 
                     int intIndex = 0;
                     for (int intIndexValue = 0; intIndexValue < m_objColumnsSettings.Length; intIndexValue++)
@@ -198,13 +199,13 @@ namespace jalmeDor.Ana.Control.Gui
             DataRow[] objFilteRows = m_dtbSource.Select(sbFilter.ToString(), sbOrder.ToString());
 
             // 过滤出满足条件的数据记录
+            m_lsvResult.Items.Clear();
             if (objFilteRows.Length != 0)
             {
-                m_lsvResult.Items.Clear();
                 foreach (DataRow drw in objFilteRows)
                 {
                     ListViewItem objItem = m_lsvResult.Items.Add("");
-                    objItem.Name = drw[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                    objItem.Name = (m_objColumnsSettings.Length > 0 ? drw[m_objColumnsSettings[0].m_strColumnId] : drw[0]).ToString().Trim();
 
                     int i = 0;
                     for (int j = 0; j < m_objColumnsSettings.Length; j++)

@@ -142,10 +142,11 @@ namespace jalmeDor.Base.Control
                             break;
                         }
                         ListViewItem item = m_lsvResult.Items.Add("");
-                        // The item key always comes from the first settings entry, shown or not.
+                        // The item key comes from the first settings entry, shown or not, or from the first
+                        // table column when there are no settings.
                         // Find in m_mthSelectItem(string) and the ID fallback in m_strItemTextID
                         // rely on it.
-                        item.Name = row[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                        item.Name = (m_objColumnsSettings.Length > 0 ? row[m_objColumnsSettings[0].m_strColumnId] : row[0]).ToString().Trim();
                         int d = 0;
                         for (int i = 0; i < m_objColumnsSettings.Length; i++)
                         {
@@ -284,7 +285,7 @@ namespace jalmeDor.Base.Control
                                     break;
                                 }
                                 ListViewItem item = m_lsvResult.Items.Add("");
-                                item.Name = row[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                                item.Name = (m_objColumnsSettings.Length > 0 ? row[m_objColumnsSettings[0].m_strColumnId] : row[0]).ToString().Trim();
                                 int d = 0;
                                 for (int i = 0; i < m_objColumnsSettings.Length; i++)
                                 {
