@@ -82,6 +82,7 @@ namespace jalmeDor.Ana.Control.Gui
         {
             this.Clear();
             this.Tag = null;
+            m_ObjValueObject = null;
         }
 
         protected void m_mthLoadListData(string p_strInput)
@@ -193,7 +194,8 @@ namespace jalmeDor.Ana.Control.Gui
         }
 
         /// <summary>
-        /// Null until a patient has been chosen, or after m_mthQueryInfo resets the selection.
+        /// Null until a patient has been chosen, or after m_mthQueryInfo or m_mthClear resets the
+        /// selection.
         /// </summary>
         public clsPatient_VO m_dtrPatient
         {
