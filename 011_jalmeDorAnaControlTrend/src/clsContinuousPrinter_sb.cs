@@ -439,26 +439,27 @@ namespace jalmeDor.Ana.Control.Trend
                 else if (i == intDrugAddSize - 1 && blnNext)
                 {
                     //这里要检查该点是否超出本页范围，如果本页范围则修改为本页范围
-                    if (this.m_objDetail.m_DtmLastOperate > dtEndTime)
+                    DateTime dtmLastOperate = this.m_objDetail.m_DtmLastOperate;
+                    if (dtmLastOperate > dtEndTime)
                     {
-                        // The clamped time is written to m_objDetail, so later drugs and pages see
-                        // it.
-                        this.m_objDetail.m_DtmLastOperate = dtEndTime;
+                        // The clamped time is kept local, so later drugs and pages see the
+                        // original value.
+                        dtmLastOperate = dtEndTime;
                     }
-                    if (this.m_objDetail.m_DtmLastOperate < dtStartTime)
+                    if (dtmLastOperate < dtStartTime)
                     {
                         // At this slot iDal equals the record count, and blnNext requires at least
                         // one record, so this picks the last record on the page.
                         if ((iDal - 1) >= 0 && (iDal - 1) < p_objInfoArr.Length)
                         {
-                            this.m_objDetail.m_DtmLastOperate = (DateTime)p_objInfoArr[iDal - 1].m_DtmOperateTime;
+                            dtmLastOperate = (DateTime)p_objInfoArr[iDal - 1].m_DtmOperateTime;
                         }
                         else
                         {
-                            this.m_objDetail.m_DtmLastOperate = dtStartTime;
+                            dtmLastOperate = dtStartTime;
                         }
                     }
-                    System.TimeSpan tsInterval = this.m_objDetail.m_DtmLastOperate -
+                    System.TimeSpan tsInterval = dtmLastOperate -
                         System.DateTime.Parse(this.m_objDetail.m_DtmStart.ToString("yyyy-MM-dd HH:mm"));
                     int iInTheMinute = (int)tsInterval.TotalMinutes;
                     fltX = ptOrigin.X + ptOffset.X + this.m_objGrid.m_intDescWidth + fltGridSizePerMinute *
