@@ -129,11 +129,10 @@ namespace jalmeDor.Ana.Control.Trend
             for (int i = 0; i < m_lstEvent.Count; i++)
             {
                 clsAnaEventInfo objEventInfo = m_lstEvent[i];
-                // Scanning stops at the first event flagged "2", so events after it in the list
-                // are not drawn.
+                // Events flagged "2" are skipped here, and the scan goes on to the rest of the list.
                 if (objEventInfo.m_strEventFlag == "2")
                 {
-                    break;
+                    continue;
                 }
                 if (this.InTimeArea(objEventInfo, dtStart, dtEnd))
                 {
