@@ -122,7 +122,7 @@ namespace jalmeDor.Ana.Control.Trend
                     float fltY = m_intDescriptionHeight + intRowIndex * fltDescHeight;
                     if (iLen <= 1)
                     {
-                        fltX = m_intLeftDescWidth + intColumnIndex * fltDescWidth;
+                        fltX = m_intLeftDescWidth + fltFieldLengh + intColumnIndex * fltDescWidth;
                         if (intColumnIndex == m_intColumnNumber - 1)
                         {
                             intRowIndex++;
