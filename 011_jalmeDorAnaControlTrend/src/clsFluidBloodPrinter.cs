@@ -351,7 +351,7 @@ namespace jalmeDor.Ana.Control.Trend
                     TimeSpan ts1 = dtStartTime - DateTime.Parse(m_objDetail.m_DtmStart.ToString("yyyy-MM-dd HH:mm"));
                     int intMinutes1 = (int)ts1.TotalMinutes;
                     fltX = ptOrigin.X + ptOffset.X + m_objGrid.m_intDescWidth + fltGridSizePerMinute * (intMinutes1 + m_IntSpaceBetweenStartHour);
-                    fltY = m_IntY + intCurrentYHeight + m_objGrid.m_intEachContinueDrugHeight / 2;
+                    fltY = m_IntY + intCurrentYHeight + m_objGrid.m_intEachSupplyLiquidHeight / 2;
                     objPointArr[j] = new clsSupplyLiquidPaint(fltX, fltY);
                     objPointArr[j].m_IntPointFlag = -2;
                     j++;
