@@ -322,7 +322,7 @@ namespace jalmeDor.Ana.Control.Trend
                     int intMinutes = (int)tmpTimeSpan.TotalMinutes;
 
                     fltX = (float)(ptOrigin.X + ptOffset.X) + m_objGrid.m_intDescWidth + fltGridSizePerMinute * (intMinutes + m_IntSpaceBetweenStartHour);
-                    fltY = m_IntY + intCurrentDrugsHeight + m_objGrid.m_intEachContinueDrugHeight / 2;
+                    fltY = m_IntY + intCurrentDrugsHeight + m_objGrid.m_intEachSupplyLiquidHeight / 2;
 
                     objRetTmp[j] = new clsSupplyLiquidPaint(fltX, fltY);
 
