@@ -168,8 +168,8 @@ namespace jalmeDor.Ana.Control.Trend
         private void m_mthPrintBorder(Pen penControlBorder, Graphics g)
         {
             g.DrawLine(penControlBorder,
-                m_objGrid.ptOrigin.X, m_objGrid.ptOrigin.Y,
-                m_objGrid.ptOrigin.X + m_objGrid.IntWidth, m_objGrid.ptOrigin.Y); //画顶部横线          
+                m_objGrid.ptOrigin.X, m_IntY,
+                m_objGrid.ptOrigin.X + m_objGrid.IntWidth, m_IntY); //画顶部横线          
 
             g.DrawLine(penControlBorder,
                 (float)m_objGrid.ptOrigin.X, m_IntY + m_objGrid.FltCellHeight * m_objGrid.m_IntGridRowsCount,
