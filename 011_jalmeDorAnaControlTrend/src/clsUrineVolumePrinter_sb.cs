@@ -57,7 +57,7 @@ namespace jalmeDor.Ana.Control.Trend
                 if (this.InTimeArea(urine.m_dtmOperateDate, dtmBegin, dtmEnd) == false) continue;
                 // Despite its name, y holds the horizontal position, which already includes the
                 // origin and the description width.
-                y = m_IntX + m_objGrid.FltCellWidth / m_objPrintParam.IntInterval * urine.m_IntMinutes;
+                y = m_IntX + m_objGrid.ptOffset.X + m_objGrid.FltCellWidth / m_objPrintParam.IntInterval * urine.m_IntMinutes;
                 urine.m_ptPostion = new PointF(y, m_IntY);
                 // Plain ToString prints the decimal as stored, so zero and fractions appear,
                 // unlike the "##" format in the other urine printer.
