@@ -36,10 +36,12 @@ namespace jalmeDor.Ana.Control.Trend
             // the SpO2 strip. For example, 22 + 20 + 10 * 10 + 30 gives 172.
             m_rectExtendMonitorTitle.Y = 22 + m_intFirstLineHeight + m_IntGridRowsCount * m_intGridSize_Y + m_intSpO2Height;
             m_rectExtendMonitorTitle.Height = m_IntExtendMonitorHeight;
+            Image imgRecord = null;
+            Graphics gChuanru = null;
             try
             {
-                Image imgRecord = new Bitmap(this.Width, this.Height);
-                Graphics gChuanru = Graphics.FromImage(imgRecord);
+                imgRecord = new Bitmap(this.Width, this.Height);
+                gChuanru = Graphics.FromImage(imgRecord);
                 // Must be set before any layer is drawn. Every layer reads it to place x by grid
                 // column index instead of by minutes times the per-minute width.
                 if (m_objEmergencyRecord.Count > 0)
@@ -260,6 +262,8 @@ namespace jalmeDor.Ana.Control.Trend
                 #endregion
 
                 e.Graphics.DrawImage(imgRecord, 0, 0);
+                gChuanru.Dispose();
+                imgRecord.Dispose();
                 gChuanru = null;
                 imgRecord = null;
             }
@@ -269,6 +273,11 @@ namespace jalmeDor.Ana.Control.Trend
                 // new is drawn this pass.
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(exc, false);
+            }
+            finally
+            {
+                if (gChuanru != null) gChuanru.Dispose();
+                if (imgRecord != null) imgRecord.Dispose();
             }
 
         }
@@ -302,7 +311,8 @@ namespace jalmeDor.Ana.Control.Trend
                             xIndex = m_intDescWidth + m_fltGridSizePerMinute * (objPVIBuffer.m_intMinutes + m_IntSpaceBetweenStartHour) - m_intParamValueSymbolSize;
                         }
                         g.DrawString(objPVIBuffer.m_fltValue.ToString().Trim(), m_fntSmall, Brushes.Black, xIndex, intUpArea);
-                        string tmpDesc = m_strGetTagNO(intIndex, 1) + "[" + objPVIBuffer.m_dtmOperateTime.ToString("HH:mm") + "]" + objPVIBuffer.m_fltValue + "cmHzO";
+                        string tmpDesc = m_strGetTagNO(intIndex, 1) + "[" + objPVIBuffer.m_dtmOperateTime.ToString("HH:mm") + "]" + objPVIBuffer.m_fltValue + "cmH2O";
+                        arlCVPDesc.Add(tmpDesc);
                         intIndex++;
                     }
 
@@ -747,11 +757,11 @@ namespace jalmeDor.Ana.Control.Trend
 
                     if (objPTI.m_imgSmallSymbol == null)
                     {
-                        if (objPVIBuffer.m_strShortDesc.ToLower().Trim() == "vt")//NICO vt
+                        if (objPVIBuffer.m_strShortDesc != null && objPVIBuffer.m_strShortDesc.ToLower().Trim() == "vt")//NICO vt
                         {
                             g.DrawString("vt" + objPVIBuffer.m_fltValue.ToString(), drawFont, m_bruParam, ptCurrBuffer.X, ptCurrBuffer.Y);
                         }
-                        if (objPVIBuffer.m_strShortDesc.ToLower().Trim() == "p")
+                        if (objPVIBuffer.m_strShortDesc != null && objPVIBuffer.m_strShortDesc.ToLower().Trim() == "p")
                         {
                             g.DrawString("p" + objPVIBuffer.m_fltValue.ToString(), drawFont, m_bruParam, ptCurrBuffer.X, ptCurrBuffer.Y);
                         }
