@@ -656,7 +656,7 @@ namespace jalmeDor.Ana.Control.Trend
                     int intOffsetMinutes = (int)tsStopOffsetMinutes.TotalMinutes;
                     if (m_objEmergencyRecord.Count > 0)
                     {
-                        x = m_intDescWidth + m_intGridSize_X * m_intGetGridIndex(m_dtmStart.AddMinutes(intOffsetMinutes));
+                        x = m_intDescWidth + m_intGridSize_X * m_intGetGridIndex(p_objInfoArr[i].m_dtStopDate);
                     }
                     else
                     {
@@ -679,7 +679,7 @@ namespace jalmeDor.Ana.Control.Trend
                 int intEndOffset = (int)tsOffset.TotalMinutes;
                 if (m_objEmergencyRecord.Count > 0)
                 {
-                    x = m_intDescWidth + m_intGridSize_X * m_intGetGridIndex(m_dtmStart.AddMinutes(intEndOffset));
+                    x = m_intDescWidth + m_intGridSize_X * m_intGetGridIndex(m_dtmGetMaxEndDate());
                 }
                 else
                 {
