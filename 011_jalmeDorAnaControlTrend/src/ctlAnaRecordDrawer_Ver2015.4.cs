@@ -225,16 +225,15 @@ namespace jalmeDor.Ana.Control.Trend
             // must pass back the same float they added.
             lobj_Value.m_fltValue = p_fltValue;//供消除参数用
 
-            // Values at or beyond the limits are placed against the whole grid, at 0 on top or
-            // m_intGridCount × m_intGridSize_Y at the bottom. They are not placed against the
-            // parameter's own rows from m_intTopGrid.
+            // Values at or beyond the limits are placed at the top or bottom of the
+            // parameter's own area, the rows from m_intTopGrid onward.
             if (p_fltValue >= lobj_ParamInfo.m_fltMaxValue)
             {
-                lobj_Value.m_fltValueHeight = 0;
+                lobj_Value.m_fltValueHeight = (lobj_ParamInfo.m_intTopGrid - 1) * m_intGridSize_Y;
             }
             else if (p_fltValue <= lobj_ParamInfo.m_fltMinValue)
             {
-                lobj_Value.m_fltValueHeight = m_intGridCount * m_intGridSize_Y;
+                lobj_Value.m_fltValueHeight = ((lobj_ParamInfo.m_fltMaxValue - lobj_ParamInfo.m_fltMinValue) / lobj_ParamInfo.m_fltValuePerGrid + lobj_ParamInfo.m_intTopGrid - 1) * m_intGridSize_Y;
             }
             else
             {
@@ -312,11 +311,11 @@ namespace jalmeDor.Ana.Control.Trend
                     lobj_Value.m_dtmParamTime = p_dtmNewParamTime;
                     if (p_fltChangeValue >= lobj_ParamInfo.m_fltMaxValue)
                     {
-                        lobj_Value.m_fltValueHeight = 0;
+                        lobj_Value.m_fltValueHeight = (lobj_ParamInfo.m_intTopGrid - 1) * m_intGridSize_Y;
                     }
                     else if (p_fltChangeValue <= lobj_ParamInfo.m_fltMinValue)
                     {
-                        lobj_Value.m_fltValueHeight = m_intGridCount * m_intGridSize_Y;
+                        lobj_Value.m_fltValueHeight = ((lobj_ParamInfo.m_fltMaxValue - lobj_ParamInfo.m_fltMinValue) / lobj_ParamInfo.m_fltValuePerGrid + lobj_ParamInfo.m_intTopGrid - 1) * m_intGridSize_Y;
                     }
                     else
                     {
@@ -500,9 +499,8 @@ namespace jalmeDor.Ana.Control.Trend
             TimeSpan lspan_ts = DateTime.Parse(p_dtmChangeTime.ToString("yyyy-MM-dd HH:mm")) - DateTime.Parse(m_dtmStart.ToString("yyyy-MM-dd HH:mm"));
             int lintMinutesNew = (int)lspan_ts.TotalMinutes;
 
-            // If the new time falls in the same minute as the old one, nothing is changed,
-            // including colour, description and symbol. Only the repaint runs.
-            if (lintMinutes != lintMinutesNew)
+            // The event found at the old minute takes the new time, colour, description and
+            // symbol, even when the new time falls in the same minute.
             {
                 for (int i = 0; i < m_arlEvents.Count; i++)
                 {
