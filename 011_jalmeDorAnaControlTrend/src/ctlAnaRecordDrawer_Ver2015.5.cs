@@ -152,7 +152,7 @@ namespace jalmeDor.Ana.Control.Trend
                 theY = 22 + m_intFirstLineHeight + m_intGridSize_Y * m_IntGridRowsCount;
 
                 //是否拖拉划过事件区
-                if (p_intPosY >= theY && p_intPosY <= theY + this.m_intSpO2Height)
+                if (p_intPosY >= theY && p_intPosY <= theY + this.m_intSpO2Height && p_intPosX >= this.m_intDescWidth)
                 {
                     // Returning here when the host has no handler ends the whole method. No zone
                     // below is checked for this event, and no hover flag is updated.
@@ -457,7 +457,7 @@ namespace jalmeDor.Ana.Control.Trend
                                 // This rectangle is the drug-name column starting at
                                 // m_intLeftDescWidth. A click there raises the event with the
                                 // row's first entry and stops the scan.
-                                if (this.m_blnPointInRect(p_intPosX, p_intPosY, m_intLeftDescWidth, theY + (m_intEachContinueDrugHeight * i), m_intDescWidth, m_intEachContinueDrugHeight) == true && p_enmMouseEventType == enmMouseEventType.Click)
+                                if (this.m_blnPointInRect(p_intPosX, p_intPosY, m_intLeftDescWidth, theY + (m_intEachContinueDrugHeight * i), m_intDescWidth - m_intLeftDescWidth, m_intEachContinueDrugHeight) == true && p_enmMouseEventType == enmMouseEventType.Click)
                                 {
                                     m_mthRaiseGoodsMouseEvent((clsAnaContinueDrugInfo)aryContinueDrugInfo[j], enmOperateUseThing.ContinueDrug, p_enmMouseEventType);
                                     break;
@@ -513,22 +513,24 @@ namespace jalmeDor.Ana.Control.Trend
                 {
                     // Same gate again. DragMoveOver passes it, but the inner switch below has no
                     // case for it, so a drag over a value only keeps scanning.
+                    bool blnHasParamEvent = true;
                     switch (p_enmMouseEventType)
                     {
                         case enmMouseEventType.Click:
-                            if (m_blnIsHaveEvent(EnmCustomEventType.e_ClickOnParamValue) == false) { return; }
+                            if (m_blnIsHaveEvent(EnmCustomEventType.e_ClickOnParamValue) == false) { blnHasParamEvent = false; }
                             break;
                         case enmMouseEventType.DoubleClick:
-                            if (m_blnIsHaveEvent(EnmCustomEventType.e_DoubleClickOnParamValue) == false) { return; }
+                            if (m_blnIsHaveEvent(EnmCustomEventType.e_DoubleClickOnParamValue) == false) { blnHasParamEvent = false; }
                             break;
                         case enmMouseEventType.MoveOn:
-                            if (m_blnIsHaveEvent(EnmCustomEventType.e_MoveOnParamValue) == false) { return; }
+                            if (m_blnIsHaveEvent(EnmCustomEventType.e_MoveOnParamValue) == false) { blnHasParamEvent = false; }
                             break;
                         case enmMouseEventType.DragMoveOver:
-                            if (m_blnIsHaveEvent(EnmCustomEventType.e_DrugMoveOverOnParamValue) == false) { return; }
+                            if (m_blnIsHaveEvent(EnmCustomEventType.e_DrugMoveOverOnParamValue) == false) { blnHasParamEvent = false; }
                             break;
                     }
                     //遍历判断体温点
+                    if (blnHasParamEvent)
                     foreach (var objParamID in this._m_hasParams.Keys)
                     {
                         clsParamTypeInfo objParamType = (clsParamTypeInfo)_m_hasParams[objParamID];
@@ -824,9 +826,10 @@ namespace jalmeDor.Ana.Control.Trend
                         }
                     }
                 }
-                // This is the description column beside the grid, from y = 22 to 22 + rows ×
-                // m_intGridSize_Y. It holds the blood-out, urine, aerate and blood-gas titles.
-                if (p_intPosX > 0 && p_intPosX < this.m_intDescWidth && p_intPosY > 22 && p_intPosY < 22 + this.m_intGridRowsCount * m_intGridSize_Y)
+                // This is the description column beside the grid, from y = 22 to 22 + the first
+                // line + rows × m_intGridSize_Y. It holds the blood-out, urine, aerate and
+                // blood-gas titles.
+                if (p_intPosX > 0 && p_intPosX < this.m_intDescWidth && p_intPosY > 22 && p_intPosY < 22 + m_intFirstLineHeight + this.m_intGridRowsCount * m_intGridSize_Y)
                 {
                     if (m_blnPointInRect(p_intPosX, p_intPosY, this.m_rectBloodOut.X, this.m_rectBloodOut.Y, this.m_rectBloodOut.Width, this.m_rectBloodOut.Height))
                     {
@@ -970,7 +973,7 @@ namespace jalmeDor.Ana.Control.Trend
                 }
 
                 //判断鼠标移近制定区域后显示区域突出显示
-                if (p_intPosX > 0 && p_intPosX < this.m_intDescWidth && p_intPosY > 22 && p_intPosY < 22 + this.m_intGridRowsCount * m_intGridSize_Y)
+                if (p_intPosX > 0 && p_intPosX < this.m_intDescWidth && p_intPosY > 22 && p_intPosY < 22 + m_intFirstLineHeight + this.m_intGridRowsCount * m_intGridSize_Y)
                 {
                     // Invalidate only queues a repaint on the UI thread. The flags set after it
                     // are already in place when the paint runs.
