@@ -714,7 +714,7 @@ namespace jalmeDor.Ana.Control.Trend
                 // first.
                 if (objCompareX == null)
                 {
-                    return -1;
+                    return objCompareY == null ? 0 : -1;
                 }
                 else if (objCompareY == null)
                 {
@@ -726,10 +726,11 @@ namespace jalmeDor.Ana.Control.Trend
                     {
                         return -1;
                     }
-                    else
+                    else if (objCompareX.m_dtOperateDate > objCompareY.m_dtOperateDate)
                     {
                         return 1;
                     }
+                    return 0;
                 }
             }
 
