@@ -18,12 +18,14 @@ namespace jalmeDor.Ana.Control.Trend
         /// <param name="e"></param>
         private void m_mthPaintRecord(PaintEventArgs e) 
         {
+            Image imgBuf = null;
+            Graphics g = null;
             try
             {
                 // Everything is drawn into an off-screen bitmap the size of the control and copied
                 // to the screen once, at the end.
-                Image imgBuf = new Bitmap(this.Width, this.Height);
-                Graphics g = Graphics.FromImage(imgBuf);
+                imgBuf = new Bitmap(this.Width, this.Height);
+                g = Graphics.FromImage(imgBuf);
 
                 //判断是否有危重状态
                 if (m_objEmergencyRecord.Count > 0)
@@ -304,7 +306,9 @@ namespace jalmeDor.Ana.Control.Trend
                 
                 
                 e.Graphics.DrawImage(imgBuf, 0, 0);
+                g.Dispose();
                 g = null;
+                imgBuf.Dispose();
                 imgBuf = null;
                 
             }
@@ -313,6 +317,17 @@ namespace jalmeDor.Ana.Control.Trend
                 // Exceptions are logged and swallowed; because the bitmap is copied only at the
                 // end, nothing from a failing pass reaches the screen.
                 new clsLogText().LogDetailError(exp, false);
+            }
+            finally
+            {
+                if (g != null)
+                {
+                    g.Dispose();
+                }
+                if (imgBuf != null)
+                {
+                    imgBuf.Dispose();
+                }
             }
         }
 
@@ -353,7 +368,8 @@ namespace jalmeDor.Ana.Control.Trend
                         }
                         g.DrawString(objValueInfo.m_fltValue.ToString().Trim(), m_fntSmall, Brushes.Black, x2, m_floatTop);
 
-                        String s = m_strGetTagNO(index, 1) + "[" + objValueInfo.m_dtmOperateTime.ToString("HH:mm") + "]" + objValueInfo.m_fltValue.ToString() + "cmHzO";
+                        String s = m_strGetTagNO(index, 1) + "[" + objValueInfo.m_dtmOperateTime.ToString("HH:mm") + "]" + objValueInfo.m_fltValue.ToString() + "cmH2O";
+                        arlCVPDesc.Add(s);
                         index++;
                     }
                 }
@@ -812,11 +828,11 @@ namespace jalmeDor.Ana.Control.Trend
                                     pf = pfLocation;
                                     if (objDataInfo.m_imgSmallSymbol == null)
                                     {
-                                        if (objValueInfo.m_strShortDesc.ToLower().Trim() == "vt")
+                                        if (objValueInfo.m_strShortDesc != null && objValueInfo.m_strShortDesc.ToLower().Trim() == "vt")
                                         {
                                             g.DrawString("vt" + objValueInfo.m_fltValue.ToString(), objFont, this.m_bruParam, pfLocation.X, pfLocation.Y);
                                         }
-                                        if (objValueInfo.m_strShortDesc.ToLower().Trim() == "p")
+                                        if (objValueInfo.m_strShortDesc != null && objValueInfo.m_strShortDesc.ToLower().Trim() == "p")
                                         {
                                             g.DrawString("p" + objValueInfo.m_fltValue.ToString(), objFont, this.m_bruParam, pfLocation.X, pfLocation.Y);
                                         }
