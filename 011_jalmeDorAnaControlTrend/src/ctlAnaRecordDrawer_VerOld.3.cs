@@ -749,7 +749,7 @@ namespace jalmeDor.Ana.Control.Trend
                     TimeSpan stopTimeSpan = p_objInfoArr[i].m_dtStopDate - m_dtmGridStart;
                     int minutes_stop = (int)stopTimeSpan.TotalMinutes;
                     if (m_objEmergencyRecord.Count > 0)
-                        fltX = m_intDescWidth + m_intGridSize * m_intGetGridIndex(m_dtmStart.AddMinutes(minutes_stop));
+                        fltX = m_intDescWidth + m_intGridSize * m_intGetGridIndex(m_dtmGridStart.AddMinutes(minutes_stop));
                     else
                         fltX = m_intDescWidth + m_fltGridSizePerMinute * minutes_stop;
                    
@@ -775,7 +775,7 @@ namespace jalmeDor.Ana.Control.Trend
                 TimeSpan timeSpan = m_dtmGetMaxEndDate() - m_dtmGridStart;
                 int minutes2 = (int)timeSpan.TotalMinutes;
                 if (m_objEmergencyRecord.Count > 0)
-                    fltX = m_intDescWidth + m_intGridSize * m_intGetGridIndex(m_dtmStart.AddMinutes(minutes2));
+                    fltX = m_intDescWidth + m_intGridSize * m_intGetGridIndex(m_dtmGridStart.AddMinutes(minutes2));
                 else
                     fltX = m_intDescWidth + m_fltGridSizePerMinute * minutes2;
                
