@@ -173,11 +173,10 @@ namespace jalmeDor.Ana.Control.Trend
 
                 clsAnaPublicInfo item;
 
-                // The events band lies directly under the grid and is m_intSpO2Height tall across
-                // the whole width, description column included. A Click there with no
-                // e_ClickOnGoods handler returns before the operation-title band below, which
-                // covers the same rows, is ever reached.
-                if (p_intPosY >= t_intY && p_intPosY <= t_intY + m_intSpO2Height)
+                // The events band lies directly under the grid and is m_intSpO2Height tall, right
+                // of the description column. The operation-title band below covers the same rows
+                // in the description column.
+                if (p_intPosY >= t_intY && p_intPosY <= t_intY + m_intSpO2Height && p_intPosX >= m_intDescWidth)
                 {
                     #region 判断鼠标动作
                     switch (p_enmMouseEventType)
@@ -559,11 +558,11 @@ namespace jalmeDor.Ana.Control.Trend
                                     }
                                 }
 
-                                // A Click in the label strip, which starts at m_intLeftDescWidth
-                                // and is m_intDescWidth wide, raises the event for the row's first
+                                // A Click in the label strip, which runs from m_intLeftDescWidth
+                                // to m_intDescWidth, raises the event for the row's first
                                 // item and stops. Because it is tested inside the item loop, an
                                 // empty row raises nothing.
-                                if (m_blnPointInRect(p_intPosX, p_intPosY, m_intLeftDescWidth, (int)t_intDrugHeight + (int)m_intEachContinueDrugHeight * i, (int)m_intDescWidth, (int)m_intEachContinueDrugHeight)
+                                if (m_blnPointInRect(p_intPosX, p_intPosY, m_intLeftDescWidth, (int)t_intDrugHeight + (int)m_intEachContinueDrugHeight * i, (int)m_intDescWidth - m_intLeftDescWidth, (int)m_intEachContinueDrugHeight)
                                     && (p_enmMouseEventType == enmMouseEventType.Click))
                                 {
                                     this.m_mthRaiseGoodsMouseEvent((clsAnaPublicInfo)itemArray[k], enmOperateUseThing.ContinueDrug, p_enmMouseEventType);
@@ -623,31 +622,33 @@ namespace jalmeDor.Ana.Control.Trend
                     && p_intPosX > m_intDescWidth)
                 {
                     #region 判断鼠标动作
+                    bool blnHasParamEvent = true;
                     switch (p_enmMouseEventType)
                     {
                         case enmMouseEventType.Click:
                             if (this.m_blnIsHaveEvent(EnmCustomEventType.e_ClickOnParamValue) == false)
-                                return;
+                                blnHasParamEvent = false;
 
                             break;
                         case enmMouseEventType.DoubleClick:
                             if (this.m_blnIsHaveEvent(EnmCustomEventType.e_DoubleClickOnParamValue) == false)
-                                return;
+                                blnHasParamEvent = false;
 
                             break;
                         case enmMouseEventType.MoveOn:
                             if (this.m_blnIsHaveEvent(EnmCustomEventType.e_MoveOnParamValue) == false)
-                                return;
+                                blnHasParamEvent = false;
 
                             break;
                         case enmMouseEventType.DragMoveOver:
                             if (this.m_blnIsHaveEvent(EnmCustomEventType.e_DrugMoveOverOnParamValue) == false)
-                                return;
+                                blnHasParamEvent = false;
 
                             break;
                     }
                     #endregion
 
+                    if (blnHasParamEvent)
                     foreach (object key in _m_hasParams.Keys)
                     {
                         clsParamTypeInfo info = (clsParamTypeInfo)_m_hasParams[key];
@@ -987,7 +988,7 @@ namespace jalmeDor.Ana.Control.Trend
                 // ventilation title are checked in turn. A handled Click on any of them returns
                 // before the sample parameter list is reached.
                 if (p_intPosX > 0 && p_intPosX < m_intDescWidth
-                    && p_intPosY > 22.0f && p_intPosY < 22.0f + m_intGridRowsCount * m_intGridSize)
+                    && p_intPosY > 22.0f && p_intPosY < 22.0f + m_intFirstLineHeight + m_intGridRowsCount * m_intGridSize)
                 {
                     if (m_blnPointInRect(p_intPosX, p_intPosY, m_rectBloodOut.X, m_rectBloodOut.Y, m_rectBloodOut.Width, m_rectBloodOut.Height))
                     {
@@ -1135,7 +1136,7 @@ namespace jalmeDor.Ana.Control.Trend
                 // Repaints on every call that gets this far. Inside the column it makes the
                 // parameter zone the only highlighted area.
                 if (p_intPosX > 0 && p_intPosX < m_intDescWidth
-                    && p_intPosY > 22.0f && p_intPosY < 22.0f
+                    && p_intPosY > 22.0f && p_intPosY < 22.0f + m_intFirstLineHeight
                     + m_intGridRowsCount * m_intGridSize)
                 {
                     this.Invalidate();
