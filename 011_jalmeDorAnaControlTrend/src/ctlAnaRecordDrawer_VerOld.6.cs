@@ -461,7 +461,7 @@ namespace jalmeDor.Ana.Control.Trend
             {
                 if (value > 0)
                 {
-                    m_intSupplyLiquidHeight = value;
+                    m_intRecycleOutBodyHeight = value;
 
                     //设置总高度
                     this.m_intHeight = m_intGetIntHeight();
