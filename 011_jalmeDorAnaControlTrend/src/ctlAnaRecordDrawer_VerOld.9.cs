@@ -399,10 +399,10 @@ namespace jalmeDor.Ana.Control.Trend
                     {
                         fltStartX = ptOrigin.X + ptOffset.X + m_intDescWidth +
                                     intGridSize * this.m_intGetPrintIndex(objRecord.StartDate);
-                        // A period whose start lies left of the page origin is skipped entirely.
+                        // A period whose start lies left of the page origin is clamped at the page edge.
                         if (fltStartX < ptOrigin.X)
                         {
-                            continue;
+                            fltStartX = ptOrigin.X;
                         }
 
                         // A period still in progress ends at the current time and gets no end dot.
@@ -1410,7 +1410,8 @@ namespace jalmeDor.Ana.Control.Trend
                             g.DrawString(objParam.m_fltValue.ToString().Trim(), this.m_fntSmall, Brushes.Black,
                                 ptOrigin.X + ptOffset.X + intTmpOffsetX,
                                 ptOrigin.Y + ptOffset.Y + intCVPTop);
-                            string strInfo = m_strGetTagNO(intNumTag, 1) + "[" + objParam.m_dtmOperateTime.ToString("HH:mm") + "]" + objParam.m_fltValue.ToString() + "cmHzO";
+                            string strInfo = m_strGetTagNO(intNumTag, 1) + "[" + objParam.m_dtmOperateTime.ToString("HH:mm") + "]" + objParam.m_fltValue.ToString() + "cmH2O";
+                            arlCVP.Add(strInfo);
                             intNumTag++;
                         }
 
