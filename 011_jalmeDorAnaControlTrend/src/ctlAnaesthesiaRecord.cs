@@ -1476,7 +1476,7 @@ namespace jalmeDor.Ana.Control.Trend
         public void m_mthAddRecycleOutBody(clsRecycleOutBodyInfo p_objInfo)
         {
 
-            _picDrawer.m_mthDelRecycle(p_objInfo);
+            _picDrawer.m_mthAddRecycleOutBody(p_objInfo);
            
         }
 
