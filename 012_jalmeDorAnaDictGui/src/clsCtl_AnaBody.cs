@@ -46,9 +46,9 @@ namespace jalmeDor.Ana.Dict.Gui
             p_objAnaBody.m_strOperatorID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;//自定义体位创建人
             p_objAnaBody.m_strBodyName =m_objview.txtBodyName.Text;//体位名称
             p_objAnaBody.m_strPyCode = m_objview.txtPycode.Text;//拼音码
-            // New custom positions start at status 0, so the status_int=1 filter hides them and
-            // m_GetColor paints them red when all are shown.
-            p_objAnaBody.m_intStatus = 0;//状态
+            // New custom positions start at status 1, so the status_int=1 filter shows them and
+            // m_GetColor leaves them uncoloured when all are shown.
+            p_objAnaBody.m_intStatus = 1;//状态
             p_objAnaBody.m_strWbCode = m_objview.txtWbcode.Text;//五笔码
             t_lngCode = m_objSever.m_lngAddAnaBodyService(p_objAnaBody);
             return t_lngCode;
