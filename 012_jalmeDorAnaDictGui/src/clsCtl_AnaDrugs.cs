@@ -62,7 +62,9 @@ namespace jalmeDor.Ana.Dict.Gui
                                                new DataColumn("basicunit_vchr",typeof(string)),//基本计价单位
                                                new DataColumn("smallestunit_vchr",typeof(string)),//最小单位系数
                                                new DataColumn("packaging_int",typeof(int)),//最小包装
-                                               new DataColumn("smallunitprice_number",typeof(decimal))//最小单位价格
+                                               new DataColumn("smallunitprice_number",typeof(decimal)),//最小单位价格
+                                               new DataColumn("claimunits_vchr",typeof(string)),
+                                               new DataColumn("claimpackang_int",typeof(int))
                                            };
                     m_dtDrugInfo = new DataTable();
                     m_dtDrugInfo.Columns.AddRange(DrugColumn);
@@ -211,6 +213,8 @@ namespace jalmeDor.Ana.Dict.Gui
                 drAddNewRow["smallestunit_vchr"] = objItem.m_strSmallestUnit_vchr;
                 drAddNewRow["packaging_int"] = objItem.m_intPackaging_int;
                 drAddNewRow["smallunitprice_number"] = objItem.m_decsmallunitprice;
+                drAddNewRow["claimunits_vchr"] = objItem.m_strClaimUnits_vchr;
+                drAddNewRow["claimpackang_int"] = objItem.m_intClaimPackang_int;
                 M_dtDrugInfo.Rows.Add(drAddNewRow);
                 M_dtDrugInfo.AcceptChanges();
             }
@@ -263,6 +267,8 @@ namespace jalmeDor.Ana.Dict.Gui
                 drAddNewRow["smallestunit_vchr"] = objItem.m_strSmallestUnit_vchr;
                 drAddNewRow["packaging_int"] = objItem.m_intPackaging_int;
                 drAddNewRow["smallunitprice_number"] = objItem.m_decsmallunitprice;
+                drAddNewRow["claimunits_vchr"] = objItem.m_strClaimUnits_vchr;
+                drAddNewRow["claimpackang_int"] = objItem.m_intClaimPackang_int;
                 this.M_dtDrugInfo.AcceptChanges();
             }
         }
@@ -312,8 +318,7 @@ namespace jalmeDor.Ana.Dict.Gui
             m_objViewer.m_cboRateUnit.Text = drItem["rateunit"].ToString().Trim() ;
             m_objViewer.m_cboDrugType.SelectedValue = drItem["category_id"].ToString().Trim();
             m_objViewer.m_txtGBDrugName.Tag = drItem["drug_id"].ToString().Trim();
-            // claimunits_vchr and claimpackang_int are not in the fallback schema of M_dtDrugInfo,
-            // so this relies on the table loaded by m_mthInit.
+            // claimunits_vchr and claimpackang_int are also in the fallback schema of M_dtDrugInfo.
             m_objViewer.m_cboClaimUnits.Text = drItem["claimunits_vchr"].ToString().Trim();
             ((Control)m_objViewer.m_ctlClaimuPack).Text = drItem["claimpackang_int"].ToString().Trim();
 
