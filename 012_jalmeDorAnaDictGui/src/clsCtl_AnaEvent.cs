@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 
 using System.IO;
 using jalmeDor.Ana.ValueObject;
@@ -69,9 +70,12 @@ namespace jalmeDor.Ana.Dict.Gui
         public byte[] m_mthConvertImage2Byte(Image imgData)
         {
             var memoryStream = new MemoryStream();
-            // The image's own RawFormat is kept, so the stored bytes load back with
-            // m_mthConvertByte2Image.
-            imgData.Save(memoryStream, imgData.RawFormat);
+            // The image's own RawFormat is kept when an encoder exists for it, else PNG is used,
+            // so the stored bytes load back with m_mthConvertByte2Image.
+            ImageFormat fmt = System.Array.Exists(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == imgData.RawFormat.Guid)
+                ? imgData.RawFormat
+                : ImageFormat.Png;
+            imgData.Save(memoryStream, fmt);
             return memoryStream.ToArray();
             
         }
