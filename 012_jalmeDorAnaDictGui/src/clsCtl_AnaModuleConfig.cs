@@ -44,6 +44,7 @@ namespace jalmeDor.Ana.Dict.Gui
         internal void m_mthInit()
         {
             m_objViewer.tvModule.Nodes.Clear();
+            m_dictParentModules.Clear();
 
             clsAnaModuleInfo[] objModuleInfo = null;
 
@@ -317,6 +318,16 @@ namespace jalmeDor.Ana.Dict.Gui
                             // keeps a later child save from attaching to the deleted node.
                             m_dictParentModules[objModuleInfo.m_intModuleID] = null;
                             m_dictParentModules.Remove(objModuleInfo.m_intModuleID);
+                        }
+
+                        DataTable dtModules = m_objViewer.cboModuleBelong.DataSource as DataTable;
+                        if (dtModules != null)
+                        {
+                            foreach (DataRow row in dtModules.Select("id='" + objModuleInfo.m_intModuleID + "'"))
+                            {
+                                row.Delete();
+                            }
+                            dtModules.AcceptChanges();
                         }
                     }
 
