@@ -74,7 +74,7 @@ namespace jalmeDor.Ana.Dict.Gui
                 return;
             }
             List<string> strDeptList = new List<string>();
-            foreach (DataRow dtRow in this._dtSelectTable.Rows)
+            foreach (DataRow dtRow in this.M_dtSelectTable.Rows)
             {
                 strDeptList.Add(dtRow["deptid_chr"].ToString().Trim());
             }
@@ -115,6 +115,7 @@ namespace jalmeDor.Ana.Dict.Gui
             string strEmpID = selectRow.Cells["m_colEmpID"].Value.ToString();
             long lngRes = 0;
             DataTable dtResultDept = null;
+            this._dtSelectTable = null;
             lngRes = m_objDomain.m_lngQueryApprovalDeptInfo(strEmpID, out dtResultDept);
             if (dtResultDept != null && dtResultDept.Rows.Count > 0)
             {
