@@ -454,8 +454,7 @@ namespace jalmeDor.Ana.Dict.Gui
         //主要用于清空用法
         public void m_mthFillSpace()
         {
-            // The tag is set to an empty string rather than null, because m_mthGetData and
-            // m_mthUpdateDataTable call Tag.ToString() on it.
+            // An empty tag saves the item with no usage.
             m_objViewer.txtUsage.Tag = "";
             m_objViewer.txtUsage.Text = "";
             m_objViewer.m_cboUnit.Focus();
@@ -929,7 +928,15 @@ namespace jalmeDor.Ana.Dict.Gui
                         int index = dt.Rows.Count - 1;
                         dt.Rows[index]["ITEMID_CHR"] = newID;
                         m_mthUpdateDataTable(index);
-                        m_objViewer.dataGrid1.CurrentCell = new DataGridCell(index, 0);
+                        // The list is searched again so the grid shows the new item, and the
+                        // cursor moves to its row when it is listed.
+                        m_mthFindChargeItem(m_objViewer.m_cmbType.SelectItemValue.Trim(), "", "");
+                        DataRow[] objNewRows = dtBaseInfo.Select("itemid_chr = '" + newID + "'");
+                        if (objNewRows.Length > 0)
+                        {
+                            m_objViewer.dataGrid1.CurrentCell = new DataGridCell(dtBaseInfo.Rows.IndexOf(objNewRows[0]), 0);
+                            m_mthDataGridCellChange();
+                        }
                     }
                 }
             }
@@ -1047,7 +1054,7 @@ namespace jalmeDor.Ana.Dict.Gui
             clsVO.m_strItemSpec = m_objViewer.m_txtSpec.Text;
             clsVO.m_strItemWBCode = m_objViewer.m_txtWB.Text;
             clsVO.m_Usage = new clsBaseUsageType_VO();
-            clsVO.m_Usage.m_strUsageID = m_objViewer.txtUsage.Tag.ToString().Trim();
+            clsVO.m_Usage.m_strUsageID = Convert.ToString(m_objViewer.txtUsage.Tag).Trim();
             if (m_objViewer.btSave.Tag != null)
             {
                 clsVO.m_strItemID = m_objViewer.btSave.Tag.ToString();
@@ -1218,7 +1225,7 @@ namespace jalmeDor.Ana.Dict.Gui
             if (m_objViewer.m_cboApplyType.SelectItemValue.Trim() != "")
                 row["APPLY_TYPE_INT"] = m_objViewer.m_cboApplyType.SelectItemValue;
             row["ITEMCHECKTYPE_CHR"] = m_objViewer.cmbCheckPart.SelectItemValue;
-            row["USAGEID_CHR"] = m_objViewer.txtUsage.Tag.ToString().Trim();
+            row["USAGEID_CHR"] = Convert.ToString(m_objViewer.txtUsage.Tag).Trim();
             row["usagename_vchr"] = m_objViewer.txtUsage.Text.ToString().Trim();
             row["ITEMOPCODE_CHR"] = m_objViewer.m_txtchargeNO.Text;
             row["itemcatid_chr"] = m_objViewer.label1.Tag;
@@ -1321,6 +1328,15 @@ namespace jalmeDor.Ana.Dict.Gui
                         // removes it from the table for good.
                         dtBaseInfo.Rows[m_objViewer.dataGrid1.CurrentRowIndex].Delete();
                         dtBaseInfo.AcceptChanges();
+                        if (m_objViewer.dataGrid1.CurrentRowIndex > -1 && dtBaseInfo.Rows.Count > 0)
+                        {
+                            m_mthDataGridCellChange();
+                        }
+                        else
+                        {
+                            m_Clear();
+                            m_objViewer.btSave.Tag = null;
+                        }
                     }
                 }
             }
@@ -1343,10 +1359,15 @@ namespace jalmeDor.Ana.Dict.Gui
                 // list.
                 dtBaseInfo.Rows[m_objViewer.dataGrid1.CurrentRowIndex].Delete();
                 dtBaseInfo.AcceptChanges();
-                if (m_objViewer.dataGrid1.CurrentRowIndex > 0)
+                if (m_objViewer.dataGrid1.CurrentRowIndex > -1 && dtBaseInfo.Rows.Count > 0)
                 {
                     m_mthDataGridCellChange();
                     m_objViewer.dataGrid1.Select(m_objViewer.dataGrid1.CurrentRowIndex);
+                }
+                else
+                {
+                    m_Clear();
+                    m_objViewer.btSave.Tag = null;
                 }
             }
             else
