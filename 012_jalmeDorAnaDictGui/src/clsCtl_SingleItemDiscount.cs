@@ -62,6 +62,7 @@ namespace jalmeDor.Ana.Dict.Gui
             {
                 jalmeDor.Pub.Utility.clsLogText p_objLog = new jalmeDor.Pub.Utility.clsLogText();
                 p_objLog.LogError("连接中间件Inf_clsSvc_ChargeItem_Query)操作异常，" + ex.Message);
+                dt = null;
             }
             finally
             {
@@ -109,11 +110,15 @@ namespace jalmeDor.Ana.Dict.Gui
                         }
                     }
                 }
+                // All rows are marked Unchanged, so the next ordinary save sends only edits made after
+                // this point.
+                dt.AcceptChanges();
             }
             catch (Exception ex)
             {
                 jalmeDor.Pub.Utility.clsLogText p_objLog = new jalmeDor.Pub.Utility.clsLogText();
                 p_objLog.LogError("连接中间件Inf_clsSvc_ChargeItem_Update)操作异常，" + ex.Message);
+                MessageBox.Show("保存失败：" + ex.Message);
             }
             finally
             {
@@ -121,9 +126,6 @@ namespace jalmeDor.Ana.Dict.Gui
             }
 
             m_objViewer.Cursor = Cursors.Default;
-            // All rows are marked Unchanged, so the next ordinary save sends only edits made after
-            // this point.
-            dt.AcceptChanges();
         }
         /// <summary>
         /// 设置缺省比例
