@@ -379,14 +379,9 @@ namespace jalmeDor.Ana.Dict.Gui
 			else
 			{
 				clsImage objImage=(clsImage )m_lsvImageList.SelectedItems[0].Tag;
-				// Editing is done by deleting the selected event and then adding it again from the
-				// form values. The add runs only when the delete returned a non-negative result.
-				long lngRes=m_objDomain.m_lngDeleteEvent(objImage.strImageID);
-				if(lngRes<0)
-				{
-					MessageBox.Show("更新数据库失败！");
-					return ;
-				}
+				// Editing is done by adding the event again from the form values and then deleting
+				// the selected event. The delete runs only when the add returned a non-negative result.
+				long lngRes;
 				//创建新的事件
 				string strEvents_Type;
 				// An event placed under the "未分类" node is saved with an empty type ID. Under any
@@ -420,6 +415,12 @@ namespace jalmeDor.Ana.Dict.Gui
 					MessageBox.Show("更新数据库失败！");
 					return ;
 				}						
+				lngRes=m_objDomain.m_lngDeleteEvent(objImage.strImageID);
+				if(lngRes<0)
+				{
+					MessageBox.Show("更新数据库失败！");
+					return ;
+				}
 				// Called after every write in this form, before the list is rebuilt.
 				clsEventDomain.GetInstance().m_mthReset();
 				m_mthClearInput();
@@ -769,6 +770,8 @@ namespace jalmeDor.Ana.Dict.Gui
                 if (trssource is TreeNode)
 				{
 					TreeNode tempSplanNode=(TreeNode)trssource;
+					if (this.m_trvEventType.SelectedNode == null || tempSplanNode.Tag == null)
+						return;
 					// Refuses a drop onto the dragged category itself or onto any of its
 					// descendants, which would make a category its own ancestor.
 					if (!m_blnCheckTreeNodeDrag(tempSplanNode,this.m_trvEventType.SelectedNode))
@@ -784,7 +787,7 @@ namespace jalmeDor.Ana.Dict.Gui
 								this.m_trvEventType.SelectedNode.Nodes.Add(tempSplanNode);
 							}
 						}
-						else
+						else if (tomateID!=null)
 						{
 							if(m_objDomain.m_lngEditEventType(frommateID.m_strEventTypeID,frommateID.m_strEventTypeName,tomateID.m_strEventTypeID)>0)
 							{

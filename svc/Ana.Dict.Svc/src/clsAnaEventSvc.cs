@@ -13,7 +13,7 @@ namespace jalmeDor.Ana.Dict.Svc
     public class clsAnaEventSvc : clsMiddleTierBase
     {
         /// <summary>
-        /// 设置(添加)事件及其大小图标; 修改时界面先删除原事件再调用本方法
+        /// 设置(添加)事件及其大小图标; 修改时界面先调用本方法再删除原事件
         /// </summary>
         [AutoComplete]
         public long m_lngSetEventImage(string strImageDesc, byte[] bytImage, byte[] bytImage_S, string p_strEventTypeID, string p_strCustomEventID, int p_intIsMust, string p_strHospitlid_chr)
