@@ -158,6 +158,11 @@ namespace jalmeDor.Ana.Dict.Gui
             {
                 l_lngRes = l_objModifyPACUBedSvc.m_lngUpdateBed(l_objBed,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
+            if (l_lngRes <= 0)
+            {
+                MessageBox.Show(this, "保存失败", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.DialogResult = DialogResult.None;
+            }
         }
 
         #region Windows Form Designer generated code
