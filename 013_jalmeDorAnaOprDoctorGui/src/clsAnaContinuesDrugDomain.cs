@@ -209,6 +209,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             m_objAnaDrug.m_intAnaid_int = p_objContinueDrugBefore.m_intAnaid_int;
             m_objAnaDrug.m_intSeq_drug = p_objContinueDrugBefore.m_intSeq_drug;
             #endregion
+            // As for add and delete, 1 is returned without calling the service when the database
+            // is unavailable.
+            if (!clsDBConnectionManager.IsDBAvailable)
+                return 1;
             long lngRes = m_objParentViewer.m_lngDeterminStartTime(Convert.ToDateTime(p_arlModifyContent[0]));
             if (lngRes == 0)
                 return lngRes;
@@ -419,6 +423,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             m_objAnaDrug.m_strInPatientID = p_objCollectSetting.m_strInPatientID;
             m_objAnaDrug.m_strDescXML = ((clsAnaDrugsItemXML)p_arlModifyContent[5]).m_strGetXML(); 
             m_objAnaDrug.m_intDrugseq = (p_objContinueDrugBefore.m_intDrugseq);
+            m_objAnaDrug.m_intSeq_drug = p_objContinueDrugBefore.m_intSeq_drug;
             m_objAnaDrug.m_intAnaid_int = p_objContinueDrugBefore.m_intAnaid_int;
             #endregion
             long lngRes = m_objParentViewer.m_lngDeterminStartTime(Convert.ToDateTime(p_arlModifyContent[0]));
