@@ -81,8 +81,13 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 }
                 string test = objCurType.m_strEventTypePID;
                 string test2 = objCurType.m_strEventTypeID;
-                // The parent ID must be one of the type IDs loaded in the first pass.
+                // A parent ID that is not among the type IDs loaded in the first pass leaves the
+                // node directly under p_trvNode.
                 TreeNode trvParent = (TreeNode)htbTypeNode[objCurType.m_strEventTypePID];
+                if (trvParent == null)
+                {
+                    continue;
+                }
 
                 // A TreeNode can belong to only one node collection, so it must be removed before
                 // it is added under its parent.
