@@ -235,9 +235,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         /// <returns></returns>
         internal long m_lngModifyDrug(ref clsAnaContinueDrugInfo p_objDrug, clsParamSetting p_objCollectSetting)
         {
-            // This start-time check uses the add date, where the other modify methods use the
-            // operate time. strAddDrugDate must be parseable by Convert.ToDateTime.
-            long m_intResult = m_objParentViewer.m_lngDeterminStartTime(Convert.ToDateTime(p_objDrug.strAddDrugDate));
+            // This start-time check uses the operate time, as the other modify methods do.
+            long m_intResult = m_objParentViewer.m_lngDeterminStartTime(p_objDrug.m_DtmOperateTime);
             if (m_intResult == 0)
             {
                 return m_intResult;
