@@ -83,11 +83,15 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // The return code is not checked; only the output table is used.
             l = this.m_objDomain.m_lngQueryApplInfo(q, out this._dtAnaApplInfo);
             // This reads the property, not the field. If the domain call leaves the field null,
-            // the getter runs its own default query here. When the result is empty the grid is not
-            // rebound and keeps its previous DataSource.
+            // the getter runs its own default query here. When the result is empty the grid is
+            // bound to that empty result, so no rows from an earlier search remain.
             if (this.m_dtAnaApplInfo != null && this.m_dtAnaApplInfo.Rows.Count > 0)
             {
                 this.m_objViewer.m_dgAnaApplInfo.DataSource = this.m_dtAnaApplInfo;
+            }
+            else
+            {
+                this.m_objViewer.m_dgAnaApplInfo.DataSource = this._dtAnaApplInfo;
             }
         }
 
