@@ -62,6 +62,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             {
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
                 objLogger.LogError(e.Message);
+                objProcessor = null;
             }
             return objProcessor;
         }
@@ -100,7 +101,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             clsDevice device = m_objDevice;
             if (string.IsNullOrEmpty(device.m_strTypeID))
             {
-                textWriter.WriteStartElement(" ");
+                textWriter.WriteStartElement("Monitor");
             }
             else
             {
