@@ -108,7 +108,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             {
                 svc.m_lngSwitchRoomDevice(m_objReceiver.m_strDeviceIP, m_strCurrentRoomID, out strDeviceID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
-            m_objDevice.m_strDeviceID = strDeviceID;
+            if (m_objDevice != null)
+            {
+                m_objDevice.m_strDeviceID = strDeviceID;
+            }
             m_strDeviceID = strDeviceID;
         }
 
