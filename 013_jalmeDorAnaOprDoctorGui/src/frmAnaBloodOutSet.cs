@@ -15,6 +15,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         ctlAnaesthesiaRecord m_ctlRecord = null;
         int m_intAnaesthesiaID = 0;
+        bool m_blnSaved = false;
 
         #endregion
 
@@ -77,8 +78,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         private void m_cmdOk_Click(object sender, System.EventArgs e)
         {
-            // The form closes even when the text could not be parsed and nothing was saved.
+            // The form stays open when the text could not be parsed or nothing was saved.
             m_mthReturnData();
+            if (!m_blnSaved)
+                return;
             this.Close();
         }
 
@@ -100,9 +103,14 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         /// </summary>
         private void m_mthReturnData()
         {
-            decimal dmlValue;
-            if (!decimal.TryParse(m_txtBloodOut.Text, out dmlValue))
+            decimal dmlValue = 0;
+            m_blnSaved = false;
+            // An empty box stands for 0, as the load shows 0 as an empty box.
+            if (m_txtBloodOut.Text.Trim() != "" && !decimal.TryParse(m_txtBloodOut.Text, out dmlValue))
+            {
+                MessageBox.Show("请输入有效的出血量。", this.Text);
                 return;
+            }
 
             Inf_clsAnaBloodOutSetSvc objBbl = clsServiceProxyFactory.Create<Inf_clsAnaBloodOutSetSvc>();
             long lngRes = objBbl.m_lngAddBloodOut(m_intAnaesthesiaID, dmlValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
@@ -112,6 +120,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             {
                 m_ctlRecord.m_dmlBloodOut = dmlValue;
             }
+            if (lngRes > 0)
+                m_blnSaved = true;
+            else
+                MessageBox.Show("出血量保存失败。", this.Text);
         }
 
         #endregion
