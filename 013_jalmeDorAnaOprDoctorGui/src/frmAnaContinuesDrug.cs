@@ -301,7 +301,6 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 else
                 {
                     p_lngRes = m_objDomain.m_lngModifyAnaDrugRecord(m_objContinueDrug, p_arlData, m_objCollectSetting);
-                    p_lngRes = 1;
                     if (!(p_lngRes > 0)) return;
                     ((frmAnaesthesiaRecord)m_frmPartent).m_mthModifyGoodsItem(m_objGoodsArg, p_arlData);
                 }
@@ -639,11 +638,11 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
 
             //分类处取ID
-            m_objContinueDrug = new ValueObject.clsAnaContinueDrugInfo();
-            // The line above replaces m_objContinueDrug on every selection, category nodes
-            // included. From then on OK, Modify and Delete act on that fresh entry instead of the
-            // one given to the constructor. A node without a parent is a category and sets nothing
-            // else.
+            if (m_objContinueDrug == null)
+                m_objContinueDrug = new ValueObject.clsAnaContinueDrugInfo();
+            // The lines above create m_objContinueDrug only when none exists, so OK, Modify and
+            // Delete keep acting on the entry given to the constructor. A node without a parent is
+            // a category and sets nothing else.
             if (this.m_trvDrugList.SelectedNode == null || this.m_trvDrugList.SelectedNode.Parent == null)//只选中了父节点
             {
 
@@ -688,6 +687,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         break;
                 }
                 m_lblDrugName.Text = p_strDrugName;
+                if (m_gpbJMY.Visible == true)
+                    m_mthHandleDrugUse(m_objDrugInfo);
                 //药物剂量单位名称类型?
                 m_cboUnit.Text = "mg/kg/h";
             }
@@ -831,7 +832,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             }
             else
             {
-                float p_fltChroma = float.Parse(p_strChroma);
+                float p_fltChroma;
+                if (!float.TryParse(p_strChroma, out p_fltChroma)) return;
 
                 if (m_gpbJMY.Visible == true)
                 {
@@ -1332,7 +1334,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             }
             else
             {
-                float p_fltDose = float.Parse(p_strDose);
+                float p_fltDose;
+                if (!float.TryParse(p_strDose, out p_fltDose)) return;
 
                 if (m_gpbJMY.Visible == true)
                 {
