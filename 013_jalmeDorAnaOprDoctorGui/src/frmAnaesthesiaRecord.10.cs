@@ -556,7 +556,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             objAppl.m_strAsaLevel = m_txtASALevel.Text;
 
             long lngRes = m_objController.m_lngUpdateAnaApplInfo(objAppl);
-            if (lngRes > 0)
+            if (lngRes > 0 && m_dgAnaApplInfo.SelectedRows.Count > 0)
             {
                 // Writes the saved values into the grid's first selected row, so the list matches
                 // without querying again.
