@@ -252,7 +252,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 List<object> p_arrDbParameterForWhereConditionPart = new List<object>();
 
                 //操作状态
-                p_strSqlWhereCondition.Append("and t1.status_int>=5");
+                p_strSqlWhereCondition.Append("and t1.status_int>=5 ");
                 p_strSqlWhereCondition.Append("and [operationdate] between ? and ?");
                 
                 // Covers the whole picked day whatever time the picker holds. A value of 14:30
