@@ -677,7 +677,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         /// <summary>
         /// Packs the record and all chart items for storage. As a side effect, it replaces
         /// m_objCollection with the content read from the form. On any exception, it logs and
-        /// returns the content filled so far.
+        /// rethrows the exception.
         /// </summary>
         public clsStoreContent m_objGetStoreContent()
         {
@@ -812,6 +812,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(ex, false);
+                throw;
             }
             return objContent;
         }
