@@ -141,7 +141,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                             // Start and end labels are given by position after sorting, so rows
                             // are assumed to pair up in time order. Positions 0, 2, 4 read "开始"
                             // and 1, 3, 5 read "结束", so four rows read start, end, start, end.
-                            m_lsvRecycle.Items[i].SubItems[3].Text = i % 2 == 0 ? "开始" : "结束";
+                            if (m_lsvRecycle.Items[i].SubItems.Count < 4)
+                                m_lsvRecycle.Items[i].SubItems.Add(i % 2 == 0 ? "开始" : "结束");
+                            else
+                                m_lsvRecycle.Items[i].SubItems[3].Text = i % 2 == 0 ? "开始" : "结束";
                         }
                         break;
                     case enmOperationAnaItem.mne_SupplyLiquid:
