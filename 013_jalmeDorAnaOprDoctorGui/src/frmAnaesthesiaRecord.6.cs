@@ -475,7 +475,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
             clsParamValueArg[] objArr =
                 ((clsParamValueArrArg)e).m_objParamValueArr;
-            if (objArr == null || objArr.Length == 0) return;
+            if (objArr == null || objArr.Length == 0) { m_blnIsDruging = false; return; }
 
             m_lsvSelectedChangeParams.Items.Clear();
 
@@ -618,8 +618,14 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 string strTime = m_lsvSelectedChangeParams.CheckedItems[i].SubItems[5].Text.Trim();
                 // The value goes through decimal and then float, so the stored value follows the
                 // decimal parse of the text rather than a direct float parse.
-                fltValueArr[i] = (float)Convert.ToDecimal(strValue);
-                // Empty or non-numeric text in the new-value column makes Convert.ToDecimal throw
+                decimal dmlValue;
+                if (!decimal.TryParse(strValue, out dmlValue))
+                {
+                    Cursor.Current = Cursors.Default;
+                    return;
+                }
+                fltValueArr[i] = (float)dmlValue;
+                // Empty or non-numeric text in the new-value column stops the batch
                 // here, before anything is written.
                 strTimeArr[i] = strTime;
             }
