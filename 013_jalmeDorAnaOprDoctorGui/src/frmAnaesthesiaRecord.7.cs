@@ -385,13 +385,13 @@ private void m_cmdInducementDrug_Click(object sender, EventArgs e)
 {
 float tmpWeight;
 
-if (string.IsNullOrEmpty(m_txtWeight.Text))
+if (string.IsNullOrEmpty(m_txtWeight.Text) || m_txtWeight.Text == "车床" || m_txtWeight.Text == "卧床")
 {
 tmpWeight = s_fltDefaultWeight;
 }
 else
 {
-// Any non-empty weight text must be numeric here, or Convert.ToDecimal throws.
+// Any other weight text must be numeric here, or Convert.ToDecimal throws.
 tmpWeight = (float)Convert.ToDecimal(m_txtWeight.Text);
 }
 
@@ -553,12 +553,12 @@ clsAna_Record_ReportValue objVo = new clsAna_Record_ReportValue();
 objVo.m_strInPatientID = this.m_objSetting.m_strInPatientID;
 
 objVo.m_dtmInPatientDate = this.m_objSetting.m_dtmInPatientDate;
-// An admission date that formats as the minimum date counts as unset. It is fetched by patient id,
+// An admission date equal to the minimum date counts as unset. It is fetched by patient id,
 // and if still unset the current system time is used.
-if (objVo.m_dtmInPatientDate.ToString() == "0001-1-1 0:00:00")
+if (objVo.m_dtmInPatientDate == DateTime.MinValue)
 {
       m_objController.m_lngGetInPatintDate(objVo.m_strInPatientID, out m_InhjalririaTime, out m_strRegisterid);
-      if (m_InhjalririaTime.ToString() != "0001-1-1 0:00:00")
+      if (m_InhjalririaTime != DateTime.MinValue)
       {
         objVo.m_dtmInPatientDate = m_InhjalririaTime;
       }
@@ -646,7 +646,7 @@ objVo.m_strContinueDrug = m_ArdAnaesthesiaRecord.m_strGetSummary_ContinueDrug();
 objVo.m_strLiquidDrug = m_ArdAnaesthesiaRecord.m_strGetSummary_LiquidDrug();
 objVo.m_strAnaEvents = m_ArdAnaesthesiaRecord.m_strGetSummary_AnaEvents();
 objVo.m_dmlInNumber = m_ArdAnaesthesiaRecord.m_dmlGetBloodAmount() + m_ArdAnaesthesiaRecord.m_dmlGetLiquidAmount();
-objVo.m_dmlOutNumber = m_ArdAnaesthesiaRecord.m_dmlBloodOut + m_ArdAnaesthesiaRecord.m_dmlGetLiquidAmount();
+objVo.m_dmlOutNumber = m_ArdAnaesthesiaRecord.m_dmlBloodOut + m_ArdAnaesthesiaRecord.m_dmlGetUrineAmount();
 
 // Any failure in building or sending the report is swallowed, so an auto-save tick is never
 // interrupted by it.
@@ -746,9 +746,11 @@ private void m_mthTurn()
 // One timestamp is taken so that everyone handed over in one click shares the same time.
 DateTime curTime = DateTime.Now;
 ListViewItem li;
-for (int i = 0; i < m_lsvAnaesthetist.SelectedItems.Count; i++)
+ListViewItem[] selectedItems = new ListViewItem[m_lsvAnaesthetist.SelectedItems.Count];
+m_lsvAnaesthetist.SelectedItems.CopyTo(selectedItems, 0);
+for (int i = 0; i < selectedItems.Length; i++)
 {
-li = m_lsvAnaesthetist.SelectedItems[i];
+li = selectedItems[i];
 // A "[" in the text marks someone already handed over, so clicking again neither adds a second
 // time stamp nor moves the entry.
 int index = li.Text.IndexOf("[");
