@@ -625,6 +625,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         else if (m_objCollection.m_strCreateUserID != clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR)
                         {
                             m_cmdRenew.Enabled = false;
+                            m_cmdCommit.Enabled = false;
                             m_bolAllowModify = false;
 
                             this.m_blnCanSave = false;
@@ -696,6 +697,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         if (this.m_blnCreateNew)
                         {
                             this.m_mthGenerateArrangeInfo();
+                            if (m_intAnaesthesiaID <= 0)
+                                return;
                         }
                         else
                         {
@@ -831,14 +834,14 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             p_objInfo.m_strSex_vchr = m_cboSex.Text;
             p_objInfo.m_strBedno_vchr = m_txtBedNO.Text;
             p_objInfo.m_strAge_vchr = m_txtAge.Text;
-            // An unset admission date is recognised by its text form. The admission lookup then
-            // fills it in, or falls back to the current time.
-            if (p_objInfo.m_dtmInPatientDate.ToString() == "0001-1-1 0:00:00")
+            // An unset admission date is the minimum date. The admission lookup then fills it in,
+            // or falls back to the current time.
+            if (p_objInfo.m_dtmInPatientDate == DateTime.MinValue)
             {
                 m_objController.m_lngGetInPatintDate(p_objInfo.m_strInPatientID, out m_InhjalririaTime, out m_strRegisterid);
 
                 // 解决从护士站获取入院登记编号是取最新的一次
-                if (m_InhjalririaTime.ToString() != "0001-1-1 0:00:00")
+                if (m_InhjalririaTime != DateTime.MinValue)
                 {
                     p_objInfo.m_dtmInPatientDate = this.m_InhjalririaTime;
                     
@@ -861,7 +864,13 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
             if (svcRequisitionModify != null)
             {
-                svcRequisitionModify.m_lngAddNewRecord(ref p_objInfo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                long lngAddRes = svcRequisitionModify.m_lngAddNewRecord(ref p_objInfo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                if (lngAddRes <= 0)
+                {
+                    m_intAnaesthesiaID = 0;
+                    clsMessageBox.Show("申请单保存失败，无法开始手术!");
+                    return;
+                }
                 m_intAnaesthesiaID = p_objInfo.m_intAnaesthesiaID;
                 // A row for the new operation is added to the local list so it shows without a
                 // reload. AcceptChanges marks it as unchanged.
