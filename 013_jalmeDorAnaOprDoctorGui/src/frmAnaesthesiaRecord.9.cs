@@ -315,6 +315,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 // 设备超过超时时间未工作
                 if (tspWork.TotalMinutes > frmAnaesthesiaRecord.intTimeOut)
                 {
+                    this.Invoke((MethodInvoker)delegate
+                    {
                     this.m_lblDeviceStatus.Text = "超过" + Math.Truncate(tspWork.TotalMinutes) + "分钟没有接收到数据";
                     this.m_lblDeviceStatus.ForeColor = Color.Red;
                     this.m_blnIsReceiving = false;
@@ -331,6 +333,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     }
 
                     this.m_blnIsReceiving = false;
+                    });
                 }
                 else
                 {
@@ -348,6 +351,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
                 // The image alternates between null and a status image on each pass. With the
                 // one-second sleep, the icon blinks with a two-second period.
+                this.Invoke((MethodInvoker)delegate
+                {
                 if (this.m_cmdDeviceStatus.Image == null)
                 {
                     this.m_cmdDeviceStatus.Visible = true;
@@ -379,6 +384,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 {
                     this.m_cmdDeviceStatus.Image = null;
                 }
+                });
             }
         }
         #endregion
@@ -848,9 +854,13 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     m_blnIsAddNew = true;
 
                     //删除手术信息列表中的项目
-                    DataRow row = ((DataRowView)this.m_dgAnaApplInfo.SelectedRows[0].DataBoundItem).Row;
-                    this.m_objController.m_dtAnaApplInfo.Rows.Remove(row);
-                    this.m_objController.m_dtAnaApplInfo.AcceptChanges();
+                    // In void mode the row was already removed above.
+                    if (!this.m_blnVoid)
+                    {
+                        DataRow row = ((DataRowView)this.m_dgAnaApplInfo.SelectedRows[0].DataBoundItem).Row;
+                        this.m_objController.m_dtAnaApplInfo.Rows.Remove(row);
+                        this.m_objController.m_dtAnaApplInfo.AcceptChanges();
+                    }
                 }
             }
             catch (Exception ex)
