@@ -125,7 +125,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
             //DataGridView固定列标题显示
             System.Drawing.Rectangle tmpRect = dgvBGA.GetCellDisplayRectangle(temp, -1, false);
-            tmpRect.Location.Offset(dgvBGA.Left, dgvBGA.Top);
+            tmpRect.Offset(dgvBGA.Left, dgvBGA.Top);
             // The label covers the frozen header cells and is one pixel wider on each side to hide
             // their borders. CellPainting draws their header text onto it.
             lblFrozenColumnTitle.Left = tmpRect.Left - 1;
