@@ -507,15 +507,24 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         {
             if (m_blnIsNew)
             {
-                int intStHour = (int)(System.Convert.ToDecimal(m_txtStRecycleTimeHour.Text));
-                int intStMinute = (int)(System.Convert.ToDecimal(m_txtStRecycleTimeMinit.Text));
-                int intStSecond = (int)(System.Convert.ToDecimal(m_txtStRecycleTimeSecond.Text));
+                int intStHour, intStMinute, intStSecond, intEnHour, intEnMinute, intEnSecond;
+                try
+                {
+                    intStHour = (int)(System.Convert.ToDecimal(m_txtStRecycleTimeHour.Text));
+                    intStMinute = (int)(System.Convert.ToDecimal(m_txtStRecycleTimeMinit.Text));
+                    intStSecond = (int)(System.Convert.ToDecimal(m_txtStRecycleTimeSecond.Text));
 
-                // With no end record the end fields are hidden, so the end parts are taken as 0
-                // and pass the range check below.
-                int intEnHour = m_objSecond != null ? (int)(System.Convert.ToDecimal(m_txtEnRecycleTimeHour.Text)) : 0;
-                int intEnMinute = m_objSecond != null ? (int)(System.Convert.ToDecimal(m_txtEnRecycleTimeMinit.Text)) : 0;
-                int intEnSecond = m_objSecond != null ? (int)(System.Convert.ToDecimal(m_txtEnRecycleTimeSecond.Text)) : 0;
+                    // With no end record the end fields are hidden, so the end parts are taken as 0
+                    // and pass the range check below.
+                    intEnHour = m_objSecond != null ? (int)(System.Convert.ToDecimal(m_txtEnRecycleTimeHour.Text)) : 0;
+                    intEnMinute = m_objSecond != null ? (int)(System.Convert.ToDecimal(m_txtEnRecycleTimeMinit.Text)) : 0;
+                    intEnSecond = m_objSecond != null ? (int)(System.Convert.ToDecimal(m_txtEnRecycleTimeSecond.Text)) : 0;
+                }
+                catch
+                {
+                    jalmeDor.Pub.Utility.clsMessageBox.Show("请输入正确的日期!");
+                    return;
+                }
 
                 if ((intStHour < 0 || intStHour > 23 || intStMinute < 0 || intStMinute > 59 ||
                     intStSecond < 0 || intStSecond > 59) || (intEnHour < 0 || intEnHour > 23 || intEnMinute < 0 || intEnMinute > 59
@@ -576,9 +585,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 if (strStTime == null)
                     return;
                 // Convert.ToDateTime on a time-only string such as "7:5:0" puts it on the current
-                // date. dtmStTime, and the operate time saved from it, therefore carry today's
-                // date rather than the record's own date.
-                dtmStTime = System.Convert.ToDateTime(strStTime);
+                // date, so only its time of day is kept and placed on the record's own date.
+                dtmStTime = m_StartRecycleInfo.m_DtmOperateTime.Date.Add(System.Convert.ToDateTime(strStTime).TimeOfDay);
             }
             if (m_EndRecycleInfo != null)
             {
@@ -588,7 +596,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     string strEnTime = m_mthFormatRecycleTime(m_txtEnRecycleTimeHour.Text, m_txtEnRecycleTimeMinit.Text, m_txtEnRecycleTimeSecond.Text);
                     if (strEnTime == null)
                         return;
-                    dtmEnTime = System.Convert.ToDateTime(strEnTime);
+                    dtmEnTime = m_EndRecycleInfo.m_DtmOperateTime.Date.Add(System.Convert.ToDateTime(strEnTime).TimeOfDay);
                 }
                 else
                     dtmEnTime = DateTime.MaxValue;
