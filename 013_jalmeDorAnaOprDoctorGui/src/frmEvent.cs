@@ -72,8 +72,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         /// <summary>
         /// Works in two passes. First every row is added flat under p_trvNode, then every node with
-        /// a parent ID is moved under its parent. Any non-blank parent ID must match a type ID in
-        /// the table, or the dictionary lookup throws KeyNotFoundException.
+        /// a parent ID is moved under its parent. A parent ID that matches no type ID in the table
+        /// leaves the node directly under p_trvNode.
         /// </summary>
         public void m_mthGetAllEventType(TreeNode p_trvNode)
         {
@@ -111,7 +111,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 clsEventTypeInfo objEventTypeInfo = ((clsEventTypeInfo)objNode.Tag);
                 // A blank or whitespace-only parent ID marks a top-level category, which stays
                 // under p_trvNode.
-                if (objEventTypeInfo.m_strEventTypePID.Trim().Length != 0)
+                if (objEventTypeInfo.m_strEventTypePID.Trim().Length != 0
+                    && dicTree.ContainsKey(objEventTypeInfo.m_strEventTypePID))
                 {
                     string str = objEventTypeInfo.m_strEventTypeID;
                     TreeNode objCurTreeNode = dicTree[objEventTypeInfo.m_strEventTypePID];
@@ -282,6 +283,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         private void m_mthSelectEvent()
         {
+            if (m_lsvImageList.SelectedItems.Count == 0) return;
             clsImage objEvent = (clsImage)m_lsvImageList.SelectedItems[0].Tag;
             // An event passed to the constructor is updated in place rather than replaced.
             if (this.m_objSelectedEvent == null)
@@ -298,9 +300,12 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         private void frmEvent_Enter(object sender, EventArgs e)
         {
-            // Each time the pane gets focus the time resets to the current system time. This
-            // overwrites the time loaded from an existing event.
-            this.m_dtpDate.Value = clsSystemTime.m_dtmNow;
+            // For a new event, each time the pane gets focus the time resets to the current system
+            // time. A time loaded from an existing event is kept.
+            if (this.m_blnIsNew)
+            {
+                this.m_dtpDate.Value = clsSystemTime.m_dtmNow;
+            }
         }
 
         private void m_cmdOK_Click(object sender, EventArgs e)
