@@ -337,8 +337,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 ((frmAnaesthesiaRecord)this.m_frmPartent).m_tbcAnaItem.SelectedIndex = 3;
                 this.Close();
             }
-            catch
+            catch (Exception ee)
             {
+                clsMessageBox.Show(ee.ToString());
             }
         }
 
