@@ -271,6 +271,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             if (m_objCurrentPatient == null)
             {
                 clsMessageBox.Show("请先选择病人再开始记录");
+                return;
             }
             this.m_blnStarted = true;
             this.m_cmdStart.Text = "停止采集";
