@@ -72,6 +72,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 return;
          
             //让 FrmMain 接收
+            this.m_dgvParameterList.EndEdit();
             if (InputAccpeted != null)
             {
                 // Raised before the values are cleared below, so a handler can still read them.
