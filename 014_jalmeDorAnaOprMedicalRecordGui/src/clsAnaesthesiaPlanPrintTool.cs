@@ -297,7 +297,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         /// <param name="p_objPrintContent"></param>
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_OperationRecordDoctor")
+            if (!(p_objPrintContent is clsAnaesthesiaPlan))
             {
                 return;
             }
