@@ -238,7 +238,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         {
             // Any object whose runtime type name differs is ignored, and the tool's state is left
             // as it was.
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_OperationRecordDoctor")
+            if (p_objPrintContent.GetType().Name != "clsAnaesthesia_Plan_obdatixValue")
             {
                 return;
             }
@@ -397,9 +397,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                 m_intYPos += 16; 
                 e.Graphics.DrawString(m_strSpec8, new Font("SimSun", 10), Brushes.Black, 12, m_intYPos + 13);
                 e.Graphics.DrawString("麻醉医师：" + strAnaDoctor, new Font("SimSun", 10), Brushes.Black, 637, m_intYPos + 380);
-                // Names are cleared once drawn. Another print shows them again only after
-                // m_mthSetPrintValue has run, because that method appends to this field.
-                strAnaDoctor = "";
+                // The names stay set, so a print after a preview shows them again.
+                // m_mthSetPrintValue clears this field before appending to it.
                 Font fntNormal = new Font("", 6);
                 while (m_objPrintContext.m_BlnHaveMoreSign)
                 {
@@ -485,6 +484,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             // The field m_strSpec8 holds all three fixed blocks, not just the local strSpec8. It
             // is drawn as one string, and its "\n" breaks set the lines.
             m_strSpec8 = strSpec1 + "\n" + strSpec4 + "\n" + strSpec8  ;
+            this.strAnaDoctor = "";
            
             if (m_objPrintInfo != null)
             {
