@@ -344,6 +344,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 
             if (lngRes > -1)
             {
+                this.m_mthSetCurrentVO(null);
                 this.m_mthClear();
                 clsMessageBox.Show("删除成功。");
 
