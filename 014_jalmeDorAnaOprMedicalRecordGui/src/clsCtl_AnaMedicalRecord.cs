@@ -502,7 +502,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             this.m_objMedicalVO.m_strANTIBACTERIALUSETIME_CHR = this.m_objViewer.m_cboANTIBACTERIALUSETIME.Text;
   
             // At least one anaesthetist must be in the list, or Items[0] throws.
-            this.m_objMedicalVO.m_strANADOCTOR_VCHR = this.m_objViewer.m_lsvAnaesthetist.Items[0].ToString();
+            this.m_objMedicalVO.m_strANADOCTOR_VCHR = this.m_objViewer.m_lsvAnaesthetist.Items[0].Text;
             m_mthGetSign(this.m_objMedicalVO);
         }
 
@@ -515,6 +515,11 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             // when signers are loaded.
             ctlHelper.m_mthGetSign(m_objViewer.m_lsvAnaesthetist, signList);
             objRequisition.objSignerArr = signList;
+        }
+
+        private static bool m_blnHasComplicationCode(string p_strCodes, string p_strCode)
+        {
+            return Array.IndexOf(p_strCodes.Split(';'), p_strCode) >= 0;
         }
 
         /// <summary>
@@ -645,111 +650,111 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                 {
                     this.m_objViewer.m_cboCOMPLICATIONno.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("1"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "1"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONhtt.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("2"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "2"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONlsj.Checked=true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("3"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "3"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONxz.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("4"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "4"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONmw.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("5"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "5"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONre.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("6"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "6"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONcp.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("7"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "7"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONltn.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("8"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "8"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONjt.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("9"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "9"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONwx.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("10"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "10"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONfss.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("11"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "11"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONzqx.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("12"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "12"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONjl.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("13"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "13"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONtj.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("14"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "14"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONltn.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("15"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "15"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONgr.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("16"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "16"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONnyw.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("17"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "17"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONdfy.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("18"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "18"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONqjm.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("19"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "19"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONqx.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("20"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "20"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONjgr.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("21"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "21"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONhjl.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("22"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "22"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONyht.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("23"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "23"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONhsz.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("24"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "24"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONsma.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("25"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "25"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONpxm.Checked = true;
                 }
-                if (this.m_objMedicalVO.m_strCOMPLICATION_VCHR.Contains("26"))
+                if (m_blnHasComplicationCode(this.m_objMedicalVO.m_strCOMPLICATION_VCHR, "26"))
                 {
                     this.m_objViewer.m_cboCOMPLICATIONqgz.Checked = true;
                 }
-                if (this.m_objViewer.m_txtOther.Text !="")
+                if (!string.IsNullOrEmpty(this.m_objMedicalVO.m_strCOMPLICATIONOTHER_VCHR))
                 {
                     this.m_objViewer.m_txtOther.Text = this.m_objMedicalVO.m_strCOMPLICATIONOTHER_VCHR;
                 }
@@ -942,9 +947,9 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                 m_objViewer.m_txtAppDept.DisplayMember = "deptname_vchr";
                 m_objViewer.m_txtAppDept.DataSource = clsDepartmentManager.M_dtDeptInfo;
             }
-            // The result code is ignored. The grid is bound only when rows came back.
+            // The result code is ignored. The grid is bound whenever the table loaded.
             m_objDomain.m_lngGetAllanalgesiInfo(out m_dtGesiInfo);
-            if (m_dtGesiInfo != null && m_dtGesiInfo.Rows.Count > 0)
+            if (m_dtGesiInfo != null)
             {
                 this.m_objViewer.m_dgvanalgesi.DataSource = m_dtGesiInfo;
             }
