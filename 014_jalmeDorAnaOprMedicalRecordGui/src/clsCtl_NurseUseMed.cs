@@ -208,7 +208,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                     {
                         // Label layout, e.g. "Name(EnglishName)  [单位规格：10 ml] [规格：spec]
                         // [常用量：dose]".
-                        objCTN1 = new TreeNode(arrMedicines[j].strDrugName + "(" + arrMedicines[j].strEnglishName + ")" + "  [单位规格：" + arrMedicines[j].fltQuantity.ToString() + " " + arrMedicines[j].strUnitName.ToString()
+                        objCTN1 = new TreeNode(arrMedicines[j].strDrugName + "(" + arrMedicines[j].strEnglishName + ")" + "  [单位规格：" + arrMedicines[j].fltQuantity.ToString() + " " + arrMedicines[j].strUnitName
                             + "] [规格：" + arrMedicines[j].strSpecificationDesc + "]" + " [常用量：" + arrMedicines[j].strUsualDoseage + "]");
                         objCTN1.Tag = arrMedicines[j];
                         objCTN.Nodes.Add(objCTN1);
