@@ -190,9 +190,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         public void m_mthQueryApplicationInfo(clsQueryApplication_VO p_objQueryVO)
         {
             long lngRes = 0;
-            // The grid is rebound only when the query returns rows. With no rows, the grid keeps
-            // its previous data source. The query also replaces m_objPreopVO through its out
-            // parameter.
+            // The grid is rebound to the new result on every query, even when it has no rows. The
+            // query also replaces m_objPreopVO through its out parameter.
             m_dtResult = null;
             // The record replaced here is later overwritten when a grid row is selected and
             // loaded.
@@ -201,6 +200,10 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             {
                 // The grid shows the returned table directly, and delete later removes rows from
                 // it.
+                m_objViewer.m_dgAppData.DataSource = m_dtResult;
+            }
+            else
+            {
                 m_objViewer.m_dgAppData.DataSource = m_dtResult;
             }
         }
@@ -901,12 +904,13 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                     m_objViewer.m_chkAnaSurvey.Checked = false;
                     m_objViewer.m_txtAnaSurvey.Text = "";
                 }
-                // "1" ticks m_chkAnaHas and "2" ticks m_chkAnaNo. Any other value clears both.
+                // "1" ticks m_chkAnaHas and "0" or "2" ticks m_chkAnaNo. Any other value clears both.
                 switch (m_objPreopVO.m_strAnaHas_vchr)
                 {
                     case "1":
                         m_objViewer.m_chkAnaHas.Checked = true;
                         break;
+                    case "0":
                     case "2":
                         m_objViewer.m_chkAnaNo.Checked = true;
                         break;
