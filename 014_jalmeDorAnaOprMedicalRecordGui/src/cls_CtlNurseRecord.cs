@@ -153,10 +153,11 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                 // deleted. That row is taken out of the bound table so the list matches the
                 // database.
                 DataRow drCurr = ((DataRowView)m_objViewer.m_dgAppData.SelectedRows[0].DataBoundItem).Row;
-                m_dtResult.Rows.Remove(drCurr);
+                DataTable dtOwner = drCurr.Table;
+                dtOwner.Rows.Remove(drCurr);
                 // Commits the bound table so the removal carries no pending change state into
-                // later edits of m_dtResult.
-                m_dtResult.AcceptChanges();
+                // later edits of that table.
+                dtOwner.AcceptChanges();
             }
             else
             {
@@ -301,11 +302,12 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             {
                 m_objNrVO.m_strOperbody_vchr += "6,";
             }
+            m_objNrVO.m_strOperbodyother_vchr = null;
             if (m_objViewer.m_chkOperbodyOther.Checked == true)
             {
-                // When "other" is checked, its free text replaces the whole coded list built
-                // above, not appended to it. For example, "1,3," becomes just the typed text.
-                m_objNrVO.m_strOperbody_vchr = m_objViewer.m_txtOperbodyOther.Text;
+                // When "other" is checked, its free text is kept in its own field, next to the
+                // coded list built above.
+                m_objNrVO.m_strOperbodyother_vchr = m_objViewer.m_txtOperbodyOther.Text;
             }
             //电外科
             if (m_objViewer.m_chkElectrotomeY.Checked == true)
@@ -639,9 +641,9 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                 m_objViewer.m_txtDiagnose.Text = m_objNrVO.m_strPreoperativediagnosis_chr;
                 m_objViewer.m_txtOperationName.Text = m_objNrVO.m_strOperationname_chr;
                 m_objViewer.m_txtAnaMode.Text = m_objNrVO.m_strAnamode_chr;
-                // Both the in-room picker and the operation start picker (set further down) are
-                // filled from m_dtmOpenDate.
-                m_objViewer.m_dtpInromeTime.Value = m_objNrVO.m_dtmOpenDate;
+                // The in-room picker is filled from the stored in-room time; the operation start
+                // picker (set further down) is filled from m_dtmOpenDate.
+                m_objViewer.m_dtpInromeTime.Value = m_objNrVO.m_datInRomeTime_dat;
                 m_objViewer.m_txtOprationRome.Text = m_objNrVO.m_strOprationRome_chr;
                 //选择是手术时间还是紧急手术时间
                 switch (m_objNrVO.m_stroperationtype_chr)
@@ -1213,6 +1215,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             //术中冰冻标本送检
             m_objViewer.m_chkFrozenthingN.Checked = false;
             m_objViewer.m_chkFrozenthingY.Checked = false;
+            m_objViewer.m_chkFrozenthingstuateN.Checked = false;
+            m_objViewer.m_chkFrozenthingstuateY.Checked = false;
             m_objViewer.m_txtInsertthingcheck.Text = "";
 
             m_objViewer.m_txtSpecimenpy.Text = "";
@@ -1237,6 +1241,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             m_objViewer.m_chklifeXZT.Checked = false;
 
             m_objViewer.m_chkAllskinopstartG.Checked = false;
+            m_objViewer.m_chkAllskinopstartB.Checked = false;
 
             //术中输血情况
             m_objViewer.m_cboBloodtype.Text = "";
