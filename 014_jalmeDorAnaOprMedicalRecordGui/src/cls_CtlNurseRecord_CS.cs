@@ -787,9 +787,13 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             long lngRes = 0;
             m_dtResult = null;
             // m_objNrVO is replaced by the record from the query, which may be null. The grid is
-            // rebound only when rows come back; with none, it keeps its previous DataSource.
+            // always rebound to the new result, so with no rows it shows none.
             lngRes = m_objDomain.m_lngQueryApplicationInfo(p_objQueryVO, out m_objNrVO, out m_dtResult);
             if (m_dtResult != null && m_dtResult.Rows.Count > 0)
+            {
+                m_objViewer.m_dgAppData.DataSource = m_dtResult;
+            }
+            else
             {
                 m_objViewer.m_dgAppData.DataSource = m_dtResult;
             }
@@ -1771,6 +1775,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             m_objViewer.m_chkEndoperationdicB.Checked = false;
             m_objViewer.m_chkEndoperationdicM.Checked = false;
             m_objViewer.m_chkEndoperationdicI.Checked = false;
+            m_objViewer.m_chkEndoperationdicH.Checked = false;
             m_objViewer.m_chklifegood.Checked = false;
             m_objViewer.m_chklifeJWD.Checked = false;
 
@@ -1792,6 +1797,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             m_objViewer.m_dtpHemostasisYS.Text = "";
             m_objViewer.m_dtpHemostasisYX.Text = "";
             m_objViewer.m_chkFrozenthingstuateY.Checked = false;
+            m_objViewer.m_chkFrozenthingstuateN.Checked = false;
             m_objViewer.ctlComboBox1.Text = "";
             m_objViewer.m_rtbTemp2.Text = "";
             m_objViewer.m_txTemp.Text = "";
