@@ -18,7 +18,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 		private System.Windows.Forms.CheckBox m_chbClass2;
 		private frmAnaChoiceHickey	m_ctlHickey = null;
 		private System.Collections.ArrayList arlHickey	= null;
-		private jalmeDor.Ana.ValueObject.clsAnaHickeyCheckRecord m_objCurRecord = new clsAnaHickeyCheckRecord();
+		private jalmeDor.Ana.ValueObject.clsAnaHickeyCheckRecord m_objCurRecord = null;
 		private string p_strRecord_ID = "";
 		/// <summary>
 		/// 定义备选包中物品的临时变量
@@ -572,8 +572,11 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 			else
 			{
 				//从列表中获得物品ID,CheckRecord_ID
-				this.m_objAnaHickey.m_strHickeyID = ((clsANA_OPERATIONHICKEY)m_tbName.Tag).m_strHickeyID;
-				this.m_objAnaHickey.m_strCheckRecord_ID = ((clsANA_OPERATIONHICKEY)m_tbName.Tag).m_strCheckRecord_ID;
+				if(m_tbName.Tag != null)
+				{
+					this.m_objAnaHickey.m_strHickeyID = ((clsANA_OPERATIONHICKEY)m_tbName.Tag).m_strHickeyID;
+					this.m_objAnaHickey.m_strCheckRecord_ID = ((clsANA_OPERATIONHICKEY)m_tbName.Tag).m_strCheckRecord_ID;
+				}
 				//以下参数从编辑框中得到
 				this.m_objAnaHickey.m_strHickeyBeforeAmount = this.m_tbSQ.Text.Trim();
 				this.m_objAnaHickey.m_strHickeyAssociateWith = this.m_tbJJ.Text.Trim();
@@ -633,7 +636,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 					System.Collections.ArrayList arlHickeyOperation = new System.Collections.ArrayList();	
 					arlHickeyOperation.Add(m_objAnaHickey);
 					//保存修改的物品
-					long m_lngRes = o_ServiceClient.m_lngModifyInfo(arlHickeyOperation,m_objAnaHickey.m_strCheckRecord_ID,m_objAnaHickey.m_strHickeyID);
+					long m_lngRes = o_ServiceClient.m_lngModifyInfo(arlHickeyOperation,m_objAnaHickey.m_strCheckRecord_ID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 					if (m_lngRes >0)
                         this.m_mthAnaItemsIndexChangedEvent(m_objAnaHickey.m_strCheckRecord_ID);
 					else 
@@ -680,8 +683,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 					// deletes and m_mthShowList use this field as the sheet key.
 					objRecord.m_strHickeyID = p_strRecord_ID;
 					//保存手术物品记录
-					if(m_Res >0 )
-						o_ServiceClient.m_lngAddNew(this.RecordList_GetArr(),p_strRecord_ID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+					if(m_Res >0 && o_ServiceClient.m_lngAddNew(this.RecordList_GetArr(),p_strRecord_ID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) <= 0)
+						jalmeDor.Pub.Utility.clsMessageBox.Show("保存失败！");
 					//增加新保存的记录到树结点
 					if(m_Res > 0)
 					{
@@ -693,6 +696,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 						this.m_objCurRecord = objRecord;
 						m_trvRecordDate.SelectedNode = nodChild;
 					}
+					else
+						jalmeDor.Pub.Utility.clsMessageBox.Show("保存失败！");
 				}
 				else//修改原有记录
 				{
@@ -705,12 +710,15 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 					if(o_ServiceCheck.m_lngModify(objRecord,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) >0)
 					{
 						//保存手术物品记录
-						o_ServiceClient.m_lngModifyInfo(this.RecordList_GetNewArr(),objRecord.m_strHickeyID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+						if(o_ServiceClient.m_lngModifyInfo(this.RecordList_GetNewArr(),objRecord.m_strHickeyID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) <= 0)
+							jalmeDor.Pub.Utility.clsMessageBox.Show("修改失败！");
 						this.m_objCurRecord = objRecord;
 						// This assumes the selected node is the one that belongs to
 						// m_objCurRecord.
 						m_trvRecordDate.SelectedNode.Tag = objRecord;
 					}
+					else
+						jalmeDor.Pub.Utility.clsMessageBox.Show("修改失败！");
 				}
 				o_ServiceCheck = null;
 				o_ServiceClient = null;
