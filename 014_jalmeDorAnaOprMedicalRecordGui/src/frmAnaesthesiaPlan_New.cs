@@ -96,6 +96,10 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             {
                 m_dgAppData.DataSource = m_dtAppInfo;
             }
+            else
+            {
+                m_dgAppData.DataSource = null;
+            }
         }
 
         /// <summary>
@@ -107,6 +111,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             // from the prior row even when nothing is selected.
             m_objContent = null;
             m_objCurrentPatient = null;
+            m_objEquipment = null;
             lblOpenDate.Text = "";
             lblCreateUserId.Text = "";
             m_mthClearAllInfo();
@@ -396,6 +401,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         protected override void m_mthSetGUIFromContent(clsRecordContentBase p_objContent)
         {
             m_objContent = (clsAnaesthesiaPlan)p_objContent;
+            m_objEquipment = m_objContent.m_objEquipmentArr;
 
             // This string is parsed back by Save and Delete, and the open date is part of the
             // delete key, so the format must round-trip with the seconds intact.
@@ -429,7 +435,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             this.m_txtOperationRoom.Text = m_objContent.m_strAnaOperationRoomName;
 
             //设备
-            string[] strArrAll = m_objContent.m_strEquipmentModelNames.Split(',');
+            string[] strArrAll = m_objContent.m_strEquipmentModelNames.Split(new char[] { ',', ' ' });
             if (strArrAll.GetLength(0) == 2)
             {
                 lblEquipmentModel1.Text = strArrAll[1];
@@ -574,7 +580,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             if (this.m_objCurrentPatient == null || this.m_objContent == null)
                 return;
             DataRowView dataRow = (DataRowView)m_dgAppData.SelectedRows[0].DataBoundItem;
-            DateTime inPatientDate = m_objCurrentPatient.m_datInPatientDate;
+            DateTime inPatientDate = Convert.ToDateTime(dataRow["inpatientdate_dat"].ToString().Trim());
             objPrintTool.m_mthSetPrintInfo(this.m_objCurrentPatient, m_strOperatorName, inPatientDate, m_objContent.m_dtmOpenDate);
             objPrintTool.m_mthInitPrintContent();
             if (p_blnIsDirect)
