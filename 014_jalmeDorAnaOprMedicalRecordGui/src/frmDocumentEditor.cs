@@ -212,7 +212,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         public void m_mthClear()
         {
             m_mthSetDataGridFirstRowFocus();
-            if (m_dtgRecordDetail != null && m_dtgRecordDetail.VisibleRowCount > 0)
+            if (m_dtgRecordDetail != null && m_dtbRecords.Rows.Count > 0)
             {
                 m_dtgRecordDetail.CurrentRowIndex = 0;
                 m_dtbRecords.Rows.Clear();
@@ -421,7 +421,10 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         /// </summary>
         public void m_mthDeleteRecord()
         {
-            long lngRes = m_objManager.m_lngDeleteRecord(SelectedRecord.m_ObjRecordContent);
+            if (!m_blnCheckDataGridCurrentRow()) return;
+            clsRecordTrackInfo objRecord = SelectedRecord;
+            if (objRecord == null) return;
+            long lngRes = m_objManager.m_lngDeleteRecord(objRecord.m_ObjRecordContent);
             // Fires only when the manager returns a positive result.
             if (lngRes > 0 && AfterRecordEdited != null)
             {
@@ -508,7 +511,10 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         /// </summary>
         protected void m_mthSetPaginations(string p_strIsAddPage)
         {
-            clsRecordContentBase objContentInfo = SelectedRecord.m_ObjRecordContent;
+            if (!m_blnCheckDataGridCurrentRow()) return;
+            clsRecordTrackInfo objRecord = SelectedRecord;
+            if (objRecord == null) return;
+            clsRecordContentBase objContentInfo = objRecord.m_ObjRecordContent;
             if (objContentInfo == null) return;
             if (objContentInfo.m_StrPagination == p_strIsAddPage) return;
             objContentInfo.m_StrPagination = p_strIsAddPage;
