@@ -668,10 +668,12 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             this.m_mthSetOtherValue(strOther);
 
             // m_objBiochemistry1 and m_objBiochemistry2 wrap the same rich text boxes as
-            // m_objBiochemistry_New and m_objVigour_New. These two calls run last, so what they
-            // write is applied after the earlier ones.
-            this.m_objBiochemistry1.SetValue(m_strCheckout1);
-            this.m_objBiochemistry2.SetValue(m_strCheckout2);
+            // m_objBiochemistry_New and m_objVigour_New. These two calls run last and only fill
+            // a box whose newer value is empty.
+            if (string.IsNullOrEmpty(strBiochemistry_New))
+                this.m_objBiochemistry1.SetValue(m_strCheckout1);
+            if (string.IsNullOrEmpty(strVigour_New))
+                this.m_objBiochemistry2.SetValue(m_strCheckout2);
         }
 
 		#endregion
