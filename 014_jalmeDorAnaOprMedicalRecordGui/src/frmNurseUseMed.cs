@@ -188,7 +188,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         private void m_mthAddListViewItem()
         {
             // Nodes without a tag cannot be added.
-            if (this.m_trvMaterialList.SelectedNode.Tag == null) return;
+            if (this.m_trvMaterialList.SelectedNode == null || this.m_trvMaterialList.SelectedNode.Tag == null) return;
 
             clsAnaDrugDesc objAnaDrugDesc = (clsAnaDrugDesc)this.m_trvMaterialList.SelectedNode.Tag;
 
@@ -238,7 +238,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
                 m_lviCurrent.SubItems[2].Text = m_txtInputQTY.Text.Trim();
                 // Total = per-kg dose × weight, e.g. 2.5 × 60 kg = 150. A weight of 0 gives a
                 // total of 0.
-                m_lviCurrent.SubItems[3].Text = Convert.ToString(Convert.ToSingle(m_lviCurrent.SubItems[2].Text) * m_fltWeight);
+                float fltPerKg;
+                m_lviCurrent.SubItems[3].Text = float.TryParse(m_lviCurrent.SubItems[2].Text, out fltPerKg) ? Convert.ToString(fltPerKg * m_fltWeight) : "";
                 m_txtInputQTY.Visible = false;
                 m_txtInputQTY.Text = "";
                 m_lsvSelectedDrug.Focus();
@@ -326,7 +327,8 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             try
             {
                 m_lviCurrent.SubItems[2].Text = m_txtInputQTY.Text.Trim();
-                m_lviCurrent.SubItems[3].Text = Convert.ToString(Convert.ToSingle(m_lviCurrent.SubItems[2].Text) * m_fltWeight);
+                float fltPerKg;
+                m_lviCurrent.SubItems[3].Text = float.TryParse(m_lviCurrent.SubItems[2].Text, out fltPerKg) ? Convert.ToString(fltPerKg * m_fltWeight) : "";
             }
             catch (Exception)
             {
