@@ -160,8 +160,9 @@ namespace jalmeDor.Ana.Requisition.Gui
             }
             else
             {
-                // The grid is already cleared by this point. Returning here skips m_mthClear, so
-                // the edit fields keep their values.
+                // The grid is already cleared by this point, so the edit fields and save mode are
+                // reset before returning.
+                m_mthClear();
                 MessageBox.Show("没有数据！","提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
                 return;
             }
@@ -423,25 +424,21 @@ namespace jalmeDor.Ana.Requisition.Gui
 
         /// <summary>
         /// In modify mode only the department just clicked stays checked, because the modify path
-        /// saves only the first checked department. Setting Checked here raises ItemChecked again
-        /// while the save button is still in modify mode.
+        /// saves only the first checked department. The handler is detached while it sets Checked
+        /// so those changes do not raise ItemChecked again.
         /// </summary>
         private void lsvDept_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             if (btnSave.Tag == "Moddify")
             {
+                bool blnChecked = e.Item.Checked;
+                this.lsvDept.ItemChecked -= this.lsvDept_ItemChecked;
                 foreach (ListViewItem item in lsvDept.Items)
                 {
                     item.Checked = false;
                 }
-                if (!e.Item.Checked)
-                {
-                    e.Item.Checked = true;
-                }
-                else
-                {
-                    e.Item.Checked = false;
-                }
+                e.Item.Checked = blnChecked;
+                this.lsvDept.ItemChecked += this.lsvDept_ItemChecked;
             }
         }
 
