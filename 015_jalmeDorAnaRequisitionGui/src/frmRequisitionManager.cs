@@ -270,7 +270,7 @@ namespace jalmeDor.Ana.Requisition.Gui
             Point pt = m_frmData.DataGrid.PointToClient(new Point(e.X, e.Y));
             DataGridView.HitTestInfo hit = m_frmData.DataGrid.HitTest(pt.X, pt.Y);
             // A negative row index means the drop landed on a header or on empty space.
-            if (hit.RowIndex >= 0)
+            if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0)
             {
                 DataGridViewRow p_objRowForChange = m_frmData.DataGrid.Rows[hit.RowIndex];
                 if (p_objRowForChange.ReadOnly)
@@ -299,7 +299,7 @@ namespace jalmeDor.Ana.Requisition.Gui
             // Uses the mouse position at the moment the menu opens to find the clicked cell.
             Point point = m_ctlData.PointToClient(System.Windows.Forms.Control.MousePosition);
             DataGridView.HitTestInfo hit = m_ctlData.HitTest(point.X, point.Y);
-            if (hit.RowIndex >= 0)
+            if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0)
             {
                 string p_strColumnName = m_ctlData.Columns[hit.ColumnIndex].Name;
                 if (p_strColumnName == "m_clnSurgeon"
@@ -364,7 +364,7 @@ namespace jalmeDor.Ana.Requisition.Gui
 
         private void m_mthRefreshOpt(string p_strSql, List<object> p_lstParam)
         {
-            if (m_blnIsLoading)
+            if (m_blnIsLoading || p_lstParam == null)
                 return;
             // Adds the status clause and its value to the caller's query and parameter list.
             if (m_intStatus == 0)
