@@ -651,12 +651,12 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
         }
 
         /// <summary>
-        /// ItemCheck is raised before the check state changes, so CheckedItems read here does not
-        /// yet include the click that raised it.
+        /// ItemCheck is raised before the check state changes, so the array is rebuilt once the
+        /// change has been applied.
         /// </summary>
         public void m_lsvLineDoctorList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            m_mthSetLineTwoFirstShiftEmp();
+            m_objViewer.m_lsvLineDoctorList.BeginInvoke(new MethodInvoker(m_mthSetLineTwoFirstShiftEmp));
         }
 
         public clsRelation_AnaEmpDutyLineValue[] m_objGetLineEmpArr(string p_strLineID)
@@ -1148,7 +1148,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                 }
 
                 // A new ListViewItem already holds one subitem, so adding eight gives nine
-                // columns, 0 to 8. They are date, weekday, MIDDLE, ABORT, DAY, NIGHT, AM ache, PM
+                // columns, 0 to 8. They are date, weekday, MIDDLE, DAY, NIGHT, ABORT, AM ache, PM
                 // ache and NOTHING.
                 ListViewItem objLVIEmp = new ListViewItem();
                 objLVIEmp.SubItems.AddRange(strAryEmp);
@@ -1185,7 +1185,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                 }
                             }
 
-                            objLVIEmp.SubItems[4].Text = strShortName;
+                            objLVIEmp.SubItems[3].Text = strShortName;
                             break;
                         case enmPlanTypeInfo.ABORT :
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1196,7 +1196,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                     strShortName = strShortName + " " + arrEmpInfo[j].m_objEmployeeArr[k].m_strEmpShortName;
                                 }
                             }
-                            objLVIEmp.SubItems[3].Text = strShortName;
+                            objLVIEmp.SubItems[5].Text = strShortName;
                             break;
                         case enmPlanTypeInfo.NIGHT:
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1208,7 +1208,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                 }
                             }
 
-                            objLVIEmp.SubItems[5].Text = strShortName;
+                            objLVIEmp.SubItems[4].Text = strShortName;
                             break;
                         case enmPlanTypeInfo.NOTHING:
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1254,7 +1254,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                 }
                             }
 
-                            objLVIEmp.SubItems[4].Text = objLVIEmp.SubItems[4].Text + " " + strShortName;
+                            objLVIEmp.SubItems[3].Text = objLVIEmp.SubItems[3].Text + " " + strShortName;
                             break;
                         case enmPlanTypeInfo.ABORT :
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1265,7 +1265,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                     strShortName = strShortName + " " + arrEmpInfo[j].m_objEmployeeArr[k].m_strEmpShortName;
                                 }
                             }
-                            objLVIEmp.SubItems[3].Text = objLVIEmp.SubItems[3].Text + " " + strShortName;
+                            objLVIEmp.SubItems[5].Text = objLVIEmp.SubItems[5].Text + " " + strShortName;
                             break;
                         case enmPlanTypeInfo.NIGHT:
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1277,7 +1277,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                 }
                             }
 
-                            objLVIEmp.SubItems[5].Text = objLVIEmp.SubItems[5].Text + " " + strShortName;
+                            objLVIEmp.SubItems[4].Text = objLVIEmp.SubItems[4].Text + " " + strShortName;
                             break;
                         case enmPlanTypeInfo.NOTHING:
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1650,6 +1650,8 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                 // Sends both employees and both dates, with the server time and the logged-in
                 // employee, in one call.
                 long lngRes = objsvc.m_lngDoModifyShift(strLineID, strEmpIDOne, strEmpIDTwo, dtmPlanOne, dtmPlanTwo, dtmModifyDate, clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                if (lngRes <= 0)
+                    clsMessageBox.Show("Modify Failed");
         }
 
         public void m_mthShowSpecialPlanList()
@@ -1857,7 +1859,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                 }
                             }
 
-                            objLVIEmp.SubItems[4].Text = strShortName;
+                            objLVIEmp.SubItems[3].Text = strShortName;
                             break;
                         case enmPlanTypeInfo.ABORT :
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1868,7 +1870,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                     strShortName = strShortName + " " + arrEmpInfo[j].m_objEmployeeArr[k].m_strEmpShortName;
                                 }
                             }
-                            objLVIEmp.SubItems[3].Text = strShortName;
+                            objLVIEmp.SubItems[5].Text = strShortName;
                             break;
                         case enmPlanTypeInfo.NIGHT:
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
@@ -1880,7 +1882,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                                 }
                             }
 
-                            objLVIEmp.SubItems[5].Text = strShortName;
+                            objLVIEmp.SubItems[4].Text = strShortName;
                             break;                       
                         case enmPlanTypeInfo.NOTHING:
                             if (arrEmpInfo[j].m_objEmployeeArr == null) strShortName = "";
