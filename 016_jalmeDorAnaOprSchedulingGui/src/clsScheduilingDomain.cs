@@ -31,6 +31,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
             Inf_clsRequisitionModifySvc objModifySVC = clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>();
 
             DateTime dtmServerDateTime = DateTime.MinValue;
+            bool blnFailed = false;
 
             foreach (clsOperation objOperaiton in lstOperation)
             {
@@ -42,14 +43,19 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
 
                 // Each requisition is saved by its own service call, so a failure partway leaves
                 // earlier ones saved.
-                objModifySVC.m_lngModifyRecord(objOperaiton.m_objRequisition, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                long lngRes = objModifySVC.m_lngModifyRecord(objOperaiton.m_objRequisition, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+
+                if (lngRes <= 0)
+                {
+                    blnFailed = true;
+                }
 
             }
 
             // Callers that save in the background pass false so that no message box appears.
             if (blnConfirm)
             {
-                MessageBox.Show("保存成功");
+                MessageBox.Show(blnFailed ? "保存失败" : "保存成功");
             }
         }
 
