@@ -681,13 +681,13 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
 
                             if (objEmp.m_strEmpName.Equals(m_objModifyEmployeeArr[0].m_strEmpName))
                             {
-                                m_objPlanInfo[intCountDay].m_objPlanEmployeeInfo[intCountPlanType].m_objEmployeeArr[intCountEmpNum].m_strEmpName
-                                    = m_objModifyEmployeeArr[1].m_strEmpName;
+                                m_objPlanInfo[intCountDay].m_objPlanEmployeeInfo[intCountPlanType].m_objEmployeeArr[intCountEmpNum]
+                                    = m_objCopyEmployee(objEmp, m_objModifyEmployeeArr[1].m_strEmpName);
                             }
                             else if (objEmp.m_strEmpName.Equals(m_objModifyEmployeeArr[1].m_strEmpName))
                             {
-                                m_objPlanInfo[intCountDay].m_objPlanEmployeeInfo[intCountPlanType].m_objEmployeeArr[intCountEmpNum].m_strEmpName
-                                    = m_objModifyEmployeeArr[0].m_strEmpName;
+                                m_objPlanInfo[intCountDay].m_objPlanEmployeeInfo[intCountPlanType].m_objEmployeeArr[intCountEmpNum]
+                                    = m_objCopyEmployee(objEmp, m_objModifyEmployeeArr[0].m_strEmpName);
                             }
                         }
                     }
@@ -698,6 +698,20 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                 #endregion
             }
             #endregion
+        }
+        #endregion
+
+        #region 複製員工物件並設定名稱
+        private clsAS_Employee m_objCopyEmployee(clsAS_Employee p_objEmp, string p_strEmpName)
+        {
+            clsAS_Employee objEmp = new clsAS_Employee();
+
+            objEmp.m_intSeqID = p_objEmp.m_intSeqID;
+            objEmp.m_strEmpID = p_objEmp.m_strEmpID;
+            objEmp.m_strEmpName = p_strEmpName;
+            objEmp.m_strEmpShortName = p_objEmp.m_strEmpShortName;
+
+            return objEmp;
         }
         #endregion
 
