@@ -175,11 +175,12 @@ namespace jalmeDor.Ana.Print.Tool
             dataStore.Modify("t_noticedata.text='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'");
             dataStore.Modify("t_noticeperson.text='" + s_strEscapeText(text4) + "'");
             dataStore.Modify("m_txtapproval_date.text='" + p_objOperationVO.m_objRequisition.m_dtApproval_date + "'");
-            new frmPrintDialog(dataStore)
+            frmPrintDialog frmDialog = new frmPrintDialog(dataStore)
             {
                 WindowState = System.Windows.Forms.FormWindowState.Maximized
-            }.Show();
-            dataStore.Dispose();
+            };
+            frmDialog.FormClosed += (sender, e) => dataStore.Dispose();
+            frmDialog.Show();
         }
 
         /// <summary>
