@@ -685,7 +685,12 @@ namespace jalmeDor.Ana.Print.Tool
                 // Reads Text rather than Value, so this reacts to digits as they are typed, before
                 // the control commits its Value. A count of 0 or less leaves the interval
                 // selection unchanged.
-                int intTmpHours = (int)Convert.ToDecimal(m_nudPrintHours.Text);
+                decimal dcmTmpHours;
+                if (!decimal.TryParse(m_nudPrintHours.Text, out dcmTmpHours))
+                {
+                    return;
+                }
+                int intTmpHours = (int)dcmTmpHours;
                 if (intTmpHours <= 0)
                 {
                     return;
@@ -1551,7 +1556,7 @@ namespace jalmeDor.Ana.Print.Tool
             public void m_mthDrawAnaRecord(ref int p_intPosY, Graphics p_objGrp)
             {
                 //dtmMaxTime时间设置
-                int intCurrentHourRecord = (int)dtmMaxTime.Hour - (int)m_dtmOperateTime.Hour + 1;
+                int intCurrentHourRecord = (int)(dtmMaxTime - m_dtmOperateTime.Date.AddHours(m_dtmOperateTime.Hour)).TotalHours + 1;
                 if (intCurrentHourRecord > 5)
                 {
                     m_intHourRecord = intCurrentHourRecord;
