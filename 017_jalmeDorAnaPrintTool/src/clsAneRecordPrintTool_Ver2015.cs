@@ -161,6 +161,7 @@ namespace jalmeDor.Ana.Print.Tool
             // The last index prints the conclusion page instead of the chart.
             if (m_intCurPageIndex == intPageCount - 1)//最后一页打印麻醉结论
             {
+                m_mthInitConclusion(e.Graphics, m_objPrintInfo, szReport.Width, location.X, location.Y);
                 m_objPrintTool_Conclusion.ToPrint(e.Graphics);
             }
             else
