@@ -96,7 +96,7 @@ namespace jalmeDor.Ana.Print.Tool
             // Resets the running Y after the page is drawn. Print and preview share one
             // PrintDocument, so a later pass would otherwise start laying out below this page's
             // content.
-            this.m_intY = 0;
+            this.m_intY = 100;
         }
         private void m_objPrintDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
@@ -769,7 +769,7 @@ namespace jalmeDor.Ana.Print.Tool
             clsPubMethod.m_mthDrawString(g, "VAS评分:","", m_fntContent, bru, intStartPoint, m_intY);
             sfs = clsPubMethod.m_mthMeasuringSize(g, "VAS评分:", m_fntContent);
             intStartPoint = intStartPoint + Convert.ToInt32(sfs.Width);
-            // Codes "0" to "2" tick the matching score band, and any other value, including null,
+            // Codes "0" to "3" tick the matching score band, and any other value, including null,
             // leaves all four empty. sftSize is reassigned in every branch before the rows that
             // follow use it.
             switch (_objPrintContent.m_strVSA)
@@ -832,7 +832,7 @@ namespace jalmeDor.Ana.Print.Tool
                     clsPubMethod.m_mthDrawString(g, "7-10分", "",m_fntContent, bru, intStartPoint, m_intY);
                     break;
                 case "3":
-                    clsPubMethod.m_mthDrawTick(this.p, this.m_fntContent, this.g, new Point(intStartPoint, m_intY));
+                    clsPubMethod.m_mthDrawNOTick(this.p, this.m_fntContent, this.g, new Point(intStartPoint, m_intY));
                     intStartPoint += intRectWidth;
                     clsPubMethod.m_mthDrawString(g, "0分", "",m_fntContent, bru, intStartPoint, m_intY);
                     sftSize = clsPubMethod.m_mthMeasuringSize(g, "0分", m_fntContent);
