@@ -175,9 +175,9 @@ namespace jalmeDor.Ana.Print.Tool
 
                     // Prefix widths are measured as one unbroken line; m_mthDrawLine folds them
                     // into rows of m_szArea.Width.
-                    SizeF szStart = g.MeasureString(m_strContent.Substring(0, intPickupStart), m_objFont);
+                    SizeF szStart = g.MeasureString(strAll.Substring(0, intPickupStart), m_objFont);
 
-                    SizeF szEnd = g.MeasureString(m_strContent.Substring(0, intPickupEnd), m_objFont);
+                    SizeF szEnd = g.MeasureString(strAll.Substring(0, intPickupEnd), m_objFont);
 
                     m_mthDrawLine(g, new SizeF(m_szArea.Width, szStart.Height), m_ptPosition, szStart.Width, szEnd.Width);
                 }
