@@ -92,7 +92,7 @@ namespace jalmeDor.Ana.Print.Tool
             // here for the next PrintPage pass. A preview followed by printing from the preview
             // lays the page out again. HasMorePages is never set, so the record always prints on a
             // single page.
-            m_intY = 0;
+            m_intY = 100;
         }
 
         private void m_objPrintDocument_BeginPrint(object sender, PrintEventArgs e)
