@@ -30,7 +30,7 @@ namespace jalmeDor.Ana.Print.Tool
         /// </summary>
         private int m_intX; //x坐标，默认为右空，根据实际情况可进行相应设置
         /// <summary>
-        /// This is the top of the first render only. m_objPrintDocument_PrintPage sets it to 0
+        /// This is the top of every render. m_objPrintDocument_PrintPage sets it back to 10
         /// after each page.
         /// </summary>
         private int m_intY = 10;
@@ -165,9 +165,8 @@ namespace jalmeDor.Ana.Print.Tool
             m_mthAnaCheckPlan();
             m_mthAnaPlan();
             // Any later render starts from this value, such as a print started from the preview or
-            // a second call to m_mthPrint. The first render starts at the field's initial 10 and
-            // later renders at 0, so the first render sits 10 units lower than the ones after it.
-            m_intY = 0;
+            // a second call to m_mthPrint, so every render starts at the field's initial 10.
+            m_intY = 10;
         }
         private void m_objPrintDocument_BeginPrint(object sender, PrintEventArgs e)
         {
@@ -1979,12 +1978,12 @@ namespace jalmeDor.Ana.Print.Tool
             int intContentX = Convert.ToInt32(m_intPrintWidth * 0.08);
 
 
-            clsPubMethod.m_mthDrawString(g, "1.ASA：", m_objPrintContent.m_strAsalevel_chr, m_fntContent, bru, intContentX, m_intY);
+            clsPubMethod.m_mthDrawString(g, "1.ASA：", "", m_fntContent, bru, intContentX, m_intY);
 
             SizeF sizfItemLength = clsPubMethod.m_mthMeasuringSize(g, "1.ASA", m_fntContent);
 
 
-            if (!string.IsNullOrEmpty(m_objPrintContent.m_strIllother_vchr))
+            if (!string.IsNullOrEmpty(m_objPrintContent.m_strAsalevel_chr))
             {
                 intContentX = intContentX + Convert.ToInt32(sizfItemLength.Width);
                 intContentX += intRectWidth;
@@ -2387,8 +2386,8 @@ namespace jalmeDor.Ana.Print.Tool
             clsPubMethod.m_mthDrawString(g, "4.麻醉适应症：", "", m_fntContent, bru, intContentX, m_intY);
             sizfItemLength = clsPubMethod.m_mthMeasuringSize(g, "4.麻醉适应症：", m_fntContent);
 
-            // "1" ticks 有 only and "2" ticks 无 only. Any other value, including null, draws both
-            // boxes empty. With "1" or "2" only one box appears.
+            // "1" ticks 有 only and "0" or "2" ticks 无 only. Any other value, including null, draws
+            // both boxes empty. With "1", "0" or "2" only one box appears.
             switch (m_objPrintContent.m_strAnaHas_vchr)
             {
                 case "1":
@@ -2401,6 +2400,7 @@ namespace jalmeDor.Ana.Print.Tool
 
 
                     break;
+                case "0":
                 case "2":
                     intContentX = intContentX + Convert.ToInt32(sizfItemLength.Width);
                     clsPubMethod.m_mthDrawTick(pen1, m_fntContent, g, new Point(intContentX, m_intY));
@@ -2903,6 +2903,8 @@ namespace jalmeDor.Ana.Print.Tool
 
 
             //取医师情况
+            strAnaDoctorName = null;
+            strTecName = null;
             if (((clsRecordContentBase)m_objPrintContent).objSignerArr != null && ((clsRecordContentBase)m_objPrintContent).objSignerArr.Count > 0)
             {
                 // Only signer entries named "麻醉医师" or "指导者" count. If several entries match, the
