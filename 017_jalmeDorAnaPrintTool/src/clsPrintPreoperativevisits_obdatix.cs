@@ -129,10 +129,10 @@ namespace jalmeDor.Ana.Print.Tool
             m_mthDrawAnaAdapt();
 
             // m_intY is the vertical cursor that every drawing method reads and advances. It is
-            // set back to 0 after the page so the next PrintPage run starts at the top and not
-            // below the previous page's end. One such run is printing from the preview window
-            // after the preview was rendered.
-            m_intY = 0;
+            // set back to its initial 100 after the page so the next PrintPage run starts where
+            // the first did and not below the previous page's end. One such run is printing from
+            // the preview window after the preview was rendered.
+            m_intY = 100;
 
         }
         /// <summary>
