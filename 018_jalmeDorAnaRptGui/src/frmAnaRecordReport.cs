@@ -444,6 +444,7 @@ namespace jalmeDor.Ana.Rpt.Gui
 					dr["InPatientID"]=objDT.Rows[i]["InPatientID"].ToString();
 					dr["InPatientDate"]=objDT.Rows[i]["InPatientDate"].ToString();
 					dr["OpenDate"]=objDT.Rows[i]["OpenDate"].ToString();
+					if(objDT.Rows[i]["BeginDate"]!=DBNull.Value)
 					dr["BeginDate"]=System.Convert.ToDateTime(objDT.Rows[i]["BeginDate"]).ToString("yyyy-MM-dd 00:00:00");
 					dr["EndDate"]=objDT.Rows[i]["EndDate"].ToString();
 					dr["OfficeName"]=objDT.Rows[i]["OfficeName"].ToString();
