@@ -800,19 +800,19 @@ namespace jalmeDor.Ana.ValueObject
         public string m_strGetXML()
         {
             string strResult = "";
-            strResult = strResult + " <M Flag=\"" + m_strFlag + "\" ";
-            strResult = strResult + " ID=\"" + m_strItemID + "\" ";
-            strResult = strResult + " Name=\"" + m_strItemName + "\" ";
-            strResult = strResult + " Route=\"" + m_strRoute + "\" ";
-            strResult = strResult + " RouteID=\"" + m_strRouteID + "\" ";
-            strResult = strResult + " DateTime=\"" + m_strDateTime + "\" ";
+            strResult = strResult + " <M Flag=\"" + m_strEscapeXml(m_strFlag) + "\" ";
+            strResult = strResult + " ID=\"" + m_strEscapeXml(m_strItemID) + "\" ";
+            strResult = strResult + " Name=\"" + m_strEscapeXml(m_strItemName) + "\" ";
+            strResult = strResult + " Route=\"" + m_strEscapeXml(m_strRoute) + "\" ";
+            strResult = strResult + " RouteID=\"" + m_strEscapeXml(m_strRouteID) + "\" ";
+            strResult = strResult + " DateTime=\"" + m_strEscapeXml(m_strDateTime) + "\" ";
             // Dosage and Chroma are written with the current culture, and ToDecimal reads them
             // back with the current culture. Where comma is the decimal mark, a dosage of 1.5 is
             // written "1,5", which reads back as 15 under a culture where comma groups thousands.
             strResult = strResult + " Dosage=\"" + m_dmlDosage.ToString() + "\" ";
-            strResult = strResult + " DosageUnitID=\"" + m_strDosageUnitID + "\" ";
-            strResult = strResult + " DosageUnitName=\"" + m_strDosageUnitName + "\" ";
-            strResult = strResult + " BloodType=\"" + m_strBloodType + "\" ";
+            strResult = strResult + " DosageUnitID=\"" + m_strEscapeXml(m_strDosageUnitID) + "\" ";
+            strResult = strResult + " DosageUnitName=\"" + m_strEscapeXml(m_strDosageUnitName) + "\" ";
+            strResult = strResult + " BloodType=\"" + m_strEscapeXml(m_strBloodType) + "\" ";
             // The "\r" and spaces are whitespace between elements. XmlDocument drops them on load
             // because PreserveWhitespace is false by default, so m_mthSetXML sees only the D
             // elements as children.
@@ -822,17 +822,24 @@ namespace jalmeDor.Ana.ValueObject
                 clsDrugInfo objInfo = (clsDrugInfo)m_arrDrugs[intLoop];
                 if (objInfo != null)
                 {
-                    strResult = strResult + " \t <D ID=\"" + objInfo.m_strID + "\" ";
-                    strResult = strResult + " Name=\"" + objInfo.m_strName + "\" ";
+                    strResult = strResult + " \t <D ID=\"" + m_strEscapeXml(objInfo.m_strID) + "\" ";
+                    strResult = strResult + " Name=\"" + m_strEscapeXml(objInfo.m_strName) + "\" ";
                     strResult = strResult + " Chroma=\"" + objInfo.m_dmlChroma.ToString() + "\" ";
-                    strResult = strResult + " DosageUnitID=\"" + objInfo.m_strUnitID + "\"";
-                    strResult = strResult + " DosageUnitName=\"" + objInfo.m_strUnitName + "\"";
+                    strResult = strResult + " DosageUnitID=\"" + m_strEscapeXml(objInfo.m_strUnitID) + "\"";
+                    strResult = strResult + " DosageUnitName=\"" + m_strEscapeXml(objInfo.m_strUnitName) + "\"";
                     strResult += " /> \r";
 
                 }
             }
             strResult += " </M>";
             return strResult;
+        }
+        /// <summary>
+        ///  转换XML属性值中的特殊字符。
+        /// </summary>
+        private static string m_strEscapeXml(string strValue)
+        {
+            return System.Security.SecurityElement.Escape(strValue);
         }
         /// <summary>
         ///  得到描述XML的数据。
