@@ -368,7 +368,10 @@ namespace jalmeDor.Base.Autotasking.Gui
                     }
 
                     iNode = iJobNode.SelectSingleNode("HjalririaID");
-                    objResult.strHJALRIRIAID = iNode.Attributes["Value"].Value;
+                    if (iNode != null)
+                    {
+                        objResult.strHJALRIRIAID = iNode.Attributes["Value"].Value;
+                    }
                 }
             }
             catch(Exception exp)
