@@ -57,6 +57,9 @@ namespace jalmeDor.Base.Autotasking.Gui
         private BackgroundWorker bgwIpdBalance;
         private Button btnSetting;
         private TabPage tabOpdRegReck;
+        private DateTime dtmOpdRegReckLastStart = DateTime.MinValue;
+        private DateTime dtmOpdBalanceLastStart = DateTime.MinValue;
+        private DateTime dtmIpdBalanceLastStart = DateTime.MinValue;
         /// <summary>
         /// This hjalriria ID is read from the task list file. It stays empty when no list is loaded.
         /// It is passed to the registration query and to both inpatient calls.
@@ -194,6 +197,10 @@ namespace jalmeDor.Base.Autotasking.Gui
                 // Selecting the first item raises SelectedIndexChanged, which opens its bound tab.
                 if (this.lsvTaskList.Items.Count > 0) {this.lsvTaskList.Items[0].Selected = true;}
                 this.lsvTaskList.Tag = list;
+            }
+            else
+            {
+                this.lsvTaskList.EndUpdate();
             }
 
             this.tmrCurrent.Start();    //最后启动主Timer，用于刷新时间
@@ -356,13 +363,14 @@ namespace jalmeDor.Base.Autotasking.Gui
         {
             //如果设定的时间和当前时间对应,并且线程没有占用。
             DateTime dtmCurrentDateTime = DateTime.Now;
-            // A start needs the hour and minute to match the picker and the second to be 0, so
-            // only one tick in the matching minute qualifies. IsBusy is checked because
+            // A start needs the hour and minute to match the picker and no start yet in this
+            // minute, so only the first free tick in the matching minute starts a run. IsBusy is checked because
             // RunWorkerAsync throws InvalidOperationException while a run is still in progress.
             if (this.dtpOpdRegReck.Value.Hour == dtmCurrentDateTime.Hour &&
                 this.dtpOpdRegReck.Value.Minute == dtmCurrentDateTime.Minute &&
-                dtmCurrentDateTime.Second == 0 && !this.bgwOpdRegReck.IsBusy)
+                dtmCurrentDateTime.ToString("yyyyMMddHHmm") != this.dtmOpdRegReckLastStart.ToString("yyyyMMddHHmm") && !this.bgwOpdRegReck.IsBusy)
             {
+                this.dtmOpdRegReckLastStart = dtmCurrentDateTime;
                 this.bgwOpdRegReck.RunWorkerAsync();
             }
         }
@@ -484,12 +492,13 @@ namespace jalmeDor.Base.Autotasking.Gui
         {
             //如果设定的时间和当前时间对应,并且线程没有占用。
             DateTime dtmCurrentDateTime = DateTime.Now;
-            // Same rule as the registration timer: one qualifying tick in the matching minute, and
+            // Same rule as the registration timer: one start in the matching minute, and
             // no start while the worker is busy.
             if (this.dtpOpdBalance.Value.Hour == dtmCurrentDateTime.Hour &&
                 this.dtpOpdBalance.Value.Minute == dtmCurrentDateTime.Minute &&
-                dtmCurrentDateTime.Second == 0 && !this.bgwOpdBalance.IsBusy)
+                dtmCurrentDateTime.ToString("yyyyMMddHHmm") != this.dtmOpdBalanceLastStart.ToString("yyyyMMddHHmm") && !this.bgwOpdBalance.IsBusy)
             {
+                this.dtmOpdBalanceLastStart = dtmCurrentDateTime;
                 this.bgwOpdBalance.RunWorkerAsync();
             }
         }
@@ -599,12 +608,13 @@ namespace jalmeDor.Base.Autotasking.Gui
         {
             //如果设定的时间和当前时间对应,并且线程没有占用。
             DateTime dtmCurrentDateTime = DateTime.Now;
-            // Same rule as the registration timer: one qualifying tick in the matching minute, and
+            // Same rule as the registration timer: one start in the matching minute, and
             // no start while the worker is busy.
             if (this.dtpIpdBalance.Value.Hour == dtmCurrentDateTime.Hour &&
                 this.dtpIpdBalance.Value.Minute == dtmCurrentDateTime.Minute &&
-                dtmCurrentDateTime.Second == 0 && !this.bgwIpdBalance.IsBusy)
+                dtmCurrentDateTime.ToString("yyyyMMddHHmm") != this.dtmIpdBalanceLastStart.ToString("yyyyMMddHHmm") && !this.bgwIpdBalance.IsBusy)
             {
+                this.dtmIpdBalanceLastStart = dtmCurrentDateTime;
                 this.bgwIpdBalance.RunWorkerAsync();
             }
         }
