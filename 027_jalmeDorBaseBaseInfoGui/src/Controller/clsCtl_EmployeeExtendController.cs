@@ -293,7 +293,7 @@ namespace jalmeDor.Base.BaseInfo.Gui.Controller
 
 
                 // The outpatient major disease is required only when this flag is "1".
-                if (m_objViewer.cmbOutpatientDiseaseDoctor.SelectedValue.ToString()== "1")
+                if (Convert.ToString(m_objViewer.cmbOutpatientDiseaseDoctor.SelectedValue)== "1")
                 {
                     if (m_mthTextItemIsEmty(m_objViewer.cmbOutPatientBigDisease, "请选择门诊大病"))
                     {
@@ -310,24 +310,23 @@ namespace jalmeDor.Base.BaseInfo.Gui.Controller
 
             long lngRes = -1;
             clsEmployee_VO objEmpVO = new clsEmployee_VO();
-            // From here on, every combo must have a selection, because a null SelectedValue throws
-            // on ToString.
-            objEmpVO.m_strCardType = m_objViewer.cmbCardType.SelectedValue.ToString();
-            objEmpVO.m_strNation = m_objViewer.cmbNation.SelectedValue.ToString();
-            objEmpVO.m_strCredAreaCode = m_objViewer.cmbDoctorAreaCode.SelectedValue.ToString();
-            objEmpVO.m_strDoctorCredLevel = m_objViewer.cmbDoctorLevel.SelectedValue.ToString();
-            objEmpVO.m_strDoctorCredType = m_objViewer.cmbDoctorCardType.SelectedValue.ToString();
+            // From here on, a combo with no selection gives an empty string.
+            objEmpVO.m_strCardType = Convert.ToString(m_objViewer.cmbCardType.SelectedValue);
+            objEmpVO.m_strNation = Convert.ToString(m_objViewer.cmbNation.SelectedValue);
+            objEmpVO.m_strCredAreaCode = Convert.ToString(m_objViewer.cmbDoctorAreaCode.SelectedValue);
+            objEmpVO.m_strDoctorCredLevel = Convert.ToString(m_objViewer.cmbDoctorLevel.SelectedValue);
+            objEmpVO.m_strDoctorCredType = Convert.ToString(m_objViewer.cmbDoctorCardType.SelectedValue);
 
-            objEmpVO.m_strMulitWorkFlag = m_objViewer.cmbMultiFlag.SelectedValue.ToString();
-            objEmpVO.m_strDocInsSatus = m_objViewer.cmbDoctorInsServiceStatus.SelectedValue.ToString();
-            objEmpVO.m_strMonitorLevel = m_objViewer.cmbMonitorLevel.SelectedValue.ToString();
+            objEmpVO.m_strMulitWorkFlag = Convert.ToString(m_objViewer.cmbMultiFlag.SelectedValue);
+            objEmpVO.m_strDocInsSatus = Convert.ToString(m_objViewer.cmbDoctorInsServiceStatus.SelectedValue);
+            objEmpVO.m_strMonitorLevel = Convert.ToString(m_objViewer.cmbMonitorLevel.SelectedValue);
 
-            objEmpVO.m_strDrugDocType = m_objViewer.cmbapothecaryType.SelectedValue.ToString();
-            objEmpVO.m_strDrugDocCredType = m_objViewer.cmbApothecaryWorkType.SelectedValue.ToString();
-            objEmpVO.m_strDrugDocCredArea = m_objViewer.cmbApothecaryArea.SelectedValue.ToString();
+            objEmpVO.m_strDrugDocType = Convert.ToString(m_objViewer.cmbapothecaryType.SelectedValue);
+            objEmpVO.m_strDrugDocCredType = Convert.ToString(m_objViewer.cmbApothecaryWorkType.SelectedValue);
+            objEmpVO.m_strDrugDocCredArea = Convert.ToString(m_objViewer.cmbApothecaryArea.SelectedValue);
 
-            objEmpVO.m_strIsJob = m_objViewer.cmbIsWork.SelectedValue.ToString();
-            objEmpVO.m_strIsOutHjalririaLargeDisease = m_objViewer.cmbOutpatientDiseaseDoctor.SelectedValue.ToString();
+            objEmpVO.m_strIsJob = Convert.ToString(m_objViewer.cmbIsWork.SelectedValue);
+            objEmpVO.m_strIsOutHjalririaLargeDisease = Convert.ToString(m_objViewer.cmbOutpatientDiseaseDoctor.SelectedValue);
             objEmpVO.m_strMajorName = m_objViewer.txtbxmajor.Text.ToString().Trim();
             objEmpVO.m_strStartWorkDat = m_objViewer.dateTimePicker1.Value.Date.ToString().Trim();
             objEmpVO.m_strDoctorCredNum = m_objViewer.textBox2.Text.ToString().Trim();
@@ -336,8 +335,8 @@ namespace jalmeDor.Base.BaseInfo.Gui.Controller
             objEmpVO.m_strDurgDocRegCode = m_objViewer.textBox5.Text.ToString().Trim();
             objEmpVO.m_strLearnMajor = m_objViewer.textBox8.Text.ToString().Trim();
             objEmpVO.m_strEmpstartinwork = m_objViewer.dateTimePicker2.Value.Date.ToString().Trim();
-            objEmpVO.m_strEmpEducation = m_objViewer.cmb_educationCode.SelectedValue.ToString();
-            objEmpVO.m_strLargeDisease = m_objViewer.cmbOutPatientBigDisease.SelectedValue.ToString();
+            objEmpVO.m_strEmpEducation = Convert.ToString(m_objViewer.cmb_educationCode.SelectedValue);
+            objEmpVO.m_strLargeDisease = Convert.ToString(m_objViewer.cmbOutPatientBigDisease.SelectedValue);
             objEmpVO.m_strCardCode = m_objViewer.textBoxCard.Text;
 
           
