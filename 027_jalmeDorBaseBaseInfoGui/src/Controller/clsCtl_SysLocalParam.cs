@@ -266,6 +266,7 @@ namespace jalmeDor.Base.BaseInfo.Gui.Controller
                 // Matching selected each hit in turn. This moves the selection back to the first
                 // hit with the detail fields active again.
                 m_objViewer.tvParams.SelectedNode = searchNodes[0];
+                SelectChange();
                 searchNodes[0].ForeColor = Color.Red;
                 m_objViewer.btnNext.Enabled = true;
             }
