@@ -189,13 +189,13 @@ namespace jalmeDor.Base.BaseInfo.Gui
 
                 }
             }
-            else if (jbResult["transBody"]["outputlist"][0]["baz700"].ToString() == "2")
+            else if (jbResult["transReturnCode"].ToString() == "00000000" && jbResult["transBody"]["outputlist"][0]["baz700"].ToString() == "2")
             {
                 clsMessageBox.Show("该医师无需暂停或取消");
             }
             else
             {
-                MessageBox.Show("操作失败!\n" + jbResult["transBody"]["outputlist"][0]["bce574"].ToString());
+                MessageBox.Show("操作失败!\n" + (jbResult["transReturnCode"].ToString() == "00000000" ? jbResult["transBody"]["outputlist"][0]["bce574"].ToString() : jbResult["transReturnCode"].ToString() + ":" + jbResult["transReturnMessage"].ToString()));
 
             }
         }
