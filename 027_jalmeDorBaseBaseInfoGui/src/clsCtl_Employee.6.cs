@@ -85,15 +85,15 @@ namespace jalmeDor.Base.BaseInfo.Gui
 
             string szBirthday = string.Empty;
             DateTime dtCsrq = DateTime.MinValue;
-            if (!string.IsNullOrEmpty(sCsrq))
+            if (!string.IsNullOrEmpty(sCsrq) && !string.IsNullOrEmpty(szyryzsqsrq))
             {
                 // Two inserts turn yyyyMMdd into yyyy-MM-dd. For example, 19850312 becomes
                 // 1985-0312 and then 1985-03-12. The second index is 7 because the first dash has
                 // already shifted the text.
                 sCsrq = sCsrq.Insert(4, "-");
                 sCsrq = sCsrq.Insert(7, "-");
-                // Age is reckoned up to the practice start date (zyqssj), not today, so that value
-                // must parse as a date whenever an 18-character ID is present.
+                // Age is reckoned up to the practice start date (zyqssj), not today, so without
+                // that value the age element is left empty.
                 szBirthday = jalmeDor.Pub.Utility.clsCalculateAge.m_strCalAge(Convert.ToDateTime(sCsrq).ToString("yyyy-MM-dd"), Convert.ToDateTime(szyryzsqsrq), clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
             }
             // Only the text before 岁 is sent, so a result such as 35岁 goes out as 35.
@@ -123,9 +123,9 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 sbxml.Append("<datasetyzry>");
                 sbxml.Append("<row>");
                 sbxml.Append("<yke418>" + szyrylb + "</yke418>");          //医执人员类别
-                sbxml.Append("<yke419>" + m_objViewer.txt_empno.Text + "</yke419>");             //执业人员编码
-                sbxml.Append("<aac002>" + m_objViewer.txt_empidcard.Text + "</aac002>");            //执业人员公民身份证号
-                sbxml.Append("<aac003>" + m_objViewer.txt_lastname.Text + "</aac003>");             //执业人员姓名
+                sbxml.Append("<yke419>" + System.Security.SecurityElement.Escape(m_objViewer.txt_empno.Text) + "</yke419>");             //执业人员编码
+                sbxml.Append("<aac002>" + System.Security.SecurityElement.Escape(m_objViewer.txt_empidcard.Text) + "</aac002>");            //执业人员公民身份证号
+                sbxml.Append("<aac003>" + System.Security.SecurityElement.Escape(m_objViewer.txt_lastname.Text) + "</aac003>");             //执业人员姓名
                 // The sex code is the combo position plus one, so the order of the items in that
                 // combo decides the code. With no selection the code is 0.
                 sbxml.Append("<aac004>" + (m_objViewer.cbo_sex.SelectedIndex+1).ToString() + "</aac004>");              //性别-b003b002编码1别
@@ -141,7 +141,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 // value.
                 sbxml.Append("<yke431>" + szyryzsqsrq + "</yke431>");           //医执人员执业有效起始日期
                 sbxml.Append("<yke432>" + szyryzsqsrq + "</yke432>");           //医执人员执业有效期内批准日期
-                sbxml.Append("<aae005>" + m_objViewer.txt_mobile.Text + "</aae005>");              //联系电话
+                sbxml.Append("<aae005>" + System.Security.SecurityElement.Escape(m_objViewer.txt_mobile.Text) + "</aae005>");              //联系电话
                 sbxml.Append("<aae011>" + clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpName + "</aae011>");              //经办人姓名
                 sbxml.Append("<aae036>" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "</aae036>");          //经办时间
                 sbxml.Append("</row>");
@@ -203,7 +203,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             sbxml.Append("<data>");
             sbxml.Append("<datasetyzry>");
             sbxml.Append("<row>");
-            sbxml.Append("<yke419>" + m_objViewer.txt_empno.Text + "</yke419>");             //执业人员编码
+            sbxml.Append("<yke419>" + System.Security.SecurityElement.Escape(m_objViewer.txt_empno.Text) + "</yke419>");             //执业人员编码
             sbxml.Append("<aae011>" + clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpName + "</aae011>");              //经办人姓名
             sbxml.Append("<aae036>" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "</aae036>");          //经办时间
             sbxml.Append("</row>");
