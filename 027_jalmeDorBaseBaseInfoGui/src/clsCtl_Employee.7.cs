@@ -156,7 +156,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                     if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "akc058") akc058 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
                     if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "akc059") akc059 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
                     if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "ykf011") ykf011 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
-                    if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "ykf627") yke627 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
+                    if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "yke627") yke627 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
                     if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "akc052") akc052 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
                     if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "akc284") akc284 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
                     if (dtbExtand.Rows[i]["column_extend_name_chr"].ToString() == "aae030") aae030 = dtbExtand.Rows[i]["column_extend_value_chr"].ToString();
@@ -185,8 +185,8 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 strXml.Append("<rows>");
                 strXml.Append("<row>");
                 strXml.Append("<aaz263>"+ m_objViewer.lbl_Id.Text + "</aaz263>");
-                strXml.Append("<aac002>" + m_objViewer.txt_empidcard.Text + "</aac002>");
-                strXml.Append("<aac003>" + m_objViewer.txt_lastname.Text + "</aac003>");
+                strXml.Append("<aac002>" + System.Security.SecurityElement.Escape(m_objViewer.txt_empidcard.Text) + "</aac002>");
+                strXml.Append("<aac003>" + System.Security.SecurityElement.Escape(m_objViewer.txt_lastname.Text) + "</aac003>");
                 // The sex code is the list index plus one, so the first item sends 1 and no
                 // selection sends 0.
                 strXml.Append("<aac004>" + (m_objViewer.cbo_sex.SelectedIndex+1) + "</aac004>");
