@@ -131,16 +131,16 @@ namespace jalmeDor.Base.BaseInfo.Gui
             sbXml.Append("<prm_aaz307>" + dtDefDeptId.Rows[0]["deptid_chr"].ToString() + "</prm_aaz307>");
             // The name, ID card, mobile and remark are taken as typed on the screen, not from the
             // stored record. Unsaved edits are therefore sent as they appear.
-            sbXml.Append("<prm_aac003>" + this.m_objViewer.txt_lastname.Text + "</prm_aac003>");
-            sbXml.Append("<prm_aab014>" + this.m_objViewer.txt_empidcard.Text + "</prm_aab014>");
+            sbXml.Append("<prm_aac003>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_lastname.Text) + "</prm_aac003>");
+            sbXml.Append("<prm_aab014>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_empidcard.Text) + "</prm_aab014>");
             sbXml.Append("<prm_aaz263>" + prm_aaz263 + "</prm_aaz263>");
             sbXml.Append("<prm_akc049>" + prm_akc049 + "</prm_akc049>");
             sbXml.Append("<prm_aaf009>" + prm_aaf009 + "</prm_aaf009>");
             sbXml.Append("<prm_akc054>" + prm_akc054 + "</prm_akc054>");
             sbXml.Append("<prm_akc056>" + prm_akc056 + "</prm_akc056>");
             sbXml.Append("<prm_akc057>" + prm_akc057 + "</prm_akc057>");
-            sbXml.Append("<prm_aae005>" + this.m_objViewer.txt_mobile.Text + "</prm_aae005>");
-            sbXml.Append("<prm_aae013>" + this.m_objViewer.txt_remark.Text + "</prm_aae013>");
+            sbXml.Append("<prm_aae005>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_mobile.Text) + "</prm_aae005>");
+            sbXml.Append("<prm_aae013>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_remark.Text) + "</prm_aae013>");
             sbXml.Append("<prm_akc278>" + prm_akc278 + "</prm_akc278>");
             sbXml.Append("<prm_akc279>" + prm_akc279 + "</prm_akc279>");
             sbXml.Append("<prm_akc281>" + prm_akc281 + "</prm_akc281>");
@@ -318,16 +318,16 @@ namespace jalmeDor.Base.BaseInfo.Gui
             sbXml.Append("<?xml version=\"1.0\" encoding=\"GBK\" standalone=\"yes\" ?>");
             sbXml.Append("<input>");
             sbXml.Append("<prm_aaz307>" + dtDefDeptId.Rows[0]["deptid_chr"].ToString() + "</prm_aaz307>");
-            sbXml.Append("<prm_aac003>" + this.m_objViewer.txt_lastname.Text + "</prm_aac003>");
-            sbXml.Append("<prm_aab014>" + this.m_objViewer.txt_empidcard.Text + "</prm_aab014>");
+            sbXml.Append("<prm_aac003>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_lastname.Text) + "</prm_aac003>");
+            sbXml.Append("<prm_aab014>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_empidcard.Text) + "</prm_aab014>");
             sbXml.Append("<prm_aaz263>" + prm_aaz263 + "</prm_aaz263>");
             sbXml.Append("<prm_akc049>" + prm_akc049 + "</prm_akc049>");
             sbXml.Append("<prm_aaf009>" + prm_aaf009 + "</prm_aaf009>");
             sbXml.Append("<prm_akc054>" + prm_akc054 + "</prm_akc054>");
             sbXml.Append("<prm_akc056>" + prm_akc056 + "</prm_akc056>");
             sbXml.Append("<prm_akc057>" + prm_akc057 + "</prm_akc057>");
-            sbXml.Append("<prm_aae005>" + this.m_objViewer.txt_mobile.Text + "</prm_aae005>");
-            sbXml.Append("<prm_aae013>" + this.m_objViewer.txt_remark.Text + "</prm_aae013>");
+            sbXml.Append("<prm_aae005>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_mobile.Text) + "</prm_aae005>");
+            sbXml.Append("<prm_aae013>" + System.Security.SecurityElement.Escape(this.m_objViewer.txt_remark.Text) + "</prm_aae013>");
             sbXml.Append("<prm_akc278>" + prm_akc278 + "</prm_akc278>");
             sbXml.Append("<prm_akc279>" + prm_akc279 + "</prm_akc279>");
             sbXml.Append("<prm_akc281>" + prm_akc281 + "</prm_akc281>");
