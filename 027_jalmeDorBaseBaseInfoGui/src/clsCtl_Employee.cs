@@ -489,7 +489,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                             // equals the hjalririaid_chr of the table's first row. The break stops
                             // after the first match. Tables with no matching root, or with no
                             // rows, are skipped.
-                            if (nodeinfo.strHjalririaID.ToString() == dsDept.Tables[i].Rows[0]["hjalririaid_chr"].ToString().Trim())
+                            if (nodeinfo.strHjalririaID.ToString().Trim() == dsDept.Tables[i].Rows[0]["hjalririaid_chr"].ToString().Trim())
                             {
 
                                 createChildTree(dsDept.Tables[i], "", m_objViewer.tv1.Nodes[j]);
@@ -668,9 +668,9 @@ namespace jalmeDor.Base.BaseInfo.Gui
             }
 
             long lngRes = 0;
-            // The first root node lists all employees of the current hjalriria. Any other node
+            // A hjalriria root node lists all employees of the current hjalriria. Any other node
             // lists its department only.
-            if (m_objViewer.tv1.Nodes[0].IsSelected)
+            if (tn.Parent == null)
             {
                 Inf_clsEmployeeManageSvc proxy = null;
                 
@@ -792,14 +792,16 @@ namespace jalmeDor.Base.BaseInfo.Gui
                                 if (lvEmp.SubItems[3].Text.ToString().Trim() == (m_objViewer.cmbStatus.SelectedIndex == 1 ? "在职" : "离职"))
                                     lstFilter.Add(lvEmp);
                             }
+                            else
+                                lstFilter.Add(lvEmp);
                         }
-                        else
+                    }
+                    else
+                    {
+                        if (m_objViewer.cmbStatus.SelectedIndex > 0)
                         {
-                            if (m_objViewer.cmbStatus.SelectedIndex > 0)
-                            {
-                                if (lvEmp.SubItems[3].Text.ToString().Trim() == (m_objViewer.cmbStatus.SelectedIndex == 1 ? "在职" : "离职"))
-                                    lstFilter.Add(lvEmp);
-                            }
+                            if (lvEmp.SubItems[3].Text.ToString().Trim() == (m_objViewer.cmbStatus.SelectedIndex == 1 ? "在职" : "离职"))
+                                lstFilter.Add(lvEmp);
                         }
                     }
                 }
@@ -837,7 +839,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                     pId = nodeinfo.strTreeNodeID;
                     if (m_objViewer.lastHjalririaID != m_objViewer.m_strCurrentHjalririaID && m_objViewer.tabControl1.SelectedIndex == 2)
                     {                      
-                        m_objViewer.m_cboHjalriria.SelectedValue = pId;
+                        m_objViewer.m_cboHjalriria.SelectedValue = nodeinfo.strHjalririaID;
                     }
                 }
 
