@@ -101,6 +101,11 @@ namespace jalmeDor.Base.BaseInfo.Gui
             // The row takes its columns from m_dtbHjalririaInfo, so m_mthShownView must have loaded
             // it first. The row is never added to that table, and hjalriria_no_chr and
             // isbranchcourts_int are not filled from the form.
+            if (m_dtbHjalririaInfo == null)
+            {
+                p_dtrDest = null;
+                return;
+            }
             p_dtrDest = m_dtbHjalririaInfo.NewRow();
             p_dtrDest["hjalriria_realname_chr"] = m_objViewer.m_txtHosp_RealName.Text.Trim();
             p_dtrDest["hjalriria_name_chr"] = m_objViewer.m_txtHosp_ShowName.Text.Trim();
