@@ -376,15 +376,15 @@ namespace jalmeDor.Base.BaseInfo.Gui
             {
                 //检查是否存在该专业组是否被引用
                 long intRecord = 0;
+                string strGroupID = ((clsT_BSE_GROUPDESC)m_objViewer.m_lsvGroup.SelectedItems[0].Tag).m_strGROUPID_CHR;
                 Inf_clsOperationGroupSvc objOperationGroupSvc = null;
                 try
                 {
                     objOperationGroupSvc = clsServiceProxyFactory.Create<Inf_clsOperationGroupSvc>();
                   
-                    // The count is looked up by groupid, not by the selected row, so groupid must
-                    // have been set by setCurrentID for that row. If the call throws, intRecord
-                    // stays 0 and the check below does not block the delete.
-                    intRecord = objOperationGroupSvc.m_lngGetCountInGroupEmpByID(groupid, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out intCount);
+                    // The count is looked up by the ID of the selected row. If the call throws,
+                    // intRecord stays 0 and the check below does not block the delete.
+                    intRecord = objOperationGroupSvc.m_lngGetCountInGroupEmpByID(strGroupID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out intCount);
                   
                 }
                 catch (Exception objEx)
@@ -415,8 +415,8 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 {
                     objOperationGroupSvc_Modify = clsServiceProxyFactory.Create<Inf_clsOperationGroupSvc_Modify>();                  
 
-                    // As with the count lookup, the group to delete comes from groupid.
-                    iRevalue = objOperationGroupSvc_Modify.m_lngDelOperationGroup(null, groupid, m_objViewer.LoginInfo.m_strEmpID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                    // As with the count lookup, the group to delete comes from the selected row.
+                    iRevalue = objOperationGroupSvc_Modify.m_lngDelOperationGroup(null, strGroupID, m_objViewer.LoginInfo.m_strEmpID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                                        
                 }
                 catch (Exception objEx)
