@@ -283,7 +283,10 @@ namespace jalmeDor.Base.BaseInfo.Gui
             TreeNodeCollection node = null;
             // For a main node, the siblings to check are its own children. For a sub node, they
             // are its parent's children. strFatherName is always the main item's name.
-            if (m_objViewer.treeView1.SelectedNode.Parent == null)
+            if (m_objViewer.treeView1.SelectedNode == null)
+            {
+            }
+            else if (m_objViewer.treeView1.SelectedNode.Parent == null)
             {
                 strFatherName = m_objViewer.treeView1.SelectedNode.Text;
                 node = m_objViewer.treeView1.SelectedNode.Nodes;
@@ -334,7 +337,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                         MessageBox.Show("主项目名称已存在，请重新输入");
                         return;
                     }
-                    if (strFatherName == strIsMain)
+                    if (node != null && strFatherName == strIsMain)
                     {
                         foreach (TreeNode tn in node)
                         {
