@@ -85,9 +85,9 @@ namespace jalmeDor.Base.BaseInfo.Gui
                         {
                             if (ds.Tables[i] != null && ds.Tables[i].Rows.Count > 0)
                             {
-                                // Only the table side is trimmed here. The hjalriria ID stored in
+                                // Both sides are trimmed here. The hjalriria ID stored in
                                 // the node was taken from dtHjalriria as it stands.
-                                if (node.strHjalririaID.ToString() ==
+                                if (node.strHjalririaID.ToString().Trim() ==
                                     ds.Tables[i].Rows[0]["hjalririaid_chr"].ToString().Trim())
                                 {
                                     createChildTree(ds.Tables[i], "", tv.Nodes[j]);
@@ -325,6 +325,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件clsRoleManageSvc_Modify)操作异常，" + objEx.Message);
+                MessageBox.Show("保存权限失败：" + objEx.Message);
             }
             finally
             {
