@@ -396,6 +396,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 				string account = "YOUR_SMS_ACCOUNT";
 				string password = "YOUR_SMS_PASSWORD";
 				string phone = this.txt_empno.Text.Trim();
+				this.s_phone = phone;
 				string sendContent = "您的验证码是：【" + this.i_random.ToString() + "，来自示例平台注册】。如需帮助请联系客服。";
 				string param = "account={0}&password={1}&mobile={2}&content={3}";
 				Encoding encoding = new UTF8Encoding();
@@ -475,7 +476,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                     this.lblphoneprompt.Visible = false;
                 }
                 //发送验证码
-                if (this.i_random == 0)
+                if (this.i_random == 0 || !this.txt_empno.Text.Trim().Equals(this.s_phone))
                 {
                     this.lblphoneprompt.Text = "正在发送验证码...";
                     this.lblphoneprompt.Visible = true;
@@ -716,6 +717,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
 
 		#region "私有变量"
 		private int i_random = 0;  //保存随机验证码
+		private string s_phone = "";  //验证码对应的手机号码
 		#endregion
 
 		#region 控件声明
