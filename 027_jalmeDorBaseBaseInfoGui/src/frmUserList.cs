@@ -492,6 +492,8 @@ namespace jalmeDor.Base.BaseInfo.Gui
                         m_lvwAllUser.BeginUpdate();  
                         for (int i = 0; i < arrObjReturn.Length; i++)
                         {
+                            if (m_blnIsSelected(arrObjReturn[i].m_strEmpID))
+                                continue;
                             ListViewItem objItem = new ListViewItem(arrObjReturn[i].m_strEmpNo);
                             objItem.SubItems.Add(arrObjReturn[i].m_strEmpName);
                             objItem.Tag = arrObjReturn[i];
@@ -517,6 +519,16 @@ namespace jalmeDor.Base.BaseInfo.Gui
             }           
 		}
 		
+		private bool m_blnIsSelected(string p_strEmpID)
+		{
+			foreach (ListViewItem objSel in m_lvwSelectUser.Items)
+			{
+				if (((clsEmployee)objSel.Tag).m_strEmpID == p_strEmpID)
+					return true;
+			}
+			return false;
+		}
+
 		private void m_cmdSetDept_Click(object sender, System.EventArgs e)
 		{	
             if (string.IsNullOrEmpty (m_strCurrentHjalririaID) )
