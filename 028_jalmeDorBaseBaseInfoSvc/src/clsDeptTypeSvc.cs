@@ -174,6 +174,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
 
                 clsLogText objLogError = new clsLogText();
                 objLogError.LogError(objEx);
+                throw;
             }
             finally
             {
