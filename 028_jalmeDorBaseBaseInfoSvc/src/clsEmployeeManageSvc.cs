@@ -1241,7 +1241,9 @@ namespace jalmeDor.Base.BaseInfo.Svc {
             Image objImage = null;
             if (p_bytImage != null) {
                 MemoryStream ms = new MemoryStream(p_bytImage);
-                objImage = new Bitmap(ms);
+                using (Bitmap objTemp = new Bitmap(ms)) {
+                    objImage = new Bitmap(objTemp);
+                }
                 ms.Close();
             }
             return objImage;
