@@ -165,6 +165,10 @@ namespace jalmeDor.Base.BaseInfo.Svc
                                 objParamsInput[14].Value = p_strPARENT_HJALRIRIAID_CHR;
                                 lngRowsAffected = -1;
                                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRowsAffected, objParamsInput);
+                                if (lngRes <= 0)
+                                {
+                                    ContextUtil.SetAbort();
+                                }
                             }
                         }
                     }
@@ -177,17 +181,19 @@ namespace jalmeDor.Base.BaseInfo.Svc
             catch (Exception ex)
             {
                 // The exception is logged and not rethrown, so AutoComplete sees a normal return.
-                // The result code is the only signal that a step failed.
+                // The transaction is aborted here and the result code signals the failure.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
                 objLog = null;
+                ContextUtil.SetAbort();
+                lngRes = 0;
             }
             finally
             {
                 objHRPSvc = null;
             }
-            // The returned value is either the last executed statement's result, 98 or 99, or the
-            // value held when an exception was logged.
+            // The returned value is either the last executed statement's result, 98 or 99, or 0
+            // when an exception was logged.
             return lngRes;
         }
 
@@ -255,10 +261,11 @@ namespace jalmeDor.Base.BaseInfo.Svc
                         if (lngRes > 0)
                         {
                             //更新对应科室名称
-                            strSql = " update t_bse_deptdesc t set t.deptname_vchr = ?, t.address_vchr = ?, t.pycode_chr = ? where t.parentId = 0 AND t.hjalririaid_chr=? ";
-                            // The filter parentId = 0 together with the hjalriria id selects only
-                            // the top-level department. Sub-departments carrying the same hjalriria
-                            // id keep their names.
+                            strSql = " update t_bse_deptdesc t set t.deptname_vchr = ?, t.address_vchr = ?, t.pycode_chr = ? where (t.parentId = 0 or t.deptid_chr = t.hjalririaid_chr) AND t.hjalririaid_chr=? ";
+                            // The filter parentId = 0, or a department id equal to the hjalriria
+                            // id, together with the hjalriria id selects only the top-level
+                            // department. Sub-departments carrying the same hjalriria id keep
+                            // their names.
                             objHRPSvc.CreateDatabaseParameter(4, out objParamsInput);
                             objParamsInput[0].Value = p_strHosp_RealName;
                             objParamsInput[1].Value = p_strHosp_Address;
@@ -279,6 +286,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
                 objLog = null;
+                ContextUtil.SetAbort();
+                lngRes = 0;
             }
             finally
             {
@@ -467,6 +476,10 @@ namespace jalmeDor.Base.BaseInfo.Svc
                                 objParamsInput[0].Value = p_strHosp_Id;
                                 lngRowsAffected = -1;
                                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRowsAffected, objParamsInput);
+                                if (lngRes <= 0)
+                                {
+                                    ContextUtil.SetAbort();
+                                }
                             }
                         }
                     }
@@ -479,6 +492,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
                 objLog = null;
+                ContextUtil.SetAbort();
+                lngRes = 0;
             }
             finally
             {
