@@ -103,6 +103,7 @@ values
 
                 clsLogText objLogError = new clsLogText();
                 objLogError.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
