@@ -94,6 +94,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
 			{
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -182,6 +184,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
 			{
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -238,6 +242,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
 			{
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -310,6 +315,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
 			{
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -412,6 +419,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
 			{
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -510,6 +519,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
 			{
                 clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				lngRes = -1;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
