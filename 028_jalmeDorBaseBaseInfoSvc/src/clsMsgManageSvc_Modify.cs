@@ -166,9 +166,10 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception ex)
             {
-                // The exception is logged and not rethrown, and SetAbort is not called on this
-                // path, so AutoComplete votes to commit. The return value is whatever lngRes held
-                // when the exception was thrown.
+                // The exception is logged and not rethrown. SetAbort is called on this path, so
+                // the transaction rolls back, and a negative value is returned.
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogDetailError(ex, true);
             }
@@ -268,6 +269,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception ex)
             {
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogDetailError(ex, true);
             }
@@ -328,6 +331,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception ex)
             {
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogDetailError(ex, true);
             }
