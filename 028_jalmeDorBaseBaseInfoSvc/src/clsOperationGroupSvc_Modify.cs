@@ -73,11 +73,13 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception ex)
             {
-                // The exception is logged and not rethrown, so AutoComplete sees a normal return.
-                // The caller gets whatever lngRes held when the exception was thrown.
+                // The exception is logged and rethrown, so AutoComplete aborts the transaction.
+                // The caller gets the exception and no record ID.
                 string strMsg = ex.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                p_strRecordID = "";
+                throw;
             }
             finally
             {
@@ -129,6 +131,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 string strMsg = ex.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                throw;
             }
             finally
             {
@@ -174,6 +177,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 string strMsg = ex.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                throw;
             }
             finally
             {
