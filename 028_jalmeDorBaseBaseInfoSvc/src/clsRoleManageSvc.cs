@@ -80,10 +80,10 @@ namespace jalmeDor.Base.BaseInfo.Svc
                                            b.technicallevel_chr,
                                            b.technicalrank_chr,
                                            b.empno_chr,
-                                           c.deptname_vchr      indeptname,
-                                           c.pycode_chr         indeptpycode,
-                                           d.deptname_vchr      outdeptname,
-                                           d.pycode_chr         outdeptpycode
+                                           c.deptname_vchr      outdeptname,
+                                           c.pycode_chr         outdeptpycode,
+                                           d.deptname_vchr      indeptname,
+                                           d.pycode_chr         indeptpycode
                                       from t_sys_emprolemap a,
                                            t_bse_employee b,
                                            (select i.empid_chr, j.deptname_vchr, j.pycode_chr
