@@ -47,6 +47,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
             catch (Exception exception)
             {
                 new jalmeDor.Pub.Utility.clsLogText().LogError(exception);
+                throw;
             }
             finally
             {
@@ -270,6 +271,8 @@ namespace jalmeDor.Base.BaseInfo.Svc
             catch (Exception exception)
             {
                 new jalmeDor.Pub.Utility.clsLogText().LogError(exception);
+                num = -1L;
+                ContextUtil.SetAbort();
             }
             finally
             {
