@@ -56,6 +56,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception objEx)
             {
+                ContextUtil.SetAbort();
                 string strErrMsg = objEx.Message;
 
                 clsLogText objLogError = new clsLogText();
