@@ -70,7 +70,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception l_err)
             {
-                
+                l_lngRes = -1;
                 string l_strErr = l_err.Message;
 
                 clsLogText l_objLogText = new clsLogText();
@@ -121,7 +121,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
                 // second is always the hjalriria.
                 l_objHRPService.CreateDatabaseParameter(2, out l_objIDbParameters);
                
-                l_objIDbParameters[0].Value = objTD_VO.strDICTSEQID_CHR;
+                l_objIDbParameters[0].Value = objTD_VO.strDICTID_CHR.Trim() == "0" ? objTD_VO.strDICTKIND_CHR : objTD_VO.strDICTSEQID_CHR;
                 l_objIDbParameters[1].Value = objTD_VO.m_strHjalririaId_CHR;
 
                 long l_lngAffectRows = 0;
@@ -132,7 +132,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception l_err)
             {
-                
+                l_lngRes = -1;
                 string l_strErr = l_err.Message;
                
                 clsLogText l_objLogText = new clsLogText();
@@ -232,6 +232,7 @@ namespace jalmeDor.Base.BaseInfo.Svc
             }
             catch (Exception l_err)
             {
+                l_lngRes = -1;
                 string l_strErr = l_err.Message;
 
                 clsLogText l_objLogText = new clsLogText();
