@@ -348,7 +348,7 @@ namespace jalmeDor.Base.Control
 			this.Text=mc.SelectionEnd.ToString(this.Mask);
 			if(this.Mask=="yyyy-MM-dd HH:mm")
 			{
-				this.Text=this.Text.Replace("00:00:00",dtTemp.ToString("HH:mm"));
+				this.Text=this.Text.Replace("00:00",dtTemp.ToString("HH:mm"));
 			} 
  			this.Focus();
 			mc.Visible=false;
