@@ -329,12 +329,19 @@ namespace jalmeDor.Base.Control
             }
             set
             {
+                PrintDocument objOldDocument = this.objPPD.Document;
                 this.objDocument = value;
-                // Handlers are attached only on the first assignment. Later documents are stored
-                // in objDocument without them, and btOK_Click later hands objDocument to the
-                // dialog.
-                if (intFlag == 0)
+                // Handlers are attached on the first assignment and whenever a different document
+                // is assigned; the previous document's handlers are removed. btOK_Click later
+                // hands objDocument to the dialog.
+                if (intFlag == 0 || (value != null && value != objOldDocument))
                 {
+                    if (objOldDocument != null)
+                    {
+                        objOldDocument.BeginPrint -= new PrintEventHandler(this.objDocument_BeginPrint);
+                        objOldDocument.PrintPage -= new PrintPageEventHandler(this.objDocument_PrintPage);
+                        objOldDocument.EndPrint -= new PrintEventHandler(this.objDocument_EndPrint);
+                    }
                     this.objDocument.BeginPrint += new PrintEventHandler(this.objDocument_BeginPrint);
                     this.objDocument.PrintPage += new PrintPageEventHandler(this.objDocument_PrintPage);
                     this.objDocument.EndPrint += new PrintEventHandler(this.objDocument_EndPrint);
