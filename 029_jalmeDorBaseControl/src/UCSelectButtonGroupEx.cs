@@ -74,7 +74,7 @@ namespace jalmeDor.Base.Control
                         return;
                     // Matching uses the tag's own Equals, so strings and boxed value types compare
                     // by value.
-                    if (ctrl.Tag.Equals(tag))
+                    if (Equals(ctrl.Tag, tag))
                     {
                         flowGroupButton.Controls.Remove(ctrl);
                     }
@@ -148,7 +148,7 @@ namespace jalmeDor.Base.Control
                 if (ctrl == null)
                     return;
                 // Only sets Selected on matching buttons. This loop clears no other button.
-                if (ctrl.Tag.Equals(obj))
+                if (Equals(ctrl.Tag, obj))
                 {
                     ctrl.Selected = true;
                 }
