@@ -397,7 +397,7 @@ namespace jalmeDor.Base.Control
             {
                 Rectangle rect = this.GetTabRect(index);
                 //右对齐
-                g.DrawImage(img, rect.Right - rect.Height - 4, 4, rect.Height - 2, rect.Height - 2);
+                g.DrawImage(img, rect.Right - rect.Height - 4, rect.Top + 2, rect.Height - 2, rect.Height - 2);
             }
         }
 
