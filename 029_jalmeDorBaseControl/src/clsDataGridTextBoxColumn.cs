@@ -97,9 +97,10 @@ namespace jalmeDor.Base.Control
                             objFormatInfo.ForeBrush, alignToRight, objFormatInfo.TextFont);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("");
+                System.Diagnostics.Trace.WriteLine(ex.ToString());
+                base.Paint(g, bounds, source, rowNum, backBrush, foreBrush, alignToRight);
             }
         }
 
@@ -128,11 +129,12 @@ namespace jalmeDor.Base.Control
         /// <param name="textFont"></param>
         protected void PaintText(Graphics g, Rectangle textBounds, string text, Brush backBrush, Brush foreBrush, bool alignToRight, Font textFont)
         {
+            StringFormat objStringFormat = null;
             try
             {
                 Rectangle rcBounds = textBounds;
                 //设置绘制格式
-                StringFormat objStringFormat = new StringFormat();
+                objStringFormat = new StringFormat();
 
                 if (alignToRight)
                 {
@@ -154,7 +156,12 @@ namespace jalmeDor.Base.Control
             }
             catch
             {
-                MessageBox.Show("");
+                throw;
+            }
+            finally
+            {
+                if (objStringFormat != null)
+                    objStringFormat.Dispose();
             }
         }
 
