@@ -143,11 +143,11 @@ namespace jalmeDor.Base.Control
 
             //1 -> m_intMaxCodeLength
             //调用FindCode
-            for (int i = 1; i <= m_intMaxCodeLength; i++)
+            for (int i = m_intMaxCodeLength; i >= 1; i--)
             {
-                // Suffixes are tried shortest first and the first hit wins. After typing "1" then
-                // "2", code "2" is tried before "12", so an item coded "2" hides an item coded
-                // "12".
+                // Suffixes are tried longest first and the first hit wins. After typing "1" then
+                // "2", code "12" is tried before "2", so an item coded "12" is reachable even
+                // when an item coded "2" exists.
                 if (blnFindCode(i) == true) return;
             }
         }
