@@ -127,10 +127,10 @@ namespace jalmeDor.Base.Control
         /// </summary>
         private void m_mthAddData()
         {
-            // With zero rows the list is not cleared, and whatever items it held stay.
+            // The list is cleared first, so with zero rows it ends up empty.
+            m_lsvResult.Items.Clear();
             if (m_dtbSource.Rows.Count > 0)
             {
-                m_lsvResult.Items.Clear();
                     int c = 0;
                     foreach (DataRow row in m_dtbSource.Rows)
                     {
@@ -355,12 +355,13 @@ namespace jalmeDor.Base.Control
                 evtItemSelectedChanged(this, eventArg);
                 if (eventArg.Cancel)
                 {
-                    // On cancel, only Tag is restored, plus Text when an earlier item existed.
-                    // m_strTextID keeps the new value.
+                    // On cancel, Tag is restored, plus Text and m_strTextID when an earlier item
+                    // existed.
                     m_objBindingControl.m_objTag = lsvItemOld;
                     if (lsvItemOld != null)
                     {
                         m_objBindingControl.m_strText = m_strItemText(lsvItemOld);
+                        m_objBindingControl.m_strTextID = m_strItemTextID(lsvItemOld);
                     }
                 }
             }
