@@ -136,15 +136,15 @@ namespace jalmeDor.Base.Control
 			}
             
             // TryParse sets dcm to 0 when it fails, so a zero result is ambiguous. The branches
-            // below resolve it: "-0" and "0" give 0, while "00", "0.0" or unparsable text give the
+            // below resolve it: "-0", "0", "00" and "0.0" give 0, while unparsable text gives the
             // invalid number.
             decimal dcm = this.m_dcmInvalidNumber;
-            Decimal.TryParse(str, out dcm);
+            bool blnParsed = Decimal.TryParse(str, out dcm);
             if (dcm == 0 && (str.StartsWith("-") || str.StartsWith("+")))
             {
                 return 0;
             }
-            else if (dcm == 0 && str != "0")
+            else if (dcm == 0 && !blnParsed)
             {
                 return this.m_dcmInvalidNumber;
             }
