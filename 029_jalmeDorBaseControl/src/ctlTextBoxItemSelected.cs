@@ -234,18 +234,19 @@ namespace jalmeDor.Base.Control
             // box's right edge. Example: box X 900 and width 120, list 320, form Right 1000. 1220
             // > 1000, so X = 900 + 120 - 320 = 700. If that is left of the form, the list is
             // pinned 10 px inside.
-            if (locationInScreen.X + m_ctlItemSelect.Width > frmParentForm.Right)
+            Rectangle rctFormInScreen = frmParentForm.Parent == null ? frmParentForm.Bounds : frmParentForm.Parent.RectangleToScreen(frmParentForm.Bounds);
+            if (locationInScreen.X + m_ctlItemSelect.Width > rctFormInScreen.Right)
             {
                 locationInScreen.X = locationInScreen.X + this.Width - m_ctlItemSelect.Width;
-                if (locationInScreen.X < frmParentForm.Left) locationInScreen.X = frmParentForm.Left + 10;
+                if (locationInScreen.X < rctFormInScreen.Left) locationInScreen.X = rctFormInScreen.Left + 10;
             }
             // If the list runs past the bottom, it flips above the box. The box height is taken
             // off as well, because Y was already moved below the box. It is clamped 30 px below
             // the form's top.
-            if (locationInScreen.Y + m_ctlItemSelect.Height > frmParentForm.Bottom)
+            if (locationInScreen.Y + m_ctlItemSelect.Height > rctFormInScreen.Bottom)
             {
                 locationInScreen.Y = locationInScreen.Y - m_ctlItemSelect.Height - this.Height;
-                if (locationInScreen.Y < frmParentForm.Top + 30) locationInScreen.Y = frmParentForm.Top + 30;
+                if (locationInScreen.Y < rctFormInScreen.Top + 30) locationInScreen.Y = rctFormInScreen.Top + 30;
             }
             // Location is relative to the form's client area, so the screen point is converted
             // back.
@@ -865,18 +866,20 @@ namespace jalmeDor.Base.Control
 
                 // Same placement rules as the text box version: line up right edges, or flip above
                 // and keep 30 px below the top.
-                if (locationInScreen.X + m_ctlItemSelect.Width > frmParentForm.Right)
+                Rectangle rctFormInScreen = frmParentForm.Parent == null ? frmParentForm.Bounds : frmParentForm.Parent.RectangleToScreen(frmParentForm.Bounds);
+                if (locationInScreen.X + m_ctlItemSelect.Width > rctFormInScreen.Right)
                 {
                     locationInScreen.X = locationInScreen.X + this.Width - m_ctlItemSelect.Width;
-                    if (locationInScreen.X < frmParentForm.Left) locationInScreen.X = frmParentForm.Left + 10;
+                    if (locationInScreen.X < rctFormInScreen.Left) locationInScreen.X = rctFormInScreen.Left + 10;
                 }
-                if (locationInScreen.Y + m_ctlItemSelect.Height > frmParentForm.Bottom)
+                if (locationInScreen.Y + m_ctlItemSelect.Height > rctFormInScreen.Bottom)
                 {
                     locationInScreen.Y = locationInScreen.Y - m_ctlItemSelect.Height - this.Height;
-                    if (locationInScreen.Y < frmParentForm.Top + 30) locationInScreen.Y = frmParentForm.Top + 30;
+                    if (locationInScreen.Y < rctFormInScreen.Top + 30) locationInScreen.Y = rctFormInScreen.Top + 30;
                 }
                 locationInScreen = frmParentForm.PointToClient(locationInScreen);
                 m_ctlItemSelect.Location = locationInScreen;
+                frmParentForm.ResumeLayout();
                 m_ctlItemSelect.Visible = true;
                 m_ctlItemSelect.BringToFront();
             }
