@@ -477,7 +477,7 @@ namespace jalmeDor.Base.Control
                 {
                     WindowState = FormWindowState.Normal;
                 }
-                else
+                else if (MaximizeBox)
                 {
                     WindowState = FormWindowState.Maximized;
                 }
@@ -595,7 +595,7 @@ namespace jalmeDor.Base.Control
                         // LParam carries screen coordinates, with x in the low word and y in the
                         // high word, so they are converted to client coordinates before the edge
                         // tests.
-                        Point vPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                        Point vPoint = new Point(unchecked((short)(long)m.LParam), unchecked((short)((long)m.LParam >> 16)));
                         vPoint = PointToClient(vPoint);
                         if (vPoint.X <= 5)
                             if (vPoint.Y <= 5)
