@@ -111,6 +111,7 @@ namespace SelsaTra.Forms.Controls
                 if (_defalutImageName != value)
                 {
                     _defalutImageName = value;
+                    DefaultImage = value;
                     Image = DefaultImage;
                 }
             }
@@ -132,6 +133,7 @@ namespace SelsaTra.Forms.Controls
                 if (_mouseMoveImageName != value)
                 {
                     _mouseMoveImageName = value;
+                    MouseMoveImage = value;
                 }
             }
         }
