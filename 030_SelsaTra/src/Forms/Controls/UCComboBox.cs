@@ -480,6 +480,7 @@ namespace SelsaTra.Forms.Controls
         /// <param name="e"></param>
         protected override void OnLeave(EventArgs e)
         {
+            base.OnLeave(e);
             if (uclist.Visible)
             {
                 // The popup stays open while the mouse is over it or it has focus, so a click on
@@ -636,7 +637,7 @@ namespace SelsaTra.Forms.Controls
                 // items.
                 if (uclist.IsDisposed)
                 {
-                    uclist = new UCPopupListBox();
+                    InitUCPopupListBox();
                     uclist.DataSource(ItemSource);
                 }
                 // The popup is a separate top-level form, so it is placed in screen coordinates
