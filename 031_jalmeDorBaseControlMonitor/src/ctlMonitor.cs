@@ -316,6 +316,18 @@ namespace jalmeDor.Base.Control.Monitor
                 {
                     components.Dispose();
                 }
+                if (disposing && m_objReceiver != null)
+                {
+                    m_objReceiver.OnParamDataReceived -= new EventHandler<DataReceivedEventArgs>(m_mthOnParamDataReceived);
+                    m_objReceiver.OnWaveDataReceived -= new EventHandler<DataReceivedEventArgs>(m_mthOnWaveDataReceived);
+                    try
+                    {
+                        m_objReceiver.m_mthStop();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 base.Dispose(disposing);
             }
             catch (Exception)
