@@ -292,6 +292,14 @@ namespace jalmeDor.Base.Control.Monitor
                 cmdColorArry[index].BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(byte.Parse(p_dtT.Rows[index]["PARAM_COLOR_R"].ToString())), Convert.ToInt32(byte.Parse(p_dtT.Rows[index]["PARAM_COLOR_G"].ToString())), Convert.ToInt32(byte.Parse(p_dtT.Rows[index]["PARAM_COLOR_B"].ToString())));
                 cmdColorArry[index].Click += new EventHandler(cmdParamColor_Click);
 
+                nudFontSizeArry[index].Left = m_labTitleSize.Left;
+                nudFontSizeArry[index].Width = m_labTitleSize.Width;
+                nudFontSizeArry[index].Top = txtNameArry[index].Top;
+                if (DBNull.Value != p_dtT.Rows[index]["PARAM_SIZE"])
+                {
+                    nudFontSizeArry[index].Value = Convert.ToDecimal(p_dtT.Rows[index]["PARAM_SIZE"].ToString());
+                }
+
 
                 chkItemArry[index].Left = m_labSelect.Left;
                 chkItemArry[index].Top = txtNameArry[index].Top;
@@ -504,7 +512,7 @@ namespace jalmeDor.Base.Control.Monitor
                 // Minimum is set before Value so a stored size of 1 is accepted; Maximum stays at
                 // the NumericUpDown default of 100, and a value outside 1..100 makes the Value
                 // setter throw ArgumentOutOfRangeException.
-                this.nudFontSizeArry[i].Value = null != dr["fontsize"] ? Convert.ToInt32(dr["fontsize"].ToString().Trim()) : 0;
+                this.nudFontSizeArry[i].Value = DBNull.Value != dr["fontsize"] ? Convert.ToInt32(dr["fontsize"].ToString().Trim()) : 1;
                 this.nudFontSizeArry[i].Increment = 1;
                 #endregion
                 #region 标题规格
@@ -514,7 +522,7 @@ namespace jalmeDor.Base.Control.Monitor
                 this.numTitleSize[i].Top = i * height;
                 this.numTitleSize[i].Minimum = 1;
                 // The same 1..100 range applies to the title size.
-                this.numTitleSize[i].Value = null != dr["titelsize"] ? Convert.ToInt32(dr["titelsize"].ToString().Trim()) : 0;
+                this.numTitleSize[i].Value = DBNull.Value != dr["titelsize"] ? Convert.ToInt32(dr["titelsize"].ToString().Trim()) : 1;
                 this.numTitleSize[i].Increment = 1;
                 #endregion
                 #region 下限值
@@ -525,7 +533,7 @@ namespace jalmeDor.Base.Control.Monitor
                 this.numMinVaule[i].Minimum = 0;
                 // With Minimum 0 and the default Maximum of 100, a stored lower limit must lie in
                 // 0..100 or the setter throws.
-                this.numMinVaule[i].Value = null != dr["MinLimit"] ? Convert.ToInt32(dr["MinLimit"].ToString().Trim()) : 0;
+                this.numMinVaule[i].Value = DBNull.Value != dr["MinLimit"] ? Convert.ToInt32(dr["MinLimit"].ToString().Trim()) : 0;
                 this.numMinVaule[i].Increment = 1;
 
                 #endregion
@@ -538,7 +546,7 @@ namespace jalmeDor.Base.Control.Monitor
                 // Minimum stays at the default 0, and anything outside 0..250 makes the setter
                 // throw.
                 this.numMaxValue[i].Maximum = 250;
-                this.numMaxValue[i].Value = null != dr["MaxLimit"] ? Convert.ToInt32(dr["MaxLimit"].ToString().Trim()) : 0;
+                this.numMaxValue[i].Value = DBNull.Value != dr["MaxLimit"] ? Convert.ToInt32(dr["MaxLimit"].ToString().Trim()) : 0;
                 this.numMaxValue[i].Increment = 1;
                 #endregion
                 #region 参数项颜色
