@@ -349,7 +349,8 @@ namespace jalmeDor.Base.Control.Monitor
             }
 
             // Selecting the first reading fills the editors from its row.
-            m_cboID.SelectedIndex = 0;
+            if (m_cboID.Items.Count > 0)
+                m_cboID.SelectedIndex = 0;
         }
 
         /// <summary>
