@@ -473,7 +473,7 @@ namespace jalmeDor.Base.Control
             }
             set
             {
-                this.m_ctlHeader.Visible = true;
+                this.m_ctlHeader.Visible = value;
             }
         }
         /// <summary>
@@ -490,7 +490,7 @@ namespace jalmeDor.Base.Control
             }
             set
             {
-                this.m_ctlContentHeader.Visible = true;
+                this.m_ctlContentHeader.Visible = value;
             }
         }
         #endregion 属性
