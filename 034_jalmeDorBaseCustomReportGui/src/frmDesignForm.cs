@@ -179,6 +179,7 @@ namespace jalmeDor.Base.CustomReport.Gui
                 m_richTextSQL.Text = m_objReport.m_strSQLDESC_VCHR;
                 m_panDesignContainer.Controls.Clear();
                 m_dtbNewControls.Rows.Clear();
+                m_strDelControlID = "";
                 f = null;
             }
 		}
@@ -228,6 +229,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 	    {
 	        m_panDesignContainer.Controls.Clear();
 	        m_dtbControls.Rows.Clear();
+	        m_strDelControlID = "";
 
 	        System.Windows.Forms.Control[] t_objContainers = new System.Windows.Forms.Control[p_objResultArr.Length];
 	        int intRet = -1;
@@ -448,56 +450,56 @@ namespace jalmeDor.Base.CustomReport.Gui
 						if(one.Name=="button"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 					case ControlType.DatawindowControl:
 						if(one.Name=="dataWindow"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 					case ControlType.UserDatawindowControl:
 						if(one.Name=="userDatawindowControl"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 					case ControlType.Label:
 						if(one.Name=="label"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 					case ControlType.TextBox:
 						if(one.Name=="textBox"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 					case ControlType.ComboBox:
 						if(one.Name=="comboBox"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 					case ControlType.DateTimePicker:
 						if(one.Name=="dateTimePicker"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
                     case ControlType.TextBoxItemSelected:
 						if(one.Name=="ctlTextBoxItemSelected"+ret.ToString())
 						{
 							ret++;
-							this.m_intFindControl(ret);
+							ret = this.m_intFindControl(ret);
 						}
 						break;
 				}
@@ -983,7 +985,7 @@ namespace jalmeDor.Base.CustomReport.Gui
 		private void m_panDesignContainer_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			g.Clear(SystemColors.Control);
-			if (intAdd==1)
+			if (intAdd==1 && e!=null)
 			{
 				intAdd=0;
 				this.m_mthAddControl(e);
@@ -1141,6 +1143,8 @@ namespace jalmeDor.Base.CustomReport.Gui
 			}
 			finally
 			{
+                m_dtbControls.Rows.Clear();
+                m_dtbNewControls.Rows.Clear();
                 this.Cursor = Cursors.Default;
 			}
 		}
