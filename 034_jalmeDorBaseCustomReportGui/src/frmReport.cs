@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using jalmeDor;
@@ -312,7 +313,7 @@ namespace jalmeDor.Base.CustomReport.Gui
                             String strReplaceString = controlItem.Name;
 
                             //替换成1=1的条件
-                            String[] strArray = m_strSQL.Split(new String[] { "where", "and", "or" }, StringSplitOptions.RemoveEmptyEntries);
+                            String[] strArray = Regex.Split(m_strSQL, @"\b(?:where|and|or|group|order|having|union)\b", RegexOptions.IgnoreCase);
                             if (strArray != null && strArray.Length > 0)
                             {
                                 foreach (String strTemp in strArray)
