@@ -240,8 +240,8 @@ namespace jalmeDor.Base.DataService
 					rows = 0;
 					return 0;
 				}
-				// On a conversion error DataTable2Xml returns null, and strData receives null
-				// while rows still gets the row count.
+				// On a conversion error DataTable2Xml throws, and strData and rows keep their
+				// previous values.
 				strData = DataTable2Xml(dtlData,"Data","Row");
 				rows = dtlData.Rows.Count;
 			}
@@ -333,7 +333,7 @@ namespace jalmeDor.Base.DataService
 					for (int pos=0; pos<=dr.ItemArray.Length-1; pos++)
 					{
 						// Column names become attribute names, so a name that is not a valid XML
-						// name throws; the error is logged and null is returned.
+						// name throws; the error is logged and rethrown.
 						XmlAttribute attribute = xmldoc.CreateAttribute(dr.Table.Columns[pos].ColumnName);
 						object dbValue = dr.ItemArray[pos];
 						string value  = dbValue.ToString().Trim();
@@ -353,7 +353,7 @@ namespace jalmeDor.Base.DataService
 			catch(Exception e)
 			{
 				objLog.Log2File(objLog.m_strGetFilePath + "\\log.txt","Exception Detail \r\n" + e.Message); 
-				return null;
+				throw;
 			}
 			
 		}
