@@ -8,7 +8,8 @@ namespace jalmeDor.Base.DataService
 {
 	/// <summary>
 	/// OLE DB implementation of IDataService. Each call opens its own connection from strDSN and
-	/// closes it before returning. Errors are written to log.txt under the clsLogText path and then
+	/// closes it before returning, except lngGetDataReader, whose returned reader closes the
+	/// connection when the reader is closed. Errors are written to log.txt under the clsLogText path and then
 	/// rethrown, except in lngGetXMLDataTable. Methods that run a command return 1 when it
 	/// succeeds.
 	/// </summary>
@@ -258,6 +259,7 @@ namespace jalmeDor.Base.DataService
             jalmeDor.Pub.Utility.clsLogText lt = new jalmeDor.Pub.Utility.clsLogText();
 			OleDbCommand oleDbCommand1=null;
 			OleDbConnection oleDbConnection1= new OleDbConnection(strDSN);
+			bool blnReaderReturned=false;
 			try
 			{
                 lt.Log2File(lt.m_strGetFilePath + @"\log.txt", "Function Called in lngGetDataReader \r\n" + strSQL);
@@ -265,7 +267,8 @@ namespace jalmeDor.Base.DataService
 				oleDbCommand1.CommandTimeout=3000;
 				oleDbConnection1.Open();
 				oleDbCommand1.Prepare();
-				drdData=oleDbCommand1.ExecuteReader(); 
+				drdData=oleDbCommand1.ExecuteReader(CommandBehavior.CloseConnection); 
+				blnReaderReturned=true;
 			}
 			catch(Exception ex)
 			{
@@ -274,11 +277,12 @@ namespace jalmeDor.Base.DataService
 			}
 			finally
 			{
-				if(oleDbConnection1 != null)
+				if(oleDbConnection1 != null && !blnReaderReturned)
 					oleDbConnection1.Close();
-				if(oleDbCommand1 !=null)
+				if(oleDbCommand1 !=null && !blnReaderReturned)
 					oleDbCommand1.Dispose();
-				oleDbConnection1.Dispose();
+				if(!blnReaderReturned)
+					oleDbConnection1.Dispose();
 			}
 			return 	lngRet;
 		}
@@ -333,7 +337,7 @@ namespace jalmeDor.Base.DataService
         /// Turns each row into an ElementName element under a RootName root, with one attribute per
         /// column named after the column. Columns ID and NAME holding 1 and " Ann " give
         /// &lt;Data&gt;&lt;Row ID="1" NAME="Ann" /&gt;&lt;/Data&gt;. An empty table yields only the
-        /// root element. If building fails, the error is logged and null is returned.
+        /// root element. If building fails, the error is logged and rethrown.
         /// </summary>
         private string DataTable2Xml(DataTable datatable, string RootName, string ElementName)
         {
@@ -368,7 +372,7 @@ namespace jalmeDor.Base.DataService
             catch (Exception ex)
             {
                 lt.Log2File(lt.m_strGetFilePath + @"\log.txt", "Exception Detail \r\n" + ex.Message);
-                return null;
+                throw;
             }
             return xmldoc.OuterXml;
         }
