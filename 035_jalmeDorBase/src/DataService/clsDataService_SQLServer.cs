@@ -411,8 +411,6 @@ namespace jalmeDor.Base.DataService
             
                 //Converts datatable in xml.
                 strData = DataTable2Xml(dtlData, "Data", "Row");
-                // Callers must check strData for null, because DataTable2Xml returns null on
-                // failure while this method still returns 1.
                 rows = dtlData.Rows.Count;
             }
 
@@ -446,6 +444,7 @@ namespace jalmeDor.Base.DataService
 
             SqlCommand cmdCommand=null;
             SqlConnection cnnConn = new SqlConnection(strDSN);
+            bool blnReaderReturned = false;
 
             //Create instance of LogText
             clsLogText p_objLog = new clsLogText();
@@ -461,7 +460,9 @@ namespace jalmeDor.Base.DataService
                 // Prepare needs an open connection, which is why Open comes before it.
                 cmdCommand.Prepare();
 
-                drdData = cmdCommand.ExecuteReader();
+                // The connection stays open for the caller and is closed when the reader is closed.
+                drdData = cmdCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                blnReaderReturned = true;
                
             }
             catch (Exception exc)
@@ -471,7 +472,7 @@ namespace jalmeDor.Base.DataService
             }
             finally
             {
-                if (cnnConn != null)
+                if (cnnConn != null && !blnReaderReturned)
                 {
                     cnnConn.Close();
                     if (cmdCommand != null)
@@ -565,12 +566,12 @@ namespace jalmeDor.Base.DataService
 		/// <param name="datatable">Datatable that will be converted in XML format.</param>
 		/// <param name="RootName">Name of XML root.</param>
 		/// <param name="ElementName">Name of XML element.</param>
-		/// <returns>Converted data in XML format, return null if there is an error.</returns>
+		/// <returns>Converted data in XML format; an error is logged and rethrown.</returns>
 		private string DataTable2Xml(DataTable datatable, string RootName, string ElementName)
 		{
             // Each row becomes one ElementName element with one attribute per column, e.g. a row
             // Id=5, Name=" Ann " gives <Row Id="5" Name="Ann" /> under <Data>. Column names must
-            // be valid XML names, or the catch below returns null.
+            // be valid XML names, or the catch below logs the error and rethrows it.
             XmlDataDocument xmldata = new XmlDataDocument();
             //Create instance of LogText
             clsLogText p_objLog = new clsLogText();
@@ -617,7 +618,7 @@ namespace jalmeDor.Base.DataService
 			catch(Exception exc)
 			{
                 p_objLog.Log2File(p_objLog.m_strGetFilePath + "\\log.txt", "Exception Detail " + "\r\n" + exc.Message);
-				return null;
+				throw;
 			}
       	}
 
