@@ -235,9 +235,8 @@ namespace jalmeDor.Base.Dict.Gui
         {
             jalmeDor.Base.ValueObject.clsBaseAlias_VO Alias_VO;
             Alias_VO = m_objGetVOFromText();
-            // Uses the same add call as m_blnAddAlias, but any positive result, including 2, is
-            // reported as saved.
-            long lonRes = m_objDomain.m_lngAddDtallergicMed(Alias_VO);
+            // The record is matched by its code; only the name and pinyin code change.
+            long lonRes = m_objDomain.m_lngUpdateDtallergicMed(Alias_VO);
             if (lonRes > 0)
             {
                 MessageBox.Show("别名保存成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
