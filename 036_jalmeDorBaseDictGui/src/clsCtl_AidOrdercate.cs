@@ -242,6 +242,10 @@ namespace jalmeDor.Base.Dict.Gui
             {
                 return;
             }
+            if (!this.booValidate())
+            {
+                return;
+            }
             clsBaseT_aid_bih_ordercate_VO objItem = new clsBaseT_aid_bih_ordercate_VO();
             SetVo(out objItem);
             if (m_objOrderdicCharge.m_lngModifyAidOrderCate(this.m_strOrderCateId, objItem) > 0)
