@@ -680,7 +680,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                         // Matches the top-level node against the hjalriria id of the first row
                         // only. The table must therefore be non-empty and hold a single hjalriria's
                         // rows.
-                        if (ni.strHjalririaID.ToString() == dt.Rows[0]["hjalririaid_chr"].ToString().Trim())
+                        if (ni.strHjalririaID.ToString().Trim() == dt.Rows[0]["hjalririaid_chr"].ToString().Trim())
                         {
                             createChildTree_s(dt, "0", (m_objViewer.tv1.Nodes[i]));
                         }
@@ -721,7 +721,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                         {
                             if (ds.Tables[j] != null && ds.Tables[j].Rows.Count > 0)
                             {
-                                if (ni.strHjalririaID.ToString() == ds.Tables[j].Rows[0]["hjalririaid_chr"].ToString().Trim())
+                                if (ni.strHjalririaID.ToString().Trim() == ds.Tables[j].Rows[0]["hjalririaid_chr"].ToString().Trim())
                                 {
                                     createChildTree(ds.Tables[j], "", (m_objViewer.tv1.Nodes[i]));
 

@@ -777,10 +777,10 @@ namespace jalmeDor.Base.BaseInfo.Gui
                             if (nodeInfo != null && ds.Tables[j] != null && ds.Tables[j].Rows.Count > 0)
                             {
                                 // Each table is matched to a hjalriria node by the hjalriria ID in
-                                // its first row only. A table with no rows is skipped, and only
-                                // the table value is trimmed. The break stops at the first match,
+                                // its first row only. A table with no rows is skipped, and both
+                                // values are trimmed. The break stops at the first match,
                                 // so a table fills at most one hjalriria node.
-                                if (nodeInfo.strHjalririaID.ToString() == ds.Tables[j].Rows[0]["hjalririaid_chr"].ToString().Trim())
+                                if (nodeInfo.strHjalririaID.ToString().Trim() == ds.Tables[j].Rows[0]["hjalririaid_chr"].ToString().Trim())
                                 {
                                     createChildTree(ds.Tables[j], "", m_tvwDept.Nodes[i]);
                                     break;
