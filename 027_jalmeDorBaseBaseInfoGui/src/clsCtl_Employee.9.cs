@@ -60,7 +60,7 @@ namespace jalmeDor.Base.BaseInfo.Gui
                 StringBuilder strB_Input = new StringBuilder(256);
                 strB_Input.Append("<?xml version=\"1.0\" encoding=\"GBK\" standalone=\"yes\" ?>");
                 strB_Input.Append("<input>");
-                strB_Input.Append("<prm_aab014>" + m_objViewer.txt_empidcard.Text + "</prm_aab014>");
+                strB_Input.Append("<prm_aab014>" + System.Security.SecurityElement.Escape(m_objViewer.txt_empidcard.Text) + "</prm_aab014>");
                 strB_Input.Append("<prm_aaz263>" + strprm_aaz263 + "</prm_aaz263>");
                 strB_Input.Append("<proxy> 1 </proxy>");
                 strB_Input.Append("</input>");
