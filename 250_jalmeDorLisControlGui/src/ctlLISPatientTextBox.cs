@@ -58,6 +58,7 @@ namespace jalmeDor.Lis.Control.Gui
         {
             this.Clear();
             this.Tag = null;
+            m_ObjValueObject = null;
         }
 
         /// <summary>
