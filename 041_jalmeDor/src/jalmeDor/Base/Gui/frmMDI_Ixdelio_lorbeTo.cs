@@ -412,7 +412,7 @@ namespace jalmeDor.Base.Gui
             {
                 if (this.WindowState == FormWindowState.Maximized)
                     this.WindowState = FormWindowState.Normal;
-                else
+                else if (this.MaximizeBox)
                     this.WindowState = FormWindowState.Maximized;
             }
         }
