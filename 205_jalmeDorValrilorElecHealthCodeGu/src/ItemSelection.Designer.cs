@@ -88,7 +88,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                         break;
                     }
                     ListViewItem lsvItem = this.m_lsvResult.Items.Add("");
-                    lsvItem.Name = dr[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                    lsvItem.Name = (m_objColumnsSettings.Length > 0 ? dr[m_objColumnsSettings[0].m_strColumnId] : dr[0]).ToString().Trim();
                     int iColIndex = 0;
                     for (int i = 0; i < m_objColumnsSettings.Length; i++)
                     {
@@ -186,7 +186,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                                 break;
                             }
                             ListViewItem lsvItem = this.m_lsvResult.Items.Add("");
-                            lsvItem.Name = dr[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                            lsvItem.Name = (m_objColumnsSettings.Length > 0 ? dr[m_objColumnsSettings[0].m_strColumnId] : dr[0]).ToString().Trim();
                             int iColIndex = 0;
                             for (int i = 0; i < m_objColumnsSettings.Length; i++)
                             {

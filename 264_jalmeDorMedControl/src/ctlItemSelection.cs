@@ -91,7 +91,7 @@ namespace jalmeDor.Med.Control
                    ListViewItem objListViewItem = m_lsvResult.Items.Add("");
                    // The item key is the first setting's column value, even when that column is
                    // hidden. m_mthSelectItem(string) looks items up by this key.
-                   objListViewItem.Name  = objRow[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                   objListViewItem.Name  = (m_objColumnsSettings.Length > 0 ? objRow[m_objColumnsSettings[0].m_strColumnId] : objRow[0]).ToString().Trim();
                    int i = 0;
                    for (int ColumnsI = 0; ColumnsI < m_objColumnsSettings.Length; ColumnsI++)
                    {
@@ -192,7 +192,7 @@ namespace jalmeDor.Med.Control
                     foreach (DataRow objRow in objRows)
                     {
                         ListViewItem objListViewItem = m_lsvResult.Items.Add("");
-                        objListViewItem.Name = objRow[m_objColumnsSettings[0].m_strColumnId].ToString().Trim();
+                        objListViewItem.Name = (m_objColumnsSettings.Length > 0 ? objRow[m_objColumnsSettings[0].m_strColumnId] : objRow[0]).ToString().Trim();
                         int i = 0;
                         for (int ColumnsI = 0; ColumnsI < m_objColumnsSettings.Length; ColumnsI++)
                         {
