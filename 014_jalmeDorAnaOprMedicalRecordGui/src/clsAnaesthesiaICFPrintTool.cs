@@ -160,11 +160,11 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
             // Cleared before the type check, so even rejected content stops later automatic
-            // loading. A null argument throws at the GetType call.
+            // loading.
             m_blnWantInit = false;
-            // Only an object whose runtime type name matches this string passes. Anything else
-            // shows a message and leaves the current content as it was.
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_OutHjalriria")
+            // Only a consent record passes. Anything else shows a message and leaves the current
+            // content as it was.
+            if (!(p_objPrintContent is clsICFContent))
             {
                 clsMessageBox.Show("参数错误");
                 return;
