@@ -589,7 +589,7 @@ namespace jalmeDor.Ana.Print.Tool
                 clsPubMethod.m_mthDrawString(g, "平卧位", "", m_fntContent, bru, linex, m_intY);
                 objSize = clsPubMethod.m_mthMeasuringSize(g, "平卧位", m_fntContent);
             }
-            if (m_objNrVO.m_strOperbody_vchr != null && m_objNrVO.m_strOperbody_vchr != "")
+            if (m_objNrVO.m_strOperbodyother_vchr != null && m_objNrVO.m_strOperbodyother_vchr != "")
             {
                 linex += Convert.ToInt32(objSize.Width);
                 clsPubMethod.m_mthDrawTick(pe, m_fntContent, g, new Point(linex, m_intY));
@@ -597,7 +597,7 @@ namespace jalmeDor.Ana.Print.Tool
                 clsPubMethod.m_mthDrawString(g, "其它：", "", m_fntContent, bru, linex, m_intY);
                 objSize = clsPubMethod.m_mthMeasuringSize(g, "其它：", m_fntContent);
                 linex += intRectWidth;
-                clsPubMethod.m_mthDrawString(g, "", m_objNrVO.m_strOperbody_vchr, m_fntContent, bru, linex, m_intY );
+                clsPubMethod.m_mthDrawString(g, "", m_objNrVO.m_strOperbodyother_vchr, m_fntContent, bru, linex, m_intY );
                 objSize = clsPubMethod.m_mthMeasuringSize(g, "其它：", m_fntContent);
             }
             else
