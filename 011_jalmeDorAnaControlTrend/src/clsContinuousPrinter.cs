@@ -442,31 +442,32 @@ namespace jalmeDor.Ana.Control.Trend
 
                     if (blnHaveEnd)//最后一个值不为连续打印停止
                     {
-                        // This writes back to the shared detail. Later drugs and later pages see
-                        // the clamped m_DtmLastOperate, not the stored one.
-                        if (this.m_objDetail.m_DtmLastOperate > dtEndTime)//(第一个以后）在该页之后刷新的值，移到该页最后一个值的下方
+                        // The clamped time is kept local, so later drugs and pages see the
+                        // original value.
+                        DateTime dtmLastOperate = this.m_objDetail.m_DtmLastOperate;
+                        if (dtmLastOperate > dtEndTime)//(第一个以后）在该页之后刷新的值，移到该页最后一个值的下方
                         {
-                            this.m_objDetail.m_DtmLastOperate = dtEndTime;
+                            dtmLastOperate = dtEndTime;
                         }
 
                         // infoIndex equals the number of entries already placed here, so infoIndex
                         // - 1 is the last on-page entry. With no entries the page start is used.
-                        if (this.m_objDetail.m_DtmLastOperate < dtStartTime)
+                        if (dtmLastOperate < dtStartTime)
                         {
                             if (infoIndex - 1 >= 0 && infoIndex - 1 < p_objInfoArr.Length)
                             {
-                                this.m_objDetail.m_DtmLastOperate = p_objInfoArr[infoIndex - 1].m_DtmOperateTime;
+                                dtmLastOperate = p_objInfoArr[infoIndex - 1].m_DtmOperateTime;
                             }
                             else
                             {
-                                this.m_objDetail.m_DtmLastOperate = dtStartTime;
+                                dtmLastOperate = dtStartTime;
                             }
                         }
 
                         //1.在该页开始之前刷新的值，移到该页的第一位
                         //2.在该页之后刷新的值，移到该页最最后一个值上一位
 
-                        TimeSpan tsPagePoint = this.m_objDetail.m_DtmLastOperate - DateTime.Parse(this.m_objDetail.m_DtmStart.ToString("yyyy-MM-dd HH:mm"));
+                        TimeSpan tsPagePoint = dtmLastOperate - DateTime.Parse(this.m_objDetail.m_DtmStart.ToString("yyyy-MM-dd HH:mm"));
                         int p_intMinutes = (int)tsPagePoint.TotalMinutes;
 
                         fltCircleCenterX = (float)(ptOrigin.X + ptOffset.X) + (float)this.m_objGrid.m_intDescWidth + fltGridSizePerMinute * (p_intMinutes + this.m_IntSpaceBetweenStartHour);
