@@ -369,7 +369,7 @@ namespace jalmeDor.Ana.Control.Trend
 
                         // The window test above uses m_dtmParamTime, while the description shows
                         // m_dtmOperateTime.
-                        string strDesc = m_strGetTagNumber(i, 1) + "[" + objValue.m_dtmOperateTime.ToString("HH:mm") + "]" + objValue.m_fltValue.ToString() + "cmHzO";
+                        string strDesc = m_strGetTagNumber(i, 1) + "[" + objValue.m_dtmOperateTime.ToString("HH:mm") + "]" + objValue.m_fltValue.ToString() + "cmH2O";
                         m_objDetail.m_lstCVPDesc.Add(strDesc);
                         i++;
                     }
