@@ -329,7 +329,7 @@ namespace jalmeDor.Ana.Control.Trend
                         }
                         if (m_objEmergencyRecord.Count > 0)
                         {
-                            fltX = ptOrigin.X + m_intDescWidth + p_intGridSize_X * m_intGetGridIndex(m_dtmStart.AddMinutes(intStopMinutesDiff));
+                            fltX = ptOrigin.X + m_intDescWidth + p_intGridSize_X * m_intGetGridIndex(dtStartTime.AddMinutes(intStopMinutesDiff));
                         }
                         else
                         {
@@ -361,7 +361,7 @@ namespace jalmeDor.Ana.Control.Trend
                 }
                 if (m_objEmergencyRecord.Count > 0)
                 {
-                    fltX = ptOrigin.X + m_intDescWidth + p_intGridSize_X * m_intGetGridIndex(m_dtmStart.AddMinutes(intStopMinutesDiff));
+                    fltX = ptOrigin.X + m_intDescWidth + p_intGridSize_X * m_intGetGridIndex(dtStartTime.AddMinutes(intStopMinutesDiff));
                 }
                 else
                 {

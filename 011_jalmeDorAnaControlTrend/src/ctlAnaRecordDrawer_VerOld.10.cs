@@ -392,7 +392,7 @@ namespace jalmeDor.Ana.Control.Trend
                         if (m_objEmergencyRecord.Count > 0)
                         {
                             fltX = (float)ptOrigin.X + (float)m_intDescWidth +
-                                                 (m_intGridSize * m_intGetGridIndex(m_dtmStart.AddMinutes(intStopDistMinutes)));
+                                                 (m_intGridSize * m_intGetGridIndex(dtStartTime.AddMinutes(intStopDistMinutes)));
                         }
                         else
                         {
@@ -433,7 +433,7 @@ namespace jalmeDor.Ana.Control.Trend
                 if (m_objEmergencyRecord.Count > 0)
                 {
                     fltX = (float)ptOrigin.X + (float)m_intDescWidth +
-                                         (m_intGridSize * m_intGetGridIndex(m_dtmStart.AddMinutes(intStopDistMinutes)));
+                                         (m_intGridSize * m_intGetGridIndex(dtStartTime.AddMinutes(intStopDistMinutes)));
                 }
                 else
                 {
