@@ -376,11 +376,11 @@ namespace jalmeDor.Ana.Control.Trend
                     Pen penEx = new Pen(Color.Red, 0.5f);
                     foreach (clsEmergencyRecord objERecord in m_objEmergencyRecord)
                     {
-                        // A record whose start falls left of ptOrigin.X is skipped entirely.
+                        // A record whose start falls left of ptOrigin.X is clamped at the page edge.
                         sx = ptOrigin.X + ptGridStart.X + m_intDescWidth + intGridRowSize * m_intGetPrintIndex(objERecord.StartDate); // 计算起始点
                         if (sx < ptOrigin.X)
                         {
-                            continue;
+                            sx = ptOrigin.X;
                         }
 
                         // A record still in progress is drawn up to the current time and gets no
