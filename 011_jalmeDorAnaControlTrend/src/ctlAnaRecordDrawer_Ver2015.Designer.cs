@@ -37,11 +37,12 @@ namespace jalmeDor.Ana.Control.Trend
             {
                 jalmeDor.Ana.ValueObject.clsAnaCollectionAerateParam obj_X = x as jalmeDor.Ana.ValueObject.clsAnaCollectionAerateParam;
                 jalmeDor.Ana.ValueObject.clsAnaCollectionAerateParam obj_Y = y as jalmeDor.Ana.ValueObject.clsAnaCollectionAerateParam;
-                if (obj_X == null) { return -1; }
+                if (obj_X == null) { return obj_Y == null ? 0 : -1; }
                 if (obj_Y == null) { return 1; }
                 if (obj_X.m_dtOperateDate < obj_Y.m_dtOperateDate)
                 { return -1; }
-                else { return 1; }
+                else if (obj_X.m_dtOperateDate > obj_Y.m_dtOperateDate) { return 1; }
+                return 0;
             }
             public static clsAerateSorter Sorter
             {
