@@ -120,15 +120,15 @@ namespace jalmeDor.Ana.Control.Trend
             }
             clsParamValueInfo j = new clsParamValueInfo();
             j.m_fltValue = p_fltValue;
-            // Values at or beyond the range are pinned to the top or bottom edge rather than drawn
-            // outside the grid.
+            // Values at or beyond the range are pinned to the top or bottom edge of the
+            // parameter's own rows rather than drawn outside the grid.
             if (p_fltValue >= i.m_fltMaxValue) //参数值大于最大值
             {
-                j.m_fltValueHeight = 0; //把它放在最顶层位置上，网格左上角开始点
+                j.m_fltValueHeight = (i.m_intTopGrid - 1) * m_intGridSize; //把它放在最顶层位置上，网格左上角开始点
             }
             else if (p_fltValue <= i.m_fltMinValue) //参数值小于最小值
             {
-                j.m_fltValueHeight = m_intGridCount * m_intGridSize; //把它放在最底部位置上
+                j.m_fltValueHeight = ((i.m_fltMaxValue - i.m_fltMinValue) / i.m_fltValuePerGrid + i.m_intTopGrid - 1) * m_intGridSize; //把它放在最底部位置上
             }
             else //在最大值与最小值之间，进行计算
             {
@@ -186,11 +186,11 @@ namespace jalmeDor.Ana.Control.Trend
                     k.m_dtmParamTime = p_dtmNewParamTime;
                     if (p_fltChangeValue >= i.m_fltMaxValue) //参数值大于最大值
                     {
-                        k.m_fltValueHeight = 0.0F; //把它放在最顶层位置上，网格左上角开始点
+                        k.m_fltValueHeight = (i.m_intTopGrid - 1) * m_intGridSize; //把它放在最顶层位置上，网格左上角开始点
                     }
                     else if (p_fltChangeValue <= i.m_fltMinValue) //参数值小于最小值
                     {
-                        k.m_fltValueHeight = m_intGridCount * m_intGridSize; //把它放在最底部位置上
+                        k.m_fltValueHeight = ((i.m_fltMaxValue - i.m_fltMinValue) / i.m_fltValuePerGrid + i.m_intTopGrid - 1) * m_intGridSize; //把它放在最底部位置上
                     }
                     else //在最大值与最小值之间，进行计算
                     {
@@ -325,9 +325,8 @@ namespace jalmeDor.Ana.Control.Trend
             int intMinutesOld = (int)dtSpan.TotalMinutes;
             TimeSpan dtSpanNew = DateTime.Parse(p_dtmChangeTime.ToString("yyyy-MM-dd HH:mm")) - DateTime.Parse(m_dtmStart.ToString("yyyy-MM-dd HH:mm"));
             int intMinutesNew = (int)dtSpanNew.TotalMinutes;
-            // Only a move to a different minute changes a stored event. When the minute stays the
-            // same, no event is touched and the control is only repainted.
-            if (intMinutesOld != intMinutesNew)
+            // The event found at the old minute takes the new time, colour, description and
+            // symbol, even when the new time falls in the same minute.
             {
                 for (int i = 0; i < m_arlEvents.Count; i++)
                 {
