@@ -302,15 +302,14 @@ namespace jalmeDor.Ana.Dict.Gui
             }
 
             // Parents are linked only after every node exists, so row order does not matter. For
-            // example, a child with PID 5 read before type 5 still lands under it. Every non-empty
-            // PID must be a loaded type ID, or tnFind is null and the Add throws after the node
-            // was already removed.
+            // example, a child with PID 5 read before type 5 still lands under it. A PID that is
+            // not a loaded type ID leaves the node directly under p_trvNode.
             for (int i = 0; i < arlNodes.Count; i++)
             {
                 TreeNode tnTemp = (TreeNode)arlNodes[i];
                 clsEventTypeInfo objEventType;
                 objEventType = (clsEventTypeInfo)tnTemp.Tag;
-                if (objEventType.m_strEventTypePID.Trim().Length != 0)
+                if (objEventType.m_strEventTypePID.Trim().Length != 0 && hash[objEventType.m_strEventTypePID] != null)
                 {
                     string p = objEventType.m_strEventTypePID;
                     string s = objEventType.m_strEventTypeID;
