@@ -60,6 +60,7 @@ namespace jalmeDor.Base.Dict.Gui
                 var objLogText = new jalmeDor.Pub.Utility.clsLogText();
 
                 objLogText.LogError("连接中间件Inf_clsSvc_ChargeItem_Query)操作异常，" + objEx.Message);
+                dt = null;
 
             }
             finally
@@ -188,6 +189,7 @@ namespace jalmeDor.Base.Dict.Gui
                         }
                     }
                 }
+                dt.AcceptChanges();
             }
             catch (Exception objEx)
             {
@@ -204,8 +206,6 @@ namespace jalmeDor.Base.Dict.Gui
                 }
             }
             m_objViewer.Cursor = System.Windows.Forms.Cursors.Default;
-
-            dt.AcceptChanges();
 
             if (lngRes > 0)
             {
