@@ -1441,6 +1441,15 @@ namespace jalmeDor.Base.Dict.Gui
                         // still keeps the deleted item's row.
                         dtBaseInfo.Rows[m_objViewer.dgvItems.CurrentRow.Index].Delete();
                         dtBaseInfo.AcceptChanges();
+                        if (m_objViewer.dgvItems.CurrentRow != null && dtBaseInfo.Rows.Count > 0)
+                        {
+                            m_mthDataGridCellChange();
+                        }
+                        else
+                        {
+                            m_Clear();
+                            m_objViewer.btSave.Tag = null;
+                        }
                     }
                 }
             }
