@@ -984,6 +984,27 @@ values (?, '0000001', 'ASA T1', ?, 1), (?, '0000001', 'ASA T2', ?, 1), (?, '0000
             }
         }
         [Fact]
+        public void EventTypeWhoseParentIsNotInTheDictionaryIsListedAtTheTopOfTheImageTree()
+        {
+            s_mthLoginAsAdmin();
+            // 术中事件图片管理 (013 frmAnaImageManage) builds its type tree from the event type dictionary; a type whose parent type
+            // is not there (deleted, or of another hospital) is listed under the root instead of stopping the tree
+            clsParameterSqlTool.s_lngExecute("insert into t_ana_eventtype (event_typeid, hjalririaid_chr, event_typeid_p, event_typename, iscommontype_int) values (?, '0000001', ?, ?, 0)",
+                "T4X", "NOSUCH", "孤立分类");
+            try
+            {
+                jalmeDor.Ana.Base.CommonInfo.clsEventDomain.GetInstance().m_mthReset();
+                System.Windows.Forms.TreeNode objRoot = new System.Windows.Forms.TreeNode("术中事件"), objCommon;
+                new clsAnaImageManageDomain().m_mthGetAllEventType(objRoot, out objCommon);
+                Assert.Contains(objRoot.Nodes.Cast<System.Windows.Forms.TreeNode>(), n => n.Text == "孤立分类");
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_ana_eventtype where event_typeid = ?", "T4X");
+                jalmeDor.Ana.Base.CommonInfo.clsEventDomain.GetInstance().m_mthReset();
+            }
+        }
+        [Fact]
         public void UnscheduledOperationStartedFromTheRecordGetsItsRequisitionAndIsReadBackWithItsDepartment()
         {
             s_mthLoginAsAdmin();

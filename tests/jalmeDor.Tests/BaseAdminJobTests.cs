@@ -203,6 +203,27 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void TypeDictionaryKindIsDeletedByItsKind()
+        {
+            // 类型字典维护: deleting a kind (dict id 0) removes the rows of that kind, its header row among them.
+            Inf_clsTypeDictSvc objSvc = clsServiceProxyFactory.Create<Inf_clsTypeDictSvc>();
+            Inf_clsTypeDictSvc_query objQuery = clsServiceProxyFactory.Create<Inf_clsTypeDictSvc_query>();
+            clsTypeDict_VO objKind;
+            Assert.True(objSvc.m_lngAddNew(null, new clsTypeDict_VO { strDICTNAME_VCHR = "职称类别", strDICTID_CHR = "0", m_strHjalririaId_CHR = c_strHosp }, out objKind) > 0);
+            try
+            {
+                Assert.True(objSvc.m_lngDelete(null, objKind) > 0);
+                clsTypeDict_VO[] arrLeft;
+                objQuery.m_lngGetDictInfo(null, out arrLeft, "", c_strHosp);
+                Assert.DoesNotContain(arrLeft, k => k.strDICTKIND_CHR == objKind.strDICTKIND_CHR);
+            }
+            finally
+            {
+                s_mthDelete("delete from t_aid_dict where dictkind_chr = ?", objKind.strDICTKIND_CHR);
+            }
+        }
+
+        [Fact]
         public void AllergySourceIsAddedToTheListThatAlreadyHoldsOne()
         {
             // 药物过敏字典维护 saves only while its list holds a row: the installation's first source is there, a new one joins it.
