@@ -29,18 +29,9 @@ namespace jalmeDor.Ana.Base.IsolatedStore
                 return;
             }
             string strFileName = m_strGenerateFileName(objContent.m_objRecord.m_strInPatientID, objContent.m_objRecord.m_dtmOpenDate);
-            try
+            // A failed write is tried once more after 5 seconds; a second failure is only logged.
+            for (int intAttempt = 1; intAttempt <= 2; intAttempt++)
             {
-                using (var st = new FileStream(strFileName, FileMode.Create))
-                {
-                    var f = new BinaryFormatter();
-                    f.Serialize(st, objContent);
-                }
-            }
-            catch (Exception ex)
-            {
-                new clsLogText().LogError(ex);
-                System.Threading.Thread.Sleep(5000);
                 try
                 {
                     using (var st = new FileStream(strFileName, FileMode.Create))
@@ -48,10 +39,13 @@ namespace jalmeDor.Ana.Base.IsolatedStore
                         var f = new BinaryFormatter();
                         f.Serialize(st, objContent);
                     }
+                    return;
                 }
-                catch (Exception exRetry)
+                catch (Exception ex)
                 {
-                    new clsLogText().LogError(exRetry);
+                    new clsLogText().LogError(ex);
+                    if (intAttempt == 1)
+                        System.Threading.Thread.Sleep(5000);
                 }
             }
         }
