@@ -262,10 +262,6 @@ namespace jalmeDor.Ana.Control.Trend
                 #endregion
 
                 e.Graphics.DrawImage(imgRecord, 0, 0);
-                gChuanru.Dispose();
-                imgRecord.Dispose();
-                gChuanru = null;
-                imgRecord = null;
             }
             catch (Exception exc)
             {

@@ -306,10 +306,6 @@ namespace jalmeDor.Ana.Control.Trend
                 
                 
                 e.Graphics.DrawImage(imgBuf, 0, 0);
-                g.Dispose();
-                g = null;
-                imgBuf.Dispose();
-                imgBuf = null;
                 
             }
             catch (Exception exp) 

@@ -152,11 +152,6 @@ namespace jalmeDor.Base.Control
                 rcBounds.Height -= m_ptOffset.Y;
                 //绘制文本
                 g.DrawString(text, textFont, foreBrush, rcBounds, objStringFormat);
-                objStringFormat.Dispose();
-            }
-            catch
-            {
-                throw;
             }
             finally
             {
