@@ -15,7 +15,6 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
         ctlAnaesthesiaRecord m_ctlRecord = null;
         int m_intAnaesthesiaID = 0;
-        bool m_blnSaved = false;
 
         #endregion
 
@@ -39,7 +38,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         private void m_txtBloodOut_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Only digits, '.' and backspace (char 8) get through. Several dots or pasted text can
-            // still reach the box, and m_mthReturnData rejects those with TryParse.
+            // still reach the box, and m_blnReturnData rejects those with TryParse.
             if (e.KeyChar >= '0' && e.KeyChar <= '9') // 数字
             {
                 return;
@@ -79,8 +78,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         private void m_cmdOk_Click(object sender, System.EventArgs e)
         {
             // The form stays open when the text could not be parsed or nothing was saved.
-            m_mthReturnData();
-            if (!m_blnSaved)
+            if (!m_blnReturnData())
                 return;
             this.Close();
         }
@@ -99,17 +97,16 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         }
 
         /// <summary>
-        /// 出血量保存
+        /// 出血量保存; 保存成功返回 true
         /// </summary>
-        private void m_mthReturnData()
+        private bool m_blnReturnData()
         {
             decimal dmlValue = 0;
-            m_blnSaved = false;
             // An empty box stands for 0, as the load shows 0 as an empty box.
             if (m_txtBloodOut.Text.Trim() != "" && !decimal.TryParse(m_txtBloodOut.Text, out dmlValue))
             {
                 MessageBox.Show("请输入有效的出血量。", this.Text);
-                return;
+                return false;
             }
 
             Inf_clsAnaBloodOutSetSvc objBbl = clsServiceProxyFactory.Create<Inf_clsAnaBloodOutSetSvc>();
@@ -120,10 +117,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             {
                 m_ctlRecord.m_dmlBloodOut = dmlValue;
             }
-            if (lngRes > 0)
-                m_blnSaved = true;
-            else
+            if (lngRes <= 0)
                 MessageBox.Show("出血量保存失败。", this.Text);
+            return lngRes > 0;
         }
 
         #endregion
