@@ -308,12 +308,12 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                             clsAS_Employee objEmployee=m_objPlanInfo[intPlanCount].m_objPlanEmployeeInfo[intPlanEmpCount].m_objEmployeeArr[intEmpCount];
                             if (objEmployee.m_strEmpName.Equals(m_objModifyEmployeeArr[0].m_strEmpName))
                             {
-                                m_objPlanInfo[intPlanCount].m_objPlanEmployeeInfo[intPlanEmpCount].m_objEmployeeArr[intEmpCount] = m_objCopyEmployee(objEmployee, m_objModifyEmployeeArr[1].m_strEmpName);
+                                m_objPlanInfo[intPlanCount].m_objPlanEmployeeInfo[intPlanEmpCount].m_objEmployeeArr[intEmpCount] = clsPlanAcheShiftInfo.m_objCopyEmployee(objEmployee, m_objModifyEmployeeArr[1].m_strEmpName);
                             }
                             //若檢查出此班表員工名稱是-對換班員工2，則跟要對換班員工1(m_objModifyEmployeeArr[0])名字
                             else if (objEmployee.m_strEmpName.Equals(m_objModifyEmployeeArr[1].m_strEmpName))
                             {
-                                m_objPlanInfo[intPlanCount].m_objPlanEmployeeInfo[intPlanEmpCount].m_objEmployeeArr[intEmpCount] = m_objCopyEmployee(objEmployee, m_objModifyEmployeeArr[0].m_strEmpName);
+                                m_objPlanInfo[intPlanCount].m_objPlanEmployeeInfo[intPlanEmpCount].m_objEmployeeArr[intEmpCount] = clsPlanAcheShiftInfo.m_objCopyEmployee(objEmployee, m_objModifyEmployeeArr[0].m_strEmpName);
                             }
                         }
                     }
@@ -321,18 +321,6 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
                     intEmployeeCount++;
                 }
             }
-        }
-        /// <summary>
-        /// 複製員工並換上指定名稱
-        /// </summary>
-        private clsAS_Employee m_objCopyEmployee(clsAS_Employee p_objEmp, string p_strEmpName)
-        {
-            clsAS_Employee objEmp = new clsAS_Employee();
-            objEmp.m_intSeqID = p_objEmp.m_intSeqID;
-            objEmp.m_strEmpID = p_objEmp.m_strEmpID;
-            objEmp.m_strEmpName = p_strEmpName;
-            objEmp.m_strEmpShortName = p_objEmp.m_strEmpShortName;
-            return objEmp;
         }
         /// <summary>
         /// 交換員工小隊順位

@@ -702,7 +702,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
         #endregion
 
         #region 複製員工物件並設定名稱
-        private clsAS_Employee m_objCopyEmployee(clsAS_Employee p_objEmp, string p_strEmpName)
+        internal static clsAS_Employee m_objCopyEmployee(clsAS_Employee p_objEmp, string p_strEmpName)
         {
             clsAS_Employee objEmp = new clsAS_Employee();
 
