@@ -277,12 +277,14 @@ namespace jalmeDor.Base.DataService
 			}
 			finally
 			{
-				if(oleDbConnection1 != null && !blnReaderReturned)
-					oleDbConnection1.Close();
-				if(oleDbCommand1 !=null && !blnReaderReturned)
-					oleDbCommand1.Dispose();
 				if(!blnReaderReturned)
+				{
+					if(oleDbConnection1 != null)
+						oleDbConnection1.Close();
+					if(oleDbCommand1 !=null)
+						oleDbCommand1.Dispose();
 					oleDbConnection1.Dispose();
+				}
 			}
 			return 	lngRet;
 		}
