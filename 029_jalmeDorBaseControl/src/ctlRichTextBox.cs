@@ -683,6 +683,14 @@ namespace jalmeDor.Base.Control
         }
 
         /// <summary>
+        /// 粘贴剪贴板上的文字(同Ctrl+V, 菜单的粘贴也走这里)
+        /// </summary>
+        public new void Paste()
+        {
+            if (Clipboard.ContainsText()) m_mthInsertNoItalicRTF(Clipboard.GetText());
+        }
+
+        /// <summary>
         /// 选中的文字加删除线(true, 记为当前书写者删除)或去掉删除线(false)
         /// </summary>
         public void m_mthSelectionDoubleStrikeThough(bool p_blnDST)

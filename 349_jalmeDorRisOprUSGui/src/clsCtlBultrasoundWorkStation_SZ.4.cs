@@ -559,8 +559,6 @@ namespace jalmeDor.Ris.Opr.US.Gui
             p_strZipPath = "";
             p_strUnZipPath = "";
             bool p_blnIsRebuild = false;
-            // m_strDefaultArchiveFolder must not be null whenever a file name is given, since
-            // Contains throws on null.
             if (!string.IsNullOrEmpty(p_strFileName)
                 && p_strFileName.Contains(this.m_strDefaultArchiveFolder))
             {

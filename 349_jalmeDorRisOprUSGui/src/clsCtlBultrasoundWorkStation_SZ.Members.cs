@@ -63,6 +63,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             m_objDomain = new clsDomain_BultrasoundWorkStation();
             m_strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
             m_objViewer.m_strHjalririaID = m_strHjalririaID;
+            m_strDefaultArchiveFolder = m_objViewer.m_strDefaultArchiveFolder;
             m_lstImage = new List<clsRISImageInfo>();
             m_lstImageTemp = new List<clsRISImageInfo>();
         }
@@ -576,6 +577,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             if (m_intCurrentPrintPage == 0)
             {
                 m_mthInitialPrintDataByTwo();
+                m_intCurrentpage = 1;
             }
             m_mthPrintPageByTwo(e);
             m_intCurrentPrintPage++;

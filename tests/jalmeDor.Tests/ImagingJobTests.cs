@@ -1,12 +1,17 @@
 ﻿using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using jalmeDor.Pe.Dict.Project.Item.Gui;
 using jalmeDor.Pe.Rpt.Gui;
 using jalmeDor.Pe.ValueObject;
 using jalmeDor.Pacs.Opr.Doctor.Gui;
 using jalmeDor.Pacs.Opr.Register.Gui;
 using jalmeDor.Pacs.ValueObject;
+using jalmeDor.Ris.Opr.US.Gui;
 using Xunit;
 
 namespace jalmeDor.Tests
@@ -1327,6 +1332,71 @@ values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngR
                     .SetValue(ctlView, 0);
                 new jalmeDor.Pacs.Control.Dicom_Ex.Gui.MagnifierOperator(ctlView).Operator();
                 Assert.True(ctlView.blnMagnifier);
+            }
+        }
+
+        [Fact]
+        public void UltrasoundWorkstationOpeningClearsOnlyOldMonthsOfItsImageArchive()
+        {
+            // 349's 超声工作站 clears its image archive on load: under DcmImageArchive only this and last month's folders stay,
+            // and the program's own folders beside it are left alone.
+            s_mthLoginAsAdmin();
+            string strArchive = Path.Combine(Application.StartupPath, "DcmImageArchive");
+            string strOld = Path.Combine(strArchive, "200001"), strThis = Path.Combine(strArchive, DateTime.Now.ToString("yyyyMM")),
+                strLast = Path.Combine(strArchive, DateTime.Now.AddMonths(-1).ToString("yyyyMM"));
+            string strBeside = Path.Combine(Application.StartupPath, "UsArchiveNeighbour" + DateTime.Now.Ticks);
+            bool blnThis = Directory.Exists(strThis), blnLast = Directory.Exists(strLast);
+            Directory.CreateDirectory(strOld);
+            Directory.CreateDirectory(strThis);
+            Directory.CreateDirectory(strLast);
+            Directory.CreateDirectory(strBeside);
+            try
+            {
+                using (frmBultrasoundWorkStation_SZ frm = new frmBultrasoundWorkStation_SZ())
+                {
+                    ((clsCtlBultrasoundWorkStation_SZ)frm.objController).m_mthClearOverDueDir();
+                }
+                Assert.Equal(new[] { false, true, true, true },
+                    new[] { Directory.Exists(strOld), Directory.Exists(strThis), Directory.Exists(strLast), Directory.Exists(strBeside) });
+            }
+            finally
+            {
+                if (Directory.Exists(strBeside)) Directory.Delete(strBeside, true);
+                if (Directory.Exists(strOld)) Directory.Delete(strOld, true);
+                if (!blnThis && Directory.Exists(strThis)) Directory.Delete(strThis, true);
+                if (!blnLast && Directory.Exists(strLast)) Directory.Delete(strLast, true);
+            }
+        }
+
+        [Fact]
+        public void UltrasoundPreviewDrawsTheFindingsAndPromptsOfTheReport()
+        {
+            // 349's 预览 (printDocument1's page, drawn by the controller): the findings and prompts shown on the report are drawn
+            // below its header.
+            s_mthLoginAsAdmin();
+            using (frmBultrasoundWorkStation_SZ frm = new frmBultrasoundWorkStation_SZ())
+            {
+                clsCtlBultrasoundWorkStation_SZ objController = (clsCtlBultrasoundWorkStation_SZ)frm.objController;
+                Func<string, int> drawn = strText =>
+                {
+                    frm.Controls.Find("m_txtPatholoySaw", true)[0].Text = strText;
+                    frm.Controls.Find("m_txtPatholoyDiagnoses", true)[0].Text = strText;
+                    objController.m_mthEndPrint();
+                    using (Bitmap bmp = new Bitmap(827, 1169))
+                    {
+                        using (Graphics g = Graphics.FromImage(bmp))
+                        {
+                            g.Clear(Color.White);
+                            objController.m_mthBUltraSoundReportPrintPage(new PrintPageEventArgs(g, new Rectangle(40, 40, 747, 1089), new Rectangle(0, 0, 827, 1169), null), true);
+                        }
+                        int intDark = 0;
+                        for (int x = 0; x < bmp.Width; x++)
+                            for (int y = 0; y < bmp.Height; y++)
+                                if (bmp.GetPixel(x, y).GetBrightness() < 0.5f) intDark++;
+                        return intDark;
+                    }
+                };
+                Assert.True(drawn("肝脏大小形态正常，胆囊壁光滑。") > drawn(string.Empty));
             }
         }
     }
