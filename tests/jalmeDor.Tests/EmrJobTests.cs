@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -2265,6 +2266,103 @@ namespace jalmeDor.Tests
             {
                 Exec("delete from t_tempchar_publicdata where registerid_chr = ?", new object[] { strVisit });
                 Exec("delete from t_tempchar_scale where tempcharmainformid_chr = ?", new object[] { strForm });
+            }
+        }
+
+        /// <summary>
+        /// A patient admitted for one stay: t_bse_patient, t_opr_bih_register and t_opr_bih_registerdetail (name 首页甲, sex 男)
+        /// </summary>
+        private static void s_mthAddFirstPagePatient(string p_strKey, string p_strHjalriria)
+        {
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, ?, '首页甲', '男')", p_strKey, p_strHjalriria);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, patientid_chr, hjalririaid_chr, inpatientid_chr, inpatient_dat) values (?, ?, ?, ?, ?)",
+                p_strKey, p_strKey, p_strHjalriria, p_strKey, DateTime.Now.Date);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, ?, '首页甲', '男')", p_strKey, p_strHjalriria);
+        }
+
+        private static void s_mthDeleteFirstPagePatient(string p_strKey)
+        {
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_registerdetail where registerid_chr = ?", p_strKey);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", p_strKey);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", p_strKey);
+        }
+
+        /// <summary>
+        /// The details as the page's m_mthSavePatientInfo hands them on
+        /// </summary>
+        private static jalmeDor.Emr.ValueObject.clsEmrPatient_VO s_objFirstPagePeopleInfo()
+        {
+            return new jalmeDor.Emr.ValueObject.clsEmrPatient_VO { m_strNowAddress = "现住址一", m_strTelNow = "13800000085", m_strCONTACTPERSONLASTNAME_VCHR = "联系人一",
+                m_strCONTACTPERSONPHONE_VCHR = "13900000085" };
+        }
+
+        [Fact]
+        public void FirstPage_sz_NowAddressPhoneAndContact_AreSavedOnThePatientAndReadBackUnderThePagesNames()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            s_mthAddFirstPagePatient(strKey, strHjalriria);
+            try
+            {
+                Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngSavePatientInfo(strKey, strKey, s_objFirstPagePeopleInfo()) > 0);
+                jalmeDor.Emr.ValueObject.clsEmrPatient_VO objRead;
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>().m_lngGetPatientInfoDetail(strHjalriria, null, strKey, out objRead) > 0);
+                Assert.Equal("现住址一", objRead.m_strNowAddress);
+                Assert.Equal("13800000085", objRead.m_strTelNow);
+                Assert.Equal("联系人一", objRead.m_strCONTACTPERSONFIRSTNAME_VCHR);
+                Assert.Equal("13900000085", objRead.m_strCONTACTPERSONPHONE_VCHR);
+            }
+            finally
+            {
+                s_mthDeleteFirstPagePatient(strKey);
+            }
+        }
+
+        [Fact]
+        public void FirstPage_sz_SavingThePatientsDetails_LeavesTheStaysNameAndSex()
+        {
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            s_mthAddFirstPagePatient(strKey, strHjalriria);
+            try
+            {
+                Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngSavePatientInfo(strKey, strKey, s_objFirstPagePeopleInfo()) > 0);
+                DataTable dtbStay;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select lastname_vchr, sex_chr from t_opr_bih_registerdetail where registerid_chr = ?", out dtbStay, strKey);
+                Assert.Equal("首页甲/男", dtbStay.Rows[0]["lastname_vchr"] + "/" + dtbStay.Rows[0]["sex_chr"]);
+            }
+            finally
+            {
+                s_mthDeleteFirstPagePatient(strKey);
+            }
+        }
+
+        [Fact]
+        public void FirstPage_AfterASave_TheFormReloadsItsCurrentPatientFromTheDatabase()
+        {
+            // 保存成功 refills the page from m_mthNewAreaSetPatient(m_ObjCurrentBed): its current patient is the one saved, not the one it held
+            s_mthLoginAsAdmin();
+            string strKey = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            s_mthAddFirstPagePatient(strKey, strHjalriria);
+            try
+            {
+                jalmeDor.Emr.ValueObject.clsEmrPatient_VO objHeld;
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>().m_lngGetPatientInfoDetail(strHjalriria, null, strKey, out objHeld) > 0);
+                using (jalmeDor.Emr.Base.Gui.frmHRPBaseForm frm = new jalmeDor.Emr.Base.Gui.frmHRPBaseForm())
+                {
+                    frm.m_mthSetPatient(objHeld, null);
+                    Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngSavePatientInfo(strKey, strKey, s_objFirstPagePeopleInfo()) > 0);
+                    s_objCall(frm, "m_mthNewAreaSetPatient", frm.m_ObjCurrentBed);
+                    Assert.Equal("13900000085", frm.m_ObjCurrentEmrPatient.m_strCONTACTPERSONPHONE_VCHR);
+                    Assert.Equal(strKey, frm.m_ObjCurrentEmrPatientSession.m_strRegisterId);
+                }
+            }
+            finally
+            {
+                s_mthDeleteFirstPagePatient(strKey);
             }
         }
     }

@@ -66,6 +66,12 @@ namespace jalmeDor.Emr.Base.Gui
             {
                 return;
             }
+            clsEmrPatient_VO objReloaded;
+            if (jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>().m_lngGetPatientInfoDetail(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_objBed.m_strREGISTERID_CHR, out objReloaded) > 0 && objReloaded != null)
+            {
+                m_ObjCurrentEmrPatient = objReloaded;
+                p_objBed = objReloaded;
+            }
             clsEmrPatient_VO objPatient = p_objBed as clsEmrPatient_VO;
             if (objPatient != null)
             {

@@ -231,22 +231,22 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Svc
         {
             return clsParameterSqlTool.s_lngExecute(@"update t_bse_patient
    set idcard_chr = ?, married_chr = ?, birthplace_vchr = ?, homeaddress_vchr = ?, nationality_vchr = ?, race_vchr = ?, nativeplace_vchr = ?,
-       occupation_vchr = ?, homephone_vchr = ?, officephone_vchr = ?, employer_vchr = ?, contactpersonlastname_vchr = ?, contactpersonaddress_vchr = ?,
+       occupation_vchr = ?, homephone_vchr = ?, officephone_vchr = ?, employer_vchr = ?, contactpersonlastname_vchr = ?, contactpersonfirstname_vchr = ?, contactpersonaddress_vchr = ?,
        contactpersonphone_vchr = ?, modify_dat = ?
  where patientid_chr = ? and hjalririaid_chr = ?", p_objPeopleInfo.m_strIDCARD_CHR, p_objPeopleInfo.m_strMARRIED_CHR, p_objPeopleInfo.m_strBIRTHPLACE_VCHR,
-                p_objPeopleInfo.m_strHOMEADDRESS_VCHR, p_objPeopleInfo.m_strNATIONALITY_VCHR, p_objPeopleInfo.m_strRACE_VCHR, p_objPeopleInfo.m_strNATIVEPLACE_VCHR,
-                p_objPeopleInfo.m_strOCCUPATION_VCHR, p_objPeopleInfo.m_strHOMEPHONE_VCHR, p_objPeopleInfo.m_strOFFICEPHONE_VCHR, p_objPeopleInfo.m_strEMPLOYER_VCHR,
-                p_objPeopleInfo.m_strCONTACTPERSONLASTNAME_VCHR, p_objPeopleInfo.m_strCONTACTPERSONADDRESS_VCHR, p_objPeopleInfo.m_strCONTACTPERSONPHONE_VCHR,
+                p_objPeopleInfo.m_strNowAddress, p_objPeopleInfo.m_strNATIONALITY_VCHR, p_objPeopleInfo.m_strRACE_VCHR, p_objPeopleInfo.m_strNATIVEPLACE_VCHR,
+                p_objPeopleInfo.m_strOCCUPATION_VCHR, p_objPeopleInfo.m_strTelNow, p_objPeopleInfo.m_strOFFICEPHONE_VCHR, p_objPeopleInfo.m_strEMPLOYER_VCHR,
+                p_objPeopleInfo.m_strCONTACTPERSONLASTNAME_VCHR, p_objPeopleInfo.m_strCONTACTPERSONLASTNAME_VCHR, p_objPeopleInfo.m_strCONTACTPERSONADDRESS_VCHR, p_objPeopleInfo.m_strCONTACTPERSONPHONE_VCHR,
                 DateTime.Now, p_strPatientID, p_strHjalririaID);
         }
 
         /// <summary>
-        /// 首页上改过的姓名、性别写回此次住院的登记资料
+        /// 首页上改过的姓名、性别写回此次住院的登记资料 (未给出的保持原值)
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateToRegisterDetail(string p_strHjalririaID, string p_strRegisterID, clsEmrPatient_VO p_objPeopleInfo)
         {
-            return clsParameterSqlTool.s_lngExecute("update t_opr_bih_registerdetail set lastname_vchr = ?, sex_chr = ? where registerid_chr = ? and hjalririaid_chr = ?",
+            return clsParameterSqlTool.s_lngExecute("update t_opr_bih_registerdetail set lastname_vchr = coalesce(?, lastname_vchr), sex_chr = coalesce(?, sex_chr) where registerid_chr = ? and hjalririaid_chr = ?",
                 p_objPeopleInfo.m_strLASTNAME_VCHR, p_objPeopleInfo.m_strSEX_CHR, p_strRegisterID, p_strHjalririaID);
         }
 

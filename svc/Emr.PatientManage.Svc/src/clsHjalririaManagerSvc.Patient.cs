@@ -182,6 +182,8 @@ namespace jalmeDor.Emr.PatientManage.Svc
             objPatient.m_strCONTACTPERSONFIRSTNAME_VCHR = dr["contactpersonfirstname_vchr"].ToString();
             objPatient.m_strCONTACTPERSONADDRESS_VCHR = dr["contactpersonaddress_vchr"].ToString();
             objPatient.m_strCONTACTPERSONPHONE_VCHR = dr["contactpersonphone_vchr"].ToString();
+            objPatient.m_strNowAddress = objPatient.m_strHOMEADDRESS_VCHR;
+            objPatient.m_strTelNow = objPatient.m_strHOMEPHONE_VCHR;
 
             DataTable dtbSession;
             lngRes = clsParameterSqlTool.s_lngQuery(c_strPatientSql + "and r.patientid_chr = ? order by r.inpatient_dat", out dtbSession, p_strHjalririaID, objPatient.m_strPATIENTID_CHR);
