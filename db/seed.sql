@@ -2306,6 +2306,8 @@ values ('0003', '0000001', '0002', '乳酸钠林格注射液', 'Ringer''s Lactat
        ('0005', '0000001', '0003', '悬浮红细胞', 'Red Blood Cells', '1U', '02', 'ml', '200', 1)
 on conflict do nothing;
 insert into t_ana_drugroute (routeid_chr, hjalririaid_chr, routename_vchr) values ('04', '0000001', '静注') on conflict do nothing;
+-- the continuous-drug dialog types 硬外腔, 气管内 or 静滴 by the drug's category and keeps the route's place in this list as its ID
+insert into t_ana_drugroute (routeid_chr, hjalririaid_chr, routename_vchr) values ('05', '0000001', '静滴'), ('06', '0000001', '硬外腔'), ('07', '0000001', '气管内') on conflict do nothing;
 
 
 -- 理疗设备绑定管理 (2501) lists the hospital's physiotherapy devices: one device in 门诊内科 with its bound probe

@@ -566,14 +566,14 @@ if (objVo.m_dtmInPatientDate == DateTime.MinValue)
         objVo.m_dtmInPatientDate = clsSystemTime.m_dtmNow;
 }
 objVo.m_dtmOpenDate = this.m_objSetting.m_dtmOpenDate;
-objVo.m_dtmBeginDate = this.m_dtmCreateDate;
+objVo.m_dtmBeginDate = this.m_objSetting.m_dtmCreateDate;
 objVo.m_dtmEndDate = this.m_dtmEndCollectionDate;
 if (!string.IsNullOrEmpty(this.m_ObjCurrentPatient.m_strAge))
 {
-objVo.m_intAge = this.m_ObjCurrentPatient.m_strAge;
+objVo.m_intAge = this.m_ObjCurrentPatient.m_strAge.Replace("岁", "");
 }
 else {
-objVo.m_intAge = this.m_txtAge.Text;     
+objVo.m_intAge = this.m_txtAge.Text.Replace("岁", "");     
 }
 objVo.m_strOfficeName = this.m_ObjCurrentPatient.m_strDaptName;
 

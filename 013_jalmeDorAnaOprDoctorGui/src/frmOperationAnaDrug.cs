@@ -551,8 +551,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
                 objDrugXml.m_mthSetMainInfo(strItemID, strItemName, strGiveDrugRoute, strGiveDrugRouteID, strTime, intFlag.ToString(), dmlQuantity, strUnitID, strUnitName, strPrjPrice);
 			
-				// 2005.12.27
-				objDrugXml.m_mthAddDrugInfo(strItemID,strItemName, 0, strUnitID,strUnitName);
+				// 2005.12.27 药品本身记原名(名称框含剂量与单位), 再打开时 m_mthInitDrug 由它重组名称
+				objDrugXml.m_mthAddDrugInfo(strItemID,((jalmeDor.Ana.ValueObject.clsAnaDrugDesc)m_arlDrugInfo[0]).strDrugName, 0, strUnitID,strUnitName);
 			}
 			else
 			{

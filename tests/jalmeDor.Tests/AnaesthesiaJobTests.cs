@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using jalmeDor.Ana.Opr.Doctor.Gui;
 using jalmeDor.Ana.Opr.Scheduling.Gui;
 using jalmeDor.Ana.ValueObject;
@@ -1066,6 +1068,187 @@ values ('T34T1', '0000001', 'T34T', 'Tree drug 34', 1), ('T34T2', '0000001', 'T3
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_ana_drug where drugid_chr in ('T34T1', 'T34T2') and hjalririaid_chr = '0000001'");
                 clsParameterSqlTool.s_lngExecute("delete from t_ana_drugcategory where categoryid_chr = 'T34T' and hjalririaid_chr = '0000001'");
+            }
+        }
+
+        private const BindingFlags c_enmPrivate = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        [Fact]
+        public void SingleDoseStoredWithQuantityZeroIsListedWithTheDoseOfItsDescription()
+        {
+            s_mthLoginAsAdmin();
+            // 单次术中用药 确定 (frmOperationAnaDrug -> clsDcl_Drug.m_lngAddAnaDrugRecord): a new dose is stored with quantity 0,
+            // its dose and unit in its description XML
+            clsAna_Collection_DrugContentValue objDose = new clsAna_Collection_DrugContentValue();
+            objDose.m_intAnaid_int = new Random().Next(1000000) + 4000000;
+            s_lstAnaIDs.Add(objDose.m_intAnaid_int);
+            clsAnaDrugsItemXML objXml = new clsAnaDrugsItemXML();
+            objXml.m_mthSetMainInfo("0002", "瑞芬太尼50μg", "静注", "04", "2046-01-01 08:00:00", "0", 50, "2", "μg", "");
+            objXml.m_mthAddDrugInfo("0002", "瑞芬太尼", 0, "2", "μg");
+            objDose.m_strDrug_ID = "0002";
+            objDose.m_strQuantity = "0";
+            objDose.m_strDrugFlag = "0";
+            objDose.m_strOperate_Date = "2046-01-01 08:00:00";
+            objDose.m_strDescXML = objXml.m_strGetXML();
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsOperationAnaDrugService>().m_lngAddDrugContentServ(ref objDose, "0000001") > 0);
+
+            // 麻醉记录数据 (clsCtl_AnaRecordDataList) shows the dose as entered
+            System.Data.DataTable dtbUseMed;
+            clsServiceProxyFactory.Create<Inf_clsSvc_AnaRecordDataList_Query>().m_lngGetAnaRecData_UseMedList(objDose.m_intAnaid_int.ToString(), out dtbUseMed, "0000001");
+            System.Data.DataRow drDose = dtbUseMed.Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("50", drDose["drug_dosage"]);
+            Assert.Equal("μg", drDose["drug_dosageunit"]);
+        }
+
+        [Fact]
+        public void SingleDoseChangedAfterSavingKeepsTheDrugsNameWithTheNewDose()
+        {
+            s_mthLoginAsAdmin();
+            // 单次术中用药: 丙泊酚 picked from the tree with 100, then the saved dose opened again (right-click) and changed to 120
+            clsAnaDrugsItemXML objSaved;
+            using (frmOperationAnaDrug frm = new frmOperationAnaDrug())
+            {
+                frm.Show();
+                TreeView trvDrugs = (TreeView)typeof(frmOperationAnaDrug).GetField("m_trvDrugList", c_enmPrivate).GetValue(frm);
+                TreeNode objNode = trvDrugs.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => ((clsAnaDrugDesc)n.Tag).strDrugName == "丙泊酚");
+                trvDrugs.SelectedNode = objNode;
+                ((TextBox)typeof(frmOperationAnaDrug).GetField("m_txtQuantity", c_enmPrivate).GetValue(frm)).Text = "100";
+                object[] objArgs = { null };
+                typeof(frmOperationAnaDrug).GetMethod("m_mthGetDescXML", c_enmPrivate).Invoke(frm, objArgs);
+                objSaved = (clsAnaDrugsItemXML)objArgs[0];
+            }
+            Assert.Equal("丙泊酚100mg", objSaved.strItemName);
+
+            clsGoodsArg objArg = new clsGoodsArg();
+            objArg.m_objAnaSingleDrugInfo = new clsAnaSingleDrugInfo { strDescXML = objSaved.m_strGetXML(), m_DtmOperateTime = DateTime.Now };
+            using (frmOperationAnaDrug frm = new frmOperationAnaDrug(null, objArg, null, enmRecordType.NULL))
+            {
+                frm.Show();
+                ((TextBox)typeof(frmOperationAnaDrug).GetField("m_txtQuantity", c_enmPrivate).GetValue(frm)).Text = "120";
+                // 确定 with no drug picked from the tree takes the opened drug's ID for the item
+                typeof(frmOperationAnaDrug).GetField("m_objDrugInfo", c_enmPrivate).SetValue(frm, new clsAnaDrugDesc { strDrugID = objSaved.strItemID });
+                object[] objArgs = { null };
+                typeof(frmOperationAnaDrug).GetMethod("m_mthGetDescXML", c_enmPrivate).Invoke(frm, objArgs);
+                Assert.Equal("丙泊酚120mg", ((clsAnaDrugsItemXML)objArgs[0]).strItemName);
+                Assert.Equal(120m, ((clsAnaDrugsItemXML)objArgs[0]).dmlDosage);
+            }
+        }
+
+        [Fact]
+        public void ContinuousDrugStoppedIsReadBackStopped()
+        {
+            s_mthLoginAsAdmin();
+            // 持续用药 速率 0 + 确定 (clsAnaContinuesDrugDomain.m_lngModifyAnaDrugRecord on a stopped entry): the middle tier's stop
+            clsParamSetting objSetting = new clsParamSetting();
+            objSetting.m_intAnaesthesiaID = new Random().Next(1000000) + 5000000;
+            s_lstAnaIDs.Add(objSetting.m_intAnaesthesiaID);
+            DateTime dtmStart = new DateTime(2046, 2, 1, 8, 0, 0);
+            clsAna_Collection_DrugContentValue objContinue = new clsAna_Collection_DrugContentValue();
+            objContinue.m_intAnaid_int = objSetting.m_intAnaesthesiaID;
+            objContinue.m_strDrugName = "瑞芬太尼";
+            objContinue.m_strDrugFlag = "1";
+            objContinue.m_strOperate_Date = dtmStart.ToString();
+            objContinue.m_intDrugstatus_int = 1;
+            Inf_clsAnaContinuesDrugService objSvc = clsServiceProxyFactory.Create<Inf_clsAnaContinuesDrugService>();
+            Assert.True(objSvc.m_lngAddDrugContentServ(ref objContinue, "0000001") > 0);
+            Assert.True(objSvc.m_lngStopContinueDrug(objContinue.m_intDrugseq, dtmStart.AddMinutes(40), "0000001") > 0);
+
+            // reopening the record (frmAnaesthesiaRecord.m_mthInitAnaDrug): the chart draws a stop for status 0
+            clsAna_Collection_DrugContentValue[] objSingles, objContinues, objLiquids;
+            new clsAnaParamSettingDomain().m_lngGetAnaDrugDomain(objSetting, out objSingles, out objContinues, out objLiquids);
+            Assert.Equal(0, objContinues.Single().m_intDrugstatus_int);
+            Assert.Equal(dtmStart.AddMinutes(40), objContinues.Single().m_dtStopDate);
+        }
+
+        [Fact]
+        public void ContinuousDrugDialogKeepsTheRouteItTypesWithItsPlaceInTheRouteList()
+        {
+            s_mthLoginAsAdmin();
+            // 持续用药: picking a drug types its category's route (静滴 for 静脉麻醉药); the item keeps the route's place in the list
+            using (frmAnaContinuesDrug frm = new frmAnaContinuesDrug())
+            {
+                frm.Show();
+                TreeView trvDrugs = (TreeView)typeof(frmAnaContinuesDrug).GetField("m_trvDrugList", c_enmPrivate).GetValue(frm);
+                trvDrugs.SelectedNode = trvDrugs.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => ((clsAnaDrugDesc)n.Tag).strDrugName == "瑞芬太尼");
+                ((TextBox)typeof(frmAnaContinuesDrug).GetField("m_txtQuantity", c_enmPrivate).GetValue(frm)).Text = "5";
+                clsAnaDrugsItemXML objXml = (clsAnaDrugsItemXML)typeof(frmAnaContinuesDrug).GetMethod("m_objGetDrugItemXML", c_enmPrivate).Invoke(frm, null);
+                Assert.Equal("静滴", objXml.strRoute);
+                ComboBox cboRoute = (ComboBox)typeof(frmAnaContinuesDrug).GetField("m_cboGiveDrugRoute", c_enmPrivate).GetValue(frm);
+                Assert.Equal(cboRoute.Items.IndexOf("静滴").ToString(), objXml.strRouteID);
+                Assert.NotEqual("-1", objXml.strRouteID);
+            }
+        }
+
+        /// <summary>A room of its own for the running test (手术间 dictionary row); s_mthRemoveRoom removes it with its state.</summary>
+        private static string s_strNewRoom()
+        {
+            string strRoomID = "T" + new Random().Next(1000000, 9999999);
+            clsParameterSqlTool.s_lngExecute("insert into t_ana_oproom (roomid_chr, hjalririaid_chr, roomname_vchr, status_int) values (?, '0000001', '测试手术间', 1)", strRoomID);
+            return strRoomID;
+        }
+
+        private static void s_mthRemoveRoom(string p_strRoomID)
+        {
+            clsParameterSqlTool.s_lngExecute("delete from t_ana_oproomstate where roomid_chr = ?", p_strRoomID);
+            clsParameterSqlTool.s_lngExecute("delete from t_ana_oproom where roomid_chr = ?", p_strRoomID);
+        }
+
+        [Fact]
+        public void RoomListShowsEveryRoomAndOneNeverOpenedAsFree()
+        {
+            // 系统导航 › 手术间 (013 frmOPRoomList): every room of the hospital, a room that has had no operation yet as free
+            s_mthLoginAsAdmin();
+            string strRoomID = s_strNewRoom();
+            try
+            {
+                clsAna_OpRoom_CurrentStateValue[] objStates;
+                clsServiceProxyFactory.Create<Inf_clsOPRoomQuerySvc>().m_lngGetOperationRoomState(out objStates, "0000001");
+                Assert.Contains(objStates, s => s.m_strRoomName == "第一手术间");
+                Assert.Contains(objStates, s => s.m_strRoomName == "第二手术间");
+                clsAna_OpRoom_CurrentStateValue objRoom = objStates.Single(s => s.m_strRoom_ID == strRoomID);
+                Assert.Equal("测试手术间", objRoom.m_strRoomName);
+                Assert.Equal(0, objRoom.m_intStatus);
+            }
+            finally
+            {
+                s_mthRemoveRoom(strRoomID);
+            }
+        }
+
+        [Fact]
+        public void RenewedCollectionPutsItsRoomBackInUse()
+        {
+            // 完成手术 frees the room; 恢复采集 (frmAnaesthesiaRecord.m_cmdRenew_Click) takes it again, so 手术间's 查看 opens the operation
+            s_mthLoginAsAdmin();
+            string strRoomID = s_strNewRoom();
+            try
+            {
+                clsParamSetting objSetting = new clsParamSetting();
+                objSetting.m_intAnaesthesiaID = new Random().Next(1000000) + 6000000;
+                s_lstAnaIDs.Add(objSetting.m_intAnaesthesiaID);
+                objSetting.m_objRoom.m_strRoomID = strRoomID;
+                clsAna_OpRoom_CurrentStateValue objState = new clsAna_OpRoom_CurrentStateValue();
+                objState.m_strRoom_ID = strRoomID;
+                objState.m_intAnaesthesiaID = objSetting.m_intAnaesthesiaID;
+                objState.m_strRegisterID = "000000000101";
+                objState.m_intStatus = 1;
+                Assert.True(new clsAnaParamSettingDomain().m_lngSavePatientSettingDomain(objSetting, objState) > 0);
+                clsAnaesthesiaRecord objRecord = new clsAnaesthesiaRecord();
+                objRecord.m_intAnaesthesiaID = objSetting.m_intAnaesthesiaID;
+                objRecord.m_dtmCollectionEndDate = new DateTime(2045, 1, 1, 12, 0, 0);
+                Assert.True(new clsAnaesthesiaRecordDomain().m_lngEndCollectionDomain(objRecord) > 0);
+
+                clsRecordContentBase objCollection = new clsRecordContentBase();
+                objCollection.m_intAnaesthesiaID = objSetting.m_intAnaesthesiaID;
+                Assert.True(clsServiceProxyFactory.Create<Inf_clsAnaParamSettingModifySvc>().m_lngRenewCollectionService(objCollection, "0000001") > 0);
+                clsAna_OpRoom_CurrentStateValue objRoomState;
+                clsServiceProxyFactory.Create<Inf_clsOPRoomQuerySvc>().m_lngGetOperationRoomState(strRoomID, out objRoomState, "0000001");
+                Assert.Equal(1, objRoomState.m_intStatus);
+                Assert.Equal("000000000101", objRoomState.m_strRegisterID);
+            }
+            finally
+            {
+                s_mthRemoveRoom(strRoomID);
             }
         }
     }

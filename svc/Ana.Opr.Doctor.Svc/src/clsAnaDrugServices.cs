@@ -144,7 +144,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
     }
 
     /// <summary>
-    /// 持续用药(Inf_clsAnaContinuesDrugService): 停药时记下停药时间
+    /// 持续用药(Inf_clsAnaContinuesDrugService): 停药时记下停药时间, 状态记为停止(0)
     /// </summary>
     [Transaction(TransactionOption.Supported)]
     [ObjectPooling(true)]
@@ -172,6 +172,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             clsAnaRecordStore.s_lngGetItems(objDrug.m_intAnaid_int, m_strItemType, out objRowArr, p_strHjalririaId);
             objDrug = objRowArr.Where(d => d.m_intDrugseq == m_intDrugseq).OrderBy(d => d.m_intSeq_drug).LastOrDefault() ?? objDrug;
             objDrug.m_dtStopDate = p_dtStopDate;
+            objDrug.m_intDrugstatus_int = 0;
             return m_lngModifContinueDrug(objDrug, p_strHjalririaId);
         }
 

@@ -53,7 +53,7 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objState.m_strRoom_ID, p_strH
 
     
         /// <summary>
-        /// 恢复采集: 已完成的麻醉记录回到进行中(采集结束时间回到 1900-01-01, 手术回到术中); 屏幕随后按开始采集重新占用手术间
+        /// 恢复采集: 已完成的麻醉记录回到进行中(采集结束时间回到 1900-01-01, 手术回到术中), 其手术间回到使用中(状态1)
         /// </summary>
         [AutoComplete]
         public long m_lngRenewCollectionService(clsRecordContentBase p_objCollection, string p_strHjalririaId)
@@ -69,7 +69,13 @@ values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", p_objState.m_strRoom_ID, p_strH
                 return -1;
             }
             objRecord.m_dtmCollectionEndDate = new DateTime(1900, 1, 1);
-            return clsAnaRecordStore.s_lngSaveRecord(objRecord, p_strHjalririaId);
+            lngRes = clsAnaRecordStore.s_lngSaveRecord(objRecord, p_strHjalririaId);
+            if (lngRes > 0)
+            {
+                lngRes = clsParameterSqlTool.s_lngExecute("update t_ana_oproomstate set status_int = 1 where anaesthesiaid_int = ? and hjalririaid_chr = ?",
+                    p_objCollection.m_intAnaesthesiaID, p_strHjalririaId);
+            }
+            return lngRes;
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
         }
 
         /// <summary>
-        /// 取各手术间当前状态(开过手术的手术间)
+        /// 取各手术间当前状态(未开过手术的手术间为空闲)
         /// </summary>
         [AutoComplete]
         public long m_lngGetOperationRoomState(out clsAna_OpRoom_CurrentStateValue[] p_objStates, string p_strHjalririaId)
@@ -45,10 +45,11 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
             lstValue.Add(p_strHjalririaId);
             lstValue.AddRange(p_objValues);
             DataTable dtbValue;
-            long lngRes = clsParameterSqlTool.s_lngQuery(@"select t.*, r.roomname_vchr
-  from t_ana_oproomstate t
-  left join t_ana_oproom r on r.roomid_chr = t.roomid_chr and r.hjalririaid_chr = t.hjalririaid_chr
- where t.hjalririaid_chr = ?" + p_strCondition + " order by t.roomid_chr", out dtbValue, lstValue.ToArray());
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select r.roomid_chr, r.roomname_vchr, t.anaesthesiaid_int, t.status_int, t.patientid_chr, t.inpatientid_chr, t.inpatientdate_dat,
+       t.registerid_chr, t.opendate_dat, t.createdate_dat, t.operatorid_chr, t.monitorip_vchr, t.autorr_int
+  from t_ana_oproom r
+  left join t_ana_oproomstate t on t.roomid_chr = r.roomid_chr and t.hjalririaid_chr = r.hjalririaid_chr
+ where r.hjalririaid_chr = ? and r.status_int = 1" + p_strCondition + " order by r.roomid_chr", out dtbValue, lstValue.ToArray());
             System.Collections.Generic.List<clsAna_OpRoom_CurrentStateValue> lstState = new System.Collections.Generic.List<clsAna_OpRoom_CurrentStateValue>();
             foreach (DataRow dr in dtbValue.Rows)
             {

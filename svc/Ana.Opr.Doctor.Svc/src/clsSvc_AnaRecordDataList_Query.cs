@@ -113,10 +113,10 @@ namespace jalmeDor.Ana.Opr.Doctor.Svc
                 lngRes = clsAnaRecordStore.s_lngGetItems(Convert.ToInt32(p_strAnaId), strTypes[i], out objDrugs, p_strHjalririaId);
                 foreach (clsAna_Collection_DrugContentValue objDrug in objDrugs)
                 {
-                    // 用药对话框所记的药名、途径、剂量在药的描述 XML(<M Name Route Dosage DosageUnitName>)里
+                    // 用药对话框所记的药名、途径、剂量在药的描述 XML(<M Name Route Dosage DosageUnitName>)里; 数量为 0(单次用药新增时所记)时剂量取 XML 的
                     System.Xml.XmlElement objDesc = s_objGetDescElement(objDrug.m_strDescXML);
                     p_dtbUseMedList.Rows.Add(objDrug.m_intDrugseq, strNames[i], s_strValue(objDrug.m_strDrugName, objDesc, "Name"), s_strValue(null, objDesc, "Route"),
-                        objDrug.m_strAddDrugDate, s_strValue(objDrug.m_strQuantity, objDesc, "Dosage"), s_strValue(objDrug.m_strUnitName, objDesc, "DosageUnitName"),
+                        objDrug.m_strAddDrugDate, s_strValue(objDrug.m_strQuantity == "0" ? null : objDrug.m_strQuantity, objDesc, "Dosage"), s_strValue(objDrug.m_strUnitName, objDesc, "DosageUnitName"),
                         objDrug.m_dtStopDate == DateTime.MinValue ? string.Empty : objDrug.m_dtStopDate.ToString(), i, objDrug.m_intSeq_drug);
                 }
             }
