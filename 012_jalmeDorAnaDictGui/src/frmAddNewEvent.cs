@@ -73,8 +73,8 @@ namespace jalmeDor.Ana.Dict.Gui
                 return false;
             p_strTitle = m_txtTitle.Text.Trim();
             p_imgMain = m_imgMain;
-            // 小图标不显示或未选时以事件图片为小图标(保存时两幅图都要转为字节)
-            p_imgSmall = m_blnIsUseImage || m_imgSmall == null ? m_imgMain : m_imgSmall;
+            // 小图标不显示或未选时以事件图片缩成16x16的一份为小图标(保存时两幅图都要转为字节)
+            p_imgSmall = m_blnIsUseImage || m_imgSmall == null ? new Bitmap(m_imgMain, 16, 16) : m_imgSmall;
             p_strEventType = m_cboEventType.SelectedValue == null ? string.Empty : m_cboEventType.SelectedValue.ToString();
             p_intIsMust = m_chkIsMust.Checked ? 1 : 0;
             return true;

@@ -1128,6 +1128,7 @@ namespace jalmeDor.Ana.Dict.Gui
 			this.m_lsvImageList.TabIndex = 2;
 			this.m_lsvImageList.UseCompatibleStateImageBehavior = false;
 			this.m_lsvImageList.Click += new System.EventHandler(this.m_lsvImageList_Click);
+			this.m_lsvImageList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.m_trvEventType_ItemDrag);
 			// 
 			// m_imgPic
 			// 

@@ -213,6 +213,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 			this.lsvRecordList.TabIndex = 10000009;
 			this.lsvRecordList.UseCompatibleStateImageBehavior = false;
 			this.lsvRecordList.View = System.Windows.Forms.View.Details;
+			this.lsvRecordList.DoubleClick += new System.EventHandler(this.menuItem2_Click);
 			// 
 			// colHed1
 			// 
@@ -262,6 +263,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 			// 
 			this.menuItem2.Index = 1;
 			this.menuItem2.Text = "修改物品";
+			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
 			// 
 			// menuItem3
 			// 
@@ -272,6 +274,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 			// 
 			this.menuItem4.Index = 3;
 			this.menuItem4.Text = "删除所选物品";
+			this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
 			// 
 			// groupBox1
 			// 
@@ -562,6 +565,35 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 			// The dialog's list replaces arlHickey whatever button closed the dialog.
 			this.arlHickey = ctlHickey.arlList;//获得所选法的物品列表
 			this.Refresh_lsv();
+		}
+
+		//所选物品的清点数放到编辑框中修改
+		private void menuItem2_Click(object sender, System.EventArgs e)
+		{
+			if(this.lsvRecordList.SelectedItems.Count == 0) return;
+			ListViewItem item = this.lsvRecordList.SelectedItems[0];
+			this.m_tbName.Text = item.SubItems[0].Text;
+			this.m_tbSQ.Text = item.SubItems[1].Text;
+			this.m_tbJJ.Text = item.SubItems[2].Text;
+			this.m_tbGTQ.Text = item.SubItems[3].Text;
+			this.m_tbGTH.Text = item.SubItems[4].Text;
+			this.m_tbSH.Text = item.SubItems[5].Text;
+			this.m_tbName.Tag = item.Tag;
+			SetEnable_list(true);
+		}
+
+		//删除所选物品(已保存的同时从记录单中删除)
+		private void menuItem4_Click(object sender, System.EventArgs e)
+		{
+			if(this.lsvRecordList.SelectedItems.Count == 0) return;
+			clsANA_OPERATIONHICKEY objItem = (clsANA_OPERATIONHICKEY)this.lsvRecordList.SelectedItems[0].Tag;
+			Inf_clsAnaHickeyOperation o_ServiceClient = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsAnaHickeyOperation>();
+			if(o_ServiceClient.m_lngDelete(objItem.m_strCheckRecord_ID,objItem.m_strHickeyID,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) <= 0)
+			{
+				jalmeDor.Pub.Utility.clsMessageBox.Show("删除失败！");
+				return;
+			}
+			this.lsvRecordList.SelectedItems[0].Remove();
 		}
 
 		private void m_cmdSave_Click(object sender, System.EventArgs e)
@@ -968,6 +1000,28 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
 				}
 			}
 		}
+		/// <summary>
+		/// 列出病人的清点记录单
+		/// </summary>
+		protected override void m_mthGetRecordList(jalmeDor.Base.Global.Data.clsGlobalPatientBaseInfo_VO p_objSelectedPatient)
+		{
+			this.m_trnRoot.Nodes.Clear();
+			m_trvRecordDate.SelectedNode = null;
+			clsAnaHickeyCheckRecord[] objRecordArr;
+			Inf_clsAnaHickeyCheckRecordService o_ServiceCheck = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsAnaHickeyCheckRecordService>();
+			if(o_ServiceCheck.m_lngGetRecordList(p_objSelectedPatient.m_strInPatientID,out objRecordArr,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) > 0)
+			{
+				foreach(clsAnaHickeyCheckRecord objRecord in objRecordArr)
+				{
+					System.Windows.Forms.TreeNode nodChild = new System.Windows.Forms.TreeNode(objRecord.m_dtModifyDate.ToString("yyyy-MM-dd HH:mm"));
+					nodChild.Tag = objRecord;
+					this.m_trnRoot.Nodes.Add(nodChild);
+				}
+			}
+			this.m_trnRoot.Expand();
+			this.m_mthSetNodeSelected();
+		}
+
 		protected override void m_trvRecordDate_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			this.lsvRecordList.Items.Clear();

@@ -2297,7 +2297,7 @@ namespace jalmeDor.Base.Dict.Gui {
                     // the execution-department dialog.
                     if (m_objViewer.m_ctlORDERCATEID_CHR.SelectedText == "检查" || m_objViewer.m_ctlORDERCATEID_CHR.SelectedText == "检验")
                     {
-                        if (m_objExecDeptForm.LstOrderdicExecDeptVO.Where(d => d.m_intFlag == 1 && !string.IsNullOrWhiteSpace(d.m_strExecdeptId)).Count() <= 0)
+                        if ((m_objExecDeptForm.LstOrderdicExecDeptVO ?? new List<clsT_bse_bih_orderdic_execdept_VO>()).Where(d => d.m_intFlag == 1 && !string.IsNullOrWhiteSpace(d.m_strExecdeptId)).Count() <= 0)
                         {
                             System.Windows.Forms.MessageBox.Show(m_objViewer, "检验、检查类型的诊疗项目中，门诊执行科室不能为空！", "提示框", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             m_objViewer.btnExecDept.Focus();

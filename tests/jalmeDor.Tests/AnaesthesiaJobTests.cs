@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using jalmeDor.Ana.Opr.Doctor.Gui;
+using jalmeDor.Ana.Opr.MedicalRecord.Gui;
 using jalmeDor.Ana.Opr.Scheduling.Gui;
 using jalmeDor.Ana.ValueObject;
 using jalmeDor.Base.HRPService;
@@ -1250,6 +1252,130 @@ values ('T34T1', '0000001', 'T34T', 'Tree drug 34', 1), ('T34T2', '0000001', 'T3
             {
                 s_mthRemoveRoom(strRoomID);
             }
+        }
+
+        /// <summary>保存记录单 (014 frmAnaHickeyCheckRecord): a new sheet for 李四 with two items picked from the instrument dictionary (纱布, 缝针); returns the sheet's ID.</summary>
+        private static string s_strNewHickeySheet()
+        {
+            clsAnaHickeyCheckRecord objSheet = new clsAnaHickeyCheckRecord();
+            objSheet.m_strInPatientID = "2020000351";
+            objSheet.m_dtRegisterDate = objSheet.m_dtModifyDate = DateTime.Now;
+            objSheet.m_strOperatClass = "常规";
+            objSheet.m_strOperatEt = "常规器械包";
+            string strSheetID = null;
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsAnaHickeyCheckRecordService>().m_lngAddNew(objSheet, ref strSheetID, "0000001") > 0);
+            ArrayList arlItems = new ArrayList();
+            foreach (string[] astrHickey in new[] { new[] { "0001", "纱布" }, new[] { "0002", "缝针" } })
+            {
+                clsANA_OPERATIONHICKEY objItem = new clsANA_OPERATIONHICKEY();
+                objItem.m_objHickey = new clsAnaHickey();
+                objItem.m_objHickey.m_strHickeyID = astrHickey[0];
+                objItem.m_objHickey.m_strHickeyName = astrHickey[1];
+                objItem.m_strOperationHickeyName = astrHickey[1];
+                arlItems.Add(objItem);
+            }
+            Assert.True(clsServiceProxyFactory.Create<Inf_clsAnaHickeyOperation>().m_lngAddNew(arlItems, strSheetID, "0000001") > 0);
+            return strSheetID;
+        }
+
+        private static void s_mthRemoveHickeySheet(string p_strSheetID)
+        {
+            clsParameterSqlTool.s_lngExecute("delete from t_ana_operationhickey where checkrecord_id = ? and hjalririaid_chr = '0000001'", p_strSheetID);
+            clsParameterSqlTool.s_lngExecute("delete from t_ana_hickeycheckrecord where checkrecord_id = ? and hjalririaid_chr = '0000001'", p_strSheetID);
+        }
+
+        [Fact]
+        public void InstrumentCountSheetIsListedAgainWhenItsPatientIsChosen()
+        {
+            s_mthLoginAsAdmin();
+            string strSheetID = s_strNewHickeySheet();
+            try
+            {
+                // choosing 李四 on the reopened screen lists his sheets
+                clsAnaHickeyCheckRecord[] objSheets;
+                Assert.True(clsServiceProxyFactory.Create<Inf_clsAnaHickeyCheckRecordService>().m_lngGetRecordList("2020000351", out objSheets, "0000001") > 0);
+                clsAnaHickeyCheckRecord objSheet = objSheets.Single(r => r.m_strHickeyID == strSheetID);
+                Assert.Equal("常规", objSheet.m_strOperatClass);
+                Assert.Equal("常规器械包", objSheet.m_strOperatEt);
+            }
+            finally
+            {
+                s_mthRemoveHickeySheet(strSheetID);
+            }
+        }
+
+        [Fact]
+        public void CountsTypedForOneItemOfASavedSheetKeepTheSheetsOtherItems()
+        {
+            s_mthLoginAsAdmin();
+            string strSheetID = s_strNewHickeySheet();
+            try
+            {
+                // 修改物品 then 确认 (m_cmdSave_Click): the selected item with its typed counts, without its name
+                clsANA_OPERATIONHICKEY objItem = new clsANA_OPERATIONHICKEY();
+                objItem.m_strHickeyID = "0001";
+                objItem.m_strCheckRecord_ID = strSheetID;
+                objItem.m_strHickeyBeforeAmount = "6";
+                objItem.m_strHickeyOPSAfter = "6";
+                Inf_clsAnaHickeyOperation objItems = clsServiceProxyFactory.Create<Inf_clsAnaHickeyOperation>();
+                Assert.True(objItems.m_lngModifyInfo(new ArrayList { objItem }, strSheetID, "0000001") > 0);
+
+                clsANA_OPERATIONHICKEY[] objRead;
+                Assert.True(objItems.m_lngGetInfo(strSheetID, out objRead, "0000001") > 0);
+                Assert.Equal(new[] { "0001", "0002" }, objRead.Select(i => i.m_strHickeyID).ToArray());
+                Assert.Equal("纱布", objRead[0].m_strOperationHickeyName);
+                Assert.Equal("6", objRead[0].m_strHickeyBeforeAmount);
+                Assert.Equal("6", objRead[0].m_strHickeyOPSAfter);
+            }
+            finally
+            {
+                s_mthRemoveHickeySheet(strSheetID);
+            }
+        }
+
+        [Fact]
+        public void SelectedItemDeletedFromASavedSheetIsNoLongerReadWithIt()
+        {
+            s_mthLoginAsAdmin();
+            string strSheetID = s_strNewHickeySheet();
+            try
+            {
+                // 删除所选物品 on the sheet's second item
+                Inf_clsAnaHickeyOperation objItems = clsServiceProxyFactory.Create<Inf_clsAnaHickeyOperation>();
+                Assert.True(objItems.m_lngDelete(strSheetID, "0002", "0000001") > 0);
+
+                clsANA_OPERATIONHICKEY[] objRead;
+                Assert.True(objItems.m_lngGetInfo(strSheetID, out objRead, "0000001") > 0);
+                Assert.Equal("0001", objRead.Single().m_strHickeyID);
+            }
+            finally
+            {
+                s_mthRemoveHickeySheet(strSheetID);
+            }
+        }
+
+        [Fact]
+        public void RequisitionSavedWithoutAnAgeIsListedWithThePatientsAgeAndTheNextSaveKeepsIt()
+        {
+            // 手术申请's 保存 of a new requisition stores no age; the list and the reopened requisition show the patient's age as
+            // the requisition form's patient lines do (born 1970-05-01, admitted 2020-01-01: 49岁), and the next 保存 writes it.
+            s_mthLoginAsAdmin();
+            DateTime dtmDay = new DateTime(2050, 1, 1).AddDays(new Random().Next(3000));
+            clsOperationRequisition objReq = s_objNewRequisition(dtmDay.AddHours(11), "01", 5);
+            clsRequisitionDocumentDomain objDomain = new clsRequisitionDocumentDomain();
+            Assert.True(objDomain.m_lngAddNewRecord(objReq) > 0);
+
+            List<clsOperation> lstOperation;
+            new clsScheduilingDomain().m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
+            Assert.Equal("49岁", lstOperation.Single(o => o.m_objRequisition.m_dtmOpenDate == objReq.m_dtmOpenDate).m_objRequisition.m_strAge_vchr);
+
+            clsRecordContentBase objRead;
+            objDomain.m_lngGetRecordContentByPatientID(objReq.m_strPatientID, objReq.m_dtmOpenDate, out objRead);
+            Assert.True(objDomain.m_lngModifyRecord(objRead) > 0);
+            System.Data.DataTable dtbAge;
+            clsParameterSqlTool.s_lngQuery("select age_vchr from t_ana_requisition where registerid_chr = ? and opendate_dat = ? and hjalririaid_chr = '0000001'",
+                out dtbAge, objReq.m_strRegisterID, objReq.m_dtmOpenDate);
+            Assert.Equal("49岁", dtbAge.Rows[0]["age_vchr"].ToString());
         }
     }
 }

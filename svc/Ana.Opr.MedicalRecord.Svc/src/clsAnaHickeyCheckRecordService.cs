@@ -60,6 +60,33 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Svc
             return lngRes;
         }
 
+        /// <summary>
+        /// 取病人的清点记录单(按住院号), 按修改时间排序; 无时返回 0
+        /// </summary>
+        [AutoComplete]
+        public long m_lngGetRecordList(string p_strInPatientID, out clsAnaHickeyCheckRecord[] p_objRecordArr, string p_strHjalririaId)
+        {
+            DataTable dtbValue;
+            long lngRes = clsParameterSqlTool.s_lngQuery(@"select checkrecord_id, inpatientid_chr, inpatient_dat, register_dat, modify_dat, operatclass_vchr, operatet_vchr, status_int
+  from t_ana_hickeycheckrecord where inpatientid_chr = ? and hjalririaid_chr = ? order by modify_dat, checkrecord_id", out dtbValue, p_strInPatientID, p_strHjalririaId);
+            List<clsAnaHickeyCheckRecord> lstRecord = new List<clsAnaHickeyCheckRecord>();
+            foreach (DataRow dr in dtbValue.Rows)
+            {
+                clsAnaHickeyCheckRecord objRecord = new clsAnaHickeyCheckRecord();
+                objRecord.m_strHickeyID = dr["checkrecord_id"].ToString();
+                objRecord.m_strInPatientID = dr["inpatientid_chr"].ToString();
+                objRecord.m_dtInPatientDate = dr["inpatient_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["inpatient_dat"]);
+                objRecord.m_dtRegisterDate = dr["register_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["register_dat"]);
+                objRecord.m_dtModifyDate = dr["modify_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["modify_dat"]);
+                objRecord.m_strOperatClass = dr["operatclass_vchr"].ToString();
+                objRecord.m_strOperatEt = dr["operatet_vchr"].ToString();
+                objRecord.m_intStatus = dr["status_int"] == DBNull.Value ? 0 : Convert.ToInt32(dr["status_int"]);
+                lstRecord.Add(objRecord);
+            }
+            p_objRecordArr = lstRecord.ToArray();
+            return lngRes > 0 && lstRecord.Count == 0 ? 0 : lngRes;
+        }
+
         internal static object s_objDate(DateTime p_dtmValue)
         {
             return p_dtmValue == DateTime.MinValue ? (object)DBNull.Value : p_dtmValue;
@@ -96,13 +123,38 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Svc
         }
 
         /// <summary>
-        /// 记录单的器械换为所给的
+        /// 改所给器械的清点数(记录单的其他器械不变); 记录单中还没有的器械(新选的)加入
         /// </summary>
         [AutoComplete]
         public long m_lngModifyInfo(ArrayList p_arlHickeyOperation, string p_strCheckRecordID, string p_strHjalririaId)
         {
-            long lngRes = clsParameterSqlTool.s_lngExecute("delete from t_ana_operationhickey where checkrecord_id = ? and hjalririaid_chr = ?", p_strCheckRecordID, p_strHjalririaId);
-            return lngRes > 0 ? m_lngAddNew(p_arlHickeyOperation, p_strCheckRecordID, p_strHjalririaId) : lngRes;
+            long lngRes = 1;
+            foreach (clsANA_OPERATIONHICKEY objItem in p_arlHickeyOperation)
+            {
+                long lngAff;
+                string strHickeyID = objItem.m_objHickey != null ? objItem.m_objHickey.m_strHickeyID : objItem.m_strHickeyID;
+                lngRes = clsParameterSqlTool.s_lngExecute(@"update t_ana_operationhickey set beforeamount_vchr = ?, associatewith_vchr = ?, ccelombefore_vchr = ?, ccelomafter_vchr = ?,
+       opsafter_vchr = ? where checkrecord_id = ? and hickey_id = ? and hjalririaid_chr = ?", out lngAff, objItem.m_strHickeyBeforeAmount, objItem.m_strHickeyAssociateWith,
+                    objItem.m_strHickeyCCelomBefore, objItem.m_strHickeyCCelomAfter, objItem.m_strHickeyOPSAfter, p_strCheckRecordID, strHickeyID, p_strHjalririaId);
+                if (lngRes > 0 && lngAff == 0)
+                {
+                    lngRes = m_lngAddNew(new ArrayList { objItem }, p_strCheckRecordID, p_strHjalririaId);
+                }
+                if (lngRes <= 0)
+                {
+                    break;
+                }
+            }
+            return lngRes;
+        }
+
+        /// <summary>
+        /// 从记录单中删除一件器械
+        /// </summary>
+        [AutoComplete]
+        public long m_lngDelete(string p_strCheckRecordID, string p_strHickeyID, string p_strHjalririaId)
+        {
+            return clsParameterSqlTool.s_lngExecute("delete from t_ana_operationhickey where checkrecord_id = ? and hickey_id = ? and hjalririaid_chr = ?", p_strCheckRecordID, p_strHickeyID, p_strHjalririaId);
         }
 
         /// <summary>

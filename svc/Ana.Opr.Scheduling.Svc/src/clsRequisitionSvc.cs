@@ -30,7 +30,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
        t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
        t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.specialcase_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
-       t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
+       t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat, r.inpatient_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
          where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr and nvl(rc.status_int, 0) <> 2) as operationstatus_int
   from t_ana_requisition t1
@@ -217,7 +217,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
        t1.deptid_chr, t2.deptname_vchr, t1.patientname_vchr, t1.sex_vchr, t1.age_vchr, nvl(t1.bedno_vchr, b.code_chr) as bedno_vchr,
        t1.diagnose_vchr, t1.operationname_vchr, t1.anamode_vchr, t1.operationdate_dat, t1.applydate_dat,
        t1.roomid_chr, t1.sequence_vchr, t1.emergency_int, t1.remark_vchr, t1.specialcase_vchr, t1.signsequence_int, t1.anaesthesiaid_int,
-       t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat,
+       t4.roomname_vchr, nvl(p.name_vchr, p.lastname_vchr) as name_vchr, p.sex_chr, p.birth_dat, r.inpatient_dat,
        (select max(case when rc.enddate_dat is null then 1 else 2 end) from t_ana_recordcontent rc
          where rc.anaesthesiaid_int = t1.anaesthesiaid_int and rc.hjalririaid_chr = t1.hjalririaid_chr and nvl(rc.status_int, 0) <> 2) as operationstatus_int
   from t_ana_requisition t1
@@ -254,12 +254,12 @@ namespace jalmeDor.Ana.Opr.Scheduling.Svc
             objReq.m_intStatus = s_intValue(dr["status_int"]);
             objReq.m_strDeptID = dr["deptid_chr"].ToString();
             objReq.m_strAppDeptName = dr["deptname_vchr"].ToString();
-            // 申请单未存病人姓名、性别时取病人表的
+            // 申请单未存病人姓名、性别、年龄时取病人表的(年龄按出生日期算到入院日期, 无入院日期时算到现在)
             objReq.m_strPatientname_vchr = dr["patientname_vchr"] == DBNull.Value ? dr["name_vchr"].ToString() : dr["patientname_vchr"].ToString();
             objReq.m_strSex_vchr = dr["sex_vchr"] == DBNull.Value ? dr["sex_chr"].ToString() : dr["sex_vchr"].ToString();
             objReq.m_strOperationRoomName = dr["roomname_vchr"].ToString();
             objReq.m_intAnaesthesiaID = s_intValue(dr["anaesthesiaid_int"]);
-            objReq.m_strAge_vchr = dr["age_vchr"].ToString();
+            objReq.m_strAge_vchr = dr["age_vchr"] == DBNull.Value ? clsCalculateAge.m_strCalAge(dr["birth_dat"].ToString(), dr["inpatient_dat"] == DBNull.Value ? DateTime.Now : Convert.ToDateTime(dr["inpatient_dat"]), jalmeDor.Base.Global.Data.enmHjalriria.Default) : dr["age_vchr"].ToString();
             objReq.m_strBedno_vchr = dr["bedno_vchr"].ToString();
             objReq.m_strDiagnose = dr["diagnose_vchr"].ToString();
             objReq.m_strOperationName = dr["operationname_vchr"].ToString();
