@@ -272,6 +272,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             catch (Exception objEx)
             {
                 ContextUtil.SetAbort();
+                lngRes = -1;
                 string strEx = objEx.Message;
                 clsLogText objLogTxt = new clsLogText();
                 objLogTxt.LogError(objEx);
@@ -329,8 +330,8 @@ namespace jalmeDor.Ipd.Charge.Svc
  And t.creatdocid_chr = emp.empid_chr(+)
  And t.Registerid_Chr = ?
  And t.Hjalririaid_Chr = ?
- And d.Hjalririaid_Chr = ?
- And e.hjalririaid_chr=?
+ And d.Hjalririaid_Chr(+) = ?
+ And e.hjalririaid_chr(+)=?
  And r.Hjalririaid_Chr(+) =? 
  And emp.hjalririaid_chr (+ )= ?";
             p_dtbReulst = new DataTable();
@@ -825,6 +826,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objCurParam[intLastHjalririaIndex + 1].Value = p_strHjalririaID;
                         objCurParam[intLastHjalririaIndex + 2].Value = p_strHjalririaID;
                         objCurParam[intLastHjalririaIndex + 3].Value = p_strHjalririaID;
+                        lsMedIDParam.Clear();
+                        sbmedid = new StringBuilder(25 * l_int);
                         lngRes = objHRPTableService.lngGetDataTableWithParameters(strSql, out dttemp, objCurParam);
                         dtMedSameCode.Merge(dttemp);
                         objHRPTableService.Dispose();
