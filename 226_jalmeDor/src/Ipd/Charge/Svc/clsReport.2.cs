@@ -16,7 +16,7 @@ public partial class clsReport : clsMiddleTierBase
         /// filter: 1 is by ward (ID is an area ID, or "00" for all wards), 2 is by registration (ID
         /// is one registerid_chr, or a semicolon-separated list), and 3 is by inpatient number. Any
         /// other Type leaves strSql empty. The result is sorted by bed and returned in dt. A
-        /// negative return means the privilege check failed.
+        /// negative return means the privilege check or the query failed.
         /// </summary>
         [AutoComplete]
         public long m_lngRptEveryDayBillEntryByRptID_gy(IPrincipal p_objPrincipal,string ID,string BillDate, int Type,int ItemCodeType,string p_strRptID,
@@ -51,7 +51,7 @@ public partial class clsReport : clsMiddleTierBase
                  // strOtherPayTypeIDs is the quoted pay-type list used in both halves of every
                  // UNION ALL below. The first half excludes these pay types and the second half
                  // includes only them, so each charge row lands in exactly one half.
-                 string strOtherPayTypeIDs = string.Empty;
+                 string strOtherPayTypeIDs = "select null from dual where 1 = 0";
                  // j holds the per-item bed-fee price and self-pay scale for the special pay
                  // types. islixiu_int = 0 is the default set. Parameters 0028 and 0029 below can
                  // switch it to set 1 or 2.
@@ -68,7 +68,7 @@ public partial class clsReport : clsMiddleTierBase
                  string strParmSql = "select a.parmvalue_vchr from t_bse_sysparm a where a.parmcode_chr = '0027' and a.hjalririaid_chr = '" + p_strHjalririaID + "' ";
                  objHRPSvc.lngGetDataTableWithoutParameters(strParmSql, ref dtOtherPayTypeID);
                 
-                 // When no 0027 row exists, strOtherPayTypeIDs stays empty.
+                 // When no 0027 row exists, strOtherPayTypeIDs stays an empty subquery, so no pay type is special.
                  if (dtOtherPayTypeID != null && dtOtherPayTypeID.Rows.Count > 0)
                  {
                      strParmOtherPayTypeId = dtOtherPayTypeID.Rows[0][0].ToString().Trim();
@@ -92,8 +92,8 @@ public partial class clsReport : clsMiddleTierBase
                  objDataArray[1].Value = strHjalririaIDValue;
                 
 
-                 // The return code of this lookup stays in m_lngRetVal. It is what the method
-                 // returns if the main query below throws.
+                 // The return code of this lookup stays in m_lngRetVal until the main query below
+                 // replaces it.
                  m_lngRetVal = objHRPSvc.lngGetDataTableWithParameters(strSqlPayTypeID, ref dtBeHospID, objDataArray);
                  string strBeHospID = "";
                  if (dtBeHospID != null && dtBeHospID.Rows.Count > 0)
@@ -104,7 +104,7 @@ public partial class clsReport : clsMiddleTierBase
                  DataTable dtBeHospParmValue = new DataTable();
                  // The registration's pay type is tested against parameter 0028 with a plain
                  // substring test on the raw parameter text, not against split items.
-                 string strParmValSql="select a.parmvalue_vchr from t_bse_sysparm a where a.parmcode_chr = '0028'";
+                 string strParmValSql="select a.parmvalue_vchr from t_bse_sysparm a where a.parmcode_chr = '0028' and a.hjalririaid_chr = '" + p_strHjalririaID + "' ";
                  objHRPSvc.lngGetDataTableWithoutParameters(strParmValSql, ref dtBeHospParmValue);
                  // This switches j to the islixiu_int = 1 price set. It needs both a 0028 row and
                  // a non-empty pay type.
@@ -318,7 +318,7 @@ select a.registerid_chr,
           c.inpatientid_chr,
           e.deptname_vchr,
           j.ybself_scale,
-          b.itemcode_vchr,
+          [ ITEMCODETYPE ],
           a.clacarea_chr,
           a.chargeitemname_chr,
           a.spec_vchr,
@@ -923,10 +923,11 @@ select a.registerid_chr,
           c.paytypeid_chr";
                 string strInpatienCountFile = "";
                 // A positive count selects the admission with that inpatientcount_int, pasted in
-                // as a number.
+                // as a number. Like the exists clause below, it adds one '?' for the inpatient
+                // number to each half.
                 if (p_intInpatientCount > 0)
                 {
-                    strInpatienCountFile = " tb1.inpatientcount_int=" + p_intInpatientCount;
+                    strInpatienCountFile = " tb1.inpatientcount_int=" + p_intInpatientCount + " and tb1.inpatientid_chr = ?";
                 }
                 else
                 {
@@ -934,14 +935,14 @@ select a.registerid_chr,
                     // largest registerid_chr for the inpatient number. This clause adds one '?'
                     // for the inpatient number to each half.
                     strInpatienCountFile =
-    "exists (select 1\r\n                                                   from (select max(tb2.registerid_chr) as registerid_chr\r\n                                                           from t_opr_bih_register tb2\r\n                                                           where tb2.inpatientid_chr = ?          \r\n                                                           group by tb2.inpatientid_chr and tb2.hjalririaid_chr = '" + p_strHjalririaID + "' ) tb2\r\n                                                   where tb1.registerid_chr = tb2.registerid_chr)";
+    "exists (select 1\r\n                                                   from (select max(tb2.registerid_chr) as registerid_chr\r\n                                                           from t_opr_bih_register tb2\r\n                                                           where tb2.inpatientid_chr = ?          \r\n                                                           and tb2.hjalririaid_chr = '" + p_strHjalririaID + "'\r\n                                                           group by tb2.inpatientid_chr ) tb2\r\n                                                   where tb1.registerid_chr = tb2.registerid_chr)";
                 }
                 // This must run after strSql is built and before parameters are bound, because the
                 // chosen clause decides how many '?' marks the text holds.
                 strSql = strSql.Replace("[ strInpatienCountFile ]", strInpatienCountFile);
 
-                // Ten values, matching the '?' order once the exists clause is in place. Each half
-                // takes inpatient number (exists clause), report ID, day start, day end, and
+                // Ten values, matching the '?' order once either clause is in place. Each half
+                // takes inpatient number (count or exists clause), report ID, day start, day end, and
                 // inpatient number (c.inpatientid_chr filter).
                 objHRPSvc.CreateDatabaseParameter(10, ref objDataArray);
                 objDataArray[0].Value = ID;
@@ -984,12 +985,13 @@ select a.registerid_chr,
             {
                 // Exceptions are logged and not rethrown, so COM+ AutoComplete sees a normal
                 // return. dt then holds whatever it had before the failure.
+                m_lngRetVal = -1;
                 string strMessage = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
             }
             // After a successful query this is the data service's return code. After an exception
-            // it is the code left from the registration lookup.
+            // it is -1.
             return m_lngRetVal;
         }
     }
