@@ -675,8 +675,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 if (lngRes > 0 && dt.Rows.Count > 0)
                 {
                     // Ordered by chargeactive_dat, so the first row is the earliest charge and the
-                    // last row the latest. This query matches c.invoiceno_vchr directly, with no
-                    // billrepeatprint join.
+                    // last row the latest. This query matches c.invoiceno_vchr directly or, for a
+                    // reprint number, the source invoice from billrepeatprint.
                     strSql = @"select a.chargeactive_dat,
                                    a.chargeitemname_chr,
                                    b.operdate_dat,
@@ -687,18 +687,26 @@ namespace jalmeDor.Ipd.Charge.Svc
                              where a.paymoneyid_chr = b.chargeno_chr
                                and b.chargeno_chr = c.chargeno_chr
                                and a.pstatus_int in (1,2,3)
-                               and c.invoiceno_vchr = ?
+                               and (c.invoiceno_vchr = ? or
+                                    c.invoiceno_vchr in
+                                    (select d.sourcebillno_vchr
+                                       from t_opr_bih_billrepeatprint d
+                                      where d.repprnbillno_vchr = ?
+                                        and d.hjalririaid_chr = ?))
                                and a.hjalririaid_chr = ?
                                and b.hjalririaid_chr = ?
                                and c.hjalririaid_chr = ?
                                order by a.chargeactive_dat";
 
-                    // Placeholder order: invoice number, then the hjalriria id for a, b and c.
-                    objHRPSvc.CreateDatabaseParameter(4, out objParams);
+                    // Placeholder order: invoice number, reprint number, the hjalriria id for d,
+                    // then the hjalriria id for a, b and c.
+                    objHRPSvc.CreateDatabaseParameter(6, out objParams);
                     objParams[0].Value = InvoiceNO;
-                    objParams[1].Value = p_strHjalririaID;
+                    objParams[1].Value = InvoiceNO;
                     objParams[2].Value = p_strHjalririaID;
                     objParams[3].Value = p_strHjalririaID;
+                    objParams[4].Value = p_strHjalririaID;
+                    objParams[5].Value = p_strHjalririaID;
                     DataTable dtStartEnd = new DataTable();
                     lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out dtStartEnd, objParams);
                     if (dtStartEnd.Rows.Count > 0)
