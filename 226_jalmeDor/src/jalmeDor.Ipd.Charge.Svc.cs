@@ -200,8 +200,10 @@ values
              }
             catch (Exception ex)
             {
-                // The exception is logged and not rethrown. The caller gets lngRes as the last
-                // completed step left it.
+                // The exception is logged and not rethrown. The transaction is aborted and the
+                // caller gets -1.
+                ContextUtil.SetAbort();
+                lngRes = -1;
                 string strErr = ex.Message;      
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
