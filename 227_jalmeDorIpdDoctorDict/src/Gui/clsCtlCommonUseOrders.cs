@@ -297,6 +297,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
             {
                 m_dtCommonUseOrderDicDel = m_dtCommonUseOrderDic.Clone();
             }
+            int intDelStart = m_dtCommonUseOrderDicDel.Rows.Count;
             // Counts the selected rows so the scan can stop once each one has been copied.
             int selectRow = m_objViewer.m_dtgCommonOrderDic.m_arrSelectRows().Length;
             for (int i = 0; i < m_objViewer.m_dtgCommonOrderDic.RowCount; i++)
@@ -310,17 +311,17 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
                 }
             }
            
-            // Walks the whole pending-delete table, including rows from earlier deletions. Rows
-            // already removed find no match and are skipped.
-            for (int j = 0; j < m_dtCommonUseOrderDicDel.Rows.Count; j++)
+            // Walks only the pending-delete rows added by this deletion.
+            for (int j = intDelStart; j < m_dtCommonUseOrderDicDel.Rows.Count; j++)
             {
                 for (int jj = 0; jj < m_dtCommonUseOrderDic.Rows.Count; jj++)
                 {
 
-                    // Matches on order ID and department only, not type_int. The first match is
+                    // Matches on order ID, department and type_int. The first match is
                     // removed and the inner loop stops.
                     if (m_dtCommonUseOrderDicDel.Rows[j]["orderdicid_chr"].ToString().Trim() == m_dtCommonUseOrderDic.Rows[jj]["orderdicid_chr"].ToString().Trim()
-                        && m_dtCommonUseOrderDicDel.Rows[j]["deptid_chr"].ToString().Trim() == m_dtCommonUseOrderDic.Rows[jj]["deptid_chr"].ToString().Trim())
+                        && m_dtCommonUseOrderDicDel.Rows[j]["deptid_chr"].ToString().Trim() == m_dtCommonUseOrderDic.Rows[jj]["deptid_chr"].ToString().Trim()
+                        && m_dtCommonUseOrderDicDel.Rows[j]["type_int"].ToString().Trim() == m_dtCommonUseOrderDic.Rows[jj]["type_int"].ToString().Trim())
                     {
                         m_dtCommonUseOrderDic.Rows[jj].Delete();
                         // AcceptChanges commits the whole table. The removed row leaves no Deleted
@@ -342,10 +343,13 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
             // Sends the full working table, not just its changes, plus the delete table, which is
             // still null if nothing was removed.
             lngRes=m_objManage.m_lngSaveCommonUseOrder(m_dtCommonUseOrderDic,  m_dtCommonUseOrderDicDel, "0");
-            // The reset and AcceptChanges happen whatever lngRes returns, so the change check
+            // The reset and AcceptChanges happen only on success, so the change check
             // reports no changes afterwards.
-            m_dtCommonUseOrderDicDel = null;
-            m_dtCommonUseOrderDic.AcceptChanges();
+            if (lngRes > 0)
+            {
+                m_dtCommonUseOrderDicDel = null;
+                m_dtCommonUseOrderDic.AcceptChanges();
+            }
             return lngRes;
         }
         /// <summary>
