@@ -826,9 +826,9 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
                 {
                     //常驻嗽  ==>带药的核心
                     //首先计算一次用多少量
-                    m_mthComputeGNSUse_Obdatix(dmlDosage, objOrder.m_dmlPACKQTY_DEC, out dmlDosage_get);
+                    m_mthComputeGNSUse_Obdatix(dmlDosage, objOrder.m_dmlPACKQTY_DEC == 0 ? 1 : objOrder.m_dmlPACKQTY_DEC, out dmlDosage_get);
                     //包装单位=>散装单位
-                    dmlDosage_get /= objOrder.m_dmlPACKQTY_DEC;
+                    dmlDosage_get /= (objOrder.m_dmlPACKQTY_DEC == 0 ? 1 : objOrder.m_dmlPACKQTY_DEC);
 
                     if (lngRes <= 0 || m_objTempFreq == null || string.IsNullOrEmpty(objOrder.m_strExecFreqID))
                     {
