@@ -224,7 +224,8 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
                     this.m_dtvGroupDetail.Rows.Add();
                     // Rows.Add can move the current cell, so the edited cell is made current
                     // again.
-                    this.m_dtvGroupDetail.CurrentCell = m_Cell;
+                    DataGridViewCell objCell = m_Cell;
+                    this.BeginInvoke((MethodInvoker)delegate { this.m_dtvGroupDetail.CurrentCell = objCell; });
                 }
             }
         }
