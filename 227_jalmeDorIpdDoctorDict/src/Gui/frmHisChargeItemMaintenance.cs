@@ -1035,10 +1035,10 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
             DataTable dt1 = null;
             if (dtbInfo.Rows[0]["AUTOCHARGEITEMTYPE"] != DBNull.Value)
             {
-                // The service returns a table whose first row is read directly, so the stored
-                // charge item ID must still resolve to at least one row.
+                // The service returns a table whose first row is read only when the stored
+                // charge item ID still resolves to at least one row.
                 m_objSvc.GetChargeItemByID(dtbInfo.Rows[0]["AUTOCHARGEITEMTYPE"].ToString(), out dt1);
-                if (dt1.Rows[0]["ITEMNAME_VCHR"] != DBNull.Value)
+                if (dt1 != null && dt1.Rows.Count > 0 && dt1.Rows[0]["ITEMNAME_VCHR"] != DBNull.Value)
                 {
                     this.m_txtChargeItem.Text = dt1.Rows[0]["ITEMNAME_VCHR"].ToString().Trim();
                     // The Tag holds the charge item ID, not the displayed name.
