@@ -311,7 +311,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                     // otherwise each dose is rounded up first. Example: dosage 0.3, rate 1, 3
                     // times a day, 2 days, pack 1 gives 0.3*3*2 = 1.8, which rounds up to 2. The
                     // other mode gives Ceiling(0.3) = 1, then 1*3*2 = 6.
-                    if (((frmBIHOrderInput)ParentForm).m_intTypePControl == 0)
+                    else if (((frmBIHOrderInput)ParentForm).m_intTypePControl == 0)
                     {
                         dmlDosagePack = m_dmlDosage * m_objTempFreq.m_intTimes * intDays / dmlDosageRate;
                         dmlGet = dmlDosagePack / dmlPackQty;
@@ -366,13 +366,13 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                     this.m_objTempFreq = this.GetFreqVoByFreqID(strID.Trim());
                 }
                 // The insulin path skips the rounding and decimal-category rules. Its per-dose
-                // count is divided by the raw m_dmlPACKQTY_DEC, not the guarded dmlPackQty, so
-                // that field must be non-zero here.
+                // count is divided by the raw m_dmlPACKQTY_DEC, not the guarded dmlPackQty; a
+                // package coefficient of 0 counts as 1.
                 if (m_blnIsObdatixDsy(objOrder.m_strOrderDicID))//判断医嘱项目是常规手注胰岛素
                 {
                     //‘根据胰岛素的处方计算药品个数
                     m_mthComputeGNSUse_Obdatix(m_dmlDosage, objOrder.m_dmlPACKQTY_DEC, out dmlDosagePack);
-                    dmlDosagePack = dmlDosagePack / objOrder.m_dmlPACKQTY_DEC;
+                    dmlDosagePack = dmlDosagePack / (objOrder.m_dmlPACKQTY_DEC == 0 ? 1 : objOrder.m_dmlPACKQTY_DEC);
                     if (lngRes > 0 && this.m_objTempFreq != null && !string.IsNullOrEmpty(objOrder.m_strExecFreqID))
                     {
                         // Example: a per-dose count of 0.5 at 3 times a day for 2 days gives 3
@@ -433,7 +433,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
             objOrder.m_dmlOneUse = dmlUseOne;
 
             // m_strExecFreqID must not be null here. Any frequency other than the configured
-            // "once" needs m_objTempFreq, or the else branch throws.
+            // "once" takes its fields from m_objTempFreq when that frequency was found.
             if (objOrder.m_strExecFreqID.Trim().Equals(((frmBIHOrderInput)this.ParentForm).m_objSpecateVo.m_strCONFREQID_CHR.Trim()))
             {
                 //一次      
@@ -443,7 +443,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                 objOrder.m_intFreqDays = 1;
                 objOrder.m_dmlDosage = 1;
             }
-            else
+            else if (m_objTempFreq != null)
             {
                 // The order's frequency fields are overwritten from the cached frequency, so they
                 // always match what the quantity was computed with.
@@ -548,7 +548,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                     dmlGet = 1;
                     dmlUseOne = 1;
                 }
-                if (((frmBIHOrderInput)ParentForm).m_intTypePControl == 0)
+                else if (((frmBIHOrderInput)ParentForm).m_intTypePControl == 0)
                 {
                     dmlDosagePack = m_dmlDosage * m_objTempFreq.m_intTimes * intDays / dmlDosageRate;
                     dmlGet = dmlDosagePack / dmlPackQty;
@@ -730,7 +730,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                     dmlGet = 1;
                     dmlUseOne = 1;
                 }
-                if (((frmBIHOrderInput)ParentForm).m_intTypePControl == 0)
+                else if (((frmBIHOrderInput)ParentForm).m_intTypePControl == 0)
                 {
                     dmlDosagePack = m_dmlDosage * m_objTempFreq.m_intTimes * intDays / dmlDosageRate;
                     dmlGet = dmlDosagePack / dmlPackQty;
@@ -790,7 +790,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                 {
                     //‘根据胰岛素的处方计算药品个数
                     m_mthComputeGNSUse_Obdatix(m_dmlDosage, objOrder.m_dmlPACKQTY_DEC, out dmlDosagePack);
-                    dmlDosagePack = dmlDosagePack / objOrder.m_dmlPACKQTY_DEC;
+                    dmlDosagePack = dmlDosagePack / (objOrder.m_dmlPACKQTY_DEC == 0 ? 1 : objOrder.m_dmlPACKQTY_DEC);
                     if (lngRes > 0 && this.m_objTempFreq != null && !string.IsNullOrEmpty(objOrder.m_strExecFreqID))
                     {
                         dmlGet = dmlDosagePack * this.m_objTempFreq.m_intTimes * intDays;
