@@ -96,7 +96,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
             this.m_cboRateType.m_intAddItem("1", "2-是", "2");
 
             this.m_cboRateType.SelectedIndex = 0;
-            this.m_cboRateType.SelectedIndexChanged -= new System.EventHandler(this.m_cboRateType_SelectedIndexChanged);
+            this.m_cboRateType.SelectedIndexChanged += new System.EventHandler(this.m_cboRateType_SelectedIndexChanged);
         }
 
         private void ctlBIHOrderDetail_Resize(object sender, System.EventArgs e)
