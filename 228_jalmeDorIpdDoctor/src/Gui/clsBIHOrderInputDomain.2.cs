@@ -106,7 +106,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             // table is used from here on.
             objItem.Dispose();
             objItem = null;
-            // If no rows come back, the alert keeps whatever visibility it already had.
+            // If no rows come back, the alert is hidden.
             if (dtbOrderSign != null && dtbOrderSign.Rows.Count > 0)
             {
                 ArrayList listStopOrders = GetTheAllStopOrders(dtbOrderSign);
@@ -132,6 +132,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 {
                     m_frmInput.m_pcBoxAlert.Visible = false;
                 }
+            }
+            else
+            {
+                m_frmInput.m_pcBoxAlert.Visible = false;
             }
         }
         /// <summary>
