@@ -620,8 +620,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
             if (m_frmInput.m_dtnCellIndex.ContainsKey("m_dtvSENDBACKER_CHR")) objRow.Cells[m_frmInput.m_dtnCellIndex["m_dtvSENDBACKER_CHR"]].Value = objOrder.m_strSENDBACKER_CHR;//退药人
 
             // Base colour: the configured colour keyed by execute type and then status. Without
-            // one, stopped (3) and audit-stopped (6) are red, void (-1) is pink, long-term orders
-            // use the form's long-term colour and the rest are green.
+            // one, stopped (3) and audit-stopped (6) are red, void (-1) is pink, returned (7) is
+            // purple, long-term orders use the form's long-term colour and the rest are green.
             if (m_frmInput.m_dtnColorConfig != null && m_frmInput.m_dtnColorConfig.ContainsKey(objOrder.m_intExecuteType) && m_frmInput.m_dtnColorConfig[objOrder.m_intExecuteType].ContainsKey(objOrder.m_intStatus))
             {
                 objRow.DefaultCellStyle.ForeColor = m_frmInput.m_dtnColorConfig[objOrder.m_intExecuteType][objOrder.m_intStatus];
@@ -636,6 +636,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 else if (objOrder.m_intStatus == -1)
                 {
                     objRow.DefaultCellStyle.ForeColor = Color.FromArgb(255, 100, 255);
+                }
+                else if (objOrder.m_intStatus == 7)
+                {
+                    objRow.DefaultCellStyle.ForeColor = Color.FromArgb(192, 0, 192);
                 }
                 else
                 {
