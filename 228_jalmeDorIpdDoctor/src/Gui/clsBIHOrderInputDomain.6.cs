@@ -434,7 +434,12 @@ namespace jalmeDor.Ipd.Doctor.Gui
                         foreach (var item in this.m_frmInput.m_dicYBLimitResult)
                         {
                             string strItemID = item.Key;
-                            DataRow row = dtCFLimit.Select("itemid_chr='" + strItemID + "'")[0];
+                            DataRow[] rows = dtCFLimit.Select("itemid_chr='" + strItemID + "'");
+                            if (rows.Length == 0)
+                            {
+                                continue;
+                            }
+                            DataRow row = rows[0];
                             // Each charge item starts from the main order's quantity, rounded to
                             // an integer.
                             int curNum = Convert.ToInt32(objOrder.m_dmlGet);
