@@ -295,7 +295,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 // "01" is found in "01;02".
                 if (!(clsGlobalParameterSettingTool.s_strGetSysParameterValue("9122", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(m_frmInput.m_ctlPatient.m_objPatient.m_strPayTypeID)))
                 {
-                    int arrln = arrChangeOrder.Length;
+                    int arrln = arrChangeOrder == null ? 0 : arrChangeOrder.Length;
                     string[] arrchang = new string[1] {
                         objOrder.m_strOrderID
                     };
@@ -306,7 +306,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     // returned a positive result.
                     long lngguanlian = m_objInputOrder.m_lngCheckChargeByOrderID(arrchang, m_frmInput.m_ctlPatient.m_objPatient.m_strRegisterID, out dclSumPrice, 0);
                     decimal dclTotalPrice = 0;
-                    for (int i = 0; i < arrChangeOrder.Length; i++)
+                    for (int i = 0; i < arrln; i++)
                     {
                         dclTotalPrice = dclTotalPrice + arrChangeOrder[i].m_dmlPrice * Convert.ToDecimal(arrChangeOrder[i].m_dmlGet + arrChangeOrder[i].m_dmlOneUse * arrChangeOrder[i].m_intATTACHTIMES_INT);
                     }
