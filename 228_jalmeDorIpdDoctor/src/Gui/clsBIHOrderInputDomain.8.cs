@@ -562,7 +562,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 p_intIsFather = 1;
             }
 
-            if (m_strConfreqID.Trim() == "" && objOrder.m_strExecFreqID.Trim() == m_strConfreqID.Trim())
+            if (m_frmInput.m_objSpecateVo.m_strCONFREQID_CHR.Trim() != "" && objOrder.m_strExecFreqID.Trim() == m_frmInput.m_objSpecateVo.m_strCONFREQID_CHR.Trim())
             {
                 if (objOrder.m_dtStartDate < DateTime.Now.AddHours(-6))
                 {
@@ -714,7 +714,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         public bool PassConOrder(string p_strFreqID)
         {
             bool blnRes = true;
-            if (m_strConfreqID == "" && (m_strConfreqID == p_strFreqID.Trim()))
+            if (m_frmInput.m_objSpecateVo.m_strCONFREQID_CHR.Trim() != "" && (m_frmInput.m_objSpecateVo.m_strCONFREQID_CHR.Trim() == p_strFreqID.Trim()))
             {
                 if (blnRes && m_frmInput.m_ctlOrderDetail.m_txtDosageUnit.Text.Trim() != "小时")
                 {
