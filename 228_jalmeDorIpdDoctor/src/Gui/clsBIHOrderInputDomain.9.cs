@@ -117,7 +117,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                         m_htbToolTip.Remove(p_objItem.m_strOrderID.Trim());
                     }
                     p_lsvToolTip.Visible = true;
-                    return;
+                    continue;
                 }
 
                 // A cache miss fills m_htbToolTip from the store. The block below reads the cache
@@ -251,9 +251,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     // Only a non-empty charge list is cached, so an order with no charges is
                     // queried again on every lookup. An existing key is never overwritten, which
                     // prevents a duplicate-key exception from Add.
-                    if (objChargeArray != null && objChargeArray.Count > 0 && !this.m_htbToolTip.ContainsKey(strOrderID))
+                    if (objChargeArray != null && objChargeArray.Count > 0 && !this.m_htbToolTip.ContainsKey(strOrderID.Trim()))
                     {
-                        this.m_htbToolTip.Add(strOrderID, objChargeArray);
+                        this.m_htbToolTip.Add(strOrderID.Trim(), objChargeArray);
                         alItem.AddRange(objChargeArray);
                     }
                 
