@@ -137,6 +137,8 @@ namespace jalmeDor.Ipd.Doctor.Gui
             if (m_frmInput.m_ctlPatient.m_objPatient == null)
             {
                 MessageBox.Show("请先选中病人!", "云HIS");
+                m_frmInput.Cursor = Cursors.Default;
+                m_frmInput.m_blnCurrentCellChanged = true;
             }
             else
             {
