@@ -294,6 +294,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 {
                     strRow[3] = m_objOrder.m_strPARTNAME_VCHR;//部位
                 }
+                else
+                {
+                    strRow[3] = "";
+                }
                 strRow[4] = m_objOrder.m_dmlDosage.ToString() + m_objOrder.m_strDosageUnit;//剂量
                 strRow[5] = m_objOrder.m_strDosetypeName;//剂量单位
                 strRow[6] = m_objOrder.m_strExecFreqName;//医嘱执行频率
@@ -476,7 +480,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 strRow[4] = order.m_dmlDosage.ToString();//剂量
                 strRow[5] = order.m_strDosetypeName;//剂量单位
                 strRow[6] = order.m_strExecFreqName;//医嘱执行频率
-                strRow[7] = order.m_strExecFreqName;//数量
+                strRow[7] = order.m_dmlGet.ToString();//数量
                 strRow[8] = m_dblMoney.ToString("0.00");//单价
                 // With no detail row there is no status, and delete stays off.
                 if (_dtDetailData.Rows.Count == 0)
