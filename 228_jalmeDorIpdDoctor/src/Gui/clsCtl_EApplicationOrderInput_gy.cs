@@ -285,7 +285,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 dm[1] = objvo.m_strExecuteTypeName;
                 dm[2] = objvo.m_strName;
                 // The sample name takes priority over the part name. If neither ID is set, cell 3
-                // is not assigned for that row.
+                // is left empty for that row.
                 if (!objvo.m_strSAMPLEID_VCHR.Trim().Equals(""))//申请类型
                 {
                     dm[3] = objvo.m_strSAMPLEName_VCHR;
@@ -293,6 +293,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 else if (!objvo.m_strPARTID_VCHR.Trim().Equals(""))
                 {
                     dm[3] = objvo.m_strPARTNAME_VCHR;
+                }
+                else
+                {
+                    dm[3] = "";
                 }
 
                 dm[4] = objvo.m_dmlDosage.ToString() + objvo.m_strDosageUnit;
@@ -523,7 +527,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     // price cell is the sum of its charge lines, e.g. 12.5 + 3 gives "15.50".
                     string[] dm1 = { "0", order.m_strExecuteTypeName, order.m_strName, order.m_strPARTNAME_VCHR,
                                        order.m_dmlDosage.ToString(), order.m_strDosetypeName, order.m_strExecFreqName,
-                                         order.m_strExecFreqName, sum.ToString("0.00"), dtba.Rows.Count == 0 ? "" : GetState(dtba.Rows[0][2].ToString()), dtba.Rows.Count == 0 ? "" : dtba.Rows[0][3].ToString(),
+                                         order.m_dmlGet.ToString(), sum.ToString("0.00"), dtba.Rows.Count == 0 ? "" : GetState(dtba.Rows[0][2].ToString()), dtba.Rows.Count == 0 ? "" : dtba.Rows[0][3].ToString(),
                                          order.m_strREMARK_VCHR, order.m_strEntrust};
                     this.m_objVeiwer.m_dgvOrderDic.Rows.Add(dm1);
                     if (dt_RegulationMaster.Rows.Count > 0)
