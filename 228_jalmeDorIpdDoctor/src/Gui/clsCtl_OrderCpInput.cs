@@ -84,13 +84,13 @@ namespace jalmeDor.Ipd.Doctor.Gui {
             sortTheTree(m_objViewer.treeView1.Nodes[0]);
             // Walks first children down to a leaf. Merging only adds children, so every leaf is
             // the last segment of some chain and carries a group in its Tag.
-            if (m_objViewer.treeView1.Nodes[0].Nodes[0].Nodes.Count > 0) {
+            if (m_objViewer.treeView1.Nodes[0].Nodes.Count > 0 && m_objViewer.treeView1.Nodes[0].Nodes[0].Nodes.Count > 0) {
                 TreeNode child = m_objViewer.treeView1.Nodes[0].Nodes[0];
                 while (child.Nodes.Count > 0) {
                     child = child.Nodes[0];
                 }
                 m_objViewer.treeView1.SelectedNode = child;
-            } else if (m_objViewer.treeView1.Nodes[0].Nodes[1].Nodes.Count > 0) {
+            } else if (m_objViewer.treeView1.Nodes[0].Nodes.Count > 1 && m_objViewer.treeView1.Nodes[0].Nodes[1].Nodes.Count > 0) {
                 TreeNode child = m_objViewer.treeView1.Nodes[0].Nodes[1];
                 while (child.Nodes.Count > 0) {
                     child = child.Nodes[0];
@@ -112,6 +112,11 @@ namespace jalmeDor.Ipd.Doctor.Gui {
                     if (FindNode.Nodes[i].Text.Trim().Equals(FindNode.Nodes[j].Text.Trim())) {
                         for (int k = 0; k < FindNode.Nodes[j].Nodes.Count; k++) {
                             FindNode.Nodes[i].Nodes.Add((TreeNode)FindNode.Nodes[j].Nodes[k].Clone());
+                        }
+                        if (FindNode.Nodes[i].Tag == null && FindNode.Nodes[j].Tag != null) {
+                            FindNode.Nodes[i].Tag = FindNode.Nodes[j].Tag;
+                            FindNode.Nodes[i].ImageIndex = FindNode.Nodes[j].ImageIndex;
+                            FindNode.Nodes[i].SelectedImageIndex = FindNode.Nodes[j].SelectedImageIndex;
                         }
                         FindNode.Nodes.Remove(FindNode.Nodes[j]);
                         // Stepping back keeps j on the sibling that slid into the removed slot.
@@ -230,11 +235,18 @@ namespace jalmeDor.Ipd.Doctor.Gui {
                         }
                         strGroupID = p_objGroupOrder.m_strGroupId;
 
-                        // The grade check reads name, grade code and item id from row i of
-                        // m_dtOrderGroupDetail for grid row i, so the data table and the grid must
-                        // keep the same order and row count. A true result means the row is
-                        // rejected: it is unchecked in the grid and left out of the result.
-                        bool blnCheckResult = objCtlRank.m_mthCheckPrompTypeMessage(p_objData.Rows[i]["name_vchr"].ToString(), p_objData.Rows[i]["mgrdcode_vchr"].ToString(), p_objData.Rows[i]["itemid_chr"].ToString());
+                        // The grade check reads name, grade code and item id from the row of
+                        // m_dtOrderGroupDetail whose detail ID matches the grid row's order. A
+                        // true result means the row is rejected: it is unchecked in the grid and
+                        // left out of the result.
+                        DataRow drDetail = p_objData.Rows[i];
+                        foreach (DataRow drFind in p_objData.Rows) {
+                            if (drFind["detailid_chr"].ToString().Trim().Equals(p_objGroupOrder.m_strOrderID)) {
+                                drDetail = drFind;
+                                break;
+                            }
+                        }
+                        bool blnCheckResult = objCtlRank.m_mthCheckPrompTypeMessage(drDetail["name_vchr"].ToString(), drDetail["mgrdcode_vchr"].ToString(), drDetail["itemid_chr"].ToString());
                         if (blnCheckResult) {
                             int intTempRec = -1;
                             string strTempCheck = "0";
