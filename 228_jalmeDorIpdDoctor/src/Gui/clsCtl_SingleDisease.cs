@@ -80,12 +80,11 @@ namespace jalmeDor.Ipd.Doctor.Gui
             DataTable dtbReturn = null;
             m_objDomain.m_lngGetTypeClass(out dtbReturn);
 
-            // This returns before Clear, so an empty or null result leaves the previously shown
-            // categories in the list.
+            // The list is cleared first, so an empty or null result leaves it empty.
+            m_objViewer.m_lsvTypeClass.Items.Clear();
             if (dtbReturn == null || dtbReturn.Rows.Count == 0)
                 return;
 
-            m_objViewer.m_lsvTypeClass.Items.Clear();
             ListViewItem litResult;
 
             for (int i = 0; i < dtbReturn.Rows.Count; i++)
@@ -426,9 +425,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
             m_objViewer.cbo_TypeClass.Items.Clear();
             DataRow[] foundRows = dtbReturn.Select(strType_mode, "type_int");
-            // CopyToDataTable throws InvalidOperationException when no category row matches the
-            // chosen scheme.
-            DataTable dt_Result = foundRows.CopyToDataTable();
+            // When no category row matches the chosen scheme, an empty table with the same
+            // columns is used.
+            DataTable dt_Result = foundRows.Length > 0 ? foundRows.CopyToDataTable() : dtbReturn.Clone();
             // This name-to-ID table is used by Save_Disease, Update_Disease and Delete_Disease to
             // turn the chosen category name into its typeid_chr.
             m_objViewer.cbo_TypeClass.Tag = dt_Result;
@@ -465,11 +464,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
             for (int i = 0; i < m_objViewer.cbo_TypeClass.Items.Count; i++)
             {
-                // The list text being matched is the category number (column 7) followed directly
-                // by the category name (column 4); for example, 3 and 肿瘤 give "3肿瘤", and the entry
+                // The list text being matched is the category name (column 4), and the entry
                 // selected is the last combo item with exactly that text.
-                String item1 = m_objViewer.m_lsvDisease.SelectedItems[0].SubItems[7].Text
-                             + m_objViewer.m_lsvDisease.SelectedItems[0].SubItems[4].Text;
+                String item1 = m_objViewer.m_lsvDisease.SelectedItems[0].SubItems[4].Text;
                 String item2 = m_objViewer.cbo_TypeClass.Items[i].ToString();
                 if (item1 == item2)
                 {
