@@ -191,6 +191,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 if (objSettingVO != null)
                 {
                     m_blnUserSetting = objSettingVO.m_blnUserSetting;
+                    m_blnUpdate = objSettingVO.m_blnUserSetting;
                 }
             }
             else
