@@ -78,9 +78,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
             {
                 clsLogText objLogger = new clsLogText();
 
-                // On failure the flag becomes whatever LogError returns, not an answer from the
-                // pathway service, so a caller cannot tell an error from a real result.
-                bolFlag = objLogger.LogError(exce);
+                // On failure the error is logged and the flag is false, since the pathway service
+                // gave no answer.
+                objLogger.LogError(exce);
+                bolFlag = false;
             }
             finally
             {
