@@ -86,7 +86,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
             tmpclsBIHOrder.m_strExecDeptID = (String)clsBIHOrder.m_strExecDeptID;
             tmpclsBIHOrder.m_dtExecutedate = (DateTime)clsBIHOrder.m_dtExecutedate;
-            clsAIDRecipeFreq objFreqVo = m_ctlOrderDetail.GetFreqVoByFreqID(clsBIHOrder.m_strExecFreqID);
+            clsAIDRecipeFreq objFreqVo = m_ctlOrderDetail.GetFreqVoByFreqID(tmpclsBIHOrder.m_strExecFreqID);
             // With no matching frequency, m_intFreqTime and m_intFreqDays keep the new object's
             // defaults.
             if (objFreqVo != null)
@@ -260,7 +260,11 @@ namespace jalmeDor.Ipd.Doctor.Gui
             tmpclsBIHOrder.m_strLISAPPID_VCHR = (String)clsBIHOrder.m_strLISAPPID_VCHR;
             tmpclsBIHOrder.m_strZalranexTypeName = (String)clsBIHOrder.m_strZalranexTypeName;
 
-            clsT_aid_bih_ordercate_VO objcate = m_htOrderCate[clsBIHOrder.m_strOrderDicCateID];
+            clsT_aid_bih_ordercate_VO objcate = null;
+            if (m_htOrderCate.ContainsKey(clsBIHOrder.m_strOrderDicCateID))
+            {
+                objcate = m_htOrderCate[clsBIHOrder.m_strOrderDicCateID];
+            }
             if (objcate != null && objcate.m_strVIEWNAME_VCHR.Trim().Equals("文字医嘱"))
             {
                 tmpclsBIHOrder.m_strName = (String)clsBIHOrder.m_strName;
@@ -551,7 +555,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             objOrder.m_strCURNURSEUNIT_VCHR = m_ctlPatient.m_objPatient.m_strAreaID;
             objOrder.m_strCURBEDID_CHR = m_ctlPatient.m_objPatient.m_strBedID;
             objOrder.m_strRegisterID = m_ctlPatient.m_objPatient.m_strRegisterID;
-            objOrder.m_strParentID = m_ctlPatient.m_objPatient.m_strPatientID;
+            objOrder.m_strPatientID = m_ctlPatient.m_objPatient.m_strPatientID;
             objOrder.m_dtCreatedate = System.DateTime.Now;
             // Temporary west orders under the MoreThan1000Bed version take the current clock time
             // as the execute time, for example "14:05". Other orders keep theirs.
