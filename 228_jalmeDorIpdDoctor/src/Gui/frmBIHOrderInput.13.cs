@@ -419,11 +419,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                                     blnFlag = false;
                                 }
                             }
-                            // The pathway transfer call sits to the left of the &&, so it always
-                            // runs, even after stopping orders has failed. blnFlag only decides
-                            // whether its failure message shows and whether the local transfer
+                            // The pathway transfer call runs only when stopping orders has
+                            // succeeded. blnFlag then decides whether the local transfer
                             // order is inserted.
-                            if (clycliPath.m_LoaderChangeDeptPatient(m_ctlPatient.m_objPatient.m_strRegisterID, m_ctlPatient.m_objPatient.m_intInTimes.ToString()) != "true" && blnFlag)
+                            if (blnFlag && clycliPath.m_LoaderChangeDeptPatient(m_ctlPatient.m_objPatient.m_strRegisterID, m_ctlPatient.m_objPatient.m_intInTimes.ToString()) != "true")
                             {
                                 MessageBox.Show("临床路径转科医嘱失败！");
                                 blnFlag = false;
