@@ -258,7 +258,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 if (this.m_blnBetween(m_dtBegin, m_dtDate, m_dtTomorrowEnd))//「现在」到「今天24点」之前。
                 {
                     m_blnOutTomorrow = true;
-                    m_objOut.m_intTYPE_INT = (int)ENM_BIHTYPE.OUTHJALRIRIADEATH; //出院
+                    m_objOut.m_intTYPE_INT = (int)ENM_BIHTYPE.OUTHJALRIRIA; //出院
                     m_objOut.m_dtmOutHjalririaDate = m_dtDate;
                 }
                 else if (m_blnBetween(m_dtTomorrowEnd.AddSeconds(1), m_dtDate, m_dtTomorrowEnd.AddDays(1)))//"明天出院，次日开立"
@@ -540,7 +540,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                                     m_objOutOrder[i].m_strCreatorID = base.LoginInfo.m_strEmpID;
                                 }
                                 m_objOutOrder[i].m_strRegisterID = m_ctlPatient.m_objPatient.m_strRegisterID; //设置病人登记号
-                                m_objOutOrder[i].m_strParentID = m_ctlPatient.m_objPatient.m_strPatientID; //设置病人ID
+                                m_objOutOrder[i].m_strPatientID = m_ctlPatient.m_objPatient.m_strPatientID; //设置病人ID
                                 m_objOutOrder[i].m_strCHARGEDOCTORGROUPID = base.LoginInfo.m_strGroupID; //计费医疗小组
                                 m_objOutOrder[i].m_strDOCTORGROUPID_CHR = m_strDOCTORGROUPID_CHR;
                                 m_objOutOrder[i].m_strDOCTOR_VCHR = base.LoginInfo.m_strEmpName; //经管医生姓名
@@ -552,7 +552,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                                 m_objOutOrder[i].m_strCREATEAREA_ID = Convert.ToString(m_txtCREATEAREA.Tag); //开嘱科室ID
                                 m_objOutOrder[i].m_strCREATEAREA_Name = Convert.ToString(m_txtCREATEAREA.Text.Trim()); //开嘱科室名
                                 m_objOutOrder[i].m_strCURBEDID_CHR = m_ctlPatient.m_objPatient.m_strBedID; //病床ID
-                                m_objOutOrder[i].m_strParentID = m_ctlPatient.m_objPatient.m_strPatientID; //病人ID
+                                m_objOutOrder[i].m_strPatientID = m_ctlPatient.m_objPatient.m_strPatientID; //病人ID
                                 // Added orders start now, not at the death time.
                                 m_objOutOrder[i].m_dtStartDate = DateTime.Now;
                                 objDomain.m_blnAddNew(m_objOutOrder[i]);
