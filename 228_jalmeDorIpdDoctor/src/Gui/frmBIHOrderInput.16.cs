@@ -81,7 +81,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 if (m_arlToMedicineStock.Count > 0)
                 {
                     //有可修改项
-                    frmSelectBox frmse = new frmSelectBox(int.Parse(((clsBIHOrder)m_arlToMedicineStock[0]).m_dmlGet.ToString()), (int)enmSelectKind.修改数量);
+                    frmSelectBox frmse = new frmSelectBox((int)(((clsBIHOrder)m_arlToMedicineStock[0]).m_dmlGet), (int)enmSelectKind.修改数量);
                     if (frmse.ShowDialog() == DialogResult.Yes)
                     {
                         System.Collections.ArrayList arlselected = new System.Collections.ArrayList();
