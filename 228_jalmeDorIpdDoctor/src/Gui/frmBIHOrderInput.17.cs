@@ -191,6 +191,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                         {
                             result = limitfrm.sum;
                         }
+                        else
+                        {
+                            continue;
+                        }
                     }
                     else
                     {
