@@ -86,13 +86,16 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
                         if ((objcpInfo != null) && (dtbCpNode != null))
                         {
+                            m_strCpId = "";
+                            m_intCpNowNode = 0;
                             if (objcpInfo.Rows.Count > 0 && dtbCpNode.Rows.Count > 0)//病人在路径中
                             {
                                 m_strCpId = objcpInfo.Rows[0]["cpid_vchr"].ToString();
                             }
 
                             // An unparseable or missing count leaves 0, so no stage is read.
-                            int.TryParse(objcpInfo.Rows[0]["cpnodecount_int"].ToString(), out cpnodecount_int);
+                            if (objcpInfo.Rows.Count > 0)
+                                int.TryParse(objcpInfo.Rows[0]["cpnodecount_int"].ToString(), out cpnodecount_int);
 
                             if (cpnodecount_int > 0)
                             {
@@ -115,7 +118,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                             }
 
                             // When the stage count is 0 the stage block is skipped and
-                            // m_intCpNowNode keeps its earlier value.
+                            // m_intCpNowNode stays 0.
                             m_frmCp.m_intNowNode = m_intCpNowNode;
 
                             //总阶段数
