@@ -94,9 +94,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     // leaves the rest of the text in the last item.
                     do
                     {
-                        // Start+2 skips the two-character marker. For "1、肺结核2、高血压" the start is 0
+                        // Start plus the marker length skips the marker. For "1、肺结核2、高血压" the start is 0
                         // and the end is 5, so Substring(2, 3) gives "肺结核".
-                        DiagnoseArr.Add(strDiagnose.Substring(StarSub + 2, EndSub - (StarSub + 2)));
+                        DiagnoseArr.Add(strDiagnose.Substring(StarSub + (FlagIndex - 1).ToString().Length + 1, EndSub - (StarSub + (FlagIndex - 1).ToString().Length + 1)));
                         FlagIndex = FlagIndex + 1;
                         StarSub = EndSub;
                         EndSub = strDiagnose.IndexOf(FlagIndex.ToString() + "、");
@@ -104,7 +104,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     while (EndSub >= 0);
                     // Everything after the last marker found becomes the final item. In the
                     // example, Substring(7) gives "高血压".
-                    DiagnoseArr.Add(strDiagnose.Substring(StarSub + 2));
+                    DiagnoseArr.Add(strDiagnose.Substring(StarSub + (FlagIndex - 1).ToString().Length + 1));
                 }
                 else
                 {
@@ -300,6 +300,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
             int type_int = -1;
             string read_flg = "";//已阅标识
             DataTable dtReg = null;
+            if (m_ctlPatient.m_objPatient == null)
+            {
+                return;
+            }
             clsDclBihLeaHos obj1 = new clsDclBihLeaHos();
             obj1.m_lngGetDiseaseReg(m_ctlPatient.m_objPatient.m_strRegisterID, out dtReg);
             if (dtReg != null && dtReg.Rows.Count > 0)
@@ -364,7 +368,14 @@ namespace jalmeDor.Ipd.Doctor.Gui
                         obj.m_lngDclDeleteDisease(m_ctlPatient.m_objPatient.m_strRegisterID);
                         long lngRes = obj.m_lngSaveDisease(Convert.ToInt32(temp), m_ctlPatient.m_objPatient.m_strRegisterID, tlvBZ.SelectedValue, tlvBZ.Text.Trim(), strBihCode1, type_mode);
 
-                        MessageBox.Show("申报医保病种完成!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        if (lngRes > 0)
+                        {
+                            MessageBox.Show("申报医保病种完成!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
+                        else
+                        {
+                            MessageBox.Show("申报医保病种失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
                     }
                 }
             }
