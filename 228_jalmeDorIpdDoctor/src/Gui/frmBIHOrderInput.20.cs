@@ -209,7 +209,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
     /// </summary>
     private void btnUploadOrder_Click(object sender, EventArgs e)
     {
-      if (string.IsNullOrWhiteSpace(this.m_ctlPatient.m_objPatient.m_strRegisterID))
+      if (this.m_ctlPatient.m_objPatient == null || string.IsNullOrWhiteSpace(this.m_ctlPatient.m_objPatient.m_strRegisterID))
       {
         return;
       }
