@@ -879,7 +879,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 case Keys.F9:
 
                     //诊断选择
-                    if (m_ctlPatient.m_txtDiagnose.Focus())
+                    if (m_ctlPatient.m_txtDiagnose.Focused)
                     {
                         clsShowICD10QueryForm icd10query = new clsShowICD10QueryForm();
                         clsICDCollection_VO[] uIpdIcdBaseArr = null;
