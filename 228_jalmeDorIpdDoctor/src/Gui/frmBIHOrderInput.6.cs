@@ -32,7 +32,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
 
             //如果按照医保的规则没有调出所有的医嘱，看是否需要弹出提示，需要的话弹出医保的提示
-            if (this.m_blnUseZHYBZNSH && jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysParameterValue("1000", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "011" && jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysParameterValue("0001", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(this.m_ctlPatient.m_objPatient.m_strPayTypeID))
+            if (this.m_blnUseZHYBZNSH && jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysParameterValue("1000", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "011" && this.m_ctlPatient.m_objPatient != null && jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysParameterValue("0001", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(this.m_ctlPatient.m_objPatient.m_strPayTypeID))
             {
                 // Runs only with the flag on, parameter 1000 equal to "011" and the pay type
                 // listed in 0001.
@@ -230,7 +230,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 Point locationt = new Point(this.panel4.Location.X + this.panel5.Location.X + this.pnTabs.Location.X + this.lblStorageSetting.Location.X, this.panel4.Location.Y + this.panel5.Location.Y + this.pnTabs.Location.Y + this.lblStorageSetting.Location.Y);
                 this.m_ttpStorageSetting.Show(this.m_StrToolTipText, this, base.PointToClient(locationt));
             }
-            else if (this.m_frmStorageSetting.Visible)
+            else if (this.m_frmStorageSetting != null && this.m_frmStorageSetting.Visible)
             {
                 this.m_tmrTimer.Start();
             }
@@ -298,8 +298,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
 
                     if (dtRecordNow != null && dtRecordEnd != null)
                     {
+                        this.m_strCpId = "";
+                        this.m_intCpNowNode = 0;
                         if (dtRecordNow.Rows.Count > 0 && dtRecordEnd.Rows.Count > 0) this.m_strCpId = dtRecordNow.Rows[0]["cpid_vchr"].ToString();
-                        int.TryParse(dtRecordNow.Rows[0]["cpnodecount_int"].ToString(), out intItemIndex);
+                        if (dtRecordNow.Rows.Count > 0) int.TryParse(dtRecordNow.Rows[0]["cpnodecount_int"].ToString(), out intItemIndex);
                         if (intItemIndex > 0)
                         {
                             try
