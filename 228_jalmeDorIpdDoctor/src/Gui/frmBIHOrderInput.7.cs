@@ -676,7 +676,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
             List<string> listOfCategory = new List<string>();
             if (blnParent)
             {
-                RecipeStatus = (int)this.m_lngGetParentOrderIndex(this.m_objCurrentOrder.m_intRecipenNo.ToString().Trim());
+                if (this.m_objCurrentOrder != null)
+                {
+                    RecipeStatus = (int)this.m_lngGetParentOrderIndex(this.m_objCurrentOrder.m_intRecipenNo.ToString().Trim());
+                }
             }
             else
             {
