@@ -33,7 +33,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         {
             // Nurses (m_intNursesView 1) may not edit orders of m_intOrderType 1. They get only
             // the message, and the panel is left as it was.
-            if (m_intNursesView == 1 && ((clsBIHOrder)m_dtvOrder.SelectedRows[0].Tag).m_intOrderType == 1)
+            if (m_intNursesView == 1 && m_dtvOrder.SelectedRows.Count > 0 && ((clsBIHOrder)m_dtvOrder.SelectedRows[0].Tag).m_intOrderType == 1)
             {
                 MessageBox.Show("护士不可修改医嘱", "提示框", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -275,7 +275,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 m_ctlOrderDetail.setTheCheckBox();
 
                 #region 特定医院处理
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.DUSIKE)
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.DUSIKE && m_dtvOrder.SelectedRows.Count > 0 && m_objCurrentOrder != null)
                 {
                     string strShiYing=string.Empty ;
                     long lng;
@@ -403,7 +403,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
             // After the status, permission is checked and then the source screen. Each failure
             // shows one message and returns false.
-            if (!m_blnChangeCreator && !m_blUsePowerHander(m_objCurrentOrder))
+            if (!m_blUsePowerHander(m_objCurrentOrder))
             {
                 MessageBox.Show("没有足够权限处理当前医嘱!", "提示框！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
