@@ -715,11 +715,9 @@ namespace jalmeDor.Ipd.Doctor.Gui
                                         if (strYBParam == "1")//需要填写限量数量 
                                         {
                                             frmLimitnumber frm = new frmLimitnumber();
-                                            // int.Parse accepts only whole-number text, so the
-                                            // draw amount is expected to be whole. An amount of
-                                            // 3.0 prints as "3" and parses; 2.5 prints as "2.5"
-                                            // and makes int.Parse throw.
-                                            frm.num = int.Parse(forDislpay.m_dblDrawAmount.ToString());
+                                            // The draw amount is rounded up to a whole number for
+                                            // the dialog, so 3.0 gives 3 and 2.5 gives 3.
+                                            frm.num = Convert.ToInt32(Math.Ceiling(forDislpay.m_dblDrawAmount));
                                             frm.danwei = forDislpay.m_strUNIT_VCHR;
                                             frm.mingcheng = forDislpay.m_strName;
                                             frm.ShowDialog();
