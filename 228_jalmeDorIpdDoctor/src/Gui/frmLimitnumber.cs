@@ -39,7 +39,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             int count;
              // The box accepts typed text that need not match a list item, so the entry is parsed
              // and checked against the ordered total here.
-             if (!int.TryParse(sum, out count))
+             if (!int.TryParse(sum, out count) || count < 0)
             {
                   MessageBox.Show("必须为有效数字!");
                 domainUp.Text = "";
@@ -54,8 +54,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             }
             else
             { 
-                 // After this, num holds the chosen count instead of the ordered total.
-                 num = count;
+                 // num keeps the ordered total until the choice is accepted in FormClosing.
                  this.DialogResult = DialogResult.OK;
                      // Set before Close so FormClosing takes the confirmation path rather than the
                      // default-to-zero prompt.
@@ -104,9 +103,11 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     if (dr == DialogResult.Yes)
                     {
                         sum = "0";
+                        num = 0;
                     }
                     else
                     {
+                        bol = false;
                         e.Cancel = true;
                     }
                     
@@ -117,10 +118,13 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     if (dr == DialogResult.Yes)
                     {
                         sum = this.domainUp.Text.ToString().Trim();
+                        // After this, num holds the chosen count instead of the ordered total.
+                        int.TryParse(sum, out num);
                     }
                     else
                     {
                         MessageBox.Show("请重新选择数量!");
+                        bol = false;
                         e.Cancel = true;
                     }
                 } 
