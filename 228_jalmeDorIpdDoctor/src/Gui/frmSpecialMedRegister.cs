@@ -157,13 +157,13 @@ namespace jalmeDor.Ipd.Doctor.Gui
                 this.m_txtNEU_VCHR.Text = this.SMRvo.m_strNEU_VCHR;
                 this.m_txtCRP_VCHR.Text = this.SMRvo.m_strCRP_VCHR;
                 this.m_txtPCT_VCHR.Text = this.SMRvo.m_strPCT_VCHR;
-                if (this.SMRvo.m_intALLERGIC_CHR == 0)
+                if (this.SMRvo.m_intALLERGIC_CHR == 1)
                 {
-                    this.m_cbxAGREEUSE_CHR1.Checked = true;
+                    this.m_cbxALLERGIC_CHR1.Checked = true;
                 }
-                else if (this.SMRvo.m_intALLERGIC_CHR == 1)
+                else if (this.SMRvo.m_intALLERGIC_CHR == 0)
                 {
-                    this.m_cbxAGREEUSE_CHR2.Checked = true;
+                    this.m_cbxALLERGIC_CHR2.Checked = true;
                 }
                 this.m_txtSPECIMEN_VCHR.Text = this.SMRvo.m_strSPECIMEN_VCHR;
                 this.m_txtBACTERIA_VCHR.Text = this.SMRvo.m_strBACTERIA_VCHR;
