@@ -291,7 +291,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     (isTitle ? "" : m_objOrderTemp.m_strExecFreqName), 
                     (isTitle ? "" : m_objOrderTemp.m_strCreator), 
                     (isTitle ? "" : m_objOrderTemp.m_dtStartDate.ToString("yyyy-MM-dd HH:mm:ss")), 
-                    (isTitle ? "" : m_objOrderTemp.m_dtStartDate.ToString("yyyy-MM-dd HH:mm:ss")), 
+                    (isTitle ? "" : m_objOrderTemp.m_dtExecutedate.ToString("yyyy-MM-dd HH:mm:ss")), 
                     (isTitle ? "" : m_objOrderTemp.m_strExeTime),
                     (isTitle ? "" : DateTime.Now.ToString("yyyy年M月d日 HH:mm:ss"))
                 };
