@@ -172,11 +172,12 @@ namespace jalmeDor.Ipd.Doctor.Gui
         /// <param name="e"></param>
         private void frmStorageSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A failed save sets DialogResult to Abort, and while it stays Abort every attempt to
-            // close the dialog is cancelled, so the doctor stays on the unsaved settings.
+            // A failed save sets DialogResult to Abort, and the next attempt to close the dialog
+            // is cancelled and the result cleared, so the doctor stays on the unsaved settings once.
             if (this.DialogResult == DialogResult.Abort)
             {
                 e.Cancel = true;
+                this.DialogResult = DialogResult.None;
             }
         }
 
