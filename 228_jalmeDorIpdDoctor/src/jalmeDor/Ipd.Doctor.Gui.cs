@@ -100,7 +100,7 @@ namespace jalmeDor
                 lngRes = this.m_objInputOrder.m_lngGetOrderCateByLimit(this.m_frmInput.m_arrCatID, out ctgs);
             }
             //停用医嘱查询时，不能选中草药
-            if (!this.m_frmInput.m_blnCmrFlag)
+            if (!this.m_frmInput.m_blnCmrFlag && ctgs != null)
             {
                 // Categories whose name contains "中草" are dropped before the table, the combo box
                 // and the view-type map are filled.
@@ -112,7 +112,7 @@ namespace jalmeDor
             // The table is rebuilt before lngRes is checked, so it is emptied and refilled even
             // when the query reports failure.
             this.m_frmInput.m_htOrderCate.Clear();
-            for (int i = 0; i < ctgs.Length; i++)
+            for (int i = 0; ctgs != null && i < ctgs.Length; i++)
             {
                 // Keyed by category ID. When two categories share an ID, the first one read is
                 // kept.
