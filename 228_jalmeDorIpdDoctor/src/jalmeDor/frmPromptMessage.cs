@@ -35,7 +35,7 @@ namespace jalmeDor
                     }
                     else
                     {
-                        m_rdbNetworkReportNo.Checked = false;
+                        m_rdbNetworkReportNo.Checked = true;
                     }
                 }
                 else
@@ -44,7 +44,7 @@ namespace jalmeDor
                 {
                     m_rdbClinicalPathwayYes.Checked = true;
                 }
-                else m_rdbClinicalPathwayNo.Checked = false;
+                else m_rdbClinicalPathwayNo.Checked = true;
             }
             public frmPromptMessage(int type, string p_strRegisterID)
             {
@@ -82,7 +82,7 @@ namespace jalmeDor
                             }
                             else
                             {
-                                m_rdbNetworkReportNo.Checked = false;
+                                m_rdbNetworkReportNo.Checked = true;
                             }
                         }
                         else
@@ -97,7 +97,7 @@ namespace jalmeDor
                         {
                             m_rdbClinicalPathwayYes.Checked = true;
                         }
-                        else m_rdbClinicalPathwayNo.Checked = false;
+                        else m_rdbClinicalPathwayNo.Checked = true;
                     }
                 }
             }
