@@ -35,7 +35,7 @@ namespace Ipd.Doctor.Rpt.Gui
             if (this.DataWindowControl != null)
             {
                 // The title is built from the hjalriria name and fixed report text; the blank row
-                // is cleared by Reset on the first query that returns rows.
+                // is cleared by Reset on the first query.
                 this.DataWindowControl.InsertRow(0);
                 this.DataWindowControl.Modify("t_title.text = '" + jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR + "超过指定天数特殊病人统计报表\r\n'");
 
@@ -108,9 +108,13 @@ namespace Ipd.Doctor.Rpt.Gui
             }
             // Dates are sent as culture-formatted strings, not DateTime values.
             obj.GetDT(dteBegin.Value.ToString(), dteEnd.Value.ToString(), state2, out dtbinfo);
-            // On no data the grid is not reset, so the previous results stay on screen.
+            // On no data the grid is reset, so no earlier results stay on screen.
             if (dtbinfo == null || dtbinfo.Rows.Count == 0)
             {
+                if (this.DataWindowControl != null)
+                {
+                    this.DataWindowControl.Reset();
+                }
                 return;
             }
             for (int i = 0; i < dtbinfo.Rows.Count; i++)
