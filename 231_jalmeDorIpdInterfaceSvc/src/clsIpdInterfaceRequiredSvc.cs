@@ -68,7 +68,8 @@ namespace jalmeDor.Ipd.Interface.Svc
                          where orderid_chr = ?
                            and pstatus_int = 0
                            and activator_chr is null
-                           and active_dat is null";
+                           and active_dat is null
+                           and a.calccateid_chr in (" + strCalcateID + ")";
                     }
                 }
                 else
