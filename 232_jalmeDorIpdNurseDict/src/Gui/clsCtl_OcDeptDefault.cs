@@ -108,7 +108,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
         {
             this.m_objViewer.m_dtgOcDeptList.Rows.Clear();
             // Nothing is listed until both a department and a category are chosen.
-            if (m_deptId.Trim() == "root" || m_orderCateId.Trim() == "")
+            if (m_deptId.Trim() == "" || m_deptId.Trim() == "root" || m_orderCateId.Trim() == "")
                 return;
 
             long lngRes = 0;
