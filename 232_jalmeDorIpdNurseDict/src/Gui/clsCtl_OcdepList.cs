@@ -157,6 +157,8 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 if (e.Label == null)
                 {
                     MessageBox.Show("医嘱执行分类的名称不能为空", "提示");
+                    e.CancelEdit = true;
+                    e.Node.Remove();
                     return;
                 }
 
