@@ -198,12 +198,13 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                     return r;
                 }
                 // The sequence must be an integer string; for example, "12" becomes 12. Other text
-                // throws FormatException, which is logged and leaves r as the GetNextSeq result.
+                // throws FormatException, which is logged and makes r negative.
                 int p_intSeq = Convert.ToInt32(p_strMaxSeq);
                 r = objInf_IOcDeptDefaultSvc.CreateOcDeptDefault(this.objPrincipal, p_intSeq, p_strOrdercateId, p_strClacAreaId, p_strCreateAreaId, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
+                r = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError("连接中间件Inf_clsOcDeptDefaultSvc)操作异常，" + objEx.Message);
             }
