@@ -285,7 +285,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             {
                 this.m_objViewer.m_bgwUploadData.ReportProgress(-2, objArea.m_strDEPTNAME_VCHR);
                 // Each ward's code (0 to 3) is reported, and the loop goes on whatever the result.
-                lngRes = this.AutoUpdateBihOrderConfirmer(objArea.m_strDEPTID_CHR);
+                lngRes = this.m_objSpecateVo == null ? 3 : this.AutoUpdateBihOrderConfirmer(objArea.m_strDEPTID_CHR);
                 result = new clsUploadResult();
                 result.m_lngResult = lngRes;
                 result.m_strAreaName = objArea.m_strDEPTNAME_VCHR;
@@ -364,7 +364,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             List<clsExecOrderVO> lstExecOrderVoList = null;
             this.m_objViewer.m_bgwUploadData.ReportProgress(15,"整合医嘱信息......");
             lstExecable = this.GetTheSelectExecOrderArrItem(ref lstExecOrderVoList);
-            List<string> lstConfirmed = null;
+            List<string> lstConfirmed = new List<string>();
             List<clsExecOrderVO> lstExecOrderVonConfirms = null;
             Dictionary<string, clsOrderStatusVO> dicStat = null;
             this.m_objViewer.m_bgwUploadData.ReportProgress(25, "检查医嘱状态......");
