@@ -152,15 +152,17 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     int ciCount = m_objDsStorageVOArr.Length;
                     clsDsStorageVO objDsStorageVO = null;
                     string strItemTag1 = string.Empty;
+                    List<string> lstScaledTag = new List<string>();
                     for (int i = 0; i < ciCount;i++ )
                     {
                         objDsStorageVO = m_objDsStorageVOArr[i];
                         strItemTag1 = objDsStorageVO.m_strPharmacyID + "*" + objDsStorageVO.m_strMedicineID;
-                        // Scales a requested total by the pack quantity only when its key was
-                        // requested and the storage row has charge flag 0. Example: 2 at pack
+                        // Scales a requested total by the pack quantity once per key, when its key
+                        // was requested and the storage row has charge flag 0. Example: 2 at pack
                         // quantity 10 becomes 20 before the comparison with dblKCL.
-                        if (objDsStorageVO.m_intIpChargeFlg == 0 && dblIsPassKCL.ContainsKey(strItemTag1))
+                        if (objDsStorageVO.m_intIpChargeFlg == 0 && dblIsPassKCL.ContainsKey(strItemTag1) && !lstScaledTag.Contains(strItemTag1))
                         {
+                            lstScaledTag.Add(strItemTag1);
                             dblIsPassKCL[strItemTag1] = dblIsPassKCL[strItemTag1] * objDsStorageVO.m_dblPackqty;
                         }
                     }
@@ -488,6 +490,10 @@ namespace jalmeDor.Ipd.Nurse.Gui
                                         // A drained batch is skipped and adds no entry.
                                         if (objStorage.m_dblIpavailableGross == 0)
                                         {
+                                            if (objDetail.m_intIPChargeFlag == 0)
+                                            {
+                                                dblGetCount = dblGetCount / objStorage.m_dblPackqty;
+                                            }
                                         }
                                         else
                                         {
@@ -583,6 +589,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                                 objStorage = p_objStorageVOArr[srotageIndex];
                                 if (strMedID == objStorage.m_strMedicineID && strStoreID == objStorage.m_strPharmacyID)
                                 {
+                                    dblGetCount = objDetail.m_dblGET_DEC;
                                     if (objDetail.m_intIPChargeFlag == 0)
                                     {
                                         dblGetCount = dblGetCount * objStorage.m_dblPackqty;
@@ -619,6 +626,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                             // carried forward as in m_dtnPrepareForUpdate.
                             if (!blnGesture)
                             {
+                                dblGetCount = objDetail.m_dblGET_DEC;
                                 for (int srotageIndex = 0; srotageIndex < intStorageView; srotageIndex++)
                                 {
                                     objStorage = p_objStorageVOArr[srotageIndex];
@@ -651,6 +659,10 @@ namespace jalmeDor.Ipd.Nurse.Gui
                                         {
                                             if (objStorage.m_dblIpavailableGross == 0)
                                             {
+                                                if (objDetail.m_intIPChargeFlag == 0)
+                                                {
+                                                    dblGetCount = dblGetCount / objStorage.m_dblPackqty;
+                                                }
                                             }
                                             else
                                             {
