@@ -174,6 +174,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             foreach (string strOrderID in p_dtnOrderStatus.Keys)
             {
                 objOrderStatus = p_dtnOrderStatus[strOrderID];
+                isAllowConfirm = false;
                 // Status 5 can always be confirmed.
                 if (objOrderStatus.m_intStatus == 5)
                 {
