@@ -102,6 +102,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                 }
 
                 decimal dec3Qty = 0;
+                plusCount = 0;
                 List<jalmeDor.Ipd.ValueObject.clsLisDiscount_VO> lstLisDiscount = null;
                 Dictionary<string, decimal> htLisDiscount = null;
                 jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordercate_VO vo_zx = null;
@@ -364,7 +365,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 
                 // The lab discount applies only when qualifying lines strictly exceed
                 // m_intLisDiscountNum. Example: a limit of 2 needs at least 3 lines. plusCount is
-                // declared outside the loop, so its count carries over into later passes.
+                // reset at the start of each pass, so it counts only this pass's lines.
                 if (plusCount > m_objViewer.m_intLisDiscountNum)
                 {
                     this.m_mthLisDiscount(lstLisDiscount, dec3Qty, out htLisDiscount);
