@@ -832,7 +832,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 
         internal void m_mthCheckAreaTodayNoPutMedOrderInfo()
         {
-            if (!string.IsNullOrEmpty(m_objViewer.m_txtArea.SelectedValue.ToString()))
+            if (m_objViewer.m_txtArea.SelectedValue != null && !string.IsNullOrEmpty(m_objViewer.m_txtArea.SelectedValue.ToString()))
             {
                 m_objManage.m_lngCheckAreaTodayNoPutMedOrderInfo(m_objViewer.m_txtArea.SelectedValue.ToString(), out m_dtbAreaNoPutMedInfo);
             }
