@@ -465,6 +465,16 @@ namespace jalmeDor.Ipd.Nurse.Gui
 					if (m_gdicOrderKey_MedKeyRepair != null && m_gdicOrderKey_MedKeyRepair.ContainsKey(medKey))
 					{
 						m_glstExecOrder = m_gdicOrderKey_MedKeyRepair[medKey];
+						if (!m_gdicSeriesID_DsStorage.ContainsKey(medKey))
+						{
+							foreach (clsExecOrderVO tempOrder in m_glstExecOrder)
+							{
+								m_glstNoneExecOrederID.Add(m_strGetOrderKeyByDeductGross(tempOrder));
+								tempOrder.m_blnFlags = false;
+							}
+							p_glstNoneExecOrderList.AddRange(m_glstExecOrder);
+							continue;
+						}
 						m_glstDsStorageDetail = m_gdicSeriesID_DsStorage[medKey];//当前医嘱子项所涉及到的库存
 
 						m_mthDeductGross(medKey, m_gdicNewMediniceInfo, ref m_glstNoneExecOrederID, ref m_glstExecOrder, ref m_gdicRemainGross,
@@ -564,14 +574,14 @@ namespace jalmeDor.Ipd.Nurse.Gui
 				m_objTempExecOrderVO = p_lstExecOrderList[i];
 				strRecipeInfo = m_objTempExecOrderVO.m_objPatient.m_strRegisterID + "*" + m_objTempExecOrderVO.m_intRecipenNo;
 
-				// This order's key failed, but the order is not in the unfillable list yet, so it
-				// is listed now. m_mthResumeGross records per-series amounts in m_dicSeriesBack,
+				// This order's key failed, so it is listed now unless it is already in the
+				// unfillable list. m_mthResumeGross records per-series amounts in m_dicSeriesBack,
 				// which the refresh below adds back to stock.
 				if (m_glstNoneExecOrederID.Contains(m_strGetOrderKeyByDeductGross(m_objTempExecOrderVO)))
 				{
+					m_mthResumeGross(m_objTempExecOrderVO, ref m_dicSeriesBack);
 					if (!p_glstNoneExecOrderList.Contains(m_objTempExecOrderVO))
 					{
-						m_mthResumeGross(m_objTempExecOrderVO, ref m_dicSeriesBack);
 						m_objTempExecOrderVO.m_blnHaveStockNoExe = true;
 						p_glstNoneExecOrderList.Add(m_objTempExecOrderVO);
 					}
