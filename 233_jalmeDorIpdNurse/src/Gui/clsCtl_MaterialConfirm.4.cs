@@ -135,7 +135,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                         {
                             foreach (string strReg in m_objPatient.m_lstRegisterIDForMoney)
                             {
-                                if (m_gDicPatient.ContainsKey(strReg) && !lstOverDraft.Contains(m_objPatient.m_strRegisterID) && lstRegisterID.Contains(m_objPatient.m_strRegisterID))
+                                if (m_gDicPatient.ContainsKey(strReg) && !lstOverDraft.Contains(strReg) && lstRegisterID.Contains(strReg))
                                 {
                                     lstOverDraft.Add(strReg);
                                     lstPatientTemp.Add(m_gDicPatient[strReg]);
@@ -193,7 +193,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                             {
                                 foreach (string strReg in m_objPatient.m_lstRegisterIDForMoney)
                                 {
-                                    if (m_gDicPatient.ContainsKey(strReg) && !lstOverDraft.Contains(m_objPatient.m_strRegisterID) && lstRegisterID.Contains(m_objPatient.m_strRegisterID))
+                                    if (m_gDicPatient.ContainsKey(strReg) && !lstOverDraft.Contains(strReg) && lstRegisterID.Contains(strReg))
                                     {
                                         lstOverDraft.Add(strReg);
                                         lstPatientTemp.Add(m_gDicPatient[strReg]);
