@@ -43,13 +43,13 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     return;
                 }
                 //设置控件得数据
-                if (m_gDicPatient.ContainsKey(order.m_strRegisterID) == false)
+                if (m_gDicPatient.ContainsKey(strRegisterID) == false)
                 {
                     // The patient wasn't found, so whatever patient is shown stays.
                     return;
                 }
 
-                clsBIHPatientInfo objPatient = m_gDicPatient[order.m_strRegisterID];
+                clsBIHPatientInfo objPatient = m_gDicPatient[strRegisterID];
 
                 if (objPatient != null && m_objViewer.m_ctlPatient != null)
                 {
