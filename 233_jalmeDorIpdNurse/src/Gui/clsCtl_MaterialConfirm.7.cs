@@ -209,6 +209,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 
                 foreach (string p_strRegID in m_gDicPatient.Keys)
                 {
+                    if (p_intAllFlags == 0 && !p_lstRegID.Contains(p_strRegID)) { continue; }
 
                     if (m_blnIsUseVirtualPrepay)
                     {
