@@ -22,8 +22,10 @@ namespace jalmeDor.Ipd.Nurse.Gui
       internal bool UpdateBihOrderConfirmer()
       {
          // The timer is stopped because DoEvents and the dialogs below let its Tick run in the
-         // middle of this method. It is started again at the end and in the catch block.
+         // middle of this method. It is started again whenever the method exits.
          m_objViewer.m_timCheckNoPutMed.Stop();
+         try
+         {
          
          List<string> lstPhysicianOrderExed;
          // The out list is used below as register IDs.
@@ -109,7 +111,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 
          //确认医嘱是否可执行
          //验证
-         List<string> lstPhysicianOrderID = null;
+         List<string> lstPhysicianOrderID = new List<string>();
          Dictionary<string, jalmeDor.Ipd.ValueObject.clsOrderStatusVO> dicOrderStatusVOs = null;
          // The server's status for each selected order is compared with the grid copy below.
          this.m_objManage.m_lngConfirmCurrentOrder(lstPhysicianOrder, out dicOrderStatusVOs);
@@ -928,6 +930,11 @@ namespace jalmeDor.Ipd.Nurse.Gui
          // This restarts the timer stopped at the start.
          m_objViewer.m_timCheckNoPutMed.Start();
          return true;
+         }
+         finally
+         {
+             m_objViewer.m_timCheckNoPutMed.Start();
+         }
       }
 
    }
