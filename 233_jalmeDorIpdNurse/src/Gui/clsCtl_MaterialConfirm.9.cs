@@ -486,6 +486,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                         aryInfo[17] = "";
                         aryInfo[14] = "";
                         aryInfo[10] = "";
+                        dmlAppendDosage = 0;
                     }
                     #endregion
                     //项目名称
