@@ -1350,7 +1350,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 									else
 									{
 										patientCharge.blnDeptChange = false;
-										patientCharge.m_strDeptID = objPatientCharge.m_strDeptID;
+										patientCharge.m_strDeptID = objPatientCharge1.m_strDeptID;
 									}
 									lstSend.Add(patientCharge);
 								}
