@@ -240,6 +240,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                 ds.SetItemDecimal(newrow, "colje", clsCommon.Round(clsCommon.ConvertObjToDecimal(row["totalmony"]), 2));
                 ds.SetItemString(newrow, "colly", row["execarea"].ToString());
             }
+            m_objViewer.dvChargeItem.RowFilter = "1=1";
 
             // The preview dialog opens only when at least one row was added. It is modal, so the
             // store is disposed only after it closes.
@@ -386,6 +387,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     }
                 }
             }
+            m_objViewer.dvChargeItem.RowFilter = "1=1";
         }
 
         /// <summary>
