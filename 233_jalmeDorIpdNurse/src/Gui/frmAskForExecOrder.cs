@@ -69,7 +69,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             for (int i = 0; i < p_lstPO4Choose.Count; i++)
             {
                 objExecPO = p_lstPO4Choose[i];
-                if (objExecPO == null)
+                if (objExecPO == null || objExecPO.m_arrPutmeddetail_VO == null)
                     continue;
                 foreach (clsT_Bih_Opr_Putmeddetail_VO objpPutmeddetail_VO in objExecPO.m_arrPutmeddetail_VO)
                 {
@@ -157,6 +157,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                 foreach (clsT_Bih_Opr_Putmeddetail_VO p_Putmeddetail_VO in objVO.m_arrPutmeddetail_VO)
                 {
                     strKey = p_Putmeddetail_VO.m_strMEDSTOREID_CHR + "*" + p_Putmeddetail_VO.m_strMEDID_CHR;
+                    dblUseKCL = 0;
                     if (!m_dtnKCL.ContainsKey(strKey))
                     {
                         break;
@@ -173,13 +174,13 @@ namespace jalmeDor.Ipd.Nurse.Gui
                                     string strKey1 = p_Putmeddetail_VO1.m_strMEDSTOREID_CHR + "*" + p_Putmeddetail_VO1.m_strMEDID_CHR;
                                     if (strKey == strKey1)
                                     {
-                                        dblUseKCL += p_Putmeddetail_VO1.m_dblGET_DEC;
+                                        dblUseKCL += m_dtnPack.ContainsKey(strKey1) ? p_Putmeddetail_VO1.m_dblGET_DEC * m_dtnPack[strKey1] : p_Putmeddetail_VO1.m_dblGET_DEC;
                                     }
                                 }
                             }
                         }
-                        // The whole group leaves p_lstPO4Choose, and i is stepped back and the
-                        // count reloaded so the order that moves into the current slot is not
+                        // The whole group leaves p_lstPO4Choose, and the scan starts again over
+                        // the orders left, so no order that moves up into an earlier slot is
                         // skipped.
                         if(dblUseKCL>m_dtnKCL[strKey])//因药品不足不能执行
                         {
@@ -192,8 +193,9 @@ namespace jalmeDor.Ipd.Nurse.Gui
                                 if (lstOrderVO.Contains(odlvo))
                                     lstOrderVO.Remove(odlvo);
                             }                            
-                            --i;
+                            i = -1;
                             intOrderCount = p_lstPO4Choose.Count;
+                            break;
                         }                        
                     }
                 }
@@ -350,8 +352,8 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     if (m_dtnSameNoOrRecruit.ContainsKey(sameno))
                     {
                         // The order already shown is taken out of its group list first, so it is
-                        // not listed twice. The group entry is removed at the end, so
-                        // m_mthFillDgv2 will not expand it again.
+                        // not listed twice. At the end the listed members leave the group and an
+                        // emptied entry is removed, so m_mthFillDgv2 expands only choosable siblings.
                         m_dtnSameNoOrRecruit[sameno].Remove(objTempVO);
                         foreach (clsExecOrderVO objCanExeVO in m_dtnSameNoOrRecruit[sameno])
                         {
@@ -439,7 +441,9 @@ namespace jalmeDor.Ipd.Nurse.Gui
                             }
                             objRow.Tag = objCanExeVO;
                         }
-                        m_dtnSameNoOrRecruit.Remove(sameno);
+                        m_dtnSameNoOrRecruit[sameno].RemoveAll(delegate(clsExecOrderVO objVO) { return !p_lstCanExePO.Contains(objVO); });
+                        if (m_dtnSameNoOrRecruit[sameno].Count == 0)
+                            m_dtnSameNoOrRecruit.Remove(sameno);
                     }
                 }
                 lstStrKey.Add(sameno);
@@ -472,7 +476,15 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     objRow = m_dgvView2.Rows[m_dgvView2.Rows.Count - 1];
                     objRow.Cells["colBedNo1"].Value = objTempVO.m_objPatient.m_strBedName;
                     objRow.Cells["colPatientName1"].Value = objTempVO.m_objPatient.m_strPatientName;
-                    intCount1 = objTempVO.m_arrPutmeddetail_VO.Length;
+                    intCount1 = objTempVO.m_arrPutmeddetail_VO == null ? 0 : objTempVO.m_arrPutmeddetail_VO.Length;
+                    if (intCount1 == 0)
+                    {
+                        objRow.Cells["colPOName1"].Value = objTempVO.m_strOrderName;
+                        objRow.Cells["colCheck1"].Value = "0";
+                        objRow.Cells["samenoflags"].Value = sameno;
+                        objRow.Cells["samenoflags"].Tag = sameno;
+                        objRow.Tag = objTempVO;
+                    }
                     for (int k = 0; k < intCount1; k++)
                     {
                         if (k != 0)
@@ -585,6 +597,10 @@ namespace jalmeDor.Ipd.Nurse.Gui
                                     }
                                     objRow.Cells["colUnit1"].Value = objCanExeVO.m_arrPutmeddetail_VO[k].m_strUNIT_VCHR;
                                     objRow.Cells["colCheck1"].Tag = strKCLkey;
+                                    objRow.Cells["samenoflags"].Value = sameno;
+                                    objRow.Cells["samenoflags"].Tag = sameno;
+                                    objRow.Cells["colCheck1"].Value = "0";
+                                    objRow.Tag = objCanExeVO;
                                 }
                             }
                             else
