@@ -24,6 +24,10 @@ namespace jalmeDor.Ipd.Nurse.Gui
         /// touched.
         /// </summary>
         private DateTime m_dtmJobTime1 = DateTime.Now.Date.AddHours(2);
+        /// <summary>
+        /// Time of the previous timer tick; a slot fires when its time of day falls after it.
+        /// </summary>
+        private DateTime m_dtmLastTick = DateTime.Now;
 
         private System.ComponentModel.IContainer components = null;
         private GroupBox m_gpbAuto;
@@ -161,14 +165,13 @@ namespace jalmeDor.Ipd.Nurse.Gui
         private void m_tmrAutoWorker_Tick(object sender, EventArgs e)
         {
             //启动自动任务
-            string strCurrentTime = DateTime.Now.ToLongTimeString();
-            string strScheduleTime = m_dtmJobTime.ToLongTimeString();
-            string strScheduleTime1 = m_dtmJobTime1.ToLongTimeString();
+            DateTime dtmNow = DateTime.Now;
+            bool blnDue = m_blnJobDue(m_dtmJobTime, dtmNow) || m_blnJobDue(m_dtmJobTime1, dtmNow);
+            m_dtmLastTick = dtmNow;
 
-            // Only the time of day is compared, as text to the second, so the date part never
-            // matters and each slot fires once a day; the 1000 ms timer must land on that exact
-            // second for the job to start.
-            if ((strCurrentTime == strScheduleTime) || (strCurrentTime == strScheduleTime1))
+            // Only the time of day is compared, to the second, so the date part never matters
+            // and each slot fires once a day; a slot is due when its time passed since the last tick.
+            if (blnDue)
             {
                 if (m_bgwUploadData.IsBusy == false)
                 {
@@ -180,6 +183,16 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     this.m_mthAddMessage("系统正忙,不能执行此次自动操作!");
                 }
             }
+        }
+
+        private bool m_blnJobDue(DateTime p_dtmJob, DateTime p_dtmNow)
+        {
+            DateTime dtmDue = p_dtmNow.Date + new TimeSpan(p_dtmJob.Hour, p_dtmJob.Minute, p_dtmJob.Second);
+            if (dtmDue > p_dtmNow)
+            {
+                dtmDue = dtmDue.AddDays(-1);
+            }
+            return dtmDue > m_dtmLastTick;
         }
 
         private void m_dtpWorkTime_ValueChanged(object sender, EventArgs e)
