@@ -95,8 +95,8 @@ namespace jalmeDor.Ipd.Nurse.Gui
                         continue;
                     }
                     // Every later order with the same recipe number, key and register ID is
-                    // gathered under the first one. Those matched by the else branch go into
-                    // m_glsOrder so the outer loop skips them.
+                    // gathered under the first one. Every matched order goes into m_glsOrder so
+                    // the outer loop skips it.
                     for (int o = t; o < m_intRowCount; o++)
                     {
                         if (m_glsOrder.Contains(o))
@@ -109,6 +109,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                             // put-med items becomes a zero-amount refund record instead.
                             if ((p_glsExecOrder[o].m_intSendBackCount == 0) && (p_glsExecOrder[o].m_glsPutMed_VO != null))
                             {
+                                m_glsOrder.Add(o);
                                 List<clsCurrentPutMed_VO> m_glsPutMedrow = m_glsExecOrder[o].m_glsPutMed_VO;
                                 foreach (clsCurrentPutMed_VO pFillItem in m_glsExecOrder[o].m_glsPutMed_VO)
                                 {
@@ -269,7 +270,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             // If nothing reached the grid but zero-count records exist, the flag becomes -1. The
             // result list is filled here because cmdOK_Click does not rebuild it when the grid has
             // no rows.
-            if (this.dgvEditor.Rows.Count < 1 && this.m_glsBihRefChargeByNoCount.Count > 0)
+            if (this.dgvEditor.Rows.Count < 1 && this.m_glsBihRefChargeByNoCount != null && this.m_glsBihRefChargeByNoCount.Count > 0)
             {
                 this.intMedFlag = -1;
                 this.m_glsBihRefCharge = new List<clsBihRefCharge_VO>(this.m_glsBihRefChargeByNoCount);
@@ -278,7 +279,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
         }
         /// <summary>
         /// This constructor shows one row per stop order, looking up its put-med detail by order
-        /// ID. Each row's Tag holds the stop order itself.
+        /// ID. Each row's Tag holds its put-med item.
         /// </summary>
         public frmSendBackOrderMed(List<clsStopOrder_VO> p_glsExecOrder, Dictionary<string, jalmeDor.Ipd.ValueObject.clsCurrentPutMed_VO> p_DicPutMedDetial)
         {
@@ -289,9 +290,9 @@ namespace jalmeDor.Ipd.Nurse.Gui
             {
                 int m_intRowCount = this.m_glsExecOrder.Count;
 
-                // One 15-value array is refilled for every row. m_intExe starts at -1 because each
+                // One 18-value array is refilled for every row. m_intExe starts at -1 because each
                 // store increments it first.
-                string[] m_ObjValue = new string[15];
+                string[] m_ObjValue = new string[18];
                 int m_intExe = 0;
                 string m_strKeyID = "";
 
@@ -321,6 +322,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     }
 
                     m_ObjValue[m_intExe = m_intExe + 1] = m_objPutMed.m_strChargeItem;  //ticket name
+                    m_ObjValue[m_intExe = m_intExe + 1] = p_glsExecOrder[i].spec_vchr;
 
                     // The send-back count is shown only for put items. Other items leave the cell
                     // blank.
@@ -330,9 +332,11 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     }
                     else
                         m_ObjValue[m_intExe = m_intExe + 1] = ""; // 退药次数
+                    m_ObjValue[m_intExe = m_intExe + 1] = "";
 
                     m_ObjValue[m_intExe = m_intExe + 1] = Math.Abs(m_objPutMed.m_dclPatchAmount).ToString(); // restnum
                     m_ObjValue[m_intExe = m_intExe + 1] = Convert.ToString(m_objPutMed.m_dclAmount + m_objPutMed.m_dclPatchAmount);
+                    m_ObjValue[m_intExe = m_intExe + 1] = p_glsExecOrder[i].m_strFreq;
                     m_ObjValue[m_intExe = m_intExe + 1] = p_glsExecOrder[i].m_strExectimes;
                     if (m_objPutMed.m_intIsPut == 0)
                     {
@@ -346,6 +350,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     {
                         m_ObjValue[m_intExe = m_intExe + 1] = "未执行";
                     }
+                    m_ObjValue[m_intExe = m_intExe + 1] = m_objPutMed.m_strPutDate;
                     m_ObjValue[m_intExe = m_intExe + 1] = p_glsExecOrder[i].m_dtmPostDate.ToString("yyyy-MM-dd HH:mm:ss");
                     m_ObjValue[m_intExe = m_intExe + 1] = p_glsExecOrder[i].m_dtmFinishDate.ToString("yyyy-MM-dd HH:mm:ss");
                     m_ObjValue[m_intExe = m_intExe + 1] = p_glsExecOrder[i].m_strCreator;
@@ -359,7 +364,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
                     {
                         this.dgvEditor.Rows[rowIndex].Cells["colBack"].ReadOnly = true;
                     }
-                    this.dgvEditor.Rows[rowIndex].Tag = p_glsExecOrder[i];
+                    this.dgvEditor.Rows[rowIndex].Tag = m_objPutMed;
                 }
             }
 
@@ -770,7 +775,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
             this.colBack.DefaultCellStyle = dataGridViewCellStyle5;
             this.colBack.HeaderText = "退药数量";
             this.colBack.Name = "colBack";
-            this.colBack.ReadOnly = true;
+            this.colBack.ReadOnly = false;
             this.colBack.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.colBack.Width = 70;
             // 
