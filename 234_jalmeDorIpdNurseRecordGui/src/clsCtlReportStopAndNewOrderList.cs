@@ -458,7 +458,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
               // entry) or only one character skips the filter.
               if (strOrderCateid.IndexOf("00") == -1 && strOrderCateid.Length > 1)
                 {  
-                strOrderCateid = strOrderCateid.Remove(strOrderCateid.Length - 1, 1); 
+                strOrderCateid = strOrderCateid.TrimEnd(';'); 
                 strOrderCateid = strOrderCateid.Replace(";", "','");
 
                 m_dvFilter.RowFilter = "ordercateid_chr in ('" + strOrderCateid + "')";
