@@ -242,7 +242,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 m_dtmBeginTime, m_dtmEndTime,
                 intExecuteState, ISRECRUIT_INT, out m_dtbRecord);
 
-            m_dtbRecord.Columns.Remove("createdate_dat");       //由于与医师工作站该列数据格式一样，所以删除，为了有pacs和lis数据，通过医嘱终止时间比较
+            if (m_dtbRecord != null)
+                m_dtbRecord.Columns.Remove("createdate_dat");       //由于与医师工作站该列数据格式一样，所以删除，为了有pacs和lis数据，通过医嘱终止时间比较
             // An empty result leaves dw_1 blank and m_dvFilter null, so DwRetrieve does nothing.
             m_objViewer.dw_1.Reset();
             if (m_dtbRecord != null && m_dtbRecord.Rows.Count > 0)
@@ -286,7 +287,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 // containing "00", or shorter than two characters, shows all rows.
                 if (strCate.IndexOf("00") == -1 && strCate.Length > 1)
                 {
-                    strCate = strCate.Remove(strCate.Length - 1, 1);
+                    strCate = strCate.TrimEnd(';');
                     strCate = strCate.Replace(";", "','");
                     m_dvFilter.RowFilter = "ordercateid_chr in ('" + strCate + "')";
                 }
