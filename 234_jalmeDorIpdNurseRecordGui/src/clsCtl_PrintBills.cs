@@ -29,6 +29,12 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
         internal Hashtable hasUsage;
         private int m_intSerchType;
         /// <summary>
+        /// RowFilter of m_dvFilter before BedList narrowed it to the chosen patients, and the
+        /// narrowed filter BedList set; both null when no patient selection is applied.
+        /// </summary>
+        private string m_strRowFilterBeforeBed = null;
+        private string m_strRowFilterByBed = null;
+        /// <summary>
         /// Assigned only in Set_GUI_Apperance; every other member reads it, so that call must come
         /// first.
         /// </summary>
@@ -538,6 +544,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
                                 {
                                     nExecCount = nExecCount + 1;
                                     m_dvFilter.Delete(j);
+                                    if (j < i)
+                                    {
+                                        i = i - 1;
+                                    }
                                     j = j - 1;
                                 }
 
@@ -740,6 +750,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
                                 {
                                     nExecCount = nExecCount + 1;
                                     m_dvFilter.Delete(j);
+                                    if (j < i)
+                                    {
+                                        i = i - 1;
+                                    }
                                     j = j - 1;
                                 }
 
@@ -1380,8 +1394,14 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
         /// </summary>
         internal void BedList()
         {
-            // Builds a quoted id list such as 'a','b' for the DataWindow filter. This filters dw_1
-            // only; m_dvFilter keeps all its rows.
+            // Builds a quoted id list such as 'a','b' for the DataWindow filter. The same
+            // selection also narrows m_dvFilter, so only the chosen patients get a print date.
+            string strPrevBedFilter = null;
+            if (m_dvFilter != null && m_strRowFilterByBed != null && m_dvFilter.RowFilter == m_strRowFilterByBed)
+            {
+                strPrevBedFilter = m_strRowFilterByBed;
+                m_dvFilter.RowFilter = m_strRowFilterBeforeBed;
+            }
             ArrayList alList = new ArrayList();
             frmPatientList frmBedList = new frmPatientList(this.m_dvFilter);
             if (frmBedList.ShowDialog() == DialogResult.OK)
@@ -1398,7 +1418,21 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
                 // unchanged. Cancelling clears it instead.
                 if (strWhere == "")
                 {
+                    if (strPrevBedFilter != null)
+                    {
+                        m_dvFilter.RowFilter = strPrevBedFilter;
+                    }
                     return;
+                }
+                if (m_dvFilter != null)
+                {
+                    m_strRowFilterBeforeBed = m_dvFilter.RowFilter;
+                    m_strRowFilterByBed = "REGISTERID_CHR in (" + strWhere + ")";
+                    if (!string.IsNullOrEmpty(m_strRowFilterBeforeBed))
+                    {
+                        m_strRowFilterByBed = "(" + m_strRowFilterBeforeBed + ") and " + m_strRowFilterByBed;
+                    }
+                    m_dvFilter.RowFilter = m_strRowFilterByBed;
                 }
                 m_objViewer.dw_1.SetRedrawOff();
                 m_objViewer.dw_1.SetFilter("t_opr_bih_order_registerid_chr in (" + strWhere + ")");
@@ -1410,6 +1444,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
             }
             else
             {
+                m_strRowFilterBeforeBed = null;
+                m_strRowFilterByBed = null;
                 m_objViewer.dw_1.SetRedrawOff();
                 m_objViewer.dw_1.SetFilter("1=1");
                 m_objViewer.dw_1.Filter();
