@@ -214,7 +214,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             this.m_objManage.m_lngGetBihCharge_zj(m_strAreaId, m_strpatientId, dtmStartTime, dtmEndTime, m_intExecuteType, m_intFeeTakeMedType, m_intStatue, out m_dtRecord);
 
 
-            // With no rows, dw_1 is not retrieved again and still shows its previous contents.
+            // With no rows, dw_1 is cleared so no earlier results remain on screen.
             // m_dvFilter becomes null, so BedList skips its reset branch.
             if (m_dtRecord != null && m_dtRecord.Rows.Count > 0)
             {
@@ -224,6 +224,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             else
             {
                 m_dvFilter = null;
+                this.m_objViewer.dw_1.Reset();
             }
 
         }
