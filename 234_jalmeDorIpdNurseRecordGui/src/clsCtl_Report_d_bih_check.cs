@@ -28,10 +28,14 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         clsDcl_Report_d_bih m_objManage;//业务类
         DataTable m_dtRecord;//病区医嘱表
         /// <summary>
-        /// The rows currently on the sheet and the rows a print records; null until a query returns
-        /// rows.
+        /// The rows currently on the sheet and, narrowed to the patients chosen in BedList, the rows
+        /// a print records; null until a query returns rows.
         /// </summary>
         DataView m_dvFilter;//数据过滤表
+        /// <summary>
+        /// The quoted registration IDs chosen in BedList; "" when no patient choice filters the sheet.
+        /// </summary>
+        string m_strBedFilter = "";
         /// <summary>
         /// 0 = today, 1 = new since last print, 2 = new after the begin time.
         /// </summary>
@@ -307,8 +311,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 if (m_dvFilter != null && m_dvFilter.Count > 0 && blnPrint)
                 {
                     // Orders are recorded only when the dialog reports a print and rows exist. The
-                    // recorded rows are those of m_dvFilter; BedList narrows only the DataWindow.
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                    // recorded rows are those of m_dvFilter left on the sheet by BedList.
+                    m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                 }
             }
             catch (Exception ex)
@@ -353,7 +357,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     {
                         m_objViewer.dw_1.PrintProperties.PrinterName = objPrinterDlg.PrinterSettings.PrinterName;
                         m_objViewer.dw_1.Print(false, false);
-                        m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                        m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                     }
                 }
                 else
@@ -361,13 +365,30 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // A preset printer type prints straight away without a dialog.
                     m_objViewer.dw_1.PrintProperties.PrinterName = clsBIHPublic.s_strGetPrinterName(this.m_intPrinterType);
                     m_objViewer.dw_1.Print(false, false);
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                    m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                 }
             }
             catch (Exception ex)
             {
                 clsMessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The rows of m_dvFilter on the printed sheet: only the patients chosen in BedList, if any.
+        /// </summary>
+        private DataView m_dvGetPrinted()
+        {
+            if (m_strBedFilter == "")
+            {
+                return m_dvFilter;
+            }
+            string strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
+            if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
+            {
+                strFilter = "(" + m_dvFilter.RowFilter + ") and " + strFilter;
+            }
+            return new DataView(m_dvFilter.Table, strFilter, m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
         #endregion
 
@@ -458,6 +479,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             {
                 // This version picks patients and items in one dialog; other versions pick only
                 // patients.
+                if (m_dvFilter == null)
+                {
+                    return;
+                }
                 frmBedAndItemList_Obdatix objBedAndItemList = new frmBedAndItemList_Obdatix(m_dvFilter.ToTable());
                 if (objBedAndItemList.ShowDialog() == DialogResult.OK)
                 {
@@ -483,6 +508,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         // are chosen they must both match.
                         filter += string.Format(" t_opr_bih_order_registerid_chr in ({0}) ", sb.ToString().Trim());
                     }
+                    string strRegIds = sb.ToString().Trim();
                     sb.Clear();
                     //存放项目名称
                     if (lstItemName != null && lstItemName.Count > 0)
@@ -510,6 +536,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         return;
                     }
 
+                    m_strBedFilter = strRegIds;
                     m_objViewer.dw_1.SetRedrawOff();
                     m_objViewer.dw_1.SetFilter(filter);
                     m_objViewer.dw_1.Filter();
@@ -521,6 +548,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 }
                 else
                 {
+                    m_strBedFilter = "";
                     m_objViewer.dw_1.SetRedrawOff();
                     // Cancelling clears the DataWindow filter and shows all loaded rows again.
                     m_objViewer.dw_1.SetFilter("1=1");
@@ -553,6 +581,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             return;
                         }
 
+                        m_strBedFilter = filter;
                         m_objViewer.dw_1.SetRedrawOff();
                         m_objViewer.dw_1.SetFilter("t_opr_bih_order_registerid_chr in (" + filter + ")");
                         m_objViewer.dw_1.Filter();
@@ -564,6 +593,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     }
                     else
                     {
+                        m_strBedFilter = "";
                         m_objViewer.dw_1.SetRedrawOff();
                         // Cancelling clears the filter and shows every loaded row.
                         m_objViewer.dw_1.SetFilter("1=1");
@@ -627,6 +657,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // so a later print records just these rows and the radio filter is dropped.
                     m_dvFilter = m_dtRecord.DefaultView;
                     m_dvFilter.RowFilter = "name_vchr in (" + strFilter + ")";
+                    m_strBedFilter = "";
                     DataTable dt = m_dvFilter.ToTable();
                     m_objViewer.dw_1.SetRedrawOff();
                     m_objViewer.dw_1.RetrieveExt(dt);
