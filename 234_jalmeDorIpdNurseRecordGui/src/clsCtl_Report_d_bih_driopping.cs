@@ -473,9 +473,9 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 if (this.m_intPrinterType == -1)
                 {
                     PrintDialog objPrintDialog = new PrintDialog();
-                    m_objViewer.dw_1.PrintProperties.PrinterName = objPrintDialog.PrinterSettings.PrinterName;
                     if (objPrintDialog.ShowDialog() == DialogResult.OK)
                     {
+                        m_objViewer.dw_1.PrintProperties.PrinterName = objPrintDialog.PrinterSettings.PrinterName;
                         m_objViewer.dw_1.Print(false, false);
                         // The print date is recorded only when the user confirms the dialog.
                         // Cancelling leaves the orders unmarked.
@@ -643,7 +643,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 
                 if (sFilter!="")
                 {
-                    sFilter +=" and ";
+                    sFilter = "(" + sFilter + ") and ";
                 }
                 sFilter += " registerid_chr in (" + s + ")";
                 m_dvFilter.RowFilter = sFilter;
