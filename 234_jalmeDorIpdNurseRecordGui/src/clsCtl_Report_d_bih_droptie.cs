@@ -358,7 +358,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     if (intCount==data.Length)
                         m_objViewer.dw_1.SetItemString(insertedRowNo, "T_OPR_BIH_ORDEREXECUTE_EXECUTEDATE_VCHR", data[i]);
                     else
-                        m_objViewer.dw_1.SetItemString(insertedRowNo, "T_OPR_BIH_ORDEREXECUTE_EXECUTEDATE_VCHR", data[0]); 
+                        m_objViewer.dw_1.SetItemString(insertedRowNo, "T_OPR_BIH_ORDEREXECUTE_EXECUTEDATE_VCHR", data.Length > 0 ? data[0] : " "); 
 
                     if (_row["recipeno2_int"] != DBNull.Value)
                         m_objViewer.dw_1.SetItemDecimal(insertedRowNo, "t_opr_bih_order_recipeno2_int", decimal.Parse(_row["recipeno2_int"].ToString()));
@@ -692,12 +692,13 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 }
 
                 string rowFilter = m_dvFilter.RowFilter;
-                // RadioCheckedChanged always leaves a non-empty filter, so the patient clause is
-                // joined with "and". For example, IDs A1 and B2 on the short-order filter give
-                // "EXECUTETYPE_INT = 2  and  registerid_chr in ('A1','B2')".
+                // RadioCheckedChanged always leaves a non-empty filter, so it is wrapped in
+                // parentheses and the patient clause is joined with "and". For example, IDs A1 and
+                // B2 on the short-order filter give
+                // "(EXECUTETYPE_INT = 2 ) and  registerid_chr in ('A1','B2')".
                 if (rowFilter != "")
                 { 
-                    rowFilter += " and ";   
+                    rowFilter = "(" + rowFilter + ") and ";   
                 }
                 rowFilter += " registerid_chr in (" + patients + ")";
 
