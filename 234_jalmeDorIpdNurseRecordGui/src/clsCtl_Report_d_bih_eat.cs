@@ -183,11 +183,12 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             m_strPatientID = this.m_objViewer.m_txtBedId.Text.ToString().Trim();
             //执行类型 长临短备
             getTheExecuteType(out m_intExecuteType, out ISRECRUIT_INT);
-                // When the query returns no rows, dw_1 is not reset, so the rows from the previous
-                // query stay on screen.
+                // dw_1 is reset after each query, so a query that returns no rows leaves the
+                // report empty.
                 DataTable dtTable;
                 //获取数据 单据
                 this.m_objManage.m_lngGetBiheat(m_strAreaID, m_strPatientID, dtmBegin, dtmEnd, m_intExecuteType, ISRECRUIT_INT, out dtTable);
+                this.m_objViewer.dw_1.Reset();
                 //赋值报表
                 if (dtTable != null && dtTable.Rows.Count != 0)
                 {
