@@ -541,6 +541,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             else
                             {
                                 newDT.ImportRow(dr);
+                                DataRow row = newDT.Rows[newDT.Rows.Count - 1];
+                                if (!string.IsNullOrEmpty(row["EXECUTEDATE_VCHR"].ToString()))
+                                {
+                                    row["EXECUTEDATE_VCHR"] = DateTime.Parse(row["CREATEDATE_DAT"].ToString()).ToString("yyyy-MM-dd") + " " + row["EXECUTEDATE_VCHR"];
+                                }
                             }
                         }
                         
@@ -640,6 +645,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             else
                             {
                                 newDT.ImportRow(dr);
+                                DataRow row = newDT.Rows[newDT.Rows.Count - 1];
+                                if (!string.IsNullOrEmpty(row["EXECUTEDATE_VCHR"].ToString()))
+                                {
+                                    row["EXECUTEDATE_VCHR"] = DateTime.Parse(row["CREATEDATE_DAT"].ToString()).ToString("yyyy-MM-dd") + " " + row["EXECUTEDATE_VCHR"];
+                                }
                             }
                         }
 
@@ -716,6 +726,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             // The patient list is built from the current filtered view.
             ArrayList arrSelID = new ArrayList();
             jalmeDor.Ipd.Base.Gui.frmPatientList frmList = new Ipd.Base.Gui.frmPatientList(this.m_dvFilter);
+            m_strBedSet.Clear();
             if (frmList.ShowDialog() == DialogResult.OK)
             {
                 //病人数组
@@ -724,8 +735,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 for (int i = 0; i < arrSelID.Count; i++)
                 {
                     strID += "'" + arrSelID[i] + "',";
-                    // IDs are only added here, never removed, so per-patient printing also covers
-                    // patients chosen in earlier calls.
+                    // Each choice replaces the patients selected for printing.
                     m_strBedSet.Add(arrSelID[i].ToString());
                 }
                 strID = strID.TrimEnd(",".ToCharArray());
@@ -745,8 +755,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else
             {
-                // Closing the list any other way clears the patient filter and shows every row
-                // again.
+                // Closing the list any other way clears the patient filter and the patients
+                // selected for printing, and shows every row again.
                 m_objViewer.dw_1.SetRedrawOff();
                 this.m_objViewer.dw_1.SetFilter("1=1");
                 this.m_objViewer.dw_1.Filter();
