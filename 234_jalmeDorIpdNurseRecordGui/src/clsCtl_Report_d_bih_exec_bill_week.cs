@@ -54,6 +54,15 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             m_objManage = new clsDcl_Report_d_bih();
         }
 
+        private static void PrefixExecuteDate(DataRow dr)
+        {
+            if (!string.IsNullOrEmpty(dr["EXECUTEDATE_VCHR"].ToString()))
+            {
+                dr["EXECUTEDATE_VCHR"] = DateTime.Parse(dr["CREATEDATE_DAT"].ToString()).ToString("yyyy-MM-dd") + " "
+                                         + dr["EXECUTEDATE_VCHR"];
+            }
+        }
+
         /// <summary>
         /// 窗体初始化
         /// </summary>
@@ -215,9 +224,9 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else
             {
-                // A null view makes DwRetrieve return early, so dw_1 keeps the rows from the
-                // previous query.
+                // A null view makes DwRetrieve return early, so dw_1 is emptied here instead.
                 m_dvFilter = null;
+                m_objViewer.dw_1.Reset();
             }
         }
 
@@ -615,6 +624,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             if (REGISTERID_CHR.Equals(opr))
                             {
                                 newDatatTableResults.ImportRow(dataRow);
+                                PrefixExecuteDate(newDatatTableResults.Rows[newDatatTableResults.Rows.Count - 1]);
                             }
                             else
                             {
@@ -794,6 +804,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             else
                             {
                                 newDatatTableResults.ImportRow(dataRow);
+                                PrefixExecuteDate(newDatatTableResults.Rows[newDatatTableResults.Rows.Count - 1]);
                             }
                         }
                     }
@@ -915,6 +926,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             ArrayList s = new ArrayList();
             // The patient list is built from the rows currently in m_dvFilter.
             frmPatientList f = new frmPatientList(m_dvFilter);
+            this.m_strBedSet.Clear();
             if (f.ShowDialog() == DialogResult.OK)
             {
                 s = f.m_arrRegId;
@@ -922,8 +934,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 for (int i = 0; i < s.Count; i++)
                 {
                     regIDArr = regIDArr + "'" + s[i] + "',";
-                    // Ids only ever gain entries here. Patients chosen earlier stay selected for
-                    // printing even after a new choice or a cancel.
+                    // Each choice replaces the patients selected for printing.
                     this.m_strBedSet.Add(s[i].ToString());
                 }
                 regIDArr = regIDArr.TrimEnd(",".ToCharArray());
@@ -948,7 +959,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             else
             {
                 m_objViewer.dw_1.SetRedrawOff();
-                // Cancelling clears the DataWindow filter, but m_strBedSet keeps its entries.
+                // Cancelling clears the DataWindow filter and the patients selected for printing.
                 m_objViewer.dw_1.SetFilter(
                     "1=1"
                     );
