@@ -249,11 +249,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 {
                     DataRow drw = dtbORDERINFO.Rows[i];
                     strRegid_chr = drw["registerid_chr"].ToString();
-                    // A registration seen before reuses strFeelResult exactly as it was last
-                    // built, which is the text for the most recently looked-up registration.
+                    // A registration seen before reuses the text stored for it when it was
+                    // first looked up.
                     if (htbTemp.Contains(strRegid_chr))
                     {
-                        drw["feelresult"] = strFeelResult;
+                        drw["feelresult"] = htbTemp[strRegid_chr];
                         continue;
                     }
 
@@ -288,7 +288,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         strFeelResult = "";
                     }
                     drw["feelresult"] = strFeelResult;
-                    htbTemp.Add(strRegid_chr, strRegid_chr);
+                    htbTemp.Add(strRegid_chr, strFeelResult);
                 }
             }
 
@@ -777,7 +777,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else if (m_objViewer.m_rdoShortRe.Checked)
             {
-                m_dvFilter.RowFilter = "executetype_int = 2 or isrecruit_int = 1";
+                m_dvFilter.RowFilter = "(executetype_int = 2 or isrecruit_int = 1)";
             }
             else if (m_objViewer.m_rdoTakeMed.Checked)
             {
