@@ -503,7 +503,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else if (m_objViewer.m_rdoShortRe.Checked == true)
             {
-                strFilter += "EXECUTETYPE_INT = 2 or ISRECRUIT_INT = 1";
+                strFilter += "(EXECUTETYPE_INT = 2 or ISRECRUIT_INT = 1)";
             }
             else if (m_objViewer.m_rdoTakeMed.Checked == true) //领药不带执行时间
             {
@@ -515,7 +515,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else if (m_objViewer.rdoCp2.Checked)
             {
-                strFilter += "EXECUTETYPE_INT = 2 or ISRECRUIT_INT = 1";
+                strFilter += "(EXECUTETYPE_INT = 2 or ISRECRUIT_INT = 1)";
             }
 
             // This narrows whatever the radio buttons chose to repeat rows only.
