@@ -465,11 +465,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             part.SetItemDecimal(curRow, "execno", decimal.Parse(orderRow["execno"].ToString()));
                             part.SetItemDecimal(curRow, "t_opr_bih_orderexecute_isrecruit_int", decimal.Parse(orderRow["isrecruit_int"].ToString()));
                             part.SetItemDateTime(curRow, "t_opr_bih_orderexecute_createdate_dat", DateTime.Parse(orderRow["createdate_dat"].ToString()));
-                            // In this branch the "all" radio overrides the recruit check, and rows
-                            // get the print date.
-                            if (m_objViewer.m_rdoALL.Checked)
+                            // Type 2 rows and recruit rows are dated one day before the print
+                            // time, as in the branch above.
+                            if (System.Convert.ToInt32(orderRow["executetype_int"].ToString()) == 2)
                             {
-                                part.SetItemString(curRow, "execudate_chr", m_objViewer.dtPrintTime.Value.ToString("yyyy-MM-dd"));
+                                part.SetItemString(curRow, "execudate_chr", m_objViewer.dtPrintTime.Value.AddDays(-1).ToString("yyyy-MM-dd"));
                             }
                             else if (orderRow["isrecruit_int"].ToString() == "1")
                             {
@@ -797,7 +797,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 if (m_objViewer.m_intNotExec == 1)
                     strWhere += "EXECUTETYPE_INT = 2";
                 else
-                    strWhere += "EXECUTETYPE_INT = 2 or ISRECRUIT_INT = 1";
+                    strWhere += "(EXECUTETYPE_INT = 2 or ISRECRUIT_INT = 1)";
             }
             else if (m_objViewer.m_rdoTakeMed.Checked)
             {
