@@ -314,10 +314,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     DataRow row = m_dtb.Rows[i];
                     strRegid = row["registerid_chr"].ToString();
                     // The skin-test lookup runs once per registration id. Later rows of the same
-                    // id take the text last built.
+                    // id reuse the text built for that id.
                     if (objhash.Contains(strRegid))
                     {
-                        row["feelresult"] = m_strFeelResult;
+                        row["feelresult"] = objhash[strRegid];
                     }
                     else
                     {
@@ -351,7 +351,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         }
 
                         row["feelresult"] = m_strFeelResult;
-                        objhash.Add(strRegid, strRegid);
+                        objhash.Add(strRegid, m_strFeelResult);
                     }
                 }
             }
@@ -421,7 +421,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     var arrtokens = clsBIHPublic.m_ArrGettoken(row["executedate_vchr"].ToString().Trim(), ";");
                     if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.DERIVE_VERSION计费))
                     {
-                        if (arrtokens == null || arrtokens.Count == 0)
+                        if (arrtokens != null && arrtokens.Count == 0)
                         {
                             arrtokens.Add("");
                         }
@@ -709,8 +709,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 m_objViewer.dw_1.SetRedrawOn();
             }
 
-            m_objViewer.m_txtArea.Text = m_objViewer.LoginInfo.m_strInpatientAreaName;
-            m_objViewer.m_txtArea.Tag = m_objViewer.LoginInfo.m_strInpatientAreaID;
+            if (m_objViewer.LoginInfo != null)
+            {
+                m_objViewer.m_txtArea.Text = m_objViewer.LoginInfo.m_strInpatientAreaName;
+                m_objViewer.m_txtArea.Tag = m_objViewer.LoginInfo.m_strInpatientAreaID;
+            }
 
             // Index 1 is "new orders since the last print", the default search.
             m_objViewer.m_cbbSerchType.SelectedIndex = 1;
@@ -858,7 +861,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // The first cell holds comma-separated ids, so "A,B" becomes 'A','B' for the
                     // IN list. Only the first returned row is used.
                     string strdosetypeid = "'" + dt.Rows[0][0].ToString().Replace(",", "','") + "'";
-                    m_dvFilter.RowFilter = rowfilterstr + " and dosetypeid_chr in (" + strdosetypeid + ")";
+                    m_dvFilter.RowFilter = "(" + rowfilterstr + ") and dosetypeid_chr in (" + strdosetypeid + ")";
                 }
             }
         }
@@ -901,7 +904,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 string m_strFilter = m_dvFilter.RowFilter;
                 if (m_strFilter != "")
                 {
-                    m_strFilter += " and ";
+                    m_strFilter = "(" + m_strFilter + ") and ";
                 }
                 m_strFilter += " registerid_chr in (" + m_strRegId + ")";
 
