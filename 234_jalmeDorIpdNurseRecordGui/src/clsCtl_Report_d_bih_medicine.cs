@@ -221,6 +221,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                                 {
                                     intTimes++;
                                     this.m_dvFilter.Delete(j);
+                                    if (j < i)
+                                    {
+                                        i--;
+                                    }
                                     j--;
                                 }
                                 //因为是补次的医嘱需要改值为：补次1，补次2
@@ -557,7 +561,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 // With no type filter set, the patient condition stands alone. Otherwise it is
                 // combined with the type filter using "and".
                 if (strFilter != "")
-                    strFilter += " and ";
+                    strFilter = "(" + strFilter + ") and ";
                 strFilter += " registerid_chr in (" + selected + ")";
                 this.m_dvFilter.RowFilter = strFilter;
                 this.DwRetrieve();
