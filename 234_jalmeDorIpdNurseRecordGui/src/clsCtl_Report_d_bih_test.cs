@@ -40,6 +40,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         private System.Data.DataView m_dvFilter;
 
         /// <summary>
+        /// The quoted registration IDs chosen in BedList; "" when no patient choice filters the grid.
+        /// </summary>
+        private string m_strBedFilter = "";
+
+        /// <summary>
         /// 查询类型
         /// </summary>
         private int m_intSerchType;
@@ -356,7 +361,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 // at least one row passing its RowFilter.
                 if (this.m_dvFilter != null && this.m_dvFilter.Count > 0 && this.blnPrint)
                 {
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                    m_objManage.UpdateBihOrderExecPrintDate(this.m_dvGetPrinted());
                 }
 
                 
@@ -429,7 +434,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         m_objViewer.dw_1.Print(false, false);
                         // The print date is recorded only after Print returns. If Print throws,
                         // the catch shows the message and nothing is recorded.
-                        this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvFilter);
+                        this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvGetPrinted());
 
                     }
                 }
@@ -439,7 +444,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
 
                     m_objViewer.dw_1.Print(false, false);
 
-                    this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvFilter);
+                    this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvGetPrinted());
 
                 }
             }
@@ -447,6 +452,23 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             {
                 clsMessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The rows of m_dvFilter on the printed grid: only the patients chosen in BedList, if any.
+        /// </summary>
+        private DataView m_dvGetPrinted()
+        {
+            if (this.m_strBedFilter == "")
+            {
+                return this.m_dvFilter;
+            }
+            string strFilter = "REGISTERID_CHR in (" + this.m_strBedFilter + ")";
+            if (!string.IsNullOrEmpty(this.m_dvFilter.RowFilter))
+            {
+                strFilter = "(" + this.m_dvFilter.RowFilter + ") and " + strFilter;
+            }
+            return new DataView(this.m_dvFilter.Table, strFilter, this.m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
         #endregion
 
@@ -553,7 +575,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         m_dvFilter.RowFilter = "sampleid_vchr in (" + m_objViewer.m_strLisSampleID + ")";
                      }else
                     {
-                        m_dvFilter.RowFilter += " and sampleid_vchr in (" + m_objViewer.m_strLisSampleID + ")";
+                        m_dvFilter.RowFilter = "(" + m_dvFilter.RowFilter + ") and sampleid_vchr in (" + m_objViewer.m_strLisSampleID + ")";
                     }
                     
                 }
@@ -565,7 +587,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         m_dvFilter.RowFilter = "sampleid_vchr not in (" + m_objViewer.m_strLisSampleID + ")";
                      }else
                     {
-                        m_dvFilter.RowFilter += " and sampleid_vchr not in (" + m_objViewer.m_strLisSampleID + ")";
+                        m_dvFilter.RowFilter = "(" + m_dvFilter.RowFilter + ") and sampleid_vchr not in (" + m_objViewer.m_strLisSampleID + ")";
                     }
                 }
             }
@@ -587,6 +609,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             // selected by registration ID.
             if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.OBDATIX))
             {
+                if (m_dvFilter == null)
+                {
+                    return;
+                }
                 frmBedAndItemList_Obdatix dlg = new frmBedAndItemList_Obdatix(m_dvFilter.ToTable());
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
@@ -617,6 +643,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         filterCondition += string.Format(" t_opr_bih_order_registerid_chr in ({0}) ", strText.ToString().Trim());
                     }
 
+                    string strRegIds = strText.ToString().Trim();
                     strText.Clear();
 
                     if (selectItemName != null && selectItemName.Count > 0)
@@ -646,8 +673,9 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         return;
                     }
 
+                    // m_dvFilter is left unchanged; a print records only the chosen registrations.
+                    m_strBedFilter = strRegIds;
                     m_objViewer.dw_1.SetRedrawOff();
-                    // Only the grid is filtered here; m_dvFilter is left unchanged.
                     m_objViewer.dw_1.SetFilter(filterCondition);
                     m_objViewer.dw_1.Filter();
                     m_objViewer.dw_1.Sort();
@@ -662,6 +690,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 {
                     // Cancelling the dialog resets the filter to "1=1", which shows every loaded
                     // row again.
+                    m_strBedFilter = "";
                     m_objViewer.dw_1.SetRedrawOff();
                     m_objViewer.dw_1.SetFilter("1=1");
                     m_objViewer.dw_1.Filter();
@@ -700,6 +729,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                             return;
                         }
 
+                        m_strBedFilter = strRegID;
                         m_objViewer.dw_1.SetRedrawOff();
                         m_objViewer.dw_1.SetFilter("t_opr_bih_order_registerid_chr in (" + strRegID + ")");
                         m_objViewer.dw_1.Filter();
@@ -712,6 +742,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     }
                     else
                     {
+                        m_strBedFilter = "";
                         m_objViewer.dw_1.SetRedrawOff();
                         m_objViewer.dw_1.SetFilter("1=1");
                         m_objViewer.dw_1.Filter();
@@ -794,6 +825,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // through RadioCheckedChanged.
                     m_dvFilter = m_dtRecord.DefaultView;
                     m_dvFilter.RowFilter = "name_vchr in (" + itemids + ")";
+                    m_strBedFilter = "";
                     DataTable dt = m_dvFilter.ToTable();
                     m_objViewer.dw_1.SetRedrawOff();
                     m_objViewer.dw_1.RetrieveExt(dt);
