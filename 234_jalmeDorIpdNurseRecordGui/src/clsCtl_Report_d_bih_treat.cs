@@ -70,7 +70,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         string filter = this.m_dvFilter.RowFilter;
                         if (filter != "")
                         {
-                            filter = filter + " and ";
+                            filter = "(" + filter + ") and ";
                         }
                         filter = filter + " registerid_chr in (" + regs + ")";
                         this.m_dvFilter.RowFilter = filter;
@@ -412,6 +412,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                                     {
                                         count++;
                                         this.m_dvFilter.Delete(j);
+                                        if (j < i)
+                                        {
+                                            i--;
+                                        }
                                         j--;
                                     }
                                     // executeDate is read once before the inner loop, so each
