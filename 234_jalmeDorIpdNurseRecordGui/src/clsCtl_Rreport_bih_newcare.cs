@@ -32,6 +32,11 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         private System.Data.DataView m_dvFilter;
 
         /// <summary>
+        /// The quoted registration IDs chosen in BedList; "" when no patient choice filters the sheet.
+        /// </summary>
+        private string m_strBedFilter = "";
+
+        /// <summary>
         /// 查询类型
         /// </summary>
         private int m_intSerchType;
@@ -264,9 +269,8 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 }
 
 
-                // This filter stays on m_dvFilter after the method returns. Later users of the
-                // view, such as the patient picker in BedList and the print-date update, see only
-                // the TYPE_INT = 2 rows.
+                // This filter is cleared after the loop below, so later users of the view, such
+                // as the patient picker in BedList and the print-date update, see both types.
                 m_dvFilter.RowFilter = "TYPE_INT = 2";
                 string m_strRegisterid;
                 for (int i = 0; i < m_dvFilter.Count; i++)
@@ -293,6 +297,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         this.m_objViewer.dw_1.SetItemSqlString(m_intRow, "eat", m_dvFilter[i]["NAME_CHR"].ToString());
                     }
                 }
+                m_dvFilter.RowFilter = "";
                 this.m_objViewer.dw_1.Sort();
                 this.m_objViewer.dw_1.CalculateGroups();
                 this.m_objViewer.dw_1.SetRedrawOn();
@@ -413,7 +418,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         // The print date is recorded only after Print returns without throwing.
                         // Queries of search type 1 rely on it to show only orders added since the
                         // last print. Cancelling the dialog prints nothing and records nothing.
-                        m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                        m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                     }
                 }
                 else
@@ -422,13 +427,30 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // that type.
                     m_objViewer.dw_1.PrintProperties.PrinterName = clsBIHPublic.s_strGetPrinterName(m_intPrinterType);
                     m_objViewer.dw_1.Print(false, false);
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                    m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                 }
             }
             catch (Exception ex)
             {
                 clsMessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The rows of m_dvFilter on the printed sheet: only the patients chosen in BedList, if any.
+        /// </summary>
+        private DataView m_dvGetPrinted()
+        {
+            if (m_strBedFilter == "")
+            {
+                return m_dvFilter;
+            }
+            string strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
+            if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
+            {
+                strFilter = "(" + m_dvFilter.RowFilter + ") and " + strFilter;
+            }
+            return new DataView(m_dvFilter.Table, strFilter, m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
 
         /// <summary>
@@ -499,6 +521,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     return;
                 }
 
+                m_strBedFilter = m_strRegList;
                 this.m_objViewer.dw_1.SetRedrawOff();
                 this.m_objViewer.dw_1.SetFilter("REGISTERID_CHR in (" + m_strRegList + ")");
                 this.m_objViewer.dw_1.Filter();
@@ -512,6 +535,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else
             {
+                m_strBedFilter = "";
                 this.m_objViewer.dw_1.SetRedrawOff();
                 // Cancel clears any earlier patient filter, because "1=1" matches every row.
                 this.m_objViewer.dw_1.SetFilter("1=1");
