@@ -71,7 +71,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     ((clsCtl_PrintBills)objController).m_intData1();
                     break;
                 case 3:
-                    ((clsCtl_PrintBills)objController).m_intData();
+                    ((clsCtl_PrintBills)objController).m_intData3();
                     break;
                 case 4:
                     ((clsCtl_PrintBills)objController).m_intData();
