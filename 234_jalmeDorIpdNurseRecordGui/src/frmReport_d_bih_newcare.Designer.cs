@@ -44,7 +44,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         {
             string[] strTmp = p_str.Split(new char[] { ';' });
             m_strORDERID_VCHR = strTmp[0];
-            if (p_str == "0")//新开的医嘱
+            if (strTmp[0] == "0")//新开的医嘱
             {
                 this.Text = "新开饮食护理单";
                 this.dw_1.DataWindowObject = "d_bih_neweatcare";
