@@ -29,6 +29,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
         private DataView m_dvFilter;
         private int m_intSerchType;
         private String m_strTitle = "材料发放单";
+        private String m_strBedFilter = "";
 
         public clsCtlReportMaterial()
         {
@@ -293,9 +294,19 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
                     m_objViewer.dw_1.PrintProperties.PrinterName = objPrint.PrinterSettings.PrinterName;
                     m_objViewer.dw_1.Print(false, false);
                     // Print dates are recorded only after the dialog is confirmed and Print
-                    // returns. They use m_dvFilter, so rows hidden by the BedList filter on dw_1
-                    // are included.
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                    // returns. They use m_dvFilter narrowed to the patients chosen in BedList.
+                    DataView l_dvPrint = m_dvFilter;
+                    if (m_strBedFilter != "")
+                    {
+                        string l_strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
+                        if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
+                        {
+                            l_strFilter = "(" + m_dvFilter.RowFilter + ") and " + l_strFilter;
+                        }
+                        l_dvPrint = new DataView(m_dtRecord);
+                        l_dvPrint.RowFilter = l_strFilter;
+                    }
+                    m_objManage.UpdateBihOrderExecPrintDate(l_dvPrint);
                 }
             }
             catch (Exception objE)
@@ -402,6 +413,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
                 {
                     return;
                 }
+                m_strBedFilter = m_strTemp;
                 m_objViewer.dw_1.SetRedrawOff();
                 m_objViewer.dw_1.SetFilter("t_opr_bih_order_registerid_chr in (" + m_strTemp + ")");
                 //解决不进行过滤不会重新设置表达式
@@ -413,6 +425,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             else
             {
+                m_strBedFilter = "";
                 m_objViewer.dw_1.SetRedrawOff();
                 m_objViewer.dw_1.SetFilter("1=1");
                 //解决不进行过滤不会重新设置表达式
