@@ -298,6 +298,11 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
                     }
                 }
                 
+                if (l_dgvView == null)
+                {
+                    MessageBox.Show("请选择借床信息!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 clsDcl_ReportZY m_objReport = new clsDcl_ReportZY();
                 long l_lngRes = m_objReport.m_lngdeleteLendBedInfo(l_objDelInfo);
                 if (l_lngRes > 0)
