@@ -129,6 +129,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             catch (Exception exc)
             {
+                lngRes = -1;
                 clsLogText LogMsg = new clsLogText();
                 LogMsg.LogError("连接中间件iCare.Ipd.Nurse.Rpt.Svc.clsHISDoctorAdviceNoTransation_Svc)操作异常，" + exc.Message);
             }
@@ -149,6 +150,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             catch (Exception exc)
             {
+                lngRes = -1;
                 clsLogText LogMsg = new clsLogText();
                 LogMsg.LogError("连接中间件iCare.Ipd.Nurse.Rpt.Svc.clsHISDoctorAdviceNoTransation_Svc)操作异常，" + exc.Message);
             }
@@ -206,7 +208,14 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             objVO.m_strNurseName = m_objViewer.txtName.Text.Trim();
             objVO.m_strNurseUnit = m_objViewer.txtUnit.Text.Trim();
             objVO.m_strOrderdic = m_objViewer.txtOrderDic.Tag.ToString();
-            objVO.m_intDisporder = int.Parse(m_objViewer.txtDisporder.Text.Trim());
+            int intDisporder;
+            if (!int.TryParse(m_objViewer.txtDisporder.Text.Trim(), out intDisporder))
+            {
+                MessageBox.Show("请正确输入排序号。", "提示框！", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                m_objViewer.txtDisporder.Focus();
+                return;
+            }
+            objVO.m_intDisporder = intDisporder;
             try
             {
                 // Rounded to one decimal with Math.Round's default banker's rounding, so 2.35
@@ -303,6 +312,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             catch (Exception exc)
             {
+                lngRes = -1;
                 clsLogText LogMsg = new clsLogText();
                 LogMsg.LogError("连接中间件iCare.Ipd.Nurse.Rpt.Svc.clsHISDoctorAdviceNoTransation_Svc)操作异常，" + exc.Message);
             }
