@@ -144,6 +144,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             catch (Exception objEx)
             {
+                l_lngRes = -1;
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
                 objLogger.LogError("连接中间件iCare.Ipd.Nurse.Rpt.Svc.clsHISDoctorAdviceNoTransation_Svc)操作异常，" + objEx.Message);
             }
@@ -173,6 +174,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             catch (Exception objEx)
             {
+                l_lngRes = -1;
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
                 objLogger.LogError("连接中间件iCare.Ipd.Nurse.Rpt.Svc.clsHISDoctorAdviceNoTransation_Svc)操作异常，" + objEx.Message);
             }
@@ -246,7 +248,14 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             objVO.m_strNurseName = m_objViewer.txtName.Text.Trim();//字段名称
             objVO.m_strNurseUnit = m_objViewer.txtUnit.Text.Trim();
             objVO.m_strOrderdic = m_objViewer.txtOrderDic.Tag.ToString();
-            objVO.m_intDisporder = int.Parse(m_objViewer.txtDisporder.Text.Trim());
+            int intDisporder;
+            if (!int.TryParse(m_objViewer.txtDisporder.Text.Trim(), out intDisporder))
+            {
+                MessageBox.Show(m_objViewer, "请输入排序号。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                m_objViewer.txtDisporder.Focus();
+                return;
+            }
+            objVO.m_intDisporder = intDisporder;
             // The combo index is stored as the value, and the grid shows 1 as 是. So index 1 of
             // cboHaocai must be the "yes" item, and m_mthFillData relies on the same
             // index-equals-value mapping to restore it.
@@ -378,6 +387,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             }
             catch (Exception objEx)
             {
+                l_lngRes = -1;
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
                 objLogger.LogError("连接中间件iCare.Ipd.Nurse.Rpt.Svc.clsHISDoctorAdviceNoTransation_Svc)操作异常，" + objEx.Message);
             }
