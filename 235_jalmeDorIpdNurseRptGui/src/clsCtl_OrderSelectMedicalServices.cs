@@ -37,7 +37,7 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
             string end = m_objViewer.m_dtpEnd.Value.ToString("yyyy-MM-dd") + " 23:59:59";
             DataTable dt = new DataTable();
             long lngRes = m_objDcl.m_lngOrderSelectPatientWithCreatDate(start, end, m_objViewer.m_cboOrder.Text, out dt);
-            if (lngRes > 0 && dt.Rows.Count > 0)
+            if (lngRes > 0 && dt != null)
             {
                 m_objViewer.m_dgvResult.DataSource = dt;
             }
