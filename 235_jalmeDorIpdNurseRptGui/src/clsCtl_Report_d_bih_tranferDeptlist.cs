@@ -189,10 +189,10 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
 				return;
 			}
 
-			// The ward id sent to the query is the Text of the item held in the Tag.
+			// The ward id sent to the query is the string held in the Tag, or the Text of an item held there.
 			ListViewItem lviItem = m_objViewer.m_txtArea.Tag as ListViewItem;
 
-			string strDoctorGroupID = lviItem.Text;
+			string strDoctorGroupID = lviItem != null ? lviItem.Text : m_objViewer.m_txtArea.Tag as string;
 			clsTransferRecord_VO objTransferRecord; // 转科人次记录
 			clsBeInhjalriria_VO[] objBeInhjalririaArr; // 昨日入院人数记录
 			clsTransfer_VO[] objTransferInArr; // 转入人数记录
