@@ -54,9 +54,9 @@ namespace jalmeDor.Ipd.Nurse.Rpt.Gui
 				this.m_objViewer.m_dtpBeginDat.Focus();
 				return;
 			}
-			// The query stops only when the group tag and the group text are both empty; a tag
-			// alone or text alone lets it go on.
-			if ( ( m_objViewer.m_txtChoicegroup.Tag == null )&&( m_objViewer.m_txtChoicegroup.Text.Trim().Equals("")))
+			// The query stops when the group tag or the group text is empty; both are needed for
+			// it to go on.
+			if ( ( m_objViewer.m_txtChoicegroup.Tag == null )||( m_objViewer.m_txtChoicegroup.Text.Trim().Equals("")))
 			{
 				MessageBox.Show("请选择专业组!","提示框！",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.m_objViewer.m_txtChoicegroup.Focus();
