@@ -132,7 +132,7 @@ namespace jalmeDor.Ipd.Patient.Gui
 
             #endregion
 
-            int iRowCount = _dtbResult.Rows.Count;
+            int iRowCount = _dtbResult != null ? _dtbResult.Rows.Count : 0;
             // The lookup, indays, age and charge columns are built only when the query succeeded
             // with rows. Otherwise the table is bound as returned and the count label stays empty.
             if (_lngRes > 0 && iRowCount > 0)
@@ -366,7 +366,7 @@ namespace jalmeDor.Ipd.Patient.Gui
 				objCondition.InhjalririaNo = m_objViewer.m_txtInhjalririaNo.Text.ToString().Trim();
 			}
 			//主治医
-			if (m_objViewer.m_txtDoctor.SelectedText != null || m_objViewer.m_txtDoctor.SelectedValue.Trim() != "")
+			if (m_objViewer.m_txtDoctor.SelectedValue != null && m_objViewer.m_txtDoctor.SelectedValue.Trim() != "")
 			{
 				objCondition.MainDoctor = m_objViewer.m_txtDoctor.SelectedValue;
 			}
@@ -632,7 +632,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                             _dr = dt.Rows[i];
                             decimal dec2;
                             dec2 = new decimal();
-                            dec2 = clsCommon.ConvertObjToDecimal(_dtbResult.Compute("Sum(totalmoney)", "invcateid_chr = " + _dr["invcateid_chr"].ToString()));
+                            dec2 = clsCommon.ConvertObjToDecimal(_dtbResult.Compute("Sum(totalmoney)", "invcateid_chr = '" + _dr["invcateid_chr"].ToString().Replace("'", "''") + "'"));
                             dwcHead.SetItemString(_intChildRowCount, "typename", _dr["typename_vchr"].ToString());
                             dwcHead.SetItemDecimal(_intChildRowCount, "invoicemny", dec2);
 
