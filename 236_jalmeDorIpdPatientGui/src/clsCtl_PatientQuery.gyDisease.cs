@@ -69,7 +69,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             long lngRes = objLoad_PatientInfo.GetPatientInfoByCondition_gy(type, objCondition, out dtbResult);
 
 
-            int intRowCnt = dtbResult.Rows.Count;
+            int intRowCnt = dtbResult != null ? dtbResult.Rows.Count : 0;
 
             // When the query fails or returns no rows, none of the lookup, age or charge columns
             // are added. The empty table is still bound below, which clears the previous list.
@@ -296,7 +296,7 @@ namespace jalmeDor.Ipd.Patient.Gui
             {
                 objCondition.InhjalririaNo = m_objViewer.m_txtInhjalririaNo.Text.ToString().Trim();
             }
-            if (m_objViewer.m_txtDoctor.SelectedText != null || m_objViewer.m_txtDoctor.SelectedValue.Trim() != "")
+            if (m_objViewer.m_txtDoctor.SelectedValue != null && m_objViewer.m_txtDoctor.SelectedValue.Trim() != "")
             {
                 objCondition.MainDoctor = m_objViewer.m_txtDoctor.SelectedValue;
             }
@@ -555,7 +555,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                             decMoney = default(decimal);
                             // Each header row shows the sum of totalmoney over all rows in that
                             // invoice category.
-                            decMoney = clsCommon.ConvertObjToDecimal(dtSource.Compute("Sum(totalmoney)", "invcateid_chr = " + odrTemp["invcateid_chr"].ToString()));
+                            decMoney = clsCommon.ConvertObjToDecimal(dtSource.Compute("Sum(totalmoney)", "invcateid_chr = '" + odrTemp["invcateid_chr"].ToString().Replace("'", "''") + "'"));
                             dwChild_t.SetItemString(intRow, "typename", odrTemp["typename_vchr"].ToString());
                             dwChild_t.SetItemDecimal(intRow, "invoicemny", decMoney);
                         }
