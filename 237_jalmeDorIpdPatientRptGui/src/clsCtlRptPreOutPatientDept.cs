@@ -84,7 +84,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                     {
                         strArrDeptId += "'" + depts[i].m_strDEPTID_CHR + "',";
                     }
-                    strArrDeptId = strArrDeptId.TrimEnd(",".ToCharArray());
+                    strArrDeptId = (strArrDeptId ?? "''").TrimEnd(",".ToCharArray());
                 }
                 else
                 {
