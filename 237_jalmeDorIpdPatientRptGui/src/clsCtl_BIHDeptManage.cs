@@ -380,8 +380,8 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
             try
             {
                 // m_strReadXML reads from whatever file XMLFile names, so XMLFile is pointed at
-                // HISBA.xml next to the executable before any setting is read. The new value is
-                // still in place after the method returns.
+                // HISBA.xml next to the executable before any setting is read. The original value
+                // is put back when the method returns.
                 clsBIHPublic.XMLFile = Application.StartupPath + "\\HISBA.xml";
                 //HIS
                 string strHISConn = "server=" + clsBIHPublic.m_strReadXML("GUANGZHOU.GY3",
@@ -415,8 +415,8 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                     objSqlParam[0].Value = p_dtmDate.ToShortDateString();
                     //科室代码
                     objSqlParam[1] = new SqlParameter("@FTykh", SqlDbType.VarChar);
-                    // FTykh is filled from m_strDeptSeq, not from m_strBADeptSeq.
-                    objSqlParam[1].Value = p_objPatientTranArr[i].m_strDeptSeq;
+                    // FTykh is filled from m_strBADeptSeq, the mapped record-database code.
+                    objSqlParam[1].Value = p_objPatientTranArr[i].m_strBADeptSeq;
                     //科室名称
                     objSqlParam[2] = new SqlParameter("@FKsName", SqlDbType.VarChar);
                     objSqlParam[2].Value = p_objPatientTranArr[i].m_strDeptName.Trim();
@@ -474,12 +474,26 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 // Any failure, whether reading settings, opening the connection, inserting or
                 // committing, ends with a result of 0 and an error box.
                 lngRes = 0;
+                if (objHISConn != null)
+                {
+                    try
+                    {
+                        objHISConn.objTrans.Rollback();
+                    }
+                    catch { }
+                    try
+                    {
+                        objHISConn.Close();
+                    }
+                    catch { }
+                }
                 MessageBox.Show(ex.Message, "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
                 //关闭临时连接
                 objHISConn = null;
+                clsBIHPublic.XMLFile = FilePath;
             }
             return lngRes;
         }
@@ -527,12 +541,26 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
             catch (Exception ex)
             {
                 lngRes = 0;
+                if (objHISConn != null)
+                {
+                    try
+                    {
+                        objHISConn.objTrans.Rollback();
+                    }
+                    catch { }
+                    try
+                    {
+                        objHISConn.Close();
+                    }
+                    catch { }
+                }
                 MessageBox.Show(ex.Message, "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
                 //关闭临时连接
                 objHISConn = null;
+                clsBIHPublic.XMLFile = FilePath;
             }
             return lngRes;
         }
