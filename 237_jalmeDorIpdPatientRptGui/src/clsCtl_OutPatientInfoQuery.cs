@@ -233,7 +233,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 m_objViewer.m_dsResult.Modify("t_Date.text='" + m_objViewer.m_dtpStarDate.Value.ToString("yyyy-MM-dd") + " 00:00:00  至 " + m_objViewer.m_dtpEndDate.Value.ToString("yyyy-MM-dd") + " 23:59:59'");
                 frmPrintDialog objPrint = new frmPrintDialog(m_objViewer.m_dsResult);
                 objPrint.ShowDialog();
-                m_objViewer.m_dsResult.Dispose();
+                m_objViewer.m_dsResult.Reset();
             }
             catch (Exception ex)
             {
@@ -311,14 +311,14 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 sdlg.Title = "导出";
                 sdlg.ShowDialog();
                 // A cancelled dialog leaves FileName empty, so nothing is saved. The store is
-                // still disposed below.
+                // still cleared below.
                 if (sdlg.FileName.Trim() != "")
                 {
                     // Saves as Excel3 with column headings and ANSI encoding, matching the .xls
                     // filter.
                     m_objViewer.m_dsResult.SaveAs(sdlg.FileName.Trim(), Sybase.DataWindow.FileSaveAsType.Excel3, true, Sybase.DataWindow.FileSaveAsEncoding.Ansi);
                 }
-                m_objViewer.m_dsResult.Dispose();
+                m_objViewer.m_dsResult.Reset();
             }
             catch (Exception out_data_ex)
             {
