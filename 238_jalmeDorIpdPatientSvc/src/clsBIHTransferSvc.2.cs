@@ -93,8 +93,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 objParams[6].Value = p_objRecord.m_strNATIONALITY_VCHR;
                 objParams[7].Value = p_objRecord.m_strFIRSTNAME_VCHR;
                 // Convert.ToDateTime turns a null string into DateTime.MinValue. An empty or
-                // malformed string throws, which skips the update and leaves lngRES at the
-                // privilege-check result.
+                // malformed string throws, which skips the update and returns -1.
                 objParams[8].Value = Convert.ToDateTime(p_objRecord.m_strBIRTH_DAT);
                 objParams[9].Value = p_objRecord.m_strRACE_VCHR;
                 objParams[10].Value = p_objRecord.m_strNATIVEPLACE_VCHR;
@@ -149,6 +148,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string strErrMsg = objE.Message;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(objE);
+                lngRES = -1;
             }
 
             return lngRES;
@@ -230,8 +230,7 @@ values
    ?, ?, ?, ?, ?,
    ?, ?, ?,?)";
 
-            // If anything in this block throws, it is only logged. The method then returns the
-            // lngRES left by the ID allocation, not an error code.
+            // If anything in this block throws, it is logged and the method then returns -1.
             try
             {
                 IDataParameter[] objParams = null;
@@ -292,6 +291,7 @@ values
             {
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogDetailError(objE, true);
+                lngRES = -1;
             }
 
             return lngRES;
@@ -451,15 +451,16 @@ values
                     objParams[35].Value = p_objRecord.m_strYiBaoICD10;
                     objParams[36].Value = p_objRecord.m_strYiBaoICD10Name;
                     objParams[37].Value = p_strHjalririaID; 
-                    // lngRES is passed as the rows-affected argument. On this path the return
-                    // value is whatever that call writes there, not a separate result code.
-                    objHRPServ1.lngExecuteParameterSQL(strSql, ref lngRES, objParams);
+                    // On this path the return value is the result code of the insert.
+                    long lngRowAffected = 0;
+                    lngRES = objHRPServ1.lngExecuteParameterSQL(strSql, ref lngRowAffected, objParams);
                     objHRPServ1.Dispose();
                 }
                 catch (Exception e)
                 {
                     jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                     objLogText.LogError(e);
+                    lngRES = -1;
                 }
             }
             return lngRES;
@@ -628,6 +629,7 @@ values
                 string strErrMsg = objE.Message;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(objE);
+                lngRES = -1;
             }
 
             return lngRES;
@@ -689,6 +691,7 @@ values
                 string strErrMsg = e.Message;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(e);
+                lngRES = -1;
             }
 
             return lngRES;
