@@ -148,8 +148,8 @@ values
                 DataTable m_dtbGroup;
                 // The group ID stays empty when the doctor has no group row. The inpatienttransfer
                 // insert still runs with an empty group.
-                lngRes = objHis.m_lngGetGroupbyEmpID(p_objPrincipal, p_objRecord.m_strDoctorID, out m_dtbGroup, p_strHjalririaID);
-                if (lngRes > 0 && m_dtbGroup.Rows.Count > 0)
+                long lngGroupRes = objHis.m_lngGetGroupbyEmpID(p_objPrincipal, p_objRecord.m_strDoctorID, out m_dtbGroup, p_strHjalririaID);
+                if (lngGroupRes > 0 && m_dtbGroup.Rows.Count > 0)
                 {
                     strGroupID = m_dtbGroup.Rows[0]["GROUPID_CHR"].ToString();
                 }
@@ -196,6 +196,8 @@ values
             {
                 clsLogText objlogText = new clsLogText();
                 objlogText.LogDetailError(ex, true);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -203,8 +205,7 @@ values
                 objHis = null;
             }
             // The returned code comes from the last step that ran. When NewFlag is false, that
-            // step is the group lookup, not the transfer insert. After an exception it is whatever
-            // value lngRes held when the exception was thrown.
+            // step is the transfer insert, not the group lookup. After an exception it is -1.
             return lngRes;
         }
         #endregion
@@ -374,8 +375,7 @@ values
             try
             {
                 lngRowsAffected = 0;
-                // If this throws, m_lngRes still holds the privilege-check result and that value
-                // is returned.
+                // If this throws, -1 is returned.
                 m_lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, ref lngRowsAffected, objParams);
                 objHRPSvc.Dispose(); objHRPSvc = null;
             }
@@ -384,6 +384,7 @@ values
                 string strMsg = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                m_lngRes = -1;
             }
             #endregion
             return m_lngRes;
@@ -433,9 +434,9 @@ values
                 string strMsg = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                m_lngRes = -1;
             }
-            // This returns the execute result. After an exception it returns the privilege-check
-            // result instead.
+            // This returns the execute result. After an exception it returns -1 instead.
             return m_lngRes;
         }
 
@@ -489,6 +490,8 @@ values
                 string strMsg = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                ContextUtil.SetAbort();
+                lngRes = -1;
 
             }
             return lngRes;
@@ -622,7 +625,7 @@ values
             m_mthCreatTransferVO(objBIHVO, out objTransferVO, p_strHjalririaID);
             // This is a direct call on the same object, so it runs in the current transaction
             // context and its SetAbort affects this registration. With NewFlag false its result is
-            // the doctor-group lookup's result.
+            // the transfer insert's result.
             lngRes = m_lngAddTransFast(p_objPrincipal, objTransferVO, false, p_strHjalririaID);
             if (lngRes < 1)
             {
