@@ -248,9 +248,8 @@ namespace jalmeDor.Ipd.Patient.Svc
                             }
                         }
                     }
-                    // Each explicit throw in this method happens while lngRes is below 1, so the
-                    // caller gets a value below 1 whenever the cancel stops early. The exception
-                    // itself is only logged by the catch below.
+                    // The caller gets -1 whenever the cancel stops early: the catch below logs the
+                    // exception, sets -1 and aborts the transaction.
                     if (lngRes < 1)
                     {
                         throw new Exception("处理住院号信息失败！");
@@ -263,6 +262,8 @@ namespace jalmeDor.Ipd.Patient.Svc
                 {
                     clsLogText objLogger = new clsLogText();
                     objLogger.LogDetailError(objEx, true);
+                    lngRes = -1;
+                    System.EnterpriseServices.ContextUtil.SetAbort();
                 }
 
             return lngRes;
@@ -284,7 +285,8 @@ namespace jalmeDor.Ipd.Patient.Svc
             // Patient data, the patient index and the registration detail are updated before the
             // registration row itself. Failures in those three throw outside the try, so the
             // exception leaves the method and, under AutoComplete, the COM+ transaction is
-            // aborted. Failures inside the try are logged and their value returned instead.
+            // aborted. Failures inside the try are logged, the transaction is aborted and -1 is
+            // returned instead.
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Patient.Svc.clsBIHTransferSvc", "m_lngEditRegister");
             if (lngRes < 0) { return -1; }
@@ -512,6 +514,8 @@ namespace jalmeDor.Ipd.Patient.Svc
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogDetailError(objEx, true);
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
             }
             finally
             {
