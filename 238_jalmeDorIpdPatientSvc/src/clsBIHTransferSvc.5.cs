@@ -98,6 +98,7 @@ namespace jalmeDor.Ipd.Patient.Svc
             }
             catch (Exception e)
             {
+                lngRes = -1;
                 string str = e.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
@@ -156,6 +157,7 @@ namespace jalmeDor.Ipd.Patient.Svc
             }
             catch (Exception e)
             {
+                lngRes = -1;
                 string str = e.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
@@ -397,12 +399,12 @@ namespace jalmeDor.Ipd.Patient.Svc
             }
             catch (Exception e)
             {
-                // The error is logged and not rethrown. The method returns lngRes as it stood when
-                // the step failed.
+                // The error is logged, the transaction is aborted and -1 is returned.
                 string str = e.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
-
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
@@ -677,12 +679,12 @@ values
             }
             catch (Exception e)
             {
-                // The error is logged and not rethrown. The method returns lngRes as it stood when
-                // the step failed.
+                // The error is logged, the transaction is aborted and -1 is returned.
                 string str = e.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
-
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             // On success this is the result of the last step that ran. That is the diet step, the
             // nursing step, the state step or the charge update, depending on which were needed.
