@@ -134,10 +134,12 @@ namespace jalmeDor.Ipd.Patient.Svc
 
 					clsLogText objLogText = new clsLogText();
 					objLogText.LogError(objEx);
+					lngRes = -1;
+					ContextUtil.SetAbort();
 				}
 			}
 			// A privilege failure returns -1. Otherwise the value is whatever the last executed
-			// step left in lngRes, including after a logged exception.
+			// step left in lngRes, or -1 after a logged exception.
 			return lngRes;
 		}
 		#endregion
@@ -255,6 +257,8 @@ namespace jalmeDor.Ipd.Patient.Svc
 
 					clsLogText objLogText = new clsLogText();
 					objLogText.LogError(objEx);
+					lngRes = -1;
+					ContextUtil.SetAbort();
 				}
 			}
 			return lngRes;
@@ -403,6 +407,8 @@ namespace jalmeDor.Ipd.Patient.Svc
 
 					clsLogText objLogText = new clsLogText();
 					objLogText.LogError(objEx);
+					lngRes = -1;
+					ContextUtil.SetAbort();
 				}
 			}
 			return lngRes;
@@ -489,7 +495,7 @@ namespace jalmeDor.Ipd.Patient.Svc
 
 					clsBIHCommonInfo_Svc clsBIHCommSvc = new clsBIHCommonInfo_Svc();
 
-					lngRes = clsBIHCommSvc.m_lngSaveTransferDetail(null, p_objRecord.m_strREGISTERID_CHR, 3, p_objRecord.m_strOPERATORID_CHR, p_objRecord.m_strSOURCEDEPTID_CHR, p_objRecord.m_strSOURCEAREAID_CHR, p_objRecord.m_strTARGETBEDID_CHR, p_objRecord.m_strTARGETDEPTID_CHR, p_objRecord.m_strTARGETAREAID_CHR, p_objRecord.m_strTARGETBEDID_CHR, System.DateTime.MinValue, p_objRecord.m_strDES_VCHR, p_strHjalririaID);
+					lngRes = clsBIHCommSvc.m_lngSaveTransferDetail(null, p_objRecord.m_strREGISTERID_CHR, 3, p_objRecord.m_strOPERATORID_CHR, p_objRecord.m_strSOURCEDEPTID_CHR, p_objRecord.m_strSOURCEAREAID_CHR, p_objRecord.m_strSOURCEBEDID_CHR, p_objRecord.m_strTARGETDEPTID_CHR, p_objRecord.m_strTARGETAREAID_CHR, p_objRecord.m_strTARGETBEDID_CHR, System.DateTime.MinValue, p_objRecord.m_strDES_VCHR, p_strHjalririaID);
 					clsBIHCommSvc.Dispose();
 					clsBIHCommSvc = null;
 
@@ -532,6 +538,8 @@ namespace jalmeDor.Ipd.Patient.Svc
 
 					clsLogText objLogText = new clsLogText();
 					objLogText.LogError(objEx);
+					lngRes = -1;
+					ContextUtil.SetAbort();
 				}
 			}
 			return lngRes;
