@@ -72,7 +72,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                            and bedid_chr = ? and hjalririaid_chr=? 
                         ";
 
-                objService.CreateDatabaseParameter(4, out objParam);
+                objService.CreateDatabaseParameter(3, out objParam);
                 objParam[0].Value = p_objRecord.m_strREGISTERID_CHR;
                 objParam[1].Value = p_objRecord.m_strBedID;
                 objParam[2].Value = p_strHjalririaID;
@@ -105,6 +105,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string strErrInfo = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -304,8 +305,9 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string strErrInfo = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                lngRes = -1;
             }
-            // The value returned is the result of the final delete.
+            // On success the value returned is the result of the final delete.
             return lngRes;
         }
         #endregion
@@ -400,6 +402,7 @@ namespace jalmeDor.Ipd.Patient.Svc
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(ex, true);
+                lngRes = -1;
             }
             finally
             {
@@ -446,6 +449,7 @@ namespace jalmeDor.Ipd.Patient.Svc
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(err, true);
+                lngRes = -1;
             }
             finally
             {
@@ -507,6 +511,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string strErrInfo = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -599,6 +604,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string strErrInfo = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -823,6 +829,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string strErrInfo = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                return -1;
             }
             blnResult = true;
             return lngRes;
