@@ -105,6 +105,7 @@ namespace jalmeDor.Ipd.Patient.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(exp);
+                lngRes = -1;
             }
             return lngRes;
         }
