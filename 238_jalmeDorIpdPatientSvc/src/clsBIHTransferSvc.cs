@@ -292,6 +292,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string str=objEx.Message;
                 jalmeDor.Pub.Utility.clsLogText LogMsg = new jalmeDor.Pub.Utility.clsLogText();
                 LogMsg.LogError(objEx);
+                lngRes = -1;
             }
             if (lngRes < 0)
             {
@@ -352,6 +353,10 @@ namespace jalmeDor.Ipd.Patient.Svc
             {
                 string l_strPatientCark = "";
                 lngRes = m_lngPatientBaseInfoRegist(p_objPrincipal, objPatientVO, true, out strBigIDNor, ref l_strPatientCark, p_strHjalririaID);
+                if (lngRes < 1)
+                {
+                    throw new Exception("保存病人基本资料失败！");
+                }
                 objBIHVO.m_strPATIENTID_CHR = strBigIDNor;
             }
             else
@@ -866,6 +871,7 @@ namespace jalmeDor.Ipd.Patient.Svc
             {
                 jalmeDor.Pub.Utility.clsLogText l_logErr = new jalmeDor.Pub.Utility.clsLogText();
                 l_logErr.LogDetailError(l_expErr, true);
+                lngRes = -1;
             }
             finally
             {
