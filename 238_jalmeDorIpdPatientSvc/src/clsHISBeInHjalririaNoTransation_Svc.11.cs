@@ -644,7 +644,7 @@ from t_aid_yb_aloneentityration a
             p_dtResult = null;
             longRtn = this.m_lngCheckCallPrivilege(p_objPrincipal,
                 "jalmeDor.Ipd.Patient.Svc.clsHISBeInHjalririaNoTransation_Svc",
-                "m_lngGetDisesase");
+                "m_lngGetReplyyb_gy");
             if (longRtn < 0)
             {
                 return -1;
