@@ -810,6 +810,7 @@ and t1.outhjalriria_dat between ? and ?
                 strSql = @"select aa.registerid_chr,sum(aa.totalsum_mny) as totalmny, sum(aa.acctsum_mny) as acctmny
                                   from t_opr_bih_charge aa
                                  inner join t_opr_bih_register a on a.registerid_chr = aa.registerid_chr
+                                 inner join t_opr_bih_registerdetail b on a.registerid_chr = b.registerid_chr
                                   left outer join t_opr_bih_leave c on c.status_int = 1
                                                                    and a.registerid_chr = c.registerid_chr
                                  inner join t_bse_patientcard l on a.patientid_chr = l.patientid_chr
