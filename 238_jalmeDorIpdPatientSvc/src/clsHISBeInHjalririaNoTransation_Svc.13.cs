@@ -921,7 +921,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 // range in every statement.
                 if (p_strDeptId.Trim() != "" && p_strDeptId.Trim() != "%")
                 {
-                    strSql = strSql.Replace("[DepatementSQL]", "and c.outdeptid_chr=?");
+                    strSql = strSql.Replace("[DepatementSQL]", p_intType == 1 ? "and a.deptid_chr=?" : "and c.outdeptid_chr=?");
                     lstParamValues.Add(p_strDeptId);
                 }
                 else
