@@ -468,6 +468,10 @@ namespace jalmeDor.Ipd.Patient.Svc
                 objHRPSvc.CreateDatabaseParameter(1, out objKnowledgeParameter);
                 objKnowledgeParameter[0].Value = register_str;
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out dtbData, objKnowledgeParameter);
+                if (dtbData != null && dtbData.Rows.Count > 0)
+                {
+                    p_Result = dtbData.Rows[0]["inpatientid_chr"].ToString().Trim();
+                }
                 objHRPSvc.Dispose();
                 objHRPSvc = null;
 
