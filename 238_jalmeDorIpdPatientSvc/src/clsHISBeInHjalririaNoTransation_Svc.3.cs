@@ -379,13 +379,16 @@ namespace jalmeDor.Ipd.Patient.Svc
             string strSql = @"select   paytypeid_chr, paytypename_vchr, payflag_dec, bihlimitrate_dec,
                                          internalflag_int
                                     from t_bse_patientpaytype
-                                   where payflag_dec != 2 and isusing_num != 0
+                                   where payflag_dec != 2 and isusing_num != 0 and hjalririaid_chr = ?
                                 order by paytypeid_chr";
             try
             {
                 DataTable dtbResult = new DataTable();
+                IDataParameter[] objParams = null;
                 clsHRPTableService objHRPSvc = new clsHRPTableService();
-                lngRes = objHRPSvc.lngGetDataTableWithoutParameters(strSql, ref dtbResult);
+                objHRPSvc.CreateDatabaseParameter(1, ref objParams);
+                objParams[0].Value = p_strHjalririaID;
+                lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtbResult, objParams);
                 objHRPSvc.Dispose();
 
                 if (lngRes > 0 && dtbResult.Rows.Count > 0)
