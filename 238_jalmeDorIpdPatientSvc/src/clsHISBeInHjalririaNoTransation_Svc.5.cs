@@ -281,12 +281,17 @@ namespace jalmeDor.Ipd.Patient.Svc
                 lngRes = objSvc.m_lngQueryPatientByCondition(p_objPrincipal, p_strInPatientID, p_strName, p_strSex, p_strIDCard, out dtResult, p_strHjalririaID);
                 if (lngRes > 0 && dtResult != null)
                 {
+                    if (p_dtResult == null)
+                    {
+                        p_dtResult = dtResult.Clone();
+                    }
                     DataRow dr = null;
                     DataRow row = null;
                     for (int i = 0; i < dtResult.Rows.Count; i++)
                     {
                         // Rows from the other source are copied field by field into the schema of
-                        // the first result. That source must return every column named here, or
+                        // the first result, or of the other source when the first gave no table.
+                        // That source must return every column named here, or
                         // the indexer throws.
                         row = p_dtResult.NewRow();
                         dr = dtResult.Rows[i];
