@@ -312,7 +312,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 {
                     p_BIHPatientBaseInfoVOArr[i] = new clsBIHPatientBaseInfoVO();
                     p_BIHPatientBaseInfoVOArr[i].m_strRegisterId_chr = dr[i]["registerid_chr"].ToString().Trim();
-                    // Convert.ToDateTime throws on DBNull. A row with no admission or birth date
+                    // Convert.ToDateTime throws on DBNull. A row with no admission date
                     // stops the loop, and the catch leaves that entry partly filled and the later
                     // entries null.
                     p_BIHPatientBaseInfoVOArr[i].m_strInpatient_dat = Convert.ToDateTime(dr[i]["inpatient_dat"]).ToString("yyyy-MM-dd HH:mm");
@@ -323,7 +323,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                     p_BIHPatientBaseInfoVOArr[i].m_strName_vchr = dr[i]["name_vchr"].ToString().Trim();
                     // The birth date is cut to minutes here, while both turn-out lists keep
                     // seconds.
-                    p_BIHPatientBaseInfoVOArr[i].m_strBirth_dat = Convert.ToDateTime(dr[i]["birth_dat"]).ToString("yyyy-MM-dd HH:mm");
+                    p_BIHPatientBaseInfoVOArr[i].m_strBirth_dat = dr[i]["birth_dat"] == DBNull.Value ? "" : Convert.ToDateTime(dr[i]["birth_dat"]).ToString("yyyy-MM-dd HH:mm");
                     p_BIHPatientBaseInfoVOArr[i].m_strSex_chr = dr[i]["sex_chr"].ToString().Trim();
                     // The transfer's target department is reported as the patient's current
                     // department.
@@ -459,7 +459,7 @@ namespace jalmeDor.Ipd.Patient.Svc
    and a.status_int = 1
    and a.registerid_chr = b.registerid_chr
    and a.registerid_chr = d.registerid_chr
-   and a.status_int = c.flg_int
+   and a.state_int = c.flg_int
    and b.type_int = 3
    and b.targetbedid_chr is null
    and b.sourcedeptid_chr = g.deptid_chr(+)
@@ -501,7 +501,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                             p_objResultArr[i].m_strNAME_VCHR = dr[i]["name_vchr"].ToString().Trim();
                             // Birth dates here keep seconds, while admission dates are cut to
                             // minutes.
-                            p_objResultArr[i].m_strBIRTH_DAT = Convert.ToDateTime(dr[i]["birth_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
+                            p_objResultArr[i].m_strBIRTH_DAT = dr[i]["birth_dat"] == DBNull.Value ? "" : Convert.ToDateTime(dr[i]["birth_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
                             p_objResultArr[i].m_strSEX_CHR = dr[i]["sex_chr"].ToString().Trim();
                             p_objResultArr[i].m_strAREANAME = dr[i]["sourcenurseunitname"].ToString().Trim();
                             p_objResultArr[i].m_strTargetDeptName = dr[i]["targetdeptname"].ToString().Trim();
@@ -564,7 +564,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                                where a.registerid_chr = b.registerid_chr
                                  and a.registerid_chr = d.registerid_chr
                                  and a.status_int = 1
-                                 and a.status_int = c.flg_int
+                                 and a.state_int = c.flg_int
                                  and a.pstatus_int = 1
                                  and b.targetbedid_chr is not null
                                  and b.type_int = 3
@@ -607,10 +607,10 @@ namespace jalmeDor.Ipd.Patient.Svc
                             p_objResultArr[i].m_strINPATIENTID_CHR = dr[i]["inpatientid_chr"].ToString().Trim();
                             p_objResultArr[i].m_strNAME_VCHR = dr[i]["name_vchr"].ToString().Trim();
                             p_objResultArr[i].m_strSEX_CHR = dr[i]["sex_chr"].ToString().Trim();
-                            p_objResultArr[i].m_strBIRTH_DAT = Convert.ToDateTime(dr[i]["birth_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
+                            p_objResultArr[i].m_strBIRTH_DAT = dr[i]["birth_dat"] == DBNull.Value ? "" : Convert.ToDateTime(dr[i]["birth_dat"]).ToString("yyyy-MM-dd HH:mm:ss");
                             p_objResultArr[i].m_strSTATUS = dr[i]["status"].ToString().Trim();
                             p_objResultArr[i].m_strICD10DIAGTEXT_VCHR = dr[i]["icd10diagtext_vchr"].ToString().Trim();
-                            // A null admission or birth date throws here. Through the catch, this
+                            // A null admission date throws here. Through the catch, this
                             // ends the list early, with the remaining entries null.
                             p_objResultArr[i].m_strINPATIENT_DAT = Convert.ToDateTime(dr[i]["inpatient_dat"]).ToString("yyyy-MM-dd HH:mm");
                         }
