@@ -152,8 +152,9 @@ namespace jalmeDor.Ipd.Patient.Svc
             }
             catch (Exception objEx)
             {
-                // The error is only logged. The method returns the last result code it held, which
-                // can still be the positive value from the privilege check.
+                // The error is logged, the output array is reset to null and the method returns -1.
+                p_BIHPatientBaseInfoVOArr = null;
+                lngRes = -1;
                 string strMessage = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
@@ -245,7 +246,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                     {
                         objRow = objRows[i];
                         intStatus = Convert.ToInt32(objRow["status_int"]);
-                        if (intStatus == intDimissionStatus)
+                        if (intStatus == intDimissionStatus && objRow["outhjalriria_dat"] != DBNull.Value)
                         {
                             dtmOutHjalririaDate = Convert.ToDateTime(objRow["outhjalriria_dat"]);
                             if (dtmOutHjalririaDate > DateTime.Now)
