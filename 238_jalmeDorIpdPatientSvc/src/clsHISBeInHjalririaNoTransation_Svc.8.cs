@@ -343,7 +343,7 @@ namespace jalmeDor.Ipd.Patient.Svc
        t.inpatient_dat
   from t_opr_bih_register t
  inner join t_opr_bih_registerdetail a on a.registerid_chr =
-                                          t.registerid_chr and a.hjalririaid_chr(+)=t.hjalririaid_chr
+                                          t.registerid_chr and a.hjalririaid_chr=t.hjalririaid_chr
  inner join t_bse_patientcard b on b.patientid_chr = t.patientid_chr and b.hjalririaid_chr=t.hjalririaid_chr
                                and (b.status_int = 1 or b.status_int = 3)
  where t.status_int = 1 and t.hjalririaid_chr=?
