@@ -161,7 +161,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                             p_objResultArr[intCount].m_strHASOPIATEPRESCRIPTIONRIGHT_CHR = dbtResult.Rows[intCount]["HASOPIATEPRESCRIPTIONRIGHT_CHR"].ToString().Trim();
                             p_objResultArr[intCount].m_strISEXPERT_CHR = dbtResult.Rows[intCount]["ISEXPERT_CHR"].ToString().Trim();
                             if (!(dbtResult.Rows[intCount]["EXPERTFEE_MNY"] == System.DBNull.Value))
-                                p_objResultArr[intCount].m_fltEXPERTFEE_MNY = Convert.ToInt32(dbtResult.Rows[intCount]["EXPERTFEE_MNY"].ToString().Trim());
+                                p_objResultArr[intCount].m_fltEXPERTFEE_MNY = Convert.ToSingle(dbtResult.Rows[intCount]["EXPERTFEE_MNY"].ToString().Trim());
                             p_objResultArr[intCount].m_strISEXTERNALEXPERT_CHR = dbtResult.Rows[intCount]["ISEXTERNALEXPERT_CHR"].ToString().Trim();
                             p_objResultArr[intCount].m_strANCESTORADDR_VCHAR = dbtResult.Rows[intCount]["ANCESTORADDR_VCHAR"].ToString().Trim();
                             p_objResultArr[intCount].m_strEXPERIENCE_VCHR = dbtResult.Rows[intCount]["EXPERIENCE_VCHR"].ToString().Trim();
@@ -279,8 +279,8 @@ namespace jalmeDor.Ipd.Patient.Svc
                                        '' as 护理,
                                        '' as 饮食,
                                        d2.deptname_vchr  as indeptname,
-                                       '' ICD10 ,
-                                       ''  icd10name,
+                                       [strICD10] ICD10 ,
+                                       [strICD10Name]  icd10name,
                                        decode(m.patientrelation_vchr,
                                               '父子',
                                               m.contactpersonfirstname_vchr,
@@ -298,7 +298,10 @@ namespace jalmeDor.Ipd.Patient.Svc
                                        n.sscode,
                                        n.ssname ,
                                        b.idcard_chr ,
-                                      b.birth_dat
+                                      b.birth_dat,
+                                       {0} as prepaymoney,
+                                       a.deptid_chr,
+                                       f.code_chr as bed_no
                                       from t_opr_bih_register a
                                      inner join t_opr_bih_registerdetail b
                                         on a.registerid_chr = b.registerid_chr
@@ -357,6 +360,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                                        and d3.status = 1
                                        and d3.opendate = d4.opendate
                                        and d3.hjalririaid_chr = '" + strHjalririaID + @"'
+                                      {1}
                                      where a.relateregisterid_chr is null
                                        and b.hjalririaid_chr = '" + strHjalririaID + @"'
                                        and a.status_int = 1
