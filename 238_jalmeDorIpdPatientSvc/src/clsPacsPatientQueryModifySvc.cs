@@ -57,6 +57,8 @@ namespace jalmeDor.Ipd.Patient.Svc
                 clsLogText objLogText = new clsLogText();
 
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
             }
             finally
             {
