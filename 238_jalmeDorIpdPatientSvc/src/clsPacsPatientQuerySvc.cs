@@ -149,6 +149,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                clsLogText objLogText = new clsLogText();
 
                objLogText.LogError(objEx);
+               lngRes = -1;
             }
             finally
             {
