@@ -145,6 +145,7 @@ values
                 clsLogText objLogText = new clsLogText();
 
                 objLogText.LogDetailError(ex, true);
+                lngRes = 0;
             }
             finally
             {
@@ -192,9 +193,10 @@ values
    and (e.operate_date between ? and ?)
  order by a.areaid_chr, a.inpatientid_chr";
             IDataParameter[] objInParam = null;
+            clsHRPTableService objHRPSvc = null;
             try
             {
-                clsHRPTableService objHRPSvc = new clsHRPTableService();
+                objHRPSvc = new clsHRPTableService();
                 objHRPSvc.CreateDatabaseParameter(2, out objInParam);
                 objInParam[0].Value = p_dtStartDate;
                 objInParam[1].Value = p_dtEndDate;
@@ -208,6 +210,14 @@ values
                 clsLogText objLogText = new clsLogText();
 
                 objLogText.LogError(objEx);
+                lngRes = 0;
+            }
+            finally
+            {
+                if (objHRPSvc != null)
+                {
+                    objHRPSvc.Dispose();
+                }
             }
             return lngRes;
         }
