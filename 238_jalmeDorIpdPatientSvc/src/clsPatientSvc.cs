@@ -208,6 +208,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                 string errMsg = objEx.Message;
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
+                return -1;
             }
             #endregion
             #region 将照片和指纹信息保存到库中
@@ -572,7 +573,7 @@ order by paytypeid_chr";
                 // If the number is already on an active card, the card gets the highest stored
                 // card number plus one. With 100041 and 100042 on file, the new card is 100043;
                 // the database turns the character column into a number for the addition.
-                strSql = @"select max(patientcardid_chr)+1 as patientcardid_chr from t_bse_patientcard";
+                strSql = @"select max(to_number(patientcardid_chr))+1 as patientcardid_chr from t_bse_patientcard";
                 try
                 {
                     // The table is set to null before the call. The lngRes check below comes
@@ -924,7 +925,7 @@ order by paytypeid_chr";
         {
 
             long lngRes = 0;
-            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, this.GetType().ToString(), "m_lngGetPatientVO");
+            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, this.GetType().ToString(), "m_lngDeleImg");
             if (lngRes < 0)
             {
                 return -1;
