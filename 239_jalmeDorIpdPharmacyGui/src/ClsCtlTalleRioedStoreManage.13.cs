@@ -284,8 +284,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         
         #region 退药审核
         /// <summary>
-        /// Collects the checked rows of the return grid into detail objects, submits them, and on
-        /// full success asks for trace codes.
+        /// Collects the checked rows of the return grid into detail objects, submits them, and asks
+        /// for trace codes for the rows that were returned.
         /// </summary>
         internal void m_mthReturnMedExam()
         {
@@ -370,12 +370,18 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             }
             if (m_lstReturnMedList.Count > 0)
             {
-                // Trace codes are entered only when the whole batch went through. Any stop in
+                // Trace codes are entered for the rows whose return went through. Any stop in
                 // m_mthReturnMedInfo returns false and skips this step.
                 bool bolRet = m_mthReturnMedInfo(m_lstReturnMedList);
                 if (bolRet)
                 {
-                    m_mthInputDrugTraceCode_Return(m_lstReturnRow);
+                    List<DataRow> lstReturnedRow = new List<DataRow>();
+                    for (int i = 0; i < m_lstReturnMedList.Count; i++)
+                    {
+                        if (m_lstReturnedMedList.Contains(m_lstReturnMedList[i]))
+                            lstReturnedRow.Add(m_lstReturnRow[i]);
+                    }
+                    m_mthInputDrugTraceCode_Return(lstReturnedRow);
                 }
             }
                 
@@ -383,6 +389,11 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 MessageBox.Show("没有需要进行退药审核的记录！", "康泰温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
 
         }
+
+        /// <summary>
+        /// 本次已退药明细
+        /// </summary>
+        private List<clsPutMedicineDetailVo> m_lstReturnedMedList = new List<clsPutMedicineDetailVo>();
 
         /// <summary>
         /// 退药信息
@@ -398,6 +409,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             {
                 long rtn = -1;
                 List<clsPutMedicineDetailVo> lstRetreate = new List<clsPutMedicineDetailVo>(); //已退药信息
+                m_lstReturnedMedList = lstRetreate;
                 clsPutMedicineDetailVo objItem = null;
 
                 f.m_lblTotalNum.Text = string.Format("共有{0}条待退药明细,请稍候... ", m_objList.Count.ToString());
@@ -408,6 +420,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
                 int iReteadCount = 0; //已退药数量
                 int iResetCount = m_objList.Count;//未退内明细
+                bool blnFailed = false; //有明细退药失败
               
                 for (int i = 0; i < m_objList.Count; i++)
                 {
@@ -446,6 +459,10 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         return false;
                     }
                    
+                    else
+                    {
+                        blnFailed = true;
+                    }
                     // The name is cut to its first 9 characters. The length is capped so shorter
                     // names do not throw.
                     f.m_lblMsg.Text = string.Format("当前药品名称:{0}", objItem.m_strMedicineName.Substring(0, objItem.m_strMedicineName.Length > 9 ? 9 : objItem.m_strMedicineName.Length));
@@ -454,18 +471,22 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 }
 
                 // A box with only an OK button returns OK when it closes normally, so in practice
-                // this branch depends only on at least one detail having succeeded.
-                if (lstRetreate.Count > 0 && DialogResult.OK == MessageBox.Show("退药成功！", m_objViewer.m_objMedStore.m_strMedStoreName + "系统提示",
+                // this branch depends on at least one detail having succeeded and none having failed.
+                if (lstRetreate.Count > 0 && !blnFailed && DialogResult.OK == MessageBox.Show("退药成功！", m_objViewer.m_objMedStore.m_strMedStoreName + "系统提示",
                                  MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1))
                 {
                     m_objViewer.m_btnReturnMedQuery.PerformClick();        //重新查询待退药信息
                     m_mthReceiptsNumber();   //停止座位闪烁
                     return true;
                 }
-                // Reached when no detail succeeded, including when every result was a silent
-                // non-positive one.
+                // Reached when no detail succeeded or when any detail returned another
+                // non-positive result; the details that did go through still get their trace codes.
+                if (lstRetreate.Count > 0)
+                {
+                    m_objViewer.m_btnReturnMedQuery.PerformClick();        //重新查询待退药信息
+                }
                 UCMessageBoxEx.ShowStyle(@"退药失败!请检查药品字典属性设置的正确性", m_objViewer.m_objMedStore.m_strMedStoreName + "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return false;
+                return lstRetreate.Count > 0;
             }
             catch (Exception e)
             {
@@ -625,7 +646,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 objVo.m_strComment = row["remark_vchr"].ToString();                       //备注
                 objVo.m_strCreateTime = row["create_dat"].ToString();                     //生成时间
                 objVo.m_strSex = row["sex_chr"].ToString();                               //性别
-                objVo.m_dtmBirthDate = Convert.ToDateTime(row["birth_dat"]);              //出生日期
+                DateTime.TryParse(row["birth_dat"].ToString(), out objVo.m_dtmBirthDate);  //出生日期
                 objVo.m_strFreqDesc = row["freqdesc"].ToString();
                 // An empty basic dosage defaults to 1.
                 if (!string.IsNullOrEmpty(row["basicdosage"].ToString())) objVo.m_dblBasicDosage = Convert.ToDouble(row["basicdosage"]); else objVo.m_dblBasicDosage = 1;
