@@ -876,6 +876,11 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 #endregion
 
             }
+            else
+            {
+                m_objViewer.AutoRefreshTimer.Enabled = true;
+                m_objViewer.m_btnRefreshOrderDetail.Enabled = true;
+            }
         }
         #endregion
         #endregion
