@@ -64,6 +64,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 List<string> putmedicinedetailidList = new List<string>();//记录这一次摆药的明细ID。用于重新加载数据
                 Dictionary<string, List<clsPutMedicineGroupVo>> dic_PutMedicineGroupVoList = new Dictionary<string, List<clsPutMedicineGroupVo>>();
                 #endregion
+                try
+                {
                 for (int i = 0; i < row_count - 1; i++)
                 {
                     #region 从控件里创建对象
@@ -218,6 +220,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     }
                     #endregion
                 }
+                }
+                catch
+                {
+                    m_objViewer.m_btnPreCalculateFee.Enabled = true;
+                    m_objViewer.AutoRefreshTimer.Enabled = true;
+                    throw;
+                }
                 //执行摆药前的预算
                 frmMsg.Show();
                 try
@@ -294,7 +303,6 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                             for (int jj = 0; jj < objGroup.objPutMedicineDetailList.Count; jj++)
                                             {
                                                 objGroup.objPutMedicineDetailList[jj].m_strMsg = "数据有误,库存序列号个数与扣减数据的个数不等！";
-                                                break;
                                             }
                                             list_flag_n.Add(objGroup);
                                         }
@@ -333,7 +341,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                         }
                                     }
                                     double pdblgross = 0;
-                                    for (int j = 0; j < objGroup.objPutMedicineDetailList.Count; j++)
+                                    bool blnCountMismatch = list_flag_n.Contains(objGroup);
+                                    for (int j = 0; !blnCountMismatch && j < objGroup.objPutMedicineDetailList.Count; j++)
                                     {
                                         str_ctr = objGroup.objPutMedicineDetailList[j].m_strSeriesid_vchr.Split('*');
                                         str_stock = objGroup.objPutMedicineDetailList[j].m_strIPRealGross_vchr.Split('*');
