@@ -346,13 +346,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
-                // Runs on every path, including when an exception was swallowed above, so the
+                // Runs on every path, including when an exception was caught above, so the
                 // progress animation started by PlayAvi is always closed.
                 jalmeDor.Ipd.Base.Gui.clsBIHPublic.CloseAvi();
             }
@@ -514,20 +514,23 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             m_objViewer.txtStoreroom.DisplayMember = "medicineroomname";
             m_objViewer.txtStoreroom.IsEnterShow = true;
             DataRow dr1 = null;
-            // Both branches read Rows[0], so the bound table must have at least one row or this
-            // throws.
+            // Both branches read Rows[0] when the bound table has rows; otherwise nothing is
+            // preselected.
             if (m_objViewer.m_strArr.Length != 0)//如果当前科室拥有所属药库/药房 则将其绑定
             {
                 m_objViewer.txtStoreroom.DataSource = dtDeptInfoAll;
-                dr1 = dtDeptInfoAll.Rows[0];
+                if (dtDeptInfoAll.Rows.Count > 0) dr1 = dtDeptInfoAll.Rows[0];
             }
             else
             {
                 m_objViewer.txtStoreroom.DataSource = dtMedstore;
-                dr1 = dtMedstore.Rows[0];
+                if (dtMedstore.Rows.Count > 0) dr1 = dtMedstore.Rows[0];
             }
-            m_objViewer.txtStoreroom.Text = dr1["medicineroomname"].ToString().Trim();
-            m_objViewer.txtStoreroom.SelectedValue = dr1["medicineroomid"].ToString().Trim();
+            if (dr1 != null)
+            {
+                m_objViewer.txtStoreroom.Text = dr1["medicineroomname"].ToString().Trim();
+                m_objViewer.txtStoreroom.SelectedValue = dr1["medicineroomid"].ToString().Trim();
+            }
         }
 
         /// <summary>
