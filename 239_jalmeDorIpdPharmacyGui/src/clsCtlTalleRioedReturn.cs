@@ -27,6 +27,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         //所属窗体
         internal frmTalleRioedicineReturn m_objViewer;
         private DataTable m_dtMedstoreInfo = null;
+        private List<clsPutMedicineDetailVo> m_lstPostedMedVo = new List<clsPutMedicineDetailVo>();
 
         #endregion
 
@@ -249,7 +250,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     bool ReturnResult = m_mthReturnMedInfo(m_lstMedReturnVo);
                     if (ReturnResult)
                     {
-                        m_mthInputDrugTraceCode_Return(lstDrug);
+                        m_mthInputDrugTraceCode_Return(lstDrug.Where((dr, idx) => m_lstPostedMedVo.Contains(m_lstMedReturnVo[idx])).ToList());
                     }
                 }
             }
@@ -273,6 +274,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             {
                 long m_lngRes = -1;
                 List<clsPutMedicineDetailVo> lstMedReturnVo = new List<clsPutMedicineDetailVo>();
+                m_lstPostedMedVo = lstMedReturnVo;
                 clsPutMedicineDetailVo m_objMedReturnVo = null;
 
                 m_frmShow.m_lblTotalNum.Text = string.Format("共有{0}条待退药明细,请稍候... ", m_objList.Count.ToString());
@@ -329,8 +331,9 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     Application.DoEvents();
                 }
 
-                // The outcome follows the result code of the last item processed only.
-                if (m_lngRes > 0)
+                // Success only when every item was posted. When some were, the list is refreshed
+                // and true still lets the posted items get their trace codes.
+                if (lstMedReturnVo.Count == m_objList.Count)
                 {
                     if (lstMedReturnVo.Count > 0)
                     {
@@ -344,7 +347,12 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 }
                 else
                 {
+                    if (lstMedReturnVo.Count > 0)
+                    {
+                        m_objViewer.m_btnReturnMedQuery.PerformClick();
+                    }
                     UCMessageBoxEx.ShowStyle("退药失败!请检查药品字典属性设置的正确性", m_objViewer.m_objMedStore.m_strMedStoreName + "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return lstMedReturnVo.Count > 0;
                 }
                 return false;
 
