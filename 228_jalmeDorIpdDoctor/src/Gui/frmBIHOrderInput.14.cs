@@ -422,7 +422,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                                             m_objOutOrder[i].m_strCreatorID = base.LoginInfo.m_strEmpID;
                                         }
                                         m_objOutOrder[i].m_strRegisterID = m_ctlPatient.m_objPatient.m_strRegisterID;
-                                        m_objOutOrder[i].m_strParentID = m_ctlPatient.m_objPatient.m_strPatientID;
+                                        m_objOutOrder[i].m_strPatientID = m_ctlPatient.m_objPatient.m_strPatientID;
                                         m_objOutOrder[i].m_strCHARGEDOCTORGROUPID = base.LoginInfo.m_strGroupID;
                                         m_objOutOrder[i].m_strDOCTORGROUPID_CHR = m_strDOCTORGROUPID_CHR;
                                         m_objOutOrder[i].m_strDOCTOR_VCHR = base.LoginInfo.m_strEmpName;
@@ -433,7 +433,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
                                         m_objOutOrder[i].m_strCREATEAREA_ID = Convert.ToString(m_txtCREATEAREA.Tag);
                                         m_objOutOrder[i].m_strCREATEAREA_Name = Convert.ToString(m_txtCREATEAREA.Text.Trim());
                                         m_objOutOrder[i].m_strCURBEDID_CHR = m_ctlPatient.m_objPatient.m_strBedID;
-                                        m_objOutOrder[i].m_strParentID = m_ctlPatient.m_objPatient.m_strPatientID;
+                                        m_objOutOrder[i].m_strPatientID = m_ctlPatient.m_objPatient.m_strPatientID;
                                         // The start date is the time of insertion, not the
                                         // discharge date.
                                         m_objOutOrder[i].m_dtStartDate = DateTime.Now;
