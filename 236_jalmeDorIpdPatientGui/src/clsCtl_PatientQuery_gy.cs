@@ -315,7 +315,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 objCondition.InhjalririaNo = m_objViewer.m_txtInhjalririaNo.Text.ToString().Trim();
             }
             //条件
-            if (((TextBoxBase)m_objViewer.m_txtDoctor).SelectedText != null || m_objViewer.m_txtDoctor.SelectedValue.Trim() != "")
+            if (m_objViewer.m_txtDoctor.SelectedValue != null && m_objViewer.m_txtDoctor.SelectedValue.Trim() != "")
             {
                 objCondition.MainDoctor = m_objViewer.m_txtDoctor.SelectedValue;
             }
@@ -626,7 +626,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                                 dtrResult = resultTypeName.Rows[i];
                                 calterTotalmoney = 0;
 
-                                calterTotalmoney = clsCommon.ConvertObjToDecimal(dtbResult.Compute("Sum(totalmoney)", "invcateid_chr = " + dtrResult["invcateid_chr"].ToString()));
+                                calterTotalmoney = clsCommon.ConvertObjToDecimal(dtbResult.Compute("Sum(totalmoney)", "invcateid_chr = '" + dtrResult["invcateid_chr"].ToString().Replace("'", "''") + "'"));
 
                                 //显示发票类别
                                 objChild_head.SetItemString(rowNO, "typename", dtrResult["typename_vchr"].ToString());

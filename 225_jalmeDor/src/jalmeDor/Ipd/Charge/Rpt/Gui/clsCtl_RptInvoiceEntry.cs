@@ -390,9 +390,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                 drTemp = dtInvcate.Rows[i];
                                 decimal decTotalFee = 0;
                                 // This sums totalmoney over all detail rows of the category before
-                                // any merging. The id is placed in the filter without quotes, so
-                                // it is compared as an expression value.
-                                decTotalFee = clsPublic.ConvertObjToDecimal(dtTemp.Compute("Sum(totalmoney)", "invcateid_chr = " + drTemp["invcateid_chr"].ToString()));
+                                // any merging.
+                                decTotalFee = clsPublic.ConvertObjToDecimal(dtTemp.Compute("Sum(totalmoney)", "invcateid_chr = '" + drTemp["invcateid_chr"].ToString().Replace("'", "''") + "'"));
 
                                 child.SetItemString(iNewRow, "typename", drTemp["typename_vchr"].ToString());
                                 child.SetItemDecimal(iNewRow, "invoicemny", decTotalFee);
