@@ -242,7 +242,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 // end date at 23:59:59, whatever time part the pickers hold.
                 m_objViewer.m_dsResult.Modify("t_Date.text='" + m_objViewer.m_dtpStarDate.Value.ToString("yyyy-MM-dd") + " 00:00:00  至 " + m_objViewer.m_dtpEndDate.Value.ToString("yyyy-MM-dd") + " 23:59:59'");
                 m_objViewer.m_dsResult.Print(true);
-                m_objViewer.m_dsResult.Dispose();
+                m_objViewer.m_dsResult.Reset();
             }
             catch (Exception ex)
             {
@@ -269,7 +269,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
                 m_objViewer.m_dsResult.Modify("t_Date.text='" + m_objViewer.m_dtpStarDate.Value.ToString("yyyy-MM-dd") + " 00:00:00  至 " + m_objViewer.m_dtpEndDate.Value.ToString("yyyy-MM-dd") + " 23:59:59'");
 
                 jalmeDor.Base.Rpt.Gui.clsExcelExporter.m_mthExportPtDwToExcel(m_objViewer.m_dsResult);
-                m_objViewer.m_dsResult.Dispose();
+                m_objViewer.m_dsResult.Reset();
             }
             catch (Exception ex)
             {
