@@ -743,7 +743,12 @@ namespace jalmeDor.Ipd.Doctor.Gui
                         foreach (KeyValuePair<string, int> pair in m_frmInput.m_dicYBLimitResult)
                         {
                             string strItemid = pair.Key;
-                            DataRow drItemYBLimit = dtChargeitemYBLimit.Select("itemid_chr='" + strItemid + "'")[0];
+                            DataRow[] drItemYBLimits = dtChargeitemYBLimit.Select("itemid_chr='" + strItemid + "'");
+                            if (drItemYBLimits.Length == 0)
+                            {
+                                continue;
+                            }
+                            DataRow drItemYBLimit = drItemYBLimits[0];
                             int iNum = Convert.ToInt32(objOrder.m_dmlGet);
 
                             if (__yblimit == "1")
