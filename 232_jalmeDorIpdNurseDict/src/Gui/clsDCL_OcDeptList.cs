@@ -248,12 +248,12 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
                 p_strSeq = strseq;
                 // A negative code or a blank sequence stops the add. A blank sequence can still
                 // return 0 or a positive code from GetNextSeq. A null sequence makes Trim throw,
-                // and the exception handler then returns the GetNextSeq code.
+                // and the exception handler then returns -1.
                 if (lngRes < 0 || strseq.Trim() == "")
                 { return lngRes; }
                 // Convert.ToInt32 throws on non-numeric text or values beyond int range. For
                 // example, "1024" becomes 1024, but "3000000000" overflows. Either exception is
-                // logged and the GetNextSeq code is returned without adding.
+                // logged and -1 is returned without adding.
                 int intseq=Convert.ToInt32(strseq);
                 // The result code from here on is the add's, not GetNextSeq's.
                 lngRes = ordercatedept.AddOcDeptMaping(objPrincipal, intseq, p_strOrdercateId, p_strClacAreaId,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
@@ -262,6 +262,7 @@ namespace jalmeDor.Ipd.Nurse.Dict.Gui
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件Inf_clsOcDeptMapSvc)操作异常，" + ex.Message);
             }
