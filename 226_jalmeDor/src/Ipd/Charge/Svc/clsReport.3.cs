@@ -639,8 +639,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 strSql = strSql.Replace("[ ITEMCODETYPE ]", "b.itemcode_vchr");
             }
 
-            // An exception is logged and not rethrown. The caller then gets the code left from the
-            // privilege check, and dt as it stood.
+            // An exception is logged and not rethrown. The caller then gets -1, and dt as it stood.
             try
             {
                 lngRes = obj.lngGetDataTableWithParameters(strSql, ref dt, p_objCommandParameters);
@@ -651,6 +650,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception exp)
             {
+                lngRes = -1;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
             }

@@ -736,6 +736,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string s = exc.Message;
                 clsLogText objLogText = new clsLogText( );
                 objLogText.LogError( exc );
+                lngRes = -1;
             }
             return lngRes;
 

@@ -497,9 +497,9 @@ namespace jalmeDor.Ipd.Charge.Svc
                 clsLogText objLogText = new clsLogText();
                 // The exception is logged and not rethrown.
                 objLogText.LogError(ex);
+                l_lngRes = -1;
             }
-            // This returns l_lngRes as last assigned. If the query call itself threw, that is
-            // still the privilege-check result, and dt holds whatever was assigned before the
+            // If the query call threw, this is -1, and dt holds whatever was assigned before the
             // exception.
             return l_lngRes;
         }
