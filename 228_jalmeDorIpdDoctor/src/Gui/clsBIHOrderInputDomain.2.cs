@@ -297,6 +297,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     {
                         this.m_frmInput.m_dtvOrder.Rows[i - 1].DefaultCellStyle.ForeColor = Color.FromArgb(255, 100, 255);
                     }
+                    else if (objOrderInfoTemp.m_intStatus == 7)
+                    {
+                        this.m_frmInput.m_dtvOrder.Rows[i - 1].DefaultCellStyle.ForeColor = Color.FromArgb(192, 0, 192);
+                    }
                     else
                     {
                         if (objOrderInfoTemp.m_intExecuteType == 1)//长期
@@ -376,6 +380,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                     else if (objOrderInfoTemp.m_intStatus == -1)//未提交
                     {
                         this.m_frmInput.m_dtvOrder.Rows[this.m_frmInput.m_dtvOrder.RowCount - 1].DefaultCellStyle.ForeColor = Color.FromArgb(255, 100, 255);
+                    }
+                    else if (objOrderInfoTemp.m_intStatus == 7)
+                    {
+                        this.m_frmInput.m_dtvOrder.Rows[this.m_frmInput.m_dtvOrder.RowCount - 1].DefaultCellStyle.ForeColor = Color.FromArgb(192, 0, 192);
                     }
                     else
                     {

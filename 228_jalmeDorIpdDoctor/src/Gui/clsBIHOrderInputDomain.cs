@@ -479,6 +479,10 @@ namespace jalmeDor.Ipd.Doctor.Gui
                             {
                                 m_frmInput.m_dtvOrder.Rows[m_frmInput.m_dtvOrder.RowCount - 1].DefaultCellStyle.ForeColor = Color.FromArgb(255, 100, 255);
                             }
+                            else if (order.m_intStatus == 7)
+                            {
+                                m_frmInput.m_dtvOrder.Rows[m_frmInput.m_dtvOrder.RowCount - 1].DefaultCellStyle.ForeColor = Color.FromArgb(192, 0, 192);
+                            }
                             else
                             {
                                 if (order.m_intExecuteType == 1)
