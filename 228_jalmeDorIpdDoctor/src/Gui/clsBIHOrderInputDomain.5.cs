@@ -604,7 +604,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
             // changed orders makes them load again.
             for (int i = m_arrChangeOrderID.Count, length = 0; length < i; length++)
             {
-                m_htbToolTip.Remove(m_arrChangeOrderID[length].ToString());
+                m_htbToolTip.Remove(m_arrChangeOrderID[length].ToString().Trim());
             }
 
             if (m_frmInput.m_lsvToolTip.Visible)
