@@ -1070,10 +1070,19 @@ namespace jalmeDor.Cp.Opr.Gui
                             currentOrder.m_intATTACHTIMES_INT = 0;
                         }
 
-                        // The rank check receives this row's name, grade code and item ID from the
-                        // source table at index i. When it returns true the row is unticked and
-                        // the order is left out of m_arrGroupOrder.
-                        if (((dynamic)objCtlRank).m_mthCheckPrompTypeMessage(objtable.Rows[i]["name_vchr"].ToString(), objtable.Rows[i]["mgrdcode_vchr"].ToString(), objtable.Rows[i]["itemid_chr"].ToString()))
+                        // The rank check receives the name, grade code and item ID of the source
+                        // table row whose detail ID is this row's order. When it returns true the
+                        // row is unticked and the order is left out of m_arrGroupOrder.
+                        DataRow drDetail = objtable.Rows[i];
+                        foreach (DataRow drFind in objtable.Rows)
+                        {
+                            if (drFind["detailid_chr"].ToString().Trim().Equals(currentOrder.m_strOrderID))
+                            {
+                                drDetail = drFind;
+                                break;
+                            }
+                        }
+                        if (((dynamic)objCtlRank).m_mthCheckPrompTypeMessage(drDetail["name_vchr"].ToString(), drDetail["mgrdcode_vchr"].ToString(), drDetail["itemid_chr"].ToString()))
                         {
 
                             // 不满足权限,该医嘱改为不选择
