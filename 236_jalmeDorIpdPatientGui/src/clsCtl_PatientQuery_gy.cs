@@ -74,7 +74,7 @@ namespace jalmeDor.Ipd.Patient.Gui
                 deriveVersion = 2;
             }
             long lngRes = objDcl.GetPatientInfoByCondition_gyxlh(deriveVersion, objQueryCondition, out dtbControlSource);
-            int iRow = dtbControlSource.Rows.Count;
+            int iRow = dtbControlSource != null ? dtbControlSource.Rows.Count : 0;
             if (lngRes > 0 && iRow > 0)
             {
                 m_objViewer.m_lblNumCount.Text = "合计：" + iRow.ToString() + "人";
