@@ -187,7 +187,14 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             objVo.m_strNurseName = m_objViewer.txtName.Text.Trim();
             objVo.m_strNurseUnit = m_objViewer.txtUnit.Text.Trim();
             objVo.m_strOrderdic = m_objViewer.txtOrderDic.Tag.ToString();
-            objVo.m_intDisporder = int.Parse(m_objViewer.txtDisporder.Text.Trim());
+            int intDisporder;
+            if (!int.TryParse(m_objViewer.txtDisporder.Text.Trim(), out intDisporder))
+            {
+                MessageBox.Show("请正确输入排序号。", "提示框！", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                m_objViewer.txtDisporder.Focus();
+                return;
+            }
+            objVo.m_intDisporder = intDisporder;
             try
             {
                 // Rounds to one decimal with the default banker's rounding, so 2.25 becomes 2.2
@@ -333,7 +340,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 MessageBoxIcon.Information);
                 return;
             }
-            long lngRes = 0;
+            long lngRes = -1;
             Inf_clsSvc_MZNurseWorkloadSettingQuery svcServiceQuery = null;
             try
             {
