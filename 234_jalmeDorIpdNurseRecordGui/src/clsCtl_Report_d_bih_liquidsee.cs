@@ -29,6 +29,10 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
         /// </summary>
         DataView m_dvFilter;
         /// <summary>
+        /// The quoted registration IDs chosen in BedList; "" when no patient choice filters the cards.
+        /// </summary>
+        string m_strBedFilter = "";
+        /// <summary>
         /// Set by SelectType, 0–3.
         /// </summary>
         int m_intSerchType = 0;
@@ -277,7 +281,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 {
                     if (m_dvFilter != null && m_dvFilter.Count > 0)
                     {
-                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                     }
                 }
             }
@@ -325,20 +329,37 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     {
                         m_objViewer.dw_1.PrintProperties.PrinterName = print.PrinterSettings.PrinterName;
                         m_objViewer.dw_1.Print(false, false);
-                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                     }
                 }
                 else
                 {
                     m_objViewer.dw_1.PrintProperties.PrinterName = clsBIHPublic.s_strGetPrinterName(m_intPrinterType);
                     m_objViewer.dw_1.Print(false, false);
-                    this.m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter);
+                    this.m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
                 }
             }
             catch (Exception e)
             {
                 clsMessageBox.Show(e.Message);
             }
+        }
+
+        /// <summary>
+        /// The rows of m_dvFilter on the printed cards: only the patients chosen in BedList, if any.
+        /// </summary>
+        DataView m_dvGetPrinted()
+        {
+            if (m_strBedFilter == "")
+            {
+                return m_dvFilter;
+            }
+            string strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
+            if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
+            {
+                strFilter = "(" + m_dvFilter.RowFilter + ") and " + strFilter;
+            }
+            return new DataView(m_dvFilter.Table, strFilter, m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
 
         /// <summary>
@@ -455,6 +476,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 {
                     return;
                 }
+                m_strBedFilter = regid;
                 m_objViewer.dw_1.SetRedrawOff();
                 m_objViewer.dw_1.SetFilter("t_opr_bih_order_registerid_chr in (" + regid + ")");
                 m_objViewer.dw_1.Filter();
@@ -465,6 +487,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             }
             else
             {
+                m_strBedFilter = "";
                 m_objViewer.dw_1.SetRedrawOff();
                 // Cancelling the patient list clears the bed filter and shows all rows again.
                 m_objViewer.dw_1.SetFilter("1=1");
