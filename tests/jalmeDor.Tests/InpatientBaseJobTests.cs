@@ -1799,5 +1799,65 @@ values (? || 'a', '0000001', '0000392', ?, 'KA', 1, 3), (? || 'b', '0000001', '0
                 clsParameterSqlTool.s_lngExecute("delete from t_ins_sdjnyb_selfpayratio where yyxmbm = ?", strCode);
             }
         }
+
+        [Fact]
+        public void ThePatientsAdmittedTodayAreListedByTheDepartmentTheyWereAdmittedTo()
+        {
+            // 238's admission list (Inf_clsHISBeInHjalririaNoTransation_Svc.m_lngGetOutPatient, type 1 admissions): a patient admitted to
+            // 心内科 today is listed when 心内科 is picked, and not when another department is.
+            s_mthLoginAsAdmin();
+            string strRegisterID;
+            string strInPatientID = s_strAdmit("List " + DateTime.Now.Ticks, 0, "", out strRegisterID);
+            try
+            {
+                jalmeDor.Ipd.Patient.Gui.Inf_clsHISBeInHjalririaNoTransation_Svc objSvc =
+                    jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsHISBeInHjalririaNoTransation_Svc>();
+                DataTable dtbList;
+                Assert.True(objSvc.m_lngGetOutPatient(null, 0, 1, DateTime.Today, DateTime.Today, c_strDept, out dtbList, "0000001") > 0);
+                DataRow drPatient = Assert.Single(dtbList.Rows.Cast<DataRow>(), r => r["inpatientid_chr"].ToString() == strInPatientID);
+                Assert.Equal("心内科", drPatient["deptname_vchr"].ToString());
+
+                Assert.True(objSvc.m_lngGetOutPatient(null, 0, 1, DateTime.Today, DateTime.Today, "0000102", out dtbList, "0000001") > 0);
+                Assert.DoesNotContain(dtbList.Rows.Cast<DataRow>(), r => r["inpatientid_chr"].ToString() == strInPatientID);
+            }
+            finally
+            {
+                s_mthRemoveAdmission(strRegisterID);
+            }
+        }
+
+        [Fact]
+        public void ABedMoveRecordsTheBedThePatientLeftAndTheBedTheyMovedTo()
+        {
+            // 238's bed move (Inf_clsBIHTransferSvc.m_lngTurnBed): the transfer detail of the move (type 3) keeps the bed the patient
+            // left as its source bed and the new bed as its target.
+            s_mthLoginAsAdmin();
+            string strRegisterID, strBed = "M38" + DateTime.Now.Ticks.ToString().Substring(12);
+            s_strAdmit("Move " + DateTime.Now.Ticks, 0, "", out strRegisterID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_bed (bedid_chr, hjalririaid_chr, nurseunitid_vchr, defaultdeptid_vchr, code_chr, status_int, sex_int)
+values (? || 'a', '0000001', '0000392', ?, 'A38', 1, 3), (? || 'b', '0000001', '0000392', ?, 'B38', 1, 3)", strBed, c_strDept, strBed, c_strDept);
+            try
+            {
+                jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Patient.Gui.Inf_clsBIHTransferSvc>();
+                Assert.True(objSvc.m_lngArrangeBed(null, new clsT_Opr_Bih_Transfer_VO { m_strREGISTERID_CHR = strRegisterID, m_strTARGETDEPTID_CHR = c_strDept,
+                    m_strTARGETAREAID_CHR = "0000392", m_strTARGETBEDID_CHR = strBed + "a", m_strOPERATORID_CHR = "0000001", m_strDES_VCHR = "0000001" }, "0000001") > 0);
+                Assert.True(objSvc.m_lngTurnBed(null, new clsT_Opr_Bih_Transfer_VO { m_strREGISTERID_CHR = strRegisterID, m_strSOURCEDEPTID_CHR = c_strDept,
+                    m_strSOURCEAREAID_CHR = "0000392", m_strSOURCEBEDID_CHR = strBed + "a", m_strTARGETDEPTID_CHR = c_strDept, m_strTARGETAREAID_CHR = "0000392",
+                    m_strTARGETBEDID_CHR = strBed + "b", m_strOPERATORID_CHR = "0000001" }, "0000001") > 0);
+
+                DataTable dtbDetail;
+                clsParameterSqlTool.s_lngQuery("select sourcebedid_vchr, targetbedid_vchr from t_opr_bih_transferdetail where registerid_vchr = ? and type_int = 3", out dtbDetail, strRegisterID);
+                DataRow drMove = Assert.Single(dtbDetail.Rows.Cast<DataRow>());
+                Assert.Equal(strBed + "a", drMove["sourcebedid_vchr"].ToString());
+                Assert.Equal(strBed + "b", drMove["targetbedid_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_transferdetail where registerid_vchr = ?", strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_inpatienttransfer where registerid_chr = ?", strRegisterID);
+                s_mthRemoveAdmission(strRegisterID);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr like ? || '_'", strBed);
+            }
+        }
     }
 }

@@ -867,5 +867,54 @@ status_int, pstatus_int, dayaccountid_chr, chargeactive_dat) values (? || 'a', '
             DataRow drSurgery = dtbResult.Rows.Cast<DataRow>().Single(dr => dr["inpatientid"].ToString() == "2020000351");
             Assert.Equal("李四 内科病区 400 80", drSurgery["name"] + " " + drSurgery["dept"] + " " + Convert.ToDecimal(drSurgery["ss"]).ToString("0.##") + " " + Convert.ToDecimal(drSurgery["mz"]).ToString("0.##"));
         }
+
+        [Fact]
+        public void TheInvoiceItemsOfAReprintedInvoiceCarryTheBilledPeriodUnderEitherNumber()
+        {
+            // 住院发票项目 (Ipd.Charge.Svc clsReport.m_lngRptInvoiceEntry2): an invoice of two charges (active 2001-11-02 and 2001-11-04),
+            // reprinted under a new number, lists both lines with the billed period 11-02 to 11-04 under its own number and under the
+            // reprint number.
+            s_mthLoginAsAdmin();
+            string strKey = "T39V" + DateTime.Now.Ticks.ToString().Substring(10), strEmp = "V" + strKey.Substring(4);
+            DateTime dtmFirst = new DateTime(2001, 11, 2, 8, 0, 0), dtmLast = new DateTime(2001, 11, 4, 9, 0, 0);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, inpatientid_chr, patientid_chr, status_int) values (?, '0000001', ?, ?, 1)",
+                strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', 'PatV')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitem (itemid_chr, hjalririaid_chr, itemname_vchr, itemcode_vchr) values (?, '0000001', 'ItemV', ?)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_chargeitemextype (typeid_chr, hjalririaid_chr, typename_vchr, flag_int, sortcode_int) values (?, '0000001', 'TypeV', 4, 1)", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, status_int, class_int, operdate_dat, sbsum_mny, acctsum_mny)
+values (?, '0000001', ?, 1, 1, ?, 0, 0)", strKey, strKey, new DateTime(2001, 11, 5, 10, 0, 0));
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_invoice2 (invoiceno_vchr, hjalririaid_chr, status_int) values (?, '0000001', 1)", strKey + "N");
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_chargedefinv (chargeno_chr, invoiceno_vchr, hjalririaid_chr) values (?, ?, '0000001')", strKey, strKey + "N");
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_billrepeatprint (billtype_chr, sourcebillno_vchr, repprnbillno_vchr, printemp_chr, printdate_dat, hjalririaid_chr)
+values ('2', ?, ?, ?, timestamp '2001-11-06 10:00:00', '0000001')", strKey + "N", strKey + "R", strEmp);
+            string strCharge = @"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemid_chr, chargeitemname_chr, invcateid_chr, paymoneyid_chr,
+unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int, chargeactive_dat) values (?, '0000001', ?, ?, 'ItemV', ?, ?, 10, 1, 10, 1, 1, ?)";
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "a", strKey, strKey, strKey, strKey, dtmLast);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "b", strKey, strKey, strKey, strKey, dtmFirst);
+            try
+            {
+                jalmeDor.Ipd.Charge.Svc.Inf_clsReport objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Charge.Svc.Inf_clsReport>();
+                foreach (string strInvoiceNo in new string[] { strKey + "N", strKey + "R" })
+                {
+                    DataTable dtbItems;
+                    Assert.True(objSvc.m_lngRptInvoiceEntry2(null, strInvoiceNo, out dtbItems, jalmeDor.Base.Global.Data.enmHjalriria.talrara, "0000001") > 0);
+                    Assert.Equal(2, dtbItems.Rows.Count);
+                    Assert.Equal(dtmFirst.ToString() + " - " + dtmLast.ToString(), dtbItems.Rows[0]["startdate"] + " - " + dtbItems.Rows[0]["enddate"]);
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_billrepeatprint where printemp_chr = ?", strEmp);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargedefinv where chargeno_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strKey + "N");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitemextype where typeid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_chargeitem where itemid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+            }
+        }
     }
 }

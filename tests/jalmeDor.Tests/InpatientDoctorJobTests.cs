@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Ipd.Doctor.Gui;
 using jalmeDor.Ipd.ValueObject;
@@ -499,6 +500,119 @@ values (?, '0000001', ?, 20, 1, 1)", strID, c_strRegisterID);
             finally
             {
                 frmInput.Dispose();
+            }
+        }
+
+        [Fact]
+        public void StorageSettingSavedAgainByTheDoctorUpdatesTheDoctorsOwnRow()
+        {
+            // 药房设置 of 医嘱录入: a doctor who already has a storage setting opens the dialog and saves; the saved choice replaces
+            // the doctor's row instead of being inserted a second time.
+            string strEmpID = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID;
+            string strHjalririaID = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            const string c_strSelect = "select wmstorageid_chr, cmstorageid_chr, ivdstorageid_chr, clstorageid_chr from t_bse_bih_storageusersetting where empid_chr = ? and hjalririaid_chr = ?";
+            DataTable dtbOld;
+            clsParameterSqlTool.s_lngQuery(c_strSelect, out dtbOld, strEmpID, strHjalririaID);
+            if (dtbOld.Rows.Count == 0)
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_bih_storageusersetting (empid_chr, hjalririaid_chr, wmstorageid_chr, ivdstorageid_chr) values (?, ?, '0003', '0003')",
+                    strEmpID, strHjalririaID);
+            }
+            frmStorageSetting frmSetting = new frmStorageSetting();
+            try
+            {
+                object objCtl = frmSetting.objController;
+                Assert.True((long)s_objCall(objCtl, "m_lngGetSysStorageConfig") > 0);
+                s_objCall(objCtl, "m_mthGetUserSetting");
+                Assert.True((long)s_objCall(objCtl, "m_lngSaveUserSetting") > 0);
+                DataTable dtbNew;
+                clsParameterSqlTool.s_lngQuery(c_strSelect, out dtbNew, strEmpID, strHjalririaID);
+                Assert.Equal("0003", dtbNew.Rows[0]["wmstorageid_chr"].ToString().Trim());
+                Assert.Equal(1, dtbNew.Rows.Count);
+            }
+            finally
+            {
+                frmSetting.Dispose();
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bih_storageusersetting where empid_chr = ? and hjalririaid_chr = ?", strEmpID, strHjalririaID);
+                foreach (DataRow drOld in dtbOld.Rows)
+                {
+                    clsParameterSqlTool.s_lngExecute("insert into t_bse_bih_storageusersetting (empid_chr, hjalririaid_chr, wmstorageid_chr, cmstorageid_chr, ivdstorageid_chr, clstorageid_chr) values (?, ?, ?, ?, ?, ?)",
+                        strEmpID, strHjalririaID, s_objOrNull(drOld["wmstorageid_chr"]), s_objOrNull(drOld["cmstorageid_chr"]), s_objOrNull(drOld["ivdstorageid_chr"]), s_objOrNull(drOld["clstorageid_chr"]));
+                }
+            }
+        }
+
+        private static object s_objOrNull(object p_objValue)
+        {
+            return p_objValue == DBNull.Value ? null : p_objValue;
+        }
+
+        [Fact]
+        public void ChargesOfTheChosenOrdersAreListedWhenARepairedTemporaryOrderComesFirst()
+        {
+            // Charge list of 医嘱录入 for several chosen orders: a repaired temporary order among them shows none of its own charges,
+            // but the charges of the other chosen orders and their total are still listed.
+            clsBIHOrderDic[] arrDic;
+            DataSet dsCharge;
+            Assert.True(new clsDcl_GetSvcObject().m_lngGetOrderDicCharge("107", 0, "", false, 0, null, new System.Collections.Generic.List<string>(),
+                new System.Collections.Generic.List<string>(), out arrDic, out dsCharge) > 0);
+            clsBIHOrderDic objDic = Array.Find(arrDic, d => d.m_strOrderDicID == "0000107");
+            string strOrderID;
+            Assert.True(new clsDcl_InputOrder().m_lngDclAddNewOrder(out strOrderID, new clsBIHOrder
+            {
+                m_strOrderDicID = objDic.m_strOrderDicID, m_strOrderDicCateID = objDic.m_strOrderCateID, m_strName = objDic.m_strName, m_intExecuteType = 2,
+                m_dmlGet = 1, m_strExecDeptID = "0000102", m_strCreatorID = "0000001", m_strCreator = "管理员", m_strCREATEAREA_ID = "0000102",
+                m_intIFPARENTID_INT = 1, m_dtStartDate = DateTime.Now
+            }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria, s_objPatient) > 0);
+            m_lstOrderID.Add(strOrderID);
+            clsBIHOrder objRepaired = new clsBIHOrder { m_strOrderID = "T-REPAIRED", m_intExecuteType = 2, m_intIsRepare = 3 };
+            using (ListView lsvToolTip = new ListView())
+            {
+                new clsBIHOrderInputDomain(null).m_DisPlayToolTipListView(new[] { objRepaired, s_objOrder(strOrderID) }, lsvToolTip);
+                Assert.Equal(3, lsvToolTip.Items.Count);
+                Assert.Equal("7.00", lsvToolTip.Items[2].SubItems[6].Text);
+            }
+        }
+
+        [Fact]
+        public void AnOrderReadiedByTheScreenIsForThePatientWithoutAParentOrder()
+        {
+            // Discharge, transfer and order-reforming orders of 医嘱录入 are readied by SetTheCurrentOrder before they are saved: the order
+            // to save is the open patient's and stands on its own, it is no sub-order of an order whose ID is the patient ID.
+            frmBIHOrderInput frmInput = new frmBIHOrderInput();
+            Func<string, FieldInfo> objFieldInfo = p_strName => typeof(frmBIHOrderInput).GetField(p_strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            objFieldInfo("m_objCurrentDoctor").SetValue(frmInput, Activator.CreateInstance(objFieldInfo("m_objCurrentDoctor").FieldType));
+            try
+            {
+                ((ctlBIHPatientInfo)objFieldInfo("m_ctlPatient").GetValue(frmInput)).m_objPatient = s_objPatient;
+                clsBIHOrder objOrder = new clsBIHOrder { m_strName = "T-医嘱重整", m_intExecuteType = 1, m_intTYPE_INT = 6, m_strCREATEAREA_ID = "0000102" };
+                frmInput.SetTheCurrentOrder(objOrder);
+                Assert.Equal(c_strPatientID + " ()", objOrder.m_strPatientID + " (" + objOrder.m_strParentID + ")");
+            }
+            finally
+            {
+                frmInput.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SpecialMedicineRegistrationShowsItsAllergyReportAndOpinionAsRecorded()
+        {
+            // 重点药品登记: the allergy report (有 = 1, 无 = 0) and the consult opinion (同意 = 1, 不同意 = 2) each show in their own boxes.
+            frmSpecialMedRegister frmSMR = new frmSpecialMedRegister();
+            try
+            {
+                frmSMR.SMRvo = new clsSpecialMedRegister_VO { m_intALLERGIC_CHR = 1, m_intAGREEUSE_CHR = 2 };
+                s_objCall(frmSMR, "frmSpecialMedRegister_Load", frmSMR, EventArgs.Empty);
+                Func<string, bool> objChecked = p_strName => ((System.Windows.Forms.CheckBox)typeof(frmSpecialMedRegister)
+                    .GetField(p_strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmSMR)).Checked;
+                Assert.Equal("有 True, 无 False; 同意 False, 不同意 True",
+                    "有 " + objChecked("m_cbxALLERGIC_CHR1") + ", 无 " + objChecked("m_cbxALLERGIC_CHR2")
+                    + "; 同意 " + objChecked("m_cbxAGREEUSE_CHR1") + ", 不同意 " + objChecked("m_cbxAGREEUSE_CHR2"));
+            }
+            finally
+            {
+                frmSMR.Dispose();
             }
         }
     }

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using jalmeDor.Base.HRPService;
+using jalmeDor.Ipd.ValueObject;
 using Xunit;
 
 namespace jalmeDor.Tests
@@ -681,6 +684,150 @@ select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registe
             Assert.Equal(-99, fnExecute("F40ORDEX0000000002"));
             clsParameterSqlTool.s_lngQuery("select count(*) as n from t_opr_bih_orderexecute where orderid_chr = 'F40ORDEX0000000002'", out dt);
             Assert.Equal(0, Convert.ToInt32(dt.Rows[0]["n"]));
+        }
+
+        private static object s_objField(object p_objTarget, string p_strField)
+        {
+            return p_objTarget.GetType().GetField(p_strField, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(p_objTarget);
+        }
+
+        /// <summary>
+        /// 3 packs (pack quantity 10) of a drug whose first batch is empty and whose second batch holds 40 units:
+        /// the second batch gives 30 units and keeps 10.
+        /// </summary>
+        [Fact]
+        public void ConfirmedPacksSkipAnEmptyBatchAndAreTakenFromTheNextBatch()
+        {
+            clsT_Bih_Opr_Putmeddetail_VO objDetail = new clsT_Bih_Opr_Putmeddetail_VO
+            {
+                m_strMEDID_CHR = "F40MED01",
+                m_strMEDSTOREID_CHR = "0003",
+                m_dblGET_DEC = 3,
+                m_intIPChargeFlag = 0
+            };
+            clsExecOrderVO objOrder = new clsExecOrderVO { m_arrPutmeddetail_VO = new[] { objDetail } };
+            clsDsStorageVO objEmpty = new clsDsStorageVO { m_intSeriesID = 401, m_strMedicineID = "F40MED01", m_strPharmacyID = "0003", m_dblPackqty = 10, m_dblIpavailableGross = 0 };
+            clsDsStorageVO objFull = new clsDsStorageVO { m_intSeriesID = 402, m_strMedicineID = "F40MED01", m_strPharmacyID = "0003", m_dblPackqty = 10, m_dblIpavailableGross = 40 };
+
+            object objCtl = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(jalmeDor.Ipd.Nurse.Gui.clsCtl_MaterialConfirm));
+            s_objCall(objCtl, "m_dtnPrepareForUpdate", new List<clsExecOrderVO> { objOrder }, new[] { objEmpty, objFull });
+
+            Assert.Equal("402", objDetail.m_strSeriesID);
+            Assert.Equal("30", objDetail.m_strIPAvailableGross);
+            Assert.Equal(10, objFull.m_dblIpavailableGross);
+        }
+
+        /// <summary>
+        /// One prescription of two orders: the first draws 3 of drug A and 3 of drug B, the second 1 of drug A, with 5 of each
+        /// in stock. Every drug is covered, so both orders stay choosable.
+        /// </summary>
+        [Fact]
+        public void PrescriptionWhoseDrugsAreEachInStockStaysChoosableForExecution()
+        {
+            clsBIHPatientInfo objPatient = new clsBIHPatientInfo { m_strRegisterID = c_strRegisterID };
+            Func<string, double, clsT_Bih_Opr_Putmeddetail_VO> fnLine = (strMed, dblGet) => new clsT_Bih_Opr_Putmeddetail_VO
+            {
+                m_strMEDID_CHR = strMed,
+                m_strMEDNAME_VCHR = strMed,
+                m_strMEDSTOREID_CHR = "0003",
+                m_dblGET_DEC = dblGet,
+                m_intIPChargeFlag = 1
+            };
+            clsExecOrderVO objFirst = new clsExecOrderVO { ORDERID_CHR = "F40ORD000000000901", m_objPatient = objPatient, m_intRecipenNo = 1,
+                m_arrPutmeddetail_VO = new[] { fnLine("F40MEDA", 3), fnLine("F40MEDB", 3) } };
+            clsExecOrderVO objSecond = new clsExecOrderVO { ORDERID_CHR = "F40ORD000000000902", m_objPatient = objPatient, m_intRecipenNo = 1,
+                m_arrPutmeddetail_VO = new[] { fnLine("F40MEDA", 1) } };
+            List<clsExecOrderVO> lstNotExecutable = new List<clsExecOrderVO>();
+            List<clsExecOrderVO> lstChoose = new List<clsExecOrderVO> { objFirst, objSecond };
+            Dictionary<string, double> dtnKCL = new Dictionary<string, double> { { "0003*F40MEDA", 5 }, { "0003*F40MEDB", 5 } };
+            Dictionary<string, List<clsExecOrderVO>> dtnGroup = new Dictionary<string, List<clsExecOrderVO>>
+            {
+                { c_strRegisterID + "*1", new List<clsExecOrderVO> { objFirst, objSecond } }
+            };
+
+            ConstructorInfo ctor = typeof(jalmeDor.Ipd.Nurse.Gui.frmAskForExecOrder).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
+                new[] { typeof(List<clsExecOrderVO>), typeof(List<clsExecOrderVO>), typeof(Dictionary<string, double>), typeof(clsDsStorageVO[]),
+                    typeof(Dictionary<string, List<clsExecOrderVO>>), typeof(bool) }, null);
+            using (System.Windows.Forms.Form frmAsk = (System.Windows.Forms.Form)ctor.Invoke(new object[] { lstNotExecutable, lstChoose, dtnKCL, null, dtnGroup, false }))
+            {
+                Assert.Empty(lstNotExecutable);
+                Assert.Equal(2, lstChoose.Count);
+            }
+        }
+
+        /// <summary>
+        /// Two stopped orders of one prescription, both with a send-back count of 0 and one dispensed item each: each item gives
+        /// exactly one zero-amount refund record.
+        /// </summary>
+        [Fact]
+        public void StoppedOrdersOfOnePrescriptionSentBackWithNoCountGiveOneRefundRecordPerItem()
+        {
+            Func<string, clsStopOrder_VO> fnStop = strOrderID => new clsStopOrder_VO
+            {
+                m_strOrderID = strOrderID,
+                m_intRecipeNo = 1,
+                m_strKey = "F40KEY",
+                m_strRegisterID = c_strRegisterID,
+                m_intSendBackCount = 0,
+                m_glsPutMed_VO = new List<clsCurrentPutMed_VO> { new clsCurrentPutMed_VO { m_strChargeItem = strOrderID } }
+            };
+            List<clsStopOrder_VO> lstStop = new List<clsStopOrder_VO> { fnStop("F40ORD000000000903"), fnStop("F40ORD000000000904") };
+
+            using (jalmeDor.Ipd.Nurse.Gui.frmSendBackOrderMed frmSendBack = new jalmeDor.Ipd.Nurse.Gui.frmSendBackOrderMed(lstStop))
+            {
+                List<clsBihRefCharge_VO> lstRefund = (List<clsBihRefCharge_VO>)s_objField(frmSendBack, "m_glsBihRefCharge");
+                Assert.Equal(2, lstRefund.Count);
+            }
+        }
+
+        private static FieldInfo s_fldSheetField(Type p_typOwner, string p_strField)
+        {
+            for (Type typ = p_typOwner; typ != null; typ = typ.BaseType)
+            {
+                FieldInfo fld = typ.GetField(p_strField, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (fld != null)
+                {
+                    return fld;
+                }
+            }
+            throw new MissingFieldException(p_typOwner.Name, p_strField);
+        }
+
+        /// <summary>An executed order of the seeded patient in the given order category, not yet printed.</summary>
+        private static void s_mthCareExecution(string p_strOrderID, string p_strExecID, string p_strCateID, string p_strName)
+        {
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_order (orderid_chr, hjalririaid_chr, registerid_chr, patientid_chr, orderdicid_chr, name_vchr,
+ status_int, executetype_int, recipeno_int, ordercateid_chr, createdate_dat) values (?, '0000001', ?, '0000000101', '0000101', ?, 2, 1, 4101, ?, sysdate)",
+                p_strOrderID, c_strRegisterID, p_strName, p_strCateID) > 0);
+            Assert.True(clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_orderexecute (orderexecid_chr, hjalririaid_chr, orderid_chr, creatorid_chr, creator_chr,
+ createdate_dat, executedate_vchr, status_int, exeareaid_chr) values (?, '0000001', ?, '0000001', '管理员', sysdate, '08:00', 1, ?)",
+                p_strExecID, p_strOrderID, c_strArea) > 0);
+        }
+
+        [Fact]
+        public void NewDietAndNursingSheetPrintedMarksTheNursingExecutionPrintedAsWellAsTheDietOne()
+        {
+            // 新开饮食护理单 (row 1748): a nursing order (nursecate 0000003) and a diet order (eatdiccate 0000004) executed today
+            // are both on the sheet; printing it must record the print for both, or the nursing one comes back under
+            // "new since the last print".
+            s_mthCareExecution("F40ORD000000000341", "F40EXE000000000341", "0000003", "一级护理");
+            s_mthCareExecution("F40ORD000000000342", "F40EXE000000000342", "0000004", "流质饮食");
+            using (jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_newcare frm = new jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_newcare())
+            {
+                ((Control)s_fldSheetField(frm.GetType(), "m_txtArea").GetValue(frm)).Tag = c_strArea;
+                // Choosing "new since the last print" runs the screen's query.
+                ((ComboBox)s_fldSheetField(frm.GetType(), "m_cbbSerchType").GetValue(frm)).SelectedIndex = 1;
+                object objCtl = frm.objController;
+                DataView dvSheet = (DataView)s_fldSheetField(objCtl.GetType(), "m_dvFilter").GetValue(objCtl);
+                Assert.NotNull(dvSheet);
+                s_fldSheetField(objCtl.GetType(), "m_intPrinterType").SetValue(objCtl, 0);
+                s_objCall(objCtl, "PrintTheDwData");
+            }
+            DataTable dtExec;
+            clsParameterSqlTool.s_lngQuery("select orderexecid_chr, printdate_dat from t_opr_bih_orderexecute where orderexecid_chr in ('F40EXE000000000341', 'F40EXE000000000342') order by orderexecid_chr", out dtExec);
+            Assert.Equal(2, dtExec.Rows.Count);
+            Assert.NotEqual(DBNull.Value, dtExec.Rows[1]["printdate_dat"]);
+            Assert.NotEqual(DBNull.Value, dtExec.Rows[0]["printdate_dat"]);
         }
     }
 }

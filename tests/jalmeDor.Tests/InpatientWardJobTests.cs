@@ -1081,5 +1081,40 @@ values ('T40DORD', '0000001', ?, 'T40DSTOP', '停用阿莫西林', 0)", c_strReg
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_bih_order set status_int = -1 where orderid_chr in (?, ?)", strOrderID, strMedicineID);
             }
         }
+
+        private static void s_mthSetViewerField(object p_objViewer, string p_strField, object p_objValue)
+        {
+            p_objViewer.GetType().GetField(p_strField, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(p_objViewer, p_objValue);
+        }
+
+        [Fact]
+        public void EstimateOfALineWhoseBatchesAndAmountsDoNotPairStillNotesTheLine()
+        {
+            // 住院药房摆药 (239) 预算: a pending line that names two batches but one amount is noted as wrong data, and the estimate of the
+            // ward goes on to store its notes instead of stopping on the unpaired amount.
+            s_mthLoginAsAdmin();
+            string strOrderID = s_strExecutedOrder();
+            DataRow drLine = Assert.Single(s_arrPharmacyLines(strOrderID));
+            string strDetailID = drLine["putmeddetailid_chr"].ToString();
+            drLine["seriesid_vchr"] = "101*101";
+            drLine["ipavailablegross_vchr"] = "3";
+            using (jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage frm = new jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage())
+            {
+                jalmeDor.Med.ValueObject.clsMedStore_VO objStore = new jalmeDor.Med.ValueObject.clsMedStore_VO();
+                objStore.m_strMedStoreID = c_strPharmacyDept;
+                objStore.m_strDeptid = c_strPharmacyDept;
+                objStore.m_strMedStoreName = string.Empty;
+                objStore.m_strDeptName = string.Empty;
+                s_mthSetViewerField(frm, "m_objMedStore", objStore);
+                s_mthSetViewerField(frm, "m_strActiveType", "1");
+                ((System.Windows.Forms.Label)frm.GetType().GetField("m_lblSelectedNurseUnit", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frm)).Tag = c_strArea;
+                DataView dvLine = new DataView(drLine.Table, "putmeddetailid_chr = '" + strDetailID + "'", "", DataViewRowState.CurrentRows);
+                s_objCall(frm.objController, "m_mthLoadUnPutMedDetail", dvLine, true);
+                s_objCall(frm.objController, "m_mthPreCalculateFeeByAllRecords", false);
+            }
+            DataTable dt;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select putmedmsg_vchr from t_bih_opr_putmeddetail where putmeddetailid_chr = ?", out dt, strDetailID);
+            Assert.Equal("数据有误,库存序列号个数与扣减数据的个数不等！", dt.Rows[0]["putmedmsg_vchr"].ToString());
+        }
 }
 }
