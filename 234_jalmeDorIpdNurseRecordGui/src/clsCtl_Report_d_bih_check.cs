@@ -312,7 +312,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 {
                     // Orders are recorded only when the dialog reports a print and rows exist. The
                     // recorded rows are those of m_dvFilter left on the sheet by BedList.
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                 }
             }
             catch (Exception ex)
@@ -357,7 +357,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     {
                         m_objViewer.dw_1.PrintProperties.PrinterName = objPrinterDlg.PrinterSettings.PrinterName;
                         m_objViewer.dw_1.Print(false, false);
-                        m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                        m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                     }
                 }
                 else
@@ -365,30 +365,13 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // A preset printer type prints straight away without a dialog.
                     m_objViewer.dw_1.PrintProperties.PrinterName = clsBIHPublic.s_strGetPrinterName(this.m_intPrinterType);
                     m_objViewer.dw_1.Print(false, false);
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                 }
             }
             catch (Exception ex)
             {
                 clsMessageBox.Show(ex.Message);
             }
-        }
-
-        /// <summary>
-        /// The rows of m_dvFilter on the printed sheet: only the patients chosen in BedList, if any.
-        /// </summary>
-        private DataView m_dvGetPrinted()
-        {
-            if (m_strBedFilter == "")
-            {
-                return m_dvFilter;
-            }
-            string strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
-            if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
-            {
-                strFilter = "(" + m_dvFilter.RowFilter + ") and " + strFilter;
-            }
-            return new DataView(m_dvFilter.Table, strFilter, m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
         #endregion
 

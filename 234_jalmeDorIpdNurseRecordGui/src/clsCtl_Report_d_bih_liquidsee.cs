@@ -281,7 +281,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 {
                     if (m_dvFilter != null && m_dvFilter.Count > 0)
                     {
-                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                     }
                 }
             }
@@ -329,37 +329,20 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     {
                         m_objViewer.dw_1.PrintProperties.PrinterName = print.PrinterSettings.PrinterName;
                         m_objViewer.dw_1.Print(false, false);
-                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                        this.m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                     }
                 }
                 else
                 {
                     m_objViewer.dw_1.PrintProperties.PrinterName = clsBIHPublic.s_strGetPrinterName(m_intPrinterType);
                     m_objViewer.dw_1.Print(false, false);
-                    this.m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                    this.m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                 }
             }
             catch (Exception e)
             {
                 clsMessageBox.Show(e.Message);
             }
-        }
-
-        /// <summary>
-        /// The rows of m_dvFilter on the printed cards: only the patients chosen in BedList, if any.
-        /// </summary>
-        DataView m_dvGetPrinted()
-        {
-            if (m_strBedFilter == "")
-            {
-                return m_dvFilter;
-            }
-            string strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
-            if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
-            {
-                strFilter = "(" + m_dvFilter.RowFilter + ") and " + strFilter;
-            }
-            return new DataView(m_dvFilter.Table, strFilter, m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
 
         /// <summary>

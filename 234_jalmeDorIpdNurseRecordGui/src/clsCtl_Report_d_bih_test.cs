@@ -361,7 +361,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                 // at least one row passing its RowFilter.
                 if (this.m_dvFilter != null && this.m_dvFilter.Count > 0 && this.blnPrint)
                 {
-                    m_objManage.UpdateBihOrderExecPrintDate(this.m_dvGetPrinted());
+                    m_objManage.UpdateBihOrderExecPrintDate(this.m_dvFilter, this.m_strBedFilter);
                 }
 
                 
@@ -434,7 +434,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         m_objViewer.dw_1.Print(false, false);
                         // The print date is recorded only after Print returns. If Print throws,
                         // the catch shows the message and nothing is recorded.
-                        this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvGetPrinted());
+                        this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvFilter, this.m_strBedFilter);
 
                     }
                 }
@@ -444,7 +444,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
 
                     m_objViewer.dw_1.Print(false, false);
 
-                    this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvGetPrinted());
+                    this.m_objManage.UpdateBihOrderExecPrintDate(this.m_dvFilter, this.m_strBedFilter);
 
                 }
             }
@@ -452,23 +452,6 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
             {
                 clsMessageBox.Show(ex.Message);
             }
-        }
-
-        /// <summary>
-        /// The rows of m_dvFilter on the printed grid: only the patients chosen in BedList, if any.
-        /// </summary>
-        private DataView m_dvGetPrinted()
-        {
-            if (this.m_strBedFilter == "")
-            {
-                return this.m_dvFilter;
-            }
-            string strFilter = "REGISTERID_CHR in (" + this.m_strBedFilter + ")";
-            if (!string.IsNullOrEmpty(this.m_dvFilter.RowFilter))
-            {
-                strFilter = "(" + this.m_dvFilter.RowFilter + ") and " + strFilter;
-            }
-            return new DataView(this.m_dvFilter.Table, strFilter, this.m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
         #endregion
 

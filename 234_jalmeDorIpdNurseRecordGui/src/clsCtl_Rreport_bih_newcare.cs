@@ -418,7 +418,7 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                         // The print date is recorded only after Print returns without throwing.
                         // Queries of search type 1 rely on it to show only orders added since the
                         // last print. Cancelling the dialog prints nothing and records nothing.
-                        m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                        m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                     }
                 }
                 else
@@ -427,30 +427,13 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui
                     // that type.
                     m_objViewer.dw_1.PrintProperties.PrinterName = clsBIHPublic.s_strGetPrinterName(m_intPrinterType);
                     m_objViewer.dw_1.Print(false, false);
-                    m_objManage.UpdateBihOrderExecPrintDate(m_dvGetPrinted());
+                    m_objManage.UpdateBihOrderExecPrintDate(m_dvFilter, m_strBedFilter);
                 }
             }
             catch (Exception ex)
             {
                 clsMessageBox.Show(ex.Message);
             }
-        }
-
-        /// <summary>
-        /// The rows of m_dvFilter on the printed sheet: only the patients chosen in BedList, if any.
-        /// </summary>
-        private DataView m_dvGetPrinted()
-        {
-            if (m_strBedFilter == "")
-            {
-                return m_dvFilter;
-            }
-            string strFilter = "REGISTERID_CHR in (" + m_strBedFilter + ")";
-            if (!string.IsNullOrEmpty(m_dvFilter.RowFilter))
-            {
-                strFilter = "(" + m_dvFilter.RowFilter + ") and " + strFilter;
-            }
-            return new DataView(m_dvFilter.Table, strFilter, m_dvFilter.Sort, DataViewRowState.CurrentRows);
         }
 
         /// <summary>

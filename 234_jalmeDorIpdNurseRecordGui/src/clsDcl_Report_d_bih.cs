@@ -83,6 +83,23 @@ namespace jalmeDor.Ipd.Nurse.Record.Gui {
 			return lngRes;
 
 		}
+
+		/// <summary>
+		/// Records the print date of the view's rows; with the quoted registration IDs of a patient choice, only those patients' rows.
+		/// </summary>
+		internal long UpdateBihOrderExecPrintDate(DataView p_dvRecord, string p_strRegisterIDs)
+		{
+			if (p_strRegisterIDs == "")
+			{
+				return UpdateBihOrderExecPrintDate(p_dvRecord);
+			}
+			string strFilter = "REGISTERID_CHR in (" + p_strRegisterIDs + ")";
+			if (!string.IsNullOrEmpty(p_dvRecord.RowFilter))
+			{
+				strFilter = "(" + p_dvRecord.RowFilter + ") and " + strFilter;
+			}
+			return UpdateBihOrderExecPrintDate(new DataView(p_dvRecord.Table, strFilter, p_dvRecord.Sort, DataViewRowState.CurrentRows));
+		}
 		#endregion
 
 		#region 通用医嘱执行打印单
