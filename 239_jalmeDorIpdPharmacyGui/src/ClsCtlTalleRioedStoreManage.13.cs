@@ -646,7 +646,6 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 objVo.m_strComment = row["remark_vchr"].ToString();                       //备注
                 objVo.m_strCreateTime = row["create_dat"].ToString();                     //生成时间
                 objVo.m_strSex = row["sex_chr"].ToString();                               //性别
-                DateTime.TryParse(row["birth_dat"].ToString(), out objVo.m_dtmBirthDate);  //出生日期
                 objVo.m_strFreqDesc = row["freqdesc"].ToString();
                 // An empty basic dosage defaults to 1.
                 if (!string.IsNullOrEmpty(row["basicdosage"].ToString())) objVo.m_dblBasicDosage = Convert.ToDouble(row["basicdosage"]); else objVo.m_dblBasicDosage = 1;

@@ -190,7 +190,6 @@ namespace jalmeDor.Ipd.Pharmacy.Gui {
                 objDetail.m_strComment = Convert.ToString(vRow["remark_vchr"]);
                 objDetail.m_strMsg = vRow["putmedmsg_vchr"].ToString();
                 objDetail.m_strSex = vRow["sex_chr"].ToString();
-                DateTime.TryParse(vRow["birth_dat"].ToString(), out objDetail.m_dtmBirthDate);
                 objDetail.m_strFreqDesc = vRow["freqdesc"].ToString();
                 objDetail.m_dblBasicDosage = Convert.ToDouble(vRow["basicdosage"]);
                 objDetail.m_strAreaID = vRow["areaid_chr"].ToString();

@@ -282,7 +282,6 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
                         vo.m_strMsg = curDataRow["putmedmsg_vchr"].ToString();
                         vo.m_strSex = curDataRow["sex_chr"].ToString();
-                        DateTime.TryParse(curDataRow["birth_dat"].ToString(), out vo.m_dtmBirthDate);
                         vo.m_strFreqDesc = curDataRow["freqdesc"].ToString();
 
                         // An empty basic dosage falls back to 1.

@@ -312,7 +312,6 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     _objPutMedicineDetailVo.m_strPausereason_vchr = drMedRowView["pausereason_vchr"].ToString();
                     _objPutMedicineDetailVo.m_strMsg = drMedRowView["putmedmsg_vchr"].ToString();
                     _objPutMedicineDetailVo.m_strSex = drMedRowView["sex_chr"].ToString();
-                    DateTime.TryParse(drMedRowView["birth_dat"].ToString(), out _objPutMedicineDetailVo.m_dtmBirthDate);
                     _objPutMedicineDetailVo.m_strFreqDesc = drMedRowView["freqdesc"].ToString();
                     // An empty basic dosage defaults to 1.
                     if (!string.IsNullOrEmpty(drMedRowView["basicdosage"].ToString()))
