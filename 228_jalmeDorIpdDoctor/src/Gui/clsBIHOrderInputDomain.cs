@@ -18,7 +18,6 @@ namespace jalmeDor.Ipd.Doctor.Gui
         public Inf_clsBIHOrderServiceNoTransation_Svc m_objService;
         private clsDcl_InputOrder m_objInputOrder;
 
-        private string m_strConfreqID = "";
         /// <summary>
         /// Each entry's leading number equals its index in the array, from 0 to 13.
         /// </summary>
