@@ -686,11 +686,6 @@ select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registe
             Assert.Equal(0, Convert.ToInt32(dt.Rows[0]["n"]));
         }
 
-        private static object s_objField(object p_objTarget, string p_strField)
-        {
-            return p_objTarget.GetType().GetField(p_strField, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(p_objTarget);
-        }
-
         /// <summary>
         /// 3 packs (pack quantity 10) of a drug whose first batch is empty and whose second batch holds 40 units:
         /// the second batch gives 30 units and keeps 10.
@@ -775,12 +770,12 @@ select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registe
 
             using (jalmeDor.Ipd.Nurse.Gui.frmSendBackOrderMed frmSendBack = new jalmeDor.Ipd.Nurse.Gui.frmSendBackOrderMed(lstStop))
             {
-                List<clsBihRefCharge_VO> lstRefund = (List<clsBihRefCharge_VO>)s_objField(frmSendBack, "m_glsBihRefCharge");
+                List<clsBihRefCharge_VO> lstRefund = (List<clsBihRefCharge_VO>)s_fldInstanceField(frmSendBack.GetType(), "m_glsBihRefCharge").GetValue(frmSendBack);
                 Assert.Equal(2, lstRefund.Count);
             }
         }
 
-        private static FieldInfo s_fldSheetField(Type p_typOwner, string p_strField)
+        private static FieldInfo s_fldInstanceField(Type p_typOwner, string p_strField)
         {
             for (Type typ = p_typOwner; typ != null; typ = typ.BaseType)
             {
@@ -814,13 +809,13 @@ select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registe
             s_mthCareExecution("F40ORD000000000342", "F40EXE000000000342", "0000004", "流质饮食");
             using (jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_newcare frm = new jalmeDor.Ipd.Nurse.Record.Gui.frmReport_d_bih_newcare())
             {
-                ((Control)s_fldSheetField(frm.GetType(), "m_txtArea").GetValue(frm)).Tag = c_strArea;
+                ((Control)s_fldInstanceField(frm.GetType(), "m_txtArea").GetValue(frm)).Tag = c_strArea;
                 // Choosing "new since the last print" runs the screen's query.
-                ((ComboBox)s_fldSheetField(frm.GetType(), "m_cbbSerchType").GetValue(frm)).SelectedIndex = 1;
+                ((ComboBox)s_fldInstanceField(frm.GetType(), "m_cbbSerchType").GetValue(frm)).SelectedIndex = 1;
                 object objCtl = frm.objController;
-                DataView dvSheet = (DataView)s_fldSheetField(objCtl.GetType(), "m_dvFilter").GetValue(objCtl);
+                DataView dvSheet = (DataView)s_fldInstanceField(objCtl.GetType(), "m_dvFilter").GetValue(objCtl);
                 Assert.NotNull(dvSheet);
-                s_fldSheetField(objCtl.GetType(), "m_intPrinterType").SetValue(objCtl, 0);
+                s_fldInstanceField(objCtl.GetType(), "m_intPrinterType").SetValue(objCtl, 0);
                 s_objCall(objCtl, "PrintTheDwData");
             }
             DataTable dtExec;
