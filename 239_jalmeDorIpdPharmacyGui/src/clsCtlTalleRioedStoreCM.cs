@@ -839,7 +839,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                             }
 
                             //执行摆药保存操作
-                            lngRes = m_objDomain.m_lngDoPutMedicineByDetailid(m_objViewer.LoginInfo.m_strEmpID, m_objViewer.m_strActiveType,
+                            lngRes = m_objDomain.m_lngDoPutMedicineByDetailid(m_objViewer.LoginInfo.m_strEmpID, tmpOrderType,
                                 m_objViewer.m_strControlPatientCharge, m_objViewer.m_strNotControlPatientPayTypeid, "1", m_objViewer.m_strOverDraftMode,
                                 m_objViewer.m_strControlExpenseInvoiceid, ref objGroupVo, ref hstFee, 0);            //调用扣费挂账存储过程,ref objGroupVo,医保越限提醒
                             // On success the group's VOs are collected, and every collected VO
@@ -865,6 +865,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                 if ((Convert.ToString(dgvRow.Cells["m_dgvtxtEffectDate"].Value) != "???") && (Convert.ToString(dgvRow.Cells["m_dgvtxtEffectDate"].Value) != ""))
                                 {
                                     MessageBox.Show("发药失败，已摆药！");
+                                    if (objAllpmd.Count == 0)
+                                        m_objDomain.m_lngUpdatePutMedReq(m_strPutId);
                                     return;
                                 }
                                 else
@@ -880,6 +882,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                         }
                                     }
                                     MessageBox.Show(strMsg);
+                                    if (objAllpmd.Count == 0)
+                                        m_objDomain.m_lngUpdatePutMedReq(m_strPutId);
                                     return;
                                 }
                             }
@@ -932,6 +936,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 catch (Exception ex)
                 {
                     m_objViewer.m_btnDosage.Enabled = true;
+                    MessageBox.Show(ex.Message);
+                    m_objViewer.m_btnRefresh.PerformClick();
                 }
                 finally
                 {
@@ -990,7 +996,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             // Builds a slip and shows it in the print dialog. p_bln marks a reprint: it adds the
             // reprint mark and takes the dispenser from the main grid instead of m_strEmpName.
             // Assumes the detail grid still shows the group being printed, with its total row
-            // last, and that detail row i matches p_lisVo[i].
+            // last; each VO is matched to its grid row by detail id.
             DataStore ds = new DataStore();
             //规范后的打印模块存储在ums2.0的文件夹中，反艾本地代码修改
             ds.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("ipd.pharmacy");
@@ -1007,13 +1013,14 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 strDetMoney = m_objViewer.m_dgvDetail.Rows[iDeCount - 1].Cells[11].Value.ToString();  //获取表格详细数据的合计行数据
 
             double dbMony = 0;
-            for (int r = 0; r < iDeCount; r++)
+            for (int r = 0; r < iDeCount - 1; r++)
             {
+                DataRow drDet = (DataRow)(m_objViewer.m_dgvDetail.Rows[r].Tag);
                 double dblPrice = 0;
-                double.TryParse(dr["unitprice_mny"].ToString().Trim(), out dblPrice);
+                double.TryParse(drDet["unitprice_mny"].ToString().Trim(), out dblPrice);
                 dblPrice = Convert.ToDouble(dblPrice.ToString("F2"));
                 double dblAmount = 0;
-                double.TryParse(dr["get_dec"].ToString().Trim(), out dblAmount);
+                double.TryParse(drDet["get_dec"].ToString().Trim(), out dblAmount);
                 dbMony += dblPrice * dblAmount;
             }
 
@@ -1040,9 +1047,18 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             //根据DataGridView重新构造一个14列的数组
             for (int i = 0; i < p_lisVo.Count; i++)
             {
+                int iRow = i;
+                for (int k = 0; k < iDeCount - 1; k++)
+                {
+                    if (((DataRow)m_objViewer.m_dgvDetail.Rows[k].Tag)["putmeddetailid_chr"].ToString() == p_lisVo[i].m_strPutMedDetailid)
+                    {
+                        iRow = k;
+                        break;
+                    }
+                }
                 for (int j = 0; j < 14; j++)
                 {
-                    strDetArr[i, j] = m_objViewer.m_dgvDetail.Rows[i].Cells[j].Value.ToString();
+                    strDetArr[i, j] = m_objViewer.m_dgvDetail.Rows[iRow].Cells[j].Value.ToString();
                 }
             }
             if (m_blnCMFlag)
@@ -1097,7 +1113,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         double txtDeDeaAmount = 0;
                         if (System.Text.RegularExpressions.Regex.IsMatch(txtAmount, @"^[+-]?\d*[.]?\d*$"))
                         {
-                            int m = int.Parse(txtAmount);
+                            double m = 0;
+                            double.TryParse(txtAmount, out m);
                             txtDeDeaAmount = m * p_lisVo[i].m_dblDosageAmount;
                         }
                         // InsertRow(0) appends after the last row and returns the new row's
@@ -1115,7 +1132,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         }
                         if (System.Text.RegularExpressions.Regex.IsMatch(txtAmount, @"^[+-]?\d*[.]?\d*$"))
                         {
-                            int m = int.Parse(txtAmount);
+                            double m = 0;
+                            double.TryParse(txtAmount, out m);
                             txtDeDeaAmount = m * p_lisVo[i].m_dblDosageAmount;
                         }
                         ds.SetItemString(iRowCount, "ypmc", p_lisVo[i].m_strMedicineName);
@@ -1173,7 +1191,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         double txtDeDeaAmount = 0;
                         if (System.Text.RegularExpressions.Regex.IsMatch(txtAmount, @"^[+-]?\d*[.]?\d*$"))
                         {
-                            int m = int.Parse(txtAmount);
+                            double m = 0;
+                            double.TryParse(txtAmount, out m);
                             txtDeDeaAmount = m * p_lisVo[i].m_dblDosageAmount;
                         }
                         //中药处方每行均打印摆药数量
