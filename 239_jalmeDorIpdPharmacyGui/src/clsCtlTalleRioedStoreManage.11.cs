@@ -459,13 +459,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                 #region 区分医院
                                 if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.OblaRo)
                                 {
-                                    dv.RowFilter = "orderexectype_int in(1,3) and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
+                                    dv.RowFilter = "orderexectype_int=3 and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
                                     dtblResult = dv.ToTable();
                                     dv = null;
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "orderexectype_int in(1,3) and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,3,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
+                                    dv.RowFilter = "orderexectype_int=3 and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,3,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
                                     dtblResult = dv.ToTable();
                                     dv = null;
                                 }
@@ -476,13 +476,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                 #region 区分医院
                                 if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.OblaRo)
                                 {
-                                    dv.RowFilter = "orderexectype_int=1 and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
+                                    dv.RowFilter = "orderexectype_int=3 and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
                                     dtblResult = dv.ToTable();
                                     dv = null;
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "orderexectype_int=1 and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,3,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
+                                    dv.RowFilter = "orderexectype_int=3 and dosetypeid_chr in (" + objList[m_objViewer.m_cboOrderExeType.SelectedIndex - 4].m_strUsageidFilter + ") and activatetype_int not in(2,3,4,5) and orderexectype_int <> 4 and isanaesthesia_chr<>'T'";
                                     dtblResult = dv.ToTable();
                                     dv = null;
                                 }
@@ -508,7 +508,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         internal void m_mthBindingPutMedStat(DataTable dtResult)
         {
             // A table without medicineid_chr is treated as a list of requests. Its details are
-            // fetched and merged, then the method runs again on the merged table.
+            // fetched and merged, then the method runs again on the merged table if it has that
+            // column; otherwise the grid is cleared.
             if (dtResult.Columns.Contains("medicineid_chr"))
             {
                 // The grid is cleared first, so selecting again replaces the rows instead of
@@ -646,7 +647,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     dtblResult.Merge(dtblResult1);
                     #endregion
                 }
-                m_mthBindingPutMedStat(dtblResult);
+                if (dtblResult.Columns.Contains("medicineid_chr")) m_mthBindingPutMedStat(dtblResult);
+                else m_objViewer.m_dgvPutedMedStat.Rows.Clear();
             }
         }
         #endregion
