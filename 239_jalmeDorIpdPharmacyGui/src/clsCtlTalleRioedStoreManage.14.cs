@@ -1069,12 +1069,18 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                 }
                             }
                             // The out table from the conversion feeds a second, drug-level bill on
-                            // the same DataStore. This ward's rows of it print whether or not the
-                            // detail bill above had rows.
+                            // the same DataStore, or on a new one when the detail bill waits in
+                            // dwTemp. This ward's rows of it print whether or not the detail bill
+                            // above had rows.
                             if (dtDetailDrug != null && dtDetailDrug.Rows.Count > 0)
                             {
                                 // Switching DataWindowObject replaces the layout of dwDetailBill,
                                 // so its earlier Modify texts are set again below.
+                                if (dwTemp == dwDetailBill)
+                                {
+                                    dwDetailBill = new DataStore();
+                                    dwDetailBill.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("ipd.pharmacy");
+                                }
                                 dwDetailBill.DataWindowObject = "putmedicine_detail_drug";
                                 DataView dvDetailDrug = dtDetailDrug.DefaultView;
                                 dvDetailDrug.RowFilter = "deptname='" + strTempPutDeptName + "'";
@@ -1128,7 +1134,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     // Labels are offered only to LORVETIX_Medical_SP. For other hjalririas
                     // blnPrintEinnehmenLabel keeps the dialog's own value, and the inner checks
                     // still restrict printing to that hjalriria.
-                    if (frmChoose.blnPrintEinnehmenLabel && m_objPutMedDetailList.Count > 0)
+                    if (k == 0 && frmChoose.blnPrintEinnehmenLabel && m_objPutMedDetailList.Count > 0)
                     {
                         // 准备打印标签所需的数据
                         List<clsPutMedicineDetailVo> m_objPutMedDetailFilter = new List<clsPutMedicineDetailVo>();
@@ -1422,7 +1428,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                             {
                                 m_objTotalBillDataTable = m_objTotalBillDataTable2;
                             }
-                            else
+                            else if (k == 0)
                             {
                                 m_objTotalBillDataTable.Merge(m_objTotalBillDataTable2);
                             }
