@@ -485,7 +485,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                 v_drwRow["PatientAge"] = v_strAge;
                                 if (m_objViewer.m_strPutMedBillStyle == "1")//护士新版打印单
                                 {
-                                    v_drwRow["diagnose_vchr"] = v_objPutMedicineDetailVo.m_strdiagnose_vchr;
+                                    v_drwRow["diagnose_vchr"] = m_objPutMedDetailList[i - 1].m_strdiagnose_vchr;
                                 }                                
                                 v_dtbPutMedicine.Rows.Add(v_drwRow.ItemArray);
                                 IsAdd = false;
@@ -503,7 +503,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                             // written, for example when the pending marker had already been
                             // cleared by filling patient fields. Only a row with no medicine name
                             // counts as a separator.
-                            if (v_dtbPutMedicine.Rows[v_dtbPutMedicine.Rows.Count - 1]["medicinename_vchr"].ToString().Length != 0)
+                            if (v_dtbPutMedicine.Rows.Count > 0 && v_dtbPutMedicine.Rows[v_dtbPutMedicine.Rows.Count - 1]["medicinename_vchr"].ToString().Length != 0)
                             {
                                 if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.beiLong_Hjalriria)
                                 {
@@ -557,7 +557,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                             v_drwRow["remark"] = v_objPutMedicineDetailVo.m_strMsg;
                             v_drwRow["getunit"] = v_objPutMedicineDetailVo.m_strInpatientNo;
                         }
-                        v_drwRow["medspec_vchr"] = m_objViewer.m_strPutMedBillStyle == "0" ? v_objPutMedicineDetailVo.m_strMedSpec.Split(new char[] { '*' })[0] : v_objPutMedicineDetailVo.m_strMedSpec;
+                        v_drwRow["medspec_vchr"] = v_blnIsAdd ? v_objPutMedicineDetailVo.m_strMedSpec : (m_objViewer.m_strPutMedBillStyle == "0" ? v_objPutMedicineDetailVo.m_strMedSpec.Split(new char[] { '*' })[0] : v_objPutMedicineDetailVo.m_strMedSpec);
                         v_drwRow["lotnoinfo"] = v_objPutMedicineDetailVo.m_strLotNo;                       
                         v_drwRow["dosunit"] = v_objPutMedicineDetailVo.m_dblDosageAmount.ToString() + v_objPutMedicineDetailVo.m_strDosUnit;
                         v_drwRow["freqname_chr"] = v_objPutMedicineDetailVo.m_strFrequency == string.Empty ? string.Empty : v_objPutMedicineDetailVo.m_strFrequency.Replace(v_objPutMedicineDetailVo.m_strFrequency.Substring(0, 1), v_objPutMedicineDetailVo.m_strFrequency.Substring(0, 1).ToUpper());
