@@ -389,7 +389,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     objDtblRow["PatientAge"] = strAge;
                     if (m_objViewer.m_strPutMedBillStyle == "1")
                     {
-                        objDtblRow["diagnose_vchr"] = objVo.m_strdiagnose_vchr;
+                        objDtblRow["diagnose_vchr"] = m_objPutMedDetailList[i - 1].m_strdiagnose_vchr;
                     }
                     m_dtbPutMedList.Rows.Add(objDtblRow.ItemArray);
                     flag = false;
