@@ -154,6 +154,10 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         else
                         {
                             objListArray.Add(dr["putmeddetailid_chr"].ToString());
+                            if (!objLotNoArray.Contains(dr["lotno_chr"].ToString()))
+                            {
+                                objLotNoArray.Add(dr["lotno_chr"].ToString());
+                            }
                         }
                     }
                     else
