@@ -34,12 +34,17 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             m_dtPatientList = new DataTable();
             // The refresh button and auto-refresh timer are switched off while loading, because
             // DoEvents in the loop would otherwise let a second load start part way through. The
-            // finally block turns them back on.
+            // finally block, or the failed-query branch, turns them back on.
             m_objViewer.m_btnRefreshOrderDetail.Enabled = false;
             m_objViewer.AutoRefreshTimer.Enabled = false;
 
             m_lngRes = m_objDomain.m_lngGetPatientOrderByNurseUnitid(StrRegisterid, m_objViewer.m_ctlNurseUnitList.SelectedValue, 
                 out  m_dtPatientList);
+            if (m_lngRes <= 0)
+            {
+                m_objViewer.AutoRefreshTimer.Enabled = true;
+                m_objViewer.m_btnRefreshOrderDetail.Enabled = true;
+            }
             if (m_lngRes > 0 )
             {
                 //--清空已有数据项
