@@ -67,16 +67,15 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 {
                     if (m_blnSaveCurrentPatient)// 仅保存当前患者
                     {
-                        // In current-patient mode the scan of this list stops at the first label
-                        // that is cut or belongs to another patient. Only the leading run of that
-                        // patient's labels is taken.
+                        // In current-patient mode labels that are cut or belong to another patient
+                        // are skipped. All uncut labels of that patient are taken.
                         if (m_objMainBottleMarkList[i].objBottleMarkList[j].m_strRegisterid == m_objViewer.Navigator.Tag.ToString() && !m_objMainBottleMarkList[i].objBottleMarkList[j].m_blnCutFlag)
                         {
                             m_lstBottleMark.Add(m_objMainBottleMarkList[i].objBottleMarkList[j]);
                         }
                         else
                         {
-                            break;
+                            continue;
                         }
                     }
                     else
@@ -90,7 +89,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
             }
             // With nothing to dispense, returns before the dispenser dialog is shown.
-            if (m_lstBottleMark.Count == 0) return;
+            if (m_lstBottleMark.Count == 0)
+            {
+                m_objViewer.m_btnSaveAllPatient.Enabled = true;
+                m_objViewer.m_btnConfirm.Enabled = true;
+                m_objViewer.AutoRefreshTimer.Enabled = true;
+                return;
+            }
             #endregion
 
             #region Step.02 录入摆药人信息
@@ -113,6 +118,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 else
                 {
                     m_objViewer.m_btnSaveAllPatient.Enabled = true;
+                    m_objViewer.m_btnConfirm.Enabled = true;
+                    m_objViewer.AutoRefreshTimer.Enabled = true;
                     return;
                 }
             }
@@ -822,10 +829,14 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         {
                             string strValue = newdtSource.Rows[i][v].ToString();
                             int d = int.Parse(newdtSource.Rows[i][v].ToString());
+                            drNew[(v - 1).ToString() + "批袋"] = intValue[v - 1];
+                            j = j + intValue[v - 1];
+                            intValue[v - 1] = 0;
                         }
                         drNew["总袋"] = j.ToString();
                         dtSource.Rows.Add(drNew);
                         strDrugStoreidTemp = strDrugStoreidTempResult.Trim();
+                        i--;
 
 
                     }
