@@ -526,6 +526,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             //level=0
             if (tn.Name == "Root")
             {
+                dv.RowFilter = string.Empty;
                 m_objViewer.m_lblSelectedNurseUnit.Text = "全院护理单元";
                 m_objViewer.m_lblSelectedNurseUnit.Tag = tn.Tag;
                 m_objViewer.m_lblSelectedNurseUnit.AccessibleName = tn.Name;
