@@ -370,7 +370,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 {
                     continue;
                 }
-                if (drTemp.Cells[34].Value.ToString() == "1")
+                if (drTemp.Cells[35].Value.ToString() == "1")
                 {
                     drTemp.DefaultCellStyle.BackColor = Color.Red;
                 }
