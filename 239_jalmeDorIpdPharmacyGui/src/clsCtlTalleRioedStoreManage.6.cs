@@ -104,7 +104,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 return;
             // When setting 9702 is "1", every order type is listed, not just type 4.
             bool blIncludeChargeFree = clsGlobalParameterSettingTool.s_strGetSysSettingValue("9702", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1";
-            DataRow drSelect = m_objViewer.m_dgvPutedMedicineDetail.Rows[m_objViewer.m_dgvPutedMedicineDetail.CurrentCell.RowIndex].Tag as DataRow;
+            DataRow drSelect = m_objViewer.m_dgvPutedMedicineDetail.CurrentCell == null ? null : m_objViewer.m_dgvPutedMedicineDetail.Rows[m_objViewer.m_dgvPutedMedicineDetail.CurrentCell.RowIndex].Tag as DataRow;
             if (drSelect == null)
             {
                 MessageBox.Show("未选中要录入追溯码的患者记录。", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -309,6 +309,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 objMedicineGroup.objPutMedicineDetailList.Add(objPutMedicineDetail);
             }
 
+            int m = 0;
             frmMsg.Show();
             try
             {
@@ -323,7 +324,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                 // One table is passed to every domain call, so whatever the domain stores in it
                 // carries over from group to group.
                 Hashtable htblFee = new Hashtable();
-                for (int m = 0; m < objGroupList.Count; m++)
+                for (; m < objGroupList.Count; m++)
                 {
                     objMedicineGroup = objGroupList[m];
                     lngRes = m_objDomain.m_lngPreTestFeeAndStorageByGroup(m_objViewer.LoginInfo.m_strEmpID, m_objViewer.m_strActiveType,
@@ -349,8 +350,12 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
             }
             catch (Exception ex)
             {
-                // An exception stops the loop, so later groups are neither checked nor added to
-                // objFailureList, yet all groups are still returned.
+                // An exception stops the loop, so the current and later groups are added to
+                // objFailureList without being checked, and all groups are still returned.
+                for (int k = m; k < objGroupList.Count; k++)
+                {
+                    if (!objFailureList.Contains(objGroupList[k])) objFailureList.Add(objGroupList[k]);
+                }
                 clsPutMed_Public.m_mthShowWarning(m_objViewer.m_tvPutedMedDetai, ex.Message);
                 m_objViewer.m_btnPreCalculateFee.Enabled = true;
                 m_objViewer.AutoRefreshTimer.Enabled = true;
