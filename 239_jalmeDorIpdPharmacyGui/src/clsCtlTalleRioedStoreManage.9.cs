@@ -201,6 +201,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
             string strRegIDGroupNoInfo = "";
             // The loop stops at Count - 2, so the last grid row is never read.
+            try
+            {
             for (int i = 0; i <= intDataGridViewRowCount - 2; i++)
             {
                 dgr = m_objViewer.m_dgvUnPutMedDetail.Rows[i] as DataGridViewRow;
@@ -374,6 +376,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     objPutMedicineDetailVo.m_strLotNo = row["lotnoInfo"].ToString();
                 }
                 objPutMedGroupVo.objPutMedicineDetailList.Add(objPutMedicineDetailVo);
+            }
+            }
+            catch
+            {
+                m_objViewer.m_btnConfirm.Enabled = true;
+                m_objViewer.AutoRefreshTimer.Enabled = true;
+                throw;
             }
 
             // Overwritten by the out parameter of the request insert. That value is what the
