@@ -47,7 +47,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         {
             List<jalmeDor.Med.ValueObject.clsAreaMessage_VO> lstAreaMsg = null;
             m_objSvc = new clsDcl_AreaMessage();
-            long lngRes = m_objSvc.m_lngGetAreaMessageByArea(p_strAreaID,DateTime.MinValue, out lstAreaMsg);
+            long lngRes = m_objSvc.m_lngGetAreaMessageByArea(p_strAreaID,dtmSendDat, out lstAreaMsg);
             m_objSvc = null;
             // Anything below 1, including zero, gives null, so callers must check for null.
             if (lngRes < 1)
