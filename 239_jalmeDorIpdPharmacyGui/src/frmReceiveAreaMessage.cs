@@ -208,7 +208,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         /// </summary>
         private void bgWLoadData_DoWork(object sender, DoWorkEventArgs e)
         {
-            m_mthLoadTheData();
+            this.Invoke(new MethodInvoker(m_mthLoadTheData));
         }
 
         /// <summary>
