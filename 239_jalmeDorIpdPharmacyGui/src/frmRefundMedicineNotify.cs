@@ -17,6 +17,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
     {
         internal clsCtlTalleRioedStoreManage m_objController;
         private BackgroundWorker backgroundWorker;
+        private bool m_blnCloseRequested;
 
         public frmRefundMedicineNotify()
         {
@@ -43,6 +44,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         /// </summary>
         private void m_miClose_Click(object sender, EventArgs e)
         {
+            m_blnCloseRequested = true;
             this.Close();
         }
 
@@ -89,10 +91,13 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
         private void frmRefundMedicineNotify_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close request is cancelled and turned into a minimize, so the tray icon and
-            // its menu stay alive; the Close menu item therefore only minimizes too.
-            e.Cancel = true;
-            this.WindowState = FormWindowState.Minimized;
+            // A user close from the window is cancelled and turned into a minimize, so the tray icon
+            // and its menu stay alive; the Close menu item, application exit and shutdown really close.
+            if (e.CloseReason == CloseReason.UserClosing && !m_blnCloseRequested)
+            {
+                e.Cancel = true;
+                this.WindowState = FormWindowState.Minimized;
+            }
         }
 
         private void m_dgvNotifyDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
