@@ -59,11 +59,11 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
                         decimal.TryParse(row["callsum"].ToString(), out num3);
                         decimal.TryParse(row["retailsum"].ToString(), out num4);
                         builder.Remove(0, builder.Length);
-                        // Rows match on group ID and name. The group ID is written without quotes,
-                        // so Select reads it as an expression token, not as a text literal.
-                        builder.Append("(groupid_chr =");
-                        builder.Append(row["groupid_chr"].ToString());
-                        builder.Append(") and (groupname_vchr = '");
+                        // Rows match on group ID and name. The group ID is written in quotes,
+                        // so Select reads it as a text literal.
+                        builder.Append("(groupid_chr = '");
+                        builder.Append(row["groupid_chr"].ToString().Replace("'", "''"));
+                        builder.Append("') and (groupname_vchr = '");
                         builder.Append(row["groupname_vchr"].ToString().Replace("'", "''"));
                         builder.Append("')");
                         rowArray = table.Select(builder.ToString());
