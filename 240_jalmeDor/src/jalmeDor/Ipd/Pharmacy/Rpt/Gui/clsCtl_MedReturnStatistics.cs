@@ -131,13 +131,14 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
-                // The catch above swallows exceptions. So this runs on every path, and Tag holds
-                // this query's table, or the initial empty table if the call threw first.
+                // The catch above shows the error and goes on. So this runs on every path, and Tag
+                // holds this query's table, or the initial empty table if the call threw first.
                 this.m_objViewer.m_dgvReturnMedDetail.Tag = m_dtbReturnMedDetail;
                 jalmeDor.Ipd.Base.Gui.clsBIHPublic.CloseAvi();
             }
