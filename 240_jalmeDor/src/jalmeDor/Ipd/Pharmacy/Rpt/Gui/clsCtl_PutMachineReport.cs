@@ -1203,6 +1203,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
         {
             DataTable dt;
             m_objDomain.m_lngGetNurseUnitInfo(out dt);
+            if (dt == null) return;
             DataTable dataTableNew = null;
             // This hjalriria lists wards sorted by pycode_chr in a new table. Elsewhere the table
             // from the domain is bound and changed directly.
@@ -1365,14 +1366,14 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
                         if (m_objViewer.m_strZJUsageFilter == string.Empty)
                             m_objViewer.m_strZJUsageFilter = string.Format("'{0}'", dt.Rows[i]["usageid_chr"].ToString());
                         else
-                            m_objViewer.m_strZJUsageFilter += string.Format("'{0}'", dt.Rows[i]["usageid_chr"].ToString());
+                            m_objViewer.m_strZJUsageFilter += string.Format(",'{0}'", dt.Rows[i]["usageid_chr"].ToString());
                     }
                     if (m_objViewer.m_strKFSeriesNO.Contains(dt.Rows[i]["seriesid_int"].ToString()))
                     {
                         if (m_objViewer.m_strKFUsageFilter == string.Empty)
                             m_objViewer.m_strKFUsageFilter = string.Format("'{0}'", dt.Rows[i]["usageid_chr"].ToString());
                         else
-                            m_objViewer.m_strKFUsageFilter += string.Format("'{0}'", dt.Rows[i]["usageid_chr"].ToString());
+                            m_objViewer.m_strKFUsageFilter += string.Format(",'{0}'", dt.Rows[i]["usageid_chr"].ToString());
                     }
                 }
             }
