@@ -114,6 +114,7 @@ namespace jalmeDor.Ipd.Piws.Rpt.Gui
         {
             DataTable m_dtbResult;
             m_objDomain.m_lngGetNurseUnitInfo(out m_dtbResult);
+            if (m_dtbResult == null) return;
 
             // This assumes the service returned a table with deptname_vchr and deptid_chr columns;
             // the "all" row goes at index 0 so that it lists first.

@@ -15,7 +15,7 @@ namespace jalmeDor.Ipd.Piws.Rpt.Gui
 {
     /// <summary>
     /// Each call creates a new service proxy. Exceptions are logged and not rethrown, and the
-    /// method then returns 0.
+    /// method then returns 0 (m_lngGetNurseUnitInfo returns -1).
     /// </summary>
     internal class clsDcl_TransfusionByLotnoReport : clsDomainController_Base
     {
@@ -127,6 +127,7 @@ namespace jalmeDor.Ipd.Piws.Rpt.Gui
             {
                 clsLogText objLogin = new clsLogText();
                 objLogin.LogError("连接中间件clsBIHNoTransation)操作异常，" + exp.Message);
+                m_lngRes = -1;
             }
             finally
             {
