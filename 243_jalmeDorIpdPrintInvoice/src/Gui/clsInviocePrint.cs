@@ -286,8 +286,8 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 al.Add("amount.text = '" + dr["money_dec"].ToString() + "'");
 
                 // Amount in whole fen, truncated, not rounded. Example: 12.5 becomes 1250. The
-                // value passes through float before decimal.
-                long YouAmount = decimal.ToInt64(decimal.Truncate(new decimal(Convert.ToSingle(dr["money_dec"].ToString())) * 100));
+                // value is parsed directly as decimal.
+                long YouAmount = decimal.ToInt64(decimal.Truncate(Convert.ToDecimal(dr["money_dec"].ToString()) * 100));
                 string YouVal = YouAmount.ToString();
                 int YouAmountLength = YouVal.Length;
                 // Digits are written from the lowest place up: youn_0 is fen, youn_1 jiao and so
@@ -399,10 +399,10 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
             if (Scope == 2)
             {
                 string PrinterName = clsBIHPublic.m_strReadXML("HISCharge", "HISInvoicePrinter", "AnyOne");
-                // Parameter 3047 is split on ';'. An empty setting uses d_invoice_prt; otherwise
-                // the second token names the template.
+                // Parameter 3047 is split on ';'. A setting of fewer than two tokens uses
+                // d_invoice_prt; otherwise the second token names the template.
                 List<string> lstInvName = clsBIHPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("3047", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ";");
-                if (lstInvName.Count == 0)
+                if (lstInvName.Count < 2)
                 {
                     BillPrint(PrinterName, "d_invoice_prt", alAl[0], false, false);
                 }
@@ -479,7 +479,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                     // Same fen split as the prepay receipt. totalsum_mny 12.50 gives 1250: t_s=1,
                     // t_y=2, t_j=5, t_f=0, all higher places 0. The capitals carry no sign, even
                     // when other amounts get the minus prefix.
-                    long Amount = decimal.ToInt64(decimal.Truncate(new decimal(Convert.ToSingle(totalsum_mny)) * 100));
+                    long Amount = decimal.ToInt64(decimal.Truncate(totalsum_mny * 100));
                     TextValueArr[0].Add("t_sw.text = '" + clsCommon.NumberToChineseNumber(Convert.ToString((Amount / 10000000))).ToString() + "'");
                     Amount = Amount % 10000000;
                     TextValueArr[0].Add("t_w.text = '" + clsCommon.NumberToChineseNumber(Convert.ToString(Amount / 1000000)).ToString() + "'");
