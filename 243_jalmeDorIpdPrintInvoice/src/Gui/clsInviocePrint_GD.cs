@@ -143,9 +143,9 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 Prepay.Add("amount.text = '" + dr["money_dec"].ToString() + "'");
                 Prepay.Add("amount1.text = '" + dr["money_dec"].ToString() + "'");
                 // The amount becomes whole fen (1/100 yuan), cutting off anything finer: money_dec
-                // 1234.56 gives 123456. It goes through Convert.ToSingle first, which holds about
-                // seven significant digits.
-                long temp = decimal.ToInt64(decimal.Truncate(Decimal.Multiply(new decimal(System.Convert.ToSingle(dr["money_dec"].ToString())), new decimal(100))));
+                // 1234.56 gives 123456. It is parsed directly as decimal, so no digits are lost
+                // on the way.
+                long temp = decimal.ToInt64(decimal.Truncate(Decimal.Multiply(System.Convert.ToDecimal(dr["money_dec"].ToString()), new decimal(100))));
                 string strTemp = temp.ToString();
                 int length = strTemp.Length;
                 // The fen value is written one digit per field from the right. youn_0 holds fen,
@@ -451,10 +451,10 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
             }
             else
             {
-                // Parameter 3047 is split on ';' and its second token names the DataWindow. An
-                // empty value uses d_invoice_prt, and a non-empty value needs at least two tokens.
+                // Parameter 3047 is split on ';' and its second token names the DataWindow. A
+                // value of fewer than two tokens uses d_invoice_prt.
                 List<string> DataWindowsValue = clsBIHPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("3047", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ";");
-                if (DataWindowsValue.Count == 0)
+                if (DataWindowsValue.Count < 2)
                 {
                     clsInviocePrint.BillPrint(print, "d_invoice_prt", TextValueArr[0], false, false);
                 }
@@ -648,7 +648,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                     }
                 }
 
-                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000912")
+                if (clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000912" && !string.IsNullOrEmpty(outtemp))
                 {
                     // Both dates are cut to midnight before subtracting, so only calendar days
                     // count. In at 23:00 on the 5th and out at 01:00 on the 7th gives 2.
