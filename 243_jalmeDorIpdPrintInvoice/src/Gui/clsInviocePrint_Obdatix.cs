@@ -128,7 +128,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
 
         /// <summary>
         /// Uses the template named by the second ";"-separated token of parameter 3047. If the
-        /// parameter is empty, d_invoice_prt_obdatix is used.
+        /// parameter holds fewer than two tokens, d_invoice_prt_obdatix is used.
         /// </summary>
         public static void m_mthPrintInvoiceBill(string ChargeNo, string RepNo,string HjalririaName)
         {
@@ -139,7 +139,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
             m_mthGetInvoiceContent_Obdatix(ChargeNo, RepNo, HjalririaName,out TextValueArr);
             string strPrinter = clsBIHPublic.m_strReadXML("HISCharge", "HISInvoicePrinter", "AnyOne");//发票机
             List<string> values = clsBIHPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("3047", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ";");
-            if (values.Count == 0)
+            if (values.Count < 2)
             {
                 clsInviocePrint.BillPrint(strPrinter, "d_invoice_prt_obdatix", TextValueArr[0], false, false);
             }
@@ -268,7 +268,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                     {
                         string key = keys[i];
                         TextValueArr[0].Add("iname" + Convert.ToString(i + 1) + ".text='" + key + "'");
-                        TextValueArr[0].Add("imoney" + Convert.ToString(i + 1) + ".text='" + strsign + SumDetail[key].ToString("0.00") + "'");//项目(主功能)
+                        TextValueArr[0].Add("imoney" + Convert.ToString(i + 1) + ".text='" + (strsign == "-" ? -Math.Abs(SumDetail[key]) : SumDetail[key]).ToString("0.00") + "'");//项目(主功能)
                     }
                     else
                     {
@@ -447,7 +447,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                         {
                             // The "{0}" is filled at the Format below with the sum of all currency
                             // amounts, not with cash_payed.
-                            cashmorecur += "预交金：{0}\r\n(其中，";
+                            cashmorecur = "预交金：{0}\r\n(其中，";
                             decimal c_money = 0;
                             foreach (DataRow item in p_dtCollectDetail.Rows)
                             {
@@ -465,7 +465,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                         {
                             if (cash_payed != 0)
                             {
-                                cashmorecur += "预交金：" + strsign + ConvertMnyToString(cash_payed) + "\r\n(其中，现金：" + strsign + ConvertMnyToString(cash_payed) + ")";
+                                cashmorecur = "预交金：" + strsign + ConvertMnyToString(cash_payed) + "\r\n(其中，现金：" + strsign + ConvertMnyToString(cash_payed) + ")";
                             }
                         }
                     }
