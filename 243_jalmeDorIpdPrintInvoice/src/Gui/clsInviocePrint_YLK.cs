@@ -97,7 +97,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                 arr.Add("amount.text = '" + dr["money_dec"].ToString() + "'");//金额·
                 // The amount is turned into whole cents and truncated, not rounded. For example,
                 // 1234.56 becomes 123456.
-                decimal icou = decimal.Multiply(new decimal(Convert.ToSingle(dr["money_dec"].ToString())), new decimal(100));
+                decimal icou = decimal.Multiply(Convert.ToDecimal(dr["money_dec"].ToString()), new decimal(100));
                 long LtemMoney = decimal.ToInt64(decimal.Truncate(icou));
                 string n = LtemMoney.ToString();
                 int j = n.Length;
@@ -561,16 +561,16 @@ namespace jalmeDor.Ipd.Print.Invoice.Gui
                         else
                         {
                             // Whether the pay type lookup succeeds or throws, the same amount is
-                            // appended.
+                            // added to the running total.
                             try
                             {
                                 int type = Convert.ToInt16(dr["paytype_int"].ToString());
                                 string[] sArray = Tdtpaytype.Rows[type]["paytype_vchr"].ToString().Split('.');
-                                FilePayCat += decCurSum.ToString();//实缴费用
+                                FilePayCat = (clsCommon.ConvertObjToDecimal(FilePayCat) + decCurSum).ToString();//实缴费用
                             }
                             catch
                             {
-                                FilePayCat += decCurSum.ToString();
+                                FilePayCat = (clsCommon.ConvertObjToDecimal(FilePayCat) + decCurSum).ToString();
                             }
                         }
 
