@@ -1088,7 +1088,7 @@ and a.hjalririaid_chr=?";
                                t_bse_employee f,
                                t_bse_deptdesc g,
                                t_bse_patientpaytype h,
-                               (select registerid_chr, outhjalriria_dat
+                               (select registerid_chr, outhjalriria_dat, hjalririaid_chr
                                   from t_opr_bih_leave
                                  where status_int = 1
                                   and hjalririaid_chr=?) i,
