@@ -9,8 +9,8 @@ namespace jalmeDor.Ipd.Print.Invoice.Svc
 {
     /// <summary>
     /// Required joins the caller's COM+ transaction or starts one. Each method catches and logs its
-    /// own exceptions, so AutoComplete sees a normal return and votes to commit whatever statements
-    /// already ran.
+    /// own exceptions, so AutoComplete sees a normal return; m_lngSaveRepeatPrn votes abort itself
+    /// when one of its statements fails.
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(Enabled = true)]
@@ -32,7 +32,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Svc
         [AutoComplete]
         public long m_lngSaveRepeatPrn(IPrincipal p_objPrincipal, string BillID, string OldBillNo, string NewBillNo, string Empid, string BillType,string p_strHjalririaID)
         {
-            // Returns -1 when the privilege check fails; otherwise the result of the last
+            // Returns -1 when the privilege check, the lookup or a statement fails; otherwise the result of the last
             // statement run, so the update's result is overwritten by the insert's.
             long lngRes = 0, lngRowsAffected = 0;
 
@@ -47,6 +47,10 @@ namespace jalmeDor.Ipd.Print.Invoice.Svc
             // An empty result means there is no current reprint to void, or that the lookup's own
             // privilege check failed.
             string RePrbillno = m_strGetrepeatprnbillno(p_objPrincipal, BillID, OldBillNo, BillType,p_strHjalririaID);
+            if (RePrbillno == null)
+            {
+                return -1;
+            }
 
             try
             {
@@ -97,6 +101,8 @@ namespace jalmeDor.Ipd.Print.Invoice.Svc
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
             return lngRes;
@@ -154,6 +160,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Svc
                 string s = ex.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                return null;
             }
 
             // Only a positive result with exactly one matching row yields a number. Zero or
@@ -177,7 +184,7 @@ namespace jalmeDor.Ipd.Print.Invoice.Svc
         [AutoComplete]//手术的发票号与新生儿安非服打印申请单记录在一张表里
         public long m_lngRegOperInvoNO(IPrincipal p_objPrincipal, string OperID, string InvoNo, int Type, string p_strHjalririaID)
         {
-            // Returns -1 on a denied privilege; otherwise the result of the update or insert.
+            // Returns -1 on a denied privilege or a database error; otherwise the result of the update or insert.
             long lngRes = 0, lngRowsAffected = 0;
             string strSql = "";
 
@@ -244,6 +251,7 @@ and a.hjalririaid_chr=?";
                 string s = ex.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
 
             return lngRes;
@@ -316,6 +324,7 @@ and a.hjalririaid_chr=?";
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
 
             return lngRes;
