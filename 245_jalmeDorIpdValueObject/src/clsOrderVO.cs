@@ -7,11 +7,12 @@ namespace jalmeDor.Ipd.ValueObject
 	/// <summary>
 	/// clsT_Opr_Bih_Temfororder_VO
 	/// </summary>
+	[Serializable]
 	public class clsT_Opr_Bih_Temfororder_VO : jalmeDor.Base.ValueObject.clsJALMEDOR_BaseVO
 	{
 		/// <summary>
-		/// Temporary order row. Unlike the classes around it, it has no [Serializable] attribute,
-		/// and the attribute is not inherited, so the binary formatter throws on it.
+		/// Temporary order row. Like the classes around it, it carries its own [Serializable]
+		/// attribute, since the attribute is not inherited.
 		/// </summary>
 		public clsT_Opr_Bih_Temfororder_VO()
 		{
