@@ -62,9 +62,9 @@ namespace jalmeDor.Lis.Device.Interface
                         {
                             strMessageBody = data;
 
-                            // The offset added is 9, one less than the searched text, so the 14
-                            // characters taken start at the third '|' after the device name.
-                            m_intReceiveIndex = strMessageBody.IndexOf("BS-360E|||") + "BS-360E||".Length;
+                            // The offset added is the length of the searched text, so the 14
+                            // characters taken start just after the third '|' after the device name.
+                            m_intReceiveIndex = strMessageBody.IndexOf("BS-360E|||") + "BS-360E|||".Length;
                             //sample ID
                             strMessageID = strMessageBody.Substring(m_intReceiveIndex, 14);
 
