@@ -33,11 +33,15 @@ namespace jalmeDor.Lis.Control.Gui
         }
 
         /// <summary>
-        /// Only the container constructor sets the list's columns and hooks its double-click.
+        /// Both constructors set the list's columns and hook its double-click.
         /// </summary>
         public ctlLISPatientTextBox()
         {
             InitializeComponent();
+
+            m_mthSetListAppearance();
+
+            m_lsvList.DoubleClick += new EventHandler(m_lsvList_DoubleClick);
         }
 
         public ctlLISPatientTextBox(IContainer container)
@@ -77,6 +81,7 @@ namespace jalmeDor.Lis.Control.Gui
         {
 
             clsPatient_VO[] poPatients=null;
+            m_lsvList.Items.Clear();
             // Searches by inpatient number for the global hjalriria first; the condition search
             // below runs only when that finds nothing.
             m_objDomain.m_lngFindPatientInfoByInpatientID(p_strInput,jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria,out poPatients);
@@ -95,8 +100,7 @@ namespace jalmeDor.Lis.Control.Gui
                     // Throws InvalidCastException if a returned element is not a clsPatientVO.
                     item.SubItems.Add(((clsPatientVO)poPatients[i]).strID_Card);
                     item.Tag = poPatients[i];
-                    // Rows are appended without clearing; the list is emptied only on losing focus
-                    // or after a handled double-click.
+                    // Rows from an earlier query are cleared before this load begins.
                     m_lsvList.Items.Add(item);
                     if (i > 1)
                     {
@@ -184,9 +188,9 @@ namespace jalmeDor.Lis.Control.Gui
             m_lsvList.Columns.Add("姓名", 80, HorizontalAlignment.Left);
             m_lsvList.Columns.Add("性别", 80, HorizontalAlignment.Left);
             m_lsvList.Columns.Add("年龄", 80, HorizontalAlignment.Left);
-            m_lsvList.Columns.Add("申请科室", 80, HorizontalAlignment.Left);
-            m_lsvList.Columns.Add("申请医生", 80, HorizontalAlignment.Left);
-            m_lsvList.Columns.Add("床号", 80, HorizontalAlignment.Left);
+            m_lsvList.Columns.Add("家庭电话", 80, HorizontalAlignment.Left);
+            m_lsvList.Columns.Add("邮编", 80, HorizontalAlignment.Left);
+            m_lsvList.Columns.Add("身份证号", 80, HorizontalAlignment.Left);
 
 
 
