@@ -32,8 +32,8 @@ namespace jalmeDor.Lis.Control.Gui
 
         clsDcl_LisControl m_objDomain=new clsDcl_LisControl ();
         /// <summary>
-        /// Stays null until m_mthInit loads it; setting M_strCheckItemID or pressing Enter before
-        /// that reaches Select on a null table.
+        /// Stays null until m_mthInit loads it; setting M_strCheckItemID before that reaches Select
+        /// on a null table, and Enter does nothing until then.
         /// </summary>
         private DataTable m_dtCheckItem = null;
         private enmSelectType _enmSelectType;
@@ -217,9 +217,9 @@ namespace jalmeDor.Lis.Control.Gui
                 case Keys.Enter:
                     {
                         string strFilter=m_txtBox.Text.Trim();
-                        if(string.IsNullOrEmpty(strFilter))
+                        if(string.IsNullOrEmpty(strFilter) || m_dtCheckItem == null)
                             return;
-                        strFilter = strFilter.Replace("'", "''");
+                        strFilter = m_strEscapeLikeValue(strFilter);
                         // Matches the input anywhere in the ID, pinyin code, wubi code or name;
                         // for "abc" each column is tested with like '%abc%'.
                         DataRow[] drs = m_dtCheckItem.Select("(check_item_id_chr like '%" + strFilter + "%' or pycode_chr like '%" + strFilter + "%' or wbcode_chr like '%" + strFilter + "%' or check_item_name_vchr like '%" + strFilter + "%')");
@@ -433,10 +433,10 @@ namespace jalmeDor.Lis.Control.Gui
                     p.X += m_txtBox.Width - m_lstCheckItemFilter.Width;
                     break;
                 case enmAlign.LeftTop:
-                    p.Y += m_lstCheckItemFilter.Height + 1;
+                    p.Y -= m_lstCheckItemFilter.Height + 1;
                     break;
                 case enmAlign.RightTop:
-                    p.Y += m_lstCheckItemFilter.Height + 1;
+                    p.Y -= m_lstCheckItemFilter.Height + 1;
                     p.X += m_txtBox.Width - m_lstCheckItemFilter.Width;
                     break;
             }
@@ -450,6 +450,20 @@ namespace jalmeDor.Lis.Control.Gui
                 m_lstCheckItemFilter.Items[0].Selected = true;
                 m_lstCheckItemFilter.Focus();
             }
+        }
+        private static string m_strEscapeLikeValue(string p_strValue)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in p_strValue)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else if (c == '\'')
+                    sb.Append("''");
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
         private void ctlLisCheckItemSelecter_Load(object sender, EventArgs e)
         {
