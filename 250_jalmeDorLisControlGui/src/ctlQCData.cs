@@ -458,12 +458,13 @@ namespace jalmeDor.Lis.Control.Gui
             double dSD = 0;
             double dAVG = 0;
             double dCV = 0;
+            double dX = 0;
             for (int iRow = 0; iRow < this.m_dgvQCData.Rows.Count; iRow++)
             {
                 objRow = this.m_dgvQCData.Rows[iRow];
                                 
                 //dSD
-                double.TryParse(objRow.Cells[this.colSD.Name].Value.ToString(), out dSD);
+                double.TryParse(Convert.ToString(objRow.Cells[this.colSD.Name].Value), out dSD);
                 //防止dSD=0
                 if (dSD == 0)
                 {
@@ -471,7 +472,8 @@ namespace jalmeDor.Lis.Control.Gui
                 }
 
                 //dCV
-                double.TryParse(objRow.Cells[this.colCV.Name].Value.ToString(), out dCV);
+                double.TryParse(Convert.ToString(objRow.Cells[this.colCV.Name].Value), out dCV);
+                double.TryParse(Convert.ToString(objRow.Cells[this.colX.Name].Value), out dX);
 
                 objQCBatchDetial = objRow.Tag as clsQC_BatchDetial;
                 if (objQCBatchDetial != null)
@@ -500,10 +502,10 @@ namespace jalmeDor.Lis.Control.Gui
                                     objQCData.m_strQCDeviceItemName = objQCBatchDetial.m_strQCDeviceItemName;
 
                                     // Reports are built only when the quotient lies within -3 to
-                                    // 3. For example, a value of 9 with the row's CV cell at 5 and
+                                    // 3. For example, a value of 9 with the row's X cell at 5 and
                                     // SD at 2 gives (9 - 5) / 2 = 2, so a report is made; 13 gives
                                     // 4, so none is made.
-                                    dAVG = (objQCData.m_decQCData - dCV) / dSD;
+                                    dAVG = (objQCData.m_decQCData - dX) / dSD;
                                     if (dAVG >= -3 && dAVG <= 3)
                                     {
                                         objQCR = new clsQCReport();
@@ -563,7 +565,7 @@ namespace jalmeDor.Lis.Control.Gui
                                         objQCData.m_lngQCDataSeq = objQCDataByDay.M_lngNormal_DataSeq;
 
                                         lstSuspect.Add(objQCData);
-                                        dAVG = (objQCData.m_decQCData - dCV) / dSD;
+                                        dAVG = (objQCData.m_decQCData - dX) / dSD;
                                         if (dAVG >= -3 && dAVG <= 3)
                                         {
                                             objQCR = new clsQCReport();
@@ -604,7 +606,7 @@ namespace jalmeDor.Lis.Control.Gui
                                     objQCData.m_strQCDeviceItemName = objQCBatchDetial.m_strQCDeviceItemName;
                                     lstNormal.Add(objQCData);
 
-                                    dAVG = (objQCData.m_decQCData - dCV) / dSD;
+                                    dAVG = (objQCData.m_decQCData - dX) / dSD;
                                     if (dAVG >= -3 && dAVG <= 3)
                                     {
                                         objQCR = new clsQCReport();
@@ -633,8 +635,8 @@ namespace jalmeDor.Lis.Control.Gui
                                 }
                             }
 
-                            dTime = dTime.AddDays(1);
                         }
+                        dTime = dTime.AddDays(1);
                     }
                 }
             }
@@ -907,8 +909,8 @@ namespace jalmeDor.Lis.Control.Gui
                         lstResult.Add(dResult);
                     }
 
-                    dTimeBegin = dTimeBegin.AddDays(1);
                 }
+                dTimeBegin = dTimeBegin.AddDays(1);
             }
 
             if (lstResult.Count > 0)
@@ -917,8 +919,8 @@ namespace jalmeDor.Lis.Control.Gui
                 double dStandardDevi = 0;
                 double dCV = 0;
 
-                // The statistics are written with two decimals. Save reads SD and CV back from
-                // this text, so the rounded values are what the ±3 gate uses.
+                // The statistics are written with two decimals. Save reads X, SD and CV back from
+                // this text, so the rounded X and SD are what the ±3 gate uses.
                 clsLISPublic.m_lngCalculateSDXCV(lstResult.ToArray(), out dAvg, out dStandardDevi, out dCV);
 
                 objRow.Cells[this.colX.Name].Value = dAvg.ToString("0.00");
@@ -1027,7 +1029,7 @@ namespace jalmeDor.Lis.Control.Gui
 
             // Only clicks on the refresh button column act. Everything else, including header
             // clicks, falls through.
-            if (this.m_dgvQCData.Columns[e.ColumnIndex].Name == this.colReflash.Name)
+            if (e.ColumnIndex >= 0 && this.m_dgvQCData.Columns[e.ColumnIndex].Name == this.colReflash.Name)
             {
                 DataGridViewRow objRow = this.m_dgvQCData.Rows[e.RowIndex];
                 clsQC_BatchDetial objBatchDetial = objRow.Tag as clsQC_BatchDetial;
