@@ -186,9 +186,9 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
                 m_dtSampleList.AsEnumerable().Where(x => m_objViewer.lstRoleToSampleType.Contains(x["sample_type_id_chr"].ToString())).CopyToDataTable(dt, LoadOption.OverwriteChanges);
                 m_dtSampleList = dt;
             }
-            // The grid is rebound only when rows came back. Otherwise it keeps its previous data
-            // source while m_dtSampleList holds the new result.
-            if (lngRes > 0 && m_dtSampleList != null && m_dtSampleList.Rows.Count > 0)
+            // The grid is rebound to every result table, including an empty one, so it always
+            // shows the same table that m_dtSampleList holds.
+            if (m_dtSampleList != null)
             {
                 m_objViewer.m_dgSampleList.DataSource = m_dtSampleList;
             }
