@@ -105,6 +105,14 @@ namespace Lis.Opr.KHLisManage.Gui
                 {
                     MessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     //更新界面数据
+                    if (m_dtOrg == null)
+                    {
+                        m_dtOrg = new DataTable();
+                        m_dtOrg.Columns.Add("orgid_vchr", typeof(string));
+                        m_dtOrg.Columns.Add("org_name_vchr", typeof(string));
+                        m_dtOrg.Columns.Add("comment_vchr", typeof(string));
+                        m_dtOrg.DefaultView.Sort = "orgid_vchr";
+                    }
                     DataRow dr = m_dtOrg.NewRow();
                     dr["orgid_vchr"] = objOrg.strOrgid;
                     dr["org_name_vchr"] = objOrg.strOrgName;
@@ -114,9 +122,19 @@ namespace Lis.Opr.KHLisManage.Gui
                     m_objViewer.m_dgvOrg.DataSource = m_dtOrg;
                     if (m_objViewer.m_dgvOrg != null && m_objViewer.m_dgvOrg.Rows.Count > 0)
                     {
-                         // Moves the current cell to the grid row at the table's last row index,
+                         // Moves the current cell to the grid row bound to the new table row,
                          // and the call below loads that row's items.
-                         m_objViewer.m_dgvOrg.CurrentCell = m_objViewer.m_dgvOrg.Rows[m_dtOrg.Rows.Count - 1].Cells[0];
+                         int intIdx = m_dtOrg.Rows.Count - 1;
+                         foreach (DataGridViewRow gvr in m_objViewer.m_dgvOrg.Rows)
+                         {
+                             DataRowView rv = gvr.DataBoundItem as DataRowView;
+                             if (rv != null && rv.Row == dr)
+                             {
+                                 intIdx = gvr.Index;
+                                 break;
+                             }
+                         }
+                         m_objViewer.m_dgvOrg.CurrentCell = m_objViewer.m_dgvOrg.Rows[intIdx].Cells[0];
                     }
                     m_mthAppSelectionChange();
                     return;
