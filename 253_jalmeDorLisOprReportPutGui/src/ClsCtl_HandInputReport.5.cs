@@ -281,7 +281,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 {
                     return;
                 }
-                if (!string.IsNullOrEmpty(strNewEmployeeID))//更换登记人
+                if (!string.IsNullOrEmpty(strNewEmployeeID) && m_objLISInfoVO.m_objAppReportInfo != null)//更换登记人
                 {
                     m_objLISInfoVO.m_objAppReportInfo.m_strCHANGESINFOEMPID_CHR = strNewEmployeeID;
                 }
