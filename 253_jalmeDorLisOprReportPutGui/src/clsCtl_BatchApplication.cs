@@ -213,6 +213,11 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             }
             //批录入个数
             int m_intAppCount = Convert.ToInt32(p_strApplEnd) - Convert.ToInt32(p_strApplStart) + 1;
+            if (m_intAppCount < 0)
+            {
+                blnReport = true;
+                return;
+            }
             //开始标本编号与仪器编号
             int m_intAppNo = Convert.ToInt32(p_strApplStart);
             int m_intSelectCount = m_objViewer.m_dgvApp.SelectedRows.Count;
@@ -227,6 +232,11 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             {
                 // When this option is unchecked, the unit array stays null and null is passed to
                 // the save.
+                if (m_intSelectCount == 0)
+                {
+                    blnReport = true;
+                    return;
+                }
                 m_objAppUnitVO = new clsLisInfAppUnit_VO[m_intSelectCount];
                 for (int i = 0; i < m_intSelectCount; i++)
                 {
