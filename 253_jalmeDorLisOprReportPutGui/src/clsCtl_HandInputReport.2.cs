@@ -742,7 +742,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                                 }
 
                             }
-                            else
+                            else if (m_objLISInfoVO.m_lstAppUnitInfo != null && m_objLISInfoVO.m_lstAppUnitInfo.Count > 0)
                             {
                                 string strAutoCheck_Category = m_objLISInfoVO.m_lstAppUnitInfo[0].m_strCheck_Category;
                                 if (m_objViewer.m_dictAutoChefck_Category != null
@@ -905,6 +905,10 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 {
                     blnResult = true;
                 }
+                else
+                {
+                    blnResult = false;
+                }
             }
             catch (Exception ex)
             {
@@ -912,7 +916,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 blnResult = false;
             }
 
-            // Only an exception keeps the entry in the list and returns false.
+            // A failed delete or an exception keeps the entry in the list and returns false.
             if (blnResult)
             {
                 this.m_objLISInfoVO.m_lstAppDevRelation.Remove(p_objDevRelation);
