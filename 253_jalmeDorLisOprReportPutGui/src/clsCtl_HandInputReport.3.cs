@@ -435,6 +435,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                             dv.RowFilter = "result_few='" + strResultFew + "'";
                             dtTemps[loop] = dv.ToTable();
                         }
+                        dv.RowFilter = string.Empty;
 
                         int intDictIndex = 0;
                         DataTable dtResultItemTemp = null;
