@@ -99,6 +99,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             dt_SampleResult.AcceptChanges();
             //干掉原事件
             dt_SampleResult.ColumnChanged -= new DataColumnChangeEventHandler(this.m_mthResultListColumnChanged);
+            dt_SampleResult.ColumnChanged += new DataColumnChangeEventHandler(this.m_mthResultListColumnChanged);
 
             foreach (DataRow dr in dt_SampleResult.Rows)
             {
