@@ -234,6 +234,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         // Both notifications are sent only after the save has returned success.
                         if (m_lngRes > 0)
                         {
+                            try
+                            {
                             #region 选择的是否含有动态追加项目,若含有则审核通知浙江组
                             if (m_dictCheckResult.Count > 0 &&
                             m_dictCheckResult != null && m_dictCheckResult.Count > 0)
@@ -267,13 +269,17 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                                     abnormalMessageList.SendDate = System.DateTime.Now;
                                     abnormalMessageList.Content = strResult;
                                     abnormalMessageList.KeyParamValue =new object[] { m_objLISInfoVO.m_strAPPLICATION_ID };
-                                    // An exception from sending is caught below and reported as a
-                                    // failed confirmation, even though the save above already
-                                    // returned success.
+                                    // An exception from sending is caught below and only logged,
+                                    // because the save above already returned success.
                                     jalmeDor.Base.RabbitMQMessage.Utility.clsPublic.RabbitMQSendMsgByUICode("0001", abnormalMessageList);
                                 }
                             }
                             #endregion
+                            }
+                            catch (Exception ex)
+                            {
+                                m_objLogger.LogDetailError(ex, false);
+                            }
                         }
                     }
                     catch (Exception ex)
