@@ -208,7 +208,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         private void m_thThread()
         {
             System.Threading.Thread.Sleep(1000);
-            m_mthGetDictInit();
+            m_objViewer.Invoke(new MethodInvoker(m_mthGetDictInit));
             m_mthFindEmpMsgByEmpNO();
         }
 
