@@ -136,7 +136,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
             // target start 20 give three pairs, 005→020, 006→021 and 007→022.
             if (p_blnAppType)
             {
-                if (string.IsNullOrEmpty(p_strAppFormFNo) || string.IsNullOrEmpty(p_strAppFromNo) || string.IsNullOrEmpty(p_strAppToFormNo) || string.IsNullOrEmpty(p_strAppToToNo))
+                if (string.IsNullOrEmpty(p_strAppFormFNo) || string.IsNullOrEmpty(p_strAppFormToNo) || string.IsNullOrEmpty(p_strAppToFormNo) || string.IsNullOrEmpty(p_strAppToToNo))
                 {
                     return;
                 }
@@ -164,6 +164,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 
                 total = intAppFormT - intAppFormF + 1;
 
+                blnCopySure = false;
+
                 for (int i = 0; i < total; i++)
                 {
                     intAppFormT = intAppFormF + i;
@@ -189,10 +191,20 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         strToNU = intAppToT.ToString("000");
                     }
 
-                    // The first out value lands in blnCopySure and the second in blnCopy. In range
-                    // mode only the last pair's values survive the loop, and a cancel on one pair
-                    // does not stop the later pairs.
-                    this.ChangeApplicaition(strFroNU, strToNU, out blnCopySure, out blnCopy);
+                    // The first out value is the pair's cancel flag and the second its copy flag.
+                    // A cancel on any pair stops the run; the copy flag holds if any pair allows it.
+                    bool blnPairCancel;
+                    bool blnPairSure;
+                    this.ChangeApplicaition(strFroNU, strToNU, out blnPairCancel, out blnPairSure);
+                    if (blnPairCancel)
+                    {
+                        blnCopySure = true;
+                        break;
+                    }
+                    if (blnPairSure)
+                    {
+                        blnCopy = true;
+                    }
                 }
             }
             else
