@@ -47,8 +47,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         {
             InitializeComponent();
 
-            // With a null array or fewer than two units, the device list starts empty.
-            if (p_objLisAppUnitInfoArr == null || p_objLisAppUnitInfoArr.Length <= 1)
+            // With a null or empty array, the device list starts empty.
+            if (p_objLisAppUnitInfoArr == null || p_objLisAppUnitInfoArr.Length == 0)
             {
                 return;
             }
