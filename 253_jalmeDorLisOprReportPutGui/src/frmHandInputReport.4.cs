@@ -340,7 +340,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 
         private void m_btnVoid_Click(object sender, EventArgs e)
         {
-            if (this.m_dtgReportList.Rows.Count <= 0)
+            if (this.m_dtgReportList.SelectedRows.Count <= 0)
             {
                 return;
             }
