@@ -476,7 +476,11 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
 
                     this.m_btnImportNewResult.Enabled = false;
                     this.m_btnImportData.Enabled = false;
-                    this.m_cboCheckDeviceList.SelectedIndex = 1;
+                    // Row 0 of the device list is the empty row, so row 1 is the first device.
+                    if (this.m_cboCheckDeviceList.Items.Count > 1)
+                    {
+                        this.m_cboCheckDeviceList.SelectedIndex = 1;
+                    }
                     this.m_cboCheckDeviceList.Focus();
                 }
                 else
