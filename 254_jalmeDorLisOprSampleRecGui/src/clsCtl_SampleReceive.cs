@@ -451,7 +451,7 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             string appId = null;
             intRes = m_objDomain.m_QuerySampleStatus(p_objSampleInfo.m_strSampleID, out sampleStatus, out reStatus, out blnCharged, out appId);
             //指定医院不校验收费状态
-            if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria != enmHjalriria.LorleNo)
+            if (!(clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.LorleNo || clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.DraveNo))
             {
                 if (!blnCharged)
                 {
@@ -480,6 +480,10 @@ namespace jalmeDor.Lis.Opr.SampleRec.Gui
             intRes = 0;
             string strReceiveDate = this.m_objViewer.m_dtpReceiveDat.Value.ToString("yyyy-MM-dd HH:mm:ss");
             intRes = m_objDomain.m_lngUpdateAccept(p_objSampleInfo.m_strSampleID, strReceiveDate, m_objViewer.m_strReceiveDoctorID, p_objSampleInfo.m_strSourceitemidArr);
+            if (intRes <= 0)
+            {
+                return;
+            }
 
             // reqID is the inventory barcode stored in the Tag by m_mthQueyInventoryBarcodeInfo
             // when that query returned rows.
