@@ -227,6 +227,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // The bottom line and row are placed at the Y where the left column finished. A taller
             // left column pushes them down.
             m_printMethodTool.m_mthDrawLine(m_intStartX, m_intCurrentY, m_intPrintWidth, m_intCurrentY);
+            m_intLineEnd = m_intCurrentY;
 
             m_printMethodTool.m_mthDrawTextAndContent(m_fntElmentTitle, m_fntElment, m_strSendTime, m_objApplyReportInfo.m_strApplyDat, fltLocX1, m_intCurrentY);
             m_printMethodTool.m_mthDrawTextAndContent(m_fntElmentTitle, m_fntElment, m_strSendDoctor, m_objApplyReportInfo.m_strApplyer, fltLocY, m_intCurrentY);
