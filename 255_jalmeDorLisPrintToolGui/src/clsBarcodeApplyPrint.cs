@@ -154,10 +154,17 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// <param name="p_strPrintName"></param>
         public void m_mthPrint(string p_strPrintName)
 	    {
-		        // The name is applied only when a document already exists from an earlier preview
-		        // or print.
-		        if (!string.IsNullOrEmpty(p_strPrintName) && m_printDoc != null)
+		        // The document is created here when no earlier preview or print has created it, so
+		        // the name is always applied.
+		        if (!string.IsNullOrEmpty(p_strPrintName))
 		        {
+		            if (m_printDoc == null)
+		            {
+		                m_printDoc = new PrintDocument();
+		                m_printDoc.PrintPage += new PrintPageEventHandler(m_printDoc_PrintPage);
+		                m_printDoc.BeginPrint += new PrintEventHandler(m_printDoc_BeginPrint);
+		                m_printDoc.EndPrint += new PrintEventHandler(m_printDoc_EndPrint);
+		            }
 			        m_printDoc.PrinterSettings.PrinterName=p_strPrintName;
 		        }
             m_mthPrint(false);
@@ -306,15 +313,16 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// <param name="p_strSampleID"></param>
         public void m_mthGetBarcodePrintContentBySampleID(string p_strSampleID)
         {
-            // A new lookup clears the print-status flag whether or not it succeeds.
+            // A new lookup clears the print-status flag and the content whether or not it succeeds.
             m_blnHasUpdatePrintStatus = false;
+            this.m_objPrintInfo = null;
 
             clsLisApplyReportInfo_VO objPrint = null;
             long lngRes = 0;
             try
             {
-                // The content is replaced only when the result is positive and non-null. Otherwise
-                // the previous content stays in place.
+                // The content is set only when the result is positive and non-null. Otherwise
+                // the content stays empty.
                 lngRes = m_objDomain.m_lngGetApplicationReportInfoBySampleID(p_strSampleID, out objPrint);
                 if (lngRes > 0)
                 {
@@ -327,8 +335,8 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                             DateTime dtmNow = DateTime.Now;
                             // Age is calculated at the collection time when there is one,
                             // otherwise at the current time. Convert.ToDateTime throws on
-                            // unparsable text; that is caught below and the previous content is
-                            // kept.
+                            // unparsable text; that is caught below and the content stays
+                            // empty.
                             if (!string.IsNullOrEmpty(objPrint.m_strCollectDat))
                                 dtmNow = Convert.ToDateTime(objPrint.m_strCollectDat);
                             else
@@ -352,6 +360,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         public void m_mthGetBarcodePrintContentByApplicationID(string p_strApplicationID)
         {
             m_blnHasUpdatePrintStatus = false;
+            this.m_objPrintInfo = null;
 
             clsLisApplyReportInfo_VO objPrint = null;
             long lngRes = 0;
