@@ -384,9 +384,10 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// <param name="p_strSampleID"></param>
         public void m_mthGetBarcodePrintContentBySampleID(string p_strSampleID)
         {
-            // Keeps the previous print info when the query fails, returns null or throws. Unlike
-            // the DataWindow print, the age is not recalculated here.
+            // Clears the previous print info first, so it stays empty when the query fails, returns
+            // null or throws. Unlike the DataWindow print, the age is not recalculated here.
             m_blnHasUpdatePrintStatus = false;
+            this.m_objPrintInfo = null;
             clsLisApplyReportInfo_VO objInfo = null;
             long lngRes = 0;
             try
@@ -413,9 +414,9 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// <param name="p_strApplicationID"></param>
         public void m_mthGetBarcodePrintContentByApplicationID(string p_strApplicationID)
         {
-            // Same rules as the specimen lookup: the previous info stays on failure, null or
-            // exception.
+            // Same rules as the specimen lookup: the previous info is cleared first.
             m_blnHasUpdatePrintStatus = false;
+            this.m_objPrintInfo = null;
             clsLisApplyReportInfo_VO objInfo = null;
             long lngRes = 0;
             try
