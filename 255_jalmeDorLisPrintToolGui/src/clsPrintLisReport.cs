@@ -283,6 +283,8 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// <param name="p_blnConfirmed"></param>
         internal void m_mthGetPrintContentFromMid(string p_strApplicationID, bool p_blnConfirmed)
         {
+            m_ObjPrintInfo = null;
+
             //设置记录打印的类型
             m_blnHasUpdatePrintStatus = false;
 
