@@ -115,6 +115,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// on, so images always start at index 0.
         /// </summary>
         internal int m_intCurrentItemIdx = 0;
+        /// <summary>
+        /// Set once a summary or annotation block has been moved to a new page because it did not
+        /// fit, so it prints there even if it still does not fit.
+        /// </summary>
+        internal bool m_blnBlockMoved = false;
         internal int m_intCurrentY = 0;
         internal float[] m_fltColumnArr = null;
         internal string[] m_strColTitleNameArr = null;
@@ -241,6 +246,8 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // Resets paging state so a second print of the same report starts from the first row,
             // numbered from 1.
             this.m_intCurrentPrintType = 1;
+            this.m_intCurrentItemIdx = 0;
+            this.m_blnBlockMoved = false;
             this.m_intCurrentY = m_intStartY;
             this.m_intItemPrintNO = 1;
 
@@ -853,7 +860,8 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // to the summary.
             if (this.m_lstPrintImage == null || this.m_lstPrintImage.Count <= 0)
             {
-                m_intCurrentPrintType = 3;
+                if (m_intCurrentPrintType < 3)
+                    m_intCurrentPrintType = 3;
                 return;
             }
 
@@ -956,12 +964,14 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
                     // The whole summary block (title, spacing and wrapped text) must fit on this
                     // page. Otherwise the type stays 3 and the block moves intact to the next
-                    // page.
-                    if (m_intCurrentY + l_intRectangleHeight > m_intEndY)
+                    // page, once.
+                    if (m_intCurrentY + l_intRectangleHeight > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
 
 
 
@@ -1016,11 +1026,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
                     // Same whole-block rule as the summary; an annotation that does not fit keeps
                     // type 4 for the next page.
-                    if (m_intCurrentY + l_intRectangleHeight > m_intEndY)
+                    if (m_intCurrentY + l_intRectangleHeight > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
 
 
                     //打印批注
@@ -1444,6 +1456,9 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                         break;
 
                     default:
+                        Bitmap l_imgCopy = new Bitmap(l_img);
+                        l_img.Dispose();
+                        l_img = l_imgCopy;
                         break;
                         #endregion
                 }
