@@ -53,14 +53,14 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             }
             #endregion
 
-            p_dsReport.Modify("t_patientbane.text = '" + dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_sex.text = '" + dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_age.text = '" + dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_patientcard.text = '" + strInPatientID + "'");
-            p_dsReport.Modify("t_deptname.text = '" + dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_bedno.text = '" + dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_sampletype.text = '" + dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_sampleno.text = '" + dtbBaseInfo.Rows[0]["barcode_vchr"].ToString().Trim() + "'");
+            p_dsReport.Modify("t_patientbane.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sex.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_age.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_patientcard.text = '" + m_strDwText(strInPatientID) + "'");
+            p_dsReport.Modify("t_deptname.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_bedno.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sampletype.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sampleno.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["barcode_vchr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_samplingdate.text= '" + dtbBaseInfo.Rows[0]["sampling_date_dat"].ToString().Trim() + "'");
 
             #region 特定医院特殊处理
@@ -87,7 +87,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             int iSeqNo = 1;
             // Type '1' rows go to the microscopy block below. Every other type, and a null type,
             // is listed here.
-            DataRow[] dtwTempArr = dtvResult.Table.Select("itemtype_vchr is null or itemtype_vchr <> '1'");
+            DataRow[] dtwTempArr = dtvResult.Table.Select("itemtype_vchr is null or itemtype_vchr <> '1'", dtvResult.Sort);
             for (int i = 0; i < dtwTempArr.Length; i++)
             {
                 DataRow dtwTemp = dtwTempArr[i];
@@ -107,7 +107,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     strCheckMethodName = dtwTemp["checkmethod_name_vchr"].ToString();
                 }
             }
-            dtwTempArr = dtvResult.Table.Select("itemtype_vchr = '1'");
+            dtwTempArr = dtvResult.Table.Select("itemtype_vchr = '1'", dtvResult.Sort);
             // The microscopy header row is added only when at least one type '1' item exists. It
             // sets only itemname.
             if (dtwTempArr.Length != 0)
@@ -134,10 +134,18 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // This date has no try/catch. A missing or unparsable confirm date throws here, after
             // the result rows are already inserted.
             p_dsReport.Modify("t_reportdate.text = '" + DateTime.Parse(dtbBaseInfo.Rows[0]["confirm_dat"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm") + "'");
-            p_dsReport.Modify("t_reportdoctor.text = '" + dtbBaseInfo.Rows[0]["reportor"].ToString().Trim() + "'");
-            p_dsReport.Modify("t_confirmer.text = '" + dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim() + "'");
+            p_dsReport.Modify("t_reportdoctor.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_confirmer.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_PrintDate.text = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "'");
-            p_dsReport.Modify("t_applyname.text='" + dtbBaseInfo.Rows[0]["applyer"].ToString() + "'");
+            p_dsReport.Modify("t_applyname.text='" + m_strDwText(dtbBaseInfo.Rows[0]["applyer"].ToString()) + "'");
+        }
+
+        /// <summary>
+        /// Writes tilde and single quote as DataWindow escapes so the text stays inside its quotes.
+        /// </summary>
+        private static string m_strDwText(string value)
+        {
+            return (value ?? "").Replace("~", "~~").Replace("'", "~'");
         }
     }
 }
