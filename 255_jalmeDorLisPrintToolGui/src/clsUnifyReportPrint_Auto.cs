@@ -303,11 +303,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
                         #endregion
 
-                        // The last column is measured against the whole print width rather than
-                        // the space left after its start.
-                        if (i == intColumnCount - 1)//如果是最后一列，不减某一列的开始位置直接计算高度即计算参考值的高度：
+                        // The last column is measured against the space from its start to the
+                        // right edge of the print area.
+                        if (i == intColumnCount - 1)//如果是最后一列，用打印区域右边界减当前列的开始位置计算高度即计算参考值的高度：
                         {
-                            intSingleHeight = (int)m_printMethodTool.m_fltCountStringsMutiHeight(strItemPrintValue, m_fntItem, 0, 0, m_intPrintWidth, out objStringFormat);
+                            intSingleHeight = (int)m_printMethodTool.m_fltCountStringsMutiHeight(strItemPrintValue, m_fntItem, 0, 0, m_intStartX + m_intPrintWidth - fltColPostion[i], out objStringFormat);
                             if (intSingleHeight > intMaxHeight) intMaxHeight = intSingleHeight;
                         }
                         else//如果是中间列，则使用后一列的开始位置-当前列的开始位置动态计算
@@ -392,11 +392,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                             }
 
 
-                            if (i == intColumnCount - 1)//如果是最后列，不减当前列的开始位置，直接使用宽度
+                            if (i == intColumnCount - 1)//如果是最后列，用打印区域右边界减当前列的开始位置计算宽度
                             {
                                 m_printMethodTool.m_mthDrawStringsMuti(strItemPrintValue, m_fntItem,
                                                                                             fltColPostion[i], m_intCurrentY,
-                                                                                            m_intPrintWidth);
+                                                                                            m_intStartX + m_intPrintWidth - fltColPostion[i]);
                             }
                             else//如果是中间列则使用后一列打开始位置-当前列开始位置计算列宽度
                             {
@@ -434,7 +434,8 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         {
             if (m_lstPrintImage == null || m_lstPrintImage.Count <= 0)
             {
-                m_intCurrentPrintType = (int)CstPrintAreaType.SummaryArea;
+                if (m_intCurrentPrintType == (int)CstPrintAreaType.ImageArea)
+                    m_intCurrentPrintType = (int)CstPrintAreaType.SummaryArea;
                 return;
             }
             if (m_intCurrentPrintType != (int)CstPrintAreaType.ImageArea)
@@ -526,11 +527,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                                                         m_intPrintWidth - intSummaryTextStartX, m_intItemSpace, m_printPageEventArgs.Graphics);
                     intSummaryHeight = (int)objSummaryRect.Height;
 
-                    if (m_intCurrentY + intSummaryHeight > m_intEndY)
+                    if (m_intCurrentY + intSummaryHeight > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
 
                     m_printMethodTool.m_mthDrawString(m_strSummary, m_fntItemTitle, m_intStartX, m_intCurrentY + intSplite);
                     m_intCurrentY += m_fntItemTitle.Height + intSplite;
@@ -566,11 +569,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                                                         m_intPrintWidth - intAnnotationTextStartX, m_intItemSpace, m_printPageEventArgs.Graphics);
                     intAnnotationHeight = (int)objAnnotationRect.Height;
 
-                    if (m_intCurrentY + intAnnotationHeight > m_intEndY)
+                    if (m_intCurrentY + intAnnotationHeight > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
 
                     m_printMethodTool.m_mthDrawString(m_strAnnotation, m_fntItemTitle, m_intStartX, m_intCurrentY + intSplite);
                     m_intCurrentY += m_fntItemTitle.Height + intSplite;
