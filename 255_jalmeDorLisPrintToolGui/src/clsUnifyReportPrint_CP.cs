@@ -125,6 +125,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                             if (j == 0)
                             {
                                 //打印标题
+                                strTmp = null;
                                 if (dtArr[i].Columns.Contains("print_title_vchr"))
                                     strTmp = dtArr[i].Rows[0]["print_title_vchr"].ToString().Trim();
 
