@@ -357,11 +357,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                                                                       m_intPrintWidth/2 - intTextBoxWdith, m_intItemSpace,
                                                                       m_printPageEventArgs.Graphics);
                             intStringHeight = (int) szf.Height;
-                            if ((m_intCurrentY + intStringHeight) > m_intEndY)
+                            if ((m_intCurrentY + intStringHeight) > m_intEndY && !m_blnBlockMoved)
                             {
+                                m_blnBlockMoved = true;
                                 m_printPageEventArgs.HasMorePages = true;
                                 return;
                             }
+                            m_blnBlockMoved = false;
 
                             m_printMethodTool.m_mthDrawString(m_strSummary, m_fntItemTitle,
                                                               m_intStartX + m_intPrintWidth/2, m_intCurrentY);
@@ -453,6 +455,10 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                                                   (float)m_intCurrentY, pmgItem.m_intPrintHeight);
                 m_printPageEventArgs.Graphics.DrawImage(pmgItem.m_img, intCurrentX, m_intCurrentY + intImgNameHeight, pmgItem.m_intPrintWidth, pmgItem.m_intPrintHeight);
 
+                if (pmgItem.m_intPrintHeight > intMaxHeight)
+                {
+                    intMaxHeight = pmgItem.m_intPrintHeight;
+                }
                 intCurrentX += pmgItem.m_intPrintWidth + m_intImgSpace;
                 // A row of images wraps once X reaches the print width. The next row starts back
                 // at m_intStartX.
@@ -460,6 +466,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 {
                     m_intCurrentY = m_intCurrentY + intMaxHeight + intImgNameHeight + m_intImgSpace;
                     intCurrentX = m_intStartX;
+                    intMaxHeight = 0;
                 }
 
             }
