@@ -415,7 +415,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 int lnTitleWidth = Convert.ToInt32(this.m_printPageEventArgs.Graphics.MeasureString(m_strDiagnose, this.m_fntElmentTitle).Width);
                 // On wrapping, the value alone is re-wrapped to the right of the label and drawn
                 // line by line. The row height grows by the line count: 3 lines of 14 give 42.
-                m_printMethodTool.getLineString((int)(fltForthColumnX - 2) - lnTitleWidth, strValue, m_fntElmentTitle, out lstLine);
+                m_printMethodTool.getLineString((int)(m_intStartX + m_intPrintWidth - fltForthColumnX - 2) - lnTitleWidth, strValue, m_fntElmentTitle, out lstLine);
                 m_printMethodTool.DrawStrings(lstLine, fntPrintValue,
                     fltForthColumnX+lnTitleWidth, m_intCurrentY, lnHeight);
                 lnHeight *= lstLine.Count;
@@ -588,10 +588,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
        public override void m_mthPrintImgItem()
        {
-           // With no images, the state goes straight to Summary.
+           // With no images, the state goes straight to Summary, unless a later state is pending.
            if (this.m_lstPrintImage == null || this.m_lstPrintImage.Count <= 0)
            {
-               m_intCurrentPrintType = (int)clsPrintLisReportBase.enmPrintContentType.Summary;
+               if (m_intCurrentPrintType < (int)clsPrintLisReportBase.enmPrintContentType.Summary)
+                   m_intCurrentPrintType = (int)clsPrintLisReportBase.enmPrintContentType.Summary;
                return;
 
            }
@@ -700,11 +701,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                              strValue, this.m_intPrintWidth - intStartX,
                              this.m_intItemSpace, this.m_printPageEventArgs.Graphics);
                    intCurrentY = (int)sizef.Height;
-                   if (this.m_intCurrentY + intCurrentY > this.m_intEndY)
+                   if (this.m_intCurrentY + intCurrentY > this.m_intEndY && !this.m_blnBlockMoved)
                    {
+                       this.m_blnBlockMoved = true;
                        this.m_printPageEventArgs.HasMorePages = true;
                        return;
                    }
+                   this.m_blnBlockMoved = false;
 
                    m_printMethodTool.m_mthDrawString(this.m_strSummary, this.m_fntItemTitle,
                        this.m_intStartX, this.m_intCurrentY);
@@ -736,11 +739,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                              strValue, this.m_intPrintWidth - intStartX,
                              this.m_intItemSpace, this.m_printPageEventArgs.Graphics);
                    intCurrentY = (int)sizef.Height;
-                   if (this.m_intCurrentY + intCurrentY > this.m_intEndY)
+                   if (this.m_intCurrentY + intCurrentY > this.m_intEndY && !this.m_blnBlockMoved)
                    {
+                       this.m_blnBlockMoved = true;
                        this.m_printPageEventArgs.HasMorePages = true;
                        return;
                    }
+                   this.m_blnBlockMoved = false;
 
                    m_printMethodTool.m_mthDrawString(this.m_strAnnotation, this.m_fntItemTitle,
                        this.m_intStartX, this.m_intCurrentY);
