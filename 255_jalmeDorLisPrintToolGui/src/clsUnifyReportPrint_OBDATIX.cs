@@ -22,6 +22,10 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// carries over between calls for successive pages until a page break clears it.
         /// </summary>
         public bool blnNextPage = false;
+        /// <summary>
+        /// Set once the summary has been moved to a new page, so it prints there even if it still does not fit.
+        /// </summary>
+        private bool blnSummaryMoved = false;
 
         /// <summary>
         /// 打印检验结果
@@ -316,11 +320,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     SizeF size = this.m_rectGetPrintStringRectangle(this.m_fntItemTitle, this.m_fntItem, strSummaryValue, this.m_intPrintWidth / 2 - intWidthOffect, this.m_intItemSpace, this.m_printPageEventArgs.Graphics);
                     intHeight = (int)size.Height;
                     // The summary is never split; it moves whole to the next page.
-                    if (this.m_intCurrentY + intHeight > this.m_intEndY)
+                    if (this.m_intCurrentY + intHeight > this.m_intEndY && !this.blnSummaryMoved)
                     {
+                        this.blnSummaryMoved = true;
                         this.m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    this.blnSummaryMoved = false;
 
                     //打印意见标题
                     m_printMethodTool.m_mthDrawString(this.m_strSummary, this.m_fntItemTitle, this.m_intStartX + this.m_intPrintWidth / 2, this.m_intCurrentY);
