@@ -285,7 +285,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             {
                 m_printMethodTool.m_mthDrawTextAndContent(m_fntElmentTitle, l_fntFontType, m_strDiagnose, "", l_intInfoStartX4, m_intCurrentY);
                 int with = Convert.ToInt32(m_printPageEventArgs.Graphics.MeasureString(m_strDiagnose, m_fntElmentTitle).Width);
-                m_printMethodTool.getLineString((int)(l_intInfoStartX4 - 2) - with, l_strName, m_fntElmentTitle, out lstLines);
+                m_printMethodTool.getLineString((int)(m_intStartX + m_intPrintWidth - l_intInfoStartX4 - 2) - with, l_strName, m_fntElmentTitle, out lstLines);
                 m_printMethodTool.DrawStrings(lstLines, l_fntFontType, l_intInfoStartX4 + with, m_intCurrentY, height);
                 height *= lstLines.Count;
             }
@@ -459,7 +459,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // Pads the grid towards 28 result rows, using the total item count rather than the
             // rows on this page. For example, 10 items give (28 - 10) / 2 - 1 = 8 extra row
             // heights of empty grid. The padding uses the height of the last row measured.
-            int heig = m_dtvItemResult.Count >= 28 ? 0 :Convert.ToInt16( Math.Floor((decimal)((28 - m_dtvItemResult.Count) / 2)))-1;
+            int heig = m_dtvItemResult.Count >= 28 ? 0 : Math.Max(0, Convert.ToInt16( Math.Floor((decimal)((28 - m_dtvItemResult.Count) / 2)))-1);
             for (int i = 1; i < l_intColumnCount; i++)
             {
                 float l_fltPrintX = m_fltColumnArr[i];
@@ -492,10 +492,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
         public override void m_mthPrintImgItem()
         {
-            // An empty image list moves straight to phase 3 whatever the current phase.
+            // An empty image list moves straight to phase 3, unless a later phase is pending.
             if (m_lstPrintImage == null || m_lstPrintImage.Count <= 0)
             {
-                m_intCurrentPrintType = 3;
+                if (m_intCurrentPrintType < 3)
+                    m_intCurrentPrintType = 3;
                 return;
             }
             if (m_intCurrentPrintType != 2)
@@ -599,11 +600,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     SizeF l_objSizeF = m_rectGetPrintStringRectangle(m_fntItemTitle, m_fntItem,
                     l_strContext, m_intPrintWidth - l_intX, m_intItemSpace, m_printPageEventArgs.Graphics);
                     l_intY = (int)l_objSizeF.Height;
-                    if (m_intCurrentY + l_intY > m_intEndY)
+                    if (m_intCurrentY + l_intY > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
 
                     m_printMethodTool.m_mthDrawString(m_strSummary, m_fntItemTitle,
                                                 m_intStartX, m_intCurrentY);
@@ -635,11 +638,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     SizeF l_objSizeF = m_rectGetPrintStringRectangle(m_fntItemTitle, m_fntItem,
                     l_strContext, m_intPrintWidth - l_intX, m_intItemSpace, m_printPageEventArgs.Graphics);
                     l_intY = (int)l_objSizeF.Height;
-                    if (m_intCurrentY + l_intY > m_intEndY)
+                    if (m_intCurrentY + l_intY > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
 
                     m_printMethodTool.m_mthDrawString(m_strAnnotation, m_fntItemTitle,
                                                 m_intStartX, m_intCurrentY);
