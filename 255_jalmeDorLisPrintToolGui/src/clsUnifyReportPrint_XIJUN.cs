@@ -24,6 +24,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         private bool blnHasTwoPart = false;
 
         /// <summary>
+        /// True once the annotation has been moved to a new page because it did not fit.
+        /// </summary>
+        private bool blnAnnotationDeferred = false;
+
+        /// <summary>
         /// 打印病人基本信息。
         /// </summary>
         public override void m_mthPrintBseInfo()
@@ -242,7 +247,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
             //计算print行高度大概值
             int intHeight = this.m_intCalcPrintHeight(dvTempView)
-                            + Convert.ToInt32(fltTemp)
+                            + Convert.ToInt32(fltTemp) + 1
                             + Convert.ToInt32(this.m_printMethodTool.m_fltGetStringHeight(
                             strResultTitle, this.m_fntSpecialElment));
 
@@ -347,6 +352,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     "测试", this.m_fntItem));
 
                 int intRowHeight = 0;
+                bool blnRightPart = false;
 
                 while (this.m_intCurrentItemIdx < this.m_dtvItemResult.Count)
                 {
@@ -380,6 +386,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                         // switch to the right half before the row is drawn.
                         if (this.m_intCurrentY + this.m_intItemSpace + intRowHeight > this.m_intEndY)
                         {
+                            if (blnRightPart)
+                            {
+                                m_printPageEventArgs.HasMorePages = true;
+                                break;
+                            }
                             blnHasTwoPart = true;
                         }
 
@@ -420,6 +431,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                             // Reset the flag so that the next row does not rebuild the right-half
                             // header.
                             blnHasTwoPart = false;
+                            blnRightPart = true;
                         }
 
                         this.m_intCurrentY += m_intItemSpace;
@@ -536,13 +548,15 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
                     intCurHeight = (int)fSizeTemp.Height;
 
-                    // If the annotation does not fit, ask for another page and leave the state at
-                    // 4. The annotation is then printed whole on the next page, never split.
-                    if (this.m_intCurrentY + intCurHeight > this.m_intEndY)
+                    // If the annotation does not fit, ask for another page once and leave the state
+                    // at 4. The annotation is then printed on the next page, never split.
+                    if (this.m_intCurrentY + intCurHeight > this.m_intEndY && !blnAnnotationDeferred)
                     {
+                        blnAnnotationDeferred = true;
                         this.m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    blnAnnotationDeferred = false;
 
                     m_printMethodTool.m_mthDrawString(this.m_strAnnotation, this.m_fntItemTitle, this.m_intStartX, this.m_intCurrentY);
                     // Move below the annotation label. The text rectangle below subtracts this
@@ -629,23 +643,25 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             int intHeightTemp = 0;
             DataRowView drvTemp = null;
             string strTemp = null;
+            int intItemHeight = Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight("测试", this.m_fntItem));
             for (int intCurIndex = 0; intCurIndex < p_dvTemp.Count; intCurIndex++)
             {
                 drvTemp = p_dvTemp[intCurIndex];
                 strTemp = drvTemp["result_vchr"].ToString().Trim();
-                // The estimate measures only result_vchr. Printed rows are at least one item-font
-                // line high, so the real table can be taller than this figure.
+                // The estimate measures result_vchr, with each row at least one item-font line
+                // high, as printed rows are.
                 intHeightTemp = Convert.ToInt32(
                         m_printMethodTool.m_fltGetStringHeight(
                         strTemp, this.m_fntItem));
+                intHeightTemp = Math.Max(intHeightTemp, intItemHeight);
 
                 intHeight += intHeightTemp;
             }
 
 
-            // Spacing is counted between rows only, so n rows add n - 1 gaps. Five rows 14 high
-            // with a spacing of 3 give 70 + 12 = 82.
-            intHeight += m_intItemSpace * (intCounter - 1);
+            // Spacing is counted before each row, so n rows add n gaps. Five rows 14 high
+            // with a spacing of 3 give 70 + 15 = 85.
+            intHeight += m_intItemSpace * intCounter;
             return intHeight;
         }
     }
