@@ -279,10 +279,12 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
         public override void m_mthPrintImgItem()
         {
-            // With no images, printing goes straight to the finished stage.
+            // With no images, printing goes straight to the summary stage, unless a later stage is
+            // pending.
             if (m_lstPrintImage == null || m_lstPrintImage.Count <= 0)
             {
-                m_intCurrentPrintType = 3;
+                if (m_intCurrentPrintType < 3)
+                    m_intCurrentPrintType = 3;
                 return;
             }
 
@@ -337,6 +339,12 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 objTemp.m_img = img;
                 objTemp.m_intPrintHeight = 90;
                 objTemp.m_intPrintWidth = 140;
+                if (m_intCurrentY + intItemHeight + objTemp.m_intPrintHeight > m_intEndY)
+                {
+                    m_intCurrentPrintType = 2;
+                    m_printPageEventArgs.HasMorePages = true;
+                    break;
+                }
                 // The image name is drawn first, and the picture goes one item line below it.
                 m_printMethodTool.m_mthDrawString(objTemp.m_strImgName, m_fntItem, x, m_intCurrentY);
 
