@@ -59,7 +59,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 // Each group table is a copy taken from the filtered view. Marking printed rows is
                 // therefore done on m_dtvItemResult, not on these copies.
                 dvTemp = m_dtvItemResult.ToTable().DefaultView;
-                dvTemp.RowFilter = "result_few='" + strResultFew + "' and itemprint = 0";
+                dvTemp.RowFilter = "TRIM(ISNULL(result_few,''))='" + strResultFew.Replace("'", "''") + "' and itemprint = 0";
                 results[i] = dvTemp.ToTable();
             }
 
@@ -124,7 +124,10 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 dvTemp.RowFilter = "check_item_name_vchr<>'培养结果' and check_item_name_vchr<>'鉴定结果*'";
 
                 //在situation的基础上判断是否需要启用备用纸
-                int intItemHeight = this.m_intCalcPrintHeight(dvTemp);
+                int intItemHeight = this.m_intCalcPrintHeight(dvTemp)
+                    + Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight(strCultureName, m_fntSpecialElment))
+                    + Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight(strIdentifyName, m_fntSpecialElment))
+                    + 1 + Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight("抗生素", m_fntItemTitle));
                 if (m_intCurrentY + intItemHeight > m_intEndY)
                 {
                     blnHasTwoPart = true;
@@ -173,6 +176,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     y1 += Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight(s1, m_fntSpecialElment));
                     m_printMethodTool.m_mthDrawTextAndContent(
                         m_fntSpecialElment, m_fntSpecialElment, strIdentifyName, strIdentifyResult, x1, y1);
+                    m_mthMarkItemPrinted(strCheckCultureID, strCheckItemID);
+                    m_mthMarkItemPrinted(strCheckIdetifyID, strCheckItemID);
+                    if (m_intCurrentPrintType == 1 && !m_printPageEventArgs.HasMorePages)
+                    {
+                        m_intCurrentPrintType = 2;
+                        m_intCurrentItemIdx = 0;
+                    }
 
                 }
                 else //正常情况下     ，处理 项目结果信息不为空的时候
@@ -239,6 +249,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     int intHeightTemp = Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight(
                             "测试", m_fntItem));
                     int intOneLineHeight;
+                    bool blnInRightColumn = false;
                     for (m_intCurrentItemIdx = 0;
                         m_intCurrentItemIdx < dvTemp.Count;
                         m_intCurrentItemIdx++)
@@ -265,6 +276,11 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                         //第11步：在判断替换纸
                         if (m_intCurrentY + m_intItemSpace + intOneLineHeight > m_intEndY)
                         {
+                            if (blnInRightColumn)
+                            {
+                                m_printPageEventArgs.HasMorePages = true;
+                                break;
+                            }
                             blnHasTwoPart = true;
                         }
 
@@ -293,10 +309,12 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                             fltHeight = m_printMethodTool.m_fltGetStringHeight(
                                         m_strColTitleNameArr[1], m_fntItemTitle);
                             // Clearing the flag lets the following rows continue in the right
-                            // column without redrawing headers until another row overflows.
+                            // column without redrawing headers; a row that overflows the right
+                            // column continues on the next page.
                             m_intCurrentY += Convert.ToInt32(fltHeight);
                              //改变 blnHasTwoPart  一次打印走先走，显示的现象
                             blnHasTwoPart = false;
+                            blnInRightColumn = true;
                         }
                         m_intCurrentY += m_intItemSpace;
                         for (int j = 0; j < intColsLen; j++)
@@ -345,6 +363,19 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
         #region 打印细菌部分
         bool blnHasTwoPart = false;
+
+        private void m_mthMarkItemPrinted(string p_strCheckItemID, string p_strResultFew)
+        {
+            for (int count = 0; count < m_dtvItemResult.Count; count++)
+            {
+                if (m_dtvItemResult[count]["check_item_id_chr"].ToString().Trim() == p_strCheckItemID
+                    && p_strResultFew == m_dtvItemResult[count]["result_few"].ToString().Trim())
+                {
+                    m_dtvItemResult[count]["itemprint"] = 1;
+                    break;
+                }
+            }
+        }
         #endregion
 
         #region 打印备注部分
@@ -460,11 +491,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                         m_intItemSpace, m_printPageEventArgs.Graphics);
                     intAnnotationHeight = (int)size.Height;
                     //第11.2:判断剩下空间是否能打印下
-                    if (m_intCurrentY + intAnnotationHeight > m_intEndY)
+                    if (m_intCurrentY + intAnnotationHeight > m_intEndY && !m_blnBlockMoved)
                     {
+                        m_blnBlockMoved = true;
                         m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
+                    m_blnBlockMoved = false;
                     //第11.3.1:打印标题
                     m_printMethodTool.m_mthDrawString(m_strAnnotation,
                         m_fntItemTitle, m_intStartX, m_intCurrentY);
@@ -535,9 +568,9 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         
         #region 计算高度
         /// <summary>
-        /// Estimated table height: the sum of the result text heights plus one item space between
-        /// rows. For example, three rows of 14 with spacing 4 give 42 + 8 = 50. An empty or null
-        /// view gives 0, and no minimum line height is applied here.
+        /// Estimated table height: the sum of the result text heights, each at least one line of
+        /// the item font, plus the item space drawn before each row. For example, three rows of 14
+        /// with spacing 4 give 42 + 12 = 54. An empty or null view gives 0.
         /// </summary>
         private int m_intCalcPrintHeight(DataView p_dvTemp)
         {
@@ -550,15 +583,21 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             int intOneLineHeight = 0;
             DataRowView drvTemp = null;
             string strResult = null;
+            int intHeightTemp = Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight(
+                "测试", m_fntItem));
             for (int i = 0; i < p_dvTemp.Count; i++)
             {
                 drvTemp = p_dvTemp[i];
                 strResult = drvTemp["result_vchr"].ToString().Trim();
                 intOneLineHeight = Convert.ToInt32(m_printMethodTool.m_fltGetStringHeight(
                     strResult, m_fntItem));
+                if (intOneLineHeight < intHeightTemp)
+                {
+                    intOneLineHeight = intHeightTemp;
+                }
                 height += intOneLineHeight;
             }
-            height += m_intItemSpace * (rowCount - 1);
+            height += m_intItemSpace * rowCount;
             return height;
         }
         #endregion
