@@ -95,11 +95,11 @@ namespace jalmeDor.Lis.Rpt.Gui.Controller
             string strFormDataTime = m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string strFormDataText = m_objViewer.m_dtpOverDataFrom.Text;
             string strToDataText = m_objViewer.m_dtpOverDateTo.Text;
-            // m_mthInit must have bound both combo boxes first, because SelectedValue is null
-            // otherwise and ToString throws.
-            string strCheckSourceID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            // SelectedValue is null when m_mthInit could not bind the combo boxes; that gives an
+            // empty id.
+            string strCheckSourceID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string strCheckSourceText = m_objViewer.m_cboStaticCatory.Text.Trim();
-            string strCheckItemID = m_objViewer.m_cbxCheckItem.SelectedValue.ToString().Trim();
+            string strCheckItemID = Convert.ToString(m_objViewer.m_cbxCheckItem.SelectedValue).Trim();
             string strCheckItemText = m_objViewer.m_cbxCheckItem.Text.Trim();
             DataTable dt = null;
 
@@ -119,8 +119,8 @@ namespace jalmeDor.Lis.Rpt.Gui.Controller
                     dt.Rows[iLoop]["itemresult"] = drSource["itemresult"].ToString().Replace('.', ' ');
                 }
             }
-            // When the query fails or returns no rows, the report is left as it was, so earlier
-            // results stay on screen.
+            // When the query fails or returns no rows, the report is cleared, so earlier
+            // results do not stay on screen.
             if (iRes > 0 && dt != null && dt.Rows.Count>0)
             {
                 try
@@ -171,6 +171,10 @@ namespace jalmeDor.Lis.Rpt.Gui.Controller
                     m_objViewer.m_dwControl.SetRedrawOn();
                     m_objViewer.m_dwControl.Refresh();           
                 }
+            }
+            else
+            {
+                m_objViewer.m_dwControl.Reset();
             }
         }
         #endregion
