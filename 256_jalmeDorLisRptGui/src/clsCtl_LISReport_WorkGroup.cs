@@ -60,7 +60,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             // on the end day.
             string strStartDate = m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string strEndDat = m_objViewer.m_dtpOverDateTo.Value.ToString("yyyy-MM-dd 23:59:59");
-            string strCatoryID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            string strCatoryID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string strCatoryName = m_objViewer.m_cboStaticCatory.Text.Trim();
             try
             {
