@@ -74,6 +74,8 @@ namespace jalmeDor.Lis.Rpt.Gui
            
            m_objViewer.m_dw.SetRedrawOff();
            m_objViewer.m_dw.Refresh();
+           try
+           {
            //年龄查询
            if (m_objViewer.m_txtAgeFrom.Text.ToString().Trim() != "" && !Microsoft.VisualBasic.Information.IsNumeric(m_objViewer.m_txtAgeFrom.Text.ToString().Trim()))
            {
@@ -172,6 +174,12 @@ namespace jalmeDor.Lis.Rpt.Gui
                        m_objViewer.m_dw.Refresh();
                    }
                }
+           }
+           }
+           finally
+           {
+               m_objViewer.m_dw.SetRedrawOn();
+               m_objViewer.m_dw.Refresh();
            }
        }
 
