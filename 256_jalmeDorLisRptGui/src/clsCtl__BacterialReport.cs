@@ -20,8 +20,8 @@ namespace jalmeDor.Lis.Rpt.Gui
         {
             this.m_objDomain = new clsDcl__BacterialReport();
             this.m_dtBatcteriaInfo = new DataTable();
-            // Result pairs go into r_1 through r_20. There is no column beyond r_20, so an
-            // application's results must fit in twenty slots.
+            // Result pairs go into r_1 through r_20. There is no column beyond r_20, so results
+            // past twenty slots for an application are not shown.
             DataColumn[] columns = new DataColumn[] { new DataColumn("patient_name_vchr", typeof(string)), new DataColumn("sex", typeof(string)), new DataColumn("age", typeof(string)), new DataColumn("inpatientid_chr", typeof(string)), new DataColumn("check_item_name_vchr", typeof(string)), new DataColumn("result_vchr", typeof(string)), new DataColumn("confirm_dat", typeof(string)), new DataColumn("deptname", typeof(string)), new DataColumn("appname", typeof(string)), new DataColumn("r_1", typeof(string)), new DataColumn("r_2", typeof(string)), new DataColumn("r_3", typeof(string)), new DataColumn("r_4", typeof(string)), new DataColumn("r_5", typeof(string)), new DataColumn("r_6", typeof(string)), new DataColumn("r_7", typeof(string)), new DataColumn("r_8", typeof(string)), new DataColumn("r_9", typeof(string)), new DataColumn("r_10", typeof(string)), new DataColumn("r_11", typeof(string)), new DataColumn("r_12", typeof(string)), new DataColumn("r_13", typeof(string)), new DataColumn("r_14", typeof(string)),
                 new DataColumn("r_15", typeof(string)), new DataColumn("r_16", typeof(string)), new DataColumn("r_17", typeof(string)), new DataColumn("r_18", typeof(string)), new DataColumn("r_19", typeof(string)), new DataColumn("r_20", typeof(string))
              };
@@ -39,8 +39,8 @@ namespace jalmeDor.Lis.Rpt.Gui
             DataTable dtSample = null;
             DataTable dtResult = null;
             this.m_objDomain.m_lngQueryBatcterialResult(str, str2, out dtSample, out dtResult);
-            // If either table is empty the DataWindow is not reset, so whatever was shown before
-            // stays on screen.
+            // If either table is empty the DataWindow is reset, so nothing from before stays on
+            // screen.
             if (((dtSample != null) && (dtSample.Rows.Count > 0)) && ((dtResult != null) && (dtResult.Rows.Count > 0)))
             {
                 DataRow row;
@@ -70,7 +70,7 @@ namespace jalmeDor.Lis.Rpt.Gui
                     if ((defaultView != null) && (defaultView.Count > 0))
                     {
                         row = this.m_dtBatcteriaInfo.NewRow();
-                        for (int j = 0; j < defaultView.Count; j++)
+                        for (int j = 0; (j < defaultView.Count) && this.m_dtBatcteriaInfo.Columns.Contains("r_" + (j + 1)); j++)
                         {
                             // The same index j fills both rows, so an item name and its result
                             // share an r_ column. Three results give names in r_1..r_3 of the
@@ -115,6 +115,10 @@ namespace jalmeDor.Lis.Rpt.Gui
                     {
                     }
                 }
+            }
+            else
+            {
+                this.m_objViewer.DataWindowControl.Reset();
             }
         }
 
