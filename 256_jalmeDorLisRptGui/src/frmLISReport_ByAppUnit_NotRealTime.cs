@@ -107,8 +107,14 @@ namespace jalmeDor.Lis.Rpt.Gui
         private void m_cmdQuery_Click(object sender, EventArgs e)
         {
             m_cmdQuery.Enabled = false;
-            // A worker that is still busy cannot be started again, so it is replaced with a new
-            // one carrying the same handlers, letting a new query begin without waiting.
+            // A worker that is still busy cannot be started again, so a new query is refused
+            // until the previous one has finished.
+            if (m_bgwQuery != null && m_bgwQuery.IsBusy)
+            {
+                MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                m_cmdQuery.Enabled = true;
+                return;
+            }
             if (m_bgwQuery == null || m_bgwQuery.IsBusy)
             {
                 m_bgwQuery.Dispose();
