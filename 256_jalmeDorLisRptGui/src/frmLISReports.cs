@@ -117,8 +117,14 @@ namespace jalmeDor.Lis.Rpt.Gui
         {
             m_cmdQuery.Enabled = false;
 
-            // RunWorkerAsync throws on a busy worker, so a worker still running is replaced by a
-            // new one with the same handlers.
+            // RunWorkerAsync throws on a busy worker, so a click while a query is still running
+            // starts nothing new.
+            if (m_bgwQuery != null && m_bgwQuery.IsBusy)
+            {
+                MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                m_cmdQuery.Enabled = true;
+                return;
+            }
             if (m_bgwQuery == null || m_bgwQuery.IsBusy)
             {
                 m_bgwQuery.Dispose();
