@@ -95,15 +95,21 @@ namespace jalmeDor.Lis.Rpt.Gui
         private void m_cmdQuery_Click(object sender, EventArgs e)
         {
             // A value of "0" counts as no specific item chosen, and the query does not start.
-            if (m_cbxCheckItem.SelectedValue.ToString().Trim() == "0")
+            if (Convert.ToString(m_cbxCheckItem.SelectedValue).Trim() == "0")
             {
                 MessageBox.Show("请选择小项目");
                 return;
             }
             m_cmdQuery.Enabled = false;
 
-            // RunWorkerAsync throws while a worker is still busy, so a busy worker is set aside
-            // and a new one with the same handlers and cancellation support takes its place.
+            // RunWorkerAsync throws while a worker is still busy, so a new query is refused until
+            // the previous one has finished.
+            if (m_bgwQuery != null && m_bgwQuery.IsBusy)
+            {
+                MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                m_cmdQuery.Enabled = true;
+                return;
+            }
             if (m_bgwQuery == null || m_bgwQuery.IsBusy)
             {
                 m_bgwQuery.Dispose();
@@ -136,6 +142,12 @@ namespace jalmeDor.Lis.Rpt.Gui
         private void m_bgwQuery_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.m_frmProgressBar.Visible = false;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // The controller fills this message during the query; nothing is shown when it is
             // empty.
