@@ -127,8 +127,8 @@ namespace jalmeDor.Lis.ValueObject
             int iHourAge = now.Hour - this.m_dtmBirth.Hour;
             int iMinuteAge = now.Minute - this.m_dtmBirth.Minute;
 
-            // Difference of calendar dates only, ignoring time of day. It supplies the day count
-            // shown for ages under a month.
+            // Difference of calendar dates only, ignoring time of day. The day count shown for
+            // ages under a month comes from iDayAge instead.
             TimeSpan ts = now.Date - this.m_dtmBirth.Date;
 
             // Borrows cascade from minutes to hours to days to months to years, so this order must
@@ -179,10 +179,10 @@ namespace jalmeDor.Lis.ValueObject
             }
             else if (iDayAge >= 1)
             {
-                // The day count is ts.Days, not iDayAge. Born 23:00 on the 5th and measured 01:00
-                // on the 7th, iDayAge is 1 but the text reads 2天2小时.
-                m_strAge = ts.Days.ToString() + "天" + iHourAge.ToString() + "小时";
-                this.m_strDay = ts.Days.ToString();
+                // The day count is iDayAge, not ts.Days. Born 23:00 on the 5th and measured 01:00
+                // on the 7th, iDayAge is 1 and the text reads 1天2小时.
+                m_strAge = iDayAge.ToString() + "天" + iHourAge.ToString() + "小时";
+                this.m_strDay = iDayAge.ToString();
             }
             else if (iHourAge >= 1)
             {
@@ -267,8 +267,8 @@ namespace jalmeDor.Lis.ValueObject
                 }
                 else if (iDayAge >= 1)
                 {
-                    m_strAge = ts.Days.ToString() + "天" + iHourAge.ToString() + "小时";
-                    this.m_strDay = ts.Days.ToString();
+                    m_strAge = iDayAge.ToString() + "天" + iHourAge.ToString() + "小时";
+                    this.m_strDay = iDayAge.ToString();
                 }
                 else if (iHourAge >= 1)
                 {
