@@ -71,6 +71,7 @@ namespace jalmeDor.Lis.ValueObject
             // changes to the caller's list are therefore not seen here. value must not be null.
             set
             {
+                clsQC_Data[] arrValue = value.ToArray();
                 if (_lstQCData_Suspect == null)
                 {
                     _lstQCData_Suspect = new List<clsQC_Data>();
@@ -79,7 +80,7 @@ namespace jalmeDor.Lis.ValueObject
                 {
                     _lstQCData_Suspect.Clear();
                 }
-                _lstQCData_Suspect.AddRange(value.ToArray());
+                _lstQCData_Suspect.AddRange(arrValue);
             }
         }
 
