@@ -50,11 +50,16 @@ namespace jalmeDor.Lis.Device.Interface
                 if (m_strData_Holder.Contains(m_strETX))
                 {
                     // 将缓存的数据作为完整数据返回
-                    string[] strData = new string[] { m_strData_Holder };
-                    // The buffer is cleared once a record is handed on. Any bytes after the
-                    // carriage return in the same chunk go out with this record and are not kept
-                    // for the next one.
-                    m_strData_Holder = "";
+                    List<string> lstData = new List<string>();
+                    // Each complete record is handed on separately. Any bytes after the last
+                    // carriage return stay in the buffer for the next record.
+                    int intPos;
+                    while ((intPos = m_strData_Holder.IndexOf(m_strETX)) >= 0)
+                    {
+                        lstData.Add(m_strData_Holder.Substring(0, intPos + 1));
+                        m_strData_Holder = m_strData_Holder.Substring(intPos + 1);
+                    }
+                    string[] strData = lstData.ToArray();
                     return strData;
 
                 }
