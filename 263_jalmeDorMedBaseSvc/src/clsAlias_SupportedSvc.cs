@@ -289,15 +289,16 @@ namespace jalmeDor.Med.Base.Svc
                     p_objAliasVO[i].m_strWbCode = dr["wbcode_vchr"].ToString();
                     p_objAliasVO[i].m_strUserCode = dr["usercode_vchr"].ToString();
                     p_objAliasVO[i].m_strOpCode = dr["opcode_vchr"].ToString();
-                    // Convert.ToInt16 throws on DBNull or on values outside -32768..32767. The
+                    // A null column leaves the VO field at its default. Convert.ToInt16 throws on
+                    // values outside -32768..32767. The
                     // loop then stops and the exception is logged. The caller gets the array with
                     // the remaining entries null, while the return value is already set from the
                     // query.
-                    p_objAliasVO[i].m_intFlag = Convert.ToInt16(dr["flag_int"]);
-                    p_objAliasVO[i].m_intStatus = Convert.ToInt16(dr["status_int"]);
-                    p_objAliasVO[i].m_intAliasFlag = Convert.ToInt16(dr["aliasflag_int"]);
+                    if (dr["flag_int"] != DBNull.Value) p_objAliasVO[i].m_intFlag = Convert.ToInt16(dr["flag_int"]);
+                    if (dr["status_int"] != DBNull.Value) p_objAliasVO[i].m_intStatus = Convert.ToInt16(dr["status_int"]);
+                    if (dr["aliasflag_int"] != DBNull.Value) p_objAliasVO[i].m_intAliasFlag = Convert.ToInt16(dr["aliasflag_int"]);
                     p_objAliasVO[i].m_strPrintName=dr["printname_vchr"].ToString();
-                    p_objAliasVO[i].m_intPrintFlag=Convert.ToInt16(dr["printflag_int"]);
+                    if (dr["printflag_int"] != DBNull.Value) p_objAliasVO[i].m_intPrintFlag=Convert.ToInt16(dr["printflag_int"]);
                     i+=1;
                 }
                 objHRPTable.Dispose();
@@ -482,10 +483,9 @@ namespace jalmeDor.Med.Base.Svc
                     p_objAliasVO[i].m_strPyCode = dr["pycode_chr"].ToString();
                     p_objAliasVO[i].m_strWbCode = dr["wbcode_chr"].ToString();
                     p_objAliasVO[i].m_strUserCode = dr["usercode_chr"].ToString();
-                    // A null status_int or sourceflag_int makes Convert.ToInt16 throw, leaving the
-                    // rest of the array null.
-                    p_objAliasVO[i].m_intStatus = Convert.ToInt16(dr["status_int"]);
-                    p_objAliasVO[i].m_intSourceFlag = Convert.ToInt16(dr["sourceflag_int"]);
+                    // A null status_int or sourceflag_int leaves the VO field at its default.
+                    if (dr["status_int"] != DBNull.Value) p_objAliasVO[i].m_intStatus = Convert.ToInt16(dr["status_int"]);
+                    if (dr["sourceflag_int"] != DBNull.Value) p_objAliasVO[i].m_intSourceFlag = Convert.ToInt16(dr["sourceflag_int"]);
                     i+=1;
                 }
                 objHRPTable.Dispose();
