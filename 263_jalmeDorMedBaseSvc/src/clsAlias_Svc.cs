@@ -305,9 +305,9 @@ and a.hjalririaid_chr = ?
                     s.CreateDatabaseParameter(4, out parms);
                     parms[0].Value = p_objVO.m_strMedicineId;
                     parms[1].Value = p_strHjalririaID;
-                    parms[2].Value = p_strName;
+                    parms[2].Value = p_objVO.m_strAliasName;
                     parms[3].DbType = System.Data.DbType.Int16;
-                    parms[3].Value = p_intFlag;
+                    parms[3].Value = p_objVO.m_intFlag;
 
                     m_lngRes = s.lngExecuteParameterSQL(m_strSQL, out m_lngAffectedRows, parms);
                 }
