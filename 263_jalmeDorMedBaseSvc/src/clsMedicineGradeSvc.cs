@@ -55,6 +55,8 @@ namespace jalmeDor.Med.Base.Svc
                 string strErr = e.Message;
                 clsLogText objLog = new clsLogText();
                 bool flgLog = objLog.LogError(e);
+                lngResult = -1;
+                ContextUtil.SetAbort();
             }
             return lngResult;
         }
@@ -123,6 +125,8 @@ namespace jalmeDor.Med.Base.Svc
                 string strErr = e.Message;
                 clsLogText objLog = new clsLogText();
                 bool flgLog = objLog.LogError(e);
+                lngResult = -1;
+                ContextUtil.SetAbort();
             }
             return lngResult;
         }
@@ -193,9 +197,10 @@ and b.hjalririaid_chr = ?
                 objDataParamArr[4].Value = p_strHjalririaID;
                 lngResult = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngRes, objDataParamArr);
                 // 根据角色编号，删除定义的可维护技术职务
-                strSql = @"delete from t_opr_defroletechnicallevel t where t.roleid_chr = ?";
-                objHRPSvc.CreateDatabaseParameter(1, out objDataParamArr);
+                strSql = @"delete from t_opr_defroletechnicallevel t where t.roleid_chr = ? and t.hjalririaid_chr = ?";
+                objHRPSvc.CreateDatabaseParameter(2, out objDataParamArr);
                 objDataParamArr[0].Value = p_strRoleID;
+                objDataParamArr[1].Value = p_strHjalririaID;
                 lngResult = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngRes, objDataParamArr);
                 objHRPSvc.Dispose();
             }
@@ -301,6 +306,8 @@ and b.hjalririaid_chr = ?
                 string strErr = e.Message;
                 clsLogText objLog = new clsLogText();
                 bool flgLog = objLog.LogError(e);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
