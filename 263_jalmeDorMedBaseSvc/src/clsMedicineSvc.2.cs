@@ -22,6 +22,7 @@ namespace jalmeDor.Med.Base.Svc
         /// returns normally. Every failure path calls ContextUtil.SetAbort and returns -1, so a
         /// failure for any hjalriria rolls back the rows written for all hjalririas. On success it
         /// returns the alias-save result of the last hjalriria processed, which is at least 1.
+        /// When isInsertItem is not 1, no aliases are saved and it returns the last write result.
         /// </summary>
         [AutoComplete]
         public long m_lngSaveed(IPrincipal p_objPrincipal, string p_strType, DataTable SaveDtb, List<clsAlias_VO> p_objAliasVoList, out string newID, out string newItemID, int isInsertItem, string strEmpID, bool isInsertIntoChangPrice, string strStorageID,string p_strHjalririaID)
@@ -550,7 +551,7 @@ values ('" + newID
                     else
                         strRecordExtra = "1";
 
-                    strRecord = strRecord + strRecordExtra;
+                    strRecord = strRecord + strRecordMiddle + strRecordExtra;
                     objRecordMark_VO.m_strOPERATORID_CHR = strEmpID;
                     objRecordMark_VO.m_strTABLESEQID_CHR = "1";
                     objRecordMark_VO.m_strRECORDDETAIL_VCHR = strRecord;
@@ -1337,6 +1338,15 @@ VALUES('" + strOcMapID + "','" + strOrderDicID + "','" + newItemID + "',1," + dr
                                 string strMessage = objEx.Message;
                                 clsLogText objLogText = new clsLogText();
                                 bool blnRet = objLogText.LogError(objEx);
+
+                                if (objHRPSvc != null)
+                                {
+                                    objHRPSvc.Dispose();
+                                    objHRPSvc = null;
+                                }
+
+                                ContextUtil.SetAbort();
+                                return -1;
                             }
                         }
                     }
@@ -1346,6 +1356,11 @@ VALUES('" + strOcMapID + "','" + strOrderDicID + "','" + newItemID + "',1," + dr
                         dt = null;
                     }
                 }
+
+                // Unit rows and aliases hang off the charge item, so they are skipped when no
+                // charge item was created for this hjalriria.
+                if (isInsertItem != 1)
+                    continue;
 
                 bool multiUnit = false;
 
