@@ -341,6 +341,10 @@ values
     ?,
     ?,
     ?,
+    ?,
+    ?,
+    ?,
+    ?,
     ?" + ((havePermitDate == true) ? ",to_date(?,'yyyy-mm-dd'),?, ?" : ", ?") + @")";
             try
             {
@@ -1261,6 +1265,9 @@ VALUES('" + strocmapid + @"','" + strTemp + @"','" + newItemID + @"',1," + m_Dr[
                             string strErrInfo = objEx.Message;
                             jalmeDor.Pub.Utility.clsLogText log1 = new jalmeDor.Pub.Utility.clsLogText();
                             bool temp = log1.LogError(objEx);
+                            if (objHRPSvc != null) { objHRPSvc.Dispose(); objHRPSvc = null; }
+                            ContextUtil.SetAbort();
+                            return -1;
                         }
                     }
                 }
@@ -1298,9 +1305,9 @@ VALUES('" + strocmapid + @"','" + strTemp + @"','" + newItemID + @"',1," + m_Dr[
                 dtbResult = null;
             }
 
-            // Unit rows are written only when the medicine is flagged multi-unit and the hjalriria
-            // setting is on.
-            if (intIsMulti && boolIsUseMulti)
+            // Unit rows are written only when the medicine is flagged multi-unit, the hjalriria
+            // setting is on and a charge item was created.
+            if (intIsMulti && boolIsUseMulti && !string.IsNullOrEmpty(newItemID))
             {
                 // The outpatient unit is stored with the pack quantity and current-use flag 1. For
                 // example, a box of 10 gives (box, 10, 1).
@@ -1369,8 +1376,9 @@ values
                 objTemp.m_strItemid = newItemID;
             }
             // A result below 1 from the alias save aborts the whole call. Otherwise its value
-            // becomes the method's return value.
-            lngRes = m_lngSaveItemAlias(1, p_objAliasVoList, p_strHjalririaID);
+            // becomes the method's return value. Aliases hang off the charge item, so they are
+            // saved only when one was created.
+            if (!string.IsNullOrEmpty(newItemID)) lngRes = m_lngSaveItemAlias(1, p_objAliasVoList, p_strHjalririaID);
             if (lngRes < 1)
             {
                 if (objHRPSvc != null) { objHRPSvc.Dispose(); objHRPSvc = null; }
