@@ -704,10 +704,10 @@ where t.medicineid_chr = ? and t.hjalririaid_chr = ?";
                             {
                                 // MEDICINETYPEID_CHR in the caller's row is overwritten here with
                                 // the charge category id, and a few steps later with the order
-                                // category id. From this point on, the order category lookup, the
-                                // order dictionary insert and any later hjalriria pass read the
-                                // overwritten value. The drug's own type is kept only in
-                                // strOldMedicineID.
+                                // category id. From this point on, the order dictionary insert and
+                                // any later hjalriria pass read the overwritten value. The drug's
+                                // own type is kept only in strOldMedicineID, which the order
+                                // category lookup uses.
                                 drowSave["MEDICINETYPEID_CHR"] = dtbEx.Rows[0]["ITEMCATID_CHR"].ToString();
                             }
                             else
@@ -981,7 +981,7 @@ and b.hjalririaid_chr = ?";
                             {
                                 IDataParameter[] objParam = null;
                                 s_SvcSvc.CreateDatabaseParameter(3, out objParam);
-                                objParam[0].Value = drowSave["MEDICINETYPEID_CHR"].ToString();
+                                objParam[0].Value = strOldMedicineID;
                                 objParam[1].Value = hjalririaId;
                                 objParam[2].Value = hjalririaId;
                                 lngRes = s_SvcSvc.lngGetDataTableWithParameters(strSql, out dtblocal, objParam);
