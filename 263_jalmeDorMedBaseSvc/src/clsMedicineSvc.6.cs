@@ -230,6 +230,8 @@ namespace jalmeDor.Med.Base.Svc
                 string strMsg = objEx.Message;
                 clsLogText objLog = new clsLogText();
                 bool ret = objLog.LogError(objEx);
+                if(p_objHRPSvc != null)	{p_objHRPSvc.Dispose();	p_objHRPSvc = null;}
+                return -1;
             }
 
             if (isDeleItem) 
