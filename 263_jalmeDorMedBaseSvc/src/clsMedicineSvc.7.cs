@@ -632,7 +632,7 @@ and b.hjalririaid_chr = ?
                         strWhere = strWhere + @" or a.basicmedicine_int=" + medType[i] + "";
                 }
             }
-            strWhere += ")";
+            strWhere = medType.Length > 0 ? strWhere + ")" : "";
             
             // When p_blSTOP is false, only drugs with IFSTOP_INT = 0 are listed. The fragment ends
             // in "and " because it is placed directly after WHERE and before the first join
@@ -880,7 +880,7 @@ and h.itemopcalctype_chr = r.typeid_chr(+)
 and h.itemipcalctype_chr = s.typeid_chr(+)
 and h.itemopinvtype_chr = t.typeid_chr(+)
 and h.itemipinvtype_chr = y.typeid_chr(+)
-and h.itemipinvtype_chr = x.typeid_chr(+)
+and h.itembihctype_chr = x.typeid_chr(+)
 and a.mgrdcode_vchr = z.mgrdcode_vchr(+)
 and a.basicmedicine_int = zz.msortcode_vchr(+)
 and a.provideid_vchr = c.vendorid_chr(+)
