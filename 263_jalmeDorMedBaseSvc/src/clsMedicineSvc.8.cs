@@ -228,12 +228,12 @@ namespace jalmeDor.Med.Base.Svc
                 objParams[0].Value = p_strNO;
                 objParams[1].Value = p_strHjalririaID;
 
-                // If this call throws, lngRes still holds the non-negative privilege result, so a
-                // failed query does not return a negative code.
+                // If this call throws, the exception is logged and -1 is returned.
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtbHospInfo, objParams);
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLog = new clsLogText();
                 blnTransFlag = objLog.LogError(ex);
             }
@@ -317,6 +317,11 @@ namespace jalmeDor.Med.Base.Svc
                         objParams[1].Value = p_strHjalririaID;
                         objParams[2].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtbHospInfo, objParams);
+                    }
+                    else
+                    {
+                        p_dtbHospInfo = new DataTable();
+                        p_dtbHospInfo.Columns.Add("hjalririaid_chr");
                     }
                    
             }
