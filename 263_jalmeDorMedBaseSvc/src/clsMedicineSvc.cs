@@ -233,6 +233,7 @@ where hjalririaid_chr = '" + p_strHjalririaID + "'";
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 string strMsg = ex.Message;
                 clsLogText objLog = new clsLogText();
                 bool blnBack = objLog.LogError(ex);
@@ -313,7 +314,7 @@ where hjalririaid_chr = '" + p_strHjalririaID + "'";
             }
             // This closing parenthesis matches the " and (" opened above, so the type filter is
             // ANDed with the join conditions as one group.
-            strWhere += ")";
+            strWhere = medType.Length > 0 ? strWhere + ")" : "";
             string strSql, strStop = "";
             // strStop ends in "and " because it is placed directly after WHERE and before the
             // first join condition. When p_blSTOP is true, stopped medicines are included.
@@ -575,7 +576,7 @@ and h.itemopcalctype_chr = r.typeid_chr(+)
 and h.itemipcalctype_chr = s.typeid_chr(+)
 and h.itemopinvtype_chr = t.typeid_chr(+)
 and h.itemipinvtype_chr = y.typeid_chr(+)
-and h.itemipinvtype_chr = x.typeid_chr(+)
+and h.itembihctype_chr = x.typeid_chr(+)
 and a.mgrdcode_vchr = z.mgrdcode_vchr(+)
 and a.basicmedicine_int = zz.msortcode_vchr(+)
 and a.provideid_vchr = c.vendorid_chr(+)
