@@ -571,10 +571,9 @@ namespace jalmeDor.Med.Base.Svc
             lstPara.Add(p_strHjalririaID);
             if (Type == "MEDICINESTDNAME_VCHR")
             {
-                // A name search also matches the English name and both aliases. Only the name
-                // column is lowered, so the other three are compared as stored against the
-                // lower-cased pattern.
-                strSQL = "SELECT " + strNewType + ",MEDICINESTDNAME_VCHR,MEDICINESTDID_CHR  as AA FROM T_BSE_MEDICINESTD a WHERE (lower (" + Type + ")  LIKE ? or  a.medicinestdename_vchr like ? or a.aliascn_vchr like ? or a.aliasen_vchr like ?) and hjalririaid_chr = ?";
+                // A name search also matches the English name and both aliases. All four
+                // columns are lowered before being compared against the lower-cased pattern.
+                strSQL = "SELECT " + strNewType + ",MEDICINESTDNAME_VCHR,MEDICINESTDID_CHR  as AA FROM T_BSE_MEDICINESTD a WHERE (lower (" + Type + ")  LIKE ? or  lower(a.medicinestdename_vchr) like ? or lower(a.aliascn_vchr) like ? or lower(a.aliasen_vchr) like ?) and hjalririaid_chr = ?";
                 lstPara.Clear();
                 lstPara.Add(strFind);
                 lstPara.Add(strFind);
