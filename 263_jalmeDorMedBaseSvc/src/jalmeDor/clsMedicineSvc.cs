@@ -480,6 +480,8 @@ namespace jalmeDor
                     {
                         return -1;
                     }
+                    if (this.m_lngCheckCallPrivilege(p_objPrincipal, "com.obsania.jalmeDor.middletier.HIS.clsMedicineSvc", "m_lngSetMedicineInvalid") < 0)
+                        return -1;
                     long longRes = -1;
                     clsHRPTableService objHRPService = new clsHRPTableService();
                     try
@@ -798,6 +800,9 @@ and hjalririaid_chr = ?
                     {
                         clsLogText objLogger = new clsLogText();
                         objLogger.LogError(objEx.ToString());
+                        lngRes = -1;
+                        if (ContextUtil.IsInTransaction)
+                            ContextUtil.SetAbort();
                     }
                     finally
                     {
