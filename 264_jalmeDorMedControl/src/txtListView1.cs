@@ -672,6 +672,7 @@ namespace jalmeDor.Med.Control
 					//重新填充数据	
 					m_dtvDataSouse=new DataView(m_dtbInitData);
 					this.m_mthFindDataFromTempTable();
+					if(this._m_blnPagination)
 					this.m_labPage.Text="1/1";					
 					m_dtvDataSouse=new DataView(_m_dtbDataSourse);
 				}
