@@ -65,7 +65,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + ? totime,
 pwm.tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
 
   from t_opr_recipesend            rs,
        t_opr_recipesendentry       rse,
@@ -112,7 +112,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + ? totime,
 cm.min_qty_dec*cm.times_int tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_recipesend            rs,
        t_opr_recipesendentry       rse,
        t_opr_outpatientrecipe      opr,
@@ -158,7 +158,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + ? totime,
 oth.qty_dec tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_recipesend            rs,
        t_opr_recipesendentry       rse,
        t_opr_outpatientrecipe      opr,
@@ -277,7 +277,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + (1 / 24 / 60 * ?) totime,
 pwm.tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_outpatientrecipe      opr,
        t_tmp_outpatientpwmrecipede pwm,
        t_bse_chargeitem            ci,
@@ -316,7 +316,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + (1 / 24 / 60 * ?) totime,
 cm.min_qty_dec*cm.times_int tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_outpatientrecipe      opr,
        t_tmp_outpatientcmrecipede cm,
        t_bse_chargeitem            ci,
@@ -355,7 +355,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + (1 / 24 / 60 * ?) totime,
 oth.qty_dec tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_outpatientrecipe      opr,
        t_tmp_outpatientothrecipede oth,
        t_bse_chargeitem            ci,
@@ -449,7 +449,7 @@ a.nurserexecorder_dat recordtime,
 a.nurserexecorder_dat + ?  as totime,
 a.get_dec+0.0 as tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
 
   from t_bih_opr_putmeddetail      a,
        t_opr_bih_order             ord,
