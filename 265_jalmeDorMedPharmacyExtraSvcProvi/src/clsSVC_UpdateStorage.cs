@@ -1095,14 +1095,6 @@ and a.hjalririaid_chr = ?";
                 clsLogText objLog = new clsLogText();
                 bool blnLog = objLog.LogError(objEx);
             }
-            finally
-            {
-                if (objHRPServ != null)
-                {
-                    objHRPServ.Dispose();
-                    objHRPServ = null;
-                }
-            }
             return lngRes;
         }
 
@@ -2907,6 +2899,12 @@ and b.hjalririaid_chr = ?
                     bool blnLog = objLog.LogError(er + strMsg);
                     return -1;
                 }
+                if (lngRes < 1)
+                {
+                    clsLogText objLog = new clsLogText();
+                    bool blnLog = objLog.LogError(strMsg);
+                    return -1;
+                }
                 #endregion
                 //获取物理可用库存的药品
 
@@ -3005,6 +3003,10 @@ and b.hjalririaid_chr = ?
                         {
                             doubleNeed = dblTemGrtTotal;
                         }
+                        if (doubleNeed <= 0)
+                        {
+                            continue;
+                        }
 
                         // Greedy fill. Example: 25 needed and batches giving 10 and 30 take 10,
                         // then 15.
@@ -3020,6 +3022,8 @@ and b.hjalririaid_chr = ?
                             objTmp.m_strPutMedicineDetailid = objPutMed.m_strPutMedDetailid;
                             objTmp.m_intReDedutionFlag = 1;
                             listStorageDetail.Add(objTmp);
+                            dr["ipavailablegross_num"] = dblTemGrtTotal - dblTemGrtNeedTake;
+                            dr["iprealgross_int"] = dblTemGrtSelected - dblTemGrtNeedTake;
                             dblTemGrtNeedTake = 0;
                         }
                         else
@@ -3034,6 +3038,8 @@ and b.hjalririaid_chr = ?
                             objTmp.m_strPutMedicineDetailid = objPutMed.m_strPutMedDetailid;
                             objTmp.m_intReDedutionFlag = 1;
                             listStorageDetail.Add(objTmp);
+                            dr["ipavailablegross_num"] = dblTemGrtTotal - doubleNeed;
+                            dr["iprealgross_int"] = dblTemGrtSelected - doubleNeed;
                             dblTemGrtNeedTake -= doubleNeed;
                         }
                         if (dblTemGrtNeedTake == 0)
@@ -3073,6 +3079,7 @@ and b.hjalririaid_chr = ?
                 clsLogText objlog = new clsLogText();
                 bool
                     blnLog = objlog.LogError(ex);
+                lngRes = -1;
             }
             return lngRes;
 
