@@ -1860,10 +1860,12 @@ where a.seriesid_int=? and a.hjalririaid_chr = ?";
             long lngRes = -1;
             clsHRPTableService objHrpSvc = new clsHRPTableService();
             // With setting "0078" equal to "0", available stock is left untouched and the call
-            // reports success. The service created just above is not disposed on this path.
+            // reports success. The service created just above is disposed before returning.
             bool blnValueZero = objHrpSvc.m_strGetSysSettingValue("0078", p_strHjalririaID) == "0";
             if (blnValueZero)//不更新库存
             {
+                objHrpSvc.Dispose();
+                objHrpSvc = null;
                 return 1;
             }
             try
@@ -2324,14 +2326,14 @@ where a.seriesid_int=? and a.hjalririaid_chr = ?";
    productorid_chr, hjalririaid_chr
    )
 values
-  (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?,?, ?)";
+  (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?,?,?, ?)";
 
                 // Twenty-five types, one for each bound value, in insert order.
-                DbType[] objType = new DbType[] {DbType.Int32, DbType.Int32, DbType.String, DbType.String, 
-                    DbType.String, DbType.String, DbType.String, DbType.String, DbType.Int32, DbType.Int32,
-                    DbType.String, DbType.Double, DbType.Int32, DbType.Int32, DbType.Int32,
-                    DbType.Int32,DbType.DateTime, DbType.String,DbType.Int32,DbType.String, DbType.DateTime, 
-                    DbType.Int32, DbType.Int32, DbType.String, DbType.String};
+                DbType[] objType = new DbType[] {DbType.Int32, DbType.String, DbType.String, DbType.String, 
+                    DbType.String, DbType.String, DbType.Double, DbType.String, DbType.Double, DbType.String,
+                    DbType.String, DbType.Double, DbType.Double, DbType.Double, DbType.Double,
+                    DbType.DateTime,DbType.String, DbType.DateTime,DbType.Double,DbType.String, DbType.DateTime, 
+                    DbType.Double, DbType.Double, DbType.String, DbType.String};
 
                 // One column array for each bound value.
                 Object[][] objArrPara = new Object[25][];
@@ -2355,15 +2357,15 @@ values
                     objArrPara[7][i] = p_objDetail[i].m_strIPUNIT_CHR;
                     objArrPara[8][i] = p_objDetail[i].m_dblOPREALGROSS_INT;
                     objArrPara[9][i] = p_objDetail[i].m_strOPUNIT_CHR;
-                    objArrPara[10][i] = p_objDetail[i].m_dblOPREALGROSS_INT;
-                    objArrPara[11][i] = p_objDetail[i].m_dblPACKQTY_DEC;
-                    objArrPara[12][i] = p_objDetail[i].m_dblIPRETAILPRICE_INT;
-                    objArrPara[13][i] = p_objDetail[i].m_dblOPRETAILPRICE_INT;
-                    objArrPara[14][i] = p_objDetail[i].m_dblIPWHOLESALEPRICE_INT;
-                    objArrPara[15][i] = p_objDetail[i].m_dblOPWHOLESALEPRICE_INT;
-                    objArrPara[16][i] = p_objDetail[i].m_dtmVALIDPERIOD_DAT;
-                    objArrPara[17][i] = p_objDetail[i].m_strINSTOREID_VCHR;
-                    objArrPara[18][i] = p_objDetail[i].m_dtmINSTORAGEDATE_DAT;
+                    objArrPara[10][i] = p_objDetail[i].m_dblPACKQTY_DEC;
+                    objArrPara[11][i] = p_objDetail[i].m_dblIPRETAILPRICE_INT;
+                    objArrPara[12][i] = p_objDetail[i].m_dblOPRETAILPRICE_INT;
+                    objArrPara[13][i] = p_objDetail[i].m_dblIPWHOLESALEPRICE_INT;
+                    objArrPara[14][i] = p_objDetail[i].m_dblOPWHOLESALEPRICE_INT;
+                    objArrPara[15][i] = p_objDetail[i].m_dtmVALIDPERIOD_DAT;
+                    objArrPara[16][i] = p_objDetail[i].m_strINSTOREID_VCHR;
+                    objArrPara[17][i] = p_objDetail[i].m_dtmINSTORAGEDATE_DAT;
+                    objArrPara[18][i] = 1;
                     objArrPara[19][i] = p_objDetail[i].m_strADJUSTPRICEMAN_CHR;
                     objArrPara[20][i] = p_objDetail[i].m_dtmADJUSTPRICEDATE_DAT;
                     objArrPara[21][i] = p_objDetail[i].m_dblOPREALGROSS_INT;
