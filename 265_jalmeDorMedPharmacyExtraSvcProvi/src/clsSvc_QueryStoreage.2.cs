@@ -593,9 +593,9 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                     string m_strItemID2 = dtStore.Rows[0]["itemid_chr"].ToString();
                     decimal decRes, decRes2, decRes3;
                     decRes = decRes2 = decRes3 = 0;
-                    // The reserved amounts are worked out once, from the medicine item and store
-                    // of the first row. The same three figures are then subtracted from the
-                    // ordered item's row and from every alternative row checked below.
+                    // The reserved amounts are first worked out from the medicine item and store
+                    // of the first row. Each row checked below then has its own amounts worked
+                    // out from that row's item and store before they are subtracted.
                     this.m_lngGetOccupyInventory(m_strItemID2, m_strExecDeptID, p_strHjalririaID,
                        out decRes, out decRes2, out decRes3);
                     bool blnFlag2 = true;
@@ -608,8 +608,10 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                     }
                     else
                     {
-                        // The shortfall test uses the ordered item's own stock row but the
-                        // reserved amounts from the first row.
+                        // The shortfall test uses the ordered item's own stock row and the
+                        // reserved amounts of that row's item and store.
+                        this.m_lngGetOccupyInventory(drRows[0]["itemid_chr"].ToString(), drRows[0]["deptid_chr"].ToString(), p_strHjalririaID,
+                           out decRes, out decRes2, out decRes3);
                         if (m_dclGetMed > Convert.ToDecimal(drRows[0]["sumgross"]) - decRes - decRes2 - decRes3)
                         {
                             blnFlag2 = false;
@@ -631,6 +633,8 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                         {
                             for (int i = 0; i < drRows.Length; i++)
                             {
+                                this.m_lngGetOccupyInventory(drRows[i]["itemid_chr"].ToString(), drRows[i]["deptid_chr"].ToString(), p_strHjalririaID,
+                                   out decRes, out decRes2, out decRes3);
                                 if (m_dclGetMed <= Convert.ToDecimal(drRows[i]["sumgross"]) - decRes - decRes2 - decRes3)
                                 {
                                     lngRes = this.m_lngGetNewMedInfo(drRows[i]["medicineid_chr"].ToString(), out p_objMedChangeVO, p_strHjalririaID);
