@@ -266,13 +266,13 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                         return lngRes;
                     }
 
-                    if (dttemp.Rows.Count < 1)
+                    // Every entry for this store gets the department of the first stock row, or
+                    // an empty department when the store has no stock rows.
+                    string strdeptid = string.Empty;
+                    if (dttemp.Rows.Count > 0)
                     {
-                        return lngRes;
+                        strdeptid = dttemp.Rows[0]["deptid_chr"].ToString();
                     }
-
-                    // Every entry for this store gets the department of the first stock row.
-                    string strdeptid = dttemp.Rows[0]["deptid_chr"].ToString();
 
                     DataRow[] drTemp = null;
                     DataRow drCurrent = null;
@@ -400,7 +400,7 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                                    and b.hjalririaid_chr =  '" + strHjalririaID + @"'
                                    and d.hjalririaid_chr =  '" + strHjalririaID + @"'
                                    and e.hjalririaid_chr =  '" + strHjalririaID + @"'
-                                 group by e.orderdicid_chr,a.drugstoreid_chr,d.itemid_chr";
+                                 group by e.orderdicid_chr,a.drugstoreid_chr,b.drugstoreid_chr,d.itemid_chr";
                     objHRPServ = new clsHRPTableService();
                     string strParam = objHRPServ.m_strGetSysSettingValue("0078", p_strHjalririaID);
                     string strParam1 = string.Empty;
@@ -573,7 +573,8 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
 
                     // The dictionary is created only after a store query succeeds, so with no
                     // stores, or a failure on the first store, the out value stays null.
-                    m_gDicStoreMedResult = new Dictionary<string, clsBIHOrderStore>();
+                    if (m_gDicStoreMedResult == null)
+                        m_gDicStoreMedResult = new Dictionary<string, clsBIHOrderStore>();
                     DataRow[] drTemp = null;
                     DataRow drCurrent = null;
                     clsBIHOrderStore bihOrderStroe = null;
