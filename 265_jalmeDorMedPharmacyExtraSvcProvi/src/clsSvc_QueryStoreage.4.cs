@@ -838,15 +838,39 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                 if (blnUseGet)
                 {
                     dtbPharmacy = new DataTable();
-                    string strSqlTone = @"select a.get_dec,a.medid_chr,a.medstoreid_chr
+                    // Each store is asked once for its distinct medicine IDs, so pending rows of a
+                    // store that several request keys share are not counted twice.
+                    Dictionary<string, List<string>> dicPendMedID = new Dictionary<string, List<string>>();
+                    foreach (String pendKey in p_gdicDeptDefMedID.Keys)
+                    {
+                        string strPendStoreID = pendKey.IndexOf('*') > -1 ? pendKey.Split('*')[1] : pendKey;
+                        if (!dicPendMedID.ContainsKey(strPendStoreID))
+                            dicPendMedID.Add(strPendStoreID, new List<string>());
+                        foreach (string strPendMedID in p_gdicDeptDefMedID[pendKey])
+                        {
+                            if (!dicPendMedID[strPendStoreID].Contains(strPendMedID.Trim()))
+                                dicPendMedID[strPendStoreID].Add(strPendMedID.Trim());
+                        }
+                    }
+                    foreach (String strPendStoreID in dicPendMedID.Keys)
+                    {
+                        List<string> lstPendIDs = dicPendMedID[strPendStoreID];
+                        for (int g = 0; g < lstPendIDs.Count; g += all)
+                        {
+                            string strPendIDs = string.Join(",", lstPendIDs.Skip(g).Take(all).Select(p => "'" + m_strSqlText(p.ToString().Trim()) + "'").ToArray());
+                            string strSqlTone = @"select a.get_dec,a.medid_chr,a.medstoreid_chr
                               from t_bih_opr_putmeddetail a
                              where a.isput_int = 0
                                and a.status_int = 1
                                and a.nurserexecorder_dat  between sysdate - 2 and sysdate
-                               and a.medid_chr in (" + strMedID + @")
+                               and a.medid_chr in (" + strPendIDs + @")
                                and a.hjalririaid_chr ='"+m_strSqlText(p_strHjalririaID)+@"' 
-                               and a.medstoreid_chr ='" + m_strSqlText(strStorageID) + "'";
-                    long lngRes1 = objHrpTable.lngGetDataTableWithoutParameters(strSqlTone, ref dtbPharmacy);
+                               and a.medstoreid_chr ='" + m_strSqlText(strPendStoreID) + "'";
+                            DataTable dtPendTemp = new DataTable();
+                            long lngRes1 = objHrpTable.lngGetDataTableWithoutParameters(strSqlTone, ref dtPendTemp);
+                            dtbPharmacy.Merge(dtPendTemp);
+                        }
+                    }
                 }
                 objHelper.Dispose();
                 objHelper = null;
