@@ -134,7 +134,7 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
         {
             // A false result stops at the first failing detail line and sets that line's
             // m_byteFlag to 0 and m_strMsg. Lines already checked keep the storage rows added to
-            // them. Exceptions are logged and the method then returns true.
+            // them. Exceptions are logged and the method then returns false.
             long lngRes = 0;
             DataTable dt = null;
             string strSerialID = string.Empty;
@@ -185,6 +185,13 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                             // The serial is put unquoted into the DataTable filter, so it must be
                             // numeric, as Convert.ToInt64 below also requires.
                             drArr = dt.Select("seriesid_int=" + strSerial[i]);
+                            if (drArr.Length == 0)
+                            {
+                                objPutMedDetailVo.m_byteFlag = 0;
+                                objPutMedDetailVo.m_strMsg = "没有任何库存";
+                                objHrpSvc.Dispose(); objHrpSvc = null;
+                                return false;
+                            }
                             objStorageDetailVo = new clsPutMedStorageDetailVo();
                             objStorageDetailVo.m_strDeptid = objPutMedDetailVo.m_strDeptid;
                             objStorageDetailVo.m_lngStorageSerial = Convert.ToInt64(strSerial[i]);
@@ -233,6 +240,11 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                 string a = e.Message;
                 clsLogText objLogger = new clsLogText();
                 bool b = objLogger.LogError(e);
+                if (objHrpSvc != null)
+                {
+                    objHrpSvc.Dispose(); objHrpSvc = null;
+                }
+                return false;
             }
             objHrpSvc.Dispose(); objHrpSvc = null;
             return true;
@@ -290,7 +302,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + ? totime,
 pwm.tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
 
   from t_opr_recipesend            rs,
        t_opr_recipesendentry       rse,
@@ -335,7 +347,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + ? totime,
 cm.min_qty_dec*cm.times_int tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_recipesend            rs,
        t_opr_recipesendentry       rse,
        t_opr_outpatientrecipe      opr,
@@ -379,7 +391,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + ? totime,
 oth.qty_dec tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_recipesend            rs,
        t_opr_recipesendentry       rse,
        t_opr_outpatientrecipe      opr,
@@ -492,7 +504,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + (1 / 24 / 60 * ?) totime,
 pwm.tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_outpatientrecipe      opr,
        t_tmp_outpatientpwmrecipede pwm,
        t_bse_chargeitem            ci,
@@ -529,7 +541,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + (1 / 24 / 60 * ?) totime,
 cm.min_qty_dec*cm.times_int tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_outpatientrecipe      opr,
        t_tmp_outpatientcmrecipede cm,
        t_bse_chargeitem            ci,
@@ -566,7 +578,7 @@ opr.recorddate_dat recordtime,
 opr.recorddate_dat + (1 / 24 / 60 * ?) totime,
 oth.qty_dec tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
   from t_opr_outpatientrecipe      opr,
        t_tmp_outpatientothrecipede oth,
        t_bse_chargeitem            ci,
@@ -658,7 +670,7 @@ a.nurserexecorder_dat recordtime,
 a.nurserexecorder_dat + ?  as totime,
 a.get_dec+0.0 as tolqty_dec
 ,ci.opchargeflg_int, 
-(case ci.packqty_dec when 0 then 1 when null then 1 else ci.packqty_dec end) packqty_dec
+(case when nvl(ci.packqty_dec, 0) = 0 then 1 else ci.packqty_dec end) packqty_dec
 
   from t_bih_opr_putmeddetail      a,
        t_opr_bih_order             ord,
