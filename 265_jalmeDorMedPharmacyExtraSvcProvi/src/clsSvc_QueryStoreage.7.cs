@@ -541,6 +541,7 @@ where deleted_int = 0 and itemsrcid_vchr = ? and hjalririaid_chr = ?";
                 // swallowed here, so SetAbort is what rolls back every lot update, log row and
                 // catalogue update already made.
                 ContextUtil.SetAbort();
+                longReturn = 0;
             }
             finally
             {
@@ -550,8 +551,8 @@ where deleted_int = 0 and itemsrcid_vchr = ? and hjalririaid_chr = ?";
                     clsHRPTableService = null;
                 }
             }
-            // longReturn holds only the result of the last statement executed; earlier results are
-            // overwritten. With no rows and apply2MedDic false it stays 0.
+            // On success longReturn holds only the result of the last statement executed; earlier
+            // results are overwritten. With no rows and apply2MedDic false, or after an error, it is 0.
             return longReturn;
         }
         /// <summary>
