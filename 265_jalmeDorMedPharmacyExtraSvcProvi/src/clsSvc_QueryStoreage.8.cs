@@ -259,6 +259,11 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                                 break;
                             }
                         }
+                        if (decItemRemainQty > 0 && lstCurItemData.Count > 0)
+                        {
+                            DataRow drLast = lstCurItemData[lstCurItemData.Count - 1];
+                            drLast["quantity"] = Convert.ToDecimal(drLast["quantity"]) + decItemRemainQty;
+                        }
                         dtLotPriceVal.AcceptChanges();
                         dicLotPriceVal[strDeptAndItemid] = dtLotPriceVal;
                         // With one price the original row is updated in place and keeps its
