@@ -243,6 +243,15 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                                         break;
                                     }
                                 }
+                                // Any quantity the lots could not cover stays on a copy of the
+                                // line at its original price.
+                                if (tolconutQflg > 0)
+                                {
+                                    DataRow dtRow = p_dtRecipeDetail.NewRow();
+                                    dtRow.ItemArray = dr.ItemArray;
+                                    dtRow["quantity"] = tolconutQflg;
+                                    reallocationRows.Add(dtRow);
+                                }
                                 // Commits the reduced lot quantities in the cached table before
                                 // later lines read it.
                                 dtItemdeptStorItem.AcceptChanges();
