@@ -652,12 +652,13 @@ and b.hjalririaid_chr = ?
                         objLogText.LogError("获取收费项目[" + p_strItemID + "]的相关药品占用库存异常！");
 
                         blnEnough = false;
+                        return blnEnough;
                     }
                 }
                 string strWh = string.Empty;
 
                 // Grouping by pack size gives one row per distinct pack size. The figures below
-                // are read from the first row.
+                // are summed over all rows.
                 strWh = " group by a.packqty_dec";
 
                 strSQL = string.Format(strSQL, colum, colum, strWh);
@@ -684,23 +685,30 @@ and b.hjalririaid_chr = ?
 
                     decimal decNeedMedAmount = 0;
 
+                    decimal decJbsl = 0;
+                    decimal decZxsl = 0;
+                    foreach (DataRow drRow in dt.Rows)
+                    {
+                        decJbsl += clsCommon.ConvertObjToDecimal(drRow["jbsl"]);
+                        decZxsl += clsCommon.ConvertObjToDecimal(drRow["zxsl"]);
+                    }
+
                     if (p_intUnitType == 0)
                     {
-                        // Division comes before subtraction, so only ipqueue is divided into
-                        // packs. opoccupy and ipoccupy are subtracted as they are.
-                        currentMedInventory = clsCommon.ConvertObjToDecimal(dt.Rows[0]["jbsl"]) - opoccupy - ipoccupy - ipqueue / clsCommon.ConvertObjToDecimal(dt.Rows[0]["packqty_dec"]);
+                        // All reservations are divided into packs before they are subtracted.
+                        currentMedInventory = decJbsl - (opoccupy + ipoccupy + ipqueue) / clsCommon.ConvertObjToDecimal(dt.Rows[0]["packqty_dec"]);
                         decNeedMedAmount = p_decNeedMedAmount;
                         p_decCurrentMedInventory = currentMedInventory;
                     }
                     else if (p_intUnitType == 1)
                     {
-                        currentMedInventory = clsCommon.ConvertObjToDecimal(dt.Rows[0]["zxsl"]) - opoccupy - ipoccupy - ipqueue;
+                        currentMedInventory = decZxsl - opoccupy - ipoccupy - ipqueue;
                         decNeedMedAmount = p_decNeedMedAmount;
                         p_decCurrentMedInventory = currentMedInventory;
                     }
                     else if (p_intUnitType == 2)
                     {
-                        currentMedInventory = clsCommon.ConvertObjToDecimal(dt.Rows[0]["zxsl"]) - opoccupy - ipoccupy - ipqueue;
+                        currentMedInventory = decZxsl - opoccupy - ipoccupy - ipqueue;
 
                         // The need is turned into smallest units to compare with zxsl. Example: 3
                         // middle packs of 10 need 30. The reported stock goes back to middle
