@@ -95,7 +95,7 @@ namespace jalmeDor.Med.Store.Rpt.Custom.Gui
             // day.
             DateTime dtStartTime=this.m_objViewer.m_dtpSearchBeginDate.Value;
             DateTime dtEndTime=this.m_objViewer.m_dtpSearchEndDate.Value;
-            if (!string.IsNullOrEmpty(this.m_objViewer.m_txtProviderName.Text.Trim()))
+            if (!string.IsNullOrEmpty(this.m_objViewer.m_txtProviderName.Text.Trim()) && this.m_objViewer.m_txtProviderName.Tag != null)
             {
                 // The supplier id is read from the Tag, which only QueryVendor_ReturnInfo sets.
                 // This requires a supplier picked from the list, not just typed text.
