@@ -80,7 +80,7 @@ namespace jalmeDor.Med.Store.Rpt.Custom.Gui
         {
             // When a query finds nothing, the window is left unchanged, so this prints the earlier
             // result.
-            if (m_dtResult.Rows.Count > 0)
+            if (m_dtResult != null && m_dtResult.Rows.Count > 0)
             {
                 m_objViewer.dwData.Print();
             }
