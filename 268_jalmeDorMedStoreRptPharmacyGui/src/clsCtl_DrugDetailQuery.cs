@@ -83,7 +83,7 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
                         {
                             dtDetail.Rows[i]["MinAmount"] = ("-" + Convert.ToDouble(dtDetail.Rows[i]["opamount_int"]).ToString("0.00"));
                             dtDetail.Rows[i]["MinPrice"] =Convert.ToDouble( dtDetail.Rows[i]["opretailprice_int"]).ToString("0.00");
-                            dtDetail.Rows[i]["SumPrice"] = ("-" + Convert.ToDouble(dtDetail.Rows[i]["opretailprice_int"]).ToString("0.00"));
+                            dtDetail.Rows[i]["SumPrice"] = ("-" + (Convert.ToDouble(dtDetail.Rows[i]["opamount_int"]) * Convert.ToDouble(dtDetail.Rows[i]["opretailprice_int"])).ToString("0.00"));
                             dtDetail.Rows[i]["unit_chr"] = dtDetail.Rows[i]["opunit_chr"].ToString();
                         }
                         else
@@ -104,7 +104,7 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
                         {
                             dtDetail.Rows[i]["MinAmount"] = Convert.ToDouble(dtDetail.Rows[i]["opamount_int"]).ToString("0.00");
                             dtDetail.Rows[i]["MinPrice"] = Convert.ToDouble(dtDetail.Rows[i]["opretailprice_int"]).ToString("0.00");
-                            dtDetail.Rows[i]["SumPrice"] = Convert.ToDouble(dtDetail.Rows[i]["opretailprice_int"]).ToString("0.00");
+                            dtDetail.Rows[i]["SumPrice"] = (Convert.ToDouble(dtDetail.Rows[i]["opamount_int"]) * Convert.ToDouble(dtDetail.Rows[i]["opretailprice_int"])).ToString("0.00");
                             dtDetail.Rows[i]["unit_chr"] = dtDetail.Rows[i]["opunit_chr"].ToString();
                         }
                         else
