@@ -22,7 +22,7 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
 
             if (lngRes > 0 && m_dtblMedstore.Rows.Count>0)
             {
-                string strFilter = "medstoreid_chr="+ m_strMedStoreid;
+                string strFilter = "medstoreid_chr='" + m_strMedStoreid.Replace("'", "''") + "'";
                         DataRow[] drs = m_dtblMedstore.Select(strFilter);
                         if (drs != null && drs.Length == 1)
                         {
@@ -184,6 +184,8 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
             DataRow newRow;
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
+                if (dgv.Rows[i].IsNewRow)
+                { continue; }
                 newRow = dt.NewRow();
                 // colnum counts only visible columns, so it matches the column order built above.
                 int colnum = 0;
@@ -191,7 +193,7 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
                 {
                     if (!dgv.Columns[j].Visible)
                     { continue; }
-                    newRow[colnum] = dgv.Rows[i].Cells[j].Value;
+                    newRow[colnum] = dgv.Rows[i].Cells[j].Value ?? System.DBNull.Value;
                     colnum += 1;
                 }
                 dt.Rows.Add(newRow);
@@ -259,7 +261,7 @@ namespace jalmeDor.Med.Store.Rpt.Pharmacy.Gui
                 catch (Exception Exp)
                 {
                     System.Windows.Forms.MessageBox.Show("文件无法写入!\n\n" + Exp.ToString());
-                    return true;
+                    return false;
                 }
             }
 
