@@ -596,9 +596,13 @@ namespace jalmeDor.Med.ValueObject
 
             Dictionary<string, string> p_gdicGrossResume = null;
             Dictionary<string, string> p_gdicGrossDeduction = null;
-            // The batches must cover the need. On a shortage both maps come back null, and the
-            // loops below cannot enumerate them.
+            // The batches must cover the need. On a shortage both maps come back null, and all
+            // four strings are returned empty.
             m_mthReCalculateAvailableGross(p_strSeries_Arr, p_strAvailableGross_Arr, dclNeedGross, out p_gdicGrossDeduction, out p_gdicGrossResume);
+            if (p_gdicGrossDeduction == null || p_gdicGrossResume == null)
+            {
+                return;
+            }
 
             // Keys and values are appended in the same pass, so the Nth series in one string pairs
             // with the Nth amount in the other.
