@@ -119,6 +119,8 @@ namespace jalmeDor.Lis.Device.Interface
                     string[] strRowSeparators = { " " };
                     string[] str = sLine.Split(strRowSeparators, StringSplitOptions.RemoveEmptyEntries);
                     int j = 0;
+                    if (str.Length < (str[0] == "*" ? 3 : 2))
+                        continue;
                     // A leading "*" token is skipped, and the item name is taken from the next
                     // token.
                     if(str[j] != "*")
@@ -152,17 +154,16 @@ namespace jalmeDor.Lis.Device.Interface
             return lngRes;
         }
         /// <summary>
-        /// Returns the count of characters before the first ASCII letter, or the full length if
-        /// there is none.
+        /// Returns the count of characters before the first ASCII letter or micro sign, or the
+        /// full length if there is none.
         /// </summary>
         public static int isLetter(string validString)
         {
-            byte[] temp = Encoding.Default.GetBytes(validString);
             int str_Num = 0;
             for (int i = 0; i < validString.Length; i++)
             {
-                byte n = temp[i];
-                if ((n >= 65 && n <= 90) || (n >= 97 && n <= 122))
+                char n = validString[i];
+                if ((n >= 65 && n <= 90) || (n >= 97 && n <= 122) || n == '\u00b5' || n == '\u03bc')
                 {
                     break;
                 }
