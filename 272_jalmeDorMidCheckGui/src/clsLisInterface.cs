@@ -701,7 +701,7 @@ namespace jalmeDor.Mid.Check.Gui {
                     ret = objLisDomain.m_lngGetLabItemInfo(p_strAppid, out p_objLisItems);
 
                     if ((p_objLisSubCheckItems == null || p_objLisSubCheckItems.Length == 0))
-                        p_objLisSubCheckItems = p_objLisItems.ToArray();
+                        p_objLisSubCheckItems = (p_objLisItems ?? new clsLisCheckResultItemsVO[0]).ToArray();
                     else
                     {
                         // Items from the second source are appended after the first, and
