@@ -106,8 +106,9 @@ namespace Mkt.Tool.Backstage.Gui
                 foreach (DataRow dr in dt.Rows)
                 {
                     string str = dr[0].ToString();
-                    foreach (DataGridViewRow item in m_objViewer.dgvPatient.Rows)
+                    for (int i = m_objViewer.dgvPatient.Rows.Count - 1; i >= 0; i--)
                     {
+                        DataGridViewRow item = m_objViewer.dgvPatient.Rows[i];
                         if (item.Cells[0].Value.ToString().Contains(str))
                         {
                             m_objViewer.dgvPatient.Rows.Remove(item);
