@@ -862,14 +862,14 @@ namespace Mkt.Tool.Backstage.Gui
                 // domain call as it was.
                 DataTable dtClone = dt.Copy();
                 // Columns with no display name are dropped and the rest are renamed. After a
-                // removal beyond the first column, j steps back so the column that slid into index
+                // removal, j steps back so the column that slid into index
                 // j is checked next.
                 for (int j = 0; j < dtClone.Columns.Count; j++)
                 {
                     if (string.IsNullOrEmpty(m_strLoadField(dtClone.Columns[j].ColumnName)))
                     {
                         dtClone.Columns.Remove(dtClone.Columns[j].ColumnName);
-                        if (j > 0)
+                        if (j >= 0)
                         {
                             j--;
                         }
@@ -1047,7 +1047,7 @@ namespace Mkt.Tool.Backstage.Gui
                     if (string.IsNullOrEmpty(m_strLoadField(dtClone.Columns[j].ColumnName)))
                     {
                         dtClone.Columns.Remove(dtClone.Columns[j].ColumnName);
-                        if (j > 0)
+                        if (j >= 0)
                         {
                             j--;
                         }
