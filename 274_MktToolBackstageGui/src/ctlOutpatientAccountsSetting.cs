@@ -534,6 +534,10 @@ namespace Mkt.Tool.Backstage.Gui
             {
                 p_objDis6.m_strIsOpend = "1";
             }
+            else
+            {
+                p_objDis6.m_strIsOpend = "0";
+            }
             p_objDis6.m_strOpdUsed = "1";
 
             decimal dec;
