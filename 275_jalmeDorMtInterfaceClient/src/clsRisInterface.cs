@@ -34,8 +34,7 @@ namespace jalmeDor.Mt.Interface.Client
             ref ICollection<clsAppUnitOrderdicID_VO> p_lstInfo)
         {
             // Service wrappers in this class create a new Inf_clsDispatch_Service proxy for each
-            // call. They log any exception instead of rethrowing it and return lngRes as it stood
-            // at that point.
+            // call. They log any exception instead of rethrowing it and return -1.
             long lngRes = 0;
             try
             {
@@ -51,6 +50,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -75,6 +75,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -107,6 +108,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -129,6 +131,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -151,6 +154,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -255,6 +259,7 @@ namespace jalmeDor.Mt.Interface.Client
                     System.Reflection.Assembly dll = System.Reflection.Assembly.LoadFrom(Application.StartupPath + "\\Pacs.Opr.Doctor.Gui.dll");
                     dynamic obj = dll.CreateInstance("jalmeDor.Pacs.Opr.Doctor.Gui.frmPacsWSLeftNew");
                     obj.m_mthShow(p_objPatient.m_strPatientID, objText);
+                    strResult = objText.Text;
                 }
             }
             catch (Exception ex)
@@ -325,6 +330,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -348,6 +354,7 @@ namespace jalmeDor.Mt.Interface.Client
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(e, true);
+                lngRes = -1;
             }
             return lngRes;
         }
