@@ -12,7 +12,7 @@ namespace jalmeDor.Mt.Interface.Server
     /// <summary>
     /// Each method creates a new back-end service for every call and keeps no state between calls.
     /// If the call throws, the exception is logged and the method returns 0, which is the value the
-    /// result holds before the call.
+    /// result holds before the call; m_lngGetApplyTypeList returns -1 instead.
     /// </summary>
     public class clsRisInterface
     {
@@ -152,6 +152,7 @@ namespace jalmeDor.Mt.Interface.Server
             }
             catch (Exception ex)
             {
+                l_lngRes = -1;
                 clsLogText l_ObjErr = new clsLogText();
                 l_ObjErr.LogDetailError(ex, true);//写详细的错误日志
             }
