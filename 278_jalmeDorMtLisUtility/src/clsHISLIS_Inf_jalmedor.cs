@@ -894,6 +894,12 @@ namespace jalmeDor.Mt.Lis.Utility
                     return blRes;
                 }
 
+                if (!blCanInvalid)
+                {
+                    blRes = false;
+                    return blRes;
+                }
+
                 clsLisInterfacePub_Serv objServ = new clsLisInterfacePub_Serv();
                 long lngRes = objServ.m_lngInvalidApplicationByExcuteID(
                      p_objApplOrderVO.m_strOrderExcuteID, p_objApplOrderVO.m_strOperatorID, p_strHjalririaID);
