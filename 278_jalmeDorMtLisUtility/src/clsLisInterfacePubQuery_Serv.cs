@@ -634,6 +634,7 @@ namespace jalmeDor.Mt.Lis.Utility
                         objVO = new clsAppUnitOrderdicID_VO();
                         objVO.m_strApplID = dr["application_id_chr"].ToString().Trim();
                         objVO.m_strAppUnitID = dr["apply_unit_id_chr"].ToString().Trim();
+                        objVO.m_strOrderdicID = dr["orderdicid_chr"].ToString().Trim();
                         lstrSampleID = dr["sample_id_chr"].ToString().Trim();
                         // Each application keeps only the first sample ID met. Each sample keeps
                         // the status from the first row it appeared in.
