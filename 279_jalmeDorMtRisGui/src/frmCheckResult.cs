@@ -132,11 +132,15 @@ namespace jalmeDor.Mt.Ris.Gui
         }
 
         /// <summary>
-        /// If DoWork threw, reading e.Result rethrows that error wrapped in a
-        /// TargetInvocationException.
+        /// If DoWork threw, the error is shown and the list stays empty.
         /// </summary>
         private void m_bgwGetCheckResult_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("获取检查结果失败。" + e.Error.Message);
+                return;
+            }
             // "as" yields null rather than throwing when the result is null or of another type.
             clsEMR_CheckInterfaceVO[] lstTemp = e.Result as clsEMR_CheckInterfaceVO[];
             ((clsCtl_CheckResult)this.objController).m_mthAddCheckToList(lstTemp);
