@@ -504,6 +504,8 @@ namespace jalmeDor.Mt.Ris.Gui
                     dr["tuberculosis_int"] = udtGTPacsApply_VO.intTuberculosis;
                     dr["hiv_int"] = udtGTPacsApply_VO.intHiv;
                     dr["submissiondate_dat"] = udtGTPacsApply_VO.datSubmissiondate;
+                    dr["qcfs_vchr"] = udtGTPacsApply_VO.strQcfs;
+                    dr["jianshu_vchr"] = udtGTPacsApply_VO.strJianshu;
                 }
                 // btnSave_Click treats any value above 0 as success.
                 return 1;
