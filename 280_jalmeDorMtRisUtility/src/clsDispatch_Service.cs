@@ -199,6 +199,7 @@ namespace jalmeDor.Mt.Ris.Utility
             {
                 //申请单集合，根据大项分组，每个大项对应一个申请单
                 Dictionary<int, clsApplyRecord> dicApply = new Dictionary<int, clsApplyRecord>();
+                Dictionary<string, int> dicGroupKey = new Dictionary<string, int>();
                 int intKey = 0;
                 IConvertor convertor;
                 clsApplyRecord vo = null;
@@ -240,8 +241,9 @@ namespace jalmeDor.Mt.Ris.Utility
                     // type ID makes Convert.ToInt32 throw, reported as 异常007.
                     if (!string.IsNullOrEmpty(applyVO.m_strTypeID))
                     {
-                        // In merge mode the key is the major item mapped from the type ID, and
-                        // types missing from the map are skipped. Otherwise the key counts 1, 2,
+                        // In merge mode the key stands for the major item mapped from the type ID
+                        // together with the record's hjalriria, and types missing from the map are
+                        // skipped. Otherwise the key counts 1, 2,
                         // 3..., so every record becomes its own application.
                         if (blnIsMergeApply)
                         {
@@ -249,7 +251,12 @@ namespace jalmeDor.Mt.Ris.Utility
                             {//部门与检查大项不一致则不分发
                                 continue;
                             }
-                            intKey = lstAttachType[Convert.ToInt32(applyVO.m_strTypeID)];
+                            string strGroupKey = lstAttachType[Convert.ToInt32(applyVO.m_strTypeID)] + strSeparate + applyVO.m_strHjalririaid_chr;
+                            if (!dicGroupKey.ContainsKey(strGroupKey))
+                            {
+                                dicGroupKey.Add(strGroupKey, dicGroupKey.Count + 1);
+                            }
+                            intKey = dicGroupKey[strGroupKey];
                         }
                         else
                         {
