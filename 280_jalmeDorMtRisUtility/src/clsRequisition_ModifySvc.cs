@@ -530,7 +530,11 @@ namespace jalmeDor.Mt.Ris.Utility
                                 {
                                     // In the whole-request case each row is inserted at once under
                                     // the old apply ID.
-                                    m_lngAddAttachRelation(objAttach);
+                                    lngRes = m_lngAddAttachRelation(objAttach);
+                                    if (lngRes <= 0)
+                                    {
+                                        return 0;
+                                    }
                                     break;
                                 }
                                 else
