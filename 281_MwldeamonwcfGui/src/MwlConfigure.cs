@@ -38,6 +38,7 @@ namespace Mwldeamon_wcf.Gui
             {
                 _exe_file_name = list[0].ChildNodes[0].InnerText;
                 _exe_param = list[0].ChildNodes[1].InnerText;
+                ret = true;
             }
 
             return ret;
