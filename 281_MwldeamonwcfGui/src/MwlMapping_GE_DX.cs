@@ -89,7 +89,7 @@ namespace Mwldeamon_wcf.Gui
         public override void WriteDataReadToFile(string file_name, DataRow workitem_reader)
         {
             // CreateNew throws before the try if the file exists. Errors inside the try are
-            // logged, and the file keeps the lines written up to that point.
+            // logged and the partial file is deleted, so the caller finds no file for the row.
             FileStream o_stream = new FileStream(file_name, FileMode.CreateNew);
             StreamWriter awriter = new StreamWriter(o_stream, Encoding.GetEncoding("GB18030"));
             try
@@ -108,14 +108,14 @@ namespace Mwldeamon_wcf.Gui
                 DateTime birt_data = Convert.ToDateTime(workitem_reader["PATIENTBIRTHDATE"].ToString());
                 awriter.WriteLine("(0010,0030) DA [{0}]", birt_data.ToString("yyyyMMdd"));        //4
                 awriter.WriteLine("(0010,0040) CS [{0}]", workitem_reader["PATIENTSEX"].ToString());     //5
-                // Patient Age is written only when WriteAge returns 0.
-                if (WriteAge == 0)
+                // Patient Age is written only when WriteAge does not return 0.
+                if (WriteAge != 0)
                 {
                     awriter.WriteLine("(0010,0050) AS [{0}]", PatientInfo.GetPatientAge(workitem_reader["PATIENTID"].ToString()));   //123年6月
                 }
                 string strStudyInstance = workitem_reader["STUDYINSTANCE"].ToString();
-                // A study UID ending in '.' throws here. The catch below logs it, and the file
-                // stops before the UID line.
+                // A study UID ending in '.' throws here. The catch below logs it and removes
+                // the file.
                 strStudyInstance = AdjustStudyInstance(strStudyInstance);
                 awriter.WriteLine("(0020,000d) UI [{0}]", strStudyInstance);    //6
                 string strDescription = workitem_reader["SCHEPROSTEPDESCRIPTION"].ToString();
@@ -174,6 +174,8 @@ namespace Mwldeamon_wcf.Gui
             {
                 clsLogText log = new clsLogText();
                 log.LogError(es.ToString());
+                awriter.Close();
+                File.Delete(file_name);
             }
             finally
             {
