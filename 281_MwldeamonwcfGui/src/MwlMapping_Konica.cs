@@ -67,8 +67,8 @@ namespace Mwldeamon_wcf.Gui
             FileStream o_stream = new FileStream(file_name, FileMode.CreateNew);
             // GB18030 so Chinese names and descriptions are written as-is.
             StreamWriter awriter = new StreamWriter(o_stream, Encoding.GetEncoding("GB18030"));
-            // Any failure here, such as an unparsable birth or scheduled date, is swallowed. The
-            // file keeps only the lines written before it.
+            // Any failure here, such as an unparsable birth or scheduled date, is swallowed, and
+            // the partial file is deleted.
             try
             {
                 awriter.WriteLine("(0008,0050) SH [{0}]", workitem_reader["ACCESSNUM"].ToString());    //1
@@ -91,6 +91,7 @@ namespace Mwldeamon_wcf.Gui
                 awriter.WriteLine("(0040,0003) TM [{0}]", schedate_time.ToString("HHmmss")); //11
                 awriter.WriteLine("(0040,0007) LO [{0}]", workitem_reader["SCHEPROSTEPDESCRIPTION"].ToString()); //12
                 awriter.WriteLine("(0040,0009) SH [{0}]", workitem_reader["SCHEPROSTEPID"].ToString());       //13
+                WriteBodyPartToFile(awriter);
 
                 awriter.WriteLine("(fffe,e00d) na ");
                 awriter.WriteLine("(fffe,e0dd) na ");
@@ -99,6 +100,8 @@ namespace Mwldeamon_wcf.Gui
             }
             catch (Exception)
             {
+                awriter.Close();
+                File.Delete(file_name);
             }
             finally
             {
