@@ -78,6 +78,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
@@ -138,6 +139,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
@@ -209,6 +211,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
@@ -273,6 +276,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
@@ -334,6 +338,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
@@ -395,6 +400,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
