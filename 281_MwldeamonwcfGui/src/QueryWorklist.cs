@@ -35,8 +35,8 @@ namespace Mwldeamon_wcf.Gui
         /// </summary>
         public void FetchData()
         {
-            // One service call returns both the work items and the body-part codes, so every row
-            // is written with the same code list.
+            // One service call returns both the work items and the body-part codes of all of them;
+            // each row is written with the codes of its own step.
             try
             {
                 MwlMappingBase mwl_src_mapping = new MwlMapping_GE_DX();
@@ -70,6 +70,8 @@ namespace Mwldeamon_wcf.Gui
                     {
                         for (int j = 0; j < bodyPartCodeReader.Rows.Count; j++)
                         {
+                            if (bodyPartCodeReader.Rows[j]["SCHEPROSTEPID"].ToString() != row["SCHEPROSTEPID"].ToString())
+                                continue;
                             mwl_src_mapping.AddBodyPartCode(bodyPartCodeReader.Rows[j]["CODE_VALUE"].ToString());
                         }
                         mwl_src_mapping.WriteDataReadToFile(dump_file_name, row);

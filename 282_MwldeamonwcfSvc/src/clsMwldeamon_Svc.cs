@@ -87,7 +87,16 @@ namespace Mwldeamon_wcf.Svc
                     // Column lookup falls back to a case-insensitive match, so this upper-case
                     // name finds the lower-case column the query selects.
                     objCommandParameters[0].Value = dt.Rows[i]["SCHEPROSTEPID"].ToString();
-                    lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql1, ref dt1, objCommandParameters));
+                    DataTable dtItem = null;
+                    lngReturnCode = (int)(objHRPSvc.lngGetDataTableWithParameters(strSql1, ref dtItem, objCommandParameters));
+                    if (dt1 == null)
+                    {
+                        dt1 = dtItem;
+                    }
+                    else if (dtItem != null)
+                    {
+                        dt1.Merge(dtItem);
+                    }
                 }
             }
             catch (Exception Err)
@@ -96,6 +105,7 @@ namespace Mwldeamon_wcf.Svc
                 strErrMsg = Err.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(Err);
+                lngReturnCode = -1;
             }
             finally
             {
