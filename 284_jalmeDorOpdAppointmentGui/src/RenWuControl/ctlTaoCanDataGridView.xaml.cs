@@ -201,7 +201,7 @@ namespace jalmeDor.Opd.Appointment.Gui.RenWuControl
                             this.MainGrid.Children.Add(hborder);
 
                             Grid.SetColumn(hborder, j);
-                            Grid.SetRow(hborder, i + 1);
+                            Grid.SetRow(hborder, i + 1 - HiddenRow.FindAll(k => k < i).Count);
                         }
                         else
                         {
