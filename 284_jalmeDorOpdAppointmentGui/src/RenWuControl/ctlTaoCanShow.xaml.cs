@@ -47,6 +47,7 @@ namespace jalmeDor.Opd.Appointment.Gui.RenWuControl
             byte[] bytes = null;
             jalmeDor.Opd.Appointment.Gui.Properties.Resources.检索.Save(ms, ImageFormat.Png);
             bytes = ms.GetBuffer();
+            ms.Position = 0;
             BitmapImage btmImage = new BitmapImage();
             btmImage.BeginInit();
             btmImage.CacheOption = BitmapCacheOption.Default;
@@ -57,6 +58,7 @@ namespace jalmeDor.Opd.Appointment.Gui.RenWuControl
             byte[] bytes2 = null;
             jalmeDor.Opd.Appointment.Gui.Properties.Resources.打印.Save(ms2, ImageFormat.Png);
             bytes2 = ms2.GetBuffer();
+            ms2.Position = 0;
             BitmapImage btmImage2 = new BitmapImage();
             btmImage2.BeginInit();
             btmImage2.CacheOption = BitmapCacheOption.Default;
