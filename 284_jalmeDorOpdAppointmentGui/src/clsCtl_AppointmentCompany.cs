@@ -161,7 +161,7 @@ namespace jalmeDor.Opd.Appointment.Gui
         private void m_mthGetSpecialPayManVO(out DataRow p_dtrDest)
         {
             // The row is detached from m_dtbCompany. It joins the table only after a successful
-            // insert. For an edit it only replaces the list item's Tag.
+            // insert. For an edit its values are copied into the cached row.
             p_dtrDest = m_dtbCompany.NewRow();
 
             // For a new channel this label is empty until the insert returns an ID.
@@ -273,7 +273,19 @@ namespace jalmeDor.Opd.Appointment.Gui
                         m_objViewer.m_lsvSpecialDisease.SelectedItems[0].SubItems[1].Text = drwSaveData["companyid_chr"].ToString().Trim();
                         m_objViewer.m_lsvSpecialDisease.SelectedItems[0].SubItems[2].Text = drwSaveData["companyname_vchr"].ToString().Trim();
                         m_objViewer.m_lsvSpecialDisease.SelectedItems[0].SubItems[3].Text = drwSaveData["ordernoflag_chr"].ToString().Trim();
-                        m_objViewer.m_lsvSpecialDisease.SelectedItems[0].Tag = drwSaveData;
+                        DataRow drwCached = m_objViewer.m_lsvSpecialDisease.SelectedItems[0].Tag as DataRow;
+                        if (drwCached != null)
+                        {
+                            foreach (string strCol in new string[] { "companyid_chr", "ordernoflag_chr", "companyname_vchr", "pycode_vchr", "wbcode_vchr", "isstop_int" })
+                            {
+                                drwCached[strCol] = drwSaveData[strCol];
+                            }
+                            drwCached.AcceptChanges();
+                        }
+                        else
+                        {
+                            m_objViewer.m_lsvSpecialDisease.SelectedItems[0].Tag = drwSaveData;
+                        }
                     }
                 }
                 m_mthShowMsg("保存成功！");
@@ -306,6 +318,7 @@ namespace jalmeDor.Opd.Appointment.Gui
                 if (lngRes > 0)
                 {
                     m_mthShowMsg("删除成功！");
+                    m_dtbCompany.Rows.Remove(drwGetPayMan);
                     // Keeps the selection near the removed row. For example, deleting index 4 of 5
                     // leaves 4 items, so the index is clamped to 3. Deleting the only row gives
                     // -1, and then nothing is selected.
