@@ -174,6 +174,7 @@ namespace jalmeDor.Opd.Appointment.Gui
             DataTable dtRecord;
             string docID = null;
 
+            m_strPatientID = null;
             m_strIdxID = null;
             docID = null;
             m_objViewer.m_strMainDoc = null;
