@@ -68,10 +68,8 @@ namespace jalmeDor.Opd.Appointment.Gui
                 string v_strBuffer = "";
                 try
                 {
-                    // Exactly the first 12 columns are written, for the header and the data alike.
-                    // Later columns are left out. A grid with fewer than 12 columns throws inside
-                    // the try, and the method returns -1.
-                    int v_intRowColNum = 12;
+                    // Every column of the grid is written, for the header and the data alike.
+                    int v_intRowColNum = dgv.Columns.Count;
                     for (int i = 0; i < v_intRowColNum; i++)
                     {
                         if (i > 0)
