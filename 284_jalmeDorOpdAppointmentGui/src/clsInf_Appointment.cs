@@ -391,18 +391,26 @@ namespace jalmeDor.Opd.Appointment.Gui
                 // to be ASCII.
                 byte[] bytes = System.Text.Encoding.ASCII.GetBytes(p_strInParam);
                 webRequest.ContentLength = bytes.Length;
-                System.IO.Stream outstream = webRequest.GetRequestStream();
-                outstream.Write(bytes, 0, bytes.Length);
+                using (System.IO.Stream outstream = webRequest.GetRequestStream())
+                {
+                    outstream.Write(bytes, 0, bytes.Length);
+                }
 
-                System.Net.WebResponse webResponse = webRequest.GetResponse();
-
-                System.IO.StreamReader reasonReader = new System.IO.StreamReader(webResponse.GetResponseStream());
-                result = reasonReader.ReadToEnd().Trim();
+                using (System.Net.WebResponse webResponse = webRequest.GetResponse())
+                using (System.IO.StreamReader reasonReader = new System.IO.StreamReader(webResponse.GetResponseStream()))
+                {
+                    result = reasonReader.ReadToEnd().Trim();
+                }
 
             }
             catch (Exception ex)
             {
                 result = "-99His_WebService";
+                System.Net.WebException webEx = ex as System.Net.WebException;
+                if (webEx != null && webEx.Response != null)
+                {
+                    webEx.Response.Close();
+                }
 
                 p_strMessage = "调用广州市预约系统[His_WebService]失败\n参考信息:\n" + ex.Message;
             }
