@@ -729,6 +729,7 @@ namespace jalmeDor.Opd.Appointment.Gui
             {
                 bwCard.WorkerSupportsCancellation = true;
                 bwCard.DoWork += new System.ComponentModel.DoWorkEventHandler(bwCard_DoWork);
+                bwCard.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bwCard_RunWorkerCompleted);
 
                 string strWorkStationName = clsXmlReader.m_mthNodeKeyValue("Main.register.SJECardWorkStationName", "value", XmlConfig.OpdConfig, true);
                 if (strWorkStationName != string.Empty)
@@ -793,6 +794,14 @@ namespace jalmeDor.Opd.Appointment.Gui
             m_mthReadCard();
         }
 
+        private void bwCard_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null && !this.IsDisposed)
+            {
+                MessageBox.Show(this, e.Error.Message, "读卡错误提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
         public void m_mthReadCard()
         {
             try
@@ -801,7 +810,10 @@ namespace jalmeDor.Opd.Appointment.Gui
                 string str = "";
                 // The port setting string is built from the COM number, for example "1" gives
                 // "1,9600,N,8,1". Only a return of 1 goes on to read the card.
-                int result = clsJinCardOperator.Init_com(txtCom.Text.Trim() + ",9600,N,8,1");
+                string strCom = string.Empty;
+                string strTrack = string.Empty;
+                this.Invoke(new MethodInvoker(delegate { strCom = txtCom.Text.Trim(); strTrack = txtTrack.Text; }));
+                int result = clsJinCardOperator.Init_com(strCom + ",9600,N,8,1");
                 switch (result)
                 {
                     case -3:
@@ -822,14 +834,14 @@ namespace jalmeDor.Opd.Appointment.Gui
                 }
                 if (result != 1)
                 {
-                    MessageBox.Show(this, str, "初始化串口提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.Invoke(new MethodInvoker(delegate { MessageBox.Show(this, str, "初始化串口提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
                     return;
                 }
 
                 StringBuilder returnbuf = new StringBuilder(30);
                 // The card text is read into a 30-character buffer. txtTrack must hold a whole
                 // number for int.Parse.
-                result = clsJinCardOperator.Rcard(returnbuf, int.Parse(txtTrack.Text));
+                result = clsJinCardOperator.Rcard(returnbuf, int.Parse(strTrack));
                 //返回读卡信息
                 switch (result)
                 {
@@ -873,14 +885,14 @@ namespace jalmeDor.Opd.Appointment.Gui
                 //从数据库获取病人详细信息进行初始化病人信息
                 if (result == 1)
                 {
-                    txtPatientCard.Text = clsPatientCardTool.m_strGetPatientCard(returnbuf.ToString());
+                    this.Invoke(new MethodInvoker(delegate { txtPatientCard.Text = clsPatientCardTool.m_strGetPatientCard(returnbuf.ToString()); }));
                 }
                 else
                 {
                     //在其他窗体查询界面,当其他窗口开启时,读卡给出提示信息
                     if (result != -6)
                     {
-                        MessageBox.Show(this, str, "读卡错误提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        this.Invoke(new MethodInvoker(delegate { MessageBox.Show(this, str, "读卡错误提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
                     }
                 }
             }
@@ -888,9 +900,9 @@ namespace jalmeDor.Opd.Appointment.Gui
             {
                 // The wait label is hidden and the port closed whether the read succeeded, failed
                 // or threw.
-                this.lblWaitReadCard.Visible = false;
                 //挂断串口
                 clsJinCardOperator.close_com();
+                this.Invoke(new MethodInvoker(delegate { this.lblWaitReadCard.Visible = false; }));
             }
         }
 
@@ -1240,6 +1252,10 @@ namespace jalmeDor.Opd.Appointment.Gui
                         }
 
                         ret = objDomain.m_lngSaveReserveInfoByImport(lstAppointment_Result);
+                        if (ret <= 0)
+                        {
+                            break;
+                        }
                     }
 
                     if (ret > 0)
