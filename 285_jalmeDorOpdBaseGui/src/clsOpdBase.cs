@@ -91,11 +91,16 @@ namespace jalmeDor.Opd.Base.Gui
                 }
             }
             // A null or empty array leaves the table empty. Otherwise one row is added per
-            // employee, in the order the service returned them.
+            // employee of the given department (every employee when no department id is given),
+            // in the order the service returned them.
             if (objEmployeeInfo != null && objEmployeeInfo.Length > 0)
             {
                 foreach (clsEmployeeVO Item in objEmployeeInfo)
                 {
+                    if (!string.IsNullOrEmpty(p_strDeptId) && Item.strDEPTID_CHR != p_strDeptId)
+                    {
+                        continue;
+                    }
                     DataRow dr = p_dtbEmp.NewRow();
                     dr["empno_chr"] = Item.strEmpNO;
                     dr["lastname_vchr"] = Item.strName;
