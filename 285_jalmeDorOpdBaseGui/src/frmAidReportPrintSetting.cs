@@ -132,6 +132,11 @@ namespace jalmeDor.Opd.Base.Gui
 
         private void m_bgwWork_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new System.ComponentModel.DoWorkEventHandler(m_bgwWork_DoWork), sender, e);
+                return;
+            }
             this.Visible = false;
             // A report that fits one page prints as shown, with no SQL rewrite.
             if (m_intPageCount == 1)
@@ -451,7 +456,8 @@ namespace jalmeDor.Opd.Base.Gui
         private void txtCloumNumber_TextChanged(object sender, System.EventArgs e)
         {
             string strTemp = this.txtCloumNumber.Text.Trim();
-            if (!Microsoft.VisualBasic.Information.IsNumeric(strTemp))
+            int intTemp;
+            if (!int.TryParse(strTemp, out intTemp))
             {
                 MessageBox.Show("请输入有效列数!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txtCloumNumber.SelectAll();
@@ -502,7 +508,8 @@ namespace jalmeDor.Opd.Base.Gui
         private void txtAddNum_TextChanged(object sender, System.EventArgs e)
         {
             string strTemp = this.txtAddNum.Text.Trim();
-            if (!Microsoft.VisualBasic.Information.IsNumeric(strTemp))
+            int intTemp;
+            if (!int.TryParse(strTemp, out intTemp))
             {
                 MessageBox.Show("请输入有效列数!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txtAddNum.SelectAll();
