@@ -90,6 +90,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     stopInfo = stopInfo + drp["lastname_vchr"].ToString() + " 方号:" + drp["recipeno2_int"].ToString() + "  " + drp["name_vchr"].ToString() + "\r\n";
                 }
                 MessageBox.Show(stopInfo, "温馨提示");
+                (m_objViewer.m_btnConfirm as Button).Enabled = true;
+                m_objViewer.AutoRefreshTimer.Enabled = true;
                 return;
             }
             #endregion
@@ -277,7 +279,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                                                                                  m_OblGlobalHjalriria.m_enmHjalriria);
                         }
                         vo.m_strComment = Convert.ToString(curDataRow["remark_vchr"]);
-                        vo.m_intPauseflg_int = Convert.ToInt16(curDataRow["pauseflg_int"] == null ? curDataRow["pauseflg_int"] : 1);
+                        vo.m_intPauseflg_int = Convert.ToInt16(curDataRow["pauseflg_int"] != DBNull.Value ? curDataRow["pauseflg_int"] : 0);
                         vo.m_strPausereason_vchr = curDataRow["pausereason_vchr"].ToString();
 
                         vo.m_strMsg = curDataRow["putmedmsg_vchr"].ToString();
@@ -378,6 +380,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     //按组(很多不同的病人)摆药
                     for (int i = 0; i < m_arrVo.Count; i++)
                     {
+                        objMedicineGroupVo = m_arrVo[i];
                         if (objMedicineGroupVo.objPutMedicineDetailList[0].m_strOrderTypeInt == "4" && m_objViewer.m_strActiveType == "2")
                         {
                             if (strUsePutMachine1500 == "1")
@@ -394,7 +397,6 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                         {
                             strTemp = m_objViewer.m_strActiveType;
                         }
-                        objMedicineGroupVo = m_arrVo[i];
                         objMedicineGroupVo.m_strReqid = reqid;
                         // The group is passed by ref, so the domain call may change it. Only a
                         // positive result counts as issued.

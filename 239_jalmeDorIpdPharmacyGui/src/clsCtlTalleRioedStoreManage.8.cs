@@ -108,6 +108,8 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
                 }
                 MessageBox.Show(stopords, "温馨提示");
+                m_objViewer.m_btnConfirm.Enabled = true;
+                m_objViewer.AutoRefreshTimer.Enabled = true;
                 return DateTime.Now;
             }
 
@@ -308,7 +310,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
                     _objPutMedicineDetailVo.m_intMedProperty = Convert.ToInt32(drMedRowView["medproperty"]);
 
                     _objPutMedicineDetailVo.m_strComment = drMedRowView["remark_vchr"].ToString();
-                    _objPutMedicineDetailVo.m_intPauseflg_int = Convert.ToInt16(drMedRowView["pauseflg_int"] == null ? drMedRowView["pauseflg_int"] : 0);
+                    _objPutMedicineDetailVo.m_intPauseflg_int = Convert.ToInt16(drMedRowView["pauseflg_int"] != DBNull.Value ? drMedRowView["pauseflg_int"] : 0);
                     _objPutMedicineDetailVo.m_strPausereason_vchr = drMedRowView["pausereason_vchr"].ToString();
                     _objPutMedicineDetailVo.m_strMsg = drMedRowView["putmedmsg_vchr"].ToString();
                     _objPutMedicineDetailVo.m_strSex = drMedRowView["sex_chr"].ToString();
