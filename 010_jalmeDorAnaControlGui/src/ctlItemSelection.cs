@@ -96,11 +96,9 @@ namespace jalmeDor.Ana.Control.Gui
         /// </summary>
         private void m_mthAddData()
         {
-            // An empty table leaves the current items in place, because the list is cleared only
-            // when there are rows to add.
+            m_lsvResult.Items.Clear();
             if (m_dtbSource.Rows.Count > 0)
             {
-                m_lsvResult.Items.Clear();
                 foreach (DataRow objRow in m_dtbSource.Rows)
                 {
                     ListViewItem lstItem = m_lsvResult.Items.Add("");

@@ -83,9 +83,9 @@ namespace jalmeDor.Med.Control
 
         void m_mthAddData()
         {
+           m_lsvResult.Items.Clear();
            if( m_dtbSource.Rows.Count > 0)
            {
-               m_lsvResult.Items.Clear();
                foreach (DataRow objRow in m_dtbSource.Rows)
                {
                    ListViewItem objListViewItem = m_lsvResult.Items.Add("");
