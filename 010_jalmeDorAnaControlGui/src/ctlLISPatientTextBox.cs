@@ -157,9 +157,9 @@ namespace jalmeDor.Ana.Control.Gui
             m_lsvList.Columns.Add("姓名", 80, HorizontalAlignment.Left);
             m_lsvList.Columns.Add("性别", 80, HorizontalAlignment.Left);
             m_lsvList.Columns.Add("年龄", 80, HorizontalAlignment.Left);
-            m_lsvList.Columns.Add("申请科室", 80, HorizontalAlignment.Left);
-            m_lsvList.Columns.Add("申请医生", 80, HorizontalAlignment.Left);
-            m_lsvList.Columns.Add("床号", 80, HorizontalAlignment.Left);
+            m_lsvList.Columns.Add("家庭电话", 80, HorizontalAlignment.Left);
+            m_lsvList.Columns.Add("邮编", 80, HorizontalAlignment.Left);
+            m_lsvList.Columns.Add("身份证号", 80, HorizontalAlignment.Left);
             m_lsvList.View = View.Details;
             m_lsvList.HeaderStyle = ColumnHeaderStyle.Nonclickable;
             m_lsvList.GridLines = m_lsvList.FullRowSelect = true;
