@@ -114,6 +114,7 @@ namespace jalmeDor.Ipd.Pharmacy.Rpt.Gui
         {
             DataTable dt;
             this.m_objDomain.m_lngGetNurseUnitInfo(out dt);
+            if (dt == null) return;
             this.m_objViewer.m_cboNuseUnit.DataSource = dt;
             DataRow dr = dt.NewRow();
             dr["deptname_vchr"] = "全部";
