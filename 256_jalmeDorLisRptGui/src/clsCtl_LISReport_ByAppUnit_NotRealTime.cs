@@ -79,9 +79,9 @@ namespace jalmeDor.Lis.Rpt.Gui
             // the same day twice therefore covers that entire day.
             string strStartDate = m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string strEndDate = m_objViewer.m_dtpOverDateTo.Value.ToString("yyyy-MM-dd 23:59:59");
-            // SelectedValue is null if initialization aborted. ToString then throws outside the
-            // try, and the exception reaches the caller.
-            string strCheckCategoryID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            // SelectedValue is null if initialization aborted; that gives an empty id, as for
+            // "全部".
+            string strCheckCategoryID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string strCatoryName = m_objViewer.m_cboStaticCatory.Text.Trim();
 
 

@@ -74,7 +74,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             // that day from 00:00:00 to 23:59:59.
             string startdate = m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string enddate = m_objViewer.m_dtpOverDateTo.Value.ToString("yyyy-MM-dd 23:59:59");
-            string CatoryID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            string CatoryID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string CatoryName = m_objViewer.m_cboStaticCatory.Text.Trim();
             try
             {

@@ -80,9 +80,9 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             string strStartDate = m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string strEndDate = m_objViewer.m_dtpOverDateTo.Text;
-            // SelectedValue is null when initialization aborted. ToString then throws here,
-            // outside the try, so the exception reaches the caller.
-            string strCheckCategoryID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            // SelectedValue is null when initialization aborted; that gives an empty id, as for
+            // "全部".
+            string strCheckCategoryID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string strCatoryName = m_objViewer.m_cboStaticCatory.Text.Trim();
 
 

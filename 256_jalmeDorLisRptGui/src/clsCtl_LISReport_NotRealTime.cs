@@ -76,7 +76,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             // The end is the picker's text as shown, not padded to 23:59:59 like the start. The
             // same string is passed to the query and shown in the report header.
             string strEndDat = m_objViewer.m_dtpOverDateTo.Text;
-            string strCatoryID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            string strCatoryID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string strCatoryName = m_objViewer.m_cboStaticCatory.Text.Trim();
             try
             {

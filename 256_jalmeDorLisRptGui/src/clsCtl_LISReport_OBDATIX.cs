@@ -126,11 +126,11 @@ namespace jalmeDor.Lis.Rpt.Gui
             string strStartDate = m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string strEndDate = m_objViewer.m_dtpOverDateTo.Text;
             // Both SelectedValue reads are outside the try. A null value left by a failed
-            // initialization throws to the caller.
-            string strCheckCategoryID = m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            // initialization gives an empty id.
+            string strCheckCategoryID = Convert.ToString(m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string strCatoryName = m_objViewer.m_cboStaticCatory.Text.Trim();
 
-            string strItemID = m_objViewer.m_cbxCheckItem.SelectedValue.ToString().Trim();
+            string strItemID = Convert.ToString(m_objViewer.m_cbxCheckItem.SelectedValue).Trim();
             string strItemName = m_objViewer.m_cbxCheckItem.Text.Trim();
 
 

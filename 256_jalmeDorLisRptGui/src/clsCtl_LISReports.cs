@@ -77,8 +77,8 @@ namespace jalmeDor.Lis.Rpt.Gui
             // displayed text, so its format follows the picker's own format setting.
             string p_strStartDat = this.m_objViewer.m_dtpOverDataFrom.Value.ToString("yyyy-MM-dd 00:00:00");
             string p_strEndDat = this.m_objViewer.m_dtpOverDateTo.Text;
-            // Read outside the try, so the category combo must already be bound by m_mthInit.
-            string strCatoryID = this.m_objViewer.m_cboStaticCatory.SelectedValue.ToString().Trim();
+            // Read outside the try. An unbound category combo gives an empty id, as for "全部".
+            string strCatoryID = Convert.ToString(this.m_objViewer.m_cboStaticCatory.SelectedValue).Trim();
             string text = this.m_objViewer.m_cboStaticCatory.Text.Trim();
             try
             {

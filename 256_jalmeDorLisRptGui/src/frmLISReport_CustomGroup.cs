@@ -117,8 +117,14 @@ namespace jalmeDor.Lis.Rpt.Gui
         {            
             this.m_btnQuery.Enabled = false;
 
-            // A busy worker cannot be restarted, for example one still running after a cancel. It
-            // is replaced by a fresh worker wired to the same handlers so a new query can start.
+            // A busy worker cannot be restarted, for example one still running after a cancel, so
+            // a new query is refused until the previous one has finished.
+            if (this.m_bgwQuery != null && this.m_bgwQuery.IsBusy)
+            {
+                MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_btnQuery.Enabled = true;
+                return;
+            }
             if (this.m_bgwQuery == null || this.m_bgwQuery.IsBusy)
             {
                 this.m_bgwQuery.Dispose();

@@ -188,8 +188,14 @@ namespace jalmeDor.Lis.Rpt.Gui
         {
             this.m_cmdQuery.Enabled = false;
 
-            // RunWorkerAsync on a busy worker throws, so a fresh worker with the same two handlers
-            // replaces it. The old run still raises its own completed event.
+            // RunWorkerAsync on a busy worker throws, so a new query is refused until the previous
+            // one has finished.
+            if (this.m_bgwQuery != null && this.m_bgwQuery.IsBusy)
+            {
+                MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_cmdQuery.Enabled = true;
+                return;
+            }
             if (this.m_bgwQuery == null || this.m_bgwQuery.IsBusy)
             {
                 this.m_bgwQuery.Dispose();

@@ -134,12 +134,18 @@ namespace jalmeDor.Lis.Rpt.Gui
         }
 
         /// <summary>
-        /// RunWorkerAsync throws InvalidOperationException on a busy worker, so a busy one is
-        /// swapped for a fresh worker with the same handlers before the run starts.
+        /// RunWorkerAsync throws InvalidOperationException on a busy worker, so a new query is
+        /// refused until the previous one has finished.
         /// </summary>
         private void m_cmdQuery_Click(object sender, System.EventArgs e)
         {
             this.m_cmdQuery.Enabled = false;
+            if (this.m_bgwQuery != null && this.m_bgwQuery.IsBusy)
+            {
+                MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_cmdQuery.Enabled = true;
+                return;
+            }
             if (this.m_bgwQuery == null || this.m_bgwQuery.IsBusy == true)
             {
                 this.m_bgwQuery.Dispose();
