@@ -251,9 +251,8 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                                             List<clsBihPatientCharge_VO> lst_BihCharge = new List<clsBihPatientCharge_VO>();
                                             List<clsT_Bih_Opr_Putmeddetail_VO> lst_PutMeddetail = new List<clsT_Bih_Opr_Putmeddetail_VO>();
                                             // If the lots run out before restqty reaches 0, the
-                                            // lines add up only to what the lots covered. In the
-                                            // single-price case that smaller total replaces
-                                            // charge.Amount.
+                                            // rest is added to the last line, so the lines still
+                                            // add up to charge.Amount.
                                             while (restqty > 0 && dt.Rows.Count > 0)
                                             {
                                                 DataRow r = dt.Rows[0];
@@ -341,6 +340,14 @@ namespace jalmeDor.Med.Pharmacy.Extra.SvcProvider
                                                     restqty = 0;
                                                     break;
                                                 }
+                                            }
+
+                                            if (restqty > 0 && lst_BihCharge.Count > 0)
+                                            {
+                                                clsBihPatientCharge_VO lastCharge = lst_BihCharge[lst_BihCharge.Count - 1];
+                                                lastCharge.Amount += restqty;
+                                                lastCharge.TotalMoney_dec = lastCharge.UnitPrice * lastCharge.Amount;
+                                                lst_PutMeddetail[lst_PutMeddetail.Count - 1].m_dblGET_DEC += Convert.ToDouble(restqty);
                                             }
 
                                             //保存更改后的库存
