@@ -916,5 +916,41 @@ unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int, chargeactive
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
             }
         }
+        [Fact]
+        public void TheSettlementInvoiceToPrintIsFoundByItsChargeWithTheStaysBedSexAndDischarge()
+        {
+            // 住院发票打印 (243 clsDcl_InviocePrint over 244 clsInviocePrintNoTransation_Svc, the invoice with its bed and sex): a settled
+            // stay's charge gives its invoice with the patient's bed number, sex and discharge date.
+            s_mthLoginAsAdmin();
+            string strKey = "P24" + DateTime.Now.Ticks.ToString().Substring(11);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_bed (bedid_chr, hjalririaid_chr, areaid_chr, code_chr, bed_no, status_int) values (?, '0000001', '0000392', 'P24', 24, 1)", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '票打', '女')", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, bedid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, timestamp '2003-03-01 09:00:00', 1, 3, '0000391', '0000392', ?, '0001')", strKey, strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_registerdetail (registerid_chr, hjalririaid_chr, lastname_vchr, sex_chr) values (?, '0000001', '票打', '女')", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_leave (registerid_chr, hjalririaid_chr, status_int, outhjalriria_dat) values (?, '0000001', 1, timestamp '2003-03-05 10:00:00')", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, totalsum_mny, sbsum_mny, acctsum_mny, operemp_chr, operdate_dat, status_int, class_int)
+values (?, '0000001', ?, 120, 120, 0, '0000001', timestamp '2003-03-05 11:00:00', 1, 2)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_chargedefinv (chargeno_chr, invoiceno_vchr, hjalririaid_chr) values (?, ?, '0000001')", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_invoice2 (invoiceno_vchr, hjalririaid_chr, totalsum_mny, sbsum_mny, acctsum_mny, status_int) values (?, '0000001', 120, 120, 0, 1)", strKey);
+            try
+            {
+                Type typDcl = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ipd.Print.Invoice.Gui.dll")).GetType("jalmeDor.Ipd.Print.Invoice.Gui.clsDcl_InviocePrint");
+                object[] objArgs = { strKey, null, null, null, null, null, null };
+                Assert.True(s_lngCall(Activator.CreateInstance(typDcl), "m_lngGetInvoiceByChargeNo_Obdatix", objArgs) > 0);
+                DataRow drInvoice = Assert.Single(((DataTable)objArgs[1]).Rows.Cast<DataRow>());
+                Assert.Equal(strKey + " 24 女 2003-03-05", drInvoice["invoiceno_vchr"] + " " + drInvoice["bed_no"] + " " + drInvoice["sex_chr"] + " " + Convert.ToDateTime(drInvoice["outpatient_dat"]).ToString("yyyy-MM-dd"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_chargedefinv where chargeno_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where chargeno_chr = ?", strKey);
+                foreach (string strTable in new[] { "t_opr_bih_leave", "t_opr_bih_registerdetail", "t_opr_bih_register" })
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strKey);
+            }
+        }
     }
 }

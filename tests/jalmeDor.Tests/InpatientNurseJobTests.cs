@@ -132,6 +132,26 @@ select ?, hjalririaid_chr, areaid_chr, patientid_chr, registerid_chr, '0000101',
             Assert.Equal("2", dtTimes.Rows[0]["printnumber_int"].ToString());
         }
 
+        [Fact]
+        public void DispensingSheetClosesEachPatientWithHisOwnDiagnosis()
+        {
+            // 摆药明细单 in the nurses' style ("1"): the row that closes a patient when the next one starts carries that patient's diagnosis.
+            using (jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage frm = new jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage())
+            {
+                typeof(jalmeDor.Ipd.Pharmacy.Gui.frmTalleRioedStoreManage).GetField("m_strPutMedBillStyle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, "1");
+                List<jalmeDor.Med.ValueObject.clsPutMedicineDetailVo> lstLines = new List<jalmeDor.Med.ValueObject.clsPutMedicineDetailVo> {
+                    new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strNurserUnitName = "内科病区", m_strBedNo = "1", m_strPatientName = "张三", m_strInpatientNo = "F40IP001",
+                        m_strRegisterid = "F40REG001", m_strMedicineName = "阿莫西林胶囊", m_strExecTimeBackup = "8", m_strFrequencyBackup = "qd", m_strdiagnose_vchr = "肺炎" },
+                    new jalmeDor.Med.ValueObject.clsPutMedicineDetailVo { m_strNurserUnitName = "内科病区", m_strBedNo = "2", m_strPatientName = "李四", m_strInpatientNo = "F40IP002",
+                        m_strRegisterid = "F40REG002", m_strMedicineName = "奥美拉唑胶囊", m_strExecTimeBackup = "8", m_strFrequencyBackup = "qd", m_strdiagnose_vchr = "胃炎" } };
+
+                DataTable dtSheet = (DataTable)s_objCall(frm.objController, "m_mthConvertListBYJ", lstLines, "内科病区", false);
+
+                DataRow drClosing = Assert.Single(dtSheet.Rows.Cast<DataRow>(), dr => dr["inpatientid_vchr"].ToString() == "F40IP001" && dr["medicinename_vchr"].ToString() == "");
+                Assert.Equal("肺炎", drClosing["diagnose_vchr"].ToString());
+            }
+        }
+
         /// <summary>The seeded patient's amoxicillin order in the given state, executed by the ward pharmacy's department.</summary>
         private static void s_mthOrder(string p_strOrderID, int p_intStatus, int p_intNeedFeel = 0)
         {

@@ -315,6 +315,46 @@ values (?, 'LX7860', '000001', ?, 30, 3, 10, 1)", lngBatch, HJ);
         }
 
         [Fact]
+        public void QualityControlValuesNearTheRowsMeanGetTheirDaysReport()
+        {
+            s_mthLoginAsAdmin();
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select nextval('seq_lis_qc')", out dt);
+            long lngBatch = Convert.ToInt64(dt.Rows[0][0]);
+            foreach (string strTable in new[] { "t_opr_lis_qc_data", "t_opr_lis_qc_report", "t_opr_lis_qc_batch_set", "t_opr_lis_qc_batch" })
+            {
+                m_mthDeleteAfter("delete from " + strTable + " where qcbatch_seq_int = ?", lngBatch);
+            }
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_lis_qc_batch (qcbatch_seq_int, hjalririaid_chr, deviceid_chr, qcsample_lotno_vchr, status_int) values (?, ?, 'LX7860', 'T', 1)", lngBatch, HJ);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_qc_batch_set (qcbatch_seq_int, deviceid_chr, device_check_item_id_chr, hjalririaid_chr, avg_num, sd_num, cv_num, status_int)
+values (?, 'LX7860', '000001', ?, 30, 3, 10, 1)", lngBatch, HJ);
+
+            // 250 ctlQCData: 30 and 34 entered on the month's first two days give the row X 32.00, SD 2.83, CV 8.84;
+            // both lie within 3 SD of X, so saving makes a QC report for each day
+            ctlQCData ctlQC = new ctlQCData();
+            ctlQC.M_strEmpID = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
+            ctlQC.m_mthLoadQCData(new clsQC_Batch { m_lngQCBATCH_SEQ_INT = lngBatch, m_strDEVICEID_CHR = "LX7860" }, null);
+            DataGridViewRow dgr = ((DataGridView)ctlQC.Controls.Find("m_dgvQCData", true).Single()).Rows.Cast<DataGridViewRow>().Single();
+            dgr.Cells[ctlQC.M_dTimeBegin.ToString("yyyy-MM-dd")].Value = "30";
+            dgr.Cells[ctlQC.M_dTimeBegin.AddDays(1).ToString("yyyy-MM-dd")].Value = "34";
+            Timer tmr = new Timer { Interval = 300 };
+            tmr.Tick += delegate
+            {
+                // the save's notice (保存成功) is closed as the user would
+                foreach (Form frmOpen in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                {
+                    frmOpen.Close();
+                }
+            };
+            tmr.Start();
+            typeof(ctlQCData).GetMethod("m_lngSaveQCData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctlQC, null);
+            tmr.Stop();
+
+            clsParameterSqlTool.s_lngQuery("select qc_result_num from t_opr_lis_qc_report where qcbatch_seq_int = ? order by report_dat", out dt, lngBatch);
+            Assert.Equal("30;34", string.Join(";", dt.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0"))));
+        }
+
+        [Fact]
         public void DrugSensitivityResultsAreListedUnderTheirApplication()
         {
             s_mthLoginAsAdmin();
@@ -378,6 +418,40 @@ values (?, ?, '赵六', '男', '50岁', '血清', '0000001', 1, localtimestamp, 
             clsServiceProxyFactory.Create<Inf_clsHandInputReportQuery_Serv>().m_lngGetLISInfoByApplicationID(strAppID, null, HJ, out objInfo);
             Assert.Equal("000002=25", string.Join(";", objInfo.m_dtLISAppResult.Rows.Cast<DataRow>().Select(r => r["check_item_id_chr"] + "=" + r["result_vchr"])));
             Assert.Equal(LisReportStatus.ProcessingResult, objInfo.m_objAppReportInfo.m_enuReportStatus);
+        }
+
+        [Fact]
+        public void VoidedOrderLeavesTheApplicationOfItsCollectedSample()
+        {
+            s_mthLoginAsAdmin();
+            // setting 4002 = 0: an order's application may be voided only while its sample is not collected
+            long lngSetting;
+            clsParameterSqlTool.s_lngExecute("insert into t_sys_setting (setid_chr, hjalririaid_chr, setstatus_int) values ('4002', ?, 0) on conflict do nothing", out lngSetting, HJ);
+            if (lngSetting > 0)
+            {
+                m_mthDeleteAfter("delete from t_sys_setting where setid_chr = '4002' and hjalririaid_chr = ?", HJ);
+            }
+            string strAppID = m_strNewApplication();
+            string strOrder = "V" + strAppID.Substring(10);
+            clsParameterSqlTool.s_lngExecute("update t_opr_lis_sample set status_int = 2 where sample_id_chr = ?", strAppID);
+            m_mthDeleteAfter("delete from t_opr_lis_attachrelation where application_id_chr = ?", strAppID);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_lis_attachrelation (attarelaid_int, sysfrom_int, sourceitemid_vchr, orderdicid_chr, apply_unit_id_chr, application_id_chr, status_int, hjalririaid_chr)
+values (nextval('seq_lis_attachrelation'), 2, ?, '0001', '0001', ?, 1, ?)", strOrder, strAppID, HJ);
+
+            string strErr;
+            Assert.False(new jalmeDor.Mt.Lis.Utility.clsHISLIS_Inf_jalmedor().m_blnInvalidApplicationByExcuteID(
+                new clsInfInvalidOrder_VO { m_strOrderExcuteID = strOrder, m_strOperatorID = "0000001" }, HJ, out strErr));
+            Assert.Equal("样本已采集!", strErr);
+            DataTable dt;
+            clsParameterSqlTool.s_lngQuery("select status_int from t_opr_lis_attachrelation where application_id_chr = ?", out dt, strAppID);
+            Assert.Equal("1", dt.Rows.Cast<DataRow>().Single()[0].ToString());
+        }
+
+        [Fact]
+        public void NewbornAgeCountsTheDaysThatHaveFullyPassed()
+        {
+            // born 23:00 on the 5th, measured 01:00 on the 7th: 26 hours
+            Assert.Equal("1天2小时", new clsBrithdayToAge().m_strGetAge(new DateTime(2024, 1, 5, 23, 0, 0), new DateTime(2024, 1, 7, 1, 0, 0)));
         }
     }
 }

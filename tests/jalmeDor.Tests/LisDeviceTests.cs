@@ -118,6 +118,59 @@ namespace jalmeDor.Tests
             Assert.Equal(p_strExpected, s_strRows(objDevice));
         }
 
+        [Fact]
+        public void RecordThatStartsInTheReadWhereTheLastOneEndsIsKept()
+        {
+            clsLISDataAcquisitionBase objDevice = s_objCreate("SYRIDEX_XI921D", "SYRIDEX_XI921D");
+            objDevice.m_lngHandleRawData("S401 2024-01-02 08:30 4.12 140.5 101.2 1.21 7.41 24.5\rS402 2024-01-02 08:31 4.0");
+            objDevice.m_lngHandleRawData(" 141.0 100.0 1.20 7.40 24.0\r");
+            Assert.Equal("S401:K=4.12;Na=140.5;Cl=101.2;iCa=1.21;pH=7.41;AB=24.5;K=4.0;Na=141.0;Cl=100.0;iCa=1.20;pH=7.40;AB=24.0", s_strRows(objDevice));
+        }
+
+        [Fact]
+        public void StreamInstrumentIsAcknowledgedWithTheMessageTime()
+        {
+            // the BS-360E (DALLERA) listens as the acquisition host runs it; the analyzer connects, sends one result message and reads the ACK
+            clsLISDataAcquisitionBase objDevice = s_objCreate("DALLERA", "DALLERA");
+            System.Net.Sockets.TcpListener objFree = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            objFree.Start();
+            int intPort = ((System.Net.IPEndPoint)objFree.LocalEndpoint).Port;
+            objFree.Stop();
+            Assert.Equal(1, objDevice.m_lngOpen(new clsLIS_Equip_Socket_ConfigVO { strLIS_Instrument_ID = objDevice.m_strDeviceID, strSERVER_IP_VCHR = "127.0.0.1", strSERVER_PORT_VCHR = intPort.ToString(), strDEVICE_IS_SERVER_CHR = "0" }));
+            try
+            {
+                using (System.Net.Sockets.TcpClient objAnalyzer = new System.Net.Sockets.TcpClient("127.0.0.1", intPort))
+                {
+                    System.Net.Sockets.NetworkStream objStream = objAnalyzer.GetStream();
+                    objStream.ReadTimeout = 10000;
+                    byte[] bytMessage = Encoding.ASCII.GetBytes(s_strMindrayHL7("BS-360E", "21", "5.1"));
+                    objStream.Write(bytMessage, 0, bytMessage.Length);
+                    StringBuilder sbAck = new StringBuilder();
+                    byte[] bytBuffer = new byte[4096];
+                    while (!sbAck.ToString().Contains(FS))
+                    {
+                        int intRead = objStream.Read(bytBuffer, 0, bytBuffer.Length);
+                        Assert.True(intRead > 0);
+                        sbAck.Append(Encoding.ASCII.GetString(bytBuffer, 0, intRead));
+                    }
+                    Assert.StartsWith(VT + "MSH|^~\\&|||Mindray|BS-360E|20240102083000||ACK^R01|1|P|2.3.1||||||ASCII|||\rMSA|AA|1|", sbAck.ToString());
+                }
+            }
+            finally
+            {
+                objDevice.m_mthClose();
+            }
+        }
+
+        [Fact]
+        public void UrineAnalyzerReportWithARuleLineKeepsItsResults()
+        {
+            // the Fenberex 600II prints a rule line between its result lines; the sample's results are stored all the same
+            clsLISDataAcquisitionBase objDevice = s_objCreate("Fenberex_600II", "clsDataAnalysis_Fenberex_600II");
+            objDevice.m_lngHandleRawData(STX + "#0013     2024-01-02\r\nTest Time:  08:30:00\r\nGLU  5.6mmol/L\r\n----------------\r\nLEU  Normal\r\n" + ETX);
+            Assert.Equal("0013:GLU=5.6;LEU=Normal", s_strRows(objDevice));
+        }
+
         public static IEnumerable<object[]> FileInstruments()
         {
             string[] strO = new string[24];

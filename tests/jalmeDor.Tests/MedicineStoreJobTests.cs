@@ -53,6 +53,29 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void RenamedAliasKeepsItsPrintedNameMark()
+        {
+            // An alias of the seeded amoxicillin item marked as its printed name is renamed: it stays the printed name.
+            s_mthLoginAsAdmin();
+            object objDomain = s_objDomain(typeof(jalmeDor.Med.Base.Gui.frmAlias), "jalmeDor.Med.Base.Gui.clsDcl_Alias");
+            string strName = "阿莫灵" + DateTime.Now.Ticks % 100000;
+            clsAlias_VO objVO = new clsAlias_VO { m_strMedicineId = "I043000001", m_strAliasCode = "A2", m_strAliasName = strName, m_strPyCode = "AML", m_intFlag = 1, m_intStatus = 1, m_strPrintName = strName, m_intPrintFlag = 1 };
+            try
+            {
+                Assert.True((long)s_objCall(objDomain, "m_lngAddAlias", new object[] { objVO }) > 0);
+                objVO.m_strAliasName = strName + "片";
+                Assert.True((long)s_objCall(objDomain, "m_lngUpdateAlias", new object[] { objVO, "I043000001", strName, 1 }) > 0);
+                object[] objArgs = { strName + "片", 2, null };
+                Assert.True((long)s_objCall(objDomain, "m_lngGetTableAliasList", objArgs) > 0);
+                Assert.Equal(1, Convert.ToInt32(((DataTable)objArgs[2]).Rows.Cast<DataRow>().Single()["printflag_int"]));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_itemalias_drug where itemid_chr = 'I043000001' and itemname_vchr like ?", strName + "%");
+            }
+        }
+
+        [Fact]
         public void AliasScreenListsTheChosenMedicinesAliases()
         {
             // The alias grid colours each row it adds by the row's alias flag; under Mono the row's cells are still empty when

@@ -129,6 +129,23 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void WorklistTextOfAWorkItemWithoutBirthDateIsNotLeftHalfWritten()
+        {
+            // The daemon converts and records every worklist text that exists after writing, so a
+            // work item that cannot be written (no birth date) must leave no text behind.
+            s_mthLoginAsAdmin();
+            DataTable dt = new DataTable();
+            foreach (string strCol in new[] { "ACCESSNUM", "PATIENTNAME", "SEQCHECKNO_CHR", "PATIENTID", "PATIENTBIRTHDATE" })
+            {
+                dt.Columns.Add(strCol);
+            }
+            DataRow row = dt.Rows.Add("A0001", "张三", "", "0000001", "");
+            string strFile = Path.Combine(Path.GetTempPath(), "mwl_" + Guid.NewGuid().ToString("N") + ".txt");
+            new Mwldeamon_wcf.Gui.MwlMapping_GE_DX().WriteDataReadToFile(strFile, row);
+            Assert.False(File.Exists(strFile));
+        }
+
+        [Fact]
         public void ClinicalPathwayReportQueryAppliesItsConditionsAsParameters()
         {
             // Conditions as clsCtl_XMLController builds them: join word, field, type, comparison, value(s).
@@ -506,6 +523,17 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
             Assert.Equal(strDept, strExecDept);
             objDomain.m_lngGetMedStoreByDoctorWorkStation(strStore, strOrderDic, 101m, out blnEnough, out strExecDept);
             Assert.False(blnEnough);
+        }
+
+        [Fact]
+        public void OrderEntryGetsTheStockListOfItsMedicineOrdersByPharmacyDepartment()
+        {
+            // 228's order entry (one product an order) asks the stock of all its medicine orders at once, keyed by the executing
+            // pharmacy department, and filters the list by order item and department (frmBIHOrderInput.m_arlGetMedicineStocks).
+            s_mthLoginAsAdmin();
+            DataTable dtStock;
+            Assert.True(new jalmeDor.Ipd.Doctor.Gui.clsBIHOrderInputDomain(null).m_lngGetMedStoreByDoctorWorkStationWithArr(
+                new Dictionary<string, List<string>> { { "0000103", new List<string> { "0000101" } } }, out dtStock) > 0);
         }
 
         [Fact]
