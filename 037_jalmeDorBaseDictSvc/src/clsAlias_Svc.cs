@@ -289,8 +289,8 @@ namespace jalmeDor.Base.Dict.Svc
                 prmAlias[16].Value = p_strHjalririaID;
 
                 m_lngRes = m_objHRPSvc.lngExecuteParameterSQL(strSql, out m_lngTransNum, prmAlias);
-                // This is the same single-printed-alias rule as on insert, except that the row
-                // kept is matched by p_strName and p_intFlag.
+                // This is the same single-printed-alias rule as on insert: the row just updated,
+                // found by its new name and flag, keeps the mark.
                 if (p_objVO.m_intPrintFlag == 1)
                 {
                     strSql = "update t_bse_itemalias_drug a " +
@@ -303,9 +303,9 @@ namespace jalmeDor.Base.Dict.Svc
                     prmAlias = null;
                     m_objHRPSvc.CreateDatabaseParameter(4, out prmAlias);
                     prmAlias[0].Value = p_objVO.m_strMedicineId;
-                    prmAlias[1].Value = p_strName;
+                    prmAlias[1].Value = p_objVO.m_strAliasName;
                     prmAlias[2].DbType = DbType.Int16;
-                    prmAlias[2].Value = p_intFlag;
+                    prmAlias[2].Value = p_objVO.m_intFlag;
                     prmAlias[3].Value = p_strHjalririaID;
 
                     m_lngRes = m_objHRPSvc.lngExecuteParameterSQL(strSql, out m_lngTransNum, prmAlias);
