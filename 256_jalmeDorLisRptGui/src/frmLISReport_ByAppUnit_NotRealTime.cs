@@ -109,20 +109,11 @@ namespace jalmeDor.Lis.Rpt.Gui
             m_cmdQuery.Enabled = false;
             // A worker that is still busy cannot be started again, so a new query is refused
             // until the previous one has finished.
-            if (m_bgwQuery != null && m_bgwQuery.IsBusy)
+            if (m_bgwQuery.IsBusy)
             {
                 MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 m_cmdQuery.Enabled = true;
                 return;
-            }
-            if (m_bgwQuery == null || m_bgwQuery.IsBusy)
-            {
-                m_bgwQuery.Dispose();
-                m_bgwQuery = null;
-                m_bgwQuery = new System.ComponentModel.BackgroundWorker();
-                m_bgwQuery.WorkerSupportsCancellation = true;
-                this.m_bgwQuery.DoWork += new System.ComponentModel.DoWorkEventHandler(this.m_bgwQuery_DoWork);
-                this.m_bgwQuery.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.m_bgwQuery_RunWorkerCompleted);
             }
             m_bgwQuery.RunWorkerAsync();
 

@@ -119,21 +119,11 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             // A busy worker cannot be restarted, for example one still running after a cancel, so
             // a new query is refused until the previous one has finished.
-            if (this.m_bgwQuery != null && this.m_bgwQuery.IsBusy)
+            if (this.m_bgwQuery.IsBusy)
             {
                 MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_btnQuery.Enabled = true;
                 return;
-            }
-            if (this.m_bgwQuery == null || this.m_bgwQuery.IsBusy)
-            {
-                this.m_bgwQuery.Dispose();
-                this.m_bgwQuery = null;
-
-                this.m_bgwQuery = new System.ComponentModel.BackgroundWorker();
-                this.m_bgwQuery.WorkerSupportsCancellation = true;
-                this.m_bgwQuery.DoWork += new System.ComponentModel.DoWorkEventHandler(this.m_bgwQuery_DoWork);
-                this.m_bgwQuery.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.m_bgwQuery_RunWorkerCompleted);
             }
             this.m_bgwQuery.RunWorkerAsync();
 

@@ -190,20 +190,11 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             // RunWorkerAsync on a busy worker throws, so a new query is refused until the previous
             // one has finished.
-            if (this.m_bgwQuery != null && this.m_bgwQuery.IsBusy)
+            if (this.m_bgwQuery.IsBusy)
             {
                 MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_cmdQuery.Enabled = true;
                 return;
-            }
-            if (this.m_bgwQuery == null || this.m_bgwQuery.IsBusy)
-            {
-                this.m_bgwQuery.Dispose();
-                this.m_bgwQuery = null;
-                this.m_bgwQuery = new System.ComponentModel.BackgroundWorker();
-                this.m_bgwQuery.WorkerSupportsCancellation = true;
-                this.m_bgwQuery.DoWork += new System.ComponentModel.DoWorkEventHandler(m_bgwQuery_DoWork);
-                this.m_bgwQuery.RunWorkerCompleted += new RunWorkerCompletedEventHandler(m_bgwQuery_RunWorkerCompleted);
             }
 
             this.m_bgwQuery.RunWorkerAsync();

@@ -140,21 +140,11 @@ namespace jalmeDor.Lis.Rpt.Gui
         private void m_cmdQuery_Click(object sender, System.EventArgs e)
         {
             this.m_cmdQuery.Enabled = false;
-            if (this.m_bgwQuery != null && this.m_bgwQuery.IsBusy)
+            if (this.m_bgwQuery.IsBusy)
             {
                 MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_cmdQuery.Enabled = true;
                 return;
-            }
-            if (this.m_bgwQuery == null || this.m_bgwQuery.IsBusy == true)
-            {
-                this.m_bgwQuery.Dispose();
-                this.m_bgwQuery = null;
-
-                this.m_bgwQuery = new BackgroundWorker();
-                this.m_bgwQuery.WorkerSupportsCancellation = true;
-                this.m_bgwQuery.DoWork += new DoWorkEventHandler(this.m_bgwQuery_DoWork);
-                this.m_bgwQuery.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.m_bgwQuery_RunWorkerCompleted);
             }
 
             this.m_bgwQuery.RunWorkerAsync();

@@ -119,20 +119,11 @@ namespace jalmeDor.Lis.Rpt.Gui
 
             // RunWorkerAsync throws on a busy worker, so a click while a query is still running
             // starts nothing new.
-            if (m_bgwQuery != null && m_bgwQuery.IsBusy)
+            if (m_bgwQuery.IsBusy)
             {
                 MessageBox.Show("上一次查询尚未结束，请稍后再试。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 m_cmdQuery.Enabled = true;
                 return;
-            }
-            if (m_bgwQuery == null || m_bgwQuery.IsBusy)
-            {
-                m_bgwQuery.Dispose();
-                m_bgwQuery = null;
-                m_bgwQuery = new System.ComponentModel.BackgroundWorker();
-                m_bgwQuery.WorkerSupportsCancellation = true;
-                m_bgwQuery.DoWork += new System.ComponentModel.DoWorkEventHandler(m_bgwQuery_DoWork);
-                m_bgwQuery.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(m_bgwQuery_RunWorkerCompleted);
             }
             // The worker is started before the progress dialog is shown. Completion hides the
             // dialog from the UI thread.
