@@ -154,31 +154,31 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // null, prints the outpatient number.
             if (this.m_objPrintInfo.m_strPatientType == "1" || this.m_objPrintInfo.m_strPatientType == "3")
             {
-                dsAppBill.Modify("t_inpatidorcardid.text = '" + m_strDwText(this.m_objPrintInfo.m_strPatientInHjalririaNO) + "'");
+                dsAppBill.Modify("t_inpatidorcardid.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strPatientInHjalririaNO) + "'");
             }
             else
             {
-                dsAppBill.Modify("t_inpatidorcardid.text = '" + m_strDwText(this.m_objPrintInfo.m_strOutPatientNO) + "'");
+                dsAppBill.Modify("t_inpatidorcardid.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strOutPatientNO) + "'");
             }
-            dsAppBill.Modify("t_patname.text = '" + m_strDwText(this.m_objPrintInfo.m_strPatientName) + "'");
-            dsAppBill.Modify("t_age.text = '" + m_strDwText(this.m_objPrintInfo.m_strAge) + "'");
-            dsAppBill.Modify("t_sex.text = '" + m_strDwText(this.m_objPrintInfo.m_strSex) + "'");
-            dsAppBill.Modify("t_deptname.text = '" + m_strDwText(this.m_objPrintInfo.m_strApplyDept) + "'");
+            dsAppBill.Modify("t_patname.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strPatientName) + "'");
+            dsAppBill.Modify("t_age.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strAge) + "'");
+            dsAppBill.Modify("t_sex.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSex) + "'");
+            dsAppBill.Modify("t_deptname.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strApplyDept) + "'");
             // t_container first gets the applicant. The site checks below run later and overwrite
             // it, so they must stay after this line.
-            dsAppBill.Modify("t_container.text='" + m_strDwText(m_objPrintInfo.m_strApplyer) + "'");
-            dsAppBill.Modify("t_bedno.text = '" + m_strDwText(this.m_objPrintInfo.m_strBedNO) + "'");
-            dsAppBill.Modify("t_sampletype.text = '" + m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
+            dsAppBill.Modify("t_container.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(m_objPrintInfo.m_strApplyer) + "'");
+            dsAppBill.Modify("t_bedno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strBedNO) + "'");
+            dsAppBill.Modify("t_sampletype.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
             // Overrides the container text for this one hjalriria ID.
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR == "0000912")
             {
-                dsAppBill.Modify("t_container.text='" + m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
+                dsAppBill.Modify("t_container.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
             }
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.MELDEVIA)
             {
-                dsAppBill.Modify("t_samptype.text='" + m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
-                dsAppBill.Modify("t_container.text='" + m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
-                dsAppBill.Modify("t_applydoc.text='" + m_strDwText(this.m_objPrintInfo.m_strApplyer) + "'");
+                dsAppBill.Modify("t_samptype.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
+                dsAppBill.Modify("t_container.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
+                dsAppBill.Modify("t_applydoc.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strApplyer) + "'");
                 // A non-empty apply date is parsed and shown as yyyy-MM-dd, and an unparseable
                 // value throws out of this method. An empty one is written as is.
                 if (!string.IsNullOrEmpty(this.m_objPrintInfo.m_strApplyDat))
@@ -193,9 +193,9 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.OBRORIO)
             {
-                dsAppBill.Modify("t_samptype.text='" + m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
-                dsAppBill.Modify("t_container.text='" + m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
-                dsAppBill.Modify("t_capacity.text='" + m_strDwText(this.m_objPrintInfo.m_strCapacity_vchr) + "'");
+                dsAppBill.Modify("t_samptype.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
+                dsAppBill.Modify("t_container.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
+                dsAppBill.Modify("t_capacity.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strCapacity_vchr) + "'");
             }
 
             // The tests go in as row data, not as Modify text.
@@ -282,23 +282,23 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             }
             if (this.m_objPrintInfo.m_strPatientType == "1" || this.m_objPrintInfo.m_strPatientType == "3")
             {
-                dsAppBill.Modify("t_inpatidorcardid.text = '" + m_strDwText(this.m_objPrintInfo.m_strPatientInHjalririaNO) + "'");
+                dsAppBill.Modify("t_inpatidorcardid.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strPatientInHjalririaNO) + "'");
             }
             else
             {
-                dsAppBill.Modify("t_inpatidorcardid.text = '" + m_strDwText(this.m_objPrintInfo.m_strOutPatientNO) + "'");
+                dsAppBill.Modify("t_inpatidorcardid.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strOutPatientNO) + "'");
             }
-            dsAppBill.Modify("t_patname.text = '" + m_strDwText(this.m_objPrintInfo.m_strPatientName) + "'");
-            dsAppBill.Modify("t_age.text = '" + m_strDwText(this.m_objPrintInfo.m_strAge) + "'");
-            dsAppBill.Modify("t_sex.text = '" + m_strDwText(this.m_objPrintInfo.m_strSex) + "'");
-            dsAppBill.Modify("t_deptname.text = '" + m_strDwText(this.m_objPrintInfo.m_strApplyDept) + "'");
-            dsAppBill.Modify("t_bedno.text = '" + m_strDwText(this.m_objPrintInfo.m_strBedNO) + "'");
-            dsAppBill.Modify("t_sampletype.text = '" + m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
+            dsAppBill.Modify("t_patname.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strPatientName) + "'");
+            dsAppBill.Modify("t_age.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strAge) + "'");
+            dsAppBill.Modify("t_sex.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSex) + "'");
+            dsAppBill.Modify("t_deptname.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strApplyDept) + "'");
+            dsAppBill.Modify("t_bedno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strBedNO) + "'");
+            dsAppBill.Modify("t_sampletype.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.MELDEVIA)
             {
-                dsAppBill.Modify("t_samptype.text='" + m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
-                dsAppBill.Modify("t_container.text='" + m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
-                dsAppBill.Modify("t_applydoc.text='" + m_strDwText(this.m_objPrintInfo.m_strApplyer) + "'");
+                dsAppBill.Modify("t_samptype.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
+                dsAppBill.Modify("t_container.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
+                dsAppBill.Modify("t_applydoc.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strApplyer) + "'");
                 if (!string.IsNullOrEmpty(this.m_objPrintInfo.m_strApplyDat))
                 {
                     dsAppBill.Modify("t_applaydate.text='" + Convert.ToDateTime(this.m_objPrintInfo.m_strApplyDat).ToString("yyyy-MM-dd") + "'");
@@ -311,9 +311,9 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.OBRORIO)
             {
-                dsAppBill.Modify("t_samptype.text='" + m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
-                dsAppBill.Modify("t_container.text='" + m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
-                dsAppBill.Modify("t_capacity.text='" + m_strDwText(this.m_objPrintInfo.m_strCapacity_vchr) + "'");
+                dsAppBill.Modify("t_samptype.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strSampleType) + "'");
+                dsAppBill.Modify("t_container.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strContainer_vchr) + "'");
+                dsAppBill.Modify("t_capacity.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(this.m_objPrintInfo.m_strCapacity_vchr) + "'");
             }
             
             dsAppBill.SetItemString(lngRow, "t_itemname", this.m_objPrintInfo.m_strCheckContent);
@@ -433,14 +433,6 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 }
             }
             #endregion
-        }
-
-        /// <summary>
-        /// Writes tilde and single quote as DataWindow escapes so the text stays inside its quotes.
-        /// </summary>
-        private static string m_strDwText(string value)
-        {
-            return (value ?? "").Replace("~", "~~").Replace("'", "~'");
         }
     }
 }

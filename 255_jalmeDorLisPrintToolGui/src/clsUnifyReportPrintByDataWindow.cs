@@ -136,7 +136,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 dtRow = dtbBaseInfo.Rows[0];
                 foreach (clsDataWindowValue p in lstBaseFieldArr)
                 {
-                    dsReport.Modify(p.m_strName + ".text='" + m_strEscapeModifyText(dtRow[p.m_strFieldName].ToString().Trim()) + "'");
+                    dsReport.Modify(p.m_strName + ".text='" + m_strDwText(dtRow[p.m_strFieldName].ToString().Trim()) + "'");
                 }
             }
 
@@ -145,7 +145,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 dtRow = dtbBaseInfo.Rows[0];
                 foreach (clsDataWindowValue p in lstBaseFixedFiledArr)
                 {
-                    dsReport.Modify(p.m_strName + ".text='" + m_strEscapeModifyText(dtRow[p.m_strFieldName].ToString().Trim()) + "'");
+                    dsReport.Modify(p.m_strName + ".text='" + m_strDwText(dtRow[p.m_strFieldName].ToString().Trim()) + "'");
                 }
             }
             if (lstResultFixedFiledArr.Count > 0)
@@ -157,15 +157,18 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     for (int i = 0; i < dtbResult.Rows.Count; i++)
                     {
                         dtRow = dtbResult.Rows[i];
-                        dsReport.Modify(p.m_strName + ".text='" + m_strEscapeModifyText(dtRow[p.m_strFieldName].ToString().Trim()) + "'");
+                        dsReport.Modify(p.m_strName + ".text='" + m_strDwText(dtRow[p.m_strFieldName].ToString().Trim()) + "'");
                     }
                 }
             }
         }
 
-        private static string m_strEscapeModifyText(string p_strValue)
+        /// <summary>
+        /// Writes tilde and single quote as DataWindow escapes so the text stays inside its quotes.
+        /// </summary>
+        internal static string m_strDwText(string value)
         {
-            return p_strValue.Replace("~", "~~").Replace("'", "~'");
+            return (value ?? "").Replace("~", "~~").Replace("'", "~'");
         }
     }
 

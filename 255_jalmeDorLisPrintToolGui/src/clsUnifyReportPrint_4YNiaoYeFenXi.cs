@@ -53,14 +53,14 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             }
             #endregion
 
-            p_dsReport.Modify("t_patientbane.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_sex.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_age.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_patientcard.text = '" + m_strDwText(strInPatientID) + "'");
-            p_dsReport.Modify("t_deptname.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_bedno.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_sampletype.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_sampleno.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["barcode_vchr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_patientbane.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sex.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_age.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_patientcard.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(strInPatientID) + "'");
+            p_dsReport.Modify("t_deptname.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_bedno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sampletype.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sampleno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["barcode_vchr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_samplingdate.text= '" + dtbBaseInfo.Rows[0]["sampling_date_dat"].ToString().Trim() + "'");
 
             #region 特定医院特殊处理
@@ -134,18 +134,10 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             // This date has no try/catch. A missing or unparsable confirm date throws here, after
             // the result rows are already inserted.
             p_dsReport.Modify("t_reportdate.text = '" + DateTime.Parse(dtbBaseInfo.Rows[0]["confirm_dat"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm") + "'");
-            p_dsReport.Modify("t_reportdoctor.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_confirmer.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_reportdoctor.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_confirmer.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_PrintDate.text = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "'");
-            p_dsReport.Modify("t_applyname.text='" + m_strDwText(dtbBaseInfo.Rows[0]["applyer"].ToString()) + "'");
-        }
-
-        /// <summary>
-        /// Writes tilde and single quote as DataWindow escapes so the text stays inside its quotes.
-        /// </summary>
-        private static string m_strDwText(string value)
-        {
-            return (value ?? "").Replace("~", "~~").Replace("'", "~'");
+            p_dsReport.Modify("t_applyname.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["applyer"].ToString()) + "'");
         }
     }
 }

@@ -93,27 +93,27 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             }
 
 
-            p_dsReport.ModifyExt("t_patientbane.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_patientbane.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
 
-            p_dsReport.ModifyExt("t_sex.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
-            p_dsReport.ModifyExt("t_age.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_sex.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_age.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
             p_dsReport.ModifyExt("t_patientno.text = '" + patientyInfo + "'");
-            p_dsReport.ModifyExt("t_patientcard.text = '" + m_strDwText(patientInfoValue) + "'");
-            p_dsReport.ModifyExt("t_seciton.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
-            p_dsReport.ModifyExt("t_bedno.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_patientcard.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(patientInfoValue) + "'");
+            p_dsReport.ModifyExt("t_seciton.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_bedno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
 
-            p_dsReport.ModifyExt("t_sampletype.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
-            p_dsReport.ModifyExt("t_senddoctor.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["applyer"].ToString().Trim()) + "'");
-            p_dsReport.ModifyExt("t_diagnos.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["diagnose_vchr"].ToString().Trim()) + "'");
-            p_dsReport.ModifyExt("t_sampleno.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["form_no_chr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_sampletype.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_senddoctor.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["applyer"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_diagnos.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["diagnose_vchr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_sampleno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["form_no_chr"].ToString().Trim()) + "'");
 
            
-            p_dsReport.ModifyExt("t_samplestatus.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["samplestate_vchr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_samplestatus.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["samplestate_vchr"].ToString().Trim()) + "'");
             p_dsReport.ModifyExt("t_senddate.text = '" + strAppdate + "'");
             // Any failure writing the summary is ignored so the remaining fields still fill.
             try
             {
-            p_dsReport.ModifyExt("t_summary.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["summary_vchr"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_summary.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["summary_vchr"].ToString().Trim()) + "'");
             }
             catch
             {
@@ -266,13 +266,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 for (int i = 0; i < dvItemResult.Count && itemNo < 144; i++)
                 {                    
                     drvBaseInfo = dvItemResult[i];
-                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + m_strDwText(drvBaseInfo["check_item_name_vchr"].ToString().Trim()) + "'");
-                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + m_strDwText(drvBaseInfo["result_vchr"].ToString().Trim()) + "'");
-                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + m_strDwText(drvBaseInfo["result2_vchr"].ToString().Trim()) + "'");
+                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(drvBaseInfo["check_item_name_vchr"].ToString().Trim()) + "'");
+                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(drvBaseInfo["result_vchr"].ToString().Trim()) + "'");
+                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(drvBaseInfo["result2_vchr"].ToString().Trim()) + "'");
 
-                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + m_strDwText(drvBaseInfo["unit_vchr"].ToString().Trim()) + "'");
+                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(drvBaseInfo["unit_vchr"].ToString().Trim()) + "'");
 
-                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + m_strDwText(drvBaseInfo["refrange_vchr"].ToString().Trim()) + "'");
+                    p_dsReport.Modify("t_" + Convert.ToString(itemNo++) + ".text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(drvBaseInfo["refrange_vchr"].ToString().Trim()) + "'");
                 }
             }
 
@@ -281,8 +281,8 @@ namespace jalmeDor.Lis.Print.Tool.Gui
             if (dtbBaseInfo.Rows[0]["confirm_dat"] != DBNull.Value )
                 p_dsReport.ModifyExt("t_confirmdate.text = '" + DateTime.Parse(dtbBaseInfo.Rows[0]["confirm_dat"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-            p_dsReport.ModifyExt("t_reportor.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
-            p_dsReport.ModifyExt("t_confirmer.text = '" + m_strDwText(dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_reportor.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
+            p_dsReport.ModifyExt("t_confirmer.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
        }
 
       
@@ -326,14 +326,6 @@ namespace jalmeDor.Lis.Print.Tool.Gui
           return result;
       }
       #endregion
-
-      /// <summary>
-      /// Writes tilde and single quote as DataWindow escapes so the text stays inside its quotes.
-      /// </summary>
-      private static string m_strDwText(string value)
-      {
-          return value.Replace("~", "~~").Replace("'", "~'");
-      }
 
 
 

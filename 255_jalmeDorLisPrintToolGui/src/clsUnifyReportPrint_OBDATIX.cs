@@ -23,11 +23,6 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         /// </summary>
         public bool blnNextPage = false;
         /// <summary>
-        /// Set once the summary has been moved to a new page, so it prints there even if it still does not fit.
-        /// </summary>
-        private bool blnSummaryMoved = false;
-
-        /// <summary>
         /// 打印检验结果
         /// </summary>
         public override void m_mthPrintResultItem()
@@ -320,13 +315,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                     SizeF size = this.m_rectGetPrintStringRectangle(this.m_fntItemTitle, this.m_fntItem, strSummaryValue, this.m_intPrintWidth / 2 - intWidthOffect, this.m_intItemSpace, this.m_printPageEventArgs.Graphics);
                     intHeight = (int)size.Height;
                     // The summary is never split; it moves whole to the next page.
-                    if (this.m_intCurrentY + intHeight > this.m_intEndY && !this.blnSummaryMoved)
+                    if (this.m_intCurrentY + intHeight > this.m_intEndY && !this.m_blnBlockMoved)
                     {
-                        this.blnSummaryMoved = true;
+                        this.m_blnBlockMoved = true;
                         this.m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
-                    this.blnSummaryMoved = false;
+                    this.m_blnBlockMoved = false;
 
                     //打印意见标题
                     m_printMethodTool.m_mthDrawString(this.m_strSummary, this.m_fntItemTitle, this.m_intStartX + this.m_intPrintWidth / 2, this.m_intCurrentY);

@@ -24,11 +24,6 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         private bool blnHasTwoPart = false;
 
         /// <summary>
-        /// True once the annotation has been moved to a new page because it did not fit.
-        /// </summary>
-        private bool blnAnnotationDeferred = false;
-
-        /// <summary>
         /// 打印病人基本信息。
         /// </summary>
         public override void m_mthPrintBseInfo()
@@ -550,13 +545,13 @@ namespace jalmeDor.Lis.Print.Tool.Gui
 
                     // If the annotation does not fit, ask for another page once and leave the state
                     // at 4. The annotation is then printed on the next page, never split.
-                    if (this.m_intCurrentY + intCurHeight > this.m_intEndY && !blnAnnotationDeferred)
+                    if (this.m_intCurrentY + intCurHeight > this.m_intEndY && !m_blnBlockMoved)
                     {
-                        blnAnnotationDeferred = true;
+                        m_blnBlockMoved = true;
                         this.m_printPageEventArgs.HasMorePages = true;
                         return;
                     }
-                    blnAnnotationDeferred = false;
+                    m_blnBlockMoved = false;
 
                     m_printMethodTool.m_mthDrawString(this.m_strAnnotation, this.m_fntItemTitle, this.m_intStartX, this.m_intCurrentY);
                     // Move below the annotation label. The text rectangle below subtracts this

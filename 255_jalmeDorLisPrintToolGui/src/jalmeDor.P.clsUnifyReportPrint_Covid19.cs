@@ -72,20 +72,20 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                 strCardType = "其他";
             }
             p_dsReport.Modify("t_cardtype.text='" + strCardType + "'");
-            p_dsReport.Modify("t_idcard.text='" + m_strDwText(idcard) + "'");
+            p_dsReport.Modify("t_idcard.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(idcard) + "'");
             p_dsReport.Modify("t_patientbane.text = '" +
-                m_strDwText(a_dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
+                clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["patient_name_vchr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_sex.text = '" +
-                m_strDwText(a_dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
+                clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["sex_chr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_age.text = '" +
-                m_strDwText(a_dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
+                clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["age_chr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_patienttype.text='" + strPatientID + "'");
-            p_dsReport.Modify("t_patientcard.text = '" +m_strDwText(strPatientTypeName) + "'");
-            p_dsReport.Modify("t_deptname.text = '" + m_strDwText(a_dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_bedno.text = '" + m_strDwText(a_dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_patientcard.text = '" +clsUnifyReportPrintByDataWindow.m_strDwText(strPatientTypeName) + "'");
+            p_dsReport.Modify("t_deptname.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["app_dept_name"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_bedno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["bedno_chr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_sampletype.text = '" +
-                m_strDwText(a_dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_sampleno.text = '" + m_strDwText(a_dtbBaseInfo.Rows[0]["barcode_vchr"].ToString().Trim()) + "'");
+                clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["sample_type_desc_vchr"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_sampleno.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["barcode_vchr"].ToString().Trim()) + "'");
             p_dsReport.Modify("t_samplingdate.text= '" + a_dtbBaseInfo.Rows[0]["sampling_date_dat"].ToString().Trim() + "'");
             // For this hjalriria ID, the sampling date field shows the accept date instead, and a
             // notice line is added. Any failure from ModifyExt is ignored so the report still
@@ -131,20 +131,12 @@ namespace jalmeDor.Lis.Print.Tool.Gui
                  DateTime.Parse(a_dtbBaseInfo.Rows[0]["confirm_dat"].ToString().Trim())
                   .ToString("yyyy-MM-dd HH:mm:ss") + "'");
             p_dsReport.Modify("t_reportdoctor.text = '" +
-                 m_strDwText(a_dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
-            p_dsReport.Modify("t_confirmer.text = '" + m_strDwText(a_dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
+                 clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["reportor"].ToString().Trim()) + "'");
+            p_dsReport.Modify("t_confirmer.text = '" + clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["confirmer"].ToString().Trim()) + "'");
             // The print date is taken when the content is built, not when the page is printed.
             p_dsReport.Modify("t_PrintDate.text = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "'");
-            p_dsReport.Modify("t_applyname.text='" + m_strDwText(a_dtbBaseInfo.Rows[0]["applyer"].ToString()) + "'");
-            p_dsReport.Modify("t_testway.text='" + m_strDwText(checkmethod1) + "'");
-        }
-
-        /// <summary>
-        /// Writes tilde and single quote as DataWindow escapes so the text stays inside its quotes.
-        /// </summary>
-        private static string m_strDwText(string value)
-        {
-            return (value ?? "").Replace("~", "~~").Replace("'", "~'");
+            p_dsReport.Modify("t_applyname.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(a_dtbBaseInfo.Rows[0]["applyer"].ToString()) + "'");
+            p_dsReport.Modify("t_testway.text='" + clsUnifyReportPrintByDataWindow.m_strDwText(checkmethod1) + "'");
         }
     }
 }
