@@ -57,6 +57,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
         /// Starts at -1 so the first increment in the scroller gives index 0.
         /// </summary>
         private int m_intNextCall = -1;
+        private readonly object m_objCallLock = new object();
 
         private System.ComponentModel.IContainer components = null;
 
@@ -94,7 +95,10 @@ namespace jalmeDor.Opd.Call.Led.Gui
 
             //重复播报次数
             int intTimes = 1;
-            int.TryParse(ConfigManager.m_strReadXmlLcd_CP("Screen\\Calling\\CallTimes"), out intTimes);
+            if (!int.TryParse(ConfigManager.m_strReadXmlLcd_CP("Screen\\Calling\\CallTimes"), out intTimes))
+            {
+                intTimes = 1;
+            }
             m_objSoundHandler.m_IntTimes = intTimes;
 
             #region 诊室内候诊名单
@@ -195,7 +199,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
             int intCallingFontStyle = 0;
             int.TryParse(ConfigManager.m_strReadXmlLcd_CP("Screen\\Calling\\FontStyle"), out intCallingFontStyle);
             // Only a style value of 1 gives bold; any other value is regular.
-            Font fntCalling = new Font(strCallingFontName, fltCallingFontSize, intCallingFontStyle == 1 ? FontStyle.Bold : FontStyle.Regular);
+            Font fntCalling = new Font(strCallingFontName, fltCallingFontSize > 0 ? fltCallingFontSize : m_lblCallPat01.Font.Size, intCallingFontStyle == 1 ? FontStyle.Bold : FontStyle.Regular);
             m_lblCallPat01.Font = fntCalling;
             m_lblCallPat02.Font = fntCalling;
             m_lblCallPat03.Font = fntCalling;
@@ -227,8 +231,8 @@ namespace jalmeDor.Opd.Call.Led.Gui
         #region 播放叫号语音
 
         /// <summary>
-        /// Runs on a worker thread started by Call. The lock serializes announcements and the
-        /// updates to m_lstDocId and m_dictCallPat.
+        /// Runs on a worker thread started by Call. The sound handler lock serializes announcements,
+        /// and m_objCallLock guards m_lstDocId and m_dictCallPat.
         /// </summary>
         private void m_mthPlaySoundSequence(object p_objSoundText)
         {
@@ -237,9 +241,10 @@ namespace jalmeDor.Opd.Call.Led.Gui
             {
                 clsVO_CallInfo objCallInfo = p_objSoundText as clsVO_CallInfo;
                 if (objCallInfo == null) { return; }
-                if (m_objSoundHandler != null)
+                SoundPlayer objSoundHandler = m_objSoundHandler;
+                if (objSoundHandler != null)
                 {
-                    lock (m_objSoundHandler)
+                    lock (objSoundHandler)
                     {
                         string strSoundText = string.Empty;
 
@@ -247,12 +252,15 @@ namespace jalmeDor.Opd.Call.Led.Gui
                         #region 病人病历号转语音
                         if (objCallInfo.m_objCurrentPatient != null)
                         {
-                            // A doctor joins the rotation once, on the first call. Later calls
-                            // only replace the text.
-                            if (!this.m_dictCallPat.ContainsKey(objCallInfo.m_strDoctorId))
+                            // A doctor joins the rotation on a call with a patient when not yet in
+                            // the rotation list. Later calls only replace the text.
+                            lock (m_objCallLock)
                             {
-                                this.m_lstDocId.Add(objCallInfo.m_strDoctorId);
-                                this.m_dictCallPat.Add(objCallInfo.m_strDoctorId, "");
+                                if (!this.m_lstDocId.Contains(objCallInfo.m_strDoctorId))
+                                {
+                                    this.m_lstDocId.Add(objCallInfo.m_strDoctorId);
+                                    this.m_dictCallPat[objCallInfo.m_strDoctorId] = "";
+                                }
                             }
 
                             objCallStroy.Append("    请");
@@ -281,13 +289,16 @@ namespace jalmeDor.Opd.Call.Led.Gui
                         }
                         // Trim drops the leading spaces. Each doctor keeps only the latest call
                         // text, and the text becomes empty when there is no current patient.
-                        this.m_dictCallPat[objCallInfo.m_strDoctorId] = objCallStroy.ToString().Trim();
+                        lock (m_objCallLock)
+                        {
+                            this.m_dictCallPat[objCallInfo.m_strDoctorId] = objCallStroy.ToString().Trim();
+                        }
                         #endregion
 
                         // Nothing is spoken when there is no current patient.
                         if (!string.IsNullOrEmpty(strSoundText))
                         {
-                            m_objSoundHandler.m_mthPlaySoundSequenceEvent(strSoundText);
+                            objSoundHandler.m_mthPlaySoundSequenceEvent(strSoundText);
                         }
                     }
                 }
@@ -407,7 +418,10 @@ namespace jalmeDor.Opd.Call.Led.Gui
             // is blanked.
             if (dtbWait.Rows.Count < 1)
             {
-                this.m_lstDocId.Clear();
+                lock (m_objCallLock)
+                {
+                    this.m_lstDocId.Clear();
+                }
                 this.SetText_Invoke(this.m_lblCallPat01, "");
             }
             foreach (Control ctlUc in this.pnlTop.Controls)
@@ -428,9 +442,12 @@ namespace jalmeDor.Opd.Call.Led.Gui
                     // text is blanked.
                     if (intWaitCount == 0)  //医生的候诊为0
                     {
-                        if (m_dictCallPat.ContainsKey(objTmpUc.m_objRoomStyle.DocId))
+                        lock (m_objCallLock)
                         {
-                            m_dictCallPat[objTmpUc.m_objRoomStyle.DocId] = "";
+                            if (m_dictCallPat.ContainsKey(objTmpUc.m_objRoomStyle.DocId))
+                            {
+                                m_dictCallPat[objTmpUc.m_objRoomStyle.DocId] = "";
+                            }
                         }
                     }
                     for (int i = 0; i < intWaitCount; i++)
@@ -457,6 +474,8 @@ namespace jalmeDor.Opd.Call.Led.Gui
         /// <param name="e"></param>
         private void m_tmrScroller_Tick(object sender, EventArgs e)
         {
+            lock (m_objCallLock)
+            {
             if (this.m_lstDocId.Count == 0) 
             {
                 this.SetText_Invoke(this.m_lblCallPat01, "");
@@ -491,6 +510,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
 
             //第3条
             this.SetText_Invoke(this.m_lblCallPat03, this.m_dictCallPat[this.m_lstDocId[intCall]]);
+            }
 
         }
 
