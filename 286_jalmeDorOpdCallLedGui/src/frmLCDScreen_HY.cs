@@ -33,6 +33,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
         private int m_intSpeed = 0;
         private bool m_blnIsCalling = false;
         int m_intNextCall = -1;
+        private readonly object m_objCallLock = new object();
         #endregion
 
         #region <属性>
@@ -159,7 +160,10 @@ namespace jalmeDor.Opd.Call.Led.Gui
 
             m_objSoundHandler = new SoundPlayer();
             int _intTimes = 1;
-            int.TryParse(ConfigManager.m_strReadXmlLcd_HY("Screen\\CallingText\\CallTimes"), out _intTimes);
+            if (!int.TryParse(ConfigManager.m_strReadXmlLcd_HY("Screen\\CallingText\\CallTimes"), out _intTimes))
+            {
+                _intTimes = 1;
+            }
             m_objSoundHandler.m_IntTimes = _intTimes;
 
             // 右边部分的宽度
@@ -184,7 +188,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
             this.pnlMiddle02.Height = _intCallingTextHeight;
             this.pnlMiddle03.Height = _intCallingTextHeight;
             // A FontStyle of 1 means bold; any other value means regular.
-            Font callTextFont = new Font(_strFontName, _fltFontSize, _intFontStyle == 1 ? FontStyle.Bold : FontStyle.Regular);
+            Font callTextFont = new Font(_strFontName, _fltFontSize > 0 ? _fltFontSize : m_lblCallPat01.Font.Size, _intFontStyle == 1 ? FontStyle.Bold : FontStyle.Regular);
             this.m_lblCallPat01.Font = callTextFont;
             this.m_lblCallPat02.Font = callTextFont;
             this.m_lblCallPat03.Font = callTextFont;
@@ -301,20 +305,25 @@ namespace jalmeDor.Opd.Call.Led.Gui
             {
                 return;    
             }
-            if (m_objSoundHandler != null)
+            SoundPlayer _objSoundHandler = m_objSoundHandler;
+            if (_objSoundHandler != null)
             {
                 // Each call runs on its own thread. The lock makes announcements play one at a
                 // time, but waiting calls get no guaranteed order. Once Close has cleared the
                 // handler, later calls are skipped.
-                lock (m_objSoundHandler)
+                lock (_objSoundHandler)
                 {
                     // 获取医生的病人信息
-                    if (!m_dictCallPat.ContainsKey(_objCallVO.m_strDoctorId))
+                    // m_objCallLock keeps the rotation timer from reading the list while it changes.
+                    lock (m_objCallLock)
                     {
-                        // A doctor joins the rotation on their first call and is never removed, so
-                        // the list order is the order of first calls.
-                        m_lstDocId.Add(_objCallVO.m_strDoctorId);
-                        m_dictCallPat.Add(_objCallVO.m_strDoctorId, "");
+                        if (!m_dictCallPat.ContainsKey(_objCallVO.m_strDoctorId))
+                        {
+                            // A doctor joins the rotation on their first call and is never removed, so
+                            // the list order is the order of first calls.
+                            m_lstDocId.Add(_objCallVO.m_strDoctorId);
+                            m_dictCallPat.Add(_objCallVO.m_strDoctorId, "");
+                        }
                     }
 
                     string _strCall = string.Empty;
@@ -336,20 +345,23 @@ namespace jalmeDor.Opd.Call.Led.Gui
                     }
                     // A call with no current patient stores an empty string, which clears that
                     // doctor's line.
-                    m_dictCallPat[_objCallVO.m_strDoctorId] = _stbCallPat.ToString().Trim();
-
-                    int _intIndex = m_lstDocId.IndexOf(_objCallVO.m_strDoctorId);
-                    // Sets the start one before the called doctor, so the increment in
-                    // m_mthScroller puts that doctor on the first line. This only works with more
-                    // than three doctors; otherwise the start is reset to 0. Index 0 leaves the
-                    // start unchanged.
-                    if (_intIndex > 0)
+                    lock (m_objCallLock)
                     {
-                        m_intNextCall = _intIndex - 1;
+                        m_dictCallPat[_objCallVO.m_strDoctorId] = _stbCallPat.ToString().Trim();
+
+                        int _intIndex = m_lstDocId.IndexOf(_objCallVO.m_strDoctorId);
+                        // Sets the start one before the called doctor, so the increment in
+                        // m_mthScroller puts that doctor on the first line. This only works with more
+                        // than three doctors; otherwise the start is reset to 0. Index 0 sets the
+                        // start to -1.
+                        if (_intIndex >= 0)
+                        {
+                            m_intNextCall = _intIndex - 1;
+                        }
+                        // While this is set, the rotation timer leaves the lines alone, so the new
+                        // call stays in place during the announcement.
+                        m_blnIsCalling = true;
                     }
-                    // While this is set, the rotation timer leaves the lines alone, so the new
-                    // call stays in place during the announcement.
-                    m_blnIsCalling = true;
 
                     m_mthScroller();
 
@@ -359,7 +371,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
                         // returns. This only applies when the first control in pnlTopLeft is a
                         // ucPlayFlv.
                         m_mthSetFlvMute(true);
-                        m_objSoundHandler.m_mthPlaySoundSequenceEvent_hy(_strCall);
+                        _objSoundHandler.m_mthPlaySoundSequenceEvent_hy(_strCall);
                         m_mthSetFlvMute(false);
                     }
                     m_blnIsCalling = false;
@@ -428,9 +440,12 @@ namespace jalmeDor.Opd.Call.Led.Gui
 
         private void m_tmrScroller_call_Tick(object sender, EventArgs e)
         {
-            if (!m_blnIsCalling)
+            lock (m_objCallLock)
             {
-                m_mthScroller();   
+                if (!m_blnIsCalling)
+                {
+                    m_mthScroller();   
+                }
             }
         }
 
