@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using jalmeDor.Opd.ValueObject;
@@ -39,8 +40,8 @@ namespace jalmeDor.Opd.Call.Led.Gui
             int.TryParse(ConfigManager.m_strReadXmlLedWait_GY("GYLED\\RoomCount").Trim(), out m_intRoomCount);
             m_strRoomFontName = ConfigManager.m_strReadXmlLedWait_GY("GYLED\\Room\\FontName").Trim();
             int.TryParse(ConfigManager.m_strReadXmlLedWait_GY("GYLED\\Room\\FontSize").Trim(), out m_intRoomFontSize);
-            // The font size must be positive, or the Font constructor throws.
-            m_objRoomFont = new Font(m_strRoomFontName, m_intRoomFontSize);
+            // A missing or non-positive size falls back to 16, as the Font constructor needs a positive size.
+            m_objRoomFont = new Font(m_strRoomFontName, m_intRoomFontSize > 0 ? m_intRoomFontSize : 16);
             int.TryParse(ConfigManager.m_strReadXmlLedWait_GY("GYLED\\Room\\RowCount").Trim(), out m_intRoomRowCount);
             int.TryParse(ConfigManager.m_strReadXmlLedWait_GY("GYLED\\Room\\ColumnCount").Trim(), out m_intRoomColumnCount);
 
@@ -187,7 +188,8 @@ namespace jalmeDor.Opd.Call.Led.Gui
                 intA = RegisterLEDInvoke_GY.User_AddBmpZone(intP, ref objUser_Bmp, intP);//在节目中添加位图区域
 
                 // A failure here is only logged, and the send still goes ahead.
-                if (!RegisterLEDInvoke_GY.User_AddBmp(intP, intA, m_objBmp.GetHbitmap(), ref objUser_MoveSet, intP))//在节目的区域中添加位图
+                IntPtr hBmp = m_objBmp.GetHbitmap();
+                if (!RegisterLEDInvoke_GY.User_AddBmp(intP, intA, hBmp, ref objUser_MoveSet, intP))//在节目的区域中添加位图
                 {
                     LogError.m_mthWriteLog_SYLED("User_AddBmp--->失败！");
                 }
@@ -207,6 +209,7 @@ namespace jalmeDor.Opd.Call.Led.Gui
                         }
                     }
                 }
+                DeleteObject(hBmp);
             }
             catch (Exception ex)
             {
@@ -296,6 +299,9 @@ namespace jalmeDor.Opd.Call.Led.Gui
 
         
         private Bitmap m_objBmp = null;
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         private void timer1_Tick(object sender, EventArgs e)
         {
             if (m_lstRooms == null || m_lstRooms.Count == 0)
