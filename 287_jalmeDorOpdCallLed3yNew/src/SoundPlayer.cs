@@ -100,9 +100,9 @@ namespace jalmeDor.Opd.Call.Led_3y_New
         {
 
             this.m_whdHeader.m_strRiffType = "RIFF";
-            // Both size fields start at zero. m_mthWavMerge adds to them per clip before the
-            // header bytes are produced.
-            this.m_whdHeader.m_intFileSize = 0;
+            // The RIFF size starts at 36, the header bytes after the size field, and the data size
+            // starts at zero. m_mthWavMerge adds to them per clip before the header bytes are produced.
+            this.m_whdHeader.m_intFileSize = 36;
             // The WAVE form type and the fmt chunk id are written together as one 8-byte string,
             // including the trailing space.
             this.m_whdHeader.m_strChunkId = "WAVEfmt ";
@@ -258,7 +258,7 @@ namespace jalmeDor.Opd.Call.Led_3y_New
                     }
                     if (i_blnIsHeadMade == true)
                     {
-                        i_intTmp = (Int32)i_fsrStream.Length - 8;
+                        i_intTmp = (Int32)i_fsrStream.Length - 44;
                         this.m_whdHeader.m_intFileSize += i_intTmp;
 
                         // Data length per clip is file length minus the 44 header bytes. For
