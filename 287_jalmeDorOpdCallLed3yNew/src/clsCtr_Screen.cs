@@ -35,6 +35,7 @@ namespace jalmeDor.Opd.Call.Led_3y_New
             {
                 MessageBox.Show("坐诊科室为空，请重新维护！！！！");
                 objViewer.objFrmSetting.Show();
+                return;
             }
              // The list is cleared and refilled on every call, and m_mthDrawScreen pages through
              // whatever it holds.
