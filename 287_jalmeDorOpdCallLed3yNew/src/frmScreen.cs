@@ -246,8 +246,7 @@ namespace jalmeDor.Opd.Call.Led_3y_New
             // so it does not redraw while data is being fetched.
             if (this.rollTimer.Enabled == true)
             {
-                this.rollTimer.Stop();//先关闭时间不然一进来就会滚动
-                this.rollTimer.Dispose();
+                this.Invoke((MethodInvoker)delegate { this.rollTimer.Stop(); });//先关闭时间不然一进来就会滚动
             }
             ((clsCtr_Screen)objController).m_mthSendCallInfoList();
         }
