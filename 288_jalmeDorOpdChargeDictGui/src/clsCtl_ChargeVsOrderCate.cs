@@ -235,7 +235,7 @@ namespace jalmeDor.Opd.Charge.Dict.Gui
 
                 // This row is shown on screen without reloading from the service. Its first column
                 // is the intSeq returned by the add call, which starts at -1.
-                if (intSeq >= 0 || lngRes >= 0)
+                if (lngRes > 0)
                 {
                     //显示插入的记录
                     ListViewItem lsvItem = new ListViewItem();
