@@ -289,6 +289,7 @@ namespace jalmeDor.Opd.Charge.Dict.Gui
                 {
                     clsLogText objLogger = new clsLogText();
                     objLogger.LogError("连接中间件clsSvc_ChargeDict_Update)操作异常，" + objEx.Message);
+                    return;
                 }
                 finally
                 {
