@@ -255,7 +255,7 @@ namespace jalmeDor.Opd.Charge.Dict.Gui
 
                 // Only a deposit (type 0) appends a tree node. Other types leave the tree as it
                 // is.
-                if (p_intType == 0)
+                if (p_intType == 0 && !m_hasPat.ContainsKey(text))
                 {
                     TreeNode newNode = new TreeNode(drTemp["patname"].ToString().Trim() + "[" + text + "]");
                     newNode.Tag = (drTemp["patientid_chr"]).ToString().Trim();
@@ -293,9 +293,9 @@ namespace jalmeDor.Opd.Charge.Dict.Gui
             m_objViewer.lblCardNo.Text = drTemp["patientcardid_chr"].ToString().Trim();
             m_objViewer.lblPatName.Text = drTemp["patname"].ToString().Trim(); ;
             m_objViewer.lblSex.Text = drTemp["sex_chr"].ToString().Trim();
-            // A null or unparseable birth date, deal date or amount throws here, and nothing in
-            // this method catches it.
-            m_objViewer.lblBirthday.Text = Convert.ToDateTime(drTemp["birth_dat"].ToString()).ToString("yyyy.MM.dd");
+            // An unparseable birth date, or a null or unparseable deal date or amount, throws
+            // here, and nothing in this method catches it.
+            m_objViewer.lblBirthday.Text = drTemp["birth_dat"].ToString().Trim() == string.Empty ? string.Empty : Convert.ToDateTime(drTemp["birth_dat"].ToString()).ToString("yyyy.MM.dd");
             m_objViewer.lblRace.Text = drTemp["race_vchr"].ToString().Trim();
             m_objViewer.lblWorkplace.Text = drTemp["officepc_vchr"].ToString().Trim();
             m_objViewer.lblIDNo.Text = drTemp["idcard_chr"].ToString().Trim();
@@ -445,6 +445,12 @@ namespace jalmeDor.Opd.Charge.Dict.Gui
                     {
                         svc = null;
                     }
+                }
+
+                if (lngRes <= 0)
+                {
+                    MessageBox.Show("导入数据失败。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 if (lngRes > 0)
