@@ -685,7 +685,7 @@ namespace jalmeDor.Opd.Charge.Gui
                             {
                                 if (CalCatHash.ContainsKey(item))
                                 {
-                                    sumByMcCat = (CalCatHash[item] as clsBihChargeCat_VO).TotalSum;
+                                    sumByMcCat += (CalCatHash[item] as clsBihChargeCat_VO).TotalSum;
                                 }
                             }
 
