@@ -990,6 +990,10 @@ namespace jalmeDor.Opd.Charge.Gui
                             objOutPatientChargeItem_VO.m_strComPrescription = 1;
                         }
                     }
+                    if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria != enmHjalriria.cynebex && m_objViewer.ctlDataGrid1[i, 56].ToString() == "1" && m_objViewer.ctlDataGrid1[i, 57].ToString() != "")//是否存在组合折扣
+                    {
+                        objOutPatientChargeItem_VO.SBTotal = objOutPatientChargeItem_VO.Price * objOutPatientChargeItem_VO.Qty * objOutPatientChargeItem_VO.m_strComPrescription * objOutPatientChargeItem_VO.Scale;
+                    }
                     if (objOutPatientChargeItem_VO.ExecDeptID == "")
                     {
                         // An empty executing department is sent as "*".
@@ -1705,9 +1709,9 @@ namespace jalmeDor.Opd.Charge.Gui
                     // Only dalbevia with a single test application looks for the oral glucose
                     // tolerance test. The first pharmacy-code 3 row in the grid decides, and only
                     // when IntSendTestApply is 1.
-                    if (lstLisAppId.Count > 0 || frmOPAcct.m_objLisItemArr.Length > 0)
+                    if (lstLisAppId.Count > 0 || (frmOPAcct.m_objLisItemArr != null && frmOPAcct.m_objLisItemArr.Length > 0))
                     {
-                        if ((clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.dalbevia && frmOPAcct.m_objLisItemArr.Length == 1) || (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.dalbevia && lstLisAppId.Count == 1))
+                        if ((clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.dalbevia && frmOPAcct.m_objLisItemArr != null && frmOPAcct.m_objLisItemArr.Length == 1) || (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.dalbevia && lstLisAppId.Count == 1))
                         {
                             for (int i = 0; i < m_objViewer.ctlDataGrid1.RowCount; i++)
                             {
@@ -1819,9 +1823,9 @@ namespace jalmeDor.Opd.Charge.Gui
                             #region    计算优惠的部分
                             if (count > 1)
                             {
-                                frmOpBeforeReckon frmOpBeforeReckon = new frmOpBeforeReckon(m_lstDiscountWay, frmOp.m_PatientBasicInfo.PatientID);
+                                frmOpBeforeReckon frmOpBeforeReckon = new frmOpBeforeReckon(m_lstDiscountWay, m_objViewer.m_PatientBasicInfo.PatientID);
                                 frmOpBeforeReckon.m_objTask = m_objBaseTaskInfo;
-                                frmOpBeforeReckon.objCalCharge = frmOp.objCalCharge;
+                                frmOpBeforeReckon.objCalCharge = m_objViewer.objCalCharge;
                                 frmOpBeforeReckon.m_mthSetParentFrom(frmOp);
                                 frmOpBeforeReckon.ChargeItemArr = ChargeItemArr;
                                 frmOpBeforeReckon.objRD_VO = arrRecipeDetail;
