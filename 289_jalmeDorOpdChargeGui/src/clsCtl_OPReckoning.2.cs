@@ -462,16 +462,18 @@ namespace jalmeDor.Opd.Charge.Gui
             decimal decTotal = 0;
             decimal decAcct = 0;
             decimal decSb = 0;
+            decimal decLove = 0;
             // Each amount is rounded to two decimals through its display string. If the rounded
-            // parts no longer add up, the self-pay part is set to total minus account. For
+            // parts no longer add up, the self-pay part is set to total minus account and love-heart. For
             // example, account 3.335 and self-pay 6.665 against a total of 10.00 round to 3.34 +
             // 6.67, so self-pay becomes 6.66.
             decTotal = jalmeDor.Opd.Base.Gui.clsOpdPublic.m_decConvertObjToDecimal(decTotalSum.ToString("###,##0.00"));
             decAcct = jalmeDor.Opd.Base.Gui.clsOpdPublic.m_decConvertObjToDecimal(decAcctSum.ToString("###,##0.00"));
             decSb = jalmeDor.Opd.Base.Gui.clsOpdPublic.m_decConvertObjToDecimal(decSbSum.ToString("###,##0.00"));
-            if (decAcct + decSb != decTotal)
+            decLove = jalmeDor.Opd.Base.Gui.clsOpdPublic.m_decConvertObjToDecimal(decLoveHeartSum.ToString("###,##0.00"));
+            if (decAcct + decSb + decLove != decTotal)
             {
-                decSb = decTotal - decAcct;
+                decSb = decTotal - decAcct - decLove;
                 decTotalSum = decTotal;
                 decAcctSum = decAcct;
                 decSbSum = decSb;
@@ -634,15 +636,16 @@ namespace jalmeDor.Opd.Charge.Gui
                 //隐藏结算方式标签
                 m_objViewer.lblMoneyPayType.Visible = false;
                 m_objViewer.cboPayMode1.Visible = false;
-                m_objViewer.cboPayMode2.Items.Add("7.");
-                m_objViewer.cboPayMode2.Items.Add("8.");
+                DataTable dtPayMode2 = (DataTable)m_objViewer.cboPayMode2.DataSource;
+                dtPayMode2.Rows.Add("7.", "7.");
+                dtPayMode2.Rows.Add("8.", "8.");
                 if (m_objViewer.PartReturnFlag == true)
                 {
-                    m_objViewer.cboPayMode2.Items.Add("9.(退)VIP预交金");
+                    dtPayMode2.Rows.Add("9.(退)VIP预交金", "9.(退)VIP预交金");
                 }
                 else
                 {
-                    m_objViewer.cboPayMode2.Items.Add("9.VIP预交金");
+                    dtPayMode2.Rows.Add("9.VIP预交金", "9.VIP预交金");
                 }
                 // The default second pay mode comes from the viewer rather than from a fixed
                 // index.
