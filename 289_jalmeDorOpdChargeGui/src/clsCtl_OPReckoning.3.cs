@@ -91,17 +91,16 @@ namespace jalmeDor.Opd.Charge.Gui
                             DecRemain = DecRemainTemp;
                         }                       
                     }                           
-                    // Reads LoginName from Ins.GYYB.Gui.dll.config in the current working
-                    // directory, not the application folder. This line sits outside both try
+                    // Reads LoginName from Ins.GYYB.Gui.dll.config in the application folder,
+                    // whatever the working directory. This line sits outside both try
                     // blocks, so an absent LoginName entry throws a NullReferenceException that
                     // reaches the caller of this method.
-                    string userlogin = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = Directory.GetCurrentDirectory() + "\\Ins.GYYB.Gui.dll.config" }, ConfigurationUserLevel.None).AppSettings.Settings["LoginName"].Value;
+                    string userlogin = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = Application.StartupPath + "\\Ins.GYYB.Gui.dll.config" }, ConfigurationUserLevel.None).AppSettings.Settings["LoginName"].Value;
                     string shuang = "1";
-                    // shuang becomes "2" only when the pay mode 2 selected text contains 卡 after
-                    // its first character and the pay mode 1 box is empty. SelectedText is the
-                    // highlighted part of the combo's edit box, not the item text. IndexOf must be
+                    // shuang becomes "2" only when the pay mode 2 item text contains 卡 after
+                    // its first character and the pay mode 1 box is empty. IndexOf must be
                     // greater than 0.
-                    if (m_objViewer.cboPayMode2.SelectedText.IndexOf("卡") > 0 && m_objViewer.txtPayMode1Money.Text == "")
+                    if (m_objViewer.cboPayMode2.Text.IndexOf("卡") > 0 && m_objViewer.txtPayMode1Money.Text == "")
                     {
                         shuang = "2";
                     }
@@ -528,6 +527,7 @@ namespace jalmeDor.Opd.Charge.Gui
                             if (this.m_objViewer.lblOrgPayName2.Tag != null)
                             {
                                 bool blnStep = false;
+                                strPayMode = this.m_objViewer.lblOrgPayName2.Tag.ToString();
                                 if (clsOpdPublic.m_decConvertObjToDecimal(this.m_objViewer.txtPayMode2Money.Text) != 0)
                                 {
                                     strPayMode = this.m_objViewer.lblOrgPayName2.Tag.ToString();
@@ -1194,7 +1194,7 @@ namespace jalmeDor.Opd.Charge.Gui
                                             {
                                                 bool blnPayFlag = false;
                                                 // Types also in 1023 are charged the self-pay amount
-                                                // and then report it with strTransNO to insurance.
+                                                // and, when that charge succeeds, report it with strTransNO to insurance.
                                                 // The others are charged the account amount without
                                                 // that report.
                                                 if (clsGlobalParameterSettingTool.s_strGetSysParameterValue("1023", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(this.m_objViewer.InvoiceInfo_VO.m_strPAYTYPEID_CHR.Trim()))
@@ -1218,7 +1218,7 @@ namespace jalmeDor.Opd.Charge.Gui
                                                 // at 1085.
                                                 blnError = clsCtl_YB.m_blnYYT_ICBC_ZGIC(intPtr, clsOpdPublic.m_decRound(decMny, 2),
                                                     "", this.m_objViewer.LoginInfo.m_strEmpNo, this.m_objViewer.LoginInfo.m_strEmpID, "", m_strIP, out objInsVO, false);
-                                                if (blnPayFlag)
+                                                if (blnPayFlag && blnError)
                                                 {
                                                     Ins.Interface.clsInsInterface ins = new Ins.Interface.clsInsInterface();
                                                     jalmeDor.Ins.ValueObject.clsInsYBICMoneyUpdate_VO objVOMoney = new jalmeDor.Ins.ValueObject.clsInsYBICMoneyUpdate_VO();
