@@ -86,8 +86,7 @@ namespace jalmeDor.Opd.Charge.Gui
 
                         query = clsServiceProxyFactory.Create<Inf_clsSvc_OPCharge_Query>();
 
-                        // The register ID stays empty if this call throws, and that empty value is
-                        // still assigned below.
+                        // If this call throws, the error is logged and passed on to the caller.
                         query.m_lngGetRegisterIdByInvo(m_objViewer.PartReturnOrgInvoNo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out registerID);
 
                     }
@@ -100,9 +99,10 @@ namespace jalmeDor.Opd.Charge.Gui
                         //写日志
                         clsLogText objLog = new clsLogText();
 
-                        // The error is only logged and not rethrown, so the objects are still
-                        // filled and the method returns normally.
+                        // The error is logged and rethrown, so the objects are not filled with
+                        // an empty registration ID.
                         objLog.LogError("连接中间件clsSvc_OPCharge_Query)操作异常，" + e.Message); //写本地日志
+                        throw;
 
                     }
                     finally//释放资源
