@@ -141,8 +141,8 @@ namespace jalmeDor.Opd.Charge.Gui
                 {
                     throw;
                 }
-                // Any result other than 1 shows the message and leaves both totals at zero, yet
-                // the grid recalculation below still runs.
+                // Any result other than 1 shows the message and leaves both totals at zero, and
+                // the grid recalculation below is then skipped.
                 if (ret != 1)
                 {
                     MessageBox.Show(msg);
@@ -156,13 +156,17 @@ namespace jalmeDor.Opd.Charge.Gui
                 }
             }
 
+            if (ret != 1)
+            {
+                return;
+            }
             //重算结算表
             
             /****************Begin 根据医保统筹比例 计算个人自费费用********************/
             decimal decTolZy = jzzfje;                                          //个人自费金额总和 
             decimal decTolYB = ylfyze;                                           //医保结算总金额
             decimal decTgBl = new decimal(100);                                 //统筹比例
-            // With a zero insurer total (failed reply or null obj), the ratio stays 100 and every
+            // With a zero insurer total, the ratio stays 100 and every
             // row is marked fully insured.
             if (decTolYB != 0)
             {                
@@ -254,10 +258,14 @@ namespace jalmeDor.Opd.Charge.Gui
             }
             catch (Exception e)
             {
-                // Failures are logged rather than thrown, and the method then returns whatever
-                // lngRes held, 0 if the send never completed.
+                // Failures are logged rather than thrown, and the pre-settlement is cancelled as
+                // for a result of 0.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件clsSvc_OPCharge_Update)操作异常，" + e.Message);
+                if (!string.IsNullOrEmpty(BillNO))
+                {
+                    lngRes = cancelCostPay(BillNO);
+                }
             }
             finally
             {
