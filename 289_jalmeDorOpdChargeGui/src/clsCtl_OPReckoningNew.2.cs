@@ -689,7 +689,7 @@ namespace jalmeDor.Opd.Charge.Gui
                                 {
                                     if (htCat.ContainsKey(strZJCatID))
                                     {
-                                        decZjCatSum = (htCat[strZJCatID] as clsBihChargeCat_VO).TotalSum;
+                                        decZjCatSum += (htCat[strZJCatID] as clsBihChargeCat_VO).TotalSum;
                                     }
                                 }
                                 // The ZJ calc category is taken out of the other total before the
@@ -1132,7 +1132,7 @@ namespace jalmeDor.Opd.Charge.Gui
                             decLoveHeartSum += objBihChargeCatSum.LoveHeartAcctSum;
                         }
                         // m_decTotalYH only grows here, and below it overrides decLoveHeartSum.
-                        if (m_objViewer.m_decTotalYH <= decLoveHeartSum)
+                        if (m_objViewer.m_decTotalYH < decLoveHeartSum)
                         {
                             m_objViewer.m_decTotalYH += decLoveHeartSum;
                         }
@@ -1576,9 +1576,9 @@ namespace jalmeDor.Opd.Charge.Gui
                                 // must follow payment type codes. A non-numeric code throws here.
                                 m_objViewer.cboPayMode3.SelectedIndex = int.Parse(m_objViewer.dtOrgPayment.Rows[1]["paytype_int"].ToString());
                                 m_objViewer.txtPayMode3Money.Tag = Convert.ToString(clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.lblPartReturn.Text)
-                                    - clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.txtPayMode2Money.Tag));
+                                    - clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.txtPayMode1Money.Tag));
                                 m_objViewer.txtPayMode3Money.Text = Convert.ToDecimal(clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.lblPartReturn.Text)
-                                    - clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.txtPayMode2Money.Tag)).ToString("0.00");
+                                    - clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.txtPayMode1Money.Tag)).ToString("0.00");
                             }
                             else
                             {
