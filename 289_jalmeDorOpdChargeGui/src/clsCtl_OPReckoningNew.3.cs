@@ -92,17 +92,17 @@ namespace jalmeDor.Opd.Charge.Gui
                         }
 
                         // The login name is read from the insurance module's own config file,
-                        // which is looked up in the current working directory.
+                        // which is looked up in the application folder.
                         var configFileMap = new ExeConfigurationFileMap();
                         configFileMap.ExeConfigFilename =
-                            Directory.GetCurrentDirectory() + "\\Ins.GYYB.Gui.dll.config";
+                            Application.StartupPath + "\\Ins.GYYB.Gui.dll.config";
                         var loginName = ConfigurationManager.OpenMappedExeConfiguration(configFileMap,
                             ConfigurationUserLevel.None).AppSettings.Settings["LoginName"].Value;
                         // Card flag is "1" by default. It becomes "2" only when the third mode's
-                        // SelectedText contains "卡" after its first character (IndexOf > 0) and
+                        // item text contains "卡" after its first character (IndexOf > 0) and
                         // the second amount box is empty.
                         var payCardFlag = "1";
-                        if (m_objViewer.cboPayMode3.SelectedText.IndexOf("卡") > 0 && m_objViewer.txtPayMode2Money.Text == "")
+                        if (m_objViewer.cboPayMode3.Text.IndexOf("卡") > 0 && m_objViewer.txtPayMode2Money.Text == "")
                         {
                             payCardFlag = "2";
                         }
@@ -573,6 +573,7 @@ namespace jalmeDor.Opd.Charge.Gui
                                     if (m_objViewer.lblOrgPayName2.Tag != null)
                                     {
                                         var payMode3Matched = false;
+                                        payTypeKey = m_objViewer.lblOrgPayName2.Tag.ToString();
                                         if (clsOpdPublic.m_decConvertObjToDecimal(m_objViewer.txtPayMode3Money.Text) != 0m)
                                         {
                                             payTypeKey = m_objViewer.lblOrgPayName2.Tag.ToString();
@@ -1752,10 +1753,10 @@ namespace jalmeDor.Opd.Charge.Gui
                                                     // yytVO and swipeOk, so the last call decides the
                                                     // outcome.
                                                     swipeOk = clsCtl_YB.m_blnYYT_ICBC_ZGIC(handle, clsOpdPublic.m_decRound(ybMoney, 2), "", m_objViewer.LoginInfo.m_strEmpNo, m_objViewer.LoginInfo.m_strEmpID, "", m_strIP, out yytVO, false);
-                                                    // When the self-pay amount was swiped, that amount
-                                                    // is recorded against the insurance transaction
-                                                    // number.
-                                                    if (isSelfPay)
+                                                    // When the self-pay amount was swiped successfully,
+                                                    // that amount is recorded against the insurance
+                                                    // transaction number.
+                                                    if (isSelfPay && swipeOk)
                                                     {
                                                         var insInterface = new clsInsInterface();
                                                         var moneyUpdate = new clsInsYBICMoneyUpdate_VO();
