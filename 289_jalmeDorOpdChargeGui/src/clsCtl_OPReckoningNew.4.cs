@@ -134,14 +134,15 @@ namespace jalmeDor.Opd.Charge.Gui
                     try
                     {
                         objServ1 = clsServiceProxyFactory.Create<Inf_clsSvc_OPCharge_Query>();
-                        // If the query service fails, the error is only logged, strRegisterID
-                        // stays "", and settlement carries on with an empty registration ID.
+                        // If the query service fails, the error is logged and rethrown so
+                        // settlement does not carry on with an empty registration ID.
                         objServ1.m_lngGetRegisterIdByInvo(m_objViewer.PartReturnOrgInvoNo, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out strRegisterID);
                     }
                     catch (Exception objEx)
                     {
                         clsLogText objLogText1 = new Pub.Utility.clsLogText();
                         objLogText1.LogError("连接中间件clsSvc_OPCharge_Query)操作异常，" + objEx.Message);
+                        throw;
                     }
                     finally
                     {
