@@ -152,6 +152,10 @@ namespace jalmeDor.Opd.Charge.Gui
 					saveJZDH(BillNO);
 				}
 			}
+			if (lngResult != 1)
+			{
+				return;
+			}
 			var acctsum = jzzfje;
 			var tolval = ylfyze;
 			var scale = Convert.ToDecimal(100);
@@ -227,6 +231,10 @@ namespace jalmeDor.Opd.Charge.Gui
 			{
 				clsLogText objLogger = new clsLogText();
 				objLogger.LogError("连接中间件clsSvc_OPCharge_Update)操作异常，" + e.Message);
+				if (!string.IsNullOrEmpty(BillNO))
+				{
+					lngRes = cancelCostPay(BillNO);
+				}
 			}
 			finally
 			{
