@@ -610,6 +610,10 @@ namespace jalmeDor.Opd.Charge.Gui
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.BayiAffairClient)
             {
                 string[] strPayMode1 = new string[] { "1.现金", "2.银行卡", "3.支票", "4.IC卡", "5.银行汇款单", "6.其他","7.预存款"};
+                for (int i = 0; i < strPayMode1.Length; i++)
+                {
+                    dtTemp.Rows.Add(strPayMode1[i], i.ToString());
+                }
 
             }
             else 
@@ -688,7 +692,7 @@ namespace jalmeDor.Opd.Charge.Gui
                 clsUseMoneyValueObject objUseMoneyValueObject = new clsUseMoneyValueObject();
                 objUseMoneyValueObject.m_strType = "7";
                 objUseMoneyValueObject.m_strSeqID = dr["id_vchr"].ToString();
-                objUseMoneyValueObject.m_strUserID = m_objViewer.m_PatientBasicInfo.PatientID;
+                objUseMoneyValueObject.m_strUserID = m_objViewer.m_PatientBasicInfo != null ? m_objViewer.m_PatientBasicInfo.PatientID : m_objViewer.InvoiceInfo_VO.m_strPATIENTID_CHR;
                 objUseMoneyValueObject.m_decSumMoney = decimal.Parse(dr["denomination_dec"].ToString());
                 objUseMoneyValueObject.m_decCanReturnMoney = decimal.Parse(dr["remainder_dec"].ToString());
 
@@ -711,15 +715,15 @@ namespace jalmeDor.Opd.Charge.Gui
                 m_objViewer.lblMoneyPayType.Visible = false;
                 m_objViewer.cboPayMode1.Enabled = false;
                 m_objViewer.cboPayMode1.Visible = false;
-                m_objViewer.cboPayMode3.Items.Add("7.");
-                m_objViewer.cboPayMode3.Items.Add("8.");
+                ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("7.");
+                ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("8.");
                 if(m_objViewer.PartReturnFlag)
                 {
-                    m_objViewer.cboPayMode3.Items.Add("9.(退)VIP预交金");
+                    ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("9.(退)VIP预交金");
                 }
                 else
                 {
-                m_objViewer.cboPayMode3.Items.Add("9.VIP预交金");
+                ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("9.VIP预交金");
                 }
                 m_objViewer.cboPayMode3.SelectedIndex = m_objViewer.m_intGetPayMode2DefaultIndex();
                 m_objViewer.cboPayMode3.Enabled = false;
@@ -747,6 +751,10 @@ namespace jalmeDor.Opd.Charge.Gui
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.BayiAffairClient)
             {
                 string[] strPayMode1 = new string[] { "1.现金", "2.银行卡", "3.支票", "4.IC卡", "5.银行汇款单", "6.其他", "7.预存款" };
+                for (int i = 0; i < strPayMode1.Length; i++)
+                {
+                    dtTemp.Rows.Add(strPayMode1[i], i.ToString());
+                }
 
             }
             else 
