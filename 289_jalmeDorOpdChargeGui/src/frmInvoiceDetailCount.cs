@@ -153,15 +153,15 @@ namespace jalmeDor.Opd.Charge.Gui
             {
 
                 ((clsCtl_InvoiceDetailCount)this.objController).m_payTypeIndex.Clear();
-                // Any comparison that involves a row whose 病人名称 reads "已结发票" returns 0, so such
-                // rows are never ranked against others by value.
+                // Rows whose 病人名称 reads "已结发票" compare equal to each other and after all other
+                // rows, so such rows are never ranked against others by value.
                 var isRedActiveRow1 = m_dgvInvoiceList.Rows[e.RowIndex1].Cells["病人名称"].EditedFormattedValue.ToString().Trim() == "已结发票";
 
                 var isRedActiveRow2 = m_dgvInvoiceList.Rows[e.RowIndex2].Cells["病人名称"].EditedFormattedValue.ToString().Trim() == "已结发票";
 
                 if (isRedActiveRow1 | isRedActiveRow2)
                 {
-                    e.SortResult = 0;
+                    e.SortResult = isRedActiveRow1 == isRedActiveRow2 ? 0 : (isRedActiveRow1 ? 1 : -1);
                 }
                 else if (e.Column.Name == "记账金额" || e.Column.Name == "合计金额")
                 {
