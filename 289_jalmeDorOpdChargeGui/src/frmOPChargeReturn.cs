@@ -738,9 +738,12 @@ namespace jalmeDor.Opd.Charge.Gui
                                 }
 
                             }
-                            catch
+                            catch (Exception ex)
                             {
                                 this.Cursor = Cursors.Default;
+                                new clsLogText().LogError(ex);
+                                MessageBox.Show("工行退费失败！" + ex.Message, "系统提示！", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return;
                             }
 
                             #region 许昌
@@ -991,12 +994,16 @@ namespace jalmeDor.Opd.Charge.Gui
                                 }
                             }
                             // Only a positive result closes the form. Zero or negative leaves it
-                            // open with no message.
+                            // open with an error message.
                             if (lngRes > 0)
                             {
                                 MessageBox.Show("退费成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 this.Close();
                                 return;
+                            }
+                            else
+                            {
+                                MessageBox.Show("发票退费登记失败，请联系管理员处理。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
@@ -1222,6 +1229,10 @@ namespace jalmeDor.Opd.Charge.Gui
                                 MessageBox.Show("退费成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 this.Close();
                                 return;
+                            }
+                            else
+                            {
+                                MessageBox.Show("发票退费登记失败，请联系管理员处理。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
