@@ -133,6 +133,10 @@ namespace jalmeDor.Opd.Charge.Gui
 			try
 			{
                 this.Cursor = Cursors.WaitCursor;
+                // Parameter "0111" is a ';'-separated list of employee numbers allowed to approve
+                // a reprint by someone other than the original issuer. It is read first, so a
+                // failing preview below does not leave it empty.
+                m_objConfEmpNOArr = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0111", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ';');
                 // Set before m_mthPreview so the refund flag is already on the control that call
                 // receives.
                 this.dwInvoice.Tag = IsRefund;
@@ -190,14 +194,11 @@ namespace jalmeDor.Opd.Charge.Gui
                 {
                     this.btnDirPrint.Visible = false;
                 }
-
-                // Parameter "0111" is a ';'-separated list of employee numbers allowed to approve
-                // a reprint by someone other than the original issuer.
-                m_objConfEmpNOArr = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0111", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ';');
             }
-            catch
+            catch (Exception ex)
 			{
                 this.Cursor = Cursors.Default;
+                clsMessageBox.Show(ex.Message);
             }
 			finally
 			{
