@@ -953,6 +953,7 @@ namespace jalmeDor.Opd.Charge.Gui
             this.chkAll.Text = "全选";
             this.chkAll.UseVisualStyleBackColor = true;
             this.chkAll.Visible = false;
+            this.chkAll.CheckedChanged += new System.EventHandler(this.chkAll_CheckedChanged);
             // 
             // btnCancel
             // 
