@@ -138,6 +138,7 @@ namespace jalmeDor.Opd.Charge.Gui
         internal OutPatientCharge objCalCharge;
         internal frmOPReckoningNew objfrm;
         private List<Panel> m_lstPanel = new List<Panel>();
+        private string m_strSelfJeBeforeEdit = string.Empty;
         #region 定义全局变量
         internal System.Collections.ArrayList MainRecipeArr;
         internal System.Collections.ArrayList RecipeOrderArr;
@@ -368,9 +369,8 @@ namespace jalmeDor.Opd.Charge.Gui
                 }
             }
             #endregion
-            // The card panel always goes to index 2. This needs at least two panels already in the
-            // list, otherwise Insert throws.
-            this.m_lstPanel.Insert(2, pBinding);
+            // The card panel goes to index 2, or to the end when fewer panels are in the list.
+            this.m_lstPanel.Insert(Math.Min(2, this.m_lstPanel.Count), pBinding);
             this.m_lstPanel.Add(pBtn);
             // Panels are stacked from PJF's designer position with a 5 px gap. With height-35
             // panels from Y 239, they land at 239, 279, 319 and so on. pBinding has height 0, so
@@ -601,6 +601,7 @@ namespace jalmeDor.Opd.Charge.Gui
             #region 全单折扣
             decimal decValue;
             decValue = 0;
+            decimal decRowYHSum = 0;
             // Text that does not parse as a number skips this range check.
             if (decimal.TryParse(txtDiscount.Text, out decValue) == true)
             {
@@ -627,7 +628,7 @@ namespace jalmeDor.Opd.Charge.Gui
 
                         if (decimal.TryParse(dgInvoiceCat.Rows[i].Cells["colYhje"].Value.ToString(), out decYHSum))
                         {
-                            this.m_decZKYHMny += decYHSum;
+                            decRowYHSum += decYHSum;
                         }                       
 
                         if (decimal.TryParse(dgInvoiceCat.Rows[i].Cells["colDiscount"].Value.ToString(), out decSelfSum))
@@ -652,6 +653,7 @@ namespace jalmeDor.Opd.Charge.Gui
                 return;
             }
             #endregion
+            this.m_decZKYHMny += decRowYHSum;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -696,6 +698,15 @@ namespace jalmeDor.Opd.Charge.Gui
                 MessageBox.Show("实际自付已经为负,请修改使用的优惠!");
             }
             return m_decSJZF;
+        }
+
+        private void dgInvoiceCat_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dgInvoiceCat.Columns[e.ColumnIndex].Name == "colSelfJe")
+            {
+                object objOld = dgInvoiceCat.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                m_strSelfJeBeforeEdit = objOld == null ? string.Empty : objOld.ToString();
+            }
         }
 
         private void dgInvoiceCat_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -797,7 +808,7 @@ namespace jalmeDor.Opd.Charge.Gui
                 }
                 object objTotalValue = dgInvoiceCat.Rows[e.RowIndex].Cells["colZCSelfJe"].Value;
                 string strTotalValue = objTotalValue.ToString();//分项的原始金额
-                string strZFValue = dgInvoiceCat.Rows[e.RowIndex].Cells["colSelfJe"].Value.ToString();//分项的自付金额
+                string strZFValue = m_strSelfJeBeforeEdit;//分项的自付金额
                 decimal decValue;//确保输入的正确性，如果不正确，就清空折扣值
                 decValue = 0;
                 if (decimal.TryParse(strTempDis.ToString(), out decValue))
@@ -1179,6 +1190,7 @@ namespace jalmeDor.Opd.Charge.Gui
             this.dgInvoiceCat.Size = new System.Drawing.Size(541, 216);
             this.dgInvoiceCat.TabIndex = 16;
             this.dgInvoiceCat.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgInvoiceCat_CellValueChanged);
+            this.dgInvoiceCat.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgInvoiceCat_CellBeginEdit);
             // 
             // label1
             // 
