@@ -368,18 +368,18 @@ namespace jalmeDor.Opd.Charge.Gui
 
                     if (intNeedTimes_int == intHaveTimes_int)  //需要审核的次数与已经审核次数相同
                     {
-                        if (this.lsvComfirm.Items.Count > 0)
+                        if (dtbComfirm != null && dtbComfirm.Rows.Count > 0)
                         {
                             bool blnAllSucess = true;    //是否都通过：有一个不是通过就不能退费
-                            foreach (ListViewItem item in this.lsvComfirm.Items)
+                            foreach (DataRow item in dtbComfirm.Rows)
                             {
-                                if (item.Tag == null)
+                                if (item == null)
                                 {
                                     blnAllSucess = false;
                                     break;
                                 }
 
-                                DataRow drwItem = item.Tag as DataRow;
+                                DataRow drwItem = item;
                                 if (drwItem["result_int"].ToString().Trim() == "-1")
                                 {
                                     blnAllSucess = false;
