@@ -38,7 +38,13 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             "ItemsSource",
             typeof(IEnumerable),
             typeof(AutoSuggestBox),
-            new PropertyMetadata(null, (s, e) => ((AutoSuggestBox)s).ListView.ItemsSource = e.NewValue as IEnumerable));
+            new PropertyMetadata(null, (s, e) =>
+            {
+                var box = (AutoSuggestBox)s;
+                box.ItemHash.Clear();
+                box.FilterItems.Clear();
+                box.ListView.ItemsSource = e.NewValue as IEnumerable;
+            }));
 
         public static readonly DependencyProperty ItemTemplateProperty = DependencyProperty.Register(
             "ItemTemplate",
