@@ -114,7 +114,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                                    where a.groupid_chr = b.groupid_chr
                                      and a.rptid_chr = '{strReportID}'
                                      and b.rptid_chr = '{strReportID}'
-                                     and c.itemcatid_chr = b.typeid_chr";
+                                     and c.itemcatid_chr = b.typeid_chr
+                                     {{0}}";
                     str4 = string.Format(str4, str3);
                     dwc.SetRedrawOff();
 					dwc.Reset();
