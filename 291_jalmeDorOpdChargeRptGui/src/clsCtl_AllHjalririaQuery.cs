@@ -32,7 +32,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
         /// </summary>
         public void m_mthQueryData()
         {
-            // Each successful query adds a new MasterControl to panel1. The rows of the previous
+            // Each successful query replaces the MasterControl in panel1. The rows of the previous
             // one are cleared here first.
             if (m_objViewer.masterDetail != null)
             {
@@ -72,7 +72,13 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     // name is not in T1, make this call throw.
                     ds.Relations.Add("1", ds.Tables["T1"].Columns["医院名称"],
                         ds.Tables["T2"].Columns["医院名称"]);
+                    MasterControl objOldDetail = m_objViewer.masterDetail;
                     m_objViewer.masterDetail = new MasterControl(ds,controlType.middle);
+                    if (objOldDetail != null)
+                    {
+                        m_objViewer.panel1.Controls.Remove(objOldDetail);
+                        objOldDetail.Dispose();
+                    }
                     m_objViewer.panel1.Controls.Add(m_objViewer.masterDetail);
                 }
             }
