@@ -143,6 +143,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             this.dtRecipesumde = new DataTable();
             this.dtCheckOut = new DataTable();
             this.dtRecipeinv = new DataTable();
+            this.dtPayType = new DataTable();
             string[] datetime = new string[2];
             datetime[0] = strStart;
             datetime[1] = strEnd;
@@ -158,8 +159,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     recempid = "";
                 }
             }
-            // Only the history branch fills dtPayType. The current-period call leaves it as it
-            // was, and m_mthLoadReport reads it for the dw_3 child.
+            // Only the history branch fills dtPayType. The current-period call leaves it empty,
+            // and m_mthLoadReport reads it for the dw_3 child.
             if (historyornochistory == 0)
             {
                 Inf_clsSvc_ChargeReport_Query proxy = null;
