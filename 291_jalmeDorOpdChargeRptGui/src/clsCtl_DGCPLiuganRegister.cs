@@ -123,6 +123,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 // Errors from the service propagate to the caller, unlike the department lookup,
                 // which only logs them.
+                this.m_objViewer.DataWindowControl.SetRedrawOn();
                 throw;
             }
 
@@ -152,9 +153,9 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     this.m_objViewer.DataWindowControl.SetItemSqlString(iRowIndex, "yt", drItem["sorethroat_vchr"].ToString());                                 //咽痛
                     this.m_objViewer.DataWindowControl.SetItemSqlString(iRowIndex, "zzks", drItem["cough_vchr"].ToString());                                      //咳嗽
                 }
-                this.m_objViewer.DataWindowControl.SetRedrawOn();
-                this.m_objViewer.Refresh();
             }
+            this.m_objViewer.DataWindowControl.SetRedrawOn();
+            this.m_objViewer.Refresh();
         }
     }
 }
