@@ -126,6 +126,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     {
                         clsLogText objLogText = new clsLogText();
                         objLogText.LogError("连接中间件clsDrugRatioForDoctorsSvc)操作异常，" + ex.Message);
+                        continue;
                     }
                     finally
                     {
@@ -258,6 +259,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件(clsSvc_DoctorReport_Query)操作异常，" + ex.Message);
+                System.Windows.Forms.MessageBox.Show("获取分组信息失败");
+                return;
             }
             finally
             {
