@@ -271,6 +271,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 {
                     jalmeDor.Pub.Utility.clsLogText normalLog = new jalmeDor.Pub.Utility.clsLogText();
                     normalLog.LogError("连接中间件clsReport_Svc)操作异常，" + e.Message);
+                    System.Windows.Forms.MessageBox.Show("查找失败!失败信息：" + e.Message + "'", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
                 finally
                 {
@@ -280,10 +281,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     }
                 }
 
-                // The grid is reset only when rows came back.
+                // The grid is reset before any returned rows are filled in.
+                p_dwcView.Reset();
                 if (lngRes > 0 && dt != null && dt.Rows.Count > 0)
                 {
-                    p_dwcView.Reset();
                     // Redraw is off while rows are inserted one by one, so the grid does not
                     // repaint for every row. It is turned back on after CalculateGroups.
                     p_dwcView.SetRedrawOff();
@@ -427,6 +428,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 {
                     jalmeDor.Pub.Utility.clsLogText normalLog = new jalmeDor.Pub.Utility.clsLogText();
                     normalLog.LogError("连接中间件clsReport_Svc)操作异常，" + e.Message);
+                    System.Windows.Forms.MessageBox.Show("查找失败!失败信息：" + e.Message + "'", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
                 finally
                 {
@@ -436,9 +438,9 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     }
                 }
 
+                p_dwcView.Reset();
                 if (lngRes > 0 && dt != null && dt.Rows.Count > 0)
                 {
-                    p_dwcView.Reset();
                     p_dwcView.SetRedrawOff();
 
                     for (int i = 0, j = dt.Rows.Count; i < j; i++)
@@ -531,6 +533,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 {
                     jalmeDor.Pub.Utility.clsLogText normalLog = new jalmeDor.Pub.Utility.clsLogText();
                     normalLog.LogError("连接中间件clsReport_Svc)操作异常，" + e.Message);
+                    System.Windows.Forms.MessageBox.Show("查找失败!失败信息：" + e.Message + "'", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
                 finally
                 {
@@ -607,6 +610,16 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     p_dwcView.Modify("t_gfjzje_mzzy.text = '" + dy.ToString() + "'");
                     p_dwcView.Modify("t_mintotal_gfjzje_mzzy.text = '" + dy.ToString() + "'");
                     p_dwcView.Modify("t_total_gfjzje_mzzy.text = '" + dy.ToString() + "'");
+                }
+                else
+                {
+                    string[] strFields = { "rc_mz", "ylzfy_mz", "zfje_mz", "ypcbje_mz", "gfzfje_mz", "gfjzje_mz", "rc_zy", "ts_zy", "ylzfy_zy", "zfje_zy", "ypcbje_zy", "dwzfje_zy", "gfzfje_zy", "gfjzje_zy", "gfjzje_mzzy" };
+                    foreach (string strField in strFields)
+                    {
+                        p_dwcView.Modify("t_" + strField + ".text = ''");
+                        p_dwcView.Modify("t_mintotal_" + strField + ".text = ''");
+                        p_dwcView.Modify("t_total_" + strField + ".text = ''");
+                    }
                 }
                
                 // The preparer and make date are written whether or not the query returned data.
