@@ -54,6 +54,12 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             // call throws, because the catch does not rethrow.
             dwcView.SetRedrawOff();
             dwcView.Reset();
+            dwcView.Modify("t_sum_op.text =''");
+            dwcView.Modify("t_sum_wm.text =''");
+            dwcView.Modify("t_sum_cm.text =''");
+            dwcView.Modify("t_sum_acute.text =''");
+            dwcView.Modify("t_sum_outside.text =''");
+            dwcView.Modify("t_sum.text =''");
             try
             {
                 objChargeWorkloadSVC = clsServiceProxyFactory.Create<Inf_clsSvc_RptOpChargePayInStat_Sollavio>();
