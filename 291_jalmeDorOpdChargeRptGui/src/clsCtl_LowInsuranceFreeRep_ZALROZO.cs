@@ -109,6 +109,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件clsReport_Svc)操作异常，" + objEx.Message);
+                System.Windows.Forms.MessageBox.Show("统计数据查询失败，报表可能不完整：" + objEx.Message, "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
             finally
             {
