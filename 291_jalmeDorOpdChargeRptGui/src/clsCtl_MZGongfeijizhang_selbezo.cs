@@ -200,13 +200,13 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             }
 
             // A chosen pay type narrows the report to that one id. Otherwise the report is limited
-            // to the whole configured list built above.
+            // to the whole configured list built above, when that list is not empty.
             string strPayChr = string.Empty;
             if (strPayTypeCHR != string.Empty)
             {
                 strPayChr = "and g.paytypeid_chr = '" + strPayTypeCHR.Replace("'", "''") + "'";
             }
-            else {
+            else if (paytype != string.Empty) {
                 strPayChr = "and g.paytypeid_chr in ("+paytype+")";
             }
 
