@@ -127,7 +127,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     int intInsertRow = DW.InsertRow(0);
                     // When the category is missing from the stored list, its name cell stays blank
                     // but the row is still filled.
-                    if ((drFind = dtbPayType.Select("paytypeid_chr = '" + strPayTypeID + "'")).Length > 0)
+                    if (dtbPayType != null && (drFind = dtbPayType.Select("paytypeid_chr = '" + strPayTypeID + "'")).Length > 0)
                     {
                         DW.SetItemString(intInsertRow, "collb", drFind[0]["paytypename_vchr"].ToString());
                     }
