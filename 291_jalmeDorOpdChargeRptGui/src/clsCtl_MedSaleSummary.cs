@@ -50,12 +50,12 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 objMedSaleSummaryInstance = clsServiceProxyFactory.Create<Inf_clsMedSaleSummarySVC>();
                 // The hjalriria id fills both service parameters.
-                objMedSaleSummaryInstance.m_lngMedSaleSummary(dtmBegin, dtmEnd, m_lstDeptID, drugid, medicineType, hjalririaID, hjalririaID, out dtResult);
+                lngRes = objMedSaleSummaryInstance.m_lngMedSaleSummary(dtmBegin, dtmEnd, m_lstDeptID, drugid, medicineType, hjalririaID, hjalririaID, out dtResult);
             }
             catch (System.Exception objEx)
             {
-                // Errors are logged and not rethrown, so the caller cannot tell a failure from an
-                // empty result.
+                // Errors are logged and not rethrown, so the caller sees only the -1 return
+                // code.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件clsDepositReportSvc操作异常，" + objEx.Message);
             }
