@@ -94,6 +94,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 this.m_objViewer.BlpalyByWebBrowser = false;
                 MessageBox.Show("网页显示开关未打开，请确认!", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                isLoading = false;
                 return;
             }
             // The query button is found by name and disabled here; the continuation enables it
