@@ -257,6 +257,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(
                 string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=Excel 8.0;"
                 , fileName)); System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
+            try
+            {
             cmd.Connection = conn;
             conn.Open();
             string strCmd = "Create Table {0} ({1})";
@@ -305,7 +307,17 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     cmd.ExecuteNonQuery();
                 }
             }
-            conn.Close();
+            }
+            catch (Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+                return false;
+            }
+            finally
+            {
+                cmd.Dispose();
+                conn.Close();
+            }
             return true;
         }
     }
