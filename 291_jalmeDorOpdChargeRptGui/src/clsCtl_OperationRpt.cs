@@ -74,9 +74,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 // procedures.
                 int count = ds.Rows.Count;
                 DataRow newrow = ds.NewRow();
-                // Convert.ToInt32 rounds to the nearest integer, with halves going to even. For
-                // example, 12.5 gives 12 and 13.5 gives 14.
-                int monry = Convert.ToInt32(ds.Compute("sum(totalMoney)", "true"));
+                // Convert.ToDecimal keeps the fractional part of the sum.
+                decimal monry = Convert.ToDecimal(ds.Compute("sum(totalMoney)", "true"));
                 // The totals row reuses detail columns: the item column holds the label and the
                 // doctor-name column holds the procedure count.
                 newrow["itemname"] = "合计";
@@ -118,7 +117,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     this.m_objViewer.DataWindowControl.SetItemString(TmpCount, "strname", datarow["patientname_chr"].ToString());
                     this.m_objViewer.DataWindowControl.SetItemString(TmpCount, "stroperno", datarow["itemcode_vchr"].ToString());
                     this.m_objViewer.DataWindowControl.SetItemString(TmpCount, "stropername", datarow["itemname"].ToString());
-                    // Parsed from text; the totals row holds the integer sum.
+                    // Parsed from text; the totals row holds the sum.
                     this.m_objViewer.DataWindowControl.SetItemDecimal(TmpCount, "price", decimal.Parse(datarow["totalMoney"].ToString()));
                     this.m_objViewer.DataWindowControl.SetItemString(TmpCount, "strdiag", datarow["diag_vchr"].ToString());
                     this.m_objViewer.DataWindowControl.SetItemString(TmpCount, "strdocname", datarow["lastname_vchr"].ToString());
