@@ -85,8 +85,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                             row["医生"] = r["医生名称"];
                             row["订单金额"]
                                 = decimal.Parse(r[23] is DBNull ? "0" : (string)r[23])
-                                + decimal.Parse(r[23] is DBNull ? "0" : (string)r[26])
-                                + decimal.Parse(r[23] is DBNull ? "0" : (string)r[29]);
+                                + decimal.Parse(r[26] is DBNull ? "0" : (string)r[26])
+                                + decimal.Parse(r[29] is DBNull ? "0" : (string)r[29]);
                             row["优惠"] = row["医保记账"] = 0;
                             // Registration rows carry no discount or insurance, so self-pay and
                             // received both equal the order amount.
