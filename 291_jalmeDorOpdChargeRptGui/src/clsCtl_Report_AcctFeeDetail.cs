@@ -235,8 +235,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 this.m_objectViewer.Cursor = System.Windows.Forms.Cursors.Default;
                 // The transaction is closed after every query, whether it succeeded or failed, so
                 // the next query needs m_mthInitTransation first.
-                this.m_objTransation.Disconnect();
-                this.m_objTransation.Dispose();
+                if (this.m_objTransation != null)
+                {
+                    this.m_objTransation.Disconnect();
+                    this.m_objTransation.Dispose();
+                }
             }
         }
 
