@@ -103,10 +103,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             }
             if (m_objectViewer.m_chkemployee.Checked)
             {
-                iSelectIndex = m_objectViewer.m_cboEmployee.SelectedIndex+2;//员工医保统计->详细信息打印->医生明细对应为4
+                iSelectIndex = m_objectViewer.m_cboEmployee.SelectedIndex < 0 ? -1 : m_objectViewer.m_cboEmployee.SelectedIndex+2;//员工医保统计->详细信息打印->医生明细对应为4
             }
-            // This catches the case where neither box is checked, or the community box is checked
-            // with no item selected.
+            // This catches the case where neither box is checked, or the checked box has no item
+            // selected.
             if (iSelectIndex == -1)//没选中时
             {
                 MessageBox.Show("请选择合适的报表类型!", "示例系统", MessageBoxButtons.OK, MessageBoxIcon.Information);
