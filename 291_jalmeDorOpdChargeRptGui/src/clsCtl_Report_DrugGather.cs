@@ -146,7 +146,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 // it.
                 strSQl = String.Format(strSQl, strWhere);
 
-                blGetOperationRoomCostsWeb(strSQl, strStart, strEnd);
+                if (!blGetOperationRoomCostsWeb(strSQl, strStart, strEnd) && m_objectViewer.m_strParam1152 != "1")
+                {
+                    m_objectViewer.DataWindowControl.SetSqlSelect(strSQl);
+                    m_objectViewer.DataWindowControl.Retrieve();
+                }
             }
             catch (Exception e)
             {
