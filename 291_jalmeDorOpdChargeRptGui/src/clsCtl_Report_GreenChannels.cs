@@ -150,8 +150,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             }
             finally
             {
-                this.m_objTransation.Disconnect();
-                this.m_objTransation.Dispose();
+                if (this.m_objTransation != null)
+                {
+                    this.m_objTransation.Disconnect();
+                    this.m_objTransation.Dispose();
+                }
             }
         }
 
