@@ -572,8 +572,19 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             if (dtbVestCostListEmpXML == null || dtbVestCostListEmpXML.Rows.Count == 0)
             {
                 m_mthGetChargeEmpArr(xmlpath);
-                // Reads back the file that m_mthGetChargeEmpArr has just written.
-                dtbVestCostListEmpXML.ReadXml(xmlpath);
+                // Reads back the file that m_mthGetChargeEmpArr has just written. If no file
+                // exists, the empty table gets the expected columns instead.
+                if (System.IO.File.Exists(xmlpath))
+                {
+                    dtbVestCostListEmpXML.ReadXml(xmlpath);
+                }
+                else
+                {
+                    dtbVestCostListEmpXML.Columns.Add("EMPNO_CHR");
+                    dtbVestCostListEmpXML.Columns.Add("LASTNAME_VCHR");
+                    dtbVestCostListEmpXML.Columns.Add("PYCODE_CHR");
+                    dtbVestCostListEmpXML.Columns.Add("OPEREMP_CHR");
+                }
             }
             else
             {
@@ -593,7 +604,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             dtbVestCostListEmpXML.Columns["OPEREMP_CHR"].ColumnName = "员工ID";
 
             ((frmGovstatReport)m_objViewer).m_ctfChargeEmp.m_GetDataTable = dtbVestCostListEmpXML;
-            ((frmGovstatReport)m_objViewer).m_cboGovList.SelectedIndex = 0;
+            if (((frmGovstatReport)m_objViewer).m_cboGovList.Items.Count > 0)
+            {
+                ((frmGovstatReport)m_objViewer).m_cboGovList.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
@@ -939,11 +953,15 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 ((frmThisHjalririaStat)m_objViewer).m_dgvPatientList.Rows.Clear();
                 // The operator code is left-padded with zeros to ten characters, so "123" becomes
                 // "0000000123". m_lngGetThisHjalririaMedFee sends the code unpadded. The "全部"
-                // choice is still found after padding because Contains is used.
-                string strEncode = ((frmThisHjalririaStat)m_objViewer).cboOperCode.Text.Trim().PadLeft(10, '0');
+                // choice and an empty box are checked before padding.
+                string strEncode = ((frmThisHjalririaStat)m_objViewer).cboOperCode.Text.Trim();
                 if (strEncode.Contains("全部") || strEncode == string.Empty)
                 {
                     strEncode = "%";
+                }
+                else
+                {
+                    strEncode = strEncode.PadLeft(10, '0');
                 }
 
                 DataTable dtbResult = null;
