@@ -91,6 +91,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 m_objViewer.BlpalyByWebBrowser = false;
                 MessageBox.Show("网页显示开关未打开，请确认!", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                isLoading = false;
                 return;
             }
 
@@ -215,7 +216,14 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                             item.Visible = false;
                         }
                     }
-                    MessageBox.Show("您所选择的时间段内没有数据！", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    if (p.Result <= 0)
+                    {
+                        MessageBox.Show("查询失败，请稍后重试！", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    }
+                    else
+                    {
+                        MessageBox.Show("您所选择的时间段内没有数据！", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
                 }
                 isLoading = false;
                 // This runs after both the data path and the no-data path, so the button and the
