@@ -409,8 +409,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                         dwRep.Modify("tt_zjt.text = '" + zfb_hn + "'");
                     }
                     catch { }
-                    // Sums paysum by pay code. "#8" has its own bucket only in Standard. In other
-                    // builds it falls into the final else together with every unlisted code.
+                    // Sums paysum by pay code. "#8" has its own bucket in every build. Every
+                    // unlisted code falls into the final else.
                     for (int i = 0; i < dt_PayDetail.Rows.Count; i++)
                     {
                         if (dt_PayDetail.Rows[i]["paytype"].ToString() == "#0")
@@ -453,7 +453,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                             deJZ +=
                                 clsOpdPublic.m_decConvertObjToDecimal(dt_PayDetail.Rows[i]["paysum"]);
                         }
-                        else if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.Standard) && dt_PayDetail.Rows[i]["paytype"].ToString() == "#8")
+                        else if (dt_PayDetail.Rows[i]["paytype"].ToString() == "#8")
                         {
                             deTldz +=
                                 clsOpdPublic.m_decConvertObjToDecimal(dt_PayDetail.Rows[i]["paysum"]);
@@ -560,6 +560,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                         if ((blnSLYY_WSGY_Flag || blnDGSFY_ZGY_Flag) && deGyjz != 0)
                         {
                             dwRep.Modify("t_gyjz.text = '￥" + deGyjz.ToString("###,##0.00") + "'");
+                        }
+                        else if (blnSLYY_WSGY_Flag || blnDGSFY_ZGY_Flag)
+                        {
+                            dwRep.Modify("t_gyjz.text = ''");
                         }
                         // Standard prints the "#1" total net of the card fee. Example: 12345.00 ×
                         // 0.0005 = 6.1725, kept as 6.17 through the "0.00" format. t_yhk then
