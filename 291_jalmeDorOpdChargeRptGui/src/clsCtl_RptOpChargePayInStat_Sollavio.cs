@@ -344,10 +344,9 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui {
                     dwc.SetItemDecimal(intRow, "jz", clsOpdPublic.m_decRound(clsOpdPublic.m_decConvertObjToDecimal(row["jz"].ToString().Trim()), 2));
                     // tc is shown net of gy. Each value is first rounded to two places through its
                     // "f2" text and then subtracted, e.g. tc 100.456 and gy 20.004 give 100.46 -
-                    // 20.00 = 80.46. Unlike the other columns, these two go through
-                    // Convert.ToDecimal directly, so an empty or non-numeric tc or gy throws a
-                    // FormatException here, outside the try block.
-                    dwc.SetItemDecimal(intRow, "tc", clsOpdPublic.m_decRound(clsOpdPublic.m_decConvertObjToDecimal((Convert.ToDecimal(Convert.ToDecimal(row["tc"].ToString().Trim()).ToString("f2")) - Convert.ToDecimal(Convert.ToDecimal(row["gy"].ToString().Trim()).ToString("f2")))), 2));
+                    // 20.00 = 80.46. Like the other columns, both values are read through
+                    // m_decConvertObjToDecimal before rounding.
+                    dwc.SetItemDecimal(intRow, "tc", clsOpdPublic.m_decRound(clsOpdPublic.m_decConvertObjToDecimal((Convert.ToDecimal(clsOpdPublic.m_decConvertObjToDecimal(row["tc"].ToString().Trim()).ToString("f2")) - Convert.ToDecimal(clsOpdPublic.m_decConvertObjToDecimal(row["gy"].ToString().Trim()).ToString("f2")))), 2));
                     dwc.SetItemDecimal(intRow, "gy", clsOpdPublic.m_decRound(clsOpdPublic.m_decConvertObjToDecimal(row["gy"].ToString().Trim()), 2));
 				}
 
