@@ -155,7 +155,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     item.Enabled = false;
                 }
             }
-            // Any exception is swallowed and leaves -1, which the continuation shows as "no data".
+            // Any exception is swallowed and leaves -1, which the continuation reports as a failed query.
             // The continuation runs on the UI thread.
             Task<long>.Factory.StartNew(() =>
             {
@@ -211,7 +211,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                     // and leaves the renamed ones in place.
                     m_mthSortByReportGroup(ref dtbResult);
                     m_objViewer.objWebInfo.QueryDate = "统计时间："
-                        + m_objViewer.BeginDate.ToString() + "~" + m_objViewer.EndDate.ToString();
+                        + begin.ToString() + "~" + end.ToString();
                     m_dtbResult = dtbResult.Copy();
 
                     m_objViewer.m_setWebPage(dtbResult);
@@ -225,7 +225,14 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                             item.Visible = false;
                         }
                     }
-                    MessageBox.Show("您所选择的时间段内没有数据！", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    if (p.Result <= 0)
+                    {
+                        MessageBox.Show("查询失败，请稍后重试！", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    }
+                    else
+                    {
+                        MessageBox.Show("您所选择的时间段内没有数据！", "系统提示:", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
                 }
                 isLoading = false;
                 foreach (Control item in m_objViewer.Controls)
