@@ -202,7 +202,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 m_objViewer.DataWindowControl.Modify("t_title.text = '" + clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR + "门诊发票重打记录报表'");
                 m_objViewer.DataWindowControl.Modify("t_date.text = '统计时间:" + strStartTime + " - " + strEndTime + "'");
 
-                if (dtbReportData.Rows.Count > 0)
+                if (dtbReportData != null && dtbReportData.Rows.Count > 0)
                 {
                     foreach (DataRow row in dtbReportData.Rows)
                     {
