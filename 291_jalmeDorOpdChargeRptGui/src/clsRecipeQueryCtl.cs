@@ -194,10 +194,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 }
                 catch (Exception objEx)
                 {
-                    // A failure is only logged; the user sees no message and the grid keeps its
-                    // earlier data.
+                    // A failure is logged, the grid is cleared and the user is told the query failed.
                     clsLogText objLogger = new clsLogText();
                     objLogger.LogError("连接中间件Inf_clsRecipeQuerySVC)操作异常，" + objEx.Message);
+                    m_objViewer.dgvRecipeView.DataSource = null;
+                    MessageBox.Show("查询失败，请稍后重试", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 finally
