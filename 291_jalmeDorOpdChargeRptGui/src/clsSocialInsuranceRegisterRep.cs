@@ -75,7 +75,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             m_objViewer.DataWindowControl.Reset();
             // The Reset above has already cleared old rows, so an empty result shows an empty grid
             // with the previous header text.
-            if (resultDt.Rows.Count > 0)
+            if (resultDt != null && resultDt.Rows.Count > 0)
             {
                 // The first pass creates one accumulator per key. The key is the trimmed date text
                 // followed directly by the trimmed name, e.g. date text "D" and name "Li" give
@@ -181,7 +181,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             //给报表附上值
             m_objViewer.DataWindowControl.Reset();
             // As above, an empty result leaves the grid cleared with the old header text.
-            if (resultDt.Rows.Count > 0)
+            if (resultDt != null && resultDt.Rows.Count > 0)
             {
                 resultMap = new Dictionary<string, clsReportObject>();
                 //先附属统计
