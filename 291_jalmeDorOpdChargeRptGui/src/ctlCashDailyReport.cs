@@ -283,7 +283,13 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
 
             m_objViewer.BlpalyByWebBrowser = true;
 
-            m_lngGetDate(out dtResult);
+            long lngRes = m_lngGetDate(out dtResult);
+            if (lngRes <= 0 || dtResult == null)
+            {
+                MessageBox.Show(m_objViewer, "统计失败...", "平台提示",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             dtResult = dtbSelectChargeNo(dtResult);
             // Renaming must come after dtbSelectChargeNo, which looks up "lastname_vchr". Every
             // named column must exist in the service result, or the lookup returns null and the
