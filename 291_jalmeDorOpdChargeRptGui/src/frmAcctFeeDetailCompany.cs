@@ -158,8 +158,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 jalmeDor.Opd.Base.Gui.ProgressBar.Hide();
                 //断开数据库连接
-                m_objTransation.Disconnect();
-                m_objTransation.Dispose();
+                if (m_objTransation != null)
+                {
+                    m_objTransation.Disconnect();
+                    m_objTransation.Dispose();
+                }
             }
         }
     }
