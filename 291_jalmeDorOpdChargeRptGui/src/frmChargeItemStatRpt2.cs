@@ -93,6 +93,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 MessageBox.Show("启动参数不正确", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Close();
+                return;
             }
             this.Show();
         }
