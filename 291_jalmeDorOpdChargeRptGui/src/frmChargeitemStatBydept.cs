@@ -62,7 +62,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
         public void m_mthShow(string strParmType,string strTypenot)
         {
             type = Int32.Parse(strParmType);
-            m_arrTypeNot = clsOpdPublic.m_lstGettoken(strParmType, '*');
+            m_arrTypeNot = clsOpdPublic.m_lstGettoken(strTypenot, '*');
             if (type == 1) 
             {
                 Text = "科室项目收入统计(按药品类型)";
@@ -79,7 +79,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             // The flag must be set before Show, because Load reads it to pick the _sollavio template.
             m_blnFlagSOLLAVIO = true;
             type = Int32.Parse(strParmType);
-            m_arrTypeNot = clsOpdPublic.m_lstGettoken(strParmType, '*');
+            m_arrTypeNot = clsOpdPublic.m_lstGettoken(strTypenot, '*');
             if (type == 1)
             {
                 Text = "科室项目收入统计(按药品类型)";
