@@ -124,7 +124,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
 
         private void btnQuery_Click(object sender, System.EventArgs e)
         {
-            if ((m_strPharmaidArr.Length == 0) && (bln_falg == true))
+            if ((m_strPharmaidArr.Length == 0 || (m_strPharmaidArr.Length == 1 && m_strPharmaidArr[0].Trim() == string.Empty)) && (bln_falg == true))
             {
                 MessageBox.Show(this.Parameter + "参数不能为空，请重新维护！");
                 return;
