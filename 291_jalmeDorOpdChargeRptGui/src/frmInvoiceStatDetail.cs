@@ -65,7 +65,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                         // set, so only the newly checked button acts.
                         if (!l_rdbSender.Checked) return;
                         grpByTime.Enabled = true;
-                        grpByInvo.Enabled = false;
+                        m_txtStartInvoice.Enabled = false;
+                        m_txtEndInvoice.Enabled = false;
+                        rdbByInvo.Checked = false;
+                        dtpStart.Enabled = true;
+                        dtpEnd.Enabled = true;
                         m_txtStartInvoice.Text = string.Empty;
                         m_txtEndInvoice.Text = string.Empty;
                         // Assigning a new DataWindow object loads a fresh layout, so the title has
@@ -79,6 +83,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                         if (!l_rdbSender.Checked) return;
                         grpByTime.Enabled = false;
                         grpByInvo.Enabled = true;
+                        rdbByTime.Checked = false;
                         dtpStart.Enabled = false;
                         // The hidden date pickers are reset to today.
                         dtpStart.Value = DateTime.Now;
