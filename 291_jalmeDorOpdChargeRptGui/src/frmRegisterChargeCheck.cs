@@ -316,7 +316,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             {
                 return "W";
             }
-            else if ((iCnChar >= 52980) && (iCnChar <= 53640))
+            else if ((iCnChar >= 52980) && (iCnChar <= 53688))
             {
                 return "X";
             }
