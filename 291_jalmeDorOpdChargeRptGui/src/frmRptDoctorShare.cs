@@ -87,8 +87,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 m_strgroupid3 = strAry[2].Split('#')[1];
                 m_strRptID4 = strAry[3].Split('#')[0];
                 m_strgroupid4 = strAry[3].Split('#')[1];
-                m_strRptID5 = strAry[4].Split('#')[0];
-                m_strgroupid5 = strAry[4].Split('#')[1];
+                if (strAry.Length >= 5)
+                {
+                    m_strRptID5 = strAry[4].Split('#')[0];
+                    m_strgroupid5 = strAry[4].Split('#')[1];
+                }
              }
             // '*' separates group ids. Turning it into "','" makes "A*B*C" into "A','B','C", which
             // becomes a list of quoted items once wrapped in a single pair of quotes.
@@ -376,7 +379,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 arrMaxLen[i] = mm;
             }
 
-            for (int i = 0; i < table.Rows.Count - 1; i++)
+            for (int i = 0; i < table.Rows.Count; i++)
             {
                 for (int j = 0; j < table.Columns.Count; j++)
                 {
