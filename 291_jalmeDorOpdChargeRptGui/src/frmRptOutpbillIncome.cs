@@ -111,6 +111,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
 
         private List<DataStore> m_lstDataStore;
 
+        /// <summary>
+        /// m_lstDataStore中各数据对应的页码序号（m_lstpageCount下标）
+        /// </summary>
+        private List<int> m_lstStorePage;
+
         public DataTable dtResult = null;
         #endregion
 
@@ -438,6 +443,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             jalmeDor.Opd.Base.Gui.clsOpdPublic.m_mthWriteSQLLog("经济收入统计报表(门诊二)", strLayerSql);
 
             this.m_lstDataStore = new List<DataStore>();
+            this.m_lstStorePage = new List<int>();
             if ( this.m_lstpageCount.Count ==0  )
             {
                 return;
@@ -461,7 +467,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                    "                                  where aa.recdate_dat between to_date('" + strStart + "', 'yyyy-mm-dd') and\r\n" +
                    "                                        to_date('" + strEnd + "', 'yyyy-mm-dd')\r\n" +
                    "                                    and aa.diaggroupid_chr = bb.groupid_chr(+) \r\n" +
-                   "                                    and aa.hjalririaid_chr = " + p_strHjalririaId + "\r\n" +
+                   "                                    and aa.hjalririaid_chr = '" + p_strHjalririaId + "'\r\n" +
                    "                                    and aa.pagecount_int=" + this.m_lstpageCount[i].ToString();
                 if (strGroupid != "")
                 {
@@ -481,6 +487,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 if (objDataStore.RowCount > 0)
                 {
                     this.m_lstDataStore.Add(objDataStore);
+                    this.m_lstStorePage.Add(i);
                 }
             }
 
@@ -561,6 +568,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
             jalmeDor.Opd.Base.Gui.clsOpdPublic.m_mthWriteSQLLog("经济收入统计报表(门诊二)", strLayerSql);
 
             this.m_lstDataStore = new List<DataStore>();
+            this.m_lstStorePage = new List<int>();
             if (this.m_lstpageCount.Count == 0)
             {
                 return;
@@ -605,6 +613,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
        "         group by a.doctorid_chr, dd.groupid_chr, dd.groupname_chr) aa,       \r\n" +
        "       t_bse_groupdesc cc\r\n" +
        " where aa.groupid_vchr = cc.groupid_chr(+)";
+                if (strGroupid != "")
+                {
+                    strLayerSql = strLayerSql + "\r\n   and aa.groupid_vchr is not null";
+                }
 
                 objDataStore.SetSqlSelect(strLayerSql);
                 objDataStore.Retrieve();
@@ -613,6 +625,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                 if (objDataStore.RowCount > 0)
                 {
                     this.m_lstDataStore.Add(objDataStore);
+                    this.m_lstStorePage.Add(i);
                 }
             }
 
@@ -1047,8 +1060,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
         {
             if (this.m_lstDataStore != null)
             {
-                int indedx = Convert.ToInt32((sender as MenuItem).Tag );
-                if (this.m_lstDataStore.Count > indedx)
+                int indedx = this.m_lstStorePage.IndexOf(Convert.ToInt32((sender as MenuItem).Tag ));
+                if (indedx >= 0 && this.m_lstDataStore.Count > indedx)
                 {
                     this.m_lstDataStore[indedx].Print(false);
                 }
@@ -1139,10 +1152,16 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
                         break;
 
                 }
+                if (lngres <= 0)
+                {
+                    MessageBox.Show("数据保存失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
                 this.m_mthSetLabel();
             }
-            catch
+            catch (Exception objEx)
             {
+                lngres = 0;
+                MessageBox.Show(objEx.Message + "\r\n\r\n数据保存失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {
