@@ -334,10 +334,10 @@ namespace jalmeDor
                                     dwcHeadTop.Modify("t_totalmny.text = '" + Convert.ToDecimal(row["totalsum"]).ToString("0.00") + "'");
                                     dwcHeadTop.Modify("t_cancelmny.text = '" + Convert.ToDecimal(row["returnmny"]).ToString("0.00") + "'");
                                     dwcHeadTop.Modify("t_resumemny.text = '" + Convert.ToDecimal(row["resumemny"]).ToString("0.00") + "'");
-                                    // The amount is rounded to two places, parsed back as a float,
-                                    // and written in words. Example: 1234.50 becomes
+                                    // The amount is rounded to two places and written in words.
+                                    // Example: 1234.50 becomes
                                     // 大写:壹仟贰佰叁拾肆圆伍角整.
-                                    dwcHeadTop.Modify("t_acctualmny.text = '" + string.Format("大写:{0}", CurrencyToString(float.Parse(Convert.ToDecimal(row["actualIncome"]).ToString("0.00"))) + "'"));
+                                    dwcHeadTop.Modify("t_acctualmny.text = '" + string.Format("大写:{0}", CurrencyToString(Convert.ToDecimal(row["actualIncome"]).ToString("0.00")) + "'"));
                                     // The same amount in figures, shown next to the words.
                                     dwcHeadTop.Modify("t_small.text = '" + Convert.ToDecimal(row["actualIncome"]).ToString("0.00") + "'");
                                     dwcHeadTop.Modify("t_peices.text = '" + row["pieces"].ToString() + "'");
@@ -427,7 +427,11 @@ namespace jalmeDor
                         /// </summary>
                         public String CurrencyToString(float fltCurrency)
                         {
-                            string strCurrency = fltCurrency.ToString("0.00");
+                            return CurrencyToString(fltCurrency.ToString("0.00"));
+                        }
+
+                        private String CurrencyToString(string strCurrency)
+                        {
                             //去掉小数点    
                             strCurrency = strCurrency.Replace(".", "");
                             int intCount = strCurrency.Length;
@@ -460,6 +464,7 @@ namespace jalmeDor
                             strResult = strResult.Replace("零万", "零");
                             strResult = strResult.Replace("零亿", "億");
                             strResult = strResult.Replace("零零", "零");
+                            strResult = strResult.Substring(0, 1) + strResult.Substring(1).Replace("零圆", "圆");
                             // This must run before the 零分 rewrite. Otherwise 零角零分 would leave a
                             // stray 零角 behind.
                             strResult = strResult.Replace("零角零分", "");
