@@ -113,7 +113,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
          trim (sum (t.totalmny_dec)) as totalmny_dec, t.extendid_vchr,
          t.deptname_vchr, t.deptcode, t.lastname_vchr, t.empno_chr,
          t.usercode_chr, t.name_chr
-    from (select a.diagdr_chr, a.diagdept_chr, b.itemid_chr,
+    from (select distinct a.diagdr_chr, a.diagdept_chr, b.itemid_chr,
                  trim (b.qty_dec) as qty_dec,
                  trim (b.tolprice_mny) as totalmny_dec, d.extendid_vchr,
                  d.deptname_vchr, d.usercode_vchr as deptcode,
@@ -350,8 +350,8 @@ order by t.deptcode, t.empno_chr";
             // Same report as m_lngGetPrintData, but dated by charge operation time. Recipes are
             // reached through t_opr_reciperelation to t_opr_charge and filtered on a1.operdate_dat
             // instead of the recipe record date. A recipe linked to several charges joins once per
-            // charge. The DISTINCT in strSql drops those repeats because no a1 or a2 column is
-            // selected.
+            // charge. The DISTINCT in strSql and strSql2 drops those repeats because no a1 or a2
+            // column is selected.
             long lngRes = 0;
             dtbResult = null;
 
@@ -423,7 +423,7 @@ order by t.deptcode, t.empno_chr";
          trim (sum (t.totalmny_dec)) as totalmny_dec, t.extendid_vchr,
          t.deptname_vchr, t.deptcode, t.lastname_vchr, t.empno_chr,
          t.usercode_chr, t.name_chr
-    from (select a.diagdr_chr, a.diagdept_chr, b.itemid_chr,
+    from (select distinct a.diagdr_chr, a.diagdept_chr, b.itemid_chr,
                  trim (b.qty_dec) as qty_dec,
                  trim (b.tolprice_mny) as totalmny_dec, d.extendid_vchr,
                  d.deptname_vchr, d.usercode_vchr as deptcode,
@@ -616,15 +616,13 @@ order by t.deptcode, t.empno_chr";
   from t_bse_deptemp a, t_bse_deptdesc b
  where a.deptid_chr = b.deptid_chr
    and a.end_dat is null
-   and a.empid_chr like ?
+   and a.empid_chr = ?
    and a.hjalririaid_chr = ?
    and b.hjalririaid_chr = ?
  --group by b.deptid_chr, b.deptname_vchr, b.code_vchr, b.parentid
  order by code_vchr";
-            // The employee id is matched with LIKE '%id%', so any empid_chr containing the text
-            // matches. A null or empty id becomes '%%', which matches every member. Nothing groups
-            // the rows, so a department repeats once per matching member.
-            lstParam.Add("%" + p_strEmpID + "%");
+            // The employee id must match exactly. Nothing groups the rows.
+            lstParam.Add(p_strEmpID);
             // The hjalriria id is bound twice, once for the membership row and once for the
             // department row, following the '?' order.
             lstParam.Add(p_strHjalririaId);
@@ -914,7 +912,8 @@ order by t.deptcode, t.empno_chr";
                                 p_objResultArr[i].m_intAUTOSHOW_INT = int.Parse(objResultTable.Rows[i]["AUTOSHOW_INT"].ToString());
                             if (!objResultTable.Rows[i]["ORDERSELECT_INT"].ToString().Trim().Equals(""))
                                 p_objResultArr[i].m_intORDERSELECT_INT = int.Parse(objResultTable.Rows[i]["ORDERSELECT_INT"].ToString());
-                            p_objResultArr[i].m_intSAMEORDER_INT = int.Parse(objResultTable.Rows[i]["SAMEORDER_INT"].ToString());
+                            if (!objResultTable.Rows[i]["SAMEORDER_INT"].ToString().Trim().Equals(""))
+                                p_objResultArr[i].m_intSAMEORDER_INT = int.Parse(objResultTable.Rows[i]["SAMEORDER_INT"].ToString());
                         }
                     }
                 }
