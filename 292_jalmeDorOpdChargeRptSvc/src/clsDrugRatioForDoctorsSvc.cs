@@ -221,8 +221,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 // 获取住院护士记账收费情况
                 Dictionary<string, clsDoctorMedChargeRatio> gdicNurseChargeInfo = null;
                 // Each call overwrites m_lngRes, so the method returns the result of the last
-                // nurse-charge call, not of the two queries above. Nurse totals add only to the
-                // inpatient all-charges total of doctors already present. A doctor seen only here
+                // nurse-charge call, not of the two queries above. Doctors already present have
+                // their nurse totals from the query above. A doctor seen only here
                 // is inserted as the nurse object itself.
                 m_lngRes = m_lngGetDoctorChargeOfNurseAdd(p_strBeginDate, p_strEndDate, p_lstEmpID, p_strHjalririaID, out gdicNurseChargeInfo);
                 if (gdicNurseChargeInfo != null && gdicNurseChargeInfo.Count > 0)
@@ -231,7 +231,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     {
                         if (p_gdicOPDoctorCharge.ContainsKey(gKeyChild.Key))
                         {
-                            p_gdicOPDoctorCharge[gKeyChild.Key].m_dclIPAllTotalMoney += gKeyChild.Value.m_dclIPAllTotalMoney;
+                            continue;
                         }
                         else
                         {
@@ -251,7 +251,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     {
                         if (p_gdicOPDoctorCharge.ContainsKey(gKeyChild.Key))
                         {
-                            p_gdicOPDoctorCharge[gKeyChild.Key].m_dclIPMedTotalMoney += gKeyChild.Value.m_dclIPMedTotalMoney;
+                            continue;
                         }
                         else
                         {
