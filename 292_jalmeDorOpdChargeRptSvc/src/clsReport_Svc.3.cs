@@ -147,7 +147,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                    to_date(?, 'yyyy-mm-dd hh24:mi:ss')
                                and t.paytypeid_chr in ({0}) 
                                {1}
-                             group by a1.chargeno_chr, a1.itemcatid_chr, a1.medoverstepflag_int) a
+                             group by a1.chargeno_chr, a1.itemcatid_chr) a
                      where t.chargeno_chr = a.chargeno_chr(+)
                        and t.itemcatid_chr = a.itemcatid_chr(+)";
                 strsql = string.Format(strsql, ghzzTypeId, chrEmpId);
