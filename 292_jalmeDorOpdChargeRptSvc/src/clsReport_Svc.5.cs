@@ -63,7 +63,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 DataTable dtInvo = null;
                 string strYBPayCode = string.Empty;
                 // Turns the list into a quoted, comma-separated IN list, e.g. [A, B'C] gives
-                // 'A','B''C'. If the list is null or empty, the string stays empty.
+                // 'A','B''C'. If the list is null or empty, it becomes a subquery returning no rows.
                 if (YbPayTypeArr != null && YbPayTypeArr.Count > 0)
                 {
                     for (int i = 0; i < YbPayTypeArr.Count; i++)
@@ -71,6 +71,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         strYBPayCode += ",'"+m_strEscapeSqlText(YbPayTypeArr[i])+"'";
                     }
                     strYBPayCode = strYBPayCode.TrimStart(',');
+                }
+                else
+                {
+                    strYBPayCode = "select null from dual where 1 = 0";
                 }
                 // Built the same way as the list above. The result fills {2}, while the list above
                 // fills {0}.
@@ -82,6 +86,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         strGYPayCode += ",'" + m_strEscapeSqlText(GyPayTypeArr[i]) + "'";
                     }
                     strGYPayCode = strGYPayCode.TrimStart(',');
+                }
+                else
+                {
+                    strGYPayCode = "select null from dual where 1 = 0";
                 }
                 // Runs from 00:00:00 on the begin day to 23:59:59 on the end day, so equal begin
                 // and end dates cover that whole day. The filter names alias a, so every branch
