@@ -128,7 +128,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
    and balanceflag_int = 1
    and billno_vchr between ? and ?
    and t_opr_mainbill.hjalririaid_chr = ?
-   and t_bse_employee.hjalririaid_chr = ?";
+   and t_bse_employee.hjalririaid_chr(+) = ?";
 
                 parm = null;
 
