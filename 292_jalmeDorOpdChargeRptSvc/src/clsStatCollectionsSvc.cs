@@ -67,6 +67,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     else
                         strBaz = " and b.itemid_chr = '" + p_strItemID + "' ";
                 }
+                else if (strDrug == "")
+                    strBaz = " 1 = 1 ";
 
                 string strSql;
                 if (p_intHjalririaMode == 0)
@@ -970,7 +972,7 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
                                            where c.chargeno_vchr = a.chargeno_chr
                                              and (c.paytype_int = 3)),
                                          2) as sbick,
-                                   round(b.tolfee_mny * (a.acctsum_mny / a.totalsum_mny), 2) as jz
+                                   round(b.tolfee_mny * (decode(a.totalsum_mny, 0, 0, a.acctsum_mny / a.totalsum_mny)), 2) as jz
                               from  (select * from t_opr_charge where hjalririaid_chr = '" + p_strHjalririaId + @"') a,
                                     (select * from t_opr_outpatientrecipesumde where hjalririaid_chr = '" + p_strHjalririaId + @"') b
                              where a.chargeno_chr = b.chargeno_chr
@@ -1645,6 +1647,7 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
                                           to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
                                           to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
 
+                        p_objHRPSvc.Dispose();
                         p_objHRPSvc = new clsHRPTableService();
                         objParam = null;
                         dtbSource = null;
@@ -1674,6 +1677,7 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
                                                 group by a.patientid_chr, a.doctorid_chr, trunc(a.recdate_dat)) bb";
 
 
+                            p_objHRPSvc.Dispose();
                             p_objHRPSvc = new clsHRPTableService();
                             objParam = null;
                             dtbSource = null;
@@ -1695,6 +1699,14 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+            }
+            finally
+            {
+                if (p_objHRPSvc != null)
+                {
+                    p_objHRPSvc.Dispose();
+                    p_objHRPSvc = null;
+                }
             }
             return lngRes;
         }
@@ -2096,8 +2108,10 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                ContextUtil.SetAbort();
             }
             finally
             {
