@@ -46,6 +46,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 				{
 					clsLogText objLog = new clsLogText();
 					objLog.LogError(objEx);
+					throw;
 				}
 			}
 			finally
@@ -121,6 +122,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 				{
 					clsLogText objLog = new clsLogText();
 					objLog.LogError(objEx);
+					throw;
 				}
 			}
 			finally
@@ -189,6 +191,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 				{
 					clsLogText objLog = new clsLogText();
 					objLog.LogError(objEx);
+					throw;
 				}
 			}
 			finally
