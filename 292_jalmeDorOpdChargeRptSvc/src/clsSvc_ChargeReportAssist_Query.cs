@@ -142,9 +142,9 @@ and a.hjalririaid_chr = ? and b.hjalririaid_chr = ?";
             List<string> strPara = new List<string>();
             strPara.Add(p_strHjalririaId);
             strPara.Add(p_strHjalririaId);
-            // The id is wrapped in % for LIKE, so it matches any empid_chr that contains it. For
-            // example, "12" matches both "012" and "1203".
-            strPara.Add("%" + p_strEmpID + "%");
+            // The id is bound as is, so it matches only an empid_chr equal to it. For
+            // example, "12" matches "12" but neither "012" nor "1203".
+            strPara.Add(p_strEmpID);
 
             string strSql = @"select b.deptid_chr, b.deptname_vchr, b.code_vchr, b.parentid, b.attributeid, b.inpatientoroutpatient_int
   from t_bse_deptemp a, t_bse_deptdesc b
@@ -152,13 +152,13 @@ and a.hjalririaid_chr = ? and b.hjalririaid_chr = ?";
    and a.end_dat is null
 and a.hjalririaid_chr = ?
 and b.hjalririaid_chr = ?
-   and a.empid_chr like ?
+   and a.empid_chr = ?
     {0}
  --group by b.deptid_chr, b.deptname_vchr, b.code_vchr, b.parentid
  order by code_vchr ";
             // The {0} slot gets one more hjalriria condition only when the id is non-empty. Its
-            // value is appended after the LIKE value because markers bind by position. For
-            // example, hjalriria "H1" and employee "7" give the parameters H1, H1, %7%, H1.
+            // value is appended after the employee value because markers bind by position. For
+            // example, hjalriria "H1" and employee "7" give the parameters H1, H1, 7, H1.
             if (!string.IsNullOrEmpty(p_strHjalririaId))
             {
                 strAdd += " and b.hjalririaid_chr = ? ";
