@@ -199,6 +199,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 objSqlParams[1].Value = strEndInvoNo;
 
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSqlStaDetail, ref dtResult, objSqlParams);
+                if (lngRes < 0)
+                {
+                    ContextUtil.SetAbort();
+                    return lngRes;
+                }
 
                 // Fills dtbInvoice and dtCharge with the same range totals used by
                 // m_lngGetInvoiceByInvNo. The returned code is the one from that call.
@@ -555,7 +560,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         objSqlParams[i].Value = lstParam[i];
                     }
 
-                    objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtMZBankCard, objSqlParams);
+                    lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtMZBankCard, objSqlParams);
+                    if (lngRes < 0)
+                    {
+                        ContextUtil.SetAbort();
+                    }
                 }
                 // Same columns and fee rate as the flag 0 query. Only the date column and the
                 // recflag_int condition differ, so edits to one usually belong in both.
@@ -599,7 +608,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     {
                         objSqlParams[i].Value = lstParam[i];
                     }
-                    objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtMZBankCard, objSqlParams);
+                    lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtMZBankCard, objSqlParams);
+                    if (lngRes < 0)
+                    {
+                        ContextUtil.SetAbort();
+                    }
                 }
                 objHRPSvc.Dispose();
                 objHRPSvc = null;
