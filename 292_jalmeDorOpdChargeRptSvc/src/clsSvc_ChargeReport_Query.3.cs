@@ -688,8 +688,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         objParams[2].Value = p_strHjalririaId;
                         objParams[3].Value = p_strHjalririaId;
                         objParams[4].Value = p_strHjalririaId;
-                        objParams[5].Value = p_strHjalririaId;
-                        objParams[6].Value = EmpID;
+                        objParams[5].Value = EmpID;
+                        objParams[6].Value = p_strHjalririaId;
                         lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, ref dtChargeCat2, objParams);
 
                         #endregion
