@@ -688,10 +688,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 // and whatever tables were filled. Because the method returns normally, the
                 // AutoComplete attribute votes to complete the COM+ transaction.
                 bool blnRecExs = objLogger.LogError(objEx);
+                lngRes = 0;
             }
             // lngRes is overwritten by every query, so this is the result of the last call made,
-            // normally the category query. If an exception was thrown, it is the value held at
-            // that moment, which is 0 when the throw came before any query.
+            // normally the category query. If an exception was thrown, it is 0.
             return lngRes;
         }
 
