@@ -335,11 +335,12 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     arrSQLValue.Add(RptID);
 
                     strTemp = @"
-                                 and b.rptid_chr = ?
+                                 and b.rptid_chr = ? and a.hjalririaid_chr=b.hjalririaid_chr(+)  and a.hjalririaid_chr=?
                                  and tolfee <> 0
                             group by a.groupname_chr";
                     arrSQL.Add(strTemp);
                     arrSQLValue.Add(RptID);
+                    arrSQLValue.Add(p_strHjalririaId);
 
                     strSQL = @"select a.groupname_chr as typename_vchr,
                                       sum (c.tolfee) as tolfee, '' as note
@@ -357,8 +358,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 
                     objParams = null;
                     // Slot 0 holds the hjalriria id from the base text. For example, with an
-                    // operator arrSQLValue holds 5 values and 6 parameters are created; without
-                    // one it holds 4 and 5 are created.
+                    // operator arrSQLValue holds 6 values and 7 parameters are created; without
+                    // one it holds 5 and 6 are created.
                     dbTableService.CreateDatabaseParameter(1 + arrSQLValue.Count, out objParams);
                     objParams[0].Value = p_strHjalririaId;
                     for (int i = 0; i < arrSQLValue.Count; i++)
@@ -632,8 +633,9 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 clsLogText logInfo = new clsLogText();
 
                 // The error is logged and swallowed. The out tables keep whatever was assigned
-                // before the failure, and lngRes keeps its last value.
+                // before the failure, and -1 is returned.
                 logInfo.LogError(ex);
+                lngRes = -1;
             }
             return lngRes;
         }
