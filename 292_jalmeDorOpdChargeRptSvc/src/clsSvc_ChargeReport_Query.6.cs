@@ -318,7 +318,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     {
                         DataTable dtPatientPayType = new DataTable();
                         string str_payTypeId = string.Empty;
-                        strSqlClause = @"select t.parmvalue_vchr  from t_bse_sysparm t where t.parmcode_chr = ?";
+                        strSqlClause = @"select t.parmvalue_vchr  from t_bse_sysparm t where t.parmcode_chr = ? and t.hjalririaid_chr = ?";
                         sqlParamArray3 = null;
                         objHRPSvc.CreateDatabaseParameter(2, out sqlParamArray3);
                         sqlParamArray3[0].Value = "9122";
@@ -328,7 +328,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         {
                             str_payTypeId = dtPatientPayType.Rows[0]["parmvalue_vchr"].ToString();
                         }
-                        if (str_payTypeId != null)
+                        if (!string.IsNullOrEmpty(str_payTypeId))
                         {
                             // The ids are written into the SQL text as the in(...) list, not bound
                             // as parameters. A value of "a;b" becomes "a,b".
