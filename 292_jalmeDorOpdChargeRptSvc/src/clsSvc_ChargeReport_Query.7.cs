@@ -76,6 +76,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 }
                 // This drops the comma left after the last quoted id.
                 strDrugList = strDrugList.Trim().TrimEnd(new char[] { ',' });
+                if (strDrugList == string.Empty) strDrugList = "null";
 
                 string strNongHeList = string.Empty;
                 foreach (string strRecipeType in alyNongHeList)
@@ -83,6 +84,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     strNongHeList += "'" + strRecipeType.Replace("'", "''") + "',";
                 }
                 strNongHeList = strNongHeList.Trim().TrimEnd(new char[] { ',' });
+                if (strNongHeList == string.Empty) strNongHeList = "null";
 
                 // 按处方统计
                 strSQL = @"select a.groupid_chr as typeid_chr,
@@ -140,6 +142,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                                        and d.recdate_dat between
                                                            to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
                                                            to_date(?,'yyyy-mm-dd hh24:mi:ss')
+                                                       {0}
                                                      group by d.paytypeid_chr, f.itemcatid_chr) x1
                                              group by x1.itemcatid_chr) x,
                                            (select g.itemcatid_chr, sum(g.acctsum_mny) as gffee
@@ -160,26 +163,31 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                and a.rptid_chr = ?
                              group by a.groupid_chr, a.groupname_chr
                              order by a.groupid_chr";
-                // {0} is the optional cashier filter and lands inside subquery y, after y's two
-                // date markers and before the report id. {1} and {2} are quoted pay-type lists.
-                // With lists A;B and C this gives in ('A','B') and in ('C').
+                // {0} is the optional cashier filter and lands inside subqueries x1 and y, each time
+                // after that subquery's two date markers. {1} and {2} are quoted pay-type lists.
+                // With lists A;B and C this gives in ('A','B') and in ('C'); an unset list gives
+                // in (null), which matches no pay type.
                 strSQL = string.Format(strSQL, strBalanceemp, strDrugList, strNongHeList);
                 // The ? markers are positional, so the values must follow their order in the text:
-                // begin, end (x1), begin, end (y), then the cashier if given, then RptID. With a
-                // cashier there are 6 values, otherwise 5.
-                clsTableService.CreateDatabaseParameter(string.IsNullOrEmpty(BALANCEEMP) ? 5 : 6, out p_CreateParmeter);
+                // begin, end, cashier if given (x1), begin, end, cashier if given (y), then RptID.
+                // With a cashier there are 7 values, otherwise 5.
+                clsTableService.CreateDatabaseParameter(string.IsNullOrEmpty(BALANCEEMP) ? 5 : 7, out p_CreateParmeter);
                 p_CreateParmeter[0].Value = p_strDate_begin;
                 p_CreateParmeter[1].Value = p_strDate_end;
-                p_CreateParmeter[2].Value = p_strDate_begin;
-                // Dates are strings matched with 'yyyy-mm-dd hh24:mi:ss', and between includes
-                // both ends.
-                p_CreateParmeter[3].Value = p_strDate_end;
-                int intParmIndex = 4;
+                int intParmIndex = 2;
                 if (!string.IsNullOrEmpty(BALANCEEMP))
                 {
                     p_CreateParmeter[intParmIndex++].Value = BALANCEEMP;
                 }
-                // intParmIndex is 5 when the cashier was bound and 4 otherwise, so RptID always
+                p_CreateParmeter[intParmIndex++].Value = p_strDate_begin;
+                // Dates are strings matched with 'yyyy-mm-dd hh24:mi:ss', and between includes
+                // both ends.
+                p_CreateParmeter[intParmIndex++].Value = p_strDate_end;
+                if (!string.IsNullOrEmpty(BALANCEEMP))
+                {
+                    p_CreateParmeter[intParmIndex++].Value = BALANCEEMP;
+                }
+                // intParmIndex is 6 when the cashier was bound and 4 otherwise, so RptID always
                 // fills the last marker.
                 p_CreateParmeter[intParmIndex].Value = RptID;
                 lngRes = clsTableService.lngGetDataTableWithParameters(strSQL, ref dtRecipesumde, p_CreateParmeter);
@@ -202,7 +210,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                (c.paysum_mny - c.refusum_mny) as sbmoney
                           from t_opr_charge d, t_bse_patientpaytype b, t_opr_payment c
                          where d.paytypeid_chr = b.paytypeid_chr(+)
-                           and d.chargeno_chr = c.chargeno_vchr  and a.hjalririaid_chr=b.hjalririaid_chr and a.hjalririaid_chr=c.hjalririaid_chr 
+                           and d.chargeno_chr = c.chargeno_vchr  and d.hjalririaid_chr=b.hjalririaid_chr and d.hjalririaid_chr=c.hjalririaid_chr 
                            and d.recflag_int = 1
                            and d.status_int = 1
                            and d.recdate_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
@@ -357,8 +365,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                 }
                             }
                         }
-                        // loveheartacctsum_mny is added on every payment row of a charge.
-                        drLH["totalmny"] = Convert.ToDouble(drLH["totalmny"].ToString().Trim()) + Convert.ToDouble(drShortTime["loveheartacctsum_mny"].ToString());
+                        // loveheartacctsum_mny is added only on the first payment row of a charge.
+                        if (i == 0 || drShortTime["chargeno_chr"].ToString().Trim() != dtCheckOut.Rows[i - 1]["chargeno_chr"].ToString().Trim())
+                        {
+                            drLH["totalmny"] = Convert.ToDouble(drLH["totalmny"].ToString().Trim()) + Convert.ToDouble(drShortTime["loveheartacctsum_mny"].ToString());
+                        }
                     }
                 }
 
