@@ -142,7 +142,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                      sum (decode (b.paytype_int, 3, b.paysum_mny - b.refusum_mny, 0)) as acct2,
                                     sum (decode (b.paytype_int, 4, b.paysum_mny - b.refusum_mny, 0)) as remitsum
                                 from t_opr_charge a, t_opr_payment b
-                               where a.chargeno_chr = b.chargeno_vchr
+                               where a.chargeno_chr = b.chargeno_vchr(+)
                                  and (a.operdate_dat between to_date (?,'yyyy-mm-dd hh24:mi:ss')
                                                        and to_date (?,'yyyy-mm-dd hh24:mi:ss')) 
                                  and a.hjalririaid_chr = ? " + strSql + @"
@@ -651,7 +651,10 @@ order by a.groupid_chr";
                                                    paytype_int,
                                                    (paysum_mny - refusum_mny) total
                                               from t_opr_payment) b,
-                                           t_opr_reciperelation c,
+                                           (select chargeno_chr,
+                                                   min(outpatrecipeid_chr) outpatrecipeid_chr
+                                              from t_opr_reciperelation
+                                             group by chargeno_chr) c,
                                            t_bse_patient d,
                                            t_opr_charge e
                                      where a.outpatrecipeid_chr = c.outpatrecipeid_chr
