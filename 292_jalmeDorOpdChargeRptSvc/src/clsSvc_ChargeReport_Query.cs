@@ -27,7 +27,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
         [AutoComplete]
         public long m_lngGetInvoData(string p_strHjalririaId, string p_strStartInvo, string p_strEndInvo, out DataTable p_dtbResult, out DataTable p_dtbRePrint, int intFlag)
         {
-            // The return value is the code of the last query run; -1 means none ran.
+            // The return value is the code of the first failed query, else of the last query run;
+            // -1 means none ran.
             long lngRes = -1;
             p_dtbResult = null;
             p_dtbRePrint = null;
@@ -83,8 +84,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbResult, objPar);
 
                     // SetAbort only votes against the COM+ transaction, and execution continues.
-                    // lngRes is then overwritten by the reprint query, so the method returns the
-                    // code of the last query run.
+                    // A failed code is kept; otherwise lngRes takes the reprint query's code.
                     if (lngRes < 0)
                     {
                         ContextUtil.SetAbort();
@@ -120,7 +120,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         objPar[i].Value = list[i];
                     }
 
-                    lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbRePrint, objPar);
+                    long lngRePrintRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbRePrint, objPar);
+                    if (lngRes >= 0)
+                    {
+                        lngRes = lngRePrintRes;
+                    }
 
                     if (lngRes < 0)
                     {
@@ -196,7 +200,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         objPar[i].Value = list[i];
                     }
 
-                    lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbRePrint, objPar);
+                    long lngRePrintRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref p_dtbRePrint, objPar);
+                    if (lngRes >= 0)
+                    {
+                        lngRes = lngRePrintRes;
+                    }
 
                     if (lngRes < 0)
                     {
@@ -324,7 +332,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     objParameters[2].Value = p_strHjalririaId;
                 }
                 //进行划价/挂号信息明细查询
-                lngRes = objHRPTableService.lngGetDataTableWithParameters(strSql1, ref dt1, objParameters);
+                long lngDetailRes = objHRPTableService.lngGetDataTableWithParameters(strSql1, ref dt1, objParameters);
+                if (lngRes >= 0)
+                {
+                    lngRes = lngDetailRes;
+                }
 
                 DataRow drTemp = null;
                 chargenoList.Clear();
@@ -405,8 +417,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
             catch (Exception ex)
             {
                 string strErr = ex.Message;
-                // Exceptions are logged, not rethrown. lngRes keeps the code of the last query
-                // that finished, or 0 if none did.
+                // Exceptions are logged, not rethrown. lngRes keeps the code of the first failed
+                // query, else of the last query that finished, or 0 if none did.
                 clsLogText objLog = new clsLogText();
                 bool blnRes = objLog.LogError(ex);
                 objLog = null;
