@@ -108,6 +108,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 					prmstr[5].Value = EmpID;
 
 					lngRes = obj.lngExecuteParameterSQL(strCID, ref lngAffectedRows, prmstr);
+					if (lngRes <= 0) throw new Exception("门诊站点对账更新失败");
 
 					//更新收费单(门诊站点对账)
 					strCID = @"update t_opr_charge a
@@ -128,6 +129,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 					prmstr[4].Value = EmpID;
 
 					lngRes = obj.lngExecuteParameterSQL(strCID, ref lngAffectedRows, prmstr);
+					if (lngRes <= 0) throw new Exception("门诊站点对账更新失败");
 
 				}
 				else
@@ -156,6 +158,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 					prmstr[5].Value = EmpID;
 
 					lngRes = obj.lngExecuteParameterSQL(strCID, ref lngAffectedRows, prmstr);
+					if (lngRes <= 0) throw new Exception("门诊站点对账更新失败");
 
 					//更新收费单(门诊站点对账)
 					strCID = @"update t_opr_charge a
@@ -176,6 +179,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 					prmstr[4].Value = p_strHopitalId;
 
 					lngRes = obj.lngExecuteParameterSQL(strCID, ref lngAffectedRows, prmstr);
+					if (lngRes <= 0) throw new Exception("门诊站点对账更新失败");
 				}
 
 
@@ -204,6 +208,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 				string strError = ex.Message;
 				clsLogText objLogTxt = new clsLogText();
 				bool blnResult = objLogTxt.LogError(ex);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			return lngRes;
 		}
@@ -408,6 +414,8 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
 				string strError = ex.Message;
 				clsLogText objLogTxt = new clsLogText();
 				bool blnResult = objLogTxt.LogError(ex);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			return lngRes;
 		}
