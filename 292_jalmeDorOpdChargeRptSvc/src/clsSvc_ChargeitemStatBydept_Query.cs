@@ -418,6 +418,12 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                          "and e.diagdept_chr in (" + strDept.Substring(0, strDept.Length - 2) + ")";
                     strTable = " , (select * from t_opr_outpatientrecipe where hjalririaid_chr = ?) e ";
                 }
+                else
+                {
+                    strDept = " and d.outpatrecipeid_chr = e.outpatrecipeid_chr \r\n" +
+                         "           and e.diagdept_chr = f.deptid_chr(+)";
+                    strTable = " , (select * from t_opr_outpatientrecipe where hjalririaid_chr = ?) e ";
+                }
             }
             else
             {
@@ -429,6 +435,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 {
                     strDept = " and a.execdeptid_chr = f.deptid_chr(+)\r\n           " +
                         "and a.execdeptid_chr in (" + strDept.Substring(0, strDept.Length - 2) + ")";
+                }
+                else
+                {
+                    strDept = " and a.execdeptid_chr = f.deptid_chr(+)";
                 }
             }
 
@@ -565,16 +575,15 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                 // pattern, then the optional hjalriria clause from {0}.
                 lstTermValues.Add(p_strHjalririaId);
                 lstTermValues.Add(p_strHjalririaId);
-                // With "%" on both sides, LIKE matches any employee id that contains strEmpid; for
-                // example "12" also matches "0123". Only links with no end date count.
-                lstTermValues.Add("%" + strEmpid + "%");
+                // The employee id must match exactly. Only links with no end date count.
+                lstTermValues.Add(strEmpid);
                 strSQL = @"select b.deptid_chr, b.deptname_vchr, b.code_vchr, b.parentid, b.attributeid, b.inpatientoroutpatient_int
                                 from t_bse_deptemp a, t_bse_deptdesc b
                                 where a.deptid_chr = b.deptid_chr
                                 and a.end_dat is null
                                 and a.hjalririaid_chr = ?
                                 and b.hjalririaid_chr = ?
-                                and a.empid_chr like ?
+                                and trim(a.empid_chr) = ?
                                 {0}
                                 order by code_vchr";
                 if (!String.IsNullOrEmpty(p_strHjalririaId))
