@@ -67,6 +67,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc {
                     // values.
                     strWhere = strWhere.Trim().TrimEnd(',');
                 }
+                if (strWhere.Length == 0) {
+                    // With no pay types configured the IN list matches nothing.
+                    strWhere = "null";
+                }
                 int ilen = strPars.Count;
 
                 /// 门诊数据
