@@ -223,7 +223,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
             }
             else if (p_DataType == 2)
             {
-                strSql.Append(@"and a.recdate_dat >= ?
+                strSql.Append(@" and a.recdate_dat >= ?
                                 and a.recdate_dat <= ?");
             }
             using (clsHRPTableService s = new clsHRPTableService())
