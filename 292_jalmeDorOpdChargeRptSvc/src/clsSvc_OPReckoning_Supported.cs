@@ -204,10 +204,10 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                     p_objCCBUNIONPAY.m_strPch = row["jypch_vchr"].ToString();
                     // The date column is turned into text with the server's current culture.
                     p_objCCBUNIONPAY.m_strRecTime = row["recdate_dat"].ToString();
-                    p_objCCBUNIONPAY.m_decAmount = Convert.ToDecimal(row["chargemoney_dec"].ToString());
-                    p_objCCBUNIONPAY.m_decAmount1 = Convert.ToDecimal(row["chargemoney2_dec"].ToString());
-                    p_objCCBUNIONPAY.m_decNum = Convert.ToDecimal(row["amount_int"].ToString());
-                    p_objCCBUNIONPAY.m_decNum1 = Convert.ToDecimal(row["amount2_int"].ToString());
+                    p_objCCBUNIONPAY.m_decAmount = row["chargemoney_dec"].ToString().Trim() == string.Empty ? 0m : Convert.ToDecimal(row["chargemoney_dec"].ToString());
+                    p_objCCBUNIONPAY.m_decAmount1 = row["chargemoney2_dec"].ToString().Trim() == string.Empty ? 0m : Convert.ToDecimal(row["chargemoney2_dec"].ToString());
+                    p_objCCBUNIONPAY.m_decNum = row["amount_int"].ToString().Trim() == string.Empty ? 0m : Convert.ToDecimal(row["amount_int"].ToString());
+                    p_objCCBUNIONPAY.m_decNum1 = row["amount2_int"].ToString().Trim() == string.Empty ? 0m : Convert.ToDecimal(row["amount2_int"].ToString());
                     p_objCCBUNIONPAY.m_strEmpID = row["empid_vchr"].ToString();
                 }
                 else
