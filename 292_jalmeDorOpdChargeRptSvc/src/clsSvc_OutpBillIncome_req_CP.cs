@@ -135,7 +135,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                         nvl(e.deptid_chr, '未明')  as deptid,
                        c.diagdr_chr as doctorid_chr,
                        to_char(a.recdate_dat, 'yyyy-MM-dd') as recdate_dat,
-                       f.lastname_vchr as doctorname,
+                       g.lastname_vchr as doctorname,
                        a.totalsum_mny,
                        a.hjalririaid_chr
                   from t_opr_outpatientrecipe c
@@ -147,9 +147,9 @@ and f.hjalririaid_chr = '" + strHjalririaId + @"'
 and a.hjalririaid_chr = '" + strHjalririaId + @"'
                   left outer join t_bse_doctorvsdept e on c.diagdr_chr = e.docotorid_chr and e.hjalririaid_chr =  a.hjalririaid_chr
 and e.hjalririaid_chr = '" + strHjalririaId + @"'
-                  left outer join t_bse_employee f on c.diagdr_chr =
-                                                      f.empid_chr
-and f.hjalririaid_chr = '" + strHjalririaId + @"'
+                  left outer join t_bse_employee g on c.diagdr_chr =
+                                                      g.empid_chr
+and g.hjalririaid_chr = '" + strHjalririaId + @"'
                    where a.recdate_dat between
                         to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
                                                       to_date(?, 'yyyy-mm-dd hh24:mi:ss')
@@ -336,6 +336,8 @@ and c.hjalririaid_chr = '" + strHjalririaId + @"'
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
+                lngRes = -1;
+                throw;
             }
             finally
             {
