@@ -71,7 +71,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                                nvl(e.lastname_vchr, '未知') as recempname
                           from t_opr_charge d, t_bse_patientpaytype b, t_opr_payment c, t_bse_employee e
                          where d.paytypeid_chr = b.paytypeid_chr(+)
-                           and d.chargeno_chr = c.chargeno_vchr  and a.hjalririaid_chr=b.hjalririaid_chr and a.hjalririaid_chr=c.hjalririaid_chr and a.hjalririaid_chr=e.hjalririaid_chr 
+                           and d.chargeno_chr = c.chargeno_vchr  and d.hjalririaid_chr=b.hjalririaid_chr and d.hjalririaid_chr=c.hjalririaid_chr and d.hjalririaid_chr=e.hjalririaid_chr 
                            and d.recemp_chr = e.empid_chr(+)
                            and d.recflag_int = 1
                            and d.status_int = 1
@@ -1264,11 +1264,11 @@ namespace jalmeDor.Opd.Charge.Rpt.Svc
                             // sort key that decides which line absorbs the rounding residue below.
                             m_drpPayIn["zf"] = Pub.Utility.clsCommon.Round(m_decTolFee,4);
                             //现金
-                            m_drpPayIn["xj"] = Pub.Utility.clsCommon.Round((m_decXJ / m_decSBSumMny * m_decBL), 4);
+                            m_drpPayIn["xj"] = Pub.Utility.clsCommon.Round((m_decXJ * m_decBL), 4);
                             //银行卡
-                            m_drpPayIn["yhk"] = Pub.Utility.clsCommon.Round((m_decYHK / m_decSBSumMny * m_decBL), 4);
+                            m_drpPayIn["yhk"] = Pub.Utility.clsCommon.Round((m_decYHK * m_decBL), 4);
                             //其他
-                            m_drpPayIn["qtfs"] = Pub.Utility.clsCommon.Round((m_decQTFS / m_decSBSumMny * m_decBL), 4);
+                            m_drpPayIn["qtfs"] = Pub.Utility.clsCommon.Round((m_decQTFS * m_decBL), 4);
                             //记账
                             m_drpPayIn["jz"] = Pub.Utility.clsCommon.Round((m_decJZFEE * m_decBL), 4);
                             //医保
