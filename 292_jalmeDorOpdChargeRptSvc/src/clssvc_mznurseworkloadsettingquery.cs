@@ -184,12 +184,15 @@ and b.hjalririaid_chr = ?
                 strSQL = string.Format(strSQL, strWhere);
 
                 IDataParameter[] objParmas = null;
-                objHRPServ.CreateDatabaseParameter(3, out objParmas);
+                objHRPServ.CreateDatabaseParameter(strWhere == string.Empty ? 2 : 3, out objParmas);
                 // The first hjalriria id belongs to the join condition on b, the second to a. The
                 // order follows the '?' markers in the text.
                 objParmas[0].Value = p_strHjalririaID;
                 objParmas[1].Value = p_strHjalririaID;
-                objParmas[2].Value = p_strContent + "%";
+                if (strWhere != string.Empty)
+                {
+                    objParmas[2].Value = p_strContent + "%";
+                }
 
                 lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, ref dtResult, objParmas);
                 objParmas = null;
@@ -254,9 +257,12 @@ and b.hjalririaid_chr = ?
                 strSQL = string.Format(strSQL, strWhere);
 
                 IDataParameter[] objParmas = null;
-                objHRPServ.CreateDatabaseParameter(2, out objParmas);
+                objHRPServ.CreateDatabaseParameter(strWhere == string.Empty ? 1 : 2, out objParmas);
                 objParmas[0].Value = p_strHjalririaID;
-                objParmas[1].Value = p_strContent + "%";
+                if (strWhere != string.Empty)
+                {
+                    objParmas[1].Value = p_strContent + "%";
+                }
 
                 lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, ref dtResult, objParmas);
                 objParmas = null;
