@@ -923,12 +923,13 @@ namespace jalmeDor
                         catch (Exception objEx)
                         {
                             // Exceptions are logged and not rethrown, so the caller sees only the
-                            // return code. That code is the value of the last query that
-                            // completed, or 0 if none ran. Output tables and counts keep whatever
-                            // was filled before the failure.
+                            // return code. That code is 0 and the transaction is aborted. Output
+                            // tables and counts keep whatever was filled before the failure.
                             string strErrMsg = objEx.Message;
                             clsLogText objLogText = new clsLogText();
                             bool blnRes = objLogText.LogError(objEx);
+                            lngRes = 0;
+                            ContextUtil.SetAbort();
                         }
                         return lngRes;
                     }
