@@ -164,8 +164,7 @@ namespace jalmeDor.Opd.Charge.Svc
 			try
 			{
 				// Database exceptions are logged here and not rethrown. The method then returns
-				// whatever lngRes held before the call, which after a passed privilege check is
-				// not negative.
+				// -1.
 				lngRes = s.lngGetDataTableWithParameters(strSql,out dt,objparms);
 			}
 			catch (Exception objEx)
@@ -173,6 +172,7 @@ namespace jalmeDor.Opd.Charge.Svc
 				string str = objEx.Message;
 				clsLogText objLogin = new clsLogText();
 				objLogin.LogError (objEx) ;
+				lngRes = -1;
 			}
 			finally
 			{
@@ -282,6 +282,7 @@ namespace jalmeDor.Opd.Charge.Svc
 				string str = objEx.Message;
 				clsLogText objLogin = new clsLogText();
 				objLogin.LogError (objEx) ;
+				lngRes = -1;
 			}
 			finally
 			{
@@ -427,6 +428,7 @@ namespace jalmeDor.Opd.Charge.Svc
 				string str = objEx.Message;
 				clsLogText objLogin = new clsLogText();
 				objLogin.LogError (objEx) ;
+				lngRes = -1;
 			}
 			finally
 			{
@@ -513,6 +515,7 @@ namespace jalmeDor.Opd.Charge.Svc
 				string str = objEx.Message;
 				clsLogText objLogin = new clsLogText();
 				objLogin.LogError (objEx) ;
+				lngRes = -1;
 			}
 			finally
 			{
