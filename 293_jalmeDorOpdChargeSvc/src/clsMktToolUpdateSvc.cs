@@ -105,8 +105,10 @@ namespace jalmeDor.Opd.Charge.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -245,6 +247,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 {
                     clsLogText objLogger = new clsLogText();
                     objLogger.LogError(objEx);
+                    ContextUtil.SetAbort();
                 }
                
                 if (objHRPServ != null)
@@ -286,8 +289,10 @@ namespace jalmeDor.Opd.Charge.Svc
                 }
                 catch (Exception objEx)
                 {
+                    lngRes = 0;
                     clsLogText objLogger = new clsLogText();
                     objLogger.LogError(objEx);
+                    ContextUtil.SetAbort();
                 }
                
                 if (lngRes1 != null)
