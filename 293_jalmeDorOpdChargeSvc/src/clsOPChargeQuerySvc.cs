@@ -118,16 +118,12 @@ namespace jalmeDor.Opd.Charge.Svc
                         {
                             if (dtRecord == null)
                             {
-                                // The schema comes from the first recipe's line table, and rows
-                                // are copied by position through ItemArray. Every later line table
-                                // must therefore have the same columns in the same order as the
-                                // first one.
+                                // The schema starts from the first recipe's line table. Later line
+                                // tables are merged by column name, so their column order may
+                                // differ and columns the first table lacks are added.
                                 dtRecord = dt.Clone();
                             }
-                            foreach (DataRow dritem in dt.Rows)
-                            {
-                                dtRecord.Rows.Add(dritem.ItemArray);
-                            }
+                            dtRecord.Merge(dt);
                             // AcceptChanges marks the copied rows as unchanged, so callers see
                             // them as loaded rows rather than pending additions.
                             dtRecord.AcceptChanges();
@@ -161,7 +157,7 @@ namespace jalmeDor.Opd.Charge.Svc
             // detail table. flag true reads the t_tmp_* tables and false the t_opr_* tables. The
             // return value is the result of the last (surgery) query only, so a positive value
             // does not show that the earlier queries found rows. On an exception the rows merged
-            // so far stay in p_dtItemDe and the error is only logged.
+            // so far stay in p_dtItemDe, the error is logged and -1 is returned.
             p_dtItemDe = new DataTable();
             long lngRes = 0;
 
@@ -437,6 +433,7 @@ namespace jalmeDor.Opd.Charge.Svc
                     string strErr = myException.Message;
                     clsLogText myLog = new clsLogText();
                     myLog.LogError(myException);
+                    lngRes = -1;
                 }
                 finally
                 {
@@ -702,6 +699,7 @@ namespace jalmeDor.Opd.Charge.Svc
                     string strErr = myException.Message;
                     clsLogText myLog = new clsLogText();
                     myLog.LogError(myException);
+                    lngRes = -1;
                 }
                 finally
                 {
@@ -1034,7 +1032,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                        from t_aid_inschargeitem
                                       where deleted_int=0 and copayid_chr = ?) f,
                                     t_aid_outpatientdefaultadditem c
-                              where a.deleted_int=0 and b.deleted_int=0 and a.itemsrcid_vchr = b.medicineid_chr(+)
+                              where a.deleted_int=0 and b.deleted_int(+)=0 and a.itemsrcid_vchr = b.medicineid_chr(+)
                                 and a.ifstop_int = 0
                                 and a.itemid_chr = ?
                                 and a.itemid_chr = f.itemid_chr
@@ -2795,10 +2793,9 @@ where b.deleted_int=0 and  a.itemid_chr = b.itemid_chr and a.checkpartid_vchr = 
                 IDataParameter[] paraIvalue = null;
                 // The parameter count must match the SQL picked above. With the recipe-type join
                 // it is 7: date, store, date, store, store, recipe type, store. Without a
-                // recipe-type filter it is 5, and with the not-exists filter 6. This block tests
-                // p_blnSpecial first while the SQL choice tests m_blnWindowType first, so callers
-                // keep the two flags from both being true.
-                if (p_blnSpecial)
+                // recipe-type filter it is 5, and with the not-exists filter 6. As in the SQL
+                // choice, m_blnWindowType takes precedence over p_blnSpecial.
+                if (p_blnSpecial && !m_blnWindowType)
                 {
                     objHRPSvc.CreateDatabaseParameter(7, out paraIvalue);
                     paraIvalue[0].Value = strToday;
