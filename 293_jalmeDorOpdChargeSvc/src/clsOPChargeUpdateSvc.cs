@@ -110,8 +110,9 @@ namespace jalmeDor.Opd.Charge.Svc
         /// <summary>
         /// Settles all passed recipes as one charge inside the COM+ transaction. It returns -98
         /// when a lab or imaging request fails, -1 when the recipe status check fails, -100 when
-        /// the lab charge-status callback returns false, and -2 when stock deduction fails or an
-        /// exception occurs. Otherwise it returns the result of the last statement executed.
+        /// the lab charge-status callback returns false, and -2 when stock deduction or the
+        /// pharmacy send queue fails or an exception occurs. Otherwise it returns the result of
+        /// the last statement executed.
         /// ChargeNo is empty unless the charge number was built. OutPatientRecipe_VOArr and
         /// Invoice_VOArr must each hold at least one element.
         /// </summary>
@@ -285,6 +286,7 @@ namespace jalmeDor.Opd.Charge.Svc
 
                 if (!blnVerify)
                 {
+                    ContextUtil.SetAbort();
                     return -1;
                 }
 
@@ -343,6 +345,12 @@ namespace jalmeDor.Opd.Charge.Svc
                 if (!p_blnGreenRecipe)
                 {
                     lngRes = m_lngSaveRecipeSend(OPCharge_VO.PatientID, p_objWMSendArr, p_objCMSendArr);
+
+                    if (lngRes < 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return -2;
+                    }
                 }
 
                 //发票处方处理
