@@ -689,7 +689,7 @@ and a.invdate_dat between
                     strCondition = " and  ( d.empno_chr  like '" + strValue + "%' or  d.lastname_vchr like '" + strValue + "%')";
                     break;
                 case 7:
-                    strCondition = " and  d.empno_chr like '" + strValue + "%'";
+                    strCondition = " and  e.empno_chr like '" + strValue + "%'";
                     break;
                 case 8:// 处方单号
                     strCondition = " and   a.outpatrecipeid_chr like '" + strValue + "%'";
