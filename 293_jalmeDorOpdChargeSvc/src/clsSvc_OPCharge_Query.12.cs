@@ -237,7 +237,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 // order. The recipe-type text takes seven: date, store, date, store, store, recipe
                 // type, store. The window-type text takes five. The default text takes six,
                 // because its not-exists check binds one more store id.
-                if (p_blnSpecial)
+                if (p_blnSpecial && !m_blnWindowType)
                 {
                     objPDHelper.CreateDatabaseParameter(7, ref paramsRetunDept);
                     paramsRetunDept[0].Value = date;
