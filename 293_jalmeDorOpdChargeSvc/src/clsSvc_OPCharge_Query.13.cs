@@ -416,7 +416,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                       (select * from t_bse_usagetype where hjalririaid_chr = '" + p_strHjalririaID + @"') c,
                                       (select * from t_bse_chargecatmap where hjalririaid_chr = '" + p_strHjalririaID + @"') d,
                                      (select itemid_chr, precent_dec
-                                        from  (select * from t_aid_inschargeitem where hjalririaid_chr = '" + p_strHjalririaID + @"') ss
+                                        from  (select * from t_aid_inschargeitem where deleted_int=0 and hjalririaid_chr = '" + p_strHjalririaID + @"') ss
                                        where ss.copayid_chr = ?) f,
                                       (select * from ar_apply_partlist where hjalririaid_chr = '" + p_strHjalririaID + @"') g,
                                       (select * from t_aid_recipefreq where hjalririaid_chr = '" + p_strHjalririaID + @"') h,
@@ -494,13 +494,17 @@ and a.itemid_chr = drug.itemid_chr
                 }
 				else if(isfilterCode)
 				{
-					objHRPSvc.CreateDatabaseParameter(6, out objParams);
+					objHRPSvc.CreateDatabaseParameter(UseAliasTable ? 6 : 7, out objParams);
 					objParams[0].Value = strPatientTypeID;
 					objParams[1].Value = ID.ToUpper() + "%";
 					objParams[2].Value = ID.ToUpper() + "%";
 					objParams[3].Value = ID.ToUpper() + "%";
                     objParams[4].Value = ID.ToUpper() + "%";
 					objParams[5].Value = ID.ToUpper() + "%";
+					if (!UseAliasTable)
+					{
+						objParams[6].Value = ID.ToUpper() + "%";
+					}
 				}
                 else
                 {
