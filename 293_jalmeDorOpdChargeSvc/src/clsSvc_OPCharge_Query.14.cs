@@ -233,7 +233,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                           (select * from t_bse_usagetype where hjalririaid_chr = '" + p_strHjalririaID + @"') c,
                                           (select * from t_bse_chargecatmap where hjalririaid_chr = '" + p_strHjalririaID + @"') d,
                                          (select itemid_chr, precent_dec
-                                            from (select * from t_aid_inschargeitem where hjalririaid_chr = '" + p_strHjalririaID + @"') ss
+                                            from (select * from t_aid_inschargeitem where deleted_int=0 and hjalririaid_chr = '" + p_strHjalririaID + @"') ss
                                            where ss.copayid_chr = ?) f,
                                           (select * from t_aid_zalranextype where hjalririaid_chr = '" + p_strHjalririaID + @"') y,
                                           (select * from t_bse_itemalias_drug where  deleted_int=0 and hjalririaid_chr = '" + p_strHjalririaID + @"') drug 
@@ -301,13 +301,15 @@ namespace jalmeDor.Opd.Charge.Svc
                 }
                 else if (boolIsAllSearchType)
                 {
-                    htsIncome.CreateDatabaseParameter(6, out paraMeter);
+                    htsIncome.CreateDatabaseParameter(UseAliasTable ? 6 : 7, out paraMeter);
                     paraMeter[0].Value = strPatientTypeID;
                     paraMeter[1].Value = ID.ToUpper() + "%";
                     paraMeter[2].Value = ID.ToUpper() + "%";
                     paraMeter[3].Value = ID.ToUpper() + "%";
                     paraMeter[4].Value = ID.ToUpper() + "%";
                     paraMeter[5].Value = ID.ToUpper() + "%";
+                    if (!UseAliasTable)
+                        paraMeter[6].Value = ID.ToUpper() + "%";
                 }
                 else
                 {
