@@ -128,6 +128,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                    and e.hjalririaid_chr = ?
                              where c.hjalririaid_chr = ?
                                and c.seqid_chr = ?";
+            table = new DataTable();
 
             try
             {
@@ -190,6 +191,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                and e.hjalririaid_chr = ?
                          where c.hjalririaid_chr = ?
                            and c.seqid_chr = ?";
+            table = new DataTable();
 
             try
             {
@@ -247,6 +249,7 @@ namespace jalmeDor.Opd.Charge.Svc
                               and e.hjalririaid_chr = ?
                          where c.hjalririaid_chr = ?
                            and c.seqid_chr = ?";
+            table = new DataTable();
 
             try
             {
@@ -308,6 +311,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                and e.hjalririaid_chr = ?
                              where c.hjalririaid_chr = ?
                                and c.seqid_chr = ?";
+            table = new DataTable();
 
             try
             {
@@ -369,6 +373,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                and e.hjalririaid_chr = ?
                              where c.hjalririaid_chr = ?
                                and c.seqid_chr = ?";
+            table = new DataTable();
 
             try
             {
