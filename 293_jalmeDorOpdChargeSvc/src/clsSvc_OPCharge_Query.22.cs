@@ -342,12 +342,12 @@ namespace jalmeDor.Opd.Charge.Svc
             try
             {
                 objHRPTable = new clsHRPTableService();
-                // Invoice status is summed over every joined row, with status 1 counted as +1 and
+                // Invoice status is summed over each distinct invoice row, with status 1 counted as +1 and
                 // status 2 as -1, and only a net of exactly 1 is kept. An invoice with one row of
                 // each nets 0 and is dropped. An invoice reached through two charge or card rows
-                // nets 2 and is also dropped.
+                // is still counted once per invoice row.
                 string strSQL = @" select t.invoiceno_vchr,t.recorddate_dat from t_opr_outpatientrecipeinv t where t.invoiceno_vchr in
-  (select g.invoiceno_vchr from (select distinct c.invoiceno_vchr,sum(decode(c.status_int,1,1,2,-1,0)) as status
+  (select g.invoiceno_vchr from (select x.invoiceno_vchr,sum(decode(x.status_int,1,1,2,-1,0)) as status from (select distinct c.seqid_chr,c.invoiceno_vchr,c.status_int
                           from (select * from t_opr_charge where hjalririaid_chr = ?)    a,
                                (select * from t_opr_chargedefinv where hjalririaid_chr = ?)    b,
                                (select * from t_opr_outpatientrecipeinv where hjalririaid_chr = ?) c,
@@ -368,7 +368,7 @@ namespace jalmeDor.Opd.Charge.Svc
                            and c.hjalririaid_chr = ?
                            and c.patientid_chr = ?
                            and c.paytypeid_chr = ?
-                           group by c.invoiceno_vchr) g where g.status = 1) order by t.recorddate_dat desc";
+                           ) x group by x.invoiceno_vchr) g where g.status = 1) order by t.recorddate_dat desc";
 
                 IDataParameter[] objParam = null;
                 // There are eleven placeholders in text order: eight hjalriria-filtered subqueries,
