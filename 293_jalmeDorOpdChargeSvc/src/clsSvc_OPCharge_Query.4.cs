@@ -680,6 +680,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 // lngRes is overwritten here, so the return value reflects only this query. The
                 // six item queries never affect it.
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out m_objAccountTable, myParm1);
+                objHRPSvc.Dispose();
             }
             catch (Exception E)
             {
