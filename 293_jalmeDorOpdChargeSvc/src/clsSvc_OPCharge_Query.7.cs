@@ -25,8 +25,9 @@ namespace jalmeDor.Opd.Charge.Svc
             // permission check because C# requires an out parameter on every path, so the -1
             // return still hands back an empty, non-null table.
             p_dtItemDe = new DataTable();
-            // The method returns this value as it stands after the last call made. Each query
-            // overwrites it, so it reports only the most recent query and not the others.
+            // The method returns this value as it stands after the last call made, or -1 when an
+            // exception was caught. Each query overwrites it, so it reports only the most recent
+            // query and not the others.
             long lngRes = 0;
 
             // Permission is checked before any database access. A negative result ends the call
@@ -423,9 +424,9 @@ namespace jalmeDor.Opd.Charge.Svc
                 {
                     objEx.Message.ToString();
                     // An exception is logged and not rethrown. The caller gets the rows merged
-                    // before the failure, and the return value is the code of the last call that
-                    // finished rather than a forced negative. [AutoComplete] therefore sees a
-                    // normal return.
+                    // before the failure, and the return value is forced to -1. [AutoComplete]
+                    // therefore sees a normal return.
+                    lngRes = -1;
                     clsLogText objLog = new clsLogText();
                     objLog.LogError(objEx);
                 }
@@ -793,7 +794,8 @@ namespace jalmeDor.Opd.Charge.Svc
                 {
                     objEx.Message.ToString();
                     // Handled as in the draft branch: the exception is logged and not rethrown,
-                    // and the rows merged so far are returned.
+                    // the rows merged so far are returned, and the result is -1.
+                    lngRes = -1;
                     clsLogText objLog = new clsLogText();
                     objLog.LogError(objEx);
                 }
