@@ -349,7 +349,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 string strtype = "";
                 // Passes 0 to 5 read the t_tmp detail tables with createtype 0. Passes 6 to 10
                 // read the t_opr tables with createtype 1. Pass 11 reads
-                // t_tmp_outpatientothrecipede, like pass 5, but with createtype 1.
+                // t_opr_outpatientothrecipede, the t_opr counterpart of pass 5, with createtype 1.
                 for (int i = 0; i < 12; i++)
                 {
                     if (i < 6)
@@ -381,7 +381,7 @@ namespace jalmeDor.Opd.Charge.Svc
                         else if (i == 10)
                         { strtName = "t_opr_outpatientopsrecipede"; }
                         else if (i == 11)
-                        { strtName = "t_tmp_outpatientothrecipede"; }
+                        { strtName = "t_opr_outpatientothrecipede"; }
                         strtype = "1";
                     }
                     //根据病人卡号和日期查询处方明细金额
