@@ -424,6 +424,7 @@ values(seq_orderinfo.nextval,?,?,?,?,sysdate,sysdate,?,?,?,?,?,?,?,?,?,?,?,?,?,?
                 bool Valid = objQuery.m_blnVerifyRecipeStatus(OutPatientRecipe_VOArr, p_strHjalririaId);
                 if (!Valid)
                 {
+                    EnterpriseServices.ContextUtil.SetAbort();
                     objQuery.Dispose();
                     objQuery = null;
                     return -1;
@@ -469,6 +470,11 @@ values(seq_orderinfo.nextval,?,?,?,?,sysdate,sysdate,?,?,?,?,?,?,?,?,?,?,?,?,?,?
                 if (!p_blnGreenRecipe)
                 {
                     lngRes = m_lngSaveRecipeSend(OPCharge_VO.PatientID, p_objWMSendArr, p_objCMSendArr, p_strHjalririaId);
+                    if (lngRes < 0)
+                    {
+                        EnterpriseServices.ContextUtil.SetAbort();
+                        return -2;
+                    }
                 }
 
                 #region 处方级操作
@@ -1699,7 +1705,6 @@ and a.hjalririaid_chr=?";
                                                            DbType.Decimal,
                                                            DbType.String,
                                                            DbType.Decimal,
-                                                           DbType.String,
                                                            DbType.String,
                                                            DbType.String,
                                                            DbType.String,
