@@ -222,6 +222,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 {
                     m_objQuery.Dispose();
                     m_objQuery = null;
+                    ContextUtil.SetAbort();
                     return -1;
                 }
 
@@ -269,9 +270,14 @@ namespace jalmeDor.Opd.Charge.Svc
                 }
                 if (p_blnGreenRecipe == false)
                 {
-                    // Only non-green charges save the drug send lists. Its result is overwritten
-                    // by the next call.
+                    // Only non-green charges save the drug send lists. A failure aborts the charge
+                    // with -2.
                     lngRes = m_lngSaveRecipeSend(OPCharge_VO.PatientID, p_objWMSendArr, p_objCMSendArr, p_strHjalririaId);
+                    if (lngRes < 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return -2;
+                    }
                 }
                 foreach (clsOutPatientRecipe_VO OutPatientRecipe_VO in OutPatientRecipe_VOArr)
                 {
@@ -1796,6 +1802,7 @@ values
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
 
+                ContextUtil.SetAbort();
                 lngRes = -2;
             }
             finally
