@@ -2265,6 +2265,7 @@ and t.billrowno_int=? and t.hjalririaid_chr = ?";
                 logTemp.LogError(objEx);
                 // Any exception ends here, logged and reported as -2. This includes a key absent
                 // from p_hasOrgRecipeID, an OperEmp that is too short, or a pack size of 0.
+                ContextUtil.SetAbort();
                 n = -2;
             }
             return n;
