@@ -90,8 +90,10 @@ namespace jalmeDor.Opd.Charge.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -375,7 +377,10 @@ hjalririaid_vchr,operid_vchr,status_int) values
                     objSqls[6].Value = "0001";
                     mlngReturn = m_objSvc.lngExecuteParameterSQL(mstrSQL, ref mlngReturn, objSqls);
                     if (mlngReturn < 0)
+                    {
+                        ContextUtil.SetAbort();
                         return -1998;
+                    }
 
                 }
             }
