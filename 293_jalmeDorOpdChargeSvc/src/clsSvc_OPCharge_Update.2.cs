@@ -395,7 +395,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                                               from t_opr_chargecat_plus 
                                                              where chargeno_chr = ? and hjalririaid_chr = ?";
                         objHRPSvc.CreateDatabaseParameter(3, out objParams);
-                        objParams[0].Value = Seqid;
+                        objParams[0].Value = strReturnChargeNo;
                         objParams[1].Value = p_strChargeNo;
                         objParams[2].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngEffectRows, objParams);
@@ -474,6 +474,8 @@ namespace jalmeDor.Opd.Charge.Svc
             {
                 clsLogText objLogTxt = new clsLogText();
                 objLogTxt.LogError(ex);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -595,13 +597,13 @@ namespace jalmeDor.Opd.Charge.Svc
                 string strSQL = @"insert into t_opr_outpatientrecipe
   (outpatrecipeid_chr,patientid_chr,createdate_dat,registerid_chr,diagdr_chr,
    diagdept_chr,recordemp_chr,recorddate_dat,pstauts_int,paytypeid_chr,
-   recipeflag_int,recipeorgdate_dat,wmisused_int,hjalririaid_chr,barcode_chr,hjalririaid_chr)
+   recipeflag_int,recipeorgdate_dat,wmisused_int,hjalririaid_chr,barcode_chr)
 values
   (?,?,to_date(?, 'yyyy-mm-dd hh24:mi:ss'),?,?,
    ?,?,to_date(?, 'yyyy-mm-dd hh24:mi:ss'),?,?,
-   ?,sysdate,?,?,seq_barcode.nextval,?)";
+   ?,sysdate,?,?,seq_barcode.nextval)";
 
-                objHRPTableService.CreateDatabaseParameter(14, out parms);
+                objHRPTableService.CreateDatabaseParameter(13, out parms);
                 parms[0].Value = clsVO.m_strOutpatRecipeID;
                 parms[1].Value = clsVO.m_strPatientID;
                 parms[2].Value = clsVO.m_strCreateDate;
@@ -615,7 +617,6 @@ values
                 parms[10].Value = clsVO.m_intType;
                 parms[11].Value = clsVO.m_blnWmIsUse ? 1 : 0;
                 parms[12].Value = p_strHjalririaId;
-                parms[13].Value = p_strHjalririaID;
                 ret = objHRPTableService.lngExecuteParameterSQL(strSQL, out lngEffectRow, parms);
 
             }
