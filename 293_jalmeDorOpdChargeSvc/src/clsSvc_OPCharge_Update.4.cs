@@ -360,6 +360,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                 {
                                     clsLogText objLog = new clsLogText();
                                     objLog.LogError(strMessageText);
+                                    ContextUtil.SetAbort();
                                     return -1;
                                 }
                             }
@@ -429,6 +430,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 // above, is logged and reported as -2.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                ContextUtil.SetAbort();
                 lngRes = -2;
             }
             finally
@@ -544,7 +546,7 @@ namespace jalmeDor.Opd.Charge.Svc
                         strSQL = @"insert into t_opr_medstorewinque (seq_int, windowid_chr, windowtype_int, medstoreid_chr, outpatrecipeid_chr, recipetype_chr, order_int, sid_int,hjalririaid_chr) 
                                                                  values (seq_medstore.nextval, ?, ?, ?, ?, ?, ?, ?,?)";//medstorewinque               
                         // Sortno must convert to an int, or the exception ends the loop and
-                        // returns -2. Rows already inserted for earlier entries stay written.
+                        // returns -2. Rows already inserted for earlier entries are rolled back.
                         objService.CreateDatabaseParameter(8, out objParams);
                         objParams[0].Value = objCMedicineSend.m_strWINDOWID_CHR;
                         objParams[1].Value = 1;
@@ -612,6 +614,7 @@ namespace jalmeDor.Opd.Charge.Svc
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(e);
+                ContextUtil.SetAbort();
                 lngRes = -2;
             }
             finally
