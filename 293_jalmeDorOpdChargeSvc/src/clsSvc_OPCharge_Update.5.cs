@@ -151,9 +151,14 @@ namespace jalmeDor.Opd.Charge.Svc
                 //保存药房配药信息
                 if (!p_blnGreenRecipe)//不为绿色通道
                 {
-                    // Dispensing data is saved only when the charge is not green-channel. The
-                    // return value is overwritten by the next call.
+                    // Dispensing data is saved only when the charge is not green-channel. A
+                    // failure aborts the charge with -2.
                     lngRes = m_lngSaveRecipeSend(OPCharge_VO.PatientID, p_objWMSendArr, p_objCMSendArr, p_strHjalririaId);
+                    if (lngRes < 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return -2;
+                    }
                 }
                 #endregion
 
@@ -1699,6 +1704,7 @@ namespace jalmeDor.Opd.Charge.Svc
                 // caller.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                ContextUtil.SetAbort();
                 lngRes = -2;
             }
             finally
