@@ -107,8 +107,7 @@ namespace jalmeDor.Opd.Charge.Svc
                                  ?, ?, ?, ?,
                                  ?, ?, ?, ?,
                                  ?, ?, ?, ?,
-                                 ?, ?, ?, 
-                                 ?, ?, ?, ?)";
+                                 ?, ?, ?)";
 
                 objService.CreateDatabaseParameter(48, ref objParams);
 
@@ -221,10 +220,11 @@ namespace jalmeDor.Opd.Charge.Svc
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown. The caller receives the result of the
-                // last statement that completed, or 0 if none did.
+                // The exception is logged, the transaction votes to abort and -1 is returned.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                ContextUtil.SetAbort();
+                lngFun = -1;
             }
             finally
             {
