@@ -631,9 +631,11 @@ values
             catch (Exception objEx)
             {
                 // Any failure is logged and turned into -2, including a null argument or a failed
-                // cast above. Statements that already ran are not undone here.
+                // cast above. The enclosing transaction is voted to abort, so statements that
+                // already ran are rolled back.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                ContextUtil.SetAbort();
                 lngRes = -2;
             }
             finally
