@@ -54,8 +54,13 @@ namespace jalmeDor.Opd.Charge.Svc
             catch (Exception exception)
             {
                 new clsLogText().LogError(exception);
-                // After a failure, the result of the last insert that completed is returned;
-                // earlier rows remain written.
+                // After a failure that follows a completed insert, the transaction is set to abort
+                // and -1 is returned.
+                if (lngRes > 0L)
+                {
+                    ContextUtil.SetAbort();
+                    lngRes = -1L;
+                }
                 lngRet = lngRes;
             }
             finally
@@ -117,9 +122,15 @@ namespace jalmeDor.Opd.Charge.Svc
                 catch (Exception exception)
                 {
                     new clsLogText().LogError(exception);
+                    if (lngRes > 0L)
+                    {
+                        ContextUtil.SetAbort();
+                        lngRes = -1L;
+                    }
                 }
-                // Any exception inside is logged, and the result of the last statement that ran is
-                // returned.
+                // Any exception inside is logged. If a statement had already succeeded, the
+                // transaction is set to abort and -1 is returned; otherwise the result of the last
+                // statement that ran is returned.
                 lngRet = lngRes;
             }
             finally
@@ -307,6 +318,11 @@ namespace jalmeDor.Opd.Charge.Svc
             {
                 clsLogText text = new clsLogText();
                 text.LogError(exception.Message);
+                if (lngRes > 0L)
+                {
+                    ContextUtil.SetAbort();
+                    lngRes = -1L;
+                }
                 lngRet = lngRes;
             }
             finally
@@ -362,6 +378,11 @@ namespace jalmeDor.Opd.Charge.Svc
             {
                 clsLogText text = new clsLogText();
                 text.LogError(exception.Message);
+                if (lngRes > 0L)
+                {
+                    ContextUtil.SetAbort();
+                    lngRes = -1L;
+                }
                 lngRet = lngRes;
             }
             finally
