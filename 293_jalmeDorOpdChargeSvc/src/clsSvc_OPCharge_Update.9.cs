@@ -250,6 +250,7 @@ and t.relid_int=?";
                                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngAffctRow, objparam);
                                 if (lngRes < 0)
                                 {
+                                    ContextUtil.SetAbort();
                                     return -10;
                                 }
                                 //没有修改优惠券表中的状态即视为用过，退款时会默认没过期
@@ -275,6 +276,7 @@ set t.denomination_dec=?,t.remainder_dec=? where t.id_vchr=? and t.hjalririaid_v
                                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngAffctRow, objparam);
                                 if (lngRes < 0)
                                 {
+                                    ContextUtil.SetAbort();
                                     return -10;
                                 }
                                 strSql = @"insert into t_web_oprrefund(id_vchr,userid_vchr,amount_dec,
@@ -294,6 +296,7 @@ consumptiontype,record_dat,hjalririaid_vchr,operid_vchr,chargeno_chr) values
                                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngAffctRow, objparam);
                                 if (lngRes < 0)
                                 {
+                                    ContextUtil.SetAbort();
                                     return -10;
                                 }
                             }
@@ -326,6 +329,7 @@ where a.userid_vchr=? and a.hjalririaid_vchr=?";
                         lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngAffctRow, objparam);
                         if (lngRes < 0)
                         {
+                            ContextUtil.SetAbort();
                             return -10;
                         }
                         // The new ID for the points refund record comes from
@@ -350,6 +354,7 @@ hjalririaid_vchr,operid_vchr,chargeno_chr,status_int) values
                         lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngAffctRow, objparam);
                         if (lngRes < 0)
                         {
+                            ContextUtil.SetAbort();
                             return -1998;
                         }
 
@@ -376,6 +381,7 @@ and t.hjalririaid_vchr = ?";
                         }
                         else
                         {
+                            ContextUtil.SetAbort();
                             return -1997;
                         }
 
@@ -397,6 +403,7 @@ and t.hjalririaid_vchr = ?";
                         lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngAffctRow, objparam);
                         if (lngRes < 0)
                         {
+                            ContextUtil.SetAbort();
                             return -1998;
                         }
                     }
@@ -420,6 +427,7 @@ and t.hjalririaid_vchr = ?";
                 {
                     objClsSvc_OPCharge_QueryService.Dispose();
                     objClsSvc_OPCharge_QueryService = null;
+                    ContextUtil.SetAbort();
                     return -1;
                 }
                 #region 更新本次收费发票及流水号信息
@@ -474,10 +482,15 @@ and t.hjalririaid_vchr = ?";
                 //如果不为绿处方则需要更新发药机附件数据
                 if (!p_blnGreenRecipe)
                 {
-                    // Send-machine data is saved only for non-green settlements. Its result is not
-                    // checked.
+                    // Send-machine data is saved only for non-green settlements. A failure aborts
+                    // the settlement with -2.
                     lngRes = m_lngSaveRecipeSend(OPCharge_VO.PatientID,
                                 p_objWMSendArr, p_objCMSendArr, p_strHjalririaId);
+                    if (lngRes < 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return -2;
+                    }
                 }
                 //============================
                 foreach (clsOutPatientRecipe_VO OutPatientRecipe_VO in OutPatientRecipe_VOArr)
