@@ -180,7 +180,7 @@ namespace jalmeDor.Opd.Charge.Svc {
                                      "   reprintflag," +
                                      "   wmisused_int," +
                                      "   hjalririaid_chr," +
-                                     "   barcode_chr,"+"hjalririaid_chr)" +
+                                     "   barcode_chr)" +
                                      "  select ?," +
                                      "         a.patientid_chr," +
                                      "         sysdate," +
@@ -204,7 +204,7 @@ namespace jalmeDor.Opd.Charge.Svc {
                                      "         a.reprintflag," +
                                      "         a.wmisused_int," +
                                      "         a.hjalririaid_chr," +
-                                     "         seq_barcode.nextval,hjalririaid_chr" +// 条码表序列seq_barcode
+                                     "         seq_barcode.nextval" +// 条码表序列seq_barcode
                                      "    from t_opr_outpatientrecipe a" +
                                      "   where a.outpatrecipeid_chr = ? and a.hjalririaid_chr = ?";
                             objHRPSvc.CreateDatabaseParameter(6, ref objParams);
@@ -572,7 +572,7 @@ namespace jalmeDor.Opd.Charge.Svc {
                                                     a.medstoreid_chr, a.windowid_chr, a.attachparentid_vchr,
                                                     a.attachitembasenum_dec, a.usageparentid_vchr, a.usageitembasenum_dec,
                                                     a.itemname_vchr, a.itemspec_vchr, a.itemunit_vchr,
-                                                    a.itemusagedetail_vchr, a.orderid_vchr, a.orderbasenum_dec, a.execdeptid_chr, a.execdeptname_vchr, a.billrowno_int  ,hjalririaid_chr 
+                                                    a.itemusagedetail_vchr, a.orderid_vchr, a.orderbasenum_dec, a.execdeptid_chr, a.execdeptname_vchr, a.billrowno_int  ,a.hjalririaid_chr 
                                                from t_opr_outpatientchkrecipede a,
                                                     t_opr_outpatient_orderdic ord
                                               where ('[PK]' || a.orderid_vchr) = ord.attachorderid_vchr 
@@ -604,7 +604,7 @@ namespace jalmeDor.Opd.Charge.Svc {
                                                      a.medstoreid_chr, a.windowid_chr, a.attachparentid_vchr,
                                                      a.attachitembasenum_dec, a.usageparentid_vchr, a.usageitembasenum_dec,
                                                      a.itemname_vchr, a.itemspec_vchr, a.itemunit_vchr,
-                                                     a.itemusagedetail_vchr, a.orderid_vchr, a.orderbasenum_dec, a.execdeptid_chr, a.execdeptname_vchr, a.billrowno_int,hjalririaid_chr                                                
+                                                     a.itemusagedetail_vchr, a.orderid_vchr, a.orderbasenum_dec, a.execdeptid_chr, a.execdeptname_vchr, a.billrowno_int,a.hjalririaid_chr                                                
                                                from t_opr_outpatienttestrecipede a,
                                                     t_opr_outpatient_orderdic ord
                                               where ('[PK]' || a.orderid_vchr) = ord.attachorderid_vchr 
@@ -632,7 +632,7 @@ namespace jalmeDor.Opd.Charge.Svc {
                                                      itemusagedetail_vchr, deptmed_int, orderid_vchr, orderbasenum_dec, execdeptid_chr, execdeptname_vchr, billrowno_int,hjalririaid_chr
                                                     )
                                              select ?, a.rowno_chr, a.itemid_chr, (? * a.qty_dec/ord.qty_dec) as qty_dec, a.price_mny,
-                                                    round((? * ord.qty_dec/a.qty_dec) * a.price_mny,2) as tolprice_mny, seq_recipeid.nextval, a.attachid_vchr, a.discount_dec,
+                                                    round((? * a.qty_dec/ord.qty_dec) * a.price_mny,2) as tolprice_mny, seq_recipeid.nextval, a.attachid_vchr, a.discount_dec,
                                                     a.medstoreid_chr, a.windowid_chr, a.attachparentid_vchr,
                                                     a.attachitembasenum_dec, a.usageparentid_vchr, a.usageitembasenum_dec,
                                                     a.itemname_vchr, a.itemspec_vchr, a.itemunit_vchr,
@@ -1892,9 +1892,10 @@ and t.billrowno_int=? and t.hjalririaid_chr = ?";
                     }
                 }
                 catch (Exception e) {
-                    // Exceptions are logged and turned into -2.
+                    // Exceptions are logged, the transaction is set to abort and -2 is returned.
                     clsLogText objLog = new clsLogText();
                     objLog.LogError(e);
+                    ContextUtil.SetAbort();
                     lngRes = -2;
                 }
                 finally {
