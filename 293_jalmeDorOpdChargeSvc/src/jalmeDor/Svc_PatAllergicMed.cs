@@ -427,7 +427,9 @@ namespace jalmeDor
                                and t.allergicmedid_chr = ?
                                and t.modempid_chr = ?
                                and t.hjalririaid_chr = ?
+                                {0}
                                 order by moddatetime_dat desc";
+                    strSql = string.Format(strSql, strInvalidDate);
 
                     #endregion
 
@@ -770,6 +772,7 @@ namespace jalmeDor
                 }
                 catch (Exception e)
                 {
+                    lngRes = 0;
                     clsLogText objLogText = new clsLogText();
                     objLogText.LogError(e);
                     objLogText = null;
@@ -852,6 +855,7 @@ namespace jalmeDor
                 }
                 catch (Exception e)
                 {
+                    lngRes = 0;
                     clsLogText objLogText = new clsLogText();
                     objLogText.LogError(e);
                     objLogText = null;
