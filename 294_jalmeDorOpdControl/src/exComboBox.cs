@@ -72,11 +72,14 @@ namespace jalmeDor.Opd.Control
         {
             if (this.DataSource != null && this.DataSource is DataTable)
             {
-                this.Items.Clear();
                 DataTable l_dt = this.DataSource as DataTable;
+                this.DataSource = null;
+                this.Items.Clear();
                 l_dt.Rows.Clear();
                 l_dt.AcceptChanges();
                 this.DataSource = l_dt;
+                this.DisplayMember = "text";
+                this.ValueMember = "value";
             }
             // Runs even when the source is not a DataTable, so the selection and text are always
             // reset.
