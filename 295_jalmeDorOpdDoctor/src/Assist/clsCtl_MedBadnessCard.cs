@@ -1767,7 +1767,7 @@ namespace jalmeDor.Opd.Doctor.Assist
                     break;
             }
             objDataStore.Modify("t_badness_bgrzwzc.text = '" + p_objMedBadnessCardVO.m_strBadness_bgrzwzc + "'");
-            objDataStore.Modify("t_badness_bgrqm.text = '" + p_objMedBadnessCardVO.m_strBadness_bgrqm + "'");
+            objDataStore.Modify("t_badness_bgrqm.text = '" + p_objMedBadnessCardVO.m_strBadness_bgrqmName + "'");
             
             // The five type boxes are independent, so any combination of them can print a check
             // mark.
