@@ -350,7 +350,7 @@ namespace jalmeDor.Opd.Doctor.Assist
                     try
                     {
                         serviceProxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_Doctor_Update>();
-                        operationResult = serviceProxy.m_lngSaveINApply(this.PatientCard, this.PatientID, applyDate, this.m_txtAREAID_CHR.Tag.ToString(), this.m_txtAREAID_CHR.txtValuse, this.DoctorID, this.DoctorName, illness, this.Diag, 0, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out strApplyId);
+                        operationResult = serviceProxy.m_lngSaveINApply(this.PatientCard, this.PatientID, applyDate, this.m_txtAREAID_CHR.Tag.ToString(), this.m_txtAREAID_CHR.txtValuse, (this.m_txtOutPatientDoctor.Tag != null) ? this.m_txtOutPatientDoctor.Tag.ToString() : this.DoctorID, this.DoctorName, illness, this.Diag, 0, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out strApplyId);
                     }
                     catch (Exception exception2)
                     {
@@ -377,7 +377,7 @@ namespace jalmeDor.Opd.Doctor.Assist
                     try
                     {
                         clinicDoctorUpdate = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsSvc_Doctor_Update>();
-                        operationResult = clinicDoctorUpdate.m_lngUpdateApply(applyID, applyDate, this.m_txtAREAID_CHR.Tag.ToString(), this.m_txtAREAID_CHR.txtValuse, this.DoctorID, this.DoctorName, illness, this.Diag, 0, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                        operationResult = clinicDoctorUpdate.m_lngUpdateApply(applyID, applyDate, this.m_txtAREAID_CHR.Tag.ToString(), this.m_txtAREAID_CHR.txtValuse, (this.m_txtOutPatientDoctor.Tag != null) ? this.m_txtOutPatientDoctor.Tag.ToString() : this.DoctorID, this.DoctorName, illness, this.Diag, 0, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                     }
                     catch (Exception exception3)
                     {
@@ -1431,7 +1431,7 @@ namespace jalmeDor.Opd.Doctor.Assist
             // ward name.
             this.m_txtAREAID_CHR.Tag = p_dtrSource["inhjalririadeptid_chr"].ToString().Trim();
             this.m_txtOutPatientDoctor.txtValuse = p_dtrSource["opdoctorname_vhcr"].ToString();
-            // Save sends DoctorID, not this Tag, as the signing doctor's ID.
+            // Save sends this Tag as the signing doctor's ID, falling back to DoctorID when unset.
             this.m_txtOutPatientDoctor.Tag = p_dtrSource["opdoctorid_chr"].ToString().Trim();
             this.InhjalririaDate = p_dtrSource["apply_dat"].ToString().Trim();
             // Any code other than 1 or 2, including 3, shows as normal. Checking one box clears
