@@ -61,7 +61,13 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             }
             // The entered value replaces the 37.3 default and is used as the threshold for both
             // the visit query and the prescription query. It is parsed with the current culture.
-            tw = Double.Parse(m_objViewer.ucTextBoxEx1.Text);
+            double dblTw;
+            if (!Double.TryParse(m_objViewer.ucTextBoxEx1.Text, out dblTw))
+            {
+                MessageBox.Show("请输入正确的体温");
+                return;
+            }
+            tw = dblTw;
             //查询格式
             List<string[]> m_strFormat = GetListFormat();
             BindPatient(m_strFormat);
@@ -81,7 +87,13 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 MessageBox.Show("请输入体温");
                 return;
             }
-            tw = Double.Parse(m_objViewer.ucTextBoxEx1.Text);
+            double dblTw;
+            if (!Double.TryParse(m_objViewer.ucTextBoxEx1.Text, out dblTw))
+            {
+                MessageBox.Show("请输入正确的体温");
+                return;
+            }
+            tw = dblTw;
             List<string[]> m_strFormat = GetListFormat();
             System.Data.DataSet dt = new DataSet();
             DataTable dtm_strSource1 =this.GetDtPatient(m_strFormat);
