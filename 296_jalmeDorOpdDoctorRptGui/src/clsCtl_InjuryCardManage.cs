@@ -675,7 +675,19 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
 
         public void m_mthExportSelectedRecordByThread()
         {
-            Thread thdExport = new Thread(new ThreadStart(m_mthExportSelectedRecord));
+            List<DataRow> lstRows = new List<DataRow>();
+            foreach (ListViewItem lsvItem in m_objViewer.m_lstView.SelectedItems)
+            {
+                lstRows.Add((DataRow)lsvItem.Tag);
+            }
+            Thread thdExport = new Thread(new ThreadStart(() =>
+            {
+                foreach (DataRow drExport in lstRows)
+                {
+                    m_mthExportWordByLstTag(drExport);
+                }
+                MessageBox.Show("已经成功导出WORD到\n" + this.strExportWordFilePath, "导出成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }));
             thdExport.Start();
         }
 
