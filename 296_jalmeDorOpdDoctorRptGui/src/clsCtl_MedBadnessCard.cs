@@ -561,6 +561,8 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             m_objViewer.txtDeptId.SelectedText = p_objMedBadnessCardVO.m_strDeptName;
             m_objViewer.txtDeptId.Tag = p_objMedBadnessCardVO.m_strDeptId;
             m_objViewer.txtPhone.Text = p_objMedBadnessCardVO.m_strPhone;
+            if (p_objMedBadnessCardVO.m_dtBadness_bgDate != DateTime.MinValue)
+                m_objViewer.dtpBadness_bgDate.Text = p_objMedBadnessCardVO.m_dtBadness_bgDate.ToString("yyyy-MM-dd HH:mm");
             #endregion
 
             #region 患者信息
@@ -614,6 +616,8 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
 
             #region 发生时间和病历号
 
+            if (p_objMedBadnessCardVO.m_dtpBadnessTime != DateTime.MinValue)
+                m_objViewer.dtpBadnessTime.Text = p_objMedBadnessCardVO.m_dtpBadnessTime.ToString("yyyy-MM-dd HH:mm");
             m_objViewer.txtClinicNo.Text = p_objMedBadnessCardVO.m_strClinicNo;
             #endregion
 
@@ -659,6 +663,8 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             // Only exactly 1 counts as checked. m_mthViewToVO writes 1 or 0.
             m_objViewer.chkBadness_result_isdead.Checked = p_objMedBadnessCardVO.m_intBadness_result_isdead == 1;
             m_objViewer.txtBadness_result_deadreason.Text = p_objMedBadnessCardVO.m_strBadness_result_deadreson;
+            if (p_objMedBadnessCardVO.m_dtBadness_result_deadtime != DateTime.MinValue)
+                m_objViewer.dtpBadness_result_deadtime.Text = p_objMedBadnessCardVO.m_dtBadness_result_deadtime.ToString("yyyy-MM-dd HH:mm");
             #endregion
 
             #region 相关实验室检查
