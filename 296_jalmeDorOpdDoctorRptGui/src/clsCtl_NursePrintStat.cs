@@ -66,6 +66,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                             "   and a.recordempid_chr = b.recordempid_chr(+)\r\n" +
                             "   and a.itemid_chr = d.itemid_chr(+) and d.deleted_int = 0\r\n" +
                             "   and (a.billtype_int = 0 or a.billtype_int = 1 or a.billtype_int = 2)\r\n" +
+                            "   and a.execdeptid_chr = " + m_objectViewer.strDeptID + "\r\n" +
                             "   and a.recorddate_dat between\r\n" +
                             "       to_date('" + m_objectViewer.dtpStart.Value.ToString("yyyy-MM-dd 00:00:00") + "',\r\n" +
                             "               'yyyy-MM-dd hh24:mi:ss') and\r\n" +
