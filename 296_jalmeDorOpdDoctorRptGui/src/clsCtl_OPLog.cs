@@ -280,6 +280,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件 jalmeDor.Opd.Doctor.Rpt.Svc.clsSvc_DoctorReport_Query)操作异常，" + objEx.Message);
+                dt = null;
             }
             finally
             {
@@ -296,6 +297,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 m_objViewer.ExcelTitleAddInfoArr = null;
                 m_objViewer.DataWindowControl.Tag = null;
+                m_objViewer.DataWindowControl.Reset();
                 return;
             }
             else
@@ -595,7 +597,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             #region 初始化数据
             if (_dictColumnNames == null)
             {
-                _dictColumnNames = new Dictionary<string, ExportTableColumnName>();
+                _dictColumnNames = new Dictionary<string, ExportTableColumnName>(StringComparer.OrdinalIgnoreCase);
                 _dictColumnNames.Add("deptname_vchr", new ExportTableColumnName("科室名称", 0));
                 _dictColumnNames.Add("lastname", new ExportTableColumnName("医生名称", 1));
                 _dictColumnNames.Add("recorddate_dat", new ExportTableColumnName("就诊日期", 2));
@@ -617,7 +619,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 _dictColumnNames.Add("starttype", new ExportTableColumnName("初诊", 18));
                 _dictColumnNames.Add("secondtype", new ExportTableColumnName("复诊", 19));
                 _dictColumnNames.Add("pressure_chr", new ExportTableColumnName("血压", 20));
-                _dictColumnNames.Add("pressure_chr", new ExportTableColumnName("联系电话", 21));
+                _dictColumnNames.Add("suger_chr", new ExportTableColumnName("血糖", 21));
                 _dictColumnNames.Add("diag_vchr_two", new ExportTableColumnName("诊断2", 22));
                 _dictColumnNames.Add("Tcm_diag_vchr", new ExportTableColumnName("中医诊断", 23));
                 _dictColumnNames.Add("Tcm_Dialectics", new ExportTableColumnName("中医辨证", 24));
@@ -651,6 +653,10 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
 
             foreach (string _tmpColKey in _dictColumnNames.Keys)
             {
+                if (!_dtbExportSource.Columns.Contains(_tmpColKey))
+                {
+                    continue;
+                }
                
                 foreach (DataRow _dr in _dtbExportSource.Rows)
                 {
@@ -680,7 +686,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 DataColumn _col = _dtbExportSource.Columns[_tmpColKey];
                 ExportTableColumnName _exportTableColumnName = _dictColumnNames[_tmpColKey];
                 _col.ColumnName = _exportTableColumnName.ColumnName;
-                _col.SetOrdinal(_exportTableColumnName.Index);
+                _col.SetOrdinal(Math.Min(_exportTableColumnName.Index, _dtbExportSource.Columns.Count - 1));
             }
             #endregion
             _dtbExportSource.AcceptChanges();
