@@ -130,6 +130,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError("连接中间件iCare.Opd.Doctor.Rpt.Svc.clsInfectionStat_Svc)操作异常，" + objEx.Message);
+                MessageBox.Show("获取传染病相关报表数据失败！", "示例平台", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {
