@@ -154,8 +154,10 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 //记录日志
                 clsLogText Log = new clsLogText();
-                // Errors are only logged, and the user sees no message.
                 Log.LogError("连接中间件Inf_clsWorkReport_Svc操作异常，" + ex.Message);
+                dwRep.SetRedrawOn();
+                dwRep.Refresh();
+                MessageBox.Show("查询出错：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -227,6 +229,9 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 //记录日志
                 clsLogText Log = new clsLogText();
                 Log.LogError("连接中间件Inf_clsWorkReport_Svc操作异常，" + ex.Message);
+                dwRep.SetRedrawOn();
+                dwRep.Refresh();
+                MessageBox.Show("查询出错：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
