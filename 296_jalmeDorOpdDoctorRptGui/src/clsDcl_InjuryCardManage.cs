@@ -60,10 +60,10 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             catch (Exception ex)
             {
                 // The exception is logged and swallowed, so it never reaches the caller. The
-                // method returns the value res held when the failure happened.
+                // method returns -1.
                 var logtext = new clsLogText();
                 logtext.LogError("连接中间件失败：" + ex.Message);
-                return res;
+                return -1;
             }
             return res;
         }
@@ -116,7 +116,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 var logtext = new clsLogText();
                 logtext.LogError("连接中间件失败：" + ex.Message);
-                return res;
+                return -1;
             }
             return res;
         }
@@ -145,7 +145,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 var logtext = new clsLogText();
                 logtext.LogError("连接中间件失败：" + ex.Message);
-                return res;
+                return -1;
             }
             return res;
         }
@@ -173,7 +173,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 var logtext = new clsLogText();
                 logtext.LogError("连接中间件失败：" + ex.Message);
-                return res;
+                return -1;
             }
             return res;
         }
@@ -199,7 +199,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             {
                 var logtext = new clsLogText();
                 logtext.LogError("连接中间件失败：" + ex.Message);
-                return res;
+                return -1;
             }
             return res;
         }
