@@ -813,14 +813,14 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                     break;
             }
             Ds.Modify("t_badness_bgrzwzc.text = '" + m_strEscape(p_objMedBadnessCardVO.m_strBadness_bgrzwzc) + "'");
-            Ds.Modify("t_badness_bgrqm.text = '" + m_strEscape(p_objMedBadnessCardVO.m_strBadness_bgrqm) + "'");
+            Ds.Modify("t_badness_bgrqm.text = '" + m_strEscape(p_objMedBadnessCardVO.m_strBadness_bgrqmName) + "'");
             // These type flags are independent of one another. Several boxes can be ticked at
             // once, each only when its own flag equals 1.
             Ds.Modify("t_badness_type1.text = '" + (p_objMedBadnessCardVO.m_intBadnessType01==1?"√":"")+ "'");
             Ds.Modify("t_badness_type2.text = '" + (p_objMedBadnessCardVO.m_intBadnessType02 == 1 ? "√" : "") + "'");
             Ds.Modify("t_badness_type3.text = '" + (p_objMedBadnessCardVO.m_intBadnessType03 == 1 ? "√" : "") + "'");
             Ds.Modify("t_badness_type4.text = '" + (p_objMedBadnessCardVO.m_intBadnessType04 == 1 ? "√" : "") + "'");
-            Ds.Modify("t_badness_type5.text = '" + (p_objMedBadnessCardVO.m_intBadnessType04 == 1 ? "√" : "") + "'");
+            Ds.Modify("t_badness_type5.text = '" + (p_objMedBadnessCardVO.m_intBadnessType05 == 1 ? "√" : "") + "'");
             // Print sends the filled DataStore to the printer without displaying it.
             Ds.Print();
         }
