@@ -153,7 +153,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
             arrySort[6].Tag = "age"; arrySort[7].Tag = "man";
             arrySort[8].Tag = "woman"; arrySort[9].Tag = "occupation_vchr";
             arrySort[10].Tag = "contactpersonfirstname_vchr"; arrySort[11].Tag = "homeaddress_vchr";
-            arrySort[12].Tag = "patientcardid_chr"; arrySort[13].Tag = "icdcode";
+            arrySort[12].Tag = "diag_vchr"; arrySort[13].Tag = "icdcode";
             arrySort[14].Tag = "exigencetype"; arrySort[15].Tag = "starttype";
             arrySort[16].Tag = "secondtype"; arrySort[17].Tag = "pressure_chr";
             arrySort[18].Tag = "suger_chr"; arrySort[19].Tag = "homephone_vchr";
