@@ -311,8 +311,8 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
 
             }
 
-            // lngRes stays 0 if the save throws, so the error is only logged and no message is
-            // shown.
+            // lngRes stays 0 if the save throws, so the error is logged and the failure message
+            // below is shown.
             long lngRes = 0;
 
             Inf_clsSvc_DoctorReport_Query clsService = null;
@@ -344,6 +344,10 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 this.m_mthCreateDateList();
                 this.DataWindowControl.Modify("t_flag.text = '1'");
                 MessageBox.Show("保存日报信息成功。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("保存日报信息失败。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
