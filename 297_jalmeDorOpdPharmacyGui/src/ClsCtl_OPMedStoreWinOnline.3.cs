@@ -797,8 +797,10 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         {
             for (int i = 0; i < m_objViewer.m_lsvPatientDetial.Items.Count; i++)
             {
-                clsOutpatientRecipe_VO m_objTemp = (clsOutpatientRecipe_VO)m_objViewer.m_lsvPatientDetial.Items[i].Tag;
-                if (m_objTemp.m_strOutpatRecipeID == strFind)
+                clsOutpatientRecipe_VO m_objTemp = m_objViewer.m_lsvPatientDetial.Items[i].Tag as clsOutpatientRecipe_VO;
+                clsMedStorePatientListInfo objPatient = m_objViewer.m_lsvPatientDetial.Items[i].Tag as clsMedStorePatientListInfo;
+                if ((m_objTemp != null && m_objTemp.m_strOutpatRecipeID == strFind)
+                    || (objPatient != null && objPatient.m_objRecipeList.Exists(objRecipe => objRecipe.m_strOUTPATRECIPEID_CHR == strFind)))
                 {
                     m_objViewer.m_lsvPatientDetial.Items[i].Selected = true;
                     m_objViewer.m_lsvPatientDetial.Items[i].Focused = true;
