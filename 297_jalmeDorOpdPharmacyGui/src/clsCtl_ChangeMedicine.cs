@@ -517,9 +517,13 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             // loaded by recipe ID, the recipe as a whole is checked.
             if (m_objViewer.m_blnByEmpNo)
             {
-                foreach (DataRow dr in m_objViewer.m_dtbResRecipeInfo.Rows)
+                foreach (DataGridViewRow dgvr in ((DataGridView)m_objViewer.m_dgvBeforeChangeMedicine).Rows)
                 {
-                    m_mthCheckChangeStat(dr["seriesid_int"].ToString(), out blnTemp);
+                    if (dgvr.Cells[0].Value == null || dgvr.Cells[0].Value.ToString().ToLower() != "true")
+                    {
+                        continue;
+                    }
+                    m_mthCheckChangeStat(dgvr.Cells["seriesid_int"].Value.ToString(), out blnTemp);
                     if (blnTemp)
                     {
                         MessageBox.Show("不能重复修改处方，请确认", "温馨提示...");
@@ -586,6 +590,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
             // m_txtQty was filled by m_mthComputeQty, which also updated the quantity and total on
             // m_objDefaultItem used below.
+            DataRow drSpecial = null;
             if (Convert.ToDouble(m_objViewer.m_txtQty.Text) > 0)
             {
                 DataRow dr = m_objViewer.m_dtbResRecipeInfo.NewRow();
@@ -622,6 +627,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 dr["NAME_VCHR"] = p_strPatientName;
                 dr["RECIPESUM_MNY"] = m_objViewer.m_dblBeforeSum;
                 m_objViewer.m_dtbResRecipeInfo.Rows.Add(dr);
+                drSpecial = dr;
             }
             // Marks every row Unchanged. The patient fields cleared below are edits made after
             // this point.
@@ -666,6 +672,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     // Cancelling or failing the verification returns without saving.
                     if (frmVerifyEmpByPwd_In.ShowDialog() != DialogResult.OK || !frmVerifyEmpByPwd_In.m_BlnIsPass)
                     {
+                        m_mthUndoSpecialRow(drSpecial);
                         return;
                     }
                     isGranted = true;
@@ -677,6 +684,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     if (!(rtnLng > 0))
                     {
                         MessageBox.Show("保存修改处方信息出错！", "温馨提示...");
+                        m_mthUndoSpecialRow(drSpecial);
                         return;
                     }
                     // After a save the screen becomes read-only, so the recompute then shows the
@@ -692,7 +700,17 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             }
             catch (Exception exp)
             {
+                m_mthUndoSpecialRow(drSpecial);
                 MessageBox.Show(exp.Message);
+            }
+        }
+
+        private void m_mthUndoSpecialRow(DataRow drSpecial)
+        {
+            m_objViewer.m_dtbResRecipeInfo.RejectChanges();
+            if (drSpecial != null && drSpecial.RowState != DataRowState.Detached)
+            {
+                m_objViewer.m_dtbResRecipeInfo.Rows.Remove(drSpecial);
             }
         }
 
@@ -923,6 +941,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             if (((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).CurrentCell != null && !((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).Rows[((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).CurrentCell.RowIndex].IsNewRow)
             {
                 ((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).Rows.Remove(((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).Rows[((DataGridView)m_objViewer.m_dgvAfterChangeMedicine).CurrentCell.RowIndex]);
+                m_objViewer.m_dtbResRecipeInfo.AcceptChanges();
                 m_mthComputeQty();
             }
         }
