@@ -1302,7 +1302,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     if (!string.IsNullOrEmpty(objd2.m_strItemUsageDetail))
                         ds.SetItemString(intNum, "yf", "用法:  " + objd2.m_strItemUsageDetail);//药品说明   
                     else
-                        ds.Modify("yf.visible=0");
+                        ds.SetItemString(intNum, "yf", "");
 
                     sum = sum + Convert.ToDouble(objd2.m_strSumPrice);
                 }
