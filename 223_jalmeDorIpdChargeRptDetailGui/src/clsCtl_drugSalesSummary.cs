@@ -39,8 +39,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
         public long m_lngMedstoreSum(string dtmBegin, string dtmEnd, ArrayList m_lstDeptID, string[] drugid, string[] medicineType, string hjalririaID, out DataTable dtResult)
         {
 
-            // lngRes is not changed below, so -1 is returned on every path. Results can only be
-            // read from dtResult.
+            // -1 is returned when the service cannot be reached.
             long lngRes = -1;
             Inf_clsMedSaleSummarySVC objSvc = null;
             // Assigned first so that a failure before the service call still leaves the caller a
@@ -51,7 +50,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
                 objSvc = clsServiceProxyFactory.Create<Inf_clsMedSaleSummarySVC>();
                 // The logged-in hjalriria's ID is passed as the last argument, separately from the
                 // hjalririaID parameter.
-                objSvc.m_lngMedSaleSummary(dtmBegin, dtmEnd, m_lstDeptID, drugid, medicineType, hjalririaID, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = objSvc.m_lngMedSaleSummary(dtmBegin, dtmEnd, m_lstDeptID, drugid, medicineType, hjalririaID, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
