@@ -244,6 +244,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                         strItemId = " and b.itemid_chr = '" + p_strItemID + "' ";
                     }
                 }
+                else if (strDrugId == "")
+                {
+                    strItemId = " 1 = 1 ";
+                }
 
                 //SQL
                 string strSQL;

@@ -558,7 +558,7 @@ select a.chargeno_chr, b.invoiceno_vchr, b.patientname_chr
                                            where c.chargeno_vchr = a.chargeno_chr
                                              and (c.paytype_int = 3) and c.hjalririaid_chr=? ),
                                          2) as sbick,
-                                   round(b.tolfee_mny * (a.acctsum_mny / a.totalsum_mny), 2) as jz
+                                   round(b.tolfee_mny * (decode(a.totalsum_mny, 0, 0, a.acctsum_mny / a.totalsum_mny)), 2) as jz
                               from t_opr_charge a, t_opr_outpatientrecipesumde b
                              where a.chargeno_chr = b.chargeno_chr
                                and (a.type_int = 2 or a.type_int = 4)  and a.hjalririaid_chr=? and b.hjalririaid_chr=?   
@@ -614,7 +614,7 @@ select a.chargeno_chr, b.invoiceno_vchr, b.patientname_chr
                                                      2)) as sbick,
                                            
                                            sum(round(b.tolfee_mny *
-                                                     (a.acctsum_mny / a.totalsum_mny),
+                                                     (decode(a.totalsum_mny, 0, 0, a.acctsum_mny / a.totalsum_mny)),
                                                      2)) as jz
                                       from t_opr_charge a, t_opr_outpatientrecipesumde b
                                      where a.chargeno_chr = b.chargeno_chr

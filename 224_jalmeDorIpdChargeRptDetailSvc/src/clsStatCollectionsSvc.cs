@@ -84,15 +84,13 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                                   from t_bse_deptemp a, t_bse_deptdesc b
                                  where a.deptid_chr = b.deptid_chr
                                    and a.end_dat is null
-                                   and a.empid_chr like ? 
+                                   and a.empid_chr = ? 
  and a.hjalririaid_chr=? and b.hjalririaid_chr=?
                                  order by code_vchr";
 
                     IDataParameter[] parm = null;
                     svc.CreateDatabaseParameter(3, ref parm);
-                    // The employee id is matched as a substring on both sides, so "12" also
-                    // matches "1234".
-                    parm[0].Value = "%" + strEmpid + "%";
+                    parm[0].Value = strEmpid;
                     parm[1].Value = p_strHjalririaID;
                     parm[2].Value = p_strHjalririaID;
                     lngRes = svc.lngGetDataTableWithParameters(strSql, ref dtRow, parm);
