@@ -108,7 +108,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 m_objViewer.BlpalyByWebBrowser = false;
                 MessageBox.Show("网页显示开关未打开，请确认!", "系统提示:", MessageBoxButtons.OK,
                             MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-
+                this.isLoading = false;
                 return;
             }
             else
@@ -231,7 +231,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                     default:
                                         break;
                                 }
-                                this.m_objViewer.objWebInfo.QueryDate = "统计时间：" + this.m_objViewer.BeginDate.ToString() + "~" + this.m_objViewer.EndDate.ToString();
+                                this.m_objViewer.objWebInfo.QueryDate = "统计时间：" + begin.ToString() + "~" + end.ToString();
                                 // The copy is taken after the columns are reordered, so the Excel
                                 // file has the same column order as the page.
                                 this.m_dtbResult = dtbResult.Copy();  // 导出报表使用
