@@ -74,7 +74,7 @@ namespace jalmeDor.Opd.Charge.Rpt.Gui
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            if (this.m_strPharmaidArr.Length == 0 && this.bln_falg == true)
+            if ((this.m_strPharmaidArr.Length == 0 || (this.m_strPharmaidArr.Length == 1 && this.m_strPharmaidArr[0].Trim() == string.Empty)) && this.bln_falg == true)
             {
                 MessageBox.Show(this.Parameter + "参数不能为空，请重新维护！");
                 return;
