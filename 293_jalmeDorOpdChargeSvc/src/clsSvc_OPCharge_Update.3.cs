@@ -31,8 +31,8 @@ namespace jalmeDor.Opd.Charge.Svc
 		/// tells the lab service the items are paid and deducts pharmacy stock. Returns -1 when the
 		/// status check fails, -100 when the lab update fails, and -2 when stock deduction fails or
 		/// any exception is caught. Otherwise it returns the result of the last statement run. The
-		/// -100 path and the stock-failure paths call SetAbort, so every write made earlier in the
-		/// call is rolled back with them.
+		/// -100 path, the stock-failure paths and the exception path call SetAbort, so every write
+		/// made earlier in the call is rolled back with them.
 		/// </summary>
 		[AutoComplete( true )]
         public long m_lngGreenAcct(string p_strHjalririaId, clsOutPatientRecipe_VO[] OutPatientRecipe_VOArr, ArrayList RecipeOrderArr, clsRecipeDetail_VO[] RecipeDetail_VOArr, ArrayList MedicineSendArr, clsOPCharge_VO OPCharge_VO,string p_strHjalririaID, out string ChargeNo, ArrayList p_objWMSendArr, ArrayList p_objCMSendArr,decimal CMFs,ArrayList MedDeductArr, jalmeDor.Base.Global.Data.enmHjalriria p_enmHjalriria)
@@ -81,6 +81,11 @@ namespace jalmeDor.Opd.Charge.Svc
 
                 //----------------------------保存药品发送信息的给各个窗口的信息----------------------------------
                 lngRes = m_lngSaveRecipeSend(OPCharge_VO.PatientID,p_objWMSendArr, p_objCMSendArr, p_strHjalririaID);
+                if (lngRes < 0)
+                {
+                    ContextUtil.SetAbort();
+                    return -2;
+                }
 
                 // If the lab interface cannot be created, the failure is swallowed here. MyLisSvc
                 // then stays null, isLis stays false, and the first prescription aborts the
@@ -1115,10 +1120,10 @@ values
             }
             catch (Exception ex)           
             {
-                // The exception is logged and -2 is returned. This catch does not call SetAbort
-                // itself.
+                // The exception is logged, the transaction is set to abort and -2 is returned.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                ContextUtil.SetAbort();
                 lngRes = -2;
             }
             finally

@@ -23,7 +23,7 @@ namespace jalmeDor.Opd.Charge.Svc
         /// normal return unless SetAbort was called. Return codes are -100 when a prescription
         /// fails the dispensing check, -2 when stock restore fails, and a negative ticket-return
         /// result as it is. Otherwise the status of the last data call is returned. Any exception
-        /// yields 0.
+        /// aborts the transaction and yields 0.
         /// </summary>
         [AutoComplete]
         public long m_lngAllReturnInvoice( string OrgInvoNo, string OperID, string ReturnType,
@@ -337,6 +337,7 @@ namespace jalmeDor.Opd.Charge.Svc
             }
             catch
             {
+                ContextUtil.SetAbort();
                 lngRes = 0;
             }
             return lngRes;
