@@ -68,8 +68,6 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 Inf_clsSvc_DoctorReport_Query qryService = null;
                 try
                 {
-                    // A failure here is only logged. lngRes stays 0 and the method returns below
-                    // without a message.
                     qryService = clsServiceProxyFactory.Create<Inf_clsSvc_DoctorReport_Query>();
                     //查找抗菌药物使用数据
                     lngRes = qryService.m_lngFindOutpatientAntibiotic(strStart, strEnd, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbtotal);
@@ -78,6 +76,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 {
                     clsLogText objLogText = new clsLogText();
                     objLogText.LogError("连接中间件iCare.Opd.Doctor.Rpt.Svc.clsSvc_DoctorReport_Query)操作异常，" + err.Message);
+                    throw;
                 }
                 finally
                 {

@@ -55,8 +55,6 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 System.Data.DataTable dt = null;
                 long lngRes = 0;
                 Inf_clsSvc_DoctorReport_Query clsMedicalrecordsService = null;
-                // If the service call fails, the exception is logged and swallowed. lngRes stays
-                // 0, so the grid keeps its old contents and the user sees no message.
                 try
                 {
                     clsMedicalrecordsService = clsServiceProxyFactory.Create<Inf_clsSvc_DoctorReport_Query>();
@@ -67,6 +65,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 {
                     jalmeDor.Pub.Utility.clsLogText clsLog = new jalmeDor.Pub.Utility.clsLogText();
                     clsLog.LogError("连接中间件Inf_clsSvc_DoctorReport_Query)操作异常，" + ex.Message);
+                    throw;
                 }
                 finally
                 {

@@ -58,6 +58,7 @@ namespace jalmeDor.Opd.Doctor.Rpt.Gui
                 {
                     jalmeDor.Pub.Utility.clsLogText clsLog = new jalmeDor.Pub.Utility.clsLogText();
                     clsLog.LogError("连接中间件 jalmeDor.Opd.Doctor.Rpt.Svc.clsSvc_DoctorReport_Query)操作异常，" + ex.Message);
+                    throw;
                 }
                 finally
                 {
