@@ -196,6 +196,7 @@ namespace jalmeDor.Pub.Utility
             str3 = str3.Replace("零万", "零");
             str3 = str3.Replace("零亿", "億");
             str3 = str3.Replace("零零", "零");
+            str3 = str3.Substring(0, 1) + str3.Substring(1).Replace("零圆", "圆");
             // A whole amount drops its 角 and 分 and ends in 整. An amount with 分 has the trailing 整
             // removed at the end.
             str3 = str3.Replace("零角零分", "");
@@ -233,6 +234,7 @@ namespace jalmeDor.Pub.Utility
             str3 = str3.Replace("零万", "零");
             str3 = str3.Replace("零亿", "億");
             str3 = str3.Replace("零零", "零");
+            str3 = str3.Substring(0, 1) + str3.Substring(1).Replace("零圆", "圆");
             str3 = str3.Replace("零角零分", "");
             str3 = str3.Replace("零分", "");
             str3 = str3 + '整';
