@@ -59,7 +59,7 @@ namespace Oracle.DataAccess.Client
             s_strRewriteQueryBlocks,
             // decode(x, 1, 'a', 0, 'b', ''): 数字常量的比较值写成'1', 按x的类型比较(orafce的decode要求同类型)
             s_strRewriteDecodeKeys,
-            // decode的参数多于orafce的8个 -> case when x is not distinct from 值 then 结果 ... else 缺省 end
+            // decode的参数多于orafce的8个, 或结果中有除法 -> case when x is not distinct from 值 then 结果 ... else 缺省 end
             s_strRewriteLongDecode,
             // nvl(x, 0): 整数常量写成'0', 取x的类型(Oracle把第二个参数转成第一个的类型; orafce无nvl(varchar, integer))
             s_strRewriteNvlDefault,
@@ -1204,7 +1204,8 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>
-        /// 参数多于8个的decode(orafce最多8个) 写成case; decode中null与null相等, 用is not distinct from
+        /// 参数多于8个的decode(orafce最多8个), 及结果中有除法的decode(Oracle只算选中的结果, orafce全算, 除零报错) 写成case;
+        /// decode中null与null相等, 用is not distinct from
         /// </summary>
         private static string s_strRewriteLongDecode(string p_strCode)
         {
@@ -1218,7 +1219,7 @@ namespace Oracle.DataAccess.Client
                     continue;
                 }
                 List<string> lstArgs = s_lstSplitTop(p_strCode.Substring(intOpen + 1, intClose - intOpen - 1), ',');
-                if (lstArgs.Count <= 8)
+                if (lstArgs.Count <= 8 && !lstArgs.Exists(a => a.Contains("/")))
                 {
                     continue;
                 }
