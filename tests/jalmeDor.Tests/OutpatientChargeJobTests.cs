@@ -435,6 +435,73 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void CallScreenMergesItsSoundClipsUnderAHeaderOfTheirTotalSize()
+        {
+            // 门诊显示屏 (287 SoundPlayer) joins a call's clips into one wav: the RIFF size is the merged file less its first 8 bytes
+            string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "T287WAV" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(strDir);
+            try
+            {
+                string[] strClips = { System.IO.Path.Combine(strDir, "a.wav"), System.IO.Path.Combine(strDir, "b.wav") };
+                s_mthWriteWav(strClips[0], 100);
+                s_mthWriteWav(strClips[1], 200);
+                jalmeDor.Opd.Call.Led_3y_New.SoundPlayer objPlayer = new jalmeDor.Opd.Call.Led_3y_New.SoundPlayer();
+                objPlayer.m_mthWavMerge(strClips);
+                byte[] bytWav = ((System.Collections.Generic.List<byte>)typeof(jalmeDor.Opd.Call.Led_3y_New.SoundPlayer)
+                    .GetField("m_lstSoundStream", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(objPlayer)).ToArray();
+                Assert.Equal(44 + 300, bytWav.Length);
+                Assert.Equal(bytWav.Length - 8, BitConverter.ToInt32(bytWav, 4));
+                Assert.Equal(300, BitConverter.ToInt32(bytWav, 40));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(strDir, true);
+            }
+        }
+
+        /// <summary>A plain PCM wav clip (44-byte header, 16 kHz mono 16-bit) with the given number of sample bytes.</summary>
+        private static void s_mthWriteWav(string p_strPath, int p_intDataBytes)
+        {
+            using (System.IO.BinaryWriter objWriter = new System.IO.BinaryWriter(System.IO.File.Create(p_strPath)))
+            {
+                objWriter.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+                objWriter.Write(36 + p_intDataBytes);
+                objWriter.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                objWriter.Write(16);
+                objWriter.Write((short)1);
+                objWriter.Write((short)1);
+                objWriter.Write(16000);
+                objWriter.Write(32000);
+                objWriter.Write((short)2);
+                objWriter.Write((short)16);
+                objWriter.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+                objWriter.Write(p_intDataBytes);
+                objWriter.Write(new byte[p_intDataBytes]);
+            }
+        }
+
+        [Fact]
+        public void WaitingAreaScreenShowsTheCallsOfADoctorWhoseFirstCallHadNoPatient()
+        {
+            // 分诊叫号屏 (286 frmLCDScreen_CP): a doctor's first call without a current patient, then a call of a patient;
+            // the doctor joins the rotation of the call lines with that patient's call
+            Type typScreen = Type.GetType("jalmeDor.Opd.Call.Led.Gui.frmLCDScreen_CP, Opd.Call.Led.Gui", true);
+            System.Reflection.BindingFlags enmFlags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (Form frmScreen = (Form)Activator.CreateInstance(typScreen))
+            {
+                typScreen.GetField("m_objSoundHandler", enmFlags).SetValue(frmScreen, new jalmeDor.Opd.Call.Led_3y_New.SoundPlayer());
+                System.Reflection.MethodInfo mthCall = typScreen.GetMethod("m_mthPlaySoundSequence", enmFlags);
+                mthCall.Invoke(frmScreen, new object[] { new jalmeDor.Opd.ValueObject.clsVO_CallInfo { m_strDoctorId = "0000001", m_strRoomName = "门诊内科" } });
+                mthCall.Invoke(frmScreen, new object[] { new jalmeDor.Opd.ValueObject.clsVO_CallInfo { m_strDoctorId = "0000001", m_strRoomName = "门诊内科",
+                    m_objCurrentPatient = new jalmeDor.Opd.ValueObject.clsVO_CallPatient { m_strCallNo = "998", m_strOrderNo = "998", m_strPatientName = "收费测试" } } });
+                System.Collections.Generic.List<string> lstDocId = (System.Collections.Generic.List<string>)typScreen.GetField("m_lstDocId", enmFlags).GetValue(frmScreen);
+                Assert.Equal(new[] { "0000001" }, lstDocId);
+                System.Collections.Generic.Dictionary<string, string> dictCallPat = (System.Collections.Generic.Dictionary<string, string>)typScreen.GetField("m_dictCallPat", enmFlags).GetValue(frmScreen);
+                Assert.Contains("998号收费测试到门诊内科就诊", dictCallPat["0000001"]);
+            }
+        }
+
+        [Fact]
         public void CashierDailyReportFindsTheChosenCashiersBalancedCharges()
         {
             // 收费员资金日报表 (2153, ctlCashDailyReport): the balanced charges of the period, one row per cashier and balance, filtered by the chosen cashier
@@ -786,6 +853,34 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void RecipeSavedBeforeChargingIsWrittenForThePatientWithABarcode()
+        {
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            // The charge screen saves the recipe header before an insurance settlement (收费前保存处方).
+            string strNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            jalmeDor.Opd.ValueObject.clsOutPatientRecipe_VO objRecipe = new jalmeDor.Opd.ValueObject.clsOutPatientRecipe_VO
+            {
+                m_strPatientID = PatientID, m_strDoctorID = "0000001", m_strDepID = "0000201", m_strPatientType = "0001",
+                m_strOperatorID = "0000001", m_strCreateDate = strNow, m_strRecordDate = strNow, m_intPStatus = 1
+            };
+            string strID = "";
+            try
+            {
+                Assert.True(new clsDcl_OPCharge().m_mthAddRecipeMain(objRecipe, out strID) > 0);
+                DataTable dt;
+                clsParameterSqlTool.s_lngQuery("select patientid_chr, pstauts_int, barcode_chr from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", out dt, strID);
+                Assert.Equal(PatientID, dt.Rows.Cast<DataRow>().Single()["patientid_chr"].ToString());
+                Assert.Equal("1", dt.Rows[0]["pstauts_int"].ToString());
+                Assert.NotEqual("", dt.Rows[0]["barcode_chr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipe where outpatrecipeid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
         public void RegisterChargeCheckListsThePeriodsRegistrationsWithTheirRegistrarAndTheCharges()
         {
             s_mthLoginAsAdmin();
@@ -814,6 +909,42 @@ namespace jalmeDor.Tests
             finally
             {
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_patientregister where registerid_chr = ?", strRegisterID);
+            }
+        }
+
+        [Fact]
+        public void PrivilegeDetailReportListsOnlyThePayTypeChosen()
+        {
+            // 门诊病人优惠明细报表 (291 frmPrivilegeDetail, row 2172): each patient's discount by report group, for the pay type
+            // chosen in its picker; the same patient's discount under another pay type stays out.
+            s_mthLoginAsAdmin();
+            s_mthSeedPatient();
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_def (rptid_chr, groupid_chr, hjalririaid_chr, groupname_chr) values ('T291PD', '001', '0000001', '优惠测试')");
+            clsParameterSqlTool.s_lngExecute("insert into t_aid_rpt_gop_rla (rptid_chr, groupid_chr, typeid_chr, hjalririaid_chr, flag_int) values ('T291PD', '001', 'T291PD', '0000001', 1)");
+            foreach (string strPayType in new string[] { "0001", "0391" })
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_charge (hjalririaid_chr, chargeno_chr, patientid_chr, paytypeid_chr, operdate_dat) values ('0000001', ?, ?, ?, ?)", "T291PD" + strPayType, PatientID, strPayType, DateTime.Now);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipesumde (hjalririaid_chr, chargeno_chr, itemcatid_chr, tolfee_mny, sbsum_mny) values ('0000001', ?, 'T291PD', 30, 10)", "T291PD" + strPayType);
+            }
+            try
+            {
+                using (jalmeDor.Opd.Charge.Rpt.Gui.frmPrivilegeDetail frm = new jalmeDor.Opd.Charge.Rpt.Gui.frmPrivilegeDetail())
+                {
+                    frm.m_mthShow("T291PD");
+                    s_objFind<jalmeDor.Base.Control.ctlTextBoxItemSelected>(frm, t => t.Name == "ctbPayType").SelectedValue = "0391";
+                    frm.m_lngFindPrivilegeDetail("T291PD");
+                    // The report's rows are those of the SQL it is handed.
+                    DataTable dt;
+                    clsParameterSqlTool.s_lngQuery(frm.DataWindowControl.GetSqlSelect(), out dt);
+                    Assert.Equal("市公费医疗 20", string.Join(";", dt.Rows.Cast<DataRow>().Select(r => r["paytypename_vchr"] + " " + Convert.ToDecimal(r["sbsum_mny"]).ToString("0"))));
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipesumde where chargeno_chr in ('T291PD0001', 'T291PD0391')");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_charge where chargeno_chr in ('T291PD0001', 'T291PD0391')");
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_rla where rptid_chr = 'T291PD'");
+                clsParameterSqlTool.s_lngExecute("delete from t_aid_rpt_gop_def where rptid_chr = 'T291PD'");
             }
         }
 
@@ -898,6 +1029,190 @@ namespace jalmeDor.Tests
                 Assert.True(frm.m_lngGetAllDeptInfo("0000001", out dtDept) > 0);
                 Assert.Contains(dtDept.Rows.Cast<DataRow>(), r => r["科室ID"].ToString() == "0000201" && r["科 室 名 称"].ToString() == "门诊内科");
                 Assert.DoesNotContain(dtDept.Rows.Cast<DataRow>(), r => r["科室ID"].ToString() == "0000302");
+            }
+        }
+
+        [Fact]
+        public void SettlementAmountInWordsHasNoZeroBeforeTheYuanOfARoundAmount()
+        {
+            // 收费员日结单(历史) (291 clsCtl_ShowBill) writes the actual income in capital numerals beside its figure.
+            jalmeDor.Opd.Charge.Rpt.Gui.clsCtl_ShowBill objCtl = new jalmeDor.Opd.Charge.Rpt.Gui.clsCtl_ShowBill();
+            Assert.Equal("壹佰圆整", objCtl.CurrencyToString(100f));
+            Assert.Equal("壹拾万圆整", objCtl.CurrencyToString(100000f));
+            Assert.Equal("壹仟零伍圆整", objCtl.CurrencyToString(1005f));
+            Assert.Equal("壹仟贰佰叁拾肆圆伍角整", objCtl.CurrencyToString(1234.5f));
+        }
+
+        [Fact]
+        public void CheckoutReportOfACashierCountsOnlyTheirChargesAndADiscountOncePerCharge()
+        {
+            // 门诊结账报表 (291 clsCtl_CheckOutOfServiceCharge over Opd.Charge.Rpt.Svc m_lngGetPayTypeAndCheckOutDatahistory_SELBEZO): the
+            // chosen cashier's balanced charge of 100 with a discount of 10, paid 50 in cash and 40 by POS, beside another cashier's charge
+            // of 30 on the same day. The report groups are 0391's, whose 西药 group takes item category 0001.
+            s_mthLoginAsAdmin();
+            string strEmp = "C" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            DateTime dtmRec = new DateTime(2001, 3, 17, 9, 0, 0);
+            try
+            {
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_charge (chargeno_chr, hjalririaid_chr, paytypeid_chr, totalsum_mny, sbsum_mny, acctsum_mny, loveheartacctsum_mny,
+                    recflag_int, status_int, recemp_chr, recdate_dat, type_int) values (?, '0000001', '0001', 100, 90, 0, 10, 1, 1, ?, ?, 1)", strEmp + "A", strEmp, dtmRec);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_charge (chargeno_chr, hjalririaid_chr, paytypeid_chr, totalsum_mny, sbsum_mny, acctsum_mny, loveheartacctsum_mny,
+                    recflag_int, status_int, recemp_chr, recdate_dat, type_int) values (?, '0000001', '0001', 30, 30, 0, 0, 1, 1, ?, ?, 1)", strEmp + "B", strEmp + "X", dtmRec);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipesumde (chargeno_chr, hjalririaid_chr, itemcatid_chr, tolfee_mny, sbsum_mny, loveheartacctsum_mny) values (?, '0000001', '0001', 100, 90, 10)", strEmp + "A");
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_outpatientrecipesumde (chargeno_chr, hjalririaid_chr, itemcatid_chr, tolfee_mny, sbsum_mny, loveheartacctsum_mny) values (?, '0000001', '0001', 30, 30, 0)", strEmp + "B");
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_payment (chargeno_vchr, hjalririaid_chr, paytype_int, paysum_mny, refusum_mny) values (?, '0000001', 0, 50, 0)", strEmp + "A");
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_payment (chargeno_vchr, hjalririaid_chr, paytype_int, paysum_mny, refusum_mny) values (?, '0000001', 1, 40, 0)", strEmp + "A");
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_payment (chargeno_vchr, hjalririaid_chr, paytype_int, paysum_mny, refusum_mny) values (?, '0000001', 0, 30, 0)", strEmp + "B");
+
+                jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsSvc_ChargeReport_Query objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsSvc_ChargeReport_Query>();
+                DataTable dtRecipesumde, dtCheckOut, dtRecipeinv;
+                objSvc.m_lngGetPayTypeAndCheckOutDatahistory_SELBEZO("0391", "2001-03-17 00:00:00", "2001-03-17 23:59:59", strEmp, out dtRecipesumde, out dtCheckOut, out dtRecipeinv);
+                Assert.NotNull(dtCheckOut);
+                Assert.Equal("西药 100", string.Join(";", dtRecipesumde.Rows.Cast<DataRow>().Select(r => r["typename_vchr"] + " " + Convert.ToDecimal(r["tolfee"]).ToString("0"))));
+                Assert.Equal("现金 50.00;银联POS 40.00;优惠金额 10.00", string.Join(";", dtCheckOut.Rows.Cast<DataRow>()
+                    .Where(r => new[] { "现金", "银联POS", "优惠金额" }.Contains(r["paytype"].ToString())).Select(r => r["paytype"] + " " + r["totalmny"])));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_payment where chargeno_vchr in (?, ?)", strEmp + "A", strEmp + "B");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipesumde where chargeno_chr in (?, ?)", strEmp + "A", strEmp + "B");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_charge where chargeno_chr in (?, ?)", strEmp + "A", strEmp + "B");
+            }
+        }
+
+        [Fact]
+        public void DrugRatioReportCountsANursesBookingForTheDoctorOnce()
+        {
+            // 医生用药比例表 (291 clsCtl_DrugRatioForDoctors over Opd.Charge.Rpt.Svc m_lngGetOPChargeDoctor): a nurse books 50 of a drug
+            // category on the ward for a patient of the doctor; the doctor's inpatient total and inpatient drug total are that 50.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(10, 5);
+            string strDoctor = "T292D" + strKey, strNurse = "T292N" + strKey;
+            try
+            {
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, technicalrank_chr) values (?, '0000001', ?, '比例医生', '主治医师')", strDoctor, strDoctor);
+                clsParameterSqlTool.s_lngExecute("insert into t_bse_employee (empid_chr, hjalririaid_chr, empno_chr, lastname_vchr, technicalrank_chr) values (?, '0000001', ?, '比例护士', '护士')", strNurse, strNurse);
+                clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_register (registerid_chr, hjalririaid_chr) values (?, '0000001')", strDoctor);
+                clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, status_int, pstatus_int, chargeactive_dat, creator_chr,
+                    chargedoctorid_chr, doctorid_chr, doctor_vchr, calccateid_chr, invcateid_chr, totalmoney_dec) values (?, '0000001', ?, 1, 1, ?, ?, ?, ?, '比例医生', 'T292C', 'T292I', 50)",
+                    strDoctor, strDoctor, new DateTime(2001, 3, 18, 10, 0, 0), strNurse, strNurse, strDoctor);
+
+                jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsDrugRatioForDoctorsSvc objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Opd.Charge.Rpt.Gui.Inf_clsDrugRatioForDoctorsSvc>();
+                System.Collections.Generic.Dictionary<string, jalmeDor.Opd.ValueObject.clsDoctorMedChargeRatio> dicRatio;
+                objSvc.m_lngGetOPChargeDoctor(out dicRatio, "2001-03-18 00:00:00", "2001-03-18 23:59:59", new System.Collections.Generic.List<string>(),
+                    new System.Collections.Generic.List<string> { "T292C" }, new System.Collections.Generic.List<string> { strDoctor },
+                    new System.Collections.Generic.List<string> { "T292I" }, "0000001");
+                Assert.Equal("50 50", dicRatio[strDoctor].m_dclIPAllTotalMoney.ToString("0") + " " + dicRatio[strDoctor].m_dclIPMedTotalMoney.ToString("0"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr = ?", strDoctor);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strDoctor);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_employee where empid_chr in (?, ?)", strDoctor, strNurse);
+            }
+        }
+
+        /// <summary>Runs p_mthAction while a timer closes the message boxes it opens, leaving p_frmKeep open. Returns how many it closed.</summary>
+        private static int s_intRunClosingMessageBoxes(Form p_frmKeep, Action p_mthAction)
+        {
+            int intClosed = 0;
+            Timer tmr = new Timer { Interval = 300 };
+            tmr.Tick += delegate
+            {
+                foreach (Form frmOpen in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (frmOpen.Visible && frmOpen != p_frmKeep)
+                    {
+                        intClosed++;
+                        frmOpen.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            p_mthAction();
+            tmr.Stop();
+            return intClosed;
+        }
+
+        /// <summary>
+        /// The discount dialog as the charge screen hands it over: the discount ways given opened, the calculator, and one
+        /// self-paid charge line of 24 capsules at 0.50.
+        /// </summary>
+        private static frmOpBeforeReckon s_frmDiscountDialog(params int[] p_intOpenedWays)
+        {
+            frmOpBeforeReckon frm = new frmOpBeforeReckon(p_intOpenedWays.Select(i => new Mkt.Tool.ValueObject.clsDiscountWayVO { m_intID = i, m_strIsOpend = "1", m_strOpdUsed = "1", m_decUplimit = 10 }).ToList(), PatientID);
+            System.Reflection.BindingFlags enmFlags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(frmOpBeforeReckon).GetField("objCalCharge", enmFlags).SetValue(frm, new OutPatientCharge());
+            typeof(frmOpBeforeReckon).GetField("ChargeItemArr", enmFlags).SetValue(frm, new System.Collections.ArrayList { new jalmeDor.Opd.ValueObject.clsOutPatientChargeItem_VO
+                { ItemName = "阿莫西林胶囊", InvTypeID = "0001", CalcTypeID = "0001", ExecDeptID = "0000431", Qty = 24, Price = 0.5m, Scale = 100, SBTotal = 12 } });
+            return frm;
+        }
+
+        [Fact]
+        public void DiscountDialogOpensWithASingleDiscountWayOpened()
+        {
+            // 优惠结算 (289 frmOpBeforeReckon): the opened ways' panels are stacked with the card panel third, or after them when
+            // fewer are opened; one opened way (the whole-order discount) still opens the dialog.
+            s_mthLoginAsAdmin();
+            using (frmOpBeforeReckon frm = s_frmDiscountDialog(3))
+            {
+                frm.Show();
+                Assert.True(frm.Visible);
+                Assert.Equal(1, s_objFind<DataGridView>(frm, g => g.Name == "dgInvoiceCat").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void DiscountDialogCountsARowsDiscountOnceWhenNextWasRefusedBefore()
+        {
+            // 优惠结算 (289 frmOpBeforeReckon): 下一步 is refused while the patient's share is negative; a row's discount enters the
+            // discount total once, when 下一步 is accepted (12.00 with 10.00 self-paid: 2.00).
+            s_mthLoginAsAdmin();
+            using (frmOpBeforeReckon frm = s_frmDiscountDialog(3, 4))
+            {
+                frm.Show();
+                DataGridView dgv = s_objFind<DataGridView>(frm, g => g.Name == "dgInvoiceCat");
+                Button btnNext = s_objFind<Button>(frm, b => b.Name == "btnNext");
+                s_intRunClosingMessageBoxes(frm, delegate
+                {
+                    dgv.Rows[0].Cells["colSelfJe"].Value = "-1";
+                    btnNext.PerformClick();
+                    btnNext.PerformClick();
+                    dgv.Rows[0].Cells["colSelfJe"].Value = "10";
+                    btnNext.PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(2m, frm.m_decZKYHMny);
+            }
+        }
+
+        [Fact]
+        public void RefundRequestRejectedAfterTheLastRefreshIsNotConfirmed()
+        {
+            // 退费申请 (289 frmOpChargeReturnApply): 确定 reads the reviews afresh, so a review turned to rejected after the window last
+            // refreshed keeps the refund from going on; the window says so and refreshes.
+            s_mthLoginAsAdmin();
+            string strKey = "R289" + DateTime.Now.Ticks.ToString().Substring(9, 8);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_invoicereturnapply (applyid_chr, hjalririaid_chr, invoiceno_vchr, needcomfirmtimes_int, havecomfirmtimes_int,
+                operempid_chr, operdate_dat, totalmoney_mny) values (?, '0000001', ?, 1, 1, '0000001', ?, 25)", strKey, strKey, DateTime.Now);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_invoicereturncomfirm (applyid_chr, hjalririaid_chr, comfirmtimes_int, result_int, operempid_chr, operdate_dat) values (?, '0000001', 1, 1, '0000001', ?)", strKey, DateTime.Now);
+            try
+            {
+                using (frmOpChargeReturnApply frm = new frmOpChargeReturnApply(strKey, 25))
+                {
+                    frm.Show();
+                    Button btnOK = s_objFind<Button>(frm, b => b.Name == "btnOK");
+                    Assert.True(btnOK.Enabled);
+                    clsParameterSqlTool.s_lngExecute("update t_opr_invoicereturncomfirm set result_int = -1 where applyid_chr = ?", strKey);
+                    Assert.Equal(1, s_intRunClosingMessageBoxes(frm, btnOK.PerformClick));
+                    Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                    Assert.False(btnOK.Enabled);
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_invoicereturncomfirm where applyid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_invoicereturnapply where applyid_chr = ?", strKey);
             }
         }
 }

@@ -667,6 +667,40 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void WorkLogExportGivesTheVisitUnderItsColumnCaptions()
+        {
+            s_mthLoginAsAdmin();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "日志导出测试");
+            decimal decLot;
+            string strItemID = s_strAddMedicine(strCardID, out decLot);
+            try
+            {
+                s_strSaveDoctorsRecipe(strPatientID, strItemID);
+
+                // 门诊工作日志 (2201) 导出: the queried visits go to Excel under their captions
+                using (jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog frmLog = new jalmeDor.Opd.Doctor.Rpt.Gui.frmOPLog())
+                {
+                    frmLog.Show();
+                    frmLog.Controls.Find("txtCardno", true)[0].Text = strCardID;
+                    jalmeDor.Opd.Doctor.Rpt.Gui.clsCtl_OPLog objCtl = (jalmeDor.Opd.Doctor.Rpt.Gui.clsCtl_OPLog)frmLog.objController;
+                    objCtl.m_mthLogData();
+                    DataTable dtbExport = (DataTable)typeof(jalmeDor.Opd.Doctor.Rpt.Gui.clsCtl_OPLog).GetMethod("m_dtbGetExport_Obdatix",
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(objCtl, new object[] { (DataTable)frmLog.DataWindowControl.Tag });
+                    DataRow drVisit = dtbExport.Rows.Cast<DataRow>().Single();
+                    Assert.Equal("日志导出测试", drVisit["姓名"].ToString());
+                    Assert.Equal("'" + strCardID, drVisit["病人卡号"].ToString());
+                    Assert.True(dtbExport.Columns.Contains("血糖"));
+                }
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                s_mthDeleteMedicine(strCardID, decLot);
+            }
+        }
+
+        [Fact]
         public void DoctorsDailyLogCountsTheDaysRegisteredVisitsPerDoctorAndIsKeptForTheDate()
         {
             s_mthLoginAsAdmin();
