@@ -139,8 +139,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     this.m_objViewer.statusWindows.statusTone == 1 && this.m_objViewer.m_intAutoScreen == 1 &&
                     this.m_objViewer.m_strCall4039 == "1")
                 {
-                    // The field t is replaced on every qualifying dosage, so the Stop and Dispose
-                    // calls in t_Tick act on whichever timer was assigned last.
+                    // The field t is replaced on every qualifying dosage, and t_Tick stops and
+                    // disposes the timer that raised the tick.
                     t = new System.Windows.Forms.Timer();
                     // The delay is the m_undSPSJ value in seconds. A value of 5 gives 5000 ms. It
                     // must be at least 1, because a Forms Timer does not accept an interval of
@@ -330,7 +330,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 
                 //当处方列表数量>0的时候给 objRecipe 赋值，
                 //目的是 调配完成后 objRecipe 是一个空对象，再去打印挂号单的时候出现错误
-                if (this.m_objViewer.m_lsvOpRecDetail.Items.Count > 0)
+                if (this.m_objViewer.m_lsvOpRecDetail.SelectedItems.Count > 0)
                 {
                     objRecipe = null;
                     objRecipe = (clsOutpatientRecipe_VO)this.m_objViewer.m_lsvOpRecDetail.SelectedItems[0].Tag;
@@ -421,6 +421,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// <param name="e"></param>
         private void t_Tick(object sender, EventArgs e)
         {
+            System.Windows.Forms.Timer t = (System.Windows.Forms.Timer)sender;
             try
             {
                 // Each tick clears both call flags for the entry at intIndex, moves to the next
@@ -622,6 +623,11 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             // those checks.
             if (intStatuc < 3)
             {
+                if (this.m_objViewer.m_lsvPatientDetial.SelectedItems.Count <= 0)
+                {
+                    clsOpdPublic.m_mthShowMessageBox(this.m_objViewer.m_lsvPatientDetial, "请选择流水号！");
+                    return;
+                }
                 clsMedStorePatientListInfo objOpInfo = (clsMedStorePatientListInfo)this.m_objViewer.m_lsvPatientDetial.SelectedItems[0].Tag;
                 // Only the first recipe's invoice number is checked. An invalid invoice means the
                 // fee was refunded, so the action is refused.
