@@ -193,6 +193,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             {
                 clsOpdPublic.m_mthShowMessageBox(m_objViewer.m_lsvMedicineDetail, "请先设置默认的操作员，以便进行自动配药！！");
                 m_objViewer.m_timerDispense.Enabled = false;
+                return;
             }
 
             for (int ind = 0; ind < m_objViewer.lstUnprint.Items.Count; ind++)
