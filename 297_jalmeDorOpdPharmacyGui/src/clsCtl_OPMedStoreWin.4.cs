@@ -553,7 +553,10 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                                 }
                                 else if (m_strSpecailRecipeShowFlag == "0")
                                 {
-                                    patientListViewItem.BackColor = SystemColors.GradientActiveCaption;
+                                    if (m_objTemp.m_intCalled == 1)
+                                    {
+                                        patientListViewItem.BackColor = SystemColors.GradientActiveCaption;
+                                    }
                                 }
                                 else
                                 {
