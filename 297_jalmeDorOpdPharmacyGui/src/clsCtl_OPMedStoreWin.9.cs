@@ -310,8 +310,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 			try
 			{
 				// Auto-print mode is set and controls are disabled for the whole batch. The catch
-				// restores both, but it also swallows the exception, so one failing prescription
-				// silently skips the rest.
+				// restores both and shows the error, and one failing prescription skips the rest.
 				isAutoPrint = true;
 				 m_mthFalseOrTrue(false);
 				// This list is passed by ref and refilled for each prescription, so each print
@@ -429,10 +428,11 @@ namespace jalmeDor.Opd.Pharmacy.Gui
 				isAutoPrint = false;
 				 m_mthFalseOrTrue(true);
 			}
-			catch
+			catch (Exception ex)
 			{
 				isAutoPrint = false;
 				 m_mthFalseOrTrue(true);
+				clsOpdPublic.m_mthShowMessageBox(m_objViewer.m_lsvMedicineDetail, ex.Message);
 			}
 		}
 		/// <summary>
