@@ -330,9 +330,9 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     clsOutpatientPrintRecipeDetail_VO recipeDetailVo2 = objItem.objinjectArr3[i] as clsOutpatientPrintRecipeDetail_VO;
                     int intRow = dataStore.InsertRow(0);
                     dataStore.SetItemString(intRow, "ypmc", recipeDetailVo2.m_strChargeName);
-                    // Every row uses the dosage unit of the first item. For example, dosage 250
+                    // Every row uses its own dosage unit. For example, dosage 250
                     // with unit ml gives "250ml".
-                    dataStore.SetItemString(intRow, "yl", recipeDetailVo2.m_strDosage + recipeDetailVo1.m_strDosageUnit);
+                    dataStore.SetItemString(intRow, "yl", recipeDetailVo2.m_strDosage + recipeDetailVo2.m_strDosageUnit);
                 }
                 // The configured label printer name is copied into both the PrintDocument and the
                 // DataStore. Validity is checked on the PrintDocument settings.
@@ -436,7 +436,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     clsOutpatientPrintRecipeDetail_VO recipeDetailVo2 = objItem.objinjectArr3[i] as clsOutpatientPrintRecipeDetail_VO;
                     int intRow = dataStore.InsertRow(0);
                     dataStore.SetItemString(intRow, "ypmc", recipeDetailVo2.m_strChargeName);
-                    dataStore.SetItemString(intRow, "yl", recipeDetailVo2.m_strDosage + recipeDetailVo1.m_strDosageUnit);
+                    dataStore.SetItemString(intRow, "yl", recipeDetailVo2.m_strDosage + recipeDetailVo2.m_strDosageUnit);
                 }
                 this.m_objViewer.printDocument1.DefaultPageSettings.PrinterSettings.PrinterName = this.m_GetPrintName();
                 dataStore.PrintProperties.PrinterName = this.m_objViewer.printDocument1.DefaultPageSettings.PrinterSettings.PrinterName.ToString();
