@@ -449,6 +449,11 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         }
 
         /// <summary>
+        /// The local time seen by the last call of m_mthSetDate.
+        /// </summary>
+        private DateTime m_dtSetDateLastCheck = DateTime.Now;
+
+        /// <summary>
         /// 判断扫描的当前时间
         /// </summary>
         public void m_mthSetDate()
@@ -456,10 +461,9 @@ namespace jalmeDor.Opd.Pharmacy.Gui
             DateTime dtDateTime = m_objViewer.DateTimeMana.Value;
             // DateTime.Now is this machine's local clock, whatever the variable name says.
             DateTime daServertime = DateTime.Now;
-            // The time is compared as text, so the reset fires only if this runs during the exact
-            // second 00:00:01. A call that skips that second leaves the date unchanged until the
-            // next midnight.
-            if (daServertime.ToString("HH:mm:ss").CompareTo("00:00:01") == 0)
+            // The reset fires on the first call after the day has changed since the previous
+            // call, whatever second that call runs in.
+            if (daServertime.Date != m_dtSetDateLastCheck.Date)
             {
                 if (dtDateTime.Date != daServertime.Date)
                 {
@@ -468,6 +472,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     m_objViewer.DateTimeMana.Value = daServertime;
                 }
             }
+            m_dtSetDateLastCheck = daServertime;
 
         }
 
