@@ -305,6 +305,10 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                             DataRow row = null;
                             foreach (ListViewItem item in this.m_objViewer.m_lsvMedicineDetail.Items)
                             {
+                                if (item.Tag == null)
+                                {
+                                    continue;
+                                }
                                 row = item.Tag as DataRow;
                                 if (row["outpatrecipeid_chr"].ToString() == strReipceid)
                                 {
