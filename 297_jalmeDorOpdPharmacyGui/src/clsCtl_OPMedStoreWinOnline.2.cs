@@ -402,6 +402,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                    for (int i = 0; i < arlStrAutoPrintOutPatRecipeId.Count; i++)
                    {
                        strOutPatRecipeId = arlStrAutoPrintOutPatRecipeId[i].ToString();
+                       isPrint = false;
                        
                        // Each recipe is tried at most twice. The first failure is logged and
                        // retried once; a second failure is only logged, and the loop moves on to
