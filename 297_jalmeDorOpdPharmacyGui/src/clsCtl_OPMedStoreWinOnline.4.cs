@@ -310,7 +310,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                             }
                         }
                         // Invoice number and checker come from the recipe at the same index. When
-                        // the list is shorter than the result, the entry before it is used.
+                        // the list is shorter than the result, the last entry in the list is used.
                         if (i < m_objSeleRow.m_objRecipeList.Count)
                         {
                             item.SubItems.Add(m_objSeleRow.m_objRecipeList[i].m_strINVOICENO_VCHR);
@@ -318,8 +318,8 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                         }
                         else
                         {
-                            item.SubItems.Add(m_objSeleRow.m_objRecipeList[i-1].m_strINVOICENO_VCHR);
-                            item.SubItems.Add(m_objSeleRow.m_objRecipeList[i - 1].m_strCHECKNAME);
+                            item.SubItems.Add(m_objSeleRow.m_objRecipeList[m_objSeleRow.m_objRecipeList.Count - 1].m_strINVOICENO_VCHR);
+                            item.SubItems.Add(m_objSeleRow.m_objRecipeList[m_objSeleRow.m_objRecipeList.Count - 1].m_strCHECKNAME);
                         }
                         
                         item.SubItems.Add(objItemsVO[i].strSendDATE_DAT);
