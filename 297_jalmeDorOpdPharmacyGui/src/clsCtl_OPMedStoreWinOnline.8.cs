@@ -276,7 +276,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 }
 
 
-                if (m_objViewer.m_lsvOpRecDetail.Items.Count > 0)
+                if (m_objViewer.m_lsvOpRecDetail.SelectedItems.Count > 0)
                 {
                     objRecipe = null;
                     // objRecipe is taken from the selected detail row before ClearDe empties the
@@ -365,11 +365,12 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         {
             try
             {
-                if (alid == null || alwin == null) t.Stop();
+                Timer tm = (Timer)sender;
+                if (alid == null || alwin == null) { tm.Stop(); tm.Dispose(); return; }
                 // intIndex is shared by every queued timer, so each tick handles the next
                 // unprocessed entry in alid/alwin, not necessarily the one added with its own
                 // timer. Entries are consumed in the order they were added.
-                if (intIndex >= alid.Count || intIndex >= alwin.Count) t.Stop();
+                if (intIndex >= alid.Count || intIndex >= alwin.Count) { tm.Stop(); tm.Dispose(); return; }
                 //处方已呼叫（None=-1 Calling=1 Called=0）
                 int m_intCurrentCallflag = 0;
                 // Called=0 is written to both the prescription's called flag and the window's
@@ -380,13 +381,13 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                 intIndex++;
                 // Each timer fires once. It updates one queued entry and is then stopped and
                 // disposed, so every dispensing that queues a call creates its own timer.
-                t.Stop();
-                t.Dispose();
+                tm.Stop();
+                tm.Dispose();
             }
             catch
             {
-                t.Stop();
-                t.Dispose();
+                ((Timer)sender).Stop();
+                ((Timer)sender).Dispose();
             }
         }
 
@@ -403,6 +404,11 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     //如果不是退费信息
                     if (intStatuc < 3)
                     {
+                        if (m_objViewer.m_lsvPatientDetial.SelectedItems.Count == 0)
+                        {
+                            clsOpdPublic.m_mthShowMessageBox(m_objViewer.m_lsvPatientDetial, "请选择流水号！");
+                            return;
+                        }
                         clsMedStorePatientListInfo patient = (clsMedStorePatientListInfo)m_objViewer.m_lsvPatientDetial.SelectedItems[0].Tag;
                         #region 验证发药，配药
                         // The invoice of the first recipe decides whether the patient was
