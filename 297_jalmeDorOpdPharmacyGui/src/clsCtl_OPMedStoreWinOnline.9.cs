@@ -400,6 +400,13 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                                 MessageBox.Show("该病人没有注射单信息！");
                             }
                         }
+                        else
+                        {
+                            if (dtnew.Rows.Count > 0)
+                            {
+                                edsStore_GetData.Print(false, false);
+                            }
+                        }
                         #endregion
                     }
                     else
