@@ -250,11 +250,10 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                 {
                     // Ids are tested in configuration order and the first match wins, so a
                     // duplicate id in the configuration fills only the lower-numbered list. Rows
-                    // whose id matches none of the first eight are dropped. m_strSendWindowIDArr
-                    // needs at least eight entries, or a row that matches none of the present ones
-                    // raises IndexOutOfRangeException. Unlike m_mthInitialWindowInfo, the
+                    // whose id matches none of the first eight are dropped. Positions past the end
+                    // of m_strSendWindowIDArr match no row. Unlike m_mthInitialWindowInfo, the
                     // configured id is not trimmed before comparing.
-                    if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[0])
+                    if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(0))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         // Convert.ToInt16 throws InvalidCastException on DBNull, so pause_int,
@@ -268,7 +267,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         m_objList1.Add(objVo);
 
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[1])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(1))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -278,7 +277,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         objVo.m_strSendWindowName = Convert.ToString(dtbPatient.Rows[i]["windowname_vchr"]);
                         m_objList2.Add(objVo);
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[2])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(2))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -288,7 +287,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         objVo.m_strSendWindowName = Convert.ToString(dtbPatient.Rows[i]["windowname_vchr"]);
                         m_objList3.Add(objVo);
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[3])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(3))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -298,7 +297,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         objVo.m_strSendWindowName = Convert.ToString(dtbPatient.Rows[i]["windowname_vchr"]);
                         m_objList4.Add(objVo);
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[4])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(4))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -308,7 +307,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         objVo.m_strSendWindowName = Convert.ToString(dtbPatient.Rows[i]["windowname_vchr"]);
                         m_objList5.Add(objVo);
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[5])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(5))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -318,7 +317,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         objVo.m_strSendWindowName = Convert.ToString(dtbPatient.Rows[i]["windowname_vchr"]);
                         m_objList6.Add(objVo);
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[6])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(6))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -328,7 +327,7 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                         objVo.m_strSendWindowName = Convert.ToString(dtbPatient.Rows[i]["windowname_vchr"]);
                         m_objList7.Add(objVo);
                     }
-                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_objViewer.objConfigVo.m_strSendWindowIDArr[7])
+                    else if (dtbPatient.Rows[i]["sendwindowid_chr"].ToString() == m_strGetSendWindowID(7))
                     {
                         clsPatientListVo objVo = new clsPatientListVo();
                         objVo.m_intPause = Convert.ToInt16(dtbPatient.Rows[i]["pause_int"]);
@@ -340,6 +339,11 @@ namespace jalmeDor.Opd.Pharmacy.Led._mitetec
                     }
                 }
             }
+        }
+
+        private string m_strGetSendWindowID(int intIndex)
+        {
+            return intIndex < m_objViewer.objConfigVo.m_strSendWindowIDArr.Length ? m_objViewer.objConfigVo.m_strSendWindowIDArr[intIndex] : null;
         }
 
         //绘制图像
