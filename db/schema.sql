@@ -8171,6 +8171,7 @@ create table if not exists t_bse_medstorewinrecipetypedef (
     hjalririaid_chr  varchar(10) not null,
     primary key (windowid_chr, recipetype_int, hjalririaid_chr)
 );
+alter table t_bse_medstorewinrecipetypedef add column if not exists medstoreid_chr varchar(10);
 create sequence if not exists seq_medstore;
 create sequence if not exists seq_recipesendid;
 create sequence if not exists seq_recipesendnum start 10001;

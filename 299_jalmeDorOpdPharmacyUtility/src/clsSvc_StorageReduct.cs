@@ -158,12 +158,13 @@ namespace jalmeDor.Opd.Pharmacy.Utility
             try
             {
                 //读取指定处方类型所在药房药窗情况
-                strSQL = "select distinct a.recipetype_int from t_bse_medstorewinrecipetypedef a where a.hjalririaid_chr = ? ";
-                // Reads every prescription type that has a dedicated window anywhere in the
-                // hjalriria, not only in this store.
+                strSQL = "select distinct a.recipetype_int from t_bse_medstorewinrecipetypedef a where a.hjalririaid_chr = ? and a.medstoreid_chr = ? ";
+                // Reads every prescription type that has a dedicated window in this store of the
+                // hjalriria.
                 objSvc = new clsHRPTableService();                
-                objSvc.CreateDatabaseParameter(1, ref prmSQLParam);
+                objSvc.CreateDatabaseParameter(2, ref prmSQLParam);
                 prmSQLParam[0].Value = p_strHjalririaID;
+                prmSQLParam[1].Value = p_strMedStoreID;
                 lngRes = objSvc.lngGetDataTableWithParameters(strSQL, ref dtbResult, prmSQLParam);
 
                 // p_strRecipeType is pasted into a DataTable filter expression, so it must be a
