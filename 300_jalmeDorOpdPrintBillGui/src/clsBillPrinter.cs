@@ -928,7 +928,7 @@ namespace jalmeDor.Opd.Print.Bill.Gui
                     dsBill.Modify("t_doctorno.text='" + dr["doctorno"].ToString() + "'");//list里边8
                     dsBill.Modify("t_date.text='" + dr["invdate_dat"].ToString() + "'");//list里边8
                     //开单医技科
-                    drDetails = dtbDetails.Select ("orderid_int = " + dr["orderid_int"].ToString());
+                    drDetails = dtbDetails == null ? new DataRow[0] : dtbDetails.Select ("orderid_int = " + dr["orderid_int"].ToString());
                     strItemnames = string.Empty;
                     decimal decTotalMoney = 0;
                     for (int i = 0; i < drDetails.Length; i++)
@@ -1321,7 +1321,7 @@ namespace jalmeDor.Opd.Print.Bill.Gui
                                                 p_dwc.SetItemDecimal(lngInsertRow, "price", price);
                                             decimal.TryParse(dr["dosage_dec"].ToString().Trim(), out count);
                                             p_dwc.SetItemDecimal(lngInsertRow, "count", count);
-                                            p_dwc.SetItemString(lngInsertRow, "deptname", dr["itemprice_mny"].ToString().Trim());
+                                            p_dwc.SetItemString(lngInsertRow, "deptname", dtbRecipes.Rows[i]["deptname"].ToString().Trim());
                                             p_dwc.SetItemString(lngInsertRow, "itemname", "项目明细");
                                             p_dwc.SetItemString(lngInsertRow, "dec", dr["itemspec_vchr"].ToString().Trim());
 
@@ -1635,10 +1635,13 @@ namespace jalmeDor.Opd.Print.Bill.Gui
                 {
                     // Type ids must be integer strings, because Convert.ToInt32 throws on anything
                     // else.
-                    if (p_dictCheckType.ContainsKey(Convert.ToInt32(item)))
+                    if (p_dictCheckType.ContainsKey(Convert.ToInt32(item)) || (intSerial == intMaxCount && intCount > 0))
                     {
-                        strCheckTypeName += p_dictCheckType[Convert.ToInt32(item)] + Environment.NewLine;
-                        intCount++;
+                        if (p_dictCheckType.ContainsKey(Convert.ToInt32(item)))
+                        {
+                            strCheckTypeName += p_dictCheckType[Convert.ToInt32(item)] + Environment.NewLine;
+                            intCount++;
+                        }
                         if (intCount == 3 || intSerial == intMaxCount)
                         {
                             p_dwc.LibraryList = clsGlobalValueTool.s_strGetDataWindowLibrary("opd.charge");
