@@ -99,7 +99,8 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             string p_strInvoNo,
             Boolean p_blnIsChargeNo)
         {
-            // Uses the same path as preview, with no control, and leaves IsRefund as it is.
+            // Uses the same path as preview, with no control, and prints as a normal invoice.
+            IsRefund = false;
             m_mthPrintPreview(p_strInvoNo, p_blnIsChargeNo, false, null);
         }
         private bool IsRefund = false;
@@ -107,8 +108,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                    string p_strInvoNo,
                    Boolean p_blnIsChargeNo, bool p_blnIsRefund)
         {
-            // IsRefund stays on the instance. The two-argument overload does not reset it, so
-            // after a refund print the same instance keeps passing true to the GD printers. Only
+            // IsRefund stays on the instance. The two-argument overload resets it to false. Only
             // setting-0320 cases "1" to "4" pass the flag on.
             IsRefund = p_blnIsRefund;
             m_mthPrintPreview(p_strInvoNo, p_blnIsChargeNo, false, null);
