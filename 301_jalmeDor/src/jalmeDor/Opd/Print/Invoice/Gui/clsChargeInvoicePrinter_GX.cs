@@ -141,7 +141,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
             }
             // Only the first header row is read. Below, Table_2 gives per-category totals, Table_3
             // payments, Table_5 dispensing windows and Table_6 balances.
-            if (lngRes > 0 && Table_1.Rows.Count > 0)
+            if (lngRes > 0 && Table_1 != null && Table_1.Rows.Count > 0)
             {
                 DataRow dr = Table_1.Rows[0];
                 lstSource.Add("t_fph.text = '" + dr["invoiceno_vchr"].ToString().Trim() + "'");
@@ -182,7 +182,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 string strShortType = string.Empty;                                 //项目简称类型
                 Hashtable hstTemp = new Hashtable();
                 List<string[]> lstTemp = new List<string[]>();                    //名称及金额
-                for (int i = 0; i < dtbInvoicecatid.Rows.Count; i++)
+                for (int i = 0; dtbInvoicecatid != null && i < dtbInvoicecatid.Rows.Count; i++)
                 {
                     decimal decCatsum = 0;
                     strCatId = dtbInvoicecatid.Rows[i]["catid_chr"].ToString();
