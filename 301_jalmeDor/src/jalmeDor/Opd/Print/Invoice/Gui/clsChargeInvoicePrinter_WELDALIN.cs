@@ -632,6 +632,11 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                       }
                   }
 
+                  foreach (string strExp in lstStr)
+                  {
+                      dwPrint.Modify(strExp);
+                  }
+
                   dwPrint.Modify("t_doctorno.text = '" + drwRec["CHARGENAME"].ToString()+ "'");
                   dwPrint.Modify("t_confirmemp.text = '" + _strHjalririaName + "'");
 
