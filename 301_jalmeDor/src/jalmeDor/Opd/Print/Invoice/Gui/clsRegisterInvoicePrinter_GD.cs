@@ -117,6 +117,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 {
                     m_mthPrintRegInvo(dtSource);
                 }
+                return;
             }
             //电子发票打印
             bool electrFp = false;
@@ -864,7 +865,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
 
             // decimal1 to decimal4 are added together. If they sum to zero, the total falls back
             // to decimalsum when that column exists.
-            decimal decSum = Convert.ToDecimal(dr["decimal1"]) + Convert.ToDecimal(dr["decimal2"]) + Convert.ToDecimal(dr["decimal3"]) + Convert.ToDecimal(dr["decimal4"]);
+            decimal decSum = Convert.ToDecimal(dr["decimal1"]) + Convert.ToDecimal(dr["decimal2"]) + clsOpdPublic.m_decConvertObjToDecimal(dr["decimal3"].ToString()) + clsOpdPublic.m_decConvertObjToDecimal(dr["decimal4"].ToString());
             if (decSum == 0)
             {
                 if (dr.Table.Columns.Contains("decimalsum"))//2018-07-20
