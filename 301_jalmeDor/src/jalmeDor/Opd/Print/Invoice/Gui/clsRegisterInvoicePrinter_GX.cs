@@ -52,7 +52,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 // The date conversion must stay the first Add in this block. If it throws, nothing
                 // has been added yet, so the catch can write all four fields without duplicating
                 // any.
-                lstPrintAreaCommand.Add("t_diagtime.text = '" + strPrestr + Convert.ToDateTime(strSourceDate).ToString("yyyy年MM年dd日") + "'");
+                lstPrintAreaCommand.Add("t_diagtime.text = '" + strPrestr + Convert.ToDateTime(strSourceDate).ToString("yyyy年MM月dd日") + "'");
                 lstPrintAreaCommand.Add("t_year.text = '" + dr["year"].ToString().Trim() + "'");
                 lstPrintAreaCommand.Add("t_month.text = '" + dr["month"].ToString().Trim() + "'");
                 lstPrintAreaCommand.Add("t_day.text = '" + dr["day"].ToString().Trim() + "'");
