@@ -78,11 +78,11 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
                           and a.hjalririaid_chr = ?
                           and b.hjalririaid_chr = ?
                           and c.hjalririaid_chr = ?
-                          and d.hjalririaid_chr = ?
-                          and e.hjalririaid_chr = ?
-                          and f.hjalririaid_chr = ?
-                          and g.hjalririaid_chr = ?
-                          and h.hjalririaid_chr = ?
+                          and d.hjalririaid_chr(+) = ?
+                          and e.hjalririaid_chr(+) = ?
+                          and f.hjalririaid_chr(+) = ?
+                          and g.hjalririaid_chr(+) = ?
+                          and h.hjalririaid_chr(+) = ?
                           and a.chargeno_chr = ?";
 
 				// Placeholders are positional, so the values must follow the order of the "?"
