@@ -74,11 +74,11 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
    and c.deptid_chr = h.deptid_chr(+)
    and c.status_int = 1
    and c.hjalririaid_chr = ?
-   and d.hjalririaid_chr = ?
-   and e.hjalririaid_chr = ?
-   and f.hjalririaid_chr = ?
-   and g.hjalririaid_chr = ?
-   and h.hjalririaid_chr = ?
+   and d.hjalririaid_chr(+) = ?
+   and e.hjalririaid_chr(+) = ?
+   and f.hjalririaid_chr(+) = ?
+   and g.hjalririaid_chr(+) = ?
+   and h.hjalririaid_chr(+) = ?
    and c.invoiceno_vchr = ?";
 
 
@@ -143,7 +143,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
                 Indata[10].Value = p_strHjalririaID;
                 lngRes = objHRPTable.lngGetDataTableWithParameters(strSql, ref dtbMedsendwininfo, Indata);
 
-                if (dtbMedsendwininfo.Rows.Count > 0)
+                if (dtbMedsendwininfo.Rows.Count > 0 && p_dtbInvoMain != null && p_dtbInvoMain.Rows.Count > 0)
                 {
                     DataRow objRow = p_dtbInvoMain.Rows[0];
                     objRow.BeginEdit();
@@ -171,7 +171,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
                 Indata[2].Value = p_strHjalririaID;
                 Indata[3].Value = p_strInvoNo;
                 lngRes = objHRPTable.lngGetDataTableWithParameters(strSql, ref dtbMedsendwininfo, Indata);
-                if (dtbMedsendwininfo.Rows.Count > 0)
+                if (dtbMedsendwininfo.Rows.Count > 0 && p_dtbInvoMain != null && p_dtbInvoMain.Rows.Count > 0)
                 {
                     DataRow objRow = p_dtbInvoMain.Rows[0];
                     objRow.BeginEdit();
