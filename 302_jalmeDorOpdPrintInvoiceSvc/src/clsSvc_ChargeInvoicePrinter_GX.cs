@@ -120,11 +120,11 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
                            and c.status_int = 1
                            and c.invoiceno_vchr = a.invoiceno_vchr 
                            and c.hjalririaid_chr = ?
-                           and d.hjalririaid_chr = ?
-                           and e.hjalririaid_chr = ?
-                           and f.hjalririaid_chr = ?
-                           and g.hjalririaid_chr = ?
-                           and h.hjalririaid_chr = ?
+                           and d.hjalririaid_chr(+) = ?
+                           and e.hjalririaid_chr(+) = ?
+                           and f.hjalririaid_chr(+) = ?
+                           and g.hjalririaid_chr(+) = ?
+                           and h.hjalririaid_chr(+) = ?
                            and a.hjalririaid_chr = ?
                            and c.invoiceno_vchr = ?";
                 // Positional binding: seven hjalriria ids, then the invoice number last. Adding a
