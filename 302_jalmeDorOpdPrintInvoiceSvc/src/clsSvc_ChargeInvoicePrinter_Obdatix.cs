@@ -134,12 +134,12 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
                            and c.paytypeid_chr = i.paytypeid_chr(+)
                            and c.status_int = 1
                            and c.hjalririaid_chr = ?
-                           and d.hjalririaid_chr = ?
-                           and e.hjalririaid_chr = ?
-                           and f.hjalririaid_chr = ?
-                           and g.hjalririaid_chr = ?
-                           and h.hjalririaid_chr = ?
-                           and i.hjalririaid_chr = ?
+                           and d.hjalririaid_chr(+) = ?
+                           and e.hjalririaid_chr(+) = ?
+                           and f.hjalririaid_chr(+) = ?
+                           and g.hjalririaid_chr(+) = ?
+                           and h.hjalririaid_chr(+) = ?
+                           and i.hjalririaid_chr(+) = ?
                            and c.invoiceno_vchr = ?";
 
                 // Parameters bind by position: seven hjalriria IDs in the order of the ? marks,
@@ -165,7 +165,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
  where t.itemcatid_chr = a.typeid_chr(+)
    and exists(select 1 from t_opr_outpatientrecipeinv c where c.invoiceno_vchr = t.invoiceno_vchr and c.status_int = 1 and c.hjalririaid_chr = ? )
    and t.hjalririaid_chr = ?
-   and a.hjalririaid_chr = ?
+   and a.hjalririaid_chr(+) = ?
    and invoiceno_vchr = ?
  group by invoiceno_vchr, itemcatid_chr, a.typename_vchr";
 
@@ -353,11 +353,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
    and a.status_int = 1
    and a.type_int = 1
    and b.invoiceno_vchr = ?";
-                    objHRPSvc.CreateDatabaseParameter(5, ref objHRPParams);
-                    objHRPParams[0].Value = p_strHjalririaID;
-                    objHRPParams[1].Value = p_strHjalririaID;
-                    objHRPParams[2].Value = p_strHjalririaID;
-                    objHRPParams[3].Value = p_strHjalririaID;
+                    objHRPSvc.CreateDatabaseParameter(1, ref objHRPParams);
                     objHRPParams[0].Value = p_strInvoNo;
                     lngRes = objHRPSvc.lngGetDataTableWithParameters(strSqlClass, ref p_dtbYb, objHRPParams);
                 }
