@@ -212,7 +212,7 @@ namespace jalmeDor.Opd.Print.Recipe
                             && (p_objRcipeTypeVO.TYPENAME_VCHR.Contains("麻醉") || p_objRcipeTypeVO.TYPENAME_VCHR.Contains("精神")))
                         {
                             clsRecipePrinter_3Y objPrint = new clsRecipePrinter_3Y(p_objRecipeVO, p_objRcipeTypeVO);
-                            objPrint.m_mthPrint();
+                            objPrint.m_mthPreview();
                             objPrint = null;
                         }
                         else
