@@ -323,7 +323,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 // A row numbered "0" stands alone and takes one slot. Its number is replaced by an
                 // empty string on the shared item itself, so "fh" prints blank and anything
                 // reading this item later sees "".
-                if (item.m_strRowNo == "0")
+                if (item.m_strRowNo == "0" || item.m_strRowNo == string.Empty)
                 {
                     item.m_strRowNo = "";
                     item.m_intPageNo = pageNo;
@@ -445,7 +445,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 // The insurance number is copied only when there is no government card. An empty
                 // insurance number then prints "无" whether or not a card exists. With a card and a
                 // non-empty insurance number, t_ybkh keeps the template's own text.
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -538,7 +538,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                     ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                     ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                    if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                    if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                     {
                         ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                     }
@@ -621,7 +621,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                     ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                     ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                    if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                    if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                     {
                         ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                     }
@@ -745,7 +745,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                 ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                 ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
