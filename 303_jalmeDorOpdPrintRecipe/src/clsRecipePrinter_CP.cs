@@ -375,7 +375,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     // Adds the amount already rounded to two places, so the running total matches
                     // the printed line amounts.
                     _decp1 += Convert.ToDecimal(_decTCJE.ToString("0.00"));
-                    for (int b = 0; b < _dtb5QT.Rows.Count; b++)
+                    for (int b = 0; _dtb5QT != null && b < _dtb5QT.Rows.Count; b++)
                     {
                         _decp += (Convert.ToDecimal(_dtb5QT.Rows[b]["item_price_dec"]) *
                                         Convert.ToDecimal(_dtb5QT.Rows[b]["discount_num"]) / 100 *
