@@ -72,7 +72,7 @@ namespace jalmeDor.Opd.Print.Recipe
             PrinterStatus Stat = new clsRecipePrinter_GARROTRA.PrinterStatus();
             if (!string.IsNullOrEmpty(PrinterDevice))
             {
-                string wmiPath = "win32_printer.DeviceId='" + PrinterDevice + "'";
+                string wmiPath = "win32_printer.DeviceId='" + PrinterDevice.Replace("\\", "\\\\") + "'";
 
                 System.Management.ManagementObject printer =
                 new System.Management.ManagementObject(wmiPath);
@@ -99,6 +99,7 @@ namespace jalmeDor.Opd.Print.Recipe
         public void m_mthPrint(Sybase.DataWindow.DataWindowControl p_dwc)
         {
             string printerName = m_strGetPrinterName();
+            Thread wmThread = null;
             if (p_dwc != null)//已经设置外部数据窗口
             {
                 if (this.m_blnGetDataWindowControlWM(p_dwc))
@@ -115,6 +116,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     // print call. IsBackground keeps a still running monitor from holding the
                     // process open.
                     thread.Start(p_dwc);
+                    wmThread = thread;
                     p_dwc.Print();
                 }
             }
@@ -140,7 +142,11 @@ namespace jalmeDor.Opd.Print.Recipe
             if (p_dwc != null)//已经设置外根数据窗口
             {
                 // The same control is reused. The herbal template replaces the western one only
-                // after the western Print call has returned.
+                // after the western Print call has returned and its monitor has finished.
+                if (wmThread != null && _objRecipeVO.objPRDArr2 != null && _objRecipeVO.objPRDArr2.Count > 0)
+                {
+                    wmThread.Join();
+                }
                 if (this.m_blnGetDataWindowControlCM(p_dwc))
                 {
                     if (printerName != string.Empty)
@@ -464,7 +470,7 @@ namespace jalmeDor.Opd.Print.Recipe
 
                 // t_ybkh gets the insurance ID only when GOVCARD is blank. An empty or null
                 // insurance ID then always prints "无", whatever GOVCARD holds.
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -688,7 +694,7 @@ namespace jalmeDor.Opd.Print.Recipe
 
                 // Row number "0" marks an ungrouped drug. It is blanked here so it prints with no
                 // group number, and it uses one group slot and one row slot.
-                if (detailVO.m_strRowNo == "0")
+                if (detailVO.m_strRowNo == "0" || detailVO.m_strRowNo == string.Empty)
                 {
                     detailVO.m_strRowNo = "";
                     detailVO.m_intPageNo = intPage;
@@ -826,7 +832,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 {
                     ds.Modify("t_fph.text='" + ((!string.IsNullOrWhiteSpace(_objRecipeVO.strInvoiceNO)) ? (_objRecipeVO.strInvoiceNO) : ("")) + "'");//fph
                 }
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -965,7 +971,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                     ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                     ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                    if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                    if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                     {
                         ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                     }
@@ -1050,7 +1056,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                     ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                     ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                    if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                    if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                     {
                         ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                     }
