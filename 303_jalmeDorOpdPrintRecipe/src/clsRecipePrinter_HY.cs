@@ -27,10 +27,6 @@ namespace jalmeDor.Opd.Print.Recipe
         {
             _objRecipeVO = p_objRecipeVO;
             _objRecipeTypeVO = p_objRecipTypeVO;
-            // The thread starts as soon as the object is built, so each instance runs exactly one
-            // print pass.
-            _thread = new Thread(new ThreadStart(threadPrint));
-            _thread.Start();
         }
 
         /// <summary>
@@ -45,9 +41,10 @@ namespace jalmeDor.Opd.Print.Recipe
         /// </summary>
         public void m_mthPrint(Sybase.DataWindow.DataWindowControl p_dwc)
         {
-            // This only stores the control. Printing runs on the thread the constructor starts,
-            // and that thread reads this field when it gets to it.
+            // This stores the control, then starts the print thread, which reads this field.
             tmpDC = p_dwc;
+            _thread = new Thread(new ThreadStart(threadPrint));
+            _thread.Start();
         }
 
         /// <summary>
@@ -59,7 +56,7 @@ namespace jalmeDor.Opd.Print.Recipe
             // rethrown, so the caller never learns that printing failed.
             try
             {
-                Sybase.DataWindow.DataStore m_dsoDataStoreStyle = m_objGetDataStore();
+                Sybase.DataWindow.DataStore m_dsoDataStoreStyle = m_objGetDataStore(false);
                 if (m_dsoDataStoreStyle != null)
                 {
                     // With a control supplied, the layout and full state are copied into it, so
@@ -69,11 +66,14 @@ namespace jalmeDor.Opd.Print.Recipe
                     {
                         lock (tmpDC)
                         {
-                            tmpDC.Create(m_dsoDataStoreStyle.Describe("datawindow.syntax"));
-                            tmpDC.SetFullState(m_dsoDataStoreStyle.GetFullState());
-                            tmpDC.CalculateGroups();
-                            tmpDC.Refresh();
-                            tmpDC.Print(false);
+                            tmpDC.Invoke((MethodInvoker)delegate
+                            {
+                                tmpDC.Create(m_dsoDataStoreStyle.Describe("datawindow.syntax"));
+                                tmpDC.SetFullState(m_dsoDataStoreStyle.GetFullState());
+                                tmpDC.CalculateGroups();
+                                tmpDC.Refresh();
+                                tmpDC.Print(false);
+                            });
                         }
                     }
                     else
@@ -111,6 +111,11 @@ namespace jalmeDor.Opd.Print.Recipe
         /// <returns></returns>
         public DataStore m_objGetDataStore()
         {
+            return m_objGetDataStore(true);
+        }
+
+        private DataStore m_objGetDataStore(bool p_blnIsPreview)
+        {
             Sybase.DataWindow.DataStore m_dsoDataStoreStyle = new DataStore();
 
             m_dsoDataStoreStyle.LibraryList = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_strGetDataWindowLibrary("opd.recipe");
@@ -124,9 +129,9 @@ namespace jalmeDor.Opd.Print.Recipe
                 }
             }
             // When the second list has rows, the herbal form is built and shown in a preview
-            // dialog inside this call, and null is returned. Neither printing nor the normal
+            // dialog or printed inside this call, and null is returned. Neither printing nor the normal
             // preview goes any further in that case.
-            if (this.m_mthPrintRecipe(true, this._objRecipeTypeVO, this._objRecipeVO))  //判断是否是中草药门诊处方模版
+            if (this.m_mthPrintRecipe(p_blnIsPreview, this._objRecipeTypeVO, this._objRecipeVO))  //判断是否是中草药门诊处方模版
             {
                 return null;
             }
@@ -593,8 +598,8 @@ namespace jalmeDor.Opd.Print.Recipe
                 m_dsoDataStoreStyle.Modify("t_ylzh.text='" + m_objRecipeVo.m_strGOVCARD + "'");
 
                 // The insurance number is shown only when the card number is blank, so at most one
-                // of the two fills this field. A null card number throws at Trim.
-                if (m_objRecipeVo.m_strGOVCARD.Trim() == string.Empty)
+                // of the two fills this field.
+                if (string.IsNullOrWhiteSpace(m_objRecipeVo.m_strGOVCARD))
                     m_dsoDataStoreStyle.Modify("t_ybkh.text='" + m_objRecipeVo.m_strINSURANCEID + "'"); //医保卡
 
                 m_dsoDataStoreStyle.Modify("t_zd.text='" + m_objRecipeVo.m_strdiagnose + "'");
