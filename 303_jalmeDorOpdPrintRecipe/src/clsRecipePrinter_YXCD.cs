@@ -151,9 +151,9 @@ namespace jalmeDor.Opd.Print.Recipe
                 _objDataPrint.Modify("t_jzks.text=" + "'" + this._objRecipeVO.m_strDiagDeptID + "'");
                 _objDataPrint.Modify("t_ylzh.text=" + "'" + this._objRecipeVO.m_strGOVCARD + "'");
 
-                // The insurance number is shown only when the government card is blank after
-                // trimming. m_strGOVCARD must not be null here.
-                if (this._objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                // The insurance number is shown only when the government card is null or blank
+                // after trimming.
+                if (string.IsNullOrWhiteSpace(this._objRecipeVO.m_strGOVCARD))
                 {
                     _objDataPrint.Modify("t_ybkh.text=" + "'" + this._objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -308,7 +308,7 @@ namespace jalmeDor.Opd.Print.Recipe
             DataStore _objDataPrint = null;
             // Only the herbal list objPRDArr2 decides whether this form is built. An empty herbal
             // list returns null, so nothing is previewed or printed for it.
-            if (this._objRecipeVO == null || this._objRecipeVO.objPRDArr == null || this._objRecipeVO.objPRDArr2.Count == 0)
+            if (this._objRecipeVO == null || this._objRecipeVO.objPRDArr2 == null || this._objRecipeVO.objPRDArr2.Count == 0)
             {
                 return _objDataPrint;
             }
@@ -346,7 +346,7 @@ namespace jalmeDor.Opd.Print.Recipe
 
                 _objDataPrint.Modify("t_ylzh.text=" + "'" + this._objRecipeVO.m_strGOVCARD + "'");
 
-                if (this._objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(this._objRecipeVO.m_strGOVCARD))
                 {
                     _objDataPrint.Modify("t_ybkh.text=" + "'" + this._objRecipeVO.m_strINSURANCEID + "'");
                 }
