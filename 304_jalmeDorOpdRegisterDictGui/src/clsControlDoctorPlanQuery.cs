@@ -93,6 +93,9 @@ namespace jalmeDor.Opd.Register.Dict.Gui
                         docDr["拼音码"] = dtPlanList.Rows[i]["pydoc"];
                         dtDoc.Rows.Add(docDr);
                         m_objViewer.cboOpType.Items.Add("全部");
+                        dept = dtPlanList.Rows[i]["registertypename_vchr"].ToString();
+                        ht.Add(dept, dept);
+                        m_objViewer.cboOpType.Items.Add(dept);
                     }
                     else
                     {
@@ -265,10 +268,13 @@ namespace jalmeDor.Opd.Register.Dict.Gui
             // five columns set below.
             ds.LibraryList = Application.StartupPath + "\\3yuanmz.pbl";
             ds.DataWindowObject = "d_weekplan";
-            // Only a DataView source prints, and the grid gets one only from m_mthFilter. After
-            // m_mthLoadData or m_mthReset the grid holds the DataTable itself, so the not-found
-            // message is shown.
+            // A DataView source prints as is. After m_mthLoadData or m_mthReset the grid holds the
+            // DataTable itself, so its default view is printed.
             DataView dv = m_objViewer.dgvDoc.DataSource as DataView;
+            if (dv == null && m_objViewer.dgvDoc.DataSource is DataTable)
+            {
+                dv = ((DataTable)m_objViewer.dgvDoc.DataSource).DefaultView;
+            }
             if (dv != null)
             {
                 int row = 0;
