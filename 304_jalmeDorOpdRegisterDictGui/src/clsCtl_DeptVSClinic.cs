@@ -97,10 +97,11 @@ namespace jalmeDor.Opd.Register.Dict.Gui
             //防止重复添加
             int count = m_objViewer.m_lsvRooms.Items.Count;
             // Compares against the names shown in the list, by exact text. A match returns without
-            // a message. In update mode too, an edit that keeps the same department and room saves
-            // nothing.
+            // a message. In update mode the selected row itself is not compared.
             for (int i = 0; i < count; i++)
             {
+                if (m_blnUpdate && m_objViewer.m_lsvRooms.Items[i].Selected)
+                    continue;
                 if (strDeptName == m_objViewer.m_lsvRooms.Items[i].SubItems[0].Text.ToString() && strClinicName == m_objViewer.m_lsvRooms.Items[i].SubItems[1].Text.ToString())
                 {
                     return;
