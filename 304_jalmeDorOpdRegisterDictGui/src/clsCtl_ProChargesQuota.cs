@@ -371,9 +371,11 @@ namespace jalmeDor.Opd.Register.Dict.Gui
             if (intResult > -1)
             {
                 m_objViewer.dgvPcqList.Rows.Remove(m_objViewer.dgvPcqList.Rows[m_intCurrentIndex]);
-                // Moves to the row above the deleted one. Deleting row 0 leaves -1, so the fields
-                // are cleared even if other rows remain.
+                // Moves to the row above the deleted one. Deleting row 0 moves to the new first row,
+                // or to -1 when no rows remain.
                 m_intCurrentIndex--;
+                if (m_intCurrentIndex < 0 && m_objViewer.dgvPcqList.Rows.Count > 0)
+                    m_intCurrentIndex = 0;
                 m_mthTxtLoadData();
                 System.Windows.Forms.MessageBox.Show("删除限额信息成功！", "信息提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 blnIsDel = true;
