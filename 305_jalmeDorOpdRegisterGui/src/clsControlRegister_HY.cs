@@ -1046,7 +1046,7 @@ namespace jalmeDor.Opd.Register.Gui
                     {
                         m_FindLvw(m_objViewer.m_txtDept.Text, m_objViewer.m_lsvAlldept);
                     }
-                    m_mthGetPlanByDepID(m_objViewer.m_txtDept.Tag.ToString());
+                    m_mthGetPlanByDepID(Convert.ToString(m_objViewer.m_txtDept.Tag));
                     m_objViewer.m_txtRegType.Clear();
                     m_objViewer.m_txtDoc.Clear();
                     break;
