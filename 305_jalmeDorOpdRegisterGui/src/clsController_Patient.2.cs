@@ -322,7 +322,7 @@ namespace jalmeDor.Opd.Register.Gui
             if (m_objViewer.lsvPatientA.SelectedItems.Count > 0)
             {
                 //清空勾选状态
-                for (int i = 0; i < m_objViewer.m_lsvDistrict.CheckedItems.Count; i++)
+                for (int i = m_objViewer.m_lsvDistrict.CheckedItems.Count - 1; i >= 0; i--)
                 {
                     m_objViewer.m_lsvDistrict.CheckedItems[i].Checked = false;
                 }
@@ -348,6 +348,10 @@ namespace jalmeDor.Opd.Register.Gui
                     {
                         objPros = null;
                     }
+                }
+                if (objPatienVO == null || objPatienVO.Length == 0)
+                {
+                    return;
                 }
                 this.m_objViewer.btnSave.Text = "修改 F2";
 
