@@ -20,9 +20,10 @@ namespace jalmeDor.Opd.Register.Gui
     {
         /// <summary>
         /// Saves the form's edits for the selected patient. It returns -1 when the form can't be
-        /// turned into value objects, -99 when m_mthCompare reports a match, -98 when the mobile
-        /// number is refused, and otherwise the service's result. objPatienVO1 is null for -1 and
-        /// -99, but it already holds the built VO when -98 is returned.
+        /// turned into value objects or the service call throws, -99 when m_mthCompare reports a
+        /// match, -98 when the mobile number is refused, and otherwise the service's result.
+        /// objPatienVO1 is null when the form fails and for -99, but it already holds the built VO
+        /// when -98 is returned or the service call throws.
         /// </summary>
         public long SetPatientA(System.Security.Principal.IPrincipal p_objPrincipal, clsPatient_VO objPatienVO, clsclsPatientIdxVO objPatienIdxVO, clsPatientCardVO objPatienCardVO, out clsPatient_VO objPatienVO1)
         {
@@ -75,6 +76,7 @@ namespace jalmeDor.Opd.Register.Gui
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件Inf_clsPatientSvc.m_lngModifyPatientAffair)操作异常，" + objEx.ToString());
+                return -1;
             }
             finally
             {
@@ -341,7 +343,7 @@ namespace jalmeDor.Opd.Register.Gui
             m_objViewer.picPhoto.Visible = true;
             m_objViewer.picFinger.Visible = true;
             m_objViewer.lblDistrict.Text = "";
-            for (int j = 0; j < m_objViewer.m_lsvDistrict.CheckedItems.Count; j++)
+            for (int j = m_objViewer.m_lsvDistrict.CheckedItems.Count - 1; j >= 0; j--)
             {
                 m_objViewer.m_lsvDistrict.CheckedItems[j].Checked = false;
             }
@@ -461,7 +463,7 @@ namespace jalmeDor.Opd.Register.Gui
             m_objViewer.picPhoto.Visible = true;
             m_objViewer.picFinger.Visible = true;
             m_objViewer.lblDistrict.Text = "";
-            for (int j = 0; j < m_objViewer.m_lsvDistrict.CheckedItems.Count; j++)
+            for (int j = m_objViewer.m_lsvDistrict.CheckedItems.Count - 1; j >= 0; j--)
             {
                 m_objViewer.m_lsvDistrict.CheckedItems[j].Checked = false;
             }
