@@ -66,9 +66,16 @@ namespace jalmeDor.Opd.Register.Gui
             objSelectListViewItem.SubItems.Add(objPatienVO.m_strHOMEADDRESS_VCHR);
             objSelectListViewItem.SubItems.Add(objPatienVO.m_strINPATIENTID_CHR);
             objSelectListViewItem.SubItems.Add(objPatienVO.m_strIDCARD_CHR);
-            // Convert.ToDateTime throws on text it cannot parse, which stops the row from being
-            // added.
-            objSelectListViewItem.SubItems.Add(Convert.ToDateTime(objPatienVO.m_strBIRTH_DAT).ToString("yyyy-MM-dd HH:mm:ss"));
+            // Text that Convert.ToDateTime cannot parse, such as a stored age, is shown as
+            // stored.
+            string strBirthText = objPatienVO.m_strBIRTH_DAT;
+            try
+            {
+                strBirthText = Convert.ToDateTime(objPatienVO.m_strBIRTH_DAT).ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            catch (FormatException)
+            { }
+            objSelectListViewItem.SubItems.Add(strBirthText);
             // 年龄用准确的出生日期和系统时间来获取
             string m_strAge = clsCalculateAge.m_strCalAge(objPatienVO.m_strBIRTH_DAT, clsOpdPublic.m_dtGetCurrentTime(), clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
             objSelectListViewItem.SubItems.Add(m_strAge);
