@@ -163,7 +163,7 @@ namespace jalmeDor.Opd.Register.Gui
 
                         strArgs = new string[2];
                         strArgs[0] = "and firstdate_dat<=to_date(?,'yyyy-mm-dd hh24:mi:ss')";
-                        strArgs[1] = m_objViewer.dtpToDat.Value.ToShortDateString();
+                        strArgs[1] = m_objViewer.dtpToDat.Value.ToShortDateString() + " 23:59:59";
                         alParam.Add(strArgs);
                     }
                     else if (m_objViewer.m_rdbLastDate.Checked)
@@ -174,7 +174,7 @@ namespace jalmeDor.Opd.Register.Gui
 
                         strArgs = new string[2];
                         strArgs[0] = "and modify_dat<=to_date(?,'yyyy-mm-dd hh24:mi:ss')";
-                        strArgs[1] = m_objViewer.dtpToDat.Value.ToShortDateString();
+                        strArgs[1] = m_objViewer.dtpToDat.Value.ToShortDateString() + " 23:59:59";
                         alParam.Add(strArgs);
                     }
                     else
@@ -290,7 +290,7 @@ namespace jalmeDor.Opd.Register.Gui
                 if (string.IsNullOrEmpty(m_strLoadField(m_dtbPatient.Columns[i].ColumnName)))
                 {
                     m_dtbPatient.Columns.Remove(m_dtbPatient.Columns[i].ColumnName);
-                    if (i > 0)
+                    if (i >= 0)
                     {
                         // Step back after a removal so the column that shifted into index i is
                         // examined on the next pass.
@@ -637,6 +637,7 @@ namespace jalmeDor.Opd.Register.Gui
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件Inf_clsPatientSvc.m_lngFindRow)操作异常，" + ex.ToString());
+                return -1;
             }
             finally
             {
@@ -645,8 +646,7 @@ namespace jalmeDor.Opd.Register.Gui
                     objService = null;
                 }
             }
-            // If the service throws before assigning objTable, the empty table created above
-            // counts as "card not registered".
+            // If the service throws, -1 is returned and m_blNewCare is left as it was.
             if (objTable.Rows.Count > 0)
             {
                 this.m_blNewCare = false;
@@ -828,6 +828,7 @@ namespace jalmeDor.Opd.Register.Gui
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件Inf_clsPatientSvc.m_lngFindRow)操作异常，" + ex.ToString());
+                throw;
             }
             finally
             {
