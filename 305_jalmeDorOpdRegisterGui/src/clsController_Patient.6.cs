@@ -113,7 +113,7 @@ namespace jalmeDor.Opd.Register.Gui
 
             // A lookup that threw and left the empty table in place is treated like no match: a
             // new patient, return 1.
-            if (objTable.Rows.Count > 0)
+            if (objTable != null && objTable.Rows.Count > 0)
             {
 
                 m_blNewCare = false;
@@ -235,10 +235,13 @@ namespace jalmeDor.Opd.Register.Gui
                             ListViewItem item = new ListViewItem(objTem.m_strHjalririaID);
                             item.SubItems.Add(objTem.m_strLASTNAME_VCHR);
                             item.SubItems.Add(objTem.m_strSEX_CHR);
-                            // For example, a birth date of 1985-03-07 shows as 1985年03月07日. An
-                            // unparsable date throws; the error is caught and logged below, and
-                            // the dialog is not shown.
-                            item.SubItems.Add(Convert.ToDateTime(objTem.m_strBIRTH_DAT).ToString("yyyy年MM月dd日"));
+                            // For example, a birth date of 1985-03-07 shows as 1985年03月07日.
+                            // Text that is not a date, such as a stored age, is shown as stored.
+                            string strBirth = objTem.m_strBIRTH_DAT;
+                            DateTime dtmBirth;
+                            if (DateTime.TryParse(strBirth, out dtmBirth))
+                                strBirth = dtmBirth.ToString("yyyy年MM月dd日");
+                            item.SubItems.Add(strBirth);
                             item.SubItems.Add(objTem.m_strHOMEPHONE_VCHR);
                             item.SubItems.Add(objTem.m_strIDCARD_CHR);
                             item.Tag = objTem;
