@@ -52,7 +52,7 @@ namespace jalmeDor.Opd.Register.Gui
                     objService = null;
                 }
             }
-            if (dtbPaytype.Rows.Count == 0) { return; }
+            if (dtbPaytype == null || dtbPaytype.Rows.Count == 0) { return; }
             DataTable dtTmp = new DataTable();
             DataTable dtTmpVS = new DataTable();
         
@@ -343,7 +343,7 @@ namespace jalmeDor.Opd.Register.Gui
             }
 
 
-            if (dtbPaytype.Rows.Count == 0) { return; }
+            if (dtbPaytype == null || dtbPaytype.Rows.Count == 0) { return; }
             DataTable dtTmp = new DataTable();
             dtTmp.Columns.Add("编号");
             dtTmp.Columns.Add("费    用    类    别");
@@ -462,7 +462,7 @@ namespace jalmeDor.Opd.Register.Gui
             }
 
 
-            if (dtbPatientCategorya.Rows.Count == 0) { return; }
+            if (dtbPatientCategorya == null || dtbPatientCategorya.Rows.Count == 0) { return; }
             DataTable dtTmp = new DataTable();
 
             dtTmp.Columns.Add("编号");
