@@ -361,8 +361,8 @@ namespace jalmeDor.Opd.Register.Gui
                 objPatientVO.m_strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
 
                 // Both parts follow the current culture's short date and long time formats, and
-                // they are joined with no separator.
-                objPatientVO.m_strRegistertime_dat = datTime.ToShortDateString() + datTime.ToLongTimeString();
+                // they are joined with a single space.
+                objPatientVO.m_strRegistertime_dat = datTime.ToShortDateString() + " " + datTime.ToLongTimeString();
                 objPatientVO.m_strFIRSTDATE_DAT = datTime.ToShortDateString();
                 objPatientVO.m_strMODIFY_DAT = datTime.ToShortDateString();
 
