@@ -155,7 +155,7 @@ namespace jalmeDor.Opd.Register.Gui
                 }
             }
 
-            if (m_objViewer.m_strArg == "1")
+            if (m_objViewer.m_strArg == "1" && p_lngRes > 0)
             {
                 ((Form)m_objViewer).DialogResult = System.Windows.Forms.DialogResult.OK;
             }
@@ -197,6 +197,7 @@ namespace jalmeDor.Opd.Register.Gui
                                                                                             jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,
                                                                                             out m_objTable);
                 #region 对加密的电话号码进行解密
+                DataTable objTable = m_objTable;
                 if (objTable != null && objTable.Rows.Count > 0)
                 {
                     for (int i = 0; i < objTable.Rows.Count; i++)
