@@ -595,6 +595,7 @@ namespace jalmeDor.Opd.Register.Gui
                 if (lngRes < 0)
                 {
                     MessageBox.Show("换卡失败！");
+                    return;
                 }
             }
             else//在本院做换卡。带出新居民那一套信息
@@ -1283,6 +1284,10 @@ namespace jalmeDor.Opd.Register.Gui
             // gives start 0 + 4 = 4, closing tag at 7, length 3, result "123". Only the first
             // occurrence of each tag is used, and both tags must be present.
             p_intLengthIndex = p_strSSCardInfo.IndexOf(p_strItem.Replace("<", "</"), 0) - p_intStartIndex;
+            if (p_strSSCardInfo.IndexOf(p_strItem, 0) < 0 || p_intLengthIndex < 0)
+            {
+                return p_strResult;
+            }
             p_strResult = p_strSSCardInfo.Substring(p_intStartIndex, p_intLengthIndex).ToString().Trim();
             return p_strResult;
         }
