@@ -832,8 +832,9 @@ namespace jalmeDor.Opd.Register.Gui
         #endregion
         #region 查看病人信息
         /// <summary>
-        /// Acts only when a list item is selected. The record lookup must return at least one
-        /// patient, because m_patViewer[0] is read without a check.
+        /// Acts only when a list item is selected. It returns early when the record lookup gives
+        /// nothing; otherwise the lookup must return at least one patient, because m_patViewer[0]
+        /// is read without a length check.
         /// </summary>
         public void m_ViewRecord()
         {
@@ -865,9 +866,11 @@ namespace jalmeDor.Opd.Register.Gui
                             objService = null;
                     }
                 
+                if (m_patViewer == null)
+                    return;
                 m_objViewer.btnSave.Text = "修改 F2";
                 m_mthFillTextBox(m_patViewer[0]);
-                m_objViewer.lsvPatientA.SelectedItems[0].SubItems[14].Text = m_objViewer.txtInsuranceID.Text;
+                m_objViewer.lsvPatientA.SelectedItems[0].SubItems[16].Text = m_objViewer.txtInsuranceID.Text;
                 // The name as loaded is kept in Tag. SetListview and m_blnLoadHzylInfo do the same
                 // after loading a patient.
                 m_objViewer.txtPatientName.Tag = m_objViewer.txtPatientName.Text;
@@ -2997,9 +3000,9 @@ namespace jalmeDor.Opd.Register.Gui
                 if (objService != null)
                     objService = null;
             }
-            // Requires the service to have returned a table. An empty table leaves the pay type
-            // combo and lblDistrict.Tag as they were.
-            if (objResult.Rows.Count == 0)
+            // A missing or empty table leaves the pay type combo and lblDistrict.Tag as they
+            // were.
+            if (objResult == null || objResult.Rows.Count == 0)
                 return;
             System.Data.DataTable PaytypeTable = new System.Data.DataTable();//本医院病人群体
             System.Data.DataTable PaytypeTable_P = new System.Data.DataTable();
@@ -4668,10 +4671,11 @@ namespace jalmeDor.Opd.Register.Gui
             // "123". Only the first occurrence of each tag is used.
             intPosition = p_strSSCardInfo.IndexOf(p_strItem, 0) + p_strItem.Length;
             // The closing tag is built by replacing "<" with "</", so p_strItem must be an opening
-            // tag such as "<姓名>". If either tag is absent, IndexOf returns −1, the length comes
-            // out negative, and Substring throws ArgumentOutOfRangeException instead of returning
-            // an empty string.
+            // tag such as "<姓名>". If either tag is absent, IndexOf returns −1 and the length
+            // comes out negative, in which case an empty string is returned.
             intLength = p_strSSCardInfo.IndexOf(p_strItem.Replace("<", "</"), 0) - intPosition;
+            if (intLength < 0)
+                return strValue;
             strValue = p_strSSCardInfo.Substring(intPosition, intLength).ToString().Trim();
 
             return strValue;
