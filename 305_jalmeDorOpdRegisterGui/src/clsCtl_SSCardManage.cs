@@ -69,13 +69,22 @@ namespace jalmeDor.Opd.Register.Gui
             int intBeginPos = 0;
             int intLenth = 0;
 
-            // Both the opening tag and its closing form must be present, or the computed start and
-            // length fall out of range and Substring throws. Example: "<1001>abc</1001>" with
+            // Both the opening tag and its closing form must be present, or an empty string is
+            // returned. Example: "<1001>abc</1001>" with
             // "<1001>" gives start 6, end 9, length 3, so "abc".
-            intBeginPos = p_strSSCardInfo.IndexOf(p_strItem, 0) + p_strItem.Length;
+            intBeginPos = p_strSSCardInfo.IndexOf(p_strItem, 0);
+            if (intBeginPos < 0)
+            {
+                return strResult;
+            }
+            intBeginPos += p_strItem.Length;
             // The closing tag is built by turning every "<" into "</", so only the first pair in
             // the text is used.
             intLenth = p_strSSCardInfo.IndexOf(p_strItem.Replace("<", "</"), 0) - intBeginPos;
+            if (intLenth < 0)
+            {
+                return strResult;
+            }
 
             strResult = p_strSSCardInfo.Substring(intBeginPos, intLenth).ToString().Trim();
 
