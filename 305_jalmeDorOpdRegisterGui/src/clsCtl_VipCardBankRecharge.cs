@@ -89,6 +89,7 @@ namespace jalmeDor.Opd.Register.Gui
             this.m_objViewer.txtAge.Text = "";
             this.m_objViewer.txtPatCardId.Text = "";
             this.m_objViewer.txtPayType.Text = "";
+            this.m_objViewer.txtIdCardNo.Text = "";
             this.m_objViewer.txtUnit.Tag = null;
             this.m_objViewer.txtUnit.Text = "";
             this.m_objViewer.txtCurCharge.Text = "0.00";
