@@ -124,7 +124,7 @@ namespace jalmeDor.Opd.Register.Gui
                 }
             }
             // A failed lookup and an unknown card number give the same result here.
-            if (p_objTable.Rows.Count > 0)
+            if ((p_objTable != null) && (p_objTable.Rows.Count > 0))
             {
                 return 0L;
             }
