@@ -169,7 +169,7 @@ namespace jalmeDor.Opd.Register.Gui
             try
             {
                 objSvc = clsServiceProxyFactory.Create<Inf_clsRegister_SupportedSvc>();
-                objSvc.m_lngGetPatientMonthRegCount(p_strCardID, registerDate,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_intRegcounts);
+                lngRes = objSvc.m_lngGetPatientMonthRegCount(p_strCardID, registerDate,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_intRegcounts);
             }
 
             catch (Exception exc)
