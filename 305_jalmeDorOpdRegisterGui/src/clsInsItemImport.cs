@@ -100,8 +100,17 @@ namespace jalmeDor.Opd.Register.Gui
                     }
                     // The birth date comes from ID card characters 7–14, for example
                     // "110101199003071234" gives "1990-03-07". The value needs at least 14
-                    // characters, otherwise Substring throws outside the try and ends the import.
-                    info.m_strBIRTH_DAT = idxInfo.m_strBIRTH_DAT = m_objViewer.dgvInsData.Rows[index].Cells["IDCard"].Value.ToString().Substring(6, 4) + "-" + m_objViewer.dgvInsData.Rows[index].Cells["IDCard"].Value.ToString().Substring(10, 2) + "-" + m_objViewer.dgvInsData.Rows[index].Cells["IDCard"].Value.ToString().Substring(12, 2);
+                    // characters; a 15-digit ID has its two-digit year widened to 19xx first, and
+                    // any shorter value stops the import at this row with a message.
+                    string idCardNo = m_objViewer.dgvInsData.Rows[index].Cells["IDCard"].Value.ToString();
+                    if (idCardNo.Length == 15)
+                        idCardNo = idCardNo.Substring(0, 6) + "19" + idCardNo.Substring(6);
+                    if (idCardNo.Length < 14)
+                    {
+                        MessageBox.Show("第" + (index + 1).ToString() + "行身份证号长度不正确，请检查");
+                        break;
+                    }
+                    info.m_strBIRTH_DAT = idxInfo.m_strBIRTH_DAT = idCardNo.Substring(6, 4) + "-" + idCardNo.Substring(10, 2) + "-" + idCardNo.Substring(12, 2);
                     info.m_strAge = clsCalculateAge.m_strCalAge(info.m_strBIRTH_DAT, clsOpdPublic.m_dtGetCurrentTime(), clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
 
                     if (string.IsNullOrEmpty(m_objViewer.dgvInsData.Rows[index].Cells["homeAddr"].Value.ToString()))
