@@ -33,9 +33,12 @@ namespace jalmeDor.Opd.Register.Gui
             try
             {
                 //下载WSDL 
-                WebClient wc = new WebClient();
-                Stream stream = wc.OpenRead(url);
-                ServiceDescription sd = ServiceDescription.Read(stream);
+                ServiceDescription sd;
+                using (WebClient wc = new WebClient())
+                using (Stream stream = wc.OpenRead(url))
+                {
+                    sd = ServiceDescription.Read(stream);
+                }
                 // Only the first service in the WSDL is used, and its name becomes the proxy class
                 // name looked up below.
                 string classname = sd.Services[0].Name;
@@ -119,7 +122,7 @@ namespace jalmeDor.Opd.Register.Gui
                     // A missing parent leaves root null, the next line throws, and the result
                     // becomes "错误".
                     XmlNode root = xmls.DocumentElement.SelectNodes("//" + parentnode)[0];
-                    XmlNode xnode = root.SelectSingleNode("//" + childnode);
+                    XmlNode xnode = root.SelectSingleNode(".//" + childnode);
                     if (root != null)
                     {
                         strValue = xnode.InnerText.ToString();
