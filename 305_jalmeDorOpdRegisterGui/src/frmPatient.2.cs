@@ -293,7 +293,7 @@ namespace jalmeDor.Opd.Register.Gui
             m_mthSetMustInputs(_lstMustInputs);
 
             //工号此医保号
-            strZalranexID = clsGlobalParameterSettingTool.s_strGetSysParameterValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0001");
+            strZalranexID = clsGlobalParameterSettingTool.s_strGetSysParameterValue("0001", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             if (!m_blnAutoGetCardID)
             {
@@ -368,7 +368,7 @@ namespace jalmeDor.Opd.Register.Gui
             // Attached once per load; attaching it again would run m_mthLoadPatInfo twice for each
             // event.
             EnvTabPayType += new envTabPayType(m_mthTabPayType);
-            m_hasGZGfPayTypeID = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0042"), ';');
+            m_hasGZGfPayTypeID = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0042", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ';');
             this.btnDel.Enabled = false;
             this.btnDel.Visible = false;
             this.btnBih.Visible = false;
@@ -384,7 +384,7 @@ namespace jalmeDor.Opd.Register.Gui
                 txtPatientid.Text = m_strCardNO;
             }
 
-            m_objUnitAcctPayTypeArr = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "0150"), ';');
+            m_objUnitAcctPayTypeArr = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0150", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ';');
             if (m_objUnitAcctPayTypeArr.IndexOf("0005") >= 0)
             {
                 m_GetUnits();
