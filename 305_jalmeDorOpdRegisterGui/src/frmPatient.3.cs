@@ -620,7 +620,7 @@ namespace jalmeDor.Opd.Register.Gui
                     }
                     else
                     {
-                        e.KeyChar = Convert.ToChar(strIDCardTemp);
+                        e.KeyChar = strIDCardTemp.Length > 0 ? Convert.ToChar(strIDCardTemp) : '\0';
                     }
                 }
             }
@@ -697,7 +697,7 @@ namespace jalmeDor.Opd.Register.Gui
             if (e.Item.Checked)
             {
                 // The Tag holds the payment type text and the chosen district.
-                m_lsvDistrict.Tag = new string[2] { cobPaytypeid.Text, e.Item.SubItems[0].ToString() };
+                m_lsvDistrict.Tag = new string[2] { cobPaytypeid.Text, e.Item.SubItems[0].Text };
                 m_lsvDistrict.Visible = false;
                 txtInsuranceID.Focus();
             }
@@ -726,7 +726,8 @@ namespace jalmeDor.Opd.Register.Gui
                     m_lsvDistrict.CheckedItems[l_iIndex].Checked = false;
                     l_iIndex--;
                 }
-                this.m_lsvDistrict.SelectedItems[0].Checked = true;
+                if (this.m_lsvDistrict.SelectedItems.Count > 0)
+                    this.m_lsvDistrict.SelectedItems[0].Checked = true;
             }
         }
 
