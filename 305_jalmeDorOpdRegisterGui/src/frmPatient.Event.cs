@@ -495,8 +495,12 @@ namespace jalmeDor.Opd.Register.Gui
             // shown and only logs the error.
             if (btnSave.Text == "修改 F2")
             {
-                // A patient must be selected in lsvPatientA, since the first selected item is read
-                // without a check.
+                // A patient must be selected in lsvPatientA; with none selected nothing is
+                // deleted.
+                if (lsvPatientA.SelectedItems.Count == 0)
+                {
+                    return;
+                }
                 string szPatientID = lsvPatientA.SelectedItems[0].SubItems[0].Text.ToString().Trim();
                 long lngRes = 0;
 
