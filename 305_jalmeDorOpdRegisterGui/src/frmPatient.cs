@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Security.Principal;
@@ -87,7 +88,7 @@ namespace jalmeDor.Opd.Register.Gui
                 if (cobPaytypeid.Tag != null && txtInsuranceID.Text.Trim().Length == 0)
                 {
 
-                    List<string> lsPayID = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, "9109"), ';');
+                    List<string> lsPayID = clsOpdPublic.m_lstGettoken(clsGlobalParameterSettingTool.s_strGetSysParameterValue("9109", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), ';');
 
                     if (lsPayID.Contains(cobPaytypeid.Tag.ToString()))
                     {
@@ -149,7 +150,7 @@ namespace jalmeDor.Opd.Register.Gui
                         }
                         // This pay type needs an ID card number even when code 8 does not make it
                         // mandatory.
-                        if (cobPaytypeid.Tag.ToString() == strZalranexID)
+                        if (cobPaytypeid.Tag != null && cobPaytypeid.Tag.ToString() == strZalranexID)
                         {
                             if (string.IsNullOrWhiteSpace(strIDCard))
                             {
@@ -349,10 +350,8 @@ namespace jalmeDor.Opd.Register.Gui
 
                         if (this.lbInsuranceID.Text == "记帐单位")
                         {
-                            // FindItemWithText matches items whose text starts with the search
-                            // string, without regard to case. The exact comparison below rejects a
-                            // partial match, e.g. typing "01" finding "012".
-                            ListViewItem li = this.lsvUnite.FindItemWithText(this.txtInsuranceID.Text.Trim(), false, 0);
+                            // The unit is looked up by its exact text, so typing "01" does not match "012".
+                            ListViewItem li = this.lsvUnite.Items.Cast<ListViewItem>().FirstOrDefault(x => x.Text == this.txtInsuranceID.Text.Trim());
                             if (li != null)
                             {
                                 if (li.Text != this.txtInsuranceID.Text.Trim())
@@ -377,7 +376,7 @@ namespace jalmeDor.Opd.Register.Gui
                         List<string> lsPayID = clsOpdPublic.m_lstGettoken(strTemp, ';');
                         // Pay types listed in parameter 0100 whose name contains "居民医保" must get a
                         // result of 1 from m_mthGetPersonInfo; any other value stops the save.
-                        if (lsPayID.Contains(this.cobPaytypeid.Tag.ToString()))
+                        if (this.cobPaytypeid.Tag != null && lsPayID.Contains(this.cobPaytypeid.Tag.ToString()))
                         {
                             //判断这个支付病人是否有这个病人医保数据，没有添加
                             if (cobPaytypeid.txtValuse.Contains("居民医保"))
@@ -467,6 +466,8 @@ namespace jalmeDor.Opd.Register.Gui
                             {
                                 clsLogText objLogText = new clsLogText();
                                 objLogText.LogError("病人资料保存操作异常，" + e2.ToString());
+                                lngRes1 = -1;
+                                MessageBox.Show("病人资料保存失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                         }
                         else if (this.btnSave.Text == "修改 F2")//修改保存
@@ -567,6 +568,8 @@ namespace jalmeDor.Opd.Register.Gui
                             {
                                 clsLogText objLogText = new clsLogText();
                                 objLogText.LogError("病人资料修改操作异常，" + e2.ToString());
+                                lngRes1 = -1;
+                                MessageBox.Show("病人资料修改失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
 
                         }
