@@ -833,7 +833,7 @@ namespace jalmeDor.Opd.Register.Gui
                 // item's first subitem.
                 string[] paras = new string[2];
                 paras[0] = this.cobPaytypeid.Text;
-                paras[1] = e.Item.SubItems[0].ToString();
+                paras[1] = e.Item.SubItems[0].Text;
                 this.m_lsvDistrict.Tag = paras;
                 // Hiding the list fires VisibleChanged, which copies the checked district into
                 // lblDistrict.
@@ -867,7 +867,8 @@ namespace jalmeDor.Opd.Register.Gui
                 }
                 // Checking fires ItemChecked, which stores the choice, hides the list and moves to
                 // the insurance number.
-                this.m_lsvDistrict.SelectedItems[0].Checked = true;
+                if (this.m_lsvDistrict.SelectedItems.Count > 0)
+                    this.m_lsvDistrict.SelectedItems[0].Checked = true;
             }
         }
         #endregion
@@ -1360,8 +1361,9 @@ namespace jalmeDor.Opd.Register.Gui
             if (m_Age.Text != "")
             {
                 DateTime dtmCurrent = jalmeDor.Opd.Base.Gui.clsOpdPublic.m_dtGetCurrentTime();
-                string[] strTmpArray = m_Age.Text.Split(new char[] { '.' }, 2);
-                if (strTmpArray.Length > 2)
+                string[] strTmpArray = m_Age.Text.Split(new char[] { '.' });
+                short shtAge;
+                if (strTmpArray.Length > 2 || !short.TryParse(strTmpArray[0], out shtAge))
                 {
                     MessageBox.Show("错误的岁数！", "ixlavex", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_blnReturn = false;
