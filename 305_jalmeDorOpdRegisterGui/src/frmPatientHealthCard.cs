@@ -122,7 +122,7 @@ namespace jalmeDor.Opd.Register.Gui
                     txtIDCard.Focus();
                     return;
                 }
-                else if (cobPaytypeid.Tag.ToString() == this.strZalranexID)
+                else if (cobPaytypeid.Tag != null && cobPaytypeid.Tag.ToString() == this.strZalranexID)
                 {
                     if (txtIDCard.Text == "")
                     {
@@ -240,7 +240,7 @@ namespace jalmeDor.Opd.Register.Gui
                         objPatient_Supported_Svc = null;
                     }
                 }
-                if (dtPatient.Rows.Count > 0)
+                if (dtPatient != null && dtPatient.Rows.Count > 0)
                 {
                     // In save mode an existing holder always triggers the prompt. In modify mode
                     // it triggers only when the first matching row has a different card number
@@ -265,9 +265,9 @@ namespace jalmeDor.Opd.Register.Gui
             // 记帐单位
             if (lbInsuranceID.Text == "记帐单位")
             {
-                // FindItemWithText matches items whose text starts with the search string, so
-                // typing "12" can find "123". The exact comparison below rejects such prefix hits.
-                ListViewItem item = this.lsvUnite.FindItemWithText(this.txtInsuranceID.Text.Trim(), false, 0);
+                // The unit is looked up by its exact text, so typing "12" does not match "123".
+                // The comparison below rejects any mismatch.
+                ListViewItem item = this.lsvUnite.Items.Cast<ListViewItem>().FirstOrDefault(x => x.Text == this.txtInsuranceID.Text.Trim());
                 if (item != null)
                 {
                     if (item.Text != this.txtInsuranceID.Text.Trim())
@@ -345,8 +345,9 @@ namespace jalmeDor.Opd.Register.Gui
                         }
                     }
                 }
-                catch
+                catch (Exception err)
                 {
+                    MessageBox.Show("保存病人资料失败：" + err.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else if (btnSave.Text == "修改 F2")//修改
@@ -434,8 +435,9 @@ namespace jalmeDor.Opd.Register.Gui
                         objController.m_mthUpdatePatientInfo();
                     }
                 }
-                catch
+                catch (Exception err)
                 {
+                    MessageBox.Show("修改病人资料失败：" + err.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             #endregion
