@@ -430,9 +430,14 @@ namespace jalmeDor.Opd.Register.Gui
 
                 // If the card in the reader has changed, detection reloads the VO before the name
                 // and birthday comparison.
-                if (!m_objSSCarderVO.strSSCardID.Equals(strSSCardID))
+                if (m_objSSCarderVO == null || !m_objSSCarderVO.strSSCardID.Equals(strSSCardID))
                 {
                     btnDetect_Click(sender, e);
+                    if (m_objSSCarderVO == null)
+                    {
+                        this.Cursor = Cursors.Default;
+                        return;
+                    }
                 }
 
                 string strCardName = dgvPatient.SelectedRows[0].Cells["lastname_vchr"].Value.ToString();
