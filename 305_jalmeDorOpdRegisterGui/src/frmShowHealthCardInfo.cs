@@ -42,7 +42,7 @@ namespace jalmeDor.Opd.Register.Gui
             }
             else if (e.KeyCode == Keys.Return)
             {
-                if (this.lvwPatientInfo.Items.Count > 0)
+                if (this.lvwPatientInfo.SelectedItems.Count > 0)
                 {
                     int i = this.lvwPatientInfo.SelectedItems[0].Index;
                     // A blank column 4 marks a temporary card; answering No closes with the card
