@@ -472,8 +472,13 @@ namespace jalmeDor.Opd.Register.Gui
             #region 判断账户余额
             decimal dcmBalance = 0;
             Inf_clsVipCardBankRecharge_SupportSvc _SupportSvc = clsServiceProxyFactory.Create<Inf_clsVipCardBankRecharge_SupportSvc>();
-            _SupportSvc.m_lngGetVipBankBalance(this.m_strPatientId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dcmBalance);
+            long lngBalanceRes = _SupportSvc.m_lngGetVipBankBalance(this.m_strPatientId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dcmBalance);
             _SupportSvc= null;
+            if (lngBalanceRes <= 0)
+            {
+                clsMessageBox.Show("获取账户余额失败，请重试。");
+                return;
+            }
             // Any non-zero balance blocks cancelling, including a negative one.
             if (dcmBalance != 0)
             {
@@ -726,7 +731,7 @@ namespace jalmeDor.Opd.Register.Gui
         private void btnRecharge_Click(object sender, EventArgs e)
         {
             frmVipCardBankRecharge objVipCardBank = new frmVipCardBankRecharge(this.m_strPatientId);
-            objVipCardBank.Show();
+            objVipCardBank.ShowDialog();
             txtBalance.Text = objVipCardBank.VipBankBalance.ToString();
         }
     }
