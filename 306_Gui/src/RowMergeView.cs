@@ -272,9 +272,12 @@ public class RowMergeView : DataGridView
                 //1.照片
                 if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Doctor_FaceImages/" + rets[4].ToString() + ".bmp"))
                 {
-                    e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Doctor_FaceImages/" + rets[4].ToString() + ".bmp"),
-                        e.CellBounds.X + imgLeft, e.CellBounds.Height > 60 ?
-                        (e.CellBounds.Height - 60) / 2 + e.CellBounds.Y : e.CellBounds.Y, 40, 60);
+                    using (Image faceImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Doctor_FaceImages/" + rets[4].ToString() + ".bmp"))
+                    {
+                        e.Graphics.DrawImage(faceImage,
+                            e.CellBounds.X + imgLeft, e.CellBounds.Height > 60 ?
+                            (e.CellBounds.Height - 60) / 2 + e.CellBounds.Y : e.CellBounds.Y, 40, 60);
+                    }
                 }
                 else
                 {
