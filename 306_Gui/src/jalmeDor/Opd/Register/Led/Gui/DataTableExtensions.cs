@@ -68,8 +68,8 @@ namespace jalmeDor.Opd.Register.Led.Gui
                 rowIndex++;
                 string curstrGroupRow = GetGroupStr(dtTemp, dr, strGroupFields);
                 // The last row always goes to the middle branch so the final group gets its
-                // subtotal. With a single row, that row takes this path too, so its group fields
-                // are cleared.
+                // subtotal. With a single row, that row takes this path too and keeps its group
+                // fields.
                 if (curstrGroupRow == curGroupFields&&(rowIndex!=dtTemp.Rows.Count-1))
                 {
                     DataRow drCurrent;
@@ -91,14 +91,15 @@ namespace jalmeDor.Opd.Register.Led.Gui
                 }
                 else if(rowIndex==dtTemp.Rows.Count-1)
                 {
-                    // A last row that starts a new group is rebuilt holding only the group fields
-                    // and sum columns. It is then followed by a subtotal covering just itself.
+                    // A last row that starts a new group is copied whole into a new row. It is
+                    // then followed by a subtotal covering just itself.
                     if (curstrGroupRow.ToString() != curGroupFields)
                     {
                         DataRow drGroupRowTemp = CreateGroupRow(dtTemp, strGroupFields, numList, intStartRowIndex, rowIndex - 1);
                         if(drGroupRowTemp!=null)
                             dtFinal.Rows.Add(drGroupRowTemp.ItemArray); ;
                         DataRow t = dtTemp.NewRow();
+                        t.ItemArray = dr.ItemArray;
                         for (int i = 0; i < arrGroupFields.Length; i++)
                         {
                             t[arrGroupFields[i]] = dtTemp.Rows[rowIndex][arrGroupFields[i]];
@@ -119,7 +120,7 @@ namespace jalmeDor.Opd.Register.Led.Gui
                     }
                     else
                     {
-                        DataRow drCurrent = ReturnCurrentRow(dtTemp, strGroupFields, rowIndex, false);
+                        DataRow drCurrent = ReturnCurrentRow(dtTemp, strGroupFields, rowIndex, rowIndex == 0);
                         dtFinal.Rows.Add(drCurrent.ItemArray);
                         drCurrent = CreateGroupRow(dtTemp, strGroupFields, numList, intStartRowIndex, rowIndex);
                         if (drCurrent!=null)
@@ -385,11 +386,15 @@ namespace jalmeDor.Opd.Register.Led.Gui
                 foreach (string s in strArrayRows)
                 {
                     strTemp = drTemp[s].ToString().Trim();
-                    // Empty key values are left out of the filter, so such a result row gathers
-                    // source rows with any value in that column. Quotes are doubled for the filter
-                    // literal.
+                    // Empty key values are matched as null or blank in the filter. Quotes are
+                    // doubled for the filter literal.
                     if (string.IsNullOrEmpty(strTemp))
                     {
+                        if (where.Length > 0)
+                        {
+                            where.Append(" and ");
+                        }
+                        where.Append("TRIM(ISNULL(CONVERT(").Append(s).Append(", 'System.String'), '')) = ''");
                         continue;
                     }
                     drResult[s] = strTemp;
@@ -453,9 +458,10 @@ namespace jalmeDor.Opd.Register.Led.Gui
             double sum = 0;
             foreach (DataRow row in dt.Rows)
             {
-                // There is no blank check here, unlike subtotals, so every row must hold a number
-                // in this column or Parse throws.
-                sum += Double.Parse(row[ColumnName].ToString());
+                // Null or blank cells count as 0, as in subtotals; any other non-numeric text
+                // makes Parse throw.
+                string val = row[ColumnName].ToString().Trim();
+                sum += Double.Parse(val == "" ? "0" : val);
             }
             return sum;
         }
