@@ -467,10 +467,10 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
                             }
 
                             // Source column j is added into destination column j + 1, from column
-                            // 8 on. This runs for every flag value, so a ticket with a flag
+                            // 7 on. This runs for every flag value, so a ticket with a flag
                             // outside 1–4 still adds its columns and its account and discount
                             // amounts to an existing clerk row without changing any count.
-                            for (int j = 8; j < dataColumnCount; j++)
+                            for (int j = 7; j < dataColumnCount; j++)
                             {
                                 m_dtbDatasourt.Rows[i][j + 1] = clsOpdPublic.m_decConvertObjToDecimal(m_dtbDatasourt.Rows[i][j + 1]) + clsOpdPublic.m_decConvertObjToDecimal(p_dtbRpt.Rows[dataIndex][j]);
                             }
@@ -561,7 +561,7 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
                                          var startColIndx = p_dtbRpt.Columns.IndexOf("acctsum_mny") + 2;
                                          p.First().SetField(pt.Key,
                                                               pt.Sum(pp => Enumerable.Range(startColIndx, intDynamicColCount - 1)
-                                                                                     .Sum(ppp => decimal.Parse(pp[ppp].ToString()))));
+                                                                                     .Sum(ppp => clsOpdPublic.m_decConvertObjToDecimal(pp[ppp]))));
                                      }));
 
                 var dynamicColumnStartIndex = m_dtbDatasourt.Columns.IndexOf("ssje") + 1;
@@ -622,8 +622,10 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
             m_dtbDatasourt.Columns["hfsl"].ColumnName = "恢复票数";
             m_dtbDatasourt.Columns["hfje"].ColumnName = "恢复金额";
             m_dtbDatasourt.Columns["ssje"].ColumnName = "实收金额";
-            m_dtbDatasourt.Columns["accsum"].ColumnName = "记账金额";
-            m_dtbDatasourt.Columns["yhsum"].ColumnName = "优惠金额";
+            if (m_dtbDatasourt.Columns.Contains("accsum"))
+                m_dtbDatasourt.Columns["accsum"].ColumnName = "记账金额";
+            if (m_dtbDatasourt.Columns.Contains("yhsum"))
+                m_dtbDatasourt.Columns["yhsum"].ColumnName = "优惠金额";
 
             return lngRes;
         }
@@ -676,6 +678,7 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
 
             // Sums every returned row. A DBNull field counts as zero, but any other non-numeric
             // text makes Convert.ToDecimal throw.
+            if (objResultTable != null)
             foreach (DataRow objRow in objResultTable.Rows)
             {
                 XjzyReg = XjzyReg + (Convert.IsDBNull(objRow["rcharge"]) ? 0 : Convert.ToDecimal(objRow["rcharge"].ToString()));
