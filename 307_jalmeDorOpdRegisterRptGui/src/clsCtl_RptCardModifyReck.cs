@@ -247,7 +247,7 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
                 string CustomTime = rpControl.Describe("t_customtime.text");
                 if (CustomTime.Trim() == "")
                 {
-                    CustomTime = clsOpdPublic.m_dtGetCurrentTime().ToString();
+                    CustomTime = clsOpdPublic.m_dtGetCurrentTime().ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 else
                 {
@@ -293,7 +293,7 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
                 jalmeDor.Opd.Base.Gui.ProgressBar.Show("信息查询进度", "正在统计费用信息，请稍候...");
                 //构造日帐单据
                 m_mthEmpDayReckoning(EmpID, EmpName, IsRec, RecTimeArr, rpControl);
-                string CustomTime = "";
+                string CustomTime = (!IsRec && m_intCharCount > 0) ? m_intCharCount.ToString() : "";
                 if (CustomTime == "")
                 {
                     m_objViewer.btnReck.Enabled = false;//不能重复日结
