@@ -905,7 +905,7 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
             yxps_je += yxps_gh_05 * Convert.ToDecimal(0.5);
             yxps_je += yxps_gh_0 * Convert.ToDecimal(0);
             yxps_je += yxps_zc_0 * Convert.ToDecimal(0);
-            yxps_je += yxps_zc_1 * Convert.ToDecimal(0);
+            yxps_je += yxps_zc_1 * Convert.ToDecimal(1);
             yxps_je += yxps_zc_2 * Convert.ToDecimal(2);
             yxps_je += yxps_zc_3 * Convert.ToDecimal(3);
             yxps_je += yxps_zc_4 * Convert.ToDecimal(4);
@@ -936,13 +936,13 @@ namespace jalmeDor.Opd.Register.Rpt.Gui
             ssje_gh_0 = Convert.ToDecimal(yxps_gh_0 * Convert.ToDecimal(0));
             ssje_gh_xj = ssje_gh_05 + ssje_gh_0;
             ssje_zc_0 = Convert.ToDecimal(yxps_zc_0 * Convert.ToDecimal(0));
-            ssje_zc_1 = Convert.ToDecimal(yxps_zc_1 * Convert.ToDecimal(2));
+            ssje_zc_1 = Convert.ToDecimal(yxps_zc_1 * Convert.ToDecimal(1));
             ssje_zc_2 = Convert.ToDecimal(yxps_zc_2 * Convert.ToDecimal(2));
             ssje_zc_3 = Convert.ToDecimal(yxps_zc_3 * Convert.ToDecimal(3));
             ssje_zc_4 = Convert.ToDecimal(yxps_zc_4 * Convert.ToDecimal(4));
             ssje_zc_8 = Convert.ToDecimal(yxps_zc_8 * Convert.ToDecimal(8));
             ssje_zc_9 = Convert.ToDecimal(yxps_zc_9 * Convert.ToDecimal(9));
-            ssje_zc_xj = ssje_zc_0 + ssje_zc_2 + ssje_zc_3 + ssje_zc_4 + ssje_zc_8 + ssje_zc_9;
+            ssje_zc_xj = ssje_zc_0 + ssje_zc_1 + ssje_zc_2 + ssje_zc_3 + ssje_zc_4 + ssje_zc_8 + ssje_zc_9;
             ssje_je = ssje_gh_xj + ssje_zc_xj;
 
             dw.Modify("ssje_gh_05.text='" + ssje_gh_05.ToString("0.00") + "'");
