@@ -1197,7 +1197,7 @@ select t1.registerid_chr, decode(t1.flag_int, 3, -t2.acct, t2.acct) as acct
                            and flag_int <> 3
                            and a.balanceemp_chr = ?
                           and b.hjalririaid_chr = ?
-                          and c.hjalririaid_chr = ?
+                          and c.hjalririaid_chr(+) = ?
                           and d.hjalririaid_chr = ?
                           and g.hjalririaid_chr = ?
                           and e.hjalririaid_chr = ?
