@@ -171,8 +171,8 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                            + "        t_bse_employee c "
                            + "  where a.modempid = b.empid_chr(+) "
                            + "    and a.recempid = c.empid_chr(+) "
-                           + "    and b.hjalririaid_chr = ? "
-                           + "    and c.hjalririaid_chr = ?";
+                           + "    and b.hjalririaid_chr(+) = ? "
+                           + "    and c.hjalririaid_chr(+) = ?";
 
                     // Layout: [0] closer id, [1] hjalriria, [2..n+1] the n close-out times, then
                     // the two hjalriria ids for the employee joins. With 3 times there are 7
@@ -289,7 +289,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                        + "           and t.hjalririaid_chr = ? "
                        + "         group by t.recempid_chr) a, "
                        + "       t_bse_employee b "
-                       + " where a.recempid = b.empid_chr(+) and b.hjalririaid_chr = ? " ;
+                       + " where a.recempid = b.empid_chr(+) and b.hjalririaid_chr(+) = ? " ;
                 s.CreateDatabaseParameter(4, ref p_objParas);
                 // DbType is set to DateTime so both bounds are bound as dates for the between
                 // comparison.
