@@ -406,7 +406,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                  and a.patientid_chr = g.patientid_chr  
                  and a.paytypeid_chr = f.paytypeid_chr 
                     and b.hjalririaid_chr = ?
-                    and c.hjalririaid_chr = ?
+                    and c.hjalririaid_chr(+) = ?
                     and d.hjalririaid_chr = ?
                     and e.hjalririaid_chr = ?
                     and f.hjalririaid_chr = ?
