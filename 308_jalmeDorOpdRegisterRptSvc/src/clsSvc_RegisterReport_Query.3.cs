@@ -246,7 +246,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
    and t1.hjalririaid_chr = ?
    and t2.hjalririaid_chr = ?
    and t3.hjalririaid_chr = ?
-   and t4.hjalririaid_chr = ?
+   and t4.hjalririaid_chr(+) = ?
      [strHjalririaId] 
      and t1.registerdate_dat  BETWEEN TO_DATE (?, 'yyyy-mm-dd hh24:mi:ss')AND TO_DATE (?, 'yyyy-mm-dd hh24:mi:ss') AND t1.diagdept_chr = t2.deptid_chr(+)
      AND t2.deptid_chr = t4.deptid_chr(+)
@@ -410,13 +410,13 @@ ORDER BY t4.ordercode_vchr";
                     objCommandParameter[0].Value = p_strHjalririaID;
                     objCommandParameter[1].Value = p_strHjalririaID;
                     objCommandParameter[2].Value = p_strHjalririaID;
-                    objCommandParameter[3].Value = p_strHjalririaID;
+                    objCommandParameter[3].Value = strHjalririaId;
                     objCommandParameter[4].Value = firstdate;
                     objCommandParameter[5].Value = lastdate;
                     objCommandParameter[6].Value = p_strHjalririaID;
                     objCommandParameter[7].Value = p_strHjalririaID;
                     objCommandParameter[8].Value = p_strHjalririaID;
-                    objCommandParameter[9].Value = p_strHjalririaID;
+                    objCommandParameter[9].Value = strHjalririaId;
                     objCommandParameter[10].Value = firstdate;
                     objCommandParameter[11].Value = lastdate;
                 }
