@@ -171,7 +171,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                           d.payment_mny * d.discount_dec,
                           0)) as colgbf,
                sum(decode(d.chargeid_chr,
-                          '[GBFID]',
+                          '[QTID]',
                           d.payment_mny * d.discount_dec,
                           0)) as colccf
           from t_opr_patientregister a, t_opr_patientregdetail d
@@ -206,17 +206,17 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
             try
             {
                 IDataParameter[] objIDataParameter = null;
-                Int32 count = parameters.Count;
+                Int32 count = p_intFlag == 4 ? parameters.Count * 2 : parameters.Count;
                 s.CreateDatabaseParameter(count, out objIDataParameter);
                 int temp = 0;
 
-                // temp only resets after the last value, so each slot gets the value at its own
-                // index.
+                // temp resets after the last value, so a query that repeats the filters gets the
+                // values again in the same order.
                 for (Int32 i = 0; i < count; i++)
                 {
                     objIDataParameter[i].Value = parameters[temp];
                     temp++;
-                    if (temp == count)
+                    if (temp == parameters.Count)
                     {
                         temp = 0;
                     }
@@ -247,6 +247,8 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                 }
                 foreach (DataRow dr in dtbResult.Rows)
                 {
+                    if (!dtbResult.Columns.Contains("registerid_chr"))
+                        break;
                     // The outer join returns a row for every active charge type of the hjalriria,
                     // even one this registration has no detail for. Such rows carry a null sum,
                     // which is stored as 0. This runs one query per result row.
