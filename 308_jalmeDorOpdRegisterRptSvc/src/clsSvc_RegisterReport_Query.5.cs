@@ -241,7 +241,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                         // Doctors missing from t_bse_employee show as '<null>' and '本科室'.
                         l_strSql = @"select nvl(t4.empno_chr, '<null>') as colgh,
        nvl(t4.lastname_vchr,'本科室') as colxm,
-       t3.paytypename_vchr as collxmc,
+       t3.registertypename_vchr as collxmc,
        t2.colrc,
        t1.colghf,
        t1.colzlf,
@@ -267,6 +267,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                          where take1.registerid_chr = take.registerid_chr)) ta
          where a.registerid_chr = d.registerid_chr
            and a.registerid_chr = ta.registerid_chr(+)
+           and d.paytype_int = 0
                 {0}
            and a.isnurseregister_int <> 1
          group by nvl(a.diagdoctor_chr, nvl(ta.takediagdr_chr, '0000000')),
@@ -285,11 +286,11 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                 {0}
            and a.isnurseregister_int <> 1
          group by nvl(a.diagdoctor_chr, nvl(ta.takediagdr_chr, '0000000')), a.registertypeid_chr) t2,
-       t_bse_patientpaytype t3,
+       t_bse_registertype t3,
        t_bse_employee t4
  where t1.diagdoctor_chr = t2.diagdoctor_chr(+)
    and t1.registertypeid_chr = t2.registertypeid_chr(+)
-   and t1.registertypeid_chr = t3.paytypeid_chr(+)
+   and t1.registertypeid_chr = t3.registertypeid_chr(+)
    and t1.diagdoctor_chr = t4.empid_chr(+)
  order by nvl(t4.empno_chr, ''),t1.registertypeid_chr"; 
 
