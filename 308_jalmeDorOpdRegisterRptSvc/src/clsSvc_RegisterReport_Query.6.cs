@@ -320,6 +320,18 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
             objParams[13].Value = strStart;
             objParams[14].Value = strEnd;
             objParams[15].Value = strHjalririaId;
+            if (!string.IsNullOrEmpty(p_strEmpNo))
+            {
+                // The employee number follows t1's register hjalriria and t2's lookup tables.
+                IDataParameter[] objBaseParams = objParams;
+                objHRPSvc.CreateDatabaseParameter(18, out objParams);
+                for (int i = 0; i < 16; i++)
+                {
+                    objParams[i + (i >= 3 ? 1 : 0) + (i >= 13 ? 1 : 0)].Value = objBaseParams[i].Value;
+                }
+                objParams[3].Value = p_strEmpNo;
+                objParams[14].Value = p_strEmpNo;
+            }
             try
             {
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSQL,
