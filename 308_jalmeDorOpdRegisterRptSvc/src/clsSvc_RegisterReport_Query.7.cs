@@ -119,8 +119,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                     and k.hjalririaid_chr = ? 
                     and t.recorddate_dat between
                         to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
-                        to_date(?, 'yyyy-mm-dd hh24:mi:ss')
-                    and t.hjalririaid_chr = '0000267') a,
+                        to_date(?, 'yyyy-mm-dd hh24:mi:ss')) a,
                 t_bse_employee b
             where a.diagdr_chr= b.empid_chr(+) and  b.hjalririaid_chr = ? 
             group by a.diagdr_chr, b.lastname_vchr, b.empno_chr) t1,
@@ -341,7 +340,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
         (t2.GHF + t2.PTF + t2.FZRF + t2.ZRF + t2.JZF + t2.ZZF + t2.GBF) as txt_allmoney,
         t2.deptname_vchr as txt_depname,
         (select c.deptname_vchr from t_bse_employee a,t_bse_deptemp b,t_bse_deptdesc c 
-        where a.empno_chr=b.empid_chr
+        where a.empid_chr=b.empid_chr
         and a.hjalririaid_chr = ? 
         and b.hjalririaid_chr = ? 
         and c.hjalririaid_chr = ? 
@@ -410,8 +409,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                     and k.hjalririaid_chr = ? 
                     and t.recorddate_dat between
                         to_date( ? , 'yyyy-mm-dd hh24:mi:ss') and
-                        to_date( ? , 'yyyy-mm-dd hh24:mi:ss')
-                    and t.hjalririaid_chr = '0000267') a,
+                        to_date( ? , 'yyyy-mm-dd hh24:mi:ss')) a,
                 t_bse_employee b
             where b.hjalririaid_chr = ? and a.diagdr_chr= b.empid_chr(+)
             [str1]          
