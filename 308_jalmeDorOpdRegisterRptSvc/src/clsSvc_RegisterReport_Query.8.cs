@@ -489,7 +489,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
  where t1.diagdoctor_chr = t2.diagdoctor_chr(+)
    and t1.diagdoctor_chr = t3.empid_chr(+)
    and t1.isfavourable_int = t2.isfavourable_int(+)
-   and t3.hjalririaid_chr = ?
+   and t3.hjalririaid_chr(+) = ?
  group by t3.empid_chr, t3.lastname_vchr
  order by nvl(t3.lastname_vchr, '')";
             }
@@ -601,7 +601,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
  where t1.diagdept_chr = t2.diagdept_chr(+)
    and t1.diagdept_chr = t3.deptid_chr(+)
    and t1.isfavourable_int = t2.isfavourable_int(+)
-   and t3.hjalririaid_chr = ?
+   and t3.hjalririaid_chr(+) = ?
  group by t3.deptid_chr, t3.deptname_vchr
  order by nvl(t3.deptname_vchr, '')";
             }
