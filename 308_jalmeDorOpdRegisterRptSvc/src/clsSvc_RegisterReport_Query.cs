@@ -755,7 +755,7 @@ order by a.diagdept_chr
             // fromDate is parsed as a bare date, so the range starts at its midnight, while toDate
             // gets 23:59:59 appended. DISTINCT and GROUP BY each reduce the result to one row per
             // settlement time of that cashier.
-            string strSql = @"SELECT  distinct balance_dat FROM t_opr_patientregister WHERE hjalririaid_chr = ? and balance_dat BETWEEN TO_DATE (?, 'yyyy-MM-dd') AND TO_DATE (?,'yyyy-mm-dd hh24:mi:ss') and BALANCEEMP_CHR=? GROUP BY balance_dat";
+            string strSql = @"SELECT  distinct balance_dat, count(*) as rowsCount FROM t_opr_patientregister WHERE hjalririaid_chr = ? and balance_dat BETWEEN TO_DATE (?, 'yyyy-MM-dd') AND TO_DATE (?,'yyyy-mm-dd hh24:mi:ss') and BALANCEEMP_CHR=? GROUP BY balance_dat";
                      
             
             clsHRPTableService objHRP = new clsHRPTableService();
