@@ -42,9 +42,10 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
                 string sql = "";
                 for (int i = 0; i < p_IdArr.Length; i++)
                 {
-                    sql = "insert into t_opr_rptorder(DEPTID_CHR,ORDERCODE_VCHR) values(?,?)";
-                    s.CreateDatabaseParameter(2, ref p_objParas);
+                    sql = "insert into t_opr_rptorder(DEPTID_CHR,ORDERCODE_VCHR,hjalririaid_chr) values(?,?,?)";
+                    s.CreateDatabaseParameter(3, ref p_objParas);
                     p_objParas[0].Value = p_IdArr[i];
+                    p_objParas[2].Value = p_strHjalririaID;
                     // The index is zero-padded to 10 digits so text order matches array order;
                     // index 7 becomes "0000000007".
                     p_objParas[1].Value = i.ToString().PadLeft(10, '0');
@@ -53,8 +54,10 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLog = new clsLogText();
                 bool blnRes = objLog.LogError(objEx);
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -242,9 +245,11 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
             }
             catch (Exception ex)
             {
+                lngRes = 0;
                 string msg = ex.Message;
                 clsLogText objLog = new clsLogText();
                 bool blnRes = objLog.LogError(ex);
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -305,6 +310,7 @@ namespace jalmeDor.Opd.Register.Rpt.Svc
             }
             catch (Exception ex)
             {
+                lngRes = 0;
                 string msg = ex.Message;
                 clsLogText objLog = new clsLogText();
                 bool blnRes = objLog.LogError(ex);
