@@ -65,6 +65,10 @@ namespace jalmeDor.Opd.Register.Svc
                 objParams[2].Value = strINVOICENO;
                 objParams[3].Value = strSEQID;
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out rows_affected, objParams);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 // Changes the payment rows whose charge is tied, through t_opr_chargedefinv, to an
                 // invoice with the given seqid_chr. The hjalriria ID is bound once per table, four
@@ -98,11 +102,12 @@ namespace jalmeDor.Opd.Register.Svc
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown, and the method returns the last lngRes set
-                // before the failure.
+                // Errors are logged, the transaction is aborted and -1 is returned.
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 bool blnRes = objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
