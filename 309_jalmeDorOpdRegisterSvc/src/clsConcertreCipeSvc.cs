@@ -1160,7 +1160,7 @@ where hjalririaid_chr = ? and itemid_chr=? and COPAYID_CHR=?";
 			}
 			// Department links and detail rows are written only when the header insert returned 1.
 			// Each insert's result then overwrites l, so the method returns the result of the last
-			// statement run.
+			// statement run; a failed detail insert aborts and returns -1.
 			if(l==1)
 			{
 				// Department links are added only when isDetp is exactly "1". Rows with a blank
@@ -1226,6 +1226,9 @@ where hjalririaid_chr = ? and itemid_chr=? and COPAYID_CHR=?";
 					{
 						jalmeDor.Pub.Utility.clsLogText objLog =new jalmeDor.Pub.Utility.clsLogText();
 						bool blnTmp = objLog.LogError(objEx);
+						objHRPSvc.Dispose();
+						ContextUtil.SetAbort();
+						return -1;
 					}
 				}					
 			}
@@ -1525,13 +1528,14 @@ CREATERID_CHR=?,DISEASENAME_VCHR=?  where hjalririaid_chr = ? and RECIPEID_CHR=?
 					// Blank department IDs are skipped, not inserted.
 					if(Deptbt.Rows[i]["DEPTID_CHR"].ToString().Trim()!="")
 					{
-						sql="insert into T_AID_CONCERTRECIPEDEPT(RECIPEID_CHR,DEPTID_CHR) VALUES(?,?)";
+						sql="insert into T_AID_CONCERTRECIPEDEPT(RECIPEID_CHR,DEPTID_CHR,hjalririaid_chr) VALUES(?,?,?)";
 						try
 						{
 							System.Data.IDataParameter[] objParams = null;
-							objHRPSvc.CreateDatabaseParameter(2, ref objParams);
+							objHRPSvc.CreateDatabaseParameter(3, ref objParams);
 							objParams[0].Value = dr["RECIPEID_CHR"].ToString();
 							objParams[1].Value = Deptbt.Rows[i]["DEPTID_CHR"].ToString();
+							objParams[2].Value = p_strHjalririaID;
 							l=-1;
 							l=objHRPSvc.lngExecuteParameterSQL(sql,ref l, objParams);
 						}
