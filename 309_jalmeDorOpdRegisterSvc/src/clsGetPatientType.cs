@@ -194,7 +194,7 @@ namespace jalmeDor.Opd.Register.Svc
                              where t.id = a.scopeid_vchr(+)
                                and t.enddate_dat >= trunc(sysdate)
                                and t.begindate_dat <= trunc(sysdate)
-                               and a.hjalririaid_chr = ?
+                               and a.hjalririaid_chr(+) = ?
                                and t.hjalririaid_chr = ?";
 
 				IDataParameter[] objParams = null;
