@@ -227,7 +227,7 @@ namespace jalmeDor.Opd.Register.Svc{
 			long lngRes = 0;
 			string strPatientID = p_strPATIENTID_CHR.Trim().PadLeft(10,'0');
 			string strNo = p_strNo.Trim();
-			string strSQL = "insert into t_bse_patientidentityno( PATIENTID_CHR,PAYTYPEID_CHR,IDNO_VCHR) values (?,?,?) "; 
+			string strSQL = "insert into t_bse_patientidentityno( PATIENTID_CHR,PAYTYPEID_CHR,IDNO_VCHR,hjalririaid_chr) values (?,?,?,?) "; 
 			bool blnIsExist=false;
 
 			Base.HRPService.clsHRPTableService objService=new Base.HRPService.clsHRPTableService(); 
@@ -268,10 +268,11 @@ namespace jalmeDor.Opd.Register.Svc{
                 }
                 else
                 {
-                    objService.CreateDatabaseParameter(3, out objParams);
+                    objService.CreateDatabaseParameter(4, out objParams);
                     objParams[0].Value = strPatientID;
                     objParams[1].Value = p_strPAYTYPEID_CHR;
                     objParams[2].Value = strNo;
+                    objParams[3].Value = p_strHjalririaID;
                     lngRes = objService.lngExecuteParameterSQL(strSQL, out lngAffectedCount, objParams); 
                 }				
 				
@@ -370,7 +371,7 @@ namespace jalmeDor.Opd.Register.Svc{
 			Base.HRPService.clsHRPTableService objHRPTableService = new Base.HRPService.clsHRPTableService(); 
 			 
 			//更新病人的详细信息
-			long lngRes = p_lngAddNewPatientDetailInfo(p_strHjalririaID,p_objPatientVO,objHRPTableService);
+			long lngRes = m_lngModifyPatient(p_objPrincipal, p_strHjalririaID, p_objPatientVO);
 
 			return lngRes; 
 		} 
@@ -1268,7 +1269,7 @@ namespace jalmeDor.Opd.Register.Svc{
                 objParams[7].Value = p_objRecord.m_strSEX_CHR;
                 objParams[8].Value = p_objRecord.m_strNATIONALITY_VCHR;
                 objParams[9].Value = p_objRecord.m_strNAME_VCHR;
-                objParams[10].Value = DateTime.Parse(p_objRecord.m_strBIRTH_DAT);
+                objParams[10].Value = Information.IsDate(p_objRecord.m_strBIRTH_DAT) ? (object)DateTime.Parse(p_objRecord.m_strBIRTH_DAT) : DBNull.Value;
                 objParams[11].Value = p_objRecord.m_strRACE_VCHR;
                 objParams[12].Value = p_objRecord.m_strNATIVEPLACE_VCHR;
                 objParams[13].Value = p_objRecord.m_strOCCUPATION_VCHR;
@@ -1288,7 +1289,7 @@ namespace jalmeDor.Opd.Register.Svc{
                 objParams[27].Value = p_objRecord.m_strCONTACTPERSONPHONE_VCHR;
                 objParams[28].Value = p_objRecord.m_strCONTACTPERSONPC_CHR;
                 objParams[29].Value = p_objRecord.m_strPATIENTRELATION_VCHR;
-                objParams[30].Value = DateTime.Parse(p_objRecord.m_strFIRSTDATE_DAT);
+                objParams[30].Value = Information.IsDate(p_objRecord.m_strFIRSTDATE_DAT) ? (object)DateTime.Parse(p_objRecord.m_strFIRSTDATE_DAT) : DBNull.Value;
                 objParams[31].Value = p_objRecord.m_intISEMPLOYEE_INT;
                 objParams[32].Value = p_objRecord.m_intSTATUS_INT;
                 try
@@ -1490,7 +1491,7 @@ namespace jalmeDor.Opd.Register.Svc{
         public long m_lngModifyPatientCard(IPrincipal p_objPrincipal, string p_strHjalririaID, clsPatientCardInfoVO p_objRecord)
         {
             long lngRes = 0;
-            string strSql = "update t_bse_patientcard\r\n   set patientcardid_chr = ?,cardtype_int = ?,\r\n       issue_date = to_date (?, 'YYYY-MM-DD hh24:mi:ss')\r\n where  hjalririaid_chr = ? and patientid_chr = ?;\r\n";
+            string strSql = "update t_bse_patientcard\r\n   set patientcardid_chr = ?,cardtype_int = ?,\r\n       issue_date = to_date (?, 'YYYY-MM-DD hh24:mi:ss')\r\n where  hjalririaid_chr = ? and patientid_chr = ?\r\n";
             Base.HRPService.clsHRPTableService objHRPTableService = new Base.HRPService.clsHRPTableService();
             try
             {
@@ -2134,7 +2135,7 @@ namespace jalmeDor.Opd.Register.Svc{
        t.homephone_vchr,
        t.insuranceid_vchr
   from t_bse_patient t
- where hjalririaid_chr = ? and t.status_int = 1;";
+ where hjalririaid_chr = ? and t.status_int = 1";
             Base.HRPService.clsHRPTableService objHRPTableService = new Base.HRPService.clsHRPTableService();
             try
             {
@@ -2482,12 +2483,13 @@ order by paytypeid_chr";
             }
             if (lngAffectedCount1 < 1)
             {
-                strSql = "insert into t_bse_patientsign\r\n            (patientid_chr, fingerprint_grp, fingerprint_dta, patientpic_grp\r\n            )\r\n     values (?, ?, ?, ?\r\n            )";
-                objHRPTableService.CreateDatabaseParameter(4, out objParams1);
+                strSql = "insert into t_bse_patientsign\r\n            (patientid_chr, fingerprint_grp, fingerprint_dta, patientpic_grp,hjalririaid_chr\r\n            )\r\n     values (?, ?, ?, ?,?\r\n            )";
+                objHRPTableService.CreateDatabaseParameter(5, out objParams1);
                 objParams1[0].Value = p_objRecord.m_strPATIENTID_CHR;
                 objParams1[1].Value = Pub.Utility.clsCommon.m_mthConvertImage2Byte(p_objRecord.m_imgFingerprint);
                 objParams1[2].Value = p_objRecord.m_byteFinger;
                 objParams1[3].Value = p_objRecord.m_byteImg;
+                objParams1[4].Value = p_strHjalririaID;
                 try
                 {
                     lngRes = objHRPTableService.lngExecuteParameterSQL(strSql, out lngAffectedCount1, objParams1);
@@ -2971,13 +2973,13 @@ order by paytypeid_chr";
                                    and t.registerdate_dat > sysdate - 5
                                    and b.registerno_chr = t.registerno_chr)
                             {1} ";
-			lisPar.Add(p_strHjalririaID);
-			lisPar.Add(p_strHjalririaID);
-			lisPar.Add(p_strHjalririaID);
-			lisPar.Add(p_strHjalririaID);
-			lisPar.Add(p_strHjalririaID);
-			lisPar.Add(p_strHjalririaID);
-			lisPar.Add(p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
+			lisPar.Insert(0, p_strHjalririaID);
 			lisPar.Add(p_strHjalririaID);
 			string strOrderIndex = " order by decode(a.registerop_vchr,'上午',1,'下午',2,3) asc,a.order_int asc ";
 			if(p_blnSortBySort)
@@ -3178,7 +3180,7 @@ where t.hjalririaid_chr = ? and t.status_int=1 and t.dictseqid_chr >= 1004026 an
                     return iaffect;
                 }
 
-                sql = "update ar_content set controlid = ?  where hjalririaid_chr = ? and ctl_content = 'm_txtcardid' and ctl_content = ?";
+                sql = "update ar_content set ctl_content = ?  where hjalririaid_chr = ? and controlid = 'm_txtcardid' and ctl_content = ?";
                 objRos.CreateDatabaseParameter(3, out datapar);
                 datapar[0].Value = CarID;
                 datapar[1].Value = p_strHjalririaID;
@@ -3253,6 +3255,7 @@ where t.hjalririaid_chr = ? and t.status_int=1 and t.dictseqid_chr >= 1004026 an
                 Pub.Utility.clsLogText clsLogText = new Pub.Utility.clsLogText();
                 bool blnResult = clsLogText.LogError(eSql);
                 iaffect = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
