@@ -362,9 +362,19 @@ namespace jalmeDor.Opd.Register.Svc
             }
             
             m_lngRes = m_lngAddNewPatientIdx(p_objPrincipal,p_strHjalririaID, out m_strID1, objPatienIdxVO);
+            if (m_lngRes < 0)
+            {
+                ContextUtil.SetAbort();
+                return m_lngRes;
+            }
             objPatienIdxVO.m_strPATIENTID_CHR = m_strID1;
             objPatienVO.m_strPATIENTID_CHR = objPatienIdxVO.m_strPATIENTID_CHR;
             m_lngRes = m_lngAddNewPatient(p_objPrincipal, out m_strID2, objPatienVO);
+            if (m_lngRes < 0)
+            {
+                ContextUtil.SetAbort();
+                return m_lngRes;
+            }
 
             objPatienVO.m_strPATIENTID_CHR = m_strID2;
             patientID = objPatienVO.m_strPATIENTID_CHR;
@@ -495,7 +505,7 @@ namespace jalmeDor.Opd.Register.Svc
                 return 0;
             }
             long m_lngRes = 0;
-            string m_strSQL = @"insert into t_bse_patientidentityno( PATIENTID_CHR,PAYTYPEID_CHR,IDNO_VCHR) values (?, ?, ?) ";
+            string m_strSQL = @"insert into t_bse_patientidentityno( PATIENTID_CHR,PAYTYPEID_CHR,IDNO_VCHR,HJALRIRIAID_CHR) values (?, ?, ?, ?) ";
             bool blnExit = false;
             
             clsHRPTableService objHRPSvc = new clsHRPTableService();
@@ -532,10 +542,11 @@ namespace jalmeDor.Opd.Register.Svc
                 }
                 else
                 {
-                    objHRPSvc.CreateDatabaseParameter(3, out objParams);
+                    objHRPSvc.CreateDatabaseParameter(4, out objParams);
                     objParams[0].Value = p_strPATIENTID_CHR.Trim().PadLeft(10, '0');
                     objParams[1].Value = p_strPAYTYPEID_CHR;
                     objParams[2].Value = p_strNo.Trim();
+                    objParams[3].Value = p_strHjalririaID;
                     m_lngRes = objHRPSvc.lngExecuteParameterSQL(m_strSQL, out lngAffected, objParams);
                 }
                 return m_lngRes;
@@ -640,8 +651,7 @@ namespace jalmeDor.Opd.Register.Svc
         [AutoComplete()]
         public long m_lngUpdatePatient(IPrincipal p_objPrincipal, clsPatient_VO p_objPatientVO,string p_strHjalririaID)
         {
-            clsHRPTableService obj = new clsHRPTableService();
-            return p_lngAddNewPatientDetailInfo(p_strHjalririaID,p_objPatientVO, obj);
+            return m_lngModifyPatientRe(p_objPrincipal, p_strHjalririaID, p_objPatientVO);
         }
 
 
@@ -798,7 +808,6 @@ namespace jalmeDor.Opd.Register.Svc
             {
                 if (p_objHRPSvc != null)
                 {
-                    p_objHRPSvc.Dispose();
                     p_objHRPSvc = null;
                 }
             }
@@ -1667,24 +1676,26 @@ namespace jalmeDor.Opd.Register.Svc
                 string strMsg = objEx.Message;
                 clsLogText objLogger = new clsLogText();
                 bool blnIsSucceed = objLogger.LogError(objEx);
+                lngRes = -1;
             }
 
             //指纹及照片
-            if (p_objRecord.m_imgFingerprint != null || p_objRecord.m_byteImg != null)
+            if (lngRes >= 0 && (p_objRecord.m_imgFingerprint != null || p_objRecord.m_byteImg != null))
             {
                 strSQL = @"insert into t_bse_patientsign
-            (patientid_chr, fingerprint_grp, fingerprint_dta, patientpic_grp
+            (patientid_chr, fingerprint_grp, fingerprint_dta, patientpic_grp,hjalririaid_chr
             )
-     values (?, ?, ?, ?
+     values (?, ?, ?, ?,?
             )";
 
                 IDataParameter[] objSignParams = null;
-                objHRPSvc.CreateDatabaseParameter(4, out objSignParams);
+                objHRPSvc.CreateDatabaseParameter(5, out objSignParams);
 
                 objSignParams[0].Value = p_objRecord.m_strPATIENTID_CHR;
                 objSignParams[1].Value = clsCommon.m_mthConvertImage2Byte(p_objRecord.m_imgFingerprint);
                 objSignParams[2].Value = p_objRecord.m_byteFinger;
                 objSignParams[3].Value = p_objRecord.m_byteImg;
+                objSignParams[4].Value = p_objRecord.m_strHjalririaID;
                 try
                 {
                     lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out lngResult, objSignParams);
@@ -1777,6 +1788,7 @@ namespace jalmeDor.Opd.Register.Svc
                 string strMsg = objEx.Message;
                 clsLogText objLogger = new clsLogText();
                 bool blnIsSucceed = objLogger.LogError(objEx);
+                lngRes = -1;
 
             }
             finally
@@ -3311,16 +3323,17 @@ order by paytypeid_chr";
                     if (p_objRecord.m_byteFinger != null || p_objRecord.m_byteImg != null)
                     {
                         strSQL = @"insert into t_bse_patientsign
-            (patientid_chr, fingerprint_grp, fingerprint_dta, patientpic_grp
+            (patientid_chr, fingerprint_grp, fingerprint_dta, patientpic_grp,hjalririaid_chr
             )
-     values (?, ?, ?, ?
+     values (?, ?, ?, ?,?
             )";
                         objSignParams = null;
-                        objHRPSvc.CreateDatabaseParameter(4, out objSignParams);
+                        objHRPSvc.CreateDatabaseParameter(5, out objSignParams);
                         objSignParams[0].Value = p_objRecord.m_strPATIENTID_CHR;
                         objSignParams[1].Value = clsCommon.m_mthConvertImage2Byte(p_objRecord.m_imgFingerprint);
                         objSignParams[2].Value = p_objRecord.m_byteFinger;
                         objSignParams[3].Value = p_objRecord.m_byteImg;
+                        objSignParams[4].Value = p_strHjalririaID;
                         try
                         {
                             lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objSignParams);
@@ -4025,13 +4038,13 @@ order by paytypeid_chr";
                                    and t.registerdate_dat > sysdate - 5
                                    and b.registerno_chr = t.registerno_chr)
                             {1} ";
-            strParam.Add(p_strHjalririaID);
-            strParam.Add(p_strHjalririaID);
-            strParam.Add(p_strHjalririaID);
-            strParam.Add(p_strHjalririaID);
-            strParam.Add(p_strHjalririaID);
-            strParam.Add(p_strHjalririaID);
-            strParam.Add(p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
+            strParam.Insert(0, p_strHjalririaID);
             strParam.Add(p_strHjalririaID);
             string strOrderBy = " order by decode(a.registerop_vchr,'上午',1,'下午',2,3) asc,a.order_int asc ";
             if (p_blnSortBySort)
