@@ -712,38 +712,49 @@ namespace jalmeDor.Opd.Register.Svc
                 {
                     // Counts the "= ? " placeholders in psql. The trailing space is part of the
                     // match, so a fragment written without it would be missed both here and by the
-                    // Replace below. Example: kind "1" gives one match; kinds "0" and "2" give
+                    // IndexOf below. Example: kind "1" gives one match; kinds "0" and "2" give
                     // three.
                     int intCount = psql.Split(new string[] { "= ? " }, StringSplitOptions.None).Length - 1;
-                    // Every "= ? " becomes a like placeholder followed by two hjalriria
-                    // placeholders, so each match now needs three values. Replace does not rescan
-                    // the text it inserts, so the new "= ? " pieces are not expanded again.
-                    psql = psql.Replace("= ? ", " like ? and t2.hjalririaid_chr = ? and t1.hjalririaid_chr = ? ");
+                    // Only the first "= ? ", the searched value, becomes a like placeholder. When it
+                    // is the only match, two hjalriria placeholders follow it, so three values are
+                    // needed.
+                    int intPos = psql.IndexOf("= ? ", StringComparison.Ordinal);
+                    if (intPos >= 0)
+                        psql = psql.Substring(0, intPos) + (intCount == 1 ? " like ? and t2.hjalririaid_chr = ? and t1.hjalririaid_chr = ? " : " like ? ") + psql.Substring(intPos + 4);
+                    if (intCount == 1)
+                        intCount = 3;
                     strSql = strSql + psql;
                     IDataParameter[] spParams = null;
-                    // Three parameters per match, filled in groups of value, hjalriria, hjalriria to
-                    // follow the inserted text. Example: kind "1" with value abc binds "%abc%",
-                    // hjalriria, hjalriria; kinds "0" and "2" bind nine parameters.
-                    objHRPTable.CreateDatabaseParameter(intCount * 3, out spParams);
+                    // The wrapped value fills the first placeholder and the hjalriria ID the rest.
+                    // Example: kind "1" with value abc binds "%abc%", hjalriria, hjalriria; kinds
+                    // "0" and "2" also bind three parameters.
+                    objHRPTable.CreateDatabaseParameter(intCount, out spParams);
                     for (int i = 0; i < intCount; i++)
                     {
-                        spParams[i * 3].Value = "%" + p_strConditionArr[0] + "%";
-                        spParams[i * 3 + 1].Value = p_strHjalririaID;
-                        spParams[i * 3 + 2].Value = p_strHjalririaID;
+                        spParams[i].Value = i == 0 ? "%" + p_strConditionArr[0] + "%" : p_strHjalririaID;
                     }
                     lngRes = objHRPTable.lngGetDataTableWithParameters(strSql, out p_dtbResult, spParams);
                 }
                 else
                 {
-                    // Binds the value, then the hjalriria ID for t1 and for t2, in the placeholder
-                    // order of kinds "0" and "2".
+                    // Binds the value, then the hjalriria ID for each further placeholder, as in
+                    // the order of kinds "0" and "2".
                     strSql = strSql + psql;
-                    IDataParameter[] spParams = null;
-                    objHRPTable.CreateDatabaseParameter(3, out spParams);
-                    spParams[0].Value = p_strConditionArr[0];
-                    spParams[1].Value = p_strHjalririaID;
-                    spParams[2].Value = p_strHjalririaID;
-                    lngRes = objHRPTable.lngGetDataTableWithParameters(strSql, out p_dtbResult, spParams);
+                    int intCount = psql.Split(new string[] { "= ? " }, StringSplitOptions.None).Length - 1;
+                    if (intCount == 0)
+                    {
+                        lngRes = objHRPTable.lngGetDataTableWithoutParameters(strSql, out p_dtbResult);
+                    }
+                    else
+                    {
+                        IDataParameter[] spParams = null;
+                        objHRPTable.CreateDatabaseParameter(intCount, out spParams);
+                        for (int i = 0; i < intCount; i++)
+                        {
+                            spParams[i].Value = i == 0 ? p_strConditionArr[0] : p_strHjalririaID;
+                        }
+                        lngRes = objHRPTable.lngGetDataTableWithParameters(strSql, out p_dtbResult, spParams);
+                    }
                 }
             }
             catch (Exception objEx)
@@ -848,7 +859,7 @@ namespace jalmeDor.Opd.Register.Svc
                                          a.subsidy_vchr, a.begindate_vchr, a.enddate_vchr, a.note_vchr,
                                          b.vbname_vchr
                                     from t_opr_patient_hzyl a, t_aid_villageboard b
-                                   where a.hjalririaid_chr = ? and b.hjalririaid_chr = ? and a.villagecode_vchr = b.vbcode_vchr(+)";
+                                   where a.hjalririaid_chr = ? and b.hjalririaid_chr(+) = ? and a.villagecode_vchr = b.vbcode_vchr(+)";
 
                 // Each entry pairs a SQL fragment with its value. The first two have empty
                 // fragments because their placeholders, the two hjalriria conditions, are already
@@ -1027,7 +1038,7 @@ namespace jalmeDor.Opd.Register.Svc
                 }
             }
 
-            if (m_objTableResult.Rows.Count > 0)
+            if (m_objTableResult != null && m_objTableResult.Rows.Count > 0)
                 return -2;
             return m_lngResult;
         }
@@ -1072,7 +1083,7 @@ namespace jalmeDor.Opd.Register.Svc
                     objHRPTable = null;
                 }
             }
-            if (m_objTableResult.Rows.Count <= 0)
+            if (m_objTableResult != null && m_objTableResult.Rows.Count <= 0)
             {
                 blnExists = true;
             }
