@@ -47,6 +47,8 @@ namespace jalmeDor.Opd.Register.Svc
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 bool blnRes = objLogText.LogError(ex);
+                objHRPSvc.Dispose();
+                return 0;
             }
                     
             if (dtRegisterNo.Rows.Count > 0)
@@ -95,6 +97,7 @@ namespace jalmeDor.Opd.Register.Svc
                         string strErr = ex.Message;
                         clsLogText objLogText = new clsLogText();
                         bool blnRes = objLogText.LogError(ex);
+                        lngRes = 0;
                     }
                 }
             }
@@ -128,6 +131,7 @@ namespace jalmeDor.Opd.Register.Svc
                     string strErr = ex.Message;
                     clsLogText objLogText = new clsLogText();
                     bool blnRes = objLogText.LogError(ex);
+                    lngRes = 0;
                 }
             }
             
