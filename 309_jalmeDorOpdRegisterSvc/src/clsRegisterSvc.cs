@@ -104,7 +104,8 @@ namespace jalmeDor.Opd.Register.Svc
                         string strMsg = ex.Message;   //为了调试时好看
                         jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                         bool blnResult = objLog.LogError(ex);
-                        return lngRes;
+                        ContextUtil.SetAbort();
+                        return -1;
                     }
 
                     //返回病人ID和卡号
@@ -377,6 +378,7 @@ namespace jalmeDor.Opd.Register.Svc
                     string strMsg = ex.Message;   //为了调试时好看
                     jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                     bool blnResult = objLog.LogError(ex);
+                    throw;
                 }
                 #endregion
 
@@ -948,6 +950,8 @@ namespace jalmeDor.Opd.Register.Svc
                 string strMsg = ex.Message;   //为了调试时好看
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 bool blnResult = objLog.LogError(ex.ToString() + "\n异常模块：" + strDoingModule);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -1676,18 +1680,18 @@ namespace jalmeDor.Opd.Register.Svc
                     "             diagdept_chr, diagdoctor_chr, registeremp_chr, pstatus_int,\r\n" +
                     "             registertypeid_chr, paytypeid_chr, registerno_chr, flag_int,\r\n" +
                     "             recorddate_dat, planperiod_chr, patientid_chr, paytype_int,\r\n" +
-                    "             invno_chr, returnemp_chr, returndate_dat, reserveid_chr,reservetime_dat,isnurseregister_int,isregcert_int,isfavourable_int\r\n" +
+                    "             invno_chr, returnemp_chr, returndate_dat, reserveid_chr,reservetime_dat,isnurseregister_int,isregcert_int,isfavourable_int,hjalririaid_chr\r\n" +
                     "            )\r\n" +
                     "            values (?, ?, to_date (?, 'yyyy-mm-dd hh24:mi:ss'),\r\n" +
                     "             ?, ?, ?, 1,\r\n" +
                     "             ?, ?, ?, 4,\r\n" +
                     "             to_date (?, 'yyyy-mm-dd hh24:mi:ss'), ?, ?, ?,\r\n" +
-                    "             ?, ?, to_date (?, 'yyyy-mm-dd hh24:mi:ss'), ?,to_date(?,'yyyy-mm-dd hh24:mi:ss'),?,?,?\r\n" +
+                    "             ?, ?, to_date (?, 'yyyy-mm-dd hh24:mi:ss'), ?,to_date(?,'yyyy-mm-dd hh24:mi:ss'),?,?,?,?\r\n" +
                     "            )";
                 try
                 {
                     objHRPParams = null;
-                    ht.CreateDatabaseParameter(21, out objHRPParams);
+                    ht.CreateDatabaseParameter(22, out objHRPParams);
                     objHRPParams[0].Value = newID;
                     objHRPParams[1].Value = dtOldReg.Rows[0]["PATIENTCARDID_CHR"].ToString();
                     objHRPParams[2].Value = dtOldReg.Rows[0]["REGISTERDATE_DAT"].ToString();
@@ -1709,6 +1713,7 @@ namespace jalmeDor.Opd.Register.Svc
                     objHRPParams[18].Value = dtOldReg.Rows[0]["isnurseregister_int"].ToString();
                     objHRPParams[19].Value = dtOldReg.Rows[0]["isregcert_int"].ToString();
                     objHRPParams[20].Value = dtOldReg.Rows[0]["isfavourable_int"].ToString();
+                    objHRPParams[21].Value = p_strHjalririaID;
                     long loopCount = -1;
                     lngRes = ht.lngExecuteParameterSQL(strSql, ref loopCount, objHRPParams);
                 }
@@ -1765,13 +1770,13 @@ namespace jalmeDor.Opd.Register.Svc
                     //插入候诊信息
                     strSql = @"insert into t_opr_waitdiaglist
             (waitdiaglistid_chr, registerid_chr, waitdiagdept_chr, order_int,
-             registerdate_dat, pstatus_int, registerop_vchr, sort_int
+             registerdate_dat, pstatus_int, registerop_vchr, sort_int,hjalririaid_chr
             )
      values (?, ?, ?, ?,
-             to_date (?, 'yyyy-mm-dd hh24:mi:ss'), 1, ?, ?
+             to_date (?, 'yyyy-mm-dd hh24:mi:ss'), 1, ?, ?,?
             )";
                     objHRPParams = null;
-                    ht.CreateDatabaseParameter(7, out objHRPParams);
+                    ht.CreateDatabaseParameter(8, out objHRPParams);
                     objHRPParams[0].Value = waitDiagListID;
                     objHRPParams[1].Value = newID;
                     objHRPParams[2].Value = dtOldReg.Rows[0]["DIAGDEPT_CHR"].ToString();
@@ -1779,6 +1784,7 @@ namespace jalmeDor.Opd.Register.Svc
                     objHRPParams[4].Value = strResetRegdate;
                     objHRPParams[5].Value = dtOldReg.Rows[0]["PLANPERIOD_CHR"].ToString().Trim();
                     objHRPParams[6].Value = waitNO.ToString();
+                    objHRPParams[7].Value = p_strHjalririaID;
                     long loopCount = -1;
                     try
                     {
@@ -2769,7 +2775,7 @@ namespace jalmeDor.Opd.Register.Svc
             #region 构造更新数据与添加数据的SQL语句
             string strPatientID = p_strPATIENTID_CHR.Trim().PadLeft(10, '0');
             string strInsertNo = p_strNo.Trim();
-            string strInsert = "insert into t_bse_patientidentityno( PATIENTID_CHR,PAYTYPEID_CHR,IDNO_VCHR) values (?,?,?) ";
+            string strInsert = "insert into t_bse_patientidentityno( PATIENTID_CHR,PAYTYPEID_CHR,IDNO_VCHR,hjalririaid_chr) values (?,?,?,?) ";
             #endregion
 
             #region 查询该病人的资料是否存在
@@ -2820,10 +2826,11 @@ namespace jalmeDor.Opd.Register.Svc
                 {
                     //不存在则添加
                     objHRPParams = null;
-                    ht.CreateDatabaseParameter(3, out objHRPParams);
+                    ht.CreateDatabaseParameter(4, out objHRPParams);
                     objHRPParams[0].Value = strPatientID;
                     objHRPParams[1].Value = p_strPAYTYPEID_CHR;
                     objHRPParams[2].Value = strInsertNo;
+                    objHRPParams[3].Value = p_strHjalririaID;
                     lngRes = ht.lngExecuteParameterSQL(strInsert, ref loopCount, objHRPParams);
                 }
                 return lngRes;
