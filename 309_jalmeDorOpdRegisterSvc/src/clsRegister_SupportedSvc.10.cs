@@ -89,7 +89,7 @@ namespace jalmeDor.Opd.Register.Svc
                        and a.hjalririaid_chr = ?
                        and a.hjalririaid_chr = ?
                        and b.hjalririaid_chr = ?
-                       AND f.balanceemp_chr = ?
+                       AND a.balanceemp_chr = ?
                      order by a.INVOICENO_VCHR, a.SEQID_CHR";
                 try
                 {
@@ -498,7 +498,7 @@ order by b.itemcatid_chr";
                 {
                     // The cashier filter comes before the flag filter in the text, so index 5
                     // holds the cashier and index 6 the flag.
-                    strSqlSelectCheckOut = strSqlSelectCheckOut + strWhere+" and c.internalflag_int = ? order by c.invoiceno_vchr,a.seqid_chr";
+                    strSqlSelectCheckOut = strSqlSelectCheckOut + strWhere+" and c.internalflag_int = ? order by c.invoiceno_vchr,c.seqid_chr";
 
                     objHRPSvc.CreateDatabaseParameter(7, out objParamArr);
                     objParamArr[0].Value = p_strHjalririaID;
@@ -514,7 +514,7 @@ order by b.itemcatid_chr";
                 {
                     // With no cashier filter, the flag is the only value after the dates, at index
                     // 5.
-                    strSqlSelectCheckOut = strSqlSelectCheckOut + " and a.internalflag_int = ? order by a.invoiceno_vchr,a.seqid_chr";
+                    strSqlSelectCheckOut = strSqlSelectCheckOut + " and c.internalflag_int = ? order by c.invoiceno_vchr,c.seqid_chr";
 
                     objHRPSvc.CreateDatabaseParameter(6, out objParamArr);
                     objParamArr[0].Value = p_strHjalririaID;
