@@ -260,8 +260,8 @@ namespace jalmeDor.Opd.Register.Svc
 
         /// <summary>
         /// Runs one query whose placeholders take the hjalriria id intHjalririaCount times first,
-        /// then objValues in order. Exceptions are logged and swallowed, so lngRes keeps the
-        /// previous query's result.
+        /// then objValues in order. Exceptions are logged and set lngRes to -1, which later
+        /// queries do not overwrite.
         /// </summary>
         private void m_mthQueryWithParameters(
             jalmeDor.Base.HRPService.clsHRPTableService objHRPServ,
@@ -286,15 +286,17 @@ namespace jalmeDor.Opd.Register.Svc
                 {
                     objParams[intHjalririaCount + i].Value = objValues[i];
                 }
-                // Each call overwrites lngRes, so m_lngGetIatrical returns the status of the last
-                // query that completed, normally the cashier list.
-                lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, ref dtResult, objParams);
+                // Each call overwrites lngRes unless it is already -1, so m_lngGetIatrical returns
+                // the status of the last query that completed, normally the cashier list.
+                long lngQueryRes = objHRPServ.lngGetDataTableWithParameters(strSQL, ref dtResult, objParams);
+                if (lngRes != -1) lngRes = lngQueryRes;
             }
             catch (Exception e)
             {
                 string strMsg = e.Message;
                 jalmeDor.Pub.Utility.clsLogText objMsg = new Pub.Utility.clsLogText();
                 bool b = objMsg.LogError(e);
+                lngRes = -1;
             }
         }
 	
