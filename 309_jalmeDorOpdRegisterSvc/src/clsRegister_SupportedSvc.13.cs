@@ -600,7 +600,7 @@ namespace jalmeDor.Opd.Register.Svc
 			string strSqlQu = "";
 			// BETWEEN includes both ends. fromDate has no time part, so the range starts at
 			// midnight of that day.
-			strSqlQu = "SELECT  distinct balance_dat FROM t_opr_patientregister WHERE hjalririaid_chr = ? and balance_dat BETWEEN TO_DATE (?, 'yyyy-MM-dd') AND TO_DATE (?,'yyyy-mm-dd hh24:mi:ss') and BALANCEEMP_CHR=? GROUP BY balance_dat";
+			strSqlQu = "SELECT  distinct balance_dat, count(*) as rowsCount FROM t_opr_patientregister WHERE hjalririaid_chr = ? and balance_dat BETWEEN TO_DATE (?, 'yyyy-MM-dd') AND TO_DATE (?,'yyyy-mm-dd hh24:mi:ss') and BALANCEEMP_CHR=? GROUP BY balance_dat";
 			clsHRPTableService doTemp = new clsHRPTableService();
 			try
 			{
