@@ -340,7 +340,7 @@ namespace jalmeDor.Opd.Register.Svc
                                where a.appuserid_chr = b.empid_chr
                                  and a.operatorid_chr = c.empid_chr(+)
                                  and a.canceluserid_chr = d.empid_chr(+)
-                                 and a.hjalririaid_chr = ? and b.hjalririaid_chr = ? and c.hjalririaid_chr = ?";
+                                 and a.hjalririaid_chr = ? and b.hjalririaid_chr = ? and c.hjalririaid_chr(+) = ?";
 
 
             try
