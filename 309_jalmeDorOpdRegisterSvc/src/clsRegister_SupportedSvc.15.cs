@@ -705,14 +705,10 @@ namespace jalmeDor.Opd.Register.Svc
             clsHRPTableService objHrpService = new clsHRPTableService();
             try
             {
-                string strSql = @"select seq_regcertno.nextval as regcertno from dual where hjalririaid_chr = ?";
+                string strSql = @"select seq_regcertno.nextval as regcertno from dual";
                 DataTable objDataTable = null;
 
-                IDataParameter[] objParams = null;
-                objHrpService.CreateDatabaseParameter(1, out objParams);
-                objParams[0].Value = p_strHjalririaID;
-
-                returnValue = objHrpService.lngGetDataTableWithParameters(strSql, out objDataTable, objParams);
+                returnValue = objHrpService.lngGetDataTableWithoutParameters(strSql, out objDataTable);
 
                 if (objDataTable != null && objDataTable.Rows.Count > 0)
                 {
