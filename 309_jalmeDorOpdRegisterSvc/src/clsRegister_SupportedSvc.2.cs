@@ -229,7 +229,7 @@ FROM
                                 // give " when a.paytype=0 then 'A'  when a.paytype=1 then 'B' ".
                                 paysql += " when a.paytype="+i.ToString()+" then '"+dr[0].ToString()+"' ";
                             }
-                            paysql = paysql.Substring(0,paysql.Length-4);
+                            paysql = paysql.Substring(0,paysql.Length-1);
                         }
                         else
                         {
