@@ -34,6 +34,7 @@ namespace jalmeDor.Opd.Register.Svc
         public long m_lngEndReport(IPrincipal p_objPrincipal, out DataTable dtTolSource, string date, string strempno, string strHjalririaId, enmHjalriria p_enmHjalriria, string p_strHjalririaID,out DataTable dtRestoreDetail)
         {
             long lngRes = 0;
+            bool blnFirstFailed = false;
             // Both out tables are created before the privilege check, so the caller gets non-null
             // tables even when -1 is returned.
             dtRestoreDetail = new DataTable();
@@ -138,30 +139,31 @@ namespace jalmeDor.Opd.Register.Svc
                                  and f.hjalririaid_chr = ?
                                  and g.hjalririaid_chr = ?
                                  and a.hjalririaid_chr=?";
-                    // There are 18 values for the extended query. Indexes 0–5 feed the six charge
+                    // There are 19 values for the extended query. Indexes 0–5 feed the six charge
                     // subqueries in column order.
-                    objHRPSvc.CreateDatabaseParameter(18, ref parRA);
+                    objHRPSvc.CreateDatabaseParameter(19, ref parRA);
                     parRA[0].Value = p_strHjalririaID;
                     parRA[1].Value = p_strHjalririaID;
                     parRA[2].Value = p_strHjalririaID;
                     parRA[3].Value = p_strHjalririaID;
                     parRA[4].Value = p_strHjalririaID;
                     parRA[5].Value = p_strHjalririaID;
-                    parRA[6].Value = strempno;
+                    parRA[6].Value = p_strHjalririaID;
                     parRA[7].Value = strempno;
-                    parRA[8].Value = date;
-                    parRA[9].Value = strempno;
-                    parRA[10].Value = date;
-                    parRA[11].Value = p_strHjalririaID;
+                    parRA[8].Value = strempno;
+                    parRA[9].Value = date;
+                    parRA[10].Value = strempno;
+                    parRA[11].Value = date;
                     parRA[12].Value = p_strHjalririaID;
                     parRA[13].Value = p_strHjalririaID;
                     parRA[14].Value = p_strHjalririaID;
                     parRA[15].Value = p_strHjalririaID;
                     parRA[16].Value = p_strHjalririaID;
+                    parRA[17].Value = p_strHjalririaID;
                     // The last placeholder filters the register table itself and takes
                     // strHjalririaId. Every other hjalriria filter takes p_strHjalririaID, and the
                     // two arguments may differ.
-                    parRA[17].Value = strHjalririaId;
+                    parRA[18].Value = strHjalririaId;
                     break;
                 default:
                     // This uses the same selection rule as the extended query. The four charge
@@ -260,13 +262,14 @@ namespace jalmeDor.Opd.Register.Svc
 
             try
             {
-                // An exception here is logged and not rethrown. lngRes then keeps the privilege
-                // check result, dtTolSource holds whatever the call left in it, and the
+                // An exception here is logged and not rethrown. The failure is remembered and -1
+                // is returned at the end, dtTolSource holds whatever the call left in it, and the
                 // cancelled-registration query below still runs.
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtTolSource, parRA);
             }
             catch (Exception objEx)
             {
+                blnFirstFailed = true;
                 string s = objEx.Message;
                 clsLogText Log = new clsLogText();
                 bool bloadLobtxt = Log.LogError(objEx);
@@ -460,9 +463,8 @@ namespace jalmeDor.Opd.Register.Svc
                 objHRPSvc = null;
             }
 
-            // This is the result of the second query only. An exception in the first query is not
-            // reflected in it.
-            return lngRes;
+            // This is the result of the second query, or -1 if the first query threw.
+            return blnFirstFailed ? -1 : lngRes;
         }
 
     }
