@@ -684,7 +684,7 @@ namespace jalmeDor.Opd.Register.Svc
                            and b.registerdate_dat <= ?
                            and a.hjalririaid_chr = ?
                            and b.hjalririaid_chr = ?";
-                                objHrp.CreateDatabaseParameter(14, out objParams);
+                                objHrp.CreateDatabaseParameter(10, out objParams);
                   objParams[0].Value = EmpID;
                   objParams[1].Value = Convert.ToDateTime(p_strBeginDate);
                   objParams[2].Value = p_strHjalririaId;
