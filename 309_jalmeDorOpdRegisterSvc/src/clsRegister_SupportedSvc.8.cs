@@ -214,7 +214,7 @@ from t_bse_patientpaytype a where a.hjalririaid_chr = ?";
                                 // because the name is spliced into the SQL text.
                                 strparm += " when a.paytype=" + r.ToString() + " then '" + row[0].ToString().Replace("'", "''") + "' ";
                             }
-                            strparm = strparm.Substring(0, strparm.Length - 4);
+                            strparm = strparm.Substring(0, strparm.Length - 1);
                         }
                         else
                         {
@@ -366,7 +366,7 @@ from t_bse_patientpaytype a where a.hjalririaid_chr = ?";
                                 DataRow row = dt1.Rows[r];
                                 strparm += " when a.paytype=" + r.ToString() + " then '" + row[0].ToString().Replace("'", "''") + "' ";
                             }
-                            strparm = strparm.Substring(0, strparm.Length - 4);
+                            strparm = strparm.Substring(0, strparm.Length - 1);
                         }
                         else
                         {
