@@ -572,10 +572,14 @@ namespace jalmeDor.Opd.Register.Svc
                                 }
                             }
 
-                            // Every row adds its loveheartacctsum_mny, whichever pay type list
+                            // The first row of each charge adds its loveheartacctsum_mny, whichever pay type list
                             // matched above.
-                            loveheartDr["totalmny"] = Convert.ToDouble(loveheartDr["totalmny"].ToString().Trim()) +
-                                Convert.ToDouble(checkOutDr["loveheartacctsum_mny"].ToString());
+                            if (i == 0 || checkOutDr["chargeno_chr"].ToString().Trim() !=
+                               dtCheckOut.Rows[i - 1]["chargeno_chr"].ToString().Trim())
+                            {
+                                loveheartDr["totalmny"] = Convert.ToDouble(loveheartDr["totalmny"].ToString().Trim()) +
+                                    Convert.ToDouble(checkOutDr["loveheartacctsum_mny"].ToString());
+                            }
                         }
                     }
 
@@ -627,6 +631,7 @@ namespace jalmeDor.Opd.Register.Svc
                 string strErrMsg = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 bool bolLog = objLogText.LogError(objEx);
+                lngRes = -1;
             }
             return lngRes;
         }
