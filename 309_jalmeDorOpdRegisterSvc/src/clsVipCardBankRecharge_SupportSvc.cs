@@ -69,9 +69,9 @@ namespace jalmeDor.Opd.Register.Svc
                          and a.paytypeid_chr = c.paytypeid_chr(+)
                          and t.patientid_chr = d.patientid_chr(+)
                          and a.hjalririaid_chr = ?
-                         and b.hjalririaid_chr = ?
-                         and c.hjalririaid_chr = ?
-                         and d.hjalririaid_chr = ?
+                         and b.hjalririaid_chr(+) = ?
+                         and c.hjalririaid_chr(+) = ?
+                         and d.hjalririaid_chr(+) = ?
                          and t.hjalririaid_chr = ?
                          and a.isvip_int = 1
                          and t.isstop_int = 0
@@ -175,9 +175,9 @@ namespace jalmeDor.Opd.Register.Svc
                                and t.patientid_chr = d.patientid_chr(+)
                                and a.isvip_int = 1
                                and a.hjalririaid_chr = ?
-                               and b.hjalririaid_chr = ?
-                               and c.hjalririaid_chr = ?
-                               and d.hjalririaid_chr = ?
+                               and b.hjalririaid_chr(+) = ?
+                               and c.hjalririaid_chr(+) = ?
+                               and d.hjalririaid_chr(+) = ?
                                and t.hjalririaid_chr = ?
                                and t.patientid_chr = ?";
                 // Parameters bind by position: five hjalriria IDs for a, b, c, d and t, then the
@@ -320,7 +320,7 @@ namespace jalmeDor.Opd.Register.Svc
                                and a.unitid_vchr = c.unitid_vchr(+)
                                and a.hjalririaid_chr = ?
                                and b.hjalririaid_chr = ?
-                               and c.hjalririaid_chr = ?
+                               and c.hjalririaid_chr(+) = ?
                                and a.patientid_vchr = ?
                                 {0}
                                and a.creatordate_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') 
