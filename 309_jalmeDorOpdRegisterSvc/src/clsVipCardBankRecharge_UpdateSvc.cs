@@ -60,7 +60,7 @@ namespace jalmeDor.Opd.Register.Svc
                         objHrpTS.Dispose();
                         objHrpTS = null;
                         System.EnterpriseServices.ContextUtil.SetAbort();
-                        return lngRes;
+                        return lngRes < 0 ? lngRes : -1;
                     }
                 }
 
@@ -93,9 +93,10 @@ namespace jalmeDor.Opd.Register.Svc
                          ?,
                          ?
                     from t_bse_vipcardinfo t
-                   where t.patientid_chr = ?";
+                   where t.patientid_chr = ?
+                     and t.hjalririaid_chr = ?";
                 IDataParameter[] parmScrpparam1 = null;
-                objHrpTS.CreateDatabaseParameter(10, out parmScrpparam1);
+                objHrpTS.CreateDatabaseParameter(11, out parmScrpparam1);
                 parmScrpparam1[0].Value = p_strPatientID;
                 parmScrpparam1[1].Value = p_intOperateType;
                 parmScrpparam1[2].Value = p_decCharge;
@@ -106,6 +107,7 @@ namespace jalmeDor.Opd.Register.Svc
                 parmScrpparam1[7].Value = p_strUnitId;
                 parmScrpparam1[8].Value = p_strIdCardNo;
                 parmScrpparam1[9].Value = p_strPatientID;
+                parmScrpparam1[10].Value = p_strHjalririaID;
                 lngRes = objHrpTS.lngExecuteParameterSQL(strSql, out lngRowsAffected, parmScrpparam1);
                 // An insert that writes no row rolls back the balance update as well.
                 if (lngRes < 0 || lngRowsAffected < 1)
@@ -124,6 +126,8 @@ namespace jalmeDor.Opd.Register.Svc
             {
                 clsLogText objLog = new clsLogText();
                 bool flag = objLog.LogError(objEx);
+                System.EnterpriseServices.ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
