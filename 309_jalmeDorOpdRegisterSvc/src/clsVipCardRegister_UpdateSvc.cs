@@ -203,6 +203,8 @@ namespace jalmeDor.Opd.Register.Svc
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx.Message);
                 objLogger = null;
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -291,6 +293,8 @@ namespace jalmeDor.Opd.Register.Svc
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx.Message);
                 objLogger = null;
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
