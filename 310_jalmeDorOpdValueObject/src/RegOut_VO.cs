@@ -914,8 +914,30 @@ namespace jalmeDor.Opd.ValueObject
     [System.Serializable]
     public class clsOrder_VO : jalmeDor.Base.ValueObject.clsJALMEDOR_BaseVO
     {
+        [System.NonSerialized]
         public System.Data.DataRow OrderDR;
         public System.Data.DataTable EntryDT;
+        private System.Data.DataTable m_dtOrderDR;
+
+        [System.Runtime.Serialization.OnSerializing]
+        private void m_mthOnSerializing(System.Runtime.Serialization.StreamingContext context)
+        {
+            m_dtOrderDR = null;
+            if (OrderDR != null)
+            {
+                m_dtOrderDR = OrderDR.Table.Clone();
+                m_dtOrderDR.ImportRow(OrderDR);
+            }
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void m_mthOnDeserialized(System.Runtime.Serialization.StreamingContext context)
+        {
+            if (m_dtOrderDR != null && m_dtOrderDR.Rows.Count > 0)
+            {
+                OrderDR = m_dtOrderDR.Rows[0];
+            }
+        }
     }
     [System.Serializable]
     public class clsExecMedStore_VO : jalmeDor.Base.ValueObject.clsJALMEDOR_BaseVO
