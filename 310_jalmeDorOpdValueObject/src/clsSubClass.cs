@@ -4,7 +4,7 @@ using jalmeDor.Base.ValueObject;
 namespace jalmeDor.Opd.ValueObject
 {
     /// <summary>
-    /// Row of up to forty-odd text columns. Ordering through IComparable uses M0 only as text.
+    /// Row of up to forty-odd text columns. Ordering through IComparable uses M0, then WMRowNo, as text.
     /// </summary>
     [System.Serializable]
     public class clsSubClass:clsJALMEDOR_BaseVO,IComparable
@@ -20,7 +20,9 @@ namespace jalmeDor.Opd.ValueObject
             {
                 // If M0 has been set to null this call throws, because the comparison is invoked
                 // on M0 itself.
-                return this.M0.CompareTo(((clsSubClass)obj).M0 + ((clsSubClass)obj).WMRowNo);
+                clsSubClass other = (clsSubClass)obj;
+                int result = this.M0.CompareTo(other.M0);
+                return result != 0 ? result : string.Compare(this.WMRowNo, other.WMRowNo);
             }
             else
             {
