@@ -14,9 +14,9 @@ namespace jalmeDor.Lis.Device.Interface
         private StringBuilder sbData = new StringBuilder();
 
         /// <summary>
-        /// Each non-empty chunk is appended to the buffer whether or not it ends with the lis_end
-        /// marker, and the whole buffered text is returned as one element. Null or empty input
-        /// returns null and leaves the buffer unchanged.
+        /// Each non-empty chunk is appended to the buffer. A chunk that ends with the lis_end marker
+        /// returns the whole buffered text as one element and empties the buffer; any other chunk
+        /// returns null. Null or empty input returns null and leaves the buffer unchanged.
         /// </summary>
         protected override string[] m_strGetIntactData(string p_strRawData)
         {
@@ -34,6 +34,11 @@ namespace jalmeDor.Lis.Device.Interface
             }
             var strData = this.sbData.ToString();
             log.LogError("获取数据" + p_strRawData);
+            if (!p_strRawData.EndsWith("lis_end"))
+            {
+                return null;
+            }
+            this.sbData.Length = 0;
             return new[] { strData };
         }
 
@@ -102,7 +107,7 @@ namespace jalmeDor.Lis.Device.Interface
             switch (type)
             {
                 case "sample":
-                    var item = arr.FirstOrDefault(str => str.Contains("lis_s_item")).Split(new Char[] { '=' });
+                    var item = (arr.FirstOrDefault(str => str.Contains("lis_s_item")) ?? string.Empty).Split(new Char[] { '=' });
                     if (item.Length > 1)
                     {
                         data.strDevice_Check_Item_Name = item[1];
@@ -119,7 +124,7 @@ namespace jalmeDor.Lis.Device.Interface
                     dataList.Add(data);
                     break;
                 case "qc":
-                    var q_item = arr.FirstOrDefault(str => str.Contains("lis_q_item")).Split(new Char[] { '=' });
+                    var q_item = (arr.FirstOrDefault(str => str.Contains("lis_q_item")) ?? string.Empty).Split(new Char[] { '=' });
                     if (q_item.Length > 1)
                     {
                         data.strDevice_Check_Item_Name = q_item[1];
@@ -138,7 +143,7 @@ namespace jalmeDor.Lis.Device.Interface
                 case "qc_group":
                     // Group QC uses the same lis_q_item key as single QC, but takes its value from
                     // lis_q_aver instead of lis_q_result.
-                    var qg_item = arr.FirstOrDefault(str => str.Contains("lis_q_item")).Split(new Char[] { '=' });
+                    var qg_item = (arr.FirstOrDefault(str => str.Contains("lis_q_item")) ?? string.Empty).Split(new Char[] { '=' });
                     if (qg_item.Length > 1)
                     {
                         data.strDevice_Check_Item_Name = qg_item[1];
