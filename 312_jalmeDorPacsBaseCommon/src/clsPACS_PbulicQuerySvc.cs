@@ -288,7 +288,7 @@ namespace jalmeDor.Pacs.Base.Common
                 objHRPSvr.CreateDatabaseParameter(2, ref objDbParams);
                 objDbParams[0].Value = p_strCategoryID;
                 objDbParams[1].Value = p_strHjalririaID;
-                objHRPSvr.lngGetDataTableWithParameters(strSQL, ref p_dtbCheckPart,
+                lngRes = objHRPSvr.lngGetDataTableWithParameters(strSQL, ref p_dtbCheckPart,
                     objDbParams);
                 objHRPSvr.Dispose();
             }
@@ -500,7 +500,7 @@ namespace jalmeDor.Pacs.Base.Common
                     objHRPSvr = null;
                 }
             }
-            return lngRes = 0;
+            return lngRes;
         }
 
         public long m_lngGetBookingInfo(System.Security.Principal.IPrincipal p_objPrincipal, string p_strOrderID,
@@ -558,7 +558,7 @@ namespace jalmeDor.Pacs.Base.Common
                 objDbParams[1].Value = p_strOrderID;
                 objDbParams[2].DbType = DbType.String;
                 objDbParams[2].Value = p_strHjalririaID;
-                objHRPSvr.lngGetDataTableWithParameters(strSQL, ref p_dtbBookingInfo,
+                lngRes = objHRPSvr.lngGetDataTableWithParameters(strSQL, ref p_dtbBookingInfo,
                     objDbParams);
             }
             catch (Exception objEx)
@@ -890,7 +890,7 @@ namespace jalmeDor.Pacs.Base.Common
         {
             long lngRes = 0;
             DataTable dt = null;
-            string strSQL = @"select t.part_id, t.part_name_vchr, t.category_id from t_bse_pacs_check_part t where t.category_id = ? and t.hjalririaid_chr = ?";
+            string strSQL = @"select t.category_id_chr, t.category_name_vchr from t_bse_pacs_check_category t where t.category_id_chr = ? and t.hjalririaid_chr = ?";
             clsHRPTableService objHRPSvr = null;
             IDataParameter[] objDbParams = null;
             try
@@ -1199,7 +1199,7 @@ namespace jalmeDor.Pacs.Base.Common
  where a.col_name_vchr = ?
    and a.hjalririaid_chr = ?";
                     objHRPSvr.CreateDatabaseParameter(3, ref objDbParams);
-                    objDbParams[0].Value = p_strCheckNo;
+                    objDbParams[0].Value = (Convert.ToInt64(Microsoft.VisualBasic.Strings.StrConv(p_strCheckNo, Microsoft.VisualBasic.VbStrConv.Narrow, 0)) + 1).ToString();
                     objDbParams[1].Value = "category" + p_strCategoryID.Trim();
                     objDbParams[2].Value = p_strHjalririaID;
                     long offset = 0;
@@ -1815,6 +1815,10 @@ namespace jalmeDor.Pacs.Base.Common
                 p_strCategoryID = null;
                 p_strHjalririaID = null;
                 strFieldList = null;
+                if (objHRPSvr != null)
+                {
+                    objHRPSvr.Dispose();
+                }
                 objHRPSvr = null;
             }
             return lngRes;
@@ -2689,7 +2693,10 @@ namespace jalmeDor.Pacs.Base.Common
                 value.m_strCardNO = dr["CARDNO"].ToString();
                 value.m_strDepartment = dr["DEPARTMENT"].ToString();
                 value.m_strChargeDetail = dr["CHARGEDETAIL"].ToString();
-                value.m_datFinishDate = DateTime.Parse(dr["FINISHDATE"].ToString());
+                if (dr["FINISHDATE"] != System.DBNull.Value)
+                {
+                    value.m_datFinishDate = DateTime.Parse(dr["FINISHDATE"].ToString());
+                }
                 value.m_datApplyDate = DateTime.Parse(dr["APPLYDATE"].ToString());
                 value.m_intDeleted = int.Parse("0" + dr["Deleted"].ToString());
                 value.m_strApplyTitle = dr["ApplyTitle"].ToString();
@@ -2865,15 +2872,18 @@ namespace jalmeDor.Pacs.Base.Common
 
         public  List<clsBodyPart> m_objGetDicInstance(string p_strHjalririaID)
         {
-                if (s_lstPart == null)
+                if (s_lstPart == null || s_strPartHjalririaID != p_strHjalririaID)
                 {
                     m_lngGetAllPartInfo(out s_lstPart, p_strHjalririaID);
+                    s_strPartHjalririaID = p_strHjalririaID;
                 }
 
                 return s_lstPart;
         }
 
         private static List<clsBodyPart> s_lstPart;
+
+        private static string s_strPartHjalririaID;
 
         private clsBodyPart[] m_objGetPartCode(string[] p_strParts,string p_strHjalririaID)
         {
@@ -3883,17 +3893,17 @@ namespace jalmeDor.Pacs.Base.Common
                     value.m_strMODIFY_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     value.m_strCATEGORY_ID_CHR = ds.Rows[0]["CATEGORY_ID_CHR"].ToString();
                     value.m_strPART_ID_CHR = ds.Rows[0]["PART_ID_CHR"].ToString();
-                    value.m_intSEQ_ORDER_INT = Convert.ToInt32(ds.Rows[0]["SEQ_ORDER_INT"].ToString());
+                    value.m_intSEQ_ORDER_INT = ds.Rows[0]["SEQ_ORDER_INT"] == DBNull.Value ? 0 : Convert.ToInt32(ds.Rows[0]["SEQ_ORDER_INT"].ToString());
                     value.m_strPATIENT_ID_CHR = ds.Rows[0]["PATIENT_ID_CHR"].ToString();
                     value.m_strPATIENT_NO_CHR = ds.Rows[0]["PATIENT_NO_CHR"].ToString();
                     value.m_strDEPT_ID_CHR = ds.Rows[0]["DEPT_ID_CHR"].ToString();
                     value.m_strCHECK_DATE_DAT = ds.Rows[0]["CHECK_DATE_DAT"].ToString();
-                    value.m_intCHECK_FLAG_INT = Convert.ToInt32(ds.Rows[0]["CHECK_FLAG_INT"].ToString());
+                    value.m_intCHECK_FLAG_INT = ds.Rows[0]["CHECK_FLAG_INT"] == DBNull.Value ? 0 : Convert.ToInt32(ds.Rows[0]["CHECK_FLAG_INT"].ToString());
                     value.m_strPART_ID_CHR = ds.Rows[0]["PART_ID_CHR"].ToString();
                     value.m_strREMARK_VCHR = ds.Rows[0]["REMARK_VCHR"].ToString();
                     value.m_intPSTATUS_INT = Convert.ToInt32(ds.Rows[0]["PSTATUS_INT"].ToString());
                     value.m_strAPP_ORDER_ID_CHR = ds.Rows[0]["APP_ORDER_ID_CHR"].ToString();
-                    value.m_intAPP_ORDER_FLAG_INT = Convert.ToInt32(ds.Rows[0]["APP_ORDER_FLAG_INT"].ToString());
+                    value.m_intAPP_ORDER_FLAG_INT = ds.Rows[0]["APP_ORDER_FLAG_INT"] == DBNull.Value ? 0 : Convert.ToInt32(ds.Rows[0]["APP_ORDER_FLAG_INT"].ToString());
                     value.m_strORDER_NO_VCHR = ds.Rows[0]["ORDER_NO_VCHR"].ToString();
                     value.m_strOPERATOR_ID_CHR = ds.Rows[0]["OPERATOR_ID_CHR"].ToString();
                     value.m_strDEPT_NAME_VCHR = ds.Rows[0]["DEPT_NAME_VCHR"].ToString();
@@ -3905,7 +3915,7 @@ namespace jalmeDor.Pacs.Base.Common
                     value.m_strBEDNO_CHR = ds.Rows[0]["BEDNO_CHR"].ToString();
                     value.m_strAGE_CHR = ds.Rows[0]["AGE_CHR"].ToString();
                     value.m_strStudyUID = ds.Rows[0]["STUDYUID"].ToString();
-                    value.m_intEXPOSAL_TIMES = Convert.ToInt32(ds.Rows[0]["EXPOSAL_TIMES"].ToString());
+                    value.m_intEXPOSAL_TIMES = ds.Rows[0]["EXPOSAL_TIMES"] == DBNull.Value ? 0 : Convert.ToInt32(ds.Rows[0]["EXPOSAL_TIMES"].ToString());
                     value.m_strMACHINE_ID = ds.Rows[0]["MACHINE_ID"].ToString();
                     value.m_strReportID = ds.Rows[0]["REPORTID"].ToString();
                     value.m_strCLINICDIANOSE_VCHR = ds.Rows[0]["CLINICDIANOSE_VCHR"].ToString();
