@@ -134,15 +134,14 @@ namespace jalmeDor.Pacs.Base.Common
    hjalririaid_chr,
    execdeptid,
    part_id_chr,
-   hjalririaid_chr,
    seqcheckno_chr)
 values
   (?, sysdate, ?, ?, ?, ?, ?, 
    ?, ?, ?, ?, ?, ?, ?, ?, ?,  
    ?, ?, ?, ?, ?, ?, ?, ?, ?,
-   ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-                // Must equal the 33 "?" in the statement above.
-                objService.CreateDatabaseParameter(33, out objParams);
+   ?, ?, ?, ?, ?, ?, ?, ?)";
+                // Must equal the 32 "?" in the statement above.
+                objService.CreateDatabaseParameter(32, out objParams);
 
                 objParams[0].Value = p_objBookingOrderVO.m_strORDER_ID_CHR;
                 objParams[1].Value = p_objBookingOrderVO.m_strCATEGORY_ID_CHR;
@@ -174,11 +173,10 @@ values
                 objParams[25].Value = p_objBookingOrderVO.m_intEXPOSAL_TIMES;
                 objParams[26].Value = p_objBookingOrderVO.m_strScheprostepId_CHR;
                 objParams[27].Value = p_objBookingOrderVO.m_strPartName;
-                objParams[28].Value = p_objBookingOrderVO.m_strHjalririaid_chr;
+                objParams[28].Value = p_strHjalririaID;
                 objParams[29].Value = p_objBookingOrderVO.m_strExecDeptid;
                 objParams[30].Value = p_objBookingOrderVO.m_strPART_ID_CHR;
-                objParams[31].Value = p_strHjalririaID;
-                objParams[32].Value = p_objItem.m_strWorklistSeqCheckNO;
+                objParams[31].Value = p_objItem != null ? p_objItem.m_strWorklistSeqCheckNO : null;
                 long lngRowsAffected = 0;
                 lngRes = objService.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objParams);
 
@@ -246,8 +244,7 @@ values
         public long m_lngAddNewBooking(IPrincipal p_objPrincipal, ref clsPacsBookingOrder p_objBookingOrderVO, clsWorkItem p_objItem, string p_strPart, string p_strHjalririaID)
         {
             // Works like the overload above, with these differences: it always writes the work
-            // item and its details; it also stores nurse name, nurse ID and report type; and it
-            // binds the hjalriria from p_strHjalririaID rather than from the order object.
+            // item and its details; and it also stores nurse name, nurse ID and report type.
             long lngRes = 0;
             // The service is created outside the try, so a failure while constructing it reaches
             // the caller instead of being logged.
@@ -351,7 +348,7 @@ values
                 objParams[31].Value = p_objBookingOrderVO.m_strNurseName;
                 objParams[32].Value = p_objBookingOrderVO.m_strNurseId;
                 objParams[33].Value = p_objBookingOrderVO.m_intReportType;
-                objParams[34].Value = p_objItem.m_strWorklistSeqCheckNO;
+                objParams[34].Value = p_objItem != null ? p_objItem.m_strWorklistSeqCheckNO : null;
                 long lngRowsAffected = 0;
                 lngRes = objService.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objParams);
 
@@ -1301,7 +1298,7 @@ values
             {
                 objClsHRPTableService = new clsHRPTableService();
                 objClsHRPTableService.CreateDatabaseParameter(2, out objParams);
-                strSQL = @"delete from t_bse_pacs_check_part t where t.part_id = ? and t.hjalririaid_chr = ?";
+                strSQL = @"delete from t_bse_pacs_check_part t where t.part_id_chr = ? and t.hjalririaid_chr = ?";
                 objParams[0].Value = strPartID;
                 objParams[1].Value = p_strHjalririaID;
                 long lngRowsAffected = 0;
@@ -1341,7 +1338,7 @@ values
             {
                 objClsHRPTableService = new clsHRPTableService();
                 objClsHRPTableService.CreateDatabaseParameter(3, out objParams);
-                strSQL = @"update t_bse_pacs_check_part set part_name_vchr = ? where part_id = ? and hjalririaid_chr = ?";
+                strSQL = @"update t_bse_pacs_check_part set part_name_vchr = ? where part_id_chr = ? and hjalririaid_chr = ?";
                 objParams[0].Value = strPartName;
                 objParams[1].Value = strPartID;
                 objParams[2].Value = p_strHjalririaID;
