@@ -292,7 +292,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
 
         private void MouseRollOver(Object sender, EventArgs e)
         {
-            if (m_imgNormal != null && !m_isSelected && !m_isDoubleStatus)
+            if (m_imgOver != null && !m_isSelected && !m_isDoubleStatus)
             {
                 this.Image = m_imgOver;
             }
