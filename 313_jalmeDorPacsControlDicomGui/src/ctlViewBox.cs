@@ -1808,10 +1808,13 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                 filename = imegepath;
                 if (!blnBC)
                 {
-                    t = (byte[])list[0];
-                    write = new FileStream(filename, FileMode.Create);
-                    write.Write(t, 0, t.Length);
-                    write.Close();
+                    if (list.Count > 0)
+                    {
+                        t = (byte[])list[0];
+                        write = new FileStream(filename, FileMode.Create);
+                        write.Write(t, 0, t.Length);
+                        write.Close();
+                    }
                 }
                 else
                 {
@@ -1841,22 +1844,22 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             {
                 for (int i = 0; i < f.FileNames.Length; i++)
                 {
-                    // Each full path is lowercased and tested for a token in the order dcm, bmp,
+                    // Each file name, without its folder, is lowercased and tested for a token in the order dcm, bmp,
                     // jpg, png, and the first hit picks the loader. A path with none of them loads
                     // nothing but is still recorded.
-                    if (f.FileNames[i].ToLower().Contains("dcm"))
+                    if (Path.GetFileName(f.FileNames[i]).ToLower().Contains("dcm"))
                     {
                         ViewBox.AddImageFromFile(f.FileNames[i]);
                     }
-                    else if (f.FileNames[i].ToLower().Contains("bmp"))
+                    else if (Path.GetFileName(f.FileNames[i]).ToLower().Contains("bmp"))
                     {
                         ViewBox.AddDibFile(f.FileNames[i]);
                     }
-                    else if (f.FileNames[i].ToLower().Contains("jpg"))
+                    else if (Path.GetFileName(f.FileNames[i]).ToLower().Contains("jpg"))
                     {
                         ViewBox.AddJpgFile(f.FileNames[i]);
                     }
-                    else if (f.FileNames[i].ToLower().Contains("png"))
+                    else if (Path.GetFileName(f.FileNames[i]).ToLower().Contains("png"))
                     {
                         ViewBox.AddPngFile(f.FileNames[i]);
                     }
