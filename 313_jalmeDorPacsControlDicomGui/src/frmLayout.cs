@@ -121,7 +121,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                 this.viewBoxCompare.axViewBox.SetDcmInfoDisplayFont(m_intGetHeight(fnt), fnt.Name);
                 this.viewBoxCompare.axViewBoxCompare.SetDcmInfoDisplayFont(m_intGetHeight(fnt), fnt.Name);
                 this.viewBoxCompare.m_intRow = 1;
-                this.viewBoxCompare.m_intCol = 1;
+                this.viewBoxCompare.m_intCol = 2;
 
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -490,8 +490,8 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                 Font fnt = new Font(this.viewBox.DefaultFont.Name, this.viewBox.DefaultFont.Size - 8);
                 this.viewBox.axViewBox.SetDcmInfoDisplayFont(m_intGetHeight(fnt), fnt.Name);
 
-                this.viewBox.m_intRow = 2;
-                this.viewBox.m_intCol = 3;
+                this.viewBox.m_intRow = 1;
+                this.viewBox.m_intCol = 2;
 
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -508,8 +508,8 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                 Font fnt = this.viewBoxCompare.DefaultFont;
                 this.viewBoxCompare.axViewBox.SetDcmInfoDisplayFont(m_intGetHeight(fnt), fnt.Name);
                 this.viewBoxCompare.axViewBoxCompare.SetDcmInfoDisplayFont(m_intGetHeight(fnt), fnt.Name);
-                this.viewBoxCompare.m_intRow = 2;
-                this.viewBoxCompare.m_intCol = 3;
+                this.viewBoxCompare.m_intRow = 1;
+                this.viewBoxCompare.m_intCol = 2;
 
                 this.DialogResult = DialogResult.OK;
                 this.Close();
