@@ -516,7 +516,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             // btnAplly
             // 
             this.btnAplly.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.btnAplly.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnAplly.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnAplly.Location = new System.Drawing.Point(169, 21);
             this.btnAplly.Name = "btnAplly";
             this.btnAplly.Size = new System.Drawing.Size(62, 59);
