@@ -44,7 +44,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
         //按行布局时，每页上胶片的张数
         int pageImageCount = 1;
         /// <summary>
-        /// One-based and bounded by pageCount. It is not reset when the layout changes.
+        /// One-based and bounded by pageCount. A layout change keeps it unless it then exceeds pageCount.
         /// </summary>
         int currentPage = 1;
 
@@ -506,9 +506,9 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
 
                 if (comboBox1.Items.Count > 0)
                 {
-                    // This runs after the default-printer loop, so the first printer in the list
-                    // ends up selected.
-                    comboBox1.SelectedIndex = 0;
+                    // This runs after the default-printer loop. The default printer stays
+                    // selected, and the first printer is selected when there is none.
+                    comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(comboBox1.Text));
                 }
                 // The orientation is set first so the preview is sized before the grid is
                 // arranged. btnLayOutRight carries "LANDSCAPE".
@@ -546,9 +546,22 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             // Gives the printer 30 seconds to answer. Any pass message written to textBox1 in that
             // time stops the failure line.
             System.Threading.Thread.Sleep(30000);
-            if (!textBox1.Text.Contains("通过"))
+            if (this.IsDisposed || !this.IsHandleCreated)
             {
-                textBox1.Text = textBox1.Text + "验证失败" + "\r\n";
+                return;
+            }
+            try
+            {
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (!textBox1.IsDisposed && !textBox1.Text.Contains("通过"))
+                    {
+                        textBox1.Text = textBox1.Text + "验证失败" + "\r\n";
+                    }
+                });
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 
@@ -757,6 +770,12 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             {
                 pageCount = imageCount / pageImageCount + 1;
             }
+            if (currentPage > pageCount)
+            {
+                currentPage = Math.Max(1, pageCount);
+            }
+            btnPreviewBackward.Enabled = currentPage > 1;
+            btnPreviewForward.Enabled = currentPage < pageCount;
             lblPageCount.Text = "第 " + currentPage + " 页 共 " + pageCount + " 页";
 
             if (button.FlatStyle == FlatStyle.Standard)
@@ -1452,6 +1471,12 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             {
                 pageCount = imageCount / pageImageCount + 1;
             }
+            if (currentPage > pageCount)
+            {
+                currentPage = Math.Max(1, pageCount);
+            }
+            btnPreviewBackward.Enabled = currentPage > 1;
+            btnPreviewForward.Enabled = currentPage < pageCount;
             lblPageCount.Text = "第 " + currentPage + " 页 共 " + pageCount + " 页";
 
             if (button.FlatStyle == FlatStyle.Standard)
