@@ -810,6 +810,16 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                 txtName.Focus();
                 return;
             }
+            try
+            {
+                XmlConvert.VerifyNCName(txtName.Text);
+            }
+            catch (XmlException)
+            {
+                MessageBox.Show("请输入正确的打印机名称", "jalmeDor");
+                txtName.Focus();
+                return;
+            }
             if (txtAETitle.Text.Trim().Length == 0)
             {
                 MessageBox.Show("请输入AETitle名称", "jalmeDor");
@@ -864,7 +874,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             bool blnHas = objXmlTooler.m_boolHasNode("DicomPrinter");
             if (!blnHas)
             {
-                objXmlTooler.m_mthAddChildNode(objXmlTooler.m_nodeGetXmlRootNode().ToString(), "DicomPrinter");
+                objXmlTooler.m_mthAddChildNode(objXmlTooler.m_nodeGetXmlRootNode().Name.ToString(), "DicomPrinter");
             }
             string strPrinterName = objPrint.strPrintName;
             // The printer name becomes an element name in this path, so it has to be a valid XML
@@ -1160,9 +1170,22 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             // written text containing "通过" by then, the status becomes "验证失败". Each click of
             // Verify starts another of these waits.
             System.Threading.Thread.Sleep(30000);
-            if (!this.lblPrinterStatus.Text.Contains("通过"))
+            if (this.IsDisposed || !this.IsHandleCreated) return;
+            try
             {
-                this.lblPrinterStatus.Text = "验证失败";
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    if (!this.lblPrinterStatus.Text.Contains("通过"))
+                    {
+                        this.lblPrinterStatus.Text = "验证失败";
+                    }
+                }));
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
         
