@@ -541,7 +541,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
 						m_intStack = axViewBox.GetImageIndexOfCell(m_currentInfo.m_activeCellIndex)
 									  - axViewBox.GetImageIndexOfCell(0);
 						axViewBox.Arrange2("STANDARD\\1,1");
-						if (m_intStack > 0)
+						if (m_intStack >= 0)
 							axViewBox.Stack(axViewBox.GetActiveCellIndex());
 						else
 							axViewBox.Stack(-100);
@@ -999,8 +999,6 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
 			// Zero means the active cell.
 			if (p_idx == 0)
 				p_idx = ViewBox.GetActiveCellIndex();
-			else
-				p_idx = length;
 			var memory = ViewBox.ExportBmp(p_idx);
 			var m = new MemoryStream(memory);
 			return Image.FromStream(m);
