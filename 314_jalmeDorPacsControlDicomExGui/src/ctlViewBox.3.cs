@@ -214,8 +214,8 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
         //居中某个面板
         private void CenterPanel(Panel panel)
         {
-            var x = panel.Parent.Width / 2 + panel.Width;
-            var y = panel.Parent.Height / 2 - panel.Height;
+            var x = (panel.Parent.Width - panel.Width) / 2;
+            var y = (panel.Parent.Height - panel.Height) / 2;
             panel.Location = new Point(x, y);
         }
 
