@@ -890,7 +890,8 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             if (e.button.Equals((Int16)3))
             {
                 clsVbOperator cnOperator = middleButtonHandler;
-                cnOperator.Operator();
+                if (cnOperator != null)
+                    cnOperator.Operator();
             }
 
             if (e.button.Equals((Int16)4))
