@@ -1047,16 +1047,16 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
         //按下中键
         if (e.button.Equals((short)com_main.middleMouse))//3
         {
-            // middleButtonHandler and wheelHandler must be assigned through MiddleButton and Wheel
-            // before such a drag.
+            // middleButtonHandler and wheelHandler run only when assigned through MiddleButton and
+            // Wheel; otherwise such a drag does nothing.
             var obj = middleButtonHandler;
-            obj.Operator();
+            if (obj != null) obj.Operator();
         }
         //按下滚轮
         if (e.button.Equals((short)4))
         {
             var obj = wheelHandler;
-            obj.Operator();
+            if (obj != null) obj.Operator();
         }
         //处理窗宽窗位
         _pre_x = e.x;
@@ -1379,12 +1379,12 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
         public void SetShapeText()
         {
             // Nothing happens without an active shape or when its text is empty. This reads from
-            // the upper box only.
+            // the box that has focus.
             if (m_currentInfo.m_activeShapeIndex == -1)
             {
                 return;
             }
-            string strText = axViewBox.GetShapeMarkText(m_currentInfo.m_activeCellIndex, m_currentInfo.m_activeShapeIndex);
+            string strText = bolIsAxView ? axViewBox.GetShapeMarkText(m_currentInfo.m_activeCellIndex, m_currentInfo.m_activeShapeIndex) : axViewBoxCompare.GetShapeMarkText(m_currentInfo.m_activeCellIndex, m_currentInfo.m_activeShapeIndex);
             if (strText != "")
             {
                 m_txtTextEdit.Text = strText;
@@ -1407,10 +1407,12 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
 
             if (m_currentInfo.m_activeShapeIndex != -1)
             {
-                // The text is written to the upper box's active shape.
-                axViewBox.SetMarkText(m_currentInfo.m_activeCellIndex, m_currentInfo.m_activeShapeIndex, strMarkText);
+                // The text is written to the active shape of the box that has focus.
+                if (bolIsAxView) axViewBox.SetMarkText(m_currentInfo.m_activeCellIndex, m_currentInfo.m_activeShapeIndex, strMarkText);
+                else axViewBoxCompare.SetMarkText(m_currentInfo.m_activeCellIndex, m_currentInfo.m_activeShapeIndex, strMarkText);
             }
-            axViewBox.CellRefresh(m_currentInfo.m_activeCellIndex);
+            if (bolIsAxView) axViewBox.CellRefresh(m_currentInfo.m_activeCellIndex);
+            else axViewBoxCompare.CellRefresh(m_currentInfo.m_activeCellIndex);
             // The editor is cleared, so it starts empty the next time unless text is loaded into
             // it.
             m_txtTextEdit.Text = "";
@@ -1655,7 +1657,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 case 33:
                     // Page Up moves back one full screen unless the first page is shown. For
                     // example, a 2x2 layout moves back 4 images.
-                    int startIndex = axViewBox.GetImageIndexOfCell(0);
+                    int startIndex = bolIsAxView ? axViewBox.GetImageIndexOfCell(0) : axViewBoxCompare.GetImageIndexOfCell(0);
                     m_blnFirst = (startIndex == 0);
                     if (bolIsAxView)
                     {
@@ -1683,7 +1685,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 // Page Down moves forward one full screen unless already on the last page. Only
                 // exact equality with image count minus cell count counts as last.
                 case 34:
-                    int startIndex1 = axViewBox.GetImageIndexOfCell(0);
+                    int startIndex1 = bolIsAxView ? axViewBox.GetImageIndexOfCell(0) : axViewBoxCompare.GetImageIndexOfCell(0);
                     m_blnFirst = (startIndex1 == 0);
                     if (bolIsAxView)
                     {
