@@ -113,7 +113,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 viewBoxCompare.axViewBox.SetDcmInfoDisplayFont(m_intGetHeight(fntRate), fntRate.Name);
                 viewBoxCompare.axViewBoxCompare.SetDcmInfoDisplayFont(m_intGetHeight(fntRate), fntRate.Name);
                 viewBoxCompare.m_intRow = 1;
-                viewBoxCompare.m_intCol = 1;
+                viewBoxCompare.m_intCol = 2;
                 viewBox.m_intCellCnt = viewBox.m_intRow * viewBox.m_intCol;
                 this.DialogResult = DialogResult.OK;
                 Close();
@@ -464,8 +464,8 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 Font fntRate;
                 fntRate = new Font(viewBox.DefaultFont.Name, viewBox.DefaultFont.Size - 8);
                 viewBox.axViewBox.SetDcmInfoDisplayFont(m_intGetHeight(fntRate), fntRate.Name);
-                viewBox.m_intRow = 2;
-                viewBox.m_intCol = 3;
+                viewBox.m_intRow = 1;
+                viewBox.m_intCol = 2;
                 viewBox.m_intCellCnt = viewBox.m_intRow + viewBox.m_intCol;
                 this.DialogResult = DialogResult.OK;
                 Close();
@@ -480,8 +480,8 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 Font fntRate = viewBoxCompare.DefaultFont;
                 viewBoxCompare.axViewBox.SetDcmInfoDisplayFont(m_intGetHeight(fntRate), fntRate.Name);
                 viewBoxCompare.axViewBoxCompare.SetDcmInfoDisplayFont(m_intGetHeight(fntRate), fntRate.Name);
-                viewBoxCompare.m_intRow = 2;
-                viewBoxCompare.m_intCol = 3;
+                viewBoxCompare.m_intRow = 1;
+                viewBoxCompare.m_intCol = 2;
                 viewBox.m_intCellCnt = viewBox.m_intRow + viewBox.m_intCol;
                 this.DialogResult = DialogResult.OK;
                 Close();
