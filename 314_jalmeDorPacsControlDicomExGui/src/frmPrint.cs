@@ -53,6 +53,10 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
         /// </summary>
         private int _pre_x; private int _pre_y;
         /// <summary>
+        /// 鼠标按下的位置
+        /// </summary>
+        private int _down_x; private int _down_y;
+        /// <summary>
         /// 记录Ctrl键是否按下
         /// </summary>
         private bool m_blnCtrl;
@@ -328,7 +332,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             // later saves update them in place. The fields match what frmPrint_Load reads back.
             if (objTool.m_boolHasNode("DicomPrinter") == false)
             {
-                objTool.m_mthAddChildNode(objTool.m_nodeGetXmlRootNode().ToString(), "DicomPrinter");
+                objTool.m_mthAddChildNode(objTool.m_nodeGetXmlRootNode().Name.ToString(), "DicomPrinter");
             }
 
             string strPath = objTool.m_nodeGetXmlRootNode().Name.ToString() + "/DicomPrinter/LastPrintConfig";
@@ -771,7 +775,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                     cboFilmBorder.Text = objPrint.strFilmBorder;
                 }
 
-                if (comboBox1.Items.Count > 0)
+                if (comboBox1.Items.Count > 0 && comboBox1.SelectedIndex < 0)
                 {
                     comboBox1.SelectedIndex = 0;
                 }
@@ -816,10 +820,20 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             // meanwhile.
             System.Threading.Thread.Sleep(30000);
 
-            if (!textBox1.Text.Contains("通过"))
+            try
             {
-                this.textBox1.Text += "验证失败" + System.Environment.NewLine;
+                if (this.IsDisposed || !this.IsHandleCreated)
+                    return;
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (!textBox1.Text.Contains("通过"))
+                    {
+                        this.textBox1.Text += "验证失败" + System.Environment.NewLine;
+                    }
+                });
             }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
         /// <summary>
         /// 验证打印机
@@ -1280,6 +1294,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             string str_Rows = nudRows.Value.ToString();
             // The format string takes columns first, then rows.
             m_strFilmFormat = "STANDARD\\" + str_Cols + "," + str_Rows;
+            cboFilmFormat.Text = m_strFilmFormat;
             axVBoxPrint.Arrange2(m_strFilmFormat);
 
             axVBoxPrint.CellsAutoFit();
@@ -1332,6 +1347,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
         {
             // The press point is the base for the first move delta.
             _pre_x = e.x; _pre_y = e.y;
+            _down_x = e.x; _down_y = e.y;
             //首先选中鼠标点击的CELL，这是为了把放大镜等功能赋值为刚点击的cell
             axVBoxPrint.SelectCell(e.x, e.y);
             _active_cell_index = (uint)axVBoxPrint.GetActiveCellIndex();
@@ -1629,8 +1645,8 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             if (e.button.Equals(1))
             {
                 m_currentInfo.m_activeCellIndex = axVBoxPrint.GetActiveCellIndex();
-                // Applies the last step of the drag, then adds it to the recorded offset that
-                // btnPrint_Click passes to SetCellRect.
+                // Applies the last step of the drag, then adds the image's movement to the
+                // recorded offset that btnPrint_Click passes to SetCellRect.
                 axVBoxPrint.MoveImage((uint)m_currentInfo.m_activeCellIndex, e.x - _pre_x, e.y - _pre_y);
                 //最优化图像
                 axVBoxPrint.ApplyHqiService(0);
@@ -1639,10 +1655,20 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
                 _index4 = m_currentInfo.m_activeCellIndex;
                 // cellrect holds one triple per cell. [3*i] is the cell index i, and [3*i+1] and
                 // [3*i+2] are the summed x and y drag offsets. The 100-element array covers cells
-                // 0 to 32; for cell 33, 3*33+1 = 100 is past its end.
-                cellrect[3 * _index4] = m_currentInfo.m_activeCellIndex;
-                cellrect[1 + 3 * _index4] += e.x - _pre_x;
-                cellrect[2 + 3 * _index4] += e.y - _pre_y;
+                // 0 to 32; later cells are not recorded.
+                if (2 + 3 * _index4 < cellrect.Length)
+                {
+                    int dx = _is_image ? e.x - _down_x : e.x - _pre_x;
+                    int dy = _is_image ? e.y - _down_y : e.y - _pre_y;
+                    if (cellrect[3 * _index4] == -1)
+                    {
+                        cellrect[1 + 3 * _index4] = 0;
+                        cellrect[2 + 3 * _index4] = 0;
+                    }
+                    cellrect[3 * _index4] = m_currentInfo.m_activeCellIndex;
+                    cellrect[1 + 3 * _index4] += dx;
+                    cellrect[2 + 3 * _index4] += dy;
+                }
             }
             else if (e.button.Equals(2))
             {
