@@ -158,7 +158,7 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
             bool hasChildsElement = objControlXmlTooler.m_boolHasNode("DicomPrinter");
             if (!hasChildsElement)
             {
-                objControlXmlTooler.m_mthAddChildNode(objControlXmlTooler.m_nodeGetXmlRootNode().ToString(), "DicomPrinter");
+                objControlXmlTooler.m_mthAddChildNode(objControlXmlTooler.m_nodeGetXmlRootNode().Name.ToString(), "DicomPrinter");
             }
             string strelementName;
 
@@ -445,10 +445,19 @@ namespace jalmeDor.Pacs.Control.Dicom_Ex.Gui
         private void m_mthVerifyFailed()
         {
             System.Threading.Thread.Sleep(30000);
-            if (!lblPrinterStatus.Text.Contains("通过"))
+            if (this.IsDisposed || !this.IsHandleCreated) return;
+            try
             {
-                lblPrinterStatus.Text = "验证失败";
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    if (this.IsDisposed) return;
+                    if (!lblPrinterStatus.Text.Contains("通过"))
+                    {
+                        lblPrinterStatus.Text = "验证失败";
+                    }
+                }));
             }
+            catch (InvalidOperationException) { }
         }
 
         /// <summary>
