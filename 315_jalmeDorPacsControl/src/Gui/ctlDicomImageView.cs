@@ -109,6 +109,9 @@ namespace jalmeDor.Pacs.Control.Gui
             // Images are appended one stream at a time, so the viewer is emptied first to keep an
             // earlier registration's images out.
             axViewBox.ClearData();
+            txtimage.Text = string.Empty;
+            txtreference.Text = string.Empty;
+            lblTitle.Text = "最近一次检查项目";
             DataTable dtResult = null;
             List<object> lstImage = null;
             Inf_clsPacsQuery objPacsQuery = clsServiceProxyFactory.Create<Inf_clsPacsQuery>();
@@ -118,8 +121,8 @@ namespace jalmeDor.Pacs.Control.Gui
             {
                 string strText = string.Empty;
                 // Only the first row is shown: column 0 is the date, 1 the findings, 2 the
-                // suggestion and 4 the category. On failure or no rows, the text boxes and title
-                // keep their earlier content.
+                // suggestion and 4 the category. On failure or no rows, the text boxes stay empty
+                // and the title keeps its default text.
                 if (dtResult.Rows.Count > 0)
                 {
                     txtimage.Text = dtResult.Rows[0][1].ToString();
