@@ -218,7 +218,7 @@ namespace jalmeDor.Pacs.Control.Gui
                     strKey = (string)m_picSelected.Tag;
                     // The host must be notified before the dictionary entry is removed, because
                     // the lookup needs it.
-                    if (this.UserControlGarrotraImageDelete != null)
+                    if (this.UserControlGarrotraImageDelete != null && this.lstReportImages.ContainsKey(strKey))
                     {
                         List<clsImageReportPicture> pictureDeleted = new List<clsImageReportPicture>();
                         pictureDeleted.Add(this.lstReportImages[strKey]);
