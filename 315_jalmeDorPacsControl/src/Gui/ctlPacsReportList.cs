@@ -166,7 +166,21 @@ namespace jalmeDor.Pacs.Control.Gui
 
         private void m_mthClearImage()
         {
+            System.Windows.Forms.Control[] arrOldControls = new System.Windows.Forms.Control[m_pnlImage.Controls.Count];
+            m_pnlImage.Controls.CopyTo(arrOldControls, 0);
             m_pnlImage.Controls.Clear();
+            foreach (System.Windows.Forms.Control objOld in arrOldControls)
+            {
+                PictureBox objOldBox = objOld as PictureBox;
+                if (objOldBox != null && objOldBox.Image != null)
+                {
+                    System.Drawing.Image objOldImage = objOldBox.Image;
+                    objOldBox.Image = null;
+                    objOldImage.Dispose();
+                }
+                objOld.Dispose();
+            }
+            m_picSelected = null;
             // Resetting the x position makes the next report's images start again at the left
             // edge.
             m_intImageBoxX = 0;
