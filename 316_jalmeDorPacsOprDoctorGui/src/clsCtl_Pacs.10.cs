@@ -120,7 +120,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 objFrmWSLeft.dtpTo.Value = p_PatientInfo.m_dtCheckDateEnd;
                 objFrmWSLeft.chkCheckDate.Checked = true;
             }
-            objFrmWSLeft.chkCheckDate.Checked = false;
+            else
+            {
+                objFrmWSLeft.chkCheckDate.Checked = false;
+            }
 
             //设置完查询时间后，开始查询并载入数据
             objFrmWSLeft.m_cmdQuery_Click(null, null);
