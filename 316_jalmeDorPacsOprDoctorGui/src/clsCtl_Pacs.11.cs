@@ -213,6 +213,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 // position i belongs to pictureValues[i].
                 objFrmWSLeft.m_ctlColorImageList.m_mthClearImage();
                 objFrmWSLeft.imageListReport.Images.Clear();
+                objFrmWSLeft.m_lvwImage1.Items.Clear();
+                objFrmWSLeft.m_lvwImage2.Items.Clear();
                 ListViewItem item;
                 string strItemName;
                 for (int i = 0; i < pictureValues.Length; i++)
@@ -315,9 +317,9 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             {
                 dr_Tag = (DataRow)lvi.Tag;
                 patientInfo = dr_Tag["PatientInfo"] as clsPatientInfo;
-                // There is no ContainsKey check here. Two selected items with the same instanceuid
-                // make Add throw ArgumentException.
-                p_lstFiles.Add(dr_Tag["instanceuid"].ToString(), patientInfo);
+                // A repeated instanceuid keeps its first entry and later ones are skipped.
+                if (!p_lstFiles.ContainsKey(dr_Tag["instanceuid"].ToString()))
+                    p_lstFiles.Add(dr_Tag["instanceuid"].ToString(), patientInfo);
 
                 sb_Path = new StringBuilder();
                 string p_strFilePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -326,7 +328,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 sb_Path.Append(dr_Tag["patientid"]).Append("\\");
                 sb_Path.Append(dr_Tag["studyuid"]).Append("\\").Append(dr_Tag["modality"]).Append("\\").Append(dr_Tag["seriesuid"]).Append("\\");
                 sb_Path.Append(dr_Tag["instanceuid"]).Append(".dcm");
-                p_lstFilePath.Add(dr_Tag["instanceuid"].ToString(), sb_Path.ToString());
+                if (!p_lstFilePath.ContainsKey(dr_Tag["instanceuid"].ToString()))
+                    p_lstFilePath.Add(dr_Tag["instanceuid"].ToString(), sb_Path.ToString());
             }
             return p_lstFiles;
         }
@@ -667,7 +670,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                     // Every row is counted first, and rows without a thumbnail are subtracted
                     // below. Example: series with 3 and 2 rows, one having a DBNull smallimage,
                     // give 5 - 1 = 4.
-                    p_intImageResult = p_intImageResult + dtTemp.Rows.Count;
+                    if (dtTemp != null) p_intImageResult = p_intImageResult + dtTemp.Rows.Count;
                     if (dtTemp != null && dtTemp.Rows.Count > 0)
                     {
                         for (int isets = 0; isets < dtTemp.Rows.Count; isets++)
