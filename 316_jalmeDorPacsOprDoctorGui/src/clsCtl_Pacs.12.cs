@@ -444,14 +444,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                                 }
                                 catch (Exception e)
                                 {
-                                    // The partial zip is removed and the user is told. The code
-                                    // below still runs for this image, and m_strGetHashValue
-                                    // returns null when the zip is missing.
+                                    // The partial zip is removed and the user is told. This
+                                    // image is then skipped and the next one is processed.
                                     File.Delete(p_strImagePath_Zip);
                                     objFrmWSLeft.Invoke(new Action(() =>
                                     {
                                         MessageBox.Show("压缩第" + v_intUploadImageIndex + "张图片失败，请重试。");
                                     }));
+                                    continue;
                                 }
 
                             }
@@ -594,6 +594,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 // Exceptions are kept in p_strUploadMessage and not rethrown. The finally block
                 // still probes the server and closes the tips form.
                 p_strUploadMessage = ex.ToString();
+                MessageBox.Show("图像上传失败，请重试。" + Environment.NewLine + ex.Message);
 
 
             }
@@ -703,13 +704,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // Close is called.
             objFrmWSLeft.Invoke(new Action(() =>
             {
-                for (int i = 0; i < Application.OpenForms.Count; i++)
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
-                    if (!(Application.OpenForms[i] is frmTipsForm))
+                    frmTipsForm v_frmOpenTips = Application.OpenForms[i] as frmTipsForm;
+                    if (v_frmOpenTips == null)
                         continue;
-                    (Application.OpenForms[i] as frmTipsForm).m_blnCanCloseForm = true;
-                    Application.OpenForms[i].Close();//如果没有正常关闭则调用Close方法
-                    Application.OpenForms[i].Dispose(); //释放
+                    v_frmOpenTips.m_blnCanCloseForm = true;
+                    v_frmOpenTips.Close();//如果没有正常关闭则调用Close方法
+                    v_frmOpenTips.Dispose(); //释放
                 }
 
                 if (v_frmTipsForm != null)
