@@ -492,9 +492,20 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 					|| (objFrmWSLeft.cboImageType.Tag != null && (string)objFrmWSLeft.cboImageType.Tag != objFrmWSLeft.cboImageType.Text))
 				{
 					ccitem = (PairCC)objFrmWSLeft.cboImageType.Items[objFrmWSLeft.cboImageType.SelectedIndex];
-					strSQL = strSQL + @" and topbo.category_id_chr=?";
 					objFrmWSLeft.cboImageType.Tag = objFrmWSLeft.cboImageType.Text;
-					m_lstQueryParam.Add(ccitem.ID);
+					if (objFrmWSLeft.cboImageType.Text.Contains("普通X线"))
+					{
+						strSQL = strSQL + @" and topbo.category_id_chr in ('0002','0005','0007')";
+					}
+					else if (objFrmWSLeft.cboImageType.Text.Contains(","))
+					{
+						strSQL = strSQL + @" and topbo.category_id_chr in (" + ccitem.ID + ")";
+					}
+					else
+					{
+						strSQL = strSQL + @" and topbo.category_id_chr=?";
+						m_lstQueryParam.Add(ccitem.ID);
+					}
 				}
 
 				if (objFrmWSLeft.tbDiseaseType.Text != "" && objFrmWSLeft.tbDiseaseType.Tag == null
