@@ -588,7 +588,10 @@ namespace jalmeDor.Mt.Ris.Gui
             objList.m_strCardNO = dr["CARDNO"].ToString();
             objList.m_strDepartment = dr["DEPARTMENT"].ToString();
             objList.m_strChargeDetail = dr["CHARGEDETAIL"].ToString();
-            objList.m_datFinishDate = DateTime.Parse(dr["FINISHDATE"].ToString());
+            if (dr["FINISHDATE"] != System.DBNull.Value)
+            {
+                objList.m_datFinishDate = DateTime.Parse(dr["FINISHDATE"].ToString());
+            }
             objList.m_datApplyDate = DateTime.Parse(dr["APPLYDATE"].ToString());
             objList.m_intDeleted = int.Parse("0" + dr["Deleted"].ToString());
             objList.m_strApplyTitle = dr["ApplyTitle"].ToString();

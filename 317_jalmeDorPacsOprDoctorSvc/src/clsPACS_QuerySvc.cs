@@ -1996,7 +1996,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 rd.m_strCardNO = dr["CARDNO"].ToString();
                 rd.m_strDepartment = dr["DEPARTMENT"].ToString();
                 rd.m_strChargeDetail = dr["CHARGEDETAIL"].ToString();
-                rd.m_datFinishDate = DateTime.Parse(dr["FINISHDATE"].ToString());
+                if (dr["FINISHDATE"] != System.DBNull.Value)
+                {
+                    rd.m_datFinishDate = DateTime.Parse(dr["FINISHDATE"].ToString());
+                }
                 rd.m_datApplyDate = DateTime.Parse(dr["APPLYDATE"].ToString());
                 rd.m_intDeleted = int.Parse("0" + dr["Deleted"].ToString());
                 rd.m_strApplyTitle = dr["ApplyTitle"].ToString();
