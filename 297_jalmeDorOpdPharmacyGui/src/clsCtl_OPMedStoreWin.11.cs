@@ -264,8 +264,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                     if (lngRes > 0 && (objPrint.objinjectArr2.Count > 0 || list_1.Count > 0))
                     {
                         // When this hjalriria flag is on, the grouped layout on child dw_3 of dws
-                        // is filled instead of the per-drug sheets. It is only sent to the
-                        // preview.
+                        // is filled instead of the per-drug sheets.
                         bool blnNbylFlag = clsGlobalParameterSettingTool.s_strGetSysSettingValue(strIsNbylHjalriRiaConfigId, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1";
                         if (blnNbylFlag)
                         {
@@ -476,6 +475,13 @@ namespace jalmeDor.Opd.Pharmacy.Gui
                                     // This message uses a plain MessageBox, not the helper owned
                                     // by the medicine list view.
                                     MessageBox.Show("该病人没有注射单信息！");
+                                }
+                            }
+                            else
+                            {
+                                if (dtt.Rows.Count > 0)
+                                {
+                                    dws.Print(false, false);
                                 }
                             }
                         }
