@@ -346,7 +346,7 @@ namespace jalmeDor.Opd.Print.Invoice.Svc
              and c.hjalririaid_chr = ?
              and d.hjalririaid_chr = ?
              and e.hjalririaid_chr = ?
-             and f.hjalririaid_chr = ?
+             and f.hjalririaid_chr(+) = ?
              and a.chargeno_chr = ?
              and (e.recipetype_int = 0001 or e.recipetype_int = 0002 or
                e.recipetype_int = 0006)

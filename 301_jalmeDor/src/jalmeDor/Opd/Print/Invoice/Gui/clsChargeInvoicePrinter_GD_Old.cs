@@ -221,7 +221,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
 
             // Null is returned when the lookup gives a non-positive result or no invoice row, so
             // callers must handle a null list. Only the first invoice row is used.
-            if (lngRes > 0 && dtbInvoice.Rows.Count > 0)
+            if (lngRes > 0 && dtbInvoice != null && dtbInvoice.Rows.Count > 0)
             {
                 #region //组织发票打印的数据
 
@@ -475,7 +475,7 @@ namespace jalmeDor.Opd.Print.Invoice.Gui
                 // Each parameter row drives one printed field, in the order the service returns.
                 // Type "0" prints one category. Type "1" sums the categories listed in
                 // compexp_vchr.
-                for (int i = 0; i < dtbParaMeter.Rows.Count; i++)
+                for (int i = 0; dtbParaMeter != null && i < dtbParaMeter.Rows.Count; i++)
                 {
                     decimal decItemcatsum = 0;
                     strItemCat = dtbParaMeter.Rows[i]["catid_chr"].ToString();
