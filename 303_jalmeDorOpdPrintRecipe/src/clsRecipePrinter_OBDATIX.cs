@@ -118,9 +118,8 @@ namespace jalmeDor.Opd.Print.Recipe
                 ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                 ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                 ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                // The insurance ID is filled only when m_strGOVCARD is blank. m_strGOVCARD must
-                // not be null, or Trim throws.
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                // The insurance ID is filled only when m_strGOVCARD is blank or null.
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -200,7 +199,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                 ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                 ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -285,7 +284,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                     ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                     ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                    if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                    if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                     {
                         ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                     }
@@ -360,7 +359,7 @@ namespace jalmeDor.Opd.Print.Recipe
                     ds.Modify("t_jzys.text='" + _objRecipeVO.m_strDiagDrName + "'");
                     ds.Modify("t_jzks.text='" + _objRecipeVO.m_strDiagDeptID + "'");
                     ds.Modify("t_ylzh.text='" + _objRecipeVO.m_strGOVCARD + "'");
-                    if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                    if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                     {
                         ds.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                     }

@@ -137,8 +137,8 @@ namespace jalmeDor.Opd.Print.Recipe
                 objDataStore.Modify("t_jzks.text='" + this._objRecipeVO.m_strDiagDeptID + "'");
                 objDataStore.Modify("t_ylzh.text='" + this._objRecipeVO.m_strGOVCARD + "'");
                 // The insurance ID is written only when the government card is blank. Otherwise
-                // t_ybkh keeps its design text. Trim() requires m_strGOVCARD to be non-null.
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                // t_ybkh keeps its design text.
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     objDataStore.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
@@ -265,7 +265,7 @@ namespace jalmeDor.Opd.Print.Recipe
             // skipped.
             DataStore objDataStore = null;
             if (this._objRecipeVO != null &&
-                this._objRecipeVO.objPRDArr != null &&
+                this._objRecipeVO.objPRDArr2 != null &&
                 this._objRecipeVO.objPRDArr2.Count != 0)
             {
             }
@@ -291,7 +291,7 @@ namespace jalmeDor.Opd.Print.Recipe
                 objDataStore.Modify("t_jzys.text='" + this._objRecipeVO.m_strDiagDrName + "'");
                 objDataStore.Modify("t_jzks.text='" + this._objRecipeVO.m_strDiagDeptID + "'");
                 objDataStore.Modify("t_ylzh.text='" + this._objRecipeVO.m_strGOVCARD + "'");
-                if (_objRecipeVO.m_strGOVCARD.Trim() == string.Empty)
+                if (string.IsNullOrWhiteSpace(_objRecipeVO.m_strGOVCARD))
                 {
                     objDataStore.Modify("t_ybkh.text='" + _objRecipeVO.m_strINSURANCEID + "'");
                 }
