@@ -302,7 +302,7 @@ namespace jalmeDor.Opd.Register.Svc
                                 // to keep the literal intact.
                                 strPaytype += " when a.paytype=" + i + " then '" + dr[0].ToString().Replace("'", "''") + "' ";
                             }
-                            strPaytype = strPaytype.Substring(0, strPaytype.Length - 4);
+                            strPaytype = strPaytype.Substring(0, strPaytype.Length - 1);
                         }
                         else
                         {
