@@ -114,6 +114,56 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void PacsRegistrationThroughTheWorkListOverloadOfAnSZHospitalIsSaved()
+        {
+            // 318's domain at an SZ hospital registers through the booking service's overload that takes the work-list flag (false).
+            s_mthLoginAsAdmin();
+            clsPacsBookingOrder objOrder = new clsPacsBookingOrder
+            {
+                m_strPATIENT_NAME_VCHR = "S" + DateTime.Now.Ticks.ToString().Substring(8), m_strPATIENT_NO_CHR = "C" + DateTime.Now.Ticks.ToString().Substring(9),
+                m_strCATEGORY_ID_CHR = "0003", m_intPSTATUS_INT = 1, m_strAGE_CHR = "56岁", m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            try
+            {
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Opr.Register.Svc.Inf_clsPacsBookingSvc>()
+                    .m_lngAddNewBooking(null, ref objOrder, new clsWorkItem(), "胸部正位", false, "", "0000001") > 0);
+                DataTable dtbBooking;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select patient_name_vchr from t_opr_pacs_booking_order where order_id_chr = ? and hjalririaid_chr = '0000001'", out dtbBooking, objOrder.m_strORDER_ID_CHR);
+                Assert.Equal(objOrder.m_strPATIENT_NAME_VCHR, dtbBooking.Rows.Cast<DataRow>().Single()[0].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_pacs_booking_order where order_id_chr = ?", objOrder.m_strORDER_ID_CHR);
+            }
+        }
+
+        [Fact]
+        public void UnfinishedPacsRequestIsFoundForRegistrationByThePatientsName()
+        {
+            // 318's 检查申请单 searched by the patient's name: a request not yet finished (no finish date) is listed.
+            s_mthLoginAsAdmin();
+            string strApplyID = "75" + DateTime.Now.Ticks.ToString().Substring(9);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, applydate, name, sex, age, cardno,
+  diagnosepart, deleted, typeid, submitted, status_int, deptid_chr, department, doctorname, applytitle, hjalririaid_chr)
+  values (?, ?, '李四', '男', '56岁', '0000039001', '胸部正位', 0, '1', 1, 0, '0000101', '内科', '系统管理员', '放射检查申请', '0000001')",
+                strApplyID, DateTime.Now);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
+  attachid_vchr, status_int) values (?, '0000001', 1, 1, ?, 1)", strApplyID, strApplyID);
+            try
+            {
+                jalmeDor.Pacs.ValueObject.clsApplyRecord[] objApplies;
+                jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Pacs.Opr.Register.Svc.Inf_clsPACS_QuerySvc>().m_lngGetApplyInfo(DateTime.Today.ToString("yyyy-MM-dd 00:00:00"),
+                    DateTime.Today.ToString("yyyy-MM-dd 23:59:59"), "", "李四", "", "", "0000001", out objApplies);
+                Assert.Equal("李四 胸部正位", objApplies.Where(a => a.m_strApplyID == strApplyID).Select(a => a.m_strName + " " + a.m_strDiagnosePart).SingleOrDefault());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr = ?", strApplyID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
+            }
+        }
+
+        [Fact]
         public void PeReportReadsTheExamineesResultsAndKeepsItsConclusion()
         {
             // 327's 体检报告打印 finds the seeded examinee by 体检号, reads his item results back and saves the conclusion typed into the report.
@@ -994,6 +1044,36 @@ values (?, '0001', ?, '0000001', '12.5', 4, 10), (?, '0001', ?, '0000001', '130'
         }
 
         [Fact]
+        public void DicomImageViewShowsNoEarlierFindingsForARegistrationWithoutAuditedReport()
+        {
+            // 315's latest-examination view (ctlDicomImageView): after an inpatient's audited report is shown, a registration
+            // without one shows empty findings and the default title, not the earlier patient's.
+            s_mthLoginAsAdmin();
+            string strKey = DateTime.Now.Ticks.ToString().Substring(8);
+            Func<string, object[], long> exec = jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute;
+            exec("insert into t_opr_bih_register (registerid_chr, patientid_chr, hjalririaid_chr) values (?, ?, '0000001')", new object[] { "G" + strKey, "P" + strKey });
+            exec(@"insert into imagereport (reportid, hjalririaid_chr, patientid, status, examinedesc, examineprompt, examinedate)
+ values (?, '0000001', ?, 2, '右肺结节', '建议复查', timestamp '2026-12-01 09:00:00')", new object[] { "R" + strKey, "P" + strKey });
+            try
+            {
+                using (jalmeDor.Pacs.Control.Gui.ctlDicomImageView ctlView = new jalmeDor.Pacs.Control.Gui.ctlDicomImageView())
+                {
+                    Func<string, string> text = p_strName => ((Control)typeof(jalmeDor.Pacs.Control.Gui.ctlDicomImageView)
+                        .GetField(p_strName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ctlView)).Text;
+                    ctlView.m_mthShowData("G" + strKey);
+                    Assert.Equal("右肺结节 建议复查", text("txtimage") + " " + text("txtreference"));
+                    ctlView.m_mthShowData("G" + strKey + "N");
+                    Assert.Equal("|| 最近一次检查项目", text("txtimage") + "|" + text("txtreference") + "| " + text("lblTitle"));
+                }
+            }
+            finally
+            {
+                exec("delete from imagereport where reportid = ?", new object[] { "R" + strKey });
+                exec("delete from t_opr_bih_register where registerid_chr = ?", new object[] { "G" + strKey });
+            }
+        }
+
+        [Fact]
         public void PeItemGroupIsSavedWithItsItemsWhichLeaveTheOfferedItemsAndIsRenumberedAndDeleted()
         {
             // 326's item group (clsDcl_ItemGroup): a new group takes the next G code, is saved with one item, read back by its code with its
@@ -1332,6 +1412,26 @@ values (?, 'frmB_UltrasonicReport', ?, ?), (?, 'frmBronchiaReprot', ?, ?)", lngR
                     .SetValue(ctlView, 0);
                 new jalmeDor.Pacs.Control.Dicom_Ex.Gui.MagnifierOperator(ctlView).Operator();
                 Assert.True(ctlView.blnMagnifier);
+            }
+        }
+
+        [Fact]
+        public void ViewerDoubleClickOnTheFirstCellOfALaterPageShowsItsImageAndReturnsToThatPage()
+        {
+            // 影像诊断工作站's viewer: on the second page of a 2x2 grid, double-clicking the first cell shows that cell's image alone,
+            // and double-clicking again brings the grid back at the same page.
+            using (jalmeDor.Pacs.Control.Dicom_Ex.Gui.ctlViewBox ctlView = new jalmeDor.Pacs.Control.Dicom_Ex.Gui.ctlViewBox())
+            {
+                const System.Reflection.BindingFlags c_enmProtected = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ctlView.CreateControl();
+                ctlView.SetDefaultLayout("CT");
+                for (int i = 0; i < 8; i++)
+                    ctlView.ViewBox.AddImageFromStream(new byte[] { (byte)i });
+                typeof(Control).GetMethod("OnKeyDown", c_enmProtected).Invoke(ctlView.ViewBox, new object[] { new KeyEventArgs(Keys.PageDown) });
+                typeof(Control).GetMethod("OnDoubleClick", c_enmProtected).Invoke(ctlView.ViewBox, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { 1, 4 }, new[] { (int)ctlView.ViewBox.GetCellCount(), ctlView.ViewBox.GetImageIndexOfCell(0) });
+                typeof(Control).GetMethod("OnDoubleClick", c_enmProtected).Invoke(ctlView.ViewBox, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { 4, 4 }, new[] { (int)ctlView.ViewBox.GetCellCount(), ctlView.ViewBox.GetImageIndexOfCell(0) });
             }
         }
 

@@ -128,6 +128,17 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void EachMessageOfThePA900PlusIsStoredOnceWithItsOwnResult()
+        {
+            // the first message comes in two reads, the second in one; each sample is stored once, the second with its own result
+            clsLISDataAcquisitionBase objDevice = s_objCreate("PA900Plus", "clsDataAnalysis_PA900Plus");
+            objDevice.m_lngHandleRawData("lis_start\nlis_type=sample\n");
+            objDevice.m_lngHandleRawData("lis_s_item=HbA1c\nlis_s_result=6.2\nlis_end");
+            objDevice.m_lngHandleRawData("lis_start\nlis_type=sample\nlis_s_item=HbA1c\nlis_s_result=7.1\nlis_end");
+            Assert.Equal(":HbA1c=6.2;HbA1c=7.1", s_strRows(objDevice));
+        }
+
+        [Fact]
         public void StreamInstrumentIsAcknowledgedWithTheMessageTime()
         {
             // the BS-360E (DALLERA) listens as the acquisition host runs it; the analyzer connects, sends one result message and reads the ACK

@@ -984,6 +984,35 @@ namespace jalmeDor.Tests
         }
     
         [Fact]
+        public void ChargeInvoiceOfAPatientWithoutACardIsPreviewedWithItsNameAndTotal()
+        {
+            // 门诊收费发票 (301 clsChargeInvoicePrinter, setting 0320 unset: the invoice looked up by charge number through
+            // Opd.Print.Invoice.Svc's 3Y_Old service): a patient with no card record still has the invoice's header and fields.
+            s_mthLoginAsAdmin();
+            string strKey = "T302" + DateTime.Now.Ticks.ToString().Substring(10, 7);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, paytypeid_chr) values (?, '0000001', '无卡发票', '男', '0001')", strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_charge (hjalririaid_chr, chargeno_chr, patientid_chr, paytypeid_chr, totalsum_mny, sbsum_mny, acctsum_mny, operemp_chr,
+    doctorid_chr, deptid_chr, operdate_dat, status_int, type_int) values ('0000001', ?, ?, '0001', 12, 12, 0, '0000001', '0000001', '0000201', localtimestamp, 1, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_chargedefinv (hjalririaid_chr, chargeno_chr, invoiceno_vchr) values ('0000001', ?, ?)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_outpatientrecipeinv (hjalririaid_chr, invoiceno_vchr, seqid_chr, patientid_chr, patientname_chr, paytypeid_chr, status_int,
+    opremp_chr, doctorid_chr, deptid_chr, totalsum_mny, sbsum_mny, acctsum_mny, invdate_dat, recorddate_dat) values ('0000001', ?, ?, ?, '无卡发票', '0001', 1, '0000001', '0000001', '0000201', 12, 12, 0, localtimestamp, localtimestamp)",
+                strKey, strKey, strKey);
+            try
+            {
+                Sybase.DataWindow.DataWindowControl dwcInvoice = new Sybase.DataWindow.DataWindowControl();
+                new jalmeDor.Opd.Print.Invoice.Gui.clsChargeInvoicePrinter().m_mthPreview(strKey, true, dwcInvoice);
+                Assert.Equal("无卡发票 12.00", dwcInvoice.Describe("t_name.text") + " " + dwcInvoice.Describe("t_total.text"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_outpatientrecipeinv where invoiceno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_chargedefinv where chargeno_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_charge where chargeno_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
         public void PublicChargeLogListsTheDaysBillWithItsFeesInTheirCategoryColumns()
         {
             // 行政事业性收费日志 (291 frmPublicLog, row 2179): the day's bills (Opd.Charge.Rpt.Svc m_lngGetItemIncomeLog), one row a bill,

@@ -104,6 +104,25 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void QuickCreatedPatientKeepsItsRegistrationTime()
+        {
+            s_mthLoginAsAdmin();
+            string strMobile = "139" + DateTime.Now.Ticks.ToString().Substring(10, 8), strCardID;
+            Assert.True(new clsController_Patient().m_lngQuickAddNewPatient("0000001", strMobile, "", "快速建档", "男", new DateTime(1980, 5, 1), out strCardID) > 0);
+            DataTable dtbPatient;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select p.patientid_chr, p.registertime_dat from t_bse_patient p, t_bse_patientcard c where c.patientid_chr = p.patientid_chr and c.patientcardid_chr = ?",
+                out dtbPatient, strCardID);
+            try
+            {
+                Assert.NotEqual(DBNull.Value, dtbPatient.Rows[0]["registertime_dat"]);
+            }
+            finally
+            {
+                s_mthDeletePatient(dtbPatient.Rows[0]["patientid_chr"].ToString());
+            }
+        }
+
+        [Fact]
         public void RegistrationToThePlannedDoctorIsCountedByTheFeeReport()
         {
             s_mthLoginAsAdmin();
@@ -140,6 +159,58 @@ namespace jalmeDor.Tests
                 Assert.Equal(decCount + 1m, fnDept("sfcolrc"));
                 Assert.Equal(decRegisterFee + 1m, fnDept("sfcolghf"));
                 Assert.Equal(decDiagFee + 5m, fnDept("sfcolzlf"));
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void RegistrationWithoutADoctorIsCountedUnderTheOwnDepartmentRowOfTheDoctorFeeReport()
+        {
+            s_mthLoginAsAdmin();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "无医生挂号");
+            try
+            {
+                // 挂号费用统计报表 by doctor: a registration to 门诊内科 with no doctor chosen counts its 1.00 register fee under 本科室
+                string strBegin = DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+                Func<decimal> fnOwnDept = () =>
+                {
+                    DataTable dtbReport;
+                    clsServiceProxyFactory.Create<jalmeDor.Opd.Register.Rpt.Gui.Inf_clsSvc_RegisterReport_Query>().m_lngRptRegisterFeeStat_Obdatix(1, strBegin,
+                        DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtbReport);
+                    DataRow drOwnDept = dtbReport.Rows.Cast<DataRow>().SingleOrDefault(r => r["colksmc"].ToString() == "本科室");
+                    return drOwnDept == null ? 0m : Convert.ToDecimal(drOwnDept["sfcolghf"]);
+                };
+                decimal decRegisterFee = fnOwnDept();
+                s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID, "");
+                Assert.Equal(decRegisterFee + 1m, fnOwnDept());
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void SettledRegistrationWithoutADoctorIsInItsRegistrarsCheckoutHistory()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "结帐历史测试");
+            string strEmp = "T30" + strCardID.Substring(3);
+            try
+            {
+                string strRegisterID = s_strRegisterToAdmin(new clsDomainControl_Register(), strCardID, strPatientID, "");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_patientregister set balance_dat = ?, balanceemp_chr = ? where registerid_chr = ?", DateTime.Now, strEmp, strRegisterID);
+                // 挂号结帐's history of that checkout lists the registration
+                DataTable dtbTotal, dtbRestore, dtbPayType;
+                Assert.True(new jalmeDor.Opd.Register.Rpt.Gui.clsDomainConrol_Print().m_lngHistoryReport_Rep2(strHjalririaID, out dtbTotal, DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss"),
+                    DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), strEmp, out dtbRestore, false, out dtbPayType) > 0);
+                Assert.Contains(dtbTotal.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
             }
             finally
             {
@@ -562,6 +633,27 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void RecipeTypeWithWindowsOnlyAtAnotherPharmacyIsStillGivenAWindowOfItsOwnPharmacy()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            // 中药房 (0044) keeps its 配药 window 0004 for recipe type 5; 门诊西药房 (0043) has no window of its own for it
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_medstorewinrecipetypedef (windowid_chr, recipetype_int, hjalririaid_chr, medstoreid_chr) values ('0004', 5, ?, '0044')", strHjalririaID);
+            try
+            {
+                clsMedStoreWindowsVo objWindow;
+                new jalmeDor.Opd.Charge.Gui.clsDcl_OPCharge().m_lngGetMedStoreWin("P" + s_strNewCardID(), "0043", "5", out objWindow);
+                Assert.NotNull(objWindow);
+                Assert.Equal("0003", objWindow.m_strWindowID);
+                Assert.Equal("0001", objWindow.m_strSendWindowID);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_medstorewinrecipetypedef where windowid_chr = '0004' and recipetype_int = 5 and hjalririaid_chr = ?", strHjalririaID);
+            }
+        }
+
+        [Fact]
         public void PharmacyWindowFindsItsPrintSettingsInTheClientSettings()
         {
             // 门诊药房窗口's start (297 clsCtl_OPMedStoreWin.m_mthInitView, m_mthInitDispenseTime) reads Main/MedicineStore of LoginFile.xml
@@ -569,6 +661,20 @@ namespace jalmeDor.Tests
             {
                 Assert.NotEqual("", jalmeDor.Pub.Utility.clsXmlReader.m_mthNodeKeyValue("Main.MedicineStore." + strKey, "value",
                     jalmeDor.Pub.Utility.XmlConfig.XmlLayoutConfigType_FROM_EXEDIRECTORY_CHR, true));
+            }
+        }
+
+        [Fact]
+        public void DosageWithAPatientTickedButNoneChosenAsksForOneInsteadOfFailing()
+        {
+            s_mthLoginAsAdmin();
+            using (jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin frmWindow = new jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin())
+            {
+                System.Windows.Forms.ListView lsvPatients = (System.Windows.Forms.ListView)typeof(jalmeDor.Opd.Pharmacy.Gui.frmOPMedStoreWin)
+                    .GetField("m_lsvPatientDetial", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frmWindow);
+                lsvPatients.Items.Add(new System.Windows.Forms.ListViewItem("勾选测试") { Checked = true });
+                // 配药 with the row's box ticked but no row chosen
+                Assert.Null(Record.Exception(() => ((jalmeDor.Opd.Pharmacy.Gui.clsCtl_OPMedStoreWin)frmWindow.objController).m_ShowInput(1, null)));
             }
         }
 
@@ -619,6 +725,43 @@ namespace jalmeDor.Tests
             finally
             {
                 s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void PharmacyScreenOfOneWindowListsItsPatientsBesideASendToAnotherWindow()
+        {
+            s_mthLoginAsAdmin();
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "一号窗口病人");
+            string strOtherID = s_strAddPatient("78" + strCardID.Substring(2), "配药窗口病人");
+            try
+            {
+                s_mthSeedSend(decimal.Parse("8" + strCardID.Substring(2)), "R" + strCardID, strPatientID);
+                s_mthSeedSend(decimal.Parse("7" + strCardID.Substring(2)), "S" + strCardID, strOtherID);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_opr_recipesend set sendwindowid_chr = '0003' where patientid_chr = ?", strOtherID);
+                // 298's screen set up for 门诊西药房's 1号窗口 only
+                string strBin = System.IO.Path.GetDirectoryName(typeof(clsGlobalValueTool).Assembly.Location);
+                System.Reflection.Assembly assLed = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(strBin, "Opd.Pharmacy.Led.mitetec.exe"));
+                Type typConfig = assLed.GetType("jalmeDor.Opd.Pharmacy.Led._mitetec.clsConfigvo", true);
+                object objConfig = Activator.CreateInstance(typConfig);
+                typConfig.GetField("m_strMedStoreid").SetValue(objConfig, "0043");
+                typConfig.GetField("m_strSendWindowIDArr").SetValue(objConfig, new[] { "0001" });
+                typConfig.GetField("p_strHjalririaID").SetValue(null, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                using (System.Windows.Forms.Form frmScreen = (System.Windows.Forms.Form)Activator.CreateInstance(assLed.GetType("jalmeDor.Opd.Pharmacy.Led._mitetec.frmLeftScreen", true)))
+                {
+                    System.Reflection.BindingFlags enmFlags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    frmScreen.GetType().GetField("objConfigVo", enmFlags).SetValue(frmScreen, objConfig);
+                    object objController = Activator.CreateInstance(assLed.GetType("jalmeDor.Opd.Pharmacy.Led._mitetec.clsControllMedStoreLED", true), frmScreen);
+                    objController.GetType().GetMethod("m_mthSendMedPatientList", enmFlags).Invoke(objController, null);
+                    System.Collections.IEnumerable objFirstWindow = (System.Collections.IEnumerable)objController.GetType().GetField("m_objList1", enmFlags).GetValue(objController);
+                    Assert.Contains("一号窗口病人", objFirstWindow.Cast<object>().Select(o => (string)o.GetType().GetField("m_strPatientName").GetValue(o)));
+                }
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+                s_mthDeletePatient(strOtherID);
             }
         }
 
@@ -908,6 +1051,33 @@ namespace jalmeDor.Tests
                 objDomain.m_lngGetTakeReg("0000001", out dtbTaken);
                 Assert.DoesNotContain(dtbTaken.Rows.Cast<DataRow>(), r => r["registerid_chr"].ToString() == strRegisterID);
                 objDomain.m_lngEndTake(strRegisterID, null, false);
+            }
+            finally
+            {
+                s_mthDeletePatient(strPatientID);
+            }
+        }
+
+        [Fact]
+        public void CancelledRegistrationRegisteredAgainIsKeptWithItsWaitingRowForTheHospital()
+        {
+            s_mthLoginAsAdmin();
+            string strHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strCardID = s_strNewCardID();
+            string strPatientID = s_strAddPatient(strCardID, "还原测试");
+            try
+            {
+                clsDomainControl_Register objDomain = new clsDomainControl_Register();
+                string strRegisterID = s_strRegisterToAdmin(objDomain, strCardID, strPatientID);
+                string strNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), strCancelID, strNewID;
+                int intWaitNo;
+                objDomain.m_lngCancelReg(strRegisterID, "0000001", strNow, "0000001", out strCancelID);
+                objDomain.m_lngResetReg(strRegisterID, "0000001", strNow, out strNewID, out intWaitNo);
+                DataTable dtbReg, dtbWait;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select patientid_chr from t_opr_patientregister where registerid_chr = ? and hjalririaid_chr = ?", out dtbReg, strNewID, strHjalririaID);
+                Assert.Equal(strPatientID, dtbReg.Rows.Cast<DataRow>().Single()["patientid_chr"].ToString());
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select registerid_chr from t_opr_waitdiaglist where registerid_chr = ? and hjalririaid_chr = ?", out dtbWait, strNewID, strHjalririaID);
+                Assert.Equal(1, dtbWait.Rows.Count);
             }
             finally
             {
@@ -1302,7 +1472,7 @@ namespace jalmeDor.Tests
             }
         }
 
-        private static string s_strRegisterToAdmin(clsDomainControl_Register objDomain, string strCardID, string strPatientID)
+        private static string s_strRegisterToAdmin(clsDomainControl_Register objDomain, string strCardID, string strPatientID, string strDoctorID = "0000001")
         {
             clsRegisterPay[] arrPay;
             Assert.True(objDomain.m_lngGetPay(out arrPay) > 0);
@@ -1311,7 +1481,7 @@ namespace jalmeDor.Tests
             Assert.Equal(2, arrDetail.Length);
             clsPatientRegister_VO objRegister = new clsPatientRegister_VO();
             objRegister.m_objDiagDept = new clsDepartmentVO { strDeptID = "0000201", strDeptName = "门诊内科" };
-            objRegister.m_objDiagDoctor = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = "0000001" };
+            objRegister.m_objDiagDoctor = new jalmeDor.Opd.ValueObject.clsEmployeeVO { strEmpID = strDoctorID };
             objRegister.m_strPayType = new clsPatientType_VO { m_strPayTypeID = "0001" };
             objRegister.m_strRegisterType = new clsRegisterType_VO { m_strRegisterTypeID = "0001" };
             objRegister.m_objPatientCard = new clsPatientCard_VO { m_strCardID = strCardID };
