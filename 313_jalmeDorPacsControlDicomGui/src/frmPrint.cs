@@ -757,11 +757,31 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             }
 
 
-            imageCount = (int)axVBoxPrint.GetImageCount();
+            pageImageCount = (int)(rows * cols);
+            m_mthSetPageCount();
 
+            if (button.FlatStyle == FlatStyle.Standard)
+                button.FlatStyle = FlatStyle.Flat;
+            // groupBox3 must hold only Buttons, or the cast in this foreach throws
+            // InvalidCastException.
+            foreach (Button ctrl in this.groupBox3.Controls)
+            {
+                if (ctrl.Name != button.Name)
+                {
+                    ctrl.FlatStyle = FlatStyle.Standard;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Counts the pages of the current layout and keeps the current page, the paging buttons and the
+        /// page label within them.
+        /// </summary>
+        private void m_mthSetPageCount()
+        {
+            imageCount = (int)axVBoxPrint.GetImageCount();
             // Pages are counted by rounding up. For example, 10 images on a 2x4 grid hold 8 per
             // page, which gives 2 pages.
-            pageImageCount = (int)(rows * cols);
             if (imageCount % pageImageCount == 0)
             {
                 pageCount = imageCount / pageImageCount;
@@ -777,18 +797,6 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
             btnPreviewBackward.Enabled = currentPage > 1;
             btnPreviewForward.Enabled = currentPage < pageCount;
             lblPageCount.Text = "第 " + currentPage + " 页 共 " + pageCount + " 页";
-
-            if (button.FlatStyle == FlatStyle.Standard)
-                button.FlatStyle = FlatStyle.Flat;
-            // groupBox3 must hold only Buttons, or the cast in this foreach throws
-            // InvalidCastException.
-            foreach (Button ctrl in this.groupBox3.Controls)
-            {
-                if (ctrl.Name != button.Name)
-                {
-                    ctrl.FlatStyle = FlatStyle.Standard;
-                }
-            }
         }
 
         public void button1_Click(object sender, EventArgs e)
@@ -1462,22 +1470,7 @@ namespace jalmeDor.Pacs.Control.Dicom.Gui
                 default:
                     break;
             }
-            imageCount = (int)axVBoxPrint.GetImageCount();
-            if (imageCount % pageImageCount == 0)
-            {
-                pageCount = imageCount / pageImageCount;
-            }
-            else
-            {
-                pageCount = imageCount / pageImageCount + 1;
-            }
-            if (currentPage > pageCount)
-            {
-                currentPage = Math.Max(1, pageCount);
-            }
-            btnPreviewBackward.Enabled = currentPage > 1;
-            btnPreviewForward.Enabled = currentPage < pageCount;
-            lblPageCount.Text = "第 " + currentPage + " 页 共 " + pageCount + " 页";
+            m_mthSetPageCount();
 
             if (button.FlatStyle == FlatStyle.Standard)
                 button.FlatStyle = FlatStyle.Flat;
