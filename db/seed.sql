@@ -1623,6 +1623,7 @@ on conflict do nothing;
 
 select setval('seq_bse_bed', greatest(nextval('seq_bse_bed'), 1000));
 select setval('seq_inhjalririaapply', greatest(nextval('seq_inhjalririaapply'), 1000));
+select setval('seq_patientidxid', greatest(nextval('seq_patientidxid'), 1000));
 
 -- 收费执行科室分组: a new department takes the next group number (max + 1), so the hospital's root department holds the first.
 insert into t_bse_chargecatexecdept (groupid_chr, deptid_chr, hjalririaid_chr)
