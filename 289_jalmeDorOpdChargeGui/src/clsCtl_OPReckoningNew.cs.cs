@@ -715,15 +715,16 @@ namespace jalmeDor.Opd.Charge.Gui
                 m_objViewer.lblMoneyPayType.Visible = false;
                 m_objViewer.cboPayMode1.Enabled = false;
                 m_objViewer.cboPayMode1.Visible = false;
-                ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("7.");
-                ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("8.");
+                DataTable dtPayMode3 = (DataTable)m_objViewer.cboPayMode3.DataSource;
+                dtPayMode3.Rows.Add("7.");
+                dtPayMode3.Rows.Add("8.");
                 if(m_objViewer.PartReturnFlag)
                 {
-                    ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("9.(退)VIP预交金");
+                    dtPayMode3.Rows.Add("9.(退)VIP预交金");
                 }
                 else
                 {
-                ((DataTable)m_objViewer.cboPayMode3.DataSource).Rows.Add("9.VIP预交金");
+                dtPayMode3.Rows.Add("9.VIP预交金");
                 }
                 m_objViewer.cboPayMode3.SelectedIndex = m_objViewer.m_intGetPayMode2DefaultIndex();
                 m_objViewer.cboPayMode3.Enabled = false;

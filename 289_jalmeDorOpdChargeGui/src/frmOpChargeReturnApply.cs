@@ -371,15 +371,8 @@ namespace jalmeDor.Opd.Charge.Gui
                         if (dtbComfirm != null && dtbComfirm.Rows.Count > 0)
                         {
                             bool blnAllSucess = true;    //是否都通过：有一个不是通过就不能退费
-                            foreach (DataRow item in dtbComfirm.Rows)
+                            foreach (DataRow drwItem in dtbComfirm.Rows)
                             {
-                                if (item == null)
-                                {
-                                    blnAllSucess = false;
-                                    break;
-                                }
-
-                                DataRow drwItem = item;
                                 if (drwItem["result_int"].ToString().Trim() == "-1")
                                 {
                                     blnAllSucess = false;

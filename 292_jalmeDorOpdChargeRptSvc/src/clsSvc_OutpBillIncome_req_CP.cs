@@ -336,7 +336,6 @@ and c.hjalririaid_chr = '" + strHjalririaId + @"'
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
-                lngRes = -1;
                 throw;
             }
             finally
