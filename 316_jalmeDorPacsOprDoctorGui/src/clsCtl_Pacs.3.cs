@@ -322,14 +322,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // characters.
             scheprostepid_chr = "00" + scheprostepid_chr.Substring(2, scheprostepid_chr.Length - 2);
             DateTime dtmStudyDate = Convert.ToDateTime(row["CHECK_DATE_DAT"]);
+            string checkdate = row["CHECK_DATE_DAT"].ToString().Trim();
             DataTable dtSerialInfo = null;
             clsDcl_PACS objPacs = new clsDcl_PACS();
             long lresult = 0;
             if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.Hk))
             {
-                // The fallback queries use the checkdate field, which GetSelectedPatientInfo sets.
-                // That method has to run for the same row first, or the date used here belongs to
-                // another row.
+                // The date-based queries use the check date of this row.
                 lresult = objPacs.m_lngGetDicomSerialsBYSid(scheprostepid_chr, strPacsFlag, strOrderNo, checkdate, out dtSerialInfo);
                 objFrmWSLeft.buttonXP4.Enabled = true;
                 // Falls back to order number plus check date only when the step-id query returns
@@ -378,8 +377,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             {
                 counts = dtSerialInfo.Rows.Count;
             }
-            DataView view = dtSerialInfo.AsDataView();
-            dtSerialInfo = view.ToTable();
+            if (dtSerialInfo != null)
+            {
+                DataView view = dtSerialInfo.AsDataView();
+                dtSerialInfo = view.ToTable();
+            }
             #region 添加ListView
             if (dtSerialInfo != null && dtSerialInfo.Rows.Count > 0)
             {
@@ -530,31 +532,29 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 {
                     if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.Hk))
                     {
-                        // Items[i].Index equals i, so in these branches the body runs only for the
-                        // i equal to the position of the first selected series.
-                        if (objFrmWSLeft.m_lsvSerial.Items[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
+                        // In these branches the body runs only for the first selected series.
+                        if (objFrmWSLeft.m_lsvSerial.SelectedItems[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
                             continue;
                     }
                     else if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.Cp)
                     {
-                        if (objFrmWSLeft.m_lsvSerial.Items[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
+                        if (objFrmWSLeft.m_lsvSerial.SelectedItems[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
                             continue;
                     }
                     else if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.Rjh)
                     {
-                        if (objFrmWSLeft.m_lsvSerial.Items[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
+                        if (objFrmWSLeft.m_lsvSerial.SelectedItems[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
                             continue;
                     }
                     else if (strSetting7008 == "0")
                     {
-                        if (objFrmWSLeft.m_lsvSerial.Items[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
+                        if (objFrmWSLeft.m_lsvSerial.SelectedItems[i].Index != objFrmWSLeft.m_lsvSerial.SelectedItems[0].Index)
                             continue;
                     }
 
-                    // The row is always taken from the first selected series, not from the item at
-                    // position i.
-                    DataRow row = objFrmWSLeft.m_lsvSerial.SelectedItems[0].Tag as DataRow;
-                    string rowstudydate = Convert.ToDateTime(row["studydate"]).ToString("yyyy-MM-dd");
+                    // The row is taken from the selected series at position i.
+                    DataRow row = objFrmWSLeft.m_lsvSerial.SelectedItems[i].Tag as DataRow;
+                    string rowstudydate = row["studydate"] == DBNull.Value ? "" : Convert.ToDateTime(row["studydate"]).ToString("yyyy-MM-dd");
                     // Series whose study date differs from the first selected series are skipped.
                     if (examinedate != rowstudydate)
                         continue;
@@ -574,7 +574,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 log.LogError("Complete Quering Serial SmallImages  查询完成");
 
                 log.LogError("Start insert SmallImages into ListView");
-                counts += dtImageInfo.Rows.Count;
+                counts += dtImageInfo == null ? 0 : dtImageInfo.Rows.Count;
 
                 if (dtImageInfo != null && dtImageInfo.Rows.Count > 0)
                 {
