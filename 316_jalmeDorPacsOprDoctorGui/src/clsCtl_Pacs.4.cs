@@ -153,13 +153,13 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             if (objFrmWSLeft.ReportDataInfo.m_strCategoryName != "CT" && objFrmWSLeft.ReportDataInfo.m_strCategoryName != "MR")
             {
                 Thread m_thrLoad = null;
+                m_frmBar = null;
+                this.m_frmBar = new frmLoading();
                 m_thrLoad = new Thread(m_mthSetDicomImageEX);
                 // As a background thread, the loader does not keep the process alive after the
                 // windows close.
                 m_thrLoad.IsBackground = true;
                 m_thrLoad.Start();
-                m_frmBar = null;
-                this.m_frmBar = new frmLoading();
                 // ShowDialog blocks until the worker closes the bar or the user cancels. Cancel
                 // sets m_blnCancel and aborts the loader thread.
                 if (this.m_frmBar.ShowDialog() == DialogResult.Cancel)
@@ -173,11 +173,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             {
                 //异步按需加载,开线程
                 Thread m_thrLoad = null;
+                m_frmBar = null;
+                this.m_frmBar = new frmLoading();
                 m_thrLoad = new Thread(m_mthSetDicomImageBySerise);
                 m_thrLoad.IsBackground = true;
                 m_thrLoad.Start();
-                m_frmBar = null;
-                this.m_frmBar = new frmLoading();
                 if (this.m_frmBar.ShowDialog() == DialogResult.Cancel)
                 {
                     m_blnCancel = true;
@@ -456,10 +456,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                     // the warm-up threads finish. A missing path throws KeyNotFoundException,
                     // which is logged below.
                     objDicom = lstImage[strImagePath];
-                    if (i == m_intStart)
-                    {
-                        index = m_ctlCurrentBox.m_intAddDicomImage(objDicom, lstFilePath[key]);
-                    }
+                    index = m_ctlCurrentBox.m_intAddDicomImage(objDicom, lstFilePath[key]);
 
                     m_ctlCurrentBox.m_mthSetChineseInfo(index, lstCurrentImage[key]);
                     m_ctlCurrentBox.PatientInfo = lstCurrentImage[key];
@@ -606,11 +603,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                         if (objDicom == null)
                         {
                             frmTipsForm p_frmTipsForm = null;
+                            objFrmWSLeft.Invoke(new Action(() =>
+                            {
+                                p_frmTipsForm = new frmTipsForm("准备下载图片,共" + intCellCount + "张");
+                            }));
                             objFrmWSLeft.BeginInvoke(new Action(() =>
                             {
                                 // Shown through BeginInvoke because this method runs on a worker
                                 // thread.
-                                p_frmTipsForm = new frmTipsForm("准备下载图片,共" + intCellCount + "张");
                                 p_frmTipsForm.ShowDialog();
                             }));
                             try
@@ -792,11 +792,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             }
             finally
             {
-                // The bar is closed only for those same builds, and only when at least one image
-                // reached the loading step and set loadflag.
+                // The bar is closed only for those same builds.
                 if (!clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.Internet) && clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria != enmHjalriria.MIS && !(clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.HuBin))
                 {
-                    if (loadflag)
+                    if (m_frmBar != null)
                     {
                         loadflag = false;
                         m_frmBar.Close();
