@@ -78,11 +78,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                         if (imageBytes == null)
                         {
                             frmTipsForm p_frmTipsForm = null;
+                          objFrmWSLeft.Invoke(new Action(() =>
+                            {
+                                p_frmTipsForm = new frmTipsForm("准备下载图片,共" + total + "张");
+                            }));
                           // The tips dialog is opened through BeginInvoke, so its modal ShowDialog
                           // loop runs on the form's thread and does not hold up this loop.
                           Action   action = ()=>
                             {
-                                p_frmTipsForm = new frmTipsForm("准备下载图片,共" + total + "张");
                                 p_frmTipsForm.ShowDialog();
                             };
                             objFrmWSLeft.BeginInvoke(action);
@@ -296,11 +299,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                                     && clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria != enmHjalriria.广州长大公司
                                     && clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria != jalmeDor.Base.Global.Data.enmHjalriria.ralrovan)
                 {
-                    // loadflag is set once an image has been handed to the viewer. Close is called
-                    // only then, while m_frmBar is cleared either way.
-                    if (loadflag)
+                    // loadflag is set once an image has been handed to the viewer. The bar is
+                    // closed whenever it is still open, and m_frmBar is cleared either way.
+                    loadflag = false;
+                    if (m_frmBar != null)
                     {
-                        loadflag = false;
                         this.m_frmBar.Close();
                     }
                     m_frmBar = null;
@@ -518,11 +521,12 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                         m_frmBar.m_ctlLoadingBar.Value = (indexall * 100) / total;
                         indexall++;
 
-                        // Data is fetched only when the file is not yet on disk. The UID must also
-                        // be a key of pathlst.
-                        if (!File.Exists(pathlst[imageUID]))
+                        // Data is fetched only when the file is not yet on disk. The path is taken
+                        // from lstFilePathNew.
+                        if (!File.Exists(lstFilePathNew[imageUID]))
                             imageBytes = m_objGetDicomData(imageUID, lstFilePathNew[imageUID]);
                         
+                        objSvc.m_lngGetDicomImageInfo(imageUID, out dtbImage, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                         #region 处理获得的图像信息
                         if (dtbImage == null || !(dtbImage.Rows.Count > 0))
                         {
@@ -623,10 +627,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                             imageNo = m_ctlCurrentBox.m_intAddDicomImage(imageBytes,pathlst[sendingstr]);
                             issend = true;
                         }
-                        // Every image whose file exists is added from disk, the held-back first
-                        // one included.
-                        if (File.Exists(pathlst[imageUID])) m_ctlCurrentBox.AddImageFromFile(pathlst[imageUID]);
+                        // Every other image whose file exists is added from disk; the held-back
+                        // first one is not.
+                        if (imageUID != sendingstr && File.Exists(pathlst[imageUID])) m_ctlCurrentBox.AddImageFromFile(pathlst[imageUID]);
 
+                        objSvc.m_lngGetDicomImageInfo(imageUID, out dtbImage, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                         #region 处理获得的图像信息
                         if (dtbImage == null || !(dtbImage.Rows.Count > 0))
                         {
@@ -663,8 +668,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                         }
                         #endregion
                     }
-                    imageBytes = m_objGetDicomData(sendingstr,pathlst[sendingstr]);
-                    imageNo = m_ctlCurrentBox.m_intAddDicomImage(imageBytes,pathlst[sendingstr]);
+                    if (!issend)
+                    {
+                        imageBytes = m_objGetDicomData(sendingstr,pathlst[sendingstr]);
+                        imageNo = m_ctlCurrentBox.m_intAddDicomImage(imageBytes,pathlst[sendingstr]);
+                    }
                 }
                   this.m_ctlCurrentBox.Cursor = Cursors.Default;
                 lock (m_objlock)
