@@ -181,7 +181,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                             }
                         }
 
-                        objFrmWSLeft.m_objWSRight.m_mthLoadPreviewImage(objFrmWSLeft.m_lstImage);
+                        objFrmWSLeft.m_objWSRight.m_mthLoadPreviewImage(objFrmWSLeft.m_lstSerImage);
                         #endregion
                     }
                 }
