@@ -129,6 +129,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 // When the service returns no table, the picker keeps its previous data.
                 if (dtbParts != null)
                 {
+                    this.objFrmWSLeft.m_cboCheckPart.Columns.Clear();
                     // partid is listed twice, once at zero width and once visible at width 80.
                     this.objFrmWSLeft.m_cboCheckPart.Columns.AddRange(new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn[] { new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn("partid", "部位ID", 0), new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn("partname", "部位名称", 80), new jalmeDor.Base.Control.ctlTextBoxItemSelected.TextBoxFilterColumn("partid", "部位ID", 80) });
                     // The display and value members are set before DataSource, so binding uses
