@@ -105,15 +105,15 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 
             PairCC objPairCCValue = null;
             // Everything below, including report states, the date range, departments and every
-            // doctor picker, runs only when an entry past the blank first item is selected. At
-            // index 0 or -1 the method returns here and those controls stay unfilled.
+            // doctor picker, runs whatever the selection. At index 0 or -1 the blank pair is
+            // used, so no modality code is chosen.
             if (objFrmWSLeft.cboImageType.SelectedIndex > 0)
             {
                 objPairCCValue = (PairCC)objFrmWSLeft.cboImageType.Items[objFrmWSLeft.cboImageType.SelectedIndex];
             }
             else
             {
-                return;
+                objPairCCValue = new PairCC("", "");
             }
 
             string strModality = string.Empty;
