@@ -180,7 +180,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                             m_objViewer.m_dtpRptDate.Value = DateTime.Now;
                         }
 
-                    });
+                    }, System.Threading.CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
                 }
 
 
@@ -547,7 +547,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 m_objViewer.CurrentVO.m_strCTNO = m_objViewer.m_txtPacsID.Text.Trim();
             else if (m_objViewer.m_lblPacsNO.Text.Contains("X光"))
                 m_objViewer.CurrentVO.m_strXRayNO = m_objViewer.m_txtPacsID.Text.Trim();
-            else if (m_objViewer.m_lblPacsNO.Text.Contains("CR"))
+            else if (m_objViewer.m_lblPacsNO.Text.Contains("MR") || m_objViewer.m_lblPacsNO.Text.Contains("CR"))
                 m_objViewer.CurrentVO.m_strMRINO = m_objViewer.m_txtPacsID.Text.Trim();
             else if (m_objViewer.m_lblPacsNO.Text.Contains("DX"))
                 m_objViewer.CurrentVO.m_strXRayNO = m_objViewer.m_txtPacsID.Text.Trim();
