@@ -181,8 +181,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         }
 
         /// <summary>
-        /// Sets the output to null only at the start. If a step fails after the object is built,
-        /// the exception is logged and the caller still gets a partly filled object. Callers test
+        /// Sets the output to null at the start. If a step fails after the object is built,
+        /// the exception is logged and the output is set back to null. Callers test
         /// only for null.
         /// </summary>
         private void m_mthGetPrintData(out clsImageReportPrintValue p_objData)
@@ -320,6 +320,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             catch (Exception exception)
             {
                 new clsLogText().LogError(exception.ToString());
+                p_objData = null;
             }
         }
 
