@@ -737,7 +737,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // The image is stored as BMP bytes so it can be saved with the report like the loaded
             // pictures.
             image.Save(sst, System.Drawing.Imaging.ImageFormat.Bmp);
-            byte[] bb = sst.GetBuffer();
+            byte[] bb = sst.ToArray();
 
             clsImageReportPicture _ImageRef = new clsImageReportPicture();
             _ImageRef.m_objImage = image;

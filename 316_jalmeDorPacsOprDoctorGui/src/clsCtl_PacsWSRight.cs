@@ -116,7 +116,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             frmPacsWSLeftNew mainForm = m_objViewer.MainFrmControl;
             MemoryStream strem = new MemoryStream();
             image.Save(strem, System.Drawing.Imaging.ImageFormat.Bmp);
-            byte[] buffer = strem.GetBuffer();
+            byte[] buffer = strem.ToArray();
 
             jalmeDor.Pacs.ValueObject.clsImageReportPicture objMainImgVO = new jalmeDor.Pacs.ValueObject.clsImageReportPicture();
             objMainImgVO.m_objImage = image;
