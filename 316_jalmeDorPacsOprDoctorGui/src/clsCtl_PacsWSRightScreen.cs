@@ -775,6 +775,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         {
             // A blank argument leaves its label as it is, so callers pass "" to update only one of
             // the two.
+            if (m_objViewer.InvokeRequired && m_objViewer.IsHandleCreated)
+            {
+                m_objViewer.BeginInvoke(new Action<string, string>(m_mthLoadMessages), p_strStatus, p_strMessage);
+                return;
+            }
             if (!string.IsNullOrWhiteSpace(p_strStatus)) m_objViewer.m_lblStatus.Text = p_strStatus;
             if (!string.IsNullOrWhiteSpace(p_strMessage)) m_objViewer.m_lblTotal.Text = p_strMessage;
         }
@@ -904,7 +909,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 {
                     DialogResult res = MessageBox.Show("有新归档数据，确定重新加载？", "提示", MessageBoxButtons.OKCancel);
                     if (res == System.Windows.Forms.DialogResult.OK)
-                        this.m_mthLoadImagesSerials();
+                        this.m_mthDownloadImagesSerials();
                 }
 
                 bool blnGet = m_objViewer.DicList4DicomUnzipInSeries.TryGetValue(strUID, out List<frmPacsWSRightScreen.DicomWithIdx> lstDicomWithIdxInSelected);
