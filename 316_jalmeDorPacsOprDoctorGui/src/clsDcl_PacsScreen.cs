@@ -238,7 +238,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             try
             {
                 objSVC = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsPACS_QuerySvc>();
-                objSVC.m_mthGetPictureByReportID(p_strReportID, out p_objImage, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lonRes = objSVC.m_mthGetPictureByReportID(p_strReportID, out p_objImage, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objE)
             {
