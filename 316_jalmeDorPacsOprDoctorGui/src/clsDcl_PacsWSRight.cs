@@ -159,9 +159,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         public long m_lngUpdatePSTATUS_INTbyORDER_ID(string p_strORDER_ID, int p_intPSTATUS_INT)
         {
             long lngRes = 0;
-            // The proxy is created for the query interface and cast to the booking interface. If
-            // the proxy does not implement both, the cast throws InvalidCastException.
-            Inf_clsPacsBookingSvc objector = (Inf_clsPacsBookingSvc)clsServiceProxyFactory.Create<Inf_clsPACS_QuerySvc>();
+            // The proxy is created for the booking interface, which provides the status update.
+            Inf_clsPacsBookingSvc objector = clsServiceProxyFactory.Create<Inf_clsPacsBookingSvc>();
             lngRes = objector.m_lngUpdatePSTATUS_INTbyORDER_ID(objPrincipal, p_strORDER_ID, p_intPSTATUS_INT, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             return lngRes;
