@@ -299,7 +299,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 Image l_objImage = null;
                 if (l_fsImage != null)
                 {
-                    l_objImage = Image.FromStream(l_fsImage);
+                    using (Image l_objSource = Image.FromStream(l_fsImage))
+                    {
+                        l_objImage = new Bitmap(l_objSource);
+                    }
                 }
                 return l_objImage;
             }
