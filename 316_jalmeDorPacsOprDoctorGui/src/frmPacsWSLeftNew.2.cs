@@ -384,6 +384,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                     {
                         e.Cancel = false;
                     }
+                    else
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
 
                 }
             }
@@ -436,9 +441,9 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                                     objRisPatientRecordAction.m_lngModifyWinWidth(dr[0].ToString(), dr[1].ToString(), clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                                 }
                                 break;
-                            // A row in any other state leaves the handler at once. The finally
+                            // A row in any other state is skipped. The finally
                             // block still closes the view box.
-                            default: return;
+                            default: break;
                         }
                     }
                 }
