@@ -520,17 +520,17 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 
         private void m_ctlViewBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Control)
+            if (e.KeyCode == Keys.ControlKey)
                 m_ctlViewBox.IsCtrl = true;
-            if (e.KeyCode == Keys.Alt)
+            if (e.KeyCode == Keys.Menu)
                 m_ctlViewBox.IsAlt = true;
         }
 
         private void m_ctlViewBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Control)
+            if (e.KeyCode == Keys.ControlKey)
                 m_ctlViewBox.IsCtrl = false;
-            if (e.KeyCode == Keys.Alt)
+            if (e.KeyCode == Keys.Menu)
                 m_ctlViewBox.IsAlt = false;
         }
 
