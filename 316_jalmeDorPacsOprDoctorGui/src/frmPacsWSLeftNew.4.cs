@@ -407,7 +407,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         //审核
         private void m_cmdAuditing_Click(object sender, EventArgs e)
         {
-            m_lngSave_t();
+            if (m_lngSave_t() <= 0)
+            {
+                return;
+            }
             //[报告日期]应比[检查日期]迟,默认为当前时间
             if (this.dateTimePicker1.Value > DateTime.Now)
             {
