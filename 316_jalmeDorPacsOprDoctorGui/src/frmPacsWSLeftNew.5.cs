@@ -168,14 +168,15 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             ((clsCtl_Pacs)this.objController).IRInfo_VO.m_strStatus = 1;
             // Status 1 and the hand-in flag are set before m_lngSave runs.
             blnIsHandIn = true;
-            this.m_lngSave();
+            if (this.m_lngSave() <= 0)
+                return;
             if (this.m_cmdCancellation.Tag != null)
             {
                 // The Tag holds a string array whose first element is the order ID. Only the first
                 // grid row with that ID is marked pending.
                 string[] p_strWorkSerial = (string[])this.m_cmdCancellation.Tag;
                 int intCount = this.dgvPatientInfo.RowCount;
-                for (i = 0; i < intCount; i++)
+                for (int i = 0; i < intCount; i++)
                 {
                     if (p_strWorkSerial[0].Trim() == this.dgvPatientInfo["ORDER_ID_CHR", i].Value.ToString().Trim())
                     {
