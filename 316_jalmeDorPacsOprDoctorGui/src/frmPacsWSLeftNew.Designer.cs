@@ -133,7 +133,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 				//插入到控件中
 				if (!string.IsNullOrEmpty(dForm.m_StrOutputSpectialSymbol))
 				{
-					objBoxBase.Text = objBoxBase.Text.Insert(intBoxPostion, dForm.m_StrOutputSpectialSymbol);
+					objBoxBase.Select(intBoxPostion, 0);
+					objBoxBase.SelectedText = dForm.m_StrOutputSpectialSymbol;
 					objBoxBase.SelectionStart = intBoxPostion + 1;
 				}
 			}
@@ -263,7 +264,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                     lstImage.Add(objImage);
                 }
 
-                if (m_objWSRight != null && m_lstImage.Count > 0)
+                if (m_objWSRight != null && lstImage.Count > 0)
                     m_objWSRight.m_imgPreviewImage.DoDragDrop(lstImage, DragDropEffects.Copy);
 
             }
@@ -290,6 +291,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 
                     strResult += stbResult.ToString() + '#';
                 }
+                if (strResult.Length == 0)
+                    return;
                 strResult = strResult.Substring(0, strResult.Length - 1);
 
                 if (!m_objWSRight.m_ctlViewBoxCompare.axViewBox.RegisterDragDropEvent())
