@@ -281,12 +281,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 			#region 调用影像文件管理的清理方法
 			string path=System.Windows.Forms.Application.StartupPath+"\\Pacs.Opr.File.Gui.dll"; 
 			Assembly ta = null;
-			// LoadFile runs before the try, so a failure to load the assembly escapes the
-			// constructor. Only a failed CreateInstance or m_mthClearDisc call is caught and
+			// A failed LoadFile, CreateInstance or m_mthClearDisc call is caught and
 			// logged.
-			ta=System.Reflection.Assembly.LoadFile(path);
 			try
-			{ dynamic tm=ta.CreateInstance("jalmeDor.Pacs.Opr.File.Gui.clsImageFileManager");
+			{ ta=System.Reflection.Assembly.LoadFile(path);
+			dynamic tm=ta.CreateInstance("jalmeDor.Pacs.Opr.File.Gui.clsImageFileManager");
 			tm.m_mthClearDisc();
 			}
 			catch(Exception ex){
