@@ -67,6 +67,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 {
                     o.m_blnSetSelectWorkList = true;
                 }
+                o.Visible = false;
                 if (o.ShowDialog() == DialogResult.OK)
                 {
                     if (MessageBox.Show("是否不送片填写报告单", "jalmeDor", MessageBoxButtons.OKCancel) == DialogResult.OK)
