@@ -245,7 +245,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             int positionImage = 0;
             if (txt != null)
             {
-                // The caret is read before the dialog opens. Assigning Text later resets the
+                // The caret is read before the dialog opens. The dialog may move the
                 // caret, so this is the only record of the insertion point.
                 positionImage = txt.SelectionStart;
             }
@@ -272,7 +272,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                 // Nothing is inserted when the dialog returns a null or empty symbol.
                 if (!string.IsNullOrEmpty(obj1.m_StrOutputSpectialSymbol))
                 {
-                    txt.Text = txt.Text.Insert(positionImage, ((dynamic)LoginObj).m_StrOutputSpectialSymbol);
+                    txt.Select(positionImage, 0);
+                    txt.SelectedText = ((dynamic)LoginObj).m_StrOutputSpectialSymbol;
                     // The caret moves one character past the insertion point. That is directly
                     // after the symbol when the symbol is a single character.
                     txt.SelectionStart = positionImage + 1;
