@@ -628,17 +628,21 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui {
         private void m_bgwSelectRecord_DoWork(object sender, DoWorkEventArgs e) {
             // These controls stay disabled until RunWorkerCompleted re-enables them. That handler
             // runs after every DoWork, even a failed one.
-            Tips = "正在查询影像报告";
-            m_btnSelect.Enabled = false;
-            m_dgvPatientInfo.Enabled = false;
-            m_ctcImagesSerials.Enabled = false;
-            m_txtRegisterNO.Enabled = false;
+            string strRegNO = string.Empty;
+            this.Invoke((MethodInvoker)delegate {
+                Tips = "正在查询影像报告";
+                m_btnSelect.Enabled = false;
+                m_dgvPatientInfo.Enabled = false;
+                m_ctcImagesSerials.Enabled = false;
+                m_txtRegisterNO.Enabled = false;
+                strRegNO = m_txtRegisterNO.Text.Trim();
+            });
             try {
                 DataTable dtbResult = null;
                 // The flag decides between a query by registration number alone and
                 // m_mthSelectInfo.
                 if (m_blnCheckRegNO) {
-                    dtbResult = ((clsCtl_PacsWSLeftScreen)objController).m_mthSelectRegNO(m_txtRegisterNO.Text.Trim());
+                    dtbResult = ((clsCtl_PacsWSLeftScreen)objController).m_mthSelectRegNO(strRegNO);
                 } else {
                     dtbResult = ((clsCtl_PacsWSLeftScreen)objController).m_mthSelectInfo();
                 }
