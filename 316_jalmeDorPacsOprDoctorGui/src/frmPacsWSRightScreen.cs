@@ -227,11 +227,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 
         private void m_ctlViewBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Control)
+            if (e.KeyCode == Keys.ControlKey)
             {
                 m_ctlViewBox.IsCtrl = true;
             }
-            if (e.KeyCode == Keys.Alt)
+            if (e.KeyCode == Keys.Menu)
             {
                 m_ctlViewBox.IsAlt = true;
             }
@@ -239,11 +239,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
 
         private void m_ctlViewBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Control)
+            if (e.KeyCode == Keys.ControlKey)
             {
                 m_ctlViewBox.IsCtrl = false;
             }
-            if (e.KeyCode == Keys.Alt)
+            if (e.KeyCode == Keys.Menu)
             {
                 m_ctlViewBox.IsAlt = false;
             }
@@ -343,7 +343,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             if (((clsCtl_PacsWSRightScreen)this.objController).m_blnReloadImagesSerials(out intCnt, out dtbModified))
             {
                 DialogResult dr = MessageBox.Show("有新归档数据，确定重新加载？", "提示", MessageBoxButtons.OKCancel); 
-                if(dr == System.Windows.Forms.DialogResult.OK)  ((clsCtl_PacsWSRightScreen)this.objController).m_mthLoadImagesSerials();
+                if(dr == System.Windows.Forms.DialogResult.OK)  ((clsCtl_PacsWSRightScreen)this.objController).m_mthDownloadImagesSerials();
             }
             else
             {
@@ -502,6 +502,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                             if (bok)
                             {
                                 list4unzip = conque4unzip.ToList<DicomWithIdx>();
+                                usecnt = list4unzip.Count();
                             }
                         }
                         for (int i = 0; i < usecnt; i++)
@@ -539,10 +540,11 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                             // are compared against it.
                             if (string.IsNullOrWhiteSpace(m_strShownSeriesUID)) m_strShownSeriesUID = dcm.strSeriesUID;
                             string strSeriesUID = dcm.strSeriesUID;
-                            // An entry from any other series ends the batch without being loaded
-                            // or marked added.
+                            // An entry from any other series is counted and marked added without
+                            // being loaded, and ends the batch.
                             if (strSeriesUID != m_strShownSeriesUID)
                             {
+                                dcm.blnAdded = true;
                                 m_intDicomAddedCnt++;
                                 break;
                             }
@@ -598,7 +600,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                         var stringFormat = new StringFormat();
                         stringFormat.Alignment = StringAlignment.Center;
                         stringFormat.LineAlignment = StringAlignment.Center;
-                        g.DrawString(string.Format("序列{0} \r\n【{1}】\r\n 已全部加载", idx + 1, series.ImageNum), new Font("微软雅黑", 9f), new SolidBrush(Color.White), rect, stringFormat);
+                        var font = new Font("微软雅黑", 9f);
+                        var fb = new SolidBrush(Color.White);
+                        g.DrawString(string.Format("序列{0} \r\n【{1}】\r\n 已全部加载", idx + 1, series.ImageNum), font, fb, rect, stringFormat);
+                        fb.Dispose();
+                        font.Dispose();
+                        stringFormat.Dispose();
+                        sb.Dispose();
+                        g.Dispose();
                         item.Refresh();
                     }
                 }
@@ -619,7 +628,14 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
                         var stringFormat = new StringFormat();
                         stringFormat.Alignment = StringAlignment.Center;
                         stringFormat.LineAlignment = StringAlignment.Center;
-                        g.DrawString(string.Format("序列{0} \r\n【{1}】\r\n 已下载{2}", idx + 1, series.ImageNum, series.ImageNumLocally), new Font("微软雅黑", 9f), new SolidBrush(Color.FromArgb(180, 180, 180)), rect, stringFormat);
+                        var font = new Font("微软雅黑", 9f);
+                        var fb = new SolidBrush(Color.FromArgb(180, 180, 180));
+                        g.DrawString(string.Format("序列{0} \r\n【{1}】\r\n 已下载{2}", idx + 1, series.ImageNum, series.ImageNumLocally), font, fb, rect, stringFormat);
+                        fb.Dispose();
+                        font.Dispose();
+                        stringFormat.Dispose();
+                        sb.Dispose();
+                        g.Dispose();
                         item.Refresh();
                     }
 
