@@ -489,7 +489,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
         public long m_lngUpdateTable(string strSQL)
         {
             clsHRPTableService objHRPSvc = new clsHRPTableService();
-            long lngRes = 1;
+            long lngRes = 0;
             try
             {
                 lngRes = objHRPSvc.DoExcute(strSQL);
@@ -499,6 +499,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 new clsLogText().LogDetailError(exp, true);
                 return lngRes;
+            }
+            finally
+            {
+                objHRPSvc.Dispose();
             }
         }
 
