@@ -102,6 +102,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 string strMessage = objError.Message;
                 clsLogText objLogText = new clsLogText();
                 bool objLogRes = objLogText.LogError(objError);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -258,7 +260,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 DateTime.TryParse(dtbResult.Rows[0]["ReportDate"].ToString().Trim(), out p_objInfo.m_dtReportDate);
                 p_objInfo.m_strReportDoctorID = dtbResult.Rows[0]["ReportDoctorID"].ToString().Trim();
                 p_objInfo.m_strReportDoctorName = dtbResult.Rows[0]["ReportDoctorName"].ToString().Trim();
-                p_objInfo.m_strStatus = int.Parse(dtbResult.Rows[0]["Status"].ToString().Trim());
+                if (dtbResult.Rows[0]["Status"] != DBNull.Value)
+                {
+                    p_objInfo.m_strStatus = int.Parse(dtbResult.Rows[0]["Status"].ToString().Trim());
+                }
                 p_objInfo.m_strOrderNO = dtbResult.Rows[0]["ORDER_NO_CHR"].ToString().Trim();
                 p_objInfo.m_strCTNO = dtbResult.Rows[0]["CTNO"].ToString().Trim();
                 p_objInfo.m_strXRayNO = dtbResult.Rows[0]["XRayNO"].ToString().Trim();
@@ -273,7 +278,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 DateTime.TryParse(dtbResult.Rows[0]["ADUITDATE"].ToString().Trim(), out p_objInfo.m_dtAduitDate);
                 p_objInfo.m_strPicLayout = dtbResult.Rows[0]["PICLAYOUT"].ToString().Trim();
                 p_objInfo.m_strIMAGING_SEQ_CHR = dtbResult.Rows[0]["IMAGING_SEQ_CHR"].ToString().Trim();
-                p_objInfo.m_intSubReportType = int.Parse(dtbResult.Rows[0]["SUBREPORTTYPE_INT"].ToString());
+                if (dtbResult.Rows[0]["SUBREPORTTYPE_INT"] != DBNull.Value)
+                {
+                    p_objInfo.m_intSubReportType = int.Parse(dtbResult.Rows[0]["SUBREPORTTYPE_INT"].ToString());
+                }
             }
             return lngRes;
         }
@@ -416,6 +424,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 bool objLogRes = objLogText.LogError(objError);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -560,6 +570,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 bool objLogRes = objLogText.LogError(objError);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -704,6 +716,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 bool objLogRes = objLogText.LogError(objError);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
