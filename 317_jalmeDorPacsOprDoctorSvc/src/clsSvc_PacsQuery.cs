@@ -224,7 +224,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                         }
 
                     }
-                    strAutoNumber = strAutoNumber.Replace("[autonumber]", sbTemp.ToString());
+                    strAutoNumber = sbTemp.Length > 0 ? strAutoNumber.Replace("[autonumber]", sbTemp.ToString()) : "";
                 }
                 else
                 {
