@@ -19,8 +19,8 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
 
         /// <summary>
         /// AutoComplete lets COM+ commit the Required transaction when this method returns normally
-        /// and abort it when an exception escapes. Returns -1 for an empty name or any caught
-        /// exception, otherwise the row count.
+        /// and abort it when an exception escapes. Returns -1 for an empty name; an exception is
+        /// logged and rethrown. Otherwise returns the row count.
         /// </summary>
         [AutoComplete()]
         public long m_lngAddPacsWinWidth( string p_strName, string p_strWinWidth, string p_strHjalririaID )
@@ -71,10 +71,10 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             }
             catch ( Exception ex )
             {
-                // The exception is logged and not rethrown, so the caller sees only lngRes, which
-                // is still -1 if the failure came before execution.
+                // The exception is logged and rethrown, so AutoComplete aborts the transaction.
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText( );
                 objLogger.LogError( ex );
+                throw;
             }
             finally
             {
@@ -132,6 +132,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText( );
                 objLogger.LogError( ex );
+                throw;
             }
             finally
             {
@@ -185,6 +186,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             {
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText( );
                 objLogger.LogError( ex );
+                throw;
             }
             finally
             {
