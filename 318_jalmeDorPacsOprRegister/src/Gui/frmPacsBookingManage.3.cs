@@ -379,6 +379,11 @@ namespace jalmeDor.Pacs.Opr.Register.Gui
         private void m_mthQuery()
         {
             m_blnIsQuerying = true;
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(m_mthQuery));
+                return;
+            }
             try
             {
                 // The timer is off during the load so ticks cannot start another one; finally
