@@ -461,16 +461,17 @@ namespace jalmeDor.Pacs.Opr.Register.Gui
                                         // Files are moved flat into the cancel folder by bare
                                         // name, whatever subfolder they came from.
                                         string wlfileName = wlFile.Substring(wlFile.LastIndexOf('\\') + 1);
-                                        // This is a substring match on the file name, so every .wl
-                                        // or .txt file whose name contains the step ID is moved.
-                                        if (wlfileName.Contains(scheduledProcedureStepID))
+                                        // Worklist files are named "yyyyMMdd_<step ID>.wl" or
+                                        // ".txt"; the part after the date must equal the step ID.
+                                        string wlStem = Path.GetFileNameWithoutExtension(wlfileName);
+                                        if (wlStem.Substring(wlStem.IndexOf('_') + 1) == scheduledProcedureStepID)
                                         {
                                             string cancelFile = cancelFilePath + wlfileName;
                                             // File.Move throws if the cancel folder already holds
-                                            // a file of that name. The catch below only logs the
-                                            // error. By then the registrations are already
-                                            // cancelled, and the remaining bookings' files stay
-                                            // where they are.
+                                            // a file of that name. The catch below logs the error,
+                                            // tells the user and refreshes the list. By then the
+                                            // registrations are already cancelled, and the
+                                            // remaining bookings' files stay where they are.
                                             File.Move(wlFile, cancelFile);//移动文件
                                         }
                                     }
@@ -492,9 +493,11 @@ namespace jalmeDor.Pacs.Opr.Register.Gui
             }
             catch (System.Exception ex)
             {
-                // Every failure in this method is only logged; the user sees no message.
+                // Every failure in this method is logged, shown to the user, and the list is refreshed.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex.ToString());
+                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.m_cmdRefresh_Click(null, null);
             }
             
         }
