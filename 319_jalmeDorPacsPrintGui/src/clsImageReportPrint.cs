@@ -773,9 +773,9 @@ namespace jalmeDor.Pacs.Print.Gui
                 // both texts, each text counted as at least 50. A4 with short texts: 850 - (160 +
                 // 7×30 + 50 + 50) = 380. B5: 550 - (120 + 140 + 100) = 190.
                 fltImageHeight = c_fltReportHeight - (c_fltTextTop + 7 * c_fltTextHeight + fltAdviceH);
-                // The floor of 100 is applied only the first time it is needed on this instance.
-                // m_BlnSInitialize then stays true, so later renders keep any smaller value.
-                if (fltImageHeight < 100 && m_BlnSInitialize == false)
+                // The floor of 100 is applied on every render that needs it.
+                // m_BlnSInitialize records that it has been needed on this instance.
+                if (fltImageHeight < 100)
                 {
                     fltImageHeight = 100;
                     m_BlnSInitialize = true;
