@@ -341,7 +341,7 @@ namespace jalmeDor.Pacs.Print.Gui
             if (intItem1 == intItem2) return true;
             if (intItem1 >= 0 && intItem1 < m_arrItems.Length && intItem2 >= 0 && intItem2 < m_arrItems.Length)
             {
-                
+                // Each item keeps a reference to its own source picture, so the swap carries it along.
                 clsItem objTemp = m_arrItems[intItem1];
                 this.m_arrItems[intItem1] = this.m_arrItems[intItem2];
                 this.m_arrItems[intItem2] = objTemp;
@@ -364,7 +364,7 @@ namespace jalmeDor.Pacs.Print.Gui
             objItem.m_intContrastValue = 0;
             objItem.m_fltGammaValue = 1f;
             objItem.m_intBrightnessValue = 0;
-            objItem.m_objPicture.m_objImage = m_objCloneBitmap((Bitmap)m_arrPictureSource[intIndex].m_objImage);
+            objItem.m_objPicture.m_objImage = m_objCloneBitmap((Bitmap)objItem.m_objSource.m_objImage);
         }
 
 
@@ -379,7 +379,8 @@ namespace jalmeDor.Pacs.Print.Gui
             objItem.m_intContrastValue += intDelta;
             if (objItem.m_intContrastValue > 150) objItem.m_intContrastValue = 150;
             if (objItem.m_intContrastValue < -150) objItem.m_intContrastValue = -150;
-            objItem.m_objPicture.m_objImage = m_objCloneBitmap((Bitmap)m_arrPictureSource[intIndex].m_objImage);
+            objItem.m_objPicture.m_objImage = m_objCloneBitmap((Bitmap)objItem.m_objSource.m_objImage);
+            if (objItem.m_intBrightnessValue != 0) m_mthChangeBitmapBrightness((Bitmap)objItem.m_objPicture.m_objImage, objItem.m_intBrightnessValue);
             m_mthChangeBitmapContrast((Bitmap)objItem.m_objPicture.m_objImage, objItem.m_intContrastValue);
         }
 
@@ -394,8 +395,9 @@ namespace jalmeDor.Pacs.Print.Gui
             objItem.m_intBrightnessValue += intDelta;
             if (objItem.m_intBrightnessValue > 255) objItem.m_intBrightnessValue = 255;
             if (objItem.m_intBrightnessValue < -255) objItem.m_intBrightnessValue = -255;
-            objItem.m_objPicture.m_objImage = m_objCloneBitmap((Bitmap)m_arrPictureSource[intIndex].m_objImage);
+            objItem.m_objPicture.m_objImage = m_objCloneBitmap((Bitmap)objItem.m_objSource.m_objImage);
             m_mthChangeBitmapBrightness((Bitmap)objItem.m_objPicture.m_objImage, objItem.m_intBrightnessValue);
+            m_mthChangeBitmapContrast((Bitmap)objItem.m_objPicture.m_objImage, objItem.m_intContrastValue);
         }
 
         /// <summary>
@@ -669,6 +671,7 @@ namespace jalmeDor.Pacs.Print.Gui
         private class clsItem
         {
             public clsImageReportPicture m_objPicture;
+            public clsImageReportPicture m_objSource;
             public SizeF m_szPrintSize;
             public RectangleF m_szPrintRegion;
             public int m_intBrightnessValue = 0;
@@ -677,6 +680,7 @@ namespace jalmeDor.Pacs.Print.Gui
 
             public clsItem(clsImageReportPicture objPicture)
             {
+                m_objSource = objPicture;
                 m_objPicture = new clsImageReportPicture();
                 m_objPicture.m_fltHeight = objPicture.m_fltHeight;
                 m_objPicture.m_fltWidth = objPicture.m_fltWidth;
@@ -708,7 +712,7 @@ namespace jalmeDor.Pacs.Print.Gui
                     if (m_fltGammaValue > 5f) m_fltGammaValue = 3f;
                     ImageAttributes imgAttr = new ImageAttributes();
                     imgAttr.SetGamma(m_fltGammaValue);
-                    g.DrawImage(m_objPicture.m_objImage, Rectangle.Round(destRect), 0, 0, m_objPicture.m_objImage.Width, m_objPicture.m_objImage.Height, GraphicsUnit.Pixel, imgAttr);
+                    g.DrawImage(m_objPicture.m_objImage, Rectangle.Round(objRect), 0, 0, m_objPicture.m_objImage.Width, m_objPicture.m_objImage.Height, GraphicsUnit.Pixel, imgAttr);
                 }
                 else
                 {
