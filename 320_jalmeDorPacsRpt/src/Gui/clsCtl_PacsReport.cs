@@ -255,6 +255,7 @@ namespace jalmeDor.Pacs.Rpt.Gui
                  where t.reportid = a.reportid
                    and a.pstatus_int <> -1
                    and t.reportdate between ? and ? [case]
+                   and t.status = 2
                    and t.ctno is not null
                    and t.requestofficeid <> '0000195'
                  group by [column]) a,
