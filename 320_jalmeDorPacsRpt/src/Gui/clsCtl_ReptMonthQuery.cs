@@ -49,9 +49,9 @@ namespace jalmeDor.Pacs.Rpt.Gui
             // of the next year.
             dtEndDate = firstDayNextMonth.ToString("yyyy-MM-dd").Substring(0, 8) + "01" + " 23:59:59";
             DateTime endDate = Convert.ToDateTime(dtEndDate);
-            // ToString() with no format uses the current culture's date format, so this string can
-            // differ in shape from the fixed "yyyy-MM-dd HH:mm:ss" start string.
-            dtEndDate = endDate.AddDays(-1).ToString();
+            // The fixed invariant format keeps this string in the same "yyyy-MM-dd HH:mm:ss" shape
+            // as the start string.
+            dtEndDate = endDate.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
             // An unmatched type runs no query, and the grid keeps whatever it already showed apart
             // from the date title.
