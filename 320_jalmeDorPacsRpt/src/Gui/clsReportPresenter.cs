@@ -113,8 +113,11 @@ namespace jalmeDor.Pacs.Rpt.Gui
 
                 m_ctlShow.Refresh();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_ctlShow.SetRedrawOn();
+                new clsLogText().LogError(ex.ToString());
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -889,8 +892,11 @@ namespace jalmeDor.Pacs.Rpt.Gui
 
                 m_ctlShow.Refresh();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_ctlShow.SetRedrawOn();
+                new clsLogText().LogError(ex.ToString());
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -905,7 +911,7 @@ namespace jalmeDor.Pacs.Rpt.Gui
         /// </summary>
         private void m_mthCloseTransaction()
         {
-            if (m_objTransaction.IsConnected)
+            if (m_objTransaction != null && m_objTransaction.IsConnected)
             {
                 m_objTransaction.Disconnect();
                 m_objTransaction.Dispose();
