@@ -200,7 +200,15 @@ namespace jalmeDor.Pe.Device.Gui
                     {
                         // The decimal value is read as BBGGRR hex. "65280" becomes "FF00", padded
                         // to "00FF00", which gives R=0, G=255, B=0.
-                        c = colorHx16toRGB(Ten2Hex(ColorValue));
+                        try
+                        {
+                            c = colorHx16toRGB(Ten2Hex(ColorValue));
+                        }
+                        catch (OverflowException)
+                        {
+                            // Negative (system) colour values fall back to white.
+                            c = Color.White;
+                        }
                     }
                     g.FillRectangle(new SolidBrush(c), picRect);
                 }
