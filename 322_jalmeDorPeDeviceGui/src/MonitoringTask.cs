@@ -465,6 +465,7 @@ namespace jalmeDor.Pe.Device.Gui
             // The PNG takes the source file's base name, inside fp3TOimage.
             str_fp3TOimage = System.IO.Path.Combine(str_fp3TOimage, strImgName + ".png");
             bmp.Save(str_fp3TOimage, ImageFormat.Png);
+            bmp.Dispose();
             this.console.addLog("转化（" + p_strImagePath + "）文件为图片" , this.m_objDeviceInfo);
             // The PNG takes the same ID, zip, upload and record path as a jpg. The fp3 download
             // stays for DoingTask to delete.
