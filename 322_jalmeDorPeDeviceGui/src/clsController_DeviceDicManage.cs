@@ -272,14 +272,15 @@ namespace jalmeDor.Pe.Device.Gui
            {
                return "请选择需要修改的设备信息！"; 
            }
-               // The grid row index is used directly as the DataTable row index. This assumes the
-               // grid is bound straight to m_datDeviceInfo and shows rows in table order.
+               // The DataTable row is taken from the grid row's bound item, so the grid's sort
+               // order does not matter.
                int intRowIndex = m_objViewer.dgDeviceInfos.CurrentRow.Index;
                if (m_datDeviceInfo == null || intRowIndex >= m_datDeviceInfo.Rows.Count)
                {
                    return "请选择需要修改的设备信息！";
                }
-               DataRow dtRow = m_datDeviceInfo.Rows[intRowIndex];
+               DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
+               DataRow dtRow = objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[intRowIndex];
                // The id from the selected row identifies which record is checked and modified.
                p_objDeviceInfo.m_strId=dtRow["id_vchr"].ToString();
                bool isHaved = false;
@@ -327,12 +328,13 @@ namespace jalmeDor.Pe.Device.Gui
             {
                 return "请选择需要删除的设备信息！";
             }
-            DataRow dtRow = m_datDeviceInfo.Rows[intRowIndex];
+            DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
+            DataRow dtRow = objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[intRowIndex];
             // The row is removed locally only after the delete returns a positive value. The form
             // is then cleared and reset to add mode with delete and modify disabled.
             if (domain.m_lngDeleteDeviceInfos(dtRow["id_vchr"].ToString()) > 0)
             {
-                m_datDeviceInfo.Rows.RemoveAt(intRowIndex);
+                m_datDeviceInfo.Rows.Remove(dtRow);
                 m_objViewer.dgDeviceInfos.Invalidate();
                 m_objViewer.dgDeviceInfos.ClearSelection();
                 m_mthClearData();
@@ -422,7 +424,8 @@ namespace jalmeDor.Pe.Device.Gui
             }
             // The device type is selected by its code, matching ValueMember, and the file type by
             // its item text.
-            DataRow dtRow = m_datDeviceInfo.Rows[intRowIndex];
+            DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
+            DataRow dtRow = objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[intRowIndex];
 
             //仪器类型      
             m_objViewer.cmbDeviceType.SelectedValue = dtRow["devicetype_vchr"].ToString();
