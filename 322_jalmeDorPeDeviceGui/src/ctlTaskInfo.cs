@@ -131,20 +131,23 @@ namespace jalmeDor.Pe.Device.Gui
             // state, re-enables the button and returns without starting.
             if (FTPHelper.CheckFtp(this.objDeviceInfo.m_strFtpIp, this.objDeviceInfo.m_strFtpLoginName, this.objDeviceInfo.m_strFtpPassWord, out info, this.objDeviceInfo.m_intFtpPort, 5000))
             {
-                this.bnlStatus = true;
+                this.Invoke((MethodInvoker)delegate { this.bnlStatus = true; });
             }
             else
             {
-                this.bnlStatus = false;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.bnlStatus = false;
 
-                btnStatus.Enabled = true;
+                    btnStatus.Enabled = true;
+                });
                 return;
             }
 
             if (task != null)
             {
                 task.StartTask();
-                btnStatus.Enabled = true;
+                this.Invoke((MethodInvoker)delegate { btnStatus.Enabled = true; });
             }
         }
 
