@@ -53,7 +53,9 @@ namespace jalmeDor.Pe.Device
             {
                 //用法：pdfFile.GetPageImage(int pageNum，int dpi)，其中pageNum是页码，从0开始。dpi表示显示质量，改变可以看到效果不同，应注意的是dpi越高也越耗时，An integer value to specify the quality of generated image. Commonly, 56×N is a good value.
                 pageImage = pdfFile.GetPageImage(i - 1, 56 * (int)definition);
-                pageImage.Save(imageOutputPath + "\\" + imageName, imageFormat);
+                string pageFileName = startPageNum == endPageNum ? imageName
+                    : Path.GetFileNameWithoutExtension(imageName) + i + Path.GetExtension(imageName);
+                pageImage.Save(imageOutputPath + "\\" + pageFileName, imageFormat);
                 // Each bitmap is disposed inside the loop, so only one rendered page is held at a
                 // time.
                 pageImage.Dispose();
