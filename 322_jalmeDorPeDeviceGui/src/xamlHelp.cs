@@ -170,17 +170,22 @@ namespace jalmeDor.Pe.Device.Gui
                 string EndOfThisNode = "</" + roomNode.Name + ">";
                 string FirstOfThisNode = "<" + roomNode.Name;
                 int EndOf = xaml.IndexOf(EndOfThisNode, _startIndex);
+                if (EndOf < 0)
+                {
+                    if (EndOfNodeIndex == 0)
+                        EndOfNodeIndex = xaml.Length;
+                    return roomNode;
+                }
                 string _innerXml = xaml.Remove(EndOf).Remove(0, firstKuoJianhao + 1);
                 //判断是否相包含相同的项,是的话查出其中的下标
                 if (_innerXml.Contains(FirstOfThisNode + " ") || _innerXml.Contains(FirstOfThisNode + ">"))
                 {
-                    EndOf = xaml.IndexOf(EndOfThisNode, EndOf + EndOfThisNode.Length - 1);
-                    _innerXml = xaml.Remove(EndOf).Remove(0, firstKuoJianhao + 1);
                     int i = 0;
-                    while (xaml.Remove(0, EndOf + EndOfThisNode.Length).Contains(FirstOfThisNode + " ")
-                        || xaml.Remove(0, EndOf + EndOfThisNode.Length).Contains(FirstOfThisNode + ">"))
+                    int next;
+                    while (CountOpenTags(_innerXml, FirstOfThisNode) > i
+                        && (next = xaml.IndexOf(EndOfThisNode, EndOf + EndOfThisNode.Length - 1)) >= 0)
                     {
-                        EndOf = xaml.IndexOf(EndOfThisNode, EndOf + EndOfThisNode.Length - 1);
+                        EndOf = next;
                         _innerXml = xaml.Remove(EndOf).Remove(0, firstKuoJianhao + 1);
                         i++;
                     }
@@ -195,7 +200,7 @@ namespace jalmeDor.Pe.Device.Gui
                     int Begin = _innerXml.IndexOf("<");
                     if (Begin != 0)
                     {
-                        _innerXml = _innerXml.Remove(0, Begin + 1);
+                        _innerXml = _innerXml.Remove(0, Begin);
                     }
                     int End = 0;
                     for (int i = _innerXml.Length - 1; i > 0; i--)
@@ -222,6 +227,19 @@ namespace jalmeDor.Pe.Device.Gui
                 EndOfNodeIndex = EndOf + EndOfThisNode.Length;
             }
             return roomNode;
+        }
+
+        private static int CountOpenTags(string text, string open)
+        {
+            int count = 0;
+            for (int k = text.IndexOf(open, StringComparison.Ordinal); k >= 0; k = text.IndexOf(open, k + 1, StringComparison.Ordinal))
+            {
+                int after = k + open.Length;
+                int close = text.IndexOf('>', after);
+                if (after < text.Length && (text[after] == ' ' || text[after] == '>') && close > 0 && text[close - 1] != '/')
+                    count++;
+            }
+            return count;
         }
 
         /// <summary>
