@@ -204,6 +204,7 @@ namespace jalmeDor.Pe.Dict.Misc.Gui
                 m_objVO_temp.m_strBankAccount = this.m_objForm.m_txtBankAccount.Text.Trim();
                 m_objVO_temp.m_strDutyOper = this.m_objForm.m_txtDutyOper.Text.Trim();
                 m_objVO_temp.m_strNote = this.m_objForm.m_txtNote.Text.Trim();
+                m_objVO_temp.m_strPatientCard = this.m_objForm.m_txtPatientCardID.Text.Trim();
                 System.Collections.ArrayList m_entryList = new System.Collections.ArrayList();
                 clsEnt_Entry tempEntry;
                 for (int i = 0; i < this.m_objForm.dgvSeries.Rows.Count; i++)
