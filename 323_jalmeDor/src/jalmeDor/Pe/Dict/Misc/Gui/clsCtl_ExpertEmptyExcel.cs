@@ -171,6 +171,8 @@ namespace jalmeDor.Pe.Dict.Misc.Gui
                     return;
                 }
 
+                try
+                {
                 // xlWBATWorksheet gives a workbook with a single sheet, so Worksheets[1] (1-based)
                 // is that sheet.
                 xWorkBook = excel.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
@@ -219,7 +221,11 @@ namespace jalmeDor.Pe.Dict.Misc.Gui
                     }
                 }
 
-                excel.Quit();
+                }
+                finally
+                {
+                    excel.Quit();
+                }
                 excel = null;
                 GC.Collect();//垃圾回收
 
