@@ -381,7 +381,7 @@ namespace jalmeDor.Pe.Dict.Project.Item.Gui
             // the VO the check fills.
             if (this.s_blnOper == false || (this.s_blnOper == true && this.objDepart.m_bolValidateItemID(this.itemID, out objItemVO)))
             {
-                if (strTag[1] == "部门")
+                if (strTag[1] == "部门" || strTag[1] == "根")
                     p_strDept = strTag[0];//得到部门编码
                 else if (strTag[1] == "项目")
                 {
