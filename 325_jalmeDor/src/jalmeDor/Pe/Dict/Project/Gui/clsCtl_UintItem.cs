@@ -91,9 +91,8 @@ namespace jalmeDor.Pe.Dict.Project.Gui
         public void showdetial()
         {
             // The root node's Tag is the integer -1 and unit nodes carry their code strings, so
-            // both are parsed here. A unit code that is not numeric makes int.Parse throw a
-            // FormatException.
-            if (int.Parse(m_objForm.trvUnit.SelectedNode.Tag.ToString()) != -1)//不为最跟节点
+            // the tag text is compared with "-1" and unit codes need not be numeric.
+            if (m_objForm.trvUnit.SelectedNode.Tag.ToString() != "-1")//不为最跟节点
             {
                 m_objForm.livSelected.Items.Clear();
                 m_objForm.livNotSelect.Items.Clear();
@@ -157,9 +156,16 @@ namespace jalmeDor.Pe.Dict.Project.Gui
                     objVO.m_strUnitname = m_objForm.txtName.Text;
                     if (m_objForm.txtSort.Text.ToString().Length != 0)
                     {
-                        // Convert.ToInt16 throws on non-numeric text or values outside
+                        // short.TryParse rejects non-numeric text or values outside
                         // -32768..32767.
-                        objVO.m_intDisporder = Convert.ToInt16(m_objForm.txtSort.Text.ToString());
+                        short intDisporder;
+                        if (!short.TryParse(m_objForm.txtSort.Text.ToString(), out intDisporder))
+                        {
+                            MessageBox.Show("排序号必须为数字.", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            m_objForm.txtSort.Focus();
+                            return -1;
+                        }
+                        objVO.m_intDisporder = intDisporder;
                     }
                     else
                     {
@@ -206,7 +212,14 @@ namespace jalmeDor.Pe.Dict.Project.Gui
                     objVO.m_strUnitname = m_objForm.txtName.Text;
                     if (m_objForm.txtSort.Text.Trim().Length != 0)
                     {
-                        objVO.m_intDisporder = Convert.ToInt16(m_objForm.txtSort.Text);
+                        short intDisporder;
+                        if (!short.TryParse(m_objForm.txtSort.Text, out intDisporder))
+                        {
+                            MessageBox.Show("排序号必须为数字.", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            m_objForm.txtSort.Focus();
+                            return -1;
+                        }
+                        objVO.m_intDisporder = intDisporder;
                     }
                     else
                     {
