@@ -356,6 +356,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                             tnChild = new TreeNode();
                             clsPEFormula_VO objPhc = hasFormula[temp] as clsPEFormula_VO;
                             tnChild.Tag = objPhc.m_strFormulaCode;
+                            tnChild.Name = objPhc.m_strFormulaName;
                             tnChild.Text = objPhc.m_strFormulaName;
                             tnChild.ImageIndex = 1;
                             m_objViewer.trvFormula.Nodes[0].Nodes.Add(tnChild);
@@ -535,7 +536,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                 {
                     // Each reference is a prefix followed by a 10-character id. For
                     // "i_ABCDEFGHIJ*2", tem is "ABCDEFGHIJ" and the search continues on "*2".
-                    if (str.Length >= 12)
+                    if (str.Length >= iIndex + 12)
                     {
                         tem = str.Substring(iIndex + 2, 10);
                         str = str.Substring(iIndex + 12, str.Length - (iIndex + 12));
@@ -585,7 +586,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                 // present. Otherwise the lab code would be read as a character item id.
                 while (iIndex >= 0 && iLisIndex < 0)
                 {
-                    if (str.Length >= 12)
+                    if (str.Length >= iIndex + 12)
                     {
                         tem = str.Substring(iIndex + 2, 10);
                         str = str.Substring(iIndex + 12, str.Length - (iIndex + 12));
@@ -629,7 +630,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                 iIndex = m_strFoumula.IndexOf("c_", 0);
                 while (iIndex >= 0)
                 {
-                    if (str.Length >= 12)
+                    if (str.Length >= iIndex + 12)
                     {
                         tem = str.Substring(iIndex + 2, 10);
                         str = str.Substring(iIndex + 12, str.Length - (iIndex + 12));
