@@ -198,9 +198,15 @@ namespace jalmeDor.Pe.Dict.Report.Gui
             m_objViewer.lsvDepartName.BeginUpdate();
             m_lngGetDeptName(m_objViewer.lsvDepartName);
             m_objViewer.lsvDepartName.Focus();
-            m_objViewer.lsvDepartName.Nodes[0].Expand();
+            if (m_objViewer.lsvDepartName.Nodes.Count > 0)
+            {
+                m_objViewer.lsvDepartName.Nodes[0].Expand();
+            }
             m_objViewer.lsvDepartName.EndUpdate();
-            m_objViewer.lsvDepartName.SelectedNode = m_objViewer.lsvDepartName.Nodes[0];
+            if (m_objViewer.lsvDepartName.Nodes.Count > 0)
+            {
+                m_objViewer.lsvDepartName.SelectedNode = m_objViewer.lsvDepartName.Nodes[0];
+            }
         }
 
 
