@@ -147,7 +147,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
             
             if (NodedID[1] == "项目")//判断是否为项目
             {
-                if (m_objViewer.txtResult.Text == "" || m_objViewer.txtDisporder.Text == "")
+                if (m_objViewer.txtResult.Text == "" || m_objViewer.txtDisporder.Text == "" || m_objViewer.txtID.Text.Trim() == "")
                 {
                     MessageBox.Show("显示顺序或常见结果不能为空！", "提示", MessageBoxButtons.OK);
                     return;
@@ -293,7 +293,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                          lvsItem.SubItems.Add(voItemResult[i].m_intDisporder_int.ToString());
                          strIsSum = voItemResult[i].m_intSumflag_int == 1 ? "是" : "否";
                          lvsItem.SubItems.Add(strIsSum);
-                         lvsItem.Tag = voItemResult[i].m_intSerno_int = i;
+                         lvsItem.Tag = voItemResult[i];
                          m_objViewer.lsvShow.Items.Add(lvsItem);
                          if ((i % 2) == 0)
                          {
