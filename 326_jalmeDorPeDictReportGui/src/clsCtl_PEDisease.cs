@@ -84,6 +84,8 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                         // categories A, A, B search the top nodes twice, not three times.
                         if (m_objVOArr[i].m_strCategoryID != strCategoryId)//疾病与节点之间的树型关系；
                         {
+                            strCategoryId = m_objVOArr[i].m_strCategoryID;
+                            tnfather = null;
                             foreach (TreeNode tn0 in m_objViewer.trvDisease.Nodes)
                             {
                                 // Category nodes carry their id in ToolTipText and have a null
@@ -102,7 +104,8 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                         tn1.Name = this.m_objVOArr[i].m_strDeaCode;
                         tn1.ImageIndex = 1;
                         tn1.Tag = this.m_objVOArr[i].m_strDeaCode;
-                        tnfather.Nodes.Add(tn1);
+                        if (tnfather != null)
+                            tnfather.Nodes.Add(tn1);
                     }
                 }
             }
@@ -152,9 +155,12 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                 this.m_objViewer.txtNote.Text = vo.m_strNote;
                 // Quotes in the code are doubled so the filter expression stays valid. For
                 // example, O'B becomes deacode_vchr='O''B'.
-                this.m_dtvFormula.RowFilter = string.Format("deacode_vchr='{0}' ", m_strEscapeQuote(vo.m_strDeaCode));
-                this.m_dtvFormula.Sort = "forcode_vchr asc";   
-                if (m_dtvFormula.Count > 0)
+                if (this.m_dtvFormula != null)
+                {
+                    this.m_dtvFormula.RowFilter = string.Format("deacode_vchr='{0}' ", m_strEscapeQuote(vo.m_strDeaCode));
+                    this.m_dtvFormula.Sort = "forcode_vchr asc";
+                }
+                if (m_dtvFormula != null && m_dtvFormula.Count > 0)
                 {
                     DataRowView dr;
                     string[] drvFormula=new string[5];
@@ -228,7 +234,13 @@ namespace jalmeDor.Pe.Dict.Report.Gui
             }
             else
             {
-                vo.m_intDisporder = Int32.Parse(this.m_objViewer.txtDisporder.Text);
+                int intDisporder;
+                if (!Int32.TryParse(this.m_objViewer.txtDisporder.Text, out intDisporder))
+                {
+                    MessageBox.Show(this.m_objViewer, "请输入正确的显示排序", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                vo.m_intDisporder = intDisporder;
             }
             vo.m_strDeaDescription = this.m_objViewer.txtDescription.Text.Trim();
             vo.m_strDeaSuggestion = this.m_objViewer.txtSuggestion.Text.Trim();
