@@ -167,7 +167,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                     this.m_objViewer.txtSuggestioncode.Text = "";
                     this.m_objViewer.txtSuggestion.Text = "";
                     this.m_objViewer.cbStatus.SelectedItem = "是";
-                    this.m_objViewer.tvSuggestion.Tag = "";
+                    this.m_objViewer.tvSuggestion.Tag = null;
                 }
                 else
                 {
