@@ -122,7 +122,9 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                     long res=objDomain.m_lngUpdateData (tag.m_strReportID ,vo);
                     if (res>0)
                     {
-                        ListViewItem lvl=m_objViewer.lsvReport.SelectedItems[0];
+                        int idx=-1;
+                        foreach(ListViewItem lsv in m_objViewer.lsvReport.Items) if (lsv.Tag==tag) idx=lsv.Index;
+                        ListViewItem lvl;
                         lvl=new ListViewItem ();
                         lvl.Text=vo.m_strReportID;
                         lvl.SubItems.Add(vo.m_strReportName);
@@ -130,9 +132,8 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                         if (vo.m_intStatus==1) lvl.SubItems.Add("开启");
                         else lvl.SubItems.Add("关闭");  
                         lvl.Tag=vo;
-                        // The selected item is replaced by a new item built from vo, which needs
-                        // an item to be selected.
-                        m_objViewer.lsvReport.Items[m_objViewer.lsvReport.SelectedItems[0].Index]=lvl;
+                        // The item holding the edited object is replaced by a new item built from vo.
+                        if (idx>=0) m_objViewer.lsvReport.Items[idx]=lvl;
                         m_mthNew();
                     }   
                 }
