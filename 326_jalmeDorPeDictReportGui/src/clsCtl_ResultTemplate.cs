@@ -103,7 +103,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
                         MessageBox.Show("新的数据信息已成功加入数据库.", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
-                else if (m_objVO != null && (m_objVO.m_strCtcode == m_objFormCT.txtCode.Text || m_intCheckExist() == 1))
+                else if (m_objVO != null && (m_objVO.m_strCtcode == m_objFormCT.txtCode.Text.Trim().PadLeft(4, '0') || m_intCheckExist() == 1))
                 {
                     clsResultTemplate_VO newVO = new clsResultTemplate_VO();
                     newVO.m_strCtname = m_objFormCT.txtName.Text.ToString().Trim();
@@ -205,14 +205,14 @@ namespace jalmeDor.Pe.Dict.Report.Gui
         }
 
         /// <summary>
-        /// Returns 1 when the trimmed code box matches no loaded code. On a match it shows a
+        /// Returns 1 when the trimmed, padded code box matches no loaded code. On a match it shows a
         /// message, clears and focuses the box, and returns -1.
         /// </summary>
         public int m_intCheckExist()
         {
             foreach (clsResultTemplate_VO t in m_objVOArr)
             {
-                if (t.m_strCtcode == m_objFormCT.txtCode.Text.Trim())
+                if (t.m_strCtcode == m_objFormCT.txtCode.Text.Trim().PadLeft(4, '0'))
                 {
                     MessageBox.Show("请数据已经存在，请重新输入编号.", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     m_objFormCT.txtCode.Text = "";
