@@ -114,7 +114,7 @@ namespace jalmeDor.Pe.Rpt.Gui
             if (ret > 0 && p_dtbResult.Rows.Count >0)
             {
                 // The headcount is the first column of the first row.
-                intCount = Convert.ToInt16((p_dtbResult.Rows[0][0].ToString()));
+                intCount = Convert.ToInt32((p_dtbResult.Rows[0][0].ToString()));
             }
             return intCount;
         }
@@ -133,8 +133,8 @@ namespace jalmeDor.Pe.Rpt.Gui
         strRegBegDate = m_objViewer.m_dtmRegBegDate.Value.ToShortDateString() + " 00:00:00";
         strRegEndDate = m_objViewer.m_dtmRegEndDate.Value.ToShortDateString() + " 23:59:59";
         lngRes = m_objDomain.m_lngGetSingleDeaSta(lngEntcode,z_strDeaCode,strRegBegDate,strRegEndDate,out dtResult);
-        // A failed call and a null table both show the same no-patients message.
-        if (lngRes > 0 && dtResult != null)        
+        // A failed call, a null table and an empty table all show the same no-patients message.
+        if (lngRes > 0 && dtResult != null && dtResult.Rows.Count > 0)
         {
             dtResult = m_dtbSetSingleDeaStaTable(dtResult);
             string templatePath = m_strReportPath;
