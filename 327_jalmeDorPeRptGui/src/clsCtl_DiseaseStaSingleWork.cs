@@ -128,7 +128,7 @@ namespace jalmeDor.Pe.Rpt.Gui
             {
                 // The count stays 0 when the query fails or yields no rows, which makes every
                 // share 0.
-                count = Convert.ToInt16( result.Rows[0][0].ToString());
+                count = Convert.ToInt32( result.Rows[0][0].ToString());
             }
 
             return count;
@@ -156,7 +156,7 @@ namespace jalmeDor.Pe.Rpt.Gui
             #endregion
 
             lngRes = m_objDomain.m_lngGetWorktypeDeaTable(strEnt, strWorktypeId, strRegBegDate, strRegEndDate, out dtResult);
-            if(lngRes>0&&dtResult!=null)
+            if(lngRes>0&&dtResult!=null&&dtResult.Rows.Count>0)
             {
                 dtResult = m_dtbSetSingleWorkDeaStaTable(dtResult);
                 strTempFilePath = m_strReportPath;
@@ -164,7 +164,7 @@ namespace jalmeDor.Pe.Rpt.Gui
             }
             else
             {
-                // This message is shown only when the query fails or returns no table.
+                // This message is shown when the query fails or returns no rows.
                 MessageBox.Show("该单位没有所选工种的病患存在");
             }
             
