@@ -112,7 +112,7 @@ namespace jalmeDor.Pe.Rpt.Gui
             // The count stays 0 when the query fails or yields no rows, which makes every share 0.
             if (resulte > 0 && result.Rows.Count > 0)
             {
-                count = Convert.ToInt16(result.Rows[0][0].ToString());
+                count = Convert.ToInt32(result.Rows[0][0].ToString());
             }
 
             return count;
