@@ -166,7 +166,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                 // prompt.
                 p_blnPrintPapeChanged = false;
                 curInfo = m_lstReportPrint[iCnt];
-                m_mthPrintB(curInfo.m_strRegNo, curInfo.m_strEmpID);
+                blnRes = m_mthPrintB(curInfo.m_strRegNo, curInfo.m_strEmpID);
             }
             // 判控是否需要双面打印
             if (m_blnNeedDupluxPrint)
@@ -648,6 +648,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                 blnRes = false;
                 clsLogText objLogErr = new clsLogText();
                 objLogErr.LogError(e.Message);
+                return blnRes;
             }
             finally
             {
@@ -874,6 +875,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                 blnRes = false;
                 clsLogText objLogErr = new clsLogText();
                 objLogErr.LogError(e.Message);
+                return blnRes;
             }
             finally
             {
@@ -1003,6 +1005,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                 blnRes = false;
                 clsLogText objLogErr = new clsLogText();
                 objLogErr.LogError(e.Message);
+                return blnRes;
             }
             finally
             {
@@ -1102,7 +1105,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                         child2.SetItemString(row, "deptid", drItem["deptid_chr"].ToString());
                         child2.SetItemString(row, "deptname", drItem["deptname_vchr"].ToString());
                         child2.SetItemString(row, "groupcode", drItem["groupcode_chr"].ToString());
-                        string recdate = Convert.ToDateTime(drItem["resultdate_dat"]).ToString("yyyy-MM-dd");
+                        string recdate = string.IsNullOrEmpty(drItem["resultdate_dat"].ToString()) ? "" : Convert.ToDateTime(drItem["resultdate_dat"]).ToString("yyyy-MM-dd");
                         child2.SetItemString(row, "recdate", recdate);
                         child2.SetItemString(row, "doctorid", drItem["resultdoctid_chr"].ToString());
                         child2.SetItemString(row, "doctorname", drItem["lastname_vchr"].ToString());
@@ -1196,6 +1199,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                 blnRes = false;
                 clsLogText objLogErr = new clsLogText();
                 objLogErr.LogError(e.Message);
+                return blnRes;
             }
             finally
             {
