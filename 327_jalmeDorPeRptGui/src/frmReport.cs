@@ -607,9 +607,24 @@ namespace jalmeDor.Pe.Rpt.Gui
                     {
                         return;
                     }
-                    // The conclusion saved here is read from the report currently shown in
-                    // dwReport.
-                    string Audition = dwReport.GetItemString(1, "con");
+                    // The examinee shown in dwReport keeps the conclusion on screen. Every other
+                    // examinee's conclusion is read from their own report data, joined the same
+                    // way the report shows it.
+                    string Audition;
+                    if (RegNo == this.dwReport.Describe("st_reg_no.text").ToString().Trim())
+                    {
+                        Audition = dwReport.GetItemString(1, "con");
+                    }
+                    else
+                    {
+                        DataTable dtbPat = null;
+                        DataTable dtbRep = null;
+                        if (objSvc.m_lngGetReportData(RegNo, out dtbPat, out dtbRep, strCommName) <= 0 || dtbPat.Rows.Count == 0)
+                        {
+                            continue;
+                        }
+                        Audition = (dtbPat.Rows[0]["audition_vchr"].ToString().Trim()) + " " + (dtbPat.Rows[0]["suggestion_vchr"].ToString().Trim());
+                    }
                     clsPEAudition oblAudition = new clsPEAudition();
                     oblAudition.m_strRegNo = RegNo;
                     oblAudition.m_strAudition = Audition;
@@ -700,6 +715,10 @@ namespace jalmeDor.Pe.Rpt.Gui
         {
             if (e.KeyCode == Keys.Return)
             {
+                if (dtvResult == null)
+                {
+                    return;
+                }
 
                 // Height 200 shows the template list, and the handlers below hide it again with
                 // height 0.
@@ -799,7 +818,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                     dwReport.SetItemString(rownum, "deptid", dr["deptid_chr"].ToString());
                     dwReport.SetItemString(rownum, "deptname", dr["deptname_vchr"].ToString());
                     dwReport.SetItemString(rownum, "groupcode", dr["groupcode_chr"].ToString());
-                    string RecDate = Convert.ToDateTime(dr["resultdate_dat"]).ToString("yyyy-MM-dd");
+                    string RecDate = string.IsNullOrEmpty(dr["resultdate_dat"].ToString()) ? "" : Convert.ToDateTime(dr["resultdate_dat"]).ToString("yyyy-MM-dd");
                     dwReport.SetItemString(rownum, "recdate", RecDate);
                     dwReport.SetItemString(rownum, "doctorid", dr["resultdoctid_chr"].ToString());
                     
@@ -827,7 +846,7 @@ namespace jalmeDor.Pe.Rpt.Gui
                     {
                         dvSummary.RowFilter = "itemcode_vchr='" + dr["groupcode_chr"].ToString() + "'";
                         //小结
-                        summary = dvSummary[0]["itemrecord_chr"].ToString();
+                        summary = dvSummary.Count > 0 ? dvSummary[0]["itemrecord_chr"].ToString() : "";
                     }
                     dwReport.SetItemString(rownum, "summary", summary);
                     dwReport.SetItemString(rownum, "hjalririaname", hjalririaname);
