@@ -17,9 +17,9 @@ namespace jalmeDor.Lis.Device.Interface {
         }
 
         protected override string[] m_strGetIntactData(string p_strRawData) {
-            // Every chunk is appended here, but the holder only feeds the log; the completeness
+            // Every chunk is stored here, but the holder only feeds the log; the completeness
             // test below looks at the current chunk alone.
-            this.m_strData_Holder += p_strRawData;
+            this.m_strData_Holder = p_strRawData;
             this.m_objLogger.Log2FileWarn("PMDT8000@@\r\n" + this.m_strData_Holder);
             if (string.IsNullOrWhiteSpace(p_strRawData)) {
                 return null;
