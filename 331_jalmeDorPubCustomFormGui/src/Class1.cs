@@ -43,7 +43,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             Range ClipboardRange = new Range(new Position(Clipboard.StartPosition.Row, 0),
                       new Position(Clipboard.StartPosition.Row + Clipboard.SelectRows - 1, this.SelectGrid.ColumnsCount - 1));
             //检查需要复制的行中是否存在多行合并的单元格,如果存在,给出提示， 并退出
-            if (ClipboardRange.RowsCount > 1)
+            if (ClipboardRange.RowsCount > Clipboard.SelectRows)
             {
                 MessageBox.Show("存在多行合并的单元格，无法复制");
                 return;
@@ -694,22 +694,22 @@ namespace jalmeDor.Pub.CustomForm.Gui
             infMemento[] objMementoForward = (infMemento[])objThisForward;
             m_arlRedo.Remove(objThisForward);
             infMemento[] objMementoRedo;
-            if (objMementoForward[0].i_blnAddRemove())
+            if (objMementoForward[0] != null && objMementoForward[0].i_blnAddRemove())
             {
                 objMementoRedo = new clsAddRemoveMemento[objMementoForward.Length];
                 for (int count = 0; count < objMementoForward.Length; count++)
-                    objMementoRedo[count] = new clsAddRemoveMemento(m_ctlContainer, objMementoForward[count].i_ctlGetControl());
+                    if (objMementoForward[count] != null) objMementoRedo[count] = new clsAddRemoveMemento(m_ctlContainer, objMementoForward[count].i_ctlGetControl());
             }
             else
             {
                 objMementoRedo = new clsControlMemento[objMementoForward.Length];
                 for (int count = 0; count < objMementoForward.Length; count++)
-                    objMementoRedo[count] = (clsControlMemento)m_objMementoFactory.m_objGenerateControlMemento(objMementoForward[count].i_ctlGetControl());
+                    if (objMementoForward[count] != null) objMementoRedo[count] = (clsControlMemento)m_objMementoFactory.m_objGenerateControlMemento(objMementoForward[count].i_ctlGetControl());
             }
             m_arlUndo.Add(objMementoRedo);
             for (int count = 0; count < objMementoForward.Length; count++)
             {
-                objMementoForward[count].i_mthRestore();
+                if (objMementoForward[count] != null) objMementoForward[count].i_mthRestore();
             }
         }
         //外部接口：检查撤销列表count是否为0、检查反撤销列表count是否为0
