@@ -155,7 +155,20 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // Clearing first drops every name reserved elsewhere. Leaf controls are then
             // renumbered per type in traversal order.
             s_hasCtlNameCache.Clear();
+            m_mthCacheContainerNames(p_ctlSender);
             m_mthCheckRepeatNameAll(p_ctlSender);
+        }
+
+        private void m_mthCacheContainerNames(Control p_ctlSender)
+        {
+            foreach (Control ctlTemp in p_ctlSender.Controls)
+            {
+                if (ctlTemp.HasChildren)
+                {
+                    m_mthCacheCtlName(ctlTemp.Name);
+                    m_mthCacheContainerNames(ctlTemp);
+                }
+            }
         }
 
         private void m_mthCheckRepeatNameAll(Control p_ctlSender)
