@@ -1987,12 +1987,12 @@ namespace jalmeDor.Pub.CustomForm.Gui
             }
         }
         /// <summary>
-        /// Static, so these lists are shared by every instance of this class and by every form
-        /// built through it. The first is filled by m_mthConfigXmlToGUI_CheckOldpeopleRecordsNew
+        /// Each instance keeps its own lists, holding only the controls of the forms built
+        /// through it. The first is filled by m_mthConfigXmlToGUI_CheckOldpeopleRecordsNew
         /// and the second by m_mthConfigXmlToGUIforOld.
         /// </summary>
-        static List<Control> ObjctlFor_m_mthConfigXmlToGUIforRecordsNew = new List<Control>();
-        static List<Control> ObjctlFor_m_mthConfigXmlToGUIforOld = new List<Control>();
+        List<Control> ObjctlFor_m_mthConfigXmlToGUIforRecordsNew = new List<Control>();
+        List<Control> ObjctlFor_m_mthConfigXmlToGUIforOld = new List<Control>();
 
 
     }
