@@ -106,7 +106,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // Example: with [B (parent 5), A (ID 5, parent 0)], B is skipped, A is placed, the
             // scan restarts and B goes under A. Every non-zero parent ID must belong to a type in
             // the same result, or that item can never be placed.
-            while (arrlstTypes.Count > 0)
+            while (arrlstTypes.Count > 0 && i < arrlstTypes.Count)
             {
                 clsCustom_Type itmType = arrlstTypes[i++] as clsCustom_Type;
 
@@ -195,7 +195,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             int i = 0;
             ToolStripMenuItem mniTemp = null;
 
-            while (arrlstTypes.Count > 0)
+            while (arrlstTypes.Count > 0 && i < arrlstTypes.Count)
             {
                 clsCustom_Type itmType = arrlstTypes[i++] as clsCustom_Type;
 
