@@ -54,7 +54,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             try
             {
                 Inf_clsNursingFormBatchServ objServ = clsServiceProxyFactory.Create<Inf_clsNursingFormBatchServ>();
-                objServ.m_lngGetPatientCusTomInfo(p_strFormId,p_strAreaId,this.getHjalririaID(), out p_dtResult);
+                lngRes = objServ.m_lngGetPatientCusTomInfo(p_strFormId,p_strAreaId,this.getHjalririaID(), out p_dtResult);
             }
             catch (Exception objEx)
             {
@@ -79,7 +79,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             try
             {
                 Inf_clsNursingFormBatchServ objServ = clsServiceProxyFactory.Create<Inf_clsNursingFormBatchServ>();
-                objServ.m_lngGetCustomColumnInfo(p_strFormId, this.getHjalririaID(), out p_dtResult);
+                lngRes = objServ.m_lngGetCustomColumnInfo(p_strFormId, this.getHjalririaID(), out p_dtResult);
             }
             catch (Exception objEx)
             {
@@ -106,7 +106,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             try
             {
                 Inf_clsNursingFormBatchServ objServ = clsServiceProxyFactory.Create<Inf_clsNursingFormBatchServ>();
-                objServ.m_lngGetCustomColumnDetial(p_strFormId, this.getHjalririaID(), out dtResult);
+                lngRes = objServ.m_lngGetCustomColumnDetial(p_strFormId, this.getHjalririaID(), out dtResult);
                 if (dtResult!= null&&dtResult.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtResult.Rows.Count; i++)
@@ -149,7 +149,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             try
             {
                 Inf_clsNursingFormBatchServ objServ = clsServiceProxyFactory.Create<Inf_clsNursingFormBatchServ>();
-                objServ.m_lngGetCustomConf(p_strFormId, this.getHjalririaID(), out p_dtResult);
+                lngRes = objServ.m_lngGetCustomConf(p_strFormId, this.getHjalririaID(), out p_dtResult);
             }
             catch (Exception objEx)
             {
@@ -250,7 +250,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             try
             {
                 Inf_clsNursingFormBatchServ objServ = clsServiceProxyFactory.Create<Inf_clsNursingFormBatchServ>();
-                objServ.m_lngGetBatchIdS(p_strFormId,p_strAreaId, this.getHjalririaID(), out p_dtResult);
+                lngRes = objServ.m_lngGetBatchIdS(p_strFormId,p_strAreaId, this.getHjalririaID(), out p_dtResult);
             }
             catch (Exception objEx)
             {
@@ -277,7 +277,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             try
             {
                 Inf_clsNursingFormBatchServ objServ = clsServiceProxyFactory.Create<Inf_clsNursingFormBatchServ>();
-                objServ.m_lngGetBatchDatas(p_strFormId, p_strAreaId, p_strBatchId, this.getHjalririaID(), out dt);
+                lngRes = objServ.m_lngGetBatchDatas(p_strFormId, p_strAreaId, p_strBatchId, this.getHjalririaID(), out dt);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     // The dictionary is created only when rows come back. With no rows, or when
