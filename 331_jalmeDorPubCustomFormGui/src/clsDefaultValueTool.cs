@@ -25,8 +25,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
         private string m_strPageID;
         /// <summary>
         /// Keyed by control Name. Hashtable.Add throws ArgumentException if two collected controls
-        /// share a name, even in different nested containers. Entries are added on every collection
-        /// pass.
+        /// share a name, even in different nested containers. The table is cleared before each
+        /// collection pass.
         /// </summary>
         private Hashtable m_htControlValues = new Hashtable();// 控件名称和默认值的Hash表
         /// <summary>
@@ -105,7 +105,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                         strDefaultValue = ((ctlComboBox)ctlInPanel).Text;
                         break;
                     case "System.Windows.Forms.ComboBox":
-                        strDefaultValue = ((ComboBox)ctlInPanel).SelectedText;
+                        strDefaultValue = ((ComboBox)ctlInPanel).Text;
                         break;
 
                     case "System.Windows.Forms.RadioButton":
@@ -139,6 +139,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         public void m_mthSaveDefaultValue()
         {
             //收集页面容器中所有默认值，存储在HashTable中。
+            this.m_htControlValues.Clear();
             this.m_mthAddDefaultValueToHashTable(this.m_ctlParent);
 
             // When no control produced a value, nothing is sent and no message is shown.
@@ -393,7 +394,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 string[] strDefaultValue = lstTemp.ToArray();
                 System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(Application.StartupPath + @"\Emr.DataEngine.Gui.dll");
                 dynamic objAsm = asm.CreateInstance("jalmeDor.Emr.DataEngine.Gui.clsDataShareReplace");
-                objAsm.m_mthReplaceDataShareValue(m_objPatient, ref strDefaultValue);
+                objAsm.m_mthReplaceDataShareValue(m_objPatientVO, ref strDefaultValue);
                 for (int i = 0; i < objDefaultValueVO.m_objDefaultValueArr.Length; i++)
                 {
                     for (int j = 0; j < arrContrls.Length; j++)
@@ -410,6 +411,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                     break;
                                 case "System.Windows.Forms.RichTextBox":
                                 case "jalmeDor.Pub.CustomForm.Gui.ctlRichTextBox":
+                                case "jalmeDor.Pub.CustomForm.Gui.ctlRichTextBox_DS":
                                     objControl.Text = strValue;
                                     break;
                                 case "jalmeDor.Base.Control.ctlRichTextBox":
