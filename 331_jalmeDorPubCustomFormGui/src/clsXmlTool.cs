@@ -442,7 +442,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                         }
                     }
                     //如果是换行符
-                    if (byteString[i] == p_chrSplit)
+                    if (byteString[i] == p_chrSplit && intCharNum > 0)
 					{
 						list_strText.Add(strText);
 						strText = "";
@@ -954,6 +954,36 @@ namespace jalmeDor.Pub.CustomForm.Gui
 					((clsModifyUserInfo)objModifyUserList[i]).m_intUserSequence = i + 1;
                 }
 				p_objModifyUserArr = (clsModifyUserInfo[])objModifyUserList.ToArray(typeof(clsModifyUserInfo));
+				//上下标位置随删除文本前移，位于删除文本内的上下标移除
+				for (int i = objSuperSubScriptInfoList.Count - 1; i >= 0; i--)
+				{
+					clsSuperSubScript objScript = (clsSuperSubScript)objSuperSubScriptInfoList[i];
+					int intPos = objScript.m_intIndex;
+					bool blnIsRemoved = false;
+					for (int k = 0; k < objClearIndexList.Count / 2; k++)
+					{
+						int intClearStart = (int)objClearIndexList[k * 2];
+						int intClearEnd = (int)objClearIndexList[k * 2 + 1];
+						if (intPos > intClearEnd)
+						{
+							intPos -= intClearEnd - intClearStart + 1;
+						}
+						else
+						{
+							if (intPos >= intClearStart) blnIsRemoved = true;
+							break;
+						}
+					}
+					if (blnIsRemoved)
+					{
+						objSuperSubScriptInfoList.RemoveAt(i);
+					}
+					else
+					{
+						objScript.m_intIndex = intPos;
+						objSuperSubScriptInfoList[i] = objScript;
+					}
+				}
 				p_objSuperSubScriptArr = (clsSuperSubScript[])objSuperSubScriptInfoList.ToArray(typeof(clsSuperSubScript));
                 //返回文本
 				return s_strReText.ToString();
@@ -987,6 +1017,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
 				p_objInfo.m_objCIArr = p_objContentInfoArr;
 				p_objInfo.m_objDSTArr = p_objDSTIndexArr;
 				p_objInfo.m_objUserInfo = p_objModifyUserArr;
+				p_objInfo.m_objScripts = p_objSuperSubScriptArr;
 
 				// Cutting over the whole result text builds fresh copies of the marks and their
 				// XML.
