@@ -205,20 +205,21 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // Example: a control at screen y=100 with height 30 puts the list top at 122.
             Point p = this.Parent.PointToScreen(this.Location);
             p.Y += this.Height - 8;
+            Rectangle rcForm = frmParent.Parent == null ? frmParent.Bounds : frmParent.Parent.RectangleToScreen(frmParent.Bounds);
 
             // If the list would pass the form's right edge, it is right-aligned with the control.
             // If that pushes it past the left edge, it is placed 10 px inside the form.
-            if (p.X + this.m_dlvData.Width > frmParent.Right)
+            if (p.X + this.m_dlvData.Width > rcForm.Right)
             {
                 p.X = p.X + this.Width - this.m_dlvData.Width;
-                if (p.X < frmParent.Left) p.X = frmParent.Left + 10;
+                if (p.X < rcForm.Left) p.X = rcForm.Left + 10;
             }
             // If the list would pass the bottom, it flips above the control, but no higher than 30
             // px below the form's top.
-            if (p.Y + this.m_dlvData.Height > frmParent.Bottom)
+            if (p.Y + this.m_dlvData.Height > rcForm.Bottom)
             {
                 p.Y = p.Y - this.m_dlvData.Height - this.Height;
-                if (p.Y < frmParent.Top + 30) p.Y = frmParent.Top + 30;
+                if (p.Y < rcForm.Top + 30) p.Y = rcForm.Top + 30;
             }
             // The bounds checks run in screen coordinates. The point is converted only at the end,
             // because Location is relative to the form.
