@@ -91,7 +91,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 {
                     intStart = 0;
                 }
-                strbRight.Append(p_strText.Substring(intStart, p_strText.Length - intStart));
+                if (intStart <= p_strText.Length)
+                {
+                    strbRight.Append(p_strText.Substring(intStart, p_strText.Length - intStart));
+                }
                 return strbRight.ToString();
             }
             /// <summary>
