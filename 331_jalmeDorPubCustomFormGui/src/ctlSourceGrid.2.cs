@@ -166,7 +166,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
         {
             // Continued printing starts at the row of the first selected cell, that row included.
             PositionCollection colPositions = this.Selection.GetSelectionRegion().GetCellsPositions();
-            this.PrintRowStart = colPositions[0].Row;
+            if (colPositions.Count > 0)
+                this.PrintRowStart = colPositions[0].Row;
         }
 
         private void setCellDateValue(object sender, EventArgs e)
@@ -523,12 +524,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
         /// <param name="y"></param>
         private void refGrid(int x, int y)
         {
+            int temp = Rows[x].Height;
+            Rows[x].Height = Rows[y].Height;
+            Rows[y].Height = temp;
             for (int i = 0; i < this.ColumnsCount; i++)
             {
-                int temp = Rows[x].Height;
-                Rows[x].Height = Rows[y].Height;
-                Rows[y].Height = temp;
-
                 REsizableCell cx = this[x, i] as REsizableCell;
                 REsizableCell cy = this[y, i] as REsizableCell;
 
@@ -725,6 +725,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 new Position(cellsClipborad.StartPosition.Row + cellsClipborad.SelectRows - 1, this.ColumnsCount - 1));
 
             List<REsizableCell> copycells = new List<REsizableCell>();
+            List<int> copyRows = new List<int>();
             for (int i = 0; i < cellsClipborad.SelectRows; i++)
             {
                 foreach (SourceGrid.Cells.ICellVirtual cell in cellsClipborad.CopyGrid.GetCellsAtRow(cellsClipborad.StartPosition.Row + i))
@@ -741,6 +742,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                         if (c.RowSpan > cellsClipborad.SelectRows - i)
                             continue;
                         copycells.Add(c);
+                        copyRows.Add(c.Range.Start.Row - cellsClipborad.StartPosition.Row);
                     }
                 }
             }
@@ -758,6 +760,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             for (int i = 0; i < copycells.Count; i++)
             {
                 int col = copycells[i].Range.Start.Column;
+                row = copyRows[i];
                 REsizableCell tempCell = new REsizableCell(richText, this, true);
                 copyCell(tempCell, copycells[i]);
                 try
@@ -776,9 +779,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
                     {
                     }
                 }
-                // Moves to the next target row after every copycells.Count / SelectRows cells, so
-                // each copied row is taken to have given the same number of cells. Example: 12
-                // cells over 3 rows gives 4 per row, so row advances after indexes 3, 7 and 11.
+                // The target row is each cell's own start row in the copied block, read before the
+                // new rows were inserted, so these counters do not decide where a cell is placed.
                 if (i == (copycells.Count / cellsClipborad.SelectRows) - 1 + g * (copycells.Count / cellsClipborad.SelectRows))
                 {
                     row++;
