@@ -55,6 +55,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
           }
           // The undo entry records the inserted row index under 添加 and bumps StepForCancel.
           // RowHeight holds getHeight(), the same value given to this.Height below.
+          if (rows.Length == 0) return;
           GridCancel grid2 = new GridCancel();
           grid2.Status = GridCancel.ActionDefine.添加;
 
@@ -82,12 +83,15 @@ namespace jalmeDor.Pub.CustomForm.Gui
                   else
                   {
                       if (this[rows[0], i].Range.Start == new Position(rows[0], i))
+                      {
                           this[rows[0], i] = new REsizableCell(richText, this, true);
                           (this[rows[0], i].View as SourceGrid.Cells.Views.RichTextBox).TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
+                      }
                   }
               }
 
           }
+          if (rows.Length == 0) return;
           GridCancel grid2 = new GridCancel();
           grid2.Status = GridCancel.ActionDefine.添加;
 
@@ -589,7 +593,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
 
               // Rows are checked first; columns are extended only when the row test does not add
               // rows.
-              if (cellsClipborad.SelectRows-1 >= RowsCount - position.Row+1)
+              if (cellsClipborad.SelectRows-1 >= RowsCount - position.Row)
                     addRows(cellsClipborad.SelectRows - (RowsCount - position.Row-1));
 
                else if (cellsClipborad.selectColumns >= ColumnsCount- position.Column )
@@ -660,11 +664,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 return;
             }
             columnwidth = new int[cellsClipborad.selectColumns];
-            // The widths are read from this grid's columns at the copied column indexes and
+            // The widths are read from the copied grid's columns at the copied column indexes and
             // reapplied after the cells are filled.
             for (int i = 0; i < cellsClipborad.selectColumns; i++)
             {
-                columnwidth[i] = Columns[cellsClipborad.StartPosition.Column + i].Width;
+                columnwidth[i] = cellsClipborad.CopyGrid.Columns[cellsClipborad.StartPosition.Column + i].Width;
             }
             RangeRegion region = Selection.GetSelectionRegion();
             PositionCollection positions = region.GetCellsPositions();
@@ -677,6 +681,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             Range r1 = new Range(new Position(0, cellsClipborad.StartPosition.Column), new Position(RowsCount - 1, cellsClipborad.StartPosition.Column + cellsClipborad.selectColumns - 1));
 
             List<REsizableCell> cellsToRef = new List<REsizableCell>();
+            List<int> cellsToRefColumn = new List<int>();
      
             
             
@@ -686,7 +691,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 {
                     if (r1.Contains(cell.Range.Start))
                         if(cell.ColumnSpan <= cellsClipborad.selectColumns - column)
+                        {
                             cellsToRef.Add(cell);
+                            cellsToRefColumn.Add(cell.Range.Start.Column - cellsClipborad.StartPosition.Column);
+                        }
                 }
             }
 
@@ -721,16 +729,14 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 try
                 {
                     // Each cell keeps its source row index in the inserted columns.
-                    this[row, position.Column + num]=newcell;
+                    this[row, position.Column + cellsToRefColumn[c]]=newcell;
                 }
                 catch
                 {
                 }
                 
-                // Moves to the next target column every cellsToRef.Count / selectColumns cells, so
-                // each copied column must have contributed the same number of cells. With 12 cells
-                // over 3 columns the step is 4: indexes 3, 7 and 11 close a group, so cells 0-3 go
-                // to column offset 0, 4-7 to offset 1 and 8-11 to offset 2.
+                // Advances num every cellsToRef.Count / selectColumns cells. With 12 cells over 3
+                // columns the step is 4: indexes 3, 7 and 11 close a group.
                 if (c == cellsToRef.Count / cellsClipborad.selectColumns - 1+num2*(cellsToRef.Count / cellsClipborad.selectColumns))
                 {
                   num += 1;
