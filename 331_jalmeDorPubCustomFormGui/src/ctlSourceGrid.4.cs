@@ -1582,17 +1582,17 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                                     float top = lcellRect.Top;
                                                     for (int j = 0; j < ((REsizableCell)lCell).RowSpan; j++)
                                                     {
-                                                        if (top + Rows[printRow + j].Height >= lpageArea.Top)
+                                                        if (top + Rows[range.Start.Row + j].Height >= lpageArea.Top)
                                                         {
-                                                            RectangleF fill = new RectangleF(lcellRect.Location, new SizeF(lcellRect.Width, top + Rows[printRow + j].Height - lcellRect.Y));
+                                                            RectangleF fill = new RectangleF(lcellRect.Location, new SizeF(lcellRect.Width, top + Rows[range.Start.Row + j].Height - lcellRect.Y));
                                                             e.Graphics.FillRectangle(System.Drawing.Brushes.White, fill);
-                                                            lcellRect.Height = lcellRect.Height - (top + Rows[printRow + j].Height - lcellRect.Y);
-                                                            lcellRect.Y = top + Rows[printRow + j].Height;
+                                                            lcellRect.Height = lcellRect.Height - (top + Rows[range.Start.Row + j].Height - lcellRect.Y);
+                                                            lcellRect.Y = top + Rows[range.Start.Row + j].Height;
                                                             break;
                                                         }
                                                         else
                                                         {
-                                                            top += Rows[printRow + j].Height;
+                                                            top += Rows[range.Start.Row + j].Height;
                                                         }
                                                     }
                                                 }
@@ -1616,7 +1616,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                 else 
                                 {
                                     //打印英文字母行表头时第二页的处理
-                                    if (((REsizableCell)lCell).NeedToContinuePrint)
+                                    if (lCell is REsizableCell && ((REsizableCell)lCell).NeedToContinuePrint)
                                     {
                                         // This branch repeats the normal body drawing for a cell
                                         // flagged NeedToContinuePrint, but it draws no border
@@ -1843,17 +1843,17 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                                         float top = lcellRect.Top;
                                                         for (int j = 0; j < ((REsizableCell)lCell).RowSpan; j++)
                                                         {
-                                                            if (top + Rows[printRow + j].Height >= lpageArea.Top)
+                                                            if (top + Rows[range.Start.Row + j].Height >= lpageArea.Top)
                                                             {
-                                                                RectangleF fill = new RectangleF(lcellRect.Location, new SizeF(lcellRect.Width, top + Rows[printRow + j].Height - lcellRect.Y));
+                                                                RectangleF fill = new RectangleF(lcellRect.Location, new SizeF(lcellRect.Width, top + Rows[range.Start.Row + j].Height - lcellRect.Y));
                                                                 e.Graphics.FillRectangle(System.Drawing.Brushes.White, fill);
-                                                                lcellRect.Height = lcellRect.Height - (top + Rows[printRow + j].Height - lcellRect.Y);
-                                                                lcellRect.Y = top + Rows[printRow + j].Height;
+                                                                lcellRect.Height = lcellRect.Height - (top + Rows[range.Start.Row + j].Height - lcellRect.Y);
+                                                                lcellRect.Y = top + Rows[range.Start.Row + j].Height;
                                                                 break;
                                                             }
                                                             else
                                                             {
-                                                                top += Rows[printRow + j].Height;
+                                                                top += Rows[range.Start.Row + j].Height;
                                                             }
                                                         }
                                                     }
