@@ -30,6 +30,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             List<CellSpanCollection> collection = new List<CellSpanCollection>();
             List<xmlCellStyleInfo> listStyle = new List<xmlCellStyleInfo>();
             List<xmlSaveStyleInfo> listSaveStyle = new List<xmlSaveStyleInfo>();
+            string odl = null;
 
             try
             {
@@ -47,8 +48,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
                     FixedGridWidthHeight = Convert.ToBoolean(p_objReader.GetAttribute("FixedGridWidthHeight"));
                 if (p_objReader.GetAttribute("FixedGridHeight") != null)
                     FixedGridHeight = Convert.ToInt32(p_objReader.GetAttribute("FixedGridHeight"));
+                // The fixed width is not stored; while it is fixed the grid's width is held at it,
+                // so the saved WIDTH is that width.
                 if (p_objReader.GetAttribute("FixedGridHeight") != null)
-                    FixedGridWidth = Convert.ToInt32(p_objReader.GetAttribute("FixedGridHeight"));
+                    FixedGridWidth = Convert.ToInt32(p_objReader.GetAttribute("WIDTH"));
                 if (p_objReader.GetAttribute("CellTextChangedWhen2CanEdior") != null)
                     CellTextChangedWhen2CanEdior = Convert.ToBoolean(p_objReader.GetAttribute("CellTextChangedWhen2CanEdior"));
                 if (p_objReader.GetAttribute("CellTextChangedMode") != null)
@@ -83,7 +86,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
 
                 // From here on the reader has moved past the grid element, so its attributes can
                 // no longer be read from p_objReader.
-                string odl = p_objReader.ReadOuterXml();
+                odl = p_objReader.ReadOuterXml();
                 doc.LoadXml(odl);
 
                 for (int i = 0; i < this.RowsCount; i++)
@@ -590,12 +593,17 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 // required cell attribute fails. Every Cell node is read as a full cell
                 // description. There are no copied cells, and DisplayForSpan, IsSignForInfo,
                 // CellsType, IsAutographCell, max, min and items are not read.
+                if (odl != null)
+                {
+                    p_objReader = new XmlTextReader(new StringReader(odl));
+                    p_objReader.MoveToContent();
+                }
                 if (p_objReader.GetAttribute("FixedGridWidthHeight") != null)
                     FixedGridWidthHeight = Convert.ToBoolean(p_objReader.GetAttribute("FixedGridWidthHeight"));
                 if (p_objReader.GetAttribute("FixedGridHeight") != null)
                     FixedGridHeight = Convert.ToInt32(p_objReader.GetAttribute("FixedGridHeight"));
                 if (p_objReader.GetAttribute("FixedGridHeight") != null)
-                    FixedGridWidth = Convert.ToInt32(p_objReader.GetAttribute("FixedGridHeight"));
+                    FixedGridWidth = Convert.ToInt32(p_objReader.GetAttribute("WIDTH"));
 
                 Name = p_objReader.GetAttribute("NAME").ToString();
 
