@@ -216,6 +216,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         {
             if (this.GridCanelClipboard.Count > 0)
             {
+                if (this.StepForCancel >= this.GridCanelClipboard.Count) return;
                 GridCancel gc = GridCanelClipboard[StepForCancel];
                 if (gc.Status == 1)
                 {
