@@ -602,7 +602,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 }
                 for (int i = 0; i < r; i++)
                 {
-                    SelectGrid[i, FirstPosition.Column + 1 + currentrow] = new ctlSourceGrid.REsizableCell(richText, SelectGrid, true);
+                    if (SelectGrid[i, FirstPosition.Column + 1 + currentrow] == null)
+                        SelectGrid[i, FirstPosition.Column + 1 + currentrow] = new ctlSourceGrid.REsizableCell(richText, SelectGrid, true);
                 }
             }
 
