@@ -143,6 +143,14 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // Identifies the record that UpdateparagraphManage changes. The add path never reads
             // it.
             m_strIDVchr            = m_strIdVchr;
+            if (m_dtDeptData.Rows.Count > 0)
+            {
+                this.ctlComboBox1.SelectedValue = m_strDEPT;
+            }
+            if (m_dtTemplateData.Rows.Count > 0)
+            {
+                this.ctlComboBox2.Text = m_strParagraphName;
+            }
             textBox1.Text          =m_strDescription; 
             textBox2.Text          = m_strContent; 
  
