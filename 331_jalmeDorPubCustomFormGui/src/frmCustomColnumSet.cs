@@ -463,6 +463,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
             {
                 // The node's own Tag object is edited in place, so the tree and this object share
                 // the same values.
+                if (this.ucTreeViewEx1.SelectedNode == null)
+                {
+                    jalmeDor.Base.Control.UCMessageBoxEx.Show("请选择列节点！", "提示", MessageBoxButtons.OK);
+                    return;
+                }
                 clsCustomColumnDetiaVo vo = this.ucTreeViewEx1.SelectedNode.Tag as clsCustomColumnDetiaVo;
                 vo.ColumnName = this.ucTxtName.Text;
                 vo.ColumnIndex = this.ucTxtColIndex.Text;
