@@ -1695,6 +1695,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // m_mthCheckAndGetControlInfo refreshes the baseline XML, so the Closing handler
             // normally finds no change and does not prompt again.
             m_mthCheckAndGetControlInfo();
+            if (!m_blnControlInfoReady)
+                return;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -2268,6 +2270,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             {
                 ctlArr[i].BringToFront();
                 ctlArr[i].ContextMenu = m_ctmContext;
+                m_mthAddCtlEvent(ctlArr[i]);
                 ctlArr[i].Name = objAddControls.m_strGetCtlName(ctlArr[i]);
                 objAddControls.m_mthAddControlInPaste(m_pnlEditor, ctlArr[i]);
             }
@@ -2531,6 +2534,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // This must run first. It refreshes m_strCurGUIXml and m_objTmpCtlDescArr, which both
             // branches below send.
             m_mthCheckAndGetControlInfo();
+            if (!m_blnControlInfoReady)
+                return;
 
             // New forms are saved under a name from frmInputName. Existing forms need
             // m_objTemInfo, or the save returns without doing anything.
@@ -2701,6 +2706,8 @@ namespace jalmeDor.Pub.CustomForm.Gui
 
         private string m_strControlID = null;
 
+        private bool m_blnControlInfoReady = false;
+
         public string m_StrControlID
         {
             get { return m_strControlID; }
@@ -2712,6 +2719,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         /// </summary>
         private void m_mthCheckAndGetControlInfo()
         {
+            m_blnControlInfoReady = false;
             for (int i = 0; i < this.m_pnlEditor.Controls.Count; i++)
             {
                 // Only rich text boxes and combo boxes are checked here, and the prompt appears
@@ -2727,6 +2735,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             }
             m_mthSetCurGUIXml();
             m_mthGetControlInfo(out m_objTmpCtlDescArr);
+            m_blnControlInfoReady = true;
         }
 
     }
