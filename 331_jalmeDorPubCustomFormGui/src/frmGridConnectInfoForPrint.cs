@@ -372,7 +372,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             {
                 m_objConfigXmlTool.m_mthClearRecordContent(tp);
                 //重置网格
-                foreach (Control ctl in tp.Controls)
+                foreach (Control ctl in new System.Collections.ArrayList(tp.Controls))
                 {
                     if (ctl is ctlSourceGrid)
                     {
@@ -391,7 +391,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                                         if (grid[i, j].Editor != null)
                                         {
                                             if (grid[i, j].Editor != null)
-                                                if ((grid[i, j].Editor as SourceGrid.Cells.Editors.RichTextBox).mControl != null)
+                                                if (grid[i, j].Editor is SourceGrid.Cells.Editors.RichTextBox && (grid[i, j].Editor as SourceGrid.Cells.Editors.RichTextBox).mControl != null)
                                                     if (!(grid[i, j].Editor as SourceGrid.Cells.Editors.RichTextBox).mControl.IsDisposed)
                                                         (grid[i, j].Editor as SourceGrid.Cells.Editors.RichTextBox).Control.Dispose();
 
