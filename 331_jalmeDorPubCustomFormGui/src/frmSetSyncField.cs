@@ -551,6 +551,9 @@ namespace jalmeDor.Pub.CustomForm.Gui
 
             //加载自定义表单与目标模块之间的字段对应关系列表
             m_mthLoadOutField(objSubmit);
+            jalmeDor.Base.ValueObject.clsCustom_Target_GUI objTarget = m_cboTargetForm.SelectedItem as jalmeDor.Base.ValueObject.clsCustom_Target_GUI;
+            if (objTarget != null)
+                m_mthLoadTarSyncField(objSubmit.m_intFormID, objTarget.m_strTarget_Form_ID);
         }
         private void m_cboCustomFormIn_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -564,8 +567,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
 
             //加载自定义表单与目标模块之间的字段对应关系列表
             m_mthLoadInField(objSubmit);
-            // Needs a source form selected in m_cboSourceForm.
-            m_mthLoadSouSyncField(objSubmit.m_intFormID, ((jalmeDor.Base.ValueObject.clsCustom_Target_GUI)m_cboSourceForm.SelectedItem).m_strTarget_Form_ID);
+            // Runs only when a source form is selected in m_cboSourceForm.
+            jalmeDor.Base.ValueObject.clsCustom_Target_GUI objSource = m_cboSourceForm.SelectedItem as jalmeDor.Base.ValueObject.clsCustom_Target_GUI;
+            if (objSource != null)
+                m_mthLoadSouSyncField(objSubmit.m_intFormID, objSource.m_strTarget_Form_ID);
         }
         private void m_cmdCancle_Click(object sender, EventArgs e)
         {
@@ -573,6 +578,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         }
         private void m_cmdOK_Click(object sender, EventArgs e)
         {
+            if (m_cboTargetForm.SelectedItem == null) return;
             clsCustomSyncField[] p_objFieldArr = m_objGetTarField();
             Inf_clsCustomFormServ objCustomFormServ = clsServiceProxyFactory.Create<Inf_clsCustomFormServ>();
             // With no field mapped, the stored outgoing mapping for this form and target is
@@ -627,7 +633,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             m_blnIsAddSouNew = true;
             // The stored mapping is matched against this control list, so it is filled first.
             m_lstSourceField.Items.Clear();
-            m_lstSourceField.Items.AddRange(((jalmeDor.Base.ValueObject.clsCustom_Target_GUI)m_cboSourceForm.SelectedItem).m_objControlArr);
+            m_mthLoadSourceFormControl((jalmeDor.Base.ValueObject.clsCustom_Target_GUI)m_cboSourceForm.SelectedItem);
             // Clears links to the previous source form's controls before the stored mapping is
             // loaded.
             m_mthClearFormInSubItem();
@@ -814,6 +820,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             {
                 m_mthClearFieldControlID();
                 m_mthClearTargetSubItem();
+                m_blnIsAddTarNew = true;
 
                 MessageBox.Show("删除成功！");
             }
@@ -847,6 +854,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             if (lngRes > 0)
             {
                 m_mthClearFormInSubItem();
+                m_blnIsAddSouNew = true;
 
                 MessageBox.Show("删除成功！");
             }
@@ -938,12 +946,13 @@ namespace jalmeDor.Pub.CustomForm.Gui
         /// <param name="e"></param>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            // Yes runs the outgoing tab's save through m_cmdOK. The close is not cancelled here,
+            // Yes runs the save of the tab that is showing. The close is not cancelled here,
             // whatever the answer or the save result.
             if (m_blnIsModify)
                 if (MessageBox.Show("已修改过字段关联，是否保存？", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    this.m_cmdOK.PerformClick();
+                    if (m_blnIsOut) this.m_cmdOK_Click(this, EventArgs.Empty);
+                    else this.m_cmdSaveIn_Click(this, EventArgs.Empty);
                 }
             base.OnClosing(e);
 
