@@ -446,12 +446,14 @@ namespace jalmeDor.Pub.CustomForm.Gui
 			{
 				clsLogText objLogText=new clsLogText();
 				objLogText.LogError("连接中间件Inf_clsCustomFormServ)操作异常，"+objErr.Message);
+				MessageBox.Show("提交表单失败！");
+				return;
 			}
 
 			#region 打印签 是否优先使用新的打印功能
 			// m_intFormID is read after the submit call, which takes the value object by ref. An
 			// ID of 57 gives the print key "frmCustomForm_57". The print dialog opens even when
-			// the submit failed.
+			// the submit returned no result, but not when the submit call threw.
 			using(frmPrintSet l_frmPrintSet = new frmPrintSet(c_strFormBaseName + l_objSubmitVo.m_intFormID.ToString()))
 			{
                 if (l_frmPrintSet.ShowDialog() == DialogResult.OK)
@@ -617,6 +619,11 @@ namespace jalmeDor.Pub.CustomForm.Gui
 			// "Default" forces the new-type option on and locks it. "Specified type" frees it.
 			this.m_chkNewType.Checked=this.m_rdbDefault.Checked;
 			this.m_chkNewType.Enabled=!m_rdbDefault.Checked;
+			if(this.m_rdbDefault.Checked)
+			{
+				m_intParentTypeID=0;
+				m_objSelectType=null;
+			}
 		}
 
 		private void m_trvType_BeforeCheck(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
