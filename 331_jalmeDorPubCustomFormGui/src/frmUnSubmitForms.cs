@@ -255,8 +255,17 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // drafts are listed.
             if (l_proxy == null)
                 return;
-            clsCustom_SubmitValue[] l_objSubmitFormArr;
-            l_lngRes = l_proxy.m_lngGetSubmitForms(clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR, out l_objSubmitFormArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            clsCustom_SubmitValue[] l_objSubmitFormArr = null;
+            try
+            {
+                l_lngRes = l_proxy.m_lngGetSubmitForms(clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR, out l_objSubmitFormArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            }
+            catch (Exception e)
+            {
+                l_lngRes = 0;
+                clsLogText log = new clsLogText();
+                log.LogError("连接中间件Inf_clsCustomFormServ)操作异常，" + e.Message);
+            }
             // The proxy is not used again after this call.
             l_proxy = null;
             if (l_lngRes > 0 && l_objSubmitFormArr!=null && l_objSubmitFormArr.Length!=0)
