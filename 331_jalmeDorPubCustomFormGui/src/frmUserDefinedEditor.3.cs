@@ -45,9 +45,9 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 if (tabControl1.SelectedIndex == i)
                 {
                     Rectangle selRect = tabControl1.GetTabRect(i);
-                    // The selected header is filled from the strip origin, 4 px wider and 6 px
+                    // The selected header is filled at its own tab position, 4 px wider and 6 px
                     // taller than its tab rectangle.
-                    selRect = new Rectangle(new Point(0, 0), new Size(selRect.Width + 4, selRect.Height + 6));
+                    selRect = new Rectangle(selRect.Location, new Size(selRect.Width + 4, selRect.Height + 6));
                     e.Graphics.FillRectangle(b, selRect);
                     e.Graphics.DrawString(tabControl1.TabPages[i].Text, new Font("微软雅黑", 12), mColor, selRect, drawFormat);
                 }
