@@ -26,7 +26,9 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // Positions holding something other than a RichTextBox cell yield null here.
             for (int i = 0; i < postionRange.Count; i++)
             {
-                getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionColor = foregroundColor;
+                SourceGrid.Cells.RichTextBox rtCell = getRichTextBoxCell(SelectGrid, postionRange[i]);
+                if (rtCell != null)
+                    rtCell.SelectionColor = foregroundColor;
             }
         }
 
@@ -238,6 +240,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             PositionCollection postionRange = rangeRegion.GetCellsPositions();
             for (int i = 0; i < postionRange.Count; i++)
             {
+                if (getRichTextBoxCell(SelectGrid, postionRange[i]) == null) continue;
                 getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionSuperScript();
                 ((ctlSourceGrid.REsizableCell)(object)getRichTextBoxCell(SelectGrid, postionRange[i])).effect = DevAge.Windows.Forms.EffectType.SuperScript;
             }
@@ -256,6 +259,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             PositionCollection postionRange = rangeRegion.GetCellsPositions();
             for (int i = 0; i < postionRange.Count; i++)
             {
+                if (getRichTextBoxCell(SelectGrid, postionRange[i]) == null) continue;
                 getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionNormalScript();
                 ((ctlSourceGrid.REsizableCell)(object)getRichTextBoxCell(SelectGrid, postionRange[i])).effect = DevAge.Windows.Forms.EffectType.Normal;
             }
@@ -275,6 +279,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             PositionCollection postionRange = rangeRegion.GetCellsPositions();
             for (int i = 0; i < postionRange.Count; i++)
             {
+                if (getRichTextBoxCell(SelectGrid, postionRange[i]) == null) continue;
                 getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionSubScript();
                 ((ctlSourceGrid.REsizableCell)(object)getRichTextBoxCell(SelectGrid, postionRange[i])).effect = DevAge.Windows.Forms.EffectType.SubScript;
             }
@@ -435,6 +440,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             {
                 for (int j = 0; j < SelectGrid.ColumnsCount; j++)
                 {
+                    if (SelectGrid[i, j] == null) continue;
                     if (m_cbkUnLockSize.Checked)
                         SelectGrid[i, j].Controller.AddController(SourceGrid.Cells.Controllers.Resizable.ResizeBoth);
                     else
@@ -546,6 +552,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 }
             }
 
+            int[] rowHeights = new int[rows.Length];
+            for (int k = 0; k < rows.Length; k++)
+                rowHeights[k] = SelectGrid.Rows[rows[k]].Height;
+
             foreach (SourceGrid.RowInfo row in colsToDel)
             {
                 SelectGrid.Rows.Remove(row.Index);
@@ -558,18 +568,19 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // The grid control is resized to fit the remaining row heights.
             this.SelectGrid.Height = this.SelectGrid.getHeight();
             // rowIndex values are indices from before the deletion. The y offset is (rowIndex + 1)
-            // times the height of Rows[rowIndex]; for example, rowIndex 2 with height 20 gives y =
-            // 60.
+            // times the height Rows[rowIndex] had before the deletion; for example, rowIndex 2 with
+            // height 20 gives y = 60.
             foreach (int rowIndex in rows)
             {
+                int rh = rowHeights[Array.IndexOf(rows, rowIndex)];
                 int y = 0;
                 for (int i = 0; i < rowIndex + 1; i++)
                 {
-                    y += this.SelectGrid.Rows[rowIndex].Height;
+                    y += rh;
                 }
 
                 int row1 = this.SelectGrid.Location.Y + y;//当前删除行的距离
-                int h = this.SelectGrid.Rows[rowIndex].Height;
+                int h = rh;
                 Control parent = this.SelectGrid.Parent;
                 for (int i = 0; i < parent.Controls.Count; i++)
                 {
@@ -591,6 +602,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             Control_OnPropertyChange(SelectGrid, null);
             int hh = this.SelectGrid.Height;
             CellsClipboard cutCopyObj = new CellsClipboard();
+            if (SelectGrid.Selection.GetSelectionRegion().IsEmpty()) return;
             // At least one selection range is needed, otherwise indexing [0] fails. Only the first
             // cell of the first range is copied, as a 1 x 1 clipboard.
             cutCopyObj.Cells.Add(SelectGrid[SelectGrid.Selection.GetSelectionRegion()[0].Start] as ctlSourceGrid.REsizableCell);//得到被选中的单元格
