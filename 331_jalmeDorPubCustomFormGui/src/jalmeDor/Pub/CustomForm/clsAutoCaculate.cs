@@ -109,16 +109,14 @@ namespace jalmeDor.Pub.CustomForm
                         }
                     }
                 }
-                // Only the first control whose type is 结果 is computed, and setting i to Count ends
-                // the loop. Its formula is filled from all answer controls in m_ctlGroup, not only
-                // those in its own group.
+                // Every control whose type is 结果 is computed. Its formula is filled from all answer
+                // controls in m_ctlGroup, not only those in its own group.
                 for (int i = 0; i < m_ctlGroup.Count; i++)
                 {
                     if (returnType(m_ctlGroup[i]).Trim() == "结果")
                     {
                         // CaculateGroup always returns 0, so k carries no information.
                         int k = CaculateGroup(m_ctlGroup, m_ctlGroup[i]);
-                        i = m_ctlGroup.Count;
                     }
                 }
             }
@@ -308,13 +306,15 @@ namespace jalmeDor.Pub.CustomForm
             return 0;
         }
         /// <summary>
-        /// Replacement is plain substring text in list order. With names a1 and a10, replacing a1
-        /// first also rewrites the a1 inside a10.
+        /// Replacement is plain substring text, longest variable name first. With names a1 and a10,
+        /// a10 is replaced before a1, so the a1 inside a10 is not rewritten.
         /// </summary>
         private static string returnCaculate(string CaculateEx, System.Collections.Generic.List<System.Windows.Forms.Control> m_ctlGroupControl)//计算公式
         {
             string returnVlaue = CaculateEx;
-            foreach (System.Windows.Forms.Control m_ctl in m_ctlGroupControl)
+            System.Collections.Generic.List<System.Windows.Forms.Control> m_ctlSorted = m_ctlGroupControl.FindAll(c => returnType(c) == "答题选项");
+            m_ctlSorted.Sort((a, b) => (returnCase(b) ?? "").Length.CompareTo((returnCase(a) ?? "").Length));
+            foreach (System.Windows.Forms.Control m_ctl in m_ctlSorted)
             {
                 // Only 答题选项 controls supply values, so the result control's own variable name is
                 // never replaced.
