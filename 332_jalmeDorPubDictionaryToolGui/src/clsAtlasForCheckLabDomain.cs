@@ -263,7 +263,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             // The request marks the type with Status 1 and an end timestamp against this ID;
             // OperatorID is sent empty.
             string strXML = "<LIBRARY_KNOTYPEFCL AtlasTypeID = '" + strTemp + "' ";
-            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "' ";
+            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             strXML += "OperatorID ='' ";
             strXML += "Status = '1' />";
 
@@ -298,7 +298,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 return -1;
             }
             string strXML = "<LIBRARY_KNOITEMFCL AtlasItemID = '" + strTemp + "' ";
-            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "' ";
+            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             strXML += "OperatorID ='' ";
             strXML += "Status = '1' />";
 
@@ -396,7 +396,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             // Pictures are selected by item ID here, so every picture of the item is marked, not
             // one.
             string strXML = "<LIBRARY_KNOPICFCL  AtlasItemID= '" + strTemp + "' ";
-            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "' ";
+            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             strXML += "OperatorID = '' ";
             strXML += "Status = '1' />";
 
@@ -420,7 +420,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             }
 
             string strXML = "<LIBRARY_KNOPICFCL PictruesID = '" + strTemp + "' ";
-            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "' ";
+            strXML += "End_Date_Dept = '" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             strXML += "OperatorID ='' ";
             strXML += "Status = '1' />";
 
