@@ -15,6 +15,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
     {
         private frmICD10Dic m_objViewer;
         DataView dv = null;
+        DataView dvAll = null;
         public override void Set_GUI_Apperance(frmMDI_Child_Base frmMDI_Child_Base_in)
         {
             base.Set_GUI_Apperance(frmMDI_Child_Base_in);
@@ -59,6 +60,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
         public void m_mthGetICDDicByBackworkerCompelete(DataTable p_dtResult)
         {
             dv = new DataView(p_dtResult);
+            dvAll = dv;
         }
         /// <summary>
         /// 根据输入条件查询ICD数据
@@ -71,15 +73,18 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             {
                 return;
             }
-            // Non-empty text replaces dv with the service's filtered result. Empty text re-lists
-            // whatever dv already holds, which after a search is that search's result, not the
-            // full dictionary.
+            // Non-empty text replaces dv with the service's filtered result. Empty text restores
+            // dv to the full dictionary view.
             if (!string.IsNullOrEmpty(p_strEnterText))//如果输入框不为空
             {
                 Inf_clsICD10InfServ objICD10InfServ = clsServiceProxyFactory.Create<Inf_clsICD10InfServ>();
                 DataTable dt = new DataTable();
                 long lngRes = objICD10InfServ.m_lngGetICD10Dic(p_strEnterText, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                 dv = dt.DefaultView;
+            }
+            else
+            {
+                dv = dvAll;
             }
             m_objViewer.lsvICD10Dic.Items.Clear();
             int intMCount = 0;
@@ -132,6 +137,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             Inf_clsICD10InfServ objICD10InfServ = clsServiceProxyFactory.Create<Inf_clsICD10InfServ>();
             objICD10InfServ.m_lngGetICDDic(out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             dv = dt.DefaultView;
+            dvAll = dv;
         }
     }
 }
