@@ -69,7 +69,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 LinkLabel ll = new LinkLabel();
                 ll.AutoSize = true;
                 ll.LinkBehavior = LinkBehavior.HoverUnderline;
-                ll.TabIndex = i;
+                ll.TabIndex = m_pnlICD.Controls.Count;
                 ll.Text = p_objICDArr[i].m_strICDCODE_VCHR + " ";
                 ll.Tag = p_objICDArr[i].m_strICDNAME_VCHR;
                 m_pnlICD.Controls.Add(ll);
@@ -101,6 +101,9 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
 
         void miDeleteICD_Click(object sender, EventArgs e)
         {
+            m_objActiveLinkLabel = m_cmsDeleteICDItem.SourceControl as LinkLabel;
+            if (m_objActiveLinkLabel == null) return;
+            m_pnlICD = m_objActiveLinkLabel.Parent as Panel;
             m_pnlICD.Controls.Remove(m_objActiveLinkLabel);
             if (m_txtTargetControl != null)
             {
