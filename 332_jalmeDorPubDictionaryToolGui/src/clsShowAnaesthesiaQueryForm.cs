@@ -106,7 +106,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             {
                 m_frmAna.m_DtbDataSource = m_dtbAna;
             }
-            else if (m_frmAnaSingle != null)
+            if (m_frmAnaSingle != null)
             {
                 m_frmAnaSingle.m_DtbDataSource = m_dtbAna;
             }
