@@ -578,9 +578,9 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 {
                     long lngRes = 0;
 
-                    // Only this exact table name fetches the hjalriria list. Every other name,
-                    // including all ICD names, fetches the ICD list.
-                    if (p_strTableName == "HjalririaDiagnose_Dict")
+                    // Only the hjalriria table names, plain or per employee, fetch the hjalriria
+                    // list. Every other name, including all ICD names, fetches the ICD list.
+                    if (p_strTableName == "HjalririaDiagnose_Dict" || p_strTableName.StartsWith("customize_HjalririaDiagnose"))
                     {
                         lngRes = this.m_lngGetHjalririaDiagnosisCode(out this.m_dtbHjalririaDiagnose);
                         if (this.m_dtbHjalririaDiagnose != null)
@@ -838,6 +838,15 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             }
             if (m_dtbICD != null)
             {
+                if (!m_dtbICD.Columns.Contains("USETIMES"))
+                {
+                    m_dtbICD.Columns.Add("USETIMES", typeof(string));
+                    foreach (DataRow drSource in m_dtbICD.Rows)
+                    {
+                        drSource["USETIMES"] = "0";
+                        drSource.EndEdit();
+                    }
+                }
                 for (int i = 0; i < p_objICD.Length; i++)
                 {
                     string strCode = p_objICD[i].m_strICDCODE_VCHR ?? string.Empty;
