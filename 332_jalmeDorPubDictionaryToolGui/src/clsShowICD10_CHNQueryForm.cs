@@ -40,6 +40,10 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
         public void ShowAndReturnCodeAndName(TextBoxBase sender, Panel ICDTarget)
         {
             m_mthGetICDData();
+            if (m_frmICD != null && !m_frmICD.IsDisposed)
+            {
+                m_frmICD.Dispose();
+            }
             if (m_frmICD == null || m_frmICD.IsDisposed)
             {
                 m_frmICD = new frmQueryGridView(m_dtbICD, sender, ICDTarget);
@@ -80,9 +84,8 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
         void m_tslblRefresh_Click(object sender, EventArgs e)
         {
             m_mthGetDataFromDataBase("ICD10_CNH_Dict.xml", "ICD10_CHN_Dict");
-            // The single-selection form gets the refreshed table once it exists; otherwise the
-            // grid form does.
-            if (m_frmICDSingle != null)
+            // The form whose refresh label was clicked gets the refreshed table.
+            if (m_frmICDSingle != null && sender == (object)m_frmICDSingle.m_tslblRefresh)
             {
                 m_frmICDSingle.m_DtbDataSource = m_dtbICD;
             }
@@ -130,6 +133,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             {
                 clsLogText logTextTemp = new jalmeDor.Pub.Utility.clsLogText();
                 bool bl = logTextTemp.LogError(ex);
+                m_mthGetDataFromDataBase(strFile, strTableName);
             }
 
         }
