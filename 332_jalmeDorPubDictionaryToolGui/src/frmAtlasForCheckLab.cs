@@ -754,7 +754,9 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                     return;
                 }
                 FileStream fsTemp = new FileStream(strGetFilePathHeader() + "检验图谱\\\\" + FileName, FileMode.Open);
-                Bitmap objBmp = new Bitmap(fsTemp);
+                Image imgTemp = Image.FromStream(fsTemp);
+                Bitmap objBmp = new Bitmap(imgTemp);
+                imgTemp.Dispose();
                 picCurrent.Image = objBmp;
                 // Holds the bare file name, the same form as column 1, so m_bolFileExist and
                 // m_mthModifyPic can compare it with stored names.
@@ -817,6 +819,11 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                     MessageBox.Show("不能使用相同的图片名称，\r\n 或其它名称正在使用该图片！");
                     return;
                 }
+                string strDestName = strPicPath;
+                int intNo = 1;
+                while (File.Exists(strGetFilePathHeader() + "检验图谱\\\\" + strDestName))
+                    strDestName = Path.GetFileNameWithoutExtension(strPicPath) + "_" + (intNo++) + Path.GetExtension(strPicPath);
+                this.picCurrent.Tag = strDestName;
                 // The file is copied into the shared folder before the record is added. A record
                 // is written only when the copy returns 1.
                 long Result = m_blnCopyFile();
@@ -826,9 +833,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                     clsKnowledgeAtlasPictruesForCheckLab objNew = new clsKnowledgeAtlasPictruesForCheckLab();
                     objNew.strAtlasItemID = ((clsKnowledgeAtlasItemForCheckLab)this.trvAliasType.SelectedNode.Tag).strAtlasItemID;
                     objNew.strPicPath = this.picCurrent.Tag.ToString();
-                    // "hh" is the 12-hour hour with no AM/PM marker, so 14:05:09 is written as
-                    // 02:05:09.
-                    objNew.strBeginDate = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    objNew.strBeginDate = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     objNew.strPictrueName = this.txtPictrueName.Text.ToString().Trim();
                     objNew.strRemark = this.txtRemark.Text.ToString().Trim();
                     objNew.strOperatorID = "";
@@ -913,7 +918,9 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                     return;
 
                 FileStream fsTemp = new FileStream(objFileInfo.FullName, FileMode.Open);
-                Bitmap objBmp = new Bitmap(fsTemp);
+                Image imgTemp = Image.FromStream(fsTemp);
+                Bitmap objBmp = new Bitmap(imgTemp);
+                imgTemp.Dispose();
                 this.picCurrent.Image = objBmp;
                 this.picCurrent.Tag = TheFileName;
                 fsTemp.Close();
@@ -1007,7 +1014,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
             objNew.strAtlasItemID = ((clsKnowledgeAtlasItemForCheckLab)this.trvAliasType.SelectedNode.Tag).strAtlasItemID;
             objNew.strPicPath = this.picCurrent.Tag.ToString();
             // Same date format as in cmdAddPic_Click.
-            objNew.strBeginDate = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            objNew.strBeginDate = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             objNew.strPictrueName = this.txtPictrueName.Text.ToString();
             objNew.strRemark = this.txtRemark.Text.ToString();
             objNew.strOperatorID = "";
@@ -1049,10 +1056,10 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 objTemp = new DirectoryInfo(strDir);
                 if (objTemp.Exists == false)
                     objTemp.Create();
-                // Copies the file chosen in cmdSelect_Click and overwrites any file of the same
-                // name in the folder. Returns 1 on success and -1 on any exception, including when
+                // Copies the file chosen in cmdSelect_Click under the file name in picCurrent.Tag
+                // and overwrites any file of that name in the folder. Returns 1 on success and -1 on any exception, including when
                 // nothing has been browsed yet and objFileInfo is still null.
-                File.Copy(objFileInfo.FullName, objTemp.FullName + @"\" + objFileInfo.Name, true);
+                File.Copy(objFileInfo.FullName, objTemp.FullName + @"\" + this.picCurrent.Tag.ToString(), true);
                 return 1;
             }
             catch
