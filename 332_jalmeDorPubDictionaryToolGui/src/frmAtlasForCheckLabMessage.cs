@@ -270,7 +270,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
 			{
                 clsKnowledgeAtlasTypeForCheckLab knowledgeAtlasType = new clsKnowledgeAtlasTypeForCheckLab();
 				knowledgeAtlasType.strAtlasTypeName   = txtAtlasName.Text.ToString().Trim();
-				knowledgeAtlasType.strBeginDate       = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+				knowledgeAtlasType.strBeginDate       = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 				knowledgeAtlasType.strOperatorID      = "";
                 // Types added at the root get the fixed parent ID "00000"; types added under
                 // another type take that type's ID as parent instead.
@@ -304,7 +304,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 objParent.m_mthAppendNewTypeToAtlasTypeTree(knowledgeAtlasType, trnSelected);
 				this.Close();
 			}
-			catch{}
+			catch(Exception ex){ MessageBox.Show(ex.Message); }
 		}
 
 		private void m_mthAddAtlasType()
@@ -313,7 +313,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
 			{
                 clsKnowledgeAtlasTypeForCheckLab knowledgeAtlasType = new clsKnowledgeAtlasTypeForCheckLab();
 				knowledgeAtlasType.strAtlasTypeName		= txtAtlasName.Text.ToString().Trim();
-				knowledgeAtlasType.strBeginDate			= DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+				knowledgeAtlasType.strBeginDate			= DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 				knowledgeAtlasType.strOperatorID		= "";
 				knowledgeAtlasType.strParentDeptID		= ((clsKnowledgeAtlasTypeForCheckLab)trnSelected.Tag).strAtlasTypeID;
 				knowledgeAtlasType.strNodeFlag			= "1";
@@ -338,7 +338,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 objParent.m_mthAppendNewTypeToAtlasTypeTree(knowledgeAtlasType, trnSelected);
                 this.Close();
 			}
-			catch{}
+			catch(Exception ex){ MessageBox.Show(ex.Message); }
 		}
 
 		private void m_mthModifyAtlasType()
@@ -348,7 +348,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 clsKnowledgeAtlasTypeForCheckLab knowledgeAtlasType = new clsKnowledgeAtlasTypeForCheckLab();
                 knowledgeAtlasType.strAtlasTypeID = ((clsKnowledgeAtlasTypeForCheckLab)trnSelected.Tag).strAtlasTypeID;
                 knowledgeAtlasType.strAtlasTypeName = txtAtlasName.Text.ToString().Trim();
-                knowledgeAtlasType.strBeginDate = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                knowledgeAtlasType.strBeginDate = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 knowledgeAtlasType.strOperatorID = "";
                 // A rename copies the type ID and parent ID from the selected node, so only the
                 // name changes and the type keeps its place.
@@ -371,7 +371,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 objParent.m_mthModifyAtlasTypeTree(knowledgeAtlasType, trnSelected);
                 this.Close();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 		}
 
 		private void m_mthAddAtlasItem()
@@ -380,7 +380,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
 			{
                 clsKnowledgeAtlasItemForCheckLab knowledgeAtlasItem = new clsKnowledgeAtlasItemForCheckLab();
                 knowledgeAtlasItem.strAtlasItemName = txtAtlasName.Text.ToString().Trim();
-				knowledgeAtlasItem.strBeginDate		= DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+				knowledgeAtlasItem.strBeginDate		= DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 				knowledgeAtlasItem.strOperatorID	= "";
 				knowledgeAtlasItem.strRemark		= txtRemark.Text.ToString().Trim();
 				// A new item is filed under the selected node, whose Tag must hold a type object.
@@ -405,7 +405,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 objParent.m_mthAppendNewItemToAtlasItemTree(knowledgeAtlasItem, trnSelected);
 				this.Close();
 			}
-			catch{}
+			catch(Exception ex){ MessageBox.Show(ex.Message); }
 		}
 
 		private void m_mthModifyAtlasItem()
@@ -413,7 +413,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
 		
             clsKnowledgeAtlasItemForCheckLab knowledgeAtlasItem = new clsKnowledgeAtlasItemForCheckLab();
 			knowledgeAtlasItem.strAtlasItemName		= txtAtlasName.Text.ToString().Trim();
-			knowledgeAtlasItem.strBeginDate		    = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+			knowledgeAtlasItem.strBeginDate		    = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 			knowledgeAtlasItem.strOperatorID	    = "";
 			knowledgeAtlasItem.strRemark		    = txtRemark.Text.ToString().Trim();
 			// Both IDs come from the selected item, so a modify changes only the name and the
@@ -440,7 +440,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 objParent.m_mthModifyItemToAtlasItemTree(knowledgeAtlasItem, trnSelected);
                 this.Close();
 			}
-			catch{}		
+			catch(Exception ex){ MessageBox.Show(ex.Message); }
 		
 		}
 		#endregion
