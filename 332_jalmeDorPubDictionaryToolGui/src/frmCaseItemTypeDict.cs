@@ -120,6 +120,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
                 else
                 {
                     clsMessageBox.Show("保存失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 TreeNode objNode = new TreeNode();
@@ -180,7 +181,7 @@ namespace jalmeDor.Pub.DictionaryTool.Gui
         {
             // This runs on the UI thread, so the tree can be rebuilt here. A null result leaves
             // the tree empty.
-            clsCaseItemDict[] objDict = e.Result as clsCaseItemDict[];
+            clsCaseItemDict[] objDict = e.Error == null ? e.Result as clsCaseItemDict[] : null;
             m_mthSetItemDictToUI(objDict);
         }
 
