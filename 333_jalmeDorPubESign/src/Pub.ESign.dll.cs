@@ -653,11 +653,11 @@ namespace jalmeDor.Pub.ESign
 			}
 			catch (Exception ex)
 			{
-				// Errors are logged and swallowed, and sg_obj is still returned. A non-null result
-				// therefore does not prove the session opened, and callers check ErrorCode after
-				// their own calls.
+				// Errors are logged and swallowed, and null is returned, so callers treat the
+				// engine as unavailable.
 				jalmeDor.Pub.Utility.clsLogText log = new jalmeDor.Pub.Utility.clsLogText();
 				log.LogError(ex);
+				sg_obj = null;
 			}
 			return sg_obj;	
 		}
