@@ -189,6 +189,7 @@ namespace jalmeDor.Pub.FingerPrint
 				else
 				{
 					frm.axEpassFP1.FP_ShowMsg("采集失败!"); 
+					frm.axEpassFP1.FP_CloseSensor();
 					frm.Close();
 					MessageBox.Show("对不起,指纹采集失败或超时!");
 					bytes = null;
@@ -299,6 +300,7 @@ namespace jalmeDor.Pub.FingerPrint
 				else
 				{
 					frm.axEpassFP1.FP_ShowMsg("采集失败!"); 
+					frm.axEpassFP1.FP_CloseSensor();
 					frm.Close();
 					MessageBox.Show("对不起,指纹采集失败或超时!");
 					bytes = null;
