@@ -33,7 +33,7 @@ namespace jalmeDor.Pub.ReadCard
         /// <param name="combaud">波特率(brps)∶2400、4800、9600、14400、19200、38400、57600、115200</param>
         /// <returns></returns>
         [DllImport(DllPathFile)]
-        public static extern int IC_InitComm_Baud(int Port, long combaud);
+        public static extern int IC_InitComm_Baud(int Port, int combaud);
 
         /// <summary>
         /// 关闭通讯端口
@@ -51,7 +51,7 @@ namespace jalmeDor.Pub.ReadCard
         /// <param name="snrstr">卡片HEX格式卡号返回, 长度必须为12Byte</param>
         /// <returns>成功返回: 0 失败返回:其它</returns>
         [DllImport(DllPathFile)]
-        public static extern int IC_Card_Hex(int icdev, byte mode, ref Int64 snrstr);
+        public static extern int IC_Card_Hex(int icdev, byte mode, StringBuilder snrstr);
 
         /// <summary>
         /// 探测卡片卡号

@@ -58,7 +58,7 @@ namespace jalmeDor.Pub.ReadCard
             OperateResult<CardInfoReader> result = new OperateResult<CardInfoReader>();
             try
             {
-                icdev = D6Provider.IC_InitComm_Baud(100, (long)19200);
+                icdev = D6Provider.IC_InitComm_Baud(100, 19200);
                 if (icdev < 0)
                 {
                     result.IsSuccess = false;
