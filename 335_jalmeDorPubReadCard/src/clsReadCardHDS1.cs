@@ -30,12 +30,12 @@ namespace jalmeDor.Pub.ReadCard
                 int i = iReadCardBas_HG(3, pOutInfo);
                 if (i == 0)  //读卡成功
                 {
-                    result.IsSuccess = true;
                     // Field 1 becomes the card number and field 4 the holder name. The raw buffer
                     // is kept in data.
                     string[] strList = pOutInfo.ToString().Split('|');
-                    if (strList.Length > 2)
+                    if (strList.Length > 4)
                     {
+                        result.IsSuccess = true;
                         CardInfoReader content = new CardInfoReader();
                         content.CardNo = strList[1];  //20180710-->不用截取下
                         content.Name = strList[4];
