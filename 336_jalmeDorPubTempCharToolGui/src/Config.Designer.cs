@@ -657,7 +657,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     for (int j = 0; j < grid.ColumnsCount; j++)
                     {
                         DrawCell d = grid[i,j] as DrawCell;
-                        d.IsDefautDataStart = false;
+                        if (d != null)
+                            d.IsDefautDataStart = false;
                     }
                 }
                 da.IsDefautDataStart = true;
