@@ -154,7 +154,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         /// <summary>
         /// 是否是默认数据处理的起始单元
         /// </summary>
-        public bool IsDefautDataStart { get { return isDefautDataStart; } set { isDefautDataStart = value; if ((Grid as TestGrid) != null) { (Grid as TestGrid).StartCell = new SourceGrid.Position(Row.Index, Column.Index); } } }
+        public bool IsDefautDataStart { get { return isDefautDataStart; } set { isDefautDataStart = value; if (value && (Grid as TestGrid) != null) { (Grid as TestGrid).StartCell = new SourceGrid.Position(Row.Index, Column.Index); } } }
         #endregion
 
         /// <summary>
