@@ -39,6 +39,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             Message = message;
             Title = title;
             InitializeComponent();
+            ctlCustomPanel1.TitleText = Title;
 
         }
         //构造 提示是否删除行或者列
@@ -49,6 +50,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             // InitializeComponent must run before the visibility changes, because it creates the
             // buttons.
             InitializeComponent();
+            ctlCustomPanel1.TitleText = Title;
             // Swaps the OK/Cancel pair for Row, Column and a Cancel button placed further right.
             ctlCustomButton1.Visible = false;
             ctlCustomButton3.Visible = false;
