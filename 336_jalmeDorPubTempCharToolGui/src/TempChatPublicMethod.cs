@@ -352,7 +352,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
                     string strtem = Compression.DecompressString(row["datas_xml"].ToString());
                     onedaydata = DESerializer(strtem);
                 }
-                temp.Add(onedaydata);
+                if (onedaydata != null)
+                    temp.Add(onedaydata);
             }
 
             // All days go into the single group created above, so the outer loop runs once.
@@ -391,8 +392,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
                                         Int32 hour = Convert.ToInt16((k) * (24 / (vo.InfoValue.Count))) + Convert.ToInt16(times[0]);
                                         if (hour < 24) {
                                             tempRerocdItem.RecordTime = new DateTime(t.RecordDate.Year, t.RecordDate.Month, t.RecordDate.Day, hour, 0, 0);
-                                        } else if (hour == 24) {
-                                            tempRerocdItem.RecordTime = new DateTime(t.RecordDate.Year, t.RecordDate.Month, t.RecordDate.Day, 0, 0, 0);
+                                        } else {
+                                            tempRerocdItem.RecordTime = new DateTime(t.RecordDate.Year, t.RecordDate.Month, t.RecordDate.Day, hour - 24, 0, 0);
                                             tempRerocdItem.RecordTime = tempRerocdItem.RecordTime.AddDays(1);
                                         }
 
