@@ -475,9 +475,11 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
             long lngRes = tempCharService.m_lngGetPatinetInfoByRegesterID(DataMethod.getHjalririaID(), null, RegesterID, out patientdata);
             // The rows are sorted by bed_no so that Rows[0], used for every label below, is the
             // first bed.
-            DataView dv = patientdata.DefaultView;
-            dv.Sort = "bed_no asc";
-            patientdata = dv.ToTable();
+            if (patientdata != null) {
+                DataView dv = patientdata.DefaultView;
+                dv.Sort = "bed_no asc";
+                patientdata = dv.ToTable();
+            }
             if (patientdata == null || (patientdata != null && patientdata.Rows.Count == 0)) {
                 clsMessageBox.Show("查询不到患者基本信息，请检查患者相关状态或者床位状态");
             }
@@ -576,9 +578,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
                 // 实例化患者数据集合
                 PatientData = new List<ThingsData>();
                 // 判断患者是否插入过数据
-                tempCharService.m_GetPatient(patientRegisterID, m_MainGridInfo[ctlTabControls1.SelectedIndex].MainID, DataMethod.getHjalririaID(), out patientdata);
-                // An existing chart record is loaded. With no record, a new one is inserted and
-                // only its ID kept.
+                tempCharService.m_GetPatient(patientRegisterID, m_MainGridInfo[0].MainID, DataMethod.getHjalririaID(), out patientdata);
+                // An existing chart record is loaded. With no record, a new one is inserted, its ID
+                // kept and the day lists start empty.
                 if (patientdata != null) {
                     if (patientdata.Rows.Count > 0) {
                         // 获取患者tempchar关系ID
@@ -586,8 +588,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
                         ThingsDomain tDomian = new ThingsDomain();
                         // 获取患者事物数据
                         DataTable dt = null;
-                        // Events are read with the first grid's MainID, while the record lookup
-                        // above uses the selected tab's MainID.
+                        // Events are read with the first grid's MainID, as the record lookup above.
                         tDomian.m_lngGetPatientThings(MainGridInfo[0].MainID, PatientRecordID, out dt);
                         if (dt != null) {
                             foreach (DataRow thingRow in dt.Rows) {
@@ -636,6 +637,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui {
                         string tempReturn = "";
                         tempCharService.m_lngInsertPatient(out tempReturn, patientRegisterID, MainGridInfo[0].MainID, DataMethod.getHjalririaID());
                         PatientRecordID = tempReturn.Trim();
+                        AllDay = getData(new DataTable());
+                        _allDay = getData(new DataTable());
+                        DrawDay = getData(new DataTable());
                     }
 
                 }
