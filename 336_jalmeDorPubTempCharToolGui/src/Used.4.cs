@@ -381,7 +381,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                 if (scaleY.ScaleName.Trim() == dataType.ScaleID.Trim())//纵坐标值与每天中记录类型的类型值ID是否相等
                                 {
                                     float a = 0, b = 0;
-                                    int v = m_BigCellConfig[ctlTabControls1.SelectedIndex].ContainRows;//总格数
+                                    int v = m_BigCellConfig[AllDay.IndexOf(item)].ContainRows;//总格数
                                     float value = 0;
                                     bool c = float.TryParse(scaleY.ScaleStart, out a);
                                     if (!c) a = 0;
@@ -433,14 +433,13 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             DataTable Patientdt = null;
             Inf_clsTempCharSvc svc = clsServiceProxyFactory.Create<Inf_clsTempCharSvc>();
             long l_lng = svc.m_lngGetSpecialMinPatinetInfoByDeptID(DataMethod.getHjalririaID(), null, NURSEID, out Patientdt);
-            DataView dv = Patientdt.DefaultView;
-            // Sorting by bed before DealPatient means the row kept for a repeated patient is the
-            // one with the lowest bed number.
-            dv.Sort = "bed_no asc";
-            Patientdt = dv.ToTable();
             if (Patientdt != null)
             {
-                Patientdt = DealPatient(Patientdt);
+                DataView dv = Patientdt.DefaultView;
+                // Sorting by bed before DealPatient means the row kept for a repeated patient is the
+                // one with the lowest bed number.
+                dv.Sort = "bed_no asc";
+                Patientdt = DealPatient(dv.ToTable());
                 Graphics meam = this.CreateGraphics();
                 string maxLengthPatientName = "王小明-----99床";
                 Font f = new Font("宋体", 9, FontStyle.Regular);
