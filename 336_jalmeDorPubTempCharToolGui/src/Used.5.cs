@@ -284,8 +284,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 PatientData=new List<ThingsData>();
                 DataTable dt = null;
                 // If a patient record exists, its events and day records are loaded. If not, a new
-                // record is inserted and only its ID is kept, with no data drawn.
-                svc.m_GetPatient(patientRegisterID, m_MainGridInfo[ctlTabControls1.SelectedIndex].MainID, DataMethod.getHjalririaID(), out dt);
+                // record is inserted, its ID is kept and the day lists start empty.
+                svc.m_GetPatient(patientRegisterID, m_MainGridInfo[0].MainID, DataMethod.getHjalririaID(), out dt);
                 if (dt != null)
                     if (dt.Rows.Count > 0)
                     {
@@ -342,6 +342,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                         string PatRecordID = "";
                         svc.m_lngInsertPatient(out PatRecordID, patientRegisterID, MainGridInfo[0].MainID, DataMethod.getHjalririaID());
                         PatientRecordID = PatRecordID.Trim();
+                        AllDay = getData(new DataTable());
+                        _allDay = getData(new DataTable());
+                        DrawDay = getData(new DataTable());
                     }
                 #endregion
                 isSelect = false;
