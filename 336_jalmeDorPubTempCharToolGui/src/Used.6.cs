@@ -298,7 +298,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                         // CellInfo.Y is the grid row and CellInfo.X is the column.
                         Position _pos = new Position(Convert.ToInt32(cellInfo.Y), Convert.ToInt32(cellInfo.X));
 
-                        ((ctlTabControls1.Controls[i].Controls[0] as TestGrid)[_pos] as DrawCell).CanEdit = false;
+                        DrawCell _lockCell = (ctlTabControls1.Controls[i].Controls[0] as TestGrid)[_pos] as DrawCell;
+                        if (_lockCell != null)
+                            _lockCell.CanEdit = false;
                     }
                 }
                 m_btnSave.Enabled = false;
