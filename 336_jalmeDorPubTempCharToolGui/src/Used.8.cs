@@ -154,6 +154,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 for (int l = 0; l < (ctlTabControls1.SelectedTab.Controls[0] as TestGrid).ColumnsCount; l++)
                 {
                     DrawCell cc = (ctlTabControls1.SelectedTab.Controls[0] as TestGrid)[j, l] as DrawCell;
+                    if (cc == null) continue;
                     CellContext c = new CellContext((ctlTabControls1.SelectedTab.Controls[0] as TestGrid), new Position(j, l));
                     // A merged cell answers for every position it covers, so only its start
                     // position is processed, which keeps the text from being built more than once.
@@ -220,9 +221,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc svc = clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>();
 
             DataTable dtTargetPatient;
-            // This lookup is keyed by the selected tab's MainID. The things query and the insert
-            // of a new record below use the first tab's MainID.
-            svc.m_GetPatient(patientRegisterID, m_MainGridInfo[ctlTabControls1.SelectedIndex].MainID, DataMethod.getHjalririaID(), out  dtTargetPatient);
+            // The lookup, the things query and the insert of a new record below all use the
+            // first tab's MainID.
+            svc.m_GetPatient(patientRegisterID, m_MainGridInfo[0].MainID, DataMethod.getHjalririaID(), out  dtTargetPatient);
             if (dtTargetPatient != null)
                 if (dtTargetPatient.Rows.Count > 0)
                 {
@@ -278,14 +279,18 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 else
                 {
                     // When no chart record exists yet, one is created. This local variable hides
-                    // the field, which is why the field is assigned through 'this'. AllDay is not
-                    // reloaded on this path.
+                    // the field, which is why the field is assigned through 'this'. AllDay is
+                    // reloaded empty on this path.
                     string PatientRecordID = "";
                   
                     svc.m_lngInsertPatient(out PatientRecordID, patientRegisterID, MainGridInfo[0].MainID, DataMethod.getHjalririaID());
                     
 
                     this.PatientRecordID = PatientRecordID.Trim();
+
+                    AllDay = getData(new DataTable());
+                    _allDay = getData(new DataTable());
+                    DrawDay = getData(new DataTable());
                 }
 
             isSelect = false;
