@@ -851,6 +851,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui
 
             if (!hadpatientData)
             {
+                AllDay = getData(new DataTable());
+                Savedinfo.AllDay = DeepClone<List<List<OneDayData>>>(AllDay);
                 if (dt_patient != null)
                     if (dt_patient.Rows.Count > 0)
                     {
@@ -891,6 +893,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 AllDay = Savedinfo.AllDay;
 
             int pageCount1 = 0;
+            hasDate.Clear();
             for (int i = 0; i < AllDay.Count; i++)
             {
                 foreach (OneDayData d in AllDay[i])
@@ -1378,7 +1381,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             }
 
             // PrintDocument raises another PrintPage event only while HasMorePages is true.
-            if (printPageIndex < pageCount - 1)
+            if (printPageIndex < pageCount - 1 || startGrid < AllDay.Count - 1)
                 e.HasMorePages = true;
             else
                 e.HasMorePages = false;
@@ -1519,7 +1522,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             }
             // startGrid moves to the next grid. When it wraps to 0, the next day page starts.
             startGrid++;
-            if (startGrid >= AllDay.Count - 1)
+            if (startGrid >= AllDay.Count)
             {
                 startGrid = 0;
                 printPageIndex++;
