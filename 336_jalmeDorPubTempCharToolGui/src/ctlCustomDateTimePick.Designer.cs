@@ -433,12 +433,12 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 if (kevent.KeyData == Keys.Up)
                 {
                     if (int.TryParse(btnDay.Text, out dayNum))
-                       btnDay.Text = (dayNum + 1).ToString().Trim();
+                       Value = value.AddDays(1);
                 }
                 if (kevent.KeyData == Keys.Down)
                 {
                     if (int.TryParse(btnDay.Text, out dayNum))
-                        btnDay.Text = (dayNum - 1).ToString().Trim();
+                        Value = value.AddDays(-1);
                 }
             }
             else if (btnMonth.IsSelected)
@@ -447,12 +447,12 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 if (kevent.KeyData== Keys.Up)
                 {
                     if (int.TryParse(btnMonth.Text,out monthNum)) 
-                        btnMonth.Text = (monthNum + 1).ToString().Trim();
+                        Value = value.AddMonths(1);
                 }
                 if (kevent.KeyData == Keys.Down)
                 {
                     if (int.TryParse(btnMonth.Text, out monthNum)) 
-                        btnMonth.Text = (monthNum - 1).ToString().Trim();
+                        Value = value.AddMonths(-1);
                 }
             }
             else if (btnYear.IsSelected)
@@ -461,12 +461,12 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 if (kevent.KeyData == Keys.Up)
                 {
                     if (int.TryParse(btnYear.Text, out yearNum))
-                        btnYear.Text = (yearNum + 1).ToString().Trim();
+                        Value = value.AddYears(1);
                 }
                 if (kevent.KeyData == Keys.Down)
                 {
                     if (int.TryParse(btnYear.Text, out yearNum))
-                        btnYear.Text = (yearNum - 1).ToString().Trim();
+                        Value = value.AddYears(-1);
                 }
             }
         }
