@@ -773,14 +773,14 @@ namespace jalmeDor.Pub.TempCharTool.Gui
 
                 // The twelve buttons run from startyear - 1 to endyear + 1. Example: for 2010-2019
                 // they show 2009 to 2020.
-                button.Text = (startyear - 1 + HorizontalCount + 1 + VerticalCount * 4).ToString().Trim();
+                button.Text = (startyear - 1 + HorizontalCount + VerticalCount * 4).ToString().Trim();
                 this.Controls.Add(button);
                 button.Left = left;
                 button.Top = top;
 
                 foreach (DateTime date in HasDate)
                 {
-                    if (date.Year == startyear - 1 + HorizontalCount + 1 + VerticalCount * 4)
+                    if (date.Year == startyear - 1 + HorizontalCount + VerticalCount * 4)
                     {
                         button.ButtonBackColor = Color.LightGreen;
                         button.ForeColor = Color.Black;
@@ -791,7 +791,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 }
                 foreach (DateTime dt in TimeLst)
                 {
-                    if (dt.Year == startyear - 1 + HorizontalCount + 1 + VerticalCount * 4)
+                    if (dt.Year == startyear - 1 + HorizontalCount + VerticalCount * 4)
                     {
                         button.ButtonBackColor = dataDayColor;
                         button.ForeColor = Color.Black;
@@ -810,7 +810,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 if (i == 11)
                     button.ForeColor = (Color.FromArgb(150, 150, 150));
 
-                button.Name = (startyear - 1 + HorizontalCount + 1 + VerticalCount * 4).ToString().Trim();
+                button.Name = (startyear - 1 + HorizontalCount + VerticalCount * 4).ToString().Trim();
                 HorizontalCount++;
 
             }
