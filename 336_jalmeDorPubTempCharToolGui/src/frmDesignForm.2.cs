@@ -251,7 +251,16 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             PositionCollection rs = new PositionCollection();
 
             // A fresh ScaleX replaces this tab's entry, so every time cell and time recorded
-            // before is dropped, whichever type it was.
+            // before is dropped, whichever type it was. Cells drawn for type 1 entries are set
+            // back to Type 0 first.
+            foreach (clsTempCharData.TimeCell oldCell in scaleX[ctlTabControls1.SelectedIndex].timeCell)
+            {
+                if (oldCell.TimeCellType == 1)
+                {
+                    ((ctlTabControls1.SelectedTab.Controls[0] as TestGrid)[oldCell.row, oldCell.column] as DrawCell).Type = 0;
+                    (ctlTabControls1.SelectedTab.Controls[0] as TestGrid).InvalidateCell(new Position(oldCell.row, oldCell.column));
+                }
+            }
             scaleX[ctlTabControls1.SelectedIndex] = new clsTempCharData.ScaleX();
 
             #region
@@ -568,13 +577,14 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                         if (onep.ScaleName.Trim() == tt)
                         {
                             clsTempCharData.OneDateNColumnsData tplp = new clsTempCharData.OneDateNColumnsData();
+                            tplp.ScaleID = tt;
                             for (int mm = 1; mm < BaseDateGrid.RowsCount; mm++)
                             {
                                 string tt2 = BaseDateGrid[mm, j].DisplayText.Trim();
                                 // A blank cell is stored as "-1", which
                                 // dateTimePicker1_ValueChanged turns back into an empty cell.
-                                // ScaleID is set only by a non-blank value, so a column with every
-                                // cell blank keeps its default ScaleID.
+                                // ScaleID is set before this loop, so a column with every cell
+                                // blank still carries its header text.
                                 if (tt2 == "" || tt2 == null || tt2 == string.Empty)
                                 {
                                     tplp.Value.Add("-1");
@@ -604,6 +614,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                         if (onep.ScaleName.Trim() == tt)
                         {
                             clsTempCharData.OneDateNColumnsData tplp = new clsTempCharData.OneDateNColumnsData();
+                            tplp.ScaleID = tt;
                             for (int mm = 1; mm < BaseDateGrid.RowsCount; mm++)
                             {
                                 string tt2 = BaseDateGrid[mm, j].DisplayText.Trim();
@@ -721,9 +732,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                 // The RichTextBox is only used to turn plain text into RTF for the
                                 // RichText value, and it is disposed after each cell.
                                 RichTextBox textbox = new RichTextBox();
-                                // Stored values are read by row position, so the record must hold
-                                // at least as many values as BaseDateGrid has data rows.
-                                if (tmpOneData.Value[mm - 1] != "-1")
+                                // Stored values are read by row position. Rows beyond the stored
+                                // values are shown empty.
+                                if (mm - 1 < tmpOneData.Value.Count && tmpOneData.Value[mm - 1] != "-1")
                                 {
                                     textbox.Text = tmpOneData.Value[mm - 1];
                                 }
