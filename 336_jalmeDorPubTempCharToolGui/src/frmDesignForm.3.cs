@@ -363,6 +363,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     // later saves.
                     long er = obj.m_lngInsertBcellInfo(out UpdateBCellID, bigCellConfig[h], HjalririaID, CreateEmpID);
                     bigCellConfig[h].BCellConfigID = UpdateBCellID;
+                    BConfigID[h] = UpdateBCellID;
                     //下面是添加主键数据
                     if (h != 0)
                         grid.ParentID = FormMainID[0];
@@ -527,6 +528,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     {
                         if (h != 0) grid.ParentID = FormMainID[0];
                         long end1 = obj.m_lngInsertMainForm(out grid.MainID, grid, BCSI, HjalririaID);
+                        FormMainID[h] = grid.MainID.Trim();
                     }
                     else
                     {
