@@ -104,7 +104,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
 
             for (int k = 0; k < MainData.Count; k++)
             {
-                for (int i = 0; i < (ctlTabControls1.SelectedTab.Controls[0] as TestGrid).RowsCount; i++)
+                for (int i = 0; i < (ctlTabControls1.Controls[k].Controls[0] as TestGrid).RowsCount; i++)
                 {
                     for (int j = 0; j < (ctlTabControls1.Controls[k].Controls[0] as TestGrid).ColumnsCount; j++)
                     {
