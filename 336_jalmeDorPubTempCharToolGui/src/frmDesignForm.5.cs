@@ -425,7 +425,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                     ((RichTextBox)(formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control).Select(formerCell.SelectStart, formerCell.SelectLength);
 
                                 }
-                                Font former = ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).SelectionFont;
+                                Font former = ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).SelectionFont ?? ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).Font;
                                 ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).SelectionFont = new Font(fontName, fontSize, former.Style);
 
                                 // EndEdit(false) commits the edit rather than cancelling it.
@@ -501,7 +501,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                                     ((RichTextBox)(formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control).Select(formerCell.SelectStart, formerCell.SelectLength);
 
                                 }
-                                Font former = ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).SelectionFont;
+                                Font former = ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).SelectionFont ?? ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).Font;
                                 ((formerCell.Editor as SourceGrid.Cells.Editors.RichTextBox).Control as RichTextBox).SelectionFont = new Font(fontName, fontSize, former.Style);
                                 context.EndEdit(false);
                             }
