@@ -101,6 +101,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui
 
         private bool isKeyDown = false;
 
+        /// <summary> Date of the day shown in the grid. Null means the picker's date. </summary>
+        private DateTime? gridDate = null;
+
         private string p_FormID = "", p_FormName = "", p_Regesterid = "";
 
         /// <summary>
@@ -335,15 +338,13 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc PatientInfo = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>();
             long i = PatientInfo.m_lngGetSpecialMinPatinetInfoByDeptID(DataMethod.getHjalririaID(), null, dept, out patient);
 
-            DataView dv = patient.DefaultView;
-            // Rows are sorted by bed before duplicates are removed, so the copy kept for a patient
-            // is the first one in bed order.
-            dv.Sort = "bed_no asc";
-            patient = dv.ToTable();
-
             if (patient != null)
             {
-                patient = DealPatient(patient);
+                DataView dv = patient.DefaultView;
+                // Rows are sorted by bed before duplicates are removed, so the copy kept for a patient
+                // is the first one in bed order.
+                dv.Sort = "bed_no asc";
+                patient = DealPatient(dv.ToTable());
                 Graphics g = this.CreateGraphics();
                 string test = "王小明-----99床";
                 System.Drawing.Font font = new System.Drawing.Font("宋体", (float)(9), System.Drawing.FontStyle.Regular);
@@ -433,7 +434,6 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             this.lblDept.Text = "科室：" + (CboPatient[ctlCboPatient.SelectedIndex].Tag as DataRow)["deptname_vchr"].ToString().Trim();
             this.lblBedNum.Text = "床号：" + (CboPatient[ctlCboPatient.SelectedIndex].Tag as DataRow)["code_chr"].ToString().Trim();
             this.patientRegisterID = (CboPatient[ctlCboPatient.SelectedIndex].Tag as DataRow)["REGISTERID_CHR"].ToString().Trim();
-            _regesterid = this.patientRegisterID;
             // Only the date part of the admission time is kept.
             this.InHjalririaTime = Convert.ToDateTime((CboPatient[ctlCboPatient.SelectedIndex].Tag as DataRow)["inpatient_dat"].ToString()).Date;
             // The first selection only enables editing. Later selections run the save before the
@@ -444,6 +444,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             {
                 btnSave_Click(null, null);
             }
+            _regesterid = this.patientRegisterID;
+            gridDate = null;
 
             DataTable temp;
             global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc PatientSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>();
@@ -486,6 +488,16 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     string PatientID;
                     PatientSvc.m_lngInsertPatient(out PatientID, patientRegisterID, MainData.Rows[0]["TEMPCHARMAINFORMID_CHR"].ToString().Trim(), DataMethod.getHjalririaID());
                     this.PatientID = PatientID.Trim();
+                    for (int row = 1; row < recordInfoGird1.RowsCount; row++)
+                    {
+                        for (int column = 1; column < recordInfoGird1.ColumnsCount; column++)
+                        {
+                            recordInfoGird1[row, column].Value = null;
+                            (this.recordInfoGird1[row, column] as EditCell).FastDownValue = -999f;
+                        }
+                    }
+                    allDay = getData(new DataTable());
+                    _allDay = getData(new DataTable());
                 }
         }
 
@@ -673,12 +685,13 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         private void btnSaveData_Click(object sender, EventArgs e)
         {
             DateTime d = this.ctlCustomDateTimePick.Value.Date;
+            DateTime day = gridDate ?? this.ctlCustomDateTimePick.Value.Date;
             bool Not_Have_This_Day = true;
             int index = -1;
             for (int i = 0; i < allDay[0].Count; i++)
             {
                 d = Convert.ToDateTime(allDay[0][i].Date);
-                if (d.Date == this.ctlCustomDateTimePick.Value.Date)
+                if (d.Date == day)
                 {
                     Not_Have_This_Day = false;
                     index = i;
@@ -690,7 +703,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 clsTempCharData.OneDayData allData = new clsTempCharData.OneDayData();
                 // The date is stored at midnight in the "yyyy-MM-dd HH:mm:ss" text form that later
                 // lookups parse back.
-                allData.Date = this.ctlCustomDateTimePick.Value.Date.ToString("yyyy-MM-dd HH:mm:ss").Trim();
+                allData.Date = day.ToString("yyyy-MM-dd HH:mm:ss").Trim();
                 clsTempCharData.OneDateNColumnsData pi = PatientStatus();
                 clsTempCharData.OneDateNColumnsData pd = GetDaysData();
                 // Each day is stored in this order: text rows (type 2), then events (type 1), then
@@ -736,7 +749,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             else                            //传回的数据在数据结构中找到
             {
                 clsTempCharData.OneDayData allData = new clsTempCharData.OneDayData();
-                allData.Date = this.ctlCustomDateTimePick.Value.Date.ToString("yyyy-MM-dd HH:mm:ss").Trim();
+                allData.Date = day.ToString("yyyy-MM-dd HH:mm:ss").Trim();
                 clsTempCharData.OneDateNColumnsData pi = PatientStatus();
                 clsTempCharData.OneDateNColumnsData pd = GetDaysData();
                 allData.DayDatas.Add(pd);
@@ -846,9 +859,10 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         {
             if (txtHour.Text.Trim() != "")
             {
-                // Hours up to 24 and minutes up to 59 pass. A non-numeric entry makes
-                // Convert.ToInt32 throw.
-                if (Convert.ToInt32(txtHour.Text) > 24)
+                // Hours from 0 to 24 and minutes from 0 to 59 pass. A non-numeric entry is
+                // rejected with the same message.
+                int hour;
+                if (!int.TryParse(txtHour.Text, out hour) || hour < 0 || hour > 24)
                 {
                     MessageBox.Show("请输入0-24之间的数字");
                     return;
@@ -856,7 +870,8 @@ namespace jalmeDor.Pub.TempCharTool.Gui
             }
             if (txtMinitus.Text.Trim() != "")
             {
-                if (Convert.ToInt32(txtMinitus.Text) > 59)
+                int minute;
+                if (!int.TryParse(txtMinitus.Text, out minute) || minute < 0 || minute > 59)
                 {
                     MessageBox.Show("请输入0-59之间的数字");
                     return;
@@ -914,9 +929,9 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         /// <param name="e"></param>
         private void ctlCustomDateTimePick_ValueChange(object sender, EventArgs e)
         {
+            btnSaveData_Click(null, null);
             cboThingsLst.Items.Clear();
             Tings.Clear();
-            btnSaveData_Click(null, null);
             for (int i = 1; i < recordInfoGird1.RowsCount; i++)
             {
                 for (int j = 1; j < recordInfoGird1.ColumnsCount; j++)
@@ -926,6 +941,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                 }
             }
             DateTime v1 = this.ctlCustomDateTimePick.Value.Date;
+            gridDate = v1;
             int DataPosition = -1;
             for (int i = 0; i < allDay[0].Count; i++)
             {
