@@ -525,7 +525,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     // there.
                     foreach (var item in recordInfoGird1.PatientInfos)
                     {
-                        // CurrentNum only advances when an earlier UpDatePaitentInfo thread has
+                        // CurrentNum only advances when an earlier update thread has
                         // already set IsSave, and IsSave is reset after every start, so the shown
                         // position can lag behind the loop.
                         if (IsSave) CurrentNum++;
@@ -537,10 +537,15 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                             p_FormName = MainData.Rows[0]["TEMPCHARNAME_CHR"].ToString().Trim();
                             p_Regesterid = item.registerID;
                          
-                            // UpDatePaitentInfo takes no arguments and reads p_FormID, p_FormName
-                            // and p_Regesterid instead, so these fields are set just before each
-                            // thread starts. Each start is followed by a 100 ms pause.
-                            System.Threading.Thread t = new System.Threading.Thread(UpDatePaitentInfo);
+                            // Each thread gets its own copies of p_FormID, p_FormName and
+                            // p_Regesterid, taken before it starts. Each start is followed by a
+                            // 100 ms pause.
+                            string formID = p_FormID, formName = p_FormName, regesterID = p_Regesterid;
+                            System.Threading.Thread t = new System.Threading.Thread(() =>
+                            {
+                                if (TempChatPublicMethod.UpdatePatientInfo(formID, formName, regesterID))
+                                    IsSave = true;
+                            });
                             t.Start();
                             IsSave = false;
                             System.Threading.Thread.Sleep(100);
