@@ -119,6 +119,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
         #region 关于移动窗体事件
             private void m_ptbTitle_MouseMove(object sender, MouseEventArgs e)
             {
+                if (e.Button != MouseButtons.Left) return;
                 // The panel holds mouse capture while the pointer is over it, so capture is
                 // released first to let the system move loop take the mouse.
                 try
@@ -603,7 +604,7 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     lisdtAllCellInfo[p_Page_No] = notGiveNulldt(dtPageAllCellInfo);
 
                     DataTable dtPageBindingSet = new System.Data.DataTable();
-                    objService.m_lngGetBindingSet(MainFormID, DataMethod.getHjalririaID(), out dtPageBindingSet);
+                    objService.m_lngGetBindingSet(p_MainPage_ID, DataMethod.getHjalririaID(), out dtPageBindingSet);
                     lisdtGridBindingSetInfo[p_Page_No] = notGiveNulldt(dtPageBindingSet);
 
                 }
