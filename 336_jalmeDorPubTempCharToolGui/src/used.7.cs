@@ -658,8 +658,6 @@ namespace jalmeDor.Pub.TempCharTool.Gui
                     {
                         configGrid[i, m] = new DrawCell(configGrid);
 
-                        ((EditCell)configGrid[i, j]).ValueChanged += new EditCell.ValueHandler(Used_ValueChanged);
-
                         if (isSelectPatient)
                         {
                             configGrid[i, m].Editor.EditableMode = EditableMode.Focus | EditableMode.SingleClick | EditableMode.AnyKey;
