@@ -197,7 +197,7 @@ namespace Pub.TempCharTool.PrintTool
             int y = 0;
             for (int i = 0; i < Grid.Count; i++)
             {
-                Grid[i].Draw(_graphics, ref shouldStop, ref buttonType, new RectangleF(0, 0, Grid[i].getWidth(), Grid[i].getHeight() + 30), 1,false);
+                Grid[i].Draw(_graphics, ref shouldStop, ref buttonType, new RectangleF(0, y, Grid[i].getWidth(), Grid[i].getHeight() + 30), 1,false);
                 // Curves are drawn only when all the plotting inputs exist and there is at least
                 // one day of data.
                 if (Grid[i].OpenDrawLine && Grid[i].AllDayData != null && Grid[i].ScaleYs != null && Grid[i].BigCellConfig != null && Grid[i].scaleX != null && Grid[i].AllDayData.Count > 0)
@@ -410,10 +410,11 @@ namespace Pub.TempCharTool.PrintTool
 
             printDocument1.BeginPrint+=new PrintEventHandler(printDocument1_BeginPrint);
             printDocument1.EndPrint += new PrintEventHandler(printDocument1_EndPrint);
-            // Both page handlers are detached before one is attached, so only this handler runs
+            // Every page handler is detached before one is attached, so only this handler runs
             // whichever button was used before.
             printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
             printDocument1.PrintPage -= new PrintPageEventHandler(PrintDocument1_PrintPage);
+            printDocument1.PrintPage -= new PrintPageEventHandler(printDocument2_PrintPage);
             printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
             for (int i = 0; i < PrintCount; i++)
             {
@@ -594,6 +595,9 @@ namespace Pub.TempCharTool.PrintTool
                         e.HasMorePages = true;
                 if (ckbPrintOdd.Checked)
                     if (printTabIndex + 1 < Grid.Count)
+                        e.HasMorePages = true;
+                if (!ckbPrintEven.Checked && !ckbPrintOdd.Checked)
+                    if (printTabIndex < Grid.Count)
                         e.HasMorePages = true;
             }
             // In this mode the grid paginates itself through Draw(e, ...). shouldStop asks for
@@ -833,6 +837,9 @@ namespace Pub.TempCharTool.PrintTool
                 if (ckbPrintOdd.Checked)
                     if (printTabIndex + 1 < Grid.Count)
                         e.HasMorePages = true;
+                if (!ckbPrintEven.Checked && !ckbPrintOdd.Checked)
+                    if (printTabIndex < Grid.Count)
+                        e.HasMorePages = true;
             }
             if (!ckbAutoWidthPrint.Checked)
             {
@@ -913,6 +920,7 @@ namespace Pub.TempCharTool.PrintTool
                     printDocument1.EndPrint += new PrintEventHandler(printDocument1_EndPrint);
                     printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                     printDocument1.PrintPage -= new PrintPageEventHandler(PrintDocument1_PrintPage);
+                    printDocument1.PrintPage -= new PrintPageEventHandler(printDocument2_PrintPage);
                     // Only printDocument2_PrintPage stays attached for this job.
                     printDocument1.PrintPage += new PrintPageEventHandler(printDocument2_PrintPage);
                     for (int i = 0; i < PrintCount; i++)
@@ -1449,6 +1457,7 @@ namespace Pub.TempCharTool.PrintTool
                 printDocument1.EndPrint += new PrintEventHandler(PrintDocument1_EndPrint);
                 printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                 printDocument1.PrintPage -= new PrintPageEventHandler(PrintDocument1_PrintPage);
+                printDocument1.PrintPage -= new PrintPageEventHandler(printDocument2_PrintPage);
                 printDocument1.PrintPage += new PrintPageEventHandler(PrintDocument1_PrintPage);
                 for (int j = 0; j < PrintCount; j++)
                 {
