@@ -84,9 +84,8 @@ namespace jalmeDor.Pub.Template.Gui
         {
             //没有被拖拽的节点时不处理
             if (m_objDragNode == null) return;
-            // The target is the selected node, not the point under the cursor. During a drag, the
-            // auto-expand tick moves the selection to the hovered node every 500 ms.
-            TreeNode DestinationNode = m_objTreeView.SelectedNode;
+            // The target is the node under the cursor at the moment of release.
+            TreeNode DestinationNode = m_objGetCursorNode();
             if (DestinationNode == null) return;
             // Dropping a node onto itself raises no event.
             if (DestinationNode == m_objDragNode) return;
@@ -155,6 +154,7 @@ namespace jalmeDor.Pub.Template.Gui
         private void treeView1_MouseUp(object sender, MouseEventArgs e)
         {
             //在此暂时关闭timer，否则按下左键，然后按右键菜单，timer会一直激活不关闭
+            if (m_timBeginDrag.Enabled) m_objDragNode = null;
             m_timBeginDrag.Enabled = false;
         }
 
