@@ -146,6 +146,8 @@ namespace jalmeDor.Pub.Template.Gui
 
             Inf_clsTemplateSvc inf_clsTemplateSvc = clsServiceProxyFactory.Create<Inf_clsTemplateSvc>();
             long lngResult = inf_clsTemplateSvc.m_lngGetControlList(strFormID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out arrControl);
+            if (lngResult <= 0 || arrControl == null)
+                arrControl = new clsControl[0];
             m_arrAllEditBox = m_arrGetAllEditBox();
             m_arrControlItems = m_mthGetControlItem(arrControl);
 
@@ -598,7 +600,7 @@ namespace jalmeDor.Pub.Template.Gui
                         if (p_arrPath[i].m_intParentID != 0)
                         {
                             //pathid取负数，以消除与其他目录的id冲突
-                            p_arrPath[i].m_intParentID = 0 - p_arrPath[i].m_intParentID;
+                            p_arrPath[i].m_intParentID = objMyTemplate.m_intPathID - p_arrPath[i].m_intParentID;
                         }
                         else
                         {
@@ -610,7 +612,7 @@ namespace jalmeDor.Pub.Template.Gui
                                 p_arrPath[i].m_intParentID = objMyTemplate.m_intPathID;
                             }
                         }
-                        p_arrPath[i].m_intPathID = 0 - p_arrPath[i].m_intPathID;
+                        p_arrPath[i].m_intPathID = objMyTemplate.m_intPathID - p_arrPath[i].m_intPathID;
                     }
                     else
                     {
