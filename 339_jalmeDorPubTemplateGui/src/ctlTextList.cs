@@ -146,8 +146,8 @@ namespace jalmeDor.Pub.Template.Gui
                 return;
             m_szClientSize = this.ClientSize;
 
-            int x = 0;
-            int y = 0;
+            int x = this.AutoScrollPosition.X;
+            int y = this.AutoScrollPosition.Y;
 
             // Only the first m_intItemsCountValue items are laid out. Pooled items beyond that are
             // hidden and keep their old positions.
