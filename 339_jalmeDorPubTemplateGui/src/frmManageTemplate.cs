@@ -766,6 +766,11 @@ namespace jalmeDor.Pub.Template.Gui
                 //如果设置了查看科室
                 //模板的查看科室，只有选择了 模板集，才能进行设置
                 lngRev = svcTemplate.m_lngSetTemplateSetDepartment(m_objCurTemplateSet.m_strSetID, m_arrDept, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                if (lngRev <= 0)
+                {
+                    clsTemplateClient.m_mthShowMessage("保存模板科室信息失败!");
+                    return false;
+                }
                 m_objCurTemplateSet.m_arrDepartment = m_arrDept;
 
                 //保存模板内容
@@ -782,6 +787,11 @@ namespace jalmeDor.Pub.Template.Gui
                     {
                         objTemplate.m_strContent = objTemp.m_strContent;
                         objTemplate.m_strContentXml = objTemp.m_strContentXml;
+                    }
+                    else
+                    {
+                        clsTemplateClient.m_mthShowMessage("保存模板内容失败!");
+                        return false;
                     }
                 }
                 // A checked box means paused, which is the opposite of m_blnIsValid. So the two
@@ -1227,15 +1237,14 @@ namespace jalmeDor.Pub.Template.Gui
 
             int index = m_tvwTemplateSet.SelectedNode.Index;
             TreeNode prenode = m_tvwTemplateSet.SelectedNode;
-            // Path nodes are reinserted into the root collection, so this branch treats every path
-            // as a top-level node.
+            // Path nodes are reinserted among their own siblings.
             if ((m_tvwTemplateSet.SelectedNode as clsDirNode).m_blnIsPath)//移动父节点
             {
                 m_tvwTemplateSet.SelectedNode.Remove();
                 if (p_intOrientation == 0)
-                    m_tvwTemplateSet.Nodes.Insert(index - 1, prenode);
+                    objSiblings.Insert(index - 1, prenode);
                 else
-                    m_tvwTemplateSet.Nodes.Insert(index + 1, prenode);
+                    objSiblings.Insert(index + 1, prenode);
 
                 m_blnIsMoveParentNode = true;
             }
