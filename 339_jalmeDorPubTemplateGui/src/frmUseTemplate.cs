@@ -193,8 +193,9 @@ namespace jalmeDor.Pub.Template.Gui
                 if (objSvcTmp.m_lngGetTemplateArr(objSelectedSet.m_strSetID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out arrTemplate) <= 0)
                 {
                     MessageBox.Show("加载模板信息失败!");
+                    return;
                 }
-                // The fetched result is stored whether or not the call reported success.
+                // The fetched result is stored only when the call reported success.
                 objSelectedSet.m_arrTemplate = arrTemplate;
             }
             //记录当前选中的模板集
