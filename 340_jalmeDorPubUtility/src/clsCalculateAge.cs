@@ -44,14 +44,14 @@ namespace jalmeDor.Pub.Utility
                 DateTime t2 = DateTime.MinValue;
                 if (!DateTime.TryParse(p_strBirthDate, out t2)) return strAge;
                 // Calendar subtraction with borrowing. A day shortfall borrows the length of the
-                // month before the reference date, and a month shortfall borrows 12. Birth
+                // month before the reference date (at least the birth day), and a month shortfall borrows 12. Birth
                 // 2019-03-20 with date 2024-03-10 gives 19 days, 11 months and 4 years, shown as
                 // "4岁11月".
                 if (enmName == Base.Global.Data.enmHjalriria.DorleRio)
                 {
-                    int year = p_dtmInpatientDate.Year;
-                    int month = p_dtmInpatientDate.Month;
-                    int day = p_dtmInpatientDate.Day;
+                    int year = now.Year;
+                    int month = now.Month;
+                    int day = now.Day;
                     if (day >= t2.Day)
                     {
                         day -= t2.Day;
@@ -66,7 +66,7 @@ namespace jalmeDor.Pub.Utility
                         }
                         else
                         {
-                            day += DateTime.DaysInMonth(now.Year, now.Month - 1) - t2.Day;
+                            day += Math.Max(DateTime.DaysInMonth(now.Year, now.Month - 1), t2.Day) - t2.Day;
                             month--;
                         }
                     }
@@ -234,7 +234,7 @@ namespace jalmeDor.Pub.Utility
                             }
                             else
                             {
-                                day += DateTime.DaysInMonth(now.Year, now.Month - 1) - t2.Day;
+                                day += Math.Max(DateTime.DaysInMonth(now.Year, now.Month - 1), t2.Day) - t2.Day;
                                 month--;
                             }
                         }
