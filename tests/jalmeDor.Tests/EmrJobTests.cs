@@ -2269,6 +2269,38 @@ namespace jalmeDor.Tests
             }
         }
 
+        [Fact]
+        public void VitalSigns_ATextRowReadingPastMidnightIsTimedOnTheNextDay()
+        {
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            string strForm = "F" + strVisit, strTimeConfig, strRecord = null;
+            global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc objChart = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>();
+            DateTime dtmDay = DateTime.Today.AddDays(-1);
+            try
+            {
+                // the chart measures from 8 o'clock; a nurse types four breathing readings into the day's text row
+                Assert.Equal(1, objChart.m_lngUpdateTimeConfig(out strTimeConfig, new[] { "8", "12", "16", "20" }, strForm, strHjalriria, ""));
+                Assert.Equal(1, objChart.m_lngInsertPatient(out strRecord, strVisit, strForm, strHjalriria));
+                jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.OneDayData objDay = new jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.OneDayData { Date = dtmDay.ToString("yyyy-MM-dd HH:mm:ss") };
+                jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.OneDateNColumnsData objRow = new jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.OneDateNColumnsData { ValueType = 2 };
+                objRow.InfoV.Add(new jalmeDor.Pub.TempCharTool.ValueObject.clsTempCharData.InfoVO { title = "呼吸", InfoValue = new List<string> { "18", "19", "20", "21" } });
+                objDay.DayDatas.Add(objRow);
+                Assert.Equal(1, objChart.m_lngInsertOneDayRecord(strForm, objDay, strRecord, strHjalriria));
+
+                jalmeDor.Pub.TempCharTool.ValueObject.TempChatDaysInfoVO[] objDays = jalmeDor.Pub.TempCharTool.Gui.TempChatPublicMethod.GetPatientTempChatInfoByRegesterID(strVisit, strForm, "三测表");
+                jalmeDor.Pub.TempCharTool.ValueObject.Item objBreath = Assert.Single(Assert.Single(objDays).Items, i => i.ItemName == "呼吸");
+                Assert.Equal(new[] { dtmDay.AddHours(8), dtmDay.AddHours(14), dtmDay.AddHours(20), dtmDay.AddHours(26) }, objBreath.ItemRecord.Select(r => r.RecordTime).ToArray());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_tempchar_dayrecord where tempcharpatientrecordid_chr = ?", strRecord);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_tempchar_patient where registerid_chr = ?", strVisit);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_tempchar_timeconfig where tempcharmainformid_chr = ?", strForm);
+            }
+        }
+
         /// <summary>
         /// A patient admitted for one stay: t_bse_patient, t_opr_bih_register and t_opr_bih_registerdetail (name 首页甲, sex 男)
         /// </summary>

@@ -73,6 +73,45 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void PacsWorkstationSavesTheEditedMrNumberOfAnMrExamination()
+        {
+            // 318 registers an MR examination; in 316's 影像诊断工作站 the doctor corrects its MR号, marks it negative and presses 保存.
+            s_mthLoginAsAdmin();
+            string strTicks = DateTime.Now.Ticks.ToString();
+            clsPacsBookingOrder objOrder = new clsPacsBookingOrder
+            {
+                m_strPATIENT_NAME_VCHR = "M" + strTicks.Substring(8), m_strPATIENT_NO_CHR = "C" + strTicks.Substring(9),
+                m_strCATEGORY_ID_CHR = "0001", m_strScheprostepId_CHR = "MR" + strTicks.Substring(9), m_intPSTATUS_INT = 1,
+                m_strCHECK_DATE_DAT = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            Assert.True(new clsDomainControlPacsBooking().m_lngAddNewBooking(ref objOrder, new clsWorkItem(), "头颅平扫", "") > 0);
+            try
+            {
+                clsDcl_PacsScreen objDcl = new clsDcl_PacsScreen();
+                clsImageReportInfo objInfo;
+                objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
+                string strNewNumber = "MR" + (DateTime.Now.Ticks + 1).ToString().Substring(9);
+                using (frmPacsWSLeftScreen frm = new frmPacsWSLeftScreen())
+                {
+                    frm.CurrentVO = objInfo;
+                    Assert.Equal(objOrder.m_strScheprostepId_CHR, frm.Controls.Find("m_txtPacsID", true)[0].Text);
+                    frm.Controls.Find("m_txtPacsID", true)[0].Text = strNewNumber;
+                    ((CheckBox)frm.Controls.Find("m_chkNegative", true)[0]).Checked = true;
+                    ((DateTimePicker)frm.Controls.Find("m_dtpRptDate", true)[0]).Value = DateTime.Now.AddMinutes(5);
+                    ((clsCtl_PacsWSLeftScreen)frm.objController).m_mthSaveReport();
+                }
+                objDcl.m_lngGetPacsRptRecordByOrderID(objOrder.m_strORDER_ID_CHR, out objInfo);
+                Assert.False(string.IsNullOrEmpty(objInfo.m_strReportID));
+                Assert.Equal(strNewNumber, objInfo.m_strMRINO);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from imagereport where order_id_chr = ?", objOrder.m_strORDER_ID_CHR);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_pacs_booking_order where order_id_chr = ?", objOrder.m_strORDER_ID_CHR);
+            }
+        }
+
+        [Fact]
         public void PacsRequestIsListedForRegistrationUntilRegisteredFromIt()
         {
             // 318's 检查申请单: a doctor's charged 放射检查申请 of today is listed (every request type when no PACS module names its
@@ -306,6 +345,39 @@ namespace jalmeDor.Tests
             objDomain.m_lngHavedDeviceInfos("127.0.0.1", intPort, "pdf", out blnHaved);
             Assert.False(blnHaved);
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_deviceinfo where id_vchr = ?", objDevice.m_strId);
+        }
+
+        [Fact]
+        public void PeInstrumentDeletedAfterSortingTheListIsTheOneChosen()
+        {
+            // 322's 体检仪器设备管理: the user sorts the list by 设备型号 (descending), picks the ZZ instrument and deletes it.
+            s_mthLoginAsAdmin();
+            jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc objDomain = new jalmeDor.Pe.Device.Gui.clsDomainController_PeDeviceSvc();
+            int intPort = 30000 + (int)(DateTime.Now.Ticks % 10000);
+            clsPeDeviceInfoVo objFirst = new clsPeDeviceInfoVo { m_strFtpIp = "127.0.0.1", m_intFtpPort = intPort, m_strFileType = "pdf", m_strDevicename = "AA-" + intPort,
+                m_strdeviceType = "01", m_strDeviceTypeName = "心电图机" };
+            clsPeDeviceInfoVo objChosen = new clsPeDeviceInfoVo { m_strFtpIp = "127.0.0.1", m_intFtpPort = intPort + 1, m_strFileType = "pdf", m_strDevicename = "ZZ-" + intPort,
+                m_strdeviceType = "01", m_strDeviceTypeName = "心电图机" };
+            Assert.True(objDomain.m_lngSaveDeviceInfo(ref objFirst) > 0);
+            Assert.True(objDomain.m_lngSaveDeviceInfo(ref objChosen) > 0);
+            try
+            {
+                using (jalmeDor.Pe.Device.Gui.frmDeviceDicManage frm = new jalmeDor.Pe.Device.Gui.frmDeviceDicManage())
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgDeviceInfos", true)[0];
+                    dgv.Sort(dgv.Columns["colDeviceName"], System.ComponentModel.ListSortDirection.Descending);
+                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colDeviceName"].Value.ToString() == objChosen.m_strDevicename).Cells["colDeviceName"];
+                    Assert.Equal("删除成功！", ((jalmeDor.Pe.Device.Gui.clsController_DeviceDicManage)frm.objController).m_strDeleteDeviceInfos());
+                }
+                DataTable dtbDevices;
+                objDomain.m_lngQueryyAllDeviceInfos(out dtbDevices);
+                Assert.Equal(new[] { objFirst.m_strId }, dtbDevices.Rows.Cast<DataRow>().Select(r => r["id_vchr"].ToString()).Where(s => s == objFirst.m_strId || s == objChosen.m_strId).ToArray());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_pe_deviceinfo where id_vchr in (?, ?)", objFirst.m_strId, objChosen.m_strId);
+            }
         }
 
         [Fact]
