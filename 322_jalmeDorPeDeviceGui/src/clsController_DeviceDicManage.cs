@@ -272,15 +272,12 @@ namespace jalmeDor.Pe.Device.Gui
            {
                return "请选择需要修改的设备信息！"; 
            }
-               // The DataTable row is taken from the grid row's bound item, so the grid's sort
-               // order does not matter.
                int intRowIndex = m_objViewer.dgDeviceInfos.CurrentRow.Index;
                if (m_datDeviceInfo == null || intRowIndex >= m_datDeviceInfo.Rows.Count)
                {
                    return "请选择需要修改的设备信息！";
                }
-               DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
-               DataRow dtRow = objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[intRowIndex];
+               DataRow dtRow = m_drwCurrentDevice(intRowIndex);
                // The id from the selected row identifies which record is checked and modified.
                p_objDeviceInfo.m_strId=dtRow["id_vchr"].ToString();
                bool isHaved = false;
@@ -328,8 +325,7 @@ namespace jalmeDor.Pe.Device.Gui
             {
                 return "请选择需要删除的设备信息！";
             }
-            DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
-            DataRow dtRow = objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[intRowIndex];
+            DataRow dtRow = m_drwCurrentDevice(intRowIndex);
             // The row is removed locally only after the delete returns a positive value. The form
             // is then cleared and reset to add mode with delete and modify disabled.
             if (domain.m_lngDeleteDeviceInfos(dtRow["id_vchr"].ToString()) > 0)
@@ -409,6 +405,15 @@ namespace jalmeDor.Pe.Device.Gui
             m_mthSelectionChanged();
         }
         /// <summary>
+        /// The DataTable row of the grid's current row, taken from its bound item, so the grid's
+        /// sort order does not matter.
+        /// </summary>
+        private DataRow m_drwCurrentDevice(int p_intRowIndex)
+        {
+            DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
+            return objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[p_intRowIndex];
+        }
+        /// <summary>
         /// 将表格信息显示在控件里
         /// </summary>
         public void m_mthSelectionChanged()
@@ -424,8 +429,7 @@ namespace jalmeDor.Pe.Device.Gui
             }
             // The device type is selected by its code, matching ValueMember, and the file type by
             // its item text.
-            DataRowView objRowView = m_objViewer.dgDeviceInfos.CurrentRow.DataBoundItem as DataRowView;
-            DataRow dtRow = objRowView != null ? objRowView.Row : m_datDeviceInfo.Rows[intRowIndex];
+            DataRow dtRow = m_drwCurrentDevice(intRowIndex);
 
             //仪器类型      
             m_objViewer.cmbDeviceType.SelectedValue = dtRow["devicetype_vchr"].ToString();
