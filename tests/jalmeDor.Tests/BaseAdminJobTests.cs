@@ -1339,26 +1339,20 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
             pnlPage.Controls.Add(txtT);
             pnlPage.Controls.Add(new System.Windows.Forms.ComboBox { Name = "m_cboPos", DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown, Text = "左" });
             jalmeDor.Pub.CustomForm.Gui.clsDefaultValueTool objTool = new jalmeDor.Pub.CustomForm.Gui.clsDefaultValueTool(pnlPage, strForm, "0");
-            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 300 };
-            tmr.Tick += delegate
-            {
-                foreach (System.Windows.Forms.Form frmOpen in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToArray())
-                    frmOpen.Close();
-            };
             try
             {
-                tmr.Start();
-                objTool.m_mthSaveDefaultValue();
-                txtT.Text = "37.0";
-                objTool.m_mthSaveDefaultValue();
-                tmr.Stop();
+                OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate
+                {
+                    objTool.m_mthSaveDefaultValue();
+                    txtT.Text = "37.0";
+                    objTool.m_mthSaveDefaultValue();
+                });
                 clsDefaultValue_VO objRead;
                 clsServiceProxyFactory.Create<jalmeDor.Pub.CustomForm.Gui.Inf_clsDefaultValueService2>().m_lngGetDefaultValue(null, "0000001", "0000001", strForm, "0", out objRead, c_strHosp);
                 Assert.Equal("m_cboPos=左;m_txtT=37.0", string.Join(";", objRead.m_objDefaultValueArr.Select(v => v.m_strControlName + "=" + v.m_strDefaultValue).OrderBy(s => s)));
             }
             finally
             {
-                tmr.Stop();
                 s_mthDelete("delete from t_custom_defaultvalue where clsformname_vchr = ?", strForm);
             }
         }

@@ -1142,7 +1142,7 @@ namespace jalmeDor.Tests
         }
 
         /// <summary>Runs p_mthAction while a timer closes the message boxes it opens, leaving p_frmKeep open. Returns how many it closed.</summary>
-        private static int s_intRunClosingMessageBoxes(Form p_frmKeep, Action p_mthAction)
+        internal static int s_intRunClosingMessageBoxes(Form p_frmKeep, Action p_mthAction)
         {
             int intClosed = 0;
             Timer tmr = new Timer { Interval = 300 };
