@@ -170,7 +170,7 @@ namespace jalmeDor.Pub.Utility
             string[] strArray2 = new string[] { "分", "角", "圆", "拾", "佰", "仟", "万", "拾", "佰", "仟", "亿", "拾", "佰", "仟" };
             // Two decimals are always present, so once the point is removed the last two digits
             // are 角 and 分.
-            string str = fltCurrency.ToString("0.00");
+            string str = Math.Abs(fltCurrency).ToString("0.00");
             str = str.Replace(".", "");
             int length = str.Length;
             string str2 = "";
@@ -698,6 +698,10 @@ namespace jalmeDor.Pub.Utility
                     startIndex = i;
                     num = 0;
                     value++;
+                    if ((i == (contxt.Length - 1)) && (value > 1))
+                    {
+                        builder.Append(contxt.Substring(startIndex) + newLine);
+                    }
                 }
                 else if (i == (contxt.Length - 1))
                 {
@@ -713,7 +717,7 @@ namespace jalmeDor.Pub.Utility
             if (value == 1)
             {
                 string str2 = builder.ToString();
-                str2 = str2.Replace("\n", "").Trim();
+                str2 = str2.Replace(newLine, "").Trim();
                 string str3 = contxt.Replace(str2, "");
                 if (!builder.ToString().Contains(str3))
                 {
