@@ -120,7 +120,7 @@ namespace Lis.Opr.KHLisManage.Gui
             {
                 strGrpValue = dtbGroup.Rows[i][0].ToString();
                 // Doubles single quotes so the value stays a valid Select/Compute filter literal.
-                strFilter = p_strGroupName + " = '" + strGrpValue.Replace("'", "''") + "'";
+                strFilter = dtbGroup.Rows[i][0] is DBNull ? p_strGroupName + " IS NULL" : p_strGroupName + " = '" + strGrpValue.Replace("'", "''") + "'";
                 drpSource = p_dtpSource.Select(strFilter);
                 // Non-summed columns are copied from the first source row of the group.
                 drSource = drpSource[0];

@@ -238,7 +238,7 @@ namespace jalmeDor.Pub.Utility
                 for (int j = 0; j < intCount; j++)
                 {
                     objTempSelectFieldInfo = colSelectFields[j];
-                    strMethod = objTempSelectFieldInfo.strAggregate.ToLower();
+                    strMethod = (objTempSelectFieldInfo.strAggregate ?? "").ToLower();
 
                     switch (strMethod)
                     {
@@ -1045,7 +1045,7 @@ namespace jalmeDor.Pub.Utility
             for (int j = 0; j < count; j++)
             {
                 type = dtbGroupName.Rows[j][0].ToString();
-                strfilter = p_strGroupName + " = '" + type.Replace("'", "''") + "'";
+                strfilter = dtbGroupName.Rows[j][0] is DBNull ? p_strGroupName + " IS NULL" : p_strGroupName + " = '" + type.Replace("'", "''") + "'";
                 drSelect = p_dtpSource.Select(strfilter);
                 // Columns that are not summed take their value from the first source row of the
                 // group.
@@ -1140,9 +1140,9 @@ namespace jalmeDor.Pub.Utility
                 strfilter = "";
                 for (int k = 0; k < p_strGroupNameArr.Length; k++)
                 {
-                    // Builds one equality per group column, e.g. keys A and B with values x and y
-                    // give "A = 'x' and B = 'y' and ".
-                    strfilter = strfilter +  p_strGroupNameArr[k] +" = '"+ dtbGroupName.Rows[j][k].ToString().Replace("'", "''")+"' and ";
+                    // Builds one condition per group column (IS NULL for a null value), e.g. keys A
+                    // and B with values x and y give "A = 'x' and B = 'y' and ".
+                    strfilter = strfilter +  p_strGroupNameArr[k] + (dtbGroupName.Rows[j][k] is DBNull ? " IS NULL and " : " = '"+ dtbGroupName.Rows[j][k].ToString().Replace("'", "''")+"' and ");
                 }
 
                 // Removes the trailing "and " and trims the space, leaving "A = 'x' and B = 'y'".
