@@ -260,7 +260,7 @@ namespace jalmeDor.Pub.Utility
                             strbContent.Append("\t");
                         }
                         // DBNull prints as an empty cell.
-                        strbContent.Append(rowTemp[j] == null ? "" : rowTemp[j].ToString().Trim());
+                        strbContent.Append(rowTemp[j] == null ? "" : rowTemp[j].ToString().Trim().Replace("\r", "").Replace("\n", "").Replace("\t", " "));
                     }
                     writer.WriteLine(strbContent);
                 }
