@@ -79,7 +79,7 @@ namespace jalmeDor.Pub.Utility
                     // (LastCellNum 3) give columns for indexes 0..3.
                     cellCount = headerRow.LastCellNum;
 
-                    for (j = headerRow.FirstCellNum; j <= cellCount; j++)
+                    for (j = 0; j <= cellCount; j++)
                     {
                         DataColumn column = new DataColumn(Convert.ToString(j));
                         dt.Columns.Add(column);
@@ -90,7 +90,7 @@ namespace jalmeDor.Pub.Utility
                     headerRow = sheet.GetRow(HeaderRowIndex);
                     cellCount = headerRow.LastCellNum;
 
-                    for (j = headerRow.FirstCellNum; j <= cellCount; j++)
+                    for (j = 0; j <= cellCount; j++)
                     {
                         // A blank header cell is named after its index, with the duplicate prefix
                         // when that name is already taken.
