@@ -427,6 +427,11 @@ namespace jalmeDor.Pub.Utility
                 //填充内容
                 foreach (DataRow row in dtSource.Rows)
                 {
+                    if (rowIndex == 65536)
+                    {
+                        sheet = hssfworkbook.CreateSheet("Sheet" + k.ToString() + "-" + (hssfworkbook.NumberOfSheets + 1).ToString()) as NPOI.HSSF.UserModel.HSSFSheet;
+                        rowIndex = 0;
+                    }
                     NPOI.HSSF.UserModel.HSSFRow dataRow = sheet.CreateRow(rowIndex) as NPOI.HSSF.UserModel.HSSFRow;
                     foreach (DataColumn column in dtSource.Columns)
                     {
@@ -466,8 +471,8 @@ namespace jalmeDor.Pub.Utility
                             case "System.Int32":
                             case "System.Int64":
                             case "System.Byte":
-                                int intV = 0;
-                                int.TryParse(drValue, out intV);
+                                long intV = 0;
+                                long.TryParse(drValue, out intV);
                                 newCell.SetCellValue(intV);
                                 break;
                             case "System.Decimal"://浮点型
@@ -633,8 +638,8 @@ namespace jalmeDor.Pub.Utility
                             case "System.Int32":
                             case "System.Int64":
                             case "System.Byte":
-                                int intV = 0;
-                                int.TryParse(drValue, out intV);
+                                long intV = 0;
+                                long.TryParse(drValue, out intV);
                                 newCell.SetCellValue(intV);
                                 break;
                             case "System.Decimal"://浮点型

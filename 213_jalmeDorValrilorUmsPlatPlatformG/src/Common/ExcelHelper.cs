@@ -154,8 +154,8 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                             case "System.Int32":
                             case "System.Int64":
                             case "System.Byte":
-                                int intV = 0;
-                                int.TryParse(drValue, out intV);
+                                long intV = 0;
+                                long.TryParse(drValue, out intV);
                                 newCell.SetCellValue(intV);
                                 break;
                             case "System.Decimal"://浮点型  
