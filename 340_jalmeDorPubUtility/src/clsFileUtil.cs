@@ -58,7 +58,7 @@ namespace jalmeDor.Pub.Utility
             IntPtr vHandle = _lopen(tmpFile, OF_READWRITE | OF_SHARE_DENY_NONE);
             // The flags combine to 0x42, read-write with no sharing restriction requested by this
             // call.
-            if (vHandle == HFILE_ERROR)
+            if (unchecked((int)vHandle.ToInt64()) == HFILE_ERROR.ToInt32())
             {
                 return FileStatus.Occupied;
             }
