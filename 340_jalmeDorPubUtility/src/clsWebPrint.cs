@@ -103,8 +103,8 @@ namespace jalmeDor.Pub.Utility
                 NameValueCollection nameValueCollection = new NameValueCollection();
                 string name = null;
                 string postDataString = null;
-                // Both values go into the body as they are, without URL encoding.
-                string postString = "data=" + XmlString + "&PageProperty=" + PageJsonString;
+                // Both values are URL encoded before they go into the body.
+                string postString = "data=" + WebUtility.UrlEncode(XmlString) + "&PageProperty=" + WebUtility.UrlEncode(PageJsonString);
                 string headerString = "Content-Type: application/x-www-form-urlencoded\r\n";
 
                 ASCIIEncoding encoding = new ASCIIEncoding();
