@@ -44,7 +44,7 @@ namespace jalmeDor.Pub.Utility
                         string strParentName = p_dtbSource.Columns[j].ColumnName.ToLower();
                         // DBNull converts to an empty string, so null cells become empty elements,
                         // and surrounding spaces in every value are trimmed.
-                        string strParentValue = p_dtbSource.Rows[i][j].ToString().Trim();
+                        string strParentValue = m_strReplaceMark(p_dtbSource.Rows[i][j].ToString().Trim());
 
                         objSBuider.AppendLine("        <" + strParentName + ">" + strParentValue + "</" + strParentName + ">");
                     }
@@ -130,7 +130,7 @@ namespace jalmeDor.Pub.Utility
                     for (int j = 0; j < intColCount; j++)
                     {
                         string strParentName = p_dtbSource.Columns[j].ColumnName.ToLower();
-                        string strParentValue = p_dtbSource.Rows[i][j].ToString().Trim();
+                        string strParentValue = m_strReplaceMark(p_dtbSource.Rows[i][j].ToString().Trim());
 
                         objSBuider.AppendLine("        <" + strParentName + ">" + strParentValue + "</" + strParentName + ">");
                     }
@@ -197,7 +197,7 @@ namespace jalmeDor.Pub.Utility
                     for (int j = 0; j < intColCount; j++)
                     {
                         string strParentName = p_dtbSource.Columns[j].ColumnName;
-                        string strParentValue = p_dtbSource.Rows[i][j].ToString().Trim();
+                        string strParentValue = m_strReplaceMark(p_dtbSource.Rows[i][j].ToString().Trim());
 
                         objSBuider.AppendLine("        <" + strParentName + ">" + strParentValue + "</" + strParentName + ">");
                     }
