@@ -69,6 +69,10 @@ namespace jalmeDor.Lis.Device.Interface
                             strMessageID = strMessageBody.Substring(m_intReceiveIndex, 14);
 
                             m_intReceiveIndex = strMessageBody.IndexOf("ORU");
+                            if (m_intReceiveIndex < 0)
+                            {
+                                continue;
+                            }
                             m_intReceiveIndex = strMessageBody.IndexOf("|", m_intReceiveIndex);
 
                             startSite = strMessageBody.IndexOf("ASCII|||") + "ASCII|||".Length;

@@ -76,6 +76,10 @@ namespace jalmeDor.Lis.Device.Interface
                         m_strSampleID=strData.Substring(nIndexBegin,14);
 
                         nIndexEnd=strData.IndexOf("ORU");
+                        if (nIndexEnd < 0)
+                        {
+                            continue;
+                        }
                         nIndexEnd=strData.IndexOf("|",nIndexEnd);
                         nIndexBegin = strData.IndexOf("ASCII|||")+8;
 
