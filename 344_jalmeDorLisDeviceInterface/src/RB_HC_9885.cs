@@ -27,13 +27,20 @@ namespace jalmeDor.Lis.Device.Interface {
             }
             else
             {
-                // Chunks are appended until the line end arrives. Then the whole buffer is handed
-                // on as one item and cleared, including any text after the line end.
+                // Chunks are appended until the line end arrives. Then each complete record is handed
+                // on as one item, and any text after the last line end is kept for the next chunk.
                 m_strData_Holder = (m_strData_Holder + p_strRawData);
                 if ((true == m_strData_Holder.Contains(m_strETX)))
                 {
-                    string[] strRawDataArr = { m_strData_Holder };
-                    m_strData_Holder = "";
+                    List<string> lstRecords = new List<string>();
+                    int iPos;
+                    while ((iPos = m_strData_Holder.IndexOf(m_strETX)) >= 0)
+                    {
+                        iPos += m_strETX.Length;
+                        lstRecords.Add(m_strData_Holder.Substring(0, iPos));
+                        m_strData_Holder = m_strData_Holder.Substring(iPos);
+                    }
+                    string[] strRawDataArr = lstRecords.ToArray();
                     return strRawDataArr;
                 }
             }
@@ -100,6 +107,7 @@ namespace jalmeDor.Lis.Device.Interface {
 
                     objResultVO = new clsLIS_Device_Test_ResultVO();
                     objResultVO.strCheck_Date = strDate.ToString().Trim();
+                    strPatient_Demograph = strRawDataArr[2];
                     objResultVO.strDevice_Sample_ID = strPatient_Demograph.ToString().Trim();
                 }
 
