@@ -155,7 +155,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
 		[DllImport("LibXIStream2.dll")]
 		public static extern IntPtr XIS_DestroyMP4Muxer(IntPtr hMP4Muxer);
 		[DllImport("LibXIStream2.dll")]
-		public static extern IntPtr XIS_MP4MuxerAddVideoStream(IntPtr hMP4Muxer, IntPtr pvExtraData, int cbExtraData, int cx, int cy, int nFrameDuration, XI_COMPRESSION_LEVEL level, ulong dwAspectRatioX, ulong dwAspectRatioY);
+		public static extern IntPtr XIS_MP4MuxerAddVideoStream(IntPtr hMP4Muxer, IntPtr pvExtraData, int cbExtraData, int cx, int cy, int nFrameDuration, XI_COMPRESSION_LEVEL level, uint dwAspectRatioX, uint dwAspectRatioY);
 		[DllImport("LibXIStream2.dll")]
 		public static extern int XIS_MP4MuxerPutFrame(IntPtr hStream, IntPtr pbFrame, int cbFrame, IntPtr pbFrameInfo, int cbFrameInfo);
 		#endregion
