@@ -170,6 +170,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
                     }
                 }
 
+                image.nChannels = 3;
                 image.pData = data.Scan0;
                 bitmap.UnlockBits(data1);
                 bmt.UnlockBits(data);
