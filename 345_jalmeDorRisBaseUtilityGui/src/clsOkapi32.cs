@@ -45,7 +45,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         [DllImport("okapi32.dll")]
         public static extern int okStopCapture(IntPtr p_hBoard);
         [DllImport("okapi32.dll")]
-        public static extern long okGetBufferSize(IntPtr hBoard, object lpLinear, object dwSize);
+        public static extern long okGetBufferSize(IntPtr hBoard, [In, Out, MarshalAs(UnmanagedType.AsAny)] object lpLinear, [In, Out, MarshalAs(UnmanagedType.AsAny)] object dwSize);
         [DllImport("okapi32.dll")]
         public static extern long okSaveImageFile(IntPtr p_hBoard, string szFileName, int first, int target, int start, int num);
         [DllImport("okapi32.dll")]

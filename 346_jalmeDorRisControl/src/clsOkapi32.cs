@@ -72,7 +72,7 @@ namespace jalmeDor.Ris.Control
         public static extern int okStopCapture(System.IntPtr p_hBoard);
 
         [System.Runtime.InteropServices.DllImportAttribute("okapi32.dll", EntryPoint = "okGetBufferSize", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-        public static extern long okGetBufferSize(System.IntPtr hBoard, object lpLinear, object dwSize);
+        public static extern long okGetBufferSize(System.IntPtr hBoard, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.AsAny)] object lpLinear, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.AsAny)] object dwSize);
 
 
         /// <summary>
