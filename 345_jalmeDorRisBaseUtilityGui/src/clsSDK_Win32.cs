@@ -17,9 +17,9 @@ namespace jalmeDor.Ris.Base.Utility.Gui
     {
 
         [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Auto)]
-        public static extern void GetClientRect(ref RECT Rect);
+        public static extern void GetClientRect(IntPtr hWnd, ref RECT Rect);
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true, CharSet = CharSet.Auto)]
-        internal static extern unsafe int MapWindowPoints(IntPtr hWndTo, Point* pt, int cPoints);
+        internal static extern unsafe int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo, Point* pt, int cPoints);
         /// <summary>
         /// With uFlags 0 (GMEM_FIXED), the returned handle is the address itself. It returns
         /// IntPtr.Zero on failure, and the memory stays allocated until GlobalFree.
