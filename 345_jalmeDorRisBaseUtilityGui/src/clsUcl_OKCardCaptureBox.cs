@@ -255,8 +255,10 @@ namespace jalmeDor.Ris.Base.Utility.Gui
 
                 //每次都必须new新的bitmap，否则dispose后会报错
                 Image fsImg = new Bitmap(ShowImg.Width, ShowImg.Height);
-                Graphics g = Graphics.FromImage(fsImg);
-                g.DrawImage(ShowImg, 0, 0);
+                using (Graphics g = Graphics.FromImage(fsImg))
+                {
+                    g.DrawImage(ShowImg, 0, 0);
+                }
                 #region 绘制图像主界面的图像
                 if (mShowBox.InvokeRequired)
                 {
@@ -266,16 +268,22 @@ namespace jalmeDor.Ris.Base.Utility.Gui
                         // that no longer follow the card buffer. The box itself is given the
                         // buffer-backed ShowImg.
                         Bitmap Image = new Bitmap(img.Width, img.Height);
-                        Graphics pg = Graphics.FromImage(Image); pg.DrawImage(img, 0, 0);
+                        using (Graphics pg = Graphics.FromImage(Image)) { pg.DrawImage(img, 0, 0); }
+                        System.Drawing.Image oldCapture = ImageCapture;
                         ImageCapture = Image;//保存截取到的图片                 
+                        if (oldCapture != null) oldCapture.Dispose();
+                        System.Drawing.Image oldShow = ShowImage.Image;
                         ShowImage.Image = img;
+                        if (oldShow != null && oldShow != img) oldShow.Dispose();
 
                     };
                     mShowBox.Invoke(objShowBoxDispose, new Object[] { mShowBox, ShowImg });
                 }
                 else
                 {
+                    System.Drawing.Image oldMain = mShowBox.Image;
                     mShowBox.Image = ShowImg; //在显示框等比例实时显示连续抓拍的图像        
+                    if (oldMain != null && oldMain != ShowImg) oldMain.Dispose();
                 }
                 #endregion
                 #region 绘制全屏界面图像
@@ -287,14 +295,22 @@ namespace jalmeDor.Ris.Base.Utility.Gui
                     {
                         SetShowBoxImg objShowBoxDispose = delegate(System.Windows.Forms.PictureBox FSImg, System.Drawing.Image nImg)
                         {
+                            System.Drawing.Image oldFs = FSImg.Image;
                             FSImg.Image = nImg;
+                            if (oldFs != null && oldFs != nImg) oldFs.Dispose();
                         };
                         mFullScreenShowBox.Invoke(objShowBoxDispose, new Object[] { mFullScreenShowBox, fsImg });
                     }
                     else
                     {
+                        System.Drawing.Image oldFsMain = mFullScreenShowBox.Image;
                         mFullScreenShowBox.Image = fsImg;
+                        if (oldFsMain != null && oldFsMain != fsImg) oldFsMain.Dispose();
                     }
+                }
+                else if (fsImg != null)
+                {
+                    fsImg.Dispose();
                 }
                 #endregion
             }
