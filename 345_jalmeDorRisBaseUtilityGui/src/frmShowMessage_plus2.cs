@@ -85,11 +85,11 @@ namespace jalmeDor.Ris.Base.Utility.Gui
             SolidBrush sb = new SolidBrush(Color.FromArgb(0, 0, 0));
 
             //消息内容过长时处理代码
-            if (g.MeasureString(m_strMsg, font).Width > 210)
+            if (g.MeasureString(m_strMsg, font).Width > 210 && m_strMsg.Length >= 15)
             {
                 // Text wider than 210 px splits every 15 characters into at most three lines, and
                 // the third line takes the rest. For example, 40 characters give 15, 15 and 10 at
-                // y 2, 18 and 35. Assumes at least 15 characters.
+                // y 2, 18 and 35. Applies only to at least 15 characters.
                 string message1 = m_strMsg.Substring(0, 15);
                 string message2 = m_strMsg.Substring(15);
                 if (message2.Length > 15)
