@@ -652,14 +652,26 @@ namespace jalmeDor.Ris.Base.Utility.Gui
                 // The finally block runs on every exit from the loop, including after an
                 // exception. CloseCamera is therefore called on this thread, after the last
                 // GetRealTimeFrame.
-                this.CameraOpen = false;
+                this.m_blnCameraOpened = false;
+                this.m_blnCameraPaused = false;
                 Thread.Sleep(50);
                 TrackRecord_SDK.CloseCamera();
                 // ErrorImage in the picture box marks a finished close.
                 // m_cboVideoSource_SelectedIndexChanged waits for exactly this value before it
                 // reopens.
-                m_pboImage.Image = m_pboImage.ErrorImage;
+                m_mthCameraClosedInvoke();
             }
+        }
+
+        private void m_mthCameraClosedInvoke()
+        {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new Action(m_mthCameraClosedInvoke));
+                return;
+            }
+            m_btnCameraSwitch.Text = "摄像头开启";
+            m_pboImage.Image = m_pboImage.ErrorImage;
         }
 
         private void m_btnReset_Click(object sender, EventArgs e)
@@ -722,6 +734,10 @@ namespace jalmeDor.Ris.Base.Utility.Gui
                                 {
                                     blnFlag = false;
                                     this.m_mthCameraOpen();
+                                }
+                                else
+                                {
+                                    Application.DoEvents();
                                 }
                             }
                         }
@@ -918,11 +934,16 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         }
 
         /// <summary>
-        /// Closing is cancelled: the instance is hidden and kept for reuse. Clearing CameraOpen
+        /// A user close is cancelled: the instance is hidden and kept for reuse. Clearing CameraOpen
         /// stops the capture thread, which then closes the device.
         /// </summary>
         private void frmTrackRecord_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                this.CameraOpen = false;
+                return;
+            }
             e.Cancel = true;
             if (MdiParent != null)
             {
