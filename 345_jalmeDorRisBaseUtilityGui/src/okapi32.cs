@@ -651,7 +651,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="lpString">该字符串获取到存储在lpString中</param>
         /// <param name="iSize">字符串的长度</param>
         [DllImport("okapi32.dll", EntryPoint = "okGetProgramInfo")]
-        public static extern Int64 okGetProgramInfo(int iItem, byte lpString, int iSize);
+        public static extern Int64 okGetProgramInfo(int iItem, byte[] lpString, int iSize);
 
         /// <summary>
         /// 获取EM8051快视频捕获卡的名称
@@ -659,7 +659,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="hBoard">EM8051视频捕获卡的句柄</param>
         /// <param name="lpBoardName">EM8051视频捕获卡的名称</param>
         [DllImport("okapi32.dll", EntryPoint = "okGetTypeCode")]
-        public static extern Int64 okGetTypeCode(int hBoard, byte lpBoardName);
+        public static extern Int64 okGetTypeCode(int hBoard, byte[] lpBoardName);
 
         /// <summary>
         /// 获取可用缓冲区，整个缓冲区的范围
@@ -922,7 +922,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="start">EM8051视频捕获卡的起始编号rgb</param>
         /// <param name="lpbuf">EM8051视频捕获卡的内存空间</param>
         [DllImport("okapi32.dll", EntryPoint = "okReadRect")]
-        public static extern int okReadRect(int hApi, int src, int start, byte lpbuf);
+        public static extern int okReadRect(int hApi, int src, int start, byte[] lpbuf);
 
         //
         //  Function: okWriteRect(-)
@@ -938,7 +938,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="start">EM8051，RGB起始编号</param>
         /// <param name="lpbuf">EM8051，计算机的内存空间</param>
         [DllImport("okapi32.dll", EntryPoint = "okWriteRect")]
-        public static extern int okWriteRect(int hApi, int dst, int start, byte lpbuf);
+        public static extern int okWriteRect(int hApi, int dst, int start, byte[] lpbuf);
 
         //
         //  Function: okReadRectEx(-)
@@ -955,7 +955,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="lpbuf">EM8051，计算机的内存块</param>
         /// <param name="lParam">NONE，0</param>
         [DllImport("okapi32.dll", EntryPoint = "okReadRectEx")]
-        public static extern int okReadRectEx(int hApi, int src, int start, byte lpbuf, int lParam);
+        public static extern int okReadRectEx(int hApi, int src, int start, byte[] lpbuf, int lParam);
 
         //
         //  Function: okWriteRectEx(-)
@@ -972,7 +972,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="lpbuf">EM8051，计算机的内存块</param>
         /// <param name="lParam">NONE,0</param>
         [DllImport("okapi32.dll", EntryPoint = "okWriteRectEx")]
-        public static extern int okWriteRectEx(int hApi, int dst, int start, byte lpbuf, int lParam);
+        public static extern int okWriteRectEx(int hApi, int dst, int start, byte[] lpbuf, int lParam);
 
         //
         //  Function: okTransferRect(-)
@@ -1068,7 +1068,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="lpRect">EM8051视频捕获卡RECT矩形范围</param>
         /// <param name="iForeColor">EM8051视频捕获卡极致范围</param>
         [DllImport("okapi32.dll", EntryPoint = "okDrawEllipsTo")]
-        public static extern int okDrawEllipsTo(int hBoard, int target, int lStart, RECT lpRect, int iForeColor);
+        public static extern int okDrawEllipsTo(int hBoard, int target, int lStart, ref RECT lpRect, int iForeColor);
 
         //
         //  Funciton: int okCreateDCBitmap
@@ -1117,7 +1117,7 @@ namespace jalmeDor.Ris.Base.Utility.Gui
         /// <param name="lpOkDevInfo">EM8051视频捕获卡OKDEVTYPE结构体</param>
         /// <param name="lParam">NONE,0</param>
         [DllImport("okapi32.dll", EntryPoint = "okGetImageDevice")]
-        public static extern unsafe bool okGetImageDevice([In, Out] OKDEVTYPE lpOkDevInfo, int* lParam);
+        public static extern unsafe bool okGetImageDevice([In, Out] ref OKDEVTYPE lpOkDevInfo, int* lParam);
 
         //
         //  Function: okGetSignalParam()
