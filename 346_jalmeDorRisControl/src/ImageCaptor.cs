@@ -186,7 +186,7 @@ namespace jalmeDor.Ris.Control
 
         private void ParentForm_ResizeEnd(object sender, EventArgs e)
         {
-            if (!m_BlnIsPlaying && this.ParentForm.WindowState != FormWindowState.Minimized) m_ctlCaptor.m_mthResume();
+            if (m_BlnIsPlaying && this.ParentForm.WindowState != FormWindowState.Minimized) m_ctlCaptor.m_mthResume();
         }
 
         private void ParentForm_ResizeBegin(object sender, EventArgs e)
@@ -201,12 +201,12 @@ namespace jalmeDor.Ris.Control
 
         private void ParentForm_Activated(object sender, EventArgs e)
         {
-            if (!m_BlnIsPlaying) m_ctlCaptor.m_mthResume();
+            if (m_BlnIsPlaying) m_ctlCaptor.m_mthResume();
         }
 
         private void ParentForm_LocationChanged(object sender, EventArgs e)
         {
-            if (!m_BlnIsPlaying) m_ctlCaptor.m_mthResume();
+            if (m_BlnIsPlaying) m_ctlCaptor.m_mthResume();
         }
 
         private void ParentForm_Move(object sender, EventArgs e)
