@@ -63,7 +63,7 @@ namespace jalmeDor.Ris.Control
         public static extern long okSetVideoParam(System.IntPtr p_hBoard, ushort wParam, int lParam);
 
         [System.Runtime.InteropServices.DllImportAttribute("okapi32.dll", EntryPoint = "okCaptureActive", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-        public static extern bool okCaptureActive(System.IntPtr p_hBoard, long Dest, long lStart);
+        public static extern bool okCaptureActive(System.IntPtr p_hBoard, int Dest, int lStart);
 
         [System.Runtime.InteropServices.DllImportAttribute("okapi32.dll", EntryPoint = "okCaptureToScreen", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
         public static extern bool okCaptureToScreen(System.IntPtr p_hBoard);
