@@ -164,7 +164,7 @@ namespace jalmeDor.Ris.Opr.ECG.Gui
 
         /// <summary>
         /// Whitespace-only text counts as blank. Collecting computer is the one field allowed to
-        /// stay empty. Numbers are not checked here.
+        /// stay empty. The two interval boxes must hold Int32 whole numbers; the port is not checked.
         /// </summary>
         private bool checkCanAddOrUpdate()
         {
@@ -181,6 +181,11 @@ namespace jalmeDor.Ris.Opr.ECG.Gui
             if (m_objViewer.txtPort.Text.Trim() == "")
                 return false;
             if (m_objViewer.txtUploadIntervel.Text.Trim() == "")
+                return false;
+            int intTemp;
+            if (!int.TryParse(m_objViewer.txtMonitorInterval.Text.Trim(), out intTemp))
+                return false;
+            if (!int.TryParse(m_objViewer.txtUploadIntervel.Text.Trim(), out intTemp))
                 return false;
 
             return true;
@@ -205,8 +210,6 @@ namespace jalmeDor.Ris.Opr.ECG.Gui
             dvc.CollectionComputerName = m_objViewer.txtCollectCpt.Text.Trim();
             dvc.DeviceName = m_objViewer.txtDeviceName.Text.Trim();
             dvc.FtpIp = m_objViewer.txtIp.Text.Trim();
-            // Convert.ToInt32 throws FormatException for non-numeric text and OverflowException
-            // beyond Int32, for example "3000000000".
             dvc.Interval = Convert.ToInt32(m_objViewer.txtMonitorInterval.Text.Trim());
             dvc.LoginName = m_objViewer.txtLoginName.Text.Trim();
             dvc.Password = m_objViewer.txtLoginPwd.Text.Trim();
