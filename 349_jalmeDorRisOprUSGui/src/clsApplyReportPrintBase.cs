@@ -262,7 +262,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     // Wrapped rows start at 40, not at p_intPosX.
                     m_intLeft = 40;
                     //换行时检查大小，如果放不下那么描述体将打印到下一页中
-                    if (p_intPosY + m_intGetMaxHeight(i + 1) > 1080)
+                    if (p_intPosY + intHeight + 5 + m_intGetMaxHeight(i + 1) > 1080)
                     {
                         p_intPosY = p_intPosY + intHeight;
                         m_intCurrentPic = i + 1;  //如果换页了那么换页后的第一张图片应该从这里开始
@@ -271,6 +271,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     else
                     {
                         p_intPosY = p_intPosY + intHeight + 5;
+                        intHeight = 0;
                     }
                 }
             }
@@ -316,7 +317,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 if (i + 1 < m_objPicArr.Length & m_blnPagesMore && (790 - m_intLeft) < intWidth)
                 {
                     m_intLeft = p_intPosX;
-                    if (p_intPosY + intHeight > 1080)
+                    if (p_intPosY + intHeight + 5 + intHeight > 1080)
                     {
                         p_intPosY = p_intPosY + intHeight;
                         m_intCurrentPic = i+1;  //如果换页了那么换页后的第一张图片应该从这里开始
