@@ -160,6 +160,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
         private void pdc_BeginPrint(object sender, PrintEventArgs e)
         {
+            m_intFormNO = 0;
             if (m_objPrintTool != null)
             {
                 m_objPrintTool.m_mthBeginprint(sender, e);
