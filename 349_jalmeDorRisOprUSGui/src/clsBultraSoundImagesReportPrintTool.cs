@@ -395,6 +395,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
                         m_strReportTitle = new clsPublic().m_strReadXML("Pathology", "BUltraSoundHtmlPrintTitle", "AnyOne");
                         string str = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR;
+                        m_strHjalririaName = "";
                         if (str.Length <= 6)
                         {
                             for (int ls = 0; ls < str.Length; ls++)
@@ -555,6 +556,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
                         m_strReportTitle = new clsPublic().m_strReadXML("Pathology", "BUltraSoundHtmlPrintTitle", "AnyOne");
                         string str = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR;
+                        m_strHjalririaName = "";
                         if (str.Length <= 6)
                         {
                             for (int ls = 0; ls < str.Length; ls++)
