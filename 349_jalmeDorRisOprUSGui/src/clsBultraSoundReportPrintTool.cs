@@ -278,14 +278,14 @@ namespace jalmeDor.Ris.Opr.US.Gui
             {
                 //当前页剩余行数
                 int m_intOverPageSeeLineNumber = this.m_mthGetTextHegiht(this.m_objBultraSoundVo.m_strBultraSoundSee.Trim(), e.PageBounds.Width - 30, this.objFontNormal, e.Graphics);
-                // The findings block moves to the next page if it would end below 92% of the page
+                // On page 1 the findings block moves to the next page if it would end below 92% of the page
                 // height. In that case the footer is printed, both page counters advance and the
                 // method returns with HasMorePages set, so the next PrintPage event redraws the
                 // title and logo and tries the block again. m_blnSeePrinted and m_blnTipPrinted
                 // carry over between pages, so a finished block is not repeated. This class sets
                 // them but never clears them; a new run needs them reset by the caller, together
                 // with the page counters.
-                if ((m_intOverPageSeeLineNumber + this.m_intY + 20) > e.PageBounds.Height * 0.92)
+                if (this.m_intCurrentpage == 1 && (m_intOverPageSeeLineNumber + this.m_intY + 20) > e.PageBounds.Height * 0.92)
                 {
                     e.HasMorePages = true;
                     // The total counts only the breaks taken so far. Page 1's footer is drawn
@@ -306,7 +306,8 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
             if (!m_blnTipPrinted)
             {
-                int m_intOverPageTipLineNumber = this.m_mthGetTextHegiht(this.m_objBultraSoundVo.m_strBultraSoundTip.Trim(), e.PageBounds.Width - 30, this.objFontNormal, e.Graphics);
+                int m_intOverPageTipLineNumber = this.m_mthGetTextHegiht(this.m_objBultraSoundVo.m_strBultraSoundTip.Trim(), (int)(e.PageBounds.Width - this.m_intLeftX - 30), this.objFontNormal, e.Graphics);
+                int intTipBoxHeight = m_intOverPageTipLineNumber;
                 // A height over 60 loses 45 units, the padding that m_mthGetTextHegiht adds. For
                 // example 105 becomes 60, while 64 stays 64.
                 if (m_intOverPageTipLineNumber > 60) //提示一般为报告结论 一项计算错误 导致页面的`高度太多
@@ -324,7 +325,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 e.Graphics.DrawString(this.m_strTemp, this.objFontBold, Brushes.Black, e.PageBounds.Width * 0.045f, this.m_intY);
                 this.m_intY = this.m_intY + 20;
                 this.m_intX = this.m_intLeftX + 10;
-                e.Graphics.DrawString(this.m_objBultraSoundVo.m_strBultraSoundTip.Trim(), this.objFontNormal, Brushes.Black, new RectangleF(this.m_intLeftX, this.m_intY, e.PageBounds.Width - this.m_intX - 20, (float)(m_intOverPageTipLineNumber)));
+                e.Graphics.DrawString(this.m_objBultraSoundVo.m_strBultraSoundTip.Trim(), this.objFontNormal, Brushes.Black, new RectangleF(this.m_intLeftX, this.m_intY, e.PageBounds.Width - this.m_intX - 20, (float)(intTipBoxHeight)));
                 this.m_intY = this.m_intY + m_intOverPageTipLineNumber + 10;
                 m_blnTipPrinted = true;
             }

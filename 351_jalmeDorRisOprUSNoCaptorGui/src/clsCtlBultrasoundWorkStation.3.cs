@@ -511,7 +511,11 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
      
 
                 //打印抬头
+                // Every page starts at the top, as the first one does; the footer of the page
+                // before leaves m_intY at the bottom.
+                m_intY = 0;
                 m_mthPrintTitle(e);
+                float fltPageTop = m_intY;
           
                 // Pictures and the optional measurement table belong to the first page only. Later
                 // pages start straight with whichever text section is still pending.
@@ -539,8 +543,9 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     // is closed with its footer and HasMorePages asks for another page. Because
                     // the printed flag stays false, the whole section is tried again on the next
                     // call. Example: with page height 1169 the limit is 1075.48, so at m_intY 700
-                    // a 400-pixel block gives 1120 and moves on.
-                    if (heightestimate > e.PageBounds.Height * 0.92)//判断是否剩余空间不够打印文本
+                    // a 400-pixel block gives 1120 and moves on. A section that does not fit even
+                    // on an otherwise empty page is drawn there.
+                    if (heightestimate > e.PageBounds.Height * 0.92 && m_intY > fltPageTop)//判断是否剩余空间不够打印文本
                     {
                         e.HasMorePages = true;
                         // The total is raised before m_mthPrintEnd so this page's footer already
@@ -581,7 +586,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     int heightestimate;
 
                     heightestimate = heightTxt + (int)m_intY + 20;
-                    if (heightestimate > e.PageBounds.Height * 0.92)//判断是否剩余空间不够打印文本
+                    if (heightestimate > e.PageBounds.Height * 0.92 && m_intY > fltPageTop)//判断是否剩余空间不够打印文本
                     {
                         e.HasMorePages = true;
                         m_intTotalPage = m_intTotalPage + 1;
