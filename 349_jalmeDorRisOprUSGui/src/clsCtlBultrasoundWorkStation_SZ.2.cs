@@ -388,6 +388,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             }
             catch (Exception error)
             {
+                lngRes = 0;
                 clsLogText logText = new clsLogText();  //日志记载
                 logText.LogError(error.ToString());
             }
@@ -415,8 +416,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 #endregion
             }
 
-            // Stays 0 when the mode is neither "Add" nor "Edit". After an exception it keeps
-            // whatever the last domain call returned.
+            // Stays 0 when the mode is neither "Add" nor "Edit". After an exception it is 0.
             return lngRes;
         }
 

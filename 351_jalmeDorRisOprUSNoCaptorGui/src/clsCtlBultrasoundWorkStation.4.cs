@@ -54,7 +54,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                         // prints as 200×100. Any fraction of the width is truncated.
                         int intWidth = objImage.Width * intHeight / objImage.Height;
                         e.Graphics.DrawImage(objImage, m_intX - 10, m_intY, intWidth, intHeight);
-                        m_intY += objImage.Height - 70;
+                        m_intY += intHeight - 70;
                     }
                 }
                 catch

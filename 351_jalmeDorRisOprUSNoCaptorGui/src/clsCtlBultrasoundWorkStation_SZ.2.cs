@@ -100,6 +100,9 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             if (m_objBultraSoundVo != null)
             {
                 // 打印标题,唯一的，一定会打印的部分
+                // Every page starts at the top, as the first one does; the footer of the page
+                // before leaves m_intY at the bottom.
+                m_intY = 0;
                 m_mthPrintTitle(e);
                 // 判断是否是第一页
                 if (m_intCurrentpage == 1)
