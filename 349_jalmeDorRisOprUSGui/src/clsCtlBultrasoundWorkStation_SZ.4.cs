@@ -518,10 +518,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 else if (lstPath.Count >= 4)
                 {
                     int intnum = lstPath.Count;
-                    // At most the first eight usable paths are loaded.
-                    if (lstPath.Count > 8)
+                    // At most the first six usable paths are loaded.
+                    if (lstPath.Count > 6)
                     {
-                        intnum = 8;
+                        intnum = 6;
                     }
                     for (int i = 0; i < intnum; i++)
                     {
@@ -612,7 +612,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     Image image = null;
                     if (fs != null)
                     {
-                        image = Image.FromStream(fs);
+                        using (Image p_objSrc = Image.FromStream(fs))
+                        {
+                            image = new Bitmap(p_objSrc);
+                        }
 
                     }
                     return image;
@@ -650,7 +653,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 Image image = null;
                 if (fs != null)
                 {
-                    image = Image.FromStream(fs);
+                    using (Image p_objSrc = Image.FromStream(fs))
+                    {
+                        image = new Bitmap(p_objSrc);
+                    }
                 }
                 return image;
             }
