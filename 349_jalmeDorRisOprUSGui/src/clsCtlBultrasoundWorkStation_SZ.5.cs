@@ -148,7 +148,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
             finally
             {
                 m_objViewer.m_btnOpenVideo.Enabled = true;
-                m_mthResetSign(m_objViewer.m_objOKImgView.BoxStatus);
+                if (m_objViewer.m_objOKImgView != null)
+                {
+                    m_mthResetSign(m_objViewer.m_objOKImgView.BoxStatus);
+                }
             }
         }
         #endregion
@@ -305,7 +308,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
             finally
             {
                 m_objViewer.m_btnOpenVideo.Enabled = true;
-                m_mthResetSign(m_objViewer.m_objUSBConvexProbeView.BoxStatus);
+                if (m_objViewer.m_objUSBConvexProbeView != null)
+                {
+                    m_mthResetSign(m_objViewer.m_objUSBConvexProbeView.BoxStatus);
+                }
             }
         }
 
@@ -873,7 +879,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 {
                     using (MemoryStream objStream = new MemoryStream(p_bytImage))
                     {
-                        objImage = new Bitmap(objStream);
+                        using (Bitmap bmpTemp = new Bitmap(objStream))
+                        {
+                            objImage = new Bitmap(bmpTemp);
+                        }
                     }
                 }
             }
