@@ -605,7 +605,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         {
                             // Released and put back in finally, so the clip is lifted even when
                             // loading throws.
-                            Cursor.Clip = Screen.AllScreens[0].Bounds;
+                            Cursor.Clip = Rectangle.Empty;
                             Cursor.Position = position;
                             m_objViewer.Cursor = Cursors.Default;
                         }
