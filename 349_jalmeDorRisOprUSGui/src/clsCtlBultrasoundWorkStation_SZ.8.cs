@@ -69,13 +69,12 @@ namespace jalmeDor.Ris.Opr.US.Gui
                                 }
                                 else
                                 {
-                                    // sumRow is the number of matching thumbnails, not the stored
-                                    // count. It stays 0 when nothing is stored. For example, with
-                                    // one match and three stored records, sumRow is 1 and the
-                                    // first record gets sequence 2.
+                                    // sumRow is the number of stored records. It stays 0 when
+                                    // nothing is stored. For example, with three stored records,
+                                    // sumRow is 3 and the first new record gets sequence 4.
                                     if (dbRisInfo != null && dbRisInfo.Count > 0 && dbRisInfo.Count < 12)
                                     {
-                                        sumRow = dbInfo.Count;
+                                        sumRow = dbRisInfo.Count;
                                     }
                                     // The image is rebound to the current report in the database
                                     // first. If that fails, the box is unticked and no in-memory
@@ -133,7 +132,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                                 // With none stored, every match is recorded straight away.
                                 if (dbRisInfo != null && dbRisInfo.Count > 0 && dbRisInfo.Count < 12)
                                 {
-                                    sumRow = dbInfo.Count;
+                                    sumRow = dbRisInfo.Count;
                                     var info = dbRisInfo.Where(p => p.m_strReportID == vo.m_strReportID && p.m_strDateUTC == vo.m_strDateUTC && p.m_strImageUID == vo.m_strImageUID && p.m_intImageType == vo.m_intImageType).ToList();
                                     if (info != null && info.Count > 0)
                                     {
