@@ -75,6 +75,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                                 // same apply DateTime, time included, ordered by apply ID
                                 // descending. The first item always falls in its own group.
                                 temp2 = m_mthSortByApplyDate(sourceItem.m_strCardNo, sourceItem.m_dtmApplyDate, lstApplyInfo);
+                                if (string.IsNullOrWhiteSpace(sourceItem.m_strCardNo)) temp2 = new List<clsBultraSoundApplyVO> { sourceItem };
                                 if (temp2 != null && temp2.Count > 0)
                                 {
                                     foreach (clsBultraSoundApplyVO item in temp2)
@@ -261,6 +262,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                             {
                                 temp2 = m_mthSortByReportDate(sourceItem.m_strPatientID, sourceItem.m_dtmReportDate, lstSourceItems);
                             }
+                            if (string.IsNullOrWhiteSpace(sourceItem.m_strPatientID)) temp2 = new List<clsUltraSoundReport> { sourceItem };
 
                             
                             if (temp2 != null && temp2.Count > 0)
@@ -354,6 +356,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                             {
                                 temp2 = m_mthSortByReportDate(sourceItem.m_strPatientID, sourceItem.m_dtmReportDate, lstSourceItems);
                             }
+                            if (string.IsNullOrWhiteSpace(sourceItem.m_strPatientID)) temp2 = new List<clsUltraSoundReport> { sourceItem };
 
                             
                             if (temp2 != null && temp2.Count > 0)
@@ -434,6 +437,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         {
                             temp2 = null;
                             temp2 = m_mthSortByApplyDate(sourceItem.m_strCardNo, sourceItem.m_dtmApplyDate, lstSourceItems);
+                            if (string.IsNullOrWhiteSpace(sourceItem.m_strCardNo)) temp2 = new List<clsBultraSoundApplyVO> { sourceItem };
                             if (temp2 != null && temp2.Count > 0)
                             {
                                 foreach (clsBultraSoundApplyVO item in temp2)
@@ -567,6 +571,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                             {
                                 temp2 = m_mthSortByReportDate(sourceItem.m_strPatientID, sourceItem.m_dtmReportDate, lstSourceItems);
                             }
+                            if (string.IsNullOrWhiteSpace(sourceItem.m_strPatientID)) temp2 = new List<clsUltraSoundReport> { sourceItem };
 
 
                             if (temp2 != null && temp2.Count > 0)
