@@ -165,6 +165,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             if (m_objBultraSoundVo != null)
             {
                 this.m_mthPrintTitle(e);
+                bool blnTipPrinted = m_blnTipPrinted;
                 // This measures a two-character indent, limited to the page width minus 30.
                 float m_fltLength = e.Graphics.MeasureString("缩进", objFontNormal, e.PageBounds.Width - 30).Width;
                 // The findings block is skipped only while m_blnSeePrinted is true. This method
@@ -192,8 +193,8 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     e.Graphics.DrawString(m_objBultraSoundVo.m_strBultraSoundTip, objFontNormal,
                         Brushes.Black, new RectangleF(m_intLeftX + 15, m_intY, 
                             (int)(e.PageBounds.Width * 0.88), 150)); m_intY += 150;
-                    // Once set, later calls on this instance skip the diagnosis block, and the
-                    // pathology section moves up by 170.
+                    // The flag is restored at the end of this call, so later calls on this
+                    // instance draw the diagnosis block again.
                     m_blnTipPrinted = true;
                 }
                 m_strTemp = "病理编号:";
@@ -227,6 +228,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 // The footer is pinned at 90% of page height, however far the content reached.
                 // This method never sets HasMorePages, so the report is one page.
                 this.m_mthPrintEnd(e);
+                m_blnTipPrinted = blnTipPrinted;
             }
         }
         /// <summary>
