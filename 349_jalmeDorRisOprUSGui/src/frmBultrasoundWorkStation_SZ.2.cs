@@ -187,20 +187,23 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 this.Cursor = Cursors.WaitCursor;
                 try
                 {
-                    // Save errors are only logged, with the message but no stack trace. The user
-                    // gets no prompt, and the finally block still restores the cursor.
+                    // Save errors are logged, with the message but no stack trace. The user is
+                    // told the save failed, and the finally block still restores the cursor.
                     if (((clsCtlBultrasoundWorkStation_SZ)objController).m_mthSave(false))
                     {
                         MessageBox.Show(this, "保存记录成功", "系统提示", MessageBoxButtons.OK);
                     }
                     else
                     {
+                        m_blnIsChanged = true;
                         MessageBox.Show(this, "保存记录失败", "系统提示", MessageBoxButtons.OK);
                     }
                 }
                 catch (Exception objE)
                 {
                     new clsLogText().LogError("Save-2 : " + objE.Message);
+                    m_blnIsChanged = true;
+                    MessageBox.Show(this, "保存记录失败", "系统提示", MessageBoxButtons.OK);
                 }
                 finally
                 {
@@ -417,8 +420,12 @@ namespace jalmeDor.Ris.Opr.US.Gui
             {
                 if (System.Windows.Forms.MessageBox.Show("还有新内容未保存，是否先保存报告？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 {
-                    m_btnSave_Click(null, null);
                     m_blnIsChanged = false;
+                    m_btnSave_Click(null, null);
+                    if (m_blnIsChanged)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -720,8 +727,12 @@ namespace jalmeDor.Ris.Opr.US.Gui
             {
                 if (System.Windows.Forms.MessageBox.Show("还有新内容未保存，是否先保存报告？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 {
-                    m_btnSave_Click(null, null);
                     m_blnIsChanged = false;
+                    m_btnSave_Click(null, null);
+                    if (m_blnIsChanged)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
