@@ -446,7 +446,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
             {
                 foreach (ListViewItem lvi in this.lsvApplyList.CheckedItems)
                 {
-                    lvi.Checked = false;
+                    if (lvi != e.Item)
+                    {
+                        lvi.Checked = false;
+                    }
                 }
                 e.Item.Checked = true;
             }
@@ -683,7 +686,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
         private void menuItemQuery_Click(object sender, EventArgs e)
         {
-            if (m_objAppliyListQuery == null)
+            if (m_objAppliyListQuery == null || m_objAppliyListQuery.IsDisposed)
             {
                 m_objAppliyListQuery = new frmQueryApplyList_SZ();
                 m_objAppliyListQuery.m_mthSetParentForm(this);
@@ -827,8 +830,12 @@ namespace jalmeDor.Ris.Opr.US.Gui
             {
                 if (MessageBox.Show("还有新内容未保存，是否先保存报告？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    this.m_btnSave_Click(null, null);
                     this.m_blnIsChanged = false;
+                    this.m_btnSave_Click(null, null);
+                    if (this.m_blnIsChanged)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -882,8 +889,12 @@ namespace jalmeDor.Ris.Opr.US.Gui
             {
                 if (MessageBox.Show("还有新内容未保存，是否先保存报告？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    this.m_btnSave_Click(null, null);
                     this.m_blnIsChanged = false;
+                    this.m_btnSave_Click(null, null);
+                    if (this.m_blnIsChanged)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
