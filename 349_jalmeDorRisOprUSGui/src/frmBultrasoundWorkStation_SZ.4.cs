@@ -699,7 +699,17 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 // Clearing the panel and nulling both fields keeps a single live capture view. The
                 // connect, analysis and open handlers check m_pnlImgView.Controls.Contains for
                 // this.
+                if (m_objUSBConvexProbeView != null)
+                {
+                    m_objUSBConvexProbeView.m_mthCaptureClose();
+                }
+                System.Windows.Forms.Control[] arrOldViews = new System.Windows.Forms.Control[m_pnlImgView.Controls.Count];
+                m_pnlImgView.Controls.CopyTo(arrOldViews, 0);
                 m_pnlImgView.Controls.Clear();
+                foreach (System.Windows.Forms.Control ctlOldView in arrOldViews)
+                {
+                    ctlOldView.Dispose();
+                }
                 m_objOKImgView = null;
                 m_objUSBConvexProbeView = null;
 
