@@ -567,14 +567,16 @@ namespace jalmeDor.Ris.Opr.US.Gui
                 }
                 if (objNeedImage != null)
                 {
-                    Bitmap ff = new Bitmap(objNeedImage.m_strFileName);
-                    // The text after the last dot of the source file, e.g. "jpg" from "x.jpg".
-                    string extension = objNeedImage.m_strFileName.Substring(objNeedImage.m_strFileName.LastIndexOf(".") + 1, objNeedImage.m_strFileName.Length - objNeedImage.m_strFileName.LastIndexOf(".") - 1);
-                    // Replaces the caller's extension with the source one. For example,
-                    // "C:\out\a.bmp" becomes "C:\out\a.jpg". With no dot in p_strSaveImagePath,
-                    // the prefix is empty and only the extension is left.
-                    p_strSaveImagePath = p_strSaveImagePath.Substring(0, p_strSaveImagePath.LastIndexOf(".") + 1) + extension;
-                    ff.Save(p_strSaveImagePath);
+                    using (Bitmap ff = new Bitmap(objNeedImage.m_strFileName))
+                    {
+                        // The text after the last dot of the source file, e.g. "jpg" from "x.jpg".
+                        string extension = objNeedImage.m_strFileName.Substring(objNeedImage.m_strFileName.LastIndexOf(".") + 1, objNeedImage.m_strFileName.Length - objNeedImage.m_strFileName.LastIndexOf(".") - 1);
+                        // Replaces the caller's extension with the source one. For example,
+                        // "C:\out\a.bmp" becomes "C:\out\a.jpg". With no dot in p_strSaveImagePath,
+                        // the prefix is empty and only the extension is left.
+                        p_strSaveImagePath = p_strSaveImagePath.Substring(0, p_strSaveImagePath.LastIndexOf(".") + 1) + extension;
+                        ff.Save(p_strSaveImagePath);
+                    }
                 }
             }
             catch (Exception objEx)
