@@ -55,11 +55,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
 
                 string strKey = listView_LesionInfo.SelectedItems[0].SubItems[0].Text;
                 bool bShow = false;
-                // Maps the 1-based row number back to a position among all parsed lesions by
-                // adding the entries hidden by unchecked class boxes. For example, row "3" with 2
-                // hidden entries gives 4. The count added is the total hidden count from
-                // GetLesionInfoFromDB, regardless of where the hidden entries sit in the string.
-                int intID = (int.Parse(strKey) - 1) + m_intNotInterestCnt;
+                // Maps the row back to its position among all parsed lesions, including the
+                // entries hidden by unchecked class boxes before it. GetLesionInfoFromDB stores
+                // that position in the item's Tag.
+                int intID = (int)listView_LesionInfo.SelectedItems[0].Tag;
                 // A right-click on the list sets m_bReduction (see
                 // listView_LesionInfo_MouseClick), and then the fixed value 100 is passed instead
                 // of a row position.
@@ -222,6 +221,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     ListViewItem lvi = new ListViewItem();
                     // i only advances for listed rows, so numbers stay 1..n with no gaps for
                     // hidden entries.
+                    lvi.Tag = (i - 1) + m_intNotInterestCnt;
                     lvi.Text = (i++).ToString();
                     lvi.SubItems.Add(strLesionType);
                     // The four values are joined with commas. m_mthJudgeChangedLesion splits this
