@@ -1012,7 +1012,7 @@ namespace jalmeDor.Ris.Opr.US.Gui
             this.outlookBar.RightBottomColor = System.Drawing.Color.Empty;
             this.outlookBar.Size = new System.Drawing.Size(1284, 774);
             this.outlookBar.TabIndex = 1;
-            this.outlookBar.CursorChanged += new System.EventHandler(this.outlookBar_CurrentBandChanged);
+            this.outlookBar.CurrentBandChanged += new System.EventHandler(this.outlookBar_CurrentBandChanged);
             // 
             // m_pnlListBtn
             // 
