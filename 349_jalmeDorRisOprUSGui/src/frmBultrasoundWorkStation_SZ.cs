@@ -821,11 +821,16 @@ namespace jalmeDor.Ris.Opr.US.Gui
                     {
                         bool blnRemove = false;
                         string strOtherID = "", strApplyID = "";
+                        List<string> lstApplyID = new List<string>();
                         ListViewItem objListItem = null;
                         foreach (DataRow obj in objTable.Rows)
                         {
                             strOtherID = obj["otherid_chr"] == DBNull.Value ? "" : obj["otherid_chr"].ToString();
                             strApplyID = obj["applyid_chr"] == DBNull.Value ? "" : obj["applyid_chr"].ToString();
+                            if (!string.IsNullOrWhiteSpace(strApplyID) && !lstApplyID.Contains(strApplyID))
+                            {
+                                lstApplyID.Add(strApplyID);
+                            }
                             if (!string.IsNullOrWhiteSpace(strOtherID))
                             {
                                 objListItem = null;
@@ -861,11 +866,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
                         }
                         if (blnRemove)
                         {
-                            // As in the single cancel, only the apply ID of the last returned row
-                            // is reset.
-                            if (!string.IsNullOrWhiteSpace(strApplyID))
+                            // Every distinct apply ID of the returned rows is reset.
+                            foreach (string strCancelApplyID in lstApplyID)
                             {
-                                ((clsCtlBultrasoundWorkStation_SZ)this.objController).m_mthResetUnregisterApplyInfoByApplyID(strApplyID, true);
+                                ((clsCtlBultrasoundWorkStation_SZ)this.objController).m_mthResetUnregisterApplyInfoByApplyID(strCancelApplyID, true);
                             }
                             MessageBox.Show(this, "取消登记成功!", "取消登记", MessageBoxButtons.OK);
                         }
