@@ -3964,7 +3964,7 @@ pe.regno_chr
   from t_bse_patientcard card
  inner join t_bse_patient pat
     on card.patientid_chr = pat.patientid_chr
-   and card.hjalririaid_chr = card.hjalririaid_chr
+   and card.hjalririaid_chr = pat.hjalririaid_chr
    and pat.status_int = 1
  where (card.status_int = 1 or card.status_int = 3)
    and card.hjalririaid_chr = ?
@@ -4016,7 +4016,7 @@ pe.regno_chr
    and (card.status_int = 1 or card.status_int = 3)
  inner join t_bse_patient pat
     on card.patientid_chr = pat.patientid_chr
-   and card.hjalririaid_chr = card.hjalririaid_chr
+   and card.hjalririaid_chr = pat.hjalririaid_chr
    and pat.status_int = 1
  where reg.regstatus_int <> -1
    and reg.regno_chr = ?
