@@ -272,19 +272,21 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                 return;
             }
             m_mthPrintTitle(e);
+            float fltPageTop = m_intY;
             m_mthPrintLogo(e);
             if (m_intCurrentpage == 1)
                 m_mthPrintPicture(e);
-            // The two section flags survive between PrintPage calls. When a section does not fit,
-            // this page is closed and the next call redraws the title and logo, then retries only
-            // the sections still unprinted, so a finished section is never drawn twice.
+            // The two section flags survive between PrintPage calls. When a section does not fit
+            // below earlier content, this page is closed and the next call redraws the title and
+            // logo, then retries only the sections still unprinted, so a finished section is never
+            // drawn twice. A section that does not fit even on an otherwise empty page is drawn there.
             if (!m_blnSeePrinted)
             {//超声报告
                 int intHeight = m_mthGetTextHegiht(m_objBultraSoundVo.m_strBultraSoundSee, e.PageBounds.Width - 30, objFontNormal, e.Graphics);
                 // Fit test against 92% of the page height: the measured text height, which already
                 // carries 60 units of padding, plus 20 for the label. Example on a 1169-high page:
                 // the limit is about 1075, so with m_intY at 731 a height up to 324 still fits.
-                if ((intHeight + m_intY + 20) > e.PageBounds.Height * 0.92)
+                if ((intHeight + m_intY + 20) > e.PageBounds.Height * 0.92 && m_intY > fltPageTop)
                 {
                     e.HasMorePages = true;
                     // The total is raised before the footer is drawn, so this page's footer
@@ -311,7 +313,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             if (!m_blnTipPrinted)
             {//超声提示
                 int intHeight = m_mthGetTextHegiht(m_objBultraSoundVo.m_strBultraSoundTip, e.PageBounds.Width - 30, objFontNormal, e.Graphics);
-                if ((intHeight + m_intY + 20) > e.PageBounds.Height * 0.92)
+                if ((intHeight + m_intY + 20) > e.PageBounds.Height * 0.92 && m_intY > fltPageTop)
                 {
                     e.HasMorePages = true;
                     m_intTotalPage++;
