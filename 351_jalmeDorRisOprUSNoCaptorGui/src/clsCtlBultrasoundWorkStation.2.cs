@@ -642,6 +642,26 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                         bmp3 = clsResizeImage.Apply((Bitmap)m_objViewer.pic3.Image, 300, 260);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp3);
                     }
+                    else if (m_intPicMaxQuantity == 8 && m_objViewer.chk4.Checked)
+                    {
+                        bmp4 = clsResizeImage.Apply((Bitmap)m_objViewer.pic4.Image, 300, 260);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp4);
+                    }
+                    else if (m_intPicMaxQuantity == 8 && m_objViewer.chk5.Checked)
+                    {
+                        bmp5 = clsResizeImage.Apply((Bitmap)m_objViewer.pic5.Image, 300, 260);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp5);
+                    }
+                    else if (m_intPicMaxQuantity == 8 && m_objViewer.chk6.Checked)
+                    {
+                        bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 300, 260);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    else if (m_intPicMaxQuantity == 8 && m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 300, 260);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
+                    }
                     break;
 
                 case 2:
@@ -664,6 +684,26 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     {
                         bmp3 = clsResizeImage.Apply((Bitmap)m_objViewer.pic3.Image, 260, 220);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp3);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk4.Checked)
+                    {
+                        bmp4 = clsResizeImage.Apply((Bitmap)m_objViewer.pic4.Image, 260, 220);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp4);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk5.Checked)
+                    {
+                        bmp5 = clsResizeImage.Apply((Bitmap)m_objViewer.pic5.Image, 260, 220);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp5);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk6.Checked)
+                    {
+                        bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 260, 220);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 260, 220);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
                     }
                     break;
 
@@ -689,6 +729,26 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                         bmp3 = clsResizeImage.Apply((Bitmap)m_objViewer.pic3.Image, 205, 205);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp3);
                     }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk4.Checked)
+                    {
+                        bmp4 = clsResizeImage.Apply((Bitmap)m_objViewer.pic4.Image, 205, 205);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp4);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk5.Checked)
+                    {
+                        bmp5 = clsResizeImage.Apply((Bitmap)m_objViewer.pic5.Image, 205, 205);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp5);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk6.Checked)
+                    {
+                        bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 205, 205);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 205, 205);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
+                    }
                     break;
                 case 4:
                     if (m_objViewer.chk0.Checked)
@@ -710,6 +770,26 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     {
                         bmp3 = clsResizeImage.Apply((Bitmap)m_objViewer.pic3.Image, 260, 160);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp3);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk4.Checked)
+                    {
+                        bmp4 = clsResizeImage.Apply((Bitmap)m_objViewer.pic4.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp4);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk5.Checked)
+                    {
+                        bmp5 = clsResizeImage.Apply((Bitmap)m_objViewer.pic5.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp5);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk6.Checked)
+                    {
+                        bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    if (m_intPicMaxQuantity == 8 && m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
                     }
                     break;
                 case 5:
@@ -737,6 +817,21 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     {
                         bmp4 = clsResizeImage.Apply((Bitmap)m_objViewer.pic4.Image, 260, 160);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp4);
+                    }
+                    if (m_objViewer.chk5.Checked)
+                    {
+                        bmp5 = clsResizeImage.Apply((Bitmap)m_objViewer.pic5.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp5);
+                    }
+                    if (m_objViewer.chk6.Checked)
+                    {
+                        bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    if (m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
                     }
                     break;
                 case 6:
@@ -769,6 +864,16 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     {
                         bmp5 = clsResizeImage.Apply((Bitmap)m_objViewer.pic5.Image, 260, 160);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp5);
+                    }
+                    if (m_objViewer.chk6.Checked)
+                    {
+                        bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    if (m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
                     }
                     break;
                 case 7:
@@ -806,6 +911,11 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     {
                         bmp6 = clsResizeImage.Apply((Bitmap)m_objViewer.pic6.Image, 260, 160);
                         m_objBultraSoundVo.m_objPictrueArr.Add(bmp6);
+                    }
+                    if (m_objViewer.chk7.Checked)
+                    {
+                        bmp7 = clsResizeImage.Apply((Bitmap)m_objViewer.pic7.Image, 260, 160);
+                        m_objBultraSoundVo.m_objPictrueArr.Add(bmp7);
                     }
                     break;
                 case 8:
