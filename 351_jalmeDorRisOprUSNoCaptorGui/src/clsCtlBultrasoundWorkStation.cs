@@ -604,12 +604,12 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                         if (p_strAddOrEdit == "Add")
                         {
                             objPara = new object[6];
-                            objPara[0] = ((System.Windows.Forms.Control)this.m_objViewer).Name.Replace("'", "''");
-                            objPara[1] = this.m_strPatientID.Replace("'", "''");
+                            objPara[0] = ((System.Windows.Forms.Control)this.m_objViewer).Name;
+                            objPara[1] = this.m_strPatientID;
                             objPara[2] = p_strSaveDate;
-                            objPara[3] = ctl.Name.Replace("'", "''");
-                            objPara[4] = ctlText.Replace("'", "''");
-                            objPara[5] = ctlXML.Replace("'", "''");
+                            objPara[3] = ctl.Name;
+                            objPara[4] = ctlText;
+                            objPara[5] = ctlXML;
                             p_obj = new clsSQLAndParams();
                             p_obj.m_strSQL = strSql;
                             p_obj.m_objArr = objPara;
@@ -624,9 +624,9 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             )";
                             objPara = new object[4];
                             objPara[0] = this.m_strEditRecodid;
-                            objPara[1] = ctl.Name.Replace("'", "''");
-                            objPara[2] = ctlText.Replace("'", "''");
-                            objPara[3] = ctlXML.Replace("'", "''");
+                            objPara[1] = ctl.Name;
+                            objPara[2] = ctlText;
+                            objPara[3] = ctlXML;
                             p_obj = new clsSQLAndParams();
                             p_obj.m_strSQL = strSql;
                             p_obj.m_objArr = objPara;
