@@ -104,6 +104,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                 // before leaves m_intY at the bottom.
                 m_intY = 0;
                 m_mthPrintTitle(e);
+                float fltTitleBottom = m_intY;
                 // 判断是否是第一页
                 if (m_intCurrentpage == 1)
                 {
@@ -129,7 +130,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     // page is closed with its footer and HasMorePages makes the printing system
                     // call this method again. The next page redraws the title and retries this
                     // block, because m_blnSeePrinted is still false.
-                    if (m_intSeeHegiht + m_intY + 20 > e.PageBounds.Height * 0.92)
+                    if (m_intSeeHegiht + m_intY + 20 > e.PageBounds.Height * 0.92 && m_intY > fltTitleBottom)
                     {
                         e.HasMorePages = true;
                         // The total is raised before m_mthPrintEnd runs, and the current page only
@@ -165,7 +166,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     // The conclusion is measured on its own, so it can move to a new page even
                     // when the findings fitted on the current one.
                     int m_intTipLineCount = m_mthGetTextHegiht(m_objBultraSoundVo.m_strBultraSoundTip, e.PageBounds.Width - 30, objFontNormal, e.Graphics); ;
-                    if (m_intTipLineCount + m_intY + 20 > e.PageBounds.Height * 0.92)
+                    if (m_intTipLineCount + m_intY + 20 > e.PageBounds.Height * 0.92 && m_intY > fltTitleBottom)
                     {
                         e.HasMorePages = true;
                         m_intTotalPage++;
@@ -250,7 +251,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                         // ratio: a 300×150 image prints at 200×100.
                         int m_intWidth = objImage.Width * m_intHeight / objImage.Height;
                         e.Graphics.DrawImage(objImage, m_intX - 10, m_intY, m_intWidth, m_intHeight);
-                        m_intY = m_intY + objImage.Height - 70;
+                        m_intY = m_intY + m_intHeight - 70;
                     }
                 }
                 catch
