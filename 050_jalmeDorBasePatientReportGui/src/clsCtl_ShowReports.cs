@@ -1634,7 +1634,10 @@ namespace jalmeDor.Base.PatientReport.Gui
                 Image imageReturn = null;
                 if (fs != null)
                 {
-                    imageReturn = Image.FromStream(fs);
+                    using (Image imgTemp = Image.FromStream(fs))
+                    {
+                        imageReturn = new Bitmap(imgTemp);
+                    }
                 }
                 return imageReturn;
             }

@@ -553,7 +553,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                     // already processed.
                     if (!DownFileHelper.CheckWebStatus(strUri + "FileService.svc"))
                     {
-                    
+                        m_intOpenImageFlag = 0;
                         this.m_objViewer.Invoke(new Action(() =>
                         {
                             p_frmTipsForm.Close();
@@ -762,7 +762,10 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
                 Image p_imgPhotoImage = null;
                 if (fs != null)
                 {
-                    p_imgPhotoImage = System.Drawing.Image.FromStream(fs);
+                    using (Image imgTemp = System.Drawing.Image.FromStream(fs))
+                    {
+                        p_imgPhotoImage = new Bitmap(imgTemp);
+                    }
                 }
                 return p_imgPhotoImage;
             }
