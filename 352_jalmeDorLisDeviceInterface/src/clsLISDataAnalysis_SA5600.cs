@@ -99,9 +99,10 @@ and t1.istran=0 ";
                 }
                 objUpdateVO = new clsUpdateTransVO();                
                 objDeviceTestResult = new clsLIS_Device_Test_ResultVO();
-                // Only the request list is reset for each sample, so each call to m_lngDataProcess
-                // carries one sample. objupdateList keeps every id collected so far.
+                // The request and update lists are reset for each sample, so each call to
+                // m_lngDataProcess carries one sample and marks only that sample's id.
                 objrequestList.Clear();
+                objupdateList.Clear();
 
                 objDeviceTestResult.strDevice_Sample_ID = dr["序号"].ToString().Trim();  //设备序号
                 // A numeric sample number up to 1000 is padded to three digits, for example "7"
@@ -120,12 +121,12 @@ and t1.istran=0 ";
                 }
 
                 objUpdateVO.m_lngTestDataID = double.Parse(dr["testdataid"].ToString().Trim());
-                // Only the recombined string is parsed inside the try. A 日期 or 时间 value that
-                // DateTime.Parse rejects throws here before the fallback is reached.
-                strDate = DateTime.Parse(dr["日期"].ToString()).ToString("yyyy-MM-dd") + " "
-                          + DateTime.Parse(dr["时间"].ToString()).ToString("HH:mm:ss");
+                // 日期 and 时间 are parsed inside the try, so a value that DateTime.Parse rejects
+                // reaches the fallback below.
                 try
                 {
+                    strDate = DateTime.Parse(dr["日期"].ToString()).ToString("yyyy-MM-dd") + " "
+                              + DateTime.Parse(dr["时间"].ToString()).ToString("HH:mm:ss");
                     DateTime dtDate = Convert.ToDateTime(strDate);						
                     // The value is truncated to minutes. The fallback below uses the current time
                     // and keeps seconds.
