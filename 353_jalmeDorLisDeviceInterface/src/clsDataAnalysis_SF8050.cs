@@ -72,7 +72,7 @@ and a.issend =0 order by a.ID";
                     || (l_drowValue["项目名称"].ToString().Trim() == "APTT" && l_drowValue["单位"].ToString().Trim() == "s"))
                 {
                     l_strBarCode = l_drowValue["标本号"].ToString().Trim();
-                    if (l_strBarCode.Contains("99"))
+                    if (l_strBarCode.StartsWith("99", StringComparison.Ordinal))
                     {
                         l_strBarCode = l_strBarCode.Substring(2);
                     }
