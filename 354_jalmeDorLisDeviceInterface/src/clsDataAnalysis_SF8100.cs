@@ -49,7 +49,7 @@ namespace jalmeDor.Lis.Device.Interface
                     {
                         // Each sample number is stored once, because adding a repeated key would
                         // throw.
-                        if (dicRow.Values.Contains(drRow["标本号"].ToString()))
+                        if (dicRow.ContainsKey(Convert.ToInt32(drRow["标本号"].ToString())))
                         {
                             continue;
                         }
