@@ -28,9 +28,9 @@ namespace jalmeDor.Lis.Device.Interface
             {
                 return null;
             }
-            // The whole chunk is passed on as one message; a chunk holding two messages reaches
-            // the analysis as one string and is rejected.
-            return new string[] { p_strRawData };
+            // Each line of the chunk is passed on as one message; a chunk without a line break is
+            // one message.
+            return p_strRawData.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         protected override long m_lngDataAnalysis(string p_strRawData, out clsLIS_Device_Test_ResultVO[] p_DeviceResultArr)
@@ -49,7 +49,7 @@ namespace jalmeDor.Lis.Device.Interface
             }
 
             // Split on single spaces with no trimming, so a double space leaves an empty part and
-            // fails the three-part check, and a trailing line break stays in the result.
+            // fails the three-part check.
             strLines = p_strRawData.Split(' ');
            // 过滤掉数据不全的情况,样本号.LIS项目代码 结果  
 
