@@ -264,6 +264,7 @@ namespace WxPayAPI
             }
             catch (Exception ex)
             {
+                unifiedOrderResult = null;
                 wxcommon.m_mthWriteLog(string.Format("[A][Exception][GetUnifiedOrderResult]{0}", ex.ToString()), "", "");
                 wxcommon.m_mthWriteLog(string.Format("[A][Exception][GetUnifiedOrderResult]{0}", ex.StackTrace), wxcommon.m_strLogFileName("Error"), "");
             }
