@@ -248,9 +248,8 @@ namespace WxPayAPI
                     //获取code码，以获取openid和access_token
                     string code = httpContext.Request.QueryString["code"];
                     wxcommon.m_mthWriteLog(string.Format("[Log][GetOpenidAndAccessToken][code]{0} ", code));
-                    // Any failure inside the exchange is caught by the outer handler here, so
-                    // after a failed exchange openid and access_token keep their previous values,
-                    // which may be null.
+                    // Any failure inside the exchange is logged by the outer handler here and
+                    // passed on to the caller, so a failed exchange does not return normally.
                     GetOpenidAndAccessTokenFromCode(code);
                 }
                 else
@@ -301,6 +300,7 @@ namespace WxPayAPI
             {
                 wxcommon.m_mthWriteLog(string.Format("[A][Exception][GetOpenidAndAccessToken]{0}", ex.ToString()));
                 wxcommon.m_mthWriteLog(string.Format("[A][Exception][GetOpenidAndAccessToken]{0}", ex.StackTrace), wxcommon.m_strLogFileName("Error"));
+                throw;
             }
             finally
             {
