@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Xml;
+using System.Web;
 using System.Web.Configuration;
 using Common.WeChat;
 
@@ -274,7 +275,7 @@ namespace WxPayAPI
                 DateTime start = DateTime.Now;
                 // The service reads the XML from a form field named strInput, posted as
                 // application/x-www-form-urlencoded.
-                xml = "strInput=" + xml;
+                xml = "strInput=" + HttpUtility.UrlEncode(xml);
                 wxcommon.m_mthWriteLog(string.Format("[Log][ZalranexPayApi.Cloud_YBpayInfo][xml]{0} ", xml), "", "");
                 string response = HttpService.Post(xml, url, false, timeOut, "", "application/x-www-form-urlencoded");
                 // The reply carries escaped markup, so &lt; and &gt; are turned back into tags
