@@ -25,10 +25,12 @@ namespace WxPayAPI
             int count = 0;
             byte[] buffer = new byte[1024];
             StringBuilder builder = new StringBuilder();
+            System.IO.MemoryStream body = new System.IO.MemoryStream();
             while ((count = s.Read(buffer, 0, 1024)) > 0)
             {
-                builder.Append(Encoding.UTF8.GetString(buffer, 0, count));
+                body.Write(buffer, 0, count);
             }
+            builder.Append(Encoding.UTF8.GetString(body.ToArray()));
             s.Close();
 
             Log.Info(this.GetType().ToString(), "Receive data from WeChat : " + builder.ToString());

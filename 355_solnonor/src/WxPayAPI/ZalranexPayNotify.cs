@@ -30,11 +30,13 @@ namespace WxPayAPI
             int count = 0;
             byte[] buffer = new byte[1024];
             StringBuilder builder = new StringBuilder();
+            MemoryStream body = new MemoryStream();
             // The whole body is read before parsing, because FromXml needs the complete document.
             while ((count = s.Read(buffer, 0, 1024)) > 0)
             {
-                builder.Append(Encoding.UTF8.GetString(buffer, 0, count));
+                body.Write(buffer, 0, count);
             }
+            builder.Append(Encoding.UTF8.GetString(body.ToArray()));
             s.Flush();
             s.Close();
             s.Dispose();
