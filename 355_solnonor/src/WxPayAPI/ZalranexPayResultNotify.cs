@@ -108,7 +108,7 @@ namespace WxPayAPI
                                         }
                                     }
                                 }
-                                else
+                                else if (strArrAttach.Length < 2)
                                 {
                                     var res = new ZalranexPayData("");
                                     res.SetValue("return_code", "FAIL");
@@ -116,7 +116,7 @@ namespace WxPayAPI
                                     res.SetValue("result_code", "FAIL");
                                     res.SetValue("nonce_str", DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                     res.SetValue("sign", notifyData.GetValue("sign").ToString());
-                                    wxcommon.m_mthWriteLog(string.Format("[Log][ZalranexPayResultNotify.ProcessNotify][strArr.length<=2]"), "");
+                                    wxcommon.m_mthWriteLog(string.Format("[Log][ZalranexPayResultNotify.ProcessNotify][strArr.length<2]"), "");
                                     httpContextBase.Response.Write(res.ToXml());
                                     httpContextBase.Response.End();
                                 }
