@@ -19,7 +19,7 @@ namespace solnonor.Attributes
 
             if (System.Web.HttpContext.Current.Request.Url.ToString().Contains("getopenid=1"))
             {
-                string m_strRedirected = System.Web.HttpContext.Current.Request.Url.ToString().Replace("?getopenid=1", "").Replace("&getopenid=1", "");
+                string m_strRedirected = System.Web.HttpContext.Current.Request.Url.ToString().Replace("?getopenid=1&", "?").Replace("?getopenid=1", "").Replace("&getopenid=1", "");
                 string m_strRedirectedBase64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(m_strRedirected));
                 filterContext.Result = new RedirectResult("/GetOpenID/Index?rel=" + m_strRedirectedBase64);
 
