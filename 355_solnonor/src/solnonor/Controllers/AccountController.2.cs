@@ -74,6 +74,25 @@ namespace solnonor.Controllers
             }
             return str;
         }
+        private static bool IsPublicHost(Uri uri)
+        {
+            System.Net.IPAddress[] addrs;
+            try { addrs = System.Net.Dns.GetHostAddresses(uri.DnsSafeHost); }
+            catch { return false; }
+            if (addrs.Length == 0) return false;
+            foreach (System.Net.IPAddress addr in addrs)
+            {
+                System.Net.IPAddress ip = addr.IsIPv4MappedToIPv6 ? addr.MapToIPv4() : addr;
+                if (System.Net.IPAddress.IsLoopback(ip) || ip.IsIPv6LinkLocal || ip.IsIPv6SiteLocal) return false;
+                byte[] b = ip.GetAddressBytes();
+                if (ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork
+                    && (b[0] == 0 || b[0] == 10 || b[0] == 127 || (b[0] == 169 && b[1] == 254)
+                        || (b[0] == 172 && b[1] >= 16 && b[1] <= 31) || (b[0] == 192 && b[1] == 168)
+                        || (b[0] == 100 && b[1] >= 64 && b[1] <= 127))) return false;
+                if (ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6 && (b[0] & 0xFE) == 0xFC) return false;
+            }
+            return true;
+        }
         [HttpPost]
         [ValidateInput(false)]
         public ActionResult AjaxLogin()
@@ -141,7 +160,8 @@ namespace solnonor.Controllers
 
                             Uri imgUri;
                             if (Uri.TryCreate(wxImg, UriKind.Absolute, out imgUri)
-                                && (imgUri.Scheme == Uri.UriSchemeHttp || imgUri.Scheme == Uri.UriSchemeHttps))
+                                && (imgUri.Scheme == Uri.UriSchemeHttp || imgUri.Scheme == Uri.UriSchemeHttps)
+                                && IsPublicHost(imgUri))
                             {
                                 if (!System.IO.Directory.Exists(filePath))
                                 {
@@ -155,7 +175,7 @@ namespace solnonor.Controllers
                             }
                             else
                             {
-                                wxcommon.m_mthWriteLog(string.Format("[Log][AjaxLogin][wximg]not an http(s) url: {0}", wxImg), "", "");
+                                wxcommon.m_mthWriteLog(string.Format("[Log][AjaxLogin][wximg]not an allowed http(s) url: {0}", wxImg), "", "");
                             }
                         }
                         catch (Exception ex)
