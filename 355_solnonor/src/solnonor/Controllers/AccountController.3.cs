@@ -133,7 +133,8 @@ namespace solnonor.Controllers
                                             Uri imgUri;
                                             if (Uri.TryCreate(wximg, UriKind.Absolute, out imgUri)
                                                 && (imgUri.Scheme == Uri.UriSchemeHttp || imgUri.Scheme == Uri.UriSchemeHttps)
-                                                && !imgUri.IsLoopback)
+                                                && !imgUri.IsLoopback
+                                                && IsPublicHost(imgUri))
                                             {
                                                 if (!Directory.Exists(strPath))
                                                 {
@@ -219,14 +220,14 @@ namespace solnonor.Controllers
                     //过滤HjalririaID保存
                     if (Request.QueryString["customhjalririaid"] != null)
                     {
-                        Request.Cookies["customhjalririaid"].Value = Request.QueryString["customhjalririaid"].ToString();
+                        Response.Cookies["customhjalririaid"].Value = Request.QueryString["customhjalririaid"].ToString();
                     }
 
                     if (!string.IsNullOrWhiteSpace(pCustomHjalririaid))
                     {
                         //首次注册完成之后，系统自动添加默认成员就诊人
                         string strInputRerationHjalririaID = pCustomHjalririaid;
-                        Request.Cookies["customhjalririaid"].Value = pCustomHjalririaid;
+                        Response.Cookies["customhjalririaid"].Value = pCustomHjalririaid;
                         string strRegisterAccountID = strAccountID;
                         string strPatientCardID = "";
                         string strPatientID = "";
