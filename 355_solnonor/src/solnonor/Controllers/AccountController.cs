@@ -33,7 +33,7 @@ namespace solnonor.Controllers
 
             string strCustomChannelID = System.Web.HttpContext.Current.Request.Form["pCustomChannelID"] == "" ? "0" : System.Web.HttpContext.Current.Request.Form["pCustomChannelID"];
 
-            string strRole = "test";
+            string strRole = string.Empty;
             if (System.Web.HttpContext.Current.Request.Cookies["accountRole"] != null && System.Web.HttpContext.Current.Request.Cookies["accountRole"].Value != "")
             {
                 strRole = System.Web.HttpContext.Current.Request.Cookies["accountRole"].Value;
