@@ -49,7 +49,7 @@ namespace solnonor.Controllers
                 {
                     reqParams = strParamsList.Split(new char[] { '&' })[0];
                 }
-                if (!string.IsNullOrWhiteSpace(reqParams))
+                if (!string.IsNullOrWhiteSpace(reqParams) && reqParams.TrimEnd('=').IndexOf('=') < 0)
                 {
                     try
                     {
@@ -174,9 +174,9 @@ namespace solnonor.Controllers
                                     if (dicParams.ContainsKey("hsid"))
                                     {
                                         strSetCustomHjalririaConfig = dicParams["hsid"];
-                                        string deptid = dicParams["deptid"];
-                                        string drid = dicParams["drid"];
-                                        string back = dicParams["back"];
+                                        string deptid = dicParams.ContainsKey("deptid") ? dicParams["deptid"] : string.Empty;
+                                        string drid = dicParams.ContainsKey("drid") ? dicParams["drid"] : string.Empty;
+                                        string back = dicParams.ContainsKey("back") ? dicParams["back"] : string.Empty;
                                         string curUrl = Request.Url.ToString().Split(new char[] { '?' })[0];
                                         //重要，这里手机端会被切换到自定义医院，此时status一定要加上才会跳转
                                         curUrl += string.Format("?deptid={0}&drid={1}&hsid={2}&back={3}&status={4}#register", deptid, drid, strSetCustomHjalririaConfig, "1", "2");
