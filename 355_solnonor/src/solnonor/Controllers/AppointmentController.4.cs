@@ -138,6 +138,10 @@ namespace solnonor.Controllers
             // strDate is MM-dd and the year comes from the database clock. A malformed value
             // throws FormatException before any lookup.
             DateTime dtmDateNow = DateTime.Parse(dtmNow.ToString("yyyy") + "-" + strDate);
+            if (dtmNow.Month == 12 && dtmDateNow.Month == 1)
+            {
+                dtmDateNow = DateTime.Parse(dtmNow.AddYears(1).ToString("yyyy") + "-" + strDate);
+            }
 
             clsCtl_Registration objCtl = new clsCtl_Registration(strHjalririaId);
             List<jalmeDor.Opd.ValueObject.clsOPDoctorPlan_VO> hisData = objCtl.m_lngGetDoctorPlan(dtmDateNow.ToString("yyyy-MM-dd"), strDeptid);//查询相应的医生排班计划
@@ -227,11 +231,11 @@ namespace solnonor.Controllers
                     DateTime endtime = DateTime.Parse(dtmDateNow.ToString("yyyy-MM-dd") + " " + info.m_strEndTime);
                     // There is no +1 here, unlike the same-day branch. Example: 08:00–12:00 at 15
                     // min gives 16, and the loop below checks the strings "0" to "16", which is 17
-                    // numbers. isfull is true only when more numbers are taken than allcount and
+                    // numbers. isfull is true when more numbers are taken than allcount or
                     // the visit cap has been reached.
                     int allcount = Convert.ToInt32(Math.Floor((endtime - starttime).TotalSeconds / TimeSpan.FromMinutes(double.Parse(info.m_strTimeInterval)).TotalSeconds));
                     datecount = allcount;
-                    hasSource = allcount < NoNo.Count && (info.m_intMaxDiagTimes != 0 && !string.IsNullOrEmpty(info.m_strOPTIMES) && !(Convert.ToInt32(info.m_strOPTIMES) < info.m_intMaxDiagTimes));
+                    hasSource = allcount < NoNo.Count || (info.m_intMaxDiagTimes != 0 && !string.IsNullOrEmpty(info.m_strOPTIMES) && !(Convert.ToInt32(info.m_strOPTIMES) < info.m_intMaxDiagTimes));
                     for (int i = allcount; i >= 0; i--)
                     {
                         if (NoNo.Contains(i.ToString()))
@@ -537,7 +541,7 @@ namespace solnonor.Controllers
                     int allcount = Convert.ToInt32(Math.Floor((endtime - starttime).TotalSeconds / TimeSpan.FromMinutes(double.Parse(info.m_strTimeInterval)).TotalSeconds));
 
                     datecount = allcount;
-                    hasSource = allcount < NoNo.Count && (info.m_intMaxDiagTimes != 0 && !string.IsNullOrEmpty(info.m_strOPTIMES) && !(Convert.ToInt32(info.m_strOPTIMES) < info.m_intMaxDiagTimes));
+                    hasSource = allcount < NoNo.Count || (info.m_intMaxDiagTimes != 0 && !string.IsNullOrEmpty(info.m_strOPTIMES) && !(Convert.ToInt32(info.m_strOPTIMES) < info.m_intMaxDiagTimes));
                     for (int i = allcount; i >= 0; i--)
                     {
                         if (NoNo.Contains(i.ToString()))
