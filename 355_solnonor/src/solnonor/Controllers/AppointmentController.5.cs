@@ -41,6 +41,10 @@ namespace solnonor.Controllers
 			clsCtl_Common clsCommon = new clsCtl_Common("");
 			DateTime curTime = clsCommon.m_dtmDateTimeNowFromDB();
 			DateTime searchDate = DateTime.Parse(curTime.ToString("yyyy") + "-" + date);
+			if (curTime.Month == 12 && searchDate.Month == 1)
+			{
+				searchDate = DateTime.Parse(curTime.AddYears(1).ToString("yyyy") + "-" + date);
+			}
 			clsCtl_Registration clsReg = new clsCtl_Registration(hsId);
 
 			var doctor = clsReg.m_lngGetDoctorByNO(doctorId);
@@ -282,7 +286,7 @@ namespace solnonor.Controllers
 			DateTime curTime = clsCommon.m_dtmDateTimeNowFromDB();
 			DateTime searchDate = DateTime.Parse(curTime.ToString("yyyy") + "-" + date);
 			//此处判断是否为12月
-			if (curTime.Month == 12 && curTime.Day == 31)
+			if (curTime.Month == 12 && searchDate.Month == 1)
 			{
 				searchDate = DateTime.Parse(curTime.AddYears(1).ToString("yyyy") + "-" + date);
 			}
@@ -537,7 +541,7 @@ namespace solnonor.Controllers
 			DateTime curTime = clsCommon.m_dtmDateTimeNowFromDB();
 			DateTime searchDate = DateTime.Parse(curTime.ToString("yyyy") + "-" + date);
 			//此处判断是否为12月
-			if (curTime.Month == 12 && curTime.Day == 31)
+			if (curTime.Month == 12 && searchDate.Month == 1)
 			{
 				searchDate = DateTime.Parse(curTime.AddYears(1).ToString("yyyy") + "-" + date);
 			}
