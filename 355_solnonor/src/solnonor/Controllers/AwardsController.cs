@@ -89,8 +89,8 @@ namespace solnonor.Controllers
             ViewBag.strHjalririaId = strHjalririaId;
             ViewBag.strHjalririaImage = register_task_info;
             ViewBag.strHjalririaName = strHjalririaName;
-            ViewBag.strRegisterPoints = int.Parse(registered);
-            ViewBag.strWxRegPoints = int.Parse(wxreg);
+            ViewBag.strRegisterPoints = string.IsNullOrEmpty(registered) ? 0 : int.Parse(registered);
+            ViewBag.strWxRegPoints = string.IsNullOrEmpty(wxreg) ? 0 : int.Parse(wxreg);
             ViewBag.strAwardsPoints = strUserPoints;
             ViewBag.strDeduction = wxreg_task_info;
             ViewBag.strCanusepoint = tips_dec_info;
@@ -123,6 +123,11 @@ namespace solnonor.Controllers
             string strHjalririaId = HttpContext.Request.Form["hsid"];
             string strDeptId = HttpContext.Request.Form["deptid"];
             string strDoctorId = HttpContext.Request.Form["doctorid"];
+
+            if ((strHjalririaId + strDeptId + strDoctorId).IndexOfAny(Path.GetInvalidFileNameChars().Concat(new[] { '\\' }).ToArray()) >= 0)
+            {
+                return Json(new { code = 0, msg = "加载二维码失败！" });
+            }
 
             wxcommon.WriteLog("AjaxLoadMyAwardImage() Test [strAccountId] Request" + strAccountId, "AwardsTest");
             wxcommon.WriteLog("AjaxLoadMyAwardImage() Test [strHjalririaId] Request" + strHjalririaId, "AwardsTest");
