@@ -192,7 +192,7 @@ namespace solnonor
                     }
                     else
                     {
-                        Response.Redirect("/account/index?rel=" + Request.Url.ToString());
+                        Response.Redirect("/account/index?rel=" + System.Web.HttpUtility.UrlEncode(Request.Url.ToString()));
 
                     }
                 }

@@ -141,15 +141,15 @@ namespace solnonor.Controllers
             if (a != "" && a.Equals("send"))
             {
 
-                string[] qArray = q.Split(':');
+                string[] qArray = q.Split(new[] { ':' }, 2);
                 string toid = qArray[0];
                 string fromId = phoneNo;
-                content = qArray[1];
+                content = qArray.Length > 1 ? qArray[1] : "";
                 o.m_lngAddMessage(domainname, fromId, toid, domainid, content);
             }
 
                     
-            return Content(content);
+            return Content(HttpUtility.HtmlEncode(content));
          
 
        
@@ -162,7 +162,7 @@ namespace solnonor.Controllers
            if (phone == "1")
            {
                if (Request.Cookies["phoneNo"] == null || Request.Cookies["phoneNo"].Value == "") {
-                   return Redirect("/account/index?rel=" + Request.Url.ToString());
+                   return Redirect("/account/index?rel=" + HttpUtility.UrlEncode(Request.Url.ToString()));
                }
            }
            else {
