@@ -117,7 +117,7 @@ namespace solnonor.Controllers
                     if (string.IsNullOrEmpty(code) && userAgent.ToLower().Contains("micromessenger") && string.IsNullOrEmpty(Request.QueryString["authorized"]))
                     {
                         Common.WeChat.wxcommon.m_mthWriteLog("[Log][GetOpenIDController] 是微信浏览,若没有授权将重定向到微信授权页面", "", "");
-                        Response.Redirect("https://open.weixin.qq.com/connect/oauth2/authorize?appid=" + m_wxCustomConfig.devlopID + "&redirect_uri=http://" + Request.Url.Host + "/GetOpenID/index?wxid=" + rel + "&authorized=authorized&response_type=code&scope=snsapi_userinfo&state=STATE#wechat_redirect");
+                        Response.Redirect("https://open.weixin.qq.com/connect/oauth2/authorize?appid=" + m_wxCustomConfig.devlopID + "&redirect_uri=" + HttpUtility.UrlEncode("http://" + Request.Url.Host + "/GetOpenID/index?wxid=" + HttpUtility.UrlEncode(rel) + "&authorized=authorized") + "&response_type=code&scope=snsapi_userinfo&state=STATE#wechat_redirect");
                     }
                     else
                     {
@@ -148,7 +148,10 @@ namespace solnonor.Controllers
 
                                     Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][GetOpenIDController] userinfo.openid : {0}{1} ", userinfo.openid, accountID), "", "");
                                     new clsCtl_Account().UpdateWxidByAccount(accountID, userinfo.openid);
-                                    Response.Redirect(reurl);
+                                    if ((uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) && string.Equals(uri.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase))
+                                    {
+                                        Response.Redirect(reurl);
+                                    }
                                 }
                                 else
                                 {
