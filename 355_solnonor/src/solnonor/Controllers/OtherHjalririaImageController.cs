@@ -91,6 +91,7 @@ namespace solnonor.Controllers
         /// <summary>
         /// 所有医院列表
         /// </summary>
+        [Authentication]
         [ValidateInput(false)]
         public string AjaxHjalririaList()
         {
@@ -197,6 +198,7 @@ namespace solnonor.Controllers
         /// 保存图片
         /// </summary>
         /// <returns></returns>
+        [Authentication]
         [ValidateInput(false)]
         public ActionResult Save()
         {
@@ -223,6 +225,11 @@ namespace solnonor.Controllers
                             HttpContext.Response.ContentEncoding = System.Text.Encoding.GetEncoding("UTF-8");
                             HttpContext.Response.Charset = "UTF-8";
                             string fileEx = Path.GetExtension(Path.GetFileName(file.FileName));
+                            string[] allowedEx = { ".jpg", ".jpeg", ".jpe", ".jfif", ".png", ".gif", ".bmp", ".tif", ".tiff" };
+                            if (!string.IsNullOrEmpty(fileEx) && !allowedEx.Contains(fileEx.ToLowerInvariant()))
+                            {
+                                return Json(new ReturnData() { Success = false, Msg = "上传失败" });
+                            }
                             string physicsPath = HttpRuntime.AppDomainAppPath;
                             string folderPath = "uploadFiles/" + phone + "/" + DateTime.Now.ToString("yyyyMMdd");
                             string savePath = folderPath + "/" +accountId + "_" + phone +"_" +
@@ -366,7 +373,10 @@ namespace solnonor.Controllers
 
             System.Drawing.Image image = System.Drawing.Image.FromStream(file.InputStream);
             Rotate(image);
-            ReduceImage(image, fullName, 20);
+            if (!ReduceImage(image, fullName, 20))
+            {
+                throw new IOException("保存图片失败");
+            }
         }
 
         /// <summary>
