@@ -40,8 +40,8 @@ namespace solnonor.Controllers
             }
             catch
             {
-                strPhoneNumber = "13800000000";
-                strHjalririaId = "0000994";
+                strPhoneNumber = "";
+                strHjalririaId = "";
             }
 
             WcfBiz.clsCtl_PEReport _BIZ = new WcfBiz.clsCtl_PEReport();
@@ -84,6 +84,7 @@ namespace solnonor.Controllers
         /// 获取报告单信息
         /// </summary>
         /// <returns></returns>
+        [Authentication]
         [HttpPost]
         public ActionResult AjaxGetRpNo()
         {
@@ -134,6 +135,7 @@ namespace solnonor.Controllers
         /// 体检报告单详细
         /// </summary>
         /// <returns></returns>
+        [Authentication]
         public ActionResult PEReport()
         {
             string strPhoneNumber = "";
