@@ -305,6 +305,7 @@ namespace solnonor.Controllers
                     else
                     {
                         objResult = new { flag = 0, msg = "挂号失败！" };
+                        return Json(objResult);
                     }
 
                 #endregion
@@ -314,7 +315,7 @@ namespace solnonor.Controllers
                 {
                     #region 微信支付                   
                     Common.WeChat.wxcommon.m_mthWriteLog($"[Log][AjaxPayForRegisterAI][flag][weixin][微信支付时保存订单信息]", "", "");
-                    strCardList = strCardList.TrimStart(',');
+                    strCardList = (strCardList ?? "").TrimStart(',');
 
                     #region 积分验证
 
