@@ -251,6 +251,7 @@ namespace solnonor.Controllers
                                             {
                                                 strRefundID = resultVerify.GetValue("refund_id_0").ToString();
                                                 Decimal.TryParse(resultVerify.GetValue("total_fee").ToString(), out ql_mny);
+                                                ql_mny = ql_mny / 100;
                                                 strTemp_Msg = string.Format("微信订单{0}已退款成功", strTemp_TransactionID);
                                                 if (ql_mny != refund_fee_mny)
                                                 {
@@ -490,6 +491,36 @@ namespace solnonor.Controllers
                         Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][CancelRegisterAndRefund][strTemp_RegDate]{0} ", strTemp_RegDate), "", "");
                         Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][CancelRegisterAndRefund][strTemp_RegOp]{0} ", strTemp_RegOp), "", "");
 
+                        if (string.IsNullOrWhiteSpace(strOpID))
+                        {
+                            oJsonObject = new { ret = 0, msg = "微信挂号员配置为空，请配置员工ID！" };
+                            Common.WeChat.wxcommon.m_mthWriteLog("[Log][CancelRegisterAndRefund]微信挂号员配置为空，请配置员工ID", "", "");
+                            return Json(oJsonObject);
+                        }
+                        if (strTemp_PayStatus == "2" && !string.IsNullOrWhiteSpace(strTemp_TransactionID))
+                        {
+                            oJsonObject = new { ret = 0, msg = "此订单已经付款，请通过退款取消挂号！" };
+                            Common.WeChat.wxcommon.m_mthWriteLog("[Log][CancelRegisterAndRefund]此订单已经付款，请通过退款取消挂号", "", "");
+                            return Json(oJsonObject);
+                        }
+                        int iTotalCall = 0;
+                        int iRetLoseCall = 0;
+                        obj.m_mthGetTimesByRegitsterNO(strTempRegisterNO, strTemp_PatientCardID, ref iTotalCall, ref iRetLoseCall);
+                        if (iTotalCall > 0 && iTotalCall > iRetLoseCall)
+                        {
+                            oJsonObject = new { ret = 0, msg = "该挂号已经退号！" };
+                            Common.WeChat.wxcommon.m_mthWriteLog("[Log][CancelRegisterAndRefund]该挂号已经退号", "", "");
+                            return Json(oJsonObject);
+                        }
+                        string strmsg = "";
+                        obj.m_lngCheckRegister(strTempRegisterNO, ref blnCancelFlag, ref strmsg);
+                        if (blnCancelFlag)
+                        {
+                            oJsonObject = new { ret = 0, msg = strmsg == "0" ? "该挂号已经开过处方，不能再退号！" : "该挂号已经交过费，不能再退号！" };
+                            Common.WeChat.wxcommon.m_mthWriteLog("[Log][CancelRegisterAndRefund]该挂号已经开过处方或交过费，不能再退号", "", "");
+                            return Json(oJsonObject);
+                        }
+
                         string strCancelMsg = "";
                         string strDate = "";
 
@@ -531,7 +562,7 @@ namespace solnonor.Controllers
                         else
                         {
                             strTemp_Msg = string.Format("{0}，记录数据库时失败！请联系管理员", strTemp_Msg);
-                            oJsonObject = new { ret = 1, msg = strTemp_Msg };
+                            oJsonObject = new { ret = 0, msg = strTemp_Msg };
 
                             Common.WeChat.wxcommon.m_mthWriteLog(string.Format("[Log][E][CancelRegisterAndRefund][strTemp_Msg]", strTemp_Msg), "", "");
                             return Json(oJsonObject);
