@@ -161,6 +161,7 @@ namespace solnonor.Controllers
                         {
                             string sThirdPartOrderID = resultOrderQuery.GetValue("refund_id_0").ToString(); //第三方订单号
                             decimal.TryParse(resultOrderQuery.GetValue("total_fee").ToString(), out dTotlaFeeValue);
+                            dTotlaFeeValue = dTotlaFeeValue / 100;
                             string sMsg = "微信已退款成功";
                             if (dTotlaFeeValue != dRefundFee)
                             {
@@ -228,7 +229,7 @@ namespace solnonor.Controllers
                 wxcommon.m_mthWriteLog(string.Format("[Log][WxRefund][WxPayConfigCustom][HjalririaID]{0} ", sHjalririaID), "", "");
                 refunddata.SetValue("total_fee", Convert.ToInt32(dTotalFee * 100));//订单总金额
                 refunddata.SetValue("refund_fee", Convert.ToInt32(dRefundFee * 100));//退款总金额
-                refunddata.SetValue("out_refund_no", sOutTradeNo);//退款单号  
+                refunddata.SetValue("out_refund_no", string.IsNullOrEmpty(sOutTradeNo) ? sTransaction_ID : sOutTradeNo);//退款单号  
                 refunddata.SetValue("op_user_id", cus.MCHID);//退款操作员，默认为商户号
                 WxPayData result = WxPayApi.Refund(sHjalririaID, refunddata, 6);//提交退款申请给API，接收返回数据
                 WxPayAPI.Log.Info("Pay/WxRefund", "Refund process complete, result : " + result.ToXml());
