@@ -215,6 +215,8 @@ namespace solnonor.Controllers
                                     ViewBag.TypeErrInfo = "缺少费用明细！可能原因：该病人身份已被停用！";
                                     TempData["IsAllowed"] = "0";
                                 }
+
+                                break;
                             }
                         }
                     }
