@@ -298,7 +298,7 @@ namespace solnonor.Controllers
                 else if (strFlag == "weixin")//微信支付
                 {
                     wxcommon.m_mthWriteLog("[Log][AjaxPayForRegister][flag][weixin][微信支付时保存订单信息]", "", "");
-                    strCard = strCard.TrimStart(',');
+                    if (strCard != null) strCard = strCard.TrimStart(',');
                     #region 微信支付
                     dCashMoney = 0M;
                     dPointMoney = 0M;
