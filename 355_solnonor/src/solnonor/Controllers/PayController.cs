@@ -210,7 +210,7 @@ namespace solnonor.Controllers
             else if (strFlag == "weixin")
             {
                 //订单数据
-                strCardMulitiList = strCardMulitiList.TrimStart(','); //去掉首尾多余逗号
+                strCardMulitiList = (strCardMulitiList ?? "").TrimStart(','); //去掉首尾多余逗号
                 strCardMulitiList = strCardMulitiList.TrimEnd(',');
 
                 //缴费接口返回的变量
