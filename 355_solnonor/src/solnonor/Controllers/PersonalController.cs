@@ -173,7 +173,7 @@ namespace solnonor.Controllers
         public ActionResult AjaxQrcode()
         {
             var customhjalriria = Request.Form["customhjalririaid"];
-            string strHosId = HttpContext.Request.Cookies["hjalriria"].Value;
+            string strHosId = HttpContext.Request.Cookies["hjalriria"] != null ? HttpContext.Request.Cookies["hjalriria"].Value : "";
             if (!string.IsNullOrWhiteSpace(customhjalriria))
             {
                 strHosId = customhjalriria;
