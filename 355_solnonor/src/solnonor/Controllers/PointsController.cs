@@ -159,6 +159,7 @@ namespace solnonor.Controllers
             
             switch (tasktype_int)
             {
+                case "0":   //单次绑定微信任务  只能领取一次
                 case "1":   //绑定微信医保卡任务  只能领取一次
                     if (GotCountById < 1)
                     {
