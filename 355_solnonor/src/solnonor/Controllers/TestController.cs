@@ -108,7 +108,7 @@ namespace solnonor.Controllers
 
                 appId = "YOUR_APP_ID";
 
-                Response.Redirect("https://open.weixin.qq.com/connect/oauth2/authorize?appid=" + appId + "&redirect_uri=" + redirect_uri + "&response_type=code&scope=snsapi_base&state=STATE#wechat_redirect");
+                Response.Redirect("https://open.weixin.qq.com/connect/oauth2/authorize?appid=" + appId + "&redirect_uri=" + HttpUtility.UrlEncode(redirect_uri) + "&response_type=code&scope=snsapi_base&state=STATE#wechat_redirect");
                 Response.End();
 
                 return View();
