@@ -44,7 +44,7 @@ namespace solnonor.Home
 
         private void GetPatientData()
         {
-            string strCCLID = Session["AI_CCL"].ToString();// 唯一检查序列ID 格式 报告ID加医院ID的前七位
+            string strCCLID = Convert.ToString(Session["AI_CCL"]);// 唯一检查序列ID 格式 报告ID加医院ID的前七位
 
             if (strCCLID == "")
             {
@@ -182,8 +182,8 @@ namespace solnonor.Home
 
                 string db_url = strFileAddr + @"Release\" + p_strHjalririaID + @"\AIReportImageRoot\" + filepath;   //文件物理存储服务器上txt地址               
 
-                string dir = Directory.GetCurrentDirectory();
-                dir = dir.Substring(0, dir.LastIndexOf('\\'));
+                string dir = Server.MapPath("~");
+                dir = dir.TrimEnd('\\');
                 string localFloder = dir + @"\Images\AIImageRoot\" + p_strHjalririaID + @"\";
                 string local_url = localFloder + filepath;
 
@@ -235,6 +235,7 @@ namespace solnonor.Home
                         p_lstInfo.Add(strLine);
                     }
                 }
+                sr.Close();
                 #endregion
             }
             #endregion
