@@ -47,6 +47,10 @@ namespace solnonor.Home
         // 设置图片SRC
         private void SetImageSrc()
         {
+            if (Session["ImgCnt"] == null)
+            {
+                return;
+            }
             int ImgCnt = int.Parse(Session["ImgCnt"].ToString());
             if (ImgCnt == 0)
             {
