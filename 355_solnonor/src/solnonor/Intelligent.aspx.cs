@@ -91,7 +91,7 @@ namespace solnonor
                     Response.Redirect("/home/IntelligentInfo.aspx?queue=" + queue);
                 }
                 Common.WeChat.wxcommon.WriteLog(string.Format("[就诊记录][{0}]{1}", "regid", strPatientName), "GetMessage");
-                if (_dtResult != null || _dtResult.Rows.Count > 0)
+                if (_dtResult != null && _dtResult.Rows.Count > 0)
                 {
                     Common.WeChat.wxcommon.WriteLog(string.Format("[就诊记录][{0}]{1}", "_dtResult.Rows.Count", _dtResult.Rows.Count), "GetMessage");
                     m_dtReg = _dtResult.Clone();
