@@ -89,6 +89,8 @@ namespace jalmeDor.Ums.Interface
             // Writes one line per call in the form "time:     name(id)" followed by CRLF, with the
             // time taken from the database. The doctor name is used only for this line and is not
             // passed on to the module.
+            try
+            {
             if (!File.Exists("D:\\code\\ClinicalPathway.txt"))
             {
                 FileStream fileStream1 = new FileStream("d:\\code\\ClinicalPathway.txt", FileMode.Create, FileAccess.Write);
@@ -104,6 +106,13 @@ namespace jalmeDor.Ums.Interface
                 writer.Write(objCurrentTime.m_dtmDateTimeNowFromDB().ToString() + ":     " + p_strDoctorName + "(" + p_strDoctorID + ")" + "\r\n");
                 writer.Close();
                 fileStream1.Close();
+            }
+            }
+            catch (IOException)
+            {
+            }
+            catch (System.UnauthorizedAccessException)
+            {
             }
             #endregion
 
