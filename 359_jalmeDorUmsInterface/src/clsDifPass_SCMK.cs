@@ -184,7 +184,7 @@ namespace jalmeDor.Ums.Interface
             vo = new clsPASSModuleMemu();
             vo.strMemuName = "病人用药教育";
             vo.strMemuCode = "m_pass103";
-            vo.intMemuCommand = 101;
+            vo.intMemuCommand = 103;
             list.Add(vo);
             vo = new clsPASSModuleMemu();
             vo.strMemuName = "中国药典";
