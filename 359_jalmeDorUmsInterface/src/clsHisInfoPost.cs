@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
+using System.Security;
 using System.Xml.Serialization;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.ValueObject;
@@ -140,91 +141,91 @@ namespace jalmeDor.Ums.Interface
             sbPatient.Append("<presNo>").Append(m_hipUsersVO.m_strOutpatRecipeID).Append("</presNo>");
 
             //患者姓名
-            sbPatient.Append("<name>").Append(m_hipUsersVO.m_strPatrent_Name).Append("</name>");
+            sbPatient.Append("<name>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPatrent_Name)).Append("</name>");
 
             //诊断
-            sbPatient.Append("<diagnose>").Append(m_hipUsersVO.m_strSiagnose).Append("</diagnose>");
+            sbPatient.Append("<diagnose>").Append(SecurityElement.Escape(m_hipUsersVO.m_strSiagnose)).Append("</diagnose>");
 
             //地址
-            sbPatient.Append("<address>").Append(m_hipUsersVO.m_strPatientHomeAddress).Append("</address>");
+            sbPatient.Append("<address>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPatientHomeAddress)).Append("</address>");
 
             //身份证号
-            sbPatient.Append("<IDCard>").Append(m_hipUsersVO.m_strIDcard).Append("</IDCard>");
+            sbPatient.Append("<IDCard>").Append(SecurityElement.Escape(m_hipUsersVO.m_strIDcard)).Append("</IDCard>");
 
             //电话号
-            sbPatient.Append("<phoneNo>").Append(m_hipUsersVO.m_strPatientTelephoneNo).Append("</phoneNo>");
+            sbPatient.Append("<phoneNo>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPatientTelephoneNo)).Append("</phoneNo>");
 
             //年龄
-            sbPatient.Append("<age>").Append(m_hipUsersVO.m_strPatientAge).Append("</age>");
+            sbPatient.Append("<age>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPatientAge)).Append("</age>");
 
             //性别
-            sbPatient.Append("<sex>").Append(m_hipUsersVO.m_strPatrent_Sex).Append("</sex>");
+            sbPatient.Append("<sex>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPatrent_Sex)).Append("</sex>");
 
             //身高
-            sbPatient.Append("<height>").Append(m_hipUsersVO.m_strHeight).Append("</height>");
+            sbPatient.Append("<height>").Append(SecurityElement.Escape(m_hipUsersVO.m_strHeight)).Append("</height>");
 
             //体重
-            sbPatient.Append("<weight>").Append(m_hipUsersVO.m_strWeight).Append("</weight>");
+            sbPatient.Append("<weight>").Append(SecurityElement.Escape(m_hipUsersVO.m_strWeight)).Append("</weight>");
             //出生体重
-            sbPatient.Append("<birthWeight>").Append(m_hipUsersVO.m_strBirthWeight).Append("</birthWeight>");
+            sbPatient.Append("<birthWeight>").Append(SecurityElement.Escape(m_hipUsersVO.m_strBirthWeight)).Append("</birthWeight>");
 
             //肌酐清除率
-            sbPatient.Append("<ccr>").Append(m_hipUsersVO.m_strLiver_Clean).Append("</ccr>");
+            sbPatient.Append("<ccr>").Append(SecurityElement.Escape(m_hipUsersVO.m_strLiver_Clean)).Append("</ccr>");
 
             //过敏列表
-            sbPatient.Append("<allergyList>").Append(m_hipUsersVO.m_strAllergicArr).Append("</allergyList>");
+            sbPatient.Append("<allergyList>").Append(SecurityElement.Escape(m_hipUsersVO.m_strAllergicArr)).Append("</allergyList>");
 
             //是否妊娠
-            sbPatient.Append("<pregnancy>").Append(m_hipUsersVO.m_strPregnancy).Append("</pregnancy>");
+            sbPatient.Append("<pregnancy>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPregnancy)).Append("</pregnancy>");
 
             //哺乳期
-            sbPatient.Append("<timeOfPreg>").Append(m_hipUsersVO.m_strTimeOfPreg).Append("</timeOfPreg>");
+            sbPatient.Append("<timeOfPreg>").Append(SecurityElement.Escape(m_hipUsersVO.m_strTimeOfPreg)).Append("</timeOfPreg>");
 
             //哺乳标记
-            sbPatient.Append("<breastFeeding>").Append(m_hipUsersVO.m_strBreastFeeding).Append("</breastFeeding>");
+            sbPatient.Append("<breastFeeding>").Append(SecurityElement.Escape(m_hipUsersVO.m_strBreastFeeding)).Append("</breastFeeding>");
 
             //连接透析
-            sbPatient.Append("<dialysis>").Append(m_hipUsersVO.m_strDialysis).Append("</dialysis>");
+            sbPatient.Append("<dialysis>").Append(SecurityElement.Escape(m_hipUsersVO.m_strDialysis)).Append("</dialysis>");
 
             //代理人姓名
-            sbPatient.Append("<proxName>").Append(m_hipUsersVO.m_strProxName).Append("</proxName>");
+            sbPatient.Append("<proxName>").Append(SecurityElement.Escape(m_hipUsersVO.m_strProxName)).Append("</proxName>");
 
             //代理人身份证
-            sbPatient.Append("<proxIDCard>").Append(m_hipUsersVO.m_strProxIDCard).Append("</proxIDCard>");
+            sbPatient.Append("<proxIDCard>").Append(SecurityElement.Escape(m_hipUsersVO.m_strProxIDCard)).Append("</proxIDCard>");
 
             //医生工号
-            sbPatient.Append("<docID>").Append(m_hipUsersVO.m_strJob_Number).Append("</docID>");
+            sbPatient.Append("<docID>").Append(SecurityElement.Escape(m_hipUsersVO.m_strJob_Number)).Append("</docID>");
 
             //医生姓名
-            sbPatient.Append("<docName>").Append(m_hipUsersVO.m_strDoctor_Name).Append("</docName>");
+            sbPatient.Append("<docName>").Append(SecurityElement.Escape(m_hipUsersVO.m_strDoctor_Name)).Append("</docName>");
 
             //医生职称
-            sbPatient.Append("<docTitle>").Append(m_hipUsersVO.m_strDoctor_Type).Append("</docTitle>");
+            sbPatient.Append("<docTitle>").Append(SecurityElement.Escape(m_hipUsersVO.m_strDoctor_Type)).Append("</docTitle>");
 
             //药师审核员ID
-            sbPatient.Append("<pharmChkId>").Append(m_hipUsersVO.m_strPharmChkId).Append("</pharmChkId>");
+            sbPatient.Append("<pharmChkId>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPharmChkId)).Append("</pharmChkId>");
             //药师发药员ID
-            sbPatient.Append("<pharmDelvId>").Append(m_hipUsersVO.m_strPharmDelvId).Append("</pharmDelvId>");
+            sbPatient.Append("<pharmDelvId>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPharmDelvId)).Append("</pharmDelvId>");
             //药师审核员姓名
-            sbPatient.Append("<pharmChkName>").Append(m_hipUsersVO.m_strPharmChkName).Append("</pharmChkName>");
+            sbPatient.Append("<pharmChkName>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPharmChkName)).Append("</pharmChkName>");
             //药师发药员姓名
-            sbPatient.Append("<pharmDelvName>").Append(m_hipUsersVO.m_strPharmDelvName).Append("</pharmDelvName>");
+            sbPatient.Append("<pharmDelvName>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPharmDelvName)).Append("</pharmDelvName>");
             //药师发药员职称
-            sbPatient.Append("<pharmDelvTitle>").Append(m_hipUsersVO.m_strPharmDelvTitle).Append("</pharmDelvTitle>");
+            sbPatient.Append("<pharmDelvTitle>").Append(SecurityElement.Escape(m_hipUsersVO.m_strPharmDelvTitle)).Append("</pharmDelvTitle>");
             //处方总金额
-            sbPatient.Append("<totalAmount>").Append(m_hipUsersVO.m_strTotalAmount).Append("</totalAmount>");
+            sbPatient.Append("<totalAmount>").Append(SecurityElement.Escape(m_hipUsersVO.m_strTotalAmount)).Append("</totalAmount>");
             //切口类型
-            sbPatient.Append("<incisionType>").Append(m_hipUsersVO.m_strIncisionType).Append("</incisionType>");
+            sbPatient.Append("<incisionType>").Append(SecurityElement.Escape(m_hipUsersVO.m_strIncisionType)).Append("</incisionType>");
             //肌酐
-            sbPatient.Append("<scr>").Append(m_hipUsersVO.m_strScr).Append("</scr>");
+            sbPatient.Append("<scr>").Append(SecurityElement.Escape(m_hipUsersVO.m_strScr)).Append("</scr>");
             //谷丙转氨酶
-            sbPatient.Append("<alt>").Append(m_hipUsersVO.m_strAlt).Append("</alt>");
+            sbPatient.Append("<alt>").Append(SecurityElement.Escape(m_hipUsersVO.m_strAlt)).Append("</alt>");
             //谷草转氨酶
-            sbPatient.Append("<ast>").Append(m_hipUsersVO.m_strAst).Append("</ast>");
+            sbPatient.Append("<ast>").Append(SecurityElement.Escape(m_hipUsersVO.m_strAst)).Append("</ast>");
             //体表面积
             sbPatient.Append("<bsa>bsa</bsa>");
             //药敏
-            sbPatient.Append("<drugSensivity>").Append(m_hipUsersVO.m_strBoacterioscopy_Effect).Append("</drugSensivity>");
+            sbPatient.Append("<drugSensivity>").Append(SecurityElement.Escape(m_hipUsersVO.m_strBoacterioscopy_Effect)).Append("</drugSensivity>");
 
             sbPatient.Append("</patient>");
 
@@ -246,11 +247,11 @@ namespace jalmeDor.Ums.Interface
                 //医嘱id
                 sbxxxx.Append("<id>").Append(m_listHisInfoPost_VO[i].m_strOrderID).Append("</id>");
                 //药品名称
-                sbxxxx.Append("<drugName>").Append(m_listHisInfoPost_VO[i].m_strItemname).Append("</drugName>");
+                sbxxxx.Append("<drugName>").Append(SecurityElement.Escape(m_listHisInfoPost_VO[i].m_strItemname)).Append("</drugName>");
                 //药品商品名
-                sbxxxx.Append("<regName>").Append(m_listHisInfoPost_VO[i].m_strRegName).Append("</regName>");
+                sbxxxx.Append("<regName>").Append(SecurityElement.Escape(m_listHisInfoPost_VO[i].m_strRegName)).Append("</regName>");
                 //药品规格名称
-                sbxxxx.Append("<specification>").Append(m_listHisInfoPost_VO[i].m_strItemspec).Append("</specification>");
+                sbxxxx.Append("<specification>").Append(SecurityElement.Escape(m_listHisInfoPost_VO[i].m_strItemspec)).Append("</specification>");
                 //药品规格数字单位
                 sbxxxx.Append("<package>").Append(m_listHisInfoPost_VO[i].m_strPackage).Append("</package>");
                 //数量
