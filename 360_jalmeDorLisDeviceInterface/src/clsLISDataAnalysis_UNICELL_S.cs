@@ -81,7 +81,7 @@ namespace jalmeDor.Lis.Device.Interface
                 strCheckDate = "";
                 strCheckRange = "";
                 // Sample ID, date and item names come only from the last '&' line parsed and are
-                // applied to every record. That line needs at least five fields.
+                // applied to every record. Fields missing from that line are left empty.
                 if (arrTempStr != null && arrTempStr.Length > 0)
                 {
                     String tempestr = arrTempStr[0];
@@ -99,9 +99,9 @@ namespace jalmeDor.Lis.Device.Interface
                         // Next(100, 999) excludes the upper bound, so the ID falls in 100 to 998.
                         strSample_ID = mrd5.Next(100, 999).ToString();
                     }
-                    strCheckDate = arrTempStr[2].Trim();
-                    strCheckIT = arrTempStr[3].Trim();
-                    strCheckRange = arrTempStr[4].Trim();
+                    strCheckDate = (arrTempStr.ElementAtOrDefault(2) ?? "").Trim();
+                    strCheckIT = (arrTempStr.ElementAtOrDefault(3) ?? "").Trim();
+                    strCheckRange = (arrTempStr.ElementAtOrDefault(4) ?? "").Trim();
                 }
                 for (int i = 0; i < arrResult.Count; i++)
                 {
@@ -111,14 +111,14 @@ namespace jalmeDor.Lis.Device.Interface
                     //有的只有项目简写,例如）SPR type 1+typeTW
                     if (strCheckIT.IndexOf('+') > -1)
                     {
-                        // Item names are matched to records by position, so the list needs at
-                        // least as many '+' or '/' parts as there are records. For example, "A+B"
+                        // Item names are matched to records by position; records beyond the
+                        // '+' or '/' parts get an empty name. For example, "A+B"
                         // with two records gives "A" and "B".
-                        taskBOource.strDevice_Check_Item_Name = strCheckIT.Trim().Split(new Char[] { '+' })[i];
+                        taskBOource.strDevice_Check_Item_Name = strCheckIT.Trim().Split(new Char[] { '+' }).ElementAtOrDefault(i) ?? "";
                     }
                     else if (strCheckIT.IndexOf('/') > -1)
                     {
-                        taskBOource.strDevice_Check_Item_Name = strCheckIT.Trim().Split(new Char[] { '/' })[i];
+                        taskBOource.strDevice_Check_Item_Name = strCheckIT.Trim().Split(new Char[] { '/' }).ElementAtOrDefault(i) ?? "";
                     }
                     else
                     {
