@@ -42,8 +42,8 @@ namespace WcfBiz {
                     p_strHjalririaName = dataRow["hjalriria_name_chr"].ToString();
                     p_strRegisterPoints = dataRow["recommender_dec"].ToString();
                     p_strWxRegPoints = dataRow["recommendreg_dec"].ToString();
-                    p_strRegisterPointsTo = dataRow["weixinreg_dec"].ToString();
-                    p_strWxRegPointsTo = dataRow["registered_dec"].ToString();
+                    p_strRegisterPointsTo = dataRow["registered_dec"].ToString();
+                    p_strWxRegPointsTo = dataRow["weixinreg_dec"].ToString();
                     p_strHjalririaImage = dataRow["logoimage"].ToString();
                     p_strDeduction_dec = dataRow["deduction_dec"].ToString();
                     p_strCanusepoint = dataRow["canusepoint_dec"].ToString();
