@@ -602,7 +602,7 @@ public class clsCtl_PatientManager
                                             {
                                                 v_strIDCard = dtPatientResult.Rows[0]["idcard_chr"].ToString();
                                             }
-                                            lngRes = objUpdate.m_lngAddBindPatientWithPhone(v_strPatientCardId, v_strPatientName, v_strPatientSex1, v_strPatientBirthday1,
+                                            lngRes = objUpdate.m_lngAddBindPatientWithPhone(this.m_strAccountId, v_strPatientName, v_strPatientSex1, v_strPatientBirthday1,
                             v_strPatientAddress1, v_strPatientCardId,  0,
                             p_strHjalririaId, out  p_strVPIdOut, v_strIDCard);
                                         }
