@@ -242,7 +242,7 @@ namespace WcfBiz
                     // The middleware call is account-wide; this filter narrows the rows to the
                     // requested person before the name and sum are read. If nothing matches, both
                     // outputs keep their defaults of "" and 0.
-                    dtResult = new DataView(dtResult) { RowFilter = string.Format("virtualpersonalid_vchr = {0} ", p_strVpId) }.ToTable();
+                    dtResult = new DataView(dtResult) { RowFilter = string.Format("virtualpersonalid_vchr = '{0}' ", p_strVpId.Replace("'", "''")) }.ToTable();
                     if (dtResult != null && dtResult.Rows.Count > 0)
                     {
 
