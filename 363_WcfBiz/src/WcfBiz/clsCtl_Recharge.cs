@@ -223,7 +223,7 @@ namespace WcfBiz
                 // clock, not the client's.
                 systemTime = dbSystemtime.m_dtmDateTimeNowFromDB();
                 //生成订单流水号
-                Random rdm = new Random(systemTime.Second);
+                Random rdm = new Random(Guid.NewGuid().GetHashCode());
                 // Next excludes the upper bound, so the value ranges from 0 to 999998.
                 int iRandom = rdm.Next(0, 999999);
                 // 14 timestamp digits plus 6 zero-padded random digits, 20 characters in all. A
