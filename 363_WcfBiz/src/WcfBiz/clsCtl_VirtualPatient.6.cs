@@ -296,11 +296,11 @@ namespace WcfBiz
                                 // something else. If the text left after removing "%" parses,
                                 // lastzf is that number, so "120%" gives 120. If it does not
                                 // parse, lastzf becomes col8 divided by col24, rounded to two
-                                // places. Without a "%" sign, lastzf stays 0 and the line is
+                                // places, or 0 when col24 is 0. Without a "%" sign, lastzf stays 0 and the line is
                                 // priced per unit.
                                 if (dr["col14"] != DBNull.Value && !string.IsNullOrWhiteSpace(dr["col14"].ToString().Replace("%", "")) && dr["col14"].ToString().Contains("%") && !decimal.TryParse(dr["col14"].ToString().Replace("%", ""), out lastzf))
                                 {
-                                    lastzf = Math.Round((recipesum / discount), 2);
+                                    lastzf = discount != 0 ? Math.Round((recipesum / discount), 2) : 0;
                                 }
 
                                 // Only rates above 100 take this branch. Price becomes col7 scaled
@@ -401,11 +401,11 @@ namespace WcfBiz
                                     discount = 0;
 
                                 // Same rate rule as the unpaid pricing. A parsed "%" value wins;
-                                // otherwise col8 divided by col24 is used; without "%" the rate
-                                // stays 0.
+                                // otherwise col8 divided by col24 is used, or 0 when col24 is 0;
+                                // without "%" the rate stays 0.
                                 if (dr["col14"] != DBNull.Value && !string.IsNullOrWhiteSpace(dr["col14"].ToString().Replace("%", "")) && dr["col14"].ToString().Contains("%") && !decimal.TryParse(dr["col14"].ToString().Replace("%", ""), out lastzf))
                                 {
-                                    lastzf = Math.Round((recipesum / discount), 2);
+                                    lastzf = discount != 0 ? Math.Round((recipesum / discount), 2) : 0;
                                 }
 
                                 // Rates above 100 scale col7 and take col24 as the sum. Rates of
