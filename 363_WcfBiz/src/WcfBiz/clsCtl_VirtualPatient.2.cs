@@ -53,7 +53,7 @@ namespace WcfBiz
                 {
                     bool isFirstVisit;//是否首次挂号
                     DataTable dtCoupon = new DataTable();
-                    foreach (string strCouponId in strCouponList)
+                    foreach (string strCouponId in strCouponList.Distinct())
                     {
                         DataTable dtTemp = null;
                         //获取优惠券信息

@@ -532,7 +532,8 @@ namespace WcfBiz
                         decimal decCanUsePoint = decimal.Parse(string.IsNullOrWhiteSpace(objCanUsePointDec.ToString()) ? "0" : objCanUsePointDec.ToString());
                         object objDeduction = dr["deduction_dec"];
                         decimal decDeduction = decimal.Parse(string.IsNullOrWhiteSpace(objDeduction.ToString()) ? "0": objDeduction.ToString());
-                        p_decCangetByuse = decimal.Parse(dr["chargepoint_dec"].ToString());
+                        object objChargePoint = dr["chargepoint_dec"];
+                        p_decCangetByuse = decimal.Parse(string.IsNullOrWhiteSpace(objChargePoint.ToString()) ? "0" : objChargePoint.ToString());
                         // The rate is money per point, kept to 4 places. Example: a deduction of 1
                         // for 100 usable points gives 0.01. A usable-points value of 0 gives a
                         // rate of 0, so points then take nothing off.
@@ -706,7 +707,7 @@ namespace WcfBiz
             }
             //合并处方数据
             DataTable dtRecipeDetailInfo = new DataTable();
-            foreach (string str in strs)
+            foreach (string str in strs.Distinct())
             {
                 // The merged table must have non-null decimal "sum" and "discount" columns.
                 // Field<decimal> throws on DBNull or on any other type.
@@ -734,7 +735,7 @@ namespace WcfBiz
                 {
                     bool isFirstVisit;
                     DataTable dtCouponInfo = new DataTable();
-                    foreach (string str in couponstrs)
+                    foreach (string str in couponstrs.Distinct())
                     {
                         DataTable dtCoupon = null;
                         // The lookup result is not checked. An ID that finds no row simply adds
