@@ -202,7 +202,7 @@ namespace jalmeDor.Lis.Device.Interface
                     lngRes = m_lngDataProcess(lstNewResults.ToArray());
                 }
                 // 入库OK
-                if (lngRes > 0)
+                if (lstNewResults.Count > 0 && lngRes > 0)
                 {
                     // 就删除文件
                     File.Delete(s);
