@@ -61,7 +61,7 @@ namespace jalmeDor.Lis.Device.Interface
                         errCode = m_lngDataProcess(resultList.ToArray());
                     }
                 }
-                if (errCode > 0L)
+                if ((resultList.Count > 0) && (errCode > 0L))
                 {
                     File.Delete(path);
                 }
