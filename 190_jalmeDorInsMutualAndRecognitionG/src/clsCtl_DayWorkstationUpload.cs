@@ -135,7 +135,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
             try
             {
                 if (m_providerUnUpload == null)
-                    m_providerUnUpload = YBProjectApiProvider.Build("cancel/department");
+                    m_providerUnUpload = YBProjectApiProvider.Build("cancel/activeGzz");
 
                 clsDayWorkstationUnUpload_request requestData = new clsDayWorkstationUnUpload_request();
                 ResponseYBApiData<ResponseWithJYDetails> responseData = m_providerUnUpload.Excute<clsDayWorkstationUnUpload_request, ResponseWithJYDetails>(requestData);
