@@ -606,6 +606,41 @@ namespace jalmeDor.Tests
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
         }
 
+        [Fact]
+        public void UltrasoundRequestWithoutCardIsListedOnceBesideTheDaysLaterRequest()
+        {
+            // 349's 申请单列表: a request without a card number, made before another request of the day, takes one row, and the
+            // later request with a card keeps its one row too.
+            s_mthLoginAsAdmin();
+            string strStamp = DateTime.Now.Ticks.ToString().Substring(8), strNoCard = "6" + strStamp + "1", strWithCard = "6" + strStamp + "2";
+            DateTime dtmNow = DateTime.Now;
+            foreach (object[] arrApply in new[] { new object[] { strNoCard, dtmNow.AddSeconds(-30), null }, new object[] { strWithCard, dtmNow, "0000039003" } })
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into ar_common_apply (applyid, applydate, name, sex, age, cardno, diagnosepart, deleted,
+  typeid, submitted, status_int, deptid_chr, doctorid_chr, doctorname, hjalririaid_chr) values (?, ?, '周九', '男', '35岁', ?, '肝胆', 0, '3', 1, 0,
+  '0000101', '0000001', '系统管理员', '0000001')", arrApply[0], arrApply[1], arrApply[2]);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_opr_attachrelation (attarelaid_chr, hjalririaid_chr, sysfrom_int, attachtype_int,
+  attachid_vchr, status_int, diagnosepart_vchr) values (?, '0000001', 1, 1, ?, 1, '肝胆')", arrApply[0], arrApply[0]);
+            }
+            System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
+                using (frmBultrasoundWorkStation_SZ frm = new frmBultrasoundWorkStation_SZ())
+                {
+                    ListViewItem[] arrRows;
+                    ((clsCtlBultrasoundWorkStation_SZ)frm.objController).m_mthGetApplyList(out arrRows);
+                    Assert.Equal(new[] { 1, 1 }, new[] { strNoCard, strWithCard }.Select(s => arrRows.Count(r => r.Name == s)).ToArray());
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = objCulture;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr in (?, ?)", strNoCard, strWithCard);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid in (?, ?)", strNoCard, strWithCard);
+            }
+        }
+
         private static System.Collections.Generic.List<jalmeDor.Ris.ValueObject.clsBultraSoundApplyVO> s_lstUltrasoundRequests(jalmeDor.Ris.Opr.US.Gui.clsDomain_BultrasoundWorkStation p_objDomain)
         {
             System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -814,6 +849,38 @@ namespace jalmeDor.Tests
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_ris_us_report where applyid_chr = ?", strApplyID);
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_attachrelation where attachid_vchr = ?", strApplyID);
             jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from ar_common_apply where applyid = ?", strApplyID);
+        }
+
+        [Fact]
+        public void UltrasoundWithoutCardPrintsFindingsTallerThanAPageAndTheJobEnds()
+        {
+            // 351's 打印 (its PrintDocument's pages, drawn by the controller): findings longer than a page are drawn on the first page,
+            // which holds nothing above them, the prompts go to a second page, and the job ends there.
+            s_mthLoginAsAdmin();
+            Type typForm = Type.GetType("jalmeDor.Ris.Opr.US_NoCaptor.Gui.frmBultrasoundWorkStation, Ris.Opr.US_NoCaptor.Gui", true);
+            using (jalmeDor.Base.Gui.frmMDI_Child_Base frm = (jalmeDor.Base.Gui.frmMDI_Child_Base)Activator.CreateInstance(typForm))
+            {
+                const System.Reflection.BindingFlags c_enmInternal = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((Control)typForm.GetField("m_txtPatholoySaw", c_enmInternal).GetValue(frm)).Text = string.Join("\n", Enumerable.Repeat("肝脏大小形态正常，胆囊壁光滑。", 80));
+                ((Control)typForm.GetField("m_txtPatholoyDiagnoses", c_enmInternal).GetValue(frm)).Text = "肝胆未见异常。";
+                object objController = frm.objController;
+                objController.GetType().GetMethod("m_mthInitialPrintData").Invoke(objController, null);
+                int intPages = 0;
+                bool blnMore;
+                using (Bitmap bmp = new Bitmap(827, 1169))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    do
+                    {
+                        PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(40, 40, 747, 1089), new Rectangle(0, 0, 827, 1169), null);
+                        objController.GetType().GetMethod("m_mthPrintPage").Invoke(objController, new object[] { e });
+                        blnMore = e.HasMorePages;
+                        intPages++;
+                    } while (blnMore && intPages < 10);
+                }
+                objController.GetType().GetMethod("m_mthEndPrint").Invoke(objController, null);
+                Assert.Equal(2, intPages);
+            }
         }
 
         [Fact]

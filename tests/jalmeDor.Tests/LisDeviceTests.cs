@@ -128,6 +128,24 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void RecordOfTheHC9885ThatStartsInTheReadWhereTheLastOneEndsIsKept()
+        {
+            clsLISDataAcquisitionBase objDevice = s_objCreate("RB_HC_9885", "RB_HC_9885");
+            objDevice.m_lngHandleRawData("2024-01-02 08:30 S701 4.12 140.5 101.2 1.21 2.35 7.41\n\r2024-01-02 08:31 S702 4.0");
+            objDevice.m_lngHandleRawData(" 141.0 100.0 1.20 2.30 7.40\n\r");
+            Assert.Equal("S701:K=4.12;Na=140.5;Cl=101.2;iCa=1.21;TCa=2.35;pH=7.41;K=4.0;Na=141.0;Cl=100.0;iCa=1.20;TCa=2.30;pH=7.40", s_strRows(objDevice));
+        }
+
+        [Fact]
+        public void QueryMessageInTheReadOfAResultMessageLeavesTheResultsStored()
+        {
+            // the BS-220 sends a query message right after a result message; the results are stored all the same
+            clsLISDataAcquisitionBase objDevice = s_objCreate("RB_BS_220", "RB_BS_220");
+            objDevice.m_lngHandleRawData(s_strMindrayHL7("BS-220", "23", "5.126") + VT + "MSH|^~\\&|Mindray|BS-220|||20240102083100||QRY^Q02|2|P|2.3.1||||||ASCII|||\rQRD|20240102083100|R|D|2|||RD||OTH|||T|\r" + FS + "\r");
+            Assert.Equal("023:ALT=35;GLU=5.13", s_strRows(objDevice));
+        }
+
+        [Fact]
         public void EachMessageOfThePA900PlusIsStoredOnceWithItsOwnResult()
         {
             // the first message comes in two reads, the second in one; each sample is stored once, the second with its own result

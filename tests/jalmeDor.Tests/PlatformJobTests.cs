@@ -909,6 +909,31 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void APatientsCardUnknownAtASecondHospitalIsAddedThereForTheSameAccount()
+        {
+            // Paying at another hospital that does not know the patient's card (m_lngGetMyPatientCardId): the patient is added there
+            // with the card's number, bound to the paying account.
+            string strKey = "W38" + DateTime.Now.Ticks.ToString().Substring(10, 7), strAccount = strKey + "A";
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat) values (?, '0000001', '新院人', '女', ?)", strKey, new DateTime(1990, 1, 1));
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_web_userbindcard (phone_vchr, patientcardid_vchr, hjalririaid_chr, name_vchr, virtualpersonalid_vchr, isdefault, isowner_int) values (?, ?, '0000001', '新院人', ?, 1, 1)",
+                strAccount, strKey, strKey + "V");
+            try
+            {
+                string strCardId;
+                Assert.True(new WcfBiz.clsCtl_PatientManager(strAccount).m_lngGetMyPatientCardId(strKey + "V", "W38H2", out strCardId) > 0);
+                DataTable dtbBound;
+                clsParameterSqlTool.s_lngQuery("select phone_vchr from t_web_userbindcard where patientcardid_vchr = ? and hjalririaid_chr = 'W38H2'", out dtbBound, strKey);
+                Assert.Equal(strAccount, dtbBound.Rows.Cast<DataRow>().Single()["phone_vchr"].ToString());
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where patientcardid_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr in (select patientid_chr from t_bse_patientcard where patientcardid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", strKey);
+            }
+        }
+        [Fact]
         public void AReferralAwardIsTakenOncePerPhoneAndCountsForTheReferrer()
         {
             // Awards: the departments and doctors planned this month to recommend, Awards/AjaxReceivePoints once per phone, the referrer's points.

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using jalmeDor.Base.Global.Data;
 using jalmeDor.Pub.Utility;
 using Xunit;
@@ -30,6 +32,31 @@ namespace jalmeDor.Tests
             // A patient with no admission date yet is aged to today.
             Assert.Equal("30岁", clsCalculateAge.s_strCalAge(DateTime.Now.AddYears(-30).ToString("yyyy-MM-dd"), DateTime.MinValue, enmHjalriria.DorleRio, out intAge));
             Assert.Equal(30, intAge);
+        }
+
+        [Fact]
+        public void OrderNameBrokenForTheNurseReportKeepsItsLastCharacter()
+        {
+            // The order-list field (width 133, font 9) holds 22 half-width places a line; here the
+            // last character fills the second line.
+            string strName = "0.9%氯化钠注射液250ml+注射用头孢曲松钠2g 静滴";
+            Assert.Equal(strName, clsCommon.GetBreakString(strName, 9, 133, 1).Replace("\n", ""));
+        }
+
+        [Fact]
+        public void MergingByGroupKeepsTheRowsWhoseGroupIsEmpty()
+        {
+            DataTable dtSource = new DataTable();
+            dtSource.Columns.Add("dept_name", typeof(string));
+            dtSource.Columns.Add("amount", typeof(decimal));
+            dtSource.Rows.Add("内科", 10m);
+            dtSource.Rows.Add(DBNull.Value, 5m);
+            dtSource.Rows.Add("内科", 2m);
+            DataTable dtResult = new clsDataSetHelper().m_dtbMergerGroup(dtSource, "dept_name", new List<string> { "amount" }, true);
+            Assert.Equal(3, dtResult.Rows.Count);
+            Assert.Equal(12m, dtResult.Rows[0]["amount"]);
+            Assert.Equal(5m, dtResult.Rows[1]["amount"]);
+            Assert.Equal(17m, dtResult.Rows[2]["amount"]);
         }
     }
 }
