@@ -756,7 +756,6 @@ namespace jalmeDor.Pub.CustomForm.Gui
             }
             //因为行被移动，所以填充新行需要修改
             int row = 0;//修改填充新表格的新行号
-            int g = 0;
             for (int i = 0; i < copycells.Count; i++)
             {
                 int col = copycells[i].Range.Start.Column;
@@ -778,13 +777,6 @@ namespace jalmeDor.Pub.CustomForm.Gui
                     catch
                     {
                     }
-                }
-                // The target row is each cell's own start row in the copied block, read before the
-                // new rows were inserted, so these counters do not decide where a cell is placed.
-                if (i == (copycells.Count / cellsClipborad.SelectRows) - 1 + g * (copycells.Count / cellsClipborad.SelectRows))
-                {
-                    row++;
-                    g++;
                 }
             }
 

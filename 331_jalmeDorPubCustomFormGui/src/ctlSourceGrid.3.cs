@@ -717,8 +717,6 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 }
             }
 
-            int num = 0;
-            int num2 = 0;
             for(int c=0;c<cellsToRef.Count;c++)
             {
                 int row=cellsToRef[c].Range.Start.Row ;
@@ -733,14 +731,6 @@ namespace jalmeDor.Pub.CustomForm.Gui
                 }
                 catch
                 {
-                }
-                
-                // Advances num every cellsToRef.Count / selectColumns cells. With 12 cells over 3
-                // columns the step is 4: indexes 3, 7 and 11 close a group.
-                if (c == cellsToRef.Count / cellsClipborad.selectColumns - 1+num2*(cellsToRef.Count / cellsClipborad.selectColumns))
-                {
-                  num += 1;
-                  num2++;
                 }
             } 
             FillGridNullCell();

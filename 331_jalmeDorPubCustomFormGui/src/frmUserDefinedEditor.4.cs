@@ -240,9 +240,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
             PositionCollection postionRange = rangeRegion.GetCellsPositions();
             for (int i = 0; i < postionRange.Count; i++)
             {
-                if (getRichTextBoxCell(SelectGrid, postionRange[i]) == null) continue;
-                getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionSuperScript();
-                ((ctlSourceGrid.REsizableCell)(object)getRichTextBoxCell(SelectGrid, postionRange[i])).effect = DevAge.Windows.Forms.EffectType.SuperScript;
+                SourceGrid.Cells.RichTextBox rtCell = getRichTextBoxCell(SelectGrid, postionRange[i]);
+                if (rtCell == null) continue;
+                rtCell.SelectionSuperScript();
+                ((ctlSourceGrid.REsizableCell)(object)rtCell).effect = DevAge.Windows.Forms.EffectType.SuperScript;
             }
         }
 
@@ -259,9 +260,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
             PositionCollection postionRange = rangeRegion.GetCellsPositions();
             for (int i = 0; i < postionRange.Count; i++)
             {
-                if (getRichTextBoxCell(SelectGrid, postionRange[i]) == null) continue;
-                getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionNormalScript();
-                ((ctlSourceGrid.REsizableCell)(object)getRichTextBoxCell(SelectGrid, postionRange[i])).effect = DevAge.Windows.Forms.EffectType.Normal;
+                SourceGrid.Cells.RichTextBox rtCell = getRichTextBoxCell(SelectGrid, postionRange[i]);
+                if (rtCell == null) continue;
+                rtCell.SelectionNormalScript();
+                ((ctlSourceGrid.REsizableCell)(object)rtCell).effect = DevAge.Windows.Forms.EffectType.Normal;
             }
 
         }
@@ -279,9 +281,10 @@ namespace jalmeDor.Pub.CustomForm.Gui
             PositionCollection postionRange = rangeRegion.GetCellsPositions();
             for (int i = 0; i < postionRange.Count; i++)
             {
-                if (getRichTextBoxCell(SelectGrid, postionRange[i]) == null) continue;
-                getRichTextBoxCell(SelectGrid, postionRange[i]).SelectionSubScript();
-                ((ctlSourceGrid.REsizableCell)(object)getRichTextBoxCell(SelectGrid, postionRange[i])).effect = DevAge.Windows.Forms.EffectType.SubScript;
+                SourceGrid.Cells.RichTextBox rtCell = getRichTextBoxCell(SelectGrid, postionRange[i]);
+                if (rtCell == null) continue;
+                rtCell.SelectionSubScript();
+                ((ctlSourceGrid.REsizableCell)(object)rtCell).effect = DevAge.Windows.Forms.EffectType.SubScript;
             }
         }
 
