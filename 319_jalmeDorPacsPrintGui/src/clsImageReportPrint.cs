@@ -129,7 +129,6 @@ namespace jalmeDor.Pacs.Print.Gui
         private float fltH1 = 0.0f;
         private float fltH2 = 0.0f;
         private float fltImageHeight = 0.0f;
-        private bool m_BlnSInitialize = false; //初始化
         private float fltLeftP = 0.0f;
         private float fltTopP = 0.0f;
         private bool m_blRowSpaced = true;
@@ -774,11 +773,9 @@ namespace jalmeDor.Pacs.Print.Gui
                 // 7×30 + 50 + 50) = 380. B5: 550 - (120 + 140 + 100) = 190.
                 fltImageHeight = c_fltReportHeight - (c_fltTextTop + 7 * c_fltTextHeight + fltAdviceH);
                 // The floor of 100 is applied on every render that needs it.
-                // m_BlnSInitialize records that it has been needed on this instance.
                 if (fltImageHeight < 100)
                 {
                     fltImageHeight = 100;
-                    m_BlnSInitialize = true;
                 }
                 // This overwrites the origin and area set in m_mthSetPrintSet, with an area 10
                 // less than the computed height.
