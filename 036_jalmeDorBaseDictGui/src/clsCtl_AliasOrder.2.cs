@@ -413,7 +413,7 @@ namespace jalmeDor.Base.Dict.Gui
             {
                 mstrSTMID = "";
             }
-            mintSelectIndex = ((frmAliasOrder)FormBusiness).dtgAliasList.CurrentRow.Index;
+            mintSelectIndex = ((frmAliasOrder)FormBusiness).dtgAliasList.CurrentRow == null ? -1 : ((frmAliasOrder)FormBusiness).dtgAliasList.CurrentRow.Index;
 
             //执行查询
             if (mobjControler.m_blnAliasQuery(((frmAliasOrder)FormBusiness).txtAKey.Text, m_StrSelectMId, StrQType, 0))
@@ -434,11 +434,11 @@ namespace jalmeDor.Base.Dict.Gui
             //设置控制参数
             if (((frmAliasOrder)FormBusiness).dtgOrderList.Rows.Count > 0)
             {
-                m_StrAliasingFlag = "3";
+                m_StrAliasingFlag = "3" + m_StrAliasingFlag.Substring(1);
             }
             else
             {
-                m_StrAliasingFlag = "1";
+                m_StrAliasingFlag = "1" + m_StrAliasingFlag.Substring(1);
             }
             //设置控件状态
             m_mthSetControl(this);
