@@ -203,7 +203,7 @@ namespace jalmeDor.Base.Dict.Gui
                     // DefaultView. Binding both grids to one table would let the second filter
                     // replace the first in both grids.
                     this.m_mthDgvControlInvoke(m_objViewer.m_dgvRelation, this.m_objViewer.m_dtbApply.Copy(), 
-                        string.Format("modalityname_chr like '%{0}%'", this.m_objViewer.m_cboModality.SelectedValue));
+                        string.Format("modalityname_chr = '{0}'", this.m_objViewer.m_cboModality.SelectedValue));
                         
                     // "Null" is the marker that m_mthInitDgv writes for request types with no
                     // device type. This filter lists exactly those rows, so the two literals must
