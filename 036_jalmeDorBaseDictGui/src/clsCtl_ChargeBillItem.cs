@@ -254,8 +254,8 @@ namespace jalmeDor.Base.Dict.Gui
             }
             if (flag)
             {
-                // Calc type is rejected only when both the shown text and the id Tag are empty.
-                if (m_objViewer.m_ctfCalctype.txtValuse == "" && m_objViewer.m_ctfCalctype.Tag == null)
+                // Calc type is rejected when the id Tag is empty, whatever the shown text is.
+                if (m_objViewer.m_ctfCalctype.Tag == null || m_objViewer.m_ctfCalctype.Tag.ToString().Trim() == "")
                 {
                     MessageBox.Show("必须设置核算分类！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     flag = false;
