@@ -976,6 +976,12 @@ namespace jalmeDor.Base.Dict.Gui
                 m_objViewer.m_txtDefaultFreq.Focus();
                 return;
             }
+            if (m_objViewer.txtUsage.Tag == null)
+            {
+                MessageBox.Show("用法不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                m_objViewer.txtUsage.Focus();
+                return;
+            }
             //获取所有信息
             clsBaseChargeItem_VO objClsVO;
             clsBaseAlias_VO objAlias;
@@ -1024,12 +1030,21 @@ namespace jalmeDor.Base.Dict.Gui
                     // ID, then the rest of its columns from the form. m_mthUpdateDataTable finds
                     // the row by btSave.Tag. Because btSave.Tag now holds the new ID, the next
                     // save updates this item instead of adding another.
+                    if (dt == null)
+                    {
+                        DataTable dtSchema;
+                        objSvc.m_lngGetChargeItemInfoByItmeID(newId, out dtSchema, m_objViewer.m_ctlHjalririaSelected.SelectedHjalririaId);
+                        dt = dtSchema.Clone();
+                    }
                     dt.Rows.Add(new object[] { "" });
                     m_objViewer.btSave.Tag = newId;
                     int i = dt.Rows.Count-1;
                     dt.Rows[i]["ITEMID_CHR"] = newId;
                     m_mthUpdateDataTable();
-                    m_objViewer.dgvItems.Rows[m_objViewer.dgvItems .CurrentRow.Index ].Selected = true;
+                    if (m_objViewer.dgvItems.CurrentRow != null)
+                    {
+                        m_objViewer.dgvItems.Rows[m_objViewer.dgvItems .CurrentRow.Index ].Selected = true;
+                    }
                     
                 }
             }
