@@ -82,7 +82,7 @@ namespace jalmeDor.Base.Dict.Gui
                                 newclsloginfiles.strModuleid = patient.ToString();
                                 // The name is the text before the first '='. A line without '='
                                 // gets an empty value.
-                                string[] strTreeView = treeNode.Text.Split('=');
+                                string[] strTreeView = treeNode.Text.Split(new char[] { '=' }, 2);
                                 if (strTreeView.Length > 1)
                                 {
                                     newclsloginfiles.strName = strTreeView[0].ToString();
@@ -152,7 +152,7 @@ namespace jalmeDor.Base.Dict.Gui
                     string strpatientids = patient.ToString();
                     clsLoginFile newclsloginfile = new clsLoginFile();
                     newclsloginfile.strModuleid = strpatientids;
-                    string[] strTreeView = node.Text.Split('=');
+                    string[] strTreeView = node.Text.Split(new char[] { '=' }, 2);
                     if (strTreeView.Length > 1)
                     {
                         newclsloginfile.strName = strTreeView[0].ToString();
