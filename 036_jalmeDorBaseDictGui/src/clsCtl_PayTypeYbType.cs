@@ -53,7 +53,7 @@ namespace jalmeDor.Base.Dict.Gui
                 var objLogText = new jalmeDor.Pub.Utility.clsLogText();
 
                 objLogText.LogError("连接中间件Inf_clsSvc_ChargeItem_Update)操作异常，" + objEx.Message);
-
+                lngRes = -1;
             }
             finally
             {
@@ -148,7 +148,7 @@ namespace jalmeDor.Base.Dict.Gui
                     objService = null;
                 }
             }
-            if (dtItemPayRle.Rows.Count > 0)
+            if (dtItemPayRle != null && dtItemPayRle.Rows.Count > 0)
             {
                 System.Data.DataRow dataRowTemp = dtPayTypeYBType.NewRow();
                 foreach (DataRow dr in dtItemPayRle.Rows)
@@ -184,7 +184,7 @@ namespace jalmeDor.Base.Dict.Gui
         }
 
         /// <summary>
-        /// For every edited row, sends each cell from column 2 on with the key objArry[j], one
+        /// For every edited row, sends each cell from column 3 on with the key objArry[j], one
         /// service call per cell, unchanged cells included.
         /// </summary>
         public void m_mthSave()
@@ -195,7 +195,7 @@ namespace jalmeDor.Base.Dict.Gui
             {
                 if (dtPayTypeYBType.Rows[i].RowState == System.Data.DataRowState.Modified)
                 {
-                    for (int j = 2; j < objArry.Count; j++)
+                    for (int j = 3; j < objArry.Count; j++)
                     {
                         this.m_mthUpdateData(dtPayTypeYBType.Rows[i]["身份ID"].ToString().Trim(), objArry[j].ToString().Trim(),
                             dtPayTypeYBType.Rows[i][j].ToString().Trim());
