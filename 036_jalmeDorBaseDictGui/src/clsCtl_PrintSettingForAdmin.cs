@@ -30,13 +30,14 @@ namespace jalmeDor.Base.Dict.Gui
         }
 
         /// <summary>
-        /// Puts the form back into add mode. SelectedIndex = 0 throws ArgumentOutOfRangeException
-        /// if the combo has no items, which happens when m_mthInit found no print jobs.
+        /// Puts the form back into add mode. The first combo item is selected only when the combo
+        /// has items; it has none when m_mthInit found no print jobs.
         /// </summary>
         public void m_mthClear()
         {
             m_objViewer.ctlIPAdress.Clear();
-            m_objViewer.cboPrintItems.SelectedIndex = 0;
+            if (m_objViewer.cboPrintItems.Items.Count > 0)
+                m_objViewer.cboPrintItems.SelectedIndex = 0;
             m_objViewer.btnSaveOrModdify.Tag = "New";
             m_objViewer.btnSaveOrModdify.Text = "保存";
         }
@@ -58,6 +59,7 @@ namespace jalmeDor.Base.Dict.Gui
                     int intIndex=m_objViewer.dgvDataItems.Rows.Add();//增加一行，为插入新记录作准备
                     m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = ObjPrintItems[index].strName;//添加列
                     m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = ObjPrintItems[index].strPrintDec;//添加列
+                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = ObjPrintItems[index].strValue;
                     m_objViewer.dgvDataItems.Rows[intIndex].Tag = ObjPrintItems[index];
                 }
             }
@@ -93,7 +95,7 @@ namespace jalmeDor.Base.Dict.Gui
             if (m_objViewer.btnSaveOrModdify.Tag.ToString() == "New")
             {
                 // Index 0 is the blank item added in m_mthInit.
-                if (this.m_objViewer.cboPrintItems.SelectedIndex == 0)
+                if (this.m_objViewer.cboPrintItems.SelectedIndex <= 0)
                 {
                     MessageBox.Show("〔客户端打印项目〕不能为空，请重新选择后再〔保存〕","提示");
                     return;
@@ -110,14 +112,15 @@ namespace jalmeDor.Base.Dict.Gui
                 ObjLoginFile.strName = m_objViewer.ctlIPAdress.Text.Trim();//客户端IP地址
                 ObjLoginFile.strPatientID = "";
                 ObjLoginFile.strPraentPath = "";
-                ObjLoginFile.strPrintDec = "";
-                ObjLoginFile.strValue = "";
+                ObjLoginFile.strPrintDec = ((ComboBoxItem)m_objViewer.cboPrintItems.SelectedItem).Text.ToString();
+                ObjLoginFile.strValue = ((ComboBoxItem)m_objViewer.cboPrintItems.SelectedItem).Value.ToString();
                 if (m_objPrintSetting.m_lngSaveData(ObjLoginFile, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) > 0)
                 {
                     // The grid is updated in place rather than reloaded from the service.
                     int intIndex = m_objViewer.dgvDataItems.Rows.Add();//增加一行，为插入新记录作准备
                     m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = this.m_objViewer.ctlIPAdress.Text.ToString();//添加列
                     m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = this.m_objViewer.cboPrintItems.Text.ToString();//添加列 
+                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = ObjLoginFile.strValue;
                     MessageBox.Show("保存成功","提示");
                     m_mthClear();
                 }
@@ -156,18 +159,16 @@ namespace jalmeDor.Base.Dict.Gui
             long lngRes = m_objPrintSetting.m_lngGetPrintItems(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,this.m_objViewer.ctlQueryIp.Text.ToString(), out ObjPrintItems, out dtPrintItem);
             // The grid is emptied before results are added, so an empty result leaves it blank.
             this.m_objViewer.dgvDataItems.Rows.Clear();
-            if (lngRes > 0 && dtPrint.Rows.Count > 0)
+            if (lngRes > 0 && ObjPrintItems != null && ObjPrintItems.Length > 0)
             {
                 int intIndex = -1;//保存某行的索引号
-                DataRow drPrint = null;
-                for (int j = 0; j < dtPrint.Rows.Count; j++)
+                for (int j = 0; j < ObjPrintItems.Length; j++)
                 {
-                    drPrint = dtPrint.Rows[j];
                     intIndex = m_objViewer.dgvDataItems.Rows.Add();//增加一行，为插入新记录作准备
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = drPrint["IPADDRESS_VCHR"].ToString();//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = drPrint["DESC_VCHR"].ToString();//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["coluserid"].Value = drPrint["name"].ToString();//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = drPrint["value_vchr"];
+                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = ObjPrintItems[j].strName;//添加列
+                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = ObjPrintItems[j].strPrintDec;//添加列
+                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = ObjPrintItems[j].strValue;
+                    m_objViewer.dgvDataItems.Rows[intIndex].Tag = ObjPrintItems[j];
                 }
                 this.m_objViewer.dgvDataItems.ClearSelection();
                 m_mthClear();
