@@ -268,7 +268,7 @@ namespace jalmeDor.Base.Dict.Gui
             if (m_objViewer.btnSaveOrModdify.Tag.ToString() == "New")
             {
                 clsLoginFile objCurItem = null;
-                if (intFlag == (int)enmLoginFileIsNode.PrentIsNode)
+                if (intFlag == (int)enmLoginFileIsNode.PrentIsNode && m_objViewer.tvLoginFile.SelectedNode.Parent != null)
                 {
                     objCurItem = m_objViewer.tvLoginFile.SelectedNode.Parent.Tag as clsLoginFile;
                 }
