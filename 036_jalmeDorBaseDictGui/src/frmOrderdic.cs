@@ -782,7 +782,7 @@ namespace jalmeDor.Base.Dict.Gui
                 return;
             }
             //执行科室
-            if (m_dtvOrderdicCharge.Columns[e.ColumnIndex].Name.Trim().Equals("ItemExecuteDept") && m_dtvOrderdicCharge.Rows[m_dtvOrderdicCharge.CurrentCell.RowIndex].Cells["ItemExecuteFlag"].Value.ToString() == "指定科室")
+            if (m_dtvOrderdicCharge.Columns[e.ColumnIndex].Name.Trim().Equals("ItemExecuteDept") && Convert.ToString(m_dtvOrderdicCharge.Rows[m_dtvOrderdicCharge.CurrentCell.RowIndex].Cells["ItemExecuteFlag"].Value) == "指定科室")
             {
                 m_cmdDept_Click(null, null);
                 return;
