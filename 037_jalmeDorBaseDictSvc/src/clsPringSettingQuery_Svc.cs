@@ -36,7 +36,7 @@ namespace jalmeDor.Base.Dict.Svc
                 int intParamCount = 3;
                 if (!string.IsNullOrEmpty(p_strIPadress))
                 {
-                    strIP_Where = " and t.ipaddress_vchr like ?";
+                    strIP_Where = " and a.name_vchr like ?";
                     intParamCount = 4;
                 }
                 objServices.CreateDatabaseParameter(intParamCount, out objParameter);
@@ -106,7 +106,7 @@ namespace jalmeDor.Base.Dict.Svc
             long lngRes = -1;
             p_lstLoginFile = null;
 
-            string strSQL = "select * from t_bse_loginfile t order by t.moduleid_chr";
+            string strSQL = "select * from t_bse_loginfile t where t.hjalririaid_chr = ? order by t.moduleid_chr";
 
             clsHRPTableService objServices = null;
             DataTable objDT = new DataTable();
@@ -117,10 +117,9 @@ namespace jalmeDor.Base.Dict.Svc
                 objServices = new clsHRPTableService();
                 IDataParameter[] objParameter = null;
 
-                objServices.CreateDatabaseParameter(2, out objParameter);
+                objServices.CreateDatabaseParameter(1, out objParameter);
                 objParameter[0].Value = p_strHjalririaID;
-                objParameter[1].Value = p_strHjalririaID;
-                lngRes = objServices.lngGetDataTableWithoutParameters(strSQL, out objDT);
+                lngRes = objServices.lngGetDataTableWithParameters(strSQL, out objDT, objParameter);
 
                 if (lngRes > 0 && objDT.Rows.Count > 0)
                 {
@@ -185,7 +184,16 @@ namespace jalmeDor.Base.Dict.Svc
 
                 if (lngRes > 0 && objDT.Rows.Count > 0)
                 {
-                    p_strModuleId = (Convert.ToInt32(objDT.Rows[0]["MODULEID_CHR"].ToString()) + 1).ToString();
+                    int intMaxId = int.MinValue;
+                    foreach (DataRow objRow in objDT.Rows)
+                    {
+                        int intId = Convert.ToInt32(objRow["MODULEID_CHR"].ToString());
+                        if (intId > intMaxId)
+                        {
+                            intMaxId = intId;
+                        }
+                    }
+                    p_strModuleId = (intMaxId + 1).ToString();
                 }
             }
             catch (Exception objEx)
