@@ -116,6 +116,8 @@ namespace jalmeDor.Base.Dict.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
+                p_strRecordID = "";
                 string strErrMsg = objEx.Message;
                 clsLogText objLog = new clsLogText();
                 bool blnIsSuccess = objLog.LogError(objEx);
