@@ -143,6 +143,7 @@ namespace jalmeDor.Base.Dict.Svc
 			}
 			catch(Exception objEx)
 			{	
+				lngRes = 0;
 				clsLogText objLogger = new clsLogText();
 				objLogger.LogError(objEx);
 			}
