@@ -17,8 +17,8 @@ namespace jalmeDor.Base.Dict.Svc
          /// <summary>
          /// Every public method runs in a COM+ transaction marked Required with AutoComplete, so it
          /// commits when the method returns normally. Each method catches and logs its own
-         /// exceptions instead of rethrowing, so statements that ran before the failure are
-         /// committed.
+         /// exceptions instead of rethrowing, so unless the method votes to abort, statements
+         /// that ran before the failure are committed.
          /// </summary>
          public clsSvc_ChargeItem_Update()
         {
@@ -447,11 +447,12 @@ namespace jalmeDor.Base.Dict.Svc
             }
             catch(Exception a)
             {
-                // A failure at any step is logged and swallowed. The method then returns whatever
-                // the last completed call left in m_lngReturn, which can be non-negative even
-                // though later steps never ran.
+                // A failure at any step is logged, the transaction votes to abort and the
+                // method returns -1.
                 clsLogText objLogText = new clsLogText();
                 Boolean m_blnReturn = objLogText.LogError(a);
+                m_lngReturn = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -813,7 +814,7 @@ namespace jalmeDor.Base.Dict.Svc
                 {
                     clsAlias_Svc objAliasSvc = new clsAlias_Svc();
                     // Int32.Parse throws on an empty, null or non-numeric m_strOldFlag. The catch
-                    // below then logs it, and the method returns the alias lookup result.
+                    // below then logs it, and the method returns -1.
                     m_lngInResult = objAliasSvc.m_lngUpdateAlias(objAlias, objAlias.m_strOldId, objAlias.m_strOldAliasName, Int32.Parse(objAlias.m_strOldFlag), false, p_strHjalririaID);
                 }
                 else
@@ -850,6 +851,8 @@ namespace jalmeDor.Base.Dict.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 Boolean m_objResult = objLogText.LogError(e);
+                m_lngInResult = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
