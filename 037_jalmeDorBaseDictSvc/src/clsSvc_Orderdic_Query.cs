@@ -337,7 +337,8 @@ namespace jalmeDor.Base.Dict.Svc
                                           {2}
                                           {3}
                                            and k1.hjalririaid_chr = ?
-                                           and k3.hjalririaid_chr = ? ) b,
+                                           and k1.opexecdept_chr = k3.deptid_chr(+)
+                                           and k3.hjalririaid_chr(+) = ? ) b,
                                        t_aid_lis_sampletype a1,
                                        ar_apply_partlist a2,
                                        t_bse_deptdesc a3,
@@ -497,12 +498,12 @@ namespace jalmeDor.Base.Dict.Svc
                                   from t_bse_bih_orderdic a,
                                        t_aid_bih_ordercate b2,
                                        t_bse_chargeitem b3,
-                                       (select k1.orderdicid_chr
+                                       (select k1.orderdicid_chr, k2.qty_int
                                           from t_bse_bih_orderdic k1,
-                                               (select orderdicid_chr, count(orderdicid_chr) qty
+                                               (select orderdicid_chr, qty_int, count(orderdicid_chr) qty
                                                   from t_aid_bih_orderdic_charge
                                                  where deleted_int=0 and  hjalririaid_chr = ?
-                                                 group by orderdicid_chr) k2,
+                                                 group by orderdicid_chr, qty_int) k2,
                                                t_bse_deptdesc k3
                                          where k1.deleted_int=0 and  k1.orderdicid_chr = k2.orderdicid_chr(+)
                                           {0}
@@ -510,7 +511,8 @@ namespace jalmeDor.Base.Dict.Svc
                                           {2}
                                           {3}
                                            and k1.hjalririaid_chr = ?
-                                           and k3.hjalririaid_chr = ?) b,
+                                           and k1.opexecdept_chr = k3.deptid_chr(+)
+                                           and k3.hjalririaid_chr(+) = ?) b,
                                        t_aid_lis_sampletype a1,
                                        ar_apply_partlist a2,
                                        t_bse_deptdesc a3,
@@ -1216,7 +1218,21 @@ namespace jalmeDor.Base.Dict.Svc
                                    a5.freqname_chr 频率
                               from t_bse_bih_orderdic a,
                                    t_aid_bih_ordercate b2,
-                                   t_bse_chargeitem b3,
+                                   (select t.itemid_chr,
+                                           t.itemname_vchr,
+                                           t1.orderdicid_chr,
+                                           t.packqty_dec,
+                                           t.itemunit_chr,
+                                           t.itemprice_mny,
+                                           t.ipchargeflg_int,
+                                           t.deleted_int,
+                                           t.hjalririaid_chr
+                                      from t_bse_chargeitem t, t_aid_bih_orderdic_charge t1
+                                     where t.deleted_int=0 and  t1.deleted_int=0 and  t.itemid_chr = t1.itemid_chr
+                                       and (t.itemcode_vchr like ? or lower(t.itempycode_chr) like ? or
+                                           lower(t.itemwbcode_chr) like ? or t.itemname_vchr like ?)
+                                       and t.hjalririaid_chr = ?
+                                       and t1.hjalririaid_chr = ?) b3,
                                    (select k1.orderdicid_chr, k2.qty, k2.qty_int
                                       from t_bse_bih_orderdic k1,
                                            (select orderdicid_chr, qty_int, count(orderdicid_chr) qty
@@ -1225,9 +1241,9 @@ namespace jalmeDor.Base.Dict.Svc
                                              group by orderdicid_chr, qty_int) k2
                                      where k1.deleted_int=0 and  k1.orderdicid_chr = k2.orderdicid_chr(+)
                                        and k1.hjalririaid_chr=?
-                                      [ QTY ]
-                                      [ ROWNUM ]
-                                      [ISPLAYSTOPITEMS ]) b,
+                                      [QTY]
+                                      [ROWNUM]
+                                      [DISPLAYSTOPITEMS]) b,
                                    t_aid_lis_sampletype a1,
                                    ar_apply_partlist a2,
                                    t_bse_deptdesc a3,
@@ -1283,7 +1299,7 @@ namespace jalmeDor.Base.Dict.Svc
                               from t_bse_bih_orderdic k1,
                                    (select orderdicid_chr,qty_int, count(orderdicid_chr) qty
                                       from t_aid_bih_orderdic_charge
-                                      where deleted_int=0 and  a.hjalririaid_chr=?
+                                      where deleted_int=0 and  hjalririaid_chr=?
                                      group by orderdicid_chr,qty_int) k2
                              where k1.deleted_int=0 and  k1.orderdicid_chr = k2.orderdicid_chr(+)
                                and k1.hjalririaid_chr=?
@@ -1354,11 +1370,15 @@ namespace jalmeDor.Base.Dict.Svc
                 if (!string.IsNullOrEmpty(p_strUsercode))
                 {
                     System.Data.IDataParameter[] objParams = null;
-                    objHRPSvc.CreateDatabaseParameter(4, out objParams);
+                    objHRPSvc.CreateDatabaseParameter(10, out objParams);
                     objParams[0].Value = p_strUsercode + "%";
                     objParams[1].Value = p_strUsercode + "%";
                     objParams[2].Value = p_strUsercode + "%";
                     objParams[3].Value = "%" + p_strUsercode.Trim() + "%";
+                    for (int i = 4; i < 10; i++)
+                    {
+                        objParams[i].Value = p_strHjalririaID;
+                    }
                     lngRes = objHRPSvc.lngGetDataTableWithParameters(strSQL, out dtbResult, objParams);
                 }
                 else
@@ -2333,7 +2353,7 @@ namespace jalmeDor.Base.Dict.Svc
                 System.Data.IDataParameter[] objParams = null;
                 objService.CreateDatabaseParameter(1, out objParams);
                 objParams[0].Value = p_strHjalririaId;
-                objService.lngGetDataTableWithParameters(strSql, out dtbHosp, objParams);
+                lngRes = objService.lngGetDataTableWithParameters(strSql, out dtbHosp, objParams);
                 objService.Dispose();
             }
             catch (Exception error)
