@@ -163,6 +163,10 @@ namespace jalmeDor.Base.Dict.Svc
                     // adds nothing. The built entries carry no execution department id.
                     if (p_objRecord.m_lstOrderdicExecDeptVO == null || p_objRecord.m_lstOrderdicExecDeptVO.Count <= 0)
                     {
+                        if (p_objRecord.m_lstOrderdicExecDeptVO == null)
+                        {
+                            p_objRecord.m_lstOrderdicExecDeptVO = new List<jalmeDor.Base.ValueObject.clsT_bse_bih_orderdic_execdept_VO>();
+                        }
                         strSql = @"select a.hjalririaid_chr from t_bse_hjalririainfo a where a.hjalririaid_chr = ?";
                         System.Data.DataTable dtHjalriria = new System.Data.DataTable();
                         IDataParameter[] objParsHispital = null;
@@ -498,6 +502,10 @@ namespace jalmeDor.Base.Dict.Svc
 
                     if (p_objRecord.m_lstOrderdicExecDeptVO == null || p_objRecord.m_lstOrderdicExecDeptVO.Count <= 0)
                     {
+                        if (p_objRecord.m_lstOrderdicExecDeptVO == null)
+                        {
+                            p_objRecord.m_lstOrderdicExecDeptVO = new List<jalmeDor.Base.ValueObject.clsT_bse_bih_orderdic_execdept_VO>();
+                        }
                         strSql = @"select a.hjalririaid_chr from t_bse_hjalririainfo a where a.hjalririaid_chr = ? ";
                         System.Data.DataTable dtHjalriria = new System.Data.DataTable();
                         IDataParameter[] objParsHjalriria = null;
@@ -1163,7 +1171,7 @@ namespace jalmeDor.Base.Dict.Svc
                     jalmeDor.Base.ValueObject.clsModifyOrderdic[] objModifyOrderdic = new jalmeDor.Base.ValueObject.clsModifyOrderdic[1];
                     objModifyOrderdic[0] = new jalmeDor.Base.ValueObject.clsModifyOrderdic();
                     objModifyOrderdic[0].m_intType = 5;
-                    m_lngSaveOrderdicHistory(p_objPrincipal, p_strEmpID, p_strRecordID, objModifyOrderdic, p_strHjalririaID);
+                    m_lngSaveOrderdicHistory(p_objPrincipal, p_strEmpID, p_objResult.m_strORDERDICID_CHR, objModifyOrderdic, p_strHjalririaID);
                     #endregion
                 }
                 else//修改
@@ -1181,21 +1189,21 @@ namespace jalmeDor.Base.Dict.Svc
                 //删除原有的诊疗项目与收费项目的关系
                 m_lngDelOrderdicCharge(p_objPrincipal, p_objResult, p_strHjalririaID);
                 //添加收费项目
-                for (int i = 0; i < objItem.Length; i++)
+                for (int i = 0; lngRes > 0 && i < objItem.Length; i++)
                 {
                     objItem[i].m_strORDERDICID_CHR = p_objResult.m_strORDERDICID_CHR;
                     lngRes = 0;
 
-                    // Each link gets a fresh id. lngRes keeps only the last insert's code, so the
-                    // check below sees that one, or the earlier step's code when objItem is empty.
+                    // Each link gets a fresh id. The loop stops at the first failure, so the check
+                    // below sees that code, the last insert's code, or the earlier step's code.
                     lngRes = m_lngAddNewOrderdicCharge2(p_objPrincipal, out p_strRecordID, objItem[i], p_strHjalririaID);
                 }
                 //更新诊疗使用的收费项目的专属属性
                 m_lngUpdateChargeIsDedicated(p_objResult, p_strHjalririaID);
                 if (lngRes <= 0)
                 {
-                    // This exception is caught by the handler at the end of this method and only
-                    // logged. Callers therefore get the non-positive code, not an exception.
+                    // This exception is logged by the handler at the end of this method and then
+                    // rethrown, so the transaction is aborted.
                     throw new Exception("操作错误!");
                 }
 
@@ -1215,6 +1223,7 @@ namespace jalmeDor.Base.Dict.Svc
                 string strError = objEx.Message;
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
                 bool Result = objLogger.LogError(objEx);
+                throw;
             }
             return lngRes;
         }
