@@ -291,6 +291,10 @@ namespace Base.GeneralInterface
             }
             if (objGeneralVO.strServerType == "1")//走中间表数据
             {
+                if (m_clsGeneralController.m_lngSelectDataStructs(str_functionId, str_GroupId, out dt_Struct) < 0)
+                {
+                    return result;
+                }
                 result = ChooseInterFaceByMiddleTable(str_functionId, str_GroupId);
             }
             return result;
