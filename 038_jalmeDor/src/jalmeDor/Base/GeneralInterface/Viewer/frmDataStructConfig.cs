@@ -81,7 +81,7 @@ namespace jalmeDor.Base.GeneralInterface.Viewer
             try
             {
                 //获取剪贴板的内容，并按行分割    
-                string pasteText = Clipboard.GetText().Trim();
+                string pasteText = Clipboard.GetText().Trim('\r', '\n');
                 if (string.IsNullOrEmpty(pasteText)) return;
 
                 // Splitting on both '\r' and '\n' while dropping empty entries turns
@@ -93,7 +93,7 @@ namespace jalmeDor.Base.GeneralInterface.Viewer
                     if (string.IsNullOrEmpty(str.Trim())) continue;
                     // Tab-separated cells fill columns in order. A line with more cells than the
                     // table has columns throws, and that error is shown by the catch.
-                    string[] row = str.Trim().Split('\t');
+                    string[] row = str.Split('\t');
                     DataTable dt = (DataTable)p_Data.DataSource;
                     dt.Rows.Add(row);
                     p_Data.DataSource = dt;
