@@ -950,10 +950,10 @@ namespace jalmeDor.Base.Global.Info
                 if (dView.ToTable().Rows.Count == 0)
                 {
                     new clsLogText().LogError(p_strXMLPath + " ~ " + key + " 两个过滤没找到配置信息，所以读取的是AnyOne的配置");
-                    // The fallback keeps the same parent path but asks for the attribute named
-                    // "AnyOne". If that also finds nothing, Rows[0] throws and the catch returns
-                    // an empty string.
-                    dView.RowFilter = "parentpath_vchr = '" + m_strEscapeFilterValue(paramKey) + "' and name_vchr = 'AnyOne'";
+                    // The fallback asks for the same attribute under the shared "AnyOne" key of
+                    // the same path. If that also finds nothing, Rows[0] throws and the catch
+                    // returns an empty string.
+                    dView.RowFilter = "parentpath_vchr = '" + m_strEscapeFilterValue(p_strXMLPath + "\\AnyOne") + "' and name_vchr = '" + m_strEscapeFilterValue(attribute) + "'";
                     resultInfo = dView.ToTable().Rows[0]["value_vchr"].ToString();
                 }
                 else
