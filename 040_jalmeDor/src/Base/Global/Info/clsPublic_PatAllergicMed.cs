@@ -33,8 +33,8 @@ namespace jalmeDor.Base.Global.Info
             get { return m_dtCheckDate_End; }
         }
         /// <summary>
-        /// Cutoff passed to every query and to the save lookup. It stays DateTime.MinValue unless
-        /// the ThreeUp derive version is active.
+        /// Cutoff passed to the queries that take no dates and to the save lookup. It stays
+        /// DateTime.MinValue unless the ThreeUp derive version is active.
         /// </summary>
         private DateTime m_dtInvalidDate = DateTime.MinValue;
         /// <summary>
@@ -147,7 +147,7 @@ namespace jalmeDor.Base.Global.Info
             try
             {
                 clsService = (Inf_clsSvc_PatAllergicMed_Qeury)clsServiceProxyFactory.Create<Inf_clsSvc_PatAllergicMed_Qeury>();
-                lngRes = clsService.m_lngIsPatAllergic(p_strPatientId, p_strMedStdId, m_dtInvalidDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_intResult);
+                lngRes = clsService.m_lngIsPatAllergic(p_strPatientId, p_strMedStdId, p_dtStartDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_intResult);
             }
             catch (Exception objEx)
             {
@@ -178,7 +178,7 @@ namespace jalmeDor.Base.Global.Info
                 clsService = (Inf_clsSvc_PatAllergicMed_Qeury)clsServiceProxyFactory.Create<Inf_clsSvc_PatAllergicMed_Qeury>();
                 // Passed by ref, so after the call the caller's variable may refer to the
                 // dictionary the service hands back.
-                lngRes = clsService.m_lngIsPatAllergic(p_strPatientId, ref p_dictMedStdId, m_dtInvalidDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                lngRes = clsService.m_lngIsPatAllergic(p_strPatientId, ref p_dictMedStdId, p_dtStartDate, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception objEx)
             {
