@@ -135,8 +135,8 @@ namespace jalmeDor.Base.Global.Info
             if (int_SocialInsurance_Open == 0)
             {
                 //读取社会保障卡信息
-                StringBuilder buffer = new StringBuilder();
-                StringBuilder outlen = new StringBuilder();
+                StringBuilder buffer = new StringBuilder(256);
+                StringBuilder outlen = new StringBuilder(256);
                 if (SocialInsurance_ReadPboc(87, buffer, outlen, ErrorMessage) == 0)
                 {
                     p_strExtendCardNo = buffer.ToString();
