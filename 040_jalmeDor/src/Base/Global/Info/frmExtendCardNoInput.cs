@@ -271,9 +271,12 @@ namespace jalmeDor.Base.Global.Info
             log.LogError("查找患者信息:" + txtExtendCardNo.Text.Trim());
             log.LogError("是否身份证:" + IsIdCard);
 
-            // Every lookup from here on uses type -2, so IsIdCard reads true afterwards and the
-            // stored CardType is -2.
-            this._intExtendCardType = -2;
+            // An e-voucher lookup from here on uses type -2, so IsIdCard reads true afterwards and
+            // the stored CardType is -2.
+            if (this.IsElecQrCode)
+            {
+                this._intExtendCardType = -2;
+            }
 
             string strPatientCard = "";
             // False means a service error or a zero record count; an empty card after true is
