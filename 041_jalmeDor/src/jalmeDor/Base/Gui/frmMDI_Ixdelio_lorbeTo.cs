@@ -301,7 +301,7 @@ namespace jalmeDor.Base.Gui
                     {
                         g.FillRectangle(bsh, minRect);
                     }
-                    g.DrawImage(MinimumButtonImage, Width - 96 + 8, 10);
+                    g.DrawImage(MinimumButtonImage, left + 8, 10);
                     left -= 32;
                 }
 
@@ -312,7 +312,7 @@ namespace jalmeDor.Base.Gui
                     {
                         g.FillRectangle(bsh, helpRect);
                     }
-                    g.DrawImage(HelpButtonImage, Width - 128 + 8, 8);
+                    g.DrawImage(HelpButtonImage, left + 8, 8);
                     left -= 32;
                 }
             }
@@ -525,8 +525,8 @@ namespace jalmeDor.Base.Gui
                 // positions; e.g. 0x00C8FFF6 gives X = -10, Y = 200.
                 case 0x84:
                     base.WndProc(ref m);
-                    Point vPoint = new Point((short)((int)m.LParam & 0xFFFF),
-                        (short)((int)m.LParam >> 16 & 0xFFFF));
+                    Point vPoint = new Point((short)(m.LParam.ToInt64() & 0xFFFF),
+                        (short)(m.LParam.ToInt64() >> 16 & 0xFFFF));
                     vPoint = PointToClient(vPoint);
                     //左标10
                     if (vPoint.X <= 5)
