@@ -184,7 +184,7 @@ namespace jalmeDor.Base.HRPService
                         for (int i = intStartTime; i <= intEndTime; i++)
                         {
                             strTable = strTmp + i;
-                            // Its return code becomes lngRes. The query calls below do not assign
+                            // Its return code becomes lngRes. The query calls below then overwrite
                             // lngRes.
                             lngRes = m_lngTableExist(strTable, out isExist);
                             if (isExist)
@@ -237,12 +237,16 @@ namespace jalmeDor.Base.HRPService
                             {
                                 objPara[k].Value = p_objParamArr[k].Value;
                             }
-                            objHRPTable.lngGetDataTableWithParameters(sql, ref dtbTemp, objPara);
+                            lngRes = objHRPTable.lngGetDataTableWithParameters(sql, ref dtbTemp, objPara);
                             objPara = null;
                         }
                         else
                         {
-                            objHRPTable.lngGetDataTableWithoutParameters(sql, ref dtbTemp);
+                            lngRes = objHRPTable.lngGetDataTableWithoutParameters(sql, ref dtbTemp);
+                        }
+                        if (lngRes <= 0)
+                        {
+                            break;
                         }
                         if (dtbTemp != null)
                         {
@@ -279,7 +283,8 @@ namespace jalmeDor.Base.HRPService
             }
             catch (Exception e)
             {
-                // The exception is swallowed, and lngRes keeps its last value.
+                // The exception is swallowed, and -1 is returned.
+                lngRes = -1;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(e);
                 objLog = null;
@@ -345,7 +350,7 @@ namespace jalmeDor.Base.HRPService
                     case 1: // 全查时，从2010年开始
                         p_intStartYear = 2010;
                         p_intDateSpan = intCurYear - p_intStartYear;
-                        lngRes = m_lngDataOpzimizationExcute(p_strSql, p_intStartYear, p_intDateSpan, ref p_dtbResult, p_objParamArr, p_strHjalririaID);
+                        lngRes = m_lngDataOpzimizationExcute(p_strSql, p_intStartYear, p_intStartYear + p_intDateSpan, ref p_dtbResult, p_objParamArr, p_strHjalririaID);
                         break;
                     case 2:
                         // Keeps the start year within 2010 and the current local year.
@@ -357,7 +362,7 @@ namespace jalmeDor.Base.HRPService
                         {
                             p_intStartYear = intCurYear;
                         }
-                        lngRes = m_lngDataOpzimizationExcute(p_strSql, p_intStartYear, p_intDateSpan, ref p_dtbResult, p_objParamArr, p_strHjalririaID);
+                        lngRes = m_lngDataOpzimizationExcute(p_strSql, p_intStartYear, p_intStartYear + p_intDateSpan, ref p_dtbResult, p_objParamArr, p_strHjalririaID);
                         break;
                 }
 
@@ -572,6 +577,7 @@ namespace jalmeDor.Base.HRPService
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLog = new clsLogText();
                 // Only the message is logged here, without the stack trace.
                 objLog.LogError(ex.Message);
