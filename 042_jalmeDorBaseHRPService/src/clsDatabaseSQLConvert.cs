@@ -195,8 +195,8 @@ namespace jalmeDor.Base.HRPService
                     return " nvl ";
                 else if (clsHRPTableService.bytDatabase_Selector == clsHRPTableService.DataBaseType.ADO_NETClient)
                     return " isnull ";
-                // Databases other than Oracle and SQL Server get no function name, just a space.
-                return " ";
+                // Databases other than Oracle and SQL Server use the standard coalesce function.
+                return " coalesce ";
             }
         }
 

@@ -196,7 +196,7 @@ namespace com.obsania.Utility.SQLConvert
                 else if (clsHRPTableService.bytDatabase_Selector == (byte)HRPEnumService.DatabaseType.SQLSERVER)
 					return " isnull ";
 				else
-					return " ";
+					return " coalesce ";
 			}
 		}
 
