@@ -21,6 +21,9 @@ namespace jalmeDor.Base.HRPService {
         private static string strbytODBCbytJalmeDor = null;
         private static string strbytODBCbytPACS = null;
         private static string strbytODBCbytGDCASE = null;
+        private static string strbytODBCbytAlvaTix = null;
+        private static string strbytODBCbytAlvaTixBA = null;
+        private static string strbytODBCbyPathologyReport = null;
         public static string strbytOracleJalmeDor = null;
         private static string strbytOraclePACS = null;
         private static string strbytOracleUltraSound = null;
@@ -34,6 +37,7 @@ namespace jalmeDor.Base.HRPService {
         private static string strbytSQL_ServerJalmeDor = null;
         private static string strbytSQL_ServerPACS = null;
         private static string strbytSQL_ServerGDCASE = null;
+        private static string strbytSQL_ServerXJCASE = null;
         private static string strbytSQL_ServerLIS = null;
         private static string strbytSQL_ServerLIS_YZ = null;
         private static string strbytSQL_ServerSZMedicalRecord = null;
@@ -173,9 +177,9 @@ namespace jalmeDor.Base.HRPService {
                     string strXJCaseDSN = string.Empty;
                     if (s_intIsCheckedCfg == 0) {
                         strXJCaseDSN = "server=192.168.1.18;database=hisys65;User ID=sa;password=<password>;Enlist=false";
-                    } else if (strbytSQL_ServerGDCASE != null) {
+                    } else if (strbytSQL_ServerXJCASE != null) {
 
-                        strXJCaseDSN = strbytSQL_ServerGDCASE;
+                        strXJCaseDSN = strbytSQL_ServerXJCASE;
                     } else {
                         string strServer = clsSecurityFileTool.s_strReadSecurityString("", "bytAlvaTixBA", "server",
                             CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmHash);
@@ -185,7 +189,7 @@ namespace jalmeDor.Base.HRPService {
                             CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmHash);
                         string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                         strXJCaseDSN = "server=" + strServer + ";database=hisys65" + ";User ID=" + strUserId + ";password=" + strPwdDecrypt + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = strXJCaseDSN;
+                        strbytSQL_ServerXJCASE = strXJCaseDSN;
                     }
 
                     m_strXJCASEDSN = strXJCaseDSN;
@@ -211,7 +215,6 @@ namespace jalmeDor.Base.HRPService {
                             CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmHash);
                         string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                         strXJJKDSN = "server=" + strServer + ";database=" + "his_cis" + ";User ID=" + strUserId + ";password=" + strPwdDecrypt + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = strXJJKDSN;
                     }
 
                     m_strXJJKDSN = strXJJKDSN;
@@ -238,7 +241,6 @@ namespace jalmeDor.Base.HRPService {
                             CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmHash); ;
                         string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                         strXJJKDSN = "server=" + strServer + ";database=" + "hisys65" + ";User ID=" + strUserId + ";password=" + strPwdDecrypt + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = strXJJKDSN;
                     }
                     m_strXJJKCSDSN = strXJJKDSN;
                 }
@@ -264,7 +266,6 @@ namespace jalmeDor.Base.HRPService {
                             CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmHash); ;
                         string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                         strXJJKDSN = "server=" + strServer + ";database=" + "his_cis" + ";User ID=" + strUserId + ";password=" + strPwdDecrypt + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = strXJJKDSN;
                     }
                     m_strXJJKCSZJDSN = strXJJKDSN;
                 }
@@ -292,7 +293,6 @@ namespace jalmeDor.Base.HRPService {
                             CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmHash);
                         string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                         strXJJKDSN = "server=" + strServer + ";database=" + "hisys65" + ";User ID=" + strUserId + ";password=" + strPwdDecrypt + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = strXJJKDSN;
                     }
 
                     m_strXJJKDSN65 = strXJJKDSN;
@@ -572,8 +572,8 @@ namespace jalmeDor.Base.HRPService {
                         case (byte)enumDatabase.bytAlvaTix:
                             if (s_intIsCheckedCfg == 0) {
                                 strDBDesc = "DSN=JALMEDOR_Urumqi;DATABASE=his_cis;UID=his_cis;PWD=<password>;";
-                            } else if (strbytODBCbytGDCASE != null) {
-                                strDBDesc = strbytODBCbytGDCASE;
+                            } else if (strbytODBCbytAlvaTix != null) {
+                                strDBDesc = strbytODBCbytAlvaTix;
                             } else {
                                 string strUserId = clsSecurityFileTool.s_strReadSecurityString("", "bytAlvaTix", "userid",
                                     CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmAES);
@@ -582,14 +582,14 @@ namespace jalmeDor.Base.HRPService {
 
                                 string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                                 strDBDesc = "DSN=JALMEDOR_Urumqi;DATABASE=his_cis;UID=" + strUserId + ";PWD=" + strPwdDecrypt;
-                                strbytODBCbytGDCASE = strDBDesc;
+                                strbytODBCbytAlvaTix = strDBDesc;
                             }
                             break;
                         case (byte)enumDatabase.bytAlvaTixBA:
                             if (s_intIsCheckedCfg == 0) {
                                 strDBDesc = "DSN=JALMEDOR_UrumqiBA;DATABASE=hisys65;UID=his_cis;PWD=<password>;";
-                            } else if (strbytODBCbytGDCASE != null) {
-                                strDBDesc = strbytODBCbytGDCASE;
+                            } else if (strbytODBCbytAlvaTixBA != null) {
+                                strDBDesc = strbytODBCbytAlvaTixBA;
                             } else {
                                 string strUserId = clsSecurityFileTool.s_strReadSecurityString("", "bytAlvaTixBA", "userid",
                                     CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmAES);
@@ -598,14 +598,14 @@ namespace jalmeDor.Base.HRPService {
 
                                 string strPwdDecrypt = objSymmetricAlgorithm.m_strDecrypt(strPassword, symmetricAlgorithmType);
                                 strDBDesc = "DSN=JALMEDOR_UrumqiBA;DATABASE=hisys65;UID=" + strUserId + ";PWD=" + strPwdDecrypt;
-                                strbytODBCbytGDCASE = strDBDesc;
+                                strbytODBCbytAlvaTixBA = strDBDesc;
                             }
                             break;
                         case (byte)enumDatabase.byPathologyReport:
                             if (s_intIsCheckedCfg == 0) {
                                 strDBDesc = "Driver={Microsoft Access Driver (*.mdb)};";
-                            } else if (strbytODBCbytGDCASE != null) {
-                                strDBDesc = strbytODBCbytGDCASE;
+                            } else if (strbytODBCbyPathologyReport != null) {
+                                strDBDesc = strbytODBCbyPathologyReport;
                             } else {
                                 string strUserId = clsSecurityFileTool.s_strReadSecurityString("", "byPathologyReport", "userid",
                                     CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmAES);
@@ -615,7 +615,7 @@ namespace jalmeDor.Base.HRPService {
                                 string strDataBase = clsSecurityFileTool.s_strReadSecurityString("", "byPathologyReport", "Dbq",
                            CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.enmAES);
                                 strDBDesc = "Driver={Microsoft Access Driver (*.mdb)};UID=" + strUserId + ";PWD=" + strPwdDecrypt + ";Dbq=" + strDataBase + ";";
-                                strbytODBCbytGDCASE = strDBDesc;
+                                strbytODBCbyPathologyReport = strDBDesc;
                             }
                             break;
                         default:
@@ -933,6 +933,9 @@ namespace jalmeDor.Base.HRPService {
             long lngReturn = 0;
             long intRecordsAffected = 0;
             lngReturn = this.lngExecuteParameterSQL(strSQL, ref intRecordsAffected, arrTempParameter);
+            if (lngReturn < 0) {
+                return -1; //返回-1表示对数据库进行操作出错
+            }
             if (lngReturn == 1L) {
                 if (intRecordsAffected == 0)  //如果返回的为0则表示，执行update出错
                 {

@@ -114,6 +114,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
         private static string strbytODBCbytJalmeDor = null;
         private static string strbytODBCbytPACS = null;
         private static string strbytODBCbytGDCASE = null;
+        private static string strbytODBCbytUrumqiYiTong = null;
+        private static string strbytODBCbytUrumqiYiTongBA = null;
+        private static string strbytODBCbyPathologyReport = null;
         public static string strbytOracleJalmeDor = null;
         private static string strbytOraclePACS = null;
         private static string strbytOracleUltraSound = null;
@@ -126,6 +129,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
         private static string strbytSQL_ServerJalmeDor = null;
         private static string strbytSQL_ServerPACS = null;
         private static string strbytSQL_ServerGDCASE = null;
+        private static string strbytSQL_ServerXJCASE = null;
         private static string strbytSQL_ServerLIS = null;
         private static string strbytSQL_ServerLIS_YZ = null;
         static int s_intIsCheckedCfg = -1;
@@ -177,8 +181,8 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                     string dSN = string.Empty;
                     if (s_intIsCheckedCfg == 0)
                         dSN = "server=192.168.1.18;database=hisys65;User ID=sa;password=<password>;Enlist=false";
-                    else if (strbytSQL_ServerGDCASE != null)
-                        dSN = strbytSQL_ServerGDCASE;
+                    else if (strbytSQL_ServerXJCASE != null)
+                        dSN = strbytSQL_ServerXJCASE;
                     else
                     {
                         string strServer = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "server", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
@@ -186,7 +190,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=hisys65;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = dSN;
+                        strbytSQL_ServerXJCASE = dSN;
                     }
 					m_strXJCASEDSN = dSN;
 				}
@@ -213,7 +217,6 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=his_cis;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = dSN;
                     }
 					m_strXJJKDSN = dSN;
 				}
@@ -241,7 +244,6 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTest", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=hisys65;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = dSN;
                     }
                     m_strXJJKCSDSN = dSN;
                 }
@@ -268,7 +270,6 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongTestZJ", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=his_cis;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = dSN;
                     }
                     m_strXJJKCSZJDSN = dSN;
                 }
@@ -295,7 +296,6 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                         string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong65", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.Database);
                         string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                         dSN = "server=" + strServer + ";database=hisys65;User ID=" + strUID + ";password=" + dPWD + ";Enlist=false";
-                        strbytSQL_ServerGDCASE = dSN;
                     }
                     m_strXJJKDSN65 = dSN;
                 }
@@ -493,9 +493,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                             }
                             else
                             {
-                                if (strbytODBCbytGDCASE != null)
+                                if (strbytODBCbytUrumqiYiTong != null)
                                 {
-                                    strResult = strbytODBCbytGDCASE;
+                                    strResult = strbytODBCbytUrumqiYiTong;
                                 }
                                 else
                                 {
@@ -504,7 +504,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                     string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTong", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                                     strResult = "DSN=JALMEDOR_Urumqi;DATABASE=his_cis;UID=" + strUID + ";PWD=" + dPWD;
-                                    strbytODBCbytGDCASE = strResult;
+                                    strbytODBCbytUrumqiYiTong = strResult;
                                 }
                             }
                             break;
@@ -516,9 +516,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                             }
                             else
                             {
-                                if (strbytODBCbytGDCASE != null)
+                                if (strbytODBCbytUrumqiYiTongBA != null)
                                 {
-                                    strResult = strbytODBCbytGDCASE;
+                                    strResult = strbytODBCbytUrumqiYiTongBA;
                                 }
                                 else
                                 {
@@ -527,7 +527,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
                                     string strPWD = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("", "bytUrumqiYiTongBA", "password", CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
                                     string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD, symmetricAlgorithmType);
                                     strResult = "DSN=JALMEDOR_UrumqiBA;DATABASE=hisys65;UID=" + strUID + ";PWD=" + dPWD;
-                                    strbytODBCbytGDCASE = strResult;
+                                    strbytODBCbytUrumqiYiTongBA = strResult;
                                 }
                             }
                             break;
@@ -540,9 +540,9 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 							}
 							else
 							{
-								if(strbytODBCbytGDCASE != null)
+								if(strbytODBCbyPathologyReport != null)
 								{
-									strResult = strbytODBCbytGDCASE;
+									strResult = strbytODBCbyPathologyReport;
 								}
 								else
 								{
@@ -552,7 +552,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 									string dPWD = _objClsSymmetricAlgorithm.m_strDecrypt(strPWD,symmetricAlgorithmType);
 									string strDbq = CryptographyLib.clsSecurityFileTool.s_strReadSecurityString("","byPathologyReport","Dbq",CryptographyLib.clsSymmetricAlgorithm.enmSecurityStringType.ODBC);
 									strResult = "Driver={Microsoft Access Driver (*.mdb)};"+"UID="+strUID+";PWD="+dPWD+";Dbq="+strDbq+";";
-									strbytODBCbytGDCASE = strResult;
+									strbytODBCbyPathologyReport = strResult;
 								}
 							}
 							break;
