@@ -39,6 +39,38 @@ namespace jalmeDor.Base.MainForm
         private const int EWX_SHUTDOWN = 1;
         [DllImport("user32.dll")]
         public static extern int ExitWindowsEx(int uFlags, int dwReserved);
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        private struct TokPriv1Luid
+        {
+            public int Count;
+            public long Luid;
+            public int Attr;
+        }
+        [DllImport("advapi32.dll", SetLastError = true)]
+        private static extern bool OpenProcessToken(IntPtr ProcessHandle, int DesiredAccess, ref IntPtr TokenHandle);
+        [DllImport("advapi32.dll", SetLastError = true)]
+        private static extern bool LookupPrivilegeValue(string lpSystemName, string lpName, ref long lpLuid);
+        [DllImport("advapi32.dll", SetLastError = true)]
+        private static extern bool AdjustTokenPrivileges(IntPtr TokenHandle, bool DisableAllPrivileges, ref TokPriv1Luid NewState, int BufferLength, IntPtr PreviousState, IntPtr ReturnLength);
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
+        /// <summary>
+        /// Enables SeShutdownPrivilege in the process token (TOKEN_ADJUST_PRIVILEGES | TOKEN_QUERY).
+        /// </summary>
+        private static void m_mthEnableShutdownPrivilege()
+        {
+            IntPtr hToken = IntPtr.Zero;
+            if (!OpenProcessToken(Process.GetCurrentProcess().Handle, 0x20 | 0x8, ref hToken)) return;
+            TokPriv1Luid tp;
+            tp.Count = 1;
+            tp.Luid = 0;
+            tp.Attr = 2;
+            if (LookupPrivilegeValue(null, "SeShutdownPrivilege", ref tp.Luid))
+            {
+                AdjustTokenPrivileges(hToken, false, ref tp, 0, IntPtr.Zero, IntPtr.Zero);
+            }
+            CloseHandle(hToken);
+        }
         private string _strBgImagePath = (Application.StartupPath + @"\3rd\bgimage.jpg");
         private string _strDefaultLogo = "";
         private bool m_blnActivateMsgReceiving = false;
@@ -354,7 +386,9 @@ namespace jalmeDor.Base.MainForm
                     // before the image is assigned leaves the current logo in place.
                     System.Net.WebRequest req = (System.Net.WebRequest)System.Net.WebRequest.Create(clsGlobalValueTool.m_OblGlobalHjalriria.m_strLogoAddress);
                     p_resStream = req.GetResponse().GetResponseStream();
-                    p_recImage = System.Drawing.Image.FromStream(p_resStream);
+                    System.IO.MemoryStream msLogo = new System.IO.MemoryStream();
+                    p_resStream.CopyTo(msLogo);
+                    p_recImage = System.Drawing.Image.FromStream(msLogo);
                     p_resStream.Dispose();
                     this.pictureBox1.Image = p_recImage;
                     this.pictureBox1.BackColor = this.pibTitle.BackColor;
@@ -872,7 +906,8 @@ namespace jalmeDor.Base.MainForm
             frmLogout objShowDialog = new frmLogout(blnDisableButton);
             objShowDialog.ShowDialog(this);
             // Results are 0 cancel, 1 logoff, 2 forced Windows logoff, 3 forced shutdown and 4
-            // re-login. For 2, 3 and any other value, e.Cancel keeps the value it came in with.
+            // re-login. For 2, a shutdown that goes ahead and any other value, e.Cancel keeps the
+            // value it came in with.
             if (objShowDialog.m_intSelectResult == 0)
             { //取消
                 e.Cancel = true;
@@ -894,7 +929,13 @@ namespace jalmeDor.Base.MainForm
             else if (objShowDialog.m_intSelectResult == 3)
             { //关机
                 m_blnNotActive = true;
-                ExitWindowsEx(EWX_SHUTDOWN | EWX_FORCE, 0);
+                m_mthEnableShutdownPrivilege();
+                if (ExitWindowsEx(EWX_SHUTDOWN | EWX_FORCE, 0) == 0)
+                {
+                    m_blnNotActive = false;
+                    e.Cancel = true;
+                    clsMessageBox.Show("关机失败。");
+                }
             }
             else if (objShowDialog.m_intSelectResult == 4)
             { //重新登录
@@ -913,9 +954,9 @@ namespace jalmeDor.Base.MainForm
             {
                 //保存用户下线信息
                 this.m_mthEndLogin();
+                // 释放RabbitMQ
+                jalmeDor.Base.RabbitMQMessage.Utility.clsPublic.RabbitMQDispose();
             }
-            // 释放RabbitMQ
-            jalmeDor.Base.RabbitMQMessage.Utility.clsPublic.RabbitMQDispose();
         }
         #endregion
 
@@ -1039,21 +1080,23 @@ namespace jalmeDor.Base.MainForm
             // Any value other than the three names shows red. Called every 2 s from the timer's
             // thread-pool thread.
             string strColorStatus = p_strNetStatusColor();
+            Color clrStatus;
             switch (strColorStatus)
             {
                 case "green":
-                    m_sbpNetSpeed.BackColor = Color.Green;
+                    clrStatus = Color.Green;
                     break;
                 case "yellow":
-                    m_sbpNetSpeed.BackColor = Color.Yellow;
+                    clrStatus = Color.Yellow;
                     break;
                 case "red":
-                    m_sbpNetSpeed.BackColor = Color.Red;
+                    clrStatus = Color.Red;
                     break;
                 default:
-                    m_sbpNetSpeed.BackColor = Color.Red;
+                    clrStatus = Color.Red;
                     break;
             }
+            this.BeginInvoke((MethodInvoker)delegate { m_sbpNetSpeed.BackColor = clrStatus; });
         }
         private void m_mthLoginOff()
         {
