@@ -75,7 +75,7 @@ namespace jalmeDor.Base.MainForm.JieKou
             // 增加系统参数控制，
             if ((clsGlobalParameterSettingTool.s_strGetSysSettingValue("6435", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1"))
             {
-                this.Hide();
+                this.BeginInvoke(new MethodInvoker(this.Hide));
             }
         }
 
