@@ -125,9 +125,11 @@ namespace jalmeDor.Base.MainForm
                         }
                     }
                 }
-                if (objModule.IsDynamic) 
+                if (objModule != null && objModule.IsDynamic) 
                     s_strLoadDynamicItem(objModule, arrInvokeAllMenuItem[i]);
                 arrInvokeAllMenuItem[i].Click += new System.EventHandler(m_mthMenuItem_Click);
+                if (objModule == null)
+                    continue;
 
                 // DicMoudles maps a class name to its dashboard buttons. When one class has
                 // several buttons, each module gets the button that matches its name.
@@ -752,7 +754,7 @@ namespace jalmeDor.Base.MainForm
                 try
                 {
                     RunCmd("cd \"" + Application.StartupPath + "\"");
-                    RunCmd(@"regsvr32 /s 3rd\vbox.dll");
+                    RunCmd("regsvr32 /s \"" + Application.StartupPath + @"\3rd\vbox.dll" + "\"");
                     // Stores the version only after the register command has run, so the command
                     // repeats whenever the file's write time changes.
                     Write();
