@@ -293,7 +293,10 @@ namespace jalmeDor.Base.MainForm
                 // get the same list instance.
                 if (m_lstStrJieKouVo != null && m_lstStrJieKouVo.Count > 0)
                 {
-                    ctlScrollTextBingLi.LstArrayExt = ctlScrollText2.LstArrayExt = m_lstStrJieKouVo;
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        ctlScrollTextBingLi.LstArrayExt = ctlScrollText2.LstArrayExt = m_lstStrJieKouVo;
+                    }));
                 }
 
                 //将xml保存起来
