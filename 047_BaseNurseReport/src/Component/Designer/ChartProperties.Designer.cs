@@ -197,7 +197,11 @@ namespace Base.Nurse.Report.Component.Designer
             try
             {
                 System.IO.Stream st = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(strUrl);
-                System.Drawing.Image imageResult = System.Drawing.Image.FromStream(st);
+                System.Drawing.Image imageResult;
+                using (System.Drawing.Image tmpImage = System.Drawing.Image.FromStream(st))
+                {
+                    imageResult = new System.Drawing.Bitmap(tmpImage);
+                }
                 st.Close();
                 return imageResult;
             }
