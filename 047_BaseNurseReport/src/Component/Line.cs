@@ -231,7 +231,7 @@ namespace Base.Nurse.Report.Component {
         {
             if (!isChanged())
             {
-                Location = new System.Drawing.Point(fX1, fY1);
+                Location = new System.Drawing.Point(fX1, Math.Min(fY1, fY2));
                 // The box is 2 * ceil(LineWidth / 2) wide so the line at its middle column fits.
                 // For width 1, that gives 2.
                 Width = Math.Abs(2 * (int)Math.Ceiling((double)(LineWidth / 2)));
@@ -285,7 +285,7 @@ namespace Base.Nurse.Report.Component {
         {
             if (!isChanged())
             {
-                Location = new System.Drawing.Point(fX1, fY1);
+                Location = new System.Drawing.Point(fX1, Math.Min(fY1, fY2));
                 Width = Math.Abs(2 * (int)Math.Ceiling((double)(LineWidth / 2)));
                 Height = Math.Abs(fY2 - fY1);
                 RecordChanged();
