@@ -272,7 +272,14 @@ namespace Base.Nurse.Report.DataSource
         //当父数据表行位置改变时，重写修改子数据集
         private void fParentDataTable_OnPositionChanged(IDataTable dataTable, int position)
         {
-            fDataView = fParentDataTable.CurDataRow.CreateChildView(fDataRelation);
+            if (fParentDataTable.CurDataRow != null)
+                fDataView = fParentDataTable.CurDataRow.CreateChildView(fDataRelation);
+            else
+                fDataView = null;
+            fPosition = 0;
+            fCurDataRow = RowCount() > 0 ? fDataView[0] : null;
+            if (OnPositionChanged != null)
+                OnPositionChanged(this, curPosition);
             Top();
         }
     }

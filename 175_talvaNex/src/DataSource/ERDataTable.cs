@@ -219,7 +219,14 @@ namespace talvaNex.DataSource
 
         void fParentDataTable_OnPositionChanged(talvaNex.DataSource.IDataTable dataTable, int position)
         {
-            fDataView = fParentDataTable.CurDataRow.CreateChildView(fDataRelation);
+            if (fParentDataTable.CurDataRow != null)
+                fDataView = fParentDataTable.CurDataRow.CreateChildView(fDataRelation);
+            else
+                fDataView = null;
+            fPosition = 0;
+            fCurDataRow = RowCount() > 0 ? fDataView[0] : null;
+            if (OnPositionChanged != null)
+                OnPositionChanged(this, curPosition);
             this.Top();
         }
     }
