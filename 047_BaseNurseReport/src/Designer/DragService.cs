@@ -143,7 +143,7 @@ namespace Base.Nurse.Report.Designer
                 }
 
                 //更改选中控件的位置.
-                if ((cx != oldx) || (cy != oldy))
+                if (!cancel && ((cx != oldx) || (cy != oldy)))
                 {
                     foreach (Control c in selectionComponents)
                     {
