@@ -129,6 +129,7 @@ namespace Base.Nurse.Report.Designer
             // Removing the handler stops the shared selection service from calling into this
             // selector.
             selectionService.SelectionChanged -= new EventHandler(OnSelectionChanged);
+            base.Dispose(disposing);
         }
         /// <summary>
         /// 选择服务中选择被改变.
@@ -192,7 +193,7 @@ namespace Base.Nurse.Report.Designer
         {
             int x = 0;
             int y = 0;
-            if (SelectorControl.Parent != null)
+            if (SelectorControl.Parent != null && SelectorControl.Parent.Parent != null)
             {
                 x = SelectorControl.Parent.Left;
                 y = SelectorControl.Parent.Top;

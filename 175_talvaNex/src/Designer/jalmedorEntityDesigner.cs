@@ -262,6 +262,7 @@ namespace talvaNex.Designer
 		protected override void Dispose(bool disposing)
 		{
 			selectionService.SelectionChanged-=new EventHandler(OnSelectionChanged);
+			base.Dispose(disposing);
 		}
 
 		private void OnSelectionChanged(object sender,EventArgs e)
@@ -306,7 +307,7 @@ namespace talvaNex.Designer
 		private void ReSet() 
 		{
 			int l=0,t=0;
-			if(SelectorControl.Parent!=null)
+			if(SelectorControl.Parent!=null&&SelectorControl.Parent.Parent!=null)
 			{
 				l=SelectorControl.Parent.Left;
 				t=SelectorControl.Parent.Top;
