@@ -248,13 +248,14 @@ namespace Base.Nurse.Report
             foreach (Variant variant in fReport.Variants)
             {
                 // With no default, string gets "", DateTime gets the current time, object gets
-                // null, and every other type gets 0.
+                // null, bool gets false, and every other type gets 0.
                 string strfDefaultValue = " = 0;";
                 if (variant.DefaultValue == "")
                 {
                     if (variant.Type == "string") strfDefaultValue = " = \"\";";
                     if (variant.Type == "DateTime") strfDefaultValue = " = System.DateTime.Now;";
                     if (variant.Type == "object") strfDefaultValue = " = null;";
+                    if (variant.Type == "bool") strfDefaultValue = " = false;";
                 }
                 else
                 {
@@ -320,7 +321,7 @@ namespace Base.Nurse.Report
 				"			{                                                \r\n" +
                 "				if(fReport != null && !fReport.PrintParityPage)\r\n" +
 				"				   return fPageNumber;                       \r\n" +
-				"				int half = (int)Math.Floor(fPageCount / 2.0);\r\n" +
+				"				int half = (int)Math.Ceiling(fPageCount / 2.0);\r\n" +
 				"				if( fPageNumber <= half )                    \r\n" +
 				"				    return fPageNumber * 2 - 1;              \r\n" +
 				"				else                                         \r\n" +
@@ -417,8 +418,8 @@ namespace Base.Nurse.Report
 				{
 					Base.Nurse.Report.DataSource.IColumn col = fReport.DataSource.Table(i).Columns().Column(j);
 					// For a DBNull value, string, bool, the listed numeric types and byte[] return
-					// a fixed default. Any other type keeps the plain cast as its DBNull branch.
-					string strRetValue = "					return (" + col.DataType().FullName + ")o;                   ";
+					// a fixed default. Object returns the value as it stands; any other type returns its default.
+					string strRetValue = col.DataType().FullName == "System.Object" ? "					return o;                   " : "					return default(" + col.DataType().FullName + ");                   ";
 					if(col.DataType().FullName == "System.String") strRetValue = "					return \"\";                    ";
 					if(col.DataType().FullName == "System.Boolean") strRetValue = "					return false;                   ";
 					if(col.DataType().FullName == "System.Int16" || col.DataType().FullName == "System.Int32" || col.DataType().FullName == "System.Int64" || col.DataType().FullName == "System.Decimal" || col.DataType().FullName == "System.Double" || col.DataType().FullName == "System.Byte") strRetValue = "					return 0;                    ";

@@ -258,6 +258,8 @@ namespace talvaNex
 						assign = " = System.DateTime.Now;";
 					if( v.Type == "object" )
 						assign = " = null;";
+					if( v.Type == "bool" )
+						assign = " = false;";
 				}
 				else
 				{
@@ -393,7 +395,7 @@ namespace talvaNex
 				for( int j = 0 ; j < this.fReport.DataSource.Table(i).Columns().Count() ; j ++ )
 				{
 					talvaNex.DataSource.IColumn c = this.fReport.DataSource.Table(i).Columns().Column(j);
-					string nullValue = "					return ("+c.DataType().FullName+")o;                   ";
+					string nullValue = c.DataType().FullName == "System.Object" ? "					return o;                   " : "					return default("+c.DataType().FullName+");                   ";
 					if( c.DataType().FullName == "System.String" )
 						nullValue = "					return \"\";                    ";
 					if( c.DataType().FullName == "System.Boolean" )
