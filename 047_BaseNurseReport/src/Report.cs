@@ -579,6 +579,7 @@ namespace Base.Nurse.Report
 					int intDay = 0;
 					clsPubFunction.GetImageSaveInfo(out intDateType, out intDay, out strName, "CustomReport.xml");
 					jalmeDor.Pub.PrintPreview.frmPrintPreviewDialogPF frmPrintPreviewDialogPF1 = new jalmeDor.Pub.PrintPreview.frmPrintPreviewDialogPF(fPrintPage.PageCount(), this.doc, intDateType, intDay, strName + m_strPrintPictureName, m_strTypre);
+					frmPrintPreviewDialogPF1.ShowDialog();
 					m_strPrintPictureName = strName;
 				}
 				else
@@ -773,7 +774,7 @@ namespace Base.Nurse.Report
 				else {
 					if (curPageIndex%2==0) return curPageIndex/2;
 					else {
-						int half=(int)Math.Floor((fPrintPage.PageCount())/2.0);
+						int half=(int)Math.Ceiling((fPrintPage.PageCount())/2.0);
 						return half+((curPageIndex-1)/2);
 					}
 				}
