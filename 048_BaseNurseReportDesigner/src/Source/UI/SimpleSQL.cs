@@ -34,6 +34,7 @@ namespace Base.Nurse.Report.Designer.Source.UI
             if (this.textBox1.Text == "" || this.textBox2.Text == "")
             {
                 int num = (int)MessageBox.Show("请完整输入参数");
+                return;
             }
             else
             {
