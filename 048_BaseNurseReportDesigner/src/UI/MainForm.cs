@@ -1310,10 +1310,11 @@ namespace Base.Nurse.Report.Designer.UI {
                     tbb_BorderColor.Enabled = borderColor;
                 if (nud_BorderSize.Enabled != borderSize)
                     nud_BorderSize.Enabled = borderSize;
-                // Value is written on every refresh, not only when it differs. NumericUpDown
-                // raises ValueChanged only for a new value, and nud_BorderSize_ValueChanged then
-                // writes that width to every selected shape.
+                // Value is written on every refresh, not only when it differs. The ValueChanged
+                // handler is detached meanwhile, so showing a width writes nothing to the shapes.
+                nud_BorderSize.ValueChanged -= new EventHandler(nud_BorderSize_ValueChanged);
                 nud_BorderSize.Value = borderWidth;
+                nud_BorderSize.ValueChanged += new EventHandler(nud_BorderSize_ValueChanged);
                 if (tbb_BorderAll.Pushed != borderAllPushed)
                     tbb_BorderAll.Pushed = borderAllPushed;
                 if (tbb_BorderNone.Pushed != borderNonePushed)
@@ -1963,8 +1964,8 @@ namespace Base.Nurse.Report.Designer.UI {
         }
 
         /// <summary>
-        /// Writes the box's width to every selected shape of the border type. It also runs when
-        /// SetComponentToolBar assigns a new Value.
+        /// Writes the box's width to every selected shape of the border type. It does not run when
+        /// SetComponentToolBar assigns a Value, because it is detached during that assignment.
         /// </summary>
         private void nud_BorderSize_ValueChanged(object sender, System.EventArgs e) {
 		
@@ -1995,6 +1996,14 @@ namespace Base.Nurse.Report.Designer.UI {
                 foreach (object com in selComponents) {
                     if (com is Base.Nurse.Report.TextShape) {
                         Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
+                        try {
+                            textShape.Font = new Font(cbb_FontFamily.Text, textShape.Font.Size, textShape.Font.Style);
+                            textShape.Invalidate();
+                        } catch {
+                        }
+                    }
+                    if (com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
                         try {
                             textShape.Font = new Font(cbb_FontFamily.Text, textShape.Font.Size, textShape.Font.Style);
                             textShape.Invalidate();
@@ -2038,6 +2047,11 @@ namespace Base.Nurse.Report.Designer.UI {
                         textShape.Font = new Font(textShape.Font.FontFamily.Name, float.Parse(cbb_FontSize.Text), textShape.Font.Style);
                         textShape.Invalidate();
                     }
+                    if (com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                        textShape.Font = new Font(textShape.Font.FontFamily.Name, float.Parse(cbb_FontSize.Text), textShape.Font.Style);
+                        textShape.Invalidate();
+                    }
                 }
 				SetComponentToolBar();
             }
@@ -2060,6 +2074,11 @@ namespace Base.Nurse.Report.Designer.UI {
 							foreach (object com in selComponents) {
 								if (com is Base.Nurse.Report.TextShape) {
 									Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
+									textShape.Font = new Font(textShape.Font.FontFamily.Name, i, textShape.Font.Style);
+									textShape.Invalidate();
+								}
+								if (com is Base.Nurse.Report.RithTextShape) {
+									Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
 									textShape.Font = new Font(textShape.Font.FontFamily.Name, i, textShape.Font.Style);
 									textShape.Invalidate();
 								}
@@ -2097,6 +2116,18 @@ namespace Base.Nurse.Report.Designer.UI {
                         textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
                         textShape.Invalidate();
                     }
+                    if (com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                        FontStyle fontStyle = FontStyle.Regular;
+                        if (textShape.Font.Italic)
+                            fontStyle = fontStyle ^ FontStyle.Italic;
+                        if (textShape.Font.Underline)
+                            fontStyle = fontStyle ^ FontStyle.Underline;
+                        if (tbb_FontBold.Pushed)
+                            fontStyle = fontStyle ^ FontStyle.Bold;
+                        textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
+                        textShape.Invalidate();
+                    }
                 }
 				SetComponentToolBar();//顺序不能变，要不然粗体按钮显示成非正常状态
             }
@@ -2115,6 +2146,18 @@ namespace Base.Nurse.Report.Designer.UI {
                 foreach (object com in selComponents) {
                     if (com is Base.Nurse.Report.TextShape) {
                         Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
+                        FontStyle fontStyle = FontStyle.Regular;
+                        if (textShape.Font.Bold)
+                            fontStyle = fontStyle ^ FontStyle.Bold;
+                        if (textShape.Font.Underline)
+                            fontStyle = fontStyle ^ FontStyle.Underline;
+                        if (tbb_FontItalic.Pushed)
+                            fontStyle = fontStyle ^ FontStyle.Italic;
+                        textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
+                        textShape.Invalidate();
+                    }
+                    if (com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
                         FontStyle fontStyle = FontStyle.Regular;
                         if (textShape.Font.Bold)
                             fontStyle = fontStyle ^ FontStyle.Bold;
@@ -2153,6 +2196,18 @@ namespace Base.Nurse.Report.Designer.UI {
                         textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
                         textShape.Invalidate();
                     }
+                    if (com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                        FontStyle fontStyle = FontStyle.Regular;
+                        if (textShape.Font.Italic)
+                            fontStyle = fontStyle ^ FontStyle.Italic;
+                        if (textShape.Font.Bold)
+                            fontStyle = fontStyle ^ FontStyle.Bold;
+                        if (tbb_FontUnderline.Pushed)
+                            fontStyle = fontStyle ^ FontStyle.Underline;
+                        textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
+                        textShape.Invalidate();
+                    }
                 }
 				SetComponentToolBar();//顺序不能变，要不然粗体按钮显示成非正常状态
             }
@@ -2175,6 +2230,9 @@ namespace Base.Nurse.Report.Designer.UI {
                         Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
                         oldColor = textShape.ForeColor;
                     }
+                    if (com is Base.Nurse.Report.RithTextShape) {
+                        oldColor = ((Base.Nurse.Report.RithTextShape)com).ForeColor;
+                    }
                 }
                 Base.Nurse.Report.Designer.Library.Toolbar.ColorDialog cDlg = new Base.Nurse.Report.Designer.Library.Toolbar.ColorDialog();
                 Color newColor = cDlg.Execute(tbb_FontColor.PointToScreen(new Point(0, tbb_FontColor.Height)), oldColor);
@@ -2183,6 +2241,9 @@ namespace Base.Nurse.Report.Designer.UI {
                         if (com is Base.Nurse.Report.TextShape) {
                             Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
                             textShape.ForeColor = newColor;
+                        }
+                        if (com is Base.Nurse.Report.RithTextShape) {
+                            ((Base.Nurse.Report.RithTextShape)com).ForeColor = newColor;
                         }
                     }
                 }
