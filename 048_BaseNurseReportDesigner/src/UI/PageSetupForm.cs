@@ -559,7 +559,7 @@ namespace Base.Nurse.Report.Designer.UI
             fpagerSizestr[162, 1] = "984";
             fpagerSizestr[162, 2] = "693";
             fpagerSizestr[163, 0] = "Folio  8.5 x 13 in";
-            fpagerSizestr[163, 1] = "1100";
+            fpagerSizestr[163, 1] = "1300";
             fpagerSizestr[163, 2] = "850";
             fpagerSizestr[164, 0] = "Letter  8.5 x 11 in";
             fpagerSizestr[164, 1] = "1100";
