@@ -62,6 +62,7 @@ namespace Base.Nurse.Report.Designer.UI
         {
             Type type1 = typeof(DbType);
             Type type2 = typeof(IDataParameter);
+            this.m_dicpar.Clear();
             foreach (DataTable table in this.ds.Tables)
             {
                 string tableName = table.TableName;
@@ -85,9 +86,17 @@ namespace Base.Nurse.Report.Designer.UI
                         dictionaryArray[index] = new Dictionary<string, object>();
                         dictionaryArray[index].Add("DbType", (object)(DbType)field.GetValue((object)null));
                         // Only DateTime values are parsed, using the current culture, and text
-                        // that cannot be read throws. Every other type keeps the raw string.
+                        // that cannot be read stops OK with a message. Every other type keeps the raw string.
                         if ((DbType)field.GetValue((object)null) == DbType.DateTime)
-                            dictionaryArray[index].Add("Value", (object)DateTime.Parse(row["colValue"].ToString()));
+                        {
+                            DateTime dtValue;
+                            if (!DateTime.TryParse(row["colValue"].ToString(), out dtValue))
+                            {
+                                int num = (int)MessageBox.Show("日期格式不正确");
+                                return;
+                            }
+                            dictionaryArray[index].Add("Value", (object)dtValue);
+                        }
                         else
                             dictionaryArray[index].Add("Value", (object)row["colValue"].ToString());
                     }
@@ -118,9 +127,14 @@ namespace Base.Nurse.Report.Designer.UI
             {
                 // The grid disallows user-added rows, so this is the only way to add a parameter
                 // row.
-                string index = this.cboTableName.SelectedItem.ToString();
+                string index = this.cboTableName.Text;
                 DataTable table = this.ds.Tables[index];
-                table.Rows.Add(table.NewRow());
+                if (table == null)
+                {
+                    int num = (int)MessageBox.Show("请选择表");
+                }
+                else
+                    table.Rows.Add(table.NewRow());
             }
         }
         private void picClose_Click(object sender, EventArgs e)
