@@ -15,6 +15,7 @@ namespace jalmeDor.Base.ObjectGenerator
         /// <param name="serverfile"></param>
         /// <param name="path"></param>
         /// <returns></returns>
+        [OperationContract]
         [WebGet(UriTemplate = "{path}/{serverfile}")]
         Stream DownloadFileStream(string serverfile, string path);
 
@@ -32,6 +33,7 @@ namespace jalmeDor.Base.ObjectGenerator
         Stream DownloadFileStream(string serverfile, string path, long offset = 0, long count = 0);
 
 
+        [OperationContract]
         [WebGet]
         List<CusFileInfo> GetFiles();
     }
