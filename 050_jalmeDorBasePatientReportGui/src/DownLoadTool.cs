@@ -48,8 +48,13 @@ namespace jalmeDor.Base.PatientReport.Gui
             }
             catch(WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    throw;
+                }
                 exHWR = (HttpWebResponse)ex.Response;
             }
+            using (exHWR)
             if (exHWR.StatusCode.ToString() == "OK")
             {
                 //判断是否存在目录文件
@@ -59,11 +64,13 @@ namespace jalmeDor.Base.PatientReport.Gui
                     Directory.CreateDirectory(path);
                 }
                 //利用Image.FromStream 从指定的数据流中创建一个 Image
-                Image img = Image.FromStream(Wrt.GetResponse().GetResponseStream());
-
-                //保存图片到本地
-                img.Save(newPath);
-                img.Dispose();//释放【img】 使用的所有资源
+                using (Stream stream = exHWR.GetResponseStream())
+                using (Image img = Image.FromStream(stream))
+                {
+                    //保存图片到本地
+                    img.Save(newPath);
+                    img.Dispose();//释放【img】 使用的所有资源
+                }
             }
         }
 
