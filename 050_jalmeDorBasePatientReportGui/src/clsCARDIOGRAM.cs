@@ -63,15 +63,15 @@ namespace jalmeDor.Base.PatientReport.Gui
             if (dtFDA != null)
                 intFDA = dtFDA.Rows.Count * 4;
             this._objDataArr = new jalmeDor.Base.ValueObject.clsMainData_VO[intOld + intFDA];
-            if(dtOld.Rows.Count>0)
+            if(dtOld != null && dtOld.Rows.Count>0)
             {
                 for (int i = 0; i < dtOld.Rows.Count; i++)
                 {
-                    this._objDataArr[i] = new jalmeDor.Base.ValueObject.clsMainData_VO();
-                    this._objDataArr[i].strName = "心电图";
-                    this._objDataArr[i].strID = dtOld.Rows[i]["REPORTID"].ToString().Trim();
-                    this._objDataArr[i].strCreatDate = dtOld.Rows[i]["MODIFY_DAT"].ToString().Trim();
-                    this._objDataArr[i].strOperator = "";
+                    this._objDataArr[intFDA + i] = new jalmeDor.Base.ValueObject.clsMainData_VO();
+                    this._objDataArr[intFDA + i].strName = "心电图";
+                    this._objDataArr[intFDA + i].strID = dtOld.Rows[i]["REPORTID"].ToString().Trim();
+                    this._objDataArr[intFDA + i].strCreatDate = dtOld.Rows[i]["MODIFY_DAT"].ToString().Trim();
+                    this._objDataArr[intFDA + i].strOperator = "";
                 }
             }
             if (dtFDA != null)
