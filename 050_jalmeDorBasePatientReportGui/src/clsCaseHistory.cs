@@ -52,6 +52,7 @@ namespace jalmeDor.Base.PatientReport.Gui {
             clsDcl_ShowReports svrData = new clsDcl_ShowReports();
 
 			DataTable dt;
+			_objPrint = null;
 			long lngRes = svrData.m_mthGetCaseHistoryInfo2(objMD.strID, p_strHjalririaId, out dt);
 			if (lngRes > 0 && dt.Rows.Count > 0) {
 				clsOutpatientPrintCaseHis_VO objOutP = new clsOutpatientPrintCaseHis_VO();
