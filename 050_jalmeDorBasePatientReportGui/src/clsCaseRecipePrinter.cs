@@ -1307,9 +1307,12 @@ namespace jalmeDor.Base.PatientReport.Gui
                 for (int i = 0; i < this.obj_VO.objinjectArr3.Count; i++)
                 {
                     clsOutpatientPrintRecipeDetail_VO objT = this.obj_VO.objinjectArr3[i] as clsOutpatientPrintRecipeDetail_VO;
-                    objGruopRemark.Add(objT.m_strUsage + "," + objT.m_strFrequency + "," + objT.m_strDays + "天");
+                    if (i == 0 || objT.m_strRowNo.Trim() != strRowTemp)
+                    {
+                        objGruopRemark.Add(objT.m_strUsage + "," + objT.m_strFrequency + "," + objT.m_strDays + "天");
 
-                    objGruopRemarkName.Add(objT.m_strSinature.Trim());
+                        objGruopRemarkName.Add(objT.m_strSinature.Trim());
+                    }
                     strRowNo = objT.m_strRowNo.Trim();
                     if (i == 0)
                     {
@@ -1533,8 +1536,8 @@ namespace jalmeDor.Base.PatientReport.Gui
         private void m_mthPrintinject()
         {
 
-            // The grouping runs only while intinjectCurPage is 0. That counter only ever
-            // increases, so the groups are built on the first page alone.
+            // The grouping runs only while intinjectCurPage is 0. That counter goes back to 0
+            // after the last group, so the groups are built on the first page of each job.
             if (intinjectCurPage == 0)
             {
                 objGroupArr = new ArrayList();
@@ -1738,6 +1741,10 @@ namespace jalmeDor.Base.PatientReport.Gui
                     {
                         this.objDraw.HasMorePages = true;
                         return;
+                    }
+                    else
+                    {
+                        this.intinjectCurPage = 0;
                     }
                 }
             }
