@@ -56,7 +56,7 @@ namespace jalmeDor.Base.PatientReport.Gui
                     lngRes = DAL.m_mthLoadNodes(objP.strPatientID, p_strHjalririaId, out objOutDT, 6);
                 }
                 //取标题内容
-                if (objOutDT.Rows.Count > 0)
+                if (objOutDT != null && objOutDT.Rows.Count > 0)
                 {
                     _objDataArr = new clsMainData_VO[objOutDT.Rows.Count];                 
                     for (int i = 0; i < objOutDT.Rows.Count; i++)

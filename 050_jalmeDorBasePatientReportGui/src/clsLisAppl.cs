@@ -19,10 +19,10 @@ namespace jalmeDor.Base.PatientReport.Gui {
             DataTable dt = null;
             long lngRes = 0;
             if (UseFlag == 3) {
-                // Queried by register ID with node type 9. The result code is not checked, so dt
-                // must come back non-null even when the lookup returns nothing.
+                // Queried by register ID with node type 9. The result code is not checked; a failed
+                // lookup leaves dt null and lists nothing.
                 lngRes = svrData.m_mthLoadNodes(objP.strRegisterID, p_strHjalririaId,  out dt, 9);//9检验申请单节点
-                if (dt.Rows.Count > 0) {
+                if (dt != null && dt.Rows.Count > 0) {
                     _objDataArr = new clsMainData_VO[dt.Rows.Count];
                     for (int i = 0; i < dt.Rows.Count; i++) {
                         _objDataArr[i] = new clsMainData_VO();
