@@ -44,7 +44,7 @@ namespace jalmeDor.Base.PatientReport.Gui
                 long lngRes = DAL.m_mthLoadNodes(objP.strPatientID, p_strHjalririaId, out objOutDT, 3);
             }
             //取标题基本内容
-            if (objOutDT.Rows.Count > 0)
+            if (objOutDT != null && objOutDT.Rows.Count > 0)
             {
                 _objDataArr = new clsMainData_VO[objOutDT.Rows.Count];
                 for (int i = 0; i < objOutDT.Rows.Count; i++)
@@ -71,6 +71,7 @@ namespace jalmeDor.Base.PatientReport.Gui
             if (objItem == null)
             {
                 e.Cancel = true;
+                return;
             }
             //初始化打印类
             Assembly objAsm = Assembly.LoadFrom(Application.StartupPath + "\\Ris.Print.Gui.dll");
