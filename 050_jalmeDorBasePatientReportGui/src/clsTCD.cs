@@ -40,7 +40,7 @@ namespace jalmeDor.Base.PatientReport.Gui
                 long lngResult = objRIS.m_mthLoadNodes(objP.strPatientID, p_strHjalririaId, out dtOld, (int)enuReportType.TCD_REPORT);
             }
 
-            if (dtOld.Rows.Count > 0)
+            if (dtOld != null && dtOld.Rows.Count > 0)
             {
                 this._objDataArr = new jalmeDor.Base.ValueObject.clsMainData_VO[dtOld.Rows.Count];
                 for (int i = 0; i < dtOld.Rows.Count; i++)
@@ -71,6 +71,7 @@ namespace jalmeDor.Base.PatientReport.Gui
             if (this.objItem == null)
             {
                 e.Cancel = true;
+                return;
             }
             // The print class is created by reflection from a DLL in the application folder and
             // used through dynamic, so a missing type or member fails only at run time.
