@@ -64,7 +64,7 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
             m_objViewer.toolStripButton4.Enabled = false;
             // The five loads run in parallel on pool threads, and their order of completion is not
             // fixed. Each loader posts its control updates through BeginInvoke. The continuations
-            // run on the UI context, so a rethrown failure surfaces on the UI thread.
+            // run on the UI context, so a failure is reported on the UI thread.
             Task.Factory.StartNew(() =>
             {
                 m_mthLoadMsgTypeDatail();
@@ -73,7 +73,7 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
                 m_objViewer.toolStripButton4.Enabled = true;
                 if (t.Exception != null)
                 {
-                    throw new Exception("提示", t.Exception);
+                    MessageBox.Show(t.Exception.GetBaseException().Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
 
@@ -84,7 +84,7 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
             {
                 if (t.Exception != null)
                 {
-                    throw new Exception("提示", t.Exception);
+                    MessageBox.Show(t.Exception.GetBaseException().Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
 
@@ -95,7 +95,7 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
             {
                 if (t.Exception != null)
                 {
-                    throw new Exception("提示", t.Exception);
+                    MessageBox.Show(t.Exception.GetBaseException().Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
 
@@ -106,7 +106,7 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
             {
                 if (t.Exception != null)
                 {
-                    throw new Exception("提示", t.Exception);
+                    MessageBox.Show(t.Exception.GetBaseException().Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
 
@@ -117,7 +117,7 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
             {
                 if (t.Exception != null)
                 {
-                    throw new Exception("提示", t.Exception);
+                    MessageBox.Show(t.Exception.GetBaseException().Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
         }
@@ -144,8 +144,11 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
         /// </summary>
         public void m_mthLoadMsgTypeDatail()
         {
-            m_objViewer.dgvDataViewer.Rows.Clear();
-            m_objViewer.lsvMsgType.Items.Clear();
+            m_objViewer.BeginInvoke(new Action(() =>
+            {
+                m_objViewer.dgvDataViewer.Rows.Clear();
+                m_objViewer.lsvMsgType.Items.Clear();
+            }));
             List<clsMsgType_VO> lstMsgTypeVo;
             m_objDomain.m_lngGetMQTypeDetail(out lstMsgTypeVo);
             if (lstMsgTypeVo != null && lstMsgTypeVo.Count > 0)
@@ -431,7 +434,10 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
                  
                     if (t.Exception != null)
                     {
-                        throw new Exception("提示", t.Exception);
+                        m_objViewer.BeginInvoke(new Action(() =>
+                        {
+                            MessageBox.Show(t.Exception.GetBaseException().Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
                     }
                     else
                     {
@@ -522,7 +528,10 @@ namespace jalmeDor.Base.RabbitMQMessage.Gui
         /// </summary>
         public void m_mthGetMsgTypeUIMatchData()
         {
-            m_objViewer.dgvMsgUIMatching.Rows.Clear();
+            m_objViewer.BeginInvoke(new MethodInvoker(() =>
+            {
+                m_objViewer.dgvMsgUIMatching.Rows.Clear();
+            }));
             DataTable dtMsgUIMatch = null;
             m_objDomain.m_lngGetMsgTypeUIMatch(out dtMsgUIMatch);
             if (dtMsgUIMatch != null && dtMsgUIMatch.Rows.Count > 0)
