@@ -57,7 +57,24 @@ namespace Base.ResourceDic
             set { SetValue(ISShowSetButtonProperty, value); }
         }
         public static readonly DependencyProperty DataSourceProperty =
-            DependencyProperty.Register("DataSource", typeof(IEnumerable<object>), typeof(MutiColunmComboBox));
+            DependencyProperty.Register("DataSource", typeof(IEnumerable<object>), typeof(MutiColunmComboBox), new PropertyMetadata(OnDataSourceChanged));
+
+        private static void OnDataSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            MutiColunmComboBox box = (MutiColunmComboBox)d;
+            IEnumerable<object> value = e.NewValue as IEnumerable<object>;
+            box.ItemsSource = value as IEnumerable;
+            if (value == null)
+            {
+                box.properties = null;
+                return;
+            }
+            foreach (object o in value)
+            {
+                box.properties = TypeDescriptor.GetProperties(o.GetType());
+                break;
+            }
+        }
 
         public IEnumerable<object> DataSource
         {
@@ -150,9 +167,9 @@ namespace Base.ResourceDic
             if (popupDataGrid == null)
             {
                 popupDataGrid = Template.FindName(partPopupDataGrid, this) as DataGrid;
-                if (popupDataGrid != null && columns != null)
+                if (popupDataGrid != null)
                 {
-                    for (int i = 0; i < columns.Count; i++)
+                    for (int i = 0; columns != null && i < columns.Count; i++)
                     {
                         popupDataGrid.Columns.Add(columns[i]);
                     }
@@ -223,7 +240,7 @@ namespace Base.ResourceDic
                         ItemsSource = DataSource;
                     }
                     // Widths are reset so the columns fit the rows that remain after filtering.
-                    foreach (DataGridTextColumn item in columns)
+                    foreach (DataGridTextColumn item in Columns)
                     {
                         item.Width = DataGridLength.SizeToCells;
                     }
@@ -283,8 +300,9 @@ namespace Base.ResourceDic
 
         private void Text_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            // Enter is left to the key-up handler and does not mark the change as typing.
-            if (e.Key == Key.Return )
+            // Enter is left to the key-up handler, and arrow and page keys to item navigation;
+            // neither marks the change as typing.
+            if (e.Key == Key.Return || e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.PageUp || e.Key == Key.PageDown)
             {
                 return;
             }
