@@ -119,7 +119,8 @@ namespace jalmeDor.Base.Rpt.Gui
                 if (exlApp != null)
                 {
                     //关闭工作薄不保存更改              
-                    ((Excel._Workbook)exlApp.ActiveWorkbook).Close(false, missing, missing);
+                    if (exlApp.ActiveWorkbook != null)
+                        ((Excel._Workbook)exlApp.ActiveWorkbook).Close(false, missing, missing);
 
                     (exlApp.Workbooks.Application as Excel._Application).Quit();
 
@@ -777,7 +778,7 @@ namespace jalmeDor.Base.Rpt.Gui
                     // 准备Excel名                    
                     string strFileName = saveFileDialog.FileName.Trim();
 
-                    if (!strFileName.ToLower().EndsWith(".xls"))
+                    if (!strFileName.ToLower().EndsWith(".xls") && !strFileName.ToLower().EndsWith(".xlsx"))
                     {
                         strFileName += ".xls";
                     }
@@ -1026,7 +1027,7 @@ namespace jalmeDor.Base.Rpt.Gui
                         string tempStr = "";
                         for (int j = 0; j < dt.Columns.Count; j++)
                         {
-                            tempStr += dr[j].ToString() + ",";
+                            tempStr += m_strCsvField(dr[j].ToString()) + ",";
                         }
                         tempStr = tempStr.Substring(0, tempStr.Length - 1) + "\n";
                         objStreamWriter.Write(tempStr);
@@ -1068,7 +1069,7 @@ namespace jalmeDor.Base.Rpt.Gui
                 return strResult;
             }
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Excel 文档|*.xlsx";
+            saveFileDialog.Filter = "Excel 文档|*.xls";
 
             saveFileDialog.Title = "导出Excel 文档";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -1116,6 +1117,14 @@ namespace jalmeDor.Base.Rpt.Gui
                 }
             }
             return strResult;
+        }
+        private static string m_strCsvField(string p_strValue)
+        {
+            if (p_strValue.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+            {
+                return "\"" + p_strValue.Replace("\"", "\"\"") + "\"";
+            }
+            return p_strValue;
         }
         private static void KillSpecialExcel()
         {
