@@ -110,6 +110,8 @@ namespace jalmeDor.Base.Rpt.Svc
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -258,6 +260,8 @@ namespace jalmeDor.Base.Rpt.Svc
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -371,6 +375,8 @@ namespace jalmeDor.Base.Rpt.Svc
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
