@@ -341,7 +341,7 @@ namespace jalmeDor.Lis.Device.Interface
                             lngBeginIndex = p_strRawData.IndexOf("PLT");
                             voResult.strResult = p_strRawData.Substring(lngBeginIndex + 8, 3);
                             int tempVal = 0;
-                            if (int.TryParse(voResult.strResult, out tempVal) && tempVal >= 1000)
+                            if (int.TryParse(p_strRawData.Substring(lngBeginIndex + 8, 4), out tempVal) && tempVal >= 1000)
                             {
                                 voResult.strResult = p_strRawData.Substring(lngBeginIndex + 8, 4);
                             }
