@@ -68,6 +68,7 @@ namespace jalmeDor.CommunityModule
                 if (this.m_objDomain.m_lngGetCheckedDetial(p_strCheckSchemeId, out this.m_dtHasCheckResult) <= 0)
                 {
                     MessageBox.Show("获取已体检内容失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.m_objCheckScheme = null;
                     return;
                 }
                 //获取计划里面的体检项目列表
@@ -89,6 +90,7 @@ namespace jalmeDor.CommunityModule
                 else
                 {
                     MessageBox.Show("获取体检项目失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.m_objCheckScheme = null;
                     return;
                 } 
                 #region 将主键添加到已体检的数据表中
@@ -113,12 +115,14 @@ namespace jalmeDor.CommunityModule
                 else
                 {
                     MessageBox.Show("获取计划体检居民失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.m_objCheckScheme = null;
                     return;
                 }
             }
             else
             {
                 MessageBox.Show("获取体检计划内容失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.m_objCheckScheme = null;
                 return;
             }
         }
@@ -254,6 +258,7 @@ namespace jalmeDor.CommunityModule
             if (this.m_objDomain.m_lngUpdateCheckMemberRecord(this.m_objSelectMember) <= 0)
             {
                 MessageBox.Show("保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.m_objSelectMember.m_strCheckDat_dat = strDat;
                 return;
             }
             //保存已经体检的内容
@@ -283,6 +288,7 @@ namespace jalmeDor.CommunityModule
                     if (this.m_objDomain.m_lngSaveCheckMemberDetialArr(objRecordArr) <= 0)
                     {
                         MessageBox.Show("保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.m_objSelectMember.m_strCheckDat_dat = strDat;
                         return;
                     }
 
