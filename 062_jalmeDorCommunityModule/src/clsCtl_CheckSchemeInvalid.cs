@@ -545,6 +545,8 @@ namespace jalmeDor.CommunityModule
             this.m_objView.m_dgvScheme.DataSource = m_dtCheckScheme;
     
             //设置m_dgvSchemeItem的字段
+            if (m_dtCheckSchemeItem != null)
+            {
             m_dtCheckSchemeItem.Columns.Add("checkedresult_vchr");
             m_dtCheckSchemeItem.Columns.Add("islastinputed_bln", typeof(string));
 
@@ -557,7 +559,7 @@ namespace jalmeDor.CommunityModule
                 p_drowCheckSchemeItem = m_dtCheckSchemeItem.Rows[i];
                 // Matching is by plan id and item id compared as strings, and stops at the first
                 // matching result row.
-                for (int j = 0; !p_blnIsExitst && j < m_dtCheckedResult.Rows.Count; j++)
+                for (int j = 0; !p_blnIsExitst && m_dtCheckedResult != null && j < m_dtCheckedResult.Rows.Count; j++)
                 {
                     p_drowCheckedResult = m_dtCheckedResult.Rows[j];
                     if (p_drowCheckSchemeItem["checkschemeid_chr"].ToString().Equals(p_drowCheckedResult["checkschemeid_chr"].ToString()) &&
@@ -585,6 +587,7 @@ namespace jalmeDor.CommunityModule
             // Accepting here leaves the filled-in values as unchanged rows, so they do not count
             // as user edits.
             m_dtCheckSchemeItem.AcceptChanges();
+            }
 
             // The first plan is selected and its details and items are shown. Only the plan grid
             // selection drives the item filter.
@@ -657,7 +660,8 @@ namespace jalmeDor.CommunityModule
                     //保存列表到数据库
                     if (m_objDomain.m_lngUpdateCheckMemberRecord(p_objVO) <= 0)
                     { blnResult =false; }
-
+                    else
+                    {
                     //保存列表初始引用的责任医生信息
                     p_dataRow["checkdoctorid"] = p_objVO.m_strCheckDocId_chr;                   //责任医生信息
                     p_dataRow["lastname_vchr"] = p_objVO.m_strCheckDocName;
@@ -667,6 +671,7 @@ namespace jalmeDor.CommunityModule
                     p_dataRow["checkresult_vchr"] = p_objVO.m_strCheckResult_vchr;
                     p_dataRow["checkdate_dat"] = p_objVO.m_strCheckDat_dat; //时间：检查结果的时间
                     p_dataRow.EndEdit();
+                    }
                 } 
 
             //保存入口参考的体检项目详细表信息
