@@ -529,8 +529,9 @@ namespace jalmeDor.CommunityModule
                 frmRowsFilter p_frmFilter = new frmRowsFilter(ref m_intArr);
                 if (p_frmFilter.ShowDialog() == DialogResult.OK)
                 {
-                    // The table shown before narrowing is kept so that "还原" can put it back.
-                    m_dtQueryResult = m_table;
+                    // Without an active search, the table shown before narrowing is kept so that "还原" can put it back.
+                    if (m_objView.m_cmdQueryMember.Text == "查询")
+                        m_dtQueryResult = m_table;
                     m_mthDataGridViewRowsSelected(m_objView.m_dgvCheckMember, m_intArr[0], m_intArr[1]);
                     m_objView.groupBox1.Text = "计划检查居民 -- 人数：" + m_objView.m_dgvCheckMember.Rows.Count.ToString();
                     m_objView.m_cmdFilter.Text = "还原";
@@ -553,7 +554,9 @@ namespace jalmeDor.CommunityModule
 
             if (m_objDomain.m_lngDelSchemeMember(m_strInhabitantId, m_strSchemeId) > 0)
             {
-                m_dtQueryResult.Rows.RemoveAt(m_objView.m_dgvCheckMember.CurrentRow.Index);
+                DataRow m_drDel = m_dtQueryResult.Rows.Find(m_strInhabitantId);
+                if (m_drDel != null)
+                    m_dtQueryResult.Rows.Remove(m_drDel);
                 m_dtQueryResult.AcceptChanges();
                 m_objView.groupBox1.Text = "计划检查居民 -- 人数：" + m_dtQueryResult.Rows.Count.ToString();
             }
@@ -609,8 +612,8 @@ namespace jalmeDor.CommunityModule
                 p_dataTable.AcceptChanges();
                 //显示结果
                 p_dataTable.DefaultView.Sort = "lastname_vchr asc";
+                m_objView.groupBox1.Text = "计划检查居民 -- 人数：" + p_dataTable.Rows.Count.ToString();
             }
-            m_objView.groupBox1.Text = "计划检查居民 -- 人数：" + p_dataTable.Rows.Count.ToString();
         }
         internal void m_mthGetCheckScheme(string p_strCheckSchemeId, out clsCheckScheme_VO p_objVO)
         {
