@@ -213,7 +213,8 @@ namespace jalmeDor.CommunityModule
         {
             // Returns true when input is missing, after showing a message. Callers must treat true
             // as "do not save".
-            if (m_dtpCheckDat.Text == "    年  月  日")
+            DateTime l_datCheckDat;
+            if (m_dtpCheckDat.Text == "    年  月  日" || !DateTime.TryParse(m_dtpCheckDat.Text, out l_datCheckDat))
             {
                 MessageBox.Show("请输入检查日期！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return true;

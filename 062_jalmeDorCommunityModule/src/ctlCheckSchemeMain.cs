@@ -265,7 +265,9 @@ namespace jalmeDor.CommunityModule
             // TimeSpan.Days is negative only when the end date is before the start date, so a plan
             // that starts and ends on the same day passes. For example, an end date one day before
             // the start gives -1 and is rejected.
-            if ((Convert.ToDateTime(this.m_dtpEndDat.Text) - Convert.ToDateTime(this.m_dtpStartDat.Text)).Days < 0)
+            DateTime l_datStartDat, l_datEndDat;
+            if (!DateTime.TryParse(this.m_dtpStartDat.Text, out l_datStartDat) || !DateTime.TryParse(this.m_dtpEndDat.Text, out l_datEndDat)
+                || (l_datEndDat - l_datStartDat).Days < 0)
             {
                 MessageBox.Show("请选择正确的计划时间！", "提示");
                 return true;
