@@ -290,7 +290,7 @@ namespace jalmeDor.CommunityModule
                         m_objSearch.m_strText2 = this.m_dtpEndDate.Text;
                         // The masked pickers show this exact text when nothing has been typed. It
                         // must stay identical to the text written in AfterSelect.
-                        if (this.m_dtpStartdDate.Text != "    年  月  日" && this.m_dtpEndDate.Text != "    年  月  日")
+                        if (this.m_dtpStartdDate.Text != "    年  月  日" && this.m_dtpEndDate.Text != "    年  月  日" && m_blnIsDate(this.m_dtpStartdDate.Text) && m_blnIsDate(this.m_dtpEndDate.Text))
                         {
                             // The range covers whole days: the first day from 00:00:00 through the
                             // last day at 23:59:59. Values with a time of day still match on the
@@ -308,7 +308,7 @@ namespace jalmeDor.CommunityModule
                     else
                     {
                         m_objSearch.m_strText2 = "";
-                        if (this.m_dtpStartdDate.Text != "    年  月  日")
+                        if (this.m_dtpStartdDate.Text != "    年  月  日" && m_blnIsDate(this.m_dtpStartdDate.Text))
                         {
                             string m_strEndText = Convert.ToDateTime(this.m_dtpStartdDate.Text).ToString("yyyy-MM-dd 00:00:00");
                             string m_strStartText = Convert.ToDateTime(this.m_dtpStartdDate.Text).ToString("yyyy-MM-dd 23:59:59");
@@ -407,6 +407,12 @@ namespace jalmeDor.CommunityModule
             // allows surrounding white space, a sign, a decimal point and an exponent, but no
             // thousands separators. Empty or null input returns false.
             return decimal.TryParse(p_strValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decValue);
+        }
+
+        private bool m_blnIsDate(string p_strValue)
+        {
+            DateTime dtValue;
+            return DateTime.TryParse(p_strValue, out dtValue);
         }
 
         /// <summary>
