@@ -74,7 +74,7 @@ namespace jalmeDor.CommunityModule
             // results are filtered per plan when a row is selected.
             long l_lngRes = m_objController.m_lngGetCheckSchemeListByInhabitantCode(m_strInhabitantCode,out dtCheckSchemeHistory, out dtCheckResult);
             m_dgvCheckSchemeHistory.DataSource = dtCheckSchemeHistory;
-            dtCheckSchemeHistory.AcceptChanges();
+            if (dtCheckSchemeHistory != null) dtCheckSchemeHistory.AcceptChanges();
             if(dtCheckSchemeHistory != null && dtCheckSchemeHistory.Rows.Count>0)
             {
                 if (m_strCheckSchemeID != string.Empty)
