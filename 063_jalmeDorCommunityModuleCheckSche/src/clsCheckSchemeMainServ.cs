@@ -850,6 +850,10 @@ values
                 }
                 #endregion
                 lngRes = objHRPTableService.m_lngSaveArrayWithParameters(strSql, valueArr, dbTypeArr);
+                if (lngRes > 0)
+                {
+                    p_lngSeqIdArr = lngSeqId;
+                }
 
                 objHRPTableService.Dispose();
                 objHRPTableService = null;
@@ -1165,13 +1169,13 @@ values
                     sbSelect.Append(@"   and exists (select 1
           from t_cs_checkinhabitant t3
          where t3.checkschemeid_chr = t.checkschemeid_chr
-           and ");
+           and (");
                     for (int i = 0; i < n - 1; i++)
                     {
                         sbSelect.Append("t3.diseasename_vchr like ? or ");
                         alParams.Add("%" + p_strDiseaseArr[i] + "%");
                     }
-                    sbSelect.Append("t3.diseasename_vchr like ?)");
+                    sbSelect.Append("t3.diseasename_vchr like ?))");
                     alParams.Add("%" + p_strDiseaseArr[n - 1] + "%");
                 }
 
@@ -2711,7 +2715,7 @@ order by a.communityname_vchr,b.checktypename_vchr,t.checkschemeid_chr desc";
                 IDataParameter[] objParams = null;
                 objHRPTableService.CreateDatabaseParameter(2, out objParams);
                 objParams[0].Value = p_dtStart.ToString("yyyyMM");
-                objParams[1].Value = p_dtEnd.ToString("yyyyMM");
+                objParams[1].Value = p_dtEnd.AddMonths(1).ToString("yyyyMM");
 
                 lngRes = objHRPTableService.lngGetDataTableWithParameters(strSql, ref p_dtbResult, objParams);
 
