@@ -136,6 +136,8 @@ namespace jalmeDor.CommunityModule_CheckSchemeServer
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(ex);
                 objLog = null;
+                lngRes = -1;
+                p_strCheckTypeId = null;
             }
             finally
             {
@@ -458,6 +460,10 @@ namespace jalmeDor.CommunityModule_CheckSchemeServer
                     objValueArrArr[4][i] = p_objRecordArr[i].m_intPrintOrder_int;
                 }
                 lngRes = objTableService.m_lngSaveArrayWithParameters(strSql, objValueArrArr, objDbTypeArr);
+                if (lngRes > 0)
+                {
+                    p_lngSeqIdArr = p_lngSeqs;
+                }
 
                 objTableService.Dispose();
                 objTableService = null;
@@ -467,6 +473,8 @@ namespace jalmeDor.CommunityModule_CheckSchemeServer
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(ex);
                 objLog = null;
+                lngRes = -1;
+                p_lngSeqIdArr = null;
             }
             finally
             {
@@ -525,6 +533,7 @@ namespace jalmeDor.CommunityModule_CheckSchemeServer
             {
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
