@@ -1049,7 +1049,6 @@ namespace jalmeDor.CommunityModule
             this.toolStrip2.Size = new System.Drawing.Size(849, 30);
             this.toolStrip2.TabIndex = 1;
             this.toolStrip2.Text = "toolStrip2";
-            this.toolStrip2.Click += new System.EventHandler(this.m_cmdExit_Click);
             // 
             // m_cmdDiaAdd
             // 
