@@ -1425,7 +1425,10 @@ namespace jalmeDor.CommunityModule
                 }
                 else
                 {
-                    // A load with no rows leaves the previous list and combo as they were.
+                    // The previous resident's visits are dropped first, so a load with no rows
+                    // leaves none behind.
+                    if (m_lstGXYVisitRecord_VO != null)
+                        m_lstGXYVisitRecord_VO.Clear();
                     if (objVisitArr != null)
                     {
                         int arrlen = objVisitArr.Length;
@@ -1461,6 +1464,8 @@ namespace jalmeDor.CommunityModule
                 }
                 else
                 {
+                    if (m_lstGXYVisitRecord_VO != null)
+                        m_lstGXYVisitRecord_VO.Clear();
                     if (objVisitArr != null)
                     {
                         int arrlen = objVisitArr.Length;
