@@ -507,8 +507,9 @@ namespace jalmeDor.CommunityModule
                 }
                 else
                 {
-                    p_strBuilder.Append((p_strValue.Substring(i * p_intSequenceID, p_intTxtLenght)));
-                    p_intTxtLenght = p_intTxtLenght - 20;
+                    p_strBuilder.Append(p_strValue.Substring(i * p_intSequenceID, p_intSequenceID));
+                    p_strBuilder.Append("\r\n");
+                    p_intTxtLenght = p_intTxtLenght - p_intSequenceID;
                 }
             }
             return p_strBuilder.ToString();
