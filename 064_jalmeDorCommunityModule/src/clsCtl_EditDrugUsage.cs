@@ -171,6 +171,7 @@ namespace jalmeDor.CommunityModule
             // Both the field and the out list are reset first, so a failed or empty query never
             // leaves the previous patient's records behind.
             m_objVisitRecordDrugArr = null;
+            m_ListRecord = null;
             p_lstVisitRecordDrug = null;
             // A negative result ends the method before the hjalriria query runs. A zero result
             // falls through and the second query still runs.
@@ -264,7 +265,7 @@ namespace jalmeDor.CommunityModule
             {
                 // Key and ownership fields are copied from the loaded record. The modify call then
                 // targets the same row and does not take them from the form.
-                objVisitRecordDrug.m_lngseqid_int = m_objView.m_lngSeqID;
+                objVisitRecordDrug.m_lngseqid_int = drugVO.m_lngseqid_int;
                 objVisitRecordDrug.m_intstatus_int = drugVO.m_intstatus_int;
                 objVisitRecordDrug.m_strInhabitantCode_chr = drugVO.m_strInhabitantCode_chr;
                 objVisitRecordDrug.m_lngseqdrugid_int = drugVO.m_lngseqdrugid_int;
