@@ -195,7 +195,7 @@ namespace jalmeDor.CommunityModule
                 // With no matching diagnosis, the earlier cards are only listed, and the method
                 // returns false without opening any card.
                 p_lngInfectionAlias = 0;
-                for (int i = 0; i < p_objInfectionRe.Length; i++)
+                for (int i = 0; p_objInfectionRe != null && i < p_objInfectionRe.Length; i++)
                 {
                     if (p_objInfectionRe[i].m_lngInfectionID == p_lngInfectionAlias)
                         _strbtmp.Append(@"\").Append("【" + p_objInfectionRe[i].m_strInfectionAlias + "】");

@@ -143,7 +143,7 @@ namespace jalmeDor.CommunityModule
                   lngId = 0;
                   // No diagnosis qualifies, so every reported alias is listed and the method stops
                   // without opening a form.
-                  for (int i = 0; i < objInfectionAlias.Length; i++)
+                  for (int i = 0; objInfectionAlias != null && i < objInfectionAlias.Length; i++)
                   {
                       if (objInfectionAlias[i].m_lngInfectionID == lngId)
                           sbb.Append(@"\").Append("【" + objInfectionAlias[i].m_strInfectionAlias + "】");
