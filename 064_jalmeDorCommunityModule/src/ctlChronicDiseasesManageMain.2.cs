@@ -615,7 +615,7 @@ namespace jalmeDor.CommunityModule
             // lngRes holds the result of the last main-record or problem-note save in this call.
             // If neither section changed, it stays 0 and no success message is shown, even when
             // the yearly review was saved. A failed review shows its own message instead.
-            if (lngRes > 0)
+            if (lngRes > 0 && !m_blnIsChangeArr[3])
             {
                 MessageBox.Show("保存成功", "高血压病系统管理", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
