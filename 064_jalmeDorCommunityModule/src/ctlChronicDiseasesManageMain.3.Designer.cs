@@ -730,7 +730,6 @@ namespace jalmeDor.CommunityModule
 			this.toolStrip3.Size = new System.Drawing.Size(855, 30);
 			this.toolStrip3.TabIndex = 1;
 			this.toolStrip3.Text = "toolStrip3";
-			this.toolStrip3.Click += new System.EventHandler(this.m_cmdExit_Click);
 			// 
 			// m_cmdCerAdd
 			// 
