@@ -417,7 +417,7 @@ namespace jalmeDor.CommunityModule
             // No saved review for this range leaves the form as it is.
             if (i1 < 0) return;
 
-            m_cboGradeByYear.SelectedIndex = i1;
+            m_cboHistoryGreadYear.SelectedValue = m_objController.m_lstAppraise_VO[i1];
             // Called directly with null arguments to redraw from m_cboHistoryGreadYear's current
             // selection.
             m_cboHistoryGreadYear_SelectedIndexChanged(null,null); //图形刷新
