@@ -80,9 +80,9 @@ namespace jalmeDor.CommunityModule
 
                 if ((m_blnIsNUmber(this.ctlComboBox12.Text)))
                 {
-                    // Convert.ToInt32 throws on text that is not an integer or lies outside Int32,
-                    // so m_blnIsNUmber is the only guard before this parse.
-                    int i舒张压 = Convert.ToInt32(this.ctlComboBox12.Text);
+                    // m_blnIsNUmber is the only guard before this parse; a decimal is rounded to a
+                    // whole number.
+                    int i舒张压 = Convert.ToInt32(float.Parse(this.ctlComboBox12.Text));
                     // The prompt appears only outside 89..139 inclusive. For example, 140 or 88
                     // asks the user, while 89 and 139 pass silently. The value read here is stored
                     // as SBP, which matches the systolic wording of the prompt.
@@ -135,7 +135,7 @@ namespace jalmeDor.CommunityModule
             {
                 if ((this.m_blnIsNUmber(this.ctlComboBox11.Text)))
                 {
-                    int i舒张压 = Convert.ToInt32(this.ctlComboBox11.Text);
+                    int i舒张压 = Convert.ToInt32(float.Parse(this.ctlComboBox11.Text));
                     // DBP passes silently for 59..90 inclusive. For example, 91 and 58 prompt.
                     if (i舒张压 > 90 || i舒张压 < 59)
                     {
@@ -185,7 +185,7 @@ namespace jalmeDor.CommunityModule
             {
                 if ((this.m_blnIsNUmber(this.ctlComboBox10.Text)))
                 {
-                    int i脉搏 = Convert.ToInt32(this.ctlComboBox10.Text);
+                    int i脉搏 = Convert.ToInt32(float.Parse(this.ctlComboBox10.Text));
                     // Pulse passes silently for 59..100 inclusive. The message states no range, so
                     // update only the numbers here if the range changes.
                     if (i脉搏 > 100 || i脉搏 < 59)
@@ -236,7 +236,7 @@ namespace jalmeDor.CommunityModule
             {
                 if ((this.m_blnIsNUmber(this.ctlComboBox9.Text)))
                 {
-                    int i呼吸 = Convert.ToInt32(this.ctlComboBox9.Text);
+                    int i呼吸 = Convert.ToInt32(float.Parse(this.ctlComboBox9.Text));
                     // The silent range 15..20 must stay in step with the range quoted in the
                     // message text below.
                     if (i呼吸 > 20 || i呼吸 < 15)

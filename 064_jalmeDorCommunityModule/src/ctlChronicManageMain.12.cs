@@ -26,7 +26,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_cboGXYVisitTZXYG.Text.Trim()))
                     {
-                        if (Convert.ToInt32(m_cboGXYVisitTZXYG.Text.Trim()) >= 140)
+                        if (Convert.ToInt32(float.Parse(m_cboGXYVisitTZXYG.Text.Trim())) >= 140)
                         {
                             m_rdbGXYVisitCCSFFLKZBMY.Checked = true;
                             m_dtpGXYVisitNextTime.Text = Convert.ToDateTime(m_dtpGXYVisitTime.Text).AddDays(14).ToString("yyyy年MM月dd日");
@@ -40,7 +40,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_cboGXYVisitTZXYD.Text.Trim()))
                     {
-                        if (Convert.ToInt32(m_cboGXYVisitTZXYD.Text.Trim()) >= 90)
+                        if (Convert.ToInt32(float.Parse(m_cboGXYVisitTZXYD.Text.Trim())) >= 90)
                         {
                             m_rdbGXYVisitCCSFFLKZBMY.Checked = true;
                             m_dtpGXYVisitNextTime.Text = Convert.ToDateTime(m_dtpGXYVisitTime.Text).AddDays(14).ToString("yyyy年MM月dd日"); return;
@@ -54,7 +54,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_cboGXYVisitTZXYG.Text.Trim()) && m_blnIsNUmber(m_cboGXYVisitTZXYD.Text.Trim()))
                     {
-                        if (Convert.ToInt32(m_cboGXYVisitTZXYG.Text.Trim()) < 140 && Convert.ToInt32(m_cboGXYVisitTZXYD.Text.Trim()) < 90)
+                        if (Convert.ToInt32(float.Parse(m_cboGXYVisitTZXYG.Text.Trim())) < 140 && Convert.ToInt32(float.Parse(m_cboGXYVisitTZXYD.Text.Trim())) < 90)
                         {
                             m_rdbGXYVisitCCSFFLKZMY.Checked = true;
                             // For example, a visit on the 1st of a month gives a next visit 92

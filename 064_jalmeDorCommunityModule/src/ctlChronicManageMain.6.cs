@@ -85,7 +85,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_txtJC_SBP.Text))
                     {
-                        int x =Convert.ToInt32(m_txtJC_SBP.Text);
+                        int x =Convert.ToInt32(float.Parse(m_txtJC_SBP.Text));
                         // The warning fires outside 89..139 inclusive. For example, 140 and 88
                         // prompt and 139 does not. Yes keeps the value and No cancels the whole
                         // record, not just this field.
@@ -128,7 +128,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_txtJC_DBP.Text))
                     {
-                        int x = Convert.ToInt32(m_txtJC_DBP.Text);
+                        int x = Convert.ToInt32(float.Parse(m_txtJC_DBP.Text));
                         // Diastolic warns outside 59..90 inclusive. For example, 91 prompts and 90
                         // is accepted silently.
                         if ((x > 90) || (x < 59))
@@ -167,7 +167,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_txtJC_Pulstar.Text))
                     {
-                        int x = Convert.ToInt32(m_txtJC_Pulstar.Text);
+                        int x = Convert.ToInt32(float.Parse(m_txtJC_Pulstar.Text));
                         // Pulse warns outside 59..100 inclusive.
                         if ((x > 100) || (x < 59))
                         {
@@ -205,7 +205,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_txtJC_Breathe.Text))
                     {
-                        int x = Convert.ToInt32(m_txtJC_Breathe.Text);
+                        int x = Convert.ToInt32(float.Parse(m_txtJC_Breathe.Text));
                         // The check accepts 10..40 without a prompt. The message text quotes a
                         // narrower range than the check uses, so 30 passes silently.
                         if ((x > 40) || (x < 10))
@@ -425,7 +425,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_blnIsNUmber(m_cboGXYVisitTZXYG.Text))
                     {
-                        int x = Convert.ToInt32(m_cboGXYVisitTZXYG.Text);
+                        int x = Convert.ToInt32(float.Parse(m_cboGXYVisitTZXYG.Text));
                         if ((x > 139) || (x < 89))
                         {
                             string s = "你输入的血压值超出正常范围，是否继续？";
@@ -469,7 +469,7 @@ namespace jalmeDor.CommunityModule
                     {
                         if (m_blnIsNUmber(m_cboGXYVisitTZXYD.Text))
                         {
-                            int x = Convert.ToInt32(m_cboGXYVisitTZXYD.Text);
+                            int x = Convert.ToInt32(float.Parse(m_cboGXYVisitTZXYD.Text));
                             if ((x > 90) || (x < 59))
                             {
                                 string s = "你输入的血压值超出正常范围，是否继续？";
@@ -545,7 +545,7 @@ namespace jalmeDor.CommunityModule
                             {
                                 // Heart rate has no range prompt, unlike pulse in the old layout.
                                 // Any numeric value is stored as is.
-                                int x = Convert.ToInt32(m_cboGXYVisitTZXL.Text);
+                                int x = Convert.ToInt32(float.Parse(m_cboGXYVisitTZXL.Text));
                                 p_objRecord.m_intSIGN_HEARTRATE_INT = x;
                             }
                             else

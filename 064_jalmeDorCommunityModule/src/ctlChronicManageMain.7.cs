@@ -349,7 +349,7 @@ namespace jalmeDor.CommunityModule
                     {
                         // Blood pressure is read as a whole number with Convert.ToInt32, so the
                         // stored text never carries a decimal part.
-                        int l_SBP = System.Convert.ToInt32(this.m_txtTNBJC_XY_SBP.Text);
+                        int l_SBP = System.Convert.ToInt32(float.Parse(this.m_txtTNBJC_XY_SBP.Text));
                         if (l_SBP > 139 || l_SBP < 89)
                         {
                             if (MessageBox.Show("你输入的血压值超出正常范围90-140mmHg，是否继续？", "正常值提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -385,7 +385,7 @@ namespace jalmeDor.CommunityModule
                 {
                     if (this.m_blnIsNUmber(this.m_txtTNBJC_XY_DBP.Text))
                     {
-                        int l_DBP = System.Convert.ToInt32(this.m_txtTNBJC_XY_DBP.Text);
+                        int l_DBP = System.Convert.ToInt32(float.Parse(this.m_txtTNBJC_XY_DBP.Text));
                         if (l_DBP > 90 || l_DBP < 59)
                         {
                             if (MessageBox.Show("你输入的血压值超出正常范围60-90mmHg，是否继续？", "正常值提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -932,7 +932,7 @@ namespace jalmeDor.CommunityModule
                     {
                         if (this.m_blnIsNUmber(this.m_cboTNBVisitTZXYG.Text))
                         {
-                            int l_SBP = System.Convert.ToInt32(this.m_cboTNBVisitTZXYG.Text);
+                            int l_SBP = System.Convert.ToInt32(float.Parse(this.m_cboTNBVisitTZXYG.Text));
                             // These are the same systolic thresholds and prompt as in the old
                             // layout.
                             if (l_SBP > 139 || l_SBP < 89)
@@ -970,7 +970,7 @@ namespace jalmeDor.CommunityModule
                     {
                         if (this.m_blnIsNUmber(this.m_cboTNBVisitTZXYD.Text))
                         {
-                            int l_DBP = System.Convert.ToInt32(this.m_cboTNBVisitTZXYD.Text);
+                            int l_DBP = System.Convert.ToInt32(float.Parse(this.m_cboTNBVisitTZXYD.Text));
                             // These are the same diastolic thresholds and prompt as in the old
                             // layout.
                             if (l_DBP > 90 || l_DBP < 59)

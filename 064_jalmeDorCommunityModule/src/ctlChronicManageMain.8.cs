@@ -323,7 +323,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(this.m_txtGXBJC_SBP.Text))
                 {
-                    int iBP = Convert.ToInt32(m_txtGXBJC_SBP.Text);
+                    int iBP = Convert.ToInt32(float.Parse(m_txtGXBJC_SBP.Text));
                     // Systolic values from 89 to 139 inclusive pass without a prompt. Anything
                     // outside, such as 140 or 88, asks for confirmation and is saved only on Yes.
                     if (iBP > 139 || iBP < 89)
@@ -368,7 +368,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(m_txtGXBJC_DBP.Text))
                 {
-                    int iSBP = Convert.ToInt32(m_txtGXBJC_DBP.Text);
+                    int iSBP = Convert.ToInt32(float.Parse(m_txtGXBJC_DBP.Text));
                     // Diastolic values from 59 to 90 inclusive pass silently. For example, 91 or
                     // 58 triggers the Yes/No prompt.
                     if (iSBP > 90 || iSBP < 59)
@@ -409,7 +409,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(m_txtGXBJC_Pulstar.Text))
                 {
-                    int iPulse = Convert.ToInt32(m_txtGXBJC_Pulstar.Text);
+                    int iPulse = Convert.ToInt32(float.Parse(m_txtGXBJC_Pulstar.Text));
                     // Pulse values from 59 to 100 inclusive pass silently. 101 or 58 asks for
                     // confirmation.
                     if (iPulse > 100 || iPulse < 59)
@@ -450,7 +450,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(m_txtGXBJC_Breathe.Text))
                 {
-                    int iBreathe = Convert.ToInt32(m_txtGXBJC_Breathe.Text);
+                    int iBreathe = Convert.ToInt32(float.Parse(m_txtGXBJC_Breathe.Text));
                     // Breathing rate passes silently only from 15 to 20 inclusive, matching the
                     // range quoted in the prompt.
                     if (iBreathe > 20 || iBreathe < 15)
