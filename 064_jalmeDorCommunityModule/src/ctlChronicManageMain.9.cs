@@ -312,7 +312,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(ctlComboBox8.Text))
                 {
-                    int blutdruck = Convert.ToInt32(ctlComboBox8.Text);
+                    int blutdruck = Convert.ToInt32(float.Parse(ctlComboBox8.Text));
                     // Systolic values from 89 to 139 inclusive pass silently; 140 or 88 prompts.
                     if ((blutdruck > 139) || blutdruck < 89)
                     {
@@ -352,7 +352,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(ctlComboBox7.Text))
                 {
-                    int blutdruck = Convert.ToInt32(ctlComboBox7.Text);
+                    int blutdruck = Convert.ToInt32(float.Parse(ctlComboBox7.Text));
                     // Diastolic values from 59 to 90 inclusive pass silently; 91 or 58 prompts.
                     if ((blutdruck > 90) || blutdruck < 59)
                     {
@@ -393,7 +393,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(ctlComboBox6.Text))
                 {
-                    int pulstar = Convert.ToInt32(ctlComboBox6.Text);
+                    int pulstar = Convert.ToInt32(float.Parse(ctlComboBox6.Text));
                     // Pulse values from 59 to 100 inclusive pass silently; 101 or 58 prompts.
                     if ((pulstar > 100) || pulstar < 59)
                     {
@@ -434,7 +434,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (m_blnIsNUmber(ctlComboBox1.Text))
                 {
-                    int breathe = Convert.ToInt32(ctlComboBox1.Text);
+                    int breathe = Convert.ToInt32(float.Parse(ctlComboBox1.Text));
                     // Breathing values from 15 to 20 inclusive pass silently, matching the range
                     // in the message; 21 or 14 prompts.
                     if ((breathe > 20) || breathe < 15)
