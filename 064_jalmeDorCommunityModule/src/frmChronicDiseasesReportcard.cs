@@ -474,11 +474,9 @@ namespace jalmeDor.CommunityModule
                 // Pathology type is shown when the disease-type name contains 恶性肿瘤. Once visible,
                 // it becomes required in isnullmethed. This branch runs only after the diagnosis
                 // list has been set up, not on the first selection.
-                if (m_txtlsvEntity.Text.Contains("恶性肿瘤"))
-                {
-                    label11.Visible = true;
-                    m_txtlsvPathologyType.Visible = true;
-                }
+                bool l_blnIsTumour = m_txtlsvEntity.Text.Contains("恶性肿瘤");
+                label11.Visible = l_blnIsTumour;
+                m_txtlsvPathologyType.Visible = l_blnIsTumour;
                 m_txtlsvDiagnose.m_dtbDataSourse = m_txtlsvDiagnose_GetListDataSource();
                 m_txtlsvDiagnose.m_mthFillData();
             }
@@ -746,13 +744,13 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("姓名不能为空！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            else if (string.IsNullOrEmpty(m_txtlsvSex.Text))
+            else if (string.IsNullOrEmpty(m_txtlsvSex.Text) || string.IsNullOrEmpty(m_txtlsvSex.Value))
             {
                 m_txtlsvSex.Focus();
                 MessageBox.Show("性别不能为空或格式不正确！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            else if (string.IsNullOrEmpty(m_txtlsvNation.Text))
+            else if (string.IsNullOrEmpty(m_txtlsvNation.Text) || string.IsNullOrEmpty(m_txtlsvNation.Value))
             {
                 m_txtlsvNation.Focus();
                 MessageBox.Show("民族不能为空或格式不正确！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -764,7 +762,7 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("请填写出生日期！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            else if (string.IsNullOrEmpty(m_txtlsvCulture.Text))
+            else if (string.IsNullOrEmpty(m_txtlsvCulture.Text) || string.IsNullOrEmpty(m_txtlsvCulture.Value))
             {
                 m_txtlsvCulture.Focus();
                 MessageBox.Show("文化程度不能为空或格式不正确！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -777,7 +775,7 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("联系电话不能为空！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            else if (string.IsNullOrEmpty(m_txtlsvWork.Text))
+            else if (string.IsNullOrEmpty(m_txtlsvWork.Text) || string.IsNullOrEmpty(m_txtlsvWork.Value))
             {
                 m_txtlsvWork.Focus();
                 MessageBox.Show("职业不能为空或格式不正确！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -800,7 +798,7 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("请填写诊断日期", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            else if (string.IsNullOrEmpty(m_txtlsvTallHjalriria.Text))
+            else if (string.IsNullOrEmpty(m_txtlsvTallHjalriria.Text) || string.IsNullOrEmpty(m_txtlsvTallHjalriria.Value))
             {
                 m_txtlsvTallHjalriria.Focus();
                 MessageBox.Show("最高诊断医院不能为空或格式不正确！", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -824,7 +822,7 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("请填写报告日期", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            else if (string.IsNullOrEmpty(m_txtlsvEntity.Text))
+            else if (string.IsNullOrEmpty(m_txtlsvEntity.Text) || string.IsNullOrEmpty(m_txtlsvEntity.Value))
             {
                 m_txtlsvEntity.Focus();
                 MessageBox.Show("病种不能为空或格式不正确", "慢病报告卡", MessageBoxButtons.OK, MessageBoxIcon.Error);

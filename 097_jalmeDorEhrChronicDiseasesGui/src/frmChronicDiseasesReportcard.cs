@@ -838,14 +838,14 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            if (string.IsNullOrEmpty(m_txtlsvSex.Text))
+            if (string.IsNullOrEmpty(m_txtlsvSex.Text) || string.IsNullOrEmpty(m_txtlsvSex.Value))
             {
                 m_txtlsvSex.Focus();
                 MessageBox.Show("性别不能为空或格式不正确！", "慢病报告卡",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            if (string.IsNullOrEmpty(m_txtlsvNation.Text))
+            if (string.IsNullOrEmpty(m_txtlsvNation.Text) || string.IsNullOrEmpty(m_txtlsvNation.Value))
             {
                 m_txtlsvNation.Focus();
                 MessageBox.Show("民族不能为空或格式不正确！", "慢病报告卡",
@@ -859,7 +859,7 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            if (string.IsNullOrEmpty(m_txtlsvCulture.Text))
+            if (string.IsNullOrEmpty(m_txtlsvCulture.Text) || string.IsNullOrEmpty(m_txtlsvCulture.Value))
             {
                 m_txtlsvCulture.Focus();
                 MessageBox.Show("文化程度不能为空或格式不正确！", "慢病报告卡",
@@ -873,7 +873,7 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
                 MessageBox.Show("联系电话不能为空！", "慢病报告卡",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
-            } if (string.IsNullOrEmpty(m_txtlsvWork.Text))
+            } if (string.IsNullOrEmpty(m_txtlsvWork.Text) || string.IsNullOrEmpty(m_txtlsvWork.Value))
             {
                 m_txtlsvWork.Focus();
                 MessageBox.Show("职业不能为空或格式不正确！", "慢病报告卡",
@@ -901,7 +901,7 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
-            if (string.IsNullOrEmpty(m_txtlsvTallHjalriria.Text))
+            if (string.IsNullOrEmpty(m_txtlsvTallHjalriria.Text) || string.IsNullOrEmpty(m_txtlsvTallHjalriria.Value))
             {
                 m_txtlsvTallHjalriria.Focus();
                 MessageBox.Show("最高诊断医院不能为空或格式不正确！", "慢病报告卡",
@@ -932,7 +932,7 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
                 return true;
             }
 
-            if (string.IsNullOrEmpty(m_txtlsvEntity.Text))
+            if (string.IsNullOrEmpty(m_txtlsvEntity.Text) || string.IsNullOrEmpty(m_txtlsvEntity.Value))
             {
                 m_txtlsvEntity.Focus();
                 MessageBox.Show("病种不能为空或格式不正确", "慢病报告卡",
