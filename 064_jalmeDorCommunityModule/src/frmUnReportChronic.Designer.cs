@@ -240,7 +240,10 @@ namespace jalmeDor.CommunityModule
         private void frmUnReportChronic_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F3)
+            {
+                e.Handled = true;
                 this.tlsReport_Click(null, null);
+            }
             else if (e.KeyCode == Keys.F5 || e.KeyCode == Keys.Enter)
                 this.cmdQuery_Click(null, null);
             else if (e.KeyCode == Keys.Escape)
