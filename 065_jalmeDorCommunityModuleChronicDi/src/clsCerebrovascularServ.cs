@@ -46,7 +46,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
        a.dictdefinecode_vchr
   from t_aid_dict a
  where dictid_chr != '0'
-   and a.dictkind_chr = ?
+   and a.dictkind_chr in (" + string.Join(",", Enumerable.Repeat("?", p_strKindArr.Length).ToArray()) + @")
  order by a.dictkind_chr, to_number(dictid_chr)";
             try
             {
@@ -60,9 +60,12 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsHRPTableService objHRPSvc = new clsHRPTableService();
                 IDataParameter[] objKeys = null;
 
-                // The one parameter fills the single "?" placeholder in the query.
-                objHRPSvc.CreateDatabaseParameter(1, out objKeys);
-                objKeys[0].Value = p_strKindArr[0];
+                // Each parameter fills one "?" placeholder in the query, one per requested kind.
+                objHRPSvc.CreateDatabaseParameter(p_strKindArr.Length, out objKeys);
+                for (int i = 0; i < p_strKindArr.Length; i++)
+                {
+                    objKeys[i].Value = p_strKindArr[i];
+                }
                 m_lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtResult,
                                                                     objKeys);
             }
@@ -73,6 +76,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsLogText objLogger = new clsLogText();
 
                 objLogger.LogError(ex);
+                m_lngRes = 0;
             }
             p_strKindArr = null;
             return m_lngRes;

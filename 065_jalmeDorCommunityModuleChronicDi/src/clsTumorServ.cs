@@ -44,7 +44,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
        a.dictdefinecode_vchr
   from t_aid_dict a
  where dictid_chr != '0'
-   and a.dictkind_chr = ?
+   and a.dictkind_chr in (" + string.Join(",", Enumerable.Repeat("?", p_strKindArr.Length).ToArray()) + @")
  order by a.dictkind_chr, to_number(dictid_chr)";
             try
             {
@@ -58,19 +58,22 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsHRPTableService objHRPSvc = new clsHRPTableService();
                 IDataParameter[] objKeys = null;
 
-                objHRPSvc.CreateDatabaseParameter(1, out objKeys);
-                // The query matches one kind only, taken from the first element of the array.
-                objKeys[0].Value = p_strKindArr[0];
+                objHRPSvc.CreateDatabaseParameter(p_strKindArr.Length, out objKeys);
+                // Each requested kind is bound to its own placeholder.
+                for (int i = 0; i < p_strKindArr.Length; i++)
+                {
+                    objKeys[i].Value = p_strKindArr[i];
+                }
                 m_lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtResult,
                                                                     objKeys);
             }
             catch (Exception ex)
             {
-                // Exceptions end here after logging; callers must check the returned code and the
-                // table for null.
+                // Exceptions end here after logging, and the method returns 0.
                 clsLogText objLogger = new clsLogText();
 
                 objLogger.LogError(ex);
+                m_lngRes = 0;
             }
             p_strKindArr = null;
             return m_lngRes;
