@@ -223,8 +223,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 					p_objResultArr=new clsZLVisitRecordVO[intCount];
 
 					// The array is assigned before the loop. A null in any int or date column
-					// throws inside the loop and is caught below, so the caller can then receive
-					// an array whose later slots are still null.
+					// throws inside the loop and is caught below, where the array is cleared
+					// and a failure code is returned.
 					for(int i=0;i<intCount;i++)
 					{
 						p_objResultArr[i]=new clsZLVisitRecordVO();
@@ -272,6 +272,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 				clsLogText objLog=new clsLogText();
 				objLog.LogError(objEx);
 				objLog=null;
+				p_objResultArr=null;
+				lngRes=0;
 			}
 			return lngRes;
 		}
@@ -279,7 +281,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 		/// <summary>
 		/// This inserts one tumour visit under a fresh sequence number and then writes a copy to
 		/// the history table. p_lngMainSeqId carries the new number once it has been obtained, and
-		/// stays 0 if the privilege check or the sequence fetch fails.
+		/// is 0 if the privilege check or the sequence fetch fails, or if an error is thrown.
 		/// </summary>
 		[AutoComplete]
 		public long m_lngInsertZLVisitRecord(IPrincipal p_objPrincipal,clsZLVisitRecordVO p_objRecord,
@@ -385,6 +387,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 				// lngEffect is reused by the history insert below.
 				long lngEffect=-1;
 				lngRes=objService.lngExecuteParameterSQL(strSQL,ref lngEffect,objParams);
+				if(lngRes<=0) {objService.Dispose();objService=null;return lngRes;}
 
 				// The history row takes the same seqid as the main row, which is what links the
 				// two. It has no status_int and adds operatorid_chr at the end, so from recorddate
@@ -474,6 +477,9 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 				clsLogText objLog=new clsLogText();
 				objLog.LogError(objEx);
 				objLog=null;
+				p_lngMainSeqId=0;
+				lngRes=0;
+				ContextUtil.SetAbort();
 			}
 			finally
 			{
