@@ -16,8 +16,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 
 		/// <summary>
 		/// Updates one active tumour follow-up record and then appends a snapshot of the submitted
-		/// values to t_cs_tumourvisit_history. The returned value comes from the last statement
-		/// run.
+		/// values to t_cs_tumourvisit_history. The returned value is the update's result, or the
+		/// history insert's failure.
 		/// </summary>
 		[AutoComplete]
 		public long m_lngUpdateZLVisitRecord(IPrincipal p_objPrincipal, 
@@ -123,9 +123,13 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 				objSaveParams[34].Value = p_objRecord.m_strINHABITANTCODE_CHR;
 				
 				long lngRowAffected=-1;
-				// lngRowAffected is not read afterwards, so the history insert below runs whether
-				// or not a row matched.
+				// When the update fails or matches no row, the history insert below is skipped.
 				lngRes =objHRPSvr.lngExecuteParameterSQL(strSql,ref lngRowAffected, objSaveParams);
+				if (lngRes <= 0 || lngRowAffected <= 0)
+				{
+					objHRPSvr.Dispose();
+					return lngRes <= 0 ? lngRes : 0;
+				}
 
 
 
@@ -206,9 +210,9 @@ values
 				objSaveParams[32].Value = p_objRecord.m_strOPERATORID_CHR;
 				
 
-				// lngRes is overwritten here, so the caller sees the insert's result rather than
-				// the update's.
-				lngRes=objHRPSvr.lngExecuteParameterSQL(strSql,ref lngRowAffected, objSaveParams);
+				// lngRes keeps the update's result unless the insert fails.
+				long lngHisRes=objHRPSvr.lngExecuteParameterSQL(strSql,ref lngRowAffected, objSaveParams);
+				if (lngHisRes <= 0) lngRes = lngHisRes;
 
     		#endregion
 
@@ -219,11 +223,12 @@ values
 			}
 			catch (Exception objEx)
 			{
-				// Exceptions are logged and not rethrown. The method then returns whatever lngRes
-				// held when the failure happened, which may still be the privilege-check result.
+				// Exceptions are logged, 0 is returned and the transaction is aborted.
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
 				objLog = null;
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally
 			{
@@ -436,7 +441,7 @@ values
                     // the others are ignored.
                     DataRow objRow = objDataTable.Rows[0];
                     // The record is assigned before its fields are filled. If a later conversion
-                    // throws, the caller receives a partly filled object.
+                    // throws, the catch below clears it.
                     p_objRecord = new clsZLVisitRecordVO();
                     p_objRecord.m_lngSEQID_INT = Convert.ToInt64(objRow["seqid_int"].ToString().Trim());
                     p_objRecord.m_strINHABITANTCODE_CHR = objRow["INHABITANTCODE_CHR"].ToString().Trim();
@@ -483,6 +488,8 @@ values
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
 				objLog = null;
+				p_objRecord = null;
+				lngRes = 0;
 			}
 			finally
 			{
