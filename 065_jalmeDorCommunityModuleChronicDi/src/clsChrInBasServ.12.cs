@@ -45,8 +45,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out intseqId);
                 if (lngRes <= 0) return lngRes;
 
-                // The new id goes to the caller before either insert runs, so p_lngMainSeqId is
-                // nonzero even when a later step throws and the catch below logs it.
+                // The new id goes to the caller before either insert runs; the catch below sets
+                // p_lngMainSeqId back to 0 when a later step throws.
                 p_lngMainSeqId = intseqId;
 
                 clsHRPTableService objHRPServ = new clsHRPTableService();
@@ -88,6 +88,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 
                 long lngEffectRows = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQLRole, out lngEffectRows, objPar);
+                if (lngRes <= 0) return lngRes;
 
                 #region 添加一个新的 记录到新的一个历史表中
                 //定义SQL
@@ -144,6 +145,9 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 //记录异常
                 objLogger.LogError(exp);
                 objLogger = null;
+                p_lngMainSeqId = 0;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -215,6 +219,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
 
                 long lngEffectRows = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQLRole, out lngEffectRows, objPar);
+                if (lngRes > 0 && lngEffectRows <= 0) lngRes = 0;
+                if (lngRes <= 0) return lngRes;
 
                 #region 在历史表中添加一条新的相同的历史记录
                 //定义SQL
@@ -267,6 +273,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 //记录异常
                 objLogger.LogError(exp);
                 objLogger = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -529,6 +537,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 //记录异常
                 objLogger.LogError(exp);
                 objLogger = null;
+                p_objRecord = null;
+                lngRes = 0;
             }
             finally
             {
