@@ -266,7 +266,7 @@ from t_opr_outpatientpwmrecipede a
 left outer join t_cs_inhabitantrecord_new c on c.inhabitantcode_chr = ? 
 left outer join t_opr_outpatientrecipe b on b.patientid_chr = c.patientid_chr 
 left outer join t_opr_outpatientcasehis d on d.diag_vchr = ? and b.outpatrecipeid_chr=d.casehisid_chr 
-where a.outpatrecipeid_chr = b.outpatrecipeid_chr";
+where a.outpatrecipeid_chr = b.outpatrecipeid_chr and d.casehisid_chr is not null";
             try
             {
                 clsHRPTableService objHRPTableSvc = new clsHRPTableService();
