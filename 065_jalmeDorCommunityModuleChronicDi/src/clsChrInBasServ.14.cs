@@ -58,7 +58,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 objHRPServ.CreateDatabaseParameter(2, ref objParams);
                 // Placeholders are positional, so the parameter order must follow the order of the
                 // ? marks in the SQL. A null inhabitant code throws here; the exception is logged
-                // below and the method returns the last value of lngRes.
+                // below and the method returns 0.
                 objParams[0].Value = p_strInhabitantCode.Trim();
                 // The id arrives as text but is bound as a 64-bit integer, so it must hold a
                 // numeric value.
@@ -120,6 +120,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 // Exceptions are logged and swallowed, so callers see only the return code. Under
                 // [AutoComplete], a normal return votes to complete the COM+ context, and this
                 // holds even after a logged failure.
+                lngRes = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(Exp);
             }
@@ -207,6 +208,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             }
             catch (Exception Exp)
             {
+                lngRes = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(Exp);
             }
@@ -284,6 +286,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             }
             catch (Exception Exp)
             {
+                lngRes = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(Exp);
             }
@@ -505,8 +508,13 @@ set a.status_int = 0,modify_dat = sysdate
                 {
                     p_lngSeqid = lngValue;
                 }
+                else
+                {
+                    objHRPServ.Dispose();
+                    return lngRes;
+                }
 
-                // The history insert runs whether or not the first insert succeeded, and its
+                // The history insert runs only when the first insert succeeded, and its
                 // result overwrites lngRes, so the return code is that of the history insert. If
                 // the first insert throws, no history row is written. The history table has no
                 // status_int column but adds operatorid_chr, so parameter positions differ from
