@@ -105,6 +105,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             }
             catch (Exception objEx)
             {
+                lngRes = -1;
                 jalmeDor.Pub.Utility.clsLogText objLog = new Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
             }
@@ -185,6 +186,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             }
             catch (Exception objEx)
             {
+                lngRes = -1;
                 jalmeDor.Pub.Utility.clsLogText objLog = new Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
             }
