@@ -95,6 +95,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 objPars[10].Value = p_objRecord.m_lngSeqId;
                 long lngSeqId = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngSeqId, objPars);
+                if (lngRes > 0 && lngSeqId <= 0) lngRes = 0;
+                if (lngRes <= 0) return lngRes;
 
 
 				// Each update also writes a history row under the same seq id, adding the operator
@@ -136,10 +138,12 @@ values
             }
             catch (System.Exception objEx)
             {
-                // Exceptions are logged and not rethrown, so the method returns whatever lngRes
-                // held when the error occurred.
+                // Exceptions are logged and not rethrown; the method returns 0 and the
+                // transaction is aborted.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -200,6 +204,7 @@ values
                     o_objData[2][i] = System.Convert.ToInt32(p_objChroniceSyndromeVO.m_lngSEQID_INT);
                 }
                 lngRes = objHRPServ.m_lngSaveArrayWithParameters(strSql, o_objData, objParsTypes);
+                if (lngRes <= 0) return lngRes;
                 // History rows are written only after all updates, one per record, repeating the
                 // syndrome values with the inhabitant and operator ids.
                 strSql = "insert into t_cs_chronicesyndrome_history\r\n  " +
@@ -246,6 +251,8 @@ values
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -281,10 +288,11 @@ values
                 objPars[1].Value = p_lngSeqId;
 
                 long lngSeqId = -1;
-                objHRPServ.lngExecuteParameterSQL(strSql, out lngSeqId, objPars);
+                lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngSeqId, objPars);
 
                 objHRPServ.Dispose();
                 objHRPServ = null;
+                if (lngRes <= 0) return lngRes;
 
                     // Linked data is soft-deleted in this order: syndromes, then
                     // m_lngDelChnoriceSoapByMain, m_lngDelAppraiseEffectByMain and
@@ -320,6 +328,8 @@ values
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
@@ -871,6 +881,7 @@ values
 
                 long lngSeqId = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngSeqId, objPars);
+                if (lngRes <= 0) return lngRes;
 
                 // The history row reuses the note's seq id and adds the operator id in place of
                 // the status.
@@ -916,10 +927,12 @@ values
             }
             catch (System.Exception objEx)
             {
-                // Exceptions are logged and not rethrown, so the method returns whatever lngRes
-                // held when the error occurred.
+                // Exceptions are logged and not rethrown; the method returns 0 and the
+                // transaction is aborted.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
