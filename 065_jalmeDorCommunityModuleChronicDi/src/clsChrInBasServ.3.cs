@@ -78,6 +78,11 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 objHRPParams[9].Value = p_objRecord.m_lngSeqId;
                 Int64 intRes = -1;
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, ref intRes, objHRPParams);
+                if (lngRes <= 0 || intRes <= 0)
+                {
+                    objHRPSvc.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 // This runs after the update. It copies the same submitted values, plus the
                 // operator id, into the history table, rather than the row as it stood before the
@@ -126,6 +131,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
             }
@@ -696,6 +702,8 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = 0;
+                p_lngSeqId = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
@@ -762,9 +770,9 @@ values
                 objHRPParams[9].Value = p_objRecord.m_strCHECKEDRESULT1_VCHR;
                 objHRPParams[10].Value = p_objRecord.m_strCHECKEDRESULT2_VCHR;
                 objHRPParams[11].DbType = DbType.DateTime;
-                objHRPParams[11].Value = Convert.ToDateTime(p_objRecord.m_strStartDate_dat);
+                objHRPParams[11].Value = string.IsNullOrEmpty(p_objRecord.m_strStartDate_dat) ? (object)DBNull.Value : Convert.ToDateTime(p_objRecord.m_strStartDate_dat);
                 objHRPParams[12].DbType = DbType.DateTime;
-                objHRPParams[12].Value = Convert.ToDateTime(p_objRecord.m_strEndDat_dat);
+                objHRPParams[12].Value = string.IsNullOrEmpty(p_objRecord.m_strEndDat_dat) ? (object)DBNull.Value : Convert.ToDateTime(p_objRecord.m_strEndDat_dat);
                 // The key is bound last because the WHERE placeholder follows the 13 SET
                 // placeholders.
                 objHRPParams[13].Value = p_objRecord.m_lngSeqID;
@@ -776,6 +784,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
