@@ -258,6 +258,11 @@ values
                 long lngCount = 0;
 
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngCount, objHashAddIn);
+                if (lngRes <= 0)
+                {
+                    objHRPSvc.Dispose();
+                    return lngRes;
+                }
 
                 //记录历史记录表
                 strSql = @"insert into t_cs_cerebrovascular_history
@@ -423,6 +428,11 @@ values
                 // the statement.
                 objHashAddIn[21].Value = p_objRecord.m_lngSeqId;
                 lngRes = objHRP.lngExecuteParameterSQL(strSql, out lngCount, objHashAddIn);
+                if (lngRes <= 0 || lngCount <= 0)
+                {
+                    objHRP.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 //记录历史记录表
                 
@@ -491,6 +501,7 @@ values
                 jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
             }
             finally
             {
