@@ -13,8 +13,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
     /// This is a pooled COM+ component that requires a transaction, so each call runs inside one.
     /// The main-table write and the history row from the same call share that transaction. Each
     /// public method is marked AutoComplete, which completes the transaction on return and aborts
-    /// it only when an exception leaves the method. Callers learn of failure only from the returned
-    /// code.
+    /// it when an exception leaves the method or the method votes to abort. Callers learn of
+    /// failure only from the returned code.
     /// </summary>
     public partial class clsChrInBasServ: jalmeDor.Base.MiddleTier.clsMiddleTierBase
     {
@@ -95,7 +95,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                     return m_lngRes;
                 }
                 // This is set before the inserts run, so the caller receives the id even when a
-                // later statement fails.
+                // later statement reports failure without throwing.
                 p_lngMainSeqId = intSeqNo;
 
                 clsHRPTableService objHRPServ = new clsHRPTableService();
@@ -264,13 +264,14 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             }
             catch (Exception objEx)
             {
-                // Exceptions are logged and not rethrown, so AutoComplete still sees a normal
-                // return. m_lngRes keeps the value from the last step that finished. If the
-                // history insert throws, for example, the code from the main insert is what gets
-                // returned.
+                // Exceptions are logged and not rethrown, so the transaction is voted to abort
+                // and the caller receives a failure code with no id.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                m_lngRes = 0;
+                p_lngMainSeqId = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -512,6 +513,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                m_lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
