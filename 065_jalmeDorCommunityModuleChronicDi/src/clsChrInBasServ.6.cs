@@ -18,7 +18,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
         /// <summary>
         /// Returns one hypertension visit record for a resident on a given visit date. The result
         /// is 0 when either input is null or empty, and the privilege check's result when that is
-        /// not positive. Otherwise it is the data service's code. Because [AutoComplete] is set and
+        /// not positive, and 0 when an exception is caught. Otherwise it is the data service's code. Because [AutoComplete] is set and
         /// every exception is caught here, the method always returns normally, so the COM+
         /// transaction is voted to commit.
         /// </summary>
@@ -117,28 +117,28 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                     {
                         p_objRecord = new clsGXYVisitRecordVO();
                         DataRow dr = objResultTable.Rows[0];
-                        // A DBNull in any column converted with Convert.ToInt32, ToInt64 or
-                        // ToDateTime throws. The exception is then logged, and p_objRecord stays a
-                        // partly filled object while lngRes keeps the query's code.
+                        // An empty next-visit date is left unset and an empty integer column reads
+                        // as 0. Any other conversion failure is logged, p_objRecord is reset to null
+                        // and lngRes to 0.
                         p_objRecord.m_lngSEQID_INT = Convert.ToInt64( dr["seqid_int"]);
                         p_objRecord.m_strINHABITANTCODE_CHR = dr["inhabitantcode_chr"].ToString();
                         // The status goes through its string form before conversion. The SQL
                         // already restricts rows to status_int = 1.
                         p_objRecord.m_intSTATUS_INT = Convert.ToInt32( dr["status_int"].ToString()) ;               
                         p_objRecord.m_dtmRECORDDATE_DAT = Convert.ToDateTime( dr["recorddate_dat"]) ;      
-                        p_objRecord.m_dtmNEXTRECORDATE_DAT = Convert.ToDateTime( dr["nextrecordate_dat"]);    
+                        if (dr["nextrecordate_dat"] != DBNull.Value) p_objRecord.m_dtmNEXTRECORDATE_DAT = Convert.ToDateTime( dr["nextrecordate_dat"]);
                         p_objRecord.m_strRECORDDOCNAME_VCHR = dr["recorddocname_vchr"].ToString();   
-                        p_objRecord.m_intVISITTYPE_INT =  Convert.ToInt32( dr["visittype_int"]);
+                        p_objRecord.m_intVISITTYPE_INT =  m_intToInt32OrZero( dr["visittype_int"]);
                         p_objRecord.m_strHYPERTENSIONSYMPTOM_CHR = dr["hypertensionsymptom_chr"].ToString();
                         p_objRecord.m_strHYPERTENSIONSYMPTOM_VCHR = dr["hypertensionsymptom_vchr"].ToString();
                         p_objRecord.m_strCOMPLICATION_CHR = dr["complication_chr"].ToString();
-                        p_objRecord.m_intSIGN_BLUTDRUCK_SBP_INT = Convert.ToInt32(dr["sign_blutdruck_sbp_int"]);
-                        p_objRecord.m_intSIGN_BLUTDRUCK_DBP_INT = Convert.ToInt32(dr["sign_blutdruck_dbp_int"]);
-                        p_objRecord.m_intSIGN_WEIGHT_INT = Convert.ToInt32(dr["sign_weight_int"]);
+                        p_objRecord.m_intSIGN_BLUTDRUCK_SBP_INT = m_intToInt32OrZero(dr["sign_blutdruck_sbp_int"]);
+                        p_objRecord.m_intSIGN_BLUTDRUCK_DBP_INT = m_intToInt32OrZero(dr["sign_blutdruck_dbp_int"]);
+                        p_objRecord.m_intSIGN_WEIGHT_INT = m_intToInt32OrZero(dr["sign_weight_int"]);
                         p_objRecord.m_strSIGN_WEIGHT_BMI_VCHR = dr["sign_weight_bmi_vchr"].ToString();
-                        p_objRecord.m_intSIGN_HEARTRATE_INT = Convert.ToInt32(dr["sign_heartrate_int"]);
-                        p_objRecord.m_intSIGN_PULSTAR_INT = Convert.ToInt32(dr["sign_pulstar_int"]);
-                        p_objRecord.m_intSIGN_BREATHE_INT = Convert.ToInt32(dr["sign_breathe_int"]);
+                        p_objRecord.m_intSIGN_HEARTRATE_INT = m_intToInt32OrZero(dr["sign_heartrate_int"]);
+                        p_objRecord.m_intSIGN_PULSTAR_INT = m_intToInt32OrZero(dr["sign_pulstar_int"]);
+                        p_objRecord.m_intSIGN_BREATHE_INT = m_intToInt32OrZero(dr["sign_breathe_int"]);
                         p_objRecord.m_strSIGN_OTHER_VCHR = dr["sign_other_vchr"].ToString();
                         p_objRecord.m_strSMOKING_VCHR= dr["smoking_vchr"].ToString();
                         p_objRecord.m_strDRINKING_VCHR= dr["drinking_vchr"].ToString();
@@ -148,21 +148,21 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                         p_objRecord.m_strMENTALADJUSTMENT_CHR= dr["mentaladjustment_chr"].ToString();
                         p_objRecord.m_strFOLLOWDOC_CHR = dr["followdoc_chr"].ToString();
                         p_objRecord.m_strASSISTCHECK_VHCR= dr["assistcheck_vhcr"].ToString();
-                        p_objRecord.m_intTAKEMEDICINE_INT = Convert.ToInt32(dr["takemedicine_int"]);
+                        p_objRecord.m_intTAKEMEDICINE_INT = m_intToInt32OrZero(dr["takemedicine_int"]);
                         p_objRecord.m_strTAKEMEDICINE_REASON_CHR= dr["takemedicine_reason_chr"].ToString();
                         p_objRecord.m_strTAKEMEDICINE_REASON_VCHR= dr["takemedicine_reason_vchr"].ToString();
                         p_objRecord.m_strNONDRUGTHERAPY_CHR= dr["nondrugtherapy_chr"].ToString();
-                        p_objRecord.m_intVISITCLASSIFY_INT = Convert.ToInt32(dr["visitclassify_int"]);
+                        p_objRecord.m_intVISITCLASSIFY_INT = m_intToInt32OrZero(dr["visitclassify_int"]);
                         p_objRecord.m_strDOCTORADVICE_CHR= dr["doctoradvice_chr"].ToString();
                         p_objRecord.m_strDOCTORADVICE_CHECK_CHR= dr["doctoradvice_check_chr"].ToString();
-                        p_objRecord.m_intREFERRALS_INT = Convert.ToInt32(dr["referrals_int"]);
+                        p_objRecord.m_intREFERRALS_INT = m_intToInt32OrZero(dr["referrals_int"]);
                         p_objRecord.m_strREFERRALSREASON_VCHR= dr["referralsreason_vchr"].ToString();
                         p_objRecord.m_strREFERRALSORGANIZ_VCHR = dr["referralsorganiz_vchr"].ToString();
                         p_objRecord.m_strREFERRALSAIM_CHR= dr["referralsaim_chr"].ToString();
                         p_objRecord.m_strREFERRALSAIM_VCHR = dr["referralsaim_vchr"].ToString();
-                        p_objRecord.m_intACCEPTMANAGE_INT = Convert.ToInt32(dr["acceptmanage_int"]);
+                        p_objRecord.m_intACCEPTMANAGE_INT = m_intToInt32OrZero(dr["acceptmanage_int"]);
                         p_objRecord.m_strEntryPersonName_vchr = dr["entryperson_vchr"].ToString();   
-                        p_objRecord.m_intAdverseDrugReactions_int =  Convert.ToInt32( dr["adversedrugreactions_int"].ToString());   
+                        p_objRecord.m_intAdverseDrugReactions_int =  m_intToInt32OrZero( dr["adversedrugreactions_int"].ToString());
                         p_objRecord.m_strAdverseDrugReactionsInfo_vchr = dr["adversedrugreactionsinfo_vchr"].ToString();
                         // Only these two free-text fields are trimmed. The other string fields
                         // keep any padding from the column.
@@ -179,6 +179,8 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsLogText objLog= new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
+                p_objRecord = null;
+                lngRes = 0;
             }
             finally
             {
@@ -287,13 +289,14 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 {
                     int intCount = objResultTable.Rows.Count;
                     // The array length equals the row count. A conversion failure partway through
-                    // leaves the later elements null, with lngRes still positive.
+                    // is logged, and the array is reset to null with lngRes set to 0.
                     p_objResultArr = new clsTNBVisitRecordVO[intCount];
                     for (int i = 0; i < intCount; i++)
                     {
                         p_objResultArr[i] = new clsTNBVisitRecordVO();
                         // Every value is converted through ToString().Trim(), so DBNull becomes an
-                        // empty string. Convert.ToInt32 and ToInt64 throw on an empty string.
+                        // empty string. An empty optional integer column reads as 0; ToInt64 and
+                        // ToInt32 still throw on an empty seqid_int or status_int.
                         p_objResultArr[i].m_lngSEQID_INT = Convert.ToInt64(objResultTable.Rows[i]["seqid_int"].ToString().Trim());
                         p_objResultArr[i].m_strINHABITANTCODE_CHR = objResultTable.Rows[i]["inhabitantcode_chr"].ToString().Trim();
                         p_objResultArr[i].m_intSTATUS_INT = Convert.ToInt32(objResultTable.Rows[i]["status_int"].ToString().Trim());
@@ -302,7 +305,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                         p_objResultArr[i].m_strRECORDDATE_DAT = objResultTable.Rows[i]["RECORDDATE_DAT"].ToString().Trim();
                         p_objResultArr[i].m_strNEXTRECORDATE_DAT = objResultTable.Rows[i]["NEXTRECORDATE_DAT"].ToString().Trim();
                         p_objResultArr[i].m_strRECORDDOCNAME_VCHR = objResultTable.Rows[i]["RECORDDOCNAME_VCHR"].ToString().Trim();
-                        p_objResultArr[i].m_intVISITTYPE_INT = Convert.ToInt32(objResultTable.Rows[i]["VISITTYPE_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intVISITTYPE_INT = m_intToInt32OrZero(objResultTable.Rows[i]["VISITTYPE_INT"].ToString().Trim());
                         p_objResultArr[i].m_strDIABETESSYMPTOM_CHR = objResultTable.Rows[i]["DIABETESSYMPTOM_CHR"].ToString().Trim();
                         p_objResultArr[i].m_strDIABETESSYMPTOM_VCHR = objResultTable.Rows[i]["DIABETESSYMPTOM_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strCOMPLICATION_CHR = objResultTable.Rows[i]["COMPLICATION_CHR"].ToString().Trim();
@@ -321,7 +324,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                         p_objResultArr[i].m_strSIGN_HDLC_VCHR = objResultTable.Rows[i]["sign_hdlc_vhcr"].ToString().Trim();
                         p_objResultArr[i].m_strSIGN_TG_VCHR = objResultTable.Rows[i]["sign_tg_vchr"].ToString().Trim();
                         p_objResultArr[i].m_strSIGN_MAU_VCHR = objResultTable.Rows[i]["sign_mau_vchr"].ToString().Trim();
-                        p_objResultArr[i].m_intSIGN_FOOTARTERY_INT = Convert.ToInt32(objResultTable.Rows[i]["SIGN_FOOTARTERY_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intSIGN_FOOTARTERY_INT = m_intToInt32OrZero(objResultTable.Rows[i]["SIGN_FOOTARTERY_INT"].ToString().Trim());
                         p_objResultArr[i].m_strSIGN_OTHER_VCHR = objResultTable.Rows[i]["SIGN_OTHER_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strSMOKING_VCHR = objResultTable.Rows[i]["SMOKING_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strDRINKING_VCHR = objResultTable.Rows[i]["DRINKING_VCHR"].ToString().Trim();
@@ -331,23 +334,23 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                         p_objResultArr[i].m_strMENTALADJUSTMENT_CHR = objResultTable.Rows[i]["MENTALADJUSTMENT_CHR"].ToString().Trim();
                         p_objResultArr[i].m_strFOLLOWDOC_CHR = objResultTable.Rows[i]["FOLLOWDOC_CHR"].ToString().Trim();
                         p_objResultArr[i].m_strASSISTCHECK_VHCR = objResultTable.Rows[i]["ASSISTCHECK_VHCR"].ToString().Trim();
-                        p_objResultArr[i].m_intTAKEMEDICINE_CHR = Convert.ToInt32(objResultTable.Rows[i]["TAKEMEDICINE_CHR"].ToString().Trim());
+                        p_objResultArr[i].m_intTAKEMEDICINE_CHR = m_intToInt32OrZero(objResultTable.Rows[i]["TAKEMEDICINE_CHR"].ToString().Trim());
                         p_objResultArr[i].m_strTAKEMEDICINE_REASON_CHR = objResultTable.Rows[i]["TAKEMEDICINE_REASON_CHR"].ToString().Trim();
                         p_objResultArr[i].m_strTAKEMEDICINE_REASON_VCHR = objResultTable.Rows[i]["TAKEMEDICINE_REASON_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strINSULIN_VCHR = objResultTable.Rows[i]["INSULIN_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strNONDRUGTHERAPY_CHR = objResultTable.Rows[i]["NONDRUGTHERAPY_CHR"].ToString().Trim();
-                        p_objResultArr[i].m_intHYPOGLYCEMICREACTION_INT = Convert.ToInt32(objResultTable.Rows[i]["HYPOGLYCEMICREACTION_INT"].ToString().Trim());
-                        p_objResultArr[i].m_intVISITCLASSIFY_INT = Convert.ToInt32(objResultTable.Rows[i]["VISITCLASSIFY_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intHYPOGLYCEMICREACTION_INT = m_intToInt32OrZero(objResultTable.Rows[i]["HYPOGLYCEMICREACTION_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intVISITCLASSIFY_INT = m_intToInt32OrZero(objResultTable.Rows[i]["VISITCLASSIFY_INT"].ToString().Trim());
                         p_objResultArr[i].m_strDOCTORADVICE_CHR = objResultTable.Rows[i]["DOCTORADVICE_CHR"].ToString().Trim();
                         p_objResultArr[i].m_strDOCTORADVICE_CHECK_CHR = objResultTable.Rows[i]["DOCTORADVICE_CHECK_CHR"].ToString().Trim();
-                        p_objResultArr[i].m_intREFERRALS_INT = Convert.ToInt32(objResultTable.Rows[i]["REFERRALS_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intREFERRALS_INT = m_intToInt32OrZero(objResultTable.Rows[i]["REFERRALS_INT"].ToString().Trim());
                         p_objResultArr[i].m_strREFERRALSREASON_VCHR = objResultTable.Rows[i]["REFERRALSREASON_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strREFERRALSORGANIZ_VCHR = objResultTable.Rows[i]["REFERRALSORGANIZ_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strREFERRALSAIM_CHR = objResultTable.Rows[i]["REFERRALSAIM_CHR"].ToString().Trim();
                         p_objResultArr[i].m_strREFERRALSAIM_VCHR = objResultTable.Rows[i]["REFERRALSAIM_VCHR"].ToString().Trim();
-                        p_objResultArr[i].m_intACCEPTMANAGE_INT = Convert.ToInt32(objResultTable.Rows[i]["ACCEPTMANAGE_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intACCEPTMANAGE_INT = m_intToInt32OrZero(objResultTable.Rows[i]["ACCEPTMANAGE_INT"].ToString().Trim());
                         p_objResultArr[i].m_strEntryPersonName_vchr = objResultTable.Rows[i]["entryperson_vchr"].ToString().Trim();
-                        p_objResultArr[i].m_intAdverseDrugReactions_int = Convert.ToInt32(objResultTable.Rows[i]["ADVERSEDRUGREACTIONS_INT"].ToString().Trim());
+                        p_objResultArr[i].m_intAdverseDrugReactions_int = m_intToInt32OrZero(objResultTable.Rows[i]["ADVERSEDRUGREACTIONS_INT"].ToString().Trim());
                         p_objResultArr[i].m_strAdverseDrugReactionsInfo_vchr = objResultTable.Rows[i]["ADVERSEDRUGREACTIONSINFO_VCHR"].ToString().Trim();
                         p_objResultArr[i].m_strCheckTime_dat = objResultTable.Rows[i]["CHECKTIME_DAT"].ToString().Trim();
                         p_objResultArr[i].m_strFOLLOWUPIDEA_VCHR = objResultTable.Rows[i]["followupidea_vchr"].ToString().Trim();
@@ -402,10 +405,21 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
+                p_objResultArr = null;
+                lngRes = 0;
             }
             // A result code that is not positive with a null array means a query failed or an
-            // exception occurred before any rows were read.
+            // exception occurred.
             return lngRes;
+        }
+
+        private static int m_intToInt32OrZero(object p_objValue)
+        {
+            if (p_objValue == null || p_objValue == DBNull.Value || p_objValue.ToString().Trim().Length == 0)
+            {
+                return 0;
+            }
+            return Convert.ToInt32(p_objValue);
         }
     }
 }
