@@ -103,8 +103,8 @@ values
                     return lngRes;
                 }
 
-                // The out value is set as soon as the sequence is obtained, so from here on it
-                // holds the new id whatever the inserts then report.
+                // The out value is set as soon as the sequence is obtained; the catch below sets it
+                // back to 0 if an insert throws.
                 p_lngMainSeqId = intSeqid;
 
                 
@@ -178,6 +178,10 @@ values
                 long lngAffectedRows = -1;
 
                 lngRes = objHRPTableService.lngExecuteParameterSQL(strInsertTNBVisitRecord, ref lngAffectedRows, objParam);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 // The history table takes the same values as the main insert, but it has no
                 // status_int and adds operatorid_chr before followupidea_vchr. So from index 2
@@ -329,12 +333,14 @@ values
             }
             catch (Exception myErr)
             {
-                // The exception is logged and not rethrown. The method then returns whatever
-                // lngRes held when the exception was thrown, for example the positive result of
-                // the sequence call.
+                // The exception is logged, 0 is returned with no id and the transaction is
+                // aborted.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(myErr);
                 objLog = null;
+                p_lngMainSeqId = 0;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
