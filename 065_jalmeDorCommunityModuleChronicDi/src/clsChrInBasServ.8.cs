@@ -177,6 +177,11 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 // The update only touches rows still marked active (status_int = 1). A record
                 // already soft-deleted by m_lngDeleteTNBVisitRecord is matched by no row here.
                 lngRes = objHRPSvr.lngExecuteParameterSQL(strSql,ref lngRecordAffect, objParams);
+                if (lngRes <= 0 || lngRecordAffect <= 0)
+                {
+                    objHRPSvr.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 //插入糖尿病随访历史
                 strSql = @"insert into t_cs_diabetesvisit_history
@@ -296,8 +301,8 @@ values
                 objParams[53].Value = p_objRecord.m_strOPERATORID_CHR;
                 objParams[54].Value = p_objRecord.m_strFOLLOWUPIDEA_VCHR;
                 objParams[55].Value = p_objRecord.m_strFAMILIESSIGNATURE_VCHR;
-                // lngRes is overwritten here. The value returned reflects the history insert, and
-                // lngRecordAffect from the update is not read.
+                // lngRes is overwritten here. The value returned reflects the history insert, which
+                // runs only after the update has matched a row.
                 lngRes = objHRPSvr.lngExecuteParameterSQL(strSql, ref lngRecordAffect, objParams);
                 objParams = null;
                 objHRPSvr.Dispose();
@@ -306,11 +311,11 @@ values
             catch(Exception objEx)
             {
                 // The exception is logged and not rethrown. The method returns normally with
-                // whatever lngRes held when the exception was raised, which may still be the
-                // positive value from the privilege check.
+                // lngRes set to 0.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             finally
             {
@@ -642,6 +647,8 @@ values
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                p_objRecord = null;
             }
             finally
             {
