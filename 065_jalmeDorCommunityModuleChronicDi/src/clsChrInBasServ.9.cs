@@ -164,9 +164,14 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 parameterValues[0x1a].Value = p_objRecord.m_intACCEPTMANAGE_INT;
                 parameterValues[0x1b].Value = p_objRecord.m_strEntryPersonName_vchr;
                 long p_lngRecordNumber = -1L;
-                // This result is overwritten by the history insert below, so the caller only sees
-                // the result code of the second statement.
+                // A failed result is returned at once. A successful one is overwritten by the
+                // history insert below, so the caller then sees the result code of the second statement.
                 returnValue = service.lngExecuteParameterSQL(p_strSQLCmd, ref p_lngRecordNumber, parameterValues);
+                if (returnValue <= 0L)
+                {
+                    service.Dispose();
+                    return returnValue;
+                }
                 // The history table has no status_int column and adds operatorid_chr at the end.
                 // From index 2 onward every value therefore sits one slot lower than in the record
                 // insert. For example, the record date is index 3 above and index 2 here, and the
@@ -238,6 +243,8 @@ values
             catch (Exception exception)
             {
                 new clsLogText().LogError(exception);
+                returnValue = -1L;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -307,7 +314,12 @@ values
                 parameterValues[0x1d].Value = p_objRecord.m_strINHABITANTCODE_CHR;
                 long p_lngRecordNumber = -1L;
                 returnValue = service.lngExecuteParameterSQL(p_strSQLCmd, ref p_lngRecordNumber, parameterValues);
-                // A history row is written on every update call, whatever the update matched, so
+                if (returnValue <= 0L || p_lngRecordNumber <= 0L)
+                {
+                    service.Dispose();
+                    return Math.Min(returnValue, 0L);
+                }
+                // A history row is written for every update that matches an active row, so
                 // history can hold several rows under the same seqid_int.
                 p_strSQLCmd = @"insert into t_cs_chdvisit_history
   (seqid_int,
