@@ -655,6 +655,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 long lngRowsAffected = -1;
 
                 lngRes = clsTable.lngExecuteParameterSQL(strSql, out lngRowsAffected, objPars);
+                if (lngRes <= 0) { clsTable.Dispose(); return lngRes; }
 
                 // The history copy records the operator but not the current state, the
                 // complication flag or the complication date.
@@ -767,6 +768,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                     }
                 }
                 lngRes = clsTable.m_lngSaveArrayWithParameters(strSql, objParsValueArr, dbtTypeArr);
+                if (lngRes <= 0) { clsTable.Dispose(); return lngRes; }
 
                 strSql = @"insert into t_cs_chronicesyndrome_history
                   (seqid_int,
