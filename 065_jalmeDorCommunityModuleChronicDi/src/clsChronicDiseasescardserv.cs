@@ -220,6 +220,7 @@ values
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogTxt = new clsLogText();
                 objLogTxt.LogError(objEx);
                 objLogTxt = null;
@@ -382,6 +383,7 @@ values
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogTxt = new clsLogText();
                 objLogTxt.LogError(objEx);
                 objLogTxt = null;
@@ -851,7 +853,7 @@ values
           from t_cs_chronicdiseasereport t1
          where t1.patientid_chr = t.patientid_chr
            and (t1.entity_vchr = t.infectionid_int)
-           and t.status_int = 1)
+           and t1.status_int = 1)
    and t.status_int = 2";
 
                 clsHRPTableService objHRPSrv = new clsHRPTableService();
@@ -914,7 +916,7 @@ values
           from t_cs_chronicdiseasereport t1
          where t1.patientid_chr = t.patientid_chr
            and (t1.entity_vchr = t.infectionid_int)
-           and t.status_int = 1)
+           and t1.status_int = 1)
    and t.status_int = 2
    and t.reportdoctor_chr = ?
  order by t.seqid_int desc";
@@ -1131,6 +1133,7 @@ where inhabitantcode_chr=?";
             }
             catch(Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogTxt = new clsLogText();
                 objLogTxt.LogError(objEx);
             }
@@ -1244,10 +1247,11 @@ where inhabitantcode_chr=?";
                           t11.diagnosisgrouping_vchr,
                           t11.reportdate_dat
                      from t_cs_chronicdiseasereport t11
-                    inner join (select max(reportdate_dat) as reportdate_dat
+                    inner join (select patientname_vchr, max(reportdate_dat) as reportdate_dat
                                  from t_cs_chronicdiseasereport
                                 group by patientname_vchr) t12
                        on t11.reportdate_dat = t12.reportdate_dat
+                      and t11.patientname_vchr = t12.patientname_vchr
                      left outer join t_cs_dict c
                        on c.dictseqid_chr = t11.culture_int
                      left outer join t_cs_dict f
