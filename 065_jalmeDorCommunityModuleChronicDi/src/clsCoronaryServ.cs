@@ -45,8 +45,9 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
        a.dictdefinecode_vchr
   from t_aid_dict a
  where dictid_chr != '0'
-   and a.dictkind_chr = ?
+   and a.dictkind_chr in ({0})
  order by a.dictkind_chr, to_number(dictid_chr)";
+             strSql = string.Format(strSql, string.Join(",", Enumerable.Repeat("?", p_strKindArr.Length).ToArray()));
              try
              {
                  m_lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "clsCoronaryServ", "m_lngGetChdRecordDict");
@@ -57,17 +58,19 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                  clsHRPTableService objHRPSvc = new clsHRPTableService();
                  IDataParameter[] objKeys = null;
 
-                 objHRPSvc.CreateDatabaseParameter(1, out objKeys);
-                 // Only the first element is bound to the placeholder; other kinds in the array
-                 // are never read.
-                 objKeys[0].Value = p_strKindArr[0];
+                 objHRPSvc.CreateDatabaseParameter(p_strKindArr.Length, out objKeys);
+                 // Each kind in the array is bound to its own placeholder.
+                 for (int i = 0; i < p_strKindArr.Length; i++)
+                 {
+                     objKeys[i].Value = p_strKindArr[i];
+                 }
                  m_lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtResult,
                                                                      objKeys);
              }
              catch (Exception ex)
              {
-                 // The error is logged and swallowed, so the method returns normally with whatever
-                 // code was set last.
+                 // The error is logged and swallowed, and the method returns 0.
+                 m_lngRes = 0;
                  clsLogText objLogger = new clsLogText();
 
                  objLogger.LogError(ex);
