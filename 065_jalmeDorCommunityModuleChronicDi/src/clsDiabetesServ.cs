@@ -48,7 +48,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
        a.dictdefinecode_vchr
   from t_aid_dict a
  where dictid_chr != '0'
-   and a.dictkind_chr = ?
+   and a.dictkind_chr in (" + string.Join(", ", p_strKindArr.Select(k => "?").ToArray()) + @")
  order by a.dictkind_chr, to_number(dictid_chr)";
             try
             {
@@ -60,9 +60,12 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsHRPTableService objHRPSvc = new clsHRPTableService();
                 IDataParameter[] objKeys = null;
 
-                objHRPSvc.CreateDatabaseParameter(1, out objKeys);
-                // Only the first kind is queried; any further entries are ignored.
-                objKeys[0].Value = p_strKindArr[0];
+                objHRPSvc.CreateDatabaseParameter(p_strKindArr.Length, out objKeys);
+                // Each requested kind is bound to its own placeholder.
+                for (int i = 0; i < p_strKindArr.Length; i++)
+                {
+                    objKeys[i].Value = p_strKindArr[i];
+                }
                 m_lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtResult,
                                                                     objKeys);
             }
@@ -71,6 +74,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
                 clsLogText objLogger = new clsLogText();
 
                 objLogger.LogError(ex);
+                m_lngRes = 0;
             }
             p_strKindArr = null;
             return m_lngRes;
