@@ -68,6 +68,7 @@ namespace jalmeDor.CommunityModule_ChronicDiseasesServer
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
             }
 
             p_strKindArr = null;
@@ -727,6 +728,7 @@ values
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
             }
 
             p_objRecord = null;
@@ -815,6 +817,7 @@ values
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
             }
 
             p_objRecord = null;
@@ -869,12 +872,13 @@ values
                 objDataparameterArr[8].DbType = DbType.DateTime;
                 objDataparameterArr[8].Value = Convert.ToDateTime(p_objRecord.m_strRECORDDATE_DAT);
 
-                objHRPServ.lngExecuteParameterSQL(sqlStr, ref intAffectRCount, objDataparameterArr);
+                lngRes = objHRPServ.lngExecuteParameterSQL(sqlStr, ref intAffectRCount, objDataparameterArr);
             }
             catch (Exception objEx)
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
             }
 
             p_objRecord = null;
@@ -894,6 +898,12 @@ values
 
             try
             {
+                lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "clsHighBloodServ", "m_lngHBUpdateEffecteValuate");
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
+
                 string sqlStr = @"update t_cs_hypertensiongrade
    set evaluatedate_dat = ?,
        syndrome_vchr    = ?,
@@ -929,6 +939,7 @@ values
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = 0;
             }
 
             p_objRecord = null;
