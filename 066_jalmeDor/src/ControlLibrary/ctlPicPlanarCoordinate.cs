@@ -162,6 +162,7 @@ namespace ControlLibrary
             {
                 // The bitmap matches the current client size, so the axes and scales are laid out
                 // for the size at the moment of rebuild.
+                this.m_mthCalculateOriginDataAndStep();
                 _m_objBitmap = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
                 Graphics _objGraphics = Graphics.FromImage(_m_objBitmap);
                 _objGraphics.Clear(_m_clrBackColor);
@@ -830,15 +831,15 @@ namespace ControlLibrary
             }
             // The origin is rounded down to a multiple of 10, e.g. a minimum of 37 gives 30. The
             // maxima start at 0, so the plotted range always reaches at least zero.
-            this._m_fltXOriginData = _fltXMin - _fltXMin % 10;
-            this._m_fltYOriginData = _fltYMin - _fltYMin % 10;
+            this._m_fltXOriginData = (float)Math.Floor(_fltXMin / 10) * 10;
+            this._m_fltYOriginData = (float)Math.Floor(_fltYMin / 10) * 10;
 
             // The pixel step is the pixels per data step. For example, a 400 px width with 50 px
             // margins on each side and a data step of 10, with X from 30 to 90, gives 300 * 10 /
-            // 60 = 50 px per tick. This uses this.Size at call time, so later size or margin
-            // changes are not picked up.
-            this._m_fltXStep = (this.Size.Width - this._m_objMargin.m_intLeftMargin - this._m_objMargin.m_intRightMargin) * this._m_fltXStepData / (_fltXMax - this._m_fltXOriginData);
-            this._m_fltYStep = (this.Size.Height - this._m_objMargin.m_intTopMargin - this._m_objMargin.m_intBottomMargin) * this._m_fltYStepData / (_fltYMax - this._m_fltYOriginData);
+            // 60 = 50 px per tick. This uses this.Size at call time and is called again whenever
+            // the bitmap is rebuilt. A zero range falls back to one data step.
+            this._m_fltXStep = (this.Size.Width - this._m_objMargin.m_intLeftMargin - this._m_objMargin.m_intRightMargin) * this._m_fltXStepData / (_fltXMax > this._m_fltXOriginData ? _fltXMax - this._m_fltXOriginData : this._m_fltXStepData);
+            this._m_fltYStep = (this.Size.Height - this._m_objMargin.m_intTopMargin - this._m_objMargin.m_intBottomMargin) * this._m_fltYStepData / (_fltYMax > this._m_fltYOriginData ? _fltYMax - this._m_fltYOriginData : this._m_fltYStepData);
             _pfDataArr = null;
         }
         /// <summary>
