@@ -179,6 +179,12 @@ namespace ControlLibrary
             /*设置下拉表格大小*/
             _dataGridView.Size = m_dgvSize;
             /*datagridview事件*/
+            _dataGridView.Enter -= new EventHandler(_dataGridView_Enter);
+            _dataGridView.Leave -= new EventHandler(_dataGridView_Leave);
+            _dataGridView.KeyDown -= new KeyEventHandler(_dataGridView_KeyDown);
+            _dataGridView.CellMouseClick -= new DataGridViewCellMouseEventHandler(_dataGridView_CellMouseClick);
+            _dataGridView.CellMouseDoubleClick -= new DataGridViewCellMouseEventHandler(_dataGridView_CellMouseClick);
+            _dataGridView.CellMouseEnter -= new DataGridViewCellEventHandler(_dataGridView_CellMouseEnter);
             _dataGridView.Enter += new EventHandler(_dataGridView_Enter);
             _dataGridView.Leave += new EventHandler(_dataGridView_Leave);
             _dataGridView.KeyDown += new KeyEventHandler(_dataGridView_KeyDown);
@@ -190,6 +196,10 @@ namespace ControlLibrary
             this.FindForm().Controls.Add(_dataGridView);
             _dataGridView.BringToFront();
             /*自定义控件事件*/
+            this.MouseClick -= new MouseEventHandler(_this_MouseClick);
+            this.KeyDown -= new KeyEventHandler(_this_KeyDown);
+            this.Enter -= new EventHandler(_this_Enter);
+            this.Leave -= new EventHandler(_this_Leave);
             this.MouseClick += new MouseEventHandler(_this_MouseClick);
             this.KeyDown += new KeyEventHandler(_this_KeyDown);
             this.Enter += new EventHandler(_this_Enter);
@@ -365,10 +375,10 @@ namespace ControlLibrary
         private void m_mthSetTextByCheckBox(int intRowIndex)
         {
             //取得dataGridView中的当前选中的DataGridViewRow对象
-            _dataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit); 
             DataGridViewRow dataGridViewRow = _dataGridView.Rows[intRowIndex];
             //取得该行中的colCheckBox的值
             string strColCheckBox = dataGridViewRow.Cells[0].FormattedValue.ToString().Trim();
+            _dataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit); 
             char chrSplitChar = '；';
             // This is the tick state before this toggle: false means the row is being ticked now
             // and its value is appended. Otherwise every segment equal to the value is removed.
@@ -517,6 +527,7 @@ namespace ControlLibrary
                 {
                     if (_dataGridView.Rows.Count > 0)
                     {
+                        e.SuppressKeyPress = true;
                         _dataGridView.Focus();
                         //设置当前行为第一行
                         _dataGridView.CurrentCell = _dataGridView[0, 0];
