@@ -48,6 +48,7 @@ namespace CommunityModule_HandicappedManagementSVC
             catch (Exception objEx) {
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
+                lngRes = 0;
             }
             finally {
                 p_objRecord = null;
