@@ -726,7 +726,7 @@ namespace jalmeDor.Base.Dict.Gui {
                     m_objOrderDicArr[i].m_strQtyint =dra["qtyint"].ToString().Trim();
                     m_objOrderDicArr[i].m_strItmeunit =dra["itemunit_chr"].ToString().Trim();
 
-                    m_objOrderDicArr[i].m_strENGNAME_VCHR = dra["price"].ToString().Trim();
+                    m_objOrderDicArr[i].m_strENGNAME_VCHR = dra["ENGNAME_VCHR"].ToString().Trim();
                     m_objOrderDicArr[i].m_strNULLITEMFREQID_VCHR = dra["NULLITEMFREQID_VCHR"].ToString().Trim();
                     m_objOrderDicArr[i].m_strFREQNAME_CHR = dra["FREQNAME_CHR"].ToString().Trim();
                     m_objOrderDicArr[i].m_strNULLITEMUSE_DEC =dra["NULLITEMUSE_DEC"].ToString().Trim();
@@ -1481,7 +1481,7 @@ namespace jalmeDor.Base.Dict.Gui {
                 }
                 catch
                 {
-
+                        lngRes = 0;
                 }      
                 
                 if (lngRes > 0)
@@ -2113,10 +2113,15 @@ namespace jalmeDor.Base.Dict.Gui {
                 {
                     objItem.m_strLISTYPEID = "5";
                 }
-                // The execution department is blanked only when its text box is empty.
+                // The execution department is taken from its text box, or blanked when the box is empty.
                 if (m_objViewer.m_txbAreaName.Text.Trim() == "")
                 {
                     objItem.m_strEXECDEPT_CHR = "";
+                }
+                else
+                {
+                    objItem.m_strEXECDEPT_CHR = Convert.ToString(m_objViewer.m_txbAreaName.Tag);
+                    objItem.m_strExecdept = m_objViewer.m_txbAreaName.Text.Trim();
                 }
                 objItem.m_strORDERCATEID_CHR = m_objViewer.m_ctlORDERCATEID_CHR.SelectedValue;
                 objItem.m_strOrderCate = m_objViewer.m_ctlORDERCATEID_CHR.SelectedText;
@@ -2196,7 +2201,7 @@ namespace jalmeDor.Base.Dict.Gui {
                     objItem.m_strLISAPPLYUNITNAME = "";
                 }
                 objItem.m_strENGNAME_VCHR = m_objViewer.m_txtEngName.Text;
-                objItem.m_strCOMMNAME_VCHR = m_objViewer.m_txtNAME_CHR.Text.Trim();
+                objItem.m_strCOMMNAME_VCHR = m_objViewer.m_txtCommName.Text.Trim();
 
                 if (m_objViewer.m_txtExecuteFreq.SelectedValue != "" && m_objViewer.m_txtExecuteFreq.SelectedText != "")
                 {
