@@ -189,13 +189,13 @@ namespace jalmeDor.Base.Dict.Gui
                         }
                     }
                 }
-                dt.AcceptChanges();
             }
             catch (Exception objEx)
             {
                 var objLogText = new jalmeDor.Pub.Utility.clsLogText();
 
                 objLogText.LogError("连接中间件(Inf_clsSvc_ChargeItem_Update.m_mthUpdateInsDiscount)操作异常，" + objEx.Message);
+                lngRes = -1;
 
             }
             finally
@@ -209,6 +209,7 @@ namespace jalmeDor.Base.Dict.Gui
 
             if (lngRes > 0)
             {
+                dt.AcceptChanges();
                 MessageBox.Show("保存成功！");
             }
             else
