@@ -313,9 +313,11 @@ namespace jalmeDor.Base.Dict.Svc
             }
             catch (Exception objEx)
             {
+                m_lngRes = -1;
                 string m_strEx = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 bool m_blnRes = objLogText.LogError(objEx);
+                ContextUtil.SetAbort();
             }
             finally
             {
