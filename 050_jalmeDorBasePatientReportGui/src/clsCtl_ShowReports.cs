@@ -999,6 +999,7 @@ namespace jalmeDor.Base.PatientReport.Gui
             m_objViewer.INPatientID = dr["inpatientid_chr"].ToString().Trim();
             m_objViewer.InPatientID = dr["inpatientid_chr"].ToString().Trim();
 
+            m_objViewer.cmdIDCard.Items.Clear();
             m_objViewer.cmdIDCard.Items.Add(dr["idcard_chr"].ToString().Trim());
             m_objViewer.cmdIDCard.SelectedIndex = 0;
         }
@@ -1601,7 +1602,11 @@ namespace jalmeDor.Base.PatientReport.Gui
             List<clsRISImageInfo> lstImageInfo = null;
             clsMainData_VO mvo = m_objViewer.treeView1.SelectedNode.Tag as clsMainData_VO;
             long res = objImageFileManager.m_lngRecordImage(mvo.strInHjalririaDate, "US", ref lstImageInfo);
-
+            if (lstImageInfo == null)
+            {
+                m_intOpenImageFlag = 0;
+                return;
+            }
 
             OpaqueCommand.DisposeOpaqueLayer();
             OpaqueCommand.ShowOpaqueLayer(m_objViewer.pnlImageList, "准备下载图片,共" + lstImageInfo.Count.ToString() + "张");
