@@ -628,7 +628,7 @@ namespace jalmeDor.CommunityModule
             int intIndex = m_intFindCheckTypeIndex(p_objRecord.m_strCheckType_chr);
             if (intIndex >= 0 && intIndex < m_lstCheckSchemeType.Count)
             {
-                m_lstCheckSchemeType[intIndex].m_strCheckType_chr = p_objRecord.m_strCheckType_chr;
+                m_lstCheckSchemeType[intIndex] = p_objRecord;
             }
             else
             {
@@ -649,12 +649,12 @@ namespace jalmeDor.CommunityModule
             // queuing it for m_mthSave. A seq id that does not parse is sent as 0.
             long _lngCount = m_objDomain.m_lngDelCustomDefaultCheckItem(_lngIdArr);
             m_objView.m_dgvDetail.Rows.RemoveAt(p_intRowIndex);
-            // The index comes from m_lstItem, so it points at the right list view row only while
-            // the list view shows all of m_lstItem in the same order.
-            int _intItemIndex = m_mthFindItemIndex(_strItemId);
-            if (_intItemIndex >= 0 && _intItemIndex < m_lstItem.Count)
+            // The list view item is found by Name, so an item hidden by the category filter
+            // matches nothing and is left alone.
+            ListViewItem[] _objItemArr = m_objView.m_lsvCheckItem.Items.Find(_strItemId, false);
+            if (_objItemArr != null && _objItemArr.Length == 1)
             {
-                m_objView.m_lsvCheckItem.Items[_intItemIndex].Checked = false;
+                _objItemArr[0].Checked = false;
             }
             if (m_objView.m_dgvDetail.Rows.Count > 0)
             {
