@@ -545,6 +545,66 @@ values (?, 'F1', ?, '测试平台', '测试功能', 'POST')", strGroup, c_strHos
         }
 
         [Fact]
+        public void OrderItemFoundOnTheScreenCarriesItsOwnEnglishName()
+        {
+            // 诊疗项目维护 检索: the item found by its code carries the English name it was saved with (the one a later save sends back).
+            s_mthLoginAsAdmin();
+            string strID, strCode = "T" + DateTime.Now.Ticks % 1000000;
+            clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsSvc_Orderdic_Update>().m_lngGetMaxOrdericID(c_strHosp, out strID);
+            clsT_bse_bih_orderdic_VO objItem = new clsT_bse_bih_orderdic_VO { m_strORDERDICID_CHR = strID, m_strUSERCODE_CHR = strCode, m_strNAME_CHR = "测试诊疗" + strCode,
+                m_strENGNAME_VCHR = "Infusion", m_strORDERCATEID_CHR = "0000005", m_STATUS_INT = 1, m_intIsDedicated = 0 };
+            clsT_aid_bih_orderdic_charge_VO objCharge = new clsT_aid_bih_orderdic_charge_VO { m_strITEMID_CHR = "0000101", m_intQTY_INT = 1, m_strIsChiefItem = "1" };
+            try
+            {
+                Assert.True(new jalmeDor.Base.Dict.Gui.clsDcl_Orderdic().m_lngSaveOrderdicChargeItem2(new[] { objCharge }, ref objItem, null, "0000001", 0) > 0);
+                using (jalmeDor.Base.Dict.Gui.frmOrderdic frm = new jalmeDor.Base.Dict.Gui.frmOrderdic())
+                {
+                    frm.Show();
+                    frm.Controls.Find("m_txtName", true)[0].Text = strCode;
+                    ((jalmeDor.Base.Dict.Gui.clsCtl_Orderdic)frm.objController).m_Find();
+                    System.Windows.Forms.DataGridViewRow dgrFound = frm.m_dtvOrderdic.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single();
+                    Assert.Equal("Infusion", ((clsT_bse_bih_orderdic_VO)dgrFound.Tag).m_strENGNAME_VCHR);
+                }
+            }
+            finally
+            {
+                s_mthDelete("delete from t_aid_bih_orderdic_charge where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_itemalias_order where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_bih_orderdic_execdept where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_bih_orderdic where orderdicid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
+        public void OrderItemIsListedOnceByExecutionDepartmentAndInItsExport()
+        {
+            // 诊疗项目维护 by 执行科室: an item comes once in the list and once in its export, whatever the number of departments.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.Dict.Gui.clsDcl_Orderdic objDomain = new jalmeDor.Base.Dict.Gui.clsDcl_Orderdic();
+            string strID, strCode = "T" + DateTime.Now.Ticks % 1000000;
+            clsServiceProxyFactory.Create<jalmeDor.Base.Dict.Gui.Inf_clsSvc_Orderdic_Update>().m_lngGetMaxOrdericID(c_strHosp, out strID);
+            clsT_bse_bih_orderdic_VO objItem = new clsT_bse_bih_orderdic_VO { m_strORDERDICID_CHR = strID, m_strUSERCODE_CHR = strCode, m_strNAME_CHR = "测试诊疗" + strCode,
+                m_strORDERCATEID_CHR = "0000005", m_STATUS_INT = 1, m_intIsDedicated = 0 };
+            clsT_aid_bih_orderdic_charge_VO objCharge = new clsT_aid_bih_orderdic_charge_VO { m_strITEMID_CHR = "0000101", m_intQTY_INT = 1, m_strIsChiefItem = "1" };
+            try
+            {
+                Assert.True(objDomain.m_lngSaveOrderdicChargeItem2(new[] { objCharge }, ref objItem, null, "0000001", 0) > 0);
+                DataTable dtList, dtExport;
+                objDomain.m_lngGetOrderdicByExedept("", 1, false, false, out dtList);
+                Assert.Single(dtList.Rows.Cast<DataRow>(), r => r["orderdicid_chr"].ToString() == strID);
+                objDomain.m_lngGetOrderdicByExedept1("", 1, false, false, out dtExport);
+                Assert.Equal(1m, Convert.ToDecimal(dtExport.Rows.Cast<DataRow>().Single(r => r["诊疗名称ID"].ToString() == strID)["数量"]));
+            }
+            finally
+            {
+                s_mthDelete("delete from t_aid_bih_orderdic_charge where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_itemalias_order where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_bih_orderdic_execdept where orderdicid_chr = ?", strID);
+                s_mthDelete("delete from t_bse_bih_orderdic where orderdicid_chr = ?", strID);
+            }
+        }
+
+        [Fact]
         public void WorkstationParameterValueIsSavedForItsMachineOnlyAndReadByCode()
         {
             // 本机参数设置: a defined parameter is listed for every workstation; the value one saves (inserted once, then changed) is

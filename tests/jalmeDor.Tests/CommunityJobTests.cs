@@ -94,6 +94,73 @@ namespace jalmeDor.Tests
             objSvc.m_lngQueryHasReport(null, strPatientId, new long[] { 11303 }, "0000001", out objArr);
             Assert.True(objArr == null || objArr.Length == 0);
         }
+        [Fact]
+        public void ChronicDiagnosisLeftUnreportedIsListedForItsDoctorUntilACardIsMade()
+        {
+            // 064's 未报卡慢性病报告 (clsCtl_UnReportChronic) lists the doctor's chronic diagnoses put off as 暂不报告 (status 2);
+            // once a card of that disease is made for the patient through 097's 慢病报告卡, the diagnosis leaves the list.
+            s_mthLoginAsAdmin();
+            CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChronicDiseasescardserv objSvc = clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChronicDiseasescardserv>();
+            const string strPatientId = "0000000351";
+            const string strDisease = "11304";
+            Func<bool> blnListed = () =>
+            {
+                System.Data.DataTable dtList;
+                Assert.True(objSvc.m_lngGetUnReportChronic(null, "0000001", out dtList) > 0);
+                return dtList.Rows.Cast<System.Data.DataRow>().Any(r => r["patientid_chr"].ToString() == strPatientId && r["infectionid_int"].ToString() == strDisease);
+            };
+            try
+            {
+                Assert.True(clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionRecordServ>().m_lngSaveNotInfectionRecord(null, new clsNotInfection_VO
+                {
+                    m_strPatientID = strPatientId, m_dtmRecordDate = DateTime.Now, m_strReportDoctor = "0000001", m_intInfectionID = 11304, m_strDiagnoses = "", m_intStatus = 2
+                }, "0000001") > 0);
+                Assert.True(blnListed());
+                long lngSeqId;
+                Assert.True(objSvc.m_lngSaveReport(null, new clsChronicDiseasescard_VO
+                {
+                    m_strCLASS_CHR = "1", m_strPatientId = strPatientId, m_strPATIENTNAME_VCHR = "李四", m_strBIRTHDATE_DAT = "1965-03-08", m_strDIAGNOSISDATE_DAT = DateTime.Today.ToString("yyyy-MM-dd"),
+                    m_strDEATHDATE_DAT = "", m_strREPORTDATE_DAT = DateTime.Today.ToString("yyyy-MM-dd"), m_strPREVIOUSDIAGNOSISDATE_DAT = "", m_strREPORTDOC_CHR = "0000001", m_intENTITY_INT = 11304
+                }, out lngSeqId) > 0);
+                Assert.False(blnListed());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_notinfectionrecord where patientid_chr = ? and infectionid_int = ?", strPatientId, 11304);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_chronicdiseasereport where patientid_chr = ? and entity_vchr = ?", strPatientId, strDisease);
+            }
+        }
+        [Fact]
+        public void StrokeVisitOnceDeletedIsNotSavedAgainNorGivenMoreHistory()
+        {
+            // 064's 慢病管理 (row 0607), page 脑卒中随访记录: a deleted visit saved again from a stale page is refused, and its history
+            // (t_cs_strokevisit_history) keeps only the row written when it was made.
+            s_mthLoginAsAdmin();
+            CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ objSvc = clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ>();
+            string strResident = "NCZ" + DateTime.Now.Ticks % 100000000;
+            clsNCZVisitRecordVO objVisit = new clsNCZVisitRecordVO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_intSTATUS_INT = 1, m_strRECORDDATE_DAT = "2026-12-15 09:00:00", m_strNEXTRECORDATE_DAT = "2027-01-15 09:00:00",
+                m_strRECORDDOCNAME_VCHR = "系统管理员", m_intVISITTYPE_INT = 1, m_strSIGN_BLUTDRUCK_SBP_VCHR = "150", m_strSIGN_BLUTDRUCK_DBP_VCHR = "95"
+            };
+            try
+            {
+                long lngSeqId;
+                Assert.True(objSvc.m_lngInsertNCZVisitRecord(null, objVisit, out lngSeqId) > 0);
+                Assert.True(objSvc.m_lngDeleteNCZVisitRecord(null, lngSeqId) > 0);
+                objVisit.m_lngSEQID_INT = lngSeqId;
+                objVisit.m_strSIGN_BLUTDRUCK_SBP_VCHR = "140";
+                Assert.True(objSvc.m_lngUpdateNCZVisitRecord(null, objVisit) <= 0);
+                System.Data.DataTable dtHistory;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select sign_blutdruck_sbp_vchr from t_cs_strokevisit_history where seqid_int = ?", out dtHistory, lngSeqId);
+                Assert.Equal("150", dtHistory.Rows.Cast<System.Data.DataRow>().Single()["sign_blutdruck_sbp_vchr"].ToString());
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_strokevisitrecord", "t_cs_strokevisit_history" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strResident);
+            }
+        }
 
         [Fact]
         public void HypertensionFollowUpVisitIsSavedReadBackAndDeleted()
@@ -142,6 +209,91 @@ namespace jalmeDor.Tests
             {
                 foreach (string strTable in new[] { "t_cs_hypertension", "t_cs_chronicitysoapdesc" })
                     jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantid_chr = ?", strId);
+            }
+        }
+
+        [Fact]
+        public void TumourFollowUpVisitTakesDecimalVitalSignsAsWholeNumbers()
+        {
+            // 064's 慢病管理 (row 0607), page 肿瘤患者随访记录: the vital-sign boxes pass any number (the same check serves the
+            // temperature); blood pressure, pulse and breathing typed with a decimal go into the visit rounded to whole numbers.
+            s_mthLoginAsAdmin();
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlChronicManageMain, CommunityModule_ChronicDiseases", true);
+            System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            using (System.Windows.Forms.Control ctlView = (System.Windows.Forms.Control)Activator.CreateInstance(typView))
+            {
+                Func<string, System.Windows.Forms.Control> ctlGet = s => (System.Windows.Forms.Control)typView.GetField(s, enmAll).GetValue(ctlView);
+                ctlGet("ctlComboBox8").Text = "121.6";
+                ctlGet("ctlComboBox7").Text = "80.2";
+                ctlGet("ctlComboBox6").Text = "72.4";
+                ctlGet("ctlComboBox1").Text = "18.3";
+                ctlGet("m_dtpZLNextDate").Text = "2027年01月15日";
+                object[] objArgs = { new clsZLVisitRecordVO() };
+                typView.GetMethod("m_mthGetZLVisitRecordVO", enmAll).Invoke(ctlView, objArgs);
+                clsZLVisitRecordVO objVisit = (clsZLVisitRecordVO)objArgs[0];
+                Assert.Equal("122", objVisit.m_strSIGN_BLUTDRUCK_SBP_VCHR);
+                Assert.Equal("80", objVisit.m_strSIGN_BLUTDRUCK_DBP_VCHR);
+                Assert.Equal("72", objVisit.m_strSIGN_PULSTAR_VCHR);
+                Assert.Equal("18", objVisit.m_strSIGN_BREATHE_VCHR);
+            }
+        }
+
+        [Fact]
+        public void ChronicReportCardPrintWrapsThePreviousDiagnosisEveryTwentyCharacters()
+        {
+            // 064's 慢病报告卡查询 (frmChronicReportView), 打印: the card read back by its id fills the printed form; a previous
+            // diagnosis longer than twenty characters is printed once, broken into lines of twenty.
+            s_mthLoginAsAdmin();
+            string strOld = "高血压病史十年服药控制尚可近期头晕乏力加重伴视物模糊";
+            long lngSeqId;
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChronicDiseasescardserv>().m_lngSaveReport(null, new clsChronicDiseasescard_VO
+            {
+                m_strCLASS_CHR = "1", m_strPatientId = "R" + DateTime.Now.Ticks % 100000000, m_strPATIENTNAME_VCHR = "打印卡", m_strBIRTHDATE_DAT = "1958-04-02",
+                m_strDIAGNOSISDATE_DAT = DateTime.Today.ToString("yyyy-MM-dd"), m_strDEATHDATE_DAT = "", m_strREPORTDATE_DAT = DateTime.Today.ToString("yyyy-MM-dd"),
+                m_strPREVIOUSDIAGNOSISDATE_DAT = "", m_strPREVIOUSDIAGNOSIS_VCHR = strOld, m_strREPORTDOC_CHR = "0000001", m_intENTITY_INT = 1, m_strDIAGNOSISBASIS_CHR = "临床体检;"
+            }, out lngSeqId) > 0);
+            Type typForm = Type.GetType("jalmeDor.CommunityModule.frmChronicReportView, CommunityModule_ChronicDiseases", true);
+            System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            using (jalmeDor.Base.Gui.frmMDI_Child_Base frm = (jalmeDor.Base.Gui.frmMDI_Child_Base)Activator.CreateInstance(typForm))
+            {
+                object objCtl = typForm.GetField("m_objController", enmAll).GetValue(frm);
+                objCtl.GetType().GetMethod("m_mthPrint", enmAll).Invoke(objCtl, new object[] { lngSeqId });
+                Sybase.DataWindow.DataWindowControl dw = (Sybase.DataWindow.DataWindowControl)typForm.GetField("m_dwView", enmAll).GetValue(frm);
+                Assert.Equal(strOld.Substring(0, 20) + "\r\n" + strOld.Substring(20), dw.Describe("lastdiagnose.text"));
+            }
+        }
+
+        [Fact]
+        public void DrugListOfAResidentWithoutFollowUpDrugsKeepsNoneOfThePreviousResident()
+        {
+            // 064's 慢病管理, 高血压患者随访记录 › 编辑用药: the drugs of the chosen visit are read by one controller for every
+            // resident; a resident whose visit has no drugs leaves it no drug list (printed and edited next) of the resident before.
+            s_mthLoginAsAdmin();
+            string strResident = "YY" + DateTime.Now.Ticks % 100000000;
+            long lngDrugId;
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ>().m_lngAddGXYVisitRecordEidtDrug(null, new clsVisitRecordDrugVO
+            {
+                m_lngseqid_int = 95301, m_strInhabitantCode_chr = strResident, m_intstatus_int = 1, m_strdrugname_vchr = "硝苯地平缓释片", m_strdrugdoseones_vchr = "10", m_strdrupdoseunit_vchr = "mg"
+            }, out lngDrugId) > 0);
+            try
+            {
+                Type typCtl = Type.GetType("jalmeDor.CommunityModule.clsCtl_EditDrugUsage, CommunityModule_ChronicDiseases", true);
+                object objCtl = Activator.CreateInstance(typCtl);
+                System.Reflection.MethodInfo mthGet = typCtl.GetMethod("m_mthGetRecord");
+                System.Reflection.FieldInfo fldList = typCtl.GetField("m_ListRecord", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                using (System.Windows.Forms.ListView lsv = new System.Windows.Forms.ListView())
+                {
+                    mthGet.Invoke(objCtl, new object[] { 1, strResident, "95301", lsv, null });
+                    Assert.Equal("硝苯地平缓释片", ((System.Collections.Generic.List<clsVisitRecordDrugVO>)fldList.GetValue(objCtl)).Single().m_strdrugname_vchr);
+                    mthGet.Invoke(objCtl, new object[] { 1, strResident + "B", "95302", lsv, null });
+                    System.Collections.Generic.List<clsVisitRecordDrugVO> lstLeft = (System.Collections.Generic.List<clsVisitRecordDrugVO>)fldList.GetValue(objCtl);
+                    Assert.True(lstLeft == null || lstLeft.Count == 0);
+                    Assert.Empty(lsv.Items);
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_hypertensionrecord_drug where inhabitantcode_chr = ?", strResident);
             }
         }
 
@@ -1075,6 +1227,77 @@ namespace jalmeDor.Tests
             {
                 foreach (string strTable in new[] { "t_cs_checkresultdetial", "t_cs_checkinhabitant", "t_cs_checkschemeitem", "t_cs_checkscheme" })
                     jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where checkschemeid_chr = ?", strPlanId);
+            }
+        }
+        [Fact]
+        public void CheckPlanQueryByTwoDiseasesListsOnlyPlansWithAResidentOfOneOfThem()
+        {
+            // 062's 体检计划查询 finds plans by their residents' diseases: a plan whose residents have none of the named diseases stays out.
+            s_mthLoginAsAdmin();
+            CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ objSvc = clsServiceProxyFactory.Create<CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ>();
+            string[] strPlanIdArr = new string[2];
+            for (int i = 0; i < strPlanIdArr.Length; i++)
+                Assert.True(objSvc.m_lngInsertCheckScheme(null, new clsCheckScheme_VO
+                {
+                    m_strCheckArea_vchr = "010101", m_strStartDat_dat = "2026-12-20", m_strEndDat_dat = "2026-12-31", m_strNotifyDat_dat = "2026-12-16",
+                    m_strCheckAddress_vchr = "Community clinic", m_strCheckType_chr = "01", m_strDutyDoctorID_chr = "0000001"
+                }, out strPlanIdArr[i]) > 0);
+            try
+            {
+                Assert.True(objSvc.m_lngSaveSchemeMemberByArr(null, new[]
+                {
+                    new clsCheckInhabitant_VO { m_strInhabitantId_vchr = "44010600100100010", m_strCheckSchemeId_chr = strPlanIdArr[0], m_strCheckType_chr = "01", m_strDiseaseName_vchr = "冠心病" },
+                    new clsCheckInhabitant_VO { m_strInhabitantId_vchr = "44010600100100010", m_strCheckSchemeId_chr = strPlanIdArr[1], m_strCheckType_chr = "01", m_strDiseaseName_vchr = "糖尿病" }
+                }) > 0);
+                System.Data.DataTable dtPlan;
+                Assert.True(objSvc.m_lngCheckSchemeQuery(null, "2026-12-01", "2027-01-31", null, null, new[] { "高血压", "冠心病" }, out dtPlan) > 0);
+                Assert.Equal(new[] { strPlanIdArr[0] }, dtPlan.Rows.Cast<System.Data.DataRow>().Select(r => r["checkschemeid_chr"].ToString()).Where(s => strPlanIdArr.Contains(s)).ToArray());
+            }
+            finally
+            {
+                foreach (string strPlanId in strPlanIdArr)
+                    foreach (string strTable in new[] { "t_cs_checkinhabitant", "t_cs_checkscheme" })
+                        jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where checkschemeid_chr = ?", strPlanId);
+            }
+        }
+        [Fact]
+        public void NewCheckItemsOfAPlanAndOfACheckTypeHandBackTheIdsTheyAreStoredUnder()
+        {
+            // 062's 设置体检项目 and 自定义体检类型 keep each saved item row's id, by which a later change or removal reaches the stored row.
+            s_mthLoginAsAdmin();
+            CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ objSvc = clsServiceProxyFactory.Create<CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ>();
+            string strPlanId;
+            Assert.True(objSvc.m_lngInsertCheckScheme(null, new clsCheckScheme_VO
+            {
+                m_strCheckArea_vchr = "010101", m_strStartDat_dat = "2026-12-20", m_strEndDat_dat = "2026-12-31", m_strNotifyDat_dat = "2026-12-16",
+                m_strCheckAddress_vchr = "Community clinic", m_strCheckType_chr = "01", m_strDutyDoctorID_chr = "0000001"
+            }, out strPlanId) > 0);
+            try
+            {
+                long[] lngPlanSeqIdArr, lngTypeSeqIdArr;
+                Assert.True(objSvc.m_lngSaveSchemeCheckItemByArr(null, new[]
+                {
+                    new clsCheckSchemeItem_VO { m_strCheckSchemeId_chr = strPlanId, m_intItemId_int = 1, m_intPrintOrder_int = 1 },
+                    new clsCheckSchemeItem_VO { m_strCheckSchemeId_chr = strPlanId, m_intItemId_int = 2, m_intPrintOrder_int = 2 }
+                }, out lngPlanSeqIdArr) > 0);
+                System.Data.DataTable dtStored;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select seqid_int, itemid_int from t_cs_checkschemeitem where checkschemeid_chr = ? order by printorder_int", out dtStored, strPlanId);
+                Assert.Equal(dtStored.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r["seqid_int"])).ToArray(), lngPlanSeqIdArr);
+
+                CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeServ objTypeSvc = clsServiceProxyFactory.Create<CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeServ>();
+                Assert.True(objTypeSvc.m_lngInsertCustomDefItemByArr(null, new[]
+                {
+                    new clsCustomDefaultCheckItem { m_strCheckType_chr = "990084", m_strItemId_chr = "2", m_intPrintOrder_int = 9 }
+                }, out lngTypeSeqIdArr) > 0);
+                Assert.NotNull(lngTypeSeqIdArr);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select itemid_int, printorder_int from t_cs_customdefault where seqid_int = ?", out dtStored, lngTypeSeqIdArr[0]);
+                Assert.Equal("2:9", dtStored.Rows.Cast<System.Data.DataRow>().Select(r => r["itemid_int"] + ":" + r["printorder_int"]).Single());
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_checkschemeitem", "t_cs_checkscheme" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where checkschemeid_chr = ?", strPlanId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_customdefault where checktype_chr = ?", "990084");
             }
         }
         [Fact]

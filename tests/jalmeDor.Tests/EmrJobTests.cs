@@ -2397,5 +2397,80 @@ namespace jalmeDor.Tests
                 s_mthDeleteFirstPagePatient(strKey);
             }
         }
+
+        [Fact]
+        public void NurseCustomReportScript_ReadsAnEmptyDateCellAsNoDate_AndNumbersFivePagesForParityPrinting()
+        {
+            // 护理记录的自定义报表 (047 Base.Nurse.Report, as clsCustomPrintTool prints it): the compiled script reads a record whose
+            // date is empty without failing, and with 奇偶页打印 five pages are numbered 1, 3, 5, 2, 4, so each page prints once.
+            DataSet ds = new DataSet();
+            DataTable dtRecord = ds.Tables.Add("NurseRecord");
+            dtRecord.Columns.Add("RecordDate", typeof(DateTime));
+            dtRecord.Rows.Add(DBNull.Value);
+            using (global::Base.Nurse.Report.Report objReport = new global::Base.Nurse.Report.Report())
+            {
+                objReport.AddDataSet(ds);
+                objReport.PrintParityPage = true;
+                global::Base.Nurse.Report.Page objPage = objReport.Pages.Add();
+                global::Base.Nurse.Report.Component.ExpressionLabel objLabel = new global::Base.Nurse.Report.Component.ExpressionLabel();
+                objLabel.Name = "lblRecordDate";
+                objLabel.Expression = "NurseRecord.RecordDate";
+                objPage.Controls.Add(objLabel);
+                global::Base.Nurse.Report.Parse objParse = new global::Base.Nurse.Report.Parse(objReport);
+                bool blnHasPageCount = false;
+                objParse.PrepareParse(ref blnHasPageCount);
+                Assert.Equal(default(DateTime), objParse.GetValue(objPage.Name + "_lblRecordDate_Expression"));
+                objParse.SetValue("PageCount", 5);
+                List<object> lstPrinted = new List<object>();
+                for (int i = 1; i <= 5; i++)
+                {
+                    objParse.SetValue("PageNumber", i);
+                    lstPrinted.Add(objParse.GetValue("ParityPageNumber"));
+                }
+                Assert.Equal(new object[] { 1, 3, 5, 2, 4 }, lstPrinted);
+            }
+        }
+
+        [Fact]
+        public void NurseCustomReportDetailRows_FollowTheMasterRow_AndAnEmptyMasterMovesWithoutFailing()
+        {
+            // 护理记录的自定义报表 (047): a page prints each patient (master) with his records (detail). When the master moves on, the
+            // detail reads the new patient's first record, not the last one printed; a master without rows can still be moved to its start.
+            DataSet ds = new DataSet();
+            DataTable dtPatient = ds.Tables.Add("Patient");
+            dtPatient.Columns.Add("PatientID", typeof(string));
+            DataTable dtRecord = ds.Tables.Add("Record");
+            dtRecord.Columns.Add("PatientID", typeof(string));
+            dtRecord.Columns.Add("Temperature", typeof(string));
+            ds.Relations.Add("PatientRecord", dtPatient.Columns["PatientID"], dtRecord.Columns["PatientID"]);
+            dtPatient.Rows.Add("P1");
+            dtPatient.Rows.Add("P2");
+            dtRecord.Rows.Add("P1", "36.5");
+            dtRecord.Rows.Add("P1", "37.0");
+            dtRecord.Rows.Add("P2", "38.2");
+            using (global::Base.Nurse.Report.Report objReport = new global::Base.Nurse.Report.Report())
+            {
+                objReport.AddDataSet(ds);
+                global::Base.Nurse.Report.DataSource.IDataTable objMaster = objReport.DataSource.Table("Patient");
+                global::Base.Nurse.Report.DataSource.IDataTable objDetail = objReport.DataSource.Table("Patient_Record");
+                objMaster.First();
+                objMaster.Goto(0);
+                objDetail.First();
+                objDetail.Goto(0);
+                objDetail.Goto(1);
+                Assert.Equal("37.0", objDetail.DataValue("Temperature"));
+                objMaster.Goto(1);
+                Assert.Equal(1, objDetail.RowCount());
+                Assert.Equal("38.2", objDetail.DataValue("Temperature"));
+            }
+            dtRecord.Clear();
+            dtPatient.Clear();
+            using (global::Base.Nurse.Report.Report objReport = new global::Base.Nurse.Report.Report())
+            {
+                objReport.AddDataSet(ds);
+                objReport.DataSource.Table("Patient").First();
+                Assert.Equal(0, objReport.DataSource.Table("Patient_Record").RowCount());
+            }
+        }
     }
 }

@@ -1859,5 +1859,25 @@ values (? || 'a', '0000001', '0000392', ?, 'A38', 1, 3), (? || 'b', '0000001', '
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr like ? || '_'", strBed);
             }
         }
+
+        [Fact]
+        public void APrintTypeWithoutAPrinterOfItsOwnPrintsOnTheSharedPrinterOfTheClientSettings()
+        {
+            // 护理记录打印 picks its printer by print type (216 clsBIHPublic.s_strGetPrinterName over the client settings that the
+            // login loads): a type with no printer of its own takes the one set for everyone (Main\BIHPrinter\Printer\AnyOne).
+            string strModule = "T" + DateTime.Now.Ticks.ToString().Substring(8);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_loginfile (moduleid_chr, hjalririaid_chr, name_vchr, value_vchr, parentid_chr, parentpath_vchr)
+values (?, '0000001', 'value', '病区共用打印机', null, ?)", strModule, @"Main\BIHPrinter\Printer\AnyOne");
+            try
+            {
+                s_mthLoginAsAdmin();
+                Assert.Equal("病区共用打印机", jalmeDor.Ipd.Base.Gui.clsBIHPublic.s_strGetPrinterName(3));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_loginfile where moduleid_chr = ?", strModule);
+                s_mthLoginAsAdmin();
+            }
+        }
     }
 }

@@ -119,6 +119,14 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void BC1800PlateletCountOfAThousandOrMoreIsStoredWithAllItsDigits()
+        {
+            clsLISDataAcquisitionBase objDevice = s_objCreate("BC1800", "clsLISDataAnalysis_BC1800");
+            objDevice.m_lngHandleRawData(ENQ + "SampleID:14 Mode:WB\rTestTime:2024-01-02 08:30:00\r" + s_strBC1800Lines("").Replace("PLT:    210", "PLT:    1250") + "\n");
+            Assert.Equal("014:" + BC1800Rows.Replace("PLT=210", "PLT=1250"), s_strRows(objDevice));
+        }
+
+        [Fact]
         public void RecordThatStartsInTheReadWhereTheLastOneEndsIsKept()
         {
             clsLISDataAcquisitionBase objDevice = s_objCreate("SYRIDEX_XI921D", "SYRIDEX_XI921D");
