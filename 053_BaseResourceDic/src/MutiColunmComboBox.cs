@@ -61,19 +61,7 @@ namespace Base.ResourceDic
 
         private static void OnDataSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            MutiColunmComboBox box = (MutiColunmComboBox)d;
-            IEnumerable<object> value = e.NewValue as IEnumerable<object>;
-            box.ItemsSource = value as IEnumerable;
-            if (value == null)
-            {
-                box.properties = null;
-                return;
-            }
-            foreach (object o in value)
-            {
-                box.properties = TypeDescriptor.GetProperties(o.GetType());
-                break;
-            }
+            ((MutiColunmComboBox)d).ApplyDataSource(e.NewValue as IEnumerable<object>);
         }
 
         public IEnumerable<object> DataSource
@@ -81,24 +69,35 @@ namespace Base.ResourceDic
             get { return (IEnumerable<object>)GetValue(DataSourceProperty); }
             set
             {
-                SetValue(DataSourceProperty, value);
-                // ItemsSource starts as the full source. The timer later swaps it for a filtered
-                // sequence and back.
-                ItemsSource = value as IEnumerable;
-                if (value == null)
+                // The same source set again raises no change callback, yet it still puts the full
+                // source back in place of a filtered ItemsSource.
+                if (Equals(DataSource, value))
                 {
-                    properties = null;
+                    ApplyDataSource(value);
                     return;
                 }
-                // Property descriptors come from the first item's runtime type only, so every item
-                // is read through that type's properties. An empty sequence leaves the previous
-                // descriptors in place.
-                foreach (object o in value)
-                {
-                    Type type = o.GetType();
-                    properties = TypeDescriptor.GetProperties(type);
-                    break;
-                }
+                SetValue(DataSourceProperty, value);
+            }
+        }
+
+        private void ApplyDataSource(IEnumerable<object> value)
+        {
+            // ItemsSource starts as the full source. The timer later swaps it for a filtered
+            // sequence and back.
+            ItemsSource = value as IEnumerable;
+            if (value == null)
+            {
+                properties = null;
+                return;
+            }
+            // Property descriptors come from the first item's runtime type only, so every item
+            // is read through that type's properties. An empty sequence leaves the previous
+            // descriptors in place.
+            foreach (object o in value)
+            {
+                Type type = o.GetType();
+                properties = TypeDescriptor.GetProperties(type);
+                break;
             }
         }
 
