@@ -54,14 +54,7 @@ namespace jalmeDor.Base.Dict.Gui
             long lngRes = m_objPrintSetting.m_lngGetPrintItems(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,this.m_objViewer.ctlQueryIp.Text.ToString(), out ObjPrintItems, out dtPrint);
             if (lngRes > 0 && ObjPrintItems.Length > 0)
             {
-                for (int index = 0; index < ObjPrintItems.Length; index++)
-                {
-                    int intIndex=m_objViewer.dgvDataItems.Rows.Add();//增加一行，为插入新记录作准备
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = ObjPrintItems[index].strName;//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = ObjPrintItems[index].strPrintDec;//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = ObjPrintItems[index].strValue;
-                    m_objViewer.dgvDataItems.Rows[intIndex].Tag = ObjPrintItems[index];
-                }
+                m_mthAddPrintItemRows(ObjPrintItems);
             }
             if (lngRes > 0 && dtPrint.Rows.Count > 0)
             {
@@ -153,7 +146,6 @@ namespace jalmeDor.Base.Dict.Gui
 
         public void m_mthQueryByIPAdress()
         {
-            System.Data.DataTable dtPrint = new DataTable();
             System.Data.DataTable dtPrintItem = new DataTable();
             clsLoginFile[] ObjPrintItems = null; 
             long lngRes = m_objPrintSetting.m_lngGetPrintItems(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,this.m_objViewer.ctlQueryIp.Text.ToString(), out ObjPrintItems, out dtPrintItem);
@@ -161,21 +153,29 @@ namespace jalmeDor.Base.Dict.Gui
             this.m_objViewer.dgvDataItems.Rows.Clear();
             if (lngRes > 0 && ObjPrintItems != null && ObjPrintItems.Length > 0)
             {
-                int intIndex = -1;//保存某行的索引号
-                for (int j = 0; j < ObjPrintItems.Length; j++)
-                {
-                    intIndex = m_objViewer.dgvDataItems.Rows.Add();//增加一行，为插入新记录作准备
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = ObjPrintItems[j].strName;//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = ObjPrintItems[j].strPrintDec;//添加列
-                    m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = ObjPrintItems[j].strValue;
-                    m_objViewer.dgvDataItems.Rows[intIndex].Tag = ObjPrintItems[j];
-                }
+                m_mthAddPrintItemRows(ObjPrintItems);
                 this.m_objViewer.dgvDataItems.ClearSelection();
                 m_mthClear();
 
                 // Calls the form's selection handler directly with null sender and args, so that
                 // handler must not use either.
                 this.m_objViewer.dgvDataItems_SelectionChanged(null,null);
+            }
+        }
+
+        /// <summary>
+        /// Adds one grid row for each client's print item: its IP address, print job and value,
+        /// with the item itself in the row's Tag.
+        /// </summary>
+        private void m_mthAddPrintItemRows(clsLoginFile[] p_objPrintItemArr)
+        {
+            for (int index = 0; index < p_objPrintItemArr.Length; index++)
+            {
+                int intIndex=m_objViewer.dgvDataItems.Rows.Add();//增加一行，为插入新记录作准备
+                m_objViewer.dgvDataItems.Rows[intIndex].Cells["colipadress"].Value = p_objPrintItemArr[index].strName;//添加列
+                m_objViewer.dgvDataItems.Rows[intIndex].Cells["colprintitem"].Value = p_objPrintItemArr[index].strPrintDec;//添加列
+                m_objViewer.dgvDataItems.Rows[intIndex].Cells["colPrintValue"].Value = p_objPrintItemArr[index].strValue;
+                m_objViewer.dgvDataItems.Rows[intIndex].Tag = p_objPrintItemArr[index];
             }
         }
 
