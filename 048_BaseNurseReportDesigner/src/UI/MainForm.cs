@@ -1983,7 +1983,7 @@ namespace Base.Nurse.Report.Designer.UI {
         }
 
         /// <summary>
-        /// Rebuilds the font of each selected TextShape with the chosen family, keeping its size
+        /// Rebuilds the font of each selected text shape with the chosen family, keeping its size
         /// and style. The Font constructor throws when a family lacks the current style, and the
         /// catch leaves that shape's font unchanged while the loop goes on.
         /// </summary>
@@ -1994,16 +1994,8 @@ namespace Base.Nurse.Report.Designer.UI {
 				SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
                 System.Collections.ICollection selComponents = selService.GetSelectedComponents();
                 foreach (object com in selComponents) {
-                    if (com is Base.Nurse.Report.TextShape) {
-                        Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
-                        try {
-                            textShape.Font = new Font(cbb_FontFamily.Text, textShape.Font.Size, textShape.Font.Style);
-                            textShape.Invalidate();
-                        } catch {
-                        }
-                    }
-                    if (com is Base.Nurse.Report.RithTextShape) {
-                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                    if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                         try {
                             textShape.Font = new Font(cbb_FontFamily.Text, textShape.Font.Size, textShape.Font.Style);
                             textShape.Invalidate();
@@ -2032,7 +2024,7 @@ namespace Base.Nurse.Report.Designer.UI {
 			}
 		}
 		/// <summary>
-		/// Applies a size picked from the list to each selected TextShape, keeping its family and
+		/// Applies a size picked from the list to each selected text shape, keeping its family and
 		/// style. The text is parsed with the current culture.
 		/// </summary>
 		private void cbb_FontSize_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -2042,13 +2034,8 @@ namespace Base.Nurse.Report.Designer.UI {
 				SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
                 System.Collections.ICollection selComponents = selService.GetSelectedComponents();
                 foreach (object com in selComponents) {
-                    if (com is Base.Nurse.Report.TextShape) {
-                        Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
-                        textShape.Font = new Font(textShape.Font.FontFamily.Name, float.Parse(cbb_FontSize.Text), textShape.Font.Style);
-                        textShape.Invalidate();
-                    }
-                    if (com is Base.Nurse.Report.RithTextShape) {
-                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                    if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                         textShape.Font = new Font(textShape.Font.FontFamily.Name, float.Parse(cbb_FontSize.Text), textShape.Font.Style);
                         textShape.Invalidate();
                     }
@@ -2072,13 +2059,8 @@ namespace Base.Nurse.Report.Designer.UI {
 							SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
 							System.Collections.ICollection selComponents = selService.GetSelectedComponents();
 							foreach (object com in selComponents) {
-								if (com is Base.Nurse.Report.TextShape) {
-									Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
-									textShape.Font = new Font(textShape.Font.FontFamily.Name, i, textShape.Font.Style);
-									textShape.Invalidate();
-								}
-								if (com is Base.Nurse.Report.RithTextShape) {
-									Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+								if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+									Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
 									textShape.Font = new Font(textShape.Font.FontFamily.Name, i, textShape.Font.Style);
 									textShape.Invalidate();
 								}
@@ -2104,21 +2086,9 @@ namespace Base.Nurse.Report.Designer.UI {
 				SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
                 System.Collections.ICollection selComponents = selService.GetSelectedComponents();
                 foreach (object com in selComponents) {
-                    if (com is Base.Nurse.Report.TextShape) {
-                        Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
+                    if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                         FontStyle fontStyle = FontStyle.Regular ;
-                        if (textShape.Font.Italic)
-                            fontStyle = fontStyle ^ FontStyle.Italic;
-                        if (textShape.Font.Underline)
-                            fontStyle = fontStyle ^ FontStyle.Underline;
-                        if (tbb_FontBold.Pushed)
-                            fontStyle = fontStyle ^ FontStyle.Bold;
-                        textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
-                        textShape.Invalidate();
-                    }
-                    if (com is Base.Nurse.Report.RithTextShape) {
-                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
-                        FontStyle fontStyle = FontStyle.Regular;
                         if (textShape.Font.Italic)
                             fontStyle = fontStyle ^ FontStyle.Italic;
                         if (textShape.Font.Underline)
@@ -2144,20 +2114,8 @@ namespace Base.Nurse.Report.Designer.UI {
 				SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
                 System.Collections.ICollection selComponents = selService.GetSelectedComponents();
                 foreach (object com in selComponents) {
-                    if (com is Base.Nurse.Report.TextShape) {
-                        Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
-                        FontStyle fontStyle = FontStyle.Regular;
-                        if (textShape.Font.Bold)
-                            fontStyle = fontStyle ^ FontStyle.Bold;
-                        if (textShape.Font.Underline)
-                            fontStyle = fontStyle ^ FontStyle.Underline;
-                        if (tbb_FontItalic.Pushed)
-                            fontStyle = fontStyle ^ FontStyle.Italic;
-                        textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
-                        textShape.Invalidate();
-                    }
-                    if (com is Base.Nurse.Report.RithTextShape) {
-                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                    if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                         FontStyle fontStyle = FontStyle.Regular;
                         if (textShape.Font.Bold)
                             fontStyle = fontStyle ^ FontStyle.Bold;
@@ -2184,20 +2142,8 @@ namespace Base.Nurse.Report.Designer.UI {
 				SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
                 System.Collections.ICollection selComponents = selService.GetSelectedComponents();
                 foreach (object com in selComponents) {
-                    if (com is Base.Nurse.Report.TextShape) {
-                        Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
-                        FontStyle fontStyle = FontStyle.Regular;
-                        if (textShape.Font.Italic)
-                            fontStyle = fontStyle ^ FontStyle.Italic;
-                        if (textShape.Font.Bold)
-                            fontStyle = fontStyle ^ FontStyle.Bold;
-                        if (tbb_FontUnderline.Pushed)
-                            fontStyle = fontStyle ^ FontStyle.Underline;
-                        textShape.Font = new Font(textShape.Font.FontFamily.Name, textShape.Font.Size, fontStyle);
-                        textShape.Invalidate();
-                    }
-                    if (com is Base.Nurse.Report.RithTextShape) {
-                        Base.Nurse.Report.RithTextShape textShape = (Base.Nurse.Report.RithTextShape)com;
+                    if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                         FontStyle fontStyle = FontStyle.Regular;
                         if (textShape.Font.Italic)
                             fontStyle = fontStyle ^ FontStyle.Italic;
@@ -2226,24 +2172,18 @@ namespace Base.Nurse.Report.Designer.UI {
 				SelectionService selService = (SelectionService)tabPage.Host.GetService(typeof(System.ComponentModel.Design.ISelectionService));
                 System.Collections.ICollection selComponents = selService.GetSelectedComponents();
                 foreach (object com in selComponents) {
-                    if (com is Base.Nurse.Report.TextShape) {
-                        Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
+                    if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                        Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                         oldColor = textShape.ForeColor;
-                    }
-                    if (com is Base.Nurse.Report.RithTextShape) {
-                        oldColor = ((Base.Nurse.Report.RithTextShape)com).ForeColor;
                     }
                 }
                 Base.Nurse.Report.Designer.Library.Toolbar.ColorDialog cDlg = new Base.Nurse.Report.Designer.Library.Toolbar.ColorDialog();
                 Color newColor = cDlg.Execute(tbb_FontColor.PointToScreen(new Point(0, tbb_FontColor.Height)), oldColor);
                 if (newColor != oldColor) {
                     foreach (object com in selComponents) {
-                        if (com is Base.Nurse.Report.TextShape) {
-                            Base.Nurse.Report.TextShape textShape = (Base.Nurse.Report.TextShape)com;
+                        if (com is Base.Nurse.Report.TextShape || com is Base.Nurse.Report.RithTextShape) {
+                            Base.Nurse.Report.jalmeDorShape textShape = (Base.Nurse.Report.jalmeDorShape)com;
                             textShape.ForeColor = newColor;
-                        }
-                        if (com is Base.Nurse.Report.RithTextShape) {
-                            ((Base.Nurse.Report.RithTextShape)com).ForeColor = newColor;
                         }
                     }
                 }
