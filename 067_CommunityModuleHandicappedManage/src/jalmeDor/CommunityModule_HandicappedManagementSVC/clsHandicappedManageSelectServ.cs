@@ -182,8 +182,7 @@ namespace jalmeDor.CommunityModule_HandicappedManagementSVC
                             p_objResult.m_strVISITOR_VCHR = dtbResult.Rows[0]["visitorname_vchr"].ToString().Trim();
                             // DateTime.Parse reads back the text that ToString produced in the
                             // same culture. A null date gives an empty string and Parse throws.
-                            // The catch logs it, but by then p_objResult is already assigned and
-                            // only partly filled, and lngRes stays positive from the query.
+                            // The catch logs it, clears p_objResult and returns 0.
                             p_objResult.m_dtpVISITDATE_DAT = DateTime.Parse(dtbResult.Rows[0]["VISITDATE_DAT"].ToString());
                             p_objResult.m_strCHECKERID_VHCR = dtbResult.Rows[0]["CHECKER_VHCR"].ToString().Trim();
                             p_objResult.m_strCHECKER_VHCR = dtbResult.Rows[0]["checkername_vhcr"].ToString().Trim();
@@ -203,6 +202,8 @@ namespace jalmeDor.CommunityModule_HandicappedManagementSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                p_objResult = null;
+                lngRes = 0;
             }
             finally
             {
@@ -272,8 +273,8 @@ namespace jalmeDor.CommunityModule_HandicappedManagementSVC
                 {
                     IDataParameter[] arrPar = null;
                     objHRPTableService.CreateDatabaseParameter(1, out arrPar);
-                    // Trim on a null code throws. The catch logs it, and the method returns the
-                    // positive privilege result with the array left as the caller passed it.
+                    // Trim on a null code throws. The catch logs it, and the method returns 0
+                    // with the array left as the caller passed it.
                     arrPar[0].Value = p_strInhabitantCode.Trim();
                     DataTable dtbResult = null;
                     lngRes = objHRPTableService.lngGetDataTableWithParameters(strSql, ref dtbResult, arrPar);
@@ -348,6 +349,7 @@ namespace jalmeDor.CommunityModule_HandicappedManagementSVC
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             finally
             {
