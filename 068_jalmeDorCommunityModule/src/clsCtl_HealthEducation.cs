@@ -354,8 +354,7 @@ namespace jalmeDor.CommunityModule
                 // The seq id comes from the VO in Tag; all other data comes fresh from the form.
                 if (m_objDomain.m_lngUpdateRecord(healthEducationVO) > 0)              
                 {
-                    // Only the list entry with the same seq id is replaced;
-                    // m_objHealthEducationArr keeps the old object.
+                    // The list entry and the array entry with the same seq id are both replaced.
                     int i, arrLength = m_listHealthEducation.Count;
                     for (i = 0; i < arrLength; i++)
                     {
@@ -363,6 +362,16 @@ namespace jalmeDor.CommunityModule
                         {
                             m_listHealthEducation[i] = healthEducationVO;
                             m_mthShowToListView(m_listHealthEducation, m_objView.m_lsvHealthEducation);
+                        }
+                    }
+                    if (m_objHealthEducationArr != null)
+                    {
+                        for (i = 0; i < m_objHealthEducationArr.Length; i++)
+                        {
+                            if (m_objHealthEducationArr[i].m_lngseqid_int == healthEducationVO.m_lngseqid_int)
+                            {
+                                m_objHealthEducationArr[i] = healthEducationVO;
+                            }
                         }
                     }
                     m_objView.m_dtp_ActivityDate.Tag = healthEducationVO;
