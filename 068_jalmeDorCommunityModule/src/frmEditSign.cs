@@ -121,6 +121,8 @@ namespace jalmeDor.CommunityModule
                 // Save.
                 if (!(m_objController.m_dtbPatientTable.Rows.Count > 0))
                 {
+                    m_strPatientID = string.Empty;
+                    m_strInhabitantcode = string.Empty;
                     MessageBox.Show("没有该居民的健康档案信息！直接保存名字即可。", "健康宣教", MessageBoxButtons.OK);
                     m_cmdSave.Focus();
                     return;
