@@ -356,6 +356,8 @@ namespace jalmeDor.CommunityModule_HealthEducationSVC
                             objTemp.m_dtmrecorddate_dat =
                                    Convert.ToDateTime(dtrTemp["recorddate_dat"]);                           //记录日期
                             objTemp.m_strrecorderid_vchr =
+                                   dtrTemp["recorderid_vchr"].ToString();     //记录人ID
+                            objTemp.m_strrecordername_vchr =
                                    dtrTemp["lastname_vchr"].ToString();           //记录人
                             objTemp.m_stractivitmainpiont_vchr = dtrTemp["activitmainpiont_vchr"].ToString();
                             p_objHealthEducationVOArr[i] = objTemp;
@@ -1493,11 +1495,10 @@ set a.status_int = 0,
                     p_strDateArr = new string[dtbResult.Rows.Count];
                     for (int i = 0; i < dtbResult.Rows.Count; i++)
                     {
-                        // The time of day is dropped here, but m_lngGetHealthEdcationRecordsByDate
-                        // compares activitytime_dat by equality. A date string from this list
-                        // parses to midnight, so it finds only activities stored at exactly
-                        // midnight on that day. Two activities on the same day give the same
-                        // string twice.
+                        // The time of day is dropped here; m_lngGetHealthEdcationRecordsByDate
+                        // compares activitytime_dat by calendar day, so a date string from this
+                        // list finds the activities of that day. Two activities on the same day
+                        // give the same string twice.
                         p_strDateArr[i] = Convert.ToDateTime(dtbResult.Rows[i][0]).ToString("yyyy-MM-dd");
                     }
                 }
@@ -1539,7 +1540,7 @@ set a.status_int = 0,
                                 from t_cs_healtheducation_eidtsign a,t_cs_healtheducation b,t_bse_employee c
                                 where a.seqedit_int = b.seqid_int and
                                       b.recorderid_vchr = c.empid_chr and
-                                      a.inhabitantcode_chr = ? and b.activitytime_dat = ? and
+                                      a.inhabitantcode_chr = ? and trunc(b.activitytime_dat) = trunc(?) and
                                       a.status_int = 1 and b.status_int = 1";
 
             try
@@ -1581,9 +1582,8 @@ set a.status_int = 0,
                     p_objHealthEducationVO.m_stractivityarchives_chr = dtrTemp["activityarchives_chr"].ToString();   //活动档案是否存在
                     p_objHealthEducationVO.m_stractivityarchivesqt_vchr = dtrTemp["activityarchivesqt_vchr"].ToString();          //活动档案存放位置
                     p_objHealthEducationVO.m_dtmrecorddate_dat = Convert.ToDateTime(dtrTemp["recorddate_dat"]);                           //记录日期
-                    // The recorder's last name goes into the recorder id field; no field here
-                    // receives recorderid_vchr itself.
-                    p_objHealthEducationVO.m_strrecorderid_vchr = dtrTemp["lastname_vchr"].ToString();           //记录人
+                    p_objHealthEducationVO.m_strrecorderid_vchr = dtrTemp["recorderid_vchr"].ToString();     //记录人ID
+                    p_objHealthEducationVO.m_strrecordername_vchr = dtrTemp["lastname_vchr"].ToString();           //记录人
                     p_objHealthEducationVO.m_stractivitmainpiont_vchr = dtrTemp["activitmainpiont_vchr"].ToString();
                 }
 
