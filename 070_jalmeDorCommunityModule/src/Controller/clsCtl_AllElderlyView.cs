@@ -125,9 +125,9 @@ namespace jalmeDor.CommunityModule.Controller
                 {
                     strFilter.Append(" and ");
                 }
-                // Both bounds are strict. A row created exactly at the start or end moment is
-                // excluded.
-                strFilter.AppendFormat("   createdate_dat> '{0} '   and   createdate_dat < '{1} ' ", dtmStartDate, dtmEndDate);
+                // Both bounds are strict. The end bound is midnight after the end day, so rows
+                // created at any time on the end day are included.
+                strFilter.AppendFormat("   createdate_dat> '{0} '   and   createdate_dat < '{1} ' ", dtmStartDate, dtmEndDate.Date.AddDays(1));
             }
 
             if (m_objView.m_chkDoctor.Checked)
