@@ -205,9 +205,9 @@ namespace jalmeDor.CommunityModule.Viewer
             // The whole XML is percent-escaped and appended after "=" so it travels as a single
             // query value. For example "<request>" becomes "%3Crequest%3E".
             string url = urls[0] + "=" + Uri.EscapeDataString(GetInfoXml());
-            // The full request URL, including the resident's details, is written through LogError.
+            // Only the base address is written through LogError; the resident's details are not.
             clsLogText objlogtext = new clsLogText();
-            objlogtext.LogError(url);
+            objlogtext.LogError(urls[0]);
             objlogtext = null;
 
             try
@@ -241,7 +241,7 @@ namespace jalmeDor.CommunityModule.Viewer
         {
             string url = urls[1] + "=" + Uri.EscapeDataString(GetInfoXml());
             clsLogText objlogtext = new clsLogText();
-            objlogtext.LogError(url);
+            objlogtext.LogError(urls[1]);
             objlogtext = null;
 
             try
