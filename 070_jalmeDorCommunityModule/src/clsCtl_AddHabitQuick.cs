@@ -80,7 +80,11 @@ namespace jalmeDor.CommunityModule
                     // creates neither.
                     objValue.m_strInhabitantCode_chr = m_objInhabitantRecord.m_strINHABITANTCODE_CHR; //居民编码
                     int intID = 0;
-                    m_objDomain.m_lngAddHabit(objValue, out intID);
+                    if (m_objDomain.m_lngAddHabit(objValue, out intID) <= 0)
+                    {
+                        MessageBox.Show("保存失败！", "生活习惯", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     objValue.m_lngSeqId_int = intID;
                     m_ListRecord.Add(objValue);
                 }
