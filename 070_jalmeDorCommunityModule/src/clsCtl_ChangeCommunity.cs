@@ -39,9 +39,10 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         internal bool m_blnSave()
         {
-            // Text equal to the blank placeholder means no date was entered, so the user is sent
+            // Text that is not a valid date (blank placeholder or partly filled) sends the user
             // back to the date box.
-            if (this.m_objView.m_dtpModifyDate.Text.Trim() == "____年__月__日")
+            DateTime dtmModifyDate;
+            if (!DateTime.TryParse(this.m_objView.m_dtpModifyDate.Text.Trim(), out dtmModifyDate))
             {
                 MessageBox.Show("请修改时间！", "居民信息变动", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.m_objView.m_dtpModifyDate.Focus();
