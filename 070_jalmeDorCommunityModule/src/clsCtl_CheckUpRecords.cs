@@ -207,9 +207,9 @@ namespace jalmeDor.CommunityModule
 
         internal void m_mthEditFamilyBedHistory()
         {
-            // A blank resident name is taken to mean no resident is chosen; the editor is not
-            // opened.
-            if (this.m_objView.m_txtXM.Text.Trim() == "")
+            // A blank resident name, or no check-up record selected, stops the editor from
+            // opening.
+            if ((this.m_objView.m_txtXM.Text.Trim() == "") || (this.m_objView.m_cboTJRQLB.SelectedIndex < 0))
             {
                 MessageBox.Show("请先选择居民！", "家庭病床史", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -231,7 +231,7 @@ namespace jalmeDor.CommunityModule
 
         internal void m_mthEditInhjalririaHistory()
         {
-            if (this.m_objView.m_txtXM.Text.Trim() == "")
+            if ((this.m_objView.m_txtXM.Text.Trim() == "") || (this.m_objView.m_cboTJRQLB.SelectedIndex < 0))
             {
                 MessageBox.Show("请先选择居民！", "住院史", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -250,7 +250,7 @@ namespace jalmeDor.CommunityModule
 
         internal void m_mthEditMainUseMedicine()
         {
-            if (this.m_objView.m_txtXM.Text.Trim() == "")
+            if ((this.m_objView.m_txtXM.Text.Trim() == "") || (this.m_objView.m_cboTJRQLB.SelectedIndex < 0))
             {
                 MessageBox.Show("请先选择居民！", "主要用药情况", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -269,7 +269,7 @@ namespace jalmeDor.CommunityModule
 
         internal void m_mthEditUnLayOutVaccinate()
         {
-            if (this.m_objView.m_txtXM.Text.Trim() == "")
+            if ((this.m_objView.m_txtXM.Text.Trim() == "") || (this.m_objView.m_cboTJRQLB.SelectedIndex < 0))
             {
                 MessageBox.Show("请先选择居民！", "非免疫规划预防接种史", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
