@@ -134,6 +134,8 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("获取高血压历史记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (m_lstGXYVisitRecord_VO != null)
+                m_lstGXYVisitRecord_VO.Clear();
             if (arrTmp != null)
             {
                 int inttmp = arrTmp.Length;
@@ -167,6 +169,8 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("获取糖尿病历史记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (m_lstTNBVisitRecord_VO != null)
+                m_lstTNBVisitRecord_VO.Clear();
             if (arrTmp != null)
             {
                 int inttmp = arrTmp.Length;
@@ -198,6 +202,8 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("获取冠心病历史记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (m_lstGXBVisitRecord_VO != null)
+                m_lstGXBVisitRecord_VO.Clear();
             if (arrTmp != null)
             {
                 int inttmp = arrTmp.Length;
@@ -228,6 +234,8 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("获取肿瘤历史记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (m_lstZLVisitRecord_VO != null)
+                m_lstZLVisitRecord_VO.Clear();
             if (arrTmp != null)
             {
                 int inttmp = arrTmp.Length;
@@ -258,6 +266,8 @@ namespace jalmeDor.CommunityModule
                 MessageBox.Show("获取肿瘤历史记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (m_lstNCZVisitRecord_VO != null)
+                m_lstNCZVisitRecord_VO.Clear();
             if (arrTmp != null)
             {
                 int inttmp = arrTmp.Length;
