@@ -526,7 +526,7 @@ namespace jalmeDor.CommunityModule
                 p_objInhabitantEdit.m_txtExerciseFashion.Text = m_drwResult["exercisemode"].ToString();/*锻炼方式   */
                 p_objInhabitantEdit.m_txtExerciseFashion.Value = m_drwResult["exercisemode_vchr"].ToString();
                 p_objInhabitantEdit.m_txtFrequency.Text = m_drwResult["exercisedegree"].ToString();/*次数  */
-                p_objInhabitantEdit.m_txtFrequency.Value = m_drwResult["exercisedegree"].ToString();
+                p_objInhabitantEdit.m_txtFrequency.Value = m_drwResult["exercisedegree_vchr"].ToString();
                 p_objInhabitantEdit.m_txtEveryTimeExerciseTime.Text = m_drwResult["exercisetime"].ToString();/*每次锻炼时间*/
                 p_objInhabitantEdit.m_txtEveryTimeExerciseTime.Value = m_drwResult["exercisetime_vchr"].ToString();
 
@@ -558,7 +558,7 @@ namespace jalmeDor.CommunityModule
                 p_objInhabitantEdit.m_chkFatherDiabetes.Checked = (m_drwResult["diabetesfather_int"].ToString() == "1") ? true : false;/*糖尿病*/
                 p_objInhabitantEdit.m_chkMotherDiabetes.Checked = (m_drwResult["diabetesmother_int"].ToString() == "1") ? true : false;
                 p_objInhabitantEdit.m_chkBrotherDiabetes.Checked = (m_drwResult["diabetesbrother_int"].ToString() == "1") ? true : false;/*兄弟姐妹*/
-                p_objInhabitantEdit.m_chkMotherDiabetes.Checked = (m_drwResult["diabetesmate_int"].ToString() == "1") ? true : false;/*配偶*/
+                p_objInhabitantEdit.m_chkMateDiabetes.Checked = (m_drwResult["diabetesmate_int"].ToString() == "1") ? true : false;/*配偶*/
                 p_objInhabitantEdit.m_chkIssueDiabetes.Checked = (m_drwResult["diabetesissue_int"].ToString() == "1") ? true : false;/*子女*/
                 p_objInhabitantEdit.m_chkFatherPhthisic.Checked = (m_drwResult["phthisicfather_int"].ToString() == "1") ? true : false;/*肺气肿*/
                 p_objInhabitantEdit.m_chkMotherPhthisic.Checked = (m_drwResult["phthisicmother_int"].ToString() == "1") ? true : false;
@@ -597,7 +597,7 @@ namespace jalmeDor.CommunityModule
                 p_objInhabitantEdit.m_chkHighBlood.Checked = (m_drwResult["highbloodpressdiag_int"].ToString() == "1") ? true : false;/*高血压*/
                 // The year boxes are filled whether or not the illness is checked. An empty year
                 // column shows "年" alone.
-                p_objInhabitantEdit.m_dtpHighBloodYear.Text = m_drwResult["highbloodfatdiagyear_int"].ToString() + "年";
+                p_objInhabitantEdit.m_dtpHighBloodYear.Text = m_drwResult["highbloodpressdiagyear_int"].ToString() + "年";
                 // Column names here mix upper and lower case. DataRow lookup by name ignores case,
                 // so these find the same columns as their lower case forms.
                 p_objInhabitantEdit.m_chkHeartDisease.Checked = (m_drwResult["Heartdiseasediag_Int"].ToString() == "1") ? true : false;/*心脏病*/
