@@ -229,7 +229,9 @@ namespace jalmeDor.CommunityModule
             string strRelation = objFamilyMedicalVO.m_strRELATION_VCHR;
             string strDiseaseName = objFamilyMedicalVO.m_strDISEASENAME_VCHR;
             //插入父亲高血压前检查是否已经    父亲高血压  + 父亲高血压 则不能重复
-            if (m_blnFamilyMedicalIsExisted(objFamilyMedicalVO))
+            jalmeDor.CommunitySystemVO.clsFamilyMedical_VO objEditVO = this.m_objView.m_txtListDiseaseName.Tag as jalmeDor.CommunitySystemVO.clsFamilyMedical_VO;
+            bool blnSameKey = objEditVO != null && objEditVO.m_strRELATION_VCHR == strRelation && objEditVO.m_strDISEASENAME_VCHR == strDiseaseName;
+            if (!blnSameKey && m_blnFamilyMedicalIsExisted(objFamilyMedicalVO))
             {
                 MessageBox.Show("与居民关系为[" + strRelation + "]的疾病[" + strDiseaseName  + "]已存在！", "保存失败", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
