@@ -172,6 +172,9 @@ namespace jalmeDor.CommunityModule
             catch (Exception objEx)
             {
                 string l_strMsg = objEx.Message;
+                p_dwRpt.SetRedrawOn();
+                System.Windows.Forms.MessageBox.Show(l_strMsg, "系统提示"
+                    , MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -356,6 +359,9 @@ namespace jalmeDor.CommunityModule
             catch (Exception objEx)
             {
                 string l_strMsg = objEx.Message;
+                p_dwRpt.SetRedrawOn();
+                System.Windows.Forms.MessageBox.Show(l_strMsg, "系统提示"
+                    , MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
