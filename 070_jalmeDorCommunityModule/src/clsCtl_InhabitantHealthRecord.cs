@@ -696,15 +696,15 @@ namespace jalmeDor.CommunityModule
                         }
                     }
 
+                    if (!(m_objView.m_txtBelongToCS.Text).Trim().Equals(m_objView.m_txtAddressHamlet.Text.Trim()))
+                    {
+                        if (MessageBox.Show("家庭地址中的居委和所属社区不一样，是否继续？", "保存提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                            return;
+                    }
+
                     l_lngRes = m_objDomain.m_lngUpdateInhatitantCode(l_objInhatant);
                     if (l_lngRes > 0)
                     {
-                        if (!(m_objView.m_txtBelongToCS.Text).Trim().Equals(m_objView.m_txtAddressHamlet.Text.Trim()))
-                        {
-                            if (MessageBox.Show("家庭地址中的居委和所属社区不一样，是否继续？", "保存提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
-                                return;
-                        }
-
                         MessageBox.Show("更新成功！", "居民健康档案", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // An existing family code is copied onto the new object, so replacing the
                         // selected resident keeps its family link.
@@ -3291,8 +3291,9 @@ namespace jalmeDor.CommunityModule
             bool l_blnIsExisted = false;
             if (p_objVO == null) return l_blnIsExisted;
             clsFamilyMedical_VO[] p_objList = null;
-            int l_intRecord = m_ListFamilyHistory.Count; clsDcl_MedicalRecord p_objRecord = new clsDcl_MedicalRecord();
+            int l_intRecord = 0; clsDcl_MedicalRecord p_objRecord = new clsDcl_MedicalRecord();
             p_objRecord.m_lngGetAllFamilyDisease(m_objView.m_txtInhabitantCode.Text.ToString().Trim(), out p_objList);
+            if (p_objList != null) l_intRecord = p_objList.Length;
             if (l_intRecord > 0)
             {
                 for (int i = 0; i < l_intRecord; i++)
