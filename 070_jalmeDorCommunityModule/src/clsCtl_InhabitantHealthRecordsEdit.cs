@@ -715,6 +715,7 @@ namespace jalmeDor.CommunityModule
             clsInhabitantRecords_VO objInhabitantRecords = new clsInhabitantRecords_VO();
             // The code is trimmed here, while the save method sends the box text as typed.
             objInhabitantRecords.m_strMEMBERFILECODEID = m_objViewer.m_txtMemberFileCode.Text.Trim();
+            objInhabitantRecords.m_strFAMILYRECORDID = m_objViewer.m_txtFamilyFileCode.Text; // 家庭档案号
             
             cls_CS_HealthDangerFactor_VO objHealthDangerFactor = new cls_CS_HealthDangerFactor_VO();
             clsCS_MainHealthQuestion_VO objMainHealthQuestion = new clsCS_MainHealthQuestion_VO();
@@ -1380,11 +1381,12 @@ namespace jalmeDor.CommunityModule
                 drNewLastMedicine["kickback_vchr"] = p_objLastMedicine.m_strKICKBACK_VCHR;
                 drNewLastMedicine["seriesid_int2"] = p_objLastMedicine.m_lngSERIESID_INT2;
                 drNewLastMedicine["recordtime_dat"] = p_objLastMedicine.m_datRECORDTIME_DAT;
-                // This id is a local row number, not the database key. It is the row count before
-                // adding plus one, so the third row added to an empty table gets 3. The edit and
+                // This id is a local row number, not the database key. It is the largest id in the
+                // table plus one, so the third row added to an empty table gets 3. The edit and
                 // delete branches find rows with Select("id=" + flag), so this column and the
                 // viewer's flag label must agree.
-                drNewLastMedicine["id"] = p_dtbLastMedicine.Rows.Count + 1;
+                object objMaxID = p_dtbLastMedicine.Compute("MAX(id)", "");
+                drNewLastMedicine["id"] = objMaxID is DBNull ? 1 : Convert.ToInt32(objMaxID) + 1;
                 p_dtbLastMedicine.Rows.Add(drNewLastMedicine);
             }
             else if (p_intAddDeleteUpdate == 2)//编辑 
@@ -1438,7 +1440,8 @@ namespace jalmeDor.CommunityModule
                 drNewTemporaryHealth["directionadvice_vchr"] = p_objTemporaryHealth.m_strDIRECTIONADVICE_VCHR;
                 drNewTemporaryHealth["seriesid_int2"] = p_objTemporaryHealth.m_lngSERIESID_INT2;
                 drNewTemporaryHealth["recordtime_dat"] = p_objTemporaryHealth.m_datRECORDTIME_DAT;
-                drNewTemporaryHealth["id"] = p_dtbTemporaryHealth.Rows.Count + 1;
+                object objMaxID = p_dtbTemporaryHealth.Compute("MAX(id)", "");
+                drNewTemporaryHealth["id"] = objMaxID is DBNull ? 1 : Convert.ToInt32(objMaxID) + 1;
                 p_dtbTemporaryHealth.Rows.Add(drNewTemporaryHealth);
             }
             else if (p_intAddDeleteUpdate == 2)//编辑 
@@ -1484,7 +1487,8 @@ namespace jalmeDor.CommunityModule
                 drNewHealthDescription["planioninformation_vchr"] = p_objHealthQuestionDescription.m_strPLANIONINFORMATION_VCHR;
                 drNewHealthDescription["seriesid_int2"] = p_objHealthQuestionDescription.m_lngSERIESID_INT2;
                 drNewHealthDescription["recordtime_dat"] = p_objHealthQuestionDescription.m_datRECORDTIME_DAT;
-                drNewHealthDescription["id"] = p_dtbHealthDescription.Rows.Count + 1;
+                object objMaxID = p_dtbHealthDescription.Compute("MAX(id)", "");
+                drNewHealthDescription["id"] = objMaxID is DBNull ? 1 : Convert.ToInt32(objMaxID) + 1;
                 p_dtbHealthDescription.Rows.Add(drNewHealthDescription);
             }
             else if (p_intAddDeleteUpdate == 2)//编辑 
@@ -1536,7 +1540,8 @@ namespace jalmeDor.CommunityModule
                 drNewMainHealth["evolvedescribe"] = p_objMainHealthQuestion.m_strEVOLVEDESCRIBE;
                 drNewMainHealth["seriesid_int2"] = p_objMainHealthQuestion.m_lngSERIESID_INT2;
                 drNewMainHealth["recordtime_dat"] = p_objMainHealthQuestion.m_datRECORDTIME_DAT;
-                drNewMainHealth["id"] = p_dtbMainHealthQuestion.Rows.Count + 1;
+                object objMaxID = p_dtbMainHealthQuestion.Compute("MAX(id)", "");
+                drNewMainHealth["id"] = objMaxID is DBNull ? 1 : Convert.ToInt32(objMaxID) + 1;
                 p_dtbMainHealthQuestion.Rows.Add(drNewMainHealth);
             }
             else if (p_intAddDeleteUpdate == 2)//编辑 
