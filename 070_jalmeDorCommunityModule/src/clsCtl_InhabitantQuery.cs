@@ -39,6 +39,10 @@ namespace jalmeDor.CommunityModule
             {
                 MessageBox.Show("获取信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            else if ((this.m_objInhabitantHistoryArr == null) || (this.m_objInhabitantHistoryArr.Length == 0))
+            {
+                MessageBox.Show("没有查询到相应记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
             else
             {
                 ListViewItem[] items = new ListViewItem[this.m_objInhabitantHistoryArr.Length];
@@ -65,6 +69,11 @@ namespace jalmeDor.CommunityModule
             if (this.m_objDomain.m_lngGetInhabitantHistoryRecordArr(IdCard, out this.m_objInhabitantHistoryArr) <= 0L)
             {
                 MessageBox.Show("获取信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if ((this.m_objInhabitantHistoryArr == null) || (this.m_objInhabitantHistoryArr.Length == 0))
+            {
+                // A resident with no history gets an empty list, without a message.
+                p_frmHistoryView.m_lvResult_Show.Items.Clear();
             }
             else
             {
@@ -94,9 +103,9 @@ namespace jalmeDor.CommunityModule
             {
                 MessageBox.Show("获取居民信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (this.m_objInhabitantDeath == null)
+            else if ((this.m_objInhabitantDeath == null) || (this.m_objInhabitantDeath.Length == 0))
             {
-                // This warning is raised only when no array comes back at all.
+                // This warning is raised when no array, or an empty one, comes back.
                 MessageBox.Show("没有搜索到相应数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
