@@ -1046,7 +1046,7 @@ namespace jalmeDor.CommunityModule
                     }
                     // The file is tab-separated UTF-16 text with an .xls name, which spreadsheet
                     // programs open as a table. Each header and row line ends with a trailing tab.
-                    FileStream stream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.Write);
                     StreamWriter writer = new StreamWriter(stream, Encoding.Unicode);
                     string str2 = "";
                     for (int i = 0; i < p_dgvView.Columns.Count; i++)
