@@ -115,7 +115,7 @@ namespace jalmeDor.CommunityModule
                 l_objFamily.m_strInhabitantCode_chr = p_objRecord.m_strInhabitantCode_chr;
                 l_objFamily.m_strFixPhone_vchr = this.m_objMember.m_strPHONENUMBER_VCHR;
                 l_objFamily.m_strPostalCode_chr = this.m_objMember.m_strPOSTALCODE_VCHR;
-                l_objFamily.m_strMobilePhone_vchr = p_objRecord.m_strNewFamilyCode_chr;
+                l_objFamily.m_strMobilePhone_vchr = this.m_objMember.m_strPHONENUMBER_VCHR;
                 // The new family is passed by ref. The dialog is expected to fill in the
                 // community, family code and postal code that are read back below.
                 frmCreateFamily l_frm = new frmCreateFamily(this.m_dtCurrentCS, this.m_dtDictSet, this.m_dtEmployee, ref l_objFamily,p_objRecord);
