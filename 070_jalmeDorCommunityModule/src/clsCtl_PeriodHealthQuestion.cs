@@ -131,6 +131,10 @@ namespace jalmeDor.CommunityModule
                             m_objViewer.m_lblFlag.Text = l_objOutputVOArr[0].m_intID_INT.ToString(); //以主键ID作为是否更新的标志
                             m_mthSelectPeriodHealthQuestion();
                         }
+                        else
+                        {
+                            MessageBox.Show("保存失败");
+                        }
                     }
                     else
                     {
@@ -147,6 +151,10 @@ namespace jalmeDor.CommunityModule
                         {
                             MessageBox.Show("修改成功");
                             m_mthSelectPeriodHealthQuestion();
+                        }
+                        else
+                        {
+                            MessageBox.Show("修改失败");
                         }
                     }
                 }
