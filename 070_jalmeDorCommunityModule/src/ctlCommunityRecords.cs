@@ -439,8 +439,8 @@ namespace jalmeDor.CommunityModule
                         MessageBox.Show("删除成功", "社区健康档案", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         // After removal, the view shows whatever node the tree still reports as
-                        // selected, or is cleared if none.
-                        if (m_tvCommunity.SelectedNode != null)
+                        // selected, or is cleared if none is selected or it holds no community.
+                        if (m_tvCommunity.SelectedNode != null && m_tvCommunity.SelectedNode.Tag != null)
                             m_mthSetView(m_tvCommunity.SelectedNode.Tag as clsCommunityBaseInfo_VO);
                         else
                         {
