@@ -23,8 +23,7 @@ namespace jalmeDor.CommunityModule
             set
             {
                 // value is dereferenced here, so assigning null throws. This only ever sets the
-                // flag to false; callers that load the records themselves set it back to true
-                // afterwards.
+                // flag to false; Activate sets it back to true when it loads the records.
                 if (objCurrentInhabitant == null || objCurrentInhabitant.m_strINHABITANTCODE_CHR != value.m_strINHABITANTCODE_CHR)
                 {
                     m_blnSameInhabitant = false;
@@ -35,6 +34,7 @@ namespace jalmeDor.CommunityModule
                 m_mthClear();
                 m_objController.m_lstVO.Clear();
                 m_cboHZRQLB.Items.Clear();
+                m_blnSameInhabitant = false;
 
                 objCurrentInhabitant = value;
             }
@@ -500,11 +500,8 @@ namespace jalmeDor.CommunityModule
                 l_objInhabitant_VO.m_strWORKPLACE_VCHR = l_objInhabitantBaseInfo_VO.m_strWorkPlace;
 
                 this.ObjCurrentInhabitant = l_objInhabitant_VO;
-                // This handler loads the records itself, so the flag is reset to stop Activate
-                // from loading them a second time.
-                this.m_blnSameInhabitant = true;
-                m_mthSetBaseInfo();
-                m_objController.m_mthGetConsultationRecord(objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                // Activate sets up the doctor list on first use and loads this resident's records.
+                this.Activate();
             }
         }
 
@@ -533,9 +530,7 @@ namespace jalmeDor.CommunityModule
             {
                 m_mthClear();
                 this.ObjCurrentInhabitant = l_objQueryForm.objSelectInhabitantVO;
-                this.m_blnSameInhabitant = true;
-                m_mthSetBaseInfo();
-                m_objController.m_mthGetConsultationRecord(objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                this.Activate();
             }
         }
         #endregion
