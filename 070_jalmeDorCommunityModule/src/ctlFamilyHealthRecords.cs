@@ -74,11 +74,12 @@ namespace jalmeDor.CommunityModule
                     }
                     else
                     {
-                        // With no family held yet, mode 1 is chosen whatever the sequence id is.
+                        // With no family held yet, mode 1 is chosen when the family has a sequence
+                        // id, and mode 2 otherwise.
                         this.m_blnTabPagesInit[0] = true;
                         this.m_blnTabPagesInit[1] = true;
                         this.m_blnTabPagesInit[2] = true;
-                        m_intIsSameFamily = 1;
+                        m_intIsSameFamily = value.m_lngSeqId_int > 0 ? 1 : 2;
                     }
                 }
                 m_objController.m_objFamily = value;
