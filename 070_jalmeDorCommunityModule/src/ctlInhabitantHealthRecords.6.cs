@@ -533,7 +533,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (e.Delta > 0 && m_scrobScrollBarin.Value != 0)
                 {
-                    m_scrobScrollBarin.Value -= 10;
+                    m_scrobScrollBarin.Value = Math.Max(m_scrobScrollBarin.Minimum, m_scrobScrollBarin.Value - 10);
                 }
 
                 if (e.Delta < 0 && m_scrobScrollBarin.Value != 90)
@@ -551,7 +551,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (e.Delta > 0 && m_scrobScrollBar.Value != 0)
                 {
-                    m_scrobScrollBar.Value -= 10;
+                    m_scrobScrollBar.Value = Math.Max(m_scrobScrollBar.Minimum, m_scrobScrollBar.Value - 10);
                 }
                 if (e.Delta < 0 && m_scrobScrollBar.Value != 90)
                 {

@@ -2034,7 +2034,7 @@ namespace jalmeDor.CommunityModule
             {
                 if (e.Delta > 0 && m_scrobScrollBar.Value != 0)
                 {
-                    m_scrobScrollBar.Value -= 10;
+                    m_scrobScrollBar.Value = Math.Max(m_scrobScrollBar.Minimum, m_scrobScrollBar.Value - 10);
                 }
 
                 if (e.Delta < 0 && m_scrobScrollBar.Value != 90)
