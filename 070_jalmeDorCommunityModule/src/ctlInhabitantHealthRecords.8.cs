@@ -1120,7 +1120,7 @@ namespace jalmeDor.CommunityModule
             // 
             this.m_txtGeneticDiseaseHistory.Location = new System.Drawing.Point(90, 342);
             this.m_txtGeneticDiseaseHistory.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.m_txtGeneticDiseaseHistory.MaxLength = 6;
+            this.m_txtGeneticDiseaseHistory.MaxLength = 500;
             this.m_txtGeneticDiseaseHistory.Name = "m_txtGeneticDiseaseHistory";
             this.m_txtGeneticDiseaseHistory.Size = new System.Drawing.Size(400, 26);
             this.m_txtGeneticDiseaseHistory.TabIndex = 43;
