@@ -600,6 +600,7 @@ namespace jalmeDor.CommunityModule
                     {
                         clsColumns_VO[] l_objColsCfg = {   new clsColumns_VO("姓名", "inhabitantname_vchr", HorizontalAlignment.Left, 110),  
                                                           new clsColumns_VO("居民编号", "inhabitantcode_chr", HorizontalAlignment.Left, 130)   };
+                        m_txtInhabitantCode.m_mthInitListView(l_objColsCfg);
                     }
                 }
             }
@@ -613,6 +614,7 @@ namespace jalmeDor.CommunityModule
                 {
                     clsColumns_VO[] l_objColsCfg = {   new clsColumns_VO("姓名", "inhabitantname_vchr", HorizontalAlignment.Left, 110),  
                                                       new clsColumns_VO("居民编号", "inhabitantcode_chr", HorizontalAlignment.Left, 130)   };
+                    m_txtInhabitantCode.m_mthInitListView(l_objColsCfg);
                 }
             }
             if (m_txtTempListView.SelectedItem != null)
