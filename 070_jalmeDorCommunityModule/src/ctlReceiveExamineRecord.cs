@@ -36,12 +36,10 @@ namespace jalmeDor.CommunityModule
             get { return this.objCurrentInhabitant; }
             set 
             {
-                // The flag goes false only when the resident code changes, so that Activate
-                // reloads. Setting the same resident again still clears the form, the record list
-                // and the date list below.
-                if (objCurrentInhabitant == null ||
-                    (objCurrentInhabitant.m_strINHABITANTCODE_CHR != value.m_strINHABITANTCODE_CHR))
-                    this.m_blnSameInhabitant = false;
+                // The flag goes false whenever a resident is set, the same one again included, so
+                // that Activate reloads what the form, the record list and the date list lose
+                // below.
+                this.m_blnSameInhabitant = false;
 
                 this.m_mthClear();
                 this.m_objController.m_lstVO.Clear();
@@ -59,8 +57,8 @@ namespace jalmeDor.CommunityModule
         
         public void Activate()
         {
-            // Activate does nothing until a resident is set and changed. The flag starts true, so
-            // only the setter can trigger a load.
+            // Activate does nothing until a resident is set. The flag starts true, so only the
+            // setter can trigger a load.
             if (objCurrentInhabitant == null || m_blnSameInhabitant) return;
 
             // The doctor list and text templates are set up once per control instance, not on each
@@ -285,14 +283,14 @@ namespace jalmeDor.CommunityModule
         internal void m_mthGetVOFromView(ref clsReceiveExamineRecord p_objVO)
         {
             p_objVO.m_strINHABITANTCODE_CHR = objCurrentInhabitant.m_strINHABITANTCODE_CHR;
-            // A new record gets seq id 0, and its creator is the logged-in user. An edited record
+            // A new record gets seq id 0, and its creator is the doctor selected in the list. An edited record
             // keeps its own seq id, create date and creator. The modifier is always the current
             // login.
             if (m_txtZGZL.Tag == null)
             {
                 p_objVO.m_intSEQID_INT = 0;
-                p_objVO.m_strCREATEDOCTORID_CHR = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID;
-                p_objVO.m_strCREATEDOCTORNAME_VCHR = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpName;
+                p_objVO.m_strCREATEDOCTORID_CHR = m_txtListDutyDoc.Value;
+                p_objVO.m_strCREATEDOCTORNAME_VCHR = m_txtListDutyDoc.Text;
             }
             else
             {
@@ -320,7 +318,7 @@ namespace jalmeDor.CommunityModule
             m_txtKGZL.Text = p_objVO.m_strKGZL_VCHR;
             m_txtPG.Text = p_objVO.m_strPG_VCHR;
             m_txtCZJH.Text = p_objVO.m_strCZJH_VCHR;
-            this.m_dtpReceiveDate.Text = p_objVO.m_dtmRECEIVEDATE_DAT.ToString();
+            this.m_dtpReceiveDate.Text = p_objVO.m_dtmRECEIVEDATE_DAT.ToString("yyyy年MM月dd日 HH时mm分");
             this.m_txtListDutyDoc.Text = p_objVO.m_strCREATEDOCTORNAME_VCHR;
             this.m_txtListDutyDoc.Value = p_objVO.m_strCREATEDOCTORID_CHR;
             
@@ -395,12 +393,9 @@ namespace jalmeDor.CommunityModule
                 // list are cleared for the new resident.
                 this.ObjCurrentInhabitant = objInhabitantVO;
 
-                // Activate will not fire here, so the flag is set and the load is done directly.
-                // The same resident will then not load twice.
-                m_blnSameInhabitant = true;
-                m_mthSetBaseInfo();
-
-                m_objController.m_mthGetReceiveExamineRecord(objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                // Activate will not fire here, so it is called to set up the doctor list on first
+                // use and to load this resident's records.
+                this.Activate();
             }
         }
 
@@ -420,10 +415,7 @@ namespace jalmeDor.CommunityModule
             {
                 this.m_mthClear();
                 this.ObjCurrentInhabitant = frmQuery.objSelectInhabitantVO;
-                m_blnSameInhabitant = true;
-                m_mthSetBaseInfo();
-
-                m_objController.m_mthGetReceiveExamineRecord(objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                this.Activate();
             }
         }
 
