@@ -39,12 +39,9 @@ namespace jalmeDor.CommunityModule
         {
             set
             {
-                // Only a change of resident code, or the first resident set, forces Activate to
-                // reload. Setting the same resident again leaves the flag as it was.
-                if (objCurrentInhabitant == null || objCurrentInhabitant.m_strINHABITANTCODE_CHR != value.m_strINHABITANTCODE_CHR)
-                {
-                    m_blnSameInhabitant = false;
-                }
+                // Any resident set, the same one again included, forces Activate to reload, since
+                // the form and the lists are cleared below.
+                m_blnSameInhabitant = false;
                 // Clear the form, the controller's record list and the date list before switching.
                 // Otherwise the previous resident's records could still be selected and saved
                 // against the new one.
@@ -65,7 +62,7 @@ namespace jalmeDor.CommunityModule
         #region IWorkItem 成员
         /// <summary>
         /// Runs each time the item is shown. It does nothing until a resident is set, and it
-        /// reloads only after the resident has changed.
+        /// reloads only after a resident has been set again.
         /// </summary>
         public void Activate()
         {
@@ -378,6 +375,12 @@ namespace jalmeDor.CommunityModule
                 inhabitantRecord_VO.m_strWORKPLACE_VCHR = objInhabitant.m_strWorkPlace;
                 // The setter clears the form and the lists and marks the resident as changed.
                 this.ObjCurrentInhabitant = inhabitantRecord_VO;
+                if (!m_blnIsInit)
+                {
+                    this.m_blnSameInhabitant = false;
+                    this.Activate();
+                    return;
+                }
 
                 // The records are loaded directly below, so the flag is set back to stop Activate
                 // from loading them a second time.
@@ -444,6 +447,12 @@ namespace jalmeDor.CommunityModule
             {
                 m_mthClear();
                 this.ObjCurrentInhabitant = quer.objSelectInhabitantVO;
+                if (!m_blnIsInit)
+                {
+                    this.m_blnSameInhabitant = false;
+                    this.Activate();
+                    return;
+                }
                 this.m_blnSameInhabitant = true;
                 this.m_mthSetBaseInfo();
                 this.m_objController.m_mthGetTransferDiagnosisInRecord(this.objCurrentInhabitant.m_strINHABITANTCODE_CHR);
