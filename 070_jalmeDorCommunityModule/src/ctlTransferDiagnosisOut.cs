@@ -36,9 +36,9 @@ namespace jalmeDor.CommunityModule
             }
             set
             {
-                // m_blnSameInhabitant drops to false only when the resident actually changes, so
-                // the next Activate reloads the base data and slips. Reassigning the same resident
-                // still clears the form and the date list.
+                // m_blnSameInhabitant drops to false whenever a resident is assigned, so the next
+                // Activate reloads the base data and slips. Reassigning the same resident still
+                // clears the form and the date list.
                 if (objCurrentInhabitant == null ||
                     objCurrentInhabitant.m_strINHABITANTCODE_CHR != value.m_strINHABITANTCODE_CHR)
                 {
@@ -50,6 +50,7 @@ namespace jalmeDor.CommunityModule
                 m_objController.m_lstVO.Clear();
                 m_cboZZRQLB.Items.Clear();
                 objCurrentInhabitant = value;
+                m_blnSameInhabitant = false;
             }
         }
         #endregion
@@ -58,9 +59,9 @@ namespace jalmeDor.CommunityModule
 
         public void Activate()
         {
-            // Activate does nothing until a resident is set, and nothing again while that resident
-            // stays loaded.
-            if (objCurrentInhabitant == null || m_blnSameInhabitant) return;
+            // Activate does nothing until a resident is set, and reloads nothing while that
+            // resident stays loaded.
+            if (objCurrentInhabitant == null) return;
 
             // The employee list and the text templates are set up once per control instance, on
             // the first real activation.
@@ -75,6 +76,7 @@ namespace jalmeDor.CommunityModule
                 m_mthSetTemplate(new Control[] { m_txtCBYX, m_txtZYXBS, m_txtZYJWS, m_txtZLJG });
                 m_blnIsInit = true;
             }
+            if (m_blnSameInhabitant) return;
             // The flag is set before loading, so a repeated Activate for the same resident does
             // not fetch the slips twice.
             m_blnSameInhabitant = true;
@@ -371,11 +373,8 @@ namespace jalmeDor.CommunityModule
                 objVO.m_strSEX_VCHR = p_objInfo.m_strSex;          //性别
                 objVO.m_strWORKPLACE_VCHR = p_objInfo.m_strWorkPlace;    //工作单位
                 this.ObjCurrentInhabitant = objVO;
-                // The lookup path loads the resident itself, so the flag is reset here to keep the
-                // next Activate from loading again.
-                m_blnSameInhabitant = true;
-                this.m_mthSetBaseInfo();
-                this.m_objController.m_mthGetTransferDiagnosisOutRecord(objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                // Activate sets up the doctor list on first use and loads this resident's slips.
+                this.Activate();
             }
         }
 
@@ -431,11 +430,8 @@ namespace jalmeDor.CommunityModule
                 return;
             this.m_mthClear();
             this.ObjCurrentInhabitant = p_frmQuery.objSelectInhabitantVO;
-            // The flag is reset for the same reason as in the lookup path: the data is already
-            // loaded here.
-            m_blnSameInhabitant = true;
-            this.m_mthSetBaseInfo();
-            this.m_objController.m_mthGetTransferDiagnosisOutRecord(objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+            // As in the lookup path, Activate sets up the doctor list and loads the slips.
+            this.Activate();
         }
 
         private void ctlTransferDiagnosisOut_Paint(object sender, PaintEventArgs e)
