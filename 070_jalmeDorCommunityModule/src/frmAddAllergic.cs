@@ -23,6 +23,7 @@ namespace jalmeDor.CommunityModule
         private clsComboBoxDomain m_objDomain;
         private clsLoginInfo m_objcurrentUser;
         private string m_strDefaultDeptID;
+        private List<ctlComboBox> m_lstLoadedComboBox = new List<ctlComboBox>();
 
         public override void CreateController()
         {
@@ -277,6 +278,9 @@ namespace jalmeDor.CommunityModule
                 if (l_cboTemp.m_blnEnableItemEventMenu == true)
                 {
                     //为ComboBox添加自定义方法
+                    l_cboTemp.evtAddItem -= new EventHandler(m_mthComboBox_Additem);
+                    l_cboTemp.evtModifyItem -= new EventHandler(m_mthComboBox_Modifyitem);
+                    l_cboTemp.evtDelItem -= new EventHandler(m_mthComboBox_Deleteitem);
                     l_cboTemp.evtAddItem += new EventHandler(m_mthComboBox_Additem);
                     l_cboTemp.evtModifyItem += new EventHandler(m_mthComboBox_Modifyitem);
                     l_cboTemp.evtDelItem += new EventHandler(m_mthComboBox_Deleteitem);
@@ -401,6 +405,9 @@ namespace jalmeDor.CommunityModule
             // Nothing is loaded when the phrase query returned no rows. Matching items are
             // appended to the list without clearing it first.
             if (m_cboValueArr == null || m_cboValueArr.Length == 0) return;
+            // Each combo box is filled from the stored phrases only once.
+            if (m_lstLoadedComboBox.Contains(p_cboSender)) return;
+            m_lstLoadedComboBox.Add(p_cboSender);
 
             clsComboBoxValue l_objComboBoxValueTemp = null;
             for (int i = 0; i < m_cboValueArr.Length; i++)
