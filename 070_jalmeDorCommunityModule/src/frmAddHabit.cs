@@ -167,6 +167,7 @@ namespace jalmeDor.CommunityModule
             // m_txtHabitType.Value is the chosen type's dictseqid_chr and is concatenated
             // unquoted, so it must hold a code first; for example, Value "31" gives "dictkind_chr
             // = 31".
+            if (string.IsNullOrEmpty(Convert.ToString(m_txtHabitType.Value))) return null;
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = " + m_txtHabitType.Value;
 
             return m_objController.m_dtDictSet.DefaultView.ToTable();
