@@ -470,6 +470,7 @@ namespace jalmeDor.CommunityModule
                 return;
             // In 修改 mode, the row under the grid cursor is removed, the edited entry is appended
             // at the end, and the form returns to new-entry mode.
+            object oldId = null;
             if (m_cmdAdd.Text == "修改")
             {
                 m_cmdAdd.Text = "保存";
@@ -477,6 +478,7 @@ namespace jalmeDor.CommunityModule
                 p = m_dgvRecord.CurrentCell.RowIndex;
                 if (p >= 0)
                 {
+                    oldId = m_dgvRecord.Rows[p].Cells["id"].Value;
                     m_dgvRecord.Rows.RemoveAt(p);
                 }
             }
@@ -527,6 +529,7 @@ namespace jalmeDor.CommunityModule
                     objInhabitantRecord.m_strREGIONALISM_VCHR});
             // Tag keeps the full record for the row; the grid cells hold only display text.
             m_dgvRecord.Rows[m_dgvRecord.Rows.Count - 1].Tag = objInhabitantRecord;
+            m_dgvRecord.Rows[m_dgvRecord.Rows.Count - 1].Cells["id"].Value = oldId;
             // A true result stops here, after the row is already in the grid. The finally below
             // does not run on this path, so the row is not coloured yet.
             if (m_blnCheckedNullValue())
