@@ -672,7 +672,7 @@ namespace jalmeDor.CommunityModule
             // Column indexes are 0-based, so 7 and 9 are the 8th and 10th columns. Each is
             // followed by a column that receives the resident code, so the order of grid columns
             // must keep that pairing.
-            if (e.ColumnIndex == 7 || e.ColumnIndex == 9)//设置双击第8或第10单元格是触发居民查询事件
+            if (e.RowIndex >= 0 && (e.ColumnIndex == 7 || e.ColumnIndex == 9))//设置双击第8或第10单元格是触发居民查询事件
             {
                 frmInhabitantQuery frmSelect = new frmInhabitantQuery();
                 //7->4 居委 ，  9 -> 5 户籍地
