@@ -268,9 +268,16 @@ namespace jalmeDor.CommunityModule
             else
                 tmpvo.m_datBIRTHDAY = Convert.ToDateTime(this.m_dtpBirthdayDate.Text);
 
-            // int.Parse throws on an empty age. The age only fills itself when a valid ID number
+            // An empty or non-numeric age stops the save with a message. The age only fills itself when a valid ID number
             // has been left, so otherwise it must be typed.
-            tmpvo.m_intAge = int.Parse(m_txtAge.Text);
+            int intAge;
+            if (!int.TryParse(m_txtAge.Text, out intAge))
+            {
+                MessageBox.Show("请输入年龄", "提示", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Information);
+                return;
+            }
+            tmpvo.m_intAge = intAge;
             tmpvo.m_strSex = m_txtSex.Value;
             tmpvo.m_strREGISTEREDRESIDENCE = m_txtRegisteredResidence.Value;
             tmpvo.m_strNATION = m_txtNation.Value;
