@@ -1735,7 +1735,7 @@ namespace jalmeDor.CommunityModule
             // 
             // tabPage4
             // 
-            this.tabPage4.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.tabPage4.BackColor = System.Drawing.Color.White;
             this.tabPage4.Controls.Add(this.label35);
             this.tabPage4.Controls.Add(this.txtYear312);
             this.tabPage4.Controls.Add(this.label36);
