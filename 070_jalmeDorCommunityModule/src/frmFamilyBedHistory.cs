@@ -151,7 +151,9 @@ namespace jalmeDor.CommunityModule
         internal bool m_blnCheckedNull()
         {
             // Returns true when a required field is missing. The checks stop at the first gap and
-            // report only that one. The reason and the closing date are optional.
+            // report only that one. The reason and the closing date are optional, but a closing
+            // date that is entered must be a complete date.
+            DateTime dtmDeleteBedDate;
             if (m_dtpDate1.Text == "    年  月  日")
             {
                 MessageBox.Show("请输入建床日期！", "住院史", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -165,6 +167,11 @@ namespace jalmeDor.CommunityModule
             else if (m_txtInpatientID.Text == string.Empty)
             {
                 MessageBox.Show("请输入病案号！", "住院史", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
+            }
+            else if (m_dtpDate2.Text != "    年  月  日" && !DateTime.TryParse(m_dtpDate2.Text, out dtmDeleteBedDate))
+            {
+                MessageBox.Show("请输入正确的撤床日期！", "住院史", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             }
             else
