@@ -144,7 +144,7 @@ namespace jalmeDor.CommunityModule
                 // Setting RowFilter changes the shared default view of the community table, and
                 // ToTable copies only the rows that pass. DataTable.Select elsewhere searches the
                 // whole table regardless of this filter.
-                m_objController.m_dtCurrentCS.DefaultView.RowFilter = "parentcommunity_chr = " + m_objController.m_strCurrentCSCode;
+                m_objController.m_dtCurrentCS.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strCurrentCSCode + "'";
                 return m_objController.m_dtCurrentCS.DefaultView.ToTable();
             }
         }
@@ -309,7 +309,7 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         private DataTable m_txtListAdd_GetListDataSource()
         {
-            m_objController.m_dtCurrentCS.DefaultView.RowFilter = "parentcommunity_chr = " + m_objController.m_strChooseCS;
+            m_objController.m_dtCurrentCS.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strChooseCS + "'";
             DataTable l_dtbListAdd = m_objController.m_dtCurrentCS.DefaultView.ToTable();
 
             return l_dtbListAdd;

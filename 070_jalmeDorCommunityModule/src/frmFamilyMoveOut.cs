@@ -176,7 +176,7 @@ namespace jalmeDor.CommunityModule
         {
             if (m_objController.m_dtbCommunityTable == null || m_objController.m_dtbCommunityTable.Rows.Count == 0) return null;
             // Reuses the shared DefaultView, replacing whatever filter the last lookup left.
-            m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "parentcommunity_chr = " + m_objController.m_strCurrentCSCode;
+            m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strCurrentCSCode + "'";
             DataTable l_dtbDataSource = m_objController.m_dtbCommunityTable.DefaultView.ToTable();
             return l_dtbDataSource;
 
@@ -203,7 +203,7 @@ namespace jalmeDor.CommunityModule
         private DataTable m_txtNewLevel3_GetListDataSource()
         {
             if (m_objController.m_dtbCommunityTable == null || m_objController.m_dtbCommunityTable.Rows.Count == 0) return null;
-            m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "parentcommunity_chr = " + m_objController.m_strCurrentCSCode;
+            m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strCurrentCSCode + "'";
             DataTable l_dtbDataSource = m_objController.m_dtbCommunityTable.DefaultView.ToTable();
             return l_dtbDataSource;
 
