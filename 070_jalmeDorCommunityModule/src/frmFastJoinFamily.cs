@@ -609,7 +609,14 @@ namespace jalmeDor.CommunityModule
                 p_objRecord.m_strFamilyHouse = m_txtZFLX.Text.Trim();
                 p_objRecord.m_intFamilyHouse_int = string.IsNullOrEmpty(m_txtZFLX.Text.Trim()) ? 0 : Convert.ToInt32(m_txtZFLX.Value);
                 // The member counts are free text, at most 2 characters. An empty box stores 0,
-                // and any non-digit text throws FormatException.
+                // and any non-digit text is refused before saving.
+                int p_intCount;
+                if ((!string.IsNullOrEmpty(this.m_txtJTRK.Text.Trim()) && !int.TryParse(this.m_txtJTRK.Text.Trim(), out p_intCount))
+                    || (!string.IsNullOrEmpty(this.m_txtXZRK.Text.Trim()) && !int.TryParse(this.m_txtXZRK.Text.Trim(), out p_intCount)))
+                {
+                    MessageBox.Show("人口数必须为整数。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 p_objRecord.m_intMemberCount2_int = string.IsNullOrEmpty(this.m_txtJTRK.Text.Trim()) ? 0 : Convert.ToInt32(this.m_txtJTRK.Text.Trim());
                 p_objRecord.m_intMemberCount_int = string.IsNullOrEmpty(this.m_txtXZRK.Text.Trim()) ? 0 : Convert.ToInt32(this.m_txtXZRK.Text.Trim());
                 p_objRecord.m_strHomeAddress_vchr = m_txtJTDZ.Text.Trim();
@@ -676,9 +683,9 @@ namespace jalmeDor.CommunityModule
             }
             else
             {
-                // The search gets the table currently on screen, and its result replaces
-                // m_dtFamily. A later search therefore starts from the previous result, not from
-                // the list loaded at startup.
+                // The search filters the default view of the table on screen and gives back that
+                // same table. Each search replaces the previous filter, so it always searches the
+                // whole list last loaded.
                 DataTable p_dtFamily = this.m_dtFamily;
                 this.m_dtFamily = this.m_objController.m_mthSelect(this.m_cboFindType.SelectedIndex, this.m_txtFind.Text.Trim(), p_dtFamily);
                 this.m_dgvFamilyList.DataSource = this.m_dtFamily;
