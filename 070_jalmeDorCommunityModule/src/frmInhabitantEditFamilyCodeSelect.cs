@@ -77,8 +77,8 @@ namespace jalmeDor.CommunityModule
         }
 
         /// <summary>
-        /// The grid's current row index is used as an index into m_dtbResult. This holds only while
-        /// the grid shows the table rows in their own order. With a null or empty result nothing is
+        /// The grid's current row is taken from its bound row in m_dtbResult, whatever the grid's
+        /// sort order. With a null or empty result nothing is
         /// copied, yet the callers still close the dialog.
         /// </summary>
         private void m_mthFillDataToText()
@@ -86,7 +86,7 @@ namespace jalmeDor.CommunityModule
             DataTable m_tbl=((clsCtl_InhabitantEditFamilyCodeSelect)objController).m_dtbResult;
             if (m_tbl != null&&m_tbl.Rows.Count>0)
             {
-                DataRow m_row=m_tbl.Rows[this.m_dgvFamily.CurrentCell.RowIndex];
+                DataRow m_row=((DataRowView)this.m_dgvFamily.CurrentRow.DataBoundItem).Row;
                 this.objFamilyRecord.m_txtFamilyFileCode.Text = m_row["familyrecordid_chr"].ToString();
                 this.objFamilyRecord.m_txtUserDefineCode.Text = m_row["definerecordno_vchr"].ToString();
                 // Each address level gets both the display name in Text and the id in Value, taken
