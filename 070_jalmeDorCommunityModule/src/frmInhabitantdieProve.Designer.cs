@@ -835,8 +835,8 @@ namespace jalmeDor.CommunityModule
             this.m_txthighdiagnoseorg_int.m_ListViewAlign = jalmeDor.Ehr.Control.txtListView.ListViewAlign.AlignTextBoxAbove;
             this.m_txthighdiagnoseorg_int.m_listViewSize = new System.Drawing.Point(345, 100);
             this.m_txthighdiagnoseorg_int.m_strFieldsArr = new string[] {
-        "empno_chr",
-        "lastname_vchr"};
+        "dictdefinecode_vchr",
+        "dictname_vchr"};
             this.m_txthighdiagnoseorg_int.m_strSaveField = "dictseqid_chr";
             this.m_txthighdiagnoseorg_int.m_strShowField = "dictname_vchr";
             this.m_txthighdiagnoseorg_int.m_strSQL = null;
