@@ -236,9 +236,9 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         internal void m_mthSetReHouseholder()
         {
-            // The filter stays on the shared view after this method returns, so the list keeps
-            // offering only rows starting with 户主. The value and text are filled only when exactly
-            // one row matches.
+            // The filter stays on the shared view after this method returns; the list replaces it
+            // with its own search filter before it fills again, so every relation stays on offer.
+            // The value and text are filled only when exactly one row starting with 户主 matches.
             m_txtListReHousehold.m_dtvDataSouse.RowFilter = m_txtListReHousehold.m_strShowField + " like '户主%'";
 
             DataTable dtReHouseholder = m_txtListReHousehold.m_dtvDataSouse.ToTable();
