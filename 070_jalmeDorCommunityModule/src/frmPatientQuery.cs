@@ -364,11 +364,18 @@ namespace jalmeDor.CommunityModule
                 }
                 else
                 {
-                    p_strSQlWhere += "and p.birth_dat = ?";
+                    DateTime p_dtmBirth;
+                    if (!DateTime.TryParse(m_dtpBirthDat.Text, out p_dtmBirth))
+                    {
+                        MessageBox.Show("请输入病人出生日期。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        m_dtpBirthDat.Focus();
+                        return;
+                    }
+                    p_strSQlWhere += "and p.birth_dat = ? ";
                     p_lstDbTypes.Add(DbType.DateTime);
                     // The masked text, e.g. "1980年05月03日", is parsed back into a date. Date drops
                     // any time part from the parameter.
-                    p_lstValues.Add(Convert.ToDateTime(m_dtpBirthDat.Text).Date);
+                    p_lstValues.Add(p_dtmBirth.Date);
                 }
             }
             if (m_chkPatientCardID.Checked)
@@ -981,59 +988,59 @@ where cc.patientcardid_chr = ? and cc.patientcardid_chr is not null) ";
             // names. The hidden patient ID and card number columns have no field here.
             if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "collastname")
             {
-                m_txtName.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtName.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colsex")
             {
-                m_txtSex.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtSex.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colbirth")
             {
-                m_dtBirthdate.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_dtBirthdate.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colidcard")
             {
-                m_txtCardId.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtCardId.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colhomephone")
             {
-                m_txtBRPhone.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtBRPhone.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colhomeaddress")
             {
-                m_txtAddress.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtAddress.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colcontactpersonlastname")
             {
-                m_txtLinkman.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtLinkman.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colcontactpersonphone")
             {
-                m_txtLinkmanPhone.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtLinkmanPhone.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colNation")
             {
-                m_txtNation.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtNation.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colJG")
             {
-                m_txtNative.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtNative.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colZY")
             {
-                m_txtProfessional.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtProfessional.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colGJ")
             {
-                m_txtNationality.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtNationality.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colBlood")
             {
-                m_txtBloodType.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtBloodType.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
             else if (m_dgvGLRecords.Columns[m_dgvGLRecords.CurrentCell.ColumnIndex].Name == "colMarriage")
             {
-                m_txtMarriage.Text = m_dgvGLRecords.SelectedCells[0].Value.ToString();
+                m_txtMarriage.Text = Convert.ToString(m_dgvGLRecords.SelectedCells[0].Value);
             }
         }
 
@@ -1093,12 +1100,13 @@ where cc.patientcardid_chr = ? and cc.patientcardid_chr is not null) ";
                         p_strManWoman = p_strID.Substring(14, 1);
                     }
                     DateTime p_dtmTest;
-                    int p_intYear = Convert.ToInt32(p_strDate.Substring(0, 4));
-                    int p_intMonth = Convert.ToInt32(p_strDate.Substring(4, 2));
-                    int p_intDay = Convert.ToInt32(p_strDate.Substring(6, 2));
+                    int p_intYear = 0, p_intMonth = 0, p_intDay = 0;
+                    bool p_blnDigits = int.TryParse(p_strDate.Substring(0, 4), out p_intYear)
+                        && int.TryParse(p_strDate.Substring(4, 2), out p_intMonth)
+                        && int.TryParse(p_strDate.Substring(6, 2), out p_intDay);
                     // Catches impossible dates, such as month 13 or 30 February, that still pass
                     // the digit conversion.
-                    if (!DateTime.TryParse(p_intYear.ToString() + "-" + p_intMonth.ToString() + "-" + p_intDay.ToString(), out p_dtmTest))
+                    if (!p_blnDigits || !DateTime.TryParse(p_intYear.ToString() + "-" + p_intMonth.ToString() + "-" + p_intDay.ToString(), out p_dtmTest))
                     {
                         MessageBox.Show("请输入正确的身份证号码", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return 0;
