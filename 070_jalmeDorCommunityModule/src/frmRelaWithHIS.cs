@@ -104,7 +104,7 @@ namespace jalmeDor.CommunityModule {
             }
             if (m_chkReBirthDay.Checked) //生日
             {
-                strWhere = strWhere + " and birth_dat between ? and ? ";
+                strWhere = strWhere + " and birth_dat >= ? and birth_dat < ? ";
                 dtTypeList.Add(DbType.DateTime);
                 dtTypeList.Add(DbType.DateTime);
                 objValues.Add(m_objController.m_objCurrentInhabitant.m_dtmBIRTHDATE_DAT.Date);
