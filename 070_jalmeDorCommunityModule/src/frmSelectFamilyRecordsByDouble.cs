@@ -89,9 +89,10 @@ namespace jalmeDor.CommunityModule
             DataTable dt = ((clsCtl_SelectFamilyRecordsByDouble)objController).m_dtbResult;
             if (dt != null && dt.Rows.Count > 0)
             {
-                // The grid row index is used directly as the index into m_dtbResult, so the grid
-                // must list rows in the table's order and a cell must be current.
-                DataRow dr = dt.Rows[this.m_dgvFamily.CurrentCell.RowIndex];
+                // The row is taken from the current grid row's bound item, so a sorted grid still
+                // yields the chosen household. A cell must be current.
+                DataRowView drv = this.m_dgvFamily.CurrentRow.DataBoundItem as DataRowView;
+                DataRow dr = drv != null ? drv.Row : dt.Rows[this.m_dgvFamily.CurrentCell.RowIndex];
                 objFamilyRecord.m_txtFamilyRecordID.Text = dr["familyrecordid_chr"].ToString();
                 objFamilyRecord.m_txtUserDefineCode.Text = dr["definerecordno_vchr"].ToString();
                 objFamilyRecord.m_txtHouseHolderName.Text = dr["householdername_vchr"].ToString();
@@ -142,13 +143,14 @@ namespace jalmeDor.CommunityModule
 
         /// <summary>
         /// Same copy as the private fill, but for a caller that supplies its own editor, grid and
-        /// result table. The same row-order and current-cell rules apply.
+        /// result table. The same bound-row and current-cell rules apply.
         /// </summary>
         public void m_mthFillDataToText(ctlFamilyHealthRecordsEdit objFamilyRecordAtName, DataGridView m_dgvFamily, DataTable dt)
         {
             if (dt != null && dt.Rows.Count > 0)
             {
-                DataRow dr = dt.Rows[m_dgvFamily.CurrentCell.RowIndex];
+                DataRowView drv = m_dgvFamily.CurrentRow.DataBoundItem as DataRowView;
+                DataRow dr = drv != null ? drv.Row : dt.Rows[m_dgvFamily.CurrentCell.RowIndex];
                 objFamilyRecordAtName.m_txtFamilyRecordID.Text = dr["familyrecordid_chr"].ToString();
                 objFamilyRecordAtName.m_txtUserDefineCode.Text = dr["definerecordno_vchr"].ToString();
                 objFamilyRecordAtName.m_txtHouseHolderName.Text = dr["householdername_vchr"].ToString();
