@@ -66,8 +66,8 @@ namespace jalmeDor.CommunityModule {
             p_objRecord.m_dtmCHECKUPDATE_DAT = m_objController.m_objCheckUpRecord.m_dtmCHECKUPDATE_DAT;
             p_objRecord.m_intSTATUS_INT = 1;
             p_objRecord.m_strNAME_VCHR = this.m_txtName.Text.Trim();
-            // Expects the masked text to parse as a date. m_blnCheckedNull rejects only the fully
-            // blank mask, and Convert.ToDateTime throws FormatException otherwise.
+            // Expects the masked text to parse as a date. m_blnCheckedNull rejects the blank mask
+            // and any text that does not parse, on which Convert.ToDateTime would throw FormatException.
             p_objRecord.m_dtmDATE_DAT = Convert.ToDateTime(this.m_dtpDate.Text); ;
             p_objRecord.m_strHJALRIRIANAME_VCHR = this.m_txtGroup.Text.Trim();
         }
@@ -84,7 +84,8 @@ namespace jalmeDor.CommunityModule {
                 return true;
             }
 
-            if (this.m_dtpDate.Text == "    年  月  日") {
+            DateTime dtmParsed;
+            if (this.m_dtpDate.Text == "    年  月  日" || !DateTime.TryParse(this.m_dtpDate.Text, out dtmParsed)) {
                 MessageBox.Show("请输入接种日期！", "非免疫规划预防接种史", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_dtpDate.Focus();
 
