@@ -238,6 +238,9 @@ namespace jalmeDor.CommunityModule
                 this.m_mthSetComboBoxListItem(cboSender);
                 if (cboSender.m_blnEnableItemEventMenu)
                 {
+                    cboSender.evtAddItem -= new EventHandler(m_mthComboBox_Additem);
+                    cboSender.evtModifyItem -= new EventHandler(m_mthComboBox_Modifyitem);
+                    cboSender.evtDelItem -= new EventHandler(m_mthComboBox_Deleteitem);
                     cboSender.evtAddItem += new EventHandler(m_mthComboBox_Additem);
                     cboSender.evtModifyItem += new EventHandler(m_mthComboBox_Modifyitem);
                     cboSender.evtDelItem += new EventHandler(m_mthComboBox_Deleteitem);

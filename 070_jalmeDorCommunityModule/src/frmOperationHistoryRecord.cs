@@ -257,6 +257,9 @@ namespace jalmeDor.CommunityModule
                 m_mthSetComboBoxListItem(cbo);
                 if (cbo.m_blnEnableItemEventMenu)
                 {
+                    cbo.evtAddItem -= new EventHandler(m_mthComboBox_Additem);
+                    cbo.evtModifyItem -= new EventHandler(m_mthComboBox_Modifyitem);
+                    cbo.evtDelItem -= new EventHandler(m_mthComboBox_Deleteitem);
                     cbo.evtAddItem += new EventHandler(m_mthComboBox_Additem);
                     cbo.evtModifyItem += new EventHandler(m_mthComboBox_Modifyitem);
                     cbo.evtDelItem += new EventHandler(m_mthComboBox_Deleteitem);

@@ -256,6 +256,9 @@ namespace jalmeDor.CommunityModule
                 this.m_mthSetComboBoxListItem(l_comSender);
                 if (l_comSender.m_blnEnableItemEventMenu)
                 {
+                    l_comSender.evtAddItem -= new System.EventHandler(m_mthComboBox_Additem);
+                    l_comSender.evtModifyItem -= new System.EventHandler(m_mthComboBox_Modifyitem);
+                    l_comSender.evtDelItem -= new System.EventHandler(m_mthComboBox_Deleteitem);
                     l_comSender.evtAddItem += new System.EventHandler(m_mthComboBox_Additem);
                     l_comSender.evtModifyItem += new System.EventHandler(m_mthComboBox_Modifyitem);
                     l_comSender.evtDelItem += new System.EventHandler(m_mthComboBox_Deleteitem);
