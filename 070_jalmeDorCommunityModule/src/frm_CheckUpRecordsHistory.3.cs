@@ -276,18 +276,28 @@ namespace jalmeDor.CommunityModule
                     // when zero, so 0 appears as "0".
                     m_cboSL_ZY.Text = objCheckUpRecordVO.m_fltZYSL_INT.ToString();
                     m_cboSL_YY.Text = objCheckUpRecordVO.m_fltYYSL_INT.ToString();
-                    // Corrected acuity is written only when nonzero. A zero leaves the box with
-                    // its previous text rather than clearing it.
+                    // Corrected acuity is written only when nonzero. A zero clears the box.
                     if (objCheckUpRecordVO.m_fltZYJZSL_INT != 0)
                         m_cboJZSL_ZY.Text = objCheckUpRecordVO.m_fltZYJZSL_INT.ToString();
+                    else
+                        m_cboJZSL_ZY.Text = "";
                     if (objCheckUpRecordVO.m_fltYYJZSL_INT != 0)
                         m_cboJZSL_YY.Text = objCheckUpRecordVO.m_fltYYJZSL_INT.ToString();
+                    else
+                        m_cboJZSL_YY.Text = "";
                     if (objCheckUpRecordVO.m_intTL_INT == 1)
                         m_rdbTL_TJ.Checked = true;
                     else if (objCheckUpRecordVO.m_intTL_INT == 2)
                         m_rdbTL_TBQ.Checked = true;
                     else if (objCheckUpRecordVO.m_intTL_INT == 3)
                         m_rdbTL_WFTJ.Checked = true;
+                    else
+                    {
+                        // No hearing finding stored: none of its buttons stays checked.
+                        m_rdbTL_TJ.Checked = false;
+                        m_rdbTL_TBQ.Checked = false;
+                        m_rdbTL_WFTJ.Checked = false;
+                    }
                     if (objCheckUpRecordVO.m_intYDGN_INT == 1)
                         m_rdbYDGN_KSLWC.Checked = true;
                     else if (objCheckUpRecordVO.m_intYDGN_INT == 2)
