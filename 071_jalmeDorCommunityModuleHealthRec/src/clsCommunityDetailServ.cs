@@ -204,6 +204,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
@@ -372,6 +373,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
@@ -708,7 +710,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )and 
-                            exists(select 1 from (select patientid_chr from t_bse_patient where (status_int = 1 or status_int = -1)and months_between(sysdate,birth_dat) >= 180 and months_between(sysdate,birth_dat) <= 540 and sex_chr = '女'))";
+                            exists(select 1 from (select patientid_chr from t_bse_patient where (status_int = 1 or status_int = -1)and months_between(sysdate,birth_dat) >= 180 and months_between(sysdate,birth_dat) <= 540 and sex_chr = '女') p where p.patientid_chr = a.patientid_chr)";
             strSql[14] = @"select a.inhabitantcode_chr from t_cs_inhabitantrecord_new a,t_bse_patient b
                             where a.patientid_chr = b.patientid_chr and
                             a.status_int = 1 and
@@ -724,9 +726,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             a.status_int = 1 and
                             months_between(sysdate,b.birth_dat) <= 12 and a.membertype_vchr like '常住' and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             strSql[16] = @"select a.inhabitantcode_chr from t_cs_inhabitantrecord_new a,t_bse_patient b
@@ -734,9 +736,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             a.status_int = 1 and
                             months_between(sysdate,b.birth_dat) <= 420 and a.membertype_vchr like '常住' and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             // Counts mental illness entries, so an inhabitant with several entries adds one row
@@ -745,9 +747,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             where a.patientid_chr = b.patientid_chr and a.inhabitantcode_chr = c.inhabitantcode_chr and
                             a.status_int = 1 and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr 
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             // Substring match on the chronic type text. A record naming several conditions counts
@@ -759,9 +761,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             t.chronicemintype_int like '%高血压%'
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             strSql[19] = @"select a.inhabitantcode_chr from t_cs_inhabitantrecord_new a,t_bse_patient b,t_cs_chronicemain t
@@ -769,9 +771,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             a.status_int = 1 and t.chronicemintype_int like '%糖尿病%'
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             // Matches on the disease name of each member medical entry, one row per matching
@@ -781,9 +783,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             a.status_int = 1 and t.diseasename_vchr like '%恶性肿瘤%'
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             strSql[21] = @"select a.inhabitantcode_chr from t_cs_inhabitantrecord_new a,t_bse_patient b
@@ -791,9 +793,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             a.status_int = 1 and
                             months_between(sysdate,b.birth_dat) >= 780 and a.membertype_vchr like '常住' and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )";
             try
@@ -1038,7 +1040,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             )and 
-                            exists(select 1 from (select patientid_chr from t_bse_patient where (status_int = 1 or status_int = -1)and months_between(sysdate,birth_dat) >= 180 and months_between(sysdate,birth_dat) <= 540 and sex_chr = '女')))nn,
+                            exists(select 1 from (select patientid_chr from t_bse_patient where (status_int = 1 or status_int = -1)and months_between(sysdate,birth_dat) >= 180 and months_between(sysdate,birth_dat) <= 540 and sex_chr = '女') p where p.patientid_chr = a.patientid_chr))nn,
                             --0-6岁儿童常住人数
                             (select count(a.inhabitantcode_chr) as children_06CZRK from t_cs_inhabitantrecord_new a,t_bse_patient b
                             where a.patientid_chr = b.patientid_chr and
@@ -1060,9 +1062,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             to_char(a.createdate_dat,'yyyy')= ?
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))pp,
                             --35岁以下常住人数
@@ -1073,9 +1075,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             to_char(a.createdate_dat,'yyyy')= ?
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))qq,
                             --重性精神疾病人数
@@ -1084,9 +1086,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             a.status_int = 1 and
                             to_char(c.recordedate_dat,'yyyy')= ? and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr 
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))rr,
                             --高血压人数
@@ -1096,9 +1098,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             to_char(t.startdate_dat,'yyyy')= ? and t.chronicemintype_int like '%高血压%'
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))ss,
                             --糖尿病人数
@@ -1108,9 +1110,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             to_char(t.startdate_dat,'yyyy')= ? and t.chronicemintype_int like '%糖尿病%'
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))tt,
                             --恶性肿瘤患者人数
@@ -1120,9 +1122,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             to_char(t.modify_dat,'yyyy')= ? and t.diseasename_vchr like '%恶性肿瘤%'
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))uu,
                             --65岁以上常住人数
@@ -1133,9 +1135,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                             to_char(a.createdate_dat,'yyyy')= ?
                             and
                             exists(
-                            select 1 from (select communitycode_chr from t_cs_community where communitycode_chr = ?
+                            select 1 from (select communitycode_chr from t_cs_community
                             connect by nocycle prior communitycode_chr = parentcommunity_chr  
-                            ) c
+                            start with communitycode_chr = ?) c
                             where c.communitycode_chr = a.communitycode_chr
                             ))vv";
             IDataParameter[] objDataParameters = null;
