@@ -163,7 +163,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 {
                     strSql = @"insert into t_cs_consultationrecord_organ(inhabitantcode_chr,mainseqid_int,organname_vchr,sign_vchr,order_int)
                                     values(?,?,?,?,?)";
-                    for (int i = 0; i < p_objOrganArr.Count; i++)
+                    for (int i = 0; i < p_objOrganArr.Count && lngRes > 0; i++)
                     {
                         // A fresh parameter array is built for each row so no value carries over
                         // from the previous one.
@@ -196,7 +196,10 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 objParams[5].Value = p_objRecord.m_strCREATEDOCTORID_CHR;
                 objParams[6].Value = p_objRecord.m_strMODIFYUSERID_CHR;
 
-                lngRes = s_objHRPTableService.lngExecuteParameterSQL(strSql, ref lngRowIndex, objParams);
+                if (lngRes > 0)
+                {
+                    lngRes = s_objHRPTableService.lngExecuteParameterSQL(strSql, ref lngRowIndex, objParams);
+                }
 
                 s_objHRPTableService.Dispose(); s_objHRPTableService = null;
             }
@@ -205,6 +208,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
                 objLog = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -279,7 +284,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                     {
                         strSql = @"insert into t_cs_consultationrecord_organ(inhabitantcode_chr,mainseqid_int,organname_vchr,sign_vchr,order_int)
                                     values(?,?,?,?,?)";
-                        for (int i = 0; i < p_objOrganArr.Count; i++)
+                        for (int i = 0; i < p_objOrganArr.Count && lngRes > 0; i++)
                         {
                             objParams = null;
                             s_objHRPTableService.CreateDatabaseParameter(5, out objParams);
@@ -311,7 +316,10 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 objParams[5].Value = p_objRecord.m_dtmCREATEDATE_DAT;
                 objParams[6].Value = p_objRecord.m_strCREATEDOCTORID_CHR;
                 objParams[7].Value = p_objRecord.m_strMODIFYUSERID_CHR;
-                lngRes = s_objHRPTableService.lngExecuteParameterSQL(strSql, ref lngRowIndex, objParams);
+                if (lngRes > 0)
+                {
+                    lngRes = s_objHRPTableService.lngExecuteParameterSQL(strSql, ref lngRowIndex, objParams);
+                }
 
 
                 s_objHRPTableService.Dispose(); s_objHRPTableService = null;
@@ -321,6 +329,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
                 objLog = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
