@@ -1887,7 +1887,12 @@ connect by nocycle prior t.communitycode_chr = t.parentcommunity_chr
 
                 if (lngCount == 0)
                 {
-                    lngRes = objHRPServ.lngGetDataTableWithoutParameters(m_strSQL, out dtResult);
+                    objHRPServ.CreateDatabaseParameter(6, out objParams);
+                    for (int i = 0; i < 6; i++)
+                    {
+                        objParams[i].Value = p_strHjalririaId;
+                    }
+                    lngRes = objHRPServ.lngGetDataTableWithParameters(m_strSQL, out dtResult, objParams);
                 }
                 else
                 {
@@ -2542,6 +2547,10 @@ values
                 // 增加新户家庭记录
                 p_strInhabitantId = string.Empty;
                 m_lngRes = m_lngInsertFamilyRecord(p_objPrincipal, p_objRecord, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_strFamilyCode, out p_strInhabitantId);
+                if (m_lngRes <= 0)
+                {
+                    return m_lngRes;
+                }
 
                 // 更改新户户主户与家庭记录的一致性
                 string m_strSQL = @"update t_cs_inhabitantrecord_new set familycode_chr = ?,rehouseholder_vchr = '户主',modifydate_dat = sysdate where inhabitantcode_chr = ? and status_int = 1";
@@ -2549,7 +2558,7 @@ values
                 clsHRPTableService objHRPServ = new clsHRPTableService();
                 IDataParameter[] objParams;
                 objHRPServ.CreateDatabaseParameter(2, out objParams);
-                objParams[0].Value = p_objRecord.m_strFamilyCord_chr;
+                objParams[0].Value = p_strFamilyCode;
                 objParams[1].Value = p_objRecord.m_strInhabitantCode_chr;
 
                 long lngResults = 0;
