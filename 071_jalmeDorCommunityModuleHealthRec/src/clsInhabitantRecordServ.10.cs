@@ -58,6 +58,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception ex)
             {
+                lngRes = 0;
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -108,6 +109,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception ex)
             {
+                lngRes = 0;
                 Pub.Utility.clsLogText objLogger = new Pub.Utility.clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -213,7 +215,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 
                             objRecord.m_lngSeqId = Convert.ToInt64(dtrRow["seqid_int"]);
                             objRecord.m_strINHABITANTID = dtrRow["inhabitantid"].ToString();
-                            objRecord.m_strCHECKDATE_DAT = dtrRow["checkdate_dat"] != null ? Convert.ToDateTime(dtrRow["checkdate_dat"]).ToString("yyyy年MM月dd日") : "";
+                            objRecord.m_strCHECKDATE_DAT = dtrRow["checkdate_dat"] != DBNull.Value ? Convert.ToDateTime(dtrRow["checkdate_dat"]).ToString("yyyy年MM月dd日") : "";
                             objRecord.m_strMAINQUESTION_VCHR = dtrRow["mainquestion_vchr"].ToString();
                             objRecord.m_strCHECKSCHEMEID = dtrRow["checkschemeid"].ToString();
                             objRecord.m_strISTRACK_CHR = dtrRow["istrack_chr"].ToString();
@@ -588,7 +590,7 @@ values
                         DataRow objRow = objTable.Rows[i1];
                         p_objVOArr[i1].m_strINHABITANTNAME_VCHR = objRow["LASTNAME_VCHR"].ToString().Trim();
                         p_objVOArr[i1].m_strSEX_VCHR = objRow["SEX_CHR"].ToString().Trim();
-                        p_objVOArr[i1].m_dtmBIRTHDATE_DAT = Convert.ToDateTime(objRow["BIRTH_DAT"]);
+                        p_objVOArr[i1].m_dtmBIRTHDATE_DAT = objRow["BIRTH_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objRow["BIRTH_DAT"]);
                         p_objVOArr[i1].m_strIDCARD_VCHR = objRow["IDCARD_CHR"].ToString().Trim();
                         p_objVOArr[i1].m_strWORKPLACE_VCHR = objRow["EMPLOYER_VCHR"].ToString().Trim();
                         p_objVOArr[i1].m_strPHONENUMBER_VCHR = objRow["HOMEPHONE_VCHR"].ToString().Trim();
