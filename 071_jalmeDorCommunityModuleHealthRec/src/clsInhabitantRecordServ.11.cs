@@ -62,6 +62,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
+                lngRes = 0;
             }
             finally
             {
@@ -112,6 +113,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
+                lngRes = 0;
             }
             finally
             {
@@ -174,6 +176,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
