@@ -29,7 +29,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             p_objUnLayOutVaccinateArr = null;
 
             // Return value: 0 for an empty code, the privilege result when it is 0 or below,
-            // otherwise the result of the last query run.
+            // 0 when loading fails, otherwise the result of the last query run.
             long lngRes = 0;
             try
             {
@@ -191,12 +191,14 @@ select 0 as seqid_int,
                             p_objFamilyBedHistoryArr[i].m_lngSEQID_INT = Convert.ToInt64(dtrRes1["seqid_int"]);
                             p_objFamilyBedHistoryArr[i].m_lngMAINSEQID_INT = Convert.ToInt64(dtrRes1["mainseqid_int"]);
                             p_objFamilyBedHistoryArr[i].m_strINHABITANTCODE_CHR = dtrRes1["inhabitantcode_chr"].ToString();
-                            // Unlike the hjalriria-stay dates, these three have no null guard. A
-                            // null date throws and ends the whole load in the catch below, after
-                            // the hjalriria-stay array has already been set.
+                            // Unlike the hjalriria-stay dates, the check-up and creation dates have
+                            // no null guard; a null delete date, for a bed still open, becomes
+                            // DateTime.MinValue. A null in the other two throws and ends the whole
+                            // load in the catch below, after the hjalriria-stay array has already
+                            // been set.
                             p_objFamilyBedHistoryArr[i].m_dtmCHECKUPDATE_DAT = Convert.ToDateTime(dtrRes1["checkupdate_dat"]);
                             p_objFamilyBedHistoryArr[i].m_dtmCREATEBEDDATE_DAT = Convert.ToDateTime(dtrRes1["createbeddate_dat"]);
-                            p_objFamilyBedHistoryArr[i].m_dtmDELETEBEDDATE_DAT = Convert.ToDateTime(dtrRes1["deletebeddate_dat"]);
+                            p_objFamilyBedHistoryArr[i].m_dtmDELETEBEDDATE_DAT = (dtrRes1["deletebeddate_dat"].ToString() == "" ? DateTime.MinValue : Convert.ToDateTime(dtrRes1["deletebeddate_dat"]));
                             p_objFamilyBedHistoryArr[i].m_strREASON_VCHR = dtrRes1["reason_vchr"].ToString();
                             p_objFamilyBedHistoryArr[i].m_strHJALRIRIANAME_VCHR = dtrRes1["hjalririaname_vchr"].ToString();
                             p_objFamilyBedHistoryArr[i].m_strINPATIENTID_VCHR = dtrRes1["inpatientid_vchr"].ToString();
@@ -484,10 +486,11 @@ select 0 as seqid_int,
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown. lngRes keeps the last value assigned
-                // to it, which may be positive. Any out array built so far is returned as it
+                // The exception is logged and not rethrown. lngRes is set to 0 so the caller
+                // sees a failure. Any out array built so far is returned as it
                 // stands, and the record array keeps null entries from the failing row on. Because
                 // nothing leaves the method, AutoComplete sees a normal return.
+                lngRes = 0;
                 clsLogText objLogTxt = new clsLogText();
                 objLogTxt.LogError(objEx);
             }
