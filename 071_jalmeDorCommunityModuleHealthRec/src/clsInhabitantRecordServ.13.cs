@@ -37,8 +37,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
    // still null.
    if(lngRes <= 0)
    {return  lngRes;}
-   // Only the first branch filters by check-up sequence ID; the inpatient and outpatient branches
-   // filter by resident code alone. Their rows carry seqid 0, status 1 and a fixed label in
+   // Only the first branch filters its rows by check-up sequence ID; the inpatient and outpatient
+   // branches select orders by resident code alone and use that ID only to pick the joined check-up
+   // record. Their rows carry seqid 0, status 1 and a fixed label in
    // compliance_vchr that marks inpatient or outpatient origin. The (+) outer join keeps order
    // rows even when the resident has no check-up record.
    string strSQL = @"select seqid_int,
@@ -73,6 +74,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                          where q.patientid_chr = w.patientid_chr
                            and w.orderid_chr = t.orderid_chr
                            and q.inhabitantcode_chr = m.inhabitantcode_chr(+)
+                           and m.seqid_int(+) = ?
                            and t.poflag_int = 1
                            and q.inhabitantcode_chr = ?
                         union all
@@ -95,6 +97,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                          where z.patientid_chr = b.patientid_chr
                            and b.outpatrecipeid_chr = x.outpatrecipeid_chr
                            and z.inhabitantcode_chr = n.inhabitantcode_chr(+)
+                           and n.seqid_int(+) = ?
                            and x.usageid_chr = c.usageid_chr
                            and x.freqid_chr = v.freqid_chr
                            and z.inhabitantcode_chr = ? ";
@@ -103,16 +106,18 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     //获取数据
     clsHRPTableService objService = new clsHRPTableService();
     IDataParameter[] objParams = null; 
-    objService.CreateDatabaseParameter(4,ref objParams);
+    objService.CreateDatabaseParameter(6,ref objParams);
     //个人编号              
     objParams[0].Value = p_strInhabitantCode;
     //检查单序列号      
     objParams[1].Value = p_strDrugSeqID;
-    // The query has four positional placeholders. The first two belong to the recorded-entry
-    // branch, this one to the inpatient branch and the next to the outpatient branch, so their
-    // order must match the SQL text.
-    objParams[2].Value = p_strInhabitantCode;
+    // The query has six positional placeholders. The first two belong to the recorded-entry
+    // branch, the next two to the inpatient branch and the last two to the outpatient branch, so
+    // their order must match the SQL text.
+    objParams[2].Value = p_strDrugSeqID;
     objParams[3].Value = p_strInhabitantCode;
+    objParams[4].Value = p_strDrugSeqID;
+    objParams[5].Value = p_strInhabitantCode;
     DataTable dtbMainUseMedicine = null;
     //绑定数据
     lngRes = objService.lngGetDataTableWithParameters(strSQL,ref dtbMainUseMedicine,objParams);
@@ -133,7 +138,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
        row = dtbMainUseMedicine.Rows[i];
        p_objMainUseMedicineArr[i] = new clsMainUseMedicine_VO();
        p_objMainUseMedicineArr[i].m_lngSEQID_INT = Convert.ToInt64(row["seqid_int"]); 
-       p_objMainUseMedicineArr[i].m_lngMAINSEQID_INT = Convert.ToInt64(row["mainseqid_int"]);
+       p_objMainUseMedicineArr[i].m_lngMAINSEQID_INT = row["mainseqid_int"] == DBNull.Value ? 0 : Convert.ToInt64(row["mainseqid_int"]);
        p_objMainUseMedicineArr[i].m_strINHABITANTCODE_CHR = row["inhabitantcode_chr"].ToString();
        // A row kept by the outer join with no check-up record has a null date, which is stored as
        // DateTime.MinValue.
