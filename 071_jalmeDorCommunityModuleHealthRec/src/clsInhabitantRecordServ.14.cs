@@ -222,13 +222,14 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                                 p_objFamilyBedHistoryArr[j].m_lngSEQID_INT = Convert.ToInt64(rowData["seqid_int"]);
                                 p_objFamilyBedHistoryArr[j].m_lngMAINSEQID_INT = Convert.ToInt64(rowData["mainseqid_int"]);
                                 p_objFamilyBedHistoryArr[j].m_strINHABITANTCODE_CHR = rowData["inhabitantcode_chr"].ToString();
-                                // These dates are converted without a null test. A null value
-                                // throws InvalidCastException and ends the method through the
-                                // catch below, with this array only partly filled and the later
-                                // outputs still null.
+                                // The check-up and creation dates are converted without a null
+                                // test. A null value there throws InvalidCastException and ends the
+                                // method through the catch below, with this array only partly
+                                // filled and the later outputs still null. A null removal date,
+                                // for a bed still open, becomes DateTime.MinValue.
                                 p_objFamilyBedHistoryArr[j].m_dtmCHECKUPDATE_DAT = Convert.ToDateTime(rowData["checkupdate_dat"]);
                                 p_objFamilyBedHistoryArr[j].m_dtmCREATEBEDDATE_DAT = Convert.ToDateTime(rowData["createbeddate_dat"]);
-                                p_objFamilyBedHistoryArr[j].m_dtmDELETEBEDDATE_DAT = Convert.ToDateTime(rowData["deletebeddate_dat"]);
+                                p_objFamilyBedHistoryArr[j].m_dtmDELETEBEDDATE_DAT = (rowData["deletebeddate_dat"].ToString() == "") ? DateTime.MinValue : Convert.ToDateTime(rowData["deletebeddate_dat"]);
                                 p_objFamilyBedHistoryArr[j].m_strREASON_VCHR = rowData["reason_vchr"].ToString();
                                 p_objFamilyBedHistoryArr[j].m_strHJALRIRIANAME_VCHR = rowData["hjalririaname_vchr"].ToString();
                                 p_objFamilyBedHistoryArr[j].m_strINPATIENTID_VCHR = rowData["inpatientid_vchr"].ToString();

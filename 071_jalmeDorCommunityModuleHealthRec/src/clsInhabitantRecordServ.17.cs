@@ -426,10 +426,10 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                         objEntity.m_lngSEQID_INT = Convert.ToInt64(objDr["seqid_int"]);
                         objEntity.m_strINHABITANTCODE_CHR = objDr["inhabitantcode_chr"].ToString();
                         objEntity.m_dtmCHECKUPDATE_DAT = Convert.ToDateTime(objDr["checkupdate_dat"]);
-                        // Both bed dates go through Convert.ToDateTime, so a null in either column
-                        // throws and is handled in the catch block.
+                        // A null creation date throws and is handled in the catch block. A null
+                        // removal date, for a bed still open, becomes DateTime.MinValue.
                         objEntity.m_dtmCREATEBEDDATE_DAT = Convert.ToDateTime(objDr["createbeddate_dat"]);
-                        objEntity.m_dtmDELETEBEDDATE_DAT = Convert.ToDateTime(objDr["deletebeddate_dat"]);
+                        objEntity.m_dtmDELETEBEDDATE_DAT = objDr["deletebeddate_dat"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objDr["deletebeddate_dat"]);
                         objEntity.m_strREASON_VCHR = objDr["reason_vchr"].ToString();
                         objEntity.m_strHJALRIRIANAME_VCHR = objDr["hjalririaname_vchr"].ToString();
                         objEntity.m_strINPATIENTID_VCHR = objDr["inpatientid_vchr"].ToString();
