@@ -541,10 +541,15 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 				ipars[intIndex++].Value = p_objRecord.m_intMZBDXY_INT;
 				ipars[intIndex++].Value = p_objRecord.m_intMZBDXYTS_INT;
 
-				// The result of the history insert becomes the method's result, with no separate
-				// check. By the time it runs, the main-table insert has already completed within
-				// this call.
+				// The result of the history insert becomes the method's result. By the time it runs,
+				// the main-table insert has already completed within this call, so a result of zero
+				// or below votes to abort the transaction.
 				lngRes = tblService.lngExecuteParameterSQL(strSql, ref lngRow, ipars);
+				if(lngRes <= 0)
+				{
+					ContextUtil.SetAbort();
+					return lngRes;
+				}
 
 				tblService.Dispose();
 				tblService = null;
@@ -556,6 +561,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 				clsLogText objLogt = new clsLogText();
 				objLogt.LogError(objEx);
 				objLogt = null;
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally
 			{
