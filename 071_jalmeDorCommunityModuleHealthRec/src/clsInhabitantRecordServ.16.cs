@@ -513,12 +513,13 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 			}
 			catch(Exception objEx) 
 			{
-                // The exception is logged and not rethrown, so the method returns normally.
-                // lngResult then holds the value from the last step that finished; if the insert
-                // throws, that is the update's result.
+                // The exception is logged, the transaction is voted to abort and the method
+                // returns 0, so the caller sees the failure.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngResult = 0;
+                ContextUtil.SetAbort();
 
 			} 
 			finally 
