@@ -301,7 +301,7 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
                         m_objInhabitantArr[i].m_dtmBIRTHDATE_DAT = Convert.ToDateTime(dr["BIRTH_DAT"]);
                         m_objInhabitantArr[i].m_strIDCARD_VCHR = dr["IDCARD_CHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_dtmENABLEDDATE_DAT = Convert.ToDateTime(dr["ENABLEDDATE_DAT"]);
-                        m_objInhabitantArr[i].m_dtmDISABLEDDATE_DAT = Convert.ToDateTime(dr["DISABLEDDATE_DAT"]);
+                        if (dr["DISABLEDDATE_DAT"] != DBNull.Value) m_objInhabitantArr[i].m_dtmDISABLEDDATE_DAT = Convert.ToDateTime(dr["DISABLEDDATE_DAT"]);
                         m_objInhabitantArr[i].m_strISSUEORGAN_VCHR = dr["ISSUEORGAN_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strWORKPLACE_VCHR = dr["EMPLOYER_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strPHONENUMBER_VCHR = dr["HOMEPHONE_VCHR"].ToString().Trim();
@@ -319,18 +319,18 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
                         m_objInhabitantArr[i].m_strHOMEADDRESS_VCHR = dr["HOMEADDRESS_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strPOSTALCODE_VCHR = dr["HOMEPC_CHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strREGIONALISM_VCHR = dr["REGIONALISM_VCHR"].ToString().Trim();
-                        m_objInhabitantArr[i].m_dtmWORKDATE_DAT = Convert.ToDateTime(dr["WORKDATE_DAT"]);
+                        if (dr["WORKDATE_DAT"] != DBNull.Value) m_objInhabitantArr[i].m_dtmWORKDATE_DAT = Convert.ToDateTime(dr["WORKDATE_DAT"]);
                         m_objInhabitantArr[i].m_strEMAILADDRESS_VCHR = dr["EMAIL_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_intISRELEVANCY_INT = Convert.ToInt32(dr["ISRELEVANCY_INT"].ToString().Trim());
                         m_objInhabitantArr[i].m_strPATIENTID_CHR = dr["PATIENTID_CHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strPATIENTCARDID_CHR = dr["PATIENTCARDID_CHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_dtmCREATEDATE_DAT = Convert.ToDateTime(dr["CREATEDATE_DAT"]);
                         m_objInhabitantArr[i].m_strCREATEDOCTORID_CHR = dr["CREATEDOCTORID_CHR"].ToString().Trim();
-                        m_objInhabitantArr[i].m_strCREATEDOCTORNAME_VCHR = dr["DOCTORNAME_VCHR"].ToString().Trim();
+                        m_objInhabitantArr[i].m_strCREATEDOCTORNAME_VCHR = dr["CREATEDOCTORNAME_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strGENETICDISEASEHISTORY_VCHR = dr["GENETICDISEASEHISTORY_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strDEFORMITYCASE_VCHR = dr["DEFORMITYCASE_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_intDEATH_INT = Convert.ToInt32(dr["ARCHIVESSTATUS_INT"].ToString());
-                        m_objInhabitantArr[i].m_dtmDEATHDATE_DAT = Convert.ToDateTime(dr["DEATHDATE_DAT"]);
+                        if (dr["DEATHDATE_DAT"] != DBNull.Value) m_objInhabitantArr[i].m_dtmDEATHDATE_DAT = Convert.ToDateTime(dr["DEATHDATE_DAT"]);
                         m_objInhabitantArr[i].m_strCREATEUNIT_VCHR = dr["CREATEUNIT_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strNATIVE_VCHR = dr["NATIVEPLACE_VCHR"].ToString().Trim();
                         m_objInhabitantArr[i].m_strCENSUSTYPE_VCHR = dr["CENSUSTYPE_VCHR"].ToString().Trim();
@@ -354,7 +354,8 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
                 }
                 if (lngRes > 0 && p_dtRecord != null && p_dtRecord.Rows.Count > 0)
                 {
-                    p_dtRecord.Columns.Add(new DataColumn("homeaddress_vchr", System.Type.GetType("System.String")));
+                    if (!p_dtRecord.Columns.Contains("homeaddress_vchr"))
+                        p_dtRecord.Columns.Add(new DataColumn("homeaddress_vchr", System.Type.GetType("System.String")));
                     foreach (DataRow dr in p_dtRecord.Rows)
                     {
                         dr["homeaddress_vchr"] = dr["addressprovince_vchr"].ToString().Trim() + dr["addresscity_vchr"].ToString().Trim() + dr["addresscounty_vchr"].ToString().Trim() + dr["addressvillage_vchr"].ToString().Trim() + dr["addresshamlet_vchr"].ToString().Trim() + dr["addressdoorplate_vchr"].ToString().Trim() + dr["doorplatenum_vchr"].ToString().Trim();
@@ -365,6 +366,7 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = -1;
             }
             finally
             {
@@ -500,6 +502,10 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
             dtResult = null;
 
             lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "clsInhabitantRecordServ", "lngGetTablesByInhabitantcode");
+            if (lngRes <= 0)
+            {
+                return lngRes;
+            }
 
             string strSql = @"select table_name
   from user_tab_columns
@@ -535,7 +541,7 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
             {
                 return -1;
             }
-            string strSql = "delete from ? where INHABITANTCODE_CHR = ?";
+            string strSql = "delete from \"{0}\" where INHABITANTCODE_CHR = ?";
             try
             {
                 clsHRPTableService objHrpTable = new clsHRPTableService();
@@ -543,11 +549,10 @@ and i.status_int = 1  and p.birth_dat < add_months(sysdate, ?)";
                 {
                     long lngE = -1;
                     IDataParameter[] m_objHRPParams = null;
-                    objHrpTable.CreateDatabaseParameter(2, out m_objHRPParams);
-                    m_objHRPParams[0].Value = dtInfo.Rows[i][0].ToString();
-                    m_objHRPParams[1].Value = p_strInhabitantcode;
+                    objHrpTable.CreateDatabaseParameter(1, out m_objHRPParams);
+                    m_objHRPParams[0].Value = p_strInhabitantcode;
 
-                    m_lngRes = objHrpTable.lngExecuteParameterSQL(strSql, out lngE, m_objHRPParams);
+                    m_lngRes = objHrpTable.lngExecuteParameterSQL(string.Format(strSql, dtInfo.Rows[i][0].ToString().Replace("\"", "\"\"")), out lngE, m_objHRPParams);
                 }
 
             }
