@@ -73,16 +73,15 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 
 					DataTable dtbResult = null;
 					ret = objService.lngGetDataTableWithParameters(strSQL, out dtbResult, objParams);
-					// Only a single matching row fills the record. Zero rows, or several rows (one
-					// patient holding two cards with status 1 or 3 gives two rows through the card
-					// join), leave p_objRecord null while ret can still be positive, so callers
-					// must test p_objRecord as well as ret.
-					if (ret > 0 && dtbResult != null && dtbResult.Rows.Count == 1)
+					// The first matching row fills the record. Several rows (one patient holding
+					// two cards with status 1 or 3 gives two rows through the card join) differ
+					// only in the card column. Zero rows leave p_objRecord null while ret can
+					// still be positive, so callers must test p_objRecord as well as ret.
+					if (ret > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
 					{
 						// The record is assigned before its fields are read. If a conversion below
 						// throws, such as Convert.ToDateTime or Convert.ToInt32 on a null column,
-						// the catch logs it and the partly filled record is still returned, with
-						// ret left at the positive query result.
+						// the catch logs it, clears the record and sets ret to 0.
 						p_objRecord = new jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO();
 
 						DataRow row = dtbResult.Rows[0];
@@ -147,7 +146,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 						{
 							p_objRecord.m_intDEATH_INT = 0;
 						}
-						p_objRecord.m_dtmDEATHDATE_DAT = Convert.ToDateTime(row["DEATHDATE_DAT"]);
+						p_objRecord.m_dtmDEATHDATE_DAT = row["DEATHDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(row["DEATHDATE_DAT"]);
 						p_objRecord.m_strCREATEUNIT_VCHR = row["CREATEUNIT_VCHR"].ToString().Trim();
 						p_objRecord.m_strNATIVE_VCHR = row["NATIVEPLACE_VCHR"].ToString().Trim();
 						p_objRecord.m_strCENSUSTYPE_VCHR = row["CENSUSTYPE_VCHR"].ToString().Trim();
@@ -207,12 +206,13 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 				}
 				catch(Exception objEx)
 				{
-					// Any failure, including one in the privilege check or the query, is only
-					// logged. ret keeps whatever value it had reached, which is 0 if the privilege
-					// check threw.
+					// Any failure, including one in the privilege check or the query, is logged.
+					// The record is cleared and ret is set to 0 so the caller sees the failure.
 					jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
 					objLogger.LogError(objEx);
 					objLogger = null;
+					p_objRecord = null;
+					ret = 0;
 				}
 
 				return ret;
@@ -226,7 +226,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 		/// <summary>
 		/// Finds one inhabitant record. p_intType 2 matches the record's patient card column, and
 		/// any other value matches the inhabitant code. There is no empty-ID check here.
-		/// p_objRecord stays null unless exactly one row is found.
+		/// p_objRecord stays null unless a row is found.
 		/// </summary>
 		[AutoComplete]
 		public long m_lngGetInhabitantRecord(IPrincipal p_objPrincipal, int p_intType, string p_strID, out jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO p_objRecord)
@@ -290,12 +290,12 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 
 				DataTable dtbResult = null;
 				ret = objService.lngGetDataTableWithParameters(strSQL, out dtbResult, objParams);
-				// The same one-row rule as the other lookup applies. Several active cards for one
-				// patient give several rows and no record.
-				if (ret > 0 && dtbResult != null && dtbResult.Rows.Count == 1)
+				// As in the other lookup, the first row fills the record. Several active cards for
+				// one patient give several rows, and the first is used.
+				if (ret > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
 				{
-					// Assigned before reading, so a conversion that throws below leaves a partly
-					// filled record behind with a positive ret.
+					// Assigned before reading. If a conversion below throws, the catch clears the
+					// record and sets ret to 0.
 					p_objRecord = new jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO();
 
 					DataRow row = dtbResult.Rows[0];
@@ -306,9 +306,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 					p_objRecord.m_strREHOUSEHOLDER_VCHR = row["REHOUSEHOLDER_VCHR"].ToString().Trim();
 					p_objRecord.m_strINHABITANTNAME_VCHR = row["LASTNAME_VCHR"].ToString().Trim();
 					p_objRecord.m_strSEX_VCHR = row["SEX_CHR"].ToString().Trim();
-					// Birth date is converted without a null check here, unlike the lookup by
+					// A null birth date becomes DateTime.MinValue, as in the lookup by
 					// code.
-					p_objRecord.m_dtmBIRTHDATE_DAT = Convert.ToDateTime(row["BIRTH_DAT"]);
+					p_objRecord.m_dtmBIRTHDATE_DAT = row["BIRTH_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(row["BIRTH_DAT"]);
 					p_objRecord.m_strIDCARD_VCHR = row["IDCARD_CHR"].ToString().Trim();
 					p_objRecord.m_dtmENABLEDDATE_DAT = Convert.ToDateTime(row["ENABLEDDATE_DAT"]);
 					p_objRecord.m_dtmDISABLEDDATE_DAT = Convert.ToDateTime(row["DISABLEDDATE_DAT"]);
@@ -344,7 +344,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 					// Here the raw archive status is stored as the death flag, not mapped to 0 or
 					// 1.
 					p_objRecord.m_intDEATH_INT = Convert.ToInt32(row["ARCHIVESSTATUS_INT"].ToString());
-					p_objRecord.m_dtmDEATHDATE_DAT = Convert.ToDateTime(row["DEATHDATE_DAT"]);
+					p_objRecord.m_dtmDEATHDATE_DAT = row["DEATHDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(row["DEATHDATE_DAT"]);
 					p_objRecord.m_strCREATEUNIT_VCHR = row["CREATEUNIT_VCHR"].ToString().Trim();
 					p_objRecord.m_strNATIVE_VCHR = row["NATIVEPLACE_VCHR"].ToString().Trim();
 					p_objRecord.m_strCENSUSTYPE_VCHR = row["CENSUSTYPE_VCHR"].ToString().Trim();
@@ -371,6 +371,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 			{
 				jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
 				objLogger.LogError(objEx);
+				p_objRecord = null;
+				ret = 0;
 			}
 
 			return ret;
