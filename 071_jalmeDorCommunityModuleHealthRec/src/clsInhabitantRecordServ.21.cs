@@ -94,12 +94,14 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                                               from customform_data a 
                                              join t_bse_patient b on b.patientid_chr =a.patientid
                                              join t_cs_inhabitantrecord_new t on b.patientid_chr =t.patientid_chr 
-                                             where a.createdate =(select max(createdate) from customform_data where customform_data.form_id = ? and patientid = ? ) ";
+                                             where a.form_id = ? and a.patientid = ? and a.createdate =(select max(createdate) from customform_data where customform_data.form_id = ? and patientid = ? ) ";
 
                             p_objCollectionParams = null;
-                            objTableService.CreateDatabaseParameter(2, ref p_objCollectionParams);
+                            objTableService.CreateDatabaseParameter(4, ref p_objCollectionParams);
                             p_objCollectionParams[0].Value = strFormId;
                             p_objCollectionParams[1].Value = patientId;
+                            p_objCollectionParams[2].Value = strFormId;
+                            p_objCollectionParams[3].Value = patientId;
 
                             DataTable dtPatient = null;
                             lngRes = objTableService.lngGetDataTableWithParameters(p_strSQL, ref dtPatient, p_objCollectionParams);
@@ -154,7 +156,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 
                         if (lngRes > 0 && dtResult != null && dtResult.Rows.Count > 0)
                         {
-                            int ph = string.IsNullOrEmpty(dtResult.Rows[0]["controlvalue_vchr"].ToString()) ? 0 : Convert.ToInt32(dtResult.Rows[0]["controlvalue_vchr"].ToString());
+                            double dblPh;
+                            int ph = double.TryParse(dtResult.Rows[0]["controlvalue_vchr"].ToString(), out dblPh) ? (int)dblPh : 0;
                             if (ph >= 80)
                             {
                                 actualYouAreReading = DateTime.Now.AddYears(-1);
