@@ -517,16 +517,17 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception e)
             {
-                // The exception is logged and not rethrown. The method then returns the lngRes of
-                // the last completed step. Under [AutoComplete], a normal return, including the
-                // early lngRes <= 0 returns, votes to commit, and only an escaping exception votes
-                // to abort.
+                // The exception is logged and not rethrown. The method then returns 0. Any
+                // lngRes <= 0 result, including the early returns, votes to abort.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(e);
                 objLog = null;
+                lngRes = 0;
             }
             finally
             {
+                if (lngRes <= 0)
+                    ContextUtil.SetAbort();
                 // Clears only the local parameter. The caller's object is not affected.
                 p_objRecord = null;
             }
