@@ -237,6 +237,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 objParams[51].Value = p_objRecord.m_strRemarks; 
          
                 p_lngRes = objHRPServ.lngExecuteParameterSQL(l_strSql, out p_int64RowAffected, objParams);
+                if (p_lngRes <= 0)
+                    return p_lngRes;
                 #endregion
                 #region 健康档案历史
                 l_strSql = @"insert into t_cs_inhabitantrecord_history
@@ -384,8 +386,12 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 Int64 p_int64RowAffected = 0;
                 p_lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, out p_int64RowAffected, objParams);
 
-                // The delete's own result is replaced by the change-log result, which alone
-                // decides whether to continue.
+                if (p_lngRes <= 0)
+                    return p_lngRes;
+                if (p_int64RowAffected <= 0)
+                    return 0;
+                // After a successful delete, the change-log result alone decides whether to
+                // continue.
                 p_lngRes = clsPublicRecordServ.m_lngSaveInhabitantChangeInfo(p_objRecord.m_strINHABITANTCODE_CHR, p_objRecord.m_strFAMILYCODE_CHR, "", p_objRecord.m_strREHOUSEHOLDER_VCHR,
                     "", p_objRecord.m_strCOMMUNITYCODE_CHR, "", "删除档案", "", DateTime.Now);
 
@@ -502,11 +508,11 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsHRPTableService objHRPServ = new clsHRPTableService();
                 System.Data.DataTable objDataTable = null;
                 p_lngRes = objHRPServ.lngGetDataTableWithoutParameters(strSQL, out objDataTable);
-                // When the setting row is missing or the query fails, the query's own result is
+                // When the setting row is missing or the query fails, a non-positive result is
                 // returned with the code still null.
                 if (p_lngRes <= 0 || objDataTable == null || objDataTable.Rows.Count < 1)
                 {
-                    return p_lngRes;
+                    return p_lngRes > 0 ? 0 : p_lngRes;
                 }
                 else
                 {
@@ -585,6 +591,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                p_strInhabitantCode = null;
+                p_lngRes = 0;
             }
             finally
             {
