@@ -22,8 +22,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
         /// <summary>
         /// Writes the resident's personal details to t_bse_patient, then updates
         /// t_cs_inhabitantrecord_new, then inserts a snapshot into t_cs_inhabitantrecord_history,
-        /// in that order. AutoComplete votes to commit when the method returns and to abort when an
-        /// exception leaves it. Returns the last lngRes; 0 or less means the step that set it
+        /// in that order. AutoComplete votes to commit when the method returns, unless the method
+        /// has voted to abort, and to abort when an exception leaves it. Returns the last lngRes;
+        /// 0 or less means the step that set it
         /// failed or the caller was refused.
         /// </summary>
         [AutoComplete]
@@ -223,7 +224,11 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 objParameters[55].Value = p_objRecord.m_intSEQID_INT;
                 lngRes =objHRPService.lngExecuteParameterSQL(strSql,ref lngAffect, objParameters);
 
-                if (lngRes <= 0) return lngRes;
+                if (lngRes <= 0)
+                {
+                    ContextUtil.SetAbort();
+                    return lngRes;
+                }
 
 
                 // The values list has one fewer placeholder than the column list because
@@ -334,11 +339,13 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch(Exception objEx)
             {
-                // The exception is logged and not rethrown. The method then returns whatever
-                // lngRes held when the exception occurred.
+                // The exception is logged and not rethrown. The transaction is voted to abort and
+                // the method returns 0.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -456,7 +463,11 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 objParameters[13].Value = p_objRecord.m_intSEQID_INT;
                 lngRes = objHRPService.lngExecuteParameterSQL(strSql, ref lngAffect, objParameters);
                  
-                if (lngRes <= 0) return lngRes;
+                if (lngRes <= 0)
+                {
+                    ContextUtil.SetAbort();
+                    return lngRes;
+                }
 
 
                 // This snapshot stops at homephone_vchr, so the door plate number, manage-leave,
@@ -547,10 +558,12 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown, and lngRes keeps the value it had when
-                // the exception occurred.
+                // The exception is logged and not rethrown. The transaction is voted to abort and
+                // the method returns 0.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                lngRes = 0;
+                ContextUtil.SetAbort();
              
             }
             finally
