@@ -110,9 +110,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                                 Convert.ToInt32(dr["quality_int"]) : 0;
                             // Dates are handed back as yyyy-MM-dd text, e.g. 2015-07-03, which the
                             // add and modify methods parse back.
-                            objHabitRecord.m_strStartdate_dat = dr["startdate_dat"].ToString() != "0001-01-01" ?
+                            objHabitRecord.m_strStartdate_dat = dr["startdate_dat"] != DBNull.Value && dr["startdate_dat"].ToString() != "0001-01-01" ?
                                 Convert.ToDateTime(dr["startdate_dat"]).ToString("yyyy-MM-dd") : "";
-                            objHabitRecord.m_strEnddate_dat = dr["enddate_dat"].ToString() != "0001-01-01" ?
+                            objHabitRecord.m_strEnddate_dat = dr["enddate_dat"] != DBNull.Value && dr["enddate_dat"].ToString() != "0001-01-01" ?
                                 Convert.ToDateTime(dr["enddate_dat"]).ToString("yyyy-MM-dd") : "";
                             objHabitRecord.m_strRemark_vchr = dr["remark_vchr"].ToString();
                             objHabitRecord.m_intStatus_int = dr["status_int"] != DBNull.Value ?
@@ -242,6 +242,7 @@ values
                 {
                     clsLogText objLogText = new clsLogText();
                     objLogText.LogError(objEx);
+                    lngRes = -1;
                 }
                 finally { }
             }
@@ -579,6 +580,7 @@ values
                         // transaction as the rest of the call.
                         if (lngRes <= 0)
                         {
+                            ContextUtil.SetAbort();
                             return lngRes;
                         }
 
@@ -602,6 +604,7 @@ values
                             out lngExecCount, objSqlParams);
                         if (lngRes <= 0)
                         {
+                            ContextUtil.SetAbort();
                             return lngRes;
                         }
                     }
@@ -613,6 +616,8 @@ values
                     clsLogText objLogText = new clsLogText();
                     objLogText.LogError(objEx);
                     objLogText = null;
+                    lngRes = -1;
+                    ContextUtil.SetAbort();
                 }
                 finally { }
             }
