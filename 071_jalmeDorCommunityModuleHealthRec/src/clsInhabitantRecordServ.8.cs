@@ -236,6 +236,7 @@ values
                 {
                     return lngRes;
                 }
+                lngRes = 0;
                 objHRPService.CreateDatabaseParameter(11, out objParamArr);
                 // The values follow the insert's column list one for one, because the ?
                 // placeholders are bound by position.
@@ -327,6 +328,7 @@ values
  where seqid_int = ?";
                 clsHRPTableService objHRPService = new clsHRPTableService();
                 IDataParameter[] objParamArr = null;
+                lngRes = 0;
                 objHRPService.CreateDatabaseParameter(11, out objParamArr);
 
                 objParamArr[0].Value = p_objRecord.m_strInhabitantCode_chr;
