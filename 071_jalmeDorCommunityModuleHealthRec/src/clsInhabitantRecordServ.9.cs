@@ -369,7 +369,7 @@ select t3.seqid_int,
                         //户主关系
                         objRecordTemp.m_stREHOUSEHOLDER = objRow["rehouseholder"].ToString();
                         //疾病类型
-                        string strDiseaseType = objRow["diseasetype_int"].ToString();
+                        string strDiseaseType = objRow["seqid_int"].ToString();
                         objRecordTemp.m_strDISEASETYPE_INT = strDiseaseType.Equals("-1") ? "家人病史" : (strDiseaseType.Equals("-2") ? "住户住院病史" : (strDiseaseType.Equals("-3") ? "自填病史" : objRow["diseasetype_int"].ToString()));
                         //病症名称
                         objRecordTemp.m_strDISEASENAME_VCHR = objRow["diseasename_vchr"].ToString();
@@ -560,6 +560,7 @@ select t3.seqid_int,
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
@@ -627,6 +628,7 @@ select t3.seqid_int,
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
@@ -834,6 +836,7 @@ select t3.seqid_int,
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
             }
@@ -896,6 +899,7 @@ select t3.seqid_int,
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
             }
