@@ -100,8 +100,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                         objRecordVO.m_strINHABITANTNAME_VCHR = drwData["LASTNAME_VCHR"].ToString().Trim();
                         objRecordVO.m_strSEX_VCHR = drwData["SEX_CHR"].ToString().Trim();
                         // Convert.ToDateTime throws on DBNull. A null birth, enabled, disabled,
-                        // work, create or death date in any row ends the loop and sends control to
-                        // the catch, and the later array slots stay null.
+                        // work or create date in any row ends the loop and sends control to the
+                        // catch, which clears the whole array. A null death date becomes
+                        // DateTime.MinValue.
                         objRecordVO.m_dtmBIRTHDATE_DAT = Convert.ToDateTime(drwData["BIRTH_DAT"]);
                         objRecordVO.m_strIDCARD_VCHR = drwData["IDCARD_CHR"].ToString().Trim();
                         objRecordVO.m_dtmENABLEDDATE_DAT = Convert.ToDateTime(drwData["ENABLEDDATE_DAT"]);
@@ -144,7 +145,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                         {
                             objRecordVO.m_intDEATH_INT = 0;
                         }
-                        objRecordVO.m_dtmDEATHDATE_DAT = Convert.ToDateTime(drwData["DEATHDATE_DAT"]);
+                        objRecordVO.m_dtmDEATHDATE_DAT = drwData["DEATHDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drwData["DEATHDATE_DAT"]);
                         objRecordVO.m_strCREATEUNIT_VCHR = drwData["CREATEUNIT_VCHR"].ToString().Trim();
                         objRecordVO.m_strNATIVE_VCHR = drwData["NATIVEPLACE_VCHR"].ToString().Trim();
                         objRecordVO.m_strCENSUSTYPE_VCHR = drwData["CENSUSTYPE_VCHR"].ToString().Trim();
@@ -212,8 +213,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 
                         objRecordVO.ZXGL_VCHR = drwData["zxgl_vchr"].ToString().Trim();
 
-                        // A slot is set only after every field of its row has been read, so an
-                        // exception leaves that slot null.
+                        // A slot is set only after every field of its row has been read. An
+                        // exception clears the whole array in the catch below.
                         p_objRecordArr[i] = objRecordVO;
                         #endregion
                     }
@@ -223,9 +224,10 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             }
             catch (Exception ex)
             {
-                // The error is logged and swallowed. lngRes keeps the value it had when the error
-                // occurred, so a positive result does not promise that every array slot was
-                // filled.
+                // The error is logged and swallowed. The array is cleared and 0 is returned, so a
+                // positive result means every array slot was filled.
+                p_objRecordArr = null;
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
             }
@@ -299,10 +301,10 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 DataTable dtbResult = null;
                 lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL,out dtbResult, objLogicParam);
                 
-                // Exactly one row is required. Zero rows leave p_objRecord null even when lngRes
-                // is positive. So do several rows for one code, since the patient-card join gives
-                // one row per card with status 1 or 3.
-                if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count == 1)
+                // The first row fills the record. Zero rows leave p_objRecord null even when
+                // lngRes is positive. Several rows for one code, one per card with status 1 or 3
+                // through the patient-card join, differ only in the card column.
+                if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
                 {
                     p_objRecord = new clsInhabitantRecord_VO();
                     DataRow drwData = dtbResult.Rows[0];
@@ -359,7 +361,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                     {
                         p_objRecord.m_intDEATH_INT = 0;
                     }
-                    p_objRecord.m_dtmDEATHDATE_DAT = Convert.ToDateTime(drwData["DEATHDATE_DAT"]);
+                    p_objRecord.m_dtmDEATHDATE_DAT = drwData["DEATHDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drwData["DEATHDATE_DAT"]);
                     p_objRecord.m_strCREATEUNIT_VCHR = drwData["CREATEUNIT_VCHR"].ToString().Trim();
                     p_objRecord.m_strNATIVE_VCHR = drwData["NATIVEPLACE_VCHR"].ToString().Trim();
                     p_objRecord.m_strCENSUSTYPE_VCHR = drwData["CENSUSTYPE_VCHR"].ToString().Trim();
@@ -474,8 +476,9 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             catch (Exception ex)
             {
                 // The error is logged and swallowed. p_objRecord is assigned before its fields are
-                // read, so an error part way through returns a partly filled object. lngRes keeps
-                // the query's result.
+                // read, so it is cleared here and 0 is returned instead of a partly filled object.
+                p_objRecord = null;
+                lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
             }

@@ -537,7 +537,7 @@ namespace jalmeDor
                         objRecordInfo.m_intMZBDXY_INT = dtblResult.Rows[i]["MZBDXY_INT"] == DBNull.Value ? 0 : Convert.ToInt32(dtblResult.Rows[i]["MZBDXY_INT"].ToString().Trim());
                         objRecordInfo.m_intMZBDXYTS_INT = dtblResult.Rows[i]["MZBDXYTS_INT"] == DBNull.Value ? 0 : Convert.ToInt32(dtblResult.Rows[i]["MZBDXYTS_INT"].ToString().Trim());
                         // The slot is filled only after every field of the row has been mapped. If
-                        // a field throws, this entry and all later ones stay null.
+                        // a field throws, the catch below clears the whole array.
                         p_objRecordArr[i] = objRecordInfo;
                     }
 
