@@ -96,6 +96,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
             }
             finally
             {
@@ -272,7 +273,8 @@ where  (p.status_int = 1 or p.status_int = -1) and y.status_int = 1 and i.status
                 }
 
                 //p_strConfigSQL为空(说明是居民管理列表中的查询,需要返回clsInhabitantRecord_VO数组类型） 
-                if (p_strConfigSQL != null && p_strConfigSQL.Trim().Length != 0 && lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
+                if (p_strConfigSQL != null && p_strConfigSQL.Trim().Length != 0 && lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0
+                    && new string[] { "addressprovince_vchr", "addresscity_vchr", "addresscounty_vchr", "addressvillage_vchr", "addresshamlet_vchr", "addressdoorplate_vchr", "doorplatenum_vchr" }.All(dtbResult.Columns.Contains))
                 {
                     dtbResult.Columns.Add(new DataColumn("homeaddress_vchr", Type.GetType("System.String")));
 
@@ -377,6 +379,7 @@ where  (p.status_int = 1 or p.status_int = -1) and y.status_int = 1 and i.status
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
+                lngRes = 0;
             }
             finally
             {
