@@ -540,16 +540,25 @@ values
        t.evolvedescribe = ? 
  where t.seriesid_int2 = ?
    and t.id_int = ?";
-                    objHRPTableService.CreateDatabaseParameter(6, out objParam);
-                    objParam[0].Value = p_objMainHealthQuestionArr[0].m_datILLDATE_DAT;
-                    objParam[0].DbType = DbType.Date;
-                    objParam[1].Value = p_objMainHealthQuestionArr[0].m_strILLNAME_VCHR;
-                    objParam[2].Value = p_objMainHealthQuestionArr[0].m_datILLCURE_DAT;
-                    objParam[2].DbType = DbType.Date;
-                    objParam[3].Value = p_objMainHealthQuestionArr[0].m_strEVOLVEDESCRIBE;
-                    objParam[4].Value = p_objMainHealthQuestionArr[0].m_lngSERIESID_INT2;
-                    objParam[5].Value = p_objMainHealthQuestionArr[0].m_intID_INT;
-                    objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    for (int intINmp = 0; intINmp < p_objMainHealthQuestionArr.Length; intINmp++)
+                    {
+                        if (p_objMainHealthQuestionArr[intINmp].m_intID_INT <= 0)
+                        {
+                            clsCS_MainHealthQuestion_VO[] objNewArr = new clsCS_MainHealthQuestion_VO[] { p_objMainHealthQuestionArr[intINmp] };
+                            lngRes = this.m_lngAddMainHealth(p_objPrincipal, ref objNewArr, 1);
+                            continue;
+                        }
+                        objHRPTableService.CreateDatabaseParameter(6, out objParam);
+                        objParam[0].Value = p_objMainHealthQuestionArr[intINmp].m_datILLDATE_DAT;
+                        objParam[0].DbType = DbType.Date;
+                        objParam[1].Value = p_objMainHealthQuestionArr[intINmp].m_strILLNAME_VCHR;
+                        objParam[2].Value = p_objMainHealthQuestionArr[intINmp].m_datILLCURE_DAT;
+                        objParam[2].DbType = DbType.Date;
+                        objParam[3].Value = p_objMainHealthQuestionArr[intINmp].m_strEVOLVEDESCRIBE;
+                        objParam[4].Value = p_objMainHealthQuestionArr[intINmp].m_lngSERIESID_INT2;
+                        objParam[5].Value = p_objMainHealthQuestionArr[intINmp].m_intID_INT;
+                        objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    }
                 }
             }
             catch (Exception objEx)
@@ -771,17 +780,26 @@ where t.seriesid_int2 = ? and t.status_int = 1";
         t.directionadvice_vchr  = ?
   where t.seriesid_int2 = ?
     and t.id_int = ?";
-                    objHRPTableService.CreateDatabaseParameter(7, out objParam);
-                    objParam[0].Value = p_objTemporarilyHealthArr[0].m_strQUESTIONNAMECODE_VCHR;
-                    objParam[1].Value = p_objTemporarilyHealthArr[0].m_datSTARTILLDATE_DAT;
-                    objParam[1].DbType = DbType.Date;
-                    objParam[2].Value = p_objTemporarilyHealthArr[0].m_strSYMPTOM_VCHR;
-                    objParam[3].Value = p_objTemporarilyHealthArr[0].m_datCUREDATE_DAT;
-                    objParam[3].DbType = DbType.Date;
-                    objParam[4].Value = p_objTemporarilyHealthArr[0].m_strDIRECTIONADVICE_VCHR;
-                    objParam[5].Value = p_objTemporarilyHealthArr[0].m_lngSERIESID_INT2;
-                    objParam[6].Value = p_objTemporarilyHealthArr[0].m_intID_INT;
-                    objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    for (int intINmp = 0; intINmp < p_objTemporarilyHealthArr.Length; intINmp++)
+                    {
+                        if (p_objTemporarilyHealthArr[intINmp].m_intID_INT <= 0)
+                        {
+                            cls_CS_TemporarilyHealth_VO[] objNewArr = new cls_CS_TemporarilyHealth_VO[] { p_objTemporarilyHealthArr[intINmp] };
+                            lngRes = this.m_lngAddTemporarilyHealth(p_objPrincipal, ref objNewArr, 1);
+                            continue;
+                        }
+                        objHRPTableService.CreateDatabaseParameter(7, out objParam);
+                        objParam[0].Value = p_objTemporarilyHealthArr[intINmp].m_strQUESTIONNAMECODE_VCHR;
+                        objParam[1].Value = p_objTemporarilyHealthArr[intINmp].m_datSTARTILLDATE_DAT;
+                        objParam[1].DbType = DbType.Date;
+                        objParam[2].Value = p_objTemporarilyHealthArr[intINmp].m_strSYMPTOM_VCHR;
+                        objParam[3].Value = p_objTemporarilyHealthArr[intINmp].m_datCUREDATE_DAT;
+                        objParam[3].DbType = DbType.Date;
+                        objParam[4].Value = p_objTemporarilyHealthArr[intINmp].m_strDIRECTIONADVICE_VCHR;
+                        objParam[5].Value = p_objTemporarilyHealthArr[intINmp].m_lngSERIESID_INT2;
+                        objParam[6].Value = p_objTemporarilyHealthArr[intINmp].m_intID_INT;
+                        objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    }
                 }
 
             }
@@ -1016,19 +1034,28 @@ values
         t.planioninformation_vchr    = ?
   where t.seriesid_int2 = ?
     and t.id_int = ?";
-                    objHRPTableService.CreateDatabaseParameter(9, out objParam);
-                    objParam[0].Value = p_objHealthQuestionDescriptionArr[0].m_strQUESTIONNAMECODE_VCHR;
-                    objParam[1].Value = p_objHealthQuestionDescriptionArr[0].m_datSTARTILLDATE_DAT;
-                    objParam[1].DbType = DbType.Date;
-                    objParam[2].Value = p_objHealthQuestionDescriptionArr[0].m_strSUBJECTINFORMATION_VCHR;
-                    objParam[3].Value = p_objHealthQuestionDescriptionArr[0].m_datCHECKDATE_DAT;
-                    objParam[3].DbType = DbType.Date;
-                    objParam[4].Value = p_objHealthQuestionDescriptionArr[0].m_strOBJECTINFORMATION_VCHR;
-                    objParam[5].Value = p_objHealthQuestionDescriptionArr[0].m_strEVALUATIONINFORMATION_VCHR;
-                    objParam[6].Value = p_objHealthQuestionDescriptionArr[0].m_strPLANIONINFORMATION_VCHR;
-                    objParam[7].Value = p_objHealthQuestionDescriptionArr[0].m_lngSERIESID_INT2;
-                    objParam[8].Value = p_objHealthQuestionDescriptionArr[0].m_intID_INT;
-                    objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    for (int intINmp = 0; intINmp < p_objHealthQuestionDescriptionArr.Length; intINmp++)
+                    {
+                        if (p_objHealthQuestionDescriptionArr[intINmp].m_intID_INT <= 0)
+                        {
+                            cls_CS_HealthQuestionDescription_VO[] objNewArr = new cls_CS_HealthQuestionDescription_VO[] { p_objHealthQuestionDescriptionArr[intINmp] };
+                            lngRes = this.m_lngAddHealthQuestionDescription(p_objPrincipal, ref objNewArr, 1);
+                            continue;
+                        }
+                        objHRPTableService.CreateDatabaseParameter(9, out objParam);
+                        objParam[0].Value = p_objHealthQuestionDescriptionArr[intINmp].m_strQUESTIONNAMECODE_VCHR;
+                        objParam[1].Value = p_objHealthQuestionDescriptionArr[intINmp].m_datSTARTILLDATE_DAT;
+                        objParam[1].DbType = DbType.Date;
+                        objParam[2].Value = p_objHealthQuestionDescriptionArr[intINmp].m_strSUBJECTINFORMATION_VCHR;
+                        objParam[3].Value = p_objHealthQuestionDescriptionArr[intINmp].m_datCHECKDATE_DAT;
+                        objParam[3].DbType = DbType.Date;
+                        objParam[4].Value = p_objHealthQuestionDescriptionArr[intINmp].m_strOBJECTINFORMATION_VCHR;
+                        objParam[5].Value = p_objHealthQuestionDescriptionArr[intINmp].m_strEVALUATIONINFORMATION_VCHR;
+                        objParam[6].Value = p_objHealthQuestionDescriptionArr[intINmp].m_strPLANIONINFORMATION_VCHR;
+                        objParam[7].Value = p_objHealthQuestionDescriptionArr[intINmp].m_lngSERIESID_INT2;
+                        objParam[8].Value = p_objHealthQuestionDescriptionArr[intINmp].m_intID_INT;
+                        objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    }
                 }
 
             }
@@ -1415,7 +1442,7 @@ values
        t.stature_int,
        t.avoirdupois_int,
        t.shrink_int,
-       t.shrink_int,
+       t.extend_int,
        t.heart_vchr,
        t.lung_vchr,
        t.liver_vchr,
@@ -1585,17 +1612,26 @@ where t.status_int = 1 and  t.seriesid_int2 = ?";
             t.kickback_vchr        = ?
       where t.seriesid_int2 = ?
         and t.id_int = ?";
-                    objHRPTableService.CreateDatabaseParameter(7, out objParam);
-                    objParam[0].Value = p_objLastMedicineArr[0].m_strMEDICINENAME_VCHR;
-                    objParam[1].Value = p_objLastMedicineArr[0].m_datUSEMEDICINEDATE_DAT;
-                    objParam[1].DbType = DbType.Date;
-                    objParam[2].Value = p_objLastMedicineArr[0].m_strMEDICINEUSEMODE_VCHR;
-                    objParam[3].Value = p_objLastMedicineArr[0].m_datSTOPORCHANGEDATE_DAT;
-                    objParam[3].DbType = DbType.Date;
-                    objParam[4].Value = p_objLastMedicineArr[0].m_strKICKBACK_VCHR;
-                    objParam[5].Value = p_objLastMedicineArr[0].m_lngSERIESID_INT2;
-                    objParam[6].Value = p_objLastMedicineArr[0].m_intID_INT;
-                    objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    for (int intINmp = 0; intINmp < p_objLastMedicineArr.Length; intINmp++)
+                    {
+                        if (p_objLastMedicineArr[intINmp].m_intID_INT <= 0)
+                        {
+                            clsCS_LastMedicineStatus_VO[] objNewArr = new clsCS_LastMedicineStatus_VO[] { p_objLastMedicineArr[intINmp] };
+                            lngRes = this.m_lngAddLastMedicine(p_objPrincipal, ref objNewArr, 1);
+                            continue;
+                        }
+                        objHRPTableService.CreateDatabaseParameter(7, out objParam);
+                        objParam[0].Value = p_objLastMedicineArr[intINmp].m_strMEDICINENAME_VCHR;
+                        objParam[1].Value = p_objLastMedicineArr[intINmp].m_datUSEMEDICINEDATE_DAT;
+                        objParam[1].DbType = DbType.Date;
+                        objParam[2].Value = p_objLastMedicineArr[intINmp].m_strMEDICINEUSEMODE_VCHR;
+                        objParam[3].Value = p_objLastMedicineArr[intINmp].m_datSTOPORCHANGEDATE_DAT;
+                        objParam[3].DbType = DbType.Date;
+                        objParam[4].Value = p_objLastMedicineArr[intINmp].m_strKICKBACK_VCHR;
+                        objParam[5].Value = p_objLastMedicineArr[intINmp].m_lngSERIESID_INT2;
+                        objParam[6].Value = p_objLastMedicineArr[intINmp].m_intID_INT;
+                        objHRPTableService.lngExecuteParameterSQL(strSQL, out lngRes, objParam);
+                    }
                 }
 
             }
@@ -2716,7 +2752,7 @@ values
                      lngRes = m_lngAddHealthDangerFactor(p_objPrincipal, ref  p_objHealthDangerFactor, intInsertUpdate);
                      if (lngRes <= 0)
                      {
-                          return -1;
+                          throw new Exception();
                      }
                      if (p_objMainHealthQuestionArr != null && p_objMainHealthQuestionArr.Length > 0 && p_objMainHealthQuestionArr[0] != null)
                      {
@@ -2737,7 +2773,7 @@ values
                          lngRes = this.m_lngAddMainHealth(p_objPrincipal, ref p_objMainHealthQuestionArr, intInsertUpdate);
                          if (lngRes <= 0)
                          {
-                             return -1;
+                             throw new Exception();
                          }
                      }
                      if (p_objLastMedicineArr != null && p_objLastMedicineArr.Length > 0 && p_objLastMedicineArr[0] != null)
@@ -2759,7 +2795,7 @@ values
                          lngRes = this.m_lngAddLastMedicine(p_objPrincipal, ref p_objLastMedicineArr, intInsertUpdate);
                          if (lngRes <= 0)
                          {
-                             return -1;
+                             throw new Exception();
                          }
                      }
                      if (p_objTemporaryHealthArr != null && p_objTemporaryHealthArr.Length > 0 && p_objTemporaryHealthArr[0] != null)
@@ -2781,7 +2817,7 @@ values
                          lngRes = this.m_lngAddTemporarilyHealth(p_objPrincipal, ref p_objTemporaryHealthArr, intInsertUpdate);
                          if (lngRes <= 0)
                          {
-                             return -1;
+                             throw new Exception();
                          }
                      }
                      if (p_objHealthDescriptionArr != null && p_objHealthDescriptionArr.Length > 0 && p_objHealthDescriptionArr[0] != null)
@@ -2833,6 +2869,8 @@ values
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
           
             return lngRes;
@@ -2892,6 +2930,8 @@ values
             {
                 clsLogText objLogger = new clsLogText() ;
                 objLogger.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
@@ -2942,7 +2982,7 @@ values
                 DataTable dtbFamilyCount = null;
                 objHRPTableService.lngGetDataTableWithParameters(strSQL, out dtbFamilyCount, objParam);
                 int.TryParse(dtbFamilyCount.Rows[0][0].ToString(), out p_intFamilyCount);
-                strSQL = @"select count(*) personcount from t_cs_inhabitantrecords t where t.familyrecordid_chr=?";
+                strSQL = @"select count(*) personcount from t_cs_inhabitantrecords t where t.familyrecordid_chr=? and t.status_int = 1";
                 objParam = null;
                 objHRPTableService.CreateDatabaseParameter(1, out objParam);
                 objParam[0].Value = p_lngFamilyCode;
