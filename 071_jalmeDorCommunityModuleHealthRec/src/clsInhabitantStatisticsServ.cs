@@ -16,7 +16,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
     /// caller's transaction or starts one. The class holds no fields, so nothing carries over
     /// between pooled calls. With AutoComplete a method votes to commit whenever it returns without
     /// throwing. Each method catches and logs its own exceptions, so after a caught error the vote
-    /// is still commit. The return value is then whatever lngRes held when the error occurred.
+    /// is still commit unless the method votes abort itself. The return value is then whatever
+    /// lngRes held when the error occurred, unless the catch block sets it.
     /// </summary>
     [Transaction(TransactionOption.Required)]
     [ObjectPooling(true)]
@@ -107,16 +108,16 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                     dtrHead["agerange"] = intTemp + "～" + (intTemp + 4);
 
                     // For i = 3, intTemp is 15 and the label reads 15～19. The lower birthdate
-                    // limit is now minus 19 years and the upper limit is now minus 15 years; the
-                    // filter includes both. AddYears turns 29 February into 28 February in
+                    // limit is now minus 20 years, excluded, and the upper limit is now minus 15
+                    // years, included. AddYears turns 29 February into 28 February in
                     // non-leap years.
-                    dtmYearBegin = dtmNow.AddYears(-intTemp - 4);
+                    dtmYearBegin = dtmNow.AddYears(-intTemp - 5);
                     strYearBegin = dtmYearBegin.ToString("yyyy-MM-dd 00:00:00");
                     dtmYearEnd = dtmNow.AddYears(-intTemp);
                     strYearEnd = dtmYearEnd.ToString("yyyy-MM-dd 00:00:00");
 
                     //计算人数
-                    strFilter = "sexid = 1 and birthdate >= '" + strYearBegin + "' and birthdate <= '" + strYearEnd + "'";
+                    strFilter = "sexid = 1 and birthdate > '" + strYearBegin + "' and birthdate <= '" + strYearEnd + "'";
                     dtrTemps = dtbSource.Select(strFilter);
                     dbParam = Convert.ToDouble(dtrTemps.Length);
                     // Example: with 1,000 resident rows and 37 males in the band, malepercent is
@@ -124,7 +125,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                     dbPercent = 100.0 * dbParam / dbParamAll;
                     dtrHead["malepercent"] = dbPercent.ToString("0.00");
 
-                    strFilter = "sexid = 2 and birthdate >= '" + strYearBegin + "' and birthdate <= '" + strYearEnd + "'";
+                    strFilter = "sexid = 2 and birthdate > '" + strYearBegin + "' and birthdate <= '" + strYearEnd + "'";
                     dtrTemps = dtbSource.Select(strFilter);
                     dbParam = Convert.ToDouble(dtrTemps.Length);
                     dbPercent = 100.0 * dbParam / dbParamAll;
@@ -1314,6 +1315,8 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -1440,6 +1443,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = -1;
             }
             finally
             {
@@ -2032,6 +2036,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = -1;
             }
             finally
             {
