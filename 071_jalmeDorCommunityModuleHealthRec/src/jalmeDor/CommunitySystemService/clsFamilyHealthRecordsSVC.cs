@@ -227,6 +227,7 @@ namespace jalmeDor.CommunitySystemService
             { 
                 jalmeDor.Pub.Utility.clsLogText clsLog=new jalmeDor.Pub.Utility.clsLogText();
                 clsLog.LogError(exc);
+                lngReturn = -1;
             }
             return lngReturn;
         }
