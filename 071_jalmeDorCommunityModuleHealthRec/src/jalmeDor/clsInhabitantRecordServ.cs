@@ -54,9 +54,9 @@ namespace jalmeDor
                 // The ? markers are positional. Values bind by their order in objPortParm, not by
                 // name, so the sequence id must stay the first parameter and the modify date the
                 // second. The doctor and entry-person names are looked up through the ids on the
-                // current record t, which is joined by inhabitant code, while the id columns come
-                // from the history row h. The left joins keep the history row when no current
-                // record or employee matches, and the name columns are then NULL.
+                // history row h, the same row the id columns come from. The left joins keep the
+                // history row when no current record or employee matches, and the name columns
+                // are then NULL.
                 string strbSQL = @" select h.seqid_int,
                                    h.inhabitantcode_chr,
                                    h.checkupdate_dat,
@@ -257,8 +257,8 @@ namespace jalmeDor
                                    b.lastname_vchr as entrypersonname_vchr
                               from t_cs_checkuprecord_history h
                               left join t_cs_checkuprecord t on h.inhabitantcode_chr = t.inhabitantcode_chr
-                              left join t_bse_employee e on t.createdoctorid_chr = e.empid_chr 
-                              left join t_bse_employee b on t.entryperson_chr = b.empid_chr
+                              left join t_bse_employee e on h.createdoctorid_chr = e.empid_chr 
+                              left join t_bse_employee b on h.entryperson_chr = b.empid_chr
                              where h.SEQID_INT = ? 
                                and h.modifydate_dat = ?";
 
@@ -517,7 +517,7 @@ namespace jalmeDor
                         objRecordInfo.m_strJYJZYM_VCHR = dtblResult.Rows[i]["JYJZYM_VCHR"].ToString();
                         objRecordInfo.m_strWXYSKZQT_VCHR = dtblResult.Rows[i]["WXYSKZQT_VCHR"].ToString();
                         // This id comes from the history row. The doctor name read next is matched
-                        // on the current record's doctor id (t), not on this id.
+                        // on this same id.
                         objRecordInfo.m_strCREATEDOCTORID_CHR = dtblResult.Rows[i]["CREATEDOCTORID_CHR"].ToString();
                         objRecordInfo.m_strCREATEDOCTORNAME_VCHR = dtblResult.Rows[i]["CREATEDOCTORNAME_VCHR"].ToString();
                         objRecordInfo.m_dtmCREATEDATE_DAT = Convert.ToDateTime(dtblResult.Rows[i]["CREATEDATE_DAT"]);
@@ -526,7 +526,7 @@ namespace jalmeDor
                         objRecordInfo.m_intWITHCT_INT = Convert.ToInt32(dtblResult.Rows[i]["WITHCT_INT"]);
                         objRecordInfo.m_intWITHFZJC_INT = Convert.ToInt32(dtblResult.Rows[i]["WITHFZJC_INT"]);
                         // The id is read from the history row. The name on the next line is
-                        // matched through the current record's entryperson_chr.
+                        // matched through this same id.
                         objRecordInfo.m_strENTRYPERSONID_CHR = dtblResult.Rows[i]["entryperson_chr"].ToString();
                         objRecordInfo.m_strENTRYPERSONNAME_VCHR = dtblResult.Rows[i]["entrypersonname_vchr"].ToString();
                         // Only these five columns tolerate NULL, which maps to 0. The text is
@@ -546,10 +546,10 @@ namespace jalmeDor
                 }
                 catch (Exception objEx)
                 {
-                    // Exceptions are logged here and not rethrown. lngRes keeps the value it had
-                    // when the exception occurred, and p_objRecordArr keeps whatever had been
-                    // assigned by then, so a failure while mapping can still return the query's
-                    // positive code together with a partly filled array.
+                    // Exceptions are logged here and not rethrown. A failure returns a negative
+                    // code with p_objRecordArr set to null.
+                    lngRes = -1;
+                    p_objRecordArr = null;
                     clsLogText objLog = new clsLogText();
                     objLog.LogError(objEx);
                 }
