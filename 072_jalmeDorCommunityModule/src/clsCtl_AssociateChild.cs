@@ -336,6 +336,8 @@ namespace jalmeDor.CommunityModule
                 // update.
                 clsChildInfoImmunityAssoMin_VO objRec = new clsChildInfoImmunityAssoMin_VO();
                 string strRowFilter = "";
+                string strInhCode = "";
+                List<string> lstInhCode = new List<string>();
 
                 // Walks the table, not the view, so rows hidden by the current search filter are
                 // included.
@@ -353,7 +355,7 @@ namespace jalmeDor.CommunityModule
                         strRowFilter += " and mathername_vchr = '" + dr["mothername_vchr"].ToString() + "'";
                     }
 
-                    if (frmAuto.m_chkFatherName.Checked)
+                    if (frmAuto.m_chkHomeAddress.Checked)
                     {
                         strRowFilter += " and homeaddress_vchr = '" + dr["homeaddress_vchr"].ToString() + "'";
                     }
@@ -365,16 +367,25 @@ namespace jalmeDor.CommunityModule
                         continue;
                     }
                     drRecord = drRes[0];
+                    strInhCode = drRecord["inhabitantcode_chr"].ToString().Trim();
+                    if (this.m_blnIsAssoInh(strInhCode) || lstInhCode.Contains(strInhCode))
+                    {
+                        continue;
+                    }
 
                     objRec.m_strCHILDINNERCODE_VCHR = dr["childinnercode_vchr"].ToString();
                     objRec.m_intISRELEVANCY_INT = 1;
-                    objRec.m_strINHABITANT_VCHR = drRecord["inhabitant_vchr"].ToString();
+                    objRec.m_strINHABITANT_VCHR = strInhCode;
 
                     lngRes = this.m_objDomain.m_lngUpdateChildImmunityAssoMin(objRec);
                     // A failed update does not stop the loop; later rows are still written.
                     if (lngRes <= 0)
                     {
                         blnIsSuccess = false;
+                    }
+                    else
+                    {
+                        lstInhCode.Add(strInhCode);
                     }
                 }
 
@@ -401,7 +412,7 @@ namespace jalmeDor.CommunityModule
             {
                 this.m_strInhRowFilter += " and ";
             }
-            this.m_strInhRowFilter += strSearchKey[this.m_objView.m_cmbSearchKey_Inh.SelectedIndex] + " like '%" + this.m_objView.m_txtSearchKey_Inh.Text.Trim() + "%'";
+            this.m_strInhRowFilter += strSearchKey[this.m_objView.m_cmbSearchKey_Inh.SelectedIndex] + " like '%" + this.m_objView.m_txtSearchKey_Inh.Text.Trim().Replace("'", "''") + "%'";
 
             this.m_mthDataBindInhabitant();
         }
@@ -415,7 +426,7 @@ namespace jalmeDor.CommunityModule
 
             // Replaces the whole filter each time, unlike the resident search, so only one search
             // key applies at once.
-            this.m_strUnAssoRowFilter = "isrelevancy_int = 0 and " + strSearchKey[this.m_objView.m_cmbSearchKey_UnAsso.SelectedIndex] + " like '%" + this.m_objView.m_txtSearchKey_UnAsso.Text.Trim() + "%'";
+            this.m_strUnAssoRowFilter = "isrelevancy_int = 0 and " + strSearchKey[this.m_objView.m_cmbSearchKey_UnAsso.SelectedIndex] + " like '%" + this.m_objView.m_txtSearchKey_UnAsso.Text.Trim().Replace("'", "''") + "%'";
 
             this.m_dvUnAsso.RowFilter = this.m_strUnAssoRowFilter;
         }
@@ -427,7 +438,7 @@ namespace jalmeDor.CommunityModule
         {
             string[] strSearchKey = { "immunitycard_vchr", "childcode_vchr", "childname_vchr", "fathername_vchr", "mothername_vchr", "homeaddress_vchr", "inhabitant_vchr" };
 
-            this.m_strAssoRowFilter = "isrelevancy_int = 1 and " + strSearchKey[this.m_objView.m_cmbSearchKey_Asso.SelectedIndex] + " like '%" + this.m_objView.m_txtSearchKey_Asso.Text.Trim() + "%'";
+            this.m_strAssoRowFilter = "isrelevancy_int = 1 and " + strSearchKey[this.m_objView.m_cmbSearchKey_Asso.SelectedIndex] + " like '%" + this.m_objView.m_txtSearchKey_Asso.Text.Trim().Replace("'", "''") + "%'";
 
             this.m_dvAsso.RowFilter = this.m_strAssoRowFilter;
         }
