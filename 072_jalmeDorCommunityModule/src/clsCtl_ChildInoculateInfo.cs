@@ -239,9 +239,9 @@ namespace jalmeDor.CommunityModule
                 }
 
                 intLength = i * 4 + 4;
-                if (p_strInoculateDat.Length >= intLength)
+                if (p_strEnrolDate.Length >= intLength)
                 {
-                    objRecord.m_strEnrolDate_dat = m_strGetDateByString(p_strInoculateDat.Substring(i * 4, 4));
+                    objRecord.m_strEnrolDate_dat = m_strGetDateByString(p_strEnrolDate.Substring(i * 4, 4));
                 }
                 p_objRecordArr[i] = objRecord;
             }
