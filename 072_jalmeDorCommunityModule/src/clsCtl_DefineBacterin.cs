@@ -62,8 +62,8 @@ namespace jalmeDor.CommunityModule
             #endregion
 
             // A non-null Tag selects the update path. The update branch expects Tag to hold the
-            // grid row being edited. After an insert Tag is set to the saved VO, so saving again
-            // goes through update.
+            // grid row being edited. After an insert Tag is set to the new grid row, so saving
+            // again goes through update.
             if (this.m_objView.m_txtBacterinCode.Tag != null)
             {
                 if (this.m_objDomain.m_lngUpdateBacterins(m_voClassBacterin) > 0)
@@ -101,7 +101,11 @@ namespace jalmeDor.CommunityModule
                     // already stored.
                     this.m_dtBacterin.AcceptChanges();
 
-                    this.m_objView.m_txtBacterinCode.Tag = m_voClassBacterin;
+                    foreach (DataGridViewRow m_dgvRow in this.m_objView.m_dgvDetial.Rows)
+                    {
+                        if (m_dgvRow.DataBoundItem is DataRowView && ((DataRowView)m_dgvRow.DataBoundItem).Row == m_row)
+                            this.m_objView.m_txtBacterinCode.Tag = m_dgvRow;
+                    }
 
                     MessageBox.Show("保存成功", "疫苗定义",
                                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
