@@ -65,10 +65,12 @@ namespace jalmeDor.CommunityModule
                 if( dr != null && dr.Length == 1 )
                 {
                     dr[0].Delete();
+                    // Only the deleted row is accepted, so other pending rows stay for m_mthSave.
+                    if (dr[0].RowState == DataRowState.Deleted)
+                    {
+                        dr[0].AcceptChanges();
+                    }
                 }
-                // AcceptChanges applies to the whole table, so any added or modified rows not yet
-                // saved are also marked unchanged, and m_mthSave will no longer send them.
-                m_dtImmunityScheme.AcceptChanges();
                 MessageBox.Show("删除疫苗方案成功","疫苗方案",MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
@@ -223,9 +225,13 @@ namespace jalmeDor.CommunityModule
                             m_lngResult = m_objDomain.m_lngInsertImmunityScheme(m_vosImmunityScheme, out ids);
                             if (m_lngResult > 0)
                             {
-                                for (int i = 0; i < dt.Rows.Count; i++)
+                                int k = 0;
+                                foreach (DataRow row in m_dtImmunityScheme.Rows)
                                 {
-                                    dt.Rows[i]["seqid_int"] = ids[i];
+                                    if (row.RowState == DataRowState.Added)
+                                    {
+                                        row["seqid_int"] = ids[k++];
+                                    }
                                 }
                             }
                         }
