@@ -341,13 +341,14 @@ namespace jalmeDor.CommunityModule
             long lngRes = 1;
 
             //判断冲突列表中添加的冲突疫苗编码是不是相同
-            DataTable dtTemp = new DataTable();
+            DataTable dtTemp = m_dtConflict;
             DataRow dr = null;
             if (dtTemp != null)
             {
                 for (int i = 0; i < dtTemp.Rows.Count; i++)
                 {
                     dr = dtTemp.Rows[i];
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     if (dr["conflictbacterina_chr"].ToString() == dr["conflictbacterinb_chr"].ToString())
                     {
                         MessageBox.Show("冲突疫苗不能是同种疫苗", "疫苗冲突设置", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -425,11 +426,13 @@ namespace jalmeDor.CommunityModule
 
                         if (lngRes > 0)
                         {
-                            for (int i= 0; i < dtTemp.Rows.Count; i++)
+                            int intIdx = 0;
+                            foreach (DataRow drRow in m_dtConflict.Rows)
                             {
                                 // The returned ids are matched to rows by position, so the insert
                                 // must return them in the order they were sent.
-                                dtTemp.Rows[i]["seqid_int"] = lngInsertId[i];
+                                if (drRow.RowState == DataRowState.Added)
+                                    drRow["seqid_int"] = lngInsertId[intIdx++];
                             }
                         }
                         
@@ -462,10 +465,10 @@ namespace jalmeDor.CommunityModule
                 if (dr != null && dr.Length == 1)
                 {
                     dr[0].Delete();
+                    // Accepting the change drops the deleted row, so m_mthSave never sees it as a
+                    // pending change.
+                    dr[0].AcceptChanges();
                 }
-                // Accepting the change drops the deleted row, so m_mthSave never sees it as a
-                // pending change.
-                m_dtConflict.AcceptChanges();
                 
                 MessageBox.Show("删除疫苗冲突设置成功", "疫苗冲突设置", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -907,7 +910,8 @@ namespace jalmeDor.CommunityModule
 
             // Commits the deletions from m_mthGetUnOculate, so only children with missing vaccines
             // remain.
-            this.m_dtOculateChild.AcceptChanges();
+            if (this.m_dtOculateChild != null)
+                this.m_dtOculateChild.AcceptChanges();
             m_dtUnOculate.AcceptChanges();
 
             if (this.m_dtOculateChild == null || this.m_dtOculateChild.Rows.Count == 0 ||
