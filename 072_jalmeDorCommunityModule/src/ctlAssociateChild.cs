@@ -188,7 +188,7 @@ namespace jalmeDor.CommunityModule
         /// <param name="e"></param>
         private void m_dgvUnAssoChild_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (m_dgvInhabitant.Rows.Count < 1 || m_dgvInhabitant.SelectedRows.Count < 1)
+            if (m_dgvUnAssoChild.Rows.Count < 1 || m_dgvUnAssoChild.SelectedRows.Count < 1)
             {
                 return;
             }
@@ -204,7 +204,7 @@ namespace jalmeDor.CommunityModule
         /// <param name="e"></param> 
         private void m_dgvUnAssoChild_KeyDown(object sender, KeyEventArgs e)
         {
-            if (m_dgvUnAssoChild.Rows.Count < 1 || m_dgvInhabitant.SelectedRows.Count < 1)
+            if (m_dgvUnAssoChild.Rows.Count < 1 || m_dgvUnAssoChild.SelectedRows.Count < 1)
             {
                 return;
             }
