@@ -359,7 +359,7 @@ namespace jalmeDor.CommunityModule
                 int iFirstMonth = dtDat.Month;
                 for (int iMonth = iFirstMonth; (iMonth <= 12 && dtDat < p_dtEndDat); iMonth++)
                 {
-                    strConditionValue = "examinedate_dat > '" + dtDat.ToString("yyyy-MM") + "-01 00:00:00'" +
+                    strConditionValue = "examinedate_dat >= '" + dtDat.ToString("yyyy-MM") + "-01 00:00:00'" +
                         " and examinedate_dat < '" + dtDat.AddMonths(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     // Compute returns the number of matching rows, 0 when none match. The result
                     // is parsed into the slot for that calendar month.
@@ -579,7 +579,7 @@ namespace jalmeDor.CommunityModule
                     // The band's upper edge is written before dtDat moves and the lower edge after
                     // it, so one pass gives both bounds. The moved dtDat is then the next band's
                     // upper edge. Swapping these steps would write the same date twice.
-                    dtDat = dtDat.AddYears(iDatArr[i + 1] * -1);
+                    dtDat = dtDat.AddYears((iDatArr[i + 1] - iDatArr[i]) * -1);
                     strConditionBuilder.Append(dtDat.ToString("yyyy-MM-dd HH:mm:ss") + "'");
                     double.TryParse(p_dtResult.Compute("Count(seqid_int)", strConditionBuilder.ToString()).ToString(),
                         out dblValue);
@@ -620,7 +620,7 @@ namespace jalmeDor.CommunityModule
                         strConditionBuilder.Append(" and birthdate_dat <= '");
                         strConditionBuilder.Append(dtDat.ToString("yyyy-MM-dd HH:mm:ss"));
                         strConditionBuilder.Append("' and birthdate_dat > '");
-                        dtDat = dtDat.AddYears(iDatArr[i + 1] * -1);
+                        dtDat = dtDat.AddYears((iDatArr[i + 1] - iDatArr[i]) * -1);
                         strConditionBuilder.Append(dtDat.ToString("yyyy-MM-dd HH:mm:ss") + "'");
                         double.TryParse(p_dtResult.Compute("Count(seqid_int)", strConditionBuilder.ToString()).ToString(),out dblValue);
                         lstValue.Add(dblValue);
