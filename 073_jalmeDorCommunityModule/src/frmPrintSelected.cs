@@ -94,6 +94,7 @@ namespace jalmeDor.CommunityModule
             if (p_objVO == null || String.IsNullOrEmpty(p_objVO.m_strPatientID_chr) || String.IsNullOrEmpty(p_objVO.m_strRecordDate_dat))
             {
                 _m_objRecord = null;
+                return;
             }
             
             _m_intPrintType = p_intPrintType;
