@@ -446,13 +446,13 @@ namespace jalmeDor.CommunityModule
                         e.Handled = true;
                     }
                 }
-                else if (!(((e.KeyChar < '0') || (e.KeyChar > '9')) && (e.KeyChar != 'n')) || (e.KeyChar == '\b'))
+                else if (!(((e.KeyChar < '0') || (e.KeyChar > '9')) && (e.KeyChar != '.')) || (e.KeyChar == '\b'))
                 {
                     // Once the text holds a dot with one character after it, further digit keys
                     // are rejected. Backspace is still allowed. For example, "12.3" has its last
                     // dot at index 2, which equals Length - 2, so a fourth digit is refused. This
                     // check uses the trimmed text, not the caret position.
-                    if (str.Contains(".") && ((e.KeyChar == 'n') || ((str.LastIndexOf(".") == (str.Length - 2)) && (e.KeyChar != '\b'))))
+                    if (str.Contains(".") && ((e.KeyChar == '.') || ((str.LastIndexOf(".") == (str.Length - 2)) && (e.KeyChar != '\b'))))
                     {
                         e.Handled = true;
                     }
@@ -461,7 +461,7 @@ namespace jalmeDor.CommunityModule
         }
 
         /// <summary>
-        /// Runs on the box's event and appends ".0" when there is no dot. For example, "12" becomes
+        /// Runs on the box's event and appends ".0" when the box holds text with no dot. For example, "12" becomes
         /// "12.0".
         /// </summary>
         private void m_mthKeepDecimal(object senter, EventArgs e)
@@ -469,7 +469,7 @@ namespace jalmeDor.CommunityModule
             if (senter is TextBox)
             {
                 TextBox box = senter as TextBox;
-                if (!box.Text.Trim().Contains("."))
+                if ((box.Text.Trim() != "") && !box.Text.Trim().Contains("."))
                 {
                     box.Text += ".0";
                 }
