@@ -132,19 +132,19 @@ namespace jalmeDor.CommunityModule
                             this.am_rdbHasImmunity.Focus();
                             return true;
                         }
-                        else if (this.m_dtpFirInjection.Enabled && string.IsNullOrEmpty(this.m_dtpFirInjection.Text))
+                        else if (this.m_dtpFirInjection.Enabled && this.m_dtpFirInjection.Text == "    年  月  日")
                         {
                             MessageBox.Show("免疫史--第一针接种时间，请填写！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.m_dtpFirInjection.Focus();
                             return true;
                         }
-                        else if (this.m_dtpSecInjection.Enabled && string.IsNullOrEmpty(this.m_dtpSecInjection.Text))
+                        else if (this.m_dtpSecInjection.Enabled && this.m_dtpSecInjection.Text == "    年  月  日")
                         {
                             MessageBox.Show("免疫史--第二针接种时间，请填写！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.m_dtpSecInjection.Focus();
                             return true;
                         }
-                        else if (this.m_dtpThrInjection.Enabled && string.IsNullOrEmpty(this.m_dtpThrInjection.Text))
+                        else if (this.m_dtpThrInjection.Enabled && this.m_dtpThrInjection.Text == "    年  月  日")
                         {
                             MessageBox.Show("免疫史--第三针接种时间，请填写！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.m_dtpThrInjection.Focus();
