@@ -296,9 +296,10 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown, so the method returns whatever lngRes
-                // held at the moment of failure.
+                // The exception is logged and not rethrown, and the method returns 0 so that no
+                // insert is reported for a save that failed.
                 new clsLogText().LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
@@ -691,7 +692,7 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
 				" where t.recorddate1_dat = ?\r\n" + 
 				"   and t.patientid_chr = ?\r\n" + 
 				"   and t.status_int = ?\r\n" + 
-				"   and t.hjalririaid_chr = ?\r\nand a.hjalririaid_chr = ?\r\nand b.hjalririaid_chr = ?\r\nand c.hjalririaid_chr = ?\r\nand d.hjalririaid_chr = ?\r\nand e.hjalririaid_chr = ?\r\nand f.hjalririaid_chr = ?\r\n order by t.seqid_int desc";
+				"   and t.hjalririaid_chr = ?\r\nand (a.hjalririaid_chr = ? or a.hjalririaid_chr is null)\r\nand (b.hjalririaid_chr = ? or b.hjalririaid_chr is null)\r\nand (c.hjalririaid_chr = ? or c.hjalririaid_chr is null)\r\nand (d.hjalririaid_chr = ? or d.hjalririaid_chr is null)\r\nand (e.hjalririaid_chr = ? or e.hjalririaid_chr is null)\r\nand (f.hjalririaid_chr = ? or f.hjalririaid_chr is null)\r\n order by t.seqid_int desc";
 
                 clsHRPTableService objHRPService = new clsHRPTableService();
                 IDataParameter[] objParams = null;
