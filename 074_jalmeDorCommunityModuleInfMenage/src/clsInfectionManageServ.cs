@@ -952,7 +952,7 @@ and hjalririaid_chr = ?";
                 // bacseqid_int. The status itself is also filtered in the where clause.
                 if (p_intStatus == 2)
                 {
-                    strSql += " inner join t_cs_infectioncon t1 on t.seqid_int = t1.preseqid_int and t.hjalririaid_chr = t1.hjalririaid_chr";
+                    strSql += " inner join t_cs_infectioncon t1 on t.seqid_int = t1.preseqid_int and t.hjalririaid_chr = t1.hjalririaid_chr ";
                 }
                 else
                 {
@@ -1440,6 +1440,7 @@ and a.hjalririaid_chr = ?
            and (a.infectioncontent_int = t.infectiondesease_int or
                a.infectionnode_int = t.infectiondesease_int)
           and t.hjalririaid_chr = ?
+          and b.hjalririaid_chr = ?
         union
         select 2
   from t_cs_chronicdiseasereport c
@@ -1816,7 +1817,7 @@ and a.hjalririaid_chr = ?");
                 {
                     if (i == 0)
                     {
-                        strSql.Append(" and ");
+                        strSql.Append(" and (");
                     }
                     else
                     {
@@ -1828,6 +1829,7 @@ and a.hjalririaid_chr = ?");
                     alValues.Add(p_lngInfectionIdArr[i]);
                     alValues.Add(p_lngInfectionIdArr[i]);
                 }
+                strSql.Append(")");
                 clsHRPTableService s = new clsHRPTableService();
                 IDataParameter[] objDrpArr = null;
                 int alCount = alValues.Count;
@@ -1846,8 +1848,8 @@ and a.hjalririaid_chr = ?");
                     return lngRes;
                 }
                 int iRowCount = objData.Rows.Count;
-                p_dtReportDateArr = new DateTime[arrLength];
-                p_strReportDoctorArr = new string[arrLength];
+                p_dtReportDateArr = new DateTime[Math.Max(arrLength, iRowCount)];
+                p_strReportDoctorArr = new string[Math.Max(arrLength, iRowCount)];
                 object objTime = null;
                 for (int i = 0; i < iRowCount; i++)
                 {
@@ -2050,11 +2052,12 @@ and c.hjalririaid_chr = ?
 and d.hjalririaid_chr = ?
 and e.hjalririaid_chr = ?
 and f.hjalririaid_chr = ?
-   and t.seqid_int = ?";
+   and (t.seqid_int = ?";
                 for (int i = 1; i < p_lngSeqIdArr.Length; i++)
                 {
                     strSql += " or t.seqid_int = ? ";
                 }
+                strSql += ")";
                 clsHRPTableService s = new clsHRPTableService();
                 IDataParameter[] objDrpArr = null;
                 // Eight hjalriria ids come before the seq ids. Three ids need eleven parameters,
@@ -2487,10 +2490,10 @@ and not exists
                                         and t1.status_int != 0
          where t1.patientid_chr = t.patientid_chr
            and (t1.infectioncontent_int = t.infectionid_int or
-               t1.infectionnode_int = t.infectionid_int))
+               t1.infectionnode_int = t.infectionid_int)
+           and t1.hjalririaid_chr = ?)
    and t.status_int = 1
    and t.hjalririaid_chr = ?
-   and t1.hjalririaid_chr = ?
    and t.reportdoctor_chr = ?
 union all
 select count(t.seqid_int), 2
@@ -2507,13 +2510,15 @@ select count(t.seqid_int), 2
 and a.hjalririaid_chr = ?";
                 clsHRPTableService s = new clsHRPTableService();
                 IDataParameter[] objDrpArr = null;
-                s.CreateDatabaseParameter(6, out objDrpArr);
+                s.CreateDatabaseParameter(8, out objDrpArr);
                 objDrpArr[0].Value = p_strHjalririaid;
                 objDrpArr[1].Value = p_strHjalririaid;
-                objDrpArr[2].Value = p_strEmpID;
-                objDrpArr[3].Value = p_strEmpID;
-                objDrpArr[4].Value = p_strHjalririaid;
-                objDrpArr[5].Value = p_strHjalririaid;
+                objDrpArr[2].Value = p_strHjalririaid;
+                objDrpArr[3].Value = p_strHjalririaid;
+                objDrpArr[4].Value = p_strEmpID;
+                objDrpArr[5].Value = p_strEmpID;
+                objDrpArr[6].Value = p_strHjalririaid;
+                objDrpArr[7].Value = p_strHjalririaid;
                 DataTable objData = null;
                 lngRes = s.lngGetDataTableWithParameters(strSql, out objData, objDrpArr);
                 objDrpArr = null;
@@ -2613,7 +2618,7 @@ and a.hjalririaid_chr = ?";
                 for (int i = 1; i < p_lngInfectionIdArr.Length; i++)
                 {
                     strSql.Append(Environment.NewLine);
-                    strSql.Append(@"    or (t.infectioncontent_int = ? or t.infectionnode_int = ? ");
+                    strSql.Append(@"    or (t.infectioncontent_int = ? or t.infectionnode_int = ?) ");
                     // Each further id adds two values, content first and then node, matching its
                     // two placeholders.
                     alValues.Add(p_lngInfectionIdArr[i]);
