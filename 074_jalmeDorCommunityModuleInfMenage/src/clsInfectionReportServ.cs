@@ -39,15 +39,15 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
                 // placeholders in the finished SQL.
                 ArrayList arrList = new ArrayList();
                 StringBuilder sbSql = new StringBuilder(256);
-                // Unlike the other report queries, this join to t_cs_infectioncon matches on seqid
-                // only, not on hjalriria id.
+                // As in the other report queries, this join to t_cs_infectioncon matches on seqid
+                // and on hjalriria id.
                 sbSql.Append(@"select t.seqid_int,
        t.examinedate_dat,
        t.infectiontype_int,
        t.infectioncontent_int,
        t.infectionnode_int
   from t_cs_infectionreport t
- inner join t_cs_infectioncon a on a.bacseqid_int = t.seqid_int
+ inner join t_cs_infectioncon a on a.bacseqid_int = t.seqid_int and a.hjalririaid_chr = t.hjalririaid_chr
  where t.status_int = 1
    and t.examinedate_dat between ? and ?
   and t.hjalririaid_chr = ? 
