@@ -261,8 +261,8 @@ values
                 }
 
                 // This date and the modify date test IsNullOrEmpty, so a null string binds null
-                // here instead of reaching Convert.ToDateTime. There is no mask check, so the mask
-                // text goes straight to Convert.ToDateTime.
+                // here instead of reaching Convert.ToDateTime. The blank mask binds
+                // DateTime.MinValue here, as for the other dates.
                 if (string.IsNullOrEmpty(p_objRecord.m_strNT5BPROVINCEINCEPT_DAT))
                 {
                     objParams[51].Value = null;
@@ -270,7 +270,8 @@ values
                 else
                 {
                     objParams[51].DbType = DbType.DateTime;
-                    objParams[51].Value = Convert.ToDateTime(p_objRecord.m_strNT5BPROVINCEINCEPT_DAT);
+                    objParams[51].Value = p_objRecord.m_strNT5BPROVINCEINCEPT_DAT == "    年  月  日"
+                        ? DateTime.MinValue : Convert.ToDateTime(p_objRecord.m_strNT5BPROVINCEINCEPT_DAT);
                 }
                 // The status written here is the value the getter requires to match. The update
                 // never changes it afterwards.
@@ -307,6 +308,8 @@ values
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                lngRes = 0;
+                p_lngSeqId = 0;
             }
             finally
             {
@@ -450,11 +453,11 @@ values
    and t.recorddate_dat = ?
    and t.status_int = ?
    and t.hjalririaid_chr = ?
-    and a.hjalririaid_chr = ?
-   and b.hjalririaid_chr = ?
-    and c.hjalririaid_chr = ?
-    and d.hjalririaid_chr = ?
-    and e.hjalririaid_chr = ?
+    and (a.hjalririaid_chr = ? or a.hjalririaid_chr is null)
+   and (b.hjalririaid_chr = ? or b.hjalririaid_chr is null)
+    and (c.hjalririaid_chr = ? or c.hjalririaid_chr is null)
+    and (d.hjalririaid_chr = ? or d.hjalririaid_chr is null)
+    and (e.hjalririaid_chr = ? or e.hjalririaid_chr is null)
  order by t.seqid_int desc";
                 IDataParameter[] objParams = null;
                 // Nine placeholders are bound in this order: patient, record date, status, then
@@ -763,9 +766,10 @@ values
                 else
                 {
                     objParams[32].DbType = System.Data.DbType.DateTime;
-                    // Unlike the other dates in this method, there is no mask check here or for
-                    // the death date below. The mask text goes straight to Convert.ToDateTime.
-                    objParams[32].Value = Convert.ToDateTime(p_objRecord.m_strNT3DFISTCHECKDATE_DAT);
+                    // As with the other dates in this method, the blank mask binds
+                    // DateTime.MinValue here and for the death date below.
+                    objParams[32].Value = p_objRecord.m_strNT3DFISTCHECKDATE_DAT == "    年  月  日"
+                        ? DateTime.MinValue : Convert.ToDateTime(p_objRecord.m_strNT3DFISTCHECKDATE_DAT);
                 }
 
                 objParams[33].Value = (object)p_objRecord.m_intNT3EHOSPUNITLEVEL_INT;
@@ -779,7 +783,8 @@ values
                 else
                 {
                     objParams[36].DbType = System.Data.DbType.DateTime;
-                    objParams[36].Value = Convert.ToDateTime(p_objRecord.m_strNT3GDEATHDATE_DAT);
+                    objParams[36].Value = p_objRecord.m_strNT3GDEATHDATE_DAT == "    年  月  日"
+                        ? DateTime.MinValue : Convert.ToDateTime(p_objRecord.m_strNT3GDEATHDATE_DAT);
                 }
                 objParams[37].Value = (object)p_objRecord.m_strNT3FDIAGNOSE_CHR;
                 objParams[38].Value = (object)p_objRecord.m_strNT3HANALOGYCASE_CHR;
