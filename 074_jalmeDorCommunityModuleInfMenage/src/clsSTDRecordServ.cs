@@ -175,6 +175,8 @@ values
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
+                p_lngSeqID = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
             }
@@ -255,19 +257,19 @@ and hjalririaid_chr = ? ";
                 objParams[10].Value = p_objSTDVO.m_intWORKTYPE_INT;
                 objParams[11].Value = p_objSTDVO.m_intCULTURETYPE_INT;
                 objParams[12].DbType = DbType.DateTime;
-                objParams[12].Value = p_objSTDVO.m_strILLDATE_DAT;
+                objParams[12].Value = p_objSTDVO.m_strILLDATE_DAT == DateTime.MinValue ? (object)System.DBNull.Value : p_objSTDVO.m_strILLDATE_DAT;
                 objParams[13].DbType = DbType.DateTime;
-                objParams[13].Value = p_objSTDVO.m_strEXAMINEDATE_DAT;
+                objParams[13].Value = p_objSTDVO.m_strEXAMINEDATE_DAT == DateTime.MinValue ? (object)System.DBNull.Value : p_objSTDVO.m_strEXAMINEDATE_DAT;
                 objParams[14].Value = p_objSTDVO.m_intMAINEXAMINEBY_INT;
                 objParams[15].Value = p_objSTDVO.m_intVIRUSTYPE_INT;
                 objParams[16].Value = p_objSTDVO.m_strREPORTORG_VCHR;
                 objParams[17].Value = p_objSTDVO.m_strREPORTOR_CHR;
                 objParams[18].DbType = DbType.DateTime;
-                objParams[18].Value = p_objSTDVO.m_strREPORTDATE_DAT;
+                objParams[18].Value = p_objSTDVO.m_strREPORTDATE_DAT == DateTime.MinValue ? (object)System.DBNull.Value : p_objSTDVO.m_strREPORTDATE_DAT;
                 objParams[19].Value = p_objSTDVO.m_intSTATUS_INT;
                 objParams[20].Value = p_objSTDVO.m_intREALAGE_INT;
                 objParams[21].Value = p_objSTDVO.m_intREALAGEUNIT_INT;
-                objParams[22].Value = p_objSTDVO.m_datrecorddate_dat;
+                objParams[22].Value = p_objSTDVO.m_datrecorddate_dat == DateTime.MinValue ? (object)System.DBNull.Value : p_objSTDVO.m_datrecorddate_dat;
                 objParams[23].Value = p_objSTDVO.m_intSICKCOMEFROM_INT;
                 if (string.IsNullOrEmpty(p_objSTDVO.m_strModifyID))
                 {
@@ -372,16 +374,16 @@ and hjalririaid_chr = ? ";
    and t.recorddate_dat = ?
    and t.status_int = ?
    and t.hjalririaid_chr = ?
-   and a.hjalririaid_chr = ?
-    and c.hjalririaid_chr = ?
-    and d.hjalririaid_chr = ?
-    and e.hjalririaid_chr = ?
-    and e.hjalririaid_chr = ?
-    and f.hjalririaid_chr = ?
-    and g.hjalririaid_chr = ?
-    and h.hjalririaid_chr = ?
-    and i.hjalririaid_chr = ?
-    and j.hjalririaid_chr = ?
+   and (a.hjalririaid_chr = ? or a.hjalririaid_chr is null)
+    and (c.hjalririaid_chr = ? or c.hjalririaid_chr is null)
+    and (d.hjalririaid_chr = ? or d.hjalririaid_chr is null)
+    and (e.hjalririaid_chr = ? or e.hjalririaid_chr is null)
+    and (e.hjalririaid_chr = ? or e.hjalririaid_chr is null)
+    and (f.hjalririaid_chr = ? or f.hjalririaid_chr is null)
+    and (g.hjalririaid_chr = ? or g.hjalririaid_chr is null)
+    and (h.hjalririaid_chr = ? or h.hjalririaid_chr is null)
+    and (i.hjalririaid_chr = ? or i.hjalririaid_chr is null)
+    and (j.hjalririaid_chr = ? or j.hjalririaid_chr is null)
  order by t.seqid_int desc";
 
                 clsHRPTableService objService = new clsHRPTableService();
