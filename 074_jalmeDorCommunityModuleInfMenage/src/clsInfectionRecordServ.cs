@@ -19,7 +19,7 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
     {
         /// <summary>
         /// Inserts a new report under a new sequence id. Returns 0 for a null record; otherwise it
-        /// returns the result code of the sequence call or of the insert.
+        /// returns the result code of the sequence call or of the insert, and 0 when the save throws.
         /// </summary>
         [AutoComplete()]
         public long m_lngSaveReport(System.Security.Principal.IPrincipal objPrincipal, jalmeDor.CommunitySystemVO.clsInfectionRecord_VO p_objRecord, out long p_lngSeqId, string p_strHjalririaid)
@@ -197,6 +197,7 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
 	        catch (Exception ex)
 	        {	
 		        new Pub.Utility.clsLogText().LogError(ex);
+		        m_lngRes = 0;
 	        }
             finally
             {
@@ -1253,6 +1254,7 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
             catch (Exception ex)
             {
                 new Pub.Utility.clsLogText().LogError(ex);
+                m_lngRes = 0;
             }
             finally
             {

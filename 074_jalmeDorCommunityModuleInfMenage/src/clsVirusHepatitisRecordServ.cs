@@ -189,6 +189,7 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
                 clsLogText objLog = new clsLogText();
 
                 objLog.LogError(e);
+                lngRes = 0;
             }
 
             return lngRes;
@@ -270,26 +271,46 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
                     objHRPArr[5].Value = p_objVirusHepaRecord.m_strPatientname_vchr;
                     objHRPArr[6].Value = p_objVirusHepaRecord.m_strPatientIdentityCode_vchr;
                     objHRPArr[7].Value = p_objVirusHepaRecord.m_intPatientSex_int;
-                    objHRPArr[8].DbType = DbType.DateTime;
-                    objHRPArr[8].Value = p_objVirusHepaRecord.m_datPatientBirthday_dat;
+                    if (p_objVirusHepaRecord.m_datPatientBirthday_dat == DateTime.MinValue)
+                    {
+                        objHRPArr[8].Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        objHRPArr[8].DbType = DbType.DateTime;
+                        objHRPArr[8].Value = p_objVirusHepaRecord.m_datPatientBirthday_dat;
+                    }
                     objHRPArr[9].Value = p_objVirusHepaRecord.m_strProvice_vchr;
                     objHRPArr[10].Value = p_objVirusHepaRecord.m_strCity_vchr;
                     objHRPArr[11].Value = p_objVirusHepaRecord.m_strCounty_vchr;
                     objHRPArr[12].Value = p_objVirusHepaRecord.m_strTown_vchr;
                     objHRPArr[13].Value = p_objVirusHepaRecord.m_strVillage_vchr;
                     objHRPArr[14].Value = p_objVirusHepaRecord.m_intWorkType_int;
-                    objHRPArr[15].DbType = DbType.DateTime;
-                    objHRPArr[15].Value = p_objVirusHepaRecord.m_datFallIllDate_dat;
-                    objHRPArr[16].DbType = DbType.DateTime;
-                    objHRPArr[16].Value = p_objVirusHepaRecord.m_datReportDate_dat;
+                    if (p_objVirusHepaRecord.m_datFallIllDate_dat == DateTime.MinValue)
+                    {
+                        objHRPArr[15].Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        objHRPArr[15].DbType = DbType.DateTime;
+                        objHRPArr[15].Value = p_objVirusHepaRecord.m_datFallIllDate_dat;
+                    }
+                    if (p_objVirusHepaRecord.m_datReportDate_dat == DateTime.MinValue)
+                    {
+                        objHRPArr[16].Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        objHRPArr[16].DbType = DbType.DateTime;
+                        objHRPArr[16].Value = p_objVirusHepaRecord.m_datReportDate_dat;
+                    }
                     objHRPArr[17].Value = p_objVirusHepaRecord.m_intReportType_int;
                     objHRPArr[18].Value = p_objVirusHepaRecord.m_strReportor_chr;
                     objHRPArr[19].Value = p_objVirusHepaRecord.m_intStatus_int;
                     objHRPArr[20].DbType = DbType.DateTime;
                     objHRPArr[20].Value = p_objVirusHepaRecord.m_strRecordDate;
                     objHRPArr[21].Value = p_objVirusHepaRecord.m_strModifyID;
-                    // Modify date keeps the MinValue-as-NULL rule; the other dates in this
-                    // statement are sent as given.
+                    // Modify date keeps the MinValue-as-NULL rule, like the other optional dates.
                     if (p_objVirusHepaRecord.m_dtModifyDate == DateTime.MinValue)
                     {
                         objHRPArr[22].Value = DBNull.Value;
@@ -396,11 +417,11 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
                     "   and t.recorddate_dat = ?\r\n" +
                     "   and t.status_int = ?\r\n" +
                     "  and t.hjalririaid_chr = ?\r\n" +
-                    " and a.hjalririaid_chr = ?\r\n" +
-                    "    and e.hjalririaid_chr = ?\r\n" +
-                    "    and b.hjalririaid_chr = ?\r\n" +
-                    "    and c.hjalririaid_chr = ?\r\n" +
-                    "    and d.hjalririaid_chr = ?\r\n";
+                    " and (a.hjalririaid_chr = ? or a.hjalririaid_chr is null)\r\n" +
+                    "    and (e.hjalririaid_chr = ? or e.hjalririaid_chr is null)\r\n" +
+                    "    and (b.hjalririaid_chr = ? or b.hjalririaid_chr is null)\r\n" +
+                    "    and (c.hjalririaid_chr = ? or c.hjalririaid_chr is null)\r\n" +
+                    "    and (d.hjalririaid_chr = ? or d.hjalririaid_chr is null)\r\n";
 
                 clsHRPTableService objSvc = new clsHRPTableService();
                 IDataParameter[] objHRPArr = null;

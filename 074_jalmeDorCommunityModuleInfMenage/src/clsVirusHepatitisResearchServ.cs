@@ -364,10 +364,11 @@ values
             }
             catch (Exception objEx)
             {
-                // Exceptions are logged and not rethrown. The method then falls through and
-                // returns the last value held in a.
+                // Exceptions are logged and not rethrown. The method then returns 0, so a save
+                // that failed after the key was drawn is not reported as done.
                 var objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                a = 0;
             }
             finally
             {
@@ -524,20 +525,17 @@ and t.hjalririaid_chr = ? ";
                 objParams[12].Value = p_objVirusReserachVO.m_intMarryStatu_int;
                 objParams[13].Value = p_objVirusReserachVO.m_intISISINOCULABILITY_INT;
                 objParams[14].Value = p_objVirusReserachVO.m_intINOCULABILITYNUM_INT;
-                // Unlike the insert, these date parameters are bound directly, with no
-                // MinValue-to-NULL mapping. An unset date is therefore sent as DateTime.MinValue
-                // and replaces whatever the column held. Only the modify date further down is
-                // turned into NULL.
+                // As in the insert, an unset date (DateTime.MinValue) is stored as NULL.
                 objParams[15].DbType = DbType.DateTime;
-                objParams[15].Value = p_objVirusReserachVO.m_datFIRSTINOCULABILITYTIME_DAT; //首次注射时间
+                objParams[15].Value = p_objVirusReserachVO.m_datFIRSTINOCULABILITYTIME_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datFIRSTINOCULABILITYTIME_DAT; //首次注射时间
                 objParams[16].DbType = DbType.DateTime;
-                objParams[16].Value = p_objVirusReserachVO.m_datSECONDINOCULABILITYTIME_DAT; //第二次注射时间
+                objParams[16].Value = p_objVirusReserachVO.m_datSECONDINOCULABILITYTIME_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datSECONDINOCULABILITYTIME_DAT; //第二次注射时间
                 objParams[17].DbType = DbType.DateTime;
-                objParams[17].Value = p_objVirusReserachVO.m_datTHIRDINOCULABILITYTIME_DAT; //第三次注射时间
+                objParams[17].Value = p_objVirusReserachVO.m_datTHIRDINOCULABILITYTIME_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datTHIRDINOCULABILITYTIME_DAT; //第三次注射时间
                 objParams[18].Value = p_objVirusReserachVO.m_intReasonOfNoInculability_int; //未全程接种原因
                 objParams[19].Value = p_objVirusReserachVO.m_intIsInoculabilitySec_int; //接种次数
                 objParams[20].DbType = DbType.DateTime;
-                objParams[20].Value = p_objVirusReserachVO.m_datFALLILLDATE_DAT;
+                objParams[20].Value = p_objVirusReserachVO.m_datFALLILLDATE_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datFALLILLDATE_DAT;
                 objParams[21].Value = p_objVirusReserachVO.m_intCheckResult_int;
                 objParams[22].Value = p_objVirusReserachVO.m_intCheckORGType_int; //检出病毒性肝炎归类
                 objParams[23].Value = p_objVirusReserachVO.m_intISLASSITUDE_INT; //是否疲乏
@@ -584,15 +582,15 @@ and t.hjalririaid_chr = ? ";
                 objParams[64].Value = p_objVirusReserachVO.m_intOFTENGOTUB_INT;
                 objParams[65].Value = p_objVirusReserachVO.m_strCHECKORGANI_VCHR; //检验单位
                 objParams[66].DbType = DbType.DateTime;
-                objParams[66].Value = p_objVirusReserachVO.m_datCHECKDATE_DAT; //检验日期
+                objParams[66].Value = p_objVirusReserachVO.m_datCHECKDATE_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datCHECKDATE_DAT; //检验日期
                 objParams[67].Value = p_objVirusReserachVO.m_strCHECKERNAME_VCHR;
                 objParams[68].Value = p_objVirusReserachVO.m_strAUDITINGNAME_VCHR;
                 objParams[69].DbType = DbType.DateTime;
-                objParams[69].Value = p_objVirusReserachVO.m_datCOLLECTDATE_DAT;
+                objParams[69].Value = p_objVirusReserachVO.m_datCOLLECTDATE_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datCOLLECTDATE_DAT;
                 objParams[70].DbType = DbType.DateTime;
-                objParams[70].Value = p_objVirusReserachVO.m_datSENDCHEDKDATE_DAT;
+                objParams[70].Value = p_objVirusReserachVO.m_datSENDCHEDKDATE_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datSENDCHEDKDATE_DAT;
                 objParams[71].DbType = DbType.DateTime;
-                objParams[71].Value = p_objVirusReserachVO.m_datCHECKBLOODDATE_DAT;
+                objParams[71].Value = p_objVirusReserachVO.m_datCHECKBLOODDATE_DAT == DateTime.MinValue ? (object)DBNull.Value : p_objVirusReserachVO.m_datCHECKBLOODDATE_DAT;
                 objParams[72].Value = p_objVirusReserachVO.m_intCITYCHECKHBSAGRESULT_INT;
                 objParams[73].Value = p_objVirusReserachVO.m_intCITYCHECKFIGHTHBCIGM_INT;
                 objParams[74].Value = p_objVirusReserachVO.m_intCITYCHECKFIGHTHAVIGM_INT;
@@ -786,20 +784,20 @@ select t.seqid_int,
 and t.recorddate_dat=? 
 and t.status_int=?
 and t.hjalririaid_chr = ?
-and a.hjalririaid_chr = ?
-and b.hjalririaid_chr = ?
-and c.hjalririaid_chr = ?
-and d.hjalririaid_chr = ?
-and e.hjalririaid_chr = ?
-and f.hjalririaid_chr = ?
-and g.hjalririaid_chr = ?
-and h.hjalririaid_chr = ?
-and i.hjalririaid_chr = ?
-and j.hjalririaid_chr = ?
-and k.hjalririaid_chr = ?
-and l.hjalririaid_chr = ?
-and m.hjalririaid_chr = ?
-and n.hjalririaid_chr = ?
+and (a.hjalririaid_chr = ? or a.hjalririaid_chr is null)
+and (b.hjalririaid_chr = ? or b.hjalririaid_chr is null)
+and (c.hjalririaid_chr = ? or c.hjalririaid_chr is null)
+and (d.hjalririaid_chr = ? or d.hjalririaid_chr is null)
+and (e.hjalririaid_chr = ? or e.hjalririaid_chr is null)
+and (f.hjalririaid_chr = ? or f.hjalririaid_chr is null)
+and (g.hjalririaid_chr = ? or g.hjalririaid_chr is null)
+and (h.hjalririaid_chr = ? or h.hjalririaid_chr is null)
+and (i.hjalririaid_chr = ? or i.hjalririaid_chr is null)
+and (j.hjalririaid_chr = ? or j.hjalririaid_chr is null)
+and (k.hjalririaid_chr = ? or k.hjalririaid_chr is null)
+and (l.hjalririaid_chr = ? or l.hjalririaid_chr is null)
+and (m.hjalririaid_chr = ? or m.hjalririaid_chr is null)
+and (n.hjalririaid_chr = ? or n.hjalririaid_chr is null)
 ";
 
                 var serSQL = new clsHRPTableService();
