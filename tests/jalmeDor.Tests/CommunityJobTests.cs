@@ -1590,5 +1590,477 @@ namespace jalmeDor.Tests
                 jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectionreport where seqid_int = 95201");
             }
         }
+        [Fact]
+        public void HealthEducationActivityFoundByQueryKeepsItsRecorderId()
+        {
+            // 068's 健康宣教, 查询: an activity listed by the advanced query (flag 3, theme) comes back with its recorder's id and
+            // name apart, so editing it and saving writes the recorder's id back, not his name.
+            s_mthLoginAsAdmin();
+            CommunityModule_HealthEducationSVCIWcf.Inf_clsHealthEdcationServ objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthEducationSVCIWcf.Inf_clsHealthEdcationServ>();
+            string strTheme = "免疫宣传" + DateTime.Now.Ticks;
+            long lngSeqId;
+            Assert.True(objSvc.m_lngAddHealthEdcation(null, new clsHealthEducation_VO
+            {
+                m_intstatus_int = 1, m_stractivitytheme_vchr = strTheme, m_stractivitytype_vchr = "讲座", m_dtmactivitytime_dat = DateTime.Today.AddHours(10),
+                m_dtmrecorddate_dat = DateTime.Now, m_strrecorderid_vchr = "0000001"
+            }, out lngSeqId) > 0);
+            try
+            {
+                clsHealthEducation_VO[] objArr = null;
+                DateTime dtmNow = DateTime.Now;
+                Assert.True(objSvc.m_lngGetHealthEdcationInfo(null, "3", dtmNow, dtmNow, dtmNow, dtmNow, strTheme, "", "", ref objArr) > 0);
+                clsHealthEducation_VO objFound = objArr.Single();
+                Assert.Equal("0000001", objFound.m_strrecorderid_vchr);
+                Assert.Equal("系统管理员", objFound.m_strrecordername_vchr);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_healtheducation where seqid_int = ?", lngSeqId);
+            }
+        }
+
+        [Fact]
+        public void HealthEducationActivityOfAParticipantIsFoundByTheDayListedForHim()
+        {
+            // 095's EHR print, 健康宣教: the days a resident signed for are listed (yyyy-MM-dd), and the activity of a listed day is
+            // read back for printing, with its recorder's name, though it was held at 10:00 that day.
+            s_mthLoginAsAdmin();
+            CommunityModule_HealthEducationSVCIWcf.Inf_clsHealthEdcationServ objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthEducationSVCIWcf.Inf_clsHealthEdcationServ>();
+            string strResident = "HE" + DateTime.Now.Ticks % 100000000;
+            long lngSeqId, lngSignId;
+            Assert.True(objSvc.m_lngAddHealthEdcation(null, new clsHealthEducation_VO
+            {
+                m_intstatus_int = 1, m_stractivitytheme_vchr = "接种宣传", m_dtmactivitytime_dat = DateTime.Today.AddHours(10), m_dtmrecorddate_dat = DateTime.Now,
+                m_strrecorderid_vchr = "0000001"
+            }, out lngSeqId) > 0);
+            try
+            {
+                Assert.True(objSvc.m_lngAddEidtSign(null, new clsHealthEducation_SignVO
+                {
+                    m_lngSEQEDIT_INT = lngSeqId, m_intSTATUS_INT = 1, m_strRECORDET_DAT = DateTime.Now.ToString(), m_strRECORDERID_VCHR = "0000001",
+                    m_strPATIENTNAME_VCHR = "宣教居民", m_strINHABITANTCODE_CHR = strResident
+                }, out lngSignId) > 0);
+                Type typSvc = Type.GetType("jalmeDor.CommunityModule_HealthEducationSVC.clsHealthEdcationServ, CommunityModule_HealthEducationSVC", true);
+                object objServ = clsObjectGenerator.objCreatorObjectByType(typSvc);
+                object[] objArgs = { null, strResident, null };
+                Assert.True((long)typSvc.GetMethod("m_lngGetHealthEdcationDateList").Invoke(objServ, objArgs) > 0);
+                string strDay = ((string[])objArgs[2]).Single();
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), strDay);
+                objArgs = new object[] { null, strResident, strDay, null };
+                Assert.True((long)typSvc.GetMethod("m_lngGetHealthEdcationRecordsByDate").Invoke(objServ, objArgs) > 0);
+                Assert.NotNull(objArgs[3]);
+                Assert.Equal(lngSeqId, ((clsHealthEducation_VO)objArgs[3]).m_lngseqid_int);
+                Assert.Equal("系统管理员", ((clsHealthEducation_VO)objArgs[3]).m_strrecordername_vchr);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_healtheducation_eidtsign where inhabitantcode_chr = ?", strResident);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_healtheducation where seqid_int = ?", lngSeqId);
+            }
+        }
+
+        [Fact]
+        public void ChildInoculationListShowsEachDoseWithItsOwnEnrolmentDate()
+        {
+            // 072's 日常接种管理 (and 083's HIS link): a child's coded strings are decoded into one line per dose; the enrolment date of
+            // each line comes from the enrolment string, four characters a dose (2612 = 2026-01-02, 261C = 2026-01-12).
+            Type typCtl = Type.GetType("jalmeDor.CommunityModule.clsCtl_ChildInoculateInfo, CommunityModule_ChildInoculate", true);
+            object[] objArgs = { "C0001", "A1B2", "2615261A", "00000000010000000001", "2612261C", null, null, null };
+            Assert.True((bool)typCtl.GetMethod("m_blnTranToInoculateInfo").Invoke(null, objArgs));
+            clsChildInoculateInfo_VO[] objArr = (clsChildInoculateInfo_VO[])objArgs[7];
+            Assert.Equal(new[] { "2026-01-05", "2026-01-10" }, objArr.Select(o => o.m_strInoculateDat_dat).ToArray());
+            Assert.Equal(new[] { "2026-01-02", "2026-01-12" }, objArr.Select(o => o.m_strEnrolDate_dat).ToArray());
+        }
+
+        [Fact]
+        public void AutomaticAssociationLinksAnUnlinkedChildToTheResidentOfTheSameNameAndFather()
+        {
+            // 072's 计免儿童关联, 自动关联 with 父亲姓名 ticked: an unlinked child whose name and father match a resident's is linked
+            // to that resident's code.
+            s_mthLoginAsAdmin();
+            string strKey = "AC" + DateTime.Now.Ticks % 100000000;
+            string strName = "关联" + strKey.Substring(2);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', ?)", strKey, strName);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_cs_inhabitantrecord_new (seqid_int, inhabitantcode_chr, patientid_chr, fathername_vchr, status_int, death_int)
+                values (?, ?, ?, '张父', 1, 0)", DateTime.Now.Ticks % 1000000000, strKey, strKey);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_cs_childinfo (childinnercode_vchr, childname_vchr, fathername_vchr, status_int, isrelevancy_int)
+                values (?, ?, '张父', 1, 0)", strKey, strName);
+            try
+            {
+                Type typView = Type.GetType("jalmeDor.CommunityModule.ctlAssociateChild, CommunityModule_ChildInoculate", true);
+                System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+                using (System.Windows.Forms.Control ctlView = (System.Windows.Forms.Control)Activator.CreateInstance(typView))
+                {
+                    object objCtl = typView.GetField("m_objController", enmAll).GetValue(ctlView);
+                    System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 300 };
+                    tmr.Tick += delegate
+                    {
+                        foreach (System.Windows.Forms.Form frm in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                        {
+                            if (frm.Visible && frm.GetType().Name == "frmAutoAssoChild")
+                            {
+                                ((System.Windows.Forms.CheckBox)frm.GetType().GetField("m_chkFatherName", enmAll).GetValue(frm)).Checked = true;
+                                frm.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            }
+                        }
+                    };
+                    tmr.Start();
+                    try
+                    {
+                        objCtl.GetType().GetMethod("m_mthAutoAssoChild").Invoke(objCtl, null);
+                    }
+                    finally
+                    {
+                        tmr.Stop();
+                    }
+                }
+                System.Data.DataTable dtChild;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select isrelevancy_int, inhabitant_vchr from t_cs_childinfo where childinnercode_vchr = ?", out dtChild, strKey);
+                System.Data.DataRow drChild = dtChild.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(1, Convert.ToInt32(drChild["isrelevancy_int"]));
+                Assert.Equal(strKey, drChild["inhabitant_vchr"].ToString());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_childinfo where childinnercode_vchr = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_new where inhabitantcode_chr = ?", strKey);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+        [Fact]
+        public void ConsultationPageShowsItsRecordsAgainWhenTheSameResidentIsOpenedAgain()
+        {
+            // 070's 会诊记录 (ctlConsultationRecord), opened from the resident record: opening the page again for the resident it
+            // already shows clears it and lists the resident's consultations again.
+            s_mthLoginAsAdmin();
+            string strResident = "H" + DateTime.Now.Ticks % 100000000;
+            CommunityModule_HealthRecordSVC_IWcf.Inf_clsConsultationRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsConsultationRecordServ>();
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertConsultationRecord(null, new clsConsultationRecord_VO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_strHZYY_VCHR = "Chest pain", m_strHZYJ_VCHR = "ECG advised",
+                m_dtmCONSULTATIONDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001", m_strMODIFYUSERID_CHR = "0000001"
+            }, null, out intSeqId) > 0);
+            try
+            {
+                clsInhabitantRecord_VO objResident = new clsInhabitantRecord_VO
+                {
+                    m_strINHABITANTCODE_CHR = strResident, m_strINHABITANTNAME_VCHR = "会诊居民", m_strSEX_VCHR = "女", m_dtmBIRTHDATE_DAT = new DateTime(1972, 6, 9)
+                };
+                using (System.Windows.Forms.Form frmHost = new System.Windows.Forms.Form())
+                using (jalmeDor.CommunityModule.ctlConsultationRecord ctlView = new jalmeDor.CommunityModule.ctlConsultationRecord())
+                {
+                    frmHost.Controls.Add(ctlView);
+                    frmHost.Show();
+                    System.Windows.Forms.ComboBox cboDates = (System.Windows.Forms.ComboBox)typeof(jalmeDor.CommunityModule.ctlConsultationRecord)
+                        .GetField("m_cboHZRQLB", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ctlView);
+                    ctlView.ObjCurrentInhabitant = objResident;
+                    ctlView.Activate();
+                    Assert.Equal(1, cboDates.Items.Count);
+                    ctlView.ObjCurrentInhabitant = objResident;
+                    ctlView.Activate();
+                    Assert.Equal(1, cboDates.Items.Count);
+                }
+            }
+            finally
+            {
+                objSvc.m_lngDelConsultationRecord(null, intSeqId, "0000001");
+                foreach (string strTable in new[] { "t_cs_consultationrecord_organ", "t_cs_consultation_history", "t_cs_consultationrecord" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        [Fact]
+        public void ResidentWithoutEarlierRecordsOpensWithAnEmptyHistoryList()
+        {
+            // 070's 居民健康档案 (ctlInhabitantHealthRecords): choosing a resident fills the list of the resident's earlier records
+            // by ID card number; a resident who has none gets an empty list, with no message, and the previous resident's rows go.
+            s_mthLoginAsAdmin();
+            System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            Type typQuery = typeof(jalmeDor.CommunityModule.ctlInhabitantHealthRecords).Assembly.GetType("jalmeDor.CommunityModule.clsCtl_InhabitantQuery", true);
+            using (jalmeDor.CommunityModule.ctlInhabitantHealthRecords ctlView = new jalmeDor.CommunityModule.ctlInhabitantHealthRecords())
+            {
+                System.Windows.Forms.ListView lvHistory = (System.Windows.Forms.ListView)typeof(jalmeDor.CommunityModule.ctlInhabitantHealthRecords).GetField("m_lvResult_Show", enmAll).GetValue(ctlView);
+                lvHistory.Items.Add("前一位居民");
+                object objQuery = Activator.CreateInstance(typQuery, true);
+                int intBoxes = OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate
+                {
+                    typQuery.GetMethod("m_mthGetHistoryInfo_JM", enmAll).Invoke(objQuery, new object[] { "4401" + DateTime.Now.Ticks % 100000000000000, ctlView });
+                });
+                Assert.Equal(0, intBoxes);
+                Assert.Equal(0, lvHistory.Items.Count);
+            }
+        }
+        [Fact]
+        public void ReferralAndReceptionPagesShowTheirRecordsAgainWhenTheSameResidentIsOpenedAgain()
+        {
+            // 070's 双向转诊(转出) (row 0618), 双向转诊(回转) (0617) and 接诊记录 (0620), opened from the resident record: opening
+            // the page again for the resident it already shows clears it and lists the resident's records again.
+            s_mthLoginAsAdmin();
+            string strResident = "R" + DateTime.Now.Ticks % 100000000;
+            CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ objTransferSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ>();
+            CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ objReceiveSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ>();
+            int intOutId, intInId, intReceiveId;
+            Assert.True(objTransferSvc.m_lngInsertTransferDiagnosisOutRecord(null, new clsTransferDiagnosisOut_VO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_strCBYX_VCHR = "Suspected pneumonia", m_strTRANSFERDOCTORID_VCHR = "0000001",
+                m_dtmRECORDDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, out intOutId) > 0);
+            Assert.True(objTransferSvc.m_lngInsertTransferDiagnosisInRecord(null, new clsTransferDiagnosisIn_VO
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_strZYJCJG_VCHR = "CT clear", m_strTRANSFERDOCTORID_VCHR = "0000001",
+                m_dtmRECORDDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, out intInId) > 0);
+            Assert.True(objReceiveSvc.m_lngInsertReceiveExamineRecord(null, new clsReceiveExamineRecord
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_dtmRECEIVEDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, "0000001", out intReceiveId) > 0);
+            try
+            {
+                System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+                clsInhabitantRecord_VO objResident = new clsInhabitantRecord_VO
+                {
+                    m_strINHABITANTCODE_CHR = strResident, m_strINHABITANTNAME_VCHR = "转诊居民", m_strSEX_VCHR = "男", m_dtmBIRTHDATE_DAT = new DateTime(1970, 3, 4)
+                };
+                using (jalmeDor.CommunityModule.ctlTransferDiagnosisOut ctlOut = new jalmeDor.CommunityModule.ctlTransferDiagnosisOut())
+                using (jalmeDor.CommunityModule.ctlTransferDiagnosisIn ctlIn = new jalmeDor.CommunityModule.ctlTransferDiagnosisIn())
+                using (jalmeDor.CommunityModule.ctlReceiveExamineRecord ctlReceive = new jalmeDor.CommunityModule.ctlReceiveExamineRecord())
+                using (System.Windows.Forms.Form frmHost = new System.Windows.Forms.Form())
+                {
+                    // The pages are shown in the main window; their doctor lists are laid out on that form.
+                    frmHost.Controls.AddRange(new System.Windows.Forms.Control[] { ctlOut, ctlIn, ctlReceive });
+                    foreach (Tuple<jalmeDor.CommunitySystem.IWorkItem, string> objPage in new[] {
+                        Tuple.Create((jalmeDor.CommunitySystem.IWorkItem)ctlOut, "m_cboZZRQLB"),
+                        Tuple.Create((jalmeDor.CommunitySystem.IWorkItem)ctlIn, "m_cboZZRQLB"),
+                        Tuple.Create((jalmeDor.CommunitySystem.IWorkItem)ctlReceive, "m_cboJZRQLB") })
+                    {
+                        System.Windows.Forms.ComboBox cboDates = (System.Windows.Forms.ComboBox)objPage.Item1.GetType().GetField(objPage.Item2, enmAll).GetValue(objPage.Item1);
+                        System.Reflection.PropertyInfo prpResident = objPage.Item1.GetType().GetProperty("ObjCurrentInhabitant");
+                        prpResident.SetValue(objPage.Item1, objResident, null);
+                        objPage.Item1.Activate();
+                        Assert.Equal(1, cboDates.Items.Count);
+                        prpResident.SetValue(objPage.Item1, objResident, null);
+                        objPage.Item1.Activate();
+                        Assert.Equal(1, cboDates.Items.Count);
+                    }
+                }
+            }
+            finally
+            {
+                objTransferSvc.m_lngDelTransferDiagnosisOutRecord(null, intOutId, "0000001");
+                objTransferSvc.m_lngDelTransferDiagnosisInRecord(null, intInId, "0000001");
+                objReceiveSvc.m_lngDelReceiveExamineRecord(null, intReceiveId, "0000001");
+                foreach (string strTable in new[] { "t_cs_transferdiagnosis_out", "t_cs_transferdiagnosis_in", "t_cs_receiverecord_history", "t_cs_receiveexaminerecord" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        [Fact]
+        public void ReceptionRecordTakesTheChosenDoctorAndKeepsTheDateOfALoadedRecord()
+        {
+            // 070's 接诊记录 (row 0620): a new record is written for the doctor chosen in 接诊医生, not for the user logged in; a
+            // record loaded from the list goes back to the save with the receiving date it was stored with.
+            s_mthLoginAsAdmin();
+            System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            Type typView = typeof(jalmeDor.CommunityModule.ctlReceiveExamineRecord);
+            using (jalmeDor.CommunityModule.ctlReceiveExamineRecord ctlView = new jalmeDor.CommunityModule.ctlReceiveExamineRecord())
+            {
+                ctlView.ObjCurrentInhabitant = new clsInhabitantRecord_VO { m_strINHABITANTCODE_CHR = "R" + DateTime.Now.Ticks % 100000000, m_dtmBIRTHDATE_DAT = new DateTime(1965, 7, 8) };
+                jalmeDor.Ehr.Control.txtListView txtDoctor = (jalmeDor.Ehr.Control.txtListView)typView.GetField("m_txtListDutyDoc", enmAll).GetValue(ctlView);
+                txtDoctor.Text = "接诊医生乙";
+                txtDoctor.Value = "0000002";
+                object[] objArgs = { new clsReceiveExamineRecord() };
+                typView.GetMethod("m_mthGetVOFromView", enmAll).Invoke(ctlView, objArgs);
+                Assert.Equal("0000002", ((clsReceiveExamineRecord)objArgs[0]).m_strCREATEDOCTORID_CHR);
+                Assert.Equal("接诊医生乙", ((clsReceiveExamineRecord)objArgs[0]).m_strCREATEDOCTORNAME_VCHR);
+
+                DateTime dtmReceived = new DateTime(2026, 11, 3, 9, 5, 0);
+                typView.GetMethod("m_mthSetVOToView", enmAll).Invoke(ctlView, new object[] { new clsReceiveExamineRecord
+                {
+                    m_intSEQID_INT = 7, m_dtmRECEIVEDATE_DAT = dtmReceived, m_strCREATEDOCTORID_CHR = "0000001", m_strCREATEDOCTORNAME_VCHR = "管理员", m_strZGZL_VCHR = "Cough"
+                } });
+                objArgs = new object[] { new clsReceiveExamineRecord() };
+                typView.GetMethod("m_mthGetVOFromView", enmAll).Invoke(ctlView, objArgs);
+                Assert.Equal(dtmReceived, ((clsReceiveExamineRecord)objArgs[0]).m_dtmRECEIVEDATE_DAT);
+            }
+        }
+        [Fact]
+        public void ResidentHoldingTwoActiveCardsIsStillFound()
+        {
+            // 070's resident record page opens a resident through 071's lookups; a patient who holds a second active card
+            // (status 1 beside the status 3 card given at creation) comes back on one row per card and must still be found.
+            s_mthLoginAsAdmin();
+            CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
+            string strName = "双卡" + DateTime.Now.Ticks % 1000000;
+            string strCode, strPatientId;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertInhabitantRecord(null, new clsInhabitantRecord_VO
+            {
+                m_strINHABITANTNAME_VCHR = strName, m_strSEX_VCHR = "男", m_strCOMMUNITYCODE_CHR = "010101", m_dtmBIRTHDATE_DAT = new DateTime(1975, 3, 2),
+                m_strREGIONALISM_VCHR = "440106001001", m_dtmCREATEDATE_DAT = DateTime.Today, m_dtmDEATHDATE_DAT = DateTime.MinValue, m_strCREATEDOCTORID_CHR = "0000001"
+            }, "0000001", out strCode, out intSeqId, out strPatientId) > 0);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)",
+                "K" + DateTime.Now.Ticks % 1000000000, strPatientId);
+            clsInhabitantRecord_VO objRead;
+            Assert.True(objSvc.m_lngGetInhabitantRecord(null, strCode, out objRead) > 0);
+            Assert.Equal(strName, objRead.m_strINHABITANTNAME_VCHR);
+            Assert.True(objSvc.m_lngGetInhabitantRecord2(null, strCode, out objRead) > 0);
+            Assert.Equal(strName, objRead.m_strINHABITANTNAME_VCHR);
+            Assert.True(objSvc.m_lngGetInhabitantRecord(null, 1, strCode, out objRead) > 0);
+            Assert.Equal(strName, objRead.m_strINHABITANTNAME_VCHR);
+        }
+
+        [Fact]
+        public void TownHeadcountsTakeInItsVillagesAndOnlyWomenOfChildbearingAge()
+        {
+            // 071's community detail counts (clsCommunityDetailServ) for a town whose residents live in its village: the 65+
+            // resident count walks down to the village, and the childbearing-age count takes the 30-year-old woman, not the 70-year-old.
+            s_mthLoginAsAdmin();
+            string strTown = "G4T" + DateTime.Now.Ticks % 100000;
+            string strVillage = strTown + "1";
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_community (communitycode_chr, communityname_vchr, parentcommunity_chr, status_int) values (?, '测试镇', '01', 1), (?, '测试村', ?, 1)",
+                    strTown, strVillage, strTown);
+                CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
+                foreach (int intAge in new[] { 30, 70 })
+                {
+                    string strCode, strPatientId;
+                    int intSeqId;
+                    Assert.True(objSvc.m_lngInsertInhabitantRecord(null, new clsInhabitantRecord_VO
+                    {
+                        m_strINHABITANTNAME_VCHR = "村民" + intAge, m_strSEX_VCHR = "女", m_strCOMMUNITYCODE_CHR = strVillage, m_strMEMBERTYPE_VCHR = "常住",
+                        m_dtmBIRTHDATE_DAT = DateTime.Today.AddYears(-intAge).AddDays(-10), m_strREGIONALISM_VCHR = "440106001001", m_dtmCREATEDATE_DAT = DateTime.Today,
+                        m_dtmDEATHDATE_DAT = DateTime.MinValue
+                    }, "0000001", out strCode, out intSeqId, out strPatientId) > 0);
+                }
+                int[] intCountArr;
+                Assert.True(clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsCommunityDetailServ>().m_lngCalculateCommunityDetail(null, out intCountArr, strTown) > 0);
+                Assert.Equal(2, intCountArr[6]);
+                Assert.Equal(1, intCountArr[13]);
+                Assert.Equal(1, intCountArr[21]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_new where communitycode_chr = ?", strVillage);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_community where communitycode_chr in (?, ?)", strTown, strVillage);
+            }
+        }
+
+        [Fact]
+        public void EditedHealthProblemsAreAllSavedTogetherWithANewOne()
+        {
+            // 070's resident health file saves its list of important health problems through 071 (m_lngAddMainHealth): saved again
+            // in update mode, every edited row is written and a row added since is inserted.
+            s_mthLoginAsAdmin();
+            CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordsSVC objSvc = clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordsSVC>();
+            long lngSeries = 900000000 + DateTime.Now.Ticks % 100000000;
+            Func<string, clsCS_MainHealthQuestion_VO> objNew = s => new clsCS_MainHealthQuestion_VO
+            {
+                m_strMEMBERFILECODEID_CHR = "G4", m_lngSERIESID_INT2 = lngSeries, m_strILLNAME_VCHR = s, m_datILLDATE_DAT = DateTime.Today, m_datILLCURE_DAT = DateTime.Today, m_datRECORDTIME_DAT = DateTime.Today
+            };
+            try
+            {
+                clsCS_MainHealthQuestion_VO[] objArr = { objNew("甲"), objNew("乙") };
+                objSvc.m_lngAddMainHealth(null, ref objArr, 1);
+                Assert.True(objArr.All(o => o.m_intID_INT > 0));
+                objArr[0].m_strILLNAME_VCHR = "甲2";
+                objArr[1].m_strILLNAME_VCHR = "乙2";
+                objArr = new[] { objArr[0], objArr[1], objNew("丙") };
+                objSvc.m_lngAddMainHealth(null, ref objArr, 2);
+                System.Data.DataTable dtRead = null;
+                objSvc.m_lngSelectMainHealth(null, ref dtRead, lngSeries);
+                Assert.Equal(new[] { "丙", "乙2", "甲2" }, dtRead.Rows.Cast<System.Data.DataRow>().Select(r => r["illname_vchr"].ToString()).OrderBy(s => s, StringComparer.Ordinal).ToArray());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_mainhealthquestion where seriesid_int2 = ?", lngSeries);
+            }
+        }
+        [Fact]
+        public void VirusHepatitisCardWithoutModifierIsFoundAndAClearedOnsetDateIsStoredEmpty()
+        {
+            // 073's 病毒性肝炎报告卡 over 074: a new card (no modifier yet, a report type with no dictionary row) is read back by
+            // patient and record date; an update that clears the onset date leaves the column empty, as the insert does.
+            s_mthLoginAsAdmin();
+            CommunityModule_InfMenagementServer_IWcf.Inf_clsVirusHepatitisRecordServ objSvc = clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsVirusHepatitisRecordServ>();
+            string strPatientId = "VH" + DateTime.Now.Ticks % 100000000;
+            DateTime dtmRecord = DateTime.Today.AddHours(9);
+            clsVirusHepatitisRecord_VO objCard = new clsVirusHepatitisRecord_VO
+            {
+                m_strPatientId_chr = strPatientId, m_strPatientname_vchr = "王五", m_intPatientSex_int = 1201, m_datPatientBirthday_dat = new DateTime(1970, 3, 4),
+                m_intWorkType_int = 1701, m_datFallIllDate_dat = DateTime.Today.AddDays(-3), m_datReportDate_dat = DateTime.Today, m_intReportType_int = 1,
+                m_strReportor_chr = "0000001", m_strRecordDate = dtmRecord, m_intStatus_int = 1, m_dtModifyDate = DateTime.MinValue
+            };
+            long lngSeqId;
+            try
+            {
+                Assert.True(objSvc.m_lngSaveVirusRepord(null, objCard, out lngSeqId, "0000001") > 0);
+                clsVirusHepatitisRecord_VO objRead;
+                Assert.True(objSvc.m_lngSelectVirusReport(null, strPatientId, dtmRecord, 1, out objRead, "0000001") > 0);
+                Assert.NotNull(objRead);
+                Assert.Equal("王五", objRead.m_strPatientname_vchr);
+                objRead.m_datFallIllDate_dat = DateTime.MinValue;
+                Assert.True(objSvc.m_lngUpdateVirusRepord(null, objRead, "0000001") > 0);
+                System.Data.DataTable dtStored;
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select fallilldate_dat from t_cs_virushepatitis where patientid_chr = ?", out dtStored, strPatientId) > 0);
+                Assert.Equal(DBNull.Value, dtStored.Rows.Cast<System.Data.DataRow>().Single()["fallilldate_dat"]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_virushepatitis where patientid_chr = ?", strPatientId);
+            }
+        }
+        [Fact]
+        public void InfectionDiagnosisLeftUnreportedIsCountedForItsDoctor()
+        {
+            // 100's EHR hint (m_lngQueryHasUnReportRecord over 074): an infectious diagnosis the doctor put off (status 1) is counted
+            // among his unreported records.
+            s_mthLoginAsAdmin();
+            CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ>();
+            const string strPatientId = "0000000351";
+            int[] intCountArr;
+            Assert.True(objSvc.m_lngQueryHasUnReportRecord(null, "0000001", out intCountArr, "0000001") > 0);
+            Assert.NotNull(intCountArr);
+            int intBefore = intCountArr[0];
+            try
+            {
+                Assert.True(clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionRecordServ>().m_lngSaveNotInfectionRecord(null, new clsNotInfection_VO
+                {
+                    m_strPatientID = strPatientId, m_dtmRecordDate = DateTime.Now, m_strReportDoctor = "0000001", m_intInfectionID = 1001, m_strDiagnoses = "", m_intStatus = 1
+                }, "0000001") > 0);
+                Assert.True(objSvc.m_lngQueryHasUnReportRecord(null, "0000001", out intCountArr, "0000001") > 0);
+                Assert.Equal(intBefore + 1, intCountArr[0]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_notinfectionrecord where patientid_chr = ? and infectionid_int = ?", strPatientId, 1001);
+            }
+        }
+        [Fact]
+        public void InfectiousDiagnosisCodeIsMatchedToItsDiseaseUntilReported()
+        {
+            // 100's EHR check (m_lngGetDiseaseTypeAndICD over 074): a diagnosis code mapped to an infectious disease (kind 1) is
+            // returned for a patient who has no report of that disease.
+            s_mthLoginAsAdmin();
+            CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ>();
+            string strCode = "A" + DateTime.Now.Ticks % 100000;
+            long[] lngSeqIdArr;
+            Assert.True(objSvc.m_lngInsertInfectionICDCode(null, new[]
+            {
+                new clsInfectionICD_VO { m_lngInfectiondesease_int = 1001, m_lngICDId_int = 1, m_strICDCode_vchr = strCode, m_strICDName_vchr = "霍乱", m_strDeseaseType_chr = "1" }
+            }, out lngSeqIdArr, "0000001") > 0);
+            try
+            {
+                clsInfectionICD_VO[] objFoundArr;
+                Assert.True(objSvc.m_lngGetDiseaseTypeAndICD(null, "0000000351", new[] { strCode }, null, out objFoundArr, "0000001") > 0);
+                Assert.NotNull(objFoundArr);
+                Assert.Equal(1001, objFoundArr.Single().m_lngInfectiondesease_int);
+            }
+            finally
+            {
+                objSvc.m_lngDelInsertInfectionICDCode(null, lngSeqIdArr, "0000001");
+            }
+        }
 }
 }
