@@ -141,12 +141,10 @@ namespace jalmeDor.CommunityModule
                 int inttmp = arrTmp.Length;
                 if (inttmp > 0)
                 {
-                    // The list is made on first use and cleared in place after that, so any
-                    // reference already taken to it sees the new records.
+                    // The list is made on first use and cleared in place above after that, so
+                    // any reference already taken to it sees the new records.
                     if (m_lstGXYVisitRecord_VO == null)
                         m_lstGXYVisitRecord_VO = new List<clsGXYVisitRecordVO>();
-                    else
-                        m_lstGXYVisitRecord_VO.Clear();
                     m_lstGXYVisitRecord_VO.AddRange(arrTmp);
                 }
             }
@@ -178,8 +176,6 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_lstTNBVisitRecord_VO == null)
                         m_lstTNBVisitRecord_VO = new List<clsTNBVisitRecordVO>();
-                    else
-                        m_lstTNBVisitRecord_VO.Clear();
                     m_lstTNBVisitRecord_VO.AddRange(arrTmp);
                 }
             }
@@ -211,8 +207,6 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_lstGXBVisitRecord_VO == null)
                         m_lstGXBVisitRecord_VO = new List<clsGXBVisitRecordVO>();
-                    else
-                        m_lstGXBVisitRecord_VO.Clear();
                     m_lstGXBVisitRecord_VO.AddRange(arrTmp);
                 }
             }
@@ -243,8 +237,6 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_lstZLVisitRecord_VO == null)
                         m_lstZLVisitRecord_VO = new List<clsZLVisitRecordVO>();
-                    else
-                        m_lstZLVisitRecord_VO.Clear();
                     m_lstZLVisitRecord_VO.AddRange(arrTmp);
                 }
             }
@@ -275,8 +267,6 @@ namespace jalmeDor.CommunityModule
                 {
                     if (m_lstNCZVisitRecord_VO == null)
                         m_lstNCZVisitRecord_VO = new List<clsNCZVisitRecordVO>();
-                    else
-                        m_lstNCZVisitRecord_VO.Clear();
                     m_lstNCZVisitRecord_VO.AddRange(arrTmp);
                 }
             }
