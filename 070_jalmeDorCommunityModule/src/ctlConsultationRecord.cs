@@ -22,18 +22,13 @@ namespace jalmeDor.CommunityModule
             get { return objCurrentInhabitant; }
             set
             {
-                // value is dereferenced here, so assigning null throws. This only ever sets the
-                // flag to false; Activate sets it back to true when it loads the records.
-                if (objCurrentInhabitant == null || objCurrentInhabitant.m_strINHABITANTCODE_CHR != value.m_strINHABITANTCODE_CHR)
-                {
-                    m_blnSameInhabitant = false;
-                }
-
                 // This runs even when the same inhabitant is assigned again, so unsaved edits are
                 // discarded on every assignment.
                 m_mthClear();
                 m_objController.m_lstVO.Clear();
                 m_cboHZRQLB.Items.Clear();
+                // This only ever sets the flag to false; Activate sets it back to true when it
+                // loads the records.
                 m_blnSameInhabitant = false;
 
                 objCurrentInhabitant = value;

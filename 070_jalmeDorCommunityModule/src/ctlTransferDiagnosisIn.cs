@@ -375,18 +375,8 @@ namespace jalmeDor.CommunityModule
                 inhabitantRecord_VO.m_strWORKPLACE_VCHR = objInhabitant.m_strWorkPlace;
                 // The setter clears the form and the lists and marks the resident as changed.
                 this.ObjCurrentInhabitant = inhabitantRecord_VO;
-                if (!m_blnIsInit)
-                {
-                    this.m_blnSameInhabitant = false;
-                    this.Activate();
-                    return;
-                }
-
-                // The records are loaded directly below, so the flag is set back to stop Activate
-                // from loading them a second time.
-                this.m_blnSameInhabitant = true;
-                this.m_mthSetBaseInfo();
-                this.m_objController.m_mthGetTransferDiagnosisInRecord(this.objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                // Activate sets up the doctor list on first use and loads this resident's records.
+                this.Activate();
             }
         }
 
@@ -447,15 +437,7 @@ namespace jalmeDor.CommunityModule
             {
                 m_mthClear();
                 this.ObjCurrentInhabitant = quer.objSelectInhabitantVO;
-                if (!m_blnIsInit)
-                {
-                    this.m_blnSameInhabitant = false;
-                    this.Activate();
-                    return;
-                }
-                this.m_blnSameInhabitant = true;
-                this.m_mthSetBaseInfo();
-                this.m_objController.m_mthGetTransferDiagnosisInRecord(this.objCurrentInhabitant.m_strINHABITANTCODE_CHR);
+                this.Activate();
             }
         }
 

@@ -36,14 +36,9 @@ namespace jalmeDor.CommunityModule
             }
             set
             {
-                // m_blnSameInhabitant drops to false whenever a resident is assigned, so the next
-                // Activate reloads the base data and slips. Reassigning the same resident still
-                // clears the form and the date list.
-                if (objCurrentInhabitant == null ||
-                    objCurrentInhabitant.m_strINHABITANTCODE_CHR != value.m_strINHABITANTCODE_CHR)
-                {
-                    m_blnSameInhabitant = false;
-                }
+                // m_blnSameInhabitant drops to false whenever a resident is assigned (below), so
+                // the next Activate reloads the base data and slips. Reassigning the same resident
+                // still clears the form and the date list.
                 // Clearing happens before the new resident is stored, so no field, record list or
                 // date entry from the previous resident survives the switch.
                 m_mthClear();
