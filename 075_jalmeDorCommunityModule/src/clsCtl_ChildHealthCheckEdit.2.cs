@@ -111,9 +111,10 @@ namespace jalmeDor.CommunityModule {
                 m_lstExamineInfo.Clear();
             }
 
-            // The combo box is rebound only on success. On failure it keeps its previous binding
-            // even though the list is already empty.
+            // The combo box is rebound on success and on failure. On failure it is bound to the
+            // now empty list.
             if (m_objDomain.m_lngSelectWomenExamineInfo(p_strInhabitantID, out objExamineInfo) <= 0) {
+                this.m_mthBindingSource(m_lstExamineInfo, m_objView.m_cboCheckedHistory);
                 MessageBox.Show("获取妇科普查记录失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else {
