@@ -294,8 +294,8 @@ namespace jalmeDor.CommunityModule
 
         /// <summary>
         /// Builds the age text from a check date and a birthday, using 365-day years and 30-day
-        /// months; the day count is the whole span modulo 30. Example: 400 days gives 400/365 = 1
-        /// year, (400 % 365)/30 = 1 month and 400 % 30 = 10 days, so "1岁1个月10天". Date text that
+        /// months; the day count is what remains after whole years and months. Example: 400 days gives 400/365 = 1
+        /// year, (400 % 365)/30 = 1 month and (400 % 365) % 30 = 5 days, so "1岁1个月5天". Date text that
         /// does not parse makes Convert.ToDateTime throw FormatException.
         /// </summary>
         internal string m_mthgetage(string chekage, string born)
@@ -307,7 +307,7 @@ namespace jalmeDor.CommunityModule
             int iMonth = (s1.Days % 365) / 30;
 
             // 计算天数部份减去一个月中的天数,（如果30不精确，就取个近似数）
-            int iDay = s1.Days % 30;
+            int iDay = (s1.Days % 365) % 30;
             return age.ToString() + "岁" + iMonth.ToString() + "个月" + iDay.ToString() + "天";
         }
 
