@@ -670,7 +670,7 @@ namespace jalmeDor.CommunityModule
                 m_objView.m_txtSex.Text = m_objCurrentInhabitantVO.m_strSEX_VCHR;
                 m_objView.m_txtNation.Text = m_objCurrentInhabitantVO.m_strNATION_VCHR;
 
-                m_objView.m_txtBirthdate.Text = m_objCurrentInhabitantVO.m_dtmBIRTHDATE_DAT.ToString("yyyy年MM月dd日hh时mm分");
+                m_objView.m_txtBirthdate.Text = m_objCurrentInhabitantVO.m_dtmBIRTHDATE_DAT.ToString("yyyy年MM月dd日HH时mm分");
 
                 m_objView.m_txtPhone.Text = m_objCurrentInhabitantVO.m_strPHONENUMBER_VCHR;
                 m_objView.m_txtHKAddress.Text = m_objCurrentInhabitantVO.m_strREGISTADDRESS_VCHR;
