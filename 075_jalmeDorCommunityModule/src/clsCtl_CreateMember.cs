@@ -124,6 +124,7 @@ namespace jalmeDor.CommunityModule
                 // straight into the new record through the out arguments.
                 if (m_objDomain.m_lngInsertInhabitantRecord(m_objRecord, out m_objRecord.m_strINHABITANTCODE_CHR, out m_objRecord.m_intSEQID_INT, out m_objRecord.m_strPATIENTID_CHR) <= 0)
                 {
+                    m_objRecord = null;
                     MessageBox.Show("保存失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
