@@ -2685,6 +2685,9 @@ namespace jalmeDor.CommunityModule
                                 m_mthShowToListView(m_ListChildHealthCheck, m_objInhabitantBase, m_objView.m_lsvHistroyRecords);
                                 System.Windows.Forms.MessageBox.Show("删除成功！", "儿童健康检查",
                                     System.Windows.Forms.MessageBoxButtons.OK);
+                                m_mthClearChildHealthCheck();
+                                m_objView.m_lsvHistroyRecords.Tag = null;
+                                m_objChildHealthCheckedVOArr = m_ListChildHealthCheck.ToArray();
                              }
                             else
                             {
@@ -2820,11 +2823,11 @@ namespace jalmeDor.CommunityModule
 
         public bool m_blnIsNUmber(string p_strVaule)
         {
-            // Accepts an optional minus sign, any digits, any run of dots, then at most three more
-            // digits. "36.5", "-3" and "120" match, "abc" fails, and "1.2345" fails because only
-            // three digits may follow the dots. An empty string also matches, so every caller
-            // checks IsNullOrEmpty before calling this.
-            System.Text.RegularExpressions.Regex r1 = new System.Text.RegularExpressions.Regex(@"^(-?[0-9]*[.]*[0-9]{0,3})$");
+            // Accepts an optional minus sign, digits, then at most one dot and three more digits.
+            // "36.5", "-3" and "120" match, "abc", ".", "-" and "1..2" fail, and "1.2345" fails
+            // because only three digits may follow the dot. Every caller checks IsNullOrEmpty
+            // before calling this.
+            System.Text.RegularExpressions.Regex r1 = new System.Text.RegularExpressions.Regex(@"^-?([0-9]+([.][0-9]{0,3})?|[.][0-9]{1,3})$");
             return r1.IsMatch(p_strVaule);
         }
         #region 在集合中查找指定的访视记录并返回索引下标
