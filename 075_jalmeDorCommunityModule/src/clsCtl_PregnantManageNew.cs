@@ -396,7 +396,13 @@ namespace jalmeDor.CommunityModule
                         }
                     }
                 }
+                else
+                {
+                    objNew = objTemp;
+                }
             }
+            if (lngRes <= 0)
+                return lngRes;
             //保存检查记录，并更新孕产妇历史记录ComboBox的绑定数据
             lngRes = m_lngSaveXTBJJL();
             m_mthBindingComboBox(m_objView.m_cboHistoryRecord, m_lstPregMain);
@@ -1319,6 +1325,7 @@ namespace jalmeDor.CommunityModule
                             m_objChild42 = null;
                             //删除comboBox中的项目
                             m_objView.m_cboHistoryRecord.Items.Remove(objMainPrge);
+                            m_lstPregMain.Remove(objMainPrge);
                             MessageBox.Show("删除成功！");
                         }
                         else
