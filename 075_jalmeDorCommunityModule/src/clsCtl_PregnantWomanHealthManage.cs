@@ -130,14 +130,29 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         internal void m_mthClearBuiltCopiesRecord(int p_intType)
         {
-            // Type 1 also empties the pregnancy selector and drops its binding and Tag. Any other
-            // value clears only the entry fields and keeps the list of pregnancies, as after a
-            // delete.
+            // Type 1 also empties the pregnancy selector (dropping its binding and Tag) and the
+            // residence and husband fields. Any other value clears only the remaining entry fields
+            // and keeps the list of pregnancies, as after a delete.
             if (p_intType == 1)
             {
                 this.m_objView.m_cmbPregCount.Text = "";
                 this.m_objView.m_cmbPregCount.DataSource = null;
                 this.m_objView.m_cmbPregCount.Tag = null;
+                this.m_objView.m_txtRestPlaceProvince.Text = "";
+                this.m_objView.m_txtRestPlaceCity.Text = "";
+                this.m_objView.m_txtRestPlaceCounty.Text = "";
+                this.m_objView.m_txtRestPlaceTown.Text = "";
+                this.m_objView.m_txtRestPlaceVillage.Text = "";
+                this.m_objView.m_txtRestPlaceHao.Text = "";
+                this.m_objView.m_txtRestPlaceShi.Text = "";
+                this.m_objView.m_dtpResideFromDate.Text = "____年__月";
+                this.m_objView.m_txtZFXM.Text = "";
+                this.m_objView.m_txtZFHKProvince.Text = "";
+                this.m_objView.m_txtZFHKCity.Text = "";
+                this.m_objView.m_txtZFHKCounty.Text = "";
+                this.m_objView.m_txtZFHKTown.Text = "";
+                this.m_objView.m_txtZFHKVillage.Text = "";
+                this.m_objView.m_txtZFHKMPH.Text = "";
             }
             this.m_objView.m_txtYJSSui.Text = "";
             this.m_objView.m_txtYJSXJQ.Text = "";
@@ -2924,7 +2939,7 @@ namespace jalmeDor.CommunityModule
             // of the same objects. Later changes to the cached List do not show until this method
             // runs again, which is why every add, update and delete calls it.
             System.Windows.Forms.BindingSource bindingSource = new System.Windows.Forms.BindingSource();
-            if (m_lstBuiltCopiesRecordVO != null)
+            if (p_lstBuiltCopiesRecordVO != null)
             {
                 for (int i = 0; i < p_lstBuiltCopiesRecordVO.Count; i++)
                 {
