@@ -717,7 +717,7 @@ namespace jalmeDor.CommunityModule
 
             if (m_objView.m_rdbXL_Q.Checked) p_objRecord.m_intHEARRHYTHM_INT = 1;
             else if (m_objView.m_rdbXL_BQ.Checked) p_objRecord.m_intHEARRHYTHM_INT = 2;
-            else if (m_objView.m_rdbXL_JDBQ.Checked) p_objRecord.m_intHEARRHYTHM_INT = 2;
+            else if (m_objView.m_rdbXL_JDBQ.Checked) p_objRecord.m_intHEARRHYTHM_INT = 3;
             else p_objRecord.m_intHEARRHYTHM_INT = 0;
 
             if (m_objView.m_rdbZY_W.Checked) p_objRecord.m_intSOUFFLE_INT = 1;
@@ -1358,8 +1358,8 @@ namespace jalmeDor.CommunityModule
             {
                 return blnRes;
             }
-            // An empty grid forces an insert. This method does not clear the flag after inserting,
-            // so it stays as the view last set it.
+            // An empty grid forces an insert. The flag is cleared after a successful insert, so
+            // later saves update the saved record.
             if (m_objView.m_dgvPCLRecord.Rows.Count < 1)
             {
                 m_objView.m_blnIsNew = true;
@@ -1371,6 +1371,7 @@ namespace jalmeDor.CommunityModule
                 if (m_objView.m_blnIsNew)
                 {
                     blnRes = m_blnInsertAntepart(objVO);
+                    if (blnRes) m_objView.m_blnIsNew = false;
                 }
                 else
                 {
@@ -2528,7 +2529,7 @@ namespace jalmeDor.CommunityModule
             m_mthResetReportCheckBox(p_dwView, new string[]{
                 "t_skinsituation1","t_skinsituation2","t_skinsituation3"//[3];
                 ,"t_skinsituation4","t_skinsituation5","t_lymphaden1","t_lymphaden2"//[7];
-                ,"t_head1","t_head1","t_facialfeatures1","t_facialfeatures1","t_facialfeatures2"//[12];
+                ,"t_head1","t_head2","t_facialfeatures1","t_facialfeatures1","t_facialfeatures2"//[12];
                 ,"t_resistance1","t_resistance2","t_resistance3","t_windpipe1"//[16];
                 ,"t_windpipe2","t_windpipe3","t_pypothyroid1","t_pypothyroid2"//[20];
                 ,"t_chest1","t_chest2","t_nipple1","t_nipple2","t_breathsound1"//[25];
@@ -3173,9 +3174,9 @@ namespace jalmeDor.CommunityModule
                     lngExecState = m_objDomain.m_lngUpdatePregManageMain(objPM_VONew);
                 }
             }
-            // The Tag takes the new object whatever the save returned. The next call then treats
+            // The Tag takes the new object only when the save succeeded. The next call then treats
             // the record as existing.
-            m_objView.m_txtBJJL_PregCount.Tag = objPM_VONew;
+            if (lngExecState > 0) m_objView.m_txtBJJL_PregCount.Tag = objPM_VONew;
 
             return lngExecState;
         }
