@@ -494,11 +494,16 @@ namespace jalmeDor.CommunityModule
                         this.m_mthStartPrint();
                         break;
                     case "儿童健康检查":
-                        // This mode checks only the Tag up front. The 0 to 3 group repeats the
-                        // selection check after creating its tool.
+                        // This mode checks the Tag and the selection up front. The 0 to 3 group
+                        // repeats the selection check after creating its tool.
                         if (m_lsvHistroyRecords.Tag == null)
                         {
                             MessageBox.Show("历次随访记录为空或未选择", "儿童保健", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
+                        }
+                        if (this.m_lsvHistroyRecords.SelectedItems.Count <= 0)
+                        {
+                            MessageBox.Show("历次健康检查记录为空或未选择", "儿童保健", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                         switch (m_cboCheckAge.SelectedIndex)//儿童年龄段
@@ -588,6 +593,11 @@ namespace jalmeDor.CommunityModule
                         if (m_lsvHistroyRecords.Tag == null)
                         {
                             MessageBox.Show("历次随访记录为空或未选择", "儿童保健", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
+                        }
+                        if (this.m_lsvHistroyRecords.SelectedItems.Count <= 0)
+                        {
+                            MessageBox.Show("历次健康检查记录为空或未选择", "儿童保健", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                         switch (m_cboCheckAge.SelectedIndex)//儿童年龄段
