@@ -83,6 +83,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_YWSH.Checked = true;
                         this.m_chkZD_JBYFC.Checked = true;
                     }
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 1:
                     // Case 1 matches case 0 except that tooth count, m_pnlGLBZZ, m_pnlGLBTZ and
@@ -134,6 +135,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_YWSH.Checked = true;
                         this.m_chkZD_JBYFC.Checked = true;
                     }
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 2:
                     // Case 2 matches case 1 except that m_txtXHDBZ and m_pnlIsAddGTSW are also
@@ -183,6 +185,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_YWSH.Checked = true;
                         this.m_chkZD_JBYFC.Checked = true;
                     }
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 3:
                     // Case 3 matches case 2 except that m_pnlGMSZQ and m_pnlWYFS are turned off.
@@ -232,6 +235,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_YWSH.Checked = true;
                         this.m_chkZD_JBYFC.Checked = true;
                     }
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 4:
                     // Case 4 matches case 3 except that m_pnlGLBZZ, m_txtXHDBZ, m_txtTW and
@@ -281,6 +285,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_YWSH.Checked = true;
                         this.m_chkZD_JBYFC.Checked = true;
                     }
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 5:
                     // Case 5 matches case 4 except that m_pnlBT and m_txtXHDBZ are enabled and
@@ -333,6 +338,7 @@ namespace jalmeDor.CommunityModule
                     // Cases 5 and 6 give m_chkZY_3 this text, and cases 7 and 8 give it another.
                     // The remaining cases do not assign it, so it keeps the last text set.
                     this.m_chkZY_3.Text = "传授按迎得穴、足三里穴方法";
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 6:
                     // Case 6 matches case 5 except that m_pnlQX and m_txtXHDBZ are turned off.
@@ -381,6 +387,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_JBYFC.Checked = true;
                     }
                     this.m_chkZY_3.Text = "传授按迎得穴、足三里穴方法";
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 7:
                     // Case 7 matches case 6 except that m_txtXHDBZ is enabled and m_pnlFYPGXW is
@@ -429,6 +436,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_JBYFC.Checked = true;
                     }
                     this.m_chkZY_3.Text= "传授按四神聪穴方法";
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 8:
                     // From case 8 the layout changes most. The tooth, m_pnlGLBZZ, m_pnlGLBTZ,
@@ -487,6 +495,7 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_JBYFC.Checked = true;
                     }
                     this.m_chkZY_3.Text = "传授按四神聪穴方法";
+                    this.panel35.Visible = m_lngPrintPramNS == 1;
                     break;
                 case 9:
                     // Case 9 sets the same controls as case 8, except that it hides panel35 and
@@ -533,7 +542,8 @@ namespace jalmeDor.CommunityModule
                         this.m_chkZD_YWSH.Checked = true;
                         this.m_chkZD_JBYFC.Checked = true;
                     }
-                    // Cases 9 to 11 hide panel35. Cases 0 to 8 do not touch its visibility.
+                    // Cases 9 to 11 hide panel35. Cases 0 to 8 show it again when m_lngPrintPramNS is 1,
+                    // as the load does.
                     this.panel35.Visible = false;
                     break;
                 case 10:
