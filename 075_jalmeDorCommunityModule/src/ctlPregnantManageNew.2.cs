@@ -279,9 +279,9 @@ namespace jalmeDor.CommunityModule
                     else
                     {
                         int p_intTryer2 = 0;
-                        // Same rule as the pregnancy count: the birth count must parse and must be
-                        // greater than zero.
-                        if (!int.TryParse(m_txtBirthCount.Text, out p_intTryer2) || p_intTryer2 <= 0)
+                        // The birth count must parse and must not be negative; zero is allowed for a
+                        // first pregnancy.
+                        if (!int.TryParse(m_txtBirthCount.Text, out p_intTryer2) || p_intTryer2 < 0)
                         {
                             MessageBox.Show("请输入有效的产次！");
                             m_txtBirthCount.Focus();
