@@ -598,7 +598,7 @@ namespace jalmeDor.CommunityModule
                     }
                 }
             }
-            else
+            else if (intRowsIndex + 1 < m_dgvYCFXT.Rows.Count)
             {
                 m_dgvYCFXT.CurrentCell = m_dgvYCFXT[0, intRowsIndex + 1];
             }
@@ -666,7 +666,7 @@ namespace jalmeDor.CommunityModule
                     }
                 }
             }
-            else
+            else if (intRowsIndex + 1 < m_dgvYCFXT.Rows.Count)
             {
                 m_dgvYCFXT.CurrentCell = m_dgvYCFXT[0, intRowsIndex + 1];
             }
@@ -837,7 +837,7 @@ namespace jalmeDor.CommunityModule
                 m_dgvCQJCJLB_SYS.CurrentCell = m_dgvCQJCJLB_SYS[intColsIndex + 1, intRowsIndex];
                 m_dgvCQJCJLB_SYS.BeginEdit(true);
             }
-            else
+            else if (intRowsIndex + 1 < m_dgvCQJCJLB_SYS.Rows.Count)
             {
                 m_dgvCQJCJLB_SYS.CurrentCell = m_dgvCQJCJLB_SYS[0, intRowsIndex + 1];
             }
@@ -985,7 +985,7 @@ namespace jalmeDor.CommunityModule
                         m_lsvCFQK.Focus();
                     }
                 }
-                else
+                else if (intRowsIndex + 1 < dgvDatagr.Rows.Count)
                 {
                     dgvDatagr.CurrentCell = dgvDatagr[0, intRowsIndex + 1];
                 }
