@@ -382,6 +382,19 @@ namespace jalmeDor.CommunityModule
                 this.m_txtPregCount.Focus();
                 return false;
             }
+            short shtCount;
+            if (!short.TryParse(this.m_txtPregCount.Text.Trim(), out shtCount))
+            {
+                m_objController.m_mthShowMessageDialog("请填写正确的孕次！", "孕产妇管理");
+                this.m_txtPregCount.Focus();
+                return false;
+            }
+            if (this.m_txtBirthCount.Text.Trim() != string.Empty && !short.TryParse(this.m_txtBirthCount.Text.Trim(), out shtCount))
+            {
+                m_objController.m_mthShowMessageDialog("请填写正确的产次！", "孕产妇管理");
+                this.m_txtBirthCount.Focus();
+                return false;
+            }
 
             // An unfilled date picker shows the blank mask, not an empty string, so it is compared
             // with the mask.
@@ -400,7 +413,7 @@ namespace jalmeDor.CommunityModule
                 this.m_lsvSFYS.Focus();
                 return false;
             }
-            if (this.m_dtpTBRQ.Text == string.Empty)
+            if (this.m_dtpTBRQ.Text == string.Empty || this.m_dtpTBRQ.Text == "    年  月  日")
             {
                 m_objController.m_mthShowMessageDialog("请填写填表日期！", "孕产妇管理");
                 tabControl2.SelectedIndex = 1;
@@ -422,16 +435,16 @@ namespace jalmeDor.CommunityModule
                 p_objVO.m_lngSEQID_INT = ((clsFirstInterviewRecord_VO)this.tabControl2.Tag).m_lngSEQID_INT;
             }
             p_objVO.m_strINHABITANTCODE_VCHR = this.m_objCurrentInhabitant.m_strINHABITANTCODE_CHR;
-            // Convert.ToInt16 needs digits within the Int16 range, otherwise it throws. Validation
-            // only checks that the text is not blank.
-            p_objVO.m_intYC_INT = Convert.ToInt16(this.m_txtPregCount.Text);
+            // Convert.ToInt16 needs digits within the Int16 range; m_blnValideNotNullFirstInterview
+            // has already refused any other text.
+            p_objVO.m_intYC_INT = Convert.ToInt16(this.m_txtPregCount.Text.Trim());
             p_objVO.m_strYZ_VCHR = this.m_txtPregWeekCount.Text.Trim();
             p_objVO.m_strZFXM_VCHR = this.m_txtZFXM.Text.Trim();
             // A blank husband's age is stored as 0, and a blank birth count below is also stored
             // as 0.
             p_objVO.m_intZFNL_INT = this.m_txtZFNL.Text.Trim() == string.Empty ? 0 : Convert.ToInt32(this.m_txtZFNL.Text.Trim());
             p_objVO.m_strZFDH_VCHR = this.m_txtZFDH.Text.Trim();
-            p_objVO.m_intCC_INT = Convert.ToInt16(this.m_txtBirthCount.Text == string.Empty ? "0" : this.m_txtBirthCount.Text);
+            p_objVO.m_intCC_INT = Convert.ToInt16(this.m_txtBirthCount.Text.Trim() == string.Empty ? "0" : this.m_txtBirthCount.Text.Trim());
             // A blank date is stored as DateTime.MinValue rendered as a short date string. That
             // text follows the current culture's format.
             p_objVO.m_strMCYJ_DAT = this.m_dtpLastYJDate.Text == "    年  月  日" ? DateTime.MinValue.ToShortDateString() : this.m_dtpLastYJDate.Text;
