@@ -434,6 +434,7 @@ namespace jalmeDor.CommunityModule
                 if (M_objCurrentInhabitant != null)
                 {
                     m_mthClearAll(tabControl2);
+                    tabControl2.Tag = null;
                     m_mthSetInhabitantInfo();
 
                     GetPrengnancyno();

@@ -545,6 +545,7 @@ namespace jalmeDor.CommunityModule
                     // Clearing comes before filling, so values from the previous resident's pages
                     // cannot stay next to the new resident's profile.
                     m_mthClearAll(tabControl2);
+                    tabControl2.Tag = null;
                     // m_blnIsFirstActivate starts false, and the shown code only ever sets it to
                     // false.
                     if (m_blnIsFirstActivate)

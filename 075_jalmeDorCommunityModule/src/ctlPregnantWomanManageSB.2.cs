@@ -54,6 +54,7 @@ namespace jalmeDor.CommunityModule
                     // Clears the first-visit tabs before filling them, so no values from the
                     // previous resident remain.
                     m_mthClearAll(this.tabControl2);
+                    this.tabControl2.Tag = null;
                     if (m_blnIsFirstActivate)
                     {
                         m_blnIsFirstActivate = false;

@@ -228,6 +228,7 @@ namespace jalmeDor.CommunityModule
                     if (this.M_objCurrentInhabitant != null)
                     {
                         this.m_mthClearAll(tabControl2);
+                        this.tabControl2.Tag = null;
                         this.m_mthSetInhabitantInfo();
                         GetPrengnancyno();
                     }
