@@ -339,10 +339,25 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         private bool m_blnValideNotNullFirstInterview()
         {
+            short shtCount;
             if (this.m_txtPregCount.Text.Trim() == string.Empty)
             {
                 this.m_objController.m_mthShowMessageDialog("请填写孕次！", "孕产妇管理");
                 this.m_txtPregCount.Focus();
+
+                return false;
+            }
+            else if (!short.TryParse(this.m_txtPregCount.Text.Trim(), out shtCount))
+            {
+                this.m_objController.m_mthShowMessageDialog("请填写正确的孕次！", "孕产妇管理");
+                this.m_txtPregCount.Focus();
+
+                return false;
+            }
+            else if (this.m_txtBirthCount.Text.Trim() != string.Empty && !short.TryParse(this.m_txtBirthCount.Text.Trim(), out shtCount))
+            {
+                this.m_objController.m_mthShowMessageDialog("请填写正确的产次！", "孕产妇管理");
+                this.m_txtBirthCount.Focus();
 
                 return false;
             }
@@ -364,7 +379,7 @@ namespace jalmeDor.CommunityModule
 
                 return false;
             }
-            else if (this.m_dtpTBRQ.Text == string.Empty)
+            else if (this.m_dtpTBRQ.Text == string.Empty || this.m_dtpTBRQ.Text == "    年  月  日")
             {
                 this.m_objController.m_mthShowMessageDialog("请填写填表日期！", "孕产妇管理");
                 this.tabControl2.SelectedIndex = 1;
@@ -396,9 +411,9 @@ namespace jalmeDor.CommunityModule
             }
 
             p_objVO.m_strINHABITANTCODE_VCHR = this.m_objCurrentInhabitant.m_strINHABITANTCODE_CHR;
-            // This assumes m_blnValideNotNullFirstInterview has passed, which rejects empty text.
-            // Non-numeric text still makes Convert.ToInt16 throw.
-            p_objVO.m_intYC_INT = Convert.ToInt16(this.m_txtPregCount.Text);
+            // This assumes m_blnValideNotNullFirstInterview has passed, which rejects empty text
+            // and text that is not an Int16.
+            p_objVO.m_intYC_INT = Convert.ToInt16(this.m_txtPregCount.Text.Trim());
             p_objVO.m_strYZ_VCHR = this.m_txtPregWeekCount.Text.Trim();          
             p_objVO.m_strZFXM_VCHR = this.m_txtZFXM.Text.Trim();
             // An empty husband's age becomes 0.
@@ -420,7 +435,7 @@ namespace jalmeDor.CommunityModule
                 p_objVO.m_strREASONABLEGENERATION_CHR = "3";
             }
             // An empty birth count is stored as 0.
-            p_objVO.m_intCC_INT = Convert.ToInt16(this.m_txtBirthCount.Text == string.Empty ? "0" : this.m_txtBirthCount.Text);
+            p_objVO.m_intCC_INT = Convert.ToInt16(this.m_txtBirthCount.Text.Trim() == string.Empty ? "0" : this.m_txtBirthCount.Text.Trim());
             if (this.m_rdbYJL_D.Checked)
             {
                 p_objVO.m_strAMOUNTOFMENSTRUALBLEEDING_CHR = "1";
@@ -824,7 +839,7 @@ namespace jalmeDor.CommunityModule
 
             if (!string.IsNullOrEmpty(this.m_cboZJYZ.Text.Trim()))
             {
-                if (!this.m_blnIsNUmber(this.m_cboZJYZ.Text.Trim()))
+                if (!this.m_blnIsNUmber(this.m_cboZJYZ.Text.Trim()) || this.m_cboZJYZ.Text.Trim().Contains("."))
                 {
                     MessageBox.Show("请输入有效的数字！", "早检孕周", MessageBoxButtons.OK);
                     p_objVO = null;
@@ -836,7 +851,7 @@ namespace jalmeDor.CommunityModule
             p_objVO.m_strJCYZ_INT = this.m_cboJCYZ.Text.Trim();
             p_objVO.m_strFOLLOWUPPEOPLE_VCHR = this.m_lsvSFDXQM.Text.Trim();
             // These two dates come from the controls' text. The validator rejects the empty mask
-            // for the follow-up date but only an empty string for the form date.
+            // for both the follow-up date and the form date.
             p_objVO.m_dtmXCSFRQ_DAT = Convert.ToDateTime(this.m_dtpXCSFRQ.Text);
             p_objVO.m_strINTERVIEWDOCTORID_CHR = this.m_lsvSFYS.Value;
             p_objVO.m_strINTERVIEWDOCTORNAME_VCHR = this.m_lsvSFYS.Text;
