@@ -406,11 +406,19 @@ namespace jalmeDor.CommunityModule
             p_objVO.m_strLASTMODIFYDOCTORID_CHR = clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID;
 
             p_objVO.m_strFOLLOWUPPEOPLE_VCHR = m_txtCQFZ_SFDXQM.Text.Trim();
-            // A blank follow-up time leaves the field unset. Non-numeric text makes
-            // Convert.ToInt32 throw.
+            // A blank follow-up time leaves the field unset. Text that is not a whole number makes
+            // the out value null, as for the screening count.
             if (this.m_txtFollowUpTime.Text.Trim() != "")
             {
-                p_objVO.m_intFollowUpTime_int = Convert.ToInt32(m_txtFollowUpTime.Text.Trim());
+                int intFollowUpTime;
+                if (!int.TryParse(m_txtFollowUpTime.Text.Trim(), out intFollowUpTime))
+                {
+                    MessageBox.Show("请输入有效的随访时间！", "随访时间", MessageBoxButtons.OK);
+                    p_objVO = null;
+                    m_txtFollowUpTime.Focus();
+                    return;
+                }
+                p_objVO.m_intFollowUpTime_int = intFollowUpTime;
             }
         }
         /// <summary>
