@@ -79,7 +79,13 @@ namespace jalmeDor.CommunityModule
             {
                 intDataType = 0;
                 if (m_txtWeight.Text.Trim() != "")
-                    fltValue = Convert.ToSingle(m_txtWeight.Text.Trim());
+                {
+                    if (!float.TryParse(m_txtWeight.Text.Trim(), out fltValue))
+                    {
+                        MessageBox.Show("请输入体重数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                }
                 else
                 {
                     MessageBox.Show("请输入体重数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -90,7 +96,13 @@ namespace jalmeDor.CommunityModule
             {
                  intDataType = 1;
                  if (m_txtHeight.Text.Trim() != "")
-                     fltValue = Convert.ToSingle(m_txtHeight.Text.Trim());
+                 {
+                     if (!float.TryParse(m_txtHeight.Text.Trim(), out fltValue))
+                     {
+                         MessageBox.Show("请输入身高数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                         return;
+                     }
+                 }
                  else
                  {
                      MessageBox.Show("请输入身高数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
