@@ -155,8 +155,8 @@ namespace jalmeDor.CommunityModule
             }
             if (this.m_chkCSDate.Checked)
             {
-                // This is the masked text when no digits have been entered. It must be caught
-                // before Convert.ToDateTime, which cannot parse it.
+                // This is the masked text when no digits have been entered. It is caught here
+                // before the dates are parsed, which cannot handle it.
                 if (this.m_dtpCSStartDate.Text == "    年  月  日")
                 {
                     this.m_mthShowMessage("请选择出生开始时间！");
@@ -167,7 +167,8 @@ namespace jalmeDor.CommunityModule
                     this.m_mthShowMessage("请选择出生结束时间！");
                     return false;
                 }
-                if (Convert.ToDateTime(this.m_dtpCSStartDate.Text) > Convert.ToDateTime(this.m_dtpCSEndDate.Text))
+                DateTime m_datStart, m_datEnd;
+                if (!DateTime.TryParse(this.m_dtpCSStartDate.Text, out m_datStart) || !DateTime.TryParse(this.m_dtpCSEndDate.Text, out m_datEnd) || m_datStart > m_datEnd)
                 {
                     this.m_mthShowMessage("请输入正确的时间！");
                     return false;
