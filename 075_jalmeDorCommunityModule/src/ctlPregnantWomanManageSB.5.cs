@@ -845,7 +845,7 @@ namespace jalmeDor.CommunityModule
         {
             // Accepts an optional minus sign, digits, a point, then at most three digits. For
             // example, "36.5" matches and "1.2345" does not.
-            Regex reg1 = new Regex(@"^(-?[0-9]*[.]*[0-9]{0,3})$");
+            Regex reg1 = new Regex(@"^-?([0-9]+([.][0-9]{0,3})?|[.][0-9]{1,3})$");
             return reg1.IsMatch(p_strVaule);
         }
 

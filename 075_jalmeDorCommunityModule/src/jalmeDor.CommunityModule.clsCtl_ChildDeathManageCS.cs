@@ -229,7 +229,7 @@ namespace jalmeDor.CommunityModule
 
             if (m_objView.m_txtPregnancyWeek.Text != "")
             {
-                if (!m_blnIsNUmber(m_objView.m_txtPregnancyWeek.Text.Trim()))
+                if (!m_blnIsNUmber(m_objView.m_txtPregnancyWeek.Text.Trim()) || m_objView.m_txtPregnancyWeek.Text.Trim().Contains("."))
                 {
                     MessageBox.Show("请输入有效的数字！", "孕周", MessageBoxButtons.OK);
                     p_objVo = null;
@@ -618,7 +618,7 @@ namespace jalmeDor.CommunityModule
             Regex objRegex;
             // Allows an optional minus sign, digits and at most three digits after the dot: "3.25"
             // passes, "3.2500" does not.
-            objRegex = new Regex(@"^(-?[0-9]*[.]*[0-9]{0,3})$");
+            objRegex = new Regex(@"^-?([0-9]+([.][0-9]{0,3})?|[.][0-9]{1,3})$");
             return objRegex.IsMatch(p_strVaule);
         }
 
