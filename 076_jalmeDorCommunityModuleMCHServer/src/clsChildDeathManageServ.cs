@@ -401,9 +401,12 @@ values
                 // recorddat_dat is stamped with the server's current time, not taken from the VO.
                 objIDataParameter[32].Value = System.DateTime.Now;
                 long lngRowsAffected = -1;
-                // The status of this insert is overwritten by the resident update that follows, so
-                // the value returned reflects only the last statement run.
+                // A failed insert returns its status before the resident update runs.
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objIDataParameter);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 // Marks the resident as deceased with the report's death date, so the resident
                 // record and the report carry the same date.
@@ -524,7 +527,7 @@ values
                 objIDataParameter[27].Value = p_objDeath_VO.m_dtmRegisterDate;
                 objIDataParameter[28].Value = p_objDeath_VO.m_strReportMan.Trim();
                 objIDataParameter[29].Value = p_objDeath_VO.m_dtmCreateCardDate;
-                objIDataParameter[30].Value = p_objDeath_VO.m_dtmRegisterDate;
+                objIDataParameter[30].Value = p_objDeath_VO.m_dtmRecordDate;
                 objIDataParameter[31].Value = p_objDeath_VO.m_strInhabitantCode.Trim();
 
                 long lngRowsAffected = -1;
@@ -578,11 +581,11 @@ values
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objIDataParameter);
 
                 strSQL = @"update t_cs_inhabitantrecord_new t
-   set death_int = 1, deathdate_dat = ?,modifydate_dat = sysdate
+   set death_int = 0, deathdate_dat = ?,modifydate_dat = sysdate
  where t.inhabitantcode_chr = ?";
                 objHRPSvc.CreateDatabaseParameter(2, out objIDataParameter);
                 objIDataParameter[0].DbType = DbType.DateTime;
-                objIDataParameter[0].Value = DateTime.MinValue;
+                objIDataParameter[0].Value = System.DBNull.Value;
                 objIDataParameter[1].Value = p_strInhabitantcode.Trim();
                 lngRowsAffected = -1;
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objIDataParameter);
@@ -723,6 +726,10 @@ values
                 objIDataParameter[29].Value = p_objDeath_VO.m_strNoDocOtherReason_vchr;
                 long lngRowsAffected = -1;
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL, out lngRowsAffected, objIDataParameter);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 strSQL = @"update t_cs_inhabitantrecord_new t
                    set death_int = 1, deathdate_dat = ?,modifydate_dat = sysdate
