@@ -216,8 +216,9 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception exc)
             {
-                // Exceptions are logged and not rethrown. The caller gets whatever m_lngRes held
-                // when the exception occurred.
+                // Exceptions are logged and not rethrown. The caller gets -1 and no records.
+                m_lngRes = -1;
+                p_objRecordArr = null;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(exc);
             }
@@ -482,8 +483,9 @@ values
             }
             catch (Exception exc)
             {
-                // Exceptions are logged and not rethrown. m_lngRes keeps its last value, and
+                // Exceptions are logged and not rethrown. m_lngRes becomes -1, and
                 // p_lngSeqId may already hold the sequence number.
+                m_lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(exc);
             }

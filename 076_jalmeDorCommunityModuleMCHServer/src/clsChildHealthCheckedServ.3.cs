@@ -292,9 +292,9 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown. lngRes keeps whatever it held, so a
-                // failure while mapping rows can still return a positive value. In that case
-                // p_objRecordArr is partly filled and its later slots are null.
+                // The exception is logged and not rethrown. The caller gets -1 and no records.
+                lngRes = -1;
+                p_objRecordArr = null;
                 clsLogText objLogger = new clsLogText();  //创建日志变量
                 objLogger.LogError(objEx);   //记录日志
             }
@@ -574,9 +574,9 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // Logged and not rethrown. lngRes keeps its last value, so an exception after the
-                // sequence step returns the sequence call's result while p_lngSeqId still holds
+                // Logged and not rethrown. lngRes becomes -1, while p_lngSeqId may already hold
                 // the new number. A checkup date that does not parse is one example.
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();  //创建日志变量
                 objLogger.LogError(objEx);   //记录日志
                 objLogger = null;
