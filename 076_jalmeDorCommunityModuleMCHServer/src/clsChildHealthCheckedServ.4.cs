@@ -246,6 +246,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
             }
             finally
             {
@@ -477,6 +478,8 @@ namespace jalmeDor.CommunityModule_MCHServer
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                ContextUtil.SetAbort();
+                lngRes = 0;
             }
             finally
             {
