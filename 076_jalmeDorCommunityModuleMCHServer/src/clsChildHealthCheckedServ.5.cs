@@ -94,6 +94,7 @@ values
                 objParams[19].Value = 1;
                 long lngRowAffected = 0;
                 lngRes = objHRPTbSvc.lngExecuteParameterSQL(strSql, out lngRowAffected, objParams);
+                if (lngRes <= 0) return lngRes;
 
                 // The history table has no status column. Its twentieth placeholder takes the
                 // operator id instead, and operatedate_dat is stamped by the database. That keeps
@@ -155,10 +156,11 @@ values
             catch (Exception objEx)
             {
                 // Exceptions are logged, not rethrown, so the method always returns normally and
-                // AutoComplete treats the call as complete. lngRes keeps the last status assigned
-                // before the failure.
+                // AutoComplete treats the call as complete. lngRes is set to 0 so the caller sees
+                // the failure.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
@@ -294,6 +296,7 @@ values
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
@@ -539,6 +542,7 @@ values
                 objParams[12].Value = p_objReocrd.m_strEntryPersonID_chr;
                 long lngRowAffected = 0;
                 lngRes = objHRPTbSvc.lngExecuteParameterSQL(strSql, out lngRowAffected, objParams);
+                if (lngRes <= 0) return lngRes;
 
                 // The history row has no status_int. Its last two placeholders are the entry
                 // person and then the operator id, so 13 parameters are bound while sysdate fills
@@ -597,6 +601,7 @@ values
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
@@ -732,6 +737,7 @@ values
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
