@@ -252,9 +252,9 @@ namespace jalmeDor.CommunityModule_MCHServer
                 return lngRes;
             }
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "clsChildHealthCheckedServ", "m_lngInsertKinderChecked");
-            // Only a negative privilege result stops the insert here. A zero result lets it go on,
-            // unlike the two read methods, which treat zero as a refusal.
-            if (lngRes < 0)
+            // A zero or negative privilege result stops the insert here, as in the two read
+            // methods, which treat zero as a refusal.
+            if (lngRes <= 0)
             {
                 return -1;
             }
@@ -435,6 +435,11 @@ values
                 // The affected-row count is not read; only the return code is kept.
                 long lngFecth = -1;
                 lngRes = objHRPSvr.lngExecuteParameterSQL(strSql, out lngFecth, objDrParam);
+                if (lngRes <= 0)
+                {
+                    objHRPSvr.Dispose();
+                    return lngRes;
+                }
 
                 strSql = @"insert into t_cs_kindergartencheck_history
   (seqid_int,
@@ -600,9 +605,12 @@ values
             }
             catch (Exception err)
             {
-                // An exception from either insert is logged and not rethrown.
+                // An exception from either insert is logged, the transaction is voted to abort and
+                // -1 is returned.
                 clsLogText objLogErr = new clsLogText();
                 objLogErr.LogError(err);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
