@@ -15,15 +15,14 @@ namespace jalmeDor.CommunityModule_MCHServer
         {
             // Overwrites the kindergarten checkup row named by m_lngSeqId, then appends a copy to
             // t_cs_kindergartencheck_history with the operator and sysdate. The two statements are
-            // issued one after the other. AutoComplete votes to complete whenever the method
-            // returns normally, and every exception is caught here, so a failure shows only in the
-            // return value and the log.
+            // issued one after the other. Every exception is caught here, where the transaction
+            // vote is set to abort and -1 is returned.
             long lngRes = 0;
             if (p_objRecord == null) { return lngRes; }
             lngRes = base.m_lngCheckCallPrivilege(p_objPrincipal, "clsChildHealthCheckedServ", "m_lngUpdateKinderChecked");
-            // A negative privilege result returns -1, while zero lets the update go on. The
-            // null-record check above returns 0 before any privilege check.
-            if (lngRes < 0) { return -1; }
+            // A negative privilege result returns -1 and zero returns 0, so neither reaches the
+            // update. The null-record check above returns 0 before any privilege check.
+            if (lngRes <= 0) { return lngRes < 0 ? -1 : lngRes; }
             Base.HRPService.clsHRPTableService objHRPServ = new jalmeDor.Base.HRPService.clsHRPTableService();
             string strSQL = @"update t_cs_kindergartencheck
    set inhabitantcode_chr    = ?,
@@ -83,7 +82,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 objHRPParams[0].Value = p_objRecord.m_strINHABITANTCODE_CHR;
                 objHRPParams[1].DbType = DbType.DateTime;
                 // DateTime.Parse uses the server culture. A null or unparseable date throws before
-                // either statement runs, and the method then returns the privilege check's result.
+                // either statement runs, and the method then returns -1.
                 objHRPParams[1].Value = DateTime.Parse(p_objRecord.m_strCHECKEDDATE_DAT);
                 objHRPParams[2].Value = p_objRecord.m_dblAVOIRDUPOIS_INT;
                 objHRPParams[3].Value = p_objRecord.m_strAVOIRDUPOISGRADED;
@@ -259,6 +258,8 @@ values
 
                 Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
             }
             finally
             {
@@ -465,8 +466,7 @@ values
                             p_objResultArr[i] = new CommunitySystemVO.clsNewbornHomeVisitRecord_VO();
                             // Only seqid_int is guarded against DBNull. A null in any numeric or
                             // date column below throws, and the exception is logged. The method
-                            // still returns the positive lngRes, while p_objResultArr is left with
-                            // this entry partly filled and later entries null.
+                            // then returns -1 with p_objResultArr set back to null.
                             p_objResultArr[i].m_lngSEQID = dataResultTable.Rows[i]["seqid_int"] != DBNull.Value ? Convert.ToInt64(dataResultTable.Rows[i]["seqid_int"]) : 0;
                             // DataRow lookup by column name ignores case when names are unique,
                             // which is why these upper-case names match the lower-case select
@@ -551,6 +551,8 @@ values
 
                 Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(objEx);
+                p_objResultArr = null;
+                lngRes = -1;
             }
             finally
             {
