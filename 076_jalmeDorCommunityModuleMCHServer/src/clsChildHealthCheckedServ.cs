@@ -323,7 +323,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                                     where   p.patientid_chr = i.patientid_chr and
                                             i.createdoctorid_chr = e.empid_chr(+) and
                                             (p.status_int = 1 or p.status_int = -1) and
-                                            p.patientid_chr = f.patientid_chr(+) and f.status_int = 1 and
+                                            p.patientid_chr = f.patientid_chr(+) and f.status_int(+) = 1 and
                                             i.status_int = 1 and
                                             i.inhabitantcode_chr = ?";
                 //获取满足条件的数据
@@ -605,6 +605,7 @@ values
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = 0;
             }
             finally
             {
@@ -675,6 +676,7 @@ values
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = 0;
             }
             finally
             {
