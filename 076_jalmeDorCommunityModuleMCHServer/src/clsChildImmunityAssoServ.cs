@@ -151,9 +151,11 @@ select a.seqid_int,
                 }
                 catch (Exception ex)
                 {
+                    l_lngRes = 0;
                     clsLogText l_objLog = new clsLogText();
                     l_objLog.LogError(ex);
                     l_objLog = null;
+                    ContextUtil.SetAbort();
                 }
                 finally
                 {
