@@ -134,8 +134,9 @@ values
             }
             catch (Exception objEX)
             {
-                // Exceptions are logged and not rethrown. The method then returns whatever lngRes
-                // held when the exception was raised.
+                // Exceptions are logged and not rethrown. The method then returns -1 so that the
+                // caller aborts.
+                lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
@@ -229,6 +230,10 @@ values
 
                 long lngAffectedDate = 0;
                 lngRes = objService.lngExecuteParameterSQL(strSql, ref lngAffectedDate, spcParams);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 // The history table has operatorid_chr and no status_int. Its column order
                 // therefore differs from the main insert: the check date is at index 12, not 13.
@@ -276,6 +281,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
@@ -394,6 +400,7 @@ values
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
+                lngRes = -1;
             }
             finally
             {
@@ -469,8 +476,12 @@ values
                 spcParams[14].Value = p_objRecord.m_lngSeqId_int;
 
                 long lngAffectedDate = 0;
-                // This result is overwritten by the history insert below.
+                // A failure returns at once; otherwise this result is overwritten by the history insert below.
                 lngRes = objService.lngExecuteParameterSQL(strSql, ref lngAffectedDate, spcParams);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 strSql = @"insert into t_cs_pregmaincheck_history
   (seqid_int,
@@ -517,6 +528,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
@@ -582,6 +594,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
@@ -626,6 +639,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
@@ -675,6 +689,7 @@ values
             }
             catch (Exception objEX)
             {
+                lngRes = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEX);
                 objLogText = null;
