@@ -144,6 +144,8 @@ values
             catch (Exception ex)
             {
                 // Exceptions are logged and not rethrown.
+                lngCheckPrivilegeRes = 0;
+                p_lngSeqId = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -265,6 +267,7 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -319,6 +322,7 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -369,6 +373,7 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -586,6 +591,8 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
+                p_lngSeqIdArr = null;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -712,6 +719,7 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -783,6 +791,7 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -836,6 +845,7 @@ values
             }
             catch (Exception ex)
             {
+                lngCheckPrivilegeRes = 0;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
