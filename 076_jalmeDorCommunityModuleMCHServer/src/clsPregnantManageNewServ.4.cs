@@ -322,6 +322,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -497,6 +498,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -537,6 +539,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -574,6 +577,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -753,6 +757,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
