@@ -111,6 +111,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             {
                 // Exceptions are logged and not rethrown, so the method returns normally.
                 // AutoComplete treats a normal return as a vote to complete the COM+ transaction.
+                lngResult = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
@@ -162,6 +163,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
+                lngResult = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
@@ -207,6 +209,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
+                lngResult = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
@@ -458,6 +461,12 @@ values
 
                 long lngRes = -1;
                 lngResult = objHRPServ.lngExecuteParameterSQL(strSql, ref lngRes, objParams);
+                if (lngResult <= 0)
+                {
+                    p_lngSeqId = 0;
+                    objHRPServ.Dispose();
+                    return lngResult;
+                }
                 //进行备份的操作
                 strSql = @"insert into t_cs_parturitioncase_history
   (seqid_int,
@@ -574,6 +583,8 @@ values
             }
             catch (Exception objEx)
             {
+                lngResult = -1;
+                p_lngSeqId = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
