@@ -113,9 +113,14 @@ namespace jalmeDor.CommunityModule_MCHServer
                 objDataParameters[34].Value = 1;
                 objDataParameters[35].Value = p_objRecord.m_lngSeqId_int;
                 long lngRowsAffected = -1;
-                // This result is replaced by the history insert's result below, so the return
-                // value reflects only the second statement.
+                // If the update fails or matches no row, the method returns before the history
+                // insert runs.
                 lngRes = objService.lngExecuteParameterSQL(strSql, out lngRowsAffected, objDataParameters);
+                if (lngRes <= 0 || lngRowsAffected <= 0)
+                {
+                    objService.Dispose();
+                    return lngRes <= 0 ? lngRes : 0;
+                }
                 //插入分娩记录_历史
                strSql = "insert into t_cs_parturitioncase_history\r\n  (seqid_int,\r\n   mainseqid_int,\r\n   inhjalririadate_dat,\r\n   inpatientid_chr,\r\n   accoucheunit_vchr,\r\n   midwife_chr,\r\n   parturitiondate_dat,\r\n   pregnancyweek_vchr,\r\n   totallabor_dat,\r\n   postpartumhemorrhage_int,\r\n   perineumstate_chr,\r\n   parmode_chr,\r\n   othermode_vchr,\r\n   complication_chr,\r\n   othercomplication_chr,\r\n   newchildsex_chr,\r\n   newchildweight_int,\r\n   newchildhight_int,\r\n   apgar_vchr,\r\n   newchildcase_vchr,\r\n   newchildchoke_chr,\r\n   childdeathmode_chr,\r\n   childdeathreason_vchr,\r\n   childdeasename_vchr,\r\n   pregdeathreason_vchr,\r\n   pregdeasename_vchr,\r\n   preghighdanger_vchr,\r\n   preghighdancorrect_chr,\r\n   childhighdan_vchr,\r\n   childdiseasefilter_chr,\r\n   childabnormity_vchr,\r\n   childdeathdate_int,\r\n   childdeathhour_int,\r\n   childdeath_vchr,\r\n   childdeathdisease_vchr,\r\n   operatorid_chr)\r\nvalues\r\n  (?, ?, ?, ?, ?, ?, ?, ?, ?, ?,\r\n   ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,\r\n   ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,\r\n   ?, ?, ?, ?, ?, ?)";
                 // This is a fresh 36-slot array for the history insert. Indexes shift by one
@@ -193,12 +198,13 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // Exceptions are logged and not rethrown, so the method returns normally with
-                // whatever lngRes held at that point. Under [AutoComplete] a normal return counts
-                // as success for the COM+ context.
+                // Exceptions are logged and not rethrown; the method returns 0 and aborts the
+                // COM+ context.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                System.EnterpriseServices.ContextUtil.SetAbort();
             }
             finally
             {
@@ -254,6 +260,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             return lngRes;
 
@@ -302,6 +309,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             return lngRes;
 
@@ -454,6 +462,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             finally
             {
@@ -550,6 +559,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             finally
             {
@@ -615,6 +625,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             return lngRes;
         }
@@ -661,6 +672,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
             }
             return lngRes;
         }
