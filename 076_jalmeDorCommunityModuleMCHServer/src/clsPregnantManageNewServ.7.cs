@@ -160,6 +160,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -289,6 +290,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -361,6 +363,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -414,6 +417,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -631,6 +635,8 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
+                p_lngSeqId = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -705,6 +711,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -762,6 +769,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -814,6 +822,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -968,6 +977,8 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
+                p_lngSeqId = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -1041,6 +1052,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -1098,6 +1110,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
@@ -1150,6 +1163,7 @@ values
             }
             catch (System.Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText m_objLogText = new clsLogText();
                 m_objLogText.LogError(ex);
                 m_objLogText = null;
