@@ -295,9 +295,15 @@ values
                 arrPar[30].Value = 1;
                 
                 long lngReValue = 0;
-                // lngRes from this insert is replaced by the history insert's result below, so the
+                // If this insert fails, the transaction is rolled back and its result is returned.
+                // Otherwise lngRes is replaced by the history insert's result below, so the
                 // value returned is that of the history insert.
                 lngRes = objHRPSER.lngExecuteParameterSQL(strSQL,out lngReValue, arrPar);
+                if (lngRes <= 0)
+                {
+                    ContextUtil.SetAbort();
+                    return lngRes;
+                }
 
                 //ๆๅ ๅฅๅบทๆกฃๆกๆๅฉๅฒๆฐๆฎๅบ
                 strSQL = @"insert into t_cs_pregnantmain_history
@@ -430,6 +436,8 @@ values
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(e);
                 objLogger = null;
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally 
             {
@@ -591,6 +599,11 @@ values
                 
                 long lngReValue = 0;
                 lngRes = objHRPSER.lngExecuteParameterSQL(strSQL,out lngReValue, arrPar);
+                if (lngRes <= 0)
+                {
+                    ContextUtil.SetAbort();
+                    return lngRes;
+                }
 
                 //ๆๅ ๅฅๅบทๆกฃๆกๆๅฉๅฒๆฐๆฎๅบ
                 strSQL = @"insert into t_cs_pregnantmain_history
@@ -722,6 +735,8 @@ values
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(e);
                 objLogger = null;
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -857,6 +872,8 @@ values
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(e);
                 objLogger = null;
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
         }
