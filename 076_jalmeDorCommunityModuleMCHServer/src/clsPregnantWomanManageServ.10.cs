@@ -363,6 +363,7 @@ left outer join t_bse_employee a on a.empid_chr = t.scrutator_chr
            {
                clsLogText objLogText = new clsLogText();
                objLogText.LogError(ex);
+               returnValue = -1;
            }
            finally
            {
@@ -485,20 +486,20 @@ order by yc_int desc";
                    p_objVO.m_intYC_INT = Convert.ToInt32(drowSelect["YC_INT"]);
                    p_objVO.m_strYZ_VCHR = drowSelect["YZ_VCHR"].ToString().Trim();
                    p_objVO.m_strZFXM_VCHR = drowSelect["ZFXM_VCHR"].ToString().Trim();
-                   p_objVO.m_intZFNL_INT = Convert.ToInt32(drowSelect["ZFNL_INT"]);
+                   if (drowSelect["ZFNL_INT"] != DBNull.Value) p_objVO.m_intZFNL_INT = Convert.ToInt32(drowSelect["ZFNL_INT"]);
                    p_objVO.m_strZFDH_VCHR = drowSelect["ZFDH_VCHR"].ToString().Trim();
-                   p_objVO.m_intCC_INT = Convert.ToInt32(drowSelect["CC_INT"]);
+                   if (drowSelect["CC_INT"] != DBNull.Value) p_objVO.m_intCC_INT = Convert.ToInt32(drowSelect["CC_INT"]);
                    // Both dates are handed back as text, not DateTime. The format has a four-digit
                    // year, a two-digit month and a two-digit day, each followed by its Chinese
                    // unit character.
-                   p_objVO.m_strMCYJ_DAT = Convert.ToDateTime(drowSelect["MCYJ_DAT"]).ToString("yyyy年MM月dd日");
-                   p_objVO.m_strYCQ_DAT = Convert.ToDateTime(drowSelect["YCQ_DAT"]).ToString("yyyy年MM月dd日");
+                   if (drowSelect["MCYJ_DAT"] != DBNull.Value) p_objVO.m_strMCYJ_DAT = Convert.ToDateTime(drowSelect["MCYJ_DAT"]).ToString("yyyy年MM月dd日");
+                   if (drowSelect["YCQ_DAT"] != DBNull.Value) p_objVO.m_strYCQ_DAT = Convert.ToDateTime(drowSelect["YCQ_DAT"]).ToString("yyyy年MM月dd日");
                    //JWS_VCHR,JWSQT_VCHR,JZS_VCHR,JZSQT_VCHR,SSS_INT,SSS_VCHR,LC_VCHR,ST_VCHR,SC_VCHR,XSESW_VCHR,SG_VCHR,TZ_VCHR,
                    p_objVO.m_strJWS_VCHR = drowSelect["JWS_VCHR"].ToString().Trim();
                    p_objVO.m_strJWSQT_VCHR = drowSelect["JWSQT_VCHR"].ToString().Trim();
                    p_objVO.m_strJZS_VCHR = drowSelect["JZS_VCHR"].ToString().Trim();
                    p_objVO.m_strJZSQT_VCHR = drowSelect["JZSQT_VCHR"].ToString().Trim();
-                   p_objVO.m_intSSS_INT = Convert.ToInt32(drowSelect["SSS_INT"]);
+                   if (drowSelect["SSS_INT"] != DBNull.Value) p_objVO.m_intSSS_INT = Convert.ToInt32(drowSelect["SSS_INT"]);
                    p_objVO.m_strSSS_VCHR = drowSelect["SSS_VCHR"].ToString().Trim();
                    p_objVO.m_strLC_VCHR = drowSelect["LC_VCHR"].ToString().Trim();
                    p_objVO.m_strST_VCHR = drowSelect["ST_VCHR"].ToString().Trim();
@@ -509,20 +510,20 @@ order by yc_int desc";
                    //TZZS_VCHR,XY_VCHR,XZ_INT,XZYC_VCHR,FB_INT,FBYC_VCHR,WY_INT,WYYC_VCHR,YD_INT,YDYC_VCHR,GJ_INT,GJYC_VCHR,ZG_INT,
                    p_objVO.m_strTZZS_VCHR = drowSelect["TZZS_VCHR"].ToString().Trim();
                    p_objVO.m_strXY_VCHR = drowSelect["XY_VCHR"].ToString().Trim();
-                   p_objVO.m_intXZ_INT = Convert.ToInt32(drowSelect["XZ_INT"]);
+                   if (drowSelect["XZ_INT"] != DBNull.Value) p_objVO.m_intXZ_INT = Convert.ToInt32(drowSelect["XZ_INT"]);
                    p_objVO.m_strXZYC_VCHR = drowSelect["XZYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intFB_INT = Convert.ToInt32(drowSelect["FB_INT"]);
+                   if (drowSelect["FB_INT"] != DBNull.Value) p_objVO.m_intFB_INT = Convert.ToInt32(drowSelect["FB_INT"]);
                    p_objVO.m_strFBYC_VCHR = drowSelect["FBYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intWY_INT = Convert.ToInt32(drowSelect["WY_INT"].ToString().Trim());
+                   if (drowSelect["WY_INT"] != DBNull.Value) p_objVO.m_intWY_INT = Convert.ToInt32(drowSelect["WY_INT"].ToString().Trim());
                    p_objVO.m_strWYYC_VCHR = drowSelect["WYYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intYD_INT = Convert.ToInt32(drowSelect["YD_INT"]);
+                   if (drowSelect["YD_INT"] != DBNull.Value) p_objVO.m_intYD_INT = Convert.ToInt32(drowSelect["YD_INT"]);
                    p_objVO.m_strYDYC_VCHR = drowSelect["YDYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intGJ_INT = Convert.ToInt32(drowSelect["GJ_INT"]);
+                   if (drowSelect["GJ_INT"] != DBNull.Value) p_objVO.m_intGJ_INT = Convert.ToInt32(drowSelect["GJ_INT"]);
                    p_objVO.m_strGJYC_VCHR = drowSelect["GJYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intZG_INT = Convert.ToInt32(drowSelect["ZG_INT"]);
+                   if (drowSelect["ZG_INT"] != DBNull.Value) p_objVO.m_intZG_INT = Convert.ToInt32(drowSelect["ZG_INT"]);
                    //ZGYC_VCHR,FJ_INT,FJYC_VCHR,XHDBZ_VCHR,BXBJSZ_VCHR,XXBJSZ_VCHR,XCGQT_VCHR,XQGBZAM_VCHR,XQGCZAM_VCHR,BDB_VCHR,
                    p_objVO.m_strZGYC_VCHR = drowSelect["ZGYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intFJ_INT = Convert.ToInt32(drowSelect["FJ_INT"]);
+                   if (drowSelect["FJ_INT"] != DBNull.Value) p_objVO.m_intFJ_INT = Convert.ToInt32(drowSelect["FJ_INT"]);
                    p_objVO.m_strFJYC_VCHR = drowSelect["FJYC_VCHR"].ToString().Trim();
                    p_objVO.m_strXHDBZ_VCHR = drowSelect["XHDBZ_VCHR"].ToString().Trim();
                    p_objVO.m_strBXBJSZ_VCHR = drowSelect["BXBJSZ_VCHR"].ToString().Trim();
@@ -540,23 +541,23 @@ order by yc_int desc";
                    p_objVO.m_strXNND_VCHR = drowSelect["XNND_VCHR"].ToString().Trim();
                    p_objVO.m_strYDFMW_VCHR = drowSelect["YDFMW_VCHR"].ToString().Trim();
                    p_objVO.m_strYDFMWQT_VCHR = drowSelect["YDFMWQT_VCHR"].ToString().Trim();
-                   p_objVO.m_intMDXQXSY_INT = Convert.ToInt32(drowSelect["MDXQXSY_INT"]);
-                   p_objVO.m_intHIVKTJC_INT = Convert.ToInt32(drowSelect["HIVKTJC_INT"]);
+                   if (drowSelect["MDXQXSY_INT"] != DBNull.Value) p_objVO.m_intMDXQXSY_INT = Convert.ToInt32(drowSelect["MDXQXSY_INT"]);
+                   if (drowSelect["HIVKTJC_INT"] != DBNull.Value) p_objVO.m_intHIVKTJC_INT = Convert.ToInt32(drowSelect["HIVKTJC_INT"]);
                    //ZTPG_INT,ZTPGYC_VCHR,ZZ_INT,ZZYY_VCHR,ZZJG_VCHR,XCSFRQ_DAT,INTERVIEWDOCTORID_CHR,INTERVIEWDATE_DAT,CREATEDOCTORID_CHR,
-                   p_objVO.m_intZTPG_INT = Convert.ToInt32(drowSelect["ZTPG_INT"]);
+                   if (drowSelect["ZTPG_INT"] != DBNull.Value) p_objVO.m_intZTPG_INT = Convert.ToInt32(drowSelect["ZTPG_INT"]);
                    p_objVO.m_strZTPGYC_VCHR = drowSelect["ZTPGYC_VCHR"].ToString().Trim();
-                   p_objVO.m_intZZ_INT = Convert.ToInt32(drowSelect["ZZ_INT"]);
+                   if (drowSelect["ZZ_INT"] != DBNull.Value) p_objVO.m_intZZ_INT = Convert.ToInt32(drowSelect["ZZ_INT"]);
                    p_objVO.m_strZZYY_VCHR = drowSelect["ZZYY_VCHR"].ToString().Trim();
                    p_objVO.m_strZZJG_VCHR = drowSelect["ZZJG_VCHR"].ToString().Trim();
-                   p_objVO.m_dtmXCSFRQ_DAT = Convert.ToDateTime(drowSelect["XCSFRQ_DAT"]);
+                   if (drowSelect["XCSFRQ_DAT"] != DBNull.Value) p_objVO.m_dtmXCSFRQ_DAT = Convert.ToDateTime(drowSelect["XCSFRQ_DAT"]);
                    p_objVO.m_strINTERVIEWDOCTORID_CHR = drowSelect["INTERVIEWDOCTORID_CHR"].ToString();
                    // This comes from the joined employee row and is empty when no employee matched
                    // interviewdoctorid_chr.
                    p_objVO.m_strINTERVIEWDOCTORNAME_VCHR = drowSelect["interviewdoctorname"].ToString();
-                   p_objVO.m_dtmINTERVIEWDATE_DAT = Convert.ToDateTime(drowSelect["INTERVIEWDATE_DAT"]);
+                   if (drowSelect["INTERVIEWDATE_DAT"] != DBNull.Value) p_objVO.m_dtmINTERVIEWDATE_DAT = Convert.ToDateTime(drowSelect["INTERVIEWDATE_DAT"]);
                    p_objVO.m_strCREATEDOCTORID_CHR = drowSelect["CREATEDOCTORID_CHR"].ToString().Trim();
                    //CREATEDATE_DAT,LASTMODIFYDOCTORID_CHR,LASTMODIFYDATE_DAT,NDB_VCHR,NT_VCHR,NTT_VCHR,NQX_VCHR,NCGQT_VCHR
-                   p_objVO.m_dtmCREATEDATE_DAT = Convert.ToDateTime(drowSelect["CREATEDATE_DAT"]);
+                   if (drowSelect["CREATEDATE_DAT"] != DBNull.Value) p_objVO.m_dtmCREATEDATE_DAT = Convert.ToDateTime(drowSelect["CREATEDATE_DAT"]);
                    p_objVO.m_strNDB_VCHR = drowSelect["NDB_VCHR"].ToString().Trim();
                    p_objVO.m_strNT_VCHR = drowSelect["NT_VCHR"].ToString().Trim();
                    p_objVO.m_strNTT_VCHR = drowSelect["NTT_VCHR"].ToString().Trim();
