@@ -20,9 +20,9 @@ namespace jalmeDor.CommunityModule_MCHServer
 		/// <summary>
 		/// Inserts a first prenatal visit record under a new sequence number and copies it to
 		/// t_cs_firstinterview_history. Returns 0 when the record is null. Otherwise it returns the
-		/// first non-positive result from the privilege or sequence step, or else the history
-		/// insert's result. Because every exception is caught below, the method always returns
-		/// normally, which is what the COM+ AutoComplete vote sees.
+		/// first non-positive result from the privilege, sequence or main insert step, -1 after
+		/// an exception, or else the history insert's result. Every exception is caught below, so
+		/// the method always returns normally; after an exception the transaction is voted to abort.
 		/// </summary>
 		[AutoComplete]
 		public long m_lngInsertFirstInterviewRecord(IPrincipal p_objPrincipal,jalmeDor.CommunitySystemVO.clsFirstInterviewRecord_VO p_objRecord, out long p_lngSeqID)
@@ -142,9 +142,9 @@ namespace jalmeDor.CommunityModule_MCHServer
 				objParam[i++].Value = p_objRecord.m_strNCGQT_VCHR;
 				
 				long lngRowLeft = 0;
-				// This result is not checked. The history insert runs whatever it returns, and the
-				// value is then overwritten, so the caller sees only the history result.
+				// A non-positive result is returned at once, and the history insert does not run.
 				lngRes = tableService.lngExecuteParameterSQL(strSql,out lngRowLeft,objParam);
+				if (lngRes <= 0) { tableService.Dispose(); return lngRes; }
 				//插入历史记录表
 				strSql = "insert into t_cs_firstinterview_history \r\n" + 
 					"                                    (seqid_int,inhabitantcode_vchr,yc_int,yz_vchr,zfxm_vchr,zfnl_int,zfdh_vchr,cc_int,mcyj_dat,ycq_dat,\r\n" + 
@@ -242,11 +242,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 			}
 			catch (Exception objEx)
 			{
-				// The exception is logged and swallowed. The value returned is whatever lngRes
-				// held when it was thrown, so a positive result does not by itself prove that both
-				// rows were written.
+				// The exception is logged, the transaction is voted to abort and -1 is returned.
 				clsLogText objLog = new clsLogText();
 				objLog.LogError(objEx);
+				lngRes = -1;
+				ContextUtil.SetAbort();
 			}
 			finally
 			{
