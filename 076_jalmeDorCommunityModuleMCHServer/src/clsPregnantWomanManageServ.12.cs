@@ -27,10 +27,11 @@ namespace jalmeDor.CommunityModule_MCHServer
         public long m_lngUpdateFirstInterviewRecord(IPrincipal p_objPrincipal, clsFirstInterviewRecord_VO p_objRecord)
         {
             // Updates one first-visit record by seqid_int, then writes a history row from the same
-            // VO. It returns 0 for a null record and the privilege result if that is not positive.
-            // Otherwise it returns the result of the history insert. AutoComplete votes to
-            // complete on a normal return and to abort on a throw. Every exception here is caught
-            // and logged, so COM+ always sees a normal return.
+            // VO. It returns 0 for a null record and the privilege result if that is not positive,
+            // 0 when the update changes no row and -1 after an exception. Otherwise it returns the
+            // result of the history insert. AutoComplete votes to complete on a normal return and
+            // to abort on a throw. Every exception here is caught and logged, so COM+ always sees
+            // a normal return.
             long lngRes = 0;
 
             // A null record returns 0 without running the privilege check.
@@ -144,8 +145,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 objSourceParams[5].Value = p_objRecord.m_intCC_INT;
                 objSourceParams[6].DbType = DbType.DateTime;
                 // DateTime.Parse throws on a null or unparsable string, before either statement
-                // runs. The catch below logs the exception, and the method returns lngRes as last
-                // set by the privilege check.
+                // runs. The catch below logs the exception, and the method returns -1.
                 objSourceParams[6].Value = DateTime.Parse(p_objRecord.m_strMCYJ_DAT);
                 objSourceParams[7].DbType = DbType.DateTime;
                 objSourceParams[7].Value = DateTime.Parse(p_objRecord.m_strYCQ_DAT);
@@ -213,9 +213,14 @@ namespace jalmeDor.CommunityModule_MCHServer
                 objSourceParams[67].Value = p_objRecord.m_lngSEQID_INT;
                 lngRows = 0;
 
-                // lngRes from the update is overwritten by the insert below. The value returned
-                // therefore reports the history insert.
+                // An update that fails or changes no row returns here, and no history row is
+                // written. Otherwise lngRes is overwritten by the insert below.
                 lngRes = objService.lngExecuteParameterSQL(strSQL, out lngRows, objSourceParams);
+                if (lngRes <= 0 || lngRows <= 0)
+                {
+                    objService.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
                 #endregion
 
                 #region 插入孕产妇初检记录历史表t_cs_firstinterview_history
@@ -324,6 +329,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objE);
+                lngRes = -1;
             }
             finally
             {
@@ -523,17 +529,16 @@ namespace jalmeDor.CommunityModule_MCHServer
                                     from   t_cs_firstinterviewrecord a,t_bse_employee c
                                    where   a.interviewdoctorid_chr = c.empid_chr(+)
                                      and   a.inhabitantcode_vchr = ?
-                                     and   a.interviewdate_dat = ?
+                                     and   trunc(a.interviewdate_dat) = ?
                                      and   a.status_int = 1";
                 #endregion
                 // The two slots bind in order: the woman's code first, then the interview date.
                 objService.CreateDatabaseParameter(2, out objSourceParams);
                 objSourceParams[0].Value = p_strInhabitantID;
                 objSourceParams[1].DbType = DbType.DateTime;
-                // Convert.ToDateTime reads the string with the current culture. A "yyyy-MM-dd"
-                // string from the date list becomes midnight of that day. The equality test on
-                // interviewdate_dat then matches only stored values at exactly that time.
-                objSourceParams[1].Value = Convert.ToDateTime(p_strCheckDate);
+                // Convert.ToDateTime reads the string with the current culture. Only its date is
+                // compared, so a record kept with a time of day is found by its listed date.
+                objSourceParams[1].Value = Convert.ToDateTime(p_strCheckDate).Date;
                 lngRes = objService.lngGetDataTableWithParameters(strSQL, out objTable, objSourceParams);
                 objSourceParams = null;
                 objService.Dispose();
@@ -543,27 +548,27 @@ namespace jalmeDor.CommunityModule_MCHServer
                 if (lngRes > 0 && objTable.Rows.Count > 0)
                 {
                     DataRow objRow = objTable.Rows[0];
-                    // The VO is assigned before its fields are filled. Convert cannot turn a null
-                    // numeric or date column (DBNull) into a value and throws. The catch then
-                    // leaves the caller with a partly filled VO alongside a positive result.
+                    // The VO is assigned before its fields are filled. A null numeric or date
+                    // column leaves its field at the VO's default. Any other failure is caught,
+                    // which clears the VO and returns a failure result.
                     p_objVO = new clsFirstInterviewRecord_VO();
                     p_objVO.m_strINHABITANTCODE_VCHR = objRow["INHABITANTCODE_VCHR"].ToString();
                     p_objVO.m_lngSEQID_INT = Convert.ToInt64(objRow["SEQID_INT"]);
                     p_objVO.m_intYC_INT = Convert.ToInt32(objRow["YC_INT"]);
                     p_objVO.m_strYZ_VCHR = objRow["YZ_VCHR"].ToString().Trim();
                     p_objVO.m_strZFXM_VCHR = objRow["ZFXM_VCHR"].ToString().Trim();
-                    p_objVO.m_intZFNL_INT = Convert.ToInt32(objRow["ZFNL_INT"]);
+                    if (objRow["ZFNL_INT"] != DBNull.Value) p_objVO.m_intZFNL_INT = Convert.ToInt32(objRow["ZFNL_INT"]);
                     p_objVO.m_strZFDH_VCHR = objRow["ZFDH_VCHR"].ToString().Trim();
-                    p_objVO.m_intCC_INT = Convert.ToInt32(objRow["CC_INT"]);
+                    if (objRow["CC_INT"] != DBNull.Value) p_objVO.m_intCC_INT = Convert.ToInt32(objRow["CC_INT"]);
                     // Both dates come back as "yyyy年MM月dd日" text, unlike the "yyyy-MM-dd" list
                     // format. The update method reads these two fields with DateTime.Parse.
-                    p_objVO.m_strMCYJ_DAT = Convert.ToDateTime(objRow["MCYJ_DAT"]).ToString("yyyy年MM月dd日");
-                    p_objVO.m_strYCQ_DAT = Convert.ToDateTime(objRow["YCQ_DAT"]).ToString("yyyy年MM月dd日");
+                    if (objRow["MCYJ_DAT"] != DBNull.Value) p_objVO.m_strMCYJ_DAT = Convert.ToDateTime(objRow["MCYJ_DAT"]).ToString("yyyy年MM月dd日");
+                    if (objRow["YCQ_DAT"] != DBNull.Value) p_objVO.m_strYCQ_DAT = Convert.ToDateTime(objRow["YCQ_DAT"]).ToString("yyyy年MM月dd日");
                     p_objVO.m_strJWS_VCHR = objRow["JWS_VCHR"].ToString().Trim();
                     p_objVO.m_strJWSQT_VCHR = objRow["JWSQT_VCHR"].ToString().Trim();
                     p_objVO.m_strJZS_VCHR = objRow["JZS_VCHR"].ToString().Trim();
                     p_objVO.m_strJZSQT_VCHR = objRow["JZSQT_VCHR"].ToString().Trim();
-                    p_objVO.m_intSSS_INT = Convert.ToInt32(objRow["SSS_INT"]);
+                    if (objRow["SSS_INT"] != DBNull.Value) p_objVO.m_intSSS_INT = Convert.ToInt32(objRow["SSS_INT"]);
                     p_objVO.m_strSSS_VCHR = objRow["SSS_VCHR"].ToString().Trim();
                     p_objVO.m_strLC_VCHR = objRow["LC_VCHR"].ToString().Trim();
                     p_objVO.m_strST_VCHR = objRow["ST_VCHR"].ToString().Trim();
@@ -573,22 +578,21 @@ namespace jalmeDor.CommunityModule_MCHServer
                     p_objVO.m_strTZ_VCHR = objRow["TZ_VCHR"].ToString().Trim();
                     p_objVO.m_strTZZS_VCHR = objRow["TZZS_VCHR"].ToString().Trim();
                     p_objVO.m_strXY_VCHR = objRow["XY_VCHR"].ToString().Trim();
-                    p_objVO.m_intXZ_INT = Convert.ToInt32(objRow["XZ_INT"]);
+                    if (objRow["XZ_INT"] != DBNull.Value) p_objVO.m_intXZ_INT = Convert.ToInt32(objRow["XZ_INT"]);
                     p_objVO.m_strXZYC_VCHR = objRow["XZYC_VCHR"].ToString().Trim();
-                    p_objVO.m_intFB_INT = Convert.ToInt32(objRow["FB_INT"]);
+                    if (objRow["FB_INT"] != DBNull.Value) p_objVO.m_intFB_INT = Convert.ToInt32(objRow["FB_INT"]);
                     p_objVO.m_strFBYC_VCHR = objRow["FBYC_VCHR"].ToString().Trim();
-                    // This column goes through a string first. A null becomes an empty string, and
-                    // Convert.ToInt32 then throws FormatException rather than
-                    // InvalidCastException. Either way the catch logs it.
-                    p_objVO.m_intWY_INT = Convert.ToInt32(objRow["WY_INT"].ToString().Trim());
+                    // This column goes through a string first, so text that is not a number
+                    // throws FormatException, which the catch logs.
+                    if (objRow["WY_INT"] != DBNull.Value) p_objVO.m_intWY_INT = Convert.ToInt32(objRow["WY_INT"].ToString().Trim());
                     p_objVO.m_strWYYC_VCHR = objRow["WYYC_VCHR"].ToString().Trim();
-                    p_objVO.m_intYD_INT = Convert.ToInt32(objRow["YD_INT"]);
+                    if (objRow["YD_INT"] != DBNull.Value) p_objVO.m_intYD_INT = Convert.ToInt32(objRow["YD_INT"]);
                     p_objVO.m_strYDYC_VCHR = objRow["YDYC_VCHR"].ToString().Trim();
-                    p_objVO.m_intGJ_INT = Convert.ToInt32(objRow["GJ_INT"]);
+                    if (objRow["GJ_INT"] != DBNull.Value) p_objVO.m_intGJ_INT = Convert.ToInt32(objRow["GJ_INT"]);
                     p_objVO.m_strGJYC_VCHR = objRow["GJYC_VCHR"].ToString().Trim();
-                    p_objVO.m_intZG_INT = Convert.ToInt32(objRow["ZG_INT"]);
+                    if (objRow["ZG_INT"] != DBNull.Value) p_objVO.m_intZG_INT = Convert.ToInt32(objRow["ZG_INT"]);
                     p_objVO.m_strZGYC_VCHR = objRow["ZGYC_VCHR"].ToString().Trim();
-                    p_objVO.m_intFJ_INT = Convert.ToInt32(objRow["FJ_INT"]);
+                    if (objRow["FJ_INT"] != DBNull.Value) p_objVO.m_intFJ_INT = Convert.ToInt32(objRow["FJ_INT"]);
                     p_objVO.m_strFJYC_VCHR = objRow["FJYC_VCHR"].ToString().Trim();
                     p_objVO.m_strXHDBZ_VCHR = objRow["XHDBZ_VCHR"].ToString().Trim();
                     p_objVO.m_strBXBJSZ_VCHR = objRow["BXBJSZ_VCHR"].ToString().Trim();
@@ -605,19 +609,19 @@ namespace jalmeDor.CommunityModule_MCHServer
                     p_objVO.m_strXNND_VCHR = objRow["XNND_VCHR"].ToString().Trim();
                     p_objVO.m_strYDFMW_VCHR = objRow["YDFMW_VCHR"].ToString().Trim();
                     p_objVO.m_strYDFMWQT_VCHR = objRow["YDFMWQT_VCHR"].ToString().Trim();
-                    p_objVO.m_intMDXQXSY_INT = Convert.ToInt32(objRow["MDXQXSY_INT"]);
-                    p_objVO.m_intHIVKTJC_INT = Convert.ToInt32(objRow["HIVKTJC_INT"]);
-                    p_objVO.m_intZTPG_INT = Convert.ToInt32(objRow["ZTPG_INT"]);
+                    if (objRow["MDXQXSY_INT"] != DBNull.Value) p_objVO.m_intMDXQXSY_INT = Convert.ToInt32(objRow["MDXQXSY_INT"]);
+                    if (objRow["HIVKTJC_INT"] != DBNull.Value) p_objVO.m_intHIVKTJC_INT = Convert.ToInt32(objRow["HIVKTJC_INT"]);
+                    if (objRow["ZTPG_INT"] != DBNull.Value) p_objVO.m_intZTPG_INT = Convert.ToInt32(objRow["ZTPG_INT"]);
                     p_objVO.m_strZTPGYC_VCHR = objRow["ZTPGYC_VCHR"].ToString().Trim();
-                    p_objVO.m_intZZ_INT = Convert.ToInt32(objRow["ZZ_INT"]);
+                    if (objRow["ZZ_INT"] != DBNull.Value) p_objVO.m_intZZ_INT = Convert.ToInt32(objRow["ZZ_INT"]);
                     p_objVO.m_strZZYY_VCHR = objRow["ZZYY_VCHR"].ToString().Trim();
                     p_objVO.m_strZZJG_VCHR = objRow["ZZJG_VCHR"].ToString().Trim();
-                    p_objVO.m_dtmXCSFRQ_DAT = Convert.ToDateTime(objRow["XCSFRQ_DAT"]);
+                    if (objRow["XCSFRQ_DAT"] != DBNull.Value) p_objVO.m_dtmXCSFRQ_DAT = Convert.ToDateTime(objRow["XCSFRQ_DAT"]);
                     p_objVO.m_strINTERVIEWDOCTORID_CHR = objRow["INTERVIEWDOCTORID_CHR"].ToString();
                     p_objVO.m_strINTERVIEWDOCTORNAME_VCHR = objRow["interviewdoctorname"].ToString();
-                    p_objVO.m_dtmINTERVIEWDATE_DAT = Convert.ToDateTime(objRow["INTERVIEWDATE_DAT"]);
+                    if (objRow["INTERVIEWDATE_DAT"] != DBNull.Value) p_objVO.m_dtmINTERVIEWDATE_DAT = Convert.ToDateTime(objRow["INTERVIEWDATE_DAT"]);
                     p_objVO.m_strCREATEDOCTORID_CHR = objRow["CREATEDOCTORID_CHR"].ToString().Trim();
-                    p_objVO.m_dtmCREATEDATE_DAT = Convert.ToDateTime(objRow["CREATEDATE_DAT"]);                    
+                    if (objRow["CREATEDATE_DAT"] != DBNull.Value) p_objVO.m_dtmCREATEDATE_DAT = Convert.ToDateTime(objRow["CREATEDATE_DAT"]);                    
                     p_objVO.m_strNDB_VCHR = objRow["NDB_VCHR"].ToString().Trim();
                     p_objVO.m_strNT_VCHR = objRow["NT_VCHR"].ToString().Trim();
                     p_objVO.m_strNTT_VCHR = objRow["NTT_VCHR"].ToString().Trim();
@@ -632,6 +636,8 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objE);
                 objLog = null;
+                p_objVO = null;
+                lngRes = -1;
             }
             finally
             {
