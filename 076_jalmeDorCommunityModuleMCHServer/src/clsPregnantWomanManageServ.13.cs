@@ -213,10 +213,15 @@ namespace jalmeDor.CommunityModule_MCHServer
                 m_objParameters[i++].Value = p_objRecord.m_strCREATEDOCTORID_CHR;
 
                 long m_lngRecordsAffected = 0;
-                // This result is overwritten by the history insert below, so the value returned
-                // reflects only the history statement. The record insert's own result and row
-                // count are not checked before the history row is written.
+                // If the record insert fails or writes no row, no history row is written.
+                // Otherwise this result is overwritten by the history insert below.
                 m_lngRes = m_objHRPTableService.lngExecuteParameterSQL(m_strSQL, out m_lngRecordsAffected, m_objParameters);
+                if (m_lngRes <= 0 || m_lngRecordsAffected <= 0)
+                {
+                    m_objHRPTableService.Dispose();
+                    p_lngSeqID = -1;
+                    return m_lngRes > 0 ? 0 : m_lngRes;
+                }
 
                 //插入历史
                 m_strSQL = @"insert into t_cs_againinterview_history
@@ -265,6 +270,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText m_objLog = new clsLogText();
                 m_objLog.LogError(ex);
                 m_objLog = null;
+                m_lngRes = -1;
             }
             finally
             {
@@ -355,9 +361,14 @@ namespace jalmeDor.CommunityModule_MCHServer
                 m_objParameters[20].Value = p_objRecord.m_lngSEQID_INT;
 
                 long m_lngRecordsAffected = 0;
-                // The history row below is written whatever the affected row count here, including
-                // when no record has this seqid.
+                // The history row below is written only when the update succeeds and changes a
+                // row.
                 m_lngRes = m_objHRPTableService.lngExecuteParameterSQL(m_strSQL, out m_lngRecordsAffected, m_objParameters);
+                if (m_lngRes <= 0 || m_lngRecordsAffected <= 0)
+                {
+                    m_objHRPTableService.Dispose();
+                    return m_lngRes > 0 ? 0 : m_lngRes;
+                }
 
                 //插入历史
                 m_strSQL = @"insert into t_cs_againinterview_history
@@ -402,6 +413,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             {
                 clsLogText m_objLog = new clsLogText();
                 m_objLog.LogError(ex);
+                m_lngRes = -1;
             }
             finally
             {
@@ -577,7 +589,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                                     from   t_cs_againinterviewrecord a,t_bse_employee c
                                    where   a.interviewdoctorid_chr = c.empid_chr(+)
                                      and   a.inhabitantcode_vchr = ?
-                                     and   a.interviewdate_dat = ?
+                                     and   trunc(a.interviewdate_dat) = ?
                                      and   a.status_int = 1";
 
 
@@ -588,9 +600,9 @@ namespace jalmeDor.CommunityModule_MCHServer
                 m_objParameters[1].DbType = DbType.DateTime;
                 // The string is parsed by Convert.ToDateTime with the server's current culture.
                 // Text that is not a date throws, and the catch then returns the positive
-                // privilege result with p_objVO null. The stored interviewdate_dat must equal the
-                // parsed value exactly, time included; a yyyy-MM-dd string parses to midnight.
-                m_objParameters[1].Value = Convert.ToDateTime(p_strCheckDate);
+                // privilege result with p_objVO null. Only the date of interviewdate_dat is
+                // compared, so a record kept with a time of day is found by its listed date.
+                m_objParameters[1].Value = Convert.ToDateTime(p_strCheckDate).Date;
                 DataTable m_objDataTable = new DataTable();
                 m_lngRes = m_objHRPTableService.lngGetDataTableWithParameters(m_strSQL, out m_objDataTable, m_objParameters);
                 m_objParameters = null;
