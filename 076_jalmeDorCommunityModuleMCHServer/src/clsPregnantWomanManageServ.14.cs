@@ -77,9 +77,9 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                         p_objVOArr[i] = new clsPostpartuminterviewGB_VO();
                         p_objVOArr[i].m_strINHABITANTCODE_VCHR = objRow["INHABITANTCODE_VCHR"].ToString();
-                        // Convert.ToInt32, ToInt64 and ToDateTime throw on DBNull, which ends the
-                        // loop in the catch. Text columns read through ToString come back as ""
-                        // instead.
+                        // Convert.ToInt32, ToInt64 and ToDateTime throw on DBNull; the catch then
+                        // returns 0 with p_objVOArr null. Text columns read through ToString come
+                        // back as "" instead, and a missing next visit date as DateTime.MinValue.
                         p_objVOArr[i].m_lngSEQID_INT = Convert.ToInt64(objRow["SEQID_INT"]);
                         p_objVOArr[i].m_intYC_INT = Convert.ToInt32(objRow["YC_INT"]);
                         p_objVOArr[i].m_strTW_VCHR = objRow["TW_VCHR"].ToString();
@@ -105,7 +105,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                         p_objVOArr[i].m_intZZ_INT = Convert.ToInt32(objRow["ZZ_INT"]);
                         p_objVOArr[i].m_strZZYY_VCHR = objRow["ZZYY_VCHR"].ToString().Trim();
                         p_objVOArr[i].m_strZZJG_VCHR = objRow["ZZJG_VCHR"].ToString().Trim();
-                        p_objVOArr[i].m_dtmNEXTINTERVIEWDATE_DAT = Convert.ToDateTime(objRow["NEXTINTERVIEWDATE_DAT"]);
+                        p_objVOArr[i].m_dtmNEXTINTERVIEWDATE_DAT = objRow["NEXTINTERVIEWDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objRow["NEXTINTERVIEWDATE_DAT"]);
                         p_objVOArr[i].m_strINTERVIEWERID_CHR = objRow["INTERVIEWERID_CHR"].ToString();
                         p_objVOArr[i].m_strINTERVIEWER_CHR = objRow["interviewdoctorname"].ToString();
                         p_objVOArr[i].m_dtmINTERVIEWDATE_DAT = Convert.ToDateTime(objRow["INTERVIEWDATE_DAT"]);
@@ -116,6 +116,8 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
+                p_objVOArr = null;
+                lngRes = 0;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
@@ -207,6 +209,12 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngEffectRows = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, out lngEffectRows, parm);
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    objHRPServ = null;
+                    return lngRes;
+                }
 
                 //启失记录档
                 strSQL = @"insert into t_cs_postpartumgb_history 
@@ -262,6 +270,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
             }
@@ -350,9 +359,19 @@ namespace jalmeDor.CommunityModule_MCHServer
                 parm[22].Value = p_objRecord.m_strZDQT_VCHR;
                 parm[23].Value = p_objRecord.m_lngSEQID_INT;
                 long lngEffectRows = 0;
-                // The history row below is written whatever lngEffectRows is, including when no
-                // row has this seqid_int.
+                // The history row below is written only when the update succeeded and changed a
+                // row with this seqid_int.
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, out lngEffectRows, parm);
+                if (lngRes > 0 && lngEffectRows <= 0)
+                {
+                    lngRes = 0;
+                }
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    objHRPServ = null;
+                    return lngRes;
+                }
 
                 //启失记录档
                 strSQL = @"insert into t_cs_postpartumgb_history 
@@ -405,6 +424,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
             }
@@ -559,7 +579,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                                     from   t_cs_postpartuminterviewgb a,t_bse_employee c
                                    where   a.interviewerid_chr = c.empid_chr(+)
                                      and   a.inhabitantcode_vchr = ?
-                                     and   a.interviewdate_dat = ?
+                                     and   trunc(a.interviewdate_dat) = ?
                                      and   a.status_int = 1 order by a.interviewdate_dat desc";
 
                 clsHRPTableService objHRPServ = new clsHRPTableService();
@@ -567,11 +587,11 @@ namespace jalmeDor.CommunityModule_MCHServer
                 objHRPServ.CreateDatabaseParameter(2, out objPara);
 
                 objPara[0].Value = p_strInhabitantID;
-                // The parsed value has a midnight time, and the query compares interviewdate_dat
-                // with equals, so only rows stored at exactly midnight of that day match. A string
+                // The date part of interviewdate_dat is compared with the date part of the parsed
+                // value, so a visit stored at any time of that day matches. A string
                 // Convert.ToDateTime cannot parse throws here; the catch logs it, p_objVO stays
                 // null and lngRes keeps the privilege-check result.
-                objPara[1].DbType = System.Data.DbType.DateTime; objPara[1].Value = Convert.ToDateTime(p_strCheckDate);
+                objPara[1].DbType = System.Data.DbType.DateTime; objPara[1].Value = Convert.ToDateTime(p_strCheckDate).Date;
 
                 DataTable dtbResult = new DataTable();
                 lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, out dtbResult, objPara);
