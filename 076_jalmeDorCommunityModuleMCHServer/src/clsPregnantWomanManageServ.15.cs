@@ -237,6 +237,15 @@ namespace jalmeDor.CommunityModule_MCHServer
                 // exception in the history insert does not by itself undo the main insert already
                 // sent.
                 lngRtn1 = objHRPServ.lngExecuteParameterSQL(strSQL, out lngEffectRows, objDBParameters);
+                if (lngRtn1 > 0 && lngEffectRows <= 0)
+                {
+                    lngRtn1 = 0;
+                }
+                if (lngRtn1 <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRtn1;
+                }
 
                 //产后42天首次体检记录的历史表
                 strSQL = @"insert into t_cs_postpartum42gb_history
@@ -287,6 +296,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRtn1 = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
             }
@@ -383,6 +393,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngEffectRows = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, out lngEffectRows, objDBParameters);
+                if (lngRes <= 0 || lngEffectRows <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
 
                 //写入产后42天首次体检记录历史表数据
@@ -433,6 +448,7 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
             }
@@ -606,7 +622,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                                     from   t_cs_postpartum42interviewgb a,t_bse_employee c
                                    where   a.interviewerid_chr = c.empid_chr(+)
                                      and   a.inhabitantcode_vchr = ?
-                                     and   a.interviewdate_dat = ?
+                                     and   trunc(a.interviewdate_dat) = ?
                                      and   a.status_int = 1 order by a.interviewdate_dat desc";
 
                 clsHRPTableService objHRPServ = new clsHRPTableService();
@@ -614,11 +630,11 @@ namespace jalmeDor.CommunityModule_MCHServer
                 objHRPServ.CreateDatabaseParameter(2, out objDBParameters);
                 objDBParameters[0].Value = p_strInhabitantID;
                 objDBParameters[1].DbType = DbType.DateTime;
-                // The date column is compared for equality with the parsed value. A date-only
-                // string such as "2024-03-05" parses to midnight, so only rows whose stored time
-                // is also midnight match. An unparseable string throws FormatException, which is
+                // The date part of the column is compared with the date part of the parsed value,
+                // so a date-only string such as "2024-03-05" matches any time on that day. An
+                // unparseable string throws FormatException, which is
                 // logged, and p_objVO stays null.
-                objDBParameters[1].Value = Convert.ToDateTime(p_strCheckDate);
+                objDBParameters[1].Value = Convert.ToDateTime(p_strCheckDate).Date;
 
                 DataTable dtbResult = new DataTable();
                 lngRes = objHRPServ.lngGetDataTableWithParameters(strSQL, out dtbResult, objDBParameters);
