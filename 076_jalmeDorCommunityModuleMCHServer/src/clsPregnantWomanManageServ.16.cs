@@ -17,8 +17,9 @@ namespace jalmeDor.CommunityModule_MCHServer
 		/// Saves a first prenatal visit record under one new sequence ID, in both
 		/// t_cs_firstinterviewrecord and t_cs_firstinterview_history. [AutoComplete] votes to
 		/// commit when the method returns normally and to abort only when an exception leaves it.
-		/// Returns 0 for a null record, the privilege or sequence result on early exit, and
-		/// otherwise the result of the last executed statement.
+		/// Returns 0 for a null record, the privilege or sequence result on early exit, 0 (with
+		/// p_lngSeqID -1 and an abort vote) when a step throws, and otherwise the result of the
+		/// last executed statement.
 		/// </summary>
 		[AutoComplete]
 		public long m_lngInsertFirstInterviewRecord_SB(IPrincipal p_objPrincipal,jalmeDor.CommunitySystemVO.clsFirstInterviewRecord_VO p_objRecord,out long p_lngSeqID)
@@ -306,6 +307,9 @@ namespace jalmeDor.CommunityModule_MCHServer
 			{
 				jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
 				objLogText.LogError(objEx);
+				lngRes = 0;
+				p_lngSeqID = -1;
+				ContextUtil.SetAbort();
 			}
 			finally
 			{
