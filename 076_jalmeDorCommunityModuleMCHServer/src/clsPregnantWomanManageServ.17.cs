@@ -18,15 +18,15 @@ namespace jalmeDor.CommunityModule_MCHServer
 
         /// <summary>
         /// AutoComplete ties the COM+ context vote only to how the method exits: a normal return
-        /// completes it and a thrown exception aborts it. The catch below logs and does not
-        /// rethrow, so a failure in either statement still ends in a normal return.
+        /// completes it and a thrown exception aborts it. The catch below logs, votes to abort
+        /// and returns 0, so a failure in either statement is not reported as success.
         /// </summary>
         [AutoComplete]
         public long m_lngUpdateFirstInterviewRecordSB(IPrincipal p_objPrincipal, clsFirstInterviewRecord_VO p_objRecord)
         {
-            // Holds what the method returns. It is 0 for a null record, the privilege check's
-            // value when that check fails, and otherwise the result of the last statement that
-            // ran.
+            // Holds what the method returns. It is 0 for a null record or an error, the privilege
+            // check's value when that check fails, and otherwise the result of the last statement
+            // that ran.
             long lngCountRows = 0;
             // A null record returns 0 before the privilege check, so nothing is checked or logged.
             if (p_objRecord == null)
@@ -408,11 +408,13 @@ namespace jalmeDor.CommunityModule_MCHServer
                 catch (Exception l_objException)
                 {
                     // Errors from parsing, binding or either statement all end up here. If the
-                    // insert fails, the update has already run. The method then returns whatever
-                    // lngCountRows held last.
+                    // insert fails, the update has already run. The work is then voted to abort
+                    // and 0 is returned instead of success.
                     l_objLogText = new clsLogText();
                     l_objLogText.LogError(l_objException);
                     l_objLogText = null;
+                    lngCountRows = 0;
+                    ContextUtil.SetAbort();
                 }
             }
             finally
