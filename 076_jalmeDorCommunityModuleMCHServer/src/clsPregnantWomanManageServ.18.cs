@@ -88,11 +88,12 @@ namespace jalmeDor.CommunityModule_MCHServer
                     p_objVO.m_intZFNL_INT = objDR["ZFNL_INT"] == System.DBNull.Value ? 0 : Convert.ToInt32(objDR["ZFNL_INT"]);
                     p_objVO.m_strZFDH_VCHR = objDR["ZFDH_VCHR"].ToString().Trim();
                     p_objVO.m_intCC_INT = objDR["CC_INT"] == System.DBNull.Value ? 0 : Convert.ToInt32(objDR["CC_INT"]);
-                    // A NULL in this column or in the other date columns read with
-                    // Convert.ToDateTime throws, which ends the mapping and lands in the catch
-                    // below. The text format pads month and day to two digits.
-                    p_objVO.m_strMCYJ_DAT = Convert.ToDateTime(objDR["MCYJ_DAT"]).ToString("yyyy年MM月dd日");
-                    p_objVO.m_strYCQ_DAT = Convert.ToDateTime(objDR["YCQ_DAT"]).ToString("yyyy年MM月dd日");
+                    // A NULL period or due date becomes an empty string and a NULL next visit date
+                    // DateTime.MinValue; a NULL in the date columns still read with plain
+                    // Convert.ToDateTime throws and lands in the catch below. The text format pads
+                    // month and day to two digits.
+                    p_objVO.m_strMCYJ_DAT = objDR["MCYJ_DAT"] == System.DBNull.Value ? string.Empty : Convert.ToDateTime(objDR["MCYJ_DAT"]).ToString("yyyy年MM月dd日");
+                    p_objVO.m_strYCQ_DAT = objDR["YCQ_DAT"] == System.DBNull.Value ? string.Empty : Convert.ToDateTime(objDR["YCQ_DAT"]).ToString("yyyy年MM月dd日");
                     p_objVO.m_strJWS_VCHR = objDR["JWS_VCHR"].ToString().Trim();
                     p_objVO.m_strJWSQT_VCHR = objDR["JWSQT_VCHR"].ToString().Trim();
                     p_objVO.m_strJZS_VCHR = objDR["JZS_VCHR"].ToString().Trim();
@@ -145,7 +146,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                     p_objVO.m_intZZ_INT = objDR["ZZ_INT"] == System.DBNull.Value ? 0 : Convert.ToInt32(objDR["ZZ_INT"]);
                     p_objVO.m_strZZYY_VCHR = objDR["ZZYY_VCHR"].ToString().Trim();
                     p_objVO.m_strZZJG_VCHR = objDR["ZZJG_VCHR"].ToString().Trim();
-                    p_objVO.m_dtmXCSFRQ_DAT = Convert.ToDateTime(objDR["XCSFRQ_DAT"]);
+                    p_objVO.m_dtmXCSFRQ_DAT = objDR["XCSFRQ_DAT"] == System.DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objDR["XCSFRQ_DAT"]);
                     p_objVO.m_strINTERVIEWDOCTORID_CHR = objDR["INTERVIEWDOCTORID_CHR"].ToString();
                     // The employee join is an outer join, so a visit whose doctor has no employee
                     // row is still returned, with an empty doctor name.
@@ -182,8 +183,10 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
-                // The error is logged and not rethrown; lngRes keeps whatever value it held when
-                // the exception was raised.
+                // The error is logged and not rethrown; lngRes is set to 0 and the out value to
+                // null.
+                lngRes = 0;
+                p_objVO = null;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
@@ -303,6 +306,8 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception ex)
             {
+                lngRes = 0;
+                p_objVOArr = null;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
                 objLogText = null;
