@@ -124,6 +124,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngRowsAffected = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, ref lngRowsAffected, objParams);
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes;
+                }
                 
                 // The history table has no status_int or createdate_dat and records operatorid_chr
                 // where the main table has createdoctorid_chr, so all 33 values are placeholders.
@@ -185,11 +190,14 @@ namespace jalmeDor.CommunityModule_MCHServer
             catch (Exception objEx)
             {
 
-                // The exception is logged and not rethrown. The caller gets whatever lngRes held
-                // when it was thrown, and p_lngSeqID may already hold the new id.
+                // The exception is logged and not rethrown. 0 is returned, p_lngSeqID is set back
+                // to -1 and the transaction is voted to abort.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                p_lngSeqID = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -311,6 +319,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngRowsAffected = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, ref lngRowsAffected, objParams);
+                if (lngRes <= 0 || lngRowsAffected <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 // Each update adds a new history row under the record's existing seqid, so one
                 // seqid can have many history rows, one for every save.
@@ -377,6 +390,8 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -480,6 +495,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngRowsAffected = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, ref lngRowsAffected, objParams);
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes;
+                }
                 
                 // History mirrors the record columns minus status_int and createdate_dat, with
                 // operatorid_chr in place of createdoctorid_chr; all 33 values are placeholders.
@@ -545,6 +565,9 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
                 objLogText = null;
+                lngRes = 0;
+                p_lngSeqID = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
