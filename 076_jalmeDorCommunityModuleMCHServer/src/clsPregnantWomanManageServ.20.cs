@@ -254,7 +254,6 @@ namespace jalmeDor.CommunityModule_MCHServer
                 {
                     objPars[0x36].Value = p_objRecord.m_dtmDATEOFBUILDINGABOOK_DAT;
                 }
-                objPars[0x36].Value = p_objRecord.m_dtmDATEOFBUILDINGABOOK_DAT;
                 objPars[0x37].Value = p_objRecord.m_strUNITOFBUILDINGABOOK_VCHR;
                 objPars[0x38].Value = p_objRecord.m_strPERSONOFBUILDINGABOOK;
                 objPars[0x39].Value = p_objRecord.m_strJCYZHIV_VCHR;
@@ -296,11 +295,13 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception exc)
             {
-                // The exception is logged and not rethrown, so the caller sees no exception. The
-                // method returns whatever lngRes held when the throw happened.
+                // The exception is logged and not rethrown; 0 is returned and the transaction is
+                // voted to abort.
                 clsLogText objLogTest = new clsLogText();
                 objLogTest.LogError(exc);
                 objLogTest = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -435,11 +436,13 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception exc)
             {
-                // The exception is logged and swallowed as in the booklet insert. The return value
-                // is lngRes as last set before the throw.
+                // As in the booklet insert, the exception is logged, 0 is returned and the
+                // transaction is voted to abort.
                 clsLogText objLogTest = new clsLogText();
                 objLogTest.LogError(exc);
                 objLogTest = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
