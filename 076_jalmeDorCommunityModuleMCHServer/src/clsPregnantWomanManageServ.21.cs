@@ -238,11 +238,14 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // Exceptions are logged and not rethrown. The caller gets whatever lngRes held
-                // when the exception was raised, and p_lngSeqID keeps any key already obtained.
+                // Exceptions are logged and not rethrown. The transaction is aborted, and the
+                // caller gets 0 as the result and 0 as the key.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                p_lngSeqID = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -458,11 +461,14 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // Exceptions are logged and not rethrown. The caller receives the last value
-                // assigned to lngRes, and p_lngSeqID keeps any key already drawn.
+                // Exceptions are logged and not rethrown. The transaction is aborted, and the
+                // caller receives 0 as the result and 0 as the key.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                p_lngSeqID = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
