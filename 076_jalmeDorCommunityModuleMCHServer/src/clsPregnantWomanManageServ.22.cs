@@ -429,7 +429,10 @@ namespace jalmeDor.CommunityModule_MCHServer
                 {
                     objAllPar[54].Value = p_objRecord.m_dtmDATEOFBUILDINGABOOK_DAT;
                 }
-                objAllPar[54].Value = p_objRecord.m_dtmDATEOFBUILDINGABOOK_DAT;
+                else
+                {
+                    objAllPar[54].Value = DBNull.Value;
+                }
                 objAllPar[55].Value = p_objRecord.m_strUNITOFBUILDINGABOOK_VCHR;
                 objAllPar[56].Value = p_objRecord.m_strPERSONOFBUILDINGABOOK;
                 objAllPar[57].Value = p_objRecord.m_strJCYZHIV_VCHR;
@@ -471,13 +474,13 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown, so the method returns normally with
-                // whatever lngRes last held. For example, if the update returned 1 and the insert
-                // then threw, the caller still gets 1. If the call runs in a COM+ transaction,
-                // [AutoComplete] treats that normal return as success.
+                // The exception is logged and not rethrown; 0 is returned so the caller sees the
+                // failure, and the COM+ transaction is voted to abort.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -661,12 +664,14 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // Any failure during the privilege check, the update or the insert is logged and
-                // swallowed. The method then returns the last value assigned to lngRes, which may
-                // be a positive value from an earlier step.
+                // Any failure during the privilege check, the update or the insert is logged, 0 is
+                // returned and the transaction is voted to abort, so the caller does not receive a
+                // success value.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
                 objLogger = null;
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
