@@ -489,9 +489,8 @@ namespace jalmeDor.CommunityModule_MCHServer
             catch (Exception ex)
             {
                 // Errors from either insert are logged and not rethrown, so the caller sees only
-                // the return value. That value is whatever the last completed step left in
-                // m_lngRes: 0 if the first insert threw, or the first insert's result if the
-                // history insert threw.
+                // the return value. That value is 0 whenever either insert threw.
+                m_lngRes = 0;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
             }
