@@ -298,11 +298,12 @@ namespace jalmeDor.CommunityModule_MCHServer
 			}
 			catch(Exception ex)
 			{			
-				// The exception is logged and not rethrown, so the method returns normally. The
-				// caller gets whatever retVal held at that moment: 0 if the failure came before
-				// the first statement finished, otherwise that statement's result.
+				// The exception is logged, the transaction is voted to abort and the method
+				// returns 0.
 				clsLogText l_objLog = new clsLogText();
 				l_objLog.LogError(ex);
+				retVal = 0;
+				ContextUtil.SetAbort();
 			}
 			return retVal;
 		}
@@ -354,9 +355,12 @@ namespace jalmeDor.CommunityModule_MCHServer
 				l_dbParams[12].Value = p_objRecord.m_strSWYY_VCHR;
 				l_dbParams[13].Value = p_objRecord.m_strMYBFZ_VCHR;
 				l_dbParams[14].Value = p_objRecord.m_strCREATEDOCTORID_CHR;
-				// Nothing checks this result before the history insert, so only an exception stops
-				// the history write.
+				// A non-positive result returns at once, so no history row is written for it.
 				retVal = l_tblService.lngExecuteParameterSQL(l_strInsertSQL,ref l_lngRowAffected,l_dbParams);
+				if(retVal <= 0)
+				{
+					return retVal;
+				}
 
 				//将新增记录插入历史数据库 
 				l_strInsertSQL = "insert into t_cs_pregnancyhistory_history\r\n" + 
@@ -392,10 +396,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 			}
 			catch(Exception ex)
 			{			
-				// Logged and swallowed. The return value is 0 if the first insert never completed,
-				// otherwise the last completed statement's result.
+				// Logged; the transaction is voted to abort and the return value is 0.
 				clsLogText l_objLog = new clsLogText();
 				l_objLog.LogError(ex);
+				retVal = 0;
+				ContextUtil.SetAbort();
 			}
 			return retVal;
 		}
@@ -453,6 +458,14 @@ namespace jalmeDor.CommunityModule_MCHServer
 				// seqid_int is bound last to match the where clause that follows the set list.
 				l_dbParams[12].Value = p_objRecord.m_intSEQID_INT;
 				retVal = l_tblService.lngExecuteParameterSQL(l_strSQLUpdate,ref l_lngRowAffected,l_dbParams);
+				if(retVal <= 0)
+				{
+					return retVal;
+				}
+				if(l_lngRowAffected <= 0)
+				{
+					return 0;
+				}
 
 				//将修改后的记录保存到历史数据库 
 				string l_strInsertSQL = "insert into t_cs_pregnancyhistory_history\r\n" + 
@@ -481,8 +494,7 @@ namespace jalmeDor.CommunityModule_MCHServer
 				l_dbParams[12].Value = p_objRecord.m_strSWYY_VCHR;
 				l_dbParams[13].Value = p_objRecord.m_strMYBFZ_VCHR;
 				l_dbParams[14].Value = p_objRecord.m_strLASTMODIFYDOCTORID_CHR;
-				// The update's result is not checked before this insert, and this insert's result
-				// is what the method returns.
+				// This insert's result is what the method returns.
 				retVal = l_tblService.lngExecuteParameterSQL(l_strInsertSQL,ref l_lngRowAffected,l_dbParams);
 
 				l_tblService.Dispose();
@@ -492,10 +504,12 @@ namespace jalmeDor.CommunityModule_MCHServer
 			catch(Exception ex)
 			{			
 				// A null record reaches this point through the first property read, so it is
-				// logged and 0 is returned.
+				// logged and 0 is returned. Any failure votes the transaction to abort.
 				clsLogText l_objLog = new clsLogText();
 				l_objLog.LogError(ex);
 				l_objLog=null;
+				retVal = 0;
+				ContextUtil.SetAbort();
 
 			}
 			return retVal;
