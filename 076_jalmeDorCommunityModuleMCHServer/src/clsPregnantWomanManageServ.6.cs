@@ -61,7 +61,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 dpcCurrentCmd[5].Value = p_objVO.m_intMSYSTOLICPR_INT;
                 dpcCurrentCmd[6].DbType = DbType.Int32;
                 dpcCurrentCmd[6].Value = p_objVO.m_intMDIASTOLICPR_INT;
-                dpcCurrentCmd[7].DbType = DbType.Int32;
+                dpcCurrentCmd[7].DbType = DbType.Double;
                 dpcCurrentCmd[7].Value = p_objVO.m_fltTEMPERATURE_INT;
                 dpcCurrentCmd[8].Value = p_objVO.m_strBREAST_VCHR;
                 dpcCurrentCmd[9].Value = p_objVO.m_strMILKSECRETION_VCHR;
