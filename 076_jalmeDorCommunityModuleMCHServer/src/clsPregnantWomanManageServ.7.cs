@@ -47,6 +47,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngEffectedNum = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, ref lngEffectedNum, objParams);
+                if (lngRes <= 0 || lngEffectedNum <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 strSQL = "insert into t_cs_child42day_history\r\n  (seqid_int,\r\n   inhabitantcode_chr,\r\n   pregnancyno_int,\r\n   neonatalnumb_int,\r\n   bodyweight_int,\r\n   infantometer_int,\r\n   complexion_int,\r\n   spirit_vchr,\r\n   suckcapacity_vchr,\r\n   childname_vchr,operatorid_chr)\r\nvalues\r\n  (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
 
@@ -74,6 +79,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLog = new clsLogText();
 
                 objLog.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
@@ -204,6 +210,12 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngEffectedNum = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, ref lngEffectedNum, objParams);
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    p_intSeqid = 0;
+                    return lngRes;
+                }
 
                 strSQL = "insert into t_cs_woman42day_history\r\n  (seqid_int,\r\n   inhabitantcode_chr,\r\n   pregnancyno_int,\r\n   interviewdate_dat,\r\n   checkdoc_chr,\r\n   sanitationunit_vchr,\r\n   msystolicpr_int,\r\n   mdiastolicpr_int,\r\n   bodyweight_int,\r\n   uterineretraction_vchr,\r\n   haemoglobin_int,\r\n   postpartunoday_int,\r\n   breast_vchr,\r\n   milksecretion_vchr,\r\n   abdominalincision_int,\r\n   perineum_vchr,\r\n   vagina_vchr,\r\n   uterineneck_vchr,\r\n   uterine_vchr,\r\n   appendage_vchr,\r\n   uterina_vchr,\r\n   birthcontrolmeasure_int,\r\n   feedingpatterns_chr,\r\n   operatorid_chr)\r\nvalues\r\n  (?, ?, ?, ?, ?,?, ?, ?, ?, ?,?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?, ?, ?, ?)";
 
@@ -247,6 +259,8 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLog = new clsLogText();
 
                 objLog.LogError(objEx);
+                lngRes = 0;
+                p_intSeqid = 0;
             }
             finally
             {
@@ -389,6 +403,11 @@ namespace jalmeDor.CommunityModule_MCHServer
 
                 long lngEffectedNum = 0;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, ref lngEffectedNum, objParams);
+                if (lngRes <= 0 || lngEffectedNum <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 strSQL = "insert into t_cs_woman42day_history\r\n  (seqid_int,\r\n   inhabitantcode_chr,\r\n   pregnancyno_int,\r\n   interviewdate_dat,\r\n   checkdoc_chr,\r\n   sanitationunit_vchr,\r\n   msystolicpr_int,\r\n   mdiastolicpr_int,\r\n   bodyweight_int,\r\n   uterineretraction_vchr,\r\n   haemoglobin_int,\r\n   postpartunoday_int,\r\n   breast_vchr,\r\n   milksecretion_vchr,\r\n   abdominalincision_int,\r\n   perineum_vchr,\r\n   vagina_vchr,\r\n   uterineneck_vchr,\r\n   uterine_vchr,\r\n   appendage_vchr,\r\n   uterina_vchr,\r\n   birthcontrolmeasure_int,\r\n   feedingpatterns_chr,\r\n   operatorid_chr)\r\nvalues\r\n  (?, ?, ?, ?, ?,?, ?, ?, ?, ?,?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?, ?, ?, ?)";
 
@@ -433,6 +452,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsLogText objLog = new clsLogText();
 
                 objLog.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
