@@ -93,9 +93,13 @@ namespace jalmeDor.CommunityModule_MCHServer
                 #endregion
                 
                 long lngResult = 0;
-                // The main insert's result is overwritten by the history insert below, so the code
-                // this method returns reports only the history write.
+                // A failed main insert returns at once; otherwise its result is overwritten by the
+                // history insert below, so the code this method returns reports the history write.
                 intRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngResult, dbParams);
+                if (intRes <= 0)
+                {
+                    return intRes;
+                }
 
                 #region 插入历史表t_cs_highriskcase_history
                 // The history row copies every main column except status_int and adds
@@ -141,11 +145,12 @@ namespace jalmeDor.CommunityModule_MCHServer
             }
             catch (Exception objEx)
             {
-                // Exceptions are logged and not rethrown. The caller sees whatever code was last
-                // assigned before the failure, and [AutoComplete] sees a normal return, because
-                // nothing escapes this method.
+                // Exceptions are logged and not rethrown; 0 is returned and the transaction is
+                // voted to abort.
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
+                intRes = 0;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -211,10 +216,14 @@ namespace jalmeDor.CommunityModule_MCHServer
                 dbParams[15].Value = p_objDeclareVO.m_intSEQID_INT;
 
                 long lngResult = 0;
-                // The update's result is not checked. The history row below is written whether or
-                // not a row matched this seqid, and lngRes is then replaced by the history
-                // insert's result.
+                // A failed update, or one that matched no row, returns at once. Otherwise the
+                // history row below is written and lngRes is then replaced by the history insert's
+                // result.
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngResult, dbParams);
+                if (lngRes <= 0 || lngResult <= 0)
+                {
+                    return lngRes > 0 ? 0 : lngRes;
+                }
 
                 #region 插入历史表t_cs_highriskcase_history
                 strSql = "insert into t_cs_highriskcase_history\r\n  (seqid_int,\r\n   inhabitantcode_chr,\r\n   determinatedate_dat,\r\n   pregnancyweek_int,\r\n   highriskfactor_int,\r\n   mark_int,\r\n   fistrecdisposal_vchr,\r\n   idiograph_chr,\r\n   outpatientprognosis_vchr,\r\n   docidiograph_chr,\r\n   admissiondisposal_vchr,\r\n   admissiondiagnose_vchr,\r\n   leavehjalriria_vchr,\r\n   leavehjalririadiagnose_vchr,\r\n   docidiograph1_chr,\r\n   pregnancyno_int,\r\n   operatorid_chr)\r\nvalues\r\n  (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
@@ -257,6 +266,8 @@ namespace jalmeDor.CommunityModule_MCHServer
             {
                 jalmeDor.Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -329,6 +340,10 @@ namespace jalmeDor.CommunityModule_MCHServer
                 long lngResult = 0;
                 // This result is replaced by the history insert below.
                 intRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngResult, dbParams);
+                if (intRes <= 0)
+                {
+                    return intRes;
+                }
 
                 #region 插入历史表t_cs_highriskrevisit_history
                 // The history table adds operatorid_chr as the tenth parameter and does not copy
@@ -520,6 +535,10 @@ namespace jalmeDor.CommunityModule_MCHServer
                 long lngResult = 0;
                 // This result is replaced by the history insert below.
                 intRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngResult, dbParams);
+                if (intRes <= 0)
+                {
+                    return intRes;
+                }
 
                 #region 插入历史表
                 // The history row repeats the eleven data columns and adds operatorid_chr as the
