@@ -408,12 +408,11 @@ namespace jalmeDor.CommunityModule_MCHServer
                 clsHRPTableService objHRP = new clsHRPTableService();
                 IDataParameter[] objParams = null;
 
-                objHRP.CreateDatabaseParameter(p_lngSeqIdArr.Length + 1, out objParams);
+                objHRP.CreateDatabaseParameter(p_lngSeqIdArr.Length, out objParams);
 
-                objParams[0].Value = 0;
                 for (int i = 0; i < p_lngSeqIdArr.Length; i++)
                 {
-                    objParams[i + 1].Value = p_lngSeqIdArr[i];
+                    objParams[i].Value = p_lngSeqIdArr[i];
                 }
 
                 long lngRows = -1;
