@@ -360,6 +360,8 @@ values
             }
             catch (Exception ex)
             {
+                m_lngRes = 0;
+                p_lngSeqId = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
@@ -1478,6 +1480,7 @@ values
             }
             catch (Exception ex)
             {
+                m_lngRes = 0;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
                 objLogger = null;
