@@ -19,8 +19,7 @@ namespace jalmeDor
             /// then inserts a copy into t_cs_deliveryrecord_history, stamped with the operator and
             /// the database time. It returns 0 for a null record, or the privilege check's value
             /// when that is 0 or below. Otherwise it returns the result of the last statement run.
-            /// Exceptions are caught and logged, so on failure the caller sees only whatever lngRes
-            /// last held.
+            /// Exceptions are caught and logged, and on failure the method returns 0.
             /// </summary>
             [AutoComplete]
             public long m_lngUpdateDeliveryRecord(IPrincipal p_objPrincipal, clsDeliveryRecordVO p_objRecord)
@@ -247,10 +246,11 @@ namespace jalmeDor
                 }
                 catch (Exception e)
                 {
-                    // The exception is logged and not rethrown, so the caller cannot tell a
-                    // failure from the return value alone.
+                    // The exception is logged and not rethrown; 0 is returned so the caller
+                    // sees the failure.
                     clsLogText objLogTxt = new clsLogText();
                     objLogTxt.LogError(e);
+                    lngRes = 0;
                     objLogTxt = null;
                 }
                 finally
@@ -266,8 +266,8 @@ namespace jalmeDor
             /// code. It then inserts a copy into t_cs_posfolupcard_history, stamped with the
             /// operator and the database time. It returns 0 for a null card, or the privilege
             /// check's value when that is 0 or below. Otherwise it returns the result of the last
-            /// statement run. Exceptions are caught and logged, so on failure the caller sees only
-            /// whatever lngRes last held.
+            /// statement run. Exceptions are caught and logged, and on failure the method returns
+            /// 0.
             /// </summary>
             [AutoComplete]
             public long m_lngUpdatePostpartumFollowUpCard(IPrincipal p_objPrincipal, clsPostpartumFollowUpCardVO p_objRecord)
@@ -473,10 +473,11 @@ namespace jalmeDor
                 }
                 catch (Exception e)
                 {
-                    // The exception is logged and not rethrown, so the caller cannot tell a
-                    // failure from the return value alone.
+                    // The exception is logged and not rethrown; 0 is returned so the caller
+                    // sees the failure.
                     clsLogText objLogTxt = new clsLogText();
                     objLogTxt.LogError(e);
+                    lngRes = 0;
                     objLogTxt = null;
                 }
                 finally
