@@ -20,7 +20,8 @@ namespace jalmeDor
             /// <summary>
             /// Updates one postpartum visit row by SEQID and then inserts a copy of the edited
             /// values into the history table. Returns 0 for a null record, the privilege-check
-            /// result if that is not positive, and otherwise the result of the history insert.
+            /// result if that is not positive, 0 when the update changes no row, and otherwise the
+            /// result of the history insert.
             /// </summary>
             [AutoComplete]
             public long m_lngUpdatePostpartumInterviewRecordSB(IPrincipal p_objPrincipal, CommunitySystemVO.clsPostpartuminterviewGB_VO p_objRecord)
@@ -122,9 +123,14 @@ namespace jalmeDor
                     objValues[29].Value = p_objRecord.m_lngSEQID_INT;
 
                     long lngRowsAffected = 0;
-                    // The affected-row count is not checked before the history insert runs, and
-                    // lngRes is overwritten by the insert result below.
+                    // The history insert runs only when the update succeeded and changed a row;
+                    // otherwise a non-positive result is returned.
                     lngRes = objHRPSV.lngExecuteParameterSQL(strSql, ref lngRowsAffected, objValues);
+                    if (lngRes <= 0 || lngRowsAffected <= 0)
+                    {
+                        objHRPSV.Dispose();
+                        return lngRes > 0 ? 0 : lngRes;
+                    }
 
 
                     //向产后访视记录 历史记录表中插入 编辑后记录
@@ -268,9 +274,9 @@ namespace jalmeDor
                             // Lookups by name match the uppercase column names regardless of case.
                             // ToString on a NULL column gives an empty string.
                             p_objVOArr[i].m_strINHABITANTCODE_VCHR = objRow["INHABITANTCODE_VCHR"].ToString();
-                            // Convert.ToInt64, ToInt32 and ToDateTime throw on a NULL column. The
-                            // catch then logs it and leaves p_objVOArr partly filled, with later
-                            // slots null.
+                            // Convert.ToInt64, ToInt32 and ToDateTime throw on a NULL column (a
+                            // missing next visit date maps to DateTime.MinValue instead). The
+                            // catch then logs it, sets p_objVOArr to null and returns 0.
                             p_objVOArr[i].m_lngSEQID_INT = Convert.ToInt64(objRow["SEQID_INT"]);
                             p_objVOArr[i].m_intYC_INT = Convert.ToInt32(objRow["YC_INT"]);
                             p_objVOArr[i].m_strTW_VCHR = objRow["TW_VCHR"].ToString();
@@ -295,7 +301,7 @@ namespace jalmeDor
                             p_objVOArr[i].m_intZZ_INT = Convert.ToInt32(objRow["ZZ_INT"]);
                             p_objVOArr[i].m_strZZYY_VCHR = objRow["ZZYY_VCHR"].ToString().Trim();
                             p_objVOArr[i].m_strZZJG_VCHR = objRow["ZZJG_VCHR"].ToString().Trim();
-                            p_objVOArr[i].m_dtmNEXTINTERVIEWDATE_DAT = Convert.ToDateTime(objRow["NEXTINTERVIEWDATE_DAT"]);
+                            p_objVOArr[i].m_dtmNEXTINTERVIEWDATE_DAT = objRow["NEXTINTERVIEWDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objRow["NEXTINTERVIEWDATE_DAT"]);
                             p_objVOArr[i].m_strINTERVIEWERID_CHR = objRow["INTERVIEWERID_CHR"].ToString();
                             // The name comes from the joined employee alias, not from the visit
                             // table.
@@ -304,8 +310,8 @@ namespace jalmeDor
                             p_objVOArr[i].m_strCREATEDOCTORID_CHR = objRow["CREATEDOCTORID_CHR"].ToString().Trim();
                             p_objVOArr[i].m_dtmCREATEDATE_DAT = Convert.ToDateTime(objRow["CREATEDATE_DAT"]);
                             p_objVOArr[i].m_strFOLLOWUPPEOPLE_VCHR = objRow["FOLLOWUPPEOPLE_VCHR"].ToString().Trim();
-                            // This is the only nullable date mapped safely; a missing 42-day
-                            // follow-up date becomes DateTime.MinValue.
+                            // A missing 42-day follow-up date becomes DateTime.MinValue, as the
+                            // next visit date above does.
                             p_objVOArr[i].m_dtmPP42DAYFOLLOWUPDATE_DAT = objRow["PP42DAYFOLLOWUPDATE_DAT"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objRow["PP42DAYFOLLOWUPDATE_DAT"]);
                             p_objVOArr[i].m_strPP42DAYFOLLOWUPPEOPLE_VCHR = objRow["PP42DAYFOLLOWUPPEOPLE_VCHR"].ToString().Trim();
                             p_objVOArr[i].m_strIS42DAYTEST_CHR = objRow["IS42DAYTEST_CHR"].ToString().Trim();
@@ -317,6 +323,8 @@ namespace jalmeDor
                 }
                 catch (Exception Err)
                 {
+                    p_objVOArr = null;
+                    lngRes = 0;
                     clsLogText objLogText = new clsLogText();
                     objLogText.LogError(Err);
                     objLogText = null;
