@@ -96,6 +96,8 @@ namespace jalmeDor.CommunityModule
                     if (m_objView.cboVisitRecordHistory.Tag == null)       //添加信息    
                     {
                         m_mthAddVisitRecord(objVisitRecord, out lngID);
+                        if (lngID == 0)
+                            return;
                         // Keeps the new SeqID on the history box so the next save or delete acts
                         // on this record.
                         m_objView.cboVisitRecordHistory.Tag = lngID;
@@ -188,6 +190,8 @@ namespace jalmeDor.CommunityModule
                     if (m_objView.cboHisEmeTreRecord.Tag == null)        //添加信息
                     {
                         m_mthAddEmergencyTreatmentRecord(objEmergencyTreatmentRecord, out lngSeqID);
+                        if (lngSeqID == 0)
+                            return;
                         m_objView.cboHisEmeTreRecord.Tag = lngSeqID;
                         objEmergencyTreatmentRecord.m_intseqid_int = Convert.ToInt32(lngSeqID);
 
@@ -270,6 +274,8 @@ namespace jalmeDor.CommunityModule
                     if (m_objView.cboVisSocFunHis.Tag == null)        //添加信息
                     {
                         m_mthAddVisSocFunRecord(objVisSocFun, out lngSeqID);
+                        if (lngSeqID == 0)
+                            return;
                         m_objView.cboVisSocFunHis.Tag = lngSeqID;
                         objVisSocFun.m_intseqid_int = Convert.ToInt32(lngSeqID);
 
