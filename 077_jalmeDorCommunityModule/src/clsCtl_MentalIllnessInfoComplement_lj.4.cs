@@ -910,7 +910,7 @@ namespace jalmeDor.CommunityModule
             // order of the passed list. An empty list gives an empty box.
             System.Windows.Forms.BindingSource objDatesource = new System.Windows.Forms.BindingSource();
 
-            if (m_listVisitRecordVO != null)
+            if (p_lstMentalIllVisitRecord != null)
             {
                 for (int i = 0; i < p_lstMentalIllVisitRecord.Count; i++)
                 {

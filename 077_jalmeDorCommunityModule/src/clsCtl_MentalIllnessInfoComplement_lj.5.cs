@@ -19,7 +19,7 @@ namespace jalmeDor.CommunityModule
 			p_ctlBox.DisplayMember = "M_strEmeTreRecordDate";
 			p_ctlBox.ValueMember = "M_EmeTreRecord";
 			BindingSource objBind = new BindingSource();
-			if (m_listEmergencyTreatmentRecordVO != null)
+			if (p_lstEmergencyTreatmentRecord != null)
 			{
                 for (int intI = 0; intI < p_lstEmergencyTreatmentRecord.Count; intI++)
 				{
@@ -41,7 +41,7 @@ namespace jalmeDor.CommunityModule
 			p_ctlBox.DisplayMember = "M_strVisitDate";
 			p_ctlBox.ValueMember = "M_VisSocFunVO";
 			BindingSource objBind = new BindingSource();
-			if (m_listVisSocFunVO != null)
+			if (p_lstVisSocFunRecord != null)
 			{
                 for (int intI = 0; intI < p_lstVisSocFunRecord.Count; intI++)
 				{
