@@ -232,7 +232,6 @@ namespace jalmeDor.CommunityModule {
             this.panel2.TabIndex = 2;
             this.panel8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel8.Controls.Add(this.panel35);
-            this.panel8.Controls.Add(this.rdb_YZZSZSS_N);
             this.panel8.Controls.Add(this.panel34);
             this.panel8.Controls.Add(this.panel33);
             this.panel8.Controls.Add(this.panel32);
@@ -273,7 +272,7 @@ namespace jalmeDor.CommunityModule {
             this.rdb_BLJTHJ_N.Text = "否";
             this.rdb_BLJTHJ_N.UseVisualStyleBackColor = true;
             this.rdb_YZZSZSS_N.AutoSize = true;
-            this.rdb_YZZSZSS_N.Location = new Point(688, 4);
+            this.rdb_YZZSZSS_N.Location = new Point(69, 2);
             this.rdb_YZZSZSS_N.Name = "rdb_YZZSZSS_N";
             this.rdb_YZZSZSS_N.Size = new System.Drawing.Size(39, 18);
             this.rdb_YZZSZSS_N.TabIndex = 1;
@@ -303,9 +302,10 @@ namespace jalmeDor.CommunityModule {
             this.rdb_CDDXG_N.Text = "否";
             this.rdb_CDDXG_N.UseVisualStyleBackColor = true;
             this.panel33.Controls.Add(this.rdb_YZZSZSS_Y);
+            this.panel33.Controls.Add(this.rdb_YZZSZSS_N);
             this.panel33.Location = new Point(619, 0);
             this.panel33.Name = "panel33";
-            this.panel33.Size = new System.Drawing.Size(93, 23);
+            this.panel33.Size = new System.Drawing.Size(110, 23);
             this.panel33.TabIndex = 2;
             this.rdb_YZZSZSS_Y.AutoSize = true;
             this.rdb_YZZSZSS_Y.Location = new Point(20, 2);
