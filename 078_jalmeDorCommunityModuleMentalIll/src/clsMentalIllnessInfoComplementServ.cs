@@ -173,10 +173,10 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 // The exception is swallowed here, so the method returns normally and AutoComplete
                 // votes to commit the COM+ transaction. The caller learns of the failure only
-                // through the return value, which still holds whatever was last assigned to
-                // m_lngRes.
+                // through the return value, which is set to -1 here.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -258,6 +258,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -404,6 +405,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -450,8 +452,10 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
 
                 IDataParameter[] objParams = null;
                 objHRPTableService.CreateDatabaseParameter(2, out objParams);
+                // Callers pass the resident code first and the visit's seqid second, so
+                // p_strInhabitantCode holds the seqid and p_strSEQID the resident code.
+                objParams[0].DbType = DbType.Int64;
                 objParams[0].Value = p_strInhabitantCode.Trim();
-                objParams[1].DbType = DbType.Int64;
                 objParams[1].Value = p_strSEQID;
                 DataTable dtbResult = null;
                 // Rows come back only when both bound values match the placeholders they are meant
@@ -498,6 +502,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -569,6 +574,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
                 objLog = null;
             }
             finally
@@ -702,6 +708,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -805,6 +812,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -883,7 +891,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
                 // A new visit is always stored with status_int 1, so the readers can see it.
                 objParams[2].Value = 1;
                 // Trim throws on a null field, as does ToString further down. Those fields must be
-                // non-null or the insert is skipped and only logged.
+                // non-null or the insert is skipped, logged and reported as failed.
                 objParams[3].Value = p_objAddVisitRecord.m_strjszzdm_chr.Trim();
                 objParams[4].Value = p_objAddVisitRecord.m_strjszzdmqt_vchr.Trim();
                 objParams[5].Value = p_objAddVisitRecord.m_intzzlpjjg_int;
@@ -938,6 +946,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -1127,6 +1136,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -1247,6 +1257,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {
@@ -1362,6 +1373,7 @@ set a.status_int = 0,modify_dat = sysdate
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                m_lngRes = -1;
             }
             finally
             {

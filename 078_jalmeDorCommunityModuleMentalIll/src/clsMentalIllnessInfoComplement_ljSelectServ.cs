@@ -138,8 +138,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
                 IDataParameter[] dbParams = null;
                 objService.CreateDatabaseParameter(1, ref dbParams);
                 // Trim lets a code padded with spaces match the stored value. A null code throws
-                // here inside the try. The error is logged and the positive privilege result is
-                // returned in place of a query result.
+                // here inside the try. The error is logged and -1 is returned.
                 dbParams[0].Value = p_strInhabitantCode.Trim();
 
                 DataTable dtbReturn = null;
@@ -159,10 +158,10 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown. The caller only sees lngRes, which keeps
-                // whatever value it had when the exception was thrown.
+                // Errors are logged and not rethrown. The caller sees -1.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -256,7 +255,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
                             // recorddate_dat is read without a DBNull check, so a null date throws
                             // InvalidCastException. The catch logs it. The caller then gets the
                             // array allocated above with this slot and all later slots still null,
-                            // and lngRes stays positive.
+                            // and -1.
                             objTempVO.m_dtrecorddate_dat = Convert.ToDateTime(dr["recorddate_dat"]);
                             objTempVO.m_intwithdrawreason_int = (dr["withdrawreason_int"] == System.DBNull.Value) ? 0 : Convert.ToInt32(dr["withdrawreason_int"]);
                             // DBNull.ToString() returns an empty string, so null text columns
@@ -292,6 +291,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -417,6 +417,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -562,6 +563,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -617,8 +619,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
                 // The sequence id is passed as the caller's string, untrimmed. Converting it to
                 // the numeric column is left to the database.
                 dbParams[0].Value = p_strSeqID;
-                // A null inhabitant code throws here. The error is logged, and the privilege
-                // result is returned.
+                // A null inhabitant code throws here. The error is logged, and -1 is returned.
                 dbParams[1].Value = p_strInhabitantCode.Trim();
 
                 DataTable dtbReturn = null;
@@ -630,8 +631,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
                     int iCount = dtbReturn.Rows.Count;
                     if (iCount > 0)
                     {
-                        // An exception in the loop leaves this array partly filled for the caller.
-                        // lngRes keeps the query's positive result.
+                        // An exception in the loop leaves this array partly filled for the caller,
+                        // and -1 is returned.
                         p_objEmeTreRecordDrugArr = new clsMentalIllEmeTreRecordLJ_Drug_VO[iCount];
                         DataRow dr = null;
                         clsMentalIllEmeTreRecordLJ_Drug_VO objTempVO = null;
@@ -665,6 +666,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
