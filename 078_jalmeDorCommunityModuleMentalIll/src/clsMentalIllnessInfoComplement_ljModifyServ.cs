@@ -416,10 +416,12 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             }
             catch (Exception ex)
             {
-                // Exceptions are logged here and not rethrown. The method then returns the last
-                // value held in lngRes.
+                // Exceptions are logged here and not rethrown. The method then votes to abort the
+                // transaction and returns -1.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -584,6 +586,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -764,6 +768,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -1011,6 +1017,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -1128,6 +1136,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -1524,6 +1534,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
 
@@ -1684,6 +1696,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -1855,6 +1869,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -2089,6 +2105,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -2209,6 +2227,8 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             finally
@@ -2266,6 +2286,7 @@ namespace jalmeDor.CommunityModule_MentalIllnessSVC
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
 
             }
             finally
