@@ -120,6 +120,7 @@ namespace jalmeDor.CommunitySystem
 
             // Clear raises ControlRemoved for each child, which empties m_lstVisbler.
             this.Controls.Clear();
+            m_ctlVisbler = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }

@@ -89,6 +89,7 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
                 }
             }
             this.Controls.Clear();//清除所有控件
+            m_ctlVisbler = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
