@@ -75,8 +75,8 @@ namespace jalmeDor.CommunitySystem
         }
         public void m_mthInitPrintContent()
         {
-            // Content is built when the mother's record or at least one child row exists.
-            if (m_objWomanVO == null && (m_dtChildRecord == null || m_dtChildRecord.Rows.Count <= 0))
+            // Content is built when the mother's record exists.
+            if (m_objWomanVO == null)
                 MessageBox.Show("居民尚没有产后访视记录。", "提示", MessageBoxButtons.OK);
             else
                 this.m_mthSetPrintValue();
@@ -168,7 +168,7 @@ namespace jalmeDor.CommunitySystem
         private void m_mthSetPrintValue()
         {
             //定义每一条打印记录
-            this.m_objPrintContentArr = new clsPrintContent[4 + m_dtChildRecord.Rows.Count];
+            this.m_objPrintContentArr = new clsPrintContent[4 + (m_dtChildRecord == null ? 0 : m_dtChildRecord.Rows.Count)];
             for (int intIndex = 0; intIndex < this.m_objPrintContentArr.Length; intIndex++)
             {
                 this.m_objPrintContentArr[intIndex] = new clsPrintContent();
@@ -212,11 +212,12 @@ namespace jalmeDor.CommunitySystem
                 + this.m_objWomanVO.m_strUTERINA_VCHR + "\n";
             strArrayInfo += "节育措施：" + this.m_objWomanVO.m_strbirthcontrolmeasure;
             strTemp2 = string.Empty;
-            // The first three characters are feeding flags, with '1' meaning set. The field must
-            // hold at least three characters.
-            if (m_objWomanVO.m_strFEEDINGPATTERNS_CHR[0] == '1') { strTemp2 += "母乳、"; }
-            if (m_objWomanVO.m_strFEEDINGPATTERNS_CHR[1] == '1') { strTemp2 += "人工、"; }
-            if (m_objWomanVO.m_strFEEDINGPATTERNS_CHR[2] == '1') { strTemp2 += "混合"; }
+            // The first three characters are feeding flags, with '1' meaning set. A null or
+            // shorter field is padded with '0', so its missing flags count as not set.
+            string strFeedingFlags = (m_objWomanVO.m_strFEEDINGPATTERNS_CHR ?? "").PadRight(3, '0');
+            if (strFeedingFlags[0] == '1') { strTemp2 += "母乳、"; }
+            if (strFeedingFlags[1] == '1') { strTemp2 += "人工、"; }
+            if (strFeedingFlags[2] == '1') { strTemp2 += "混合"; }
             // Drops a trailing separator: "母乳、人工、" becomes "母乳、人工".
             strArrayInfo += "；喂养方式：" + strTemp2.Trim(new char[] { '、' });
             objPrint[0] = strArrayInfo;
@@ -251,7 +252,7 @@ namespace jalmeDor.CommunitySystem
             // Child rows fill the slots from 4, after the fixed items.
             int intTureTotalCount = 4;
 
-            for (int intIndex = 0; intIndex < m_dtChildRecord.Rows.Count; intIndex++)
+            for (int intIndex = 0; m_dtChildRecord != null && intIndex < m_dtChildRecord.Rows.Count; intIndex++)
             {
                 strArrayInfo = string.Empty;
                 DataRow drRow = this.m_dtChildRecord.Rows[intIndex];
