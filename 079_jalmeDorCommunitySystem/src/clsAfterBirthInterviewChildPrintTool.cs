@@ -194,17 +194,18 @@ namespace jalmeDor.CommunitySystem
                 strContent += "；面色：" + drwValue["complexion_name"].ToString() + "\n皮肤：" + drwValue["skin_name"].ToString() + "；脐部：" + drwValue["umbilicalregion_name"].ToString() + "；";
                 strContent += "大便次数：" + drwValue["bowelsnumb_int"].ToString() + "；大便性状：" + drwValue["bowelsquale_name"].ToString() + "；小便：" + drwValue["urine_name"].ToString();
                 string strFeedingPatterns = string.Empty;
+                string strFeedingFlags = drwValue["feedingpatterns_chr"].ToString().PadRight(3, '0');
                 // Each of the first three characters is a flag. The first '1' wins, checked in the
                 // order 母乳, 混合, 人工. If none is set, the feeding method prints blank.
-                if (drwValue["feedingpatterns_chr"].ToString()[0] == '1')
+                if (strFeedingFlags[0] == '1')
                 {
                     strFeedingPatterns = "母乳";
                 }
-                else if (drwValue["feedingpatterns_chr"].ToString()[1] == '1')
+                else if (strFeedingFlags[1] == '1')
                 {
                     strFeedingPatterns = "混合";
                 }
-                else if (drwValue["feedingpatterns_chr"].ToString()[2] == '1')
+                else if (strFeedingFlags[2] == '1')
                 {
                     strFeedingPatterns = "人工";
                 }
