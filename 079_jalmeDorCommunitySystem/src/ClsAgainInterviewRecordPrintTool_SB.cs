@@ -74,6 +74,8 @@ namespace jalmeDor.CommunitySystem
         {
             m_objCurrentInhabitantVO = p_objCurrentPatient;
             m_objCurrentRecordContent = (clsAgainInterviewRecord_VO)p_objCurrentRecordContent;
+            m_lstAgainInterviewRecordVO = new List<clsAgainInterviewRecord_VO>();
+            m_lstAgainInterviewRecordVO.Add(m_objCurrentRecordContent);
         }
 
         /// <summary>

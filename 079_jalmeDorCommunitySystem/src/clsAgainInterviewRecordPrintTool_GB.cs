@@ -140,10 +140,11 @@ namespace jalmeDor.CommunitySystem
         //对要打印的内容进行设置
         public void m_mthSetPrintInfo(clsInhabitantRecord_VO p_objCurrentPatient, object p_objCurrentRecordContent)
         {
-            // This overload leaves the visit list unchanged, and page printing reads only the
-            // list.
+            // Page printing reads only the list, so this overload makes the record its one entry.
             m_objCurrentInhabitantVO = (clsInhabitantRecord_VO)p_objCurrentPatient;
             m_objCurrentRecordContent = (clsAgainInterviewRecord_VO)p_objCurrentRecordContent;
+            m_lstAgainInterviewRecordVO = new List<clsAgainInterviewRecord_VO>();
+            m_lstAgainInterviewRecordVO.Add(m_objCurrentRecordContent);
         }
 
         public void m_mthSetPrintInfo(clsInhabitantRecord_VO p_objCurrentPatient, List<clsAgainInterviewRecord_VO> p_lstAgainInterviewRecordVO)
@@ -637,7 +638,7 @@ namespace jalmeDor.CommunitySystem
 
 
                 //指导
-                string strZD = m_lstAgainInterviewRecordVO[intRecordCount - i].m_strZD_VCHR;
+                string strZD = m_lstAgainInterviewRecordVO[intRecordCount - i].m_strZD_VCHR ?? "";
                 // Each of the seven characters is one flag, and '1' means ticked. Any other length
                 // prints no ticks for this visit.
                 if (strZD.Length == 7)
