@@ -156,10 +156,10 @@ namespace jalmeDor.CommunitySystem
                 m_mthPrintPageSub1((System.Drawing.Printing.PrintPageEventArgs)p_objPrintArg);
             }
             // This counter is the only thing that carries state between the PrintPage calls of one
-            // job. It goes back to 1 only after page two has been drawn. A run that stops after
-            // page one, because there is no record, leaves it at 2.
+            // job. It goes back to 1 after page two has been drawn, or whenever the page just
+            // drawn ends the job, as page one does when there is no record.
             m_intPage++;
-            if (m_intPage > 2)
+            if (m_intPage > 2 || !((System.Drawing.Printing.PrintPageEventArgs)p_objPrintArg).HasMorePages)
             {
                 m_intPage = 1;
             }
