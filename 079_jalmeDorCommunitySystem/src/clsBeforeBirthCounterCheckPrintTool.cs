@@ -233,7 +233,7 @@ namespace jalmeDor.CommunitySystem
                 // line tool for the rest.
                 l_strAll += "胎方位：" + l_dRow["fetusposition_vchr"].ToString() + "\n胎先露衔接：" + l_dRow["engagement_vchr"].ToString()
                         + "；胎心率：" + l_dRow["fetalheart_int"].ToString() + "次/分；";
-                l_strAll += "浮肿：" + l_dRow["dropsy_vchr"].ToString() + "；胎动：" + l_dRow["urineprotein_vchr"].ToString()
+                l_strAll += "浮肿：" + l_dRow["dropsy_vchr"].ToString() + "；尿蛋白：" + l_dRow["urineprotein_vchr"].ToString()
                         + "\n化验检查：" + l_dRow["lispacs_vchr"].ToString();
                 l_strAll += "\nB超及胎监检查：孕周：" + l_dRow["pregnancycycle2_int"].ToString() + "；BPS_S/D：" + l_dRow["bpssd_vchr"].ToString()
                         + "；胎监：" + l_dRow["embryoinspect_vchr"].ToString();
