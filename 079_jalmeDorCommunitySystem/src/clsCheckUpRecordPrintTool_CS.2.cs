@@ -188,17 +188,17 @@ namespace jalmeDor.CommunitySystem
                 "19 便秘  20 腹泻   21 恶心呕吐  22 眼花  23 耳鸣   24 乳房胀痛   25 其他__________________", m_fotContentFont, m_slbBrush, m_rcfContent, m_strFormat);
 
             //如果是“其他”行需要输入其他值．则单独处理。
-            if (this.m_objCurrentRecordContent.m_strZZ_VCHR[24] == '1')
+            if (this.m_objCurrentRecordContent.m_strZZ_VCHR != null && this.m_objCurrentRecordContent.m_strZZ_VCHR[24] == '1')
             {
-                // Index 24 of m_strZZ_VCHR is option 25, 其他, so the string must hold at least 25
-                // characters before this point. With Height 100, Y = rowY + 5 centers the text at
-                // rowY + 55, on the third list line. It is drawn left-aligned from X=655, and the
+                // Index 24 of m_strZZ_VCHR is option 25, 其他, so a non-null string must hold at
+                // least 25 characters before this point. With Height 100, Y = rowY + 5 centers the
+                // text at rowY + 55, on the third list line. It is drawn left-aligned from X=655, and the
                 // shared format goes back to centered right after.
                 m_rcfContent.Y = m_intRowY + 5;
                 m_rcfContent.X = 655;
                 m_strFormat.Alignment = StringAlignment.Near;
                 m_strFormat.LineAlignment = StringAlignment.Center;
-                e.Graphics.DrawString(this.m_objCurrentRecordContent.m_strZZQT_VCHR.Trim().ToString(), m_fotContentFont, m_slbBrush, m_rcfContent, m_strFormat);
+                e.Graphics.DrawString((this.m_objCurrentRecordContent.m_strZZQT_VCHR ?? "").Trim().ToString(), m_fotContentFont, m_slbBrush, m_rcfContent, m_strFormat);
                 m_strFormat.Alignment = StringAlignment.Center;
                 m_strFormat.LineAlignment = StringAlignment.Center;
             }
@@ -1224,9 +1224,9 @@ namespace jalmeDor.CommunitySystem
                 }
                 else
                 {
-                    // Index 4 is option 5, 其他. m_strYJZL_VCHR must hold at least five characters
-                    // whenever the frequency is neither 0 nor 1.
-                    if (this.m_objCurrentRecordContent.m_strYJZL_VCHR[4] == '1')
+                    // Index 4 is option 5, 其他. m_strYJZL_VCHR, when not null, must hold at least
+                    // five characters whenever the frequency is neither 0 nor 1.
+                    if (this.m_objCurrentRecordContent.m_strYJZL_VCHR != null && this.m_objCurrentRecordContent.m_strYJZL_VCHR[4] == '1')
                     {
                         if (this.m_objCurrentRecordContent.m_strYJZLQT_VCHR != null)
                         {
