@@ -837,11 +837,13 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("1 未见异常  2 乳房切除  3 异常泌乳  4 乳腺包块  5 其他 _________  □/□/□/□", m_fotContentFont, m_slbBrush, rectText, strFormat);
             // m_strRX_VCHR is a flag string in which character i is '1' when option i + 1 is
             // chosen. A '1' in the first position means no abnormality, and the other flags are
-            // then not read. Otherwise five characters are indexed, so a string shorter than five
-            // characters, including an empty one, throws IndexOutOfRangeException.
+            // then not read. Otherwise five characters are indexed; a string shorter than five
+            // characters, including an empty one, is padded with '0', so its missing flags count
+            // as not set.
             if (m_objCurrentRecordContent.m_strRX_VCHR != null)
             {
-                if (m_objCurrentRecordContent.m_strRX_VCHR[0] == '1')
+                string strRX = m_objCurrentRecordContent.m_strRX_VCHR.PadRight(5, '0');
+                if (strRX[0] == '1')
                 {
                     // With width 597, X = 405 centers the digit at about 703.5, over the first
                     // box. 428, 450 and 473 move it to the following boxes.
@@ -850,24 +852,24 @@ namespace jalmeDor.CommunitySystem
                 }
                 else
                 {
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[1] == '1')
+                    if (strRX[1] == '1')
                     {
                         // Option 2 uses the same first box as option 1.
                         rectText.X = 405;
                         e.Graphics.DrawString("2", m_fotContentFont, m_slbBrush, rectText, strFormat);
 
                     }
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[2] == '1')
+                    if (strRX[2] == '1')
                     {
                         rectText.X = 428;
                         e.Graphics.DrawString("3", m_fotContentFont, m_slbBrush, rectText, strFormat);
                     }
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[3] == '1')
+                    if (strRX[3] == '1')
                     {
                         rectText.X = 450;
                         e.Graphics.DrawString("4", m_fotContentFont, m_slbBrush, rectText, strFormat);
                     }
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[4] == '1')
+                    if (strRX[4] == '1')
                     {
                         rectText.X = 473;
                         e.Graphics.DrawString("5", m_fotContentFont, m_slbBrush, rectText, strFormat);
@@ -1438,7 +1440,7 @@ namespace jalmeDor.CommunitySystem
             rectText.Y = intY - 20;
             rectText.Width = 597;
             rectText.X = 100;
-            e.Graphics.DrawString("血钾浓度 ________ mmol/L   血钠浓度 ________ umol/L", m_fotContentFont, m_slbBrush, rectText, strFormat);
+            e.Graphics.DrawString("血钾浓度 ________ mmol/L   血钠浓度 ________ mmol/L", m_fotContentFont, m_slbBrush, rectText, strFormat);
             if (m_objCurrentRecordContent.m_strXJND_VCHR != null)
             {
                 rectText.X = 10;
