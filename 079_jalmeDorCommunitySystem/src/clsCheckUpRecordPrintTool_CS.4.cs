@@ -394,7 +394,7 @@ namespace jalmeDor.CommunitySystem
                     objRectangleF.X = 320;
                     objStringFormat.Alignment = StringAlignment.Near;
                     objStringFormat.LineAlignment = StringAlignment.Center;
-                    e.Graphics.DrawString(m_objCurrentRecordContent.m_strSJXTJB_VCHR ?? "", m_fotContentFont, m_slbBrush, objRectangleF, objStringFormat);
+                    e.Graphics.DrawString(m_objCurrentRecordContent.m_strBC_VCHR ?? "", m_fotContentFont, m_slbBrush, objRectangleF, objStringFormat);
                     objStringFormat.Alignment = StringAlignment.Center;
                     objStringFormat.LineAlignment = StringAlignment.Center;
                 }
