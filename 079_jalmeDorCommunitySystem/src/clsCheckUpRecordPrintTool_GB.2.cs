@@ -126,14 +126,14 @@ namespace jalmeDor.CommunitySystem
 
             e.Graphics.DrawString("1  无症状   2 头痛  3 头晕  4 心悸  5 胸闷 6 胸痛  7 慢性咳嗽  8 咳痰  9 呼吸困难 10 多饮\n11 多尿   12 体重下降   13 乏力   14 关节肿痛   15 视力模糊   16手脚麻木  17 尿急  18 尿痛\n19 便秘  20 腹泻   21 恶心呕吐  22 眼花  23 耳鸣   24 乳房胀痛   25 其他__________________",
                 m_fotContentFont, m_slbBrush, rcfTempArea, sff);
-            // Indexes the symptom flags with no null test at this point, so m_strZZ_VCHR must be
-            // non-null and hold at least 25 characters. Index 24 is option 25. When it is set,
-            // m_strZZQT_VCHR must also be non-null, because Trim is called on it.
-            if (m_objCurrentRecordContent.m_strZZ_VCHR[24] == '1')
+            // Indexes the symptom flags only when m_strZZ_VCHR is non-null, and it must then hold
+            // at least 25 characters. Index 24 is option 25. When it is set, a null
+            // m_strZZQT_VCHR prints blank.
+            if (m_objCurrentRecordContent.m_strZZ_VCHR != null && m_objCurrentRecordContent.m_strZZ_VCHR[24] == '1')
             {
                 rcfTempArea.Y = m_intTopMargin + 5;
                 rcfTempArea.X = 360;
-                e.Graphics.DrawString(m_objCurrentRecordContent.m_strZZQT_VCHR.Trim().ToString(), m_fotContentFont, m_slbBrush,
+                e.Graphics.DrawString((m_objCurrentRecordContent.m_strZZQT_VCHR ?? "").Trim().ToString(), m_fotContentFont, m_slbBrush,
                     rcfTempArea, sff);
             }
             m_intTopMargin += 25 + 50;
@@ -1050,11 +1050,11 @@ namespace jalmeDor.CommunitySystem
                 }
                 else
                 {
-                    // For any frequency other than 0 and 1, index 4 is read with no null test, so
-                    // m_strYJZL_VCHR must then be non-null with at least 5 flags. Index 4 is
+                    // For any frequency other than 0 and 1, index 4 is read when m_strYJZL_VCHR is
+                    // non-null, which must then hold at least 5 flags. Index 4 is
                     // option 5, whose text goes in the blank after 其他. Its X of 650 and width of
                     // 100 centre it at 700.
-                    if (m_objCurrentRecordContent.m_strYJZL_VCHR[4] == '1')
+                    if (m_objCurrentRecordContent.m_strYJZL_VCHR != null && m_objCurrentRecordContent.m_strYJZL_VCHR[4] == '1')
                     {
                         if (m_objCurrentRecordContent.m_strYJZLQT_VCHR != null)
                         {
