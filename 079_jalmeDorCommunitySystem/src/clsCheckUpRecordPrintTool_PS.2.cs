@@ -124,11 +124,11 @@ namespace jalmeDor.CommunitySystem
             // The free-text "other" symptom is printed only when character 24 of the flag string
             // is '1'. Y = top + 5 and X = 310 put its centre at about (658, top + 55), over the
             // trailing underline.
-            if (m_objCurrentRecordContent.m_strZZ_VCHR[24] == '1')
+            if (m_objCurrentRecordContent.m_strZZ_VCHR != null && m_objCurrentRecordContent.m_strZZ_VCHR[24] == '1')
             {
                 rectArea.Y = top + 5;
                 rectArea.X = 310;
-                e.Graphics.DrawString(m_objCurrentRecordContent.m_strZZQT_VCHR.Trim().ToString(), m_fotContentFont, m_slbBrush, rectArea, sfmFormat);
+                e.Graphics.DrawString((m_objCurrentRecordContent.m_strZZQT_VCHR ?? "").Trim().ToString(), m_fotContentFont, m_slbBrush, rectArea, sfmFormat);
             }
 
             top += 75;
@@ -1136,7 +1136,7 @@ namespace jalmeDor.CommunitySystem
                 {
                     // The "other" drink text needs frequency above 1 and flag index 4 set. It is
                     // centred at 700, at the end of the options.
-                    if (m_objCurrentRecordContent.m_strYJZL_VCHR[4] == '1')
+                    if (m_objCurrentRecordContent.m_strYJZL_VCHR != null && m_objCurrentRecordContent.m_strYJZL_VCHR[4] == '1')
                     {
                         if (m_objCurrentRecordContent.m_strYJZLQT_VCHR != null)
                         {
