@@ -952,19 +952,21 @@ namespace jalmeDor.CommunitySystem
             }
             #endregion
             #region 乳腺
-            // Five breast flags; position 4 prints the free text, or "其他" when it is empty.
-            if (m_objCurrentRecordContent.m_strRX_VCHR != "00000")
+            // Five breast flags; position 4 prints the free text, or "其他" when it is empty. A null
+            // or shorter string is padded with '0', so its missing flags count as not set.
+            string strRX = (m_objCurrentRecordContent.m_strRX_VCHR ?? "").PadRight(5, '0');
+            if (strRX != "00000")
             {
                 strContent += "乳腺：";
-                if (m_objCurrentRecordContent.m_strRX_VCHR[0] == '1')
+                if (strRX[0] == '1')
                     strContent += "未见异常，";
-                if (m_objCurrentRecordContent.m_strRX_VCHR[1] == '1')
+                if (strRX[1] == '1')
                     strContent += "乳房切除，";
-                if (m_objCurrentRecordContent.m_strRX_VCHR[2] == '1')
+                if (strRX[2] == '1')
                     strContent += "异常泌乳，";
-                if (m_objCurrentRecordContent.m_strRX_VCHR[3] == '1')
+                if (strRX[3] == '1')
                     strContent += "乳腺包块，";
-                if (m_objCurrentRecordContent.m_strRX_VCHR[4] == '1')
+                if (strRX[4] == '1')
                 {
                     if (string.IsNullOrEmpty(m_objCurrentRecordContent.m_strRXQT_VCHR))
                         strContent += "其他";

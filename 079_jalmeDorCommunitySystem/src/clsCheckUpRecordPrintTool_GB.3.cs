@@ -788,11 +788,12 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("1 未见异常  2 乳房切除  3 异常泌乳  4 乳腺包块  5 其他 _________  □/□/□/□", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
             // RX_VCHR is a flag string with one character per option: '1' at index i means option
             // i + 1 is ticked. When index 0 is '1' no other index is read. Otherwise indexes 1 to
-            // 4 are read, so the string must then have at least five characters. Null prints
-            // nothing.
+            // 4 are read; a string shorter than five characters is padded with '0', so its missing
+            // flags count as not set. Null prints nothing.
             if(m_objCurrentRecordContent.m_strRX_VCHR != null)
             {
-                if(m_objCurrentRecordContent.m_strRX_VCHR[0] == '1')
+                string strRX = m_objCurrentRecordContent.m_strRX_VCHR.PadRight(5, '0');
+                if(strRX[0] == '1')
                 {
                     // Centres at 405 + 298.5 = 703.5, over the first tick box. Option 2 uses the
                     // same box.
@@ -801,23 +802,23 @@ namespace jalmeDor.CommunitySystem
                 }
                 else
                 {
-                    if(m_objCurrentRecordContent.m_strRX_VCHR[1] == '1')
+                    if(strRX[1] == '1')
                     {
                         ltbRect.X = 405;
                         e.Graphics.DrawString("2", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
                     }
-                    if(m_objCurrentRecordContent.m_strRX_VCHR[2] == '1')
+                    if(strRX[2] == '1')
                     {
                         // Boxes 2 to 4 sit at centres 726.5, 748.5 and 771.5.
                         ltbRect.X = 428;
                         e.Graphics.DrawString("3", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
                     }
-                    if(m_objCurrentRecordContent.m_strRX_VCHR[3] == '1')
+                    if(strRX[3] == '1')
                     {
                         ltbRect.X = 450;
                         e.Graphics.DrawString("4", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
                     }
-                    if(m_objCurrentRecordContent.m_strRX_VCHR[4] == '1')
+                    if(strRX[4] == '1')
                     {
                         ltbRect.X = 473;
                         e.Graphics.DrawString("5", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
@@ -1327,7 +1328,7 @@ namespace jalmeDor.CommunitySystem
             ltbRect.Y = sglTop - 20;
             ltbRect.Width = 597;
             ltbRect.X = 100;
-            e.Graphics.DrawString("血钾浓度 ________ mmol/L   血钠浓度 ________ umol/L", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
+            e.Graphics.DrawString("血钾浓度 ________ mmol/L   血钠浓度 ________ mmol/L", m_fotContentFont, m_slbBrush, ltbRect, aoFormat);
             if(m_objCurrentRecordContent.m_strXJND_VCHR != null)
             {
                 ltbRect.X = 10;

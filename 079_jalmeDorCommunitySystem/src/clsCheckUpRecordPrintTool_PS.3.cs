@@ -976,12 +976,13 @@ namespace jalmeDor.CommunitySystem
             // digits sit on the □/□/□/□ boxes at the end of the option line.
             rtg.Y = intY1 - 12;
             // m_strRX_VCHR is read as a flag string: character i equal to '1' marks option i+1.
-            // When the first flag (无) is set the others are not printed. Otherwise the string
-            // needs at least five characters or the indexing throws; an empty string throws at
-            // index 0.
+            // When the first flag (无) is set the others are not printed. A string shorter than
+            // five characters, including an empty one, is padded with '0', so its missing flags
+            // count as not set.
             if (m_objCurrentRecordContent.m_strRX_VCHR != null)
             {
-                if (m_objCurrentRecordContent.m_strRX_VCHR[0] == '1')
+                string strRX = m_objCurrentRecordContent.m_strRX_VCHR.PadRight(5, '0');
+                if (strRX[0] == '1')
                 {
                     // With width 597 the center is 399 + 298.5, about x 697. Each later option
                     // moves about 22 pixels right, to roughly 719, 741 and 764, one box each.
@@ -990,22 +991,22 @@ namespace jalmeDor.CommunitySystem
                 }
                 else
                 {
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[1] == '1')
+                    if (strRX[1] == '1')
                     {
                         rtg.X = 396 + 2;
                         e.Graphics.DrawString("2", m_fotContentFont, m_slbBrush, rtg, sftmat);
                     }
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[2] == '1')
+                    if (strRX[2] == '1')
                     {
                         rtg.X = 420;
                         e.Graphics.DrawString("3", m_fotContentFont, m_slbBrush, rtg, sftmat);
                     }
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[3] == '1')
+                    if (strRX[3] == '1')
                     {
                         rtg.X = 441 + 1;
                         e.Graphics.DrawString("4", m_fotContentFont, m_slbBrush, rtg, sftmat);
                     }
-                    if (m_objCurrentRecordContent.m_strRX_VCHR[4] == '1')
+                    if (strRX[4] == '1')
                     {
                         rtg.X = 464 + 1;
                         e.Graphics.DrawString("5", m_fotContentFont, m_slbBrush, rtg, sftmat);
@@ -1633,7 +1634,7 @@ namespace jalmeDor.CommunitySystem
             rtg.Width = 597;
             rtg.Y = intY1 - 20;
             rtg.X = 100;
-            e.Graphics.DrawString("血钾浓度 ________ mmol/L   血钠浓度 ________ umol/L", m_fotContentFont, m_slbBrush, rtg, sftmat);
+            e.Graphics.DrawString("血钾浓度 ________ mmol/L   血钠浓度 ________ mmol/L", m_fotContentFont, m_slbBrush, rtg, sftmat);
 
             if (m_objCurrentRecordContent.m_strXJND_VCHR != null)
             {
