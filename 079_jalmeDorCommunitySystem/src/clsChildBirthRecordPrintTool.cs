@@ -274,11 +274,12 @@ namespace jalmeDor.CommunitySystem
             l_retPrintRow.Y = l_intPosTitleY;
             l_retPrintRow.Width = 650;
             e.Graphics.DrawString("□脐带脱垂、□感染、□其它", m_fotContentFont, m_slbBrush, l_retPrintRow, textFormatPrint);
-            if (m_objCurrentRecordContent.m_strCOMPLICATION_CHR[4] == '1')
+            // Flags 7 to 9 are these three boxes, so here the string needs ten characters.
+            if (m_objCurrentRecordContent.m_strCOMPLICATION_CHR[7] == '1')
                 e.Graphics.DrawString("√", m_fotSubTitleFont, m_slbBrush, 132, l_intPosTitleY + 6);
-            else if (m_objCurrentRecordContent.m_strCOMPLICATION_CHR[5] == '1')
+            else if (m_objCurrentRecordContent.m_strCOMPLICATION_CHR[8] == '1')
                 e.Graphics.DrawString("√", m_fotSubTitleFont, m_slbBrush, 220, l_intPosTitleY + 6);
-            else if (m_objCurrentRecordContent.m_strCOMPLICATION_CHR[6] == '1')
+            else if (m_objCurrentRecordContent.m_strCOMPLICATION_CHR[9] == '1')
                 e.Graphics.DrawString("√", m_fotSubTitleFont, m_slbBrush, 279, l_intPosTitleY + 6);
 
             // Free text for the other complication, starting at 336 to the right of the boxes.
