@@ -1139,6 +1139,8 @@ namespace jalmeDor.CommunitySystem
                 }
                 // The three leading newlines push m_strCare_vchr to the fourth line of the centred
                 // block, the underscore line of the template.
+                Rectf.X = 290;
+                Rectf.Y = intYPosition - 10;
                 e.Graphics.DrawString("\n\n\n" + m_objChildHealthVO.m_strCare_vchr, m_fotContentFont, m_slbBrush, Rectf, stringformat);
               
                 e.Graphics.DrawLine(m_GridPen, 410, intYPosition, 410, intYPosition + 25 + 55);
@@ -2272,6 +2274,8 @@ namespace jalmeDor.CommunitySystem
                 strName = strName.TrimEnd('，');
                 // Three newlines drop the note to the fourth, underscored line of the guidance
                 // block.
+                Rectf.X = 410;
+                Rectf.Y = intYPosition - 10;
                 e.Graphics.DrawString("\n\n\n" + m_objThreeMonthChild.m_strCare_vchr, m_fotContentFont, m_slbBrush, Rectf, stringformat);
               
                 e.Graphics.DrawLine(m_GridPen, 530, intYPosition, 530, intYPosition + 25 + 55);
@@ -3375,6 +3379,8 @@ namespace jalmeDor.CommunitySystem
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, Rectf, stringformat);
                 }
                 // Three newlines put the note on the fourth, underscored line of the block.
+                Rectf.X = 530;
+                Rectf.Y = intYPosition - 10;
                 e.Graphics.DrawString("\n\n\n" + m_objMonutSixChild.m_strCare_vchr, m_fotContentFont, m_slbBrush, Rectf, stringformat);
                 
                 e.Graphics.DrawLine(m_GridPen, 650, intYPosition, 650, intYPosition + 25 + 55);
@@ -4458,6 +4464,8 @@ namespace jalmeDor.CommunitySystem
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, Rectf, stringformat);
                 }
                 // Three newlines drop the note to the fourth, underscored line of the block.
+                Rectf.X = 650;
+                Rectf.Y = intYPosition - 10;
                 e.Graphics.DrawString("\n\n\n" + m_objEightMothChile.m_strCare_vchr, m_fotContentFont, m_slbBrush, Rectf, stringformat);
                 Rectf.X = 780;
                 Rectf.Width = 7;

@@ -1191,6 +1191,7 @@ namespace jalmeDor.CommunitySystem
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, rf, sformat);
                         }
                         // Three newlines push the care text below the three option lines.
+                        rf.X = 290; rf.Y = intNextY;
                         e.Graphics.DrawString("\n\n\n" + m12month.m_strCare_vchr, m_fotContentFont, m_slbBrush, rf, sformat);
                         e.Graphics.DrawLine(m_GridPen, 410, intNextY, 410, intNextY + (int)enmRectangleInfo.RowStep + 57);
                         rf.X = 410; rf.Width = 120;
@@ -2072,6 +2073,7 @@ namespace jalmeDor.CommunitySystem
                             rf.X = 370; rf.Y = 875;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, rf, sformat);
                         }
+                        rf.X = 410; rf.Y = 865;
                         e.Graphics.DrawString("\n\n\n" + m18month.m_strCare_vchr, m_fotContentFont, m_slbBrush, rf, sformat);
                         e.Graphics.DrawLine(m_GridPen, 530, intNextY, 530, intNextY + (int)enmRectangleInfo.RowStep + 57);
                         rf.X = 530; rf.Width = 120;
@@ -2921,6 +2923,7 @@ namespace jalmeDor.CommunitySystem
                             rf.X = 490; rf.Y = 875;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, rf, sformat);
                         }
+                        rf.X = 530; rf.Y = 865;
                         e.Graphics.DrawString("\n\n\n" + m24month.m_strCare_vchr, m_fotContentFont, m_slbBrush, rf, sformat);
                         e.Graphics.DrawLine(m_GridPen, 650, intNextY, 650, intNextY + (int)enmRectangleInfo.RowStep + 57);
                         rf.X = 650; rf.Width = 130;
@@ -3765,6 +3768,7 @@ namespace jalmeDor.CommunitySystem
                             rf.X = 610; rf.Y = 875;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, rf, sformat);
                         }
+                        rf.X = 650; rf.Y = intNextY;
                         e.Graphics.DrawString("\n\n\n" + m30month.m_strCare_vchr, m_fotContentFont, m_slbBrush, rf, sformat);
                         rf.X = 780; rf.Width = 7;
                         strOption = string.Empty;

@@ -1331,6 +1331,8 @@ namespace jalmeDor.CommunitySystem
                   e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
               }
               // Three newlines push the care text three lines below its rect's top.
+              l_rtf.X = 290;
+              l_rtf.Y = intTop;
               e.Graphics.DrawString("\n\n\n" + l_VO.m_strCare_vchr, m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
               e.Graphics.DrawLine(m_GridPen, 410, intTop, 410, intTop + 25 + 57); //画竖线
 
@@ -2576,6 +2578,8 @@ namespace jalmeDor.CommunitySystem
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
                 }
                 // Three newlines push the care text three lines below its rect's top.
+                l_rtf.X = 410;
+                l_rtf.Y = 865;
                 e.Graphics.DrawString("\n\n\n" + l_VOTWO.m_strCare_vchr, m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
                 e.Graphics.DrawLine(m_GridPen, 530, intTop, 530, intTop + 25 + 57); //画竖线
 
@@ -3772,6 +3776,8 @@ namespace jalmeDor.CommunitySystem
                     l_rtf.Y = 875;
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
                 }
+                l_rtf.X = 530;
+                l_rtf.Y = 865;
                 e.Graphics.DrawString("\n\n\n" + l_VOTHR.m_strCare_vchr, m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
                 e.Graphics.DrawLine(m_GridPen, 650, intTop, 650, intTop + 25 + 57); //画竖线
 
@@ -4972,6 +4978,8 @@ namespace jalmeDor.CommunitySystem
                     l_rtf.Y = 875;
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
                 }
+                l_rtf.X = 650;
+                l_rtf.Y = intTop;
                 e.Graphics.DrawString("\n\n\n" + l_VOFOU.m_strCare_vchr, m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
 
                 l_rtf.X = 780;
