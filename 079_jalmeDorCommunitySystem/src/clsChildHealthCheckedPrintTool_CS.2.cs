@@ -1279,6 +1279,8 @@ namespace jalmeDor.CommunitySystem
                 }
                 // Three leading newlines place the care text on the fourth template line, the
                 // blank underline below the three options.
+                rec1.X = 290;
+                rec1.Y = intHeight - 10;
                 e.Graphics.DrawString("\n\n\n" + objCHC.m_strCare_vchr, m_fotContentFont, m_slbBrush, rec1,
                     format);
                 e.Graphics.DrawLine(m_GridPen, 410, intHeight, 410, intHeight + 25 + 55);
@@ -2518,6 +2520,8 @@ namespace jalmeDor.CommunitySystem
                 }
                 m_strTemp = m_strTemp.TrimEnd('，');
                 // The care text goes on the fourth template line, below the three options.
+                rec1.X = 410;
+                rec1.Y = intHeight - 10;
                 e.Graphics.DrawString("\n\n\n" + objCHC1.m_strCare_vchr, m_fotContentFont, m_slbBrush, rec1,
                     format);
                 e.Graphics.DrawLine(m_GridPen, 530, intHeight, 530, intHeight + 25 + 55);
@@ -3732,6 +3736,8 @@ namespace jalmeDor.CommunitySystem
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, rec1, format);
                 }
                 // The care text goes on the fourth template line.
+                rec1.X = 530;
+                rec1.Y = intHeight - 10;
                 e.Graphics.DrawString("\n\n\n" + objCHC3.m_strCare_vchr, m_fotContentFont, m_slbBrush, rec1,
                     format);
                 e.Graphics.DrawLine(m_GridPen, 650, intHeight, 650, intHeight + 25 + 55);
@@ -4906,6 +4912,8 @@ namespace jalmeDor.CommunitySystem
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, rec1, format);
                 }
                 // The care text goes on the fourth template line.
+                rec1.X = 650;
+                rec1.Y = intHeight - 10;
                 e.Graphics.DrawString("\n\n\n" + objCHC6.m_strCare_vchr, m_fotContentFont, m_slbBrush, rec1,
                    format);
                 rec1.X = 780;
