@@ -145,9 +145,9 @@ namespace jalmeDor.CommunitySystem
             while (m_objPrintContext.m_BlnHaveMoreLine)
             {
                 m_objPrintContext.m_mthPrintNextLine(ref m_intYPos, e.Graphics, m_fotContentFont);
-                // A page is broken only while lines remain; if the last line crosses BottomY it
-                // still finishes on this page and no blank page follows.
-                if (m_intYPos >= (int)enmRectangleInfo.BottomY && m_objPrintContext.m_BlnHaveMoreLine)
+                // A page is broken only while lines remain, before the next call (a title plus one
+                // line) could reach the institution heading at 475; no blank page follows.
+                if (m_intYPos + 2 * (int)enmRectangleInfo.RowStep > 475 && m_objPrintContext.m_BlnHaveMoreLine)
                 {
                     e.HasMorePages = true;
                     // The page number sits at 1115, just under the frame's bottom edge at 1100.
