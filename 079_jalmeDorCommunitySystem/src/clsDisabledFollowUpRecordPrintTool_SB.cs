@@ -74,6 +74,8 @@ namespace jalmeDor.CommunitySystem
             // The cast throws InvalidCastException for a non-null argument of any other type. Null
             // is stored as is.
             m_objCurrentRecordContent = (clsDisabledFollowUpRecord_VO)p_objCurrentRecordContent;
+            m_lstDisabledFollowUpRecordVO = new List<clsDisabledFollowUpRecord_VO>();
+            m_lstDisabledFollowUpRecordVO.Add(m_objCurrentRecordContent);
         }
 
         //用于批量打印
