@@ -418,7 +418,8 @@ namespace jalmeDor.CommunitySystem
 
             drawText.X = 445;
             drawText.Width = 140;
-            e.Graphics.DrawString(m_objFamilyRecord.m_datCreateDate_dat.ToString("yyyy年MM月dd日"), m_fotContentFont, m_slbBrush, drawText, objStringFormat);
+            if (m_objFamilyRecord.m_datCreateDate_dat != DateTime.MaxValue)
+                e.Graphics.DrawString(m_objFamilyRecord.m_datCreateDate_dat.ToString("yyyy年MM月dd日"), m_fotContentFont, m_slbBrush, drawText, objStringFormat);
 
         }
 
