@@ -532,13 +532,13 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
             }
             catch (Exception e)
             {
-                // Logged and swallowed like the other methods. The caller gets the last lngRes and
-                // whatever the out value held when the failure happened.
+                // Logged and swallowed like the other methods. The caller gets 0 and no record,
+                // not one filled only up to the failure.
                 clsLogText objLog = new clsLogText();
 
                 objLog.LogError(e);
-
-                return lngRes;
+                p_objVirusHepaRecord = null;
+                return 0;
             }
             finally
             {

@@ -840,7 +840,7 @@ and (n.hjalririaid_chr = ? or n.hjalririaid_chr is null)
                     if (row["seqid_int"] != DBNull.Value)
                     {
                         // Convert.ToInt32 throws OverflowException for a key above Int32.MaxValue.
-                        // The catch below logs it, and the partly filled VO is still handed back.
+                        // The catch below logs it, and the partly filled VO is discarded.
                         p_objResearchVo.m_lngSeqId_int = Convert.ToInt32(row["seqid_int"]);
                     }
                     p_objResearchVo.m_strPATIENTID_CHR = row["patientid_chr"].ToString();
@@ -1198,12 +1198,14 @@ and (n.hjalririaid_chr = ? or n.hjalririaid_chr is null)
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown. a keeps whatever the query returned,
-                // and p_objResearchVo holds whatever was set before the failure.
+                // The exception is logged and not rethrown. a is set to 0 and p_objResearchVo is
+                // set back to null.
                 var objLogText = new clsLogText();
                 {
                     objLogText.LogError(objEx);
                 }
+                a = 0;
+                p_objResearchVo = null;
             }
             finally
             {
