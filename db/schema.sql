@@ -2731,6 +2731,7 @@ create sequence if not exists seq_cs_inhabitantrecords;
 create sequence if not exists seq_cs_mentalilleditdrug;
 create sequence if not exists seq_cs_nczeditdrug;
 create sequence if not exists seq_cs_postpartum;
+create sequence if not exists seq_cs_postpartum42interview;
 create sequence if not exists seq_cs_postpartuminterview;
 create sequence if not exists seq_cs_pregnantwomanmanage;
 create sequence if not exists seq_cs_receiveexaminerecord;
