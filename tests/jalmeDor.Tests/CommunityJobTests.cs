@@ -3,6 +3,7 @@ using System.Linq;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.CommunitySystemVO;
 using Xunit;
+using System.Windows.Forms;
 
 namespace jalmeDor.Tests
 {
@@ -2060,6 +2061,546 @@ namespace jalmeDor.Tests
             finally
             {
                 objSvc.m_lngDelInsertInfectionICDCode(null, lngSeqIdArr, "0000001");
+            }
+        }
+
+        private const System.Reflection.BindingFlags c_enmMchAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+        [Fact]
+        public void ChildCheckAgeCountsTheDaysLeftAfterYearsAndMonths()
+        {
+            // 儿童健康检查 lists each check with the child's age at it: 400 days are 1 year, 1 month (30 days) and 5 days.
+            s_mthLoginAsAdmin();
+            Type typCtl = Type.GetType("jalmeDor.CommunityModule.clsCtl_ChildHealthChecked, CommunityModule_MCH", true);
+            object objCtl = null;
+            OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate { objCtl = Activator.CreateInstance(typCtl, new object[] { null }); });
+            Assert.Equal("1岁1个月5天", typCtl.GetMethod("m_mthgetage", c_enmMchAll).Invoke(objCtl, new object[] { "2021-02-04", "2020-01-01" }));
+        }
+        [Fact]
+        public void ChildHealthPageShowsAnAfternoonBirthTimeInTwentyFourHours()
+        {
+            // 儿童保健系统管理手册: a child born at 15:30 shows 15时30分, not 03时30分.
+            s_mthLoginAsAdmin();
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlChildHealthManage, CommunityModule_MCH", true);
+            using (Control ctlView = (Control)Activator.CreateInstance(typView))
+            {
+                OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate
+                {
+                    typView.GetProperty("M_objCurrentInhabitant").SetValue(ctlView, new clsInhabitantRecord_VO
+                    {
+                        m_strINHABITANTCODE_CHR = "C" + DateTime.Now.Ticks % 100000000, m_strINHABITANTNAME_VCHR = "下午出生", m_strSEX_VCHR = "女", m_dtmBIRTHDATE_DAT = new DateTime(2024, 3, 5, 15, 30, 0)
+                    }, null);
+                });
+                Assert.Equal("2024年03月05日15时30分", ((Control)typView.GetField("m_txtBirthdate", c_enmMchAll).GetValue(ctlView)).Text);
+            }
+        }
+        [Fact]
+        public void PregnancyRegisterAcceptsNoEarlierBirthsForAFirstPregnancy()
+        {
+            // 孕产妇管理, page 孕产妇系统筛查登记: a first pregnancy (孕次 1) has 产次 0, and the page takes it without a message.
+            s_mthLoginAsAdmin();
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlPregnantManageNew, CommunityModule_MCH", true);
+            using (Control ctlView = (Control)Activator.CreateInstance(typView))
+            {
+                ((Control)typView.GetField("m_txtPregCount", c_enmMchAll).GetValue(ctlView)).Text = "1";
+                ((Control)typView.GetField("m_txtBirthCount", c_enmMchAll).GetValue(ctlView)).Text = "0";
+                ((Control)typView.GetField("m_txtBirthNumber", c_enmMchAll).GetValue(ctlView)).Text = "CJ0001";
+                bool blnRefused = true;
+                int intBoxes = OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate { blnRefused = (bool)typView.GetMethod("m_blnJudgeXTBJView", c_enmMchAll).Invoke(ctlView, null); });
+                Assert.False(blnRefused);
+                Assert.Equal(0, intBoxes);
+            }
+        }
+        [Fact]
+        public void PregnancyManagementForgetsThePreviousWomansFirstVisitWhenTheNextHasNone()
+        {
+            // 孕产妇管理(SB): opening a woman with no pregnancy records after another woman's 产前初诊 leaves no record on the page,
+            // so 删除 and 保存 cannot reach the previous woman's first visit.
+            s_mthLoginAsAdmin();
+            string strCode, strPatientId;
+            int intSeqId;
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>().m_lngInsertInhabitantRecord(null, new clsInhabitantRecord_VO
+            {
+                m_strINHABITANTNAME_VCHR = "孕妇" + DateTime.Now.Ticks % 1000000, m_strSEX_VCHR = "女", m_strCOMMUNITYCODE_CHR = "010101", m_dtmBIRTHDATE_DAT = new DateTime(1995, 6, 1),
+                m_strREGIONALISM_VCHR = "440106001001", m_dtmCREATEDATE_DAT = DateTime.Today, m_dtmDEATHDATE_DAT = DateTime.MinValue
+            }, "0000001", out strCode, out intSeqId, out strPatientId) > 0);
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlPregnantWomanManageSB, CommunityModule_MCH", true);
+            jalmeDor.CommunitySystem.ctlCSBaseControl ctlView = (jalmeDor.CommunitySystem.ctlCSBaseControl)Activator.CreateInstance(typView);
+            string strShownBefore = ctlView.m_strCurrentInhabitantID;
+            Form frmMain = new Form();
+            try
+            {
+                frmMain.Controls.Add(ctlView);
+                TabControl tabFirstVisit = (TabControl)typView.GetField("tabControl2", c_enmMchAll).GetValue(ctlView);
+                tabFirstVisit.Tag = new clsFirstInterviewRecord_VO { m_lngSEQID_INT = 424242, m_intYC_INT = 1 };
+                ctlView.m_strCurrentInhabitantID = strCode;
+                OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate { typView.GetMethod("Activate").Invoke(ctlView, null); });
+                Assert.Equal(strCode, ((clsInhabitantRecord_VO)typView.GetProperty("M_objCurrentInhabitant").GetValue(ctlView, null)).m_strINHABITANTCODE_CHR);
+                Assert.Null(tabFirstVisit.Tag);
+            }
+            finally
+            {
+                ctlView.m_strCurrentInhabitantID = strShownBefore;
+                frmMain.Dispose();
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_history where inhabitantcode_chr = ?", strCode);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_new where inhabitantcode_chr = ?", strCode);
+            }
+        }
+
+        [Fact]
+        public void ChildDeathCardChangedKeepsTheDateItWasRecorded()
+        {
+            // 075's 儿童死亡管理 (row 0627): a card read back and saved again keeps its record date, not the register date.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsChildDeathManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsChildDeathManageServ>();
+            string strChild = "CD" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(objSvc.m_lngAddDeathRecord(null, new clsChildDeathManage_VO
+                {
+                    m_strInhabitantCode = strChild, m_strChildCode = "", m_strFatherName = "ZhaoLiu", m_strFatherWorkPlace = "", m_strMotherName = "QianQi", m_strMotherWorkPlace = "",
+                    m_dtmDeathDate = new DateTime(2026, 12, 10), m_strDeathDiagnose = "Pneumonia", m_strDeathReason = "", m_strAppraiseIdea = "", m_dtmRegisterDate = new DateTime(2026, 12, 11),
+                    m_strReportMan = "0000001", m_dtmCreateCardDate = new DateTime(2026, 12, 11)
+                }) > 0);
+                clsChildDeathManage_VO objRead;
+                Assert.True(objSvc.m_lngGetDeathRecord(null, strChild, out objRead) > 0);
+                DateTime dtmRecorded = objRead.m_dtmRecordDate;
+                objRead.m_strDeathDiagnose = "Sepsis";
+                Assert.True(objSvc.m_lngUpdateDeathRecord(null, objRead) > 0);
+                Assert.True(objSvc.m_lngGetDeathRecord(null, strChild, out objRead) > 0);
+                Assert.Equal("Sepsis", objRead.m_strDeathDiagnose);
+                Assert.Equal(dtmRecorded, objRead.m_dtmRecordDate);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_childdeathmanage where inhabitantcode_chr = ?", strChild);
+            }
+        }
+        [Fact]
+        public void ChildDeathCardWithdrawnLeavesTheChildAliveAgain()
+        {
+            // 儿童死亡管理's 删除: the child marked deceased by the card is no longer so, and has no death date.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsChildDeathManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsChildDeathManageServ>();
+            string strChild = "CW" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_inhabitantrecord_new (inhabitantcode_chr, death_int, status_int) values (?, 0, 1)", strChild) > 0);
+                long lngSeqId;
+                Assert.True(objSvc.m_lngAddDeathRecordCS(null, new clsChildDeathManage_VO
+                {
+                    m_strInhabitantCode = strChild, m_strChildCode = "", m_strFatherName = "ZhaoLiu", m_strMotherName = "QianQi", m_dtmDeathDate = new DateTime(2026, 12, 10),
+                    m_strDeathDiagnose = "Pneumonia", m_strReportMan = "0000001"
+                }, out lngSeqId) > 0);
+                Assert.True(objSvc.m_lngDeleteDeathRecord(null, strChild) > 0);
+                System.Data.DataTable dtRow;
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select death_int, deathdate_dat from t_cs_inhabitantrecord_new where inhabitantcode_chr = ?", out dtRow, strChild) > 0);
+                Assert.Equal(0, Convert.ToInt32(dtRow.Rows[0]["death_int"]));
+                Assert.Equal(DBNull.Value, dtRow.Rows[0]["deathdate_dat"]);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_childdeathmanage where inhabitantcode_chr = ?", strChild);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_new where inhabitantcode_chr = ?", strChild);
+            }
+        }
+        [Fact]
+        public void ChildWithoutAPatientCardIsFoundByCode()
+        {
+            // 075's 儿童健康检查 looks the chosen child up by code; a child who has no patient card is found all the same.
+            s_mthLoginAsAdmin();
+            string strCode = "CN" + DateTime.Now.Ticks % 100000000, strPatientId = "PN" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, status_int) values (?, '0000', ?, 1)", strPatientId, "无卡儿童") > 0);
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_inhabitantrecord_new (inhabitantcode_chr, patientid_chr, status_int) values (?, ?, 1)", strCode, strPatientId) > 0);
+                clsInhabitantBaseInfo_VO objRead;
+                Assert.True(clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsChildHealthCheckedServ>().m_lngGetSpecifyInhabitant(null, strCode, out objRead) > 0);
+                Assert.NotNull(objRead);
+                Assert.Equal("无卡儿童", objRead.m_strInhabitantName);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_inhabitantrecord_new where inhabitantcode_chr = ?", strCode);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strPatientId);
+            }
+        }
+        [Fact]
+        public void FirstVisitWithoutTheHusbandsAgeIsReadBackWhole()
+        {
+            // 075's 孕产妇保健管理(国标): a 产前初诊 whose husband's age is not stored is read back with all its other fields, for her pregnancy and for its date.
+            s_mthLoginAsAdmin();
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ>();
+            string strWoman = "WN" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                long lngSeqId;
+                Assert.True(objSvc.m_lngInsertFirstInterviewRecord(null, new clsFirstInterviewRecord_VO
+                {
+                    m_strINHABITANTCODE_VCHR = strWoman, m_intYC_INT = 1, m_strZFXM_VCHR = "王五", m_strMCYJ_DAT = "2026-09-01", m_strYCQ_DAT = "2027-06-08", m_intZZ_INT = 1,
+                    m_dtmXCSFRQ_DAT = new DateTime(2027, 1, 5), m_dtmINTERVIEWDATE_DAT = new DateTime(2026, 12, 1), m_strINTERVIEWDOCTORID_CHR = "0000001", m_strCREATEDOCTORID_CHR = "0000001"
+                }, out lngSeqId) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_cs_firstinterviewrecord set zfnl_int = null where inhabitantcode_vchr = ?", strWoman);
+                clsFirstInterviewRecord_VO objRead;
+                Assert.True(objSvc.m_lngGetFirstInterviewRecord(null, strWoman, 1, out objRead) > 0);
+                Assert.Equal(1, objRead.m_intZZ_INT);
+                Assert.Equal(new DateTime(2027, 1, 5), objRead.m_dtmXCSFRQ_DAT);
+                Assert.True(objSvc.m_lngGetFirstInterviewRecordByCheckDate(null, strWoman, "2026-12-01", out objRead) > 0);
+                Assert.Equal(new DateTime(2027, 1, 5), objRead.m_dtmXCSFRQ_DAT);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_firstinterviewrecord where inhabitantcode_vchr = ?", strWoman);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_firstinterview_history where inhabitantcode_vchr = ?", strWoman);
+            }
+        }
+        [Fact]
+        public void KindergartenCheckWithADateThatDoesNotParseIsNotReportedSaved()
+        {
+            // 儿童健康检查, page 入托入园检查: a check whose date does not parse is reported as not saved, and the page gets a result, not an error.
+            s_mthLoginAsAdmin();
+            long lngSeqId;
+            long lngRes = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsChildHealthCheckedServ>().m_lngInsertKinderChecked(null, new clsChildKinderCheck_VO
+            {
+                m_strINHABITANTCODE_CHR = "KD" + DateTime.Now.Ticks % 100000000, m_strCHECKEDDATE_DAT = "2026-13-45"
+            }, out lngSeqId);
+            Assert.True(lngRes <= 0);
+        }
+
+        private static CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ s_objPregnantSvc()
+        {
+            s_mthLoginAsAdmin();
+            return clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ>();
+        }
+
+        private static void s_mthDeleteWomanRows(string p_strWoman, params string[] p_strTableArr)
+        {
+            foreach (string strTable in p_strTableArr)
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_vchr = ?", p_strWoman);
+        }
+
+        [Fact]
+        public void PostpartumVisitsKeptWithATimeOfDayAreFoundByTheirListedDate()
+        {
+            // 095's prints list a woman's 产后42天访视 and 产后访视 dates (yyyy-MM-dd) and load each visit by the listed date.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            DateTime dtmVisit = new DateTime(2026, 12, 1, 10, 30, 0);
+            try
+            {
+                long lngSeq42 = DateTime.Now.Ticks % 100000000 + 900000000, lngSeq;
+                string[] strDateArr;
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_postpartum42interviewgb (seqid_int, inhabitantcode_vchr, yc_int, status_int, interviewdate_dat,"
+                    + " rf_int, el_int, zg_int, sk_int, fl_int, cl_int, interviewerid_chr, createdate_dat) values (?, ?, 1, 1, ?, 1, 1, 1, 1, 1, 1, '0000001', ?)", lngSeq42, strWoman, dtmVisit, dtmVisit) > 0);
+                Assert.True(objSvc.m_lngGetPostpartum42InterviewCheckDateList(null, strWoman, out strDateArr) > 0);
+                clsPostpartuminterview42GB_VO obj42;
+                Assert.True(objSvc.m_lngGetPostpartum42InterviewRecordGBByCheckDate(null, strWoman, Assert.Single(strDateArr), out obj42) > 0);
+                Assert.Equal(lngSeq42, obj42.m_lngSEQID_INT);
+
+                Assert.True(objSvc.lngInsertPostpartuminterviewGB(null, new clsPostpartuminterviewGB_VO
+                {
+                    m_strINHABITANTCODE_VCHR = strWoman, m_intYC_INT = 1, m_dtmINTERVIEWDATE_DAT = dtmVisit, m_dtmNEXTINTERVIEWDATE_DAT = new DateTime(2026, 12, 15),
+                    m_strINTERVIEWERID_CHR = "0000001", m_strCREATEDOCTORID_CHR = "0000001"
+                }, out lngSeq) > 0);
+                Assert.True(objSvc.m_lngGetPostpartumInterviewCheckDateList(null, strWoman, out strDateArr) > 0);
+                clsPostpartuminterviewGB_VO objVisit;
+                Assert.True(objSvc.m_lngGetPostpartumInterviewRecordGBByCheckDate(null, strWoman, Assert.Single(strDateArr), out objVisit) > 0);
+                Assert.Equal(lngSeq, objVisit.m_lngSEQID_INT);
+            }
+            finally
+            {
+                s_mthDeleteWomanRows(strWoman, "t_cs_postpartum42interviewgb", "t_cs_postpartum42gb_history", "t_cs_postpartuminterviewgb", "t_cs_postpartumgb_history");
+            }
+        }
+
+        [Fact]
+        public void PostpartumVisitsWithoutANextVisitDateAreListedForThePregnancy()
+        {
+            // 075's 产后访视 pages (省标 and 国标) list a pregnancy's visits; a visit with no next visit date is listed too.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                long lngSeq;
+                Assert.True(objSvc.lngInsertPostpartuminterviewGB(null, new clsPostpartuminterviewGB_VO
+                {
+                    m_strINHABITANTCODE_VCHR = strWoman, m_intYC_INT = 1, m_dtmINTERVIEWDATE_DAT = new DateTime(2026, 12, 1), m_dtmNEXTINTERVIEWDATE_DAT = new DateTime(2026, 12, 15),
+                    m_strINTERVIEWERID_CHR = "0000001", m_strCREATEDOCTORID_CHR = "0000001"
+                }, out lngSeq) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_cs_postpartuminterviewgb set nextinterviewdate_dat = null where seqid_int = ?", lngSeq);
+                clsPostpartuminterviewGB_VO[] objArr;
+                Assert.True(objSvc.m_lngGetPostpartumInterviewRecordSB(null, strWoman, 1, out objArr) > 0);
+                Assert.Equal(new DateTime(2026, 12, 1), Assert.Single(objArr).m_dtmINTERVIEWDATE_DAT);
+                Assert.True(objSvc.m_lngGetPostpartumInterviewRecordGB(null, strWoman, 1, out objArr) > 0);
+                Assert.Equal(new DateTime(2026, 12, 1), Assert.Single(objArr).m_dtmINTERVIEWDATE_DAT);
+            }
+            finally
+            {
+                s_mthDeleteWomanRows(strWoman, "t_cs_postpartuminterviewgb", "t_cs_postpartumgb_history");
+            }
+        }
+
+        [Fact]
+        public void SbFirstVisitSavedWithoutLastPeriodDateIsRefusedAndOneWithoutNextVisitDateReadsWhole()
+        {
+            // 075's 孕产妇保健管理(省标) 产前初诊: a save with the last-period date left empty stores nothing and must not be reported
+            // saved; a stored visit whose next visit date is empty is read back in full.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            clsFirstInterviewRecord_VO objVisit = new clsFirstInterviewRecord_VO
+            {
+                m_strINHABITANTCODE_VCHR = strWoman, m_intYC_INT = 1, m_strZFXM_VCHR = "王五", m_strMCYJ_DAT = "", m_strYCQ_DAT = "2027-06-08",
+                m_dtmXCSFRQ_DAT = new DateTime(2027, 1, 5), m_dtmINTERVIEWDATE_DAT = new DateTime(2026, 12, 1), m_strINTERVIEWDOCTORID_CHR = "0000001", m_strCREATEDOCTORID_CHR = "0000001"
+            };
+            try
+            {
+                long lngSeqId;
+                clsFirstInterviewRecord_VO objRead;
+                Assert.True(objSvc.m_lngInsertFirstInterviewRecord_SB(null, objVisit, out lngSeqId) <= 0);
+                objSvc.m_lngGetFirstInterviewRecordSB(null, strWoman, 1, out objRead);
+                Assert.Null(objRead);
+
+                objVisit.m_strMCYJ_DAT = "2026-09-01";
+                Assert.True(objSvc.m_lngInsertFirstInterviewRecord_SB(null, objVisit, out lngSeqId) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_cs_firstinterviewrecord set xcsfrq_dat = null where seqid_int = ?", lngSeqId);
+                Assert.True(objSvc.m_lngGetFirstInterviewRecordSB(null, strWoman, 1, out objRead) > 0);
+                Assert.Equal(new DateTime(2026, 12, 1), objRead.m_dtmINTERVIEWDATE_DAT);
+                Assert.Equal("王五", objRead.m_strZFXM_VCHR);
+            }
+            finally
+            {
+                s_mthDeleteWomanRows(strWoman, "t_cs_firstinterviewrecord", "t_cs_firstinterview_history");
+            }
+        }
+
+        [Fact]
+        public void NewbornsDeletedTogetherAreAllMarkedDeleted()
+        {
+            // 075's 孕产妇管理 deletes the chosen newborns of a delivery in one call.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            long lngFirst = DateTime.Now.Ticks % 100000000 + 900000000;
+            try
+            {
+                foreach (long lngId in new[] { lngFirst, lngFirst + 1, lngFirst + 2 })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_neonatalstate (seqid_int, inhabitantcode_chr, pregnancyno_int, status_int) values (?, ?, 1, 1)", lngId, strWoman);
+                Assert.True(objSvc.m_lngDelBaby(null, new[] { lngFirst, lngFirst + 1 }) > 0);
+                System.Data.DataTable dtRows;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select seqid_int, status_int from t_cs_neonatalstate where inhabitantcode_chr = ? order by seqid_int", out dtRows, strWoman);
+                Assert.Equal(new[] { "0", "0", "1" }, dtRows.Rows.Cast<System.Data.DataRow>().Select(r => r["status_int"].ToString()).ToArray());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_neonatalstate where inhabitantcode_chr = ?", strWoman);
+            }
+        }
+
+        [Fact]
+        public void ChangedPostpartumVisitKeepsItsTemperatureDecimals()
+        {
+            // 075's 产后访视 page saves a changed visit with the mother's temperature, e.g. 36.8.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            int intSeqId = (int)(DateTime.Now.Ticks % 100000000);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_postpartuminterview (seqid_int, inhabitantcode_chr, pregnancyno_int, status_int) values (?, ?, 1, 1)", intSeqId, strWoman);
+                Assert.True(objSvc.m_lngUpdatePostpartuminterview(new clsPostpartuminterview_VO
+                {
+                    m_intSEQID_INT = intSeqId, m_strINHABITANTCODE_CHR = strWoman, m_intPREGNANCYNO_INT = 1, m_strINTERVIEWDATE_DAT = new DateTime(2026, 12, 1), m_fltTEMPERATURE_INT = 36.8f, m_strOPERATORID_CHR = "0000001"
+                }) > 0);
+                System.Data.DataTable dtRow;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select temperature_int from t_cs_postpartuminterview where seqid_int = ?", out dtRow, intSeqId);
+                Assert.Equal(36.8, Convert.ToDouble(dtRow.Rows[0][0]), 3);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_postpartuminterview", "t_cs_postpartumview_history" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strWoman);
+            }
+        }
+
+        [Fact]
+        public void BookletWithoutBuildingDateKeepsThatDateEmptyInItsHistory()
+        {
+            // 075's 孕产妇健康管理 建册记录: a booklet saved and changed with no 建册日期 leaves the date empty in every history row.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                clsBuiltCopiesRecordVO objBooklet = new clsBuiltCopiesRecordVO { m_strINHABITANTCODE_VCHR = strWoman, m_intSTATUS_INT = 1, m_strOPERATORID_CHR = "0000001" };
+                Assert.True(objSvc.m_lngAddBuiltCopiesRecord(null, objBooklet, out objBooklet.m_lngSEQID_INT) > 0);
+                Assert.True(objSvc.m_lngUpdateBuiltCopiesRecord(null, objBooklet) > 0);
+                System.Data.DataTable dtHistory;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select dateofbuildingabook_dat from t_cs_builtcopiesrecord_history where seqid_int = ?", out dtHistory, objBooklet.m_lngSEQID_INT);
+                Assert.Equal(2, dtHistory.Rows.Count);
+                Assert.All(dtHistory.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal(DBNull.Value, r[0]));
+            }
+            finally
+            {
+                s_mthDeleteWomanRows(strWoman, "t_cs_builtcopiesrecord", "t_cs_builtcopiesrecord_history");
+            }
+        }
+
+        private static readonly clsInhabitantRecord_VO s_objPrintToolResident = new clsInhabitantRecord_VO
+        {
+            m_strINHABITANTNAME_VCHR = "打印居民", m_strINHABITANTCODE_CHR = "4401060010010001", m_strSEX_VCHR = "女", m_dtmBIRTHDATE_DAT = new DateTime(1990, 3, 1)
+        };
+
+        /// <summary>Draws one page of a community print tool (079) on an A4 bitmap and hands back its pixels.</summary>
+        private static byte[] s_bytDrawCommunityPrintPage(Action<System.Drawing.Printing.PrintPageEventArgs> p_mthDraw, out bool p_blnMorePages)
+        {
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(827, 1169))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                g.Clear(System.Drawing.Color.White);
+                System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, 827, 1169);
+                System.Drawing.Printing.PrintPageEventArgs e = new System.Drawing.Printing.PrintPageEventArgs(g, rect, rect, null);
+                p_mthDraw(e);
+                p_blnMorePages = e.HasMorePages;
+                System.Drawing.Imaging.BitmapData data = bmp.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                byte[] bytPixels = new byte[data.Stride * data.Height];
+                System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bytPixels, 0, bytPixels.Length);
+                bmp.UnlockBits(data);
+                return bytPixels;
+            }
+        }
+
+        [Fact]
+        public void AntenatalRecheckPrintShowsUrineProteinUnderItsOwnLabel()
+        {
+            // 095's 产前复诊 print: each check's urine protein value is printed after 尿蛋白, not under the 胎动 label.
+            System.Data.DataTable dt = new System.Data.DataTable();
+            foreach (string strCol in new[] { "checkdate_dat", "pregnancycycle_int", "contractionbaro_int", "diastolebaro_int", "bodyweight_int", "uterushighhomo_int", "measurement_int",
+                "fetusposition_vchr", "engagement_vchr", "fetalheart_int", "dropsy_vchr", "urineprotein_vchr", "lispacs_vchr", "pregnancycycle2_int", "bpssd_vchr",
+                "embryoinspect_vchr", "dangerfactor_vchr", "disposal_vchr", "lastname" })
+                dt.Columns.Add(strCol);
+            dt.Rows.Add(dt.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName == "checkdate_dat" ? (object)"2026-12-01" : c.ColumnName == "urineprotein_vchr" ? "阴性" : "").ToArray());
+            jalmeDor.CommunitySystem.clsBeforeBirthCounterCheckPrintTool objTool = new jalmeDor.CommunitySystem.clsBeforeBirthCounterCheckPrintTool();
+            objTool.m_mthInitPrintTool(null);
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, dt);
+            objTool.m_mthInitPrintContent();
+            System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            string strAll = string.Concat(((Array)objTool.GetType().GetField("m_objPrintContentArr", enmAll).GetValue(objTool)).Cast<object>().Select(o =>
+            {
+                object objLine = o.GetType().GetField("m_objPrintLineTool", enmAll).GetValue(o);
+                return (string)objLine.GetType().GetField("m_strText", enmAll).GetValue(objLine);
+            }));
+            Assert.Contains("尿蛋白：阴性", strAll);
+            Assert.DoesNotContain("胎动：阴性", strAll);
+        }
+
+        [Fact]
+        public void CheckUpPrintShowsTheUltrasoundFindingOnItsRow()
+        {
+            // 095's 健康体检 print (_CS form), page 3: an abnormal ultrasound (B 超 2) prints its finding after 异常.
+            Func<string, byte[]> bytPage = strFinding =>
+            {
+                jalmeDor.CommunitySystem.clsCheckUpRecordPrintTool_CS objTool = new jalmeDor.CommunitySystem.clsCheckUpRecordPrintTool_CS();
+                objTool.m_mthInitPrintTool(null);
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsCheckUpRecord_VO { m_intBC_INT = 2, m_strBC_VCHR = strFinding },
+                    new System.Collections.Generic.List<clsInhjalririaHistory_VO>(), new System.Collections.Generic.List<clsFamilyBedHistory_VO>(),
+                    new System.Collections.Generic.List<clsMainUseMedicine_VO>(), new System.Collections.Generic.List<clsUnLayOutVaccinate_VO>());
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.GetType().GetMethod("m_mthPrintPageSub2", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(objTool, new object[] { e }), out blnMore);
+            };
+            Assert.False(bytPage("肝囊肿").SequenceEqual(bytPage("")));
+        }
+
+        [Fact]
+        public void ChildBirthPrintTicksTheLastThreeComplications()
+        {
+            // 095's 分娩记录 print: complication flags 8 to 10 (脐带脱垂, 感染, 其它, as 075 saves them) tick the continuation row.
+            Func<string, byte[]> bytPage = strFlags =>
+            {
+                jalmeDor.CommunitySystem.clsChildBirthRecordPrintTool objTool = new jalmeDor.CommunitySystem.clsChildBirthRecordPrintTool();
+                objTool.m_mthInitPrintTool(null);
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsParturitionCase_VO { m_strCOMPLICATION_CHR = strFlags });
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            };
+            byte[] bytNone = bytPage("0000000000");
+            Assert.False(bytPage("0000000100").SequenceEqual(bytNone));
+            Assert.False(bytPage("0000000001").SequenceEqual(bytNone));
+        }
+
+        [Fact]
+        public void LongConsultationBreaksThePageBeforeTheInstitutionList()
+        {
+            // 070's 会诊记录 screen prints through the GB form: a reason and opinion too long for the space above the institution list (Y 475) go on to a second page.
+            jalmeDor.CommunitySystem.clsConsultationRecordPrintTool_GB objTool = new jalmeDor.CommunitySystem.clsConsultationRecordPrintTool_GB();
+            objTool.m_mthInitPrintTool(null);
+            string strLong = string.Join("\n", Enumerable.Range(1, 10).Select(i => "第" + i + "行会诊内容"));
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsConsultationRecord_VO { m_strHZYY_VCHR = strLong, m_strHZYJ_VCHR = strLong }, null);
+            objTool.m_mthInitPrintContent();
+            bool blnMore;
+            s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            Assert.True(blnMore);
+        }
+
+        [Fact]
+        public void MentalIllnessVisitDrugsAreReadBackForTheirVisit()
+        {
+            // 077's 编辑用药 and 095's print ask 078 for a visit's drugs with the resident code first and the visit's seqid second.
+            s_mthLoginAsAdmin();
+            CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplementServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplementServ>();
+            string strResident = "M" + DateTime.Now.Ticks;
+            long lngVisitId = DateTime.Now.Ticks % 100000000, lngDrugId;
+            try
+            {
+                Assert.True(objSvc.m_lngAddEditDrugUsage(null, new clsMentalIllVisitRecord_Drug_VO
+                {
+                    m_lngseqid_int = lngVisitId, m_strInhabitantCode_chr = strResident, m_intstatus_int = 1, m_strdrugname_vchr = "氯丙嗪", m_strdrugdoseones_vchr = "25mg"
+                }, out lngDrugId) > 0);
+                clsMentalIllVisitRecord_Drug_VO[] objArr = null;
+                Assert.True(objSvc.m_lngGetVisitRecordEidtDrug(null, strResident, lngVisitId.ToString(), ref objArr) > 0);
+                Assert.Equal("氯丙嗪", Assert.Single(objArr).m_strdrugname_vchr);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_mentalillvisitrecord_drug where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        [Fact]
+        public void MentalIllnessSavesStoppedByAMissingValueAreReportedAsFailed()
+        {
+            // 078: a save that stops on a value left empty (no operator for the history row, no 看护人 name, no symptom text) tells
+            // the screen it failed instead of reporting it saved.
+            s_mthLoginAsAdmin();
+            CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplement_ljModifyServ objLj = clsServiceProxyFactory.Create<CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplement_ljModifyServ>();
+            CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplementServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MentalIllnessSVCIWcf.Inf_clsMentalIllnessInfoComplementServ>();
+            string strResident = "N" + DateTime.Now.Ticks;
+            long lngSeqId;
+            try
+            {
+                Assert.True(objLj.m_lngAddNewRecord(null, new clsMentalIllnessInfoLJ_VO { m_strInhabitantCode_chr = strResident, m_stroperatorid_chr = null }) <= 0);
+                Assert.True(objLj.m_lngUpdateRecord(null, new clsMentalIllnessInfoLJ_VO { m_strInhabitantCode_chr = strResident, m_strOrderliesName_vchr = null }) <= 0);
+                Assert.True(objLj.m_lngAddVisitRecord(null, new clsMentalIllVisitRecordLJ_VO { m_strinhabitantcode_chr = strResident, m_strblcs_vchr = null }, out lngSeqId) <= 0);
+                Assert.Equal(0, lngSeqId);
+                Assert.True(objSvc.m_lngAddNewRecord(null, new clsMentalIllnessInfo_VO { m_strInhabitantCode_chr = strResident, m_strguardianname_vchr = null }) <= 0);
+                Assert.True(objSvc.m_lngAddVisitRecord(null, new clsMentalIllVisitRecord_VO { m_strInhabitantCode_chr = strResident, m_strjszzdm_chr = null }, out lngSeqId) <= 0);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_mentalillnessinfo_lj where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        [Fact]
+        public void MentalIllnessSelfHarmHistoryIsAnsweredEitherYesOrNo()
+        {
+            // 077's 个人信息补充 page: 有自杀自伤史 是/否 is one question, so choosing 否 after 是 leaves only 否 chosen.
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlMentalIllnessInfoComplement_lj, CommunityModule_MentalIllness", true);
+            System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            using (System.Windows.Forms.Control ctlView = (System.Windows.Forms.Control)Activator.CreateInstance(typView))
+            {
+                System.Windows.Forms.RadioButton rdbYes = (System.Windows.Forms.RadioButton)typView.GetField("rdb_YZZSZSS_Y", enmAll).GetValue(ctlView);
+                System.Windows.Forms.RadioButton rdbNo = (System.Windows.Forms.RadioButton)typView.GetField("rdb_YZZSZSS_N", enmAll).GetValue(ctlView);
+                rdbYes.Checked = true;
+                rdbNo.Checked = true;
+                Assert.False(rdbYes.Checked);
             }
         }
 }
