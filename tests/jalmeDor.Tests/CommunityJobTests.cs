@@ -2288,10 +2288,12 @@ namespace jalmeDor.Tests
             DateTime dtmVisit = new DateTime(2026, 12, 1, 10, 30, 0);
             try
             {
-                long lngSeq42 = DateTime.Now.Ticks % 100000000 + 900000000, lngSeq;
+                long lngSeq42, lngSeq;
                 string[] strDateArr;
-                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_postpartum42interviewgb (seqid_int, inhabitantcode_vchr, yc_int, status_int, interviewdate_dat,"
-                    + " rf_int, el_int, zg_int, sk_int, fl_int, cl_int, interviewerid_chr, createdate_dat) values (?, ?, 1, 1, ?, 1, 1, 1, 1, 1, 1, '0000001', ?)", lngSeq42, strWoman, dtmVisit, dtmVisit) > 0);
+                Assert.True(objSvc.lngInsertPostpartum42InterviewGB(null, new clsPostpartuminterview42GB_VO
+                {
+                    m_strINHABITANTCODE_VCHR = strWoman, m_intYC_INT = 1, m_dtmINTERVIEWDATE_DAT = dtmVisit, m_strINTERVIEWERID_CHR = "0000001", m_strCREATEDOCTORID_CHR = "0000001"
+                }, out lngSeq42) > 0);
                 Assert.True(objSvc.m_lngGetPostpartum42InterviewCheckDateList(null, strWoman, out strDateArr) > 0);
                 clsPostpartuminterview42GB_VO obj42;
                 Assert.True(objSvc.m_lngGetPostpartum42InterviewRecordGBByCheckDate(null, strWoman, Assert.Single(strDateArr), out obj42) > 0);
