@@ -78,15 +78,7 @@ namespace jalmeDor.CommunityModule
             if (m_chkWeight.Checked)
             {
                 intDataType = 0;
-                if (m_txtWeight.Text.Trim() != "")
-                {
-                    if (!float.TryParse(m_txtWeight.Text.Trim(), out fltValue))
-                    {
-                        MessageBox.Show("请输入体重数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
-                    }
-                }
-                else
+                if (!float.TryParse(m_txtWeight.Text.Trim(), out fltValue))
                 {
                     MessageBox.Show("请输入体重数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -95,15 +87,7 @@ namespace jalmeDor.CommunityModule
             else if (m_chkHeight.Checked)
             {
                  intDataType = 1;
-                 if (m_txtHeight.Text.Trim() != "")
-                 {
-                     if (!float.TryParse(m_txtHeight.Text.Trim(), out fltValue))
-                     {
-                         MessageBox.Show("请输入身高数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                         return;
-                     }
-                 }
-                 else
+                 if (!float.TryParse(m_txtHeight.Text.Trim(), out fltValue))
                  {
                      MessageBox.Show("请输入身高数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                      return;
