@@ -2229,8 +2229,7 @@ namespace jalmeDor.Tests
         public void FirstVisitWithoutTheHusbandsAgeIsReadBackWhole()
         {
             // 075's 孕产妇保健管理(国标): a 产前初诊 whose husband's age is not stored is read back with all its other fields, for her pregnancy and for its date.
-            s_mthLoginAsAdmin();
-            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = clsServiceProxyFactory.Create<CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ>();
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
             string strWoman = "WN" + DateTime.Now.Ticks % 100000000;
             try
             {
