@@ -610,10 +610,10 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("末次月经", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             rectUnit.X = 340;
             rectUnit.Width = 140;
-            // Convert.ToDateTime returns DateTime.MinValue for a null string, so a null date
-            // leaves the cell blank. Text that is not a date throws FormatException. When the text
+            // A null or empty date, or one that parses to DateTime.MinValue, leaves the cell
+            // blank. Other text that is not a date throws FormatException. When the text
             // parses, it is printed exactly as stored, not reformatted.
-            if (Convert.ToDateTime(m_objCurrentRecordContent.m_strMCYJ_DAT) != System.DateTime.MinValue)
+            if (!string.IsNullOrEmpty(m_objCurrentRecordContent.m_strMCYJ_DAT) && Convert.ToDateTime(m_objCurrentRecordContent.m_strMCYJ_DAT) != System.DateTime.MinValue)
             {
                 e.Graphics.DrawString(m_objCurrentRecordContent.m_strMCYJ_DAT??"", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             }
@@ -623,9 +623,9 @@ namespace jalmeDor.CommunitySystem
             rectUnit.Width = 140;
             e.Graphics.DrawString("预产期", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             rectUnit.X = 655;
-            // The same rule as the last-period date applies: null leaves the cell blank, non-date
+            // The same rule as the last-period date applies: null or empty leaves the cell blank, non-date
             // text throws, and parsed text prints as stored.
-            if (Convert.ToDateTime(m_objCurrentRecordContent.m_strYCQ_DAT) != System.DateTime.MinValue)
+            if (!string.IsNullOrEmpty(m_objCurrentRecordContent.m_strYCQ_DAT) && Convert.ToDateTime(m_objCurrentRecordContent.m_strYCQ_DAT) != System.DateTime.MinValue)
             {
                 e.Graphics.DrawString(m_objCurrentRecordContent.m_strYCQ_DAT??"", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             }
@@ -895,7 +895,7 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString(" 体重", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             e.Graphics.DrawLine(m_GridPen, 237, y, 237, y + 25);
             rectUnit.X = 258;
-            e.Graphics.DrawString(m_objCurrentRecordContent.m_strTZ_VCHR.ToString()??"", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
+            e.Graphics.DrawString(m_objCurrentRecordContent.m_strTZ_VCHR??"", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             rectUnit.X = 290;
             rectUnit.Width = 50;
             e.Graphics.DrawString("kg", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
@@ -912,7 +912,7 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString(" 血压", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             e.Graphics.DrawLine(m_GridPen, 600, y, 600, y + 25);
             rectUnit.X = 675;
-            e.Graphics.DrawString(m_objCurrentRecordContent.m_strXY_VCHR.ToString()??"", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
+            e.Graphics.DrawString(m_objCurrentRecordContent.m_strXY_VCHR??"", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
             rectUnit.X = 750;
             rectUnit.Width = 50;
             e.Graphics.DrawString("mmHg", m_fotContentFont, m_slbBrush, rectUnit, CommWF);
