@@ -173,7 +173,7 @@ namespace jalmeDor.CommunitySystem
             }
             intContinuePrint++;
             // Reset after the final page, so m_blnFirst recomputes the page count on the next run.
-            if (intContinuePrint == intShang)
+            if (intContinuePrint >= intShang)
             {
                 intContinuePrint = 0;
                 intCurrentRecord = 0;
