@@ -7,8 +7,8 @@ using jalmeDor.CommunitySystemVO;
 namespace jalmeDor.CommunitySystem
 {
     /// <summary>
-    /// Draws the hypertension follow-up form on one page. The empty grid and its labels come first,
-    /// then each visit's values go into its own column at fixed positions.
+    /// Draws the hypertension follow-up form, four visits to a page. The empty grid and its labels
+    /// come first, then each visit's values go into its own column at fixed positions.
     /// </summary>
     public class clsGXYVisitRecordPrintTool_GB : infPrintTool
     {
@@ -35,6 +35,8 @@ namespace jalmeDor.CommunitySystem
         private clsGXYVisitRecordVO m_objGXYVisitRecordVo;
         //高血压随访记录
         private List<clsGXYVisitRecordVO> m_lstGXYVisitRecord_VO;
+        //当前页第一条随访记录的序号
+        private int m_intPageStartIndex = 0;
 
         clsVisitRecordDrugVO[] objVisitRecordDrugVOArr;
 
@@ -58,6 +60,7 @@ namespace jalmeDor.CommunitySystem
             m_objCurrentInhabitantVO = p_objCurrentInhabitantVO;
             m_lstGXYVisitRecord_VO = p_lstGXYVisitRecordVO;
             objVisitRecordDrugVOArr = p_objVisitRecordDrugVOArr;
+            m_intPageStartIndex = 0;
         }
 
         public void m_mthInitPrintContent()
@@ -110,6 +113,7 @@ namespace jalmeDor.CommunitySystem
 
         public void m_mthBeginPrint(object p_objPrintArg)
         {
+            m_intPageStartIndex = 0;
             return;
         }
 
@@ -120,7 +124,7 @@ namespace jalmeDor.CommunitySystem
         public void m_mthPrintPage(object p_objPrintArg)
         {
             // The argument must be a PrintPageEventArgs, otherwise the cast throws
-            // InvalidCastException. HasMorePages is not set here, so the form prints as one page.
+            // InvalidCastException. m_mthPrintPageSub sets HasMorePages, so each page holds up to four visits.
             m_mthPrintPageSub((PrintPageEventArgs)p_objPrintArg);
         }
 
@@ -537,6 +541,8 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("随访医生签名", m_fotContentFont, m_slbBrush, rectBound, sf);
 
             //以下开始打印明细
+            // The visits for this page, at most four, one per column.
+            List<clsGXYVisitRecordVO> m_lstGXYVisitRecord_VO = this.m_lstGXYVisitRecord_VO.GetRange(m_intPageStartIndex, Math.Min(4, this.m_lstGXYVisitRecord_VO.Count - m_intPageStartIndex));
 
             for (int i = 0; i < m_lstGXYVisitRecord_VO.Count; i++)
             {
@@ -959,6 +965,9 @@ namespace jalmeDor.CommunitySystem
                 rectBound.Width = 140;
                 e.Graphics.DrawString(m_lstGXYVisitRecord_VO[i].m_strRECORDDOCNAME_VCHR ?? "", m_fotContentFont, m_slbBrush, rectBound, sf);
             }
+            m_intPageStartIndex += 4;
+            e.HasMorePages = m_intPageStartIndex < this.m_lstGXYVisitRecord_VO.Count;
+            if (!e.HasMorePages) m_intPageStartIndex = 0;
             
         }
 
