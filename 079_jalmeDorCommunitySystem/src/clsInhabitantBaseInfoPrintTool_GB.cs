@@ -160,8 +160,7 @@ namespace jalmeDor.CommunitySystem
         /// <summary>
         /// Draws the whole form in one pass. Rows are placed by adding fixed heights to
         /// intNextRowY, and codes by fixed X offsets into centred rectangles. Changing a row's
-        /// height therefore shifts every row below it, except the family-history codes, which use
-        /// absolute Y values.
+        /// height therefore shifts every row below it.
         /// </summary>
         private void m_mthPrintPageSub(PrintPageEventArgs e)
         {
@@ -1112,6 +1111,10 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("1 无   2 高血压   3 糖尿病   4 冠心病   5 慢性阻塞性肺疾病   6 恶性肿瘤   7 脑卒中\n8 重性精神疾病  9 结核病  10 肝炎  11  先天畸形  12 其他                ", m_fotContentFont, m_slbBrush, rtType, statFormat);
             strGender = string.Empty;
 
+            // Code positions for the father/mother row and the siblings/children row, taken from
+            // the legend line just drawn.
+            int intFatherRowY = intNextRowY - 59;
+            int intSiblingRowY = intNextRowY - 34;
             if (m_lstJZS != null && m_lstJZS.Count > 0)
             {
                 int intendIndex = m_lstJZS.Count;
@@ -1222,7 +1225,7 @@ namespace jalmeDor.CommunitySystem
                                 ++intFather;
                                 blnIsHaveOther = true;
                                 rtType.X = 270;
-                                rtType.Y = 636;
+                                rtType.Y = intFatherRowY;
                                 rtType.Width = 300;
                                 // Centring in a 300-wide rectangle from X 270 puts the name's
                                 // centre at 420. The mother's copy uses X 590, centre 740.
@@ -1232,11 +1235,9 @@ namespace jalmeDor.CommunitySystem
                             // + 250 = 22j + 233. Box 1 is therefore at 255 and box 6 at 365, with
                             // boxes 22 points apart.
                             rtType.X = j * 21 - 17 + j;
-                            // Y is an absolute page position, not derived from intNextRowY. Moving
-                            // or resizing a row above does not move the family-history codes, so
-                            // these values must be adjusted by hand. 636 is used for the father
-                            // and mother row and 661 for the siblings and children row.
-                            rtType.Y = 636;
+                            // Y is derived from intNextRowY: intFatherRowY is used for the father
+                            // and mother row and intSiblingRowY for the siblings and children row.
+                            rtType.Y = intFatherRowY;
                             rtType.Width = 500;
                             e.Graphics.DrawString(strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             strGender = "";
@@ -1310,14 +1311,14 @@ namespace jalmeDor.CommunitySystem
                                 ++intMother;
                                 blnIsHaveOther1 = true;
                                 rtType.X = 590;
-                                rtType.Y = 636;
+                                rtType.Y = intFatherRowY;
                                 rtType.Width = 300;
                                 e.Graphics.DrawString(m_lstJZS[i].m_strDISEASENAME_VCHR, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             }
                             // In a 50-wide centred rectangle, the code lands at X + 25 = 22j +
                             // 553. Mother's box 1 is at 575 and box 6 at 685.
                             rtType.X = j * 21 + 528 + j;
-                            rtType.Y = 636;
+                            rtType.Y = intFatherRowY;
                             rtType.Width = 50;
                             e.Graphics.DrawString(strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             strGender = "";
@@ -1390,12 +1391,12 @@ namespace jalmeDor.CommunitySystem
                                 ++intBS;
                                 blnIsHaveOther2 = true;
                                 rtType.X = 270;
-                                rtType.Y = 661;
+                                rtType.Y = intSiblingRowY;
                                 rtType.Width = 300;
                                 e.Graphics.DrawString(m_lstJZS[i].m_strDISEASENAME_VCHR, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             }
                             rtType.X = j * 21 - 17 + j;
-                            rtType.Y = 661;
+                            rtType.Y = intSiblingRowY;
                             rtType.Width = 500;
                             e.Graphics.DrawString(strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             strGender = "";
@@ -1468,12 +1469,12 @@ namespace jalmeDor.CommunitySystem
                                 ++intZN;
                                 blnIsHaveOther3 = true;
                                 rtType.X = 590;
-                                rtType.Y = 661;
+                                rtType.Y = intSiblingRowY;
                                 rtType.Width = 300;
                                 e.Graphics.DrawString(m_lstJZS[i].m_strDISEASENAME_VCHR, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             }
                             rtType.X = j * 21 + 528 + j;
-                            rtType.Y = 661;
+                            rtType.Y = intSiblingRowY;
                             rtType.Width = 50;
                             e.Graphics.DrawString(strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                             strGender = "";
@@ -1486,14 +1487,14 @@ namespace jalmeDor.CommunitySystem
                 if (intFather == 1)
                 {
                     rtType.X = 245;
-                    rtType.Y = 636;
+                    rtType.Y = intFatherRowY;
                     rtType.Width = 20;
                     e.Graphics.DrawString("1", m_fotContentFont, m_slbBrush, rtType, statFormat);
                 }
                 if (intMother == 1)
                 {
                     rtType.X = 550;
-                    rtType.Y = 636;
+                    rtType.Y = intFatherRowY;
                     rtType.Width = 50;
                     // strGender is always empty here because every draw in the loop resets it, so
                     // this prints just "1".
@@ -1502,14 +1503,14 @@ namespace jalmeDor.CommunitySystem
                 if (intBS == 1)
                 {
                     rtType.X = 245;
-                    rtType.Y = 661;
+                    rtType.Y = intSiblingRowY;
                     rtType.Width = 20;
                     e.Graphics.DrawString("1" + strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                 }
                 if (intZN == 1)
                 {
                     rtType.X = 550;
-                    rtType.Y = 661;
+                    rtType.Y = intSiblingRowY;
                     rtType.Width = 50;
                     e.Graphics.DrawString("1" + strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                 }
@@ -1517,19 +1518,19 @@ namespace jalmeDor.CommunitySystem
             else
             {
                 rtType.X = 245;
-                rtType.Y = 636;
+                rtType.Y = intFatherRowY;
                 rtType.Width = 20;
                 e.Graphics.DrawString("1", m_fotContentFont, m_slbBrush, rtType, statFormat);
                 rtType.X = 550;
-                rtType.Y = 636;
+                rtType.Y = intFatherRowY;
                 rtType.Width = 50;
                 e.Graphics.DrawString("1" + strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                 rtType.X = 245;
-                rtType.Y = 661;
+                rtType.Y = intSiblingRowY;
                 rtType.Width = 20;
                 e.Graphics.DrawString("1" + strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
                 rtType.X = 550;
-                rtType.Y = 661;
+                rtType.Y = intSiblingRowY;
                 rtType.Width = 50;
                 e.Graphics.DrawString("1" + strGender, m_fotContentFont, m_slbBrush, rtType, statFormat);
             }
