@@ -446,10 +446,12 @@ namespace jalmeDor.CommunitySystem
 
                 ref_rctfDraw.Y = intTopY + 18;
                 ref_rctfDraw.X = 40;
-                // Each record's related disease text is drawn into the same centred rectangle on
-                // the "other diseases" line.
+                // The records' related disease texts are joined and drawn once into the centred
+                // rectangle on the "other diseases" line.
+                strContent = string.Empty;
                 for (int i = 0; i < m_chroniceMain.Count; i++)
-                    e.Graphics.DrawString(m_chroniceMain[i].m_strRelateDIsease_vchr+"  ", m_fotContentFont, m_slbBrush, ref_rctfDraw, strfmtDraw);
+                    strContent = strContent + m_chroniceMain[i].m_strRelateDIsease_vchr + "  ";
+                e.Graphics.DrawString(strContent, m_fotContentFont, m_slbBrush, ref_rctfDraw, strfmtDraw);
             }
             else
             {
