@@ -855,8 +855,9 @@ namespace jalmeDor.CommunitySystem
                         e.Graphics.DrawLine(m_GridPen, 290, intNextY, 290, intNextY + (int)enmRectangleInfo.RowStep+100);
                         rf.X = 290; rf.Width = 120;
                         // m_strRachitis_chr is read as a row of flags. Position 0 is option 1 and,
-                        // when set, overrides all the others. Positions 1 to 9 add options 2 to 10
-                        // in order. The string must hold at least 10 characters, or the indexing
+                        // when set, overrides all the others. Positions 1 to 10 add options 2 to 11
+                        // in order, position 10 only when the string has one. The string must hold
+                        // at least 10 characters, or the indexing
                         // throws IndexOutOfRangeException; a null string throws
                         // NullReferenceException. Example: flags "0101000001" print "2，4，10".
                         // Flags that are all '0' print an empty cell.
@@ -900,10 +901,14 @@ namespace jalmeDor.CommunitySystem
                             }
                             if (m12month.m_strRachitis_chr[9]=='1')
                             {
-                                strOption += "10";
+                                strOption += "10，";
+                            }
+                            if ((m12month.m_strRachitis_chr.Length > 10) && (m12month.m_strRachitis_chr[10] == '1'))
+                            {
+                                strOption += "11，";
                             }
                         }
-                        // Every option except 10 is appended with a full-width comma, so the
+                        // Every option is appended with a full-width comma, so the
                         // trailing one is trimmed here. The trim character must be the same
                         // full-width comma, or it stays on the page. Example: flags "0100000000"
                         // build "2，", which prints as "2".
@@ -1809,7 +1814,11 @@ namespace jalmeDor.CommunitySystem
                             }
                             if (m18month.m_strRachitis_chr[9] == '1')
                             {
-                                strOption += "10";
+                                strOption += "10，";
+                            }
+                            if ((m18month.m_strRachitis_chr.Length > 10) && (m18month.m_strRachitis_chr[10] == '1'))
+                            {
+                                strOption += "11，";
                             }
                         }
                         strOption = strOption.TrimEnd('，');
@@ -2665,7 +2674,11 @@ namespace jalmeDor.CommunitySystem
                             }
                             if (m24month.m_strRachitis_chr[9] == '1')
                             {
-                                strOption += "10";
+                                strOption += "10，";
+                            }
+                            if ((m24month.m_strRachitis_chr.Length > 10) && (m24month.m_strRachitis_chr[10] == '1'))
+                            {
+                                strOption += "11，";
                             }
                         }
                         strOption = strOption.TrimEnd('，');
@@ -3405,9 +3418,8 @@ namespace jalmeDor.CommunitySystem
                             }
                             else
                             {
-                                // For this age, a non-1 code prints only the free text, without
-                                // the leading option number.
-                                strOption = m30month.m_strLimbs_vchr;
+                                // As at the other ages, a non-1 code prints "2" with the free text.
+                                strOption = "2  " + m30month.m_strLimbs_vchr;
                             }
                         }
                         else
@@ -3513,7 +3525,11 @@ namespace jalmeDor.CommunitySystem
                             }
                             if (m30month.m_strRachitis_chr[9] == '1')
                             {
-                                strOption += "10";
+                                strOption += "10，";
+                            }
+                            if ((m30month.m_strRachitis_chr.Length > 10) && (m30month.m_strRachitis_chr[10] == '1'))
+                            {
+                                strOption += "11，";
                             }
                         }
                         strOption = strOption.TrimEnd('，');

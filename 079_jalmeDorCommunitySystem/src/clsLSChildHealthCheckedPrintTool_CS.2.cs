@@ -873,7 +873,8 @@ namespace jalmeDor.CommunitySystem
               l_rtf.X = 290;
               l_rtf.Width = 120;
               // m_strRachitis_chr is a flag string in which index 0 stands for option 1 (无) and
-              // indexes 1–9 stand for options 2–10. It must be non-null. Unless index 0 is '1', it
+              // indexes 1–10 stand for options 2–11 (index 10 read only when present). It must be
+              // non-null. Unless index 0 is '1', it
               // must also be at least ten characters long, or the indexing throws. When index 0 is
               // '1', only "1" prints and the other flags are not looked at.
               if (l_VO.m_strRachitis_chr[0] == '1')
@@ -884,10 +885,9 @@ namespace jalmeDor.CommunitySystem
               {
                   if (l_VO.m_strRachitis_chr[1] == '1')
                   {
-                      // Each set flag appends its code followed by a full-width comma, and code 10
-                      // appends no comma. The += chain needs l_str to be empty here, which the
-                      // reset at the end of the 步态 row guarantees. Example: '0100100001' builds
-                      // "2，5，10".
+                      // Each set flag appends its code followed by a full-width comma. The +=
+                      // chain needs l_str to be empty here, which the reset at the end of the 步态
+                      // row guarantees. Example: '0100100001' builds "2，5，10，".
                       l_str +="2，" ;
                   }
                   if (l_VO.m_strRachitis_chr[2] == '1')
@@ -920,11 +920,15 @@ namespace jalmeDor.CommunitySystem
                   }
                   if (l_VO.m_strRachitis_chr[9] == '1')
                   {
-                      l_str += "10";
+                      l_str += "10，";
+                  }
+                  if ((l_VO.m_strRachitis_chr.Length > 10) && (l_VO.m_strRachitis_chr[10] == '1'))
+                  {
+                      l_str += "11，";
                   }
                  
               }
-              // TrimEnd strips the full-width comma left when the last set flag is below 10; an
+              // TrimEnd strips the full-width comma left after the last set flag; an
               // ASCII comma would not be removed. Example: '0010000010' builds "3，9，" and prints
               // "3，9". With no flag set, the cell stays empty.
               l_str = l_str.TrimEnd('，');
@@ -2152,7 +2156,7 @@ namespace jalmeDor.CommunitySystem
                 l_rtf.X = 410;
                 l_rtf.Width = 120;
                 // Same flag string as in the 12-month branch. It must be non-null, index 0 set
-                // prints only "1", and otherwise indexes 1–9 are read, so at least ten characters
+                // prints only "1", and otherwise indexes 1–10 are read, so at least ten characters
                 // are needed.
                 if (l_VOTWO.m_strRachitis_chr[0] == '1')
                 {
@@ -2195,7 +2199,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (l_VOTWO.m_strRachitis_chr[9] == '1')
                     {
-                        l_str += "10";
+                        l_str += "10，";
+                    }
+                    if ((l_VOTWO.m_strRachitis_chr.Length > 10) && (l_VOTWO.m_strRachitis_chr[10] == '1'))
+                    {
+                        l_str += "11，";
                     }
 
                 }
@@ -3356,7 +3364,7 @@ namespace jalmeDor.CommunitySystem
 
                 l_rtf.X = 530;
                 l_rtf.Width = 120;
-                // The flag string must be non-null; unless index 0 is '1', indexes 1–9 are read,
+                // The flag string must be non-null; unless index 0 is '1', indexes 1–10 are read,
                 // so ten characters are needed.
                 if (l_VOTHR.m_strRachitis_chr[0] == '1')
                 {
@@ -3400,11 +3408,15 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (l_VOTHR.m_strRachitis_chr[9] == '1')
                     {
-                        l_str += "10";
+                        l_str += "10，";
+                    }
+                    if ((l_VOTHR.m_strRachitis_chr.Length > 10) && (l_VOTHR.m_strRachitis_chr[10] == '1'))
+                    {
+                        l_str += "11，";
                     }
 
                 }
-                // This strips the trailing full-width comma left after the last set flag below 10.
+                // This strips the trailing full-width comma left after the last set flag.
                 l_str = l_str.TrimEnd('，');
                 e.Graphics.DrawString(l_str ?? "", m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
                 e.Graphics.DrawLine(m_GridPen, 650, intTop, 650, intTop + 25 + 100);//画竖线
@@ -4457,7 +4469,7 @@ namespace jalmeDor.CommunitySystem
 
                 l_rtf.X = 650;
                 l_rtf.Width = 130;
-                // Limbs: 1 prints "1", and any other non-zero code prints m_strLimbs_vchr alone.
+                // Limbs: 1 prints "1", and any other non-zero code prints "2" with m_strLimbs_vchr.
                 if (l_VOFOU.m_intLimbs_int != 0)
                 {
                     if (l_VOFOU.m_intLimbs_int == 1)
@@ -4466,7 +4478,7 @@ namespace jalmeDor.CommunitySystem
                     }
                     else
                     {
-                        l_str = l_VOFOU.m_strLimbs_vchr;
+                        l_str = "2  " + l_VOFOU.m_strLimbs_vchr;
                     }
                 }
                 else
@@ -4560,7 +4572,7 @@ namespace jalmeDor.CommunitySystem
 
                 l_rtf.X = 650;
                 l_rtf.Width = 130;
-                // The flag string must be non-null; unless index 0 is '1', indexes 1–9 are read,
+                // The flag string must be non-null; unless index 0 is '1', indexes 1–10 are read,
                 // so ten characters are needed.
                 if (l_VOFOU.m_strRachitis_chr[0] == '1')
                 {
@@ -4604,11 +4616,15 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (l_VOFOU.m_strRachitis_chr[9] == '1')
                     {
-                        l_str += "10";
+                        l_str += "10，";
+                    }
+                    if ((l_VOFOU.m_strRachitis_chr.Length > 10) && (l_VOFOU.m_strRachitis_chr[10] == '1'))
+                    {
+                        l_str += "11，";
                     }
 
                 }
-                // This strips the trailing full-width comma left after the last set flag below 10.
+                // This strips the trailing full-width comma left after the last set flag.
                 l_str = l_str.TrimEnd('，');
                 e.Graphics.DrawString(l_str ?? "", m_fotContentFont, m_slbBrush, l_rtf, l_sfmt);
 
