@@ -1856,8 +1856,9 @@ namespace jalmeDor.CommunitySystem
                 Rectf.X = 410;
                 Rectf.Width = 120;
                 // m_strRachitis_chr is read the same way. Character 0 set prints only 1. Otherwise
-                // characters 1 to 9 add the codes 2 to 10, each followed by a full-width comma
-                // except the last. At least ten characters are needed. For example, "0100100000"
+                // characters 1 to 10 add the codes 2 to 11, each followed by a full-width comma;
+                // character 10 is read only when the string has one. At least ten characters are
+                // needed. For example, "0100100000"
                 // builds "2，5，" and prints "2，5".
                 if (m_objThreeMonthChild.m_strRachitis_chr[0] == '1')
                 {
@@ -1899,7 +1900,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (m_objThreeMonthChild.m_strRachitis_chr[9] == '1')
                     {
-                        strName += "10";
+                        strName += "10，";
+                    }
+                    if ((m_objThreeMonthChild.m_strRachitis_chr.Length > 10) && (m_objThreeMonthChild.m_strRachitis_chr[10] == '1'))
+                    {
+                        strName += "11，";
                     }
                 }
                 // The trailing full-width comma is trimmed. "0000000001" prints "10", and an
@@ -3012,7 +3017,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (m_objMonutSixChild.m_strRachitis_chr[9] == '1')
                     {
-                        strName += "10";
+                        strName += "10，";
+                    }
+                    if ((m_objMonutSixChild.m_strRachitis_chr.Length > 10) && (m_objMonutSixChild.m_strRachitis_chr[10] == '1'))
+                    {
+                        strName += "11，";
                     }
                 }
                 strName = strName.TrimEnd('，');
@@ -4108,7 +4117,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (m_objEightMothChile.m_strRachitis_chr[9] == '1')
                     {
-                        strName += "10";
+                        strName += "10，";
+                    }
+                    if ((m_objEightMothChile.m_strRachitis_chr.Length > 10) && (m_objEightMothChile.m_strRachitis_chr[10] == '1'))
+                    {
+                        strName += "11，";
                     }
                 }
                 strName = strName.TrimEnd('，');

@@ -2064,8 +2064,8 @@ namespace jalmeDor.CommunitySystem
                 rec1.X = 410;
                 rec1.Width = 120;
                 // m_strRachitis_chr is read as flags. Character 0 set to '1' prints "1" alone.
-                // Otherwise characters 1 to 9 add codes 2 to 10. At least ten characters are
-                // needed, or the indexing throws.
+                // Otherwise characters 1 to 10 add codes 2 to 11, character 10 only when present.
+                // At least ten characters are needed, or the indexing throws.
                 if ('1' == objCHC1.m_strRachitis_chr[0])
                 {
                     m_strTemp = "1";
@@ -2106,9 +2106,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if ('1' == objCHC1.m_strRachitis_chr[9])
                     {
-                        // Code 10 is appended without a comma, so a list ending in 10 needs no
-                        // trimming.
-                        m_strTemp = m_strTemp + "10";
+                        m_strTemp = m_strTemp + "10，";
+                    }
+                    if (objCHC1.m_strRachitis_chr.Length > 10 && '1' == objCHC1.m_strRachitis_chr[10])
+                    {
+                        m_strTemp = m_strTemp + "11，";
                     }
                 }
                 // This removes a trailing full-width comma. For example, "0100100000" builds
@@ -3280,7 +3282,7 @@ namespace jalmeDor.CommunitySystem
                 rec1.X = 530;
                 rec1.Width = 120;
                 // The sign flags need at least ten characters. '1' at character 0 prints "1"
-                // alone; otherwise characters 1 to 9 add codes 2 to 10.
+                // alone; otherwise characters 1 to 10 add codes 2 to 11.
                 if ('1' == objCHC3.m_strRachitis_chr[0])
                 {
                     m_strTemp = "1";
@@ -3321,10 +3323,14 @@ namespace jalmeDor.CommunitySystem
                     }
                     if ('1' == objCHC3.m_strRachitis_chr[9])
                     {
-                        m_strTemp = m_strTemp + "10";
+                        m_strTemp = m_strTemp + "10，";
+                    }
+                    if (objCHC3.m_strRachitis_chr.Length > 10 && '1' == objCHC3.m_strRachitis_chr[10])
+                    {
+                        m_strTemp = m_strTemp + "11，";
                     }
                 }
-                // This removes the trailing full-width comma left by codes 2 to 9.
+                // This removes the trailing full-width comma left after the last code.
                 m_strTemp = m_strTemp.TrimEnd('，');
                 e.Graphics.DrawString(m_strTemp, m_fotContentFont, m_slbBrush, rec1, format);
                 e.Graphics.DrawLine(m_GridPen, 650, intHeight, 650, intHeight + 25 + 100);
@@ -4487,7 +4493,7 @@ namespace jalmeDor.CommunitySystem
                 rec1.X = 650;
                 rec1.Width = 130;
                 // The sign flags need at least ten characters. '1' at character 0 prints "1"
-                // alone; otherwise characters 1 to 9 add codes 2 to 10.
+                // alone; otherwise characters 1 to 10 add codes 2 to 11.
                 if ('1' == objCHC6.m_strRachitis_chr[0])
                 {
                     m_strTemp = "1";
@@ -4528,10 +4534,14 @@ namespace jalmeDor.CommunitySystem
                     }
                     if ('1' == objCHC6.m_strRachitis_chr[9])
                     {
-                        m_strTemp = m_strTemp + "10";
+                        m_strTemp = m_strTemp + "10，";
+                    }
+                    if (objCHC6.m_strRachitis_chr.Length > 10 && '1' == objCHC6.m_strRachitis_chr[10])
+                    {
+                        m_strTemp = m_strTemp + "11，";
                     }
                 }
-                // This removes the trailing full-width comma left by codes 2 to 9.
+                // This removes the trailing full-width comma left after the last code.
                 m_strTemp = m_strTemp.TrimEnd('，');
                 e.Graphics.DrawString(m_strTemp, m_fotContentFont, m_slbBrush, rec1, format);
                 rec1.X = 780;

@@ -2307,8 +2307,8 @@ namespace jalmeDor.CommunitySystem
                 e.Graphics.DrawLine(m_GridPen, 410, inT, 410, inT + 25 + 100);
                 Rec.X = 410;
                 Rec.Width = 120;
-                // m_strRachitis_chr holds ten flags, indices 0 to 9, and needs at least ten
-                // characters or indexing throws. Index 0 prints "1" alone.
+                // m_strRachitis_chr holds eleven flags, indices 0 to 10 (10 read only when present),
+                // and needs at least ten characters or indexing throws. Index 0 prints "1" alone.
                 if (m_ChildHealthCheckedSecond.m_strRachitis_chr[0] == '1')
                 {
                     m_strPatientCondition = "1";
@@ -2349,7 +2349,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (m_ChildHealthCheckedSecond.m_strRachitis_chr[9] == '1')
                     {
-                        m_strPatientCondition = m_strPatientCondition + "10";
+                        m_strPatientCondition = m_strPatientCondition + "10，";
+                    }
+                    if ((m_ChildHealthCheckedSecond.m_strRachitis_chr.Length > 10) && (m_ChildHealthCheckedSecond.m_strRachitis_chr[10] == '1'))
+                    {
+                        m_strPatientCondition = m_strPatientCondition + "11，";
                     }
                 }
                 // Trims the trailing comma, so that for example "0100000001" prints "2，10" and
@@ -3773,7 +3777,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (m_ChildHealthCheckedThird.m_strRachitis_chr[9] == '1')
                     {
-                        m_strPatientCondition = m_strPatientCondition + "10";
+                        m_strPatientCondition = m_strPatientCondition + "10，";
+                    }
+                    if ((m_ChildHealthCheckedThird.m_strRachitis_chr.Length > 10) && (m_ChildHealthCheckedThird.m_strRachitis_chr[10] == '1'))
+                    {
+                        m_strPatientCondition = m_strPatientCondition + "11，";
                     }
                 }
                 // Removes the trailing full-width comma left when the last flag set is below index
@@ -5205,7 +5213,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (m_ChildHealthCheckedFourth.m_strRachitis_chr[9] == '1')
                     {
-                        m_strPatientCondition = m_strPatientCondition + "10";
+                        m_strPatientCondition = m_strPatientCondition + "10，";
+                    }
+                    if ((m_ChildHealthCheckedFourth.m_strRachitis_chr.Length > 10) && (m_ChildHealthCheckedFourth.m_strRachitis_chr[10] == '1'))
+                    {
+                        m_strPatientCondition = m_strPatientCondition + "11，";
                     }
                 }
                 // Trims the trailing full-width comma. For example, "0000100000" builds "5，" and

@@ -699,9 +699,9 @@ namespace jalmeDor.CommunitySystem
                 ef3.Width = 120f;
                 // m_strRachitis_chr is read as one '1' flag per position. If position 0 is '1'
                 // (option 1 on the legend), only "1" is printed and the other positions are not
-                // read. Otherwise positions 1 to 9 add codes 2 to 10 in order. Each code is
-                // followed by a full-width '，', except "10", which is added without one. Example:
-                // flags at positions 1, 2 and 9 give "2，3，10"; flags at 1 and 2 only give "2，3，",
+                // read. Otherwise positions 1 to 10 add codes 2 to 11 in order; position 10 is read
+                // only when the string has one. Each code is followed by a full-width '，'. Example:
+                // flags at positions 1, 2 and 9 give "2，3，10，"; flags at 1 and 2 only give "2，3，",
                 // which the trim below turns into "2，3". When position 0 is not '1', the string
                 // needs at least ten characters or indexing throws IndexOutOfRangeException. A
                 // null string throws NullReferenceException at the first index.
@@ -745,7 +745,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (_vo.m_strRachitis_chr[9] == '1')
                     {
-                        str = str + "10";
+                        str = str + "10，";
+                    }
+                    if ((_vo.m_strRachitis_chr.Length > 10) && (_vo.m_strRachitis_chr[10] == '1'))
+                    {
+                        str = str + "11，";
                     }
                 }
                 // The trim character must be the same full-width '，' used by the appends above; an
@@ -1840,7 +1844,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (_vo2.m_strRachitis_chr[9] == '1')
                     {
-                        str = str + "10";
+                        str = str + "10，";
+                    }
+                    if ((_vo2.m_strRachitis_chr.Length > 10) && (_vo2.m_strRachitis_chr[10] == '1'))
+                    {
+                        str = str + "11，";
                     }
                 }
                 str = str.TrimEnd(new char[] { '，' });
@@ -2853,7 +2861,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (_vo3.m_strRachitis_chr[9] == '1')
                     {
-                        str = str + "10";
+                        str = str + "10，";
+                    }
+                    if ((_vo3.m_strRachitis_chr.Length > 10) && (_vo3.m_strRachitis_chr[10] == '1'))
+                    {
+                        str = str + "11，";
                     }
                 }
                 str = str.TrimEnd(new char[] { '，' });
@@ -3869,7 +3881,11 @@ namespace jalmeDor.CommunitySystem
                     }
                     if (_vo4.m_strRachitis_chr[9] == '1')
                     {
-                        str = str + "10";
+                        str = str + "10，";
+                    }
+                    if ((_vo4.m_strRachitis_chr.Length > 10) && (_vo4.m_strRachitis_chr[10] == '1'))
+                    {
+                        str = str + "11，";
                     }
                 }
                 str = str.TrimEnd(new char[] { '，' });
