@@ -47,6 +47,7 @@ namespace jalmeDor.CommunitySystem
         private Int32 m_intBufferLength;                       //返回信息字符串长度
         private System.Text.StringBuilder m_strReturnString;   //返回信息字符串
         private PlayState state; 
+        private string m_strAlias;               //本实例使用的设备别名
         #endregion
 
         #region 构造函数
@@ -61,6 +62,7 @@ namespace jalmeDor.CommunitySystem
             m_intBufferLength = 256;
             m_strReturnString = new System.Text.StringBuilder(m_intBufferLength);
             m_strFileName = string.Empty;
+            m_strAlias = "INFSound" + Guid.NewGuid().ToString("N");
             State = PlayState.None;
         }
         /// <summary>
@@ -97,10 +99,9 @@ namespace jalmeDor.CommunitySystem
         {
             if (State == PlayState.None || State == PlayState.Stop)
             {
-                // The path is quoted so that it may contain spaces. Every instance uses the fixed
-                // alias INFSound, so play, pause and close act on whichever device holds that
-                // alias, even if another instance opened it.
-                Int32 iError = mciSendString("open \"" + m_strFileName + "\" alias INFSound shareable", m_strReturnString, m_intBufferLength, IntPtr.Zero);
+                // The path is quoted so that it may contain spaces. Each instance uses its own
+                // alias, so play, pause and close act only on the device this instance opened.
+                Int32 iError = mciSendString("open \"" + m_strFileName + "\" alias " + m_strAlias + " shareable", m_strReturnString, m_intBufferLength, IntPtr.Zero);
                 // On failure the error text replaces the buffer contents and is shown. State is
                 // left unchanged, so the next Play tries Open again.
                 if (iError > 0)
@@ -127,7 +128,7 @@ namespace jalmeDor.CommunitySystem
             // Play does nothing until Stop is called. From Puase, the play command resumes
             // playback without reopening.
             if (State != PlayState.Playing)             //如果当前不是正在播放则开始播放
-                if (mciSendString("play INFSound", m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
+                if (mciSendString("play " + m_strAlias, m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
                     State = PlayState.Playing;            //更换状态
         }
         /// <summary>
@@ -142,12 +143,12 @@ namespace jalmeDor.CommunitySystem
                 if (p_blnIsRepeat)
                 {
                     // A repeat play keeps looping until Stop closes the device.
-                    if (mciSendString("play INFSound repeat", m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
+                    if (mciSendString("play " + m_strAlias + " repeat", m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
                         State = PlayState.Playing;            //更换状态
                 }
                 else
                 {
-                    if (mciSendString("play INFSound", m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
+                    if (mciSendString("play " + m_strAlias, m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
                         State = PlayState.Playing;            //更换状态
                 }
         }
@@ -159,7 +160,7 @@ namespace jalmeDor.CommunitySystem
             // Stop closes the device rather than pausing it, so the next Play reopens the file.
             // Close is sent whatever the current state is, and State becomes Stop only if it
             // returns 0.
-            if (mciSendString("close INFSound", m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)  //停止当前的播放 
+            if (mciSendString("close " + m_strAlias, m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)  //停止当前的播放 
                 State = PlayState.Stop;
         }
         /// <summary>
@@ -169,7 +170,7 @@ namespace jalmeDor.CommunitySystem
         {
             // Pause is ignored unless State is Playing.
             if (State == PlayState.Playing)//暂停当前的播放
-                if (mciSendString("pause INFSound", m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
+                if (mciSendString("pause " + m_strAlias, m_strReturnString, m_intBufferLength, IntPtr.Zero) == 0)
                     State = PlayState.Puase;
         } 
         #endregion
