@@ -176,8 +176,14 @@ namespace jalmeDor.CommunitySystem
         public void m_mthPrintPage(object p_objPrintArg)
         {
             // The argument must be the PrintPageEventArgs of the PrintPage event, or the cast
-            // throws. HasMorePages is never set, so exactly one page prints.
-            m_mthPrintPageSub((PrintPageEventArgs)p_objPrintArg);
+            // throws. HasMorePages is never set, so at most one page prints.
+            PrintPageEventArgs objPageArg = (PrintPageEventArgs)p_objPrintArg;
+            if (m_objMentalIllEmeTreRecordLJ_VO == null)
+            {
+                objPageArg.Cancel = true;
+                return;
+            }
+            m_mthPrintPageSub(objPageArg);
         }
 
         /// <summary>
@@ -647,8 +653,8 @@ namespace jalmeDor.CommunitySystem
             // move by hand if any row above is added or removed, because it is not taken from
             // intHeight.
             rtArea.Y = 350 + 30;
-            rtArea.Width = 640;
-            rtArea.Height = 340;
+            rtArea.Width = (int)enmRectangleInfo.RightX - rtArea.X;
+            rtArea.Height = intHeight + (int)enmRectangleInfo.RowStep - rtArea.Y;
             txt = string.Empty;
 
             // The list must be set through the three-argument m_mthSetPrintInfo. When it is null
