@@ -585,6 +585,9 @@ namespace jalmeDor.CommunitySystem
                     case 3:
                         e.Graphics.DrawString("3", m_fotContentFont, m_slbBrush, rectContentRectangle, strFormat);
                         break;
+                    case 9:
+                        e.Graphics.DrawString("9", m_fotContentFont, m_slbBrush, rectContentRectangle, strFormat);
+                        break;
                     default:
                         break;
                 }
@@ -1379,7 +1382,7 @@ namespace jalmeDor.CommunitySystem
             rectContentRectangle.X = 170;
             rectContentRectangle.Width = 270;
             e.Graphics.DrawString("___________年 ______月 _____日", m_fotContentFont, m_slbBrush, rectContentRectangle, strFormat);
-            if (m_objMentalIllVisitRecordVo.m_dtnextdate_dat.ToString() != null)
+            if (m_objMentalIllVisitRecordVo.m_dtnextdate_dat != DateTime.MinValue)
             {
                 DateTime timeTe = m_objMentalIllVisitRecordVo.m_dtnextdate_dat;
                 int iRecordYear = timeTe.Year;
