@@ -107,6 +107,8 @@ namespace jalmeDor.CommunitySystem
         {
             // The argument must be a PrintPageEventArgs, otherwise the cast throws
             // InvalidCastException.
+            if (m_objMentalIllnessInfoVO == null)
+                return;
             m_mthPrintPageSub((PrintPageEventArgs)p_objPrintArg);
         }
         public void m_mthEndPrint(object p_objPrintArg)
