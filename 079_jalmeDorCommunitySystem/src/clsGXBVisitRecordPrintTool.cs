@@ -821,7 +821,16 @@ namespace jalmeDor.CommunitySystem
                     // With layout flag 1 the content starts one row (25) below the bold title.
                     // With flag 0 it shares the title's row, and the content X must then be far
                     // enough right to clear the title.
-                    if (m_intContentAtNextLine == 1) p_intPosY = p_intPosY + 25;
+                    if (m_intContentAtNextLine == 1)
+                    {
+                        p_intPosY = p_intPosY + 25;
+                        // The page loop tests the bottom before the first content line is drawn.
+                        if (m_objPrintLineTool.m_BlnHaveNextLine())
+                        {
+                            m_blnHaveMoreLine = true;
+                            return;
+                        }
+                    }
 
 
                     // An empty section still moves down one more row, so the next title doesn't

@@ -907,7 +907,15 @@ namespace jalmeDor.CommunitySystem
                     // With slot [5] = 1 the text starts one row below the title. With 0 it starts
                     // on the title's own row at the text X, as the doctor and date entries do.
                     if (m_intContentAtNextLine == 1)
+                    {
                         p_intPosY = p_intPosY + 25;
+                        // The page loop tests the bottom before the first text row is drawn.
+                        if (m_objPrintLineTool.m_BlnHaveNextLine())
+                        {
+                            m_blnHaveMoreLine = true;
+                            return;
+                        }
+                    }
 
                     // An entry with no text still takes a row, so the next title does not print
                     // over this one.

@@ -873,7 +873,15 @@ namespace jalmeDor.CommunitySystem
                     m_blnIsFirstPrint = false;
                     // With slot 5 set to 1, the content starts one row below the label.
                     if (m_intContentAtNextLine == 1)
+                    {
                         p_intPosY += (int)enmRectangleInfo.RowStep;
+                        // The page loop tests the bottom before the first content line is drawn.
+                        if (m_objPrintLineTool.m_BlnHaveNextLine())
+                        {
+                            m_blnHaveMoreLine = true;
+                            return;
+                        }
+                    }
                     // A row with no content still moves down one row, so an empty value does not
                     // let the next label overprint this one.
                     if (!m_objPrintLineTool.m_BlnHaveNextLine())

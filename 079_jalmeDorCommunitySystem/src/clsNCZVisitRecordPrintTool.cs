@@ -124,6 +124,11 @@ namespace jalmeDor.CommunitySystem
                     if (m_intContentAtNextLine == 1)
                     {
                         p_intPosY = p_intPosY + 25;
+                        if (m_objPrintLineTool.m_BlnHaveNextLine())
+                        {
+                            m_blnHaveMoreLine = true;
+                            return;
+                        }
                     }
                     // With no content at all, the label still gets a row of its own, so the next
                     // item does not overprint it.
@@ -395,8 +400,8 @@ namespace jalmeDor.CommunitySystem
                 this.m_objPrintContext.m_mthPrintNextLine(ref m_intYPos, e.Graphics,
                     m_fotContentFont);
 
-                // The bottom test runs only after a whole item step has been drawn, so it sees the
-                // position after both the label and one content line. A new page is requested only
+                // The bottom test runs after each step, so it sees the position after the label
+                // or after one content line. A new page is requested only
                 // while lines remain; reaching 1090 with nothing left ends the job on this page
                 // instead of adding a blank one.
                 if (m_intYPos >= Convert.ToInt32(enmRectangleInfo.BottomY) &&

@@ -68,8 +68,14 @@ namespace jalmeDor.CommunitySystem
                     // A value of 1 moves the content one row (25) below the title. A value of 0
                     // prints the first content line on the title's own row, so that row's content
                     // X must clear the title text.
-                    if (m_intContentAtNextLine == 1)
+                    if (m_intContentAtNextLine == 1) {
                         p_intPosY += 25;
+                        // The page loop tests the bottom before the first content line is drawn.
+                        if (m_objPrintLineTool.m_BlnHaveNextLine()) {
+                            m_blnHaveMoreLine = true;
+                            return;
+                        }
+                    }
 
                     // When a section has no content lines, one more row is added, so an empty
                     // section still takes vertical space. With content on the next line that
