@@ -451,9 +451,9 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("4其他_______________________________________", m_fotContentFont, m_slbBrush, m_rectDrawRectangle, m_objStringFormat);
 
             // Only an exact four-character flag string is read; any other length leaves every
-            // guidance box blank. Character i is '1' when guidance item i+1 was given. The string
-            // must not be null, since Length is read directly.
-            if (m_objCurrentRecordContent.m_strZD_VCHR.Length == 4)
+            // guidance box blank. Character i is '1' when guidance item i+1 was given. A null
+            // string also leaves them blank.
+            if (m_objCurrentRecordContent.m_strZD_VCHR != null && m_objCurrentRecordContent.m_strZD_VCHR.Length == 4)
             {
                 int curnum = 1;
                 // 25 * 21 + 30 = 555, the same Y as the "1性保健" line (550 + 5). This absolute value
