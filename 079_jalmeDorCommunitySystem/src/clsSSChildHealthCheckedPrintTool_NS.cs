@@ -1319,23 +1319,23 @@ namespace jalmeDor.CommunitySystem
                     switch (objValue4.m_intBuildgrowthgraded_int)
                     {
                         case 1:
-                            address.X = 290;
+                            address.X = 410;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 2:
-                            address.X = 310;
+                            address.X = 430;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 3:
-                            address.X = 290;
+                            address.X = 410;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 4:
-                            address.X = 290;
+                            address.X = 410;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 5:
-                            address.X = 290;
+                            address.X = 410;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         default:
@@ -1347,6 +1347,7 @@ namespace jalmeDor.CommunitySystem
                 {
                     e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
                 }
+                address.X = 410;
                 e.Graphics.DrawString("1、正常 2、低体重\n3、消瘦 4、发育迟\n缓 5、超重", bodyFont, m_slbBrush, address, format);
 
                 e.Graphics.DrawLine(m_GridPen, 530, intPosY, 530, intPosY + (int)enmRectangleInfo.RowStep + 50);
@@ -1754,7 +1755,7 @@ namespace jalmeDor.CommunitySystem
                 }
 
                 e.Graphics.DrawLine(m_GridPen, 530, intPosY, 530, intPosY + (int)enmRectangleInfo.RowStep + 57);
-                address.X = 530; address.Width = 120;
+                address.X = 530; address.Y = 515; address.Width = 120;
                 e.Graphics.DrawString("1 无 2 有   □\n原因：________\n机构及科室：__________", m_fotContentFont, m_slbBrush, address, format);
 
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep + 57);
@@ -1855,26 +1856,26 @@ namespace jalmeDor.CommunitySystem
                 // 3.
                 if (objValue4.m_strZYJK_chr[0] == '1')
                 {
-                    address.X = 240;
+                    address.X = 360;
                     address.Y = 675;
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                 }
                 if (objValue4.m_strZYJK_chr[1] == '1')
                 {
-                    address.X = 240;
+                    address.X = 360;
                     address.Y = 685;
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                 }
                 if (objValue4.m_strZYJK_chr[2] == '1')
                 {
-                    address.X = 240;
+                    address.X = 360;
                     address.Y = 695;
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                 }
                 e.Graphics.DrawString("\n\n\n\n" + objValue4.m_strCare_vchr, m_fotContentFont, m_slbBrush, address, format);//下次复查
 
                 e.Graphics.DrawLine(m_GridPen, 530, intPosY, 530, intPosY + (int)enmRectangleInfo.RowStep + 95);
-                address.X = 530; address.Width = 120;
+                address.X = 530; address.Y = intPosY - 10; address.Width = 120;
                 e.Graphics.DrawString("1 中医饮食调养指导  \n2 中医起居调摄指导  \n3 传授按迎得穴、足三里穴方法 \n__________", bodyFont, m_slbBrush, address, format);//中医药健康管理
 
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep + 95);
@@ -1983,13 +1984,13 @@ namespace jalmeDor.CommunitySystem
 
                 e.Graphics.DrawLine(m_GridPen, 410, intPosY, 410, intPosY + (int)enmRectangleInfo.RowStep);
                 address.X = 410; address.Width = 120;
-                // The visit date string is drawn unformatted into the 410–530 cell.
-                e.Graphics.DrawString(objValue5.m_strCheckedDate_dat, m_fotContentFont, m_slbBrush, address, format);
+                e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
 
 
                 e.Graphics.DrawLine(m_GridPen, 530, intPosY, 530, intPosY + (int)enmRectangleInfo.RowStep);
                 address.X = 530; address.Width = 120;
-                e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
+                // The visit date string is drawn unformatted into the 530–650 cell.
+                e.Graphics.DrawString(objValue5.m_strCheckedDate_dat, m_fotContentFont, m_slbBrush, address, format);
 
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep);
                 address.X = 650; address.Width = 130;
@@ -2134,23 +2135,23 @@ namespace jalmeDor.CommunitySystem
                     switch (objValue5.m_intBuildgrowthgraded_int)
                     {
                         case 1:
-                            address.X = 290;
+                            address.X = 530;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 2:
-                            address.X = 310;
+                            address.X = 550;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 3:
-                            address.X = 290;
+                            address.X = 530;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 4:
-                            address.X = 290;
+                            address.X = 530;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 5:
-                            address.X = 290;
+                            address.X = 530;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         default:
@@ -2162,6 +2163,7 @@ namespace jalmeDor.CommunitySystem
                 {
                     e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
                 }
+                address.X = 530;
                 e.Graphics.DrawString("1、正常 2、低体重\n3、消瘦 4、发育迟\n缓 5、超重", bodyFont, m_slbBrush, address, format);
 
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep + 50);
@@ -2553,6 +2555,7 @@ namespace jalmeDor.CommunitySystem
                 {
                     e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
                 }
+                address.X = 530; address.Y = 515;
                 e.Graphics.DrawString("1 无 2 有   □\n原因：________\n机构及科室：__________", m_fotContentFont, m_slbBrush, address, format);
 
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep + 57);
@@ -2674,7 +2677,7 @@ namespace jalmeDor.CommunitySystem
 
                 e.Graphics.DrawLine(m_GridPen, 530, intPosY, 530, intPosY + (int)enmRectangleInfo.RowStep + 95);
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep + 95);
-                address.X = 650; address.Width = 130;
+                address.X = 650; address.Y = intPosY - 10; address.Width = 130;
                 e.Graphics.DrawString("1 中医饮食调养指导  \n2 中医起居调摄指导  \n3 传授按四神聪穴方法 \n__________", bodyFont, m_slbBrush, address, format);//中医药健康管理
                 address.X = 780; address.Width = 7;
 
@@ -2780,8 +2783,7 @@ namespace jalmeDor.CommunitySystem
 
                 e.Graphics.DrawLine(m_GridPen, 410, intPosY, 410, intPosY + (int)enmRectangleInfo.RowStep);
                 address.X = 410; address.Width = 120;
-                // The visit date string is drawn unformatted into the 410–530 cell.
-                e.Graphics.DrawString(objValue6.m_strCheckedDate_dat, m_fotContentFont, m_slbBrush, address, format);
+                e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
 
 
                 e.Graphics.DrawLine(m_GridPen, 530, intPosY, 530, intPosY + (int)enmRectangleInfo.RowStep);
@@ -2790,7 +2792,8 @@ namespace jalmeDor.CommunitySystem
 
                 e.Graphics.DrawLine(m_GridPen, 650, intPosY, 650, intPosY + (int)enmRectangleInfo.RowStep);
                 address.X = 650; address.Width = 130;
-                e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
+                // The visit date string is drawn unformatted into the 650–787 cell.
+                e.Graphics.DrawString(objValue6.m_strCheckedDate_dat, m_fotContentFont, m_slbBrush, address, format);
                 address.X = 780; address.Width = 7;
 
                 intPosY += ((int)enmRectangleInfo.RowStep);
@@ -2936,23 +2939,23 @@ namespace jalmeDor.CommunitySystem
                     switch (objValue6.m_intBuildgrowthgraded_int)
                     {
                         case 1:
-                            address.X = 290;
+                            address.X = 650;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 2:
-                            address.X = 310;
+                            address.X = 670;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 3:
-                            address.X = 290;
+                            address.X = 650;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 4:
-                            address.X = 290;
+                            address.X = 650;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         case 5:
-                            address.X = 290;
+                            address.X = 650;
                             e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                             break;
                         default:
@@ -2964,6 +2967,7 @@ namespace jalmeDor.CommunitySystem
                 {
                     e.Graphics.DrawString("", m_fotContentFont, m_slbBrush, address, format);
                 }
+                address.X = 650;
                 e.Graphics.DrawString("1、正常 2、低体重\n3、消瘦 4、发育迟\n缓 5、超重", bodyFont, m_slbBrush, address, format);
 
                 address.X = 780; address.Width = 7;
@@ -3475,9 +3479,10 @@ namespace jalmeDor.CommunitySystem
                     address.Y = 695;
                     e.Graphics.DrawString("√", m_fotContentFont, m_slbBrush, address, format);
                 }
-                // The note and the 6-year list below are both drawn in the rectangle set last, so
-                // a tick moves them as well.
+                // The note is drawn in the rectangle set last, so a tick moves it as well. The
+                // 6-year list below is drawn back in its own cell.
                 e.Graphics.DrawString("\n\n\n\n" + objValue6.m_strCare_vchr, m_fotContentFont, m_slbBrush, address, format);//下次复查
+                address.X = 650; address.Y = intPosY - 10;
                 e.Graphics.DrawString(
                     "1 中医饮食调养指导  \n2 中医起居调摄指导  \n3 传授按四神聪穴方法 \n__________",
                     bodyFont, m_slbBrush, address, format);//中医药健康管理
