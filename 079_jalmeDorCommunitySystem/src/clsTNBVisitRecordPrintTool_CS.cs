@@ -172,7 +172,7 @@ namespace jalmeDor.CommunitySystem
             intContinuePrint += 1;
             // After the last page all counters return to their start, so a later print job with
             // the same instance begins again from the first record.
-            if (intContinuePrint == intShang)
+            if (intContinuePrint >= intShang)
             {
                 //开始下一个打印操作
                 intContinuePrint = 0;
