@@ -52,8 +52,8 @@ namespace jalmeDor.CommunitySystem
         /// <param name="p_strModuleName"></param>
         public void Activate(string p_strModuleName)
         {
-            // Relies on objModuleNodeArr already being filled by Activate(); this overload never
-            // loads the tree itself.
+            // Uses the tree that Activate() loaded; this overload never loads it itself, so
+            // before that (or when loading failed) the panel stays empty.
             m_mthLoadNode(p_strModuleName);
         }
 
@@ -125,7 +125,7 @@ namespace jalmeDor.CommunitySystem
             m_lblTitle.Text = p_strModuleName;
             //清空原来的节点
             m_lsvItem.Items.Clear();
-            if (p_strModuleName == null)
+            if (p_strModuleName == null || objModuleNodeArr == null)
             {
             }
             else
@@ -245,7 +245,7 @@ namespace jalmeDor.CommunitySystem
                     if (index != -1)
                     {                       
                         String[] arrTmp = strMethod.Substring(index+1, strMethod.Length-index-2).Split(',');
-                        arrParam = arrTmp;
+                        arrParam = (arrTmp.Length == 1 && arrTmp[0].Length == 0) ? null : arrTmp;
 
                         strMethod = strMethod.Substring(0, index);
                         // Found by name alone, so an overloaded method raises
