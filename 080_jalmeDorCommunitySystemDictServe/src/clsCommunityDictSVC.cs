@@ -366,7 +366,7 @@ namespace jalmeDor.CommunitySystem_DictServer
                         objRecord = new CommunitySystemVO.clsCommunityDict_VO();
 
                         objRecord.m_intCommunityDictSeq = Convert.ToInt32(objRow["dictseqid_chr"]);
-                        objRecord.m_intCommunityDictKind = 0;
+                        objRecord.m_intCommunityDictKind = Convert.ToInt32(objRow["dictkind_chr"]);
                         objRecord.m_strCommunityDictDefineCode = objRow["dictdefinecode_vchr"].ToString();
                         objRecord.m_strCommunityDictJXCode = objRow["jxcode_chr"].ToString();
                         objRecord.m_strCommunityDictCode = objRow["dictcode_vchr"].ToString();
