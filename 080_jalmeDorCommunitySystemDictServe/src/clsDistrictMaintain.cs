@@ -136,7 +136,7 @@ namespace jalmeDor.CommunitySystem_DictServer
                 // giving id 1 and sort 1; with max id 57 and max sort 40 the new row gets 58 and
                 // 41.
                 string strSql = @"select nvl(max(t.id_int), 0) + 1 id, nvl(max(t.sort_int), 0) + 1 sort
-  from t_aid_district t;";
+  from t_aid_district t";
 
                 DataTable dtbData = new DataTable();
 
