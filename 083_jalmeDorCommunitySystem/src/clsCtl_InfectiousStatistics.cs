@@ -127,6 +127,7 @@ namespace jalmeDor.CommunitySystem
             }
             catch (Exception objEx)
             {
+                ProgressBar.Hide();
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件clsSvc_ChargeReportAssist_Query)操作异常，" + objEx.Message);
                 // Redraw may have been switched off before the failure, so it is restored here.
