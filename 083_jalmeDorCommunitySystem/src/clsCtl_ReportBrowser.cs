@@ -342,7 +342,7 @@ namespace jalmeDor.CommunitySystem
             // sex only.
             dtFrom = dtFrom.DefaultView.ToTable();
 
-            dtFrom.Columns.Add("bmi", System.TypeCode.Single.GetType());
+            dtFrom.Columns.Add("bmi", typeof(float));
             int count = dtFrom.Rows.Count;
             for (int i = 0; i < count; i++)
             {
@@ -931,7 +931,7 @@ namespace jalmeDor.CommunitySystem
             bool result = false;
             foreach (int index in p_intIndex)
             {
-                if (index > -1 && index < p_strSource.Length - 1)
+                if (index > -1 && index < p_strSource.Length)
                 {
                     if (p_strSource[index] == p_chrDest)
                     {
@@ -1436,9 +1436,9 @@ namespace jalmeDor.CommunitySystem
             for (int i = p_intYearEnd; i >= p_intYearStart; i--)
             {
                 dtTo = Convert.ToDateTime((i + 1).ToString() + "-01-01 00:00:00");
-                // The newest year ends now. Each earlier year ends at the start of the following
+                // The current year ends now. Each earlier year ends at the start of the following
                 // year.
-                if (i == p_intYearEnd)
+                if (i == DateTime.Now.Year)
                 {
                     dtTo = DateTime.Now;
                 }
@@ -2763,7 +2763,7 @@ namespace jalmeDor.CommunitySystem
             int.TryParse(p_strHasOculate, out iHasOculate);
             if (iNeedOculate <= 0) return string.Empty;
 
-            rx = iHasOculate * 100 / iNeedOculate; ;
+            rx = iHasOculate * 100.0 / iNeedOculate; ;
             if (rx == 0) return string.Empty;
             else return rx.ToString("0.0");
         }
@@ -2775,7 +2775,7 @@ namespace jalmeDor.CommunitySystem
             double rx = 0;
             if (p_iNeedOculate <= 0) return string.Empty;
 
-            rx = p_iHasOculate * 100 / p_iNeedOculate; ;
+            rx = p_iHasOculate * 100.0 / p_iNeedOculate; ;
             if (rx == 0) return string.Empty;
             else return rx.ToString("0.0");
         }
