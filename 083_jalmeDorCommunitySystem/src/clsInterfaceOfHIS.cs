@@ -763,8 +763,9 @@ namespace jalmeDor.CommunitySystem
                 if (m_intRes[0] > 0)
                     m_strMessage = "您有 " + m_intRes[0].ToString() + "条未上报的传染病记录 ";
                 if (m_intRes[1] > 0)
-                    m_strMessage = m_strMessage + "和 " + m_intRes[1].ToString() + "条未上报的慢病记录";
-                MessageBox.Show(m_strMessage + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    m_strMessage = (m_strMessage.Length > 0 ? m_strMessage + "和 " : "您有 ") + m_intRes[1].ToString() + "条未上报的慢病记录";
+                if (m_strMessage.Length > 0)
+                    MessageBox.Show(m_strMessage + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }

@@ -537,9 +537,10 @@ namespace jalmeDor.Ehr.Interface
                     }
                     if (intCountArr[1] > 0)
                     {
-                        strMsg = strMsg + "和 " + intCountArr[1].ToString() + "条未上报的慢病记录";
+                        strMsg = (strMsg.Length > 0 ? strMsg + "和 " : "您有 ") + intCountArr[1].ToString() + "条未上报的慢病记录";
                     }
-                    MessageBox.Show(strMsg + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (strMsg.Length > 0)
+                        MessageBox.Show(strMsg + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
