@@ -93,7 +93,7 @@ namespace jalmeDor.CommunitySystem
                 }
             }
 
-            ((clsCtl_InfectiousStatistics)objController).m_mthGetInfectious(this.dteBegin.Value, this.dteEnd.Value, this.MonitorFlag, this.m_txtListInfection.Text);
+            ((clsCtl_InfectiousStatistics)objController).m_mthGetInfectious(this.dteBegin.Value, this.dteEnd.Value, this.MonitorFlag, this.m_txtListInfection.Enabled ? this.m_txtListInfection.Text : "");
         }
 
         #region 传染病类型
