@@ -346,6 +346,19 @@ namespace jalmeDor.CommunitySystem
             m_mthZoomSelect(5);
         }
 
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            if (!this.m_objController.m_blnIsDataWindowAllowed(this.m_dwView))
+            {
+                return;
+            }
+            foreach (ToolStripMenuItem tlsItem in tlsZoom.DropDownItems)
+            {
+                tlsItem.Image = null;
+            }
+            this.m_objController.m_mthReportZoom(50);
+        }
+
         private void tlsSave_Click(object sender, EventArgs e)
         {
             this.m_objController.m_mthReportSave();
@@ -638,21 +651,21 @@ namespace jalmeDor.CommunitySystem
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(94, 22);
             this.toolStripMenuItem2.Text = "50%";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.tlsZoom0_Click);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
             // 
             // toolStripMenuItem3
             // 
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(94, 22);
             this.toolStripMenuItem3.Text = "75%";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.tlsZoom1_Click);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.tlsZoom0_Click);
             // 
             // toolStripMenuItem4
             // 
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Size = new System.Drawing.Size(94, 22);
             this.toolStripMenuItem4.Text = "100%";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.tlsZoom2_Click);
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.tlsZoom1_Click);
             // 
             // toolStripMenuItem5
             // 
@@ -666,7 +679,7 @@ namespace jalmeDor.CommunitySystem
             this.toolStripMenuItem6.Name = "toolStripMenuItem6";
             this.toolStripMenuItem6.Size = new System.Drawing.Size(94, 22);
             this.toolStripMenuItem6.Text = "200%";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.tlsZoom4_Click);
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.tlsZoom5_Click);
             // 
             // m_dwView
             // 
