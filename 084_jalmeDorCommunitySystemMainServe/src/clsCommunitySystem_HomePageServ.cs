@@ -29,7 +29,7 @@ namespace jalmeDor.CommunitySystem_MainServer
             // table, possibly empty.
             p_dtResult = new DataTable();
             long Result = 0;
-            if (Result <= 0)
+            if (Result < 0)
             {
                 return Result;
             }
@@ -58,7 +58,7 @@ namespace jalmeDor.CommunitySystem_MainServer
         {
             p_dtResult = new DataTable();
             long Result = 0;
-            if (Result <= 0)
+            if (Result < 0)
             {
                 return Result;
             }
@@ -84,7 +84,7 @@ namespace jalmeDor.CommunitySystem_MainServer
         {
             p_dtResult = new DataTable();
             long Result = 0;
-            if (Result <= 0)
+            if (Result < 0)
             {
                 return Result;
             }
