@@ -677,6 +677,8 @@ connect by prior tt.moduleid_chr = tt.parentid_chr";
             {
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objErr);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
