@@ -656,6 +656,7 @@ values
                     lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrivilege, "seq_cs_public", out intSeqId);
                     if (lngRes <= 0)
                     {
+                        ContextUtil.SetAbort();
                         return lngRes;
                     }
 
@@ -672,11 +673,18 @@ values
                     dbParam[4].Value = p_objRecordArr[i].m_strRemark;
                     dbParam[5].Value = 1;
                     lngRes = objService.lngExecuteParameterSQL(strSql, out lngRowsAffected, dbParam);
+                    if (lngRes <= 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return lngRes;
+                    }
                 }
 
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
+                ContextUtil.SetAbort();
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
             }
@@ -733,6 +741,11 @@ values
                     dbParam[4].Value = 1;
                     dbParam[5].Value = p_objRecordArr[i].m_lngSeqId;
                     lngRes = objService.lngExecuteParameterSQL(strSql, out lngRowsAffected, dbParam);
+                    if (lngRes <= 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return lngRes;
+                    }
                 }
 
                 objService.Dispose();
@@ -740,6 +753,8 @@ values
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
+                ContextUtil.SetAbort();
                 clsLogText objLog = new clsLogText();
 
                 objLog.LogError(objEx);
@@ -977,6 +992,7 @@ values
                     lngRes = clsPublicRecordServ.m_lngGetSequence(p_objPrincipal, "seq_cs_public", out intSeqId);
                     if (lngRes <= 0)
                     {
+                        ContextUtil.SetAbort();
                         return lngRes;
                     }
 
@@ -1000,6 +1016,11 @@ values
 
 
                     lngRes = objService.lngExecuteParameterSQL(strSql, out lngRowsAffected, dbParam);
+                    if (lngRes <= 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return lngRes;
+                    }
                 }
 
                 objService.Dispose();
@@ -1009,6 +1030,8 @@ values
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
+                ContextUtil.SetAbort();
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
@@ -1082,6 +1105,11 @@ values
                     dbParam[11].Value = 1;
                     dbParam[12].Value = p_objRecordArr[i].m_lngSeqId;
                     lngRes = objService.lngExecuteParameterSQL(strSql, out lngRowsAffected, dbParam);
+                    if (lngRes <= 0)
+                    {
+                        ContextUtil.SetAbort();
+                        return lngRes;
+                    }
                 }
 
                 objService.Dispose();
@@ -1090,6 +1118,8 @@ values
             }
             catch (Exception objEx)
             {
+                lngRes = 0;
+                ContextUtil.SetAbort();
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
                 objLog = null;
