@@ -888,8 +888,9 @@ select m.inhabitantcode_chr,
                     prior communitycode_chr = parentcommunity_chr
                     start with parentcommunity_chr = '1') n on n.communitycode_chr =
                                                                m.communitycode_chr
-                                                           and t.parturitiondate_dat >= ?
-                                                           and t.parturitiondate_dat < ?
+ where t.status_int = 1
+   and t.parturitiondate_dat >= ?
+   and t.parturitiondate_dat < ?
  order by m.communitycode_chr, type_int desc";
                 objHRPTableSvc.CreateDatabaseParameter(2, out objSQLParam);
                 objSQLParam[0].DbType = DbType.DateTime;
@@ -1032,7 +1033,7 @@ select m.inhabitantcode_chr,
        m.birthdate_dat,
        n.communitycode_chr,
        n.parentcommunity_chr,
-       t.avoirdupoisgraded as lowweight,
+       t.avoirdupoisgraded_vchr as lowweight,
        t.staturegraded_vchr as lowheight,
        'childcheck' as type_int
   from t_cs_childhealthchecked t
@@ -1209,7 +1210,7 @@ select t.inhabitantcode_chr as inhabitantcode_chr,
                 strSQL = @"
  select t.inhabitantcode_chr as inhabitantcode_chr,
          m.birthdate_dat as birthdate_dat,
-         '1' as survial,
+         '1' as survival,
          '中' as avoirdupoisgraded,
          'childdeath' as type_vchr
     from t_cs_childdeathmanage t
