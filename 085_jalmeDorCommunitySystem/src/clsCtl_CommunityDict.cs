@@ -66,7 +66,7 @@ namespace jalmeDor.CommunitySystem
         {
             // The duplicate check ignores infectionid, so the same alias name under the same type
             // is refused even for another disease.
-            DataRow[] drs = m_dtInfecAlias.Select("aliasname = '" + p_objRecord.m_strInfectionAlias + "' and diseasetype = '" + m_strAliasType + "'");
+            DataRow[] drs = m_dtInfecAlias.Select("aliasname = '" + (p_objRecord.m_strInfectionAlias + "").Replace("'", "''") + "' and diseasetype = '" + m_strAliasType + "'");
             if (drs != null && drs.Length != 0)
             {
                 MessageBox.Show("已存在相同的别名！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
