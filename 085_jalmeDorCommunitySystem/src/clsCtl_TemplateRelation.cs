@@ -75,13 +75,13 @@ namespace jalmeDor.CommunitySystem
             long m_lngRes = m_objDomain.m_lngModifyFormInfo(p_objVO);
             if (m_lngRes > 0)
             {
-                // The table row is picked by the selected grid row's index. This matches only
-                // while the grid shows the table unsorted and unfiltered, which m_mthSearchForm
-                // changes.
-                m_dtFormInfo.Rows[m_objViewer.m_dgvFormInfo.SelectedRows[0].Index]["formname_vchr"] = p_objVO.m_strFormName;
-                m_dtFormInfo.Rows[m_objViewer.m_dgvFormInfo.SelectedRows[0].Index]["namespace_vchr"] = p_objVO.m_strNameSpace;
-                m_dtFormInfo.Rows[m_objViewer.m_dgvFormInfo.SelectedRows[0].Index]["classname_vchr"] = p_objVO.m_strClassName;
-                m_dtFormInfo.Rows[m_objViewer.m_dgvFormInfo.SelectedRows[0].Index]["dllname_vchr"] = p_objVO.m_strDLLName;
+                // The table row is taken from the selected grid row's bound item, so it stays
+                // correct when the grid is sorted or filtered.
+                DataRow drSelected = ((DataRowView)m_objViewer.m_dgvFormInfo.SelectedRows[0].DataBoundItem).Row;
+                drSelected["formname_vchr"] = p_objVO.m_strFormName;
+                drSelected["namespace_vchr"] = p_objVO.m_strNameSpace;
+                drSelected["classname_vchr"] = p_objVO.m_strClassName;
+                drSelected["dllname_vchr"] = p_objVO.m_strDLLName;
 
                 MessageBox.Show("保存成功！", "提示");
             }
@@ -97,8 +97,8 @@ namespace jalmeDor.CommunitySystem
             long m_lngRes = m_objDomain.m_lngDelFormInfo(p_lngSeqID, clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strEmpID);
             if (m_lngRes > 0)
             {
-                // Same index rule as in m_lngModifyFormInfo.
-                m_dtFormInfo.Rows.RemoveAt(m_objViewer.m_dgvFormInfo.SelectedRows[0].Index);
+                // Same row lookup as in m_lngModifyFormInfo.
+                m_dtFormInfo.Rows.Remove(((DataRowView)m_objViewer.m_dgvFormInfo.SelectedRows[0].DataBoundItem).Row);
                 m_objViewer.m_mthClear();
                 MessageBox.Show("删除成功！", "提示");
             }
@@ -239,7 +239,20 @@ namespace jalmeDor.CommunitySystem
         {
             // Substring match on the form name. An empty keyword gives '%%', which shows every row
             // with a form name.
-            m_dtFormInfo.DefaultView.RowFilter = "formname_vchr like '%" + p_strKeyWords + "%'";
+            m_dtFormInfo.DefaultView.RowFilter = "formname_vchr like '%" + m_strEscapeLikeValue(p_strKeyWords) + "%'";
+        }
+
+        private static string m_strEscapeLikeValue(string p_strValue)
+        {
+            if (p_strValue == null) return string.Empty;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in p_strValue)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']') sb.Append('[').Append(c).Append(']');
+                else if (c == '\'') sb.Append("''");
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
     }
 }
