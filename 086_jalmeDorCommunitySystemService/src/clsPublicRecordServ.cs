@@ -428,7 +428,7 @@ namespace jalmeDor.CommunitySystemService
                 clsHRPTableService objMySvr = new clsHRPTableService();
                 lngRes = objMySvr.lngGetDataTableWithoutParameters(strSql, out p_dtResult);
                 DataView dvTableView = p_dtResult.DefaultView;
-                dvTableView.RowFilter = "'(char)id'<>  'icd_path'";
+                dvTableView.RowFilter = "Convert(id, 'System.String') <> icd_path";
                 p_dtResult = dvTableView.ToTable();
                 objMySvr.Dispose();
                 objMySvr = null;
@@ -749,6 +749,8 @@ namespace jalmeDor.CommunitySystemService
             p_dtResult = null;
             long lngRes = 0;
             lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "clsPublicRecordServ", "m_lngGetMedicineIdAndName");
+            if (lngRes <= 0)
+                return lngRes;
             string strParmSql = @"select t.parmvalue_vchr from t_bse_sysparm t where t.parmcode_chr = ? and t.status_int = 1";
             try
             {
@@ -1427,7 +1429,7 @@ syscode_chr=?";
                         p_objRecordArr[i].m_strGENETICDISEASEHISTORY_VCHR = dr["GENETICDISEASEHISTORY_VCHR"].ToString().Trim();
                         p_objRecordArr[i].m_strDEFORMITYCASE_VCHR = dr["DEFORMITYCASE_VCHR"].ToString().Trim();
                         p_objRecordArr[i].m_intDEATH_INT = Convert.ToInt32(dr["archivesstatus_int"].ToString());
-                        p_objRecordArr[i].m_dtmDEATHDATE_DAT = Convert.ToDateTime(dr["DEATHDATE_DAT"]);
+                        p_objRecordArr[i].m_dtmDEATHDATE_DAT = dr["DEATHDATE_DAT"] == System.DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["DEATHDATE_DAT"]);
                         p_objRecordArr[i].m_strCREATEUNIT_VCHR = dr["CREATEUNIT_VCHR"].ToString().Trim();
                         p_objRecordArr[i].m_strNATIVE_VCHR = dr["NATIVEPLACE_VCHR"].ToString().Trim();
                         p_objRecordArr[i].m_strCENSUSTYPE_VCHR = dr["CENSUSTYPE_VCHR"].ToString().Trim();
