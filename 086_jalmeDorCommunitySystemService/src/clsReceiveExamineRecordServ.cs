@@ -36,14 +36,15 @@ namespace jalmeDor.CommunitySystemService
 			{
 				return lngRes;
 			}
-			// A record is returned once for each of its history rows, and createdate_dat comes
-			// from the history row. A record with no history row is left out.
+			// A record is returned once, joined to its earliest history row, and createdate_dat
+			// comes from that row. A record with no history row is left out.
 			string strSQL = @"select a.seqid_int,a.inhabitantcode_chr,a.zgzl_vchr,a.kgzl_vchr,a.pg_vchr,a.czjh_vchr,a.receivedate_dat,c.createdate_dat,a.createdoctorid_chr ,b.lastname_vchr
                                 from t_cs_receiveexaminerecord a,t_bse_employee b
                                      ,t_cs_receiverecord_history c
                                 where a.createdoctorid_chr = b.empid_chr(+)
                                       and a.inhabitantcode_chr = ?
                                       and c.seqid_int = a.seqid_int
+                                      and c.modifydate_dat = (select min(h.modifydate_dat) from t_cs_receiverecord_history h where h.seqid_int = a.seqid_int)
                                       and a.status_int = 1
                                 order by a.receivedate_dat desc";
 			
@@ -181,6 +182,9 @@ namespace jalmeDor.CommunitySystemService
 			{
 				Pub.Utility.clsLogText objLog = new Pub.Utility.clsLogText();
 				objLog.LogError(objEx);
+				lngRes = 0;
+				p_intSeqID = 0;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -238,6 +242,11 @@ namespace jalmeDor.CommunitySystemService
 				objPar[6].Value = p_objRecord.m_intSEQID_INT;
 				long lngRowAffected = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSQL, out lngRowAffected, objPar);
+				if (lngRes <= 0 || lngRowAffected <= 0)
+				{
+					objHRPServ.Dispose();
+					return lngRes <= 0 ? lngRes : 0;
+				}
 
 				// The history row takes createdate_dat from the caller's record rather than
 				// sysdate. The caller must pass the record's original creation time to keep it in
@@ -266,6 +275,8 @@ namespace jalmeDor.CommunitySystemService
 			{
 				Pub.Utility.clsLogText objLog = new Pub.Utility.clsLogText();
 				objLog.LogError(objEx);
+				lngRes = 0;
+				ContextUtil.SetAbort();
 			}
 			finally 
 			{
@@ -363,9 +374,8 @@ namespace jalmeDor.CommunitySystemService
 					for (int i = 0 ; i < dtbRecord.Rows.Count ; i ++)
 					{
 						dr = dtbRecord.Rows[i];
-						// The time part is dropped here. Feeding these strings back into
-						// m_lngGetReceiveExamineRecordByDate only finds records stored at
-						// midnight.
+						// The time part is dropped here. m_lngGetReceiveExamineRecordByDate compares
+						// by day, so these strings still find records stored at any time.
 						p_strDateListArr[i] = Convert.ToDateTime(dr[0].ToString()).ToString("yyyy-MM-dd");
 					}
 				}
@@ -401,12 +411,12 @@ namespace jalmeDor.CommunitySystemService
 			{
 				return lngRes;
 			}
-			// receivedate_dat must equal the given value exactly, time included. A date string
-			// with no time parses to midnight, so it only matches rows stored at 00:00:00.
+			// receivedate_dat is compared by day only, so a date string with no time matches
+			// records stored at any time on that day.
 			string strSQL = @"select seqid_int,inhabitantcode_chr,zgzl_vchr,kgzl_vchr,pg_vchr,czjh_vchr,receivedate_dat,createdoctorid_chr,lastname_vchr
                                 from t_cs_receiveexaminerecord a,t_bse_employee b
                                 where a.createdoctorid_chr = b.empid_chr(+)
-                                      and a.inhabitantcode_chr = ? and a.receivedate_dat = ?
+                                      and a.inhabitantcode_chr = ? and trunc(a.receivedate_dat) = trunc(?)
                                       and a.status_int = 1";
 			try
 			{
