@@ -166,6 +166,11 @@ namespace jalmeDor.CommunitySystemService
                 //执行插入表操作
                 long lngAffectRows = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes;
+                }
 
                 //插入历史纪录表
                 strSql = @"insert into t_cs_transfer_out_history
@@ -190,7 +195,7 @@ namespace jalmeDor.CommunitySystemService
                 objParam[12].Value = p_objRecord.m_strMODIFYUSERID_CHR;
 
                 // lngRes now holds the history insert's result, and that value is what the method
-                // returns. The main insert's result is not kept.
+                // returns. A failed main insert has already returned its own result.
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
 
                 //销毁对象
@@ -201,6 +206,8 @@ namespace jalmeDor.CommunitySystemService
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objE);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -259,6 +266,11 @@ namespace jalmeDor.CommunitySystemService
                 //执行更新表操作
                 long lngAffectRows = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
+                if (lngRes <= 0 || lngAffectRows <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes <= 0 ? lngRes : 0;
+                }
 
                 //插入历史纪录表
                 strSql = @"insert into t_cs_transfer_out_history
@@ -286,8 +298,8 @@ namespace jalmeDor.CommunitySystemService
                 objParam[12].Value = p_objRecord.m_dtmCREATEDATE_DAT;
                 objParam[13].Value = p_objRecord.m_strMODIFYUSERID_CHR;
 
-                // The method returns this history insert's result; the update's own result is not
-                // kept.
+                // The method returns this history insert's result once the update has changed a
+                // row.
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
 
                 //销毁对象
@@ -298,6 +310,8 @@ namespace jalmeDor.CommunitySystemService
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objE);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -663,6 +677,11 @@ namespace jalmeDor.CommunitySystemService
                 //执行插入表操作
                 long lngAffectRows = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
+                if (lngRes <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes;
+                }
 
                 //插入历史纪录表
                 strSql = @"insert into t_cs_transfer_in_history
@@ -687,7 +706,7 @@ namespace jalmeDor.CommunitySystemService
                 objParam[12].Value = p_objRecord.m_strMODIFYUSERID_CHR;
 
                 // lngRes now holds the history insert's result, and that value is what the method
-                // returns. The main insert's result is not kept.
+                // returns. A failed main insert has already returned its own result.
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
 
                 //销毁对象
@@ -698,6 +717,8 @@ namespace jalmeDor.CommunitySystemService
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objE);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -756,6 +777,11 @@ namespace jalmeDor.CommunitySystemService
                 //执行更新表操作
                 long lngAffectRows = -1;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
+                if (lngRes <= 0 || lngAffectRows <= 0)
+                {
+                    objHRPServ.Dispose();
+                    return lngRes <= 0 ? lngRes : 0;
+                }
 
                 //插入历史纪录表
                 strSql = @"insert into t_cs_transfer_in_history
@@ -783,8 +809,8 @@ namespace jalmeDor.CommunitySystemService
                 objParam[12].Value = p_objRecord.m_dtmCREATEDATE_DAT;
                 objParam[13].Value = p_objRecord.m_strMODIFYUSERID_CHR;
 
-                // The method returns this history insert's result; the update's own result is not
-                // kept.
+                // The method returns this history insert's result once the update has changed a
+                // row.
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngAffectRows, objParam);
 
                 //销毁对象
@@ -795,6 +821,8 @@ namespace jalmeDor.CommunitySystemService
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objE);
+                lngRes = 0;
+                ContextUtil.SetAbort();
             }
             finally
             {
