@@ -377,6 +377,7 @@ namespace jalmeDor.Cp.Dict.Gui
             {
                 General.clsLogText objLogText = new General.clsLogText();
                 objLogText.LogError("连接中间件iCare.Cp.Dict.Svc.clsCpDictQuerySvc操作异常，m_lngGetSimpleCpInfo" + objex.Message);
+                return;
             }
             finally
             {
@@ -618,8 +619,11 @@ namespace jalmeDor.Cp.Dict.Gui
             // lngRes stays 0 after an exception, so no success message is shown.
             if (lngRes > 0)
             {
-                // On success the selected grid row is removed.
-                m_objViewer.dgvSeach.Rows.Remove(m_objViewer.dgvSeach.SelectedRows[0]);
+                // On success the selected grid row is removed when it holds the deleted pathway.
+                if (strCpIdTmp.Equals(m_objViewer.dgvSeach.SelectedRows[0].Cells["colCpId"].Value))
+                {
+                    m_objViewer.dgvSeach.Rows.Remove(m_objViewer.dgvSeach.SelectedRows[0]);
+                }
                 MessageBox.Show("临床路径删除成功！");
             }
         }
