@@ -1573,6 +1573,7 @@ namespace jalmeDor.Cp.Dict.Gui
                     // 1. Example: 1, 3, 3, 4 becomes 1, 2, 2, 3. The last grid row is not visited.
                     // Only the cell text changes; the m_intRecipenNo in each row's Tag stays as it
                     // was, and the save reads the cell.
+                    int.TryParse(Convert.ToString(m_objViewer.m_dtvGroupDetail.Rows[0].Cells["dtv_RecipeNo"].Value), out Count);
                     m_objViewer.m_dtvGroupDetail.Rows[0].Cells["dtv_RecipeNo"].Value = 1;
                     for (int i = 1; i < m_objViewer.m_dtvGroupDetail.Rows.Count - 1; i++)
                     {
@@ -1697,7 +1698,7 @@ namespace jalmeDor.Cp.Dict.Gui
         {
             // RemoveAt shifts the following rows up, so one inner pass skips the row after each
             // removal. Repeating the pass once per row removes every row whose name is blank.
-            for (int i = 0; i < m_objViewer.m_dtvGroupDetail.Rows.Count; i++)
+            for (int i = 0, intRows = m_objViewer.m_dtvGroupDetail.Rows.Count; i < intRows; i++)
             {
                 for (int j = 0; j < m_objViewer.m_dtvGroupDetail.Rows.Count; j++)
                 {
@@ -2595,15 +2596,15 @@ namespace jalmeDor.Cp.Dict.Gui
         /// <param name="lv"></param>
         public void m_mthLsvDoubleClick(ListView lv)
         {
-            if (lv != null)
+            if (lv != null && lv.SelectedItems.Count > 0)
             {
                 if (lv.Name == "m_lsvNurse")
                 {
-                    m_objViewer.m_txtNurse.Text = lv.SelectedItems.ToString();
+                    m_objViewer.m_txtNurse.Text = lv.SelectedItems[0].Text;
                 }
                 if (lv.Name == "m_lsvTreat")
                 {
-                    m_objViewer.m_txtTreatMent.Text = lv.SelectedItems.ToString();
+                    m_objViewer.m_txtTreatMent.Text = lv.SelectedItems[0].Text;
                 }
             }
         }
