@@ -71,7 +71,7 @@ namespace jalmeDor.Cp.Dict.Gui
                         // SelectedIndices[0] needs at least one selected row, either from the loop
                         // above or from an earlier user selection; with none it throws. When
                         // several rows are selected, it gives the lowest index.
-                        if(k != m_objViewer.lsvVariaInfo.SelectedIndices[0]&&m_objViewer.txtVariaID.Text.Trim()== m_objViewer.lsvVariaInfo.Items[k].SubItems[0].Text.Trim())
+                        if(k != m_objViewer.lsvVariaInfo.SelectedIndices[0]&&m_objViewer.txtVariaID.Text.Trim()== m_objViewer.lsvVariaInfo.Items[k].SubItems[1].Text.Trim())
                         {
                             MessageBox.Show("ID已经存在,请选择另一个ID！","提示");
                             m_objViewer.txtVariaID.Select();
@@ -253,7 +253,7 @@ namespace jalmeDor.Cp.Dict.Gui
                     }
                     for (k = 0; k < m_objViewer.lsvVariaEffect.Items.Count; k++)
                     {
-                        if (k != m_objViewer.lsvVariaEffect.SelectedIndices[0] && m_objViewer.txtEffectID.Text.Trim() == m_objViewer.lsvVariaEffect.Items[k].SubItems[0].Text.Trim())
+                        if (k != m_objViewer.lsvVariaEffect.SelectedIndices[0] && m_objViewer.txtEffectID.Text.Trim() == m_objViewer.lsvVariaEffect.Items[k].SubItems[1].Text.Trim())
                         {
                             MessageBox.Show("ID已经存在,请选择另一个ID！", "提示");
                             m_objViewer.txtEffectID.Select();
@@ -876,7 +876,7 @@ namespace jalmeDor.Cp.Dict.Gui
                     }
                     for (k = 0; k < m_objViewer.lsvCpResult.Items.Count; k++)
                     {
-                        if (k != m_objViewer.lsvCpResult.SelectedIndices[0] && m_objViewer.txtResultId.Text.Trim() == m_objViewer.lsvCpResult.Items[k].SubItems[0].Text.Trim())
+                        if (k != m_objViewer.lsvCpResult.SelectedIndices[0] && m_objViewer.txtResultId.Text.Trim() == m_objViewer.lsvCpResult.Items[k].SubItems[1].Text.Trim())
                         {
                             MessageBox.Show("ID已经存在,请选择另一个ID！", "提示");
                             m_objViewer.txtResultId.Select();
@@ -979,7 +979,7 @@ namespace jalmeDor.Cp.Dict.Gui
                     }
                     for (k = 0; k < m_objViewer.lsvVariaInfo.Items.Count; k++)
                     {
-                        if (k != m_objViewer.lsvVariaInfo.SelectedIndices[0] && m_objViewer.txtVariaID.Text.Trim() == m_objViewer.lsvVariaInfo.Items[k].SubItems[0].Text.Trim())
+                        if (k != m_objViewer.lsvVariaInfo.SelectedIndices[0] && m_objViewer.txtVariaID.Text.Trim() == m_objViewer.lsvVariaInfo.Items[k].SubItems[1].Text.Trim())
                         {
                             MessageBox.Show("ID已经存在,请选择另一个ID！", "提示");
                             m_objViewer.txtVariaID.Select();
@@ -1093,7 +1093,7 @@ namespace jalmeDor.Cp.Dict.Gui
                     }
                     for (k = 0; k < m_objViewer.lsvExplainInfo.Items.Count; k++)
                     {
-                        if (k != m_objViewer.lsvExplainInfo.SelectedIndices[0] && m_objViewer.txtExplainID.Text.Trim() == m_objViewer.lsvExplainInfo.Items[k].SubItems[0].Text.Trim())
+                        if (k != m_objViewer.lsvExplainInfo.SelectedIndices[0] && m_objViewer.txtExplainID.Text.Trim() == m_objViewer.lsvExplainInfo.Items[k].SubItems[1].Text.Trim())
                         {
                             MessageBox.Show("ID已经存在,请选择另一个ID！", "提示");
                             m_objViewer.txtExplainID.Select();
