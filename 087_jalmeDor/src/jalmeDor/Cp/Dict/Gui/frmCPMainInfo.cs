@@ -60,7 +60,7 @@ namespace jalmeDor.Cp.Dict.Gui
                 {
                     return;
                 }
-                flowLayoutPanel1.HorizontalScroll.Value += 10;
+                flowLayoutPanel1.HorizontalScroll.Value = Math.Max(flowLayoutPanel1.HorizontalScroll.Minimum, Math.Min(flowLayoutPanel1.HorizontalScroll.Maximum, flowLayoutPanel1.HorizontalScroll.Value + (e.Delta > 0 ? -10 : 10)));
                 lastRightPanelHorizontalScrollValue = flowLayoutPanel1.HorizontalScroll.Value;
                 flowLayoutPanel1.Refresh();
                 flowLayoutPanel1.Invalidate();
