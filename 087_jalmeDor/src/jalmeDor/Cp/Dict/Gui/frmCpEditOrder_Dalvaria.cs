@@ -177,11 +177,12 @@ namespace jalmeDor.Cp.Dict.Gui
             if (e.KeyCode == Keys.Return)
             {
                 // A disabled frequency box means a temporary order. Enter then takes the
-                // highlighted usage and jumps to save, skipping frequency. SelectedItems[0]
-                // requires a highlighted row.
+                // highlighted usage, when a row is highlighted, and jumps to save, skipping
+                // frequency.
                 if (!m_txtFreq.Enabled)
                 {
-                    m_txtUser.Text = m_txtUser.m_listView.SelectedItems[0].SubItems[1].Text.Trim();
+                    if (m_txtUser.m_listView.SelectedItems.Count > 0)
+                        m_txtUser.Text = m_txtUser.m_listView.SelectedItems[0].SubItems[1].Text.Trim();
                     m_txtUser.m_blnEnterShowList = false;
                     this.btnOrderAdd.Focus();
                 }
@@ -316,9 +317,9 @@ namespace jalmeDor.Cp.Dict.Gui
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Copies the first column of the highlighted row, so a row must be highlighted
-                // before Enter is pressed.
-                m_txtFreq.Text = m_txtFreq.m_listView.SelectedItems[0].SubItems[0].Text;
+                // Copies the first column of the highlighted row, when a row is highlighted.
+                if (m_txtFreq.m_listView.SelectedItems.Count > 0)
+                    m_txtFreq.Text = m_txtFreq.m_listView.SelectedItems[0].SubItems[0].Text;
                 m_txtFreq.m_blnEnterShowList = false;
                 this.btnOrderAdd.Focus();
             }

@@ -443,7 +443,8 @@ namespace jalmeDor.Cp.Opr.Gui
             {
                 if (!m_txtFreq.Enabled)
                 {
-                    m_txtUser.Text = m_txtUser.m_listView.SelectedItems[0].SubItems[1].Text.Trim();
+                    if (m_txtUser.m_listView.SelectedItems.Count > 0)
+                        m_txtUser.Text = m_txtUser.m_listView.SelectedItems[0].SubItems[1].Text.Trim();
                     m_txtUser.m_blnEnterShowList = false;
                     this.m_cmdSave.Focus();
                 }
@@ -507,7 +508,8 @@ namespace jalmeDor.Cp.Opr.Gui
         {
             if (e.KeyCode == Keys.Return)
             {
-                m_txtFreq.Text = m_txtFreq.m_listView.SelectedItems[0].SubItems[0].Text;
+                if (m_txtFreq.m_listView.SelectedItems.Count > 0)
+                    m_txtFreq.Text = m_txtFreq.m_listView.SelectedItems[0].SubItems[0].Text;
                 m_txtFreq.m_blnEnterShowList = false;
                 this.m_cmdSave.Focus();
             }
