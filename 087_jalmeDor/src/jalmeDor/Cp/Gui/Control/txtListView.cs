@@ -383,6 +383,7 @@ namespace jalmeDor.Cp.Gui.Control
 
 			Point location ;
 			location = this.Parent.PointToScreen(this.Location);
+			form.ResumeLayout() ;
 			return location ;
 
 		}
@@ -1228,7 +1229,10 @@ namespace jalmeDor.Cp.Gui.Control
 			{
 				case Keys.Enter :
 					//按回车选取值
-					m_mthSelectOK();
+					if(m_listView.SelectedItems.Count > 0)
+					{
+						m_mthSelectOK();
+					}
 					break;
 			}
 
