@@ -21,7 +21,7 @@ namespace jalmeDor.Cp.Gui.Control
 		/// Title clicks flip this: it is set true after collapsing and false after expanding, so
 		/// each click takes the other branch.
 		/// </summary>
-		private bool blnExpand = true;
+		private bool blnExpand = false;
         /// <summary>
         /// Holds the full title while the panel is collapsed, so expanding can put it back.
         /// </summary>
@@ -57,11 +57,12 @@ namespace jalmeDor.Cp.Gui.Control
         /// </summary>
         public bool blnCtlExpand
         {
-            // Write-only; it leaves blnExpand unchanged, and blnExpand alone decides what the next
+            // Write-only; it keeps blnExpand in step, and blnExpand alone decides what the next
             // title click does.
             set
             {
                 m_mthCtlExpand(value);
+                blnExpand = !value;
             }
         }
         /// <summary>
@@ -69,7 +70,10 @@ namespace jalmeDor.Cp.Gui.Control
         /// </summary>
         private void m_mthCtlExpand(bool blnCtlExpand)
         {
-            strLblText = lblTitle.Text;
+            if (!blnExpand)
+            {
+                strLblText = lblTitle.Text;
+            }
             if (!blnCtlExpand)
             {
                 strLblText = lblTitle.Text;
