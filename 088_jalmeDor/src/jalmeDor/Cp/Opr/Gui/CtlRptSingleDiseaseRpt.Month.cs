@@ -70,8 +70,8 @@ namespace jalmeDor.Cp.Opr.Gui
             p_dwRpt.Modify("t_month.text='" + month + "'");
             // Reset removes rows only. The text objects set through Modify keep their values.
             p_dwRpt.Reset();
-            // When no result came back, none of these figures are written, so each field keeps
-            // whatever text it held before.
+            // When no result came back, each figure is written as blank text so the previous
+            // run's figures do not remain on screen.
             if (voSingleRpt != null)
             {
                 p_dwRpt.Modify("t_pjzyr.text ='" + voSingleRpt.strPjzyr + "'");
@@ -101,6 +101,17 @@ namespace jalmeDor.Cp.Opr.Gui
 
                 p_dwRpt.Modify("t_dbzhcfybl.text ='" + voSingleRpt.strHcfybl + "'");
                 p_dwRpt.Modify("t_dbzjcfybl.text ='" + voSingleRpt.strJcfybl + "'");
+            }
+            else
+            {
+                string[] arrFields = new string[] { "t_pjzyr", "t_bzswl", "t_zyl", "t_hzl", "t_yygrl", "t_ssbrgrl",
+                    "t_bfz1", "t_bfz2", "t_bfz3", "t_bfzbl1", "t_bfzbl2", "t_bfzbl3",
+                    "t_zyhzzrs", "t_jrljrcs", "t_wcljrcs", "t_cxbyhzs",
+                    "t_dbzcjzfy", "t_dbzcjzyf", "t_dbzrjzfy", "t_dbzrjzyf", "t_dbzhcfybl", "t_dbzjcfybl" };
+                foreach (string strField in arrFields)
+                {
+                    p_dwRpt.Modify(strField + ".text =''");
+                }
             }
 
             p_dwRpt.SetRedrawOn();
