@@ -443,7 +443,7 @@ namespace jalmeDor.Cp.Opr.Gui
                     m_dstyj.DataWindowObject = "d_cp_form";
                     //pagecount为分页点，由流程总数/3得到
 
-                    for (int pagecount = 0; pagecount <= m_intNodeCount / 3; pagecount++)
+                    for (int pagecount = 0; pagecount <= (m_intNodeCount - 1) / 3; pagecount++)
                     {
                         // 第pagecount数据窗口行数
 
