@@ -158,7 +158,7 @@ namespace jalmeDor.Cp.Dict.Gui
             ////////////////////
             Col = new jalmeDor.Cp.ValueObject.clsListViewColumns_VO[] 
                 { new jalmeDor.Cp.ValueObject.clsListViewColumns_VO("数量", "amount", System.Windows.Forms.HorizontalAlignment.Right, 60),
-                  new jalmeDor.Cp.ValueObject.clsListViewColumns_VO("剂量", "amount", System.Windows.Forms.HorizontalAlignment.Right, 100),
+                  new jalmeDor.Cp.ValueObject.clsListViewColumns_VO("剂量", "dosage", System.Windows.Forms.HorizontalAlignment.Right, 100),
                   new jalmeDor.Cp.ValueObject.clsListViewColumns_VO("规格", "drug_spec", System.Windows.Forms.HorizontalAlignment.Left, 120),
                   new jalmeDor.Cp.ValueObject.clsListViewColumns_VO("包装", "pack", System.Windows.Forms.HorizontalAlignment.Left, 110),
                   new jalmeDor.Cp.ValueObject.clsListViewColumns_VO("单位", "dose_units", System.Windows.Forms.HorizontalAlignment.Left, 0)
@@ -816,7 +816,7 @@ namespace jalmeDor.Cp.Dict.Gui
             // each removal. Repeating the whole scan once per row catches those. Example: empty
             // rows sit at 2 and 3. Removing 2 moves the old row 3 to index 2 while j moves on to
             // 3, and a later outer pass removes it.
-            for (int i = 0; i < m_objViewer.dgvOrder.Rows.Count; i++)
+            for (int i = 0, intRows = m_objViewer.dgvOrder.Rows.Count; i < intRows; i++)
             {
                 for (int j = 0; j < m_objViewer.dgvOrder.Rows.Count; j++)
                 {
@@ -1103,7 +1103,7 @@ namespace jalmeDor.Cp.Dict.Gui
                 m_objViewer.m_txtNum.Text = m_objViewer.dgvOrder[7, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
                 m_objViewer.m_txtda.Text = m_objViewer.dgvOrder[8, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
                 m_objViewer.m_cboTimeUnit.Text = m_objViewer.dgvOrder[9, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
-                m_objViewer.m_txtOrderClass.Tag = m_objViewer.dgvOrder[10, m_objViewer.dgvOrder.CurrentCell.RowIndex - 1].Value.ToString();
+                m_objViewer.m_txtOrderClass.Tag = m_objViewer.dgvOrder[10, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
                 m_objViewer.m_cboReapt_Indictator.Enabled = true;
                 m_objViewer.m_txtOrderClass.Enabled = true;
                 m_objViewer.m_txtUser.Enabled = true;

@@ -122,7 +122,7 @@ namespace jalmeDor.Cp.Opr.Gui
             //药物剂量列表                         
             lvwListStruct = new clsListViewColumns_VO[]{		
               new clsListViewColumns_VO("数量","amount",HorizontalAlignment.Right,60),
-               new clsListViewColumns_VO("剂量","amount",HorizontalAlignment.Right,100),
+               new clsListViewColumns_VO("剂量","dosage",HorizontalAlignment.Right,100),
               new clsListViewColumns_VO("规格","drug_spec",HorizontalAlignment.Left,120),
               new clsListViewColumns_VO("包装","pack",HorizontalAlignment.Left,110),
              
@@ -510,7 +510,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 m_objViewer.m_txtNum.Text = m_objViewer.dgvOrder[8, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
                 m_objViewer.m_txtda.Text = m_objViewer.dgvOrder[9, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
                 m_objViewer.m_cboTimeUnit.Text = m_objViewer.dgvOrder[10, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
-                m_objViewer.m_txtOrderClass.Tag = m_objViewer.dgvOrder[15, m_objViewer.dgvOrder.CurrentCell.RowIndex-1].Value.ToString();
+                m_objViewer.m_txtOrderClass.Tag = m_objViewer.dgvOrder[15, m_objViewer.dgvOrder.CurrentCell.RowIndex].Value.ToString();
 
                 m_objViewer.m_cboReapt_Indictator.Enabled = true;
                 m_objViewer.m_txtOrderClass.Enabled = true;
@@ -2238,7 +2238,7 @@ namespace jalmeDor.Cp.Opr.Gui
                         // Without a birth date in txtAge.Tag, the request carries the fixed
                         // default below. txtAge.Tag is filled from date_of_birth in
                         // m_mthInitPatientInfo.
-                        if (m_objViewer.txtAge.Tag == null)
+                        if (m_objViewer.txtAge.Tag == null || m_objViewer.txtAge.Tag.ToString() == "")
                         {
                             objCheckMaster.m_strDATE_OF_BIRTH = new DateTime(1900, 1, 1).ToString("yyyy-MM-dd HH:mm:ss");
                         }
@@ -2544,9 +2544,9 @@ namespace jalmeDor.Cp.Opr.Gui
                             objItem.SubItems.Add(objDocOrderArr[i].m_strOrder_class_name);  //医嘱类型名称
 
                             // The start time must carry seconds. Removing from the last colon
-                            // drops them, so "08:30:15" becomes "08:30". A start time with no
-                            // colon throws here.
-                            objItem.SubItems.Add(objDocOrderArr[i].m_strSTART_DATE_TIME.Remove(objDocOrderArr[i].m_strSTART_DATE_TIME.LastIndexOf(':'), 3));//开始时间
+                            // drops them, so "08:30:15" becomes "08:30". An empty start time stays
+                            // empty; any other start time with no colon throws here.
+                            objItem.SubItems.Add(objDocOrderArr[i].m_strSTART_DATE_TIME == "" ? "" : objDocOrderArr[i].m_strSTART_DATE_TIME.Remove(objDocOrderArr[i].m_strSTART_DATE_TIME.LastIndexOf(':'), 3));//开始时间
                             objItem.SubItems.Add(objDocOrderArr[i].m_strORDER_TEXT); //医嘱内容
 
                             objItem.SubItems.Add(objDocOrderArr[i].m_strADMINISTRATION);//用法
@@ -2573,7 +2573,7 @@ namespace jalmeDor.Cp.Opr.Gui
                             objItem.SubItems.Add(objDocOrderArr[i].m_strExcueTime);                            //执行时间
                             objItem.SubItems.Add(objDocOrderArr[i].m_strNURSE);      //执行护士
 
-                            DateTime dtTemp = Convert.ToDateTime(objDocOrderArr[i].m_strSTART_DATE_TIME);
+                            DateTime dtTemp = objDocOrderArr[i].m_strSTART_DATE_TIME == "" ? DateTime.MinValue : Convert.ToDateTime(objDocOrderArr[i].m_strSTART_DATE_TIME);
                             if (dtTemp.ToString("yyyy-MM-dd") == DateTime.Now.ToString("yyyy-MM-dd"))
                             {
                                 // "※" marks orders that start today. It goes on the displayed
