@@ -84,7 +84,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 string p_strTag = lsvCureMark.Items[e.Index].Tag.ToString();
                 if (!string.IsNullOrEmpty(p_strTag))
                 {
-                    lsvCureMark.Items[e.Index].Checked = true;
+                    e.NewValue = CheckState.Checked;
                 }
             }
         }
