@@ -92,7 +92,7 @@ namespace jalmeDor.Cp.Opr.Gui
                 string strCheck = this.lsvNurseMark.Items[e.Index].Tag.ToString();
                 if (!string.IsNullOrEmpty(strCheck))
                 {
-                    this.lsvNurseMark.Items[e.Index].Checked = true;
+                    e.NewValue = CheckState.Checked;
                 }
             }
         }
