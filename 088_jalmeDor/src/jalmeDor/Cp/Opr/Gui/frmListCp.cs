@@ -311,7 +311,7 @@ namespace jalmeDor.Cp.Opr.Gui
                         // The array holds one slot per node in the pathway's node count. Nodes
                         // with no row in dtbCpNodeInfo are skipped, and their slots are filled
                         // with blank items further down. The list therefore always shows
-                        // m_intAllNode entries, packed in the order found, and the blank ones
+                        // m_intAllNode entries, each at its node's position, and the blank ones
                         // carry no Tag.
                         ListViewItem[] objItems = new ListViewItem[m_intAllNode];        //主列表框显示的临床路径节点名称
                         int intRowCount = dtbNodeOrderInfo.Rows.Count;
@@ -444,7 +444,7 @@ namespace jalmeDor.Cp.Opr.Gui
                             // context menu and the record initialisation all read it back as the
                             // node key.
                             objItem.Tag = intNodeNo + 1;                 //给lvitem赋tag值
-                            objItems[i] = objItem;
+                            objItems[intNodeNo] = objItem;
                             i++;
                         }
                         //未填充的位置用空列表项补齐
