@@ -227,7 +227,8 @@ namespace jalmeDor.Cp.Opr.Gui
                 cboNode.Focus();
                 return;
             }
-            if (lsvReason.CheckedItems.Count == 0 && txtVariationOther.Text == "")
+            if (lsvReason.CheckedItems.Count == 0 && txtVariationOther.Text == "" && txtVariationOtherB6.Text == ""
+                && txtVariationOtherC7.Text == "" && txtVariationOtherD4.Text == "")
             {
                 MessageBox.Show("请选择变异类型或填写其它原因！", "临床路径系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
                 lsvReason.Focus();
@@ -247,6 +248,8 @@ namespace jalmeDor.Cp.Opr.Gui
             }
 
             List<clsCpVariation_VO> lstCpVariation = new List<clsCpVariation_VO>();
+
+            int intRowsBefore = lsvVariation.Items.Count;
 
             #region 拆分多个分类
 
@@ -438,6 +441,12 @@ namespace jalmeDor.Cp.Opr.Gui
             }
             catch (Exception ex)
             {
+                while (lsvVariation.Items.Count > intRowsBefore)
+                {
+                    lsvVariation.Items.RemoveAt(intRowsBefore);
+                }
+                MessageBox.Show("保存变异记录时出错！\n" + ex.Message, "临床路径系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -488,6 +497,8 @@ namespace jalmeDor.Cp.Opr.Gui
 }
             catch (Exception e)
 {
+    MessageBox.Show("获取导出数据时出错！\n" + e.Message);
+    return;
 }
 finally
 {
@@ -634,6 +645,11 @@ Microsoft.Office.Interop.Excel.Application m_objApplication = new Microsoft.Offi
                 }
 
                 MessageBox.Show("导出成功!");
+            }
+            else
+            {
+                m_objApplication.Quit();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objApplication);
             }
         }
 
