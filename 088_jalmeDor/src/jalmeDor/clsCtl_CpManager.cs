@@ -845,6 +845,7 @@ namespace jalmeDor
                 this.m_objViewer.lblIcd.Text = "";
                 this.m_objViewer.lblCpDiag.Text = "";
                 this.m_objViewer.lsvCpProcess.Items.Clear();
+                m_strCpId = string.Empty;
 
                 DataTable dtOrderInfo = null;
                 DataTable dtbVaritionInfo = null;
@@ -903,12 +904,9 @@ namespace jalmeDor
                     }
 
 
-                    // Builds one stage item per stage number from 1 to m_intAllNode. Items are
-                    // packed by intCount, so a stage with no row in dtPatientNodeInfo is skipped
-                    // and later stages move up one place. For example, with 4 stages and no row
-                    // for stage 2, the items are stage 1, stage 3, stage 4, then a blank one. The
-                    // list index equals the stage number minus one only when every stage has a
-                    // row.
+                    // Builds one stage item per stage number from 1 to m_intAllNode, each at its
+                    // stage's place. A stage with no row in dtPatientNodeInfo is left as a blank
+                    // item, so the list index always equals the stage number minus one.
                     if (result > 0 && dtPatientNodeInfo != null && dtPatientNodeInfo.Rows.Count > 0 && m_intAllNode > 0)
                     {
                         int intCount = 0;
@@ -1045,12 +1043,12 @@ namespace jalmeDor
                                 // compares its string form with m_intNowNode, and the dictionary
                                 // loop parses it back.
                                 lvi.Tag = i + 1;
-                                lviArray[intCount] = lvi;
+                                lviArray[i] = lvi;
                                 intCount++;
                             }
                         }
-                        // Fills the unused tail slots with blank items, because a null entry would
-                        // fail in AddRange. These blank items have a null Tag.
+                        // Fills the slots of stages with no row with blank items, because a null
+                        // entry would fail in AddRange. These blank items have a null Tag.
                         for (int i = 0; i < lviArray.Length; i++)
                         {
                             if (lviArray[i] == null)
