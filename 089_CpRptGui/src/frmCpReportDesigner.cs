@@ -148,8 +148,8 @@ namespace Cp.Rpt.Gui
             catch (Exception objEx)
             {
                 clsLogText objLogErr = new clsLogText();
-                // Errors are logged, not rethrown. The list is then filled from whatever table is
-                // held.
+                // Errors are logged, not rethrown. A table without the column leaves the list as
+                // it was.
                 objLogErr.LogError("连接中间件iCare.Cp.Rpt.Svc.clsRptXMLSvc)操作异常，" + objEx.Message);
             }
             finally
@@ -159,13 +159,13 @@ namespace Cp.Rpt.Gui
                     dataSrvc = null;
                 }
             }
-            if (dataTable != null)
+            if (dataTable != null && dataTable.Columns.Contains(StringSQL_vchr))
             {
                 DataView dataView = new DataView(dataTable);
                 // Builds a DataView RowFilter literal. Quotes are doubled and null counts as
                 // empty, so O'Brien becomes name_vchr like '%O''Brien%' and matches anywhere in
                 // the column.
-                string RelatedStatement = StringSQL_vchr + " like '%" + (p_strCondition ?? "").Replace("'", "''") + "%' ";
+                string RelatedStatement = StringSQL_vchr + " like '%" + EscapeLikeValue(p_strCondition ?? "") + "%' ";
                 dataView.RowFilter = RelatedStatement;
                 try
                 {
@@ -197,6 +197,21 @@ namespace Cp.Rpt.Gui
                 TXTBoxName.Focus();
             }
         }
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else if (c == '\'')
+                    sb.Append("''");
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
         private void m_txtCondition_Enter(object sender, EventArgs e)
         {
             m_lsvDeptList.Visible = false;
