@@ -37,13 +37,13 @@ namespace CStoreMonitor_wcf.Gui
         /// <returns></returns>
         public static string YearMonth6(string date_time)
         {
-            // Three or more parts are joined as written: "2007.08.15" gives "200708", but
-            // "2007/8/15" gives "20078". Exactly two parts yield null. A single part needs at
+            // Three or more parts are joined with the month padded to two digits: "2007.08.15" and
+            // "2007/8/15" both give "200708". Exactly two parts yield null. A single part needs at
             // least six characters or Substring throws.
             string[] datetimes = date_time.Split(new char[] { '.', '/', '-' });
             string m_str = null;
             if (datetimes.Length > 2)
-                m_str = datetimes[0] + datetimes[1];
+                m_str = datetimes[0] + datetimes[1].PadLeft(2, '0');
             else if (datetimes.Length == 1)
                 m_str = datetimes[0].Substring(0, 6);
             return m_str;
@@ -69,7 +69,7 @@ namespace CStoreMonitor_wcf.Gui
             string[] dcm_dts = dcm_dt.Split(new char[] { '.', '/', '-' });
             string m_str = null;
             if (dcm_dts.Length > 2)
-                m_str = dcm_dts[0] + dcm_dts[1] + dcm_dts[2];
+                m_str = dcm_dts[0] + dcm_dts[1].PadLeft(2, '0') + dcm_dts[2].PadLeft(2, '0');
             else if (dcm_dts.Length == 1)
                 m_str = dcm_dts[0].Substring(0, 8);
             return m_str;
