@@ -60,8 +60,9 @@ namespace CStoreMonitor_wcf.Gui
             _is_running = true;
             while (!_cmd_stop)
             {
-                // Any exception is swallowed to keep the loop alive. The name is already dequeued
-                // and is not put back, so a failed file is not retried.
+                // Any exception is logged with the file name to keep the loop alive. The name is
+                // already dequeued and is not put back, so a failed file is not retried.
+                string dcm_file = null;
                 try
                 {
                     if (_dcm_files.Count > 0)
@@ -70,7 +71,7 @@ namespace CStoreMonitor_wcf.Gui
                         // lock that same instance, and replacing TaskFiles also replaces the lock
                         // object.
                         System.Threading.Monitor.Enter(_dcm_files);
-                        string dcm_file = _dcm_files.Dequeue();
+                        dcm_file = _dcm_files.Dequeue();
                         System.Threading.Monitor.Exit(_dcm_files);
                         // Saving runs outside the lock so producers are not blocked meanwhile.
                         // Every file goes through the single shared _dcm_expt.
@@ -83,8 +84,9 @@ namespace CStoreMonitor_wcf.Gui
                         System.Threading.Thread.Sleep(3000);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    new clsLogText().LogError("SaveToDB failed for " + dcm_file + ": " + ex);
                 }
                 finally
                 {
@@ -102,12 +104,13 @@ namespace CStoreMonitor_wcf.Gui
             _is_running = true;
             while (!_cmd_stop)
             {
+                string dcm_file = null;
                 try
                 {
                     if (_dcm_files.Count > 0)
                     {
                         System.Threading.Monitor.Enter(_dcm_files);
-                        string dcm_file = _dcm_files.Dequeue();
+                        dcm_file = _dcm_files.Dequeue();
                         System.Threading.Monitor.Exit(_dcm_files);
                         SaveToDB(dcm_file, _dcm_expt, StrCurrentIP);
                     }
@@ -116,8 +119,9 @@ namespace CStoreMonitor_wcf.Gui
                         System.Threading.Thread.Sleep(3000);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    new clsLogText().LogError("SaveToDB failed for " + dcm_file + ": " + ex);
                 }
                 finally
                 {
