@@ -257,12 +257,12 @@ namespace CStoreMonitor_wcf.Gui
                     Thread.Sleep(1000 * 5);
                     AddListText(string.Format("{0}当前线程数:完成:{1}/未完成:{2} ", 
                         intType == 0 ? "插库" : "上传",
-                        lstCurFlag.Count(m => m == true),
-                        lstCurFlag.Count(m => m == false)));
+                        lstCurFlag.ToArray().Count(m => m == true),
+                        lstCurFlag.ToArray().Count(m => m == false)));
                     logtxt.Log2FileWarn(string.Format("{0}当前线程数:完成:{1}/未完成:{2} ",
                         intType == 0 ? "插库" : "上传",
-                        lstCurFlag.Count(m => m == true),
-                        lstCurFlag.Count(m => m == false)));
+                        lstCurFlag.ToArray().Count(m => m == true),
+                        lstCurFlag.ToArray().Count(m => m == false)));
                     continue;
                 } 
 
@@ -408,6 +408,8 @@ namespace CStoreMonitor_wcf.Gui
                         // The group index also selects the exporter and the flag slot.
                         // lstDcmExporters must hold at least ThreadCount entries.
                         AxDcmExport axDcmExport = lstDcmExporters[i_this_loop];
+                        lock (axDcmExport)
+                        {
                         foreach (KeyValuePair<string, string> kvPair_Path_InstanceUID in lstKvPair_Path_InstanceUID)
                         {
                             if (_cmd_stop)
@@ -491,6 +493,7 @@ namespace CStoreMonitor_wcf.Gui
                         }
 
                         axDcmExport.ClearDcmDataBuffer();
+                        }
                     }
                     catch (ThreadAbortException nIn)
                     {
@@ -611,7 +614,8 @@ namespace CStoreMonitor_wcf.Gui
 
                             // The exporter is picked by group index, the same as in
                             // m_mthExecuteDataParse. Both worker kinds run in separate batches, so
-                            // a parse and an upload batch can use the same exporter at once.
+                            // a parse and an upload batch can pick the same exporter; each use of
+                            // it is locked.
                             AxDcmExport axDcmExport = lstDcmExporters[i_this_loop];
                             foreach (KeyValuePair<string, string> kvPair_Path_InstanceUID in lstKvPair_Path_InstanceUID)
                             {
@@ -675,6 +679,8 @@ namespace CStoreMonitor_wcf.Gui
                                     TargetPath = string.Empty;
 
                                     wt.Restart();
+                                    lock (axDcmExport)
+                                    {
                                     uint nResult = axDcmExport.LoadDcmFile(strFileAbsolutePath);
 
                                     if (nResult == 0)
@@ -695,6 +701,7 @@ namespace CStoreMonitor_wcf.Gui
                                     // All tags and the thumbnail bytes are read before this call,
                                     // because the buffer is cleared here.
                                     axDcmExport.ClearDcmDataBuffer();
+                                    }
 
                                     //按Dicom解析才能生成
                                     StringBuilder sb = new StringBuilder();
@@ -1403,6 +1410,8 @@ namespace CStoreMonitor_wcf.Gui
                     // exporters are used.
                     if (idx == ThreadCount) idx = 0;
                     AxDcmExport dcm_exp = lstDcmExporters[idx];
+                    lock (dcm_exp)
+                    {
                     uint res = dcm_exp.LoadDcmFile(fi.FullName);
                     idx++;
                     if (res == 0)
@@ -1413,8 +1422,16 @@ namespace CStoreMonitor_wcf.Gui
 
                         if (File.Exists(fi.FullName))
                         {
-                            File.Copy(fi.FullName, strPath, true);
-                            File.Delete(fi.FullName);
+                            try
+                            {
+                                File.Copy(fi.FullName, strPath, true);
+                                File.Delete(fi.FullName);
+                            }
+                            catch (Exception ex)
+                            {
+                                AddLogMsg("读取Dicom", ex.Message, fi.FullName);
+                                continue;
+                            }
 
                             if (p_lstErrorFile == null) p_lstErrorFile = new List<string>();
                             p_lstErrorFile.Add(strPath);
@@ -1470,8 +1487,16 @@ namespace CStoreMonitor_wcf.Gui
                                 // Copy overwrites, so a second file with the same instance UID
                                 // replaces the first in the cache. The source is deleted only
                                 // after a successful copy.
-                                File.Copy(fi.FullName, strPath, true);
-                                File.Delete(fi.FullName);
+                                try
+                                {
+                                    File.Copy(fi.FullName, strPath, true);
+                                    File.Delete(fi.FullName);
+                                }
+                                catch (Exception ex)
+                                {
+                                    AddLogMsg("解析Dicom", ex.Message, fi.FullName);
+                                    continue;
+                                }
 
                                 clsDicomVO obj;
                                 m_mthAxDcmExport2DicomVO(dcm_exp, out obj);
@@ -1498,8 +1523,16 @@ namespace CStoreMonitor_wcf.Gui
 
                             if (File.Exists(fi.FullName))
                             {
-                                File.Copy(fi.FullName, dest, true);
-                                File.Delete(fi.FullName);
+                                try
+                                {
+                                    File.Copy(fi.FullName, dest, true);
+                                    File.Delete(fi.FullName);
+                                }
+                                catch (Exception ex)
+                                {
+                                    AddLogMsg("解析Dicom", ex.Message, fi.FullName);
+                                    continue;
+                                }
 
                                 if (p_lstErrorFile == null) p_lstErrorFile = new List<string>();
                                 p_lstErrorFile.Add(dest);
@@ -1508,6 +1541,7 @@ namespace CStoreMonitor_wcf.Gui
                             AddLogMsg("解析Dicom", "解析并归类文件失败", fi.FullName);
                             AddLogMsg("解析Dicom", "无法解析并归类的文件移动到 [DicomError] 文件夹", dest);
                         }
+                    }
                     }
                 }
             }
