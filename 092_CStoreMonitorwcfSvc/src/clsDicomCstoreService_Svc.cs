@@ -290,12 +290,12 @@ namespace CStoreMonitor_wcf.Svc
                     }
                     catch (Exception Err)
                     {
-                        // The error is logged and swallowed, so the method returns normally and
-                        // [AutoComplete] votes to commit. Rows inserted before the failure remain.
+                        // The error is logged and rethrown, so [AutoComplete] votes to abort and
+                        // the caller sees the failure.
                         string errorev = Err.Message;
                         clsLogText logger = new clsLogText();
                         logger.LogError(Err);
-
+                        throw;
                     }
                     finally
                     {
@@ -428,10 +428,11 @@ namespace CStoreMonitor_wcf.Svc
             // Stays -1 when anything throws before the update runs; the error is logged and not
             // rethrown.
             long lngRes = -1;
+            clsHRPTableService objHRPServ = null;
             try
             {
-                string UpdateStatus = "update workitem set status=1 where scheprostepid = ? and status = 0";
-                clsHRPTableService objHRPServ = new clsHRPTableService();
+                string UpdateStatus = "update workitem set status=1 where scheprostepid = ? and status = 0 and hjalririaid_chr = ?";
+                objHRPServ = new clsHRPTableService();
                 objHRPServ.m_bytSetOtherDSN = (byte)1;
                 IDataParameter[] objPars = null;
                 objHRPServ.CreateDatabaseParameter(2, ref objPars);
@@ -444,6 +445,11 @@ namespace CStoreMonitor_wcf.Svc
             {
                 string strMsg = Err.Message;
                 jalmeDor.Pub.Utility.clsLogText ErrorLog = new jalmeDor.Pub.Utility.clsLogText(); bool ErrorLog1 = ErrorLog.LogError(Err);
+            }
+            finally
+            {
+                if (objHRPServ != null)
+                    objHRPServ.Dispose();
             }
 
             return lngRes;
