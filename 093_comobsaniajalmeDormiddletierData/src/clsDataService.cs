@@ -159,6 +159,11 @@ namespace com.obsania.jalmeDor.middletier.DataService
 					return 0;
 				}
 				strData = DataTable2Xml(l_dtFinance, "Data", "Row" );
+				if(strData == null)
+				{
+					rows = 0;
+					return 0;
+				}
 				rows = l_dtFinance.Rows.Count;
 			}
 			catch (Exception ex)
@@ -184,7 +189,7 @@ namespace com.obsania.jalmeDor.middletier.DataService
 				dbcConnection.Open();
 				dbcCommand.Prepare();
 
-				drdData = dbcCommand.ExecuteReader();
+				drdData = dbcCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
 			}
 			catch (Exception Err)
@@ -193,7 +198,6 @@ namespace com.obsania.jalmeDor.middletier.DataService
 				log.Log2File(log.m_strGetFilePath + @"\log.txt","Exception Detail "  + "\r\n" + Err.Message);
 				return 0;
 			}
-			dbcConnection.Close();
 			return 1;
 		}
 
