@@ -227,8 +227,8 @@ namespace com.obsania.jalmeDor.middletier.DataService
 		}
 		/// <summary>
 		/// Renders the result of lngGetDataTable as XML and sets rows to its row count. Exceptions
-		/// from the query are logged again here and rethrown. strData can be null with a return of
-		/// 1 when the XML conversion fails.
+		/// from the query are logged again here and rethrown. A failed XML conversion leaves strData
+		/// null, sets rows to 0 and returns 0.
 		/// </summary>
 		public long lngGetXMLDataTable(string strSQL,string strDSN, ref string strData,ref int rows)
 		{
@@ -246,6 +246,11 @@ namespace com.obsania.jalmeDor.middletier.DataService
 					return 0;
 				}
 				strData = DataTable2Xml(dtlData ,"Data","Row");
+				if (strData == null)
+				{
+					rows = 0;
+					return 0;
+				}
 				rows = dtlData.Rows.Count;
 			}
 			catch(Exception e)
@@ -275,7 +280,7 @@ namespace com.obsania.jalmeDor.middletier.DataService
 				connData.Open();
 				
 				cmdData.Prepare();
-				drdData = cmdData.ExecuteReader();
+				drdData = cmdData.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch(Exception e)
 			{
@@ -283,7 +288,6 @@ namespace com.obsania.jalmeDor.middletier.DataService
                 logRecord.Log2File(logRecord.m_strGetFilePath + "\\log.txt","Exception Detail \r\n" + e.Message);
                 throw e;
             }
-            connData.Close();
 			return 1;
 		}
 
