@@ -8,7 +8,8 @@ namespace com.obsania.jalmeDor.middletier.DataService
 {
   /// <summary>
   /// ODBC implementation of IDataService. Each call opens its own connection from the connection
-  /// string in strDSN and closes it before returning. Each call and each error is appended to
+  /// string in strDSN and closes it before returning, except lngGetDataReader, whose connection
+  /// closes when the caller closes the returned reader. Each call and each error is appended to
   /// log.txt in the folder given by clsLogText. Working methods return 1 and pass errors back to
   /// the caller after logging them.
   /// </summary>
@@ -266,8 +267,8 @@ namespace com.obsania.jalmeDor.middletier.DataService
 
     /// <summary>
     /// Unlike the other methods, failures are logged and reported as 0 instead of thrown; strData
-    /// and rows are then left as the caller passed them. A result of 1 can still carry a null
-    /// strData if the XML conversion failed.
+    /// and rows are then left as the caller passed them. A failed XML conversion leaves strData
+    /// null, sets rows to 0 and returns 0.
     /// </summary>
     public long lngGetXMLDataTable(string strSQL, string strDSN, ref string strData, ref int rows)
     {
@@ -290,6 +291,11 @@ namespace com.obsania.jalmeDor.middletier.DataService
         }
 
         strData = DataTable2Xml(dt, "Data", "Row");
+        if (strData == null)
+        {
+          rows = 0;
+          return 0;
+        }
 
         rows = dt.Rows.Count;
       }
@@ -320,7 +326,8 @@ namespace com.obsania.jalmeDor.middletier.DataService
         odbccntMnt.Open();
         odbccmdSQL.Prepare();
 
-        drdData = odbccmdSQL.ExecuteReader();
+        drdData = odbccmdSQL.ExecuteReader(CommandBehavior.CloseConnection);
+        odbccntMnt = null;
 
       }
       catch (Exception Err)
