@@ -285,6 +285,11 @@ namespace com.obsania.jalmeDor.middletier.DataService
 					return 0;
 				}
 				strData = DataTable2Xml(l_dtFinance, "Data", "Row" );
+				if(strData == null)
+				{
+					rows = 0;
+					return 0;
+				}
 				rows = l_dtFinance.Rows.Count;
 			}
 			catch (Exception ex)
@@ -314,7 +319,9 @@ namespace com.obsania.jalmeDor.middletier.DataService
 				dbcConnection.Open();
 				dbcCommand.Prepare();
 
-				drdData = dbcCommand.ExecuteReader();
+				// The reader owns the open connection and closes it when the reader is closed.
+				drdData = dbcCommand.ExecuteReader(CommandBehavior.CloseConnection);
+				dbcConnection = null;
 
 			}
 			catch (Exception Err)
