@@ -84,8 +84,9 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             string[] strReportDateList;
-            // If the lookup fails or no inhabitant code comes back, _objDataArr is not assigned
-            // here and the base call still runs.
+            // _objDataArr is cleared first, so it stays null when the lookup fails or no
+            // inhabitant code comes back, and the base call still runs.
+            _objDataArr = null;
             if (lngErr > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngErr = this.objServ2.m_lngGetTNBVisitDateList(null, m_strInhabitantCode, out strReportDateList);
@@ -310,7 +311,9 @@ namespace jalmeDor.Ehr.Allcase.Print
             // This runs even when m_mthBeginPrint failed, so the tool is always told that printing
             // has ended.
             this.m_objPrintTool.m_mthEndPrint(null);
-            this.m_objPrintTool = null;
+            this.m_objPrintTool = this.m_strPrintFormatType == "0" ? (infPrintTool)new jalmeDor.CommunitySystem.clsTNBVisitServiceRecordPrintTool_GF()
+                : this.m_strPrintFormatType == "2" ? (infPrintTool)new jalmeDor.CommunitySystem.clsTNBVisitRecordPrintTool_CS()
+                : (infPrintTool)new jalmeDor.CommunitySystem.clsTNBVisitRecordPrintTool();
             base.m_mthEndPrint();
         }
         #endregion
@@ -318,8 +321,8 @@ namespace jalmeDor.Ehr.Allcase.Print
         #endregion
 
         /// <summary>
-        /// The tool is chosen in the constructor by format code and is set to null by
-        /// m_mthEndPrint.
+        /// The tool is chosen by format code in the constructor and again by
+        /// m_mthEndPrint, which replaces it with a fresh one.
         /// </summary>
         infPrintTool m_objPrintTool;
 
@@ -398,6 +401,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             string[] strReportDateList;
+            _objDataArr = null;
             if (lngErr > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngErr = this.objServ2.m_lngGetZLVisitDateList(null, m_strInhabitantCode, out strReportDateList);
@@ -527,7 +531,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
             // This runs whether or not m_mthBeginPrint succeeded.
             this.m_objPrintTool.m_mthEndPrint(null);
-            this.m_objPrintTool = null;
+            this.m_objPrintTool = new jalmeDor.CommunitySystem.clsZLVisitRecordPrintTool_LJ();
             base.m_mthEndPrint();
         }
         #endregion
@@ -595,6 +599,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             string[] strReportDateList;
+            _objDataArr = null;
             if (lngErr > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngErr = this.objServ2.m_lngGetGXBVisitDateList(null, m_strInhabitantCode, out strReportDateList);
@@ -721,7 +726,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             this.m_objPrintTool.m_mthEndPrint(null);
-            this.m_objPrintTool = null;
+            this.m_objPrintTool = new jalmeDor.CommunitySystem.clsGXBVisitRecordPrintTool_LJ();
             base.m_mthEndPrint();
         }
         #endregion
@@ -789,6 +794,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             string[] strReportDateList;
+            _objDataArr = null;
             if (lngErr > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngErr = this.objServ2.m_lngGetNCZVisitDateList(null, m_strInhabitantCode, out strReportDateList);
@@ -915,7 +921,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
             // This runs whether or not m_mthBeginPrint succeeded.
             this.m_objPrintTool.m_mthEndPrint(null);
-            this.m_objPrintTool = null;
+            this.m_objPrintTool = new jalmeDor.CommunitySystem.clsNCZVisitRecordPrintTool_LJ();
             base.m_mthEndPrint();
         }
         #endregion
