@@ -39,7 +39,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 m_objPrintTool = new jalmeDor.CommunitySystem.clsPostpartum42InterviewRecordPrintTool_GB();
             }
 
-            m_objPrintTool = new jalmeDor.CommunitySystem.clsPostpartum42InterviewRecordPrintTool();
+            m_objPrintTool = m_objPrintTool ?? new jalmeDor.CommunitySystem.clsPostpartum42InterviewRecordPrintTool();
             this.objServ1 = (jalmeDor.CommunityModule_HealthRecordSVC.clsInhabitantRecordServ)jalmeDor.Base.ObjectGenerator.clsObjectGenerator.objCreatorObjectByType(typeof(jalmeDor.CommunityModule_HealthRecordSVC.clsInhabitantRecordServ));
             this.objServ2 = (jalmeDor.CommunityModule_MCHServer.clsPregnantWomanManageServ)jalmeDor.Base.ObjectGenerator.clsObjectGenerator.objCreatorObjectByType(typeof(jalmeDor.CommunityModule_MCHServer.clsPregnantWomanManageServ));
             m_blnQF = p_blnQF;
@@ -65,6 +65,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
             // If the lookup fails or the resident code is empty, no entries are built and control
             // goes straight to the base call.
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(this.m_strInhabitantCode))
             {
                 string[] strCheckDateArr;
@@ -177,13 +178,11 @@ namespace jalmeDor.Ehr.Allcase.Print
         }
 
         /// <summary>
-        /// Ends the tool and drops the reference, so this instance has no tool left for a later
-        /// print.
+        /// Ends the tool and keeps it, so this instance can print again.
         /// </summary>
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }
@@ -228,6 +227,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = this.objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out this.m_strInhabitantCode);
             }
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(this.m_strInhabitantCode))
             {
                 string[] strPregnancyCheckNoArr;
@@ -327,7 +327,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }
@@ -372,6 +371,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 lngRes = this.objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out this.m_strInhabitantCode);
             }
 
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(this.m_strInhabitantCode))
             {
                 string[] strPregnancyNoArr;
@@ -474,7 +474,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }
@@ -523,6 +522,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = this.objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out this.m_strInhabitantCode);
             }
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(this.m_strInhabitantCode))
             {
                 string[] strPregnancyCheckNo;
@@ -617,7 +617,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }
@@ -661,6 +660,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = this.objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out this.m_strInhabitantCode);
             }
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(this.m_strInhabitantCode))
             {
                 string[] strPregnancyNo;
@@ -762,13 +762,11 @@ namespace jalmeDor.Ehr.Allcase.Print
         }
 
         /// <summary>
-        /// Ends the tool and drops the reference, so this instance has no tool left for a later
-        /// print.
+        /// Ends the tool and keeps it, so this instance can print again.
         /// </summary>
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }
