@@ -60,7 +60,8 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
-            // A failure code or an empty inhabitant code leaves the list unassigned here.
+            // A failure code or an empty inhabitant code leaves the list cleared.
+            this._objDataArr = null;
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
             {
                 // There is one supplement record per inhabitant, so a single entry is listed,
@@ -92,8 +93,8 @@ namespace jalmeDor.Ehr.Allcase.Print
                 this._objDataArr[0].strInHjalririaDate = string.Empty;
                 this._objDataArr[0].strOperator = string.Empty;
             }
-            // The base is called whether or not the lookup succeeded; on failure _objDataArr is
-            // not assigned here.
+            // The base is called whether or not the lookup succeeded; on failure _objDataArr
+            // stays null.
             return base.m_mthGetMainData(objP);
         }
 
@@ -150,9 +151,9 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            // The print tool is built only in the constructor, so once it is cleared here this
-            // object has no tool for a later run.
-            m_objPrintTool = null;
+            // The used print tool is replaced by a fresh one, so this object has a tool for a
+            // later run.
+            m_objPrintTool = new clsMentalIllnessInfoPrintTool();
             base.m_mthEndPrint();
         }
         #endregion 数据显示控制
@@ -209,7 +210,8 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 _lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
-            // Visits are listed only for a resolved inhabitant; otherwise nothing is assigned.
+            // Visits are listed only for a resolved inhabitant; otherwise the list stays cleared.
+            this._objDataArr = null;
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取随访记录
@@ -328,7 +330,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
             
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
+            m_objPrintTool = (infPrintTool)Activator.CreateInstance(m_objPrintTool.GetType());
             base.m_mthEndPrint();
         }
     }
@@ -398,7 +400,8 @@ namespace jalmeDor.Ehr.Allcase.Print
                 _lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
 
-            // Check-ups are listed only for a resolved inhabitant; otherwise nothing is assigned.
+            // Check-ups are listed only for a resolved inhabitant; otherwise the list stays cleared.
+            this._objDataArr = null;
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取体检记录
@@ -529,7 +532,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
 
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
+            m_objPrintTool = (infPrintTool)Activator.CreateInstance(m_objPrintTool.GetType());
             base.m_mthEndPrint();
         }
     }
@@ -585,7 +588,8 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 _lngRes=objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
-            // Sessions are listed only for a resolved inhabitant; otherwise nothing is assigned.
+            // Sessions are listed only for a resolved inhabitant; otherwise the list stays cleared.
+            this._objDataArr = null;
             if (_lngRes > 0 && !String.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取健康宣教记录
@@ -719,7 +723,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
 
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
 
