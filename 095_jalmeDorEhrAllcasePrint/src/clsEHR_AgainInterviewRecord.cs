@@ -98,8 +98,9 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             // m_strInhabitantCode is kept for BeginPrint, so this method must run before any
-            // record is printed. When the lookup fails or nothing comes back, _objDataArr is not
-            // assigned here.
+            // record is printed. _objDataArr is cleared first, so it stays null when the lookup
+            // fails or nothing comes back.
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 if (m_strPrintFormatType == "0")
@@ -179,6 +180,17 @@ namespace jalmeDor.Ehr.Allcase.Print
             // Reset for each record so that a failed lookup for an earlier record does not stop
             // this one from printing.
             blnPrint = true;
+            if (m_objPrintTool == null)
+            {
+                if (m_strPrintFormatType == "0")
+                {
+                    m_objPrintTool = new clsAgainInterviewRecordPrintTool();
+                }
+                else
+                {
+                    m_objPrintTool = new clsAgainInterviewRecordPrintTool_GB();
+                }
+            }
             base.m_mthBeginPrint(objMD, pdc);
 
             clsInhabitantRecord_VO objInhabitantRecord = null;
