@@ -104,11 +104,12 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             string[] strChildHealCheckDateArr; 
 
+            this._objDataArr = null; 
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode)) 
             { 
                 lngRes = objServ2.m_lngGetChildHealCheckDateList(null, this.m_strInhabitantCode, out strChildHealCheckDateArr); 
 
-                // A failed lookup or an empty date list leaves _objDataArr as it was.
+                // A failed lookup or an empty date list leaves _objDataArr null.
                 if (lngRes > 0 && strChildHealCheckDateArr != null && strChildHealCheckDateArr.Length > 0) 
                 { 
                     this._objDataArr = new clsMainData_VO[strChildHealCheckDateArr.Length]; 
@@ -195,6 +196,8 @@ namespace jalmeDor.Ehr.Allcase.Print
             objInhabitantBaseInfo_VO.m_strInhabitantID = objInhabitantRecord_VO.m_strINHABITANTCODE_CHR; 
 
             // Here the tool is created per print, chosen by format and by this record's check age.
+            // An age that matches no branch below leaves it null, and nothing is printed.
+            m_objPrintTool = null;
             if (this.m_strPrintType == "2") 
             { 
                 // m_strCheckage_vchr must not be null here, or Contains throws. The tests are
@@ -263,6 +266,11 @@ namespace jalmeDor.Ehr.Allcase.Print
              
 
             // Content is built from whichever tool the branches above created.
+            if (m_objPrintTool == null)
+            {
+                this.blnPrint = false;
+                return;
+            }
             m_objPrintTool.m_mthInitPrintContent(); 
         } 
 
@@ -286,7 +294,10 @@ namespace jalmeDor.Ehr.Allcase.Print
         /// </summary> 
         public override void m_mthEndPrint() 
         { 
-            m_objPrintTool.m_mthEndPrint(null); 
+            if (m_objPrintTool != null)
+            {
+                m_objPrintTool.m_mthEndPrint(null);
+            }
             m_objPrintTool = null; 
 
             base.m_mthEndPrint(); 
