@@ -53,8 +53,9 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = this.objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
-            // If the lookup fails or gives an empty code, _objDataArr is left as it was and only
-            // the base call runs.
+            // If the lookup fails or gives an empty code, _objDataArr stays null and only the
+            // base call runs.
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateArr;
@@ -149,7 +150,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
+            m_objPrintTool = new clsDisabledFollowUpRecordPrintTool_SB();
             base.m_mthEndPrint();
         }
     }
