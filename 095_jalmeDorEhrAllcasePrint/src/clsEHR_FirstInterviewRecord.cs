@@ -60,8 +60,6 @@ namespace jalmeDor.Ehr.Allcase.Print
                 m_objPrintTool = new clsFirstInterviewRecordPrintTool_GB();
             }
 
-            m_objPrintTool = new clsFirstInterviewRecordPrintTool();
-
             objServ1 = (clsInhabitantRecordServ)jalmeDor.Base.ObjectGenerator.clsObjectGenerator.objCreatorObjectByType(typeof(clsInhabitantRecordServ));
             objServ2 = (clsPregnantWomanManageServ)jalmeDor.Base.ObjectGenerator.clsObjectGenerator.objCreatorObjectByType(typeof(clsPregnantWomanManageServ));
 
@@ -89,8 +87,9 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             // m_strInhabitantCode is kept for BeginPrint, so this method must run before any
-            // record is printed. When the lookup fails or no check dates come back, _objDataArr is
-            // not assigned here.
+            // record is printed. _objDataArr is cleared first, so it stays null when the lookup
+            // fails or no check dates come back.
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strCheckDateList;
@@ -190,7 +189,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
             // Ends the tool's print run before the base class finishes its own.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
         #endregion
