@@ -61,7 +61,8 @@ namespace jalmeDor.Ehr.Allcase.Print
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // An empty code counts as no resident found. In that case no entries are built, and
-            // _objDataArr is not assigned here.
+            // _objDataArr stays null.
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateList = null;
@@ -178,10 +179,8 @@ namespace jalmeDor.Ehr.Allcase.Print
         /// </summary>
         public override void m_mthEndPrint()
         {
-            // The tool's own end step runs first, and then the reference is dropped before the
-            // base cleanup.
+            // The tool's own end step runs first, and then the base cleanup.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
         #endregion
@@ -234,6 +233,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 DataTable dt = null;
@@ -318,6 +318,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                     // The tool is initialised and filled only when at least one record came back.
                     m_objPrintTool.m_mthInitPrintTool(null);
                     ((clsAgainInterviewRecordPrintTool_SB)m_objPrintTool).m_mthSetPrintInfo(objInhabitant, objtemp);
+                    m_objPrintTool.m_mthInitPrintContent();
                 }
             }
             else
@@ -344,7 +345,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
         #endregion
@@ -391,6 +391,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateList = null;
@@ -487,7 +488,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
         #endregion
@@ -606,6 +606,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 //获取随访日期
@@ -796,7 +797,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
         #endregion
