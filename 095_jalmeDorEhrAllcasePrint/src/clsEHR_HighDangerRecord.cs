@@ -13,8 +13,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 {
     /// <summary>
     /// Print source for high-risk pregnancy cases. It needs both the first-visit record and at
-    /// least one follow-up row for the chosen pregnancy. An instance prints once, since the tool is
-    /// dropped in m_mthEndPrint.
+    /// least one follow-up row for the chosen pregnancy. The tool is dropped in m_mthEndPrint and
+    /// created again by the next m_mthBeginPrint.
     /// </summary>
     public class clsEHR_HighDangerRecord : clsDataBase
     {
@@ -57,6 +57,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             string[] p_arrCreateDate = null;
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
@@ -102,6 +103,10 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
             // Set again per job, so only this job's lookups decide whether pages are drawn.
             blnPrint = true;
+            if (m_objPrintTool == null)
+            {
+                m_objPrintTool = new clsHighDangerPrintTool();
+            }
             base.m_mthBeginPrint(objMD, pdc);
 
             clsInhabitantRecord_VO objResult = null;
@@ -169,7 +174,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 
         public override void m_mthEndPrint()
         {
-            // The tool is nulled after ending, so this instance cannot start another job.
+            // The tool is nulled after ending; m_mthBeginPrint creates a new one for the next job.
             m_objPrintTool.m_mthEndPrint(null);
             m_objPrintTool = null;
             base.m_mthEndPrint();
