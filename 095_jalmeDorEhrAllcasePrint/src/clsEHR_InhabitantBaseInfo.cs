@@ -19,8 +19,7 @@ namespace jalmeDor.Ehr.Allcase.Print
     public class clsEHR_InhabitantBaseInfo : clsDataBase
     {
         /// <summary>
-        /// Set once in the constructor and cleared in m_mthEndPrint, so an instance serves one
-        /// print run.
+        /// Set once in the constructor and kept for every print run of the instance.
         /// </summary>
         infPrintTool m_objPrintTool = null;
         string m_strInhabitantCode;
@@ -72,7 +71,8 @@ namespace jalmeDor.Ehr.Allcase.Print
                 lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             // If the lookup fails or the code is empty, no entry is built here and _objDataArr
-            // keeps its earlier value when the base call runs.
+            // is null when the base call runs.
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 this._objDataArr = new clsMainData_VO[1];
@@ -283,6 +283,16 @@ namespace jalmeDor.Ehr.Allcase.Print
                 m_ListBloodHistory.Clear();
                 m_ListBloodHistory.AddRange(objBloodHistoryValue);
             }
+
+            if (m_ListFamilyHistory == null)
+            {
+                m_ListFamilyHistory = new List<clsFamilyMedical_VO>();
+            }
+            if (objFamilyHistoryValue != null && objFamilyHistoryValue.Length > 0)
+            {
+                m_ListFamilyHistory.Clear();
+                m_ListFamilyHistory.AddRange(objFamilyHistoryValue);
+            }
            
 
          
@@ -331,10 +341,9 @@ namespace jalmeDor.Ehr.Allcase.Print
 
         public override void m_mthEndPrint()
         {
-            // The tool is cleared after its end call, so a later m_mthBeginPrint on this instance
-            // would find no tool.
+            // The tool is kept after its end call, so a later m_mthBeginPrint on this instance
+            // uses it again.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
 
