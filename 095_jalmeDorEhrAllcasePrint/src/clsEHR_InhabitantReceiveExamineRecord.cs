@@ -48,6 +48,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateArr = null;
@@ -91,6 +92,10 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthBeginPrint(clsMainData_VO objMD, PrintDocument pdc)
         {
             blnPrint = true;
+            if (m_objPrintTool == null)
+            {
+                m_objPrintTool = new clsReceiveExamineRecordPrintTool();
+            }
             // objMD must be non-null, because it is dereferenced below.
             base.m_mthBeginPrint(objMD, pdc);
             clsInhabitantRecord_VO objValue = null;
@@ -129,7 +134,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            // The tool is dropped here, so each instance prints once.
+            // The tool is dropped here and recreated by m_mthBeginPrint for the next print.
             m_objPrintTool = null;
             base.m_mthEndPrint();
         }
