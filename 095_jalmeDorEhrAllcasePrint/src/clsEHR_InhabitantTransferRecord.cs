@@ -105,7 +105,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             string[] strInResultDateArr; 
 
-            // A failed lookup or an empty code leaves _objDataArr as it was.
+            // A failed lookup or an empty code leaves _objDataArr null.
+            this._objDataArr = null; 
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode)) 
             { 
                 // The 1 selects outbound records. The inbound class passes 2 to the same call.
@@ -232,7 +233,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint() 
         { 
             m_objPrintTool.m_mthEndPrint(null); 
-            m_objPrintTool = null; 
+            m_objPrintTool = new clsTransferDiagnosisOutPrintTool(); 
 
             base.m_mthEndPrint(); 
         } 
@@ -320,7 +321,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             string[] strInResultDateArr; 
 
-            // A failed lookup or an empty code leaves the previous list in place.
+            // A failed lookup or an empty code leaves the list cleared.
+            this._objDataArr = null; 
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode)) 
             { 
                 // The 2 selects inbound records. The outbound class passes 1.
@@ -442,7 +444,7 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint() 
         { 
             m_objPrintTool.m_mthEndPrint(null); 
-            m_objPrintTool = null; 
+            m_objPrintTool = new clsTransferDiagnosisInPrintTool(); 
 
             base.m_mthEndPrint(); 
         } 
