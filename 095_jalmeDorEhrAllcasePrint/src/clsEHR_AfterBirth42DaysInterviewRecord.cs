@@ -13,8 +13,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 {
     /// <summary>
     /// Print source for 42-day post-birth visits. For one pregnancy it prints the mother's visit
-    /// record together with the newborn's visit rows. Only one print job per instance, since
-    /// m_mthEndPrint releases the print tool.
+    /// record together with the newborn's visit rows. The print tool is kept across print jobs.
     /// </summary>
     public class clsEHR_AfterBirth42DaysInterviewRecord : clsDataBase
     {
@@ -58,6 +57,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             string[] p_arrCreateDate = null;
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
@@ -172,9 +172,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
         public override void m_mthEndPrint()
         {
-            // Releases the tool, which ends this instance's use for printing.
+            // Ends the tool's run; the tool is kept for the next print.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }

@@ -13,8 +13,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 {
     /// <summary>
     /// Print source for abnormal findings, one entry per pregnancy. The table of findings for the
-    /// chosen pregnancy is printed with the resident record. Single use per print job, because
-    /// m_mthEndPrint discards the tool.
+    /// chosen pregnancy is printed with the resident record. The tool is kept across print jobs.
     /// </summary>
     public class clsEHR_AnomalyRecord : clsDataBase
     {
@@ -58,6 +57,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
             
             string[] p_arrCreateDate = null;
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
@@ -158,9 +158,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
         public override void m_mthEndPrint()
         {
-            // After this the tool is null, and this instance cannot print again.
+            // The tool is kept, so this instance can print again.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }

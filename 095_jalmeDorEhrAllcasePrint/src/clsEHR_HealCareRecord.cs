@@ -13,8 +13,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 {
     /// <summary>
     /// Print source for pregnancy care records. Unlike the other sources here, it reads the main
-    /// record by pregnancy number through objServ3, with no antenatal check ID step. One print job
-    /// per instance, as m_mthEndPrint drops the tool.
+    /// record by pregnancy number through objServ3, with no antenatal check ID step.
     /// </summary>
     public class clsEHR_HealCareRecord : clsDataBase
     {
@@ -59,6 +58,7 @@ namespace jalmeDor.Ehr.Allcase.Print
                 lngRes = objServ1.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
             string[] p_arrCreateDate = null;
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
@@ -153,9 +153,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
         public override void m_mthEndPrint()
         {
-            // Drops the tool, so this instance is finished once the job ends.
+            // Ends the tool's run; the tool is kept for the next print.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }

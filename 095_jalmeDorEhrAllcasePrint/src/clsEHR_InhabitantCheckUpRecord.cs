@@ -64,6 +64,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             {
                 lngRes = objServ.m_lngGetInhabitantIDByPatientID(null, objP.strPatientID, out m_strInhabitantCode);
             }
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strDateArr = null;
@@ -195,8 +196,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint()
         {
             m_objPrintTool.m_mthEndPrint(null);
-            // After this the instance has no tool and serves no further run.
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
 

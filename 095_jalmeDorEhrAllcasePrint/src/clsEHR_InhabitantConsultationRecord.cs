@@ -114,7 +114,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
             string[] strConsultationDateArr; 
 
-            // A failed lookup or an empty code leaves _objDataArr as it was before the call.
+            // A failed lookup or an empty code leaves _objDataArr null.
+            this._objDataArr = null; 
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode)) 
             { 
                 lngRes = objServ2.m_lngGetConsultationDateList(null, this.m_strInhabitantCode, out strConsultationDateArr); 
@@ -252,7 +253,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         public override void m_mthEndPrint() 
         { 
             m_objPrintTool.m_mthEndPrint(null); 
-            m_objPrintTool = null; 
 
             base.m_mthEndPrint(); 
         } 

@@ -13,8 +13,7 @@ namespace jalmeDor.Ehr.Allcase.Print
 {
     /// <summary>
     /// Print source for newborn post-birth visits. It lists one entry per pregnancy number of the
-    /// resident and prints the chosen one. An instance serves a single print job, because
-    /// m_mthEndPrint drops the print tool.
+    /// resident and prints the chosen one. The print tool is kept across print jobs.
     /// </summary>
     public class clsEHR_NewBabyInterviewRecord : clsDataBase
     {
@@ -60,6 +59,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
            
             string[] p_arrCreateDate = null;
+            _objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 lngRes = objServ2.m_lngGetWomanHealCarePregnancyNo(null, m_strInhabitantCode, out p_arrCreateDate);
@@ -170,10 +170,8 @@ namespace jalmeDor.Ehr.Allcase.Print
 
         public override void m_mthEndPrint()
         {
-            // Once this runs the tool is gone. A later m_mthBeginPrint on this instance would call
-            // into a null tool.
+            // The tool is kept, so a later m_mthBeginPrint on this instance uses it again.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
     }

@@ -89,8 +89,9 @@ namespace jalmeDor.Ehr.Allcase.Print
             }
 
             // m_strInhabitantCode is kept for BeginPrint, so this method must run before any
-            // record is printed. When the lookup fails or no dates come back, _objDataArr is not
-            // assigned here.
+            // record is printed. _objDataArr is cleared first, so it stays null when the lookup
+            // fails or no dates come back.
+            this._objDataArr = null;
             if (lngRes > 0 && !string.IsNullOrEmpty(m_strInhabitantCode))
             {
                 string[] strCheckDateList;
@@ -191,7 +192,6 @@ namespace jalmeDor.Ehr.Allcase.Print
         {
             // Ends the tool's print run before the base class finishes its own.
             m_objPrintTool.m_mthEndPrint(null);
-            m_objPrintTool = null;
             base.m_mthEndPrint();
         }
         #endregion
