@@ -284,8 +284,7 @@ namespace jalmeDor.Ehr.Base.Gui
             }
 
             // Any failure in here, such as a missing file, an unknown type or an unknown property
-            // name, is caught without a message. The method then returns null, or the created
-            // object with only the properties set before the failure.
+            // name, is caught and shown in a message. The method then returns null.
             try
             {
  
@@ -326,6 +325,8 @@ namespace jalmeDor.Ehr.Base.Gui
             catch (Exception p_objError)
             {
                 System.String p_strErrorMessage = p_objError.Message;
+                MessageBox.Show(p_strErrorMessage, "创建对象失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                p_objReturn = null;
             }
 
             return p_objReturn;
@@ -631,6 +632,16 @@ namespace jalmeDor.Ehr.Base.Gui
             {
                 if (p_intYear == 1 && p_intMonth < 0)
                 {
+                    if (p_intDay < 0)
+                    {
+                        p_intMonth--;
+                    }
+                    if (p_intMonth == -12)
+                    {
+                        p_intAge = p_intDay + 30;
+                        p_intNum = 3;
+                        return;
+                    }
                     // Under a year across the year change: a year difference of 1 and a month
                     // difference of -3 give 9 months.
                     p_intAge = p_intMonth + 12;
