@@ -406,7 +406,7 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Gui
                     return blnFlag;
                 }
             }
-            else if (!string.IsNullOrEmpty(this.m_txtRealAge.Text) && Convert.ToInt32(this.m_txtRealAge.Text.Trim()) < 14 && this.m_txtParentName.Text == "")
+            else if (!string.IsNullOrEmpty(this.m_txtRealAge.Text) && (m_rdbAgeMonth.Checked ? Convert.ToInt32(this.m_txtRealAge.Text.Trim()) / 12 : m_rdbAgeDay.Checked ? Convert.ToInt32(this.m_txtRealAge.Text.Trim()) / 365 : Convert.ToInt32(this.m_txtRealAge.Text.Trim())) < 14 && this.m_txtParentName.Text == "")
             {
                 blnFlag = true;
                 MessageBox.Show("病人小于14岁家长名字不能为空", "传染病报告", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -561,9 +561,12 @@ namespace jalmeDor.Ehr.GZInfectionDiseases.Gui
             // uses the dictionary's name and code columns.
             this.m_txtListInfection.DataSource = dt;
             // Binding the disease list can fire its own SelectedIndexChanged handler, which fills
-            // the sub-item list. Clearing it here leaves the sub-item list empty until a disease
-            // is picked.
+            // the sub-item list. It is cleared here and then reloaded for the disease shown.
             this.m_txtListInfect.DataSource = null;
+            if (this.m_txtListInfection.SelectedValue != null)
+            {
+                m_txtListInfection_SelectedIndexChanged(this.m_txtListInfection, EventArgs.Empty);
+            }
             this.m_txtListInfection.Focus();
         }
         #endregion
