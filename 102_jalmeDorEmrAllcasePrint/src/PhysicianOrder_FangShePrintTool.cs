@@ -35,6 +35,9 @@ namespace jalmeDor.Emr.Allcase.Print
         private float intX;
         private clsEmrPatient_VO objPatient = null;
         private string flag = "";
+        // Text still to be drawn when a report runs past the page foot; GetVO takes it up.
+        private string m_strHintLeft = null;
+        private string m_strSeeLeft = null;
 
         bool m_blnIsNewPage = true;
         int m_intNowRow = 1;
@@ -107,9 +110,8 @@ namespace jalmeDor.Emr.Allcase.Print
         /// </summary>
         public void m_mthInitPrintContent()
         {
-            // m_dtData and table are the same DataTable instance, so rows removed while printing
-            // are gone from table as well.
-            m_dtData = table;
+            // m_dtData is a copy of table, so rows removed while printing leave table whole.
+            m_dtData = table == null ? null : table.Copy();
         }
 
         /// <summary>设置任务参数
@@ -149,8 +151,9 @@ namespace jalmeDor.Emr.Allcase.Print
         }
 
         /// <summary>
-        /// Copies row 0 into GY_VO. It is called for every page, so GY_VO always reflects the row
-        /// now at the head of the table. An empty table throws here.
+        /// Copies row 0 into GY_VO. It is called for every page, so GY_VO reflects the row now at
+        /// the head of the table, with any text carried over from the previous page. An empty
+        /// table throws here.
         /// </summary>
         public void GetVO()
         {
@@ -185,6 +188,19 @@ namespace jalmeDor.Emr.Allcase.Print
                 GY_VO.m_strExamDateTime = Convert.ToDateTime(m_dtData.Rows[0]["ExamDateTime"].ToString());
             else
                 GY_VO.m_strExamDateTime = System.DateTime.Now;
+            // Text left over from the previous page replaces the row's text, so drawing goes on
+            // where it stopped.
+            if (m_strSeeLeft != null)
+            {
+                GY_VO.m_strExamHint = "";
+                GY_VO.m_strExamSee = m_strSeeLeft;
+                m_strSeeLeft = null;
+            }
+            if (m_strHintLeft != null)
+            {
+                GY_VO.m_strExamHint = m_strHintLeft;
+                m_strHintLeft = null;
+            }
         }
 
         /// <summary>
@@ -212,7 +228,7 @@ namespace jalmeDor.Emr.Allcase.Print
             {
                 // One report per page: with more rows left, the printed row is removed and another
                 // page is requested. With 3 rows, the pages print the rows first at 0, 1 and 2,
-                // and the last page leaves one row in the table.
+                // and the last page refills the working table from the loaded one for the next run.
                 if (m_dtData.Rows.Count > 1)
                 {
                     e.HasMorePages = true;
@@ -220,6 +236,7 @@ namespace jalmeDor.Emr.Allcase.Print
                 }
                 else
                 {
+                    m_dtData = table.Copy();
                 }
             }
         }
@@ -836,27 +853,18 @@ namespace jalmeDor.Emr.Allcase.Print
                             {
                                 intY += 18;
                                 intX = e.PageBounds.X + 35;
-                                if (intX >= e.PageBounds.Width - 45)
+                                // Within 100 of the page foot this asks for another page and
+                                // returns, before the signature line is drawn.
+                                if (intY >= e.PageBounds.Height - 100)
                                 {
-                                    intY += 18;
-                                    intX = e.PageBounds.X + 35;
-                                    // Within 100 of the page foot this asks for another page and
-                                    // returns, before the signature line is drawn.
-                                    if (intY >= e.PageBounds.Height - 100)
-                                    {
-                                        e.HasMorePages = true;
-                                        for (int k = 0; k < i; k++)
-                                        {
-                                            if (j == strArr[i].Length)
-                                                k--;
-                                            else
-                                                strArr[i] = strArr[i].Substring(0, j);
-                                            strArr.RemoveAt(0);
-                                        }
-                                        // Returning leaves row 0 in the table, so m_mthPrintPage
-                                        // keeps that row for the next page.
-                                        return;
-                                    }
+                                    e.HasMorePages = true;
+                                    string strLeft = strArr[i].Substring(j + 1);
+                                    for (int k = i + 1; k < strArr.Count; k++)
+                                        strLeft += "\n" + strArr[k];
+                                    m_strSeeLeft = strLeft;
+                                    // Returning leaves row 0 in the table, so m_mthPrintPage
+                                    // keeps that row for the next page.
+                                    return;
                                 }
                             }
                         }
@@ -923,6 +931,10 @@ namespace jalmeDor.Emr.Allcase.Print
                                 if (intY > e.PageBounds.Height - 100)
                                 {
                                     e.HasMorePages = true;
+                                    string strLeft = strArr[i].Substring(j + 1);
+                                    for (int k = i + 1; k < strArr.Count; k++)
+                                        strLeft += "\n" + strArr[k];
+                                    m_strHintLeft = strLeft;
                                     return;
                                 }
                             }
