@@ -97,9 +97,9 @@ namespace jalmeDor.Emr.Allcase.Print
 
         public void m_mthInitPrintContent()
         {
-            // m_dtData and table are the same DataTable, so rows removed while printing also
-            // disappear from the public table.
-            m_dtData = table;
+            // m_dtData is a copy of table, so rows removed while printing leave table whole.
+            m_dtData = table == null ? null : table.Copy();
+            Lis.Clear();
         }
 
         public void m_mthSetPrintContent(object p_objPrintContent)
@@ -108,9 +108,9 @@ namespace jalmeDor.Emr.Allcase.Print
 
         public object m_objGetPrintInfo()
         {
-            // m_dtData must have been set by m_mthInitPrintContent after m_mthSetPrintInfo; an
-            // empty table returns null.
-            if (m_dtData.Rows.Count > 0)
+            // m_dtData must have been set by m_mthInitPrintContent after m_mthSetPrintInfo; a
+            // missing or empty table returns null.
+            if (m_dtData != null && m_dtData.Rows.Count > 0)
             {
                 return m_dtData;
             }
@@ -194,8 +194,11 @@ namespace jalmeDor.Emr.Allcase.Print
             PrintPageEventArgs prea = (PrintPageEventArgs)p_objPrintArg;
             frmPreview = new frmPrintPreviewDialogPF();
 
-            m_mthPrintTitleInfo(prea);
-            m_mthPrintContent(prea);
+            if (Lis.Count > 0)
+            {
+                m_mthPrintTitleInfo(prea);
+                m_mthPrintContent(prea);
+            }
 
             // After a page is drawn, the first request row is dropped so the next call loads the
             // following request; the removal must come after printing, because GetListArr and the
