@@ -28,7 +28,7 @@ namespace jalmeDor.Emr.Allcase.Print
     /// Prints the long-term order sheet. Call m_mthSetPrintInfo first to load the orders, then
     /// m_mthInitPrintContent to build m_dtData. After that each page goes through
     /// frmPreview_m_evtPrintContent or m_mthPrintPage. Paging state lives in fields and runs across
-    /// pages until frmPreview_m_evtEndPrint clears it.
+    /// pages until m_mthBeginPrint or frmPreview_m_evtEndPrint clears it.
     /// </summary>
     public class PhysicianOrder_LongPrintTool : jalmeDor.Emr.Base.Gui.infPrintRecord
     {
@@ -88,7 +88,7 @@ namespace jalmeDor.Emr.Allcase.Print
         /// m_intPage is incremented at the start of each page in frmPreview_m_evtPrintContent.
         /// m_intNowRow starts at 1 and is incremented at each page break, so while a page is drawn
         /// both hold its page number. m_intIndex is the next row of m_dtData to print.
-        /// frmPreview_m_evtEndPrint resets all three.
+        /// m_mthBeginPrint and frmPreview_m_evtEndPrint reset all three.
         /// </summary>
         private int m_intPage = 0;
 
@@ -314,8 +314,8 @@ namespace jalmeDor.Emr.Allcase.Print
             }
             catch (Exception err)
             {
-                // If loading fails, the error is logged and arrOrder keeps its previous value,
-                // null on first use.
+                // If loading fails, the error is logged and arrOrder is cleared to null.
+                arrOrder = null;
                 String strErr = err.Message;
                 clsLogText oblLog = new clsLogText();
                 bool blnCreated = oblLog.LogError(err);
@@ -414,6 +414,9 @@ namespace jalmeDor.Emr.Allcase.Print
         /// </param>
         public void m_mthBeginPrint(object p_objPrintArg)
         {
+            m_intNowRow = 1;
+            m_intIndex = 0;
+            m_intPage = 0;
         }
 
         /// <summary >
