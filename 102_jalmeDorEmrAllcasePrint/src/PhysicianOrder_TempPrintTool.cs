@@ -369,8 +369,8 @@ namespace jalmeDor.Emr.Allcase.Print
         /// <summary>
         /// Loads Ipd.Interface.dll from the application folder and calls GetOrderByRegisterId
         /// through dynamic, so its name and signature are checked only at run time. Any failure,
-        /// including a missing DLL or a null patient, is logged and swallowed, and arrOrder keeps
-        /// its previous value.
+        /// including a missing DLL or a null patient, is logged and swallowed, and arrOrder is
+        /// left null.
         /// </summary>
         public void m_mthSetPrintInfo(jalmeDor.Emr.ValueObject.clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
@@ -392,6 +392,7 @@ namespace jalmeDor.Emr.Allcase.Print
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 bool blnRes = objLogText.LogError(ex);
+                arrOrder = null;
             }
 
 
@@ -479,6 +480,9 @@ namespace jalmeDor.Emr.Allcase.Print
             // Forces doctor and executor names on for every job, overriding whatever
             // m_BlnPrintDocName set.
             m_blnPrintDocName = true;
+            m_intNowRow = 1;
+            m_intIndex = 0;
+            m_intPage = 0;
         }
         /// <summary>
         /// 结束打印
@@ -1308,9 +1312,8 @@ namespace jalmeDor.Emr.Allcase.Print
                 int i = 0;
 
                 // m_intIndex is a field, not a loop local, so each PrintPage call resumes at the
-                // first row the previous page did not print. Only frmPreview_m_evtEndPrint resets
-                // it to 0. If a job ends without that reset, the next job starts past the last row
-                // and prints no orders.
+                // first row the previous page did not print. m_mthBeginPrint resets it to 0 at the
+                // start of each job.
                 for (; m_intIndex < t_dtbOrderInfo.Rows.Count; m_intIndex++)
                 {
                     string t_strOrderName = "";
@@ -1723,7 +1726,10 @@ namespace jalmeDor.Emr.Allcase.Print
                                     {
                                         e.Graphics.DrawString(t_dtbOrderInfo.Rows[m_intIndex]["endnurse"].ToString().Trim(), m_fntSmallNameTitle, m_bruName, intX + 682, intYStart + 9);
                                     }
-                                    e.Graphics.DrawString(t_dtbOrderInfo.Rows[m_intIndex]["CONFIRMER_VCHR"].ToString().Trim(), m_fntSmallNameTitle, m_bruName, intX + 682, intYStart + 9);
+                                    else
+                                    {
+                                        e.Graphics.DrawString(t_dtbOrderInfo.Rows[m_intIndex]["CONFIRMER_VCHR"].ToString().Trim(), m_fntSmallNameTitle, m_bruName, intX + 682, intYStart + 9);
+                                    }
                                 }
                             }
                             else
@@ -1748,7 +1754,10 @@ namespace jalmeDor.Emr.Allcase.Print
                                     {
                                         e.Graphics.DrawString(t_dtbOrderInfo.Rows[m_intIndex]["endnurse"].ToString().Trim(), m_fntSmallNameTitle, m_bruName, intX + 682, intYStart + 9);
                                     }
-                                    e.Graphics.DrawString(t_dtbOrderInfo.Rows[m_intIndex]["EXECUTOR_CHR"].ToString().Trim(), m_fntSmallNameTitle, m_bruName, intX + 682, intYStart + 9);
+                                    else
+                                    {
+                                        e.Graphics.DrawString(t_dtbOrderInfo.Rows[m_intIndex]["EXECUTOR_CHR"].ToString().Trim(), m_fntSmallNameTitle, m_bruName, intX + 682, intYStart + 9);
+                                    }
                                 }
                             }
                         }
