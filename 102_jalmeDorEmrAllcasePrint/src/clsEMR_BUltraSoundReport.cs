@@ -21,6 +21,7 @@ namespace jalmeDor.Emr.Allcase.Print
             strParentNodeName = "图文工作站";
         }
         private string m_strRecordID;
+        private dynamic m_objPrintServ;
 
         #region"获取主数据结果集" 
 
@@ -76,20 +77,25 @@ namespace jalmeDor.Emr.Allcase.Print
             base.m_mthBeginPrint(objMD, p_strHjalririaId, p_strHjalririaName,
                                                    pdc);
             m_strRecordID = objMD.strInHjalririaDate;
+            m_objPrintServ = null;
 
         }
 
         public override void m_mthPrintPage(PrintPageEventArgs e)
         {
+            if (m_objPrintServ == null)
+            {
             System.Reflection.Assembly asb = System.Reflection.Assembly.LoadFrom(Application.StartupPath + "\\Ris.Opr.US.Gui.dll");
             // Constructor arguments are the form name, then the record ID set in m_mthBeginPrint.
-            dynamic o = asb.CreateInstance("jalmeDor.Ris.Opr.US.Gui.clsApplyReportPrintServ",
+            m_objPrintServ = asb.CreateInstance("jalmeDor.Ris.Opr.US.Gui.clsApplyReportPrintServ",
                                   true,
                                   System.Reflection.BindingFlags.CreateInstance, null,
                                   new object[]  {"frmBultrasoundWorkStation",m_strRecordID},null,null);
+            m_objPrintServ.pdc_BeginPrint(null);
+            }
+            dynamic o = m_objPrintServ;
             
             // The print service draws before the base page output.
-            o.pdc_BeginPrint(null);
             o.pdc_PrintPage(e);
             base.m_mthPrintPage(e);
         }
@@ -97,6 +103,7 @@ namespace jalmeDor.Emr.Allcase.Print
         public override void m_mthEndPrint()
         {
             base.m_mthEndPrint();
+            m_objPrintServ = null;
         }
         #endregion
 
