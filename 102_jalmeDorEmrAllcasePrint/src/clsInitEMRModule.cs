@@ -140,6 +140,8 @@ namespace jalmeDor.Emr.Allcase.Print
             objCls11.SubClassOBJ = objCls12;
             objCls12.UseFlag = intFlag;
 
+            clsEMR_PathologyActiveReport report13 = new clsEMR_PathologyActiveReport();
+
             // Only for the Dravoro derive version. Types 95 and 96 are added to the list here, 96
             // before 95, so both come ahead of type 01.
             if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.Dravoro))
@@ -150,13 +152,16 @@ namespace jalmeDor.Emr.Allcase.Print
                 clsEMR_ApplyType96 objCls96 = new clsEMR_ApplyType96();
                 objCls95.SubClassOBJ = objCls96;
                 objCls96.UseFlag = intFlag;
+                objCls96.SubClassOBJ = report13;
 
                 p_arlCls.Add(objCls96);
                 p_arlCls.Add(objCls95);
             }
+            else
+            {
+                objCls12.SubClassOBJ = report13;
+            }
 
-            clsEMR_PathologyActiveReport report13 = new clsEMR_PathologyActiveReport();
-            objCls12.SubClassOBJ = report13;
             report13.UseFlag = intFlag;
 
             clsEMR_PathologyColorReport report14 = new clsEMR_PathologyColorReport();
