@@ -175,6 +175,8 @@ namespace jalmeDor.Emr.AssistantTool.Gui
                         m_objViewer.m_infSelectedForm = infRecord;
                         if (infRecord == null)
                         {
+                            m_objViewer.m_lsvRecord.Items.Clear();
+                            m_mthSetCommandEnable(false);
                             MessageBox.Show("创建窗体失败！");
                             return;
                         }
@@ -194,8 +196,8 @@ namespace jalmeDor.Emr.AssistantTool.Gui
                         return;
                     }
                 }
-                // The list is cleared only when records are found. When nothing is found, the
-                // previous items stay and only the commands are turned off.
+                // The list is refilled when records are found. When nothing is found, the
+                // previous items are cleared and the commands are turned off.
                 if (objTemps != null && objTemps.Length > 0)
                 {
                     m_objViewer.m_lsvRecord.Items.Clear();
@@ -217,6 +219,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
                 else
                 {
                     m_objViewer.m_lblMessage.Text = "没有已作废的记录！";
+                    m_objViewer.m_lsvRecord.Items.Clear();
                     m_mthSetCommandEnable(false);
                 }
             }
