@@ -874,9 +874,9 @@ namespace jalmeDor.Emr.AssistantTool.Gui
 
         private void m_cmdDelete_Click(object sender, EventArgs e)
         {
-            // The two deletes are independent. When a global patient exists and strPatientId is
-            // also set, both register IDs are deleted.
-            if (clsGlobalValueTool.s_objGlobalPatient != null)
+            // The ID passed to ShowForm takes precedence over the global patient, in the same way
+            // as in m_lngSearch, so only the displayed record is deleted.
+            if (strPatientId == "" && clsGlobalValueTool.s_objGlobalPatient != null)
             {
                 if (m_objDomain.m_lngDeleteRecord2DB(clsGlobalValueTool.s_objGlobalPatient.m_strRegisterID) > 0)
                 {
