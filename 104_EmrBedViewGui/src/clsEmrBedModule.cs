@@ -48,7 +48,7 @@ namespace Emr.BedView.Gui
         public clsEmrInBedPatient_VO m_objInbedPatient
         {
             get { return m_objEmrBedVO.m_objInbedPatient; }
-            set { m_objEmrBedVO.m_objInbedPatient = value; OnPropertyChanged("m_objInbedPatient"); }
+            set { m_objEmrBedVO.m_objInbedPatient = value; strToolTip = null; OnPropertyChanged("m_objInbedPatient"); }
         }
         public String m_strAREAID_CHR
         {
@@ -70,7 +70,7 @@ namespace Emr.BedView.Gui
             // Only the getter appends the bed suffix. Setting "12" stores "12", and reading it
             // back gives "12床".
             get { return m_objEmrBedVO.m_strCODE_CHR+"床"; }
-            set { m_objEmrBedVO.m_strCODE_CHR = value; OnPropertyChanged("m_strCODE_CHR"); }
+            set { m_objEmrBedVO.m_strCODE_CHR = value; strToolTip = null; OnPropertyChanged("m_strCODE_CHR"); }
         }
         /// <summary>
         /// Assumes an occupied bed, because m_objInbedPatient is read here without a null check.
@@ -124,8 +124,8 @@ namespace Emr.BedView.Gui
             get { return this.m_objInbedPatient.m_strSEX_CHR; }
         }
         /// <summary>
-        /// Built on the first read, then cached in strToolTip and returned as is on every later
-        /// read. An occupied bed gets one line per patient field, and an empty bed gets a single
+        /// Built on the first read, then cached in strToolTip and returned as is on later reads
+        /// until the in-bed patient or bed code is set. An occupied bed gets one line per patient field, and an empty bed gets a single
         /// status line.
         /// </summary>
         public String m_strToolTip
