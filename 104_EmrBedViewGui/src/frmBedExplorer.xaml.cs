@@ -267,8 +267,9 @@ namespace Emr.BedView.Gui
                 frmEditor.m_mthOpenForm(e.ContentID, patientRegID, true);
                 //医生切换状态改变
                 ComboBoxItem cbox = this.m_cboDept.SelectedItem as ComboBoxItem;
-                clsEmrDept_VO loaddept = cbox.Tag as clsEmrDept_VO;
-                this.m_mnuCase.m_mthLoadCaseListEdit(false, loaddept.m_strDEPTID_CHR, false);
+                clsEmrDept_VO loaddept = cbox == null ? null : cbox.Tag as clsEmrDept_VO;
+                string strLoadDeptID = loaddept != null ? loaddept.m_strDEPTID_CHR : clsGlobalValueTool.m_ObjGlobalEmployee.m_strDefaultOPDID;
+                this.m_mnuCase.m_mthLoadCaseListEdit(false, strLoadDeptID, false);
                 this.m_mnuCase.m_mthSetTreeViewContextMenuVisible(false);
             }
 
@@ -382,8 +383,11 @@ namespace Emr.BedView.Gui
             else
             {
                 ComboBoxItem cbox = this.m_cboDept.SelectedItem as ComboBoxItem;
-                clsEmrDept_VO loaddept = cbox.Tag as clsEmrDept_VO;
-                this.m_mthLoadBedAndPatient(loaddept);
+                if (cbox != null)
+                {
+                    clsEmrDept_VO loaddept = cbox.Tag as clsEmrDept_VO;
+                    this.m_mthLoadBedAndPatient(loaddept);
+                }
                 this.m_blnclickMyPatient = false;
             }
            
