@@ -185,6 +185,7 @@ namespace Emr.BedView.Gui
                 {
                     clsEmrDept_VO crruntDept = cboItem.Tag as clsEmrDept_VO;
                     //根据科室获取床位
+                    dgBedList.ItemsSource = null;
                     m_objDomain.m_lngGetInBedInfoNew(crruntDept.m_strDEPTID_CHR, false, out beds);
                     if (beds != null)
                     {
@@ -538,11 +539,11 @@ namespace Emr.BedView.Gui
             }
             try
             {
-                if (caseNode != null && p_strRegsterid_chr != "")
+                if (caseNode != null && currentSelect != null && p_strRegsterid_chr != "")
                 {
                     if (string.IsNullOrEmpty(caseNode.Caseid))
                     {
-                        frmInHjalririaMainRecord_2012New A101Main = new frmInHjalririaMainRecord_2012New(currentSelect.m_objInbedPatient.m_strBEDID_CHR, currentSelect.m_objInbedPatient.m_strINPATIENTID_CHR, p_strRegsterid_chr);
+                        frmInHjalririaMainRecord_2012New A101Main = new frmInHjalririaMainRecord_2012New(currentSelect.m_strAREAID_CHR, currentSelect.m_objInbedPatient.m_strINPATIENTID_CHR, p_strRegsterid_chr);
                         A101Main.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                         A101Main.Show();
                     }
@@ -645,7 +646,11 @@ namespace Emr.BedView.Gui
             }
             clsEmrDept_VO crruntDept = cboItem.Tag as clsEmrDept_VO;
             ObservableCollection<clsEmrBedModule> datasource = new ObservableCollection<clsEmrBedModule>();
-            // Both pickers must hold a date, because SelectedDate.Value throws when one is empty.
+            // Nothing is loaded unless both pickers hold a date.
+            if (dateStatr.SelectedDate == null || dateEnd.SelectedDate == null)
+            {
+                return;
+            }
             string dtStart = dateStatr.SelectedDate.Value.ToString("yyyy-MM-dd");
             string dtEnd = dateEnd.SelectedDate.Value.ToString("yyyy-MM-dd");
 
@@ -718,8 +723,8 @@ namespace Emr.BedView.Gui
             clsEmrBedModule currentSelect = dgBedList.SelectedItem as clsEmrBedModule;
             if (currentSelect != null)
             {
-                // Stays true on this path, because the patient status is not checked here.
-                bool blnMyPara = true; //true为我的病人 false为出院病人
+                // False for a discharged patient (status 3), as on the other paths.
+                bool blnMyPara = currentSelect.m_objInbedPatient.m_intPSTATUS_INT != 3; //true为我的病人 false为出院病人
                 bool blnFromOldView = false;
                 p_strRegsterid_chr = currentSelect.m_objInbedPatient.m_strREGISTERID_CHR;
 
@@ -729,7 +734,7 @@ namespace Emr.BedView.Gui
                 if (string.IsNullOrEmpty(caseid))
                 {
                     
-                    frmInHjalririaMainRecord_2012New A101Main = new frmInHjalririaMainRecord_2012New(currentSelect.m_objInbedPatient.m_strBEDID_CHR, currentSelect.m_objInbedPatient.m_strINPATIENTID_CHR, p_strRegsterid_chr);
+                    frmInHjalririaMainRecord_2012New A101Main = new frmInHjalririaMainRecord_2012New(currentSelect.m_strAREAID_CHR, currentSelect.m_objInbedPatient.m_strINPATIENTID_CHR, p_strRegsterid_chr);
                     A101Main.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     // Blocks until the summary form closes.
                     A101Main.ShowDialog();
@@ -783,8 +788,7 @@ namespace Emr.BedView.Gui
                     {
                         string caseId = objTemp[m].ItemArray[0].ToString();
                         int status = Convert.ToInt32(objTemp[m].ItemArray[1]);
-                        // There is no case for 4 here, so status 4 falls to "未填" after this
-                        // refresh, while bed selection shows "已归档".
+                        // Status 4 shows "已归档" here, as on bed selection.
                         switch (status)
                         {
                             case 0:
@@ -795,6 +799,9 @@ namespace Emr.BedView.Gui
                                 break;
                             case 3:
                                 this.m_mthAddCaseFinishState(caseId, "提交");
+                                break;
+                            case 4:
+                                this.m_mthAddCaseFinishState(caseId, "已归档");
                                 break;
                             default:
                                 this.m_mthAddCaseFinishState(caseId, "未填");
@@ -969,10 +976,9 @@ namespace Emr.BedView.Gui
                     {
                         itemsViewOriginal.GroupDescriptions.Add(groupDescription5);
                     }
-                    // A view holds a single Filter, so this replaces the text filter. txtFilter
-                    // has no effect until the list is reloaded, which restores
-                    // m_blnTextBlockFilter.
-                    itemsViewOriginal.Filter = new Predicate<object>(m_cmbFilterTypeFilter);
+                    // A view holds a single Filter, so this one applies both the type choice and
+                    // txtFilter. Reloading the list restores m_blnTextBlockFilter alone.
+                    itemsViewOriginal.Filter = new Predicate<object>(o => m_blnTextBlockFilter(o) && m_cmbFilterTypeFilter(o));
                 }
             }
         }
