@@ -371,9 +371,22 @@ namespace Emr.CheckRoom.Gui
              };
             bool isTure = false;
             // This is the same check as adding, run on the row's own department. A false result
-            // stops the update before anything is sent.
+            // stops the update before anything is sent only when another flow of that department
+            // is listed besides this row.
             objDomain.m_lngIsConReviewFlowList(objCurrent.m_strDeptID, out isTure);
-            if (!isTure)
+            bool blnHasOther = false;
+            ObservableCollection<clsEmrReviewFlowModel> objAll = this.dgReviewFlow.DataContext as ObservableCollection<clsEmrReviewFlowModel>;
+            if (objAll != null)
+            {
+                foreach (clsEmrReviewFlowModel s in objAll)
+                {
+                    if (s.m_strDeptID == objCurrent.m_strDeptID && s.m_strReviewFlowID != objCurrent.m_strReviewFlowID)
+                    {
+                        blnHasOther = true;
+                    }
+                }
+            }
+            if (!isTure && blnHasOther)
             {
                 MessageBox.Show("该科室已存在一套审核流程");
                 return;
