@@ -53,6 +53,7 @@ namespace jalmeDor.Emr.Control
             // Cleared first, so an early return or a failed lookup leaves CurrentEmrPatient null
             // rather than pointing at the previous patient.
             m_objCurrentPatient = null;
+            m_mthClearText();
 
             if (p_objEmrBed == null || p_objEmrBed.m_objInbedPatient == null)
                 return;
