@@ -172,22 +172,24 @@ namespace jalmeDor.Emr.Control
             // coordinates before use.
             Point pnt = this.Parent.PointToScreen(this.Location);
             pnt.Y += this.Height - 8;
+            Rectangle rctForm = frm.Parent != null ? frm.Parent.RectangleToScreen(frm.Bounds) : frm.Bounds;
             // If the list would run past the form's right edge, it is right-aligned with this
             // control, but never placed left of the form's left edge plus 10.
-            if (pnt.X + m_dlvData.Width > frm.Right)
+            if (pnt.X + m_dlvData.Width > rctForm.Right)
             {
                 pnt.X = pnt.X + this.Width - m_dlvData.Width;
-                if (pnt.X < frm.Left) pnt.X = frm.Left + 10;
+                if (pnt.X < rctForm.Left) pnt.X = rctForm.Left + 10;
             }
             // If it would run past the bottom, it flips above the control, but stays at least 30
             // px below the form's top.
-            if (pnt.Y + m_dlvData.Height > frm.Bottom)
+            if (pnt.Y + m_dlvData.Height > rctForm.Bottom)
             {
                 pnt.Y = pnt.Y - m_dlvData.Height - this.Height;
-                if (pnt.Y < frm.Top + 30) pnt.Y = frm.Top + 30;
+                if (pnt.Y < rctForm.Top + 30) pnt.Y = rctForm.Top + 30;
             }
             pnt = frm.PointToClient(pnt);
             m_dlvData.Location = pnt;
+            frm.ResumeLayout();
             m_dlvData.Visible = true;
             m_dlvData.BringToFront();
             m_dlvData.Select();

@@ -196,6 +196,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
 
             ptLocation = objCtrlParent.PointToClient(ptLocation);
             m_ctlItemSelect.Location = ptLocation;
+            objCtrlParent.ResumeLayout();
             m_ctlItemSelect.Visible = true;
             // Keeps the list drawn over sibling controls that overlap it.
             m_ctlItemSelect.BringToFront();

@@ -225,6 +225,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
             // because Location is relative to the form.
             p = frmParent.PointToClient(p);
             m_dlvData.Location = p;
+            frmParent.ResumeLayout();
             m_dlvData.m_blnMultiSelect = this.m_blnMultiSelect;
             m_dlvData.Visible = true;
             m_dlvData.BringToFront();
