@@ -32,6 +32,8 @@ namespace jalmeDor.Emr.Control.Share
         private Label label2;
         private Label label1;               
         private System.ComponentModel.BackgroundWorker m_bgwGetData;
+        private string m_strRequestedRegisterID;
+        private string m_strFetchingRegisterID;
 
         /// <summary>
         /// 病人生命体征状态
@@ -165,13 +167,15 @@ namespace jalmeDor.Emr.Control.Share
             // The list is cleared before the fetch, so an empty or unparsable result shows "--"
             // rather than the previous patient's values.
             base.m_mthShowData(p_strRegisterID);
+            m_strRequestedRegisterID = p_strRegisterID;
             if (m_blnIsAsyncGetData)//异步获取数据
             {
-                // A request made while the worker is still busy is dropped, and the earlier
-                // registration's result is the one that gets displayed.
+                // A request made while the worker is still busy is started when the current
+                // fetch completes, and only the latest registration's result is displayed.
                 if (!m_bgwGetData.IsBusy)
                 {
                     // 启动线程获取数据，代入参数：   病人注册号
+                    m_strFetchingRegisterID = p_strRegisterID;
                     m_bgwGetData.RunWorkerAsync(p_strRegisterID);
                 }
             }
@@ -308,6 +312,16 @@ namespace jalmeDor.Emr.Control.Share
         /// </summary>
         private void m_bgwGetData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {            
+            if (m_strRequestedRegisterID != m_strFetchingRegisterID)
+            {
+                m_strFetchingRegisterID = m_strRequestedRegisterID;
+                m_bgwGetData.RunWorkerAsync(m_strFetchingRegisterID);
+                return;
+            }
+            if (e.Error != null || e.Result == null)
+            {
+                return;
+            }
             m_mthSetDataToGUI(e.Result.ToString());
         }
         #endregion
