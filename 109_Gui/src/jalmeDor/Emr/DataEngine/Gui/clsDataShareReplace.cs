@@ -1551,6 +1551,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
                 .Replace("[眼科住院病历--月经初潮]", m_strFirstCatamenia)
                 .Replace("[眼科住院病历--体重]", m_strWeight)
                 .Replace("[眼科住院病历--末次闭经日期]", m_strLastCatameniaTime)
+                .Replace("[眼科住院病历--末次月经时间]", m_strLastCatameniaTime)
                 .Replace("[眼科住院病历--诊断时间]", m_strPrimarydiagnosedate)
                 .Replace("[眼科住院病历--诊断医生]", m_strDiagnosedoctor)
                 .Replace("[眼科住院病历--初步诊断]", m_strPrimaryDiagnose);
@@ -2183,6 +2184,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
                     .Replace("[住院病案首页--出院日期]", m_strOutPatientDate)
                     .Replace("[住院病案首页--医疗付款方式]", m_strModeOfPayment)
                     .Replace("[住院病案首页--门（急）诊诊断]", m_strDiagnosis)
+                    .Replace("[住院病案首页--门(急)诊诊断]", m_strDiagnosis)
                     .Replace("[住院病案首页--入院后确诊日期]", m_strConfirmDiagnosisDate)
                     .Replace("[住院病案首页--入院途径]", m_strInHosWay)
                     .Replace("[住院病案首页--入院病例分型]", m_strINHJALRIRIATYPE)
