@@ -100,6 +100,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             m_objLine123a,
             m_objLine124,
             m_objLine125,
+            m_objLine126,
+            m_objLine127,
             m_objLine128
             );
             //首次打印时间
@@ -159,10 +161,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (blnHadSave)
             {
                 // The stored admission condition is a zero-based integer and is printed one
-                // higher, so "0" prints 1 and "2" prints 3. The value must parse as an integer:
-                // int.Parse throws on null, empty or non-numeric text, and that exception leaves
-                // this method.
-                arrObj[0] = int.Parse(m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+                // higher, so "0" prints 1 and "2" prints 3. Null, empty or non-numeric text
+                // prints blank.
+                int nCondictionWhenIn;
+                arrObj[0] = int.TryParse(m_objCollection.m_objContent.m_strCondictionWhenIn, out nCondictionWhenIn) ? (object)(nCondictionWhenIn + 1) : "";
                 arrObj[1] = m_objCollection.m_objContent.m_strRuYuanTuJing; 
                 arrObj[2] = m_objCollection.m_objContent.m_strWaiYaunFenvelioLiao;
             }
@@ -664,7 +666,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (blnHadSave)
             {
                  // The quality grade is also stored zero-based and printed one higher, so "0"
-                 // prints 1. Unlike the admission condition, TryParse is used here, so text that
+                 // prints 1. As with the admission condition, TryParse is used here, so text that
                  // is not a number prints blank, and so does a negative number.
                  int nQuality = -1;
                 if(int.TryParse(m_objCollection.m_objContent.m_strQuality,out nQuality))

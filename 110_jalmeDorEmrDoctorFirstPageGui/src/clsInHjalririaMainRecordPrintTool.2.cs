@@ -208,8 +208,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 					objArr[1] = m_objCollection.m_objContent.m_strDoctorName;
 				}
 				// The admission condition is stored 0-based and printed 1-based, so "0" prints 1.
-				// int.Parse throws on null or non-numeric text.
-				objArr[2] = int.Parse(m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+				// Null, empty or non-numeric text prints blank.
+				int intCondictionWhenIn;
+				objArr[2] = int.TryParse(m_objCollection.m_objContent.m_strCondictionWhenIn, out intCondictionWhenIn) ? (object)(intCondictionWhenIn + 1) : "";
 			}
 			else
 			{

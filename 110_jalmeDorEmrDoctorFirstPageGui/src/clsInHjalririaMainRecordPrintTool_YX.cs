@@ -829,8 +829,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objData[1] = this.m_objCollection.m_objContent.m_strDoctorName;
                 }
                 // The condition is stored 0-based; adding 1 gives the printed codes 1 危, 2 急, 3
-                // 一般. Non-numeric text makes Int32.Parse throw.
-                objData[2] = Int32.Parse(this.m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+                // 一般. Null, empty or non-numeric text prints blank.
+                Int32 intCondictionWhenIn;
+                objData[2] = Int32.TryParse(this.m_objCollection.m_objContent.m_strCondictionWhenIn, out intCondictionWhenIn) ? (object)(intCondictionWhenIn + 1) : "";
             }
             else
             {
@@ -1616,7 +1617,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // The cast requires the patient to be a clsEmrInBedPatient_VO, otherwise it
                     // throws. Convert.ToDateTime returns DateTime.MinValue for a null string, and
                     // that value suppresses both the birth date and the age.
-                    DateTime dtmBirthTemp = Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
+                    DateTime dtmBirthTemp = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
                     if (dtmBirthTemp != DateTime.MinValue)
                     {
                         p_objGrp.DrawString(dtmBirthTemp.Year.ToString(), this.m_fotPrintFont, Brushes.Black, 103, p_intPosY);
@@ -2758,10 +2759,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages = m_intPages + 1;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                         }
 
+                        if (p_intPosY == 1000)
+                            break;
                         m_intCurrentIndex += 1;
                     }
                     if (p_intPosY != 1000)

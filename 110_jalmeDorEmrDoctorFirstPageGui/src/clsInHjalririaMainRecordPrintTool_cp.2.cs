@@ -239,10 +239,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objTest[1] = this.m_objCollection.m_objContent.m_strDoctorName;
                 }
                 // The stored admission condition is printed shifted by one, so "0" prints 1 and
-                // "2" prints 3. int.Parse throws on null or non-numeric text, and nothing here
-                // catches it, so the rest of the page is not filled. The slot holds a boxed int,
-                // while the else branch puts a string in the same slot.
-                objTest[2] = int.Parse(this.m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+                // "2" prints 3. Null, empty or non-numeric text prints blank. The slot holds a
+                // boxed int, while the blank and the else branch put a string in the same slot.
+                int intCondictionWhenIn;
+                objTest[2] = int.TryParse(this.m_objCollection.m_objContent.m_strCondictionWhenIn, out intCondictionWhenIn) ? (object)(intCondictionWhenIn + 1) : "";
             }
             else
             {

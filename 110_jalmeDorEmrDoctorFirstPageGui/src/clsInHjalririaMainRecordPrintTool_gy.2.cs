@@ -236,9 +236,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     objArr[1] = m_objCollection.m_objContent.m_strDoctorName;
                 }
-                // m_strCondictionWhenIn must hold an integer. The stored value is shifted up by
-                // one for printing, so 0 prints as 1.
-                objArr[2] = int.Parse(m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+                // The stored value is shifted up by one for printing, so 0 prints as 1. Null,
+                // empty or non-numeric text prints blank.
+                int intCondictionWhenIn;
+                objArr[2] = int.TryParse(m_objCollection.m_objContent.m_strCondictionWhenIn, out intCondictionWhenIn) ? (object)(intCondictionWhenIn + 1) : "";
             }
             else
             {

@@ -192,9 +192,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     values[1] = this.m_objCollection.m_objContent.m_strDoctorName;
                 }
                 // The stored admission condition is shifted up by one before printing, so "0"
-                // prints 1 and "2" prints 3. int.Parse throws when the value is null or not an
-                // integer, and that stops the whole method.
-                values[2] = int.Parse(this.m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+                // prints 1 and "2" prints 3. Null, empty or non-numeric text prints blank.
+                int intCondictionWhenIn;
+                values[2] = int.TryParse(this.m_objCollection.m_objContent.m_strCondictionWhenIn, out intCondictionWhenIn) ? (object)(intCondictionWhenIn + 1) : "";
             }
             else
             {
