@@ -143,7 +143,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
 
                 //出生日期
-                DateTime cls_dat = Convert.ToDateTime(((jalmeDor.Emr.ValueObject.clsEmrInBedPatient_VO)(m_objPeople)).m_strBIRTH_DAT);
+                string strBirthDat = ((jalmeDor.Emr.ValueObject.clsEmrInBedPatient_VO)(m_objPeople)).m_strBIRTH_DAT;
+                DateTime cls_dat = (strBirthDat == null || strBirthDat.Trim() == "") ? DateTime.MinValue : Convert.ToDateTime(strBirthDat);
                 // A missing birth date leaves year, month, day and age all blank; the age is
                 // printed only together with the date.
                 if (cls_dat != DateTime.MinValue)
@@ -255,16 +256,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         int1 = m_strBirthPlace.IndexOf(">");
                         int2 = m_strBirthPlace.LastIndexOf(">");
-                        // With no '>' in the string, IndexOf returns -1 and Substring(0, -1)
-                        // throws. With only one '>', int1 equals int2, so the city length below
-                        // comes out as -3 and that Substring throws too.
-                        strProv = m_strBirthPlace.Substring(0, int1);
-                        // The birthplace string must contain two '>' at least three characters
-                        // apart, or Substring throws ArgumentOutOfRangeException. The city skips
+                        // With no '>' in the string, the whole text is taken as the province.
+                        // With only one '>', int1 equals int2 and the city is left blank.
+                        strProv = int1 >= 0 ? m_strBirthPlace.Substring(0, int1) : m_strBirthPlace;
+                        // The city needs two '>' at least three characters apart, otherwise it is
+                        // left blank. The city skips
                         // the character right after the first '>' and the one right before the
                         // last '>'. For example, with '>' at 3 and 8, the city is characters 5 and
                         // 6.
-                        strCity = m_strBirthPlace.Substring(int1 + 2, int2 - int1 - 3);
+                        strCity = int2 - int1 >= 3 ? m_strBirthPlace.Substring(int1 + 2, int2 - int1 - 3) : "";
                         // The generic level names "市辖区" and "县" are blanked, so only real place
                         // names are joined into the printed birthplace.
                         if (strCity.Trim() == "市辖区" || strCity.Trim() == "县")
@@ -273,7 +273,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                         // The county is everything after the last '>', running to the end of the
                         // string.
-                        strCoun = m_strBirthPlace.Substring(int2 + 1, m_strBirthPlace.Length - int2 - 1);
+                        strCoun = int2 >= 0 ? m_strBirthPlace.Substring(int2 + 1, m_strBirthPlace.Length - int2 - 1) : "";
                         if (strCoun.Trim() == "市辖区" || strCoun.Trim() == "县")
                         {
                             strCoun = "";

@@ -147,7 +147,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                     // A null birth date converts to DateTime.MinValue, which skips the date and
                     // the age. A non-empty string that is not a date throws FormatException here.
-                    DateTime t_dtmBirthDat = System.Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                    DateTime t_dtmBirthDat = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? System.DateTime.MinValue : System.Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
                     if (t_dtmBirthDat != DateTime.MinValue)
                     {
                         p_objGrp.DrawString(t_dtmBirthDat.Year.ToString(), m_fotPrintFont, Brushes.Black, 88, p_intPosY);

@@ -144,7 +144,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // When the conversion yields DateTime.MinValue, birth year, month, day and age
                     // are all left blank. Age is printed only inside this block, in 8pt so it fits
                     // the short underline.
-                    DateTime temp = Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
+                    DateTime temp = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
 
                     if (temp != DateTime.MinValue)
                     {

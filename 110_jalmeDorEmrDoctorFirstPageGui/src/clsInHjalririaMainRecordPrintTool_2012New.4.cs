@@ -161,10 +161,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         p_objGrp.DrawLine(m_pen, 64, p_intPosY + 1.5F, 64 + 0, p_intPosY + 1.5F);
                     }
-                    // Convert.ToDateTime returns DateTime.MinValue for a null string, so a missing
-                    // birth date skips the date and the age. An empty or unparsable string throws
-                    // FormatException instead.
-                    DateTime m_dtmBirthday = Convert.ToDateTime(this.m_objPeople.m_strBIRTH_DAT);
+                    // A null or empty birth date gives DateTime.MinValue, so a missing birth date
+                    // skips the date and the age. An unparsable string throws FormatException
+                    // instead.
+                    DateTime m_dtmBirthday = string.IsNullOrEmpty(this.m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(this.m_objPeople.m_strBIRTH_DAT);
                     // Age is printed only inside this check, so a patient without a birth date
                     // gets no age even when the age text is set.
                     if (m_dtmBirthday != DateTime.MinValue)

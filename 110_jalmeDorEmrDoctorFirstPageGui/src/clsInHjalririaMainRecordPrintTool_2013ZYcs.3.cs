@@ -186,7 +186,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         p_objGrp.DrawLine(m_pen, 64, p_intPosY + 1.5F, 64, p_intPosY + 1.5F);
                     }
                     //出生日期
-                    DateTime dtBirth = Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);                   
+                    DateTime dtBirth = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);                   
                     if (dtBirth != DateTime.MinValue)
                     {
                         p_objGrp.DrawString(dtBirth.Year.ToString(), m_fotPrintFont, Brushes.Black, 107, p_intPosY);//年

@@ -180,7 +180,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     }
                     // A null birth date string converts to DateTime.MinValue, which the check
                     // below treats as no birth date.
-                    DateTime dateBirth = Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                    DateTime dateBirth = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
 
                     // Age and nationality are drawn inside this block too, so with no birth date
                     // they are left blank as well.

@@ -180,7 +180,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // Convert.ToDateTime returns DateTime.MinValue for a null string, so a missing
                     // birth date skips year, month, day and age together. A non-empty string that
                     // cannot be parsed throws FormatException.
-                    DateTime dtOutMedDate = Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                    DateTime dtOutMedDate = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
                     // The age is printed only when a birth date is present, in 8 pt so that it
                     // fits the short underline.
                     if (dtOutMedDate != DateTime.MinValue)

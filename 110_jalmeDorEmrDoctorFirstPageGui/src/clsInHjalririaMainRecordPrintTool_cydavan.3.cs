@@ -210,7 +210,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // A null birth string converts to DateTime.MinValue, which skips the birth
                     // date and age entirely. A string that cannot be parsed throws
                     // FormatException.
-                    DateTime birth = Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
+                    DateTime birth = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
                     if (birth != DateTime.MinValue)
                     {
                         int years, days;

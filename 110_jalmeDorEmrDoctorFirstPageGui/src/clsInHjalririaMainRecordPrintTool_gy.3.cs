@@ -139,10 +139,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             p_objGrp.DrawString("2", this.m_fotPrintFont, Brushes.Black, (float)52f, (float)p_intPosY);
                         }
                     }
-                    // Convert.ToDateTime returns DateTime.MinValue for a null string, so a missing
-                    // birth date skips the date and age. An empty or unparsable string throws
-                    // instead.
-                    DateTime time = Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                    // A null or empty birth date gives DateTime.MinValue, so a missing birth date
+                    // skips the date and age. An unparsable string throws instead.
+                    DateTime time = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
                     if (time != DateTime.MinValue)
                     {
                         p_objGrp.DrawString(time.Year.ToString(), this.m_fotPrintFont, Brushes.Black, (float)88f, (float)p_intPosY);

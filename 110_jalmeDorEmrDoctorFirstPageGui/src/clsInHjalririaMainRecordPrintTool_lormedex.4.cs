@@ -142,9 +142,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                     }
 
-                    // A null birth string gives DateTime.MinValue and skips the date and age
-                    // block. An empty or unparsable string throws a FormatException here.
-                    DateTime dt = Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
+                    // A null or empty birth string gives DateTime.MinValue and skips the date and
+                    // age block. An unparsable string throws a FormatException here.
+                    DateTime dt = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
                     if (dt != DateTime.MinValue)
                     {
                         System.TimeSpan span = DateTime.Now.Subtract(dt);

@@ -160,10 +160,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         {
                             p_objGrp.DrawLine(m_pen, 64, p_intPosY + (float)1.5, 64, p_intPosY + (float)1.5);
                         }
-                        // Convert.ToDateTime returns DateTime.MinValue for a null string, and that
-                        // skips the date and age below. An empty or unparseable string throws
-                        // FormatException instead.
-                        DateTime birth = Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                        // A null or empty birth date gives DateTime.MinValue, and that skips the
+                        // date and age below. An unparseable string throws FormatException instead.
+                        DateTime birth = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
                         DateTime nowTime;
                         TimeSpan birthSpan;
                         if (birth != DateTime.MinValue)

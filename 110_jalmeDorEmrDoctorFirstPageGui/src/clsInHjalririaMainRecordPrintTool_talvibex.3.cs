@@ -172,7 +172,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // Convert.ToDateTime returns DateTime.MinValue for a null string and throws
                     // FormatException for text it cannot parse, so a null birth date only skips
                     // the date and age, while a malformed one stops the whole page.
-                    DateTime dt = Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                    DateTime dt = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
                     if (dt != DateTime.MinValue)//有生日
                     {
                         TimeSpan tsRightNow = DateTime.Now.Subtract(dt);

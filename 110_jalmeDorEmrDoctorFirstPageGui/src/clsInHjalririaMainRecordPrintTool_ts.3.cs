@@ -147,7 +147,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // Convert.ToDateTime returns DateTime.MinValue for a null string, and the
                     // check below treats that as "no birth date". Text that cannot be parsed
                     // throws instead.
-                    DateTime dtmBirthDay = Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
+                    DateTime dtmBirthDay = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
                     if (!(dtmBirthDay == DateTime.MinValue))
                     {
                         p_objGrp.DrawString(dtmBirthDay.Year.ToString(), m_fotPrintFont, Brushes.Black, 88, p_intPosY);

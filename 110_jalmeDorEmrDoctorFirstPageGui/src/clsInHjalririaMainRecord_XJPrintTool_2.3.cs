@@ -152,7 +152,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                     }
                     //出生年月日
-                    DateTime dtmYMD = Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
+                    DateTime dtmYMD = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
                     // Convert.ToDateTime turns a null birth string into DateTime.MinValue, so a
                     // missing birth date skips year, month, day and age together. A non-empty
                     // string that cannot be parsed throws before this check.

@@ -170,7 +170,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 				}
 
 				//出生日期＋年龄
-				System.DateTime datBIRTH_DAT = System.Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
+				System.DateTime datBIRTH_DAT = string.IsNullOrEmpty(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT) ? System.DateTime.MinValue : System.Convert.ToDateTime(((clsEmrInBedPatient_VO)m_objPeople).m_strBIRTH_DAT);
 				// The age is printed only when a birth date is present, even if the age text is
 				// set.
 				if (datBIRTH_DAT != System.DateTime.MinValue)
