@@ -98,7 +98,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 while ((strMainDiagnose.Length) > 22)
                 {
                    
-                    p_objGrp.DrawString(strMainDiagnose.Substring(0,22), m_fotPrintFont, Brushes.Black, 33f, p_intPosY);
+                    p_objGrp.DrawString(strMainDiagnose.Substring(0,22), m_fotPrintFont, Brushes.Black, 53f, p_intPosY);
                     //打印行数加一
                     m_intRows++;
 
@@ -338,9 +338,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             p_intPosY = p_intPosY + 6;
 
-                            // A wrapped row reached the page limit mid-text. Only the wrap loop is
-                            // left. The leftover stays in strOtherDiagnose for the continuation
-                            // branch at the top of the next call.
+                            // A wrapped row reached the page limit mid-text. The wrap loop is left
+                            // here and the row loop right after it. The leftover stays in
+                            // strOtherDiagnose for the continuation branch at the top of the next
+                            // call.
                             if (p_intPosY >= 270)
                             {
                                 //换页，页序加一
@@ -386,9 +387,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                                 // This break leaves the row loop, not only the wrap loop. The
                                 // index step at the end of the loop is skipped, and the page-break
-                                // branch below advances it.
+                                // branch below advances it. The row is fully printed, so nothing
+                                // is carried over.
+                                strOtherDiagnose = "";
                                 break;
                             }
+                        }
+
+                        if (p_intPosY == 1000)
+                        {
+                            break;
                         }
 
                         m_intCurrentIndex++;
