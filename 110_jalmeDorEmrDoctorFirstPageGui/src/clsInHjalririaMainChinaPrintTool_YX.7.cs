@@ -481,7 +481,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 else
                 {
-                    clsInHjalririaMainChinaPrintTool_YX.m_intPosY = p_intPosY + 43;
+                    clsInHjalririaMainChinaPrintTool_YX.m_intPosY = p_intPosY + 55;
                 }
 
                 if (clsInHjalririaMainChinaPrintTool_YX.s_blnPrintTitle)
