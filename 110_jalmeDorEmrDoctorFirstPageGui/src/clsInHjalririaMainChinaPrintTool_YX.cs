@@ -184,9 +184,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
             m_blnWantInit = false ;
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_InHjalririaMainRecord")
+            if (!(p_objPrintContent is clsPrintInfo_InHjalririaMainChina_yx))
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             // Marks the content as supplied by the caller, so m_objGetPrintInfo does not reload it
             // and m_mthEndPrint does not update the first print date.
