@@ -674,12 +674,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     m_blnFirstPrint = false;
                 }
                 // Splits the text into 22-character pieces, one 6 mm row each. Example: 50
-                // characters print as 22 and 22 at x 33, then the last 6 at x 45. That adds 3 to
+                // characters print as 22 and 22 at x 45, then the last 6 at x 45. That adds 3 to
                 // m_intRows and 18 mm to Y. A text of exactly 22 characters skips the loop and
                 // prints in one row. An empty text still uses one row.
                 while (strMainDiagnose.Length > 22)
                 {
-                    p_objGrp.DrawString(strMainDiagnose.Substring(0, 22), m_fotPrintFont, Brushes.Black, 33, p_intPosY);
+                    p_objGrp.DrawString(strMainDiagnose.Substring(0, 22), m_fotPrintFont, Brushes.Black, 45, p_intPosY);
 
                     // m_intRows counts every printed text row, including wrapped pieces.
                     m_intRows++;
@@ -941,7 +941,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 while (strMainDiagnose.Length > 22)
                 {                    
-                    p_objGrp.DrawString(strMainDiagnose.Substring(0, 22), m_fotPrintFont, Brushes.Black, 33, p_intPosY);
+                    p_objGrp.DrawString(strMainDiagnose.Substring(0, 22), m_fotPrintFont, Brushes.Black, 45, p_intPosY);
 
                     m_intRows++;
                     p_intPosY = p_intPosY + 6;
