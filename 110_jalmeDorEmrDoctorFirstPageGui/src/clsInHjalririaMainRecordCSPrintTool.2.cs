@@ -306,9 +306,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objValue[1] = m_objCollection.m_objContent.m_strDoctorName;
                 }
                 // The stored admission condition is taken as zero-based and printed one-based: "0"
-                // prints 1 and "2" prints 3. The field must hold an integer string, because
-                // Int32.Parse throws on null or non-numeric text.
-                objValue[2] = Int32.Parse(m_objCollection.m_objContent.m_strCondictionWhenIn) + 1;
+                // prints 1 and "2" prints 3. Null, empty or non-numeric text prints blank.
+                Int32 intCondictionWhenIn;
+                if (Int32.TryParse(m_objCollection.m_objContent.m_strCondictionWhenIn, out intCondictionWhenIn))
+                    objValue[2] = intCondictionWhenIn + 1;
+                else
+                    objValue[2] = "";
             }
             else
             {
@@ -592,7 +595,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 Int32 keyOut = -1;
                 // The quality grade is stored zero-based and printed one-based, e.g. "1" prints 2.
-                // Text that does not parse prints blank instead of throwing, unlike the admission
+                // Text that does not parse prints blank instead of throwing, like the admission
                 // condition above.
                 if (Int32.TryParse(m_objCollection.m_objContent.m_strQuality, out keyOut))
                 {
