@@ -465,6 +465,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                                         // The item's last row filled the page. The index is
                                         // advanced on the page-full branch below instead.
+                                        strOtherDiagnose = "";
                                         break;
                                     }
                                 }
@@ -472,6 +473,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                                 // Advance only once the item is fully printed. A page break leaves
                                 // the loop before this line.
+                                if (p_intPosY == 1000)
+                                    break;
                                 m_intCurrentIndex++;
                             }
 

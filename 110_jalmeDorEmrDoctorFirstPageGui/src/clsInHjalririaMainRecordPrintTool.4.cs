@@ -608,9 +608,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages = m_intPages + 1;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                         }
+                        if (p_intPosY == 1000)
+                            break;
                         m_intCurrentIndex = m_intCurrentIndex + 1;
                         
                     }

@@ -595,10 +595,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_cp.m_intPages++;
                                 jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_cp.m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                         }
 
+                        if (p_intPosY == 1000)
+                            break;
                         jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_cp.m_intCurrentIndex++;
                     }
                     if (p_intPosY != 1000)

@@ -681,9 +681,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_gy.m_intPages = clsInHjalririaMainRecordPrintTool_gy.m_intPages + 1;
                                 clsInHjalririaMainRecordPrintTool_gy.m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }                            
                         }
+                        if (p_intPosY == 1000)
+                            break;
                         clsInHjalririaMainRecordPrintTool_gy.m_intCurrentIndex++;                        
                     }
                     // Any value other than 1000 means every entry fit on this page, so the line is

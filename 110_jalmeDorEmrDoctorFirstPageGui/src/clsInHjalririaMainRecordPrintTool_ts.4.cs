@@ -609,10 +609,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                         }
 
+                        if (p_intPosY == 1000)
+                            break;
                         m_intCurrentIndex++;
                     }
                     // Everything fit on this page, so the line is finished.
