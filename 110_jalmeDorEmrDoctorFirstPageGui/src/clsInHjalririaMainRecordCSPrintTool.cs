@@ -176,9 +176,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     for (int i = 0; i < objTransInstance.m_strTransTargetDeptIDArr.Length; i++)
                     {
                         // Each transfer is appended as "name(date) " with a trailing space. The
-                        // date is the first nine characters with hyphens removed.
+                        // date is at most the first ten characters with hyphens removed.
                         strChangeDept += objTransInstance.m_strTransTargetDeptNameArr[i] + "(" +
-                            objTransInstance.m_strTransDeptDateArr[i].Substring(0, 9).Replace("-", "") + ") ";
+                            objTransInstance.m_strTransDeptDateArr[i].Substring(0, Math.Min(10, objTransInstance.m_strTransDeptDateArr[i].Length)).Replace("-", "") + ") ";
                     }
                 }
             }
