@@ -788,10 +788,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             long lngRes = 0;
             // There are two separate remote updates: first the base patient row, then the register
-            // detail. The first result is overwritten, so the return value reflects only the
-            // register-detail update.
+            // detail. If the base update fails its result is returned and the register detail is
+            // not updated.
             Inf_clsInHjalririaMainRecordServ_Modify objServ = clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_Modify>();
             lngRes = objServ.m_lngUpdateToBsePatient(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
+            if (lngRes < 1)
+            {
+                return lngRes;
+            }
             // The cp hjalriria uses its own register-detail update.
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.cp)
             {

@@ -951,9 +951,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             Inf_clsInHjalririaMainRecordServ_talvibex_Modify _Service = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_talvibex_Modify>();
 
             lngRes = _Service.m_lngUpdateToBsePatient(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
-            // Which register-detail update runs depends on the configured hjalriria. The value
-            // returned is that of the register-detail update; the base-patient update's result is
-            // overwritten without being checked.
+            if (lngRes < 1)
+            {
+                return lngRes;
+            }
+            // Which register-detail update runs depends on the configured hjalriria. If the
+            // base-patient update failed, its result was returned above; otherwise the value
+            // returned is that of the register-detail update.
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.ZendeRa)
             {
                 lngRes = _Service.m_lngUpdateToRegisterDetail_CP(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, p_objPeopleInfo);

@@ -669,11 +669,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         public Int64 m_lngSavePatientInfo(string p_strPatientID, string p_strRegisterID, clsEmrPatient_VO p_objPeopleInfo)
         {
             Int64 m_lngRes = 0;
-            // Both updates always run, whatever the first returns. The Bse_Patient result is
-            // overwritten, so the value returned is only that of the Register_Detail update.
+            // If the Bse_Patient update fails its result is returned and Register_Detail is not
+            // updated; otherwise the value returned is that of the Register_Detail update.
             Inf_clsInHjalririaMainRecordServ_Modify m_objService = clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_Modify>();
             // 更新至Bse_Patient
             m_lngRes = m_objService.m_lngUpdateToBsePatient(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
+            if (m_lngRes < 1)
+                return m_lngRes;
             // 更新至Register_Detail
             m_lngRes = m_objService.m_lngUpdateToRegisterDetail(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, p_objPeopleInfo);
             return m_lngRes;

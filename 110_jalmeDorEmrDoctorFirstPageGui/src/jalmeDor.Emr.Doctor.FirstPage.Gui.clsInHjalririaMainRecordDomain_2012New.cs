@@ -722,10 +722,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             long lngRes = 0;
             Inf_clsInHjalririaMainRecordServ_2012New_Modify objServ = clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_2012New_Modify>();
-            // This result is overwritten by the register-detail call below. The value returned
-            // reflects only that second update, and the second update runs whatever this one
-            // returned. There is no try block, so exceptions from either call reach the caller.
+            // If this update fails its result is returned and the register detail is not updated.
+            // There is no try block, so exceptions from either call reach the caller.
             lngRes = objServ.m_lngUpdateToBsePatient(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
+            if (lngRes < 1)
+            {
+                return lngRes;
+            }
 
             // When the hjalriria enum is CP a separate register-detail update is used. Every other
             // hjalriria uses the general one.
