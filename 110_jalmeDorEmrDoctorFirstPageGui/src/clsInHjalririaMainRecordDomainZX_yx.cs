@@ -427,8 +427,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             Inf_clsInHjalririaMainRecordServ_Modify obj;
             obj = Base.clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_Modify>();
             lngRes = obj.m_lngUpdateToBsePatient(gloHjalriria.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
-            // Updates the patient base record first and then the registration detail. The returned
-            // value is the second update's result only.
+            if (lngRes < 1) return lngRes;
+            // Updates the patient base record first and then the registration detail. If the first
+            // update fails its result is returned; otherwise the second update's result is returned.
             lngRes = obj.m_lngUpdateToRegisterDetail(gloHjalriria.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, p_objPeopleInfo);
 
             return lngRes;
@@ -523,7 +524,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 string strOpenDate = null;
                 long lngRes;
-                lngRes = this.m_lngGetOpenDateInfo(p_objPatient.m_strREGISTERID_CHR, out strOpenDate);
+                lngRes = this.m_lngGetOpenDateInfo(p_objPatient != null ? p_objPatient.m_strREGISTERID_CHR : null, out strOpenDate);
                 // If the lookup returns below 1, the method returns here. m_dtmOpenDate and
                 // m_strTimes are then left as they were, while the patient fields above are
                 // already filled.
