@@ -722,9 +722,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             long num = 0;
             Inf_clsInHjalririaMainRecordServ_2012New_Modify proxyser = clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_2012New_Modify>();
-            // The base patient record is updated first. num is then overwritten by the
-            // register-detail update, so only the second result is returned.
+            // The base patient record is updated first. If it fails its result is returned at once;
+            // otherwise the register-detail update's result is returned.
             num = proxyser.m_lngUpdateToBsePatient(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
+            if (num < 1L)
+            {
+                return num;
+            }
             // Hjalririas set to enmHjalriria.HC write the register detail through the _CP variant;
             // every other hjalriria uses the plain call.
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.HC)
