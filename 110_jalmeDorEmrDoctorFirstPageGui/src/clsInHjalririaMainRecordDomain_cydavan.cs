@@ -821,7 +821,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			{
 				string p_strOpenDate = null;
 
-				long lngRes = m_lngGetOpenDateInfo(p_objPatient.m_strREGISTERID_CHR, out p_strOpenDate);
+				long lngRes = m_lngGetOpenDateInfo(p_objPatient != null ? p_objPatient.m_strREGISTERID_CHR : null, out p_strOpenDate);
 				// On a failed lookup the method returns early. m_dtmOpenDate and m_strTimes then
 				// keep whatever values the caller's print info already held.
 				if (lngRes < 1)
@@ -873,9 +873,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			long l_lngRes = 0;
 			Inf_clsInHjalririaMainRecordServ_cydavan_Modify server = clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_cydavan_Modify>();
 
-			// The base patient update's result is overwritten by the register-detail update below,
-			// so the returned code reflects only the second call.
+			// If the base patient update fails its result is returned and the register detail is
+			// not updated.
 			l_lngRes = server.m_lngUpdateToBsePatient(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
+			if (l_lngRes < 1)
+				return l_lngRes;
 
 			// Obverex hjalririas write register details through the _CP variant, and all others
 			// use the standard update.
