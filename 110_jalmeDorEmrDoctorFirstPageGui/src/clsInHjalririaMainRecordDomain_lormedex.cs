@@ -826,12 +826,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             p_objPrintInfo.m_dtmHISInPatientDate = p_objPatient != null ? p_objPatient.m_dtmHISInDate : DateTime.MinValue;
 
             // DateTime.MinValue means the caller passed no open date, so the stored open date is
-            // fetched from the service. Any other value is used as given.
-            if (p_dtmOpenDate == DateTime.MinValue) // 没有传值过来则查询一次，否开以当前打开日期为准
+            // fetched from the service when a patient is given. Any other value is used as given.
+            if (p_dtmOpenDate == DateTime.MinValue && p_objPatient != null) // 没有传值过来则查询一次，否开以当前打开日期为准
             {
                 string strDate;
-                // This lookup uses p_objPatient.m_strREGISTERID_CHR directly; the null fallbacks
-                // above do not cover this branch.
+                // A patient is always given here, so its register ID is used directly.
                 long lngRes = m_lngGetOpenDateInfo(p_objPatient.m_strREGISTERID_CHR, out strDate);
                 if (lngRes < 1)
                 {
@@ -879,9 +878,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             long lngRes = 0;
             Inf_clsInHjalririaMainRecordServ_lormedex_Modify s = clsServiceProxyFactory.Create<Inf_clsInHjalririaMainRecordServ_lormedex_Modify>();            
-            // The base patient update runs first, and its result is then replaced by the register
-            // detail update. Only the second call's code reaches the caller.
-            lngRes = s.m_lngUpdateToBsePatient(
+            // The base patient update runs first, then the register detail update. A failure code
+            // from the first call is returned in preference to the second call's code.
+            long lngBaseRes = s.m_lngUpdateToBsePatient(
                 clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, p_objPeopleInfo);
             // The hjalriria edition decides which register detail update runs. The 电子病历系统版 edition
             // uses the _CP variant.
@@ -894,6 +893,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 lngRes = s.m_lngUpdateToRegisterDetail(
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, p_objPeopleInfo);              
+            }
+            if (lngBaseRes < 1)
+            {
+                return lngBaseRes;
             }
             return lngRes;
         }
