@@ -934,7 +934,7 @@ namespace jalmeDor.Cp.Opr.Gui
             m_objViewer.m_arrGroupOrder = new ArrayList();
             bool blflag = false;
             DataTable objtable = m_GetListDataSource();
-            if (m_objViewer.m_dtvCpNodeDetail.RowCount > 0)
+            if (objtable != null && m_objViewer.m_dtvCpNodeDetail.RowCount > 0)
             {
                 for (int i = 0; i < m_objViewer.m_dtvCpNodeDetail.RowCount; i++)
                 {
@@ -972,7 +972,10 @@ namespace jalmeDor.Cp.Opr.Gui
                         // so its quantity uses the ATTACHTIMES value taken from the template. The
                         // check can also replace the drug, its unit and the execution department
                         // on this order object.
-                        m_blChcekOpcurrentgross(ref currentOrder);
+                        if (!m_blChcekOpcurrentgross(ref currentOrder))
+                        {
+                            return false;
+                        }
                         int m_intAppendType = 0;
                         if (m_objViewer.m_htOrderCate.ContainsKey(currentOrder.m_strOrderDicCateID))
                         {
