@@ -461,6 +461,12 @@ namespace jalmeDor.CommunityModule
             m_txtlsvPathologyType.Value = "";
             if (string.IsNullOrEmpty(m_txtlsvEntity.Value))
                 return;
+            // Pathology type is shown when the disease-type name contains 恶性肿瘤. Once visible,
+            // it becomes required in isnullmethed. It is set whether or not the diagnosis list has
+            // been set up yet.
+            bool l_blnIsTumour = m_txtlsvEntity.Text.Contains("恶性肿瘤");
+            label11.Visible = l_blnIsTumour;
+            m_txtlsvPathologyType.Visible = l_blnIsTumour;
             if (null == m_txtlsvDiagnose.m_listView)
             {
                 clsColumns_VO[] l_columnInfoArr = new clsColumns_VO[]{
@@ -471,12 +477,6 @@ namespace jalmeDor.CommunityModule
             }
             else
             {
-                // Pathology type is shown when the disease-type name contains 恶性肿瘤. Once visible,
-                // it becomes required in isnullmethed. This branch runs only after the diagnosis
-                // list has been set up, not on the first selection.
-                bool l_blnIsTumour = m_txtlsvEntity.Text.Contains("恶性肿瘤");
-                label11.Visible = l_blnIsTumour;
-                m_txtlsvPathologyType.Visible = l_blnIsTumour;
                 m_txtlsvDiagnose.m_dtbDataSourse = m_txtlsvDiagnose_GetListDataSource();
                 m_txtlsvDiagnose.m_mthFillData();
             }

@@ -505,15 +505,15 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
                 return;
             }
 
+            // The pathology type field is shown only when the disease name contains 恶性肿瘤, and
+            // isnullmethed then requires it. Visibility is updated whether or not the diagnosis
+            // list already exists.
+            bool blnIsTumour = this.m_txtlsvEntity.Text.Contains("恶性肿瘤");
+            this.label11.Visible = blnIsTumour;
+            this.m_txtlsvPathologyType.Visible = blnIsTumour;
+
             if (null != this.m_txtlsvDiagnose.m_listView)
             {
-                // The pathology type field is shown only when the disease name contains 恶性肿瘤, and
-                // isnullmethed then requires it. Visibility is updated only in this branch, where
-                // the diagnosis list already exists.
-                bool blnIsTumour = this.m_txtlsvEntity.Text.Contains("恶性肿瘤");
-                this.label11.Visible = blnIsTumour;
-                this.m_txtlsvPathologyType.Visible = blnIsTumour;
-
                 this.m_txtlsvDiagnose.m_dtbDataSourse = m_txtlsvDiagnose_GetListDataSource();
                 this.m_txtlsvDiagnose.m_mthFillData();
             }
