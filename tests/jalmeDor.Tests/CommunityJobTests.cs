@@ -2604,5 +2604,699 @@ namespace jalmeDor.Tests
                 Assert.False(rdbYes.Checked);
             }
         }
-}
+
+        /// <summary>The smallest rectangle holding every pixel that differs between two pages drawn by s_bytDrawCommunityPrintPage; empty when none differ.</summary>
+        private static System.Drawing.Rectangle s_rctPrintPagesDiffer(byte[] p_bytFirst, byte[] p_bytSecond)
+        {
+            int intLeft = int.MaxValue, intTop = int.MaxValue, intRight = -1, intBottom = -1;
+            for (int i = 0; i < p_bytFirst.Length; i += 4)
+            {
+                if (p_bytFirst[i] == p_bytSecond[i] && p_bytFirst[i + 1] == p_bytSecond[i + 1] && p_bytFirst[i + 2] == p_bytSecond[i + 2])
+                    continue;
+                int x = (i / 4) % 827, y = (i / 4) / 827;
+                intLeft = Math.Min(intLeft, x); intRight = Math.Max(intRight, x);
+                intTop = Math.Min(intTop, y); intBottom = Math.Max(intBottom, y);
+            }
+            return intRight < 0 ? System.Drawing.Rectangle.Empty : System.Drawing.Rectangle.FromLTRB(intLeft, intTop, intRight + 1, intBottom + 1);
+        }
+
+        /// <summary>A child check of the given age as 076 reads it back: every flag string filled with '0'.</summary>
+        private static clsChildHealthChecked_VO s_objPrintToolChildCheck(string p_strAge)
+        {
+            return new clsChildHealthChecked_VO
+            {
+                m_strCheckage_vchr = p_strAge, m_strCheckedDate_dat = "2026-12-01", m_strRachitis_chr = "00000000000", m_strRachitisymptom_chr = "0000",
+                m_strGuide_chr = "000000", m_strZYJK_chr = "000", m_strChildillness_chr = "00000", m_strFeed_chr = "0000", m_strCare_vchr = "", m_strOther_vchr = ""
+            };
+        }
+
+        [Fact]
+        public void SbFirstVisitPrintLeavesAnEmptyDueDateBlank()
+        {
+            // 075's 孕产妇保健管理(省标) prints the 产前初诊 that 076's m_lngGetFirstInterviewRecordSB reads back; a visit whose
+            // due date is not stored comes back with an empty due date, and the form prints with that cell blank.
+            CommunityModule_MCHServerIWcf.Inf_clsPregnantWomanManageServ objSvc = s_objPregnantSvc();
+            string strWoman = "W" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                long lngSeqId;
+                Assert.True(objSvc.m_lngInsertFirstInterviewRecord_SB(null, new clsFirstInterviewRecord_VO
+                {
+                    m_strINHABITANTCODE_VCHR = strWoman, m_intYC_INT = 1, m_strZFXM_VCHR = "王五", m_strMCYJ_DAT = "2026-09-01", m_strYCQ_DAT = "2027-06-08",
+                    m_dtmXCSFRQ_DAT = new DateTime(2027, 1, 5), m_dtmINTERVIEWDATE_DAT = new DateTime(2026, 12, 1), m_strINTERVIEWDOCTORID_CHR = "0000001", m_strCREATEDOCTORID_CHR = "0000001",
+                    m_strJWS_VCHR = new string('0', 16), m_strJZS_VCHR = "000", m_strCHILDBEARINGHISOTRY_CHR = "000000", m_strPREGNANCYABNORMALITY_CHR = "00000"
+                }, out lngSeqId) > 0);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_cs_firstinterviewrecord set ycq_dat = null where seqid_int = ?", lngSeqId);
+                clsFirstInterviewRecord_VO objRead;
+                Assert.True(objSvc.m_lngGetFirstInterviewRecordSB(null, strWoman, 1, out objRead) > 0);
+                jalmeDor.CommunitySystem.clsFirstInterviewRecordPrintTool_SB objTool = new jalmeDor.CommunitySystem.clsFirstInterviewRecordPrintTool_SB();
+                objTool.m_mthInitPrintTool(null);
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, objRead);
+                objTool.m_mthInitPrintContent();
+                bool blnMore;
+                s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            }
+            finally
+            {
+                s_mthDeleteWomanRows(strWoman, "t_cs_firstinterviewrecord", "t_cs_firstinterview_history");
+            }
+        }
+
+        [Fact]
+        public void CsHypertensionVisitPrintShowsTheVisitsOfALaterResident()
+        {
+            // 064's 高血压患者随访记录(国标) keeps one _CS print tool: a resident without visits prints nothing, and the next
+            // resident's visits still print on the same tool.
+            jalmeDor.CommunitySystem.clsGXYVisitRecordPrintTool_CS objTool = new jalmeDor.CommunitySystem.clsGXYVisitRecordPrintTool_CS();
+            objTool.m_mthInitPrintTool(null);
+            bool blnMore;
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, new System.Collections.Generic.List<clsGXYVisitRecordVO>(), null);
+            objTool.m_mthInitPrintContent();
+            byte[] bytEmpty = s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, new System.Collections.Generic.List<clsGXYVisitRecordVO>
+            {
+                new clsGXYVisitRecordVO { m_dtmRECORDDATE_DAT = new DateTime(2026, 11, 2), m_intVISITTYPE_INT = 1, m_strHYPERTENSIONSYMPTOM_CHR = "100000000", m_strRECORDDOCNAME_VCHR = "李医生" }
+            }, null);
+            objTool.m_mthInitPrintContent();
+            byte[] bytVisit = s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            Assert.False(bytVisit.SequenceEqual(bytEmpty));
+        }
+
+        [Fact]
+        public void GbHypertensionVisitPrintPutsTheFifthVisitOnASecondPage()
+        {
+            // 064's and 095's 高血压随访记录 (GB form) print all of a resident's visits; the grid holds four, so a fifth goes on page 2.
+            jalmeDor.CommunitySystem.clsGXYVisitRecordPrintTool_GB objTool = new jalmeDor.CommunitySystem.clsGXYVisitRecordPrintTool_GB();
+            objTool.m_mthInitPrintTool(null);
+            Func<int, System.Collections.Generic.List<clsGXYVisitRecordVO>> lstVisits = n => Enumerable.Range(1, n).Select(i => new clsGXYVisitRecordVO
+            {
+                m_lngSEQID_INT = i, m_dtmRECORDDATE_DAT = new DateTime(2026, i, 3), m_intVISITTYPE_INT = 1, m_strHYPERTENSIONSYMPTOM_CHR = "100000000",
+                m_strMENTALADJUSTMENT_CHR = "1", m_strFOLLOWDOC_CHR = "1", m_strRECORDDOCNAME_VCHR = "李医生"
+            }).ToList();
+            bool blnMore;
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, new System.Collections.Generic.List<clsGXYVisitRecordVO>(), null);
+            byte[] bytBlank = s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, lstVisits(5), null);
+            s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            Assert.True(blnMore);
+            byte[] bytSecond = s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            Assert.False(blnMore);
+            Assert.False(bytSecond.SequenceEqual(bytBlank));
+        }
+
+        [Fact]
+        public void GbResidentInfoPrintPutsFamilyHistoryCodesOnTheParentsRow()
+        {
+            // 070's 居民健康档案 个人基本信息表 (GB form): a father's 高血压 is coded on the 父亲/母亲 row (y 670-695), not on the
+            // 输血 row above it.
+            Func<System.Collections.Generic.List<clsFamilyMedical_VO>, byte[]> bytPage = lstFamily =>
+            {
+                jalmeDor.CommunitySystem.clsInhabitantBaseInfoPrintTool_GB objTool = new jalmeDor.CommunitySystem.clsInhabitantBaseInfoPrintTool_GB();
+                objTool.m_mthInitPrintTool(null);
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, null, null, null, null, null, lstFamily);
+                objTool.m_mthInitPrintContent();
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            };
+            System.Drawing.Rectangle rctCodes = s_rctPrintPagesDiffer(bytPage(null),
+                bytPage(new System.Collections.Generic.List<clsFamilyMedical_VO> { new clsFamilyMedical_VO { m_strRELATION_VCHR = "父亲", m_strDISEASENAME_VCHR = "高血压" } }));
+            Assert.False(rctCodes.IsEmpty);
+            Assert.InRange(rctCodes.Top, 670, 695);
+        }
+
+        [Fact]
+        public void SbResidentInfoPrintStaysInsideItsFrame()
+        {
+            // 070's 居民健康档案 个人基本信息表 (省标 form): the frame runs from y 100 to 995 and every row, the last 残疾情况 row
+            // included, is drawn inside it.
+            jalmeDor.CommunitySystem.clsInhabitantBaseInfoPrintTool_SB objTool = new jalmeDor.CommunitySystem.clsInhabitantBaseInfoPrintTool_SB();
+            objTool.m_mthInitPrintTool(null);
+            objTool.m_mthSetPrintInfo(s_objPrintToolResident, null, null, null, null, null, null);
+            objTool.m_mthInitPrintContent();
+            bool blnMore;
+            byte[] bytPage = s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            byte[] bytWhite = s_bytDrawCommunityPrintPage(e => { }, out blnMore);
+            Assert.InRange(s_rctPrintPagesDiffer(bytWhite, bytPage).Bottom, 990, 1000);
+        }
+
+        [Fact]
+        public void ToddlerCheckPrintCodesAbnormalLimbsAtThirtyMonths()
+        {
+            // 075's 儿童健康检查(1-3岁) print, _CS form: a 30-month check with limbs 异常 (code 2) prints its code even
+            // without a description.
+            Func<int, byte[]> bytPage = intLimbs =>
+            {
+                jalmeDor.CommunitySystem.clsLSChildHealthCheckedPrintTool_CS objTool = new jalmeDor.CommunitySystem.clsLSChildHealthCheckedPrintTool_CS();
+                objTool.m_mthInitPrintTool(null);
+                clsChildHealthChecked_VO objCheck = s_objPrintToolChildCheck("30月龄");
+                objCheck.m_intLimbs_int = intLimbs;
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsInhabitantBaseInfo_VO(), objCheck);
+                objTool.m_mthInitPrintContent();
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            };
+            Assert.False(bytPage(2).SequenceEqual(bytPage(0)));
+        }
+
+        [Fact]
+        public void ToddlerCheckPrintShowsXShapedLegs()
+        {
+            // 075's 儿童健康检查(1-3岁) print, _NS form: the eleventh rickets sign flag (11 X 型腿), as 075 saves it, is printed.
+            Func<string, byte[]> bytPage = strRachitis =>
+            {
+                jalmeDor.CommunitySystem.clsLSChildHealthCheckedPrintTool_NS objTool = new jalmeDor.CommunitySystem.clsLSChildHealthCheckedPrintTool_NS();
+                objTool.m_mthInitPrintTool(null);
+                clsChildHealthChecked_VO objCheck = s_objPrintToolChildCheck("12月龄");
+                objCheck.m_strRachitis_chr = strRachitis;
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsInhabitantBaseInfo_VO(), objCheck);
+                objTool.m_mthInitPrintContent();
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            };
+            Assert.False(bytPage("00000000001").SequenceEqual(bytPage("00000000000")));
+        }
+
+        [Fact]
+        public void MentalIllnessVisitPrintShowsWorkNotApplicable()
+        {
+            // 095's 精神病随访记录 (GB form): 生产劳动及工作 answered 9 (此项不适用) prints its code.
+            Func<int, byte[]> bytPage = intWork =>
+            {
+                jalmeDor.CommunitySystem.clsMentalIllVisitRecordPrintTool_GB objTool = new jalmeDor.CommunitySystem.clsMentalIllVisitRecordPrintTool_GB();
+                objTool.m_mthInitPrintTool(null);
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsMentalIllVisitRecord_VO
+                {
+                    m_intscldjgz_int = intWork, m_strjszzdm_chr = "000000000000", m_strfbdshjtyx_chr = "000000", m_strjskfcs_chr = "00000"
+                }, null);
+                objTool.m_mthInitPrintContent();
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            };
+            Assert.False(bytPage(9).SequenceEqual(bytPage(0)));
+        }
+
+        [Fact]
+        public void PreschoolCheckPrintTicksFourYearGrowthInItsOwnColumn()
+        {
+            // 075's 儿童健康检查(3-6岁) print, _NS form: a 4-year check's 体格发育评价 tick goes in the 4岁 column (x 410-530).
+            Func<double, byte[]> bytPage = dblStature =>
+            {
+                jalmeDor.CommunitySystem.clsSSChildHealthCheckedPrintTool_NS objTool = new jalmeDor.CommunitySystem.clsSSChildHealthCheckedPrintTool_NS();
+                objTool.m_mthInitPrintTool(null);
+                clsChildHealthChecked_VO objCheck = s_objPrintToolChildCheck("4岁");
+                objCheck.m_intStature_int = dblStature;
+                objCheck.m_intBuildgrowthgraded_int = 1;
+                objTool.m_mthSetPrintInfo(s_objPrintToolResident, new clsInhabitantBaseInfo_VO(), objCheck, 2);
+                objTool.m_mthInitPrintContent();
+                bool blnMore;
+                return s_bytDrawCommunityPrintPage(e => objTool.m_mthPrintPage(e), out blnMore);
+            };
+            System.Drawing.Rectangle rctTick = s_rctPrintPagesDiffer(bytPage(0), bytPage(102));
+            Assert.False(rctTick.IsEmpty);
+            Assert.InRange(rctTick.Left, 410, 530);
+            Assert.InRange(rctTick.Right, 410, 530);
+        }
+
+        [Fact]
+        public void InfectiousStatisticsWithThePerDiseaseOptionTurnedOffIgnoresTheDiseaseChosenBefore()
+        {
+            // 传染病统计 (083 frmInfectiousStatistics, row 0654): the user ticks 按病种, picks a disease, unticks the option
+            // again and queries: the disabled disease no longer filters the report.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(@"insert into t_cs_infectionreport (seqid_int, hjalririaid_chr, status_int, reportcode_chr, patientname_vchr,
+    patientsex_int, birthdate_dat, infectiontype_int, infectioncontent_int, reportdate_dat, reportdoctor_chr, deptid, deptname, inoutpatient)
+    values (95202, '0000001', 1, 'T52B', '停选病种', 1202, ?, '32', '1011', ?, '0000001', '0000201', '门诊内科', '2')", new DateTime(1990, 1, 1), DateTime.Now.AddMinutes(-1));
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_infectioncon (bacseqid_int, hjalririaid_chr) values (95202, '0000001')");
+            try
+            {
+                using (jalmeDor.CommunitySystem.frmInfectiousStatistics frm = new jalmeDor.CommunitySystem.frmInfectiousStatistics())
+                {
+                    frm.LibraryList = "CommunitySystem";
+                    frm.DataWindowObject = "d_InfectiousStatistics";
+                    System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+                    Type typForm = frm.GetType();
+                    Func<string, object> objField = strName => typForm.GetField(strName, enmAll).GetValue(frm);
+                    ((RadioButton)objField("m_rdbMZ")).Checked = true;
+                    ((DateTimePicker)objField("dteBegin")).Value = DateTime.Today;
+                    ((DateTimePicker)objField("dteEnd")).Value = DateTime.Now.AddMinutes(5);
+                    CheckBox chbByDisease = (CheckBox)objField("chb_BZ");
+                    chbByDisease.Checked = true;
+                    ((Control)objField("m_txtListInfection")).Text = "鼠疫";
+                    chbByDisease.Checked = false;
+                    typForm.GetMethod("btnQuery_Click", enmAll).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Sybase.DataWindow.DataWindowControl dw = frm.DataWindowControl;
+                    int intRow = Enumerable.Range(1, dw.RowCount).Single(i => dw.GetItemString(i, "xm") == "停选病种");
+                    Assert.Equal("病毒性肝炎", dw.GetItemString(intRow, "crbmc"));
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectioncon where bacseqid_int = 95202");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectionreport where seqid_int = 95202");
+            }
+        }
+
+        [Fact]
+        public void ReceptionRecordIsFoundByTheDayItIsListedUnder()
+        {
+            // 095's 接诊记录 print (居民档案): the record's day from the date list (m_lngGetReceiveExamineDateList, "yyyy-MM-dd") opens
+            // the record through m_lngGetReceiveExamineRecordByDate, also when it was received at 10:30.
+            s_mthLoginAsAdmin();
+            CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ objSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ>();
+            string strResident = "RD" + DateTime.Now.Ticks % 100000000;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertReceiveExamineRecord(null, new clsReceiveExamineRecord
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_dtmRECEIVEDATE_DAT = DateTime.Today.AddHours(10.5), m_strZGZL_VCHR = "Fever 2 days", m_strCREATEDOCTORID_CHR = "0000001"
+            }, "0000001", out intSeqId) > 0);
+            try
+            {
+                // The print source makes the record service directly (clsObjectGenerator), as 095 does.
+                object objServ = clsObjectGenerator.objCreatorObjectByType(System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommunitySystemService.dll"))
+                    .GetType("jalmeDor.CommunitySystemService.clsReceiveExamineRecordServ", true));
+                object[] objArgs = { null, strResident, null };
+                Assert.True((long)objServ.GetType().GetMethod("m_lngGetReceiveExamineDateList").Invoke(objServ, objArgs) > 0);
+                string strDay = ((string[])objArgs[2]).Single();
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), strDay);
+                objArgs = new object[] { null, strResident, strDay, null };
+                Assert.True((long)objServ.GetType().GetMethod("m_lngGetReceiveExamineRecordByDate").Invoke(objServ, objArgs) > 0);
+                clsReceiveExamineRecord objRead = (clsReceiveExamineRecord)objArgs[3];
+                Assert.NotNull(objRead);
+                Assert.Equal(intSeqId, objRead.m_intSEQID_INT);
+                Assert.Equal("Fever 2 days", objRead.m_strZGZL_VCHR);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_receiverecord_history", "t_cs_receiveexaminerecord" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        [Fact]
+        public void ReceptionRecordChangedLaterIsListedOnce()
+        {
+            // 070's 接诊记录 (row 0620): a record changed by a later save has two history rows, and the page's list still shows it once.
+            s_mthLoginAsAdmin();
+            CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ objSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsReceiveExamineRecordServ>();
+            string strResident = "RL" + DateTime.Now.Ticks % 100000000;
+            int intSeqId;
+            Assert.True(objSvc.m_lngInsertReceiveExamineRecord(null, new clsReceiveExamineRecord
+            {
+                m_strINHABITANTCODE_CHR = strResident, m_dtmRECEIVEDATE_DAT = DateTime.Today, m_strCREATEDOCTORID_CHR = "0000001"
+            }, "0000001", out intSeqId) > 0);
+            try
+            {
+                clsReceiveExamineRecord[] objReadArr;
+                Assert.True(objSvc.m_lngGetReceiveExamineRecords(null, strResident, out objReadArr) > 0);
+                clsReceiveExamineRecord objLoaded = objReadArr.Single();
+                // The change is saved a moment later, as a user does.
+                System.Threading.Thread.Sleep(1100);
+                objLoaded.m_strZGZL_VCHR = "Headache";
+                objLoaded.m_strMODIFYUSERID_CHR = "0000001";
+                Assert.True(objSvc.m_lngUpdateReceiveExamineRecord(null, objLoaded) > 0);
+                System.Data.DataTable dtHistory;
+                Assert.True(objSvc.m_lngGetReceiveExamineRecordHistory(null, intSeqId.ToString(), out dtHistory) > 0);
+                Assert.Equal(2, dtHistory.Rows.Count);
+                Assert.True(objSvc.m_lngGetReceiveExamineRecords(null, strResident, out objReadArr) > 0);
+                Assert.Equal("Headache", objReadArr.Single().m_strZGZL_VCHR);
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_cs_receiverecord_history", "t_cs_receiveexaminerecord" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        [Fact]
+        public void ReferralOutChangeOfAFormThatIsNotStoredFailsAndWritesNoHistory()
+        {
+            // 070's 双向转诊(转出) (row 0618), 保存 of a changed form: when no stored form has its id, the change is reported as
+            // failed (更新失败) and no history row is written for it.
+            s_mthLoginAsAdmin();
+            CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ objSvc = clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsTransferDiagnosisServ>();
+            string strResident = "RU" + DateTime.Now.Ticks % 100000000;
+            try
+            {
+                Assert.True(objSvc.m_lngUpdateTransferDiagnosisOutRecord(null, new clsTransferDiagnosisOut_VO
+                {
+                    m_intSEQID_INT = 900000000 + (int)(DateTime.Now.Ticks % 1000000), m_strINHABITANTCODE_CHR = strResident, m_strCBYX_VCHR = "Suspected pneumonia",
+                    m_strTRANSFERDOCTORID_VCHR = "0000001", m_dtmRECORDDATE_DAT = DateTime.Today, m_dtmCREATEDATE_DAT = DateTime.Today,
+                    m_strCREATEDOCTORID_CHR = "0000001", m_strMODIFYUSERID_CHR = "0000001"
+                }) <= 0);
+                System.Data.DataTable dtHistory;
+                Assert.True(jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select seqid_int from t_cs_transfer_out_history where inhabitantcode_chr = ?", out dtHistory, strResident) > 0);
+                Assert.Empty(dtHistory.Rows.Cast<System.Data.DataRow>());
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_transfer_out_history where inhabitantcode_chr = ?", strResident);
+            }
+        }
+
+        private const System.Reflection.BindingFlags c_enmFormFields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+        private static T s_objFormField<T>(object p_objOwner, string p_strName)
+        {
+            return (T)p_objOwner.GetType().GetField(p_strName, c_enmFormFields).GetValue(p_objOwner);
+        }
+
+        [Fact]
+        public void StageOrderOfADrugShortOfStockIsNotGenerated()
+        {
+            // 088's 生成节点医嘱 (frmNodeOrderGenerate): a ticked drug order whose pharmacy stock does not cover the amount to dispense
+            // is refused with the stock message, and no order is generated for the stage.
+            s_mthLoginAsAdmin();
+            global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc objRequire = clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>();
+            string strCpId = string.Empty;
+            Assert.True(objRequire.m_lngAddNewCp(new Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = "缺药路径" + DateTime.Now.Ticks % 100000000, m_intNodeCount = 1 },
+                new Cp.ValueObject.clsCpDictInFull_VO[0], new Cp.ValueObject.clsCpDictOutFull_VO[0],
+                new[] { new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天", m_intMinDay = 1, m_intMaxDay = 1 } },
+                new Cp.ValueObject.clsCpAlias_VO[0], ref strCpId, "0000001") > 0);
+            try
+            {
+                Assert.True(objRequire.m_lngSaveCpAllInfo(strCpId, 1, new System.Collections.Generic.List<Cp.ValueObject.clsCpNurseDic_VO>(), new System.Collections.Generic.List<Cp.ValueObject.clsCpTreatDic_VO>(),
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpOrderDict_VO> { new Cp.ValueObject.clsCpOrderDict_VO {
+                        m_strORDERDICID_CHR = "0000101", m_strOrderdicName = "阿莫西林胶囊", m_intRecipenNo = 1, m_intEXECUTETYPE_INT = 2, m_fltDOSAGE_DEC = 0.5f, m_strUSEUNIT_CHR = "g",
+                        m_strUSE_DEC = "2", m_strGET_DEC = "99999", m_strGETUNIT_CHR = "粒", m_strFREQID_CHR = "0002", m_strDOSETYPE_CHR = "0001", m_strDosetypeName = "口服" } },
+                    new System.Collections.Generic.List<Cp.ValueObject.clsCpEmrDic_VO>(), "0000001") > 0);
+                using (Cp.Opr.Gui.frmNodeOrderGenerate frm = new Cp.Opr.Gui.frmNodeOrderGenerate("CG" + strCpId, strCpId, 1))
+                {
+                    frm.Show();
+                    Assert.Equal("1", frm.m_dtvCpNodeDetail.Rows.Cast<DataGridViewRow>().Single().Cells["dtv_Check"].Value.ToString());
+                    Button btnOK = s_objFormField<Button>(frm, "m_btnOK");
+                    Assert.True(OutpatientChargeJobTests.s_intRunClosingMessageBoxes(frm, btnOK.PerformClick) > 0);
+                    Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                }
+                System.Data.DataTable dtbGene;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngQuery("select orderid_chr from t_opr_cp_nodeordergene where cpid_vchr = ?", out dtbGene, strCpId);
+                Assert.Empty(dtbGene.Rows);
+            }
+            finally
+            {
+                objRequire.m_lngCpInfoAllDel(strCpId, "0000001");
+                foreach (string strTable in new[] { "t_opr_bih_orderchargedept", "t_opr_bih_order" })
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where orderid_chr in (select orderid_chr from t_opr_cp_nodeordergene where cpid_vchr = ?)", strCpId);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_opr_cp_nodeordergene where cpid_vchr = ?", strCpId);
+            }
+        }
+
+        [Fact]
+        public void StageTitleClickedOnceFoldsTheStageToItsNumberAndAgainShowsItsName()
+        {
+            // 088's 临床路径详细信息 (frmCpDoctorShow, frmListCp's 路径详细): one page per stage; clicking a stage's title folds it to
+            // "n>>", clicking again opens it with its name back.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("详细路径" + DateTime.Now.Ticks % 100000000);
+            try
+            {
+                using (Cp.Opr.Gui.frmCpDoctorShow frm = new Cp.Opr.Gui.frmCpDoctorShow { m_strCpId = strCpId })
+                {
+                    frm.Show();
+                    Cp.Gui.Control.ctlCpDoctorShow ctlStage = s_objFormField<FlowLayoutPanel>(frm, "m_flpNodes").Controls.Cast<Cp.Gui.Control.ctlCpDoctorShow>().Single();
+                    System.Reflection.MethodInfo mthClick = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    mthClick.Invoke(ctlStage.lblTitle, new object[] { EventArgs.Empty });
+                    Assert.Equal("1>>", ctlStage.lblTitle.Text);
+                    Assert.Equal(30, ctlStage.Width);
+                    mthClick.Invoke(ctlStage.lblTitle, new object[] { EventArgs.Empty });
+                    Assert.Equal("入院第1天", ctlStage.lblTitle.Text);
+                }
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void PathwayFormShowsAStageAtItsOwnPlaceWhenAnEarlierStageIsNotDefined()
+        {
+            // 088's 临床路径 (frmListCp): one list entry per stage of the pathway's stage count; a stage with no definition is a blank
+            // entry, and the next stage keeps its own place, so 录入变异信息 and the stage checks read the right stage number.
+            s_mthLoginAsAdmin();
+            string strCpId = string.Empty;
+            Assert.True(clsServiceProxyFactory.Create<global::Cp.Dict.Svc.Inf_clsCpDictRequireSvc>().m_lngAddNewCp(new Cp.ValueObject.clsCpDict_VO { m_strNAME_CHR = "缺阶段路径" + DateTime.Now.Ticks % 100000000, m_intNodeCount = 2 },
+                new Cp.ValueObject.clsCpDictInFull_VO[0], new Cp.ValueObject.clsCpDictOutFull_VO[0], new[] { new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 1, m_strCpNodeDes = "入院第1天" }, new Cp.ValueObject.clsCpNodeInfo { m_intCpNodeNo = 2, m_strCpNodeDes = "手术日" } },
+                new Cp.ValueObject.clsCpAlias_VO[0], ref strCpId, "0000001") > 0);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cp_node where cpid_vchr = ? and node_int = 1", strCpId);
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpRequired_Svc>().m_lngSaveCpPatient(new Cp.ValueObject.clsCpPatient_VO
+                {
+                    strRegisterID = "CV" + strCpId, strCpID = strCpId, strPatientID = "0000000001", strDoctorID = "0000001", strDeptID = "0000102", dtmInCp = DateTime.Now
+                }, "0000001") > 0);
+                using (Cp.Opr.Gui.frmListCp frm = new Cp.Opr.Gui.frmListCp { m_strRegisterID = "CV" + strCpId, m_strPatientID = "0000000001", m_strCpId = strCpId })
+                {
+                    OutpatientChargeJobTests.s_intRunClosingMessageBoxes(frm, frm.m_mthInitFrm);
+                    Assert.Equal(2, frm.listView1.Items.Count);
+                    Assert.Null(frm.listView1.Items[0].Tag);
+                    Assert.Equal(2, frm.listView1.Items[1].Tag);
+                }
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        [Fact]
+        public void ReportSavedConditionSetIsFoundByANameWithAnAsterisk()
+        {
+            // 089's 临床路径报表设计 (frmCpReportDesigner): typing in the saved-set box lists the report's saved condition sets whose
+            // name holds the text; an asterisk typed there is taken as itself.
+            s_mthLoginAsAdmin();
+            string strReport = "R" + DateTime.Now.Ticks % 100000000;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cp_subreport (sequence_vchr, hjalririaid_chr, name_vchr, reportid_vchr) values (?, '0000001', ?, ?)",
+                strReport, "复查*两次", strReport);
+            try
+            {
+                using (global::Cp.Rpt.Gui.frmCpReportDesigner frm = new global::Cp.Rpt.Gui.frmCpReportDesigner())
+                {
+                    frm.m_strRportID = strReport;
+                    s_objFormField<TextBox>(frm, "m_txtMoreConditionName").Text = "查*两";
+                    Assert.Equal(strReport, frm.m_lsvDeptList1.Items.Cast<ListViewItem>().Single().Tag);
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cp_subreport where reportid_vchr = ?", strReport);
+            }
+        }
+
+        [Fact]
+        public void StageEditorDropsEveryBlankOrderLineBeforeSaving()
+        {
+            // 087's stage editor (frmCpEditOrder): before the stage is saved every order line left without a name is dropped, however
+            // many follow one another, so only the named orders are read for saving.
+            s_mthLoginAsAdmin();
+            using (Cp.Dict.Gui.frmCpEditOrder frm = new Cp.Dict.Gui.frmCpEditOrder())
+            {
+                frm.m_dtvGroupDetail.Rows.Add(5);
+                frm.m_dtvGroupDetail.Rows[0].Cells["dtv_Name"].Value = "阿莫西林胶囊";
+                s_objFormField<Cp.Dict.Gui.clsCtl_CpEditOrder>(frm, "m_objController").m_mthDelDgvEmptyLine();
+                Assert.Equal("阿莫西林胶囊", frm.m_dtvGroupDetail.Rows.Cast<DataGridViewRow>().Single().Cells["dtv_Name"].Value);
+            }
+        }
+
+        [Fact]
+        public void VariationWithOnlyADoctorReasonTypedIsSaved()
+        {
+            // 088's 录入变异信息 (frmVariationEntry): a variation whose only reason is typed in the B (doctor/nurse) 其它 box is saved
+            // for the stage like one with a reason ticked.
+            s_mthLoginAsAdmin();
+            string strCpId = s_strPathwayWithPatient("变异路径" + DateTime.Now.Ticks % 100000000);
+            try
+            {
+                using (Cp.Opr.Gui.frmVariationEntry frm = new Cp.Opr.Gui.frmVariationEntry("CV" + strCpId, strCpId, 1, 1))
+                {
+                    frm.Show();
+                    s_objFormField<ComboBox>(frm, "cboVariation").SelectedIndex = 1;
+                    s_objFormField<ComboBox>(frm, "cboEffect").SelectedIndex = 0;
+                    s_objFormField<TextBox>(frm, "txtVariationOtherB6").Text = "会诊延迟";
+                    OutpatientChargeJobTests.s_intRunClosingMessageBoxes(frm, s_objFormField<Button>(frm, "btnSave").PerformClick);
+                }
+                System.Data.DataTable dtRecord;
+                Assert.True(clsServiceProxyFactory.Create<global::Cp.Opr.Svc.Inf_clsCpSupported_Svc>().m_lngGetCpVariaRecord("CV" + strCpId, out dtRecord, "0000001") > 0);
+                Assert.Equal("B6.其它(B.医生/护士因):会诊延迟", dtRecord.Rows.Cast<System.Data.DataRow>().Single()["variatype_vchr"].ToString());
+            }
+            finally
+            {
+                s_mthRemovePathway(strCpId);
+            }
+        }
+
+        /// <summary>A new resident of the current community saved through 071; hands back the resident code and its patient id.</summary>
+        private static string s_strNewEhrPrintResident(string p_strName, out string p_strPatientId)
+        {
+            string strCode;
+            int intSeqId;
+            Assert.True(clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>().m_lngInsertInhabitantRecord(null, new clsInhabitantRecord_VO
+            {
+                m_strINHABITANTNAME_VCHR = p_strName + DateTime.Now.Ticks % 1000000, m_strSEX_VCHR = "女", m_strCOMMUNITYCODE_CHR = "010101", m_dtmBIRTHDATE_DAT = new DateTime(1990, 3, 1),
+                m_strHOMEPHONE_VCHR = "020-5555", m_strREGIONALISM_VCHR = "440106001001", m_dtmCREATEDATE_DAT = DateTime.Today, m_dtmDEATHDATE_DAT = DateTime.MinValue
+            }, "0000001", out strCode, out intSeqId, out p_strPatientId) > 0);
+            return strCode;
+        }
+
+        /// <summary>An 095 全病历打印 section (Ehr.Allcase.Print.dll, as 050's report viewer loads it) listing the patient's entries.</summary>
+        private static jalmeDor.Base.PatientReport.Gui.clsDataBase s_objEhrPrintSection(string p_strClass, string p_strPatientId, params object[] p_objArgs)
+        {
+            jalmeDor.Base.PatientReport.Gui.clsDataBase objSection = (jalmeDor.Base.PatientReport.Gui.clsDataBase)Activator.CreateInstance(
+                Type.GetType("jalmeDor.Ehr.Allcase.Print." + p_strClass + ", Ehr.Allcase.Print", true), p_objArgs);
+            objSection.m_mthGetMainData(new jalmeDor.Base.ValueObject.clsParameter_VO { strPatientID = p_strPatientId });
+            return objSection;
+        }
+
+        /// <summary>Prints a section's entry as the viewer does (begin, every page on an A4 bitmap) and hands back the pixels of all its pages.</summary>
+        private static byte[] s_bytPrintEhrSection(jalmeDor.Base.PatientReport.Gui.clsDataBase p_objSection, jalmeDor.Base.ValueObject.clsMainData_VO p_objEntry)
+        {
+            System.Collections.Generic.List<byte> lstPixels = new System.Collections.Generic.List<byte>();
+            Assert.Equal(0, OutpatientChargeJobTests.s_intRunClosingMessageBoxes(null, delegate
+            {
+                p_objSection.m_mthBeginPrint(p_objEntry, null);
+                bool blnMore = true;
+                for (int i = 0; blnMore && i < 5; i++)
+                {
+                    lstPixels.AddRange(s_bytDrawCommunityPrintPage(e => p_objSection.m_mthPrintPage(e), out blnMore));
+                }
+            }));
+            return lstPixels.ToArray();
+        }
+
+        [Fact]
+        public void PostpartumVisitSectionPrintsAgainAfterAPrintHasEnded()
+        {
+            // 095's 产后访视 section of the EHR report viewer: once one print of a visit has ended, the same visit prints again alike.
+            s_mthLoginAsAdmin();
+            string strPatientId;
+            string strCode = s_strNewEhrPrintResident("产后打印", out strPatientId);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_postpartuminterviewgb (seqid_int, inhabitantcode_vchr, yc_int, status_int, interviewdate_dat, tw_vchr, rf_int, el_int, zg_int, sk_int, fl_int, zz_int, nextinterviewdate_dat, createdate_dat) values (?, ?, 1, 1, ?, '36.8', 1, 1, 1, 1, 1, 1, ?, ?)",
+                    DateTime.Now.Ticks % 100000000, strCode, new DateTime(2026, 11, 2), new DateTime(2026, 11, 30), DateTime.Today);
+                jalmeDor.Base.PatientReport.Gui.clsDataBase objSection = s_objEhrPrintSection("clsEHR_PostpartumInterviewRecord", strPatientId, "1", false);
+                jalmeDor.Base.ValueObject.clsMainData_VO objEntry = Assert.Single(objSection.MainData);
+                byte[] bytFirst = s_bytPrintEhrSection(objSection, objEntry);
+                objSection.m_mthEndPrint();
+                byte[] bytSecond = s_bytPrintEhrSection(objSection, objEntry);
+                objSection.m_mthEndPrint();
+                Assert.Equal(bytFirst, bytSecond);
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_postpartuminterviewgb where inhabitantcode_vchr = ?", strCode);
+            }
+        }
+
+        [Fact]
+        public void FirstAntenatalVisitSectionPrintsTheNationalFormWhenThatFormatIsSet()
+        {
+            // 095's 产前初诊 section: any format but "0" (光谷) prints the national (GB) form, not the 光谷 one.
+            s_mthLoginAsAdmin();
+            string strPatientId;
+            string strCode = s_strNewEhrPrintResident("初诊打印", out strPatientId);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_firstinterviewrecord (seqid_int, inhabitantcode_vchr, yc_int, status_int, interviewdate_dat) values (?, ?, 1, 1, ?)",
+                    DateTime.Now.Ticks % 100000000, strCode, new DateTime(2026, 10, 8));
+                Func<string, byte[]> bytPrint = strFormat =>
+                {
+                    jalmeDor.Base.PatientReport.Gui.clsDataBase objSection = s_objEhrPrintSection("clsEHR_FirstInterviewRecord", strPatientId, strFormat, false);
+                    return s_bytPrintEhrSection(objSection, Assert.Single(objSection.MainData));
+                };
+                Assert.False(bytPrint("1").SequenceEqual(bytPrint("0")));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_firstinterviewrecord where inhabitantcode_vchr = ?", strCode);
+            }
+        }
+
+        [Fact]
+        public void ChildCheckSectionPrintsNothingForACheckAgeWithoutItsOwnForm()
+        {
+            // 095's 儿童健康检查 section: a check recorded at 4岁 (no form of this section) prints a blank page instead of failing,
+            // also when the viewer showed the child's 3岁 check just before.
+            s_mthLoginAsAdmin();
+            string strPatientId;
+            string strCode = s_strNewEhrPrintResident("儿检打印", out strPatientId);
+            try
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_childhealthchecked (seqid_int, inhabitantcode_chr, checkeddate_dat, checkage_vchr, childillness_chr, guide_chr, status_int) values (?, ?, ?, '3岁', '000000000', '000', 1)",
+                    DateTime.Now.Ticks % 100000000, strCode, new DateTime(2025, 9, 15));
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_childhealthchecked (seqid_int, inhabitantcode_chr, checkeddate_dat, checkage_vchr, status_int) values (?, ?, ?, '4岁', 1)",
+                    DateTime.Now.Ticks % 100000000 + 1, strCode, new DateTime(2026, 9, 15));
+                jalmeDor.Base.PatientReport.Gui.clsDataBase objSection = s_objEhrPrintSection("clsEHR_ChildHealCheckRecord", strPatientId, "1", false);
+                jalmeDor.Base.ValueObject.clsMainData_VO objThree = objSection.MainData.Single(o => o.strCreatDate == "2025-09-15");
+                jalmeDor.Base.ValueObject.clsMainData_VO objFour = objSection.MainData.Single(o => o.strCreatDate == "2026-09-15");
+                Assert.All(s_bytPrintEhrSection(objSection, objFour), b => Assert.Equal(255, b));
+                Assert.Contains(s_bytPrintEhrSection(objSection, objThree), b => b != 255);
+                Assert.All(s_bytPrintEhrSection(objSection, objFour), b => Assert.Equal(255, b));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_childhealthchecked where inhabitantcode_chr = ?", strCode);
+            }
+        }
+
+        [Fact]
+        public void ResidentProfileSectionPrintsTheFamilyHistory()
+        {
+            // 095's 居民档案 section (national form): a father's 高血压 kept in the resident's 家族史 changes the printed profile.
+            s_mthLoginAsAdmin();
+            string strPatientId;
+            string strCode = s_strNewEhrPrintResident("家族史打印", out strPatientId);
+            try
+            {
+                Func<byte[]> bytPrint = () =>
+                {
+                    jalmeDor.Base.PatientReport.Gui.clsDataBase objSection = s_objEhrPrintSection("clsEHR_InhabitantBaseInfo", strPatientId, "1", false);
+                    return s_bytPrintEhrSection(objSection, Assert.Single(objSection.MainData));
+                };
+                byte[] bytWithout = bytPrint();
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_familyhistory (seqid_int, inhabitantcode_chr, relation_vchr, diseasename_vchr, status_int) values (?, ?, '父亲', '高血压', 1)",
+                    DateTime.Now.Ticks % 100000000, strCode);
+                Assert.False(bytPrint().SequenceEqual(bytWithout));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_familyhistory where inhabitantcode_chr = ?", strCode);
+            }
+        }
+
+        [Fact]
+        public void StoredTumourReportCardAsksForThePathologyType()
+        {
+            // 097's 慢病报告卡 opened on a stored card of a 恶性肿瘤 disease shows the 病理学类型 field, which the card then requires.
+            s_mthLoginAsAdmin();
+            using (Ehr.ChronicDiseases.Gui.frmChronicDiseasesReportcard frm = new Ehr.ChronicDiseases.Gui.frmChronicDiseasesReportcard(new Ehr.ValueObject.clsChronicDiseasescard_VO
+            {
+                m_strPatientId = "0000000351", m_strPATIENTNAME_VCHR = "肿瘤卡", m_intENTITY_INT = 11305, m_strEntity_int = "恶性肿瘤（胃癌）", m_strDIAGNOSISGROUPING_VCHR = "胃癌",
+                m_strDIAGNOSISBASIS_CHR = "", m_strBIRTHDATE_DAT = "1960-02-03", m_strDIAGNOSISDATE_DAT = "2026-12-01", m_strREPORTDATE_DAT = "2026-12-01",
+                m_strDEATHDATE_DAT = "", m_strPREVIOUSDIAGNOSISDATE_DAT = ""
+            }, true))
+            {
+                frm.Show();
+                Control ctlPathology = frm.Controls.Find("m_txtlsvPathologyType", true).Single();
+                Assert.True(ctlPathology.Visible);
+            }
+        }
+
+        [Fact]
+        public void InfectionTypeChangeOffersTheSubItemsOfTheDiseaseShown()
+        {
+            // 099's 传染病报告卡(广州): choosing 乙类传染病 shows its first disease (病毒性肝炎), whose sub-items are then offered.
+            s_mthLoginAsAdmin();
+            using (Ehr.GZInfectionDiseases.Gui.frmInfectionRecord frm = new Ehr.GZInfectionDiseases.Gui.frmInfectionRecord())
+            {
+                frm.Show();
+                ComboBox cboType = (ComboBox)frm.Controls.Find("m_txtListInfectionType", true).Single();
+                ComboBox cboDisease = (ComboBox)frm.Controls.Find("m_txtListInfection", true).Single();
+                ComboBox cboSubItem = (ComboBox)frm.Controls.Find("m_txtListInfect", true).Single();
+                cboType.SelectedValue = "32";
+                Assert.Equal("1011", cboDisease.SelectedValue);
+                System.Data.DataTable dtSubItems = Assert.IsType<System.Data.DataTable>(cboSubItem.DataSource);
+                Assert.Equal(2, dtSubItems.Rows.Count);
+            }
+        }
+    }
 }

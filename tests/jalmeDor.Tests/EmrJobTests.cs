@@ -2472,5 +2472,254 @@ namespace jalmeDor.Tests
                 Assert.Equal(0, objReport.DataSource.Table("Patient_Record").RowCount());
             }
         }
+
+        [Fact]
+        public void ExamReports_LongFindingsRunOnToANextPage_AndPrintingAgainPrintsEveryReportAgain()
+        {
+            // 102 检查报告 print tool: one report a page; an ultrasound report whose findings and a radiology report whose opinion
+            // pass the page foot each go on over a second page, and the job ends; a second job prints both reports again.
+            s_mthLoginAsAdmin();
+            jalmeDor.Base.Global.Data.clsGlobalHjalririaVO objHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria;
+            jalmeDor.Base.Global.Data.enmHjalriria enmOld = objHjalriria.m_enmHjalriria;
+            objHjalriria.m_enmHjalriria = jalmeDor.Base.Global.Data.enmHjalriria.pelvovan_三甲;
+            try
+            {
+                Type typTool = Type.GetType("jalmeDor.Emr.Allcase.Print.PhysicianOrder_FangShePrintTool, Emr.Allcase.Print", true);
+                object objTool = Activator.CreateInstance(typTool);
+                DataTable dtbReports = new DataTable();
+                foreach (string strColumn in new[] { "systemtype", "patientnamechinese", "patientsex", "patientage", "appliedepartment", "studypatientbed",
+                    "studypatientin", "patienttype_int", "imageno", "exampart", "modalityname", "modalitytype", "examhint", "examsee", "diagnosedoctor",
+                    "auditdoctr", "examdoctor", "ExamDateTime" })
+                    dtbReports.Columns.Add(strColumn);
+                string strLong = string.Concat(Enumerable.Repeat("肝脏大小形态正常，包膜光滑，实质回声均匀，血管走行清晰。", 120));
+                dtbReports.Rows.Add("2", "张三", "男", "56岁", "内科", "01", "2020000101", "1", "US1", "肝胆", "彩超", "US", strLong, "未见异常", "李医生", "王医生", "赵医生", "2026-03-01 09:00:00");
+                dtbReports.Rows.Add("1", "张三", "男", "56岁", "内科", "01", "2020000101", "1", "CT1", "胸部", "CT", "CT", "双肺纹理清晰。", strLong, "李医生", "王医生", "赵医生", "2026-03-02 09:00:00");
+                typTool.GetField("table").SetValue(objTool, dtbReports);
+                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
+
+                using (System.Drawing.Bitmap bmpPage = new System.Drawing.Bitmap(827, 1169))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmpPage))
+                {
+                    System.Drawing.Rectangle rctPage = new System.Drawing.Rectangle(0, 0, 827, 1169);
+                    for (int intJob = 0; intJob < 2; intJob++)
+                    {
+                        objPrint.m_mthInitPrintTool(null);
+                        objPrint.m_mthInitPrintContent();
+                        objPrint.m_mthBeginPrint(null);
+                        System.Drawing.Printing.PrintPageEventArgs objPageArgs;
+                        int intPages = 0;
+                        do
+                        {
+                            objPageArgs = new System.Drawing.Printing.PrintPageEventArgs(g, rctPage, rctPage, new System.Drawing.Printing.PageSettings());
+                            objPrint.m_mthPrintPage(objPageArgs);
+                            intPages++;
+                        } while (objPageArgs.HasMorePages && intPages < 10);
+                        objPrint.m_mthEndPrint(null);
+                        Assert.Equal(4, intPages);
+                    }
+                }
+            }
+            finally
+            {
+                objHjalriria.m_enmHjalriria = enmOld;
+            }
+        }
+
+        [Fact]
+        public void DeathCertificate_OpenedForAPatient_DeletesOnlyThatPatientsCertificate()
+        {
+            // 居民死亡医学证明书 (1512) opened for one visit while another patient is the program's current patient: 删除 deletes
+            // the certificate shown, and the current patient's certificate stays.
+            s_mthLoginAsAdmin();
+            string strShown = s_strNewVisit(), strCurrent = strShown + "C";
+            jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain objDomain = new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain();
+            Assert.True(objDomain.m_lngAddNewRecord2DB(new jalmeDor.Emr.ValueObject.clsCertificateDeaths_VO { strregister = strShown, strname = "王五", stricdname1 = "肺炎" }) > 0);
+            Assert.True(objDomain.m_lngAddNewRecord2DB(new jalmeDor.Emr.ValueObject.clsCertificateDeaths_VO { strregister = strCurrent, strname = "赵六", stricdname1 = "心衰" }) > 0);
+            jalmeDor.Base.Global.Data.clsGlobalPatientBaseInfo_VO objOldPatient = jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient;
+            jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = new jalmeDor.Base.Global.Data.clsGlobalPatientBaseInfo_VO { m_strRegisterID = strCurrent };
+            try
+            {
+                using (jalmeDor.Emr.AssistantTool.Gui.frmCertificateDeaths frm = new jalmeDor.Emr.AssistantTool.Gui.frmCertificateDeaths())
+                {
+                    OutpatientChargeJobTests.s_intRunClosingMessageBoxes(frm, delegate { frm.ShowForm(strShown); });
+                    System.Windows.Forms.Button btnDelete = (System.Windows.Forms.Button)typeof(jalmeDor.Emr.AssistantTool.Gui.frmCertificateDeaths)
+                        .GetField("m_cmdDelete", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                    // 删除 sits on the form's second page
+                    ((System.Windows.Forms.TabControl)frm.Controls.Find("tabControl1", true)[0]).SelectedTab = (System.Windows.Forms.TabPage)btnDelete.Parent;
+                    OutpatientChargeJobTests.s_intRunClosingMessageBoxes(frm, btnDelete.PerformClick);
+                }
+                jalmeDor.Emr.ValueObject.clsCertificateDeaths_VO objRead;
+                Assert.False(objDomain.m_lngGetContentServ(strShown, out objRead) > 0);
+                Assert.True(objDomain.m_lngGetContentServ(strCurrent, out objRead) > 0);
+                Assert.Equal("心衰", objRead.stricdname1);
+            }
+            finally
+            {
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = objOldPatient;
+                objDomain.m_lngDeleteRecord2DB(strShown);
+                objDomain.m_lngDeleteRecord2DB(strCurrent);
+            }
+        }
+
+        [Fact]
+        public void PatientBar_WhenThePatientIsDeselected_NoLongerShowsThePreviousPatient()
+        {
+            // The record forms' patient bar (107 ctlEmrPatientInfo): a patient shown, then no patient chosen (the front page
+            // hands it no bed) leaves the bar empty.
+            s_mthLoginAsAdmin();
+            jalmeDor.Emr.ValueObject.clsEmrInBedPatient_VO objInBed;
+            Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Emr.IWcf.Inf_clsHjalririaManagerSvc>().m_lngGetPatinetByRegisterID(
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, "000000000101", out objInBed) > 0);
+            using (jalmeDor.Emr.Control.ctlEmrPatientInfo ctlBar = new jalmeDor.Emr.Control.ctlEmrPatientInfo())
+            {
+                System.Windows.Forms.Control ctlName = ctlBar.Controls.Find("m_txtPatientName", true)[0];
+                ctlBar.m_mthSetPatientBaseInfo(new jalmeDor.Emr.ValueObject.clsEmrBed_VO { m_objInbedPatient = objInBed });
+                Assert.Equal("张三", ctlName.Text);
+                ctlBar.m_mthSetPatientBaseInfo(null);
+                Assert.Null(ctlBar.CurrentEmrPatient);
+                Assert.Equal("", ctlName.Text);
+            }
+        }
+
+        [Fact]
+        public void VitalSignsPanel_FetchingInTheBackground_ShowsThePatientChosenLast()
+        {
+            // 108 生命体征 panel fetching in the background: a second patient chosen while the first one's readings are still
+            // being fetched gets his own readings shown.
+            s_mthLoginAsAdmin();
+            string strFirst = s_strNewVisit(), strSecond = strFirst + "B";
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            DateTime dtmDay = DateTime.Today.AddDays(-1);
+            Func<string, string, jalmeDor.Pub.TempCharTool.ValueObject.TempChatDaysInfoVO> Day = (strVisit, strBreath) =>
+                new jalmeDor.Pub.TempCharTool.ValueObject.TempChatDaysInfoVO
+                {
+                    RegesterID = strVisit, FormID = "F" + strFirst, FormName = "三测表", RecordDate = dtmDay,
+                    Items = new List<jalmeDor.Pub.TempCharTool.ValueObject.Item> { new jalmeDor.Pub.TempCharTool.ValueObject.Item { ItemName = "呼吸",
+                        ItemRecord = new List<jalmeDor.Pub.TempCharTool.ValueObject.RecordItem> { new jalmeDor.Pub.TempCharTool.ValueObject.RecordItem { Value = strBreath, RecordTime = dtmDay.AddHours(6) } } } }
+                };
+            System.Threading.SynchronizationContext objOldContext = System.Threading.SynchronizationContext.Current;
+            try
+            {
+                Assert.Equal(1, jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pub.TempCharTool.Svc.Inf_clsTempCharSvc>()
+                    .m_lngInsertPublicPatientData(new[] { Day(strFirst, "18"), Day(strSecond, "24") }, strHjalriria));
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                using (jalmeDor.Emr.Control.Share.ctlPatientVitalSigns ctlSigns = new jalmeDor.Emr.Control.Share.ctlPatientVitalSigns())
+                {
+                    ctlSigns.m_BlnIsAsyncGetData = true;
+                    System.ComponentModel.BackgroundWorker bgwFetch = (System.ComponentModel.BackgroundWorker)typeof(jalmeDor.Emr.Control.Share.ctlPatientVitalSigns)
+                        .GetField("m_bgwGetData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctlSigns);
+                    ctlSigns.m_mthShowData(strFirst);
+                    ctlSigns.m_mthShowData(strSecond);
+                    DateTime dtmUntil = DateTime.Now.AddSeconds(20);
+                    while ((bgwFetch.IsBusy || ctlSigns.m_strGetRespiration == "--") && DateTime.Now < dtmUntil)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal("24", ctlSigns.m_strGetRespiration);
+                }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(objOldContext);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_tempchar_publicdata where registerid_chr in (?, ?)", strFirst, strSecond);
+            }
+        }
+
+        [Fact]
+        public void DataShare_TheFrontPagesOutpatientDiagnosisTagLeftByTheShareTool_IsFilledOnceThePageHasIt()
+        {
+            // 数据共享 (109): the share tool leaves a front-page item not yet written as its tag with half-width brackets,
+            // [住院病案首页--门(急)诊诊断]; a template carrying it is filled from the visit's front page.
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001" };
+            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit, m_strDiagnosis = "急性阑尾炎" };
+            Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_talvibex().m_lngDoSave(objPage, true, true) > 0);
+
+            string[] strTemplate = { "门(急)诊诊断：[住院病案首页--门(急)诊诊断]" };
+            jalmeDor.Emr.DataEngine.Gui.clsDataShareReplace.s_mthReplaceDataShareValue(strVisit, ref strTemplate);
+            Assert.Equal("门(急)诊诊断：急性阑尾炎", strTemplate[0]);
+        }
+
+        /// <summary>
+        /// 打印 of frmInHjalririaMainRecord_sz: the print tool configured for the form's class, created by name
+        /// </summary>
+        private static object s_objFirstPageSzPrintTool(out Type p_typTool)
+        {
+            object objTool;
+            new jalmeDor.Emr.ModuleConfig.Gui.clsAssemblyPrintToolCreater().m_mthGetPrintToolOjbect("frmInHjalririaMainRecord_sz", out objTool, out p_typTool);
+            Assert.Equal("jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordPrintTool_sz", p_typTool.FullName);
+            return objTool;
+        }
+
+        [Fact]
+        public void FirstPage_sz_PrintWithNoPatientChosen_SetsUpAnEmptyPageInsteadOfFailing()
+        {
+            // the page's 打印 with no patient in the strip hands the print tool no patient and no open date
+            s_mthLoginAsAdmin();
+            Type typTool;
+            object objTool = s_objFirstPageSzPrintTool(out typTool);
+            jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
+            objPrint.m_mthInitPrintTool(null);
+            typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { null, DateTime.MinValue });
+            objPrint.m_mthInitPrintContent();
+            Assert.Null(objPrint.m_objGetPrintInfo());
+        }
+
+        [Fact]
+        public void FirstPage_sz_APatientWithoutABirthDate_IsPrintedWithTheBirthDateLeftBlank()
+        {
+            // the strip reads a patient whose birth date is not recorded as an empty text
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
+            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit };
+            // the page as the form saves it: every text box's text, a date box left empty as 1900-01-01
+            foreach (object objPart in new object[] { objPage.m_objMain, objPage.m_objContent })
+                foreach (System.Reflection.FieldInfo objField in objPart.GetType().GetFields())
+                    if (objField.FieldType == typeof(string) && objField.GetValue(objPart) == null)
+                        objField.SetValue(objPart, objField.Name.EndsWith("Date") || objField.Name.EndsWith("Time") ? "1900-01-01 00:00:00" : "");
+            try
+            {
+                Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngDoSave(objPage, true) > 0);
+                Type typTool;
+                object objTool = s_objFirstPageSzPrintTool(out typTool);
+                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
+                jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient;
+                Assert.True(new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain().m_lngPatientDetialServ("000000000101", out objPatient) > 0);
+                objPatient.m_strREGISTERID_CHR = strVisit;
+                objPatient.m_strHISInPatientID = "2020000101";
+                objPatient.m_dtmHISInDate = new DateTime(2026, 1, 2, 8, 0, 0);
+                objPatient.m_strBIRTH_DAT = "";
+                objPrint.m_mthInitPrintTool(null);
+                typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { objPatient, DateTime.MinValue });
+                objPrint.m_mthInitPrintContent();
+
+                using (System.Drawing.Bitmap bmpPage = new System.Drawing.Bitmap(827, 1169))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmpPage))
+                {
+                    System.Drawing.Rectangle rctPage = new System.Drawing.Rectangle(0, 0, 827, 1169);
+                    System.Drawing.Printing.PrintEventArgs objPrintArgs = new System.Drawing.Printing.PrintEventArgs();
+                    objPrint.m_mthBeginPrint(objPrintArgs);
+                    System.Drawing.Printing.PrintPageEventArgs objPageArgs;
+                    int intPages = 0;
+                    do
+                    {
+                        objPageArgs = new System.Drawing.Printing.PrintPageEventArgs(g, rctPage, rctPage, new System.Drawing.Printing.PageSettings());
+                        objPrint.m_mthPrintPage(objPageArgs);
+                        intPages++;
+                    } while (objPageArgs.HasMorePages && intPages < 6);
+                    objPrint.m_mthEndPrint(objPrintArgs);
+                    Assert.Equal(2, intPages);
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_inhjalririamainrecord where registerid_chr = ?", strVisit);
+            }
+        }
     }
 }
