@@ -909,7 +909,6 @@ namespace jalmeDor
                     // item, so the list index always equals the stage number minus one.
                     if (result > 0 && dtPatientNodeInfo != null && dtPatientNodeInfo.Rows.Count > 0 && m_intAllNode > 0)
                     {
-                        int intCount = 0;
                         ListViewItem[] lviArray = new ListViewItem[m_intAllNode];
 
                         DataTable dt = null;
@@ -1044,7 +1043,6 @@ namespace jalmeDor
                                 // loop parses it back.
                                 lvi.Tag = i + 1;
                                 lviArray[i] = lvi;
-                                intCount++;
                             }
                         }
                         // Fills the slots of stages with no row with blank items, because a null
