@@ -224,6 +224,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			// The extra, last slot holds the confirmation date. For example, two type "1"
 			// diagnoses give 3 slots.
 			int i = 1;
+			objArr = new object[] { "" };
 			if (m_blCret && m_objCollection.m_objDiagnosisArr != null && m_objCollection.m_objDiagnosisArr.Length > 0)
 			{
 				List<object> lst = new List<object>();
@@ -251,7 +252,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 				}
 			}
 			// When there is no record or no diagnoses, the loop above does not run. Line9 then
-			// receives the three-slot array built for Line8.
+			// receives a single blank date slot.
 			m_objLine9.m_ObjPrintLineInfo = objArr;
 			#endregion			
 			#region Line6
@@ -531,9 +532,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 				{
 					objArr[2] = m_objCollection.m_objContent.m_strQCNurseName;
 				}
-				// This is the same date rule as the confirmation date. It throws on null or
-				// unparsable text, and only the exact "1900-1-1 0:00:00" string blanks it.
-				if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
+				// This is the same date rule as the confirmation date, except that null or empty
+				// text blanks it. It throws on unparsable text, and otherwise only the exact
+				// "1900-1-1 0:00:00" string blanks it.
+				if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
 					objArr[3] = DateTime.Parse(m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
 				else
 					objArr[3] = "";
@@ -1039,13 +1041,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			objArr = new object[2];
 			if (m_blCret)
 			{
-				// "True" or "1" prints "1", and "0" prints "2". Anything else, including null,
+				// "True" or "1" prints "1", and "False" or "0" prints "2". Anything else, including null,
 				// prints "-1".
 				if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "1")
 				{
 					objArr[0] = "1";
 				}
-				else if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
+				else if (m_objCollection.m_objContent.m_strCorpseCheck == "False" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
 				{
 					objArr[0] = "2";
 				}
