@@ -144,6 +144,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 }
                                 strOtherDiagnose = strOtherDiagnose.Substring(27);
                             }
+                            if (p_intPosY == 1000)
+                                break;
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 53, p_intPosY + (0));
                             m_intOtherRow++;
 
@@ -183,6 +185,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                             // m_intOthers must be cleared after each entry, or the next entry's
@@ -215,6 +218,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 }
                                 strOtherDiagnose = strOtherDiagnose.Substring(32);
                             }
+                            if (p_intPosY == 1000)
+                                break;
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 52, p_intPosY + 0);
 
                             switch (m_objSubDataArrZY[1].ToString())
@@ -247,6 +252,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                             m_intOthers = 0;
@@ -272,6 +278,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // entry that was cut off. Its remainder is printed on the next call by the
                     // branch that handles a call after the first, not by re-reading the entry.
                     m_intCurrentIndex++;
+                }
+                else
+                {
+                    this.m_blnHaveMoreLine = false;
+                    p_objGrp.PageUnit = gp_gp;
                 }
             }
 
@@ -512,9 +523,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 if (m_objDataArr != null && m_objDataArr.Length > 0)
                 {
-                    // The index is reset to 0 on every call, so each call walks the entry list
-                    // from its first entry.
-                    m_intCurrentIndex = 0;
+                    // The index is reset to 0 on the first call only, so a later call resumes
+                    // after the entry that was cut off at the page break.
+                    if (m_blnFirstPrint)
+                        m_intCurrentIndex = 0;
                     while (m_intCurrentIndex < m_objDataArr.Length)
                     {
                         m_objSubDataArr = (object[])m_objDataArr[m_intCurrentIndex];
@@ -556,6 +568,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 }
                                 strOtherDiagnose = strOtherDiagnose.Substring(27);
                             }
+                            if (p_intPosY == 1000)
+                                break;
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 53, p_intPosY + (0));
                             m_intOtherRow++;
 
@@ -588,6 +602,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                             m_intOthers = 0;
@@ -618,6 +633,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 }
                                 strOtherDiagnose = strOtherDiagnose.Substring(32);
                             }
+                            if (p_intPosY == 1000)
+                                break;
                             // The last part of a wrapped later entry is drawn at x=35, while its
                             // full-width rows start at x=33.
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 35, p_intPosY + 0);
@@ -652,6 +669,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
                             m_intOthers = 0;
