@@ -37,7 +37,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (this.m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 objRecordPageInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
-                objRecordPageInfo.m_strTimes = m_objPrintInfo.m_strTimes;
+                objRecordPageInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 objRecordPageInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else
@@ -152,7 +152,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             e.Graphics.DrawRectangle(new Pen(m_slbBrush, 0.1f), 44 - gap_right_end, m_objPageSetting.m_getCoordinatePoint(13).Y + 1, 3f, 3f);
             e.Graphics.DrawString(m_strItem, m_fotSmallFont, m_slbBrush, 44 - gap_right_end, m_objPageSetting.m_getCoordinatePoint(13).Y + 1);
             e.Graphics.DrawString("健康卡号：", m_fotSmallFont, m_slbBrush, 15 - gap_right_end, m_objPageSetting.m_getCoordinatePoint(2).Y);
-            e.Graphics.DrawString(m_objCollection.m_objContent != null ? m_objCollection.m_objContent.m_strInsuranceNum : "", m_fotSmallFont, m_slbBrush, 39 - gap_right_end, m_objPageSetting.m_getCoordinatePoint(2).Y);
+            e.Graphics.DrawString(m_objCollection != null && m_objCollection.m_objContent != null ? m_objCollection.m_objContent.m_strInsuranceNum : "", m_fotSmallFont, m_slbBrush, 39 - gap_right_end, m_objPageSetting.m_getCoordinatePoint(2).Y);
 
             e.Graphics.DrawString("第     次住院", m_fotSmallFont, m_slbBrush, 86 - gap_right_end, m_objPageSetting.m_getCoordinatePoint(2).Y);
             // Placed at x = 94 so the count lands in the blank gap of the "第     次住院" label.
@@ -169,8 +169,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             float gap_right_end = 0;
             clsEveryRecordPageInfo objRecordPageInfo = new clsEveryRecordPageInfo();
 
-            // Saved so the unit can be restored at the end; the early return for the skipped page
-            // exits after the switch to millimeters.
+            // Saved so the unit can be restored at the end and on the early return for the
+            // skipped page.
             System.Drawing.GraphicsUnit m_oldUnit = e.Graphics.PageUnit;
 
             e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Millimeter;
@@ -179,6 +179,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // chemotherapy records.
             if ((m_intPages == 3) && (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.CHECK_APPOINTMENT) && m_objCollection.m_objBabyArr == null && m_objCollection.m_objChemotherapyArr == null)
             {
+                e.Graphics.PageUnit = m_oldUnit;
                 return;
             }
             // The continuation-page header sits 22 mm above the y of point 2.
