@@ -662,12 +662,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         {
                             m_argsKeys[2] = "-";
                         }
-                        if (this.m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
+                        if (string.IsNullOrEmpty(this.m_objCollection.m_objContent.m_strNewBornInHosWeight))
+                        {
+                            m_argsKeys[3] = "";
+                        }
+                        else if (this.m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
                         {
                             // The admission weight is rounded to a whole number through
                             // Convert.ToInt32, which rounds halves to the nearest even value:
-                            // "2500.5" prints 2500 and "2501.5" prints 2502. An empty string
-                            // throws FormatException, while null converts to 0.
+                            // "2500.5" prints 2500 and "2501.5" prints 2502. Null or empty text
+                            // prints blank.
                             m_argsKeys[3] = Convert.ToInt32(Convert.ToDecimal(this.m_objCollection.m_objContent.m_strNewBornInHosWeight)).ToString();
                         }
                         else
@@ -831,7 +835,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 m_argsKeys[0] = ctlRichTextBox.s_strGetRightText(this.m_objCollection.m_objContent.m_strDiagnosis, this.m_objCollection.m_objMain.m_strDiagnosisXML);
 
-                if (this.m_objCollection.m_objContent.m_strICD_10OfInfection == null)
+                if (this.m_objCollection.m_objMain.m_strMZICD10 == null)
                 {
                     m_argsKeys[1] = "";
                 }
@@ -967,7 +971,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     m_argsKeys[1] = "1";
                 }
-                else if (this.m_objCollection.m_objContent.m_strCorpseCheck == "True" || this.m_objCollection.m_objContent.m_strCorpseCheck == "0")
+                else if (this.m_objCollection.m_objContent.m_strCorpseCheck == "False" || this.m_objCollection.m_objContent.m_strCorpseCheck == "0")
                 {
                     m_argsKeys[1] = "2";
                 }
@@ -1159,7 +1163,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     m_argsKeys[2] = this.m_objCollection.m_objContent.m_strQCNurseName;
                 }
                 //--质控时间
-                if (DateTime.Parse(this.m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
+                if (!string.IsNullOrEmpty(this.m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(this.m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
                 && this.m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     m_argsKeys[3] = (DateTime.Parse(this.m_objCollection.m_objContent.m_strQCTime)).ToString("yyyy    MM    dd  ");
@@ -1639,7 +1643,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (!m_blnHaveData || this.m_objCollection.m_objChemotherapyArr == null || this.m_objCollection.m_objChemotherapyArr.Length <= 0)
             {
                 this.m_objLine118.m_ObjPrintLineInfo = null;
-                this.m_objLine110.m_ObjPrintLineInfo = null;
+                if (!m_blnHaveData) this.m_objLine110.m_ObjPrintLineInfo = null;
             }
             else if (this.m_objCollection.m_objChemotherapyArr.Length > 0)
             {
