@@ -34,7 +34,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     p_objGrp.DrawString("其他诊断：", m_fotPrintFont, Brushes.Black, 15, p_intPosY); //其他诊断
                 }
-                else
+                else if (strOtherDiagnose != "")
                 {
                     // Continuation call: finishes the tail left by the previous column, 32
                     // characters per row from 33 mm, with a separator above each row. Example: a
@@ -72,6 +72,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_objGrp.DrawLine(m_pen, 10, p_intPosY - 1, 200, p_intPosY - 1);
                             }
                             m_intRows++;
+                            p_intPosY += 7;
+                            if (p_intPosY >= 270)
+                            {
+                                p_intPosY = 1000; //分栏了换行了
+                                m_intPages++;
+                                m_intRows = 0;
+                                break;
+                            }
                         }
                         else if (p_intPosY != 1000 && m_intCurrentIndex == 0)
                         {
@@ -105,6 +113,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 strOtherDiagnose = strOtherDiagnose.Substring(27);
                             }
 
+                            if (p_intPosY == 1000)
+                            {
+                                this.m_intOthers = 0;
+                                break;
+                            }
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 33, p_intPosY);
                             m_intOtherRow++;
                             // Code and tick go back up to the entry's first row. Example: an entry
@@ -139,11 +152,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000; //分栏了换行了
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
+                                this.m_intOthers = 0;
                                 break;
                             }
                             // m_intOthers counts the extra rows of the current entry only, so it
-                            // must be cleared before the next entry. On the full-column path it is
-                            // left set.
+                            // must be cleared before the next entry. It is also cleared on the
+                            // full-column path.
                             this.m_intOthers = 0;
                         }
                         else if (p_intPosY != 1000)
@@ -174,6 +189,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 strOtherDiagnose = strOtherDiagnose.Substring(32);
                             }
 
+                            if (p_intPosY == 1000)
+                            {
+                                this.m_intOthers = 0;
+                                break;
+                            }
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 33, p_intPosY);
                             switch (m_objSubDataArr[1].ToString())
                             {
@@ -205,6 +225,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000; //分栏了换行了
                                 m_intPages++;
                                 m_intRows = 0;
+                                strOtherDiagnose = "";
+                                this.m_intOthers = 0;
                                 break;
                             }
                             this.m_intOthers = 0;
@@ -231,7 +253,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         // Later calls skip the title and begin with the leftover text.
                         m_blnFirstPrint = false;
-                        // The breaks at 120 and 181 skip the increment at 190, so it is done here;
+                        // The breaks in the loop skip its index increment, so it is done here;
                         // the next call starts at the following entry while the tail of the broken
                         // one comes from strOtherDiagnose.
                         m_intCurrentIndex++;
