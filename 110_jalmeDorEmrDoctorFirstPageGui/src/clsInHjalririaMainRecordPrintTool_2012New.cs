@@ -224,9 +224,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content objContent;
             jalmeDor.Emr.ValueObject.clsInHjalririaMainCharge[] p_objInHjalririaMainChargeArr;
-            // Only this total is reset, because the Chinese medicine categories add to it with +=.
-            // The other three pay fields are assigned rather than added, so a category missing
-            // from this call keeps the value from an earlier call.
+            // All four pay totals are reset, so a category missing from this call contributes
+            // nothing instead of a value from an earlier call.
+            dblNonSurgTreatPay = 0.0;
+            dblSutrrgeonTreatPay = 0.0;
+            dblMedicinePay = 0.0;
             dblChineseMediPay = 0.0;
             m_objRecordsDomain.m_lngGetALLCHRCATE(p_strRegisterID, p_strPATIENTID_CHR,out p_objInHjalririaMainChargeArr);
             m_objRecordsDomain.m_lngGetSelfPay(p_strRegisterID, p_strPATIENTID_CHR,out objContent);
