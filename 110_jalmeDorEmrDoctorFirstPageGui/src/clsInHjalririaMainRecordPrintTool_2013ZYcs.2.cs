@@ -179,11 +179,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             #endregion
 
             #region 入院方式
-            // This block and the newborn block read m_objCollection.m_objContent without checking
-            // flag. Both objects must therefore be non-null by this point, even when the patient
-            // ID is empty.
+            // This block and the newborn block read m_objCollection.m_objContent only when flag
+            // is true, and print blanks otherwise.
             m_objValue = new object[3];
-            if (m_objCollection.m_objContent.m_strInHosWaySeq != "")
+            if (flag && m_objCollection.m_objContent.m_strInHosWaySeq != "")
             {
                 // Stored sequence values map to printed codes: "0" gives "1", "1" gives "2", "2"
                 // gives "3" and "3" gives "9". Any other non-empty value prints blank.
@@ -211,18 +210,18 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 m_objValue[0] = "";
             }
             // The same two fields are printed again in slots 7 and 8 of the diagnosis line.
-            m_objValue[1] = m_objCollection.m_objContent.m_strZLLB == null ? "" : m_objCollection.m_objContent.m_strZLLB;
-            m_objValue[2] = m_objCollection.m_objContent.m_strZLLB1 == null ? "" : m_objCollection.m_objContent.m_strZLLB1;
+            m_objValue[1] = !flag || m_objCollection.m_objContent.m_strZLLB == null ? "" : m_objCollection.m_objContent.m_strZLLB;
+            m_objValue[2] = !flag || m_objCollection.m_objContent.m_strZLLB1 == null ? "" : m_objCollection.m_objContent.m_strZLLB1;
 
             m_objLine133.m_ObjPrintLineInfo = m_objValue;
             #endregion
 
             #region 新生儿信息
             m_objValue = new object[4];
-            // The branch depends on m_strNewBornWeight alone; when it is empty, both weight slots
+            // The branch depends on flag and m_strNewBornWeight; when either fails, both weight slots
             // are blank even if m_strNewBornInHosWeight holds a value. Nationality and race are
             // read from m_objCurrentPatient in both branches, so it must be non-null here.
-            if (m_objCollection.m_objContent.m_strNewBornWeight != "")
+            if (flag && m_objCollection.m_objContent.m_strNewBornWeight != "")
             {
                 m_objValue[0] = m_objCurrentPatient.m_strNATIONALITY_VCHR == null ? "" : m_objCurrentPatient.m_strNATIONALITY_VCHR;
                 m_objValue[1] = m_objCurrentPatient.m_strRACE_VCHR == null ? "" : m_objCurrentPatient.m_strRACE_VCHR;
@@ -237,12 +236,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     m_objValue[2] = "-";
                 }
-                if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
+                if (string.IsNullOrEmpty(m_objCollection.m_objContent.m_strNewBornInHosWeight))
+                {
+                    m_objValue[3] = "";
+                }
+                else if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
                 {
                     // The admission weight is turned into a whole number. Convert.ToInt32(decimal)
                     // rounds halves to even: "3200.5" prints "3200", "3201.5" prints "3202" and
-                    // "3200.6" prints "3201". Only "-" is passed through. Any other text must
-                    // parse as a decimal in the current culture, or a FormatException is thrown.
+                    // "3200.6" prints "3201". Empty text prints blank and "-" is passed through. Any
+                    // other text must parse as a decimal in the current culture, or a FormatException is thrown.
                     m_objValue[3] = Convert.ToInt32(Convert.ToDecimal(m_objCollection.m_objContent.m_strNewBornInHosWeight)).ToString();
                 }
                 else
@@ -362,9 +365,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (flag)
             {
                 m_objValue[0] = ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strDiagnosis, m_objCollection.m_objMain.m_strDiagnosisXML);
-                // Slot 1 is blank when m_strICD_10OfInfection is null. Otherwise it takes
+                // Slot 1 is blank when m_objMain.m_strMZICD10 is null. Otherwise it takes
                 // m_objMain.m_strMZICD10 as it is.
-                if (m_objCollection.m_objContent.m_strICD_10OfInfection == null)
+                if (m_objCollection.m_objMain.m_strMZICD10 == null)
                 {
                     m_objValue[1] = "";
                 }
@@ -581,7 +584,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (flag)
             {
                  m_objValue[0] = ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strSensitive, m_objCollection.m_objMain.m_strSensitiveXML);
-                // "True" or "1" gives "1" and "0" gives "2". Anything else, including "False",
+                // "True" or "1" gives "1" and "False" or "0" gives "2". Anything else, including
                 // null or "", gives "-1".
                 if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "1")
                 {
@@ -589,7 +592,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 else
                 {
-                    if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
+                    if (m_objCollection.m_objContent.m_strCorpseCheck == "False" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
                     {
                         m_objValue[1] = "2";
                     }
@@ -750,11 +753,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     m_objValue[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
 
-                // m_strQCTime must be text that DateTime.Parse accepts; null or "" throws here.
-                // Besides MinValue, only the exact text "1900-1-1 0:00:00" counts as no date. The
-                // same instant written another way, such as "1900-01-01 00:00:00", prints as a
-                // date.
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
+                // m_strQCTime must be null, "" or text that DateTime.Parse accepts; null or ""
+                // prints blank. Besides MinValue, only the exact text "1900-1-1 0:00:00" counts
+                // as no date. The same instant written another way, such as "1900-01-01 00:00:00",
+                // prints as a date.
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     // Only year, month and day are kept, with literal spacing: 2013-03-05 prints
                     // "2013    03    05  ".
@@ -1117,9 +1120,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             // && binds tighter than ||, so this reads !flag || (mode == "-1" && rule == "-1"). The
             // radiotherapy detail line gets no data when there is no record, or when both mode and
-            // rule are "-1". When flag is true, ToString() is called on objStr1[0], so it must be
-            // non-null. objStr1[1] must be non-null too whenever objStr1[0] is "-1".
-            if (!flag || objStr1[0].ToString() == "-1" && objStr1[1].ToString() == "-1")
+            // rule are "-1". A null mode or rule does not count as "-1".
+            if (!flag || Convert.ToString(objStr1[0]) == "-1" && Convert.ToString(objStr1[1]) == "-1")
             {
                 m_objLine110.m_ObjPrintLineInfo = null;
             }
@@ -1359,10 +1361,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             else
             {
                 m_objLine118.m_ObjPrintLineInfo = null;
-                // This also clears the radiotherapy detail line whenever there are no chemotherapy
-                // rows. It therefore overrides the decision made in the radiotherapy block, and
-                // must stay after that block or that block will assign m_objLine110 again.
-                m_objLine110.m_ObjPrintLineInfo = null;
+                // Without a record this also clears the radiotherapy detail line. With a record,
+                // the decision made in the radiotherapy block stands.
+                if (!flag) m_objLine110.m_ObjPrintLineInfo = null;
             }
             #endregion
 
