@@ -472,10 +472,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 m_blnHaveMoreLine = false;
 
-                // Any Y that passed the 270 check was set to 1000, so this check fires too and the
-                // count rises twice. From page 1 it ends at 3, and Y 272 on page 2 ends at page 4.
-                // Only a Y below 270 on a later page leaves the count unchanged.
-                if (clsInHjalririaMainRecordPrintTool_lormedex.m_intPages == 1 || p_intPosY >= 276)
+                // Any Y that passed the 270 check was set to 1000, and this check skips it, so the
+                // count rises only once. A Y below 270 on a later page leaves the count unchanged.
+                if (p_intPosY < 1000 && (clsInHjalririaMainRecordPrintTool_lormedex.m_intPages == 1 || p_intPosY >= 276))
                 {
 
                     p_intPosY = 1000;

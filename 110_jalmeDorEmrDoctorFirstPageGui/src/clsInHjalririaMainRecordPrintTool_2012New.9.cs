@@ -744,9 +744,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 m_blnHaveMoreLine = false;
 
-                // If the branch above ran, p_intPosY is already 1000, which is ≥ 276. So after a
-                // reset with m_intPages at 1, one call raises it 1 → 2 → 3.
-                if (m_intPages == 1 || p_intPosY >= 276)
+                // If the branch above ran, p_intPosY is already 1000, and this check is skipped,
+                // so one call raises m_intPages only once.
+                if (p_intPosY < 1000 && (m_intPages == 1 || p_intPosY >= 276))
                 {
                     p_intPosY = 1000;
                     m_intPages++;

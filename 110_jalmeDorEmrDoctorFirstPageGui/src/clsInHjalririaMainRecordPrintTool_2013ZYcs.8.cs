@@ -635,7 +635,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 m_blnHaveMoreLine = false;
 
-                if (m_intPages == 1 || p_intPosY >= 276)
+                if (p_intPosY < 1000 && (m_intPages == 1 || p_intPosY >= 276))
                 {
                     p_intPosY = 1000;
                     m_intPages++;

@@ -97,7 +97,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // This block prints only once per run. False tells the caller that no rows remain.
                 m_blnHaveMoreLine = false;
 
-                if (clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages == 1 || p_intPosY >= 276)
+                if (p_intPosY < 1000 && (clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages == 1 || p_intPosY >= 276))
                 {
                     p_intPosY = 1000;
                     clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages++;

@@ -290,7 +290,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 this.m_blnHaveMoreLine = false;
                 // The second check uses 276, the bottom edge of the border drawn by
                 // clsPrintLine138, instead of 270.
-                if (m_intPages == 1 || p_intPosY >= 276)
+                if (p_intPosY < 1000 && (m_intPages == 1 || p_intPosY >= 276))
                 {
                     p_intPosY = 1000;
                     m_intPages = m_intPages + 1;
