@@ -484,7 +484,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 m_objOtherInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
-                m_objOtherInfo.m_strTimes = m_objPrintInfo.m_strTimes;
+                m_objOtherInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 m_objOtherInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else

@@ -510,7 +510,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 l_s.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
-                l_s.m_strTimes = m_objPrintInfo.m_strTimes;
+                l_s.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 l_s.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else

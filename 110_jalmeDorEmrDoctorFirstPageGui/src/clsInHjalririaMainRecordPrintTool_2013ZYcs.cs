@@ -571,7 +571,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (this.m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 m_objPrintEveryPage.m_strInsuranceNum = this.m_objCollection.m_objContent.m_strInsuranceNum;
-                m_objPrintEveryPage.m_strTimes = this.m_objPrintInfo.m_strTimes;
+                m_objPrintEveryPage.m_strTimes = this.m_objPrintInfo != null ? this.m_objPrintInfo.m_strTimes : "";
                 m_objPrintEveryPage.m_strModeOfPayment = this.m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else

@@ -41,7 +41,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 objInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
-                objInfo.m_strTimes = m_objPrintInfo.m_strTimes;
+                objInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 objInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else
@@ -128,7 +128,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // The code is drawn at the same point as the 3 mm box so the digit sits inside it.
                 e.Graphics.DrawString(strP, m_fotSmallFont, m_slbBrush, 44 - s, m_objPageSetting.m_getCoordinatePoint(13).Y + 1);
                 e.Graphics.DrawString("健康卡号：", m_fotSmallFont, m_slbBrush, 15 - s, m_objPageSetting.m_getCoordinatePoint(2).Y);
-                e.Graphics.DrawString(m_objCollection.m_objContent != null ? m_objCollection.m_objContent.m_strInsuranceNum : "", m_fotSmallFont, m_slbBrush, 39 - s, m_objPageSetting.m_getCoordinatePoint(2).Y);
+                e.Graphics.DrawString(m_objCollection != null && m_objCollection.m_objContent != null ? m_objCollection.m_objContent.m_strInsuranceNum : "", m_fotSmallFont, m_slbBrush, 39 - s, m_objPageSetting.m_getCoordinatePoint(2).Y);
                 e.Graphics.DrawString("第     次住院", m_fotSmallFont, m_slbBrush, 86 - s, m_objPageSetting.m_getCoordinatePoint(2).Y);
                 // The count at x 94 falls into the gap of the "第     次住院" label that starts at 86.
                 e.Graphics.DrawString(objInfo.m_strTimes, m_fotSmallFont, m_slbBrush, 94 - s, m_objPageSetting.m_getCoordinatePoint(2).Y);
@@ -162,7 +162,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // it.
             if (m_intPages == 3 && clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.Silica
                 && m_objCollection.m_objBabyArr == null && m_objCollection.m_objChemotherapyArr == null)
+            {
+                e.Graphics.PageUnit = g;
                 return;
+            }
             #endregion
 
             // The name and inpatient number sit 22 mm above coordinate point 2.

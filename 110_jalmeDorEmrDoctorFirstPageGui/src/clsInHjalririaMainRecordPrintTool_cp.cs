@@ -453,7 +453,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 objPageInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
-                objPageInfo.m_strTimes = m_objPrintInfo.m_strTimes;
+                objPageInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 objPageInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else

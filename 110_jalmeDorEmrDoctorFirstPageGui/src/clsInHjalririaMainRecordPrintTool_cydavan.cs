@@ -500,7 +500,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 l_objPageInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;//健康卡号
                 // The admission count comes from m_objPrintInfo but is shown only when loaded
                 // content exists.
-                l_objPageInfo.m_strTimes = m_objPrintInfo.m_strTimes;//入院次数
+                l_objPageInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";//入院次数
                 l_objPageInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;//医疗付款方式
             }
             else

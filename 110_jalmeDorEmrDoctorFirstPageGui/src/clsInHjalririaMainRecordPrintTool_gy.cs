@@ -465,7 +465,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 objPatientInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;          //保险号
-                objPatientInfo.m_strTimes = m_objPrintInfo.m_strTimes;                                      //住院次数
+                objPatientInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";                                      //住院次数
                 objPatientInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;        //医疗付款方式
             }
             else

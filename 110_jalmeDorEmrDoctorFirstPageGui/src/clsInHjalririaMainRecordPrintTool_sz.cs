@@ -992,7 +992,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 objEveryPageInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
                 // m_strTimes comes from the print info, but it is copied only when content exists.
-                objEveryPageInfo.m_strTimes = m_objPrintInfo.m_strTimes;
+                objEveryPageInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 objEveryPageInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else{
