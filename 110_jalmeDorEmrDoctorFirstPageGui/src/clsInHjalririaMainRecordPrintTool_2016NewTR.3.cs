@@ -94,7 +94,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             this.m_objLine117 = new clsPrintLine117(m_strChemotherapy);
             this.m_objLine118 = new clsPrintLine118();
             // The array order below is the order the lines are given to clsPrintContext.
-            if (m_objCollection.m_objContent != null)
                 this.m_objPrintContext = new clsPrintContext(new clsPrintLineBase[] { this.m_objLine1, this.m_objLine130, this.m_objLine2, this.m_objLine131, this.m_objLine132, this.m_objLine4, this.m_objLine3, this.m_objLine5, this.m_objLine133, this.m_objLine6, this.m_objLine7, this.m_objLine8, this.m_objLine10, this.m_objLine11, this.m_objLine12, this.m_objLine13, this.m_objLine15, this.m_objLine14, this.m_objLine16, this.m_objLine124, this.m_objLine19, this.m_objLine20, this.m_objLine21, this.m_objLine100, this.m_objLine101, this.m_objLine102, this.m_objLine134, this.m_objLine135, this.m_objLine136, this.m_objLine137, this.m_objLine119, this.m_objLine139, this.m_objLine120, this.m_objLine121, this.m_objLine122, this.m_objLine123,
                 this.m_objLine125, this.m_objLine126, this.m_objLine127, this.m_objLine140,
                 this.m_objLine141,
@@ -251,7 +250,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             m_objLine130Context[2] = "-";
                         }
 
-                        if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
+                        if (string.IsNullOrEmpty(m_objCollection.m_objContent.m_strNewBornInHosWeight))
+                        {
+                            m_objLine130Context[3] = "";
+                        }
+                        else if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
                         {
                             // The admission weight is rounded to a whole number through decimal.
                             // Convert.ToInt32 rounds halves to even, so "2500.5" prints "2500" and
@@ -412,7 +415,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_blnHaveValue)
             {
                 m_objLine2[0] = ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strDiagnosis, m_objCollection.m_objMain.m_strDiagnosisXML);
-                if (m_objCollection.m_objContent.m_strICD_10OfInfection == null)
+                if (m_objCollection.m_objMain.m_strMZICD10 == null)
                 {
                     m_objLine2[1] = "";
                 }
@@ -631,13 +634,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 m_objLine2[0] = ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strSensitive, m_objCollection.m_objMain.m_strSensitiveXML);
 
-                // "True" or "1" prints "1", "0" prints "2", and anything else, including null or
-                // empty, prints "-1".
+                // "True" or "1" prints "1", "False" or "0" prints "2", and anything else, including
+                // null or empty, prints "-1".
                 if ((m_objCollection.m_objContent.m_strCorpseCheck == "True") || (m_objCollection.m_objContent.m_strCorpseCheck == "1"))
                 {
                     m_objLine2[1] = "1";
                 }
-                else if ((m_objCollection.m_objContent.m_strCorpseCheck == "True") || (m_objCollection.m_objContent.m_strCorpseCheck == "0"))
+                else if ((m_objCollection.m_objContent.m_strCorpseCheck == "False") || (m_objCollection.m_objContent.m_strCorpseCheck == "0"))
                 {
                     m_objLine2[1] = "2";
                 }
@@ -785,10 +788,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     m_objLine2[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
-                // DateTime.Parse throws if m_strQCTime is null or not a date, so this field must
-                // always hold date text. The 1900 check is a text comparison that matches only the
+                // A null or empty m_strQCTime prints blank; DateTime.Parse throws if it is not a
+                // date. The 1900 check is a text comparison that matches only the
                 // exact form "1900-1-1 0:00:00".
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     m_objLine2[3] = DateTime.Parse(m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
                 }
@@ -1259,7 +1262,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (!m_blnHaveValue || m_objCollection.m_objChemotherapyArr == null || m_objCollection.m_objChemotherapyArr.Length <= 0)
             {
                 m_objLine118.m_ObjPrintLineInfo = null;
-                this.m_objLine110.m_ObjPrintLineInfo = null;
+                if (!m_blnHaveValue) this.m_objLine110.m_ObjPrintLineInfo = null;
             }
             else
             {
