@@ -149,16 +149,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             break;
 
                         }
-                        // At the last entry the dividers are closed. If the left column holds more
-                        // than 13 rows on page 1, or more than 19 on later pages, Y is first set
-                        // back to intLeftEndY.
+                        // At the last entry the dividers are closed. If the right column was started
+                        // and the left column holds more than 13 rows on page 1, or more than 19 on
+                        // later pages, Y is first set back to intLeftEndY.
                         if (clsInHjalririaMainRecordPrintTool_2016NewTR.m_intCurrentIndex == m_objDataArr.Length - 1)
                         {
-                            if (intPrintedRows > 13 && clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages == 1)
+                            if (intPrintedRows > 13 && intLeftEndY > 0 && clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages == 1)
                             {
                                 p_intPosY = intLeftEndY;
                             }
-                            if (intPrintedRows > 19 && clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages > 1)
+                            if (intPrintedRows > 19 && intLeftEndY > 0 && clsInHjalririaMainRecordPrintTool_2016NewTR.m_intPages > 1)
                             {
                                 p_intPosY = intLeftEndY;
                             }
@@ -198,9 +198,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     }
                   
                 }
-                // m_blnHaveMoreLine stays true while the shared index is below the last array
-                // position, for example after a page break.
-                if (m_objDataArr != null && clsInHjalririaMainRecordPrintTool_2016NewTR.m_intCurrentIndex < m_objDataArr.Length - 1)
+                // m_blnHaveMoreLine stays true while the shared index is below the array length,
+                // for example after a page break.
+                if (m_objDataArr != null && clsInHjalririaMainRecordPrintTool_2016NewTR.m_intCurrentIndex < m_objDataArr.Length)
                 {
                     m_blnHaveMoreLine = true;
                     return;
