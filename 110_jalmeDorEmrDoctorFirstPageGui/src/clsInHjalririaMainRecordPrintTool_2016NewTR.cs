@@ -254,9 +254,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         private void m_mthLoadChargeInfo(string p_strRegisterID, string p_strPATIENTID_CHR)
         {
             clsInHjalririaMainRecord_Content pobjOut = null;
-            // Only the Chinese-medicine holder is reset here, because its cases add with +=. The
-            // other three holders are overwritten whenever their category appears.
+            // All four holders are reset here, so a category missing for this patient counts as 0.
             this.dblChineseMediPay = 0.0;
+            this.dblNonSurgTreatPay = 0.0;
+            this.dblSutrrgeonTreatPay = 0.0;
+            this.dblMedicinePay = 0.0;
             clsInHjalririaMainCharge[] objFirstPageCharge_Collection = null;
             this.m_objRecordsDomain.m_lngGetALLCHRCATE(p_strRegisterID, p_strPATIENTID_CHR, out objFirstPageCharge_Collection);
             this.m_objRecordsDomain.m_lngGetSelfPay(p_strRegisterID, p_strPATIENTID_CHR, out pobjOut);
