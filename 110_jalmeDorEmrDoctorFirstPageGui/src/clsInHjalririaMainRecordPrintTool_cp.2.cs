@@ -260,6 +260,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // holds the date. The array is rebuilt on every pass, so the one built on the last
             // pass, holding every collected diagnosis, is the one that is printed.
             int intRows = 1;
+            objTest = new object[intRows];
+            objTest[0] = "";
             if (blnIsCollectionNotNull && this.m_objCollection.m_objDiagnosisArr != null && this.m_objCollection.m_objDiagnosisArr.Length > 0)
             {
                 System.Collections.Generic.List<object> objArray = new System.Collections.Generic.List<object>();
@@ -633,9 +635,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objTest[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
 
-                // DateTime.Parse throws on a null or unparsable QC time. The sentinel text and
-                // MinValue both print blank.
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
+                // DateTime.Parse throws on an unparsable QC time. Null or empty text, the sentinel
+                // text and MinValue all print blank.
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                     objTest[3] = DateTime.Parse(m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
                 else
                     objTest[3] = "";
@@ -1196,15 +1198,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             objTest = new object[2];
             if (blnIsCollectionNotNull)
             {
-                // "True" or "1" prints "1" and "0" prints "2". Anything else, including null or an
-                // empty string, prints "-1", so the template gets a distinct value when nothing
-                // was recorded.
+                // "True" or "1" prints "1" and "False" or "0" prints "2". Anything else, including
+                // null or an empty string, prints "-1", so the template gets a distinct value when
+                // nothing was recorded.
                 if (this.m_objCollection.m_objContent.m_strCorpseCheck == "True" || this.m_objCollection.m_objContent.m_strCorpseCheck == "1")
                 {
                     objTest[0] = "1";
                 }
                 else
-                    if (this.m_objCollection.m_objContent.m_strCorpseCheck == "True" || this.m_objCollection.m_objContent.m_strCorpseCheck == "0")
+                    if (this.m_objCollection.m_objContent.m_strCorpseCheck == "False" || this.m_objCollection.m_objContent.m_strCorpseCheck == "0")
                 {
                     objTest[0] = "2";
                 }
