@@ -622,9 +622,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     objValue[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
-                // The quality-control time follows the same rules as the confirmation date. It
-                // must parse, and the 1900 default is matched only as "1900-1-1 0:00:00".
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
+                // The quality-control time follows the same rules as the confirmation date, except
+                // that null or empty prints blank. Other text must parse, and the 1900 default is
+                // matched only as "1900-1-1 0:00:00".
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
                     && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                     objValue[3] = DateTime.Parse(m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
                 else

@@ -164,7 +164,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
 
             objReceiver = new object[1];
-            if (m_objCollection.m_objContent.m_strInHosWaySeq != "")
+            if (blHaveInfo && m_objCollection.m_objContent.m_strInHosWaySeq != "")
             {
                 switch (m_objCollection.m_objContent.m_strInHosWaySeq)
                 {
@@ -209,14 +209,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             m_objLine6B.m_ObjPrintLineInfo = objReceiver;
 
             objReceiver = new object[2];
-            if (m_objCollection.m_objContent.m_strNewBornWeight != "")
+            if (blHaveInfo && m_objCollection.m_objContent.m_strNewBornWeight != "")
             {
                 // Both newborn weights are multiplied by 1000 before printing, e.g. "3.25" becomes
                 // "3250". The second value goes through decimal and Convert.ToInt32, which rounds
-                // half to even, so "2.0005" prints "2000". Only the first weight is tested for
-                // empty text.
+                // half to even, so "2.0005" prints "2000". An empty or null second weight prints
+                // blank.
                 objReceiver[0] = (Convert.ToDouble(m_objCollection.m_objContent.m_strNewBornWeight) * 1000d).ToString();
-                objReceiver[1] = Convert.ToInt32(Convert.ToDecimal(m_objCollection.m_objContent.m_strNewBornInHosWeight) * 1000).ToString();
+                objReceiver[1] = string.IsNullOrEmpty(m_objCollection.m_objContent.m_strNewBornInHosWeight) ? "" : Convert.ToInt32(Convert.ToDecimal(m_objCollection.m_objContent.m_strNewBornInHosWeight) * 1000).ToString();
             }
             else
             {
@@ -605,13 +605,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (blHaveInfo)
             {
                 objReceiver[0] = ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strSensitive, m_objCollection.m_objMain.m_strSensitiveXML);
-                // "True" or "1" prints "1", "0" prints "2", and anything else, including null,
-                // prints "-1" rather than blank.
+                // "True" or "1" prints "1", "False" or "0" prints "2", and anything else, including
+                // null, prints "-1" rather than blank.
                 if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "1")
                 {
                     objReceiver[1] = "1";
                 }
-                else if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
+                else if (m_objCollection.m_objContent.m_strCorpseCheck == "False" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
                 {
                     objReceiver[1] = "2";
                 }
@@ -772,10 +772,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     objReceiver[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
-                // Only the exact text "1900-1-1 0:00:00", or a value parsing to DateTime.MinValue,
-                // counts as no QC time. Any other parseable text prints as year, month and day
+                // Only empty text, the exact text "1900-1-1 0:00:00", or a value parsing to
+                // DateTime.MinValue counts as no QC time. Any other parseable text prints as year, month and day
                 // with the spacing the format keeps.
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     objReceiver[3] = DateTime.Parse(m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
                 }
@@ -1088,7 +1088,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 
 
-            if (!blHaveInfo || (objReceiver[0].ToString() == "-1" && objReceiver[1].ToString() == "-1"))
+            if (!blHaveInfo || (Convert.ToString(objReceiver[0]) == "-1" && Convert.ToString(objReceiver[1]) == "-1"))
             {
                 m_objLine110.m_ObjPrintLineInfo = null;
             }
@@ -1272,7 +1272,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (!blHaveInfo || m_objCollection.m_objChemotherapyArr == null || m_objCollection.m_objChemotherapyArr.Length <= 0)
             {
                 m_objLine118.m_ObjPrintLineInfo = null;
-                m_objLine110.m_ObjPrintLineInfo = null;
+                if (!blHaveInfo) m_objLine110.m_ObjPrintLineInfo = null;
             }
             else
             {
