@@ -223,12 +223,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         years = (DateTime.Now.Year * 12 + DateTime.Now.Month) - (birth.Year * 12 + birth.Month);
                         days = DateTime.Now.Day - birth.Day;
                         // If the current day of the month is still before the birth day, one month
-                        // is taken off. In the example, 10 < 20 gives 9 months, and days becomes
-                        // 20-10 = 10.
+                        // is taken off. In the example, 10 < 20 gives 9 months, and days counts
+                        // from the last monthly anniversary 2023-12-20, giving 21.
                         if (DateTime.Now.Day - birth.Day < 0)
                         {
                             years--;
-                            days = birth.Day - DateTime.Now.Day;
+                            days = (DateTime.Now.Date - birth.Date.AddMonths(years)).Days;
                         }
                         p_objGrp.DrawString(birth.Year.ToString(), m_fotPrintFont, Brushes.Black, 106, p_intPosY);
                         p_objGrp.DrawString(birth.Month.ToString(), m_fotPrintFont, Brushes.Black, 121, p_intPosY);

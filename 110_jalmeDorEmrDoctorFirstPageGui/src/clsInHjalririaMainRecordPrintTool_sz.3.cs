@@ -180,10 +180,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             //当前日期的日小于出生日期的日时借一个月
                             if ((DateTime.Now.Day - birth.Day < 0))
                             {
-                                // One month is borrowed, and DayDiff becomes the positive gap
-                                // between the two days of month.
+                                // One month is borrowed, and DayDiff counts the days since the
+                                // last monthly anniversary of the birth date.
                                 MonthDiff--;
-                                DayDiff = birth.Day - DateTime.Now.Day;
+                                DayDiff = (DateTime.Now.Date - birth.Date.AddMonths(MonthDiff)).Days;
                             }
                             p_objGrp.DrawString(birth.Year.ToString(), m_fotPrintFont, Brushes.Black, 106, p_intPosY);
                             p_objGrp.DrawString(birth.Month.ToString(), m_fotPrintFont, Brushes.Black, 121, p_intPosY);
