@@ -75,7 +75,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         string sPrintInfor = m_objDataArr[0].ToString();
                         if (sPrintInfor == "1.1" || sPrintInfor == "1.2")
-                            p_objGrp.DrawString("1.1", m_fotPrintFontBold2, Brushes.Black, 32.5f, p_intPosY);
+                            p_objGrp.DrawString(sPrintInfor, m_fotPrintFontBold2, Brushes.Black, 32.5f, p_intPosY);
                         else
                             p_objGrp.DrawString(sPrintInfor, m_fotPrintFontBold2, Brushes.Black, 33.5f, p_intPosY);
                     }
@@ -146,6 +146,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
 
                     //第一列“入院日期”
                     p_objGrp.DrawString(m_objDataArr[0].ToString(),
@@ -168,7 +169,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     if (m_objDataArr[2] != null)
                     {
                         // The ward switches to 8 pt at 5 characters or more; the discharge row
-                        // uses 7. Index 0 must be non-null when the title prints.
+                        // uses 7. Index 0 must be non-null.
                         if (m_objDataArr[2].ToString().Length >= 5)
                         {
                             m_fotPrintFontTemp = new Font("SimSun", 8F);
@@ -177,7 +178,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             m_fotPrintFontTemp, Brushes.Black, 135, p_intPosY);
 
                     }
-                }
                 // The transfer department prints whether or not the title is printed, so index 3
                 // must be non-null even when the title is off. The 9 pt font is the default for
                 // it.
@@ -556,6 +556,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // With no data only the labels are drawn.
                 if (m_objDataArr == null || m_objDataArr.Length <= 0)
                 {
+                    this.m_blnHaveMoreLine = false;
+                    p_intPosY += 6;
+                    p_objGrp.PageUnit = objOriUnit;
                     return;
                 }
                 //使用中医诊疗设备

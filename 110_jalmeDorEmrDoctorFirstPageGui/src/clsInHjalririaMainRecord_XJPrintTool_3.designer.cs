@@ -477,6 +477,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                   string text = string.Empty;
                                   if (m_objDataArr == null || m_objDataArr.Length <= 0)
                                   {
+                                      this.m_blnHaveMoreLine = false;
+                                      p_intPosY = p_intPosY + 7;
+                                      p_objGrp.PageUnit = pageVar;
                                       return;
                                   }
 
