@@ -305,12 +305,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui {
 							}
 						}
 						m_blnHaveMoreLine = false;
-						p_objGrp.PageUnit = _units;
 					}
 					else
 					{
 						p_objGrp.DrawString("  ", m_fotPrintFontBold, Brushes.Black, 43f, (float)p_intPosY);
-						p_objGrp.PageUnit = _units;
 						m_blnHaveMoreLine = false;
 						p_objGrp.DrawLine(m_pen, 13, p_intPosY + 4, 197, p_intPosY + 4);
 						p_intPosY = p_intPosY + 6;
@@ -347,6 +345,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui {
 					p_objGrp.DrawLine(m_pen, 107, clsInHjalririaMainRecordPrintTool_cydavan.m_intPosY, 107, p_intPosY + 4 - 6);
 					p_objGrp.DrawLine(m_pen, 176, clsInHjalririaMainRecordPrintTool_cydavan.m_intPosY, 176, p_intPosY + 4 - 6);
 					p_objGrp.DrawLine(m_pen, 189, clsInHjalririaMainRecordPrintTool_cydavan.m_intPosY, 189, p_intPosY + 4 - 6);
+					p_objGrp.PageUnit = _units;
 
 				}
 				public override void m_mthReset()
