@@ -461,7 +461,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             if (objRow[6].ToString().Length > 7)
                             {
                                 p_objGrp.DrawString(objRow[6].ToString().Substring(0, 7), new Font("SimSun", 8.0f), Brushes.Black, m_intLeftX + 149, p_intPosY + intNowY - 1);
-                                p_objGrp.DrawString(objRow[6].ToString().Substring(8), new Font("SimSun", 8.0f), Brushes.Black, m_intLeftX + 149, p_intPosY + intNowY + 2);
+                                p_objGrp.DrawString(objRow[6].ToString().Substring(7), new Font("SimSun", 8.0f), Brushes.Black, m_intLeftX + 149, p_intPosY + intNowY + 2);
                             }
                         }
                         else
