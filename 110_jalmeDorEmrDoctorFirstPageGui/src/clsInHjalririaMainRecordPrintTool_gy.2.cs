@@ -266,6 +266,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             ArrayList lsArr = new ArrayList();
             int iIndex = 1;
+            objArr = new object[] { "" };
             if (blnHaveContent && m_objCollection.m_objDiagnosisArr != null
                 && m_objCollection.m_objDiagnosisArr.Length > 0)
             {
@@ -654,7 +655,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objArr[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
                 //3.质控日期
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime)
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime)
                     != DateTime.MinValue
                     && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
