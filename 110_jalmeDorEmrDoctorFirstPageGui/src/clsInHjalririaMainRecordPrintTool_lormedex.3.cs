@@ -231,7 +231,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 
             m_objLineObject = new object[2];
-            if (m_objCollection.m_objContent.m_strInHosWaySeq != "")
+            if (m_blnHasContent && m_objCollection.m_objContent.m_strInHosWaySeq != "")
             {
                 // The stored admission-way index maps to a printed code: "0"→"1", "1"→"2",
                 // "2"→"3", "3"→"9". Any other value prints blank.
@@ -271,7 +271,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             m_objLine133.m_ObjPrintLineInfo = m_objLineObject;
 
             m_objLineObject = new object[2];
-            if (m_objCollection.m_objContent.m_strNewBornWeight != "")
+            if (m_blnHasContent && m_objCollection.m_objContent.m_strNewBornWeight != "")
             {
                 // The stored weight is scaled by 1000 and kept as a double, so fractions survive.
                 // For example, "3.2" prints "3200" and "3.2505" prints "3250.5". The text is
@@ -282,7 +282,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 m_objLineObject[0] = "";
             }
-            if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "")
+            if (m_blnHasContent && m_objCollection.m_objContent.m_strNewBornInHosWeight != "")
             {
                 // This weight goes through decimal and then Convert.ToInt32, which rounds to the
                 // nearest whole number with ties to even. For example, "2.5125" gives 2512.5,
@@ -849,10 +849,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     m_objLineObject[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
-                // DateTime.Parse throws for null, empty or unparseable text. The 1900 placeholder
-                // is caught by its exact stored text "1900-1-1 0:00:00"; DateTime.MinValue is
-                // caught after parsing.
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
+                // Null or empty text prints blank; DateTime.Parse throws for unparseable text. The
+                // 1900 placeholder is caught by its exact stored text "1900-1-1 0:00:00";
+                // DateTime.MinValue is caught after parsing.
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     // This uses the same spaced layout as the admission date, without the hour and
                     // with two trailing spaces.
@@ -1301,7 +1301,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (!m_blnHasContent ||m_objCollection.m_objChemotherapyArr == null || m_objCollection.m_objChemotherapyArr.Length <= 0)
             {
                 m_objLine118.m_ObjPrintLineInfo = null;
-                m_objLine110.m_ObjPrintLineInfo = null;
+                if (!m_blnHasContent) m_objLine110.m_ObjPrintLineInfo = null;
             }
             else if (m_objCollection.m_objChemotherapyArr.Length > 0)
             {
