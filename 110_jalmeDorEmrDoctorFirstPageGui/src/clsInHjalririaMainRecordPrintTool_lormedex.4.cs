@@ -151,15 +151,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         // Age in whole months from the year and month alone; the day is handled
                         // next. Born on day 20 of month 3 and printed on day 10 of month 1 of the
                         // next year gives 12 + 1 - 3 = 10, then the borrow below makes it 9 months
-                        // with d = 20 - 10 = 10.
+                        // with d = 21, the days since day 20 of month 12.
                         int m = (int)(System.DateTime.Now.Year * 12 + System.DateTime.Now.Month - dt.Year * 12 - dt.Month);
                         int d = System.DateTime.Now.Day - dt.Day;
                         // When the current day is earlier than the birth day, one month is taken
-                        // back and d becomes the birth day minus the current day.
+                        // back and d becomes the days elapsed since the last month birthday.
                         if ((System.DateTime.Now.Day - dt.Day < 0))
                         {
                             m--;
-                            d = dt.Day - System.DateTime.Now.Day;
+                            d = (System.DateTime.Now.Date - dt.AddMonths(m).Date).Days;
                         }
 
                         p_objGrp.DrawString(dt.Year.ToString(), m_fotPrintFont, Brushes.Black, 106, p_intPosY);
