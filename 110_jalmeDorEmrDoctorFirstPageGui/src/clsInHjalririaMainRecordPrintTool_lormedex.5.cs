@@ -129,7 +129,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         string strText = m_objDataArr[0].ToString();
                         if (strText == "1.1" || strText == "1.2")
                         {
-                            p_objGrp.DrawString("1.1", m_fotPrintFontBold2, System.Drawing.Brushes.Black, 32.5f, p_intPosY);
+                            p_objGrp.DrawString(strText, m_fotPrintFontBold2, System.Drawing.Brushes.Black, 32.5f, p_intPosY);
                         }
                         else
                         {
@@ -190,7 +190,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 System.Drawing.Font objFont = m_fotPrintFont;
 
-                // On this line the values are drawn only together with the template.
+                // The template is drawn only with the title flag; the values are drawn either way.
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("入院日期      年    月    日    时 入院科别                病房         ",
@@ -204,6 +204,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
 
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
+                }
 
                     // Element 0 is drawn from x=33 across the year, month, day and hour blanks. It
                     // has no null check and must be set.
@@ -233,7 +234,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), objFont, System.Drawing.Brushes.Black, 135, p_intPosY);
                     }
-                }
 
                 m_blnHaveMoreLine = false;
                 p_intPosY += 6;//bq
@@ -408,7 +408,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 172, p_intPosY + 4);
                 }
 
-                // Unlike the admission line, the discharge values are drawn even when the template
+                // As on the admission line, the discharge values are drawn even when the template
                 // is not. Elements 0 and 3 have no null check and must be set.
                 p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, System.Drawing.Brushes.Black, 33, p_intPosY);
                 Font objFont = m_fotPrintFont;
@@ -703,6 +703,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 if (m_objDataArr == null || m_objDataArr.Length <= 0)
                 {
+                    m_blnHaveMoreLine = false;
+                    p_intPosY += 6;//bq
+                    p_objGrp.PageUnit = unit;
                     return;
                 }
 
