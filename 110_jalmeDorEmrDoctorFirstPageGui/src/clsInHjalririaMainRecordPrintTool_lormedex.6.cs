@@ -574,12 +574,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 					// 更换打印影响值
 					m_blnHaveMoreLine = false;
-					p_objGrp.PageUnit = objUnit;					
 				}
 				else
 				{					
 					p_objGrp.DrawString("  ", m_fotPrintFontBold, Brushes.Black, 43, p_intPosY);
-					p_objGrp.PageUnit = objUnit;
 					// 更换打印影响值
 					m_blnHaveMoreLine = false;
 					p_objGrp.DrawLine(m_pen, 13, p_intPosY + 4, 197, p_intPosY + 4);
@@ -623,6 +621,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 				p_objGrp.DrawLine(m_pen, 176, m_intPosY, 176, p_intPosY-2-6);
 				p_objGrp.DrawLine(m_pen, 189, m_intPosY, 189, p_intPosY-2-6);
+				p_objGrp.PageUnit = objUnit;
 				
 			}
 
