@@ -426,9 +426,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     p_intPosY = p_intPosY - 1000;
                     // The array needs at least six non-null elements.
+                    float fltX = m_intLeftX + 35;
                     for (int i = 0; i < 6; i++)
                     {
-                        p_objGrp.DrawString(m_objDataArr[i].ToString(), m_fotPrintFont, System.Drawing.Brushes.Black, m_intLeftX + 35, p_intPosY);
+                        string strValue = m_objDataArr[i].ToString();
+                        p_objGrp.DrawString(strValue, m_fotPrintFont, System.Drawing.Brushes.Black, fltX, p_intPosY);
+                        fltX += p_objGrp.MeasureString(strValue, m_fotPrintFont).Width;
                     }
                     p_intPosY = p_intPosY + 1000;
                     p_intPosY = p_intPosY + 6;
