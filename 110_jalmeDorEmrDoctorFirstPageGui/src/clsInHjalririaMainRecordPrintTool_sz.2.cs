@@ -247,16 +247,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objArr[0] = "-";
                 }
 
-                if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
+                if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-" && m_objCollection.m_objContent.m_strNewBornInHosWeight != "")
                 {
-                    // The admission weight is converted whenever the birth weight is non-empty. It
+                    // The admission weight is converted when it and the birth weight are non-empty. It
                     // is scaled through decimal and then converted to Int32, which rounds any
                     // fraction left after scaling. For example, "2.75" becomes "2750".
                     objArr[1] = (Convert.ToInt32(Convert.ToDecimal(m_objCollection.m_objContent.m_strNewBornInHosWeight) * 1000)).ToString();
                 }
                 else
                 {
-                    objArr[1] = "-";
+                    objArr[1] = (m_objCollection.m_objContent.m_strNewBornInHosWeight == "") ? "" : "-";
                 }
             }
             else
@@ -348,9 +348,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // Each rich-text field is passed together with its XML counterpart from m_objMain.
                 // Without a record, every such field prints "".
                 objArr[0] = ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strDiagnosis, this.m_objCollection.m_objMain.m_strDiagnosisXML);
-                // The null test is on m_strICD_10OfInfection, but the value printed is
-                // m_strMZICD10 from m_objMain.
-                if (m_objCollection.m_objContent.m_strICD_10OfInfection == null)
+                // The value printed is m_strMZICD10 from m_objMain; a null code prints "".
+                if (m_objCollection.m_objMain.m_strMZICD10 == null)
                 {
                     objArr[1] = "";
                 }
@@ -600,11 +599,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     objArr[2] = m_objCollection.m_objContent.m_strQCNurseName;
                 }
-                // m_strQCTime must hold a parseable date, because it is parsed before the string
-                // comparison. Both DateTime.MinValue and the exact text "1900-1-1 0:00:00" mean
+                // A null or empty m_strQCTime prints blank; otherwise it must hold a parseable
+                // date. Both DateTime.MinValue and the exact text "1900-1-1 0:00:00" mean
                 // "no date". This sentinel text differs from the "1900-01-01 00:00:00" used for
                 // the treatment dates.
-                if (DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
+                if (!string.IsNullOrEmpty(m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
                         && m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     objArr[3] = DateTime.Parse(m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
@@ -928,7 +927,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 objArr[5] = "";
             }
             m_objLine111.m_ObjPrintLineInfo = objArr;
-            if (!haveData || (objArr[0].ToString() == "-1" && objArr[1].ToString() == "-1"))
+            if (!haveData || (Convert.ToString(objArr[0]) == "-1" && Convert.ToString(objArr[1]) == "-1"))
             {
                 m_objLine110.m_ObjPrintLineInfo = null;
             }
@@ -1177,7 +1176,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             else
             {
                 m_objLine118.m_ObjPrintLineInfo = null;
-                m_objLine110.m_ObjPrintLineInfo = null;
+                if (!haveData) m_objLine110.m_ObjPrintLineInfo = null;
             }
 
             objArr = new object[2];
