@@ -55,10 +55,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
                         p_objGrp.DrawString("其他诊断：", m_fotPrintFont, Brushes.Black, 108, p_intPosY - 7 * clsInHjalririaMainRecordPrintTool_sz.m_intRows);  
                 }
-                else
+                else if (strOtherDiagnose != "")
                 {
-                    // Continuation after a page break. The carried text is printed in 16-character
-                    // pieces at x 33. Each piece takes a 7 mm row and is counted in m_intRows,
+                    // Continuation after a break inside an entry. The carried text is printed in
+                    // 16-character pieces at x 33. Each piece takes a 7 mm row and is counted in m_intRows,
                     // which the break set to 0.
                     while (strOtherDiagnose.Length > 16)
                     {
@@ -124,6 +124,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY += 7;
                                 if(p_intPosY >= 270)
                                 {
+                                    if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
+                                        m_mthPrintOtherCodes(p_objGrp, 78, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
                                     p_intPosY = 1000;
                                     clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                     clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
@@ -131,6 +133,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                     break;
                                 }
                                 strOtherDiagnose = strOtherDiagnose.Substring(11);
+                            }
+
+                            if (p_intPosY == 1000)
+                            {
+                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
+                                break;
                             }
 
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
@@ -181,13 +189,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             p_intPosY += 7;
 
                             // Page break: a Y of 270 mm or more becomes 1000, which the branch
-                            // guards and the check after the loop test. The page count rises and
-                            // the row count restarts at 0.
+                            // guards and the check after the loop test. The page count rises, the
+                            // row and wrap counts restart at 0, and no text is carried over.
                             if (p_intPosY >= 270)
                             {
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
+                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
 
@@ -216,6 +226,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                                 if (p_intPosY >= 270)
                                 {
+                                    if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
+                                        m_mthPrintOtherCodes(p_objGrp, 78, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
                                     p_intPosY = 1000;
                                     clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                     clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
@@ -223,6 +235,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                     break;
                                 }
                                 strOtherDiagnose = strOtherDiagnose.Substring(16);
+                            }
+
+                            if (p_intPosY == 1000)
+                            {
+                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
+                                break;
                             }
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
                             {
@@ -274,6 +292,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
+                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
 
@@ -307,6 +327,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                                     if (p_intPosY >= 270)
                                     {
+                                        if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
+                                            m_mthPrintOtherCodes(p_objGrp, 169, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
                                         p_intPosY = 1000;
                                         clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                         clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
@@ -350,6 +372,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                                     if (p_intPosY >= 270)
                                     {
+                                        if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
+                                            m_mthPrintOtherCodes(p_objGrp, 169, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
                                         p_intPosY = 1000;
                                         clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                         clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
@@ -360,6 +384,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 }
                                 if(clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
                                      p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 108, p_intPosY - 14); 
+                            }
+
+                            if (p_intPosY == 1000)
+                            {
+                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
+                                break;
                             }
 
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
@@ -395,6 +425,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
+                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
+                                strOtherDiagnose = "";
                                 break;
                             }
 
@@ -459,6 +491,29 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 this.m_blnFirstPrint = true;
                 this.m_objText1.m_mthRestartPrint();
+            }
+
+            /// <summary>
+            /// 打印当前诊断的疾病编码和入院病情
+            /// </summary>
+            private void m_mthPrintOtherCodes(Graphics p_objGrp, Int32 p_intCodeX, Int32 p_intNumX, Int32 p_intY)
+            {
+                p_objGrp.DrawString(this.m_objSubDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, p_intCodeX, p_intY);
+                switch (this.m_objSubDataArr[1].ToString())
+                {
+                    case "0":
+                        p_objGrp.DrawString("1", m_fotPrintFont, Brushes.Black, p_intNumX, p_intY);
+                        break;
+                    case "1":
+                        p_objGrp.DrawString("2", m_fotPrintFont, Brushes.Black, p_intNumX, p_intY);
+                        break;
+                    case "2":
+                        p_objGrp.DrawString("3", m_fotPrintFont, Brushes.Black, p_intNumX, p_intY);
+                        break;
+                    case "3":
+                        p_objGrp.DrawString("4", m_fotPrintFont, Brushes.Black, p_intNumX, p_intY);
+                        break;
+                }
             }
 
             /// <summary>
