@@ -81,7 +81,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         else if (row[6].ToString().Length > 7)
                         {
                             p_objGrp.DrawString(row[6].ToString().Substring(0, 7), new Font("宋体", 8), Brushes.Black, (float)(m_intLeftX + 149), (float)(p_intPosY + w - 1));
-                            p_objGrp.DrawString(row[6].ToString().Substring(8), new Font("宋体", 8), Brushes.Black, (float)(m_intLeftX + 149), (float)(p_intPosY + w + 2));
+                            p_objGrp.DrawString(row[6].ToString().Substring(7), new Font("宋体", 8), Brushes.Black, (float)(m_intLeftX + 149), (float)(p_intPosY + w + 2));
                         }
                         // The name in entry 2 is trimmed and wrapped every 9 characters. Only this
                         // column wraps, so the other columns of the row print beside its first
