@@ -233,7 +233,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     objContent[0] = "-";
                 // This value goes through decimal and Convert.ToInt32, which rounds to the nearest
                 // whole number with ties to even: "1.2345" becomes 1234.5 and prints "1234".
-                if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
+                if (string.IsNullOrEmpty(m_objCollection.m_objContent.m_strNewBornInHosWeight))
+                    objContent[1] = "";
+                else if (m_objCollection.m_objContent.m_strNewBornInHosWeight != "-")
                     objContent[1] = Convert.ToInt32(Convert.ToDecimal(m_objCollection.m_objContent.m_strNewBornInHosWeight) * 1000).ToString();
                 else
                     objContent[1] = "-";
@@ -320,9 +322,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (blnIsDraftData)
             {
                 objContent[0] = jalmeDor.Base.Control.ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strDiagnosis, m_objCollection.m_objMain.m_strDiagnosisXML);
-                // The presence test is on the infection ICD-10 in m_objContent, while the printed
-                // code is m_strMZICD10 from m_objMain.
-                if (m_objCollection.m_objContent.m_strICD_10OfInfection == null)
+                // The printed code is m_strMZICD10 from m_objMain; a null code prints "".
+                if (m_objCollection.m_objMain.m_strMZICD10 == null)
                     objContent[1] = "";
                 else
                     objContent[1] = m_objCollection.m_objMain.m_strMZICD10;
@@ -474,13 +475,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (blnIsDraftData)
             {
                 objContent[0] = jalmeDor.Base.Control.ctlRichTextBox.s_strGetRightText(m_objCollection.m_objContent.m_strSensitive, m_objCollection.m_objMain.m_strSensitiveXML);
-                // "True" or "1" prints "1", "0" prints "2", and any other value, null or empty
+                // "True" or "1" prints "1", "False" or "0" prints "2", and any other value, null or empty
                 // included, prints "-1". Without draft data the cell is empty rather than "-1".
                 if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "1")
                 {
                     objContent[1] = "1";
                 }
-                else if (m_objCollection.m_objContent.m_strCorpseCheck == "True" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
+                else if (m_objCollection.m_objContent.m_strCorpseCheck == "False" || m_objCollection.m_objContent.m_strCorpseCheck == "0")
                 {
                     objContent[1] = "2";
                 }
