@@ -182,12 +182,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         int m = DateTime.Now.Year * 12 + DateTime.Now.Month - dt.Year * 12 - dt.Month;
                         int d = DateTime.Now.Day - dt.Day;
                         // When today's day is earlier than the birth day, one month is taken back
-                        // and d becomes the birth day minus today's day. In the example, m becomes
-                        // 9 and d becomes 20 - 5 = 15.
+                        // and d becomes the days since the last monthly birthday. In the example, m
+                        // becomes 9 and d counts from day 20 of month 12, giving 16.
                         if (DateTime.Now.Day - dt.Day < 0)
                         {
                             m--;
-                            d = dt.Day - DateTime.Now.Day;
+                            d = (DateTime.Now.Date - dt.Date.AddMonths(m)).Days;
                         }
                         p_objGrp.DrawString(dt.Year.ToString(), m_fotPrintFont, Brushes.Black, 106, p_intPosY);
                         p_objGrp.DrawString(dt.Month.ToString(), m_fotPrintFont, Brushes.Black, 121, p_intPosY);
