@@ -32,9 +32,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 p_intPosY = p_intPosY + 1;
 
+                int intOffsetY = 0;
                 if (m_objDataArr != null && m_objDataArr.Length > 0)
                 {
-                    int intOffsetY = 0;
                     for (int i = 0; i < m_objDataArr.Length; i++)
                     {
                         // Each element is an object[] with at least 14 entries, because index 13
@@ -72,9 +72,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         else if (objRow[6].ToString().Length > 7)
                         {
                             p_objGrp.DrawString(objRow[6].ToString().Substring(0, 7), new Font("宋体", 8.0f), Brushes.Black, m_intLeftX + 144, intRowY - 1);
-                            // The second line starts at index 8, so the character at index 7 is
-                            // not printed.
-                            p_objGrp.DrawString(objRow[6].ToString().Substring(8), new Font("宋体", 8.0f), Brushes.Black, m_intLeftX + 144, intRowY + 2);
+                            // The second line starts at index 7, right after the first line.
+                            p_objGrp.DrawString(objRow[6].ToString().Substring(7), new Font("宋体", 8.0f), Brushes.Black, m_intLeftX + 144, intRowY + 2);
                         }
 
                         //手术名称，每行10个字
@@ -94,9 +93,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         m_mthDrawColumnLines(p_objGrp, p_intPosY + intOffsetY);
                     }
 
-                    // With fewer than four rows, p_intPosY is not advanced past the data rows. The
-                    // fixed 24-unit blank grid below then starts from that same position.
-                    if (m_objDataArr.Length >= 4)
+                    // With fewer than four rows that fit in 24 units, p_intPosY is not advanced past
+                    // the data rows. The fixed 24-unit blank grid below then starts from that same position.
+                    if (m_objDataArr.Length >= 4 || intOffsetY > 24)
                     {
                         // The outer borders always start at y = 16, whatever the current position.
                         p_objGrp.DrawLine(m_pen, m_intRightX, 16, m_intRightX, p_intPosY + intOffsetY);
@@ -105,7 +104,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     }
                 }
 
-                if (m_objDataArr == null || m_objDataArr.Length < 4)
+                if (m_objDataArr == null || (m_objDataArr.Length < 4 && intOffsetY <= 24))
                 {
                     m_mthDrawEmptyRows(ref p_intPosY, p_objGrp);
                 }
