@@ -28,9 +28,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 }
                 // Leaves a 1-unit gap below the top rule before the first record.
                 p_intPosY = p_intPosY + 1;
+                int height = 0;
                 if (m_objDataArr != null && m_objDataArr.Length > 0)
                 {
-                    int height = 0;
                     for (int i = 0; i < m_objDataArr.Length; i++)
                     {
                         object[] objTemp = (object[])m_objDataArr[i];
@@ -57,7 +57,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         else if (objTemp[6].ToString().Length > 7)
                         {
                             p_objGrp.DrawString(objTemp[6].ToString().Substring(0, 7), new Font("宋体", 8), Brushes.Black, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 128, p_intPosY + height - 1);
-                            p_objGrp.DrawString(objTemp[6].ToString().Substring(8), new Font("宋体", 8), Brushes.Black, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 128, p_intPosY + height + 2);
+                            p_objGrp.DrawString(objTemp[6].ToString().Substring(7), new Font("宋体", 8), Brushes.Black, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 128, p_intPosY + height + 2);
                         }
                         string strContents = objTemp[2].ToString().Trim();
                         // Wraps objTemp[2] into 10-character pieces, each 6 units lower. For
@@ -89,10 +89,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         p_objGrp.DrawLine(m_pen, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 171, p_intPosY + height - 7, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 171, p_intPosY + height);
 
                     }
-                    // With 3 or more records, the side borders close the table and p_intPosY moves
-                    // past all records. With 1 or 2 records, p_intPosY is not advanced here, so
+                    // With 3 or more records, or records taller than 18 units, the side borders
+                    // close the table and p_intPosY moves past all records. With 1 or 2 records
+                    // that fit in 18 units, p_intPosY is not advanced here, so
                     // the blank-grid block below starts from the same y the records started from.
-                    if (m_objDataArr.Length >= 3)
+                    if (m_objDataArr.Length >= 3 || height > 18)
                     {
                         // The side borders start at the fixed y of 16, not at this row's start, so
                         // they run from there down to the last record's bottom rule.
@@ -103,7 +104,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 } //输出结果单有值，处理
                 if (m_objDataArr != null)
                 {
-                    if (m_objDataArr.Length < 3)//输出结果单没值，补空行
+                    if (m_objDataArr.Length < 3 && height <= 18)//输出结果单没值，补空行
                     {
                         // This block draws the empty grid. Segments run from i*6-7 to i*6 for i =
                         // 0..3. The rules at +6, +12 and +18 give three blank rows, and p_intPosY
@@ -204,12 +205,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 if (clsInHjalririaMainRecordPrintTool_talvibex.s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("是否微创手术（含介入）：□  1微创治疗  2.微创检查  3.微创治疗+微创检查  4否 ", m_fotPrintFont, Brushes.Black, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 2, p_intPosY + 2);
-                    // The full-width space prefix pushes the stored value right so it lands in the
-                    // box printed in the caption above. Element 0 is read only when the title is
-                    // printed.
-                    p_objGrp.DrawString("　　　　　　　　　　　　" + m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 2, p_intPosY + 2);
                     p_objGrp.DrawLine(m_pen, 10, p_intPosY + 7, 200, p_intPosY + 7);
                 }
+                // The full-width space prefix pushes the stored value right so it lands in the
+                // box printed in the caption above, whether or not the title is printed.
+                p_objGrp.DrawString("　　　　　　　　　　　　" + m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, clsInHjalririaMainRecordPrintTool_talvibex.m_intLeftX + 2, p_intPosY + 2);
                 // Each row is 7 mm tall. Once y reaches 270 mm, p_intPosY is set to 1000, well
                 // past that limit, and the page counter is incremented.
                 p_intPosY = p_intPosY + 7;
