@@ -409,7 +409,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                     p_objGrp.DrawString("使用限制使用级抗菌药物送检：□1.是 2.否    使用特殊使用级抗菌药物送检：□1.是 2.否", m_fotPrintFont, System.Drawing.Brushes.Black, 11, p_intPosY + 1);
                     p_objGrp.DrawString("\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000" + m_objDataArr[3].ToString(), m_fotPrintFont, System.Drawing.Brushes.Black, 11, p_intPosY + 1);
-                    p_objGrp.DrawString("\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000" + "  \u3000   \u3000    " + "\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000 " + m_objDataArr[4].ToString(), m_fotPrintFont, System.Drawing.Brushes.Black, 11, p_intPosY + 1);
+                    p_objGrp.DrawString("\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000" + "  \u3000   \u3000    " + "\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000 " + m_objDataArr[2].ToString(), m_fotPrintFont, System.Drawing.Brushes.Black, 11, p_intPosY + 1);
 
                     p_intPosY = p_intPosY + 6;
 
