@@ -205,6 +205,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             this.m_objLine8.m_ObjPrintLineInfo = values;
             ArrayList mainDiagnoses = new ArrayList();
             int diagnosisCount = 1;
+            values = new object[] { "" };
             if ((hasContent && (this.m_objCollection.m_objDiagnosisArr != null)) && (this.m_objCollection.m_objDiagnosisArr.Length > 0))
             {
                 for (int i = 0; i < this.m_objCollection.m_objDiagnosisArr.Length; i++)
@@ -1002,13 +1003,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             values = new object[2];
             if (hasContent)
             {
-                // Only "True" or "1" gives "1", and only "0" gives "2". Null, empty or any other
-                // text gives "-1", so an unset m_strCorpseCheck prints apart from an explicit "0".
+                // Only "True" or "1" gives "1", and only "False" or "0" gives "2". Null, empty or
+                // any other text gives "-1", so an unset m_strCorpseCheck prints apart from an
+                // explicit "0".
                 if ((this.m_objCollection.m_objContent.m_strCorpseCheck == "True") || (this.m_objCollection.m_objContent.m_strCorpseCheck == "1"))
                 {
                     values[0] = "1";
                 }
-                else if ((this.m_objCollection.m_objContent.m_strCorpseCheck == "True") || (this.m_objCollection.m_objContent.m_strCorpseCheck == "0"))
+                else if ((this.m_objCollection.m_objContent.m_strCorpseCheck == "False") || (this.m_objCollection.m_objContent.m_strCorpseCheck == "0"))
                 {
                     values[0] = "2";
                 }
