@@ -287,13 +287,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         intPlace1 = m_strBirthPlace.IndexOf(">");
                         intPlace2 = m_strBirthPlace.LastIndexOf(">");
 
-                        strProv = m_strBirthPlace.Substring(0, intPlace1);
+                        strProv = intPlace1 < 0 ? m_strBirthPlace : m_strBirthPlace.Substring(0, intPlace1);
                         // Takes the middle part between the two '>' separators, dropping one
                         // padding character after the first and one before the last. For "AA> BB
                         // >CC" the separators sit at 2 and 7, so the start is 4 and the length is
-                        // 7 - 2 - 3 = 2, giving "BB". With fewer than two '>' the length goes
-                        // negative and Substring throws.
-                        strCity = m_strBirthPlace.Substring(intPlace1 + 2, intPlace2 - intPlace1 - 3);
+                        // 7 - 2 - 3 = 2, giving "BB". When the separators are too close for a
+                        // middle part, the city is left empty.
+                        strCity = intPlace2 - intPlace1 < 3 ? "" : m_strBirthPlace.Substring(intPlace1 + 2, intPlace2 - intPlace1 - 3);
                         // A city or county part that is only the generic "市辖区" or "县" is blanked
                         // so that no filler level is printed.
                         if (strCity.Trim() == "市辖区" || strCity.Trim() == "县")
@@ -303,7 +303,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                         // The county is everything after the last '>'. For "AA> BB >CC" that is
                         // index 8 with length 10 - 7 - 1 = 2, giving "CC".
-                        strCoun = m_strBirthPlace.Substring(intPlace2 + 1, m_strBirthPlace.Length - intPlace2 - 1);
+                        strCoun = intPlace2 < 0 ? "" : m_strBirthPlace.Substring(intPlace2 + 1, m_strBirthPlace.Length - intPlace2 - 1);
                         if (strCoun.Trim() == "市辖区" || strCoun.Trim() == "县")
                         {
                             strCoun = "";
@@ -690,14 +690,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
 
 
 
 
                     // m_objDataArr holds [0] admission date text, [1] department, [2] bed and [3]
                     // transfer department. Indexes 0 and 3 must not be null, while 1 and 2 are
-                    // skipped when null. The first three print only inside the title branch, so
-                    // they appear only when s_blnPrintTitle is true.
+                    // skipped when null. All four print whether or not s_blnPrintTitle is set.
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, 33, p_intPosY);
                     if (m_objDataArr[1] != null)
                     {
@@ -719,7 +719,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), font1, Brushes.Black, 135, p_intPosY);
                     }
-                }
 
                 font1 = new Font("SimSun", 9);
                 // An empty transfer department prints "无" at full size.
