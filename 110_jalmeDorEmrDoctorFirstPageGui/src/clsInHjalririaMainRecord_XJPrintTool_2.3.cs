@@ -540,6 +540,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("联系人姓名                    关系              地址                      联系人电话           ", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
+                }
+                {
                     if (m_objDataArr[0] != null)
                     {
                         strInput = m_objDataArr[0].ToString();
@@ -642,6 +644,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("入院时情况         入院途径            入院前经外院治疗          确诊日期                     ", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
+                }
+                {
                     if (m_objDataArr[0] != null)
                     {
                         // Admission condition code: 0 is 危, 1 is 急, 2 is 一般, 3 is 疑难. Any other
@@ -759,6 +763,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("入院日期      年    月    日    时     入院科别                  实际住院天数      天", m_fotPrintFont, Brushes.Black,15, p_intPosY);
+                }
+                {
                     // 入院年
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFontBold, Brushes.Black, 33, p_intPosY);
                     // 入院科别

@@ -55,30 +55,29 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     return;
                 }  
                 m_intPosY = p_intPosY + 3;
-                // Here the values as well as the labels are drawn only when s_blnPrintTitle is
-                // true; the other lines draw most of their values either way.
-                if (s_blnPrintTitle)
+                // Here the labels and boxes are drawn only when s_blnPrintTitle is true; the
+                // values print either way, as on the other lines.
                 {
                     // m_objDataArr must hold at least 11 elements with no null among them, since
                     // ToString on a null element throws NullReferenceException. Order: 0
                     // antibiotic code, 1 readmission code, 2 to 4 X-ray/CR, CT and MRI numbers, 5
                     // surgery kind, 6 surgery grade, 7 to 10 days of special, I, II and III level
                     // nursing.
-                    p_objGrp.DrawString("抗生素使用     (1.一联 2.二联 3.三联 4.无)     同一病种一周内再住院     (1.是 2.否)",
+                    if (s_blnPrintTitle) p_objGrp.DrawString("抗生素使用     (1.一联 2.二联 3.三联 4.无)     同一病种一周内再住院     (1.是 2.否)",
                     this.m_fotPrintFont, Brushes.Black, (float)(m_intLeftX + 2), (float)m_intPosY);
                     // Each 3 by 3 box is drawn at the same point as its code, so the digit lands
                     // in the box.
-                    p_objGrp.DrawRectangle(m_pen, m_intLeftX + 23, m_intPosY, 3, 3);
+                    if (s_blnPrintTitle) p_objGrp.DrawRectangle(m_pen, m_intLeftX + 23, m_intPosY, 3, 3);
                     p_objGrp.DrawString(m_objDataArr[0].ToString(),
                        this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 23), (float)m_intPosY);
-                    p_objGrp.DrawRectangle(m_pen, m_intLeftX + 131, m_intPosY, 3, 3);
+                    if (s_blnPrintTitle) p_objGrp.DrawRectangle(m_pen, m_intLeftX + 131, m_intPosY, 3, 3);
                     p_objGrp.DrawString(m_objDataArr[1].ToString(),
                        this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 131), (float)m_intPosY);
 
                     // Rows are 8 apart, at 3, 11, 19 and 27 below the adjusted position; p_intPosY
                     // itself is not moved past them.
                     m_intPosY = m_intPosY + 8;
-                    p_objGrp.DrawString("X线或CR号________________________CT号_____________________MRI号__________________________",
+                    if (s_blnPrintTitle) p_objGrp.DrawString("X线或CR号________________________CT号_____________________MRI号__________________________",
               this.m_fotPrintFont, Brushes.Black, (float)(m_intLeftX + 2), (float)m_intPosY);
                     p_objGrp.DrawString(m_objDataArr[2].ToString(),
                       this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 22), (float)m_intPosY);
@@ -87,18 +86,18 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawString(m_objDataArr[4].ToString(),
                      this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 125), (float)m_intPosY);
                     m_intPosY = m_intPosY + 8;
-                    p_objGrp.DrawString("手术     (1.急诊手术 2.择期手术)     手术等级     (1.小 2.中 3.大 4.科研)",
+                    if (s_blnPrintTitle) p_objGrp.DrawString("手术     (1.急诊手术 2.择期手术)     手术等级     (1.小 2.中 3.大 4.科研)",
                                   this.m_fotPrintFont, Brushes.Black, (float)(m_intLeftX + 2), (float)m_intPosY);
 
-                    p_objGrp.DrawRectangle(m_pen, m_intLeftX + 15, m_intPosY, 3, 3);
-                    p_objGrp.DrawRectangle(m_pen, m_intLeftX + 90, m_intPosY, 3, 3);
+                    if (s_blnPrintTitle) p_objGrp.DrawRectangle(m_pen, m_intLeftX + 15, m_intPosY, 3, 3);
+                    if (s_blnPrintTitle) p_objGrp.DrawRectangle(m_pen, m_intLeftX + 90, m_intPosY, 3, 3);
                     p_objGrp.DrawString(m_objDataArr[5].ToString(),
                      this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 15), (float)m_intPosY);
                     p_objGrp.DrawString(m_objDataArr[6].ToString(),
                      this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 90), (float)m_intPosY);
 
                     m_intPosY = m_intPosY + 8;
-                    p_objGrp.DrawString("护理天数  特级护理____天    I级护理____天    II级护理___天   III级护理____天",
+                    if (s_blnPrintTitle) p_objGrp.DrawString("护理天数  特级护理____天    I级护理____天    II级护理___天   III级护理____天",
                       this.m_fotPrintFont, Brushes.Black, (float)(m_intLeftX + 2), (float)m_intPosY);
                     p_objGrp.DrawString(m_objDataArr[7].ToString(),
                      this.m_fotPrintFontBold, Brushes.Black, (float)(m_intLeftX + 40), (float)m_intPosY);
