@@ -186,14 +186,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 GraphicsUnit gu = p_objGrp.PageUnit;
                 p_objGrp.PageUnit = GraphicsUnit.Millimeter;
-                // Codes [5], [6] and [7] are decoded inside the title branch, so they print only
-                // when s_blnPrintTitle is set. [1] and the two diagnoses print either way.
+                // Codes [5], [6] and [7], [1] and the two diagnoses print whether or not
+                // s_blnPrintTitle is set.
                 if (s_blnPrintTitle)
                 {
 
                     p_objGrp.DrawString("出院方式           治疗类别           自制中药制剂               门诊医生                    ", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
 
                     p_objGrp.DrawString("门(急)诊诊断：中医：                            西医：", m_fotPrintFont, Brushes.Black, 15, p_intPosY + 6);
+                }
+                {
                     if (m_objDataArr[5] != null)
                     {
                         // [5] maps 1 常规, 2 自动, 3 转院, 4 死亡; [6] maps 1 中, 2 西, 3 中西结合; [7] maps 0
@@ -394,6 +396,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // mm.
                 if (m_objDataArr == null || m_objDataArr.Length <= 0)
                 {
+                    m_blnHaveMoreLine = false;
+                    p_objGrp.PageUnit = gu;
                     return;
                 }
 
@@ -793,7 +797,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             if (strOtherDiagnose == "")
                             {
                                 p_objGrp.DrawString("  ", m_fotPrintFontBold, Brushes.Black, 55, p_intPosY);
-                                m_intRowsXY++;
                                 p_objGrp.DrawLine(m_pen, 36, p_intPosY + 4, 197, p_intPosY + 4);
                             }
                             else
@@ -819,14 +822,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
 
                         m_blnHaveMoreLine = false;
-                        p_objGrp.PageUnit = gu;
                     }
                     else
                     {
                         // With no other diagnoses, one blank ruled row is still printed and
                         // counted.
                         p_objGrp.DrawString("  ", m_fotPrintFontBold, Brushes.Black, 43, p_intPosY);
-                        p_objGrp.PageUnit = gu;
                         m_blnHaveMoreLine = false;
                         m_intRowsXY++;
                         p_objGrp.DrawLine(m_pen, 36, p_intPosY + 4, 197, p_intPosY + 4);
@@ -889,6 +890,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 118, p_intPosY + 4 + 7 * 3, 118, p_intPosY + 4 + 7 * 4);
                     p_objGrp.DrawLine(m_pen, 143, p_intPosY + 4 + 7 * 3, 143, p_intPosY + 4 + 7 * 4);
                     p_objGrp.DrawLine(m_pen, 168, p_intPosY + 4 + 7 * 2, 168, p_intPosY + 4 + 7 * 4);
+                    p_objGrp.PageUnit = gu;
                 }
             }
             /// <summary>
