@@ -265,7 +265,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         if (strOtherDiagnose == "")
                         {
                             p_objGrp.DrawString("无", m_fotPrintFontBold, Brushes.Black, 47f, p_intPosY);//第一行
-                            m_intRowsZY++;
                             p_objGrp.DrawLine(m_pen, 36, p_intPosY + 4, 197, p_intPosY + 4);
                         }
                         // Same 17-character wrapping as the main-disease row. Each full chunk gets
@@ -311,7 +310,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // Centres the label over the m_intRowsZY rows using integer arithmetic. With
                 // p_intPosY at 121 after three rows, 7*3/2 is 10, so the label lands at 121 - 10 -
                 // 3 = 108.
+                p_objGrp.PageUnit = GraphicsUnit.Millimeter;
                 p_objGrp.DrawString("中医诊断", m_fotPrintFont, Brushes.Black, 17f, p_intPosY - 7 * m_intRowsZY / 2 - 3);
+                p_objGrp.PageUnit = gric;
 
             }
 
