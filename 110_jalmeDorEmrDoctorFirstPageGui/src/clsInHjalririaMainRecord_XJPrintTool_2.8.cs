@@ -87,7 +87,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                 // When false, only the values are drawn. The x offsets below must still match the
                 // label gaps in these strings.
-                if (s_blnPrintTitle)
                 {
                     string stlPlanFlag = "";
                     string strPlanInfo = m_objDataArr[1].ToString();
@@ -101,10 +100,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         // "2;0;1" prints as "2周0月1年".
                         stlPlanFlag = arrPlan[0]+"周" + arrPlan[1]+"月" + arrPlan[2]+"年";
                     }
+                    if (s_blnPrintTitle)
+                    {
                     p_objGrp.DrawString("随诊       随诊期限                        示教病例       科研病例", m_fotPrintFont, Brushes.Black, m_intLeftX + 2, m_intPosY);
                     p_objGrp.DrawString("检查          诊断           手术          治    疗       为本院第一例", m_fotPrintFont, Brushes.Black, m_intLeftX + 2, m_intPosY + 6);
-                    // The period is drawn only when s_blnPrintTitle is true, together with the
-                    // label text.
+                    }
+                    // The period is drawn whether or not s_blnPrintTitle is set.
                     p_objGrp.DrawString(stlPlanFlag, m_fotPrintFontBold, Brushes.Black, m_intLeftX + 40, m_intPosY );
 
                 }
