@@ -841,7 +841,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         arrPatientRight[11] = "";
                     }
 
-                    if (m_objCollection.m_objBabyArr[i].m_strSuffocate2 == "True" || m_objCollection.m_objBabyArr[i].m_strSuffocate1 == "2")
+                    if (m_objCollection.m_objBabyArr[i].m_strSuffocate2 == "True" || m_objCollection.m_objBabyArr[i].m_strSuffocate2 == "1")
                     {
                         arrPatientRight[12] = "√";
                     }

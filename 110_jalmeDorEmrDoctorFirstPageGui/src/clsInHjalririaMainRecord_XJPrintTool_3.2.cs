@@ -944,7 +944,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         objTemp[11] = "";
                     }
-                    if (m_objCollection.m_objBabyArr[i].m_strSuffocate2 == "True" || m_objCollection.m_objBabyArr[i].m_strSuffocate1 == "2")
+                    if (m_objCollection.m_objBabyArr[i].m_strSuffocate2 == "True" || m_objCollection.m_objBabyArr[i].m_strSuffocate2 == "1")
                     {
                         objTemp[12] = "√";
                     }
