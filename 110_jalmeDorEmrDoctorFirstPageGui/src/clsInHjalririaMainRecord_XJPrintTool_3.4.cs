@@ -81,8 +81,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui{
                         if (strOtherDiagnose == "")
                         {
                             p_objGrp.DrawString("  ", m_fotPrintFontBold, Brushes.Black, m_intPosXS + 19, p_intPosY);
-                            //增加行的统一打印
-                            clsInHjalririaMainRecord_XJPrintTool_3.m_intRowsXY++;
                             p_objGrp.DrawLine(m_pen, 36, p_intPosY + 4, 197, p_intPosY + 4);
                         }
 
@@ -110,15 +108,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui{
                     //打印完成 
                     m_blnHaveMoreLine = false;
 
-                    p_objGrp.PageUnit = unitBefore;
-
                 }
                 else
                 {
                     // With no entries, one blank row is still ruled and counted.
                     p_objGrp.DrawString("  ", m_fotPrintFontBold, Brushes.Black, 30 + 13, p_intPosY);
-
-                    p_objGrp.PageUnit = unitBefore;
 
                     m_blnHaveMoreLine = false;
 
@@ -191,6 +185,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui{
                 p_objGrp.DrawLine(m_pen, 118, p_intPosY + 4 + 21, 118, p_intPosY + 4 + 28);
                 p_objGrp.DrawLine(m_pen, 143, p_intPosY + 4 + 21, 143, p_intPosY + 4 + 28);
                 p_objGrp.DrawLine(m_pen, 168, p_intPosY + 4 + 14, 168, p_intPosY + 4 + 28);
+
+                p_objGrp.PageUnit = unitBefore;
             }
 
 
@@ -638,7 +634,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui{
                         if (strOtherDiagnose == "")
                         {
                             p_objGrp.DrawString("无", m_fotPrintFontBold, Brushes.Black, m_intPosXS + 11, p_intPosY);
-                            clsInHjalririaMainRecord_XJPrintTool_3.m_intRowsZY++;
                             p_objGrp.DrawLine(m_pen, 36, p_intPosY + 4, 197, p_intPosY + 4);
                         }
 
@@ -673,16 +668,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui{
                     //打印完成 
                     m_blnHaveMoreLine = false;
 
-                    p_objGrp.PageUnit = unitBefore;
-
                 }
                 else
                 {
                     // With no entries, the row stays empty but is still counted. Its rule runs the
                     // full width to close the TCM block.
                     p_objGrp.DrawLine(m_pen, 15, p_intPosY + 4, 197, p_intPosY + 4);
-
-                    p_objGrp.PageUnit = unitBefore;
 
                     m_blnHaveMoreLine = false;
 
@@ -694,6 +685,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui{
                 // 7*4/2+3 = 17 mm above the current y. Integer division drops the half millimetre
                 // for odd counts, so ZY=3 gives 13, not 13.5.
                 p_objGrp.DrawString("中医诊断", m_fotPrintFont, Brushes.Black, 17, p_intPosY - 7 * (clsInHjalririaMainRecord_XJPrintTool_3.m_intRowsZY) / 2 - 3);
+
+                p_objGrp.PageUnit = unitBefore;
             }
 
             /// <summary>
