@@ -1030,6 +1030,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // After a successful insert, m_BlnIsAddNew turns false, so the next save goes
                 // through m_lngSubModify.
                 this.m_bolIfHasSave = true;
+                this.m_strOpenDate = strCurrentDate;
             }
 
             return lngRes;
@@ -1116,11 +1117,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 objContent.m_strInPatientID = p_strInPatientID;
                 objContent.m_strInPatientDate = p_strInPatientDate;
 
-                // An existing record keeps the open date of the loaded main record. Only a new
-                // record takes the current time.
+                // An existing record keeps the open date of the loaded main record, or the known
+                // open date when no main record was read. Only a new record takes the current time.
                 if (this.m_bolIfHasSave)
                 {
-                    objContent.m_strOpenDate = this.m_objCollection.m_objMain.m_strOpenDate;
+                    objContent.m_strOpenDate = this.m_objCollection.m_objMain != null ? this.m_objCollection.m_objMain.m_strOpenDate : this.m_strOpenDate;
                 }
                 else
                 {
