@@ -274,7 +274,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
         private void m_cboProvince_evtModifyItem(object sender, System.EventArgs e)
         {
-            if (m_cboProvince.Text.Trim() == "")
+            if ((m_cboProvince.Text.Trim() == "") || (m_cboProvince.SelectedItem == null))
                 return;
             string strProvince = m_cboProvince.Text;
             // An item must be selected. The typed text replaces that item's name, and its ID is
@@ -316,6 +316,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 clsEmrPublicMethod.ShowInformationMessageBox("请先选择一个省份！");
                 return;
             }
+            if (m_cboCity.SelectedItem == null)
+                return;
             string strCity = m_cboCity.Text;
             string strCityID = ((clsDistrict)m_cboCity.SelectedItem).m_strDisID;
             if (strCity.Trim() != "")
@@ -353,6 +355,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 clsEmrPublicMethod.ShowInformationMessageBox("请先选择一个市！");
                 return;
             }
+            if (m_cboCounty.SelectedItem == null)
+                return;
             string strCounty = m_cboCounty.Text;
             string strCountyID = ((clsDistrict)m_cboCounty.SelectedItem).m_strDisID;
             if (strCounty.Trim() != "")
@@ -388,6 +392,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             // Loading cities for the new province and then selecting the first one moves the city
             // box to a valid item.
+            if (m_cboProvince.SelectedItem == null)
+                return;
             m_mthGetDistrict(((clsDistrict)m_cboProvince.SelectedItem).m_strDisID, ref m_cboCity);
             if (m_cboCity.GetItemsCount() > 0)
             {
@@ -397,6 +403,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
         private void m_cboCity_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (m_cboCity.SelectedItem == null)
+                return;
             this.m_mthGetDistrict(((clsDistrict)m_cboCity.SelectedItem).m_strDisID, ref m_cboCounty);
             if (m_cboCounty.GetItemsCount() > 0)
             {
@@ -517,10 +525,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             
             try
             {
-                m_objDomain.m_lngSavePatientInfo(m_ObjCurrentEmrPatient.m_strPATIENTID_CHR,m_ObjCurrentEmrPatientSession.m_strRegisterId, objPatient);
+                if (m_objDomain.m_lngSavePatientInfo(m_ObjCurrentEmrPatient.m_strPATIENTID_CHR,m_ObjCurrentEmrPatientSession.m_strRegisterId, objPatient) < 1)
+                    clsEmrPublicMethod.ShowInformationMessageBox("保存病人基本信息失败！");
             }
             catch (Exception ex)
             {
+                clsEmrPublicMethod.ShowInformationMessageBox("保存病人基本信息失败！" + ex.Message);
             }
         }
 
