@@ -172,7 +172,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 sbData.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strOriginalDiseaseDays));
                 sbData.Append("</ORIGINALDISEASEDAYS>");
                 sbData.Append("<ORIGINALDISEASEBEGINDATE>");
-                sbData.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseEndDate));
+                sbData.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseBeginDate));
                 sbData.Append("</ORIGINALDISEASEBEGINDATE>");
                 sbData.Append("<ORIGINALDISEASEENDDATE>");
                 sbData.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseEndDate));
@@ -202,7 +202,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 sbData.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisTimes));
                 sbData.Append("</METASTASISTIMES>");
                 sbData.Append("<METASTASISDAYS>");
-                sbData.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisDays));
+                sbData.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisDays));
                 sbData.Append("</METASTASISDAYS>");
                 sbData.Append("<METASTASISBEGINDATE>");
                 sbData.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisBeginDate));
@@ -592,7 +592,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 sbData.Append("</SHENGFEN>");
 
                 sbData.Append("<CHUSHENGDI>");
-                sbData.Append(p_objContent.m_objContent.m_strChuShengData.ToString("yyyy年MM月dd日 HH:mm:ss"));
+                sbData.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strBirthPlace));
                 sbData.Append("</CHUSHENGDI>");
 
                 sbData.Append("<GONGZUODANWEI>");
