@@ -300,7 +300,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
         private void rdbMZYI_CheckedChanged(object sender, EventArgs e)
         {
-            if (rdbXIYI.Checked)
+            if (rdbMZYI.Checked)
             {
                 panel8.Tag = "1.2";
             }
