@@ -607,7 +607,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // 
             this.txtAccordClinicWithPathology.BackColor = System.Drawing.Color.White;
             this.txtAccordClinicWithPathology.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtAccordClinicWithPathology.ForeColor = System.Drawing.Color.White;
+            this.txtAccordClinicWithPathology.ForeColor = System.Drawing.Color.Black;
             this.txtAccordClinicWithPathology.ImeMode = System.Windows.Forms.ImeMode.On;
             this.txtAccordClinicWithPathology.Location = new System.Drawing.Point(448, 19);
             this.txtAccordClinicWithPathology.m_BlnIgnoreUserInfo = false;
