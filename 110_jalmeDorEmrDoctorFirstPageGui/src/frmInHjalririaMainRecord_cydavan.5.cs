@@ -179,12 +179,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             dtpOperationDate.Dock = DockStyle.Fill;
             dtpOperationDate.Name = "dtpOperationDate";
 
-            // Any of these four events copies the picker's date into whatever cell is current.
-            // Merely focusing or hovering over the picker rewrites that cell.
+            // TextChanged and CloseUp copy the picker's date into whatever cell is current.
+            // GotFocus and MouseHover load the cell's date into the picker.
             dtpOperationDate.TextChanged += new EventHandler(dtp_OperationDateValueChanged);
             dtpOperationDate.CloseUp += new EventHandler(dtp_OperationDateValueChanged);
-            dtpOperationDate.GotFocus += new EventHandler(dtp_OperationDateValueChanged);
-            dtpOperationDate.MouseHover += new EventHandler(dtp_OperationDateValueChanged);
+            dtpOperationDate.GotFocus += new EventHandler(dtp_OperationDateSync);
+            dtpOperationDate.MouseHover += new EventHandler(dtp_OperationDateSync);
             m_dtcOperationDate.TextBox.Controls.Add(dtpOperationDate);
 
             ComboBox cmbOperationLevel = new ComboBox();
@@ -266,10 +266,33 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
         private void dtp_OperationDateValueChanged(object sender, EventArgs e)
         {
+            if (m_blnOperationDateSyncing)
+            {
+                return;
+            }
             // The picker is shown in the date column, so the current cell is normally the
             // operation date. The column is typed DateTime, so the "yyyy-MM-dd" text is parsed
             // back and the time part becomes midnight.
             dtgOperation[dtgOperation.CurrentCell] = ((DateTimePicker)sender).Value.ToString("yyyy-MM-dd");
+        }
+
+        private bool m_blnOperationDateSyncing = false;
+
+        private void dtp_OperationDateSync(object sender, EventArgs e)
+        {
+            object objValue = dtgOperation[dtgOperation.CurrentCell];
+            if (objValue is DateTime)
+            {
+                m_blnOperationDateSyncing = true;
+                try
+                {
+                    ((DateTimePicker)sender).Value = (DateTime)objValue;
+                }
+                finally
+                {
+                    m_blnOperationDateSyncing = false;
+                }
+            }
         }
         private void cmbFunctionAreaz_Enter(object sender, EventArgs e)
         {
@@ -302,7 +325,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 int intRows = m_dtbOtherDiagnosis.Rows.Count;
                 int intCurrentRowIndex = dgDiagnosis3.CurrentRowIndex;
-                if (m_dtbOtherDiagnosis.Rows.Count > 1 && intRows >= intCurrentRowIndex)
+                if (m_dtbOtherDiagnosis.Rows.Count > 0 && intRows >= intCurrentRowIndex)
                 {
                     for (int i = 0; i < intRows; i++)
                     {
@@ -339,6 +362,18 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else if (strControl == "dgDiagnosis3zhongyi")
             {
+                if (m_dtbOtherDiagnosisz.Rows.Count > 0 && m_dtbOtherDiagnosisz.Rows.Count >= dgDiagnosis3zhongyi.CurrentRowIndex)
+                {
+                    for (int i = 0; i < m_dtbOtherDiagnosisz.Rows.Count; i++)
+                    {
+                        drCurrent1 = m_dtbOtherDiagnosisz.Rows[i];
+                        if (drCurrent1.RowState == DataRowState.Deleted || drCurrent1.RowState == DataRowState.Detached)
+                        {
+                            m_dtbOtherDiagnosisz.AcceptChanges();
+                            break;
+                        }
+                    }
+                }
                 dgDiagnosis3zhongyi.BindingContext[dgDiagnosis3zhongyi.DataSource, dgDiagnosis3zhongyi.DataMember].EndCurrentEdit();
                 if (dgDiagnosis3zhongyi.CurrentRowIndex >= m_dtbOtherDiagnosisz.Rows.Count)
                 {
@@ -356,7 +391,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             else if (strControl == "dtgOperation")
             {
-                if (m_dtbOperationDetail.Rows.Count > 1 && m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
+                if (m_dtbOperationDetail.Rows.Count > 0 && m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
                 {
                     for (int i = 0; i < m_dtbOperationDetail.Rows.Count; i++)
                     {
@@ -374,12 +409,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     DataRow dr = m_dtbOperationDetail.NewRow();
                     dr[0] = dtgOperation[dtgOperation.CurrentRowIndex, 0].ToString();
                     dr[1] = dtgOperation[dtgOperation.CurrentRowIndex, 1].ToString();
-                    dr[2] = ((ComboBox)sender).SelectedItem.ToString();
+                    dr[2] = dtgOperation.CurrentCell.ColumnNumber == 2 ? ((ComboBox)sender).SelectedItem.ToString() : dtgOperation[dtgOperation.CurrentRowIndex, 2].ToString();
                     dr[3] = dtgOperation[dtgOperation.CurrentRowIndex, 3].ToString();
                     dr[4] = dtgOperation[dtgOperation.CurrentRowIndex, 4].ToString();
                     dr[5] = dtgOperation[dtgOperation.CurrentRowIndex, 5].ToString();
                     dr[6] = dtgOperation[dtgOperation.CurrentRowIndex, 6].ToString();
-                    dr[7] = ((ComboBox)sender).SelectedItem.ToString();
+                    dr[7] = dtgOperation.CurrentCell.ColumnNumber == 2 ? dtgOperation[dtgOperation.CurrentRowIndex, 7].ToString() : ((ComboBox)sender).SelectedItem.ToString();
                     dr[8] = dtgOperation[dtgOperation.CurrentRowIndex, 8].ToString();
                     dr[9] = dtgOperation[dtgOperation.CurrentRowIndex, 9].ToString();
                     m_dtbOperationDetail.Rows.Add(dr);
