@@ -290,14 +290,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             dtmPatientNowTime = Convert.ToDateTime(dtmPatientBrithDate.ToString("yyyy-MM-dd HH:mm:ss"));
 
             TimeSpan PatientNowTime = (DateTime.Now) - dtmPatientNowTime;
-            // Months are counted by calendar month, not elapsed time. A child born on the 3rd and
-            // checked on the 20th of the same month gives 0 months and 17 days. Anything from the
-            // next calendar month gives 1 or more months and takes the numeric-only branch.
+            // A patient born less than 30 days ago, counted in elapsed time, takes the newborn
+            // branch; older patients take the numeric-only branch. The calendar month and day
+            // differences below are not used by the check.
             intPatientNowMouth = (DateTime.Now.Year) * 12 + (DateTime.Now.Month) - dtmPatientNowTime.Year * 12 - dtmPatientNowTime.Month;
             intPatientNowDay = DateTime.Now.Day - dtmPatientNowTime.Day;
 
             //患者年龄1岁和1个月后不允许输入新生儿体重的限定。
-            if (intPatientNowMouth < 1 && intPatientNowDay < 30)
+            if (PatientNowTime.TotalDays < 30)
             {
                 // In the newborn branch both weights are required. A birth weight of exactly "-"
                 // waives the check for both fields.

@@ -316,7 +316,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             m_Day = System.DateTime.Now.Day - m_myInHosdateTo.Day;
 
             //小婴儿
-            if ((m_Year < 1) && (m_Day < 30))
+            if ((DateTime.Now.Date - m_myInHosdateTo.Date).TotalDays < 30)
             {
                 if (string.IsNullOrEmpty(m_txtBabyBornWeight.Text.ToString().Trim()) || string.IsNullOrEmpty(m_txtBabyInHosWeight.Text.ToString().Trim()))
                 {
@@ -339,7 +339,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
 
 
-            if (!string.IsNullOrEmpty(txtBloodPay.Text.ToString()) && Convert.ToDouble(txtBloodPay.Text) != 0)
+            double m_dblBloodPay;
+            if (!string.IsNullOrEmpty(txtBloodPay.Text.ToString()) && double.TryParse(txtBloodPay.Text, out m_dblBloodPay) && m_dblBloodPay != 0)
             {
                 // When a blood fee is entered and is not zero, blood type codes 5 and 6 are
                 // rejected. The tab is switched first so the focused field is visible.
@@ -376,6 +377,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             string m_strInpatientDate = m_ObjCurrentEmrPatientSession.m_dtmHISInpatientDate.ToString("yyyy-MM-dd HH:mm:ss"); ;
             m_objCollection.m_objMain = m_objGetMain(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
             m_objCollection.m_objContent = m_objGetContent(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
+            if (m_objCollection.m_objMain == null || m_objCollection.m_objContent == null)
+            {
+                return -1;
+            }
             m_objCollection.m_objDiagnosisArr = m_objGetDiagnosisArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
             m_objCollection.m_objOperationArr = m_objGetOperationArr(m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
             m_mthInitSignDataXML(m_objCollection);
@@ -504,6 +509,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             string m_strInpatientDate = m_ObjCurrentEmrPatientSession.m_dtmHISInpatientDate.ToString("yyyy-MM-dd HH:mm:ss"); ;
             clsInHjalririaMainRecord_Main m_objMain = m_objGetMain(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
             clsInHjalririaMainRecord_Content m_objContent = m_objGetContent(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
+            if (m_objMain == null || m_objContent == null)
+            {
+                return -1;
+            }
             clsInHjalririaMainRecord_Diagnosis[] m_objDiagnosisArr = m_objGetDiagnosisArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
             clsInHjalririaMainRecord_Operation[] m_objOperationArr = m_objGetOperationArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_strInpatientID, m_strInpatientDate, m_strCurrentDateTime);
             // The new values go into a separate collection, so m_objCollection keeps the last
@@ -646,7 +655,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 m_objMain.m_strSelfamtXML = txtSelfPay.m_strGetXmlText();
                 m_objMain.m_strNormalServamtXML = txtNormalServPay.m_strGetXmlText();
                 m_objMain.m_strZYBZLamtXML = txtZYBZLAmt.m_strGetXmlText();
-                m_objMain.m_strZYBZLZHZamtXML = txtNormalOprationPay.m_strGetXmlText();
+                m_objMain.m_strZYBZLZHZamtXML = txtZYBZLZHZamt.m_strGetXmlText();
                 m_objMain.m_strNurseAmtXML = txtNurseAmt.m_strGetXmlText();
                 m_objMain.m_strOtherAmt1XML = txtOtherAmt1.m_strGetXmlText();
                 //病理诊断费、化验费、影像诊断费
@@ -711,9 +720,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             catch (Exception e)
             {
-                // On an exception the message is shown, and the partly filled object is still
-                // returned to the caller.
+                // On an exception the message is shown, and null is returned to the caller.
                 clsEmrPublicMethod.ShowInformationMessageBox(e.Message+"\r\n"+e.StackTrace);
+                return null;
             }
 
             return m_objMain;
