@@ -441,9 +441,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             catch (Exception ex)
             {
-                // Any exception is only shown to the user. The object is still returned, with the
-                // fields set before the failure filled and the rest left at their defaults.
+                // Any exception is shown to the user and null is returned, so a partly filled
+                // object is never handed on.
                 clsEmrPublicMethod.ShowInformationMessageBox(ex.Message + "\r\n" + ex.StackTrace);
+                return null;
             }
             
             return objContent;
