@@ -578,7 +578,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		/// <param name="e"></param>
 		private void m_cboProvince_evtModifyItem(object sender, EventArgs e)
 		{
-			if (this.m_cboProvince.Text.Trim() == "")
+			if (this.m_cboProvince.Text.Trim() == "" || this.m_cboProvince.SelectedItem == null)
 			{
 				return;
 			}
@@ -634,6 +634,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 				clsEmrPublicMethod.ShowInformationMessageBox("请先选择一个省份！");
 				return;
 			}
+			if (this.m_cboCity.SelectedItem == null)
+			{
+				return;
+			}
 			string m_strName = (string)this.m_cboCity.Text;
 			string m_strID = ((clsDistrict)this.m_cboCity.SelectedItem).m_strDisID;
 
@@ -685,6 +689,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 				clsEmrPublicMethod.ShowInformationMessageBox("请先选择一个市！");
 				return;
 			}
+			if (this.m_cboCounty.SelectedItem == null)
+			{
+				return;
+			}
 			string m_strName = (string)this.m_cboCounty.Text;
 			string m_strID = ((clsDistrict)this.m_cboCounty.SelectedItem).m_strDisID;
 
@@ -731,6 +739,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		{
 			// Selecting the first city raises the city's SelectedIndexChanged, which loads and
 			// selects the counties in turn.
+			if (this.m_cboProvince.SelectedItem == null)
+			{
+				return;
+			}
 			this.m_mthGetDistrict(((clsDistrict)this.m_cboProvince.SelectedItem).m_strDisID, ref this.m_cboCity);
 			if (this.m_cboCity.GetItemsCount() > 0)
 			{
@@ -746,6 +758,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		/// <param name="e"></param>
 		private void m_cboCity_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (this.m_cboCity.SelectedItem == null)
+			{
+				return;
+			}
 			this.m_mthGetDistrict(((clsDistrict)m_cboCity.SelectedItem).m_strDisID, ref m_cboCounty);
 			if (this.m_cboCounty.GetItemsCount() > 0)
 			{
@@ -890,14 +906,18 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             m_objInfoVO.m_strTelNow = m_txtTelNow.Text.Trim();
             m_objInfoVO.m_strNowPC = m_txtNowPC.Text.Trim();
 
-			// Exceptions from the write-back are discarded. This runs after a successful save, so
-			// the saved record is not affected.
+			// A failed write-back is reported. This runs after a successful save, so the saved
+			// record is not affected.
 			try
 			{
-				this.m_objDomain.m_lngSavePatientInfo(this.m_ObjCurrentEmrPatient.m_strPATIENTID_CHR, this.m_ObjCurrentEmrPatientSession.m_strRegisterId, m_objInfoVO);
+				if (this.m_objDomain.m_lngSavePatientInfo(this.m_ObjCurrentEmrPatient.m_strPATIENTID_CHR, this.m_ObjCurrentEmrPatientSession.m_strRegisterId, m_objInfoVO) < 1)
+				{
+					clsEmrPublicMethod.ShowInformationMessageBox("保存病人基本信息失败！");
+				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				clsEmrPublicMethod.ShowInformationMessageBox("保存病人基本信息失败！" + ex.Message);
 			}
 		}
 		#endregion
