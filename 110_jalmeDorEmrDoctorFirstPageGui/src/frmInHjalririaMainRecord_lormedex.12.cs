@@ -342,6 +342,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     if (TE < TES || TE > TEE)
                     {
                         this.isFirstCellChange++;
+                        this.intErrorRow = i;
 
                         clsEmrPublicMethod.ShowInformationMessageBox("手术操作时间应介于入院日期和出院日期之间！");
 
@@ -349,7 +350,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         this.dtgOperation.Focus();
                         this.dtgOperation.CurrentCell = new DataGridCell(i, 1);
 						
-                        this.intErrorRow = i;
                         this.isFirstCellChange = 0;
                         this.m_blnIsDateRight = false;
                         return false;
@@ -453,8 +453,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     }
 
                     // Column 1 is the operation date, the cell focused on failure.
+                    if (m_dtbOperationDetail.Rows[i][1].ToString() == "")
+                    {
+                        continue;
+                    }
                     dtTemp = Convert.ToDateTime(m_dtbOperationDetail.Rows[i][1]);
-                    if (!(dtTemp >= dtStartDate && dtTemp <= dtEndDate))
+                    if (!(dtTemp.Date >= dtStartDate && dtTemp.Date <= dtEndDate))
                     {
                         MessageBox.Show("手术日期应在入院日期和出院日期之间！");
                         if (this.tabControl2.SelectedTab != this.tabPage8)
