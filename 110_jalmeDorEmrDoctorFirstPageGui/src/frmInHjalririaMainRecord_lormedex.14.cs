@@ -179,7 +179,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 l_strXML.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strOriginalDiseaseDays));
                 l_strXML.Append("</ORIGINALDISEASEDAYS>");
                 l_strXML.Append("<ORIGINALDISEASEBEGINDATE>");
-                l_strXML.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseEndDate));
+                l_strXML.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseBeginDate));
                 l_strXML.Append("</ORIGINALDISEASEBEGINDATE>");
                 l_strXML.Append("<ORIGINALDISEASEENDDATE>");
                 l_strXML.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseEndDate));
@@ -209,7 +209,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 l_strXML.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisTimes));
                 l_strXML.Append("</METASTASISTIMES>");
                 l_strXML.Append("<METASTASISDAYS>");
-                l_strXML.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisDays));
+                l_strXML.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisDays));
                 l_strXML.Append("</METASTASISDAYS>");
                 l_strXML.Append("<METASTASISBEGINDATE>");
                 l_strXML.Append(this.m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisBeginDate));
@@ -508,7 +508,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 l_strXML.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strShengFenID));
                 l_strXML.Append("</SHENGFEN>");
                 l_strXML.Append("<CHUSHENGDI>");
-                l_strXML.Append(p_objContent.m_objContent.m_strChuShengData.ToString("yyyy年MM月dd日 HH:mm:ss"));
+                l_strXML.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strBirthPlace));
                 l_strXML.Append("</CHUSHENGDI>");
                 l_strXML.Append("<GONGZUODANWEI>");
                 l_strXML.Append(clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strGongZuoDanWei));
