@@ -451,11 +451,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         // branch above, which only moves back to intErrorRow, instead of
                         // validating and showing the message again.
                         isFirstCellChange++;
+                        intErrorRow = i;
                         clsEmrPublicMethod.ShowInformationMessageBox("化疗用药时间时间应介于入院日期和出院日期之间！");
                         tabControl2.SelectedIndex = 2;
                         this.dtgChemotherapy.Focus();
                         this.dtgChemotherapy.CurrentCell = new DataGridCell(i, 0);
-                        intErrorRow = i;
                         isFirstCellChange = 0;
                         m_blnIsDateRight = false;
                         return false;
