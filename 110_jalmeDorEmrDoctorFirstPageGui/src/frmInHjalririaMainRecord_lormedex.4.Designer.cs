@@ -250,7 +250,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui {
             this.m_txtInstallments.BackColor = System.Drawing.Color.White;
             this.m_txtInstallments.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.m_txtInstallments.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.m_txtInstallments.ForeColor = System.Drawing.Color.White;
+            this.m_txtInstallments.ForeColor = System.Drawing.Color.Black;
             this.m_txtInstallments.ImeMode = System.Windows.Forms.ImeMode.On;
             this.m_txtInstallments.Location = new System.Drawing.Point(708, 214);
             this.m_txtInstallments.m_BlnIgnoreUserInfo = true;
