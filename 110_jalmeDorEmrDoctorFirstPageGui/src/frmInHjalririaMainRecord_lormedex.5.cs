@@ -137,13 +137,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             dateTimePicker.Dock = DockStyle.Fill;
 
             dateTimePicker.Name = "dtpOperationDate";
-            // Any of these four events writes the picker's value into the current cell, so giving
-            // the picker focus or hovering over it is enough to change that cell. Only the date
-            // part is written, with no time.
+            // TextChanged and CloseUp write the picker's value into the current cell. GotFocus and
+            // MouseHover load the cell's date into the picker. Only the date part is written, with
+            // no time.
             dateTimePicker.TextChanged += new EventHandler(dtp_OperationDateValueChanged);
             dateTimePicker.CloseUp += new EventHandler(dtp_OperationDateValueChanged);
-            dateTimePicker.GotFocus += new EventHandler(dtp_OperationDateValueChanged);
-            dateTimePicker.MouseHover += new EventHandler(dtp_OperationDateValueChanged);
+            dateTimePicker.GotFocus += new EventHandler(dtp_OperationDateSync);
+            dateTimePicker.MouseHover += new EventHandler(dtp_OperationDateSync);
             this.m_dtcOperationDate.TextBox.Controls.Add(dateTimePicker);
             //手术级别
             ComboBox cmbOperationLevel = new ComboBox();
@@ -269,9 +269,35 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// <param name="e">事件参数</param>
         private void dtp_OperationDateValueChanged(object sender, EventArgs e)
         {
+            if (m_blnOperationDateSyncing)
+            {
+                return;
+            }
             // Writes into whichever cell is current, so it relies on the picker being shown only
             // over the date column.
             this.dtgOperation[this.dtgOperation.CurrentCell] = ((DateTimePicker)sender).Value.ToString("yyyy-MM-dd");
+        }
+
+        private bool m_blnOperationDateSyncing = false;
+
+        /// <summary>
+        /// 手术日期 载入当前单元格
+        /// </summary>
+        private void dtp_OperationDateSync(object sender, EventArgs e)
+        {
+            object objValue = this.dtgOperation[this.dtgOperation.CurrentCell];
+            if (objValue is DateTime)
+            {
+                m_blnOperationDateSyncing = true;
+                try
+                {
+                    ((DateTimePicker)sender).Value = (DateTime)objValue;
+                }
+                finally
+                {
+                    m_blnOperationDateSyncing = false;
+                }
+            }
         }
         /// <summary>
         /// 化疗日期 
@@ -352,7 +378,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // with 3 rows of which one is deleted, the grid shows 2. Committing once removes
                 // every deleted row and realigns the indexes (Rows.Count becomes 2). AcceptChanges
                 // also commits every other pending change in the table.
-                if (this.m_dtbOtherDiagnosis.Rows.Count > 1 && row >= CurrentIndex)
+                if (this.m_dtbOtherDiagnosis.Rows.Count > 0 && row >= CurrentIndex)
                 {
                     for (int i = 0; i < row; i++)
                     {
@@ -389,6 +415,18 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else if (this.strControl == "dgDiagnosis3zhongyi")
             {
+                if (this.m_dtbOtherDiagnosisz.Rows.Count > 0 && this.m_dtbOtherDiagnosisz.Rows.Count >= this.dgDiagnosis3zhongyi.CurrentRowIndex)
+                {
+                    for (int i = 0; i < this.m_dtbOtherDiagnosisz.Rows.Count; i++)
+                    {
+                        drCurrent1 = this.m_dtbOtherDiagnosisz.Rows[i];
+                        if (drCurrent1.RowState == DataRowState.Deleted || drCurrent1.RowState == DataRowState.Detached)
+                        {
+                            this.m_dtbOtherDiagnosisz.AcceptChanges();
+                            break;
+                        }
+                    }
+                }
                 this.dgDiagnosis3zhongyi.BindingContext[this.dgDiagnosis3zhongyi.DataSource, this.dgDiagnosis3zhongyi.DataMember].EndCurrentEdit();
                 if (this.dgDiagnosis3zhongyi.CurrentRowIndex >= this.m_dtbOtherDiagnosisz.Rows.Count)
                 {
@@ -407,7 +445,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 // Same realignment as for the other-diagnosis table: deleted rows are committed
                 // away so that dtgOperation.CurrentRowIndex maps to the matching Rows entry.
-                if (this.m_dtbOperationDetail.Rows.Count > 1 && this.m_dtbOperationDetail.Rows.Count >= this.dtgOperation.CurrentRowIndex)
+                if (this.m_dtbOperationDetail.Rows.Count > 0 && this.m_dtbOperationDetail.Rows.Count >= this.dtgOperation.CurrentRowIndex)
                 {
                     for (int i = 0; i < this.m_dtbOperationDetail.Rows.Count; i++)
                     {
@@ -425,13 +463,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     System.Data.DataRow dr = this.m_dtbOperationDetail.NewRow();
                     dr[0] = this.dtgOperation[dtgOperation.CurrentRowIndex, 0].ToString();
                     dr[1] = this.dtgOperation[dtgOperation.CurrentRowIndex, 1].ToString();
-                    dr[2] = ((ComboBox)(sender)).SelectedItem.ToString();
+                    dr[2] = this.dtgOperation.CurrentCell.ColumnNumber == 2 ? ((ComboBox)(sender)).SelectedItem.ToString() : this.dtgOperation[dtgOperation.CurrentRowIndex, 2].ToString();
                     dr[3] = this.dtgOperation[dtgOperation.CurrentRowIndex, 3].ToString();
                     dr[4] = this.dtgOperation[dtgOperation.CurrentRowIndex, 4].ToString();
                     dr[5] = this.dtgOperation[dtgOperation.CurrentRowIndex, 5].ToString();
                     dr[6] = this.dtgOperation[dtgOperation.CurrentRowIndex, 6].ToString();
-                    dr[7] = ((ComboBox)(sender)).SelectedItem.ToString();
-                    dr[8] = ((ComboBox)(sender)).SelectedItem.ToString();
+                    dr[7] = this.dtgOperation.CurrentCell.ColumnNumber == 7 ? ((ComboBox)(sender)).SelectedItem.ToString() : this.dtgOperation[dtgOperation.CurrentRowIndex, 7].ToString();
+                    dr[8] = this.dtgOperation.CurrentCell.ColumnNumber == 8 ? ((ComboBox)(sender)).SelectedItem.ToString() : this.dtgOperation[dtgOperation.CurrentRowIndex, 8].ToString();
                     dr[9] = this.dtgOperation[dtgOperation.CurrentRowIndex, 9].ToString();
                     dr[10] = this.dtgOperation[dtgOperation.CurrentRowIndex, 10].ToString();
                     this.m_dtbOperationDetail.Rows.Add(dr);
