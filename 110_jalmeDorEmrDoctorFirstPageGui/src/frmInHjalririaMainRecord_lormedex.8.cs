@@ -537,19 +537,17 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             p_dtmBirthDateTime = Convert.ToDateTime(p_dtTime.ToString("yyyy-MM-dd HH:mm:ss"));
 
             DateTime p_now = DateTime.Now;
-            // This is a calendar month difference that ignores the day. Born on the 25th of one
-            // month and checked on the 3rd of the next gives intMonths 1, so the baby is not
-            // treated as a newborn even though only about 9 days have passed. Born on the 10th and
-            // checked on the 25th of the same month gives intMonths 0 and intDays 15, which counts
-            // as a newborn. A birth date in the future makes intMonths negative, which also passes
-            // intMonths < 1.
+            // A baby born less than 30 days ago counts as a newborn, by elapsed days: born on the
+            // 25th of one month and checked on the 3rd of the next is about 9 days, a newborn. A
+            // birth date in the future gives a negative count, which also passes. intMonths and
+            // intDays are calendar differences that the check does not use.
             int intMonths = (p_now).Year * 12 + DateTime.Now.Month - p_dtmBirthDateTime.Year * 12 - p_dtmBirthDateTime.Month;//月份
             int intDays = DateTime.Now.Day - p_dtmBirthDateTime.Day;//天数
 
             // For a newborn both weight boxes must be filled, but their text is not parsed here.
             // This branch also returns true at once, so the blood type check further down never
             // runs for newborns.
-            if (intMonths < 1 && intDays < 30)
+            if ((p_now.Date - p_dtmBirthDateTime.Date).TotalDays < 30)
             {
                 if (string.IsNullOrEmpty(m_txtBabyBornWeight.Text.ToString().Trim()) || string.IsNullOrEmpty(m_txtBabyInHosWeight.Text.ToString().Trim()))
                 {
@@ -580,7 +578,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             }
 
-            if (!string.IsNullOrEmpty(txtBloodPay.Text.ToString()) && Convert.ToDouble(this.txtBloodPay.Text) != 0)
+            double dblBloodPay = 0;
+            if (!string.IsNullOrEmpty(txtBloodPay.Text.ToString()) && !double.TryParse(this.txtBloodPay.Text, out dblBloodPay))
+            {
+                this.txtBloodPay.Focus();
+                tabControl2.SelectedTab = tabPage10;
+                clsEmrPublicMethod.ShowInformationMessageBox("输血请输入数字！");
+                return false;
+            }
+            if (!string.IsNullOrEmpty(txtBloodPay.Text.ToString()) && dblBloodPay != 0)
             {
                 if (this.txtBloodType.Text == "5" || this.txtBloodType.Text == "6")
                 {
@@ -610,6 +616,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             //生成数据集合
             m_objCollection.m_objMain = m_objGetMain(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
             m_objCollection.m_objContent = m_objGetContent(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
+            if (m_objCollection.m_objMain == null || m_objCollection.m_objContent == null)
+            {
+                return -1;
+            }
             m_objCollection.m_objDiagnosisArr = m_objGetDiagnosisArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
             m_objCollection.m_objOperationArr = m_objGetOperationArr(p_strRegisterID, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
             m_objCollection.m_objChemotherapyArr = m_objGetChemotherapyArr(m_strRegisterID, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
@@ -734,6 +744,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             //生成数据集合
             clsInHjalririaMainRecord_Main p_objMain = m_objGetMain(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
             clsInHjalririaMainRecord_Content p_objContent = m_objGetContent(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
+            if (p_objMain == null || p_objContent == null)
+            {
+                return -1;
+            }
             clsInHjalririaMainRecord_Diagnosis[] p_objDiagnosisArr = m_objGetDiagnosisArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
             clsInHjalririaMainRecord_Operation[] p_objOperationArr = m_objGetOperationArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
             clsInHjalririaMainRecord_Chemotherapy[] objthemotherapyArr = m_objGetChemotherapyArr(m_ObjCurrentEmrPatientSession.m_strRegisterId, p_strHISInpatientID, p_strOpenDate, p_strLastModifyDate);
