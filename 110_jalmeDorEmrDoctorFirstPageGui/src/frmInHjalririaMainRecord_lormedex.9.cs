@@ -19,8 +19,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// Builds the header object from the form: XML text of the diagnosis, quality, cost and
         /// care-level boxes, plus a few plain ICD code strings. The first parameter becomes the
         /// register ID and the second the inpatient ID. On any exception a message box with the
-        /// stack trace is shown and the partly filled object is still returned, so the caller gets
-        /// no error signal.
+        /// stack trace is shown and null is returned.
         /// </summary>
         private clsInHjalririaMainRecord_Main m_objGetMain(string p_strInPatientID, string m_strInPatientID, string p_strInPatientDate, string p_strCurrentDateTime)
         {
@@ -76,7 +75,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 objMainRet.m_strNormalServamtXML = this.txtNormalServPay.m_strGetXmlText();
                 //新增的项目
                 objMainRet.m_strZYBZLamtXML = txtZYBZLAmt.m_strGetXmlText();
-                objMainRet.m_strZYBZLZHZamtXML = this.txtNormalOprationPay.m_strGetXmlText();
+                objMainRet.m_strZYBZLZHZamtXML = this.txtZYBZLZHZamt.m_strGetXmlText();
 
                 objMainRet.m_strNurseAmtXML = txtNurseAmt.m_strGetXmlText();
                 objMainRet.m_strOtherAmt1XML = txtOtherAmt1.m_strGetXmlText();
@@ -139,9 +138,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             catch (Exception objEx)
             {                
-                // There is no rethrow, so the return below still runs with the fields assigned
-                // before the failure.
+                // The message is shown and null is returned, so a partly filled object is never
+                // handed on.
                 clsEmrPublicMethod.ShowInformationMessageBox(objEx.Message + "\r\n" + objEx.StackTrace);
+                return null;
             }
             return objMainRet;
         }
@@ -150,7 +150,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// Builds the content object: plain text of the same boxes, plus staff IDs, radio and check
         /// choices, combo indexes, newborn weights, admission and discharge details, tumour staging
         /// and chemotherapy flags. Like m_objGetMain, it shows any exception in a message box and
-        /// returns whatever was filled before it.
+        /// returns null.
         /// </summary>
         private clsInHjalririaMainRecord_Content m_objGetContent(string p_strRegisterID, string p_strInPatientID, string p_strInPatientDate, string p_strCurrentDateTime)
         {
@@ -678,9 +678,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             catch (Exception objEx)
             {               
-                // Same handling as in m_objGetMain: the message is shown and the partly filled
-                // object is returned.
+                // Same handling as in m_objGetMain: the message is shown and null is returned.
                 clsEmrPublicMethod.ShowInformationMessageBox(objEx.Message + "\r\n" + objEx.StackTrace);
+                return null;
             }
             return objContent;
         }
