@@ -84,14 +84,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 for (int sj = 0; sj < m_dtbOperationDetail.Rows.Count; sj++)
                 {
                     // Removed rows are skipped: reading the current values of a Deleted row
-                    // throws.
+                    // throws. Rows with no date are skipped too; the save gives them the current
+                    // time.
                     if (m_dtbOperationDetail.Rows[sj].RowState == DataRowState.Detached
-                     || m_dtbOperationDetail.Rows[sj].RowState == DataRowState.Deleted)
+                     || m_dtbOperationDetail.Rows[sj].RowState == DataRowState.Deleted
+                     || m_dtbOperationDetail.Rows[sj][1] == DBNull.Value)
                     {
                         continue;
                     }
                     dtmOpDate = Convert.ToDateTime(m_dtbOperationDetail.Rows[sj][1]);
-                    if (!(dtmOpDate >= dtmInHjalririaDate && dtmOpDate <= dtmOutHjalririaDate))
+                    if (!(dtmOpDate.Date >= dtmInHjalririaDate && dtmOpDate.Date <= dtmOutHjalririaDate))
                     {
                         MessageBox.Show("手术日期应在入院日期和出院日期之间！");
                         if (tabControl2.SelectedTab != tabPage8)

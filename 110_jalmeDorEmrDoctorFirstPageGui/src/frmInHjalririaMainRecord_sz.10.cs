@@ -45,12 +45,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // DataRow throws DeletedRowInaccessibleException, and a detached row is no
                     // longer part of what is saved. The same filter guards every row loop in this
                     // method.
-                    if (m_dtbOperationDetail.Rows[i].RowState != DataRowState.Detached && m_dtbOperationDetail.Rows[i].RowState != DataRowState.Deleted)
+                    if (m_dtbOperationDetail.Rows[i].RowState != DataRowState.Detached && m_dtbOperationDetail.Rows[i].RowState != DataRowState.Deleted && m_dtbOperationDetail.Rows[i][1] != DBNull.Value)
                     {
-                        // Column 1 of the operation table holds the operation date. A DBNull cell
-                        // there makes Convert.ToDateTime throw instead of returning a reason.
+                        // Column 1 of the operation table holds the operation date. A row with no
+                        // date (DBNull) is not checked; the save gives it the current time.
                         dtmTempOperdate = Convert.ToDateTime(m_dtbOperationDetail.Rows[i][1]);
-                        if (!(dtmTempOperdate >= dtmInhosdate && dtmTempOperdate <= dtmOuthosDate))
+                        if (!(dtmTempOperdate.Date >= dtmInhosdate && dtmTempOperdate.Date <= dtmOuthosDate))
                         {
                             MessageBox.Show("手术日期应在入院日期和出院日期之间！");
                             // The tab is reassigned only when another tab is showing, which avoids
@@ -370,7 +370,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // This check runs after the main diagnosis is known to be non-empty, so the first
             // condition is always true here. The rule it enforces is a selected admission
             // condition for the main diagnosis.
-            if (this.txtMainDiagnosis.Text != "" && m_cboMainInStateseq.SelectedItem.ToString() == "")
+            if (this.txtMainDiagnosis.Text != "" && (m_cboMainInStateseq.SelectedItem == null || m_cboMainInStateseq.SelectedItem.ToString() == ""))
             {
                 MessageBox.Show("已填写了主要诊断，请填写入院病情！");
                 tabControl2.SelectedTab = tabPage7;
@@ -716,7 +716,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 this.m_cbxCp.Focus();
                 return "临床路径执行情况！ ";
             }
-            if (this.txtBloodPay.Text.ToString() != "" && Convert.ToDouble(this.txtBloodPay.Text) != 0)
+            if (this.txtBloodPay.Text.ToString() != "" && double.TryParse(this.txtBloodPay.Text, out dblTemp) && dblTemp != 0)
             {
                 if (this.txtBloodType.Text == "5" || this.txtBloodType.Text == "6")
                 {
