@@ -92,7 +92,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 _strbXmlData.Append("<ORIGINALDISEASEGY>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strOriginalDiseaseGy) + "</ORIGINALDISEASEGY>");
                 _strbXmlData.Append("<ORIGINALDISEASETIMES>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strOriginalDiseaseTimes) + "</ORIGINALDISEASETIMES>");
                 _strbXmlData.Append("<ORIGINALDISEASEDAYS>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strOriginalDiseaseDays) + "</ORIGINALDISEASEDAYS>");
-                _strbXmlData.Append("<ORIGINALDISEASEBEGINDATE>" + m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseEndDate) + "</ORIGINALDISEASEBEGINDATE>");
+                _strbXmlData.Append("<ORIGINALDISEASEBEGINDATE>" + m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseBeginDate) + "</ORIGINALDISEASEBEGINDATE>");
                 _strbXmlData.Append("<ORIGINALDISEASEENDDATE>" + m_strDateTimeToString(p_objContent.m_objContent.m_strOriginalDiseaseEndDate) + "</ORIGINALDISEASEENDDATE>");
                 _strbXmlData.Append("<LYMPHSEQ>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strLymphSeq) + "</LYMPHSEQ>");
                 _strbXmlData.Append("<LYMPHGY>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strLymphGy) + "</LYMPHGY>");
@@ -102,7 +102,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 _strbXmlData.Append("<LYMPHENDDATE>" + m_strDateTimeToString(p_objContent.m_objContent.m_strLymphEndDate) + "</LYMPHENDDATE>");
                 _strbXmlData.Append("<METASTASISGY>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisGy) + "</METASTASISGY>");
                 _strbXmlData.Append("<METASTASISTIMES>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisTimes) + "</METASTASISTIMES>");
-                _strbXmlData.Append("<METASTASISDAYS>" + m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisDays) + "</METASTASISDAYS>");
+                _strbXmlData.Append("<METASTASISDAYS>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strMetastasisDays) + "</METASTASISDAYS>");
                 _strbXmlData.Append("<METASTASISBEGINDATE>" + m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisBeginDate) + "</METASTASISBEGINDATE>");
                 _strbXmlData.Append("<METASTASISENDDATE>" + m_strDateTimeToString(p_objContent.m_objContent.m_strMetastasisEndDate) + "</METASTASISENDDATE>");
                 _strbXmlData.Append("<CHEMOTHERAPYMODESEQ>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strChemotherapyModeSeq) + "</CHEMOTHERAPYMODESEQ>");
@@ -205,7 +205,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 _strbXmlData.Append("<HUNYIN>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strHunYin) + "</HUNYIN>");
                 _strbXmlData.Append("<DIANHUA>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strDianHua) + "</DIANHUA>");
                 _strbXmlData.Append("<SHENGFEN>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strShengFenID) + "</SHENGFEN>");
-                _strbXmlData.Append("<CHUSHENGDI>" + p_objContent.m_objContent.m_strChuShengData.ToString("yyyy年MM月dd日 HH:mm:ss") + "</CHUSHENGDI>");
+                _strbXmlData.Append("<CHUSHENGDI>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strBirthPlace) + "</CHUSHENGDI>");
                 _strbXmlData.Append("<GONGZUODANWEI>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strGongZuoDanWei) + "</GONGZUODANWEI>");
                 _strbXmlData.Append("<DANWEIYOUBIAN>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strDanWeiYouBian) + "</DANWEIYOUBIAN>");
                 _strbXmlData.Append("<HUKOUZHUZHI>" + clsXmlConverter.m_strReplaceMark(p_objContent.m_objContent.m_strHuKouZhuFenvelio) + "</HUKOUZHUZHI>");
