@@ -110,15 +110,16 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             m_dtbOperationDetail.Columns.Add("AnesthetistID");
             dtgOperation.DataSource = m_dtbOperationDetail;
 
-            // The picker is hosted inside the date cell's text box. Any of these four events
-            // copies its value into whichever grid cell is current.
+            // The picker is hosted inside the date cell's text box. TextChanged and CloseUp copy
+            // its value into whichever grid cell is current; GotFocus and MouseHover load the
+            // cell's date into the picker.
             DateTimePicker dtp = new DateTimePicker();
             dtp.Dock = System.Windows.Forms.DockStyle.Fill;
             dtp.Name = "dtpOperationDate";
             dtp.TextChanged += new EventHandler(dtp_OperationDateValueChanged);
             dtp.CloseUp += new EventHandler(dtp_OperationDateValueChanged);
-            dtp.GotFocus += new EventHandler(dtp_OperationDateValueChanged);
-            dtp.MouseHover += new EventHandler(dtp_OperationDateValueChanged);
+            dtp.GotFocus += new EventHandler(dtp_OperationDateSync);
+            dtp.MouseHover += new EventHandler(dtp_OperationDateSync);
             m_dtcOperationDate.TextBox.Controls.Add(dtp);
 
             ComboBox cmbLevel = new ComboBox();
@@ -168,8 +169,32 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         //手术时间点击事件
         private void dtp_OperationDateValueChanged(object sender, EventArgs e)
         {
+            if (m_blnOperationDateSyncing)
+            {
+                return;
+            }
             // Only the date part is written; the time of day is dropped.
             this.dtgOperation[this.dtgOperation.CurrentCell] = ((DateTimePicker)sender).Value.ToString("yyyy-MM-dd");
+        }
+
+        private bool m_blnOperationDateSyncing = false;
+
+        //手术时间载入当前单元格
+        private void dtp_OperationDateSync(object sender, EventArgs e)
+        {
+            object objValue = this.dtgOperation[this.dtgOperation.CurrentCell];
+            if (objValue is DateTime)
+            {
+                m_blnOperationDateSyncing = true;
+                try
+                {
+                    ((DateTimePicker)sender).Value = (DateTime)objValue;
+                }
+                finally
+                {
+                    m_blnOperationDateSyncing = false;
+                }
+            }
         }
 
         //诊断区点击事件
@@ -206,7 +231,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // index lookups below line up. It also marks every pending added or modified row
                 // as unchanged. The loop stops after the first hit because the collection has
                 // shrunk by then.
-                if (this.m_dtbOtherDiagnosis.Rows.Count > 1 && currentCount >= dgDiagnosis3.CurrentRowIndex)
+                if (this.m_dtbOtherDiagnosis.Rows.Count > 0 && currentCount >= dgDiagnosis3.CurrentRowIndex)
                 {
                     for (int xx = 0; xx < currentCount; xx++)
                     {
@@ -240,7 +265,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else if (strControl == "dtgOperation")
             {
-                if (this.m_dtbOperationDetail.Rows.Count > 1 && this.m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
+                if (this.m_dtbOperationDetail.Rows.Count > 0 && this.m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
                 {
                     for (int xx = 0; xx < this.m_dtbOperationDetail.Rows.Count; xx++)
                     {
@@ -258,12 +283,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     DataRow drCurrent = this.m_dtbOperationDetail.NewRow();
                     drCurrent[0] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 0].ToString();
                     drCurrent[1] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 1].ToString();
-                    drCurrent[2] = ((ComboBox)sender).SelectedItem.ToString(); ;
+                    drCurrent[2] = this.dtgOperation.CurrentCell.ColumnNumber == 2 ? ((ComboBox)sender).SelectedItem.ToString() : this.dtgOperation[this.dtgOperation.CurrentRowIndex, 2].ToString();
                     drCurrent[3] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 3].ToString();
                     drCurrent[4] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 4].ToString();
                     drCurrent[5] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 5].ToString();
                     drCurrent[6] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 6].ToString();
-                    drCurrent[7] = ((ComboBox)sender).SelectedItem.ToString(); 
+                    drCurrent[7] = this.dtgOperation.CurrentCell.ColumnNumber != 2 ? ((ComboBox)sender).SelectedItem.ToString() : this.dtgOperation[this.dtgOperation.CurrentRowIndex, 7].ToString();
                     drCurrent[8] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 8].ToString();
                     drCurrent[9] = this.dtgOperation[this.dtgOperation.CurrentRowIndex, 9].ToString();
                     this.m_dtbOperationDetail.Rows.Add(drCurrent);
@@ -531,7 +556,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // instead.
                 m_rdbYes.Checked = true;
                 m_rdbNo.Checked = false;
-                if (this.txtSensitive.Text == "-")
+                if (this.txtSensitive.Text.Trim() == "-")
                 {
                     m_rdbNo.Checked = true;
                     m_rdbYes.Checked = false;
