@@ -833,7 +833,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// </summary>
         private void m_cboProvince_evtModifyItem(object sender, EventArgs e)
         {
-            if (m_cboProvince.Text.Trim() == "") return;
+            if (m_cboProvince.Text.Trim() == "" || m_cboProvince.SelectedItem == null) return;
             string cstrName = m_cboProvince.Text;
             string strID = ((clsDistrict)m_cboProvince.SelectedItem).m_strDisID;
             if (cstrName.Trim() != "")
@@ -889,6 +889,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             string cstrName = m_cboCity.Text;
             // Modification uses the selected city's own ID, not the province's.
+            if (m_cboCity.SelectedItem == null) return;
             string strID = ((clsDistrict)m_cboCity.SelectedItem).m_strDisID;
             if (cstrName.Trim() != "")
             {
@@ -938,6 +939,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
 
             string cstrName = m_cboCounty.Text;
+            if (m_cboCounty.SelectedItem == null) return;
             string strID = ((clsDistrict)m_cboCounty.SelectedItem).m_strDisID;
             if (cstrName.Trim() != "")
             {
@@ -980,6 +982,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             // Picking a province reloads the city list and selects its first entry when there is
             // one.
+            if (m_cboProvince.SelectedItem == null) return;
             m_mthGetDistrict(((clsDistrict)m_cboProvince.SelectedItem).m_strDisID, ref m_cboCity);
             if (m_cboCity.GetItemsCount() > 0)
             {
@@ -992,6 +995,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         /// </summary>
         private void m_cboCity_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (m_cboCity.SelectedItem == null) return;
             m_mthGetDistrict(((clsDistrict)m_cboCity.SelectedItem).m_strDisID, ref m_cboCounty);
             if (m_cboCounty.GetItemsCount() > 0)
             {
