@@ -63,12 +63,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             try
             {
-                this.m_objDomain.m_lngSavePatientInfo(m_ObjCurrentEmrPatient.m_strPATIENTID_CHR, 
-                                                      m_ObjCurrentEmrPatientSession.m_strRegisterId , p_objValueObject);
+                if (this.m_objDomain.m_lngSavePatientInfo(m_ObjCurrentEmrPatient.m_strPATIENTID_CHR, 
+                                                      m_ObjCurrentEmrPatientSession.m_strRegisterId , p_objValueObject) < 1)
+                    clsEmrPublicMethod.ShowInformationMessageBox("保存病人基本信息失败！");
             }
             catch (Exception e) 
             {
                 string strError = e.Message;
+                clsEmrPublicMethod.ShowInformationMessageBox(strError);
             }
         }
 
@@ -526,6 +528,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
             clsInHjalririaMainRecord_Content clsSelfMoney = null;
             clsInHjalririaMainCharge[] clsChargeValue = null;
+            dblNonSurgTreatPay = 0;
+            dblSutrrgeonTreatPay = 0;
+            dblMedicinePay = 0;
             m_objDomain.m_lngGetALLCHRCATE(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_ObjCurrentEmrPatientSession.m_strPatientID, out clsChargeValue);
             m_objDomain.m_lngGetSelfPay(m_ObjCurrentEmrPatientSession.m_strRegisterId, m_ObjCurrentEmrPatientSession.m_strPatientID, out clsSelfMoney);
             //费用统计金额计算
@@ -813,13 +818,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // Rows with an empty operation date are not checked.
                     if (o[1].ToString() != "")//手术时间不为空，需要判断。
                     {
-                        // Text that does not parse leaves dttTime at DateTime.MinValue. The scan
-                        // stops at that row without raising a date-range error.
+                        // Text that does not parse leaves dttTime at DateTime.MinValue. That row
+                        // is skipped without raising a date-range error.
                         DateTime.TryParse(o[1].ToString(), out dttTime);
                         if (dttTime == DateTime.MinValue)
                         {
                             o[1] = "";
-                            break;
+                            continue;
                         }
                         //入院日期
                         DateTime dt = Convert.ToDateTime(o[1].ToString());
