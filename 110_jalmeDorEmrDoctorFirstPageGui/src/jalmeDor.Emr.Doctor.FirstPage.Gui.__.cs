@@ -100,8 +100,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 GraphicsUnit g = p_objGrp.PageUnit;
                 p_objGrp.PageUnit = System.Drawing.GraphicsUnit.Millimeter;
                 Font f = m_fotPrintFont;
-                // Date, department and ward are drawn only together with the labels. Without
-                // s_blnPrintTitle, only the transfer column at x=165 is printed.
+                // Date, department and ward are drawn with or without the labels, like the
+                // transfer column at x=165.
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("入院日期      年    月    日    时 入院科别                病房        转科科别 ", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
@@ -112,6 +112,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, 33, p_intPosY);
                     if (m_objDataArr[1] != null)
                     {
@@ -134,7 +135,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), f, Brushes.Black, 135, p_intPosY);
                     }
-                }
 
                 // Transfer entries default to 9 pt. An empty value prints a dash.
                 f = new Font("宋体", 9);
@@ -699,7 +699,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     if (p_intPosY != 1000)
                     {
                         this.m_blnHaveMoreLine = false;
-                        p_objGrp.PageUnit = g;
                     }
                     else
                     {
@@ -711,7 +710,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     // A null or empty list prints a single "无" row.
                     p_objGrp.DrawString("无", m_fotPrintFont, Brushes.Black, 33, p_intPosY);
-                    p_objGrp.PageUnit = g;
                     this.m_blnHaveMoreLine = false;
                      m_intRows++;
                     p_intPosY = p_intPosY + 7;
@@ -732,6 +730,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 p_objGrp.DrawLine(m_pen, 135, m_intPosY, 135, p_intPosY - 2);
                 p_objGrp.DrawLine(m_pen, 160, m_intPosY, 160, p_intPosY - 2);
                 p_objGrp.DrawLine(m_pen, 175, m_intPosY, 175, p_intPosY - 2);
+                p_objGrp.PageUnit = g;
 
             }
 
