@@ -54,6 +54,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // Marks this data as database-backed, so m_objGetPrintInfo loads it lazily and
             // m_mthEndPrint may record the first print date.
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             //防症状况下设置信息
             clsEmrPatient_VO objPatient = (clsEmrPatient_VO)p_objPatient;
             this.m_objPrintInfo = new clsPrintInfo_CaseDiscussContent();
@@ -145,6 +146,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     return;
                 //转化为打印数据格式
                 this.m_objPrintInfo.m_objRecordContent = (clsCaseDiscussContent_gy)objPatientDetail;
+                this.m_objPrintInfo.m_blnIsFirstPrint = (objPatientDetail.m_dtmFirstPrintDate == DateTime.MinValue);
+                this.m_objPrintInfo.m_dtmFirstPrintDate = objPatientDetail.m_dtmFirstPrintDate;
+                if (this.m_objPrintInfo.m_blnIsFirstPrint)
+                    this.m_objPrintInfo.m_dtmFirstPrintDate = DateTime.Now;
             }
             this.m_mthSetPrintContent(this.m_objPrintInfo.m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
         }
@@ -176,8 +181,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     clsEmrPublicMethod.ShowInformationMessageBox("当从数据库读取时,调用m_objGetPrintInfo之前请首先调用m_mthSetPrintInfo函数");
                     return null;
                 }
-                // When data comes from the database, the record is loaded only once, on the first
-                // request.
+                // When data comes from the database, the record is loaded once, on the first
+                // request after m_mthSetPrintInfo.
                 if (m_blnWantInit)
                     this.m_mthInitPrintContent();
             }
