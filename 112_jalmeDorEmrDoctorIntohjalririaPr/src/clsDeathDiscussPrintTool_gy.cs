@@ -77,6 +77,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient,DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             m_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_DeathCaseDiscussRecord();
 
@@ -175,11 +176,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     new clsDiseaseTrackDomain(enmDiseaseTrackType.DeadCaseDiscuss);
                 long lngRes = this.m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref TrackRecordContent);
 
-                // A result of zero or less stops here, before the record is stored and before the
-                // line context is built.
+                // A result of zero or less leaves the record null, so only the empty form prints.
                 if (lngRes <= 0)
                 {
-                    return;
+                    m_objRecordContent = null;
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // loaded record.
             m_mthSetPrintValue();
             //控制打印内容
-            this.m_mthSetPrintContent(m_objPrintInfo);
+            this.m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
 
         }
 
@@ -287,7 +287,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     clsEmrPublicMethod.ShowInformationMessageBox("当从数据库读取时,调用" + "m_objGetPrintInfo" + "之前请首先调用m_mthSetPrintInfo函数");
                     return null;
                 }
-                // Loads lazily, once only: m_mthInitPrintContent clears m_blnWantInit.
+                // Loads lazily, once per m_mthSetPrintInfo: m_mthInitPrintContent clears m_blnWantInit.
                 if (m_blnWantInit)
                 {
                     m_mthInitPrintContent();
@@ -1052,7 +1052,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     for (int i = 0; i < intcount; i++)
                     {
                         myClass.m_lngGetEmpByNO(this.m_objContent.m_strAttendeeIDArr[i], ref emrEmployee);
-                        sbAttendeeArray.Append(emrEmployee.m_strLASTNAME_VCHR + emrEmployee.m_strTechnicalRank);
+                        sbAttendeeArray.Append(emrEmployee == null ? "" : emrEmployee.m_strLASTNAME_VCHR + emrEmployee.m_strTechnicalRank);
                         sbAttendeeArray.Append(" ");
                     }
                     p_objGrp.DrawString(sbAttendeeArray .ToString(), m_fotValueFont, Brushes.Black, m_intRecBaseX + 80, p_intPosY);
