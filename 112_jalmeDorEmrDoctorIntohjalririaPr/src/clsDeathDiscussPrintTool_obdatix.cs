@@ -184,6 +184,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             //设置打印所用的其它非表单
             this.m_objPatient = p_objPatient;
             this.m_objPrintInfo = new clsPrintInfo_DeathCaseDiscussRecord();
@@ -264,16 +265,16 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             {
                 this.m_objRecordsDomain = new clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.DeadCaseDiscuss);
                 long l_lngRes = this.m_objRecordsDomain.m_lngGetRecordContent(this.m_strRegisterID, this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref l_objRecordContent);
-                // When the record cannot be read, the method returns before the print context is
-                // built.
-                if (l_lngRes <= 0) return;
-                this.m_objRecordContent = (clsDeadCaseDiscussRecord_VO)l_objRecordContent;
+                // When the record cannot be read, the record stays null and only the frame, header
+                // and footer print.
+                this.m_objRecordContent = (l_lngRes <= 0) ? null : (clsDeadCaseDiscussRecord_VO)l_objRecordContent;
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
 
             m_mthSetPrintValue();
 
             m_mthSetPrintContent(this.m_objPrintInfo);
+            this.m_blnIsFromDataSource = true;
         }
 
         private void m_mthSetPrintValue()
@@ -799,7 +800,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 clsEmrEmployeeBase_VO l_objInfo = new clsEmrEmployeeBase_VO();
                 clsEmrPublicMethod l_objMethod = new clsEmrPublicMethod();
                 l_objMethod.m_lngGetEmpByNO(m_objContent.m_strCompereID, ref l_objInfo);
-                string l_strCompereInfo = l_objInfo.m_strLASTNAME_VCHR + " " + l_objInfo.m_strTechnicalRank;
+                string l_strCompereInfo = l_objInfo == null ? "" : l_objInfo.m_strLASTNAME_VCHR + " " + l_objInfo.m_strTechnicalRank;
 
 
                 p_objGrp.DrawString("主持人姓名、职务", m_fotSmallFont, Brushes.Black
