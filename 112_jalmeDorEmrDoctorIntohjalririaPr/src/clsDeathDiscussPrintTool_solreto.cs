@@ -211,6 +211,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // Calling this method selects database mode, and the print info is rebuilt from
             // scratch on every call.
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             m_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_DeathCaseDiscussRecord();
             if (m_objPatient != null)
@@ -278,7 +279,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthInitPrintContent()
         {
             // Cleared before the checks, so m_objGetPrintInfo triggers this method at most once
-            // per instance, even when it returns early.
+            // per m_mthSetPrintInfo call, even when it returns early.
             m_blnWantInit = false;
             if (m_objPrintInfo == null)
             {
@@ -301,16 +302,17 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // The open date formatted as "yyyy-MM-dd HH:mm:ss" is part of the record key.
                 // m_mthEndPrint formats it the same way for the update, so both must stay in step.
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecord);
-                // A failed load returns before the content and the line context are set.
-                if (lngRes <= 0) return;
+                // A failed load leaves the content empty, so the sections print nothing.
+                if (lngRes <= 0) m_objRecordContent = null;
                 // The domain was created for Dead_Case_Discuss_Type; any other content type throws
                 // InvalidCastException here.
-                m_objRecordContent = (clsDeadCaseDiscussRecord_VO)objRecord;
+                else m_objRecordContent = (clsDeadCaseDiscussRecord_VO)objRecord;
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
 
             m_mthSetPrintValue();
             m_mthSetPrintContent(m_objPrintInfo);
+            m_blnIsFromDataSource = true;
         }
 
         /// <summary>
@@ -1208,7 +1210,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     for (int i = 0; i < intConcent; i++)
                     {
                         objMethod.m_lngGetEmpByNO(m_objContent.m_strAttendeeIDArr[i], ref objEmp);
-                        strCons.Append(objEmp.m_strLASTNAME_VCHR + " " + objEmp.m_strTechnicalRank);
+                        strCons.Append(objEmp == null ? "" : objEmp.m_strLASTNAME_VCHR + " " + objEmp.m_strTechnicalRank);
                         // Entries are joined with "/" only between them, e.g. "name rank/name
                         // rank/name rank". An empty array prints an empty cell.
                         if (intConcent > 1 && (i + 1) != intConcent)
