@@ -108,6 +108,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 		public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
 		{
 			m_blnIsFromDataSource = true;
+			m_blnWantInit = true;
 			clsEmrPatient_VO objPatient = p_objPatient;
 			m_objPrintInfo = new clsPrintInfo_DeathRecordIn24Hours();
 			if (objPatient != null)
@@ -190,15 +191,18 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 				// The open date in this format is the record key. m_mthEndPrint uses the same
 				// format when it saves the first print date.
 				long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecord);
-				// On a failed read this returns before m_mthSetPrintValue, so the print context
-				// and the line content are not rebuilt.
+				// On a failed read the record content is cleared, so the record prints with empty
+				// fields.
 				if (lngRes <= 0)
 				{
-					return;
+					m_objRecordContent = null;
 				}
-				// If the record is of another type, the cast gives null and the record prints
-				// blank.
-				m_objRecordContent = objRecord as clsEMR_DeathRecordIn24HoursValue;
+				else
+				{
+					// If the record is of another type, the cast gives null and the record prints
+					// blank.
+					m_objRecordContent = objRecord as clsEMR_DeathRecordIn24HoursValue;
+				}
 			}
 			m_objPrintInfo.m_objRecordContent = m_objRecordContent;
 
