@@ -204,6 +204,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             clsEmrPatient_VO objPatient_VO = p_objPatient;
             //病区	科室	床号	姓名	性别	年龄	职业	国籍	出生地	民族	婚否	单位	单位电话	住址	电话	身份证号
 
@@ -294,11 +295,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 long lngResult = m_objRecordsDomain.m_lngGetRecordContent(
                     m_strRegisterID,m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"),//将打开时间精确到秒
                     ref objContent);
-                // On a failed read the method returns without rebuilding the print lines or
-                // attaching content to m_objPrintInfo.
+                // On a failed read no record content is used, and the blank form is built instead.
                 if (lngResult <= 0)
                 {
-                    return;
+                    objContent = null;
                 }
                 m_objRecordContent = (clsEMR_DeathRecordIn24HoursValue)objContent;
             }
