@@ -68,6 +68,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             this.m_objPatient = p_objPatient;
             this.m_objPrintInfo = new clsPrintInfo_DeathRecord();
             if (m_objPatient != null)
@@ -163,15 +164,14 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // The open date is passed in the same "yyyy-MM-dd HH:mm:ss" form as the
                 // first-print-date update in m_mthEndPrint.
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecordContent);
-                // A failed or empty read returns here, before the print lines are built or
-                // m_objPrintInfo receives the record.
-                if (lngRes <= 0) return;
-                m_objRecordContent = (clsDeadRecord_VO)objRecordContent;
+                // A failed or empty read leaves the record null, so each print item ends at once.
+                m_objRecordContent = lngRes <= 0 ? null : (clsDeadRecord_VO)objRecordContent;
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
 
             m_mthSetPrintValue();
             m_mthSetPrintContent((object)m_objPrintInfo);
+            m_blnIsFromDataSource = true;
         }
 
         /// <summary>
