@@ -84,6 +84,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             m_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_DeathRecord();
 
@@ -176,14 +177,14 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // The open date is formatted as "yyyy-MM-dd HH:mm:ss" here and in m_mthEndPrint.
                 // Both calls must use the same format to address the same record.
                 lngGetContent = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objContent);
-                // A non-positive result stops here, before the print info and line printers are
-                // built.
-                if (lngGetContent <= 0) return;
-                m_objRecordContent = (clsDeadRecord_VO)objContent;
+                // A non-positive result leaves the content null, so every line printer ends at
+                // once and only the heading and frame are drawn.
+                if (lngGetContent <= 0) m_objRecordContent = null;
+                else m_objRecordContent = (clsDeadRecord_VO)objContent;
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
         }
 
         /// <summary>
@@ -535,10 +536,10 @@ m_fotChildFont);
             clsPrintLineBase[] objLines = new clsPrintLineBase[]
             {
                 new clsPrintInPatientDate(),
-                new clsPrintoperatedate(),
                 new clsInHjalririaDiagnose(),
                 new clsFinallyDiagnose(),
                 new clsPrintCheckID(),
+                new clsPrintoperatedate(),
                 new clsInHjalririaCase(),
                 new clsInHjalririaProcess(),
                 new clsDeadProcess(),
