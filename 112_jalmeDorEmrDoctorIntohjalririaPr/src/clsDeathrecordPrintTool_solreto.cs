@@ -160,8 +160,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         private DateTime m_dtmOutDate = DateTime.MinValue;         //出院日期
 
         /// <summary>
-        /// m_mthSetPrintInfo does not set this back to true, so on the same instance
-        /// m_objGetPrintInfo loads at most once.
+        /// m_mthSetPrintInfo sets this back to true, so m_objGetPrintInfo loads once for each
+        /// patient set.
         /// </summary>
         private bool m_blnWantInit = true;
         private string m_strRegisterID = String.Empty;
@@ -192,6 +192,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             m_objPatient = p_objPatient;
 
             m_objPrintInfo = new clsPrintInfo_DeathRecord();
@@ -270,8 +271,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
         public void m_mthInitPrintContent()
         {
-            // The flag is cleared before the checks, so m_objGetPrintInfo runs this at most once,
-            // even when it fails.
+            // The flag is cleared before the checks, so m_objGetPrintInfo runs this at most once
+            // per m_mthSetPrintInfo, even when it fails.
             m_blnWantInit = false;
 
             if (m_objPrintInfo == null)
@@ -293,21 +294,20 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 m_objRecordsDomain = new clsDeathRecordDomain();
                 //目前openDate和旧的病程阶段时间保持一致
                 long res = this.m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecord);
-                // A non-positive result ends the call here, before any print line context is
-                // built.
+                // A non-positive result leaves the record null, so only the empty form prints.
                 if (res <= 0)
-                    return;
-
-                m_objRecordContent = (clsDeadRecord_VO)objRecord;
+                    m_objRecordContent = null;
+                else
+                    m_objRecordContent = (clsDeadRecord_VO)objRecord;
             }
             #endregion
 
-            // The content must be attached to m_objPrintInfo first, because the call below reads
-            // it back from there.
+            // The content is attached to m_objPrintInfo, where m_objGetPrintInfo and m_mthEndPrint
+            // read it.
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
 
             m_mthSetPrintValue();
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
 
         }
 
