@@ -59,6 +59,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, System.DateTime p_dtmOpenDate)
         {
             this.m_blnIsFromDataSource = true;
+            this.m_blnWantInit = true;
             clsEmrPatient_VO p_objEmrPatient_VO = p_objPatient;
 
             // Each call replaces the print info with a new object, so anything set by an earlier
@@ -225,8 +226,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         /// </summary>
         public object m_objGetPrintInfo()
         {
-            // Data-source mode loads the content lazily on the first call and never again. A later
-            // m_mthSetPrintInfo does not set m_blnWantInit back to true.
+            // Data-source mode loads the content lazily on the first call after each
+            // m_mthSetPrintInfo, which sets m_blnWantInit back to true.
             if (this.m_blnIsFromDataSource)
             {
                 if (this.m_objPrintInfo == null)
@@ -294,7 +295,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 {
                     //打印前尚未有打印记录，将本次打印时间写入数据库
                     if (((clsTrackRecordContent)this.m_objPrintInfo.m_objRecordContent).m_dtmFirstPrintDate == DateTime.MinValue)
-                    this.m_objRecordsDomain.m_lngUpdateFirstPrintDate(this.m_strRegisterID, this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ((clsTrackRecordContent)this.m_objPrintInfo.m_objRecordContent).m_dtmFirstPrintDate);
+                    this.m_objRecordsDomain.m_lngUpdateFirstPrintDate(this.m_strRegisterID, this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now);
                 }
             }
 
@@ -327,6 +328,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 new clsPrintInPatientLabStatus(),
                 new clsPrintSign()});
             this.m_objPrintLineContext.m_ObjPrintSign = new clsPrintRecordSign();
+            this.m_objPrintInfo.m_objRecordContent = p_objContent;
             // The record's discharge time replaces the print info's discharge date only when it is
             // set. Otherwise the date keeps its value, and the grid leaves it blank while it is
             // MinValue.
