@@ -72,6 +72,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
 
             m_objPrintInfo = new clsPrintInfo_EmergencyCaseHistory();
 
@@ -123,8 +124,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
         public void m_mthInitPrintContent()
         {
-            // Cleared before any check so m_objGetPrintInfo triggers at most one load, even when
-            // print info is missing or the read below fails.
+            // Cleared before any check so m_objGetPrintInfo triggers at most one load per
+            // m_mthSetPrintInfo, even when print info is missing or the read below fails.
             m_blnWantInit = false;
             if (m_objPrintInfo == null)
             {
@@ -148,21 +149,15 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // by register ID, while the guard above tests the inpatient ID.
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID,
                     m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref l_objContent);
-                // On a failed read, neither the print info's content nor the line context is
-                // rebuilt, so both keep what they held before.
-                if (lngRes <= 0)
-                {
-                    return;
-                }
-
-                // The cast throws InvalidCastException if the domain hands back any other content
-                // type.
-                m_objRecordContent = (clsEmergencyCaseHistory_VO)l_objContent;
+                // On a failed read the content is null, so only the header, frame, signs and
+                // footer print. The cast throws InvalidCastException if the domain hands back any
+                // other content type.
+                m_objRecordContent = lngRes <= 0 ? null : (clsEmergencyCaseHistory_VO)l_objContent;
             }
 
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
         }
 
         private void m_mthSetPrintValue()
@@ -190,8 +185,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 return;
             }
             // With this flag false, m_mthEndPrint skips the first-print date write and
-            // m_objGetPrintInfo no longer loads. m_mthInitPrintContent also passes through here,
-            // so the flag is false after it too.
+            // m_objGetPrintInfo no longer loads. m_mthInitPrintContent does not pass through here,
+            // so the flag stays true after it.
             m_blnIsFromDataSource = false;
             m_objPrintInfo = (clsPrintInfo_EmergencyCaseHistory)p_objPrintContent;
             m_objRecordContent = m_objPrintInfo.m_objRecordContent;
