@@ -117,17 +117,20 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // uses, so both address the same record. The key is m_strRegisterID, not the
                 // inpatient ID tested above.
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objContent);
-                // On a failed lookup the method returns before the print context is rebuilt, so
-                // the previous context and content stay in place.
+                // On a failed lookup the content is cleared, so the rebuilt context prints no
+                // record.
                 if (lngRes <= 0)
                 {
-                    return;
+                    m_objRecordContent = null;
                 }
-                m_objRecordContent = (clsEndometriosisRecord)objContent;
+                else
+                {
+                    m_objRecordContent = (clsEndometriosisRecord)objContent;
+                }
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objPrintInfo.m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
         }
 
         private void m_mthSetPrintValue()
