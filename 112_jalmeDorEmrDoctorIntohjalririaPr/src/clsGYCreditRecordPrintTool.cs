@@ -123,21 +123,15 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                    m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"),
                    ref _objTemp);
 
-                // On a failed read this returns before touching the print info or the line
-                // context, so content from an earlier call stays in place.
-                if (_lngRes <= 0)
-                {
-                    return;
-                }
-                // The stored record must be a clsGYCreditRecord_VO, or this cast throws.
-                m_objRecordContent = (clsGYCreditRecord_VO)_objTemp;
+                // On a failed read the content is cleared, so the rebuilt context prints no
+                // record. The stored record must be a clsGYCreditRecord_VO, or this cast throws.
+                m_objRecordContent = _lngRes <= 0 ? null : (clsGYCreditRecord_VO)_objTemp;
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            // This overload also clears m_blnIsFromDataSource, so after the first load from the
-            // database, later m_objGetPrintInfo calls no longer re-read the record, and
-            // m_mthEndPrint returns before its first-print update.
-            m_mthSetPrintContent(m_objPrintInfo);
+            // The line context is built directly, so m_blnIsFromDataSource stays set and
+            // m_mthEndPrint can store the first-print date.
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
 
         }
 
