@@ -151,12 +151,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     m_blnHaveMoreLine = true;
                     return;
                 }
-                // Once at least one line is printed, reaching the limit ends this column at the Y
-                // reached and records it in m_intEndY.
+                // Once at least one line is printed, reaching the limit pushes p_intPosY past the
+                // page and restarts the cursor, so the rest of the text continues on the next page.
                 if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
                 // Empty or missing text prints nothing and leaves m_intEndY at whatever it already
@@ -265,10 +266,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 else if (m_intTimes != 0 && p_intPosY + 80 > 1125)
                 {
                     // After some lines are printed, reaching the limit closes the box at the
-                    // larger of the current Y and m_intEndY, and stops.
-                    m_blnHaveMoreLine = false;
+                    // larger of the current Y and m_intEndY, and continues on the next page.
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("视力", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY += 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strVisionRAll == "")
@@ -373,8 +377,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strEyelidLAll == "")
@@ -560,8 +565,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strApparatusLacrimalisLAll == "")
@@ -649,9 +655,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && p_intPosY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("泪器", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY += 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strApparatusLacrimalisRAll == "")
@@ -753,8 +762,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strEyeballL == "")

@@ -41,11 +41,14 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     // The box is closed at the lower of the cursor and m_intEndY, the field the L
-                    // printers set when they stop. It is therefore never shorter than that extent.
+                    // printers set when they finish, and the rest follows on the next page.
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("眼球", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
 
@@ -143,7 +146,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             private Pen m_Pen = new Pen(Color.Black);
             /// <summary>
             /// Lines are placed at m_intTempY, not at p_intPosY. This printer leaves the caller's
-            /// cursor where it was, except in the too-low-on-page branch, and hands where its text
+            /// cursor where it was, except in the too-low-on-page branches, and hands where its text
             /// ended on through m_intEndY.
             /// </summary>
             public override void m_mthPrintNextLine(ref int p_intPosY, Graphics p_objGrp, System.Drawing.Font p_fntNormalText)
@@ -166,10 +169,11 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if ((m_intTimes != 0 && (m_intTempY + 80) > 1125))
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     // Once at least one line has been printed, coming within 80 of the 1125 limit
-                    // stops the section and hands its current Y on as m_intEndY.
-                    m_intEndY = m_intTempY;
+                    // pushes the cursor past the page, so the rest of the text continues there.
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
 
@@ -258,11 +262,14 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     // Page overflow after at least one line: the box is closed at the lower of the
-                    // cursor and m_intEndY, and the section stops.
+                    // cursor and m_intEndY, and the rest continues on the next page.
                     m_mthDrawRect("结膜", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
 
@@ -357,8 +364,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if ((m_intTimes != 0 && (m_intTempY + 80) > 1125))
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
 
@@ -437,9 +445,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("角膜", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
 
@@ -544,8 +555,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if ((m_intTimes != 0 && (m_intTempY + 80) > 1125))
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
 
@@ -624,9 +636,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("巩膜", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
 

@@ -35,14 +35,17 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && p_intPosY + 80 > 1125)
                 {
-                    // Reaching the page limit ends the section here. The box is closed at the
-                    // current row and no more lines are reported.
-                    m_blnHaveMoreLine = false;
+                    // Reaching the page limit closes the box at the current row, and the rest of
+                    // the text continues on the next page.
+                    m_blnHaveMoreLine = true;
                     // The box bottom is the larger of this Y and m_intEndY, so it never ends above
                     // m_intEndY. For example, a Y of 600 and an m_intEndY of 675 give a box down
                     // to 675.
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("晶体", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
 
@@ -135,8 +138,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         #endregion
         #region 玻璃体
         /// <summary>
-        /// Prints the VitreumL text on its own row counter, m_intTempY. While printing it never
-        /// moves the caller's p_intPosY, so the caller's Y stays at the row where this section
+        /// Prints the VitreumL text on its own row counter, m_intTempY. It moves the caller's
+        /// p_intPosY only for a page push, so the caller's Y stays at the row where this section
         /// began. When it finishes, it stores the row below its last line in m_intEndY. It draws no
         /// box.
         /// </summary>
@@ -173,10 +176,11 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    // Past the limit after the first row, the section stops. The last row reached
-                    // is saved in m_intEndY and p_intPosY is left as it was.
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    // Past the limit after the first row, p_intPosY is pushed past the page from
+                    // the last row reached, and the rest of the text continues there.
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
                
@@ -277,9 +281,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && p_intPosY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("玻璃体", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strVitreumRAll == "")
@@ -386,8 +393,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
              
@@ -480,9 +488,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && p_intPosY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("眼底", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strFundusRAll == "")
@@ -588,8 +599,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && m_intTempY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    m_intEndY = m_intTempY;
+                    m_blnHaveMoreLine = true;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
              
@@ -682,9 +694,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && p_intPosY + 80 > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     m_mthDrawRect("眼压", m_intStartY, p_intPosY, p_objGrp);
+                    p_intPosY = p_intPosY + 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null || m_objContent.m_strIntraoculartensionRAll == "")
