@@ -26,8 +26,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             private int m_intTimes;
             private int m_intTempY;
             /// <summary>
-            /// The left column stops once m_intTempY + 80 exceeds 1125. At 1050, for example, the
-            /// sum is 1130, so no further line prints there.
+            /// The left column moves to the next page once m_intTempY + 80 exceeds 1125. At 1050,
+            /// for example, the sum is 1130, so no further line prints on that page.
             /// </summary>
             public override void m_mthPrintNextLine(ref int p_intPosY, Graphics p_objGrp, Font p_fntNormalText)
             {
@@ -51,10 +51,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 //非第一次写一行都打不下，左写右不写
                 if (m_intTimes != 0 && (m_intTempY + 80) > 1125)
                 {
-                    // Once a line has printed, the rest of the left text is not printed, and the Y
-                    // reached is kept as m_intEndY for the frame.
-                    m_blnHaveMoreLine = false;
+                    // Once a line has printed, the rest of the left text moves on to the next page,
+                    // and the Y reached is kept as m_intEndY for the frame.
+                    m_blnHaveMoreLine = true;
                     m_intEndY = m_intTempY;
+                    p_intPosY = m_intTempY + 500;//手动把打印推下去换页
+                    m_intTimes = 0;
                     return;
                 }
 
@@ -153,12 +155,15 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    // When the next row would pass 1125, the rest of the right text is not
-                    // printed. The frame is closed at the lower of p_intPosY and m_intEndY.
-                    m_blnHaveMoreLine = false;
+                    // When the next row would pass 1125, the frame is closed at the lower of
+                    // p_intPosY and m_intEndY and the rest of the right text follows on the next page.
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     clsInPatientCaseHistory_EyeSZPrintTool.m_mthDrawRect("虹膜", clsInPatientCaseHistory_EyeSZPrintTool.m_intStartY,
                         p_intPosY, p_objGrp);
+                    p_intPosY += 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null
@@ -265,8 +270,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 //非第一次写一行都打不下，左写右不写
                 if (m_intTimes != 0 && (m_intTempY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     m_intEndY = m_intTempY;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
 
@@ -341,10 +348,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     clsInPatientCaseHistory_EyeSZPrintTool.m_mthDrawRect("前房", clsInPatientCaseHistory_EyeSZPrintTool.m_intStartY,
                         p_intPosY, p_objGrp);
+                    p_intPosY += 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null
@@ -443,8 +453,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 //非第一次写一行都打不下，左写右不写
                 if (m_intTimes != 0 && (m_intTempY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     m_intEndY = m_intTempY;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
 
@@ -519,10 +531,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 }
                 else if (m_intTimes != 0 && (p_intPosY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
+                    m_blnHaveMoreLine = true;
                     p_intPosY = p_intPosY > m_intEndY ? p_intPosY : m_intEndY;
                     clsInPatientCaseHistory_EyeSZPrintTool.m_mthDrawRect("瞳孔", clsInPatientCaseHistory_EyeSZPrintTool.m_intStartY,
                         p_intPosY, p_objGrp);
+                    p_intPosY += 500;
+                    m_intTimes = 0;
+                    m_intEndY = 0;
                     return;
                 }
                 if (m_objContent == null
@@ -618,10 +633,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 //非第一次写一行都打不下，左写右不写
                 if (m_intTimes != 0 && (m_intTempY + 80) > 1125)
                 {
-                    m_blnHaveMoreLine = false;
-                    // After the first line, overflow ends this column here. The Y reached becomes
-                    // the frame's lower bound.
+                    m_blnHaveMoreLine = true;
+                    // After the first line, overflow moves the rest of this column to the next
+                    // page. The Y reached becomes the frame's lower bound.
                     m_intEndY = m_intTempY;
+                    p_intPosY = m_intTempY + 500;
+                    m_intTimes = 0;
                     return;
                 }
 
