@@ -1637,6 +1637,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 this.m_blnIsFirstPrint = true;
                 this.m_blnHaveMoreLine = true;
                 this.m_intTimes = 0;
+                this.m_intCurrentPic = 0;
             }
         }
 
@@ -3043,12 +3044,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     this.m_blnHaveMoreLine = false;
                     return;
                 }
-                this.m_mthPrintPic(p_objGrp, ref p_intPosY);
                 this.m_blnHaveMoreLine = false;
+                this.m_mthPrintPic(p_objGrp, ref p_intPosY);
             }
             public override void m_mthReset()
             {
                 this.m_blnHaveMoreLine = true;
+                this.m_intCurrentPic = 0;
             }
         }
 

@@ -208,7 +208,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                     clsEmrEmployeeBase_VO objempWCFValueObj = null;//临时存储工号姓名数据
                                     clsEmrPublicMethod objEmrPubMethod = new clsEmrPublicMethod();
                                     objEmrPubMethod.m_lngGetEmpByNO(this.m_objContent.m_strPrimaryDiagnoseDocID, ref objempWCFValueObj);
-                                    strSignName = objempWCFValueObj.m_strLASTNAME_VCHR;
+                                    strSignName = objempWCFValueObj == null ? "" : objempWCFValueObj.m_strLASTNAME_VCHR;
                                 }
                             }
                         }
@@ -217,7 +217,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO objempWCFValueObj = null;//临时存储工号姓名数据
                             clsEmrPublicMethod objEmrPubMethod = new clsEmrPublicMethod();
                             objEmrPubMethod.m_lngGetEmpByNO(this.m_objContent.m_strPrimaryDiagnoseDocID, ref objempWCFValueObj);
-                            strSignName = objempWCFValueObj.m_strLASTNAME_VCHR;
+                            strSignName = objempWCFValueObj == null ? "" : objempWCFValueObj.m_strLASTNAME_VCHR;
                         }
 
 
@@ -320,7 +320,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
         }
         /// <summary>
-        /// Prints all pictures in a single call, and only when no earlier item has already printed
+        /// Prints the pictures, a row per call, and only when no earlier item has already printed
         /// them.
         /// </summary>
         private class clsPrintPic : clsPrintInPatientCaseInfo
@@ -332,12 +332,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     m_blnHaveMoreLine = false;
                     return;
                 }
-                m_mthPrintPic(p_objGrp, ref p_intPosY);
                 m_blnHaveMoreLine = false;
+                m_mthPrintPic(p_objGrp, ref p_intPosY);
             }
             public override void m_mthReset()
             {
                 m_blnHaveMoreLine = true;
+                m_intCurrentPic = 0;
             }
         }
         /// <summary>

@@ -953,7 +953,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     this.m_objPrintInfo = (clsPrintInfo_InPatientCaseHistory)objArr[1];
                     // The content's create date is copied into the outer static m_dtmCreatDate,
                     // which the patient block prints as 病史采集日期.
-                    m_dtmCreatDate = this.m_objContent.m_dtmCreateDate;
+                    if (this.m_objContent != null)
+                    {
+                        m_dtmCreatDate = this.m_objContent.m_dtmCreateDate;
+                    }
                 }
                 get
                 {
@@ -994,11 +997,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     int m_intHeight = this.m_objPrintInfo.m_objPicValueArr[0].intHeight;
                     int m_intWidth = this.m_objPrintInfo.m_objPicValueArr[0].intWidth;
                     // The 844 limit is separate from the page break. When a row of pictures would
-                    // pass it, nothing is drawn, Y is pulled back by 20, and m_blnHasPrintPic
-                    // stays false, so a later section tries again.
+                    // pass it, nothing is drawn, the section reports more to print and Y is pushed
+                    // 500 down, so the pictures follow on the next page.
                     if (p_intPosY + m_intHeight > 844)
                     {
-                        p_intPosY = p_intPosY - 20;
+                        this.m_blnHaveMoreLine = true;
+                        p_intPosY = p_intPosY + 500;
                         return;
                     }
                     int dPosX = m_intRecBaseX + 10;
@@ -2063,6 +2067,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 this.m_blnIsFirstPrint = true;
                 this.m_blnHaveMoreLine = true;
                 this.m_intTimes = 0;
+                this.m_intCurrentPic = 0;
             }
         }
         /// <summary>
@@ -2840,7 +2845,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO p_objEmr = null;
                                 clsEmrPublicMethod pb = new clsEmrPublicMethod();
                                 pb.m_lngGetEmpByNO(this.m_objContent.m_strPrimaryDiagnoseDocID, ref p_objEmr);
-                                m_strSignName = p_objEmr.m_strLASTNAME_VCHR;
+                                m_strSignName = p_objEmr == null ? "" : p_objEmr.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -2849,7 +2854,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO p_objEmr = null;
                             clsEmrPublicMethod pb = new clsEmrPublicMethod();
                             pb.m_lngGetEmpByNO(this.m_objContent.m_strPrimaryDiagnoseDocID, ref p_objEmr);
-                            m_strSignName = p_objEmr.m_strLASTNAME_VCHR;
+                            m_strSignName = p_objEmr == null ? "" : p_objEmr.m_strLASTNAME_VCHR;
                         }
 
                         // The date prints only under a name. With no name, neither prints, but Y
@@ -2975,12 +2980,13 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     this.m_blnHaveMoreLine = false;
                     return;
                 }
-                m_mthPrintPic(p_objGrp, ref p_intPosY);
                 this.m_blnHaveMoreLine = false;
+                m_mthPrintPic(p_objGrp, ref p_intPosY);
             }
             public override void m_mthReset()
             {
                 this.m_blnHaveMoreLine = true;
+                this.m_intCurrentPic = 0;
             }
 
         }

@@ -1542,6 +1542,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 this.m_blnHaveMoreLine = true;
                 this.m_blnIsFirstPrint = true;
                 m_intTimes = 0;
+                this.m_intCurrentPic = 0;
             }
         } // end of private class clsPrintInPatientLabStatus : clsPrintInPatientCaseInfo
 
@@ -2156,7 +2157,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO p_objEmpBaseVO = null;
                                 clsEmrPublicMethod _obj = new clsEmrPublicMethod();
                                 _obj.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, ref p_objEmpBaseVO);
-                                strSignedDocName = p_objEmpBaseVO.m_strLASTNAME_VCHR;
+                                strSignedDocName = p_objEmpBaseVO == null ? "" : p_objEmpBaseVO.m_strLASTNAME_VCHR;
                             }
 
                         }
@@ -2165,7 +2166,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO p_objEmpBaseVO = null;
                             clsEmrPublicMethod _obj = new clsEmrPublicMethod();
                             _obj.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, ref p_objEmpBaseVO);
-                            strSignedDocName = p_objEmpBaseVO.m_strLASTNAME_VCHR;
+                            strSignedDocName = p_objEmpBaseVO == null ? "" : p_objEmpBaseVO.m_strLASTNAME_VCHR;
                         }
 
                         // With no name found, neither name nor date is drawn, but the 60 units of
@@ -2278,9 +2279,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     m_blnHaveMoreLine = false;
                     return;
                 }
-                m_mthPrintPic(p_objGrp, ref p_intPosY);
-                // This section always ends after one call, whatever m_mthPrintPic set.
+                // This section ends after this call unless m_mthPrintPic asks for another row.
                 m_blnHaveMoreLine = false;
+                m_mthPrintPic(p_objGrp, ref p_intPosY);
 
             }
 
@@ -2288,6 +2289,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             {
 
                 this.m_blnHaveMoreLine = true;
+                this.m_intCurrentPic = 0;
             }
         } // end of private class clsPrintPic
         #endregion
