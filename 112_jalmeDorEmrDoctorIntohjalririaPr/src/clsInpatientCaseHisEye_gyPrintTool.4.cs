@@ -477,7 +477,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 {
                                     clsEmrEmployeeBase_VO clsemremployeebase_vo = null;
                                     new clsEmrPublicMethod().m_lngGetEmpByNO(base.m_objContent.m_strDiagnoseDoc, ref clsemremployeebase_vo);
-                                    str = clsemremployeebase_vo.m_strLASTNAME_VCHR;
+                                    str = clsemremployeebase_vo == null ? "" : clsemremployeebase_vo.m_strLASTNAME_VCHR;
                                 }
                             }
                             else
@@ -486,7 +486,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 // with the stored doctor number.
                                 clsEmrEmployeeBase_VO clsemremployeebase_vo2 = null;
                                 new clsEmrPublicMethod().m_lngGetEmpByNO(base.m_objContent.m_strDiagnoseDoc, ref clsemremployeebase_vo2);
-                                str = clsemremployeebase_vo2.m_strLASTNAME_VCHR;
+                                str = (clsemremployeebase_vo2 == null) ? "" : clsemremployeebase_vo2.m_strLASTNAME_VCHR;
                             }
                             // The name, and the date 20 units below it, are drawn only when a name
                             // was found. With no name the block stays blank, but its 60 units are
@@ -651,14 +651,14 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 {
                                     clsEmrEmployeeBase_VO clsemremployeebase_vo = null;
                                     new clsEmrPublicMethod().m_lngGetEmpByNO(base.m_objContent.m_strModifyDiagnoseDoctorID, ref clsemremployeebase_vo);
-                                    str = clsemremployeebase_vo.m_strLASTNAME_VCHR;
+                                    str = clsemremployeebase_vo == null ? "" : clsemremployeebase_vo.m_strLASTNAME_VCHR;
                                 }
                             }
                             else
                             {
                                 clsEmrEmployeeBase_VO clsemremployeebase_vo2 = null;
                                 new clsEmrPublicMethod().m_lngGetEmpByNO(base.m_objContent.m_strModifyDiagnoseDoctorID, ref clsemremployeebase_vo2);
-                                str = clsemremployeebase_vo2.m_strLASTNAME_VCHR;
+                                str = (clsemremployeebase_vo2 == null) ? "" : clsemremployeebase_vo2.m_strLASTNAME_VCHR;
                             }
                             if (!string.IsNullOrEmpty(str))
                             {

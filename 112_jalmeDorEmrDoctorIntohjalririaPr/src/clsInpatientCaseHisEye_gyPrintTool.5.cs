@@ -235,7 +235,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO emr = null;
                                 clsEmrPublicMethod publicMethod = new clsEmrPublicMethod();
                                 publicMethod.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref emr);
-                                m_strEmpName = emr.m_strLASTNAME_VCHR;
+                                m_strEmpName = emr == null ? "" : emr.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -243,7 +243,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO emr = null;
                             clsEmrPublicMethod publicMethod = new clsEmrPublicMethod();
                             publicMethod.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref emr);
-                            m_strEmpName = emr.m_strLASTNAME_VCHR;
+                            m_strEmpName = emr == null ? "" : emr.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(m_strEmpName))
                         {
@@ -414,7 +414,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO emr = null;
                                 clsEmrPublicMethod publicMethod = new clsEmrPublicMethod();
                                 publicMethod.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, ref emr);
-                                m_strEmpName = emr.m_strLASTNAME_VCHR;
+                                m_strEmpName = emr == null ? "" : emr.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -422,7 +422,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO emr = null;
                             clsEmrPublicMethod publicMethod = new clsEmrPublicMethod();
                             publicMethod.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, ref emr);
-                            m_strEmpName = emr.m_strLASTNAME_VCHR;
+                            m_strEmpName = emr == null ? "" : emr.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(m_strEmpName))
                         {
