@@ -46,6 +46,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // Switches back to database mode after any earlier m_mthSetPrintContent(object) call.
             // m_objGetPrintInfo and m_mthEndPrint both branch on this flag.
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
 
             clsMessageDomain objDomain = new clsMessageDomain();
             string strInTimes = "";
@@ -141,10 +142,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }
 
             //只有当为数据库记录时，才会查询记录中的数据，否则直接传入作为参数的记录
-            if (m_objPrintInfo.m_strInPatentID != "")
+            if (m_blnIsFromDataSource && m_objPrintInfo.m_strInPatentID != "")
             {
-                // Content is loaded only when there is an inpatient ID. Otherwise the content
-                // already held in m_objPrintInfo is used.
+                // Content is loaded only for database records with an inpatient ID. Otherwise the
+                // content already held in m_objPrintInfo is used.
                 m_objRecordsDomain = new clsBaseCaseHiseyeDomain(enmBaseCaseHistoryTypeInfo.InCaseModel);
                 m_objRecordsDomain.m_lngGetPrintInfo(m_strRegisterID,
                     DateTime.MinValue, out m_objPrintInfo.m_objContent, out m_objPrintInfo.m_objPicValueArr,
@@ -562,7 +563,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // preview starts at page 1 with all lines again.
             m_objPrintLineContext.m_mthReset();
             //设置打印起始位置
-            m_intYPos = 130;
+            m_intYPos = 205;
             //当前页码
             m_intCurrentPage = 1;
         }
