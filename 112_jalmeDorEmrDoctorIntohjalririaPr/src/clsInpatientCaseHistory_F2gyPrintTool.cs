@@ -114,9 +114,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 return;
             }
 
-            // The record is read from the domain only when an inpatient ID is present; otherwise
-            // the content already in m_objPrintInfo is printed.
-            if (m_objPrintInfo.m_strInPatentID != "")
+            // The record is read from the domain only when it comes from the data source and an
+            // inpatient ID is present; otherwise the content already in m_objPrintInfo is printed.
+            if (m_blnIsFromDataSource && m_objPrintInfo.m_strInPatentID != "")
             {
                 m_objRecordsDomain = new clsBaseCaseHistoryDomain(enmBaseCaseHistoryTypeInfo.InpatientCaseHistory);
                 // DateTime.MinValue is passed as the record date.
@@ -411,8 +411,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         /// <param name="p_objPrintArg">开始打印参数</param>
         private void m_mthBeginPrintSub(PrintEventArgs p_objPrintArg)
         {
-            // Every print pass, including each one started from the preview, reloads the record
-            // and rebuilds the parts.
+            // Every print pass, including each one started from the preview, rebuilds the parts,
+            // reloading the record when it comes from the data source.
             m_mthInitPrintContent();
         }
         #endregion
@@ -432,7 +432,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // SimSun font.
             Font fotNormalText = new System.Drawing.Font("", 10f);
             // Most parts print at most one line per call, so the break test runs between lines.
-            // The image routine and two diagnosis parts print more in a single call.
+            // The image routine prints more in a single call.
             while (m_objPrintLineContext.m_BlnHaveMoreLine)
             {
                 m_objPrintLineContext.m_mthPrintNextLine(ref m_intYPos, p_objPrintPageArg.Graphics, fotNormalText);
@@ -859,7 +859,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -868,7 +868,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -971,7 +971,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -980,7 +980,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -1833,6 +1833,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 m_blnIsFirstPrint = true;
                 m_blnHaveMoreLine = true;
                 m_intTimes = 0;
+                m_intCurrentPic = 0;
             }
         }
         #endregion
@@ -2510,7 +2511,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -2519,7 +2520,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strPrimaryDiagnoseDocID, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -2760,7 +2761,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -2769,7 +2770,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strDiagnoseDoc, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -2929,7 +2930,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strModifyDiagnoseDoctorID, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -2938,7 +2939,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strModifyDiagnoseDoctorID, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -3058,9 +3059,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     }
                     m_blnIsFirstPrint = false;
                 }
-                // Prints every remaining line in one call, with no room check between lines. The
-                // page loop therefore cannot break inside this diagnosis text.
-                while (m_objPrintContext.m_BlnHaveNextLine())
+                // Prints one line per call, so the page loop can break inside this diagnosis text.
+                if (m_objPrintContext.m_BlnHaveNextLine())
                 {
                     if (clsGlobalParameterSettingTool.s_strGetSysSettingValue("3031", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1")
                     {
@@ -3099,7 +3099,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -3108,7 +3108,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strAddDiagnoseDoctorID, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -3222,9 +3222,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     }
                     m_blnIsFirstPrint = false;
                 }
-                // As in clsPringAddDiagnose, all remaining lines print in one call, with no break
-                // test between them.
-                while (m_objPrintContext.m_BlnHaveNextLine())
+                // As in clsPringAddDiagnose, one line prints per call.
+                if (m_objPrintContext.m_BlnHaveNextLine())
                 {
                     if (clsGlobalParameterSettingTool.s_strGetSysSettingValue("3031", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) == "1")
                     {
@@ -3265,7 +3264,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                                 clsEmrEmployeeBase_VO oblEmployee = null;
                                 clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                                 objHelp.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, ref oblEmployee);
-                                strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                                strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                             }
                         }
                         else
@@ -3274,7 +3273,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                             clsEmrEmployeeBase_VO oblEmployee = null;
                             clsEmrPublicMethod objHelp = new clsEmrPublicMethod();
                             objHelp.m_lngGetEmpByNO(m_objContent.m_strBuChongDoctorID, ref oblEmployee);
-                            strEmpName = oblEmployee.m_strLASTNAME_VCHR;
+                            strEmpName = oblEmployee == null ? "" : oblEmployee.m_strLASTNAME_VCHR;
                         }
                         if (!string.IsNullOrEmpty(strEmpName) == true)
                         {
@@ -3402,8 +3401,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     m_blnHaveMoreLine = false;
                     return;
                 }
-                m_mthPrintPic(p_objGrp, ref p_intPosY);
                 m_blnHaveMoreLine = false;
+                m_mthPrintPic(p_objGrp, ref p_intPosY);
             }
 
             /// <summary>
@@ -3412,6 +3411,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             public override void m_mthReset()
             {
                 m_blnHaveMoreLine = true;
+                m_intCurrentPic = 0;
             }
         }
         #endregion
@@ -3433,7 +3433,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             public static bool m_blnHasPrintPic = false;
             /// <summary>
             /// Index of the next image to draw, so a wrapped row can resume at the right image. The
-            /// m_mthReset of the examination, diagnosis and handwork-sign parts sets it back to 0.
+            /// m_mthReset of every part that prints images sets it back to 0.
             /// </summary>
             public int m_intCurrentPic = 0;
             //常量
@@ -3477,11 +3477,12 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     int m_height = m_objPrintInfo.m_objPicValueArr[0].intHeight;
                     int m_width = m_objPrintInfo.m_objPicValueArr[0].intWidth;
                     // The whole first-image height must fit above y 844. If it does not, nothing
-                    // is drawn, Y moves up 20 px and m_blnHasPrintPic stays false, so a later part
-                    // may try again.
+                    // is drawn, the part reports more to print and Y is pushed 500 px down, so the
+                    // images follow on the next page.
                     if (p_intPosY + m_height > 844)
                     {
-                        p_intPosY = p_intPosY - 20;
+                        m_blnHaveMoreLine = true;
+                        p_intPosY = p_intPosY + 500;
                         return;
                     }
                     // Images start at x 70 (60 + 10), and each one moves x right by its own width
