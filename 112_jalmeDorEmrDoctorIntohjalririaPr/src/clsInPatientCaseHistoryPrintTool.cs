@@ -226,6 +226,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             this.m_blnIsFromDataSource = true;
+            this.m_blnWantInit = true;
             clsEmrPatient_VO clsepatient_vo = p_objPatient;
             this.m_objPrintInfo = new clsPrintInfo_InPatientCaseHistory();
             if (clsepatient_vo != null)

@@ -231,8 +231,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         /// <param name="p_dtmOpenDate">当前页所属的时间</param>
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
-            // m_blnWantInit is not reset here. Once content has been loaded, a later
-            // m_mthSetPrintInfo does not make m_objGetPrintInfo load again.
+            // m_blnWantInit is reset here, so a later m_mthSetPrintInfo makes
+            // m_objGetPrintInfo load the content again.
+            m_blnWantInit = true;
             m_blnIsFromDataSource = true;
             m_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_ObservationRecord();
@@ -345,11 +346,11 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // m_mthEndPrint. The first-print update must find the same record that was read
                 // here.
                 long nValue = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objRecordContent);
-                // On a failed or empty read this returns before m_objPrintInfo.m_objRecordContent
-                // and m_objPrintLineContext are set. Any earlier values stay as they were.
+                // On a failed or empty read the record content is treated as null, so the
+                // sections print nothing.
                 if (nValue <= 0)
                 {
-                    return;
+                    objRecordContent = null;
                 }
                 // A hard cast. The Observation track type has to return a clsObservationRecord_VO,
                 // or this throws InvalidCastException.
@@ -358,9 +359,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             this.m_objPrintInfo.m_objRecordContent = this.m_objRecordContent;
             this.m_mthSetPrintValue();
             // The call below goes through m_mthSetPrintContent(object), which also sets
-            // m_blnIsFromDataSource to false, so the print info built here is then treated as
-            // caller-supplied content.
+            // m_blnIsFromDataSource to false, so it is set back afterwards and the first print
+            // date is still saved.
             this.m_mthSetPrintContent(this.m_objPrintInfo);
+            this.m_blnIsFromDataSource = true;
         }
 
         private void m_mthSetPrintValue()
