@@ -41,6 +41,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             this.m_objPatient = p_objPatient;
 
             m_objPrintInfo = new clsPrintInfo_OutHjalriria();
@@ -134,7 +135,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objSrc);
                 if (lngRes <= 0)
                 {
-                    return;
+                    objSrc = null;
                 }
                 m_objRecordContent = (clsOutHjalririaRecordContent)objSrc;
             }
@@ -584,15 +585,15 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.Age));
             e.Graphics.DrawString("籍贯:", m_fotSmallFont, m_slbBrush,
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.Area_Title));
-            e.Graphics.DrawString(m_objPatient.m_strNATIVEPLACE_VCHR, m_fotSmallFont, m_slbBrush,
+            e.Graphics.DrawString(m_objPatient != null ? m_objPatient.m_strNATIVEPLACE_VCHR : "", m_fotSmallFont, m_slbBrush,
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.Area));
             e.Graphics.DrawString("职业:", m_fotSmallFont, m_slbBrush,
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.Bed_Title));
-            e.Graphics.DrawString(m_objPatient.m_strOCCUPATION_VCHR, m_fotSmallFont, m_slbBrush,
+            e.Graphics.DrawString(m_objPatient != null ? m_objPatient.m_strOCCUPATION_VCHR : "", m_fotSmallFont, m_slbBrush,
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.Bed));
             e.Graphics.DrawString("婚姻:", m_fotSmallFont, m_slbBrush,
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.InPatientID_Title));
-            e.Graphics.DrawString(m_objPatient.m_strMARRIED_CHR, m_fotSmallFont, m_slbBrush,
+            e.Graphics.DrawString(m_objPatient != null ? m_objPatient.m_strMARRIED_CHR : "", m_fotSmallFont, m_slbBrush,
                 m_objPageSetting.m_getCoordinatePoint(enmItemDefination.InPatientID));
         }
         #endregion
