@@ -65,6 +65,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             m_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_OutHjalriria();
 
@@ -179,6 +180,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     return;
                 }
                 m_objRecordContentOutIn24 = (clsOutHjalririaRecordContent)objContent;
+                m_objPrintInfo.m_objRecordContent = m_objRecordContentOutIn24;
             }
 
             if (m_objRecordContentOutIn24 != null)
