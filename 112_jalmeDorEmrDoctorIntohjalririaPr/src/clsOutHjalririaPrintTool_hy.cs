@@ -1092,6 +1092,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             m_objPatient = p_objPatient;
             // Each call creates a new print info, so values from a previous patient do not carry
             // over.
@@ -1164,8 +1165,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         int m_intYPos = 205;              //y轴起始位置
         public void m_mthInitPrintContent()
         {
-            // Cleared first, so m_objGetPrintInfo loads at most once, even when this method
-            // returns early.
+            // Cleared first, so m_objGetPrintInfo loads at most once per m_mthSetPrintInfo, even
+            // when this method returns early.
             m_blnWantInit = false;
             if (m_objPrintInfo == null)
             {
@@ -1191,6 +1192,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 //获取记录出错时，停止更新打印内容
                 if (lngRes <= 0)
                 {
+                    m_mthSetPrintContent(null, m_objPrintInfo.m_dtmFirstPrintDate);
                     return;
                 }
                 m_objRecordContent = (clsOutHjalririaRecordContent)conContext;
@@ -1204,7 +1206,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
      
             m_mthSetPrintValue();
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
         }
 
         DateTime dtmFirstPrintTime;
