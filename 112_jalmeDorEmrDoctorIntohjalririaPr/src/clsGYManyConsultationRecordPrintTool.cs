@@ -276,23 +276,18 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 // stay equal.
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref objMRecordsDomain);
 
-                // On a failed read the method returns before the package and line context are
-                // rebuilt. The previous record and print context stay in use.
-                if (lngRes <= 0)
-                {
-                    return;
-                }
-
-                // The content read must be a clsGYManyConsultationRecord_VO, otherwise this cast
-                // throws.
-                m_objRecordContent = (clsGYManyConsultationRecord_VO)objMRecordsDomain;
+                // On a failed read the content is cleared, so the rebuilt context prints no
+                // record. The content read must be a clsGYManyConsultationRecord_VO, otherwise
+                // this cast throws.
+                m_objRecordContent = lngRes <= 0 ? null : (clsGYManyConsultationRecord_VO)objMRecordsDomain;
             }
 
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            // This call ends in m_mthSetPrintContent, which clears m_blnIsFromDataSource. After
-            // this load, m_objGetPrintInfo returns the package without reading the database again.
+            // This call ends in m_mthSetPrintContent, which clears m_blnIsFromDataSource; it is set
+            // back so that m_mthEndPrint stores the first print date of the record read here.
             m_mthSetPrintContent(m_objPrintInfo);
+            m_blnIsFromDataSource = true;
         }
         private void m_mthSetPrintValue()
         {

@@ -128,6 +128,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
 
             m_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_OutHjalriria();
@@ -209,12 +210,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                     m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"),
                     ref objContentRowValue);
 
-                //当获取不到该病历的情况下退出本次初始化打印内容
-                if (lngResult <= 0)
-                {
-                    return;
-                }
-                m_objRecordContent = (clsOutHjalririaRecordContent)objContentRowValue;
+                //获取不到该病历时清空内容，不沿用上次的病历
+                m_objRecordContent = lngResult <= 0 ? null : (clsOutHjalririaRecordContent)objContentRowValue;
             }
 
             if(m_objRecordContent != null && m_dtmOutDate != DateTime.MinValue)
@@ -229,6 +226,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
             //设置打印内容
             m_mthSetPrintContent(m_objPrintInfo);
+            m_blnIsFromDataSource = true;
 
         }
 

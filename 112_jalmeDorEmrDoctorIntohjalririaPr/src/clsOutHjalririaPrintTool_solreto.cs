@@ -295,6 +295,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             // Selects database mode. m_objGetPrintInfo will then load the content on demand, and
             // m_mthEndPrint may store the first print date.
             this.m_blnIsFromDataSource = true;
+            this.m_blnWantInit = true;
             this.m_objPatient = p_objPatient;
 
             this.m_objPrintInfo = new clsPrintInfo_OutHjalriria();
@@ -407,13 +408,8 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 long lngGetResult = m_objRecordsDomain.m_lngGetRecordContent(this.m_strRegisterID,
                                                                              this.m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"),
                                                                              ref objTrackRecordContent);
-                // On a failed or empty load this returns before the print line context is built,
-                // so m_mthSetPrintContent has not run for this instance.
-                if (lngGetResult <= 0)
-                {
-                    return;
-                }
-                this.m_objRecordContent = (clsOutHjalririaRecordContent)objTrackRecordContent;
+                // A failed or empty load gives a null record, so only the frame lines print.
+                this.m_objRecordContent = lngGetResult <= 0 ? null : (clsOutHjalririaRecordContent)objTrackRecordContent;
             }
 
             // A discharge date passed through m_mthSetOutDateValue replaces the stored one. It
@@ -427,6 +423,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             m_mthSetPrintValue();
             //将打印数据直接放到页面.
             this.m_mthSetPrintContent(this.m_objPrintInfo);
+            this.m_blnIsFromDataSource = true;
         }
 
         /// <summary>

@@ -429,18 +429,21 @@ namespace jalmeDor.Emr.Doctor.Qc.Gui
                 // The open date, formatted to the second, identifies the record together with the
                 // register ID. m_mthEndPrint uses the same format for its update.
                 long m_lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref p_objTrackRecordContent);
-                // A non-positive result returns here, before m_objRecordContent and the print
-                // context are replaced, so the values from any earlier load stay in use.
+                // A non-positive result leaves the content null, so the print context is rebuilt
+                // without any values from an earlier load.
                 if (m_lngRes <= 0)
                 {
-                    return;
+                    this.m_objRecordContent = null;
                 }
-                this.m_objRecordContent = (clsMedicalRatingRecord)p_objTrackRecordContent;
+                else
+                {
+                    this.m_objRecordContent = (clsMedicalRatingRecord)p_objTrackRecordContent;
+                }
             }
             m_objPrintInfo.m_objRecordContent = this.m_objRecordContent;
             m_mthSetPrintValue();
             // 打印内容赋值考核表
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objPrintInfo.m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
         }
 
         private void m_mthSetPrintValue()

@@ -2077,16 +2077,14 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID,
                                                                        m_objPrintInfo.m_dtmOpenDate.ToString(
                                                                            "yyyy-MM-dd HH:mm:ss"), ref objRecord);
-                // On a failed lookup the method returns before the print content is rebuilt, so
-                // whatever content was built earlier stays in place.
-                if (lngRes <= 0)
-                    return;
-                // Direct cast, so a record of another type throws InvalidCastException here.
-                m_objRecordContent = (clsChildInpatienteValuate_VO)objRecord;
+                // On a failed lookup the content is cleared, so nothing built earlier stays in
+                // place. Direct cast, so a record of another type throws InvalidCastException here.
+                m_objRecordContent = lngRes <= 0 ? null : (clsChildInpatienteValuate_VO)objRecord;
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
             m_mthSetPrintContent(m_objPrintInfo);
+            m_blnIsFromDataSource = true;
         }
 
         /// <summary>

@@ -345,6 +345,7 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             // m_mthEndPrint can store the same value that was prepared for this print.
             m_mthSetPrintValue();        //增加保存第一次打印时间功能
             m_mthSetPrintContent(m_objPrintInfo);
+            m_blnIsFromDataSource = true;
         }
 
         private void m_mthSetPrintValue()
@@ -372,8 +373,8 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             }
 
             // This marks the content as handed in rather than read here. m_mthEndPrint skips the
-            // first-print-date update while this flag is false, and m_mthInitPrintContent reaches
-            // this method too.
+            // first-print-date update while this flag is false; m_mthInitPrintContent reaches
+            // this method too and sets the flag back afterwards.
             m_blnIsFromDataSource = false;
             m_objPrintInfo = (clsPrintInfo_PatientTumEaluationValue)p_objPrintContent;
             m_objRecordContent = m_objPrintInfo.m_objRecordContent;
