@@ -42,24 +42,23 @@ namespace jalmeDor.Emr.Doctor.Qc.Gui
                 clsMessageBox.Show("请选定一行记录");
                 return;
             }
-            else if(dgvRecord.SelectedCells[8].Value.ToString()=="0")
+            else if(dgvRecord.SelectedRows[0].Cells[Column9.Index].Value.ToString()=="0")
             {
                 clsMessageBox.Show("此记录未锁定，请选择锁定的记录解锁");
                 return;
             }
             else
             {
-                // The positions used below index SelectedCells, not named columns, so they depend
-                // on the grid's column layout and selection.
+                // The values below are read from the selected row through the grid's bound columns.
                 clszanshiContent_sb objcontent = new clszanshiContent_sb();
                 // The unlock time is stored as text in the current culture's date format.
                 objcontent.m_strCREATEDATE = System.DateTime.Now.ToString();
                 // LOCKID records the employee number of the user doing the unlock.
                 objcontent.m_strLOCKID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPNO_CHR;
-                objcontent.m_strINPATIENTID = dgvRecord.SelectedCells[0].Value.ToString();
-                objcontent.m_strINPATIENTDATE=dgvRecord.SelectedCells[1].Value.ToString();
-                objcontent.m_stremployid = dgvRecord.SelectedCells[3].Value.ToString();
-                objcontent.m_strRegistid = dgvRecord.SelectedCells[2].Value.ToString();
+                objcontent.m_strINPATIENTID = dgvRecord.SelectedRows[0].Cells[Column3.Index].Value.ToString();
+                objcontent.m_strINPATIENTDATE=dgvRecord.SelectedRows[0].Cells[Column5.Index].Value.ToString();
+                objcontent.m_stremployid = dgvRecord.SelectedRows[0].Cells[Column4.Index].Value.ToString();
+                objcontent.m_strRegistid = dgvRecord.SelectedRows[0].Cells[Column14.Index].Value.ToString();
                 Assembly asm = Assembly.LoadFrom(Application.StartupPath + "\\Emr.Base.Gui.dll");
                 object obj = asm.CreateInstance("jalmeDor.Emr.Base.Gui.clszanshiDomain");
                 dynamic _biz = obj;
