@@ -603,7 +603,7 @@ namespace Emr.EditorModule
             if (docimg.ContainsKey(p_strCaseTemplateId))
             {
                 clsCaseTemp = docimg[p_strCaseTemplateId];
-                if (!clsCaseTemp.m_strCaseXaml.Contains(">"))
+                if (clsCaseTemp != null && !clsCaseTemp.m_strCaseXaml.Contains(">"))
                 {
                     return 1;
                 }
@@ -1174,7 +1174,7 @@ namespace Emr.EditorModule
             try
             {
                 RunModeClient = clsServiceProxyFactory.Create<Inf_clsRunModeEditorSvc>();
-                RunModeClient.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
+                lngRes = RunModeClient.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
             }
             catch (Exception ex)
             {
