@@ -37,7 +37,6 @@ namespace Emr.EditorModule
             frmEditorWpf objEditorWpf = new frmEditorWpf();
             this.ctlElement1.Child = objEditorWpf;
             objEditorWpf.m_mthShow();
-            objEditorWpf.OpenForm("0000991559", "", "000000005892", "0000572", "0000991559", null);   
 
             this.Show();
         }
