@@ -164,7 +164,7 @@ namespace Emr.EditorSet.Gui
                     break;
                 case "设计诊断和检验、检查的关系":
                     this.tabItemDia.IsSelected = true;
-                    this.tIteBlock.IsSelected = true;
+                    this.tabItemDia2.IsSelected = true;
                     break;
                 case "配置病历文书的时限关系":
                     this.tabItem1.IsSelected = true;
