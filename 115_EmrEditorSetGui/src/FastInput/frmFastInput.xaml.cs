@@ -21,8 +21,8 @@ namespace Emr.EditorSet.Gui.FastInput
     public partial class frmFastInput : Window
     {
         /// <summary>
-        /// Maps a block name to its item texts in file order. It is never cleared, so a second
-        /// import adds to the first and a repeated name merges its items.
+        /// Maps a block name to its item texts in file order. It is cleared after each run, so a
+        /// second import before a run adds to the first and a repeated name merges its items.
         /// </summary>
         Dictionary<string, List<string>> KeysAndElements = new Dictionary<string, List<string>>();
         clsTextBlockDomain m_objDomain = new clsTextBlockDomain();
@@ -175,6 +175,7 @@ namespace Emr.EditorSet.Gui.FastInput
                         
                         
                     }
+                    KeysAndElements.Clear();
                 }));
         }
 
