@@ -50,6 +50,7 @@ namespace Emr.EditorSet.Gui
                     intTemplateIndex = _TextblockRel.m_intTextBlockType;
             }
 
+            TmpSelected = null;
             switch (intTemplateIndex)
             {
                 case 1:
@@ -110,8 +111,8 @@ namespace Emr.EditorSet.Gui
             }
 
 
-            // TmpSelected is a property, not a local, so the value chosen here is still there on
-            // the next call.
+            // TmpSelected is reset at the start of each call, so an earlier item's template is not
+            // reused.
             return TmpSelected;
         }
 
