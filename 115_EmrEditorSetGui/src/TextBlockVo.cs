@@ -275,7 +275,7 @@ namespace Emr.EditorSet.Gui
         public string m_strIsSelectBlock
         {
             get { return IsSelectBlock; }
-            set { IsSelectBlock = value; OnPropertyChanged("IsSingleSelect"); }
+            set { IsSelectBlock = value; OnPropertyChanged("m_strIsSelectBlock"); }
         }
 
         private bool blnIsSelect;
