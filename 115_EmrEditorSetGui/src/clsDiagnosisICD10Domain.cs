@@ -104,6 +104,7 @@ namespace Emr.EditorSet.Gui
             }
             catch (Exception ex)
             {
+                lngret = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件clsDiagnosisICD10SetSvc_Modify)操作异常，" + ex.Message);
             }
@@ -161,6 +162,7 @@ namespace Emr.EditorSet.Gui
             }
             catch (Exception ex)
             {
+                lngret = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件clsDiagnosisICD10SetSvc_Modify)操作异常，" + ex.Message);
             }
@@ -362,6 +364,7 @@ namespace Emr.EditorSet.Gui
             }
             catch (Exception ex)
             {
+                lngret = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件clsDiagnosisICD10SetSvc_Modify)操作异常，" + ex.Message);
             }
@@ -442,8 +445,7 @@ namespace Emr.EditorSet.Gui
         public long m_lngGetDiagnoseIDCount(string p_deptID, string p_strHjalririaDiagnoseId, out int count)
         {
             long lngret = 0;
-            // A thrown exception leaves count at 0 and the return at 0, which reads the same as
-            // finding no duplicate hjalriria diagnosis for the department.
+            // A thrown exception leaves count at 0 and sets the return to -1.
             count = 0; ;
             Inf_clsDiagnosisICD10SetSvc client = null;
             try
@@ -453,6 +455,7 @@ namespace Emr.EditorSet.Gui
             }
             catch (Exception ex)
             {
+                lngret = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件clsTimeLimitSvc)操作异常，" + ex.Message);
             }
@@ -747,6 +750,7 @@ namespace Emr.EditorSet.Gui
             }
             catch (Exception ex)
             {
+                lngret = -1;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError("连接中间件clsTimeLimitSvc)操作异常，" + ex.Message);
             }
