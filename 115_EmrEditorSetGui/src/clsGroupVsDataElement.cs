@@ -133,8 +133,8 @@ namespace Emr.EditorSet.Gui
             if (p_objData != null && p_objData is GroupVsDataElementVo)
             {
                 GroupVsDataElementVo data = p_objData as GroupVsDataElementVo;
-                return data.m_strGroupCode.IndexOf(strKey,StringComparison.CurrentCultureIgnoreCase) >= 0
-                    || data.m_strGroupName.IndexOf(strKey,StringComparison.CurrentCultureIgnoreCase) >= 0
+                return (data.m_strGroupCode ?? string.Empty).IndexOf(strKey,StringComparison.CurrentCultureIgnoreCase) >= 0
+                    || (data.m_strGroupName ?? string.Empty).IndexOf(strKey,StringComparison.CurrentCultureIgnoreCase) >= 0
                     || data.m_strDataElementCode.IndexOf(strKey,StringComparison.CurrentCultureIgnoreCase) >= 0
                     || data.m_strDataElementName.IndexOf(strKey,StringComparison.CurrentCultureIgnoreCase) >= 0;
             }
@@ -146,10 +146,10 @@ namespace Emr.EditorSet.Gui
 
         private void ckbSelectedAll_Checked(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<CaseVo> objDels = (this.dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<CaseVo>);
+            ObservableCollection<GroupVsDataElementVo> objDels = (this.dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<GroupVsDataElementVo>);
             if (objDels != null)
             {
-                foreach (CaseVo item in objDels)
+                foreach (GroupVsDataElementVo item in objDels)
                 {
                     item.m_blnIsSelect = true;
                 }
@@ -158,10 +158,10 @@ namespace Emr.EditorSet.Gui
 
         private void ckbSelectedAll_Unchecked(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<CaseVo> objDels = (this.dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<CaseVo>);
+            ObservableCollection<GroupVsDataElementVo> objDels = (this.dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<GroupVsDataElementVo>);
             if (objDels != null)
             {
-                foreach (CaseVo item in objDels)
+                foreach (GroupVsDataElementVo item in objDels)
                 {
                     item.m_blnIsSelect = false;
                 }

@@ -184,11 +184,11 @@ namespace Emr.EditorSet.Gui
 
         private void ckbSelectedAll_Checked(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<CaseVo> objSource = dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<CaseVo>;
+            ObservableCollection<BaseCaseVsBuisnessVo> objSource = dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<BaseCaseVsBuisnessVo>;
 
             if (objSource != null)
             {
-                foreach (CaseVo objVo in objSource)
+                foreach (BaseCaseVsBuisnessVo objVo in objSource)
                 {
                     objVo.m_blnIsSelect = true;
                 }
@@ -197,11 +197,11 @@ namespace Emr.EditorSet.Gui
 
         private void ckbSelectedAll_Unchecked(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<CaseVo> objSource = dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<CaseVo>;
+            ObservableCollection<BaseCaseVsBuisnessVo> objSource = dgBaseCaseVsBusiness.ItemsSource as ObservableCollection<BaseCaseVsBuisnessVo>;
 
             if (objSource != null)
             {
-                foreach (CaseVo objVo in objSource)
+                foreach (BaseCaseVsBuisnessVo objVo in objSource)
                 {
                     objVo.m_blnIsSelect = false;
                 }

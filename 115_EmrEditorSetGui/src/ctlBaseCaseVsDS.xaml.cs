@@ -154,7 +154,7 @@ namespace Emr.EditorSet.Gui
         /// <param name="e"></param>
         private void ckbSelectedAll_Checked(object sender, RoutedEventArgs e)
         {
-            var processItems = this.dgBaseCaseVsDS.ItemsSource as ObservableCollection<CaseVo>;
+            var processItems = this.dgBaseCaseVsDS.ItemsSource as ObservableCollection<BaseCaseVsDataSetVo>;
             if (processItems != null)
             {
                 foreach (var item in processItems)
@@ -171,7 +171,7 @@ namespace Emr.EditorSet.Gui
         /// <param name="e"></param>
         private void ckbSelectedAll_Unchecked(object sender, RoutedEventArgs e)
         {
-            var processItems = this.dgBaseCaseVsDS.ItemsSource as ObservableCollection<CaseVo>;
+            var processItems = this.dgBaseCaseVsDS.ItemsSource as ObservableCollection<BaseCaseVsDataSetVo>;
             if (processItems != null)
             {
                 foreach (var item in processItems)
