@@ -256,8 +256,8 @@ namespace Emr.EditorSet.Gui
                 if (s_intMode == s_intModeYZ_WS)
                 {
                     // If the box holds text, clearing it raises textBox2_TextChanged. That handler
-                    // empties lisSelectionZalraNexcord and resets the document lock before the
-                    // cascade marks documents.
+                    // rebuilds lisSelectionZalraNexcord from the ticked documents and resets the
+                    // document lock before the cascade marks documents.
                     textBox2.Text = "";
                     s_mthCascadingSelectionForYZ(curuserinfo);
                 }
@@ -308,6 +308,7 @@ namespace Emr.EditorSet.Gui
                 // the full list below.
                 ObservableCollection<clsAdviceType> listT = new ObservableCollection<clsAdviceType>();
                 listT = dgAdviceType.ItemsSource as ObservableCollection<clsAdviceType>;
+                if (listT != null)
                 foreach (var item in listT)
                 {
                     if (item.m_blnTypeSelect)
@@ -329,8 +330,8 @@ namespace Emr.EditorSet.Gui
                 if (s_intMode == s_intModeWS_YZ)
                 {
                     // If the box holds text, clearing it raises textAdviceProject_TextChanged.
-                    // That handler empties lisSelectionOrderDic and resets the order lock, before
-                    // the grid is rebound below.
+                    // That handler rebuilds lisSelectionOrderDic from the ticked orders and resets
+                    // the order lock, before the grid is rebound below.
                     textAdviceProject.Text = "";
                     // Rebinding to lstAllOrder makes the cascade match against every order item
                     // from the last load without a category, not a category subset.
@@ -815,15 +816,25 @@ namespace Emr.EditorSet.Gui
         private void textAdviceProject_TextChanged(object sender, TextChangedEventArgs e)
         {
             string text = textAdviceProject.Text;
-            // Changing the search drops the order selection and the lock, so the next tick
-            // cascades afresh.
+            // Changing the search keeps only the ticked orders in the selection and drops the
+            // lock, so the next tick cascades afresh.
             lisSelectionOrderDic.Clear();
             objSynLock = new clsOrderDic();
             yzhasrun = false;
             ObservableCollection<clsOrderDic> listNew = dgAdviceProject.ItemsSource as ObservableCollection<clsOrderDic>;
+            if (listNew != null)
+            {
+                foreach (var item in listNew)
+                {
+                    if (item.m_blnIsProjectSelect)
+                        lisSelectionOrderDic.Add(item);
+                }
+            }
             // The filter sits on the collection's shared default view, so it stays with that
             // collection if the collection is bound again later.
             ICollectionView icv = System.Windows.Data.CollectionViewSource.GetDefaultView(dgAdviceProject.ItemsSource);
+            if (icv == null)
+                return;
             if (cboxAdviceProject.SelectedIndex == 0)
             {
                 icv.Filter = dataAdviceProjectFilter1;
@@ -865,12 +876,20 @@ namespace Emr.EditorSet.Gui
         private void textBox2_TextChanged(object sender, TextChangedEventArgs e)
         {
             string text = textBox2.Text;
-            // Changing the search drops the document selection and the lock, so the next tick
-            // cascades afresh.
+            // Changing the search keeps only the ticked documents in the selection and drops the
+            // lock, so the next tick cascades afresh.
             lisSelectionZalraNexcord.Clear();
             objSynMe = new clsMedicalRecord();
             wshasrun = false;
             ObservableCollection<clsMedicalRecord> listNew = dgMedicalRecord.ItemsSource as ObservableCollection<clsMedicalRecord>;
+            if (listNew != null)
+            {
+                foreach (var item in listNew)
+                {
+                    if (item.m_blnMedicalSelect)
+                        lisSelectionZalraNexcord.Add(item);
+                }
+            }
             ICollectionView icv = System.Windows.Data.CollectionViewSource.GetDefaultView(dgMedicalRecord.ItemsSource);
             icv.Filter = datatextBox2Filter;
         }
