@@ -213,18 +213,19 @@ namespace Emr.EditorSet.Gui
         private void txtkeyWord_KeyDown(object sender, KeyEventArgs e)
         {
             // Only Enter reapplies the filter. Typing alone leaves the grid unchanged.
-            if (e.Key == Key.Enter)
+            if (e.Key == Key.Enter && dgDataSetVsDataElement.ItemsSource != null)
                 CollectionViewSource.GetDefaultView(dgDataSetVsDataElement.ItemsSource).Refresh();
         }
 
         private void btnSearch_Click(object sender, RoutedEventArgs e)
         {
-            CollectionViewSource.GetDefaultView(dgDataSetVsDataElement.ItemsSource).Refresh();
+            if (dgDataSetVsDataElement.ItemsSource != null)
+                CollectionViewSource.GetDefaultView(dgDataSetVsDataElement.ItemsSource).Refresh();
         }
 
         private void ckbSelectedAll_Checked(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<CaseVo> m_objDataSource = dgDataSetVsDataElement.ItemsSource as ObservableCollection<CaseVo>;
+            ObservableCollection<DataSetVsDataElementVo> m_objDataSource = dgDataSetVsDataElement.ItemsSource as ObservableCollection<DataSetVsDataElementVo>;
             if (m_objDataSource != null)
             {
                 foreach (var item in m_objDataSource)
@@ -236,7 +237,7 @@ namespace Emr.EditorSet.Gui
 
         private void ckbSelectedAll_Unchecked(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<CaseVo> m_objDataSource = dgDataSetVsDataElement.ItemsSource as ObservableCollection<CaseVo>;
+            ObservableCollection<DataSetVsDataElementVo> m_objDataSource = dgDataSetVsDataElement.ItemsSource as ObservableCollection<DataSetVsDataElementVo>;
             if (m_objDataSource != null)
             {
                 foreach (var item in m_objDataSource)
@@ -402,6 +403,8 @@ namespace Emr.EditorSet.Gui
             }
 
             clsEmrDataStandardsMoudel dicSet = cbxDataSet.SelectedItem as clsEmrDataStandardsMoudel;
+            // Selecting the form's data set on the left reloads the grid with that set's mappings.
+            dgDataSet.SelectedItem = dicSet;
             clsEmrDataStandardsMoudel dic = cbxGroup.SelectedItem as clsEmrDataStandardsMoudel;
             GroupVsDataElementVo dataElementVo = cbxDataElement.SelectedItem as GroupVsDataElementVo;
 
