@@ -194,14 +194,15 @@ namespace Emr.EditorSet.Gui
 
         private void btnSearch_Click(object sender, RoutedEventArgs e)
         {
-            // Refresh re-runs m_blnFilter over every row. It needs the right grid to have an
-            // ItemsSource, which exists only after a base case has been selected.
-            CollectionViewSource.GetDefaultView(dgDataSetVsDataElement.ItemsSource).Refresh();
+            // Refresh re-runs m_blnFilter over every row. The right grid has an ItemsSource only
+            // after a base case has been selected; before that nothing is refreshed.
+            if (dgDataSetVsDataElement.ItemsSource != null)
+                CollectionViewSource.GetDefaultView(dgDataSetVsDataElement.ItemsSource).Refresh();
         }
 
         private void txtkeyWord_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Return)
+            if (e.Key == Key.Return && dgDataSetVsDataElement.ItemsSource != null)
                 CollectionViewSource.GetDefaultView(dgDataSetVsDataElement.ItemsSource).Refresh();
         }
 
