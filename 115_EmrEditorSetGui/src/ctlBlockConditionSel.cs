@@ -84,9 +84,9 @@ namespace Emr.EditorSet.Gui
         {
             // IsOpen is two-way bound to the toggle button, so closing here also unchecks it, and
             // the next click checks it again and reloads.
-            this.ctlPopup.IsOpen = false; if (dgConditions.SelectedItem != null)
+            if (dgConditions.SelectedItem != null)
             {
-
+                this.ctlPopup.IsOpen = false;
                 SelectedBlockCondt = dgConditions.SelectedItem as clsTextBlockRelCondition;
             }
         }
