@@ -302,17 +302,19 @@ namespace Emr.EditorSet.Gui
                     {
                         MessageBox.Show("添加失败");
                     }
+                    else
+                    {
+                        var tabitem = new TabItem();
+                        tabitem.Header = objGrade.m_strTitle;
+                        tabitem.Tag = objGrade;
 
-                    var tabitem = new TabItem();
-                    tabitem.Header = objGrade.m_strTitle;
-                    tabitem.Tag = objGrade;
+                        //创建界面
 
-                    //创建界面
-
-                    tabitem.Content = new ctlCaseGradeItem(objGrade); ;
+                        tabitem.Content = new ctlCaseGradeItem(objGrade); ;
 
 
-                    this.tabGrade.Items.Add(tabitem);
+                        this.tabGrade.Items.Add(tabitem);
+                    }
 
                 }
                 catch (Exception ex)
