@@ -441,6 +441,7 @@ namespace Emr.EditorSet.Gui
           clsclsDiagnosisItemVO dVo = new clsclsDiagnosisItemVO();
           dVo.m_strGroupID = m.m_strGroupID;
           dVo.m_strItemDetailID = m.m_strItemDetailID;
+          dVo.m_strItemFieldID = m.m_strItemFieldID;
           dVo.m_strItemFieldName = m.m_strItemFieldName;
           dVo.m_strItemValueField = m.m_strItemValueField;
           dVo.m_strTableName = m.m_strTableName;
