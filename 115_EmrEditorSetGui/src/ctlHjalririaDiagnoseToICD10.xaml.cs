@@ -758,6 +758,7 @@ namespace Emr.EditorSet.Gui
             this.txtHjalririaDiagnoseName.Text = "";
             this.txtICD10Id.Text = "";
             this.txtICD10Name.Text = "";
+            buttonStyle = 0;
         }
 
         /// <summary>
