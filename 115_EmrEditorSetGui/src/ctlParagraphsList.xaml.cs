@@ -237,7 +237,7 @@ where childItem : DependencyObject
                 var rbDiagnosis = (RadioButton)template.FindName("rbtnDiagnosis", detailsPresenter);
                 var cb_isconsistent = (CheckBox)template.FindName("cb_isConsistent", detailsPresenter);
                 var rtxt = (RichTextBox)template.FindName("rtxtContent", detailsPresenter);
-                var content = new System.Windows.Documents.TextRange(this.rtxtContent.Document.ContentStart, this.rtxtContent.Document.ContentEnd);
+                var content = new System.Windows.Documents.TextRange(rtxt.Document.ContentStart, rtxt.Document.ContentEnd);
                 // The limit counts trimmed plain text only, so formatting and field markup do not
                 // count. Above 1500 characters nothing is saved.
                 if (content.Text.Trim().Length > 1500)
