@@ -69,7 +69,8 @@ namespace Emr.EditorSet.Gui {
         private TextBlockExtType tbetCurrentType;
 
         /// <summary>
-        /// Set when a judgement block is opened for editing, and cleared by btnAddCancel_Click.
+        /// Set when a judgement block is opened for editing. Cleared when another block is opened
+        /// and by btnAddCancel_Click and btnCancel_Click1.
         /// </summary>
         private bool m_blnEditingJudgement = false;
 
@@ -250,6 +251,8 @@ namespace Emr.EditorSet.Gui {
                 case TextBlockExtType.Dept:
                 case TextBlockExtType.EmrSign:
                 case TextBlockExtType.Operation:
+                case TextBlockExtType.QrCode:
+                case TextBlockExtType.BarCode:
                 case TextBlockExtType.TcmDiagnosis:
                 case TextBlockExtType.TcmSyndrome:
                     return true;
@@ -386,6 +389,7 @@ namespace Emr.EditorSet.Gui {
             // PopUpAddButton_Checked clears the number-judgement fields only while the status is
             // None, so this keeps the values loaded here.
             numberJudgementEditStatus = NumberJudgementEditStatus.Edit;
+            m_blnEditingJudgement = false;
             m_blnClickEditFirst = true;
 
             Button btn = sender as Button;
@@ -986,11 +990,12 @@ namespace Emr.EditorSet.Gui {
             }
         }
         private void btnAdd_Click(object sender, RoutedEventArgs e) {
-            if (ckbIsSelect.IsChecked == true) {
+            if (!blnIsNew && ckbIsSelect.IsChecked == true) {
                 // This is written before any validation or save, for the id that p_blockid holds
-                // from the last edit or save. For a new block it does not yet hold the new id.
+                // from the last edit or save. For a new block it does not yet hold the new id, so
+                // nothing is written then.
                 m_objDomain.m_lngUpdateBlockIsSelect("1", p_blockid);
-            } else if (ckbIsSelect.IsChecked == false) {
+            } else if (!blnIsNew && ckbIsSelect.IsChecked == false) {
                 m_objDomain.m_lngUpdateBlockIsSelect("0", p_blockid);
             }
             var collection = this.dgParagraphs.ItemsSource as ObservableCollection<TextBlockVo>;
@@ -1022,7 +1027,7 @@ namespace Emr.EditorSet.Gui {
                 // For drop lists the flag works the other way round from ckbIsSelect: multi-select
                 // is stored as "0" and single-select as "1". This overwrites the value written
                 // just above.
-                if (cmbItem.m_intTypeId == (int)TextBlockExtType.DropList) {
+                if (!blnIsNew && cmbItem.m_intTypeId == (int)TextBlockExtType.DropList) {
                     if (ckbMutiSelect.IsChecked == true) {
                         m_objDomain.m_lngUpdateBlockIsSelect("0", p_blockid);
                     } else {
@@ -1036,7 +1041,7 @@ namespace Emr.EditorSet.Gui {
 
             // NumberJudge is exempt here because its bounds and default come from the judge boxes,
             // which are checked separately below.
-            if (!m_blnCheck(min, max, value, tbetCurrentType) && tbetCurrentType != TextBlockExtType.NumberJudge) {
+            if (!m_blnCheck(min, max, m_strBase64ToString(value), tbetCurrentType) && tbetCurrentType != TextBlockExtType.NumberJudge) {
 
                 MessageBox.Show("请输入正确的符合规则的数据.");
                 return;
@@ -1069,6 +1074,11 @@ namespace Emr.EditorSet.Gui {
                 }
             }
 
+
+            if (cmbItem.m_intTypeId == (int)TextBlockExtType.NumberJudge && !m_blnCheck(judgeMinTextBox.Text, judgeMaxTextBox.Text, judgeDefTextBox.Text, TextBlockExtType.NumberJudge)) {
+                MessageBox.Show("请输入正确的最小值，最大值和默认值。");
+                return;
+            }
 
             double dblmax = 0, dblmin = 0;
 
@@ -1783,6 +1793,7 @@ namespace Emr.EditorSet.Gui {
 
             // 数值判断语句块
             numberJudgementEditStatus = NumberJudgementEditStatus.None;
+            m_blnEditingJudgement = false;
             if (cmbType.SelectedIndex == TextBlockExtTypeDict.TextBlockType2ComboBoxSelectIndexDict[(int)TextBlockExtType.NumberJudge]) {
 
                 #region 数值判断语句块初始化值
