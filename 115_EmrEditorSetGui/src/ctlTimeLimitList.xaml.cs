@@ -184,8 +184,8 @@ namespace Emr.EditorSet.Gui
 
         /// <summary>
         /// Saves edits made in a row's details template. The bindings have already written the
-        /// typed values into the row object, so it is sent as it is, except for the unit, which
-        /// goes back to its code.
+        /// typed values into the row object, so it is sent as it is, except for the start field
+        /// and the unit, which go back to the stored field name and the unit code.
         /// </summary>
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
@@ -203,7 +203,9 @@ namespace Emr.EditorSet.Gui
             p_objTimeLimitVO.m_strTimeLimitID = p_objTimeLimit.m_strTimeLimitID;
             p_objTimeLimitVO.m_strTimeLimitName = p_objTimeLimit.m_strTimeLimitName;
             p_objTimeLimitVO.m_strStartTableName = p_objTimeLimit.m_strStartTableName;
-            p_objTimeLimitVO.m_strStartFieldName = p_objTimeLimit.m_strStartFieldName;
+            string strStartFieldName;
+            m_objTableDomain.m_lngGetConfigSetFileNameByChinDec(p_objTimeLimit.m_strStartFieldName, out strStartFieldName);
+            p_objTimeLimitVO.m_strStartFieldName = strStartFieldName;
             p_objTimeLimitVO.m_lngLimitValue = p_objTimeLimit.m_lngLimitValue;
             // Reverse lookup from text to code. If several codes share the text, the last one
             // wins. With no match an empty code is sent.
