@@ -135,8 +135,8 @@ namespace Emr.Editor
     {
         /// <summary>
         /// The values must arrive in this order: [0] limit, [1] unit code, [2] start time, [3] unit
-        /// name, [4] status, [5] finish time. Only [0] and [2] are null-checked, so the others must
-        /// be non-null.
+        /// name, [4] status, [5] finish time. Only [0] and [2] are null-checked, so [1], [3] and [4]
+        /// must be non-null, and [5] too when [4] is "1".
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
@@ -151,8 +151,8 @@ namespace Emr.Editor
             string strUnitName = values[3].ToString();
 
             string strStatus = values[4].ToString();
-            // Parsed even when the status is not "1", so [5] must always be a parseable date.
-            DateTime dtmFinishTime = System.Convert.ToDateTime(values[5].ToString());
+            // Parsed only when the status is "1"; otherwise the finish time is not used.
+            DateTime dtmFinishTime = strStatus == "1" ? System.Convert.ToDateTime(values[5].ToString()) : DateTime.MinValue;
 
             string strShowInfo = string.Empty;
             jalmeDor.Base.Global.Info.clsGetCurrentTime objTimeGetter = new jalmeDor.Base.Global.Info.clsGetCurrentTime();
@@ -170,7 +170,7 @@ namespace Emr.Editor
                 tsTimeSpan = dtmNow - dtmStartTime;
             }
 
-            // Checked only after both dates are parsed, so a bad date throws even when the unit
+            // Checked only after the dates are parsed, so a bad date throws even when the unit
             // code is empty.
             if (string.IsNullOrEmpty(strCaseType))
             {
