@@ -113,7 +113,7 @@ namespace Emr.Editor
             long lngResult = 0;
 
             //检查是否填写回复
-            if (txtConReply.Document.Blocks == null || txtConReply.Document.Blocks.Count == 0 || txtConReply.Document.Blocks.ToString().Trim() == "")
+            if (txtConReply.Document.Blocks == null || txtConReply.Document.Blocks.Count == 0 || new TextRange(txtConReply.Document.ContentStart, txtConReply.Document.ContentEnd).Text.Trim() == "")
             {
                 MessageBox.Show("请确定填写回复内容");
                 return;
@@ -136,9 +136,9 @@ namespace Emr.Editor
 
             //整合病程文件
             string strUpdateXAML = null;
-            // False when the case XAML is empty or has no ConsulationReply paragraph; nothing is
-            // then written to the database.
-            bool blnRes = m_strUpdateXMALString(p_objCaseInfo.m_strCaseXaml, txtConReply.Document.Blocks, out strUpdateXAML);
+            // False when no case is loaded, or its XAML is empty or has no ConsulationReply
+            // paragraph; nothing is then written to the database.
+            bool blnRes = p_objCaseInfo != null && m_strUpdateXMALString(p_objCaseInfo.m_strCaseXaml, txtConReply.Document.Blocks, out strUpdateXAML);
             //修改数据库病程
             if (blnRes)
             {
@@ -195,9 +195,9 @@ namespace Emr.Editor
                 ParagraphExt pex = oRichTextBoxSource.FindChildren<ParagraphExt>().Where(p => p.IntParagrahType == ParagraphExtEnum.ConsulationReply).FirstOrDefault();
                 if (pex != null)
                 {
-                    // Each reply block is cast to Paragraph by the foreach, so any other block
-                    // type throws here.
-                    foreach (Paragraph pTargetList in p_bclBlocks)
+                    // Only the Paragraph blocks of the reply are merged; other block types are
+                    // skipped.
+                    foreach (Paragraph pTargetList in p_bclBlocks.OfType<Paragraph>())
                     {
                         foreach (Inline blockTargetItem in pTargetList.Inlines)
                         {
