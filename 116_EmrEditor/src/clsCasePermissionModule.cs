@@ -43,6 +43,7 @@ namespace Emr.Editor
                     OnPropertyChanged("m_intIsReadable");
                     OnPropertyChanged("m_intIsDeleteable");
                     OnPropertyChanged("m_intPrivacy");
+                    OnPropertyChanged("m_intIsAddable");
                     OnPropertyChanged("m_blnCheckAll");
                 }
             }
