@@ -500,7 +500,7 @@ namespace Emr.Editor
             {
                 objSvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsRunModeEditorSvc>();
                 // The block id is sent unchecked; null or empty reaches the service as given.
-                objSvc.m_lngGetCaseElementsByBlockId(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
+                lngRes = objSvc.m_lngGetCaseElementsByBlockId(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
 
             }
             catch (Exception ex)

@@ -1663,9 +1663,7 @@ namespace Emr.Editor
             try
             {
                 m_objInfClsRunModeSvc = clsServiceProxyFactory.Create<Inf_clsRunModeEditorSvc>();
-                // The service's return code is discarded and lngRes is never assigned, so this
-                // method always returns 0. Callers must test p_objElementsArr for null instead.
-                m_objInfClsRunModeSvc.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
+                lngRes = m_objInfClsRunModeSvc.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
             }
             catch (Exception ex)
             {

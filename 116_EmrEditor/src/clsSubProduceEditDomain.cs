@@ -387,14 +387,12 @@ namespace Emr.Editor
         {
             // Stays null when the block has no elements or the call throws.
             p_objElementsArr = null;
-            // The service's return code is discarded, so this method always returns 0. Only
-            // p_objElementsArr shows whether elements were found.
             long _svcResult = 0;
             Inf_clsRunModeEditorSvc tmpClient = null;
             try
             {
                 tmpClient = clsServiceProxyFactory.Create<Inf_clsRunModeEditorSvc>();
-                tmpClient.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
+                _svcResult = tmpClient.m_lngGetCaseElementsByBlockId(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strBlockId, out p_objElementsArr);
             }
             catch (Exception objEx)
             {
