@@ -99,7 +99,7 @@ namespace Emr.Editor
             if (mGradeVOs == null) return;
             
             //清除原有内容            
-            for (int i = 0; i < tabGrade.Items.Count; i++)
+            for (int i = tabGrade.Items.Count - 2; i >= 0; i--)
             {
                 tabGrade.Items.RemoveAt(i);
             }
@@ -298,6 +298,7 @@ namespace Emr.Editor
             // Reset every item before loading the new record, so ticks from the previous patient
             // never carry over.
             clearData();
+            dicDetails.Clear();
 
             objSelectSection = e.CurrentSelectedSession;
             if (objSelectSection != null)
@@ -489,10 +490,10 @@ namespace Emr.Editor
             // The overall tier works from 100 minus the total deducted. A total of 12 leaves 88,
             // which is 乙级. A total of 26 leaves 74, which is 丙级. A total of 8 with no sheet tier
             // leaves 92, which is 甲级.
-            if (iDeductGrade == 1 || ((100 - fScore) >= 75 && (100 - fScore) < 90))
-                strGrade = "乙级";
-            else if (iDeductGrade == 2 || (100 - fScore) < 75)
+            if (iDeductGrade == 2 || (100 - fScore) < 75)
                 strGrade = "丙级";
+            else if (iDeductGrade == 1 || ((100 - fScore) >= 75 && (100 - fScore) < 90))
+                strGrade = "乙级";
             else
                 strGrade = "甲级";
 
