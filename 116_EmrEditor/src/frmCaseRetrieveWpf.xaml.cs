@@ -399,7 +399,7 @@ namespace Emr.Editor
                                 };
                                 modelParent.Children.Add(modelChild);
                                 var bseTreeChildarr1 = p_lstBseNodes.Where(t => t.m_emr_f_nodeid_int == clsBseTreeChild.m_emr_nodeid_int)
-                                    .Select(t => clsBseTreeChild);
+                                    .Select(t => t);
                                 if (bseTreeChildarr != null)
                                 {
                                     foreach (var cls in bseTreeChildarr1)
@@ -1225,6 +1225,11 @@ namespace Emr.Editor
                         }
                         else if (dtpkTime.IsVisible)
                         {
+                            if (!dtpkTime.SelectedDate.HasValue)
+                            {
+                                MessageBox.Show("请输入查询条件");
+                                return;
+                            }
                             obj = dtpkTime.SelectedDate;
                             DateTime time = dtpkTime.SelectedDate.Value;
 
@@ -1282,7 +1287,8 @@ namespace Emr.Editor
                     cti.Value = obj;
                     if (!dicConditions.ContainsKey(pni))
                         dicConditions[pni] = new List<Condition>();
-                    dicConditions[pni].Add(cti);
+                    if (!dicConditions[pni].Contains(cti))
+                        dicConditions[pni].Add(cti);
                     if (!txtConditions.Items.Contains(cti))
                         txtConditions.Items.Add(cti);
                     txtValue.Clear();
@@ -1463,8 +1469,7 @@ namespace Emr.Editor
                         if (!lstNeedTable.Contains(dicTables["t_emr_case_diagnosis"]))
                             lstNeedTable.Add(dicTables["t_emr_case_diagnosis"]);
 
-                        if (sbOtherConditions.ToString().Trim().EndsWith(")"))
-                            sbOtherConditions.Append(" and ");
+                        sbOtherConditions.Append(" and ");
                         sbOtherConditions.Append(" ( ");
 
                         int i = 0;
@@ -1475,7 +1480,7 @@ namespace Emr.Editor
                             }
                             else
                             {
-                                if (i++ > 0) sbOtherConditions.Append(" and ");
+                                if (i++ > 0) sbOtherConditions.Append(" or ");
                                 sbOtherConditions.AppendLine
                                     (" diag.caseid_vchr = '" + item.Key.emrCase.m_strCaseID + "'" 
                                     + " and diag.registerid_chr = " + "re.registerid_chr"
@@ -1603,6 +1608,8 @@ namespace Emr.Editor
                                 };
                             }
                         }
+                        if (tb != null && !lstNeedTable.Contains(tb))
+                            lstNeedTable.Add(tb);
                         if (v.Node.NodeType.Trim().ToLower().Equals("int") ||
                             v.Node.NodeType.Trim().ToLower().Equals("float"))
                         {
