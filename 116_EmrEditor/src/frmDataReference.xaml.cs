@@ -1068,8 +1068,8 @@ namespace Emr.Editor
                 List<clsLisCheckResultMainModuel> lstModule = new List<clsLisCheckResultMainModuel>();
                 for (int i = 0; i < dgCheckResult.Items.Count; i++)
                 {
-                    // Reads the check state from the CheckBox in each generated row, not from the
-                    // isCheck flag on the model.
+                    // Reads the check state from the CheckBox in each generated row; rows without a
+                    // generated container use the isCheck flag on the model.
                     DependencyObject row = dgCheckResult.ItemContainerGenerator.ContainerFromIndex(i);
                     DataGridRow datarow = (DataGridRow)row;
                     if (datarow != null)
@@ -1083,6 +1083,14 @@ namespace Emr.Editor
                             {
                                 lstModule.Add(dgCheckResult.Items[i] as clsLisCheckResultMainModuel);
                             }
+                        }
+                    }
+                    else
+                    {
+                        clsLisCheckResultMainModuel objItem = dgCheckResult.Items[i] as clsLisCheckResultMainModuel;
+                        if (objItem != null && objItem.isCheck)
+                        {
+                            lstModule.Add(objItem);
                         }
                     }
                 }
