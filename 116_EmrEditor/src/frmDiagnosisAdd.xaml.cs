@@ -99,6 +99,10 @@ namespace Emr.Editor
             }
             // A date must be chosen before saving, because the nullable SelectedDate is cast
             // straight to DateTime.
+            if (this.dtpDiagnosisDate.SelectedDate == null)
+            {
+                MessageBox.Show("请选择诊断日期！"); return;
+            }
             s_objTmp.m_datDiagnosisDate = (DateTime)this.dtpDiagnosisDate.SelectedDate;
             s_objTmp.m_strT = this.txtT.Text;
             s_objTmp.m_strN = this.txtN.Text;
@@ -156,6 +160,10 @@ namespace Emr.Editor
         /// </summary>
         private void s_mthModify_evtBtnClick(object sender, RoutedEventArgs e)
         {
+            if (this.dtpDiagnosisDate.SelectedDate == null)
+            {
+                MessageBox.Show("请选择诊断日期！"); return;
+            }
             // Same group and field mapping as in add mode, but the values are written into
             // s_objModifyInfo, whose register ID and department ID are left as loaded.
             foreach (var vTmp in this.MainDiagnosisPanel.Children)
