@@ -458,7 +458,7 @@ namespace Emr.Editor
 							s_lstChineseList.Add(modelDiagnosis);
 						}
 					}
-					if (modelDiagnosis.m_intDiagnosisZxType == Emr.EditorToolValueObject.clsDiagnosisInfoVO.s_intWesternMedicine && p_bolIsICU == false)
+					if (modelDiagnosis.m_intDiagnosisZxType == Emr.EditorToolValueObject.clsDiagnosisInfoVO.s_intWesternMedicine)
 					{
 						if (p_bolIsICU)
 						{
