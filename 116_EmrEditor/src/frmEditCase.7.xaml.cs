@@ -92,9 +92,8 @@ namespace Emr.Editor
                                 {
 
                                     List<Run> runelem = paraelemlist[i].FindChildren<Run>().ToList();
-                                    // Only the text of the paragraph's last Run is searched, so a
-                                    // keyword typed in an earlier run still counts as missing.
-                                    string strpatternLastText = runelem[runelem.Count - 1].Text.ToString();
+                                    // The text of all the paragraph's runs is searched together.
+                                    string strpatternLastText = string.Concat(runelem.Select(r => r.Text));
                                     string strKey = keywordinfo.m_strKeyword;
                                     // Keywords are separated by '|', so "发热|咳嗽" is checked as two
                                     // keywords. An empty entry always passes, since every string
@@ -221,6 +220,8 @@ namespace Emr.Editor
                                                     }
                                                 }
                                                 ParagraphExt nvo = objObj as ParagraphExt;
+                                                // No stored first-created paragraph: nothing to compare against.
+                                                if (nvo == null) { bln = true; break; }
                                                 //判断是否一致
 
                                                 string str1 = "";
@@ -339,13 +340,19 @@ namespace Emr.Editor
             List<TextBlockExt> textblockelem;
             if (iteratorParatem.Count > 0)
             {
-                // Every existing paragraph with the same ID is replaced: the copy is placed after
+                // Every existing paragraph with the same ID is replaced: a copy is placed after
                 // it, and then the old one is removed from its section.
                 foreach (ParagraphExt pat in iteratorParatem)
                 {
                     SectionExt cursec = pat.TryFindParent<SectionExt>();
                     if (cursec != null)
                     {
+                        if (newPara.Parent != null)
+                        {
+                            foreach (TextBlockExt tbt in newPara.FindChildren<TextBlockExt>().ToList())
+                                editor.SetTextBlockOnDesignMode(tbt);
+                            newPara = (ParagraphExt)jalmeDor.EmrEditor.Elements.TreeHelper.DeepCopy(para);
+                        }
                         insertParagraph(newPara, pat, cursec, true);
                         cursec.Blocks.Remove(pat);
                     }
@@ -607,7 +614,7 @@ namespace Emr.Editor
                     }
                 }
                 // An empty lock table is also reported as an unlock failure.
-                if (lockDoctor.Rows.Count <= 0)
+                if (lockDoctor != null && lockDoctor.Rows.Count <= 0)
                 {
                     MessageBox.Show("解锁失败");
                 }
