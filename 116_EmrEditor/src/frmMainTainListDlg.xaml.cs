@@ -118,7 +118,7 @@ namespace Emr.Editor
 
                 var orderEnApplyList =
                    from finishApplyList in m_ojbEnApplyList
-                   orderby DateTime.Parse(finishApplyList.m_strAudittimeDat) descending // 根据审核时间降序排序
+                   orderby (string.IsNullOrEmpty(finishApplyList.m_strAudittimeDat) ? DateTime.MinValue : DateTime.Parse(finishApplyList.m_strAudittimeDat)) descending // 根据审核时间降序排序
                    select finishApplyList;
                 m_ojbEnApplyList = new ObservableCollection<MyApplyList>(orderEnApplyList);
 
