@@ -770,9 +770,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 68, p_intPosY + 4, 75, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 156, p_intPosY + 4);
+                }
 
-                    // Entry 0 has no null check, so the admission date must be present whenever
-                    // titles are printed.
+                    // Entry 0 has no null check, so the admission date must be present.
                     p_objGrp.DrawString(m_objDataArr[0].ToString(),
                         m_fotPrintFont, Brushes.Black, 33, p_intPosY);
 
@@ -800,7 +800,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         p_objGrp.DrawString(m_objDataArr[2].ToString(),
                             m_font, Brushes.Black, 135, p_intPosY);
                     }
-                }
 
                 m_blnHaveMoreLine = false;
                 p_intPosY = p_intPosY + 6;

@@ -632,6 +632,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
 
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, 33, p_intPosY);
                     if (m_objDataArr[1] != null)
@@ -654,7 +655,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), tempFont, Brushes.Black, 135, p_intPosY);
                     }
-                }
                 tempFont = new Font("SimSun", 9);
                 // Element [3] must not be null, because ToString is called on it. An empty
                 // transfer department prints "无".

@@ -872,10 +872,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4); //入院科别
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4); //床位
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4); //转科科别
+                }
 
-                    // The values in slots 0, 1 and 2 are drawn inside the caption block. They
-                    // print only while s_blnPrintTitle is true, but the transfer entries below
-                    // always print.
+                    // The values in slots 0, 1 and 2 print whether or not the caption is printed,
+                    // like the transfer entries below.
                     p_objGrp.DrawString(m_objDataArr[0].ToString(),
                                        m_fotPrintFont,
                                        Brushes.Black,
@@ -913,7 +913,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                                 135,
                                                 p_intPosY);
                     }
-                }
                 // The transfer entries default to 9 pt. Only a single entry shorter than 13
                 // characters goes back to 10.5 pt. Two or more entries always use 9 pt.
                 fontMoreThanSixWords = new Font("SimSun", 9F);

@@ -106,6 +106,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
+                if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO)
+                {
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, 33, p_intPosY);
                     if (m_objDataArr[1] != null)
                     {
@@ -296,8 +299,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 m_objText1 = new jalmeDor.Base.Control.clsPrintRichTextContext(System.Drawing.Color.Black, new System.Drawing.Font("宋体", 10.5f));
             }
             /// <summary>
-            /// Element 0 is the outpatient diagnosis and element 1 its disease code. The code
-            /// prints only along with the title.
+            /// Element 0 is the outpatient diagnosis and element 1 its disease code. Both print
+            /// whenever m_blnQO is set, with or without the title.
             /// </summary>
             public override void m_mthPrintNextLine(ref int p_intPosY, System.Drawing.Graphics p_objGrp, System.Drawing.Font p_fntNormalText)
             {
@@ -308,13 +311,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawString("门（急）诊诊断                                               疾病编码                          ", m_fotPrintFont, Brushes.Black, 15f, p_intPosY);
                     p_objGrp.DrawLine(m_pen, 43, p_intPosY + 4, 129, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 145, p_intPosY + 4, 190, p_intPosY + 4);
+                }
+                if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO)
+                {
                     if (m_objDataArr[1] != null)
                     {
                         p_objGrp.DrawString(m_objDataArr[1].ToString(), m_fotPrintFont, Brushes.Black, 148, p_intPosY);
                     }
-                }
-                if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO)
-                {
                     Font font = m_fotPrintFont;
                     // Drawing into a 90 mm wide rectangle lets DrawString wrap a long diagnosis
                     // instead of running past the code label.
