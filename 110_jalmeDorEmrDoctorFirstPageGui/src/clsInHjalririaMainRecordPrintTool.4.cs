@@ -77,13 +77,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // The 3 mm box holds the admission-condition value from m_objDataArr[2], drawn
                     // at the same point.
                     p_objGrp.DrawRectangle(m_pen, 158, p_intPosY, 3, 3);
+                }
 
                     if (m_objDataArr[2] != null)
                     {
                         p_objGrp.DrawString(m_objDataArr[2].ToString(),
                             m_fotPrintFont, Brushes.Black, 158, p_intPosY);
                     }
-                }
 
                 // m_objDataArr[1] goes in the doctor field, and m_objDataArr[0] is the emergency
                 // diagnosis. Both are printed even without the title.
@@ -510,7 +510,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     p_objGrp.DrawString("其他诊断", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
                 }
-                else
+                else if (strOtherDiagnose != "")
                 {
                     // On a continuation call, the text carried over in strOtherDiagnose is printed
                     // first, with row separators because this page has no pre-ruled grid.
