@@ -178,7 +178,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         p_objGrp.DrawLine(m_pen, 64, p_intPosY + 1.5F, 64, p_intPosY + 1.5F);
                     }
-                    // A null birth date string converts to DateTime.MinValue, which the check
+                    // A null or empty birth date string gives DateTime.MinValue, which the check
                     // below treats as no birth date.
                     DateTime dateBirth = string.IsNullOrEmpty(m_objPeople.m_strBIRTH_DAT) ? DateTime.MinValue : Convert.ToDateTime(m_objPeople.m_strBIRTH_DAT);
 
