@@ -866,15 +866,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     // rows, the rule is drawn only from page two on.
                     p_objGrp.DrawLine(m_pen, 13, m_intPosY - 1, 197, m_intPosY - 1);
 
-                    // Element 0 is written over a 3 mm box drawn at the same origin. Both appear
-                    // only when the title is printed.
+                    // Element 0 is written over a 3 mm box drawn at the same origin. The box
+                    // appears only when the title is printed.
                     p_objGrp.DrawRectangle(m_pen, m_intLeftX + 16, m_intPosY, 3, 3);
+                }
                     p_objGrp.DrawString(m_objDataArr[0].ToString(),
                         m_fotPrintFont, System.Drawing.Brushes.Black, m_intLeftX + 16, m_intPosY);
-                }
 
-                // Elements 2 and 3 print on every call, with or without the title. Elements 0 and
-                // 1 print only under the title flag.
+                // Elements 0, 2 and 3 print on every call, with or without the title. Element 1
+                // prints only in the title text.
                 p_objGrp.DrawString(m_objDataArr[2].ToString(),
                     m_fotPrintFont, System.Drawing.Brushes.Black, m_intLeftX + 130, m_intPosY);
                 p_objGrp.DrawString(m_objDataArr[3].ToString(),

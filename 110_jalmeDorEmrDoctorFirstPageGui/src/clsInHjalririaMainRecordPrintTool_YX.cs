@@ -256,9 +256,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
             m_blnWantInit = false;
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_InHjalririaMainRecord")
+            if (!(p_objPrintContent is clsPrintInfo_InHjalririaMainRecord_yx))
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             // Marks the data as supplied from outside. m_objGetPrintInfo will not reload it, and
             // m_mthEndPrint will not record a first print date.
@@ -519,7 +520,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             if (m_objCollection != null && m_objCollection.m_objContent != null)
             {
                 myclsEveryRecordPageInfo.m_strInsuranceNum = m_objCollection.m_objContent.m_strInsuranceNum;
-                myclsEveryRecordPageInfo.m_strTimes = m_objPrintInfo.m_strTimes;
+                myclsEveryRecordPageInfo.m_strTimes = m_objPrintInfo != null ? m_objPrintInfo.m_strTimes : "";
                 myclsEveryRecordPageInfo.m_strModeOfPayment = m_objCollection.m_objContent.m_strModeOfPayment;
             }
             else
@@ -889,6 +890,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         objData[1] = DateTime.Parse(this.m_objCollection.m_objContent.m_strConfirmDiagnosisDate).ToString("yyyy    MM    dd  ");
                     }
+                    else
+                    {
+                        objData[1] = "";
+                    }
                 }
             }
 
@@ -1180,9 +1185,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     objData[2] = this.m_objCollection.m_objContent.m_strQCNurseName;
                 }
-                // DateTime.Parse throws on unreadable QC time text. MinValue or the 1900-1-1
-                // literal prints blank.
-                if (DateTime.Parse(this.m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
+                // DateTime.Parse throws on unreadable QC time text. Null or empty text, MinValue or the
+                // 1900-1-1 literal prints blank.
+                if (!string.IsNullOrEmpty(this.m_objCollection.m_objContent.m_strQCTime) && DateTime.Parse(this.m_objCollection.m_objContent.m_strQCTime) != DateTime.MinValue
                     && this.m_objCollection.m_objContent.m_strQCTime != "1900-1-1 0:00:00")
                 {
                     objData[3] = DateTime.Parse(this.m_objCollection.m_objContent.m_strQCTime).ToString("yyyy    MM    dd  ");
@@ -2102,6 +2107,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, 33, p_intPosY); //入院时间
 
                     if (m_objDataArr[1] != null)
@@ -2125,7 +2131,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), offset, Brushes.Black, 135, p_intPosY); //病室 
                     }
-                }
 
                 offset = new Font("SimSun", 9f);
                 // An empty transfer target prints "无". Otherwise the text is split on spaces, and
@@ -2289,13 +2294,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 38, p_intPosY + 4, 92, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 117, p_intPosY + 4, 136, p_intPosY + 4);
                     p_objGrp.DrawRectangle(m_pen, 158, p_intPosY, 3, 3);
+                }
                     // Slot 2 is the admission condition, already shifted by m_mthSetPrintValue to
                     // the 1-based form codes printed in the label.
                     if (m_objDataArr[2] != null)
                     {
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 158, p_intPosY); //情况
                     }
-                }
 
                 p_objGrp.DrawString(m_objDataArr[1].ToString(), m_fotPrintFont, Brushes.Black, 119, p_intPosY); //医生
 
@@ -2652,14 +2657,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 GraphicsUnit oldunit = p_objGrp.PageUnit;
                 p_objGrp.PageUnit = GraphicsUnit.Millimeter; 
                 // Only the first call draws the label. A later call is a continuation on a new
-                // page. It first prints what remains of the diagnosis that was cut off, 22
+                // page. It first prints what remains, if any, of the diagnosis that was cut off, 22
                 // characters per row, each row with its own rule, because the ruled grid from
                 // clsPrintLine10 exists only on the first page.
                 if (m_blnFirstPrint)
                 {
                     p_objGrp.DrawString("其他诊断", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
                 }
-                else
+                else if (strOtherDiagnose != "")
                 {
                     while (strOtherDiagnose.Length > 22)
                     {
@@ -3768,12 +3773,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawString("示范病例         1.是 2.否", m_fotPrintFont, Brushes.Black, m_intLeftX + 130, m_intPosY);
                     p_objGrp.DrawLine(m_pen, 13, m_intPosY - 1, 197, m_intPosY - 1);
                     p_objGrp.DrawRectangle(m_pen, m_intLeftX + 16, m_intPosY, 3, 3);
-                    p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, m_intLeftX + 16, m_intPosY); //随诊
 
 
                     p_objGrp.DrawRectangle(m_pen, m_intLeftX + 150, m_intPosY, 3, 3);
                 }
 
+                p_objGrp.DrawString(m_objDataArr[0].ToString(), m_fotPrintFont, Brushes.Black, m_intLeftX + 16, m_intPosY); //随诊
                 p_objGrp.DrawString(m_objDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, m_intLeftX + 150, m_intPosY); //示范病例
                 m_blnHaveMoreLine = false;
             }
