@@ -113,14 +113,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 38, p_intPosY + 4, 92, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 117, p_intPosY + 4, 136, p_intPosY + 4);
                     p_objGrp.DrawRectangle(m_pen, 158, p_intPosY, 3, 3);
+                }
 
-                    // The admission condition is drawn into the 3 mm box at x = 158 only when
-                    // titles are printed.
+                    // The admission condition is drawn into the 3 mm box at x = 158.
                     if (m_objDataArr[2] != null)
                     {
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 158, p_intPosY);
                     }
-                }
 
                 p_objGrp.DrawString(m_objDataArr[1].ToString(), m_fotPrintFont, Brushes.Black, 119, p_intPosY);
 
@@ -502,7 +501,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     p_objGrp.DrawString("其他诊断", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
                 }
-                else
+                else if (strOtherDiagnose != "")
                 {
                     // This is a continuation call after a page break. The text left over from the
                     // item that overflowed is printed before the loop resumes at the next index,
