@@ -607,6 +607,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 97, p_intPosY + 4, 124, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 133, p_intPosY + 4, 146, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 163, p_intPosY + 4, 190, p_intPosY + 4);
+                }
                     p_objGrp.DrawString(m_objDataArr[0].ToString(), this.m_fotPrintFont, Brushes.Black, (float)33f, (float)p_intPosY);
                     if (this.m_objDataArr[1] != null)
                     {
@@ -629,7 +630,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         }
                         p_objGrp.DrawString(this.m_objDataArr[2].ToString(), font, Brushes.Black, (float)135f, (float)p_intPosY);
                     }
-                }
                 font = new Font("SimSun", 9f);
                 // With no transfer, 无 is printed in the normal font.
                 if (this.m_objDataArr[3].ToString() == "")
