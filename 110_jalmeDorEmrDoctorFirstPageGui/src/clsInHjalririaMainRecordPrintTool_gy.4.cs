@@ -49,13 +49,12 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 38, p_intPosY + 4, 92, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 117, p_intPosY + 4, 136, p_intPosY + 4);
                     p_objGrp.DrawRectangle(m_pen, 158, p_intPosY, 3, 3);
-                    // Item 2 is drawn inside the 3 mm box beside 入院时情况, and only when the title is
-                    // printed.
+                }
+                    // Item 2 is drawn inside the 3 mm box beside 入院时情况.
                     if (m_objDataArr[2] != null)
                     {
                         p_objGrp.DrawString(m_objDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 158, p_intPosY);
                     }
-                }
                 //打印门（急）诊医生
                 p_objGrp.DrawString(m_objDataArr[1].ToString(), m_fotPrintFont, Brushes.Black, 119, p_intPosY);
                 //打印门（急）诊诊断
@@ -575,13 +574,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 GraphicsUnit unit = p_objGrp.PageUnit;
                 p_objGrp.PageUnit = GraphicsUnit.Millimeter;
                 // The first call prints only the label. Later calls follow a page break, so they
-                // first finish the diagnosis text carried over from the previous page, with a rule
+                // first finish any diagnosis text carried over from the previous page, with a rule
                 // above each row.
                 if (m_blnFirstPrint)
                 {
                     p_objGrp.DrawString("其他诊断", m_fotPrintFont, Brushes.Black, 15, p_intPosY);
                 }
-                else
+                else if (strOtherDiagnose != "")
                 {
                     while (strOtherDiagnose.Length > 22)
                     {
