@@ -114,11 +114,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     p_objGrp.DrawLine(m_pen, 38, p_intPosY + 4, 92, p_intPosY + 4);
                     p_objGrp.DrawLine(m_pen, 117, p_intPosY + 4, 136, p_intPosY + 4);
                     p_objGrp.DrawRectangle(m_pen, 158, p_intPosY, 3, 3);
-                    // The admission condition text is drawn over the 3 mm box at 158 mm, and only
-                    // together with the title.
-                    if (m_objDataArr[2] != null)
-                        p_objGrp.DrawString(m_objDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 158, p_intPosY);
                 }
+                // The admission condition text is drawn over the 3 mm box at 158 mm.
+                if (m_objDataArr[2] != null)
+                    p_objGrp.DrawString(m_objDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 158, p_intPosY);
 
                 // Items 0 and 1 must be non-null; item 2 may be null.
                 p_objGrp.DrawString(m_objDataArr[1].ToString(), m_fotPrintFont, Brushes.Black, 119, p_intPosY);
