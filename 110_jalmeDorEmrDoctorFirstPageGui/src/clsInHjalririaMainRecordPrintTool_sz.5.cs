@@ -160,28 +160,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 // mm, so Y - m_intOthers * 7 returns to that line. Example: text
                                 // split into 3 lines gives m_intOthers 2, so the code prints 14 mm
                                 // above the last piece.
-                                p_objGrp.DrawString(this.m_objSubDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 78, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                             
-                                // Stored condition codes 0 to 3 print as 1 to 4, matching the
-                                // legend printed by clsPrintLine13. Any other value prints no
-                                // number.
-                                switch (this.m_objSubDataArr[1].ToString())
-                                {
-
-                                    case "0":
-                                        p_objGrp.DrawString("1", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "1":
-                                        p_objGrp.DrawString("2", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "2":
-                                        p_objGrp.DrawString("3", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);                         
-                                        break;
-                                    case "3":
-                                        p_objGrp.DrawString("4", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-
-                                }                              
+                                m_mthPrintOtherCodes(p_objGrp, 78, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
                                 if (clsInHjalririaMainRecordPrintTool_sz.m_intPages > 1)
                                     p_objGrp.DrawLine(m_pen, 10, p_intPosY - 1, 200, p_intPosY - 1);   
                             }                           
@@ -259,24 +238,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                             }
 
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
-                            {
-                                switch (m_objSubDataArr[1].ToString())
-                                {
-                                    case "0":
-                                        p_objGrp.DrawString("1", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "1":
-                                        p_objGrp.DrawString("2", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "2":
-                                        p_objGrp.DrawString("3", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "3":
-                                        p_objGrp.DrawString("4", m_fotPrintFont, Brushes.Black, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                }
-                                p_objGrp.DrawString(this.m_objSubDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 78, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                            }
+                                m_mthPrintOtherCodes(p_objGrp, 78, 101, p_intPosY - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
                             clsInHjalririaMainRecordPrintTool_sz.m_intOtherRow ++;
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
                             {
@@ -394,25 +356,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
                             {
-                                switch (this.m_objSubDataArr[1].ToString())
-                                {
-                                    case "0":
-                                        // The right-column condition numbers (x 191) and codes (x
-                                        // 169) use the same 14 mm raise and first-line offset as
-                                        // the text.
-                                        p_objGrp.DrawString("1", m_fotPrintFont, Brushes.Black, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "1":
-                                        p_objGrp.DrawString("2", m_fotPrintFont, Brushes.Black, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "2":
-                                        p_objGrp.DrawString("3", m_fotPrintFont, Brushes.Black, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                    case "3":
-                                        p_objGrp.DrawString("4", m_fotPrintFont, Brushes.Black, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
-                                        break;
-                                }
-                                p_objGrp.DrawString(this.m_objSubDataArr[2].ToString(), m_fotPrintFont, Brushes.Black, 169, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
+                                // The right-column condition numbers (x 191) and codes (x 169) use the same 14 mm
+                                // raise and first-line offset as the text.
+                                m_mthPrintOtherCodes(p_objGrp, 169, 191, p_intPosY - 14 - clsInHjalririaMainRecordPrintTool_sz.m_intOthers * 7);
 
                                 if (clsInHjalririaMainRecordPrintTool_sz.m_intPages > 1)
                                     p_objGrp.DrawLine(m_pen, 10, p_intPosY - 1, 200, p_intPosY - 1);                                
@@ -494,7 +440,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
 
             /// <summary>
-            /// 打印当前诊断的疾病编码和入院病情
+            /// 打印当前诊断的疾病编码和入院病情。Stored condition codes 0 to 3 print as 1 to 4,
+            /// matching the legend printed by clsPrintLine13; any other value prints no number.
             /// </summary>
             private void m_mthPrintOtherCodes(Graphics p_objGrp, Int32 p_intCodeX, Int32 p_intNumX, Int32 p_intY)
             {
