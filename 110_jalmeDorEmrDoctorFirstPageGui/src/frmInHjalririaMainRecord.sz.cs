@@ -283,18 +283,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 
             DateTime dtmPatientNowTime;
-            int intPatientNowMouth;
-            int intPatientNowDay;
 
             DateTime dtmPatientBrithDate = this.m_dtpBirthDate.Value.Date;
             dtmPatientNowTime = Convert.ToDateTime(dtmPatientBrithDate.ToString("yyyy-MM-dd HH:mm:ss"));
 
             TimeSpan PatientNowTime = (DateTime.Now) - dtmPatientNowTime;
             // A patient born less than 30 days ago, counted in elapsed time, takes the newborn
-            // branch; older patients take the numeric-only branch. The calendar month and day
-            // differences below are not used by the check.
-            intPatientNowMouth = (DateTime.Now.Year) * 12 + (DateTime.Now.Month) - dtmPatientNowTime.Year * 12 - dtmPatientNowTime.Month;
-            intPatientNowDay = DateTime.Now.Day - dtmPatientNowTime.Day;
+            // branch; older patients take the numeric-only branch.
 
             //患者年龄1岁和1个月后不允许输入新生儿体重的限定。
             if (PatientNowTime.TotalDays < 30)

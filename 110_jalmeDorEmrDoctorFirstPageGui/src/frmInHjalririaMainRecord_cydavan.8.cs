@@ -299,21 +299,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 
             string m_strNewDate;
-            int m_Year;
-            int m_Day;
             DateTime m_dtmBirthDate = m_dtpBirthDate.Value;
             DateTime datenew = m_dtmBirthDate.Date;
 
             m_strNewDate = datenew.ToString("yyyy-MM-dd HH:mm:ss");//截取后两位时分秒
             DateTime m_myInHosdateTo = Convert.ToDateTime(m_strNewDate);//将出生日期转化为标准日期
-
-            //年的计算.
-            DateTime m_myInHosdateToYear = System.DateTime.Now;
-            // This value counts whole calendar months, not years. For example, born in month 5 on
-            // day 20 and now month 6 on day 10 of the same year gives 1 month and a day difference
-            // of -10.
-            m_Year = (m_myInHosdateToYear.Year) * 12 + System.DateTime.Now.Month - m_myInHosdateTo.Year * 12 - m_myInHosdateTo.Month;
-            m_Day = System.DateTime.Now.Day - m_myInHosdateTo.Day;
 
             //小婴儿
             if ((DateTime.Now.Date - m_myInHosdateTo.Date).TotalDays < 30)

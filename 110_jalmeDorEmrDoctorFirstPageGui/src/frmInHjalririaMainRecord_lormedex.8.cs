@@ -539,10 +539,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             DateTime p_now = DateTime.Now;
             // A baby born less than 30 days ago counts as a newborn, by elapsed days: born on the
             // 25th of one month and checked on the 3rd of the next is about 9 days, a newborn. A
-            // birth date in the future gives a negative count, which also passes. intMonths and
-            // intDays are calendar differences that the check does not use.
-            int intMonths = (p_now).Year * 12 + DateTime.Now.Month - p_dtmBirthDateTime.Year * 12 - p_dtmBirthDateTime.Month;//月份
-            int intDays = DateTime.Now.Day - p_dtmBirthDateTime.Day;//天数
+            // birth date in the future gives a negative count, which also passes.
 
             // For a newborn both weight boxes must be filled, but their text is not parsed here.
             // This branch also returns true at once, so the blood type check further down never
