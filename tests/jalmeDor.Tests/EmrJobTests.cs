@@ -2668,35 +2668,46 @@ namespace jalmeDor.Tests
             Assert.Null(objPrint.m_objGetPrintInfo());
         }
 
+        /// <summary>
+        /// Saves a first page for the visit as the form saves it and sets up the page's print tool for it, as 打印 does.
+        /// A birth date other than null replaces the one the strip reads.
+        /// </summary>
+        private static jalmeDor.Emr.Base.Gui.infPrintRecord s_objPrintSavedFirstPageSz(string p_strVisit, jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content p_objContent, string p_strBirthDate)
+        {
+            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
+            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = p_strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
+            objPage.m_objContent = p_objContent;
+            // the page as the form saves it: every text box's text, a date box left empty as 1900-01-01
+            foreach (object objPart in new object[] { objPage.m_objMain, objPage.m_objContent })
+                foreach (System.Reflection.FieldInfo objField in objPart.GetType().GetFields())
+                    if (objField.FieldType == typeof(string) && objField.GetValue(objPart) == null)
+                        objField.SetValue(objPart, objField.Name.EndsWith("Date") || objField.Name.EndsWith("Time") ? "1900-01-01 00:00:00" : "");
+            Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngDoSave(objPage, true) > 0);
+            Type typTool;
+            object objTool = s_objFirstPageSzPrintTool(out typTool);
+            jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
+            jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient;
+            Assert.True(new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain().m_lngPatientDetialServ("000000000101", out objPatient) > 0);
+            objPatient.m_strREGISTERID_CHR = p_strVisit;
+            objPatient.m_strHISInPatientID = "2020000101";
+            objPatient.m_dtmHISInDate = new DateTime(2026, 1, 2, 8, 0, 0);
+            if (p_strBirthDate != null)
+                objPatient.m_strBIRTH_DAT = p_strBirthDate;
+            objPrint.m_mthInitPrintTool(null);
+            typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { objPatient, DateTime.MinValue });
+            objPrint.m_mthInitPrintContent();
+            return objPrint;
+        }
+
         [Fact]
         public void FirstPage_sz_APatientWithoutABirthDate_IsPrintedWithTheBirthDateLeftBlank()
         {
             // the strip reads a patient whose birth date is not recorded as an empty text
             s_mthLoginAsAdmin();
             string strVisit = s_strNewVisit();
-            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
-            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
-            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit };
-            // the page as the form saves it: every text box's text, a date box left empty as 1900-01-01
-            foreach (object objPart in new object[] { objPage.m_objMain, objPage.m_objContent })
-                foreach (System.Reflection.FieldInfo objField in objPart.GetType().GetFields())
-                    if (objField.FieldType == typeof(string) && objField.GetValue(objPart) == null)
-                        objField.SetValue(objPart, objField.Name.EndsWith("Date") || objField.Name.EndsWith("Time") ? "1900-01-01 00:00:00" : "");
             try
             {
-                Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngDoSave(objPage, true) > 0);
-                Type typTool;
-                object objTool = s_objFirstPageSzPrintTool(out typTool);
-                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
-                jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient;
-                Assert.True(new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain().m_lngPatientDetialServ("000000000101", out objPatient) > 0);
-                objPatient.m_strREGISTERID_CHR = strVisit;
-                objPatient.m_strHISInPatientID = "2020000101";
-                objPatient.m_dtmHISInDate = new DateTime(2026, 1, 2, 8, 0, 0);
-                objPatient.m_strBIRTH_DAT = "";
-                objPrint.m_mthInitPrintTool(null);
-                typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { objPatient, DateTime.MinValue });
-                objPrint.m_mthInitPrintContent();
+                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = s_objPrintSavedFirstPageSz(strVisit, new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit }, "");
 
                 using (System.Drawing.Bitmap bmpPage = new System.Drawing.Bitmap(827, 1169))
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmpPage))
@@ -2728,28 +2739,10 @@ namespace jalmeDor.Tests
             // a newborn's page with its birth weight filled in and its admission weight left empty
             s_mthLoginAsAdmin();
             string strVisit = s_strNewVisit();
-            jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPage = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection();
-            objPage.m_objMain = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Main { m_strRegisterID = strVisit, m_strCreateUserID = "0000001", m_strInPatientID = "2020000101" };
-            objPage.m_objContent = new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit, m_strNewBornWeight = "3.5", m_strNewBornInHosWeight = "" };
-            // the page as the form saves it: every text box's text, a date box left empty as 1900-01-01
-            foreach (object objPart in new object[] { objPage.m_objMain, objPage.m_objContent })
-                foreach (System.Reflection.FieldInfo objField in objPart.GetType().GetFields())
-                    if (objField.FieldType == typeof(string) && objField.GetValue(objPart) == null)
-                        objField.SetValue(objPart, objField.Name.EndsWith("Date") || objField.Name.EndsWith("Time") ? "1900-01-01 00:00:00" : "");
             try
             {
-                Assert.True(new jalmeDor.Emr.Doctor.FirstPage.Gui.clsInHjalririaMainRecordDomain_sz().m_lngDoSave(objPage, true) > 0);
-                Type typTool;
-                object objTool = s_objFirstPageSzPrintTool(out typTool);
-                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)objTool;
-                jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient;
-                Assert.True(new jalmeDor.Emr.AssistantTool.Gui.clsCertificateDeathsDomain().m_lngPatientDetialServ("000000000101", out objPatient) > 0);
-                objPatient.m_strREGISTERID_CHR = strVisit;
-                objPatient.m_strHISInPatientID = "2020000101";
-                objPatient.m_dtmHISInDate = new DateTime(2026, 1, 2, 8, 0, 0);
-                objPrint.m_mthInitPrintTool(null);
-                typTool.GetMethod("m_mthSetPrintInfo").Invoke(objTool, new object[] { objPatient, DateTime.MinValue });
-                objPrint.m_mthInitPrintContent();
+                jalmeDor.Emr.Base.Gui.infPrintRecord objPrint = s_objPrintSavedFirstPageSz(strVisit,
+                    new jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Content { m_strRegisterID = strVisit, m_strNewBornWeight = "3.5", m_strNewBornInHosWeight = "" }, null);
                 object objInfo = objPrint.m_objGetPrintInfo();
                 jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection objPrinted = (jalmeDor.Emr.ValueObject.clsInHjalririaMainRecord_Collection)objInfo.GetType().GetField("m_objCollection").GetValue(objInfo);
                 Assert.Equal("3.5", objPrinted.m_objContent.m_strNewBornWeight);
