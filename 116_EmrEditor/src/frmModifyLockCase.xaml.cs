@@ -29,7 +29,7 @@ namespace Emr.Editor
             catch (System.Exception)
             {
                 MessageBox.Show("无法正确获取密码");
-                this.DialogResult = false;
+                this.Loaded += (s, e) => this.DialogResult = false;
             }
         }
 
