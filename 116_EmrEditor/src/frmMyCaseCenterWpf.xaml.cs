@@ -537,9 +537,16 @@ namespace Emr.Editor
                             {
                                 if (!isNeedSql(IsLimitTimeHandWriting.Rows[ii]["sql_content_chr"].ToString()))
                                 {
-                                    caseids.RemoveAt(ii);
+                                    string cid = IsLimitTimeHandWriting.Rows[ii]["caseid_vchr"].ToString().Trim();
+                                    for (int k = caseids.Count - 1; k >= 0; k--)
+                                    {
+                                        if (caseids[k].Trim() == cid)
+                                        {
+                                            caseids.RemoveAt(k);
+                                            casesepqids.RemoveAt(k);
+                                        }
+                                    }
                                     IsLimitTimeHandWriting.Rows.RemoveAt(ii);
-                                    casesepqids.RemoveAt(ii);
                                     ii--;
                                 }
                                 else
@@ -729,9 +736,16 @@ namespace Emr.Editor
                             {
                                 if (!isNeedSql(IsLimitTimeHandWriting1.Rows[ii]["sql_content_chr"].ToString()))
                                 {
-                                    caseids1.RemoveAt(ii);
+                                    string cid = IsLimitTimeHandWriting1.Rows[ii]["caseid_vchr"].ToString().Trim();
+                                    for (int k = caseids1.Count - 1; k >= 0; k--)
+                                    {
+                                        if (caseids1[k].Trim() == cid)
+                                        {
+                                            caseids1.RemoveAt(k);
+                                            casesepqids1.RemoveAt(k);
+                                        }
+                                    }
                                     IsLimitTimeHandWriting1.Rows.RemoveAt(ii);
-                                    casesepqids1.RemoveAt(ii);
                                     ii--;
                                 }
                                 else
@@ -1040,9 +1054,16 @@ namespace Emr.Editor
                         {
                             if (!isNeedSql(IsLimitTimeHandWriting.Rows[ii]["sql_content_chr"].ToString()))
                             {
-                                caseids.RemoveAt(ii);
+                                string cid = IsLimitTimeHandWriting.Rows[ii]["caseid_vchr"].ToString().Trim();
+                                for (int k = caseids.Count - 1; k >= 0; k--)
+                                {
+                                    if (caseids[k].Trim() == cid)
+                                    {
+                                        caseids.RemoveAt(k);
+                                        casesepqids.RemoveAt(k);
+                                    }
+                                }
                                 IsLimitTimeHandWriting.Rows.RemoveAt(ii);
-                                casesepqids.RemoveAt(ii);
                                 ii--;
                             }
                             else
@@ -1207,9 +1228,16 @@ namespace Emr.Editor
                         {
                             if (!isNeedSql(IsLimitTimeHandWriting1.Rows[ii]["sql_content_chr"].ToString()))
                             {
-                                caseids1.RemoveAt(ii);
+                                string cid = IsLimitTimeHandWriting1.Rows[ii]["caseid_vchr"].ToString().Trim();
+                                for (int k = caseids1.Count - 1; k >= 0; k--)
+                                {
+                                    if (caseids1[k].Trim() == cid)
+                                    {
+                                        caseids1.RemoveAt(k);
+                                        casesepqids1.RemoveAt(k);
+                                    }
+                                }
                                 IsLimitTimeHandWriting1.Rows.RemoveAt(ii);
-                                casesepqids1.RemoveAt(ii);
                                 ii--;
                             }
                             else
