@@ -641,7 +641,11 @@ namespace Emr.Editor
             // remaining rows are then written.
             if (this.m_strForDeleteCasePerArr.Count != 0)
             {
-                m_objCasePerDomain.m_lngDelCaseRel(this.m_strForDeleteCasePerArr);
+                if (m_objCasePerDomain.m_lngDelCaseRel(this.m_strForDeleteCasePerArr) <= 0)
+                {
+                    MessageBox.Show("保存失败！");
+                    return;
+                }
             }
             // The list is passed by ref, and on success the rows are rebuilt from its contents.
             // The screen then shows what the service returned.
@@ -674,8 +678,7 @@ namespace Emr.Editor
                 return;
             int intCount = this.PerssionList.Items.Count;
             ItemCollection objItems = this.PerssionList.Items;
-            // Reset starts a fresh pending list, so only the rows still on screen are deleted.
-            this.m_strForDeleteCasePerArr = new List<string>();
+            // Deletions already pending stay, and the saved rows still on screen are added to them.
             if (objItems != null && objItems.Count > 0)
             {
                 int intRowCount = objItems.Count;
