@@ -210,6 +210,7 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
                     m_lsvForm.Focus();
                     l_lviTemp.EnsureVisible();
                     l_lviTemp.Selected = true;
+                    m_intStatus = 0;
                     tipMessage.Show(Resources.m_strAddSuss, this, m_potGetPosition(), 2000);
                 }
                 else
@@ -237,9 +238,9 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
                 else
                     tipMessage.Show("未选择要修改的表单！", this, m_potGetPosition(), 2000);
             }
-            // Runs whatever the branch or result, so after any save the next one is an edit of the
-            // loaded form.
-            m_intStatus = 0;
+            // A failed add stays in add mode so it can be retried; after any other save the next
+            // one is an edit of the loaded form.
+            if (m_intStatus != 1) m_intStatus = 0;
         }
 
         private void m_cmdRefresh_Click(object sender, EventArgs e)
