@@ -94,7 +94,7 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
             DataTable dtbModule = m_trvModule.Tag as DataTable;
             // m_trvModule.Tag holds the module table; the node Name is the module id.
             DataRow[] drwSelect = dtbModule.Select(Resources.moduleid_int + " = '" + e.Node.Name + "'");
-            DataRow drwSelect1 = drwSelect[0];
+            DataRow drwSelect1 = drwSelect.Length > 0 ? drwSelect[0] : null;
             if (drwSelect.Length == 1)
             {
                 m_mthClearValues();
@@ -270,7 +270,7 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
             DataTable _dtb = m_lsvPower.Tag as DataTable;
             if (_dtb != null)
             {
-                m_lsvPower.Items.Clear();
+                m_lsvPower.Invoke(new MethodInvoker(delegate { m_lsvPower.Items.Clear(); }));
                 List<ListViewItem> _lst = new List<ListViewItem>(100);
                 for (int i = 0; i < _dtb.Rows.Count; i++)
                 {
@@ -367,7 +367,8 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
                     Application.DoEvents();
                     // Clearing the search text reloads the full employee list without marking
                     // assigned employees again.
-                    m_bgwEmps.RunWorkerAsync(false);
+                    if (!m_bgwEmps.IsBusy)
+                        m_bgwEmps.RunWorkerAsync(false);
                 }
                 else
                     m_objController.m_mthFindEmp(m_txtFind.Text.Trim(), m_lsvPower);
@@ -626,9 +627,9 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
             }
             else if (m_intStatus == 0)
             {
-                _clsVO.m_StrModuleId = m_trnSelectNode.Name;
+                _clsVO.m_StrModuleId = m_trnSelectNode == null ? null : m_trnSelectNode.Name;
                 DataRow drw = m_tbpModule.Tag as DataRow;
-                if (drw != null)
+                if (drw != null && m_trnSelectNode != null)
                 {
                     _clsVO.m_StrParentId = drw[Resources.parent_int].ToString();
                 }
