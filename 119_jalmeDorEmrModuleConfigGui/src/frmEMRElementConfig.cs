@@ -351,7 +351,8 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
                 MessageBox.Show("保存成功");
                 // Only the element input is reset; the mapping fields and element list stay for
                 // further edits.
-                m_rdbMain.Checked = true;
+                if (m_rdbMain.Enabled)
+                    m_rdbMain.Checked = true;
                 m_txtElementColumn.Clear();
                 m_txtElementColumn.SetStrItemId = string.Empty;
                 m_txtElementName.Clear();
