@@ -123,7 +123,8 @@ values
                     if (lngRes <= 0 || lngEffectRowCount != p_objValue.m_objSubArr.Length)
                     {
                         // This exception is caught below, so it only gets the failure logged. The
-                        // method still returns normally, with lngRes holding the batch result.
+                        // method still returns normally, with lngRes set to -1.
+                        lngRes = -1;
                         throw new Exception("保存失败");
                     }
                 }
@@ -276,12 +277,16 @@ values
                 return -1;
             }
             long lngRes = 0;
-            // Saving an existing entry is a delete followed by a fresh insert. The delete's result
-            // is overwritten. The new rows get a new sequence value, so afterwards the stored seq
+            // Saving an existing entry is a delete followed by a fresh insert. A failed delete's
+            // result is returned. The new rows get a new sequence value, so afterwards the stored seq
             // differs from p_objValue.m_lngSEQ.
             if (p_objValue.m_lngSEQ > 0)
             {
                 lngRes = this.m_lngDeleteElementDBRelationData(p_strHjalririaID,p_objValue.m_lngSEQ);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
             }
             lngRes = this.m_lngAddNewElementDBRelationData(p_strHjalririaID, p_objValue);
             return lngRes;
@@ -385,9 +390,9 @@ values
 
                 if (lngRes > 0)
                 {
-                    // Inserts run only when the status update reports success. Their result is not
-                    // assigned, so the returned value reflects the update alone.
-                    this.m_lngAddNewEmrFormCaseRelation(p_strHjalririaID, p_objCaseArr);
+                    // Inserts run only when the status update reports success. Their result is
+                    // returned.
+                    lngRes = this.m_lngAddNewEmrFormCaseRelation(p_strHjalririaID, p_objCaseArr);
                 }
             }
             catch (Exception exp)
