@@ -143,6 +143,7 @@ namespace jalmeDor.Emr.Nurse.Baby.Gui
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return null;
             } 
 
             return objContent;
