@@ -244,9 +244,9 @@ namespace jalmeDor.Emr.Nurse.MiscRecord.Gui
                 m_mthPrintFormHeader(e, ref m_fltLocationY);
             }
             //打印报表报表头
-            if (m_intCurrentPageIndex == 2)
+            if (m_intCurrentPageIndex >= 2)
             {
-                // Page 2 ignores the Y left by the patient header and starts the table header at a
+                // Page 2 and later pages ignore the Y left by the patient header and start the table header at a
                 // fixed 128.125. The ruled grid below uses fixed Y values, and they only meet this
                 // header when m_ftlRowHeight is 23.578125: 128.125 + 2 × 23.578125 + 35 =
                 // 210.28125, which is the base Y used by m_mthDrawLines.
@@ -499,11 +499,12 @@ namespace jalmeDor.Emr.Nurse.MiscRecord.Gui
                 }
 
 
-                else if (this.m_intCurrentPageIndex == 2)
+                else if (this.m_intCurrentPageIndex >= 2)
                 {
 
                     String p_strDate = null;
-                    for (i = 37 - intprintTo; i < m_intRecordsLength; i++)
+                    int intEnd = Math.Min(i + 38, m_intRecordsLength);
+                    for (; i < (intEnd - intprintTo); i++)
                     {
                         float m_fltMaxHeight = 0;  //前八列中最大的行高度
                         if (p_strDate == m_objResult.m_objRecordArr[i].m_dtmRecordDate.Date.ToString("yy.MM.dd"))
@@ -610,6 +611,7 @@ namespace jalmeDor.Emr.Nurse.MiscRecord.Gui
                             {
 
                                 p_objLocationY += 23.578125F;
+                                intprintTo++;
                                
                                 strPrintContent = m_StrArr[1];
                                 e.Graphics.DrawString(strPrintContent, new Font("宋体", 8.5f), Brushes.Black, new RectangleF(m_fltColLeft10, p_objLocationY + 2, 155, 25), sf);
@@ -649,8 +651,8 @@ namespace jalmeDor.Emr.Nurse.MiscRecord.Gui
                     //如果Y坐标大于页打印范围，则换页
                     if (Convert.ToInt32(p_objLocationY) >= 1000)
                     {
-                        // Same page-break rule as page 1. A page past 2 matches neither branch, so
-                        // it would print only the headers, grid lines are not drawn and no footer.
+                        // Same page-break rule as page 1. Every page after page 1 is printed by
+                        // this branch.
                         m_intCurrentPageIndex++;
                         e.HasMorePages = true;
                         intSub = intSub + 1;
