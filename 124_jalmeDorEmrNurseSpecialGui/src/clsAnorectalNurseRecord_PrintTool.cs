@@ -463,6 +463,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             if (this.m_blnIsFromDataSource == false || this.m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
 
@@ -858,10 +859,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsAnorectalNurseRecord_DataInfo t_objVO = new clsAnorectalNurseRecord_DataInfo();
                 t_objVO = (clsAnorectalNurseRecord_DataInfo)this.m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 this.objDataArr = this.m_objGetRecordsValueArr(t_objVO);
 
                 if (this.objDataArr == null)
                 {
+                    this.m_intMainCurrentContentRow++;
                     continue;
                 }
                 this.m_intCurrentRecord = m_intCurrentContentRow;
@@ -879,6 +882,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (intRes == enmReturnValue.PageTurning)
                     {
                         this.m_intRowNumberForPrintData = m_intCurrentRecord;
+                        m_dtmPreRecordDate = dtmPreRecordDate;
                         this.m_intPosY = 280;
                         e.HasMorePages = true;
                         return;
@@ -890,6 +894,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
                     this.m_intCurrentRecord++;
                 }
+                this.m_intCurrentContentRow = 0;
                 this.m_intMainCurrentContentRow++;
             }
         }
@@ -1435,8 +1440,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
                     // A record is folded into the next one when both share create date and open
                     // date and the next one was modified by this record's creator. Only the later
-                    // revision is printed, so a folded record adds no row and leaves indx where it
-                    // was.
+                    // revision is printed, so a folded record adds no row, but indx still moves
+                    // past its own special-note entry.
                     if (CurrentVO != null
                         && CurrentVO.m_dtmCreateDate == objCurrent.m_dtmCreateDate
                         && CurrentVO.m_strModifyUserID.Trim() == objCurrent.m_strCreateUserID.Trim()
@@ -1453,6 +1458,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // blnSustain is never cleared within this call, so once one record has
                             // been folded, no later field in this call is coloured red.
                             blnSustain = true;
+                            indx++;
                             continue;
                         }
 
@@ -2101,7 +2107,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // sign counts rows within this record and goes back to 0 after it.
                             // Only the row where it reaches 1 gets objSignerArr[0]'s name.
                             sign++;
-                            if (this.sign == 1)
+                            if (this.sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 p_strInputValue = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 arrRecord[31] = p_strInputValue;
