@@ -137,6 +137,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
 
             clsEmrPatient_VO l_objPatient = p_objPatient;
             m_objPrintInfo = new clsPrintInfo_BreathNurseRecord();
@@ -431,10 +432,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
                 }
 
-                // The counter reset runs only on this branch. With content passed in through
-                // m_mthSetPrintContent, the page and row counters are not reset here.
-                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
             }
+            // The page and row counters are reset after every job, whatever the data source.
+            m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
         }
         //在此函数中,将所有的要打印的TransDataInfo转换为clsBreathNurseRecord_DataInfo类型数组
         //对m_objPrintDataArr成员进行赋值
@@ -835,6 +835,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 l_objDataInfo = (clsBreathNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
 
                 //整理出此条记录中要打印的主体内容
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = this.m_objGetRecordsValueArr(l_objDataInfo);
 
                 if (objDataArr != null)
@@ -851,6 +852,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         {
                             //记录该行数据的打印位置
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
 
                             // m_intPosY goes back to 280 at a page break.
                             m_intPosY = 280;
@@ -867,9 +869,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                     }
 
-                    //记录该条记录已经打印
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                //记录该条记录已经打印
+                m_intMainCurrentContentRow++;
             }
         }
 
@@ -1481,6 +1484,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)tsTimeSpan.TotalHours < intMergerTimeRange)
                         {
                             blnIfDisplayCanOverrunTime = true;
+                            intDetailCount++;
                             continue;
                         }
                     }
@@ -2090,8 +2094,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     // This loop body runs at most once per record, because it ends with break. It
                     // runs only while special-note entries remain. Each pass consumes one entry,
-                    // so the entries are used in order by the records that are not skipped, not by
-                    // record index.
+                    // and a skipped record consumes its own, so entries stay matched to record
+                    // index.
                     while (intDetailCount < l_lstDetailTempAll.Count)
                     {
                         #region 17. 出入量,分裂文本
@@ -2159,11 +2163,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                             #region 签名输出
                             // The signer's name goes only on the first line, where the counter
-                            // reaches 1. The record must have at least one entry in objSignerArr.
-                            // If it has none, the exception is caught at the end of this method
-                            // and the whole record yields null.
+                            // reaches 1. A record with no entry in objSignerArr prints its lines
+                            // without a name.
                             intCurrentSign++;
-                            if (intCurrentSign == 1)
+                            if (intCurrentSign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 string l_strValue2 = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 l_objVO[28] = l_strValue2;
@@ -2255,6 +2258,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 l_objVO[5] =
                                     objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            l_lstValueDate.Add(l_objVO);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 
