@@ -299,9 +299,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// <returns></returns>
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (!(p_objPrintContent is clsPrintInfo_BurnSection))
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
 
             this.m_blnIsFromDataSource = false;
@@ -464,6 +465,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             if (!this.m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                this.m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
 
@@ -876,6 +878,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
             for (int m = this.m_intMainCurrentContentRow; m < this.m_objPrintInfo.m_objTransDataArr.Length; m++)
             {
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr((clsBurnSectionNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[m]);
 
                 if (objDataArr != null)
@@ -913,6 +916,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (intResult == enmReturnValue.Over)
                         {
                             this.m_intRowNumberForPrintData = this.m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             this.m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -926,8 +930,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                         this.m_intCurrentRecord++;
                     }
-                    this.m_intMainCurrentContentRow++;
+                    this.m_intCurrentContentRow = 0;
                 }
+                this.m_intMainCurrentContentRow++;
             }
 
 
@@ -1496,6 +1501,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)ts3.TotalHours < intCheckTimeSpan)
                         {
                             bLag = true;
+                            intDetailNumber++;
                             continue;
                         }
                     }
@@ -2063,7 +2069,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                             }
                             sign = sign + 1;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 /*
                                  * 只有是第一个签名人的时候才添加签名
