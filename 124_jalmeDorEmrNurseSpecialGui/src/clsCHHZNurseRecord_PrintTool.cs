@@ -222,12 +222,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
         }
         /// <summary>
         /// Prints from a supplied info object instead of the database. With m_blnIsFromDataSource
-        /// false, m_mthEndPrint skips the first-print update. The argument must be a
-        /// clsPrintInfo_OrthopedicsNurseRecord, or the cast below throws InvalidCastException.
+        /// false, m_mthEndPrint skips the first-print update. Any argument other than a
+        /// clsPrintInfo_OrthopedicsNurseRecord shows a parameter error and is ignored.
         /// </summary>
         public void m_mthSetPrintContent(object p_objPrintContent) {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend") {
+            if (p_objPrintContent.GetType().Name != "clsPrintInfo_OrthopedicsNurseRecord") {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             m_blnIsFromDataSource = false;
             m_objPrintInfo = (clsPrintInfo_OrthopedicsNurseRecord)p_objPrintContent;
@@ -331,6 +332,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
         public void m_mthEndPrint(object p_objPrintArg) {
             //只有由DataSource构造的数据才需要更新首次打印时间
             if (m_blnIsFromDataSource == false || m_objPrintInfo.m_strInPatentID == "") {
+                m_mthEndPrintSub((System.Drawing.Printing.PrintEventArgs)p_objPrintArg);
                 return;
             }
             //如果打印没有取消并且m_blnIfFristPrint数组部位空,说明存在首次打印的记录
@@ -551,10 +553,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
             // give the column each heading is centred in.
             m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 120, 120 + 37, 150, 120 + 37, 0, 0, "T", e.Graphics);
             m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 120, 120 + 70, 150, 120 + 70, 0, 0, "℃", e.Graphics);
-            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 150, 120 + 37, 280, 120 + 37, 0, 0, "P", e.Graphics);
-            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 150, 120 + 70, 280, 120 + 70, 0, 0, "次\r\n/分", e.Graphics);
-            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 150, 120 + 37, 190, 120 + 37, 0, 0, "R", e.Graphics);
-            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 150, 120 + 70, 190, 120 + 70, 0, 0, "次\r\n/\r\n分", e.Graphics);
+            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 150, 120 + 37, 190, 120 + 37, 0, 0, "P", e.Graphics);
+            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 150, 120 + 70, 190, 120 + 70, 0, 0, "次\r\n/分", e.Graphics);
+            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 190, 120 + 37, 230, 120 + 37, 0, 0, "R", e.Graphics);
+            m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 190, 120 + 70, 230, 120 + 70, 0, 0, "次\r\n/\r\n分", e.Graphics);
             m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 230, 120 + 70, 270, 120 + 70, 0, 0, "mmHg", e.Graphics);
             m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 230, 120 + 37, 270, 120 + 37, 0, 0, "BP", e.Graphics);
             m_mthDrawMultiString(m_fotSmallFont, m_fotSmallFont, 0, 270, 120 + 70, 310, 120 + 70, 0, 0, "%", e.Graphics);
@@ -654,11 +656,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                 objOrthopedicsNurseRecord_DataInfo1 = new clsOrthopedicsNurseRecord_DataInfo();
                 // Every entry must be a clsOrthopedicsNurseRecord_DataInfo, or the cast throws.
                 objOrthopedicsNurseRecord_DataInfo1 = (clsOrthopedicsNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[intTemp];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // Rows for the current record are rebuilt on every page. Building also updates
                 // m_dtmPreRecordDate and the custom column names.
                 objDataArr = m_objGetRecordsValueArr(objOrthopedicsNurseRecord_DataInfo1);
 
                 if (objDataArr == null) {
+                    m_intMainCurrentContentRow++;
                     continue;
                 }
 
@@ -682,6 +686,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                     if (enmValue == enmReturnValue.LackRow)//未打完一行
                     {
                         m_intRowNumberForPrintData = m_intCurrentRecord;
+                        m_dtmPreRecordDate = dtmPreRecordDate;
                         m_intPosY = 280;
                         e.HasMorePages = true;
                         return;
@@ -700,6 +705,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                 }
                 // Moves on to the next record only after all of its rows have been drawn.
                 m_intMainCurrentContentRow++;
+                m_intCurrentContentRow = 0;
             }
 
 
@@ -1093,6 +1099,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                             // switches off the red marking of appended fields for every later
                             // entry of the record.
                             isRemove1 = true;
+                            intmarkgenguteng++;
                             continue;
                         }
                     }
@@ -1564,11 +1571,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                     }
                     objRowArr[28] = objDSTRichTextBoxValue;
 
-                    // The break makes this run at most once per entry. Entry j takes the next
-                    // special-note block in arlList and emits one row per note line. Entries
-                    // dropped by the continue above take no block, so block k goes to the k-th
-                    // kept entry. A block with no lines emits no row, and the fields set in
-                    // objRowArr above are then not added.
+                    // The break makes this run at most once per entry. Entry j takes its own
+                    // special-note block in arlList (an entry dropped by the continue above
+                    // passes over its block) and emits one row per note line. A block with no
+                    // lines emits no row, and the fields set in objRowArr above are then not
+                    // added.
                     while (intmarkgenguteng < arlList.Count) {
 
                         string[] strTempTextArr = (string[])((object[])arlList[intmarkgenguteng])[0];
@@ -1656,6 +1663,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                                 }
                                 objCellRowArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            arlInit.Add(objCellRowArr);
 
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
