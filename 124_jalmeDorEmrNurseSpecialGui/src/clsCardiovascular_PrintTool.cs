@@ -530,9 +530,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
             //类型判断
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (p_objPrintContent.GetType().Name != "clsPrintInfo_Cardiovascular")
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             m_blnIsFromDataSource = false;
             m_objPrintInfo = (clsPrintInfo_Cardiovascular)p_objPrintContent;
@@ -674,8 +675,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             //只有当为实时调用状态才做更新操作
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
-                // Returning here also skips m_mthEndPrintSub, so the paging counters are not reset
-                // on this path.
+                // The paging counters are reset on this path as well before returning.
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
 
@@ -1223,6 +1224,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsCardiovascular_DataInfo outrecord = new clsCardiovascular_DataInfo();
                 outrecord = (clsCardiovascular_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(outrecord);
                 if (objDataArr != null)
                 {
@@ -1239,11 +1241,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             e.HasMorePages = false;
                         }
 
-                        // Returning leaves both row counters as they are, so the next PrintPage
-                        // call continues with the same record and row.
+                        // The record index is set to this record and the row counter is kept, so
+                        // the next PrintPage call continues with the same record and row.
                         if (intRes == enmReturnValue.ChangePage)
                         {
+                            m_intMainCurrentContentRow = i;
                             this.m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -1257,6 +1261,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
                     // Moves to the next record only after every row of this one has printed.
                     m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
             }
         }
@@ -1927,9 +1932,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 ArrayList objRecordsList = new ArrayList();                   //存取所有要打印的行
                 ArrayList objSummaryCountList = new ArrayList();              //存取对应于每个列分解后的列数
 
-                // Indexes objSummaryCountList. It moves on only when a record reaches the row
-                // expansion, and a merged record does not advance it, so after a merge it trails
-                // the loop index i.
+                // Indexes objSummaryCountList. It is set to the loop index i when a record reaches
+                // the row expansion, so a merged record does not shift it.
                 int blnFindRow = 0;
                 int RecordsCount = 0;                                 //描述记录的数量
                 // Set once any record in this call has been merged away, and never cleared inside
@@ -2834,6 +2838,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     builderObjArr[34] = m_DSTConscideousRight;
 
                     //入量、出量、签名和特殊情况记录按行展开
+                    blnFindRow = i;
                     while (blnFindRow < objSummaryCountList.Count)
                     {
                         // Null comes back for empty or entry-less XML, and the counts below treat
@@ -2889,7 +2894,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // sign counts rows within this record and is reset to 0 after it, so
                             // the signer's name is written on the first row only.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strItem = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 builderObjArr[36] = strItem;
