@@ -512,14 +512,16 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// <param name="p_objPrintArg"></param>
         public void m_mthEndPrint(object p_objPrintArg)
         {
-            // Both early returns also skip m_mthEndPrintSub. The page, row and record counters
-            // then keep their values from this job.
+            // Both early returns reset the page, row and record counters first, as the end of
+            // this method does.
             if (!m_blnIsFromDataSource)
             {
+                this.m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             if (m_objPrintInfo.m_strInPatentID == "")
             {
+                this.m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
 
@@ -919,6 +921,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsOrthopedicsNurseRecord_DataInfo tmpDataInfo = new clsOrthopedicsNurseRecord_DataInfo();
                 tmpDataInfo = (clsOrthopedicsNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(tmpDataInfo);
                 if (objDataArr != null)
                 {
@@ -936,6 +939,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (result == enmReturnValue.Cancel)
                         {
                             this.m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             this.m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -952,10 +956,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                          m_intCurrentRecord++;
                     }
-                    m_intMainCurrentContentRow = m_intMainCurrentContentRow + 1;
+                    m_intCurrentContentRow = 0;
 
 
                 }
+                m_intMainCurrentContentRow = m_intMainCurrentContentRow + 1;
             }
 
 
@@ -1519,6 +1524,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)ts.TotalHours < intSplitMark)
                         {
                             mark5 = true;
+                            intRowCount++;
                             continue;
                         }
                     }
@@ -2071,7 +2077,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign++;
                             // sign counts lines within one record. Only the first line gets the
                             // first signer's name in column 31.
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strRecordValue = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 objAll[31] = strRecordValue;
@@ -2099,8 +2105,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // Each record's timestamp becomes the reference for the next record's date
                         // and time suppression.
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
-                        // intRowCount pairs lstRecord entries with records in the order rows are
-                        // emitted, not by the record index i.
+                        // intRowCount pairs lstRecord entries with records by the record index i;
+                        // a skipped record passes over its own entry above.
                         intRowCount++;
                         blnRecordAdded = true;
                         // The break makes this while act as a single if. Each kept record takes at
@@ -2165,6 +2171,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            lstAll.Add(objTemp);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intRowCount++;
