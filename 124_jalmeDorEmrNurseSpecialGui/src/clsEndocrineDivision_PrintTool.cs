@@ -292,9 +292,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         public void m_mthEndPrint(object p_objPrintArg)
         {
             // Data handed in through m_mthSetPrintContent(object), or a missing inpatient ID,
-            // returns here. That also skips the counter reset in m_mthEndPrintSub.
+            // returns here after the counter reset in m_mthEndPrintSub.
             if (!this.m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             else if (!((PrintEventArgs)p_objPrintArg).Cancel && m_objPrintInfo.m_blnIsFirstPrintArr != null)
@@ -721,6 +722,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsEndocrineDivision_DataInfo objEndocrineDivisionDataInfoTemp = new clsEndocrineDivision_DataInfo();
                 objEndocrineDivisionDataInfoTemp = (clsEndocrineDivision_DataInfo)m_objPrintInfo.m_objTransDataArr[j];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // A null result skips the record set.
                 objDataArr = m_objGetRecordsValueArr(objEndocrineDivisionDataInfoTemp);
                 if (objDataArr != null)
@@ -741,6 +743,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // untouched, so the next page call continues with the same record and
                             // row.
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY += 0;
                             e.HasMorePages = true;
 
@@ -757,10 +760,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_intCurrentRecord++;
 
                     } //第i条记录打印完毕
-                    // Counts finished record sets so a later page starts with the next one.
-                    this.m_intMainCurrentContentRow++;
+                    this.m_intCurrentContentRow = 0;
 
                 }
+                // Counts finished record sets so a later page starts with the next one.
+                this.m_intMainCurrentContentRow++;
 
 
             }//所有打印记录均打印完毕
@@ -1332,9 +1336,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             {
                                 // blnHaveDetail is not cleared again inside this call, so after
                                 // the first dropped revision no later field is coloured red. A
-                                // dropped revision adds no row and does not advance
-                                // intDetailPointer.
+                                // dropped revision adds no row but still moves intDetailPointer
+                                // past its own entry.
                                 blnHaveDetail = true;
+                                intDetailPointer = intDetailPointer + 1;
                                 continue;
                             }
                         }
@@ -2024,10 +2029,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
 
                                 // sign counts the rows of the current record, so the first
-                                // signer's name lands on the record's first row only. This step
-                                // expects objSignerArr to hold at least one signer.
+                                // signer's name lands on the record's first row only. A record
+                                // without signers leaves the signer cell empty.
                                 sign = sign + 1;
-                                if (sign == 1)
+                                if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                                     //用真实姓名替换这两个员工编号
                                 {
                                     str = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;//护士
@@ -2129,6 +2134,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                     }
                                     objCaseTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                                 }
+                                objValueList.Add(objCaseTemp);
 
                             }
 
