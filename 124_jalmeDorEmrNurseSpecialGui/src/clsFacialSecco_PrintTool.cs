@@ -282,6 +282,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             if (!((PrintEventArgs)p_objPrintArg).Cancel &&
@@ -639,12 +640,14 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             }
             m_intCurrentRecord = 0;
             // Resumes at the entry and row where the previous page stopped. Both counters live in
-            // fields and are reset only in m_mthEndPrintSub.
+            // fields; the row counter restarts with each new entry, and both are reset in
+            // m_mthEndPrintSub.
             for (int iCounter = m_intMainCurrentContentRow; iCounter < m_objPrintInfo.m_objTransDataArr.Length; iCounter++)
             {
                 clsFacialSecco_DataInfo objValue = new clsFacialSecco_DataInfo();
 
                 objValue = (clsFacialSecco_DataInfo)m_objPrintInfo.m_objTransDataArr[iCounter];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // Rows are rebuilt from the records on every page, so the row array and the date
                 // state in m_dtmPreRecordDate are recalculated each time.
                 objDataArr = m_objGetRecordsValueArr(objValue);
@@ -665,6 +668,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         {
                             //当前页已满,记录下一行,下次从记录的行开始打印
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             // RetryNext comes back before any counter moves, so the row that did
                             // not fit is the first one printed on the next page.
                             m_intPosY = 280;
@@ -681,8 +685,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         m_intCurrentRecord++;
                     }
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
             }
         }
 
@@ -1198,6 +1203,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // Once set, blnIsOneRecord stays true for the rest of this call, so no
                             // later cell in this entry set is coloured red.
                             blnIsOneRecord = true;
+                            iALCCount++;
                             continue;
                         }
                     }
@@ -1729,18 +1735,18 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     while (iALCCount < objCaseDetail.Count)
                     {
                         // Consumes exactly one case-detail entry per kept record (see the break
-                        // below), pairing records and entries by the running index iALCCount. One
-                        // row is emitted per note line. The item values and date sit on the first
-                        // row only, because objValue is replaced after each add.
+                        // below); a dropped version passes over its own entry, so iALCCount pairs
+                        // records and entries by record index. One row is emitted per note line.
+                        // The item values and date sit on the first row only, because objValue is
+                        // replaced after each add.
                         int iLengthCaseDetail = ((string[])((object[])objCaseDetail[iALCCount])[0]).Length;
                         for (int jCounter = 0; jCounter < iLengthCaseDetail; jCounter++)
                         {
                             //只是记录签名
                             sign++;
                             // sign counts rows within this entry; only the first row gets the
-                            // first signer's name, so objSignerArr must hold at least one signer
-                            // here.
-                            if (sign == 1)
+                            // first signer's name. An entry without signers leaves it empty.
+                            if (sign == 1 && ((clsTrackRecordContent)objCurrent).objSignerArr != null && ((clsTrackRecordContent)objCurrent).objSignerArr.Length > 0)
                             {
                                 //护士签名
                                 strTemp = ((clsTrackRecordContent)objCurrent).objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
