@@ -794,6 +794,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // Nothing is stored for caller-supplied data or for a sheet without an inpatient ID.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((System.Drawing.Printing.PrintEventArgs)p_objPrintArg);
                 return;
             }
             #endregion
@@ -1219,10 +1220,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsGastroenterologyNurseRecord_DataInfo objRecordDataInfo = new clsGastroenterologyNurseRecord_DataInfo();
                 objRecordDataInfo = (clsGastroenterologyNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // A null result, from an error or from a record with no content, skips the record.
                 objDataArr = m_objGetRecordsValueArr(objRecordDataInfo);
                 if (objDataArr == null)
                 {
+                    m_intMainCurrentContentRow++;
                     continue;
                 }
                 // Resumes inside the record at the first row not yet printed.
@@ -1244,6 +1247,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (intReturnValue == Emr.Base.Gui.enmReturnValue.BambooError)//如果当前行超过云池行
                     {
                         m_intRowNumberForPrintData = m_intCurrentRecord;
+                        m_dtmPreRecordDate = dtmPreRecordDate;
                         this.m_intPosY = 280;
                         e.HasMorePages = true;
                         return;
@@ -1262,6 +1266,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }
                 // Moves on to the next record. This index survives across pages until
                 // m_mthEndPrintSub resets it.
+                m_intCurrentContentRow = 0;
                 m_intMainCurrentContentRow++;
             }
         }
@@ -1754,6 +1759,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // Once a merge has happened, crossRow blocks the red marking in the
                             // checks below.
                             crossRow = true;
+                            clinicalRecordsNum++;
                             continue;
                         }
                     }
@@ -2260,7 +2266,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // sign counts rows within this entry so that the signer name goes on
                             // the first row only. It is reset to 0 after the entry.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strText6 = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 rowValue[32] = strText6;
