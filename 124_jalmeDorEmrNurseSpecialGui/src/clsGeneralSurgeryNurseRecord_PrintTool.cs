@@ -285,6 +285,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         public void m_mthSetPrintInfo(clsEmrPatient_VO p_objPatient, DateTime p_dtmOpenDate)
         {
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
 
             // A null patient yields empty strings and MinValue. The empty inpatient ID then makes
             // loading, stamping and data rows no-ops, so only a blank form prints.
@@ -476,6 +477,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // stored print dates untouched.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             // Only a print that was not cancelled stamps first-print dates.
@@ -946,9 +948,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 clsGeneralSurgeryNurseRecord_DataInfo objGeneralSurgeryNurseRecord_DataInfo = new clsGeneralSurgeryNurseRecord_DataInfo();
                 objGeneralSurgeryNurseRecord_DataInfo = (clsGeneralSurgeryNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[iCurrent];
 
-                // The row table is rebuilt from the record on every page. The builder's
-                // carried-over fields (m_dtmPreRecordDate, sign, the custom titles) therefore
-                // start from what the previous build left.
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
+                // The row table is rebuilt from the record on every page. m_dtmPreRecordDate is
+                // set back at a page break; the builder's other carried-over fields (sign, the
+                // custom titles) start from what the previous build left.
                 objDataArr = m_objGetRecordsValueArr(objGeneralSurgeryNurseRecord_DataInfo);
                 if (objDataArr != null)
                 {
@@ -970,6 +973,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         {
                             //记录解决打印到第几行了
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -980,10 +984,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             blnBeginPrintNewRecord = true;
                         }
                     }
-                    // The record index advances only after all its rows are printed, so a record
-                    // split across pages is rebuilt and resumed on the next page.
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                // The record index advances only after all its rows are printed, so a record
+                // split across pages is rebuilt and resumed on the next page.
+                m_intMainCurrentContentRow++;
             }
         }
 
@@ -1487,6 +1492,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // Once set, this stays true for the rest of this call, so the red
                             // first-entry marking below is not applied to any later record.
                             blnIsCreateChange = true;
+                            intCountTemp++;
                             continue;
 
                         }
@@ -2083,6 +2089,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            lstArr.Add(objArr);
 
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
