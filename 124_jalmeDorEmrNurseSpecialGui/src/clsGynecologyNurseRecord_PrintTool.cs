@@ -232,6 +232,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             if (!this.m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                this.m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             //首次打印
@@ -563,6 +564,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsGynecologyNurseRecord_DataInfo objCurData = new clsGynecologyNurseRecord_DataInfo();
                 objCurData = (clsGynecologyNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(objCurData);
                 if (objDataArr != null)
                 {
@@ -578,6 +580,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (p_lngRes == enmReturnValue.NotEnoughSpace)
                         {
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -588,10 +591,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             this.blnBeginPrintNewRecord = true;
                         }
                     }
-                    // The main record index advances only after all of a record's rows have been
-                    // drawn.
-                    this.m_intMainCurrentContentRow++;
+                    this.m_intCurrentContentRow = 0;
                 }
+                // The main record index advances only after all of a record's rows have been
+                // drawn.
+                this.m_intMainCurrentContentRow++;
             }
         }
         #region 行打印
@@ -1046,6 +1050,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // version in the list gets red text at 940-945 and the matching blocks
                             // below.
                             ismodify = true;
+                            DetailCnt++;
                             continue;
                         }
                     }
@@ -1512,7 +1517,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // goes on the first row only. It is reset to 0 once the record is
                             // finished.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strTextTemp = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 objArrRecordItem[30] = strTextTemp;
