@@ -325,6 +325,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // them.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID=="")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             // A cancelled job leaves the dates untouched. The flags and open dates of every record
@@ -811,6 +812,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 // Each element must be a clsHandSurgery_DataInfo; any other type throws, and the
                 // page ends in the message box of m_mthPrintPageSub.
                 objHandSurgeryData = (clsHandSurgery_DataInfo)m_objPrintInfo.m_objTransDataArr[intRecordIndex];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // objDataArr is rebuilt from the record on every page call. Each rebuild reruns
                 // m_objGetRecordsValueArr with its side effects on m_dtmPreRecordDate,
                 // strCustomName1/2 and sign.
@@ -832,6 +834,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (enmRes == enmReturnValue.IsNeedNewPage)
                         {
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -843,8 +846,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         m_intCurrentRecord++;
                     }
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
             }
         }
         /// <summary>
@@ -1250,7 +1254,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             #endregion
 
             // Both counters advance only after the whole row is drawn. m_intCurrentContentRow is
-            // the resume point kept across pages and is reset only in m_mthEndPrintSub.
+            // the resume point kept across pages and is reset when a record finishes and in
+            // m_mthEndPrintSub.
             m_intCurrentContentRow++;
             m_intCurrentPagePrintRow++;
             return enmReturnValue.Yes;
@@ -1379,6 +1384,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // version. Once a version has been dropped, no later version in this
                             // record gets red text.
                             blnSameTime = true;
+                            start = start + 1;
                             continue;
                         }
                     }
@@ -1852,7 +1858,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // sign counts rows emitted for this version; only the first gets the
                             // first signer's name in slot 25.
                             sign = sign + 1;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strData = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 arrHandSurgeryItem[25] = (object)strData;
@@ -1923,6 +1929,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 strOtherDetail[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            lstResult.Add(strOtherDetail);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         start = start + 1;
