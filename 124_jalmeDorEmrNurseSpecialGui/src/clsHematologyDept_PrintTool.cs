@@ -303,6 +303,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             #region 打印完成后事件
          if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
          {
+             m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
              return;
          }
             if (!((PrintEventArgs)p_objPrintArg).Cancel && m_objPrintInfo.m_blnIsFirstPrintArr!=null)
@@ -698,6 +699,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 objTransInfo = (clsHematologyDept_DataInfo)m_objPrintInfo.m_objTransDataArr[m_P];
                 
                 //获得转抄值的值对象
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(objTransInfo);
 
                 if (objDataArr != null)
@@ -716,6 +718,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (enmRVType == enmReturnValue.IsFull)
                         {
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -728,8 +731,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                         m_intCurrentRecord++;
                     }
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
 
             }
             
@@ -1061,6 +1065,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // blnHasDetailRecord is never cleared within this call. After the
                             // first dropped record, no later record gets red marking.
                             blnHasDetailRecord = true;
+                            intTempDetailArrNum++;
                             continue;
                         }
                     }
@@ -1741,7 +1746,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     // This runs at most once per record because of the break below; it only checks
                     // that a note entry is still left. Entries are consumed in list order through
-                    // intTempDetailArrNum, one per record that gets here.
+                    // intTempDetailArrNum, one per record, a dropped record skipping its own.
                     while (intTempDetailArrNum < lstTempDetailValueList.Count)
                     {
                         InOrOutItem[] objInfo = m_suSplitXML(objCurrent.m_strINTAKE_RIGHT);
@@ -1883,6 +1888,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 objRowValueTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
 
                             }
+                            lstRowValue.Add(objRowValueTemp);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intTempDetailArrNum++;
