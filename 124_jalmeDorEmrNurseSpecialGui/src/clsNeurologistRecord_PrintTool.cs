@@ -74,7 +74,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         private int m_intCurrentPagePrintRow = 0;//当前页打印第几行
         /// <summary>
         /// Index of the next row of objDataArr to print. It survives page breaks so printing
-        /// resumes mid-group, and only m_mthEndPrintSub sets it back to 0.
+        /// resumes mid-group, and is set back to 0 when a group finishes or by m_mthEndPrintSub.
         /// </summary>
         private int m_intCurrentContentRow = 0;//当前内容打印到第几行
         private int m_intMainCurrentPagePrintRow = 0;//主当前页打印第几行
@@ -456,13 +456,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// <summary>
         /// After a print that was not cancelled, the first print date is saved for each record
         /// printed for the first time, then pagination is reset. Non-database mode and template
-        /// prints return before either step.
+        /// prints only reset pagination.
         /// </summary>
         public void m_mthEndPrint(Object p_objPrintArg)
         {
             if (m_blnIsFromDataSource == false)
-            { return; }
-            if (m_objPrintInfo.m_strInPatentID == "") { return; }
+            { m_mthEndPrintSub((PrintEventArgs)p_objPrintArg); return; }
+            if (m_objPrintInfo.m_strInPatentID == "") { m_mthEndPrintSub((PrintEventArgs)p_objPrintArg); return; }
 
             #region 将最初的打印时间修改为当前打印时间
             // A cancelled print leaves the stored first print dates unchanged.
@@ -1016,6 +1016,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 clsNeuroLogist_DataInfo objInfo = new clsNeuroLogist_DataInfo();
                 objInfo = (clsNeuroLogist_DataInfo)m_objPrintInfo.m_objTransDataArr[iOneDayIndex];
 
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // The group's rows are rebuilt on every page. Building them changes
                 // m_dtmPreRecordDate, strTempDate and the custom titles.
                 objDataArr = this.m_objGetRecordsValueArr(objInfo);
@@ -1037,6 +1038,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (objRes == enmReturnValue.PageIsFull)
                         {
                             m_intRowNumberForPrintData = this.m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
 
@@ -1049,10 +1051,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         this.m_intCurrentRecord++;
                     }
-                    // Counted only for groups that produced rows. A null group is passed over
-                    // without advancing this counter.
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
             }
         }
 
@@ -1644,6 +1645,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)tempTime.TotalHours < intMergeHours)
                         {
                             blnIsMergeRecord = true;
+                            i1++;
                             continue;
                         }
                     }
@@ -2086,8 +2088,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     // The loop always ends in break, so it acts as an if. It pairs this record
                     // with the next unused special-text entry, lstText[i1], and writes all of this
-                    // record's rows. i1 moves on only for records that reach this point, not for
-                    // merged ones.
+                    // record's rows. A merged record moves i1 past its own entry.
                     while (i1 < lstText.Count)
                     {
                         InOrOutItem[] INtemp = m_suSplitXML(objCurrent.m_strINTAKE_RIGHT);
@@ -2152,7 +2153,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             this.sign++;
                             // The signer's name goes only on the record's first row. sign goes
                             // back to 0 after the loop.
-                            if (this.sign == 1)
+                            if (this.sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
 
                                 strText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
