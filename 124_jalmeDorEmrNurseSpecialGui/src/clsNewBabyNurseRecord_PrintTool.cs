@@ -273,9 +273,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (!(p_objPrintContent is clsPrintInfo_OrthopedicsNurseRecord))
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             // Content supplied by the caller is printed as is. No reload from the database
             // happens, and m_mthEndPrint stores no print dates.
@@ -422,10 +423,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         public void m_mthEndPrint(object p_objPrintArg)
         {
             // Content handed in through m_mthSetPrintContent(object), or a patient without an ID,
-            // records no print date. This early return also skips m_mthEndPrintSub, so the paging
-            // counters are reset only on the other path.
+            // records no print date. The paging counters are still reset before this early
+            // return.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             //如果是从数据库打印，就修改记录的首次打印时间
@@ -932,6 +934,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsOrthopedicsNurseRecord_DataInfo objTransInfo = new clsOrthopedicsNurseRecord_DataInfo();
                 objTransInfo = (clsOrthopedicsNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // The entry's rows are rebuilt on every page, and null means there is nothing to
                 // print for it.
                 objDataArr = m_objGetRecordsValueArr(objTransInfo);
@@ -953,6 +956,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (enmValue == enmReturnValue.NewPage)
                         {
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             //换页
                             e.HasMorePages = true;
@@ -968,8 +972,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                         m_intCurrentRecord++;
                     }
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
             }
         }
 
@@ -1502,6 +1507,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         
                         if ((int)ts.TotalHours < intSummaryLine)
                         {
+                            intNo++;
                             continue;
                         }
                     }
@@ -1999,7 +2005,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign++;
                             // sign counts rows within one record, so the signer name goes on the
                             // first row only. It is reset to 0 once the record's rows are added.
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strContent = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 value[29] = strContent;
