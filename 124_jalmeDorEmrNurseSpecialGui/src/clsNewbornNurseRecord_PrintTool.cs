@@ -220,9 +220,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             // A null patient leaves every text empty and the HIS admission date at
             // DateTime.MinValue. The empty inpatient ID then stops both loading and row printing.
-            // m_blnWantInit is not touched here, and m_objGetPrintInfo loads only while it is
-            // still true.
+            // m_blnWantInit is set here, so m_objGetPrintInfo loads the newly set patient.
             m_blnIsFromDataSource = true;
+            m_blnWantInit = true;
             clsEmrPatient_VO emrPatient = p_objPatient;
 
             m_objPrintInfo = new clsPrintInfo_NewbornNurseRecord();
@@ -409,15 +409,16 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         bool blnPrintFrame = false;
         /// <summary>
         /// Writes the first print date back for records printed for the first time, then resets the
-        /// paging state. It returns before either step when the content was supplied through
-        /// m_mthSetPrintContent(object) or the inpatient ID is empty, so m_mthEndPrintSub does not
-        /// run in those cases.
+        /// paging state. It skips the write-back when the content was supplied through
+        /// m_mthSetPrintContent(object) or the inpatient ID is empty, and then only resets the
+        /// paging state.
         /// </summary>
         public void m_mthEndPrint(object p_objPrintArg)
         {
             //objArg是PrintEventArgs类型
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             //更改标志位，和任何修改一样影响病历质量。这是不合理的，是个历史遗留问题。
@@ -829,6 +830,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 // InvalidCastException, which m_mthPrintPageSub catches and shows.
                 objCurrectRecordInfo = (clsNewbornNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
 
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // objDataArr is rebuilt from the record on every page call.
                 // m_objGetRecordsValueArr also updates strCustomName1, strCustomName2,
                 // m_dtmPreRecordDate and sign, which are fields and carry over between builds.
@@ -837,7 +839,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     // m_intCurrentContentRow indexes objDataArr and survives between PrintPage
                     // calls. After a page break the same record is rebuilt and printing continues
-                    // at the row that did not fit. It is reset only in m_mthEndPrintSub, not when
+                    // at the row that did not fit. It is reset in m_mthEndPrintSub and when
                     // moving on to the next record.
                     m_intCurrentRecord = m_intCurrentContentRow;
                     while (m_intCurrentRecord < objDataArr.Length)
@@ -856,6 +858,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (enmReturnValue == enmReturnValue.ReturnValueTwo)//打印部分
                         {
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -870,11 +873,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_intCurrentRecord++;
                     }
                     // Advanced only once every row of the record is printed. A null objDataArr
-                    // goes to continue without advancing.
+                    // advances it in the else branch below.
+                    m_intCurrentContentRow = 0;
                     m_intMainCurrentContentRow++;
                 }
                 else
                 {
+                    m_intMainCurrentContentRow++;
                     continue;
                 }
 
@@ -1484,6 +1489,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 // Once set, blnContainThisRecord stays true for every remaining
                                 // entry of this record, so none of them is coloured red below.
                                 blnContainThisRecord = true;
+                                intRow++;
                                 continue;
                             }
                         }
@@ -2260,9 +2266,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     o_objRecord[30] = p_objDSTRichTextBoxValue;
 
                     // Runs at most once per entry because of the break, pairing this entry with
-                    // summary intRow and emitting one row per special-note line. intRow advances
-                    // only for entries that reach this point, so dropped entries do not consume a
-                    // summary.
+                    // summary intRow and emitting one row per special-note line. Dropped entries
+                    // also advance intRow, so each entry is paired with its own summary.
                     while (intRow < listSummary.Count)
                     {
                         // The first row carries the field values set above, because o_objRecord is
@@ -2273,7 +2278,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign ++;
                             // Only the row where sign reaches 1 gets the name of the first signer
                             // in objSignerArr.
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strValue = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 o_objRecord[32] = strValue;
@@ -2352,6 +2357,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             o_objRecord = new object[34];
 
                             m_mthSetOtherDetail((object[])listSummary[intRow], intRow, i, null, out o_objRecord);
+                            list.Add(o_objRecord);
 
                             int intIndex = 4;
                             if (i == 0)
