@@ -52,9 +52,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// </summary>
         private int m_intCurrentPagePrintRow;       //当前页已打印行数
         /// <summary>
-        /// Index into objDataArr of the next row to print. It only grows during a print run and is
-        /// reset to 0 in m_mthEndPrintSub; when a page ends it points at the first row of the next
-        /// page.
+        /// Index into objDataArr of the next row to print. It grows while a record prints and is
+        /// reset to 0 after each record and in m_mthEndPrintSub; when a page ends it points at the
+        /// first row of the next page.
         /// </summary>
         private int m_intCurrentContentRow;         //当前打印的数据行
         private int m_intMainCurrentPagePrintRow;
@@ -95,8 +95,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
         /// <summary>
         /// p_strCustomName is stored as the diagnosis text printed in the page header. The
-        /// parameterless constructor leaves strDiagnose null, and m_mthPrintTitleInfo reads its
-        /// Length.
+        /// parameterless constructor leaves strDiagnose null, and m_mthPrintTitleInfo then prints
+        /// no diagnosis text.
         /// </summary>
         public clsNurseRecord_PrintTool_yx(string p_strCustomName)
             : this()
@@ -292,9 +292,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (!(p_objPrintContent is clsPrintInfo_NurseRecord_yx))
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             // Caller-supplied content: m_objGetPrintInfo then skips the database load, and
             // m_mthEndPrint returns before the first-print update.
@@ -443,7 +444,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // 更新首次打印时间
             if (!m_blnIsFromDataSource ||
                 m_objPrintInfo.m_strInPatentID == "")
+            {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
+            }
             // The flags come only from m_lngGetPrintInfo in m_mthInitPrintContent, which also
             // creates m_objRecordsDomain. A cancelled job records nothing.
             if (!((PrintEventArgs)p_objPrintArg).Cancel &&
@@ -477,7 +481,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }
             }
             // Resets the paging state for the next run. The early return at the top of this method
-            // skips this reset for caller-supplied content or an empty inpatient ID.
+            // also resets it, before skipping the first-print update.
             m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
         }
 
@@ -658,7 +662,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // one switches to 8 pt and wraps inside the 200 × 50 box at the same origin, and text
             // beyond the box is not shown.
             e.Graphics.DrawString("诊断:", this.m_fotSmallFont, m_slbBrush, m_objPageSetting.m_getCoordinatePoint((int)enmItemDefination.dia));
-            if (strDiagnose.Length<50)
+            if (strDiagnose == null || strDiagnose.Length<50)
                 e.Graphics.DrawString(strDiagnose, this.m_fotSmallFont, m_slbBrush, 550, 130);
             else
                 e.Graphics.DrawString(strDiagnose, cfont, m_slbBrush,rc);
@@ -917,11 +921,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 // message.
                 curCliniDataInfo = (clsNurseRecord_DataInfo_YX)m_objPrintInfo.m_objTransDataArr[iCurrentClinicID];
                 // 把护理记录转换为打印数据
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(curCliniDataInfo);
 
                 // A record with neither rows nor details converts to null, and so does a
-                // conversion error after its message box. Such a record prints nothing and does
-                // not advance m_intMainCurrentContentRow.
+                // conversion error after its message box. Such a record prints nothing.
                 if (objDataArr != null)
                 {
                     // 打印一条已经存在的病程数据，每页行数由cint_ContentLine控制
@@ -943,6 +947,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // not drawn and m_intCurrentContentRow did not move, so the next page
                             // starts with it.
                             this.m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             this.m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -956,10 +961,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         m_intCurrentRecord++;
                     }
-                    // Advanced only after the while loop has printed every row of the record, so a
-                    // page break inside a record resumes in the same record.
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                // Advanced only after the while loop has printed every row of the record, so a
+                // page break inside a record resumes in the same record.
+                m_intMainCurrentContentRow++;
             }
 
 
@@ -1475,8 +1481,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         {
                             bBlongToPreRow = true;
                             // continue also skips the special-record section below, so
-                            // intRowCount_Cur does not advance and the next printed row takes the
-                            // arl entry this row would have used.
+                            // intRowCount_Cur is advanced here and this row's arl entry is
+                            // dropped with it.
+                            intRowCount_Cur++;
                             continue;
                         }
                     }
