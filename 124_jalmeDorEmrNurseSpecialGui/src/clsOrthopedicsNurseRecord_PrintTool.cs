@@ -654,6 +654,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             #region 全部打印项目初始化
 
             m_intCurrentRecord = 0;
+            m_intCurrentContentRow = 0;
+            m_intMainCurrentContentRow = 0;
+            m_intCurrentPagePrintRow = 0;
 
             #endregion
 
@@ -749,7 +752,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             // The first-print update and the paging reset both sit inside this branch. With
             // external data or an empty inpatient ID, m_mthEndPrintSub is not called, and the
-            // counters keep their last values until m_mthInitPrintTool resets part of them.
+            // counters keep their last values until m_mthInitPrintTool resets them.
             if (this.m_blnIsFromDataSource && this.m_objPrintInfo.m_strInPatentID != "")
             {
                 // A cancelled job records nothing. A job with no flag array has no first-print
@@ -1470,9 +1473,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 // Each entry must be clsOrthopedicsNurseRecord_DataInfo. Any other type throws,
                 // and m_mthPrintPageSub reports it.
                 objcurrent = (clsOrthopedicsNurseRecord_DataInfo)this.m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // Rebuilt on every page for the resumed record. Row content can therefore depend
                 // on m_dtmPreRecordDate and the custom names left by earlier builds. A null result
-                // skips the record without advancing m_intMainCurrentContentRow.
+                // skips the record.
                 objDataArr = this.m_objGetRecordsValueArr(objcurrent);
                 if (objDataArr != null)
                 {
@@ -1494,6 +1498,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (objReturnValue == enmReturnValue.AlreadyReachBase)//一些检验相关的东西打印后大于了要印的行数
                         {
                             this.m_intRowNumberForPrintData = this.m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             // Set back to the starting offset for the next page. Row positions
                             // themselves come from m_intCurrentPagePrintRow.
                             this.m_intPosY = 280;
@@ -1508,10 +1513,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         this.m_intCurrentRecord++;
                     }
-                    // Moves to the next record only after all of this record's rows fit.
-                    // m_intCurrentContentRow is not set back to zero here.
-                    this.m_intMainCurrentContentRow++;
+                    // m_intCurrentContentRow is set back to zero for the next record.
+                    this.m_intCurrentContentRow = 0;
                 }
+                // Moves to the next record only after all of this record's rows fit.
+                this.m_intMainCurrentContentRow++;
             }
         }
 
@@ -2929,7 +2935,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     #region 设置打印签名和病情
 
-                    // Detail entries are taken in order, one per entry that reaches this point.
+                    // Detail entries are taken by the entry's own index.
+                    m_iNowdetailCount = i;
                     if (m_iNowdetailCount < arlDetail.Count)
                     {
                         // Number of notes lines for this entry. That many rows are added, and zero
@@ -2938,10 +2945,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         for (int k = 0; k < intDetailRows; k++)
                         {
                             sign++;
-                            // Only the first row of the entry gets the signer. It is read from
-                            // objSignerArr[0], so the array must have at least one element or the
-                            // build fails into the catch below.
-                            if (sign == 1)
+                            // Only the first row of the entry gets the signer, read from
+                            // objSignerArr[0]; an entry without signers prints no name.
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strMyText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 
@@ -3032,6 +3038,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objX2[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            arlRowList.Add(objX2);
                         }
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 
