@@ -203,9 +203,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         }
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (!(p_objPrintContent is clsPrintInfo_PaediatricsNurseRecord))
             {
                 jalmeDor.Emr.Base.Gui.clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             // Marks the data as caller-supplied. m_mthEndPrint then skips the first-print-date
             // update, and m_objGetPrintInfo skips the database load.
@@ -319,6 +320,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             //这段代码要在调用m_mthEndPrintSub之前执行,因为m_mthEndPrintSub会全局变量清0.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
             // A cancelled job leaves the first-print dates untouched.
@@ -709,10 +711,15 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 clsPaediatricsNurseRecord_DataInfo objTransDataInfo = new clsPaediatricsNurseRecord_DataInfo();
                 objTransDataInfo = (clsPaediatricsNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 // The rows are rebuilt on every page. Building them updates m_dtmPreRecordDate and
                 // the custom column titles as it goes.
                 objDataArr = m_objGetRecordsValueArr(objTransDataInfo);
-                if (objDataArr == null) continue;
+                if (objDataArr == null)
+                {
+                    m_intMainCurrentContentRow++;
+                    continue;
+                }
                 m_intCurrentRecord = this.m_intCurrentContentRow;
                 while (m_intCurrentRecord < objDataArr.Length)
                 {
@@ -726,6 +733,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (enm == enmReturnValue.BEGINNEWPAGE)
                     {
                         this.m_intRowNumberForPrintData = m_intCurrentRecord;
+                        m_dtmPreRecordDate = dtmPreRecordDate;
                         m_intPosY = 280;
                         e.HasMorePages = true;
                         //当前页打印完毕,打开下一页
@@ -739,6 +747,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     m_intCurrentRecord++;//本函数内部使用的打印当前记录用的临时变量
                 }
                 // Reached only once every row of this record has been drawn.
+                this.m_intCurrentContentRow = 0;
                 m_intMainCurrentContentRow++;
             }
         }
@@ -1196,7 +1205,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // blnExisting is never cleared within this call. After the first
                             // dropped record, no later field in the call is marked red.
                             blnExisting = true;
-                            // A dropped record consumes no special-notes entry and emits no row.
+                            // A dropped record skips its own special-notes entry and emits no row.
+                            intCurrentDetail++;
                             continue;
                         }
                     }
@@ -1627,7 +1637,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     #endregion
 
                     // Because of the break, this runs at most once per record. It takes the next
-                    // unconsumed notes entry in order, whichever record ia is.
+                    // unconsumed notes entry in order, which is record ia's own.
                     while (intCurrentDetail < objRecorValArr.Count)
                     {
                         for (int ib = 0; ib < ((string[])((object[])(objRecorValArr[intCurrentDetail]))[0]).Length; ib++)
@@ -1635,7 +1645,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign++;
                             // sign counts the rows emitted for the current record. Only the first
                             // of them gets the first signer's surname in slot 23.
-                            if (sign == 1)//只取第一行的签名为打印护理
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)//只取第一行的签名为打印护理
                             {
                                 strInnerText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 objCurrentArr[(int)enmItemDefination.RecordSign1] = strInnerText; 
@@ -1707,6 +1717,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objCurrentArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            objValArr.Add(objCurrentArr);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intCurrentDetail++;
