@@ -207,9 +207,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// <returns>无</returns> 
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (p_objPrintContent.GetType().Name != "clsPrintInfo_RenalMedicine")
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
 
             // Content handed in from outside is marked as not from the data source.
@@ -390,6 +391,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // no first-print dates.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                this.m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
                 return;
             }
 
@@ -874,6 +876,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 clsRenalMedicine_DataInfo p_objTempDataArr = new clsRenalMedicine_DataInfo();
                 p_objTempDataArr = (clsRenalMedicine_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
 
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 this.objDataArr = m_objGetRecordsValueArr(p_objTempDataArr);
                 if (objDataArr != null)
                 {
@@ -895,6 +898,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if (p_blnResult == enmReturnValue.PageChange)
                         {
                             m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -911,8 +915,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_intCurrentRecord++;
                     }
 
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
             }
         }
         #endregion
@@ -2042,8 +2047,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objModelArr[29] = p_objDST2;
 
                     // This runs at most once per record because of the break at the end. Each
-                    // record that reaches it takes the next entry of arrList (the split special
-                    // note) in order.
+                    // record that reaches it takes its own entry of arrList (the split special
+                    // note).
+                    i = p_intRow;
                     while (i < arrList.Count)
                     {
                         InOrOutItem[] p_objInItems = m_suSplitXML(objCurrent.m_strINTAKE_RIGHT);
@@ -2100,7 +2106,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign++;
                             // Only the record's first row gets the signer's name. sign is set back
                             // to 0 once the record's rows are done.
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strTextTemp = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR; //签名
                                 objModelArr[31] = strTextTemp;
