@@ -180,9 +180,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// <param name="p_objPrintContent"></param>
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (p_objPrintContent.GetType().Name != "clsPrintInfo_ThoracicSurgeons")
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
             // Content supplied from outside. m_blnWantInit = false stops any reload from the
             // database, and m_mthEndPrint will not record first-print dates.
@@ -316,9 +317,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         public void m_mthEndPrint(object p_objPrintArg)
         {
             // First-print dates are recorded only when the data came from the database and a
-            // patient is set. Externally supplied content never updates them.
+            // patient is set. Externally supplied content never updates them, and only the
+            // paging state is reset.
             if (!m_blnIsFromDataSource || m_objPrintInfo.m_strInPatentID == "")
             {
+                this.m_mthEndPrintSub((System.Drawing.Printing.PrintEventArgs)p_objPrintArg);
                 return;
             }
 
@@ -713,6 +716,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 clsThoracicSurgeons_DataInfo objRecordInfo = new clsThoracicSurgeons_DataInfo();
                 objRecordInfo = (clsThoracicSurgeons_DataInfo)m_objPrintInfo.m_objTransDataArr[m];
                 //objDataArr中存储的是该记录下所有打印行的内容
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(objRecordInfo);
                 if (objDataArr != null)
                 {
@@ -733,6 +737,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         {
                             //保存行号
                             this.m_intRowNumberForPrintData = m_intCurrentRecord;
+                            m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
                             e.HasMorePages = true;
                             return;
@@ -747,8 +752,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         m_intCurrentRecord++;
                     }
-                    m_intMainCurrentContentRow++;
+                    m_intCurrentContentRow = 0;
                 }
+                m_intMainCurrentContentRow++;
             }
         }
 
@@ -1309,6 +1315,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // Once set, blnHaveCase stays true for the rest of this call. From
                             // then on no later field of this record set is colored red.
                             blnHaveCase = true;
+                            intRecordXHaveAdd++;
                             continue;
                         }
                     }
@@ -1785,8 +1792,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     dataReel[29] = objTempValue;
                     #endregion
                     // The loop body runs at most once because of the break. It pairs this record
-                    // with the next unconsumed objCaseArr entry; a skipped record does not consume
-                    // one.
+                    // with the next unconsumed objCaseArr entry; a skipped record consumes its own
+                    // entry when it is skipped.
                     while (intRecordXHaveAdd < objCaseArr.Count)
                     {
                         #region "入/出,外加任意量入和出都有多个时取最大的那个"
