@@ -312,9 +312,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// <param name="p_objPrintContent">从服务器获得的数据</param>
         public void m_mthSetPrintContent(object p_objPrintContent)
         {
-            if (p_objPrintContent.GetType().Name != "clsPrintInfo_IntensiveTend")
+            if (p_objPrintContent.GetType().Name != "clsPrintInfo_UrologyNurseRecord")
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("参数错误");
+                return;
             }
 
             this.m_blnIsFromDataSource = false;
@@ -526,11 +527,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                     }
                 }
-
-                // m_mthEndPrintSub runs only under the same condition as the first-print update:
-                // data read from the database with a non-empty patient id.
-                m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
             }
+
+            // m_mthEndPrintSub resets the paging state after every print job.
+            m_mthEndPrintSub((PrintEventArgs)p_objPrintArg);
         }
 
         #endregion
@@ -953,12 +953,14 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 // cast throw, and m_mthPrintPageSub shows the message.
                 objTransDataInfo = (clsUrologyNurseRecord_DataInfo)this.m_objPrintInfo.m_objTransDataArr[i];
 
+                DateTime dtmPreRecordDate = m_dtmPreRecordDate;
                 objDataArr = m_objGetRecordsValueArr(objTransDataInfo);
 
 
 
                 if (objDataArr == null)
                 {
+                    ++this.m_intMainCurrentContentRow;
                     continue;
                 }
 
@@ -979,6 +981,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (intBuffRes == enmReturnValue.Middle)        //未处理完, 等待打印
                     {
                         m_intRowNumberForPrintData = m_intCurrentRecord;
+                        m_dtmPreRecordDate = dtmPreRecordDate;
                         this.m_intPosY = 280;
                         e.HasMorePages = true;
                         return;
@@ -993,6 +996,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }//--End while
 
                 ++this.m_intMainCurrentContentRow;
+                this.m_intCurrentContentRow = 0;
 
                 #endregion
             }//--End for
@@ -1359,6 +1363,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             if ((int)span.TotalHours < minute)
                             {
                                 blnIsFirstNULL = true;
+                                intDetailCount++;
                                 continue;
                             }
                         }
@@ -1985,9 +1990,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         {
                             // This loop runs at most once per record, because of the break at its
                             // end. It pairs the current record with the special-note entry at
-                            // intDetailCount. intDetailCount advances only for records that get
-                            // this far, so records dropped by the revision check above do not use
-                            // up an entry.
+                            // intDetailCount. A record dropped by the revision check above
+                            // advances intDetailCount past its own entry.
                             clsUrologyNurseRecord_PrintTool.InOrOutItem[] inArr = m_suSplitXML(objCurrent.m_strINTAKE_RIGHT);
                             clsUrologyNurseRecord_PrintTool.InOrOutItem[] outArr = m_suSplitXML(objCurrent.m_strOUTPUT_RIGHT);
 
@@ -2068,7 +2072,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 // after each record so the next record starts again at 1.
                                 sign++;
 
-                                if (sign == 1)
+                                if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                                 {
                                     // Only the first signer's last name is printed. Further
                                     // signers only add blank rows, through the row count above.
@@ -2171,6 +2175,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                                     arrTemp[(int)enmNurseColumn.m_strTime] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                                 }
+                                ArrayList_RecordValueObject.Add(arrTemp);
                             }
                             this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                             intDetailCount++;
