@@ -172,6 +172,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 			// past the end of an empty table.
 			this.m_dtgRecordDetail.CurrentRowIndex = 0;
 			this.m_dtbRecords.Rows.Clear();
+			this.RecordsArr = null;
+			this.arlCustom = null;
 		}
 		/// <summary>
 		/// Wraps a value in revision XML naming the user who modified it, drawn black on white.
@@ -292,9 +294,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 			this.m_mthAddNewRecord((int)enmDiseaseTrackType.AbdominalAneurysmRecord_CSRJL);
 		}
 		/// <summary>
-		/// Turns one transfer object into grid rows. As side effects it replaces arlCustom,
-		/// RecordsArr and the custom column names. Returns null when both arrays are null or when
-		/// any step throws.
+		/// Turns one transfer object into grid rows. As side effects it appends to arlCustom and
+		/// RecordsArr and replaces the custom column names. Returns null when both arrays are null
+		/// or when any step throws.
 		/// </summary>
 		protected override object[][] m_objGetRecordsValueArr(clsTransDataInfo p_objTransDataInfo)
 		{
@@ -303,7 +305,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 				Object[] objRow;
 				ArrayList arlReturn = new ArrayList();
 				ArrayList arlDetail =new ArrayList();
-				arlCustom = new ArrayList();
+				// arlCustom and RecordsArr collect across the calls of one load and are reset by
+				// m_mthClearRecordInfo, so printing pairs entries in the same order.
+				if (arlCustom == null)
+				{
+					arlCustom = new ArrayList();
+				}
+				int intCustomBase = arlCustom.Count;
 				int DetailCount = 0;
 				int intRecordCount = 0;
 				bool blnOneFormData = false;
@@ -412,10 +420,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						TimeSpan objSpan = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
 						if ((int)objSpan.TotalHours < iTimeRow)
 						{
-							// Once set, blnOneFormData stays true for the rest of this call. From
-							// then on the red marking below is off for every later record, not
-							// just this one.
+							// blnOneFormData stays true until the next shown revision has been
+							// built, so only that revision is spared the red marking below.
 							blnOneFormData = true;
+							arlCustom.RemoveRange(intCustomBase + arlReturn.Count, ((string[])((Object[])(arlDetail[DetailCount]))[0]).Length);
+							DetailCount++;
 							continue;
 						}
 					}
@@ -457,7 +466,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						strTempXML = "<root\t/>";
 					}
 					// A value turns red when the previous entry of the same record had this field
-					// empty. This happens only while no revision has been hidden in this call.
+					// empty. The revision shown right after a hidden one is not marked.
 					if ((objPre != null)&&
 						(objPre.m_dtmCreateDate == objCurrent.m_dtmCreateDate)&&
 						(objPre.m_dtmOpenDate == objCurrent.m_dtmOpenDate)&&
@@ -999,9 +1008,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 					}
 					objRow[24]=objValueObject;//自定义2
 					strTemp = "";
-					// Signer surnames are joined with a trailing space. objSignerArr must not be
-					// null.
-					for (int i = 0; i <objCurrent.objSignerArr.Length; i++)//处理签名记录
+					// Signer surnames are joined with a trailing space. A record without signers
+					// leaves the cell empty.
+					for (int i = 0; objCurrent.objSignerArr != null && i <objCurrent.objSignerArr.Length; i++)//处理签名记录
 					{
 						strTemp += objCurrent.objSignerArr[i].objEmployee.m_strLASTNAME_VCHR +" ";
 					}
@@ -1031,6 +1040,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						}
 					}
 					
+					blnOneFormData = false;
 					DetailCount++;
 					//END 处理特殊记录
 				}
@@ -1040,7 +1050,17 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 				{
 					objResult[i] = (Object[])arlReturn[i];
 				}
-				RecordsArr = objResult;
+				if (RecordsArr != null)
+				{
+					Object[][] objAll = new Object[RecordsArr.Length + objResult.Length][];
+					RecordsArr.CopyTo(objAll, 0);
+					objResult.CopyTo(objAll, RecordsArr.Length);
+					RecordsArr = objAll;
+				}
+				else
+				{
+					RecordsArr = objResult;
+				}
 				return objResult;
 			}
 			catch (Exception objError)
