@@ -847,10 +847,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan p = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)p.TotalHours < intModifyHours)
                         {
-                            // isSkipped is never cleared during this load. Once any revision has
-                            // been dropped, the previous-revision checks below no longer colour
-                            // any later cell red.
+                            // isSkipped stays set until the next listed revision has been built,
+                            // so only that revision skips the previous-revision checks below.
                             isSkipped = true;
+                            intCurrentRecord++;
                             continue;
                         }
                     }
@@ -1538,11 +1538,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 // surname goes into slot 31 of the first row only.
                                 this.sign++;
 
-                                if (this.sign == 1)
+                                if (this.sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                                 {
-                                    // The surname is taken from the first signer, so this read
-                                    // needs objSignerArr to hold at least one entry whenever a row
-                                    // is built.
+                                    // The surname is taken from the first signer, when the record
+                                    // has one.
                                     strText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                     objOneRecord[31] = strText;
                                 }
@@ -1577,8 +1576,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // or time.
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 
-                        // intCurrentRecord moves only when a record is listed, so it counts listed
-                        // records rather than following k.
+                        // intCurrentRecord also moves when a record is dropped, so it follows k.
                         intCurrentRecord++;
 
                         isFound = true;
@@ -1624,6 +1622,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         this.sign = 0;
                     }
+                    isSkipped = false;
                 }
 
                 // Walks the entries of split special notes that no listed record took, starting
@@ -1644,6 +1643,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objOneRecord[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            objRecordsList.Add(objOneRecord);
 
                         }
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
