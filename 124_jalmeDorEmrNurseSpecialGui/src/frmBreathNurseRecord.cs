@@ -758,10 +758,10 @@ this.clmExecuteSign.HeaderText = "\r\n"+"\r\n    "+"护士签名";
 						TimeSpan intModifySpace = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
 						if ((int)intModifySpace.TotalHours < intModifySpan)
 						{
-							// Once set, this flag stays true for the rest of this call. After
-							// that, no later cell of this data info is coloured red, even in other
-							// records.
+							// This flag stays true until the next shown revision has been built,
+							// so only that revision's cells are spared the red colouring.
 							blnHasSkippedRecord = true;
+							intCurrentDetail ++;
 							continue;
 						}
 					}
@@ -1350,7 +1350,7 @@ this.clmExecuteSign.HeaderText = "\r\n"+"\r\n    "+"护士签名";
 							// sign counts the rows of this record, so the signer's last name goes
 							// only on the first row. It is reset to 0 after the record.
 							sign++;
-							if(sign == 1)
+							if(sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
 							{
 								strContext = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 								objRowData[28] = strContext;
@@ -1413,6 +1413,7 @@ this.clmExecuteSign.HeaderText = "\r\n"+"\r\n    "+"护士签名";
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 						sign = 0;
 					}
+					blnHasSkippedRecord = false;
 				}
 
 				while (arlDetails != null && intCurrentDetail < arlDetails.Count && arlDetails.Count > 0)//加这两个条件是因为如果有item过长的，会出现死循环
@@ -1431,6 +1432,7 @@ this.clmExecuteSign.HeaderText = "\r\n"+"\r\n    "+"护士签名";
 								}
 								objRowData[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
 							}
+							arlRecords.Add (objRowData);
 						}
 						
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
