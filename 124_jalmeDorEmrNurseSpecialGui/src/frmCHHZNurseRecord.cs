@@ -657,6 +657,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM2.HeaderText = "";
             this.m_dtcCUSTOM3.HeaderText = "";
             this.m_dtcCUSTOM4.HeaderText = "";
+            this.m_strCustomColumn1 = "";
+            this.m_strCustomColumn2 = "";
+            this.m_strCustomColumn3 = "";
+            this.m_strCustomColumn4 = "";
         }
         private void mniAppend_Click(object sender, System.EventArgs e)
         {
@@ -795,9 +799,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // 08:00 and 14:00 gives 6 and both are kept.
                         if ((int)ts.TotalHours < tHours)
                         {
-                            // blnFind stays true for the rest of this call. After the first fold,
-                            // no later field in any version is coloured red.
+                            // blnFind stays true until the next shown version has been built, so
+                            // only that version's fields are not coloured red.
                             blnFind = true;
+                            detailIndex = detailIndex + 1;
                             continue;
                         }
                     }
@@ -1192,7 +1197,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             this.sign++;
                             // The signer's name goes only on the first row, so continuation lines
                             // of a note stay unsigned.
-                            if (this.sign == 1)
+                            if (this.sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strCurrentText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 objRecordInfoArr[22] = strCurrentText;
@@ -1253,6 +1258,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         this.sign = 0;
                     }
+                    blnFind = false;
 
                 }
                 while (recordArraysList != null && detailIndex < recordArraysList.Count && recordArraysList.Count > 0)
