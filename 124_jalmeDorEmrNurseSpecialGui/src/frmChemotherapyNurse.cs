@@ -173,6 +173,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             m_dtmPreRecordDate = DateTime.MinValue;
             m_dtgRecordDetail.CurrentRowIndex = 0;
             m_dtbRecords.Rows.Clear();
+            this.RecordsArr = null;
+            this.arlCustom = null;
         }
         /// <summary>
         /// Revision XML for one value: black text on white, tagged with the given user.
@@ -298,7 +300,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 ArrayList arlValues = new ArrayList();
                 ArrayList arlDetails = new ArrayList();
-                arlCustom = new ArrayList();
+                // arlCustom and RecordsArr collect across the calls of one load and are reset by
+                // m_mthClearRecordInfo, so printing pairs entries in the same order.
+                if (arlCustom == null)
+                {
+                    arlCustom = new ArrayList();
+                }
+                int intCustomBase = arlCustom.Count;
                 int intRecordValueIndex = 0;//当前记录的总数
 
                 int intTotalRecords = 0;
@@ -333,9 +341,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         objDetail[1] = XmlArr;
                         objDetail[2] = DetailsArr.Length;
                         arlDetails.Add(objDetail);
-                        // arlCustom gets one entry per special-note piece, including pieces of
-                        // revisions hidden later. The print code uses it only when its count
-                        // equals RecordsArr.Length.
+                        // arlCustom gets one entry per special-note piece; pieces of revisions
+                        // hidden later are removed again below. The print code uses it only when
+                        // its count equals RecordsArr.Length.
                         for (int j = 0; j < DetailsArr.Length; j++)
                         {
                             string[] strDetail = new string[5];
@@ -410,10 +418,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         ts = next.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)ts.TotalHours < intMin)
                         {
-                            // blnIsDelete is never reset inside this loop, so once one revision is
-                            // hidden, no later row built in this call gets red text.
+                            // blnIsDelete stays true until the next shown revision has been built,
+                            // so only that revision gets no red text.
                             blnIsDelete = true;
-
+                            arlCustom.RemoveRange(intCustomBase + arlValues.Count, (int)((object[])arlDetails[intRecordValueIndex])[2]);
+                            intRecordValueIndex++;
                             continue;
                         }
                     }
@@ -455,7 +464,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         xmlText = m_strGetDSTTextXML(objCurrent.m_strTEMPERATURE_RIGHT, objCurrent.m_strModifyUserID, objCurrent.m_strModifyUserName);
                     }
                     // Red text marks a field that was empty in the previous revision of the same
-                    // record. It is not applied once a revision has been hidden in this call.
+                    // record. It is not applied to the revision shown right after a hidden one.
                     if (pre != null && pre.m_dtmCreateDate == objCurrent.m_dtmCreateDate && pre.m_dtmOpenDate == objCurrent.m_dtmOpenDate && string.IsNullOrEmpty(pre.m_strTEMPERATURE_RIGHT) && !blnIsDelete)
                     {
                         Load = true;
@@ -838,8 +847,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     //签名
                     content = "";
                     // Each signer's last name is followed by a space, so the text ends with a
-                    // trailing space.
-                    for (int k = 0; k < objCurrent.objSignerArr.Length; k++)
+                    // trailing space. A record without signers leaves the cell empty.
+                    for (int k = 0; objCurrent.objSignerArr != null && k < objCurrent.objSignerArr.Length; k++)
                     {
                         content = content + objCurrent.objSignerArr[k].objEmployee.m_strLASTNAME_VCHR + " ";
                     }
@@ -872,6 +881,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
 
 
+                    blnIsDelete = false;
                     intRecordValueIndex++;
                 }
                 object[][] RecordContentArr = new object[arlValues.Count][];
@@ -879,9 +889,19 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     RecordContentArr[i] = (object[])arlValues[i];
                 }
-                // RecordsArr and arlCustom are replaced on every call. After a session load they
-                // hold only the last trn's rows, and those are what printing uses.
-                this.RecordsArr = RecordContentArr;
+                // Each call appends its rows to RecordsArr, so after a session load it holds the
+                // rows of every trn, and those are what printing uses.
+                if (this.RecordsArr != null)
+                {
+                    object[][] objAllArr = new object[this.RecordsArr.Length + RecordContentArr.Length][];
+                    this.RecordsArr.CopyTo(objAllArr, 0);
+                    RecordContentArr.CopyTo(objAllArr, this.RecordsArr.Length);
+                    this.RecordsArr = objAllArr;
+                }
+                else
+                {
+                    this.RecordsArr = RecordContentArr;
+                }
                 return RecordContentArr;
             }
             catch (Exception ex)
