@@ -279,11 +279,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
             // Custom headers are cleared so that names from the previous patient do not carry
             // over.
-            this.m_dtcCUSTOM1.HeaderText = "";
-            this.m_dtcCUSTOM2.HeaderText = "";
-            this.m_dtcCUSTOM3.HeaderText = "";
-            this.m_dtcCUSTOM4.HeaderText = "";
-            this.m_dtcCUSTOM5.HeaderText = "";
+            this.m_dtcCUSTOM1.HeaderText = m_strCustomColumn1 = "";
+            this.m_dtcCUSTOM2.HeaderText = m_strCustomColumn2 = "";
+            this.m_dtcCUSTOM3.HeaderText = m_strCustomColumn3 = "";
+            this.m_dtcCUSTOM4.HeaderText = m_strCustomColumn4 = "";
+            this.m_dtcCUSTOM5.HeaderText = m_strCustomColumn5 = "";
 
 		}
 		
@@ -399,9 +399,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						TimeSpan span = (objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate);
 						if ((int)span.TotalHours < intNurSpecicalRecordDefaultHours)
 						{
-							// Once set, this flag stays true for the rest of this call, so no
-							// later revision in this transaction gets red text.
+							// This flag stays true until the next shown revision has been built,
+							// so only that revision gets no red text.
 							bolEditByNurse = true;
+							GroupTempIndex++;
 							continue;
 						}
 					}
@@ -932,7 +933,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 							// sign counts the rows of the current record, and only the first row
 							// gets the first signer's last name. It is reset to 0 after each
 							// record.
-							if (sign == 1)
+							if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
 							{
 								strCurrentText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 							
@@ -990,6 +991,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate ;
 						sign = 0;
 					}
+					bolEditByNurse = false;
 				}
 				while (dtGroupCol != null && GroupTempIndex < dtGroupCol.Count && dtGroupCol.Count > 0)
 				{
