@@ -795,10 +795,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan span = l_objNextRecord.m_dtmModifyDate - this.objCurrent.m_dtmModifyDate;
                         if ((int)span.TotalHours < timeSpace)
                         {
-                            // This flag is never reset inside the loop. Once any revision has been
-                            // folded, no later cell in this call is marked red by the
-                            // previous-revision check.
+                            // This flag stays set until the next shown revision has been built, so
+                            // only that revision skips the previous-revision check for red cells.
                             l_blnIfInsertPreRecord = true;
+                            i++;
                             continue;
                         }
                     }
@@ -1358,9 +1358,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     l_objRowArr[28] = l_objDSTValue;
 
                     // Runs at most once per record because of the break, pairing the record with
-                    // the next unused special-note entry i. Folded revisions skip this loop
-                    // without advancing i, so the entries they leave over are emitted by the
-                    // trailing loop after the records.
+                    // its special-note entry i. Folded revisions advance i past their own entry.
                     while (i < l_objDetailListArr.Count)
                     {
                         InOrOutItem[] l_InRecord = m_suSplitXML(this.objCurrent.m_strINTAKE_RIGHT);
@@ -1418,11 +1416,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // on the first one. It is an instance field and is reset to 0 after
                             // each record.
                             sign++;
-                            if (this.sign == 1)
+                            if (this.sign == 1 && this.objCurrent.objSignerArr != null && this.objCurrent.objSignerArr.Length > 0)
                             {
                                 lt_strText = this.objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
-                                // objSignerArr[0] is read whenever the record gets at least one
-                                // row here, so the record needs a signer then. Only the first
+                                // objSignerArr[0] is read only when the record has at least one
+                                // signer. Only the first
                                 // signer's last name is shown.
                                 l_objRowArr[30] = lt_strText;
                             }
@@ -1481,6 +1479,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    l_blnIfInsertPreRecord = false;
                 }
                 /// <summary>
                 /// 多出的数组记录一一加入数据表
@@ -1502,6 +1501,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 l_objRowArr[5] = this.objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            l_objRowArray.Add(l_objRowArr);
                         }
                         // Further leftover entries on the same day then omit the date.
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
