@@ -769,10 +769,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             TimeSpan m_timeSpan = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                             if ((int)m_timeSpan.TotalHours < m_intRowCount)//如果小于时间间隔时,不显示
                             {
-                                // Once any revision is skipped, m_blnStop stays true for the rest
-                                // of this call. That turns off red marking for every later record
-                                // in the same transfer object.
+                                // m_blnStop stays true until the next shown revision has been
+                                // built, so only that revision gets no red marking.
                                 m_blnStop = true;
+                                m_intDetailIndex++;
                                 continue;
                             }
                         }
@@ -813,8 +813,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             m_strXmlValue = this.m_strGetDSTTextXML(objCurrent.m_strCONSCIOUS_RIGHT, objCurrent.m_strModifyUserID, objCurrent.m_strModifyUserName);
                         }
                         // Red text marks a value that was empty in the previous revision of the
-                        // same record, meaning it was newly filled in. This only applies while no
-                        // revision has been skipped in this call.
+                        // same record, meaning it was newly filled in. It does not apply to the
+                        // revision shown right after a skipped one.
                         if (objPre != null && objPre.m_dtmCreateDate == objCurrent.m_dtmCreateDate && objPre.m_dtmOpenDate == objCurrent.m_dtmOpenDate && string.IsNullOrEmpty(objPre.m_strCONSCIOUS_RIGHT) && m_blnStop == false)
                         {
                             m_blnDeleteColor = true;
@@ -1217,7 +1217,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 // Only the first row of a record carries the signer's surname.
                                 // sign counts rows within the current record and is reset to 0
                                 // once the record is done.
-                                if (sign == 1)
+                                if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                                 {
                                     m_strTempValue = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                     m_objArray[28] = m_strTempValue;
@@ -1276,6 +1276,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign = 0;
                         }
                         #endregion
+                        m_blnStop = false;
                     }
 
                     #region 多出自定义数据处理(2)
