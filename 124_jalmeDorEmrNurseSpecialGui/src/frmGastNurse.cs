@@ -488,6 +488,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // The current row is moved to 0 before the rows are cleared.
             this.m_dtgRecordDetail.CurrentRowIndex = 0;
             this.m_dtbRecords.Rows.Clear();
+            this.RecordsArr = null;
+            this.arlCustom = null;
         }
 
         /// <summary>
@@ -687,9 +689,13 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             object[] l_objResultArr;
             ArrayList l_objPageResultArr = new ArrayList(); //能放到一页上的结果
             ArrayList l_objPageDetailArr = new ArrayList();
-            // arlCustom is reset on each call, like RecordsArr below, so printing pairs entries
-            // from the same call.
-            arlCustom = new ArrayList();
+            // arlCustom and RecordsArr collect across the calls of one load and are reset by
+            // m_mthClearRecordInfo, so printing pairs entries in the same order.
+            if (arlCustom == null)
+            {
+                arlCustom = new ArrayList();
+            }
+            int l_intCustomBase = arlCustom.Count;
             int l_intCount = 0;
             int l_intRecordCount = 0;
             bool l_blnHasLinedRecord = false;
@@ -724,8 +730,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         l_objCellContext[1] = l_strDataXmlArr;
                         l_objCellContext[2] = l_strDataStrArr.Length;
                         l_objPageDetailArr.Add(l_objCellContext);
-                        // One name triple is added per piece, for every record read, including
-                        // records that are folded in the loop below.
+                        // One name triple is added per piece, for every record read; those of
+                        // records folded in the loop below are removed there.
                         for (int j = 0; j < l_strDataStrArr.Length; j++)
                         {
                             string[] l_strTempArr = new string[3];
@@ -796,9 +802,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan l_objDuringTime = l_objNextRecordModel.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if (l_objDuringTime.TotalHours < l_intMinHours)
                         {
-                            // Once any record has been folded, this stays true for the rest of the
-                            // call, so no cell in any later record is coloured red.
+                            // This stays true until the next shown record has been built, so only
+                            // that record's cells are not coloured red.
                             l_blnHasLinedRecord = true;
+                            // The folded record's name triples are dropped so names and rows stay paired.
+                            arlCustom.RemoveRange(l_intCustomBase + l_objPageResultArr.Count, (int)((object[])l_objPageDetailArr[l_intCount])[2]);
+                            l_intCount++;
                             continue;
                         }
                     }
@@ -836,8 +845,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         strXml = m_strGetDSTTextXML(objCurrent.m_strTEMPERATURE_RIGHT, objCurrent.m_strModifyUserID, objCurrent.m_strModifyUserName);
                     }
                     // Red marks a field that was empty in the previous revision of the same
-                    // record. This applies only while no record has been folded earlier in this
-                    // call.
+                    // record. It does not apply to the record shown right after a folded one.
                     if (l_objNearRecordModel != null && l_objNearRecordModel.m_dtmCreateDate == objCurrent.m_dtmCreateDate && l_objNearRecordModel.m_dtmOpenDate == objCurrent.m_dtmOpenDate
                         && string.IsNullOrEmpty(l_objNearRecordModel.m_strTEMPERATURE_RIGHT) && l_blnHasLinedRecord == false)
                     {
@@ -1318,17 +1326,17 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     l_objResultArr[26] = l_objValue;
                    
 
-                    // Signer surnames are joined, each followed by a space; an empty signer array
+                    // Signer surnames are joined, each followed by a space; a version without signers
                     // gives an empty cell.
                     strText = "";
-                    for (int k = 0; k < objCurrent.objSignerArr.Length; k++)
+                    for (int k = 0; objCurrent.objSignerArr != null && k < objCurrent.objSignerArr.Length; k++)
                     {
                         strText += objCurrent.objSignerArr[k].objEmployee.m_strLASTNAME_VCHR + " ";
                     }
                     l_objResultArr[28] = strText;
 
                     // The first DISRECORD piece shares the row with the fields. l_intCount
-                    // advances only for records that produced a row.
+                    // advances for every record, folded or not.
                     strText = ((string[])((object[])l_objPageDetailArr[l_intCount])[0])[0];
                     strXml = ((string[])((object[])l_objPageDetailArr[l_intCount])[1])[0];
                     l_objValue = new clsDSTRichTextBoxValue();
@@ -1352,6 +1360,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             l_objPageResultArr.Add(l_objResultArr);
                         }
                     }
+                    l_blnHasLinedRecord = false;
                     l_intCount++;
                 }
                 object[][] l_objResultArr1 = new object[l_objPageResultArr.Count][];
@@ -1359,9 +1368,19 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     l_objResultArr1[j] = (object[])l_objPageResultArr[j];
                 }
-                // RecordsArr is replaced on every call, so after a session load it holds the rows
-                // of the last transfer data item only. m_lngSubPrint reads it.
-                this.RecordsArr = l_objResultArr1;
+                // Each call appends its rows to RecordsArr, so after a session load it holds the
+                // rows of every transfer data item. m_lngSubPrint reads it.
+                if (this.RecordsArr != null)
+                {
+                    object[][] l_objAllArr = new object[this.RecordsArr.Length + l_objResultArr1.Length][];
+                    this.RecordsArr.CopyTo(l_objAllArr, 0);
+                    l_objResultArr1.CopyTo(l_objAllArr, this.RecordsArr.Length);
+                    this.RecordsArr = l_objAllArr;
+                }
+                else
+                {
+                    this.RecordsArr = l_objResultArr1;
+                }
                 return l_objResultArr1;
             }
             catch (Exception ex)
@@ -1742,7 +1761,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         }
 
         /// <summary>
-        /// Result rows from the last m_objGetRecordsValueArr call, which printing reads.
+        /// Result rows from the m_objGetRecordsValueArr calls since the last clear, which printing reads.
         /// </summary>
         object[][] RecordsArr = null;
         /// <summary>
@@ -1750,7 +1769,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// </summary>
         clsGastNurse_VO objCurrent = null;
         /// <summary>
-        /// One name triple per DISRECORD piece of every record read, in order. Printing pairs entry
+        /// One name triple per DISRECORD piece of every record shown, in order. Printing pairs entry
         /// j with RecordsArr[j] only when both counts match.
         /// </summary>
         ArrayList arlCustom = null;
