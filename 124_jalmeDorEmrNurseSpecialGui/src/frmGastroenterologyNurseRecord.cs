@@ -238,8 +238,8 @@ using Emr.Nurse.Special.Gui;
             this.m_dtcOUTCONTENT.HeaderText = "  出\r\n\r\n  内\r\n\r\n  容";
             this.m_dtcOUTVOLUME.HeaderText = "  出\r\n\r\n  量\r\n\r\n  ml";
             this.m_dtcNAUSEA.HeaderText = "  恶\r\n\r\n\r\n\r\n  心"; ;
-            this.m_dtcBLOATING.HeaderText = "  腹\r\n\r\n\r\n\r\n  痛"; ;
-            this.m_dtcVENTRALPAIN.HeaderText = "  腹\r\n\r\n\r\n\r\n  胀"; ;
+            this.m_dtcBLOATING.HeaderText = "  腹\r\n\r\n\r\n\r\n  胀"; ;
+            this.m_dtcVENTRALPAIN.HeaderText = "  腹\r\n\r\n\r\n\r\n  痛"; ;
             this.m_dtcDIZZINESS.HeaderText = "  头\r\n\r\n\r\n\r\n  晕"; ;
             this.m_dtcVOMITINGCOLOR.HeaderText = "  呕\r\n\r\n  吐\r\n\r\n  色";
             this.m_dtcVOMITINGNATURE.HeaderText = "  呕\r\n  吐\r\n  性\r\n  质\r\n";
@@ -508,10 +508,10 @@ using Emr.Nurse.Special.Gui;
                         TimeSpan tsModifyDate = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)tsModifyDate.TotalHours < intMergeHours)
                         {
-                            // Once set, this flag stays true for the rest of this call, so after
-                            // the first merged version no later field in this transaction is shown
-                            // in red.
+                            // This flag stays true until the next shown version has been built,
+                            // so only that version's fields are not shown in red.
                             blnHaveModifyInfo = true;
+                            intRecordNum++;
                             continue;
                         }
                     }
@@ -557,8 +557,8 @@ using Emr.Nurse.Special.Gui;
                     }
                     /// <summary>
                     /// Red text marks a value that the previous version of the same record left
-                    /// null or empty, so this version filled it in. It is suppressed once any merge
-                    /// has happened in this call.
+                    /// null or empty, so this version filled it in. It is suppressed for the
+                    /// version shown right after a merged one.
                     /// </summary>
                     if (objPrevious != null &&
                         objPrevious.m_dtmCreateDate == objCurrent.m_dtmCreateDate &&
@@ -1206,7 +1206,7 @@ using Emr.Nurse.Special.Gui;
                             // sign counts the rows of this record so that the signer's name goes
                             // on the first row only. It is reset to 0 after the record.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && intSignerCount > 0)
                             {
                                 str = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 objRecordValueArr[32] = str;
@@ -1268,6 +1268,7 @@ using Emr.Nurse.Special.Gui;
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    blnHaveModifyInfo = false;
                 }
                 // Handles split-notes entries still left after every record has been processed. It
                 // stops once intRecordNum reaches the end of objRecordArr.
@@ -1294,6 +1295,7 @@ using Emr.Nurse.Special.Gui;
                                 }
                                 objOtherRecordValueArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            objRecordListArr.Add(objOtherRecordValueArr);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intRecordNum++;
