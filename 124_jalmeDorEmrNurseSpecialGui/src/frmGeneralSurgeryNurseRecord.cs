@@ -748,9 +748,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // both versions stay.
                         if ((int)ts.TotalHours < intSafeInterval)
                         {
-                            // Once set, isFirstGroup stays true for the rest of this call. It is
-                            // part of every red-marking test below.
+                            // isFirstGroup stays true until the next shown version has been
+                            // built. It is part of every red-marking test below.
                             isFirstGroup = true;
+                            currentDetail++;
                             continue;
                         }
                     }
@@ -1235,7 +1236,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
 
                     // This loop body always ends in break, so it handles at most one detail entry
-                    // per record. currentDetail counts only the records that reached this point.
+                    // per record. A folded record has already moved currentDetail past its entry.
                     while (currentDetail < listHelper.Count)
                     {
                         // Intake and output are stored as XML fragments. A null result means the
@@ -1305,7 +1306,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             sign++;
                             // sign counts the rows of the current record. The first signer's last
                             // name goes on the first row only.
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 objValueArr[29] = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                             }
@@ -1365,6 +1366,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    isFirstGroup = false;
                 }
 
                 // Handles listHelper entries the main loop did not reach. It uses objCurrent as
