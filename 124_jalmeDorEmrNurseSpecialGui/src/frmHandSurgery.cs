@@ -415,10 +415,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             TimeSpan l_objDiff = m_objNext.m_dtmModifyDate - ((clsTrackRecordContent)objCurrent).m_dtmModifyDate;
                             if ((int)l_objDiff.TotalHours < m_intAutoOpt)
                             {
-                                // blnCustomFormate is never reset inside this call. After the
-                                // first hidden version, no later cell in this batch is painted
-                                // red.
+                                // blnCustomFormate stays true until the next shown version has
+                                // been built, so only that version's cells are not painted red.
                                 blnCustomFormate = true;
+                                pintCount++;
                                 continue;//修改时间间隔
                             }
                         }
@@ -1009,7 +1009,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // row (sign == 1) gets the first signer's last name, and sign is reset
                             // to 0 once the record is done.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 l_strText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                 l_objItemRow[25] = l_strText;
@@ -1059,6 +1059,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_dtmPreRecordDate = ((clsTrackRecordContent)objCurrent).m_dtmRecordDate;
                         sign = 0;
                     }
+                    blnCustomFormate = false;
                 }
                 #endregion
 
@@ -1079,6 +1080,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                                 l_objOtherDetail[5] = ((clsTrackRecordContent)objCurrent).m_dtmRecordDate.ToString("HH:mm");
                             }
+                            l_objResultList.Add(l_objOtherDetail);
                         }
                         m_dtmPreRecordDate = ((clsTrackRecordContent)objCurrent).m_dtmRecordDate;
                         pintCount++;
