@@ -457,10 +457,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // gap, such as -0.5 h, truncates to 0 and also merges.
                         if ((int)ts.TotalHours < h)
                         {
-                            // blnIsInRow is not cleared again inside this call. Once any version
-                            // has been merged away, the red "newly filled" marking below is off
-                            // for every later record of this trans data.
+                            // blnIsInRow stays set until the next shown version has been built,
+                            // so only that version gets no red "newly filled" marking below.
                             blnIsInRow = true;
+                            i++;
                             continue;
                         }
                     }
@@ -506,8 +506,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                     }
                     // Red marks a value that the previous version of the same entry left empty. It
-                    // only applies while no merge has happened in this call. intIsInRow is reset
-                    // after each use so the colour does not leak into the next field.
+                    // does not apply to the version shown right after a merged one. intIsInRow is
+                    // reset after each use so the colour does not leak into the next field.
                     if (objPre != null &&
                     objPre.m_dtmCreateDate == objCurrent.m_dtmCreateDate &&
                     objPre.m_dtmOpenDate == objCurrent.m_dtmOpenDate &&
@@ -1141,7 +1141,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // so that only the first row gets the signer's name, and it must be
                             // reset to 0 after each record.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strItemDesc = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 
@@ -1205,6 +1205,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         sign = 0;
                     }
                     #endregion
+                    blnIsInRow = false;
                 }
                 int intIndex1;
                 #region go on adding FFMat columns of last object
@@ -1227,6 +1228,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                                 objValues[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            arrRecords.Add(objValues);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 
