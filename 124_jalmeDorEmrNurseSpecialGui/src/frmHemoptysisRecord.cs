@@ -464,10 +464,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)span.TotalHours < intModifyHours)
                         {
                             blnModifyWithoutMark = true;
+                            intCurrentCount++;
                             // Only the later version of a merged pair produces rows.
-                            // blnModifyWithoutMark is never reset inside the loop, so once it is
-                            // set it also suppresses red marking on every later record handled in
-                            // this call.
+                            // blnModifyWithoutMark stays set until the next shown version has
+                            // been built, so only that version's red marking is suppressed.
                             continue;
                         }
                     }
@@ -508,8 +508,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         strTempDST = this.m_strGetDSTTextXML(objCurrent.m_strCONSCIOUS_RIGHT, objCurrent.m_strModifyUserID, objCurrent.m_strModifyUserName);
                     }
                     // A field that was empty in the previous version of the same record and filled
-                    // in this one is shown in red, unless a modify-without-mark merge happened
-                    // earlier in this call.
+                    // in this one is shown in red, unless this version is the one shown right
+                    // after a modify-without-mark merge.
                     if (objTempPrevious != null && objTempPrevious.m_dtmCreateDate == objCurrent.m_dtmCreateDate
                         && objTempPrevious.m_dtmOpenDate == objCurrent.m_dtmOpenDate
                         && string.IsNullOrEmpty(objTempPrevious.m_strCONSCIOUS_RIGHT) && !blnModifyWithoutMark)
@@ -1107,7 +1107,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     #endregion
 
                     // The break at the end means this loop body runs at most once per record. It
-                    // consumes one entry of alRecordContent for each record that produces rows.
+                    // consumes one entry of alRecordContent for each record that produces rows;
+                    // merged records consume theirs before they are skipped.
                     while (intCurrentCount < alRecordContent.Count)
                     {
                         // A null result from m_suSplitXML counts as zero items in the row count
@@ -1221,6 +1222,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    blnModifyWithoutMark = false;
                 }
                 #endregion
 
@@ -1240,6 +1242,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                     infoArr[4] = objCurrent.m_dtmRecordDate.ToString("yyyy-MM-dd");
                                 infoArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            alResult.Add(infoArr);
                         }
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         // 递增记录记数;
