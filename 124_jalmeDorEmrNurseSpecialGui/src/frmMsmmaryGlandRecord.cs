@@ -303,6 +303,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             m_mthClearRecordInfo();
 
             dtTempTable.Rows.Clear();
+            RecordsArr = null;
+            arlCustom = null;
             // The custom headers are cleared so the previous patient's column names do not remain
             // when the next patient has no records.
             m_dtcCUSTOM1.HeaderText = "";
@@ -329,7 +331,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 object[] objReturn;
                 ArrayList arlReturn = new ArrayList();
                 ArrayList arlCheckedOut = new ArrayList();
-                arlCustom = new ArrayList();
+                if (arlCustom == null)
+                {
+                    arlCustom = new ArrayList();
+                }
                 int intOut = 0;
                 int intCreate = 0;
                 bool blnMark = false;
@@ -353,19 +358,21 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     for (int i = 0; i < objInfo.m_objRecordArr.Length; i++)
                     {
                         clsMSMMARYGLANDRecord_VO objRecord = objInfo.m_objRecordArr[i];
-                        object[] objRow = new object[3];
+                        object[] objRow = new object[4];
                         strSPATHOGRAPHY_RIGHT = objRecord.m_strSPATHOGRAPHY_RIGHT;
                         strPATHOGRAPHY_XML = objRecord.m_strPATHOGRAPHY_XML;
                         string[] strDSTTextArr;
                         string[] strDSTXmlArr;
                         // The condition note is split using a 38-byte limit per piece. Each piece
-                        // later fills one grid row. arlCustom gets one name set per piece, so its
-                        // count follows the number of rows this loop expects to produce.
+                        // later fills one grid row. Each version keeps one name set per piece,
+                        // added to arlCustom only when that version's rows are built.
                         jalmeDor.Base.Control.ctlRichTextBox.m_mthSplitXmlByBytes(strSPATHOGRAPHY_RIGHT, strPATHOGRAPHY_XML, 38, out strDSTTextArr, out strDSTXmlArr);
 
                         objRow[0] = strDSTTextArr;
                         objRow[1] = strDSTXmlArr;
                         objRow[2] = strDSTTextArr.Length;
+                        ArrayList arlNames = new ArrayList();
+                        objRow[3] = arlNames;
                         arlCheckedOut.Add(objRow);
                         for (int j = 0; j < strDSTTextArr.Length; j++)
                         {
@@ -377,7 +384,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             strArr[1] = objRecord.m_strCUSTOM1_NAME.Replace("\r\n", "");
                             strArr[2] = objRecord.m_strCUSTOM2_NAME.Replace("\r\n", "");
                             strArr[3] = objRecord.m_strCUSTOM3_NAME.Replace("\r\n", "");
-                            arlCustom.Add(strArr);
+                            arlNames.Add(strArr);
                         }
 
                         // These fields are overwritten on every pass. The last version in the
@@ -442,10 +449,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan t = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)t.TotalHours < m_intIntervalHours)
                         {
-                            // blnMark is not reset during this call. Once any version has been
-                            // merged away, no later row built from this trans data gets red text.
+                            // blnMark stays set until the next shown version has been built, so
+                            // only that version gets no red text.
                             blnMark = true;
-                            // A merged version emits no row, and intOut is not advanced for it.
+                            // A merged version emits no row, but intOut still moves past its pieces.
+                            intOut++;
                             continue;
                         }
                     }
@@ -965,9 +973,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
 
                     string text_e = "";
-                    // objSignerArr must not be null. Each signer's last name is followed by a
-                    // space, so two signers produce "X Y " with a trailing space.
-                    for (int j = 0; j < objCurrent.objSignerArr.Length; j++)
+                    // A version without signers leaves the cell empty. Each signer's last name is
+                    // followed by a space, so two signers produce "X Y " with a trailing space.
+                    for (int j = 0; objCurrent.objSignerArr != null && j < objCurrent.objSignerArr.Length; j++)
                     {
                         text_e = text_e + objCurrent.objSignerArr[j].objEmployee.m_strLASTNAME_VCHR + " ";
                     }
@@ -1019,17 +1027,29 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
 
 
+                    arlCustom.AddRange((ArrayList)((object[])arlCheckedOut[intOut])[3]);
+                    blnMark = false;
                     intOut++;
                 }
 
-                // The rows are kept in RecordsArr for printing. Each call replaces RecordsArr and
-                // arlCustom, so after a session load both hold only the last trans data processed.
+                // The rows are kept in RecordsArr for printing. Each call appends to RecordsArr and
+                // arlCustom; both are emptied when the patient record info is cleared.
                 object[][] objRecords = new object[arlReturn.Count][];
                 for (int i = 0; i < arlReturn.Count; i++)
                 {
                     objRecords[i] = (object[])arlReturn[i];
                 }
-                RecordsArr = objRecords;
+                if (RecordsArr != null)
+                {
+                    object[][] objAll = new object[RecordsArr.Length + objRecords.Length][];
+                    RecordsArr.CopyTo(objAll, 0);
+                    objRecords.CopyTo(objAll, RecordsArr.Length);
+                    RecordsArr = objAll;
+                }
+                else
+                {
+                    RecordsArr = objRecords;
+                }
 
                 return objRecords;
             }
