@@ -417,9 +417,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan p_spsSpan = p_objNextRecordContent.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)p_spsSpan.TotalHours < p_intMinCombinHour)
                         {
-                            // Once set, this flag stays true for the rest of this call and keeps
-                            // every later field from being marked red by the checks below.
+                            // This flag stays true until the next shown revision has been built
+                            // and keeps that revision's fields from being marked red below.
                             p_blnIfNewRecord = true;
+                            i++;
                             continue;
                         }
                     }
@@ -450,8 +451,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         p_strDSTXml = m_strGetDSTTextXML(objCurrent.m_strCONSCIOUS_RIGHT, objCurrent.m_strModifyUserID, objCurrent.m_strModifyUserName);
                     }
                     // The cell turns red when the previous revision of the same record (same
-                    // create and open dates) left this field empty and no fold has happened yet in
-                    // this call.
+                    // create and open dates) left this field empty, unless this revision is the one
+                    // shown right after a fold.
                     if (p_objPreRecordContent != null && p_objPreRecordContent.m_dtmCreateDate == objCurrent.m_dtmCreateDate && p_objPreRecordContent.m_dtmOpenDate == objCurrent.m_dtmOpenDate && string.IsNullOrEmpty(p_objPreRecordContent.m_strCONSCIOUS_RIGHT) && !p_blnIfNewRecord)
                     {
                         p_blnIfOtherSignerNotLast = true;
@@ -877,6 +878,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    p_blnIfNewRecord = false;
 
                 }
                 while (al2 != null && (i < al2.Count && al2.Count > 0))
@@ -893,6 +895,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 { p_objTemp[4] = objCurrent.m_dtmRecordDate.ToString("yyyy-MM-dd"); }
                                 p_objTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            al.Add(p_objTemp);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         i++;
