@@ -594,7 +594,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 			objReturn.m_dtmCreateDate = DateTime.Parse((string)p_objDataArr[0]);
 			objReturn.m_dtmOpenDate = DateTime.Parse((string)p_objDataArr[2]);
 			objReturn.m_dtmModifyDate = DateTime.Parse((string)p_objDataArr[3]);
-			objReturn.m_strCreateUserID = (string)p_objDataArr[29];
+			objReturn.m_strCreateUserID = (string)p_objDataArr[30];
 			return objReturn;
 		}
 
@@ -636,8 +636,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 		}
 	
 		/// <summary>
-		/// The headers are blanked so a previous patient's custom names do not linger. They stay
-		/// blank until a loaded record supplies names.
+		/// The headers and the custom names handed to the print tool are blanked so a previous
+		/// patient's custom names do not linger. They stay blank until a loaded record supplies names.
 		/// </summary>
 		protected override void m_mthClearPatientRecordInfo()
 		{
@@ -645,6 +645,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 			this.m_dtbRecords.Rows.Clear();
 			this.m_mthClearRecordInfo();
 			this.dtTempTable.Rows.Clear();
+			m_strCustomColumn1 = "";
+			m_strCustomColumn2 = "";
+			m_strCustomColumn3 = "";
 			this.m_dtcCUSTOM1.HeaderText = "";
 			this.m_dtcCUSTOM2.HeaderText = "";
 			this.m_dtcCUSTOM3.HeaderText = "";
@@ -769,10 +772,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						// it. A negative gap always counts as under the limit.
 						if((int)dateDiff.TotalHours < intModifyButRecordType)
 						{
-							// Once set, blnHourEqual is not cleared inside this call, so red
-							// marking is off for every entry processed after the first skipped
-							// one.
+							// blnHourEqual keeps red marking off for the entry processed right
+							// after this skipped one. Its SPECIAL entry is passed over.
 							blnHourEqual = true;
+							DetailCount++;
 							continue;
 						}
 					}
@@ -787,6 +790,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         objArr[2] = objCurrent.m_dtmOpenDate;
                         objArr[3] = objCurrent.m_dtmModifyDate;
                         objArr[29] = objCurrent.m_strCreateUserID;
+                        objArr[30] = objCurrent.m_strCreateUserID;
                         // The date shows only when the calendar day changes from the previous row.
                         // For example, entries at 08:00 and 14:00 on one day show the date once
                         // and both times.
@@ -829,7 +833,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 							objCurrent.m_strModifyUserName);
 					}
 					// The field is shown in red when the later version of the same record has it
-					// empty, but only while no row has been skipped in this call.
+					// empty, but not when that version was skipped.
 					if (objNextModify != null && objNextModify.m_dtmCreateDate  == objCurrent.m_dtmCreateDate && 
 						(string.IsNullOrEmpty(objNextModify.m_strCONSCIOUS_RIGHT)) && !blnHourEqual)
 					{
@@ -1508,6 +1512,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
 					}
+					blnHourEqual = false;
 				}
 
 				while((objDetail != null) && (DetailCount < objDetail.Count && objDetail.Count > 0))
