@@ -165,8 +165,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         }
 
         /// <summary>
-        /// Unlike m_mthClearRecordInfo, this also clears the two custom headings. Names from one
-        /// patient then never appear over another patient's data.
+        /// Unlike m_mthClearRecordInfo, this also clears the two custom headings and the names
+        /// handed to the print tool. Names from one patient then never appear over another
+        /// patient's data.
         /// </summary>
         protected override void m_mthClearPatientRecordInfo()
         {
@@ -174,6 +175,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             base.m_dtbRecords.Rows.Clear();
             this.m_mthClearRecordInfo();
             this.dtTempTable.Rows.Clear();
+            this.m_strCustomColumn1 = "";
+            this.m_strCustomColumn2 = "";
             this.m_dtcCUSTOM1.HeaderText = "";
             this.m_dtcCUSTOM2.HeaderText = "";
         }
@@ -881,10 +884,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // below the threshold.
                         if (((int) (_vo.m_dtmModifyDate - this.objCurrent.m_dtmModifyDate).TotalHours) < num5)
                         {
-                            // flag is never cleared inside this call. Once any record has been
-                            // hidden, no cell of any later record is painted red by the !flag
-                            // tests below.
+                            // flag keeps the record shown right after this hidden one from
+                            // being painted red by the !flag tests below.
                             flag = true;
+                            num++;
                             continue;
                         }
                     }
@@ -1411,11 +1414,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // to 0 once the record is done.
                             if (this.sign == 1)
                             {
-                                // Needs objSignerArr to hold at least one entry. A null or empty
-                                // array throws here, and the outer catch then shows the message
-                                // and returns null for the whole record set.
-                                p_strText = this.objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
-                                objArray2[0x20] = p_strText;
+                                // A null or empty objSignerArr leaves the sign column empty.
+                                if ((this.objCurrent.objSignerArr != null) && (this.objCurrent.objSignerArr.Length > 0))
+                                {
+                                    p_strText = this.objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
+                                    objArray2[0x20] = p_strText;
+                                }
                             }
                             if (index < ((string[]) ((object[]) list2[num])[0]).Length)
                             {
@@ -1463,6 +1467,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                         this.sign = 0;
                     }
+                    flag = false;
                 }
                 while (((list2 != null) && (num < list2.Count)) && (list2.Count > 0))
                 {
@@ -1480,6 +1485,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objOtherDetail[5] = this.objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            list.Add(objOtherDetail);
                         }
                         this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                         num++;
