@@ -293,7 +293,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         {
             try
             {
-                int intIndexOfRecordToSave = 0;
+                int intIndexOfRecordToSave = -1;
                 // Scans from the bottom for the last row with a value in column 2 (OpenDate).
                 // Continuation rows and padding rows other than the marker row leave it empty.
                 for (int i = this.m_dtbRecords.Rows.Count - 1; i >= 0; i--)
@@ -304,9 +304,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         break;
                     }
                 }
-                // An index of 0 covers both "no row has an open date" and "only the first row has
-                // one". Both return without saving.
-                if (intIndexOfRecordToSave <= 0)
+                // An index of -1 means no row has an open date. It returns without saving.
+                if (intIndexOfRecordToSave < 0)
                     return;
 
                 string strCreateDate = this.m_dtbRecords.Rows[intIndexOfRecordToSave][2].ToString();
@@ -491,10 +490,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan tsTemperatureTest = objNextInOutLiquorDetail.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)tsTemperatureTest.TotalHours < intNursingInOutLine)
                         {
-                            // blnHasPrinted is set here and never cleared within this call. Once
-                            // any version has been hidden, no later cell produced by the same call
-                            // is painted red.
+                            // blnHasPrinted keeps the version displayed right after this hidden
+                            // one from being painted red.
                             blnHasPrinted = true;
+                            intCountOfCurrentDetail++;
                             continue;
                         }
                     }
@@ -1138,8 +1137,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     #region 添加备注数据
                     // This loop runs at most once per displayed record because of the break at its
                     // end. It takes the next unused notes entry by position, not by record.
-                    // Records hidden by the merge rule above take no entry, so entries pair with
-                    // displayed records in order.
+                    // Records hidden by the merge rule above skip their own entry, so entries stay
+                    // paired with their records in order.
                     while (intCountOfCurrentDetail < alNUrseData.Count)//显示所有备注
                     {
                         int intmaxArray = ((string[])((object[])alNUrseData[intCountOfCurrentDetail])[0]).Length; //通过循环次数将这一行所有记录显示出来.
@@ -1224,6 +1223,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         this.sign = 0;
                         #endregion
                     }                                        
+                    blnHasPrinted = false;
                 }
                 #endregion
 
