@@ -270,7 +270,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcPAIN.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcPAIN.m_BlnGobleSet = true;
             this.m_dtcPAIN.m_BlnUnderLineDST = false;
-            this.m_dtcPAIN.MappingName = "CELIODYNIA";
+            this.m_dtcPAIN.MappingName = "PAIN";
             this.m_dtcPAIN.Width = 50;
             // 
             // m_dtcSKINTEMP
@@ -289,12 +289,20 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcFOURSPULSE.MappingName = "FOURSPULSE";
             this.m_dtcFOURSPULSE.Width = 50;
             // 
+            // m_dtcUPTAKERATE
+            // 
+            this.m_dtcUPTAKERATE.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.m_dtcUPTAKERATE.m_BlnGobleSet = true;
+            this.m_dtcUPTAKERATE.m_BlnUnderLineDST = false;
+            this.m_dtcUPTAKERATE.MappingName = "UPTAKERATE";
+            this.m_dtcUPTAKERATE.Width = 50;
+            // 
             // m_dtcCUSTOM1
             // 
             this.m_dtcCUSTOM1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcCUSTOM1.m_BlnGobleSet = true;
             this.m_dtcCUSTOM1.m_BlnUnderLineDST = false;
-            this.m_dtcCUSTOM1.MappingName = "CUSTOM2";
+            this.m_dtcCUSTOM1.MappingName = "CUSTOM1";
             this.m_dtcCUSTOM1.Width = 50;
             // 
             // m_dtcCUSTOM2
@@ -302,7 +310,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcCUSTOM2.m_BlnGobleSet = true;
             this.m_dtcCUSTOM2.m_BlnUnderLineDST = false;
-            this.m_dtcCUSTOM2.MappingName = "CUSTOM3";
+            this.m_dtcCUSTOM2.MappingName = "CUSTOM2";
             this.m_dtcCUSTOM2.Width = 50;
             // 
             // m_dtcCUSTOM3
@@ -310,7 +318,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcCUSTOM3.m_BlnGobleSet = true;
             this.m_dtcCUSTOM3.m_BlnUnderLineDST = false;
-            this.m_dtcCUSTOM3.MappingName = "CUSTOM4";
+            this.m_dtcCUSTOM3.MappingName = "CUSTOM3";
             this.m_dtcCUSTOM3.Width = 50;
             // 
             // m_dtcSPECIAL
@@ -390,7 +398,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             p_dtbRecordTable.Columns.Add("PUFF", typeof(clsDSTRichTextBoxValue));             
             p_dtbRecordTable.Columns.Add("PAIN", typeof(clsDSTRichTextBoxValue));             
             p_dtbRecordTable.Columns.Add("SKINTEMP", typeof(clsDSTRichTextBoxValue));             
-            p_dtbRecordTable.Columns.Add("FOURSPLSE", typeof(clsDSTRichTextBoxValue));             
+            p_dtbRecordTable.Columns.Add("FOURSPULSE", typeof(clsDSTRichTextBoxValue));             
             p_dtbRecordTable.Columns.Add("UPTAKERATE", typeof(clsDSTRichTextBoxValue));             
             p_dtbRecordTable.Columns.Add("CUSTOM1", typeof(clsDSTRichTextBoxValue));             
             p_dtbRecordTable.Columns.Add("CUSTOM2", typeof(clsDSTRichTextBoxValue));             
@@ -549,6 +557,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             m_dtbRecords.Rows.Clear();
             m_mthClearRecordInfo();
             this.dtTempTable.Rows.Clear();
+            RecordsArr = null;
+            arlCustom = new ArrayList();
             this.m_dtcCUSTOM2.HeaderText = "";
             this.m_dtcCUSTOM3.HeaderText = "";
         }
@@ -566,7 +576,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 ArrayList alTemp = new ArrayList();
                 ArrayList arlRecord = new ArrayList();
-                arlCustom = new ArrayList();
+                if (arlCustom == null)
+                    arlCustom = new ArrayList();
+                int intCustomBase = arlCustom.Count;
                 int index = 0;
                 int Row = 0;
                 bool blnNewDateTime = false;
@@ -658,6 +670,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)ts.TotalHours < intLinkPrint)
                         {
                             blnNewDateTime = true;
+                            arlCustom.RemoveRange(intCustomBase + alTemp.Count, (int)((object[])arlRecord[index])[2]);
+                            index++;
                             continue;
                         }
                     }
@@ -1127,7 +1141,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objValue[21] = dstUPTAKERATE;
 
                     blnRed = false;
-                    currenttext = objCurrent.m_strCUSTOM2_RIGHT;
+                    currenttext = objCurrent.m_strCUSTOM1_RIGHT;
                     currentxml = "<root	/>";
                     if (objNext != null
                         && objNext.m_dtmCreateDate == objCurrent.m_dtmCreateDate
@@ -1155,7 +1169,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objValue[22] = dstCUSTOM2;
 
                     blnRed = false;
-                    currenttext = objCurrent.m_strCUSTOM3_RIGHT;
+                    currenttext = objCurrent.m_strCUSTOM2_RIGHT;
                     currentxml = "<root	/>";
                     if (objNext != null
                         && objNext.m_dtmCreateDate == objCurrent.m_dtmCreateDate
@@ -1211,7 +1225,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objValue[24] = dstCUSTOM4;
 
                     currenttext = "";
-                    for (int k = 0; k < objCurrent.objSignerArr.Length; k++)
+                    for (int k = 0; objCurrent.objSignerArr != null && k < objCurrent.objSignerArr.Length; k++)
                     {
                         currenttext += objCurrent.objSignerArr[k].objEmployee.m_strLASTNAME_VCHR + " ";
                     }                        
@@ -1241,6 +1255,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             alTemp.Add(objValue);
                         }
                     }
+                    blnNewDateTime = false;
                     index++;
                 }
 
@@ -1249,7 +1264,15 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     objValue1[i] = (object[])alTemp[i]; 
                 }
-                RecordsArr = objValue1;
+                if (RecordsArr == null)
+                    RecordsArr = objValue1;
+                else
+                {
+                    object[][] objAll = new object[RecordsArr.Length + objValue1.Length][];
+                    RecordsArr.CopyTo(objAll, 0);
+                    objValue1.CopyTo(objAll, RecordsArr.Length);
+                    RecordsArr = objAll;
+                }
                 return objValue1;
             }
             catch (System.Exception ex)
@@ -1449,11 +1472,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     dtP.Columns.Add("SPECIAL");
                     dtP.Columns.Add("ExecuseSign");
                     dtP.Columns.Add("CreateUserID");
+                    dtP.Columns.Add("OUTCUSTOM1NAME");
+                    dtP.Columns.Add("OUTCUSTOM2NAME");
                     dtP.Columns.Add("Custom1NAME");
                     dtP.Columns.Add("Custom2NAME");
                     dtP.Columns.Add("Custom3NAME");
-                    dtP.Columns.Add("OUTCUSTOM1NAME");
-                    dtP.Columns.Add("OUTCUSTOM2NAME");
                     dtP.Columns.Add("Custom");
                     
                     int index = 0;
