@@ -601,8 +601,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 			m_dtbRecords.Rows.Clear()  ;
 			this.m_mthClearRecordInfo ();
 			dtTempTable.Rows.Clear();
-			// The headers are blanked so the next patient's grid shows no previous custom names
-			// until its records supply new ones.
+			// The headers and the custom names that the print tool reads are blanked so the next
+			// patient shows no previous custom names until its records supply new ones.
+			m_strCustomColumn1 = "";
+			m_strCustomColumn2 = "";
 			m_dtcCUSTOM1.HeaderText = "";
 			m_dtcCUSTOM2.HeaderText = "";
 		}
@@ -721,6 +723,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 							if (ts.TotalHours<intRowsPerPage)
 							{
 								IsIdenticalObject = true;
+								intCurrentDetail ++;
 								continue;
 							}
 						}
@@ -762,8 +765,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						img = this.m_strGetDSTTextXML(objCurrent.m_strCONSCIOUS_RIGHT,objCurrent.m_strModifyUserID,objCurrent.m_strModifyUserName);
 					}
 					// The text turns red when the previous record in the same create/open group
-					// had this field empty. Once any record in this call has been folded into its
-					// successor, IsIdenticalObject keeps this from applying.
+					// had this field empty. When that previous record was folded into this one,
+					// IsIdenticalObject keeps this from applying.
 					if (objPre!=null&&objPre.m_dtmCreateDate==objCurrent.m_dtmCreateDate &&objPre.m_dtmOpenDate==objCurrent.m_dtmOpenDate
 						&& string.IsNullOrEmpty(objPre.m_strCONSCIOUS_RIGHT) 
 						&& !IsIdenticalObject)  
@@ -1308,7 +1311,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 							// sign counts rows within one record so that only the first row gets
 							// the signer name at index 28. It is reset to 0 after each record.
 							sign = sign+1;
-							if (sign==1)
+							if (sign==1 && ((clsTrackRecordContent)objCurrent).objSignerArr != null && ((clsTrackRecordContent)objCurrent).objSignerArr.Length > 0)
 							{
 								text = (((clsTrackRecordContent)objCurrent).objSignerArr[0].objEmployee).m_strLASTNAME_VCHR;
 								objDetail[28] = text; 
@@ -1360,6 +1363,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 						sign = 0;
 					}
+					IsIdenticalObject = false;
 				}
 
 				
@@ -1380,6 +1384,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 								}
 								objOtherDetail[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm") ;
 							}
+							dr.Add(objOtherDetail);
 						}
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 						intCurrentDetail++;
