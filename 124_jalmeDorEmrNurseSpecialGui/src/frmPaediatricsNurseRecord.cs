@@ -284,8 +284,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 			this.m_mthClearRecordInfo();
 			dtTempTable.Rows.Clear();
 			
-			// Only the headers are blanked. The m_strCustomColumn fields that the print tool reads
-			// keep their values until loading replaces them.
+			// The headers and the m_strCustomColumn fields that the print tool reads are blanked
+			// until loading replaces them.
+			m_strCustomColumn1="";
+			m_strCustomColumn2="";
 			m_dtcCUSTOM1.HeaderText="";
 			m_dtcCUSTOM2.HeaderText="";
 		}
@@ -410,9 +412,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						TimeSpan ts = objNext.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
 						if((int)ts.TotalHours < intTimeLimit)
 						{
-							// Once set, blnModify stays true for the rest of this call, and the
-							// red marking below then never applies to any later record.
+							// blnModify keeps the red marking below off for the record shown
+							// right after this hidden one. Its arlSpit entry is passed over.
 							blnModify = true;
+							intSplit++;
 							continue;
 						}
 					}
@@ -459,8 +462,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						strXml = m_strGetDSTTextXML(objCurrent.m_strCONSCIOUS_RIGHT , objCurrent.m_strModifyUserID , objCurrent.m_strModifyUserName);
 					}
 					// The value is drawn red when the previous version of the same record left
-					// this field empty, meaning it was filled in later. This is suppressed once
-					// any version has been merged.
+					// this field empty, meaning it was filled in later. This is suppressed when
+					// that previous version was merged.
 					if(objBefore != null && (objBefore.m_dtmCreateDate == objCurrent.m_dtmCreateDate
 						&& objBefore.m_dtmOpenDate == objCurrent.m_dtmOpenDate
 						&& string.IsNullOrEmpty(objBefore.m_strCONSCIOUS_RIGHT)
@@ -875,12 +878,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 					// objValueArr is replaced after each row is added.
 					while(intSplit<intSPLIT)
 					{				
-						// intSplit counts entries consumed from arlSpit, not the position
-						// intRecord, so it advances only for records that were not skipped.
+						// intSplit counts entries consumed from arlSpit. Hidden records pass
+						// over their own entry, so it stays in step with intRecord.
 						for(int j = 0;j<((string[])((object[])arlSpit[intSplit])[0]).Length;j++)
 						{
 							sign++;
-							if(sign==1)
+							if(sign==1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
 							{
 								strText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 								objValueArr[23] = strText;
@@ -937,6 +940,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						m_dtmPreRecordDate=objCurrent.m_dtmRecordDate;
 						sign=0;
 					}
+					blnModify = false;
 				}
 
 				while(arlSpit!=null && intSplit<intSPLIT && arlSpit.Count>0)
@@ -956,6 +960,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 								}					
 								objOtherDetail[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
 							}
+							arlAll.Add(objOtherDetail);
 						}
 						m_dtmPreRecordDate=objCurrent.m_dtmRecordDate;
 						intSplit++;
@@ -1116,9 +1121,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 					return;
 				}
 				this.m_mthOnlySetPatientInfo(this.m_ObjCurrentEmrPatient);
-				this.m_ObjCurrentEmrPatient.m_dtmHISInDate = p_objSelectedSession.m_dtmEMRInpatientDate;
+				this.m_ObjCurrentEmrPatient.m_dtmHISInDate = p_objSelectedSession.m_dtmHISInpatientDate;
 				this.m_ObjCurrentEmrPatient.m_strHISInPatientID = p_objSelectedSession.m_strHISInpatientId;
-				this.m_ObjCurrentEmrPatient.m_dtmEMRInDate = p_objSelectedSession.m_dtmHISInpatientDate;
+				this.m_ObjCurrentEmrPatient.m_dtmEMRInDate = p_objSelectedSession.m_dtmEMRInpatientDate;
 				this.m_ObjCurrentEmrPatient.m_strREGISTERID_CHR = p_objSelectedSession.m_strRegisterId;
 				this.m_mthIsReadOnly();	//判断是否只读
 				// For archived records without viewing rights, nothing is loaded after the
