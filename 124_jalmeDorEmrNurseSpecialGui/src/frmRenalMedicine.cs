@@ -445,9 +445,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                         if ((int)ts.TotalHours < tempINT)
                         {
-                            // Once set, blnWarn stays true for every later record in this call,
-                            // and the red-marking checks below all require it to be false.
+                            // blnWarn stays true for the record shown right after this skipped
+                            // one, and the red-marking checks below all require it to be false.
                             blnWarn = true;
+                            intCount++;
                             continue;
                         }
 
@@ -1122,7 +1123,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // sign counts rows within the current record, so only the first row
                             // gets the signer's last name. It is reset to 0 after each record.
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 stringView = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 
@@ -1186,6 +1187,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         sign = 0;
                     }
 
+                    blnWarn = false;
                 }
 
                 while (objsplitList != null && intCount < objsplitList.Count && objsplitList.Count > 0)
