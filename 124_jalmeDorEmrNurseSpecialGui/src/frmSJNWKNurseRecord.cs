@@ -477,9 +477,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         }
 
         /// <summary>
-        /// Clears rows and the temporary table and blanks the custom headers. The five
-        /// m_strCustomColumn fields keep their values until a record with names is loaded or a
-        /// column is renamed.
+        /// Clears rows and the temporary table and blanks the custom headers and the five
+        /// m_strCustomColumn fields that the print tool reads.
         /// </summary>
         protected override void m_mthClearPatientRecordInfo()
         {
@@ -492,6 +491,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM3.HeaderText = "";
             this.m_dtcCUSTOM4.HeaderText = "";
             this.m_dtcCUSTOM5.HeaderText = "";
+            this.m_strCustomColumn1 = "";
+            this.m_strCustomColumn2 = "";
+            this.m_strCustomColumn3 = "";
+            this.m_strCustomColumn4 = "";
+            this.m_strCustomColumn5 = "";
         }
 
         private void mniAppend_Click(object sender, EventArgs e)
@@ -607,6 +611,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     if (objNext != null && objNext.m_dtmCreateDate == this.objCurrent.m_dtmCreateDate && objNext.m_strModifyUserID.Trim() == this.objCurrent.m_strCreateUserID.Trim() && objNext.m_dtmOpenDate == this.objCurrent.m_dtmOpenDate && (int)(objNext.m_dtmModifyDate - this.objCurrent.m_dtmModifyDate).TotalHours < intMergeHours)
                     {
                         blnMerged = true;
+                        intSpecialIndex++;
                     }
                     else
                     {
@@ -1073,7 +1078,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 // last name is written only when it reaches 1, that is, on the
                                 // record's first row.
                                 this.sign++;
-                                if (this.sign == 1)
+                                if (this.sign == 1 && this.objCurrent.objSignerArr != null && this.objCurrent.objSignerArr.Length > 0)
                                 {
                                     strText = this.objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
                                     objRow[29] = strText;
@@ -1126,6 +1131,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                             this.sign = 0;
                         }
+                        blnMerged = false;
                     }
                 }
                 // Walks the special-note entries still unused after the row loop. The first line
@@ -1147,6 +1153,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objOther[5] = this.objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            arlRows.Add(objOther);
                         }
                         this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                         intSpecialIndex++;
