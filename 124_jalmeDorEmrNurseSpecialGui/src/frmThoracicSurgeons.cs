@@ -394,9 +394,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 						
 						if (intMaxTotalHour < intRecCountPerDay)
 						{
-							// isFound is never reset within this call. After the first skipped
-							// version, no later field in this batch is drawn red.
+							// isFound keeps the version shown right after this skipped one
+							// from being drawn red.
 							isFound = true ;
+							intCurrentDetail++ ;
 							continue ;
 						}
 					}	
@@ -438,7 +439,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
                     
 					// Red marks a value that the previous version of the same entry left empty. It
-					// is not drawn red once any version has been skipped by the merge rule.
+					// is not drawn red when that previous version was skipped by the merge rule.
 					if(pobjPrev != null      &&  pobjPrev.m_dtmCreateDate == objCurrent.m_dtmCreateDate 
 						&& pobjPrev.m_dtmOpenDate == objCurrent.m_dtmOpenDate  
 						&& string.IsNullOrEmpty(pobjPrev.m_strCONSCIOUS_RIGHT) && !isFound)
@@ -863,7 +864,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // sign counts rows within one entry and is reset to 0 after it. Only
                             // the first row shows a signer, and that signer is always
                             // objSignerArr[0].
-                            if (sign == 1)
+                            if (sign == 1 && this.objCurrent.objSignerArr != null && this.objCurrent.objSignerArr.Length > 0)
                             {
                                 scontent = (this.objCurrent.objSignerArr[0]).objEmployee.m_strLASTNAME_VCHR;
                                 objRetValue[31] = scontent;
@@ -920,6 +921,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    isFound = false;
                     #endregion
 				}
 				#endregion
@@ -945,6 +947,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
 								objRetValue[5] =  objCurrent.m_dtmRecordDate.ToString("HH:mm");
 							}
+							lstDetail.Add(objRetValue);
 
 						}
 						this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
