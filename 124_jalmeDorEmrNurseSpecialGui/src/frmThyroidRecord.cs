@@ -585,6 +585,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
             this.m_mthClearRecordInfo();
             dtTempTable.Rows.Clear();
+            RecordsArr = null;
+            arlCustom = new ArrayList();
 
             // Cleared together with the rows so a new patient never shows the previous patient's
             // custom column name.
@@ -609,7 +611,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 ArrayList objArrayList = new ArrayList();
                 ArrayList m_arlBlodsign = new ArrayList();
-                arlCustom = new ArrayList();
+                if (arlCustom == null)
+                    arlCustom = new ArrayList();
+                int intCustomBase = arlCustom.Count;
                 int count = 0;
                 int tcount = 0;
                 bool IsExist = false;
@@ -724,6 +728,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             if ((int)tc.TotalHours < intTimeDiff)
                             {
                                 IsExist = true;
+                                arlCustom.RemoveRange(intCustomBase + objArrayList.Count, (int)((object[])m_arlBlodsign[tcount])[2]);
+                                tcount++;
                                 continue;
                             }
                         }
@@ -1208,10 +1214,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     }
                     objarr[24] = dsValue;
 
-                    // Signer surnames are joined with a trailing space after each. objSignerArr
-                    // must not be null.
+                    // Signer surnames are joined with a trailing space after each. A record
+                    // without signers leaves the cell empty.
                     DsText = "";
-                    for (int k = 0; k < objCurrent.objSignerArr.Length; k++)
+                    for (int k = 0; objCurrent.objSignerArr != null && k < objCurrent.objSignerArr.Length; k++)
                     {
                         DsText += objCurrent.objSignerArr[k].objEmployee.m_strLASTNAME_VCHR + " ";
                     }
@@ -1250,6 +1256,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                     }
 
+                    IsExist = false;
                     tcount++;
 
                 }
@@ -1260,9 +1267,17 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objReturnArr[i] = (object[])objArrayList[i];
                 }
 
-                // RecordsArr and arlCustom are replaced on every call. After a session load they
-                // hold only the rows of the last clsTransDataInfo, and printing works from those.
-                this.RecordsArr = objReturnArr;
+                // RecordsArr and arlCustom collect the rows of every clsTransDataInfo of a session
+                // load, and printing works from those. Both are emptied on patient change.
+                if (this.RecordsArr == null)
+                    this.RecordsArr = objReturnArr;
+                else
+                {
+                    object[][] objAll = new object[this.RecordsArr.Length + objReturnArr.Length][];
+                    this.RecordsArr.CopyTo(objAll, 0);
+                    objReturnArr.CopyTo(objAll, this.RecordsArr.Length);
+                    this.RecordsArr = objAll;
+                }
                 return objReturnArr;
             }
             catch (Exception objEx)
@@ -1273,7 +1288,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         }
 
         /// <summary>
-        /// Rows from the latest m_objGetRecordsValueArr call; this is the source for printing.
+        /// Rows from the m_objGetRecordsValueArr calls since the last clear; this is the source for printing.
         /// </summary>
         object[][] RecordsArr;
         /// <summary>
