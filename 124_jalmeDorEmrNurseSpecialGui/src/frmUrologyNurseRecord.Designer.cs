@@ -338,6 +338,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_mthClearRecordInfo();
             this.dtTempTable.Rows.Clear();
 
+            m_strCustomColumn1 = "";
+            m_strCustomColumn2 = "";
             this.m_dtcCUSTOM1.HeaderText = "";
             this.m_dtcCUSTOM2.HeaderText = "";
         }
@@ -454,6 +456,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)spanTime.TotalHours < intIntervalHours)
                         {
                             blnIsModified = true;
+                            intDetailCount++;
                             continue;
                         }
                     }
@@ -986,7 +989,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             }
 
                             sign++;
-                            if (sign == 1)
+                            if (sign == 1 && objCurrent.objSignerArr != null && objCurrent.objSignerArr.Length > 0)
                             {
                                 strText = objCurrent.objSignerArr[0].objEmployee.m_strLASTNAME_VCHR;
 
@@ -1046,6 +1049,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         sign = 0;
                     }
+                    blnIsModified = false;
                 }
 
                 while (objArrayListDetailRecord != null && (intDetailCount < objArrayListDetailRecord.Count && objArrayListDetailRecord.Count > 0))
@@ -1064,6 +1068,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objRecord[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
+                            objArrayListAllRecord.Add(objRecord);
                         }
 
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
