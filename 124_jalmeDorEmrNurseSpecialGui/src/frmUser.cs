@@ -406,6 +406,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_mthClearRecordInfo();
             // Also empties dtTempTable along with the grid rows.
             dtTempTable.Rows.Clear();
+            RecordsArr = new object[0][];
+            arlCustom = new ArrayList();
         }
         /// <summary>
         /// 新增护理记录
@@ -456,8 +458,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 ArrayList alForAdd = new ArrayList();
                 ArrayList alForDetial = new ArrayList();
-                arlCustom = new ArrayList(); //装自定义列的容器
+                if (arlCustom == null)
+                    arlCustom = new ArrayList(); //装自定义列的容器
                 int RecordaRrCount = 0;//用于计算总的打印数据库条数
+                int intCustomStart = arlCustom.Count;//arlCustom中当前记录的起始位置
 
                 int detailCount = 0;
                 bool blnIfCanOnlyOneRecordAModifyTimeOver24Hours = false;//是否1次护理记录24小时内可多次修改,false表示可多次修改
@@ -583,9 +587,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         // and the row is kept.
                         if ((int)TimeForRecordModify.TotalHours < intDis)
                         {
-                            // Once set, this flag stays true for the rest of this call, so no
-                            // later cell in this call is highlighted red.
+                            // This flag keeps the record shown after this skipped save from
+                            // being highlighted red.
                             blnIfCanOnlyOneRecordAModifyTimeOver24Hours = true;
+                            arlCustom.RemoveRange(intCustomStart, (int)((object[])alForDetial[RecordaRrCount])[2]);
+                            RecordaRrCount++;
                             continue;
                         }
                         #endregion
@@ -720,6 +726,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
 
                     }
+                    blnIfCanOnlyOneRecordAModifyTimeOver24Hours = false;
+                    intCustomStart += (int)((object[])alForDetial[RecordaRrCount])[2];
                     RecordaRrCount++;
                     #endregion
                 }
@@ -757,10 +765,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     objReturn[i] = (object[])alForAdd[i];
                 }
-                // RecordsArr and arlCustom are rebuilt on every call. After
-                // m_mthPerformSessionChanged they hold only the rows of the last data object
-                // loaded, and printing uses them.
-                this.RecordsArr = objReturn;
+                // RecordsArr and arlCustom collect the rows of every data object that
+                // m_mthPerformSessionChanged loads, and printing uses them.
+                object[][] objAll = new object[this.RecordsArr.Length + objReturn.Length][];
+                this.RecordsArr.CopyTo(objAll, 0);
+                objReturn.CopyTo(objAll, this.RecordsArr.Length);
+                this.RecordsArr = objAll;
                 return objReturn;
                 #endregion
             }
@@ -1217,7 +1227,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             return 1;
         }
         #endregion
-        object[][] RecordsArr;
+        object[][] RecordsArr = new object[0][];
 
         clsUser_VO objCurrent;
         #region 增加新记录(Append Current Blank Date To Table)
@@ -1227,7 +1237,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_mthAddNewRecord(308);
         }
         #endregion
-        ArrayList arlCustom;
+        ArrayList arlCustom = new ArrayList();
         clsUser_VO m_objLastUserVO;
     }
 }
