@@ -1197,7 +1197,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     List<string> item2 = item.Value as List<string>;
                     ctlRichTextBox item1 = item.Key as ctlRichTextBox;
-                    if (item.Value.Count == 4)
+                    if (item.Value.Count >= 4)
                     {
                         DataRow dr, dr1;
                         dr = objContent.p_dtResultForDataTable1.Rows[0];
@@ -1300,6 +1300,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return null;
             }
             return objContent;
         }
