@@ -33,7 +33,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// </summary>
         private System.Collections.ArrayList arlCustom;
         /// <summary>
-        /// Rows of the last m_objGetRecordsValueArr call, read by m_lngSubPrint.
+        /// Rows of the m_objGetRecordsValueArr calls since the last clear, read by m_lngSubPrint.
         /// </summary>
         private Object[][] RecordsArr;
         private jalmeDor.Emr.ValueObject.clsVaricosityRecord_VO objCurrent;//当前记录
@@ -306,6 +306,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             m_mthClearRecordInfo();			
             // The custom headers are then blanked so the previous patient's names do not remain.
             dtTempTable.Rows.Clear();
+            RecordsArr = null;
+            arlCustom = new ArrayList();
 
             //清除列头的自定义名称
             this.m_dtcOUTCUSTOM1.HeaderText = "";
@@ -337,9 +339,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 Object[] objRecord;
                 ArrayList arrRecordsList = new ArrayList();
                 ArrayList arlDetail = new ArrayList();
-                // Rebuilt on every call, so arlCustom, like RecordsArr, reflects only the most
-                // recent data item.
-                arlCustom = new ArrayList();
+                // Each call appends to arlCustom, like RecordsArr, so both cover every data item
+                // of a session load.
+                if (arlCustom == null)
+                    arlCustom = new ArrayList();
+                int intCustomBase = arlCustom.Count;
 
                 int intRow = 0; //记录的数量
                 int intRecordsCount = 0;
@@ -464,10 +468,12 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         TimeSpan ts = objNextRecord.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                         if ((int)ts.TotalHours < intModifyTimeMinute)
                         {
-                            // Once set, blnIsChanged stays true for the rest of this call, so no
-                            // field of any later record is marked red.
+                            // blnIsChanged keeps the record shown after this dropped one from
+                            // being marked red.
                             blnIsChanged = true;
-                            // A dropped record adds no row and does not advance intRow.
+                            // A dropped record adds no row, and its custom name sets are removed.
+                            arlCustom.RemoveRange(intCustomBase + arrRecordsList.Count, (int)((object[])arlDetail[i])[2]);
+                            intRow++;
                             continue;
                         }
                     }
@@ -943,9 +949,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objRecord[24] = p_objRecordValue19;
 
                     strText = "";
-                    // Signer surnames are joined, each followed by a space. objSignerArr must not
-                    // be null.
-                    for (int j = 0; j < objCurrent.objSignerArr.Length; j++)
+                    // Signer surnames are joined, each followed by a space. A record without
+                    // signers leaves the cell empty.
+                    for (int j = 0; objCurrent.objSignerArr != null && j < objCurrent.objSignerArr.Length; j++)
                     {
                         strText += objCurrent.objSignerArr[j].objEmployee.m_strLASTNAME_VCHR + " ";
                     }
@@ -977,6 +983,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             arrRecordsList.Add(objRecord);
                         }
                     }
+                    blnIsChanged = false;
                     intRow++;
                 }
                 #endregion
@@ -986,10 +993,17 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     objResult[i] = (Object[])arrRecordsList[i];
                 }
-                // Kept for m_lngSubPrint. Because this is overwritten on each call and
-                // m_mthPerformSessionChanged calls it once per data item, only the last item's
-                // rows reach the report.
-                this.RecordsArr = objResult;
+                // Kept for m_lngSubPrint. m_mthPerformSessionChanged calls this once per data
+                // item, so each call's rows are appended and every item reaches the report.
+                if (this.RecordsArr == null)
+                    this.RecordsArr = objResult;
+                else
+                {
+                    Object[][] objAll = new Object[this.RecordsArr.Length + objResult.Length][];
+                    this.RecordsArr.CopyTo(objAll, 0);
+                    objResult.CopyTo(objAll, this.RecordsArr.Length);
+                    this.RecordsArr = objAll;
+                }
                 return objResult;
             }
             catch (Exception objEx)
