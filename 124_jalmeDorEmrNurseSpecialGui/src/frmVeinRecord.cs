@@ -60,7 +60,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// </summary>
         private System.Collections.ArrayList arlCustom;
         /// <summary>
-        /// The rows returned by the last m_objGetRecordsValueArr call, kept for printing.
+        /// The rows returned by the m_objGetRecordsValueArr calls since the last clear, kept for printing.
         /// </summary>
         private object[][] RecordsArr;
         private string m_strTempColumnName = "";
@@ -308,7 +308,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcCUSTOM1.m_BlnGobleSet = true;
             this.m_dtcCUSTOM1.m_BlnUnderLineDST = false;
-            this.m_dtcCUSTOM1.MappingName = "CUSTOM2";
+            this.m_dtcCUSTOM1.MappingName = "CUSTOM1";
             this.m_dtcCUSTOM1.Width = 50;
             // 
             // m_dtcCUSTOM2
@@ -316,7 +316,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcCUSTOM2.m_BlnGobleSet = true;
             this.m_dtcCUSTOM2.m_BlnUnderLineDST = false;
-            this.m_dtcCUSTOM2.MappingName = "CUSTOM3";
+            this.m_dtcCUSTOM2.MappingName = "CUSTOM2";
             this.m_dtcCUSTOM2.Width = 50;
             // 
             // m_dtcCUSTOM3
@@ -324,7 +324,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtcCUSTOM3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.m_dtcCUSTOM3.m_BlnGobleSet = true;
             this.m_dtcCUSTOM3.m_BlnUnderLineDST = false;
-            this.m_dtcCUSTOM3.MappingName = "CUSTOM4";
+            this.m_dtcCUSTOM3.MappingName = "CUSTOM3";
             this.m_dtcCUSTOM3.Width = 50;
             // 
             // m_dtcSPECIAL
@@ -593,6 +593,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             this.m_dtbRecords.Rows.Clear();
             this.m_mthClearRecordInfo();
             this.dtTempTable.Rows.Clear();
+            this.RecordsArr = null;
+            this.arlCustom = new System.Collections.ArrayList();
             // Only the CUSTOM2 and CUSTOM3 headers are blanked here. The other custom headers keep
             // their names until a load sets them again.
             this.m_dtcCUSTOM2.HeaderText = "";
@@ -610,9 +612,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 System.Collections.ArrayList arlValue = new System.Collections.ArrayList();
                 System.Collections.ArrayList arlOther = new System.Collections.ArrayList();
-                // Each call replaces arlCustom and RecordsArr. After a session load they hold only
-                // the last record set passed in, and printing uses them.
-                this.arlCustom = new System.Collections.ArrayList();
+                // Each call appends to arlCustom and RecordsArr. After a session load they hold
+                // every record set passed in, and printing uses them.
+                if (this.arlCustom == null)
+                    this.arlCustom = new System.Collections.ArrayList();
+                int intCustomBase = this.arlCustom.Count;
                 int intDetailLength = 0;
                 int intRecordsLength = 0;
                 bool blnContinue = false;
@@ -727,10 +731,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         if ((int)span.TotalHours < hour)
                         {
                             blnContinue = true;
-                            // The skipped version adds no row, and intDetailLength is not advanced
-                            // for it. blnContinue is only ever set here, so after one version is
-                            // hidden, the red marking below stays off for every later entry in
-                            // this call.
+                            // The skipped version adds no row. Its detail entry is passed over
+                            // and its custom names are dropped. blnContinue keeps the red
+                            // marking below off for the version shown after the hidden one.
+                            this.arlCustom.RemoveRange(intCustomBase + arlValue.Count, (int)((object[])arlOther[intDetailLength])[2]);
+                            intDetailLength++;
                             continue;
                         }
                     }
@@ -777,8 +782,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         strXml = this.m_strGetDSTTextXML(this.objCurrent.m_strTEMPERATURE_RIGHT, this.objCurrent.m_strModifyUserID, this.objCurrent.m_strModifyUserName);
                     }
                     // If the previous version of the same record had this field empty, the value
-                    // is shown in red. Red marking is only applied while no version has been
-                    // merged away in this call.
+                    // is shown in red. Red marking is not applied when that previous version was
+                    // merged away.
                     if ((objPrevious != null) && (objPrevious.m_dtmCreateDate == this.objCurrent.m_dtmCreateDate) && (objPrevious.m_dtmOpenDate == this.objCurrent.m_dtmOpenDate) &&
                         string.IsNullOrEmpty(objPrevious.m_strTEMPERATURE_RIGHT) && !blnContinue)
                     {
@@ -1145,7 +1150,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objValue[21] = objTemp;
 
                     //-------------CUSTOM2-------------------------
-                    strValue = this.objCurrent.m_strCUSTOM2_RIGHT;
+                    strValue = this.objCurrent.m_strCUSTOM1_RIGHT;
                     strXml = "<root	/>";
                     if ((objNext != null) && (objNext.m_dtmCreateDate == this.objCurrent.m_dtmCreateDate) && (objNext.m_dtmOpenDate == this.objCurrent.m_dtmOpenDate) &&
                         (objNext.m_strCUSTOM1_RIGHT != this.objCurrent.m_strCUSTOM1_RIGHT))
@@ -1168,7 +1173,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     objValue[22] = objTemp;
 
                     //-------------CUSTOM3-------------------------
-                    strValue = this.objCurrent.m_strCUSTOM3_RIGHT;
+                    strValue = this.objCurrent.m_strCUSTOM2_RIGHT;
                     strXml = "<root	/>";
                     if ((objNext != null) && (objNext.m_dtmCreateDate == this.objCurrent.m_dtmCreateDate) && (objNext.m_dtmOpenDate == this.objCurrent.m_dtmOpenDate) &&
                         (objNext.m_strCUSTOM2_RIGHT != this.objCurrent.m_strCUSTOM2_RIGHT))
@@ -1215,7 +1220,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     //-------------签名-------------------------
                     strValue = "";
-                    for (int j = 0; j < this.objCurrent.objSignerArr.Length; j++)
+                    for (int j = 0; this.objCurrent.objSignerArr != null && j < this.objCurrent.objSignerArr.Length; j++)
                     {
                         // Each signer's last name is followed by a space, so two signers give "A B
                         // " with a trailing space.
@@ -1251,6 +1256,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             arlValue.Add(objValue);
                         }
                     }
+                    blnContinue = false;
                     intDetailLength++;
                 }
 
@@ -1259,7 +1265,15 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 {
                     objReturnValue[i] = (object[])arlValue[i];
                 }
-                this.RecordsArr = objReturnValue;
+                if (this.RecordsArr == null)
+                    this.RecordsArr = objReturnValue;
+                else
+                {
+                    object[][] objAll = new object[this.RecordsArr.Length + objReturnValue.Length][];
+                    this.RecordsArr.CopyTo(objAll, 0);
+                    objReturnValue.CopyTo(objAll, this.RecordsArr.Length);
+                    this.RecordsArr = objAll;
+                }
 
                 // On any exception the message is shown and null is returned. The caller then adds
                 // no rows for this record set.
@@ -1495,11 +1509,11 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                     dtbValue.Columns.Add("SPECIAL");
                     dtbValue.Columns.Add("ExecuseSign");
                     dtbValue.Columns.Add("CreateUserID");
+                    dtbValue.Columns.Add("OUTCUSTOM1NAME");
+                    dtbValue.Columns.Add("OUTCUSTOM2NAME");
                     dtbValue.Columns.Add("CUSTOM1NAME");
                     dtbValue.Columns.Add("CUSTOM2NAME");
                     dtbValue.Columns.Add("CUSTOM3NAME");
-                    dtbValue.Columns.Add("OUTCUSTOM1NAME");
-                    dtbValue.Columns.Add("OUTCUSTOM2NAME");
                     dtbValue.Columns.Add("Custom");
 
                     string[] strTemp;
