@@ -593,6 +593,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             // Also clears the rows again and resets m_dtmPreRecordDate.
             m_mthClearRecordInfo();
              this.dtTempTable.Rows.Clear();          
+            RecordsArr = null;
+            arlCustom = new ArrayList();
             // Only these two headers are blanked here. All six are set again when records carrying
             // custom names are loaded.
             this.m_dtcCUSTOM1.HeaderText = "";
@@ -620,7 +622,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 object[] objRow;
                 ArrayList arlHaveData = new ArrayList();
                 ArrayList arlDetail = new ArrayList();
-                arlCustom = new ArrayList();
+                if (arlCustom == null)
+                    arlCustom = new ArrayList();
+                int intCustomBase = arlCustom.Count;
                 int intPosition = 0;
                 int intRecordLen = 0;
                 bool IsParent = false;
@@ -748,12 +752,14 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                            System.TimeSpan ts = objTemp.m_dtmModifyDate - objCurrent.m_dtmModifyDate;
                             if ((int)ts.TotalHours < intHour)
                             {
-                                // IsParent is never set back to false within this call. After the
-                                // first hidden revision, no later field in this call is painted
-                                // red.
+                                // IsParent keeps the revision shown after this hidden one from
+                                // being painted red.
                                 IsParent = true; 
-                                // continue also skips the intPosition increment at the bottom of
-                                // the loop.
+                                // The hidden revision's custom-name sets are removed, and
+                                // intPosition is advanced here because continue skips the
+                                // increment at the bottom of the loop.
+                                arlCustom.RemoveRange(intCustomBase + arlHaveData.Count, (int)((object[])arlDetail[intPosition])[2]);
+                                intPosition = intPosition + 1;
                                 continue;
                             }
                         }
@@ -1351,7 +1357,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     strRightHtml = "";
                     // Signers' last names, each followed by a space.
-                    for (int j = 0; j < objCurrent.objSignerArr.Length; j++)
+                    for (int j = 0; objCurrent.objSignerArr != null && j < objCurrent.objSignerArr.Length; j++)
                     {
                         strRightHtml = strRightHtml + objCurrent.objSignerArr[j].objEmployee.m_strLASTNAME_VCHR + " ";
                     }
@@ -1392,6 +1398,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                     }
                   
+                    IsParent = false;
                     intPosition = intPosition + 1;
 
                 }
@@ -1404,7 +1411,16 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }
 
                 // Kept for m_lngSubPrint, which copies these rows into the report by slot index.
-                RecordsArr = returnObjArr;
+                // The rows of every call are collected until the patient record info is cleared.
+                if (RecordsArr == null)
+                    RecordsArr = returnObjArr;
+                else
+                {
+                    Object[][] objAll = new Object[RecordsArr.Length + returnObjArr.Length][];
+                    RecordsArr.CopyTo(objAll, 0);
+                    returnObjArr.CopyTo(objAll, RecordsArr.Length);
+                    RecordsArr = objAll;
+                }
 
                 return returnObjArr;
             }
