@@ -478,7 +478,8 @@ namespace Emr.ParpTemplate.Gui
                                      (string.IsNullOrEmpty(strDeptId) || t.m_strDeptID == strDeptId) &&
                                      (string.IsNullOrEmpty(strParaId) || t.m_strParagraphID == strParaId) &&
                                      (!string.IsNullOrEmpty(p_strTempName) && t.m_strTemplateName == p_strTempName) &&
-                                     (m_intTemplateKind == t.m_intTemplateKind)
+                                     (m_intTemplateKind == t.m_intTemplateKind) &&
+                                     (objCurrentTemplate == null || t.m_strId != objCurrentTemplate.m_strId)
                                  select t);
                     if (value.Count() > 0)
                     {
