@@ -123,6 +123,9 @@ namespace Emr.ParpTemplate.Gui
                 MessageBox.Show("请先选择在插入的模板.","提示");
                 return;
             }
+            var objSelected = this.dgTemplate.SelectedItem as clsPageTempateModule;
+            this.objCurrentTemplate = objSelected.m_objPageTemplateVo;
+            this.templatecontent = objSelected.m_strCaseXaml;
             this.DialogResult = true;
         }
 
@@ -286,6 +289,7 @@ namespace Emr.ParpTemplate.Gui
             frmEditPageTemplate objFrm = new frmEditPageTemplate();
             objFrm.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
             objFrm.ShowDialog();
+            this.m_mthInitData();
         }
     }
 }
