@@ -150,6 +150,7 @@ namespace Emr.ParpTemplate.Gui
                     return;
                 }
 
+            dgTemplate_PreviewMouseDoubleClick(dgTemplate, null);
             this.DialogResult = true;
         }
 
@@ -343,6 +344,7 @@ namespace Emr.ParpTemplate.Gui
             frmEditPageTemplate wn = new frmEditPageTemplate();
             wn.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             wn.ShowDialog();
+            m_mthInitData();
         }
     }
 
