@@ -254,6 +254,10 @@ namespace Emr.ParpTemplate.Gui
                 for (int i = 0; i < rtbContent.Document.Blocks.Count; i++)
                 {
                     var paragraph = rtbContent.Document.Blocks.ElementAt(i) as System.Windows.Documents.Paragraph;
+                    if (paragraph == null)
+                    {
+                        continue;
+                    }
 
                     if (i != rtbContent.Document.Blocks.Count - 1)
                     {
