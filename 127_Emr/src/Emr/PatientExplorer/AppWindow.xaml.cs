@@ -456,7 +456,7 @@ namespace Emr.PatientExplorer
                 }
 
                 // The global patient is set before the host call below, so it stays set even when
-                // that call fails and its exception is swallowed.
+                // that call fails and its exception is shown.
                 m_mthSetGlobalPatient(p_CurrentPatient);
 
                 // The host MDI form is reached by reflection. If it has no public
@@ -475,7 +475,7 @@ namespace Emr.PatientExplorer
             }
             catch (Exception exp)
             {
-
+                MessageBox.Show(exp.Message);
             }
         }
 
