@@ -210,7 +210,7 @@ namespace Emr.PatientExplorer
                         trnCurrentItem.ToolTip = "单击打开 " + objCmNodeVO.m_ObjCurrentModuleNode.m_StrModuleName;
                         // Only multi-line modules respond to clicks. Selected is a routed event
                         // that bubbles, so this handler also runs when a descendant item is
-                        // selected.
+                        // selected; it acts only when its own item is the one selected.
                         trnCurrentItem.Selected += this.item_Click;
                     }
                     else if (objCmNodeVO.m_ObjCurrentModuleNode.m_IntTstatus == c_intModuleStatusHidden)
@@ -254,6 +254,10 @@ namespace Emr.PatientExplorer
         //部分用户菜单点击绑定到该方法(TreeView)
         private void item_Click(object sender, RoutedEventArgs e)
         {
+            if (!object.ReferenceEquals(e.OriginalSource, sender))
+            {
+                return;
+            }
             TreeViewItem trn = sender as TreeViewItem;
             jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO objModule = trn.Tag as jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO;
             if (objModule != null)
