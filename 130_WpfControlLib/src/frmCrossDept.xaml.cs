@@ -161,8 +161,11 @@ namespace WpfControlLib
                 // Refreshing after all calls drops processed requests from the grid. The refresh
                 // replaces the row objects, so every row comes back unchecked.
                 SelectByArossDept();
-                ucToBeDone uctool = new ucToBeDone();
-                uctool.m_mthShowData();
+                ucToBeDone uctool = tbd;
+                if (uctool != null)
+                {
+                    uctool.m_mthShowData();
+                }
                 // Cleared after the refresh, so RIDs of rows that are gone are not sent on the
                 // next click.
                 CrdList.Clear();

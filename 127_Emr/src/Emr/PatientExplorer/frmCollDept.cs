@@ -488,8 +488,11 @@ namespace Emr.PatientExplorer
                 // 刷新
                 SelectByArossDept();
                 // 我的病历这刷新
-                ucToBeDone _objutc = new ucToBeDone();
-                 _objutc.m_mthShowData();
+                ucToBeDone _objutc = tbd;
+                if (_objutc != null)
+                {
+                    _objutc.m_mthShowData();
+                }
             }
         }
 
