@@ -855,6 +855,8 @@ namespace jalmeDor.Emr.PatientManage.Gui
 					return;
 				}
 
+				clsEmrDept_VO objStoredDept = objpCurrentDepartment;
+				clsEmrDept_VO objStoredArea = objpCurrentArea;
 				if (objArr != null)
 				{
                         if (this.m_cboArea.Visible)
@@ -888,11 +890,19 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 this.m_bgwConsultation.RunWorkerAsync(this.DeptIDArr);
 				
 				//记录科室运行中的状态
-				if (objpCurrentDepartment != null)
+				if (objStoredDept != null)
 				{
 					// Because the stored choice is static, a new instance reopens at the last
-					// department or unit chosen in any instance.
-					m_cboDept.SelectedItem = objpCurrentDepartment;
+					// department or unit chosen in any instance. The list holds newly read
+					// objects, so the stored choice is found by its ID.
+					foreach (clsEmrDept_VO objItem in m_cboDept.Items)
+					{
+						if (objItem.m_strDEPTID_CHR == objStoredDept.m_strDEPTID_CHR)
+						{
+							m_cboDept.SelectedItem = objItem;
+							break;
+						}
+					}
 				}
 				else
 				{
@@ -903,9 +913,16 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				}
 
                 //记录病区运行中的状态
-				if (objpCurrentArea != null)
+				if (objStoredArea != null)
 				{
-					m_cboArea.SelectedItem = objpCurrentArea;
+					foreach (clsEmrDept_VO objItem in m_cboArea.Items)
+					{
+						if (objItem.m_strDEPTID_CHR == objStoredArea.m_strDEPTID_CHR)
+						{
+							m_cboArea.SelectedItem = objItem;
+							break;
+						}
+					}
 				}
 				else
 				{
@@ -1355,7 +1372,12 @@ namespace jalmeDor.Emr.PatientManage.Gui
 		{
 			try
 			{
-				string strDeptID = "";
+				string strDeptID = null;
+
+				// The selection is read, and the tables are released and replaced, on the UI
+				// thread, where the hover and the icons read them.
+				this.Invoke(new MethodInvoker(delegate
+				{
 
 
 				// Both tables are released before the read and stay null if no department or unit
@@ -1389,13 +1411,22 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				{
 					return;
 				}
+				}));
+				if (strDeptID == null)
+					return;
 
+				DataTable dtbDeadRecordMessages = null;
 				clsCaseMessageDomain objDomain = new clsCaseMessageDomain();
-                this.dtbPatientMessages = objDomain.m_objGetMessage(strDeptID, out this.m_dtbDeadRecordMessages);
+                DataTable dtbMessages = objDomain.m_objGetMessage(strDeptID, out dtbDeadRecordMessages);
+				this.Invoke(new MethodInvoker(delegate
+				{
+					this.dtbPatientMessages = dtbMessages;
+					this.m_dtbDeadRecordMessages = dtbDeadRecordMessages;
+				}));
 			}
 			finally
 			{
-				this.Cursor = Cursors.Default;
+				this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 			}
 		}
 		
@@ -1467,8 +1498,15 @@ namespace jalmeDor.Emr.PatientManage.Gui
 		
 		protected void m_mthTodayMessage()
 		{
-			this.m_mthReadMessage2();
-			this.m_mthViewMessage();
+			try
+			{
+				this.m_mthReadMessage2();
+				this.Invoke(new MethodInvoker(this.m_mthViewMessage));
+			}
+			catch (Exception objEx)
+			{
+				new clsLogText().LogDetailError(objEx, false); ;
+			}
 		}
 		
 		/// <summary>
@@ -2025,6 +2063,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 					return;
 				}
 
+				clsEmrDept_VO objStoredDept = objpCurrentDepartment;
 				// Change events are ignored while the list is filled, then enabled before item 0
 				// is selected so its beds load.
 				this.m_blnCanSeachEventTakePlaceDept = false;
@@ -2049,9 +2088,17 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 this.m_bgwConsultation.RunWorkerAsync(this.DeptIDArr);
 
 				//记录科室运行中的状态
-				if (objpCurrentDepartment != null)
+				if (objStoredDept != null)
 				{
-					m_cboDept.SelectedItem = objpCurrentDepartment;
+					// The list holds newly read objects, so the stored choice is found by its ID.
+					foreach (clsEmrDept_VO objItem in m_cboDept.Items)
+					{
+						if (objItem.m_strDEPTID_CHR == objStoredDept.m_strDEPTID_CHR)
+						{
+							m_cboDept.SelectedItem = objItem;
+							break;
+						}
+					}
 				}
 				else
 				{
@@ -2106,6 +2153,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 					return;
 				}
 
+				clsEmrDept_VO objStoredArea = objpCurrentArea;
 				this.m_blnCanSeachEventTakePlaceArea = false;
 				if (objArr != null)
 				{
@@ -2130,9 +2178,17 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 }
                 this.m_bgwConsultation.RunWorkerAsync(this.DeptIDArr);
 
-				if (objpCurrentArea != null)
+				if (objStoredArea != null)
 				{
-					m_cboArea.SelectedItem = objpCurrentArea;
+					// The list holds newly read objects, so the stored choice is found by its ID.
+					foreach (clsEmrDept_VO objItem in m_cboArea.Items)
+					{
+						if (objItem.m_strDEPTID_CHR == objStoredArea.m_strDEPTID_CHR)
+						{
+							m_cboArea.SelectedItem = objItem;
+							break;
+						}
+					}
 				}
 				else
 				{
