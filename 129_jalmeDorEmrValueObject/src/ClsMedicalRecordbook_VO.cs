@@ -1037,6 +1037,7 @@ namespace jalmeDor.Emr.ValueObject
     /// once in clsTouringRecord_DataInfo.m_objBase instead of being repeated on each
     /// clsTouringRecord row. All four strings start null.
     /// </summary>
+    [Serializable]
     public class clsTouringRecord_Base : clsTrackRecordContent
     {
         /// <summary>
