@@ -1,9 +1,10 @@
 namespace jalmeDor.Emr.ValueObject
 {
     /// <summary>
-    /// No [Serializable] attribute. SerializableAttribute is not inherited, so deriving from
+    /// Marked [Serializable] explicitly. SerializableAttribute is not inherited, so deriving from
     /// clsTransDataInfo does not make this type serializable.
     /// </summary>
+    [System.Serializable]
     public class clsHeadSurgerybackDataInfo : clsTransDataInfo
     {
         /// <summary>
