@@ -1,6 +1,7 @@
 namespace jalmeDor.Emr.ValueObject
 {
     //头位产式评分表
+    [System.Serializable]
     public class clsHeadChildBirthScoringRecordVO : clsTrackRecordContent
     {
         /// <summary>
