@@ -48,7 +48,7 @@ namespace jalmeDor.Emr.ValueObject
             c_strDeleteRecordSQL = xe.SelectNodes("c_strDeleteRecordSQL")[0].InnerText;
             c_strGetTimeListSQL = xe.SelectNodes("c_strGetTimeListSQL")[0].InnerText;
             c_strCheckCreateDateSQL = xe.SelectNodes("c_strCheckCreateDateSQL")[0].InnerText;
-            c_strGetDeleteRecordSQL = xe.SelectNodes("c_strGetRecordContentSQL")[0].InnerText;
+            c_strGetDeleteRecordSQL = xe.SelectNodes("c_strGetDeleteRecordSQL")[0].InnerText;
             c_strGetDeleteRecordTimeListSQL = xe.SelectNodes("c_strGetDeleteRecordTimeListSQL")[0].InnerText;
             c_strGetDeleteRecordTimeListAllSQL = xe.SelectNodes("c_strGetDeleteRecordTimeListAllSQL")[0].InnerText;
             c_strAddNewRecordSQL = xe.SelectNodes("c_strAddNewRecordSQL")[0].InnerText;
