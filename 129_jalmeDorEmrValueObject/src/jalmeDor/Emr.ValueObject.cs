@@ -881,8 +881,7 @@ namespace jalmeDor
                 }
 
                 /// <summary>
-                /// Field-by-field copy into a new point. m_intChildbearingPoint is not among the
-                /// copied fields, so the clone holds 0 for it, whatever the source holds. Every
+                /// Field-by-field copy into a new point, m_intChildbearingPoint included. Every
                 /// copied field is a value type or a string, so the clone shares no mutable state
                 /// with the source.
                 /// </summary>
@@ -908,6 +907,7 @@ namespace jalmeDor
                     // Copied explicitly; without this line the clone would keep its initializer of
                     // -1, which stands for the current moment.
                     objPoint.m_intEndpoint = this.m_intEndpoint;
+                    objPoint.m_intChildbearingPoint = this.m_intChildbearingPoint;
 
                     return objPoint;
                 }
