@@ -21,7 +21,9 @@ namespace WpfControlLib
           { return null; }
           byte[] bytes = (byte[])value;
           BitmapImage image = new BitmapImage();
+          image.BeginInit();
           image.StreamSource = new MemoryStream(bytes);
+          image.EndInit();
         
           return image;
       }
