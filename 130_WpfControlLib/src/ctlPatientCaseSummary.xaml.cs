@@ -117,6 +117,7 @@ namespace WpfControlLib
             catch (Exception ex)
             {
                 string strError = ex.Message;
+                MessageBox.Show(strError);
             }
         }
 
