@@ -49,6 +49,8 @@ namespace WpfControlLib
             objCaseApplyListDomain = new clsEmrAcrossBorrowDeptDomain();
             Int64 lonRes = objCaseApplyListDomain.m_lngCheckoutApp(out VO);
             lstCaseAppList.Clear();
+            lstCrdList.Clear();
+            LstCaseApp.Clear();
             if (VO != null && VO.Count > 0)
             {
                 CaseApply caseApp;
