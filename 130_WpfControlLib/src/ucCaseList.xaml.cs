@@ -234,17 +234,27 @@ namespace WpfControlLib
 
 
                         // Each statement is kept only if isNeedSql accepts it. A rejected row is
-                        // removed from objTimeLimit and from both lists at the same index, which
-                        // pairs config row i with lstCaseId[i]. This relies on both being in the
-                        // same order. After this loop, lstSqlStr[n], objTimeLimit.Rows[n] and
+                        // removed from objTimeLimit, and the entries with its case id are removed
+                        // from both lists at the same index once no remaining row has that case
+                        // id. After this loop, lstSqlStr[n], objTimeLimit.Rows[n] and
                         // result column n all refer to one configuration.
                         for (int i = 0; i < objTimeLimit.Rows.Count; i++)
                         {
                             if (!isNeedSql(objTimeLimit.Rows[i]["sql_content_chr"].ToString()))
                             {
-                                lstCaseId.RemoveAt(i);
+                                string strRemovedCaseId = objTimeLimit.Rows[i]["caseid_vchr"].ToString().Trim();
                                 objTimeLimit.Rows.RemoveAt(i);
-                                lstCaseSeqId.RemoveAt(i);
+                                if (!objTimeLimit.Rows.Cast<DataRow>().Any(r => r["caseid_vchr"].ToString().Trim() == strRemovedCaseId))
+                                {
+                                    for (int m = lstCaseId.Count - 1; m >= 0; m--)
+                                    {
+                                        if (lstCaseId[m].Trim() == strRemovedCaseId)
+                                        {
+                                            lstCaseId.RemoveAt(m);
+                                            lstCaseSeqId.RemoveAt(m);
+                                        }
+                                    }
+                                }
                                 i--;
                             }
                             else
@@ -734,6 +744,7 @@ namespace WpfControlLib
             if (tb != null)
             {
                 DataGridRow fe = this.GetParentObject<DataGridRow>(tb);
+                if (fe == null) return;
                 fe.Focus();
                 fe.IsSelected = true;
                                 
@@ -827,11 +838,12 @@ namespace WpfControlLib
                             Info.m_strCaseid = theRow["caseid_vchr"].ToString();
                             Info.m_strArchivedStatus = theRow["archivedstatus_int"].ToString();
 
-                            // An empty or non-date admission value makes Convert.ToDateTime throw,
-                            // and this method does not catch it.
-                            DateTime InPatientDate = Convert.ToDateTime(theRow["inpatient_dat"].ToString());
+                            // An empty or non-date admission value leaves the due and remaining
+                            // times empty.
+                            DateTime InPatientDate;
+                            bool blnHasInPatientDate = DateTime.TryParse(theRow["inpatient_dat"].ToString(), out InPatientDate);
                             DateTime UFinishTime = new DateTime();
-                            if (theRow["timelimit_int"].ToString() != "")
+                            if (blnHasInPatientDate && theRow["timelimit_int"].ToString() != "")
                             {
                                 int timeLimit = 0;
                                 try
