@@ -19,6 +19,8 @@ namespace Emr.WPFUCExplorer
     /// </summary>
     public partial class ctlPatientInfo : UserControl
     {
+        private bool m_blnPatientSet = false;
+
          public ctlPatientInfo()
         {
             InitializeComponent();
@@ -61,6 +63,10 @@ namespace Emr.WPFUCExplorer
             // caption are set before any form opens. It is passed a null event argument, which it
             // never reads.
             UserControl_MouseDown(sender, null);
+            if (!m_blnPatientSet)
+            {
+                return;
+            }
             
             #region 获取Menu_VO
             jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO objEmrModule_VO = null;
@@ -98,6 +104,7 @@ namespace Emr.WPFUCExplorer
 
         private void UserControl_MouseDown(object sender, MouseButtonEventArgs e)
         {
+            m_blnPatientSet = false;
             try
             {
                 if (this.Tag == null)
@@ -105,10 +112,11 @@ namespace Emr.WPFUCExplorer
                     return;
                 }
                 // Tag must hold a clsEmrInBedPatient_VO. Any other type makes the cast throw, and
-                // the catch below swallows it silently.
+                // the catch below reports it.
                 clsEmrInBedPatient_VO InBedPatientObject = (clsEmrInBedPatient_VO)this.Tag;
                 //设置全局患者对象
                 m_mthSetGlobalPatient(InBedPatientObject);
+                m_blnPatientSet = true;
 
                 System.Type type = clsGlobalValueTool.s_frmMDIParent.GetType();
 
@@ -121,8 +129,9 @@ namespace Emr.WPFUCExplorer
                     methodInfo.Invoke(clsGlobalValueTool.s_frmMDIParent, new string[] { "当前病人:  " + InBedPatientObject.m_strLASTNAME_VCHR.Trim() + "   " + InBedPatientObject.m_strCODE_CHR.Trim() + "床" });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
