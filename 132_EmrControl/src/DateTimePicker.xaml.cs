@@ -83,8 +83,8 @@ namespace EmrControl
         {
             get 
             {
-                // SelectedDate.Value throws when no date is selected.
-                dtValue = dpkDate.SelectedDate.Value; 
+                // Falls back to the last committed date when no date is selected.
+                dtValue = dpkDate.SelectedDate ?? dtValue.Date; 
                 dtValue = dtValue.AddHours(cmbHour.SelectedIndex);
                 dtValue = dtValue.AddMinutes(cmbMinute.SelectedIndex);
                 dtValue = dtValue.AddSeconds(cmbSecond.SelectedIndex);
@@ -154,7 +154,7 @@ namespace EmrControl
                 }
                 if (!error)
                 {
-                    dtValue = dpkDate.SelectedDate.Value;
+                    dtValue = dpkDate.SelectedDate ?? dtValue.Date;
                     dtValue = dtValue.AddHours(cmbHour.SelectedIndex);
                     dtValue = dtValue.AddMinutes(cmbMinute.SelectedIndex);
                     dtValue = dtValue.AddSeconds(cmbSecond.SelectedIndex);
