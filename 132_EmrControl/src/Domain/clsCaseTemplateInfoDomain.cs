@@ -369,7 +369,7 @@ namespace EmrControl.Domain
                 localClient = clsServiceProxyFactory.Create<Emr.EditorTool.Svc.Inf_clsCasePermissionSvc>();
                 string xResEmpID = clsGlobalValueTool.m_ObjGlobalEmployee.m_strEMPID_CHR;
                 string xHjalririaID = clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
-                lngRes = localClient.m_lngGetCaseListByPermission(xHjalririaID, xResEmpID, out p_ArrCaseTemplates, false);
+                lngRes = localClient.m_lngGetCaseListByPermission(xHjalririaID, xResEmpID, out p_ArrCaseTemplates, p_blnGetAll);
             }
             catch (Exception objException)
             {
