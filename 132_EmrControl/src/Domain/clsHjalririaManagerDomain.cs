@@ -1161,7 +1161,7 @@ namespace EmrControl.Domain
                     // Indexing a DataRow yields DBNull rather than null for an empty cell. DBNull
                     // gives an empty string through ToString either way.
                     objVO.m_objInbedPatient.m_strPayTypeName = (dr["paytypename_vchr"] == null ? string.Empty : dr["paytypename_vchr"].ToString());
-                    objVO.m_objInbedPatient.m_strPayTypeID = (dr["patientcardid_chr"] == null ? string.Empty : dr["patientcardid_chr"].ToString());
+                    objVO.m_objInbedPatient.m_strPayTypeID = (dr["paytypeid_chr"] == null ? string.Empty : dr["paytypeid_chr"].ToString());
                 }
 
                 lstResult.Add(objVO);

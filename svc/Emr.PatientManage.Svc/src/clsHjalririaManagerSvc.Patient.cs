@@ -17,7 +17,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
        b.category_int, b.airrate_mny, b.chargeitemid_chr, r.patientid_chr, r.registerid_chr, r.inpatientid_chr emrinpatientid,
        r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, r.state_int, r.nursing_class,
        r.deptid_chr, rd.deptname_vchr, r.inpatientcount_int, r.pstatus_int, r.casedoctor_chr, e.lastname_vchr casedoctorname, r.diagnose_vchr,
-       p.lastname_vchr, p.sex_chr, p.birth_dat, null hisoutpatientdate, pt.paytypename_vchr,
+       p.lastname_vchr, p.sex_chr, p.birth_dat, null hisoutpatientdate, pt.paytypename_vchr, r.paytypeid_chr,
        (select min(pc.patientcardid_chr) from t_bse_patientcard pc where pc.patientid_chr = r.patientid_chr and pc.hjalririaid_chr = r.hjalririaid_chr) patientcardid_chr
   from t_bse_bed b
   left join t_bse_deptdesc a on a.deptid_chr = nvl(b.nurseunitid_vchr, b.areaid_chr) and a.hjalririaid_chr = b.hjalririaid_chr
@@ -269,7 +269,7 @@ namespace jalmeDor.Emr.PatientManage.Svc
        r.inpatientid_chr hisinpatientid_chr, r.inpatient_dat emrinpatientdate, r.inpatient_dat hisinpatientdate, l.outhjalriria_dat hisoutpatientdate, r.state_int,
        r.nursing_class, l.outdeptid_chr deptid_chr, d.deptname_vchr, r.inpatientcount_int, r.pstatus_int, p.lastname_vchr, p.sex_chr, p.birth_dat,
        null bedstatus_int, null rate_mny, null sex_int, null category_int, null airrate_mny, null chargeitemid_chr, r.casedoctor_chr, e.lastname_vchr casedoctorname,
-       coalesce(l.diagnose_vchr, r.diagnose_vchr) diagnose_vchr, pt.paytypename_vchr,
+       coalesce(l.diagnose_vchr, r.diagnose_vchr) diagnose_vchr, pt.paytypename_vchr, r.paytypeid_chr,
        (select min(pc.patientcardid_chr) from t_bse_patientcard pc where pc.patientid_chr = r.patientid_chr and pc.hjalririaid_chr = r.hjalririaid_chr) patientcardid_chr
   from t_opr_bih_leave l
   join t_opr_bih_register r on r.registerid_chr = l.registerid_chr and r.hjalririaid_chr = l.hjalririaid_chr
