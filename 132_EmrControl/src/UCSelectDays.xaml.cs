@@ -109,6 +109,7 @@ namespace EmrControl
 
         private void tbxDays_TextChanged(object sender, TextChangedEventArgs e)
         {
+            if (tbxDays.Text.Trim().Length == 0) return;
             try
             {
                 // Every edit updates the day count, but the host is told only when Return is
