@@ -79,6 +79,7 @@ namespace EmrControl
             set
             {
                 m_objEmrBedVO.m_objInbedPatient = value;
+                strToolTip = null;
                 OnPropertyChanged("m_objInbedPatient");
             }
         }
@@ -118,6 +119,7 @@ namespace EmrControl
             set
             {
                 m_objEmrBedVO.m_strCODE_CHR = value;
+                strToolTip = null;
                 OnPropertyChanged("m_strCODE_CHR");
             }
         }
@@ -199,8 +201,8 @@ namespace EmrControl
         {
             get
             {
-                // Built only on the first read and then cached, so changes made through the
-                // setters afterwards do not show up in the hover text.
+                // Built on the first read and then cached; setting the in-bed patient or the bed code
+                // clears the cache, so the hover text is rebuilt on the next read.
                 if (strToolTip == null)
                 {
                     StringBuilder builder = new StringBuilder();
