@@ -559,7 +559,7 @@ namespace jalmeDor.Emr.Control
 
                 // When the bed carries no admissions, the full patient is loaded by register id. A
                 // null result keeps the patient already on the bed.
-                if (this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count == 0)
+                if (this.m_objCurrentBed.m_objInbedPatient != null && this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count == 0)
                 {
                     clsPatientSelectedBaseInfoDomain bll = new clsPatientSelectedBaseInfoDomain();
                     clsEmrInBedPatient_VO objRetPt = bll.m_objGetEMRPatientByRegisterID(this.m_objCurrentBed.m_objInbedPatient.m_strREGISTERID_CHR);
@@ -569,7 +569,7 @@ namespace jalmeDor.Emr.Control
                 }
                 // The inpatient number and dates are filled only when admissions exist. Otherwise
                 // both stay cleared.
-                if (this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
+                if (this.m_objCurrentBed.m_objInbedPatient != null && this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
                 {
                     m_txtInpatientId.Text = this.m_objCurrentBed.m_objInbedPatient.m_strHISInPatientID;
                     m_cboInpatientDate.Items.AddRange(this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.ToArray());
@@ -863,7 +863,7 @@ namespace jalmeDor.Emr.Control
                     // Cancel on this argument is not read on this path.
                     if (evtBedChanged != null) this.evtBedChanged(this, argBeginBed);
 
-                    if (this.m_objCurrentBed != null && this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
+                    if (this.m_objCurrentBed != null && this.m_objCurrentBed.m_objInbedPatient != null && this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
                     {
                         m_txtInpatientId.Text = this.m_objCurrentBed.m_objInbedPatient.m_strHISInPatientID;
                         m_cboInpatientDate.Items.AddRange(this.m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.ToArray());

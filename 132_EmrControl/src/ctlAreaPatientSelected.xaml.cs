@@ -352,7 +352,7 @@ namespace EmrControl
             objCurrBed = null;
             // Sessions are loaded on demand by register ID when the bed's patient has none. The
             // patient is replaced only when the lookup returns a result.
-            if (m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count == 0)
+            if (m_objCurrentBed.m_objInbedPatient != null && m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count == 0)
             {
                 clsPatientSelectedBaseInfoDomain objDomain = new clsPatientSelectedBaseInfoDomain();
                 clsEmrInBedPatient_VO objEmrInBedPatient_VO = objDomain.m_objGetEMRPatientByRegisterID(m_objCurrentBed.m_objInbedPatient.m_strREGISTERID_CHR);
@@ -366,7 +366,7 @@ namespace EmrControl
                 this.lblName.Content = this.m_objCurrentBed.m_objInbedPatient.m_strLASTNAME_VCHR;//病人姓名
             }
             //如果有残留的住院日期
-            if (m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
+            if (m_objCurrentBed.m_objInbedPatient != null && m_objCurrentBed.m_objInbedPatient.m_arlSessionInfo.Count > 0)
             {
                 this.m_txtInpatientId.Text = m_objCurrentBed.m_objInbedPatient.m_strHISInPatientID;
                 m_cboInpatientDate.Items.Clear();
@@ -398,20 +398,23 @@ namespace EmrControl
                 // Reference comparison. Reselecting the same session object raises no events.
                 if (m_objCurrentSessionInfo == objSessionInfo)
                     return;
+                clsEmrPatientSessionInfo_VO objOldSessionInfo = m_objCurrentSessionInfo;
                 m_objCurrentSessionInfo = objSessionInfo;
                 clsSessionEventArg arg = new clsSessionEventArg(objSessionInfo, m_cboInpatientDate.SelectedIndex);
                 if (this.evtSessionSelected != null)
                     this.evtSessionSelected(this, arg);
                 // On cancel, evtSelectedSessionChanged is not raised and neither the stored index
-                // nor the area is updated. m_objCurrentSessionInfo has already been set above.
+                // nor the area is updated. m_objCurrentSessionInfo and the combo selection are restored.
                 if (arg.Cancel)
                 {
+                    m_objCurrentSessionInfo = objOldSessionInfo;
                     m_blnCanDoInpatientDatChange = false;
+                    m_cboInpatientDate.SelectedItem = (e.RemovedItems != null && e.RemovedItems.Count > 0) ? e.RemovedItems[0] : null;
                     m_blnCanDoInpatientDatChange = true;
                     return;
                 }
                 if (this.evtSelectedSessionChanged != null)
-                    this.evtSelectedSessionChanged(this, new clsSelectedSessionChangeEventArg(m_objCurrentSessionInfo, objSessionInfo));
+                    this.evtSelectedSessionChanged(this, new clsSelectedSessionChangeEventArg(objOldSessionInfo, objSessionInfo));
 
 
                 // The chosen index is stored on the patient, so selecting this bed again restores
