@@ -77,7 +77,22 @@ namespace EmrControl
                 dtmEnd = dtmEnd.AddSeconds(-1);
             }
             // EndInvoke as the callback completes each BeginInvoke call.
-            CallAsync.BeginInvoke(strSelDeptId, strCaseName, dtmStart, dtmEnd, new AsyncCallback(CallAsync.EndInvoke), null);
+            CallAsync.BeginInvoke(strSelDeptId, strCaseName, dtmStart, dtmEnd, new AsyncCallback(ar =>
+                {
+                    try
+                    {
+                        CallAsync.EndInvoke(ar);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Dispatcher.BeginInvoke(new Action(() =>
+                            {
+                                if (m_bidBusy != null)
+                                    m_bidBusy.IsBusy = false;
+                                MessageBox.Show(ex.Message, "提示", MessageBoxButton.OK);
+                            }));
+                    }
+                }), null);
         }
 
         private void m_mthSearch(string p_strSelDeptId, string p_strCaseName, DateTime p_dtmStart, DateTime p_dtmEnd)
