@@ -107,7 +107,22 @@ namespace EmrControl
             }
             // Runs the search on a thread-pool thread so the UI stays responsive; EndInvoke as the
             // callback completes the asynchronous call.
-            a.BeginInvoke(strDeptId, strCaseName, dateStart, dateEnd, a.EndInvoke, null);
+            a.BeginInvoke(strDeptId, strCaseName, dateStart, dateEnd, new AsyncCallback(ar =>
+                {
+                    try
+                    {
+                        a.EndInvoke(ar);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Dispatcher.BeginInvoke(new Action(() =>
+                            {
+                                if (m_bidBusy != null)
+                                    m_bidBusy.IsBusy = false;
+                                MessageBox.Show(ex.Message, "提示", MessageBoxButton.OK);
+                            }));
+                    }
+                }), null);
         }
 
         /// <summary>
