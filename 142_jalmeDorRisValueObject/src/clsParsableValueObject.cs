@@ -19,7 +19,7 @@ namespace jalmeDor.Ris.ValueObject
             FieldInfo[] fieldInfos = tp.GetFields();
             foreach (FieldInfo fieldInfo in fieldInfos)
             {
-                strMessage.Append(fieldInfo.Name).Append(":").Append(fieldInfo.GetValue(this).ToString()).Append("|");
+                strMessage.Append(fieldInfo.Name).Append(":").Append(Convert.ToString(fieldInfo.GetValue(this))).Append("|");
             }
 
             strMessage = strMessage.Remove(strMessage.Length - 1, 1);
