@@ -147,7 +147,8 @@ namespace com.obsania.Utility
             }
             catch
             {
-                // ignore and de nothing.
+                // pass the failure on to the caller.
+                throw;
             }
         }
 
