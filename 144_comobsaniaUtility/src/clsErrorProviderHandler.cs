@@ -69,7 +69,11 @@ namespace com.obsania.Utility
 		{
 			foreach(Control tmpCtl in m_hstControlArr.Keys)
 			{
-				((TextBoxTyped)tmpCtl).ErrorProvider = m_epdObject;
+				TextBoxTyped tmpTxt = tmpCtl as TextBoxTyped;
+				if(tmpTxt != null)
+				{
+					tmpTxt.ErrorProvider = m_epdObject;
+				}
 				m_epdObject.SetError(tmpCtl,"输入不符合要求！");
 			}
 		
