@@ -148,7 +148,7 @@ namespace com.obsania.Utility
                         strnumber = SortText.ToString();
                     }
                 }
-                int Result = 0;
+                int Result = -1;
                 //遍历字符串至首位非数字字符处停止，得出由数字组成的真正数值
                 for (int i = 0; i < strnumber.Length; i++)
                 {
@@ -158,12 +158,12 @@ namespace com.obsania.Utility
                         break;
                     }
                 }
-                if (Result > 0)
+                if (Result >= 0)
                 {
                     strnumber = strnumber.Substring(0, Result);
                 }
-                strnumber = symbol + strnumber;
                 if (string.IsNullOrEmpty(strnumber)) return MinValue;
+                strnumber = symbol + strnumber;
                 return Convert.ToDouble(strnumber);
             }
         }
