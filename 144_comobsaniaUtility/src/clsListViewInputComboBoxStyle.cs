@@ -97,7 +97,8 @@ namespace com.obsania.Utility
 
 		private void m_ctlInput_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			ListViewItem.ListViewSubItem item = (ListViewItem.ListViewSubItem)m_ctlInput.Tag;
+			ListViewItem.ListViewSubItem item = m_ctlInput.Tag as ListViewItem.ListViewSubItem;
+			if(item == null) return;
 			item.Text = m_ctlInput.Text;
 		}
 	}
