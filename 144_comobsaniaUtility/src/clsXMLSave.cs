@@ -269,7 +269,7 @@ namespace com.obsania.Utility
 			int pos = strAttrib.IndexOf(String.Intern(strSymbol));
 			att.strSaveTime = strAttrib.Substring(0,pos);
 			pos+= strSymbol.Length;
-			int pos2 = strAttrib.IndexOf(String.Intern(strSymbol),pos+1);
+			int pos2 = strAttrib.IndexOf(String.Intern(strSymbol),pos);
 			att.strXMLDesc = strAttrib.Substring(pos,pos2-pos);
 			att.strXML = strAttrib.Substring(pos2+strSymbol.Length);
 			return att;
