@@ -48,9 +48,14 @@ namespace com.obsania.Utility
 					try
 					{
 						string value = attribute.Value;
+						decimal dec;
 						if(value.StartsWith("$$"))
 						{
 							value = value.Substring(2);
+							Values.Append("'"+value.Replace("'","''")+"',");
+						}
+						else if(decimal.TryParse(value, out dec))
+						{
 							Values.Append("'"+value.Replace("'","''")+"',");
 						}
 						else
@@ -104,6 +109,7 @@ namespace com.obsania.Utility
 				{
 					try
 					{
+						decimal dec;
 						if(attribute.Value.ToString().StartsWith("$$"))
 						{
 							for(int i=0;i<strWhereField.Length;i++)
@@ -113,6 +119,16 @@ namespace com.obsania.Utility
 								break;
 							}
 							Fields.Append(" " + attribute.Name+ "='"+attribute.Value.Substring(2).Replace("'","''")+"',");
+						}
+						else if(decimal.TryParse(attribute.Value, out dec))
+						{
+							for(int i=0;i<strWhereField.Length;i++)
+								if(strWhereField[i].ToUpper().Equals(attribute.Name.ToUpper()))
+								{
+									WhereField.Append(" " + attribute.Name+ "='"+attribute.Value.Replace("'","''")+"' and");
+									break;
+								}
+							Fields.Append(" " + attribute.Name+ "='"+attribute.Value.Replace("'","''")+"',");
 						}
 						else
 						{
@@ -180,14 +196,14 @@ namespace com.obsania.Utility
 						{
 							byte[] data = (byte[])o;
 							long v;
-							v=data[0]<<24;
-							v+=data[1]<<16;
-							v+=data[2]<<8;
-							v+=data[3];
+							v=(long)data[0]<<56;
+							v+=(long)data[1]<<48;
+							v+=(long)data[2]<<40;
+							v+=(long)data[3]<<32;
 
-							v+=data[4]<<24;
-							v+=data[5]<<16;
-							v+=data[6]<<8;
+							v+=(long)data[4]<<24;
+							v+=(long)data[5]<<16;
+							v+=(long)data[6]<<8;
 							v+=data[7];
 							strValue = v.ToString();
 						}
