@@ -148,13 +148,22 @@ namespace jalmeDor.Pub.Utility
                     if ("*/".IndexOf(strfield, 0) >= 0 && curPos == 0)
                         throw new Exception("表达式" + strOprand.ToString() + strfield + "位于" + curPos.ToString() + "错误!");
                     // A sign at the very start is taken together with the next character as the
-                    // start of the operand, e.g. "-5+1" gives operand "-5".
+                    // start of the operand, e.g. "-5+1" gives operand "-5". Before a "(" the sign
+                    // alone starts the operand and the group is evaluated next, so "-(1+2)" gives -3.
                     if ("+-".IndexOf(strfield, 0) >= 0 && curPos == 0)
                     {
-                        string theNum = theExpression.Substring(++curPos, 1);
+                        string theNum = theExpression.Substring(curPos + 1, 1);
                         strOprand.Append(strfield);
-                        strOprand.Append(theNum);
-                        PreceedInd = 2;
+                        if (theNum == "(")
+                        {
+                            PreceedInd = 0;
+                        }
+                        else
+                        {
+                            curPos++;
+                            strOprand.Append(theNum);
+                            PreceedInd = 2;
+                        }
                     }
                     else
                     {
@@ -357,18 +366,37 @@ namespace jalmeDor.Pub.Utility
         /// <returns></returns>
         string GetVarList(ref int CurPos)
         {
-            // Arguments are split on every comma, including commas inside a nested call. Each
-            // piece is evaluated alone and the results are joined by commas, e.g. "(1+1,3)"
+            // Arguments are split on the commas outside any nested brackets. Each piece is
+            // evaluated alone and the results are joined by commas, e.g. "(1+1,Min(3,4))"
             // becomes "2,3".
             string rtn = "";
             string content = DeParentheses(ref CurPos);
-            string[] vars = content.Split(',');
+            string[] vars = SplitArgs(content);
             foreach (string exp in vars)
             {
                 clsExpressionEvaluate eval = new clsExpressionEvaluate(exp, theValueData, theKeyFieldName, theValueFieldName, theSelfValue, retTypeInd, theUsrClassType);
                 rtn += eval.Evaluate().ToString() + ",";
             }
             return rtn.Substring(0, rtn.Length - 1);
+        }
+
+        //按最外层的逗号分隔变量列表
+        private static string[] SplitArgs(string s)
+        {
+            ArrayList parts = new ArrayList();
+            int depth = 0, start = 0;
+            for (int i = 0; i < s.Length; i++)
+            {
+                if (s[i] == '(') depth++;
+                else if (s[i] == ')') depth--;
+                else if (s[i] == ',' && depth == 0)
+                {
+                    parts.Add(s.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(s.Substring(start));
+            return (string[])parts.ToArray(typeof(string));
         }
 
         /// <summary>
@@ -670,12 +698,16 @@ namespace jalmeDor.Pub.Utility
         {
             sysFunName = functionName;
             theVariable = new object[funcVariable.Length];
-            // Each argument is parsed as double so InvokeMember binds double overloads, e.g.
-            // Max(1,2) calls Math.Max(double, double) and returns 2.0. A non-numeric argument
-            // throws here and MakeCalClass wraps it.
+            // A whole-number argument is passed as int and any other as double, so InvokeMember
+            // finds overloads with an int parameter, e.g. Round(2.567,2) calls
+            // Math.Round(double, int). A non-numeric argument throws here and MakeCalClass wraps it.
             for (int I = 0; I < funcVariable.Length; I++)
             {
-                theVariable[I] = Convert.ToDouble(funcVariable[I].ToString());
+                int intVal;
+                if (int.TryParse(funcVariable[I].ToString(), out intVal))
+                    theVariable[I] = intVal;
+                else
+                    theVariable[I] = Convert.ToDouble(funcVariable[I].ToString());
             }
         }
 

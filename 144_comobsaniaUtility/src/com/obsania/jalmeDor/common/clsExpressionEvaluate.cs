@@ -97,8 +97,15 @@ namespace com.obsania.jalmeDor.common
                     //判断是否有 ***（ + ）或 ***（ - ）的情况
                     if ("+-".IndexOf(CurChar, 0) >= 0 && CurPos == 0)
                     {
-                        string Op = theExpression.Substring(++CurPos, 1);
+                        string Op = theExpression.Substring(CurPos + 1, 1);
                         SB.Append(CurChar);
+                        if (Op == "(")
+                        {
+                            PreceedInd = 0;
+                            CurPos++;
+                            continue;
+                        }
+                        CurPos++;
                         SB.Append(Op);
                         PreceedInd = 2;
                         CurPos++;
@@ -300,7 +307,7 @@ namespace com.obsania.jalmeDor.common
             //去除括弧，获取括弧内的表达式
             string theParentheses = this.DeParentheses(ref CurPos);
 
-            string[] tmpArr = theParentheses.Split(',');
+            string[] tmpArr = SplitArgs(theParentheses);
 
             foreach (string item in tmpArr)
             {
@@ -309,6 +316,25 @@ namespace com.obsania.jalmeDor.common
             }
 
             return retStr.Substring(0, retStr.Length - 1);
+        }
+
+        //按最外层的逗号分隔变量列表
+        private static string[] SplitArgs(string s)
+        {
+            ArrayList parts = new ArrayList();
+            int depth = 0, start = 0;
+            for (int i = 0; i < s.Length; i++)
+            {
+                if (s[i] == '(') depth++;
+                else if (s[i] == ')') depth--;
+                else if (s[i] == ',' && depth == 0)
+                {
+                    parts.Add(s.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(s.Substring(start));
+            return (string[])parts.ToArray(typeof(string));
         }
 
         //获取括号内的表达式
@@ -573,7 +599,11 @@ namespace com.obsania.jalmeDor.common
 
             for (int i = 0; i < funcVariable.Length; i++)
             {
-                theVariable[i] = Convert.ToDouble(funcVariable[i].ToString());
+                int intVal;
+                if (int.TryParse(funcVariable[i].ToString(), out intVal))
+                    theVariable[i] = intVal;
+                else
+                    theVariable[i] = Convert.ToDouble(funcVariable[i].ToString());
             }
         }
 
@@ -607,7 +637,7 @@ namespace com.obsania.jalmeDor.common
         public object CalValue()
         {
             return theClassType.InvokeMember(theFunName,
-                      BindingFlags.Public | BindingFlags.Static,
+                      BindingFlags.Public | BindingFlags.Static | BindingFlags.InvokeMethod,
                       null, null, theVariable);
         }
     }
