@@ -50,6 +50,11 @@ namespace jalmeDor.Valrilor.SiHomePublic
         public static int callSiHome(string option, string strXML, out string strErrorMessage)
         {
             InitSiHome();
+            if (null == SiHome_Interface)
+            {
+                strErrorMessage = "SiHome 显示器初始化失败";
+                return -1;
+            }
             new clsLogText();
             //调用SiHome接口
             int lngRes = SiHome_Interface.CallMonitor(option, strXML);
