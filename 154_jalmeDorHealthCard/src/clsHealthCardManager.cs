@@ -867,13 +867,18 @@ namespace jalmeDor.HealthCard
                 HealthCard.sex = sex.ToString();
                 HealthCard.idtype = idtype.ToString();
                 HealthCard.idCard = id.ToString();
-                // Convert.ToDateTime parses the returned text using the current culture.
-                // StringBuilder.ToString never returns null, so an empty birthday reaches the
-                // parser as "" and throws FormatException. That throw skips the remaining field
-                // copies, the parameter log and the result log. The catch logs the exception, but
-                // lngReturn still holds the native code. The caller then receives a non-null
-                // HealthCard in which only name, sex, idtype and idCard are set.
-                HealthCard.birthday = Convert.ToDateTime(birthday.ToString());
+                // The DLL returns the birth date as yyyyMMdd, the form the class sends it in, or
+                // empty. Any other text is parsed with the current culture. An empty value leaves
+                // birthday at the value the new VO starts with.
+                if (birthday.Length > 0)
+                {
+                    DateTime dtmBirthday;
+                    if (!DateTime.TryParseExact(birthday.ToString(), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtmBirthday))
+                    {
+                        dtmBirthday = Convert.ToDateTime(birthday.ToString());
+                    }
+                    HealthCard.birthday = dtmBirthday;
+                }
                 HealthCard.phone = phone.ToString();
                 HealthCard.mphone = mphone.ToString();
                 HealthCard.address = address.ToString();
@@ -1221,9 +1226,9 @@ namespace jalmeDor.HealthCard
             p_objOpeErrorInfo = null;
             //查询卡
             m_lngSearchCardStatus(p_strInstitutionCode, p_strDepartmentCode, p_strStaffNo, p_strStaffName, p_strRole, p_strPassword, p_strCardType, p_strCardNumber, out p_objOpeErrorInfo, out voCardInfo);
-            // A null error is taken as success, and the card info filled by the status query is
-            // read. On a non-failure response the status query fills exactly one of its two outs.
-            if (p_objOpeErrorInfo == null)
+            // A null error with card info present is taken as success, and the card info filled by
+            // the status query is read. On a non-failure response the status query fills exactly one of its two outs.
+            if (p_objOpeErrorInfo == null && voCardInfo != null)
             {
                 strResult = voCardInfo.m_strStatus;
             }
@@ -2204,6 +2209,7 @@ namespace jalmeDor.HealthCard
                 voPerson.gender = p_strGender;
                 //出生日期
                 voPerson.birthDay = p_dtmBirthDay;
+                voPerson.birthDaySpecified = true;
                 //居住地详细地址
                 AddressType voAddress = new AddressType();
                 voAddress.houseNumber = p_strHomeAddress;
