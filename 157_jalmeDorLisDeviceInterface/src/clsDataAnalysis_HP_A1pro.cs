@@ -83,16 +83,16 @@ namespace jalmeDor.Lis.Device.Interface
                 }
             }
             // Only one result is built per frame.
-            if (p_strData.Count > 0)
+            if (p_strData.Count > 2)
             {
                 p_clsReusltVO = new clsLIS_Device_Test_ResultVO();
                 // The receive time is the local clock at parse time.
                 p_clsReusltVO.strCheck_Date = unixBaseTime.ToString("yyyy-MM-dd HH:mm:ss");
                 // Fields are read by position: token 1 is the sample number, 2 the test name, 3
-                // the value. A frame needs at least four tokens.
+                // the value. A frame needs at least three tokens; the fourth may be absent.
                 p_clsReusltVO.strDevice_Sample_ID = p_strData[1].ToString().Trim();
                 p_clsReusltVO.strDevice_Check_Item_Name = p_strData[2].ToString().Trim();
-                p_clsReusltVO.strResult = p_strData[3].ToString().Trim();
+                p_clsReusltVO.strResult = p_strData.Count > 3 ? p_strData[3].ToString().Trim() : "";
                 // For this test the name arrives as a suffix on the sample number, so the value
                 // moves up to token 2. Note that the whole sample number is lowercased.
                 if (p_clsReusltVO.strDevice_Sample_ID.ToLower().Contains("anti-ccp"))
