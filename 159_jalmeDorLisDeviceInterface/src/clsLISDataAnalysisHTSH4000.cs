@@ -32,9 +32,9 @@ where t1.remark is null or t1.remark <> '1'";
             // The table name is check_result followed by the six-digit year and month of the
             // current clock.
             string tableName = "check_result" + System.DateTime.Now.ToString("yyyyMM");
-            strAutoSQL = string.Format(strAutoSQL, tableName);
+            string strSQL = string.Format(strAutoSQL, tableName);
             string connStr = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + m_strDSN + ";User Id=;Password=;";
-            lngRes = objDataSvc.lngGetDataTable(strAutoSQL, connStr, true, ref dtbDataSearch);
+            lngRes = objDataSvc.lngGetDataTable(strSQL, connStr, true, ref dtbDataSearch);
             //先从数据库里抽取数据并解析到LIS的走LIS的处理函数
             if (lngRes <= 0)
                 return lngRes;
