@@ -450,6 +450,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 dc.drawInfo = drawinfo;
                                 dc.DataName = data.DataName;
                                 dc.TypeDraw = data.dataType;
+                                dc.Newcan = InfoForm;
                                 dc.DrawIndex = 1;
                                 lastpoint = point;
                             }
@@ -481,6 +482,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 InfoForm.MaxWidth = info.MaxWidth;
                                 InfoForm.Children.Clear();
                                 InfoForm.Children.Add(info);
+                                dc.Newcan = InfoForm;
                                 dc.TypeDraw = data.dataType;
                                 lastpoint = pointa;
                             }
@@ -511,6 +513,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 InfoForm.Children.Clear();
                                 InfoForm.Children.Add(info);
                                 dc.drawInfo = drawinfo;
+                                dc.Newcan = InfoForm;
                                 dc.DrawIndex = 3;
                                 dc.TypeDraw = data.dataType;
                                 lastpoint = pointb;
@@ -541,6 +544,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 InfoForm.Children.Clear();
                                 InfoForm.Children.Add(info);
                                 dc.drawInfo = drawinfo;
+                                dc.Newcan = InfoForm;
                                 dc.DrawIndex = 4;
                                 dc.DataName = data.DataName;
                                 dc.TypeDraw = data.dataType;
@@ -573,6 +577,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 InfoForm.Children.Clear();
                                 InfoForm.Children.Add(info);
                                 dc.drawInfo = drawinfo;
+                                dc.Newcan = InfoForm;
                                 dc.DrawIndex = 5;//5
                                 dc.DataName = data.DataName;
                                 dc.TypeDraw = data.dataType;
@@ -604,6 +609,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 InfoForm.Children.Clear();
                                 InfoForm.Children.Add(info);
                                 dc.drawInfo = drawinfo;
+                                dc.Newcan = InfoForm;
                                 dc.DrawIndex = 6;
                                 dc.DataName = data.DataName;
                                 dc.TypeDraw = data.dataType;
