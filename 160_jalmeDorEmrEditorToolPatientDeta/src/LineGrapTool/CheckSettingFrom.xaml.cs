@@ -43,6 +43,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView.LineGrapTool
             // not disposed; with CacheOption Default the image may still read from it after
             // EndInit.
             jalmeDor.Emr.EditorTool.PatientDetailView.Properties.Resources.下移.Save(oMs, System.Drawing.Imaging.ImageFormat.Png);
+            oMs.Position = 0;
             buff = oMs.GetBuffer();
             BitmapImage oBitmapImage = new BitmapImage();
             oBitmapImage.BeginInit();
@@ -54,6 +55,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView.LineGrapTool
             MemoryStream oMs1 = new MemoryStream();
             Byte[] buff1 = null;
             jalmeDor.Emr.EditorTool.PatientDetailView.Properties.Resources.上移.Save(oMs1, System.Drawing.Imaging.ImageFormat.Png);
+            oMs1.Position = 0;
             buff1 = oMs1.GetBuffer();
             BitmapImage oBitmapImage1 = new BitmapImage();
             oBitmapImage1.BeginInit();
@@ -70,6 +72,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView.LineGrapTool
             MemoryStream oMs = new MemoryStream();
             Byte[] buff = null;
             jalmeDor.Emr.EditorTool.PatientDetailView.Properties.Resources.下移.Save(oMs, System.Drawing.Imaging.ImageFormat.Png);
+            oMs.Position = 0;
             buff = oMs.GetBuffer();
             BitmapImage oBitmapImage = new BitmapImage();
             oBitmapImage.BeginInit();
@@ -81,6 +84,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView.LineGrapTool
             MemoryStream oMs1 = new MemoryStream();
             Byte[] buff1 = null;
             jalmeDor.Emr.EditorTool.PatientDetailView.Properties.Resources.上移.Save(oMs1, System.Drawing.Imaging.ImageFormat.Png);
+            oMs1.Position = 0;
             buff1 = oMs1.GetBuffer();
             BitmapImage oBitmapImage1 = new BitmapImage();
             oBitmapImage1.BeginInit();
