@@ -147,12 +147,12 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView.LineGrapTool
         private ElementBeliefInfo s_objDetialInfo;
         public ElementBeliefInfo DetialInfoContain
         {
-            // Never returns null. With no info assigned, every read yields a new, separate
-            // instance.
+            // Never returns null. With no info assigned, the first read creates an instance that
+            // later reads reuse.
             get
             {
                 if (s_objDetialInfo == null)
-                    return new ElementBeliefInfo();
+                    return s_objDetialInfo = new ElementBeliefInfo();
                 else
                     return s_objDetialInfo;
             }
