@@ -83,6 +83,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView.LineGrapTool
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             byte[] bytes = null;
             Properties.Resources.悬停框图标.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            ms.Position = 0;
             bytes = ms.GetBuffer();
             BitmapImage image = new BitmapImage();
             image.BeginInit();
