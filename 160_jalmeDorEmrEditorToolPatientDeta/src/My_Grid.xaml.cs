@@ -147,6 +147,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                             {
                                 Border borderck = new Border();
                                 borderck.MouseDown += new System.Windows.Input.MouseButtonEventHandler(Hborder_MouseDown);
+                                borderck.Tag = i;
                                 CheckBox ck = new CheckBox();
                                 ck.VerticalAlignment = System.Windows.VerticalAlignment.Center;
                                 ck.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
@@ -157,7 +158,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 borderck.Child = ck;
                                 this.MainGrid.Children.Add(borderck);
                                 Grid.SetColumn(borderck, j);
-                                Grid.SetRow(borderck, i + 1);
+                                Grid.SetRow(borderck, i + 1 - HiddenRow.Count(x => x < i));
                                 continue;
                             }
                         }
@@ -291,11 +292,12 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             {
                 timer.IsEnabled = false;
                 i = 0;
-                // DoubleClick is raised before the selection code below. It therefore receives the
-                // row selected by the first press.
+                // DoubleClick receives the row selected by the first press, and the second press
+                // leaves that selection as it is.
                 if (DoubleClick != null)
                     DoubleClick(SelectRowIndex);
                 e.Handled = true;
+                return;
             }
            
             foreach (UIElement element in MainGrid.Children)
