@@ -116,6 +116,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             List<DateTime> now = new List<DateTime>(Calendar.SelectDate);
             foreach (var x in now)
                 lstDate.Items.Add(x.ToShortDateString());
+            PageOfLine = 1;
             grid1.Focus();
             POINT pos;
             bool test = GetCursorPos(out pos);
