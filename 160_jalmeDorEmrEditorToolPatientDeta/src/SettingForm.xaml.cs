@@ -33,6 +33,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             MemoryStream ms = new MemoryStream();
             byte[] bytes = null;
             Properties.Resources.下移.Save(ms, ImageFormat.Png);
+            ms.Position = 0;
             bytes = ms.GetBuffer();
             BitmapImage bi = new BitmapImage();
             bi.BeginInit();
@@ -44,6 +45,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             MemoryStream ms2 = new MemoryStream();
             byte[] bytes2 = null;
             Properties.Resources.上移.Save(ms2, ImageFormat.Png);
+            ms2.Position = 0;
             bytes2 = ms2.GetBuffer();
             BitmapImage bi2 = new BitmapImage();
             bi2.BeginInit();
@@ -147,21 +149,25 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                 // row.
                 if (setting.OnCheck)
                 {
+                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("检查", false, n);
                     n++;
                 }
                 if (setting.OnMedicaladvice)
                 {
+                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("医嘱", false, n);
                     n++;
                 }
                 if (setting.OnRecord)
                 {
+                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("病历", false, n);
                     n++;
                 }
                 if (setting.OnTest)
                 {
+                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("检验", false, n);
                     n++;
                 }
@@ -300,6 +306,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             MemoryStream ms = new MemoryStream();
             byte[] bytes = null;
             Properties.Resources.下移.Save(ms, ImageFormat.Png);
+            ms.Position = 0;
             bytes = ms.GetBuffer();
             BitmapImage bi = new BitmapImage();
             bi.BeginInit();
@@ -311,6 +318,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             MemoryStream ms2 = new MemoryStream();
             byte[] bytes2 = null;
             Properties.Resources.上移.Save(ms2, ImageFormat.Png);
+            ms2.Position = 0;
             bytes2 = ms2.GetBuffer();
             BitmapImage bi2 = new BitmapImage();
             bi2.BeginInit();
