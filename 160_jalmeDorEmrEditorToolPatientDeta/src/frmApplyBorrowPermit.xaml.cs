@@ -40,8 +40,8 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                 {
                     DeptIDlst.Add(dr["deptid_chr"].ToString().Trim());
                 }
+                dt_Dept.Columns["deptname_vchr"].ColumnName = "科室";
             }
-            dt_Dept.Columns["deptname_vchr"].ColumnName = "科室";
 
             //获取已借阅科室
             DataTable dt = null;
@@ -62,6 +62,10 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
         /// </summary>
         private void setDataTableToTwoGrid()
         {
+            if (dt_Dept == null)
+            {
+                return;
+            }
             // Looked up by position: the index of a permitted id is used as a row index into
             // dt_Dept.
             List<string> Hasdeptids = new List<string>(DeptIDlst);
@@ -72,6 +76,10 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
             foreach (string s in PERMISSIONDEPTlst)
             {
                 int i = Hasdeptids.IndexOf(s);
+                if (i < 0)
+                {
+                    continue;
+                }
                 dt_deptTwo.Rows.Add(dt_deptTwo.NewRow());
                 for (int m = 0; m < dt_deptTwo.Columns.Count; m++)
                 {
