@@ -41,7 +41,11 @@ namespace jalmeDor.Emr.ModuleConfig.Gui
             if (m_ctlVisbler != null)
             {//先清除当前控件  
                 // Activating the page already shown does nothing: no save, clear or event.
-                if (m_ctlVisbler.Equals(p_ctlItem)) return;
+                if (m_ctlVisbler.Equals(p_ctlItem))
+                {
+                    this.FindForm().Cursor = Cursors.Default;
+                    return;
+                }
  
                 m_ctlVisbler.Save();
                 m_ctlVisbler.Clear();
