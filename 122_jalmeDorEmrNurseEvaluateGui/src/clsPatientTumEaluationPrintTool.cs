@@ -296,6 +296,8 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             // This is cleared before any check, so a failed or empty load is not repeated by each
             // later call to m_objGetPrintInfo.
             m_blnWantInit = false;
+            // A context built by an earlier load is dropped, so a failed load prints no record.
+            m_objPrintLineContext = null;
             if (m_objPrintInfo == null)
             {
                 clsEmrPublicMethod.ShowInformationMessageBox("调用m_mthInitPrintContent之前请首先调用m_mthSetPrintInfo函数");
